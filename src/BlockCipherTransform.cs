@@ -1,0 +1,120 @@
+using System;
+using System.Security.Cryptography;
+
+#pragma warning disable 1591    // Missing XML comment for publicly visible type or member
+
+internal sealed class BlockCipherTransform : acd, ICryptoTransform, IDisposable
+{
+    private bool m_multipleBlocks;
+    private acd.ace m_encryptionMode;
+    private bool reuseTransform = true;
+
+    public BlockCipherTransform(int blocksize, ref byte[] encryptedKeys, ref byte[] encryptedData, CipherMode mode, acd.ace cmode)
+    {
+        // keys
+        for (int i = 0; i < encryptedKeys.Length / 4; i++)
+        {
+            acji[i] = (uint)encryptedKeys[i * 4 + 3] << 24 |
+                (uint)encryptedKeys[i * 4 + 2] << 16 |
+                (uint)encryptedKeys[i * 4 + 1] << 8 |
+                (uint)encryptedKeys[i * 4];
+        }
+
+        acjm = mode;
+        if (acjm == CipherMode.CBC)
+        {
+            // prepare first round using "CBC IV"
+            for (int i = 0; i < 4; i++)
+            {
+                acjj[i] = ((uint)encryptedData[i * 4 + 3] << 24 |
+                    (uint)encryptedData[i * 4 + 2] << 16 |
+                    (uint)encryptedData[i * 4 + 1] << 8 |
+                    (uint)encryptedData[i * 4 + 0]);
+            }
+        }
+
+        m_encryptionMode = cmode;
+
+        this.ackx(blocksize, ref acji);
+    }
+
+    public void Dispose()
+    {
+    }
+
+    public int TransformBlock(byte[] encrypted, int offset, int length, byte[] decrypted, int decryptOffset)
+    {
+        // one 128-bit block
+        uint[] block = new uint[4];
+        for (int i = 0; i < 4; i++)
+        {
+            block[i] = (uint)encrypted[i * 4 + 3 + offset] << 24 |
+                (uint)encrypted[i * 4 + 2 + offset] << 16 |
+                (uint)encrypted[i * 4 + 1 + offset] << 8 |
+                (uint)encrypted[i * 4 + offset];
+        }
+
+        if (m_encryptionMode == 0)
+        {
+            this.acky(ref block);
+        }
+        else
+        {
+            this.ackx(ref block);
+        }
+
+        for (int i = 0; i < 4; i++)
+        {
+            decrypted[i * 4 + decryptOffset] = acd.ackx(block[i]);
+            decrypted[i * 4 + 1 + decryptOffset] = acd.acky(block[i]);
+            decrypted[i * 4 + 2 + decryptOffset] = acd.ackz(block[i]);
+            decrypted[i * 4 + 3 + decryptOffset] = acd.acla(block[i]);
+        }
+
+        return length;
+    }
+
+    public byte[] TransformFinalBlock(byte[] encrypted, int offset, int length)
+    {
+        byte[] final;
+        if (length > 0)
+        {
+            // Pad
+            var rem = length % 16;
+            var total = length - rem;
+            if (rem > 0)
+            {
+                total += 16;
+            }
+            final = new byte[total];
+            Array.Copy(encrypted, 0, final, 0, length);
+            for (int i = length; i < total; i++)
+            {
+                final[i] = 0;
+            }
+            this.TransformBlock(final, 0, total, final, 0);
+        }
+        else
+        {
+            final = new byte[length];
+        }
+        return final;
+    }
+
+    public bool CanReuseTransform
+    {
+        get { return reuseTransform; }
+    }
+    public bool CanTransformMultipleBlocks
+    {
+        get { return m_multipleBlocks; }
+    }
+    public int InputBlockSize
+    {
+        get { return acjd; }
+    }
+    public int OutputBlockSize
+    {
+        get { return acje; }
+    }
+}

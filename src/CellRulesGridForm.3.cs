@@ -1,0 +1,951 @@
+using System;
+using System.Data;
+using DevExpress.XtraGrid.Views.Base;
+using System.Data.SqlClient;
+using System.Windows.Forms;
+using DevExpress.Utils;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Repository;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.BandedGrid;
+using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraGrid.Views.Layout;
+using DevExpress.XtraTab;
+using HtmlRenderer.WinForms;
+using Ionic.Zip;
+using MRG.Controls.UI;
+using Npgsql;
+using NpgsqlTypes;
+
+public sealed partial class CellRulesGridForm : XtraForm
+{
+    /// <summary>
+    /// Returns 0 when saving may go on and 1 when it should stop. An empty or null items table
+    /// returns 0, and so does a run with no mismatches, so the dialog is only shown when at least
+    /// one line is off.
+    /// </summary>
+    private int ValidateLineBalances(bool askToContinue)
+    {
+        string message;
+        int expected, result, mismatchCount;
+        string itemName = string.Empty;
+        message = string.Empty;
+        string accountCode = string.Empty;
+        int actual;
+        decimal factor;
+        factor = default(decimal);
+        result = 0;
+        actual = 0;
+        expected = 0;
+        mismatchCount = 0;
+        // With no items table there is nothing to check, so the caller is told to proceed.
+        if (itemsTable == null)
+        {
+            return 0;
+        }
+        message = StringTable.GetString2(-1717061197);
+        // Every line is scanned even after a mismatch, so the message lists all the bad lines in
+        // one pass.
+        foreach (DataRow row in itemsTable.Rows)
+        {
+            // Reset for each row so a value from the previous row never leaks into this one.
+            expected = 0;
+            accountCode = BeepPlayer.aoys(row[StringTable.GetString2(-1716777419)]);
+            expected = BeepPlayer.aoyv(row[StringTable.GetString2(-1716760397)]);
+            itemName = BeepPlayer.aoys(row[StringTable.GetString2(-1716729436)]);
+            BeepPlayer.aoys(row[StringTable.GetString2(-1716729448)]);
+            factor = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717063462)]);
+            // The factor is converted to int before multiplying. Convert.ToInt32 rounds half to
+            // even, so a factor of 2.5 gives 2 and 3.5 gives 4. For example, a quantity of 3 with
+            // a factor of 2.5 expects 6 linked rows, not 7.5. A factor below 1, such as 0.4,
+            // becomes 0, so the line expects no linked rows at all.
+            expected *= Convert.ToInt32(factor);
+            // Only lines whose flag column equals this marker are checked. Other lines never count
+            // as mismatches.
+            if (BeepPlayer.aoys(row[StringTable.GetString2(-1716606064)]).Equals(StringTable.GetString2(-1716767659)))
+            {
+                // Counts the rows in akok that share this line's code. That count must equal the
+                // scaled quantity.
+                actual = CountRowsWithAccount(accountCode);
+                if (expected != actual)
+                {
+                    message = message + StringTable.GetString2(-1716988913) + itemName + StringTable.GetString2(-1716771662) + BeepPlayer.aoys(row[StringTable.GetString2(-1716748054)]) + StringTable.GetString2(-1717061262);
+                    mismatchCount++;
+                }
+            }
+        }
+        // The closing text is always added, even when nothing mismatched. The message is only
+        // shown when mismatchCount is above zero.
+        message += StringTable.GetString2(-1717061255);
+        if (askToContinue)
+        {
+            message += StringTable.GetString2(-1717061353);
+        }
+        if (mismatchCount > 0)
+        {
+            // Without a prompt the result is a hard stop (1). In batch mode the dialog is
+            // suppressed, so the caller sees only the return value.
+            if (!askToContinue)
+            {
+                if (!isBatchMode)
+                {
+                    MessageBox.Show(message, AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                }
+                result = 1;
+            }
+            else if (MessageBox.Show(message, AppInfo.abnd, MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes)
+            {
+                result = 0;
+            }
+            else
+            {
+                result = 1;
+            }
+        }
+        return result;
+    }
+
+    /// <summary>
+    /// Counts the rows in akok whose code column matches exactly, using an ordinal, case-sensitive
+    /// comparison. Returns 0 for an empty table or when nothing matches.
+    /// </summary>
+    private int CountRowsWithAccount(string accountCode)
+    {
+        int count = 0;
+        foreach (object row in akok.Rows)
+        {
+            if (BeepPlayer.aoys(((DataRow)row)[StringTable.GetString2(-1716777419)]).Equals(accountCode))
+            {
+                count++;
+            }
+        }
+        return count;
+    }
+
+    /// <summary>
+    /// Returns -1 when the grid has no table or no rows, 0 when no row matches, and 1 or 2 for the
+    /// first matching row whose status is one of the recognised values. The caller posts only for
+    /// states 1 and 2.
+    /// </summary>
+    private int FindMatchingRowState(string lineKey, string prefix)
+    {
+        int state = -1;
+        DataTable table = (DataTable)gridControl.DataSource;
+        if (table == null)
+        {
+            return state;
+        }
+        if (table.Rows.Count == 0)
+        {
+            return state;
+        }
+        // From here on, -1 can no longer be returned. A table that has rows but no match reports
+        // 0.
+        state = 0;
+        foreach (DataRow row in table.Rows)
+        {
+            string code = BeepPlayer.aoys(row[StringTable.GetString2(-1716777419)]);
+            string prefixedCode = prefix + BeepPlayer.aoys(row[StringTable.GetString2(-1716777419)]);
+            string status = BeepPlayer.aoys(row[StringTable.GetString2(-1716737392)]);
+            // A direct code match with any other status is skipped, and the scan goes on to later
+            // rows. A duplicate code further down can therefore still decide the result.
+            if (lineKey.Equals(code))
+            {
+                if (status.Equals(StringTable.GetString2(-1716734730)))
+                {
+                    state = 1;
+                    break;
+                }
+                if (!status.Equals(StringTable.GetString2(-1717126356)))
+                {
+                    continue;
+                }
+                state = 2;
+                break;
+            }
+            // Rows with this status are matched by the document number prefixed to the code rather
+            // than by the bare code. That is why the caller passes documentNo as the prefix.
+            if (lineKey.Equals(prefixedCode) && status.Equals(StringTable.GetString2(-1716734726)))
+            {
+                state = 2;
+                break;
+            }
+        }
+        return state;
+    }
+
+    /// <summary>
+    /// Adds one posting per source line to the shared query so everything commits in the caller's
+    /// single transaction. If the lookup fails or returns no table, the method returns without
+    /// touching the query.
+    /// </summary>
+    private void WriteLineEntries(string documentNo, string referenceNo, string extra, ref QueryBuilder2 query)
+    {
+        string itemCode;
+        string unit;
+        string lineKey;
+        string sourceCode;
+        string sourceName;
+        decimal quantity;
+        decimal price;
+        decimal conversion;
+        string accountCode;
+        string altAccountCode;
+        string flag;
+        string sql = string.Empty;
+        sql = StringTable.GetString2(-1717521876);
+        DataTable table = null;
+        // The query is switched to read mode before the lookup. The write calls that follow are
+        // queued on the same builder.
+        query.luy(QueryBuilder2.QueryMode.hqn);
+        query.luy(sql);
+        query.luz(StringTable.GetString2(-1717171217), documentNo);
+        if (query.luy(ref table) != 0)
+        {
+            return;
+        }
+        if (table == null)
+        {
+            return;
+        }
+        int lineNumber = 1;
+        foreach (DataRow row in table.Rows)
+        {
+            sourceCode = BeepPlayer.aoys(row[StringTable.GetString2(-1717519074)]);
+            sourceName = BeepPlayer.aoys(row[StringTable.GetString2(-1717519093)]);
+            BeepPlayer.aoys(row[StringTable.GetString2(-1716755260)]);
+            accountCode = BeepPlayer.aoys(row[StringTable.GetString2(-1716732746)]);
+            altAccountCode = BeepPlayer.aoys(row[StringTable.GetString2(-1717519108)]);
+            itemCode = BeepPlayer.aoys(row[StringTable.GetString2(-1716729135)]);
+            quantity = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716709291)]);
+            price = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716709309)]);
+            unit = BeepPlayer.aoys(row[StringTable.GetString2(-1716709326)]);
+            flag = BeepPlayer.aoys(row[StringTable.GetString2(-1716596438)]);
+            lineKey = BeepPlayer.aoys(row[StringTable.GetString2(-1716553858)]);
+            BeepPlayer.aoys(row[StringTable.GetString2(-1716755260)]);
+            BeepPlayer.aoys(row[StringTable.GetString2(-1716708561)]);
+            // The unit conversion is fetched with a base of 1 and passed unchanged into each
+            // posting below.
+            conversion = amountCalculator.rni(itemCode, unit, decimal.One, ref query);
+            lineNumber.ToString();
+            if (akpe == BeepPlayer.EditMode.awe)
+            {
+                // The flag decides which account receives the posting: lines with this flag post
+                // to the alternative account, the rest to the primary one.
+                if (flag.Equals(StringTable.GetString2(-1716767659)))
+                {
+                    amountCalculator.rni(sourceCode, sourceName, altAccountCode, documentNo, akps.DateTime, akou, categoryCombo.Text, itemCode, quantity, unit, price, decimal.Zero, decimal.Zero, lineKey, conversion, ref query);
+                }
+                else
+                {
+                    amountCalculator.rni(sourceCode, sourceName, accountCode, documentNo, akps.DateTime, akou, categoryCombo.Text, itemCode, quantity, unit, price, decimal.Zero, decimal.Zero, lineKey, conversion, ref query);
+                }
+            }
+            else if (akpe == BeepPlayer.EditMode.awf)
+            {
+                // While editing, a line is re-posted only if it matches a grid row in state 1 or
+                // 2. Lines in state 0 or -1 get no new posting.
+                int state = FindMatchingRowState(lineKey, documentNo);
+                if (state == 1)
+                {
+                    if (flag.Equals(StringTable.GetString2(-1716767659)))
+                    {
+                        // State 1 removes the earlier posting for this account before writing the
+                        // new one. Swapping these two calls would delete the line that was just
+                        // written.
+                        amountCalculator.rni(altAccountCode, referenceNo, akou, PriceCalculator2.PostingKind.ria, ref query);
+                        amountCalculator.rni(sourceCode, sourceName, altAccountCode, documentNo, akps.DateTime, akou, categoryCombo.Text, itemCode, quantity, unit, price, decimal.Zero, decimal.Zero, lineKey, conversion, ref query);
+                    }
+                    else
+                    {
+                        amountCalculator.rni(accountCode, referenceNo, akou, PriceCalculator2.PostingKind.ria, ref query);
+                        amountCalculator.rni(sourceCode, sourceName, accountCode, documentNo, akps.DateTime, akou, categoryCombo.Text, itemCode, quantity, unit, price, decimal.Zero, decimal.Zero, lineKey, conversion, ref query);
+                    }
+                }
+                else if (state == 2)
+                {
+                    if (flag.Equals(StringTable.GetString2(-1716767659)))
+                    {
+                        amountCalculator.rni(sourceCode, sourceName, altAccountCode, documentNo, akps.DateTime, akou, categoryCombo.Text, itemCode, quantity, unit, price, decimal.Zero, decimal.Zero, lineKey, conversion, ref query);
+                    }
+                    else
+                    {
+                        amountCalculator.rni(sourceCode, sourceName, accountCode, documentNo, akps.DateTime, akou, categoryCombo.Text, itemCode, quantity, unit, price, decimal.Zero, decimal.Zero, lineKey, conversion, ref query);
+                    }
+                }
+                // The date or document number changed from the values captured at load, so the
+                // existing entry is re-dated and renumbered. This happens for every line, whatever
+                // its state.
+                if (!akoy.Equals(akps.DateTime) || !akov.Equals(akpt.Text))
+                {
+                    amountCalculator.rni(akps.DateTime, accountCode, akpt.EditValue.ToString(), ref query);
+                }
+            }
+            lineNumber++;
+        }
+    }
+
+    /// <summary>
+    /// For each linked row, queues two postings under composite keys: group code plus separator
+    /// plus first code, and the same with the second code. Both share the same document and name
+    /// columns.
+    /// </summary>
+    private void WriteAccountLines(string documentNo, ref QueryBuilder2 query)
+    {
+        string groupCode;
+        string sql = string.Empty;
+        groupCode = string.Empty;
+        sql = StringTable.GetString2(-1717519145);
+        DataTable table = null;
+        query.luy(QueryBuilder2.QueryMode.hqn);
+        query.luy(sql);
+        query.luz(StringTable.GetString2(-1717171217), documentNo);
+        if (query.luy(ref table) != 0)
+        {
+            return;
+        }
+        if (table == null)
+        {
+            return;
+        }
+        foreach (DataRow row in table.Rows)
+        {
+            groupCode = BeepPlayer.aoys(row[StringTable.GetString2(-1717147871)]);
+            string firstCode = BeepPlayer.aoys(row[StringTable.GetString2(-1716777419)]);
+            string secondCode = BeepPlayer.aoys(row[StringTable.GetString2(-1717118314)]);
+            amountCalculator.rnl(groupCode + StringTable.GetString2(-1716780676) + firstCode, BeepPlayer.aoys(row[StringTable.GetString2(-1716777434)]), BeepPlayer.aoys(row[StringTable.GetString2(-1716729436)]), ref query);
+            amountCalculator.rnl(groupCode + StringTable.GetString2(-1716780676) + secondCode, BeepPlayer.aoys(row[StringTable.GetString2(-1716777434)]), BeepPlayer.aoys(row[StringTable.GetString2(-1716729436)]), ref query);
+        }
+    }
+
+    /// <summary>
+    /// Rebuilds the ledger for the document currently shown in the number box, not for the original
+    /// number the caller used elsewhere.
+    /// </summary>
+    private void WriteLedgerLines(ref QueryBuilder2 query)
+    {
+        string groupCode;
+        string documentNo = akpt.Text.Trim();
+        groupCode = string.Empty;
+        string status;
+        string targetCode = string.Empty;
+        status = string.Empty;
+        // This loop only leaves the last row's group code and status in the variables. Both are
+        // overwritten before they are used.
+        foreach (DataRow pendingRow in akok.Rows)
+        {
+            groupCode = BeepPlayer.aoys(pendingRow[StringTable.GetString2(-1717147871)]);
+            status = BeepPlayer.aoys(pendingRow[StringTable.GetString2(-1716737392)]);
+        }
+        string lineCode;
+        string accountCode;
+        DataTable table;
+        string sql = StringTable.GetString2(-1717519213);
+        table = null;
+        query.luy(QueryBuilder2.QueryMode.hqn);
+        query.luy(sql);
+        query.luz(StringTable.GetString2(-1716777434), documentNo);
+        if (query.luy(ref table) != 0)
+        {
+            return;
+        }
+        if (table == null)
+        {
+            return;
+        }
+        foreach (DataRow existingRow in table.Rows)
+        {
+            groupCode = BeepPlayer.aoys(existingRow[StringTable.GetString2(-1717147871)]);
+            lineCode = BeepPlayer.aoys(existingRow[StringTable.GetString2(-1716777419)]);
+            string itemCode = BeepPlayer.aoys(existingRow[StringTable.GetString2(-1716729135)]);
+            accountCode = BeepPlayer.aoys(existingRow[StringTable.GetString2(-1716773040)]);
+            // Existing ledger rows whose group no longer appears in akok are queued for deletion
+            // along with their dependent postings.
+            if (BeepPlayer.aioy(akok, StringTable.GetString2(-1717147871), groupCode) == -1)
+            {
+                query.luy(QueryBuilder2.QueryMode.hrz, StringTable.GetString2(-1717022796));
+                query.luy(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), documentNo, StringTable.GetString2(-1716711917));
+                query.luy(StringTable.GetString2(-1717147871), StringTable.GetString2(-1716768230), groupCode, StringTable.GetString2(-1716711917));
+                query.luy(StringTable.GetString2(-1716776633), StringTable.GetString2(-1716768230), akou, string.Empty);
+                query.lvb();
+                if (Settings2.aiok == Settings2.ConfigMode.asd)
+                {
+                    amountCalculator.rnl(groupCode + StringTable.GetString2(-1716780676) + lineCode, accountCode, itemCode, ref query);
+                    amountCalculator.rni(groupCode + StringTable.GetString2(-1716780676) + lineCode, accountCode, akou, PriceCalculator2.PostingKind.ria, ref query);
+                }
+                amountCalculator.rnj(accountCode, groupCode, lineCode, akou, string.Empty, ref query);
+            }
+        }
+        // In forced mode every pending row takes on the forced status first, so the loop below
+        // treats all of them as forced.
+        if (isForced)
+        {
+            foreach (DataRow forcedRow in akok.Rows)
+            {
+                forcedRow[StringTable.GetString2(-1716737392)] = StringTable.GetString2(-1717131138);
+            }
+        }
+        foreach (DataRow row in akok.Rows)
+        {
+            groupCode = BeepPlayer.aoys(row[StringTable.GetString2(-1717147871)]);
+            status = BeepPlayer.aoys(row[StringTable.GetString2(-1716737392)]);
+            if (status.Equals(StringTable.GetString2(-1716734726)) || status.Equals(StringTable.GetString2(-1717131138)))
+            {
+                if (status.Equals(StringTable.GetString2(-1716734726)))
+                {
+                    // Rows in this status get a target code built from the document number plus
+                    // the line code. Forced rows use the bare line code.
+                    targetCode = documentNo + BeepPlayer.aoys(row[StringTable.GetString2(-1716777419)]);
+                }
+                else if (status.Equals(StringTable.GetString2(-1717131138)))
+                {
+                    targetCode = BeepPlayer.aoys(row[StringTable.GetString2(-1716777419)]);
+                }
+                if (Settings2.aiok == Settings2.ConfigMode.asd)
+                {
+                    amountCalculator.rnj(groupCode, targetCode, documentNo, akps.DateTime, akou, typeComboBox.EditValue.ToString(), BeepPlayer.aoys(row[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]), ref query);
+                }
+                // For forced rows, the group's existing record is deleted before the new postings
+                // are queued, so the group is not duplicated.
+                if (isForced)
+                {
+                    groupCode = BeepPlayer.aoys(row[StringTable.GetString2(-1717147871)]);
+                    query.luy(QueryBuilder2.QueryMode.hrz, StringTable.GetString2(-1717022796));
+                    query.luy(StringTable.GetString2(-1717024382), StringTable.GetString2(-1716768230), groupCode, StringTable.GetString2(-1716768566));
+                    query.lvb();
+                }
+                amountCalculator.rni(groupCode, BeepPlayer.aoys(row[StringTable.GetString2(-1716729436)]), targetCode, null, null, documentNo, akou, StringTable.GetString2(-1716767603), ref query);
+                amountCalculator.rnl(BeepPlayer.aoys(row[StringTable.GetString2(-1717147871)]), BeepPlayer.aoys(row[StringTable.GetString2(-1716729436)]), targetCode, documentNo, akou, Convert.ToString(categoryCombo.EditValue), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]), ref query);
+                if (status.Equals(StringTable.GetString2(-1717131138)))
+                {
+                    amountCalculator.rno(targetCode, BeepPlayer.aoys(row[StringTable.GetString2(-1717147871)]), BeepPlayer.aoys(row[StringTable.GetString2(-1716729436)]), documentNo, ref query);
+                }
+            }
+        }
+    }
+
+    /// <summary>
+    /// Loads the header and then its lines. A failed header query leaves the form as it was,
+    /// because the return happens before ResetForm.
+    /// </summary>
+    private void LoadRecord(string documentNo)
+    {
+        akod.aice(StringTable.GetString2(-1717519287));
+        akod.aice(StringTable.GetString2(-1716759929), documentNo);
+        DataTable table = null;
+        if (akod.aice(StringTable.GetString2(-1716779134), ref table, true) > 0)
+        {
+            return;
+        }
+        ResetForm();
+        // The audit entry is written even when the header query returns no rows.
+        if (!skipAudit)
+        {
+            auditLogger.SaveAuditEntry(documentNo, akor, true, BeepPlayer.aioy(), Bootstrapper.CurrentUser);
+        }
+        if (table != null && table.Rows.Count > 0)
+        {
+            akpt.EditValue = BeepPlayer.aoys(table.Rows[0][StringTable.GetString2(-1716777434)]);
+            referenceEdit.EditValue = BeepPlayer.aoys(table.Rows[0][StringTable.GetString2(-1716760337)]);
+            typeComboBox.EditValue = BeepPlayer.aoys(table.Rows[0][StringTable.GetString2(-1717064565)]);
+            // The category is kept here as the value from load time. The posting code uses it
+            // together with akow as the "before" values.
+            akox = BeepPlayer.aoys(table.Rows[0][StringTable.GetString2(-1717064595)]);
+            categoryCombo.EditValue = BeepPlayer.aoys(table.Rows[0][StringTable.GetString2(-1717064595)]);
+            akps.EditValue = BeepPlayer.aiox(table.Rows[0][StringTable.GetString2(-1716756087)]);
+            descriptionEdit.EditValue = BeepPlayer.aoys(table.Rows[0][StringTable.GetString2(-1716756119)]);
+            akre.EditValue = BeepPlayer.aoys(table.Rows[0][StringTable.GetString2(-1716741342)]);
+            // The type and date from load time are saved so the edit path can detect that they
+            // changed.
+            akow = typeComboBox.Text;
+            akoy = akps.DateTime;
+            if (akou.Equals(LocaleAliasTable.ExtraAliasFallback))
+            {
+                statusComboBox.EditValue = BeepPlayer.aoys(table.Rows[0][StringTable.GetString2(-1717521411)]);
+            }
+            // Load order matters: pending rows go into akok before the items are built, and
+            // ResetForm has already run, so the tables start fresh.
+            LoadSourceLines(documentNo);
+            LoadAuxiliaryLines(documentNo);
+            SaveLines(documentNo);
+            akpe = BeepPlayer.EditMode.awg;
+            ApplyModeButtons();
+            OnSelectionChanged(null, null);
+        }
+    }
+
+    /// <summary>
+    /// Fills the item grid from the stored lines. Despite its name, this method only reads from the
+    /// database.
+    /// </summary>
+    private void SaveLines(string documentNo)
+    {
+        DataTable table;
+        int lineNumber = 0;
+        akod.aice(StringTable.GetString2(-1717518363));
+        akod.aice(StringTable.GetString2(-1716759929), documentNo);
+        table = null;
+        if (akod.aice(StringTable.GetString2(-1716779134), ref table, true) > 0)
+        {
+            return;
+        }
+        BuildItemsTable();
+        if (table != null)
+        {
+            for (int index = 0; index < table.Rows.Count; index++)
+            {
+                DataRow newRow = itemsTable.NewRow();
+                // The line code is parsed to a number so akoo ends up holding the highest line
+                // number, which the next new line builds on. Convert.ToInt32 throws if the parsed
+                // value is not numeric.
+                lineNumber = Convert.ToInt32(BeepPlayer.aoyd(BeepPlayer.aoys(table.Rows[index][StringTable.GetString2(-1716777419)])));
+                newRow[StringTable.GetString2(-1716777419)] = BeepPlayer.aoys(table.Rows[index][StringTable.GetString2(-1716777419)]);
+                // Outside batch mode, and in batch mode unless forced, rows start in the loaded
+                // status. Only forced batch mode marks them with the state-2 status that posting
+                // recognises.
+                if (!isBatchMode)
+                {
+                    newRow[StringTable.GetString2(-1716737392)] = StringTable.GetString2(-1716734090);
+                }
+                else if (isForced)
+                {
+                    newRow[StringTable.GetString2(-1716737392)] = StringTable.GetString2(-1717126356);
+                }
+                else
+                {
+                    newRow[StringTable.GetString2(-1716737392)] = StringTable.GetString2(-1716734090);
+                }
+                newRow[StringTable.GetString2(-1716606064)] = BeepPlayer.aoys(table.Rows[index][StringTable.GetString2(-1716606064)]);
+                newRow[StringTable.GetString2(-1716776633)] = BeepPlayer.aoys(table.Rows[index][StringTable.GetString2(-1716776633)]);
+                newRow[StringTable.GetString2(-1716760493)] = BeepPlayer.aoyv(table.Rows[index][StringTable.GetString2(-1716760493)]);
+                newRow[StringTable.GetString2(-1716729436)] = BeepPlayer.aoys(table.Rows[index][StringTable.GetString2(-1716729436)]);
+                newRow[StringTable.GetString2(-1716748054)] = BeepPlayer.aoys(table.Rows[index][StringTable.GetString2(-1716748054)]);
+                newRow[StringTable.GetString2(-1716760397)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716760397)]);
+                newRow[StringTable.GetString2(-1716729448)] = BeepPlayer.aoys(table.Rows[index][StringTable.GetString2(-1716729448)]);
+                newRow[StringTable.GetString2(-1717063462)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1717063462)]);
+                newRow[StringTable.GetString2(-1717079434)] = BeepPlayer.aoys(table.Rows[index][StringTable.GetString2(-1717079434)]);
+                newRow[StringTable.GetString2(-1716729209)] = BeepPlayer.aoys(table.Rows[index][StringTable.GetString2(-1716729209)]);
+                newRow[StringTable.GetString2(-1716764765)] = BeepPlayer.aoys(table.Rows[index][StringTable.GetString2(-1716764765)]);
+                newRow[StringTable.GetString2(-1716553971)] = BeepPlayer.aiox(table.Rows[index][StringTable.GetString2(-1716553971)]);
+                newRow[StringTable.GetString2(-1716605652)] = BeepPlayer.aoys(table.Rows[index][StringTable.GetString2(-1716605652)]);
+                itemsTable.Rows.Add(newRow);
+                if (lineNumber > akoo)
+                {
+                    akoo = lineNumber;
+                }
+            }
+        }
+        gridControl.DataSource = itemsTable;
+        RecalculateTotal();
+        table = null;
+    }
+
+    private void LoadSourceLines(string documentNo)
+    {
+        akod.aice(StringTable.GetString2(-1717069598));
+        akod.aice(StringTable.GetString2(-1716759929), documentNo);
+        DataTable table = null;
+        if (akod.aice(StringTable.GetString2(-1716779134), ref table, true) > 0)
+        {
+            return;
+        }
+        // BuildPendingTable recreates akok, so any previous pending rows are dropped before the
+        // reload.
+        BuildPendingTable();
+        if (table != null)
+        {
+            for (int index = 0; index < table.Rows.Count; index++)
+            {
+                DataRow newRow = akok.NewRow();
+                newRow[StringTable.GetString2(-1716777419)] = BeepPlayer.aoys(table.Rows[index][StringTable.GetString2(-1716777419)]);
+                newRow[StringTable.GetString2(-1716737392)] = StringTable.GetString2(-1716734090);
+                newRow[StringTable.GetString2(-1716729436)] = BeepPlayer.aoys(table.Rows[index][StringTable.GetString2(-1716729436)]);
+                newRow[StringTable.GetString2(-1717147871)] = BeepPlayer.aoys(table.Rows[index][StringTable.GetString2(-1717147871)]);
+                newRow[StringTable.GetString2(-1717070241)] = BeepPlayer.aoys(table.Rows[index][StringTable.GetString2(-1717070241)]);
+                newRow[StringTable.GetString2(-1716729579)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716729579)]);
+                akok.Rows.Add(newRow);
+            }
+        }
+        table = null;
+    }
+
+    private void LoadAuxiliaryLines(string documentNo)
+    {
+        akod.aice(StringTable.GetString2(-1717518577));
+        // These rows are keyed by the document type, not by the document number.
+        akod.aice(StringTable.GetString2(-1717024364), typeComboBox.Text);
+        DataTable table = null;
+        if (akod.aice(StringTable.GetString2(-1716779134), ref table, true) > 0)
+        {
+            return;
+        }
+        BuildSummaryTable();
+        if (table != null)
+        {
+            for (int index = 0; index < table.Rows.Count; index++)
+            {
+                DataRow newRow = akol.NewRow();
+                newRow[StringTable.GetString2(-1716777419)] = BeepPlayer.aoys(table.Rows[index][StringTable.GetString2(-1716777419)]);
+                newRow[StringTable.GetString2(-1716737392)] = StringTable.GetString2(-1716734090);
+                newRow[StringTable.GetString2(-1716729436)] = BeepPlayer.aoys(table.Rows[index][StringTable.GetString2(-1716729436)]);
+                newRow[StringTable.GetString2(-1717147871)] = BeepPlayer.aoys(table.Rows[index][StringTable.GetString2(-1717147871)]);
+                newRow[StringTable.GetString2(-1716729579)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716729579)]);
+                akol.Rows.Add(newRow);
+            }
+        }
+        table = null;
+    }
+
+    /// <summary>
+    /// Saves through one batched transaction. Nothing is written unless the final execute returns
+    /// 0, and on failure the error is reported and the form stays in edit mode.
+    /// </summary>
+    private void SaveEntry(bool confirm)
+    {
+        string originalNo;
+        QueryBuilder2 query;
+        string message;
+        string documentNo;
+        // Only editing an existing document needs the edit right. A new document skips this check.
+        if (akpe == BeepPlayer.EditMode.awf || akpe == BeepPlayer.EditMode.awg)
+        {
+            string rightKey = string.Empty;
+            if (akou.Equals(LocaleAliasTable.AliasGroup01Primary))
+            {
+                rightKey = StringTable.GetString2(-1717521996);
+            }
+            else if (akou.Equals(LocaleAliasTable.AliasGroup01Tertiary) || akou.Equals(LocaleAliasTable.AliasGroup01Secondary))
+            {
+                rightKey = StringTable.GetString2(-1717522016);
+            }
+            if (!akon.fuo(rightKey, Bootstrapper.AccessLevel.dut, true, out ExternalKey))
+            {
+                return;
+            }
+        }
+        message = string.Empty;
+        originalNo = akov.Trim();
+        documentNo = akpt.Text.Trim();
+        if (Settings2.aiok == Settings2.ConfigMode.asd)
+        {
+            // A nonzero result from this pre-check aborts the save before any prompt is shown.
+            if (amountCalculator.rnj(string.Empty, originalNo, akou, string.Empty) != 0)
+            {
+                return;
+            }
+        }
+        else if (Settings2.aiok == Settings2.ConfigMode.ase && !Settings2.ailc.Equals(StringTable.GetString2(-1716772351)) && amountCalculator.rni(string.Empty, originalNo, akou, categoryCombo.Text.Trim(), string.Empty) != 0)
+        {
+            return;
+        }
+        BeepPlayer.aoye(0);
+        if (confirm)
+        {
+            if (akpe == BeepPlayer.EditMode.awe)
+            {
+                message = string.Format(StringTable.GetString2(-1717074146), documentNo);
+            }
+            else if (akpe == BeepPlayer.EditMode.awf || akpe == BeepPlayer.EditMode.awg)
+            {
+                message = string.Format(StringTable.GetString2(-1716630842), documentNo);
+            }
+            if (MessageBox.Show(message, AppInfo.abnd, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
+            {
+                return;
+            }
+        }
+        // New documents only store the number and switch mode here. No line postings are queued on
+        // this path.
+        if (akpe == BeepPlayer.EditMode.awe)
+        {
+            BeepPlayer.aoye(50);
+            // The number is stored unless it equals the placeholder value, which is compared after
+            // trimming and upper-casing.
+            if (akpt.Text.Trim().ToUpper() != StringTable.GetString2(-1716760269))
+            {
+                akog.SaveValue(documentNo);
+            }
+            akpe = BeepPlayer.EditMode.awh;
+            ApplyModeButtons();
+            BeepPlayer.aoye(100);
+        }
+        else if (akpe == BeepPlayer.EditMode.awf || akpe == BeepPlayer.EditMode.awg)
+        {
+            BeepPlayer.aoye(15);
+            query = new QueryBuilder2();
+            string error = string.Empty;
+            // Every call below appends to this one builder, so the deletes and re-posts commit or
+            // fail together.
+            query.luz();
+            if (akou.Equals(LocaleAliasTable.AliasGroup01Tertiary) || akou.Equals(LocaleAliasTable.ExtraAliasFallback) || akou.Equals(LocaleAliasTable.AliasGroup01Secondary))
+            {
+                akof.aduq(originalNo, ref query);
+            }
+            else if (akou.Equals(LocaleAliasTable.AliasGroup01Primary) && Settings2.aima)
+            {
+                akof.aduq(originalNo, ref query);
+            }
+            // Old postings for the original number are cleared before the new ones are written.
+            // Reversing the order would remove the freshly written rows.
+            amountCalculator.aoeg(originalNo, akou, ref query);
+            WriteAccountLines(originalNo, ref query);
+            amountCalculator.rno(originalNo, akou, StringTable.GetString2(-1716780676), ref query);
+            BeepPlayer.aoye(45);
+            PostAccountLines(originalNo, ref query);
+            BeepPlayer.aoye(60);
+            // The delete statements are queued last, after the reposting steps that still read by
+            // the original number.
+            query.luy(QueryBuilder2.QueryMode.hrz, akos);
+            query.luy(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), originalNo, string.Empty);
+            query.lvb();
+            BeepPlayer.aoye(80);
+            query.luy(QueryBuilder2.QueryMode.hrz, akor);
+            query.luy(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), originalNo, string.Empty);
+            query.lvb();
+            // The batch runs only here. A nonzero result means the whole transaction was not
+            // applied.
+            int result = query.luy(out error);
+            query = null;
+            if (result == 0)
+            {
+                if (!isBatchMode)
+                {
+                    EmptyMarker.wys(EmptyMarker.AuditAction.eps, akou, StringTable.GetString2(-1717518644), string.Empty, originalNo, EmptyMarker.AuditSeverity.est, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.aioy(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, Application.ProductVersion, ExternalKey);
+                }
+                CloseChildForms();
+                if (akpt.Text.Trim().ToUpper() != StringTable.GetString2(-1716760269))
+                {
+                    akog.SaveValue(documentNo);
+                }
+                akpe = BeepPlayer.EditMode.awh;
+                ApplyModeButtons();
+                BeepPlayer.aoye(100);
+                return;
+            }
+            message = string.Format(StringTable.GetString2(-1717201973), documentNo);
+            ErrorReporter2.nkj(message, error);
+        }
+    }
+
+    /// <summary>
+    /// Picks a query that depends on the form kind and mode, then for each row queues reversing
+    /// postings with a negated quantity. For example, a quantity of 5 is posted as -5.
+    /// </summary>
+    private void PostAccountLines(string documentNo, ref QueryBuilder2 query)
+    {
+        string unit;
+        decimal quantity;
+        string lineKind;
+        decimal price;
+        string itemName;
+        string kind;
+        string sql = string.Empty;
+        if (akou.Equals(LocaleAliasTable.AliasGroup01Secondary))
+        {
+            if (Settings2.CurrentMode == Settings2.ModeKind.asq)
+            {
+                sql = StringTable.GetString2(-1717518675);
+            }
+            else
+            {
+                sql = StringTable.GetString2(-1717519973);
+            }
+        }
+        else
+        {
+            sql = StringTable.GetString2(-1717520279);
+        }
+        DataTable table = null;
+        query.luy(QueryBuilder2.QueryMode.hqn);
+        query.luy(sql);
+        query.luz(StringTable.GetString2(-1716777434), documentNo);
+        if (query.luy(ref table) != 0)
+        {
+            return;
+        }
+        if (table == null)
+        {
+            return;
+        }
+        foreach (DataRow row in table.Rows)
+        {
+            itemName = BeepPlayer.aoys(row[StringTable.GetString2(-1716729436)]);
+            unit = BeepPlayer.aoys(row[StringTable.GetString2(-1716729448)]);
+            quantity = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]);
+            kind = BeepPlayer.aoys(row[StringTable.GetString2(-1716776633)]);
+            lineKind = BeepPlayer.aoys(row[StringTable.GetString2(-1717519514)]);
+            price = default(decimal);
+            // Rows of the secondary kind keep a price of 0. Only the other kinds read a price.
+            if (!lineKind.Equals(LocaleAliasTable.AliasGroup01Secondary))
+            {
+                price = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717022916)]);
+            }
+            if (lineKind.Equals(LocaleAliasTable.AliasGroup01Primary))
+            {
+                if (Settings2.aiok == Settings2.ConfigMode.asd)
+                {
+                    amountCalculator.rnj(BeepPlayer.aoys(row[StringTable.GetString2(-1716732746)]), documentNo, BeepPlayer.aoys(row[StringTable.GetString2(-1716729135)]), ref query);
+                    amountCalculator.rni(string.Empty, documentNo, lineKind, PriceCalculator2.PostingKind.rib, ref query);
+                    amountCalculator.rni(itemName, akow, unit, quantity, price, akox, unit, decimal.MinusOne * quantity, price, kind, false, ref query);
+                }
+                else if (Settings2.aiok == Settings2.ConfigMode.ase)
+                {
+                    amountCalculator.rnj(BeepPlayer.aoys(row[StringTable.GetString2(-1716732746)]), documentNo, akow, akox, itemName, quantity * decimal.MinusOne, unit, ref query);
+                }
+            }
+            else if (lineKind.Equals(LocaleAliasTable.AliasGroup01Secondary))
+            {
+                if (Settings2.aiok == Settings2.ConfigMode.asd)
+                {
+                    amountCalculator.rni(string.Empty, documentNo, lineKind, PriceCalculator2.PostingKind.rib, ref query);
+                    if (Settings2.aiom == Settings2.AppMode.asz)
+                    {
+                        amountCalculator.rni(itemName, akox, unit, decimal.MinusOne * quantity, price, kind, false, ref query);
+                    }
+                    else
+                    {
+                        amountCalculator.rni(itemName, akow, unit, quantity, price, akox, unit, decimal.MinusOne * quantity, price, kind, false, ref query);
+                        string linkedAccount = BeepPlayer.aoys(row[StringTable.GetString2(-1717519534)]);
+                        amountCalculator.rnj(linkedAccount, documentNo, BeepPlayer.aoys(row[StringTable.GetString2(-1716729135)]), ref query);
+                    }
+                }
+                else if (Settings2.aiok == Settings2.ConfigMode.ase)
+                {
+                    amountCalculator.rnj(BeepPlayer.aoys(row[StringTable.GetString2(-1716732746)]), documentNo, akow, akox, itemName, quantity * decimal.MinusOne, unit, ref query);
+                }
+            }
+            else if (lineKind.Equals(LocaleAliasTable.AliasGroup01Tertiary))
+            {
+                if (Settings2.aiok == Settings2.ConfigMode.asd)
+                {
+                    amountCalculator.rnj(BeepPlayer.aoys(row[StringTable.GetString2(-1716732746)]), documentNo, BeepPlayer.aoys(row[StringTable.GetString2(-1716729135)]), ref query);
+                    amountCalculator.rni(BeepPlayer.aoys(row[StringTable.GetString2(-1716732746)]), documentNo, lineKind, PriceCalculator2.PostingKind.rib, ref query);
+                    amountCalculator.rni(itemName, akow, unit, quantity, price, akox, unit, decimal.MinusOne * quantity, price, kind, false, ref query);
+                }
+                else if (Settings2.aiok == Settings2.ConfigMode.ase)
+                {
+                    amountCalculator.rnj(BeepPlayer.aoys(row[StringTable.GetString2(-1716732746)]), documentNo, akow, akox, itemName, quantity * decimal.MinusOne, unit, ref query);
+                }
+            }
+            else if (lineKind.Equals(LocaleAliasTable.ExtraAliasFallback))
+            {
+                amountCalculator.rni(BeepPlayer.aoys(row[StringTable.GetString2(-1716732746)]), documentNo, BeepPlayer.aoys(row[StringTable.GetString2(-1716729135)]), ref query);
+                amountCalculator.rni(BeepPlayer.aoys(row[StringTable.GetString2(-1716732746)]), documentNo, lineKind, PriceCalculator2.PostingKind.rib, ref query);
+                amountCalculator.rni(itemName, akow, unit, quantity, price, akox, unit, decimal.MinusOne * quantity, price, kind, false, ref query);
+            }
+        }
+        table = null;
+    }
+
+    private void WriteAccountFooter(string documentNo, ref QueryBuilder2 query)
+    {
+        query.luy(QueryBuilder2.QueryMode.hrz, StringTable.GetString2(-1717519551));
+        query.luy(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), documentNo, string.Empty);
+        query.lvb();
+    }
+
+    /// <summary>
+    /// Prints by saving the document, and the resulting message is discarded.
+    /// </summary>
+    private void OnPrintClick(object sender, EventArgs e)
+    {
+        BeepPlayer.aoyf();
+        string message = string.Empty;
+        SaveDocument(true, out message);
+        BeepPlayer.aioz();
+    }
+
+    private void OnNewClick(object sender, EventArgs e)
+    {
+        string rightKey = string.Empty;
+        if (akou.Equals(LocaleAliasTable.AliasGroup01Primary))
+        {
+            rightKey = StringTable.GetString2(-1717521996);
+        }
+        else if (akou.Equals(LocaleAliasTable.AliasGroup01Tertiary) || akou.Equals(LocaleAliasTable.AliasGroup01Secondary))
+        {
+            rightKey = StringTable.GetString2(-1717522016);
+        }
+        if (!akon.fuo(rightKey, Bootstrapper.AccessLevel.dur, true, out ExternalKey))
+        {
+            return;
+        }
+        // The secondary kind switches the form to another kind and rebuilds the profile store
+        // before a new document is started.
+        if (akou.Equals(LocaleAliasTable.AliasGroup01Secondary))
+        {
+            akou = FormKinds.aakx;
+            akog = new ProfileStore(akou);
+        }
+        // A new document cannot start while one is being created or edited. The user is told, and
+        // nothing changes.
+        if (akpe == BeepPlayer.EditMode.awf || akpe == BeepPlayer.EditMode.awe)
+        {
+            MessageBox.Show(string.Format(StringTable.GetString2(-1716757242), akpt.EditValue), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Question);
+            return;
+        }
+        akpe = BeepPlayer.EditMode.awe;
+        ResetForm();
+        ApplyModeButtons();
+        SetEmptyCode();
+    }
+
+    private void OnSaveClick(object sender, EventArgs e)
+    {
+        BeepPlayer.aoyf();
+        SaveEntry(true);
+        BeepPlayer.aioz();
+    }
+
+    private void OnCloseClick(object sender, EventArgs e)
+    {
+        Close();
+    }
+
+    /// <summary>
+    /// Deletes the selected item line together with its pending rows. Any failure while reading the
+    /// selection leaves itemName empty, and the method then returns without doing anything.
+    /// </summary>
+    private void OnDeleteClick(object sender, EventArgs e)
+    {
+        int rowHandle = -1;
+        string itemName = string.Empty;
+        string accountCode = string.Empty;
+        string message = string.Empty;
+        string originalNo = akov.Trim();
+        try
+        {
+            rowHandle = akpr.GetSelectedRows()[0];
+            itemName = akpr.GetRowCellValue(rowHandle, StringTable.GetString2(-1716729436)).ToString();
+            accountCode = akpr.GetRowCellValue(rowHandle, StringTable.GetString2(-1716777419)).ToString();
+            akpr.GetRowCellValue(rowHandle, StringTable.GetString2(-1716776633)).ToString();
+        }
+        catch (Exception)
+        {
+        }
+        if (itemName.Equals(string.Empty))
+        {
+            return;
+        }
+        if (Settings2.aiok == Settings2.ConfigMode.asd)
+        {
+            // A nonzero result from this check blocks the delete.
+            if (amountCalculator.rni(accountCode, originalNo, akou, message) != 0)
+            {
+                return;
+            }
+        }
+        message = string.Format(StringTable.GetString2(-1716734122), itemName);
+        if (MessageBox.Show(message, AppInfo.abnd, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+        {
+            akpr.DeleteRow(rowHandle);
+            akpr.SelectRow(rowHandle);
+            // Pending rows that carry the deleted line's code are removed too, so the balance
+            // check does not count them.
+            DataValidationHelpers.DeleteRowsWithValueAlt(akok, accountCode);
+            BeepPlayer.aoyk((DataTable)gridControl.DataSource);
+            RecalculateTotal();
+        }
+    }
+}

@@ -1,0 +1,815 @@
+using System;
+using System.Data;
+using System.Drawing;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
+
+public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
+{
+    #region Methods
+        private int BuildUploadBatch(ref QueryBuilder2 query, string type)
+        {
+            DataTable dt = null;
+            // The type string selects which of the three detail tables is written; any other value
+            // leaves dt null.
+            if (type.Equals(StringTable.GetString2(-1716773106)))
+            {
+                dt = firstTable;
+            }
+            else if (type.Equals(StringTable.GetString2(-1716606574)))
+            {
+                dt = secondTable;
+            }
+            else if (type.Equals(StringTable.GetString2(-1716606568)))
+            {
+                dt = tertiaryItemsTable;
+            }
+
+            string idField = StringTable.GetString2(-1716777419);
+            string statusField = StringTable.GetString2(-1716737392);
+            string itemCodeField = StringTable.GetString2(-1716603617);
+            string quantityField = StringTable.GetString2(-1716760397);
+            string unitField = StringTable.GetString2(-1716729448);
+            string priceField = StringTable.GetString2(-1716729579);
+            string totalField = StringTable.GetString2(-1716738430);
+            string headerField = StringTable.GetString2(-1716729436);
+            string tableName = StringTable.GetString2(-1716711241);
+            string whereOperator = StringTable.GetString2(-1716768230);
+            string separator = StringTable.GetString2(-1716780676);
+
+            string status = String.Empty;
+            string itemCode = String.Empty;
+            string rowId = string.Empty;
+
+            dataCall.aice(StringTable.GetString2(-1716604356));
+            dataCall.aice(StringTable.GetString2(-1716603502), nameEdit.Text.Trim());
+            dataCall.aice(StringTable.GetString2(-1716724885), type);
+            DataTable dtt = null;
+            // A positive return from the data call ends the batch before any delete or row
+            // statement is queued, so nothing for this type is added to the query.
+            if (dataCall.aice(tableName, ref dtt, true) > 0)
+            {
+                return 0;
+            }
+            if (dtt != null)
+            {
+                // Every stored row whose id no longer appears in the in-memory table gets a delete
+                // queued, so rows removed from the grid are dropped on save.
+                foreach (DataRow rr in dtt.Rows)
+                {
+                    string iid = BeepPlayer.aoys(rr[idField]);
+                    if (BeepPlayer.aioy(dt, idField, iid) == -1)
+                    {
+                        query.luy(QueryBuilder2.QueryMode.Delete, tableName);
+                        query.luy(idField, whereOperator, iid, string.Empty);
+                        query.lvb();
+                    }
+                }
+            }
+            // The delete pass runs before this check; with an unmatched type, dt is null and no
+            // row statements are added.
+            if (dt == null)
+            {
+                return 0;
+            }
+
+            // The sequence restarts at one for each type and counts every row, not just changed
+            // ones, so the number in an id is the row's position in its table.
+            maxItemSequence = 0;
+            foreach (DataRow r in dt.Rows)
+            {
+                status = BeepPlayer.aoys(r[statusField]);
+                itemCode = BeepPlayer.aoys(r[itemCodeField]);
+                maxItemSequence++;
+                if (status.Equals(StringTable.GetString2(-1716734726)))
+                {
+                    // Row ids join scope, header name, type, item code, clock ticks and the
+                    // running sequence with the separator, so two rows with the same item code in
+                    // one pass still get distinct ids through the sequence number.
+                    rowId = Settings2.ActiveScope + separator + nameEdit.Text.Trim() + separator + type + separator + itemCode + separator + DateTime.Now.Ticks.ToString() + separator + maxItemSequence.ToString();
+                    query.luy(QueryBuilder2.QueryMode.Insert, tableName);
+                    query.luz(idField, rowId);
+                    query.luz(headerField, nameEdit.Text.Trim());
+                    query.luz(itemCodeField, BeepPlayer.aoys(r[itemCodeField]));
+                    query.luz(quantityField, BeepPlayer.ToDecimal2(r[quantityField]));
+                    query.luz(unitField, BeepPlayer.aoys(r[unitField]));
+                    query.luz(priceField, BeepPlayer.ToDecimal2(r[priceField]));
+                    query.luz(totalField, BeepPlayer.ToDecimal2(r[totalField]));
+                    query.luz(StringTable.GetString2(-1716776118), DateTime.Now);
+                    query.luz(StringTable.GetString2(-1716757834), type);
+                    query.lvb();
+                }
+                else if (status.Equals(StringTable.GetString2(-1716734730)))
+                {
+                    rowId = BeepPlayer.aoys(r[idField]);
+                    // An updated row is given a fresh id built the same way as an insert; the
+                    // WHERE clause below still matches on the old id read from the row, so the
+                    // stored id changes with every save.
+                    string newId = Settings2.ActiveScope + separator + nameEdit.Text.Trim() + separator + type + separator + itemCode + separator + DateTime.Now.Ticks.ToString() + separator + maxItemSequence.ToString();
+                    query.luy(QueryBuilder2.QueryMode.Update, tableName);
+                    query.luz(headerField, nameEdit.Text.Trim());
+                    query.luz(idField, newId);
+                    query.luz(itemCodeField, BeepPlayer.aoys(r[itemCodeField]));
+                    query.luz(quantityField, BeepPlayer.ToDecimal2(r[quantityField]));
+                    query.luz(unitField, BeepPlayer.aoys(r[unitField]));
+                    query.luz(priceField, BeepPlayer.ToDecimal2(r[priceField]));
+                    query.luz(totalField, BeepPlayer.ToDecimal2(r[totalField]));
+                    query.luz(StringTable.GetString2(-1716776118), DateTime.Now);
+                    query.luz(StringTable.GetString2(-1716757834), type);
+                    query.luy(idField, whereOperator, rowId, string.Empty);
+                    query.lvb();
+                }
+                else if (status.Equals(StringTable.GetString2(-1716734090)))
+                {
+                    rowId = BeepPlayer.aoys(r[idField]);
+                    // This status branch rewrites only the id, leaving every other column of the
+                    // stored row untouched.
+                    string newId = Settings2.ActiveScope + separator + nameEdit.Text.Trim() + separator + type + separator + itemCode + separator + DateTime.Now.Ticks.ToString() + separator + maxItemSequence.ToString();
+                    query.luy(QueryBuilder2.QueryMode.Update, tableName);
+                    query.luz(idField, newId);
+                    query.luy(idField, whereOperator, rowId, string.Empty);
+                    query.lvb();
+                }
+            }
+            // Every path returns zero, so callers cannot tell from the result whether anything was
+            // queued.
+            return 0;
+        }
+
+        private void RecalculateTotals()
+        {
+            decimal total = 0;
+            string totalField = StringTable.GetString2(-1716738430);
+            // The grand total sums the total column of all three detail tables; editing a row in
+            // any one of them changes the header totals.
+            foreach (DataRow r in firstTable.Rows)
+            {
+                total += BeepPlayer.ToDecimal2(r[totalField]);
+            }
+            foreach (DataRow r in secondTable.Rows)
+            {
+                total += BeepPlayer.ToDecimal2(r[totalField]);
+            }
+            foreach (DataRow r in tertiaryItemsTable.Rows)
+            {
+                total += BeepPlayer.ToDecimal2(r[totalField]);
+            }
+            totalTextEdit.EditValue = total;
+            aczy.EditValue = total;
+            // The total is copied into the discount base only in one mode and while the check box
+            // is unchecked, so a base the user has set by hand is kept.
+            if (modeRadioGroup.EditValue.ToString().Equals(StringTable.GetString2(-1716766763)) && !adef.Checked)
+            {
+                adeb.EditValue = total;
+            }
+            RefreshView();
+        }
+
+        private void ApplyMarkupFromPercent(DevExpress.XtraEditors.TextEdit baseEdit, DevExpress.XtraEditors.TextEdit percentEdit, DevExpress.XtraEditors.TextEdit resultEdit)
+        {
+            decimal baseValue = Convert.ToDecimal(baseEdit.EditValue);
+            decimal percent = Convert.ToDecimal(percentEdit.EditValue);
+            // A zero or negative base yields a zero result, whatever the percent. Example: base
+            // 200 and percent 15 give 200 + 200 × 0.15 = 230.
+            if (baseValue > 0)
+            {
+                resultEdit.EditValue = baseValue + baseValue * (percent / 100);
+            }
+            else
+            {
+                resultEdit.EditValue = new decimal(0);
+            }
+            RefreshView();
+        }
+
+        private void ApplyPercentFromMarkup(DevExpress.XtraEditors.TextEdit baseEdit, DevExpress.XtraEditors.TextEdit percentEdit, DevExpress.XtraEditors.TextEdit resultEdit)
+        {
+            decimal baseValue = Convert.ToDecimal(baseEdit.EditValue);
+            decimal result = Convert.ToDecimal(resultEdit.EditValue);
+            if (baseValue > 0)
+            {
+                // Inverse of the markup step. Example: base 200 and result 230 give 230 / 200 ×
+                // 100 − 100 = 15.
+                percentEdit.EditValue = result / baseValue * 100 - 100;
+            }
+            else
+            {
+                // With no positive base, the percent is reset and the result is written back
+                // unchanged.
+                percentEdit.EditValue = new decimal(0);
+                resultEdit.EditValue = result;
+            }
+            RefreshView();
+        }
+
+        private void ResetDiscountState()
+        {
+        }
+
+        private void MarkRowsAsChanged(DataTable dt)
+        {
+            if (dt == null)
+            {
+                return;
+            }
+            string statusField = StringTable.GetString2(-1716737392);
+            foreach (DataRow r in dt.Rows)
+            {
+                // Rows already flagged as new keep that flag; every other row is flagged as
+                // changed, so the next batch rewrites it.
+                if (!BeepPlayer.aoys(r[statusField]).Equals(StringTable.GetString2(-1716734726)))
+                {
+                    r[statusField] = StringTable.GetString2(-1716734730);
+                }
+            }
+        }
+    #endregion Methods
+
+    #region Events
+        private void SaveChanges(object sender, EventArgs e)
+        {
+            SaveRecord();
+        }
+
+        private void CloseForm(object sender, EventArgs e)
+        {
+            this.Close();
+        }
+
+        private void OpenCategoryEditor(object sender, EventArgs e)
+        {
+            if (!accessChecker.fuo(StringTable.GetString2(-1716601467), Bootstrapper.AccessLevel.View, true))
+            {
+                return;
+            }
+            RecordEditorForm4 frm = new RecordEditorForm4();
+            frm.ShowDialog();
+            comboFiller.FillAaphCombo(categoryComboBox);
+            RefreshView();
+        }
+
+        private void OpenUnitEditor(object sender, EventArgs e)
+        {
+            if (!accessChecker.fuo(StringTable.GetString2(-1716601464), Bootstrapper.AccessLevel.View, true))
+            {
+                return;
+            }
+            ItemListForm frm = new ItemListForm();
+            frm.ShowDialog();
+            comboFiller.FillAaplCombo(addd);
+            RefreshView();
+        }
+
+        private void OpenReportWindow(object sender, EventArgs e)
+        {
+            ItemListForm3 frm = new ItemListForm3();
+            frm.ShowDialog();
+        }
+
+        private void BrowseImage(object sender, EventArgs e)
+        {
+            fileDialog.FileName = String.Empty;
+            fileDialog.Title = StringTable.GetString2(-1716601477);
+            fileDialog.Multiselect = false;
+            fileDialog.Filter = StringTable.GetString2(-1716601520);
+            fileDialog.ShowDialog();
+
+            if (!fileDialog.FileName.Trim().Equals(String.Empty))
+            {
+                // The image is loaded straight from the chosen file; cancelling the dialog leaves
+                // the file name empty and the image unchanged.
+                adby.Image = Image.FromFile(fileDialog.FileName);
+            }
+            RefreshView();
+        }
+
+        private void ClearImage(object sender, EventArgs e)
+        {
+            adby.Image = null;
+            RefreshView();
+        }
+
+        private void ConfirmAndClose(object sender, EventArgs e)
+        {
+            // Answering No leaves the form as it is; otherwise the main view is refreshed, and
+            // outside add mode the view is reloaded for the current user.
+            if (MessageBox.Show(string.Format(StringTable.GetString2(-1716601525)), AppInfo.abnd, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.No)
+            {
+                return;
+            }
+            if (editMode == BeepPlayer.EditMode.Add)
+            {
+                RefreshMainView();
+                return;
+            }
+
+            RefreshMainView();
+            RefreshView(currentUserId);
+        }
+
+        private void OnItemCellChanged(object sender, DevExpress.XtraGrid.Views.Base.CellValueChangedEventArgs e)
+        {
+            string idField = StringTable.GetString2(-1716777419);
+            string statusField = StringTable.GetString2(-1716737392);
+            string headerField = StringTable.GetString2(-1716729436);
+            string rowId = string.Empty;
+            string status = string.Empty;
+            string colName = String.Empty;
+            try
+            {
+                colName = e.Column.FieldName;
+                // If a cell is null, ToString throws and the catch leaves the defaults, so a row
+                // with an empty id is treated as new.
+                rowId = itemGridView.GetRowCellValue(e.RowHandle, idField).ToString();
+                status = itemGridView.GetRowCellValue(e.RowHandle, statusField).ToString();
+            }
+            catch (Exception)
+            {
+            }
+            // Edits to the id, status or header columns are skipped here so that this handler's
+            // own SetRowCellValue calls do not re-flag the row.
+            if (colName != idField && colName != statusField && colName != headerField)
+            {
+                // A row with no id has not been stored yet: it gets the separator as its header
+                // value and the new-row status.
+                if (rowId.Equals(string.Empty))
+                {
+                    itemGridView.SetRowCellValue(e.RowHandle, headerField, StringTable.GetString2(-1716780676));
+                    itemGridView.SetRowCellValue(e.RowHandle, statusField, StringTable.GetString2(-1716734726));
+                }
+                else if (!status.Equals(StringTable.GetString2(-1716734726)))
+                {
+                    itemGridView.SetRowCellValue(e.RowHandle, statusField, StringTable.GetString2(-1716734730));
+                }
+            }
+            RefreshView();
+        }
+
+        private void ValidateItemRow(object sender, DevExpress.XtraGrid.Views.Base.ValidateRowEventArgs e)
+        {
+            string s = string.Empty;
+            try
+            {
+                // An unreadable cell, or an empty value, passes validation; only text made
+                // entirely of whitespace is rejected.
+                s = itemGridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716606720)).ToString();
+            }
+            catch (Exception)
+            {
+                return;
+            }
+
+            if (s.Equals(string.Empty))
+            {
+                return;
+            }
+            if (s.Trim().Equals(string.Empty))
+            {
+                e.Valid = false;
+                MessageBox.Show(StringTable.GetString2(-1716601571), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            }
+        }
+
+        private void ContinueOnInvalidRow(object sender, DevExpress.XtraGrid.Views.Base.InvalidRowExceptionEventArgs e)
+        {
+            e.ExceptionMode = ExceptionMode.NoAction;
+        }
+
+        private void DeleteItemRow(object sender, EventArgs e)
+        {
+            int ix = -1;
+            string scode = string.Empty;
+            try
+            {
+                // With no row selected, indexing the empty selection throws and the catch shows
+                // the message.
+                ix = itemGridView.GetSelectedRows()[0];
+                scode = itemGridView.GetRowCellValue(ix, StringTable.GetString2(-1716777419)).ToString();
+            }
+            catch (Exception)
+            {
+                MessageBox.Show(StringTable.GetString2(-1716630772), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                return;
+            }
+
+            if (MessageBox.Show(string.Format(StringTable.GetString2(-1716601627)), AppInfo.abnd, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
+            {
+                try
+                {
+                    dataCall.aice(PostgresAccess.ConnectionPhase.Delete, StringTable.GetString2(-1716711177));
+                    dataCall.aice(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), scode, string.Empty);
+                    // The audit entry is written only when the delete call returns zero; the grid
+                    // row is removed either way.
+                    if (dataCall.aicg() == 0)
+                    {
+                        EmptyMarker.wys(EmptyMarker.AuditAction2.Delete, nameEdit.Text, StringTable.GetString2(-1716601710), EmptyMarker.AuditSeverity.Warning, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.aioy(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, Application.ProductVersion, CurrentUser);
+                    }
+                    // The database row is deleted at once, not queued in the save batch.
+                    itemGridView.DeleteRow(ix);
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show(String.Format(StringTable.GetString2(-1716755915), ex.Message), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                }
+            }
+            RefreshView();
+        }
+
+        private void OnDetailCellChanged(object sender, DevExpress.XtraGrid.Views.Base.CellValueChangedEventArgs e)
+        {
+            string idField = StringTable.GetString2(-1716777419);
+            string statusField = StringTable.GetString2(-1716737392);
+            string itemCodeField = StringTable.GetString2(-1716603617);
+            string quantityField = StringTable.GetString2(-1716760397);
+            string unitField = StringTable.GetString2(-1716729448);
+            string priceField = StringTable.GetString2(-1716729579);
+            string totalField = StringTable.GetString2(-1716738430);
+            string referenceField = StringTable.GetString2(-1716748054);
+
+            decimal price, qty, total;
+            string unit, itemCode, status, reference;
+            object newVal = e.Value;
+            qty = 0;
+            price = 0;
+            total = 0;
+            reference = string.Empty;
+            unit = string.Empty;
+            itemCode = string.Empty;
+            status = string.Empty;
+            int linkedId = -1;
+            try
+            {
+                status = acyp.GetRowCellValue(e.RowHandle, statusField).ToString();
+            }
+            catch (Exception)
+            {
+            }
+
+            // Choosing an item fills the reference, unit and price from the item lookup; quantity
+            // defaults to one when the cell cannot be read.
+            if (e.Column.FieldName.Equals(itemCodeField))
+            {
+                itemCode = itemInfo.GetName();
+                reference = itemInfo.GetReference();
+                unit = itemInfo.GetCategory();
+                qty = decimal.One;
+                try
+                {
+                    qty = Convert.ToDecimal(acyp.GetRowCellValue(e.RowHandle, quantityField));
+                    // A missing or non-positive linked id marks the row as not yet stored: its id
+                    // is cleared and a blank status becomes the new-row status.
+                    linkedId = Convert.ToInt32(acyp.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716760493)));
+                }
+                catch (Exception)
+                {
+                }
+                // The price is always looked up for a quantity of one; the row total is price
+                // times quantity.
+                price = priceCalculator.rnk(itemCode, unit, Settings2.aigu, decimal.One);
+                string newId = string.Empty;
+                if (linkedId <= 0)
+                {
+                    if (status.Equals(string.Empty))
+                    {
+                        acyp.SetRowCellValue(e.RowHandle, statusField, StringTable.GetString2(-1716734726));
+                    }
+                    acyp.SetRowCellValue(e.RowHandle, idField, newId);
+                    acyp.SetRowCellValue(e.RowHandle, referenceField, reference);
+                    acyp.SetRowCellValue(e.RowHandle, unitField, unit);
+                    acyp.SetRowCellValue(e.RowHandle, quantityField, qty);
+                    acyp.SetRowCellValue(e.RowHandle, priceField, price);
+                }
+                else
+                {
+                    acyp.SetRowCellValue(e.RowHandle, referenceField, reference);
+                    acyp.SetRowCellValue(e.RowHandle, unitField, unit);
+                    acyp.SetRowCellValue(e.RowHandle, quantityField, qty);
+                    acyp.SetRowCellValue(e.RowHandle, priceField, price);
+                }
+                comboFiller.FillRepositoryComboFromQuery(productComboRepository, itemCode);
+            }
+            else if (e.Column.FieldName.Equals(quantityField))
+            {
+                try
+                {
+                    itemCode = acyp.GetRowCellValue(e.RowHandle, itemCodeField).ToString();
+                    unit = acyp.GetRowCellValue(e.RowHandle, unitField).ToString();
+                    // Quantity and price are taken as absolute values, so a negative entry still
+                    // yields a non-negative total. Example: quantity −3 at price 12.50 gives a
+                    // total of 37.50.
+                    qty = Math.Abs(Convert.ToDecimal(newVal));
+                    price = priceCalculator.rnk(itemCode, unit, Settings2.aigu, decimal.One);
+                    total = price * qty;
+                    acyp.SetRowCellValue(e.RowHandle, priceField, price);
+                    acyp.SetRowCellValue(e.RowHandle, totalField, total);
+                    if (!status.Equals(StringTable.GetString2(-1716734726)))
+                    {
+                        acyp.SetRowCellValue(e.RowHandle, statusField, StringTable.GetString2(-1716734730));
+                    }
+                }
+                catch (Exception)
+                {
+                }
+            }
+            else if (e.Column.FieldName.Equals(priceField))
+            {
+                try
+                {
+                    price = Math.Abs(Convert.ToDecimal(newVal));
+                    qty = Math.Abs(Convert.ToDecimal(acyp.GetRowCellValue(e.RowHandle, quantityField)));
+                    total = price * qty;
+                    acyp.SetRowCellValue(e.RowHandle, totalField, total);
+                    if (!status.Equals(StringTable.GetString2(-1716734726)))
+                    {
+                        acyp.SetRowCellValue(e.RowHandle, statusField, StringTable.GetString2(-1716734730));
+                    }
+                }
+                catch (Exception)
+                {
+                }
+            }
+            // The header totals are rebuilt after every detail cell change, whichever column
+            // changed.
+            RecalculateTotals();
+        }
+
+        private void RecalculateUnitPrice(object sender, DevExpress.XtraGrid.Views.Base.CellValueChangedEventArgs e)
+        {
+            string itemCode = string.Empty;
+            string unit = string.Empty;
+            string colName = string.Empty;
+            decimal price = 0;
+            try
+            {
+                itemCode = Convert.ToString(acyp.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716603617)));
+                Convert.ToDecimal(acyp.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716760397)));
+                colName = acyp.FocusedColumn.FieldName;
+            }
+            catch (Exception)
+            {
+            }
+            if (itemCode.Equals(string.Empty))
+            {
+                return;
+            }
+            // The price is looked up again only when the focused column is the unit column; a row
+            // with an empty item code is left alone.
+            if (colName.Equals(StringTable.GetString2(-1716729448)))
+            {
+                unit = e.Value.ToString();
+                price = priceCalculator.rnk(itemCode, unit, Settings2.aigu, decimal.One);
+                acyp.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716729579), price);
+                RecalculateTotals();
+            }
+        }
+
+        private void ValidateDetailRow(object sender, DevExpress.XtraGrid.Views.Base.ValidateRowEventArgs e)
+        {
+            string itemCode = string.Empty;
+            string unit = string.Empty;
+            try
+            {
+                itemCode = acyp.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716603617)).ToString();
+                unit = acyp.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716729448)).ToString();
+            }
+            catch (Exception)
+            {
+                return;
+            }
+
+            // Both checks can fail on one row, and the key string is then sent twice.
+            if (itemCode.Trim().Equals(string.Empty))
+            {
+                e.Valid = false;
+                SendKeys.Send(StringTable.GetString2(-1716734152));
+            }
+            if (unit.Trim().Equals(string.Empty))
+            {
+                e.Valid = false;
+                SendKeys.Send(StringTable.GetString2(-1716734152));
+            }
+            // The pending flag is cleared on every validation that reads both cells, valid or not.
+            isSelectionPending = false;
+        }
+
+        private void OnDetailRowUpdated(object sender, DevExpress.XtraGrid.Views.Base.RowObjectEventArgs e)
+        {
+            RecalculateTotals();
+        }
+
+        private void ContinueOnInvalidRow2(object sender, DevExpress.XtraGrid.Views.Base.InvalidRowExceptionEventArgs e)
+        {
+            e.ExceptionMode = ExceptionMode.NoAction;
+        }
+
+        private void RefreshDetailLookups(object sender, EventArgs e)
+        {
+            ApplyTypeLayout();
+            RefreshView();
+        }
+
+        private void DeleteDetailRow(object sender, EventArgs e)
+        {
+            int ix = -1;
+            try
+            {
+                ix = acyp.GetSelectedRows()[0];
+                acyp.GetRowCellValue(ix, StringTable.GetString2(-1716777419)).ToString();
+            }
+            catch (Exception)
+            {
+                MessageBox.Show(StringTable.GetString2(-1716630772), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                return;
+            }
+
+            // Unlike item rows, detail rows are removed only from the grid here; the database rows
+            // are dropped by the delete pass of the next batch.
+            if (MessageBox.Show(string.Format(StringTable.GetString2(-1716601715)), AppInfo.abnd, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
+            {
+                acyp.DeleteRow(ix);
+            }
+            RecalculateTotals();
+        }
+
+        private void UpdateSupplierLabel(object sender, EventArgs e)
+        {
+            acze.Text = textFormatter.aosf(categoryLookup.EditValue.ToString());
+            RefreshView();
+        }
+
+        private void UpdateUnitLabel(object sender, EventArgs e)
+        {
+            unitLabel.Text = textFormatter.aosf(regionLookup.EditValue.ToString());
+            RefreshView();
+        }
+
+        private void UpdateCategoryLabel(object sender, EventArgs e)
+        {
+            categoryLabel.Text = textFormatter.aosf(categoryLookUp.EditValue.ToString());
+            RefreshView();
+        }
+
+        private void UpdateBranchLabel(object sender, EventArgs e)
+        {
+            branchLabel.Text = textFormatter.aosf(branchLookUp.EditValue.ToString());
+            RefreshView();
+        }
+
+        private void UpdateStoreLabel(object sender, EventArgs e)
+        {
+            storeLabel.Text = textFormatter.aosf(statusLookup.EditValue.ToString());
+            RefreshView();
+        }
+
+        private void NoOpHandler(object sender, EventArgs e)
+        {
+        }
+
+        private void OnFormKeyDown(object sender, KeyEventArgs e)
+        {
+            // Return sends a key string and is not marked handled, so the switch below still runs
+            // for it.
+            if (e.KeyCode == Keys.Return)
+            {
+                SendKeys.Send(StringTable.GetString2(-1716776417));
+            }
+            switch (e.KeyCode)
+            {
+                case Keys.F11:
+                    e.Handled = true;
+                    // The save shortcut is gated on the delete button's Enabled state, not the
+                    // save button's.
+                    if (deleteButton.Enabled)
+                    {
+                        SaveChanges(null, null);
+                    }
+                    break;
+                case Keys.F12:
+                    e.Handled = true;
+                    if (closeButton.Enabled)
+                    {
+                        ConfirmAndClose(null, null);
+                    }
+                    break;
+                case Keys.End:
+                    if (e.Control)
+                    {
+                        e.Handled = true;
+                        CloseForm(null, null);
+                    }
+                    break;
+            }
+        }
+
+        private void NormalizeDiscount(object sender, EventArgs e)
+        {
+            decimal myval = Convert.ToDecimal(adeb.EditValue);
+            myval = Math.Abs(myval);
+            adeb.EditValue = myval;
+            // The discount base is made non-negative before the marked-up value is recomputed from
+            // it.
+            ApplyMarkupFromPercent(adeb, amountEdit, adct);
+            RefreshView();
+            ResetDiscountState();
+        }
+
+        private void OnDiscountChanged(object sender, EventArgs e)
+        {
+            ApplyMarkupFromPercent(adeb, amountEdit, adct);
+        }
+
+        private void OnMarkupLeave(object sender, EventArgs e)
+        {
+            // The marked-up value is made non-negative, then the percent is derived from it.
+            decimal myval = Convert.ToDecimal(adct.EditValue);
+            myval = Math.Abs(myval);
+            adct.EditValue = myval;
+            ApplyPercentFromMarkup(adeb, amountEdit, adct);
+        }
+
+        private void OnTypeChanged(object sender, EventArgs e)
+        {
+            if (editMode == BeepPlayer.EditMode.Edit || editMode == BeepPlayer.EditMode.View)
+            {
+                // In edit or view mode a type change is reverted when the access check fails or
+                // when the price calculator returns zero for the original type.
+                if (codeEdit.EditValue.ToString() != originalType)
+                {
+                    if (!accessChecker.fuo(StringTable.GetString2(-1716602592), Bootstrapper.AccessLevel.View, true, out lastError))
+                    {
+                        codeEdit.EditValue = originalType;
+                    }
+                    else if (priceCalculator.rnj(nameEdit.Text, originalType, true) == 0)
+                    {
+                        codeEdit.EditValue = originalType;
+                    }
+                }
+            }
+            // The display field mirrors the type even when it has just been reverted.
+            displayCodeEdit.EditValue = codeEdit.EditValue;
+            RefreshView();
+        }
+
+        private void ContinueOnInvalidRow3(object sender, DevExpress.XtraGrid.Views.Base.InvalidRowExceptionEventArgs e)
+        {
+            e.ExceptionMode = ExceptionMode.NoAction;
+        }
+
+        /// <summary>
+        /// Key preview is switched off while an inner editor has focus, so the form's key handler
+        /// does not catch keys meant for that editor; the matching handlers switch it back on.
+        /// </summary>
+        private void DisableKeyPreview(object sender, EventArgs e)
+        {
+            base.KeyPreview = false;
+        }
+
+        private void EnableKeyPreview(object sender, EventArgs e)
+        {
+            base.KeyPreview = true;
+        }
+
+        private void DisableKeyPreviewLoadUnits(object sender, EventArgs e)
+        {
+            base.KeyPreview = false;
+            comboFiller.FillRepositoryComboMonths(adbl);
+        }
+
+        private void EnableKeyPreviewAfterUnits(object sender, EventArgs e)
+        {
+            base.KeyPreview = true;
+        }
+
+        private void DisableKeyPreviewLoadSizes(object sender, EventArgs e)
+        {
+            base.KeyPreview = false;
+            comboFiller.FillRepositoryComboMonths(adbo);
+        }
+
+        private void EnableKeyPreviewAfterSizes(object sender, EventArgs e)
+        {
+            base.KeyPreview = true;
+        }
+
+        private void DisableKeyPreviewFromDetail(object sender, EventArgs e)
+        {
+            base.KeyPreview = false;
+        }
+
+        private void EnableKeyPreviewFromDetail(object sender, EventArgs e)
+        {
+            base.KeyPreview = true;
+        }
+
+        private void ContinueOnInvalidRow4(object sender, DevExpress.XtraGrid.Views.Base.InvalidRowExceptionEventArgs e)
+        {
+            e.ExceptionMode = ExceptionMode.NoAction;
+        }
+
+        private void ContinueOnInvalidRow5(object sender, DevExpress.XtraGrid.Views.Base.InvalidRowExceptionEventArgs e)
+        {
+            e.ExceptionMode = ExceptionMode.NoAction;
+        }
+    #endregion Events
+}

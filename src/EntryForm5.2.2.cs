@@ -1,0 +1,259 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+
+public sealed partial class EntryForm5
+{
+    /// <summary>
+    /// Checks edit permission for existing entries, validates the number, optionally confirms, then
+    /// either finishes a new entry or rebuilds all postings for an existing one in one batched
+    /// query.
+    /// </summary>
+    private void SaveDocument(bool confirm)
+    {
+        if (this.editMode == BeepPlayer.EditMode.Edit || this.editMode == BeepPlayer.EditMode.Loaded)
+        {
+            // The access check also fills ExtraNote, which the audit record below uses.
+            if (!this.accessChecker.fuo(StringTable.GetString2(-1717544183), Bootstrapper.AccessLevel.Edit, true, out this.ExtraNote))
+            {
+                return;
+            }
+        }
+
+        string message = string.Empty;
+        string number = this.documentNumber.Trim();
+        string displayNumber = this.documentNumberEdit.Text.Trim();
+        BeepPlayer.aoye(0);
+
+        // In Basic mode a non-zero result from this check blocks saving, and no message is shown
+        // here.
+        if (Settings2.aiok == Settings2.ConfigMode.Basic &&
+            this.calculator.rnj(string.Empty, number, this.currencyCode, string.Empty) != 0)
+        {
+            return;
+        }
+
+        // A result of 2 stops the save. The information message appears only when confirm is true.
+        if (this.documentNumber.Trim().ToUpper() != StringTable.GetString2(-1716760269) &&
+            this.calculator.aoed(number, this.currencyCode) == 2)
+        {
+            if (confirm)
+            {
+                message = string.Format(StringTable.GetString2(-1717074050), displayNumber);
+                MessageBox.Show(message, AppInfo.abnd, MessageBoxButtons.OK,
+                             MessageBoxIcon.Information);
+            }
+
+            return;
+        }
+
+        if (confirm)
+        {
+            if (this.editMode == BeepPlayer.EditMode.New)
+            {
+                message = string.Format(StringTable.GetString2(-1717074146), displayNumber);
+            }
+            else if (this.editMode == BeepPlayer.EditMode.Edit || this.editMode == BeepPlayer.EditMode.Loaded)
+            {
+                message = string.Format(StringTable.GetString2(-1716630842), displayNumber);
+            }
+
+            // The question text is empty if editMode is neither New, Edit nor Loaded.
+            if (MessageBox.Show(message, AppInfo.abnd, MessageBoxButtons.YesNo, MessageBoxIcon.Question) ==
+                DialogResult.No)
+            {
+                return;
+            }
+        }
+
+        // New mode only reloads the record and switches to View. No ledger or stock query is run
+        // in this branch.
+        if (this.editMode == BeepPlayer.EditMode.New)
+        {
+            BeepPlayer.aoye(50);
+
+            if (this.documentNumberEdit.Text.Trim().ToUpper() != StringTable.GetString2(-1716760269))
+            {
+                this.recordLoader.alkb(displayNumber);
+            }
+
+            this.editMode = BeepPlayer.EditMode.View;
+            this.ApplyModeButtons();
+            BeepPlayer.aoye(100);
+        }
+        else if (this.editMode == BeepPlayer.EditMode.Edit || this.editMode == BeepPlayer.EditMode.Loaded)
+        {
+            // All postings from here on are queued on one query and run together, so nothing is
+            // written unless result is 0.
+            QueryBuilder2 query = new QueryBuilder2();
+            string error = string.Empty;
+            BeepPlayer.aoye(30);
+            // Queues the ledger-writer step and the calculator steps for this number ahead of the
+            // new postings below.
+            this.ledgerWriter.aduq(number, ref query);
+
+            if (Settings2.aiok == Settings2.ConfigMode.Basic)
+            {
+                this.PostAccountEntries(number, ref query);
+            }
+
+            this.calculator.rnk(number, this.currencyCode, ref query);
+
+            foreach (DataRow row in ((DataTable) this.entryGrid.DataSource).Rows)
+            {
+                if (BeepPlayer.aoys(row[StringTable.GetString2(-1716757834)]).Equals(StringTable.GetString2(-1716736228)))
+                {
+                    this.calculator.rnr(number, BeepPlayer.aoys(row[StringTable.GetString2(-1716777419)]), this.currencyCode,
+                                   StringTable.GetString2(-1716767659), ref query);
+                }
+            }
+
+            this.calculator.rnj(number, this.currencyCode, ref query);
+            BeepPlayer.aoye(50);
+            this.PostDocumentLines(number, ref query);
+            // The reference is the document number with a fixed suffix appended.
+            string reference = number + StringTable.GetString2(-1717566812);
+            this.calculator.rnm(reference, this.currencyCode, StringTable.GetString2(-1717525184), ref query);
+            BeepPlayer.aoye(60);
+
+            if (Settings2.aiok == Settings2.ConfigMode.Basic)
+            {
+                this.calculator.rni(string.Empty, number, this.currencyCode,
+                               PriceCalculator2.PostingKind.Posted, ref query);
+            }
+
+            query.luy(QueryBuilder2.QueryMode.Update, this.statusSuffix);
+            query.luy(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), number, string.Empty);
+            query.lvb();
+            BeepPlayer.aoye(80);
+            query.luy(QueryBuilder2.QueryMode.Update, this.documentCode);
+            query.luy(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), number, string.Empty);
+            query.lvb();
+            // Executes the whole batch. A non-zero result skips the audit, refresh and mode change
+            // and reports the error text.
+            int result = query.luy(out error);
+            query = null;
+
+            if (result == 0)
+            {
+                // The audit record is written only when isNewRecord is false.
+                if (this.isNewRecord == false)
+                {
+                    EmptyMarker.wys(EmptyMarker.AuditAction.Update, this.currencyCode,
+                                     StringTable.GetString2(-1717523022), string.Empty, number,
+                                     EmptyMarker.AuditSeverity.Update, Bootstrapper.CurrentUser,
+                                     Settings2.Remarks, BeepPlayer.aioy(), Settings2.ActiveScope,
+                                     DateTime.Now, AppInfo.abnh,
+                                     System.Windows.Forms.Application.ProductVersion,
+                                     this.ExtraNote);
+                }
+
+                this.RefreshOpenForms();
+
+                if (this.documentNumberEdit.Text.Trim().ToUpper() != StringTable.GetString2(-1716760269))
+                {
+                    this.recordLoader.alkb(displayNumber);
+                }
+
+                this.editMode = BeepPlayer.EditMode.View;
+                this.ApplyModeButtons();
+                BeepPlayer.aoye(100);
+            }
+            else
+            {
+                message = string.Format(StringTable.GetString2(-1717201973), displayNumber);
+                ErrorReporter2.nkj(message, error);
+            }
+        }
+    }
+
+    /// <summary>
+    /// Adds stock and ledger postings for each stored line to the caller's query without executing
+    /// it. A failed or empty fetch adds nothing.
+    /// </summary>
+    private void PostDocumentLines(string documentId, ref QueryBuilder2 query)
+    {
+        this.recordRepository.aice(StringTable.GetString2(-1717523052));
+        this.recordRepository.aice(StringTable.GetString2(-1716759929), documentId);
+        DataTable lines = null;
+
+        if (this.recordRepository.aice(StringTable.GetString2(-1716779134), ref lines, true) > 0)
+        {
+            return;
+        }
+
+        if (lines == null)
+        {
+            return;
+        }
+
+        foreach (DataRow row in lines.Rows)
+        {
+            if (BeepPlayer.aoys(row[StringTable.GetString2(-1716764765)]).Equals(StringTable.GetString2(-1716736956)))
+            {
+                if (Settings2.aiok == Settings2.ConfigMode.Basic)
+                {
+                    // In Basic mode the first line type posts the quantity negated, and the second
+                    // type posts it positive.
+                    this.calculator.rni(BeepPlayer.aoys(row[StringTable.GetString2(-1716729135)]), this.previousKey,
+                                   BeepPlayer.aoys(row[StringTable.GetString2(-1716729196)]),
+                                   -1*BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778572)]),
+                                   BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717022916)]),
+                                   BeepPlayer.aoys(row[StringTable.GetString2(-1716776633)]), false, ref query);
+                }
+                else if (Settings2.aiok == Settings2.ConfigMode.Full)
+                {
+                    // Net = line amount minus the calculator's discount on it. For example, 100
+                    // with a 10 discount gives 90.
+                    decimal netAmount = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729315)]) -
+                                      this.calculator.rni(
+                                          BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729315)]),
+                                          BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716553826)]),
+                                          BeepPlayer.aoys(row[StringTable.GetString2(-1716606390)]));
+                    decimal taxAmount = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716553792)]);
+                    string accountCode = BeepPlayer.aoys(row[StringTable.GetString2(-1716732746)]);
+                    string storeCode = BeepPlayer.aoys(row[StringTable.GetString2(-1716907271)]);
+                    string unitCode = BeepPlayer.aoys(row[StringTable.GetString2(-1716729196)]);
+                    string itemCode = BeepPlayer.aoys(row[StringTable.GetString2(-1716729135)]);
+                    decimal quantity = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778572)]);
+                    this.calculator.rni(accountCode, documentId, storeCode, itemCode, quantity, unitCode, netAmount, taxAmount, ref query);
+                }
+            }
+            else if (BeepPlayer.aoys(row[StringTable.GetString2(-1716764765)]).Equals(StringTable.GetString2(-1716736228)))
+            {
+                if (Settings2.aiok == Settings2.ConfigMode.Basic)
+                {
+                    this.calculator.rni(BeepPlayer.aoys(row[StringTable.GetString2(-1716732746)]), documentId,
+                                   BeepPlayer.aoys(row[StringTable.GetString2(-1716729135)]), ref query);
+                    this.calculator.rni(BeepPlayer.aoys(row[StringTable.GetString2(-1716729135)]), this.previousKey,
+                                   BeepPlayer.aoys(row[StringTable.GetString2(-1716729196)]),
+                                   BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778572)]),
+                                   BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717022916)]),
+                                   BeepPlayer.aoys(row[StringTable.GetString2(-1716776633)]), false, ref query);
+                }
+                else if (Settings2.aiok == Settings2.ConfigMode.Full)
+                {
+                    this.calculator.rni(BeepPlayer.aoys(row[StringTable.GetString2(-1716732746)]),
+                                   BeepPlayer.aoys(row[StringTable.GetString2(-1716773040)]),
+                                   BeepPlayer.aoys(row[StringTable.GetString2(-1716907271)]),
+                                   BeepPlayer.aoys(row[StringTable.GetString2(-1716729135)]),
+                                   BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778572)]),
+                                   BeepPlayer.aoys(row[StringTable.GetString2(-1716729196)]),
+                                   BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717219901)]), ref query);
+                }
+            }
+        }
+
+        lines = null;
+    }
+
+    private void OnToolbarClick(object sender, EventArgs e)
+    {
+        // The status lookup is wrapped between these two calls. The retrieved message is not used
+        // here.
+        BeepPlayer.aoyf();
+        string status = string.Empty;
+        this.GetStatusMessage(out status);
+        BeepPlayer.aioz();
+    }
+}

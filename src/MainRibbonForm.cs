@@ -1,0 +1,147 @@
+using System;
+using System.Windows.Forms;
+using MRG.Controls.UI;
+using DevExpress.XtraEditors;
+using DevExpress.XtraBars;
+using System.Management;
+using DevExpress.XtraGrid.Views.Grid;
+using System.Globalization;
+using DevExpress.LookAndFeel;
+using DevExpress.XtraBars.Ribbon;
+using Newtonsoft.Json;
+using Ionic.Zip;
+
+public sealed partial class MainRibbonForm : RibbonForm {
+	private DbConnectionHelper wili;
+	
+	private Boolean izinkanCekUpdate;
+	public Boolean isReady;
+
+	
+#region form utama
+	
+	private CacheSynchronizer inspeksiTibPerPeriode;
+	private LookupCache daftarRuasTerimpa;
+	private Bootstrapper daftarFileTerimpa;
+	private ReferenceCache ps;
+	private SettingsStore daftarInspeksiPerRuas;
+	private BackgroundRefresher frmVideo;
+	private AlertMonitor import_data;
+	private PeriodicTaskRunner periodicTask;
+	private System.Globalization.CultureInfo culture;
+	private PriceCalculator2 daftarVendor;
+	private static MainRibbonForm instance;
+	
+    private LocalDatabase fliteR = new LocalDatabase();
+    
+    private BarManager barManager = new BarManager();
+    private PopupMenu popupMenu = new PopupMenu();
+    
+    private DatabaseUpdater databaseUpdater = new DatabaseUpdater();
+    
+    SqliteDatabase2 autoupdate;
+    SqliteDatabase2 autoupdateMonitor;
+    public static UploadProgressForm globalData;
+
+	
+	private RemoteProxy2 wmtes;
+	
+	private al wli22;
+	
+	
+	public MainRibbonForm() {
+		InitializeComponent();
+		
+		Settings2.InitializeKunci();
+		AppInfo.checkfilenya();
+		databaseUpdater.CekLokasiFileConfig();
+		databaseUpdater.OpenConnection();
+		
+		autoupdate = new SqliteDatabase2();
+		autoupdateMonitor = new SqliteDatabase2();
+		
+		culture = new System.Globalization.CultureInfo("id-ID");
+		
+		izinkanCekUpdate = false;
+		instance = this;
+		CekCultureCurrentDotAndComa();
+		periksaStatusKegiatan();
+		this.Text = AppInfo.nama_satker + " - Teropong" + Application.ProductVersion;
+		AppInfo.appname = AppInfo.appname + " - Teropong" + Application.ProductVersion;
+		autoupdate.OpenConnection();
+		LicenseInfo.aktiv = LicenseInfo.aktiF.QA;
+		
+	}
+
+	public static MainRibbonForm GetInstance()
+	{
+		return instance;
+	}
+
+	public void CekCultureCurrentDotAndComa() 
+	{							
+		Boolean cekkoma = false;
+		Boolean cektitik = false;
+		String strpasiescale = Convert.ToString(new Decimal(1234.46));
+		String pasiedotspacom = strpasiescale.Replace(".", ".");
+		string[] loop = pasiedotspacom.Split('.');
+		Int32 s = 0;
+		foreach (string satu in loop)
+		{
+			if (satu == ".")
+			{
+				cektitik = true;
+			}
+
+			if (satu == ",")
+			{
+				cekkoma = true;
+			}
+			s = s + 1;
+		}
+		
+		if ( (cektitik == false) && (cekkoma == true) )  
+		{
+			CultureInfo ci = (CultureInfo)CultureInfo.CurrentCulture.Clone();
+            ci.NumberFormat.CurrencyDecimalSeparator = ",";
+            ci.NumberFormat.NumberDecimalSeparator = ",";
+            ci.NumberFormat.NumberGroupSeparator = ".";
+            ci.NumberFormat.CurrencyGroupSeparator = ".";
+
+            System.Threading.Thread.CurrentThread.CurrentCulture = ci;
+            System.Threading.Thread.CurrentThread.CurrentUICulture = ci;
+
+            Application.CurrentCulture = ci;
+		}
+		else if ( ( (cektitik == true) && (cekkoma == false) ) || ( (cektitik == true) && (cekkoma == true) ) )
+		{
+			CultureInfo ci = (CultureInfo)CultureInfo.CurrentCulture.Clone();
+            ci.NumberFormat.CurrencyDecimalSeparator = ".";
+            ci.NumberFormat.NumberDecimalSeparator = ".";
+            ci.NumberFormat.NumberGroupSeparator = ",";
+            ci.NumberFormat.CurrencyGroupSeparator = ",";
+
+            System.Threading.Thread.CurrentThread.CurrentCulture = ci;
+            System.Threading.Thread.CurrentThread.CurrentUICulture = ci;
+
+            Application.CurrentCulture = ci;
+		}				
+	}
+	
+	private void tb_FormClosed(object sender, FormClosedEventArgs e) {
+		Environment.Exit(0);
+	}
+	
+	void ImporToolStripMenuItemClick()
+	{
+		import_data = new AlertMonitor();
+		import_data.ShowDialog();
+	}
+	
+	void periksaStatusKegiatan()
+	{
+		Int32 periksaStatusKegiatanLokasi = Settings2.KegiatanRespApblok("okei");
+	}
+	
+#endregion	
+}

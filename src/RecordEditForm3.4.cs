@@ -1,0 +1,694 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+
+public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
+{
+    private void SaveRecord()
+    {
+        #region VARIABLE DECLARATION
+
+        QueryBuilder2 kpsaveCustomer, kpupdateCustomer;
+
+        string strErrorMessage = string.Empty;
+        string stremail;
+        int intCount, kpInsertResult, kpUpdateResult;
+        string strBeginingString = string.Empty;
+
+        #endregion VARIABLE DECLARATION
+
+        ((DevExpress.XtraEditors.BaseEdit)modeRadioGroup).EditValue.ToString();
+        // New records need Add rights and existing ones need Edit rights. If the check fails, the
+        // method returns with nothing saved. SelectedKey is filled here and later passed to the
+        // audit entry.
+        if (formMode == BeepPlayer.EditMode.New)
+        {
+
+            if (!accessControl.CheckAccess(StringTable.GetString2(-1716603023), Bootstrapper.AccessLevel.Add, true, out SelectedKey))
+            {
+                return;
+            }
+        }
+        else
+        {
+            if (!accessControl.CheckAccess(StringTable.GetString2(-1716603023), Bootstrapper.AccessLevel.Edit, true, out SelectedKey))
+            {
+                return;
+            }
+        }
+
+        // The checks run in order and stop at the first empty field. Each one switches to the tab
+        // that holds the field before focusing it.
+        if (codeEdit2.Text.Trim().Equals(string.Empty))
+        {
+            strErrorMessage = StringTable.GetString2(-1716603035);
+            MessageBox.Show(strErrorMessage, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            mainTabControl.SelectedTabPage = auditTab;
+            codeEdit2.Focus();
+            return;
+        }
+
+        if (shortNameEdit.Text.Trim().Equals(string.Empty))
+        {
+            strErrorMessage = StringTable.GetString2(-1716603045);
+            MessageBox.Show(strErrorMessage, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            mainTabControl.SelectedTabPage = auditTab;
+            shortNameEdit.Focus();
+            return;
+        }
+
+        if (categoryCombo.Text.Trim().Equals(string.Empty))
+        {
+            strErrorMessage = StringTable.GetString2(-1716603087);
+            MessageBox.Show(strErrorMessage, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            mainTabControl.SelectedTabPage = auditTab;
+            categoryCombo.Focus();
+            return;
+        }
+
+        // Unlike the other lookups, this compares EditValue itself with an empty string, without
+        // calling ToString.
+        if (categoryLookup3.EditValue.Equals(string.Empty))
+        {
+            strErrorMessage = StringTable.GetString2(-1716603119);
+            MessageBox.Show(strErrorMessage, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            mainTabControl.SelectedTabPage = classificationTabPage;
+            categoryLookup3.Focus();
+            return;
+        }
+
+        if (colorLookup.EditValue.ToString().Equals(string.Empty))
+        {
+            strErrorMessage = StringTable.GetString2(-1716603149);
+            MessageBox.Show(strErrorMessage, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            mainTabControl.SelectedTabPage = classificationTabPage;
+            colorLookup.Focus();
+            return;
+        }
+
+        if (typeLookup.EditValue.ToString().Equals(string.Empty))
+        {
+            strErrorMessage = StringTable.GetString2(-1716603170);
+            MessageBox.Show(strErrorMessage, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            mainTabControl.SelectedTabPage = classificationTabPage;
+            typeLookup.Focus();
+            return;
+        }
+
+        if (brandLookup2.EditValue.ToString().Equals(string.Empty))
+        {
+            strErrorMessage = StringTable.GetString2(-1716603207);
+            MessageBox.Show(strErrorMessage, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            mainTabControl.SelectedTabPage = classificationTabPage;
+            brandLookup2.Focus();
+            return;
+        }
+
+        if (categoryLookup2.EditValue.ToString().Equals(string.Empty))
+        {
+            strErrorMessage = StringTable.GetString2(-1716603249);
+            MessageBox.Show(strErrorMessage, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            mainTabControl.SelectedTabPage = classificationTabPage;
+            categoryLookup2.Focus();
+            return;
+        }
+
+        if (brandLookup.EditValue.ToString().Equals(string.Empty))
+        {
+            strErrorMessage = StringTable.GetString2(-1716603310);
+            MessageBox.Show(strErrorMessage, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            mainTabControl.SelectedTabPage = classificationTabPage;
+            brandLookup.Focus();
+            return;
+        }
+
+        if (categoryLookup.EditValue.ToString().Equals(string.Empty))
+        {
+            strErrorMessage = StringTable.GetString2(-1716603355);
+            MessageBox.Show(strErrorMessage, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            mainTabControl.SelectedTabPage = classificationTabPage;
+            categoryLookup.Focus();
+            return;
+        }
+
+        // No tab is selected for this field, so focus goes to it on whichever tab is showing.
+        if (((System.Windows.Forms.Control)priorityCombo).Text.Trim().Equals(string.Empty))
+        {
+            strErrorMessage = StringTable.GetString2(-1716603380);
+            MessageBox.Show(strErrorMessage, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            priorityCombo.Focus();
+            return;
+        }
+
+        // In this mode the visible combo and edits take their values from the barcode-side
+        // controls before validation. The empty check at line 151 therefore sees the copied value.
+        if (((object)((DevExpress.XtraEditors.BaseEdit)modeRadioGroup).EditValue).ToString().Equals(StringTable.GetString2(-1716767739)))
+        {
+            mainCombo.EditValue = barcodeTypeCombo.EditValue;
+            codeEdit.EditValue = priceEdit.EditValue;
+
+            // This repeats the outer condition, so it is always true here.
+            if (((object)((DevExpress.XtraEditors.BaseEdit)modeRadioGroup).EditValue).ToString().Equals(StringTable.GetString2(-1716767739)))
+            {
+                factorEdit.EditValue = barcodeEdit.EditValue;
+            }
+        }
+
+        // This must come after the copy above. Otherwise, in that mode, an empty barcode type
+        // would not be caught.
+        if (((System.Windows.Forms.Control)mainCombo).Text.Trim().Equals(string.Empty))
+        {
+            strErrorMessage = StringTable.GetString2(-1716604435);
+            MessageBox.Show(strErrorMessage, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            // In the copied mode the empty value came from barcodeTypeCombo, so focus goes there
+            // rather than to the hidden source.
+            if (((object)((DevExpress.XtraEditors.BaseEdit)modeRadioGroup).EditValue).ToString().Equals(StringTable.GetString2(-1716767739)))
+            {
+                mainTabControl.SelectedTabPage = auditTab;
+                ((System.Windows.Forms.Control)barcodeTypeCombo).Focus();
+            }
+            else
+            {
+                ((System.Windows.Forms.Control)mainCombo).Focus(); 
+            }
+            return;
+        }
+
+        #region SAVE CUSTOMER INFO
+
+        // The check on the grid rows is skipped only when modeRadio holds that one value.
+        if (!((object)((DevExpress.XtraEditors.BaseEdit)modeRadio).EditValue).ToString().Equals(StringTable.GetString2(-1716726319)))
+        {
+            intCount = 0;
+            strBeginingString = string.Empty;
+            foreach (DataRow drEmail in gridTable.Rows)
+            {
+                decimal intisBilling = BeepPlayer.ToDecimal2(drEmail[StringTable.GetString2(-1716604477)]);
+                string stremail1 = BeepPlayer.ToSafeString(drEmail[StringTable.GetString2(-1716729196)]);
+                // Rows whose flag is zero, negative or not convertible (whatever ToDecimal2
+                // returns for them) are collected. Any such row blocks the save.
+                if (intisBilling <= 0)
+                {
+                    intCount = intCount + 1;
+                    strBeginingString = strBeginingString + stremail1 + StringTable.GetString2(-1716771662);
+                }  
+            }
+
+            if (intCount > 0)
+            {
+                // Drops the last two characters, which are expected to be the separator appended
+                // after the final entry. This only runs when intCount > 0, so the string is never
+                // empty here.
+                strBeginingString = strBeginingString.Substring(0, strBeginingString.Length - 2); 
+                strErrorMessage = string.Format(StringTable.GetString2(-1716604494), strBeginingString);
+                MessageBox.Show(strErrorMessage, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                mainTabControl.SelectedTabPage = auditPage;
+                return;
+            }
+        }
+        // A code that already exists stops the insert before any statement is built. Only a result
+        // of exactly 1 counts as a duplicate.
+        if (formMode == BeepPlayer.EditMode.New)  // New Customer Code
+        {
+            /* Check whether the customer code already exists */
+            if (dataService.CheckExists(currentCode, StringTable.GetString2(-1716729436), ((System.Windows.Forms.Control)codeEdit2).Text) 
+                == 1)
+            {
+                strErrorMessage = string.Format(StringTable.GetString2(-1716604559), ((System.Windows.Forms.Control)codeEdit2).Text);
+                MessageBox.Show(strErrorMessage, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
+
+            #region INSERT CUSTOMER INFO
+            kpsaveCustomer = new QueryBuilder2();
+
+            // The header insert is queued first. The detail, changed-row and import statements are
+            // added to the same builder after it, and nothing runs until Execute.
+            kpsaveCustomer.Begin(QueryBuilder2.QueryMode.Insert, currentCode);
+            kpsaveCustomer.AddField(StringTable.GetString2(-1716776633), ((object)((DevExpress.XtraEditors.BaseEdit)modeRadioGroup).EditValue).ToString());
+            kpsaveCustomer.AddField(StringTable.GetString2(-1716729436), ((System.Windows.Forms.Control)codeEdit2).Text.Trim());
+            kpsaveCustomer.AddField(StringTable.GetString2(-1716748054), ((System.Windows.Forms.Control)shortNameEdit).Text.Trim());
+            kpsaveCustomer.AddField(StringTable.GetString2(-1716757834), ((System.Windows.Forms.Control)categoryCombo).Text);
+            kpsaveCustomer.AddField(StringTable.GetString2(-1716729473), ((System.Windows.Forms.Control)descriptorEdit).Text);
+            kpsaveCustomer.AddField(StringTable.GetString2(-1716606093), ((System.Windows.Forms.Control)groupCombo).Text);
+            kpsaveCustomer.AddField(StringTable.GetString2(-1716777607), ((System.Windows.Forms.Control)priorityCombo).Text);
+            kpsaveCustomer.AddField(StringTable.GetString2(-1716606018), ((object)((DevExpress.XtraEditors.BaseEdit)levelRadio).EditValue).ToString());
+            kpsaveCustomer.AddField(StringTable.GetString2(-1716606035), DataValidationHelpers.MapLabelToCodeB(((System.Windows.Forms.Control)auditCombo).Text));
+            // An empty period is stored as a database null, not as an empty string.
+            if (!((System.Windows.Forms.Control)periodCombo).Text.Trim().Equals(string.Empty))
+            {
+                kpsaveCustomer.AddField(StringTable.GetString2(-1716729461), ((System.Windows.Forms.Control)periodCombo).Text);
+
+            }
+            else
+            {
+                kpsaveCustomer.AddField(StringTable.GetString2(-1716729461), System.DBNull.Value);
+            }
+            // The three check boxes are stored as one of two string codes, while the later check
+            // boxes are stored as raw booleans.
+            if (discountableCheck.Checked)
+            {
+                kpsaveCustomer.AddField(StringTable.GetString2(-1716606064), StringTable.GetString2(-1716767659));
+            }
+            else
+            {
+                kpsaveCustomer.AddField(StringTable.GetString2(-1716606064), StringTable.GetString2(-1716767579));
+            }
+            if (approvedCheck.Checked)
+            {
+                kpsaveCustomer.AddField(StringTable.GetString2(-1716764535), StringTable.GetString2(-1716767659));
+            }
+            else
+            {
+                kpsaveCustomer.AddField(StringTable.GetString2(-1716764535), StringTable.GetString2(-1716767579));
+            }
+            if (autoRefreshCheck.Checked)
+            {
+                kpsaveCustomer.AddField(StringTable.GetString2(-1716606077), StringTable.GetString2(-1716767659));
+            }
+            else
+            {
+                kpsaveCustomer.AddField(StringTable.GetString2(-1716606077), StringTable.GetString2(-1716767579));
+            }
+            kpsaveCustomer.AddField(StringTable.GetString2(-1716729448), ((DevExpress.XtraEditors.BaseEdit)mainCombo).EditValue);
+            kpsaveCustomer.AddField(StringTable.GetString2(-1716604609), ((DevExpress.XtraEditors.BaseEdit)amountEdit).EditValue);
+            kpsaveCustomer.AddField(StringTable.GetString2(-1716756119), ((System.Windows.Forms.Control)commentMemo).Text);
+            kpsaveCustomer.AddField(StringTable.GetString2(-1716633506), BeepPlayer.ImageToBytes(photoPicture.Image));
+            kpsaveCustomer.AddField(StringTable.GetString2(-1716606806), ((DevExpress.XtraEditors.BaseEdit)factorEdit).EditValue);
+            kpsaveCustomer.AddField(StringTable.GetString2(-1716603421), ((DevExpress.XtraEditors.BaseEdit)extraCodeEdit).EditValue);
+            kpsaveCustomer.AddField(StringTable.GetString2(-1716603402), ((DevExpress.XtraEditors.BaseEdit)altCodeEdit).EditValue);
+            kpsaveCustomer.AddField(StringTable.GetString2(-1716606088), ((DevExpress.XtraEditors.BaseEdit)modeRadio).EditValue);
+            kpsaveCustomer.AddField(StringTable.GetString2(-1716606126), activeCheck.Checked);
+            kpsaveCustomer.AddField(StringTable.GetString2(-1716606134), confirmCheck.Checked);
+            kpsaveCustomer.AddField(StringTable.GetString2(-1716606174), enabledCheck.Checked);
+            kpsaveCustomer.AddField(StringTable.GetString2(-1716604656), enabledCheck2.Checked);
+            kpsaveCustomer.AddField(StringTable.GetString2(-1716606198), ((DevExpress.XtraEditors.BaseEdit)categoryLookup3).EditValue);
+            kpsaveCustomer.AddField(StringTable.GetString2(-1716606212), ((DevExpress.XtraEditors.BaseEdit)colorLookup).EditValue);
+            kpsaveCustomer.AddField(StringTable.GetString2(-1716606249), ((DevExpress.XtraEditors.BaseEdit)typeLookup).EditValue);
+            kpsaveCustomer.AddField(StringTable.GetString2(-1716606270), ((DevExpress.XtraEditors.BaseEdit)brandLookup2).EditValue);
+            kpsaveCustomer.AddField(StringTable.GetString2(-1716606285), ((DevExpress.XtraEditors.BaseEdit)categoryLookUp).EditValue);
+            kpsaveCustomer.AddField(StringTable.GetString2(-1716606292), ((DevExpress.XtraEditors.BaseEdit)categoryLookup2).EditValue);
+            kpsaveCustomer.AddField(StringTable.GetString2(-1716606352), ((DevExpress.XtraEditors.BaseEdit)brandLookup).EditValue);
+            kpsaveCustomer.AddField(StringTable.GetString2(-1716606331), ((DevExpress.XtraEditors.BaseEdit)categoryLookup).EditValue);
+            // An empty contact is stored as null.
+            if (!((object)((DevExpress.XtraEditors.BaseEdit)contactLookUp).EditValue).ToString().Equals(string.Empty))
+            {
+                kpsaveCustomer.AddField(StringTable.GetString2(-1716606374), ((DevExpress.XtraEditors.BaseEdit)contactLookUp).EditValue);
+            }
+            else
+            {
+                kpsaveCustomer.AddField(StringTable.GetString2(-1716606374), System.DBNull.Value);
+            }
+
+            // A null amount is replaced with 0 on the control itself before it is queued. The
+            // update branch does not do this.
+            if (((DevExpress.XtraEditors.BaseEdit)amountEdit2).EditValue == null)
+            {
+                ((DevExpress.XtraEditors.BaseEdit)amountEdit2).EditValue = 0m;
+
+            }
+            kpsaveCustomer.AddField(StringTable.GetString2(-1716606408), ((DevExpress.XtraEditors.BaseEdit)amountEdit2).EditValue);
+
+            // Insert writes two timestamps. Update writes only the first one.
+            kpsaveCustomer.AddField(StringTable.GetString2(-1716776118), System.DateTime.Now);
+            kpsaveCustomer.AddField(StringTable.GetString2(-1716604657), System.DateTime.Now);
+
+            // The mapped status is stored as null when the mapping returns null or empty.
+            stremail = DataValidationHelpers.MapStatusCode(((System.Windows.Forms.Control)linkCombo).Text);
+            if (!string.IsNullOrEmpty(stremail))
+            {
+                kpsaveCustomer.AddField(StringTable.GetString2(-1716606390), stremail);
+            }
+            else
+            {
+                kpsaveCustomer.AddField(StringTable.GetString2(-1716606390), System.DBNull.Value);
+            }
+            
+            if (!((System.Windows.Forms.Control)extraNoteEdit).Text.Trim().Equals(string.Empty))
+            {
+                kpsaveCustomer.AddField(StringTable.GetString2(-1716606442), ((System.Windows.Forms.Control)extraNoteEdit).Text.Trim());
+            }
+            else
+            {
+                kpsaveCustomer.AddField(StringTable.GetString2(-1716606442), System.DBNull.Value);
+            }
+
+            // Only an EditValue equal to the empty string becomes null. The EditValue itself is
+            // what gets stored, not its text.
+            if (!((object)((DevExpress.XtraEditors.BaseEdit)sortCombo).EditValue).Equals(string.Empty))
+            {
+                kpsaveCustomer.AddField(StringTable.GetString2(-1716606464), ((DevExpress.XtraEditors.BaseEdit)sortCombo).EditValue);
+
+            }
+            else
+            {
+                kpsaveCustomer.AddField(StringTable.GetString2(-1716606464), System.DBNull.Value);
+            }
+            kpsaveCustomer.EndStatement();
+
+            this.SaveGridRows(ref kpsaveCustomer);
+
+            this.QueueChangedRows(ref kpsaveCustomer, StringTable.GetString2(-1716773106));
+            this.QueueChangedRows(ref kpsaveCustomer, StringTable.GetString2(-1716606574));
+            this.QueueChangedRows(ref kpsaveCustomer, StringTable.GetString2(-1716606568));
+            this.ImportRows(ref kpsaveCustomer);
+
+            // All queued statements run in one call. Only a result of 0 counts as success, and
+            // strErrorMessage carries the failure text to the error dialog.
+            kpInsertResult = kpsaveCustomer.Execute(out strErrorMessage);
+            // The builder is dropped after one use. A later save builds a new one.
+            kpsaveCustomer = null;
+
+            if (kpInsertResult == 0)
+            {
+                // The audit entry is written only after a successful execute.
+                EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.Customer, ((System.Windows.Forms.Control)codeEdit2).Text, StringTable.GetString2(-1716604675), EmptyMarker.AuditSeverity.Added, Bootstrapper.CurrentUser,
+                    Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.AppName, Application.ProductVersion, SelectedKey);
+
+
+                stremail =
+                    string.Format(StringTable.GetString2(-1716604693), ((System.Windows.Forms.Control)codeEdit2).Text);
+
+                // Results 1, 2 and 3 each reset the form. Any other result leaves the form as it
+                // is after the save.
+                ChoiceDialog qtModal = new ChoiceDialog();
+                int cboRefreshResult = qtModal.ShowPrompt(stremail);
+                if (cboRefreshResult == 1)   // Save and New
+                {
+                    formMode = BeepPlayer.EditMode.New;
+                    this.ClearInputs();
+                    this.ApplyCaption(1, string.Empty);
+                    this.RefreshOpenForms();
+                    return;
+                }
+                if (cboRefreshResult == 2)
+                {
+                    formMode = BeepPlayer.EditMode.New;
+                    // The code is read before ClearInputs empties the field. It is then used to
+                    // reload the saved record as a template for a new one.
+                    currentKey = ((System.Windows.Forms.Control)codeEdit2).Text.Trim();
+                    this.ClearInputs();
+                    this.LoadDetails(currentKey);
+                    // The mode is set to New again after LoadDetails, and isDuplicated marks that
+                    // the form holds a copy. The next save then inserts rather than updates.
+                    formMode = BeepPlayer.EditMode.New;
+                    isDuplicated = true;
+                    this.ApplyCaption(3, currentKey);
+                    this.RefreshOpenForms();
+                    return;
+                }
+                if (cboRefreshResult == 3)  // Save and Exit
+                {
+                    // The mode is set to Closed before closing, so nothing that runs during close
+                    // treats the form as New or Edit.
+                    formMode = BeepPlayer.EditMode.Closed;  
+                    this.ClearInputs();
+                    this.RefreshOpenForms();
+                    base.Close();
+                    return;
+                }
+            }
+            else
+            {
+                stremail = string.Format(StringTable.GetString2(-1716604814), ((System.Windows.Forms.Control)codeEdit2).Text);
+                ErrorReporter2.ShowError(stremail, strErrorMessage);
+                return;
+            }
+            #endregion
+        }
+        else if (formMode == BeepPlayer.EditMode.Edit)
+        {
+            #region UPDATE CUSTOMER INFO
+            // The result of this comparison is discarded.
+            currentKey.Equals(((System.Windows.Forms.Control)codeEdit2).Text.Trim());
+            kpupdateCustomer = new QueryBuilder2();
+
+            // The update rewrites every header field from the form, not only the ones that
+            // changed.
+            kpupdateCustomer.Begin(QueryBuilder2.QueryMode.Update, currentCode);
+            kpupdateCustomer.AddField(StringTable.GetString2(-1716776633), ((object)((DevExpress.XtraEditors.BaseEdit)modeRadioGroup).EditValue).ToString());
+            kpupdateCustomer.AddField(StringTable.GetString2(-1716729436), ((System.Windows.Forms.Control)codeEdit2).Text.Trim());
+            kpupdateCustomer.AddField(StringTable.GetString2(-1716748054), ((System.Windows.Forms.Control)shortNameEdit).Text.Trim());
+            kpupdateCustomer.AddField(StringTable.GetString2(-1716757834), ((System.Windows.Forms.Control)categoryCombo).Text);
+            kpupdateCustomer.AddField(StringTable.GetString2(-1716777607), ((System.Windows.Forms.Control)priorityCombo).Text);
+            kpupdateCustomer.AddField(StringTable.GetString2(-1716729473), ((System.Windows.Forms.Control)descriptorEdit).Text);
+            kpupdateCustomer.AddField(StringTable.GetString2(-1716606093), ((System.Windows.Forms.Control)groupCombo).Text);
+            kpupdateCustomer.AddField(StringTable.GetString2(-1716606018), ((object)((DevExpress.XtraEditors.BaseEdit)levelRadio).EditValue).ToString());
+            kpupdateCustomer.AddField(StringTable.GetString2(-1716606035), DataValidationHelpers.MapLabelToCodeB(((System.Windows.Forms.Control)auditCombo).Text));
+
+            if (!((System.Windows.Forms.Control)periodCombo).Text.Trim().Equals(string.Empty))
+            {
+                kpupdateCustomer.AddField(StringTable.GetString2(-1716729461), ((System.Windows.Forms.Control)periodCombo).Text);  
+            }
+            else
+            {
+                kpupdateCustomer.AddField(StringTable.GetString2(-1716729461), DBNull.Value);  
+            }
+            if (discountableCheck.Checked)
+            {
+                kpupdateCustomer.AddField(StringTable.GetString2(-1716606064), StringTable.GetString2(-1716767659));  
+            }
+            else
+            {
+                kpupdateCustomer.AddField(StringTable.GetString2(-1716606064), StringTable.GetString2(-1716767579)); 
+            }
+            if (approvedCheck.Checked)
+            {
+                kpupdateCustomer.AddField(StringTable.GetString2(-1716764535), StringTable.GetString2(-1716767659));
+            }
+            else
+            {
+                kpupdateCustomer.AddField(StringTable.GetString2(-1716764535), StringTable.GetString2(-1716767579));
+            }
+            if (autoRefreshCheck.Checked)
+            {
+                kpupdateCustomer.AddField(StringTable.GetString2(-1716606077), StringTable.GetString2(-1716767659));
+            }
+            else
+            {
+                kpupdateCustomer.AddField(StringTable.GetString2(-1716606077), StringTable.GetString2(-1716767579));
+            }
+            kpupdateCustomer.AddField(StringTable.GetString2(-1716729448), ((DevExpress.XtraEditors.BaseEdit)mainCombo).EditValue);
+            kpupdateCustomer.AddField(StringTable.GetString2(-1716604609), ((DevExpress.XtraEditors.BaseEdit)amountEdit).EditValue);
+            kpupdateCustomer.AddField(StringTable.GetString2(-1716756119), ((System.Windows.Forms.Control)commentMemo).Text);
+            kpupdateCustomer.AddField(StringTable.GetString2(-1716633506), BeepPlayer.ImageToBytes(photoPicture.Image));
+            kpupdateCustomer.AddField(StringTable.GetString2(-1716606806), ((DevExpress.XtraEditors.BaseEdit)factorEdit).EditValue);
+            kpupdateCustomer.AddField(StringTable.GetString2(-1716603421), ((DevExpress.XtraEditors.BaseEdit)extraCodeEdit).EditValue);
+            kpupdateCustomer.AddField(StringTable.GetString2(-1716603402), ((DevExpress.XtraEditors.BaseEdit)altCodeEdit).EditValue);
+            kpupdateCustomer.AddField(StringTable.GetString2(-1716606088), ((DevExpress.XtraEditors.BaseEdit)modeRadio).EditValue);
+            kpupdateCustomer.AddField(StringTable.GetString2(-1716606126), activeCheck.Checked);
+            kpupdateCustomer.AddField(StringTable.GetString2(-1716606134), confirmCheck.Checked);
+            kpupdateCustomer.AddField(StringTable.GetString2(-1716606174), enabledCheck.Checked);
+            kpupdateCustomer.AddField(StringTable.GetString2(-1716604656), enabledCheck2.Checked);
+            kpupdateCustomer.AddField(StringTable.GetString2(-1716606198), ((DevExpress.XtraEditors.BaseEdit)categoryLookup3).EditValue);
+            kpupdateCustomer.AddField(StringTable.GetString2(-1716606212), ((DevExpress.XtraEditors.BaseEdit)colorLookup).EditValue);
+            kpupdateCustomer.AddField(StringTable.GetString2(-1716606249), ((DevExpress.XtraEditors.BaseEdit)typeLookup).EditValue);
+            kpupdateCustomer.AddField(StringTable.GetString2(-1716606270), ((DevExpress.XtraEditors.BaseEdit)brandLookup2).EditValue);
+            kpupdateCustomer.AddField(StringTable.GetString2(-1716606285), ((DevExpress.XtraEditors.BaseEdit)categoryLookUp).EditValue);
+            kpupdateCustomer.AddField(StringTable.GetString2(-1716606292), ((DevExpress.XtraEditors.BaseEdit)categoryLookup2).EditValue);
+            kpupdateCustomer.AddField(StringTable.GetString2(-1716606352), ((DevExpress.XtraEditors.BaseEdit)brandLookup).EditValue);
+            kpupdateCustomer.AddField(StringTable.GetString2(-1716606331), ((DevExpress.XtraEditors.BaseEdit)categoryLookup).EditValue);
+            if (!((object)((DevExpress.XtraEditors.BaseEdit)contactLookUp).EditValue).ToString().Equals(string.Empty))
+            {
+                kpupdateCustomer.AddField(StringTable.GetString2(-1716606374), ((DevExpress.XtraEditors.BaseEdit)contactLookUp).EditValue);
+            }
+            else
+            {
+                kpupdateCustomer.AddField(StringTable.GetString2(-1716606374), System.DBNull.Value);
+            }
+
+            kpupdateCustomer.AddField(StringTable.GetString2(-1716606408), ((DevExpress.XtraEditors.BaseEdit)amountEdit2).EditValue);
+            kpupdateCustomer.AddField(StringTable.GetString2(-1716776118), System.DateTime.Now);
+
+
+            stremail = DataValidationHelpers.MapStatusCode(((System.Windows.Forms.Control)linkCombo).Text);
+            if (!string.IsNullOrEmpty(stremail))
+            {
+                kpupdateCustomer.AddField(StringTable.GetString2(-1716606390), stremail);
+            }
+            else
+            {
+                kpupdateCustomer.AddField(StringTable.GetString2(-1716606390), System.DBNull.Value);
+            }
+
+            if (!((System.Windows.Forms.Control)extraNoteEdit).Text.Trim().Equals(string.Empty))
+            {
+                kpupdateCustomer.AddField(StringTable.GetString2(-1716606442), ((System.Windows.Forms.Control)extraNoteEdit).Text.Trim()); 
+            }
+            else
+            {
+                kpupdateCustomer.AddField(StringTable.GetString2(-1716606442), System.DBNull.Value); 
+            }
+
+            if (!((object)((DevExpress.XtraEditors.BaseEdit)sortCombo).EditValue).Equals(string.Empty))
+            {
+                kpupdateCustomer.AddField(StringTable.GetString2(-1716606464), ((DevExpress.XtraEditors.BaseEdit)sortCombo).EditValue);
+            }
+            else
+            {
+                kpupdateCustomer.AddField(StringTable.GetString2(-1716606464), System.DBNull.Value);
+            }
+
+            // The row is matched on currentKey, the key loaded into the form. This lets the code
+            // field itself be changed by this update.
+            kpupdateCustomer.AddCondition(StringTable.GetString2(-1716729436), StringTable.GetString2(-1716768230), currentKey, string.Empty);
+            kpupdateCustomer.EndStatement();
+
+            // Detail rows, changed rows and imports are queued after the header update, in the
+            // same order as in the insert branch.
+            this.SaveGridRows(ref kpupdateCustomer);
+
+            this.QueueChangedRows(ref kpupdateCustomer, StringTable.GetString2(-1716773106));
+            this.QueueChangedRows(ref kpupdateCustomer, StringTable.GetString2(-1716606574));
+            this.QueueChangedRows(ref kpupdateCustomer, StringTable.GetString2(-1716606568));
+            this.ImportRows(ref kpupdateCustomer);
+
+            kpUpdateResult = kpupdateCustomer.Execute(out strErrorMessage);
+            kpupdateCustomer = null;
+
+            if (kpUpdateResult == 0)
+            {
+                EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.Customer, ((System.Windows.Forms.Control)codeEdit2).Text, StringTable.GetString2(-1716752565), EmptyMarker.AuditSeverity.Modified, Bootstrapper.CurrentUser,
+                    Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.AppName, Application.ProductVersion, SelectedKey);
+
+
+                // Prices are updated only when the primary value differs from the value held when
+                // the record was loaded. The old value is passed so the change can be applied from
+                // it.
+                if (!((object)((DevExpress.XtraEditors.BaseEdit)mainCombo).EditValue).ToString().Equals(originalPrimary))
+                {
+                    // The extra audit entry is written only when the price update returns 1.
+                    if (this.changeTracker.UpdatePriceLevel(((System.Windows.Forms.Control)codeEdit2).Text.ToString(), originalPrimary, false) == 1)
+                    {
+                        EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.Customer, ((System.Windows.Forms.Control)codeEdit2).Text, StringTable.GetString2(-1716604859), EmptyMarker.AuditSeverity.Modified, Bootstrapper.CurrentUser,
+                        Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.AppName, Application.ProductVersion, errorMessage);
+                    }
+                }
+
+                // The tax status is updated only when the check box differs from the value it had
+                // when loaded.
+                if (discountableCheck.Checked != isBusy)
+                {
+                    if (this.changeTracker.UpdateTaxStatus(((System.Windows.Forms.Control)codeEdit2).Text.ToString(), false) == 1)
+                    {
+                        EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.Customer, ((System.Windows.Forms.Control)codeEdit2).Text, StringTable.GetString2(-1716604866), EmptyMarker.AuditSeverity.Modified, Bootstrapper.CurrentUser,
+                            Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.AppName, Application.ProductVersion, lastFilter);
+                    }
+                }
+                
+                // currentKey moves to the possibly new code, so the reload and any later update
+                // match the saved row.
+                currentKey = ((System.Windows.Forms.Control)codeEdit2).Text.Trim();  
+                stremail =
+                    string.Format(StringTable.GetString2(-1716604905), ((System.Windows.Forms.Control)codeEdit2).Text);
+                MessageBox.Show(stremail, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                // Reloading refreshes the loaded state that lines 506 and 515 compare against on
+                // the next save.
+                this.LoadDetails(currentKey);
+                this.RefreshOpenForms();
+                return;
+            }
+            else
+            {
+                stremail = string.Format(StringTable.GetString2(-1716604814), ((System.Windows.Forms.Control)codeEdit2).Text);
+                ErrorReporter2.ShowError(stremail, strErrorMessage);
+            }
+            #endregion UPDATE CUSTOMER INFO
+        }
+
+        #endregion
+    }
+
+    /// <summary>
+    /// Adds one statement per changed detail row to the caller's builder, so the rows run in the
+    /// same Execute call as the header. It returns 0 on every path. A null grid source adds
+    /// nothing.
+    /// </summary>
+    private int SaveGridRows(ref QueryBuilder2 customer)
+    {
+        string strDetailID, strDetailStatus;
+        DataTable dtDeatil = (System.Data.DataTable)itemGrid.DataSource;
+        strDetailStatus = string.Empty;
+        strDetailID = string.Empty;
+
+        if (dtDeatil == null)
+        {
+            return 0;
+        }
+        // The counter is reset on each call and goes up for every row, changed or not. It is the
+        // last part of each generated detail ID.
+        errorCount = 0;
+        foreach (DataRow drMain in dtDeatil.Rows)
+        {
+            strDetailStatus = BeepPlayer.ToSafeString(drMain[StringTable.GetString2(-1716737392)]);
+            errorCount = errorCount + 1;
+            if (strDetailStatus.Equals(StringTable.GetString2(-1716734726)))
+            {
+                // The new detail ID is the scope, customer code, current tick count and row
+                // counter, joined by the separator. Example: scope S1, code C100, ticks
+                // 638000000000000000, counter 3 gives S1, C100, 638000000000000000 and 3 joined in
+                // that order. The counter keeps IDs distinct when several rows are built within
+                // the same tick.
+                strDetailID = Settings2.ActiveScope + StringTable.GetString2(-1716780676) + ((System.Windows.Forms.Control)codeEdit2).Text.Trim() + StringTable.GetString2(-1716780676) +
+                    System.DateTime.Now.Ticks.ToString()+ StringTable.GetString2(-1716780676) + errorCount.ToString(); 
+
+                customer.Begin(QueryBuilder2.QueryMode.Insert, StringTable.GetString2(-1716711177));
+                customer.AddField(StringTable.GetString2(-1716777419), strDetailID);
+                customer.AddField(StringTable.GetString2(-1716729436), ((System.Windows.Forms.Control)codeEdit2).Text.Trim());
+                customer.AddField(StringTable.GetString2(-1716606720), BeepPlayer.ToSafeString(drMain[StringTable.GetString2(-1716606720)]));
+                customer.AddField(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal2(drMain[StringTable.GetString2(-1716760397)]));
+                customer.AddField(StringTable.GetString2(-1716606735), BeepPlayer.ToDecimal2(drMain[StringTable.GetString2(-1716606735)]));
+                customer.AddField(StringTable.GetString2(-1716606746), BeepPlayer.ToDecimal2(drMain[StringTable.GetString2(-1716606746)]));
+                customer.AddField(StringTable.GetString2(-1716606741),BeepPlayer.ToDecimal2(drMain[StringTable.GetString2(-1716606741)]));
+                customer.AddField(StringTable.GetString2(-1716606768), BeepPlayer.ToDecimal2(drMain[StringTable.GetString2(-1716606768)]));
+                customer.AddField(StringTable.GetString2(-1716776118), System.DateTime.Now); 
+                customer.EndStatement();
+            }
+            else if (strDetailStatus.Equals(StringTable.GetString2(-1716734730)))
+            {
+                // Keep the row's stored ID here. The condition below matches on it, while the row
+                // itself is given a fresh ID.
+                strDetailID = BeepPlayer.ToSafeString(drMain[StringTable.GetString2(-1716777419)]);
+                string strDetailID1 = Settings2.ActiveScope + StringTable.GetString2(-1716780676) + ((System.Windows.Forms.Control)codeEdit2).Text.Trim() + StringTable.GetString2(-1716780676) +
+                    System.DateTime.Now.Ticks.ToString() + StringTable.GetString2(-1716780676) + errorCount.ToString();
+                customer.Begin(QueryBuilder2.QueryMode.Update, StringTable.GetString2(-1716711177));
+                customer.AddField(StringTable.GetString2(-1716729436), ((System.Windows.Forms.Control)codeEdit2).Text.Trim());
+                // An updated row gets a newly generated ID. The WHERE clause still uses the old ID
+                // held in strDetailID.
+                customer.AddField(StringTable.GetString2(-1716777419), strDetailID1);
+                customer.AddField(StringTable.GetString2(-1716606720), BeepPlayer.ToSafeString(drMain[StringTable.GetString2(-1716606720)]));
+                customer.AddField(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal2(drMain[StringTable.GetString2(-1716760397)]));
+                customer.AddField(StringTable.GetString2(-1716606735), BeepPlayer.ToDecimal2(drMain[StringTable.GetString2(-1716606735)]));
+                customer.AddField(StringTable.GetString2(-1716606746), BeepPlayer.ToDecimal2(drMain[StringTable.GetString2(-1716606746)]));           
+                customer.AddField(StringTable.GetString2(-1716606741),BeepPlayer.ToDecimal2(drMain[StringTable.GetString2(-1716606741)]));
+                customer.AddField(StringTable.GetString2(-1716606768), BeepPlayer.ToDecimal2(drMain[StringTable.GetString2(-1716606768)]));
+                customer.AddField(StringTable.GetString2(-1716776118), System.DateTime.Now);
+                customer.AddCondition(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), strDetailID, string.Empty);
+                customer.EndStatement();
+            }
+            else if (strDetailStatus.Equals(StringTable.GetString2(-1716734090)))
+            {
+                // This branch writes the same fields as the update branch, and it also replaces
+                // the row ID.
+                strDetailID = BeepPlayer.ToSafeString(drMain[StringTable.GetString2(-1716777419)]);
+
+                string strDetailID2 = Settings2.ActiveScope + StringTable.GetString2(-1716780676) + ((System.Windows.Forms.Control)codeEdit2).Text.Trim() + StringTable.GetString2(-1716780676) +
+                    System.DateTime.Now.Ticks.ToString() + StringTable.GetString2(-1716780676) + errorCount.ToString();
+                customer.Begin(QueryBuilder2.QueryMode.Update, StringTable.GetString2(-1716711177));
+                customer.AddField(StringTable.GetString2(-1716729436), ((System.Windows.Forms.Control)codeEdit2).Text.Trim());
+                customer.AddField(StringTable.GetString2(-1716777419), strDetailID2);
+                customer.AddField(StringTable.GetString2(-1716606720), BeepPlayer.ToSafeString(drMain[StringTable.GetString2(-1716606720)]));
+                customer.AddField(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal2(drMain[StringTable.GetString2(-1716760397)]));
+                customer.AddField(StringTable.GetString2(-1716606735), BeepPlayer.ToDecimal2(drMain[StringTable.GetString2(-1716606735)]));
+                customer.AddField(StringTable.GetString2(-1716606746), BeepPlayer.ToDecimal2(drMain[StringTable.GetString2(-1716606746)]));           
+                customer.AddField(StringTable.GetString2(-1716606741),BeepPlayer.ToDecimal2(drMain[StringTable.GetString2(-1716606741)]));
+                customer.AddField(StringTable.GetString2(-1716606768), BeepPlayer.ToDecimal2(drMain[StringTable.GetString2(-1716606768)]));
+                customer.AddField(StringTable.GetString2(-1716776118), System.DateTime.Now);
+                customer.AddCondition(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), strDetailID, string.Empty);
+                customer.EndStatement();
+            }
+        }
+        return 0;
+    }
+}

@@ -1,0 +1,491 @@
+using DevExpress.Utils;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+public sealed partial class ReportFilterForm8 : XtraForm
+{
+	private void InitializeComponent()
+	{
+		ComponentResourceManager componentResourceManager = new ComponentResourceManager(typeof(ReportFilterForm8));
+		this.labelControl35 = new LabelControl();
+		this.cbCounter = new ComboBoxEdit();
+		this.btnStocknameNextEnd = new SimpleButton();
+		this.labelControl37 = new LabelControl();
+		this.txtStocknameTo = new TextEdit();
+		this.btnStocknameNextBegin = new SimpleButton();
+		this.txtStocknameFrom = new TextEdit();
+		this.labelControl34 = new LabelControl();
+		this.labelControl33 = new LabelControl();
+		this.cbStockState = new ComboBoxEdit();
+		this.chbIncludeDrink = new CheckEdit();
+		this.chbIncludeStockOut = new CheckEdit();
+		this.chbSmallImage = new CheckEdit();
+		this.chbBigImage = new CheckEdit();
+		this.chbDesc = new CheckButton();
+		this.chbAssent = new CheckButton();
+		this.labelControl1 = new LabelControl();
+		this.cbSortBy = new ComboBoxEdit();
+		this.imageCollection1 = new ImageCollection();
+		this.groupBox1 = new GroupBox();
+		this.labelControl12 = new LabelControl();
+		this.cbAboutStockout = new ComboBoxEdit();
+		this.labelControl11 = new LabelControl();
+		this.luMaker = new LookUpEdit();
+		this.luSupplier = new LookUpEdit();
+		this.labelControl9 = new LabelControl();
+		this.labelControl2 = new LabelControl();
+		this.labelControl3 = new LabelControl();
+		this.cbFromUnit = new ComboBoxEdit();
+		this.btnClass2Next = new SimpleButton();
+		this.leClass2 = new LookUpEdit();
+		this.labelControl4 = new LabelControl();
+		this.labelControl5 = new LabelControl();
+		this.btnClassNextEnd = new SimpleButton();
+		this.leClass1To = new LookUpEdit();
+		this.btnClassNextBegin = new SimpleButton();
+		this.leClass1From = new LookUpEdit();
+		this.labelControl6 = new LabelControl();
+		this.deEndTime = new DateEdit();
+		this.deBeginTime = new DateEdit();
+		this.labelControl7 = new LabelControl();
+		this.labelControl8 = new LabelControl();
+		this.labelControl10 = new LabelControl();
+		this.reportPicker = new ReportPickerControl();
+		((ISupportInitialize)this.cbCounter.Properties).BeginInit();
+		((ISupportInitialize)this.txtStocknameTo.Properties).BeginInit();
+		((ISupportInitialize)this.txtStocknameFrom.Properties).BeginInit();
+		((ISupportInitialize)this.cbStockState.Properties).BeginInit();
+		((ISupportInitialize)this.chbIncludeDrink.Properties).BeginInit();
+		((ISupportInitialize)this.chbIncludeStockOut.Properties).BeginInit();
+		((ISupportInitialize)this.chbSmallImage.Properties).BeginInit();
+		((ISupportInitialize)this.chbBigImage.Properties).BeginInit();
+		((ISupportInitialize)this.cbSortBy.Properties).BeginInit();
+		((ISupportInitialize)this.imageCollection1).BeginInit();
+		this.groupBox1.SuspendLayout();
+		((ISupportInitialize)this.cbAboutStockout.Properties).BeginInit();
+		((ISupportInitialize)this.luMaker.Properties).BeginInit();
+		((ISupportInitialize)this.luSupplier.Properties).BeginInit();
+		((ISupportInitialize)this.cbFromUnit.Properties).BeginInit();
+		((ISupportInitialize)this.leClass2.Properties).BeginInit();
+		((ISupportInitialize)this.leClass1To.Properties).BeginInit();
+		((ISupportInitialize)this.leClass1From.Properties).BeginInit();
+		((ISupportInitialize)this.deEndTime.Properties.VistaTimeProperties).BeginInit();
+		((ISupportInitialize)this.deEndTime.Properties).BeginInit();
+		((ISupportInitialize)this.deBeginTime.Properties.VistaTimeProperties).BeginInit();
+		((ISupportInitialize)this.deBeginTime.Properties).BeginInit();
+		base.SuspendLayout();
+		this.labelControl35.Appearance.TextOptions.HAlignment = HorzAlignment.Far;
+		this.labelControl35.AutoSizeMode = LabelAutoSizeMode.None;
+		this.labelControl35.Location = new Point(7, 181);
+		this.labelControl35.Name = StringTable.GetString2(-1716734348);
+		this.labelControl35.Size = new Size(70, 13);
+		this.labelControl35.TabIndex = 32;
+		this.labelControl35.Text = StringTable.GetString2(-1716733188);
+		this.cbCounter.Location = new Point(80, 178);
+		this.cbCounter.Name = StringTable.GetString2(-1716733203);
+		this.cbCounter.Properties.Buttons.AddRange(new EditorButton[]
+		{
+			new EditorButton(ButtonPredefines.Combo)
+		});
+		this.cbCounter.Size = new Size(123, 20);
+		this.cbCounter.TabIndex = 33;
+		this.btnStocknameNextEnd.Image = (Image)componentResourceManager.GetObject(StringTable.GetString2(-1716851156));
+		this.btnStocknameNextEnd.ImageLocation = ImageLocation.MiddleCenter;
+		this.btnStocknameNextEnd.Location = new Point(397, 21);
+		this.btnStocknameNextEnd.Name = StringTable.GetString2(-1716575814);
+		this.btnStocknameNextEnd.Size = new Size(26, 23);
+		this.btnStocknameNextEnd.TabIndex = 5;
+		this.btnStocknameNextEnd.Click += new EventHandler(this.btnStocknameNextEnd_Click);
+		this.labelControl37.Appearance.TextOptions.HAlignment = HorzAlignment.Center;
+		this.labelControl37.AutoSizeMode = LabelAutoSizeMode.None;
+		this.labelControl37.Location = new Point(232, 25);
+		this.labelControl37.Name = StringTable.GetString2(-1716773520);
+		this.labelControl37.Size = new Size(37, 13);
+		this.labelControl37.TabIndex = 3;
+		this.labelControl37.Text = StringTable.GetString2(-1716754595);
+		this.txtStocknameTo.Location = new Point(271, 22);
+		this.txtStocknameTo.Name = StringTable.GetString2(-1716575782);
+		this.txtStocknameTo.Size = new Size(123, 20);
+		this.txtStocknameTo.TabIndex = 4;
+		this.txtStocknameTo.KeyDown += new KeyEventHandler(this.txtStocknameTo_KeyDown);
+		this.btnStocknameNextBegin.Image = (Image)componentResourceManager.GetObject(StringTable.GetString2(-1716851196));
+		this.btnStocknameNextBegin.ImageLocation = ImageLocation.MiddleCenter;
+		this.btnStocknameNextBegin.Location = new Point(206, 21);
+		this.btnStocknameNextBegin.Name = StringTable.GetString2(-1716575832);
+		this.btnStocknameNextBegin.Size = new Size(26, 23);
+		this.btnStocknameNextBegin.TabIndex = 2;
+		this.btnStocknameNextBegin.Click += new EventHandler(this.btnStocknameNextBegin_Click);
+		this.txtStocknameFrom.Location = new Point(80, 22);
+		this.txtStocknameFrom.Name = StringTable.GetString2(-1716575798);
+		this.txtStocknameFrom.Size = new Size(123, 20);
+		this.txtStocknameFrom.TabIndex = 1;
+		this.txtStocknameFrom.EditValueChanged += new EventHandler(this.txtStocknameFrom_EditValueChanged);
+		this.txtStocknameFrom.KeyDown += new KeyEventHandler(this.txtStocknameFrom_KeyDown);
+		this.labelControl34.Appearance.TextOptions.HAlignment = HorzAlignment.Far;
+		this.labelControl34.AutoSizeMode = LabelAutoSizeMode.None;
+		this.labelControl34.Location = new Point(13, 25);
+		this.labelControl34.Name = StringTable.GetString2(-1716773635);
+		this.labelControl34.Size = new Size(63, 13);
+		this.labelControl34.TabIndex = 0;
+		this.labelControl34.Text = StringTable.GetString2(-1716852228);
+		this.labelControl33.Appearance.TextOptions.HAlignment = HorzAlignment.Far;
+		this.labelControl33.AutoSizeMode = LabelAutoSizeMode.None;
+		this.labelControl33.Location = new Point(7, 155);
+		this.labelControl33.Name = StringTable.GetString2(-1716773791);
+		this.labelControl33.Size = new Size(70, 13);
+		this.labelControl33.TabIndex = 21;
+		this.labelControl33.Text = StringTable.GetString2(-1716706233);
+		this.cbStockState.Location = new Point(80, 152);
+		this.cbStockState.Name = StringTable.GetString2(-1716706231);
+		this.cbStockState.Properties.Buttons.AddRange(new EditorButton[]
+		{
+			new EditorButton(ButtonPredefines.Combo)
+		});
+		this.cbStockState.Size = new Size(123, 20);
+		this.cbStockState.TabIndex = 22;
+		this.chbIncludeDrink.EditValue = true;
+		this.chbIncludeDrink.Location = new Point(78, 271);
+		this.chbIncludeDrink.Name = StringTable.GetString2(-1716839576);
+		this.chbIncludeDrink.Properties.Caption = StringTable.GetString2(-1716558280);
+		this.chbIncludeDrink.Size = new Size(100, 19);
+		this.chbIncludeDrink.TabIndex = 27;
+		this.chbIncludeStockOut.EditValue = true;
+		this.chbIncludeStockOut.Location = new Point(78, 228);
+		this.chbIncludeStockOut.Name = StringTable.GetString2(-1716839611);
+		this.chbIncludeStockOut.Properties.Caption = StringTable.GetString2(-1716558316);
+		this.chbIncludeStockOut.Size = new Size(100, 19);
+		this.chbIncludeStockOut.TabIndex = 25;
+		this.chbSmallImage.EditValue = true;
+		this.chbSmallImage.Location = new Point(78, 250);
+		this.chbSmallImage.Name = StringTable.GetString2(-1716839628);
+		this.chbSmallImage.Properties.Caption = StringTable.GetString2(-1716731928);
+		this.chbSmallImage.Size = new Size(100, 19);
+		this.chbSmallImage.TabIndex = 26;
+		this.chbBigImage.EditValue = true;
+		this.chbBigImage.Location = new Point(78, 207);
+		this.chbBigImage.Name = StringTable.GetString2(-1716839648);
+		this.chbBigImage.Properties.Caption = StringTable.GetString2(-1716615271);
+		this.chbBigImage.Size = new Size(100, 19);
+		this.chbBigImage.TabIndex = 24;
+		this.chbDesc.Image = (Image)componentResourceManager.GetObject(StringTable.GetString2(-1716739805));
+		this.chbDesc.ImageLocation = ImageLocation.MiddleCenter;
+		this.chbDesc.Location = new Point(265, 293);
+		this.chbDesc.Name = StringTable.GetString2(-1716739812);
+		this.chbDesc.Size = new Size(27, 25);
+		this.chbDesc.TabIndex = 31;
+		this.chbDesc.Click += new EventHandler(this.chbDesc_Click);
+		this.chbAssent.Image = (Image)componentResourceManager.GetObject(StringTable.GetString2(-1716739829));
+		this.chbAssent.ImageLocation = ImageLocation.MiddleCenter;
+		this.chbAssent.Location = new Point(238, 293);
+		this.chbAssent.Name = StringTable.GetString2(-1716739867);
+		this.chbAssent.Size = new Size(27, 25);
+		this.chbAssent.TabIndex = 30;
+		this.chbAssent.Click += new EventHandler(this.chbAssent_Click);
+		this.labelControl1.Appearance.TextOptions.HAlignment = HorzAlignment.Far;
+		this.labelControl1.AutoSizeMode = LabelAutoSizeMode.None;
+		this.labelControl1.Location = new Point(13, 299);
+		this.labelControl1.Name = StringTable.GetString2(-1716683970);
+		this.labelControl1.Size = new Size(90, 13);
+		this.labelControl1.TabIndex = 28;
+		this.labelControl1.Text = StringTable.GetString2(-1716851121);
+		this.cbSortBy.Location = new Point(109, 296);
+		this.cbSortBy.Name = StringTable.GetString2(-1716851143);
+		this.cbSortBy.Properties.Buttons.AddRange(new EditorButton[]
+		{
+			new EditorButton(ButtonPredefines.Combo)
+		});
+		this.cbSortBy.Size = new Size(123, 20);
+		this.cbSortBy.TabIndex = 29;
+		this.imageCollection1.ImageSize = new Size(32, 32);
+		this.imageCollection1.ImageStream = (ImageCollectionStreamer)componentResourceManager.GetObject(StringTable.GetString2(-1716765464));
+		this.imageCollection1.Images.SetKeyName(0, StringTable.GetString2(-1716893543));
+		this.groupBox1.Controls.Add(this.labelControl12);
+		this.groupBox1.Controls.Add(this.cbAboutStockout);
+		this.groupBox1.Controls.Add(this.labelControl11);
+		this.groupBox1.Controls.Add(this.luMaker);
+		this.groupBox1.Controls.Add(this.luSupplier);
+		this.groupBox1.Controls.Add(this.labelControl35);
+		this.groupBox1.Controls.Add(this.cbCounter);
+		this.groupBox1.Controls.Add(this.labelControl9);
+		this.groupBox1.Controls.Add(this.btnStocknameNextEnd);
+		this.groupBox1.Controls.Add(this.labelControl37);
+		this.groupBox1.Controls.Add(this.txtStocknameTo);
+		this.groupBox1.Controls.Add(this.btnStocknameNextBegin);
+		this.groupBox1.Controls.Add(this.txtStocknameFrom);
+		this.groupBox1.Controls.Add(this.labelControl34);
+		this.groupBox1.Controls.Add(this.labelControl33);
+		this.groupBox1.Controls.Add(this.cbStockState);
+		this.groupBox1.Controls.Add(this.chbIncludeDrink);
+		this.groupBox1.Controls.Add(this.chbIncludeStockOut);
+		this.groupBox1.Controls.Add(this.chbSmallImage);
+		this.groupBox1.Controls.Add(this.chbBigImage);
+		this.groupBox1.Controls.Add(this.chbDesc);
+		this.groupBox1.Controls.Add(this.chbAssent);
+		this.groupBox1.Controls.Add(this.labelControl1);
+		this.groupBox1.Controls.Add(this.cbSortBy);
+		this.groupBox1.Controls.Add(this.labelControl2);
+		this.groupBox1.Controls.Add(this.labelControl3);
+		this.groupBox1.Controls.Add(this.cbFromUnit);
+		this.groupBox1.Controls.Add(this.btnClass2Next);
+		this.groupBox1.Controls.Add(this.leClass2);
+		this.groupBox1.Controls.Add(this.labelControl4);
+		this.groupBox1.Controls.Add(this.labelControl5);
+		this.groupBox1.Controls.Add(this.btnClassNextEnd);
+		this.groupBox1.Controls.Add(this.leClass1To);
+		this.groupBox1.Controls.Add(this.btnClassNextBegin);
+		this.groupBox1.Controls.Add(this.leClass1From);
+		this.groupBox1.Controls.Add(this.labelControl6);
+		this.groupBox1.Controls.Add(this.deEndTime);
+		this.groupBox1.Controls.Add(this.deBeginTime);
+		this.groupBox1.Controls.Add(this.labelControl7);
+		this.groupBox1.Controls.Add(this.labelControl8);
+		this.groupBox1.Location = new Point(16, 18);
+		this.groupBox1.Name = StringTable.GetString2(-1716886388);
+		this.groupBox1.Size = new Size(435, 333);
+		this.groupBox1.TabIndex = 119;
+		this.groupBox1.TabStop = false;
+		this.labelControl12.Appearance.TextOptions.HAlignment = HorzAlignment.Far;
+		this.labelControl12.AutoSizeMode = LabelAutoSizeMode.None;
+		this.labelControl12.Location = new Point(246, 129);
+		this.labelControl12.Name = StringTable.GetString2(-1716614164);
+		this.labelControl12.Size = new Size(45, 13);
+		this.labelControl12.TabIndex = 50;
+		this.labelControl12.Text = StringTable.GetString2(-1716758523);
+		this.cbAboutStockout.Location = new Point(294, 126);
+		this.cbAboutStockout.Name = StringTable.GetString2(-1716893231);
+		this.cbAboutStockout.Properties.Buttons.AddRange(new EditorButton[]
+		{
+			new EditorButton(ButtonPredefines.Combo)
+		});
+		this.cbAboutStockout.Size = new Size(123, 20);
+		this.cbAboutStockout.TabIndex = 51;
+		this.labelControl11.Appearance.Font = new Font(StringTable.GetString2(-1716779505), 8.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
+		this.labelControl11.Appearance.TextOptions.HAlignment = HorzAlignment.Far;
+		this.labelControl11.AutoSizeMode = LabelAutoSizeMode.None;
+		this.labelControl11.Location = new Point(221, 155);
+		this.labelControl11.Name = StringTable.GetString2(-1716758486);
+		this.labelControl11.Size = new Size(70, 13);
+		this.labelControl11.TabIndex = 38;
+		this.labelControl11.Text = StringTable.GetString2(-1716550235);
+		this.luMaker.EditValue = string.Empty;
+		this.luMaker.Location = new Point(294, 152);
+		this.luMaker.Name = StringTable.GetString2(-1716550219);
+		this.luMaker.Properties.Buttons.AddRange(new EditorButton[]
+		{
+			new EditorButton(ButtonPredefines.Combo)
+		});
+		this.luMaker.Properties.NullText = string.Empty;
+		this.luMaker.Size = new Size(123, 20);
+		this.luMaker.TabIndex = 35;
+		this.luSupplier.EditValue = string.Empty;
+		this.luSupplier.Location = new Point(294, 178);
+		this.luSupplier.Name = StringTable.GetString2(-1716550168);
+		this.luSupplier.Properties.Buttons.AddRange(new EditorButton[]
+		{
+			new EditorButton(ButtonPredefines.Combo)
+		});
+		this.luSupplier.Properties.NullText = string.Empty;
+		this.luSupplier.Size = new Size(123, 20);
+		this.luSupplier.TabIndex = 37;
+		this.labelControl9.Appearance.Font = new Font(StringTable.GetString2(-1716779505), 8.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
+		this.labelControl9.Appearance.TextOptions.HAlignment = HorzAlignment.Far;
+		this.labelControl9.AutoSizeMode = LabelAutoSizeMode.None;
+		this.labelControl9.Location = new Point(220, 181);
+		this.labelControl9.Name = StringTable.GetString2(-1716683810);
+		this.labelControl9.Size = new Size(70, 13);
+		this.labelControl9.TabIndex = 36;
+		this.labelControl9.Text = StringTable.GetString2(-1716893185);
+		this.labelControl2.Appearance.TextOptions.HAlignment = HorzAlignment.Far;
+		this.labelControl2.AutoSizeMode = LabelAutoSizeMode.None;
+		this.labelControl2.Location = new Point(7, 209);
+		this.labelControl2.Name = StringTable.GetString2(-1716758431);
+		this.labelControl2.Size = new Size(70, 13);
+		this.labelControl2.TabIndex = 23;
+		this.labelControl2.Text = StringTable.GetString2(-1716531114);
+		this.labelControl3.Appearance.TextOptions.HAlignment = HorzAlignment.Far;
+		this.labelControl3.AutoSizeMode = LabelAutoSizeMode.None;
+		this.labelControl3.Location = new Point(7, 129);
+		this.labelControl3.Name = StringTable.GetString2(-1716754545);
+		this.labelControl3.Size = new Size(70, 13);
+		this.labelControl3.TabIndex = 19;
+		this.labelControl3.Text = StringTable.GetString2(-1716734289);
+		this.cbFromUnit.Location = new Point(80, 126);
+		this.cbFromUnit.Name = StringTable.GetString2(-1716758252);
+		this.cbFromUnit.Properties.Buttons.AddRange(new EditorButton[]
+		{
+			new EditorButton(ButtonPredefines.Combo)
+		});
+		this.cbFromUnit.Size = new Size(123, 20);
+		this.cbFromUnit.TabIndex = 20;
+		this.btnClass2Next.Image = (Image)componentResourceManager.GetObject(StringTable.GetString2(-1716893283));
+		this.btnClass2Next.ImageLocation = ImageLocation.MiddleCenter;
+		this.btnClass2Next.Location = new Point(206, 99);
+		this.btnClass2Next.Name = StringTable.GetString2(-1716893322);
+		this.btnClass2Next.Size = new Size(26, 23);
+		this.btnClass2Next.TabIndex = 18;
+		this.btnClass2Next.Click += new EventHandler(this.btnClass2Next_Click);
+		this.leClass2.Location = new Point(80, 100);
+		this.leClass2.Name = StringTable.GetString2(-1716785431);
+		this.leClass2.Properties.Buttons.AddRange(new EditorButton[]
+		{
+			new EditorButton(ButtonPredefines.Combo)
+		});
+		this.leClass2.Properties.NullText = string.Empty;
+		this.leClass2.Size = new Size(123, 20);
+		this.leClass2.TabIndex = 17;
+		this.labelControl4.Appearance.TextOptions.HAlignment = HorzAlignment.Far;
+		this.labelControl4.AutoSizeMode = LabelAutoSizeMode.None;
+		this.labelControl4.Location = new Point(7, 104);
+		this.labelControl4.Name = StringTable.GetString2(-1716764941);
+		this.labelControl4.Size = new Size(70, 13);
+		this.labelControl4.TabIndex = 16;
+		this.labelControl4.Text = StringTable.GetString2(-1716550157);
+		this.labelControl5.Appearance.TextOptions.HAlignment = HorzAlignment.Center;
+		this.labelControl5.AutoSizeMode = LabelAutoSizeMode.None;
+		this.labelControl5.Location = new Point(234, 77);
+		this.labelControl5.Name = StringTable.GetString2(-1716773465);
+		this.labelControl5.Size = new Size(34, 13);
+		this.labelControl5.TabIndex = 14;
+		this.labelControl5.Text = StringTable.GetString2(-1716754595);
+		this.btnClassNextEnd.Image = (Image)componentResourceManager.GetObject(StringTable.GetString2(-1716893371));
+		this.btnClassNextEnd.ImageLocation = ImageLocation.MiddleCenter;
+		this.btnClassNextEnd.Location = new Point(397, 72);
+		this.btnClassNextEnd.Name = StringTable.GetString2(-1716893392);
+		this.btnClassNextEnd.Size = new Size(26, 23);
+		this.btnClassNextEnd.TabIndex = 10;
+		this.btnClassNextEnd.Click += new EventHandler(this.btnClassNextEnd_Click);
+		this.leClass1To.Location = new Point(271, 74);
+		this.leClass1To.Name = StringTable.GetString2(-1716893407);
+		this.leClass1To.Properties.Buttons.AddRange(new EditorButton[]
+		{
+			new EditorButton(ButtonPredefines.Combo)
+		});
+		this.leClass1To.Properties.NullText = string.Empty;
+		this.leClass1To.Size = new Size(123, 20);
+		this.leClass1To.TabIndex = 15;
+		this.btnClassNextBegin.Image = (Image)componentResourceManager.GetObject(StringTable.GetString2(-1716893420));
+		this.btnClassNextBegin.ImageLocation = ImageLocation.MiddleCenter;
+		this.btnClassNextBegin.Location = new Point(206, 73);
+		this.btnClassNextBegin.Name = StringTable.GetString2(-1716893425);
+		this.btnClassNextBegin.Size = new Size(26, 23);
+		this.btnClassNextBegin.TabIndex = 13;
+		this.btnClassNextBegin.Click += new EventHandler(this.btnClassNextBegin_Click);
+		this.leClass1From.Location = new Point(80, 74);
+		this.leClass1From.Name = StringTable.GetString2(-1716893456);
+		this.leClass1From.Properties.Buttons.AddRange(new EditorButton[]
+		{
+			new EditorButton(ButtonPredefines.Combo)
+		});
+		this.leClass1From.Properties.NullText = string.Empty;
+		this.leClass1From.Size = new Size(123, 20);
+		this.leClass1From.TabIndex = 12;
+		this.leClass1From.EditValueChanged += new EventHandler(this.leClass1From_EditValueChanged);
+		this.labelControl6.Appearance.TextOptions.HAlignment = HorzAlignment.Far;
+		this.labelControl6.AutoSizeMode = LabelAutoSizeMode.None;
+		this.labelControl6.Location = new Point(7, 78);
+		this.labelControl6.Name = StringTable.GetString2(-1716764885);
+		this.labelControl6.Size = new Size(70, 13);
+		this.labelControl6.TabIndex = 11;
+		this.labelControl6.Text = StringTable.GetString2(-1716759469);
+		this.deEndTime.EditValue = null;
+		this.deEndTime.Location = new Point(271, 48);
+		this.deEndTime.Name = StringTable.GetString2(-1716754649);
+		this.deEndTime.Properties.Buttons.AddRange(new EditorButton[]
+		{
+			new EditorButton(ButtonPredefines.Combo)
+		});
+		this.deEndTime.Properties.ValidateOnEnterKey = true;
+		this.deEndTime.Properties.VistaTimeProperties.Buttons.AddRange(new EditorButton[]
+		{
+			new EditorButton()
+		});
+		this.deEndTime.Size = new Size(123, 20);
+		this.deEndTime.TabIndex = 9;
+		this.deBeginTime.EditValue = null;
+		this.deBeginTime.Location = new Point(80, 48);
+		this.deBeginTime.Name = StringTable.GetString2(-1716754667);
+		this.deBeginTime.Properties.Buttons.AddRange(new EditorButton[]
+		{
+			new EditorButton(ButtonPredefines.Combo)
+		});
+		this.deBeginTime.Properties.ValidateOnEnterKey = true;
+		this.deBeginTime.Properties.VistaTimeProperties.Buttons.AddRange(new EditorButton[]
+		{
+			new EditorButton()
+		});
+		this.deBeginTime.Size = new Size(123, 20);
+		this.deBeginTime.TabIndex = 7;
+		this.labelControl7.Appearance.TextOptions.HAlignment = HorzAlignment.Far;
+		this.labelControl7.AutoSizeMode = LabelAutoSizeMode.None;
+		this.labelControl7.Location = new Point(7, 51);
+		this.labelControl7.Name = StringTable.GetString2(-1716773755);
+		this.labelControl7.Size = new Size(70, 13);
+		this.labelControl7.TabIndex = 6;
+		this.labelControl7.Text = StringTable.GetString2(-1716754566);
+		this.labelControl8.Appearance.TextOptions.HAlignment = HorzAlignment.Center;
+		this.labelControl8.AutoSizeMode = LabelAutoSizeMode.None;
+		this.labelControl8.Location = new Point(234, 51);
+		this.labelControl8.Name = StringTable.GetString2(-1716773710);
+		this.labelControl8.Size = new Size(34, 13);
+		this.labelControl8.TabIndex = 8;
+		this.labelControl8.Text = StringTable.GetString2(-1716754595);
+		this.labelControl10.Appearance.Font = new Font(StringTable.GetString2(-1716779505), 8.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
+		this.labelControl10.Appearance.TextOptions.HAlignment = HorzAlignment.Far;
+		this.labelControl10.AutoSizeMode = LabelAutoSizeMode.None;
+		this.labelControl10.Location = new Point(363, 283);
+		this.labelControl10.Name = StringTable.GetString2(-1716683879);
+		this.labelControl10.Size = new Size(70, 13);
+		this.labelControl10.TabIndex = 34;
+		this.labelControl10.Text = StringTable.GetString2(-1716550235);
+		this.reportPicker.SetDesignEnabled(true);
+		this.reportPicker.SetAddRemoveEnabled(true);
+		this.reportPicker.SetConnectionString(string.Empty);
+		this.reportPicker.SetUserCode(string.Empty);
+		this.reportPicker.Location = new Point(457, 25);
+		this.reportPicker.Name = StringTable.GetString2(-1716893578);
+		this.reportPicker.SetFileExtension(StringTable.GetString2(-1716765545));
+		this.reportPicker.Size = new Size(383, 326);
+		this.reportPicker.SetBasePath(string.Empty);
+		this.reportPicker.SetReportType(StringTable.GetString2(-1716767819));
+		this.reportPicker.TabIndex = 120;
+		this.reportPicker.AddReportRequested(new EventHandler(this.btnView_Click));
+		this.reportPicker.AddPrintRequested(new EventHandler(this.btnPrint_Click));
+		this.reportPicker.AddDesignRequested(new EventHandler(this.btnDesign_Click));
+		this.reportPicker.AddCloseRequested(new EventHandler(this.btnClose_Click));
+		base.AutoScaleDimensions = new SizeF(6f, 13f);
+		base.AutoScaleMode = AutoScaleMode.Font;
+		base.ClientSize = new Size(852, 361);
+		base.Controls.Add(this.reportPicker);
+		base.Controls.Add(this.groupBox1);
+		base.Controls.Add(this.labelControl10);
+		base.Name = StringTable.GetString2(-1716797330);
+		this.Text = StringTable.GetString2(-1716797385);
+		base.Load += new EventHandler(this.ReportFilterForm8_Load);
+		((ISupportInitialize)this.cbCounter.Properties).EndInit();
+		((ISupportInitialize)this.txtStocknameTo.Properties).EndInit();
+		((ISupportInitialize)this.txtStocknameFrom.Properties).EndInit();
+		((ISupportInitialize)this.cbStockState.Properties).EndInit();
+		((ISupportInitialize)this.chbIncludeDrink.Properties).EndInit();
+		((ISupportInitialize)this.chbIncludeStockOut.Properties).EndInit();
+		((ISupportInitialize)this.chbSmallImage.Properties).EndInit();
+		((ISupportInitialize)this.chbBigImage.Properties).EndInit();
+		((ISupportInitialize)this.cbSortBy.Properties).EndInit();
+		((ISupportInitialize)this.imageCollection1).EndInit();
+		this.groupBox1.ResumeLayout(false);
+		((ISupportInitialize)this.cbAboutStockout.Properties).EndInit();
+		((ISupportInitialize)this.luMaker.Properties).EndInit();
+		((ISupportInitialize)this.luSupplier.Properties).EndInit();
+		((ISupportInitialize)this.cbFromUnit.Properties).EndInit();
+		((ISupportInitialize)this.leClass2.Properties).EndInit();
+		((ISupportInitialize)this.leClass1To.Properties).EndInit();
+		((ISupportInitialize)this.leClass1From.Properties).EndInit();
+		((ISupportInitialize)this.deEndTime.Properties.VistaTimeProperties).EndInit();
+		((ISupportInitialize)this.deEndTime.Properties).EndInit();
+		((ISupportInitialize)this.deBeginTime.Properties.VistaTimeProperties).EndInit();
+		((ISupportInitialize)this.deBeginTime.Properties).EndInit();
+		base.ResumeLayout(false);
+	}
+}
