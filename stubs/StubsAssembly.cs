@@ -1,0 +1,1 @@
+namespace Stubs { internal static class StubsAssembly { } }
