@@ -8,7 +8,7 @@ using System.Windows.Forms;
 /// Dialog for entering an amount and picking its kind. Kind "2" allows no positive amount, and kind
 /// "3" is locked in some app modes.
 /// </summary>
-public sealed class AmountEntryForm2 : DevExpress.XtraEditors.XtraForm
+public class AmountEntryForm2 : DevExpress.XtraEditors.XtraForm
 {
     private decimal amount;
     private decimal fallbackAmount;

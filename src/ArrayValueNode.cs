@@ -7,7 +7,7 @@ class ArrayValueNode : TreeNode
     Array _oArray;
 
     public ArrayValueNode()
-        : base(daActionChangePayment.CHANGE_PAYMENT)
+        : base(9)
     {
 
     }
@@ -21,34 +21,36 @@ class ArrayValueNode : TreeNode
         _oArray = value;
     }
 
-    public override object __nfc653cb15d6422ceaad57ac9()
+    public override object BoxedValue
     {
-        return GetArray();
-    }
-
-    public override void __nfc653cb15d6422ceaad57ac9(object value)
-    {
-        SetArray((Array)value);
+        get
+        {
+            return GetArray();
+        }
+        set
+        {
+            SetArray((Array)value);
+        }
     }
 
     public override TreeNode Clone()
     {
         ArrayValueNode mStatus = new ArrayValueNode();
         mStatus.SetArray(_oArray);
-        mStatus.ftk(anpk());
+        mStatus.SetTag(GetTag());
         return mStatus;
     }
 
-    public override TreeNode __nfc653cb15d6422ceaad57ac9(TreeNode from)
+    public override TreeNode CopyFrom(TreeNode from)
     {
-        ftk(from.anpk());
-        switch (from.ftk())
+        SetTag(from.GetTag());
+        switch (from.GetKind())
         {
-            case daActionChangePayment.CHANGE_PAYMENT:
+            case 9:
                 SetArray(((ArrayValueNode)from).GetArray());
                 break;
-            case daActionChangePayment.CHANGE_ROUTE_PAYMENT:
-                SetArray((Array)((ObjectCell)from).Value);
+            case 7:
+                SetArray((Array)((ObjectCell)from).Value());
                 break;
             default:
                 throw new ArgumentOutOfRangeException();

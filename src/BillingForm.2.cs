@@ -272,7 +272,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
             foreach (System.Data.DataRow itemRow in table.Rows)
             {
                 itemId = BeepPlayer.ToSafeString(itemRow[StringTable.GetString2(-1717147871)]);
-                if (BeepPlayer.FindRow(serialTable, StringTable.GetString2(-1717147871), itemId) == -1)
+                if (BeepPlayer.FindRowIndex(serialTable, StringTable.GetString2(-1717147871), itemId) == -1)
                 {
                     calculator.InsertSerial(itemId, BeepPlayer.ToSafeString(itemRow[StringTable.GetString2(-1716729436)]), BeepPlayer.ToSafeString(itemRow[StringTable.GetString2(-1716777419)]), defaultGroup, ref query);
                 }

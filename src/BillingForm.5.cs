@@ -570,7 +570,7 @@ public sealed partial class BillingForm : XtraForm
 	        case Keys.P:
 				// Ctrl+P opens the report dialog only when printing is enabled. A plain P is left
 				// to the control that has focus.
-				if (!e.Control || !this.printButton.Enabled) return;
+				if (!e.Control || !this.reportButton.Enabled) return;
                 OpenReportDialog(null, null);
 		    	break;
 

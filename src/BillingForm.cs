@@ -65,7 +65,7 @@ public sealed partial class BillingForm : XtraForm
     private GridControl gridControl;
     private GridView gridView;
     private GridView detailGridView;
-    private GridView lookupGridView;
+    private GridView secondaryGridView;
     private DateEdit documentDate;
     private TextEdit codeEdit;
     private ComboBoxEdit paymentTerms;
@@ -85,33 +85,33 @@ public sealed partial class BillingForm : XtraForm
     private GridColumn editableColumn;
     private GridColumn codeColumn;
     private GridColumn colItemCode;
-    private GridColumn colItemName;
+    private GridColumn rateColumn;
     private GridColumn colQuantity;
     private GridColumn colUnitPrice;
     private GridColumn colLineTotal;
-    private SimpleButton saveButton;
-    private SimpleButton deleteButton;
+    private SimpleButton saveRowButton;
+    private SimpleButton detailsButton;
     private SimpleButton removeButton;
     private SimpleButton exportButton;
-    private GridColumn colUnit;
+    private GridColumn categoryColumn;
     private GridColumn descriptionColumn;
     private System.Windows.Forms.Timer refreshTimer;
     private PictureEdit pictureEdit;
     private TextEdit rateEdit;
-    private RepositoryItemTextEdit textRepository;
+    private RepositoryItemTextEdit itemCodeRepository;
     private RepositoryItemTextEdit amountRepository;
-    private RepositoryItemTextEdit quantityRepository;
+    private RepositoryItemTextEdit taxAmountRepository;
     private TextEdit customerCodeText;
     private LabelControl customerCodeLabel;
     private TextEdit shippingEdit;
-    private GridColumn colPartnerName;
-    private RepositoryItemTextEdit nameRepository;
-    private TextEdit scopeEdit;
+    private GridColumn amountColumn;
+    private RepositoryItemTextEdit amountColumnRepository;
+    private TextEdit infoEdit;
     private SimpleButton editButton;
     private GridColumn remarkColumn;
     private SimpleButton closeButton;
     private LookUpEdit customerLookup;
-    private GridColumn colUnitCode;
+    private GridColumn orderColumn;
     private Panel headerPanel;
     private Panel footerPanel;
     private Panel totalsPanel;
@@ -139,57 +139,57 @@ public sealed partial class BillingForm : XtraForm
     private TextEdit extraText;
     private SimpleButton addRowButton;
     private SimpleButton cancelButton;
-    private SimpleButton optionsButton;
+    private SimpleButton lookupButton;
     private SimpleButton closeButton2;
     private SimpleButton copyRowButton;
     private RepositoryItemTextEdit noteRepository;
     private LabelControl categoryLabel;
     private ComboBoxEdit categoryCombo;
     private RepositoryItemComboBox categoryRepository;
-    private RepositoryItemTextEdit codeRepository;
+    private RepositoryItemTextEdit editableRepository;
     private SimpleButton refreshButton2;
     private GridColumn serialColumn;
-    private TextEdit paidEdit;
-    private LabelControl paidLabel;
+    private TextEdit amountInput;
+    private LabelControl infoCaptionLabel;
     private SimpleButton browseButton;
     private GridColumn accountColumn;
-    private TextEdit changeEdit;
+    private TextEdit marginEdit;
     private LabelControl marginLabel;
     private SimpleButton browseButton2;
-    private MemoEdit notesMemo;
-    private SimpleButton notesButton;
-    private LabelControl clockLabel;
+    private MemoEdit infoMemo;
+    private SimpleButton editButton2;
+    private LabelControl warningLabel;
     private GridColumn taxColumn;
     private GridColumn countColumn;
     private ComboBoxEdit statusCombo;
     private LabelControl taxModeLabel;
-    private GridColumn colPromo;
+    private GridColumn referenceColumn;
     private SimpleButton moveDownButton;
-    private LabelControl balanceCaption;
+    private LabelControl balanceCaptionLabel;
     private TextEdit balanceEdit;
     private LabelControl locationLabel;
-    private SimpleButton printButton;
-    private GridColumn colDiscount;
+    private SimpleButton reportButton;
+    private GridColumn phoneColumn;
     private GridColumn balanceColumn;
-    private GridColumn colVatAmount;
+    private GridColumn typeColumn;
     private GridColumn colTaxAmount;
     private Panel tabPanel;
     private XtraTabControl mainTabs;
     private XtraTabPage detailsTab;
-    private XtraTabPage summaryTab;
+    private XtraTabPage secondTab;
     private LabelControl addressLabel;
     private SimpleButton historyButton;
-    private TextEdit subtotalEdit;
+    private TextEdit percentEdit;
     private RepositoryItemTextEdit addressRepository;
     private RepositoryItemTextEdit phoneRepository;
-    private RepositoryItemTextEdit priceRepository;
-    private LabelControl codeLabel3;
+    private RepositoryItemTextEdit unitPriceRepository;
+    private LabelControl codeCaptionLabel;
     private TextEdit codeEdit3;
     private SimpleButton generateButton;
     private GridColumn dateColumn;
     private GridColumn dueDateColumn;
     private RepositoryItemDateEdit dateRepository;
-    private GridColumn colUpdated;
+    private GridColumn dateEditColumn;
     private GridColumn lockColumn;
     private SimpleButton archiveButton;
     private GridColumn sortColumn;
@@ -335,37 +335,37 @@ public sealed partial class BillingForm : XtraForm
 
         // A new StatusUpdater is created and started on every load, including each ReloadForm
         // call. Any earlier instance is replaced in this field and is not stopped here.
-        this.statusUpdater = new StatusUpdater(this.clockLabel);
+        this.statusUpdater = new StatusUpdater(this.warningLabel);
         this.statusUpdater.Start();
         // The notes memo takes the form's background colour, so it reads as part of the form.
-        this.notesMemo.BackColor = this.BackColor;
-        this.notesMemo.BorderStyle = BorderStyles.Default;
+        this.infoMemo.BackColor = this.BackColor;
+        this.infoMemo.BorderStyle = BorderStyles.Default;
         BeepPlayer.SetupControl(this.buttonPanel);
         BeepPlayer.SetupControl(this.removeButton);
         BeepPlayer.SetupControl(this.secondaryButton);
         BeepPlayer.SetupControl(this.primaryButton);
-        BeepPlayer.SetupControl(this.deleteButton);
+        BeepPlayer.SetupControl(this.detailsButton);
         BeepPlayer.SetupControl(this.refreshButton);
-        BeepPlayer.SetupControl(this.printButton);
+        BeepPlayer.SetupControl(this.reportButton);
         BeepPlayer.SetupEditor(this.gridView);
         BeepPlayer.SetupColumn(this.lineNumberColumn);
         BeepPlayer.SetupColumn(this.editableColumn);
         BeepPlayer.SetupColumn(this.codeColumn);
-        BeepPlayer.SetupColumn(this.colPartnerName);
+        BeepPlayer.SetupColumn(this.amountColumn);
         BeepPlayer.SetupColumn(this.colItemCode);
         BeepPlayer.SetupColumn(this.dateColumn);
-        BeepPlayer.SetupColumn(this.colItemName);
+        BeepPlayer.SetupColumn(this.rateColumn);
         BeepPlayer.SetupColumn(this.taxColumn);
-        BeepPlayer.SetupColumn(this.colDiscount);
+        BeepPlayer.SetupColumn(this.phoneColumn);
         BeepPlayer.SetupColumn(this.countColumn);
         BeepPlayer.SetupColumn(this.colQuantity);
         BeepPlayer.SetupColumn(this.colUnitPrice);
         BeepPlayer.SetupColumn(this.balanceColumn);
-        BeepPlayer.SetupColumn(this.colVatAmount);
+        BeepPlayer.SetupColumn(this.typeColumn);
         BeepPlayer.SetupColumn(this.colTaxAmount);
         BeepPlayer.SetupColumn(this.colLineTotal);
         BeepPlayer.SetupColumn(this.colRemarks);
-        BeepPlayer.SetupColumn(this.colUpdated);
+        BeepPlayer.SetupColumn(this.dateEditColumn);
         BeepPlayer.SetupColumn(this.lockColumn);
     }
     /// <summary>
@@ -449,11 +449,11 @@ public sealed partial class BillingForm : XtraForm
                 // In New mode there is no saved record yet, so remove, delete, edit and print are
                 // disabled.
                 this.removeButton.Enabled = false;
-                this.deleteButton.Enabled = false;
+                this.detailsButton.Enabled = false;
                 this.primaryButton.Enabled = true;
                 this.secondaryButton.Enabled = true;
                 this.editButton.Enabled = false;
-                this.printButton.Enabled = false;
+                this.reportButton.Enabled = false;
                 this.primaryButton.Image = Resources.refresh_16;
                 BeepPlayer.SetupControl(this, 1, StringTable.GetString2(-1717063495), StringTable.GetString2(-1716748331), string.Empty);
                 this.primaryButton.Text = StringTable.GetString2(-1716773378);
@@ -464,10 +464,10 @@ public sealed partial class BillingForm : XtraForm
             // editButton or the read-only state, so both keep whatever was set before.
             case BeepPlayer.EditMode.Edit:
                 this.removeButton.Enabled = true;
-                this.deleteButton.Enabled = true;
+                this.detailsButton.Enabled = true;
                 this.primaryButton.Enabled = true;
                 this.secondaryButton.Enabled = true;
-                this.printButton.Enabled = true;
+                this.reportButton.Enabled = true;
                 this.primaryButton.Image = Resources.delete;
                 // The caption call passes accountCode, so it shows whatever code is set when this
                 // runs.
@@ -476,10 +476,10 @@ public sealed partial class BillingForm : XtraForm
                 return;
             case BeepPlayer.EditMode.LimitedEdit:
                 this.removeButton.Enabled = true;
-                this.deleteButton.Enabled = true;
+                this.detailsButton.Enabled = true;
                 this.primaryButton.Enabled = true;
                 this.secondaryButton.Enabled = false;
-                this.printButton.Enabled = true;
+                this.reportButton.Enabled = true;
                 this.primaryButton.Image = Resources.delete;
                 BeepPlayer.SetupControl(this, 2, StringTable.GetString2(-1717063512), StringTable.GetString2(-1716748331), this.accountCode);
                 this.primaryButton.Text = StringTable.GetString2(-1716765309);
@@ -487,11 +487,11 @@ public sealed partial class BillingForm : XtraForm
             // ReadOnly disables everything except the remove button and clears the form.
             case BeepPlayer.EditMode.ReadOnly:
                 this.removeButton.Enabled = true;
-                this.deleteButton.Enabled = false;
+                this.detailsButton.Enabled = false;
                 this.primaryButton.Enabled = false;
                 this.secondaryButton.Enabled = false;
                 this.editButton.Enabled = false;
-                this.printButton.Enabled = false;
+                this.reportButton.Enabled = false;
                 this.primaryButton.Image = Resources.refresh_16;
                 BeepPlayer.SetupControl(this, 1, StringTable.GetString2(-1717063495), StringTable.GetString2(-1716748331), string.Empty);
                 // ResetForm runs before the lock is applied, while the editors are still writable.
@@ -533,7 +533,7 @@ public sealed partial class BillingForm : XtraForm
         this.extraSetting = this.lookupBinder.GetSetting(StringTable.GetString2(-1716754172));
         
         this.codeEdit.Text = string.Empty;
-        this.scopeEdit.EditValue = Settings2.ActiveScope;
+        this.infoEdit.EditValue = Settings2.ActiveScope;
         // If the user may edit the date, it starts at the local clock. If the field is locked, it
         // takes the server's date, so a locked document date cannot follow a wrong workstation
         // clock.
@@ -550,13 +550,13 @@ public sealed partial class BillingForm : XtraForm
         this.paymentTerms.Text = string.Empty;
         this.rateEdit.EditValue = 0m;
         this.baseAmount.EditValue = 0m;
-        this.subtotalEdit.EditValue = 0m;
+        this.percentEdit.EditValue = 0m;
         this.advancePayment.EditValue = 0m;
         this.discountRate.EditValue = 0m;
         this.totalEdit.EditValue = 0m;
         this.shippingEdit.EditValue = 0m;
-        this.paidEdit.EditValue = 0m;
-        this.changeEdit.EditValue = 0m;
+        this.amountInput.EditValue = 0m;
+        this.marginEdit.EditValue = 0m;
         this.defaultAmount = 0m;
         this.defaultStatus = StringTable.GetString2(-1716772351);
         this.paidAmount = 0m;
@@ -574,7 +574,7 @@ public sealed partial class BillingForm : XtraForm
         this.pictureEdit.Image = null;
         this.attachmentName = string.Empty;
         this.codeEdit3.EditValue = string.Empty;
-        this.notesMemo.Text = string.Empty;
+        this.infoMemo.Text = string.Empty;
         BeepPlayer.SetupAmount(DataValidationHelpers.EmptyString);
         
         // Payment terms are refilled on every reset, so any earlier selection is lost.
@@ -587,7 +587,7 @@ public sealed partial class BillingForm : XtraForm
             this.referenceLabel.Text = StringTable.GetString2(-1716758595);
             this.partnerLabel.Text = StringTable.GetString2(-1717063546);
             this.lookupService.LoadLookupByCode(this.customerLookup, StringTable.GetString2(-1716758612));
-            this.colPartnerName.Caption = StringTable.GetString2(-1717063562);
+            this.amountColumn.Caption = StringTable.GetString2(-1717063562);
         }
         else
         {
@@ -596,7 +596,7 @@ public sealed partial class BillingForm : XtraForm
                 this.referenceLabel.Text = StringTable.GetString2(-1716759469);
                 this.partnerLabel.Text = StringTable.GetString2(-1716752379);
                 this.lookupService.LoadLookupByCode(this.customerLookup, StringTable.GetString2(-1716759487));
-                this.colPartnerName.Caption = StringTable.GetString2(-1716950808);
+                this.amountColumn.Caption = StringTable.GetString2(-1716950808);
             }
         }
         // Besides filling the combo, this sets isFlagged through the out argument, based on the
@@ -628,29 +628,29 @@ public sealed partial class BillingForm : XtraForm
         BeepPlayer.SetupControl(this.balanceText, true);
         BeepPlayer.SetupTextField(this.rateEdit);
         BeepPlayer.SetupEditor(this.baseAmount);
-        BeepPlayer.SetupEditor(this.subtotalEdit);
+        BeepPlayer.SetupEditor(this.percentEdit);
         BeepPlayer.SetupControl(this.advancePayment, true);
         BeepPlayer.SetupAmount(this.discountRate);
         BeepPlayer.SetupControl(this.totalEdit, true);
-        BeepPlayer.SetupEditor(this.paidEdit, true);
-        BeepPlayer.SetupControl(this.changeEdit, true);
+        BeepPlayer.SetupEditor(this.amountInput, true);
+        BeepPlayer.SetupControl(this.marginEdit, true);
         BeepPlayer.SetupControl(this.grossEdit, true);
         BeepPlayer.SetupControl(this.shippingEdit, true);
-        BeepPlayer.SetupEditor(this.nameRepository);
+        BeepPlayer.SetupEditor(this.amountColumnRepository);
         BeepPlayer.SetupAmount(this.amountRepository);
-        BeepPlayer.SetupEditor(this.textRepository);
-        BeepPlayer.SetupQuantity(this.quantityRepository);
+        BeepPlayer.SetupEditor(this.itemCodeRepository);
+        BeepPlayer.SetupQuantity(this.taxAmountRepository);
         BeepPlayer.SetupQuantity(this.addressRepository);
         BeepPlayer.SetupQuantity(this.phoneRepository);
-        BeepPlayer.SetupQuantity(this.priceRepository);
+        BeepPlayer.SetupQuantity(this.unitPriceRepository);
         BeepPlayer.SetupTextField(this.noteRepository);
-        BeepPlayer.SetupNameColumn(this.colPartnerName);
+        BeepPlayer.SetupNameColumn(this.amountColumn);
         BeepPlayer.SetupNameColumn(this.colItemCode);
         BeepPlayer.SetupNameColumn(this.dateColumn);
         BeepPlayer.SetupQuantity(this.colQuantity);
         BeepPlayer.SetupAmount(this.colUnitPrice);
         BeepPlayer.SetupAmount(this.balanceColumn);
-        BeepPlayer.SetupAmount(this.colVatAmount);
+        BeepPlayer.SetupAmount(this.typeColumn);
         BeepPlayer.SetupAmount(this.colTaxAmount);
         BeepPlayer.SetupQuantity(this.colLineTotal);
         BeepPlayer.SetupTextField(this.colRemarks);
@@ -687,9 +687,9 @@ public sealed partial class BillingForm : XtraForm
         {
             this.countColumn.Visible = Settings2.ShowCount;
             this.taxColumn.Visible = Settings2.ShowTax;
-            this.colDiscount.Visible = Settings2.ShowDiscountColumn;
+            this.phoneColumn.Visible = Settings2.ShowDiscountColumn;
             this.dateColumn.Visible = Settings2.Flag11;
-            this.colUpdated.Visible = Settings2.ShowAudit;
+            this.dateEditColumn.Visible = Settings2.ShowAudit;
             this.lockColumn.Visible = Settings2.ShowAudit;
         }
         // The edit state is refreshed after the fields are cleared, so it sees the empty form. It
@@ -697,7 +697,7 @@ public sealed partial class BillingForm : XtraForm
         this.UpdateEditState(null, null);
         // The third code editor, its label and the generate button start hidden after every reset.
         this.codeEdit3.Visible = false;
-        this.codeLabel3.Visible = false;
+        this.codeCaptionLabel.Visible = false;
         this.generateButton.Visible = false;
         // isInitialized goes back to false at the end, so code that checks it treats the form as
         // not yet set up.

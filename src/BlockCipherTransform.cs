@@ -44,6 +44,17 @@ internal sealed class BlockCipherTransform : acd, ICryptoTransform, IDisposable
 
     public int TransformBlock(byte[] encrypted, int offset, int length, byte[] decrypted, int decryptOffset)
     {
+        // The input is a whole number of 128-bit blocks, transformed one after the other.
+        for (int done = 0; done < length; done += 16)
+        {
+            TransformOneBlock(encrypted, offset + done, decrypted, decryptOffset + done);
+        }
+
+        return length;
+    }
+
+    private void TransformOneBlock(byte[] encrypted, int offset, byte[] decrypted, int decryptOffset)
+    {
         // one 128-bit block
         uint[] block = new uint[4];
         for (int i = 0; i < 4; i++)
@@ -70,8 +81,6 @@ internal sealed class BlockCipherTransform : acd, ICryptoTransform, IDisposable
             decrypted[i * 4 + 2 + decryptOffset] = acd.ackz(block[i]);
             decrypted[i * 4 + 3 + decryptOffset] = acd.acla(block[i]);
         }
-
-        return length;
     }
 
     public byte[] TransformFinalBlock(byte[] encrypted, int offset, int length)

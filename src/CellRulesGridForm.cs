@@ -28,68 +28,6 @@ public sealed partial class CellRulesGridForm : XtraForm {
     private bool hasPendingChanges;
     private bool isBatchMode;
     private bool isForced;
-    private System.ComponentModel.IContainer components;
-    private PanelControl mainPanel;
-    private Panel contentPanel;
-    private SimpleButton actionButton;
-    private SimpleButton extraButton;
-    private SimpleButton saveButton;
-    private GridControl gridControl;
-    private GridView gridView;
-    private DateEdit dateEdit;
-    private TextEdit refNoEdit;
-    private TextEdit clockEdit;
-    private TextEdit statusEdit;
-    private GridColumn codeColumn;
-    private GridColumn editColumn;
-    private GridColumn descriptionColumn;
-    private GridColumn priceColumn;
-    private GridColumn amountColumn;
-    private SimpleButton deleteButton;
-    private SimpleButton backButton;
-    private SimpleButton addButton;
-    private GridColumn noteColumn;
-    private GridColumn unitColumn;
-    private Timer refreshTimer;
-    private PictureEdit imageEdit;
-    private RepositoryItemTextEdit textRepository;
-    private TextEdit referenceEdit;
-    private SimpleButton deleteButton2;
-    private GridColumn lineColumn;
-    private Panel headerPanel;
-    private Panel footerPanel;
-    private Panel extraPanel;
-    private LabelControl headerLabel;
-    private Panel labelPanel;
-    private LabelControl dateLabel;
-    private LabelControl codeLabel;
-    private LabelControl nameLabel;
-    private LabelControl statusLabel;
-    private LabelControl totalLabel;
-    private TextEdit descriptionEdit;
-    private LabelControl descriptionLabel;
-    private ComboBoxEdit typeComboBox;
-    private RepositoryItemComboBox lookupRepository;
-    private RepositoryItemTextEdit numberRepository;
-    private Panel detailPanel;
-    private GridColumn sourceColumn;
-    private LabelControl lookupLabel;
-    private LookUpEdit lookupEdit;
-    private LabelControl partnerLabel;
-    private ComboBoxEdit categoryCombo;
-    private TextEdit totalEdit;
-    private LabelControl amountLabel;
-    private Panel totalPanel;
-    private LabelControl noteLabel;
-    private LabelControl categoryLabel;
-    private ComboBoxEdit statusComboBox;
-    private GridColumn typeColumn;
-    private GridColumn dateColumn;
-    private RepositoryItemDateEdit dateRepository;
-    private GridColumn tagColumn;
-    private GridColumn reserveColumn;
-    private GridColumn serialColumn;
-    private GridColumn lotColumn;
     private string auditModule = StringTable.GetString2(-1716711293);
     private string auditModuleAlt = StringTable.GetString2(-1716711309);
     private string auditModuleAlt2 = StringTable.GetString2(-1716777383);
@@ -187,20 +125,20 @@ public sealed partial class CellRulesGridForm : XtraForm {
     private void OnFormLoad(object sender, EventArgs e) {
         ResetForm();
         if (formId.Equals(LocaleAliasTable.AliasGroup01Primary)) {
-            lookupLabel.Visible = false;
-            lookupEdit.Visible = false;
+            typeLabel.Visible = false;
+            typeLookUp.Visible = false;
             statusComboBox.Visible = false;
             categoryLabel.Visible = false;
         }
         else if (formId.Equals(LocaleAliasTable.AliasGroup01Tertiary) || formId.Equals(LocaleAliasTable.AliasGroup01Secondary)) {
-            lookupLabel.Visible = false;
-            lookupEdit.Visible = false;
+            typeLabel.Visible = false;
+            typeLookUp.Visible = false;
             statusComboBox.Visible = false;
             categoryLabel.Visible = false;
         }
         else if (formId.Equals(LocaleAliasTable.ExtraAliasFallback)) {
-            lookupLabel.Visible = true;
-            lookupEdit.Visible = true;
+            typeLabel.Visible = true;
+            typeLookUp.Visible = true;
             statusComboBox.Visible = true;
             categoryLabel.Visible = true;
         }
@@ -215,12 +153,12 @@ public sealed partial class CellRulesGridForm : XtraForm {
             ApplyReadOnlyState(false);
         }
 
-        BeepPlayer.aiox(mainPanel);
+        BeepPlayer.aiox(buttonPanel);
         BeepPlayer.aiox(backButton);
         BeepPlayer.aiox(saveButton);
         BeepPlayer.aiox(actionButton);
         BeepPlayer.aiox(deleteButton);
-        BeepPlayer.aiox(extraButton);
+        BeepPlayer.aiox(closeButton);
         BeepPlayer.aioy(gridView);
         BeepPlayer.aipd(codeColumn);
         BeepPlayer.aipd(editColumn);
@@ -228,7 +166,7 @@ public sealed partial class CellRulesGridForm : XtraForm {
         BeepPlayer.aipd(priceColumn);
         BeepPlayer.aipd(amountColumn);
         BeepPlayer.aipd(reserveColumn);
-        BeepPlayer.aipd(serialColumn);
+        BeepPlayer.aipd(quantityColumn);
         BeepPlayer.aipd(lotColumn);
         BeepPlayer.aipd(dateColumn);
         BeepPlayer.aipd(tagColumn);
@@ -438,7 +376,7 @@ public sealed partial class CellRulesGridForm : XtraForm {
         lookupBinder = new LookupBinder();
         ClearAppCache();
 
-        refNoEdit.Text = string.Empty;
+        codeEdit.Text = string.Empty;
         referenceEdit.EditValue = Settings2.ActiveScope;
         // When the user may not edit the date, the default comes from amountCalculator.rni()
         // instead of the local clock.
@@ -463,14 +401,14 @@ public sealed partial class CellRulesGridForm : XtraForm {
             auditLogger.FillSelectableCombo(typeComboBox, true);
             Text = StringTable.GetString2(-1716950169);
             auditLogger.FillDistrictCombo(categoryCombo, false);
-            lookupLabel.Visible = false;
-            lookupEdit.Visible = false;
+            typeLabel.Visible = false;
+            typeLookUp.Visible = false;
         }
         else if (formId.Equals(LocaleAliasTable.AliasGroup01Tertiary) || formId.Equals(LocaleAliasTable.AliasGroup01Secondary)) {
             auditLogger.FillSelectableCombo(typeComboBox, true);
             Text = StringTable.GetString2(-1717521964);
-            lookupLabel.Visible = false;
-            lookupEdit.Visible = false;
+            typeLabel.Visible = false;
+            typeLookUp.Visible = false;
             if (Settings2.aiom == Settings2.AppMode.Branch) {
                 auditLogger.FillComboWithEnable(categoryCombo, false);
             }
@@ -483,9 +421,9 @@ public sealed partial class CellRulesGridForm : XtraForm {
             Text = StringTable.GetString2(-1716950221);
             auditLogger.FillApfCombo(categoryCombo, true);
             auditLogger.FillAapgComboWithBlank(statusComboBox);
-            lookupEdit.EditValue = lookupBinder.aosd(StringTable.GetString2(-1716754336));
-            lookupLabel.Visible = true;
-            lookupEdit.Visible = true;
+            typeLookUp.EditValue = lookupBinder.aosd(StringTable.GetString2(-1716754336));
+            typeLabel.Visible = true;
+            typeLookUp.Visible = true;
         }
 
         // The type combo is always read-only. Its value is set only from Settings2.ActiveScope
@@ -494,10 +432,10 @@ public sealed partial class CellRulesGridForm : XtraForm {
 
         // Group and HQ pass false as the last flag, and every other mode passes true.
         if (Settings2.aiom == Settings2.AppMode.Group || Settings2.aiom == Settings2.AppMode.HQ) {
-            lookupBinder.aduq(lookupEdit, string.Empty, true, false);
+            lookupBinder.aduq(typeLookUp, string.Empty, true, false);
         }
         else {
-            lookupBinder.aduq(lookupEdit, string.Empty, true, true);
+            lookupBinder.aduq(typeLookUp, string.Empty, true, true);
         }
 
         // The tables must be rebuilt before the grid is bound to itemsTable below. Otherwise the
@@ -525,7 +463,7 @@ public sealed partial class CellRulesGridForm : XtraForm {
 
         // dateColumn and tagColumn both follow the same setting, so they are always shown or
         // hidden together.
-        serialColumn.Visible = Settings2.aiml;
+        quantityColumn.Visible = Settings2.aiml;
         reserveColumn.Visible = Settings2.aimm;
         lotColumn.Visible = Settings2.aimn;
         dateColumn.Visible = Settings2.aimo;
@@ -535,7 +473,7 @@ public sealed partial class CellRulesGridForm : XtraForm {
         gridControl.DataSource = itemsTable;
 
         categoryCombo.Enabled = true;
-        lookupEdit.EditValue = string.Empty;
+        typeLookUp.EditValue = string.Empty;
         typeComboBox.EditValue = Settings2.ActiveScope;
         categoryCombo.EditValue = string.Empty;
 
@@ -566,10 +504,10 @@ public sealed partial class CellRulesGridForm : XtraForm {
             lPageID = StringTable.GetString2(-1717522016);
         }
         if (accessControl.fuo(lPageID, Bootstrapper.AccessLevel.EditReference, true)) {
-            refNoEdit.Properties.ReadOnly = true;
+            codeEdit.Properties.ReadOnly = true;
         }
         else {
-            refNoEdit.Properties.ReadOnly = pEditable;
+            codeEdit.Properties.ReadOnly = pEditable;
         }
 
         if (accessControl.fuo(lPageID, Bootstrapper.AccessLevel.EditDate, true)) {
@@ -584,7 +522,7 @@ public sealed partial class CellRulesGridForm : XtraForm {
         // The reference field can be edited only on the AliasGroup01Primary form. For every other
         // form it is disabled whatever the permissions say.
         if (!formId.Equals(LocaleAliasTable.AliasGroup01Primary)) {
-            refNoEdit.Enabled = false;
+            codeEdit.Enabled = false;
         }
 
         // A saved AliasGroup01Secondary document cannot have its lines changed, so the grid and
@@ -596,10 +534,10 @@ public sealed partial class CellRulesGridForm : XtraForm {
         }
 
         if (accessControl.fuo(StringTable.GetString2(-1717063646), Bootstrapper.AccessLevel.View, false)) {
-            lookupEdit.Properties.ReadOnly = true;
+            typeLookUp.Properties.ReadOnly = true;
         }
         else {
-            lookupEdit.Properties.ReadOnly = pEditable;
+            typeLookUp.Properties.ReadOnly = pEditable;
         }
     }
 
@@ -634,16 +572,16 @@ public sealed partial class CellRulesGridForm : XtraForm {
     /// Takes the reference from the stored profile value and keeps refNo in step with the text box.
     /// </summary>
     private void ReadCodeFromGenerator() {
-        refNoEdit.Text = profileStore.ReadStoredValue();
-        refNo = refNoEdit.Text;
+        codeEdit.Text = profileStore.ReadStoredValue();
+        refNo = codeEdit.Text;
     }
 
     /// <summary>
-    /// refNo always mirrors refNoEdit after this call.
+    /// refNo always mirrors codeEdit after this call.
     /// </summary>
     private void SetEmptyCode() {
-        refNoEdit.Text = StringTable.GetString2(-1716758839);
-        refNo = refNoEdit.Text;
+        codeEdit.Text = StringTable.GetString2(-1716758839);
+        refNo = codeEdit.Text;
     }
 
     /// <summary>

@@ -31,9 +31,9 @@ internal sealed class CharValue2 : TreeNode
         }
     }
 
-    public override TreeNode Assign(TreeNode source)
+    public override TreeNode CopyFrom(TreeNode source)
     {
-        SetFlags(source.GetFlags());
+        SetTag(source.GetTag());
 
         switch (source.GetKind())
         {
@@ -90,7 +90,7 @@ internal sealed class CharValue2 : TreeNode
     {
         CharValue2 copy = new CharValue2();
         copy.SetValue(charValue);
-        copy.SetFlags(GetFlags());
+        copy.SetTag(GetTag());
         return copy;
     }
 }

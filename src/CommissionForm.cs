@@ -310,7 +310,7 @@ public sealed partial class CommissionForm : XtraForm
 
 	private LabelControl captionLabel;
 
-	private Panel footerPanel;
+	private Panel infoPanel;
 
 	private LabelControl rowLabel;
 
@@ -354,7 +354,7 @@ public sealed partial class CommissionForm : XtraForm
 
 	private SimpleButton prevButton;
 
-	private SimpleButton nextButton;
+	private SimpleButton editDocumentButton;
 
 	private TextEdit commissionEditor;
 
@@ -921,7 +921,7 @@ public sealed partial class CommissionForm : XtraForm
 		this.otherEdit.Properties.ReadOnly = readOnly;
 		this.methodCombo.Properties.ReadOnly = readOnly;
 		this.prevButton.Enabled = !readOnly;
-		this.nextButton.Enabled = !readOnly;
+		this.editDocumentButton.Enabled = !readOnly;
 		this.itemsGrid.Enabled = !readOnly;
 		this.lookupButton.Enabled = !readOnly;
 		this.saveButton.Enabled = !readOnly;

@@ -5,8 +5,6 @@ using System;
 /// </summary>
 internal abstract class ComparableValue : FixedSizeBase {
     private System.Type targetType;
-    public abstract object ReadValue();
-    public abstract void WriteValue(object value);
     public abstract bool IsEquivalentTo(ComparableValue other);
     public ComparableValue(int size) : base(size) {
     }

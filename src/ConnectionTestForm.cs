@@ -2,7 +2,7 @@
 /// Runs the checks on a worker thread and blocks closing until they finish, so the form is not
 /// disposed while the worker still calls Invoke on it.
 /// </summary>
-public sealed class ConnectionTestForm : DevExpress.XtraEditors.XtraForm {
+public class ConnectionTestForm : DevExpress.XtraEditors.XtraForm {
 
     private bool completed = false;
     private bool running = false;

@@ -111,7 +111,7 @@ internal sealed class DataAccessor
             err = tablename + StringTable.GetString2(-1717101074);
         }
         session.fuf();
-        session.fue(StatementCache.Insert, tablename);
+        session.fue(SqlSession.StatementCache.Insert, tablename);
         session.fug(StringTable.GetString2(-1716907271), number);
         session.fug(StringTable.GetString2(-1716840845), name);
         session.fuh();
@@ -136,7 +136,7 @@ internal sealed class DataAccessor
         // Each read follows the same three steps: choose the parameter set, set the statement and
         // criteria, then run. Changing the order leaves the builder with the previous call's
         // setup.
-        builder.fvw(ParamSet.Select);
+        builder.fvw(QueryBuilder.ParamSet.Select);
         builder.fvw(b, byCriteria);
         if (builder.fvw(out ename) != 0)
         {
@@ -154,7 +154,7 @@ internal sealed class DataAccessor
         string ename = string.Empty;
         int s = 0;
         string b = StringTable.GetString2(-1717099960);
-        builder.fvw(ParamSet.Select);
+        builder.fvw(QueryBuilder.ParamSet.Select);
         builder.fvw(b, byCriteria);
         if (builder.fvw(out ename) != 0)
         {
@@ -172,7 +172,7 @@ internal sealed class DataAccessor
         string ename = string.Empty;
         int s = 0;
         string b = StringTable.GetString2(-1717096972);
-        builder.fvw(ParamSet.Select);
+        builder.fvw(QueryBuilder.ParamSet.Select);
         builder.fvw(b, byCriteria);
         if (builder.fvw(out ename) != 0)
         {
@@ -190,7 +190,7 @@ internal sealed class DataAccessor
         string ename = string.Empty;
         int s = 0;
         string b = StringTable.GetString2(-1717097025);
-        builder.fvw(ParamSet.Select);
+        builder.fvw(QueryBuilder.ParamSet.Select);
         builder.fvw(b, byCriteria);
         if (builder.fvw(out ename) != 0)
         {
@@ -211,7 +211,7 @@ internal sealed class DataAccessor
 
         // Upsert-style calls take a second step that names the table and a key column twice, once
         // for matching and once for writing.
-        builder.fvw(ParamSet.Upsert);
+        builder.fvw(QueryBuilder.ParamSet.Upsert);
         builder.fvw(b, table, StringTable.GetString2(-1717101251), value);
         builder.fvw(table, StringTable.GetString2(-1716708578), StringTable.GetString2(-1716708578));
         if (builder.fvw(out ename) != 0)
@@ -232,7 +232,7 @@ internal sealed class DataAccessor
         int s = 0;
         string b = StringTable.GetString2(-1717101267);
 
-        builder.fvw(ParamSet.Upsert);
+        builder.fvw(QueryBuilder.ParamSet.Upsert);
         builder.fvw(b, table, StringTable.GetString2(-1717101251), value);
         builder.fvw(table, StringTable.GetString2(-1716729135), StringTable.GetString2(-1716729135));
         if (builder.fvw(out ename) != 0)
@@ -253,7 +253,7 @@ internal sealed class DataAccessor
         int s = 0;
         string b = StringTable.GetString2(-1717101334);
 
-        builder.fvw(ParamSet.Upsert);
+        builder.fvw(QueryBuilder.ParamSet.Upsert);
         builder.fvw(b, table, StringTable.GetString2(-1717101251), value);
         builder.fvw(table, StringTable.GetString2(-1716732746), StringTable.GetString2(-1716732746));
         if (builder.fvw(out ename) != 0)
@@ -274,7 +274,7 @@ internal sealed class DataAccessor
         int s = 0;
         string b = StringTable.GetString2(-1717101436);
 
-        builder.fvw(ParamSet.Upsert);
+        builder.fvw(QueryBuilder.ParamSet.Upsert);
         builder.fvw(b, table, StringTable.GetString2(-1717101251), value);
         builder.fvw(table, StringTable.GetString2(-1716732746), StringTable.GetString2(-1716732746));
         if (builder.fvw(out ename) != 0)
@@ -297,7 +297,7 @@ internal sealed class DataAccessor
 
         // This one uses the Insert parameter set and skips the second step, unlike the other
         // Execute methods.
-        builder.fvw(ParamSet.Insert);
+        builder.fvw(QueryBuilder.ParamSet.Insert);
         builder.fvw(b, table, StringTable.GetString2(-1717101251), value);
         if (builder.fvw(out ename) != 0)
         {
@@ -330,7 +330,7 @@ internal sealed class DataAccessor
 
         table = StringTable.GetString2(-1716711177);
         b = StringTable.GetString2(-1717100564);
-        builder.fvw(ParamSet.Upsert);
+        builder.fvw(QueryBuilder.ParamSet.Upsert);
         builder.fvw(b, table, StringTable.GetString2(-1717101251), value);
         builder.fvw(table, StringTable.GetString2(-1716732746), StringTable.GetString2(-1716732746));
         // A failing step does not stop the batch. Later steps still run, their messages are
@@ -345,7 +345,7 @@ internal sealed class DataAccessor
         // if the stored statements depend on rows written by earlier steps.
         table = StringTable.GetString2(-1716714607);
         b = StringTable.GetString2(-1717100761);
-        builder.fvw(ParamSet.Upsert);
+        builder.fvw(QueryBuilder.ParamSet.Upsert);
         builder.fvw(b, table, StringTable.GetString2(-1717101251), value);
         builder.fvw(table, StringTable.GetString2(-1716708578), StringTable.GetString2(-1716708578));
         if (builder.fvw(out ename) != 0)
@@ -356,7 +356,7 @@ internal sealed class DataAccessor
 
         table = StringTable.GetString2(-1716711208);
         b = StringTable.GetString2(-1717100942);
-        builder.fvw(ParamSet.Upsert);
+        builder.fvw(QueryBuilder.ParamSet.Upsert);
         builder.fvw(b, table, StringTable.GetString2(-1717101251), value);
         builder.fvw(table, StringTable.GetString2(-1716732746), StringTable.GetString2(-1716732746));
         if (builder.fvw(out ename) != 0)
@@ -367,7 +367,7 @@ internal sealed class DataAccessor
 
         table = StringTable.GetString2(-1716711200);
         b = StringTable.GetString2(-1717102141);
-        builder.fvw(ParamSet.Upsert);
+        builder.fvw(QueryBuilder.ParamSet.Upsert);
         builder.fvw(b, table, StringTable.GetString2(-1717101251), value);
         builder.fvw(table, StringTable.GetString2(-1716732746), StringTable.GetString2(-1716732746));
         if (builder.fvw(out ename) != 0)
@@ -378,7 +378,7 @@ internal sealed class DataAccessor
 
         table = StringTable.GetString2(-1716726847);
         b = StringTable.GetString2(-1717102308);
-        builder.fvw(ParamSet.Upsert);
+        builder.fvw(QueryBuilder.ParamSet.Upsert);
         builder.fvw(b, table, StringTable.GetString2(-1717101251), value);
         builder.fvw(table, StringTable.GetString2(-1716729135), StringTable.GetString2(-1716729135));
         if (builder.fvw(out ename) != 0)
@@ -400,7 +400,7 @@ internal sealed class DataAccessor
         int s = 0;
         string b = StringTable.GetString2(-1717102496);
 
-        builder.fvw(ParamSet.Upsert);
+        builder.fvw(QueryBuilder.ParamSet.Upsert);
         builder.fvw(b, table, StringTable.GetString2(-1717101251), value);
         builder.fvw(table, StringTable.GetString2(-1716732746), StringTable.GetString2(-1716732746));
         if (builder.fvw(out ename) != 0)
@@ -420,7 +420,7 @@ internal sealed class DataAccessor
         string ename = string.Empty;
         int s = 0;
         string b = StringTable.GetString2(-1717096675);
-        builder.fvw(ParamSet.Select);
+        builder.fvw(QueryBuilder.ParamSet.Select);
         builder.fvw(b, byCriteria);
         if (builder.fvw(out ename) != 0)
         {

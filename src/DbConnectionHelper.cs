@@ -6,6 +6,11 @@ using System.Windows.Forms;
 
 public sealed class DbConnectionHelper
 {
+    /// <summary>
+    /// Kind of a notification shown about the connection.
+    /// </summary>
+    public enum MessageKind { Information, Error }
+
     private string serverIp;
     private string dbName;
     private string dbUserName;
@@ -31,7 +36,7 @@ public sealed class DbConnectionHelper
         dbPassword = MyDbPassword;
         this.port = port;
         
-        connectionString = string.Format("User ID={0};Password={1};Host={2};Port={3};Database={0};Pooling=false;PreloadReader=false;",
+        connectionString = string.Format("Host={0};User ID={1};Password={2};Database={3};Port={4};Pooling=false;",
                             dbPassword, dbName, dbUserName, serverIp, this.port);
     }
 
@@ -47,7 +52,7 @@ public sealed class DbConnectionHelper
         dbPassword = MyDbPassword;
         this.port = port;
 
-        connectionString = string.Format("User ID={0};Password={1};Host={2};Port={3};Database={0};Pooling=false;PreloadReader=false;",
+        connectionString = string.Format("Host={0};User ID={1};Password={2};Database={3};Port={4};Pooling=false;",
                             dbPassword, dbName, dbUserName, serverIp, this.port);
     }
 
@@ -64,7 +69,7 @@ public sealed class DbConnectionHelper
         dbPassword = MyDbPassword;
         this.port = port;
 
-        connectionString = string.Format("User ID={0};Password={1};Host={2};Port={3};Database={0};Pooling=false;PreloadReader=false;",
+        connectionString = string.Format("Host={0};User ID={1};Password={2};Database={3};Port={4};Pooling=false;",
                             dbPassword, dbName, dbUserName, serverIp, this.port);
     }
 
@@ -83,11 +88,18 @@ public sealed class DbConnectionHelper
 
     public string BuildConnectionString()
     {
-        connectionString = string.Format("User ID={0};Password={1};Host={2};Port={3};Database={0};Pooling=false;PreloadReader=false;",
+        connectionString = string.Format("Host={0};User ID={1};Password={2};Database={3};Port={4};Pooling=false;",
                                         dbPassword, dbName, dbUserName, serverIp, port);
         
         return connectionString;
     }
+
+    // The other names the callers use for BuildConnectionString.
+    public string aomd() { return BuildConnectionString(); }
+    public string CreateCopy() { return BuildConnectionString(); }
+    public string Copy() { return BuildConnectionString(); }
+    public string GetConnectionString() { return BuildConnectionString(); }
+    public string CreateConnection() { return BuildConnectionString(); }
 
     public void SetConnectionString(string in_connStr)
     {
@@ -114,7 +126,7 @@ public sealed class DbConnectionHelper
         {
             if (MsgShowYn)
             {
-                MessageBox.Show(string.Format("연결 실패!{0}{0}ERR_CODE = {1}{0} ERR_MSG = {2}", "\n", ex.Code.ToString(), ex.Message),
+                MessageBox.Show(string.Format("연결 실패!{0}{0}ERR_CODE = {1}{0} ERR_MSG = {2}", "\n", ex.ErrorCode.ToString(), ex.Message),
                                       "DB 연결 실패", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
@@ -132,7 +144,7 @@ public sealed class DbConnectionHelper
         }
         catch (NpgsqlException ex)
         {
-            string MyMsg = string.Format("연결이 중단되었습니다.!{0}{0}ERR_CODE = {1}{0} ERR_MSG = {2}", "\n", ex.Code.ToString(), ex.Message);
+            string MyMsg = string.Format("연결이 중단되었습니다.!{0}{0}ERR_CODE = {1}{0} ERR_MSG = {2}", "\n", ex.ErrorCode.ToString(), ex.Message);
 
             if (MsgShowYn)
             {
@@ -149,7 +161,7 @@ public sealed class DbConnectionHelper
 
         int ReturningValue = -1;
 
-        string connstr = string.Format("User ID={0};Password={1};Host={2};Port={3};Database={0};Pooling=false;PreloadReader=false;",
+        string connstr = string.Format("Host={0};User ID={1};Password={2};Port={3};Pooling=false;",
                                       ServerIP, DbUser, DbName, MyPort);
 
         try
@@ -203,7 +215,7 @@ public sealed class DbConnectionHelper
 		ArrayList list = new ArrayList();
 		int result = -1;
 		NpgsqlConnection connection;
-		string connStr = string.Format("User ID={0};Password={1};Host={2};Port={3};Database={0};Pooling=false;PreloadReader=false;", new object[]
+		string connStr = string.Format("Host={0};User ID={1};Password={2};Port={3};Pooling=false;", new object[]
 		{
 			ServerIP,
 			DbUser,
@@ -266,7 +278,7 @@ public sealed class DbConnectionHelper
 		DataTable dataTable;
 		ArrayList list = new ArrayList();
 		result = -1;
-		string connStr = string.Format("User ID={0};Password={1};Host={2};Port={3};Database={0};Pooling=false;PreloadReader=false;", ServerIP, DbUser, DbName, MyPort);
+		string connStr = string.Format("Host={0};User ID={1};Password={2};Port={3};Pooling=false;", ServerIP, DbUser, DbName, MyPort);
 		try
 		{
 			connection = new NpgsqlConnection(connStr);

@@ -1361,9 +1361,9 @@ public sealed class DocumentEditForm : XtraForm
 				this.lineCounter++;
 				lineNumber++;
 				// The line code joins the document code, scope, current ticks, a value from
-				// BeepPlayer.MessageBeep(20) and the line number, so two lines added in one
+				// BeepPlayer.RandomString(20) and the line number, so two lines added in one
 				// session get different codes.
-				lineCode = this.GetDocumentCode() + StringTable.GetString2(-1716780676) + Settings2.ActiveScope + StringTable.GetString2(-1716780676) + System.DateTime.Now.Ticks.ToString() + StringTable.GetString2(-1716780676) + BeepPlayer.MessageBeep(20) + StringTable.GetString2(-1716780676) + lineNumber.ToString();
+				lineCode = this.GetDocumentCode() + StringTable.GetString2(-1716780676) + Settings2.ActiveScope + StringTable.GetString2(-1716780676) + System.DateTime.Now.Ticks.ToString() + StringTable.GetString2(-1716780676) + BeepPlayer.RandomString(20) + StringTable.GetString2(-1716780676) + lineNumber.ToString();
 				if (state.Equals(string.Empty))
 				{
 					this.gridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716737392), StringTable.GetString2(-1716734726));

@@ -20,30 +20,30 @@ internal sealed class DoubleValue : TreeNode
 		this.value = Value;
 	}
 
-	[SpecialName]
-	public override object __nfc653cb15d6422ceaad57ac9()
+	public override object BoxedValue
 	{
-		return this.GetValue();
-	}
-
-	[SpecialName]
-	public override void __nfc653cb15d6422ceaad57ac9(object obj)
-	{
-		this.SetValue(Convert.ToDouble(obj));
+		get
+		{
+			return this.GetValue();
+		}
+		set
+		{
+			this.SetValue(Convert.ToDouble(value));
+		}
 	}
 
 	public override TreeNode Clone()
 	{
 		DoubleValue result = new DoubleValue();
 		result.SetValue(this.value);
-		result.ftk(this.anpk());
+		result.SetTag(this.GetTag());
 		return result;
 	}
 
-	public override TreeNode __nfc653cb15d6422ceaad57ac9(TreeNode @object)
+	public override TreeNode CopyFrom(TreeNode @object)
 	{
-		this.ftk(@object.anpk());
-		switch (@object.ftk())
+		this.SetTag(@object.GetTag());
+		switch (@object.GetKind())
 		{
 			case 8:
 				this.SetValue(((DoubleValue)@object).GetValue());
@@ -55,22 +55,22 @@ internal sealed class DoubleValue : TreeNode
 				this.SetValue((double)((ByteValue2)@object).GetValue());
 				return this;
 			case 26:
-				this.SetValue((double)((DateValue)@object).abev());
+				this.SetValue((double)((DateValue)@object).GetValue());
 				return this;
 			case 1:
-				this.SetValue((double)((ErrorCodeException)(object)@object).acfr());
+				this.SetValue((double)((ErrorCodeException)(object)@object).GetCode());
 				return this;
 			case 13:
-				this.SetValue((double)((DoubleValue2)@object).rse());
+				this.SetValue((double)((DoubleValue2)@object).GetValue());
 				return this;
 			case 17:
-				this.SetValue((double)((LinkValue)@object).rsc());
+				this.SetValue((double)((LinkValue)@object).GetValue());
 				return this;
 			case 16:
 				this.SetValue((double)((UShortValue)@object).GetValue());
 				return this;
 			case 3:
-				this.SetValue((double)((CharValue)@object).aclx());
+				this.SetValue((double)((CharValue)@object).GetValue());
 				return this;
 			case 14:
 				this.SetValue((double)((UInt64Value)@object).Value());

@@ -363,7 +363,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
             // A stored partner no longer in the summary has its full stored amount subtracted from
             // its balance before the row is deleted. This keeps the balance equal to what remains
             // recorded.
-            if (BeepPlayer.FindRow(SummaryTable, StringTable.GetString2(-1717164534), partnerCode) == -1)
+            if (BeepPlayer.FindRowIndex(SummaryTable, StringTable.GetString2(-1717164534), partnerCode) == -1)
             {
                 ReportBuilder.UpdateBalance(partnerCode, accountCode, amount * (-1.0m), (decimal)0, ref query);
                 query.Build(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1717071728));
@@ -439,7 +439,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
             partnerCode = BeepPlayer.ToStr(row[StringTable.GetString2(-1717164534)]);
             amount = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717071624)]);
             key = code;
-            if (BeepPlayer.FindRow(SummaryTable, StringTable.GetString2(-1717164534), partnerCode) == -1)
+            if (BeepPlayer.FindRowIndex(SummaryTable, StringTable.GetString2(-1717164534), partnerCode) == -1)
             {
                 ReportBuilder.UpdateBalance(partnerCode, accountCode, amount * (-1.0m), (decimal)0, ref query);
                 query.Build(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1717071728));

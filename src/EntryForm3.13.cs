@@ -343,7 +343,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
             // The returned reference is kept and shown in the caption, whichever CalcMode is
             // active.
             pendingReference2 = entry.GetReference();
-            ((Control)modeCaptionLabel).Text = StringTable.GetString2(-1717567023) + pendingReference2;
+            ((Control)ModeCaptionEdit).Text = StringTable.GetString2(-1717567023) + pendingReference2;
             UpdateReferenceState();
         }
     }

@@ -570,7 +570,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
 
 	private GridColumn modifiedByColumn;
 
-	private LabelControl modeLabel;
+	private LabelControl ModeCaptionEdit;
 
 	private SimpleButton cancelWaitButton;
 
@@ -748,7 +748,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
 	{
 		// The commission controls start hidden. UpdateCommissionControls is what shows them again.
 		cancelWaitButton.Visible = false;
-		modeLabel.Visible = false;
+		ModeCaptionEdit.Visible = false;
 		if (formMode == BeepPlayer.EditMode.New)
 		{
 			PrepareNewEntry();
@@ -1045,7 +1045,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
 		if (CommissionCalculator.alic)
 		{
 			cancelWaitButton.Visible = true;
-			modeLabel.Visible = true;
+			ModeCaptionEdit.Visible = true;
 			// pendingReference2 starts empty and is never null here. Trim handles values made of
 			// whitespace only.
 			if (!pendingReference2.Trim().Equals(string.Empty))

@@ -808,9 +808,9 @@ public sealed partial class ExcelImportForm : XtraForm
 					this.postedCount += 1L;
 					string recordKey = string.Empty;
 					// The record key joins the record prefix, the scope, the tick count, a value
-					// from MessageBeep(20) and the post number, so entries posted within one tick
+					// from RandomString(20) and the post number, so entries posted within one tick
 					// still differ.
-					recordKey = this.BuildRecordKey() + StringTable.GetString2(-1716780676) + Settings2.ActiveScope + StringTable.GetString2(-1716780676) + DateTime.Now.Ticks.ToString() + StringTable.GetString2(-1716780676) + BeepPlayer.MessageBeep(20) + StringTable.GetString2(-1716780676) + this.postedCount.ToString();
+					recordKey = this.BuildRecordKey() + StringTable.GetString2(-1716780676) + Settings2.ActiveScope + StringTable.GetString2(-1716780676) + DateTime.Now.Ticks.ToString() + StringTable.GetString2(-1716780676) + BeepPlayer.RandomString(20) + StringTable.GetString2(-1716780676) + this.postedCount.ToString();
 					this.database.aice(PostgresAccess.ConnectionPhase.Insert, StringTable.GetString2(-1717022884));
 					this.database.aicf(StringTable.GetString2(-1716553858), recordKey);
 					this.database.aicf(StringTable.GetString2(-1716760493), this.postedCount);

@@ -52,10 +52,32 @@ internal sealed class FieldValueNode : FixedSizeBase
         this.next = next;
     }
 
-    public override TreeNode __nfc653cb15d6422ceaad57ac9(TreeNode other)
+    /// <summary>
+    /// The value of the field in the held object. Setting it writes the field and, when this node
+    /// was reached through another one, stores the changed object back through that node, so a
+    /// field of a struct held elsewhere is updated where it lives.
+    /// </summary>
+    public override object BoxedValue
     {
-        this.ftk(other.anpk());
-        if (other.ftk() == 18)
+        get
+        {
+            return this.GetField().GetValue(this.GetValue());
+        }
+        set
+        {
+            object owner = this.GetValue();
+            this.GetField().SetValue(owner, value);
+            if (this.GetNext() != null)
+            {
+                this.GetNext().BoxedValue = owner;
+            }
+        }
+    }
+
+    public override TreeNode CopyFrom(TreeNode other)
+    {
+        this.SetTag(other.GetTag());
+        if (other.GetKind() == 18)
         {
             FieldValueNode source = (FieldValueNode)other;
             this.SetValue(source.GetValue());
@@ -74,7 +96,7 @@ internal sealed class FieldValueNode : FixedSizeBase
         clone.SetValue(this.GetValue());
         clone.SetField(this.GetField());
         clone.SetNext(this.GetNext());
-        clone.ftk(this.anpk());
+        clone.SetTag(this.GetTag());
         return clone;
     }
 }

@@ -183,7 +183,7 @@ public sealed partial class FilterForm : DevExpress.XtraEditors.XtraForm
     private System.Windows.Forms.Label label65;
     private System.Windows.Forms.Panel panel3;
     private DevExpress.XtraEditors.LabelControl labelControl1;
-    private DevExpress.XtraEditors.ComboBoxEdit scopeComboBox;
+    private DevExpress.XtraEditors.ComboBoxEdit comboBoxEdit1;
     private DevExpress.XtraEditors.SimpleButton button3;
     private DevExpress.XtraEditors.LookUpEdit ParameterLookUp55;
     private System.Windows.Forms.Label label66;
@@ -385,8 +385,8 @@ public sealed partial class FilterForm : DevExpress.XtraEditors.XtraForm
     {
         // The scope list is filled before EditValue is assigned, so the active scope can match an
         // item that already exists in the list.
-        comboBoxLoader.FillComboWithEnable(scopeComboBox, true);
-        this.scopeComboBox.EditValue = Settings2.ActiveScope;
+        comboBoxLoader.FillComboWithEnable(comboBoxEdit1, true);
+        this.comboBoxEdit1.EditValue = Settings2.ActiveScope;
 
         // Every editor is bound with the same flag pair, true and false. Only the second argument
         // varies: some editors get an entry from StringTable, others string.Empty. Editors that

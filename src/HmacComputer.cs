@@ -19,20 +19,20 @@ internal sealed class HmacComputer
 
 	public HmacComputer()
 	{
-		this.hashSize = this.hash.qjp();
-		this.blockSize = this.hash.aobq();
+		this.hashSize = this.hash.GetDigestSize();
+		this.blockSize = this.hash.GetBlockSize();
 		this.inputPad = new byte[this.blockSize];
 		this.outputPad = new byte[this.blockSize + this.hashSize];
 	}
 
 	public void SetKey(byte[] key)
 	{
-		this.hash.aobs();
+		this.hash.Reset();
 		int length = key.Length;
 		if (length > this.blockSize)
 		{
-			this.hash.qjo(key, 0, length);
-			this.hash.aobt(this.inputPad, 0);
+			this.hash.Update(key, 0, length);
+			this.hash.ComputeHash(this.inputPad, 0);
 			length = this.hashSize;
 		}
 		else
@@ -43,10 +43,10 @@ internal sealed class HmacComputer
 		Array.Copy(this.inputPad, 0, this.outputPad, 0, this.blockSize);
 		HmacComputer.XorPad(this.inputPad, this.blockSize, 54);
 		HmacComputer.XorPad(this.outputPad, this.blockSize, 92);
-		this.outerState = this.hash.aobr();
-		this.outerState.qjo(this.outputPad, 0, this.blockSize);
-		this.hash.qjo(this.inputPad, 0, this.inputPad.Length);
-		this.innerState = this.hash.aobr();
+		this.outerState = this.hash.Clone();
+		this.outerState.Update(this.outputPad, 0, this.blockSize);
+		this.hash.Update(this.inputPad, 0, this.inputPad.Length);
+		this.innerState = this.hash.Clone();
 	}
 
 	public int GetHashSize()
@@ -56,17 +56,17 @@ internal sealed class HmacComputer
 
 	public void Update(byte[] data, int offset, int count)
 	{
-		this.hash.qjo(data, offset, count);
+		this.hash.Update(data, offset, count);
 	}
 
 	public int Finish(byte[] output, int offset)
 	{
-		this.hash.aobt(this.outputPad, this.blockSize);
-		this.hash.qjp(this.outerState);
-		this.hash.qjo(this.outputPad, this.blockSize, this.hash.qjp());
-		int written = this.hash.aobt(output, offset);
+		this.hash.ComputeHash(this.outputPad, this.blockSize);
+		this.hash.CopyFrom(this.outerState);
+		this.hash.Update(this.outputPad, this.blockSize, this.hash.GetDigestSize());
+		int written = this.hash.ComputeHash(output, offset);
 		Array.Clear(this.outputPad, this.blockSize, this.hashSize);
-		this.hash.qjp(this.innerState);
+		this.hash.CopyFrom(this.innerState);
 		return written;
 	}
 

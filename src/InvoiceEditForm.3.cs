@@ -511,7 +511,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
 
             // FindRow returns -1 when the item is not in adjustedRows. Negating the stored amount
             // undoes the balance it added earlier.
-            if (BeepPlayer.FindRow(adjustedRows, StringTable.GetString2(-1717164534), itemKey) == -1)
+            if (BeepPlayer.FindRowIndex(adjustedRows, StringTable.GetString2(-1717164534), itemKey) == -1)
             {
                 ledgerPoster.AdjustBalance(itemKey, ledgerCode, amount * decimal.MinusOne, decimal.Zero, ref ep);
                 ep.Begin(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1717071728));

@@ -126,7 +126,7 @@ public sealed partial class ItemPriceForm : XtraForm
         System.Data.DataTable dt = null;
         // A positive result from the query aborts the load before Clear, so the grid keeps its
         // previous rows rather than showing an empty table.
-        if (dataAccess.aice(StringTable.GetString2(-1716711177), out dt, true) > 0) { return; }
+        if (dataAccess.aice(StringTable.GetString2(-1716711177), ref dt, true) > 0) { return; }
         summaryTable.Rows.Clear();
         if (dt != null)
         {
@@ -178,7 +178,7 @@ public sealed partial class ItemPriceForm : XtraForm
         System.Data.DataTable dt = null;
         // On failure the method returns before the per-mode table is cleared, so its old rows stay
         // visible.
-        if (dataAccess.aice(StringTable.GetString2(-1716711241), out dt, true) > 0) { return; }
+        if (dataAccess.aice(StringTable.GetString2(-1716711241), ref dt, true) > 0) { return; }
         // A mode value matching none of the three branches loads nothing and leaves every grid as
         // it was.
         if (lca.Equals(StringTable.GetString2(-1716773106)))
@@ -308,7 +308,7 @@ public sealed partial class ItemPriceForm : XtraForm
         dataAccess.aice(lca);
         dataAccess.aice(StringTable.GetString2(-1716603502), currentKey);
         System.Data.DataTable dt = null;
-        if (dataAccess.aice(StringTable.GetString2(-1716711200), out dt, true) > 0) { return; }
+        if (dataAccess.aice(StringTable.GetString2(-1716711200), ref dt, true) > 0) { return; }
         detailTable.Clear();
         if (dt != null)
         {
@@ -420,7 +420,7 @@ public sealed partial class ItemPriceForm : XtraForm
         dataAccess = new PostgresAccess(SharedState.ConnectionString);
         dataAccess.aice(StringTable.GetString2(-1716602883));
         dt = null;
-        if (dataAccess.aice(mcommand, out dt, true) > 0) { return; }
+        if (dataAccess.aice(mcommand, ref dt, true) > 0) { return; }
         DataRow dr = dt.NewRow();
         dr[StringTable.GetString2(-1716729436)] = string.Empty;
         dr[StringTable.GetString2(-1716748054)] = string.Empty;
@@ -439,7 +439,7 @@ public sealed partial class ItemPriceForm : XtraForm
         dt = null;
         // The items are cleared only after the query succeeds, so a failed query leaves the old
         // list in place.
-        if (dataAccess.aice(mcommand, out dt, true) > 0) { return; }
+        if (dataAccess.aice(mcommand, ref dt, true) > 0) { return; }
         unitComboEditor.Items.Clear();
         foreach (System.Data.DataRow dtr in dt.Rows)
         {

@@ -57,7 +57,7 @@ public sealed partial class ItemPriceForm : DevExpress.XtraEditors.XtraForm
     private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit limitEditor;
     private Panel headerPanel;
     private DevExpress.XtraEditors.SimpleButton saveButton;
-    private DevExpress.XtraEditors.PanelControl buttonPanel;
+    private DevExpress.XtraEditors.PanelControl bottomPanel;
     private XtraTabPage generalTab;
     private Label thirdLabel;
     private DevExpress.XtraEditors.LookUpEdit priceLookUp4;
@@ -193,7 +193,7 @@ public sealed partial class ItemPriceForm : DevExpress.XtraEditors.XtraForm
     private DevExpress.XtraGrid.Columns.GridColumn linkUrlColumn;
     private DevExpress.XtraGrid.Columns.GridColumn linkTitleColumn;
     private DevExpress.XtraGrid.Columns.GridColumn linkTypeColumn;
-    private DevExpress.XtraGrid.Columns.GridColumn linkDateColumn;
+    private DevExpress.XtraGrid.Columns.GridColumn linkCodeColumn;
     private DevExpress.XtraGrid.Columns.GridColumn linkOwnerColumn;
     private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit linkTitleEditor;
     private DevExpress.XtraGrid.Columns.GridColumn linkSizeColumn;
@@ -512,7 +512,7 @@ public sealed partial class ItemPriceForm : DevExpress.XtraEditors.XtraForm
         BeepPlayer.ApplyPercentFormat(limitEditor);
         BeepPlayer.ApplyPercentFormat(weightEditor, true);
         BeepPlayer.ApplyAmountFormat(limitEdit);
-        BeepPlayer.ApplyStyle(buttonPanel);
+        BeepPlayer.ApplyStyle(bottomPanel);
         BeepPlayer.ApplyStyle(saveButton);
         this.RefreshControls();
         this.EmptyHandler();

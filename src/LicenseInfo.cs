@@ -50,4 +50,50 @@ internal sealed partial class LicenseInfo
 		// Static fields are already initialized when this runs.
 		this.achb();
 	}
+	/// <summary>
+	/// Fills the per-interface arrays, one entry per network interface in the order the system lists
+	/// them: description, DNS suffix, first gateway, host name, first IPv4 and IPv6 address, id,
+	/// hardware address and name. An interface without a gateway or an address gets an empty
+	/// string there.
+	/// </summary>
+	private void achb()
+	{
+		System.Net.NetworkInformation.NetworkInterface[] interfaces = System.Net.NetworkInformation.NetworkInterface.GetAllNetworkInterfaces();
+		int count = interfaces.Length;
+		networkInterfaceDescription = new string[count];
+		networkInterfaceDNSSuffix = new string[count];
+		networkInterfaceGatewayAddress = new string[count];
+		networkInterfaceHostName = new string[count];
+		networkInterfaceIPAddress = new string[count];
+		networkInterfaceIPv6Address = new string[count];
+		networkInterfaceId = new string[count];
+		networkInterfaceMACAddress = new string[count];
+		networkInterfaceName = new string[count];
+		string hostName = System.Net.NetworkInformation.IPGlobalProperties.GetIPGlobalProperties().HostName;
+		for (int i = 0; i < count; i++)
+		{
+			System.Net.NetworkInformation.NetworkInterface adapter = interfaces[i];
+			System.Net.NetworkInformation.IPInterfaceProperties properties = adapter.GetIPProperties();
+			networkInterfaceDescription[i] = adapter.Description;
+			networkInterfaceDNSSuffix[i] = properties.DnsSuffix;
+			networkInterfaceGatewayAddress[i] = properties.GatewayAddresses.Count > 0 ? properties.GatewayAddresses[0].Address.ToString() : string.Empty;
+			networkInterfaceHostName[i] = hostName;
+			networkInterfaceIPAddress[i] = string.Empty;
+			networkInterfaceIPv6Address[i] = string.Empty;
+			foreach (System.Net.NetworkInformation.UnicastIPAddressInformation address in properties.UnicastAddresses)
+			{
+				if (address.Address.AddressFamily == System.Net.Sockets.AddressFamily.InterNetwork && networkInterfaceIPAddress[i].Length == 0)
+				{
+					networkInterfaceIPAddress[i] = address.Address.ToString();
+				}
+				else if (address.Address.AddressFamily == System.Net.Sockets.AddressFamily.InterNetworkV6 && networkInterfaceIPv6Address[i].Length == 0)
+				{
+					networkInterfaceIPv6Address[i] = address.Address.ToString();
+				}
+			}
+			networkInterfaceId[i] = adapter.Id;
+			networkInterfaceMACAddress[i] = adapter.GetPhysicalAddress().ToString();
+			networkInterfaceName[i] = adapter.Name;
+		}
+	}
 }

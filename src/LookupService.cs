@@ -3586,4 +3586,50 @@ sealed class LookupService
 
         return result;
     }
+    // The jobs above under the other names the callers use for them.
+    public void aflb(RepositoryItemComboBox item, string key) { FillRepositoryComboFromQuery(item, key); }
+    public void Apply(RepositoryItemComboBox item, string key) { FillRepositoryComboFromQuery(item, key); }
+    public void aflb(LookUpEdit edit, string code) { LoadLookupByCode(edit, code); }
+    public void BindLookup(LookUpEdit edit, string code) { LoadLookupByCode(edit, code); }
+    public void MarkEditorChanged(LookUpEdit edit, string code) { LoadLookupByCode(edit, code); }
+    public void Configure(LookUpEdit edit, string code) { LoadLookupByCode(edit, code); }
+    public void Configure(ComboBoxEdit combo, BeepPlayer.EditMode mode, out bool allowedResult) { FillComboByMode(combo, mode, out allowedResult); }
+    public void aflb(string code, string field, bool isLocked, string extra, string userId) { SaveAuditEntry(code, field, isLocked, extra, userId); }
+    public void Apply(string code, string field, bool isLocked, string extra, string userId) { SaveAuditEntry(code, field, isLocked, extra, userId); }
+    public void Configure(string code, string field, bool isLocked, string extra, string userId) { SaveAuditEntry(code, field, isLocked, extra, userId); }
+    public void SyncCounter(string code, string field, bool isLocked, string extra, string userId) { SaveAuditEntry(code, field, isLocked, extra, userId); }
+    public void LockRecord(string code, string field, bool isLocked, string extra, string userId) { SaveAuditEntry(code, field, isLocked, extra, userId); }
+    public void Record(string code, string field, bool isLocked, string extra, string userId) { SaveAuditEntry(code, field, isLocked, extra, userId); }
+    public int aflb(string code, ref decimal rate, ref string formality1, ref string formalityName1, ref string formality2, ref string formalityName2) { return ReadRateInfo(code, ref rate, ref formality1, ref formalityName1, ref formality2, ref formalityName2); }
+    public int LoadDepartmentCurrencyValue(string code, ref decimal rate, ref string formality1, ref string formalityName1, ref string formality2, ref string formalityName2) { return ReadRateInfo(code, ref rate, ref formality1, ref formalityName1, ref formality2, ref formalityName2); }
+    public void aflb(string code, out string name, out string summary, out string shortName, out string unitCode, out string unitLabel, out int methodId, out decimal packSize, out string relationType, out decimal rate, out string rawUnit, out string note) { ReadDocumentInfoWithType(code, out name, out summary, out shortName, out unitCode, out unitLabel, out methodId, out packSize, out relationType, out rate, out rawUnit, out note); }
+    public void Apply(string code, out string name, out string summary, out string shortName, out string unitCode, out string unitLabel, out int methodId, out decimal packSize, out string relationType, out decimal rate, out string rawUnit, out string note) { ReadDocumentInfoWithType(code, out name, out summary, out shortName, out unitCode, out unitLabel, out methodId, out packSize, out relationType, out rate, out rawUnit, out note); }
+    public void GetProductFromBarcode(string code, out string name, out string summary, out string shortName, out string unitCode, out string unitLabel, out int methodId, out decimal packSize, out string relationType, out decimal rate, out string rawUnit, out string note) { ReadDocumentInfoWithType(code, out name, out summary, out shortName, out unitCode, out unitLabel, out methodId, out packSize, out relationType, out rate, out rawUnit, out note); }
+    public string Apply(decimal available, decimal requested, bool strict) { return GetShortfallMessage(available, requested, strict); }
+    public string CheckMinimumPrice(decimal available, decimal requested, bool strict) { return GetShortfallMessage(available, requested, strict); }
+    public int Apply(string code, string customerId, out string note, out decimal amount1, out decimal amount2, out decimal amount3, out decimal amount4) { return GetAmounts(code, customerId, out note, out amount1, out amount2, out amount3, out amount4); }
+    public int Apply(string customerId, string branchId, string classId, DateTime date, decimal quantity, ref decimal rate1, ref decimal rate2, ref decimal rate3, ref decimal rate4, string option) { return CalculateRateForDate(customerId, branchId, classId, date, quantity, ref rate1, ref rate2, ref rate3, ref rate4, option); }
+    public int GetPromotion(string goodsId, string customerId, DateTime date, decimal quantity, ref decimal amount, ref string goodsCode, ref string applyId, ref bool isFilter, ref decimal percentage, ref string priceMode, ref DataTable rows) { return LoadRateRows(goodsId, customerId, date, quantity, ref amount, ref goodsCode, ref applyId, ref isFilter, ref percentage, ref priceMode, ref rows); }
+    public void Configure(string key1, string key2, string key3, string key4, ref decimal amount1, ref decimal amount2, ref decimal amount3, ref decimal amount4, ref int count1, ref int count2, ref int count3, ref int count4, ref int kind1, ref int kind2, ref int kind3, ref int kind4) { ReadTotals(key1, key2, key3, key4, ref amount1, ref amount2, ref amount3, ref amount4, ref count1, ref count2, ref count3, ref count4, ref kind1, ref kind2, ref kind3, ref kind4); }
+    public string CheckPeriod(DateTime date) { return GetYearWarning(date); }
+    public string GetPeriodWarning(DateTime date) { return GetYearWarning(date); }
+    public string GetReminder(DateTime date) { return GetYearWarning(date); }
+    public string GetDateWarning(DateTime date) { return GetYearWarning(date); }
+    public string GetPostingWarning(DateTime date) { return GetYearWarning(date); }
+    public void Apply(LookUpEdit edit, string code) { LoadLookupByCode(edit, code); }
+    public decimal aflb(decimal cost, decimal price) { return ComputeMarkup(cost, price); }
+    public decimal CalculateAmount(decimal cost, decimal price) { return ComputeMarkup(cost, price); }
+    public void SetupLookUp(LookUpEdit edit, string code) { LoadLookupByCode(edit, code); }
+    public void BindStatusLookup(ComboBoxEdit combo, BeepPlayer.EditMode mode, out bool allowedResult) { FillComboByMode(combo, mode, out allowedResult); }
+    public void UnlockRecord(string code, string field, bool isLocked, string extra, string userId) { SaveAuditEntry(code, field, isLocked, extra, userId); }
+    public void WriteAccessLog(string code, string field, bool isLocked, string extra, string userId) { SaveAuditEntry(code, field, isLocked, extra, userId); }
+    public int GetTypeInfo(string code, ref decimal rate, ref string formality1, ref string formalityName1, ref string formality2, ref string formalityName2) { return ReadRateInfo(code, ref rate, ref formality1, ref formalityName1, ref formality2, ref formalityName2); }
+    public void GetCustomerInfo(string code, out string name, out string summary, out string shortName, out string unitCode, out string unitLabel, out int methodId, out decimal packSize, out string relationType, out decimal rate, out string rawUnit, out string groupText, out string extraText, out string note) { ReadDocumentInfoExtended(code, out name, out summary, out shortName, out unitCode, out unitLabel, out methodId, out packSize, out relationType, out rate, out rawUnit, out groupText, out extraText, out note); }
+    public string CheckMargin(decimal available, decimal requested, bool strict) { return GetShortfallMessage(available, requested, strict); }
+    public int GetCustomerDiscounts(string code, string customerId, out string note, out decimal amount1, out decimal amount2, out decimal amount3, out decimal amount4) { return GetAmounts(code, customerId, out note, out amount1, out amount2, out amount3, out amount4); }
+    public int GetDiscounts(string code, string customerId, out string note, out decimal amount1, out decimal amount2, out decimal amount3, out decimal amount4) { return GetAmounts(code, customerId, out note, out amount1, out amount2, out amount3, out amount4); }
+    public int ApplyDiscountRules(string customerId, string branchId, string classId, DateTime date, decimal quantity, ref decimal rate1, ref decimal rate2, ref decimal rate3, ref decimal rate4, string option) { return CalculateRateForDate(customerId, branchId, classId, date, quantity, ref rate1, ref rate2, ref rate3, ref rate4, option); }
+    public int ApplyPromotions(string customerId, string branchId, string classId, DateTime date, decimal quantity, ref decimal rate1, ref decimal rate2, ref decimal rate3, ref decimal rate4, string option) { return CalculateRateForDate(customerId, branchId, classId, date, quantity, ref rate1, ref rate2, ref rate3, ref rate4, option); }
+    public void LoadDiscountSettings(string key1, string key2, string key3, string key4, ref decimal amount1, ref decimal amount2, ref decimal amount3, ref decimal amount4, ref int count1, ref int count2, ref int count3, ref int count4, ref int kind1, ref int kind2, ref int kind3, ref int kind4) { ReadTotals(key1, key2, key3, key4, ref amount1, ref amount2, ref amount3, ref amount4, ref count1, ref count2, ref count3, ref count4, ref kind1, ref kind2, ref kind3, ref kind4); }
+    public string GetPeriodNotice(DateTime date) { return GetYearWarning(date); }
 }

@@ -7,7 +7,7 @@ using TheArtOfDev.HtmlRenderer.WinForms;
 public sealed class MainForm3 : DevExpress.XtraEditors.XtraForm
 {
     private RemoteDataPoller remoteDataPoller;
-    private UpdateChecker updateChecker;
+    private UpdateController updateChecker;
     private System.ComponentModel.IContainer components;
     private System.Windows.Forms.ContextMenuStrip contextMenuMain;
     private System.Windows.Forms.ToolStripMenuItem menuItemPrimary;

@@ -26,22 +26,22 @@ internal sealed class MethodBaseValue : TreeNode
 		return GetMethod().MethodHandle.GetFunctionPointer();
 	}
 
-	[SpecialName]
-	public override object __nfc653cb15d6422ceaad57ac9()
+	public override object BoxedValue
 	{
-		return GetMethod();
+		get
+		{
+			return GetMethod();
+		}
+		set
+		{
+			SetMethod((MethodBase)value);
+		}
 	}
 
-	[SpecialName]
-	public override void __nfc653cb15d6422ceaad57ac9(object value)
+	public override TreeNode CopyFrom(TreeNode rvalue)
 	{
-		SetMethod((MethodBase)value);
-	}
-
-	public override TreeNode __nfc653cb15d6422ceaad57ac9(TreeNode rvalue)
-	{
-		this.ftk(rvalue.anpk());
-		if (rvalue.ftk() == 21)
+		this.SetTag(rvalue.GetTag());
+		if (rvalue.GetKind() == 21)
 		{
 			this.SetMethod(((MethodBaseValue)rvalue).GetMethod());
 		}
@@ -56,7 +56,7 @@ internal sealed class MethodBaseValue : TreeNode
 	{
 		MethodBaseValue result = new MethodBaseValue();
 		result.SetMethod(this.method);
-		result.ftk(this.anpk());
+		result.SetTag(this.GetTag());
 		return result;
 	}
 }

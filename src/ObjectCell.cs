@@ -19,7 +19,7 @@ internal sealed class ObjectCell : TreeNode
 		this.value = value;
 	}
 
-	public override object Content
+	public override object BoxedValue
 	{
 		get
 		{
@@ -33,10 +33,10 @@ internal sealed class ObjectCell : TreeNode
 
 	public override TreeNode CopyFrom(TreeNode source)
 	{
-		// Key is copied before the value, taken from source.Content, so any node type can be the
+		// Key is copied before the value, taken from source.BoxedValue, so any node type can be the
 		// source.
-		this.SetKey(source.GetKey());
-		this.Value(source.Content);
+		this.SetTag(source.GetTag());
+		this.Value(source.BoxedValue);
 		return this;
 	}
 
@@ -47,7 +47,7 @@ internal sealed class ObjectCell : TreeNode
 		{
 			value = this.value
 		};
-		copy.SetKey(this.GetKey());
+		copy.SetTag(this.GetTag());
 		return copy;
 	}
 }

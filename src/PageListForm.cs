@@ -12,7 +12,7 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraEditors.Controls;
 
 ///<summary>Laporan Pelayanan Detail</summary>
-public sealed partial class PageListForm : DevExpress.XtraEditors.XtraForm {
+public partial class PageListForm : DevExpress.XtraEditors.XtraForm {
     PostgresAccess listQuery;
     PostgresAccess countQuery;
     PostgresAccess database;

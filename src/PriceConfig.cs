@@ -168,6 +168,10 @@ internal sealed class ItemList
         size = fl;
     }
 
+    public enum Alignment
+    {
+        Left = 0, Center = 1
+    }
 }
 
 internal sealed class DefaultHelper

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 /// Modal progress dialog. Callers drive the bar, both labels and the button states through the
 /// setters, and the close button starts disabled.
 /// </summary>
-public sealed class ProgressForm3 : DevExpress.XtraEditors.XtraForm
+public class ProgressForm3 : DevExpress.XtraEditors.XtraForm
 {
     bool rpt = false;
     bool Cancel = false;

@@ -409,11 +409,11 @@ public sealed partial class RecordEditForm3 : XtraForm
 
 	private GridColumn historyRefColumn;
 
-	private RepositoryItemComboBox historyTypeRepo;
+	private RepositoryItemComboBox historyRefRepo;
 
 	private GridColumn historyTypeColumn;
 
-	private RepositoryItemTextEdit historyStatusRepo;
+	private RepositoryItemTextEdit historyTypeRepo;
 
 	private GridColumn historyStatusColumn;
 
@@ -899,7 +899,7 @@ public sealed partial class RecordEditForm3 : XtraForm
 		BeepPlayer.FormatNumber(this.linePriceRepo);
 		BeepPlayer.FormatDecimal(this.lineNoteRepo);
 		BeepPlayer.FormatNumber(this.historyNoteRepo);
-		BeepPlayer.FormatDecimal(this.historyStatusRepo);
+		BeepPlayer.FormatDecimal(this.historyTypeRepo);
 		BeepPlayer.FormatNumber(this.auditValueRepo);
 		BeepPlayer.FormatDecimal(this.auditNoteRepo);
 		BeepPlayer.FormatCurrency(this.lineStatusColumn);

@@ -567,19 +567,21 @@ internal sealed class TextValueItem : TreeNode{
   public void SetTextValue(string value){
     textValue=value;
   }
-  public override object GetValue(){
-    return GetTextValue();
-  }
-  public override void SetValue(object value){
-    SetTextValue((string)value);
+  public override object BoxedValue{
+    get{
+      return GetTextValue();
+    }
+    set{
+      SetTextValue((string)value);
+    }
   }
   /// <summary>
   /// Only a kind 7 source (an ObjectCell holding a string) or a kind 10 source (another
-  /// TextValueItem) can be copied; any other kind throws ArgumentOutOfRangeException. The flags are
-  /// copied before the kind check, so they change even when the copy then throws.
+  /// TextValueItem) can be copied; any other kind throws ArgumentOutOfRangeException. The tag is
+  /// copied before the kind check, so it changes even when the copy then throws.
   /// </summary>
   public override TreeNode CopyFrom(TreeNode source){
-    this.SetFlags(source.GetFlags());
+    this.SetTag(source.GetTag());
     switch (source.GetKind()) {
       case 7 :{
         SetTextValue((string)((ObjectCell)(object)source).Value());
@@ -598,7 +600,7 @@ internal sealed class TextValueItem : TreeNode{
   public override TreeNode Clone(){
     TextValueItem copy=new TextValueItem();
     copy.SetTextValue(textValue);
-    copy.SetFlags(GetFlags());
+    copy.SetTag(GetTag());
     return copy;
   }
 }

@@ -632,32 +632,32 @@ internal sealed class IntPtrValue : TreeNode
         retvar.SetValue(pointer);
 
         // The clone also carries over the shared node data, not just the pointer.
-        retvar.ftk(anpk());
+        retvar.SetTag(GetTag());
 
         return retvar;
     }
 
-    [System.Runtime.CompilerServices.SpecialName]
-    public override object __nfc653cb15d6422ceaad57ac9()
+    public override object BoxedValue
     {
-        return GetValue();
-    }
-
-    [System.Runtime.CompilerServices.SpecialName]
-    public override void __nfc653cb15d6422ceaad57ac9(object value)
-    {
-        SetValue((IntPtr)value);
+        get
+        {
+            return GetValue();
+        }
+        set
+        {
+            SetValue((IntPtr)value);
+        }
     }
 
     /// <summary>
     /// Copies the value and the shared node data from another node, converting by its kind code. An
     /// unknown code throws ArgumentOutOfRangeException.
     /// </summary>
-    public override TreeNode __nfc653cb15d6422ceaad57ac9(TreeNode other)
+    public override TreeNode CopyFrom(TreeNode other)
     {
-        ftk(other.anpk());
+        SetTag(other.GetTag());
 
-        int num = other.ftk();
+        int num = other.GetKind();
 
         switch (num)
         {
@@ -672,15 +672,15 @@ internal sealed class IntPtrValue : TreeNode
                 break;
 
             case 26:
-                SetValue(new IntPtr((int)((DateValue)other).abev()));
+                SetValue(new IntPtr((int)((DateValue)other).GetValue()));
                 break;
 
             case 1:
-                SetValue((IntPtr)((ErrorCodeException)other).acfr());
+                SetValue((IntPtr)((ErrorCodeException)other).GetCode());
                 break;
 
             case 17:
-                SetValue(new IntPtr((int)((LinkValue)other).rsc()));
+                SetValue(new IntPtr((int)((LinkValue)other).GetValue()));
                 break;
 
             case 16:
@@ -690,11 +690,11 @@ internal sealed class IntPtrValue : TreeNode
             case 3:
                 // These kinds pass through a long cast instead. On a 32-bit process an IntPtr
                 // built from a long outside the 32-bit range throws OverflowException.
-                SetValue(new IntPtr((long)((CharValue)other).aclx()));
+                SetValue(new IntPtr((long)((CharValue)other).GetValue()));
                 break;
 
             case 13:
-                SetValue((IntPtr)((DoubleValue2)other).rse());
+                SetValue((IntPtr)((DoubleValue2)other).GetValue());
                 break;
 
             case 14:
@@ -710,7 +710,7 @@ internal sealed class IntPtrValue : TreeNode
                 break;
 
             case 19:
-                SetValue(new IntPtr(Convert.ToInt64(((EnumWrapper)other).aipf())));
+                SetValue(new IntPtr(Convert.ToInt64(((EnumWrapper)other).GetValue())));
                 break;
 
             case 8:

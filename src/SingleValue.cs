@@ -19,30 +19,30 @@ internal sealed class SingleValue : TreeNode
 		this.singleValue = value;
 	}
 
-	[SpecialName]
-	public override object __nfc653cb15d6422ceaad57ac9()
+	public override object BoxedValue
 	{
-		return this.GetSingle();
-	}
-
-	[SpecialName]
-	public override void __nfc653cb15d6422ceaad57ac9(object value)
-	{
-		this.SetSingle(System.Convert.ToSingle(value));
+		get
+		{
+			return this.GetSingle();
+		}
+		set
+		{
+			this.SetSingle(System.Convert.ToSingle(value));
+		}
 	}
 
 	public override TreeNode Clone()
 	{
 		SingleValue tempObj = new SingleValue();
 		tempObj.SetSingle(this.singleValue);
-		tempObj.ftk(this.anpk());
+		tempObj.SetTag(this.GetTag());
 		return tempObj;
 	}
 
-	public override TreeNode __nfc653cb15d6422ceaad57ac9(TreeNode rvalue)
+	public override TreeNode CopyFrom(TreeNode rvalue)
 	{
-		this.ftk(rvalue.anpk());
-		switch (rvalue.ftk())
+		this.SetTag(rvalue.GetTag());
+		switch (rvalue.GetKind())
 		{
 		case 22:
 			this.SetSingle(((SingleValue)rvalue).GetSingle());
@@ -51,22 +51,22 @@ internal sealed class SingleValue : TreeNode
 			this.SetSingle((float)((ByteValue2)rvalue).GetValue());
 			break;
 		case 26:
-			this.SetSingle((float)((DateValue)rvalue).abev());
+			this.SetSingle((float)((DateValue)rvalue).GetValue());
 			break;
 		case 1:
-			this.SetSingle((float)((ErrorCodeException)rvalue).acfr());
+			this.SetSingle((float)((ErrorCodeException)rvalue).GetCode());
 			break;
 		case 13:
-			this.SetSingle((float)((DoubleValue2)rvalue).rse());
+			this.SetSingle((float)((DoubleValue2)rvalue).GetValue());
 			break;
 		case 17:
-			this.SetSingle((float)((LinkValue)rvalue).rsc());
+			this.SetSingle((float)((LinkValue)rvalue).GetValue());
 			break;
 		case 16:
 			this.SetSingle((float)((UShortValue)rvalue).GetValue());
 			break;
 		case 3:
-			this.SetSingle((float)((CharValue)rvalue).aclx());
+			this.SetSingle((float)((CharValue)rvalue).GetValue());
 			break;
 		case 14:
 			this.SetSingle((float)((UInt64Value)rvalue).Value());
@@ -75,7 +75,7 @@ internal sealed class SingleValue : TreeNode
 			this.SetSingle((float)((DoubleValue)rvalue).GetValue());
 			break;
 		case 19:
-			this.SetSingle(System.Convert.ToSingle(((EnumWrapper)rvalue).aipf()));
+			this.SetSingle(System.Convert.ToSingle(((EnumWrapper)rvalue).GetValue()));
 			break;
 		case 7:
 			this.SetSingle((float)((ObjectCell)rvalue).Value());

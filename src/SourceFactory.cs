@@ -54,7 +54,7 @@ internal static class SourceFactory
 			byte value = array[i];
 			store.WriteAt(i, ref value);
 		}
-		if (store.GetCount() != array.Length)
+		if (store.Count != array.Length)
 		{
 			return false;
 		}
@@ -68,6 +68,6 @@ internal static class SourceFactory
 			}
 		}
 		store.Clear();
-		return store.GetCount() == 0;
+		return store.Count == 0;
 	}
 }

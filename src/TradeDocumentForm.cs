@@ -957,7 +957,7 @@ public sealed class TradeDocumentForm : XtraForm
             foreach (DataRow storedRow in stored.Rows)
             {
                 string storedId = BeepPlayer.ToStr(storedRow[StringTable.GetString2(-1716777419)]);
-                if (BeepPlayer.FindRow(rows, StringTable.GetString2(-1716777419), storedId) == -1)
+                if (BeepPlayer.FindRowIndex(rows, StringTable.GetString2(-1716777419), storedId) == -1)
                 {
                     query.BeginStatement(QueryBuilder2.QueryMode.Delete, detailTable);
                     query.AddCondition(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), storedId, string.Empty);

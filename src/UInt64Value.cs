@@ -61,7 +61,7 @@ sealed class UInt64Value : TreeNode
     {
         UInt64Value copy = new UInt64Value();
         copy.Value(data);
-        copy.SetName(GetName());
+        copy.SetTag(GetTag());
         return copy;
     }
 
@@ -69,9 +69,9 @@ sealed class UInt64Value : TreeNode
 	/// The name is copied before the kind check, so an unsupported kind throws after this node has
 	/// already been renamed.
 	/// </summary>
-	public override TreeNode Assign(TreeNode other)
+	public override TreeNode CopyFrom(TreeNode other)
 	{
-		SetName(other.GetName());
+		SetTag(other.GetTag());
 		switch ((ValueKind)other.GetKind())
 		{
 			case ValueKind.Byte: { Value(System.Convert.ToByte(((ByteValue)other).GetValue())); break; }

@@ -15,12 +15,23 @@ internal sealed class ValueRecord : FixedSizeBase
     {
         this._SellShiftPosIngGid = value;
     }
-    // Bms 執行期間的代換（或是換算）
-    public override TreeNode BmsConvert(TreeNode scMsg)
+    public override object BoxedValue
     {
-        this.FrmSource(scMsg.FrmSource());
+        get
+        {
+            return this.GetValue();
+        }
+        set
+        {
+            this.SetValue(Convert.ToInt32(value));
+        }
+    }
+    // Bms 執行期間的代換（或是換算）
+    public override TreeNode CopyFrom(TreeNode scMsg)
+    {
+        this.SetTag(scMsg.GetTag());
 
-        if (scMsg.FrmSource() == 23)
+        if (scMsg.GetKind() == 23)
             this.SetValue(((ValueRecord)scMsg).GetValue());
         else
             throw new ArgumentOutOfRangeException();
@@ -30,7 +41,7 @@ internal sealed class ValueRecord : FixedSizeBase
     {
         ValueRecord msg = new ValueRecord();
         msg.SetValue(this.GetValue());
-        msg.FrmSource(this.FrmSource());
+        msg.SetTag(this.GetTag());
         return msg;
     }
 }

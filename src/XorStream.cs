@@ -121,8 +121,16 @@ internal sealed class XorStream : DisposableResource
 		return this.GetBaseStream().Seek(offset, origin);
 	}
 
-	public override void SetLength(long length)
+	public override void Reset(long length)
 	{
 		this.GetBaseStream().SetLength(length);
+	}
+
+	/// <summary>
+	/// Disposing the scrambling view closes the stream under it.
+	/// </summary>
+	public override void Release()
+	{
+		this.GetBaseStream().Dispose();
 	}
 }

@@ -489,7 +489,7 @@ public sealed partial class Settings2
     public static bool LastFlag = false;
 }
 
-public sealed class BeepPlayer
+public sealed partial class BeepPlayer
 {
     private static readonly Random random = new Random();
 
@@ -513,6 +513,72 @@ internal sealed class EnumWrapper : TreeNode
     {
         // A null value is replaced by a private placeholder, so the wrapped value is never null.
         wrapped = value ?? FallbackKind.Value;
+    }
+
+    public Enum GetValue()
+    {
+        return wrapped;
+    }
+
+    /// <summary>
+    /// An enum value is kept as it is. A number becomes a value of the enum type already held, or
+    /// of the tag's type while nothing is held yet.
+    /// </summary>
+    public override object BoxedValue
+    {
+        get
+        {
+            return wrapped;
+        }
+        set
+        {
+            if (value is Enum)
+            {
+                wrapped = (Enum)value;
+            }
+            else
+            {
+                Type type = wrapped != null ? wrapped.GetType() : GetTag();
+                wrapped = (Enum)Enum.ToObject(type, value);
+            }
+        }
+    }
+
+    public override TreeNode Clone()
+    {
+        EnumWrapper copy = new EnumWrapper();
+        copy.wrapped = wrapped;
+        copy.SetTag(GetTag());
+        return copy;
+    }
+
+    /// <summary>
+    /// Takes another enum node's value, or an integer kind's value as a value of this node's enum
+    /// type. The tag is copied first; any other kind throws ArgumentOutOfRangeException.
+    /// </summary>
+    public override TreeNode CopyFrom(TreeNode other)
+    {
+        SetTag(other.GetTag());
+        switch (other.GetKind())
+        {
+            case 19:
+                wrapped = ((EnumWrapper)other).GetValue();
+                break;
+            case 1:
+            case 3:
+            case 7:
+            case 12:
+            case 13:
+            case 14:
+            case 16:
+            case 17:
+            case 26:
+                BoxedValue = other.BoxedValue;
+                break;
+            default:
+                throw new ArgumentOutOfRangeException();
+        }
+        return this;
     }
 
     private enum FallbackKind

@@ -579,14 +579,16 @@ internal sealed class ObjectValueNode : TreeNode {
         heldValue = zValue;
     }
 
-    [System.Runtime.CompilerServices.SpecialName]
-    public override object __nfc653cb15d6422ceaad57ac9() {
-        return this.GetValue();
-    }
-
-    [System.Runtime.CompilerServices.SpecialName]
-    public override void __nfc653cb15d6422ceaad57ac9(object value) {
-        this.SetValue(value);
+    public override object BoxedValue
+    {
+        get
+        {
+            return this.GetValue();
+        }
+        set
+        {
+            this.SetValue(value);
+        }
     }
 
     /// <summary>
@@ -605,13 +607,13 @@ internal sealed class ObjectValueNode : TreeNode {
     }
 
     /// <summary>
-    /// Merges another node into this one. It first takes that node's ftk value, then picks how to
+    /// Merges another node into this one. It first takes that node's tag, then picks how to
     /// merge from the node's kind. Kind 7 is read as an ObjectCell, kind 25 as another
     /// ObjectValueNode, and any other kind through its generic getter.
     /// </summary>
-    public override TreeNode __nfc653cb15d6422ceaad57ac9(TreeNode zObj1) {
-        ftk(zObj1.anpk());
-        switch (zObj1.ftk()) {
+    public override TreeNode CopyFrom(TreeNode zObj1) {
+        SetTag(zObj1.GetTag());
+        switch (zObj1.GetKind()) {
             case 7:
                 {
                     SetValue(((ObjectCell)zObj1).Value());
@@ -645,7 +647,7 @@ internal sealed class ObjectValueNode : TreeNode {
                 break;
             default:
                 {
-                    SetValue(zObj1.__nfc653cb15d6422ceaad57ac9());
+                    SetValue(zObj1.BoxedValue);
                 }
                 break;
         }
@@ -655,11 +657,11 @@ internal sealed class ObjectValueNode : TreeNode {
 
     /// <summary>
     /// The new node gets the same boxed reference as this one, not a copy. An in-place field merge
-    /// on either node is therefore seen by both. The ftk value is copied over as well.
+    /// on either node is therefore seen by both. The tag is copied over as well.
     /// </summary>
     public override TreeNode Clone() {
         ObjectValueNode zReturnInstance = new ObjectValueNode(this.heldValue);
-        zReturnInstance.ftk(anpk());
+        zReturnInstance.SetTag(GetTag());
         return zReturnInstance;
     }
 }

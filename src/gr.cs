@@ -65,7 +65,7 @@ sealed class ByteValue2 : TreeNode
     /// the kind is checked, so an unknown kind throws only after the tag has already been
     /// overwritten.
     /// </summary>
-    public override TreeNode AssignFrom(TreeNode value)
+    public override TreeNode CopyFrom(TreeNode value)
     {
         SetTag(value.GetTag());
         switch (value.GetKind())
@@ -84,7 +84,7 @@ sealed class ByteValue2 : TreeNode
                 SetValue((byte)((DateValue)value).GetValue());
                 break;
             case 1:
-                SetValue((byte)((ErrorCodeException)value).GetValue());
+                SetValue((byte)((ErrorCodeException)value).GetCode());
                 break;
             case 13:
                 SetValue((byte)((DoubleValue2)value).GetValue());
@@ -343,7 +343,7 @@ sealed class ArrayElementRef : ComparableValue
     /// The indices array must have one entry per array rank, and each entry must lie within its
     /// dimension. Otherwise Array.GetValue and Array.SetValue throw.
     /// </summary>
-    public override object CurrentValue
+    public override object BoxedValue
     {
         get
         {
@@ -365,7 +365,7 @@ sealed class ArrayElementRef : ComparableValue
         ArrayElementRef copy = new ArrayElementRef();
         copy.SetElements(GetElements());
         copy.SetIndices(GetIndices());
-        copy.SetFlags(GetFlags());
+        copy.SetTargetType(GetTargetType());
         copy.SetTag(GetTag());
         return copy;
     }
@@ -374,7 +374,7 @@ sealed class ArrayElementRef : ComparableValue
     /// Only another kind-11 node is accepted. As in the byte node, the tag is replaced before the
     /// kind is checked.
     /// </summary>
-    public override TreeNode AssignFrom(TreeNode value)
+    public override TreeNode CopyFrom(TreeNode value)
     {
         SetTag(value.GetTag());
         if (value.GetKind() == 11)
@@ -382,7 +382,7 @@ sealed class ArrayElementRef : ComparableValue
             ArrayElementRef source = (ArrayElementRef) value;
             SetElements(source.GetElements());
             SetIndices(source.GetIndices());
-            SetFlags(source.GetFlags());
+            SetTargetType(source.GetTargetType());
         }
         else throw new ArgumentOutOfRangeException();
         return this;
@@ -392,7 +392,7 @@ sealed class ArrayElementRef : ComparableValue
     /// The cast throws InvalidCastException if the other value is not an ArrayElementRef. Equality
     /// needs the very same array instance, not one with equal contents, plus matching indices.
     /// </summary>
-    public override bool IsEqualTo(ComparableValue other)
+    public override bool IsEquivalentTo(ComparableValue other)
     {
         ArrayElementRef target = (ArrayElementRef) other;
         if (ReferenceEquals(GetElements(), target.GetElements()))

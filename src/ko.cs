@@ -80,6 +80,27 @@ internal sealed partial class Pbkdf2KeyGenerator : DeriveBytes
     }
 
     #endregion
+
+    /// <summary>
+    /// Computes one output block: the HMAC of the salt followed by the block counter, then each
+    /// further iteration's HMAC of the previous one, all XORed together into output at offset.
+    /// </summary>
+    private void ComputeBlock(byte[] salt, int iterations, byte[] counter, byte[] output, int offset)
+    {
+        hmac.Update(salt, 0, salt.Length);
+        hmac.Update(counter, 0, counter.Length);
+        hmac.Finish(block, 0);
+        Array.Copy(block, 0, output, offset, block.Length);
+        for (int i = 1; i < iterations; i++)
+        {
+            hmac.Update(block, 0, block.Length);
+            hmac.Finish(block, 0);
+            for (int k = 0; k < block.Length; k++)
+            {
+                output[offset + k] ^= block[k];
+            }
+        }
+    }
 }
 internal sealed partial class QueryBuilder2
 {

@@ -186,10 +186,8 @@ internal sealed class UShortValue : TreeNode
  	public void SetValue(ushort value) {this.value = value;}
 
 
-  [System.Runtime.CompilerServices.SpecialName]
-  public override object ObjectValue() {return GetValue();}
-  [System.Runtime.CompilerServices.SpecialName]
-  public override void ObjectValue(object value) {if (value is short)
+  public override object BoxedValue {get {return GetValue();}
+  set {if (value is short)
    {SetValue((ushort) (short) value);} else if (value is int)
    {SetValue((ushort) (int) value);} else if (value is long)
    {SetValue((ushort) (long) value);} else if (value is uint)
@@ -197,7 +195,7 @@ internal sealed class UShortValue : TreeNode
    {SetValue((ushort) (ulong) value);} else if (value is float)
    {SetValue((ushort) (float) value);} else if (value is double)
    {SetValue((ushort) (double) value);} else
-   {SetValue(System.Convert.ToUInt16(value));} }
+   {SetValue(System.Convert.ToUInt16(value));} }}
 
   /// <summary>
   /// The copy gets the same value and tag as this node.
@@ -208,7 +206,7 @@ internal sealed class UShortValue : TreeNode
   /// Only the tag and the value are taken from the source. Each kind code must match the concrete
   /// type of the source node, or the cast throws. Unlisted kinds throw ArgumentOutOfRangeException.
   /// </summary>
-  public override TreeNode CopyFrom(TreeNode source) {this.SetTag(source.GetTag()); switch (source.GetKind()) {case 15: SetValue((ushort) System.Convert.ToByte(((ByteValue) (object) source).RawValue())); break; case 12: SetValue((ushort) ((ByteValue2) (object) source).GetValue()); break; case 26: SetValue((ushort) ((DateValue) (object) source).GetValue()); break; case 1: SetValue((ushort) ((ErrorCodeException) (object) source).GetCode()); break; case 17: SetValue((ushort) ((LinkValue) (object) source).GetValue()); break; case 16: SetValue(((UShortValue) (object) source).GetValue()); break; case 3: SetValue((ushort) ((CharValue) (object) source).GetValue()); break; case 13: SetValue((ushort) ((DoubleValue2) (object) source).GetValue()); break; case 14: SetValue((ushort) ((UInt64Value) (object) source).Value()); break; case 19: SetValue(System.Convert.ToUInt16((object) ((EnumWrapper) (object) source).GetValue())); break; case 7: SetValue(System.Convert.ToUInt16(((ObjectCell) (object) source).Value())); break; case 0: SetValue((ushort) (int) (System.IntPtr) ((IntPtrValue) (object) source).GetValue()); break; case 20: SetValue((ushort) (uint) (System.UIntPtr) ((NuintValue) (object) source).Value()); break; case 22: SetValue((ushort) ((SingleValue) (object) source).GetSingle()); break; case 8: SetValue((ushort) ((DoubleValue) (object) source).GetValue()); break; default : throw new System.ArgumentOutOfRangeException();} return this;}
+  public override TreeNode CopyFrom(TreeNode source) {this.SetTag(source.GetTag()); switch (source.GetKind()) {case 15: SetValue((ushort) System.Convert.ToByte(((ByteValue) (object) source).GetValue())); break; case 12: SetValue((ushort) ((ByteValue2) (object) source).GetValue()); break; case 26: SetValue((ushort) ((DateValue) (object) source).GetValue()); break; case 1: SetValue((ushort) ((ErrorCodeException) (object) source).GetCode()); break; case 17: SetValue((ushort) ((LinkValue) (object) source).GetValue()); break; case 16: SetValue(((UShortValue) (object) source).GetValue()); break; case 3: SetValue((ushort) ((CharValue) (object) source).GetValue()); break; case 13: SetValue((ushort) ((DoubleValue2) (object) source).GetValue()); break; case 14: SetValue((ushort) ((UInt64Value) (object) source).Value()); break; case 19: SetValue(System.Convert.ToUInt16((object) ((EnumWrapper) (object) source).GetValue())); break; case 7: SetValue(System.Convert.ToUInt16(((ObjectCell) (object) source).Value())); break; case 0: SetValue((ushort) (int) (System.IntPtr) ((IntPtrValue) (object) source).GetValue()); break; case 20: SetValue((ushort) (uint) (System.UIntPtr) ((NuintValue) (object) source).Value()); break; case 22: SetValue((ushort) ((SingleValue) (object) source).GetSingle()); break; case 8: SetValue((ushort) ((DoubleValue) (object) source).GetValue()); break; default : throw new System.ArgumentOutOfRangeException();} return this;}
 }
 
 internal static class TrustDetector

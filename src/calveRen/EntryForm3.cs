@@ -3,8 +3,6 @@ using System.Collections;
 using System.Data;
 using System.Windows.Forms;
 
-namespace calveRen
-{
     public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
     {
         /// <summary>
@@ -1501,4 +1499,3 @@ namespace calveRen
             return result;
         }
     }
-}

@@ -3,8 +3,6 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 
-namespace calveRen_Util
-{
     public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
     {
 		/// <summary>
@@ -1187,4 +1185,3 @@ namespace calveRen_Util
 			return result;
 		}
 	}
-}

@@ -1,0 +1,94 @@
+/// <summary>
+/// The form-kind codes that the launchers, list forms and LocaleAliasTable compare. The code of each alias
+/// group of LocaleAliasTable (Kind01 to Kind32) is the group's primary alias, the form the program also
+/// compares resolved kinds against (StepRunner); every other name holds its own distinct, stable code.
+/// </summary>
+public static class FormKinds
+{
+    public static readonly string AlertKind = "AlertKind";
+    public static readonly string Billing = "Billing";
+    public static readonly string CellRules = "CellRules";
+    public static readonly string Commission = "Commission";
+    public static readonly string Default = "Default";
+    public static readonly string DetailsKind = "DetailsKind";
+    public static readonly string Document = "Document";
+    public static readonly string Editor = "Editor";
+    public static readonly string Entry = "Entry";
+    public static readonly string EntryEdit = "EntryEdit";
+    public static readonly string EntryEdit3 = "EntryEdit3";
+    public static readonly string EntryEditor = "EntryEditor";
+    public static readonly string EntryList = "EntryList";
+    public static readonly string Fallback = "Fallback";
+    public static readonly string Invoice = "Invoice";
+    public static readonly string Kind01 = StringTable.GetString2(-1716778831);
+    public static readonly string Kind02 = StringTable.GetString2(-1716780412);
+    public static readonly string Kind03 = StringTable.GetString2(-1717004142);
+    public static readonly string Kind04 = StringTable.GetString2(-1716947663);
+    public static readonly string Kind05 = StringTable.GetString2(-1716780458);
+    public static readonly string Kind06 = StringTable.GetString2(-1716780405);
+    public static readonly string Kind07 = StringTable.GetString2(-1716780433);
+    public static readonly string Kind08 = StringTable.GetString2(-1716778644);
+    public static readonly string Kind09 = StringTable.GetString2(-1717004089);
+    public static readonly string Kind10 = StringTable.GetString2(-1716947668);
+    public static readonly string Kind11 = StringTable.GetString2(-1716947674);
+    public static readonly string Kind12 = StringTable.GetString2(-1716570596);
+    public static readonly string Kind13 = StringTable.GetString2(-1716778691);
+    public static readonly string Kind14 = StringTable.GetString2(-1716777999);
+    public static readonly string Kind15 = StringTable.GetString2(-1716778806);
+    public static readonly string Kind16 = StringTable.GetString2(-1716778858);
+    public static readonly string Kind17 = StringTable.GetString2(-1716780430);
+    public static readonly string Kind18 = StringTable.GetString2(-1716780423);
+    public static readonly string Kind19 = StringTable.GetString2(-1716778896);
+    public static readonly string Kind20 = StringTable.GetString2(-1716780451);
+    public static readonly string Kind21 = StringTable.GetString2(-1716570208);
+    public static readonly string Kind22 = StringTable.GetString2(-1716778920);
+    public static readonly string Kind23 = StringTable.GetString2(-1716947722);
+    public static readonly string Kind24 = StringTable.GetString2(-1716947717);
+    public static readonly string Kind25 = StringTable.GetString2(-1716947744);
+    public static readonly string Kind26 = StringTable.GetString2(-1716778737);
+    public static readonly string Kind27 = StringTable.GetString2(-1716947756);
+    public static readonly string Kind28 = StringTable.GetString2(-1716778870);
+    public static readonly string Kind29 = StringTable.GetString2(-1716778613);
+    public static readonly string Kind30 = StringTable.GetString2(-1716778926);
+    public static readonly string Kind31 = StringTable.GetString2(-1716947695);
+    public static readonly string Kind32 = StringTable.GetString2(-1716947688);
+    public static readonly string LedgerEntry = "LedgerEntry";
+    public static readonly string LedgerEntry2 = "LedgerEntry2";
+    public static readonly string LookupAltKind = "LookupAltKind";
+    public static readonly string LookupKind = "LookupKind";
+    public static readonly string Primary = "Primary";
+    public static readonly string Purchase = "Purchase";
+    public static readonly string PurchaseOrder = "PurchaseOrder";
+    public static readonly string QueryKind = "QueryKind";
+    public static readonly string RecordEdit = "RecordEdit";
+    public static readonly string RequestKind = "RequestKind";
+    public static readonly string ServiceKind = "ServiceKind";
+    public static readonly string ServiceRequestKind = "ServiceRequestKind";
+    public static readonly string SkippedA = "SkippedA";
+    public static readonly string SkippedB = "SkippedB";
+    public static readonly string SkippedC = "SkippedC";
+    public static readonly string SkippedD = "SkippedD";
+    public static readonly string SkippedE = "SkippedE";
+    public static readonly string SkippedF = "SkippedF";
+    public static readonly string StatusKind = "StatusKind";
+    public static readonly string Tertiary = "Tertiary";
+    public static readonly string aakx = "aakx";
+    public static readonly string aala = "aala";
+    public static readonly string aalc = "aalc";
+    public static readonly string aale = "aale";
+    public static readonly string aalg = "aalg";
+    public static readonly string aalh = "aalh";
+    public static readonly string aali = "aali";
+    public static readonly string aalj = "aalj";
+    public static readonly string aalk = "aalk";
+    public static readonly string aalm = "aalm";
+    public static readonly string aaln = "aaln";
+    public static readonly string aalp = "aalp";
+    public static readonly string aalv = "aalv";
+    public static readonly string aamb = "aamb";
+    public static readonly string aamf = "aamf";
+    public static readonly string aamg = "aamg";
+    public static readonly string aamh = "aamh";
+    public static readonly string aamj = "aamj";
+    public static readonly string aamk = "aamk";
+}

@@ -1,0 +1,7 @@
+internal sealed partial class ListBinder
+{
+    public enum QueryMode
+    {
+        Default = 0, Create = 1
+    }
+}

@@ -1,0 +1,6 @@
+public sealed partial class MainForm4
+{
+    private enum ViewMode
+    {
+    }
+}

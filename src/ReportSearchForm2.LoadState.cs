@@ -1,0 +1,7 @@
+public sealed partial class ReportSearchForm2
+{
+    private enum LoadState
+    {
+        None = 0
+    }
+}

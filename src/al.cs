@@ -1,0 +1,7 @@
+/// <summary>
+/// A helper that the main window holds in a field (wli22) and never calls; the program uses none of its
+/// members, so it has none here.
+/// </summary>
+internal sealed class al
+{
+}
