@@ -3632,4 +3632,9 @@ sealed class LookupService
     public int ApplyPromotions(string customerId, string branchId, string classId, DateTime date, decimal quantity, ref decimal rate1, ref decimal rate2, ref decimal rate3, ref decimal rate4, string option) { return CalculateRateForDate(customerId, branchId, classId, date, quantity, ref rate1, ref rate2, ref rate3, ref rate4, option); }
     public void LoadDiscountSettings(string key1, string key2, string key3, string key4, ref decimal amount1, ref decimal amount2, ref decimal amount3, ref decimal amount4, ref int count1, ref int count2, ref int count3, ref int count4, ref int kind1, ref int kind2, ref int kind3, ref int kind4) { ReadTotals(key1, key2, key3, key4, ref amount1, ref amount2, ref amount3, ref amount4, ref count1, ref count2, ref count3, ref count4, ref kind1, ref kind2, ref kind3, ref kind4); }
     public string GetPeriodNotice(DateTime date) { return GetYearWarning(date); }
+    public void aflf(RepositoryItemComboBox item) { FillRepositoryComboMonths(item); }
+    public void aflm(ComboBoxEdit combo) { FillAaoyCombo(combo); }
+    public void afln(ComboBoxEdit combo) { FillAaplCombo(combo); }
+    public void aflo(ComboBoxEdit combo) { FillAaphCombo(combo); }
+    public decimal aflg(string code) { return GetCurrencyRate(code); }
 }

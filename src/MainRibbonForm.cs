@@ -134,14 +134,58 @@ public sealed partial class MainRibbonForm : RibbonForm {
 	
 	void ImporToolStripMenuItemClick()
 	{
-		import_data = new AlertMonitor();
-		import_data.ShowDialog();
+		import_data = new AlertMonitor(this);
+		import_data.StartPolling();
 	}
 	
 	void periksaStatusKegiatan()
 	{
 		Int32 periksaStatusKegiatanLokasi = Settings2.KegiatanRespApblok("okei");
 	}
+	
+	/// <summary>Shows the signed-in user and the two columns of the active scope in the status bar.</summary>
+	public void NotifyTextChanged(string user, string columnFour, string columnThree)
+	{
+		staticItemA.Caption = user + " | " + columnFour + " | " + columnThree;
+		RefreshStatus();
+	}
+
+	/// <summary>Locks the ribbon while a window that asks for it is open (false), and frees it again (true).</summary>
+	public void NotifyFlagChanged(bool enabled)
+	{
+		ribbon.Enabled = enabled;
+	}
+
+	/// <summary>Switches the ribbon to the page at that index, where there is one.</summary>
+	public void NotifyIndexChangedAlt(int index)
+	{
+		if (index < ribbon.Pages.Count)
+			ribbon.SelectedPage = ribbon.Pages[index];
+	}
+
+	/// <summary>Shows the running progress bar and counts the steps done in the status bar.</summary>
+	public void StartProgress()
+	{
+		progressCount = 0;
+		staticItemB.Caption = string.Empty;
+		editItemC.Visibility = BarItemVisibility.Always;
+		RefreshStatus();
+	}
+
+	public void StepProgress()
+	{
+		progressCount++;
+		staticItemB.Caption = progressCount.ToString();
+		RefreshStatus();
+	}
+
+	/// <summary>Brings the status bar up to date with its items.</summary>
+	public void RefreshStatus()
+	{
+		ribbonStatusBar.UpdateItems();
+	}
+
+	private int progressCount;
 	
 #endregion	
 }

@@ -154,7 +154,7 @@ public sealed partial class PageManagerForm2 : DevExpress.XtraEditors.XtraForm {
 
 #region Class
 
-internal sealed class ItemList
+internal sealed partial class ItemList
 {
     private System.Collections.ArrayList items;
     /// <summary>

@@ -4,7 +4,7 @@ sealed class RecordImporter2
 {
     public static int ImportAll(out string msg)
     {
-        MainRibbonForm.MainFormInstance.StartProgress();
+        MainRibbonForm.GetInstance().StartProgress();
 
         DbConnectionHelper db;
         bool loop;
@@ -55,7 +55,7 @@ sealed class RecordImporter2
                         if (exec == 0)
                         {
                             SessionState.AddSuccess(db, id, exec, lastMsg);
-                            MainRibbonForm.MainFormInstance.StepProgress();
+                            MainRibbonForm.GetInstance().StepProgress();
                         }
                         else
                         {

@@ -415,7 +415,7 @@ public sealed class ReportForm35 : XtraForm
 
             if (!tasty.Contains("MONITORAKTIVITAS"))
             {
-                Form wee = new MainForm4("Monitor Aktivitas User") { Name = "MONITORAKTIVITAS", MdiParent = MainRibbonForm.uyw() };
+                Form wee = new MainForm4("Monitor Aktivitas User") { Name = "MONITORAKTIVITAS", MdiParent = MainRibbonForm.GetInstance() };
                 wee.Show();
             }
             return;
@@ -424,7 +424,7 @@ public sealed class ReportForm35 : XtraForm
         // Saving happens only on the path where the check above is false.
         SaveEntry();
 
-        MainRibbonForm win = MainRibbonForm.uyw();
+        MainRibbonForm win = MainRibbonForm.GetInstance();
         if (win != null)
         {
             // Notifies the main ribbon form with index 6 after a close or a print, so it can
@@ -989,7 +989,7 @@ public sealed class ReportForm35 : XtraForm
             // MONITORAKTIVITAS is open.
             if (!tasty.Contains("MONITORAKTIVITAS"))
             {
-                Form wee = new MainForm4("Monitor Aktivitas User") { Name = "MONITORAKTIVITAS", MdiParent = MainRibbonForm.uyw() };
+                Form wee = new MainForm4("Monitor Aktivitas User") { Name = "MONITORAKTIVITAS", MdiParent = MainRibbonForm.GetInstance() };
                 wee.Show();
             }
             return;
@@ -1044,7 +1044,7 @@ public sealed class ReportForm35 : XtraForm
         this.Dispose();
         this.Close();
 
-        MainRibbonForm win = MainRibbonForm.uyw();
+        MainRibbonForm win = MainRibbonForm.GetInstance();
         if (win != null)
         {
             win.NotifyIndexChangedAlt(6);

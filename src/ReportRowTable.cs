@@ -2,14 +2,14 @@
 /// Holds a single-row table of shop header fields for report binding; every method reads or writes
 /// row 0.
 /// </summary>
-internal sealed class ReportRowTable {
+internal sealed partial class ReportRowTable {
     private System.Data.DataTable table;
 
     public ReportRowTable() {
-        BuildTable();
+        CreateHeaderRow();
     }
 
-    private void BuildTable() {
+    private void CreateHeaderRow() {
         table = new System.Data.DataTable(StringTable.GetString2(-1716904449));
         table.Columns.Add(StringTable.GetString2(-1716755302));
         table.Columns.Add(StringTable.GetString2(-1716755354));

@@ -156,7 +156,7 @@ public sealed class SearchForm4 : DevExpress.XtraEditors.XtraForm
 		{
 			// This passes false when the form is first shown. The closing handler passes true, so
 			// the two calls form a pair.
-			MainRibbonForm.uyw().NotifyFlagChanged(false);
+			MainRibbonForm.GetInstance().NotifyFlagChanged(false);
 			SetupForm();
 			FindProduct();
 		}
@@ -312,7 +312,7 @@ public sealed class SearchForm4 : DevExpress.XtraEditors.XtraForm
     private void FormSalesActuals_FormClosing(object sender, FormClosingEventArgs e)
     {
         // This is the other half of the false sent when the form is first shown.
-        MainRibbonForm.uyw().NotifyFlagChanged(true);
+        MainRibbonForm.GetInstance().NotifyFlagChanged(true);
     }
     private void btnColour_Click(object sender, EventArgs e)
     {

@@ -25,7 +25,7 @@ internal sealed class StepRunner
         _queue = null;
         _owner = owner;
         _lookup = new LookupService(SharedState.ConnectionString);
-        _mainForm = MainRibbonForm.uyw();
+        _mainForm = MainRibbonForm.GetInstance();
     }
     private void InitQueue()
     {

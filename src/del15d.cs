@@ -214,7 +214,7 @@ internal sealed class SyncUploader
             // Stopped makes the timer ticks, OnDoWork and OnWorkerCompleted all return early until
             // ResetState runs.
             ConfigDefaults.DefaultKind = ConfigDefaults.DefaultKind2.Stopped;
-            MainRibbonForm.MainFormInstance.RefreshStatus();
+            MainRibbonForm.GetInstance().RefreshStatus();
         }
         else
         {
@@ -248,7 +248,7 @@ internal sealed class SyncUploader
         }
         (mainForm.editItemC.Edit as
         RepositoryItemMarqueeProgressBar).Stopped = true;
-        MainRibbonForm.MainFormInstance.RefreshStatus();
+        MainRibbonForm.GetInstance().RefreshStatus();
         // The pop-up appears only when the setting allows it. The status bar is updated either
         // way.
         if (Settings2.ShowSyncNotification)
