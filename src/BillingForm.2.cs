@@ -205,7 +205,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
             // default group instead.
             if (documentType.Equals(StringTable.GetString2(-1717059633)))
             {
-                accountNo = LookupBinder.ResolveAccount(LocaleAliasTable.ResolveAlias(defaultGroup));
+                accountNo = LookupBinder.LookupName(LocaleAliasTable.ResolveAlias(defaultGroup));
             }
 
             // Zero and negative amounts produce no posting and do not advance the sequence number.

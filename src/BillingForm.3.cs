@@ -166,7 +166,7 @@ public sealed partial class BillingForm : XtraForm
         }
         string proid = this.accountCode;
         string code = this.codeEdit.Text.Trim();
-        if (Settings2.CurrentMode == Settings2.ConfigMode.Standard)
+        if (Settings2.CurrentConfigMode == Settings2.ConfigMode.Standard)
         {
             // A non-zero result from the linked-document check stops the delete. Any message for
             // the user comes from that call.
@@ -175,7 +175,7 @@ public sealed partial class BillingForm : XtraForm
                 return;
             }
         }
-        else if ((Settings2.CurrentMode == Settings2.ConfigMode.Extended) && (!Settings2.StoreCode.Equals(StringTable.GetString2(-1716772351)) && (this.calculator.CheckCategoryDocuments(string.Empty, proid, this.defaultGroup, this.categoryCombo.EditValue.ToString(), string.Empty) != 0)))
+        else if ((Settings2.CurrentConfigMode == Settings2.ConfigMode.Extended) && (!Settings2.StoreCode.Equals(StringTable.GetString2(-1716772351)) && (this.calculator.CheckCategoryDocuments(string.Empty, proid, this.defaultGroup, this.categoryCombo.EditValue.ToString(), string.Empty) != 0)))
         {
             return;
         }
@@ -269,7 +269,7 @@ public sealed partial class BillingForm : XtraForm
                 }
             }
             BeepPlayer.SetProgress(50);
-            if (Settings2.CurrentMode == Settings2.ConfigMode.Standard)
+            if (Settings2.CurrentConfigMode == Settings2.ConfigMode.Standard)
             {
                 this.calculator.AddPosting(string.Empty, proid, this.defaultGroup, PriceCalculator2.PostingKind.Reversal, ref tablelist);
             }
@@ -350,14 +350,14 @@ public sealed partial class BillingForm : XtraForm
                         decimal quantity = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778572)]);
                         this.calculator.AddOutboundReversal(code, target, batchCode, cost, quantity, 0M, ref tablelist);
                     }
-                    if (Settings2.CurrentMode == Settings2.ConfigMode.Standard)
+                    if (Settings2.CurrentConfigMode == Settings2.ConfigMode.Standard)
                     {
                         code = BeepPlayer.ToString2(row[StringTable.GetString2(-1716729135)]);
                         // Quantity is negated so the stock movement undoes the original one.
                         this.calculator.AddStockMovement(code, this.ledgerAccount, BeepPlayer.ToString2(row[StringTable.GetString2(-1716729196)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778572)]) * -1, BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717022916)]),
                             BeepPlayer.ToString2(row[StringTable.GetString2(-1716776633)]), false, ref tablelist);
                     }
-                    else if (Settings2.CurrentMode == Settings2.ConfigMode.Extended)
+                    else if (Settings2.CurrentConfigMode == Settings2.ConfigMode.Extended)
                     {
                         string salManId2 = BeepPlayer.ToString2(row[StringTable.GetString2(-1716606390)]);
                         decimal discountRate = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716553826)]);
@@ -450,7 +450,7 @@ public sealed partial class BillingForm : XtraForm
         {
             // The linked-document check applies only in standard mode. In extended mode a line can
             // be deleted without it.
-            if ((Settings2.CurrentMode == Settings2.ConfigMode.Standard) && (this.calculator.CheckLinkedDocuments(proname2, plutype, this.defaultGroup, string.Empty) != 0))
+            if ((Settings2.CurrentConfigMode == Settings2.ConfigMode.Standard) && (this.calculator.CheckLinkedDocuments(proname2, plutype, this.defaultGroup, string.Empty) != 0))
             {
                 return;
             }

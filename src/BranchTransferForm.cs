@@ -102,7 +102,7 @@ public sealed class BranchTransferForm: XtraForm
   {
     // In branch or server mode the info labels and the button image are swapped for a different
     // text and picture.
-    if (Settings2.CurrentMode == Settings2.ModeKind.Branch || Settings2.CurrentMode == Settings2.ModeKind.Server)
+    if (Settings2.CurrentModeKind == Settings2.ModeKind.Branch || Settings2.CurrentModeKind == Settings2.ModeKind.Server)
     {
       lkInfo.Text = StringTable.GetString2(-1717065225);
       lkInfo2.Text = StringTable.GetString2(-1717065274);

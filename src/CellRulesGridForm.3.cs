@@ -743,7 +743,7 @@ public sealed partial class CellRulesGridForm : XtraForm
         string sql = string.Empty;
         if (akou.Equals(LocaleAliasTable.AliasGroup01Secondary))
         {
-            if (Settings2.CurrentMode == Settings2.ModeKind.asq)
+            if (Settings2.CurrentModeKind == Settings2.ModeKind.asq)
             {
                 sql = StringTable.GetString2(-1717518675);
             }

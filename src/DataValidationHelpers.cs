@@ -942,13 +942,13 @@ internal sealed class DataValidationHelpers {
     /// The button is visible only in Enabled. An unlisted mode leaves visibility unchanged.
     /// </summary>
     public static void SetDropDownVisibility(DevExpress.XtraEditors.DropDownButton pButton) {
-        if (Settings2.CurrentMode == Settings2.ModeKind.Disabled) {
+        if (Settings2.CurrentModeKind == Settings2.ModeKind.Disabled) {
             pButton.Visible = false;
-        } else if (Settings2.CurrentMode == Settings2.ModeKind.Hidden) {
+        } else if (Settings2.CurrentModeKind == Settings2.ModeKind.Hidden) {
             pButton.Visible = false;
-        } else if (Settings2.CurrentMode == Settings2.ModeKind.None) {
+        } else if (Settings2.CurrentModeKind == Settings2.ModeKind.None) {
             pButton.Visible = false;
-        } else if (Settings2.CurrentMode == Settings2.ModeKind.Enabled) {
+        } else if (Settings2.CurrentModeKind == Settings2.ModeKind.Enabled) {
             pButton.Visible = true;
         }
     }

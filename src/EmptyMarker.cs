@@ -4,9 +4,9 @@ using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 
 /// <summary>
-/// Has no fields and no behaviour beyond its default constructor.
+/// The audit log writer; its members are in EmptyMarker.Members.cs.
 /// </summary>
-internal sealed class EmptyMarker
+internal sealed partial class EmptyMarker
 {
 	public EmptyMarker()
 	{

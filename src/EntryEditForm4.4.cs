@@ -299,7 +299,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
             account = BeepPlayer.ToStr(row[StringTable.GetString2(-1716989897)]);
             if (entryType.Equals(StringTable.GetString2(-1717059633)))
             {
-                account = LookupBinder.GetAccount(LocaleAliasTable.ResolveAlias(currentUser));
+                account = LookupBinder.LookupName(LocaleAliasTable.ResolveAlias(currentUser));
             }
             if (amount > 0.0m)
             {

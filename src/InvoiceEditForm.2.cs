@@ -429,7 +429,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
                     AdjustRowAmounts(BeepPlayer.ToText(row[StringTable.GetString2(-1717126374)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717126443)]), 0);
                 }
 
-                if (Settings2.CurrentMode == Settings2.ConfigMode.Standard)
+                if (Settings2.CurrentConfigMode == Settings2.ConfigMode.Standard)
                 {
                     // Standard mode posts quantity * -1 because a sale takes stock out. For
                     // example, quantity 3 posts -3 for that item and warehouse.
@@ -447,7 +447,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
                             price, ref insertQuery);
                     }
                 }
-                else if (Settings2.CurrentMode == Settings2.ConfigMode.Transfer)
+                else if (Settings2.CurrentConfigMode == Settings2.ConfigMode.Transfer)
                 {
                     calculator.PostTransfer(lineCode, code, lineType, categoryComboBox.Text, itemCode, quantity, unit, ref insertQuery);
                 }
@@ -819,7 +819,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
                             PostLedgerEntries(BeepPlayer.ToText(savedRow[StringTable.GetString2(-1716777419)]), ref updateQuery);
                         }
 
-                        if (Settings2.CurrentMode == Settings2.ConfigMode.Standard)
+                        if (Settings2.CurrentConfigMode == Settings2.ConfigMode.Standard)
                         {
                             calculator.PostEntry(BeepPlayer.ToText(savedRow[StringTable.GetString2(-1716729436)]), typeText,
                                 BeepPlayer.ToText(savedRow[StringTable.GetString2(-1716729448)]),
@@ -831,7 +831,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
                                 BeepPlayer.ToText(savedRow[StringTable.GetString2(-1717148736)]),
                                 BeepPlayer.ToText(savedRow[StringTable.GetString2(-1716729436)]), ref updateQuery);
                         }
-                        else if (Settings2.CurrentMode == Settings2.ConfigMode.Transfer)
+                        else if (Settings2.CurrentConfigMode == Settings2.ConfigMode.Transfer)
                         {
                             string oldItemCode = BeepPlayer.ToText(oldRow[StringTable.GetString2(-1716729436)]);
                             string oldUnit = BeepPlayer.ToText(oldRow[StringTable.GetString2(-1716729448)]);
@@ -921,7 +921,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
                                 BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717126459)]));
                         }
 
-                        if (Settings2.CurrentMode == Settings2.ConfigMode.Standard)
+                        if (Settings2.CurrentConfigMode == Settings2.ConfigMode.Standard)
                         {
                             // The overload with both old and new values reverses the old quantity
                             // and price, then posts the new quantity * -1. For example, changing 3
@@ -940,7 +940,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
                                     price, ref updateQuery);
                             }
                         }
-                        else if (Settings2.CurrentMode == Settings2.ConfigMode.Transfer)
+                        else if (Settings2.CurrentConfigMode == Settings2.ConfigMode.Transfer)
                         {
                             calculator.PostEntry(lineCode, code, BeepPlayer.ToText(row[StringTable.GetString2(-1717126374)]),
                                 itemCode, typeText, oldQuantity, oldUnit,
@@ -995,7 +995,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
                             AdjustRowAmounts(BeepPlayer.ToText(row[StringTable.GetString2(-1717126374)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717126443)]), 0);
                         }
 
-                        if (Settings2.CurrentMode == Settings2.ConfigMode.Standard)
+                        if (Settings2.CurrentConfigMode == Settings2.ConfigMode.Standard)
                         {
                             calculator.PostEntry(BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]), categoryComboBox.Text,
                                 BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]),
@@ -1012,7 +1012,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
                                     price, ref updateQuery);
                             }
                         }
-                        else if (Settings2.CurrentMode == Settings2.ConfigMode.Transfer)
+                        else if (Settings2.CurrentConfigMode == Settings2.ConfigMode.Transfer)
                         {
                             calculator.PostTransfer(newLineCode, code, BeepPlayer.ToText(row[StringTable.GetString2(-1717126374)]),
                                 categoryComboBox.Text, itemCode, BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]),
@@ -1053,7 +1053,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
                         decimal oldPrice = BeepPlayer.ToDecimal2(oldRow[StringTable.GetString2(-1717022916)]);
                         decimal price = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717022916)]);
 
-                        if (Settings2.CurrentMode == Settings2.ConfigMode.Standard)
+                        if (Settings2.CurrentConfigMode == Settings2.ConfigMode.Standard)
                         {
                             calculator.PostEntry(oldItemCode, typeText, oldUnit, oldQuantity, oldPrice,
                                 categoryComboBox.Text, unit, decimal.MinusOne * quantity, price,

@@ -194,7 +194,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
         if (editState == BeepPlayer.EditMode.Add)
         {
             vlot = currencyCode;
-            if (Settings2.CurrentMode == Settings2.ConfigMode.Local)
+            if (Settings2.CurrentConfigMode == Settings2.ConfigMode.Local)
             {
                 ExportRowsToBatch(vlot, ref dbParam);
             }
@@ -225,7 +225,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
 
                 // Cost is posted only in Local mode. categoryComboBox.EditValue must not be null
                 // here, or ToString throws.
-                if (Settings2.CurrentMode == Settings2.ConfigMode.Local)
+                if (Settings2.CurrentConfigMode == Settings2.ConfigMode.Local)
                 {
                     calculator.PostCost(lineKey,
                         vlot,
@@ -253,7 +253,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
                     StringTable.GetString2(-1716767603),
                     ref dbParam);
 
-                if (Settings2.CurrentMode == Settings2.ConfigMode.Local)
+                if (Settings2.CurrentConfigMode == Settings2.ConfigMode.Local)
                 {
                     calculator.PostCost(lineKey,
                         vlot,
@@ -322,12 +322,12 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
 
         // The Local and Server SQL differ only in their leading fragments. In any other mode
         // strSQL stays empty and the query runs with no SQL text.
-        if (Settings2.CurrentMode == Settings2.ConfigMode.Local)
+        if (Settings2.CurrentConfigMode == Settings2.ConfigMode.Local)
         {
             strSQL = StringTable.GetString2(-1717061385) + accountColumn + StringTable.GetString2(-1717061506) + Settings2.DecimalPlaces.ToString()
                 + StringTable.GetString2(-1717060701) + accountType + StringTable.GetString2(-1717060892) + accountColumn;
         }
-        else if (Settings2.CurrentMode == Settings2.ConfigMode.Server)
+        else if (Settings2.CurrentConfigMode == Settings2.ConfigMode.Server)
         {
             strSQL = StringTable.GetString2(-1717068433) + accountColumn + StringTable.GetString2(-1717068589) + Settings2.DecimalPlaces.ToString()
                 + StringTable.GetString2(-1717060701) + accountType + StringTable.GetString2(-1717060892) + accountColumn;

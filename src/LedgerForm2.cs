@@ -341,7 +341,7 @@ public sealed class LedgerForm2 : DevExpress.XtraEditors.XtraForm
         // LoadPrepare again.
         CheckButton_OpenSession.Checked = false;
         txtCurrency.EditValue = Settings2.ActiveScope;
-        msBaseCurrencyName = mad.GetDisplayText(StringTable.GetString2(-1716754124));
+        msBaseCurrencyName = mad.LookupNameAlias(StringTable.GetString2(-1716754124));
         // The grid is detached while the tables are rebuilt, so grid events do not fire against a
         // half-built table.
         grdMain.DataSource = null;

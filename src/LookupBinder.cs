@@ -9,7 +9,7 @@ using System.Windows.Forms;
 /// QueryBuilder2 the caller owns. The binders that read only the cache never touch dataAccess, but
 /// they are still instance methods.
 /// </summary>
-internal sealed class LookupBinder
+internal sealed partial class LookupBinder
 {
     private PostgresAccess dataAccess;
     private DbConnectionHelper connection;
@@ -4142,6 +4142,6 @@ internal sealed class LookupBinder
     public static string adun { get { return TextKeyFive; } }
     public static string aduo { get { return TextKeySix; } }
     public static string adup { get { return TextKeySeven; } }
-    public string adut(string code) { return LookupName(code); }
-    public string aduu(string code) { return LookupGroupName(code); }
+    public string adut(string code) { return QueryNameByCode(code); }
+    public string aduu(string code) { return QueryDescriptionByCode(code); }
 }

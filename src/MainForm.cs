@@ -95,7 +95,7 @@ public sealed class MainForm : XtraForm
 
 	private void ApplyMode()
 	{
-		if (Settings2.CurrentMode == Settings2.ModeKind.Branch || Settings2.CurrentMode == 0)
+		if (Settings2.CurrentModeKind == Settings2.ModeKind.Branch || Settings2.CurrentModeKind == 0)
 		{
 			this.titleLabel.Text = StringTable.GetString2(-1717062144);
 			this.descriptionLabel.Text = StringTable.GetString2(-1717063201);

@@ -148,7 +148,7 @@ public sealed class RecordBrowserForm4 : DevExpress.XtraEditors.XtraForm {
         ReloadRecords();
     }
     private void ApplyModeVisibility() {
-        if (Settings2.CurrentMode == Settings2.ModeKind.Supervisor) {
+        if (Settings2.CurrentModeKind == Settings2.ModeKind.Supervisor) {
             markDropDown.Visible = true;
             if (formKind.Equals(FormKinds.Primary)) {
                 documentKind = LocaleAliasTable.AliasGroup01Primary;
@@ -169,7 +169,7 @@ public sealed class RecordBrowserForm4 : DevExpress.XtraEditors.XtraForm {
             scopeCombo.SelectedItem = Settings2.ActiveScope;
             return;
         }
-        if (Settings2.CurrentMode == Settings2.ModeKind.Administrator) {
+        if (Settings2.CurrentModeKind == Settings2.ModeKind.Administrator) {
             markDropDown.Visible = true;
             if (formKind.Equals(FormKinds.Primary)) {
                 documentKind = LocaleAliasTable.AliasGroup01Primary;
@@ -190,7 +190,7 @@ public sealed class RecordBrowserForm4 : DevExpress.XtraEditors.XtraForm {
             scopeCombo.SelectedItem = Settings2.ActiveScope;
             return;
         }
-        if (Settings2.CurrentMode == Settings2.ModeKind.Standard) {
+        if (Settings2.CurrentModeKind == Settings2.ModeKind.Standard) {
             markDropDown.Visible = true;
             if (formKind.Equals(FormKinds.Primary)) {
                 documentKind = LocaleAliasTable.AliasGroup01Primary;
@@ -211,7 +211,7 @@ public sealed class RecordBrowserForm4 : DevExpress.XtraEditors.XtraForm {
             scopeCombo.SelectedItem = Settings2.ActiveScope;
             return;
         }
-        if (Settings2.CurrentMode == Settings2.ModeKind.Restricted) {
+        if (Settings2.CurrentModeKind == Settings2.ModeKind.Restricted) {
             markDropDown.Visible = false;
             if (formKind.Equals(FormKinds.Primary)) {
                 documentKind = LocaleAliasTable.AliasGroup01Primary;
@@ -559,7 +559,7 @@ public sealed class RecordBrowserForm4 : DevExpress.XtraEditors.XtraForm {
             System.Windows.Forms.MessageBox.Show(message, AppInfo.Title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
             return;
         }
-        if (formKind.Equals(FormKinds.Tertiary) && status.Equals(StringTable.GetString2(-1716757594)) && Settings2.CurrentMode == Settings2.ModeKind.Restricted) {
+        if (formKind.Equals(FormKinds.Tertiary) && status.Equals(StringTable.GetString2(-1716757594)) && Settings2.CurrentModeKind == Settings2.ModeKind.Restricted) {
             message = StringTable.GetString2(-1717533601);
             System.Windows.Forms.MessageBox.Show(message, AppInfo.Title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
             return;
@@ -695,7 +695,7 @@ public sealed class RecordBrowserForm4 : DevExpress.XtraEditors.XtraForm {
         string lineKind, warehouse, unit;
         string sql = string.Empty;
         if (documentKind.Equals(LocaleAliasTable.AliasGroup01Secondary)) {
-            if (Settings2.CurrentMode == Settings2.ModeKind.Restricted) {
+            if (Settings2.CurrentModeKind == Settings2.ModeKind.Restricted) {
                 sql = StringTable.GetString2(-1717532697);
             } else {
                 sql = StringTable.GetString2(-1717532991);
@@ -903,7 +903,7 @@ public sealed class RecordBrowserForm4 : DevExpress.XtraEditors.XtraForm {
         }
         editButton.Enabled = true;
         markDropDown.Enabled = true;
-        if (formKind.Equals(FormKinds.Tertiary) && status.Equals(StringTable.GetString2(-1716757594)) && Settings2.CurrentMode == Settings2.ModeKind.Restricted) {
+        if (formKind.Equals(FormKinds.Tertiary) && status.Equals(StringTable.GetString2(-1716757594)) && Settings2.CurrentModeKind == Settings2.ModeKind.Restricted) {
             editButton.Enabled = false;
             markDropDown.Enabled = false;
         }

@@ -17,7 +17,7 @@ public sealed partial class Settings2
         Default = 15, Simple = 16, Basic = 17, Server = 18, Kardex = 19, asd = 20, Batch = 21, Integrated = 22,
         OnDemand = 23, Full = 24, ase = 25, Costing = 26, Advance = 27, Kho = 28, Complete = 29, PU = 30, SO = 31,
         Summary = 32, Detail = 33, Semua = 34, Kelompok = 35, Linked = 36, Shop = 37, Simplified = 38, Generate = 39,
-        Sqlite = 40, Postgres = 41
+        Sqlite = 40, Postgres = 41, Automatic = 42, Master = 43
     }
 
     public enum AppMode

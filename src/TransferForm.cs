@@ -77,25 +77,25 @@ public sealed partial class TransferForm : XtraForm
     /// </summary>
     private void _load()
     {
-        if (Settings2.CurrentMode == Settings2.ModeKind.tc_pusat)
+        if (Settings2.CurrentModeKind == Settings2.ModeKind.tc_pusat)
         {
             labelControl2.Text = StringTable.GetString2(-1717067173);
             labelControl3.Text = StringTable.GetString2(-1717067221);
             openListButton.Image = iResLib.Properties.Resources.transfer_item_kecabang;
         }
-        else if (Settings2.CurrentMode == Settings2.ModeKind.tc_kc)
+        else if (Settings2.CurrentModeKind == Settings2.ModeKind.tc_kc)
         {
             labelControl2.Text = StringTable.GetString2(-1717064326);
             labelControl3.Text = StringTable.GetString2(-1717064374);
             openListButton.Image = iResLib.Properties.Resources.transfer_item_balik;
         }
-        else if (Settings2.CurrentMode == 0)
+        else if (Settings2.CurrentModeKind == 0)
         {
             labelControl2.Text = StringTable.GetString2(-1717067173);
             labelControl3.Text = StringTable.GetString2(-1717067221);
             openListButton.Image = iResLib.Properties.Resources.transfer_item_kecabang;
         }
-        else if (Settings2.CurrentMode == Settings2.ModeKind.tc_standalone)
+        else if (Settings2.CurrentModeKind == Settings2.ModeKind.tc_standalone)
         {
             labelControl2.Text = StringTable.GetString2(-1717064326);
             labelControl3.Text = StringTable.GetString2(-1717064374);

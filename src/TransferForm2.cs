@@ -141,7 +141,7 @@ public sealed class TransferForm2 : XtraForm
     private void InitializeView()
     {
         // Check the version type and set the label.
-        if (Settings2.CurrentMode == Settings2.ModeKind.HandHeld || Settings2.CurrentMode == Settings2.ModeKind.Mobile)
+        if (Settings2.CurrentModeKind == Settings2.ModeKind.HandHeld || Settings2.CurrentModeKind == Settings2.ModeKind.Mobile)
         {
             // Only the handheld and mobile modes replace the designer title, description and start
             // image; other modes keep the designer values.

@@ -99,25 +99,25 @@ public sealed class TransferForm3 : XtraForm
 		// Client and plain modes share texts. Branch modes get one title, description and image,
 		// and head-office modes the other. Any other mode keeps the texts set in
 		// InitializeComponent.
-		if (Settings2.CurrentMode == Settings2.ModeKind.BranchClient)
+		if (Settings2.CurrentModeKind == Settings2.ModeKind.BranchClient)
 		{
 			titleLabel.Text = StringTable.GetString2(-1717062558);
 			descriptionLabel.Text = StringTable.GetString2(-1717062606);
 			directionButton.Image = Resources.transfer_item_balik;
 		}
-		else if (Settings2.CurrentMode == Settings2.ModeKind.HeadOfficeClient)
+		else if (Settings2.CurrentModeKind == Settings2.ModeKind.HeadOfficeClient)
 		{
 			titleLabel.Text = StringTable.GetString2(-1717061652);
 			descriptionLabel.Text = StringTable.GetString2(-1717061700);
 			directionButton.Image = Resources.transfer_item_kecabang;
 		}
-		else if (Settings2.CurrentMode == Settings2.ModeKind.Branch)
+		else if (Settings2.CurrentModeKind == Settings2.ModeKind.Branch)
 		{
 			titleLabel.Text = StringTable.GetString2(-1717062558);
 			descriptionLabel.Text = StringTable.GetString2(-1717062606);
 			directionButton.Image = Resources.transfer_item_balik;
 		}
-		else if (Settings2.CurrentMode == Settings2.ModeKind.HeadOffice)
+		else if (Settings2.CurrentModeKind == Settings2.ModeKind.HeadOffice)
 		{
 			titleLabel.Text = StringTable.GetString2(-1717061652);
 			descriptionLabel.Text = StringTable.GetString2(-1717061700);

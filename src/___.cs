@@ -474,7 +474,7 @@ public sealed partial class Settings2
 
     public static AppMode SecondaryAppMode;
 
-    public static ModeKind CurrentMode;
+    public static AppMode CurrentMode;
 
     public static string ExtraText1 = string.Empty;
 

@@ -494,7 +494,7 @@ public sealed class ProgressDialog2 : DevExpress.XtraEditors.XtraForm
     /// </summary>
     private void ApplyModeTexts()
     {
-        if (Settings2.CurrentMode == Settings2.ModeKind.Client || Settings2.CurrentMode == Settings2.ModeKind.None)
+        if (Settings2.CurrentModeKind == Settings2.ModeKind.Client || Settings2.CurrentModeKind == Settings2.ModeKind.None)
         {
             ((Control) titleLabel).Text = StringTable.GetString2(-1717061867);
             ((Control) noteLabel).Text = StringTable.GetString2(-1717061894);

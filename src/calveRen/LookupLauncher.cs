@@ -5,8 +5,6 @@ using DevExpress.XtraEditors;
 using System.Drawing.Printing;
 using System.Threading;
 
-namespace calveRen
-{
     /// <summary>
     /// Maps a job code to its start method. Starters pick and check the file on the calling thread,
     /// then run the job on a new worker thread with its own database connection. Codes not listed
@@ -474,4 +472,3 @@ namespace calveRen
 
         }
     }
-}

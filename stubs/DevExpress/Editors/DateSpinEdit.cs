@@ -28,9 +28,8 @@ namespace DevExpress.XtraEditors.Repository
         internal string GetDateFormat(bool editing)
         {
             FormatInfo f = editing ? EditFormat : DisplayFormat;
-            if (!string.IsNullOrEmpty(f.FormatString)) return f.FormatString;
-            if (!editing && !string.IsNullOrEmpty(DisplayFormat.FormatString)) return DisplayFormat.FormatString;
-            if ((Mask.MaskType == MaskType.DateTime || Mask.MaskType == MaskType.DateTimeAdvancingCaret) && !string.IsNullOrEmpty(Mask.EditMask)) return Mask.EditMask;
+            if (IsUsableFormat(f.FormatString)) return f.FormatString;
+            if ((Mask.MaskType == MaskType.DateTime || Mask.MaskType == MaskType.DateTimeAdvancingCaret) && IsUsableFormat(Mask.EditMask)) return Mask.EditMask;
             return "d";
         }
 
@@ -83,15 +82,15 @@ namespace DevExpress.XtraEditors.Repository
         public override string GetDisplayText(object editValue)
         {
             if (editValue == null || editValue is DBNull) return string.Empty;
-            if (!string.IsNullOrEmpty(DisplayFormat.FormatString)) return DisplayFormat.GetDisplayText(editValue);
-            if (!string.IsNullOrEmpty(Mask.EditMask) && Mask.MaskType == MaskType.Numeric) return ApplyFormat(ToNumber(Convert.ToString(editValue, CultureInfo.CurrentCulture), null), Mask.EditMask);
+            if (IsUsableFormat(DisplayFormat.FormatString)) return DisplayFormat.GetDisplayText(editValue);
+            if (IsUsableFormat(Mask.EditMask) && Mask.MaskType == MaskType.Numeric) return ApplyFormat(ToNumber(Convert.ToString(editValue, CultureInfo.CurrentCulture), null), Mask.EditMask);
             return Convert.ToString(editValue, CultureInfo.CurrentCulture);
         }
 
         public override string GetEditText(object editValue)
         {
             if (editValue == null || editValue is DBNull) return string.Empty;
-            if (!string.IsNullOrEmpty(EditFormat.FormatString)) return EditFormat.GetDisplayText(editValue);
+            if (IsUsableFormat(EditFormat.FormatString)) return EditFormat.GetDisplayText(editValue);
             return Convert.ToString(editValue, CultureInfo.CurrentCulture);
         }
 
@@ -112,8 +111,8 @@ namespace DevExpress.XtraEditors.Repository
         internal string GetTimeFormat(bool editing)
         {
             FormatInfo f = editing ? EditFormat : DisplayFormat;
-            if (!string.IsNullOrEmpty(f.FormatString)) return f.FormatString;
-            if (!string.IsNullOrEmpty(Mask.EditMask)) return Mask.EditMask;
+            if (IsUsableFormat(f.FormatString)) return f.FormatString;
+            if (IsUsableFormat(Mask.EditMask)) return Mask.EditMask;
             return "T";
         }
 

@@ -199,7 +199,7 @@ namespace DevExpress.XtraEditors
                     DataPropertyName = c.FieldName, HeaderText = string.IsNullOrEmpty(c.Caption) ? c.FieldName : c.Caption,
                     Width = c.Width > 0 ? c.Width : 100, SortMode = DataGridViewColumnSortMode.Automatic
                 };
-                if (!string.IsNullOrEmpty(c.FormatString)) col.DefaultCellStyle.Format = c.FormatString;
+                if (RepositoryItem.IsUsableFormat(c.FormatString)) col.DefaultCellStyle.Format = c.FormatString;
                 grid.Columns.Add(col);
                 width += col.Width;
             }

@@ -89,12 +89,25 @@ namespace DevExpress.XtraEditors.Repository
         internal static string FormatValue(object value, FormatInfo format)
         {
             if (value == null || value is DBNull) return string.Empty;
-            if (format != null) return format.GetDisplayText(value);
+            if (format != null && IsUsableFormat(format.FormatString)) return format.GetDisplayText(value);
             return Convert.ToString(value, CultureInfo.CurrentCulture);
+        }
+
+        /// <summary>Whether a format string or mask can format a value. One made only of digits (and a sign), such as a
+        /// hidden string's key, has no placeholder that stands for the value: it would print itself (or stray digits)
+        /// instead of the value, so it counts as no format.</summary>
+        internal static bool IsUsableFormat(string fmt)
+        {
+            if (string.IsNullOrWhiteSpace(fmt)) return false;
+            string t = fmt.Trim();
+            if (t.StartsWith("-", StringComparison.Ordinal)) t = t.Substring(1);
+            foreach (char c in t) if (!char.IsDigit(c)) return true;
+            return false;
         }
 
         internal static string ApplyFormat(object value, string fmt)
         {
+            if (!IsUsableFormat(fmt)) return Convert.ToString(value, CultureInfo.CurrentCulture);
             try
             {
                 if (fmt.IndexOf("{0", StringComparison.Ordinal) >= 0) return string.Format(CultureInfo.CurrentCulture, fmt, value);

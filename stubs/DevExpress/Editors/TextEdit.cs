@@ -48,7 +48,7 @@ namespace DevExpress.XtraEditors.Repository
         public override string GetDisplayText(object editValue)
         {
             if (editValue == null || editValue is DBNull) return string.Empty;
-            if (!string.IsNullOrEmpty(DisplayFormat.FormatString) && DisplayFormat.FormatType != FormatType.None)
+            if (IsUsableFormat(DisplayFormat.FormatString) && DisplayFormat.FormatType != FormatType.None)
                 return DisplayFormat.GetDisplayText(editValue);
             return GetMaskText(editValue);
         }
@@ -57,14 +57,14 @@ namespace DevExpress.XtraEditors.Repository
         public virtual string GetEditText(object editValue)
         {
             if (editValue == null || editValue is DBNull) return string.Empty;
-            if (!string.IsNullOrEmpty(EditFormat.FormatString) && EditFormat.FormatType != FormatType.None)
+            if (IsUsableFormat(EditFormat.FormatString) && EditFormat.FormatType != FormatType.None)
                 return EditFormat.GetDisplayText(editValue);
             return GetMaskText(editValue);
         }
 
         private string GetMaskText(object editValue)
         {
-            if ((IsNumericMask || Mask.MaskType == MaskType.DateTime) && !string.IsNullOrEmpty(Mask.EditMask) && editValue is IFormattable)
+            if ((IsNumericMask || Mask.MaskType == MaskType.DateTime) && IsUsableFormat(Mask.EditMask) && editValue is IFormattable)
             {
                 object v = editValue;
                 if (IsNumericMask && v is string) v = ToNumber((string)v, v);

@@ -387,9 +387,12 @@ namespace DevExpress.XtraGrid.Views.Base
                 return -1;
             if (rowHandle == GridControl.NewItemRowHandle)
                 return PendingNewIndex();
-            if (rowHandle < 0 || rowHandle >= bs.Count)
+            if (rowHandle < 0)
                 return -1;
-            return rowHandle;
+            EnsureFilter();
+            if (visibleRows != null)
+                return rowHandle < visibleRows.Count ? visibleRows[rowHandle] : -1;
+            return rowHandle < bs.Count ? rowHandle : -1;
         }
 
         /// <summary>The row handle of a bound list index.</summary>
@@ -397,7 +400,15 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             if (index < 0)
                 return GridControl.InvalidRowHandle;
-            return index == PendingNewIndex() ? GridControl.NewItemRowHandle : index;
+            if (index == PendingNewIndex())
+                return GridControl.NewItemRowHandle;
+            EnsureFilter();
+            if (visibleRows != null)
+            {
+                int handle = visibleRows.BinarySearch(index);
+                return handle >= 0 ? handle : GridControl.InvalidRowHandle;
+            }
+            return index;
         }
 
         /// <summary>The row handle shown by a DataGridView row.</summary>
@@ -426,14 +437,10 @@ namespace DevExpress.XtraGrid.Views.Base
                 BindingSource bs = Binding;
                 if (bs == null)
                     return 0;
-                int count = bs.Count - (PendingNewIndex() >= 0 ? 1 : 0);
-                if (dgv != null && CustomRowFilter != null)
-                {
-                    for (int i = 0; i < dgv.Rows.Count && i < bs.Count; i++)
-                        if (!dgv.Rows[i].Visible)
-                            count--;
-                }
-                return count;
+                EnsureFilter();
+                if (visibleRows != null)
+                    return visibleRows.Count;
+                return bs.Count - (PendingNewIndex() >= 0 ? 1 : 0);
             }
         }
 
@@ -692,7 +699,7 @@ namespace DevExpress.XtraGrid.Views.Base
             int pending = PendingNewIndex();
             for (int i = 0; i < count; i++)
             {
-                if (i == pending || (dgv != null && i < dgv.Rows.Count && !dgv.Rows[i].Visible))
+                if (i == pending || HandleOfIndex(i) == GridControl.InvalidRowHandle)
                     continue;
                 object[] values = new object[visible.Count];
                 for (int c = 0; c < visible.Count; c++)
@@ -780,14 +787,10 @@ namespace DevExpress.XtraGrid.Views.Base
         /// <summary>Focuses the last row that is shown.</summary>
         public void MoveLastVisible()
         {
-            for (int h = RowCount - 1; h >= 0; h--)
-            {
-                if (dgv == null || h >= dgv.Rows.Count || dgv.Rows[h].Visible)
-                {
-                    FocusedRowHandle = h;
-                    return;
-                }
-            }
+            int count = RowCount;
+            if (count > 0)
+                FocusedRowHandle = count - 1;
+        }
         }
 
         // ---- columns -------------------------------------------------------------------------------
@@ -1234,23 +1237,62 @@ namespace DevExpress.XtraGrid.Views.Base
                             : column.SortOrder == ColumnSortOrder.Descending ? SortOrder.Descending : SortOrder.None;
         }
 
-        /// <summary>Hides the rows that CustomRowFilter handlers reject.</summary>
+        /// <summary>List indexes of the rows shown when CustomRowFilter handlers hide some (row handles count
+        /// the shown rows only), or null when all are shown.</summary>
+        private List<int> visibleRows;
+        private bool filterStale;
+        private bool filtering;
+
+        private void EnsureFilter()
+        {
+            if (filterStale && !filtering)
+                ApplyRowFilter();
+        }
+
+        /// <summary>Asks the CustomRowFilter handlers which rows are shown and hides the others.</summary>
         private void ApplyRowFilter()
         {
-            if (dgv == null || CustomRowFilter == null)
+            filterStale = false;
+            BindingSource bs = Binding;
+            if (bs == null || filtering)
+                return;
+            if (CustomRowFilter == null && visibleRows == null)
+                return;
+            filtering = true;
+            bool[] shown = new bool[bs.Count];
+            try
+            {
+                int pending = PendingNewIndex();
+                List<int> rows = new List<int>();
+                for (int i = 0; i < shown.Length; i++)
+                {
+                    shown[i] = true;
+                    if (i == pending)
+                        continue;
+                    if (CustomRowFilter != null)
+                    {
+                        RowFilterEventArgs e = new RowFilterEventArgs(i);
+                        CustomRowFilter(this, e);
+                        shown[i] = !e.Handled || e.Visible;
+                    }
+                    if (shown[i])
+                        rows.Add(i);
+                }
+                visibleRows = rows.Count == shown.Length - (pending >= 0 ? 1 : 0) ? null : rows;
+            }
+            finally
+            {
+                filtering = false;
+            }
+            if (dgv == null || dgv.Rows.Count != shown.Length)
                 return;
             CurrencyManager manager = connected.Binding.CurrencyManager;
-            for (int i = 0; i < dgv.Rows.Count; i++)
+            for (int i = 0; i < shown.Length; i++)
             {
                 DataGridViewRow row = dgv.Rows[i];
-                if (row.IsNewRow)
+                if (row.Visible == shown[i])
                     continue;
-                RowFilterEventArgs e = new RowFilterEventArgs(i);
-                CustomRowFilter(this, e);
-                bool visible = !e.Handled || e.Visible;
-                if (row.Visible == visible)
-                    continue;
-                if (!visible && dgv.CurrentCell != null && dgv.CurrentCell.RowIndex == i)
+                if (!shown[i] && dgv.CurrentCell != null && dgv.CurrentCell.RowIndex == i)
                 {
                     try { dgv.CurrentCell = null; }
                     catch (InvalidOperationException) { }
@@ -1258,7 +1300,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 try
                 {
                     manager.SuspendBinding();
-                    row.Visible = visible;
+                    row.Visible = shown[i];
                 }
                 catch (InvalidOperationException) { }
                 finally
@@ -1297,6 +1339,13 @@ namespace DevExpress.XtraGrid.Views.Base
             if (e.ListChangedType == ListChangedType.PropertyDescriptorAdded || e.ListChangedType == ListChangedType.PropertyDescriptorDeleted
                 || e.ListChangedType == ListChangedType.PropertyDescriptorChanged || e.ListChangedType == ListChangedType.Reset)
                 properties = null;
+            if ((e.ListChangedType == ListChangedType.ItemAdded || e.ListChangedType == ListChangedType.ItemDeleted
+                || e.ListChangedType == ListChangedType.Reset) && (CustomRowFilter != null || visibleRows != null))
+            {
+                filterStale = true;
+                if (dgv != null && dgv.IsHandleCreated)
+                    dgv.BeginInvoke(new MethodInvoker(EnsureFilter));
+            }
             if (e.ListChangedType == ListChangedType.ItemAdded && addingNew)
             {
                 addingNew = false;
@@ -1715,7 +1764,7 @@ namespace DevExpress.XtraGrid.Views.Base
             object row = index < bs.Count ? bs[index] : null;
             if (row is DataRowView view && (view.IsEdit || view.IsNew))
                 view.EndEdit();
-            RowUpdated?.Invoke(this, new RowObjectEventArgs(index, row));
+            RowUpdated?.Invoke(this, new RowObjectEventArgs(HandleOfIndex(index), row));
         }
 
         private bool OnGridRowLeaving(int oldRow, int newRow)

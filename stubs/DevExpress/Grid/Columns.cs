@@ -54,7 +54,9 @@ namespace DevExpress.XtraGrid.Columns
             OptionsColumn.Changed += (s, e) => OnChanged();
             OptionsFilter = new OptionsColumnFilter();
             AppearanceCell = new AppearanceObject();
+            AppearanceCell.Changed += (s, e) => OnChanged();
             AppearanceHeader = new AppearanceObject();
+            AppearanceHeader.Changed += (s, e) => OnChanged();
             DisplayFormat = new FormatInfo();
             Summary = new GridColumnSummaryItemCollection(this);
         }

@@ -218,7 +218,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             base.ApplyViewOptions(grid);
             grid.RowHeadersVisible = OptionsView.ShowIndicator;
             grid.AutoSizeColumnsMode = OptionsView.ColumnAutoWidth ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
-            grid.DefaultCellStyle.Font = Appearance.Row.Options.UseFont ? Appearance.Row.Font : null;
+            grid.DefaultCellStyle.Font = Appearance.Row.Options.UseFont ? Appearance.Row.Font : grid.Font;
             if (Appearance.Row.Options.UseForeColor)
                 grid.DefaultCellStyle.ForeColor = Appearance.Row.ForeColor;
             if (Appearance.Row.Options.UseBackColor)
