@@ -167,7 +167,7 @@ public sealed partial class Settings2
     public static string WeeklyTime { get { return NumberFormat; } set { NumberFormat = value; } }
 
     /// <summary>
-    /// The report header: the title, printed when IsHighlighted is set, and three lines, printed
+    /// The report header: the title, printed when IsHighlighted is set, and the lines, printed
     /// when UseCustomHeader is set; otherwise the reports take them from SettingsStore. The forms
     /// add them under the same row names under many field names, which all forward here.
     /// </summary>
@@ -175,6 +175,8 @@ public sealed partial class Settings2
     public static string HeaderLine1 = string.Empty;
     public static string HeaderLine2 = string.Empty;
     public static string HeaderLine3 = string.Empty;
+    public static string HeaderLine4 = string.Empty;
+    public static string HeaderLine5 = string.Empty;
     public static bool UseCustomHeader;
 
     public static string aiod { get { return HeaderTitle; } }
@@ -234,6 +236,12 @@ public sealed partial class Settings2
     public static string HeaderValue3 { get { return HeaderLine3; } }
     public static string OverrideValueC { get { return HeaderLine3; } }
     public static string HeaderFax { get { return HeaderLine3; } }
+    public static string aioe { get { return HeaderLine4; } }
+    public static string PresetExtra1 { get { return HeaderLine4; } }
+    public static string RangeValue4 { get { return HeaderLine4; } }
+    public static string aiof { get { return HeaderLine5; } }
+    public static string PresetExtra2 { get { return HeaderLine5; } }
+    public static string RangeValue5 { get { return HeaderLine5; } }
     public static bool aily { get { return UseCustomHeader; } }
     public static bool UseHeaderLines { get { return UseCustomHeader; } }
     public static bool UseCustomAddress { get { return UseCustomHeader; } }
@@ -275,8 +283,6 @@ public sealed partial class Settings2
     public static string ainp = string.Empty;
     public static string ainu = string.Empty;
     public static string ainv = string.Empty;
-    public static string aioe = string.Empty;
-    public static string aiof = string.Empty;
     public static string AllowPriceListChange = string.Empty;
     public static string AltAccountCode = string.Empty;
     public static string BackupFileFilter = string.Empty;
@@ -346,8 +352,6 @@ public sealed partial class Settings2
     public static string HeaderContact2 = string.Empty;
     public static string HeaderContact3 = string.Empty;
     public static string HeaderContact4 = string.Empty;
-    public static string HeaderLine4 = string.Empty;
-    public static string HeaderLine5 = string.Empty;
     public static string HeadOfficeTitle = string.Empty;
     public static string LaborMode = string.Empty;
     public static string LayoutKey = string.Empty;
@@ -380,8 +384,6 @@ public sealed partial class Settings2
     public static string PrefixSecond = string.Empty;
     public static string PrefixThird = string.Empty;
     public static string PresetCheckCode = string.Empty;
-    public static string PresetExtra1 = string.Empty;
-    public static string PresetExtra2 = string.Empty;
     public static string PresetInvoiceNumber = string.Empty;
     public static string PresetLogisticsNumber = string.Empty;
     public static string PresetSubNumber = string.Empty;
@@ -389,8 +391,6 @@ public sealed partial class Settings2
     public static string PriceLevelSource = string.Empty;
     public static string PriceRefreshMode = string.Empty;
     public static string PriceSetting = string.Empty;
-    public static string RangeValue4 = string.Empty;
-    public static string RangeValue5 = string.Empty;
     public static string ReportDirectory = string.Empty;
     public static string RestoreOptions = string.Empty;
     public static string RoundingMode = string.Empty;

@@ -791,7 +791,6 @@ namespace DevExpress.XtraGrid.Views.Base
             if (count > 0)
                 FocusedRowHandle = count - 1;
         }
-        }
 
         // ---- columns -------------------------------------------------------------------------------
 

@@ -1,6 +1,6 @@
 // Stand-in for DevExpress XtraGrid's GridControl (namespace DevExpress.XtraGrid), written from this program's
 // callers on top of Windows Forms: the control hosts a DataGridView bound (through a BindingSource) to its
-// DataSource/DataMember; its MainView (a ColumnView) decides the columns and raises the view events.
+// DataSource; its MainView (a ColumnView) decides the columns and raises the view events.
 using System;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
@@ -100,7 +100,7 @@ namespace DevExpress.XtraGrid
             NewRowBar.Visible = visible;
         }
 
-        /// <summary>The list the views work on (DataSource + DataMember).</summary>
+        /// <summary>The list the views work on (from DataSource).</summary>
         internal BindingSource Binding { get; }
 
         public ViewRepositoryCollection ViewCollection { get; }
@@ -139,7 +139,7 @@ namespace DevExpress.XtraGrid
             }
         }
 
-        /// <summary>Points the binding at DataSource/DataMember and lets the main view rebuild its columns.</summary>
+        /// <summary>Points the binding at DataSource and lets the main view rebuild its columns.</summary>
         private void Rebind()
         {
             if (initCount > 0)

@@ -1,0 +1,208 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+
+/// <summary>
+/// The signed-in user, the user's rights and the user lists of the filter combos.
+/// Rights are rows of SysUserRight (UserCode, FormKey, AccessLevel = the number of an AccessLevel
+/// value, or a level named by text); users are rows of SysUser (UserCode, Password, UserGroup, plus the Locked and Status
+/// columns other code reads); groups are rows of SysUserGroup (GroupName).
+/// </summary>
+internal sealed partial class Bootstrapper
+{
+	/// <summary>
+	/// The signed-in user's code, the name the audit entries pass on. It is the field LookupKeyA,
+	/// read under this name.
+	/// </summary>
+	public static string CurrentUser
+	{
+		get { return LookupKeyA; }
+		set { LookupKeyA = value; }
+	}
+
+	// A right is named by its form key and its level: the number of an AccessLevel value, or a
+	// level given as text (e.g. a warehouse code).
+	private static string RightKey(string formKey, string level)
+	{
+		return formKey + "|" + level;
+	}
+
+	private static string LevelText(AccessLevel level)
+	{
+		return ((int)level).ToString();
+	}
+
+	/// <summary>
+	/// Reads the current user's rights into featureFlags. When they cannot be read, featureFlags
+	/// stays empty, so every check refuses.
+	/// </summary>
+	private void LoadSettings()
+	{
+		featureFlags.Clear();
+		database.Prepare("select FormKey, AccessLevel from SysUserRight where UserCode = @UserCode");
+		database.AddParameter("UserCode", CurrentUser);
+		DataTable rights = null;
+		if (database.Fill("SysUserRight", ref rights, false) != 0)
+			return;
+		foreach (DataRow row in rights.Rows)
+		{
+			if (row.IsNull(0) || row.IsNull(1))
+				continue;
+			featureFlags[RightKey(Convert.ToString(row[0]), Convert.ToString(row[1]))] = true;
+		}
+	}
+
+	/// <summary>
+	/// True when the current user holds the right level on formKey. user receives the current
+	/// user's code when the right is held, otherwise an empty string. A refused right shows a
+	/// message when showMessage is set; the caller's own path takes over after that.
+	/// </summary>
+	public bool fuo(string formKey, AccessLevel level, bool showMessage, out string user)
+	{
+		return fuo(formKey, LevelText(level), showMessage, out user);
+	}
+
+	public bool fuo(string formKey, string level, bool showMessage, out string user)
+	{
+		bool allowed;
+		featureFlags.TryGetValue(RightKey(formKey, level), out allowed);
+		user = allowed ? CurrentUser : string.Empty;
+		if (!allowed && showMessage)
+			MessageBox.Show("You have no right to do this (" + formKey + ", " + level + ").", AppInfo.MessageTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+		return allowed;
+	}
+
+	public bool fuo(string formKey, AccessLevel level, bool showMessage)
+	{
+		string user;
+		return fuo(formKey, level, showMessage, out user);
+	}
+
+	public bool CheckAccess(string formKey, AccessLevel level, bool showMessage, out string user) { return fuo(formKey, level, showMessage, out user); }
+	public bool CheckAccess(string formKey, AccessLevel level, bool showMessage) { return fuo(formKey, level, showMessage); }
+	public bool HasAccess(string formKey, AccessLevel level, bool showMessage, out string user) { return fuo(formKey, level, showMessage, out user); }
+	public bool HasAccess(string formKey, AccessLevel level, bool showMessage) { return fuo(formKey, level, showMessage); }
+	public bool HasAccess(string formKey, string level, bool showMessage) { string user; return fuo(formKey, level, showMessage, out user); }
+	public bool CheckPermission(string formKey, AccessLevel level, bool showMessage, out string user) { return fuo(formKey, level, showMessage, out user); }
+	public bool CheckPermission(string formKey, AccessLevel level, bool showMessage) { return fuo(formKey, level, showMessage); }
+	public bool HasPermission(string formKey, AccessLevel level, bool showMessage, out string user) { return fuo(formKey, level, showMessage, out user); }
+	public bool HasPermission(string formKey, AccessLevel level, bool showMessage) { return fuo(formKey, level, showMessage); }
+	public bool CheckRight(string formKey, AccessLevel level, bool showMessage, out string user) { return fuo(formKey, level, showMessage, out user); }
+	public bool CheckRight(string formKey, AccessLevel level, bool showMessage) { return fuo(formKey, level, showMessage); }
+	public bool RequestPermission(string formKey, AccessLevel level, bool showMessage, out string user) { return fuo(formKey, level, showMessage, out user); }
+	public bool EditDeleteValidate(string formKey, AccessLevel level, bool showMessage, out string user) { return fuo(formKey, level, showMessage, out user); }
+	public bool Authorize(string formKey, AccessLevel level, bool showMessage, out string user) { return fuo(formKey, level, showMessage, out user); }
+	public bool checkModePermissions(string formKey, AccessLevel level, bool showMessage, out string user) { return fuo(formKey, level, showMessage, out user); }
+	public bool RequestApproval(string formKey, AccessLevel level, bool showMessage, out string user) { return fuo(formKey, level, showMessage, out user); }
+	public bool ConfirmAccess(string formKey, AccessLevel level, bool showMessage, out string user) { return fuo(formKey, level, showMessage, out user); }
+	public bool IsValidated(string formKey, AccessLevel level, bool showMessage) { return fuo(formKey, level, showMessage); }
+	public bool IsAllowed(string formKey, AccessLevel level, bool showMessage) { return fuo(formKey, level, showMessage); }
+	public bool RequestAccess(string formKey, AccessLevel level, bool showMessage) { return fuo(formKey, level, showMessage); }
+	public bool GetBoolEnvironmentRow(string formKey, AccessLevel level, bool showMessage) { return fuo(formKey, level, showMessage); }
+	// The callers below lock a field or a group of buttons when the right is held (the lock
+	// rights such as EditNumber or LockDate): the same check under their names.
+	public bool IsRestricted(string formKey, AccessLevel level, bool showMessage) { return fuo(formKey, level, showMessage); }
+	public bool IsDenied(string formKey, AccessLevel level, bool showMessage) { return fuo(formKey, level, showMessage); }
+	public bool HasRestriction(string formKey, AccessLevel level, bool showMessage) { return fuo(formKey, level, showMessage); }
+	public bool IsAccessDenied(string formKey, AccessLevel level, bool showMessage) { return fuo(formKey, level, showMessage); }
+
+	/// <summary>
+	/// Fills the combo with the user codes, in order; on a failed query the list stays empty.
+	/// </summary>
+	public void fuo(ComboBoxEdit combo)
+	{
+		FillComboFrom(combo, "select UserCode from SysUser order by UserCode", "SysUser");
+	}
+
+	/// <summary>
+	/// Fills the combo with the user group names, in order; on a failed query the list stays empty.
+	/// </summary>
+	public void fup(ComboBoxEdit combo)
+	{
+		FillComboFrom(combo, "select GroupName from SysUserGroup order by GroupName", "SysUserGroup");
+	}
+
+	private void FillComboFrom(ComboBoxEdit combo, string sql, string tableName)
+	{
+		combo.Properties.Items.Clear();
+		database.Prepare(sql);
+		DataTable rows = null;
+		if (database.Fill(tableName, ref rows, false) != 0)
+			return;
+		foreach (DataRow row in rows.Rows)
+			combo.Properties.Items.Add(Convert.ToString(row[0]));
+	}
+
+	public void FillCombo(ComboBoxEdit combo) { fuo(combo); }
+	public void FillComboBox(ComboBoxEdit combo) { fuo(combo); }
+	public void FillCategoryCombo(ComboBoxEdit combo) { fuo(combo); }
+	public void FillBagCombo(ComboBoxEdit combo) { fuo(combo); }
+	public void FillFilterCombo(ComboBoxEdit combo) { fuo(combo); }
+	public void FillOptionsCombo(ComboBoxEdit combo) { fuo(combo); }
+	public void FillUserCombo(ComboBoxEdit combo) { fuo(combo); }
+	public void FillTypeCombo(ComboBoxEdit combo) { fuo(combo); }
+	public void FillTemplateCombo(ComboBoxEdit combo) { fuo(combo); }
+	public void LoadComboItems(ComboBoxEdit combo) { fuo(combo); }
+	public void LoadCounters(ComboBoxEdit combo) { fuo(combo); }
+	public void FillLevelCombo(ComboBoxEdit combo) { fup(combo); }
+
+	/// <summary>
+	/// True when the user code and password match a row of SysUser.
+	/// </summary>
+	public bool ValidateUser(string userCode, string password)
+	{
+		database.Prepare("select count(*) from SysUser where UserCode = @UserCode and Password = @Password");
+		database.AddParameter("UserCode", userCode);
+		database.AddParameter("Password", password);
+		DataTable rows = null;
+		if (database.Fill("SysUser", ref rows, false) != 0 || rows.Rows.Count == 0)
+			return false;
+		return Convert.ToInt32(rows.Rows[0][0]) > 0;
+	}
+
+	/// <summary>
+	/// 0 when the user code and password match, 1 otherwise.
+	/// </summary>
+	public int anpv(string userCode, string password)
+	{
+		return ValidateUser(userCode, password) ? 0 : 1;
+	}
+
+	/// <summary>
+	/// The group of the user with that code and password; empty when there is none.
+	/// </summary>
+	public string GetUserGroup(string userCode, string password)
+	{
+		database.Prepare("select UserGroup from SysUser where UserCode = @UserCode and Password = @Password");
+		database.AddParameter("UserCode", userCode);
+		database.AddParameter("Password", password);
+		DataTable rows = null;
+		if (database.Fill("SysUser", ref rows, false) != 0 || rows.Rows.Count == 0 || rows.Rows[0].IsNull(0))
+			return string.Empty;
+		return Convert.ToString(rows.Rows[0][0]);
+	}
+
+	/// <summary>
+	/// The rights of the user with that code and password as text, one "FormKey|AccessLevel"
+	/// pair after another, separated by ";"; empty when there is none.
+	/// </summary>
+	public string GetUserRights(string userCode, string password)
+	{
+		database.Prepare("select r.FormKey, r.AccessLevel from SysUserRight r join SysUser u on u.UserCode = r.UserCode where u.UserCode = @UserCode and u.Password = @Password order by r.FormKey, r.AccessLevel");
+		database.AddParameter("UserCode", userCode);
+		database.AddParameter("Password", password);
+		DataTable rows = null;
+		if (database.Fill("SysUserRight", ref rows, false) != 0)
+			return string.Empty;
+		List<string> rights = new List<string>();
+		foreach (DataRow row in rows.Rows)
+		{
+			if (row.IsNull(0) || row.IsNull(1))
+				continue;
+			rights.Add(RightKey(Convert.ToString(row[0]), Convert.ToString(row[1])));
+		}
+		return string.Join(";", rights);
+	}
+}
