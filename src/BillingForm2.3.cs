@@ -458,10 +458,10 @@ public sealed partial class BillingForm2 : XtraForm
         customerLookUp.EditValue = BeepPlayer.ToString2(header[StringTable.GetString2(-1716760423)]);
         // The same four header columns feed both the code and label fields, and the first also
         // sets the contact lookup.
-        firstCode = BeepPlayer.ToString2(header[StringTable.GetString2(-1717054115)]);
-        secondCode = BeepPlayer.ToString2(header[StringTable.GetString2(-1717567434)]);
-        thirdCode = BeepPlayer.ToString2(header[StringTable.GetString2(-1717567451)]);
-        fourthCode = BeepPlayer.ToString2(header[StringTable.GetString2(-1717567468)]);
+        savedFirstLabel = BeepPlayer.ToString2(header[StringTable.GetString2(-1717054115)]);
+        savedSecondLabel = BeepPlayer.ToString2(header[StringTable.GetString2(-1717567434)]);
+        savedThirdLabel = BeepPlayer.ToString2(header[StringTable.GetString2(-1717567451)]);
+        savedFourthLabel = BeepPlayer.ToString2(header[StringTable.GetString2(-1717567468)]);
         contactLookUp.EditValue = BeepPlayer.ToString2(header[StringTable.GetString2(-1717054115)]);
         firstLabel = BeepPlayer.ToString2(header[StringTable.GetString2(-1717054115)]);
         secondLabel = BeepPlayer.ToString2(header[StringTable.GetString2(-1717567434)]);
@@ -480,15 +480,15 @@ public sealed partial class BillingForm2 : XtraForm
         secondAmount = BeepPlayer.ToDecimal2(header[StringTable.GetString2(-1717566726)]);
         discountAmount = BeepPlayer.ToDecimal2(header[StringTable.GetString2(-1717566740)]);
         fourthAmount = BeepPlayer.ToDecimal2(header[StringTable.GetString2(-1717566754)]);
-        headerField1 = BeepPlayer.ToString2(header[StringTable.GetString2(-1717060486)]);
-        headerField2 = BeepPlayer.ToString2(header[StringTable.GetString2(-1717060521)]);
-        headerField3 = BeepPlayer.ToString2(header[StringTable.GetString2(-1717060537)]);
-        headerField4 = BeepPlayer.ToString2(header[StringTable.GetString2(-1717060557)]);
+        deductionAccount = BeepPlayer.ToString2(header[StringTable.GetString2(-1717060486)]);
+        extraAccount = BeepPlayer.ToString2(header[StringTable.GetString2(-1717060521)]);
+        adjustmentAccount = BeepPlayer.ToString2(header[StringTable.GetString2(-1717060537)]);
+        changeAccount = BeepPlayer.ToString2(header[StringTable.GetString2(-1717060557)]);
         currentCode2 = BeepPlayer.ToString2(header[StringTable.GetString2(-1717060573)]);
         resolvedName = BeepPlayer.ToString2(header[StringTable.GetString2(-1716985832)]);
-        headerField5 = BeepPlayer.ToString2(header[StringTable.GetString2(-1717567485)]);
-        headerField6 = BeepPlayer.ToString2(header[StringTable.GetString2(-1717566477)]);
-        headerField7 = BeepPlayer.ToString2(header[StringTable.GetString2(-1717060591)]);
+        debitAccount = BeepPlayer.ToString2(header[StringTable.GetString2(-1717567485)]);
+        creditAccount = BeepPlayer.ToString2(header[StringTable.GetString2(-1717566477)]);
+        otherAmount = BeepPlayer.ToString2(header[StringTable.GetString2(-1717060591)]);
         // A boolean column that has a value is stored as lower-case "true" or "false"; otherwise
         // the text column is used.
         if (BeepPlayer.ToNullableBool(header[StringTable.GetString2(-1717090874)]).HasValue) {

@@ -202,16 +202,16 @@ public sealed partial class BillingForm2 : XtraForm {
     private string previousCategory = string.Empty;
     private System.DateTime lastDate = System.DateTime.Now;
     private string newRecordTitle = StringTable.GetString2(-1716777903);
-    private string configValue1 = string.Empty;
-    private string configValue2 = string.Empty;
-    private string configValue3 = string.Empty;
-    private string configValue4 = string.Empty;
+    private string deductionAccount = string.Empty;
+    private string extraAccount = string.Empty;
+    private string adjustmentAccount = string.Empty;
+    private string changeAccount = string.Empty;
     private string currentCode2 = string.Empty;
     private string resolvedName = string.Empty;
     private string defaultName = string.Empty;
-    private string configValue5 = string.Empty;
-    private string configValue6 = string.Empty;
-    private string configValue7 = string.Empty;
+    private string debitAccount = string.Empty;
+    private string creditAccount = string.Empty;
+    private string otherAmount = string.Empty;
     private string configValue8 = string.Empty;
     private string configValue9 = string.Empty;
     private string configValue10 = string.Empty;
@@ -219,10 +219,10 @@ public sealed partial class BillingForm2 : XtraForm {
     private string secondLabel = string.Empty;
     private string thirdLabel = string.Empty;
     private string fourthLabel = string.Empty;
-    private string fifthLabel = string.Empty;
-    private string sixthLabel = string.Empty;
-    private string seventhLabel = string.Empty;
-    private string eighthLabel = string.Empty;
+    private string savedFirstLabel = string.Empty;
+    private string savedSecondLabel = string.Empty;
+    private string savedThirdLabel = string.Empty;
+    private string savedFourthLabel = string.Empty;
     private string defaultStatus = StringTable.GetString2(-1716772351);
     private string statusText = string.Empty;
     private RecordData orderRecord = new RecordData();
@@ -598,17 +598,17 @@ public sealed partial class BillingForm2 : XtraForm {
         // A fresh binder is created on each reset, so the config values below are re-read rather
         // than kept from the previous pass.
         reportLoader = new LookupBinder();
-        configValue1 = reportLoader.aosd(StringTable.GetString2(-1716751273));
-        configValue2 = reportLoader.aosd(StringTable.GetString2(-1716751238));
-        configValue3 = reportLoader.aosd(StringTable.GetString2(-1716751215));
-        configValue4 = reportLoader.aosd(StringTable.GetString2(-1716751290));
+        deductionAccount = reportLoader.aosd(StringTable.GetString2(-1716751273));
+        extraAccount = reportLoader.aosd(StringTable.GetString2(-1716751238));
+        adjustmentAccount = reportLoader.aosd(StringTable.GetString2(-1716751215));
+        changeAccount = reportLoader.aosd(StringTable.GetString2(-1716751290));
         currentCode2 = reportLoader.aosd(StringTable.GetString2(-1716751353));
         resolvedName = reportLoader.aosd(StringTable.GetString2(-1716751218));
         // Keeps the resolved name as the fallback value for this pass.
         defaultName = resolvedName;
-        configValue5 = reportLoader.aosd(StringTable.GetString2(-1716751309));
-        configValue6 = reportLoader.aosd(StringTable.GetString2(-1716751313));
-        configValue7 = reportLoader.aosd(StringTable.GetString2(-1716750783));
+        debitAccount = reportLoader.aosd(StringTable.GetString2(-1716751309));
+        creditAccount = reportLoader.aosd(StringTable.GetString2(-1716751313));
+        otherAmount = reportLoader.aosd(StringTable.GetString2(-1716750783));
         configValue8 = reportLoader.aosd(StringTable.GetString2(-1716754124));
         configValue9 = reportLoader.aosd(StringTable.GetString2(-1716754068));
         configValue10 = reportLoader.aosd(StringTable.GetString2(-1716754049));

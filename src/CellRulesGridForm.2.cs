@@ -30,14 +30,14 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
         // Approval is asked for only when editing an existing document. Batch and forced saves
         // skip the prompt. The ExternalKey it returns is later written to the header when it is
         // not empty.
-        if (editMode == BeepPlayer.EditMode.Edit)
+        if (formMode == BeepPlayer.EditMode.Edit)
         {
             string approvalKey = string.Empty;
-            if (sectionKey.Equals(LocaleAliasTable.AliasGroup01Primary))
+            if (formId.Equals(LocaleAliasTable.AliasGroup01Primary))
             {
                 approvalKey = StringTable.GetString2(-1717521996);
             }
-            else if (sectionKey.Equals(LocaleAliasTable.AliasGroup01Tertiary) || sectionKey.Equals(LocaleAliasTable.AliasGroup01Secondary))
+            else if (formId.Equals(LocaleAliasTable.AliasGroup01Tertiary) || formId.Equals(LocaleAliasTable.AliasGroup01Secondary))
             {
                 approvalKey = StringTable.GetString2(-1717522016);
             }
@@ -51,7 +51,7 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
         // The permission check runs for new and edited documents alike, before any field
         // validation, so a user without rights never sees field messages.
         AccessChecker accessChecker = new AccessChecker(SharedState.CurrentSession, isFirstLoad);
-        if (!accessChecker.IsAllowedWithContext(headerTable, StringTable.GetString2(-1716773040), StringTable.GetString2(-1716755260), sectionKey))
+        if (!accessChecker.IsAllowedWithContext(headerTable, StringTable.GetString2(-1716773040), StringTable.GetString2(-1716755260), formId))
         {
             return Result;
         }
@@ -84,7 +84,7 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
         }
         // A party is required only for these two section keys. The other sections save without
         // one.
-        if (sectionKey.Equals(LocaleAliasTable.AliasGroup01Tertiary) || sectionKey.Equals(LocaleAliasTable.ExtraAliasFallback))
+        if (formId.Equals(LocaleAliasTable.AliasGroup01Tertiary) || formId.Equals(LocaleAliasTable.ExtraAliasFallback))
         {
             if (partyEdit.EditValue == null || partyEdit.EditValue.ToString().Equals(string.Empty))
             {
@@ -126,7 +126,7 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
         }
         // The status combo is mandatory only for this section. That matches the insert and update
         // below, which keep its value only here (the update nulls it elsewhere).
-        if (sectionKey.Equals(LocaleAliasTable.ExtraAliasFallback) && ((Control)statusComboBox).Text.Equals(string.Empty))
+        if (formId.Equals(LocaleAliasTable.ExtraAliasFallback) && ((Control)statusComboBox).Text.Equals(string.Empty))
         {
             YesNo = StringTable.GetString2(-1717522283);
             System.Windows.Forms.MessageBox.Show(YesNo, AppInfo.AppName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -151,12 +151,12 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
         // Account activity is checked only interactively; batch saves skip it.
         if (!isBatchMode)
         {
-            if (editMode == BeepPlayer.EditMode.Edit)
+            if (formMode == BeepPlayer.EditMode.Edit)
             {
                 // When editing, an account is checked only if it changed from the value last
                 // loaded or saved. This lets an unchanged, now inactive account be re-saved. An
-                // empty previousType skips the check.
-                if (previousType != string.Empty && typeComboBox.EditValue.ToString() != previousType)
+                // empty initialTypeText skips the check.
+                if (initialTypeText != string.Empty && typeComboBox.EditValue.ToString() != initialTypeText)
                 {
                     bool typeActive = auditLogger.IsAccountActive(typeComboBox.EditValue.ToString());
                     YesNo = string.Empty;
@@ -167,7 +167,7 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
                         return Result;
                     }
                 }
-                if (previousCategory != string.Empty && categoryCombo.EditValue.ToString() != previousCategory)
+                if (initialCategoryText != string.Empty && categoryCombo.EditValue.ToString() != initialCategoryText)
                 {
                     bool categoryActive = auditLogger.IsAccountActive(categoryCombo.EditValue.ToString());
                     YesNo = string.Empty;
@@ -211,7 +211,7 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
             {
                 if (Settings2.PostingMode == Settings2.ConfigMode.General)
                 {
-                    if (amountCalculator.CheckLine(rowKey, TEME, sectionKey, YesNo) == 0)
+                    if (amountCalculator.CheckLine(rowKey, TEME, formId, YesNo) == 0)
                     {
                         continue;
                     }
@@ -236,7 +236,7 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
         docDate = DateTime.Now;
         i = 0;
 
-        if (editMode == BeepPlayer.EditMode.New)
+        if (formMode == BeepPlayer.EditMode.New)
         {
             // A code equal to this marker asks for a generated code. TEME is re-read afterwards,
             // because every uniqueness check and every line key must use the real code.
@@ -319,7 +319,7 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
             insertQuery.AddField(StringTable.GetString2(-1717064565), (object)typeComboBox.EditValue);
             insertQuery.AddField(StringTable.GetString2(-1717064595), (object)categoryCombo.EditValue);
             insertQuery.AddField(StringTable.GetString2(-1716756087), (object)docDate);
-            insertQuery.AddField(StringTable.GetString2(-1716776633), (object)sectionKey);
+            insertQuery.AddField(StringTable.GetString2(-1716776633), (object)formId);
             insertQuery.AddField(StringTable.GetString2(-1716756119), (object)descriptionEdit.EditValue.ToString());
             insertQuery.AddField(StringTable.GetString2(-1717060414), (object)totalAmount);
             insertQuery.AddField(StringTable.GetString2(-1716760410), (object)statusEdit.EditValue);
@@ -330,7 +330,7 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
             insertQuery.AddField(StringTable.GetString2(-1716757742), (object)false);
             // This field is false only for this section and null for all others, so reports can
             // tell the sections apart by null versus false.
-            if (sectionKey.Equals(LocaleAliasTable.ExtraAliasFallback))
+            if (formId.Equals(LocaleAliasTable.ExtraAliasFallback))
             {
                 insertQuery.AddField(StringTable.GetString2(-1717521430), (object)false);
             }
@@ -341,15 +341,15 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
             // The party column holds the chosen party for two sections. For the Primary section
             // with linked accounts it holds the mapped category account instead; otherwise it is
             // not written.
-            if (sectionKey.Equals(LocaleAliasTable.AliasGroup01Tertiary))
+            if (formId.Equals(LocaleAliasTable.AliasGroup01Tertiary))
             {
                 insertQuery.AddField(StringTable.GetString2(-1716741342), (object)partyEdit.EditValue);
             }
-            else if (sectionKey.Equals(LocaleAliasTable.ExtraAliasFallback))
+            else if (formId.Equals(LocaleAliasTable.ExtraAliasFallback))
             {
                 insertQuery.AddField(StringTable.GetString2(-1716741342), (object)partyEdit.EditValue);
             }
-            else if (sectionKey.Equals(LocaleAliasTable.AliasGroup01Primary) && Settings2.LinkAccounts)
+            else if (formId.Equals(LocaleAliasTable.AliasGroup01Primary) && Settings2.LinkAccounts)
             {
                 insertQuery.AddField(StringTable.GetString2(-1716741342), (object)mappedAccount);
             }
@@ -395,7 +395,7 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
 
                     // Postings depend on the section. The Secondary section and any unlisted key
                     // get no postings on insert.
-                    if (sectionKey.Equals(LocaleAliasTable.AliasGroup01Primary))
+                    if (formId.Equals(LocaleAliasTable.AliasGroup01Primary))
                     {
                         if (Settings2.PostingMode == Settings2.ConfigMode.General)
                         {
@@ -408,7 +408,7 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
                             // equals this value. Other lines get only the pair above.
                             if (postFlag.Equals(StringTable.GetString2(-1716767579)))
                             {
-                                amountCalculator.PostEntry(lineKey, TEME, docDate, sectionKey, lineSection, typeComboBox.EditValue.ToString(), accountCode, amount, itemCode, rate, ref insertQuery);
+                                amountCalculator.PostEntry(lineKey, TEME, docDate, formId, lineSection, typeComboBox.EditValue.ToString(), accountCode, amount, itemCode, rate, ref insertQuery);
                             }
                         }
                         else if (Settings2.PostingMode == Settings2.ConfigMode.SumTable)
@@ -418,14 +418,14 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
                             amountCalculator.PostEntry(lineKey, TEME, typeComboBox.EditValue.ToString(), categoryCombo.EditValue.ToString(), accountCode, amount, itemCode, ref insertQuery);
                         }
                     }
-                    else if (sectionKey.Equals(LocaleAliasTable.AliasGroup01Tertiary))
+                    else if (formId.Equals(LocaleAliasTable.AliasGroup01Tertiary))
                     {
                         if (Settings2.PostingMode == Settings2.ConfigMode.General)
                         {
                             amountCalculator.PostLine(accountCode, typeComboBox.Text, itemCode, decimal.MinusOne * amount, rate, true, categoryCombo.Text, itemCode, amount, rate, lineSection, false, ref insertQuery);
                             if (postFlag.Equals(StringTable.GetString2(-1716767579)))
                             {
-                                amountCalculator.PostEntry(lineKey, TEME, docDate, sectionKey, lineSection, typeComboBox.EditValue.ToString(), accountCode, amount, itemCode, rate, ref insertQuery);
+                                amountCalculator.PostEntry(lineKey, TEME, docDate, formId, lineSection, typeComboBox.EditValue.ToString(), accountCode, amount, itemCode, rate, ref insertQuery);
                             }
                         }
                         else if (Settings2.PostingMode == Settings2.ConfigMode.SumTable)
@@ -440,11 +440,11 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
                 }
             }
 
-            // If the document was created from another code (savedCode), references to the old
+            // If the document was created from another code (refNo), references to the old
             // code are moved to the new one inside the same batch.
-            if (!savedCode.Equals(TEME))
+            if (!refNo.Equals(TEME))
             {
-                ReferenceUpdater.RenameReferences(savedCode, TEME, ref insertQuery);
+                ReferenceUpdater.RenameReferences(refNo, TEME, ref insertQuery);
             }
             WriteLedgerLines(ref insertQuery);
             if (Settings2.PostingMode == Settings2.ConfigMode.General)
@@ -458,7 +458,7 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
             // or negative balance leaves no entry. For the Primary section this happens only with
             // linked accounts, and the entry goes to mappedAccount; the other sections use the
             // chosen party.
-            if (sectionKey.Equals(LocaleAliasTable.AliasGroup01Primary))
+            if (formId.Equals(LocaleAliasTable.AliasGroup01Primary))
             {
                 if (Settings2.LinkAccounts)
                 {
@@ -484,11 +484,11 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
                             account, balance, StringTable.GetString2(-1716767675), 0,
                             string.Empty, decimal.Zero, string.Empty, 0,
                             TEME, StringTable.GetString2(-1716767587), docDate, StringTable.GetString2(-1716778092), description,
-                            Convert.ToString(referenceEdit.EditValue), StringTable.GetString2(-1716778105), decimal.One, LookupBinder.DefaultSource, sectionKey, ref insertQuery);
+                            Convert.ToString(referenceEdit.EditValue), StringTable.GetString2(-1716778105), decimal.One, LookupBinder.DefaultSource, formId, ref insertQuery);
                     }
                 }
             }
-            else if (sectionKey.Equals(LocaleAliasTable.AliasGroup01Tertiary))
+            else if (formId.Equals(LocaleAliasTable.AliasGroup01Tertiary))
             {
                 decimal balance = amountCalculator.CalculateBalance(TEME, StringTable.GetString2(-1716778105), decimal.One, string.Empty, string.Empty, ref insertQuery);
                 if (balance > decimal.Zero)
@@ -507,10 +507,10 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
                         Convert.ToString(partyEdit.EditValue), balance, StringTable.GetString2(-1716767675), 0,
                         string.Empty, decimal.Zero, string.Empty, 0,
                         TEME, StringTable.GetString2(-1716767587), docDate, StringTable.GetString2(-1716778092), description,
-                        Convert.ToString(referenceEdit.EditValue), StringTable.GetString2(-1716778105), decimal.One, LookupBinder.DefaultSource, sectionKey, ref insertQuery);
+                        Convert.ToString(referenceEdit.EditValue), StringTable.GetString2(-1716778105), decimal.One, LookupBinder.DefaultSource, formId, ref insertQuery);
                 }
             }
-            else if (sectionKey.Equals(LocaleAliasTable.ExtraAliasFallback))
+            else if (formId.Equals(LocaleAliasTable.ExtraAliasFallback))
             {
                 decimal balance = amountCalculator.CalculateBalance(TEME, StringTable.GetString2(-1716778105), decimal.One, string.Empty, string.Empty, ref insertQuery);
                 if (balance > decimal.Zero)
@@ -529,7 +529,7 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
                         Convert.ToString(partyEdit.EditValue), balance, StringTable.GetString2(-1716767675), 0,
                         string.Empty, decimal.Zero, string.Empty, 0,
                         TEME, StringTable.GetString2(-1716767587), docDate, StringTable.GetString2(-1716778092), description,
-                        Convert.ToString(referenceEdit.EditValue), StringTable.GetString2(-1716778105), decimal.One, LookupBinder.DefaultSource, sectionKey, ref insertQuery);
+                        Convert.ToString(referenceEdit.EditValue), StringTable.GetString2(-1716778105), decimal.One, LookupBinder.DefaultSource, formId, ref insertQuery);
                 }
             }
 
@@ -545,26 +545,26 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
                 // audit record.
                 if (!isBatchMode)
                 {
-                    if (sectionKey.Equals(LocaleAliasTable.AliasGroup01Primary))
+                    if (formId.Equals(LocaleAliasTable.AliasGroup01Primary))
                     {
-                        EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Save, sectionKey, StringTable.GetString2(-1717521448), string.Empty, TEME, EmptyMarker.AuditSeverity.Info, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.Version, System.Windows.Forms.Application.ProductVersion, ExternalKey);
+                        EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Save, formId, StringTable.GetString2(-1717521448), string.Empty, TEME, EmptyMarker.AuditSeverity.Info, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.Version, System.Windows.Forms.Application.ProductVersion, ExternalKey);
                     }
-                    else if (sectionKey.Equals(LocaleAliasTable.AliasGroup01Tertiary))
+                    else if (formId.Equals(LocaleAliasTable.AliasGroup01Tertiary))
                     {
-                        EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Save, sectionKey, StringTable.GetString2(-1717521480), string.Empty, TEME, EmptyMarker.AuditSeverity.Info, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.Version, System.Windows.Forms.Application.ProductVersion, ExternalKey);
+                        EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Save, formId, StringTable.GetString2(-1717521480), string.Empty, TEME, EmptyMarker.AuditSeverity.Info, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.Version, System.Windows.Forms.Application.ProductVersion, ExternalKey);
                     }
-                    else if (sectionKey.Equals(LocaleAliasTable.ExtraAliasFallback))
+                    else if (formId.Equals(LocaleAliasTable.ExtraAliasFallback))
                     {
-                        EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Save, sectionKey, StringTable.GetString2(-1717521535), string.Empty, TEME, EmptyMarker.AuditSeverity.Info, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.Version, System.Windows.Forms.Application.ProductVersion, ExternalKey);
+                        EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Save, formId, StringTable.GetString2(-1717521535), string.Empty, TEME, EmptyMarker.AuditSeverity.Info, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.Version, System.Windows.Forms.Application.ProductVersion, ExternalKey);
                     }
                 }
                 // These saved values become the baseline for the next Edit save. They drive the
-                // changed-account checks, the reversal postings that use previousType and
-                // previousCategory, and the date and code change test on unchanged lines.
-                savedCode = TEME;
-                previousType = ((Control)typeComboBox).Text;
-                savedDate = dateEdit.DateTime;
-                previousCategory = ((Control)categoryCombo).Text;
+                // changed-account checks, the reversal postings that use initialTypeText and
+                // initialCategoryText, and the date and code change test on unchanged lines.
+                refNo = TEME;
+                initialTypeText = ((Control)typeComboBox).Text;
+                initialDate = dateEdit.DateTime;
+                initialCategoryText = ((Control)categoryCombo).Text;
                 LoadRecord(TEME);
                 YesNo = string.Format(StringTable.GetString2(-1716760528), TEME);
                 resultMeg = YesNo;
@@ -582,7 +582,7 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
                 }
                 // After a successful save the form returns to view mode. A later change must go
                 // through the Edit path and its approval.
-                editMode = BeepPlayer.EditMode.View;
+                formMode = BeepPlayer.EditMode.View;
                 ApplyModeButtons();
                 CloseChildForms();
                 if (!isBatchMode) BeepPlayer.ShowStatus(DataValidationHelpers.StringText20);
@@ -595,7 +595,7 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
                 // the update path instead of inserting the header again.
                 if (checkResult == -2)
                 {
-                    editMode = BeepPlayer.EditMode.Edit;
+                    formMode = BeepPlayer.EditMode.Edit;
                 }
                 Result = 1;
                 YesNo = string.Format(StringTable.GetString2(-1717059689), TEME);
@@ -606,7 +606,7 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
                 resultMeg = RUME;
             }
         }
-        else if (editMode == BeepPlayer.EditMode.Edit)
+        else if (formMode == BeepPlayer.EditMode.Edit)
         {
             // The generator marker is accepted only for new documents. An existing document cannot
             // be given a generated code.
@@ -622,18 +622,18 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
                 return Result;
             }
             //Check exist Code
-            checkResult = RecordValidator.CheckExists(headerTable, StringTable.GetString2(-1716777434), (object)savedCode);
+            checkResult = RecordValidator.CheckExists(headerTable, StringTable.GetString2(-1716777434), (object)refNo);
             if (checkResult == 0)
             {
-                YesNo = string.Format(StringTable.GetString2(-1716759656), savedCode);
+                YesNo = string.Format(StringTable.GetString2(-1716759656), refNo);
                 System.Windows.Forms.MessageBox.Show(YesNo, AppInfo.AppName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                editMode = BeepPlayer.EditMode.Deleted;
+                formMode = BeepPlayer.EditMode.Deleted;
                 ApplyModeButtons();
                 return Result;
             }
             // Renaming is allowed only to a code that is free in both the header table and the
             // archive table.
-            if (!TEME.Equals(savedCode))
+            if (!TEME.Equals(refNo))
             {
                 checkResult = RecordValidator.CheckExists(headerTable, StringTable.GetString2(-1716777434), (object)TEME);
                 if (checkResult == 1)
@@ -652,13 +652,13 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
                     return Result;
                 }
                 // When the grid has rows, the rename is refused and the code editor is reset to
-                // savedCode.
+                // refNo.
                 if (BeepPlayer.HasRows(dataTable2))
                 {
                     YesNo = string.Format(StringTable.GetString2(-1717059717), TEME);
                     System.Windows.Forms.MessageBox.Show(YesNo, AppInfo.AppName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     ((Control)codeEdit).Focus();
-                    ((Control)codeEdit).Text = savedCode;
+                    ((Control)codeEdit).Text = refNo;
                     return Result;
                 }
             }
@@ -702,7 +702,7 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
                     return Result;
                 }
             }
-            YesNo = auditLogger.CheckDocumentDate(savedCode, docDate, sectionKey);
+            YesNo = auditLogger.CheckDocumentDate(refNo, docDate, formId);
             if (YesNo != string.Empty)
             {
                 resultMeg = YesNo;
@@ -728,7 +728,7 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
             updateQuery.SetTable(QueryBuilder2.QueryMode.Update, headerTable);
             updateQuery.AddField(StringTable.GetString2(-1716777434), (object)TEME);
             updateQuery.AddField(StringTable.GetString2(-1716756087), (object)docDate);
-            updateQuery.AddField(StringTable.GetString2(-1716776633), (object)sectionKey);
+            updateQuery.AddField(StringTable.GetString2(-1716776633), (object)formId);
             updateQuery.AddField(StringTable.GetString2(-1717064565), (object)typeComboBox.EditValue);
             updateQuery.AddField(StringTable.GetString2(-1717064595), (object)categoryCombo.EditValue);
             updateQuery.AddField(StringTable.GetString2(-1716756119), (object)descriptionEdit.EditValue.ToString());
@@ -743,7 +743,7 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
             updateQuery.AddField(StringTable.GetString2(-1716760406), (object)Settings2.Remarks);
             // Outside this section the update clears both status columns to null. The insert, by
             // contrast, keeps the status combo value.
-            if (sectionKey.Equals(LocaleAliasTable.ExtraAliasFallback))
+            if (formId.Equals(LocaleAliasTable.ExtraAliasFallback))
             {
                 updateQuery.AddField(StringTable.GetString2(-1717521411), (object)statusComboBox.EditValue);
                 updateQuery.AddField(StringTable.GetString2(-1717521430), (object)false);
@@ -753,15 +753,15 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
                 updateQuery.AddField(StringTable.GetString2(-1717521411), (object)null);
                 updateQuery.AddField(StringTable.GetString2(-1717521430), (object)null);
             }
-            if (sectionKey.Equals(LocaleAliasTable.AliasGroup01Tertiary))
+            if (formId.Equals(LocaleAliasTable.AliasGroup01Tertiary))
             {
                 updateQuery.AddField(StringTable.GetString2(-1716741342), (object)partyEdit.EditValue);
             }
-            else if (sectionKey.Equals(LocaleAliasTable.ExtraAliasFallback))
+            else if (formId.Equals(LocaleAliasTable.ExtraAliasFallback))
             {
                 updateQuery.AddField(StringTable.GetString2(-1716741342), (object)partyEdit.EditValue);
             }
-            else if (sectionKey.Equals(LocaleAliasTable.AliasGroup01Primary) && Settings2.LinkAccounts)
+            else if (formId.Equals(LocaleAliasTable.AliasGroup01Primary) && Settings2.LinkAccounts)
             {
                 updateQuery.AddField(StringTable.GetString2(-1716741342), (object)mappedAccount);
             }
@@ -771,7 +771,7 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
             }
             // The header row is matched by its old code, so a rename updates the existing row
             // instead of inserting a new one.
-            updateQuery.AddCondition(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), (object)savedCode, string.Empty);
+            updateQuery.AddCondition(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), (object)refNo, string.Empty);
             updateQuery.Execute();
             if (!isBatchMode) BeepPlayer.SetProgress(20);
 
@@ -808,50 +808,50 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
 
                         // Each section reverses through its own sequence of calls. The
                         // summary-table branches reverse by posting minus the old amount.
-                        if (sectionKey.Equals(LocaleAliasTable.AliasGroup01Primary))
+                        if (formId.Equals(LocaleAliasTable.AliasGroup01Primary))
                         {
                             if (Settings2.PostingMode == Settings2.ConfigMode.General)
                             {
-                                amountCalculator.PostLine(oldAccount, previousType, oldItem, oldAmount, oldRate, false, previousCategory, oldItem, decimal.MinusOne * oldAmount, oldRate, oldSection, false, ref updateQuery);
+                                amountCalculator.PostLine(oldAccount, initialTypeText, oldItem, oldAmount, oldRate, false, initialCategoryText, oldItem, decimal.MinusOne * oldAmount, oldRate, oldSection, false, ref updateQuery);
                                 amountCalculator.PostEntry(removedKey, BeepPlayer.ToText(savedRow[StringTable.GetString2(-1716777434)]), oldAccount, ref updateQuery);
-                                amountCalculator.PostLine(removedKey, BeepPlayer.ToText(savedRow[StringTable.GetString2(-1716777434)]), sectionKey, PriceCalculator2.PostingKind.Delete, ref updateQuery);
+                                amountCalculator.PostLine(removedKey, BeepPlayer.ToText(savedRow[StringTable.GetString2(-1716777434)]), formId, PriceCalculator2.PostingKind.Delete, ref updateQuery);
                             }
                             else if (Settings2.PostingMode == Settings2.ConfigMode.SumTable)
                             {
                                 amountCalculator.PostEntry(removedKey, TEME, typeComboBox.EditValue.ToString(), categoryCombo.EditValue.ToString(), oldAccount, oldAmount * decimal.MinusOne, oldItem, ref updateQuery);
                             }
                         }
-                        else if (sectionKey.Equals(LocaleAliasTable.AliasGroup01Secondary))
+                        else if (formId.Equals(LocaleAliasTable.AliasGroup01Secondary))
                         {
                             if (Settings2.PostingMode == Settings2.ConfigMode.General)
                             {
-                                amountCalculator.PostLine(removedKey, BeepPlayer.ToText(savedRow[StringTable.GetString2(-1716777434)]), sectionKey, PriceCalculator2.PostingKind.Delete, ref updateQuery);
-                                amountCalculator.PostLine(oldAccount, previousCategory, oldItem, decimal.MinusOne * oldAmount, oldRate, oldSection, false, ref updateQuery);
+                                amountCalculator.PostLine(removedKey, BeepPlayer.ToText(savedRow[StringTable.GetString2(-1716777434)]), formId, PriceCalculator2.PostingKind.Delete, ref updateQuery);
+                                amountCalculator.PostLine(oldAccount, initialCategoryText, oldItem, decimal.MinusOne * oldAmount, oldRate, oldSection, false, ref updateQuery);
                             }
                             else if (Settings2.PostingMode == Settings2.ConfigMode.SumTable)
                             {
                                 amountCalculator.PostEntry(removedKey, TEME, typeComboBox.EditValue.ToString(), categoryCombo.EditValue.ToString(), oldAccount, oldAmount * decimal.MinusOne, oldItem, ref updateQuery);
                             }
                         }
-                        else if (sectionKey.Equals(LocaleAliasTable.AliasGroup01Tertiary))
+                        else if (formId.Equals(LocaleAliasTable.AliasGroup01Tertiary))
                         {
                             if (Settings2.PostingMode == Settings2.ConfigMode.General)
                             {
                                 amountCalculator.PostEntry(removedKey, BeepPlayer.ToText(savedRow[StringTable.GetString2(-1716777434)]), oldAccount, ref updateQuery);
-                                amountCalculator.PostLine(removedKey, BeepPlayer.ToText(savedRow[StringTable.GetString2(-1716777434)]), sectionKey, PriceCalculator2.PostingKind.Delete, ref updateQuery);
-                                amountCalculator.PostLine(oldAccount, previousType, oldItem, oldAmount, oldRate, oldSection, false, ref updateQuery);
+                                amountCalculator.PostLine(removedKey, BeepPlayer.ToText(savedRow[StringTable.GetString2(-1716777434)]), formId, PriceCalculator2.PostingKind.Delete, ref updateQuery);
+                                amountCalculator.PostLine(oldAccount, initialTypeText, oldItem, oldAmount, oldRate, oldSection, false, ref updateQuery);
                             }
                             else if (Settings2.PostingMode == Settings2.ConfigMode.SumTable)
                             {
                                 amountCalculator.PostEntry(removedKey, TEME, typeComboBox.EditValue.ToString(), categoryCombo.EditValue.ToString(), oldAccount, oldAmount * decimal.MinusOne, oldItem, ref updateQuery);
                             }
                         }
-                        else if (sectionKey.Equals(LocaleAliasTable.ExtraAliasFallback))
+                        else if (formId.Equals(LocaleAliasTable.ExtraAliasFallback))
                         {
                             if (Settings2.PostingMode == Settings2.ConfigMode.General)
                             {
                                 amountCalculator.PostLine(removedKey, BeepPlayer.ToText(savedRow[StringTable.GetString2(-1716777434)]), oldAccount, ref updateQuery);
-                                amountCalculator.PostLine(oldAccount, previousType, oldItem, decimal.MinusOne * oldAmount, oldRate, oldSection, false, ref updateQuery);
+                                amountCalculator.PostLine(oldAccount, initialTypeText, oldItem, decimal.MinusOne * oldAmount, oldRate, oldSection, false, ref updateQuery);
                             }
                             else if (Settings2.PostingMode == Settings2.ConfigMode.SumTable)
                             {
@@ -908,20 +908,20 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
                         updateQuery.AddCondition(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), (object)lineKey, string.Empty);
                         updateQuery.Execute();
 
-                        if (sectionKey.Equals(LocaleAliasTable.AliasGroup01Primary))
+                        if (formId.Equals(LocaleAliasTable.AliasGroup01Primary))
                         {
                             if (Settings2.PostingMode == Settings2.ConfigMode.General)
                             {
-                                // In General mode the old pair is reversed with previousType and
-                                // previousCategory, and the new pair is posted with the current
+                                // In General mode the old pair is reversed with initialTypeText and
+                                // initialCategoryText, and the new pair is posted with the current
                                 // type and category. For an old amount of 100 and a new amount of
                                 // 120, the type side moves +100 then -120 and the category side
                                 // moves -100 then +120.
-                                amountCalculator.PostLine(newAccount, previousType, oldItem, oldAmount, oldRate, false, typeComboBox.Text, newItem, decimal.MinusOne * newAmount, newRate, lineSection, true, ref updateQuery);
-                                amountCalculator.PostLine(newAccount, previousCategory, oldItem, decimal.MinusOne * oldAmount, oldRate, false, categoryCombo.Text, newItem, newAmount, newRate, lineSection, false, ref updateQuery);
+                                amountCalculator.PostLine(newAccount, initialTypeText, oldItem, oldAmount, oldRate, false, typeComboBox.Text, newItem, decimal.MinusOne * newAmount, newRate, lineSection, true, ref updateQuery);
+                                amountCalculator.PostLine(newAccount, initialCategoryText, oldItem, decimal.MinusOne * oldAmount, oldRate, false, categoryCombo.Text, newItem, newAmount, newRate, lineSection, false, ref updateQuery);
                                 if (postFlag.Equals(StringTable.GetString2(-1716767579)))
                                 {
-                                    amountCalculator.PostEntry(BeepPlayer.ToText(row[StringTable.GetString2(-1716777419)]), TEME, docDate, sectionKey, lineSection, typeComboBox.EditValue.ToString(), BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]), newAmount, BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]), newRate, ref updateQuery);
+                                    amountCalculator.PostEntry(BeepPlayer.ToText(row[StringTable.GetString2(-1716777419)]), TEME, docDate, formId, lineSection, typeComboBox.EditValue.ToString(), BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]), newAmount, BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]), newRate, ref updateQuery);
                                 }
                             }
                             else if (Settings2.PostingMode == Settings2.ConfigMode.SumTable)
@@ -932,15 +932,15 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
                                 amountCalculator.PostEntry(lineKey, TEME, typeComboBox.EditValue.ToString(), categoryCombo.EditValue.ToString(), newAccount, newAmount, newItem, ref updateQuery);
                             }
                         }
-                        else if (sectionKey.Equals(LocaleAliasTable.AliasGroup01Tertiary))
+                        else if (formId.Equals(LocaleAliasTable.AliasGroup01Tertiary))
                         {
                             if (Settings2.PostingMode == Settings2.ConfigMode.General)
                             {
-                                amountCalculator.PostLine(newAccount, previousType, oldItem, oldAmount, oldRate, false, typeComboBox.Text, newItem, decimal.MinusOne * newAmount, newRate, lineSection, true, ref updateQuery);
-                                amountCalculator.PostLine(newAccount, previousCategory, oldItem, decimal.MinusOne * oldAmount, oldRate, false, categoryCombo.Text, newItem, newAmount, newRate, lineSection, false, ref updateQuery);
+                                amountCalculator.PostLine(newAccount, initialTypeText, oldItem, oldAmount, oldRate, false, typeComboBox.Text, newItem, decimal.MinusOne * newAmount, newRate, lineSection, true, ref updateQuery);
+                                amountCalculator.PostLine(newAccount, initialCategoryText, oldItem, decimal.MinusOne * oldAmount, oldRate, false, categoryCombo.Text, newItem, newAmount, newRate, lineSection, false, ref updateQuery);
                                 if (postFlag.Equals(StringTable.GetString2(-1716767579)))
                                 {
-                                    amountCalculator.PostEntry(BeepPlayer.ToText(row[StringTable.GetString2(-1716777419)]), TEME, docDate, sectionKey, lineSection, typeComboBox.EditValue.ToString(), newAccount, newAmount, BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]), newRate, ref updateQuery);
+                                    amountCalculator.PostEntry(BeepPlayer.ToText(row[StringTable.GetString2(-1716777419)]), TEME, docDate, formId, lineSection, typeComboBox.EditValue.ToString(), newAccount, newAmount, BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]), newRate, ref updateQuery);
                                 }
                             }
                             else if (Settings2.PostingMode == Settings2.ConfigMode.SumTable)
@@ -949,15 +949,15 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
                                 amountCalculator.PostEntry(lineKey, TEME, typeComboBox.EditValue.ToString(), categoryCombo.EditValue.ToString(), newAccount, newAmount, newItem, ref updateQuery);
                             }
                         }
-                        else if (sectionKey.Equals(LocaleAliasTable.ExtraAliasFallback))
+                        else if (formId.Equals(LocaleAliasTable.ExtraAliasFallback))
                         {
                             if (Settings2.PostingMode == Settings2.ConfigMode.General)
                             {
-                                amountCalculator.PostLine(newAccount, previousType, oldItem, oldAmount, oldRate, false, typeComboBox.Text, newItem, decimal.MinusOne * newAmount, newRate, lineSection, true, ref updateQuery);
-                                amountCalculator.PostLine(newAccount, previousCategory, oldItem, decimal.MinusOne * oldAmount, oldRate, false, categoryCombo.Text, newItem, newAmount, newRate, lineSection, false, ref updateQuery);
+                                amountCalculator.PostLine(newAccount, initialTypeText, oldItem, oldAmount, oldRate, false, typeComboBox.Text, newItem, decimal.MinusOne * newAmount, newRate, lineSection, true, ref updateQuery);
+                                amountCalculator.PostLine(newAccount, initialCategoryText, oldItem, decimal.MinusOne * oldAmount, oldRate, false, categoryCombo.Text, newItem, newAmount, newRate, lineSection, false, ref updateQuery);
                                 if (postFlag.Equals(StringTable.GetString2(-1716767579)))
                                 {
-                                    amountCalculator.PostLine(BeepPlayer.ToText(row[StringTable.GetString2(-1716777419)]), TEME, docDate, sectionKey, lineSection, typeComboBox.EditValue.ToString(), newAccount, newAmount, BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]), newRate, ref updateQuery);
+                                    amountCalculator.PostLine(BeepPlayer.ToText(row[StringTable.GetString2(-1716777419)]), TEME, docDate, formId, lineSection, typeComboBox.EditValue.ToString(), newAccount, newAmount, BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]), newRate, ref updateQuery);
                                 }
                             }
                             else if (Settings2.PostingMode == Settings2.ConfigMode.SumTable)
@@ -991,14 +991,14 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
                         updateQuery.AddField(StringTable.GetString2(-1716605652), (object)BeepPlayer.ToText(row[StringTable.GetString2(-1716605652)]));
                         updateQuery.Execute();
 
-                        if (sectionKey.Equals(LocaleAliasTable.AliasGroup01Primary))
+                        if (formId.Equals(LocaleAliasTable.AliasGroup01Primary))
                         {
                             if (Settings2.PostingMode == Settings2.ConfigMode.General)
                             {
                                 amountCalculator.PostLine(accountCode, typeComboBox.Text, itemCode, decimal.MinusOne * amount, rate, true, categoryCombo.Text, itemCode, amount, rate, lineSection, false, ref updateQuery);
                                 if (postFlag.Equals(StringTable.GetString2(-1716767579)))
                                 {
-                                    amountCalculator.PostEntry(newLineKey, TEME, docDate, sectionKey, lineSection, typeComboBox.EditValue.ToString(), BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]), amount, BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]), rate, ref updateQuery);
+                                    amountCalculator.PostEntry(newLineKey, TEME, docDate, formId, lineSection, typeComboBox.EditValue.ToString(), BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]), amount, BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]), rate, ref updateQuery);
                                 }
                             }
                             else if (Settings2.PostingMode == Settings2.ConfigMode.SumTable)
@@ -1006,14 +1006,14 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
                                 amountCalculator.PostEntry(lineKey, TEME, typeComboBox.EditValue.ToString(), categoryCombo.EditValue.ToString(), accountCode, amount, itemCode, ref updateQuery);
                             }
                         }
-                        else if (sectionKey.Equals(LocaleAliasTable.AliasGroup01Tertiary))
+                        else if (formId.Equals(LocaleAliasTable.AliasGroup01Tertiary))
                         {
                             if (Settings2.PostingMode == Settings2.ConfigMode.General)
                             {
                                 amountCalculator.PostLine(accountCode, typeComboBox.Text, itemCode, decimal.MinusOne * amount, rate, true, categoryCombo.Text, itemCode, amount, rate, lineSection, false, ref updateQuery);
                                 if (postFlag.Equals(StringTable.GetString2(-1716767579)))
                                 {
-                                    amountCalculator.PostEntry(newLineKey, TEME, docDate, sectionKey, lineSection, typeComboBox.EditValue.ToString(), accountCode, amount, itemCode, rate, ref updateQuery);
+                                    amountCalculator.PostEntry(newLineKey, TEME, docDate, formId, lineSection, typeComboBox.EditValue.ToString(), accountCode, amount, itemCode, rate, ref updateQuery);
                                 }
                             }
                             else if (Settings2.PostingMode == Settings2.ConfigMode.SumTable)
@@ -1021,14 +1021,14 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
                                 amountCalculator.PostEntry(lineKey, TEME, typeComboBox.EditValue.ToString(), categoryCombo.EditValue.ToString(), accountCode, amount, itemCode, ref updateQuery);
                             }
                         }
-                        else if (sectionKey.Equals(LocaleAliasTable.ExtraAliasFallback))
+                        else if (formId.Equals(LocaleAliasTable.ExtraAliasFallback))
                         {
                             if (Settings2.PostingMode == Settings2.ConfigMode.General)
                             {
                                 amountCalculator.PostLine(accountCode, typeComboBox.Text, itemCode, decimal.MinusOne * amount, rate, true, categoryCombo.Text, itemCode, amount, rate, lineSection, false, ref updateQuery);
                                 if (postFlag.Equals(StringTable.GetString2(-1716767579)))
                                 {
-                                    amountCalculator.PostLine(newLineKey, TEME, docDate, sectionKey, lineSection, typeComboBox.EditValue.ToString(), accountCode, amount, itemCode, rate, ref updateQuery);
+                                    amountCalculator.PostLine(newLineKey, TEME, docDate, formId, lineSection, typeComboBox.EditValue.ToString(), accountCode, amount, itemCode, rate, ref updateQuery);
                                 }
                             }
                             else if (Settings2.PostingMode == Settings2.ConfigMode.SumTable)
@@ -1049,23 +1049,23 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
                         decimal rate = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717063462)]);
                         string rowKey = BeepPlayer.ToText(row[StringTable.GetString2(-1716777419)]);
 
-                        if (sectionKey.Equals(LocaleAliasTable.AliasGroup01Primary))
+                        if (formId.Equals(LocaleAliasTable.AliasGroup01Primary))
                         {
                             if (Settings2.PostingMode == Settings2.ConfigMode.General && postFlag.Equals(StringTable.GetString2(-1716767579)))
                             {
-                                amountCalculator.PostEntry(rowKey, TEME, docDate, sectionKey, lineSection, typeComboBox.EditValue.ToString(), BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]), amount, BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]), rate, ref updateQuery);
+                                amountCalculator.PostEntry(rowKey, TEME, docDate, formId, lineSection, typeComboBox.EditValue.ToString(), BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]), amount, BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]), rate, ref updateQuery);
                             }
                         }
-                        else if (sectionKey.Equals(LocaleAliasTable.AliasGroup01Tertiary) || sectionKey.Equals(LocaleAliasTable.AliasGroup01Secondary))
+                        else if (formId.Equals(LocaleAliasTable.AliasGroup01Tertiary) || formId.Equals(LocaleAliasTable.AliasGroup01Secondary))
                         {
                             if (Settings2.PostingMode == Settings2.ConfigMode.General && postFlag.Equals(StringTable.GetString2(-1716767579)))
                             {
-                                amountCalculator.PostEntry(rowKey, TEME, docDate, sectionKey, lineSection, typeComboBox.EditValue.ToString(), accountCode, amount, itemCode, rate, ref updateQuery);
+                                amountCalculator.PostEntry(rowKey, TEME, docDate, formId, lineSection, typeComboBox.EditValue.ToString(), accountCode, amount, itemCode, rate, ref updateQuery);
                             }
                         }
-                        else if (sectionKey.Equals(LocaleAliasTable.ExtraAliasFallback) && Settings2.PostingMode == Settings2.ConfigMode.General && postFlag.Equals(StringTable.GetString2(-1716767579)))
+                        else if (formId.Equals(LocaleAliasTable.ExtraAliasFallback) && Settings2.PostingMode == Settings2.ConfigMode.General && postFlag.Equals(StringTable.GetString2(-1716767579)))
                         {
-                            amountCalculator.PostLine(rowKey, TEME, docDate, sectionKey, lineSection, typeComboBox.EditValue.ToString(), accountCode, amount, itemCode, rate, ref updateQuery);
+                            amountCalculator.PostLine(rowKey, TEME, docDate, formId, lineSection, typeComboBox.EditValue.ToString(), accountCode, amount, itemCode, rate, ref updateQuery);
                         }
                     }
                     else
@@ -1079,14 +1079,14 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
                         updateQuery.AddField(StringTable.GetString2(-1716760493), (object)BeepPlayer.ToNumber(row[StringTable.GetString2(-1716760493)]));
                         updateQuery.AddCondition(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), (object)lineKey, string.Empty);
                         updateQuery.Execute();
-                        // savedDate and savedCode still hold the values from before this save
+                        // initialDate and refNo still hold the values from before this save
                         // here. The entry is reposted only when the date or the code changed, so
                         // an untouched line is not posted again.
-                        if (!savedDate.Equals(dateEdit.DateTime) || !savedCode.Equals(((Control)codeEdit).Text))
+                        if (!initialDate.Equals(dateEdit.DateTime) || !refNo.Equals(((Control)codeEdit).Text))
                         {
                             if (postFlag.Equals(StringTable.GetString2(-1716767579)) && Settings2.PostingMode == Settings2.ConfigMode.General && !isBatchMode)
                             {
-                                amountCalculator.PostEntry(BeepPlayer.ToText(row[StringTable.GetString2(-1716777419)]), TEME, docDate, sectionKey, lineSection, typeComboBox.EditValue.ToString(), BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]), rate, ref updateQuery);
+                                amountCalculator.PostEntry(BeepPlayer.ToText(row[StringTable.GetString2(-1716777419)]), TEME, docDate, formId, lineSection, typeComboBox.EditValue.ToString(), BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]), rate, ref updateQuery);
                             }
                         }
                     }
@@ -1099,23 +1099,23 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
             if (!isBatchMode) BeepPlayer.SetProgress(100);
             // References move from the old code to the new one inside the same batch as the header
             // update.
-            if (!savedCode.Equals(TEME))
+            if (!refNo.Equals(TEME))
             {
-                ReferenceUpdater.RenameReferences(savedCode, TEME, ref updateQuery);
+                ReferenceUpdater.RenameReferences(refNo, TEME, ref updateQuery);
             }
             WriteLedgerLines(ref updateQuery);
             if (Settings2.PostingMode == Settings2.ConfigMode.General)
             {
                 // On update, the new code and the old code are both passed here, so entries filed
                 // under the old code can be matched.
-                WriteLineEntries(TEME, savedCode, string.Empty, ref updateQuery);
+                WriteLineEntries(TEME, refNo, string.Empty, ref updateQuery);
             }
 
-            if (sectionKey.Equals(LocaleAliasTable.AliasGroup01Primary))
+            if (formId.Equals(LocaleAliasTable.AliasGroup01Primary))
             {
                 // Existing balance entries under the old code are removed before the new balance
                 // entry is written. This keeps a re-save from adding a second entry.
-                LedgerWriter2.DeleteEntries(savedCode, ref updateQuery);
+                LedgerWriter2.DeleteEntries(refNo, ref updateQuery);
                 if (Settings2.LinkAccounts)
                 {
                     decimal balance = amountCalculator.CalculateBalance(TEME, StringTable.GetString2(-1716778105), decimal.One, string.Empty, string.Empty, ref updateQuery);
@@ -1136,13 +1136,13 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
                             account, balance, StringTable.GetString2(-1716767675), 0,
                             string.Empty, decimal.Zero, string.Empty, 0,
                             TEME, StringTable.GetString2(-1716767587), docDate, StringTable.GetString2(-1716778092), description,
-                            Convert.ToString(referenceEdit.EditValue), StringTable.GetString2(-1716778105), decimal.One, LookupBinder.DefaultSource, sectionKey, ref updateQuery);
+                            Convert.ToString(referenceEdit.EditValue), StringTable.GetString2(-1716778105), decimal.One, LookupBinder.DefaultSource, formId, ref updateQuery);
                     }
                 }
             }
-            else if (sectionKey.Equals(LocaleAliasTable.AliasGroup01Tertiary))
+            else if (formId.Equals(LocaleAliasTable.AliasGroup01Tertiary))
             {
-                LedgerWriter2.DeleteEntries(savedCode, ref updateQuery);
+                LedgerWriter2.DeleteEntries(refNo, ref updateQuery);
                 decimal balance = amountCalculator.CalculateBalance(TEME, StringTable.GetString2(-1716778105), decimal.One, string.Empty, string.Empty, ref updateQuery);
                 if (balance > decimal.Zero)
                 {
@@ -1160,12 +1160,12 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
                         Convert.ToString(partyEdit.EditValue), balance, StringTable.GetString2(-1716767675), 0,
                         string.Empty, decimal.Zero, string.Empty, 0,
                         TEME, StringTable.GetString2(-1716767587), docDate, StringTable.GetString2(-1716778092), description,
-                        Convert.ToString(referenceEdit.EditValue), StringTable.GetString2(-1716778105), decimal.One, LookupBinder.DefaultSource, sectionKey, ref updateQuery);
+                        Convert.ToString(referenceEdit.EditValue), StringTable.GetString2(-1716778105), decimal.One, LookupBinder.DefaultSource, formId, ref updateQuery);
                 }
             }
-            else if (sectionKey.Equals(LocaleAliasTable.ExtraAliasFallback))
+            else if (formId.Equals(LocaleAliasTable.ExtraAliasFallback))
             {
-                LedgerWriter2.DeleteEntries(savedCode, ref updateQuery);
+                LedgerWriter2.DeleteEntries(refNo, ref updateQuery);
                 decimal balance = amountCalculator.CalculateBalance(TEME, StringTable.GetString2(-1716778105), decimal.One, string.Empty, string.Empty, ref updateQuery);
                 if (balance > decimal.Zero)
                 {
@@ -1183,35 +1183,35 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
                         Convert.ToString(partyEdit.EditValue), balance, StringTable.GetString2(-1716767675), 0,
                         string.Empty, decimal.Zero, string.Empty, 0,
                         TEME, StringTable.GetString2(-1716767587), docDate, StringTable.GetString2(-1716778092), description,
-                        Convert.ToString(referenceEdit.EditValue), StringTable.GetString2(-1716778105), decimal.One, LookupBinder.DefaultSource, sectionKey, ref updateQuery);
+                        Convert.ToString(referenceEdit.EditValue), StringTable.GetString2(-1716778105), decimal.One, LookupBinder.DefaultSource, formId, ref updateQuery);
                 }
             }
 
             // All update statements are committed here. Unlike the insert path, a failed commit
-            // here does not change editMode.
+            // here does not change formMode.
             checkResult = updateQuery.Commit(out RUME);
             updateQuery = null;
             if (checkResult == 0)
             {
                 if (!isBatchMode)
                 {
-                    if (sectionKey.Equals(LocaleAliasTable.AliasGroup01Primary))
+                    if (formId.Equals(LocaleAliasTable.AliasGroup01Primary))
                     {
-                        EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Save, sectionKey, StringTable.GetString2(-1717521788), string.Empty, TEME, EmptyMarker.AuditSeverity.Info, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.Version, System.Windows.Forms.Application.ProductVersion, ExternalKey);
+                        EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Save, formId, StringTable.GetString2(-1717521788), string.Empty, TEME, EmptyMarker.AuditSeverity.Info, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.Version, System.Windows.Forms.Application.ProductVersion, ExternalKey);
                     }
-                    else if (sectionKey.Equals(LocaleAliasTable.AliasGroup01Tertiary))
+                    else if (formId.Equals(LocaleAliasTable.AliasGroup01Tertiary))
                     {
-                        EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Save, sectionKey, StringTable.GetString2(-1717521818), string.Empty, TEME, EmptyMarker.AuditSeverity.Info, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.Version, System.Windows.Forms.Application.ProductVersion, ExternalKey);
+                        EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Save, formId, StringTable.GetString2(-1717521818), string.Empty, TEME, EmptyMarker.AuditSeverity.Info, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.Version, System.Windows.Forms.Application.ProductVersion, ExternalKey);
                     }
-                    else if (sectionKey.Equals(LocaleAliasTable.ExtraAliasFallback))
+                    else if (formId.Equals(LocaleAliasTable.ExtraAliasFallback))
                     {
-                        EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Save, sectionKey, StringTable.GetString2(-1717521855), string.Empty, TEME, EmptyMarker.AuditSeverity.Info, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.Version, System.Windows.Forms.Application.ProductVersion, ExternalKey);
+                        EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Save, formId, StringTable.GetString2(-1717521855), string.Empty, TEME, EmptyMarker.AuditSeverity.Info, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.Version, System.Windows.Forms.Application.ProductVersion, ExternalKey);
                     }
                 }
-                savedCode = TEME;
-                previousType = ((Control)typeComboBox).Text;
-                previousCategory = ((Control)categoryCombo).Text;
-                savedDate = dateEdit.DateTime;
+                refNo = TEME;
+                initialTypeText = ((Control)typeComboBox).Text;
+                initialCategoryText = ((Control)categoryCombo).Text;
+                initialDate = dateEdit.DateTime;
                 // Batch saves do not reload the form or close child forms after saving.
                 if (!isBatchMode)
                 {
@@ -1231,7 +1231,7 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
                     }
                     System.Windows.Forms.MessageBox.Show(YesNo, AppInfo.AppName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
-                editMode = BeepPlayer.EditMode.View;
+                formMode = BeepPlayer.EditMode.View;
                 ApplyModeButtons();
                 if (!isBatchMode)
                 {

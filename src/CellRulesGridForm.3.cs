@@ -65,7 +65,7 @@ public sealed partial class CellRulesGridForm : XtraForm
             // as mismatches.
             if (BeepPlayer.aoys(row[StringTable.GetString2(-1716606064)]).Equals(StringTable.GetString2(-1716767659)))
             {
-                // Counts the rows in akok that share this line's code. That count must equal the
+                // Counts the rows in pendingTable that share this line's code. That count must equal the
                 // scaled quantity.
                 actual = CountRowsWithAccount(accountCode);
                 if (expected != actual)
@@ -107,13 +107,13 @@ public sealed partial class CellRulesGridForm : XtraForm
     }
 
     /// <summary>
-    /// Counts the rows in akok whose code column matches exactly, using an ordinal, case-sensitive
+    /// Counts the rows in pendingTable whose code column matches exactly, using an ordinal, case-sensitive
     /// comparison. Returns 0 for an empty table or when nothing matches.
     /// </summary>
     private int CountRowsWithAccount(string accountCode)
     {
         int count = 0;
-        foreach (object row in akok.Rows)
+        foreach (object row in pendingTable.Rows)
         {
             if (BeepPlayer.aoys(((DataRow)row)[StringTable.GetString2(-1716777419)]).Equals(accountCode))
             {
@@ -229,20 +229,20 @@ public sealed partial class CellRulesGridForm : XtraForm
             // posting below.
             conversion = amountCalculator.rni(itemCode, unit, decimal.One, ref query);
             lineNumber.ToString();
-            if (akpe == BeepPlayer.EditMode.awe)
+            if (formMode == BeepPlayer.EditMode.awe)
             {
                 // The flag decides which account receives the posting: lines with this flag post
                 // to the alternative account, the rest to the primary one.
                 if (flag.Equals(StringTable.GetString2(-1716767659)))
                 {
-                    amountCalculator.rni(sourceCode, sourceName, altAccountCode, documentNo, akps.DateTime, akou, categoryCombo.Text, itemCode, quantity, unit, price, decimal.Zero, decimal.Zero, lineKey, conversion, ref query);
+                    amountCalculator.rni(sourceCode, sourceName, altAccountCode, documentNo, dateEdit.DateTime, formId, categoryCombo.Text, itemCode, quantity, unit, price, decimal.Zero, decimal.Zero, lineKey, conversion, ref query);
                 }
                 else
                 {
-                    amountCalculator.rni(sourceCode, sourceName, accountCode, documentNo, akps.DateTime, akou, categoryCombo.Text, itemCode, quantity, unit, price, decimal.Zero, decimal.Zero, lineKey, conversion, ref query);
+                    amountCalculator.rni(sourceCode, sourceName, accountCode, documentNo, dateEdit.DateTime, formId, categoryCombo.Text, itemCode, quantity, unit, price, decimal.Zero, decimal.Zero, lineKey, conversion, ref query);
                 }
             }
-            else if (akpe == BeepPlayer.EditMode.awf)
+            else if (formMode == BeepPlayer.EditMode.awf)
             {
                 // While editing, a line is re-posted only if it matches a grid row in state 1 or
                 // 2. Lines in state 0 or -1 get no new posting.
@@ -254,32 +254,32 @@ public sealed partial class CellRulesGridForm : XtraForm
                         // State 1 removes the earlier posting for this account before writing the
                         // new one. Swapping these two calls would delete the line that was just
                         // written.
-                        amountCalculator.rni(altAccountCode, referenceNo, akou, PriceCalculator2.PostingKind.ria, ref query);
-                        amountCalculator.rni(sourceCode, sourceName, altAccountCode, documentNo, akps.DateTime, akou, categoryCombo.Text, itemCode, quantity, unit, price, decimal.Zero, decimal.Zero, lineKey, conversion, ref query);
+                        amountCalculator.rni(altAccountCode, referenceNo, formId, PriceCalculator2.PostingKind.ria, ref query);
+                        amountCalculator.rni(sourceCode, sourceName, altAccountCode, documentNo, dateEdit.DateTime, formId, categoryCombo.Text, itemCode, quantity, unit, price, decimal.Zero, decimal.Zero, lineKey, conversion, ref query);
                     }
                     else
                     {
-                        amountCalculator.rni(accountCode, referenceNo, akou, PriceCalculator2.PostingKind.ria, ref query);
-                        amountCalculator.rni(sourceCode, sourceName, accountCode, documentNo, akps.DateTime, akou, categoryCombo.Text, itemCode, quantity, unit, price, decimal.Zero, decimal.Zero, lineKey, conversion, ref query);
+                        amountCalculator.rni(accountCode, referenceNo, formId, PriceCalculator2.PostingKind.ria, ref query);
+                        amountCalculator.rni(sourceCode, sourceName, accountCode, documentNo, dateEdit.DateTime, formId, categoryCombo.Text, itemCode, quantity, unit, price, decimal.Zero, decimal.Zero, lineKey, conversion, ref query);
                     }
                 }
                 else if (state == 2)
                 {
                     if (flag.Equals(StringTable.GetString2(-1716767659)))
                     {
-                        amountCalculator.rni(sourceCode, sourceName, altAccountCode, documentNo, akps.DateTime, akou, categoryCombo.Text, itemCode, quantity, unit, price, decimal.Zero, decimal.Zero, lineKey, conversion, ref query);
+                        amountCalculator.rni(sourceCode, sourceName, altAccountCode, documentNo, dateEdit.DateTime, formId, categoryCombo.Text, itemCode, quantity, unit, price, decimal.Zero, decimal.Zero, lineKey, conversion, ref query);
                     }
                     else
                     {
-                        amountCalculator.rni(sourceCode, sourceName, accountCode, documentNo, akps.DateTime, akou, categoryCombo.Text, itemCode, quantity, unit, price, decimal.Zero, decimal.Zero, lineKey, conversion, ref query);
+                        amountCalculator.rni(sourceCode, sourceName, accountCode, documentNo, dateEdit.DateTime, formId, categoryCombo.Text, itemCode, quantity, unit, price, decimal.Zero, decimal.Zero, lineKey, conversion, ref query);
                     }
                 }
                 // The date or document number changed from the values captured at load, so the
                 // existing entry is re-dated and renumbered. This happens for every line, whatever
                 // its state.
-                if (!akoy.Equals(akps.DateTime) || !akov.Equals(akpt.Text))
+                if (!initialDate.Equals(dateEdit.DateTime) || !refNo.Equals(codeEdit.Text))
                 {
-                    amountCalculator.rni(akps.DateTime, accountCode, akpt.EditValue.ToString(), ref query);
+                    amountCalculator.rni(dateEdit.DateTime, accountCode, codeEdit.EditValue.ToString(), ref query);
                 }
             }
             lineNumber++;
@@ -326,14 +326,14 @@ public sealed partial class CellRulesGridForm : XtraForm
     private void WriteLedgerLines(ref QueryBuilder2 query)
     {
         string groupCode;
-        string documentNo = akpt.Text.Trim();
+        string documentNo = codeEdit.Text.Trim();
         groupCode = string.Empty;
         string status;
         string targetCode = string.Empty;
         status = string.Empty;
         // This loop only leaves the last row's group code and status in the variables. Both are
         // overwritten before they are used.
-        foreach (DataRow pendingRow in akok.Rows)
+        foreach (DataRow pendingRow in pendingTable.Rows)
         {
             groupCode = BeepPlayer.aoys(pendingRow[StringTable.GetString2(-1717147871)]);
             status = BeepPlayer.aoys(pendingRow[StringTable.GetString2(-1716737392)]);
@@ -360,33 +360,33 @@ public sealed partial class CellRulesGridForm : XtraForm
             lineCode = BeepPlayer.aoys(existingRow[StringTable.GetString2(-1716777419)]);
             string itemCode = BeepPlayer.aoys(existingRow[StringTable.GetString2(-1716729135)]);
             accountCode = BeepPlayer.aoys(existingRow[StringTable.GetString2(-1716773040)]);
-            // Existing ledger rows whose group no longer appears in akok are queued for deletion
+            // Existing ledger rows whose group no longer appears in pendingTable are queued for deletion
             // along with their dependent postings.
-            if (BeepPlayer.aioy(akok, StringTable.GetString2(-1717147871), groupCode) == -1)
+            if (BeepPlayer.aioy(pendingTable, StringTable.GetString2(-1717147871), groupCode) == -1)
             {
                 query.luy(QueryBuilder2.QueryMode.hrz, StringTable.GetString2(-1717022796));
                 query.luy(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), documentNo, StringTable.GetString2(-1716711917));
                 query.luy(StringTable.GetString2(-1717147871), StringTable.GetString2(-1716768230), groupCode, StringTable.GetString2(-1716711917));
-                query.luy(StringTable.GetString2(-1716776633), StringTable.GetString2(-1716768230), akou, string.Empty);
+                query.luy(StringTable.GetString2(-1716776633), StringTable.GetString2(-1716768230), formId, string.Empty);
                 query.lvb();
                 if (Settings2.aiok == Settings2.ConfigMode.asd)
                 {
                     amountCalculator.rnl(groupCode + StringTable.GetString2(-1716780676) + lineCode, accountCode, itemCode, ref query);
-                    amountCalculator.rni(groupCode + StringTable.GetString2(-1716780676) + lineCode, accountCode, akou, PriceCalculator2.PostingKind.ria, ref query);
+                    amountCalculator.rni(groupCode + StringTable.GetString2(-1716780676) + lineCode, accountCode, formId, PriceCalculator2.PostingKind.ria, ref query);
                 }
-                amountCalculator.rnj(accountCode, groupCode, lineCode, akou, string.Empty, ref query);
+                amountCalculator.rnj(accountCode, groupCode, lineCode, formId, string.Empty, ref query);
             }
         }
         // In forced mode every pending row takes on the forced status first, so the loop below
         // treats all of them as forced.
         if (isForced)
         {
-            foreach (DataRow forcedRow in akok.Rows)
+            foreach (DataRow forcedRow in pendingTable.Rows)
             {
                 forcedRow[StringTable.GetString2(-1716737392)] = StringTable.GetString2(-1717131138);
             }
         }
-        foreach (DataRow row in akok.Rows)
+        foreach (DataRow row in pendingTable.Rows)
         {
             groupCode = BeepPlayer.aoys(row[StringTable.GetString2(-1717147871)]);
             status = BeepPlayer.aoys(row[StringTable.GetString2(-1716737392)]);
@@ -404,7 +404,7 @@ public sealed partial class CellRulesGridForm : XtraForm
                 }
                 if (Settings2.aiok == Settings2.ConfigMode.asd)
                 {
-                    amountCalculator.rnj(groupCode, targetCode, documentNo, akps.DateTime, akou, typeComboBox.EditValue.ToString(), BeepPlayer.aoys(row[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]), ref query);
+                    amountCalculator.rnj(groupCode, targetCode, documentNo, dateEdit.DateTime, formId, typeComboBox.EditValue.ToString(), BeepPlayer.aoys(row[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]), ref query);
                 }
                 // For forced rows, the group's existing record is deleted before the new postings
                 // are queued, so the group is not duplicated.
@@ -415,8 +415,8 @@ public sealed partial class CellRulesGridForm : XtraForm
                     query.luy(StringTable.GetString2(-1717024382), StringTable.GetString2(-1716768230), groupCode, StringTable.GetString2(-1716768566));
                     query.lvb();
                 }
-                amountCalculator.rni(groupCode, BeepPlayer.aoys(row[StringTable.GetString2(-1716729436)]), targetCode, null, null, documentNo, akou, StringTable.GetString2(-1716767603), ref query);
-                amountCalculator.rnl(BeepPlayer.aoys(row[StringTable.GetString2(-1717147871)]), BeepPlayer.aoys(row[StringTable.GetString2(-1716729436)]), targetCode, documentNo, akou, Convert.ToString(categoryCombo.EditValue), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]), ref query);
+                amountCalculator.rni(groupCode, BeepPlayer.aoys(row[StringTable.GetString2(-1716729436)]), targetCode, null, null, documentNo, formId, StringTable.GetString2(-1716767603), ref query);
+                amountCalculator.rnl(BeepPlayer.aoys(row[StringTable.GetString2(-1717147871)]), BeepPlayer.aoys(row[StringTable.GetString2(-1716729436)]), targetCode, documentNo, formId, Convert.ToString(categoryCombo.EditValue), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]), ref query);
                 if (status.Equals(StringTable.GetString2(-1717131138)))
                 {
                     amountCalculator.rno(targetCode, BeepPlayer.aoys(row[StringTable.GetString2(-1717147871)]), BeepPlayer.aoys(row[StringTable.GetString2(-1716729436)]), documentNo, ref query);
@@ -431,10 +431,10 @@ public sealed partial class CellRulesGridForm : XtraForm
     /// </summary>
     private void LoadRecord(string documentNo)
     {
-        akod.aice(StringTable.GetString2(-1717519287));
-        akod.aice(StringTable.GetString2(-1716759929), documentNo);
+        dataAccess.aice(StringTable.GetString2(-1717519287));
+        dataAccess.aice(StringTable.GetString2(-1716759929), documentNo);
         DataTable table = null;
-        if (akod.aice(StringTable.GetString2(-1716779134), ref table, true) > 0)
+        if (dataAccess.aice(StringTable.GetString2(-1716779134), ref table, true) > 0)
         {
             return;
         }
@@ -446,30 +446,30 @@ public sealed partial class CellRulesGridForm : XtraForm
         }
         if (table != null && table.Rows.Count > 0)
         {
-            akpt.EditValue = BeepPlayer.aoys(table.Rows[0][StringTable.GetString2(-1716777434)]);
+            codeEdit.EditValue = BeepPlayer.aoys(table.Rows[0][StringTable.GetString2(-1716777434)]);
             referenceEdit.EditValue = BeepPlayer.aoys(table.Rows[0][StringTable.GetString2(-1716760337)]);
             typeComboBox.EditValue = BeepPlayer.aoys(table.Rows[0][StringTable.GetString2(-1717064565)]);
             // The category is kept here as the value from load time. The posting code uses it
-            // together with akow as the "before" values.
+            // together with initialTypeText as the "before" values.
             akox = BeepPlayer.aoys(table.Rows[0][StringTable.GetString2(-1717064595)]);
             categoryCombo.EditValue = BeepPlayer.aoys(table.Rows[0][StringTable.GetString2(-1717064595)]);
-            akps.EditValue = BeepPlayer.aiox(table.Rows[0][StringTable.GetString2(-1716756087)]);
+            dateEdit.EditValue = BeepPlayer.aiox(table.Rows[0][StringTable.GetString2(-1716756087)]);
             descriptionEdit.EditValue = BeepPlayer.aoys(table.Rows[0][StringTable.GetString2(-1716756119)]);
             akre.EditValue = BeepPlayer.aoys(table.Rows[0][StringTable.GetString2(-1716741342)]);
             // The type and date from load time are saved so the edit path can detect that they
             // changed.
-            akow = typeComboBox.Text;
-            akoy = akps.DateTime;
-            if (akou.Equals(LocaleAliasTable.ExtraAliasFallback))
+            initialTypeText = typeComboBox.Text;
+            initialDate = dateEdit.DateTime;
+            if (formId.Equals(LocaleAliasTable.ExtraAliasFallback))
             {
                 statusComboBox.EditValue = BeepPlayer.aoys(table.Rows[0][StringTable.GetString2(-1717521411)]);
             }
-            // Load order matters: pending rows go into akok before the items are built, and
+            // Load order matters: pending rows go into pendingTable before the items are built, and
             // ResetForm has already run, so the tables start fresh.
             LoadSourceLines(documentNo);
             LoadAuxiliaryLines(documentNo);
             SaveLines(documentNo);
-            akpe = BeepPlayer.EditMode.awg;
+            formMode = BeepPlayer.EditMode.awg;
             ApplyModeButtons();
             OnSelectionChanged(null, null);
         }
@@ -483,10 +483,10 @@ public sealed partial class CellRulesGridForm : XtraForm
     {
         DataTable table;
         int lineNumber = 0;
-        akod.aice(StringTable.GetString2(-1717518363));
-        akod.aice(StringTable.GetString2(-1716759929), documentNo);
+        dataAccess.aice(StringTable.GetString2(-1717518363));
+        dataAccess.aice(StringTable.GetString2(-1716759929), documentNo);
         table = null;
-        if (akod.aice(StringTable.GetString2(-1716779134), ref table, true) > 0)
+        if (dataAccess.aice(StringTable.GetString2(-1716779134), ref table, true) > 0)
         {
             return;
         }
@@ -496,7 +496,7 @@ public sealed partial class CellRulesGridForm : XtraForm
             for (int index = 0; index < table.Rows.Count; index++)
             {
                 DataRow newRow = itemsTable.NewRow();
-                // The line code is parsed to a number so akoo ends up holding the highest line
+                // The line code is parsed to a number so rowCounter ends up holding the highest line
                 // number, which the next new line builds on. Convert.ToInt32 throws if the parsed
                 // value is not numeric.
                 lineNumber = Convert.ToInt32(BeepPlayer.aoyd(BeepPlayer.aoys(table.Rows[index][StringTable.GetString2(-1716777419)])));
@@ -530,9 +530,9 @@ public sealed partial class CellRulesGridForm : XtraForm
                 newRow[StringTable.GetString2(-1716553971)] = BeepPlayer.aiox(table.Rows[index][StringTable.GetString2(-1716553971)]);
                 newRow[StringTable.GetString2(-1716605652)] = BeepPlayer.aoys(table.Rows[index][StringTable.GetString2(-1716605652)]);
                 itemsTable.Rows.Add(newRow);
-                if (lineNumber > akoo)
+                if (lineNumber > rowCounter)
                 {
-                    akoo = lineNumber;
+                    rowCounter = lineNumber;
                 }
             }
         }
@@ -543,28 +543,28 @@ public sealed partial class CellRulesGridForm : XtraForm
 
     private void LoadSourceLines(string documentNo)
     {
-        akod.aice(StringTable.GetString2(-1717069598));
-        akod.aice(StringTable.GetString2(-1716759929), documentNo);
+        dataAccess.aice(StringTable.GetString2(-1717069598));
+        dataAccess.aice(StringTable.GetString2(-1716759929), documentNo);
         DataTable table = null;
-        if (akod.aice(StringTable.GetString2(-1716779134), ref table, true) > 0)
+        if (dataAccess.aice(StringTable.GetString2(-1716779134), ref table, true) > 0)
         {
             return;
         }
-        // BuildPendingTable recreates akok, so any previous pending rows are dropped before the
+        // BuildPendingTable recreates pendingTable, so any previous pending rows are dropped before the
         // reload.
         BuildPendingTable();
         if (table != null)
         {
             for (int index = 0; index < table.Rows.Count; index++)
             {
-                DataRow newRow = akok.NewRow();
+                DataRow newRow = pendingTable.NewRow();
                 newRow[StringTable.GetString2(-1716777419)] = BeepPlayer.aoys(table.Rows[index][StringTable.GetString2(-1716777419)]);
                 newRow[StringTable.GetString2(-1716737392)] = StringTable.GetString2(-1716734090);
                 newRow[StringTable.GetString2(-1716729436)] = BeepPlayer.aoys(table.Rows[index][StringTable.GetString2(-1716729436)]);
                 newRow[StringTable.GetString2(-1717147871)] = BeepPlayer.aoys(table.Rows[index][StringTable.GetString2(-1717147871)]);
                 newRow[StringTable.GetString2(-1717070241)] = BeepPlayer.aoys(table.Rows[index][StringTable.GetString2(-1717070241)]);
                 newRow[StringTable.GetString2(-1716729579)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716729579)]);
-                akok.Rows.Add(newRow);
+                pendingTable.Rows.Add(newRow);
             }
         }
         table = null;
@@ -572,11 +572,11 @@ public sealed partial class CellRulesGridForm : XtraForm
 
     private void LoadAuxiliaryLines(string documentNo)
     {
-        akod.aice(StringTable.GetString2(-1717518577));
+        dataAccess.aice(StringTable.GetString2(-1717518577));
         // These rows are keyed by the document type, not by the document number.
-        akod.aice(StringTable.GetString2(-1717024364), typeComboBox.Text);
+        dataAccess.aice(StringTable.GetString2(-1717024364), typeComboBox.Text);
         DataTable table = null;
-        if (akod.aice(StringTable.GetString2(-1716779134), ref table, true) > 0)
+        if (dataAccess.aice(StringTable.GetString2(-1716779134), ref table, true) > 0)
         {
             return;
         }
@@ -585,13 +585,13 @@ public sealed partial class CellRulesGridForm : XtraForm
         {
             for (int index = 0; index < table.Rows.Count; index++)
             {
-                DataRow newRow = akol.NewRow();
+                DataRow newRow = summaryTable.NewRow();
                 newRow[StringTable.GetString2(-1716777419)] = BeepPlayer.aoys(table.Rows[index][StringTable.GetString2(-1716777419)]);
                 newRow[StringTable.GetString2(-1716737392)] = StringTable.GetString2(-1716734090);
                 newRow[StringTable.GetString2(-1716729436)] = BeepPlayer.aoys(table.Rows[index][StringTable.GetString2(-1716729436)]);
                 newRow[StringTable.GetString2(-1717147871)] = BeepPlayer.aoys(table.Rows[index][StringTable.GetString2(-1717147871)]);
                 newRow[StringTable.GetString2(-1716729579)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716729579)]);
-                akol.Rows.Add(newRow);
+                summaryTable.Rows.Add(newRow);
             }
         }
         table = null;
@@ -608,45 +608,45 @@ public sealed partial class CellRulesGridForm : XtraForm
         string message;
         string documentNo;
         // Only editing an existing document needs the edit right. A new document skips this check.
-        if (akpe == BeepPlayer.EditMode.awf || akpe == BeepPlayer.EditMode.awg)
+        if (formMode == BeepPlayer.EditMode.awf || formMode == BeepPlayer.EditMode.awg)
         {
             string rightKey = string.Empty;
-            if (akou.Equals(LocaleAliasTable.AliasGroup01Primary))
+            if (formId.Equals(LocaleAliasTable.AliasGroup01Primary))
             {
                 rightKey = StringTable.GetString2(-1717521996);
             }
-            else if (akou.Equals(LocaleAliasTable.AliasGroup01Tertiary) || akou.Equals(LocaleAliasTable.AliasGroup01Secondary))
+            else if (formId.Equals(LocaleAliasTable.AliasGroup01Tertiary) || formId.Equals(LocaleAliasTable.AliasGroup01Secondary))
             {
                 rightKey = StringTable.GetString2(-1717522016);
             }
-            if (!akon.fuo(rightKey, Bootstrapper.AccessLevel.dut, true, out ExternalKey))
+            if (!accessControl.fuo(rightKey, Bootstrapper.AccessLevel.dut, true, out ExternalKey))
             {
                 return;
             }
         }
         message = string.Empty;
-        originalNo = akov.Trim();
-        documentNo = akpt.Text.Trim();
+        originalNo = refNo.Trim();
+        documentNo = codeEdit.Text.Trim();
         if (Settings2.aiok == Settings2.ConfigMode.asd)
         {
             // A nonzero result from this pre-check aborts the save before any prompt is shown.
-            if (amountCalculator.rnj(string.Empty, originalNo, akou, string.Empty) != 0)
+            if (amountCalculator.rnj(string.Empty, originalNo, formId, string.Empty) != 0)
             {
                 return;
             }
         }
-        else if (Settings2.aiok == Settings2.ConfigMode.ase && !Settings2.ailc.Equals(StringTable.GetString2(-1716772351)) && amountCalculator.rni(string.Empty, originalNo, akou, categoryCombo.Text.Trim(), string.Empty) != 0)
+        else if (Settings2.aiok == Settings2.ConfigMode.ase && !Settings2.ailc.Equals(StringTable.GetString2(-1716772351)) && amountCalculator.rni(string.Empty, originalNo, formId, categoryCombo.Text.Trim(), string.Empty) != 0)
         {
             return;
         }
         BeepPlayer.aoye(0);
         if (confirm)
         {
-            if (akpe == BeepPlayer.EditMode.awe)
+            if (formMode == BeepPlayer.EditMode.awe)
             {
                 message = string.Format(StringTable.GetString2(-1717074146), documentNo);
             }
-            else if (akpe == BeepPlayer.EditMode.awf || akpe == BeepPlayer.EditMode.awg)
+            else if (formMode == BeepPlayer.EditMode.awf || formMode == BeepPlayer.EditMode.awg)
             {
                 message = string.Format(StringTable.GetString2(-1716630842), documentNo);
             }
@@ -657,20 +657,20 @@ public sealed partial class CellRulesGridForm : XtraForm
         }
         // New documents only store the number and switch mode here. No line postings are queued on
         // this path.
-        if (akpe == BeepPlayer.EditMode.awe)
+        if (formMode == BeepPlayer.EditMode.awe)
         {
             BeepPlayer.aoye(50);
             // The number is stored unless it equals the placeholder value, which is compared after
             // trimming and upper-casing.
-            if (akpt.Text.Trim().ToUpper() != StringTable.GetString2(-1716760269))
+            if (codeEdit.Text.Trim().ToUpper() != StringTable.GetString2(-1716760269))
             {
-                akog.SaveValue(documentNo);
+                profileStore.SaveValue(documentNo);
             }
-            akpe = BeepPlayer.EditMode.awh;
+            formMode = BeepPlayer.EditMode.awh;
             ApplyModeButtons();
             BeepPlayer.aoye(100);
         }
-        else if (akpe == BeepPlayer.EditMode.awf || akpe == BeepPlayer.EditMode.awg)
+        else if (formMode == BeepPlayer.EditMode.awf || formMode == BeepPlayer.EditMode.awg)
         {
             BeepPlayer.aoye(15);
             query = new QueryBuilder2();
@@ -678,19 +678,19 @@ public sealed partial class CellRulesGridForm : XtraForm
             // Every call below appends to this one builder, so the deletes and re-posts commit or
             // fail together.
             query.luz();
-            if (akou.Equals(LocaleAliasTable.AliasGroup01Tertiary) || akou.Equals(LocaleAliasTable.ExtraAliasFallback) || akou.Equals(LocaleAliasTable.AliasGroup01Secondary))
+            if (formId.Equals(LocaleAliasTable.AliasGroup01Tertiary) || formId.Equals(LocaleAliasTable.ExtraAliasFallback) || formId.Equals(LocaleAliasTable.AliasGroup01Secondary))
             {
-                akof.aduq(originalNo, ref query);
+                lookupBinder.aduq(originalNo, ref query);
             }
-            else if (akou.Equals(LocaleAliasTable.AliasGroup01Primary) && Settings2.aima)
+            else if (formId.Equals(LocaleAliasTable.AliasGroup01Primary) && Settings2.aima)
             {
-                akof.aduq(originalNo, ref query);
+                lookupBinder.aduq(originalNo, ref query);
             }
             // Old postings for the original number are cleared before the new ones are written.
             // Reversing the order would remove the freshly written rows.
-            amountCalculator.aoeg(originalNo, akou, ref query);
+            amountCalculator.aoeg(originalNo, formId, ref query);
             WriteAccountLines(originalNo, ref query);
-            amountCalculator.rno(originalNo, akou, StringTable.GetString2(-1716780676), ref query);
+            amountCalculator.rno(originalNo, formId, StringTable.GetString2(-1716780676), ref query);
             BeepPlayer.aoye(45);
             PostAccountLines(originalNo, ref query);
             BeepPlayer.aoye(60);
@@ -711,14 +711,14 @@ public sealed partial class CellRulesGridForm : XtraForm
             {
                 if (!isBatchMode)
                 {
-                    EmptyMarker.wys(EmptyMarker.AuditAction.eps, akou, StringTable.GetString2(-1717518644), string.Empty, originalNo, EmptyMarker.AuditSeverity.est, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.aioy(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, Application.ProductVersion, ExternalKey);
+                    EmptyMarker.wys(EmptyMarker.AuditAction.eps, formId, StringTable.GetString2(-1717518644), string.Empty, originalNo, EmptyMarker.AuditSeverity.est, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.aioy(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, Application.ProductVersion, ExternalKey);
                 }
                 CloseChildForms();
-                if (akpt.Text.Trim().ToUpper() != StringTable.GetString2(-1716760269))
+                if (codeEdit.Text.Trim().ToUpper() != StringTable.GetString2(-1716760269))
                 {
-                    akog.SaveValue(documentNo);
+                    profileStore.SaveValue(documentNo);
                 }
-                akpe = BeepPlayer.EditMode.awh;
+                formMode = BeepPlayer.EditMode.awh;
                 ApplyModeButtons();
                 BeepPlayer.aoye(100);
                 return;
@@ -741,7 +741,7 @@ public sealed partial class CellRulesGridForm : XtraForm
         string itemName;
         string kind;
         string sql = string.Empty;
-        if (akou.Equals(LocaleAliasTable.AliasGroup01Secondary))
+        if (formId.Equals(LocaleAliasTable.AliasGroup01Secondary))
         {
             if (Settings2.CurrentModeKind == Settings2.ModeKind.asq)
             {
@@ -787,11 +787,11 @@ public sealed partial class CellRulesGridForm : XtraForm
                 {
                     amountCalculator.rnj(BeepPlayer.aoys(row[StringTable.GetString2(-1716732746)]), documentNo, BeepPlayer.aoys(row[StringTable.GetString2(-1716729135)]), ref query);
                     amountCalculator.rni(string.Empty, documentNo, lineKind, PriceCalculator2.PostingKind.rib, ref query);
-                    amountCalculator.rni(itemName, akow, unit, quantity, price, akox, unit, decimal.MinusOne * quantity, price, kind, false, ref query);
+                    amountCalculator.rni(itemName, initialTypeText, unit, quantity, price, akox, unit, decimal.MinusOne * quantity, price, kind, false, ref query);
                 }
                 else if (Settings2.aiok == Settings2.ConfigMode.ase)
                 {
-                    amountCalculator.rnj(BeepPlayer.aoys(row[StringTable.GetString2(-1716732746)]), documentNo, akow, akox, itemName, quantity * decimal.MinusOne, unit, ref query);
+                    amountCalculator.rnj(BeepPlayer.aoys(row[StringTable.GetString2(-1716732746)]), documentNo, initialTypeText, akox, itemName, quantity * decimal.MinusOne, unit, ref query);
                 }
             }
             else if (lineKind.Equals(LocaleAliasTable.AliasGroup01Secondary))
@@ -805,14 +805,14 @@ public sealed partial class CellRulesGridForm : XtraForm
                     }
                     else
                     {
-                        amountCalculator.rni(itemName, akow, unit, quantity, price, akox, unit, decimal.MinusOne * quantity, price, kind, false, ref query);
+                        amountCalculator.rni(itemName, initialTypeText, unit, quantity, price, akox, unit, decimal.MinusOne * quantity, price, kind, false, ref query);
                         string linkedAccount = BeepPlayer.aoys(row[StringTable.GetString2(-1717519534)]);
                         amountCalculator.rnj(linkedAccount, documentNo, BeepPlayer.aoys(row[StringTable.GetString2(-1716729135)]), ref query);
                     }
                 }
                 else if (Settings2.aiok == Settings2.ConfigMode.ase)
                 {
-                    amountCalculator.rnj(BeepPlayer.aoys(row[StringTable.GetString2(-1716732746)]), documentNo, akow, akox, itemName, quantity * decimal.MinusOne, unit, ref query);
+                    amountCalculator.rnj(BeepPlayer.aoys(row[StringTable.GetString2(-1716732746)]), documentNo, initialTypeText, akox, itemName, quantity * decimal.MinusOne, unit, ref query);
                 }
             }
             else if (lineKind.Equals(LocaleAliasTable.AliasGroup01Tertiary))
@@ -821,18 +821,18 @@ public sealed partial class CellRulesGridForm : XtraForm
                 {
                     amountCalculator.rnj(BeepPlayer.aoys(row[StringTable.GetString2(-1716732746)]), documentNo, BeepPlayer.aoys(row[StringTable.GetString2(-1716729135)]), ref query);
                     amountCalculator.rni(BeepPlayer.aoys(row[StringTable.GetString2(-1716732746)]), documentNo, lineKind, PriceCalculator2.PostingKind.rib, ref query);
-                    amountCalculator.rni(itemName, akow, unit, quantity, price, akox, unit, decimal.MinusOne * quantity, price, kind, false, ref query);
+                    amountCalculator.rni(itemName, initialTypeText, unit, quantity, price, akox, unit, decimal.MinusOne * quantity, price, kind, false, ref query);
                 }
                 else if (Settings2.aiok == Settings2.ConfigMode.ase)
                 {
-                    amountCalculator.rnj(BeepPlayer.aoys(row[StringTable.GetString2(-1716732746)]), documentNo, akow, akox, itemName, quantity * decimal.MinusOne, unit, ref query);
+                    amountCalculator.rnj(BeepPlayer.aoys(row[StringTable.GetString2(-1716732746)]), documentNo, initialTypeText, akox, itemName, quantity * decimal.MinusOne, unit, ref query);
                 }
             }
             else if (lineKind.Equals(LocaleAliasTable.ExtraAliasFallback))
             {
                 amountCalculator.rni(BeepPlayer.aoys(row[StringTable.GetString2(-1716732746)]), documentNo, BeepPlayer.aoys(row[StringTable.GetString2(-1716729135)]), ref query);
                 amountCalculator.rni(BeepPlayer.aoys(row[StringTable.GetString2(-1716732746)]), documentNo, lineKind, PriceCalculator2.PostingKind.rib, ref query);
-                amountCalculator.rni(itemName, akow, unit, quantity, price, akox, unit, decimal.MinusOne * quantity, price, kind, false, ref query);
+                amountCalculator.rni(itemName, initialTypeText, unit, quantity, price, akox, unit, decimal.MinusOne * quantity, price, kind, false, ref query);
             }
         }
         table = null;
@@ -859,33 +859,33 @@ public sealed partial class CellRulesGridForm : XtraForm
     private void OnNewClick(object sender, EventArgs e)
     {
         string rightKey = string.Empty;
-        if (akou.Equals(LocaleAliasTable.AliasGroup01Primary))
+        if (formId.Equals(LocaleAliasTable.AliasGroup01Primary))
         {
             rightKey = StringTable.GetString2(-1717521996);
         }
-        else if (akou.Equals(LocaleAliasTable.AliasGroup01Tertiary) || akou.Equals(LocaleAliasTable.AliasGroup01Secondary))
+        else if (formId.Equals(LocaleAliasTable.AliasGroup01Tertiary) || formId.Equals(LocaleAliasTable.AliasGroup01Secondary))
         {
             rightKey = StringTable.GetString2(-1717522016);
         }
-        if (!akon.fuo(rightKey, Bootstrapper.AccessLevel.dur, true, out ExternalKey))
+        if (!accessControl.fuo(rightKey, Bootstrapper.AccessLevel.dur, true, out ExternalKey))
         {
             return;
         }
         // The secondary kind switches the form to another kind and rebuilds the profile store
         // before a new document is started.
-        if (akou.Equals(LocaleAliasTable.AliasGroup01Secondary))
+        if (formId.Equals(LocaleAliasTable.AliasGroup01Secondary))
         {
-            akou = FormKinds.aakx;
-            akog = new ProfileStore(akou);
+            formId = FormKinds.aakx;
+            profileStore = new ProfileStore(formId);
         }
         // A new document cannot start while one is being created or edited. The user is told, and
         // nothing changes.
-        if (akpe == BeepPlayer.EditMode.awf || akpe == BeepPlayer.EditMode.awe)
+        if (formMode == BeepPlayer.EditMode.awf || formMode == BeepPlayer.EditMode.awe)
         {
-            MessageBox.Show(string.Format(StringTable.GetString2(-1716757242), akpt.EditValue), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Question);
+            MessageBox.Show(string.Format(StringTable.GetString2(-1716757242), codeEdit.EditValue), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Question);
             return;
         }
-        akpe = BeepPlayer.EditMode.awe;
+        formMode = BeepPlayer.EditMode.awe;
         ResetForm();
         ApplyModeButtons();
         SetEmptyCode();
@@ -913,13 +913,13 @@ public sealed partial class CellRulesGridForm : XtraForm
         string itemName = string.Empty;
         string accountCode = string.Empty;
         string message = string.Empty;
-        string originalNo = akov.Trim();
+        string originalNo = refNo.Trim();
         try
         {
-            rowHandle = akpr.GetSelectedRows()[0];
-            itemName = akpr.GetRowCellValue(rowHandle, StringTable.GetString2(-1716729436)).ToString();
-            accountCode = akpr.GetRowCellValue(rowHandle, StringTable.GetString2(-1716777419)).ToString();
-            akpr.GetRowCellValue(rowHandle, StringTable.GetString2(-1716776633)).ToString();
+            rowHandle = gridView.GetSelectedRows()[0];
+            itemName = gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716729436)).ToString();
+            accountCode = gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716777419)).ToString();
+            gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716776633)).ToString();
         }
         catch (Exception)
         {
@@ -931,7 +931,7 @@ public sealed partial class CellRulesGridForm : XtraForm
         if (Settings2.aiok == Settings2.ConfigMode.asd)
         {
             // A nonzero result from this check blocks the delete.
-            if (amountCalculator.rni(accountCode, originalNo, akou, message) != 0)
+            if (amountCalculator.rni(accountCode, originalNo, formId, message) != 0)
             {
                 return;
             }
@@ -939,11 +939,11 @@ public sealed partial class CellRulesGridForm : XtraForm
         message = string.Format(StringTable.GetString2(-1716734122), itemName);
         if (MessageBox.Show(message, AppInfo.abnd, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
         {
-            akpr.DeleteRow(rowHandle);
-            akpr.SelectRow(rowHandle);
+            gridView.DeleteRow(rowHandle);
+            gridView.SelectRow(rowHandle);
             // Pending rows that carry the deleted line's code are removed too, so the balance
             // check does not count them.
-            DataValidationHelpers.DeleteRowsWithValueAlt(akok, accountCode);
+            DataValidationHelpers.DeleteRowsWithValueAlt(pendingTable, accountCode);
             BeepPlayer.aoyk((DataTable)gridControl.DataSource);
             RecalculateTotal();
         }

@@ -36,14 +36,14 @@ public sealed partial class CellRulesGridForm : XtraForm
 		decimal unitFactor = 0m;
 		try
 		{
-			rowHandle = akpr.GetSelectedRows()[0];
-			itemCode = akpr.GetRowCellValue(rowHandle, StringTable.GetString2(-1716729436)).ToString();
-			lineKey = akpr.GetRowCellValue(rowHandle, StringTable.GetString2(-1716777419)).ToString();
-			akpr.GetRowCellValue(rowHandle, StringTable.GetString2(-1716729448)).ToString();
-			itemKind = akpr.GetRowCellValue(rowHandle, StringTable.GetString2(-1716606064)).ToString();
-			quantity = (decimal)akpr.GetRowCellValue(rowHandle, StringTable.GetString2(-1716760397));
-			rowState = akpr.GetRowCellValue(rowHandle, StringTable.GetString2(-1716737392)).ToString();
-			unitFactor = (decimal)akpr.GetRowCellValue(rowHandle, StringTable.GetString2(-1717063462));
+			rowHandle = gridView.GetSelectedRows()[0];
+			itemCode = gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716729436)).ToString();
+			lineKey = gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716777419)).ToString();
+			gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716729448)).ToString();
+			itemKind = gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716606064)).ToString();
+			quantity = (decimal)gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716760397));
+			rowState = gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716737392)).ToString();
+			unitFactor = (decimal)gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1717063462));
 		}
 		catch (Exception)
 		{
@@ -63,7 +63,7 @@ public sealed partial class CellRulesGridForm : XtraForm
 		}
 		decimal total = unitFactor * quantity;
 		// Worked example: a unit factor of 12 and a quantity of 3 hand the editor a total of 36.
-		ItemEditorForm editor = new ItemEditorForm(itemCode, lineKey, null, akov, total, akou, rowState, akok, akol);
+		ItemEditorForm editor = new ItemEditorForm(itemCode, lineKey, null, refNo, total, formId, rowState, pendingTable, summaryTable);
 		editor.abcy(akqy.Text);
 		editor.ShowDialog();
 		// Only a true result from the editor puts the form back into edit mode. Closing the editor
@@ -85,10 +85,10 @@ public sealed partial class CellRulesGridForm : XtraForm
 		string itemKind = string.Empty;
 		try
 		{
-			rowHandle = akpr.GetSelectedRows()[0];
-			itemCode = akpr.GetRowCellValue(rowHandle, StringTable.GetString2(-1716729436)).ToString();
-			itemKind = akpr.GetRowCellValue(rowHandle, StringTable.GetString2(-1716606064)).ToString();
-			akpr.GetRowCellValue(rowHandle, StringTable.GetString2(-1716776633)).ToString();
+			rowHandle = gridView.GetSelectedRows()[0];
+			itemCode = gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716729436)).ToString();
+			itemKind = gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716606064)).ToString();
+			gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716776633)).ToString();
 		}
 		catch (Exception)
 		{
@@ -103,12 +103,12 @@ public sealed partial class CellRulesGridForm : XtraForm
 		{
 			akpx.OptionsColumn.AllowEdit = false;
 		}
-		// akpf is set after a cell change, so the total is recalculated once more on the next
+		// hasPendingChanges is set after a cell change, so the total is recalculated once more on the next
 		// selection change or grid leave.
-		if (akpf)
+		if (hasPendingChanges)
 		{
 			RecalculateTotal();
-			akpf = false;
+			hasPendingChanges = false;
 		}
 		if (itemCode.Equals(string.Empty))
 		{
@@ -125,8 +125,8 @@ public sealed partial class CellRulesGridForm : XtraForm
 		}
 		// Any row that has a code locks this column, whatever the handle check above decided.
 		akpx.OptionsColumn.AllowEdit = false;
-		akoi.LoadPictureAndText(itemCode, akqh, akqp);
-		akoe.FillRepositoryComboFromQuery(akqz, itemCode);
+		bindingHelper.LoadPictureAndText(itemCode, akqh, akqp);
+		auditLogger.FillRepositoryComboFromQuery(akqz, itemCode);
 	}
 
 	private void OnCellValueChanged(object sender, CellValueChangedEventArgs e)
@@ -154,81 +154,81 @@ public sealed partial class CellRulesGridForm : XtraForm
 		lineNo = -1;
 		try
 		{
-			rowState = akpr.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716737392)).ToString();
+			rowState = gridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716737392)).ToString();
 		}
 		catch (Exception)
 		{
 		}
 		if (e.Column.FieldName.Equals(StringTable.GetString2(-1716729436)))
 		{
-			name = akpb.GetName();
-			reference = akpb.GetReference();
-			unit = akpb.GetCategory();
-			status = akpb.GetStatus();
-			akpb.GetTax();
-			description = akpb.GetDescription();
-			comment = akpb.GetComment();
-			notes = akpb.GetNotes();
-			akpb.ResetValues();
-			lineCount = BeepPlayer.aoyj(akoj);
+			name = pendingValues.GetName();
+			reference = pendingValues.GetReference();
+			unit = pendingValues.GetCategory();
+			status = pendingValues.GetStatus();
+			pendingValues.GetTax();
+			description = pendingValues.GetDescription();
+			comment = pendingValues.GetComment();
+			notes = pendingValues.GetNotes();
+			pendingValues.ResetValues();
+			lineCount = BeepPlayer.aoyj(itemsTable);
 			// Stays 1 only when a conversion throws. A throw on quantity also skips the line
 			// number, so lineNo stays -1 and the row is handled as new.
 			decimal quantity = 1m;
 			try
 			{
-				quantity = Convert.ToDecimal(akpr.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716760397)));
-				lineNo = Convert.ToInt32(akpr.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716760493)));
+				quantity = Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716760397)));
+				lineNo = Convert.ToInt32(gridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716760493)));
 			}
 			catch (Exception)
 			{
 			}
-			decimal unitFactor = akoh.rni(name, unit, 1m);
+			decimal unitFactor = amountCalculator.rni(name, unit, 1m);
 			string lineKey = string.Empty;
 			// A line number of zero or less marks a line that has never been numbered. Only such
 			// lines get a new key, a number and a unit factor. Existing lines keep all three and
 			// only have their details refreshed.
 			if (lineNo <= 0)
 			{
-				akoo++;
+				rowCounter++;
 				lineCount++;
-				// The counter akoo is appended after the tick count, so two lines created within
+				// The counter rowCounter is appended after the tick count, so two lines created within
 				// the same tick still get different keys.
-				lineKey = StringTable.GetString2(-1716780676) + akqj.Text + StringTable.GetString2(-1716780676) + DateTime.Now.Ticks.ToString() + StringTable.GetString2(-1716780676) + akoo.ToString();
+				lineKey = StringTable.GetString2(-1716780676) + akqj.Text + StringTable.GetString2(-1716780676) + DateTime.Now.Ticks.ToString() + StringTable.GetString2(-1716780676) + rowCounter.ToString();
 				// A row state that was already set is kept. Only a blank state gets the new-line
 				// value.
 				if (rowState.Equals(string.Empty))
 				{
-					akpr.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716737392), StringTable.GetString2(-1716734726));
+					gridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716737392), StringTable.GetString2(-1716734726));
 				}
-				akpr.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716777419), lineKey);
-				akpr.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716760493), lineCount);
-				akpr.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716748054), reference);
-				akpr.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716729448), unit);
-				akpr.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716760397), quantity);
-				akpr.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716606064), status);
-				akpr.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716776633), description);
-				akpr.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1717063462), unitFactor);
-				akpr.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716729209), comment);
-				akpr.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716764765), notes);
-				akpr.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1717079434), string.Empty);
+				gridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716777419), lineKey);
+				gridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716760493), lineCount);
+				gridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716748054), reference);
+				gridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716729448), unit);
+				gridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716760397), quantity);
+				gridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716606064), status);
+				gridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716776633), description);
+				gridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1717063462), unitFactor);
+				gridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716729209), comment);
+				gridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716764765), notes);
+				gridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1717079434), string.Empty);
 				if (Settings2.aimo)
 				{
-					akpr.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716553971), DateTime.Now);
+					gridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716553971), DateTime.Now);
 				}
 				akpx.OptionsColumn.AllowEdit = false;
 			}
 			else
 			{
-				akpr.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716748054), reference);
-				akpr.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716729448), unit);
-				akpr.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716760397), quantity);
-				akpr.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716606064), status);
-				akpr.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716776633), description);
-				akpr.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716729209), comment);
-				akpr.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716764765), notes);
-				akpr.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1717079434), string.Empty);
+				gridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716748054), reference);
+				gridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716729448), unit);
+				gridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716760397), quantity);
+				gridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716606064), status);
+				gridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716776633), description);
+				gridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716729209), comment);
+				gridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716764765), notes);
+				gridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1717079434), string.Empty);
 			}
-			akoe.FillRepositoryComboFromQuery(akqz, name);
+			auditLogger.FillRepositoryComboFromQuery(akqz, name);
 		}
 		else if (e.Column.FieldName.Equals(StringTable.GetString2(-1716760397)))
 		{
@@ -238,7 +238,7 @@ public sealed partial class CellRulesGridForm : XtraForm
 				// marked as changed.
 				if (!rowState.Equals(StringTable.GetString2(-1716734726)))
 				{
-					akpr.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716737392), StringTable.GetString2(-1716734730));
+					gridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716737392), StringTable.GetString2(-1716734730));
 				}
 			}
 			catch (Exception)
@@ -251,17 +251,17 @@ public sealed partial class CellRulesGridForm : XtraForm
 			{
 				if (!rowState.Equals(StringTable.GetString2(-1716734726)))
 				{
-					akpr.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716737392), StringTable.GetString2(-1716734730));
+					gridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716737392), StringTable.GetString2(-1716734730));
 				}
 			}
 			catch (Exception)
 			{
 			}
 		}
-		// Recalculating now and also setting akpf means the total is computed again on the next
+		// Recalculating now and also setting hasPendingChanges means the total is computed again on the next
 		// selection change or grid leave.
 		RecalculateTotal();
-		akpf = true;
+		hasPendingChanges = true;
 	}
 
 	private void OnValidateRow(object sender, ValidateRowEventArgs e)
@@ -278,22 +278,22 @@ public sealed partial class CellRulesGridForm : XtraForm
 		lineKey = string.Empty;
 		try
 		{
-			quantity = Convert.ToDecimal(akpr.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716760397)));
-			itemKind = Convert.ToString(akpr.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716606064)));
-			itemCode = Convert.ToString(akpr.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716729436)));
-			Convert.ToString(akpr.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716729448)));
-			lineKey = Convert.ToString(akpr.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716777419)));
-			rowState = Convert.ToString(akpr.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716737392)));
-			unitFactor = Convert.ToDecimal(akpr.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1717063462)));
+			quantity = Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716760397)));
+			itemKind = Convert.ToString(gridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716606064)));
+			itemCode = Convert.ToString(gridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716729436)));
+			Convert.ToString(gridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716729448)));
+			lineKey = Convert.ToString(gridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716777419)));
+			rowState = Convert.ToString(gridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716737392)));
+			unitFactor = Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1717063462)));
 		}
 		catch (Exception)
 		{
 		}
 		if (itemCode.Equals(string.Empty))
 		{
-			GridColumn codeColumn = akpr.Columns[StringTable.GetString2(-1716729436)];
+			GridColumn codeColumn = gridView.Columns[StringTable.GetString2(-1716729436)];
 			e.Valid = false;
-			akpr.SetColumnError(codeColumn, DataValidationHelpers.StringText02);
+			gridView.SetColumnError(codeColumn, DataValidationHelpers.StringText02);
 			SendKeys.Send(StringTable.GetString2(-1716734152));
 		}
 		// This item kind uses the constant from OnSelectionChanged, not the one OnEditItemClick
@@ -303,19 +303,19 @@ public sealed partial class CellRulesGridForm : XtraForm
 			// Flooring comes before Abs. For example, 2.5 becomes 2, and -2.5 becomes -3 and then
 			// 3.
 			quantity = Math.Floor(quantity);
-			// akop is true only for a row just started through OnInitNewRow, so the editor opens
+			// hasLoaded is true only for a row just started through OnInitNewRow, so the editor opens
 			// during validation of a new row, not an existing one.
-			if (akop)
+			if (hasLoaded)
 			{
 				decimal total = unitFactor * quantity;
-				ItemEditorForm editor = new ItemEditorForm(itemCode, lineKey, null, akov, total, akou, rowState, akok, akol);
+				ItemEditorForm editor = new ItemEditorForm(itemCode, lineKey, null, refNo, total, formId, rowState, pendingTable, summaryTable);
 				editor.abcy(akqy.Text);
 				editor.ShowDialog();
 			}
 		}
 		quantity = Math.Abs(quantity);
 		// The quantity written back is never negative, whatever was typed.
-		akpr.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716760397), quantity);
+		gridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716760397), quantity);
 		HandleEmptyStateChange(true);
 		if (e.RowHandle < 0)
 		{
@@ -323,7 +323,7 @@ public sealed partial class CellRulesGridForm : XtraForm
 		}
 		// Cleared here so the editor opens at most once per new row, and code entry is refused
 		// until another new row starts.
-		akop = false;
+		hasLoaded = false;
 	}
 
 	private void OnCellValueChanging(object sender, CellValueChangedEventArgs e)
@@ -333,10 +333,10 @@ public sealed partial class CellRulesGridForm : XtraForm
 		string fieldName = string.Empty;
 		try
 		{
-			Convert.ToString(akpr.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716777419)));
-			Convert.ToString(akpr.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716776633)));
-			itemCode = Convert.ToString(akpr.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716729436)));
-			fieldName = akpr.FocusedColumn.FieldName;
+			Convert.ToString(gridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716777419)));
+			Convert.ToString(gridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716776633)));
+			itemCode = Convert.ToString(gridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716729436)));
+			fieldName = gridView.FocusedColumn.FieldName;
 		}
 		catch (Exception)
 		{
@@ -350,17 +350,17 @@ public sealed partial class CellRulesGridForm : XtraForm
 		if (fieldName.Equals(StringTable.GetString2(-1716729448)))
 		{
 			unit = e.Value.ToString();
-			decimal unitFactor = akoh.rni(itemCode, unit, 1m);
-			akpr.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1717063462), unitFactor);
+			decimal unitFactor = amountCalculator.rni(itemCode, unit, 1m);
+			gridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1717063462), unitFactor);
 		}
 	}
 
 	private decimal SumAmountForKey(string key)
 	{
 		decimal total = 0m;
-		// Sums the amount of every akom row whose key matches. It returns 0 when no row matches or
+		// Sums the amount of every historyTable row whose key matches. It returns 0 when no row matches or
 		// the table is empty.
-		foreach (DataRow dataRow in akom.Rows)
+		foreach (DataRow dataRow in historyTable.Rows)
 		{
 			if (BeepPlayer.aoys(dataRow[StringTable.GetString2(-1717117305)]).Equals(key))
 			{
@@ -397,27 +397,27 @@ public sealed partial class CellRulesGridForm : XtraForm
 		lookupComment = string.Empty;
 		lookupNotes = string.Empty;
 		code = string.Empty;
-		// Any akou value other than the three checked below keeps the Primary entry type.
+		// Any formId value other than the three checked below keeps the Primary entry type.
 		entryType = BeepPlayer.EntryType.Primary;
-		if (akou.Equals(LocaleAliasTable.AliasGroup01Primary))
+		if (formId.Equals(LocaleAliasTable.AliasGroup01Primary))
 		{
 			entryType = BeepPlayer.EntryType.Primary;
 		}
-		else if (akou.Equals(LocaleAliasTable.AliasGroup01Tertiary))
+		else if (formId.Equals(LocaleAliasTable.AliasGroup01Tertiary))
 		{
 			entryType = BeepPlayer.EntryType.Tertiary;
 		}
-		else if (akou.Equals(LocaleAliasTable.ExtraAliasFallback))
+		else if (formId.Equals(LocaleAliasTable.ExtraAliasFallback))
 		{
 			entryType = BeepPlayer.EntryType.Tertiary;
 		}
 		try
 		{
-			fieldName = akpr.FocusedColumn.FieldName;
-			rowHandle = akpr.GetSelectedRows()[0];
-			akpr.GetRowCellValue(rowHandle, StringTable.GetString2(-1716737392)).ToString();
-			akpr.GetRowCellValue(rowHandle, StringTable.GetString2(-1716729436)).ToString();
-			akpr.GetRowCellValue(rowHandle, StringTable.GetString2(-1716777419)).ToString();
+			fieldName = gridView.FocusedColumn.FieldName;
+			rowHandle = gridView.GetSelectedRows()[0];
+			gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716737392)).ToString();
+			gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716729436)).ToString();
+			gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716777419)).ToString();
 		}
 		catch (Exception)
 		{
@@ -437,29 +437,29 @@ public sealed partial class CellRulesGridForm : XtraForm
 				return;
 			}
 			code = code.Trim();
-			// Codes are accepted only while a new row is being entered (akop, set in
+			// Codes are accepted only while a new row is being entered (hasLoaded, set in
 			// OnInitNewRow). Existing lines cannot have their code retyped.
-			if (!akop)
+			if (!hasLoaded)
 			{
 				e.ErrorText = DataValidationHelpers.StringText07;
 				e.Valid = false;
 				return;
 			}
-			akoi.SetScopeCode(akqy.EditValue.ToString());
-			result = akoi.LoadItemByMode(code, entryType, akqh, akqp, ref lookupName, ref lookupCode, ref lookupReference, ref lookupCategory, ref lookupTax, ref lookupStatus, ref lookupDescription, ref lookupComment, ref lookupNotes);
-			// Results 0 and 1 are both accepted. The found details are staged in akpb for
+			bindingHelper.SetScopeCode(akqy.EditValue.ToString());
+			result = bindingHelper.LoadItemByMode(code, entryType, akqh, akqp, ref lookupName, ref lookupCode, ref lookupReference, ref lookupCategory, ref lookupTax, ref lookupStatus, ref lookupDescription, ref lookupComment, ref lookupNotes);
+			// Results 0 and 1 are both accepted. The found details are staged in pendingValues for
 			// OnCellValueChanged, and the cell receives lookupName rather than the typed code.
 			if (result == 0 || result == 1)
 			{
-				akpb.SetName(lookupName);
-				akpb.SetCode(lookupCode);
-				akpb.SetReference(lookupReference);
-				akpb.SetCategory(lookupCategory);
-				akpb.SetStatus(lookupStatus);
-				akpb.SetTax(lookupTax);
-				akpb.SetDescription(lookupDescription);
-				akpb.SetComment(lookupComment);
-				akpb.SetNotes(lookupNotes);
+				pendingValues.SetName(lookupName);
+				pendingValues.SetCode(lookupCode);
+				pendingValues.SetReference(lookupReference);
+				pendingValues.SetCategory(lookupCategory);
+				pendingValues.SetStatus(lookupStatus);
+				pendingValues.SetTax(lookupTax);
+				pendingValues.SetDescription(lookupDescription);
+				pendingValues.SetComment(lookupComment);
+				pendingValues.SetNotes(lookupNotes);
 				if (result == 0)
 				{
 					e.Value = lookupName;
@@ -480,24 +480,24 @@ public sealed partial class CellRulesGridForm : XtraForm
 	private void OnInitNewRow(object sender, InitNewRowEventArgs e)
 	{
 		string fieldName = string.Empty;
-		fieldName = akpr.FocusedColumn.FieldName;
-		// Negative handles are new rows. akop is raised only once per new row, and opening an
+		fieldName = gridView.FocusedColumn.FieldName;
+		// Negative handles are new rows. hasLoaded is raised only once per new row, and opening an
 		// existing row clears it.
 		if (e.RowHandle < 0)
 		{
-			if (!akop)
+			if (!hasLoaded)
 			{
 				if (fieldName.Equals(StringTable.GetString2(-1716729436)))
 				{
 					HandleEmptyStateChange(false);
 				}
-				akop = true;
+				hasLoaded = true;
 				return;
 			}
 		}
 		else
 		{
-			akop = false;
+			hasLoaded = false;
 		}
 	}
 
@@ -509,14 +509,14 @@ public sealed partial class CellRulesGridForm : XtraForm
 	private void OnFormClosing(object sender, FormClosingEventArgs e)
 	{
 		DialogResult answer;
-		string text = akpt.Text.Trim();
-		akod.aice(StringTable.GetString2(-1717519555));
-		akod.aice(StringTable.GetString2(-1716759929), text);
+		string text = codeEdit.Text.Trim();
+		dataAccess.aice(StringTable.GetString2(-1717519555));
+		dataAccess.aice(StringTable.GetString2(-1716759929), text);
 		DataTable dataTable = null;
 		string text2 = string.Empty;
 		// A nonzero return from the status query ends the handler without cancelling, so the form
 		// closes with no save prompt and no audit entry.
-		if (akod.aice(StringTable.GetString2(-1716779134), ref dataTable, true) > 0)
+		if (dataAccess.aice(StringTable.GetString2(-1716779134), ref dataTable, true) > 0)
 		{
 			return;
 		}
@@ -529,7 +529,7 @@ public sealed partial class CellRulesGridForm : XtraForm
 		// A document in this status skips the balance check and the save prompt.
 		if (text2.Equals(LocaleAliasTable.AliasGroup01Secondary))
 		{
-			akoe.SaveAuditEntry(akov, akor, false, string.Empty, string.Empty);
+			auditLogger.SaveAuditEntry(refNo, akor, false, string.Empty, string.Empty);
 			BeepPlayer.aioz(DataValidationHelpers.EmptyString);
 		}
 		else
@@ -540,9 +540,9 @@ public sealed partial class CellRulesGridForm : XtraForm
 				e.Cancel = true;
 				return;
 			}
-			if (akpe == BeepPlayer.EditMode.Edit || akpe == BeepPlayer.EditMode.New)
+			if (formMode == BeepPlayer.EditMode.Edit || formMode == BeepPlayer.EditMode.New)
 			{
-				answer = MessageBox.Show(string.Format(StringTable.GetString2(-1716757369), akpt.EditValue), AppInfo.abnd, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
+				answer = MessageBox.Show(string.Format(StringTable.GetString2(-1716757369), codeEdit.EditValue), AppInfo.abnd, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
 				if (answer == DialogResult.Yes)
 				{
 					string message = string.Empty;
@@ -559,19 +559,19 @@ public sealed partial class CellRulesGridForm : XtraForm
 				}
 				// Declining to save a New document still calls SaveEntry(false) before the form
 				// closes.
-				if (answer == DialogResult.No && akpe == BeepPlayer.EditMode.New)
+				if (answer == DialogResult.No && formMode == BeepPlayer.EditMode.New)
 				{
 					SaveEntry(false);
 				}
 			}
-			akoe.SaveAuditEntry(akov, akor, false, string.Empty, string.Empty);
+			auditLogger.SaveAuditEntry(refNo, akor, false, string.Empty, string.Empty);
 			BeepPlayer.aioz(DataValidationHelpers.EmptyString);
 		}
 	}
 
 	private void OnQueryClick(object sender, EventArgs e)
 	{
-		QueryResultForm resultForm = new QueryResultForm(akov.Trim(), akou);
+		QueryResultForm resultForm = new QueryResultForm(refNo.Trim(), formId);
 		resultForm.SetOutputName(StringTable.GetString2(-1717519622));
 		resultForm.ShowDialog();
 	}
@@ -609,17 +609,17 @@ public sealed partial class CellRulesGridForm : XtraForm
 
 	private void OnCategoryEditChanged(object sender, EventArgs e)
 	{
-		if (akou.Equals(LocaleAliasTable.AliasGroup01Tertiary))
+		if (formId.Equals(LocaleAliasTable.AliasGroup01Tertiary))
 		{
-			akre.EditValue = akoe.GetFieldByCode(Convert.ToString(akrg.EditValue));
+			akre.EditValue = auditLogger.GetFieldByCode(Convert.ToString(akrg.EditValue));
 		}
-		else if (akou.Equals(LocaleAliasTable.AliasGroup01Primary))
+		else if (formId.Equals(LocaleAliasTable.AliasGroup01Primary))
 		{
-			akre.EditValue = akoe.GetFieldByCode(Convert.ToString(akrg.EditValue));
+			akre.EditValue = auditLogger.GetFieldByCode(Convert.ToString(akrg.EditValue));
 		}
-		else if (akou.Equals(LocaleAliasTable.ExtraAliasFallback))
+		else if (formId.Equals(LocaleAliasTable.ExtraAliasFallback))
 		{
-			akre.EditValue = akoe.GetFieldByCode(Convert.ToString(akrg.EditValue));
+			akre.EditValue = auditLogger.GetFieldByCode(Convert.ToString(akrg.EditValue));
 		}
 		ReturnToEditMode();
 	}
@@ -673,7 +673,7 @@ public sealed partial class CellRulesGridForm : XtraForm
 				OnCloseClick(null, null);
 			}
 			break;
-		// Page Down switches focus between akpq and akqw. Page Up always goes to akpt.
+		// Page Down switches focus between akpq and akqw. Page Up always goes to codeEdit.
 		case Keys.Next:
 			if (!akpq.Focused)
 			{
@@ -685,7 +685,7 @@ public sealed partial class CellRulesGridForm : XtraForm
 			}
 			break;
 		case Keys.Prior:
-			akpt.Focus();
+			codeEdit.Focus();
 			break;
 		}
 	}
@@ -797,10 +797,10 @@ public sealed partial class CellRulesGridForm : XtraForm
 		// Restores form-level key handling that OnGridEnter switched off, and runs any
 		// recalculation still pending from a cell change.
 		KeyPreview = true;
-		if (akpf)
+		if (hasPendingChanges)
 		{
 			RecalculateTotal();
-			akpf = false;
+			hasPendingChanges = false;
 		}
 	}
 
@@ -810,11 +810,11 @@ public sealed partial class CellRulesGridForm : XtraForm
 		// Basic and Default modes pass false as the last argument. Every other mode passes true.
 		if (Settings2.aiom == Settings2.AppMode.Basic || Settings2.aiom == Settings2.AppMode.Default)
 		{
-			akof.aduq(akre, string.Empty, true, false);
+			lookupBinder.aduq(akre, string.Empty, true, false);
 		}
 		else
 		{
-			akof.aduq(akre, string.Empty, true, true);
+			lookupBinder.aduq(akre, string.Empty, true, true);
 		}
 	}
 
@@ -827,12 +827,12 @@ public sealed partial class CellRulesGridForm : XtraForm
 	private string ReadDocumentStatus()
 	{
 		string result;
-		string text = akpt.Text.Trim();
-		akod.aice(StringTable.GetString2(-1717519555));
-		akod.aice(StringTable.GetString2(-1716759929), text);
+		string text = codeEdit.Text.Trim();
+		dataAccess.aice(StringTable.GetString2(-1717519555));
+		dataAccess.aice(StringTable.GetString2(-1716759929), text);
 		DataTable dataTable = null;
 		result = string.Empty;
-		akod.aice(StringTable.GetString2(-1716779134), ref dataTable, true);
+		dataAccess.aice(StringTable.GetString2(-1716779134), ref dataTable, true);
 		// The last row's status is returned, or an empty string when there are no rows. The
 		// query's return code is not checked.
 		foreach (DataRow dataRow in dataTable.Rows)
@@ -872,7 +872,7 @@ public sealed partial class CellRulesGridForm : XtraForm
 			tableName = StringTable.GetString2(-1716989481);
 			joinKey = StringTable.GetString2(-1716989513);
 		}
-		string documentCode = akpt.Text.Trim();
+		string documentCode = codeEdit.Text.Trim();
 		string sql = StringTable.GetString2(-1717519652) + tableName + StringTable.GetString2(-1717519738) + joinKey + StringTable.GetString2(-1717533220) + tableName;
 		query.luy(QueryBuilder2.QueryMode.Query);
 		query.luy(sql);
@@ -891,7 +891,7 @@ public sealed partial class CellRulesGridForm : XtraForm
 			// produce no ledger lines.
 			if (lineType.Equals(StringTable.GetString2(-1716753187)) || lineType.Equals(StringTable.GetString2(-1716777189)))
 			{
-				decimal amount = akoh.rnl(documentCode, StringTable.GetString2(-1716778105), 1m, account, lineType, ref query);
+				decimal amount = amountCalculator.rnl(documentCode, StringTable.GetString2(-1716778105), 1m, account, lineType, ref query);
 				// When aima is set, lines of the second type are posted to the akoz account
 				// instead of the row's own account.
 				if (Settings2.aima && lineType.Equals(StringTable.GetString2(-1716777189)))
@@ -901,13 +901,13 @@ public sealed partial class CellRulesGridForm : XtraForm
 				// akpd is raised before each posting, so line numbers run on without gaps across
 				// every call made with this form.
 				akpd++;
-				akof.aduq(account, amount, side, akpd, documentCode, StringTable.GetString2(-1716767587), postingDate, StringTable.GetString2(-1716778092), remark, Convert.ToString(akqj.EditValue), StringTable.GetString2(-1716778105), 1m, LookupBinder.adul, string.Empty, ref query);
+				lookupBinder.aduq(account, amount, side, akpd, documentCode, StringTable.GetString2(-1716767587), postingDate, StringTable.GetString2(-1716778092), remark, Convert.ToString(akqj.EditValue), StringTable.GetString2(-1716778105), 1m, LookupBinder.adul, string.Empty, ref query);
 			}
 		}
 	}
 
 	private void OnCodeValidated(object sender, EventArgs e)
 	{
-		akpt.Text.Trim().Equals(akov);
+		codeEdit.Text.Trim().Equals(refNo);
 	}
 }

@@ -155,7 +155,7 @@ sealed class DatabaseHelper
             SerialSettings.SecondLabel = BeepPlayer.aoys(dt.Rows[0]["SVAL3"]);
             SerialSettings.ThirdLabel = BeepPlayer.aoys(dt.Rows[0]["SVAL4"]);
             SerialSettings.TemplateText = BeepPlayer.aoys(dt.Rows[0]["SVAL5"]);
-            SerialSettings.amqu = BeepPlayer.aoyv(dt.Rows[0]["SVAL6"]);
+            SerialSettings.MaxLineLength = BeepPlayer.aoyv(dt.Rows[0]["SVAL6"]);
         }
 
     }

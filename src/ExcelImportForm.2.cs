@@ -396,7 +396,7 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
                     // else gets the default. In Simple mode, the cell is ignored and one fixed
                     // value is always used. In any other mode, the trimmed cell text is kept as it
                     // is.
-                    if (Settings2.Mode == Settings2.ConfigMode.Standard)
+                    if (Settings2.CurrentConfigMode == Settings2.ConfigMode.Standard)
                     {
                         if (taxMode.Equals(StringTable.GetString2(-1716686405)))
                         {
@@ -411,7 +411,7 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
                             taxMode = StringTable.GetString2(-1716777903);
                         }
                     }
-                    else if (Settings2.Mode == Settings2.ConfigMode.Simple)
+                    else if (Settings2.CurrentConfigMode == Settings2.ConfigMode.Simple)
                     {
                         taxMode = StringTable.GetString2(-1716766763);
                     }

@@ -23,108 +23,108 @@ public sealed partial class FilterForm : XtraForm
         // passed as it is, so an empty or null selection is queued too, not skipped. A new filter
         // editor needs its own line here and a matching Bind in InitializeEditors.
         this.adke.AddSetting(StringTable.GetString2(-1716754049), this.ParameterLookUp01.EditValue, this.adpp.Text);
-        this.adke.AddSetting(StringTable.GetString2(-1716754068), this.adky.EditValue, this.adpp.Text);
+        this.adke.AddSetting(StringTable.GetString2(-1716754068), this.ParameterLookUp03.EditValue, this.adpp.Text);
         this.adke.AddSetting(StringTable.GetString2(-1716754088), this.ParameterLookUp04.EditValue, this.adpp.Text);
         this.adke.AddSetting(StringTable.GetString2(-1716754124), this.ParameterLookUp02.EditValue, this.adpp.Text);
         this.adke.AddSetting(StringTable.GetString2(-1716754144), this.ParameterLookUp37.EditValue, this.adpp.Text);
-        this.adke.AddSetting(StringTable.GetString2(-1716754172), this.adre.EditValue, this.adpp.Text);
-        this.adke.AddSetting(StringTable.GetString2(-1716754182), this.adrg.EditValue, this.adpp.Text);
-        this.adke.AddSetting(StringTable.GetString2(-1716754210), this.adrc.EditValue, this.adpp.Text);
-        this.adke.AddSetting(StringTable.GetString2(-1716754250), this.adnd.EditValue, this.adpp.Text);
+        this.adke.AddSetting(StringTable.GetString2(-1716754172), this.ParameterLookUp72.EditValue, this.adpp.Text);
+        this.adke.AddSetting(StringTable.GetString2(-1716754182), this.ParameterLookUp73.EditValue, this.adpp.Text);
+        this.adke.AddSetting(StringTable.GetString2(-1716754210), this.ParameterLookUp71.EditValue, this.adpp.Text);
+        this.adke.AddSetting(StringTable.GetString2(-1716754250), this.ParameterLookUp28.EditValue, this.adpp.Text);
         this.adke.AddSetting(StringTable.GetString2(-1716754267), this.ParameterLookUp27.EditValue, this.adpp.Text);
         this.adke.AddSetting(StringTable.GetString2(-1716754284), this.ParameterLookUp29.EditValue, this.adpp.Text);
         this.adke.AddSetting(StringTable.GetString2(-1716754301), this.ParameterLookUp38.EditValue, this.adpp.Text);
-        this.adke.AddSetting(StringTable.GetString2(-1716754318), this.adsw.EditValue, this.adpp.Text);
-        this.adke.AddSetting(StringTable.GetString2(-1716754336), this.adsu.EditValue, this.adpp.Text);
+        this.adke.AddSetting(StringTable.GetString2(-1716754318), this.ParameterLookUp93.EditValue, this.adpp.Text);
+        this.adke.AddSetting(StringTable.GetString2(-1716754336), this.ParameterLookUp92.EditValue, this.adpp.Text);
         this.adke.AddSetting(StringTable.GetString2(-1716754338), this.ParameterLookUp63.EditValue, this.adpp.Text);
         this.adke.AddSetting(StringTable.GetString2(-1716780499), this.ParameterLookUp64.EditValue, this.adpp.Text);
-        this.adke.AddSetting(StringTable.GetString2(-1716780476), this.adsa.EditValue, this.adpp.Text);
-        this.adke.AddSetting(StringTable.GetString2(-1716780495), this.adry.EditValue, this.adpp.Text);
-        this.adke.AddSetting(StringTable.GetString2(-1716780534), this.adsd.EditValue, this.adpp.Text);
-        this.adke.AddSetting(StringTable.GetString2(-1716780516), this.adsf.EditValue, this.adpp.Text);
-        this.adke.AddSetting(StringTable.GetString2(-1716754355), this.adld.EditValue, this.adpp.Text);
-        this.adke.AddSetting(StringTable.GetString2(-1716754376), this.adll.EditValue, this.adpp.Text);
-        this.adke.AddSetting(StringTable.GetString2(-1716754414), this.adlg.EditValue, this.adpp.Text);
+        this.adke.AddSetting(StringTable.GetString2(-1716780476), this.ParameterLookUp83.EditValue, this.adpp.Text);
+        this.adke.AddSetting(StringTable.GetString2(-1716780495), this.ParameterLookUp82.EditValue, this.adpp.Text);
+        this.adke.AddSetting(StringTable.GetString2(-1716780534), this.ParameterLookUp84.EditValue, this.adpp.Text);
+        this.adke.AddSetting(StringTable.GetString2(-1716780516), this.ParameterLookUp85.EditValue, this.adpp.Text);
+        this.adke.AddSetting(StringTable.GetString2(-1716754355), this.ParameterLookUp05.EditValue, this.adpp.Text);
+        this.adke.AddSetting(StringTable.GetString2(-1716754376), this.ParameterLookUp09.EditValue, this.adpp.Text);
+        this.adke.AddSetting(StringTable.GetString2(-1716754414), this.ParameterLookUp07.EditValue, this.adpp.Text);
         this.adke.AddSetting(StringTable.GetString2(-1716754419), this.ParameterLookUp08.EditValue, this.adpp.Text);
         this.adke.AddSetting(StringTable.GetString2(-1716753414), this.ParameterLookUp06.EditValue, this.adpp.Text);
         this.adke.AddSetting(StringTable.GetString2(-1716753451), this.ParameterLookUp58.EditValue, this.adpp.Text);
-        this.adke.AddSetting(StringTable.GetString2(-1716753469), this.adro.EditValue, this.adpp.Text);
-        this.adke.AddSetting(StringTable.GetString2(-1716753476), this.adlp.EditValue, this.adpp.Text);
+        this.adke.AddSetting(StringTable.GetString2(-1716753469), this.ParameterLookUp77.EditValue, this.adpp.Text);
+        this.adke.AddSetting(StringTable.GetString2(-1716753476), this.ParameterLookUp11.EditValue, this.adpp.Text);
         this.adke.AddSetting(StringTable.GetString2(-1716753495), this.ParameterLookUp10.EditValue, this.adpp.Text);
-        this.adke.AddSetting(StringTable.GetString2(-1716753531), this.adls.EditValue, this.adpp.Text);
+        this.adke.AddSetting(StringTable.GetString2(-1716753531), this.ParameterLookUp13.EditValue, this.adpp.Text);
         this.adke.AddSetting(StringTable.GetString2(-1716753550), this.ParameterLookUp14.EditValue, this.adpp.Text);
-        this.adke.AddSetting(StringTable.GetString2(-1716753567), this.adlr.EditValue, this.adpp.Text);
-        this.adke.AddSetting(StringTable.GetString2(-1716753570), this.adrm.EditValue, this.adpp.Text);
-        this.adke.AddSetting(StringTable.GetString2(-1716753591), this.adoe.EditValue, this.adpp.Text);
-        this.adke.AddSetting(StringTable.GetString2(-1716753626), this.adoc.EditValue, this.adpp.Text);
-        this.adke.AddSetting(StringTable.GetString2(-1716753646), this.adog.EditValue, this.adpp.Text);
+        this.adke.AddSetting(StringTable.GetString2(-1716753567), this.ParameterLookUp12.EditValue, this.adpp.Text);
+        this.adke.AddSetting(StringTable.GetString2(-1716753570), this.ParameterLookUp76.EditValue, this.adpp.Text);
+        this.adke.AddSetting(StringTable.GetString2(-1716753591), this.ParameterLookUp40.EditValue, this.adpp.Text);
+        this.adke.AddSetting(StringTable.GetString2(-1716753626), this.ParameterLookUp39.EditValue, this.adpp.Text);
+        this.adke.AddSetting(StringTable.GetString2(-1716753646), this.ParameterLookUp41.EditValue, this.adpp.Text);
         this.adke.AddSetting(StringTable.GetString2(-1716753649), this.ParameterLookUp81.EditValue, this.adpp.Text);
         this.adke.AddSetting(StringTable.GetString2(-1716753669), this.ParameterLookUp101.EditValue, this.adpp.Text);
         this.adke.AddSetting(StringTable.GetString2(-1716753706), this.ParameterLookUp53.EditValue, this.adpp.Text);
-        this.adke.AddSetting(StringTable.GetString2(-1716753726), this.adph.EditValue, this.adpp.Text);
-        this.adke.AddSetting(StringTable.GetString2(-1716753731), this.adpl.EditValue, this.adpp.Text);
-        this.adke.AddSetting(StringTable.GetString2(-1716753751), this.adsh.EditValue, this.adpp.Text);
+        this.adke.AddSetting(StringTable.GetString2(-1716753726), this.ParameterLookUp52.EditValue, this.adpp.Text);
+        this.adke.AddSetting(StringTable.GetString2(-1716753731), this.ParameterLookUp54.EditValue, this.adpp.Text);
+        this.adke.AddSetting(StringTable.GetString2(-1716753751), this.ParameterLookUp86.EditValue, this.adpp.Text);
         this.adke.AddSetting(StringTable.GetString2(-1716753788), this.ParameterLookUp69.EditValue, this.adpp.Text);
         this.adke.AddSetting(StringTable.GetString2(-1716753807), this.ParameterLookUp68.EditValue, this.adpp.Text);
-        this.adke.AddSetting(StringTable.GetString2(-1716753811), this.adra.EditValue, this.adpp.Text);
-        this.adke.AddSetting(StringTable.GetString2(-1716753830), this.adri.EditValue, this.adpp.Text);
+        this.adke.AddSetting(StringTable.GetString2(-1716753811), this.ParameterLookUp70.EditValue, this.adpp.Text);
+        this.adke.AddSetting(StringTable.GetString2(-1716753830), this.ParameterLookUp74.EditValue, this.adpp.Text);
         this.adke.AddSetting(StringTable.GetString2(-1716777498), this.ParameterLookUp87.EditValue, this.adpp.Text);
-        this.adke.AddSetting(StringTable.GetString2(-1716753872), this.adto.EditValue, this.adpp.Text);
+        this.adke.AddSetting(StringTable.GetString2(-1716753872), this.ParameterLookUp100.EditValue, this.adpp.Text);
         this.adke.AddSetting(StringTable.GetString2(-1716753877), this.ParameterLookUp66.EditValue, this.adpp.Text);
         this.adke.AddSetting(StringTable.GetString2(-1716753913), this.ParameterLookUp65.EditValue, this.adpp.Text);
         this.adke.AddSetting(StringTable.GetString2(-1716750862), this.ParameterLookUp67.EditValue, this.adpp.Text);
-        this.adke.AddSetting(StringTable.GetString2(-1716750866), this.adrk.EditValue, this.adpp.Text);
-        this.adke.AddSetting(StringTable.GetString2(-1716750909), this.adsl.EditValue, this.adpp.Text);
+        this.adke.AddSetting(StringTable.GetString2(-1716750866), this.ParameterLookUp75.EditValue, this.adpp.Text);
+        this.adke.AddSetting(StringTable.GetString2(-1716750909), this.ParameterLookUp88.EditValue, this.adpp.Text);
         this.adke.AddSetting(StringTable.GetString2(-1716750914), this.ParameterLookUp16.EditValue, this.adpp.Text);
-        this.adke.AddSetting(StringTable.GetString2(-1716750935), this.admb.EditValue, this.adpp.Text);
+        this.adke.AddSetting(StringTable.GetString2(-1716750935), this.ParameterLookUp15.EditValue, this.adpp.Text);
         this.adke.AddSetting(StringTable.GetString2(-1716750973), this.ParameterLookUp18.EditValue, this.adpp.Text);
         this.adke.AddSetting(StringTable.GetString2(-1716750978), this.ParameterLookUp19.EditValue, this.adpp.Text);
         this.adke.AddSetting(StringTable.GetString2(-1716750997), this.ParameterLookUp17.EditValue, this.adpp.Text);
         this.adke.AddSetting(StringTable.GetString2(-1716751034), this.ParameterLookUp25.EditValue, this.adpp.Text);
-        this.adke.AddSetting(StringTable.GetString2(-1716751056), this.adsp.EditValue, this.adpp.Text);
-        this.adke.AddSetting(StringTable.GetString2(-1716751082), this.adpr.EditValue, this.adpp.Text);
-        this.adke.AddSetting(StringTable.GetString2(-1716751103), this.adpt.EditValue, this.adpp.Text);
+        this.adke.AddSetting(StringTable.GetString2(-1716751056), this.ParameterLookUp90.EditValue, this.adpp.Text);
+        this.adke.AddSetting(StringTable.GetString2(-1716751082), this.ParameterLookUp55.EditValue, this.adpp.Text);
+        this.adke.AddSetting(StringTable.GetString2(-1716751103), this.ParameterLookUp56.EditValue, this.adpp.Text);
         this.adke.AddSetting(StringTable.GetString2(-1716751105), this.ParameterLookUp96.EditValue, this.adpp.Text);
         this.adke.AddSetting(StringTable.GetString2(-1716751127), this.ParameterLookUp60.EditValue, this.adpp.Text);
-        this.adke.AddSetting(StringTable.GetString2(-1716751161), this.adru.EditValue, this.adpp.Text);
-        this.adke.AddSetting(StringTable.GetString2(-1716751184), this.adth.EditValue, this.adpp.Text);
-        this.adke.AddSetting(StringTable.GetString2(-1716751215), this.admo.EditValue, this.adpp.Text);
-        this.adke.AddSetting(StringTable.GetString2(-1716751218), this.admm.EditValue, this.adpp.Text);
+        this.adke.AddSetting(StringTable.GetString2(-1716751161), this.ParameterLookUp80.EditValue, this.adpp.Text);
+        this.adke.AddSetting(StringTable.GetString2(-1716751184), this.ParameterLookUp98.EditValue, this.adpp.Text);
+        this.adke.AddSetting(StringTable.GetString2(-1716751215), this.ParameterLookUp21.EditValue, this.adpp.Text);
+        this.adke.AddSetting(StringTable.GetString2(-1716751218), this.ParameterLookUp20.EditValue, this.adpp.Text);
         this.adke.AddSetting(StringTable.GetString2(-1716751238), this.ParameterLookUp23.EditValue, this.adpp.Text);
         this.adke.AddSetting(StringTable.GetString2(-1716751273), this.ParameterLookUp24.EditValue, this.adpp.Text);
         this.adke.AddSetting(StringTable.GetString2(-1716751290), this.ParameterLookUp22.EditValue, this.adpp.Text);
-        this.adke.AddSetting(StringTable.GetString2(-1716751309), this.admy.EditValue, this.adpp.Text);
-        this.adke.AddSetting(StringTable.GetString2(-1716751313), this.adss.EditValue, this.adpp.Text);
+        this.adke.AddSetting(StringTable.GetString2(-1716751309), this.ParameterLookUp26.EditValue, this.adpp.Text);
+        this.adke.AddSetting(StringTable.GetString2(-1716751313), this.ParameterLookUp91.EditValue, this.adpp.Text);
         this.adke.AddSetting(StringTable.GetString2(-1716751353), this.ParameterLookUp78.EditValue, this.adpp.Text);
         this.adke.AddSetting(StringTable.GetString2(-1716750350), this.ParameterLookUp32.EditValue, this.adpp.Text);
-        this.adke.AddSetting(StringTable.GetString2(-1716750354), this.adnk.EditValue, this.adpp.Text);
+        this.adke.AddSetting(StringTable.GetString2(-1716750354), this.ParameterLookUp31.EditValue, this.adpp.Text);
         this.adke.AddSetting(StringTable.GetString2(-1716750374), this.ParameterLookUp36.EditValue, this.adpp.Text);
         this.adke.AddSetting(StringTable.GetString2(-1716750391), this.ParameterLookUp95.EditValue, this.adpp.Text);
         this.adke.AddSetting(StringTable.GetString2(-1716750428), this.ParameterLookUp34.EditValue, this.adpp.Text);
-        this.adke.AddSetting(StringTable.GetString2(-1716750448), this.adns.EditValue, this.adpp.Text);
+        this.adke.AddSetting(StringTable.GetString2(-1716750448), this.ParameterLookUp35.EditValue, this.adpp.Text);
         this.adke.AddSetting(StringTable.GetString2(-1716750450), this.ParameterLookUp33.EditValue, this.adpp.Text);
         this.adke.AddSetting(StringTable.GetString2(-1716750470), this.ParameterLookUp30.EditValue, this.adpp.Text);
-        this.adke.AddSetting(StringTable.GetString2(-1716750507), this.adsn.EditValue, this.adpp.Text);
+        this.adke.AddSetting(StringTable.GetString2(-1716750507), this.ParameterLookUp89.EditValue, this.adpp.Text);
         this.adke.AddSetting(StringTable.GetString2(-1716750516), this.ParameterLookUp50.EditValue, this.adpp.Text);
-        this.adke.AddSetting(StringTable.GetString2(-1716750553), this.adrs.EditValue, this.adpp.Text);
-        this.adke.AddSetting(StringTable.GetString2(-1716750575), this.adsy.EditValue, this.adpp.Text);
+        this.adke.AddSetting(StringTable.GetString2(-1716750553), this.ParameterLookUp79.EditValue, this.adpp.Text);
+        this.adke.AddSetting(StringTable.GetString2(-1716750575), this.ParameterLookUp94.EditValue, this.adpp.Text);
         this.adke.AddSetting(StringTable.GetString2(-1716750582), this.ParameterLookUp97.EditValue, this.adpp.Text);
-        this.adke.AddSetting(StringTable.GetString2(-1716750612), this.adom.EditValue, this.adpp.Text);
-        this.adke.AddSetting(StringTable.GetString2(-1716750629), this.adok.EditValue, this.adpp.Text);
+        this.adke.AddSetting(StringTable.GetString2(-1716750612), this.ParameterLookUp43.EditValue, this.adpp.Text);
+        this.adke.AddSetting(StringTable.GetString2(-1716750629), this.ParameterLookUp42.EditValue, this.adpp.Text);
         this.adke.AddSetting(StringTable.GetString2(-1716750646), this.ParameterLookUp45.EditValue, this.adpp.Text);
-        this.adke.AddSetting(StringTable.GetString2(-1716750684), this.adoo.EditValue, this.adpp.Text);
-        this.adke.AddSetting(StringTable.GetString2(-1716750690), this.adow.EditValue, this.adpp.Text);
-        this.adke.AddSetting(StringTable.GetString2(-1716750706), this.adou.EditValue, this.adpp.Text);
-        this.adke.AddSetting(StringTable.GetString2(-1716750726), this.adoy.EditValue, this.adpp.Text);
-        this.adke.AddSetting(StringTable.GetString2(-1716750762), this.adpa.EditValue, this.adpp.Text);
-        this.adke.AddSetting(StringTable.GetString2(-1716750783), this.adpe.EditValue, this.adpp.Text);
+        this.adke.AddSetting(StringTable.GetString2(-1716750684), this.ParameterLookUp44.EditValue, this.adpp.Text);
+        this.adke.AddSetting(StringTable.GetString2(-1716750690), this.ParameterLookUp47.EditValue, this.adpp.Text);
+        this.adke.AddSetting(StringTable.GetString2(-1716750706), this.ParameterLookUp46.EditValue, this.adpp.Text);
+        this.adke.AddSetting(StringTable.GetString2(-1716750726), this.ParameterLookUp48.EditValue, this.adpp.Text);
+        this.adke.AddSetting(StringTable.GetString2(-1716750762), this.ParameterLookUp49.EditValue, this.adpp.Text);
+        this.adke.AddSetting(StringTable.GetString2(-1716750783), this.ParameterLookUp51.EditValue, this.adpp.Text);
         this.adke.AddSetting(StringTable.GetString2(-1716750790), this.ParameterLookUp57.EditValue, this.adpp.Text);
         this.adke.AddSetting(StringTable.GetString2(-1716750806), this.ParameterLookUp59.EditValue, this.adpp.Text);
         this.adke.AddSetting(StringTable.GetString2(-1716750822), this.ParameterLookUp61.EditValue, this.adpp.Text);
         this.adke.AddSetting(StringTable.GetString2(-1716750839), this.ParameterLookUp62.EditValue, this.adpp.Text);
-        this.adke.AddSetting(StringTable.GetString2(-1716751880), this.adtl.EditValue, this.adpp.Text);
+        this.adke.AddSetting(StringTable.GetString2(-1716751880), this.ParameterLookUp99.EditValue, this.adpp.Text);
         this.adke.AddSetting(StringTable.GetString2(-1716751913), this.ParameterLookUp103.EditValue, this.adpp.Text);
-        this.adke.AddSetting(StringTable.GetString2(-1716751950), this.adts.EditValue, this.adpp.Text);
+        this.adke.AddSetting(StringTable.GetString2(-1716751950), this.ParameterLookUp102.EditValue, this.adpp.Text);
         // Only Execute and the steps after it are inside the try. An exception thrown while
         // queueing the settings above is not caught here.
         try
@@ -173,7 +173,7 @@ public sealed partial class FilterForm : XtraForm
     }
 
     /// <summary>
-    /// Apply is the only handler that writes the choices to the database. Every other button either
+    /// Apply is the only handler that writes the choices to the adke. Every other button either
     /// closes, reloads from storage or restarts the cache.
     /// </summary>
     private void OnApplyClick(object sender, System.EventArgs e)
@@ -209,7 +209,7 @@ public sealed partial class FilterForm : XtraForm
 
     /// <summary>
     /// Throws away unsaved edits by loading the stored choices for the current group again. Nothing
-    /// is written to the database.
+    /// is written to the adke.
     /// </summary>
     private void OnCancelClick(object sender, System.EventArgs e)
     {
@@ -229,101 +229,101 @@ public sealed partial class FilterForm : XtraForm
         // Several editors share the same few StringTable keys in this method. A change to one of
         // those strings affects every editor bound with it.
         this.editorValidator.Bind(this.ParameterLookUp01, StringTable.GetString2(-1716767739), true, false);
-        this.editorValidator.Bind(this.adky, StringTable.GetString2(-1716766755), true, false);
+        this.editorValidator.Bind(this.ParameterLookUp03, StringTable.GetString2(-1716766755), true, false);
         this.editorValidator.Bind(this.ParameterLookUp02, StringTable.GetString2(-1716777903), true, false);
         this.editorValidator.Bind(this.ParameterLookUp04, StringTable.GetString2(-1716766755), true, false);
         // An empty string is passed for the editors that take no StringTable entry. Keep it empty
         // rather than null, so the call matches the other empty bindings in this method.
         this.editorValidator.Bind(this.ParameterLookUp37, "", true, false);
-        this.editorValidator.Bind(this.adre, StringTable.GetString2(-1716777903), true, false);
-        this.editorValidator.Bind(this.adrg, StringTable.GetString2(-1716766739), true, false);
-        this.editorValidator.Bind(this.adrc, StringTable.GetString2(-1716766739), true, false);
-        this.editorValidator.Bind(this.adnd, "", true, false);
+        this.editorValidator.Bind(this.ParameterLookUp72, StringTable.GetString2(-1716777903), true, false);
+        this.editorValidator.Bind(this.ParameterLookUp73, StringTable.GetString2(-1716766739), true, false);
+        this.editorValidator.Bind(this.ParameterLookUp71, StringTable.GetString2(-1716766739), true, false);
+        this.editorValidator.Bind(this.ParameterLookUp28, "", true, false);
         this.editorValidator.Bind(this.ParameterLookUp27, "", true, false);
         this.editorValidator.Bind(this.ParameterLookUp29, "", true, false);
         this.editorValidator.Bind(this.ParameterLookUp38, "", true, false);
-        this.editorValidator.Bind(this.adsw, "", true, false);
-        this.editorValidator.Bind(this.adsu, "", true, false);
+        this.editorValidator.Bind(this.ParameterLookUp93, "", true, false);
+        this.editorValidator.Bind(this.ParameterLookUp92, "", true, false);
         this.editorValidator.Bind(this.ParameterLookUp64, "", true, false);
         this.editorValidator.Bind(this.ParameterLookUp63, "", true, false);
-        this.editorValidator.Bind(this.adld, "", true, false);
-        this.editorValidator.Bind(this.adll, StringTable.GetString2(-1716766739), true, false);
-        this.editorValidator.Bind(this.adlg, StringTable.GetString2(-1716777903), true, false);
+        this.editorValidator.Bind(this.ParameterLookUp05, "", true, false);
+        this.editorValidator.Bind(this.ParameterLookUp09, StringTable.GetString2(-1716766739), true, false);
+        this.editorValidator.Bind(this.ParameterLookUp07, StringTable.GetString2(-1716777903), true, false);
         this.editorValidator.Bind(this.ParameterLookUp08, "", true, false);
         this.editorValidator.Bind(this.ParameterLookUp06, StringTable.GetString2(-1716777903), true, false);
         this.editorValidator.Bind(this.ParameterLookUp58, "", true, false);
-        this.editorValidator.Bind(this.adro, StringTable.GetString2(-1716777903), true, false);
-        this.editorValidator.Bind(this.adoe, "", true, false);
-        this.editorValidator.Bind(this.adoc, "", true, false);
-        this.editorValidator.Bind(this.adog, "", true, false);
+        this.editorValidator.Bind(this.ParameterLookUp77, StringTable.GetString2(-1716777903), true, false);
+        this.editorValidator.Bind(this.ParameterLookUp40, "", true, false);
+        this.editorValidator.Bind(this.ParameterLookUp39, "", true, false);
+        this.editorValidator.Bind(this.ParameterLookUp41, "", true, false);
         this.editorValidator.Bind(this.ParameterLookUp101, "", true, false);
         this.editorValidator.Bind(this.ParameterLookUp53, "", true, false);
-        this.editorValidator.Bind(this.adph, "", true, false);
-        this.editorValidator.Bind(this.adpl, "", true, false);
+        this.editorValidator.Bind(this.ParameterLookUp52, "", true, false);
+        this.editorValidator.Bind(this.ParameterLookUp54, "", true, false);
         this.editorValidator.Bind(this.ParameterLookUp69, "", true, false);
         this.editorValidator.Bind(this.ParameterLookUp68, "", true, false);
-        this.editorValidator.Bind(this.adra, "", true, false);
-        this.editorValidator.Bind(this.adri, "", true, false);
-        this.editorValidator.Bind(this.adto, "", true, false);
+        this.editorValidator.Bind(this.ParameterLookUp70, "", true, false);
+        this.editorValidator.Bind(this.ParameterLookUp74, "", true, false);
+        this.editorValidator.Bind(this.ParameterLookUp100, "", true, false);
         this.editorValidator.Bind(this.ParameterLookUp66, "", true, false);
         this.editorValidator.Bind(this.ParameterLookUp65, "", true, false);
         this.editorValidator.Bind(this.ParameterLookUp67, "", true, false);
-        this.editorValidator.Bind(this.adrk, "", true, false);
-        this.editorValidator.Bind(this.adlp, "", true, false);
+        this.editorValidator.Bind(this.ParameterLookUp75, "", true, false);
+        this.editorValidator.Bind(this.ParameterLookUp11, "", true, false);
         this.editorValidator.Bind(this.ParameterLookUp10, StringTable.GetString2(-1716766739), true, false);
-        this.editorValidator.Bind(this.adls, StringTable.GetString2(-1716777903), true, false);
+        this.editorValidator.Bind(this.ParameterLookUp13, StringTable.GetString2(-1716777903), true, false);
         this.editorValidator.Bind(this.ParameterLookUp14, "", true, false);
-        this.editorValidator.Bind(this.adlr, StringTable.GetString2(-1716777903), true, false);
-        this.editorValidator.Bind(this.adrm, StringTable.GetString2(-1716777903), true, false);
+        this.editorValidator.Bind(this.ParameterLookUp12, StringTable.GetString2(-1716777903), true, false);
+        this.editorValidator.Bind(this.ParameterLookUp76, StringTable.GetString2(-1716777903), true, false);
         this.editorValidator.Bind(this.ParameterLookUp16, "", true, false);
-        this.editorValidator.Bind(this.admb, StringTable.GetString2(-1716777903), true, false);
+        this.editorValidator.Bind(this.ParameterLookUp15, StringTable.GetString2(-1716777903), true, false);
         this.editorValidator.Bind(this.ParameterLookUp18, StringTable.GetString2(-1716766739), true, false);
         this.editorValidator.Bind(this.ParameterLookUp19, StringTable.GetString2(-1716766755), true, false);
         this.editorValidator.Bind(this.ParameterLookUp17, StringTable.GetString2(-1716777903), true, false);
         this.editorValidator.Bind(this.ParameterLookUp25, "", true, false);
-        this.editorValidator.Bind(this.adsp, "", true, false);
-        this.editorValidator.Bind(this.adpr, StringTable.GetString2(-1716777903), true, false);
-        this.editorValidator.Bind(this.adpt, StringTable.GetString2(-1716777903), true, false);
+        this.editorValidator.Bind(this.ParameterLookUp90, "", true, false);
+        this.editorValidator.Bind(this.ParameterLookUp55, StringTable.GetString2(-1716777903), true, false);
+        this.editorValidator.Bind(this.ParameterLookUp56, StringTable.GetString2(-1716777903), true, false);
         this.editorValidator.Bind(this.ParameterLookUp96, StringTable.GetString2(-1716777903), true, false);
         this.editorValidator.Bind(this.ParameterLookUp60, "", true, false);
-        this.editorValidator.Bind(this.adru, "", true, false);
-        this.editorValidator.Bind(this.adth, "", true, false);
-        this.editorValidator.Bind(this.admo, "", true, false);
-        this.editorValidator.Bind(this.admm, StringTable.GetString2(-1716777903), true, false);
+        this.editorValidator.Bind(this.ParameterLookUp80, "", true, false);
+        this.editorValidator.Bind(this.ParameterLookUp98, "", true, false);
+        this.editorValidator.Bind(this.ParameterLookUp21, "", true, false);
+        this.editorValidator.Bind(this.ParameterLookUp20, StringTable.GetString2(-1716777903), true, false);
         this.editorValidator.Bind(this.ParameterLookUp23, StringTable.GetString2(-1716766739), true, false);
         this.editorValidator.Bind(this.ParameterLookUp24, StringTable.GetString2(-1716766755), true, false);
         this.editorValidator.Bind(this.ParameterLookUp22, StringTable.GetString2(-1716777903), true, false);
-        this.editorValidator.Bind(this.admy, "", true, false);
+        this.editorValidator.Bind(this.ParameterLookUp26, "", true, false);
         this.editorValidator.Bind(this.ParameterLookUp78, "", true, false);
-        this.editorValidator.Bind(this.adss, "", true, false);
+        this.editorValidator.Bind(this.ParameterLookUp91, "", true, false);
         this.editorValidator.Bind(this.ParameterLookUp32, "", true, false);
-        this.editorValidator.Bind(this.adnk, StringTable.GetString2(-1716777903), true, false);
+        this.editorValidator.Bind(this.ParameterLookUp31, StringTable.GetString2(-1716777903), true, false);
         this.editorValidator.Bind(this.ParameterLookUp36, StringTable.GetString2(-1716777903), true, false);
         this.editorValidator.Bind(this.ParameterLookUp95, StringTable.GetString2(-1716777903), true, false);
         this.editorValidator.Bind(this.ParameterLookUp34, StringTable.GetString2(-1716766739), true, false);
-        this.editorValidator.Bind(this.adns, StringTable.GetString2(-1716766755), true, false);
+        this.editorValidator.Bind(this.ParameterLookUp35, StringTable.GetString2(-1716766755), true, false);
         this.editorValidator.Bind(this.ParameterLookUp33, StringTable.GetString2(-1716777903), true, false);
         this.editorValidator.Bind(this.ParameterLookUp30, "", true, false);
-        this.editorValidator.Bind(this.adsn, "", true, false);
+        this.editorValidator.Bind(this.ParameterLookUp89, "", true, false);
         this.editorValidator.Bind(this.ParameterLookUp50, StringTable.GetString2(-1716777903), true, false);
-        this.editorValidator.Bind(this.adrs, "", true, false);
-        this.editorValidator.Bind(this.adsy, StringTable.GetString2(-1716777903), true, false);
+        this.editorValidator.Bind(this.ParameterLookUp79, "", true, false);
+        this.editorValidator.Bind(this.ParameterLookUp94, StringTable.GetString2(-1716777903), true, false);
         this.editorValidator.Bind(this.ParameterLookUp97, "", true, false);
-        this.editorValidator.Bind(this.adom, "", true, false);
-        this.editorValidator.Bind(this.adok, "", true, false);
+        this.editorValidator.Bind(this.ParameterLookUp43, "", true, false);
+        this.editorValidator.Bind(this.ParameterLookUp42, "", true, false);
         this.editorValidator.Bind(this.ParameterLookUp45, "", true, false);
-        this.editorValidator.Bind(this.adoo, "", true, false);
-        this.editorValidator.Bind(this.adow, "", true, false);
-        this.editorValidator.Bind(this.adou, "", true, false);
-        this.editorValidator.Bind(this.adoy, "", true, false);
-        this.editorValidator.Bind(this.adpa, "", true, false);
-        this.editorValidator.Bind(this.adpe, "", true, false);
+        this.editorValidator.Bind(this.ParameterLookUp44, "", true, false);
+        this.editorValidator.Bind(this.ParameterLookUp47, "", true, false);
+        this.editorValidator.Bind(this.ParameterLookUp46, "", true, false);
+        this.editorValidator.Bind(this.ParameterLookUp48, "", true, false);
+        this.editorValidator.Bind(this.ParameterLookUp49, "", true, false);
+        this.editorValidator.Bind(this.ParameterLookUp51, "", true, false);
         this.editorValidator.Bind(this.ParameterLookUp57, "", true, false);
         this.editorValidator.Bind(this.ParameterLookUp59, "", true, false);
         this.editorValidator.Bind(this.ParameterLookUp61, "", true, false);
         this.editorValidator.Bind(this.ParameterLookUp62, "", true, false);
-        // adtl is the only editor bound with this StringTable entry.
-        this.editorValidator.Bind(this.adtl, StringTable.GetString2(-1716766731), true, false);
+        // ParameterLookUp99 is the only editor bound with this StringTable entry.
+        this.editorValidator.Bind(this.ParameterLookUp99, StringTable.GetString2(-1716766731), true, false);
     }
 
     /// <summary>

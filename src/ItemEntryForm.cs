@@ -268,7 +268,7 @@ public sealed partial class ItemEntryForm : XtraForm
     private RepositoryItemComboBox noteRepositoryCombo;
     private RepositoryItemTextEdit lineRepositoryEdit;
     private RepositoryItemTextEdit lineNoteRepositoryEdit;
-    private RepositoryItemComboBox lineRepositoryCombo;
+    private RepositoryItemComboBox itemsItemCombo;
     private RepositoryItemTextEdit lineTaxRepositoryEdit;
     private Label lineLabel;
     private LookUpEdit LookUpFour;

@@ -19,7 +19,7 @@ internal sealed partial class LicenseInfo
 
     public enum StoreType
     {
-        JAVAHERI = 0
+        JAVAHERI = 0, sytelix = 1
     }
 
     public enum StatusLevel

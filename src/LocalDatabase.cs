@@ -156,7 +156,7 @@ internal sealed class LocalDatabase
             SerialSettings.SecondLabel = BeepPlayer.ToText(dtInitPort.Rows[0][StringTable.GetString2(-1716686056)]);
             SerialSettings.ThirdLabel = BeepPlayer.ToText(dtInitPort.Rows[0][StringTable.GetString2(-1716686069)]);
             SerialSettings.TemplateText = BeepPlayer.ToText(dtInitPort.Rows[0][StringTable.GetString2(-1716686082)]);
-            SerialSettings.IsEnabled = BeepPlayer.ToFlag(dtInitPort.Rows[0][StringTable.GetString2(-1716686110)]);
+            SerialSettings.MaxLineLength = BeepPlayer.ToInt(dtInitPort.Rows[0][StringTable.GetString2(-1716686110)]);
         }
     }
 }

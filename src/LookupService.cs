@@ -1047,7 +1047,7 @@ sealed class LookupService
     public void FillAeCombo(ComboBoxEdit combo, bool checkPermission)
     {
         combo.Properties.Items.Clear();
-        foreach (KeyValuePair<string, string> pair in ReferenceCache.Regions)
+        foreach (KeyValuePair<string, string> pair in ReferenceCache.CodeDetails)
         {
             combo.Properties.Items.Add(pair.Key);
         }
@@ -1068,7 +1068,7 @@ sealed class LookupService
     {
         combo.Properties.Items.Clear();
         combo.Properties.Items.Add(string.Empty);
-        foreach (KeyValuePair<string, string> pair in ReferenceCache.Regions)
+        foreach (KeyValuePair<string, string> pair in ReferenceCache.CodeDetails)
         {
             combo.Properties.Items.Add(pair.Key);
         }
@@ -1155,7 +1155,7 @@ sealed class LookupService
     {
         combo.Properties.Items.Clear();
         combo.Properties.Items.Add(string.Empty);
-        foreach (KeyValuePair<string, string> pair in ReferenceCache.Kinds)
+        foreach (KeyValuePair<string, string> pair in ReferenceCache.Categories)
         {
             combo.Properties.Items.Add(pair.Key);
         }
@@ -1715,7 +1715,7 @@ sealed class LookupService
     {
         item.TextEditStyle = TextEditStyles.DisableTextEditor;
         item.Items.Clear();
-        foreach (KeyValuePair<string, string> pair in ReferenceCache.Kinds)
+        foreach (KeyValuePair<string, string> pair in ReferenceCache.Categories)
         {
             item.Items.Add(pair.Key);
         }
@@ -1833,7 +1833,7 @@ sealed class LookupService
         string key = code.Trim();
         if (code.Equals(string.Empty)) { key = Settings2.DefaultCode; }
 
-        ReferenceCache.CurrencyRates.TryGetValue(key, out rate);
+        ReferenceCache.DecimalValues.TryGetValue(key, out rate);
         if (rate <= 0) { rate = 1; }
         return rate;
     }
@@ -3637,4 +3637,52 @@ sealed class LookupService
     public void afln(ComboBoxEdit combo) { FillAaplCombo(combo); }
     public void aflo(ComboBoxEdit combo) { FillAaphCombo(combo); }
     public decimal aflg(string code) { return GetCurrencyRate(code); }
+    // Validity checks: the callers' messages tell which check each name is (the "not active"
+    // text of HasMatchingRow, the type/status text of HasMatchingRowAlt).
+    public bool IsCodeValid(string code) { return HasMatchingRow(code); }
+    public bool IsLabelValid(string code) { return HasMatchingRow(code); }
+    public bool IsCodeActive(string code) { return HasMatchingRow(code); }
+    public bool ExistsFormula(string code) { return HasMatchingRow(code); }
+    public bool IsReferenceValid(string code) { return HasMatchingRow(code); }
+    public bool IsActiveAccount(string code) { return HasMatchingRow(code); }
+    public bool IsCustomerTypeValid(string code) { return HasMatchingRowAlt(code); }
+    public bool IsStatusActive(string code) { return HasMatchingRowAlt(code); }
+    public bool IsWarehouseValid(string code) { return HasMatchingRowAlt(code); }
+    public bool IsValidSeries(string code) { return HasMatchingRowAlt(code); }
+    public bool IsActiveCode(string code) { return HasMatchingRowAlt(code); }
+    public bool IsPaymentValid(string code) { return HasMatchingRowAlt(code); }
+    public bool ExistsCategory(string code) { return HasMatchingRowAlt(code); }
+    public bool IsAccountActive(string code) { return HasMatchingRowAlt(code); }
+    public bool Exists(string code) { return HasRowsFor(code); }
+    // Date checks of the lines against the document date; the text is empty when they pass.
+    public string CheckCalcDates(DataTable items, DateTime date) { return BuildDeadlineMessage(items, date); }
+    public string CheckDetailDates(DataTable items, DateTime date) { return BuildDeadlineMessage(items, date); }
+    public string CheckDate(DataTable items, DateTime date) { return BuildDeadlineMessage(items, date); }
+    public string CheckLines(DataTable items, DateTime date) { return BuildDeadlineMessage(items, date); }
+    public string CheckLinesForEdit(DataTable items, DateTime date) { return BuildDeadlineMessage(items, date); }
+    public string CheckStockDate(DataTable items, DateTime date) { return BuildDeadlineMessage(items, date); }
+    public string CheckClosedPeriod(DataTable items, DateTime date) { return BuildDeadlineMessage(items, date); }
+    public string CheckLockedPeriod(DataTable items, DateTime date) { return BuildDeadlineMessage(items, date); }
+    public string ValidateLines(DataTable items, DateTime date, string kind) { return BuildStatusMessage(items, date, kind); }
+    public string CheckDocumentDate(string code, DateTime date, string kind) { return FindEarlierEntry(code, date, kind); }
+    public string ValidateEditDate(string code, DateTime date, string kind) { return FindEarlierEntry(code, date, kind); }
+    public decimal GetCreditLimit(string code) { return GetDecimalByCode(code); }
+    public int GetCreditDays(string code) { return GetIntByCode(code); }
+    public int GetPrintCount(string code) { return ReadIntField(code); }
+    public void IncrementPrintCount(string code) { ExecuteSimpleProcedure(code); }
+    public void UpdatePrintCount(string code) { ExecuteSimpleProcedure(code); }
+    public decimal GetExchangeRate(string code) { return GetCurrencyRate(code); }
+    public string GetDefaultUnit(string code) { return GetUnitByCode(code); }
+    public string LookupValue(string code) { return GetDefaultName(code); }
+    public string NextId(string tableName, string column) { return NextNumberText(tableName, column); }
+    public void FillUnits(RepositoryItemComboBox item, string key) { FillRepositoryComboFromQuery(item, key); }
+    public void BindCategories(ComboBoxEdit combo) { FillByteMapCombo(combo); }
+    public void ConfigurePaymentTypes(ComboBoxEdit combo) { FillByteMapCombo(combo); }
+    public void BindModes(ComboBoxEdit combo) { FillPeriodCombo(combo); }
+    public void ConfigureActions(ComboBoxEdit combo) { FillPeriodCombo(combo); }
+    public void BindNotes(ComboBoxEdit combo) { FillShortOptionCombo(combo); }
+    public void ConfigureNoteTypes(ComboBoxEdit combo) { FillShortOptionCombo(combo); }
+    // The item count that the trial limit is compared with (the callers' check stays theirs).
+    public double CountItems() { return ReadFirstDouble(); }
+    public double aoua() { return ReadFirstDouble(); }
 }

@@ -26,7 +26,7 @@ public sealed class MainForm3 : DevExpress.XtraEditors.XtraForm
     public MainForm3()
     {
         InitializeComponent();
-        if (LicenseInfo.acfv == LicenseInfo.abt.sytelix)
+        if (LicenseInfo.LogVerbosity == LicenseInfo.StoreType.sytelix)
         {
             timerCheckAll.Enabled = false;
         }

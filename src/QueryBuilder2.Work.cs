@@ -8,9 +8,9 @@ using NpgsqlTypes;
 /// <summary>
 /// The work of the builder. A batch is started with luz(); each statement is started with
 /// luy(mode, table) (a table's insert, update or delete built from the values and conditions
-/// given) or luy(mode) and luy(sql) (SQL text, or a function name in the procedure modes), takes
-/// its values with luz(name, value) and its conditions with luy(column, op, value, joinWord), and
-/// is queued by lvb(). luy(out message) runs the queued statements in one transaction;
+/// given, or a function's name in the procedure modes) or luy(mode) and luy(sql) (SQL text, or a
+/// function name in the procedure modes), takes its values with luz(name, value) and its
+/// conditions with luy(column, op, value, joinWord), and is queued by lvb(). luy(out message) runs the queued statements in one transaction;
 /// luy(ref table) runs the current query into a table. Both return 0 on success.
 /// </summary>
 internal sealed partial class QueryBuilder2
@@ -268,7 +268,12 @@ internal sealed partial class QueryBuilder2
         switch (kind)
         {
             case StatementKind.Procedure:
-                return "select * from " + _mySQL + "(" + values + ")";
+                // The function is named by luy(sql), or else in the table's place; its arguments
+                // are the values followed by the condition values.
+                string function = _mySQL.Length > 0 ? _mySQL.ToString() : _tableName;
+                for (int i = 0; i < _keyFields.Count; i++)
+                    values.Append((values.Length == 0 ? "@w" : ", @w") + i.ToString());
+                return "select * from " + function + "(" + values + ")";
             case StatementKind.Insert:
                 return "insert into " + _tableName + " (" + columns + ") values (" + values + ")";
             case StatementKind.Update:

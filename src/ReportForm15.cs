@@ -502,13 +502,13 @@ public sealed class ReportForm15 : DevExpress.XtraEditors.XtraForm
 		this.SetStatus(status);
 		// The stock query text depends on the configured mode. The decimal-place count is written
 		// into the SQL text itself, not passed as a parameter.
-		if (Settings2.Mode == Settings2.ConfigMode.Standard)
+		if (Settings2.CurrentConfigMode == Settings2.ConfigMode.Standard)
 		{
 			sql = this.GetStockQueryPrimary();
 		}
 		else
 		{
-			if (Settings2.Mode == Settings2.ConfigMode.Alternate)
+			if (Settings2.CurrentConfigMode == Settings2.ConfigMode.Alternate)
 			{
 				sql = this.GetStockQuerySecondary();
 			}
@@ -774,14 +774,14 @@ public sealed class ReportForm15 : DevExpress.XtraEditors.XtraForm
 					// Standard mode updates the stock balance and then posts the stock card.
 					// Alternate mode posts only the card. Any other mode inserts the voucher row
 					// and nothing more.
-					if (Settings2.Mode == Settings2.ConfigMode.Standard)
+					if (Settings2.CurrentConfigMode == Settings2.ConfigMode.Standard)
 					{
 						this.priceCalculator.UpdateStock(itemCode, warehouse, unit, quantity, 1m, itemType);
 						this.priceCalculator.PostStockCard(vouchNo, this.GetVoucherType(), postingDate, movementType, warehouse, itemCode, quantity, unit, unitCost, valueBefore, valueMargin, 1m);
 					}
 					else
 					{
-						if (Settings2.Mode == Settings2.ConfigMode.Alternate)
+						if (Settings2.CurrentConfigMode == Settings2.ConfigMode.Alternate)
 						{
 							this.priceCalculator.PostStockCard(vouchNo, this.GetVoucherType(), postingDate, movementType, warehouse, itemCode, quantity, unit, unitCost, valueBefore, valueMargin);
 						}

@@ -260,13 +260,13 @@ public sealed partial class ReportPickerControl : UserControl
 
         sqlQuery = string.Empty;
         // If Mode is neither Local nor Server, the query stays empty and is still passed on.
-        if (Settings2.Mode == Settings2.ConfigMode.Local)
+        if (Settings2.CurrentConfigMode == Settings2.ConfigMode.Local)
         {
             // strReportType is concatenated into the SQL text rather than bound as a parameter;
             // only the user code is a parameter.
             sqlQuery = StringTable.GetString2(-1716767843) + strReportType + StringTable.GetString2(-1716767864);
         }
-        else if (Settings2.Mode == Settings2.ConfigMode.Server)
+        else if (Settings2.CurrentConfigMode == Settings2.ConfigMode.Server)
         {
             sqlQuery = StringTable.GetString2(-1716767843) + strReportType + StringTable.GetString2(-1716767955);
         }

@@ -238,7 +238,7 @@ internal sealed class BatchImporter//T10_I0
 		});
 		// The optional batch is queued only for the Standard edition; other editions go straight
 		// to the final batch.
-		if (Settings2.Edition == EditionKind.Standard)//T292_I0
+		if (Settings2.Edition == Settings2.EditionKind.Standard)//T292_I0
 		{
 			stepResult = reader.ApplyOptionalBatch(ref queries, code, aliasGroup);//T293_I0
 			((System.Windows.Forms.Control)ownerForm).Invoke((UiAction)delegate//T296_I0_Anonymous_Fun
