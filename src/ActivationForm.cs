@@ -17,6 +17,7 @@ public sealed class ActivationForm : DevExpress.XtraEditors.XtraForm
     public DevExpress.XtraEditors.SimpleButton OkButton;
     private DevExpress.XtraEditors.ProgressBarControl progressBar;
     private DevExpress.XtraEditors.LabelControl codeLabel;
+    private DevExpress.XtraEditors.LabelControl statusLabel;
     private DevExpress.XtraEditors.TextEdit logPathEdit;
     private System.ComponentModel.IContainer components;
 
@@ -35,6 +36,17 @@ public sealed class ActivationForm : DevExpress.XtraEditors.XtraForm
     public void SetReady(bool ready)
     {
         UseWaitCursor = !ready;
+    }
+
+    public void SetProgressValue(int value)
+    {
+        progressBar.EditValue = value;
+    }
+
+    /// <summary>Shows the job's current step or row beside the buttons.</summary>
+    public void SetStatus(string text)
+    {
+        statusLabel.Text = text;
     }
 
     public void SetButtonText(string text)
@@ -66,6 +78,7 @@ public sealed class ActivationForm : DevExpress.XtraEditors.XtraForm
     {
         components = new System.ComponentModel.Container();
         codeLabel = new DevExpress.XtraEditors.LabelControl();
+        statusLabel = new DevExpress.XtraEditors.LabelControl();
         progressBar = new DevExpress.XtraEditors.ProgressBarControl();
         logPathEdit = new DevExpress.XtraEditors.TextEdit();
         ActivateButton = new DevExpress.XtraEditors.SimpleButton();
@@ -80,6 +93,14 @@ public sealed class ActivationForm : DevExpress.XtraEditors.XtraForm
         codeLabel.Name = "codeLabel";
         codeLabel.Size = new Size(0, 13);
         codeLabel.TabIndex = 0;
+        // 
+        // statusLabel
+        // 
+        statusLabel.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
+        statusLabel.Location = new Point(13, 108);
+        statusLabel.Name = "statusLabel";
+        statusLabel.Size = new Size(0, 13);
+        statusLabel.TabIndex = 5;
         // 
         // progressBar
         // 
@@ -126,6 +147,7 @@ public sealed class ActivationForm : DevExpress.XtraEditors.XtraForm
         Controls.Add(logPathEdit);
         Controls.Add(progressBar);
         Controls.Add(codeLabel);
+        Controls.Add(statusLabel);
         FormBorderStyle = FormBorderStyle.FixedDialog;
         MaximizeBox = false;
         MinimizeBox = false;

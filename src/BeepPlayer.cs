@@ -34,11 +34,11 @@ public sealed partial class BeepPlayer
         AddData = New, Adding = New, Baru = New, Tambah = New, Buat = New, Insert = New, insert = New, Them = New,
         FORM_STATE_ADD = New, awe = New, 若为空 = New, 为空 = New,
 
-        Edit = 1, EDIT = Edit, edit = Edit, Ubah = Edit, UbahTransaksi = Edit, Modify = Edit, ModifyData = Edit,
-        Update = Edit, UPDATE = Edit, Sua = Edit, Revise = Edit, Amend = Edit, Corr = Edit, Editing = Edit,
+        Edit = 1, EDIT = Edit, edit = Edit, Ubah = Edit, Modify = Edit, ModifyData = Edit,
+        UPDATE = Edit, Sua = Edit, Amend = Edit, Corr = Edit, Editing = Edit,
         FORM_STATE_EDIT = Edit, IS_EDIT = Edit, EditMode = Edit, awf = Edit, 若不为空 = Edit,
 
-        View = 2, VIEW = View, Viewing = View, Viewed = View, Browse = View, Lihat = View, SHOW = View,
+        View = 2, VIEW = View, Viewing = View, Viewed = View, Lihat = View, SHOW = View,
         ReadOnly = View, FORM_STATE_VIEW = View, NOT_EDIT = View, Open = View, Loaded = View, awg = View, Nav = View,
         浏览 = View,
 
@@ -48,10 +48,13 @@ public sealed partial class BeepPlayer
         Delete = 4, DELETE = Delete, DEL = Delete, Xoa = Delete, DeleteMode = Delete, Deleted = Delete,
 
         None = 5, Idle = None, Normal = None, DEFAULT = None, Initial = None, Empty = None, Blank = None,
-        Cleared = None, FORM_STATE_NONE = None, Unchanged = None, END = None, Closed = None,
+        Cleared = None, FORM_STATE_NONE = None, Unchanged = None, Closed = None,
 
         Copy = 6, Query = 7, Pending = 8, Remark = 9, Locked = 10, LimitedEdit = 11, PurchaseOrder = 12,
-        PurchaseReturnOrder = 13, Transfer = 14, Review = 15, Audit = 16, Batal = 17, ActiveMode = 18, Void = 19
+        PurchaseReturnOrder = 13, Transfer = 14, Review = 15, Audit = 16, Batal = 17, ActiveMode = 18, Void = 19,
+
+        // States that forms tell apart from Edit, View and None in their own switches and tests.
+        Update = 20, Browse = 21, END = 22, Revise = 23, UbahTransaksi = 24
     }
 
     /// <summary>How a lookup or search dialog searches and returns.</summary>

@@ -322,7 +322,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
         this.exportButton.TabIndex = 0;
         this.exportButton.TabStop = false;
         this.exportButton.Text = StringTable.GetString2(-1716734201);
-        this.exportButton.Click += new System.EventHandler(this.OnExportClick);
+        this.exportButton.Click += new System.EventHandler(this.OnDeleteRowClick);
         this.exportButton.Enter += new System.EventHandler(this.ShowHintSexdenary);
         // 
         // dateLabel
@@ -1150,7 +1150,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
         this.primaryButton.Size = new System.Drawing.Size(84, 24);
         this.primaryButton.TabIndex = 2;
         this.primaryButton.Text = StringTable.GetString2(-1716773378);
-        this.primaryButton.Click += new System.EventHandler(this.OnPrimaryClick);
+        this.primaryButton.Click += new System.EventHandler(this.OnSaveClick);
         this.primaryButton.Enter += new System.EventHandler(this.ClearStatusAlert);
         // 
         // gridPanel
@@ -1170,7 +1170,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
         this.refreshButton.Size = new System.Drawing.Size(84, 24);
         this.refreshButton.TabIndex = 0;
         this.refreshButton.Text = StringTable.GetString2(-1716754773);
-        this.refreshButton.Click += new System.EventHandler(this.OnRefreshClick);
+        this.refreshButton.Click += new System.EventHandler(this.OnCloseClick);
         this.refreshButton.Enter += new System.EventHandler(this.ClearStatusPrompt);
         // 
         // secondaryButton

@@ -112,7 +112,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
     private int CountMatchingRows(string documentSerial)
     {
         int count = 0;
-        foreach (object row in serialTable.Rows)
+        foreach (object row in miscTable.Rows)
         {
             if (BeepPlayer.ToSafeString(((System.Data.DataRow)row)[StringTable.GetString2(-1716777419)]).Equals(documentSerial))
             {
@@ -272,7 +272,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
             foreach (System.Data.DataRow itemRow in table.Rows)
             {
                 itemId = BeepPlayer.ToSafeString(itemRow[StringTable.GetString2(-1717147871)]);
-                if (BeepPlayer.FindRowIndex(serialTable, StringTable.GetString2(-1717147871), itemId) == -1)
+                if (BeepPlayer.FindRowIndex(miscTable, StringTable.GetString2(-1717147871), itemId) == -1)
                 {
                     calculator.InsertSerial(itemId, BeepPlayer.ToSafeString(itemRow[StringTable.GetString2(-1716729436)]), BeepPlayer.ToSafeString(itemRow[StringTable.GetString2(-1716777419)]), defaultGroup, ref query);
                 }
@@ -282,12 +282,12 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
         // delete branch.
         if (isClosing)
         {
-            foreach (object serialRow in serialTable.Rows)
+            foreach (object serialRow in miscTable.Rows)
             {
                 ((System.Data.DataRow)serialRow)[StringTable.GetString2(-1716737392)] = (object)StringTable.GetString2(-1717131138);
             }
         }
-        foreach (System.Data.DataRow detailRow in serialTable.Rows)
+        foreach (System.Data.DataRow detailRow in miscTable.Rows)
         {
             // The key is read from the code box on every row. A row handled after a change to that
             // box would use the new key.
@@ -443,7 +443,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
             catch (System.Exception)
             {
             }
-            documentDateValue = documentDate.DateTime;
+            initialDate = documentDate.DateTime;
 
             // The serial rows must be loaded before the item lines, because ValidateRows counts
             // against the serial table.
@@ -505,7 +505,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
         {
             return;
         }
-        ClearDetailTable();
+        CreateDetailTable();
         if (table != null)
         {
             for (index = 0; index < table.Rows.Count; index++)
@@ -601,19 +601,19 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
         {
             return;
         }
-        ClearSerialTable();
+        CreateMiscTable();
 
         if (table != null)
         {
             for (int index = 0; index < table.Rows.Count; index++)
             {
-                System.Data.DataRow newRow = serialTable.NewRow();
+                System.Data.DataRow newRow = miscTable.NewRow();
                 newRow[StringTable.GetString2(-1716777419)] = (object)BeepPlayer.ToSafeString(table.Rows[index][StringTable.GetString2(-1716777419)]);
                 newRow[StringTable.GetString2(-1716737392)] = (object)StringTable.GetString2(-1716734090);
                 newRow[StringTable.GetString2(-1716729436)] = (object)BeepPlayer.ToSafeString(table.Rows[index][StringTable.GetString2(-1716729436)]);
                 newRow[StringTable.GetString2(-1717147871)] = (object)BeepPlayer.ToSafeString(table.Rows[index][StringTable.GetString2(-1717147871)]);
                 newRow[StringTable.GetString2(-1716729579)] = (object)BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716729579)]);
-                serialTable.Rows.Add(newRow);
+                miscTable.Rows.Add(newRow);
             }
         }
         table = null;
@@ -700,7 +700,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
         {
             return;
         }
-        ClearDetailTable();
+        CreateDetailTable();
         if (table != null)
         {
             for (index = 0; index < table.Rows.Count; index++)

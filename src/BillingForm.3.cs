@@ -150,15 +150,15 @@ public sealed partial class BillingForm : XtraForm
             if (this.defaultGroup.Equals(LocaleAliasTable.AliasGroup02Primary) || this.defaultGroup.Equals(LocaleAliasTable.AliasGroup02Secondary))
             {
                 // A failed permission check returns before anything else happens. CheckPermission
-                // also fills adyt, which is written later to the audit entry.
-                if (!this.adyg.CheckPermission(StringTable.GetString2(-1717063560), Bootstrapper.AccessLevel.Delete, true, out this.adyt))
+                // also fills authorizedBy, which is written later to the audit entry.
+                if (!this.bootstrapper.CheckPermission(StringTable.GetString2(-1717063560), Bootstrapper.AccessLevel.Delete, true, out this.authorizedBy))
                 {
                     return;
                 }
             }
             else if (this.defaultGroup.Equals(LocaleAliasTable.AliasGroup05Primary) || this.defaultGroup.Equals(LocaleAliasTable.AliasGroup05Secondary))
             {
-                if (!this.adyg.CheckPermission(StringTable.GetString2(-1717063572), Bootstrapper.AccessLevel.Delete, true, out this.adyt))
+                if (!this.bootstrapper.CheckPermission(StringTable.GetString2(-1717063572), Bootstrapper.AccessLevel.Delete, true, out this.authorizedBy))
                 {
                     return;
                 }
@@ -226,13 +226,13 @@ public sealed partial class BillingForm : XtraForm
             BeepPlayer.SetProgress(50);
             if (this.codeEdit.Text.Trim().ToUpper() != StringTable.GetString2(-1716760269))
             {
-                ProfileStore linkStore = this.adwi;
+                ProfileStore linkStore = this.groupProfile;
                 linkStore.SaveValue(code);
             }
-            ProfileStore stateStore = this.adwr;
+            ProfileStore stateStore = this.defaultProfile;
             stateStore.SaveValue(this.adye);
             this.editMode = BeepPlayer.EditMode.Idle;
-            this.UpdateEditState();
+            this.UpdateEditState(null, null);
             BeepPlayer.SetProgress(100);
         }
         else if ((this.editMode == BeepPlayer.EditMode.Open) || (this.editMode == BeepPlayer.EditMode.Saved))
@@ -244,7 +244,7 @@ public sealed partial class BillingForm : XtraForm
             // call. If a step is queued but the batch fails, the error is reported and the form
             // state is left unchanged.
             QueryBuilder2 tablelist = new QueryBuilder2();
-            this.adwh.AddRelatedDeletes(proid, ref tablelist);
+            this.lookupBinder.AddRelatedDeletes(proid, ref tablelist);
             this.calculator.AddStockReversal(proid, this.defaultGroup, ref tablelist);
             this.calculator.AddLedgerReversal(proid, this.defaultGroup, ref tablelist);
             this.ReverseDetailPostings(proid, ref tablelist);
@@ -280,7 +280,7 @@ public sealed partial class BillingForm : XtraForm
             tablelist.AddCondition(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), proid, string.Empty);
             tablelist.EndCommand();
             BeepPlayer.SetProgress(80);
-            tablelist.BeginCommand(QueryBuilder2.QueryMode.Delete, this.adwy);
+            tablelist.BeginCommand(QueryBuilder2.QueryMode.Delete, this.masterTable);
             tablelist.AddCondition(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), proid, string.Empty);
             tablelist.EndCommand();
             int result = tablelist.Execute(out errorText);
@@ -292,20 +292,20 @@ public sealed partial class BillingForm : XtraForm
                 if (!this.skipRefresh)
                 {
                     EmptyMarker.WriteAuditLog(EmptyMarker.AuditAction.Delete, this.defaultGroup, StringTable.GetString2(-1717074308), string.Empty,
-                        proid, EmptyMarker.AuditSeverity.High, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetLocalAddress(), Settings2.ActiveScope, DateTime.Now, AppInfo.ModuleName, Application.ProductVersion, this.adyt);
+                        proid, EmptyMarker.AuditSeverity.High, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetLocalAddress(), Settings2.ActiveScope, DateTime.Now, AppInfo.ModuleName, Application.ProductVersion, this.authorizedBy);
                 }
                 // Other forms that show this document are closed before the form state is reset
                 // and the main forms are refreshed.
                 this.CloseMatchingForms();
                 if (this.codeEdit.Text.Trim().ToUpper() != StringTable.GetString2(-1716760269))
                 {
-                    ProfileStore linkStore = this.adwi;
+                    ProfileStore linkStore = this.groupProfile;
                     linkStore.SaveValue(code);
                 }
-                ProfileStore stateStore = this.adwr;
+                ProfileStore stateStore = this.defaultProfile;
                 stateStore.SaveValue(this.adye);
                 this.editMode = BeepPlayer.EditMode.Idle;
-                this.UpdateEditState();
+                this.UpdateEditState(null, null);
                 BeepPlayer.SetProgress(100);
                 this.RefreshOpenMainForms();
             }
@@ -391,14 +391,14 @@ public sealed partial class BillingForm : XtraForm
     {
         if (this.defaultGroup.Equals(LocaleAliasTable.AliasGroup02Primary) || this.defaultGroup.Equals(LocaleAliasTable.AliasGroup02Secondary))
         {
-            if (!this.adyg.CheckPermission(StringTable.GetString2(-1717063560), Bootstrapper.AccessLevel.Edit, true, out this.adyt))
+            if (!this.bootstrapper.CheckPermission(StringTable.GetString2(-1717063560), Bootstrapper.AccessLevel.Edit, true, out this.authorizedBy))
             {
                 return;
             }
         }
         else if (this.defaultGroup.Equals(LocaleAliasTable.AliasGroup05Primary) || this.defaultGroup.Equals(LocaleAliasTable.AliasGroup05Secondary))
         {
-            if (!this.adyg.CheckPermission(StringTable.GetString2(-1717063572), Bootstrapper.AccessLevel.Edit, true, out this.adyt))
+            if (!this.bootstrapper.CheckPermission(StringTable.GetString2(-1717063572), Bootstrapper.AccessLevel.Edit, true, out this.authorizedBy))
             {
                 return;
             }
@@ -412,7 +412,7 @@ public sealed partial class BillingForm : XtraForm
         {
             this.editMode = BeepPlayer.EditMode.Edit;
             this.EnableEditors();
-            this.UpdateEditState();
+            this.UpdateEditState(null, null);
             this.ResetNumber();
         }
     }
@@ -462,12 +462,12 @@ public sealed partial class BillingForm : XtraForm
             else if (MessageBox.Show(string.Format(StringTable.GetString2(-1716734122), code), AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
                 ColumnView view = this.gridView;
-                // The grid row is removed first. Related rows in adwo that match proname2 are then
+                // The grid row is removed first. Related rows in miscTable that match proname2 are then
                 // removed, the remaining rows are renumbered and totals are recalculated.
                 view.DeleteRow(rowHandle);
                 ColumnView view2 = this.gridView;
                 view2.SelectRow(rowHandle);
-                DataValidationHelpers.DeleteRowsWithValueAlt(this.adwo, proname2);
+                DataValidationHelpers.DeleteRowsWithValueAlt(this.miscTable, proname2);
                 BeepPlayer.RenumberRows((DataTable)this.gridControl.DataSource);
                 this.RecalculateTotals();
             }
@@ -517,7 +517,7 @@ public sealed partial class BillingForm : XtraForm
             // 24.
             decimal pluTotal = factor * salNums;
             decimal amount = this.calculator.ComputeAmount(price, pluTotal);
-            CodeEntryForm little = new CodeEntryForm(code, name, null, pluTotal, this.defaultGroup, status, amount, this.adwo);
+            CodeEntryForm little = new CodeEntryForm(code, name, null, pluTotal, this.defaultGroup, status, amount, this.miscTable);
             little.ShowDialog();
             // Pending state is reset only if the dialog reports changes.
             if (little.HasChanges())
@@ -574,8 +574,8 @@ public sealed partial class BillingForm : XtraForm
                 this.editButton.Enabled = false;
             }
             this.editableColumn.OptionsColumn.AllowEdit = false;
-            this.adwl.LoadPictureAndText(proid, this.pictureEdit, this.previewLabel);
-            this.adwg.FillRepositoryComboFromQuery(this.categoryRepository, proid);
+            this.recordLookup.LoadPictureAndText(proid, this.pictureEdit, this.previewLabel);
+            this.lookupService.FillRepositoryComboFromQuery(this.categoryRepository, proid);
         }
     }
 }

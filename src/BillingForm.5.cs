@@ -564,7 +564,7 @@ public sealed partial class BillingForm : XtraForm
             case Keys.F12:
                 e.Handled = true;
                 if (!this.primaryButton.Enabled) break;
-                OnPrimaryClick(null, null);
+                OnSaveClick(null, null);
                 break;
 
 	        case Keys.P:
@@ -577,7 +577,7 @@ public sealed partial class BillingForm : XtraForm
 			case Keys.End:
                 if (e.Control)
                 {
-                    this.JumpToEnd(null, null);
+                    this.OnCloseClick(null, null);
                     break;
                 }
                 if (!this.baseAmount.Enabled) break;
@@ -618,7 +618,7 @@ public sealed partial class BillingForm : XtraForm
         // other keys are passed on to it.
         if (e.KeyCode == Keys.Delete)
         {
-            this.DeleteSelectedRow(null, null);
+            this.OnDeleteRowClick(null, null);
             return;
         }
         this.OnFormKeyDown(sender, e);

@@ -137,7 +137,7 @@ public sealed partial class BillingForm : XtraForm
     }
     /// <summary>
     /// Sets the discount editor and the remarks column from the status text, then hides remarks on
-    /// the aedl tab. The adyo flag makes one call skip ApplyDiscountDefaults and clears itself, so
+    /// the secondTab tab. The adyo flag makes one call skip ApplyDiscountDefaults and clears itself, so
     /// the next call runs it again.
     /// </summary>
     private void UpdateEditState(object sender, EventArgs e)
@@ -180,9 +180,9 @@ public sealed partial class BillingForm : XtraForm
                 discountRate.Enabled = false;
             }
         }
-        // This check runs after the status branches, so on the aedl tab remarks stays hidden
+        // This check runs after the status branches, so on the secondTab tab remarks stays hidden
         // whatever the status is.
-        if (mainTabs.SelectedTabPage == aedl)
+        if (mainTabs.SelectedTabPage == secondTab)
         {
             colRemarks.Visible = false;
             colRemarks.VisibleIndex = -1;
@@ -267,7 +267,7 @@ public sealed partial class BillingForm : XtraForm
         else
         {
             // The price, rate and adjustment fields hold magnitudes. A negative entry is stored as
-            // its absolute value and sets isValid and adwt.
+            // its absolute value and sets isValid and isLoading.
             if (fieldName.Equals(StringTable.GetString2(-1716729579)) || fieldName.Equals(StringTable.GetString2(-1716684197)) || fieldName.Equals(StringTable.GetString2(-1716697675)) || fieldName.Equals(StringTable.GetString2(-1716697740)) || fieldName.Equals(StringTable.GetString2(-1716697805)) || fieldName.Equals(StringTable.GetString2(-1716697616)))
             {
                 amount = Convert.ToDecimal(cellValue);
@@ -275,7 +275,7 @@ public sealed partial class BillingForm : XtraForm
                 {
                     amount = Math.Abs(amount);
                     this.isValid = true;
-                    this.adwt = true;
+                    this.isLoading = true;
                     gridView.SetRowCellValue(rowHandle, fieldName, amount);
                 }
             }
@@ -395,7 +395,7 @@ public sealed partial class BillingForm : XtraForm
     {
         if (adye.Trim().Equals(string.Empty))
         {
-            this.adye = adwr.ReadStoredValue();
+            this.adye = defaultProfile.ReadStoredValue();
             codeEdit3.Text = adye;
             ResetPendingState();
         }
@@ -405,13 +405,13 @@ public sealed partial class BillingForm : XtraForm
         ResetPendingState();
     }
     /// <summary>
-    /// The adws timer is stopped on close when one was created.
+    /// The statusUpdater timer is stopped on close when one was created.
     /// </summary>
     private void OnFormClosed(object sender, FormClosedEventArgs e)
     {
-        if (adws != null)
+        if (statusUpdater != null)
         {
-            adws.Stop();
+            statusUpdater.Stop();
         }
     }
     /// <summary>
@@ -474,13 +474,13 @@ public sealed partial class BillingForm : XtraForm
             adzy.Visible = true;
             colRemarks.Visible = true;
             balanceColumn.Visible = false;
-            aedg.Visible = false;
+            phoneColumn.Visible = false;
             colTaxAmount.Visible = false;
             countColumn.Visible = Settings2.aiml;
             taxColumn.Visible = Settings2.aimm;
             aede.Visible = Settings2.aimn;
             dateColumn.Visible = Settings2.Flag11;
-            aedy.Visible = Settings2.aimo;
+            dateEditColumn.Visible = Settings2.aimo;
             lockColumn.Visible = Settings2.aimo;
             editableColumn.OptionsColumn.AllowEdit = true;
             lineNumberColumn.VisibleIndex = index;
@@ -550,16 +550,16 @@ public sealed partial class BillingForm : XtraForm
                 colLineTotal.Visible = false;
             }
             balanceColumn.VisibleIndex = -1;
-            aedg.VisibleIndex = -1;
+            phoneColumn.VisibleIndex = -1;
             colTaxAmount.VisibleIndex = -1;
             if (!Settings2.aimo)
             {
-                aedy.VisibleIndex = -1;
+                dateEditColumn.VisibleIndex = -1;
                 lockColumn.VisibleIndex = -1;
             }
             else
             {
-                aedy.VisibleIndex = index;
+                dateEditColumn.VisibleIndex = index;
                 index++;
                 lockColumn.VisibleIndex = index;
                 index++;
@@ -570,9 +570,9 @@ public sealed partial class BillingForm : XtraForm
             UpdateEditState(null, null);
             return;
         }
-        // The aedl tab uses fixed positions 0 to 6. The price and balance columns appear only when
+        // The secondTab tab uses fixed positions 0 to 6. The price and balance columns appear only when
         // isBusy is set.
-        if (mainTabs.SelectedTabPage == aedl)
+        if (mainTabs.SelectedTabPage == secondTab)
         {
             aear.Visible = false;
             colItemCode.Visible = false;
@@ -592,21 +592,21 @@ public sealed partial class BillingForm : XtraForm
             {
                 colUnitPrice.Visible = true;
                 balanceColumn.Visible = true;
-                aedg.Visible = true;
+                phoneColumn.Visible = true;
                 colTaxAmount.Visible = true;
                 colUnitPrice.VisibleIndex = 3;
                 balanceColumn.VisibleIndex = 4;
-                aedg.VisibleIndex = 5;
+                phoneColumn.VisibleIndex = 5;
                 colTaxAmount.VisibleIndex = 6;
             }
             else
             {
                 colUnitPrice.Visible = false;
                 balanceColumn.Visible = false;
-                aedg.Visible = false;
+                phoneColumn.Visible = false;
                 colTaxAmount.Visible = false;
             }
-            aedy.Visible = false;
+            dateEditColumn.Visible = false;
             lockColumn.Visible = false;
             aear.VisibleIndex = -1;
             colItemCode.VisibleIndex = -1;

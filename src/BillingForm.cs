@@ -196,7 +196,7 @@ public sealed partial class BillingForm : XtraForm
     private GridColumn groupColumn;
     private RecordData sessionState = new RecordData();
     private string currentCode = string.Empty;
-    private string auditAction = StringTable.GetString2(-1717014444);
+    private string masterTable = StringTable.GetString2(-1717014444);
     private string detailQuery = StringTable.GetString2(-1717063388);
     private string targetKey = StringTable.GetString2(-1716777383);
     private string defaultGroup = string.Empty;
@@ -515,7 +515,7 @@ public sealed partial class BillingForm : XtraForm
     {
         if (!this.suppressAudit)
         {
-            this.lookupService.SaveAuditEntry(this.accountCode, this.auditAction, false, string.Empty, string.Empty);
+            this.lookupService.SaveAuditEntry(this.accountCode, this.masterTable, false, string.Empty, string.Empty);
         }
         // A fresh LookupBinder is created so the settings below are read again on each reset, not
         // kept from construction.

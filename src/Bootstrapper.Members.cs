@@ -1,13 +1,13 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Windows.Forms;
 using DevExpress.XtraEditors;
 
 /// <summary>
 /// The signed-in user, the user's rights and the user lists of the filter combos.
-/// Rights are rows of SysUserRight (UserCode, FormKey, AccessLevel = the number of an AccessLevel
-/// value, or a level named by text); users are rows of SysUser (UserCode, Password, UserGroup, plus the Locked and Status
+/// Rights are rows of SysUserRight (UserCode, FormKey, AccessLevel): for a form right AccessLevel
+/// holds the number of an AccessLevel value or a level named by text; for a function right it is
+/// empty. Users are rows of SysUser (UserCode, Password, UserGroup, plus the Locked and Status
 /// columns other code reads); groups are rows of SysUserGroup (GroupName).
 /// </summary>
 internal sealed partial class Bootstrapper
@@ -22,11 +22,11 @@ internal sealed partial class Bootstrapper
 		set { LookupKeyA = value; }
 	}
 
-	// A right is named by its form key and its level: the number of an AccessLevel value, or a
-	// level given as text (e.g. a warehouse code).
+	// A form right is named by its key and its level: the number of an AccessLevel value, or a
+	// level given as text (e.g. a warehouse code). A function right is named by its key alone.
 	private static string RightKey(string formKey, string level)
 	{
-		return formKey + "|" + level;
+		return level == null ? formKey : formKey + "|" + level;
 	}
 
 	private static string LevelText(AccessLevel level)
@@ -35,8 +35,9 @@ internal sealed partial class Bootstrapper
 	}
 
 	/// <summary>
-	/// Reads the current user's rights into featureFlags. When they cannot be read, featureFlags
-	/// stays empty, so every check refuses.
+	/// Reads the current user's rights into featureFlags: a row with an AccessLevel is a form
+	/// right, a row without one a function right. When they cannot be read, featureFlags stays
+	/// empty, so every check refuses.
 	/// </summary>
 	private void LoadSettings()
 	{
@@ -48,65 +49,71 @@ internal sealed partial class Bootstrapper
 			return;
 		foreach (DataRow row in rights.Rows)
 		{
-			if (row.IsNull(0) || row.IsNull(1))
+			if (row.IsNull(0))
 				continue;
-			featureFlags[RightKey(Convert.ToString(row[0]), Convert.ToString(row[1]))] = true;
+			string level = row.IsNull(1) || Convert.ToString(row[1]).Trim().Equals(string.Empty) ? null : Convert.ToString(row[1]).Trim();
+			featureFlags[RightKey(Convert.ToString(row[0]), level)] = true;
 		}
 	}
 
 	/// <summary>
-	/// True when the current user holds the right level on formKey. user receives the current
-	/// user's code when the right is held, otherwise an empty string. A refused right shows a
-	/// message when showMessage is set; the caller's own path takes over after that.
+	/// True when the current user holds the right. formRight tells the two kinds of key apart:
+	/// with it, formKey names a form and the right is the level on it; without it, formKey names
+	/// a function and the level does not count. user receives the current user's code when the
+	/// right is held, otherwise an empty string. A refused right shows nothing here: the caller's
+	/// own path takes over.
 	/// </summary>
-	public bool fuo(string formKey, AccessLevel level, bool showMessage, out string user)
+	public bool fuo(string formKey, AccessLevel level, bool formRight, out string user)
 	{
-		return fuo(formKey, LevelText(level), showMessage, out user);
+		return fuo(formKey, formRight ? LevelText(level) : null, out user);
 	}
 
-	public bool fuo(string formKey, string level, bool showMessage, out string user)
+	public bool fuo(string formKey, string level, bool formRight, out string user)
+	{
+		return fuo(formKey, formRight ? level : null, out user);
+	}
+
+	private bool fuo(string formKey, string level, out string user)
 	{
 		bool allowed;
 		featureFlags.TryGetValue(RightKey(formKey, level), out allowed);
 		user = allowed ? CurrentUser : string.Empty;
-		if (!allowed && showMessage)
-			MessageBox.Show("You have no right to do this (" + formKey + ", " + level + ").", AppInfo.MessageTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 		return allowed;
 	}
 
-	public bool fuo(string formKey, AccessLevel level, bool showMessage)
+	public bool fuo(string formKey, AccessLevel level, bool formRight)
 	{
 		string user;
-		return fuo(formKey, level, showMessage, out user);
+		return fuo(formKey, level, formRight, out user);
 	}
 
-	public bool CheckAccess(string formKey, AccessLevel level, bool showMessage, out string user) { return fuo(formKey, level, showMessage, out user); }
-	public bool CheckAccess(string formKey, AccessLevel level, bool showMessage) { return fuo(formKey, level, showMessage); }
-	public bool HasAccess(string formKey, AccessLevel level, bool showMessage, out string user) { return fuo(formKey, level, showMessage, out user); }
-	public bool HasAccess(string formKey, AccessLevel level, bool showMessage) { return fuo(formKey, level, showMessage); }
-	public bool HasAccess(string formKey, string level, bool showMessage) { string user; return fuo(formKey, level, showMessage, out user); }
-	public bool CheckPermission(string formKey, AccessLevel level, bool showMessage, out string user) { return fuo(formKey, level, showMessage, out user); }
-	public bool CheckPermission(string formKey, AccessLevel level, bool showMessage) { return fuo(formKey, level, showMessage); }
-	public bool HasPermission(string formKey, AccessLevel level, bool showMessage, out string user) { return fuo(formKey, level, showMessage, out user); }
-	public bool HasPermission(string formKey, AccessLevel level, bool showMessage) { return fuo(formKey, level, showMessage); }
-	public bool CheckRight(string formKey, AccessLevel level, bool showMessage, out string user) { return fuo(formKey, level, showMessage, out user); }
-	public bool CheckRight(string formKey, AccessLevel level, bool showMessage) { return fuo(formKey, level, showMessage); }
-	public bool RequestPermission(string formKey, AccessLevel level, bool showMessage, out string user) { return fuo(formKey, level, showMessage, out user); }
-	public bool EditDeleteValidate(string formKey, AccessLevel level, bool showMessage, out string user) { return fuo(formKey, level, showMessage, out user); }
-	public bool Authorize(string formKey, AccessLevel level, bool showMessage, out string user) { return fuo(formKey, level, showMessage, out user); }
-	public bool checkModePermissions(string formKey, AccessLevel level, bool showMessage, out string user) { return fuo(formKey, level, showMessage, out user); }
-	public bool RequestApproval(string formKey, AccessLevel level, bool showMessage, out string user) { return fuo(formKey, level, showMessage, out user); }
-	public bool ConfirmAccess(string formKey, AccessLevel level, bool showMessage, out string user) { return fuo(formKey, level, showMessage, out user); }
-	public bool IsValidated(string formKey, AccessLevel level, bool showMessage) { return fuo(formKey, level, showMessage); }
-	public bool IsAllowed(string formKey, AccessLevel level, bool showMessage) { return fuo(formKey, level, showMessage); }
-	public bool RequestAccess(string formKey, AccessLevel level, bool showMessage) { return fuo(formKey, level, showMessage); }
-	public bool GetBoolEnvironmentRow(string formKey, AccessLevel level, bool showMessage) { return fuo(formKey, level, showMessage); }
+	public bool CheckAccess(string formKey, AccessLevel level, bool formRight, out string user) { return fuo(formKey, level, formRight, out user); }
+	public bool CheckAccess(string formKey, AccessLevel level, bool formRight) { return fuo(formKey, level, formRight); }
+	public bool HasAccess(string formKey, AccessLevel level, bool formRight, out string user) { return fuo(formKey, level, formRight, out user); }
+	public bool HasAccess(string formKey, AccessLevel level, bool formRight) { return fuo(formKey, level, formRight); }
+	public bool HasAccess(string formKey, string level, bool formRight) { string user; return fuo(formKey, level, formRight, out user); }
+	public bool CheckPermission(string formKey, AccessLevel level, bool formRight, out string user) { return fuo(formKey, level, formRight, out user); }
+	public bool CheckPermission(string formKey, AccessLevel level, bool formRight) { return fuo(formKey, level, formRight); }
+	public bool HasPermission(string formKey, AccessLevel level, bool formRight, out string user) { return fuo(formKey, level, formRight, out user); }
+	public bool HasPermission(string formKey, AccessLevel level, bool formRight) { return fuo(formKey, level, formRight); }
+	public bool CheckRight(string formKey, AccessLevel level, bool formRight, out string user) { return fuo(formKey, level, formRight, out user); }
+	public bool CheckRight(string formKey, AccessLevel level, bool formRight) { return fuo(formKey, level, formRight); }
+	public bool RequestPermission(string formKey, AccessLevel level, bool formRight, out string user) { return fuo(formKey, level, formRight, out user); }
+	public bool EditDeleteValidate(string formKey, AccessLevel level, bool formRight, out string user) { return fuo(formKey, level, formRight, out user); }
+	public bool Authorize(string formKey, AccessLevel level, bool formRight, out string user) { return fuo(formKey, level, formRight, out user); }
+	public bool checkModePermissions(string formKey, AccessLevel level, bool formRight, out string user) { return fuo(formKey, level, formRight, out user); }
+	public bool RequestApproval(string formKey, AccessLevel level, bool formRight, out string user) { return fuo(formKey, level, formRight, out user); }
+	public bool ConfirmAccess(string formKey, AccessLevel level, bool formRight, out string user) { return fuo(formKey, level, formRight, out user); }
+	public bool IsValidated(string formKey, AccessLevel level, bool formRight) { return fuo(formKey, level, formRight); }
+	public bool IsAllowed(string formKey, AccessLevel level, bool formRight) { return fuo(formKey, level, formRight); }
+	public bool RequestAccess(string formKey, AccessLevel level, bool formRight) { return fuo(formKey, level, formRight); }
+	public bool GetBoolEnvironmentRow(string formKey, AccessLevel level, bool formRight) { return fuo(formKey, level, formRight); }
 	// The callers below lock a field or a group of buttons when the right is held (the lock
 	// rights such as EditNumber or LockDate): the same check under their names.
-	public bool IsRestricted(string formKey, AccessLevel level, bool showMessage) { return fuo(formKey, level, showMessage); }
-	public bool IsDenied(string formKey, AccessLevel level, bool showMessage) { return fuo(formKey, level, showMessage); }
-	public bool HasRestriction(string formKey, AccessLevel level, bool showMessage) { return fuo(formKey, level, showMessage); }
-	public bool IsAccessDenied(string formKey, AccessLevel level, bool showMessage) { return fuo(formKey, level, showMessage); }
+	public bool IsRestricted(string formKey, AccessLevel level, bool formRight) { return fuo(formKey, level, formRight); }
+	public bool IsDenied(string formKey, AccessLevel level, bool formRight) { return fuo(formKey, level, formRight); }
+	public bool HasRestriction(string formKey, AccessLevel level, bool formRight) { return fuo(formKey, level, formRight); }
+	public bool IsAccessDenied(string formKey, AccessLevel level, bool formRight) { return fuo(formKey, level, formRight); }
 
 	/// <summary>
 	/// Fills the combo with the user codes, in order; on a failed query the list stays empty.

@@ -321,8 +321,8 @@ public sealed class BranchTransferForm: XtraForm
       // Each pair keeps the supplier key and its type as text, in the order the grid returns the
       // selected rows.
       DatabaseQueries.NamePair item = default(DatabaseQueries.NamePair);
-      item.alpc = viewResult.GetRowCellValue(iSelRecord[i1], StringTable.GetString2(-1716773040)).ToString();
-      item.alpd = viewResult.GetRowCellValue(iSelRecord[i1], StringTable.GetString2(-1716755260)).ToString();
+      item.First = viewResult.GetRowCellValue(iSelRecord[i1], StringTable.GetString2(-1716773040)).ToString();
+      item.Second = viewResult.GetRowCellValue(iSelRecord[i1], StringTable.GetString2(-1716755260)).ToString();
       selectedItems.Add(item);
     }
 

@@ -51,7 +51,7 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
         // The permission check runs for new and edited documents alike, before any field
         // validation, so a user without rights never sees field messages.
         AccessChecker accessChecker = new AccessChecker(SharedState.CurrentSession, isFirstLoad);
-        if (!accessChecker.IsAllowedWithContext(headerTable, StringTable.GetString2(-1716773040), StringTable.GetString2(-1716755260), formId))
+        if (!accessChecker.IsAllowedWithContext(auditModule, StringTable.GetString2(-1716773040), StringTable.GetString2(-1716755260), formId))
         {
             return Result;
         }
@@ -86,11 +86,11 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
         // one.
         if (formId.Equals(LocaleAliasTable.AliasGroup01Tertiary) || formId.Equals(LocaleAliasTable.ExtraAliasFallback))
         {
-            if (partyEdit.EditValue == null || partyEdit.EditValue.ToString().Equals(string.Empty))
+            if (typeLookUp.EditValue == null || typeLookUp.EditValue.ToString().Equals(string.Empty))
             {
                 YesNo = StringTable.GetString2(-1717522102);
                 System.Windows.Forms.MessageBox.Show(YesNo, AppInfo.AppName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                ((Control)partyEdit).Focus();
+                ((Control)typeLookUp).Focus();
                 return Result;
             }
         }
@@ -248,7 +248,7 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
 
             // A new code must be unused in both the header table and the archive table. Otherwise
             // a document could collide with an archived one of the same code.
-            checkResult = RecordValidator.CheckExists(headerTable, StringTable.GetString2(-1716777434), (object)TEME);
+            checkResult = RecordValidator.CheckExists(auditModule, StringTable.GetString2(-1716777434), (object)TEME);
             if (checkResult == 1)
             {
                 YesNo = string.Format(StringTable.GetString2(-1716760264), TEME);
@@ -296,7 +296,7 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
             {
                 // A new document is checked only against locked periods. The Edit path also checks
                 // closed periods and the document date.
-                YesNo = auditLogger.CheckLockedPeriod(documentType, docDate);
+                YesNo = auditLogger.CheckLockedPeriod(pendingTable, docDate);
                 if (YesNo != string.Empty)
                 {
                     resultMeg = YesNo;
@@ -313,7 +313,7 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
             // until the single Commit below returns 0.
             insertQuery = new QueryBuilder2();
             insertQuery.Begin();
-            insertQuery.SetTable(QueryBuilder2.QueryMode.Insert, headerTable);
+            insertQuery.SetTable(QueryBuilder2.QueryMode.Insert, auditModule);
             insertQuery.AddField(StringTable.GetString2(-1716777434), (object)TEME);
             insertQuery.AddField(StringTable.GetString2(-1716760337), (object)referenceEdit.EditValue);
             insertQuery.AddField(StringTable.GetString2(-1717064565), (object)typeComboBox.EditValue);
@@ -343,11 +343,11 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
             // not written.
             if (formId.Equals(LocaleAliasTable.AliasGroup01Tertiary))
             {
-                insertQuery.AddField(StringTable.GetString2(-1716741342), (object)partyEdit.EditValue);
+                insertQuery.AddField(StringTable.GetString2(-1716741342), (object)typeLookUp.EditValue);
             }
             else if (formId.Equals(LocaleAliasTable.ExtraAliasFallback))
             {
-                insertQuery.AddField(StringTable.GetString2(-1716741342), (object)partyEdit.EditValue);
+                insertQuery.AddField(StringTable.GetString2(-1716741342), (object)typeLookUp.EditValue);
             }
             else if (formId.Equals(LocaleAliasTable.AliasGroup01Primary) && Settings2.LinkAccounts)
             {
@@ -504,7 +504,7 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
                         string.Empty, decimal.Zero, string.Empty, 0,
                         string.Empty, decimal.Zero, string.Empty, 0,
                         string.Empty, decimal.Zero, string.Empty, 0,
-                        Convert.ToString(partyEdit.EditValue), balance, StringTable.GetString2(-1716767675), 0,
+                        Convert.ToString(typeLookUp.EditValue), balance, StringTable.GetString2(-1716767675), 0,
                         string.Empty, decimal.Zero, string.Empty, 0,
                         TEME, StringTable.GetString2(-1716767587), docDate, StringTable.GetString2(-1716778092), description,
                         Convert.ToString(referenceEdit.EditValue), StringTable.GetString2(-1716778105), decimal.One, LookupBinder.DefaultSource, formId, ref insertQuery);
@@ -526,7 +526,7 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
                         string.Empty, decimal.Zero, string.Empty, 0,
                         string.Empty, decimal.Zero, string.Empty, 0,
                         string.Empty, decimal.Zero, string.Empty, 0,
-                        Convert.ToString(partyEdit.EditValue), balance, StringTable.GetString2(-1716767675), 0,
+                        Convert.ToString(typeLookUp.EditValue), balance, StringTable.GetString2(-1716767675), 0,
                         string.Empty, decimal.Zero, string.Empty, 0,
                         TEME, StringTable.GetString2(-1716767587), docDate, StringTable.GetString2(-1716778092), description,
                         Convert.ToString(referenceEdit.EditValue), StringTable.GetString2(-1716778105), decimal.One, LookupBinder.DefaultSource, formId, ref insertQuery);
@@ -622,7 +622,7 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
                 return Result;
             }
             //Check exist Code
-            checkResult = RecordValidator.CheckExists(headerTable, StringTable.GetString2(-1716777434), (object)refNo);
+            checkResult = RecordValidator.CheckExists(auditModule, StringTable.GetString2(-1716777434), (object)refNo);
             if (checkResult == 0)
             {
                 YesNo = string.Format(StringTable.GetString2(-1716759656), refNo);
@@ -635,7 +635,7 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
             // archive table.
             if (!TEME.Equals(refNo))
             {
-                checkResult = RecordValidator.CheckExists(headerTable, StringTable.GetString2(-1716777434), (object)TEME);
+                checkResult = RecordValidator.CheckExists(auditModule, StringTable.GetString2(-1716777434), (object)TEME);
                 if (checkResult == 1)
                 {
                     YesNo = string.Format(StringTable.GetString2(-1716760264), TEME);
@@ -681,7 +681,7 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
             // against the document-date rule for the code as loaded.
             if (BeepPlayer.HasRows(dataTable2))
             {
-                YesNo = auditLogger.CheckLockedPeriod(documentType, docDate);
+                YesNo = auditLogger.CheckLockedPeriod(pendingTable, docDate);
                 if (YesNo != string.Empty)
                 {
                     resultMeg = YesNo;
@@ -691,7 +691,7 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
                     }
                     return Result;
                 }
-                YesNo = auditLogger.CheckClosedPeriod(documentType, docDate);
+                YesNo = auditLogger.CheckClosedPeriod(pendingTable, docDate);
                 if (YesNo != string.Empty)
                 {
                     resultMeg = YesNo;
@@ -725,7 +725,7 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
 
             updateQuery = new QueryBuilder2();
             updateQuery.Begin();
-            updateQuery.SetTable(QueryBuilder2.QueryMode.Update, headerTable);
+            updateQuery.SetTable(QueryBuilder2.QueryMode.Update, auditModule);
             updateQuery.AddField(StringTable.GetString2(-1716777434), (object)TEME);
             updateQuery.AddField(StringTable.GetString2(-1716756087), (object)docDate);
             updateQuery.AddField(StringTable.GetString2(-1716776633), (object)formId);
@@ -755,11 +755,11 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
             }
             if (formId.Equals(LocaleAliasTable.AliasGroup01Tertiary))
             {
-                updateQuery.AddField(StringTable.GetString2(-1716741342), (object)partyEdit.EditValue);
+                updateQuery.AddField(StringTable.GetString2(-1716741342), (object)typeLookUp.EditValue);
             }
             else if (formId.Equals(LocaleAliasTable.ExtraAliasFallback))
             {
-                updateQuery.AddField(StringTable.GetString2(-1716741342), (object)partyEdit.EditValue);
+                updateQuery.AddField(StringTable.GetString2(-1716741342), (object)typeLookUp.EditValue);
             }
             else if (formId.Equals(LocaleAliasTable.AliasGroup01Primary) && Settings2.LinkAccounts)
             {
@@ -1157,7 +1157,7 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
                         string.Empty, decimal.Zero, string.Empty, 0,
                         string.Empty, decimal.Zero, string.Empty, 0,
                         string.Empty, decimal.Zero, string.Empty, 0,
-                        Convert.ToString(partyEdit.EditValue), balance, StringTable.GetString2(-1716767675), 0,
+                        Convert.ToString(typeLookUp.EditValue), balance, StringTable.GetString2(-1716767675), 0,
                         string.Empty, decimal.Zero, string.Empty, 0,
                         TEME, StringTable.GetString2(-1716767587), docDate, StringTable.GetString2(-1716778092), description,
                         Convert.ToString(referenceEdit.EditValue), StringTable.GetString2(-1716778105), decimal.One, LookupBinder.DefaultSource, formId, ref updateQuery);
@@ -1180,7 +1180,7 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
                         string.Empty, decimal.Zero, string.Empty, 0,
                         string.Empty, decimal.Zero, string.Empty, 0,
                         string.Empty, decimal.Zero, string.Empty, 0,
-                        Convert.ToString(partyEdit.EditValue), balance, StringTable.GetString2(-1716767675), 0,
+                        Convert.ToString(typeLookUp.EditValue), balance, StringTable.GetString2(-1716767675), 0,
                         string.Empty, decimal.Zero, string.Empty, 0,
                         TEME, StringTable.GetString2(-1716767587), docDate, StringTable.GetString2(-1716778092), description,
                         Convert.ToString(referenceEdit.EditValue), StringTable.GetString2(-1716778105), decimal.One, LookupBinder.DefaultSource, formId, ref updateQuery);

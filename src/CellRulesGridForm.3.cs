@@ -442,7 +442,7 @@ public sealed partial class CellRulesGridForm : XtraForm
         // The audit entry is written even when the header query returns no rows.
         if (!skipAudit)
         {
-            auditLogger.SaveAuditEntry(documentNo, akor, true, BeepPlayer.aioy(), Bootstrapper.CurrentUser);
+            auditLogger.SaveAuditEntry(documentNo, auditModule, true, BeepPlayer.aioy(), Bootstrapper.CurrentUser);
         }
         if (table != null && table.Rows.Count > 0)
         {
@@ -451,11 +451,11 @@ public sealed partial class CellRulesGridForm : XtraForm
             typeComboBox.EditValue = BeepPlayer.aoys(table.Rows[0][StringTable.GetString2(-1717064565)]);
             // The category is kept here as the value from load time. The posting code uses it
             // together with initialTypeText as the "before" values.
-            akox = BeepPlayer.aoys(table.Rows[0][StringTable.GetString2(-1717064595)]);
+            initialCategoryText = BeepPlayer.aoys(table.Rows[0][StringTable.GetString2(-1717064595)]);
             categoryCombo.EditValue = BeepPlayer.aoys(table.Rows[0][StringTable.GetString2(-1717064595)]);
             dateEdit.EditValue = BeepPlayer.aiox(table.Rows[0][StringTable.GetString2(-1716756087)]);
             descriptionEdit.EditValue = BeepPlayer.aoys(table.Rows[0][StringTable.GetString2(-1716756119)]);
-            akre.EditValue = BeepPlayer.aoys(table.Rows[0][StringTable.GetString2(-1716741342)]);
+            typeLookUp.EditValue = BeepPlayer.aoys(table.Rows[0][StringTable.GetString2(-1716741342)]);
             // The type and date from load time are saved so the edit path can detect that they
             // changed.
             initialTypeText = typeComboBox.Text;
@@ -696,11 +696,11 @@ public sealed partial class CellRulesGridForm : XtraForm
             BeepPlayer.aoye(60);
             // The delete statements are queued last, after the reposting steps that still read by
             // the original number.
-            query.luy(QueryBuilder2.QueryMode.hrz, akos);
+            query.luy(QueryBuilder2.QueryMode.hrz, detailTable);
             query.luy(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), originalNo, string.Empty);
             query.lvb();
             BeepPlayer.aoye(80);
-            query.luy(QueryBuilder2.QueryMode.hrz, akor);
+            query.luy(QueryBuilder2.QueryMode.hrz, auditModule);
             query.luy(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), originalNo, string.Empty);
             query.lvb();
             // The batch runs only here. A nonzero result means the whole transaction was not
@@ -787,11 +787,11 @@ public sealed partial class CellRulesGridForm : XtraForm
                 {
                     amountCalculator.rnj(BeepPlayer.aoys(row[StringTable.GetString2(-1716732746)]), documentNo, BeepPlayer.aoys(row[StringTable.GetString2(-1716729135)]), ref query);
                     amountCalculator.rni(string.Empty, documentNo, lineKind, PriceCalculator2.PostingKind.rib, ref query);
-                    amountCalculator.rni(itemName, initialTypeText, unit, quantity, price, akox, unit, decimal.MinusOne * quantity, price, kind, false, ref query);
+                    amountCalculator.rni(itemName, initialTypeText, unit, quantity, price, initialCategoryText, unit, decimal.MinusOne * quantity, price, kind, false, ref query);
                 }
                 else if (Settings2.aiok == Settings2.ConfigMode.ase)
                 {
-                    amountCalculator.rnj(BeepPlayer.aoys(row[StringTable.GetString2(-1716732746)]), documentNo, initialTypeText, akox, itemName, quantity * decimal.MinusOne, unit, ref query);
+                    amountCalculator.rnj(BeepPlayer.aoys(row[StringTable.GetString2(-1716732746)]), documentNo, initialTypeText, initialCategoryText, itemName, quantity * decimal.MinusOne, unit, ref query);
                 }
             }
             else if (lineKind.Equals(LocaleAliasTable.AliasGroup01Secondary))
@@ -801,18 +801,18 @@ public sealed partial class CellRulesGridForm : XtraForm
                     amountCalculator.rni(string.Empty, documentNo, lineKind, PriceCalculator2.PostingKind.rib, ref query);
                     if (Settings2.aiom == Settings2.AppMode.asz)
                     {
-                        amountCalculator.rni(itemName, akox, unit, decimal.MinusOne * quantity, price, kind, false, ref query);
+                        amountCalculator.rni(itemName, initialCategoryText, unit, decimal.MinusOne * quantity, price, kind, false, ref query);
                     }
                     else
                     {
-                        amountCalculator.rni(itemName, initialTypeText, unit, quantity, price, akox, unit, decimal.MinusOne * quantity, price, kind, false, ref query);
+                        amountCalculator.rni(itemName, initialTypeText, unit, quantity, price, initialCategoryText, unit, decimal.MinusOne * quantity, price, kind, false, ref query);
                         string linkedAccount = BeepPlayer.aoys(row[StringTable.GetString2(-1717519534)]);
                         amountCalculator.rnj(linkedAccount, documentNo, BeepPlayer.aoys(row[StringTable.GetString2(-1716729135)]), ref query);
                     }
                 }
                 else if (Settings2.aiok == Settings2.ConfigMode.ase)
                 {
-                    amountCalculator.rnj(BeepPlayer.aoys(row[StringTable.GetString2(-1716732746)]), documentNo, initialTypeText, akox, itemName, quantity * decimal.MinusOne, unit, ref query);
+                    amountCalculator.rnj(BeepPlayer.aoys(row[StringTable.GetString2(-1716732746)]), documentNo, initialTypeText, initialCategoryText, itemName, quantity * decimal.MinusOne, unit, ref query);
                 }
             }
             else if (lineKind.Equals(LocaleAliasTable.AliasGroup01Tertiary))
@@ -821,18 +821,18 @@ public sealed partial class CellRulesGridForm : XtraForm
                 {
                     amountCalculator.rnj(BeepPlayer.aoys(row[StringTable.GetString2(-1716732746)]), documentNo, BeepPlayer.aoys(row[StringTable.GetString2(-1716729135)]), ref query);
                     amountCalculator.rni(BeepPlayer.aoys(row[StringTable.GetString2(-1716732746)]), documentNo, lineKind, PriceCalculator2.PostingKind.rib, ref query);
-                    amountCalculator.rni(itemName, initialTypeText, unit, quantity, price, akox, unit, decimal.MinusOne * quantity, price, kind, false, ref query);
+                    amountCalculator.rni(itemName, initialTypeText, unit, quantity, price, initialCategoryText, unit, decimal.MinusOne * quantity, price, kind, false, ref query);
                 }
                 else if (Settings2.aiok == Settings2.ConfigMode.ase)
                 {
-                    amountCalculator.rnj(BeepPlayer.aoys(row[StringTable.GetString2(-1716732746)]), documentNo, initialTypeText, akox, itemName, quantity * decimal.MinusOne, unit, ref query);
+                    amountCalculator.rnj(BeepPlayer.aoys(row[StringTable.GetString2(-1716732746)]), documentNo, initialTypeText, initialCategoryText, itemName, quantity * decimal.MinusOne, unit, ref query);
                 }
             }
             else if (lineKind.Equals(LocaleAliasTable.ExtraAliasFallback))
             {
                 amountCalculator.rni(BeepPlayer.aoys(row[StringTable.GetString2(-1716732746)]), documentNo, BeepPlayer.aoys(row[StringTable.GetString2(-1716729135)]), ref query);
                 amountCalculator.rni(BeepPlayer.aoys(row[StringTable.GetString2(-1716732746)]), documentNo, lineKind, PriceCalculator2.PostingKind.rib, ref query);
-                amountCalculator.rni(itemName, initialTypeText, unit, quantity, price, akox, unit, decimal.MinusOne * quantity, price, kind, false, ref query);
+                amountCalculator.rni(itemName, initialTypeText, unit, quantity, price, initialCategoryText, unit, decimal.MinusOne * quantity, price, kind, false, ref query);
             }
         }
         table = null;

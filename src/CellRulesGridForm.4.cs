@@ -97,11 +97,11 @@ public sealed partial class CellRulesGridForm : XtraForm
 		// again.
 		if (rowHandle < 0)
 		{
-			akpx.OptionsColumn.AllowEdit = true;
+			codeColumn.OptionsColumn.AllowEdit = true;
 		}
 		else
 		{
-			akpx.OptionsColumn.AllowEdit = false;
+			codeColumn.OptionsColumn.AllowEdit = false;
 		}
 		// hasPendingChanges is set after a cell change, so the total is recalculated once more on the next
 		// selection change or grid leave.
@@ -112,21 +112,21 @@ public sealed partial class CellRulesGridForm : XtraForm
 		}
 		if (itemCode.Equals(string.Empty))
 		{
-			akqk.Enabled = false;
+			deleteButton2.Enabled = false;
 			return;
 		}
 		if (itemKind.Equals(StringTable.GetString2(-1716767659)))
 		{
-			akqk.Enabled = true;
+			deleteButton2.Enabled = true;
 		}
 		else
 		{
-			akqk.Enabled = false;
+			deleteButton2.Enabled = false;
 		}
 		// Any row that has a code locks this column, whatever the handle check above decided.
-		akpx.OptionsColumn.AllowEdit = false;
-		bindingHelper.LoadPictureAndText(itemCode, akqh, akqp);
-		auditLogger.FillRepositoryComboFromQuery(akqz, itemCode);
+		codeColumn.OptionsColumn.AllowEdit = false;
+		bindingHelper.LoadPictureAndText(itemCode, imageEdit, headerLabel);
+		auditLogger.FillRepositoryComboFromQuery(lookupRepository, itemCode);
 	}
 
 	private void OnCellValueChanged(object sender, CellValueChangedEventArgs e)
@@ -215,7 +215,7 @@ public sealed partial class CellRulesGridForm : XtraForm
 				{
 					gridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716553971), DateTime.Now);
 				}
-				akpx.OptionsColumn.AllowEdit = false;
+				codeColumn.OptionsColumn.AllowEdit = false;
 			}
 			else
 			{
@@ -228,7 +228,7 @@ public sealed partial class CellRulesGridForm : XtraForm
 				gridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716764765), notes);
 				gridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1717079434), string.Empty);
 			}
-			auditLogger.FillRepositoryComboFromQuery(akqz, name);
+			auditLogger.FillRepositoryComboFromQuery(lookupRepository, name);
 		}
 		else if (e.Column.FieldName.Equals(StringTable.GetString2(-1716760397)))
 		{
@@ -319,7 +319,7 @@ public sealed partial class CellRulesGridForm : XtraForm
 		HandleEmptyStateChange(true);
 		if (e.RowHandle < 0)
 		{
-			akpx.OptionsColumn.AllowEdit = true;
+			codeColumn.OptionsColumn.AllowEdit = true;
 		}
 		// Cleared here so the editor opens at most once per new row, and code entry is refused
 		// until another new row starts.
@@ -446,7 +446,7 @@ public sealed partial class CellRulesGridForm : XtraForm
 				return;
 			}
 			bindingHelper.SetScopeCode(akqy.EditValue.ToString());
-			result = bindingHelper.LoadItemByMode(code, entryType, akqh, akqp, ref lookupName, ref lookupCode, ref lookupReference, ref lookupCategory, ref lookupTax, ref lookupStatus, ref lookupDescription, ref lookupComment, ref lookupNotes);
+			result = bindingHelper.LoadItemByMode(code, entryType, imageEdit, headerLabel, ref lookupName, ref lookupCode, ref lookupReference, ref lookupCategory, ref lookupTax, ref lookupStatus, ref lookupDescription, ref lookupComment, ref lookupNotes);
 			// Results 0 and 1 are both accepted. The found details are staged in pendingValues for
 			// OnCellValueChanged, and the cell receives lookupName rather than the typed code.
 			if (result == 0 || result == 1)
@@ -503,7 +503,7 @@ public sealed partial class CellRulesGridForm : XtraForm
 
 	private void OnClockTick(object sender, EventArgs e)
 	{
-		akpu.Text = DateTime.Now.ToString(StringTable.GetString2(-1716757354));
+		clockEdit.Text = DateTime.Now.ToString(StringTable.GetString2(-1716757354));
 	}
 
 	private void OnFormClosing(object sender, FormClosingEventArgs e)
@@ -529,7 +529,7 @@ public sealed partial class CellRulesGridForm : XtraForm
 		// A document in this status skips the balance check and the save prompt.
 		if (text2.Equals(LocaleAliasTable.AliasGroup01Secondary))
 		{
-			auditLogger.SaveAuditEntry(refNo, akor, false, string.Empty, string.Empty);
+			auditLogger.SaveAuditEntry(refNo, auditModule, false, string.Empty, string.Empty);
 			BeepPlayer.aioz(DataValidationHelpers.EmptyString);
 		}
 		else
@@ -564,7 +564,7 @@ public sealed partial class CellRulesGridForm : XtraForm
 					SaveEntry(false);
 				}
 			}
-			auditLogger.SaveAuditEntry(refNo, akor, false, string.Empty, string.Empty);
+			auditLogger.SaveAuditEntry(refNo, auditModule, false, string.Empty, string.Empty);
 			BeepPlayer.aioz(DataValidationHelpers.EmptyString);
 		}
 	}
@@ -611,15 +611,15 @@ public sealed partial class CellRulesGridForm : XtraForm
 	{
 		if (formId.Equals(LocaleAliasTable.AliasGroup01Tertiary))
 		{
-			akre.EditValue = auditLogger.GetFieldByCode(Convert.ToString(akrg.EditValue));
+			typeLookUp.EditValue = auditLogger.GetFieldByCode(Convert.ToString(categoryCombo.EditValue));
 		}
 		else if (formId.Equals(LocaleAliasTable.AliasGroup01Primary))
 		{
-			akre.EditValue = auditLogger.GetFieldByCode(Convert.ToString(akrg.EditValue));
+			typeLookUp.EditValue = auditLogger.GetFieldByCode(Convert.ToString(categoryCombo.EditValue));
 		}
 		else if (formId.Equals(LocaleAliasTable.ExtraAliasFallback))
 		{
-			akre.EditValue = auditLogger.GetFieldByCode(Convert.ToString(akrg.EditValue));
+			typeLookUp.EditValue = auditLogger.GetFieldByCode(Convert.ToString(categoryCombo.EditValue));
 		}
 		ReturnToEditMode();
 	}
@@ -640,7 +640,7 @@ public sealed partial class CellRulesGridForm : XtraForm
 		switch (e.KeyCode)
 		{
 		case Keys.F9:
-			if (akqc.Enabled)
+			if (backButton.Enabled)
 			{
 				OnNewClick(null, null);
 			}
@@ -649,20 +649,20 @@ public sealed partial class CellRulesGridForm : XtraForm
 			e.Handled = true;
 			// Focus moves to akqw before printing, even when printing is disabled.
 			akqw.Focus();
-			if (akpp.Enabled)
+			if (saveButton.Enabled)
 			{
 				OnPrintClick(null, null);
 			}
 			break;
 		case Keys.F12:
 			e.Handled = true;
-			if (akpn.Enabled)
+			if (actionButton.Enabled)
 			{
 				OnSaveClick(null, null);
 			}
 			break;
 		case Keys.P:
-			if (e.Control && akqb.Enabled)
+			if (e.Control && deleteButton.Enabled)
 			{
 				OnQueryClick(null, null);
 			}
@@ -810,11 +810,11 @@ public sealed partial class CellRulesGridForm : XtraForm
 		// Basic and Default modes pass false as the last argument. Every other mode passes true.
 		if (Settings2.aiom == Settings2.AppMode.Basic || Settings2.aiom == Settings2.AppMode.Default)
 		{
-			lookupBinder.aduq(akre, string.Empty, true, false);
+			lookupBinder.aduq(typeLookUp, string.Empty, true, false);
 		}
 		else
 		{
-			lookupBinder.aduq(akre, string.Empty, true, true);
+			lookupBinder.aduq(typeLookUp, string.Empty, true, true);
 		}
 	}
 
@@ -842,7 +842,7 @@ public sealed partial class CellRulesGridForm : XtraForm
 		return result;
 	}
 
-	private void PostTypedLines(ref QueryBuilder2 query, string remark, string lineType, string side, DateTime postingDate)
+	private void LoadReportData(ref QueryBuilder2 query, string remark, string lineType, string side, DateTime postingDate)
 	{
 		string tableName = string.Empty;
 		string joinKey = string.Empty;
@@ -892,16 +892,16 @@ public sealed partial class CellRulesGridForm : XtraForm
 			if (lineType.Equals(StringTable.GetString2(-1716753187)) || lineType.Equals(StringTable.GetString2(-1716777189)))
 			{
 				decimal amount = amountCalculator.rnl(documentCode, StringTable.GetString2(-1716778105), 1m, account, lineType, ref query);
-				// When aima is set, lines of the second type are posted to the akoz account
+				// When aima is set, lines of the second type are posted to the fallbackName account
 				// instead of the row's own account.
 				if (Settings2.aima && lineType.Equals(StringTable.GetString2(-1716777189)))
 				{
-					account = akoz;
+					account = fallbackName;
 				}
-				// akpd is raised before each posting, so line numbers run on without gaps across
+				// pageCounter is raised before each posting, so line numbers run on without gaps across
 				// every call made with this form.
-				akpd++;
-				lookupBinder.aduq(account, amount, side, akpd, documentCode, StringTable.GetString2(-1716767587), postingDate, StringTable.GetString2(-1716778092), remark, Convert.ToString(akqj.EditValue), StringTable.GetString2(-1716778105), 1m, LookupBinder.adul, string.Empty, ref query);
+				pageCounter++;
+				lookupBinder.aduq(account, amount, side, pageCounter, documentCode, StringTable.GetString2(-1716767587), postingDate, StringTable.GetString2(-1716778092), remark, Convert.ToString(akqj.EditValue), StringTable.GetString2(-1716778105), 1m, LookupBinder.adul, string.Empty, ref query);
 			}
 		}
 	}

@@ -115,8 +115,8 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
         this.deleteButton2.TabIndex = 1;
         this.deleteButton2.TabStop = false;
         this.deleteButton2.Text = StringTable.GetString2(-1716917261);
-        this.deleteButton2.Click += new System.EventHandler(this.OnEditRowClick);
-        this.deleteButton2.Enter += new System.EventHandler(this.OnNoteLeave);
+        this.deleteButton2.Click += new System.EventHandler(this.OnEditItemClick);
+        this.deleteButton2.Enter += new System.EventHandler(this.ShowButtonHint1);
         // 
         // referenceEdit
         // 
@@ -146,7 +146,7 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
         this.addButton.TabStop = false;
         this.addButton.Text = StringTable.GetString2(-1716734201);
         this.addButton.Click += new System.EventHandler(this.OnDeleteClick);
-        this.addButton.Enter += new System.EventHandler(this.OnNoteEnter);
+        this.addButton.Enter += new System.EventHandler(this.ShowButtonHint2);
         // 
         // statusEdit
         // 
@@ -176,8 +176,8 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
         new DevExpress.XtraEditors.Controls.EditorButton()});
         this.dateEdit.Size = new System.Drawing.Size(129, 20);
         this.dateEdit.TabIndex = 2;
-        this.dateEdit.EditValueChanged += new System.EventHandler(this.OnPrintClick2);
-        this.dateEdit.Enter += new System.EventHandler(this.OnFieldLeave);
+        this.dateEdit.EditValueChanged += new System.EventHandler(this.OnDateEditChanged);
+        this.dateEdit.Enter += new System.EventHandler(this.ShowDateHint);
         // 
         // codeEdit
         // 
@@ -187,9 +187,9 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
         this.codeEdit.Properties.ValidateOnEnterKey = true;
         this.codeEdit.Size = new System.Drawing.Size(129, 20);
         this.codeEdit.TabIndex = 0;
-        this.codeEdit.EditValueChanged += new System.EventHandler(this.OnReportClick);
-        this.codeEdit.Enter += new System.EventHandler(this.OnFieldEnter);
-        this.codeEdit.Leave += new System.EventHandler(this.OnSearchTextChanged);
+        this.codeEdit.EditValueChanged += new System.EventHandler(this.OnHeaderEditChanged);
+        this.codeEdit.Enter += new System.EventHandler(this.ShowCodeHint);
+        this.codeEdit.Leave += new System.EventHandler(this.OnCodeValidated);
         // 
         // gridControl
         // 
@@ -206,9 +206,9 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
         this.gridControl.TabIndex = 1;
         this.gridControl.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
         this.gridView});
-        this.gridControl.Enter += new System.EventHandler(this.OnFormDeactivate);
-        this.gridControl.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnDeleteKeyPressed);
-        this.gridControl.Leave += new System.EventHandler(this.OnFormActivated);
+        this.gridControl.Enter += new System.EventHandler(this.OnGridEnter);
+        this.gridControl.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnGridKeyDown);
+        this.gridControl.Leave += new System.EventHandler(this.OnGridLeave);
         // 
         // gridView
         // 
@@ -241,12 +241,12 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
         this.gridView.InitNewRow += new DevExpress.XtraGrid.Views.Grid.InitNewRowEventHandler(this.OnInitNewRow);
         this.gridView.FocusedRowChanged += new DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventHandler(this.UpdateColumnEditability);
         this.gridView.CellValueChanged += new DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler(this.OnCellValueChanged);
-        this.gridView.CellValueChanging += new DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler(this.UpdateRowTotal);
+        this.gridView.CellValueChanging += new DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler(this.OnCellValueChanging);
         this.gridView.InvalidRowException += new DevExpress.XtraGrid.Views.Base.InvalidRowExceptionEventHandler(this.OnInvalidRowException);
         this.gridView.ValidateRow += new DevExpress.XtraGrid.Views.Base.ValidateRowEventHandler(this.OnValidateRow);
-        this.gridView.RowUpdated += new DevExpress.XtraGrid.Views.Base.RowObjectEventHandler(this.OnRowObjectChanged);
-        this.gridView.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnKeyRead);
-        this.gridView.ValidatingEditor += new DevExpress.XtraEditors.Controls.BaseContainerValidateEditorEventHandler(this.OnValidateEditor);
+        this.gridView.RowUpdated += new DevExpress.XtraGrid.Views.Base.RowObjectEventHandler(this.OnRowDeleted);
+        this.gridView.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnGridKeyUp);
+        this.gridView.ValidatingEditor += new DevExpress.XtraEditors.Controls.BaseContainerValidateEditorEventHandler(this.OnValidatingEditor);
         // 
         // noteColumn
         // 
@@ -492,7 +492,7 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
         this.backButton.TabIndex = 0;
         this.backButton.Text = StringTable.GetString2(-1716756817);
         this.backButton.Click += new System.EventHandler(this.OnNewClick);
-        this.backButton.Enter += new System.EventHandler(this.OnFilterCleared);
+        this.backButton.Enter += new System.EventHandler(this.ClearHint1);
         // 
         // deleteButton
         // 
@@ -502,8 +502,8 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
         this.deleteButton.Size = new System.Drawing.Size(84, 24);
         this.deleteButton.TabIndex = 3;
         this.deleteButton.Text = StringTable.GetString2(-1716754725);
-        this.deleteButton.Click += new System.EventHandler(this.OnDetailsClick);
-        this.deleteButton.Enter += new System.EventHandler(this.OnNameCleared);
+        this.deleteButton.Click += new System.EventHandler(this.OnQueryClick);
+        this.deleteButton.Enter += new System.EventHandler(this.ClearHint2);
         // 
         // actionButton
         // 
@@ -514,7 +514,7 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
         this.actionButton.TabIndex = 2;
         this.actionButton.Text = StringTable.GetString2(-1716773378);
         this.actionButton.Click += new System.EventHandler(this.OnSaveClick);
-        this.actionButton.Enter += new System.EventHandler(this.OnTotalCleared);
+        this.actionButton.Enter += new System.EventHandler(this.ClearHint3);
         // 
         // contentPanel
         // 
@@ -534,7 +534,7 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
         this.closeButton.TabIndex = 0;
         this.closeButton.Text = StringTable.GetString2(-1716754773);
         this.closeButton.Click += new System.EventHandler(this.OnCloseClick);
-        this.closeButton.Enter += new System.EventHandler(this.OnCodeCleared);
+        this.closeButton.Enter += new System.EventHandler(this.ClearHint4);
         // 
         // saveButton
         // 
@@ -545,7 +545,7 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
         this.saveButton.TabIndex = 1;
         this.saveButton.Text = StringTable.GetString2(-1716764837);
         this.saveButton.Click += new System.EventHandler(this.OnPrintClick);
-        this.saveButton.Enter += new System.EventHandler(this.OnSearchCleared);
+        this.saveButton.Enter += new System.EventHandler(this.ClearHint5);
         // 
         // refreshTimer
         // 
@@ -612,8 +612,8 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
         this.descriptionEdit.Name = StringTable.GetString2(-1716734319);
         this.descriptionEdit.Size = new System.Drawing.Size(189, 20);
         this.descriptionEdit.TabIndex = 10;
-        this.descriptionEdit.EditValueChanged += new System.EventHandler(this.OnViewClick);
-        this.descriptionEdit.Enter += new System.EventHandler(this.OnHintShownOnTab);
+        this.descriptionEdit.EditValueChanged += new System.EventHandler(this.OnNoteEditChanged);
+        this.descriptionEdit.Enter += new System.EventHandler(this.ShowRemarkHint);
         // 
         // totalLabel
         // 
@@ -687,7 +687,7 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
         this.categoryCombo.Properties.ValidateOnEnterKey = true;
         this.categoryCombo.Size = new System.Drawing.Size(129, 20);
         this.categoryCombo.TabIndex = 72;
-        this.categoryCombo.SelectedIndexChanged += new System.EventHandler(this.OnLookupChanged);
+        this.categoryCombo.SelectedIndexChanged += new System.EventHandler(this.OnCategoryEditChanged);
         // 
         // typeLabel
         // 
@@ -711,8 +711,8 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
         this.typeLookUp.Size = new System.Drawing.Size(129, 20);
         this.typeLookUp.TabIndex = 70;
         this.typeLookUp.Visible = false;
-        this.typeLookUp.EditValueChanged += new System.EventHandler(this.OnInfoClick);
-        this.typeLookUp.Enter += new System.EventHandler(this.OnPreviewClick);
+        this.typeLookUp.EditValueChanged += new System.EventHandler(this.OnSelectorEditChanged);
+        this.typeLookUp.Enter += new System.EventHandler(this.ShowRemarkHint2);
         // 
         // descriptionLabel
         // 
@@ -734,7 +734,7 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
         this.typeComboBox.Properties.ValidateOnEnterKey = true;
         this.typeComboBox.Size = new System.Drawing.Size(129, 20);
         this.typeComboBox.TabIndex = 11;
-        this.typeComboBox.SelectedIndexChanged += new System.EventHandler(this.OnNewRecordClick);
+        this.typeComboBox.SelectedIndexChanged += new System.EventHandler(this.OnSourceEditChanged);
         // 
         // codeLabel
         // 
@@ -843,7 +843,7 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
         this.Text = StringTable.GetString2(-1716950169);
         this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.OnFormClosing);
         this.Load += new System.EventHandler(this.OnFormLoad);
-        this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnGridKeyDown);
+        this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnFormKeyDown);
         ((System.ComponentModel.ISupportInitialize)(this.referenceEdit.Properties)).EndInit();
         ((System.ComponentModel.ISupportInitialize)(this.imageEdit.Properties)).EndInit();
         ((System.ComponentModel.ISupportInitialize)(this.statusEdit.Properties)).EndInit();

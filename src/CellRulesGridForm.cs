@@ -29,15 +29,15 @@ public sealed partial class CellRulesGridForm : XtraForm {
     private bool isBatchMode;
     private bool isForced;
     private string auditModule = StringTable.GetString2(-1716711293);
-    private string auditModuleAlt = StringTable.GetString2(-1716711309);
-    private string auditModuleAlt2 = StringTable.GetString2(-1716777383);
+    private string detailTable = StringTable.GetString2(-1716711309);
+    private string archiveTable = StringTable.GetString2(-1716777383);
     private string formId = string.Empty;
     private string refNo = string.Empty; //Ref No
     private string initialTypeText = string.Empty;
     private string initialCategoryText = string.Empty;
     private DateTime initialDate = DateTime.Now;
     private string fallbackName = string.Empty;
-    private string addModeRef = string.Empty; //Add Mode Ref
+    private string mappedAccount = string.Empty; //Add Mode Ref
     private RecordData pendingValues = new RecordData();
     private bool isFirstLoad = true;
     public string ExternalKey = string.Empty;

@@ -74,7 +74,7 @@ internal sealed partial class ChunkCache
 		lock (_lockObject)
 		{
 			BufferSlice cached;
-			if (_headerOffsetDictionary.TryGetValue(entry.aiph, out cached))
+			if (_headerOffsetDictionary.TryGetValue(entry.Offset, out cached))
 			{
 				if (cached != null)
 				{
@@ -105,17 +105,17 @@ internal sealed partial class ChunkCache
 				_headerRecords[iOldest];
 
 			// キャッシュバッファオブジェクトを確保
-			if (cached.aipg == null)
+			if (cached.Data == null)
 			{
 				// The data buffer is allocated once per slot and reused; _recordCopy always copies
 				// Opacity bytes, so every entry's buffer must hold at least that many.
-				cached.aipg =
+				cached.Data =
 					new byte[_cfg.Opacity()];
 			}
 			else
 			{
 				// 古いヘッダレコードに対する参照を削除
-				_headerOffsetDictionary[cached.aiph] = null;
+				_headerOffsetDictionary[cached.Offset] = null;
 			}
 
 			// ヘッダ情報とデータをコピー
@@ -123,7 +123,7 @@ internal sealed partial class ChunkCache
 				entry, cached);
 
 			// キーとレコードを対応づけて辞書に格納します
-			_headerOffsetDictionary[cached.aiph] = cached;
+			_headerOffsetDictionary[cached.Offset] = cached;
 
 			//頻繁に削除と登録を繰りかえすので、時々削除されたエントリを整理してメモリを解放します
 			if (_headerOffsetDictionary.Count > _cfg.Margin() * 2)
@@ -190,14 +190,14 @@ internal sealed partial class ChunkCache
 		// keeps recently read records from eviction.
 		source.CreatedUtc =
 			DateTime.UtcNow;
-		target.aiph =
-			source.aiph;
-		target.aipi =
-			source.aipi;
+		target.Offset =
+			source.Offset;
+		target.Length =
+			source.Length;
 		target.CreatedUtc =
 			source.CreatedUtc;
 		Buffer.BlockCopy(
-			source.aipg, 0, target.aipg, 0, _cfg.Opacity());
+			source.Data, 0, target.Data, 0, _cfg.Opacity());
 	}
 
 	private void _imageCacheCollectIfRequired()
@@ -337,6 +337,13 @@ internal sealed partial class ChunkCache
 		public CachedBlock(byte[] source, int offset, int count, bool complete)
 		{
 			adiz(source, offset, count, complete);
+		}
+
+		public void adiz(byte[] source, int offset, int count, bool complete)
+		{
+			Data = new byte[count];
+			Buffer.BlockCopy(source, offset, Data, 0, count);
+			IsComplete = complete;
 		}
 	}
 }

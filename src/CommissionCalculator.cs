@@ -335,6 +335,9 @@ internal sealed class CommissionCalculator
 
 	public static bool ExtraOption = false;
 
+	// The flag of the settings row that turns on the commission controls of the entry forms.
+	public static bool alic { get { return CommissionCalculator.ExtraOption; } }
+
 	private DateTime baseDate;
 
 	private decimal amount = 0m;
@@ -348,5 +351,15 @@ internal sealed class CommissionCalculator
 		public string groupCode;
 
 		public decimal amount;
+
+		// The names the entry forms fill an entry under.
+		public string ItemCode { get { return itemCode; } set { itemCode = value; } }
+		public string ItemName { get { return itemCode; } set { itemCode = value; } }
+		public string ProductCode { get { return itemCode; } set { itemCode = value; } }
+		public string GroupCode { get { return groupCode; } set { groupCode = value; } }
+		public string Category { get { return groupCode; } set { groupCode = value; } }
+		public string Unit { get { return groupCode; } set { groupCode = value; } }
+		public decimal Amount { get { return amount; } set { amount = value; } }
+		public decimal Price { get { return amount; } set { amount = value; } }
 	}
 }

@@ -204,8 +204,8 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
         this.customerLookUp.Properties.NullText = "";
         this.customerLookUp.Size = new System.Drawing.Size(129, 20);
         this.customerLookUp.TabIndex = 3;
-        this.customerLookUp.EditValueChanged += new System.EventHandler(this.OnCustomerLookUpChanged);
-        this.customerLookUp.Enter += new System.EventHandler(this.OnCustomerLookUpEnter);
+        this.customerLookUp.EditValueChanged += new System.EventHandler(this.OnItemCodeEntered);
+        this.customerLookUp.Enter += new System.EventHandler(this.OnEnterField3);
         this.customerLookUp.Validated += new System.EventHandler(this.OnProductChanged);
         // 
         // codeEdit
@@ -229,8 +229,8 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
         this.quantityEdit.Properties.ValidateOnEnterKey = true;
         this.quantityEdit.Size = new System.Drawing.Size(96, 20);
         this.quantityEdit.TabIndex = 12;
-        this.quantityEdit.EditValueChanged += new System.EventHandler(this.OnQuantityChanged);
-        this.quantityEdit.Enter += new System.EventHandler(this.OnQuantityEnter);
+        this.quantityEdit.EditValueChanged += new System.EventHandler(this.OnRateChanged);
+        this.quantityEdit.Enter += new System.EventHandler(this.OnEnterField6);
         // 
         // logoPicture
         // 
@@ -261,8 +261,8 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
         this.notesEditor.Properties.ValidateOnEnterKey = true;
         this.notesEditor.Size = new System.Drawing.Size(192, 37);
         this.notesEditor.TabIndex = 7;
-        this.notesEditor.EditValueChanged += new System.EventHandler(this.OnNotesChanged);
-        this.notesEditor.Enter += new System.EventHandler(this.OnNotesEnter);
+        this.notesEditor.EditValueChanged += new System.EventHandler(this.OnTransactionValueChanged);
+        this.notesEditor.Enter += new System.EventHandler(this.OnEnterField7);
         // 
         // documentNoLabel
         // 
@@ -332,9 +332,9 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
         this.amountBox.Properties.ValidateOnEnterKey = true;
         this.amountBox.Size = new System.Drawing.Size(50, 20);
         this.amountBox.TabIndex = 8;
-        this.amountBox.EditValueChanged += new System.EventHandler(this.OnAmountChanged);
+        this.amountBox.EditValueChanged += new System.EventHandler(this.OnDetailDiscountAmountChanged);
         this.amountBox.Click += new System.EventHandler(this.AddSelectedLine);
-        this.amountBox.Enter += new System.EventHandler(this.OnAmountEnter);
+        this.amountBox.Enter += new System.EventHandler(this.OnEnterField10);
         // 
         // discountEditor
         // 
@@ -354,8 +354,8 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
         this.discountEditor.Size = new System.Drawing.Size(50, 20);
         this.discountEditor.TabIndex = 5;
         this.discountEditor.Spin += new DevExpress.XtraEditors.Controls.SpinEventHandler(this.SuppressSpin);
-        this.discountEditor.EditValueChanged += new System.EventHandler(this.OnDiscountEditorChanged);
-        this.discountEditor.Enter += new System.EventHandler(this.OnDiscountEditorEnter);
+        this.discountEditor.EditValueChanged += new System.EventHandler(this.OnDetailDiscountPercentChanged);
+        this.discountEditor.Enter += new System.EventHandler(this.OnEnterField8);
         // 
         // commissionEdit
         // 
@@ -395,8 +395,8 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
         this.discountEdit.Size = new System.Drawing.Size(108, 20);
         this.discountEdit.TabIndex = 6;
         this.discountEdit.Spin += new DevExpress.XtraEditors.Controls.SpinEventHandler(this.SuppressSpinUp);
-        this.discountEdit.EditValueChanged += new System.EventHandler(this.OnDiscountChanged);
-        this.discountEdit.Enter += new System.EventHandler(this.OnDiscountEnter);
+        this.discountEdit.EditValueChanged += new System.EventHandler(this.OnDiscountAmountChanged);
+        this.discountEdit.Enter += new System.EventHandler(this.OnEnterField9);
         // 
         // discountEdit2
         // 
@@ -446,8 +446,8 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
         this.unitCombo.Properties.ValidateOnEnterKey = true;
         this.unitCombo.Size = new System.Drawing.Size(96, 20);
         this.unitCombo.TabIndex = 11;
-        this.unitCombo.SelectedIndexChanged += new System.EventHandler(this.OnUnitChanged);
-        this.unitCombo.Enter += new System.EventHandler(this.OnUnitEnter);
+        this.unitCombo.SelectedIndexChanged += new System.EventHandler(this.OnCurrencyChanged);
+        this.unitCombo.Enter += new System.EventHandler(this.OnEnterField5);
         // 
         // dateEditor
         // 
@@ -461,8 +461,8 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
         new DevExpress.XtraEditors.Controls.EditorButton()});
         this.dateEditor.Size = new System.Drawing.Size(129, 20);
         this.dateEditor.TabIndex = 2;
-        this.dateEditor.EditValueChanged += new System.EventHandler(this.OnDateChanged);
-        this.dateEditor.Enter += new System.EventHandler(this.OnDateEnter);
+        this.dateEditor.EditValueChanged += new System.EventHandler(this.OnTransactionDiscountChanged);
+        this.dateEditor.Enter += new System.EventHandler(this.OnEnterField2);
         // 
         // documentNoEdit
         // 
@@ -472,8 +472,8 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
         this.documentNoEdit.Properties.ValidateOnEnterKey = true;
         this.documentNoEdit.Size = new System.Drawing.Size(129, 20);
         this.documentNoEdit.TabIndex = 0;
-        this.documentNoEdit.EditValueChanged += new System.EventHandler(this.OnDocumentNoChanged);
-        this.documentNoEdit.Enter += new System.EventHandler(this.OnDocumentNoEnter);
+        this.documentNoEdit.EditValueChanged += new System.EventHandler(this.OnHeaderFieldChanged);
+        this.documentNoEdit.Enter += new System.EventHandler(this.OnEnterField1);
         this.documentNoEdit.Leave += new System.EventHandler(this.MatchSearchText);
         // 
         // itemsGrid
@@ -543,7 +543,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
         this.lineGridView.InitNewRow += new DevExpress.XtraGrid.Views.Grid.InitNewRowEventHandler(this.OnInitNewRow);
         this.lineGridView.FocusedRowChanged += new DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventHandler(this.OnFocusedRowChanged);
         this.lineGridView.CellValueChanged += new DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler(this.OnCellValueChanged);
-        this.lineGridView.CellValueChanging += new DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler(this.OnCellValueChanging);
+        this.lineGridView.CellValueChanging += new DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler(this.OnDetailCellValueChanged);
         this.lineGridView.InvalidRowException += new DevExpress.XtraGrid.Views.Base.InvalidRowExceptionEventHandler(this.OnInvalidRowException);
         this.lineGridView.ValidateRow += new DevExpress.XtraGrid.Views.Base.ValidateRowEventHandler(this.OnValidateRow);
         this.lineGridView.RowUpdated += new DevExpress.XtraGrid.Views.Base.RowObjectEventHandler(this.OnRowObjectChanged);
@@ -942,7 +942,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
         this.printButton.TabIndex = 0;
         this.printButton.Text = "&Ekle";
         this.printButton.Click += new System.EventHandler(this.Save);
-        this.printButton.Enter += new System.EventHandler(this.OnPrintButtonEnter);
+        this.printButton.Enter += new System.EventHandler(this.OnEnterField14);
         // 
         // deleteButton
         // 
@@ -953,7 +953,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
         this.deleteButton.TabIndex = 3;
         this.deleteButton.Text = "     Sil     ";
         this.deleteButton.Click += new System.EventHandler(this.OnDeleteClick);
-        this.deleteButton.Enter += new System.EventHandler(this.OnDeleteButtonEnter);
+        this.deleteButton.Enter += new System.EventHandler(this.OnEnterField15);
         // 
         // actionButton
         // 
@@ -964,7 +964,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
         this.actionButton.TabIndex = 2;
         this.actionButton.Text = "Kopyala";
         this.actionButton.Click += new System.EventHandler(this.Reload);
-        this.actionButton.Enter += new System.EventHandler(this.OnActionButtonEnter);
+        this.actionButton.Enter += new System.EventHandler(this.OnEnterField16);
         // 
         // contentPanel
         // 
@@ -984,7 +984,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
         this.cancelButton.TabIndex = 0;
         this.cancelButton.Text = "A6 Yazıcı";
         this.cancelButton.Click += new System.EventHandler(this.CloseForm);
-        this.cancelButton.Enter += new System.EventHandler(this.OnCancelButtonEnter);
+        this.cancelButton.Enter += new System.EventHandler(this.OnEnterField17);
         // 
         // closeButton
         // 
@@ -995,7 +995,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
         this.closeButton.TabIndex = 1;
         this.closeButton.Text = "Barkod";
         this.closeButton.Click += new System.EventHandler(this.OnFormShown);
-        this.closeButton.Enter += new System.EventHandler(this.OnCloseButtonEnter);
+        this.closeButton.Enter += new System.EventHandler(this.OnEnterField18);
         // 
         // detailView
         // 
@@ -1015,7 +1015,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
         // 
         this.refreshTimer.Enabled = true;
         this.refreshTimer.Interval = 1000;
-        this.refreshTimer.Tick += new System.EventHandler(this.OnRefreshTimerTick);
+        this.refreshTimer.Tick += new System.EventHandler(this.OnDateValidated);
         // 
         // headerPanel
         // 
@@ -1097,7 +1097,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
         new DevExpress.XtraEditors.Controls.EditorButton()});
         this.dateBox.Size = new System.Drawing.Size(129, 20);
         this.dateBox.TabIndex = 5;
-        this.dateBox.EditValueChanged += new System.EventHandler(this.OnDateBoxChanged);
+        this.dateBox.EditValueChanged += new System.EventHandler(this.OnHeaderLookupChanged);
         this.dateBox.Enter += new System.EventHandler(this.ResetStatusMessage);
         // 
         // detailPanel
@@ -1198,7 +1198,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
         this.otherEdit.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.Numeric;
         this.otherEdit.Size = new System.Drawing.Size(125, 20);
         this.otherEdit.TabIndex = 18;
-        this.otherEdit.EditValueChanged += new System.EventHandler(this.OnOtherChanged);
+        this.otherEdit.EditValueChanged += new System.EventHandler(this.OnRateEditValueChanged);
         // 
         // otherLabel
         // 
@@ -1298,7 +1298,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
         this.commissionEditor.Size = new System.Drawing.Size(108, 20);
         this.commissionEditor.TabIndex = 12;
         this.commissionEditor.Spin += new DevExpress.XtraEditors.Controls.SpinEventHandler(this.SuppressSpinDown);
-        this.commissionEditor.EditValueChanged += new System.EventHandler(this.OnCommissionChanged);
+        this.commissionEditor.EditValueChanged += new System.EventHandler(this.OnDiscountPercentEditValueChanged);
         // 
         // freightLabel
         // 
@@ -1469,7 +1469,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
         this.customerTypeCombo.Properties.ValidateOnEnterKey = true;
         this.customerTypeCombo.Size = new System.Drawing.Size(143, 20);
         this.customerTypeCombo.TabIndex = 10;
-        this.customerTypeCombo.SelectedIndexChanged += new System.EventHandler(this.OnCustomerTypeChanged);
+        this.customerTypeCombo.SelectedIndexChanged += new System.EventHandler(this.OnHeaderOptionChanged);
         // 
         // dueDateLabel
         // 
@@ -1659,7 +1659,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
         this.KeyPreview = true;
         this.Name = "CommissionForm";
         this.Text = "Ürün Giriş2";
-        this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.HandleFormClosing);
+        this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.OnFormClosing);
         this.Load += new System.EventHandler(this.OnFormLoad);
         this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.HandleFormKeyDown);
         this.Resize += new System.EventHandler(this.OnResizeLayout);

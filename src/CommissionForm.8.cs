@@ -592,7 +592,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
             amountBox.EditValue = dialog.GetAmount();
             // Calls the amount change handler directly so the new amount takes effect at once, as
             // if it had been edited by hand.
-            OnAmountChanged(null, null);
+            OnDetailDiscountAmountChanged(null, null);
         }
     }
 

@@ -10,24 +10,24 @@ public sealed partial class ConfigurationForm : XtraForm
         if (checkBox52.Checked)
         {
             firstEdit.Enabled = true;
-            agwe.Enabled = true;
+            textBox283.Enabled = true;
             textBox284.Enabled = true;
-            agnl.Enabled = true;
-            agni.Enabled = true;
-            agnf.Enabled = true;
-            agnc.Enabled = true;
-            agna.Enabled = true;
+            spinEdit56.Enabled = true;
+            spinEdit53.Enabled = true;
+            spinEdit50.Enabled = true;
+            comboBox47.Enabled = true;
+            comboBox45.Enabled = true;
         }
         else
         {
             firstEdit.Enabled = false;
-            agwe.Enabled = false;
+            textBox283.Enabled = false;
             textBox284.Enabled = false;
-            agnl.Enabled = false;
-            agni.Enabled = false;
-            agnf.Enabled = false;
-            agnc.Enabled = false;
-            agna.Enabled = false;
+            spinEdit56.Enabled = false;
+            spinEdit53.Enabled = false;
+            spinEdit50.Enabled = false;
+            comboBox47.Enabled = false;
+            comboBox45.Enabled = false;
         }
 
 
@@ -36,9 +36,9 @@ public sealed partial class ConfigurationForm : XtraForm
     private void RestrictFirstTextLength(object @as, ChangingEventArgs by)
     {
         // Cancelling the change rejects any edit that would push the text past the length held in
-        // agnl, and the check is skipped while agln is false. agnl.EditValue must convert to an
+        // spinEdit56, and the check is skipped while agln is false. spinEdit56.EditValue must convert to an
         // integer, or Convert.ToInt32 throws inside the event.
-        if (agln && by.NewValue.ToString().Length > Convert.ToInt32(agnl.EditValue))
+        if (agln && by.NewValue.ToString().Length > Convert.ToInt32(spinEdit56.EditValue))
         {
             by.Cancel = true;
         }
@@ -46,8 +46,8 @@ public sealed partial class ConfigurationForm : XtraForm
 
     private void RestrictSecondTextLength(object @as, ChangingEventArgs by)
     {
-        // Same cap as the first text, also read from agnl, so every capped field shares one limit.
-        if (agln && by.NewValue.ToString().Length > Convert.ToInt32(agnl.EditValue))
+        // Same cap as the first text, also read from spinEdit56, so every capped field shares one limit.
+        if (agln && by.NewValue.ToString().Length > Convert.ToInt32(spinEdit56.EditValue))
         {
             by.Cancel = true;
         }
@@ -55,7 +55,7 @@ public sealed partial class ConfigurationForm : XtraForm
 
     private void RestrictThirdTextLength(object @as, ChangingEventArgs by)
     {
-        if (agln && by.NewValue.ToString().Length > Convert.ToInt32(agnl.EditValue))
+        if (agln && by.NewValue.ToString().Length > Convert.ToInt32(spinEdit56.EditValue))
         {
             by.Cancel = true;
         }
@@ -158,7 +158,7 @@ public sealed partial class ConfigurationForm : XtraForm
 
     private void UpdateAmountFromSource(object @as, EventArgs by)
     {
-        if (agrh.Text.Equals(StringTable.GetString2(-1716946377)) || agrh.Text.Equals(StringTable.GetString2(-1716536163)))
+        if (comboBox156.Text.Equals(StringTable.GetString2(-1716946377)) || comboBox156.Text.Equals(StringTable.GetString2(-1716536163)))
         {
             string strRoundingNumber = DataValidationHelpers.MapStatusCode(comboBox305.Text);
             // This first assignment is always overwritten by one of the branches below.
@@ -190,11 +190,11 @@ public sealed partial class ConfigurationForm : XtraForm
     {
         // This source zeroes the amount, and any source not listed here leaves it untouched,
         // unlike UpdateAmountFromSource.
-        if (agrh.Text.Equals(StringTable.GetString2(-1716536207)))
+        if (comboBox156.Text.Equals(StringTable.GetString2(-1716536207)))
         {
             amountEdit.EditValue = 0;
         }
-        else if (agrh.Text.Equals(StringTable.GetString2(-1716946377)) || agrh.Text.Equals(StringTable.GetString2(-1716536163)))
+        else if (comboBox156.Text.Equals(StringTable.GetString2(-1716946377)) || comboBox156.Text.Equals(StringTable.GetString2(-1716536163)))
         {
             string strRoundingNumber = DataValidationHelpers.MapStatusCode(comboBox305.Text);
             amountEdit.EditValue = DataValidationHelpers.GetAmountForCode(strRoundingNumber, aglo);

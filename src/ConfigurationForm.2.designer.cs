@@ -17,7 +17,7 @@ public sealed partial class ConfigurationForm : XtraForm{
     private void LoadSettingsIntoControls() {
         FormControlHelper.BindLookup(lookUp129, StringTable.GetString2(-1716759487));
         FormControlHelper.BindLookup(lookUp236, StringTable.GetString2(-1716759487));
-        FormControlHelper.SetupCombo(comboBox154);
+        FormControlHelper.SetupCombo(lookUp154);
         LoadDatabaseItems();
         BeepPlayer.FormatAmountEdit(amountEdit);
         BeepPlayer.FormatNumberEdit(minimumEdit);
@@ -163,12 +163,12 @@ public sealed partial class ConfigurationForm : XtraForm{
             ((BaseEdit)comboBox101).EditValue = StringTable.GetString2(-1716760397);
         textBox62.Text = Settings2.ExportName.Trim();
         ((BaseEdit)radioGroup198).EditValue = Settings2.LookupKey3;
-        ((BaseEdit)editor114).EditValue = Settings2.LookupKey1;
+        ((BaseEdit)radioGroup114).EditValue = Settings2.LookupKey1;
         ((BaseEdit)modeGroup).EditValue = Settings2.LookupKey2;
-        ((BaseEdit)editor183).EditValue = Settings2.LookupKey4;
+        ((BaseEdit)radioGroup183).EditValue = Settings2.LookupKey4;
         ((BaseEdit)radioGroup133).EditValue = Settings2.GroupName;
         ((BaseEdit)comboBox156).EditValue = Settings2.NoteAlpha;
-        ((BaseEdit)comboBox154).EditValue = Settings2.NoteBeta;
+        ((BaseEdit)lookUp154).EditValue = Settings2.NoteBeta;
         ((BaseEdit)comboBox305).EditValue = DataValidationHelpers.MapStatusLabel(Settings2.StatusCode);
         ((BaseEdit)radioGroup145).EditValue = Settings2.TitleKey;
         ((BaseEdit)comboBox47).EditValue = Settings2.MessageKey;
@@ -204,22 +204,22 @@ public sealed partial class ConfigurationForm : XtraForm{
             catch (Exception) {
             }
             if (background == null && (Settings2.ProcessedCount == 401)) {
-                pictureBox66.Image = iResLib.Properties.Resources.bg_program;
+                pictureEdit66.Image = iResLib.Properties.Resources.bg_program;
             }
             else if (background == null) {
-                pictureBox66.Image = iResLib.Properties.Resources.bg_program;
+                pictureEdit66.Image = iResLib.Properties.Resources.bg_program;
             }
             else {
-                pictureBox66.Image = background;
-                pictureBox66.BackgroundImageLayout = ImageLayout.Stretch;
+                pictureEdit66.Image = background;
+                pictureEdit66.BackgroundImageLayout = ImageLayout.Stretch;
             }
         }
         else {
             try {
-                pictureBox66.Image = Image.FromFile(Settings2.ExportName);
+                pictureEdit66.Image = Image.FromFile(Settings2.ExportName);
             }
             catch (Exception) {
-                pictureBox66.Image = iResLib.Properties.Resources.bg_program;
+                pictureEdit66.Image = iResLib.Properties.Resources.bg_program;
             }
         }
         comboBox124.Properties.Items.Clear();
@@ -228,10 +228,10 @@ public sealed partial class ConfigurationForm : XtraForm{
         comboBox124.Properties.Items.Add(StringTable.GetString2(-1716959876));
         ((BaseEdit)comboBox124).EditValue = Settings2.HintSlot1;
         ((BaseEdit)radioGroup148).EditValue = Settings2.HintSlot2;
-        ((BaseEdit)editor71).EditValue = Settings2.FooterValue;
+        ((BaseEdit)comboBox71).EditValue = Settings2.FooterValue;
         ((BaseEdit)comboBox76).EditValue = Settings2.HeaderText;
-        FormControlHelper.BindLookup(lookUp187, true);
-        ((BaseEdit)lookUp187).EditValue = Settings2.ExportTarget;
+        FormControlHelper.BindLookup(comboBox187, true);
+        ((BaseEdit)comboBox187).EditValue = Settings2.ExportTarget;
         if (Settings2.LookupKey5.Equals(StringTable.GetString2(-1716777903)))
             ((BaseEdit)comboBox180).EditValue = StringTable.GetString2(-1716998941);
         else if (Settings2.LookupKey5.Equals(StringTable.GetString2(-1716766739)))
@@ -273,9 +273,9 @@ public sealed partial class ConfigurationForm : XtraForm{
             ((Control)firstEdit).Enabled = true;
             ((Control)textBox283).Enabled = true;
             ((Control)textBox284).Enabled = true;
-            ((Control)textBox56).Enabled = true;
-            ((Control)textBox53).Enabled = true;
-            ((Control)textBox50).Enabled = true;
+            ((Control)spinEdit56).Enabled = true;
+            ((Control)spinEdit53).Enabled = true;
+            ((Control)spinEdit50).Enabled = true;
             ((Control)comboBox47).Enabled = true;
             ((Control)comboBox45).Enabled = true;
         }
@@ -284,9 +284,9 @@ public sealed partial class ConfigurationForm : XtraForm{
             ((Control)firstEdit).Enabled = false;
             ((Control)textBox283).Enabled = false;
             ((Control)textBox284).Enabled = false;
-            ((Control)textBox56).Enabled = false;
-            ((Control)textBox53).Enabled = false;
-            ((Control)textBox50).Enabled = false;
+            ((Control)spinEdit56).Enabled = false;
+            ((Control)spinEdit53).Enabled = false;
+            ((Control)spinEdit50).Enabled = false;
             ((Control)comboBox47).Enabled = false;
             ((Control)comboBox45).Enabled = false;
         }
@@ -307,16 +307,16 @@ public sealed partial class ConfigurationForm : XtraForm{
         label253.Text = StringTable.GetString2(-1716961103);
         label278.Text = StringTable.GetString2(-1716961217);
         label303.Text = StringTable.GetString2(-1716960334);
-        ((BaseEdit)textBox56).EditValue = Settings2.CustomText1;
-        ((BaseEdit)textBox53).EditValue = Settings2.CustomText2;
-        ((BaseEdit)textBox50).EditValue = Settings2.CustomText3;
+        ((BaseEdit)spinEdit56).EditValue = Settings2.CustomText1;
+        ((BaseEdit)spinEdit53).EditValue = Settings2.CustomText2;
+        ((BaseEdit)spinEdit50).EditValue = Settings2.CustomText3;
         ((BaseEdit)firstEdit).EditValue = Settings2.CustomText4;
         ((BaseEdit)textBox283).EditValue = Settings2.CustomText5;
         ((BaseEdit)textBox284).EditValue = Settings2.CustomText6;
         if (Settings2.CustomTextFlag) checkBox179.Checked = true; else checkBox179.Checked = false;
         if (!checkBox75.Checked) {
             ((BaseEdit)comboBox76).EditValue = Settings2.ColumnFour;
-            ((BaseEdit)editor71).EditValue = Settings2.ColumnThree;
+            ((BaseEdit)comboBox71).EditValue = Settings2.ColumnThree;
         }
         ConfigureGridColumns();
         try {

@@ -17,11 +17,11 @@ public sealed partial class ConfigurationForm : XtraForm
     {
         string msg = string.Empty;
 
-        // These checks apply only when radioGroup1 is checked. Each failure shows a warning and
+        // These checks apply only when checkBox75 is checked. Each failure shows a warning and
         // returns before anything is saved.
-        if (radioGroup1.Checked)
+        if (checkBox75.Checked)
         {
-            if (tbAuthcode.Text.Trim().Equals(string.Empty))
+            if (comboBox76.Text.Trim().Equals(string.Empty))
             {
                 msg = StringTable.GetString2(-1716960381);
                 MessageBox.Show(msg, AppInfo.MessageCaption, MessageBoxButtons.OK,
@@ -29,7 +29,7 @@ public sealed partial class ConfigurationForm : XtraForm
                 return;
             }
 
-            if (cbSerialType.Text.Trim().Equals(string.Empty))
+            if (comboBox71.Text.Trim().Equals(string.Empty))
             {
                 msg = StringTable.GetString2(-1716960437);
                 MessageBox.Show(msg, AppInfo.MessageCaption, MessageBoxButtons.OK,
@@ -39,13 +39,13 @@ public sealed partial class ConfigurationForm : XtraForm
 
             // The lookup check is skipped when both the code and the serial type still equal the
             // saved values, so an unchanged setup saves without a fresh lookup.
-            if (!(tbAuthcode.Text.Equals(Settings2.HeaderText) && cbSerialType.Text.Equals(Settings2.FooterValue)))
+            if (!(comboBox76.Text.Equals(Settings2.HeaderText) && comboBox71.Text.Equals(Settings2.FooterValue)))
             {
                 // An empty list means the lookup has not run or returned nothing. Any changed code
                 // or type is then rejected.
                 if (g_sftypeLt.Count > 0)
                 {
-                    if (!g_sftypeLt.Contains(cbSerialType.Text))
+                    if (!g_sftypeLt.Contains(comboBox71.Text))
                     {
                         msg = StringTable.GetString2(-1716960585);
                         MessageBox.Show(msg, AppInfo.MessageCaption, MessageBoxButtons.OK,
@@ -54,15 +54,15 @@ public sealed partial class ConfigurationForm : XtraForm
                     }
 
                     var g_cjmodeList = new List<string>();
-                    for (int i = 0; i < tbAuthcode.Properties.Items.Count; i++)
+                    for (int i = 0; i < comboBox76.Properties.Items.Count; i++)
                     {
-                        g_cjmodeList.Add(tbAuthcode.Properties.Items[i].ToString());
+                        g_cjmodeList.Add(comboBox76.Properties.Items[i].ToString());
                     }
 
                     // The code must be one of the dropdown items or the fixed string that
                     // StartLookupThread puts in when the field is empty.
-                    if (!g_cjmodeList.Contains(tbAuthcode.Text) &&
-                        tbAuthcode.Text != StringTable.GetString2(-1716618426))
+                    if (!g_cjmodeList.Contains(comboBox76.Text) &&
+                        comboBox76.Text != StringTable.GetString2(-1716618426))
                     {
                         msg = StringTable.GetString2(-1716960624);
                         MessageBox.Show(msg, AppInfo.MessageCaption, MessageBoxButtons.OK,
@@ -81,13 +81,13 @@ public sealed partial class ConfigurationForm : XtraForm
         }
 
         // With the length option on, each of the three fields must contain a match for the
-        // pattern, then have exactly the length in seHandnum after trimming. All failures switch
-        // to xtraTabPage2 and focus the field at fault.
+        // pattern, then have exactly the length in spinEdit56 after trimming. All failures switch
+        // to tabPage203 and focus the field at fault.
         if (checkBox52.Checked)
         {
             Regex reg = new Regex(StringTable.GetString2(-1716960645));
             Match m1 = reg.Match(firstEdit.Text.Trim().ToString());
-            Match m2 = reg.Match(tbExportNum.Text.Trim().ToString());
+            Match m2 = reg.Match(textBox283.Text.Trim().ToString());
             Match m3 = reg.Match(textBox284.Text.Trim().ToString());
 
             msg = StringTable.GetString2(-1716960660);
@@ -98,7 +98,7 @@ public sealed partial class ConfigurationForm : XtraForm
             {
                 MessageBox.Show(msg, AppInfo.MessageCaption, MessageBoxButtons.OK,
                                 MessageBoxIcon.Information);
-                xtraTabControl1.SelectedTabPage = xtraTabPage2;
+                tabControl197.SelectedTabPage = tabPage203;
                 firstEdit.Focus();
                 return;
             }
@@ -107,8 +107,8 @@ public sealed partial class ConfigurationForm : XtraForm
             {
                 MessageBox.Show(msg, AppInfo.MessageCaption, MessageBoxButtons.OK,
                                 MessageBoxIcon.Information);
-                xtraTabControl1.SelectedTabPage = xtraTabPage2;
-                tbExportNum.Focus();
+                tabControl197.SelectedTabPage = tabPage203;
+                textBox283.Focus();
                 return;
             }
 
@@ -116,7 +116,7 @@ public sealed partial class ConfigurationForm : XtraForm
             {
                 MessageBox.Show(msg, AppInfo.MessageCaption, MessageBoxButtons.OK,
                                 MessageBoxIcon.Information);
-                xtraTabControl1.SelectedTabPage = xtraTabPage2;
+                tabControl197.SelectedTabPage = tabPage203;
                 textBox284.Focus();
                 return;
             }
@@ -125,29 +125,29 @@ public sealed partial class ConfigurationForm : XtraForm
 
             // Convert.ToInt32 turns a null EditValue into 0, so only an empty field would pass
             // then. The length is compared after Trim, so surrounding spaces do not count.
-            if (firstEdit.Text.Trim().Length != Convert.ToInt32(seHandnum.EditValue))
+            if (firstEdit.Text.Trim().Length != Convert.ToInt32(spinEdit56.EditValue))
             {
                 MessageBox.Show(msg, AppInfo.MessageCaption, MessageBoxButtons.OK,
                                 MessageBoxIcon.Information);
-                xtraTabControl1.SelectedTabPage = xtraTabPage2;
+                tabControl197.SelectedTabPage = tabPage203;
                 firstEdit.Focus();
                 return;
             }
 
-            if (tbExportNum.Text.Trim().Length != Convert.ToInt32(seHandnum.EditValue))
+            if (textBox283.Text.Trim().Length != Convert.ToInt32(spinEdit56.EditValue))
             {
                 MessageBox.Show(msg, AppInfo.MessageCaption, MessageBoxButtons.OK,
                                 MessageBoxIcon.Information);
-                xtraTabControl1.SelectedTabPage = xtraTabPage2;
-                tbExportNum.Focus();
+                tabControl197.SelectedTabPage = tabPage203;
+                textBox283.Focus();
                 return;
             }
 
-            if (textBox284.Text.Trim().Length != Convert.ToInt32(seHandnum.EditValue))
+            if (textBox284.Text.Trim().Length != Convert.ToInt32(spinEdit56.EditValue))
             {
                 MessageBox.Show(msg, AppInfo.MessageCaption, MessageBoxButtons.OK,
                                 MessageBoxIcon.Information);
-                xtraTabControl1.SelectedTabPage = xtraTabPage2;
+                tabControl197.SelectedTabPage = tabPage203;
                 textBox284.Focus();
                 return;
             }
@@ -182,11 +182,11 @@ public sealed partial class ConfigurationForm : XtraForm
         Settings2.EnablePaging = checkBox168.Checked;
         Settings2.NoteFirst = Convert.ToString(lookUp129.EditValue);
         Settings2.NoteSecond = Convert.ToString(lookUp236.EditValue);
-        Settings2.ExportLabel = textBox187.Text;
-        Settings2.ShowBorder = radioGroup1.Checked;
-        Settings2.FooterValue = cbSerialType.Text;
-        Settings2.HeaderText = tbAuthcode.Text;
-        Settings2.ExportName = tbForensicAuth.Text;
+        Settings2.ExportLabel = comboBox187.Text;
+        Settings2.ShowBorder = checkBox75.Checked;
+        Settings2.FooterValue = comboBox71.Text;
+        Settings2.HeaderText = comboBox76.Text;
+        Settings2.ExportName = textBox62.Text;
         Settings2.LookupKey1 = radioGroup114.EditValue.ToString();
         Settings2.LookupKey2 = modeGroup.EditValue.ToString();
         Settings2.LookupKey3 = radioGroup198.EditValue.ToString();
@@ -207,9 +207,9 @@ public sealed partial class ConfigurationForm : XtraForm
         Settings2.OptionD = checkBox259.Checked;
         Settings2.Flag10 = checkBox153.Checked;
         Settings2.Flag11 = checkBox225.Checked;
-        Settings2.NoteAlpha = Convert.ToString(lookUp156.EditValue);
+        Settings2.NoteAlpha = Convert.ToString(comboBox156.EditValue);
         Settings2.NoteBeta = Convert.ToString(lookUp154.EditValue);
-        Settings2.NoteGamma = Convert.ToString(lookUp219.EditValue);
+        Settings2.NoteGamma = Convert.ToString(comboBox219.EditValue);
         // The raw combo value is mapped first and the mapped value is stored.
         Settings2.StatusCode = DataValidationHelpers.MapStatusCode(Convert.ToString(comboBox305.EditValue));
 
@@ -322,8 +322,8 @@ public sealed partial class ConfigurationForm : XtraForm
         Settings2.LimitValue = Convert.ToDecimal(limitEdit.EditValue);
         Settings2.LookupKey8 = comboBox228.EditValue.ToString();
         Settings2.TitleKey = radioGroup145.EditValue.ToString();
-        Settings2.MessageKey = radioGroup47.EditValue.ToString();
-        Settings2.DetailKey = radioGroup45.EditValue.ToString();
+        Settings2.MessageKey = comboBox47.EditValue.ToString();
+        Settings2.DetailKey = comboBox45.EditValue.ToString();
         Settings2.CaptionKey = radioGroup130.EditValue.ToString();
         Settings2.ChoiceKey = choiceGroup.EditValue.ToString();
         Settings2.SecondChoiceKey = radioGroup291.EditValue.ToString();
@@ -391,7 +391,7 @@ public sealed partial class ConfigurationForm : XtraForm
 
         // The three lengths are stored as text from the spin editors. Only LengthFirst is used by
         // the check above.
-        Settings2.LengthFirst = seHandnum.EditValue.ToString();
+        Settings2.LengthFirst = spinEdit56.EditValue.ToString();
         Settings2.LengthSecond = spinEdit53.EditValue.ToString();
         Settings2.LengthThird = spinEdit50.EditValue.ToString();
         Tcbm.Save(StringTable.GetString2(-1716685467), Settings2.LengthFirst);
@@ -411,7 +411,7 @@ public sealed partial class ConfigurationForm : XtraForm
         }
 
         Settings2.PrefixFirst = firstEdit.EditValue.ToString();
-        Settings2.PrefixSecond = tbExportNum.EditValue.ToString();
+        Settings2.PrefixSecond = textBox283.EditValue.ToString();
         Settings2.PrefixThird = textBox284.EditValue.ToString();
         Tcbm.Save(StringTable.GetString2(-1716685602), Settings2.PrefixFirst);
         Tcbm.Save(StringTable.GetString2(-1716685624), Settings2.PrefixSecond);
@@ -734,9 +734,9 @@ public sealed partial class ConfigurationForm : XtraForm
     /// </summary>
     private void StartLookupThread()
     {
-        if (tbAuthcode.Text.Trim().Equals(string.Empty))
+        if (comboBox76.Text.Trim().Equals(string.Empty))
         {
-            tbAuthcode.Text = StringTable.GetString2(-1716618426);
+            comboBox76.Text = StringTable.GetString2(-1716618426);
         }
         // The lookup runs on a new thread so the window stays responsive. mythread holds only the
         // latest one, and a second click starts another.
@@ -750,10 +750,10 @@ public sealed partial class ConfigurationForm : XtraForm
     /// </summary>
     private void PopulateLookupItems()
     {
-        cbSerialType.Properties.Items.Clear();
+        comboBox71.Properties.Items.Clear();
         foreach (string serialtype in g_sftypeLt)
         {
-            cbSerialType.Properties.Items.Add(serialtype);
+            comboBox71.Properties.Items.Add(serialtype);
         }
     }
 
@@ -765,7 +765,7 @@ public sealed partial class ConfigurationForm : XtraForm
     {
         string lv_errinfo = string.Empty;
         ArrayList al;
-        if ((al = DbConnectionHelper.GetTableList(tbAuthcode.Text, Settings2.RowOffset, Settings2.ColumnTwo, Settings2.ColumnOne, out lv_errinfo)) == null)
+        if ((al = DbConnectionHelper.GetTableList(comboBox76.Text, Settings2.RowOffset, Settings2.ColumnTwo, Settings2.ColumnOne, out lv_errinfo)) == null)
         {
             // Callbacks go out only through Invoke when InvokeRequired is true. Called on the UI
             // thread directly, neither callback runs.
@@ -838,10 +838,10 @@ public sealed partial class ConfigurationForm : XtraForm
     /// </summary>
     private void ResetLookupValue(object sender, EventArgs e)
     {
-        cbSerialType.Properties.Items.Clear();
+        comboBox71.Properties.Items.Clear();
         if (loaded)
         {
-            cbSerialType.EditValue = string.Empty;
+            comboBox71.EditValue = string.Empty;
         }
     }
 
@@ -859,17 +859,17 @@ public sealed partial class ConfigurationForm : XtraForm
     /// </summary>
     private void BrowseImage(object sender, EventArgs e)
     {
-        fzmm.FileName = string.Empty;
-        fzmm.Title = StringTable.GetString2(-1716601477);
-        fzmm.Multiselect = false;
-        fzmm.Filter = StringTable.GetString2(-1716957728);
-        fzmm.ShowDialog();
-        if (!(fzmm.FileName.Trim().Equals(string.Empty)))
+        openFileDialog12.FileName = string.Empty;
+        openFileDialog12.Title = StringTable.GetString2(-1716601477);
+        openFileDialog12.Multiselect = false;
+        openFileDialog12.Filter = StringTable.GetString2(-1716957728);
+        openFileDialog12.ShowDialog();
+        if (!(openFileDialog12.FileName.Trim().Equals(string.Empty)))
         {
             // Image.FromFile keeps the file open while the image is in use. The path is kept in
-            // tbForensicAuth and saved as ExportName.
-            pictureEdit1.Image = Image.FromFile(fzmm.FileName);
-            tbForensicAuth.Text = fzmm.FileName;
+            // textBox62 and saved as ExportName.
+            pictureEdit66.Image = Image.FromFile(openFileDialog12.FileName);
+            textBox62.Text = openFileDialog12.FileName;
         }
     }
 
@@ -878,7 +878,7 @@ public sealed partial class ConfigurationForm : XtraForm
     /// </summary>
     private void ClearImage(object sender, EventArgs e)
     {
-        pictureEdit1.Image = null;
-        tbForensicAuth.Text = string.Empty;
+        pictureEdit66.Image = null;
+        textBox62.Text = string.Empty;
     }
 }

@@ -116,4 +116,30 @@ public sealed class ConnectionTester : DevExpress.XtraEditors.XtraForm
     {
         this.InvokeRunTimeMethod(new StackTrace(true), "");
     }
+
+    /// <summary>
+    /// Shows the tester and returns its result (1 when the test went through).
+    /// </summary>
+    public int ShowAndGetResult()
+    {
+        this.ShowDialog();
+        return m_iSaveMode;
+    }
+    public int GetResult() { return m_iSaveMode; }
+    public void Run(bool flag) { SetCancelRequested(flag); ShowAndGetResult(); }
+    public int qnj() { return ShowAndGetResult(); }
+    public void SetShowMessage(bool flag) { SetCancelRequested(flag); }
+    public void qng(bool flag) { SetCancelRequested(flag); }
+    public int GetErrorCode() { return GetResultCode(); }
+    public string GetResultText() { return GetMessage(); }
+
+    // The bodies named by key are hidden; they run through the embedded host, which runs none.
+    private object GetRunTimeMethod(StackTrace trace, string key, object[] args = null)
+    {
+        return EmbeddedResources.GetHost().Invoke(EmbeddedResources.GetResourceStream(), key, new object[] { this, args });
+    }
+    private void InvokeRunTimeMethod(StackTrace trace, string key, object[] args = null)
+    {
+        EmbeddedResources.GetHost().InvokeVoid(EmbeddedResources.GetResourceStream(), key, new object[] { this, args });
+    }
 }

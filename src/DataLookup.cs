@@ -6,29 +6,29 @@ sealed class DataLookup
     {
         ServerClient client = new ServerClient();
         ReportDataSet request = new ReportDataSet(StringTable.GetString2(-1716700541));
-        request.Process(action);
-        request.AddField(StringTable.GetString2(-1716773040), value);
+        request.AddClient(action);
+        request.SetCompanyAgency(StringTable.GetString2(-1716773040), value);
 
         string command = StringTable.GetString2(-1716715269);
-        request.Process(StringTable.GetString2(-1716715332), string.Empty, command, StringTable.GetString2(-1716700654), key);
-        request.AddField(string.Empty, string.Empty);
+        request.AddSourceTable(StringTable.GetString2(-1716715332), string.Empty, command, StringTable.GetString2(-1716700654), key);
+        request.SetCompanyAgency(string.Empty, string.Empty);
 
         command = StringTable.GetString2(-1716715347);
-        request.Process(StringTable.GetString2(-1716715410), string.Empty, command, StringTable.GetString2(-1716700654), key);
+        request.AddSourceTable(StringTable.GetString2(-1716715410), string.Empty, command, StringTable.GetString2(-1716700654), key);
 
         command = StringTable.GetString2(-1716715425);
-        request.Process(StringTable.GetString2(-1716714607), string.Empty, command, StringTable.GetString2(-1716700654), key);
-        request.AddField(string.Empty, string.Empty);
+        request.AddSourceTable(StringTable.GetString2(-1716714607), string.Empty, command, StringTable.GetString2(-1716700654), key);
+        request.SetCompanyAgency(string.Empty, string.Empty);
 
         command = StringTable.GetString2(-1716715196);
-        request.Process(StringTable.GetString2(-1716715159), string.Empty, command, StringTable.GetString2(-1716700654), key);
-        request.AddField(string.Empty, string.Empty);
+        request.AddSourceTable(StringTable.GetString2(-1716715159), string.Empty, command, StringTable.GetString2(-1716700654), key);
+        request.SetCompanyAgency(string.Empty, string.Empty);
 
         command = StringTable.GetString2(-1716714623);
-        request.Process(StringTable.GetString2(-1716714664), string.Empty, command, StringTable.GetString2(-1716714702), LookupValue(key));
+        request.AddSourceTable(StringTable.GetString2(-1716714664), string.Empty, command, StringTable.GetString2(-1716714702), LookupValue(key));
 
         string response = string.Empty;
-        int result = client.SendRegistration(request.ToXml(), StringTable.GetString2(-1716714717), out response);
+        int result = client.SendRegistration(request.BuildPayload(), StringTable.GetString2(-1716714717), out response);
         if (result == 0)
         {
             ResultParser.ParseResponse(response, out result, out msg);
@@ -38,7 +38,7 @@ sealed class DataLookup
             msg = response;
         }
 
-        request.Process();
+        request.Reset();
         return result;
     }
 
@@ -46,10 +46,10 @@ sealed class DataLookup
     {
         ServerClient client = new ServerClient();
         ReportDataSet request = new ReportDataSet(StringTable.GetString2(-1716700541));
-        request.Process(key, Settings2.ActiveScope, string.Empty, string.Empty);
+        request.AddParameterTable(key, Settings2.ActiveScope, string.Empty, string.Empty);
 
         string response = string.Empty;
-        int result = client.SendRegistration(request.ToXml(), StringTable.GetString2(-1716714717), out response);
+        int result = client.SendRegistration(request.BuildPayload(), StringTable.GetString2(-1716714717), out response);
         if (result == 0)
         {
             ResultParser.ParseResponse(response, out result, out msg);

@@ -119,4 +119,14 @@ public sealed class DetailsForm : DevExpress.XtraEditors.XtraForm
     {
         this.InvokeRunTimeMethod(new System.Diagnostics.StackTrace(true), "", new object[] { sender, e });
     }
+
+    // The bodies named by key are hidden; they run through the embedded host, which runs none.
+    private object GetRunTimeMethod(System.Diagnostics.StackTrace trace, string key, object[] args = null)
+    {
+        return EmbeddedResources.GetHost().Invoke(EmbeddedResources.GetResourceStream(), key, new object[] { this, args });
+    }
+    private void InvokeRunTimeMethod(System.Diagnostics.StackTrace trace, string key, object[] args = null)
+    {
+        EmbeddedResources.GetHost().InvokeVoid(EmbeddedResources.GetResourceStream(), key, new object[] { this, args });
+    }
 }

@@ -203,7 +203,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
             ref chargeOneBase,
             ref chargeTwoBase,
             ref averageAmount,
-            ref hit,
+            ref extraCharge,
             ref chargeOneType,
             ref chargeTwoType,
             ref chargeThreeType,
@@ -279,11 +279,11 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
         {
             if (chargeFourIsPercent == 1)
             {
-                balanceAmount = hit / 100 * Convert.ToDecimal(grossEdit.EditValue);
+                balanceAmount = extraCharge / 100 * Convert.ToDecimal(grossEdit.EditValue);
             }
             else
             {
-                balanceAmount = hit;
+                balanceAmount = extraCharge;
             }
         }
         if (chargeOneType == 4)
@@ -325,11 +325,11 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
         {
             if (chargeFourIsPercent == 1)
             {
-                balanceAmount = hit / 100 * (Convert.ToDecimal(grossAmountEdit.EditValue) - Convert.ToDecimal(deductionEdit.EditValue));
+                balanceAmount = extraCharge / 100 * (Convert.ToDecimal(grossAmountEdit.EditValue) - Convert.ToDecimal(deductionEdit.EditValue));
             }
             else
             {
-                balanceAmount = hit;
+                balanceAmount = extraCharge;
             }
         }
         // With no grid data, the per-row sums and the empty-formula reset are both skipped, so
@@ -380,11 +380,11 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
             {
                 if (chargeFourIsPercent == 1)
                 {
-                    balanceAmount += hit / 100 * BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716738430)]);
+                    balanceAmount += extraCharge / 100 * BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716738430)]);
                 }
                 else if (chargeFourIsPercent == 2)
                 {
-                    balanceAmount += hit;
+                    balanceAmount += extraCharge;
                 }
             }
 

@@ -179,12 +179,12 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
         {
             if (this.chargeFourIsPercent == 1)
             {//by dicount rate
-                this.balanceAmount = this.hit / 100 * (Convert.ToDecimal(this.grossAmountEdit.EditValue) - discountTotal);
+                this.balanceAmount = this.extraCharge / 100 * (Convert.ToDecimal(this.grossAmountEdit.EditValue) - discountTotal);
                 if (this.balanceAmount < 0) { this.balanceAmount = 0; }
             }
             else
             {//by direct discount amount
-                this.balanceAmount = this.hit;
+                this.balanceAmount = this.extraCharge;
             }
         }
         string documentNo = this.documentNumber.Text.Trim();

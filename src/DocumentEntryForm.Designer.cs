@@ -401,7 +401,7 @@ public sealed class DocumentEntryForm : DevExpress.XtraEditors.XtraForm
             Form form = Application.OpenForms[i];
             if (form.Name.Equals(formName))
             {
-                ((RecordListForm10)form).ReloadRecords();
+                ((RecordListForm10)form).Locdulieu();
             }
         }
     }

@@ -583,12 +583,12 @@ public sealed partial class EditorForm2 : XtraForm
 		this.gridView.OptionsSelection.MultiSelect = true;
 		this.gridView.OptionsView.NewItemRowPosition = NewItemRowPosition.Bottom;
 		this.gridView.OptionsView.ShowGroupPanel = false;
-		this.gridView.RowCellClick += this.OnRowCellClick;
-		this.gridView.CustomRowCellEdit += this.OnCustomRowCellEdit;
-		this.gridView.PopupMenuShowing += this.OnPopupMenuShowing;
+		this.gridView.RowCellClick += this.GridView_RowCellClick;
+		this.gridView.CustomRowCellEdit += this.GridView_CustomRowCellEdit;
+		this.gridView.PopupMenuShowing += this.GridView_PopupMenuShowing;
 		this.gridView.SelectionChanged += this.OnSelectionChanged;
 		this.gridView.InitNewRow += this.HandleInitNewRow;
-		this.gridView.FocusedRowChanged += this.OnFocusedRowChanged;
+		this.gridView.FocusedRowChanged += this.GridView_FocusedRowChanged;
 		this.gridView.CellValueChanged += this.OnCellValueChanged;
 		this.gridView.CellValueChanging += this.RecalculateRow;
 		this.gridView.InvalidRowException += this.OnInvalidRow;
@@ -1797,7 +1797,7 @@ public sealed partial class EditorForm2 : XtraForm
 		this.Text = "ใบซื้อจาก Store eCommerce";
 		this.FormClosing += this.HandleFormClosing;
 		this.FormClosed += this.HandleFormClosed;
-		this.Load += this.HandleFormLoad;
+		this.Load += this.EditorForm2_Load;
 		this.KeyDown += this.OnKeyDown;
 		this.Resize += this.Form_Resize;
 		((ISupportInitialize)this.accountLookUp.Properties).EndInit();

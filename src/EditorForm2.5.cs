@@ -170,7 +170,7 @@ public sealed partial class EditorForm2 : XtraForm {
                 countSpin.Value = (BeepPlayer.ToDateTime2(table.Rows[0][StringTable.GetString2(-1717059605)]).Date - BeepPlayer.ToDateTime2(table.Rows[0][StringTable.GetString2(-1716756087)]).Date).Days;
             } catch (System.Exception) {
             }
-            RefreshLookups();
+            UpdateLookupControls();
             savedSubcategory = BeepPlayer.ToString2(table.Rows[0][StringTable.GetString2(-1716902398)]);
             decimal totalValue = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717060469)]);
             decimal cashValue = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717090903)]);
@@ -231,7 +231,7 @@ public sealed partial class EditorForm2 : XtraForm {
 
     /// <summary>
     /// Rebuilds the items table from the saved lines of this record and binds it to the grid.
-    /// InitItemsTable discards any rows already there.
+    /// CreateItemsTable discards any rows already there.
     /// </summary>
     private void BindDetailRows(string recordId) {
         System.Data.DataTable table;
@@ -242,7 +242,7 @@ public sealed partial class EditorForm2 : XtraForm {
         if (database.Execute(StringTable.GetString2(-1716779134), ref table, true) > 0) {
             return;
         }
-        InitItemsTable();
+        CreateItemsTable();
         if (table != null) {
             for (int index = 0; index < table.Rows.Count; index++) {
                 System.Data.DataRow row = itemsTable.NewRow();
@@ -323,7 +323,7 @@ public sealed partial class EditorForm2 : XtraForm {
         if (database.Execute(StringTable.GetString2(-1716779134), ref table, true) > 0) {
             return;
         }
-        InitDetailRows();
+        CreateDetailTable();
         if (table != null) {
             for (int index = 0; index < table.Rows.Count; index++) {
                 System.Data.DataRow row = detailRows.NewRow();
@@ -351,7 +351,7 @@ public sealed partial class EditorForm2 : XtraForm {
         if (database.Execute(StringTable.GetString2(-1716779134), ref table, true) > 0) {
             return;
         }
-        InitTargetTable();
+        CreateTargetTable();
         if (table != null) {
             for (int index = 0; index < table.Rows.Count; index++) {
                 System.Data.DataRow row = targetTable.NewRow();
@@ -448,7 +448,7 @@ public sealed partial class EditorForm2 : XtraForm {
         if (database.Execute(StringTable.GetString2(-1716779134), ref table, true) > 0) {
             return;
         }
-        InitItemsTable();
+        CreateItemsTable();
         if (table != null) {
             for (int index = 0; index < table.Rows.Count; index++) {
                 decimal price;

@@ -692,7 +692,7 @@ public sealed partial class EditorForm2
         if (editMode == BeepPlayer.EditMode.NEW)
         {
             editMode = BeepPlayer.EditMode.UPDATE;
-            ApplyEditModeChange();
+            ApplyEditMode();
         }
     }
 

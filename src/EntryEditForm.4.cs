@@ -185,7 +185,7 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
                 ((DevExpress.XtraGrid.Views.Base.ColumnView)(entryGridView)).SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716554711), currency);
             }
             // This refills the in-cell combo with options for the chosen item.
-            ctx.FillRepositoryComboFromQuery(cellComboRepository, itemName);
+            lookupService.FillRepositoryComboFromQuery(cellComboRepository, itemName);
         }
         else if (e.Column.FieldName.Equals(StringTable.GetString2(-1716760397)))
         {
@@ -488,23 +488,23 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
     {
         string fieldName = string.Empty;
         fieldName = (((DevExpress.XtraGrid.Views.Base.ColumnView)(entryGridView)).FocusedColumn).FieldName;
-        // A negative handle is the new-item row. The cur flag makes the focus rules run only once
+        // A negative handle is the new-item row. The stateFlag flag makes the focus rules run only once
         // per new row, and ValidateRow resets it.
         if (e.RowHandle < 0)
         {
-            if (!cur)
+            if (!stateFlag)
             {
                 if (fieldName.Equals(StringTable.GetString2(-1716729436)))
                 {
                     ApplyFocusRules(false);
                 }
-                cur = true;
+                stateFlag = true;
                 return;
             }
         }
         else
         {
-            cur = false;
+            stateFlag = false;
         }
     }
 
@@ -554,7 +554,7 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
         {
             (codeColumn2.OptionsColumn).AllowEdit = true;
         }
-        cur = false;
+        stateFlag = false;
     }
 
     private bool IsRowAmountPositive(DevExpress.XtraGrid.Views.Grid.GridView view, int rowHandle)
@@ -660,7 +660,7 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
 
         // The audit entry and status reset run on every close that gets this far. A Yes or Cancel
         // answer returns before reaching it.
-        ctx.SaveAuditEntry(currentCode2, auditAction, false, string.Empty, string.Empty);
+        lookupService.SaveAuditEntry(currentCode2, auditAction, false, string.Empty, string.Empty);
         BeepPlayer.SetStatus(DataValidationHelpers.EmptyString);
     }
 
@@ -679,7 +679,7 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
         {
             return;
         }
-        (rateEdit.EditValue) = ctx.GetCurrencyRate(((System.Windows.Forms.Control)(categoryBox)).Text);
+        (rateEdit.EditValue) = lookupService.GetCurrencyRate(((System.Windows.Forms.Control)(categoryBox)).Text);
         RecalculateRows();
     }
 
@@ -705,7 +705,7 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
         amount = 0;
         // This also loads calcMode, baseRate, lastStatus and defaultCurrency, which choose the
         // rate for new rows in OnGridCellValueChanged.
-        ctx.ReadDocumentInfoWithType((categoryLookUp.EditValue).ToString(), out documentCode, out comment, out category, out action, out extra, out count, out amount, out calcMode, out baseRate, out lastStatus, out defaultCurrency);
+        lookupService.ReadDocumentInfoWithType((categoryLookUp.EditValue).ToString(), out documentCode, out comment, out category, out action, out extra, out count, out amount, out calcMode, out baseRate, out lastStatus, out defaultCurrency);
         (categoryBox.EditValue) = category;
         ((System.Windows.Forms.Control)(commentEdit)).Text = comment;
         (actionComboBox.EditValue) = action;

@@ -59,7 +59,7 @@ public sealed partial class EntryEditForm : XtraForm
         switch (e.KeyCode)
         {
             case Keys.F9:
-                if (deleteButton.Enabled == true) btnSave_Click(null, null);
+                if (deleteButton.Enabled == true) OnNewClick(null, null);
                 break;
             // Focus moves to the description box before the add action runs.
             case Keys.F11:
@@ -67,13 +67,13 @@ public sealed partial class EntryEditForm : XtraForm
                     e.Handled = true;
                     descriptionMemo.Focus();
                 }
-                if (cancelButton.Enabled == true) btnAdd_Click(null, null);
+                if (cancelButton.Enabled == true) OnUpdateClick(null, null);
                 break;
             case Keys.F12:
                 {
                     e.Handled = true;
                 }
-                if (postButton.Enabled == true) btnCall_Click(null, null);
+                if (postButton.Enabled == true) OnSaveClick(null, null);
                 break;
 
             case Keys.P:
@@ -90,7 +90,7 @@ public sealed partial class EntryEditForm : XtraForm
                 {
                     if (e.Control)
                     {
-                        btnDelete_Click(null, null);
+                        OnCloseClick(null, null);
                     }
                     else
                     {
@@ -140,7 +140,7 @@ public sealed partial class EntryEditForm : XtraForm
     {
         if (e.KeyCode == Keys.Delete)
         {
-            btnRemove_Click(null, null);
+            OnDeleteRowClick(null, null);
         }
         if (e.KeyCode == Keys.PageDown)
         {
@@ -173,9 +173,9 @@ public sealed partial class EntryEditForm : XtraForm
         {
             // The lookup list is loaded before its value is set, so the value can match an entry
             // in the list.
-            ctx.LoadLookupByCode(categoryLookUp, StringTable.GetString2(-1716758612));
+            lookupService.LoadLookupByCode(categoryLookUp, StringTable.GetString2(-1716758612));
             categoryLookUp.EditValue = frm.GetResult();
-            categoryBox.EditValue = ctx.GetDefaultName(frm.GetResult());
+            categoryBox.EditValue = lookupService.GetDefaultName(frm.GetResult());
             return;
         }
         categoryLookUp.EditValue = string.Empty;

@@ -230,7 +230,7 @@ private void InitializeComponent()
             this.browseButton.TabIndex = 0;
             this.browseButton.TabStop = false;
             this.browseButton.Text = StringTable.GetString2(-1716734201);
-            this.browseButton.Click += new System.EventHandler(this.browseButton_Click);
+            this.browseButton.Click += new System.EventHandler(this.OnDeleteRowClick);
             this.browseButton.Enter += new System.EventHandler(this.RunReportSeventeen);
             // 
             // descriptionMemo
@@ -515,7 +515,7 @@ private void InitializeComponent()
             this.entryGridView.RowCellClick += new DevExpress.XtraGrid.Views.Grid.RowCellClickEventHandler(this.HandleCellClick);
             this.entryGridView.CustomRowCellEdit += new DevExpress.XtraGrid.Views.Grid.CustomRowCellEditEventHandler(this.NormalizeCellValue);
             this.entryGridView.PopupMenuShowing += new DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventHandler(this.SuppressPopupMenu);
-            this.entryGridView.SelectionChanged += new DevExpress.Data.SelectionChangedEventHandler(this.entryGridView_SelectionChanged);
+            this.entryGridView.SelectionChanged += new DevExpress.Data.SelectionChangedEventHandler(this.OnSelectionChanged);
             this.entryGridView.ShowingEditor += new System.ComponentModel.CancelEventHandler(this.CancelEditForPricedRow);
             this.entryGridView.InitNewRow += new DevExpress.XtraGrid.Views.Grid.InitNewRowEventHandler(this.OnInitNewRow);
             this.entryGridView.FocusedRowChanged += new DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventHandler(this.UpdateColumnEditable);
@@ -908,7 +908,7 @@ private void InitializeComponent()
             this.deleteButton.Size = new System.Drawing.Size(84, 24);
             this.deleteButton.TabIndex = 0;
             this.deleteButton.Text = StringTable.GetString2(-1716756817);
-            this.deleteButton.Click += new System.EventHandler(this.deleteButton_Click);
+            this.deleteButton.Click += new System.EventHandler(this.OnNewClick);
             this.deleteButton.Enter += new System.EventHandler(this.RunReportTwenty);
             // 
             // editButton
@@ -930,7 +930,7 @@ private void InitializeComponent()
             this.postButton.Size = new System.Drawing.Size(84, 24);
             this.postButton.TabIndex = 2;
             this.postButton.Text = StringTable.GetString2(-1716773378);
-            this.postButton.Click += new System.EventHandler(this.postButton_Click);
+            this.postButton.Click += new System.EventHandler(this.OnSaveClick);
             this.postButton.Enter += new System.EventHandler(this.RunReportTwentyTwo);
             // 
             // bodyPanel
@@ -950,7 +950,7 @@ private void InitializeComponent()
             this.closeButton.Size = new System.Drawing.Size(84, 24);
             this.closeButton.TabIndex = 0;
             this.closeButton.Text = StringTable.GetString2(-1716754773);
-            this.closeButton.Click += new System.EventHandler(this.closeButton_Click);
+            this.closeButton.Click += new System.EventHandler(this.OnCloseClick);
             this.closeButton.Enter += new System.EventHandler(this.RunReportTwentyFour);
             // 
             // cancelButton
@@ -961,7 +961,7 @@ private void InitializeComponent()
             this.cancelButton.Size = new System.Drawing.Size(84, 24);
             this.cancelButton.TabIndex = 1;
             this.cancelButton.Text = StringTable.GetString2(-1716764837);
-            this.cancelButton.Click += new System.EventHandler(this.cancelButton_Click);
+            this.cancelButton.Click += new System.EventHandler(this.OnUpdateClick);
             this.cancelButton.Enter += new System.EventHandler(this.RunReportTwentyOne);
             // 
             // detailView

@@ -195,7 +195,7 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm {
     }
     /// <summary>
     /// Opens an existing document in Edit mode. documentCode becomes currentCode2, and OnFormLoad
-    /// passes it to LoadDocument.
+    /// passes it to LoadEntry.
     /// </summary>
     public EntryEditForm(string documentCode, string formCode) {
         InitializeComponent();
@@ -248,7 +248,7 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm {
     /// state.
     /// </summary>
     private void OnFormLoad(object sender, EventArgs e) {
-        // ResetForm rebuilds the item table and clears the grid. It must run before LoadDocument,
+        // ResetForm rebuilds the item table and clears the grid. It must run before LoadEntry,
         // or the load would be wiped out.
         ResetForm();
         if (editMode == BeepPlayer.EditMode.New) {
@@ -261,7 +261,7 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm {
             // The controls are unlocked before loading, so the code and date fields end up
             // read-only only where the access rights in ApplyReadOnly demand it.
             ApplyReadOnly(false);
-            LoadDocument(currentCode2);
+            LoadEntry(currentCode2);
         }
 
         // These four controls are hidden by a global setting regardless of rights. The rights
@@ -367,7 +367,7 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm {
     }
     /// <summary>
     /// Recreates the item table with an empty schema. The order and type of columns must match what
-    /// the grid columns and LoadDocument expect. Columns given no type default to string, and the
+    /// the grid columns and LoadEntry expect. Columns given no type default to string, and the
     /// others are decimal, apart from one DateTime.
     /// </summary>
     private void BuildItemTable() {

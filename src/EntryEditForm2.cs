@@ -307,7 +307,7 @@ public sealed class EntryEditForm2 : XtraForm
             Form form = Application.OpenForms[i];
             if (form.Name.Equals(StringTable.GetString2(-1716574929)))
             {
-                ((ReportForm32)form).mce();
+                ((ReportForm32)form).RefreshGrid();
             }
         }
     }

@@ -165,7 +165,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
             // ignores case.
             if (referenceEdit.Text.Trim().ToUpper() == StringTable.GetString2(-1716760269))
             {
-                GenerateDocumentNumber();
+                AssignNewNumber();
                 documentNumber = referenceEdit.Text.Trim();
             }
 

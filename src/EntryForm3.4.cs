@@ -241,7 +241,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
     /// numbers keep running across calls. An unknown entryType leaves both column names empty,
     /// which yields a malformed query.
     /// </summary>
-    private void PostJournal(ref QueryBuilder2 query, string reference, string entryType, string journalNumber, DateTime entryDate)
+    private void AddLedgerEntry(ref QueryBuilder2 query, string reference, string entryType, string journalNumber, DateTime entryDate)
     {
         decimal amount;
         string amountColumn, accountColumn;
@@ -326,7 +326,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
                     documentLoader.AppendEntry(account, cost, journalNumber, selectedIndex, documentNumber, StringTable.GetString2(-1716767587), entryDate, StringTable.GetString2(-1716778092), reference, Convert.ToString(((BaseEdit)codeEdit2).EditValue), Convert.ToString(((BaseEdit)categoryCombo).EditValue), Convert.ToDecimal(((BaseEdit)rateEdit).EditValue), LookupBinder.DefaultReportOptions, string.Empty, ref query);
                 }
                 // Only the first cost type adds into averageCost, which SaveDiscounts later
-                // subtracts from the base value. That makes PostJournal for this type a
+                // subtracts from the base value. That makes AddLedgerEntry for this type a
                 // prerequisite of SaveDiscounts. A zero cost still adds, but adds nothing.
                 if (entryType.Equals(StringTable.GetString2(-1716753187)))
                 {
@@ -383,7 +383,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
             {
                 // For example, a rate of 10 with a base of 1000 and an averageCost of 400 gives
                 // 10/100 × 600 = 60. If averageCost exceeds the base, the charge is clamped to 0
-                // and never goes negative. averageCost has to be filled by PostJournal before this
+                // and never goes negative. averageCost has to be filled by AddLedgerEntry before this
                 // runs.
                 baseAmountOne = subtotalAmount / 100M * (Convert.ToDecimal(((BaseEdit)baseEdit).EditValue) - averageCost);
                 if (baseAmountOne < 0M)

@@ -20,7 +20,7 @@ public sealed partial class EntryForm3 : XtraForm
             return;
         }
 
-        BuildMainColumns();
+        CreateGridTable();
         if (dt != null)
         {
             for (int i = 0; i < dt.Rows.Count; i++)
@@ -125,7 +125,7 @@ public sealed partial class EntryForm3 : XtraForm
             return;
         }
 
-        BuildSecondaryColumns();
+        CreateComponentTable();
         if (dt != null)
         {
             for (int i = 0; i < dt.Rows.Count; i++)
@@ -157,7 +157,7 @@ public sealed partial class EntryForm3 : XtraForm
             return;
         }
 
-        BuildTaxColumns();
+        CreateAlternateTable();
         if (dt != null)
         {
             for (int i = 0; i < dt.Rows.Count; i++)
@@ -230,7 +230,7 @@ public sealed partial class EntryForm3 : XtraForm
             return;
         }
 
-        BuildJournalColumns();
+        CreateAuditTable();
         if (dt != null)
         {
             for (int i = 0; i < dt.Rows.Count; i++)
@@ -483,7 +483,7 @@ public sealed partial class EntryForm3 : XtraForm
             }
             priceCalculator.rnp(pendingReference2);
             formMode = BeepPlayer.EditMode.View;
-            RefreshDocument();
+            ApplyFormMode();
             BeepPlayer.aoye(100);
             return;
         }
@@ -568,7 +568,7 @@ public sealed partial class EntryForm3 : XtraForm
                 }
 
                 formMode = BeepPlayer.EditMode.View;
-                RefreshDocument();
+                ApplyFormMode();
                 BeepPlayer.aoye(100);
                 return;
             }
@@ -689,8 +689,8 @@ public sealed partial class EntryForm3 : XtraForm
         {
             OverlayManager.UpdateOverlayProgress();
         }
-        RefreshDocument();
-        PrepareNewEntry();
+        ApplyFormMode();
+        PrepareTemporaryEntry();
         barcodeEdit.Focus();
     }
 

@@ -751,7 +751,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
 		ModeCaptionEdit.Visible = false;
 		if (formMode == BeepPlayer.EditMode.New)
 		{
-			PrepareNewEntry();
+			PrepareTemporaryEntry();
 		}
 		else if (formMode == BeepPlayer.EditMode.Edit)
 		{

@@ -156,7 +156,7 @@ public sealed partial class EntryForm5 : XtraForm
 		BeepPlayer.ApplyQuantityFormat(codeRepositoryEdit);
 		BeepPlayer.ApplyCountFormat(quantityRepositoryEdit);
 		BeepPlayer.ApplyCountFormat(vatRepositoryEdit);
-		BeepPlayer.ApplyCountFormat(extraRepositoryEdit);
+		BeepPlayer.ApplyCountFormat(rateRepositoryEdit);
 		BeepPlayer.ApplyCountFormat(orderRepositoryEdit);
 		BeepPlayer.ApplyPercentFormat(percentRepositoryEdit);
 		BeepPlayer.ApplyCountFormat(stockColumn);
@@ -164,10 +164,10 @@ public sealed partial class EntryForm5 : XtraForm
 		BeepPlayer.ApplyCountFormat(amountColumn);
 		BeepPlayer.ApplyPriceFormat(taxColumn);
 		BeepPlayer.ApplyPriceFormat(orderColumn);
-		BeepPlayer.ApplyPriceFormat(extraColumn);
+		BeepPlayer.ApplyPriceFormat(rateColumn);
 		BeepPlayer.ApplyPriceFormat(vatColumn);
 		BeepPlayer.ApplyCountFormat(totalColumn);
-		BeepPlayer.ApplyPercentFormat(discountColumn);
+		BeepPlayer.ApplyPercentFormat(percentColumn);
 		if (editMode == BeepPlayer.EditMode.New)
 		{
 			BeepPlayer.ApplyQuantityFormat(documentDate);
@@ -280,7 +280,7 @@ public sealed partial class EntryForm5 : XtraForm
 		amountColumn.OptionsColumn.ReadOnly = true;
 		taxColumn.OptionsColumn.ReadOnly = true;
 		orderColumn.OptionsColumn.ReadOnly = true;
-		extraColumn.OptionsColumn.ReadOnly = true;
+		rateColumn.OptionsColumn.ReadOnly = true;
 		vatColumn.OptionsColumn.ReadOnly = true;
 		netAmountEdit.Properties.ReadOnly = true;
 		amountEdit.Properties.ReadOnly = true;
@@ -293,7 +293,7 @@ public sealed partial class EntryForm5 : XtraForm
 		{
 			taxColumn.OptionsColumn.ReadOnly = false;
 			orderColumn.OptionsColumn.ReadOnly = false;
-			extraColumn.OptionsColumn.ReadOnly = false;
+			rateColumn.OptionsColumn.ReadOnly = false;
 			vatColumn.OptionsColumn.ReadOnly = false;
 			netAmountEdit.Properties.ReadOnly = false;
 			amountEdit.Properties.ReadOnly = false;
@@ -351,11 +351,11 @@ public sealed partial class EntryForm5 : XtraForm
 		}
 		if (Settings2.FocusDiscount)
 		{
-			discountColumn.OptionsColumn.AllowFocus = true;
+			percentColumn.OptionsColumn.AllowFocus = true;
 		}
 		else
 		{
-			discountColumn.OptionsColumn.AllowFocus = allowFocus;
+			percentColumn.OptionsColumn.AllowFocus = allowFocus;
 		}
 	}
 
@@ -365,7 +365,7 @@ public sealed partial class EntryForm5 : XtraForm
 	/// </summary>
 	private void UpdateTabColumns()
 	{
-		if (detailTabControl.SelectedTabPage == detailsTab)
+		if (tabControl.SelectedTabPage == detailsTab)
 		{
 			stockColumn.Visible = true;
 			quantityColumn.Visible = true;
@@ -373,7 +373,7 @@ public sealed partial class EntryForm5 : XtraForm
 			priceColumn.Visible = true;
 			totalColumn.Visible = true;
 			orderColumn.Visible = false;
-			extraColumn.Visible = false;
+			rateColumn.Visible = false;
 			vatColumn.Visible = false;
 			codeColumn.OptionsColumn.AllowEdit = true;
 			dateColumn.VisibleIndex = 0;
@@ -386,10 +386,10 @@ public sealed partial class EntryForm5 : XtraForm
 			taxColumn.VisibleIndex = 7;
 			totalColumn.VisibleIndex = 8;
 			orderColumn.VisibleIndex = -1;
-			extraColumn.VisibleIndex = -1;
+			rateColumn.VisibleIndex = -1;
 			vatColumn.VisibleIndex = -1;
 		}
-		else if (detailTabControl.SelectedTabPage == historyTabPage)
+		else if (tabControl.SelectedTabPage == historyTabPage)
 		{
 			stockColumn.Visible = false;
 			quantityColumn.Visible = false;
@@ -397,7 +397,7 @@ public sealed partial class EntryForm5 : XtraForm
 			priceColumn.Visible = false;
 			totalColumn.Visible = false;
 			orderColumn.Visible = true;
-			extraColumn.Visible = true;
+			rateColumn.Visible = true;
 			vatColumn.Visible = true;
 			codeColumn.OptionsColumn.AllowEdit = false;
 			dateColumn.VisibleIndex = 0;
@@ -405,7 +405,7 @@ public sealed partial class EntryForm5 : XtraForm
 			descriptionColumn.VisibleIndex = 2;
 			taxColumn.VisibleIndex = 3;
 			orderColumn.VisibleIndex = 4;
-			extraColumn.VisibleIndex = 5;
+			rateColumn.VisibleIndex = 5;
 			vatColumn.VisibleIndex = 6;
 			stockColumn.VisibleIndex = -1;
 			quantityColumn.VisibleIndex = -1;

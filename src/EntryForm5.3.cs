@@ -179,7 +179,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
         }
         // In this display mode the deduction may not exceed the total. A discount also requires a
         // positive deduction.
-        if (lue_DisVAT.Text.Equals(StringTable.GetString2(-1716536163)))
+        if (modeComboBox.Text.Equals(StringTable.GetString2(-1716536163)))
         {
             if (_total < _deduction)
             {
@@ -198,7 +198,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
 
         // In the other display mode the same limit applies, but only to existing records that are
         // not reversals.
-        if (lue_DisVAT.Text.Equals(StringTable.GetString2(-1716946377)) && _total < _deduction && !isNewRecord && !includeReversals)
+        if (modeComboBox.Text.Equals(StringTable.GetString2(-1716946377)) && _total < _deduction && !isNewRecord && !includeReversals)
         {
             _mess = StringTable.GetString2(-1717544227);
             MessageBox.Show(_mess, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -413,7 +413,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
             _insert.Add(StringTable.GetString2(-1716903977), noteText);
             _insert.Add(StringTable.GetString2(-1716903942), expenseAmount);
             _insert.Add(StringTable.GetString2(-1717077493), batchNo);
-            _insert.Add(StringTable.GetString2(-1716553848), lue_DisVAT.EditValue);
+            _insert.Add(StringTable.GetString2(-1716553848), modeComboBox.EditValue);
             _insert.Add(StringTable.GetString2(-1717525129), string.IsNullOrEmpty(discountCode) ? null : discountCode);
             _insert.Add(StringTable.GetString2(-1717525150), string.IsNullOrEmpty(groupKey) ? null : groupKey);
             // The note column is added only when a note exists, on both paths.
@@ -538,7 +538,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
             }
             // Under this display mode and title setting, no discount is sent to the ledger, even
             // though the header still stores discountEdit.
-            if (lue_DisVAT.Text.Equals(StringTable.GetString2(-1716946377)) && Settings2.TitleKey.Equals(StringTable.GetString2(-1716772351)))
+            if (modeComboBox.Text.Equals(StringTable.GetString2(-1716946377)) && Settings2.TitleKey.Equals(StringTable.GetString2(-1716772351)))
             {
                 _discount = decimal.Zero;
             }
@@ -849,7 +849,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
             _update.Add(StringTable.GetString2(-1716903977), noteText);
             _update.Add(StringTable.GetString2(-1716903942), expenseAmount);
             _update.Add(StringTable.GetString2(-1717077493), batchNo);
-            _update.Add(StringTable.GetString2(-1716553848), lue_DisVAT.EditValue);
+            _update.Add(StringTable.GetString2(-1716553848), modeComboBox.EditValue);
             _update.Add(StringTable.GetString2(-1717525129), string.IsNullOrEmpty(discountCode) ? null : discountCode);
             _update.Add(StringTable.GetString2(-1717525150), string.IsNullOrEmpty(groupKey) ? null : groupKey);
             if (!string.IsNullOrEmpty(ExtraNote))
@@ -1260,7 +1260,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
             // An edit therefore never adjusts ledger rows in place. The delete must stay queued
             // before the new entries.
             ledgerWriter.DeleteLedger(documentNumber, ref _update);
-            if (lue_DisVAT.Text.Equals(StringTable.GetString2(-1716946377)) && Settings2.TitleKey.Equals(StringTable.GetString2(-1716772351)))
+            if (modeComboBox.Text.Equals(StringTable.GetString2(-1716946377)) && Settings2.TitleKey.Equals(StringTable.GetString2(-1716772351)))
             {
                 _discount = decimal.Zero;
             }

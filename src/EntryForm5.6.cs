@@ -331,7 +331,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
         // selected row locks it.
         if (number < 0)
         {
-            if (object.ReferenceEquals(aaca.SelectedTabPage, detailsTab))
+            if (object.ReferenceEquals(tabControl.SelectedTabPage, detailsTab))
             {
                 codeColumn.OptionsColumn.AllowEdit = true;
             }
@@ -410,7 +410,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
         this.previousFee = fee;
         this.pendingUnit = type;
 
-        this.auditLogger.LoadPictureAndText(ItemID, barcodePicture, aabe);
+        this.auditLogger.LoadPictureAndText(ItemID, barcodePicture, barcodePicture);
 
         this.documentService.FillRepositoryComboFromQuery(itemCombo, ItemID);
 

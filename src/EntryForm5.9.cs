@@ -89,10 +89,10 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm {
         // is looked up, and the last argument of LookupItem is true only on this path.
         if (displayOptions.IsWeighted()) {
             scannedCode = displayOptions.GetItemCode();
-            lookupResult = auditLogger.LookupItem(scannedCode, string.Empty, barcodePicture, productPicture, ref itemCode, ref barcode, ref itemName, ref unitCode, ref price, ref attribute1, ref attribute2, ref attribute4, ref extraCode, ref itemType, ref itemGroup, ref itemBrand, ref taxRate, ref taxCode, true);
+            lookupResult = auditLogger.LookupItem(scannedCode, string.Empty, barcodePicture, barcodePicture, ref itemCode, ref barcode, ref itemName, ref unitCode, ref price, ref attribute1, ref attribute2, ref attribute4, ref extraCode, ref itemType, ref itemGroup, ref itemBrand, ref taxRate, ref taxCode, true);
         }
         else {
-            lookupResult = auditLogger.LookupItem(inputText, string.Empty, barcodePicture, productPicture, ref itemCode, ref barcode, ref itemName, ref unitCode, ref price, ref attribute1, ref attribute2, ref attribute4, ref extraCode, ref itemType, ref itemGroup, ref itemBrand, ref taxRate, ref taxCode, false);
+            lookupResult = auditLogger.LookupItem(inputText, string.Empty, barcodePicture, barcodePicture, ref itemCode, ref barcode, ref itemName, ref unitCode, ref price, ref attribute1, ref attribute2, ref attribute4, ref extraCode, ref itemType, ref itemGroup, ref itemBrand, ref taxRate, ref taxCode, false);
         }
         // Only results 0 and 1 go on to add or merge a line. Any other result, including the
         // initial -1, shows the message in the final else and changes nothing.

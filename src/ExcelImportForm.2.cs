@@ -294,11 +294,11 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
                     // Any other cell type falls back to the default.
                     if (cell != null)
                     {
-                        if (cell.CellType == CellType.NUMERIC)
+                        if (cell.CellType == CellType.Numeric)
                         {
                             stockFlag = Convert.ToString(cell.NumericCellValue);
                         }
-                        else if (cell.CellType == CellType.STRING)
+                        else if (cell.CellType == CellType.String)
                         {
                             stockFlag = cell.StringCellValue;
                         }

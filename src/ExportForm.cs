@@ -292,7 +292,7 @@ public sealed class ExportForm : XtraForm
 			{
 				// The export path passes an empty string where the preview path passes the info
 				// field.
-				reportBuilder.AddPrimaryRecord(barcode, itemCode, printCode, itemName, unit, group, type, brand, category, string.Empty, remark, lookupService.ExpandCharacters(Convert.ToString(basePrice)), string.Empty, StringTable.GetString2(-1716729251), price, quantity);
+				reportBuilder.InsertPrimaryRecord(barcode, itemCode, printCode, itemName, unit, group, type, brand, category, string.Empty, remark, lookupService.ExpandCharacters(Convert.ToString(basePrice)), string.Empty, StringTable.GetString2(-1716729251), price, quantity);
 			}
 			else
 			{
@@ -636,7 +636,7 @@ public sealed class ExportForm : XtraForm
 			price8 = BeepPlayer.ToDecimal2(detailRow[StringTable.GetString2(-1716728889)]);
 			if (exportToDatabase)
 			{
-				reportBuilder.AddSecondaryRecord(barcode, itemCode, itemName, unit, group, type, brand, remark, extraText1, extraText2, extraText3, extraText4, lookupService.ExpandCharacters(Convert.ToString(basePrice)), string.Empty, string.Empty, string.Empty, string.Empty, StringTable.GetString2(-1716729251), price1, price2, price3, price4, extraText5, extraText6, extraText7, extraText8, copies, price5, price6, price7, price8);
+				reportBuilder.InsertSecondaryRecord(barcode, itemCode, itemName, unit, group, type, brand, remark, extraText1, extraText2, extraText3, extraText4, lookupService.ExpandCharacters(Convert.ToString(basePrice)), string.Empty, string.Empty, string.Empty, string.Empty, StringTable.GetString2(-1716729251), price1, price2, price3, price4, extraText5, extraText6, extraText7, extraText8, copies, price5, price6, price7, price8);
 				// Export rows are written through the builder and preview rows are appended in
 				// memory; both calls take the same arguments.
 				continue;

@@ -22,24 +22,24 @@ internal sealed partial class FileExporter
 		state.resultText = string.Empty;
 		state.statusText = string.Empty;
 		state.stepIndex = 0;
-		((Control)this.form).Invoke(new FileExporter.UiAction(state.algk));
+		((Control)this.form).Invoke(new FileExporter.UiAction(state.ShowStart));
 		string issues = string.Empty;
 		DiagnosticChecker checker = new DiagnosticChecker(this.connectionHelper);
 		if (checker.Evaluate(this.filePath) != 0)
 		{
 			state.resultText = StringTable.GetString2(-1717103751);
-			((Control)this.form).Invoke(new FileExporter.UiAction(state.algl));
+			((Control)this.form).Invoke(new FileExporter.UiAction(state.ShowFinish));
 			return;
 		}
 		if (checker.CollectPathIssues(out issues) != 0)
 		{
 			state.resultText = StringTable.GetString2(-1717103806) + issues;
-			((Control)this.form).Invoke(new FileExporter.UiAction(state.algm));
+			((Control)this.form).Invoke(new FileExporter.UiAction(state.ShowFinish));
 			this.session.fui();
 			return;
 		}
 		state.statusText = StringTable.GetString2(-1717082772);
-		((Control)this.form).Invoke(new FileExporter.UiAction(state.algn));
+		((Control)this.form).Invoke(new FileExporter.UiAction(state.ShowStatus));
 		DatabaseQueries queries = new DatabaseQueries(this.connectionHelper, this.session);
 		int status;
 		state.statusText = queries.ExecuteWithStatus(Settings2.ActiveScope, ((TransferForm2)this.form).sourceCombo.EditValue.ToString(), out status);
@@ -48,7 +48,7 @@ internal sealed partial class FileExporter
 		{
 			failures++;
 		}
-		((Control)this.form).Invoke(new FileExporter.UiAction(state.algo));
+		((Control)this.form).Invoke(new FileExporter.UiAction(state.ShowStep));
 		foreach (string file in state.files)
 		{
 			state.statusText = queries.RunKeyedQueryAlt(file, out status);
@@ -56,7 +56,7 @@ internal sealed partial class FileExporter
 			{
 				failures++;
 			}
-			((Control)this.form).Invoke(state.uiStep ?? (state.uiStep = new FileExporter.UiAction(state.algp)));
+			((Control)this.form).Invoke(state.uiStep ?? (state.uiStep = new FileExporter.UiAction(state.ShowStep)));
 		}
 		if (failures == 0)
 		{
@@ -86,14 +86,14 @@ internal sealed partial class FileExporter
 			database.OpenConnection();
 			database.UpdateValue(StringTable.GetString2(-1717082878), this.filePath);
 			database.CloseConnection();
-			((Control)this.form).Invoke(new FileExporter.UiAction(state.algq));
+			((Control)this.form).Invoke(new FileExporter.UiAction(state.ShowSaved));
 		}
 		else
 		{
 			state.resultText = StringTable.GetString2(-1717082883);
 			File.Delete(this.filePath);
 		}
-		((Control)this.form).Invoke(new FileExporter.UiAction(state.algr));
+		((Control)this.form).Invoke(new FileExporter.UiAction(state.ShowFinish));
 		this.session.fui();
 		this.session = null;
 	}
@@ -107,37 +107,37 @@ internal sealed partial class FileExporter
 		int status = 0;
 		int failures = 0;
 		state.stepIndex = 0;
-		((Control)this.form).Invoke(new FileExporter.UiAction(state.alfw));
+		((Control)this.form).Invoke(new FileExporter.UiAction(state.ShowStart));
 		string issues = string.Empty;
 		DiagnosticChecker checker = new DiagnosticChecker(this.connectionHelper);
 		if (checker.Evaluate(this.filePath) != 0)
 		{
 			state.resultText = StringTable.GetString2(-1717103751);
-			((Control)this.form).Invoke(new FileExporter.UiAction(state.alfx));
+			((Control)this.form).Invoke(new FileExporter.UiAction(state.ShowFinish));
 			return;
 		}
 		if (checker.CollectPathIssues(out issues) != 0)
 		{
 			state.resultText = StringTable.GetString2(-1717103806) + issues;
-			((Control)this.form).Invoke(new FileExporter.UiAction(state.alfy));
+			((Control)this.form).Invoke(new FileExporter.UiAction(state.ShowFinish));
 			this.session.fui();
 			return;
 		}
 		state.statusText = StringTable.GetString2(-1717082772);
-		((Control)this.form).Invoke(new FileExporter.UiAction(state.alfz));
+		((Control)this.form).Invoke(new FileExporter.UiAction(state.ShowStatus));
 		DatabaseQueries queries = new DatabaseQueries(this.connectionHelper, this.session);
 		state.statusText = queries.ExecuteWithStatus(Settings2.ActiveScope, ((TransferForm2)this.form).sourceCombo.EditValue.ToString(), out status);
 		if (status > 0)
 		{
 			failures++;
 		}
-		((Control)this.form).Invoke(new FileExporter.UiAction(state.alga));
+		((Control)this.form).Invoke(new FileExporter.UiAction(state.ShowStep));
 		state.statusText = queries.RunKeyedQueryAlt(fileName, out status);
 		if (status > 0)
 		{
 			failures++;
 		}
-		((Control)this.form).Invoke(new FileExporter.UiAction(state.algb));
+		((Control)this.form).Invoke(new FileExporter.UiAction(state.ShowStep));
 		if (failures == 0)
 		{
 			state.resultText = StringTable.GetString2(-1717082919);
@@ -153,14 +153,14 @@ internal sealed partial class FileExporter
 			database.OpenConnection();
 			database.UpdateValue(StringTable.GetString2(-1717082878), this.filePath);
 			database.CloseConnection();
-			((Control)this.form).Invoke(new FileExporter.UiAction(state.algc));
+			((Control)this.form).Invoke(new FileExporter.UiAction(state.ShowSaved));
 		}
 		else
 		{
 			state.resultText = StringTable.GetString2(-1717082969);
 			File.Delete(this.filePath);
 		}
-		((Control)this.form).Invoke(new FileExporter.UiAction(state.algd));
+		((Control)this.form).Invoke(new FileExporter.UiAction(state.ShowFinish));
 		this.session.fui();
 		this.session = null;
 	}
@@ -175,6 +175,51 @@ internal sealed partial class FileExporter
 
 	private delegate void UiAction();
 
+	// The methods below run on the form's thread (through Invoke) and report to the TransferForm2
+	// that started the export: its list tab shows the progress, each step's text and the result.
+	private void ShowStart(int steps)
+	{
+		TransferForm2 view = (TransferForm2)this.form;
+		view.tabControl.SelectedTabPage = view.listTab;
+		view.SetBusy(true);
+		view.SetCloseAllowed(false);
+		view.closeButton.Enabled = false;
+		view.exportButton.Visible = false;
+		view.SetProgressMaximum(steps);
+		view.SetProgressValue(0);
+	}
+
+	private void ShowStatus(string text)
+	{
+		((TransferForm2)this.form).progressLabel.Text = text;
+	}
+
+	// A step's text is empty on success and holds its error otherwise.
+	private void ShowStep(int stepIndex, string text)
+	{
+		TransferForm2 view = (TransferForm2)this.form;
+		view.SetProgressValue(stepIndex);
+		if (!text.Equals(string.Empty))
+		{
+			view.AddItem(text);
+		}
+	}
+
+	private void ShowSaved()
+	{
+		((TransferForm2)this.form).exportButton.Visible = true;
+	}
+
+	private void ShowFinish(string text)
+	{
+		TransferForm2 view = (TransferForm2)this.form;
+		view.progressLabel.Text = text;
+		view.AddItem(text);
+		view.SetBusy(false);
+		view.SetCloseAllowed(true);
+		view.closeButton.Enabled = true;
+	}
+
 	private sealed partial class SingleExportState
 	{
 		public FileExporter owner;
@@ -184,6 +229,16 @@ internal sealed partial class FileExporter
 		public string resultText;
 
 		public string statusText;
+
+		public void ShowStart() { owner.ShowStart(2); }
+
+		public void ShowStatus() { owner.ShowStatus(statusText); }
+
+		public void ShowStep() { owner.ShowStep(++stepIndex, statusText); }
+
+		public void ShowSaved() { owner.ShowSaved(); }
+
+		public void ShowFinish() { owner.ShowFinish(resultText); }
 	}
 
 	private sealed partial class ListExportState
@@ -199,5 +254,15 @@ internal sealed partial class FileExporter
 		public string statusText;
 
 		public FileExporter.UiAction uiStep;
+
+		public void ShowStart() { owner.ShowStart(files.Count + 1); }
+
+		public void ShowStatus() { owner.ShowStatus(statusText); }
+
+		public void ShowStep() { owner.ShowStep(++stepIndex, statusText); }
+
+		public void ShowSaved() { owner.ShowSaved(); }
+
+		public void ShowFinish() { owner.ShowFinish(resultText); }
 	}
 }

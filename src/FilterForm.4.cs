@@ -257,7 +257,7 @@ public sealed partial class FilterForm : DevExpress.XtraEditors.XtraForm
         this.panel3 = new System.Windows.Forms.Panel();
         this.label99 = new System.Windows.Forms.Label();
         this.labelControl1 = new DevExpress.XtraEditors.LabelControl();
-        this.adpp = new DevExpress.XtraEditors.ComboBoxEdit();
+        this.comboBoxEdit1 = new DevExpress.XtraEditors.ComboBoxEdit();
         this.ParameterLookUp103 = new DevExpress.XtraEditors.LookUpEdit();
         this.label121 = new System.Windows.Forms.Label();
         this.ParameterLookUp102 = new DevExpress.XtraEditors.LookUpEdit();
@@ -375,7 +375,7 @@ public sealed partial class FilterForm : DevExpress.XtraEditors.XtraForm
         this.panel1.SuspendLayout();
         this.panel2.SuspendLayout();
         this.panel3.SuspendLayout();
-        ((System.ComponentModel.ISupportInitialize)(this.adpp.Properties)).BeginInit();
+        ((System.ComponentModel.ISupportInitialize)(this.comboBoxEdit1.Properties)).BeginInit();
         ((System.ComponentModel.ISupportInitialize)(this.ParameterLookUp103.Properties)).BeginInit();
         ((System.ComponentModel.ISupportInitialize)(this.ParameterLookUp102.Properties)).BeginInit();
         this.SuspendLayout();
@@ -2935,7 +2935,7 @@ public sealed partial class FilterForm : DevExpress.XtraEditors.XtraForm
         // 
         this.panel3.Controls.Add(this.label99);
         this.panel3.Controls.Add(this.labelControl1);
-        this.panel3.Controls.Add(this.adpp);
+        this.panel3.Controls.Add(this.comboBoxEdit1);
         this.panel3.Dock = System.Windows.Forms.DockStyle.Top;
         this.panel3.Location = new System.Drawing.Point(0, 0);
         this.panel3.Name = "panel3";
@@ -2961,17 +2961,17 @@ public sealed partial class FilterForm : DevExpress.XtraEditors.XtraForm
         this.labelControl1.TabIndex = 69;
         this.labelControl1.Text = "_name2";
         // 
-        // adpp
+        // comboBoxEdit1
         // 
-        this.adpp.Location = new System.Drawing.Point(101, 12);
-        this.adpp.Name = "adpp";
-        this.adpp.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+        this.comboBoxEdit1.Location = new System.Drawing.Point(101, 12);
+        this.comboBoxEdit1.Name = "comboBoxEdit1";
+        this.comboBoxEdit1.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
         new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-        this.adpp.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.HideTextEditor;
-        this.adpp.Properties.ValidateOnEnterKey = true;
-        this.adpp.Size = new System.Drawing.Size(119, 20);
-        this.adpp.TabIndex = 68;
-        this.adpp.SelectedIndexChanged += new System.EventHandler(this.OnCancelClick);
+        this.comboBoxEdit1.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.HideTextEditor;
+        this.comboBoxEdit1.Properties.ValidateOnEnterKey = true;
+        this.comboBoxEdit1.Size = new System.Drawing.Size(119, 20);
+        this.comboBoxEdit1.TabIndex = 68;
+        this.comboBoxEdit1.SelectedIndexChanged += new System.EventHandler(this.OnCancelClick);
         // 
         // ParameterLookUp103
         // 
@@ -3143,7 +3143,7 @@ public sealed partial class FilterForm : DevExpress.XtraEditors.XtraForm
         this.panel1.ResumeLayout(false);
         this.panel2.ResumeLayout(false);
         this.panel3.ResumeLayout(false);
-        ((System.ComponentModel.ISupportInitialize)(this.adpp.Properties)).EndInit();
+        ((System.ComponentModel.ISupportInitialize)(this.comboBoxEdit1.Properties)).EndInit();
         ((System.ComponentModel.ISupportInitialize)(this.ParameterLookUp103.Properties)).EndInit();
         ((System.ComponentModel.ISupportInitialize)(this.ParameterLookUp102.Properties)).EndInit();
         this.ResumeLayout(false);

@@ -14,7 +14,7 @@ public sealed partial class FilterForm : DevExpress.XtraEditors.XtraForm
     /// Created in the constructor from SharedState.ConnectionString. LoadLookUpData runs its calls
     /// through this object.
     /// </summary>
-    private PostgresAccess adke;
+    private PostgresAccess database;
     private LookupBinder editorValidator;
     private LookupService comboBoxLoader;
     /// <summary>
@@ -44,7 +44,7 @@ public sealed partial class FilterForm : DevExpress.XtraEditors.XtraForm
     public FilterForm()
     {
         InitializeComponent();
-        adke = new PostgresAccess( SharedState.ConnectionString );
+        database = new PostgresAccess( SharedState.ConnectionString );
         editorValidator = new LookupBinder();
         comboBoxLoader = new LookupService( SharedState.ConnectionString );
         serverConnector = new PriceCalculator2( SharedState.ConnectionString );
@@ -183,7 +183,7 @@ public sealed partial class FilterForm : DevExpress.XtraEditors.XtraForm
     private System.Windows.Forms.Label label65;
     private System.Windows.Forms.Panel panel3;
     private DevExpress.XtraEditors.LabelControl labelControl1;
-    private DevExpress.XtraEditors.ComboBoxEdit adpp;
+    private DevExpress.XtraEditors.ComboBoxEdit comboBoxEdit1;
     private DevExpress.XtraEditors.SimpleButton button3;
     private DevExpress.XtraEditors.LookUpEdit ParameterLookUp55;
     private System.Windows.Forms.Label label66;
@@ -307,8 +307,8 @@ public sealed partial class FilterForm : DevExpress.XtraEditors.XtraForm
         // the query, so that call has to stay ahead of the query call.
         string query = StringTable.GetString2( -1716752654 );
         result = string.Empty;
-        adke.aice( StringTable.GetString2( -1716752660 ) );
-        adke.aice( StringTable.GetString2( -1716777611 ), key );
+        database.aice( StringTable.GetString2( -1716752660 ) );
+        database.aice( StringTable.GetString2( -1716777611 ), key );
         // Filled by the call below through the ref argument. It is read only on the path where
         // that call returns zero or less.
         DataTable table=null;
@@ -316,7 +316,7 @@ public sealed partial class FilterForm : DevExpress.XtraEditors.XtraForm
         // cleared and before button3 is touched. The entries and button state from the previous
         // load then stay as they were, and the caller still receives string.Empty, the same as on
         // success.
-        if (adke.aice(query, ref table, true) > 0)
+        if (database.aice(query, ref table, true) > 0)
         {
             return result;
         }
@@ -385,8 +385,8 @@ public sealed partial class FilterForm : DevExpress.XtraEditors.XtraForm
     {
         // The scope list is filled before EditValue is assigned, so the active scope can match an
         // item that already exists in the list.
-        comboBoxLoader.FillComboWithEnable(adpp, true);
-        this.adpp.EditValue = Settings2.ActiveScope;
+        comboBoxLoader.FillComboWithEnable(comboBoxEdit1, true);
+        this.comboBoxEdit1.EditValue = Settings2.ActiveScope;
 
         // Every editor is bound with the same flag pair, true and false. Only the second argument
         // varies: some editors get an entry from StringTable, others string.Empty. Editors that

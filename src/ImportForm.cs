@@ -174,7 +174,7 @@ public sealed class ImportForm : DevExpress.XtraEditors.XtraForm
 			return;
 		}
 		this.sheetCombo.Properties.Items.Clear();
-		string[] array = this.workbook.GetSheetNames();
+		string[] array = (string[])this.workbook.GetSheetNames().ToArray(typeof(string));
 		for (int i = 0; i < array.Length; i++)
 		{
 			string @object = array[i];
@@ -1134,7 +1134,7 @@ public sealed class ImportForm : DevExpress.XtraEditors.XtraForm
 	private void FillSheetList()
 	{
 		this.sheetCombo.Properties.Items.Clear();
-		string[] array = this.workbook.GetSheetNames();
+		string[] array = (string[])this.workbook.GetSheetNames().ToArray(typeof(string));
 		for (int i = 0; i < array.Length; i++)
 		{
 			string @object = array[i];

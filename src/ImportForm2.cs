@@ -318,11 +318,11 @@ public sealed class ImportForm2 : XtraForm
                     // Only columns 15 and 16 accept either a number or text. A numeric value is
                     // converted with the current culture's formatting. Any other cell type, such
                     // as a formula or boolean, gets a fixed fallback text.
-                    if (cell.CellType == CellType.NUMERIC)
+                    if (cell.CellType == CellType.Numeric)
                     {
                         column15 = Convert.ToString(cell.NumericCellValue);
                     }
-                    else if (cell.CellType == CellType.STRING)
+                    else if (cell.CellType == CellType.String)
                     {
                         column15 = cell.StringCellValue;
                     }
@@ -334,11 +334,11 @@ public sealed class ImportForm2 : XtraForm
                 cell = sheet.GetRow(i).GetCell(16);
                 if (cell != null)
                 {
-                    if (cell.CellType == CellType.NUMERIC)
+                    if (cell.CellType == CellType.Numeric)
                     {
                         column16 = Convert.ToString(cell.NumericCellValue);
                     }
-                    else if (cell.CellType == CellType.STRING)
+                    else if (cell.CellType == CellType.String)
                     {
                         column16 = cell.StringCellValue;
                     }

@@ -130,7 +130,7 @@ public sealed partial class ImportForm6 : XtraForm
             return;
         }
         this.sheetCombo.Properties.Items.Clear();
-        string[] array = this.workbook.GetSheetNames();
+        string[] array = (string[])this.workbook.GetSheetNames().ToArray(typeof(string));
         for (int i = 0; i < array.Length; i++)
         {
             string item = array[i];
@@ -808,7 +808,7 @@ public sealed partial class ImportForm6 : XtraForm
     private void FillSheetList()
     {
         this.sheetCombo.Properties.Items.Clear();
-        string[] array = this.workbook.GetSheetNames();
+        string[] array = (string[])this.workbook.GetSheetNames().ToArray(typeof(string));
         for (int i = 0; i < array.Length; i++)
         {
             string item = array[i];

@@ -30,6 +30,19 @@ internal sealed partial class ImportRunner
     private delegate void ImportUpdate();
 
 
+    // The methods below run on the dialog's thread (through Invoke) and report on its progress
+    // page.
+    private void ShowEnd(string text)
+    {
+        var lDialog = (ProgressDialog2) form;
+        lDialog.statusLabel.Text = text;
+        lDialog.AddLogMessage(text);
+        lDialog.SetBlockClose(false);
+        lDialog.SetAllowClose(true);
+        lDialog.closeButton.Enabled = true;
+    }
+
+
     /// <summary>
     /// Runs on a worker thread; each failure shows its message through form.Invoke and returns
     /// early.
@@ -58,7 +71,7 @@ internal sealed partial class ImportRunner
                 lPrimary.ErrorMessage = StringTable.GetString2(-1717088046) + lFirst + StringTable.GetString2(-1717086303);
             else if (lPrimary.State.ErrorCode.Equals(StringTable.GetString2(-1717083329)))
                 lPrimary.ErrorMessage = StringTable.GetString2(-1717088084);
-            form.Invoke(new ImportUpdate(lPrimary.pas));
+            form.Invoke(new ImportUpdate(lPrimary.ShowError));
             return;
         }
 
@@ -72,7 +85,7 @@ internal sealed partial class ImportRunner
                 lScope.ErrorMessage = StringTable.GetString2(-1717088046) + lSecond + StringTable.GetString2(-1717086303);
             else if (lScope.State.ErrorCode.Equals(StringTable.GetString2(-1717083329)))
                 lScope.ErrorMessage = StringTable.GetString2(-1717088084);
-            form.Invoke(new ImportUpdate(lScope.pap));
+            form.Invoke(new ImportUpdate(lScope.ShowError));
             return;
         }
 
@@ -86,11 +99,11 @@ internal sealed partial class ImportRunner
         }
 
         ((ProgressDialog2) form).QueryFirstValue(lSecond);
-        form.Invoke(new ImportUpdate(lState.pbb));
+        form.Invoke(new ImportUpdate(lState.ShowStart));
 
         var lKey = new QueryBuilder2();
         lState.QueueMessage = lVal.QueueSubjectRows(ref lKey);
-        form.Invoke(new ImportUpdate(lState.pbc));
+        form.Invoke(new ImportUpdate(lState.ShowQueued));
 
         // A zero result counts as success; otherwise the failure update is invoked before the
         // status text is set.
@@ -100,10 +113,10 @@ internal sealed partial class ImportRunner
         }
         else
         {
-            form.Invoke(new ImportUpdate(lState.pbe));
+            form.Invoke(new ImportUpdate(lState.ShowFailed));
             lState.StatusMessage = StringTable.GetString2(-1717087321);
         }
-        form.Invoke(new ImportUpdate(lState.pbf));
+        form.Invoke(new ImportUpdate(lState.ShowFinished));
     }
 
 
@@ -122,7 +135,7 @@ internal sealed partial class ImportRunner
         lContext.Feedback = string.Empty;
         if (lQuery.aice(StringTable.GetString2(-1716779134), ref lRows, out lContext.Feedback, true) > 0)
         {
-            form.Invoke(new ImportUpdate(lContext.pav));
+            form.Invoke(new ImportUpdate(lContext.ShowFeedback));
             return false;
         }
 
@@ -137,6 +150,11 @@ internal sealed partial class ImportRunner
     {
         public string ErrorMessage;
         public ImportState State;
+
+        public void ShowError()
+        {
+            State.Owner.ShowEnd(ErrorMessage);
+        }
     }
 
 
@@ -144,6 +162,11 @@ internal sealed partial class ImportRunner
     {
         public string ErrorMessage;
         public ImportState State;
+
+        public void ShowError()
+        {
+            State.Owner.ShowEnd(ErrorMessage);
+        }
     }
 
 
@@ -151,6 +174,12 @@ internal sealed partial class ImportRunner
     {
         public string Feedback;
         public ImportRunner Importer;
+
+        // The dialog is closed right after this, so the text is shown in a message box.
+        public void ShowFeedback()
+        {
+            MessageBox.Show(Importer.form, Feedback, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+        }
     }
 
 
@@ -161,5 +190,34 @@ internal sealed partial class ImportRunner
         public string QueueMessage;
         public string ErrorCode;
         public string StatusMessage;
+
+        // Two steps are shown: the rows queued, then the batch run.
+        public void ShowStart()
+        {
+            var lDialog = (ProgressDialog2) Owner.form;
+            lDialog.SetBlockClose(true);
+            lDialog.SetAllowClose(false);
+            lDialog.closeButton.Enabled = false;
+            lDialog.SetProgressMaximum(2);
+            lDialog.SetProgressValue(0);
+        }
+
+        public void ShowQueued()
+        {
+            var lDialog = (ProgressDialog2) Owner.form;
+            lDialog.AddLogMessage(QueueMessage);
+            lDialog.SetProgressValue(1);
+        }
+
+        public void ShowFailed()
+        {
+            ((ProgressDialog2) Owner.form).AddLogMessage(ErrorCode);
+        }
+
+        public void ShowFinished()
+        {
+            ((ProgressDialog2) Owner.form).SetProgressValue(2);
+            Owner.ShowEnd(StatusMessage);
+        }
     }
 }

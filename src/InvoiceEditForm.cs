@@ -53,12 +53,12 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
     private SimpleButton btnSimpan;
     private SimpleButton btnPreview;
     private SimpleButton btnClose;
-    private GridControl penjualandetailGridControl;
-    private GridView detailBarangGridView;
+    private GridControl detailGrid;
+    private GridView detailView;
     private GridView gridView1;
     private GridView gridView2;
-    private DateEdit tanggal;
-    private TextEdit nosalesorder;
+    private DateEdit dateEdit;
+    private TextEdit codeEdit;
     private ComboBoxEdit cmbPajak;
     private TextEdit textEdit1;
     private TextEdit txtUser;
@@ -87,7 +87,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
     private GridColumn gridColumn1;
     private GridColumn gridColumn2;
     private System.Windows.Forms.Timer busy;
-    private PictureEdit picture;
+    private PictureEdit photoEdit;
     private TextEdit ppnprsen;
     private RepositoryItemTextEdit repositoryItemQty;
     private RepositoryItemTextEdit repositoryItemInteger;
@@ -98,7 +98,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
     private TextEdit txtOutlet;
     private SimpleButton btnCopy;
     private GridColumn gridColumn3;
-    private LookUpEdit kode_pelanggan;
+    private LookUpEdit customerLookUp;
     private GridColumn gridColumn4;
     private Panel panel2;
     private Panel panel3;
@@ -135,7 +135,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
     private GridColumn gridColumn5;
     private TextEdit jumlahqty;
     private LabelControl labelControl16;
-    private MemoEdit keterangan;
+    private MemoEdit commentEdit;
     private SimpleButton btnHapusReferensi;
     private SimpleButton btnAmbilReferensi;
     private LabelControl labelControl17;
@@ -318,8 +318,8 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
             this.lblPajakPersen.Visible = false;
         }
 
-        ((MemoEdit)keterangan).BackColor = this.BackColor;
-        keterangan.BorderStyle = BorderStyles.NoBorder;
+        ((MemoEdit)commentEdit).BackColor = this.BackColor;
+        commentEdit.BorderStyle = BorderStyles.NoBorder;
 
         // Theme is reapplied on every load, including each refresh.
         BeepPlayer.ApplyTheme(this.pnlPopUp);
@@ -329,7 +329,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
         BeepPlayer.ApplyTheme(this.btnHapusListBarcode);
         BeepPlayer.ApplyTheme(this.btnExtraItem);
         BeepPlayer.ApplyTheme(this.btnPreview);
-        BeepPlayer.ApplyGridTheme(this.detailBarangGridView);
+        BeepPlayer.ApplyGridTheme(this.detailView);
         BeepPlayer.ApplyColumnTheme(this.colNumber);
         BeepPlayer.ApplyColumnTheme(this.colStatus);
         BeepPlayer.ApplyColumnTheme(this.colCode);
@@ -552,20 +552,20 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
         this.configValue7 = this.userREPO.ReadValue(StringTable.GetString2(-1716750783));
         this.configValue8 = this.userREPO.ReadValue(StringTable.GetString2(-1716754124));
 
-        this.nosalesorder.Text = string.Empty;
+        this.codeEdit.Text = string.Empty;
         this.txtOutlet.EditValue = Settings2.ActiveScope;
         // The default date depends on the control's current ReadOnly flag, which setReadOnly last
         // set. An editable date starts at the local clock. A locked one, for example when
         // EDIT_DATE is denied, takes the server date.
-        if (!this.tanggal.Properties.ReadOnly)
+        if (!this.dateEdit.Properties.ReadOnly)
         {
-            this.tanggal.EditValue = DateTime.Now;
+            this.dateEdit.EditValue = DateTime.Now;
         }
         else
         {
-            this.tanggal.EditValue = this.adjustmentDERIVED.GetServerDate();
+            this.dateEdit.EditValue = this.adjustmentDERIVED.GetServerDate();
         }
-        this.kode_pelanggan.EditValue = string.Empty;
+        this.customerLookUp.EditValue = string.Empty;
         this.cmbPajak.Text = string.Empty;
         this.noreferensi.EditValue = string.Empty;
         this.ppnprsen.EditValue = 0m;
@@ -578,12 +578,12 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
         this.idreferensi.Text = string.Empty;
         // Detaches the grid before the tables are rebuilt. It is bound again to the new
         // dsPaymentTable further down.
-        this.penjualandetailGridControl.DataSource = null;
+        this.detailGrid.DataSource = null;
         this.txtUser.EditValue = Bootstrapper.LookupKeyA;
         this.bayar.EditValue = 0m;
-        this.picture.Image = null;
+        this.photoEdit.Image = null;
         this.taxselect.EditValue = false;
-        this.kode_pelanggan.Enabled = true;
+        this.customerLookUp.Enabled = true;
         this.btn_customeradd.Enabled = true;
         this.taxselect.Enabled = true;
         BeepPlayer.ShowStatus(DataValidationHelpers.EmptyString);
@@ -591,7 +591,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
         // The list of payment types depends on formMode. onlyOne comes back from the same call.
         this.adjustmentDAL.FillComboByMode(this.tipepembayaran, this.formMode, out this.onlyOne);
         this.adjustmentDAL.FillByteMapCombo(this.cmbPajak);
-        this.adjustmentDAL.LoadLookupByCode(this.kode_pelanggan, StringTable.GetString2(-1716758612));
+        this.adjustmentDAL.LoadLookupByCode(this.customerLookUp, StringTable.GetString2(-1716758612));
         this.adjustmentDAL.FillPeriodCombo(this.cmbPeriode);
 
         // The tables must exist before RebuildAuxRows and before the grid is bound to
@@ -606,14 +606,14 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
         // Captured after the payment combo is filled and the date is set, so they hold the values
         // this reset produced.
         this.currentMethod = this.tipepembayaran.Text;
-        this.currentDate = this.tanggal.DateTime;
+        this.currentDate = this.dateEdit.DateTime;
         this.lastCode = string.Empty;
         this.totalAmount = 0m;
         this.paidAmount = 0m;
         this.currentStatus = StringTable.GetString2(-1716772351);
         this.lineCounter = 0;
         this.panelOptional.Visible = Settings2.ShowOptionalPanel;
-        this.keterangan.Text = string.Empty;
+        this.commentEdit.Text = string.Empty;
         this.ongkir.EditValue = 0m;
         this.totalkelebihan.EditValue = 0m;
         this.cduang.EditValue = 0m;
@@ -646,14 +646,14 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
         // A new entry shows the date only. Every other mode shows date and time.
         if (this.formMode == BeepPlayer.EditMode.DEFAULT)
         {
-            BeepPlayer.FormatDate(this.tanggal);
+            BeepPlayer.FormatDate(this.dateEdit);
         }
         else
         {
-            BeepPlayer.FormatDateTime(this.tanggal);
+            BeepPlayer.FormatDateTime(this.dateEdit);
         }
 
-        this.penjualandetailGridControl.DataSource = this.dsPaymentTable;
+        this.detailGrid.DataSource = this.dsPaymentTable;
         this.colCode.OptionsColumn.AllowEdit = true;
         this.currentType = StringTable.GetString2(-1716766411);
         this.btnExtraItem.Visible = false;
@@ -683,23 +683,23 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
     {
         if (this.dec.IsDenied(StringTable.GetString2(-1717071407), Bootstrapper.AccessLevel.EDIT_NUMBER, true))
         {
-            this.nosalesorder.Properties.ReadOnly = true;
+            this.codeEdit.Properties.ReadOnly = true;
         }
         else
         {
-            this.nosalesorder.Properties.ReadOnly = readOnly;
+            this.codeEdit.Properties.ReadOnly = readOnly;
         }
 
         if (this.dec.IsDenied(StringTable.GetString2(-1717071407), Bootstrapper.AccessLevel.EDIT_DATE, true))
         {
-            this.tanggal.Properties.ReadOnly = true;
+            this.dateEdit.Properties.ReadOnly = true;
         }
         else
         {
-            this.tanggal.Properties.ReadOnly = readOnly;
+            this.dateEdit.Properties.ReadOnly = readOnly;
         }
 
-        this.kode_pelanggan.Properties.ReadOnly = readOnly;
+        this.customerLookUp.Properties.ReadOnly = readOnly;
         this.cmbPajak.Properties.ReadOnly = readOnly;
         this.ppnprsen.Properties.ReadOnly = readOnly;
         this.btn_customeradd.Enabled = !readOnly;
@@ -770,7 +770,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
         this.btnHutangAdd.Enabled = !readOnly;
         // With the grid disabled, lines can be neither added nor edited while the form is
         // read-only.
-        this.penjualandetailGridControl.Enabled = !readOnly;
+        this.detailGrid.Enabled = !readOnly;
     }
 
     /// <summary>
@@ -781,10 +781,10 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
     {
         if (this.noreferensi.Text.Trim().Equals(string.Empty))
         {
-            this.detailBarangGridView.OptionsView.NewItemRowPosition = NewItemRowPosition.Bottom;
+            this.detailView.OptionsView.NewItemRowPosition = NewItemRowPosition.Bottom;
             this.btnAmbilReferensi.Enabled = true;
             this.btnHapusReferensi.Enabled = false;
-            this.kode_pelanggan.Enabled = true;
+            this.customerLookUp.Enabled = true;
             this.btn_customeradd.Enabled = true;
             this.taxselect.Enabled = true;
             this.colCode.OptionsColumn.AllowEdit = true;
@@ -795,10 +795,10 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
             // With a reference, the grid has no new-item row and the code column cannot be edited
             // or focused. Customer and tax choice are locked as well, so the lines stay as they
             // came from the reference.
-            this.detailBarangGridView.OptionsView.NewItemRowPosition = NewItemRowPosition.None;
+            this.detailView.OptionsView.NewItemRowPosition = NewItemRowPosition.None;
             this.btnAmbilReferensi.Enabled = false;
             this.btnHapusReferensi.Enabled = true;
-            this.kode_pelanggan.Enabled = false;
+            this.customerLookUp.Enabled = false;
             this.btn_customeradd.Enabled = false;
             this.taxselect.Enabled = false;
             this.colCode.OptionsColumn.AllowEdit = false;

@@ -614,7 +614,7 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
 
     private void HandleReloadClick(object sender, EventArgs e)
     {
-        this.nhf();
+        this.SaveRecord();
     }
 
     private void HandleCloseClick(object sender, EventArgs e)

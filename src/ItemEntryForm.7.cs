@@ -654,7 +654,7 @@ public sealed partial class ItemEntryForm : XtraForm
     }
 
     /// <summary>
-    /// In Edit or New mode the user is asked to save. Yes runs nhf and still cancels this close;
+    /// In Edit or New mode the user is asked to save. Yes runs SaveRecord and still cancels this close;
     /// Cancel keeps the form open; No closes without saving.
     /// </summary>
     private void ConfirmSaveOnFormClosing(object sender, FormClosingEventArgs e)
@@ -664,7 +664,7 @@ public sealed partial class ItemEntryForm : XtraForm
             var result = MessageBox.Show(string.Format(StringTable.GetString2(-1716722519), codeTextEdit.Text), AppInfo.abnd, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
             if (result == DialogResult.Yes)
             {
-                nhf();
+                SaveRecord();
                 e.Cancel = true;
             }
             else if (result == DialogResult.Cancel)

@@ -447,7 +447,7 @@ partial class ItemEntryForm
         // imagePanel
         // 
         this.imagePanel.Name = "imagePanel";
-        this.imagePanel.Location = new System.Drawing.Point(8, 338);
+        this.imagePanel.Location = new System.Drawing.Point(232, 8);
         this.imagePanel.Size = new System.Drawing.Size(216, 272);
         this.imagePanel.Controls.Add(this.secondaryButton);
         this.imagePanel.Controls.Add(this.toolButton);
@@ -462,6 +462,7 @@ partial class ItemEntryForm
         this.secondaryButton.Size = new System.Drawing.Size(140, 24);
         this.secondaryButton.Text = "secondaryButton";
         this.secondaryButton.Name = "secondaryButton";
+        this.secondaryButton.Click += new System.EventHandler(this.HandleDeleteClick);
         // 
         // toolButton
         // 
@@ -476,6 +477,7 @@ partial class ItemEntryForm
         this.refreshButton.Size = new System.Drawing.Size(140, 24);
         this.refreshButton.Text = "refreshButton";
         this.refreshButton.Name = "refreshButton";
+        this.refreshButton.Click += new System.EventHandler(this.HandleReloadClick);
         // 
         // photoEdit
         // 
@@ -489,6 +491,7 @@ partial class ItemEntryForm
         this.browseButton.Size = new System.Drawing.Size(140, 24);
         this.browseButton.Text = "browseButton";
         this.browseButton.Name = "browseButton";
+        this.browseButton.Click += new System.EventHandler(this.HandleBrowseImageClick);
         // 
         // uploadButton
         // 
@@ -500,8 +503,8 @@ partial class ItemEntryForm
         // mainTabs
         // 
         this.mainTabs.Name = "mainTabs";
-        this.mainTabs.Location = new System.Drawing.Point(8, 618);
-        this.mainTabs.Size = new System.Drawing.Size(682, 2292);
+        this.mainTabs.Location = new System.Drawing.Point(8, 338);
+        this.mainTabs.Size = new System.Drawing.Size(1114, 1542);
         this.mainTabs.TabPages.Add(this.TabMain);
         this.mainTabs.TabPages.Add(this.TabSettings);
         this.mainTabs.TabPages.Add(this.TabDetails);
@@ -594,6 +597,9 @@ partial class ItemEntryForm
         this.itemsGridView.Columns.Add(this.itemStatusColumn);
         this.itemsGridView.Columns.Add(this.itemUnitColumn);
         this.itemsGridView.Columns.Add(this.discountColumn);
+        this.itemsGridView.CellValueChanged += new DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler(this.HandleCellValueChanged);
+        this.itemsGridView.ValidateRow += new DevExpress.XtraGrid.Views.Base.ValidateRowEventHandler(this.ValidateNonBlankRow);
+        this.itemsGridView.CustomRowCellEdit += new DevExpress.XtraGrid.Views.Grid.CustomRowCellEditEventHandler(this.NormalizeMainGridExtendedAmounts);
         // 
         // itemCodeColumn
         // 
@@ -633,7 +639,7 @@ partial class ItemEntryForm
         // buttonPanel
         // 
         this.buttonPanel.Name = "buttonPanel";
-        this.buttonPanel.Location = new System.Drawing.Point(8, 406);
+        this.buttonPanel.Location = new System.Drawing.Point(656, 138);
         this.buttonPanel.Size = new System.Drawing.Size(200, 76);
         this.buttonPanel.Controls.Add(this.addItemButton);
         this.buttonPanel.Controls.Add(this.removeItemButton);
@@ -710,6 +716,12 @@ partial class ItemEntryForm
         this.paymentsGridView.Columns.Add(this.paymentMethodColumn);
         this.paymentsGridView.Columns.Add(this.paymentNoteColumn);
         this.paymentsGridView.Columns.Add(this.paymentStatusColumn);
+        this.paymentsGridView.CellValueChanged += new DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler(this.HandleItemCellChanged);
+        this.paymentsGridView.CellValueChanged += new DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler(this.HandleDescriptionCellChanged);
+        this.paymentsGridView.ValidateRow += new DevExpress.XtraGrid.Views.Base.ValidateRowEventHandler(this.ValidateRequiredCells);
+        this.paymentsGridView.ValidatingEditor += new DevExpress.XtraEditors.Controls.BaseContainerValidateEditorEventHandler(this.ParseAndValidateValueOnEditor);
+        this.paymentsGridView.SelectionChanged += new DevExpress.Data.SelectionChangedEventHandler(this.SyncSelectionOnGridChanged);
+        this.paymentsGridView.CustomRowCellEdit += new DevExpress.XtraGrid.Views.Grid.CustomRowCellEditEventHandler(this.NormalizeReturnsGridAmounts);
         // 
         // paymentDateColumn
         // 
@@ -809,18 +821,21 @@ partial class ItemEntryForm
         this.LookUpOne.Location = new System.Drawing.Point(8, 112);
         this.LookUpOne.Size = new System.Drawing.Size(200, 20);
         this.LookUpOne.Name = "LookUpOne";
+        this.LookUpOne.EditValueChanged += new System.EventHandler(this.UpdateFourthLabelText);
         // 
         // LookUpTwo
         // 
         this.LookUpTwo.Location = new System.Drawing.Point(8, 138);
         this.LookUpTwo.Size = new System.Drawing.Size(200, 20);
         this.LookUpTwo.Name = "LookUpTwo";
+        this.LookUpTwo.EditValueChanged += new System.EventHandler(this.UpdateThirdLabelText);
         // 
         // LookUpThree
         // 
         this.LookUpThree.Location = new System.Drawing.Point(8, 164);
         this.LookUpThree.Size = new System.Drawing.Size(200, 20);
         this.LookUpThree.Name = "LookUpThree";
+        this.LookUpThree.EditValueChanged += new System.EventHandler(this.UpdateSecondLabelText);
         // 
         // costCenterLabel
         // 
@@ -831,115 +846,115 @@ partial class ItemEntryForm
         // 
         // projectLabel
         // 
-        this.projectLabel.Location = new System.Drawing.Point(8, 219);
+        this.projectLabel.Location = new System.Drawing.Point(220, 11);
         this.projectLabel.AutoSize = true;
         this.projectLabel.Text = "projectLabel";
         this.projectLabel.Name = "projectLabel";
         // 
         // ownerNameLabel
         // 
-        this.ownerNameLabel.Location = new System.Drawing.Point(8, 245);
+        this.ownerNameLabel.Location = new System.Drawing.Point(220, 37);
         this.ownerNameLabel.AutoSize = true;
         this.ownerNameLabel.Text = "ownerNameLabel";
         this.ownerNameLabel.Name = "ownerNameLabel";
         // 
         // contactLabel
         // 
-        this.contactLabel.Location = new System.Drawing.Point(8, 271);
+        this.contactLabel.Location = new System.Drawing.Point(220, 63);
         this.contactLabel.AutoSize = true;
         this.contactLabel.Text = "contactLabel";
         this.contactLabel.Name = "contactLabel";
         // 
         // FirstCheck
         // 
-        this.FirstCheck.Location = new System.Drawing.Point(8, 294);
+        this.FirstCheck.Location = new System.Drawing.Point(220, 86);
         this.FirstCheck.Size = new System.Drawing.Size(140, 24);
         this.FirstCheck.Text = "FirstCheck";
         this.FirstCheck.Name = "FirstCheck";
         // 
         // SecondCheck
         // 
-        this.SecondCheck.Location = new System.Drawing.Point(8, 324);
+        this.SecondCheck.Location = new System.Drawing.Point(220, 116);
         this.SecondCheck.Size = new System.Drawing.Size(140, 24);
         this.SecondCheck.Text = "SecondCheck";
         this.SecondCheck.Name = "SecondCheck";
         // 
         // dueDateLabel
         // 
-        this.dueDateLabel.Location = new System.Drawing.Point(8, 357);
+        this.dueDateLabel.Location = new System.Drawing.Point(220, 149);
         this.dueDateLabel.Text = "dueDateLabel";
         this.dueDateLabel.Name = "dueDateLabel";
         // 
         // startDateLabel
         // 
-        this.startDateLabel.Location = new System.Drawing.Point(8, 383);
+        this.startDateLabel.Location = new System.Drawing.Point(220, 175);
         this.startDateLabel.Text = "startDateLabel";
         this.startDateLabel.Name = "startDateLabel";
         // 
         // currencyComboBox
         // 
-        this.currencyComboBox.Location = new System.Drawing.Point(8, 406);
+        this.currencyComboBox.Location = new System.Drawing.Point(220, 198);
         this.currencyComboBox.Size = new System.Drawing.Size(200, 20);
         this.currencyComboBox.Name = "currencyComboBox";
         // 
         // referenceTextEdit
         // 
-        this.referenceTextEdit.Location = new System.Drawing.Point(220, 8);
+        this.referenceTextEdit.Location = new System.Drawing.Point(432, 8);
         this.referenceTextEdit.Size = new System.Drawing.Size(200, 20);
         this.referenceTextEdit.Name = "referenceTextEdit";
         // 
         // referenceLabel
         // 
-        this.referenceLabel.Location = new System.Drawing.Point(220, 37);
+        this.referenceLabel.Location = new System.Drawing.Point(432, 37);
         this.referenceLabel.Text = "referenceLabel";
         this.referenceLabel.Name = "referenceLabel";
         // 
         // notesLabel
         // 
-        this.notesLabel.Location = new System.Drawing.Point(220, 63);
+        this.notesLabel.Location = new System.Drawing.Point(432, 63);
         this.notesLabel.Text = "notesLabel";
         this.notesLabel.Name = "notesLabel";
         // 
         // statusLabel
         // 
-        this.statusLabel.Location = new System.Drawing.Point(220, 89);
+        this.statusLabel.Location = new System.Drawing.Point(432, 89);
         this.statusLabel.Text = "statusLabel";
         this.statusLabel.Name = "statusLabel";
         // 
         // priorityLabel
         // 
-        this.priorityLabel.Location = new System.Drawing.Point(220, 115);
+        this.priorityLabel.Location = new System.Drawing.Point(432, 115);
         this.priorityLabel.Text = "priorityLabel";
         this.priorityLabel.Name = "priorityLabel";
         // 
         // typeLabel
         // 
-        this.typeLabel.Location = new System.Drawing.Point(220, 141);
+        this.typeLabel.Location = new System.Drawing.Point(432, 141);
         this.typeLabel.Text = "typeLabel";
         this.typeLabel.Name = "typeLabel";
         // 
         // quantityLabel
         // 
-        this.quantityLabel.Location = new System.Drawing.Point(220, 167);
+        this.quantityLabel.Location = new System.Drawing.Point(432, 167);
         this.quantityLabel.Text = "quantityLabel";
         this.quantityLabel.Name = "quantityLabel";
         // 
         // unitLabel
         // 
-        this.unitLabel.Location = new System.Drawing.Point(220, 193);
+        this.unitLabel.Location = new System.Drawing.Point(432, 193);
         this.unitLabel.Text = "unitLabel";
         this.unitLabel.Name = "unitLabel";
         // 
         // leftPanel
         // 
         this.leftPanel.Name = "leftPanel";
-        this.leftPanel.Location = new System.Drawing.Point(8, 432);
+        this.leftPanel.Location = new System.Drawing.Point(8, 224);
         this.leftPanel.Size = new System.Drawing.Size(200, 60);
         // 
         // rightPanel
         // 
         this.rightPanel.Name = "rightPanel";
-        this.rightPanel.Location = new System.Drawing.Point(8, 500);
+        this.rightPanel.Location = new System.Drawing.Point(216, 224);
         this.rightPanel.Size = new System.Drawing.Size(216, 212);
         this.rightPanel.Controls.Add(this.currencyLabel);
         this.rightPanel.Controls.Add(this.statusCombo);
@@ -987,7 +1002,7 @@ partial class ItemEntryForm
         // filterPanel
         // 
         this.filterPanel.Name = "filterPanel";
-        this.filterPanel.Location = new System.Drawing.Point(8, 720);
+        this.filterPanel.Location = new System.Drawing.Point(440, 224);
         this.filterPanel.Size = new System.Drawing.Size(656, 686);
         this.filterPanel.Controls.Add(this.filterLabel);
         this.filterPanel.Controls.Add(this.discountTextEdit);
@@ -1040,6 +1055,10 @@ partial class ItemEntryForm
         this.detailGridView.Columns.Add(this.pageDateColumn);
         this.detailGridView.Columns.Add(this.pageSizeColumn);
         this.detailGridView.Columns.Add(this.pageNoteColumn);
+        this.detailGridView.CellValueChanged += new DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler(this.RecalculateRatioOnCellChanged);
+        this.detailGridView.ValidateRow += new DevExpress.XtraGrid.Views.Base.ValidateRowEventHandler(this.ValidateRequiredColumnsOnRow);
+        this.detailGridView.CustomRowCellEdit += new DevExpress.XtraGrid.Views.Grid.CustomRowCellEditEventHandler(this.NormalizeMainGridAmounts);
+        this.detailGridView.FocusedRowChanged += new DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventHandler(this.UpdateActionButtonFromDetail);
         // 
         // pageNumberColumn
         // 
@@ -1107,6 +1126,10 @@ partial class ItemEntryForm
         this.entryGridView.Columns.Add(this.pagesIdColumn);
         this.entryGridView.Columns.Add(this.pagesNameColumn);
         this.entryGridView.Columns.Add(this.pagesCodeColumn);
+        this.entryGridView.CellValueChanged += new DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler(this.HandleSecondGridCellChanged);
+        this.entryGridView.ValidateRow += new DevExpress.XtraGrid.Views.Base.ValidateRowEventHandler(this.ValidateRequiredPairOnRow);
+        this.entryGridView.CustomRowCellEdit += new DevExpress.XtraGrid.Views.Grid.CustomRowCellEditEventHandler(this.NormalizeSelectionGridAmounts);
+        this.entryGridView.FocusedRowChanged += new DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventHandler(this.UpdateActionButtonFromSelection);
         // 
         // entryCodeColumn
         // 
@@ -1171,7 +1194,7 @@ partial class ItemEntryForm
         // pagesRightPanel
         // 
         this.pagesRightPanel.Name = "pagesRightPanel";
-        this.pagesRightPanel.Location = new System.Drawing.Point(8, 102);
+        this.pagesRightPanel.Location = new System.Drawing.Point(216, 34);
         this.pagesRightPanel.Size = new System.Drawing.Size(200, 60);
         this.pagesRightPanel.Controls.Add(this.pagesInfoLabel);
         // 
@@ -1189,7 +1212,7 @@ partial class ItemEntryForm
         // pagesFooterPanel
         // 
         this.pagesFooterPanel.Name = "pagesFooterPanel";
-        this.pagesFooterPanel.Location = new System.Drawing.Point(8, 170);
+        this.pagesFooterPanel.Location = new System.Drawing.Point(424, 34);
         this.pagesFooterPanel.Size = new System.Drawing.Size(656, 336);
         this.pagesFooterPanel.Controls.Add(this.pagesSearchEdit);
         this.pagesFooterPanel.Controls.Add(this.pagesSearchLabel);
@@ -1236,6 +1259,10 @@ partial class ItemEntryForm
         this.debitGridView.Columns.Add(this.detailDateColumn);
         this.debitGridView.Columns.Add(this.detailValueColumn);
         this.debitGridView.Columns.Add(this.detailStatusColumn);
+        this.debitGridView.ValidatingEditor += new DevExpress.XtraEditors.Controls.BaseContainerValidateEditorEventHandler(this.ValidateEditorValue);
+        this.debitGridView.ValidateRow += new DevExpress.XtraGrid.Views.Base.ValidateRowEventHandler(this.ValidateCodeColumnRow);
+        this.debitGridView.CellValueChanged += new DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler(this.SyncStatusOnCellChanged);
+        this.debitGridView.CustomRowCellEdit += new DevExpress.XtraGrid.Views.Grid.CustomRowCellEditEventHandler(this.NormalizeDebitGridAmounts);
         // 
         // detailIdColumn
         // 
@@ -1301,7 +1328,7 @@ partial class ItemEntryForm
         // DataGrid
         // 
         this.DataGrid.Name = "DataGrid";
-        this.DataGrid.Location = new System.Drawing.Point(8, 350);
+        this.DataGrid.Location = new System.Drawing.Point(8, 220);
         this.DataGrid.Size = new System.Drawing.Size(640, 260);
         this.DataGrid.MainView = this.editGridView;
         this.DataGrid.RepositoryItems.Add(this.historyNoteRepositoryEdit);
@@ -1322,6 +1349,11 @@ partial class ItemEntryForm
         this.editGridView.Columns.Add(this.summaryStatusColumn);
         this.editGridView.Columns.Add(this.summaryDepartmentColumn);
         this.editGridView.Columns.Add(this.summaryRegionColumn);
+        this.editGridView.CellValueChanged += new DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler(this.ApplyCellDependentDefaults);
+        this.editGridView.ValidatingEditor += new DevExpress.XtraEditors.Controls.BaseContainerValidateEditorEventHandler(this.CheckFocusedFieldMatchesEditor);
+        this.editGridView.ValidateRow += new DevExpress.XtraGrid.Views.Base.ValidateRowEventHandler(this.ValidateRowTextMatchesEditor);
+        this.editGridView.CustomRowCellEdit += new DevExpress.XtraGrid.Views.Grid.CustomRowCellEditEventHandler(this.EnforcePositiveCells);
+        this.editGridView.CellValueChanged += new DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler(this.HandleEditGridCellChanged);
         // 
         // historyDateColumn
         // 
@@ -1416,38 +1448,39 @@ partial class ItemEntryForm
         // 
         // LookUpSeven
         // 
-        this.LookUpSeven.Location = new System.Drawing.Point(8, 220);
+        this.LookUpSeven.Location = new System.Drawing.Point(220, 8);
         this.LookUpSeven.Size = new System.Drawing.Size(200, 20);
         this.LookUpSeven.Name = "LookUpSeven";
+        this.LookUpSeven.EditValueChanged += new System.EventHandler(this.UpdateFirstLabelText);
         // 
         // summaryOwnerLabel
         // 
-        this.summaryOwnerLabel.Location = new System.Drawing.Point(8, 249);
+        this.summaryOwnerLabel.Location = new System.Drawing.Point(220, 37);
         this.summaryOwnerLabel.Text = "summaryOwnerLabel";
         this.summaryOwnerLabel.Name = "summaryOwnerLabel";
         // 
         // summaryOwnerEdit
         // 
-        this.summaryOwnerEdit.Location = new System.Drawing.Point(8, 272);
+        this.summaryOwnerEdit.Location = new System.Drawing.Point(220, 60);
         this.summaryOwnerEdit.Size = new System.Drawing.Size(200, 20);
         this.summaryOwnerEdit.Name = "summaryOwnerEdit";
         // 
         // summaryComboBox
         // 
-        this.summaryComboBox.Location = new System.Drawing.Point(8, 298);
+        this.summaryComboBox.Location = new System.Drawing.Point(220, 86);
         this.summaryComboBox.Size = new System.Drawing.Size(200, 20);
         this.summaryComboBox.Name = "summaryComboBox";
         // 
         // summaryTypeLabel
         // 
-        this.summaryTypeLabel.Location = new System.Drawing.Point(8, 327);
+        this.summaryTypeLabel.Location = new System.Drawing.Point(220, 115);
         this.summaryTypeLabel.Text = "summaryTypeLabel";
         this.summaryTypeLabel.Name = "summaryTypeLabel";
         // 
         // InfoPanel
         // 
         this.InfoPanel.Name = "InfoPanel";
-        this.InfoPanel.Location = new System.Drawing.Point(8, 618);
+        this.InfoPanel.Location = new System.Drawing.Point(656, 220);
         this.InfoPanel.Size = new System.Drawing.Size(216, 176);
         this.InfoPanel.Controls.Add(this.summaryHeaderLabel);
         this.InfoPanel.Controls.Add(this.LookUpEight);
@@ -1468,6 +1501,7 @@ partial class ItemEntryForm
         this.LookUpEight.Location = new System.Drawing.Point(8, 34);
         this.LookUpEight.Size = new System.Drawing.Size(200, 20);
         this.LookUpEight.Name = "LookUpEight";
+        this.LookUpEight.EditValueChanged += new System.EventHandler(this.UpdateFifthLabelText);
         // 
         // summaryRegionLabel
         // 
@@ -1517,8 +1551,8 @@ partial class ItemEntryForm
         // footerPanel
         // 
         this.footerPanel.Name = "footerPanel";
-        this.footerPanel.Location = new System.Drawing.Point(8, 802);
-        this.footerPanel.Size = new System.Drawing.Size(656, 932);
+        this.footerPanel.Location = new System.Drawing.Point(8, 488);
+        this.footerPanel.Size = new System.Drawing.Size(656, 764);
         this.footerPanel.Controls.Add(this.footerTextLabel);
         this.footerPanel.Controls.Add(this.footerComboBox);
         this.footerPanel.Controls.Add(this.footerCodeLabel);
@@ -1587,21 +1621,21 @@ partial class ItemEntryForm
         // 
         // FifthCheck
         // 
-        this.FifthCheck.Location = new System.Drawing.Point(8, 220);
+        this.FifthCheck.Location = new System.Drawing.Point(220, 8);
         this.FifthCheck.Size = new System.Drawing.Size(140, 24);
         this.FifthCheck.Text = "FifthCheck";
         this.FifthCheck.Name = "FifthCheck";
         // 
         // StatusCombo
         // 
-        this.StatusCombo.Location = new System.Drawing.Point(8, 250);
+        this.StatusCombo.Location = new System.Drawing.Point(220, 38);
         this.StatusCombo.Size = new System.Drawing.Size(200, 20);
         this.StatusCombo.Name = "StatusCombo";
         // 
         // lineGrid
         // 
         this.lineGrid.Name = "lineGrid";
-        this.lineGrid.Location = new System.Drawing.Point(8, 388);
+        this.lineGrid.Location = new System.Drawing.Point(8, 220);
         this.lineGrid.Size = new System.Drawing.Size(640, 260);
         this.lineGrid.MainView = this.creditGridView;
         // 
@@ -1617,6 +1651,22 @@ partial class ItemEntryForm
         this.creditGridView.Columns.Add(this.lineNoteColumn);
         this.creditGridView.Columns.Add(this.lineTaxColumn);
         this.creditGridView.Columns.Add(this.lineStatusColumn);
+        this.creditGridView.Columns.Add(this.lineOwnerColumn);
+        this.creditGridView.Columns.Add(this.lineDefaultColumn);
+        this.creditGridView.Columns.Add(this.lineRemarkColumn);
+        this.creditGridView.Columns.Add(this.itemsEditColumn);
+        this.creditGridView.FocusedRowChanged += new DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventHandler(this.ToggleAllowEditOnFocusedRow);
+        this.creditGridView.FocusedRowChanged += new DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventHandler(this.OnItemsFocusedRowChanged);
+        this.creditGridView.ValidatingEditor += new DevExpress.XtraEditors.Controls.BaseContainerValidateEditorEventHandler(this.ValidateItemsEditor);
+        this.creditGridView.SelectionChanged += new DevExpress.Data.SelectionChangedEventHandler(this.OnItemsSelectionChanged);
+        this.creditGridView.CellValueChanged += new DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler(this.OnItemsCellValueChanged);
+        this.creditGridView.CellValueChanged += new DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler(this.OnItemsCellEdited);
+        this.creditGridView.ValidateRow += new DevExpress.XtraGrid.Views.Base.ValidateRowEventHandler(this.ValidateItemsRow);
+        this.creditGridView.CustomRowCellEdit += new DevExpress.XtraGrid.Views.Grid.CustomRowCellEditEventHandler(this.NormalizeCreditGridAmounts);
+        this.creditGridView.InitNewRow += new DevExpress.XtraGrid.Views.Grid.InitNewRowEventHandler(this.OnItemsInitNewRow);
+        this.creditGridView.PopupMenuShowing += new DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventHandler(this.HideItemsMenuOnShow);
+        this.creditGridView.InvalidRowException += new DevExpress.XtraGrid.Views.Base.InvalidRowExceptionEventHandler(this.SetItemsRowExceptionMode);
+        this.creditGridView.RowUpdated += new DevExpress.XtraGrid.Views.Base.RowObjectEventHandler(this.OnItemsRowObjectChanged);
         // 
         // lineCodeColumn
         // 
@@ -1661,7 +1711,7 @@ partial class ItemEntryForm
         // noteGrid
         // 
         this.noteGrid.Name = "noteGrid";
-        this.noteGrid.Location = new System.Drawing.Point(8, 656);
+        this.noteGrid.Location = new System.Drawing.Point(8, 488);
         this.noteGrid.Size = new System.Drawing.Size(640, 260);
         this.noteGrid.MainView = this.balanceGridView;
         this.noteGrid.RepositoryItems.Add(this.noteRepositoryEdit);
@@ -1688,11 +1738,18 @@ partial class ItemEntryForm
         this.balanceGridView.Columns.Add(this.noteExtraColumn);
         this.balanceGridView.Columns.Add(this.noteUserColumn);
         this.balanceGridView.Columns.Add(this.noteStatusColumn);
-        this.balanceGridView.Columns.Add(this.lineOwnerColumn);
-        this.balanceGridView.Columns.Add(this.lineDefaultColumn);
-        this.balanceGridView.Columns.Add(this.lineRemarkColumn);
         this.balanceGridView.Columns.Add(this.detailsEditColumn);
-        this.balanceGridView.Columns.Add(this.itemsEditColumn);
+        this.balanceGridView.ValidateRow += new DevExpress.XtraGrid.Views.Base.ValidateRowEventHandler(this.ValidateDetailsRow);
+        this.balanceGridView.FocusedRowChanged += new DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventHandler(this.OnDetailsFocusedRowChanged);
+        this.balanceGridView.ValidatingEditor += new DevExpress.XtraEditors.Controls.BaseContainerValidateEditorEventHandler(this.ValidateDetailsEditor);
+        this.balanceGridView.CellValueChanged += new DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler(this.OnDetailsCellEdited);
+        this.balanceGridView.CellValueChanged += new DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler(this.OnDetailsCellValueChanged);
+        this.balanceGridView.SelectionChanged += new DevExpress.Data.SelectionChangedEventHandler(this.OnDetailsSelectionChanged);
+        this.balanceGridView.CustomRowCellEdit += new DevExpress.XtraGrid.Views.Grid.CustomRowCellEditEventHandler(this.NormalizeBalanceGridAmounts);
+        this.balanceGridView.InitNewRow += new DevExpress.XtraGrid.Views.Grid.InitNewRowEventHandler(this.OnDetailsInitNewRow);
+        this.balanceGridView.PopupMenuShowing += new DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventHandler(this.HideDetailsPopupMenu);
+        this.balanceGridView.InvalidRowException += new DevExpress.XtraGrid.Views.Base.InvalidRowExceptionEventHandler(this.SetDetailsRowExceptionMode);
+        this.balanceGridView.RowUpdated += new DevExpress.XtraGrid.Views.Base.RowObjectEventHandler(this.OnDetailsRowObjectChanged);
         // 
         // noteDateColumn
         // 
@@ -1736,41 +1793,41 @@ partial class ItemEntryForm
         // 
         // addNoteButton
         // 
-        this.addNoteButton.Location = new System.Drawing.Point(8, 276);
+        this.addNoteButton.Location = new System.Drawing.Point(220, 64);
         this.addNoteButton.Size = new System.Drawing.Size(140, 24);
         this.addNoteButton.Text = "addNoteButton";
         this.addNoteButton.Name = "addNoteButton";
         // 
         // removeNoteButton
         // 
-        this.removeNoteButton.Location = new System.Drawing.Point(8, 306);
+        this.removeNoteButton.Location = new System.Drawing.Point(220, 94);
         this.removeNoteButton.Size = new System.Drawing.Size(140, 24);
         this.removeNoteButton.Text = "removeNoteButton";
         this.removeNoteButton.Name = "removeNoteButton";
         // 
         // InfoLabel
         // 
-        this.InfoLabel.Location = new System.Drawing.Point(8, 339);
+        this.InfoLabel.Location = new System.Drawing.Point(220, 127);
         this.InfoLabel.Text = "InfoLabel";
         this.InfoLabel.Name = "InfoLabel";
         // 
         // InfoText
         // 
-        this.InfoText.Location = new System.Drawing.Point(8, 362);
+        this.InfoText.Location = new System.Drawing.Point(220, 150);
         this.InfoText.Size = new System.Drawing.Size(200, 20);
         this.InfoText.Name = "InfoText";
         // 
         // mainSplitContainer
         // 
         this.mainSplitContainer.Name = "mainSplitContainer";
-        this.mainSplitContainer.Location = new System.Drawing.Point(8, 1742);
+        this.mainSplitContainer.Location = new System.Drawing.Point(672, 488);
         this.mainSplitContainer.Size = new System.Drawing.Size(200, 60);
         // 
         // sideSplitContainer
         // 
         this.sideSplitContainer.Name = "sideSplitContainer";
-        this.sideSplitContainer.Location = new System.Drawing.Point(8, 1810);
-        this.sideSplitContainer.Size = new System.Drawing.Size(428, 436);
+        this.sideSplitContainer.Location = new System.Drawing.Point(8, 1260);
+        this.sideSplitContainer.Size = new System.Drawing.Size(640, 236);
         this.sideSplitContainer.Panel1.Controls.Add(this.lineLabel);
         this.sideSplitContainer.Panel1.Controls.Add(this.LookUpFour);
         this.sideSplitContainer.Panel1.Controls.Add(this.lineCodeLabel);
@@ -1832,6 +1889,7 @@ partial class ItemEntryForm
         this.LookUpFour.Location = new System.Drawing.Point(8, 34);
         this.LookUpFour.Size = new System.Drawing.Size(200, 20);
         this.LookUpFour.Name = "LookUpFour";
+        this.LookUpFour.EditValueChanged += new System.EventHandler(this.UpdateTotalLabel);
         // 
         // lineCodeLabel
         // 
@@ -1859,12 +1917,14 @@ partial class ItemEntryForm
         this.LookUpFive.Location = new System.Drawing.Point(8, 138);
         this.LookUpFive.Size = new System.Drawing.Size(200, 20);
         this.LookUpFive.Name = "LookUpFive";
+        this.LookUpFive.EditValueChanged += new System.EventHandler(this.UpdatePriceLabel);
         // 
         // LookUpSix
         // 
         this.LookUpSix.Location = new System.Drawing.Point(8, 164);
         this.LookUpSix.Size = new System.Drawing.Size(200, 20);
         this.LookUpSix.Name = "LookUpSix";
+        this.LookUpSix.EditValueChanged += new System.EventHandler(this.UpdateTaxLabel);
         // 
         // lineTypeLabel
         // 
@@ -1875,7 +1935,7 @@ partial class ItemEntryForm
         // 
         // lineOwnerLabel
         // 
-        this.lineOwnerLabel.Location = new System.Drawing.Point(8, 219);
+        this.lineOwnerLabel.Location = new System.Drawing.Point(220, 11);
         this.lineOwnerLabel.AutoSize = true;
         this.lineOwnerLabel.Text = "lineOwnerLabel";
         this.lineOwnerLabel.Name = "lineOwnerLabel";
@@ -1891,38 +1951,38 @@ partial class ItemEntryForm
         // 
         // lineCountLabel
         // 
-        this.lineCountLabel.Location = new System.Drawing.Point(8, 245);
+        this.lineCountLabel.Location = new System.Drawing.Point(220, 37);
         this.lineCountLabel.Text = "lineCountLabel";
         this.lineCountLabel.Name = "lineCountLabel";
         // 
         // amountEdit
         // 
-        this.amountEdit.Location = new System.Drawing.Point(8, 268);
+        this.amountEdit.Location = new System.Drawing.Point(220, 60);
         this.amountEdit.Size = new System.Drawing.Size(200, 20);
         this.amountEdit.Name = "amountEdit";
         // 
         // ThirdCheck
         // 
-        this.ThirdCheck.Location = new System.Drawing.Point(8, 294);
+        this.ThirdCheck.Location = new System.Drawing.Point(220, 86);
         this.ThirdCheck.Size = new System.Drawing.Size(140, 24);
         this.ThirdCheck.Text = "ThirdCheck";
         this.ThirdCheck.Name = "ThirdCheck";
         // 
         // lineActiveLabel
         // 
-        this.lineActiveLabel.Location = new System.Drawing.Point(8, 327);
+        this.lineActiveLabel.Location = new System.Drawing.Point(220, 119);
         this.lineActiveLabel.Text = "lineActiveLabel";
         this.lineActiveLabel.Name = "lineActiveLabel";
         // 
         // lineDefaultLabel
         // 
-        this.lineDefaultLabel.Location = new System.Drawing.Point(8, 353);
+        this.lineDefaultLabel.Location = new System.Drawing.Point(220, 145);
         this.lineDefaultLabel.Text = "lineDefaultLabel";
         this.lineDefaultLabel.Name = "lineDefaultLabel";
         // 
         // freightEdit
         // 
-        this.freightEdit.Location = new System.Drawing.Point(8, 376);
+        this.freightEdit.Location = new System.Drawing.Point(220, 168);
         this.freightEdit.Size = new System.Drawing.Size(200, 20);
         this.freightEdit.Name = "freightEdit";
         // 
@@ -1937,7 +1997,7 @@ partial class ItemEntryForm
         // 
         // lineNoteLabel
         // 
-        this.lineNoteLabel.Location = new System.Drawing.Point(8, 405);
+        this.lineNoteLabel.Location = new System.Drawing.Point(220, 197);
         this.lineNoteLabel.Text = "lineNoteLabel";
         this.lineNoteLabel.Name = "lineNoteLabel";
         // 
@@ -1955,52 +2015,52 @@ partial class ItemEntryForm
         // 
         // lineNameEdit
         // 
-        this.lineNameEdit.Location = new System.Drawing.Point(220, 8);
+        this.lineNameEdit.Location = new System.Drawing.Point(432, 8);
         this.lineNameEdit.Size = new System.Drawing.Size(200, 20);
         this.lineNameEdit.Name = "lineNameEdit";
         // 
         // lineSubtitleLabel
         // 
-        this.lineSubtitleLabel.Location = new System.Drawing.Point(220, 37);
+        this.lineSubtitleLabel.Location = new System.Drawing.Point(432, 37);
         this.lineSubtitleLabel.Text = "lineSubtitleLabel";
         this.lineSubtitleLabel.Name = "lineSubtitleLabel";
         // 
         // lineTotalLabel
         // 
-        this.lineTotalLabel.Location = new System.Drawing.Point(220, 63);
+        this.lineTotalLabel.Location = new System.Drawing.Point(432, 63);
         this.lineTotalLabel.Text = "lineTotalLabel";
         this.lineTotalLabel.Name = "lineTotalLabel";
         // 
         // lineTotalEdit
         // 
-        this.lineTotalEdit.Location = new System.Drawing.Point(220, 86);
+        this.lineTotalEdit.Location = new System.Drawing.Point(432, 86);
         this.lineTotalEdit.Size = new System.Drawing.Size(200, 20);
         this.lineTotalEdit.Name = "lineTotalEdit";
         // 
         // lineFlagCheck
         // 
-        this.lineFlagCheck.Location = new System.Drawing.Point(220, 112);
+        this.lineFlagCheck.Location = new System.Drawing.Point(432, 112);
         this.lineFlagCheck.Size = new System.Drawing.Size(140, 24);
         this.lineFlagCheck.Text = "lineFlagCheck";
         this.lineFlagCheck.Name = "lineFlagCheck";
         // 
         // FourthCheck
         // 
-        this.FourthCheck.Location = new System.Drawing.Point(220, 142);
+        this.FourthCheck.Location = new System.Drawing.Point(432, 142);
         this.FourthCheck.Size = new System.Drawing.Size(140, 24);
         this.FourthCheck.Text = "FourthCheck";
         this.FourthCheck.Name = "FourthCheck";
         // 
         // lineRushCheck
         // 
-        this.lineRushCheck.Location = new System.Drawing.Point(220, 172);
+        this.lineRushCheck.Location = new System.Drawing.Point(432, 172);
         this.lineRushCheck.Size = new System.Drawing.Size(140, 24);
         this.lineRushCheck.Text = "lineRushCheck";
         this.lineRushCheck.Name = "lineRushCheck";
         // 
         // lineRemarkLabel
         // 
-        this.lineRemarkLabel.Location = new System.Drawing.Point(220, 205);
+        this.lineRemarkLabel.Location = new System.Drawing.Point(432, 205);
         this.lineRemarkLabel.Text = "lineRemarkLabel";
         this.lineRemarkLabel.Name = "lineRemarkLabel";
         // 
@@ -2085,13 +2145,13 @@ partial class ItemEntryForm
         // 
         // approvalStatusLabel
         // 
-        this.approvalStatusLabel.Location = new System.Drawing.Point(8, 219);
+        this.approvalStatusLabel.Location = new System.Drawing.Point(220, 11);
         this.approvalStatusLabel.Text = "approvalStatusLabel";
         this.approvalStatusLabel.Name = "approvalStatusLabel";
         // 
         // approvalStatusComboBox
         // 
-        this.approvalStatusComboBox.Location = new System.Drawing.Point(8, 242);
+        this.approvalStatusComboBox.Location = new System.Drawing.Point(220, 34);
         this.approvalStatusComboBox.Size = new System.Drawing.Size(200, 20);
         this.approvalStatusComboBox.Name = "approvalStatusComboBox";
         // 
@@ -2100,11 +2160,17 @@ partial class ItemEntryForm
         this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
         this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
         this.AutoScroll = true;
-        this.ClientSize = new System.Drawing.Size(698, 760);
+        this.ClientSize = new System.Drawing.Size(1130, 760);
         this.Controls.Add(this.topPanel);
         this.Controls.Add(this.imagePanel);
         this.Controls.Add(this.mainTabs);
         this.Name = "ItemEntryForm";
+        this.KeyPreview = true;
+        this.Load += new System.EventHandler(this.OnFormLoad);
+        this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.HandleFormKeyDown);
+        this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.ConfirmSaveOnFormClosing);
+        this.Activated += new System.EventHandler(this.ResumeKeyPreviewOnActivate);
+        this.Deactivate += new System.EventHandler(this.SuspendKeyPreviewOnDeactivate);
         ((System.ComponentModel.ISupportInitialize)(this.topPanel)).EndInit();
         ((System.ComponentModel.ISupportInitialize)(this.ModeGroup)).EndInit();
         ((System.ComponentModel.ISupportInitialize)(this.codeTextEdit)).EndInit();

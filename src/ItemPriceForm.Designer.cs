@@ -2163,7 +2163,7 @@ public sealed partial class ItemPriceForm : DevExpress.XtraEditors.XtraForm
 		this.modeRadioGroup.Properties.Items.AddRange(new DevExpress.XtraEditors.Controls.RadioGroupItem[] {new DevExpress.XtraEditors.Controls.RadioGroupItem(StringTable.GetString2(-1716777903), StringTable.GetString2(-1716615284)), new DevExpress.XtraEditors.Controls.RadioGroupItem(StringTable.GetString2(-1716766763), StringTable.GetString2(-1716615303)), new DevExpress.XtraEditors.Controls.RadioGroupItem(StringTable.GetString2(-1716766755), StringTable.GetString2(-1716615339)), new DevExpress.XtraEditors.Controls.RadioGroupItem(StringTable.GetString2(-1716766739), StringTable.GetString2(-1716615369)), new DevExpress.XtraEditors.Controls.RadioGroupItem(StringTable.GetString2(-1716767739), StringTable.GetString2(-1716615386))});
 		this.modeRadioGroup.Size = new System.Drawing.Size(412, 87);
 		this.modeRadioGroup.TabIndex = 1;
-		this.modeRadioGroup.SelectedIndexChanged += new System.EventHandler(OnModeRadioGroupChanged);
+		this.modeRadioGroup.SelectedIndexChanged += new System.EventHandler(RefreshOnModeChange);
 		this.memoLabel.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
 		this.memoLabel.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
 		this.memoLabel.Location = new System.Drawing.Point(14, 345);

@@ -7,15 +7,15 @@ internal sealed partial class LicenseInfo
 	/// The number of records a trial or demo copy may hold: the imports and lists stop once the
 	/// count passes it.
 	/// </summary>
-	public static int acfy { get { return MaxRetries; } }
-	public static int TrialDays { get { return MaxRetries; } }
-	public static int TrialItemLimit { get { return MaxRetries; } }
-	public static int RecordLimit { get { return MaxRetries; } }
-	public static int MaxRecords { get { return MaxRetries; } }
+	public static int acfy { get { return TimeoutSeconds; } }
+	public static int TrialDays { get { return TimeoutSeconds; } }
+	public static int TrialItemLimit { get { return TimeoutSeconds; } }
+	public static int RecordLimit { get { return TimeoutSeconds; } }
+	public static int MaxRecords { get { return TimeoutSeconds; } }
 
-	/// <summary>The edition code that the notices and the status poll compare with 100.</summary>
-	public static int Edition { get { return RetryCount; } }
-	public static int acfx { get { return RetryCount; } }
+	/// <summary>The edition code that the notices and the status poll compare with 100 and 55.</summary>
+	public static int Edition { get { return MaxRetries; } }
+	public static int acfx { get { return MaxRetries; } }
 
 	/// <summary>The state of the licence check that ValidityForm waits on.</summary>
 	public static StatusLevel CurrentStatus { get { return CompressionKind; } }

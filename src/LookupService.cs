@@ -3665,6 +3665,8 @@ sealed class LookupService
     public string CheckLockedPeriod(DataTable items, DateTime date) { return BuildDeadlineMessage(items, date); }
     public string ValidateLines(DataTable items, DateTime date, string kind) { return BuildStatusMessage(items, date, kind); }
     public string CheckDocumentDate(string code, DateTime date, string kind) { return FindEarlierEntry(code, date, kind); }
+    public string CheckPeriod(string code, DateTime date, string kind) { return FindEarlierEntry(code, date, kind); }
+    public string CheckPeriod(DataTable items, DateTime date) { return BuildDeadlineMessage(items, date); }
     public string ValidateEditDate(string code, DateTime date, string kind) { return FindEarlierEntry(code, date, kind); }
     public decimal GetCreditLimit(string code) { return GetDecimalByCode(code); }
     public int GetCreditDays(string code) { return GetIntByCode(code); }

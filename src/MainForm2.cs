@@ -401,7 +401,7 @@ public sealed class MainForm2 : DevExpress.XtraEditors.XtraForm
             {
                 // The argument order differs from the read order: text8 comes before text7, and
                 // text10 before text9. Keep this order if columns are added.
-                builder.AddPrimaryRow(text1, text2, text3, text4, text5, text8, text7, text10, text9,
+                builder.InsertPrimaryRecord(text1, text2, text3, text4, text5, text8, text7, text10, text9,
                     String.Empty, text6, firstPrice, secondPrice, priceMode, amount, count);
             }
             else
@@ -549,7 +549,7 @@ public sealed class MainForm2 : DevExpress.XtraEditors.XtraForm
             {
                 // Argument order is text7, text6, text8, text5 after text4, and info5 to info8
                 // come after the values. Keep AppendSecondaryRows identical.
-                builder.AddSecondaryRecord(text1, text2, text3, text4, text7, text6, text8, text5,
+                builder.InsertSecondaryRecord(text1, text2, text3, text4, text7, text6, text8, text5,
                     info1, info2, info3, info4,
                     firstPrice, secondPrice, thirdPrice, fourthPrice, fifthPrice,
                     priceMode, value1, value2, value3, value4,

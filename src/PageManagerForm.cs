@@ -39,12 +39,12 @@ public sealed class PageManagerForm : DevExpress.XtraEditors.XtraForm
 
     public void RefreshGrid()
     {
-        // A new menu manager is built on every refresh and registers this method as its action
+        // A new menu manager is built on every refresh and registers Menu_Click as its action
         // handler.
         menuManager = new MenuManager(this);
         menuManager.SetPopupOptions(true, true);
         menuManager.BuildStandardMenu(true, true, true, false, false);
-        menuManager.AddActionHandler(new MenuManager.MenuActionHandler(RefreshGrid));
+        menuManager.AddActionHandler(new MenuManager.MenuActionHandler(Menu_Click));
 
         dataAccess = new PostgresAccess(SharedState.CurrentSession);
 
@@ -195,7 +195,7 @@ public sealed class PageManagerForm : DevExpress.XtraEditors.XtraForm
         }
         #endregion
 
-        new AddRecordForm() { mgf = strRoleName }.ShowDialog();
+        new AddRecordForm() { SourceInfo = strRoleName }.ShowDialog();
         ReferenceCache cache = new ReferenceCache(SharedState.CurrentSession.aomd());
         // The dialog does its own saving, so the label cache is reloaded afterwards whatever the
         // dialog's result.
@@ -230,7 +230,7 @@ public sealed class PageManagerForm : DevExpress.XtraEditors.XtraForm
             return;
         }
 
-        new AddRecordForm(strRoleID) { mgf = strRoleName }.ShowDialog();
+        new AddRecordForm(strRoleID) { SourceInfo = strRoleName }.ShowDialog();
         ReferenceCache cache = new ReferenceCache(SharedState.CurrentSession.aomd());
         cache.ReloadLabels();
     }

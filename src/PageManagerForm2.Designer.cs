@@ -138,8 +138,8 @@ partial class PageManagerForm2
         // panelControl3
         // 
         this.panelControl3.Name = "panelControl3";
-        this.panelControl3.Location = new System.Drawing.Point(8, 248);
-        this.panelControl3.Size = new System.Drawing.Size(216, 302);
+        this.panelControl3.Location = new System.Drawing.Point(232, 8);
+        this.panelControl3.Size = new System.Drawing.Size(428, 224);
         this.panelControl3.Controls.Add(this.label5);
         this.panelControl3.Controls.Add(this.comboBoxEdit2);
         this.panelControl3.Controls.Add(this.label6);
@@ -207,27 +207,27 @@ partial class PageManagerForm2
         // 
         // dateEdit1
         // 
-        this.dateEdit1.Location = new System.Drawing.Point(8, 216);
+        this.dateEdit1.Location = new System.Drawing.Point(220, 8);
         this.dateEdit1.Size = new System.Drawing.Size(200, 20);
         this.dateEdit1.Name = "dateEdit1";
         // 
         // label10
         // 
-        this.label10.Location = new System.Drawing.Point(8, 245);
+        this.label10.Location = new System.Drawing.Point(220, 37);
         this.label10.AutoSize = true;
         this.label10.Text = "label10";
         this.label10.Name = "label10";
         // 
         // dateEdit2
         // 
-        this.dateEdit2.Location = new System.Drawing.Point(8, 268);
+        this.dateEdit2.Location = new System.Drawing.Point(220, 60);
         this.dateEdit2.Size = new System.Drawing.Size(200, 20);
         this.dateEdit2.Name = "dateEdit2";
         // 
         // panelControl4
         // 
         this.panelControl4.Name = "panelControl4";
-        this.panelControl4.Location = new System.Drawing.Point(8, 558);
+        this.panelControl4.Location = new System.Drawing.Point(668, 8);
         this.panelControl4.Size = new System.Drawing.Size(200, 196);
         this.panelControl4.Controls.Add(this.checkButton1);
         this.panelControl4.Controls.Add(this.checkButton2);
@@ -281,7 +281,7 @@ partial class PageManagerForm2
         // gridControl1
         // 
         this.gridControl1.Name = "gridControl1";
-        this.gridControl1.Location = new System.Drawing.Point(8, 762);
+        this.gridControl1.Location = new System.Drawing.Point(8, 248);
         this.gridControl1.Size = new System.Drawing.Size(640, 260);
         this.gridControl1.MainView = this.gridView1;
         // 
@@ -293,7 +293,7 @@ partial class PageManagerForm2
         // panelControl2
         // 
         this.panelControl2.Name = "panelControl2";
-        this.panelControl2.Location = new System.Drawing.Point(8, 1030);
+        this.panelControl2.Location = new System.Drawing.Point(656, 248);
         this.panelControl2.Size = new System.Drawing.Size(216, 250);
         this.panelControl2.Controls.Add(this.panel1);
         this.panelControl2.Controls.Add(this.simpleButton1);
@@ -364,7 +364,7 @@ partial class PageManagerForm2
         this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
         this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
         this.AutoScroll = true;
-        this.ClientSize = new System.Drawing.Size(656, 760);
+        this.ClientSize = new System.Drawing.Size(880, 524);
         this.Controls.Add(this.panelControl1);
         this.Controls.Add(this.panelControl3);
         this.Controls.Add(this.panelControl4);

@@ -40,7 +40,8 @@ public sealed partial class PostgresAccess
     #region -- kinds --
     /// <summary>
     /// What the prepared command is: a statement built for a table (insert, update, delete), a
-    /// stored function called with the parameters in order, or plain SQL text.
+    /// stored function called with the parameters in order, plain SQL text, or the rows of a
+    /// settings table replaced by the settings queued with AddSetting.
     /// </summary>
     public enum ConnectionPhase
     {
@@ -49,6 +50,7 @@ public sealed partial class PostgresAccess
         Delete = 2,
         StoredProcedure = 3,
         Sql = 4,
+        UserSettings = 5,
 
         Default = Insert, insert = Insert, Add = Insert, AddNewMode = Insert, COMMAND_INSERT = Insert,
         bdi = Insert, Upsert = Insert, DataRow = Insert, Prepare = Insert, ob_function = Insert,
@@ -64,6 +66,8 @@ public sealed partial class PostgresAccess
     // compared in the WHERE part of a built statement.
     private const string FieldRole = "F";
     private const string ConditionRole = "W";
+    // A key, its value and its group, queued by AddSetting for a UserSettings command.
+    private const string SettingRole = "S";
     #endregion
 
     #region -- constructor --
@@ -135,6 +139,11 @@ public sealed partial class PostgresAccess
     /// <summary>
     /// Adds a parameter of the command, or a column value of a built insert or update.
     /// </summary>
+    public void AddSetting(ConnectionPhase kind, string name)
+    {
+        Prepare(kind, name);
+    }
+
     public void AddParameter(string name, object value)
     {
         parameterNameList.Add(name);
@@ -153,6 +162,20 @@ public sealed partial class PostgresAccess
         parameterNameList.Add(placeholder);
         parameterValueList.Add(value);
         parameterTypeList.Add(ConditionRole);
+    }
+
+    /// <summary>
+    /// Queues one stored setting of a UserSettings command: the row of its table for key in group
+    /// is replaced by one holding value.
+    /// </summary>
+    public void AddSetting(string key, object value, string group)
+    {
+        foreach (object part in new object[] { key, value, group })
+        {
+            parameterNameList.Add(string.Empty);
+            parameterValueList.Add(part);
+            parameterTypeList.Add(SettingRole);
+        }
     }
 
     /// <summary>
@@ -428,11 +451,27 @@ public sealed partial class PostgresAccess
         cmd.CommandTimeout = commandTimeout;
         StringBuilder columns = new StringBuilder();
         StringBuilder values = new StringBuilder();
+        int settingPart = 0;
         for (int i = 0; i < parameterNameList.Count; i++)
         {
             string name = ((string)parameterNameList[i]).TrimStart('@', ':');
             string placeholder = name;
-            if ((string)parameterTypeList[i] == FieldRole && phase != ConnectionPhase.Sql)
+            if ((string)parameterTypeList[i] == SettingRole)
+            {
+                // AddSetting queues key, value and group together; at the group a row is replaced.
+                // The rows of a settings table hold (key, value, group) in that order; the code
+                // names none of its columns, so they are taken by position.
+                placeholder = "p" + i.ToString();
+                if (++settingPart % 3 == 0)
+                {
+                    string key = "@p" + (i - 2).ToString();
+                    string group = "@" + placeholder;
+                    columns.Append("delete from " + commandText + " where ctid in (select s.c from (select ctid, * from "
+                        + commandText + ") as s(c, k, v, g) where s.k = " + key + " and s.g = " + group + "); ");
+                    columns.Append("insert into " + commandText + " values (" + key + ", @p" + (i - 1).ToString() + ", " + group + "); ");
+                }
+            }
+            else if ((string)parameterTypeList[i] == FieldRole && phase != ConnectionPhase.Sql)
             {
                 // Built statements use generated placeholders; the column name may be any text.
                 placeholder = "p" + i.ToString();
@@ -458,6 +497,9 @@ public sealed partial class PostgresAccess
                 break;
             case ConnectionPhase.Delete:
                 cmd.CommandText = "delete from " + commandText + where;
+                break;
+            case ConnectionPhase.UserSettings:
+                cmd.CommandText = columns.ToString();
                 break;
             case ConnectionPhase.StoredProcedure:
                 cmd.CommandText = "select * from " + commandText + "(" + values + ")";

@@ -174,7 +174,7 @@ internal sealed partial class ItemList
     }
 }
 
-internal sealed class DefaultHelper
+internal sealed partial class DefaultHelper
 {
     public DefaultHelper()
     {

@@ -47,7 +47,7 @@ internal sealed partial class ProcessRunner
         // list skips the per-invoice loop, and with no other errors it still queues no corrections
         // and saves the path.
         lState.TotalCount = lState.Items.Count;
-        form.Invoke(new ProcessUpdate(lState.ozw));
+        form.Invoke(new ProcessUpdate(lState.ShowStart));
 
 
         // Check if Key Exists
@@ -56,7 +56,7 @@ internal sealed partial class ProcessRunner
         if (lPosDb.Evaluate(databasePath) != UInt16.MinValue)
         {
             lState.ResultMessage = StringTable.GetString2(-1717103751);
-            form.Invoke(new ProcessUpdate(lState.ozx));
+            form.Invoke(new ProcessUpdate(lState.ShowFinish));
             return;
         }
 
@@ -67,14 +67,14 @@ internal sealed partial class ProcessRunner
         if (lPosDb.CollectAllIssues(out lString) != UInt16.MinValue)
         {
             lState.ResultMessage = StringTable.GetString2(-1717103806) + lString;
-            form.Invoke(new ProcessUpdate(lState.ozy));
+            form.Invoke(new ProcessUpdate(lState.ShowFinish));
             return;
         }
 
 
         lState.CurrentMessage = StringTable.GetString2(-1717103831);
         // Database Connected / Running
-        form.Invoke(new ProcessUpdate(lState.ozz));
+        form.Invoke(new ProcessUpdate(lState.ShowStatus));
         // The checker is released before the session is opened, so the two never hold the database
         // at once.
         lPosDb.Release();
@@ -138,7 +138,7 @@ internal sealed partial class ProcessRunner
             lState.CurrentMessage = StringTable.GetString2(-1717101704);
         else
             lState.CurrentMessage = StringTable.GetString2(-1717101778) + lErrors;
-        form.Invoke(new ProcessUpdate(lState.paa));
+        form.Invoke(new ProcessUpdate(lState.ShowLine));
 
         // Cleared so the per-invoice messages start empty, but it is not cleared again between
         // invoices, so text from one invoice carries into the next.
@@ -150,7 +150,7 @@ internal sealed partial class ProcessRunner
         // InvalidCastException inside the loop.
         foreach (DatabaseQueries.NamePair lRow1 in lState.Items)
         {
-            var lInvNo = lRow1.alpc;
+            var lInvNo = lRow1.First;
 
             lState.CurrentMessage = lCls.RunKeyedQueryAlt(lInvNo, out lSum);
             if (lSum > 0)
@@ -228,7 +228,7 @@ internal sealed partial class ProcessRunner
                 lState.CurrentMessage = StringTable.GetString2(-1717101778) + lErrors;
             // The update delegates are created once and reused for every invoice.
             if (lState.ItemStepUpdate == null)
-                lState.ItemStepUpdate = new ProcessUpdate(lState.pab);
+                lState.ItemStepUpdate = new ProcessUpdate(lState.ShowLine);
             form.Invoke(lState.ItemStepUpdate);
 
 
@@ -286,7 +286,7 @@ internal sealed partial class ProcessRunner
             else
                 lState.CurrentMessage = StringTable.GetString2(-1717083121) + lErrors;
             if (lState.ItemDetailUpdate == null)
-                lState.ItemDetailUpdate = new ProcessUpdate(lState.pac);
+                lState.ItemDetailUpdate = new ProcessUpdate(lState.ShowLine);
             form.Invoke(lState.ItemDetailUpdate);
 
             lState.CurrentMessage = lCls.RunOptionZ(lInvNo, out lSum);
@@ -315,7 +315,7 @@ internal sealed partial class ProcessRunner
             else
                 lState.CurrentMessage = StringTable.GetString2(-1717103897) + lState.ProcessedCount.ToString() + StringTable.GetString2(-1717103889) + lInvNo + StringTable.GetString2(-1717096834) + lErrors;
             if (lState.ItemSummaryUpdate == null)
-                lState.ItemSummaryUpdate = new ProcessUpdate(lState.pad);
+                lState.ItemSummaryUpdate = new ProcessUpdate(lState.ShowItemDone);
             form.Invoke(lState.ItemSummaryUpdate);
         }
         // Corrections are queued only when no check in the whole run failed; one failed invoice
@@ -327,10 +327,10 @@ internal sealed partial class ProcessRunner
             var lMemo1 = new QueryBuilder2();
             foreach (DatabaseQueries.NamePair lRow1 in lState.Items)
             {
-                var lInvNo = lRow1.alpc;
+                var lInvNo = lRow1.First;
                 // The payment method read from the row is resolved through the alias table before
                 // it is compared with the known kinds.
-                var lPaymentMethod = LocaleAliasTable.ResolveAlias(lRow1.alpd);
+                var lPaymentMethod = LocaleAliasTable.ResolveAlias(lRow1.Second);
                 // Each matching payment kind adds one update for this invoice; invoices whose kind
                 // matches none are skipped.
                 if (FormKinds.aalj.Equals(lPaymentMethod) || FormKinds.aalk.Equals(lPaymentMethod) || FormKinds.aalm.Equals(lPaymentMethod))
@@ -373,14 +373,14 @@ internal sealed partial class ProcessRunner
             // The database path is saved only after a clean run.
             lMemo.UpdateValue(StringTable.GetString2(-1717082210), databasePath);
             lMemo.CloseConnection();
-            form.Invoke(new ProcessUpdate(lState.pae));
+            form.Invoke(new ProcessUpdate(lState.ShowSaved));
         }
         else
         {
             lState.ResultMessage = StringTable.GetString2(-1717082231);
         }
         // Finished
-        form.Invoke(new ProcessUpdate(lState.paf));
+        form.Invoke(new ProcessUpdate(lState.ShowFinish));
         // Closing Database
         lDb.fui();
         lDb = null;
@@ -401,6 +401,51 @@ internal sealed partial class ProcessRunner
         public ProcessUpdate ItemStepUpdate;
         public ProcessUpdate ItemDetailUpdate;
         public ProcessUpdate ItemSummaryUpdate;
+
+        // These run on the form's thread (through Invoke) and report to the BranchTransferForm
+        // that started the run: its progress tab shows the bar, the current step and each result.
+        public void ShowStart()
+        {
+            var lForm = (BranchTransferForm) Owner.form;
+            lForm.MainTabs.SelectedTabPage = lForm.ProgressTab;
+            lForm.SetBusy(true);
+            lForm.SetForceClose(false);
+            lForm.CloseButton.Enabled = false;
+            lForm.OpenResultButton.Visible = false;
+            lForm.SetProgressMaximum((int) TotalCount);
+            lForm.SetProgress(0);
+        }
+
+        public void ShowStatus()
+        {
+            ((BranchTransferForm) Owner.form).StatusLabel.Text = CurrentMessage;
+        }
+
+        public void ShowLine()
+        {
+            ((BranchTransferForm) Owner.form).AddResultItem(CurrentMessage);
+        }
+
+        public void ShowItemDone()
+        {
+            ((BranchTransferForm) Owner.form).SetProgress((int) ProcessedCount);
+            ShowLine();
+        }
+
+        public void ShowSaved()
+        {
+            ((BranchTransferForm) Owner.form).OpenResultButton.Visible = true;
+        }
+
+        public void ShowFinish()
+        {
+            var lForm = (BranchTransferForm) Owner.form;
+            lForm.StatusLabel.Text = ResultMessage;
+            lForm.AddResultItem(ResultMessage);
+            lForm.SetBusy(false);
+            lForm.SetForceClose(true);
+            lForm.CloseButton.Enabled = true;
+        }
     }
 
     private delegate void ProcessUpdate();

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 // Designer part: creates, lays out and wires the controls that the other parts of ProfileEditorForm use.
 partial class ProfileEditorForm
 {
-
     private void InitializeComponent()
     {
         this.pictureBox1 = new System.Windows.Forms.PictureBox();
@@ -79,13 +78,13 @@ partial class ProfileEditorForm
         // 
         // loadingCircle1
         // 
-        this.loadingCircle1.Location = new System.Drawing.Point(8, 296);
+        this.loadingCircle1.Location = new System.Drawing.Point(220, 8);
         this.loadingCircle1.Size = new System.Drawing.Size(200, 40);
         this.loadingCircle1.Name = "loadingCircle1";
         // 
         // btnSHOPCHECK
         // 
-        this.btnSHOPCHECK.Location = new System.Drawing.Point(8, 342);
+        this.btnSHOPCHECK.Location = new System.Drawing.Point(220, 54);
         this.btnSHOPCHECK.Size = new System.Drawing.Size(140, 24);
         this.btnSHOPCHECK.Text = "btnSHOPCHECK";
         this.btnSHOPCHECK.Name = "btnSHOPCHECK";
@@ -93,7 +92,7 @@ partial class ProfileEditorForm
         // 
         // simpleButton1
         // 
-        this.simpleButton1.Location = new System.Drawing.Point(8, 372);
+        this.simpleButton1.Location = new System.Drawing.Point(220, 84);
         this.simpleButton1.Size = new System.Drawing.Size(140, 24);
         this.simpleButton1.Text = "simpleButton1";
         this.simpleButton1.Name = "simpleButton1";
@@ -104,7 +103,7 @@ partial class ProfileEditorForm
         this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
         this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
         this.AutoScroll = true;
-        this.ClientSize = new System.Drawing.Size(216, 410);
+        this.ClientSize = new System.Drawing.Size(428, 304);
         this.Controls.Add(this.pictureBox1);
         this.Controls.Add(this.labelControl1);
         this.Controls.Add(this.txtSHOPGUID);

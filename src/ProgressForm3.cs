@@ -89,6 +89,27 @@ public class ProgressForm3 : DevExpress.XtraEditors.XtraForm
     {
     }
 
+    // The step a patch run has reached; pstepproductpatchvalue shows it on the bar.
+    public int ProgressValueStep { get; set; }
+
+    public int ProgressValueMax { set { SetProgressMaximum(value); } }
+
+    public void pstepproductpatchvalue()
+    {
+        SetProgressValue(ProgressValueStep);
+    }
+
+    // Moves the bar one step on.
+    public void pincpb()
+    {
+        progressBarControl1.Position = progressBarControl1.Position + 1;
+    }
+
+    public void pclosefrm()
+    {
+        this.Close();
+    }
+
     private void ProgressForm3_Shown(object sender, EventArgs e)
     {
         rpt = true;

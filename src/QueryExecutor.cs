@@ -14,25 +14,25 @@ sealed class QueryExecutor
 	{
 		ServerClient client = new ServerClient();
 		ReportDataSet request = new ReportDataSet(StringTable.GetString2(-1716700541));
-		request.Load(xml);
+		request.AddClient(xml);
 		// The id filter applies only to the first query and is cleared before the next two are
 		// added.
-		request.SetFilter(StringTable.GetString2(-1716773040), id);
+		request.SetCompanyAgency(StringTable.GetString2(-1716773040), id);
 		string command;
 		command = StringTable.GetString2(-1716714832);
-		request.AddQuery(StringTable.GetString2(-1716714882), string.Empty, command, StringTable.GetString2(-1716700654), code);
-		request.SetFilter(string.Empty, string.Empty);
+		request.AddSourceTable(StringTable.GetString2(-1716714882), string.Empty, command, StringTable.GetString2(-1716700654), code);
+		request.SetCompanyAgency(string.Empty, string.Empty);
 
 		command = StringTable.GetString2(-1716714900);
-		request.AddQuery(StringTable.GetString2(-1716714966), string.Empty, command, StringTable.GetString2(-1716700654), code);
+		request.AddSourceTable(StringTable.GetString2(-1716714966), string.Empty, command, StringTable.GetString2(-1716700654), code);
 
 		command = StringTable.GetString2(-1716714984);
-		request.AddQuery(StringTable.GetString2(-1716714607), string.Empty, command, StringTable.GetString2(-1716700654), code);
+		request.AddSourceTable(StringTable.GetString2(-1716714607), string.Empty, command, StringTable.GetString2(-1716700654), code);
 
 		String response = string.Empty;
 		// A non-zero status is a transport failure, and the raw response is returned as the
 		// result. On status 0 the parser may replace status with the server's code.
-		int status = client.SendRegistration(request.ToXml(), StringTable.GetString2(-1716712114), out response);
+		int status = client.SendRegistration(request.BuildPayload(), StringTable.GetString2(-1716712114), out response);
 		if (status == 0)
 		{
 			ResultParser.ParseResponse(response, out status, out result);
@@ -50,10 +50,10 @@ sealed class QueryExecutor
 	{
 		ServerClient client = new ServerClient();
 		ReportDataSet request = new ReportDataSet(StringTable.GetString2(-1716700541));
-		request.AddQuery(code, Settings2.ActiveScope, string.Empty, string.Empty);
+		request.AddParameterTable(code, Settings2.ActiveScope, string.Empty, string.Empty);
 
 		String response = string.Empty;
-		int status = client.SendRegistration(request.ToXml(), StringTable.GetString2(-1716712114), out response);
+		int status = client.SendRegistration(request.BuildPayload(), StringTable.GetString2(-1716712114), out response);
 		if (status == 0)
 		{
 			ResultParser.ParseResponse(response, out status, out xml);

@@ -580,7 +580,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
                 this.firstGridView.SetRowCellValue(e.RowHandle, "strAmount", price);
             }
 
-            lookupFiller.FillRepositoryComboFromQuery(this.gps, itemCode);
+            lookupFiller.FillRepositoryComboFromQuery(this.historyRefRepo, itemCode);
         }
 
         else if (e.Column.FieldName.Equals("strQty"))
@@ -715,7 +715,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
             isModified = false;
         }
 
-        this.lookupFiller.FillRepositoryComboFromQuery(this.gps, itemCode);
+        this.lookupFiller.FillRepositoryComboFromQuery(this.historyRefRepo, itemCode);
 
         if (this.refreshPending)
         {
@@ -1032,7 +1032,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
 
 
 
-            // The second grid fills auditReasonRepo instead of gps.
+            // The second grid fills auditReasonRepo instead of historyRefRepo.
             lookupFiller.FillRepositoryComboFromQuery(this.auditReasonRepo, itemCode);
         }
 

@@ -276,7 +276,7 @@ public sealed class RecordEditorForm4 : DevExpress.XtraEditors.XtraForm
 
         (new RecordDialog()
 		{
-            Approver = approver
+            SourceMenu = approver
         }).ShowDialog();
 
         // The shared descriptions are reloaded after the dialog closes, whether or not anything
@@ -318,7 +318,7 @@ public sealed class RecordEditorForm4 : DevExpress.XtraEditors.XtraForm
 
         new RecordDialog(name)
         {
-            Approver = approver
+            SourceMenu = approver
         }.ShowDialog();
 
         ReferenceCache cache = new ReferenceCache(SharedState.CurrentSession.Copy());

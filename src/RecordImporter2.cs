@@ -191,12 +191,12 @@ sealed class RecordImporter2
             if (action.Equals(StringTable.GetString2(-1716734726)) || action.Equals(StringTable.GetString2(-1716734730)))
             {
                 ReportDataSet report = new ReportDataSet(StringTable.GetString2(-1716688982));
-                result = report.Process(StringTable.GetString2(-1716688999), StringTable.GetString2(-1716689084), action, StringTable.GetString2(-1716700654), key, StringTable.GetString2(-1716773040), value, out text);
+                result = report.UploadTable(StringTable.GetString2(-1716688999), StringTable.GetString2(-1716689084), action, StringTable.GetString2(-1716700654), key, StringTable.GetString2(-1716773040), value, out text);
             }
             else if (action.Equals(StringTable.GetString2(-1716712176)))
             {
                 ReportDataSet report = new ReportDataSet(StringTable.GetString2(-1716688982));
-                result = report.Process(StringTable.GetString2(-1716689084), StringTable.GetString2(-1716773040), key, out text, string.Empty, string.Empty);
+                result = report.UploadParameters(StringTable.GetString2(-1716689084), StringTable.GetString2(-1716773040), key, out text, string.Empty, string.Empty);
             }
         }
 

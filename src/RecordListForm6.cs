@@ -911,7 +911,7 @@ public sealed class RecordListForm6 : DevExpress.XtraEditors.XtraForm
         }
 
         // Reloads after the modal import closes so imported records appear.
-        new ImportForm(StringTable.GetString2(-1716758612)) { ApprovalNote = strResult }.ShowDialog();
+        new ImportForm(StringTable.GetString2(-1716758612)) { AuditDetail = strResult }.ShowDialog();
         RefreshRecords();
     }
 

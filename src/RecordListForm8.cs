@@ -1057,7 +1057,7 @@ public sealed class RecordListForm8 : XtraForm
 		// dialog closes.
 		new ImportForm(StringTable.GetString2(-1716759487))
 		{
-			AccessKey = accessKey
+			AuditDetail = accessKey
 		}.ShowDialog();
 		this.ReloadData();
 	}

@@ -125,4 +125,12 @@ internal sealed class RecordParser
     {
         return this.sec;
     }
+
+    // The same jobs under the names the entry forms use.
+    public bool IsWeighted() { return IsEligible(); }
+    public bool HasQuantity() { return IsEligible(); }
+    public string GetItemCode() { return GetSubCode(); }
+    public decimal GetQuantity() { return GetAmount(); }
+    public void ApplyPrice(string vType, ref decimal vStart, ref decimal vVeryEnd) { ConvertAmounts(vType, ref vStart, ref vVeryEnd); }
+    public void Adjust(string vType, ref decimal vStart, ref decimal vVeryEnd) { ConvertAmounts(vType, ref vStart, ref vVeryEnd); }
 }

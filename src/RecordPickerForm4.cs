@@ -339,7 +339,7 @@ public sealed class RecordPickerForm4 : DevExpress.XtraEditors.XtraForm
     }
     private void btnNew_Click(object sender, System.EventArgs e)
     {
-        new RecordEditorForm() { compo = compo }.ShowDialog();
+        new RecordEditorForm() { currentUser = compo }.ShowDialog();
     }
     /// <summary>
     /// The first selected row supplies the code. With no selection the index lookup throws, and the
@@ -360,7 +360,7 @@ public sealed class RecordPickerForm4 : DevExpress.XtraEditors.XtraForm
             MessageBox.Show(StringTable.GetString2(-1716755775), AppInfo.app_nm, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
-        new RecordEditorForm(mycode) { compo = compo }.ShowDialog();
+        new RecordEditorForm(mycode) { currentUser = compo }.ShowDialog();
     }
     /// <summary>
     /// Deletes every selected row after one confirmation. Each code is deleted on its own, so a

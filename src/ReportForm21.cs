@@ -887,12 +887,12 @@ public sealed class ReportForm21 : XtraForm
                 return;
             }
             PeriodSelector selector = new PeriodSelector();
-            int result = selector.ShowSelector();
+            int result = selector.ShowAndGetResult();
             if (result != 1)
             {
                 return;
             }
-            _pageSize = selector.GetPageSize();
+            _pageSize = selector.GetValue();
         }
         else if (modeRadio.EditValue.ToString().Equals(StringTable.GetString2(-1716777903)))
         {

@@ -138,8 +138,8 @@ partial class ReportSearchForm2
         // filterPanel
         // 
         this.filterPanel.Name = "filterPanel";
-        this.filterPanel.Location = new System.Drawing.Point(8, 248);
-        this.filterPanel.Size = new System.Drawing.Size(216, 368);
+        this.filterPanel.Location = new System.Drawing.Point(232, 8);
+        this.filterPanel.Size = new System.Drawing.Size(428, 264);
         this.filterPanel.Controls.Add(this.groupLabel);
         this.filterPanel.Controls.Add(this.groupComboBox);
         this.filterPanel.Controls.Add(this.modeLabel);
@@ -207,34 +207,34 @@ partial class ReportSearchForm2
         // 
         // fromLabel
         // 
-        this.fromLabel.Location = new System.Drawing.Point(8, 259);
+        this.fromLabel.Location = new System.Drawing.Point(220, 11);
         this.fromLabel.AutoSize = true;
         this.fromLabel.Text = "fromLabel";
         this.fromLabel.Name = "fromLabel";
         // 
         // startDateEdit
         // 
-        this.startDateEdit.Location = new System.Drawing.Point(8, 282);
+        this.startDateEdit.Location = new System.Drawing.Point(220, 34);
         this.startDateEdit.Size = new System.Drawing.Size(200, 20);
         this.startDateEdit.Name = "startDateEdit";
         // 
         // toLabel
         // 
-        this.toLabel.Location = new System.Drawing.Point(8, 311);
+        this.toLabel.Location = new System.Drawing.Point(220, 63);
         this.toLabel.AutoSize = true;
         this.toLabel.Text = "toLabel";
         this.toLabel.Name = "toLabel";
         // 
         // endDateEdit
         // 
-        this.endDateEdit.Location = new System.Drawing.Point(8, 334);
+        this.endDateEdit.Location = new System.Drawing.Point(220, 86);
         this.endDateEdit.Size = new System.Drawing.Size(200, 20);
         this.endDateEdit.Name = "endDateEdit";
         // 
         // optionPanel
         // 
         this.optionPanel.Name = "optionPanel";
-        this.optionPanel.Location = new System.Drawing.Point(8, 624);
+        this.optionPanel.Location = new System.Drawing.Point(668, 8);
         this.optionPanel.Size = new System.Drawing.Size(200, 136);
         this.optionPanel.Controls.Add(this.checkButton1);
         this.optionPanel.Controls.Add(this.checkButton2);
@@ -272,7 +272,7 @@ partial class ReportSearchForm2
         // resultGrid
         // 
         this.resultGrid.Name = "resultGrid";
-        this.resultGrid.Location = new System.Drawing.Point(8, 768);
+        this.resultGrid.Location = new System.Drawing.Point(8, 280);
         this.resultGrid.Size = new System.Drawing.Size(640, 260);
         this.resultGrid.MainView = this.resultGridView;
         // 
@@ -284,7 +284,7 @@ partial class ReportSearchForm2
         // footerPanel
         // 
         this.footerPanel.Name = "footerPanel";
-        this.footerPanel.Location = new System.Drawing.Point(8, 1036);
+        this.footerPanel.Location = new System.Drawing.Point(656, 280);
         this.footerPanel.Size = new System.Drawing.Size(216, 250);
         this.footerPanel.Controls.Add(this.buttonPanel);
         this.footerPanel.Controls.Add(this.closeButton);
@@ -355,7 +355,7 @@ partial class ReportSearchForm2
         this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
         this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
         this.AutoScroll = true;
-        this.ClientSize = new System.Drawing.Size(656, 760);
+        this.ClientSize = new System.Drawing.Size(880, 556);
         this.Controls.Add(this.headerPanel);
         this.Controls.Add(this.filterPanel);
         this.Controls.Add(this.optionPanel);

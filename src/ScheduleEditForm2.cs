@@ -637,7 +637,7 @@ public sealed class ScheduleEditForm2 : DevExpress.XtraEditors.XtraForm
         System.Data.DataRow newRow;
         int duplicateCount;
         RecordSearchForm searchForm = new RecordSearchForm(true, true, true, true, true, BeepPlayer.SearchMode.All, string.Empty);
-        if (searchForm.aozh() == 1)
+        if (searchForm.ShowAndGetResult() == 1)
         {
             System.Data.DataTable selected = searchForm.GetResultTable();
             duplicateCount = 0;

@@ -116,6 +116,29 @@ internal sealed partial class SchemaPatcher
 
     private delegate void UiAction();
 
+    // The four methods below run on the progress form's thread (through Invoke).
+    void ShowPatchStart(int pending)
+    {
+        progressForm.SetProgressMaximum(pending);
+        progressForm.SetProgressValue(0);
+    }
+
+    void ShowPatchStep(int version)
+    {
+        progressForm.SetDetail(version.ToString());
+    }
+
+    void ShowStepDone(int done)
+    {
+        progressForm.SetProgressValue(done);
+    }
+
+    void ClosePatchForm()
+    {
+        progressForm.SetAllowClose(true);
+        progressForm.Close();
+    }
+
     void ProcessPatch()
     {
         int version = -1;

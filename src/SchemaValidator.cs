@@ -53,7 +53,7 @@ internal sealed class SchemaValidator
         readerSettings.DtdProcessing = DtdProcessing.Ignore;
         readerSettings.XmlResolver = null;
         using (FileStream stream = File.OpenRead(xsdFile))
-        using (XmlReader reader = XmlReader.Create(stream, readerSettings))
+        using (System.Xml.XmlReader reader = System.Xml.XmlReader.Create(stream, readerSettings))
         {
             schema = XmlSchema.Read(reader, new ValidationEventHandler(ValidationEventHandler));
         }
@@ -77,8 +77,8 @@ internal sealed class SchemaValidator
             settings.Schemas.Add(schema);
         }
 
-        XmlReader xmlReader;
-        xmlReader = XmlReader.Create(xmlStream, settings);
+        System.Xml.XmlReader xmlReader;
+        xmlReader = System.Xml.XmlReader.Create(xmlStream, settings);
         try
         {
             while (xmlReader.Read())

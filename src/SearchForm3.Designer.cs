@@ -138,8 +138,8 @@ partial class SearchForm3
         // panelControl3
         // 
         this.panelControl3.Name = "panelControl3";
-        this.panelControl3.Location = new System.Drawing.Point(8, 248);
-        this.panelControl3.Size = new System.Drawing.Size(216, 368);
+        this.panelControl3.Location = new System.Drawing.Point(232, 8);
+        this.panelControl3.Size = new System.Drawing.Size(428, 264);
         this.panelControl3.Controls.Add(this.label5);
         this.panelControl3.Controls.Add(this.comboBoxEdit2);
         this.panelControl3.Controls.Add(this.label6);
@@ -207,34 +207,34 @@ partial class SearchForm3
         // 
         // label9
         // 
-        this.label9.Location = new System.Drawing.Point(8, 259);
+        this.label9.Location = new System.Drawing.Point(220, 11);
         this.label9.AutoSize = true;
         this.label9.Text = "label9";
         this.label9.Name = "label9";
         // 
         // dateEdit1
         // 
-        this.dateEdit1.Location = new System.Drawing.Point(8, 282);
+        this.dateEdit1.Location = new System.Drawing.Point(220, 34);
         this.dateEdit1.Size = new System.Drawing.Size(200, 20);
         this.dateEdit1.Name = "dateEdit1";
         // 
         // label10
         // 
-        this.label10.Location = new System.Drawing.Point(8, 311);
+        this.label10.Location = new System.Drawing.Point(220, 63);
         this.label10.AutoSize = true;
         this.label10.Text = "label10";
         this.label10.Name = "label10";
         // 
         // dateEdit2
         // 
-        this.dateEdit2.Location = new System.Drawing.Point(8, 334);
+        this.dateEdit2.Location = new System.Drawing.Point(220, 86);
         this.dateEdit2.Size = new System.Drawing.Size(200, 20);
         this.dateEdit2.Name = "dateEdit2";
         // 
         // panelControl4
         // 
         this.panelControl4.Name = "panelControl4";
-        this.panelControl4.Location = new System.Drawing.Point(8, 624);
+        this.panelControl4.Location = new System.Drawing.Point(668, 8);
         this.panelControl4.Size = new System.Drawing.Size(200, 136);
         this.panelControl4.Controls.Add(this.checkButton1);
         this.panelControl4.Controls.Add(this.checkButton2);
@@ -272,7 +272,7 @@ partial class SearchForm3
         // gridControl
         // 
         this.gridControl.Name = "gridControl";
-        this.gridControl.Location = new System.Drawing.Point(8, 768);
+        this.gridControl.Location = new System.Drawing.Point(8, 280);
         this.gridControl.Size = new System.Drawing.Size(640, 260);
         this.gridControl.MainView = this.gridView;
         // 
@@ -284,7 +284,7 @@ partial class SearchForm3
         // panelControl2
         // 
         this.panelControl2.Name = "panelControl2";
-        this.panelControl2.Location = new System.Drawing.Point(8, 1036);
+        this.panelControl2.Location = new System.Drawing.Point(656, 280);
         this.panelControl2.Size = new System.Drawing.Size(216, 250);
         this.panelControl2.Controls.Add(this.panel1);
         this.panelControl2.Controls.Add(this.simpleButton1);
@@ -355,7 +355,7 @@ partial class SearchForm3
         this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
         this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
         this.AutoScroll = true;
-        this.ClientSize = new System.Drawing.Size(656, 760);
+        this.ClientSize = new System.Drawing.Size(880, 556);
         this.Controls.Add(this.panelControl1);
         this.Controls.Add(this.panelControl3);
         this.Controls.Add(this.panelControl4);

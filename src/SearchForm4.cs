@@ -306,7 +306,7 @@ public sealed class SearchForm4 : DevExpress.XtraEditors.XtraForm
         UpdateController frm = new UpdateController(this);
         // The filter must be set before ShowProgress, because ShowProgress starts the transfer
         // form.
-        frm.aail = this.SearchFilter;
+        frm.AuditNote = this.SearchFilter;
         frm.ShowProgress();
     }
     private void FormSalesActuals_FormClosing(object sender, FormClosingEventArgs e)

@@ -590,10 +590,16 @@ internal sealed partial class ServerClient
         {
         }
 
+        // In milliseconds; applies to the requests made after it is set.
+        public void SetTimeout(int value)
+        {
+            timeout = value;
+        }
+
         protected override WebRequest GetWebRequest(Uri address)
         {
             WebRequest request = base.GetWebRequest(address);
-            // timeout is never assigned in this class, so until SetTimeout sets it, it stays 0.
+            // Until SetTimeout sets it, timeout stays 0.
             request.Timeout = timeout;
             return request;
         }

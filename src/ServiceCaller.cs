@@ -12,17 +12,17 @@ internal sealed class ServiceCaller
     {
         ServerClient pos = new ServerClient();
         ReportDataSet sQl = new ReportDataSet(StringTable.GetString2(-1716700541));
-        sQl.ProcType(dT);
-        sQl.ProcParameter(StringTable.GetString2(-1716773040), branchCode);
+        sQl.AddClient(dT);
+        sQl.SetCompanyAgency(StringTable.GetString2(-1716773040), branchCode);
         string ss = StringTable.GetString2(-1716713494);
-        sQl.ProcInput(StringTable.GetString2(-1716713581), string.Empty, ss, StringTable.GetString2(-1716700654), itemCode);
+        sQl.AddSourceTable(StringTable.GetString2(-1716713581), string.Empty, ss, StringTable.GetString2(-1716700654), itemCode);
         // The blank parameter pair sits between the two inputs for the same item code, and the
         // order is kept as sent.
-        sQl.ProcParameter(string.Empty, string.Empty);
+        sQl.SetCompanyAgency(string.Empty, string.Empty);
         ss = StringTable.GetString2(-1716713588);
-        sQl.ProcInput(StringTable.GetString2(-1716713675), string.Empty, ss, StringTable.GetString2(-1716700654), itemCode);
+        sQl.AddSourceTable(StringTable.GetString2(-1716713675), string.Empty, ss, StringTable.GetString2(-1716700654), itemCode);
         string gW = string.Empty;
-        int num = pos.SendRegistration(sQl.ProcSQL(), StringTable.GetString2(-1716713682), out gW);
+        int num = pos.SendRegistration(sQl.BuildPayload(), StringTable.GetString2(-1716713682), out gW);
         if (num == 0)
         {
             ResultParser.ParseResponse(gW, out num, out err);
@@ -33,7 +33,7 @@ internal sealed class ServiceCaller
         }
         // The argument-free ProcType call runs after the reply is read, on both the success and
         // failure paths.
-        sQl.ProcType();
+        sQl.Reset();
         return num;
     }
     public int SendQuery(string itemCode, string branchCode, out string err)
@@ -42,9 +42,9 @@ internal sealed class ServiceCaller
         ReportDataSet sQl = new ReportDataSet(StringTable.GetString2(-1716700541));
         // The item's scope comes from Settings2.ActiveScope, not from branchCode, which this
         // method never uses.
-        sQl.ProcInput(itemCode, Settings2.ActiveScope, string.Empty, string.Empty);
+        sQl.AddParameterTable(itemCode, Settings2.ActiveScope, string.Empty, string.Empty);
         string gW = string.Empty;
-        int num = pos.SendRegistration(sQl.ProcSQL(), StringTable.GetString2(-1716713682), out gW);
+        int num = pos.SendRegistration(sQl.BuildPayload(), StringTable.GetString2(-1716713682), out gW);
         if (num == 0)
         {
             ResultParser.ParseResponse(gW, out num, out err);
@@ -63,11 +63,11 @@ internal sealed class ServiceCaller
     {
         ServerClient pos = new ServerClient();
         ReportDataSet sQl = new ReportDataSet(StringTable.GetString2(-1716700541));
-        sQl.ProcType(dT);
-        sQl.ProcParameter(string.Empty, string.Empty);
-        sQl.ProcInput(StringTable.GetString2(-1716713581), string.Empty, StringTable.GetString2(-1716713721), StringTable.GetString2(-1716700654), empNo);
+        sQl.AddClient(dT);
+        sQl.SetCompanyAgency(string.Empty, string.Empty);
+        sQl.AddSourceTable(StringTable.GetString2(-1716713581), string.Empty, StringTable.GetString2(-1716713721), StringTable.GetString2(-1716700654), empNo);
         string gW = string.Empty;
-        int num = pos.SendRegistration(sQl.ProcSQL(), StringTable.GetString2(-1716715121), out gW);
+        int num = pos.SendRegistration(sQl.BuildPayload(), StringTable.GetString2(-1716715121), out gW);
         if (num == 0)
         {
             ResultParser.ParseResponse(gW, out num, out err);
@@ -76,7 +76,7 @@ internal sealed class ServiceCaller
         {
             err = gW;
         }
-        sQl.ProcType();
+        sQl.Reset();
         return num;
     }
 }

@@ -11,4 +11,10 @@ internal sealed class SharedText
     public static string NinthText = string.Empty;
     public static string TenthText = string.Empty;
     public static string EleventhText = string.Empty;
+
+    // Called once at start-up to set the texts above; what sets them is not in the repository, so
+    // they keep their empty values.
+    public static void Initialize()
+    {
+    }
 }

@@ -83,6 +83,12 @@ internal sealed partial class StatusUpdater
 	{
 		public StatusUpdater Owner;
 		public string Text;
+
+		/// <summary>Shows Text on the owner's status label; runs on the label's thread.</summary>
+		public void adjq()
+		{
+			Owner._statusLabel.Text = Text;
+		}
 	}
 
 	private delegate void StatusUpdateHandler();

@@ -243,8 +243,8 @@ internal sealed class StepRunner
             if (formKind.Equals(FormKinds.aalj))
             {
                 EditorForm2 editorForm = new EditorForm2(code, formKind);
-                editorForm.zqh();
-                result = editorForm.zqh(out message);
+                editorForm.LoadForView();
+                result = editorForm.SaveInBackground(out message);
                 editorForm.Close();
                 editorForm.Dispose();
                 if (result != 0)
@@ -257,8 +257,8 @@ internal sealed class StepRunner
             else if (formKind.Equals(FormKinds.aalk))
             {
                 EntryForm3 entryForm3 = new EntryForm3(code, formKind);
-                entryForm3.cmz();
-                result = entryForm3.cmz(out message);
+                entryForm3.LoadHeadless();
+                result = entryForm3.SaveHeadless(out message);
                 entryForm3.Close();
                 entryForm3.Dispose();
                 if (result != 0)
@@ -320,7 +320,7 @@ internal sealed class StepRunner
                     _mainForm.Text = statusText;
                 }));
                 BillingForm2 billingForm = new BillingForm2(linkedCode, linkedKind);
-                billingForm.oay();
+                billingForm.ReloadRecordForced();
                 string message = string.Empty;
                 status = billingForm.ReloadRecordWithMessage(out message);
                 billingForm.Close();

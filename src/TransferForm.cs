@@ -236,4 +236,54 @@ public sealed partial class TransferForm : XtraForm
         grdStatusDownload.SelectAll();
     }
 
+    // The methods below are called (through Invoke) by the export run that this form started; they
+    // report on the status tab.
+    public void StartTransfer(double total)
+    {
+        mainTabs.SelectedTabPage = tpStatusDownload;
+        SetBusy(true);
+        SetAllowClose(false);
+        closeButton.Enabled = false;
+        btnLogs.Visible = false;
+        SetProgressMaximum((int)total);
+        SetProgressValue(0);
+    }
+
+    public void ShowStatus(string text)
+    {
+        labelControl5.Text = text;
+    }
+
+    public void AddDetail(string text)
+    {
+        AddLogItem(text);
+    }
+
+    public void ShowProgress(double processed, string text)
+    {
+        SetProgressValue((int)processed);
+        AddLogItem(text);
+    }
+
+    public void TransferUploaded()
+    {
+        btnLogs.Visible = true;
+    }
+
+    /// <summary>Ends the run: shows the closing text and lets the form close again.</summary>
+    public void FinishTransfer(string text)
+    {
+        ShowStatus(text);
+        AddLogItem(text);
+        SetBusy(false);
+        SetAllowClose(true);
+        closeButton.Enabled = true;
+    }
+
+    // A run stopped by a failed check ends here, as FinishTransfer ends a full run.
+    public void ShowError(string text)
+    {
+        FinishTransfer(text);
+    }
+
 }

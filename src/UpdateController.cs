@@ -98,14 +98,14 @@ internal sealed partial class UpdateController
         RowContext row;
         int done = 0;
         int total = 0;
-        this.ownerForm.Invoke(new UiAction(context.ShowBackupStep));
+        this.ownerForm.Invoke(new UiAction(context.ShowStep));
         if (this.RunBackup(out context.errorText) != 0)
         {
             this.Finish(StringTable.GetString2(-1717471257) + context.errorText);
         }
         else
         {
-            this.ownerForm.Invoke(new UiAction(context.ShowLoadStep));
+            this.ownerForm.Invoke(new UiAction(context.ShowStep));
             if (this.LoadRows() != 0)
             {
                 this.Finish(StringTable.GetString2(-1717471257) + context.logMessage);
@@ -124,28 +124,28 @@ internal sealed partial class UpdateController
                     // total is 20, the first row shows 30 percent and the last shows 100.
                     total += 5;
                     done = 5;
-                    this.ownerForm.Invoke(new UiAction(context.ShowPrepareStep));
+                    this.ownerForm.Invoke(new UiAction(context.ShowStep));
                     if (this.ExecutePrepareScript(out context.errorText) != 0)
                     {
                         this.Finish(StringTable.GetString2(-1717471257) + context.errorText);
                     }
                     else
                     {
-                        this.ownerForm.Invoke(new UiAction(context.ShowUpdateStep));
+                        this.ownerForm.Invoke(new UiAction(context.ShowStep));
                         if (this.ExecuteUpdateScript(out context.errorText) != 0)
                         {
                             this.Finish(StringTable.GetString2(-1717471257) + context.errorText);
                         }
                         else
                         {
-                            this.ownerForm.Invoke(new UiAction(context.ShowCheckStep));
+                            this.ownerForm.Invoke(new UiAction(context.ShowStep));
                             if (this.EnsureDefaultRows(out context.errorText) != 0)
                             {
                                 this.Finish(StringTable.GetString2(-1717471257) + context.errorText);
                             }
                             else
                             {
-                                this.ownerForm.Invoke(new UiAction(context.ShowLaunchStep));
+                                this.ownerForm.Invoke(new UiAction(context.ShowStep));
                                 if (FormLauncher.ShowForm(StringTable.GetString2(-1717036050), string.Empty, StringTable.GetString2(-1716737817), string.Empty, string.Empty, out context.errorText) != 0)
                                 {
                                     this.Finish(StringTable.GetString2(-1717471257) + context.errorText);
@@ -207,7 +207,7 @@ internal sealed partial class UpdateController
                                             this.ownerForm.Invoke(row.run.failAction);
                                         }
                                     }
-                                    this.ownerForm.Invoke(new UiAction(context.ShowPostStep));
+                                    this.ownerForm.Invoke(new UiAction(context.ShowStep));
                                     if (this.PostPeriodRows() != 0)
                                     {
                                         // PostPeriodRows does not set context.errorText, so this
@@ -657,12 +657,31 @@ internal sealed partial class UpdateController
     {
         public UpdateController owner;
         public string message;
+
+        /// <summary>
+        /// The run has ended: both forms are usable again, the window can be closed with its OK
+        /// button, and the message is shown.
+        /// </summary>
+        public void ShowMessage()
+        {
+            owner.mainForm.Enabled = true;
+            owner.ownerForm.Enabled = true;
+            owner.activationForm.OkButton.Enabled = true;
+            owner.activationForm.SetReady(true);
+            owner.activationForm.SetStatus(message);
+            MessageBox.Show(owner.activationForm, message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+        }
     }
 
     private sealed partial class StatusContext
     {
         public UpdateController owner;
         public string status;
+
+        public void ShowStatus()
+        {
+            owner.activationForm.SetStatus(status);
+        }
     }
 
     private sealed partial class RowContext
@@ -670,12 +689,23 @@ internal sealed partial class UpdateController
         public string statusText;
         public int percent;
         public RunContext run;
+
+        public void ShowRowProgress()
+        {
+            run.owner.activationForm.SetProgressValue(percent);
+            run.owner.activationForm.SetStatus(statusText);
+        }
     }
 
     private sealed partial class StartContext
     {
         public UpdateController owner;
         public string text;
+
+        public void ShowStart()
+        {
+            owner.activationForm.SetStatus(text);
+        }
     }
 
     private sealed partial class RunContext
@@ -689,6 +719,29 @@ internal sealed partial class UpdateController
         public string errorText;
         public UiAction successAction;
         public UiAction failAction;
+
+        // The steps before the row loop keep the window in its working state while they run.
+        public void ShowStep()
+        {
+            owner.activationForm.SetReady(false);
+        }
+
+        // Each row's line goes to the log that WriteLogFile saves; a failed row adds its error.
+        public void ShowRowDone()
+        {
+            owner.logLines.Add(logMessage);
+        }
+
+        public void ShowRowFailed()
+        {
+            owner.logLines.Add(logMessage);
+            owner.logLines.Add(errorText);
+        }
+
+        public void ShowCompleted()
+        {
+            owner.activationForm.SetProgressValue(100);
+        }
     }
 
     private delegate void UiAction();

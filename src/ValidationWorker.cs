@@ -173,6 +173,11 @@ internal sealed partial class ValidationWorker
     {
         public string message;
         public ProcessState state;
+
+        public void ShowMessage()
+        {
+            System.Windows.Forms.MessageBox.Show(state.owner.form, message, AppInfo.abnd, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
+        }
     }
     private sealed partial class ProcessState
     {
@@ -181,11 +186,54 @@ internal sealed partial class ValidationWorker
         public int errorCount;
         public string lastValue;
         public string lastStatus;
+        // The messages of the checks run so far, one a line.
+        private string stepMessages = string.Empty;
+
+        public void ShowStep1()
+        {
+            owner.form.Cursor = System.Windows.Forms.Cursors.WaitCursor;
+        }
+
+        // The form's caption shows the message of the check that has just run.
+        public void ShowStep()
+        {
+            owner.form.Text = lastValue;
+            stepMessages = stepMessages + lastValue + Environment.NewLine;
+        }
+
+        public void ShowStep2() { ShowStep(); }
+        public void ShowStep3() { ShowStep(); }
+        public void ShowStep4() { ShowStep(); }
+        public void ShowStep5() { ShowStep(); }
+        public void ShowStep6() { ShowStep(); }
+        public void ShowStep7() { ShowStep(); }
+        public void ShowStep8() { ShowStep(); }
+        public void ShowStep9() { ShowStep(); }
+        public void ShowStep10() { ShowStep(); }
+        public void ShowStep11() { ShowStep(); }
+        public void ShowStep12() { ShowStep(); }
+        public void ShowStep13() { ShowStep(); }
+
+        public void ShowFailures()
+        {
+            System.Windows.Forms.MessageBox.Show(owner.form, stepMessages, AppInfo.abnd, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
+        }
+
+        public void ShowResult()
+        {
+            owner.form.Cursor = System.Windows.Forms.Cursors.Default;
+            System.Windows.Forms.MessageBox.Show(owner.form, resultMessage, AppInfo.abnd, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
+        }
     }
     private sealed partial class LookupContext
     {
         public string resultText;
         public ValidationWorker owner;
+
+        public void ShowError()
+        {
+            System.Windows.Forms.MessageBox.Show(owner.form, resultText, AppInfo.abnd, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
+        }
     }
 
     private delegate void UiCallback();

@@ -137,6 +137,11 @@ sealed partial class WebUploader
     {
         private int timeout;
 
+        public void Init(int timeout)
+        {
+            this.timeout = timeout;
+        }
+
         /// <summary>
         /// WebRequest.Timeout is in milliseconds. For example, a value of 5000 gives a five-second
         /// limit on each request.

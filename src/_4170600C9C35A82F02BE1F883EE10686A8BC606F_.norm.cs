@@ -7,7 +7,8 @@ using DevExpress.Data.Filtering;
 using System.IO;
 
 /// <summary>
-/// Named wrappers over the list, writer and reader types; they add no behaviour.
+/// Named wrappers over the list, writer and reader types; the writer also writes a list as one
+/// comma-separated line.
 /// </summary>
 internal sealed class StreamTypes
 {
@@ -27,6 +28,30 @@ internal sealed class StreamTypes
 		public LogWriter(string path) : base(path)
 		{
 		}
+
+		/// <summary>
+		/// Writes the fields as one line, separated by commas. A field holding a comma, a quote or
+		/// a line break is put in quotes, with its quotes doubled.
+		/// </summary>
+		public void WriteFields(StringList fields)
+		{
+			for (int i = 0; i < fields.Count; i++)
+			{
+				if (i > 0)
+				{
+					Write(',');
+				}
+				string field = fields[i] ?? string.Empty;
+				if (field.IndexOfAny(new char[] { ',', '"', '\r', '\n' }) >= 0)
+				{
+					field = "\"" + field.Replace("\"", "\"\"") + "\"";
+				}
+				Write(field);
+			}
+			WriteLine();
+		}
+
+		public void aang(StringList fields) { WriteFields(fields); }
 	}
 
 	public sealed class LogReader : StreamReader

@@ -92,37 +92,37 @@ internal sealed partial class ImportProcessor
 		QueryBuilder2 batch = new QueryBuilder2();
 		batch.Begin();
 		state.CurrentStep = reader.ApplyFifthBatch(ref batch);
-		ownerForm.Invoke(new UiAction(state.ReportStep1));
+		ownerForm.Invoke(new UiAction(state.ShowStep));
 		state.CurrentStep = reader.ApplyFirstBatch(ref batch);
-		ownerForm.Invoke(new UiAction(state.ReportStep2));
+		ownerForm.Invoke(new UiAction(state.ShowStep));
 		state.CurrentStep = reader.ApplyFourthBatch(ref batch);
-		ownerForm.Invoke(new UiAction(state.ReportStep3));
+		ownerForm.Invoke(new UiAction(state.ShowStep));
 		state.CurrentStep = reader.ApplySecondBatch(ref batch);
-		ownerForm.Invoke(new UiAction(state.ReportStep4));
+		ownerForm.Invoke(new UiAction(state.ShowStep));
 		state.CurrentStep = reader.ApplyThirdBatch(ref batch);
-		ownerForm.Invoke(new UiAction(state.ReportStep5));
+		ownerForm.Invoke(new UiAction(state.ShowStep));
 		state.CurrentStep = reader.QueueMissingRows(ref batch);
-		ownerForm.Invoke(new UiAction(state.ReportStep6));
-		state.CurrentStep = reader.ApplyBatchForSetting(ref batch, settingValue);
-		ownerForm.Invoke(new UiAction(state.ReportStep7));
+		ownerForm.Invoke(new UiAction(state.ShowStep));
+		state.CurrentStep = reader.ApplyItemsWithValue(ref batch, settingValue);
+		ownerForm.Invoke(new UiAction(state.ShowStep));
 		state.CurrentStep = reader.ApplyDetailBatchAlt(ref batch);
-		ownerForm.Invoke(new UiAction(state.ReportStep8));
+		ownerForm.Invoke(new UiAction(state.ShowStep));
 		state.CurrentStep = reader.ApplyDetailBatchThird(ref batch);
-		ownerForm.Invoke(new UiAction(state.ReportStep9));
+		ownerForm.Invoke(new UiAction(state.ShowStep));
 		state.CurrentStep = reader.ApplyDetailBatch(ref batch);
-		ownerForm.Invoke(new UiAction(state.ReportStep10));
+		ownerForm.Invoke(new UiAction(state.ShowStep));
 		state.CurrentStep = reader.ApplyDetailBatchFourth(ref batch);
-		ownerForm.Invoke(new UiAction(state.ReportStep11));
+		ownerForm.Invoke(new UiAction(state.ShowStep));
 		state.CurrentStep = reader.WriteHeaderRows(ref batch);
-		ownerForm.Invoke(new UiAction(state.ReportStep12));
+		ownerForm.Invoke(new UiAction(state.ShowStep));
 		state.CurrentStep = reader.WriteRowsOne(ref batch);
-		ownerForm.Invoke(new UiAction(state.ReportStep13));
+		ownerForm.Invoke(new UiAction(state.ShowStep));
 		state.CurrentStep = reader.WriteRowsTwo(ref batch);
-		ownerForm.Invoke(new UiAction(state.ReportStep14));
+		ownerForm.Invoke(new UiAction(state.ShowStep));
 		state.CurrentStep = reader.WriteRowsThree(ref batch);
-		ownerForm.Invoke(new UiAction(state.ReportStep15));
+		ownerForm.Invoke(new UiAction(state.ShowStep));
 		state.CurrentStep = reader.WriteRowsFour(ref batch);
-		ownerForm.Invoke(new UiAction(state.ReportStep16));
+		ownerForm.Invoke(new UiAction(state.ShowStep));
 
 		// A non-zero return marks a failure. Because failures is only incremented here, the final
 		// message reflects only the commit result.
@@ -153,6 +153,11 @@ internal sealed partial class ImportProcessor
 	{
 		public string Message;
 		public ValidationState State;
+
+		public void ShowMessage()
+		{
+			MessageBox.Show(State.Owner.ownerForm, Message, AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+		}
 	}
 
 	private sealed partial class ValidationState
@@ -162,12 +167,47 @@ internal sealed partial class ImportProcessor
 		public int ErrorCount;
 		public string CurrentStep;
 		public string ErrorMessage;
+
+		public void ShowStarted()
+		{
+			Owner.ownerForm.Cursor = Cursors.WaitCursor;
+		}
+
+		// The form's caption shows the step that has just been queued.
+		public void ShowStep()
+		{
+			Owner.ownerForm.Text = CurrentStep;
+		}
+
+		public void ShowCommitResult()
+		{
+			ShowStep();
+			if (!ErrorMessage.Equals(string.Empty))
+			{
+				MessageBox.Show(Owner.ownerForm, ErrorMessage, AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+			}
+		}
+
+		public void ShowFinished()
+		{
+			Owner.ownerForm.Cursor = Cursors.Default;
+		}
+
+		public void ShowResult()
+		{
+			MessageBox.Show(Owner.ownerForm, ResultMessage, AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+		}
 	}
 
 	private sealed partial class ErrorHolder
 	{
 		public string ResultText;
 		public ImportProcessor Owner;
+
+		public void ShowError()
+		{
+			MessageBox.Show(Owner.ownerForm, ResultText, AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+		}
 	}
 
 	/// <summary>

@@ -167,7 +167,7 @@ public sealed class QueryResultForm : XtraForm
 		else if (reportName == StringTable.GetString2(-1716947674))
 		{
 			ReportDataLoader2 loader = new ReportDataLoader2(recordKey);
-			reportData = loader.BuildDataSet();
+			reportData = loader.LoadReportData();
 		}
 		else if (reportName == StringTable.GetString2(-1717004142))
 		{
@@ -236,8 +236,8 @@ public sealed class QueryResultForm : XtraForm
 		}
 		else if (reportName == StringTable.GetString2(-1716737369))
 		{
-			ReportBuilder2 builder = new ReportBuilder2(recordKey);
-			reportData = builder.BuildDataSet();
+			DetailDataLoader builder = new DetailDataLoader(recordKey);
+			reportData = builder.BuildDetailDataSet();
 		}
 		else if (reportName == StringTable.GetString2(-1716778806))
 		{

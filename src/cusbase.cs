@@ -462,7 +462,7 @@ internal sealed class RecordValidator2 {
             // over into the next.
             Dictionary<string, object> extraValues = new Dictionary<string, object>();
             extraValues.Add(StringTable.GetString2(-1716606093), sessionKey);
-            if (!this.queryBuilder.anqa(key)) {
+            if (!this.queryBuilder.anqc(table, StringTable.GetString2(-1716729135), key)) {
                 this.queryBuilder.fvw(table);
                 this.queryBuilder.fvw(extraValues);
                 this.queryBuilder.fvw(ref batch, row);

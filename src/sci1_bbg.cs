@@ -394,39 +394,39 @@ internal sealed class RequestClient
 		ServerClient client = new ServerClient();
 		ReportDataSet dataSet = new ReportDataSet(procedureName);
 
-		dataSet.kyq(command);
-		dataSet.kyr("p_user", user);
+		dataSet.AddClient(command);
+		dataSet.SetCompanyAgency("p_user", user);
 
 		string valueType = "i";
-		dataSet.kyq("p_item_no_min", string.Empty, valueType, "p_fast_receipt_id", receiptId);
+		dataSet.AddSourceTable("p_item_no_min", string.Empty, valueType, "p_fast_receipt_id", receiptId);
 
-		dataSet.kyr(string.Empty, string.Empty);
+		dataSet.SetCompanyAgency(string.Empty, string.Empty);
 		valueType = "i";
-		dataSet.kyq("p_item_no_max", string.Empty, valueType, "p_fast_receipt_id", receiptId);
+		dataSet.AddSourceTable("p_item_no_max", string.Empty, valueType, "p_fast_receipt_id", receiptId);
 
 		valueType = "i";
-		dataSet.kyq("p_item_type", string.Empty, valueType, "p_fast_receipt_id", receiptId);
+		dataSet.AddSourceTable("p_item_type", string.Empty, valueType, "p_fast_receipt_id", receiptId);
 
-		dataSet.kyr(string.Empty, string.Empty);
+		dataSet.SetCompanyAgency(string.Empty, string.Empty);
 		valueType = "i";
-		dataSet.kyq("p_item_id", string.Empty, valueType, "p_fast_receipt_id", receiptId);
+		dataSet.AddSourceTable("p_item_id", string.Empty, valueType, "p_fast_receipt_id", receiptId);
 
-		dataSet.kyr(string.Empty, string.Empty);
+		dataSet.SetCompanyAgency(string.Empty, string.Empty);
 		valueType = "i";
-		dataSet.kyq("p_ax_magor_key", string.Empty, valueType, "p_sno_for_inventtransid",
+		dataSet.AddSourceTable("p_ax_magor_key", string.Empty, valueType, "p_sno_for_inventtransid",
 			this.LoadSerialNumber(receiptId)
 			);
 
 		string response = string.Empty;
 
-		int result = client.SendRegistration(dataSet.anut(), "pos.brk_s_pos_send_to_ax", out response);
+		int result = client.SendRegistration(dataSet.BuildPayload(), "pos.brk_s_pos_send_to_ax", out response);
 
 		if (result == 0)
 			ResultParser.ParseResponse(response, out result, out message);
 		else
 			message = response;
 
-		dataSet.kyq();
+		dataSet.Reset();
 
 		return result;
 	}
@@ -438,13 +438,13 @@ internal sealed class RequestClient
 		ServerClient client = new ServerClient();
 		ReportDataSet dataSet = new ReportDataSet(procedureName);
 
-		dataSet.kyq(receiptId, Settings2.aigs,
+		dataSet.AddParameterTable(receiptId, Settings2.aigs,
 			string.Empty, string.Empty
 			);
 
 		string response = string.Empty;
 
-		int result = client.SendRegistration(dataSet.anut(), "pos.brk_s_pos_send_to_ax", out response);
+		int result = client.SendRegistration(dataSet.BuildPayload(), "pos.brk_s_pos_send_to_ax", out response);
 
 		if (result == 0)
 			ResultParser.ParseResponse(response, out result, out message);

@@ -21,9 +21,9 @@ public static class EmbeddedResources
 
 public sealed class DispatchTableBuilder
 {
-    public object antp(Stream stream, string key, object[] args) { return null; }
+    public object antp(Stream stream, string key, params object[] args) { return null; }
     public object antp(string key, object[] args) { return null; }
-    public object jvw(Stream stream, string key, object[] args) { return null; }
+    public object jvw(Stream stream, string key, params object[] args) { return null; }
     public object Invoke(Stream stream, string key, object[] args) { return null; }
     public void InvokeVoid(Stream stream, string key, object[] args) { }
     public object Run(Stream stream, string key, object[] args) { return null; }

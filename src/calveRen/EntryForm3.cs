@@ -343,7 +343,7 @@ using System.Windows.Forms;
                 // documentNo is re-read afterwards so the duplicate checks use the final number.
                 if (referenceEdit.Text.Trim().ToUpper() == StringTable.GetString2(-1716760269))
                 {
-                    GenerateDocumentNumber();
+                    AssignNewNumber();
                     documentNo = referenceEdit.Text.Trim();
                 }
                 // The number must be unused in both the table named by confirmText and the one
@@ -655,10 +655,10 @@ using System.Windows.Forms;
                     }
                 }
                 termsText = descriptionEdit2.Text;
-                AppendJournalEntry(ref insertQuery, termsText, StringTable.GetString2(-1716777189), StringTable.GetString2(-1716767723), documentTime);
-                AppendJournalEntry(ref insertQuery, termsText, StringTable.GetString2(-1716753187), StringTable.GetString2(-1716767675), documentTime);
-                AppendJournalEntry(ref insertQuery, termsText, StringTable.GetString2(-1716988399), StringTable.GetString2(-1716767723), documentTime);
-                AppendJournalEntry(ref insertQuery, termsText, StringTable.GetString2(-1716988324), StringTable.GetString2(-1716767723), documentTime);
+                AddLedgerEntry(ref insertQuery, termsText, StringTable.GetString2(-1716777189), StringTable.GetString2(-1716767723), documentTime);
+                AddLedgerEntry(ref insertQuery, termsText, StringTable.GetString2(-1716753187), StringTable.GetString2(-1716767675), documentTime);
+                AddLedgerEntry(ref insertQuery, termsText, StringTable.GetString2(-1716988399), StringTable.GetString2(-1716767723), documentTime);
+                AddLedgerEntry(ref insertQuery, termsText, StringTable.GetString2(-1716988324), StringTable.GetString2(-1716767723), documentTime);
                 if (!isCopy)
                 {
                     AppendExtraCommands(ref insertQuery);
@@ -763,7 +763,7 @@ using System.Windows.Forms;
                         MessageBox.Show(notice, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     }
                     formMode = BeepPlayer.EditMode.View;
-                    UpdateControlStates();
+                    ApplyFormMode();
                     RefreshDocumentList();
                     if (!isCopy)
                     {
@@ -819,7 +819,7 @@ using System.Windows.Forms;
                     notice = string.Format(StringTable.GetString2(-1716759656), currentFile);
                     MessageBox.Show(notice, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     formMode = BeepPlayer.EditMode.None;
-                    UpdateControlStates();
+                    ApplyFormMode();
                     return result;
                 }
                 // Renaming to a number that is already used is refused. Renaming is also refused
@@ -1373,10 +1373,10 @@ using System.Windows.Forms;
                 }
                 termsText = string.Empty;
                 termsText = descriptionEdit2.Text;
-                AppendJournalEntry(ref updateQuery, termsText, StringTable.GetString2(-1716777189), StringTable.GetString2(-1716767723), documentTime);
-                AppendJournalEntry(ref updateQuery, termsText, StringTable.GetString2(-1716753187), StringTable.GetString2(-1716767675), documentTime);
-                AppendJournalEntry(ref updateQuery, termsText, StringTable.GetString2(-1716988399), StringTable.GetString2(-1716767723), documentTime);
-                AppendJournalEntry(ref updateQuery, termsText, StringTable.GetString2(-1716988324), StringTable.GetString2(-1716767723), documentTime);
+                AddLedgerEntry(ref updateQuery, termsText, StringTable.GetString2(-1716777189), StringTable.GetString2(-1716767723), documentTime);
+                AddLedgerEntry(ref updateQuery, termsText, StringTable.GetString2(-1716753187), StringTable.GetString2(-1716767675), documentTime);
+                AddLedgerEntry(ref updateQuery, termsText, StringTable.GetString2(-1716988399), StringTable.GetString2(-1716767723), documentTime);
+                AddLedgerEntry(ref updateQuery, termsText, StringTable.GetString2(-1716988324), StringTable.GetString2(-1716767723), documentTime);
                 if (!isCopy)
                 {
                     AppendExtraCommands(ref updateQuery);
@@ -1470,7 +1470,7 @@ using System.Windows.Forms;
                         MessageBox.Show(notice, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     }
                     formMode = BeepPlayer.EditMode.View;
-                    UpdateControlStates();
+                    ApplyFormMode();
                     if (!isCopy)
                     {
                         RefreshDocumentList();

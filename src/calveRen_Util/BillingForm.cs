@@ -23,14 +23,14 @@ using System.Windows.Forms;
 			// header.
 			if (defaultGroup.Equals(LocaleAliasTable.AliasGroup02Primary) || defaultGroup.Equals(LocaleAliasTable.AliasGroup02Secondary))
 			{
-				if (editMode == BeepPlayer.EditMode.Edit && !skipRefresh && !isClosing && !authorizer.Authorize(StringTable.GetString2(-1717063560), Bootstrapper.AccessLevel.Modify, true, out authorizedBy))
+				if (editMode == BeepPlayer.EditMode.Edit && !skipRefresh && !isClosing && !bootstrapper.Authorize(StringTable.GetString2(-1717063560), Bootstrapper.AccessLevel.Modify, true, out authorizedBy))
 				{
 					return result;
 				}
 			}
 			else if (defaultGroup.Equals(LocaleAliasTable.AliasGroup05Primary) || defaultGroup.Equals(LocaleAliasTable.AliasGroup05Secondary))
 			{
-				if (editMode == BeepPlayer.EditMode.Edit && !authorizer.Authorize(StringTable.GetString2(-1717063572), Bootstrapper.AccessLevel.Modify, true, out authorizedBy))
+				if (editMode == BeepPlayer.EditMode.Edit && !bootstrapper.Authorize(StringTable.GetString2(-1717063572), Bootstrapper.AccessLevel.Modify, true, out authorizedBy))
 				{
 					return result;
 				}
@@ -559,7 +559,7 @@ using System.Windows.Forms;
 					// after a successful write. A later edit compares against them.
 					accountCode = code;
 					ledgerAccount = categoryCombo.Text;
-					savedDate = documentDate.DateTime;
+					initialDate = documentDate.DateTime;
 					if (!skipRefresh)
 					{
 						LoadRecord(code);
@@ -680,7 +680,7 @@ using System.Windows.Forms;
 				// old code with the new date.
 				if (BeepPlayer.HasPostedRows(rows))
 				{
-					lockMessage = DocumentRules.CheckClosedPeriod(periodTable, postingDate);
+					lockMessage = DocumentRules.CheckClosedPeriod(miscTable, postingDate);
 					if (lockMessage != string.Empty)
 					{
 						text = lockMessage;
@@ -1043,7 +1043,7 @@ using System.Windows.Forms;
 							updateQuery.AddValue(StringTable.GetString2(-1716760493), BeepPlayer.ToInt(gridRow[StringTable.GetString2(-1716760493)]));
 							updateQuery.AddWhere(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), rowKey, string.Empty);
 							updateQuery.AddStatement();
-							if (!savedDate.Equals(documentDate.DateTime) || !accountCode.Equals(code))
+							if (!initialDate.Equals(documentDate.DateTime) || !accountCode.Equals(code))
 							{
 								calculator.UpdatePostingDate(postingDate, rowKey, code, ref updateQuery);
 							}
@@ -1126,7 +1126,7 @@ using System.Windows.Forms;
 					}
 					accountCode = code;
 					ledgerAccount = categoryCombo.Text;
-					savedDate = documentDate.DateTime;
+					initialDate = documentDate.DateTime;
 					if (!skipRefresh)
 					{
 						LoadRecord(code);
