@@ -440,7 +440,7 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
             int linkedId = -1;
             try
             {
-                status = acyp.GetRowCellValue(e.RowHandle, statusField).ToString();
+                status = priceGridView.GetRowCellValue(e.RowHandle, statusField).ToString();
             }
             catch (Exception)
             {
@@ -456,10 +456,10 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
                 qty = decimal.One;
                 try
                 {
-                    qty = Convert.ToDecimal(acyp.GetRowCellValue(e.RowHandle, quantityField));
+                    qty = Convert.ToDecimal(priceGridView.GetRowCellValue(e.RowHandle, quantityField));
                     // A missing or non-positive linked id marks the row as not yet stored: its id
                     // is cleared and a blank status becomes the new-row status.
-                    linkedId = Convert.ToInt32(acyp.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716760493)));
+                    linkedId = Convert.ToInt32(priceGridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716760493)));
                 }
                 catch (Exception)
                 {
@@ -472,20 +472,20 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
                 {
                     if (status.Equals(string.Empty))
                     {
-                        acyp.SetRowCellValue(e.RowHandle, statusField, StringTable.GetString2(-1716734726));
+                        priceGridView.SetRowCellValue(e.RowHandle, statusField, StringTable.GetString2(-1716734726));
                     }
-                    acyp.SetRowCellValue(e.RowHandle, idField, newId);
-                    acyp.SetRowCellValue(e.RowHandle, referenceField, reference);
-                    acyp.SetRowCellValue(e.RowHandle, unitField, unit);
-                    acyp.SetRowCellValue(e.RowHandle, quantityField, qty);
-                    acyp.SetRowCellValue(e.RowHandle, priceField, price);
+                    priceGridView.SetRowCellValue(e.RowHandle, idField, newId);
+                    priceGridView.SetRowCellValue(e.RowHandle, referenceField, reference);
+                    priceGridView.SetRowCellValue(e.RowHandle, unitField, unit);
+                    priceGridView.SetRowCellValue(e.RowHandle, quantityField, qty);
+                    priceGridView.SetRowCellValue(e.RowHandle, priceField, price);
                 }
                 else
                 {
-                    acyp.SetRowCellValue(e.RowHandle, referenceField, reference);
-                    acyp.SetRowCellValue(e.RowHandle, unitField, unit);
-                    acyp.SetRowCellValue(e.RowHandle, quantityField, qty);
-                    acyp.SetRowCellValue(e.RowHandle, priceField, price);
+                    priceGridView.SetRowCellValue(e.RowHandle, referenceField, reference);
+                    priceGridView.SetRowCellValue(e.RowHandle, unitField, unit);
+                    priceGridView.SetRowCellValue(e.RowHandle, quantityField, qty);
+                    priceGridView.SetRowCellValue(e.RowHandle, priceField, price);
                 }
                 comboFiller.FillRepositoryComboFromQuery(productComboRepository, itemCode);
             }
@@ -493,19 +493,19 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
             {
                 try
                 {
-                    itemCode = acyp.GetRowCellValue(e.RowHandle, itemCodeField).ToString();
-                    unit = acyp.GetRowCellValue(e.RowHandle, unitField).ToString();
+                    itemCode = priceGridView.GetRowCellValue(e.RowHandle, itemCodeField).ToString();
+                    unit = priceGridView.GetRowCellValue(e.RowHandle, unitField).ToString();
                     // Quantity and price are taken as absolute values, so a negative entry still
                     // yields a non-negative total. Example: quantity −3 at price 12.50 gives a
                     // total of 37.50.
                     qty = Math.Abs(Convert.ToDecimal(newVal));
                     price = priceCalculator.rnk(itemCode, unit, Settings2.aigu, decimal.One);
                     total = price * qty;
-                    acyp.SetRowCellValue(e.RowHandle, priceField, price);
-                    acyp.SetRowCellValue(e.RowHandle, totalField, total);
+                    priceGridView.SetRowCellValue(e.RowHandle, priceField, price);
+                    priceGridView.SetRowCellValue(e.RowHandle, totalField, total);
                     if (!status.Equals(StringTable.GetString2(-1716734726)))
                     {
-                        acyp.SetRowCellValue(e.RowHandle, statusField, StringTable.GetString2(-1716734730));
+                        priceGridView.SetRowCellValue(e.RowHandle, statusField, StringTable.GetString2(-1716734730));
                     }
                 }
                 catch (Exception)
@@ -517,12 +517,12 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
                 try
                 {
                     price = Math.Abs(Convert.ToDecimal(newVal));
-                    qty = Math.Abs(Convert.ToDecimal(acyp.GetRowCellValue(e.RowHandle, quantityField)));
+                    qty = Math.Abs(Convert.ToDecimal(priceGridView.GetRowCellValue(e.RowHandle, quantityField)));
                     total = price * qty;
-                    acyp.SetRowCellValue(e.RowHandle, totalField, total);
+                    priceGridView.SetRowCellValue(e.RowHandle, totalField, total);
                     if (!status.Equals(StringTable.GetString2(-1716734726)))
                     {
-                        acyp.SetRowCellValue(e.RowHandle, statusField, StringTable.GetString2(-1716734730));
+                        priceGridView.SetRowCellValue(e.RowHandle, statusField, StringTable.GetString2(-1716734730));
                     }
                 }
                 catch (Exception)
@@ -542,9 +542,9 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
             decimal price = 0;
             try
             {
-                itemCode = Convert.ToString(acyp.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716603617)));
-                Convert.ToDecimal(acyp.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716760397)));
-                colName = acyp.FocusedColumn.FieldName;
+                itemCode = Convert.ToString(priceGridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716603617)));
+                Convert.ToDecimal(priceGridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716760397)));
+                colName = priceGridView.FocusedColumn.FieldName;
             }
             catch (Exception)
             {
@@ -559,7 +559,7 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
             {
                 unit = e.Value.ToString();
                 price = priceCalculator.rnk(itemCode, unit, Settings2.aigu, decimal.One);
-                acyp.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716729579), price);
+                priceGridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716729579), price);
                 RecalculateTotals();
             }
         }
@@ -570,8 +570,8 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
             string unit = string.Empty;
             try
             {
-                itemCode = acyp.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716603617)).ToString();
-                unit = acyp.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716729448)).ToString();
+                itemCode = priceGridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716603617)).ToString();
+                unit = priceGridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716729448)).ToString();
             }
             catch (Exception)
             {
@@ -614,8 +614,8 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
             int ix = -1;
             try
             {
-                ix = acyp.GetSelectedRows()[0];
-                acyp.GetRowCellValue(ix, StringTable.GetString2(-1716777419)).ToString();
+                ix = priceGridView.GetSelectedRows()[0];
+                priceGridView.GetRowCellValue(ix, StringTable.GetString2(-1716777419)).ToString();
             }
             catch (Exception)
             {
@@ -627,14 +627,14 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
             // are dropped by the delete pass of the next batch.
             if (MessageBox.Show(string.Format(StringTable.GetString2(-1716601715)), AppInfo.abnd, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
             {
-                acyp.DeleteRow(ix);
+                priceGridView.DeleteRow(ix);
             }
             RecalculateTotals();
         }
 
         private void UpdateSupplierLabel(object sender, EventArgs e)
         {
-            acze.Text = textFormatter.aosf(categoryLookup.EditValue.ToString());
+            supplierLabel.Text = textFormatter.aosf(categoryLookup.EditValue.ToString());
             RefreshView();
         }
 

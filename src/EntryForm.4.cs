@@ -36,13 +36,13 @@ public sealed partial class EntryForm : XtraForm
 		comment = string.Empty;
 		try
 		{
-			fieldName = this.acyp.FocusedColumn.FieldName;
+			fieldName = this.priceGridView.FocusedColumn.FieldName;
 			// Indexing throws when nothing is selected. fieldName has already been read by then,
 			// so validation still runs.
-			rowHandle = this.acyp.GetSelectedRows()[0];
-			this.acyp.GetRowCellValue(rowHandle, StringTable.GetString2(-1716737392)).ToString();
-			this.acyp.GetRowCellValue(rowHandle, StringTable.GetString2(-1716603617)).ToString();
-			this.acyp.GetRowCellValue(rowHandle, StringTable.GetString2(-1716777419)).ToString();
+			rowHandle = this.priceGridView.GetSelectedRows()[0];
+			this.priceGridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716737392)).ToString();
+			this.priceGridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716603617)).ToString();
+			this.priceGridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716777419)).ToString();
 		}
 		catch (Exception)
 		{
@@ -61,20 +61,20 @@ public sealed partial class EntryForm : XtraForm
 			{
 				return;
 			}
-			// A result of 0 or 1 is accepted and the looked-up fields are kept in acxc, because
-			// SecondGridCellChanged reads the reference, category and tax back from acxc when the
+			// A result of 0 or 1 is accepted and the looked-up fields are kept in itemInfo, because
+			// SecondGridCellChanged reads the reference, category and tax back from itemInfo when the
 			// code cell changes. The comment field is always stored as an empty string.
 			int result = this.acwm.LookupItemByCode(input, true, false, ref name, ref itemCode, ref reference, ref category, ref tax, ref status, ref description);
 			if (result == 0 || result == 1)
 			{
-				this.acxc.SetName(name);
-				this.acxc.SetCode(itemCode);
-				this.acxc.SetReference(reference);
-				this.acxc.SetCategory(category);
-				this.acxc.SetStatus(status);
-				this.acxc.SetTax(tax);
-				this.acxc.SetDescription(description);
-				this.acxc.SetComment(comment);
+				this.itemInfo.SetName(name);
+				this.itemInfo.SetCode(itemCode);
+				this.itemInfo.SetReference(reference);
+				this.itemInfo.SetCategory(category);
+				this.itemInfo.SetStatus(status);
+				this.itemInfo.SetTax(tax);
+				this.itemInfo.SetDescription(description);
+				this.itemInfo.SetComment(comment);
 				if (result == 0)
 				{
 					e.Value = name;
@@ -108,11 +108,11 @@ public sealed partial class EntryForm : XtraForm
 				SendKeys.Send(StringTable.GetString2(-1716734152));
 				return;
 			}
-			if (!this.acwr)
+			if (!this.isSelectionPending)
 			{
 				return;
 			}
-			// The duplicate check runs only while acwr is set, which is while a new row is being
+			// The duplicate check runs only while isSelectionPending is set, which is while a new row is being
 			// entered. Moving onto an existing row clears the flag, so that row is not flagged
 			// against its own stored code.
 			if (BeepPlayer.CountMatches(this.acwt, StringTable.GetString2(-1716603617), input) > 0)
@@ -131,12 +131,12 @@ public sealed partial class EntryForm : XtraForm
 	private void ResumeKeyPreview(object sender, EventArgs e)
 	{
 		base.KeyPreview = true;
-		// acxa defers a totals recalculation until key preview is restored. The flag is cleared
+		// refreshPending defers a totals recalculation until key preview is restored. The flag is cleared
 		// afterwards so totals are computed once.
-		if (this.acxa)
+		if (this.refreshPending)
 		{
 			this.RecalculateTotals();
-			this.acxa = false;
+			this.refreshPending = false;
 		}
 	}
 	private void FirstGridSelectionChanged(object sender, SelectionChangedEventArgs e)
@@ -145,40 +145,40 @@ public sealed partial class EntryForm : XtraForm
 		int selectedRow = -1;
 		try
 		{
-			selectedRow = this.acyp.GetSelectedRows()[0];
-			code = this.acyp.GetRowCellValue(selectedRow, StringTable.GetString2(-1716603617)).ToString();
+			selectedRow = this.priceGridView.GetSelectedRows()[0];
+			code = this.priceGridView.GetRowCellValue(selectedRow, StringTable.GetString2(-1716603617)).ToString();
 		}
 		catch (Exception)
 		{
 		}
-		// If no row is selected, indexing throws and selectedRow stays at -1, so acwr keeps its
+		// If no row is selected, indexing throws and selectedRow stays at -1, so isSelectionPending keeps its
 		// value. The combo is then filled for an empty code.
 		if (selectedRow >= 0)
 		{
-			this.acwr = false;
+			this.isSelectionPending = false;
 		}
-		this.acwj.FillRepositoryComboFromQuery(this.adbc, code);
-		if (this.acxa)
+		this.comboFiller.FillRepositoryComboFromQuery(this.adbc, code);
+		if (this.refreshPending)
 		{
 			this.RecalculateTotals();
-			this.acxa = false;
+			this.refreshPending = false;
 		}
 	}
 	private void FirstGridInitNewRow(object sender, InitNewRowEventArgs e)
 	{
-		// A negative handle is the new-item row, and entering it arms acwr. A real row handle
-		// disarms it. If acwr is already set, nothing changes.
+		// A negative handle is the new-item row, and entering it arms isSelectionPending. A real row handle
+		// disarms it. If isSelectionPending is already set, nothing changes.
 		if (e.RowHandle < 0)
 		{
-			if (!this.acwr)
+			if (!this.isSelectionPending)
 			{
-				this.acwr = true;
+				this.isSelectionPending = true;
 				return;
 			}
 		}
 		else
 		{
-			this.acwr = false;
+			this.isSelectionPending = false;
 		}
 	}
 	private void OnFieldChanged1(object sender, EventArgs e)
@@ -193,7 +193,7 @@ public sealed partial class EntryForm : XtraForm
 	}
 	private void OnFormClosing(object sender, FormClosingEventArgs e)
 	{
-		if (this.acwz == BeepPlayer.EditMode.Edit || this.acwz == BeepPlayer.EditMode.New)
+		if (this.editMode == BeepPlayer.EditMode.Edit || this.editMode == BeepPlayer.EditMode.New)
 		{
 			DialogResult dialogResult = MessageBox.Show(string.Format(StringTable.GetString2(-1716722519), this.adcw.Text), AppInfo.AppTitle, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
 			// Yes saves but still cancels the close, so the form stays open after saving. Cancel
@@ -248,18 +248,18 @@ public sealed partial class EntryForm : XtraForm
 	{
 		// In New mode the flag can be changed freely. MarkAsModified runs in every mode, even
 		// after a revert.
-		if (this.acwz == BeepPlayer.EditMode.Edit || this.acwz == BeepPlayer.EditMode.View)
+		if (this.editMode == BeepPlayer.EditMode.Edit || this.editMode == BeepPlayer.EditMode.View)
 		{
 			if (this.adco.Checked != this.acxe)
 			{
 				// A change away from the stored value acxe needs full rights. If rights are
 				// denied, or VerifyItemStatus returns 0, the box is put back. That raises this
 				// handler again, but Checked then equals acxe, so the check is skipped.
-				if (!this.acxb.CheckPermission(StringTable.GetString2(-1716602607), Bootstrapper.AccessLevel.Full, true, out this.acxi))
+				if (!this.accessChecker.CheckPermission(StringTable.GetString2(-1716602607), Bootstrapper.AccessLevel.Full, true, out this.acxi))
 				{
 					this.adco.Checked = this.acxe;
 				}
-				else if (this.acwl.VerifyItemStatus(this.adcw.Text.Trim(), true) == 0)
+				else if (this.priceCalculator.VerifyItemStatus(this.adcw.Text.Trim(), true) == 0)
 				{
 					this.adco.Checked = this.acxe;
 				}
@@ -345,11 +345,11 @@ public sealed partial class EntryForm : XtraForm
 	}
 	private void FillAaplOptions(object sender, EventArgs e)
 	{
-		this.acwj.FillAaplCombo(this.addd);
+		this.comboFiller.FillAaplCombo(this.addd);
 	}
 	private void FillAaphOptions(object sender, EventArgs e)
 	{
-		this.acwj.FillAaphCombo(this.adcf);
+		this.comboFiller.FillAaphCombo(this.adcf);
 	}
 	private void SuspendKeyPreview2(object sender, EventArgs e)
 	{
@@ -372,29 +372,29 @@ public sealed partial class EntryForm : XtraForm
 		string value3 = this.aczc.EditValue.ToString();
 		string value4 = this.aczb.EditValue.ToString();
 		string value5 = this.aczv.EditValue.ToString();
-		string value6 = this.addt.EditValue.ToString();
-		string value7 = this.addu.EditValue.ToString();
-		string value8 = this.addp.EditValue.ToString();
-		this.acwk.BindLookUpByPrefix(this.aczt, StringTable.GetString2(-1716767739), true);
-		this.acwk.BindLookUpByPrefix(this.aczd, StringTable.GetString2(-1716766755), true);
-		this.acwk.BindLookUpByPrefix(this.aczc, StringTable.GetString2(-1716777903), true);
-		this.acwk.BindLookUpByPrefix(this.aczb, StringTable.GetString2(-1716766755), true);
-		this.acwk.BindLookUpByPrefix(this.aczv, string.Empty, true);
-		this.acwk.BindLookUpByPrefix(this.addt, string.Empty, true);
-		this.acwk.BindLookUpByPrefix(this.addu, string.Empty, true);
-		this.acwk.BindLookUpByPrefix(this.addp, string.Empty, true);
+		string value6 = this.customerLookUp.EditValue.ToString();
+		string value7 = this.branchLinkLookUp.EditValue.ToString();
+		string value8 = this.supplierLinkLookUp.EditValue.ToString();
+		this.textFormatter.BindLookUpByPrefix(this.aczt, StringTable.GetString2(-1716767739), true);
+		this.textFormatter.BindLookUpByPrefix(this.aczd, StringTable.GetString2(-1716766755), true);
+		this.textFormatter.BindLookUpByPrefix(this.aczc, StringTable.GetString2(-1716777903), true);
+		this.textFormatter.BindLookUpByPrefix(this.aczb, StringTable.GetString2(-1716766755), true);
+		this.textFormatter.BindLookUpByPrefix(this.aczv, string.Empty, true);
+		this.textFormatter.BindLookUpByPrefix(this.customerLookUp, string.Empty, true);
+		this.textFormatter.BindLookUpByPrefix(this.branchLinkLookUp, string.Empty, true);
+		this.textFormatter.BindLookUpByPrefix(this.supplierLinkLookUp, string.Empty, true);
 		this.aczt.EditValue = value1;
 		this.aczd.EditValue = value2;
 		this.aczc.EditValue = value3;
 		this.aczb.EditValue = value4;
 		this.aczv.EditValue = value5;
-		this.addt.EditValue = value6;
-		this.addu.EditValue = value7;
-		this.addp.EditValue = value8;
+		this.customerLookUp.EditValue = value6;
+		this.branchLinkLookUp.EditValue = value7;
+		this.supplierLinkLookUp.EditValue = value8;
 	}
 	private void FillAaoyOptions(object sender, EventArgs e)
 	{
-		this.acwj.FillAaoyCombo(this.adbq);
+		this.comboFiller.FillAaoyCombo(this.adbq);
 	}
 	private void OnFocusedColumnChanged1(object sender, FocusedColumnChangedEventArgs e)
 	{
@@ -406,7 +406,7 @@ public sealed partial class EntryForm : XtraForm
 		// when it drops down.
 		if (e.FocusedColumn.FieldName.Equals(StringTable.GetString2(-1716729448)))
 		{
-			this.acwj.FillRepositoryComboMonths(this.adbl);
+			this.comboFiller.FillRepositoryComboMonths(this.adbl);
 		}
 	}
 	private void OnFocusedColumnChanged3(object sender, FocusedColumnChangedEventArgs e)
@@ -417,7 +417,7 @@ public sealed partial class EntryForm : XtraForm
 	{
 		if (e.FocusedColumn.FieldName.Equals(StringTable.GetString2(-1716729448)))
 		{
-			this.acwj.FillRepositoryComboMonths(this.adbo);
+			this.comboFiller.FillRepositoryComboMonths(this.adbo);
 		}
 	}
 	private void SuppressGridMenu1(object sender, PopupMenuShowingEventArgs e)
@@ -476,19 +476,19 @@ public sealed partial class EntryForm : XtraForm
 	private void ResumeKeyPreview2(object sender, EventArgs e)
 	{
 		base.KeyPreview = true;
-		if (this.acxa)
+		if (this.refreshPending)
 		{
 			this.RecalculateTotals();
-			this.acxa = false;
+			this.refreshPending = false;
 		}
 	}
 	private void ResumeKeyPreview3(object sender, EventArgs e)
 	{
 		base.KeyPreview = true;
-		if (this.acxa)
+		if (this.refreshPending)
 		{
 			this.RecalculateTotals();
-			this.acxa = false;
+			this.refreshPending = false;
 		}
 	}
 	private void SuspendKeyPreview4(object sender, EventArgs e)
@@ -518,11 +518,11 @@ public sealed partial class EntryForm : XtraForm
 		comment = string.Empty;
 		try
 		{
-			fieldName = this.adab.FocusedColumn.FieldName;
-			selectedRow = this.adab.GetSelectedRows()[0];
-			this.adab.GetRowCellValue(selectedRow, StringTable.GetString2(-1716737392)).ToString();
-			this.adab.GetRowCellValue(selectedRow, StringTable.GetString2(-1716603617)).ToString();
-			this.adab.GetRowCellValue(selectedRow, StringTable.GetString2(-1716777419)).ToString();
+			fieldName = this.draftGridView.FocusedColumn.FieldName;
+			selectedRow = this.draftGridView.GetSelectedRows()[0];
+			this.draftGridView.GetRowCellValue(selectedRow, StringTable.GetString2(-1716737392)).ToString();
+			this.draftGridView.GetRowCellValue(selectedRow, StringTable.GetString2(-1716603617)).ToString();
+			this.draftGridView.GetRowCellValue(selectedRow, StringTable.GetString2(-1716777419)).ToString();
 		}
 		catch (Exception)
 		{
@@ -545,14 +545,14 @@ public sealed partial class EntryForm : XtraForm
 			int result = this.acwm.LookupItemByCode(input, false, true, ref name, ref itemCode, ref reference, ref category, ref tax, ref status, ref description);
 			if (result == 0 || result == 1)
 			{
-				this.acxc.SetName(name);
-				this.acxc.SetCode(itemCode);
-				this.acxc.SetReference(reference);
-				this.acxc.SetCategory(category);
-				this.acxc.SetStatus(status);
-				this.acxc.SetTax(tax);
-				this.acxc.SetDescription(description);
-				this.acxc.SetComment(comment);
+				this.itemInfo.SetName(name);
+				this.itemInfo.SetCode(itemCode);
+				this.itemInfo.SetReference(reference);
+				this.itemInfo.SetCategory(category);
+				this.itemInfo.SetStatus(status);
+				this.itemInfo.SetTax(tax);
+				this.itemInfo.SetDescription(description);
+				this.itemInfo.SetComment(comment);
 				if (result == 0)
 				{
 					e.Value = name;
@@ -582,7 +582,7 @@ public sealed partial class EntryForm : XtraForm
 				SendKeys.Send(StringTable.GetString2(-1716734152));
 				return;
 			}
-			if (!this.acwr)
+			if (!this.isSelectionPending)
 			{
 				return;
 			}
@@ -600,21 +600,21 @@ public sealed partial class EntryForm : XtraForm
 		int selectedRow = -1;
 		try
 		{
-			selectedRow = this.adab.GetSelectedRows()[0];
-			code = this.adab.GetRowCellValue(selectedRow, StringTable.GetString2(-1716603617)).ToString();
+			selectedRow = this.draftGridView.GetSelectedRows()[0];
+			code = this.draftGridView.GetRowCellValue(selectedRow, StringTable.GetString2(-1716603617)).ToString();
 		}
 		catch (Exception)
 		{
 		}
 		if (selectedRow >= 0)
 		{
-			this.acwr = false;
+			this.isSelectionPending = false;
 		}
-		this.acwj.FillRepositoryComboFromQuery(this.adbf, code);
-		if (this.acxa)
+		this.comboFiller.FillRepositoryComboFromQuery(this.adbf, code);
+		if (this.refreshPending)
 		{
 			this.RecalculateTotals();
-			this.acxa = false;
+			this.refreshPending = false;
 		}
 	}
 	private void SecondGridUnitChanged(object sender, CellValueChangedEventArgs e)
@@ -625,9 +625,9 @@ public sealed partial class EntryForm : XtraForm
 		decimal price = 0m;
 		try
 		{
-			code = Convert.ToString(this.adab.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716603617)));
-			Convert.ToDecimal(this.adab.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716760397)));
-			focusedField = this.adab.FocusedColumn.FieldName;
+			code = Convert.ToString(this.draftGridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716603617)));
+			Convert.ToDecimal(this.draftGridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716760397)));
+			focusedField = this.draftGridView.FocusedColumn.FieldName;
 		}
 		catch (Exception)
 		{
@@ -642,8 +642,8 @@ public sealed partial class EntryForm : XtraForm
 		if (focusedField.Equals(StringTable.GetString2(-1716729448)))
 		{
 			unit = e.Value.ToString();
-			price = this.acwl.GetUnitPrice(code, unit, Settings2.PriceMode, 1m);
-			this.adab.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716729579), price);
+			price = this.priceCalculator.GetUnitPrice(code, unit, Settings2.PriceMode, 1m);
+			this.draftGridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716729579), price);
 			this.RecalculateTotals();
 		}
 	}
@@ -659,7 +659,7 @@ public sealed partial class EntryForm : XtraForm
 		string rowStatus = string.Empty;
 		try
 		{
-			rowStatus = this.adab.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716737392)).ToString();
+			rowStatus = this.draftGridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716737392)).ToString();
 		}
 		catch (Exception)
 		{
@@ -667,55 +667,55 @@ public sealed partial class EntryForm : XtraForm
 		if (e.Column.FieldName.Equals(StringTable.GetString2(-1716603617)))
 		{
 			code = e.Value.ToString();
-			// These come from the values acxc kept during editor validation, which runs before the
+			// These come from the values itemInfo kept during editor validation, which runs before the
 			// cell value is committed. The price read here is replaced by GetUnitPrice below.
-			reference = this.acxc.GetReference();
-			unit = this.acxc.GetCategory();
-			price = this.acxc.GetTax();
+			reference = this.itemInfo.GetReference();
+			unit = this.itemInfo.GetCategory();
+			price = this.itemInfo.GetTax();
 			quantity = 1m;
 			try
 			{
 				// Quantity defaults to 1 when the cell is empty or does not convert.
-				quantity = Convert.ToDecimal(this.adab.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716760397)));
+				quantity = Convert.ToDecimal(this.draftGridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716760397)));
 			}
 			catch (Exception)
 			{
 			}
-			price = this.acwl.GetUnitPrice(code, unit, Settings2.PriceMode, 1m);
+			price = this.priceCalculator.GetUnitPrice(code, unit, Settings2.PriceMode, 1m);
 			string extra = string.Empty;
 			// A status is stamped only on a row that has none, so an existing status is never
 			// overwritten by a code change.
 			if (rowStatus.Equals(string.Empty))
 			{
-				this.adab.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716737392), StringTable.GetString2(-1716734726));
+				this.draftGridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716737392), StringTable.GetString2(-1716734726));
 			}
-			this.adab.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716777419), extra);
-			this.adab.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716748054), reference);
-			this.adab.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716729448), unit);
+			this.draftGridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716777419), extra);
+			this.draftGridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716748054), reference);
+			this.draftGridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716729448), unit);
 			// Writing the quantity cell raises CellValueChanged again for the quantity column, and
 			// that pass computes the amount.
-			this.adab.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716760397), quantity);
-			this.adab.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716729579), price);
-			this.acwj.FillRepositoryComboFromQuery(this.adbf, code);
+			this.draftGridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716760397), quantity);
+			this.draftGridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716729579), price);
+			this.comboFiller.FillRepositoryComboFromQuery(this.adbf, code);
 		}
 		else if (e.Column.FieldName.Equals(StringTable.GetString2(-1716760397)))
 		{
 			try
 			{
-				code = this.adab.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716603617)).ToString();
-				unit = this.adab.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716729448)).ToString();
+				code = this.draftGridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716603617)).ToString();
+				unit = this.draftGridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716729448)).ToString();
 				quantity = Math.Abs(Convert.ToDecimal(value));
-				price = this.acwl.GetUnitPrice(code, unit, Settings2.PriceMode, 1m);
+				price = this.priceCalculator.GetUnitPrice(code, unit, Settings2.PriceMode, 1m);
 				// For example, a unit price of 2.50 and a quantity of 4 give an amount of 10.00. A
 				// negative typed quantity is made positive first.
 				amount = price * quantity;
-				this.adab.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716729579), price);
-				this.adab.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716738430), amount);
+				this.draftGridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716729579), price);
+				this.draftGridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716738430), amount);
 				// A row whose status was set when its code was entered keeps that status. Any
 				// other row gets the second status once its quantity or price is edited.
 				if (!rowStatus.Equals(StringTable.GetString2(-1716734726)))
 				{
-					this.adab.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716737392), StringTable.GetString2(-1716734730));
+					this.draftGridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716737392), StringTable.GetString2(-1716734730));
 				}
 			}
 			catch (Exception)
@@ -729,12 +729,12 @@ public sealed partial class EntryForm : XtraForm
 				// Price and quantity are both made positive, so the amount is never negative. A
 				// cell that does not convert throws, and the row is left as it was.
 				price = Math.Abs(Convert.ToDecimal(value));
-				quantity = Math.Abs(Convert.ToDecimal(this.adab.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716760397))));
+				quantity = Math.Abs(Convert.ToDecimal(this.draftGridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716760397))));
 				amount = price * quantity;
-				this.adab.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716738430), amount);
+				this.draftGridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716738430), amount);
 				if (!rowStatus.Equals(StringTable.GetString2(-1716734726)))
 				{
-					this.adab.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716737392), StringTable.GetString2(-1716734730));
+					this.draftGridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716737392), StringTable.GetString2(-1716734730));
 				}
 			}
 			catch (Exception)
@@ -748,15 +748,15 @@ public sealed partial class EntryForm : XtraForm
 	{
 		if (e.RowHandle < 0)
 		{
-			if (!this.acwr)
+			if (!this.isSelectionPending)
 			{
-				this.acwr = true;
+				this.isSelectionPending = true;
 				return;
 			}
 		}
 		else
 		{
-			this.acwr = false;
+			this.isSelectionPending = false;
 		}
 	}
 	private void SuppressGridMenu7(object sender, PopupMenuShowingEventArgs e)
@@ -769,8 +769,8 @@ public sealed partial class EntryForm : XtraForm
 		string unit = string.Empty;
 		try
 		{
-			code = this.adab.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716603617)).ToString();
-			unit = this.adab.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716729448)).ToString();
+			code = this.draftGridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716603617)).ToString();
+			unit = this.draftGridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716729448)).ToString();
 		}
 		catch (Exception)
 		{
@@ -789,7 +789,7 @@ public sealed partial class EntryForm : XtraForm
 			SendKeys.Send(StringTable.GetString2(-1716734152));
 		}
 		// Leaving a row ends new-row entry, so later edits skip the duplicate check.
-		this.acwr = false;
+		this.isSelectionPending = false;
 	}
 	private void OnSecondGridRowUpdated(object sender, RowObjectEventArgs e)
 	{
@@ -813,8 +813,8 @@ public sealed partial class EntryForm : XtraForm
 		string unit = string.Empty;
 		try
 		{
-			code = this.adal.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716603617)).ToString();
-			unit = this.adal.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716729448)).ToString();
+			code = this.mainGridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716603617)).ToString();
+			unit = this.mainGridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716729448)).ToString();
 		}
 		catch (Exception)
 		{
@@ -830,7 +830,7 @@ public sealed partial class EntryForm : XtraForm
 			e.Valid = false;
 			SendKeys.Send(StringTable.GetString2(-1716734152));
 		}
-		this.acwr = false;
+		this.isSelectionPending = false;
 	}
 	private void SuppressGridMenu8(object sender, PopupMenuShowingEventArgs e)
 	{
@@ -840,15 +840,15 @@ public sealed partial class EntryForm : XtraForm
 	{
 		if (e.RowHandle < 0)
 		{
-			if (!this.acwr)
+			if (!this.isSelectionPending)
 			{
-				this.acwr = true;
+				this.isSelectionPending = true;
 				return;
 			}
 		}
 		else
 		{
-			this.acwr = false;
+			this.isSelectionPending = false;
 		}
 	}
 	private void ValidateThirdGridEditor(object sender, BaseContainerValidateEditorEventArgs e)
@@ -874,11 +874,11 @@ public sealed partial class EntryForm : XtraForm
 		comment = string.Empty;
 		try
 		{
-			fieldName = this.adal.FocusedColumn.FieldName;
-			selectedRow = this.adal.GetSelectedRows()[0];
-			this.adal.GetRowCellValue(selectedRow, StringTable.GetString2(-1716737392)).ToString();
-			this.adal.GetRowCellValue(selectedRow, StringTable.GetString2(-1716603617)).ToString();
-			this.adal.GetRowCellValue(selectedRow, StringTable.GetString2(-1716777419)).ToString();
+			fieldName = this.mainGridView.FocusedColumn.FieldName;
+			selectedRow = this.mainGridView.GetSelectedRows()[0];
+			this.mainGridView.GetRowCellValue(selectedRow, StringTable.GetString2(-1716737392)).ToString();
+			this.mainGridView.GetRowCellValue(selectedRow, StringTable.GetString2(-1716603617)).ToString();
+			this.mainGridView.GetRowCellValue(selectedRow, StringTable.GetString2(-1716777419)).ToString();
 		}
 		catch (Exception)
 		{
@@ -899,14 +899,14 @@ public sealed partial class EntryForm : XtraForm
 			int result = this.acwm.LookupItemByCode(input, false, true, ref name, ref itemCode, ref reference, ref category, ref tax, ref status, ref description);
 			if (result == 0 || result == 1)
 			{
-				this.acxc.SetName(name);
-				this.acxc.SetCode(itemCode);
-				this.acxc.SetReference(reference);
-				this.acxc.SetCategory(category);
-				this.acxc.SetStatus(status);
-				this.acxc.SetTax(tax);
-				this.acxc.SetDescription(description);
-				this.acxc.SetComment(comment);
+				this.itemInfo.SetName(name);
+				this.itemInfo.SetCode(itemCode);
+				this.itemInfo.SetReference(reference);
+				this.itemInfo.SetCategory(category);
+				this.itemInfo.SetStatus(status);
+				this.itemInfo.SetTax(tax);
+				this.itemInfo.SetDescription(description);
+				this.itemInfo.SetComment(comment);
 				if (result == 0)
 				{
 					e.Value = name;
@@ -936,7 +936,7 @@ public sealed partial class EntryForm : XtraForm
 				SendKeys.Send(StringTable.GetString2(-1716734152));
 				return;
 			}
-			if (!this.acwr)
+			if (!this.isSelectionPending)
 			{
 				return;
 			}

@@ -40,7 +40,7 @@ public sealed partial class EntryForm : XtraForm
         {
             // A missing row or cell throws here and is swallowed, so sourceFlag stays empty and
             // the checks below treat the row as having no flag yet.
-            sourceFlag = ((Object)adal.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716737392))).ToString();
+            sourceFlag = ((Object)mainGridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716737392))).ToString();
         }
         catch (Exception)
         {
@@ -61,8 +61,8 @@ public sealed partial class EntryForm : XtraForm
             {
                 // Both reads share one try block, so a failed quantity conversion also skips the
                 // selection read, and the first branch below is taken.
-                quantity = Convert.ToDecimal((adal.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716760397))));
-                selection = Convert.ToInt32((adal.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716760493))));
+                quantity = Convert.ToDecimal((mainGridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716760397))));
+                selection = Convert.ToInt32((mainGridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716760493))));
             }
             catch (Exception)
             {
@@ -78,20 +78,20 @@ public sealed partial class EntryForm : XtraForm
             {
                 if (sourceFlag.Equals(String.Empty))
                 {
-                    adal.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716737392), StringTable.GetString2(-1716734726));
+                    mainGridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716737392), StringTable.GetString2(-1716734726));
                 }
-                adal.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716777419), productName);
-                adal.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716748054), reference);
-                adal.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716729448), category);
-                adal.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716760397), quantity);
-                adal.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716729579), price);
+                mainGridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716777419), productName);
+                mainGridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716748054), reference);
+                mainGridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716729448), category);
+                mainGridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716760397), quantity);
+                mainGridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716729579), price);
             }
             else
             {
-                adal.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716748054), reference);
-                adal.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716729448), category);
-                adal.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716760397), quantity);
-                adal.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716729579), price);
+                mainGridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716748054), reference);
+                mainGridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716729448), category);
+                mainGridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716760397), quantity);
+                mainGridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716729579), price);
             }
 
             // The repository combo is rebuilt for the new item code, so its choices match the
@@ -102,8 +102,8 @@ public sealed partial class EntryForm : XtraForm
         {
             try
             {
-                itemId = ((Object)adal.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716603617))).ToString();
-                category = ((Object)adal.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716729448))).ToString();
+                itemId = ((Object)mainGridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716603617))).ToString();
+                category = ((Object)mainGridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716729448))).ToString();
                 // Math.Abs keeps quantities non-negative; typing -3 is stored as 3.
                 quantity = Math.Abs(Convert.ToDecimal(newValue));
                 // The unit price is recalculated from the row's current item and category, not
@@ -111,14 +111,14 @@ public sealed partial class EntryForm : XtraForm
                 price = priceCalculator.rnk(itemId, category, Settings2.aigu, 1.0M);
                 // Line amount is unit price times quantity, e.g. 2.50 × 4 = 10.00.
                 amount = price * quantity;
-                adal.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716729579), price);
-                adal.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716738430), amount);
+                mainGridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716729579), price);
+                mainGridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716738430), amount);
 
                 // A row that already carries this flag value keeps it. Any other row, including an
                 // unflagged one, is marked with the second value.
                 if (!sourceFlag.Equals(StringTable.GetString2(-1716734726)))
                 {
-                    adal.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716737392), StringTable.GetString2(-1716734730));
+                    mainGridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716737392), StringTable.GetString2(-1716734730));
                 }
             }
             catch (Exception)
@@ -132,12 +132,12 @@ public sealed partial class EntryForm : XtraForm
                 // Price and stored quantity are both made non-negative before multiplying, so the
                 // amount is never negative.
                 price = Math.Abs(Convert.ToDecimal(newValue));
-                quantity = Math.Abs(Convert.ToDecimal((adal.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716760397)))));
+                quantity = Math.Abs(Convert.ToDecimal((mainGridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716760397)))));
                 amount = price * quantity;
-                adal.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716738430), amount);
+                mainGridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716738430), amount);
                 if (!sourceFlag.Equals(StringTable.GetString2(-1716734726)))
                 {
-                    adal.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716737392), StringTable.GetString2(-1716734730));
+                    mainGridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716737392), StringTable.GetString2(-1716734730));
                 }
             }
             catch (Exception)
@@ -160,11 +160,11 @@ public sealed partial class EntryForm : XtraForm
 
         try
         {
-            itemId = Convert.ToString(adal.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716603617)));
+            itemId = Convert.ToString(mainGridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716603617)));
             // The converted value is discarded. It only makes the try block throw when the
             // quantity cell can't be read as a number.
-            Convert.ToDecimal(adal.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716760397)));
-            focusedField = adal.FocusedColumn.FieldName;
+            Convert.ToDecimal(mainGridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716760397)));
+            focusedField = mainGridView.FocusedColumn.FieldName;
         }
         catch (Exception)
         {
@@ -184,7 +184,7 @@ public sealed partial class EntryForm : XtraForm
             // The new category can change the unit price, so the price cell and the totals are
             // refreshed.
             price = priceCalculator.rnk(itemId, category, Settings2.aigu, 1.0M);
-            adal.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716729579), price);
+            mainGridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716729579), price);
             RecalculateTotals();
         }
     }
@@ -198,8 +198,8 @@ public sealed partial class EntryForm : XtraForm
         {
             // Only the first selected row is used. With no selection the index throws, rowHandle
             // stays -1, and the combo below is filled for an empty item code.
-            rowHandle = adal.GetSelectedRows()[0];
-            itemId = ((Object)this.adal.GetRowCellValue(rowHandle, StringTable.GetString2(-1716603617))).ToString();
+            rowHandle = mainGridView.GetSelectedRows()[0];
+            itemId = ((Object)this.mainGridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716603617))).ToString();
         }
         catch (Exception)
         {
@@ -225,10 +225,10 @@ public sealed partial class EntryForm : XtraForm
         int rowHandle = -1;
         try
         {
-            rowHandle = adab.GetSelectedRows()[0];
+            rowHandle = draftGridView.GetSelectedRows()[0];
             // The value is discarded. The read throws when no row is selected or the name cell is
             // null, which leads to the notice below instead of a delete.
-            adab.GetRowCellValue(rowHandle, StringTable.GetString2(-1716777419)).ToString();
+            draftGridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716777419)).ToString();
         }
         catch (Exception)
         {
@@ -238,7 +238,7 @@ public sealed partial class EntryForm : XtraForm
 
         if (MessageBox.Show(string.Format(StringTable.GetString2(-1716601715), new Object[0]), AppInfo.abnd, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
         {
-            adab.DeleteRow(rowHandle);
+            draftGridView.DeleteRow(rowHandle);
         }
 
         // Totals are recalculated whether or not the user confirmed the delete.
@@ -250,8 +250,8 @@ public sealed partial class EntryForm : XtraForm
         int rowHandle = -1;
         try
         {
-            rowHandle = adal.GetSelectedRows()[0];
-            adal.GetRowCellValue(rowHandle, StringTable.GetString2(-1716777419)).ToString();
+            rowHandle = mainGridView.GetSelectedRows()[0];
+            mainGridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716777419)).ToString();
         }
         catch (Exception)
         {
@@ -261,7 +261,7 @@ public sealed partial class EntryForm : XtraForm
 
         if (MessageBox.Show(string.Format(StringTable.GetString2(-1716601715), new Object[0]), AppInfo.abnd, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
         {
-            adal.DeleteRow(rowHandle);
+            mainGridView.DeleteRow(rowHandle);
         }
 
         RecalculateTotals();
@@ -381,19 +381,19 @@ public sealed partial class EntryForm : XtraForm
 
     private void CustomerChanged(object sender, EventArgs e)
     {
-        this.addr.Text = textFormatter.aosf(((Object)this.addt.EditValue).ToString());
+        this.customerNameLabel.Text = textFormatter.aosf(((Object)this.customerLookUp.EditValue).ToString());
         MarkFormChanged();
     }
 
     private void BranchChanged(object sender, EventArgs e)
     {
-        this.adds.Text = textFormatter.aosf(((Object)this.addu.EditValue).ToString());
+        this.branchLinkNameLabel.Text = textFormatter.aosf(((Object)this.branchLinkLookUp.EditValue).ToString());
         MarkFormChanged();
     }
 
     private void SupplierChanged(object sender, EventArgs e)
     {
-        this.addo.Text = textFormatter.aosf(((Object)this.addp.EditValue).ToString());
+        this.supplierLinkNameLabel.Text = textFormatter.aosf(((Object)this.supplierLinkLookUp.EditValue).ToString());
         MarkFormChanged();
     }
 
@@ -440,7 +440,7 @@ public sealed partial class EntryForm : XtraForm
             if (value < 0.0M)
             {
                 value = Math.Abs(value);
-                acyp.SetRowCellValue(rowHandle, fieldName, value);
+                priceGridView.SetRowCellValue(rowHandle, fieldName, value);
             }
         }
     }
@@ -468,7 +468,7 @@ public sealed partial class EntryForm : XtraForm
             if (value < 0.0M)
             {
                 value = Math.Abs(value);
-                adab.SetRowCellValue(rowHandle, fieldName, value);
+                draftGridView.SetRowCellValue(rowHandle, fieldName, value);
             }
         }
     }
@@ -496,7 +496,7 @@ public sealed partial class EntryForm : XtraForm
             if (value < 0.0M)
             {
                 value = Math.Abs(value);
-                adal.SetRowCellValue(rowHandle, fieldName, value);
+                mainGridView.SetRowCellValue(rowHandle, fieldName, value);
             }
         }
     }

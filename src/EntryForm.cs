@@ -23,17 +23,17 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
     {
         if(editMode==BeepPlayer.EditMode.Corr)
         {
-            foreach(DataRow dr in primaryDetails.Rows)
+            foreach(DataRow dr in firstTable.Rows)
             {
                 dr[StringTable.GetString2(-1716737392)]=StringTable.GetString2(-1716734730);
             }   
 
-            foreach(DataRow dr in secondaryDetails.Rows)
+            foreach(DataRow dr in secondTable.Rows)
             {
                 dr[StringTable.GetString2(-1716737392)]=StringTable.GetString2(-1716734730);
             }  
             
-            foreach(DataRow dr in tertiaryDetails.Rows)
+            foreach(DataRow dr in tertiaryItemsTable.Rows)
             {
                 dr[StringTable.GetString2(-1716737392)]=StringTable.GetString2(-1716734730);
             }  
@@ -46,23 +46,23 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
     /// </summary>
     private void LoadSummaryTable()
     {
-        acws=null;
-        acws=new System.Data.DataTable(StringTable.GetString2(-1716684197));
-        acws.Columns.Add(StringTable.GetString2(-1716777419));
-        acws.Columns.Add(StringTable.GetString2(-1716737392));
-        acws.Columns.Add(StringTable.GetString2(-1716729436));
-        acws.Columns.Add(StringTable.GetString2(-1716606720));
-        acws.Columns.Add(StringTable.GetString2(-1716760397),typeof(decimal));
-        acws.Columns.Add(StringTable.GetString2(-1716606735),typeof(decimal));
-        acws.Columns.Add(StringTable.GetString2(-1716606746),typeof(decimal));
-        acws.Columns.Add(StringTable.GetString2(-1716606741),typeof(decimal));
-        acws.Columns.Add(StringTable.GetString2(-1716606768),typeof(decimal));
+        itemTable=null;
+        itemTable=new System.Data.DataTable(StringTable.GetString2(-1716684197));
+        itemTable.Columns.Add(StringTable.GetString2(-1716777419));
+        itemTable.Columns.Add(StringTable.GetString2(-1716737392));
+        itemTable.Columns.Add(StringTable.GetString2(-1716729436));
+        itemTable.Columns.Add(StringTable.GetString2(-1716606720));
+        itemTable.Columns.Add(StringTable.GetString2(-1716760397),typeof(decimal));
+        itemTable.Columns.Add(StringTable.GetString2(-1716606735),typeof(decimal));
+        itemTable.Columns.Add(StringTable.GetString2(-1716606746),typeof(decimal));
+        itemTable.Columns.Add(StringTable.GetString2(-1716606741),typeof(decimal));
+        itemTable.Columns.Add(StringTable.GetString2(-1716606768),typeof(decimal));
         
         // Fills the combo repository used by the grid. If that query fails, the combo keeps its
         // previous items.
         LoadStatusItems();
         
-        acxt.DataSource=acws;
+        itemGrid.DataSource=itemTable;
     }
     private void ReloadSummary()
     {
@@ -80,7 +80,7 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
         dataCall.aice(StringTable.GetString2(-1716603438));
 		dataCall.aice(StringTable.GetString2(-1716603502),currentUserId);
         dt=null;
-        // A positive return from the query call means failure. The method then returns before acws
+        // A positive return from the query call means failure. The method then returns before itemTable
         // is cleared, so the grid keeps its previous rows rather than showing an empty list.
         if(dataCall.aice(StringTable.GetString2(-1716711177),ref dt,true)>0)
 		{
@@ -88,12 +88,12 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
 		}
         // Rows are cleared only after a successful query, so a failed call leaves the old summary
         // visible.
-        acws.Rows.Clear();
+        itemTable.Rows.Clear();
         if(dt!=null)
         {
             for (int cnt = 0; cnt < dt.Rows.Count; ++cnt)
 			{
-                DataRow dr=acws.NewRow();
+                DataRow dr=itemTable.NewRow();
                 // The first column is converted to an int to track the highest row sequence.
                 // Convert.ToInt32 throws if the converted value is not a whole number within int
                 // range.
@@ -111,14 +111,14 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
                 dr[StringTable.GetString2(-1716606741)]=BeepPlayer.ToDecimal2(dt.Rows[cnt][StringTable.GetString2(-1716606741)]);
                 dr[StringTable.GetString2(-1716606768)]=BeepPlayer.ToDecimal2(dt.Rows[cnt][StringTable.GetString2(-1716606768)]);
                 
-                acws.Rows.Add(dr);
+                itemTable.Rows.Add(dr);
                 if(j>maxRowSequence)
                 {
                     maxRowSequence=j;
                 }
             }
         }
-        acxt.DataSource=acws;
+        itemGrid.DataSource=itemTable;
         
         dt=null;
     }
@@ -199,7 +199,7 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
             firstTable.Columns.Add(StringTable.GetString2(-1716729448));
             firstTable.Columns.Add(StringTable.GetString2(-1716729579),typeof(decimal));
             firstTable.Columns.Add(StringTable.GetString2(-1716738430),typeof(decimal));
-            acyo.DataSource=firstTable;
+            priceGrid.DataSource=firstTable;
         }
         else if(index.Equals(StringTable.GetString2(-1716606574)))
         {
@@ -214,7 +214,7 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
             secondTable.Columns.Add(StringTable.GetString2(-1716729448));
             secondTable.Columns.Add(StringTable.GetString2(-1716729579),typeof(decimal));
             secondTable.Columns.Add(StringTable.GetString2(-1716738430),typeof(decimal));
-            adaa.DataSource=secondTable;
+            draftGrid.DataSource=secondTable;
         }
         else if(index.Equals(StringTable.GetString2(-1716606568)))
         {
@@ -229,7 +229,7 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
             tertiaryItemsTable.Columns.Add(StringTable.GetString2(-1716729448));
             tertiaryItemsTable.Columns.Add(StringTable.GetString2(-1716729579),typeof(decimal));
             tertiaryItemsTable.Columns.Add(StringTable.GetString2(-1716738430),typeof(decimal));
-            adak.DataSource=tertiaryItemsTable;
+            mainGrid.DataSource=tertiaryItemsTable;
         }
     }
     /// <summary>
@@ -295,7 +295,7 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
             // Totals are recalculated after each list loads and before that grid is rebound.
             // Because of this, loading one list updates totals that may draw on the others.
             RecalculateTotals();
-            acyo.DataSource=firstTable;
+            priceGrid.DataSource=firstTable;
         }
         else if(index.Equals(StringTable.GetString2(-1716606574)))
         {
@@ -325,7 +325,7 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
             }
         }
             RecalculateTotals();
-            adaa.DataSource=secondTable;
+            draftGrid.DataSource=secondTable;
         }
         else if(index.Equals(StringTable.GetString2(-1716606568)))
         {
@@ -355,7 +355,7 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
             }
         }
             RecalculateTotals();
-            adak.DataSource=tertiaryItemsTable;
+            mainGrid.DataSource=tertiaryItemsTable;
         }
         
         dt=null;
@@ -535,7 +535,7 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
         if (this.modeRadioGroup.EditValue.ToString().Equals(StringTable.GetString2(-1716777903)))
         {
             this.firstTabPage.PageVisible = true;
-            this.acyn.PageVisible = false;
+            this.pricesTabPage.PageVisible = false;
             this.adeb.Enabled = true;
             this.noteEdit.Enabled = true;
             this.adch.Enabled = true;
@@ -565,9 +565,9 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
 
             this.branchLookUp.Enabled = false; 
             this.statusLookup.Enabled = false;
-            this.addt.Enabled = false;
-            this.addu.Enabled = false;
-            this.addp.Enabled = false;
+            this.customerLookUp.Enabled = false;
+            this.branchLinkLookUp.Enabled = false;
+            this.supplierLinkLookUp.Enabled = false;
             this.amountEdit.Enabled = true;
             this.adct.Enabled = true;
             this.detailPanel.Visible = true;
@@ -584,7 +584,7 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
         else if(this.modeRadioGroup.EditValue.ToString().Equals(StringTable.GetString2(-1716766763)))
         {
             this.firstTabPage.PageVisible = true;
-            this.acyn.PageVisible = true;
+            this.pricesTabPage.PageVisible = true;
             this.adeb.Enabled = false;
             this.noteEdit.Enabled = false;
             this.adch.Enabled = false;
@@ -609,9 +609,9 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
             this.categoryLookUp.Enabled = true;
             this.branchLookUp.Enabled = false;
             this.statusLookup.Enabled = false;
-            this.addt.Enabled = true;
-            this.addu.Enabled = false;
-            this.addp.Enabled = false;
+            this.customerLookUp.Enabled = true;
+            this.branchLinkLookUp.Enabled = false;
+            this.supplierLinkLookUp.Enabled = false;
             this.amountEdit.Enabled = true;
             this.adct.Enabled = true;
             this.detailPanel.Visible = true;
@@ -627,7 +627,7 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
         else if(this.modeRadioGroup.EditValue.ToString().Equals(StringTable.GetString2(-1716766739)))
         {
             this.firstTabPage.PageVisible = true;
-            this.acyn.PageVisible = false;
+            this.pricesTabPage.PageVisible = false;
             this.adeb.Enabled = false;
             this.noteEdit.Enabled = false;
             this.adch.Enabled = false;
@@ -647,9 +647,9 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
             this.categoryLookUp.Enabled = false;
             this.branchLookUp.Enabled = true;
             this.statusLookup.Enabled = false;
-            this.addt.Enabled = false;
-            this.addu.Enabled = false;
-            this.addp.Enabled = false;
+            this.customerLookUp.Enabled = false;
+            this.branchLinkLookUp.Enabled = false;
+            this.supplierLinkLookUp.Enabled = false;
             this.adcs.Checked = false;
             this.adco.Checked = false;
             this.amountEdit.Enabled = false;
@@ -660,7 +660,7 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
         else if(this.modeRadioGroup.EditValue.ToString().Equals(StringTable.GetString2(-1716766755)))
         {
             this.firstTabPage.PageVisible = true;
-            this.acyn.PageVisible = false;
+            this.pricesTabPage.PageVisible = false;
             this.adeb.Enabled = false;
             this.noteEdit.Enabled = false;
             this.adch.Enabled = true;
@@ -680,9 +680,9 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
             this.categoryLookUp.Enabled = false;
             this.branchLookUp.Enabled = false;
             this.statusLookup.Enabled = true;
-            this.addt.Enabled = false;
-            this.addu.Enabled = false;
-            this.addp.Enabled = false;
+            this.customerLookUp.Enabled = false;
+            this.branchLinkLookUp.Enabled = false;
+            this.supplierLinkLookUp.Enabled = false;
             this.adcs.Checked = false;
             this.adco.Checked = false;
             this.amountEdit.Enabled = false;
@@ -693,9 +693,9 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
         else if(this.modeRadioGroup.EditValue.ToString().Equals(StringTable.GetString2(-1716767739)))
         {
             // This is the only type that hides the first tab page and the detail panel, and
-            // enables addu and addp instead.
+            // enables branchLinkLookUp and supplierLinkLookUp instead.
             this.firstTabPage.PageVisible = false;
-            this.acyn.PageVisible = false;
+            this.pricesTabPage.PageVisible = false;
             this.adeb.Enabled = false;
             this.noteEdit.Enabled = false;
             this.adch.Enabled = false;
@@ -715,9 +715,9 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
             this.categoryLookUp.Enabled = false;
             this.branchLookUp.Enabled = false;
             this.statusLookup.Enabled = false;
-            this.addt.Enabled = false;
-            this.addu.Enabled = true;
-            this.addp.Enabled = true;
+            this.customerLookUp.Enabled = false;
+            this.branchLinkLookUp.Enabled = true;
+            this.supplierLinkLookUp.Enabled = true;
             this.adcs.Checked = false;
             this.adco.Checked = false;
             this.amountEdit.Enabled = false;

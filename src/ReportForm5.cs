@@ -3324,6 +3324,10 @@ public sealed partial class ReportForm5 : XtraForm
         public ReportForm5 owner;
         public int percent;
         public RefreshCallback refreshHandler;
+
+        public void ApplyPercent() { owner.ShowProgress(percent); }
+
+        public void Complete() { owner.SaveCompleted(); }
     }
 
     private sealed partial class ExportState
@@ -3336,6 +3340,21 @@ public sealed partial class ReportForm5 : XtraForm
         public DataTable table;
         public int selectedRow;
         public long ticks;
+
+        // A failed read leaves the old rows; the form is released as after a load.
+        public void HandleLoadFailure() { owner.LoadCompleted(); }
+
+        // The new rows are shown and the row selected before the reload is focused again.
+        public void BindResult()
+        {
+            owner.gridRates.DataSource = table;
+            if (selectedRow >= 0)
+            {
+                owner.gridViewRates.FocusedRowHandle = selectedRow;
+            }
+        }
+
+        public void Complete() { owner.LoadCompleted(); }
     }
 
     private delegate void StatusCallback(string message);

@@ -1,5 +1,6 @@
--- Tables read and written by PriceCalculator2 (pricing and stock/ledger postings), in their
--- plainest working form. Run once the database exists (.ci/setup); safe to run again.
+-- Tables that the program's own data classes read and write (PriceCalculator2 for pricing and stock/ledger
+-- postings, Bootstrapper and SessionState for users, rights and record locks), in their plainest working form.
+-- Run once the database exists (.ci/setup); safe to run again.
 
 -- Units an item is counted in, with how many base units one of them holds (base unit: factor 1).
 CREATE TABLE IF NOT EXISTS item_unit (
@@ -60,4 +61,40 @@ CREATE TABLE IF NOT EXISTS ledger_entry (
     price numeric NOT NULL DEFAULT 0,
     amount numeric NOT NULL DEFAULT 0,
     detail text
+);
+
+-- Users, their groups and their rights (Bootstrapper). A user with no right row has no access.
+CREATE TABLE IF NOT EXISTS SysUserGroup (
+    GroupName text PRIMARY KEY
+);
+
+CREATE TABLE IF NOT EXISTS SysUser (
+    UserCode text PRIMARY KEY,
+    Password text NOT NULL DEFAULT '',
+    UserGroup text NOT NULL DEFAULT '',
+    Locked boolean NOT NULL DEFAULT false,
+    Status text NOT NULL DEFAULT ''
+);
+
+-- AccessLevel holds Bootstrapper.AccessLevel's number.
+CREATE TABLE IF NOT EXISTS SysUserRight (
+    UserCode text NOT NULL,
+    FormKey text NOT NULL,
+    AccessLevel integer NOT NULL,
+    PRIMARY KEY (UserCode, FormKey, AccessLevel)
+);
+
+-- Records held by a user while editing (SessionState), and imports that failed.
+CREATE TABLE IF NOT EXISTS SessionLock (
+    DocType text NOT NULL,
+    DocNumber text NOT NULL,
+    UserCode text NOT NULL,
+    LockedAt timestamp NOT NULL
+);
+
+CREATE TABLE IF NOT EXISTS ImportFailure (
+    RecordId text NOT NULL,
+    ResultCode integer NOT NULL,
+    Message text,
+    FailedAt timestamp NOT NULL
 );
