@@ -445,7 +445,7 @@ public sealed partial class BillingForm : XtraForm
                     return;
                 }
                 ReportSearchForm2 searchForm = new ReportSearchForm2(this.customerLookup.EditValue.ToString(), this.defaultGroup);
-                string code = searchForm.ShowSearch();
+                string code = searchForm.ShowSearch() == 1 ? searchForm.GetSelectedValue() : string.Empty;
                 // An empty or blank result from the search dialog means nothing was chosen, and
                 // the header fields are not reloaded.
                 if (!code.Trim().Equals(string.Empty))

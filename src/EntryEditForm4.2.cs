@@ -173,7 +173,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
             ResetState();
         }
 
-        private void UpdateSummaryQuantity(string qut_STK, decimal qut_Q1, decimal qut_Q0)
+        private void UpdateLineStock(string qut_STK, decimal qut_Q1, decimal qut_Q0)
         {
             foreach (DataRow dr in SummaryTable.Select(StringTable.GetString2(-1717126391) + qut_STK + StringTable.GetString2(-1716770838)))
             {
@@ -183,7 +183,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
             }
         }
 
-        private void ReverseItemLines(string qut_STK, ref QueryBuilder2 rst)
+        private void RemoveLineEntries(string qut_STK, ref QueryBuilder2 rst)
         {
             string qut_ITM_KEY = string.Empty;
             string qut_ITM_NME = string.Empty;

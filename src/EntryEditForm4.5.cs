@@ -196,7 +196,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
             lq.luz();
             ResourceText.aduq(nksh, ref lq);
 
-            SyncBalancesWithoutAllocation(nksh, ref lq);
+            SyncBalancesWithoutAllocation(ref lq, nksh);
             BeepPlayer.aoye(30);
             if (Settings2.aiok  == Settings2.ConfigMode.  Kho  )
             {

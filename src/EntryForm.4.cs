@@ -250,18 +250,18 @@ public sealed partial class EntryForm : XtraForm
 		// after a revert.
 		if (this.editMode == BeepPlayer.EditMode.Edit || this.editMode == BeepPlayer.EditMode.View)
 		{
-			if (this.adco.Checked != this.acxe)
+			if (this.activeCheck.Checked != this.acxe)
 			{
 				// A change away from the stored value acxe needs full rights. If rights are
 				// denied, or VerifyItemStatus returns 0, the box is put back. That raises this
 				// handler again, but Checked then equals acxe, so the check is skipped.
 				if (!this.accessChecker.CheckPermission(StringTable.GetString2(-1716602607), Bootstrapper.AccessLevel.Full, true, out this.acxi))
 				{
-					this.adco.Checked = this.acxe;
+					this.activeCheck.Checked = this.acxe;
 				}
 				else if (this.priceCalculator.VerifyItemStatus(this.adcw.Text.Trim(), true) == 0)
 				{
-					this.adco.Checked = this.acxe;
+					this.activeCheck.Checked = this.acxe;
 				}
 			}
 		}
@@ -349,7 +349,7 @@ public sealed partial class EntryForm : XtraForm
 	}
 	private void FillAaphOptions(object sender, EventArgs e)
 	{
-		this.comboFiller.FillAaphCombo(this.adcf);
+		this.comboFiller.FillAaphCombo(this.categoryComboBox);
 	}
 	private void SuspendKeyPreview2(object sender, EventArgs e)
 	{
@@ -447,9 +447,9 @@ public sealed partial class EntryForm : XtraForm
 	}
 	private void NormalizeSecondAmount(object sender, EventArgs e)
 	{
-		decimal amount = Convert.ToDecimal(this.adeq.EditValue);
+		decimal amount = Convert.ToDecimal(this.ratioEdit.EditValue);
 		amount = Math.Abs(amount);
-		this.adeq.EditValue = amount;
+		this.ratioEdit.EditValue = amount;
 		this.MarkAsModified();
 	}
 	private void OnFieldChanged23(object sender, EventArgs e)

@@ -533,21 +533,21 @@ public sealed partial class EntryForm : XtraForm
 
     private void OnUnitChanged(object sender, EventArgs e)
     {
-        string code = DataValidationHelpers.MapStatusCode(this.aden.Text);
+        string code = DataValidationHelpers.MapStatusCode(this.unitComboBox.Text);
         // This value is overwritten in both branches below.
-        this.adeq.EditValue = DataValidationHelpers.GetAmountForCode(code, this.defaultAmount);
+        this.ratioEdit.EditValue = DataValidationHelpers.GetAmountForCode(code, this.defaultAmount);
 
         // With no mapped code the amount is editable and reset to the default. A mapped code locks
         // the field to that code's amount.
         if (string.IsNullOrEmpty(code))
         {
-            this.adeq.Enabled = true;
-            this.adeq.EditValue = defaultAmount;
+            this.ratioEdit.Enabled = true;
+            this.ratioEdit.EditValue = defaultAmount;
         }
         else
         {
-            this.adeq.Enabled = false;
-            this.adeq.EditValue = DataValidationHelpers.GetAmountForCode(code, this.defaultAmount);
+            this.ratioEdit.Enabled = false;
+            this.ratioEdit.EditValue = DataValidationHelpers.GetAmountForCode(code, this.defaultAmount);
         }
 
         MarkFormChanged();

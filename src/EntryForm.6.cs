@@ -457,7 +457,7 @@ public sealed partial class EntryForm : XtraForm
         this.extraOptionCheck.Size = new Size(152, 19);
         this.extraOptionCheck.TabIndex = 317;
         this.extraOptionCheck.Visible = false;
-        this.extraOptionCheck.CheckedChanged += new EventHandler(this.ExtraOptionCheckedChanged);
+        this.extraOptionCheck.CheckedChanged += new EventHandler(this.OnFieldChanged8);
         // 
         // pictureLabel
         // 
@@ -618,7 +618,7 @@ public sealed partial class EntryForm : XtraForm
         this.codeEdit.Properties.TextEditStyle = TextEditStyles.DisableTextEditor;
         this.codeEdit.Size = new Size(113, 20);
         this.codeEdit.TabIndex = 15;
-        this.codeEdit.SelectedIndexChanged += new EventHandler(this.CodeSelectedIndexChanged);
+        this.codeEdit.SelectedIndexChanged += new EventHandler(this.OnFieldChanged16);
         this.codeEdit.EditValueChanged += new EventHandler(this.OnTypeChanged);
         this.codeEdit.Enter += new EventHandler(this.CodeEditEnter);
         // 
@@ -671,7 +671,7 @@ public sealed partial class EntryForm : XtraForm
         this.memoEdit.Properties.LookAndFeel.SkinName = StringTable.GetString2(-1716612324);
         this.memoEdit.Size = new Size(317, 43);
         this.memoEdit.TabIndex = 48;
-        this.memoEdit.EditValueChanged += new EventHandler(this.MemoEditChanged);
+        this.memoEdit.EditValueChanged += new EventHandler(this.OnFieldChanged2);
         // 
         // secondaryCodeEdit
         // 
@@ -680,7 +680,7 @@ public sealed partial class EntryForm : XtraForm
         this.secondaryCodeEdit.Properties.LookAndFeel.SkinName = StringTable.GetString2(-1716612324);
         this.secondaryCodeEdit.Size = new Size(109, 20);
         this.secondaryCodeEdit.TabIndex = 18;
-        this.secondaryCodeEdit.EditValueChanged += new EventHandler(this.SecondaryCodeChanged);
+        this.secondaryCodeEdit.EditValueChanged += new EventHandler(this.OnFieldChanged6);
         // 
         // optionsLabel
         // 
@@ -782,8 +782,8 @@ public sealed partial class EntryForm : XtraForm
         this.categoryComboBox.Properties.TextEditStyle = TextEditStyles.DisableTextEditor;
         this.categoryComboBox.Size = new Size(109, 20);
         this.categoryComboBox.TabIndex = 7;
-        this.categoryComboBox.SelectedIndexChanged += new EventHandler(this.CategorySelectedIndexChanged);
-        this.categoryComboBox.Enter += new EventHandler(this.CategoryComboEnter);
+        this.categoryComboBox.SelectedIndexChanged += new EventHandler(this.OnFieldChanged15);
+        this.categoryComboBox.Enter += new EventHandler(this.FillAaphOptions);
         // 
         // nameLabel
         // 
@@ -809,7 +809,7 @@ public sealed partial class EntryForm : XtraForm
         this.groupLookUp.Properties.ValueMember = StringTable.GetString2(-1716776763);
         this.groupLookUp.Size = new Size(126, 20);
         this.groupLookUp.TabIndex = 39;
-        this.groupLookUp.EditValueChanged += new EventHandler(this.GroupLookupChanged);
+        this.groupLookUp.EditValueChanged += new EventHandler(this.OnFieldChanged14);
         // 
         // priceModeRadioGroup
         // 
@@ -824,7 +824,7 @@ public sealed partial class EntryForm : XtraForm
         this.priceModeRadioGroup.Properties.LookAndFeel.SkinName = StringTable.GetString2(-1716612324);
         this.priceModeRadioGroup.Size = new Size(320, 23);
         this.priceModeRadioGroup.TabIndex = 50;
-        this.priceModeRadioGroup.SelectedIndexChanged += new EventHandler(this.PriceModeChanged);
+        this.priceModeRadioGroup.SelectedIndexChanged += new EventHandler(this.OnFieldChanged13);
         // 
         // displayCodeEdit
         // 
@@ -853,7 +853,7 @@ public sealed partial class EntryForm : XtraForm
         this.descriptionEdit.Properties.MaxLength = 300;
         this.descriptionEdit.Size = new Size(318, 20);
         this.descriptionEdit.TabIndex = 5;
-        this.descriptionEdit.EditValueChanged += new EventHandler(this.DescriptionChanged);
+        this.descriptionEdit.EditValueChanged += new EventHandler(this.OnFieldChanged4);
         // 
         // noteEdit
         // 
@@ -869,7 +869,7 @@ public sealed partial class EntryForm : XtraForm
         this.noteEdit.Properties.Mask.MaskType = MaskType.Numeric;
         this.noteEdit.Size = new Size(54, 20);
         this.noteEdit.TabIndex = 36;
-        this.noteEdit.EditValueChanged += new EventHandler(this.NoteEditChanged);
+        this.noteEdit.EditValueChanged += new EventHandler(this.OnFieldChanged3);
         // 
         // categoryComboLabel
         // 
@@ -889,7 +889,7 @@ public sealed partial class EntryForm : XtraForm
         this.activeCheck.Properties.LookAndFeel.SkinName = StringTable.GetString2(-1716612324);
         this.activeCheck.Size = new Size(94, 19);
         this.activeCheck.TabIndex = 52;
-        this.activeCheck.CheckedChanged += new EventHandler(this.ActiveCheckChanged);
+        this.activeCheck.CheckedChanged += new EventHandler(this.OnActiveCheckChanged);
         // 
         // amountEdit
         // 
@@ -935,7 +935,7 @@ public sealed partial class EntryForm : XtraForm
         this.imageModeCheck.Properties.LookAndFeel.SkinName = StringTable.GetString2(-1716612324);
         this.imageModeCheck.Size = new Size(135, 19);
         this.imageModeCheck.TabIndex = 53;
-        this.imageModeCheck.CheckedChanged += new EventHandler(this.ImageModeCheckChanged);
+        this.imageModeCheck.CheckedChanged += new EventHandler(this.OnFieldChanged9);
         // 
         // markupEdit
         // 
@@ -981,7 +981,7 @@ public sealed partial class EntryForm : XtraForm
         this.nameEdit.Properties.MaxLength = 100;
         this.nameEdit.Size = new Size(177, 20);
         this.nameEdit.TabIndex = 3;
-        this.nameEdit.EditValueChanged += new EventHandler(this.NameEditChanged);
+        this.nameEdit.EditValueChanged += new EventHandler(this.OnFieldChanged1);
         // 
         // referenceLabel
         // 
@@ -1011,7 +1011,7 @@ public sealed partial class EntryForm : XtraForm
         this.referenceEdit.Properties.MaxLength = 100;
         this.referenceEdit.Size = new Size(109, 20);
         this.referenceEdit.TabIndex = 28;
-        this.referenceEdit.EditValueChanged += new EventHandler(this.ReferenceEditChanged);
+        this.referenceEdit.EditValueChanged += new EventHandler(this.OnFieldChanged5);
         // 
         // extraComboBox
         // 
@@ -1024,7 +1024,7 @@ public sealed partial class EntryForm : XtraForm
         this.extraComboBox.Size = new Size(109, 20);
         this.extraComboBox.TabIndex = 22;
         this.extraComboBox.Visible = false;
-        this.extraComboBox.EditValueChanged += new EventHandler(this.ExtraComboChanged);
+        this.extraComboBox.EditValueChanged += new EventHandler(this.OnFieldChanged10);
         // 
         // discountPercentLabel
         // 
@@ -1056,7 +1056,7 @@ public sealed partial class EntryForm : XtraForm
         this.groupComboBox.Properties.TextEditStyle = TextEditStyles.DisableTextEditor;
         this.groupComboBox.Size = new Size(109, 20);
         this.groupComboBox.TabIndex = 10;
-        this.groupComboBox.SelectedIndexChanged += new EventHandler(this.GroupComboChanged);
+        this.groupComboBox.SelectedIndexChanged += new EventHandler(this.OnFieldChanged11);
         this.groupComboBox.Enter += new EventHandler(this.GroupComboEnter);
         // 
         // quantityLabel
@@ -1088,7 +1088,7 @@ public sealed partial class EntryForm : XtraForm
         this.optionCheck.Size = new Size(94, 19);
         this.optionCheck.TabIndex = 54;
         this.optionCheck.Visible = false;
-        this.optionCheck.CheckedChanged += new EventHandler(this.OptionCheckChanged);
+        this.optionCheck.CheckedChanged += new EventHandler(this.OnFieldChanged7);
         // 
         // unitEditorButton
         // 
@@ -1159,8 +1159,8 @@ public sealed partial class EntryForm : XtraForm
         this.priceGrid.Size = new Size(608, 146);
         this.priceGrid.TabIndex = 0;
         this.priceGrid.ViewCollection.AddRange(new BaseView[] { this.priceGridView });
-        this.priceGrid.Enter += new EventHandler(this.PriceGridEnter);
-        this.priceGrid.Leave += new EventHandler(this.PriceGridLeave);
+        this.priceGrid.Enter += new EventHandler(this.SuspendKeyPreview);
+        this.priceGrid.Leave += new EventHandler(this.ResumeKeyPreview);
         // 
         // priceGridView
         // 
@@ -1170,15 +1170,15 @@ public sealed partial class EntryForm : XtraForm
         this.priceGridView.OptionsView.NewItemRowPosition = NewItemRowPosition.Bottom;
         this.priceGridView.OptionsView.ShowGroupPanel = false;
         this.priceGridView.CustomRowCellEdit += new CustomRowCellEditEventHandler(this.FormatPriceGridCell);
-        this.priceGridView.PopupMenuShowing += new PopupMenuShowingEventHandler(this.PriceGridPopupMenuShowing);
-        this.priceGridView.SelectionChanged += new DevExpress.Data.SelectionChangedEventHandler(this.PriceGridSelectionChanged);
-        this.priceGridView.InitNewRow += new InitNewRowEventHandler(this.PriceGridInitNewRow);
+        this.priceGridView.PopupMenuShowing += new PopupMenuShowingEventHandler(this.SuppressGridMenu2);
+        this.priceGridView.SelectionChanged += new DevExpress.Data.SelectionChangedEventHandler(this.FirstGridSelectionChanged);
+        this.priceGridView.InitNewRow += new InitNewRowEventHandler(this.FirstGridInitNewRow);
         this.priceGridView.CellValueChanged += new CellValueChangedEventHandler(this.OnDetailCellChanged);
         this.priceGridView.CellValueChanging += new CellValueChangedEventHandler(this.RecalculateUnitPrice);
         this.priceGridView.InvalidRowException += new InvalidRowExceptionEventHandler(this.ContinueOnInvalidRow2);
         this.priceGridView.ValidateRow += new ValidateRowEventHandler(this.ValidateDetailRow);
         this.priceGridView.RowUpdated += new RowObjectEventHandler(this.OnDetailRowUpdated);
-        this.priceGridView.ValidatingEditor += new BaseContainerValidateEditorEventHandler(this.PriceGridValidatingEditor);
+        this.priceGridView.ValidatingEditor += new BaseContainerValidateEditorEventHandler(this.ValidateFirstGridEditor);
         // 
         // priceIdColumn
         // 
@@ -1344,8 +1344,8 @@ public sealed partial class EntryForm : XtraForm
         this.draftGrid.Size = new Size(608, 153);
         this.draftGrid.TabIndex = 6;
         this.draftGrid.ViewCollection.AddRange(new BaseView[] { this.draftGridView });
-        this.draftGrid.Enter += new EventHandler(this.DraftGridEnter);
-        this.draftGrid.Leave += new EventHandler(this.DraftGridLeave);
+        this.draftGrid.Enter += new EventHandler(this.SuspendKeyPreview3);
+        this.draftGrid.Leave += new EventHandler(this.ResumeKeyPreview2);
         // 
         // draftGridView
         // 
@@ -1355,15 +1355,15 @@ public sealed partial class EntryForm : XtraForm
         this.draftGridView.OptionsView.NewItemRowPosition = NewItemRowPosition.Bottom;
         this.draftGridView.OptionsView.ShowGroupPanel = false;
         this.draftGridView.CustomRowCellEdit += new CustomRowCellEditEventHandler(this.FormatDraftGridCell);
-        this.draftGridView.PopupMenuShowing += new PopupMenuShowingEventHandler(this.DraftGridPopupMenuShowing);
-        this.draftGridView.SelectionChanged += new DevExpress.Data.SelectionChangedEventHandler(this.DraftGridSelectionChanged);
-        this.draftGridView.InitNewRow += new InitNewRowEventHandler(this.DraftGridInitNewRow);
+        this.draftGridView.PopupMenuShowing += new PopupMenuShowingEventHandler(this.SuppressGridMenu7);
+        this.draftGridView.SelectionChanged += new DevExpress.Data.SelectionChangedEventHandler(this.SecondGridSelectionChanged);
+        this.draftGridView.InitNewRow += new InitNewRowEventHandler(this.SecondGridInitNewRow);
         this.draftGridView.CellValueChanged += new CellValueChangedEventHandler(this.DraftGridCellChanged);
-        this.draftGridView.CellValueChanging += new CellValueChangedEventHandler(this.DraftGridCellChanging);
-        this.draftGridView.InvalidRowException += new InvalidRowExceptionEventHandler(this.ContinueOnInvalidDraftRow);
-        this.draftGridView.ValidateRow += new ValidateRowEventHandler(this.ValidateDraftRow);
-        this.draftGridView.RowUpdated += new RowObjectEventHandler(this.DraftRowUpdated);
-        this.draftGridView.ValidatingEditor += new BaseContainerValidateEditorEventHandler(this.DraftGridValidatingEditor);
+        this.draftGridView.CellValueChanging += new CellValueChangedEventHandler(this.SecondGridUnitChanged);
+        this.draftGridView.InvalidRowException += new InvalidRowExceptionEventHandler(this.ContinueOnInvalidRow7);
+        this.draftGridView.ValidateRow += new ValidateRowEventHandler(this.ValidateSecondGridRow);
+        this.draftGridView.RowUpdated += new RowObjectEventHandler(this.OnSecondGridRowUpdated);
+        this.draftGridView.ValidatingEditor += new BaseContainerValidateEditorEventHandler(this.ValidateSecondGridEditor);
         // 
         // draftIdColumn
         // 
@@ -1521,8 +1521,8 @@ public sealed partial class EntryForm : XtraForm
         this.mainGrid.Size = new Size(608, 126);
         this.mainGrid.TabIndex = 5;
         this.mainGrid.ViewCollection.AddRange(new BaseView[] { this.mainGridView });
-        this.mainGrid.Enter += new EventHandler(this.MainGridEnter);
-        this.mainGrid.Leave += new EventHandler(this.MainGridLeave);
+        this.mainGrid.Enter += new EventHandler(this.SuspendKeyPreview4);
+        this.mainGrid.Leave += new EventHandler(this.ResumeKeyPreview3);
         // 
         // mainGridView
         // 
@@ -1532,15 +1532,15 @@ public sealed partial class EntryForm : XtraForm
         this.mainGridView.OptionsView.NewItemRowPosition = NewItemRowPosition.Bottom;
         this.mainGridView.OptionsView.ShowGroupPanel = false;
         this.mainGridView.CustomRowCellEdit += new CustomRowCellEditEventHandler(this.FormatMainGridCell);
-        this.mainGridView.PopupMenuShowing += new PopupMenuShowingEventHandler(this.MainGridPopupMenuShowing);
+        this.mainGridView.PopupMenuShowing += new PopupMenuShowingEventHandler(this.SuppressGridMenu8);
         this.mainGridView.SelectionChanged += new DevExpress.Data.SelectionChangedEventHandler(this.MainGridSelectionChanged);
-        this.mainGridView.InitNewRow += new InitNewRowEventHandler(this.MainGridInitNewRow);
+        this.mainGridView.InitNewRow += new InitNewRowEventHandler(this.ThirdGridInitNewRow);
         this.mainGridView.CellValueChanged += new CellValueChangedEventHandler(this.MainGridCellChanged);
         this.mainGridView.CellValueChanging += new CellValueChangedEventHandler(this.MainGridCellRecalculated);
-        this.mainGridView.InvalidRowException += new InvalidRowExceptionEventHandler(this.ContinueOnInvalidMainRow);
-        this.mainGridView.ValidateRow += new ValidateRowEventHandler(this.ValidateMainRow);
-        this.mainGridView.RowUpdated += new RowObjectEventHandler(this.MainRowUpdated);
-        this.mainGridView.ValidatingEditor += new BaseContainerValidateEditorEventHandler(this.MainGridValidatingEditor);
+        this.mainGridView.InvalidRowException += new InvalidRowExceptionEventHandler(this.ContinueOnInvalidRow8);
+        this.mainGridView.ValidateRow += new ValidateRowEventHandler(this.ValidateThirdGridRow);
+        this.mainGridView.RowUpdated += new RowObjectEventHandler(this.OnThirdGridRowUpdated);
+        this.mainGridView.ValidatingEditor += new BaseContainerValidateEditorEventHandler(this.ValidateThirdGridEditor);
         // 
         // mainIdColumn
         // 
@@ -1713,7 +1713,7 @@ public sealed partial class EntryForm : XtraForm
         this.secondTotalEdit.Size = new Size(125, 20);
         this.secondTotalEdit.TabIndex = 65;
         this.secondTotalEdit.Visible = false;
-        this.secondTotalEdit.EditValueChanged += new EventHandler(this.SecondTotalChanged);
+        this.secondTotalEdit.EditValueChanged += new EventHandler(this.OnFieldChanged12);
         // 
         // secondTotalLabel
         // 
@@ -1797,8 +1797,8 @@ public sealed partial class EntryForm : XtraForm
         this.itemGrid.Size = new Size(713, 524);
         this.itemGrid.TabIndex = 0;
         this.itemGrid.ViewCollection.AddRange(new BaseView[] { this.itemGridView });
-        this.itemGrid.Enter += new EventHandler(this.ItemGridEnter);
-        this.itemGrid.Leave += new EventHandler(this.ItemGridLeave);
+        this.itemGrid.Enter += new EventHandler(this.SuspendKeyPreview2);
+        this.itemGrid.Leave += new EventHandler(this.RestoreKeyPreview);
         // 
         // itemGridView
         // 
@@ -1808,7 +1808,7 @@ public sealed partial class EntryForm : XtraForm
         this.itemGridView.OptionsView.NewItemRowPosition = NewItemRowPosition.Bottom;
         this.itemGridView.OptionsView.ShowGroupPanel = false;
         this.itemGridView.CustomRowCellEdit += new CustomRowCellEditEventHandler(this.FormatItemsGridCell);
-        this.itemGridView.PopupMenuShowing += new PopupMenuShowingEventHandler(this.ItemGridPopupMenuShowing);
+        this.itemGridView.PopupMenuShowing += new PopupMenuShowingEventHandler(this.SuppressGridMenu1);
         this.itemGridView.CellValueChanged += new CellValueChangedEventHandler(this.OnItemCellChanged);
         this.itemGridView.InvalidRowException += new InvalidRowExceptionEventHandler(this.ContinueOnInvalidRow);
         this.itemGridView.ValidateRow += new ValidateRowEventHandler(this.ValidateItemRow);

@@ -541,12 +541,12 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
             this.adch.Enabled = true;
             this.adde.Visible = false;
             this.quantityEdit.Visible = false;
-            this.adco.Enabled = true;
+            this.activeCheck.Enabled = true;
             this.adcs.Enabled = true;
             this.addg.Enabled = true;
             this.adeg.Enabled = true;
-            this.aden.Enabled = true;
-            this.adeq.Enabled = true;
+            this.unitComboBox.Enabled = true;
+            this.ratioEdit.Enabled = true;
             this.categoryLookup.Enabled = true;
             this.regionLookup.Enabled = true;
             
@@ -590,20 +590,20 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
             this.adch.Enabled = false;
             this.adde.Visible = false;
             this.quantityEdit.Visible = false;
-            this.adco.Enabled = false;
+            this.activeCheck.Enabled = false;
             // Checks and values are reset together with the disable so that hidden or locked
-            // inputs do not keep stale entries. In this branch adco.Checked is assigned twice.
-            this.adco.Checked = false;
+            // inputs do not keep stale entries. In this branch activeCheck.Checked is assigned twice.
+            this.activeCheck.Checked = false;
             this.adcs.Enabled = false;
             this.addg.Enabled = false;
             this.adeg.Enabled = true;
-            this.aden.Enabled = false;
-            this.aden.Text = string.Empty;
-            this.adeq.Enabled = false;
+            this.unitComboBox.Enabled = false;
+            this.unitComboBox.Text = string.Empty;
+            this.ratioEdit.Enabled = false;
             // The value is set as a decimal zero to match the decimal editors.
-            this.adeq.EditValue = 0m;
+            this.ratioEdit.EditValue = 0m;
             this.adcs.Checked = false;
-            this.adco.Checked = false;
+            this.activeCheck.Checked = false;
             this.categoryLookup.Enabled = false;
             this.regionLookup.Enabled = true;
             this.categoryLookUp.Enabled = true;
@@ -633,15 +633,15 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
             this.adch.Enabled = false;
             this.adde.Visible = false;
             this.quantityEdit.Visible = false;
-            this.adco.Enabled = false;
-            this.adco.Checked = false;
+            this.activeCheck.Enabled = false;
+            this.activeCheck.Checked = false;
             this.adcs.Enabled = false;
             this.addg.Enabled = false;
             this.adeg.Enabled = true;
-            this.aden.Enabled = false;
-            this.aden.Text = string.Empty;
-            this.adeq.Enabled = false;
-            this.adeq.EditValue = 0m;
+            this.unitComboBox.Enabled = false;
+            this.unitComboBox.Text = string.Empty;
+            this.ratioEdit.Enabled = false;
+            this.ratioEdit.EditValue = 0m;
             this.categoryLookup.Enabled = false;
             this.regionLookup.Enabled = false;
             this.categoryLookUp.Enabled = false;
@@ -651,7 +651,7 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
             this.branchLinkLookUp.Enabled = false;
             this.supplierLinkLookUp.Enabled = false;
             this.adcs.Checked = false;
-            this.adco.Checked = false;
+            this.activeCheck.Checked = false;
             this.amountEdit.Enabled = false;
             this.adct.Enabled = true;
             this.detailPanel.Visible = true;
@@ -666,15 +666,15 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
             this.adch.Enabled = true;
             this.adde.Visible = false;
             this.quantityEdit.Visible = false;
-            this.adco.Enabled = false;
-            this.adco.Checked = false;
+            this.activeCheck.Enabled = false;
+            this.activeCheck.Checked = false;
             this.adcs.Enabled = false;
             this.addg.Enabled = false;
             this.adeg.Enabled = true;
-            // This type enables aden and adeq but does not clear them. Values left by an earlier
+            // This type enables unitComboBox and ratioEdit but does not clear them. Values left by an earlier
             // type stay in place.
-            this.aden.Enabled = true;
-            this.adeq.Enabled = true;
+            this.unitComboBox.Enabled = true;
+            this.ratioEdit.Enabled = true;
             this.categoryLookup.Enabled = false;
             this.regionLookup.Enabled = true;
             this.categoryLookUp.Enabled = false;
@@ -684,7 +684,7 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
             this.branchLinkLookUp.Enabled = false;
             this.supplierLinkLookUp.Enabled = false;
             this.adcs.Checked = false;
-            this.adco.Checked = false;
+            this.activeCheck.Checked = false;
             this.amountEdit.Enabled = false;
             this.adct.Enabled = true;
             this.detailPanel.Visible = true;
@@ -701,15 +701,15 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
             this.adch.Enabled = false;
             this.adde.Visible = false;
             this.quantityEdit.Visible = false;
-            this.adco.Enabled = false;
-            this.adco.Checked = false;
+            this.activeCheck.Enabled = false;
+            this.activeCheck.Checked = false;
             this.adcs.Enabled = false;
             this.addg.Enabled = false;
             this.adeg.Enabled = true;
-            this.aden.Enabled = false;
-            this.aden.Text = string.Empty;
-            this.adeq.Enabled = false;
-            this.adeq.EditValue = 0m;
+            this.unitComboBox.Enabled = false;
+            this.unitComboBox.Text = string.Empty;
+            this.ratioEdit.Enabled = false;
+            this.ratioEdit.EditValue = 0m;
             this.categoryLookup.Enabled = false;
             this.regionLookup.Enabled = false;
             this.categoryLookUp.Enabled = false;
@@ -719,7 +719,7 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
             this.branchLinkLookUp.Enabled = true;
             this.supplierLinkLookUp.Enabled = true;
             this.adcs.Checked = false;
-            this.adco.Checked = false;
+            this.activeCheck.Checked = false;
             this.amountEdit.Enabled = false;
             this.adct.Enabled = true;
             this.detailPanel.Visible = false;

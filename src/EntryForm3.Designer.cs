@@ -369,7 +369,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm {
             this.amountEdit3.Spin += new DevExpress.XtraEditors.Controls.SpinEventHandler(this.OnSpinPageUp);
             this.amountEdit3.EditValueChanged += new System.EventHandler(this.CalculatePercent);
             this.amountEdit3.Enter += new System.EventHandler(this.OnUndoClicked);
-            this.amountEdit3.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnAmountKeyPress);
+            this.amountEdit3.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtTotal_KeyPress);
             this.baseEdit.EditValue = 0M;
             this.baseEdit.Enabled = false;
             this.baseEdit.Location = new System.Drawing.Point(409, 6);
@@ -1493,7 +1493,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm {
             this.KeyPreview = true;
             this.Name = StringTable.GetString2(-1717550991);
             this.Text = StringTable.GetString2(-1716530339);
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.OnFormClosing);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FormClosingEvent);
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.OnFormClosed);
             this.Load += new System.EventHandler(this.OnFormLoad);
             this.Shown += new System.EventHandler(this.OnCodeEditEnter);

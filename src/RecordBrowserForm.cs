@@ -1217,6 +1217,31 @@ public sealed partial class RecordBrowserForm : DevExpress.XtraEditors.XtraForm
         public long RowCount;
         public DataTable Table;
         public int SelectedRow;
+
+        public void OnCountFailed() { Owner.objloadfaile(); }
+
+        // Shows the page number out of PageCount (with the texts the other paged lists use) and
+        // lets the arrows move only to pages that exist.
+        public void OnCountLoaded()
+        {
+            Owner.lblPage.Text = PageCount == 0 ? StringTable.GetString2(-1716780676) : StringTable.GetString2(-1716738442) + (Owner.currentPage + 1) + StringTable.GetString2(-1716738437) + PageCount;
+            Owner.btnPrevPage.Enabled = Owner.currentPage > 0;
+            Owner.btnNextPage.Enabled = Owner.currentPage + 1 < PageCount;
+        }
+
+        public void OnLoadFailed() { Owner.objloadfaile(); }
+
+        // The page's rows replace the grid's, and the row selected before is focused again.
+        public void OnDataLoaded()
+        {
+            Owner.gridControl.DataSource = Table;
+            if (SelectedRow >= 0)
+            {
+                Owner.gridView.FocusedRowHandle = SelectedRow;
+            }
+        }
+
+        public void OnLoadFinished() { Owner.objloadfaile(); }
     }
 
     private delegate void UiCallback();

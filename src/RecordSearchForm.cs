@@ -1515,6 +1515,32 @@ public sealed partial class RecordSearchForm : DevExpress.XtraEditors.XtraForm
         public long rowsCount;
         public System.Data.DataTable result;
         public int selectedIndex;
+
+        public void OnCountFailed() { frmForm.PictureHide(); }
+
+        // Shows the page number out of totalPage and the row count (with the texts the other
+        // paged lists use), and lets the arrows move only to pages that exist.
+        public void OnCountLoaded()
+        {
+            frmForm.lblPage.Text = totalPage == 0L ? StringTable.GetString2(-1716780676) : StringTable.GetString2(-1716738442) + (frmForm.pageIndex + 1L) + StringTable.GetString2(-1716738437) + totalPage;
+            frmForm.lblPageInfo.Text = rowsCount > 0L ? StringTable.GetString2(-1716738463) + rowsCount + StringTable.GetString2(-1716771655) : StringTable.GetString2(-1716738482);
+            frmForm.btnNavBack.Enabled = frmForm.pageIndex > 0L;
+            frmForm.btnNavNext.Enabled = frmForm.pageIndex + 1L < totalPage;
+        }
+
+        public void OnPageFailed() { frmForm.PictureHide(); }
+
+        // The page's rows replace the grid's, and the row selected before is focused again.
+        public void OnPageLoaded()
+        {
+            frmForm.grdGridControl.DataSource = result;
+            if (selectedIndex >= 0)
+            {
+                frmForm.grvGridView.FocusedRowHandle = selectedIndex;
+            }
+        }
+
+        public void OnFinished() { frmForm.PictureHide(); }
     }
 
     private delegate void UiUpdate();

@@ -21,7 +21,6 @@ public sealed class ReportViewerForm : XtraForm
         report.LoadLayout(path);
         report.DataSource = data;
         report.CreateDocument();
-        report.PrintingSystem.ShowMarginsWarning = false;
         gridView.GridControl = gridControl;
         gridView.OptionsBehavior.Editable = false;
         gridControl.MainView = gridView;
@@ -31,6 +30,5 @@ public sealed class ReportViewerForm : XtraForm
         Controls.Add(gridControl);
         Text = report.Name;
         StartPosition = FormStartPosition.CenterScreen;
-        ShowInTaskbar = true;
     }
 }
