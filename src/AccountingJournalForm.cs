@@ -257,10 +257,7 @@ public sealed class AccountingJournalForm : XtraForm
                 btnPrint.Enabled = true;
                 btnLoad.Image = Resources.refresh_16;
                 break;
-            case BeepPlayer.EditMode.View:
-                btnPrint.Enabled = true;
-                btnLoad.Image = Resources.refresh_16;
-                break;
+            // View is the same state as Browse; this form sets only Browse.
             case BeepPlayer.EditMode.Browse:
                 btnPrint.Enabled = true;
                 btnEditRow.Enabled = false;

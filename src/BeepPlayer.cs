@@ -35,10 +35,10 @@ public sealed partial class BeepPlayer
         FORM_STATE_ADD = New, awe = New, 若为空 = New, 为空 = New,
 
         Edit = 1, EDIT = Edit, edit = Edit, Ubah = Edit, Modify = Edit, ModifyData = Edit,
-        UPDATE = Edit, Sua = Edit, Amend = Edit, Corr = Edit, Editing = Edit,
+        Update = Edit, UPDATE = Edit, Sua = Edit, Amend = Edit, Corr = Edit, Editing = Edit,
         FORM_STATE_EDIT = Edit, IS_EDIT = Edit, EditMode = Edit, awf = Edit, 若不为空 = Edit,
 
-        View = 2, VIEW = View, Viewing = View, Viewed = View, Lihat = View, SHOW = View,
+        View = 2, VIEW = View, Viewing = View, Viewed = View, Browse = View, Lihat = View, SHOW = View,
         ReadOnly = View, FORM_STATE_VIEW = View, NOT_EDIT = View, Open = View, Loaded = View, awg = View, Nav = View,
         浏览 = View,
 
@@ -53,8 +53,9 @@ public sealed partial class BeepPlayer
         Copy = 6, Query = 7, Pending = 8, Remark = 9, Locked = 10, LimitedEdit = 11, PurchaseOrder = 12,
         PurchaseReturnOrder = 13, Transfer = 14, Review = 15, Audit = 16, Batal = 17, ActiveMode = 18, Void = 19,
 
-        // States that forms tell apart from Edit, View and None in their own switches and tests.
-        Update = 20, Browse = 21, END = 22, Revise = 23, UbahTransaksi = 24
+        // States that forms tell apart from Edit and None in their own switches and tests; no form
+        // sets them.
+        END = 20, Revise = 21, UbahTransaksi = 22
     }
 
     /// <summary>How a lookup or search dialog searches and returns.</summary>

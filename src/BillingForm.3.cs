@@ -411,7 +411,7 @@ public sealed partial class BillingForm : XtraForm
         else
         {
             this.editMode = BeepPlayer.EditMode.Edit;
-            this.EnableEditors();
+            this.ApplyReadOnlyState(false);
             this.UpdateEditState(null, null);
             this.ResetNumber();
         }

@@ -96,7 +96,7 @@ public sealed partial class BillingForm : XtraForm
         dialog.SetUnitPrice(unitPrice);
         dialog.SetTotal(total);
         dialog.SetAdjustment(adjustment);
-        dialog.SetStatus(adyn);
+        dialog.SetStatus(permissionNote);
         dialog.SetReserve(reserve);
         dialog.SetRateCode(rateCode);
         // The dialog result 0 is the accepted case here. This is not the 1 that the other dialogs
@@ -137,7 +137,7 @@ public sealed partial class BillingForm : XtraForm
     }
     /// <summary>
     /// Sets the discount editor and the remarks column from the status text, then hides remarks on
-    /// the secondTab tab. The adyo flag makes one call skip ApplyDiscountDefaults and clears itself, so
+    /// the secondTab tab. The skipDiscountDefaults flag makes one call skip ApplyRateToRows and clears itself, so
     /// the next call runs it again.
     /// </summary>
     private void UpdateEditState(object sender, EventArgs e)
@@ -166,8 +166,8 @@ public sealed partial class BillingForm : XtraForm
                 if (defaultStatus.Equals(StringTable.GetString2(-1716766763)))
                 {
                     // In this status the discount comes from the calculator, which also writes
-                    // adyr through the out parameter.
-                    discountRate.EditValue = calculator.rnj(aeat.Text, out this.adyr);
+                    // taxCode through the out parameter.
+                    discountRate.EditValue = calculator.rnj(customerCodeText.Text, out this.taxCode);
                 }
                 else
                 {
@@ -187,14 +187,14 @@ public sealed partial class BillingForm : XtraForm
             colRemarks.Visible = false;
             colRemarks.VisibleIndex = -1;
         }
-        // ApplyTabColumns sets adyo before calling here, so a tab switch does not reapply discount
+        // ApplyTabColumns sets skipDiscountDefaults before calling here, so a tab switch does not reapply discount
         // defaults.
-        if (!adyo)
+        if (!skipDiscountDefaults)
         {
-            ApplyDiscountDefaults();
+            ApplyRateToRows();
             return;
         }
-        this.adyo = false;
+        this.skipDiscountDefaults = false;
     }
     private void RefreshAll(object sender, EventArgs e)
     {
@@ -285,12 +285,12 @@ public sealed partial class BillingForm : XtraForm
     {
     }
     /// <summary>
-    /// The balance is recalculated with null arguments, and then adxs is set.
+    /// The balance is recalculated with null arguments, and then balanceChanged is set.
     /// </summary>
     private void RefreshCountsAndFlag(object sender, EventArgs e)
     {
         CalculateBalance(null, null);
-        this.adxs = true;
+        this.balanceChanged = true;
     }
     private void HandleSpinEvent(object sender, SpinEventArgs e)
     {
@@ -307,12 +307,12 @@ public sealed partial class BillingForm : XtraForm
     /// </summary>
     private void EditCodeSelection(object sender, EventArgs e)
     {
-        LedgerBalanceDialog dialog = new LedgerBalanceDialog(StringTable.GetString2(-1717072542), country, aeat.EditValue.ToString(), customerLookup.EditValue.ToString());
+        LedgerBalanceDialog dialog = new LedgerBalanceDialog(StringTable.GetString2(-1717072542), country, customerCodeText.EditValue.ToString(), customerLookup.EditValue.ToString());
         if (dialog.ShowForResult() == 1)
         {
             this.country = dialog.ReadSelectedAccount();
             ResetPendingState();
-            this.adxs = true;
+            this.balanceChanged = true;
         }
     }
     private void OnTabPageChanged(object sender, TabPageChangedEventArgs e)
@@ -326,7 +326,7 @@ public sealed partial class BillingForm : XtraForm
     private void ValidateAmount(object sender, EventArgs e)
     {
         decimal difference = Convert.ToDecimal(balanceEdit.EditValue) - originalBalance;
-        if (!calculator.rni(customerLookup.EditValue.ToString(), difference, aeat.EditValue.ToString(), true))
+        if (!calculator.rni(customerLookup.EditValue.ToString(), difference, customerCodeText.EditValue.ToString(), true))
         {
             SendKeys.Send(StringTable.GetString2(-1716734152));
             balanceEdit.EditValue = originalBalance;
@@ -338,7 +338,7 @@ public sealed partial class BillingForm : XtraForm
         BeepPlayer.aioz(DataValidationHelpers.StringText42);
     }
     /// <summary>
-    /// Reprices every row with the shared rate from aedo. The first call after isInitialized is set
+    /// Reprices every row with the shared rate from amountInput. The first call after isInitialized is set
     /// only clears the flag, so loading does not trigger a reprice.
     /// </summary>
     private void RecalculateRows(object sender, EventArgs e)
@@ -349,7 +349,7 @@ public sealed partial class BillingForm : XtraForm
             return;
         }
         decimal lineTotal;
-        decimal rate = Convert.ToDecimal(aedo.EditValue);
+        decimal rate = Convert.ToDecimal(amountInput.EditValue);
         decimal unitPrice;
         decimal quantity;
         decimal rateTwo;
@@ -389,14 +389,14 @@ public sealed partial class BillingForm : XtraForm
         }
     }
     /// <summary>
-    /// Loads the stored value only when adye is blank, so a value the user already has is kept.
+    /// Loads the stored value only when generatedCode is blank, so a value the user already has is kept.
     /// </summary>
     private void InitializeDefaultName(object sender, EventArgs e)
     {
-        if (adye.Trim().Equals(string.Empty))
+        if (generatedCode.Trim().Equals(string.Empty))
         {
-            this.adye = defaultProfile.ReadStoredValue();
-            codeEdit3.Text = adye;
+            this.generatedCode = defaultProfile.ReadStoredValue();
+            codeEdit3.Text = generatedCode;
             ResetPendingState();
         }
     }
@@ -415,7 +415,7 @@ public sealed partial class BillingForm : XtraForm
         }
     }
     /// <summary>
-    /// The code editor and aeds are shown only for a positive total. The generate button ends
+    /// The code editor and codeCaptionLabel are shown only for a positive total. The generate button ends
     /// hidden and disabled on both branches.
     /// </summary>
     private void UpdateAmountVisibility()
@@ -423,16 +423,16 @@ public sealed partial class BillingForm : XtraForm
         if (Convert.ToDecimal(totalEdit.EditValue) > decimal.Zero)
         {
             codeEdit3.Visible = true;
-            aeds.Visible = true;
+            codeCaptionLabel.Visible = true;
             generateButton.Visible = false;
         }
         else
         {
             codeEdit3.Visible = false;
-            aeds.Visible = false;
+            codeCaptionLabel.Visible = false;
             generateButton.Visible = false;
         }
-        if (!adye.Trim().Equals(string.Empty))
+        if (!generatedCode.Trim().Equals(string.Empty))
         {
             generateButton.Enabled = false;
         }
@@ -452,7 +452,7 @@ public sealed partial class BillingForm : XtraForm
     /// </summary>
     private void WarnOnAmountChange(object sender, EventArgs e)
     {
-        decimal amount = Convert.ToDecimal(aedo.EditValue);
+        decimal amount = Convert.ToDecimal(amountInput.EditValue);
         if (!skipRefresh && !isClosing && Settings2.aiot && amount > decimal.Zero && amount != lastAmount)
         {
             MessageBox.Show(StringTable.GetString2(-1717072587), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -469,16 +469,16 @@ public sealed partial class BillingForm : XtraForm
         if (mainTabs.SelectedTabPage == detailsTab)
         {
             int index = 0;
-            aear.Visible = true;
+            amountColumn.Visible = true;
             colItemCode.Visible = true;
-            adzy.Visible = true;
+            categoryColumn.Visible = true;
             colRemarks.Visible = true;
             balanceColumn.Visible = false;
             phoneColumn.Visible = false;
             colTaxAmount.Visible = false;
             countColumn.Visible = Settings2.aiml;
             taxColumn.Visible = Settings2.aimm;
-            aede.Visible = Settings2.aimn;
+            rateColumn.Visible = Settings2.aimn;
             dateColumn.Visible = Settings2.Flag11;
             dateEditColumn.Visible = Settings2.aimo;
             lockColumn.Visible = Settings2.aimo;
@@ -509,11 +509,11 @@ public sealed partial class BillingForm : XtraForm
             index++;
             if (!Settings2.aimn)
             {
-                aede.VisibleIndex = -1;
+                rateColumn.VisibleIndex = -1;
             }
             else
             {
-                aede.VisibleIndex = index;
+                rateColumn.VisibleIndex = index;
             }
             index++;
             if (!Settings2.Flag11)
@@ -525,11 +525,11 @@ public sealed partial class BillingForm : XtraForm
                 dateColumn.VisibleIndex = index;
             }
             index++;
-            aear.VisibleIndex = index;
+            amountColumn.VisibleIndex = index;
             index++;
             colItemCode.VisibleIndex = index;
             index++;
-            adzy.VisibleIndex = index;
+            categoryColumn.VisibleIndex = index;
             index++;
             if (isBusy)
             {
@@ -564,9 +564,9 @@ public sealed partial class BillingForm : XtraForm
                 lockColumn.VisibleIndex = index;
                 index++;
             }
-            // adyo is set so that UpdateEditState fixes remarks and the discount editor without
+            // skipDiscountDefaults is set so that UpdateEditState fixes remarks and the discount editor without
             // reapplying discount defaults.
-            this.adyo = true;
+            this.skipDiscountDefaults = true;
             UpdateEditState(null, null);
             return;
         }
@@ -574,15 +574,15 @@ public sealed partial class BillingForm : XtraForm
         // isBusy is set.
         if (mainTabs.SelectedTabPage == secondTab)
         {
-            aear.Visible = false;
+            amountColumn.Visible = false;
             colItemCode.Visible = false;
             colQuantity.Visible = false;
-            adzy.Visible = false;
+            categoryColumn.Visible = false;
             colLineTotal.Visible = false;
             colRemarks.Visible = false;
             countColumn.Visible = false;
             taxColumn.Visible = false;
-            aede.Visible = false;
+            rateColumn.Visible = false;
             dateColumn.Visible = false;
             editableColumn.OptionsColumn.AllowEdit = false;
             lineNumberColumn.VisibleIndex = 0;
@@ -608,9 +608,9 @@ public sealed partial class BillingForm : XtraForm
             }
             dateEditColumn.Visible = false;
             lockColumn.Visible = false;
-            aear.VisibleIndex = -1;
+            amountColumn.VisibleIndex = -1;
             colItemCode.VisibleIndex = -1;
-            adzy.VisibleIndex = -1;
+            categoryColumn.VisibleIndex = -1;
             colQuantity.VisibleIndex = -1;
             colLineTotal.VisibleIndex = -1;
         }
@@ -698,11 +698,11 @@ public sealed partial class BillingForm : XtraForm
     {
         decimal rate = Convert.ToDecimal(discountRate.EditValue);
         AmountDialog dialog = new AmountDialog();
-        dialog.jih(this.adyr);
+        dialog.jih(this.taxCode);
         dialog.jih(rate);
         if (dialog.ansg() == 1)
         {
-            this.adyr = dialog.jih();
+            this.taxCode = dialog.jih();
             discountRate.EditValue = dialog.anse();
             ClampDiscountAndRefresh(null, null);
         }

@@ -86,7 +86,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
         closeButton.Enabled = !readOnly;
         exportButton.Enabled = !readOnly;
         browseButton.Enabled = !readOnly;
-        aeac.Enabled = !readOnly;
+        lookupButton.Enabled = !readOnly;
 
         colQuantity.OptionsColumn.ReadOnly = true;
         colQuantity.OptionsColumn.ReadOnly = true;
@@ -96,12 +96,12 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
         colTaxAmount.OptionsColumn.ReadOnly = true;
         baseAmount.Properties.ReadOnly = true;
         advancePayment.Properties.ReadOnly = true;
-        aedo.Properties.ReadOnly = true;
+        amountInput.Properties.ReadOnly = true;
         baseAmount.Enabled = false;
         advancePayment.Enabled = false;
-        aedo.Enabled = false;
+        amountInput.Enabled = false;
 
-        adyn = StringTable.GetString2(-1716772351);
+        permissionNote = StringTable.GetString2(-1716772351);
 
         if (bootstrapper.fuo(StringTable.GetString2(-1717063590), Bootstrapper.AccessLevel.Access, false))
         {
@@ -111,18 +111,18 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
             colTaxAmount.OptionsColumn.ReadOnly = false;
             baseAmount.Properties.ReadOnly = false;
             advancePayment.Properties.ReadOnly = false;
-            aedo.Properties.ReadOnly = false;
+            amountInput.Properties.ReadOnly = false;
             baseAmount.Enabled = true;
             advancePayment.Enabled = true;
-            aedo.Enabled = true;
+            amountInput.Enabled = true;
 
-            adyn += StringTable.GetString2(-1716777903);
+            permissionNote += StringTable.GetString2(-1716777903);
         }
 
         if (bootstrapper.fuo(StringTable.GetString2(-1717063626), Bootstrapper.AccessLevel.Access, false))
         {
             colQuantity.OptionsColumn.ReadOnly = false;
-            adyn += StringTable.GetString2(-1716766739);
+            permissionNote += StringTable.GetString2(-1716766739);
         }
 
         if (bootstrapper.fuo(StringTable.GetString2(-1717063646), Bootstrapper.AccessLevel.Access, false))
@@ -132,7 +132,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
             addRowButton.Enabled = false;
             copyRowButton.Enabled = false;
             moveDownButton.Enabled = false;
-            aeca.Enabled = false;
+            editButton2.Enabled = false;
             browseButton2.Enabled = false;
             historyButton.Enabled = false;
         }
@@ -143,7 +143,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
             addRowButton.Enabled = !readOnly;
             copyRowButton.Enabled = !readOnly;
             moveDownButton.Enabled = !readOnly;
-            aeca.Enabled = !readOnly;
+            editButton2.Enabled = !readOnly;
             browseButton2.Enabled = !readOnly;
             historyButton.Enabled = !readOnly;
         }
@@ -155,7 +155,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
             addRowButton.Enabled = false;
             copyRowButton.Enabled = true;
             moveDownButton.Enabled = false;
-            aeca.Enabled = false;
+            editButton2.Enabled = false;
             browseButton2.Enabled = false;
             historyButton.Enabled = false;
 
@@ -164,14 +164,14 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
             addRowButton.Visible = false;
             copyRowButton.Visible = true;
             moveDownButton.Visible = false;
-            aeca.Visible = false;
+            editButton2.Visible = false;
             browseButton2.Visible = false;
             historyButton.Visible = false;
 
             balanceEdit.Enabled = false;
         }
 
-        adyp = bootstrapper.fuo(StringTable.GetString2(-1716596350), Bootstrapper.AccessLevel.Access, false);
+        hasInventoryAccess = bootstrapper.fuo(StringTable.GetString2(-1716596350), Bootstrapper.AccessLevel.Access, false);
 
         refreshButton2.Enabled = !readOnly;
 
@@ -186,9 +186,9 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
             customerCodeLabel.Visible = false;
             discountEdit.Visible = false;
             marginLabel.Visible = false;
-            aeco.Visible = false;
+            marginEdit.Visible = false;
             browseButton2.Visible = false;
-            aeda.Visible = false;
+            balanceCaptionLabel.Visible = false;
             balanceEdit.Visible = false;
             moveDownButton.Visible = false;
             roundingLabel.Visible = false;
@@ -198,12 +198,12 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
             balanceText.Visible = false;
             closeButton2.Visible = false;
             marginLabel.Visible = false;
-            aeco.Visible = false;
+            marginEdit.Visible = false;
             browseButton2.Visible = false;
             grossEdit.Visible = false;
             grossTotalLabel.Visible = false;
             locationLabel.Visible = false;
-            aedo.Visible = false;
+            amountInput.Visible = false;
             addressLabel.Visible = false;
             baseAmount.Visible = false;
             advancePayment.Visible = false;
@@ -211,7 +211,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
             codeLabel.Visible = false;
             discountRate.Visible = false;
             totalEdit.Visible = false;
-            aeca.Visible = false;
+            editButton2.Visible = false;
             dateLabel.Visible = false;
             refreshButton2.Visible = false;
             shippingEdit.Visible = false;
@@ -220,8 +220,8 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
             statusCombo.Visible = false;
 
             amountLabel.Left = grossEdit.Right + 3;
-            aeck.Left = amountLabel.Right + 3;
-            aecs.Visible = false;
+            percentEdit.Left = amountLabel.Right + 3;
+            saveRowButton.Visible = false;
             editButton.Left = exportButton.Right + 3;
             browseButton.Left = editButton.Right + 3;
         }
@@ -234,9 +234,9 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
             customerCodeLabel.Visible = true;
             discountEdit.Visible = true;
             marginLabel.Visible = true;
-            aeco.Visible = true;
+            marginEdit.Visible = true;
             browseButton2.Visible = true;
-            aeda.Visible = true;
+            balanceCaptionLabel.Visible = true;
             balanceEdit.Visible = true;
             moveDownButton.Visible = true;
             roundingLabel.Visible = true;
@@ -246,12 +246,12 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
             balanceText.Visible = true;
             closeButton2.Visible = true;
             marginLabel.Visible = true;
-            aeco.Visible = true;
+            marginEdit.Visible = true;
             browseButton2.Visible = true;
             grossEdit.Visible = true;
             grossTotalLabel.Visible = true;
             locationLabel.Visible = true;
-            aedo.Visible = true;
+            amountInput.Visible = true;
             addressLabel.Visible = true;
             baseAmount.Visible = true;
             advancePayment.Visible = true;
@@ -259,14 +259,14 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
             codeLabel.Visible = true;
             discountRate.Visible = true;
             totalEdit.Visible = true;
-            aeca.Visible = true;
+            editButton2.Visible = true;
             dateLabel.Visible = true;
             refreshButton2.Visible = true;
             shippingEdit.Visible = true;
             cancelButton.Visible = true;
             taxModeLabel.Visible = true;
             statusCombo.Visible = true;
-            aecs.Visible = true;
+            saveRowButton.Visible = true;
         }
     }
 
@@ -283,11 +283,11 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
 
         if (Settings2.ailp)
         {
-            adzy.OptionsColumn.AllowFocus = true;
+            categoryColumn.OptionsColumn.AllowFocus = true;
         }
         else
         {
-            adzy.OptionsColumn.AllowFocus = allowFocus;
+            categoryColumn.OptionsColumn.AllowFocus = allowFocus;
         }
 
         if (Settings2.ShowGrid)
@@ -325,7 +325,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
         decimal total = System.Math.Round(Convert.ToDecimal(discountEdit.EditValue), Settings2.DecimalPlaces);
         otherPaid = Convert.ToDecimal(roundingEdit.EditValue)
                    + Convert.ToDecimal(balanceEdit.EditValue);
-        applied = Convert.ToDecimal(aeco.EditValue);
+        applied = Convert.ToDecimal(marginEdit.EditValue);
 
         if (total - applied - otherPaid > 0)
         {
@@ -346,7 +346,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
         if (editMode == BeepPlayer.EditMode.Pending)
         {
             editMode = BeepPlayer.EditMode.Normal;
-            aeeh();
+            UpdateEditState(null, null);
         }
     }
 
@@ -435,7 +435,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
 
         grossEdit.EditValue = gross;
 
-        aeck.EditValue = discountAmount;
+        percentEdit.EditValue = discountAmount;
 
         net = gross - System.Math.Round(Convert.ToDecimal(advancePayment.EditValue), Settings2.DecimalPlaces);
 
@@ -445,11 +445,11 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
             discountRate.EditValue = 0m;
             totalEdit.EditValue = System.Math.Round(chargeTotal, Settings2.DecimalPlaces);
 
-            adyd = System.Math.Round(flaggedCharge, Settings2.DecimalPlaces);
+            dueAmount = System.Math.Round(flaggedCharge, Settings2.DecimalPlaces);
         }
         else if (statusCombo.Text.Equals(StringTable.GetString2(-1716536163)))
         {
-            if (adyr == StringTable.GetString2(-1716978267))
+            if (taxCode == StringTable.GetString2(-1716978267))
             {
                 decimal chargeBase = System.Math.Round(new decimal(1319807659, -1191755218, 496925995, false, 28) * net, Settings2.DecimalPlaces);
                 serviceCharge = System.Math.Round(Convert.ToDecimal(discountRate.EditValue) / 100 * chargeBase, Settings2.DecimalPlaces);
@@ -491,40 +491,40 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
 
         otherPaid = Convert.ToDecimal(roundingEdit.EditValue)
                 + Convert.ToDecimal(balanceEdit.EditValue);
-        applied = Convert.ToDecimal(aeco.EditValue);
+        applied = Convert.ToDecimal(marginEdit.EditValue);
 
         decimal advance = Math.Round(Convert.ToDecimal(advancePayment.EditValue), Settings2.DecimalPlaces);
         result = eligible - advance + serviceCharge;
 
-        if (result - adxy <= 0)
+        if (result - originalCreditLimit <= 0)
         {
             if (customerCodeText.Text.Equals(string.Empty) || eligible == 0)
             {
-                aeco.EditValue = eligible;
+                marginEdit.EditValue = eligible;
                 applied = eligible;
             }
             else if (manualOverride.Equals(decimal.Zero))
             {
                 if (creditLimit - result > 0)
                 {
-                    aeco.EditValue = result;
+                    marginEdit.EditValue = result;
                     applied = result;
                 }
                 else
                 {
-                    aeco.EditValue = creditLimit;
+                    marginEdit.EditValue = creditLimit;
                     applied = creditLimit;
                 }
 
                 if (result < 0 && creditLimit == 0)
                 {
-                    aeco.EditValue = creditLimit;
+                    marginEdit.EditValue = creditLimit;
                     applied = creditLimit;
                 }
             }
             else
             {
-                aeco.EditValue = result;
+                marginEdit.EditValue = result;
                 applied = result;
             }
         }
@@ -532,12 +532,12 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
         {
             if (creditLimit - result > 0)
             {
-                aeco.EditValue = result;
+                marginEdit.EditValue = result;
                 applied = result;
             }
             else
             {
-                aeco.EditValue = creditLimit;
+                marginEdit.EditValue = creditLimit;
                 applied = creditLimit;
             }
         }

@@ -167,8 +167,8 @@ public sealed partial class BillingForm2 : XtraForm
         if (Settings2.ShowPageNumbers.Equals(true)) {
             if (Settings2.CodeSlot4 == StringTable.GetString2(-1716522984)) {
                 ReceiptPrinter2 receipt = new ReceiptPrinter2(groupCode);
-                receipt.Prepare();
                 receipt.Print();
+                receipt.StartPrint();
                 // After printing, the activity is logged and the group procedure runs; the preview
                 // paths do neither.
                 EmptyMarker.LogActivity(EmptyMarker.ReportKind.Print, this.searchEdit.Text, StringTable.GetString2(-1717537536), EmptyMarker.AuditSeverity.Info, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetComputerName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ModuleName, Application.ProductVersion, Notes);
@@ -206,7 +206,7 @@ public sealed partial class BillingForm2 : XtraForm
         string unused = string.Empty;
         // The same variable is passed for two unused outputs; whichever is written last wins, and
         // the value is discarded.
-        auditLogger.ReadRateInfo(this.statusComboBox.Text, ref quantity, ref unused, ref resolvedName, ref fourthListValue, ref unused);
+        auditLogger.ReadRateInfo(this.statusComboBox.Text, ref quantity, ref unused, ref resolvedName, ref changeAccount, ref unused);
         this.amountEdit.EditValue = quantity;
         RecalculateRows();
     }
@@ -234,7 +234,7 @@ public sealed partial class BillingForm2 : XtraForm
         int count = 0;
         decimal amount = default(decimal);
 
-        auditLogger.ReadDocumentInfoWithType(this.customerLookUp.EditValue.ToString(), out status, out memo, out code, out mode, out contact, out count, out amount, out defaultStatus, out fixedQuantity, out priceType, out fixedPrice);
+        auditLogger.ReadDocumentInfoWithType(this.customerLookUp.EditValue.ToString(), out status, out memo, out code, out mode, out contact, out count, out amount, out defaultStatus, out fixedQuantity, out statusText, out fixedPrice);
         this.statusComboBox.EditValue = code;
         this.memoEdit.Text = memo;
         this.modeCombo.EditValue = mode;
@@ -534,38 +534,38 @@ public sealed partial class BillingForm2 : XtraForm
 
     private void EditListOne(object sender, EventArgs e)
     {
-        LookUpDialog dialog = new LookUpDialog(StringTable.GetString2(-1717561703), firstListValue);
+        LookUpDialog dialog = new LookUpDialog(StringTable.GetString2(-1717561703), deductionAccount);
         if (dialog.ShowAndGetResult() == 1) {
-            firstListValue = dialog.GetSelectedValue();
+            deductionAccount = dialog.GetSelectedValue();
             ResetFormState();
         }
     }
 
     private void EditListTwo(object sender, EventArgs e)
     {
-        LookUpDialog dialog = new LookUpDialog(StringTable.GetString2(-1717561749), secondListValue);
+        LookUpDialog dialog = new LookUpDialog(StringTable.GetString2(-1717561749), extraAccount);
         if (dialog.ShowAndGetResult() == 1) {
-            secondListValue = dialog.GetSelectedValue();
+            extraAccount = dialog.GetSelectedValue();
             ResetFormState();
         }
     }
 
     private void EditListThree(object sender, EventArgs e)
     {
-        LookUpDialog dialog = new LookUpDialog(StringTable.GetString2(-1717561808), thirdListValue);
+        LookUpDialog dialog = new LookUpDialog(StringTable.GetString2(-1717561808), adjustmentAccount);
         if (dialog.ShowAndGetResult() == 1) {
-            thirdListValue = dialog.GetSelectedValue();
+            adjustmentAccount = dialog.GetSelectedValue();
             ResetFormState();
         }
     }
 
     private void EditListFour(object sender, EventArgs e)
     {
-        LookUpDialog dialog = new LookUpDialog(StringTable.GetString2(-1717561856), fourthListValue);
+        LookUpDialog dialog = new LookUpDialog(StringTable.GetString2(-1717561856), changeAccount);
         // Only this list is filtered, using the selected mode label.
         dialog.SetFilterText(DataValidationHelpers.GetSelectedModeLabel());
         if (dialog.ShowAndGetResult() == 1) {
-            fourthListValue = dialog.GetSelectedValue();
+            changeAccount = dialog.GetSelectedValue();
             ResetFormState();
         }
     }
@@ -678,7 +678,7 @@ public sealed partial class BillingForm2 : XtraForm
     private void SyncDraftState(object sender, EventArgs e)
     {
         EntryDialog dialog = new EntryDialog();
-        dialog.SetNoteText(noteText);
+        dialog.SetNoteText(debitAccount);
         dialog.SetFirstKey(firstLabel);
         dialog.SetSecondKey(secondLabel);
         dialog.SetThirdKey(thirdLabel);
@@ -688,7 +688,7 @@ public sealed partial class BillingForm2 : XtraForm
         dialog.SetThirdAmount(discountAmount);
         dialog.SetFourthAmount(fourthAmount);
         if (dialog.ShowAndGetResult() == 1) {
-            noteText = dialog.GetNoteText();
+            debitAccount = dialog.GetNoteText();
             firstLabel = dialog.GetFirstKey();
             secondLabel = dialog.GetSecondKey();
             thirdLabel = dialog.GetThirdKey();
@@ -714,11 +714,11 @@ public sealed partial class BillingForm2 : XtraForm
     {
         ChoiceDialog2 dialog = new ChoiceDialog2(false);
         dialog.SetSelectedValue(lastMessage);
-        dialog.SetEditedText(remarkText);
+        dialog.SetEditedText(otherAmount);
         dialog.SetOptionsEnabled(false);
         if (dialog.ShowAndGetResult() == 1) {
             lastMessage = dialog.GetSelectedValue();
-            remarkText = dialog.GetEditedText();
+            otherAmount = dialog.GetEditedText();
             CalculateSummary();
             ResetFormState();
         }

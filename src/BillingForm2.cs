@@ -213,7 +213,7 @@ public sealed partial class BillingForm2 : XtraForm {
     private string creditAccount = string.Empty;
     private string otherAmount = string.Empty;
     private string configValue8 = string.Empty;
-    private string configValue9 = string.Empty;
+    private string adjustmentAccount2 = string.Empty;
     private string configValue10 = string.Empty;
     private string firstLabel = string.Empty;
     private string secondLabel = string.Empty;
@@ -610,7 +610,7 @@ public sealed partial class BillingForm2 : XtraForm {
         creditAccount = reportLoader.aosd(StringTable.GetString2(-1716751313));
         otherAmount = reportLoader.aosd(StringTable.GetString2(-1716750783));
         configValue8 = reportLoader.aosd(StringTable.GetString2(-1716754124));
-        configValue9 = reportLoader.aosd(StringTable.GetString2(-1716754068));
+        adjustmentAccount2 = reportLoader.aosd(StringTable.GetString2(-1716754068));
         configValue10 = reportLoader.aosd(StringTable.GetString2(-1716754049));
         searchEdit.Text = string.Empty;
         currencyDisplayEdit.EditValue = Settings2.ActiveScope;

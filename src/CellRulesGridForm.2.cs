@@ -43,7 +43,7 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
             }
             // For a section key that matches neither branch, approvalKey stays empty and is still
             // passed to RequestApproval.
-            if (!isBatchMode && !isForced && !AccountLookup2.RequestApproval(approvalKey, Bootstrapper.AccessLevel.Modify, true, out ExternalKey))
+            if (!isBatchMode && !isForced && !accessControl.RequestApproval(approvalKey, Bootstrapper.AccessLevel.Modify, true, out ExternalKey))
             {
                 return Result;
             }
@@ -115,8 +115,8 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
         // entry to it.
         if (Settings2.LinkAccounts)
         {
-            fallbackName = LedgerWriter2.GetMappedAccount(typeComboBox.EditValue.ToString());
-            mappedAccount = LedgerWriter2.GetMappedAccount(categoryCombo.EditValue.ToString());
+            fallbackName = lookupBinder.ResolveAccount(typeComboBox.EditValue.ToString());
+            mappedAccount = lookupBinder.ResolveAccount(categoryCombo.EditValue.ToString());
             if (fallbackName.Equals(string.Empty) || mappedAccount.Equals(string.Empty))
             {
                 YesNo = StringTable.GetString2(-1717522220);
@@ -248,7 +248,7 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
 
             // A new code must be unused in both the header table and the archive table. Otherwise
             // a document could collide with an archived one of the same code.
-            checkResult = RecordValidator.CheckExists(auditModule, StringTable.GetString2(-1716777434), (object)TEME);
+            checkResult = dataAccess.CheckExists(auditModule, StringTable.GetString2(-1716777434), (object)TEME);
             if (checkResult == 1)
             {
                 YesNo = string.Format(StringTable.GetString2(-1716760264), TEME);
@@ -259,7 +259,7 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
             // This result is still in checkResult when the line loop below tests for 0. Any call
             // placed between here and that test that overwrites checkResult would change whether
             // lines are inserted.
-            checkResult = RecordValidator.CheckExists(archiveTable, StringTable.GetString2(-1716777434), (object)TEME);
+            checkResult = dataAccess.CheckExists(archiveTable, StringTable.GetString2(-1716777434), (object)TEME);
             if (checkResult == 1)
             {
                 YesNo = string.Format(StringTable.GetString2(-1716760264), TEME);
@@ -444,7 +444,7 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
             // code are moved to the new one inside the same batch.
             if (!refNo.Equals(TEME))
             {
-                ReferenceUpdater.RenameReferences(refNo, TEME, ref insertQuery);
+                profileStore.RenameReferences(refNo, TEME, ref insertQuery);
             }
             WriteLedgerLines(ref insertQuery);
             if (Settings2.PostingMode == Settings2.ConfigMode.General)
@@ -472,7 +472,7 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
                         // and the document fields are filled; the rest stay empty or zero.
                         // pageCounter is passed by reference, and it is reset to 0 only after a
                         // successful commit.
-                        LedgerWriter2.WriteEntry(string.Empty, decimal.Zero, string.Empty, ref pageCounter,
+                        lookupBinder.PostLedger(string.Empty, decimal.Zero, string.Empty, ref pageCounter,
                             string.Empty, decimal.Zero, string.Empty, 0,
                             string.Empty, decimal.Zero, string.Empty, 0,
                             false, string.Empty, string.Empty, 0,
@@ -495,7 +495,7 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
                 {
                     string description = ((Control)descriptionEdit).Text;
                     LoadReportData(ref insertQuery, description, StringTable.GetString2(-1716777189), StringTable.GetString2(-1716767723), docDate);
-                    LedgerWriter2.WriteEntry(string.Empty, decimal.Zero, string.Empty, ref pageCounter,
+                    lookupBinder.PostLedger(string.Empty, decimal.Zero, string.Empty, ref pageCounter,
                         string.Empty, decimal.Zero, string.Empty, 0,
                         string.Empty, decimal.Zero, string.Empty, 0,
                         false, string.Empty, string.Empty, 0,
@@ -517,7 +517,7 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
                 {
                     string description = ((Control)descriptionEdit).Text;
                     LoadReportData(ref insertQuery, description, StringTable.GetString2(-1716777189), StringTable.GetString2(-1716767723), docDate);
-                    LedgerWriter2.WriteEntry(string.Empty, decimal.Zero, string.Empty, ref pageCounter,
+                    lookupBinder.PostLedger(string.Empty, decimal.Zero, string.Empty, ref pageCounter,
                         string.Empty, decimal.Zero, string.Empty, 0,
                         string.Empty, decimal.Zero, string.Empty, 0,
                         false, string.Empty, string.Empty, 0,
@@ -622,7 +622,7 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
                 return Result;
             }
             //Check exist Code
-            checkResult = RecordValidator.CheckExists(auditModule, StringTable.GetString2(-1716777434), (object)refNo);
+            checkResult = dataAccess.CheckExists(auditModule, StringTable.GetString2(-1716777434), (object)refNo);
             if (checkResult == 0)
             {
                 YesNo = string.Format(StringTable.GetString2(-1716759656), refNo);
@@ -635,7 +635,7 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
             // archive table.
             if (!TEME.Equals(refNo))
             {
-                checkResult = RecordValidator.CheckExists(auditModule, StringTable.GetString2(-1716777434), (object)TEME);
+                checkResult = dataAccess.CheckExists(auditModule, StringTable.GetString2(-1716777434), (object)TEME);
                 if (checkResult == 1)
                 {
                     YesNo = string.Format(StringTable.GetString2(-1716760264), TEME);
@@ -643,7 +643,7 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
                     ((Control)codeEdit).Focus();
                     return Result;
                 }
-                checkResult = RecordValidator.CheckExists(archiveTable, StringTable.GetString2(-1716777434), (object)TEME);
+                checkResult = dataAccess.CheckExists(archiveTable, StringTable.GetString2(-1716777434), (object)TEME);
                 if (checkResult == 1)
                 {
                     YesNo = string.Format(StringTable.GetString2(-1716760264), TEME);
@@ -1101,7 +1101,7 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
             // update.
             if (!refNo.Equals(TEME))
             {
-                ReferenceUpdater.RenameReferences(refNo, TEME, ref updateQuery);
+                profileStore.RenameReferences(refNo, TEME, ref updateQuery);
             }
             WriteLedgerLines(ref updateQuery);
             if (Settings2.PostingMode == Settings2.ConfigMode.General)
@@ -1115,7 +1115,7 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
             {
                 // Existing balance entries under the old code are removed before the new balance
                 // entry is written. This keeps a re-save from adding a second entry.
-                LedgerWriter2.DeleteEntries(refNo, ref updateQuery);
+                lookupBinder.DeleteEntries(refNo, ref updateQuery);
                 if (Settings2.LinkAccounts)
                 {
                     decimal balance = amountCalculator.CalculateBalance(TEME, StringTable.GetString2(-1716778105), decimal.One, string.Empty, string.Empty, ref updateQuery);
@@ -1124,7 +1124,7 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
                         string description = ((Control)descriptionEdit).Text;
                         string account = mappedAccount;
                         LoadReportData(ref updateQuery, description, StringTable.GetString2(-1716777189), StringTable.GetString2(-1716767723), docDate);
-                        LedgerWriter2.WriteEntry(string.Empty, decimal.Zero, string.Empty, ref pageCounter,
+                        lookupBinder.PostLedger(string.Empty, decimal.Zero, string.Empty, ref pageCounter,
                             string.Empty, decimal.Zero, string.Empty, 0,
                             string.Empty, decimal.Zero, string.Empty, 0,
                             false, string.Empty, string.Empty, 0,
@@ -1142,13 +1142,13 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
             }
             else if (formId.Equals(LocaleAliasTable.AliasGroup01Tertiary))
             {
-                LedgerWriter2.DeleteEntries(refNo, ref updateQuery);
+                lookupBinder.DeleteEntries(refNo, ref updateQuery);
                 decimal balance = amountCalculator.CalculateBalance(TEME, StringTable.GetString2(-1716778105), decimal.One, string.Empty, string.Empty, ref updateQuery);
                 if (balance > decimal.Zero)
                 {
                     string description = ((Control)descriptionEdit).Text;
                     LoadReportData(ref updateQuery, description, StringTable.GetString2(-1716777189), StringTable.GetString2(-1716767723), docDate);
-                    LedgerWriter2.WriteEntry(string.Empty, decimal.Zero, string.Empty, ref pageCounter,
+                    lookupBinder.PostLedger(string.Empty, decimal.Zero, string.Empty, ref pageCounter,
                         string.Empty, decimal.Zero, string.Empty, 0,
                         string.Empty, decimal.Zero, string.Empty, 0,
                         false, string.Empty, string.Empty, 0,
@@ -1165,13 +1165,13 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
             }
             else if (formId.Equals(LocaleAliasTable.ExtraAliasFallback))
             {
-                LedgerWriter2.DeleteEntries(refNo, ref updateQuery);
+                lookupBinder.DeleteEntries(refNo, ref updateQuery);
                 decimal balance = amountCalculator.CalculateBalance(TEME, StringTable.GetString2(-1716778105), decimal.One, string.Empty, string.Empty, ref updateQuery);
                 if (balance > decimal.Zero)
                 {
                     string description = ((Control)descriptionEdit).Text;
                     LoadReportData(ref updateQuery, description, StringTable.GetString2(-1716777189), StringTable.GetString2(-1716767723), docDate);
-                    LedgerWriter2.WriteEntry(string.Empty, decimal.Zero, string.Empty, ref pageCounter,
+                    lookupBinder.PostLedger(string.Empty, decimal.Zero, string.Empty, ref pageCounter,
                         string.Empty, decimal.Zero, string.Empty, 0,
                         string.Empty, decimal.Zero, string.Empty, 0,
                         false, string.Empty, string.Empty, 0,

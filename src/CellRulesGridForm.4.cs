@@ -64,7 +64,7 @@ public sealed partial class CellRulesGridForm : XtraForm
 		decimal total = unitFactor * quantity;
 		// Worked example: a unit factor of 12 and a quantity of 3 hand the editor a total of 36.
 		ItemEditorForm editor = new ItemEditorForm(itemCode, lineKey, null, refNo, total, formId, rowState, pendingTable, summaryTable);
-		editor.abcy(akqy.Text);
+		editor.abcy(typeComboBox.Text);
 		editor.ShowDialog();
 		// Only a true result from the editor puts the form back into edit mode. Closing the editor
 		// otherwise changes nothing here.
@@ -193,7 +193,7 @@ public sealed partial class CellRulesGridForm : XtraForm
 				lineCount++;
 				// The counter rowCounter is appended after the tick count, so two lines created within
 				// the same tick still get different keys.
-				lineKey = StringTable.GetString2(-1716780676) + akqj.Text + StringTable.GetString2(-1716780676) + DateTime.Now.Ticks.ToString() + StringTable.GetString2(-1716780676) + rowCounter.ToString();
+				lineKey = StringTable.GetString2(-1716780676) + referenceEdit.Text + StringTable.GetString2(-1716780676) + DateTime.Now.Ticks.ToString() + StringTable.GetString2(-1716780676) + rowCounter.ToString();
 				// A row state that was already set is kept. Only a blank state gets the new-line
 				// value.
 				if (rowState.Equals(string.Empty))
@@ -309,7 +309,7 @@ public sealed partial class CellRulesGridForm : XtraForm
 			{
 				decimal total = unitFactor * quantity;
 				ItemEditorForm editor = new ItemEditorForm(itemCode, lineKey, null, refNo, total, formId, rowState, pendingTable, summaryTable);
-				editor.abcy(akqy.Text);
+				editor.abcy(typeComboBox.Text);
 				editor.ShowDialog();
 			}
 		}
@@ -445,7 +445,7 @@ public sealed partial class CellRulesGridForm : XtraForm
 				e.Valid = false;
 				return;
 			}
-			bindingHelper.SetScopeCode(akqy.EditValue.ToString());
+			bindingHelper.SetScopeCode(typeComboBox.EditValue.ToString());
 			result = bindingHelper.LoadItemByMode(code, entryType, imageEdit, headerLabel, ref lookupName, ref lookupCode, ref lookupReference, ref lookupCategory, ref lookupTax, ref lookupStatus, ref lookupDescription, ref lookupComment, ref lookupNotes);
 			// Results 0 and 1 are both accepted. The found details are staged in pendingValues for
 			// OnCellValueChanged, and the cell receives lookupName rather than the typed code.
@@ -647,8 +647,8 @@ public sealed partial class CellRulesGridForm : XtraForm
 			break;
 		case Keys.F11:
 			e.Handled = true;
-			// Focus moves to akqw before printing, even when printing is disabled.
-			akqw.Focus();
+			// Focus moves to descriptionEdit before printing, even when printing is disabled.
+			descriptionEdit.Focus();
 			if (saveButton.Enabled)
 			{
 				OnPrintClick(null, null);
@@ -673,15 +673,15 @@ public sealed partial class CellRulesGridForm : XtraForm
 				OnCloseClick(null, null);
 			}
 			break;
-		// Page Down switches focus between akpq and akqw. Page Up always goes to codeEdit.
+		// Page Down switches focus between gridControl and descriptionEdit. Page Up always goes to codeEdit.
 		case Keys.Next:
-			if (!akpq.Focused)
+			if (!gridControl.Focused)
 			{
-				akpq.Focus();
+				gridControl.Focus();
 			}
 			else
 			{
-				akqw.Focus();
+				descriptionEdit.Focus();
 			}
 			break;
 		case Keys.Prior:
@@ -891,7 +891,7 @@ public sealed partial class CellRulesGridForm : XtraForm
 			// produce no ledger lines.
 			if (lineType.Equals(StringTable.GetString2(-1716753187)) || lineType.Equals(StringTable.GetString2(-1716777189)))
 			{
-				decimal amount = amountCalculator.rnl(documentCode, StringTable.GetString2(-1716778105), 1m, account, lineType, ref query);
+				decimal amount = amountCalculator.CalculateBalance(documentCode, StringTable.GetString2(-1716778105), 1m, account, lineType, ref query);
 				// When aima is set, lines of the second type are posted to the fallbackName account
 				// instead of the row's own account.
 				if (Settings2.aima && lineType.Equals(StringTable.GetString2(-1716777189)))
@@ -901,7 +901,7 @@ public sealed partial class CellRulesGridForm : XtraForm
 				// pageCounter is raised before each posting, so line numbers run on without gaps across
 				// every call made with this form.
 				pageCounter++;
-				lookupBinder.aduq(account, amount, side, pageCounter, documentCode, StringTable.GetString2(-1716767587), postingDate, StringTable.GetString2(-1716778092), remark, Convert.ToString(akqj.EditValue), StringTable.GetString2(-1716778105), 1m, LookupBinder.adul, string.Empty, ref query);
+				lookupBinder.aduq(account, amount, side, pageCounter, documentCode, StringTable.GetString2(-1716767587), postingDate, StringTable.GetString2(-1716778092), remark, Convert.ToString(referenceEdit.EditValue), StringTable.GetString2(-1716778105), 1m, LookupBinder.adul, string.Empty, ref query);
 			}
 		}
 	}

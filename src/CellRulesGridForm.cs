@@ -51,11 +51,11 @@ public sealed partial class CellRulesGridForm : XtraForm {
         InitializeComponent();
 
         formMode = BeepPlayer.EditMode.AddMode;
-        dataAccess = new PostgresAccess(rc.ConnectionString);
-        amountCalculator = new PriceCalculator2(rc.ConnectionString);
+        dataAccess = new PostgresAccess(SharedState.ConnectionString);
+        amountCalculator = new PriceCalculator2(SharedState.ConnectionString);
         profileStore = new ProfileStore(formId);
-        auditLogger = new LookupService(rc.ConnectionString);
-        bindingHelper = new RecordLookup(rc.ConnectionString);
+        auditLogger = new LookupService(SharedState.ConnectionString);
+        bindingHelper = new RecordLookup(SharedState.ConnectionString);
         lookupBinder = new LookupBinder();
         accessControl = new Bootstrapper();
         ApplyModeButtons();
@@ -71,11 +71,11 @@ public sealed partial class CellRulesGridForm : XtraForm {
 
         formId = pFormID;
         formMode = BeepPlayer.EditMode.EditMode;
-        dataAccess = new PostgresAccess(rc.ConnectionString);
-        amountCalculator = new PriceCalculator2(rc.ConnectionString);
+        dataAccess = new PostgresAccess(SharedState.ConnectionString);
+        amountCalculator = new PriceCalculator2(SharedState.ConnectionString);
         profileStore = new ProfileStore(formId);
-        auditLogger = new LookupService(rc.ConnectionString);
-        bindingHelper = new RecordLookup(rc.ConnectionString);
+        auditLogger = new LookupService(SharedState.ConnectionString);
+        bindingHelper = new RecordLookup(SharedState.ConnectionString);
         lookupBinder = new LookupBinder();
         accessControl = new Bootstrapper();
         ApplyModeButtons();

@@ -427,7 +427,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
         {
             // Ten pixels are left beside the image; a failure during layout, such as controls not
             // yet created, is ignored.
-            notesMemo.Width = Width - notesMemo.Left - img.Width - 10;
+            notesMemo.Width = Width - notesMemo.Left - logoPicture.Width - 10;
             actionButton3.Location = new Point(notesMemo.Right - 90, 15);
         }
         catch (Exception) { }

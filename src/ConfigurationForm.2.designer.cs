@@ -15,8 +15,8 @@ using MRG.Controls.UI;
 
 public sealed partial class ConfigurationForm : XtraForm{
     private void LoadSettingsIntoControls() {
-        FormControlHelper.BindLookup(lookUp129, StringTable.GetString2(-1716759487));
-        FormControlHelper.BindLookup(lookUp236, StringTable.GetString2(-1716759487));
+        lookupService.BindLookup(lookUp129, StringTable.GetString2(-1716759487));
+        lookupService.BindLookup(lookUp236, StringTable.GetString2(-1716759487));
         FormControlHelper.SetupCombo(lookUp154);
         LoadDatabaseItems();
         BeepPlayer.FormatAmountEdit(amountEdit);
@@ -99,7 +99,7 @@ public sealed partial class ConfigurationForm : XtraForm{
         comboBox296.Properties.Items.Add(StringTable.GetString2(-1716946419));
         comboBox296.Properties.Items.Add(StringTable.GetString2(-1716959760));
         ((BaseEdit)comboBox296).EditValue = StringTable.GetString2(-1716946419);
-        FormControlHelper.SetupCombo(comboBox305);
+        lookupService.FillOptionalCombo(comboBox305);
         if (Settings2.ConfigurationMode == Settings2.ConfigMode.Simple) {
             label100.Visible = false;
             label98.Visible = false;
@@ -177,7 +177,7 @@ public sealed partial class ConfigurationForm : XtraForm{
         ((BaseEdit)choiceGroup).EditValue = Settings2.ChoiceKey;
         ((BaseEdit)radioGroup291).EditValue = Settings2.OptionKey;
         ((BaseEdit)amountEdit).EditValue = Settings2.MinimumAmount;
-        initialMinimumAmount = Settings2.MinimumAmount;
+        aglo = Settings2.MinimumAmount;
         ((BaseEdit)minimumEdit).EditValue = Settings2.MaximumAmount;
         ((BaseEdit)radioGroup290).EditValue = Settings2.LookupKey11;
         if (Settings2.LookupKey9.Equals(StringTable.GetString2(-1716777903)))
@@ -230,7 +230,7 @@ public sealed partial class ConfigurationForm : XtraForm{
         ((BaseEdit)radioGroup148).EditValue = Settings2.HintSlot2;
         ((BaseEdit)comboBox71).EditValue = Settings2.FooterValue;
         ((BaseEdit)comboBox76).EditValue = Settings2.HeaderText;
-        FormControlHelper.BindLookup(comboBox187, true);
+        lookupService.FillComboWithEnable(comboBox187, true);
         ((BaseEdit)comboBox187).EditValue = Settings2.ExportTarget;
         if (Settings2.LookupKey5.Equals(StringTable.GetString2(-1716777903)))
             ((BaseEdit)comboBox180).EditValue = StringTable.GetString2(-1716998941);

@@ -12,11 +12,11 @@
      private PostgresAccess postgresAccess;
      private LookupService lookupService;
      private PriceCalculator2 configuration;
-     private Thread workerThread;
+     private Thread mythread;
      private ConfigurationForm.WorkerCallback callback;
-     private bool isBusy;
-     private bool isLoading;
-     private decimal previousAmount;
+     private bool loaded;
+     private bool agln;
+     private decimal aglo;
      private IContainer components;
      private SimpleButton button10;
      private SimpleButton button11;
@@ -316,8 +316,8 @@
      private ComboBoxEdit comboBox305;
      private LabelControl label306;
      private SqliteDatabase2 sqliteDatabase = new SqliteDatabase2();
-     private ArrayList itemList = new ArrayList();
-     private ArrayList valueList = new ArrayList();
+     private ArrayList listItems = new ArrayList();
+     private ArrayList g_sftypeLt = new ArrayList();
 
      public string resultText = string.Empty;
 
@@ -329,6 +329,6 @@
          configuration = new PriceCalculator2(SharedState.CurrentSession);
          sqliteDatabase.OpenConnection();
          callback = PopulateLookupItems;
-         isLoading = true;
+         agln = true;
      }
  }

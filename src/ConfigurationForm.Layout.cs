@@ -1250,6 +1250,7 @@ partial class ConfigurationForm
         this.amountEdit.Location = new System.Drawing.Point(220, 34);
         this.amountEdit.Size = new System.Drawing.Size(200, 20);
         this.amountEdit.Name = "amountEdit";
+        this.amountEdit.EditValueChanged += new System.EventHandler(this.AbsAmountValue);
         // 
         // comboBox124
         // 
@@ -1451,6 +1452,7 @@ partial class ConfigurationForm
         this.comboBox156.Location = new System.Drawing.Point(1068, 60);
         this.comboBox156.Size = new System.Drawing.Size(200, 20);
         this.comboBox156.Name = "comboBox156";
+        this.comboBox156.SelectedIndexChanged += new System.EventHandler(this.RefreshAmountFromSource);
         // 
         // label157
         // 
@@ -1960,6 +1962,7 @@ partial class ConfigurationForm
         this.minimumEdit.Location = new System.Drawing.Point(220, 116);
         this.minimumEdit.Size = new System.Drawing.Size(200, 20);
         this.minimumEdit.Name = "minimumEdit";
+        this.minimumEdit.EditValueChanged += new System.EventHandler(this.AbsMinimumValue);
         // 
         // label217
         // 
@@ -2244,6 +2247,7 @@ partial class ConfigurationForm
         this.limitEdit.Location = new System.Drawing.Point(1392, 60);
         this.limitEdit.Size = new System.Drawing.Size(200, 20);
         this.limitEdit.Name = "limitEdit";
+        this.limitEdit.EditValueChanged += new System.EventHandler(this.AbsLimitValue);
         // 
         // label263
         // 
@@ -2512,6 +2516,7 @@ partial class ConfigurationForm
         this.comboBox305.Location = new System.Drawing.Point(2452, 142);
         this.comboBox305.Size = new System.Drawing.Size(200, 20);
         this.comboBox305.Name = "comboBox305";
+        this.comboBox305.SelectedIndexChanged += new System.EventHandler(this.UpdateAmountFromSource);
         // 
         // label306
         // 

@@ -351,101 +351,101 @@ public sealed partial class ConfigurationForm : XtraForm
 
         Settings2.SharedMode = checkBox302.Checked;
 
-        // Prepare sets the phase and target of the batch before any Save. The Save calls only
-        // queue values, and nothing reaches the database until Run.
-        Tcbm.Prepare(PostgresAccess.ConnectionPhase.Update, StringTable.GetString2(-1716700889));
-        Tcbm.Prepare(StringTable.GetString2(-1716700888), StringTable.GetString2(-1716690926));
-        Tcbm.Save(StringTable.GetString2(-1716688685), Settings2.LimitPrimary);
-        Tcbm.Save(StringTable.GetString2(-1716688645), Settings2.LimitSecondary);
-        Tcbm.Save(StringTable.GetString2(-1716688691), Settings2.RetryLimit1);
-        Tcbm.Save(StringTable.GetString2(-1716688707), Settings2.RetryLimit2);
-        Tcbm.Save(StringTable.GetString2(-1716688746), Settings2.DecimalPlaces);
-        Tcbm.Save(StringTable.GetString2(-1716688768), Settings2.RetryLimit6);
-        Tcbm.Save(StringTable.GetString2(-1716688775), Settings2.RetryLimit5);
-        Tcbm.Save(StringTable.GetString2(-1716688813), Settings2.RetryLimit3);
-        Tcbm.Save(StringTable.GetString2(-1716688101), Settings2.NoteFirst);
-        Tcbm.Save(StringTable.GetString2(-1716685180), Settings2.NoteSecond);
-        Tcbm.Save(StringTable.GetString2(-1716688120), Settings2.LookupKey1);
-        Tcbm.Save(StringTable.GetString2(-1716688135), Settings2.LookupKey2);
-        Tcbm.Save(StringTable.GetString2(-1716685003), Settings2.LookupKey3);
-        Tcbm.Save(StringTable.GetString2(-1716685423), Settings2.NoteGamma);
-        Tcbm.Save(StringTable.GetString2(-1716688837), Settings2.MaximumAmount);
-        Tcbm.Save(StringTable.GetString2(-1716688173), Settings2.LookupKey4);
-        Tcbm.Save(StringTable.GetString2(-1716688196), Settings2.ModeKey);
-        Tcbm.Save(StringTable.GetString2(-1716685552), Settings2.LookupKey5);
-        Tcbm.Save(StringTable.GetString2(-1716685404), Settings2.NoteAlpha);
-        Tcbm.Save(StringTable.GetString2(-1716685431), Settings2.NoteBeta);
-        Tcbm.Save(StringTable.GetString2(-1716686399), Settings2.StatusCode);
-        Tcbm.Save(StringTable.GetString2(-1716685557), Settings2.LookupKey6);
-        Tcbm.Save(StringTable.GetString2(-1716685596), Settings2.LookupKey7);
-        Tcbm.Save(StringTable.GetString2(-1716685132), Settings2.LookupKey8);
-        Tcbm.Save(StringTable.GetString2(-1716690386), Settings2.HintSlot2);
-        Tcbm.Save(StringTable.GetString2(-1716688817), Settings2.MinimumAmount);
-        // savedAmount is updated as soon as the value is queued, whether or not Run later
+        // Prepare sets the phase and target of the batch before any value. AddParameter only
+        // queues values, and nothing reaches the database until Execute.
+        postgresAccess.Prepare(PostgresAccess.ConnectionPhase.Update, StringTable.GetString2(-1716700889));
+        postgresAccess.Prepare(StringTable.GetString2(-1716700888), StringTable.GetString2(-1716690926));
+        postgresAccess.AddParameter(StringTable.GetString2(-1716688685), Settings2.LimitPrimary);
+        postgresAccess.AddParameter(StringTable.GetString2(-1716688645), Settings2.LimitSecondary);
+        postgresAccess.AddParameter(StringTable.GetString2(-1716688691), Settings2.RetryLimit1);
+        postgresAccess.AddParameter(StringTable.GetString2(-1716688707), Settings2.RetryLimit2);
+        postgresAccess.AddParameter(StringTable.GetString2(-1716688746), Settings2.DecimalPlaces);
+        postgresAccess.AddParameter(StringTable.GetString2(-1716688768), Settings2.RetryLimit6);
+        postgresAccess.AddParameter(StringTable.GetString2(-1716688775), Settings2.RetryLimit5);
+        postgresAccess.AddParameter(StringTable.GetString2(-1716688813), Settings2.RetryLimit3);
+        postgresAccess.AddParameter(StringTable.GetString2(-1716688101), Settings2.NoteFirst);
+        postgresAccess.AddParameter(StringTable.GetString2(-1716685180), Settings2.NoteSecond);
+        postgresAccess.AddParameter(StringTable.GetString2(-1716688120), Settings2.LookupKey1);
+        postgresAccess.AddParameter(StringTable.GetString2(-1716688135), Settings2.LookupKey2);
+        postgresAccess.AddParameter(StringTable.GetString2(-1716685003), Settings2.LookupKey3);
+        postgresAccess.AddParameter(StringTable.GetString2(-1716685423), Settings2.NoteGamma);
+        postgresAccess.AddParameter(StringTable.GetString2(-1716688837), Settings2.MaximumAmount);
+        postgresAccess.AddParameter(StringTable.GetString2(-1716688173), Settings2.LookupKey4);
+        postgresAccess.AddParameter(StringTable.GetString2(-1716688196), Settings2.ModeKey);
+        postgresAccess.AddParameter(StringTable.GetString2(-1716685552), Settings2.LookupKey5);
+        postgresAccess.AddParameter(StringTable.GetString2(-1716685404), Settings2.NoteAlpha);
+        postgresAccess.AddParameter(StringTable.GetString2(-1716685431), Settings2.NoteBeta);
+        postgresAccess.AddParameter(StringTable.GetString2(-1716686399), Settings2.StatusCode);
+        postgresAccess.AddParameter(StringTable.GetString2(-1716685557), Settings2.LookupKey6);
+        postgresAccess.AddParameter(StringTable.GetString2(-1716685596), Settings2.LookupKey7);
+        postgresAccess.AddParameter(StringTable.GetString2(-1716685132), Settings2.LookupKey8);
+        postgresAccess.AddParameter(StringTable.GetString2(-1716690386), Settings2.HintSlot2);
+        postgresAccess.AddParameter(StringTable.GetString2(-1716688817), Settings2.MinimumAmount);
+        // aglo is updated as soon as the value is queued, whether or not Execute later
         // succeeds.
-        savedAmount = Settings2.MinimumAmount;
-        Tcbm.Save(StringTable.GetString2(-1716685024), Settings2.LayoutKey);
-        Tcbm.Save(StringTable.GetString2(-1716685049), Settings2.LayoutHeight);
-        Tcbm.Save(StringTable.GetString2(-1716685059), Settings2.LayoutWidth);
-        Tcbm.Save(StringTable.GetString2(-1716685100), Settings2.MaxRows);
+        aglo = Settings2.MinimumAmount;
+        postgresAccess.AddParameter(StringTable.GetString2(-1716685024), Settings2.LayoutKey);
+        postgresAccess.AddParameter(StringTable.GetString2(-1716685049), Settings2.LayoutHeight);
+        postgresAccess.AddParameter(StringTable.GetString2(-1716685059), Settings2.LayoutWidth);
+        postgresAccess.AddParameter(StringTable.GetString2(-1716685100), Settings2.MaxRows);
 
         // The three lengths are stored as text from the spin editors. Only LengthFirst is used by
         // the check above.
         Settings2.LengthFirst = spinEdit56.EditValue.ToString();
         Settings2.LengthSecond = spinEdit53.EditValue.ToString();
         Settings2.LengthThird = spinEdit50.EditValue.ToString();
-        Tcbm.Save(StringTable.GetString2(-1716685467), Settings2.LengthFirst);
-        Tcbm.Save(StringTable.GetString2(-1716685478), Settings2.LengthSecond);
-        Tcbm.Save(StringTable.GetString2(-1716685508), Settings2.LengthThird);
+        postgresAccess.AddParameter(StringTable.GetString2(-1716685467), Settings2.LengthFirst);
+        postgresAccess.AddParameter(StringTable.GetString2(-1716685478), Settings2.LengthSecond);
+        postgresAccess.AddParameter(StringTable.GetString2(-1716685508), Settings2.LengthThird);
 
         Settings2.LengthCheckEnabled = checkBox52.Checked;
         // Some flags are stored as one of two strings and others as 1 or 0. Each key must keep its
         // own format for the code that reads it.
         if (Settings2.LengthCheckEnabled)
         {
-            Tcbm.Save(StringTable.GetString2(-1716685668), StringTable.GetString2(-1716777903));
+            postgresAccess.AddParameter(StringTable.GetString2(-1716685668), StringTable.GetString2(-1716777903));
         }
         else
         {
-            Tcbm.Save(StringTable.GetString2(-1716685668), StringTable.GetString2(-1716772351));
+            postgresAccess.AddParameter(StringTable.GetString2(-1716685668), StringTable.GetString2(-1716772351));
         }
 
         Settings2.PrefixFirst = firstEdit.EditValue.ToString();
         Settings2.PrefixSecond = textBox283.EditValue.ToString();
         Settings2.PrefixThird = textBox284.EditValue.ToString();
-        Tcbm.Save(StringTable.GetString2(-1716685602), Settings2.PrefixFirst);
-        Tcbm.Save(StringTable.GetString2(-1716685624), Settings2.PrefixSecond);
-        Tcbm.Save(StringTable.GetString2(-1716685662), Settings2.PrefixThird);
-        Tcbm.Save(StringTable.GetString2(-1716685712), Settings2.TitleKey);
-        Tcbm.Save(StringTable.GetString2(-1716685716), Settings2.MessageKey);
-        Tcbm.Save(StringTable.GetString2(-1716685734), Settings2.DetailKey);
-        Tcbm.Save(StringTable.GetString2(-1716685752), Settings2.CaptionKey);
-        Tcbm.Save(StringTable.GetString2(-1716685791), Settings2.ChoiceKey);
-        Tcbm.Save(StringTable.GetString2(-1716685800), Settings2.SecondChoiceKey);
-        Tcbm.Save(StringTable.GetString2(-1716685291), Settings2.LookupKey11);
+        postgresAccess.AddParameter(StringTable.GetString2(-1716685602), Settings2.PrefixFirst);
+        postgresAccess.AddParameter(StringTable.GetString2(-1716685624), Settings2.PrefixSecond);
+        postgresAccess.AddParameter(StringTable.GetString2(-1716685662), Settings2.PrefixThird);
+        postgresAccess.AddParameter(StringTable.GetString2(-1716685712), Settings2.TitleKey);
+        postgresAccess.AddParameter(StringTable.GetString2(-1716685716), Settings2.MessageKey);
+        postgresAccess.AddParameter(StringTable.GetString2(-1716685734), Settings2.DetailKey);
+        postgresAccess.AddParameter(StringTable.GetString2(-1716685752), Settings2.CaptionKey);
+        postgresAccess.AddParameter(StringTable.GetString2(-1716685791), Settings2.ChoiceKey);
+        postgresAccess.AddParameter(StringTable.GetString2(-1716685800), Settings2.SecondChoiceKey);
+        postgresAccess.AddParameter(StringTable.GetString2(-1716685291), Settings2.LookupKey11);
 
         Settings2.UseLegacyLayout = checkBox112.Checked;
         if (Settings2.UseLegacyLayout)
         {
-            Tcbm.Save(StringTable.GetString2(-1716684892), StringTable.GetString2(-1716777903));
+            postgresAccess.AddParameter(StringTable.GetString2(-1716684892), StringTable.GetString2(-1716777903));
         }
         else
         {
-            Tcbm.Save(StringTable.GetString2(-1716684892), StringTable.GetString2(-1716772351));
+            postgresAccess.AddParameter(StringTable.GetString2(-1716684892), StringTable.GetString2(-1716772351));
         }
 
-        Tcbm.Save(StringTable.GetString2(-1716684897), Settings2.TitleText);
-        Tcbm.Save(StringTable.GetString2(-1716684917), Settings2.CaptionText);
-        Tcbm.Save(StringTable.GetString2(-1716684960), Settings2.FooterText);
+        postgresAccess.AddParameter(StringTable.GetString2(-1716684897), Settings2.TitleText);
+        postgresAccess.AddParameter(StringTable.GetString2(-1716684917), Settings2.CaptionText);
+        postgresAccess.AddParameter(StringTable.GetString2(-1716684960), Settings2.FooterText);
 
         Settings2.UseAlternateLayout = checkBox179.Checked;
         if (Settings2.UseAlternateLayout)
         {
-            Tcbm.Save(StringTable.GetString2(-1716684826), StringTable.GetString2(-1716777903));
+            postgresAccess.AddParameter(StringTable.GetString2(-1716684826), StringTable.GetString2(-1716777903));
         }
         else
         {
-            Tcbm.Save(StringTable.GetString2(-1716684826), StringTable.GetString2(-1716772351));
+            postgresAccess.AddParameter(StringTable.GetString2(-1716684826), StringTable.GetString2(-1716772351));
         }
 
         // The group keys use a different pair of strings from the checkbox keys saved just above.
@@ -457,7 +457,7 @@ public sealed partial class ConfigurationForm : XtraForm
         {
             Settings2.GroupKey = StringTable.GetString2(-1716766739);
         }
-        Tcbm.Save(StringTable.GetString2(-1716688236), Settings2.GroupKey);
+        postgresAccess.AddParameter(StringTable.GetString2(-1716688236), Settings2.GroupKey);
 
         if (checkBox265.Checked)
         {
@@ -467,175 +467,175 @@ public sealed partial class ConfigurationForm : XtraForm
         {
             Settings2.GroupKey2 = StringTable.GetString2(-1716766739);
         }
-        Tcbm.Save(StringTable.GetString2(-1716688246), Settings2.GroupKey2);
+        postgresAccess.AddParameter(StringTable.GetString2(-1716688246), Settings2.GroupKey2);
 
         // These options are stored as integers 1 or 0, not as strings.
         if (Settings2.OptionA)
         {
-            Tcbm.Save(StringTable.GetString2(-1716688875), 1);
+            postgresAccess.AddParameter(StringTable.GetString2(-1716688875), 1);
         }
         else
         {
-            Tcbm.Save(StringTable.GetString2(-1716688875), 0);
+            postgresAccess.AddParameter(StringTable.GetString2(-1716688875), 0);
         }
 
         if (Settings2.OptionB)
         {
-            Tcbm.Save(StringTable.GetString2(-1716688896), 1);
+            postgresAccess.AddParameter(StringTable.GetString2(-1716688896), 1);
         }
         else
         {
-            Tcbm.Save(StringTable.GetString2(-1716688896), 0);
+            postgresAccess.AddParameter(StringTable.GetString2(-1716688896), 0);
         }
 
         if (Settings2.IsHighlighted)
         {
-            Tcbm.Save(StringTable.GetString2(-1716687902), 1);
+            postgresAccess.AddParameter(StringTable.GetString2(-1716687902), 1);
         }
         else
         {
-            Tcbm.Save(StringTable.GetString2(-1716687902), 0);
+            postgresAccess.AddParameter(StringTable.GetString2(-1716687902), 0);
         }
 
         if (Settings2.OptionC)
         {
-            Tcbm.Save(StringTable.GetString2(-1716687933), 1);
+            postgresAccess.AddParameter(StringTable.GetString2(-1716687933), 1);
         }
         else
         {
-            Tcbm.Save(StringTable.GetString2(-1716687933), 0);
+            postgresAccess.AddParameter(StringTable.GetString2(-1716687933), 0);
         }
 
         if (Settings2.OptionD)
         {
-            Tcbm.Save(StringTable.GetString2(-1716685190), StringTable.GetString2(-1716777903));
+            postgresAccess.AddParameter(StringTable.GetString2(-1716685190), StringTable.GetString2(-1716777903));
         }
         else
         {
-            Tcbm.Save(StringTable.GetString2(-1716685190), StringTable.GetString2(-1716772351));
+            postgresAccess.AddParameter(StringTable.GetString2(-1716685190), StringTable.GetString2(-1716772351));
         }
 
         if (Settings2.SharedMode)
         {
-            Tcbm.Save(StringTable.GetString2(-1716960760), 1);
+            postgresAccess.AddParameter(StringTable.GetString2(-1716960760), 1);
         }
         else
         {
-            Tcbm.Save(StringTable.GetString2(-1716960760), 0);
+            postgresAccess.AddParameter(StringTable.GetString2(-1716960760), 0);
         }
 
-        Tcbm.Save(StringTable.GetString2(-1716685217), Settings2.LimitMode);
-        Tcbm.Save(StringTable.GetString2(-1716685249), Settings2.LimitValue);
+        postgresAccess.AddParameter(StringTable.GetString2(-1716685217), Settings2.LimitMode);
+        postgresAccess.AddParameter(StringTable.GetString2(-1716685249), Settings2.LimitValue);
 
         // Flag values use the same "unchecked" string as the group keys, not the one used for the
         // layout options.
         if (Settings2.Flag2)
         {
-            Tcbm.Save(StringTable.GetString2(-1716688300), StringTable.GetString2(-1716777903));
+            postgresAccess.AddParameter(StringTable.GetString2(-1716688300), StringTable.GetString2(-1716777903));
         }
         else
         {
-            Tcbm.Save(StringTable.GetString2(-1716688300), StringTable.GetString2(-1716766739));
+            postgresAccess.AddParameter(StringTable.GetString2(-1716688300), StringTable.GetString2(-1716766739));
         }
 
         if (Settings2.Flag3)
         {
-            Tcbm.Save(StringTable.GetString2(-1716688316), StringTable.GetString2(-1716777903));
+            postgresAccess.AddParameter(StringTable.GetString2(-1716688316), StringTable.GetString2(-1716777903));
         }
         else
         {
-            Tcbm.Save(StringTable.GetString2(-1716688316), StringTable.GetString2(-1716766739));
+            postgresAccess.AddParameter(StringTable.GetString2(-1716688316), StringTable.GetString2(-1716766739));
         }
 
         if (Settings2.Flag4)
         {
-            Tcbm.Save(StringTable.GetString2(-1716688332), StringTable.GetString2(-1716777903));
+            postgresAccess.AddParameter(StringTable.GetString2(-1716688332), StringTable.GetString2(-1716777903));
         }
         else
         {
-            Tcbm.Save(StringTable.GetString2(-1716688332), StringTable.GetString2(-1716766739));
+            postgresAccess.AddParameter(StringTable.GetString2(-1716688332), StringTable.GetString2(-1716766739));
         }
 
         if (Settings2.Flag11)
         {
-            Tcbm.Save(StringTable.GetString2(-1716688351), StringTable.GetString2(-1716777903));
+            postgresAccess.AddParameter(StringTable.GetString2(-1716688351), StringTable.GetString2(-1716777903));
         }
         else
         {
-            Tcbm.Save(StringTable.GetString2(-1716688351), StringTable.GetString2(-1716766739));
+            postgresAccess.AddParameter(StringTable.GetString2(-1716688351), StringTable.GetString2(-1716766739));
         }
 
         if (Settings2.Flag1)
         {
-            Tcbm.Save(StringTable.GetString2(-1716688283), StringTable.GetString2(-1716777903));
+            postgresAccess.AddParameter(StringTable.GetString2(-1716688283), StringTable.GetString2(-1716777903));
         }
         else
         {
-            Tcbm.Save(StringTable.GetString2(-1716688283), StringTable.GetString2(-1716766739));
+            postgresAccess.AddParameter(StringTable.GetString2(-1716688283), StringTable.GetString2(-1716766739));
         }
 
         if (Settings2.Flag5)
         {
-            Tcbm.Save(StringTable.GetString2(-1716688354), StringTable.GetString2(-1716777903));
+            postgresAccess.AddParameter(StringTable.GetString2(-1716688354), StringTable.GetString2(-1716777903));
         }
         else
         {
-            Tcbm.Save(StringTable.GetString2(-1716688354), StringTable.GetString2(-1716766739));
+            postgresAccess.AddParameter(StringTable.GetString2(-1716688354), StringTable.GetString2(-1716766739));
         }
 
         if (Settings2.Flag6)
         {
-            Tcbm.Save(StringTable.GetString2(-1716688375), StringTable.GetString2(-1716777903));
+            postgresAccess.AddParameter(StringTable.GetString2(-1716688375), StringTable.GetString2(-1716777903));
         }
         else
         {
-            Tcbm.Save(StringTable.GetString2(-1716688375), StringTable.GetString2(-1716766739));
+            postgresAccess.AddParameter(StringTable.GetString2(-1716688375), StringTable.GetString2(-1716766739));
         }
 
         if (Settings2.Flag7)
         {
-            Tcbm.Save(StringTable.GetString2(-1716685340), StringTable.GetString2(-1716777903));
+            postgresAccess.AddParameter(StringTable.GetString2(-1716685340), StringTable.GetString2(-1716777903));
         }
         else
         {
-            Tcbm.Save(StringTable.GetString2(-1716685340), StringTable.GetString2(-1716766739));
+            postgresAccess.AddParameter(StringTable.GetString2(-1716685340), StringTable.GetString2(-1716766739));
         }
 
         if (Settings2.Flag8)
         {
-            Tcbm.Save(StringTable.GetString2(-1716685345), StringTable.GetString2(-1716777903));
+            postgresAccess.AddParameter(StringTable.GetString2(-1716685345), StringTable.GetString2(-1716777903));
         }
         else
         {
-            Tcbm.Save(StringTable.GetString2(-1716685345), StringTable.GetString2(-1716766739));
+            postgresAccess.AddParameter(StringTable.GetString2(-1716685345), StringTable.GetString2(-1716766739));
         }
 
         if (Settings2.Flag9)
         {
-            Tcbm.Save(StringTable.GetString2(-1716685367), StringTable.GetString2(-1716777903));
+            postgresAccess.AddParameter(StringTable.GetString2(-1716685367), StringTable.GetString2(-1716777903));
         }
         else
         {
-            Tcbm.Save(StringTable.GetString2(-1716685367), StringTable.GetString2(-1716766739));
+            postgresAccess.AddParameter(StringTable.GetString2(-1716685367), StringTable.GetString2(-1716766739));
         }
 
         if (Settings2.Flag10)
         {
-            Tcbm.Save(StringTable.GetString2(-1716684833), StringTable.GetString2(-1716777903));
+            postgresAccess.AddParameter(StringTable.GetString2(-1716684833), StringTable.GetString2(-1716777903));
         }
         else
         {
-            Tcbm.Save(StringTable.GetString2(-1716684833), StringTable.GetString2(-1716766739));
+            postgresAccess.AddParameter(StringTable.GetString2(-1716684833), StringTable.GetString2(-1716766739));
         }
 
-        Tcbm.Save(StringTable.GetString2(-1716685140), Settings2.LookupKey9);
-        Tcbm.Save(StringTable.GetString2(-1716686356), Settings2.LookupKey10);
+        postgresAccess.AddParameter(StringTable.GetString2(-1716685140), Settings2.LookupKey9);
+        postgresAccess.AddParameter(StringTable.GetString2(-1716686356), Settings2.LookupKey10);
 
-        // A failed Run is recorded rather than thrown, so the local writes below still happen and
+        // A failed Execute is recorded rather than thrown, so the local writes below still happen and
         // the result is reported once.
         try
         {
-            Tcbm.Run();
+            postgresAccess.Execute();
         }
         catch (Exception ex)
         {
@@ -647,64 +647,64 @@ public sealed partial class ConfigurationForm : XtraForm
         // database write failed.
         if (Settings2.ShowFooter)
         {
-            action = localConfig.WriteValue(StringTable.GetString2(-1716690941), StringTable.GetString2(-1716777903));
+            action = sqliteDatabase.UpdateValue(StringTable.GetString2(-1716690941), StringTable.GetString2(-1716777903));
         }
         else
         {
-            action = localConfig.WriteValue(StringTable.GetString2(-1716690941), StringTable.GetString2(-1716772351));
+            action = sqliteDatabase.UpdateValue(StringTable.GetString2(-1716690941), StringTable.GetString2(-1716772351));
         }
 
         if (Settings2.EnableSorting)
         {
-            action = localConfig.WriteValue(StringTable.GetString2(-1716689973), StringTable.GetString2(-1716777903));
+            action = sqliteDatabase.UpdateValue(StringTable.GetString2(-1716689973), StringTable.GetString2(-1716777903));
         }
         else
         {
-            action = localConfig.WriteValue(StringTable.GetString2(-1716689973), StringTable.GetString2(-1716772351));
+            action = sqliteDatabase.UpdateValue(StringTable.GetString2(-1716689973), StringTable.GetString2(-1716772351));
         }
 
         if (Settings2.EnableFiltering)
         {
-            action = localConfig.WriteValue(StringTable.GetString2(-1716690010), StringTable.GetString2(-1716777903));
+            action = sqliteDatabase.UpdateValue(StringTable.GetString2(-1716690010), StringTable.GetString2(-1716777903));
         }
         else
         {
-            action = localConfig.WriteValue(StringTable.GetString2(-1716690010), StringTable.GetString2(-1716772351));
+            action = sqliteDatabase.UpdateValue(StringTable.GetString2(-1716690010), StringTable.GetString2(-1716772351));
         }
 
         if (Settings2.EnablePaging)
         {
-            action = localConfig.WriteValue(StringTable.GetString2(-1716690031), StringTable.GetString2(-1716777903));
+            action = sqliteDatabase.UpdateValue(StringTable.GetString2(-1716690031), StringTable.GetString2(-1716777903));
         }
         else
         {
-            action = localConfig.WriteValue(StringTable.GetString2(-1716690031), StringTable.GetString2(-1716772351));
+            action = sqliteDatabase.UpdateValue(StringTable.GetString2(-1716690031), StringTable.GetString2(-1716772351));
         }
 
         if (Settings2.ShowBorder)
         {
-            action = localConfig.WriteValue(StringTable.GetString2(-1716689925), StringTable.GetString2(-1716777903));
+            action = sqliteDatabase.UpdateValue(StringTable.GetString2(-1716689925), StringTable.GetString2(-1716777903));
         }
         else
         {
-            action = localConfig.WriteValue(StringTable.GetString2(-1716689925), StringTable.GetString2(-1716772351));
+            action = sqliteDatabase.UpdateValue(StringTable.GetString2(-1716689925), StringTable.GetString2(-1716772351));
         }
 
         if (Settings2.AllowExport)
         {
-            action = localConfig.WriteValue(StringTable.GetString2(-1716687232), StringTable.GetString2(-1716777903));
+            action = sqliteDatabase.UpdateValue(StringTable.GetString2(-1716687232), StringTable.GetString2(-1716777903));
         }
         else
         {
-            action = localConfig.WriteValue(StringTable.GetString2(-1716687232), StringTable.GetString2(-1716772351));
+            action = sqliteDatabase.UpdateValue(StringTable.GetString2(-1716687232), StringTable.GetString2(-1716772351));
         }
 
         // Text values are written as they stand, including empty strings.
-        action = localConfig.WriteValue(StringTable.GetString2(-1716689960), Settings2.FooterValue);
-        action = localConfig.WriteValue(StringTable.GetString2(-1716689961), Settings2.HeaderText);
-        action = localConfig.WriteValue(StringTable.GetString2(-1716690054), Settings2.ExportName);
-        action = localConfig.WriteValue(StringTable.GetString2(-1716690380), Settings2.HintSlot1);
-        action = localConfig.WriteValue(StringTable.GetString2(-1716690426), Settings2.ExportLabel);
+        action = sqliteDatabase.UpdateValue(StringTable.GetString2(-1716689960), Settings2.FooterValue);
+        action = sqliteDatabase.UpdateValue(StringTable.GetString2(-1716689961), Settings2.HeaderText);
+        action = sqliteDatabase.UpdateValue(StringTable.GetString2(-1716690054), Settings2.ExportName);
+        action = sqliteDatabase.UpdateValue(StringTable.GetString2(-1716690380), Settings2.HintSlot1);
+        action = sqliteDatabase.UpdateValue(StringTable.GetString2(-1716690426), Settings2.ExportLabel);
 
         // The result is shown through Invoke on the form's thread. When ValidateAndSave already
         // runs there, Invoke calls it directly.
@@ -771,7 +771,7 @@ public sealed partial class ConfigurationForm : XtraForm
             // thread directly, neither callback runs.
             if (InvokeRequired)
             {
-                Invoke(new WorkerCallback(() => OnLookupFailed(lv_errinfo)));
+                Invoke(new WorkerCallback(() => ShowWarning(lv_errinfo)));
             }
             return;
         }
@@ -785,7 +785,7 @@ public sealed partial class ConfigurationForm : XtraForm
         }
         if (InvokeRequired)
         {
-            Invoke(new WorkerCallback(OnLookupLoaded));
+            Invoke(callback);
         }
     }
 

@@ -157,8 +157,8 @@ public sealed partial class DocumentEditorForm : global::DevExpress.XtraEditors.
             if (Settings2.CodeSlot4 == StringTable.GetString2(-1716522984))
             {
                 ReceiptPrinter2 restaurentpos40 = new ReceiptPrinter2(pathFileName);
-                restaurentpos40.PrintInvoice();
-                restaurentpos40.ReleaseResources();
+                restaurentpos40.Print();
+                restaurentpos40.StartPrint();
                 EmptyMarker.WriteLog(EmptyMarker.ReportKind.Print, documentNumber.Text, StringTable.GetString2(-1717537536), EmptyMarker.AuditSeverity.Info, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetWorkstationName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ApplicationTitle, Application.ProductVersion, authorizedUser);
                 auditLog.UpdatePrintCount(pathFileName);
             }

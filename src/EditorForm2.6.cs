@@ -19,8 +19,8 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
 		if (database.aice(@"sp_producttingjia_getlist", ref ldt_getlist, true) > 0)
 			return;
 
-		// zqm runs only after a successful read, before rows are added.
-		zqm();
+		// CreateHeaderTable runs only after a successful read, before rows are added.
+		CreateHeaderTable();
 
 		if (ldt_getlist != null)
 		{
@@ -336,7 +336,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
 			rateCalculator.rnp(batchId);
 
 			editMode = BeepPlayer.EditMode.View;
-			zqn();
+			ApplyEditMode();
 
 			BeepPlayer.aoye(100);
 			return;
@@ -448,7 +448,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
 				codeProvider.SaveValue(codeValue); 
 
 				editMode = BeepPlayer.EditMode.View;
-				zqn();
+				ApplyEditMode();
 
 				BeepPlayer.aoye(100);
 
@@ -590,7 +590,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
 		editMode = BeepPlayer.EditMode.New;
 
 		ResetForm();
-		zqn();
+		ApplyEditMode();
 		ResetCodeText();
 
 		codeEdit.Focus();

@@ -112,7 +112,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm {
             // Once payment details have been taken, the record is treated as existing rather than
             // new.
             editMode = BeepPlayer.EditMode.Edit;
-            RefreshAfterPayment();
+            ApplyEditMode();
             return;
         }
         else if (returnCode == 3) {
@@ -663,8 +663,8 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm {
             entry.SetValue(StringTable.GetString2(-1717562468));
         }
         entry.SetAccountId(accountLookUp.EditValue.ToString());
-        entry.SetOption(CommissionCalculator.PostingMode);
-        entry.SetValue(CommissionCalculator.PostingText);
+        entry.SetOption(CommissionCalculator.LimitMode);
+        entry.SetValue(CommissionCalculator.LimitType);
         decimal outstanding = rateCalculator.GetOutstandingAmount(accountLookUp.EditValue.ToString());
         entry.SetOption(canOverride);
         entry.SetValue(outstanding);
@@ -677,7 +677,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm {
             // The batch id returned by the dialog is shown in the hint label before reloading.
             batchId = entry.GetBatchId();
             lookupHintLabel.Text = StringTable.GetString2(-1717567023) + batchId;
-            ReloadAfterPosting();
+            UpdateLookupControls();
         }
     }
 

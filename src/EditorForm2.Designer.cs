@@ -152,10 +152,10 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
 			quantity = 1;
 			try
 			{
-				if (QuantityRules.IsActive())
+				if (recordParser.IsWeighted())
 				{
-					quantity = QuantityRules.GetDefaultQuantity();
-					QuantityRules.Adjust(unit, ref price, ref quantity);
+					quantity = recordParser.GetQuantity();
+					recordParser.Adjust(unit, ref price, ref quantity);
 				}
 				else
 				{
@@ -202,7 +202,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
 			
 			price = Math.Round(price, Convert.ToInt32(Settings2.DecimalPlaces));
 			
-			QuantityRules.Adjust(unit, ref price, ref quantity);
+			recordParser.Adjust(unit, ref price, ref quantity);
 			
 			convertedTotal = rateCalculator.CalculateRate(price, rate, rateBasis);
 			calculator.Apply(accountLookUp.EditValue.ToString(), itemId, out discountMode, out discount1, out discount2, out discount3, out discount4);

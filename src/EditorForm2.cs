@@ -78,7 +78,7 @@ public sealed partial class EditorForm2
         computedPriceEdit.EditValue = 0m;
         commentMemo2.Text = string.Empty;
         // The grid is unbound while fields and tables are rebuilt. It is bound again to itemsTable
-        // further down, once CreateDetailTable has run.
+        // further down, once CreateItemsTable has run.
         itemsGrid.DataSource = null;
         addressEdit.EditValue = Bootstrapper.CurrentUser;
         baseEdit.EditValue = 0m;
@@ -133,7 +133,7 @@ public sealed partial class EditorForm2
         // The hint label is built after batchId is cleared, so it shows the prefix with nothing
         // appended.
         lookupHintLabel.Text = StringTable.GetString2(-1717567023) + batchId;
-        ClearBatchRows();
+        UpdateLookupControls();
         availableBalance = 0;
         creditThreshold = 0;
         carryOverAmount = 0;
@@ -154,9 +154,9 @@ public sealed partial class EditorForm2
         filterStatus = string.Empty;
         // The tables are recreated before the note rows are built and before the grid is bound to
         // itemsTable.
+        CreateItemsTable();
         CreateDetailTable();
-        CreateSideTable();
-        CreateNoteTable();
+        CreateTargetTable();
         BuildNoteRows(null);
         // Records the currency text and date as they stand right after the reset, once the combo
         // and date have been filled.

@@ -654,7 +654,7 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
             // closes.
             if (answer == System.Windows.Forms.DialogResult.No && editMode == BeepPlayer.EditMode.New)
             {
-                RollbackNewEntry(false);
+                UpdateEntry(false);
             }
         }
 

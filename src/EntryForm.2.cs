@@ -143,7 +143,7 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
         //选择父节点时
         if (modeRadioGroup.EditValue.ToString().Equals(StringTable.GetString2(-1716767739)))
         {
-            parentEdit.EditValue = nodeEdit.EditValue;
+            discountPercentEdit.EditValue = nodeEdit.EditValue;
         }
 
         if (codeEdit.Text.Trim().Equals(string.Empty))
@@ -223,7 +223,7 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
             addQuery.Set(StringTable.GetString2(-1716756119), versionEdit.Text);
             addQuery.Set(StringTable.GetString2(-1716633506), BeepPlayer.ImageToBytes(logoPicture.Image));
 
-            addQuery.Set(StringTable.GetString2(-1716606806), parentEdit.EditValue);
+            addQuery.Set(StringTable.GetString2(-1716606806), discountPercentEdit.EditValue);
             addQuery.Set(StringTable.GetString2(-1716606126), false);
             addQuery.Set(StringTable.GetString2(-1716606174), defaultCheck.Checked);
             addQuery.Set(StringTable.GetString2(-1716604656), syncCheck.Checked);
@@ -408,7 +408,7 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
             editQuery.Set(StringTable.GetString2(-1716756119), versionEdit.Text);
             editQuery.Set(StringTable.GetString2(-1716633506), BeepPlayer.ImageToBytes(logoPicture.Image));
 
-            editQuery.Set(StringTable.GetString2(-1716606806), parentEdit.EditValue);
+            editQuery.Set(StringTable.GetString2(-1716606806), discountPercentEdit.EditValue);
             editQuery.Set(StringTable.GetString2(-1716606126), false);
             editQuery.Set(StringTable.GetString2(-1716606174), defaultCheck.Checked);
             editQuery.Set(StringTable.GetString2(-1716604656), syncCheck.Checked);
@@ -646,7 +646,7 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
             {
                 query.Set(StringTable.GetString2(-1716729418), System.DBNull.Value);
             }
-            query.Set(StringTable.GetString2(-1716606806), parentEdit.EditValue);
+            query.Set(StringTable.GetString2(-1716606806), discountPercentEdit.EditValue);
             query.Set(StringTable.GetString2(-1716606823), flagEdit.EditValue);
             query.Set(StringTable.GetString2(-1716776633), StringTable.GetString2(-1716767675));
             query.Set(StringTable.GetString2(-1716776118), DateTime.Now);
@@ -672,7 +672,7 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
             {
                 query.Set(StringTable.GetString2(-1716729418), System.DBNull.Value);
             }
-            query.Set(StringTable.GetString2(-1716606806), parentEdit.EditValue);
+            query.Set(StringTable.GetString2(-1716606806), discountPercentEdit.EditValue);
             query.Set(StringTable.GetString2(-1716606823), flagEdit.EditValue);
             query.Set(StringTable.GetString2(-1716776633), StringTable.GetString2(-1716767675));
             query.Set(StringTable.GetString2(-1716776118), DateTime.Now);

@@ -161,7 +161,7 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
             // is unchecked, so a base the user has set by hand is kept.
             if (modeRadioGroup.EditValue.ToString().Equals(StringTable.GetString2(-1716766763)) && !adef.Checked)
             {
-                adeb.EditValue = total;
+                discountPercentEdit.EditValue = total;
             }
             RefreshView();
         }
@@ -704,28 +704,28 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
 
         private void NormalizeDiscount(object sender, EventArgs e)
         {
-            decimal myval = Convert.ToDecimal(adeb.EditValue);
+            decimal myval = Convert.ToDecimal(discountPercentEdit.EditValue);
             myval = Math.Abs(myval);
-            adeb.EditValue = myval;
+            discountPercentEdit.EditValue = myval;
             // The discount base is made non-negative before the marked-up value is recomputed from
             // it.
-            ApplyMarkupFromPercent(adeb, amountEdit, adct);
+            ApplyMarkupFromPercent(discountPercentEdit, amountEdit, markupEdit);
             RefreshView();
             ResetDiscountState();
         }
 
         private void OnDiscountChanged(object sender, EventArgs e)
         {
-            ApplyMarkupFromPercent(adeb, amountEdit, adct);
+            ApplyMarkupFromPercent(discountPercentEdit, amountEdit, markupEdit);
         }
 
         private void OnMarkupLeave(object sender, EventArgs e)
         {
             // The marked-up value is made non-negative, then the percent is derived from it.
-            decimal myval = Convert.ToDecimal(adct.EditValue);
+            decimal myval = Convert.ToDecimal(markupEdit.EditValue);
             myval = Math.Abs(myval);
-            adct.EditValue = myval;
-            ApplyPercentFromMarkup(adeb, amountEdit, adct);
+            markupEdit.EditValue = myval;
+            ApplyPercentFromMarkup(discountPercentEdit, amountEdit, markupEdit);
         }
 
         private void OnTypeChanged(object sender, EventArgs e)

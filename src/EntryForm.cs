@@ -361,8 +361,8 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
         dt=null;
     }
     /// <summary>
-    /// Fills the edit fields from the settings rows. One calc type sets only adeb, codeEdit and
-    /// referenceEdit. Every other type also sets addy, addn, adea and addm, and may copy adeb into
+    /// Fills the edit fields from the settings rows. One calc type sets only discountPercentEdit, codeEdit and
+    /// referenceEdit. Every other type also sets addy, addn, adea and addm, and may copy discountPercentEdit into
     /// quantityEdit.
     /// </summary>
     private void LoadEditFields()
@@ -390,7 +390,7 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
                 originalType=BeepPlayer.aoys(dr[StringTable.GetString2(-1716729448)]);
                if(calctype.Equals(StringTable.GetString2(-1716767723)))
                {
-                   adeb.EditValue=BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716606806)]);
+                   discountPercentEdit.EditValue=BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716606806)]);
                    codeEdit.EditValue=BeepPlayer.aoys(dr[StringTable.GetString2(-1716729448)]);
                    referenceEdit.EditValue=BeepPlayer.aoys(dr[StringTable.GetString2(-1716729418)]);
                }
@@ -400,7 +400,7 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
                     addy.EditValue=BeepPlayer.aoyv(dr[StringTable.GetString2(-1716606794)]);
                     referenceEdit.EditValue=BeepPlayer.aoys(dr[StringTable.GetString2(-1716729418)]);
                     addn.EditValue=BeepPlayer.aoys(dr[StringTable.GetString2(-1716777419)]);
-                    adeb.EditValue=BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716606806)]);
+                    discountPercentEdit.EditValue=BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716606806)]);
                     adea.EditValue=BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716606823)]);
                     // In New mode addm is left empty instead of showing the flag.
                     if(editMode==BeepPlayer.EditMode.New)
@@ -420,7 +420,7 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
                     {       
                     if(modeRadioGroup.EditValue.ToString().Equals(StringTable.GetString2(-1716767739)))
                     {
-                        quantityEdit.EditValue=adeb.EditValue;
+                        quantityEdit.EditValue=discountPercentEdit.EditValue;
                     }
                     }
                }
@@ -536,7 +536,7 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
         {
             this.firstTabPage.PageVisible = true;
             this.pricesTabPage.PageVisible = false;
-            this.adeb.Enabled = true;
+            this.discountPercentEdit.Enabled = true;
             this.noteEdit.Enabled = true;
             this.adch.Enabled = true;
             this.adde.Visible = false;
@@ -569,7 +569,7 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
             this.branchLinkLookUp.Enabled = false;
             this.supplierLinkLookUp.Enabled = false;
             this.amountEdit.Enabled = true;
-            this.adct.Enabled = true;
+            this.markupEdit.Enabled = true;
             this.detailPanel.Visible = true;
             // addl can be edited only when aiok is Master. The last three types always disable it.
             if(Settings2.aiok==Settings2.ahl.Master)
@@ -585,7 +585,7 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
         {
             this.firstTabPage.PageVisible = true;
             this.pricesTabPage.PageVisible = true;
-            this.adeb.Enabled = false;
+            this.discountPercentEdit.Enabled = false;
             this.noteEdit.Enabled = false;
             this.adch.Enabled = false;
             this.adde.Visible = false;
@@ -613,7 +613,7 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
             this.branchLinkLookUp.Enabled = false;
             this.supplierLinkLookUp.Enabled = false;
             this.amountEdit.Enabled = true;
-            this.adct.Enabled = true;
+            this.markupEdit.Enabled = true;
             this.detailPanel.Visible = true;
             if(Settings2.aiok==Settings2.ahl.Master)
             {
@@ -628,7 +628,7 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
         {
             this.firstTabPage.PageVisible = true;
             this.pricesTabPage.PageVisible = false;
-            this.adeb.Enabled = false;
+            this.discountPercentEdit.Enabled = false;
             this.noteEdit.Enabled = false;
             this.adch.Enabled = false;
             this.adde.Visible = false;
@@ -653,7 +653,7 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
             this.adcs.Checked = false;
             this.activeCheck.Checked = false;
             this.amountEdit.Enabled = false;
-            this.adct.Enabled = true;
+            this.markupEdit.Enabled = true;
             this.detailPanel.Visible = true;
             this.addl.Enabled=false;
         }
@@ -661,7 +661,7 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
         {
             this.firstTabPage.PageVisible = true;
             this.pricesTabPage.PageVisible = false;
-            this.adeb.Enabled = false;
+            this.discountPercentEdit.Enabled = false;
             this.noteEdit.Enabled = false;
             this.adch.Enabled = true;
             this.adde.Visible = false;
@@ -686,7 +686,7 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
             this.adcs.Checked = false;
             this.activeCheck.Checked = false;
             this.amountEdit.Enabled = false;
-            this.adct.Enabled = true;
+            this.markupEdit.Enabled = true;
             this.detailPanel.Visible = true;
             this.addl.Enabled=false;
         }
@@ -696,7 +696,7 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
             // enables branchLinkLookUp and supplierLinkLookUp instead.
             this.firstTabPage.PageVisible = false;
             this.pricesTabPage.PageVisible = false;
-            this.adeb.Enabled = false;
+            this.discountPercentEdit.Enabled = false;
             this.noteEdit.Enabled = false;
             this.adch.Enabled = false;
             this.adde.Visible = false;
@@ -721,7 +721,7 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
             this.adcs.Checked = false;
             this.activeCheck.Checked = false;
             this.amountEdit.Enabled = false;
-            this.adct.Enabled = true;
+            this.markupEdit.Enabled = true;
             this.detailPanel.Visible = false;
             this.addl.Enabled=false;
         }

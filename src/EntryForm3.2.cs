@@ -120,7 +120,7 @@ public sealed partial class EntryForm3 : XtraForm
         this.isBatchMode = Settings2.UseLegacyLayout;
         this.pendingReference2 = string.Empty;
         // pendingReference2 was just emptied, so the caption shows only the fixed prefix.
-        this.modeCaptionEdit.Text = StringTable.GetString2(-1717567023) + this.pendingReference2;
+        this.ModeCaptionEdit.Text = StringTable.GetString2(-1717567023) + this.pendingReference2;
         this.ApplyDefaultMode();
         this.roundingAmount = (decimal)new decimal();
         this.componentAmount1 = (decimal)new decimal();

@@ -109,13 +109,13 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
             {
                 // The warehouse is revalidated on edit only when it differs from the last saved
                 // one. On the other non-new path it is always validated.
-                if (previousKey != string.Empty && warehouseLookUp.EditValue.ToString() != previousKey)
+                if (previousKey != string.Empty && paymentTypeCombo.EditValue.ToString() != previousKey)
                 {
-                    bool _valid = documentService.IsWarehouseValid(warehouseLookUp.EditValue.ToString());
+                    bool _valid = documentService.IsWarehouseValid(paymentTypeCombo.EditValue.ToString());
                     _mess = string.Empty;
                     if (!_valid)
                     {
-                        _mess = StringTable.GetString2(-1717062732) + warehouseLookUp.EditValue.ToString() + StringTable.GetString2(-1717062794);
+                        _mess = StringTable.GetString2(-1717062732) + paymentTypeCombo.EditValue.ToString() + StringTable.GetString2(-1717062794);
                         MessageBox.Show(_mess, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                         return _ret;
                     }
@@ -135,11 +135,11 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
             }
             else
             {
-                bool _valid = documentService.IsWarehouseValid(warehouseLookUp.EditValue.ToString());
+                bool _valid = documentService.IsWarehouseValid(paymentTypeCombo.EditValue.ToString());
                 _mess = string.Empty;
                 if (!_valid)
                 {
-                    _mess = StringTable.GetString2(-1717062732) + warehouseLookUp.EditValue.ToString() + StringTable.GetString2(-1717062794);
+                    _mess = StringTable.GetString2(-1717062732) + paymentTypeCombo.EditValue.ToString() + StringTable.GetString2(-1717062794);
                     MessageBox.Show(_mess, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     return _ret;
                 }
@@ -332,7 +332,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
             _insert.Begin(QueryBuilder2.QueryMode.Insert, documentCode);
             _insert.Add(keyDocNo, _docNo);
             _insert.Add(StringTable.GetString2(-1716760337), descriptionEdit.EditValue);
-            _insert.Add(StringTable.GetString2(-1717064565), warehouseLookUp.EditValue);
+            _insert.Add(StringTable.GetString2(-1717064565), paymentTypeCombo.EditValue);
             _insert.Add(StringTable.GetString2(-1716756087), _postDate);
             _insert.Add(keyBranch, currencyCode);
             // Optional header columns are added only when they have a value, so on insert they are
@@ -480,12 +480,12 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
                     decimal _header = Convert.ToDecimal(netAmountEdit.EditValue);
                     if (Settings2.CostingMode == Settings2.ConfigMode.Standard)
                     {
-                        calculator.PostStock(_lineId, _docNo, documentDate.DateTime, currencyCode, warehouseLookUp.Text, BeepPlayer.ToText(_dRow[StringTable.GetString2(-1716729135)]), _qty, _unit, _net, _extra, _header, _cost, ref _insert);
-                        calculator.PostStock(_item, warehouseLookUp.Text, _unit, _qty, _cost, _branch, false, ref _insert);
+                        calculator.PostStock(_lineId, _docNo, documentDate.DateTime, currencyCode, paymentTypeCombo.Text, BeepPlayer.ToText(_dRow[StringTable.GetString2(-1716729135)]), _qty, _unit, _net, _extra, _header, _cost, ref _insert);
+                        calculator.PostStock(_item, paymentTypeCombo.Text, _unit, _qty, _cost, _branch, false, ref _insert);
                     }
                     else if (Settings2.CostingMode == Settings2.ConfigMode.Advanced)
                     {
-                        calculator.PostStock(_lineId, _docNo, documentDate.DateTime, currencyCode, warehouseLookUp.Text, BeepPlayer.ToText(_dRow[StringTable.GetString2(-1716729135)]), _qty, _unit, _net, _extra, _header, ref _insert);
+                        calculator.PostStock(_lineId, _docNo, documentDate.DateTime, currencyCode, paymentTypeCombo.Text, BeepPlayer.ToText(_dRow[StringTable.GetString2(-1716729135)]), _qty, _unit, _net, _extra, _header, ref _insert);
                     }
                 }
                 else if (_type.Equals(StringTable.GetString2(-1716736228)))
@@ -494,18 +494,18 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
                     {
                         // This line type takes stock out, so the quantity is negated. For example,
                         // 4 units are posted as -4.
-                        calculator.PostStock(_item, warehouseLookUp.Text, _unit, decimal.MinusOne * _qty, _cost, _branch, true, ref _insert);
+                        calculator.PostStock(_item, paymentTypeCombo.Text, _unit, decimal.MinusOne * _qty, _cost, _branch, true, ref _insert);
                         // The second posting for this type is added only when the row's flow
                         // column matches the given value. Other flows post just the movement
                         // above.
                         if (_flow.Equals(StringTable.GetString2(-1716767579)))
                         {
-                            calculator.PostStock(_lineId, _docNo, documentDate.DateTime, currencyCode, _branch, warehouseLookUp.EditValue.ToString(), _item, _qty, _unit, _cost, ref _insert);
+                            calculator.PostStock(_lineId, _docNo, documentDate.DateTime, currencyCode, _branch, paymentTypeCombo.EditValue.ToString(), _item, _qty, _unit, _cost, ref _insert);
                         }
                     }
                     else if (Settings2.CostingMode == Settings2.ConfigMode.Advanced)
                     {
-                        calculator.PostStock(_lineId, _docNo, warehouseLookUp.Text, _branch, _item, _qty, _unit, ref _insert);
+                        calculator.PostStock(_lineId, _docNo, paymentTypeCombo.Text, _branch, _item, _qty, _unit, ref _insert);
                     }
                 }
                 _count++;
@@ -649,7 +649,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
                 // lastSavedAt, documentNumber) to detect a rename, a warehouse change or a date
                 // change. Setting them earlier would hide those changes from the next save.
                 documentNumber = _docNo;
-                previousKey = warehouseLookUp.Text;
+                previousKey = paymentTypeCombo.Text;
                 lastSavedAt = documentDate.DateTime;
                 if (!isNewRecord)
                 {
@@ -794,7 +794,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
             _update.Add(StringTable.GetString2(-1717567468), shipAddress.Trim().Equals(string.Empty) ? null : shipAddress);
             _update.Add(StringTable.GetString2(-1716777607), typeComboBox.EditValue);
             _update.Add(StringTable.GetString2(-1716760370), rateEdit.EditValue);
-            _update.Add(StringTable.GetString2(-1717064565), warehouseLookUp.EditValue);
+            _update.Add(StringTable.GetString2(-1717064565), paymentTypeCombo.EditValue);
             _update.Add(StringTable.GetString2(-1716756119), shippingTextEdit.EditValue.ToString());
             _update.Add(StringTable.GetString2(-1717524995), grossProfit);
             _update.Add(StringTable.GetString2(-1717525013), marginPercent);
@@ -1017,12 +1017,12 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
                             string _refId = BeepPlayer.ToText(_dRow[StringTable.GetString2(-1716732746)]);
                             if (Settings2.CostingMode == Settings2.ConfigMode.Standard)
                             {
-                                calculator.UpdateStock(_refId, _docNo, documentDate.DateTime, currencyCode, warehouseLookUp.Text, BeepPlayer.ToText(_dRow[StringTable.GetString2(-1716729135)]), _newQty, _newUnit, _net, _extra, _header, _newCost, ref _update);
+                                calculator.UpdateStock(_refId, _docNo, documentDate.DateTime, currencyCode, paymentTypeCombo.Text, BeepPlayer.ToText(_dRow[StringTable.GetString2(-1716729135)]), _newQty, _newUnit, _net, _extra, _header, _newCost, ref _update);
                                 // Old and new values go together in one call: the old quantity is
                                 // negated at previousKey, and the new quantity is posted at the
                                 // current warehouse. For example, 5 units moving to 8 gives -5 at
                                 // the old warehouse and +8 at the new one.
-                                calculator.PostStock(_oldItem, previousKey, _oldUnit, decimal.MinusOne * _oldQty, _oldCost, warehouseLookUp.Text, _newUnit, _newQty, _newCost, _branch, false, ref _update);
+                                calculator.PostStock(_oldItem, previousKey, _oldUnit, decimal.MinusOne * _oldQty, _oldCost, paymentTypeCombo.Text, _newUnit, _newQty, _newCost, _branch, false, ref _update);
                             }
                             else if (Settings2.CostingMode == Settings2.ConfigMode.Advanced)
                             {
@@ -1030,7 +1030,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
                                 decimal _oldNet = _oldPrice - calculator.ComputeDiscountAlt(_oldPrice, BeepPlayer.ToDecimal2(_oldRow[StringTable.GetString2(-1716697616)]), _discCode);
                                 decimal _oldExtra = BeepPlayer.ToDecimal2(_oldRow[StringTable.GetString2(-1716553792)]);
                                 decimal _newNet = _price - calculator.ComputeDiscountAlt(_price, _disc, _discCode);
-                                calculator.PostStock(_lineId, _docNo, _newItem, previousKey, _oldQty, _oldUnit, _oldNet, _oldExtra, warehouseLookUp.Text, _newQty, _newUnit, _newNet, _extra, ref _update);
+                                calculator.PostStock(_lineId, _docNo, _newItem, previousKey, _oldQty, _oldUnit, _oldNet, _oldExtra, paymentTypeCombo.Text, _newQty, _newUnit, _newNet, _extra, ref _update);
                             }
                         }
                         else if (_type.Equals(StringTable.GetString2(-1716736228)))
@@ -1040,16 +1040,16 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
                                 // For this type the signs are reversed compared with the other
                                 // type: the old quantity is added back and the new quantity is
                                 // taken out (negated).
-                                calculator.PostStock(_oldItem, previousKey, _oldUnit, _oldQty, _oldCost, warehouseLookUp.Text, _newUnit, decimal.MinusOne * _newQty, _newCost, _branch, true, ref _update);
+                                calculator.PostStock(_oldItem, previousKey, _oldUnit, _oldQty, _oldCost, paymentTypeCombo.Text, _newUnit, decimal.MinusOne * _newQty, _newCost, _branch, true, ref _update);
                                 if (_flow.Equals(StringTable.GetString2(-1716767579)))
                                 {
-                                    calculator.PostStock(_lineId, _docNo, documentDate.DateTime, currencyCode, _branch, warehouseLookUp.EditValue.ToString(), _newItem, _newQty, _newUnit, _newCost, ref _update);
+                                    calculator.PostStock(_lineId, _docNo, documentDate.DateTime, currencyCode, _branch, paymentTypeCombo.EditValue.ToString(), _newItem, _newQty, _newUnit, _newCost, ref _update);
                                 }
                             }
                             else if (Settings2.CostingMode == Settings2.ConfigMode.Advanced)
                             {
                                 decimal _oldStockCost = BeepPlayer.ToDecimal2(_oldRow[StringTable.GetString2(-1717219901)]);
-                                calculator.PostStock(_lineId, _docNo, _newItem, _branch, previousKey, _oldQty, _oldUnit, _oldStockCost, warehouseLookUp.EditValue.ToString(), _newQty, _newUnit, ref _update);
+                                calculator.PostStock(_lineId, _docNo, _newItem, _branch, previousKey, _oldQty, _oldUnit, _oldStockCost, paymentTypeCombo.EditValue.ToString(), _newQty, _newUnit, ref _update);
                             }
                         }
                     }
@@ -1100,27 +1100,27 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
                             decimal _header = Convert.ToDecimal(netAmountEdit.EditValue);
                             if (Settings2.CostingMode == Settings2.ConfigMode.Standard)
                             {
-                                calculator.PostStock(_newLineId, _docNo, documentDate.DateTime, currencyCode, warehouseLookUp.Text, BeepPlayer.ToText(_dRow[StringTable.GetString2(-1716729135)]), _qty, _unit, _net, _extra, _header, _cost, ref _update);
-                                calculator.PostStock(_item, warehouseLookUp.Text, _unit, _qty, _cost, _branch, false, ref _update);
+                                calculator.PostStock(_newLineId, _docNo, documentDate.DateTime, currencyCode, paymentTypeCombo.Text, BeepPlayer.ToText(_dRow[StringTable.GetString2(-1716729135)]), _qty, _unit, _net, _extra, _header, _cost, ref _update);
+                                calculator.PostStock(_item, paymentTypeCombo.Text, _unit, _qty, _cost, _branch, false, ref _update);
                             }
                             else if (Settings2.CostingMode == Settings2.ConfigMode.Advanced)
                             {
-                                calculator.PostStock(_newLineId, _docNo, documentDate.DateTime, currencyCode, warehouseLookUp.Text, BeepPlayer.ToText(_dRow[StringTable.GetString2(-1716729135)]), _qty, _unit, _net, _extra, _header, ref _update);
+                                calculator.PostStock(_newLineId, _docNo, documentDate.DateTime, currencyCode, paymentTypeCombo.Text, BeepPlayer.ToText(_dRow[StringTable.GetString2(-1716729135)]), _qty, _unit, _net, _extra, _header, ref _update);
                             }
                         }
                         else if (_type.Equals(StringTable.GetString2(-1716736228)))
                         {
                             if (Settings2.CostingMode == Settings2.ConfigMode.Standard)
                             {
-                                calculator.PostStock(_item, warehouseLookUp.Text, _unit, decimal.MinusOne * _qty, _cost, _branch, true, ref _update);
+                                calculator.PostStock(_item, paymentTypeCombo.Text, _unit, decimal.MinusOne * _qty, _cost, _branch, true, ref _update);
                                 if (_flow.Equals(StringTable.GetString2(-1716767579)))
                                 {
-                                    calculator.PostStock(_newLineId, _docNo, documentDate.DateTime, currencyCode, _branch, warehouseLookUp.EditValue.ToString(), _item, _qty, _unit, _cost, ref _update);
+                                    calculator.PostStock(_newLineId, _docNo, documentDate.DateTime, currencyCode, _branch, paymentTypeCombo.EditValue.ToString(), _item, _qty, _unit, _cost, ref _update);
                                 }
                             }
                             else if (Settings2.CostingMode == Settings2.ConfigMode.Advanced)
                             {
-                                calculator.PostStock(_newLineId, _docNo, warehouseLookUp.Text, _branch, _item, _qty, _unit, ref _update);
+                                calculator.PostStock(_newLineId, _docNo, paymentTypeCombo.Text, _branch, _item, _qty, _unit, ref _update);
                             }
                         }
                     }
@@ -1136,11 +1136,11 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
                             decimal _net = _price - calculator.ComputeDiscount(_price, BeepPlayer.ToDecimal2(_dRow[StringTable.GetString2(-1716697616)]), BeepPlayer.ToText(_dRow[StringTable.GetString2(-1716554711)]));
                             decimal _extra = BeepPlayer.ToDecimal2(_dRow[StringTable.GetString2(-1716553792)]);
                             decimal _header = Convert.ToDecimal(netAmountEdit.EditValue);
-                            calculator.PostStock(_lineId, _docNo, documentDate.DateTime, currencyCode, warehouseLookUp.Text, BeepPlayer.ToText(_dRow[StringTable.GetString2(-1716729135)]), BeepPlayer.ToDecimal2(_dRow[keyQty]), BeepPlayer.ToText(_dRow[keyUnit]), _net, _extra, _header, _cost, ref _update);
+                            calculator.PostStock(_lineId, _docNo, documentDate.DateTime, currencyCode, paymentTypeCombo.Text, BeepPlayer.ToText(_dRow[StringTable.GetString2(-1716729135)]), BeepPlayer.ToDecimal2(_dRow[keyQty]), BeepPlayer.ToText(_dRow[keyUnit]), _net, _extra, _header, _cost, ref _update);
                         }
                         else if (_type.Equals(StringTable.GetString2(-1716736228)) && _flow.Equals(StringTable.GetString2(-1716767579)))
                         {
-                            calculator.PostStock(_lineId, _docNo, documentDate.DateTime, currencyCode, _branch, warehouseLookUp.EditValue.ToString(), BeepPlayer.ToText(_dRow[keyItem]), BeepPlayer.ToDecimal2(_dRow[keyQty]), BeepPlayer.ToText(_dRow[keyUnit]), _cost, ref _update);
+                            calculator.PostStock(_lineId, _docNo, documentDate.DateTime, currencyCode, _branch, paymentTypeCombo.EditValue.ToString(), BeepPlayer.ToText(_dRow[keyItem]), BeepPlayer.ToDecimal2(_dRow[keyQty]), BeepPlayer.ToText(_dRow[keyUnit]), _cost, ref _update);
                         }
                     }
                     else
@@ -1179,26 +1179,26 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
                                 // UpdateStock is keyed by the row's reference id rather than the
                                 // line id, so it updates the existing movement instead of adding
                                 // one.
-                                calculator.UpdateStock(_refId, _docNo, documentDate.DateTime, currencyCode, warehouseLookUp.Text, BeepPlayer.ToText(_dRow[StringTable.GetString2(-1716729135)]), _newQty, _newUnit, _net, _extra, _header, _newCost, ref _update);
-                                if (!previousKey.Equals(warehouseLookUp.Text))
+                                calculator.UpdateStock(_refId, _docNo, documentDate.DateTime, currencyCode, paymentTypeCombo.Text, BeepPlayer.ToText(_dRow[StringTable.GetString2(-1716729135)]), _newQty, _newUnit, _net, _extra, _header, _newCost, ref _update);
+                                if (!previousKey.Equals(paymentTypeCombo.Text))
                                 {
-                                    calculator.PostStock(_oldItem, previousKey, _oldUnit, decimal.MinusOne * _oldQty, _oldCost, warehouseLookUp.Text, _newUnit, _newQty, _newCost, _branch, true, ref _update);
+                                    calculator.PostStock(_oldItem, previousKey, _oldUnit, decimal.MinusOne * _oldQty, _oldCost, paymentTypeCombo.Text, _newUnit, _newQty, _newCost, _branch, true, ref _update);
                                 }
                             }
                             else if (Settings2.CostingMode == Settings2.ConfigMode.Advanced)
                             {
                                 // In advanced mode the movement is reposted under the reference id
                                 // with the new values.
-                                calculator.PostStock(_refId, _docNo, documentDate.DateTime, currencyCode, warehouseLookUp.Text, BeepPlayer.ToText(_dRow[StringTable.GetString2(-1716729135)]), _newQty, _newUnit, _net, _extra, _header, ref _update);
+                                calculator.PostStock(_refId, _docNo, documentDate.DateTime, currencyCode, paymentTypeCombo.Text, BeepPlayer.ToText(_dRow[StringTable.GetString2(-1716729135)]), _newQty, _newUnit, _net, _extra, _header, ref _update);
                             }
                         }
                         else if (_type.Equals(StringTable.GetString2(-1716736228)))
                         {
                             if (Settings2.CostingMode == Settings2.ConfigMode.Standard)
                             {
-                                if (!previousKey.Equals(warehouseLookUp.Text))
+                                if (!previousKey.Equals(paymentTypeCombo.Text))
                                 {
-                                    calculator.PostStock(_oldItem, previousKey, _oldUnit, _oldQty, _oldCost, warehouseLookUp.Text, _newUnit, decimal.MinusOne * _newQty, _newCost, _branch, true, ref _update);
+                                    calculator.PostStock(_oldItem, previousKey, _oldUnit, _oldQty, _oldCost, paymentTypeCombo.Text, _newUnit, decimal.MinusOne * _newQty, _newCost, _branch, true, ref _update);
                                 }
                                 // This line type's transfer entry is reposted only when the date
                                 // or the number changed since the last save and the flow matches.
@@ -1206,12 +1206,12 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
                                 // date.
                                 if ((!lastSavedAt.Equals(documentDate.DateTime) || !documentNumber.Equals(documentNumberEdit.Text)) && _flow.Equals(StringTable.GetString2(-1716767579)))
                                 {
-                                    calculator.PostStock(_lineId, _docNo, documentDate.DateTime, currencyCode, _branch, warehouseLookUp.EditValue.ToString(), _newItem, _newQty, _newUnit, _newCost, ref _update);
+                                    calculator.PostStock(_lineId, _docNo, documentDate.DateTime, currencyCode, _branch, paymentTypeCombo.EditValue.ToString(), _newItem, _newQty, _newUnit, _newCost, ref _update);
                                 }
                             }
                             else if (Settings2.CostingMode == Settings2.ConfigMode.Advanced)
                             {
-                                calculator.PostStock(_lineId, _docNo, warehouseLookUp.Text, _branch, _newItem, _newQty, _newUnit, ref _update);
+                                calculator.PostStock(_lineId, _docNo, paymentTypeCombo.Text, _branch, _newItem, _newQty, _newUnit, ref _update);
                             }
                         }
                     }
@@ -1341,7 +1341,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
                 // As on the insert path, this state is refreshed only after success. The next edit
                 // uses it to decide what stock and ledger rows to reverse.
                 documentNumber = _docNo;
-                previousKey = warehouseLookUp.Text;
+                previousKey = paymentTypeCombo.Text;
                 lastSavedAt = documentDate.DateTime;
                 if (!isNewRecord)
                 {

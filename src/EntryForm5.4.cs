@@ -349,7 +349,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
 				// always runs.
 				if (Settings2.aiok == 0)
 				{
-					calculator.rni(code, lineKey, docNo, documentDate.DateTime, currencyCode, aabs.EditValue.ToString(), BeepPlayer.aoys(row[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]), ref query);
+					calculator.rni(code, lineKey, docNo, documentDate.DateTime, currencyCode, paymentTypeCombo.EditValue.ToString(), BeepPlayer.aoys(row[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]), ref query);
 				}
 				calculator.rni(code, BeepPlayer.aoys(row[StringTable.GetString2(-1716729436)]), lineKey, lineCode, null, docNo, currencyCode, StringTable.GetString2(-1716767603), ref query);
 			}
@@ -359,7 +359,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
 				lineCode = BeepPlayer.aoys(row[StringTable.GetString2(-1717118314)]);
 				if (Settings2.aiok == 0)
 				{
-					calculator.rni(code, lineKey, docNo, documentDate.DateTime, currencyCode, aabs.EditValue.ToString(), BeepPlayer.aoys(row[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]), ref query);
+					calculator.rni(code, lineKey, docNo, documentDate.DateTime, currencyCode, paymentTypeCombo.EditValue.ToString(), BeepPlayer.aoys(row[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]), ref query);
 				}
 				calculator.rni(code, BeepPlayer.aoys(row[StringTable.GetString2(-1716729436)]), lineKey, lineCode, null, docNo, currencyCode, StringTable.GetString2(-1716767603), ref query);
 			}
@@ -422,7 +422,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
 			if (BeepPlayer.aoys(row[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1716734726)))
 			{
 				lineKey = docNo + BeepPlayer.aoys(row[StringTable.GetString2(-1716777419)]);
-				calculator.rnk(BeepPlayer.aoys(row[StringTable.GetString2(-1717147871)]), BeepPlayer.aoys(row[StringTable.GetString2(-1716729436)]), lineKey, docNo, currencyCode, System.Convert.ToString(aabs.EditValue), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]), ref query);
+				calculator.rnk(BeepPlayer.aoys(row[StringTable.GetString2(-1717147871)]), BeepPlayer.aoys(row[StringTable.GetString2(-1716729436)]), lineKey, docNo, currencyCode, System.Convert.ToString(paymentTypeCombo.EditValue), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]), ref query);
 			}
 			else if (BeepPlayer.aoys(row[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1717131138)))
 			{
@@ -441,7 +441,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
 					query.lvb();
 				}
 				lineKey = BeepPlayer.aoys(row[StringTable.GetString2(-1716777419)]);
-				calculator.rnk(BeepPlayer.aoys(row[StringTable.GetString2(-1717147871)]), BeepPlayer.aoys(row[StringTable.GetString2(-1716729436)]), lineKey, docNo, currencyCode, System.Convert.ToString(aabs.EditValue), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]), ref query);
+				calculator.rnk(BeepPlayer.aoys(row[StringTable.GetString2(-1717147871)]), BeepPlayer.aoys(row[StringTable.GetString2(-1716729436)]), lineKey, docNo, currencyCode, System.Convert.ToString(paymentTypeCombo.EditValue), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]), ref query);
 			}
 		}
 	}
@@ -494,7 +494,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
 			{
 				debitAmount = amount;
 				decimal creditAmount =  amount;
-				if (aada.Text.Equals(StringTable.GetString2(-1716946377)))
+				if (modeComboBox.Text.Equals(StringTable.GetString2(-1716946377)))
 				{
 					decimal discount =  System.Convert.ToDecimal(discountEdit.EditValue);
 					if (Settings2.TitleKey.Equals(StringTable.GetString2(-1716777903)))
@@ -507,7 +507,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
 
 				if ((Settings2.aima) && (entryKind.Equals(StringTable.GetString2(-1716777189))))
 				{
-					debitAccount = ledgerWriter.aduu(aabs.EditValue.ToString());
+					debitAccount = ledgerWriter.aduu(paymentTypeCombo.EditValue.ToString());
 				}
 				// The counter is raised before each posting, so the two entries of a pair get
 				// consecutive numbers, for example 7 and 8.
@@ -587,7 +587,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
 				{
 					if ((Settings2.aima) && (entryKind.Equals(StringTable.GetString2(-1716777189))))
 					{
-						account = ledgerWriter.aduu(System.Convert.ToString(aabs.EditValue));
+						account = ledgerWriter.aduu(System.Convert.ToString(paymentTypeCombo.EditValue));
 					}
 					entryCounter++;
 					ledgerWriter.aduq(account, computed, entryDescription, entryCounter, docNo, StringTable.GetString2(-1716767587), postDate, StringTable.GetString2(-1716778092), remark, System.Convert.ToString(descriptionEdit.EditValue), System.Convert.ToString(typeComboBox.EditValue), System.Convert.ToDecimal(rateEdit.EditValue), LookupBinder.DefaultReportOptions, string.Empty, ref query);
@@ -604,11 +604,11 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
 				// This kind ignores the row amount and starts from the caller's base amount, which
 				// defaults to 0.
 				amount = baseAmount;
-				if (aada.Text.Equals(StringTable.GetString2(-1716946377))) 
+				if (modeComboBox.Text.Equals(StringTable.GetString2(-1716946377))) 
 				{
 					amount -= System.Convert.ToDecimal(deductionEdit.EditValue);
 				}
-				else if (aada.Text.Equals(StringTable.GetString2(-1716536163))) 
+				else if (modeComboBox.Text.Equals(StringTable.GetString2(-1716536163))) 
 				{
 					// The discount is added back only when it is positive, but the deduction is
 					// always subtracted.

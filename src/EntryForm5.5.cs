@@ -38,10 +38,10 @@ public sealed partial class EntryForm5
             this.documentNumberEdit.EditValue = BeepPlayer.aoys(table.Rows[0][StringTable.GetString2(-1716777434)]);
             this.descriptionEdit.EditValue = BeepPlayer.aoys(table.Rows[0][StringTable.GetString2(-1716760337)]);
             this.filterText = BeepPlayer.aoys(table.Rows[0][StringTable.GetString2(-1716776633)]);
-            // previousKey and referenceEdit read the same column. PostDocumentLines later uses
-            // previousKey and LoadSummaryRows uses referenceEdit.Text, so both must be filled.
+            // previousKey and paymentTypeCombo read the same column. PostDocumentLines later uses
+            // previousKey and LoadSummaryRows uses paymentTypeCombo.Text, so both must be filled.
             this.previousKey = BeepPlayer.aoys(table.Rows[0][StringTable.GetString2(-1717064565)]);
-            this.referenceEdit.EditValue = BeepPlayer.aoys(table.Rows[0][StringTable.GetString2(-1717064565)]);
+            this.paymentTypeCombo.EditValue = BeepPlayer.aoys(table.Rows[0][StringTable.GetString2(-1717064565)]);
             this.documentDate.EditValue = BeepPlayer.aiox(table.Rows[0][StringTable.GetString2(-1716756087)]);
             this.customerLookUp.EditValue = BeepPlayer.aoys(table.Rows[0][StringTable.GetString2(-1716760423)]);
             // contactName, currencyLookUp and reasonText all read the same column.
@@ -145,7 +145,7 @@ public sealed partial class EntryForm5
             this.LoadLineRows(documentId);
             this.CopyTaxRows(documentId);
             this.CopyLinkRows(documentId);
-            // LoadSummaryRows filters on referenceEdit.Text, so it depends on referenceEdit having
+            // LoadSummaryRows filters on paymentTypeCombo.Text, so it depends on paymentTypeCombo having
             // been filled above.
             this.LoadSummaryRows(documentId);
             this.editMode = BeepPlayer.EditMode.Loaded;
@@ -394,7 +394,7 @@ public sealed partial class EntryForm5
     private void LoadSummaryRows(string documentId)
     {
         this.recordRepository.aice(StringTable.GetString2(-1717069670));
-        this.recordRepository.aice(StringTable.GetString2(-1717024364), this.referenceEdit.Text);
+        this.recordRepository.aice(StringTable.GetString2(-1717024364), this.paymentTypeCombo.Text);
         System.Data.DataTable table = null;
 
         if (this.recordRepository.aice(StringTable.GetString2(-1716779134), ref table, true) > 0)

@@ -236,7 +236,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
                 this.detailRows, this.chargeTable);
 
             // The editor receives this text before it is shown modally.
-            barcodesales.abcy(aabs.Text);
+            barcodesales.abcy(paymentTypeCombo.Text);
             barcodesales.ShowDialog(); 
             if (barcodesales.aoow())
             {

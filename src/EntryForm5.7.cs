@@ -108,7 +108,7 @@ public sealed partial class EntryForm5 : XtraForm
 			lineData.GetCode();
 			region = lineData.GetRegion();
 			city = lineData.GetCity();
-			if (aada.Text.Equals(StringTable.GetString2(-1716946377)))
+			if (modeComboBox.Text.Equals(StringTable.GetString2(-1716946377)))
 			{
 				if (calcMode.Equals(StringTable.GetString2(-1716777903)))
 				{
@@ -128,7 +128,7 @@ public sealed partial class EntryForm5 : XtraForm
 				}
 				taxAmount = 0.0m;
 			}
-			else if (aada.Text.Equals(StringTable.GetString2(-1716536163)))
+			else if (modeComboBox.Text.Equals(StringTable.GetString2(-1716536163)))
 			{
 				rate = 0.0m;
 				taxAmount = 0.0m;

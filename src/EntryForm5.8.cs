@@ -76,7 +76,7 @@ public sealed partial class EntryForm5 : XtraForm {
                 if(isAddingRow) {
                     Decimal dLineTotal = dUnitPrice * dQuantity;
                     ItemEditorForm itemEditor = new ItemEditorForm(sItemCode, sLineKey, (String)null, documentNumber, dLineTotal, currencyCode, sBatch, detailRows, chargeTable);
-                    itemEditor.abcy(aabs.Text);
+                    itemEditor.abcy(paymentTypeCombo.Text);
                     itemEditor.ShowDialog();
                 }
             } else if(sEntryType.Equals(StringTable.GetString2(-1716736956))) {
@@ -297,7 +297,7 @@ public sealed partial class EntryForm5 : XtraForm {
                 lineData.SetDescription(sDescription);
                 lineData.SetRegion(sRegion);
                 lineData.SetCity(sCity);
-                if(aada.Text.Equals(StringTable.GetString2(-1716946377))) {
+                if(modeComboBox.Text.Equals(StringTable.GetString2(-1716946377))) {
                     lineData.SetPrice(dListPrice);
                 } else {
                     lineData.SetPrice(decimal.Zero);
@@ -311,7 +311,7 @@ public sealed partial class EntryForm5 : XtraForm {
                 // For this entry type the item is checked with a quantity of one before it is
                 // accepted into the cell.
                 if(sEntryType.Equals(StringTable.GetString2(-1716736228))
-                    && !calculator.rni(detailTotals.GetName(), decimal.One, detailTotals.GetCategory(), aabs.Text, detailTotals.GetDescription(), editMode, dRate)) {
+                    && !calculator.rni(detailTotals.GetName(), decimal.One, detailTotals.GetCategory(), paymentTypeCombo.Text, detailTotals.GetDescription(), editMode, dRate)) {
                     SendKeys.Send(StringTable.GetString2(-1716734152));
                     e.Valid = false;
                     return;
@@ -334,7 +334,7 @@ public sealed partial class EntryForm5 : XtraForm {
             // For this entry type a changed quantity is checked with the same rule as the item
             // code, now using the typed quantity.
             if(e.Value != null && sEntryType.Equals(StringTable.GetString2(-1716736228))
-                && !calculator.rni(detailTotals.GetName(), Convert.ToDecimal(e.Value), detailTotals.GetCategory(), aabs.Text, detailTotals.GetDescription(), editMode, dRate)) {
+                && !calculator.rni(detailTotals.GetName(), Convert.ToDecimal(e.Value), detailTotals.GetCategory(), paymentTypeCombo.Text, detailTotals.GetDescription(), editMode, dRate)) {
                 SendKeys.Send(StringTable.GetString2(-1716734152));
                 e.Valid = false;
                 return;

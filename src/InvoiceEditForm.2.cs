@@ -151,7 +151,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
                 // category throws here instead of showing a warning.
                 if (typeText != string.Empty && categoryComboBox.EditValue.ToString() != typeText)
                 {
-                    bool categoryValid = lookupLoader.IsValidCategory(categoryComboBox.EditValue.ToString());
+                    bool categoryValid = lookupLoader.IsValidSeries(categoryComboBox.EditValue.ToString());
                     message = string.Empty;
                     if (categoryValid == false)
                     {
@@ -163,7 +163,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
             }
             else
             {
-                bool categoryValid = lookupLoader.IsValidCategory(categoryComboBox.EditValue.ToString());
+                bool categoryValid = lookupLoader.IsValidSeries(categoryComboBox.EditValue.ToString());
                 message = string.Empty;
                 if (categoryValid == false)
                 {
@@ -209,7 +209,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
         {
             // Blocks the save when an adjusted row still refers to an item that has not been
             // posted. The item name is placed inside the warning text.
-            string unpostedItem = ledgerPoster.FindUnpostedItem(adjustedRows, StringTable.GetString2(-1717004142));
+            string unpostedItem = ledgerPoster.CheckRequiredFields(adjustedRows, StringTable.GetString2(-1717004142));
             if (!string.IsNullOrEmpty(unpostedItem))
             {
                 message = StringTable.GetString2(-1717070975) + unpostedItem + StringTable.GetString2(-1717070992);
@@ -293,7 +293,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
                 }
             }
 
-            message = lookupLoader.CheckPeriod(detailRows, voucherDate, StringTable.GetString2(-1716778806));
+            message = lookupLoader.ValidateLines(detailRows, voucherDate, StringTable.GetString2(-1716778806));
             if (message != string.Empty)
             {
                 resultMessage = message;
@@ -449,7 +449,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
                 }
                 else if (Settings2.CurrentConfigMode == Settings2.ConfigMode.Transfer)
                 {
-                    calculator.PostTransfer(lineCode, code, lineType, categoryComboBox.Text, itemCode, quantity, unit, ref insertQuery);
+                    calculator.AddAverageCost(lineCode, code, lineType, categoryComboBox.Text, itemCode, quantity, unit, ref insertQuery);
                 }
 
                 // processed only drives the progress bar, reported in the 20 to 80 range.
@@ -522,7 +522,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
             // SaveBalances takes fixed slots of caption, amount, side and extra value. The three
             // empty slots near the end are unused. lineIndex is advanced by reference, then reset
             // to 0 after the call so the next save starts over.
-            recordStore.SaveBalances(string.Empty, 0, string.Empty, ref lineIndex,
+            recordStore.PostSummary(string.Empty, 0, string.Empty, ref lineIndex,
                 dateCaption, discountValue, StringTable.GetString2(-1716767723), 0,
                 thirdFilter, extraChargeValue, StringTable.GetString2(-1716767675), 0,
                 calcMode, extraAmount, StringTable.GetString2(-1716767723), 0,
@@ -693,7 +693,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
                 }
             }
 
-            message = lookupLoader.CheckPeriod(detailRows, voucherDate, StringTable.GetString2(-1716778806));
+            message = lookupLoader.ValidateLines(detailRows, voucherDate, StringTable.GetString2(-1716778806));
             if (message != string.Empty)
             {
                 resultMessage = message;
@@ -835,7 +835,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
                         {
                             string oldItemCode = BeepPlayer.ToText(oldRow[StringTable.GetString2(-1716729436)]);
                             string oldUnit = BeepPlayer.ToText(oldRow[StringTable.GetString2(-1716729448)]);
-                            calculator.PostTransferReversal(lineCode, code, lineType, typeText, oldItemCode, oldQuantity, oldUnit, ref updateQuery);
+                            calculator.RemoveAverageCost(lineCode, code, lineType, typeText, oldItemCode, oldQuantity, oldUnit, ref updateQuery);
                         }
 
                         updateQuery.SetTable(QueryBuilder2.QueryMode.Delete, captionKey);
@@ -942,7 +942,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
                         }
                         else if (Settings2.CurrentConfigMode == Settings2.ConfigMode.Transfer)
                         {
-                            calculator.PostEntry(lineCode, code, BeepPlayer.ToText(row[StringTable.GetString2(-1717126374)]),
+                            calculator.UpdateAverageCost(lineCode, code, BeepPlayer.ToText(row[StringTable.GetString2(-1717126374)]),
                                 itemCode, typeText, oldQuantity, oldUnit,
                                 categoryComboBox.EditValue.ToString(), quantity, unit, ref updateQuery);
                         }
@@ -1014,7 +1014,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
                         }
                         else if (Settings2.CurrentConfigMode == Settings2.ConfigMode.Transfer)
                         {
-                            calculator.PostTransfer(newLineCode, code, BeepPlayer.ToText(row[StringTable.GetString2(-1717126374)]),
+                            calculator.AddAverageCost(newLineCode, code, BeepPlayer.ToText(row[StringTable.GetString2(-1717126374)]),
                                 categoryComboBox.Text, itemCode, BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]),
                                 unit, ref updateQuery);
                         }
@@ -1123,7 +1123,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
             {
                 // Removes the previous extra-charge entry under the old code before a new one is
                 // posted under the new code.
-                calculator.RemoveExtraCharge(currencyCode, companyCode, ref updateQuery);
+                calculator.RemovePayments(currencyCode, companyCode, ref updateQuery);
                 if (Convert.ToDecimal(creditEdit.EditValue) != 0)
                 {
                     calculator.PostEntry(code, reportTitle, voucherDate, companyCode, Convert.ToDecimal(creditEdit.EditValue),
@@ -1135,7 +1135,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
 
             // Old balances are deleted by the old code before SaveBalances writes fresh ones, so a
             // rename does not leave duplicates.
-            recordStore.DeleteBalances(currencyCode, ref updateQuery);
+            recordStore.ClearSummary(currencyCode, ref updateQuery);
 
             if (discountTypeComboBox.Text.Equals(StringTable.GetString2(-1716946377)) && Settings2.TitleKey.Equals(StringTable.GetString2(-1716772351)))
             {
@@ -1153,7 +1153,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
             }
             PostLineItem(ref updateQuery, barcodeText, StringTable.GetString2(-1716989468), StringTable.GetString2(-1716767723), voucherDate);
 
-            recordStore.SaveBalances(string.Empty, 0, string.Empty, ref lineIndex,
+            recordStore.PostSummary(string.Empty, 0, string.Empty, ref lineIndex,
                 dateCaption, discountValue, StringTable.GetString2(-1716767723), 0,
                 thirdFilter, extraChargeValue, StringTable.GetString2(-1716767675), 0,
                 calcMode, extraAmount, StringTable.GetString2(-1716767723), 0,

@@ -189,16 +189,16 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
                 dbParam.Execute();
             }
         }
-        // Only a new record registers a header. It is keyed by currencyCode rather than by the
-        // code shown in codeEdit, which is used for the rows below.
-        if (editState == BeepPlayer.EditMode.Add)
+        // An edited record first has the postings under its last saved code (currencyCode) removed,
+        // so a changed code leaves no old postings behind. The rows below use the code in codeEdit.
+        if (editState == BeepPlayer.EditMode.Edit)
         {
             vlot = currencyCode;
             if (Settings2.CurrentConfigMode == Settings2.ConfigMode.Local)
             {
                 ExportRowsToBatch(vlot, ref dbParam);
             }
-            calculator.RegisterHeader(vlot, companyCode, StringTable.GetString2(-1716767659), ref dbParam);
+            calculator.RemoveDocument(vlot, companyCode, StringTable.GetString2(-1716767659), ref dbParam);
         }
         foreach (DataRow dr in detailTable.Rows)
         {
@@ -213,7 +213,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
             {
                 lineKey = vlot + BeepPlayer.ToText(dr[StringTable.GetString2(-1716777419)]);
 
-                calculator.PostMovement(prdCode,
+                calculator.Post(prdCode,
                     BeepPlayer.ToText(dr[StringTable.GetString2(-1716729436)]),
                     lineKey,
                     null,
@@ -243,7 +243,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
             {
                 lineKey = BeepPlayer.ToText(dr[StringTable.GetString2(-1716777419)]);
 
-                calculator.PostMovement(prdCode,
+                calculator.Post(prdCode,
                     BeepPlayer.ToText(dr[StringTable.GetString2(-1716729436)]),
                     lineKey,
                     null,
@@ -352,7 +352,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
             account = BeepPlayer.ToText(dr[StringTable.GetString2(-1716989897)]);
             if (p_txtType.Equals(StringTable.GetString2(-1717059633)))
             {
-                account = LookupBinder.GetAccount(LocaleAliasTable.ResolveAlias(companyCode));
+                account = LookupBinder.LookupName(LocaleAliasTable.ResolveAlias(companyCode));
             }
 
             // Zero and negative amounts produce no journal line, and they do not advance
@@ -371,7 +371,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
 
                 if (Settings2.UseCategoryAccounts && p_txtType.Equals(StringTable.GetString2(-1716777189)))
                 {
-                    account = recordStore.GetCategoryAccount(categoryComboBox.EditValue.ToString());
+                    account = recordStore.GetAccount(categoryComboBox.EditValue.ToString());
                 }
 
                 // lineIndex is a form field, so the numbering carries on across calls to this
@@ -446,7 +446,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
 
             if (!exists)
             {
-                ledgerPoster.AdjustBalance(itemKey, ledgerCode, amount, decimal.Zero, ref ep);
+                ledgerPoster.UpdateBalance(itemKey, ledgerCode, amount, decimal.Zero, ref ep);
                 ep.Begin(QueryBuilder2.QueryMode.Insert, StringTable.GetString2(-1717071728));
                 ep.AddParameter(StringTable.GetString2(-1717071626), recordId);
                 ep.AddParameter(StringTable.GetString2(-1717164534), itemKey);
@@ -457,7 +457,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
             {
                 // The balance moves by the new amount in both branches, because the stored amount
                 // is increased by that amount rather than replaced with it.
-                ledgerPoster.AdjustBalance(itemKey, ledgerCode, amount, decimal.Zero, ref ep);
+                ledgerPoster.UpdateBalance(itemKey, ledgerCode, amount, decimal.Zero, ref ep);
                 ep.Begin(QueryBuilder2.QueryMode.Update, StringTable.GetString2(-1717071728));
                 ep.AddParameter(StringTable.GetString2(-1717071624), existingAmount + amount);
                 ep.AddCondition(StringTable.GetString2(-1717071626), StringTable.GetString2(-1716768230), recordId, StringTable.GetString2(-1716711917));
@@ -513,7 +513,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
             // undoes the balance it added earlier.
             if (BeepPlayer.FindRowIndex(adjustedRows, StringTable.GetString2(-1717164534), itemKey) == -1)
             {
-                ledgerPoster.AdjustBalance(itemKey, ledgerCode, amount * decimal.MinusOne, decimal.Zero, ref ep);
+                ledgerPoster.UpdateBalance(itemKey, ledgerCode, amount * decimal.MinusOne, decimal.Zero, ref ep);
                 ep.Begin(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1717071728));
                 ep.AddCondition(StringTable.GetString2(-1717071626), StringTable.GetString2(-1716768230), recordId, StringTable.GetString2(-1716711917));
                 ep.AddCondition(StringTable.GetString2(-1717164534), StringTable.GetString2(-1716768230), itemKey, string.Empty);
@@ -531,7 +531,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
 
             if (!FindExistingAmount(recordId, itemKey, ref existingAmount))
             {
-                ledgerPoster.AdjustBalance(itemKey, ledgerCode, amount, decimal.Zero, ref ep);
+                ledgerPoster.UpdateBalance(itemKey, ledgerCode, amount, decimal.Zero, ref ep);
                 ep.Begin(QueryBuilder2.QueryMode.Insert, StringTable.GetString2(-1717071728));
                 ep.AddParameter(StringTable.GetString2(-1717071626), recordId);
                 ep.AddParameter(StringTable.GetString2(-1717164534), itemKey);
@@ -541,7 +541,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
             else
             {
                 difference = amount - existingAmount;
-                ledgerPoster.AdjustBalance(itemKey, ledgerCode, difference, decimal.Zero, ref ep);
+                ledgerPoster.UpdateBalance(itemKey, ledgerCode, difference, decimal.Zero, ref ep);
                 ep.Begin(QueryBuilder2.QueryMode.Update, StringTable.GetString2(-1717071728));
                 ep.AddParameter(StringTable.GetString2(-1717071624), amount);
                 ep.AddCondition(StringTable.GetString2(-1717071626), StringTable.GetString2(-1716768230), recordId, StringTable.GetString2(-1716711917));
@@ -639,7 +639,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
         // still logged.
         if (!skipSave)
         {
-            lookupLoader.LogAccess(recordId, lookupKey, true, BeepPlayer.GetTimestamp(), Bootstrapper.LookupKeyA);
+            lookupLoader.Record(recordId, lookupKey, true, BeepPlayer.GetTimestamp(), Bootstrapper.LookupKeyA);
         }
 
         if (dt != null && dt.Rows.Count > 0)
@@ -841,7 +841,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
                 newRow[StringTable.GetString2(-1717079434)] = BeepPlayer.ToText(source[StringTable.GetString2(-1717079434)]);
                 newRow[StringTable.GetString2(-1716729209)] = BeepPlayer.ToText(source[StringTable.GetString2(-1716729209)]);
                 newRow[StringTable.GetString2(-1716764765)] = BeepPlayer.ToText(source[StringTable.GetString2(-1716764765)]);
-                newRow[StringTable.GetString2(-1716543027)] = calculator.ComputeLineDiscount(
+                newRow[StringTable.GetString2(-1716543027)] = calculator.CalculateTax(
                     BeepPlayer.ToDecimal2(source[StringTable.GetString2(-1716738430)]),
                     BeepPlayer.ToDecimal2(source[StringTable.GetString2(-1716697616)]),
                     BeepPlayer.ToText(source[StringTable.GetString2(-1716606390)]));

@@ -13,8 +13,6 @@ using DevExpress.XtraReports.UI;
 
 public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
 {
-    bool needsRecalc;
-
     private void LoadRecordRows(string code)
     {
         DataRow newRow;
@@ -178,7 +176,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
                 }
                 else
                 {
-                    costRate = calculator.rni(itemCode, sourceCode, out unitText);
+                    costRate = calculator.rnj(itemCode, sourceCode, out unitText);
                     costAmount = calculator.rnj(lineAmount, costRate, unitText);
                 }
 

@@ -506,7 +506,7 @@ public sealed partial class InvoiceEditForm : XtraForm
 		if (fieldName.Equals(StringTable.GetString2(-1716729448)))
 		{
 			newUnit = e.Value.ToString();
-			price = calculator.rni(itemCode, baseUnit, newUnit, baseFactor);
+			price = calculator.GetUnitPrice(itemCode, baseUnit, newUnit, baseFactor);
 			// For example, with DecimalPlaces 2, 12.345 becomes 12.34, because Math.Round rounds
 			// half to even by default.
 			price = Math.Round(price, Settings2.DecimalPlaces);

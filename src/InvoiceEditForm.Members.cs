@@ -1,9 +1,13 @@
 using System;
 using System.Data;
+using System.Windows.Forms;
 
 public sealed partial class InvoiceEditForm
 {
-    // The parts reach the services that the constructors build under the names below.
+    // The parts read and write the form's state under the names below; each one is the field of
+    // InvoiceEditForm.cs that holds that value, so a value set under one name is read under the other.
+
+    // Services built by the constructors.
     private PostgresAccess dataAccess => this.adjustmentSELECT;
     private PriceCalculator2 calculator => this.adjustmentDERIVED;
     private LookupService lookupLoader => this.adjustmentDAL;
@@ -13,4 +17,73 @@ public sealed partial class InvoiceEditForm
     private RecordLookup actionLogger => this.adjustmentCONST;
     private Bootstrapper licenseGuard => this.dec;
     private RecordData itemCache => this.recordData;
+
+    // Edit state (formMode drives sevenPenjualan04) and view state.
+    private ref BeepPlayer.EditMode editState => ref this.formMode;
+    private ref BeepPlayer.ViewMode currentState => ref this.paymTypeMode;
+
+    // Working tables: grid lines (insertPayment), stored detail rows (insertPaymentDetail), linked
+    // rows (insertDerivedutbl_dispatch_penjualan_details) and the two adjustment tables.
+    private ref DataTable itemTable => ref this.dsPaymentTable;
+    private ref DataTable detailTable => ref this.dsPaymentDetail;
+    private ref DataTable linkTable => ref this.dsTotalSatuanStok;
+    private ref DataTable adjustedRows => ref this.dsTaxPenjualanDetails;
+    private ref DataTable adjustmentTable => ref this.dsTaxPenjualanDetails2;
+
+    // Counters, flags and amounts.
+    private ref int entrySequence => ref this.paymentRowCount;
+    private ref int lineIndex => ref this.lineCounter;
+    private ref bool isLoaded => ref this.flagPending;
+    private ref bool isDirty => ref this.flagChanged;
+    private ref bool extraDataChanged => ref this.flagUpdating;
+    private ref bool rowEdited => ref this.hasExtraItem;
+    private ref bool sum => ref this.hasExtraItem;
+    private ref bool needsRecalc => ref this.hasExtraItem;
+    private ref bool isLoading => ref this.isClosed;
+    private ref bool skipSave => ref this.isStokKosong;
+    private ref bool isSaving => ref this.isPrinted;
+    private ref bool allowMultiple => ref this.onlyOne;
+    private ref bool showMessages => ref this.confirmClose;
+    private ref decimal pendingAmount => ref this.totalAmount;
+    private ref decimal taxAmount => ref this.subtotalAmount;
+    private ref decimal defaultAmount => ref this.paidAmount;
+    private ref decimal balance => ref this.voucherAmount;
+
+    // Table names, keys and header texts.
+    private ref string lookupKey => ref this.auditModule;
+    private ref string messageKey => ref this.keyField;
+    private ref string captionKey => ref this.documentPrefix;
+    private ref string ledgerCode => ref this.statusText;
+    private ref string companyCode => ref this.idUser;
+    private ref string currencyCode => ref this.onOpen;
+    private ref string typeText => ref this.currentMethod;
+    private ref DateTime entryDate => ref this.currentDate;
+    private ref string customerCode => ref this.lastCode;
+    private ref string str => ref this.lastCode;
+    private ref string hintKey => ref this.defaultText;
+    private ref string codeCaption => ref this.configValue1;
+    private ref string dateCaption => ref this.configValue2;
+    private ref string thirdFilter => ref this.configValue3;
+    private ref string fourthFilter => ref this.configValue4;
+    private ref string reportTitle => ref this.configValue5;
+    private ref string discountCaption => ref this.configValue6;
+    private ref string extraAmount => ref this.configValue7;
+    private ref string sub => ref this.configValue7;
+    private ref string costMethod => ref this.currentStatus;
+    private ref string lastSearch => ref this.lastMessage;
+    private ref string calcMode => ref this.currentType;
+    private ref string defaultUnit => ref this.pendingCode;
+
+    // Methods the parts call under the names that other parts give them.
+    private void ApplyModeState() { this.sevenPenjualan04(); }
+    private void ResetForm() { this.refreshFormUntukKontrol(); }
+    private void BuildItemTable() { this.insertPayment(); }
+    private void BuildDetailTable() { this.insertPaymentDetail(); }
+    private void BuildSummaryTable() { this.insertDerivedutbl_dispatch_penjualan_details(); }
+    private void BuildPaymentTable() { this.insertDerivedutbl_tax_penjualan_details(); }
+    private void ApplyFocusRules(bool allowFocus) { this.setColumnFocus(allowFocus); }
+    private void UpdateLineEntryState(object sender, EventArgs e) { this.OnBaseAmountChanged(sender, e); }
+    private void szu(object sender, EventArgs e) { this.OnBaseAmountChanged(sender, e); }
+    private void szv(object sender, EventArgs e) { this.NormalizeAmount(sender, e); }
+    private void OnFormShown(object sender, KeyEventArgs e) { this.HandleShortcutKeys(sender, e); }
 }

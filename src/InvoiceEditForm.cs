@@ -195,7 +195,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
     #region Constructor
 
     /// <summary>
-    /// Opens the form in DEFAULT mode for a new entry. onOpen stays empty, so the load handler
+    /// Opens the form in New mode for a new entry. onOpen stays empty, so the load handler
     /// calls ResetCodeText and loads no record.
     /// </summary>
     public InvoiceEditForm(string idFungsi)
@@ -204,7 +204,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
 
         this.InitializeComponent();
 
-        this.formMode = BeepPlayer.EditMode.DEFAULT;
+        this.formMode = BeepPlayer.EditMode.New;
         this.paymTypeMode = BeepPlayer.ViewMode.DEFAULT;
 
         this.adjustmentSELECT = new PostgresAccess(SharedState.CurrentSession);
@@ -299,14 +299,14 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
 
     /// <summary>
     /// The handler takes no input from sender or e, which is why the refresh methods can call it
-    /// with nulls. Every call resets all fields and tables first. Only DEFAULT and EDIT get further
+    /// with nulls. Every call resets all fields and tables first. Only New and EDIT get further
     /// setup; DELETE and END keep just the reset state.
     /// </summary>
     private void InvoiceEditForm_Load(object sender, EventArgs e)
     {
         this.refreshFormUntukKontrol();
 
-        if (formMode == BeepPlayer.EditMode.DEFAULT) { this.ResetCodeText(); }
+        if (formMode == BeepPlayer.EditMode.New) { this.ResetCodeText(); }
         else if (formMode == BeepPlayer.EditMode.EDIT) { this.setReadOnly(false); this.LoadRecord(onOpen); }
 
         // Any value other than true hides the tax combo, the percent field and both labels.
@@ -462,7 +462,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
     }
 
     /// <summary>
-    /// Sets button states, icon, caption and header for the current formMode. Only DEFAULT and END
+    /// Sets button states, icon, caption and header for the current formMode. Only New and END
     /// also set read-only state here. EDIT and DELETE leave it to the load handler. DELETE matches
     /// EDIT except that Close is disabled.
     /// </summary>
@@ -470,7 +470,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
     {
         switch (this.formMode)
         {
-            case BeepPlayer.EditMode.DEFAULT:
+            case BeepPlayer.EditMode.New:
 
                 this.barangGET.Enabled = false;
                 this.btnHapusListBarcode.Enabled = false;
@@ -644,7 +644,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
         BeepPlayer.FormatPercent(this.colDiscountPercent);
 
         // A new entry shows the date only. Every other mode shows date and time.
-        if (this.formMode == BeepPlayer.EditMode.DEFAULT)
+        if (this.formMode == BeepPlayer.EditMode.New)
         {
             BeepPlayer.FormatDate(this.dateEdit);
         }

@@ -13,9 +13,12 @@ internal sealed partial class LicenseInfo
 	public static int RecordLimit { get { return TimeoutSeconds; } }
 	public static int MaxRecords { get { return TimeoutSeconds; } }
 
-	/// <summary>The edition code that the notices and the status poll compare with 100 and 55.</summary>
-	public static int Edition { get { return MaxRetries; } }
-	public static int acfx { get { return MaxRetries; } }
+	/// <summary>
+	/// The edition code that the notices and the status poll compare with 100 and 55. It starts at
+	/// zero, which is neither, so the edition-bound options stay off until an edition is set.
+	/// </summary>
+	public static int Edition { get { return RetryCount; } }
+	public static int acfx { get { return RetryCount; } }
 
 	/// <summary>The state of the licence check that ValidityForm waits on.</summary>
 	public static StatusLevel CurrentStatus { get { return CompressionKind; } }

@@ -2495,6 +2495,31 @@ public sealed partial class LookupForm : DevExpress.XtraEditors.XtraForm
         /// -1 means no row was selected before the reload.
         /// </summary>
         public int SelectedRow;
+
+        public void OnCountFailed() { Owner.HideLoading(); }
+
+        // The paging arrows and labels, as the synchronous Detail loader sets them.
+        public void OnPageInfoReady()
+        {
+            Owner.btnPrev.Enabled = PageCount > 1L && Owner.intPage > 0L;
+            Owner.btnNext.Enabled = PageCount > 1L && Owner.intPage + 1L < PageCount;
+            Owner.lblPage.Text = PageCount == 0L ? StringTable.GetString2(-1716780676) : StringTable.GetString2(-1716738442) + (Owner.intPage + 1L).ToString() + StringTable.GetString2(-1716738437) + PageCount.ToString();
+            Owner.lblRowCount.Text = RowCount > 0L ? StringTable.GetString2(-1716738463) + RowCount.ToString() + StringTable.GetString2(-1716771655) : StringTable.GetString2(-1716738482);
+        }
+
+        public void OnLoadFailed() { Owner.HideLoading(); }
+
+        // Binds the page and selects the row selected before, as the synchronous loader does.
+        public void OnDataReady()
+        {
+            Owner.gridView.OptionsSelection.MultiSelectMode = GridMultiSelectMode.RowSelect;
+            Owner.gridView.OptionsSelection.MultiSelect = true;
+            Owner.gridControl.DataSource = ResultTable;
+            Owner.gridView.ClearSelection();
+            Owner.gridView.SelectRow(SelectedRow);
+        }
+
+        public void OnLoadFinished() { Owner.HideLoading(); }
     }
 
     private delegate void UiCallback();

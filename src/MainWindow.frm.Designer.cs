@@ -45,4 +45,9 @@ public sealed partial class MainWindow : Form
 		}
 		base.Dispose(disposing);
 	}
+
+	/// <summary>The window's state, held in <c>state</c>; nothing in the window sets it.</summary>
+	private sealed class FormState
+	{
+	}
 }

@@ -10,9 +10,9 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
 {
     private void RevertEditState()
     {
-        if (editState == BeepPlayer.EditMode.Edit)
+        if (editState == BeepPlayer.EditMode.View)
         {
-            editState = BeepPlayer.EditMode.View;
+            editState = BeepPlayer.EditMode.Edit;
             ApplyModeState();
         }
     }
@@ -185,7 +185,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
                 exactAmountCheck.Enabled = true;
                 discountTypeComboBox.Enabled = true;
             }
-            // Every recalculation drops Edit mode back to View.
+            // Every recalculation puts a saved (View) voucher back into Edit mode.
             RevertEditState();
         }
     }

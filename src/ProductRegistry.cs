@@ -126,7 +126,7 @@ public sealed class ProductRegistry {
 	}
 	
 	private void LogError(Exception exception, string message) {
-		DebugHelper.LogException(exception, message);
+		ErrorReporter2.Log(exception.ToString(), message);
 	}
 	
 }

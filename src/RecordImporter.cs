@@ -225,6 +225,48 @@ internal sealed partial class RecordImporter
         public string StatusMessage;
         public string ResultText;
         public UiCallback RowCallback;
+
+        // These run on the form's thread (through Invoke) and report to the DataSelectionForm
+        // that started the run: its list tab shows the progress, each step's text and the result.
+        public void ufz()
+        {
+            DataSelectionForm view = (DataSelectionForm)Owner.fm;
+            view.mainTabs.SelectedTabPage = view.tabList;
+            view.SetBusy(true);
+            view.SetAllowClose(false);
+            view.closeButton.Enabled = false;
+            view.exportButton.Visible = false;
+            view.SetProgressMaximum((int)TotalCount);
+            view.SetProgressValue(0);
+        }
+
+        public void uga() { Finish(StatusMessage); }
+
+        public void ugb() { Finish(StatusMessage); }
+
+        public void ugc() { ((DataSelectionForm)Owner.fm).statusLabel.Text = ResultText; }
+
+        public void ugd() { ((DataSelectionForm)Owner.fm).AddListItem(ResultText); }
+
+        public void uge()
+        {
+            DataSelectionForm view = (DataSelectionForm)Owner.fm;
+            view.SetProgressValue((int)ProcessedCount);
+            view.AddListItem(ResultText);
+        }
+
+        public void ugf() { Finish(StatusMessage); }
+
+        // Ends the run: shows the closing text and lets the form close again.
+        private void Finish(string text)
+        {
+            DataSelectionForm view = (DataSelectionForm)Owner.fm;
+            view.statusLabel.Text = text;
+            view.AddListItem(text);
+            view.SetBusy(false);
+            view.SetAllowClose(true);
+            view.closeButton.Enabled = true;
+        }
     }
 
     private delegate void UiCallback();

@@ -394,13 +394,8 @@ public sealed partial class ReportForm5 : XtraForm
                 rgbCategory.Enabled = false;
                 break;
 
+            // Browse is the same state as View.
             case BeepPlayer.EditMode.View:
-                btnUpdate.Enabled = false;
-                btnRefresh.Enabled = false;
-                rgbCategory.Enabled = true;
-                break;
-
-            case BeepPlayer.EditMode.Browse:
                 btnUpdate.Enabled = false;
                 btnRefresh.Enabled = false;
                 rgbCategory.Enabled = true;

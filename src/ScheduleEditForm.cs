@@ -576,12 +576,12 @@ public sealed class ScheduleEditForm : DevExpress.XtraEditors.XtraForm
                 AppInfo.MessageTitle, MessageBoxButtons.OK, MessageBoxIcon.Information);
             return;
         }
-        SearchDialog im = new SearchDialog(true, true, true, true, true,
+        RecordSearchForm im = new RecordSearchForm(true, true, true, true, true,
             BeepPlayer.SearchMode.Default, string.Empty);
-        if (im.ShowSelection() == 1)
+        if (im.ShowAndGetResult() == 1)
         {
             System.Data.DataRow dr;
-            System.Data.DataTable dt = im.GetSelectedItems();
+            System.Data.DataTable dt = im.GetResultTable();
             int x = 0;
             foreach (System.Data.DataRow dw in dt.Rows)
             {

@@ -126,6 +126,29 @@ public sealed partial class Settings2
     public static string OptionKey { get { return SecondChoiceKey; } }
     public static decimal PrimaryLimit { get { return LimitPrimary; } }
     public static decimal SecondaryLimit { get { return LimitSecondary; } }
+    public static string CustomText1 { get { return LengthFirst; } }
+    public static string CustomText2 { get { return LengthSecond; } }
+    public static string CustomText3 { get { return LengthThird; } }
+    public static string CustomText5 { get { return PrefixSecond; } }
+    public static bool CustomTextEnabled { get { return LengthCheckEnabled; } }
+    public static bool CustomTextFlag { get { return UseAlternateLayout; } }
+    public static string SizeKey { get { return DetailKey; } }
+    public static string SubGroupKey { get { return GroupKey2; } }
+    public static string ExportTarget { get { return ExportLabel; } }
+
+    /// <summary>
+    /// The scale-barcode settings that ConfigurationForm stores (the option, the code, name and
+    /// amount widths, the three accepted codes and the unit code beside MessageKey) and
+    /// RecordParser reads under these names.
+    /// </summary>
+    public static bool UseScanBarcode { get { return LengthCheckEnabled; } }
+    public static string ScanCscLength { get { return LengthFirst; } }
+    public static string ScanCscNameLength { get { return LengthSecond; } }
+    public static string ScanAmtLength { get { return LengthThird; } }
+    public static string ScanCscCode { get { return PrefixFirst; } }
+    public static string ScanCscCode1 { get { return PrefixSecond; } }
+    public static string ScanCscCode2 { get { return PrefixThird; } }
+    public static string TypePayChg { get { return DetailKey; } }
 
     /// <summary>
     /// The base currency: the currency whose rate is 1, compared with the currency the user picks,
@@ -313,10 +336,6 @@ public sealed partial class Settings2
     public static string CustomHeader = string.Empty;
     public static string CustomName = string.Empty;
     public static string CustomStoreName = string.Empty;
-    public static string CustomText1 = string.Empty;
-    public static string CustomText2 = string.Empty;
-    public static string CustomText3 = string.Empty;
-    public static string CustomText5 = string.Empty;
     public static string DatabaseEdition = string.Empty;
     public static string DatabasePrefix = string.Empty;
     public static string DefaultCode = string.Empty;
@@ -338,7 +357,6 @@ public sealed partial class Settings2
     public static string ErrorLine2 = string.Empty;
     public static string ErrorLine3 = string.Empty;
     public static string ExportLabel = string.Empty;
-    public static string ExportTarget = string.Empty;
     public static string ExportTitle = string.Empty;
     public static string FileDialogFilter = string.Empty;
     public static string FileExtLog = string.Empty;
@@ -395,18 +413,11 @@ public sealed partial class Settings2
     public static string RestoreOptions = string.Empty;
     public static string RoundingMode = string.Empty;
     public static string ScaleMode = string.Empty;
-    public static string ScanAmtLength = string.Empty;
-    public static string ScanCscCode = string.Empty;
-    public static string ScanCscCode1 = string.Empty;
-    public static string ScanCscCode2 = string.Empty;
-    public static string ScanCscLength = string.Empty;
-    public static string ScanCscNameLength = string.Empty;
     public static string SecondaryOption = string.Empty;
     public static string SecondChoiceKey = string.Empty;
     public static string SecondScheduleTime = string.Empty;
     public static string ServerPrefix = string.Empty;
     public static string ShopName = string.Empty;
-    public static string SizeKey = string.Empty;
     public static string StatusCode = string.Empty;
     public static string StockPricing = string.Empty;
     public static string StoreCode = string.Empty;
@@ -414,13 +425,11 @@ public sealed partial class Settings2
     public static string strPosition2 = string.Empty;
     public static string strTaxId = string.Empty;
     public static string strTelNumber = string.Empty;
-    public static string SubGroupKey = string.Empty;
     public static string SupplierList = string.Empty;
     public static string sVersiDB = string.Empty;
     public static string SyncFlag = string.Empty;
     public static string SyncMode = string.Empty;
     public static string TaxFreeCategory = string.Empty;
-    public static string TypePayChg = string.Empty;
     public static string UniqueCaption = string.Empty;
     public static string UpdateFileFilter = string.Empty;
     public static string UpdateHost = string.Empty;
@@ -463,8 +472,6 @@ public sealed partial class Settings2
     public static bool BypassRights;
     public static bool CanViewPrices;
     public static bool CategoryEnabled;
-    public static bool CustomTextEnabled;
-    public static bool CustomTextFlag;
     public static bool DatabaseRestored;
     public static bool FocusAdjustment;
     public static bool FocusAmountColumn;
@@ -586,7 +593,6 @@ public sealed partial class Settings2
     public static bool UsePresetNumbers;
     public static bool UsePrimaryDetails;
     public static bool userAdmin;
-    public static bool UseScanBarcode;
     public static bool UseStatusAccount;
     public static bool UseTax;
     public static bool UseTermsLookup;

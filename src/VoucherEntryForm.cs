@@ -213,12 +213,8 @@ public sealed class VoucherEntryForm : XtraForm
                 SetCustomerReadOnly(false);
 
                 return;
+            // Update is the same state as Edit.
             case BeepPlayer.EditMode.Edit:
-                btnIslemYap.Enabled = true;
-
-                btnYeni.Image = iResLib.Properties.Resources.refresh_16;
-                return;
-            case BeepPlayer.EditMode.Update:
                 btnIslemYap.Enabled = true;
 
                 btnYeni.Image = iResLib.Properties.Resources.refresh_16;

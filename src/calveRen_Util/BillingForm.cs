@@ -581,7 +581,7 @@ using System.Windows.Forms;
 						MessageBox.Show(text, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 					}
 					editMode = BeepPlayer.EditMode.Browse;
-					RefreshEditState();
+					UpdateEditState(null, null);
 					CloseMatchingForms();
 					if (!skipRefresh)
 					{
@@ -630,7 +630,7 @@ using System.Windows.Forms;
 					text = string.Format(StringTable.GetString2(-1716759656), accountCode);
 					MessageBox.Show(text, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 					editMode = BeepPlayer.EditMode.Empty;
-					RefreshEditState();
+					UpdateEditState(null, null);
 					return result;
 				}
 				// Renaming a bill needs the new code to be free in both tables. It is refused
@@ -1153,7 +1153,7 @@ using System.Windows.Forms;
 						stepRunner.Start();
 					}
 					editMode = BeepPlayer.EditMode.Browse;
-					RefreshEditState();
+					UpdateEditState(null, null);
 					if (!skipRefresh)
 					{
 						CloseMatchingForms();

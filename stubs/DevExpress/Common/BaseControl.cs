@@ -185,20 +185,10 @@ namespace DevExpress.Utils
             return Convert.ToString(value);
         }
 
-        /// <summary>Whether a format string can format a value. One made only of digits (and a sign), such as a hidden
-        /// string's key, has no part that stands for the value: it would print itself (or stray digits) in place of
-        /// the value, so it counts as no format (the editors' RepositoryItem.IsUsableFormat follows the same rule).</summary>
+        /// <summary>Whether a format string is set.</summary>
         private static bool IsUsableFormat(string format)
         {
-            if (string.IsNullOrWhiteSpace(format))
-                return false;
-            string t = format.Trim();
-            if (t.StartsWith("-", StringComparison.Ordinal))
-                t = t.Substring(1);
-            foreach (char c in t)
-                if (!char.IsDigit(c))
-                    return true;
-            return false;
+            return !string.IsNullOrWhiteSpace(format);
         }
     }
 }

@@ -93,16 +93,10 @@ namespace DevExpress.XtraEditors.Repository
             return Convert.ToString(value, CultureInfo.CurrentCulture);
         }
 
-        /// <summary>Whether a format string or mask can format a value. One made only of digits (and a sign), such as a
-        /// hidden string's key, has no placeholder that stands for the value: it would print itself (or stray digits)
-        /// instead of the value, so it counts as no format.</summary>
+        /// <summary>Whether a format string or mask is set.</summary>
         internal static bool IsUsableFormat(string fmt)
         {
-            if (string.IsNullOrWhiteSpace(fmt)) return false;
-            string t = fmt.Trim();
-            if (t.StartsWith("-", StringComparison.Ordinal)) t = t.Substring(1);
-            foreach (char c in t) if (!char.IsDigit(c)) return true;
-            return false;
+            return !string.IsNullOrWhiteSpace(fmt);
         }
 
         internal static string ApplyFormat(object value, string fmt)

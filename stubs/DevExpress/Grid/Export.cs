@@ -1,5 +1,5 @@
 // Stand-in for DevExpress XtraGrid's export of a view to Excel files, written from this program's callers on top of
-// the BCL: .xlsx as a minimal Office Open XML workbook (stored zip entries, inline strings), .xls as an
+// the BCL: .xlsx as a minimal Office Open XML workbook (zip entries, inline strings), .xls as an
 // XML Spreadsheet 2003 document. One sheet: the view's column captions, then the shown rows.
 using System;
 using System.Collections.Generic;
@@ -111,86 +111,14 @@ namespace DevExpress.XtraGrid.Export
             File.WriteAllText(path, xml.ToString(), new UTF8Encoding(false));
         }
 
-        /// <summary>Writes a zip archive of stored (uncompressed) entries.</summary>
+        /// <summary>Writes a zip archive of the given text entries.</summary>
         private static void WriteZip(string path, IDictionary<string, string> entries)
         {
             using (FileStream file = new FileStream(path, FileMode.Create, FileAccess.Write))
-            using (BinaryWriter writer = new BinaryWriter(file))
-            {
-                List<byte[]> central = new List<byte[]>();
+            using (System.IO.Compression.ZipArchive zip = new System.IO.Compression.ZipArchive(file, System.IO.Compression.ZipArchiveMode.Create))
                 foreach (KeyValuePair<string, string> entry in entries)
-                {
-                    byte[] name = Encoding.UTF8.GetBytes(entry.Key);
-                    byte[] data = new UTF8Encoding(false).GetBytes(entry.Value);
-                    uint crc = Crc32(data);
-                    uint offset = (uint)file.Position;
-                    writer.Write(0x04034b50u);
-                    writer.Write((ushort)20);
-                    writer.Write((ushort)0x0800);
-                    writer.Write((ushort)0);
-                    writer.Write((ushort)0);
-                    writer.Write((ushort)0x21);
-                    writer.Write(crc);
-                    writer.Write((uint)data.Length);
-                    writer.Write((uint)data.Length);
-                    writer.Write((ushort)name.Length);
-                    writer.Write((ushort)0);
-                    writer.Write(name);
-                    writer.Write(data);
-
-                    using (MemoryStream record = new MemoryStream())
-                    using (BinaryWriter recordWriter = new BinaryWriter(record))
-                    {
-                        recordWriter.Write(0x02014b50u);
-                        recordWriter.Write((ushort)20);
-                        recordWriter.Write((ushort)20);
-                        recordWriter.Write((ushort)0x0800);
-                        recordWriter.Write((ushort)0);
-                        recordWriter.Write((ushort)0);
-                        recordWriter.Write((ushort)0x21);
-                        recordWriter.Write(crc);
-                        recordWriter.Write((uint)data.Length);
-                        recordWriter.Write((uint)data.Length);
-                        recordWriter.Write((ushort)name.Length);
-                        recordWriter.Write((ushort)0);
-                        recordWriter.Write((ushort)0);
-                        recordWriter.Write((ushort)0);
-                        recordWriter.Write((ushort)0);
-                        recordWriter.Write(0u);
-                        recordWriter.Write(offset);
-                        recordWriter.Write(name);
-                        recordWriter.Flush();
-                        central.Add(record.ToArray());
-                    }
-                }
-                uint centralOffset = (uint)file.Position;
-                uint centralSize = 0;
-                foreach (byte[] record in central)
-                {
-                    writer.Write(record);
-                    centralSize += (uint)record.Length;
-                }
-                writer.Write(0x06054b50u);
-                writer.Write((ushort)0);
-                writer.Write((ushort)0);
-                writer.Write((ushort)central.Count);
-                writer.Write((ushort)central.Count);
-                writer.Write(centralSize);
-                writer.Write(centralOffset);
-                writer.Write((ushort)0);
-            }
-        }
-
-        private static uint Crc32(byte[] data)
-        {
-            uint crc = 0xFFFFFFFFu;
-            foreach (byte b in data)
-            {
-                crc ^= b;
-                for (int k = 0; k < 8; k++)
-                    crc = (crc & 1) != 0 ? (crc >> 1) ^ 0xEDB88320u : crc >> 1;
-            }
-            return ~crc;
+                    using (StreamWriter writer = new StreamWriter(zip.CreateEntry(entry.Key).Open(), new UTF8Encoding(false)))
+                        writer.Write(entry.Value);
         }
     }
 }

@@ -199,9 +199,17 @@ namespace DevExpress.XtraTab
         public XtraTabControl()
         {
             tabPages = new XtraTabPageCollection(this);
+            Appearance.Changed += (s, e) =>
+            {
+                if (Appearance.Options.UseFont)
+                    Font = Appearance.Font;
+            };
         }
 
         public new XtraTabPageCollection TabPages { get { return tabPages; } }
+
+        /// <summary>The control's appearance (stored; its font is applied).</summary>
+        public new AppearanceObject Appearance { get; } = new AppearanceObject();
 
         public PageAppearance AppearancePage { get; } = new PageAppearance();
 
