@@ -1358,6 +1358,8 @@ public sealed partial class BeepPlayer
     public static bool ActivateChildForm(Form form, Form mdiParent, bool closeExisting, bool activate, object key) { return IsFormOpen(form, mdiParent, closeExisting, activate, key); }
     public static bool aiox(Form form, Form mdiParent, bool closeExisting, bool activate) { return IsFormOpen(form, mdiParent, closeExisting, activate, null); }
     public static bool aiox(Form form, Form mdiParent, bool closeExisting, bool activate, object key) { return IsFormOpen(form, mdiParent, closeExisting, activate, key); }
+    // RecordBrowserForm.cs:1045 passes the form that opens it; the new form goes under that form's MDI parent.
+    public static bool aiox(Form form, Form opener) { return IsFormOpen(form, opener.MdiParent); }
     public static bool ShowExisting(Form form, Form mdiParent, bool closeExisting, bool activate) { return IsFormOpen(form, mdiParent, closeExisting, activate, null); }
     public static bool ShowExisting(Form form, Form mdiParent, bool closeExisting, bool activate, object key) { return IsFormOpen(form, mdiParent, closeExisting, activate, key); }
 

@@ -1128,7 +1128,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
         this.removeButton.Size = new System.Drawing.Size(84, 24);
         this.removeButton.TabIndex = 0;
         this.removeButton.Text = StringTable.GetString2(-1716756817);
-        this.removeButton.Click += new System.EventHandler(this.OnRemoveClick);
+        this.removeButton.Click += new System.EventHandler(this.OnDeleteClick);
         this.removeButton.Enter += new System.EventHandler(this.ClearStatusMessage);
         // 
         // reportButton
@@ -1181,7 +1181,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
         this.secondaryButton.Size = new System.Drawing.Size(84, 24);
         this.secondaryButton.TabIndex = 1;
         this.secondaryButton.Text = StringTable.GetString2(-1716764837);
-        this.secondaryButton.Click += new System.EventHandler(this.OnSecondaryClick);
+        this.secondaryButton.Click += new System.EventHandler(this.OnEditRowClick);
         this.secondaryButton.Enter += new System.EventHandler(this.ClearStatusNotice);
         // 
         // detailGridView

@@ -229,14 +229,14 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
                 // it wins for this document type.
                 if (Settings2.UseCurrencyAccount && documentType.Equals(StringTable.GetString2(-1716777189)))
                 {
-                    accountNo = ItemCostWriter.GetAccountByCurrency(((object)((DevExpress.XtraEditors.BaseEdit)categoryCombo).EditValue).ToString());
+                    accountNo = lookupBinder.GetAccount(((object)((DevExpress.XtraEditors.BaseEdit)categoryCombo).EditValue).ToString());
                 }
                 amount = System.Math.Round(amount, Settings2.DecimalPlaces, System.MidpointRounding.AwayFromZero);
                 // selectedIndex is a form field, so entry numbers keep running across calls and
                 // across document types in one save. Reset it before the first call if numbering
                 // must start fresh.
                 selectedIndex++;
-                ItemCostWriter.PostEntry(accountNo, amount, reference, selectedIndex, billNo, StringTable.GetString2(-1716767587), postingDate, StringTable.GetString2(-1716778092), description, System.Convert.ToString((object)((DevExpress.XtraEditors.BaseEdit)referenceEdit).EditValue), System.Convert.ToString((object)((DevExpress.XtraEditors.BaseEdit)paymentTerms).EditValue), System.Convert.ToDecimal((object)((DevExpress.XtraEditors.BaseEdit)rateEdit).EditValue), LookupBinder.BranchCode, string.Empty, ref query);
+                lookupBinder.PostEntry(accountNo, amount, reference, selectedIndex, billNo, StringTable.GetString2(-1716767587), postingDate, StringTable.GetString2(-1716778092), description, System.Convert.ToString((object)((DevExpress.XtraEditors.BaseEdit)infoEdit).EditValue), System.Convert.ToString((object)((DevExpress.XtraEditors.BaseEdit)paymentTerms).EditValue), System.Convert.ToDecimal((object)((DevExpress.XtraEditors.BaseEdit)rateEdit).EditValue), LookupBinder.BranchCode, string.Empty, ref query);
             }
         }
     }
@@ -354,16 +354,16 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
         // header row came back.
         isLoaded = false;
         ResetForm();
-        if (skipDocumentRules == false)
+        if (suppressAudit == false)
         {
             // The document is locked for the current user before any field is filled.
-            DocumentRules.LockDocument(documentSerial, documentType, true, BeepPlayer.GetToday(), Bootstrapper.CurrentUser);
+            lookupService.SaveAuditEntry(documentSerial, masterTable, true, BeepPlayer.GetToday(), Bootstrapper.CurrentUser);
         }
 
         if (header != null && header.Rows.Count > 0)
         {
             ((DevExpress.XtraEditors.BaseEdit)codeEdit).EditValue = (object)BeepPlayer.ToSafeString(header.Rows[0][StringTable.GetString2(-1716777434)]);
-            ((DevExpress.XtraEditors.BaseEdit)referenceEdit).EditValue = (object)BeepPlayer.ToSafeString(header.Rows[0][StringTable.GetString2(-1716760337)]);
+            ((DevExpress.XtraEditors.BaseEdit)infoEdit).EditValue = (object)BeepPlayer.ToSafeString(header.Rows[0][StringTable.GetString2(-1716760337)]);
             // The ledger account and the category box are loaded from the same column.
             ledgerAccount = BeepPlayer.ToSafeString(header.Rows[0][StringTable.GetString2(-1717064595)]);
             ((DevExpress.XtraEditors.BaseEdit)categoryCombo).EditValue = (object)BeepPlayer.ToSafeString(header.Rows[0][StringTable.GetString2(-1717064595)]);
@@ -375,7 +375,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
             ((DevExpress.XtraEditors.BaseEdit)lotEdit).EditValue = (object)BeepPlayer.ToSafeString(header.Rows[0][StringTable.GetString2(-1716756119)]);
             ((DevExpress.XtraEditors.BaseEdit)grossEdit).EditValue = (object)BeepPlayer.ToDecimal2(header.Rows[0][StringTable.GetString2(-1716746545)]);
             ((DevExpress.XtraEditors.BaseEdit)baseAmount).EditValue = (object)BeepPlayer.ToDecimal2(header.Rows[0][StringTable.GetString2(-1717060435)]);
-            ((DevExpress.XtraEditors.BaseEdit)afterDiscountEdit).EditValue = (object)BeepPlayer.ToDecimal2(header.Rows[0][StringTable.GetString2(-1717077305)]);
+            ((DevExpress.XtraEditors.BaseEdit)amountInput).EditValue = (object)BeepPlayer.ToDecimal2(header.Rows[0][StringTable.GetString2(-1717077305)]);
             ((DevExpress.XtraEditors.BaseEdit)totalEdit).EditValue = (object)BeepPlayer.ToDecimal2(header.Rows[0][StringTable.GetString2(-1716697616)]);
             ((DevExpress.XtraEditors.BaseEdit)discountEdit).EditValue = (object)BeepPlayer.ToDecimal2(header.Rows[0][StringTable.GetString2(-1717060469)]);
             ((DevExpress.XtraEditors.BaseEdit)shippingEdit).EditValue = (object)BeepPlayer.ToDecimal2(header.Rows[0][StringTable.GetString2(-1717060453)]);
@@ -411,13 +411,13 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
             taxCode = BeepPlayer.ToSafeString(header.Rows[0][StringTable.GetString2(-1716606390)]);
             ((DevExpress.XtraEditors.BaseEdit)discountRate).EditValue = (object)BeepPlayer.ToDecimal2(header.Rows[0][StringTable.GetString2(-1716816828)]);
             taxAmount = BeepPlayer.ToDecimal2(header.Rows[0][StringTable.GetString2(-1716816828)]);
-            ((DevExpress.XtraEditors.BaseEdit)globalDiscountEdit).EditValue = (object)BeepPlayer.ToDecimal2(header.Rows[0][StringTable.GetString2(-1717143864)]);
+            ((DevExpress.XtraEditors.BaseEdit)marginEdit).EditValue = (object)BeepPlayer.ToDecimal2(header.Rows[0][StringTable.GetString2(-1717143864)]);
 
             // The stored value is kept as the original, and the customer's current balance is
             // added to it. For example, a stored 500 and a balance of 200 give a creditLimit of
             // 700.
             creditLimit = BeepPlayer.ToDecimal2(header.Rows[0][StringTable.GetString2(-1717143864)]);
-            originalCreditLimit = creditLimit;
+            savedAdjustment = creditLimit;
             manualOverride = calculator.GetCustomerBalance(((System.Windows.Forms.Control)customerCodeText).Text);
             creditLimit = manualOverride + creditLimit;
             originalBalance = BeepPlayer.ToDecimal2(header.Rows[0][StringTable.GetString2(-1717060595)]);
@@ -454,7 +454,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
             // serials only in add mode.
             editMode = BeepPlayer.EditMode.Edit;
 
-            RefreshGrid();
+            ApplyModeButtons();
 
             decimal paidAmount = BeepPlayer.ToDecimal2(header.Rows[0][StringTable.GetString2(-1716985796)]);
             decimal returnedAmount = BeepPlayer.ToDecimal2(header.Rows[0][StringTable.GetString2(-1716985814)]);
@@ -479,7 +479,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
             // Called with null arguments just to refresh the state that depends on the current
             // selection.
             OnSelectionChanged((object)null, (DevExpress.Data.SelectionChangedEventArgs)null);
-            RefreshDueDate();
+            UpdateBalanceVisibility();
         }
 
         isLoaded = true;
@@ -645,7 +645,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
             ((DevExpress.XtraEditors.BaseEdit)lotEdit).EditValue = (object)BeepPlayer.ToSafeString(table.Rows[0][StringTable.GetString2(-1716756119)]);
             ((DevExpress.XtraEditors.BaseEdit)grossEdit).EditValue = (object)BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1716746545)]);
             ((DevExpress.XtraEditors.BaseEdit)baseAmount).EditValue = (object)BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717060435)]);
-            ((DevExpress.XtraEditors.BaseEdit)afterDiscountEdit).EditValue = (object)BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717077305)]);
+            ((DevExpress.XtraEditors.BaseEdit)amountInput).EditValue = (object)BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717077305)]);
             ((DevExpress.XtraEditors.BaseEdit)totalEdit).EditValue = (object)BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1716697616)]);
             ((DevExpress.XtraEditors.BaseEdit)discountEdit).EditValue = (object)BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717060469)]);
             ((DevExpress.XtraEditors.BaseEdit)shippingEdit).EditValue = (object)BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717060453)]);
@@ -672,9 +672,9 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
             // and creditLimit and its original copy both take that value.
             globalDiscount = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717143864)]);
             netAmount = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717143880)]);
-            ((DevExpress.XtraEditors.BaseEdit)globalDiscountEdit).EditValue = (object)((globalDiscount) - (netAmount));
-            creditLimit = (System.Convert.ToDecimal((object)((DevExpress.XtraEditors.BaseEdit)globalDiscountEdit).EditValue));
-            originalCreditLimit = creditLimit;
+            ((DevExpress.XtraEditors.BaseEdit)marginEdit).EditValue = (object)((globalDiscount) - (netAmount));
+            creditLimit = (System.Convert.ToDecimal((object)((DevExpress.XtraEditors.BaseEdit)marginEdit).EditValue));
+            savedAdjustment = creditLimit;
             isInitialized = true;
 
             // The lines are rebuilt after the header, because each new key uses the reference box
@@ -709,7 +709,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
                 string itemCode = BeepPlayer.ToSafeString(table.Rows[index][StringTable.GetString2(-1716729436)]);
                 // Keys depend on row order. If the same document is reloaded in a different order,
                 // the keys change.
-                string serial = StringTable.GetString2(-1716780676) + ((System.Windows.Forms.Control)referenceEdit).Text + itemCode + StringTable.GetString2(-1716780676) + ((index + 1).ToString());
+                string serial = StringTable.GetString2(-1716780676) + ((System.Windows.Forms.Control)infoEdit).Text + itemCode + StringTable.GetString2(-1716780676) + ((index + 1).ToString());
                 newRow = dataTable.NewRow();
 
                 price = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716729579)]);

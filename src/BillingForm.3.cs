@@ -14,9 +14,9 @@ public sealed partial class BillingForm : XtraForm
         string proid = string.Empty;
         string unit = string.Empty;
         price = 0M;
-        // The method does nothing unless adxt is set, and then it does not even update the rate
+        // The method does nothing unless isLoaded is set, and then it does not even update the rate
         // editor state.
-        if (!this.adxt)
+        if (!this.isLoaded)
         {
             return;
         }
@@ -83,13 +83,13 @@ public sealed partial class BillingForm : XtraForm
                 else if (defaultStatus.Equals(StringTable.GetString2(-1716766739)))
                 {
                     rate = defaultAmount;
-                    salUm = adyr;
+                    salUm = taxCode;
                     commission = this.calculator.ComputeCommission(amount, rate, salUm);
                 }
                 else if (defaultStatus.Equals(StringTable.GetString2(-1716766763)))
                 {
                     string customerUnit;
-                    rate = this.calculator.GetCustomerRate(aeat.Text, out customerUnit);
+                    rate = this.calculator.GetCustomerRate(customerCodeText.Text, out customerUnit);
                     salUm = customerUnit;
                     commission = this.calculator.ComputeCommission(amount, rate, salUm);
                 }
@@ -230,9 +230,9 @@ public sealed partial class BillingForm : XtraForm
                 linkStore.SaveValue(code);
             }
             ProfileStore stateStore = this.defaultProfile;
-            stateStore.SaveValue(this.adye);
+            stateStore.SaveValue(this.generatedCode);
             this.editMode = BeepPlayer.EditMode.Idle;
-            this.UpdateEditState(null, null);
+            this.ApplyModeButtons();
             BeepPlayer.SetProgress(100);
         }
         else if ((this.editMode == BeepPlayer.EditMode.Open) || (this.editMode == BeepPlayer.EditMode.Saved))
@@ -244,7 +244,7 @@ public sealed partial class BillingForm : XtraForm
             // call. If a step is queued but the batch fails, the error is reported and the form
             // state is left unchanged.
             QueryBuilder2 tablelist = new QueryBuilder2();
-            this.lookupBinder.AddRelatedDeletes(proid, ref tablelist);
+            this.lookupBinder.WriteSimpleAuditRecord(proid, ref tablelist);
             this.calculator.AddStockReversal(proid, this.defaultGroup, ref tablelist);
             this.calculator.AddLedgerReversal(proid, this.defaultGroup, ref tablelist);
             this.ReverseDetailPostings(proid, ref tablelist);
@@ -303,9 +303,9 @@ public sealed partial class BillingForm : XtraForm
                     linkStore.SaveValue(code);
                 }
                 ProfileStore stateStore = this.defaultProfile;
-                stateStore.SaveValue(this.adye);
+                stateStore.SaveValue(this.generatedCode);
                 this.editMode = BeepPlayer.EditMode.Idle;
-                this.UpdateEditState(null, null);
+                this.ApplyModeButtons();
                 BeepPlayer.SetProgress(100);
                 this.RefreshOpenMainForms();
             }
@@ -412,7 +412,7 @@ public sealed partial class BillingForm : XtraForm
         {
             this.editMode = BeepPlayer.EditMode.Edit;
             this.ApplyReadOnlyState(false);
-            this.UpdateEditState(null, null);
+            this.ApplyModeButtons();
             this.ResetNumber();
         }
     }

@@ -79,11 +79,11 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
                 else if (defaultStatus.Equals(StringTable.GetString2(-1716766739)))
                 {
                     taxRate = defaultAmount;
-                    taxCode = defaultTaxCode;
+                    taxCode = this.taxCode;
                 }
                 else if (defaultStatus.Equals(StringTable.GetString2(-1716766763)))
                 {
-                    taxRate = calculator.ComputeTax(customerEdit.Text, out taxCode);
+                    taxRate = calculator.ComputeTax(customerCodeText.Text, out taxCode);
                 }
                 else { taxRate = Settings2.MinimumAmount; taxCode = Settings2.DefaultTaxCode; }
                 taxAmount = 0.0m;
@@ -141,7 +141,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
                 // count and rowCounter. The counter keeps keys distinct when two rows are added
                 // within the same tick, for example ticks 638000000000000000 with counters 4 and
                 // 5.
-                rowKey = StringTable.GetString2(-1716780676) + customerEdit.Text + StringTable.GetString2(-1716780676) + System.DateTime.Now.Ticks.ToString() + StringTable.GetString2(-1716780676) + rowCounter.ToString();
+                rowKey = StringTable.GetString2(-1716780676) + customerCodeText.Text + StringTable.GetString2(-1716780676) + System.DateTime.Now.Ticks.ToString() + StringTable.GetString2(-1716780676) + rowCounter.ToString();
                 // Only a row with no state yet is marked with the state value that the edit
                 // branches test against. Rows that already carry a state keep it, so they can
                 // later be moved to the changed state.
@@ -213,7 +213,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
                 gridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716554711), taxCode);
             }
             // The item's category is registered on every pick, for new and existing lines alike.
-            DocumentRules.RegisterItemCategory(categoryRepository, itemCode);
+            lookupService.FillRepositoryComboFromQuery(categoryRepository, itemCode);
         }
         else if (e.Column.FieldName.Equals(StringTable.GetString2(-1717079434)))
         {
@@ -288,7 +288,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
                     {
                         // The item cell is read with ToString, so an empty item cell throws here.
                         // The catch then skips the tax update that follows.
-                        priceCheckMessage = DocumentRules.ValidateItemOverride(gridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716729436)).ToString());
+                        priceCheckMessage = lookupService.GetNegativeWarning(gridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716729436)).ToString());
                         if (priceCheckMessage != String.Empty)
                         {
                             System.Windows.Forms.MessageBox.Show(priceCheckMessage, AppInfo.Title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Stop);
@@ -335,7 +335,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
                 {
                     if (System.Windows.Forms.MessageBox.Show(StringTable.GetString2(-1717074982), AppInfo.Title, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
                     {
-                        discountCheckMessage1 = DocumentRules.ValidateItemOverride(gridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716729436)).ToString());
+                        discountCheckMessage1 = lookupService.GetNegativeWarning(gridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716729436)).ToString());
                         if (discountCheckMessage1 != String.Empty)
                         {
                             System.Windows.Forms.MessageBox.Show(discountCheckMessage1, AppInfo.Title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Stop);
@@ -386,7 +386,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
                 {
                     if (System.Windows.Forms.MessageBox.Show(StringTable.GetString2(-1717074982), AppInfo.Title, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
                     {
-                        discountCheckMessage2 = DocumentRules.ValidateItemOverride(gridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716729436)).ToString());
+                        discountCheckMessage2 = lookupService.GetNegativeWarning(gridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716729436)).ToString());
                         if (discountCheckMessage2 != String.Empty)
                         {
                             System.Windows.Forms.MessageBox.Show(discountCheckMessage2, AppInfo.Title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Stop);
@@ -432,7 +432,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
                 {
                     if (System.Windows.Forms.MessageBox.Show(StringTable.GetString2(-1717074982), AppInfo.Title, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
                     {
-                        discountCheckMessage3 = DocumentRules.ValidateItemOverride(gridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716729436)).ToString());
+                        discountCheckMessage3 = lookupService.GetNegativeWarning(gridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716729436)).ToString());
                         if (discountCheckMessage3 != String.Empty)
                         {
                             System.Windows.Forms.MessageBox.Show(discountCheckMessage3, AppInfo.Title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Stop);
@@ -478,7 +478,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
                 {
                     if (System.Windows.Forms.MessageBox.Show(StringTable.GetString2(-1717074982), AppInfo.Title, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
                     {
-                        discountCheckMessage4 = DocumentRules.ValidateItemOverride(gridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716729436)).ToString());
+                        discountCheckMessage4 = lookupService.GetNegativeWarning(gridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716729436)).ToString());
                         if (discountCheckMessage4 != String.Empty)
                         {
                             System.Windows.Forms.MessageBox.Show(discountCheckMessage4, AppInfo.Title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Stop);

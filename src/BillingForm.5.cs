@@ -33,7 +33,7 @@ public sealed partial class BillingForm : XtraForm
         // falls through to the totals refresh.
         if (fieldName.Equals("품명"))
         {
-            this.itemNameChanged = true;
+            this.isChanged = true;
             isValid = false;
             itemName = e.Value.ToString();
             supplyPrice = calculator.GetSupplyPrice(itemCode, itemName, paymentTerms.Text, Convert.ToDecimal(rateEdit.EditValue));
@@ -102,7 +102,7 @@ public sealed partial class BillingForm : XtraForm
                 // of 7.5, which is handed to the dialog together with the derived price.
                 decimal amount = unitPrice * quantity;
                 decimal price = calculator.GetPrice(supplyPrice, amount);
-                CodeEntryForm entryForm = new CodeEntryForm(itemCode, vatIncluded, null, amount, this.defaultGroup, percentText, price, this.contextCode);
+                CodeEntryForm entryForm = new CodeEntryForm(itemCode, vatIncluded, null, amount, this.defaultGroup, percentText, price, this.miscTable);
                 entryForm.ShowDialog();
 			}
 		}
@@ -170,18 +170,18 @@ public sealed partial class BillingForm : XtraForm
                 return;
             }
 
-            // The first call takes only the category. Its return value is dropped, and result is
+            // The first call only stores the category as the picker's scope, and result is
             // reset to -1 right after. If neither group matches below, result stays -1 and the
             // input is rejected.
-            itemLookup.Find(categoryCombo.EditValue.ToString());
+            recordLookup.SetScopeCode(categoryCombo.EditValue.ToString());
             result = -1;
 
             // Both group pairs call the same lookup. The second pair passes "SP" as the first
             // argument and has no price-note argument, so priceNote stays empty for those groups.
             if (this.defaultGroup.Equals(LocaleAliasTable.AliasGroup02Primary) || this.defaultGroup.Equals(LocaleAliasTable.AliasGroup02Secondary))
-                result = itemLookup.Find(string.Empty, inputCode, pictureEdit, previewLabel, ref itemCode, ref itemName, ref itemSpec, ref itemUnit, ref stockQuantity, ref taxCode, customerLookup.EditValue.ToString(), ref barcode, BeepPlayer.SearchMode.None, this.searchContext, ref groupName, ref priceText, ref salePrice, ref priceNote);
+                result = recordLookup.LoadItemByTextAlt(string.Empty, inputCode, pictureEdit, previewLabel, ref itemCode, ref itemName, ref itemSpec, ref itemUnit, ref stockQuantity, ref taxCode, customerLookup.EditValue.ToString(), ref barcode, BeepPlayer.SearchMode.None, this.isBusy, ref groupName, ref priceText, ref salePrice, ref priceNote);
             else if (this.defaultGroup.Equals(LocaleAliasTable.AliasGroup05Primary) || this.defaultGroup.Equals(LocaleAliasTable.AliasGroup05Secondary))
-                result = itemLookup.Find("SP", inputCode, pictureEdit, previewLabel, ref itemCode, ref itemName, ref itemSpec, ref itemUnit, ref stockQuantity, ref taxCode, customerLookup.EditValue.ToString(), ref barcode, BeepPlayer.SearchMode.None, this.searchContext, ref groupName, ref priceText, ref salePrice);
+                result = recordLookup.LoadItemByText("SP", inputCode, pictureEdit, previewLabel, ref itemCode, ref itemName, ref itemSpec, ref itemUnit, ref stockQuantity, ref taxCode, customerLookup.EditValue.ToString(), ref barcode, BeepPlayer.SearchMode.None, this.isBusy, ref groupName, ref priceText, ref salePrice);
 
             // Both 0 and 1 count as a hit, and both branches below write the same resolved code
             // back into the cell. The typed text is always replaced by the code the lookup
@@ -328,14 +328,14 @@ public sealed partial class BillingForm : XtraForm
                 // simply left unsaved. Both cases go on to the cleanup below and close.
                 if (this.editMode == BeepPlayer.EditMode.New)
                 {
-                    this.DiscardNewDocument(false);
+                    this.DeleteRecord(false);
                 }                    
             }
 		}
 
         // This cleanup runs whenever the close goes ahead: on No, and also when the form is not in
         // edit or new mode.
-        DocumentRules.Apply(this.accountCode, this.documentKey, false, string.Empty, string.Empty);
+        lookupService.SaveAuditEntry(this.accountCode, this.masterTable, false, string.Empty, string.Empty);
         BeepPlayer.ShowHint(DataValidationHelpers.EmptyString);
 	}
 	private void SelectLookupItem(object sender, System.EventArgs e)
@@ -347,10 +347,10 @@ public sealed partial class BillingForm : XtraForm
             // and leaves the payment terms unchanged.
             if (pageSelector.ShowSelectionDialog() == 1)
             {
-                DocumentRules.Apply(this.customerLookup, "복사");
+                lookupService.LoadLookupByCode(this.customerLookup, "복사");
 
                 this.customerLookup.EditValue = pageSelector.GetResult();
-                this.paymentTerms.EditValue = DocumentRules.GetTerms(pageSelector.GetResult());
+                this.paymentTerms.EditValue = lookupService.GetDefaultName(pageSelector.GetResult());
             }
             else
             {
@@ -362,10 +362,10 @@ public sealed partial class BillingForm : XtraForm
             ItemPickerForm4 itemPicker = new ItemPickerForm4();
             if (itemPicker.ShowPicker() == 1)
             {
-                DocumentRules.Apply(this.customerLookup, "붙여넣기");
+                lookupService.LoadLookupByCode(this.customerLookup, "붙여넣기");
 
                 this.customerLookup.EditValue = itemPicker.GetResult();
-                this.paymentTerms.EditValue = DocumentRules.GetTerms(itemPicker.GetResult());
+                this.paymentTerms.EditValue = lookupService.GetDefaultName(itemPicker.GetResult());
             }
             else
             {
@@ -412,7 +412,7 @@ public sealed partial class BillingForm : XtraForm
 
         rounding = Convert.ToDecimal(roundingEdit.EditValue);
         balance = Convert.ToDecimal(balanceEdit.EditValue);
-        paid = Convert.ToDecimal(paidAmountEdit.EditValue);
+        paid = Convert.ToDecimal(marginEdit.EditValue);
 
         // The outstanding amount is the rounded total less the paid, rounding and balance amounts,
         // and it never goes below zero. Example: 1000 - 600 - 0 - 100 shows 300, while an
@@ -473,9 +473,9 @@ public sealed partial class BillingForm : XtraForm
 		{
             decimal rate = 0;
             string unused = string.Empty;
-            DocumentRules.Apply(this.paymentTerms.Text, ref rate, ref this.phone, ref unused, ref this.city, ref unused);
+            lookupService.ReadRateInfo(this.paymentTerms.Text, ref rate, ref this.phone, ref unused, ref this.city, ref unused);
             this.rateEdit.EditValue = rate;
-            this.ApplyRate();
+            this.RecalculatePrices();
 		}			
 	}
 	private void RefreshOnLeave(object sender, System.EventArgs e)
@@ -496,10 +496,10 @@ public sealed partial class BillingForm : XtraForm
         int days = 0;
         decimal amount = 0;
 
-        DocumentRules.Apply(this.customerLookup.EditValue.ToString(), out code, out description, out terms, out status, out extra, out days, out amount, out this.defaultStatus, out this.defaultAmount, out this.defaultOption, out this.defaultRemark);
+        lookupService.ReadDocumentInfoWithType(this.customerLookup.EditValue.ToString(), out code, out description, out terms, out status, out extra, out days, out amount, out this.defaultStatus, out this.defaultAmount, out this.defaultOption, out this.taxCode);
 
         this.paymentTerms.EditValue = terms;
-        this.descriptionLabel.Text = description;
+        this.infoMemo.Text = description;
         this.statusCombo.EditValue = status;
         this.currentCode = code;
 
@@ -517,7 +517,7 @@ public sealed partial class BillingForm : XtraForm
 		{
             rateEdit.EditValue = 1m;
 		}			
-		this.ApplyRate();
+		this.RecalculatePrices();
 		this.ResetPendingState();
 	}
 	private void RefreshOnTextChanged(object sender, System.EventArgs e)
@@ -549,7 +549,7 @@ public sealed partial class BillingForm : XtraForm
         {
             case Keys.F9:
                 if (!this.removeButton.Enabled) break;
-                OnRemoveClick(null, null);
+                OnDeleteClick(null, null);
                 break;
 
             case Keys.F11:
@@ -558,7 +558,7 @@ public sealed partial class BillingForm : XtraForm
                 e.Handled = true;
                 lotEdit.Focus();
                 if (!this.secondaryButton.Enabled) break;
-                OnSecondaryClick(null, null);
+                OnEditRowClick(null, null);
                 break;
 
             case Keys.F12:
@@ -893,7 +893,7 @@ public sealed partial class BillingForm : XtraForm
 
 	private void OpenDetailDialog(object sender, System.EventArgs e)
 	{
-        if(!accessGuard.HasAccess("(품번) 필드의 메모를 수정하는 화면을 엽니다.",Bootstrapper.AccessLevel.View,true))
+        if(!bootstrapper.HasAccess("(품번) 필드의 메모를 수정하는 화면을 엽니다.",Bootstrapper.AccessLevel.View,true))
 		{
 			return;
 		}
@@ -913,7 +913,7 @@ public sealed partial class BillingForm : XtraForm
         {
             return;
         }
-        ItemMemoForm memoForm = new ItemMemoForm(itemCode);
+        DetailForm memoForm = new DetailForm(itemCode);
         memoForm.ShowDialog();
 	}
 	private void OnPopupMenuShowing(object sender, DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventArgs e)
@@ -928,8 +928,8 @@ public sealed partial class BillingForm : XtraForm
             // The label fills the width left over beside the notes panel with a 10-pixel margin.
             // The button is pinned 90 pixels in from the label's right edge. Layout errors during
             // resizing are ignored.
-            descriptionLabel.Width = this.Width - descriptionLabel.Left - notesPanel.Width - 10;
-            archiveButton.Location = new System.Drawing.Point(descriptionLabel.Right - 90, 15);
+            infoMemo.Width = this.Width - infoMemo.Left - notesPanel.Width - 10;
+            archiveButton.Location = new System.Drawing.Point(infoMemo.Right - 90, 15);
         }
         catch (Exception)
         {

@@ -267,7 +267,7 @@ public sealed partial class BillingForm : XtraForm
         else
         {
             // The price, rate and adjustment fields hold magnitudes. A negative entry is stored as
-            // its absolute value and sets isValid and isLoading.
+            // its absolute value and sets isValid and suppressPricePrompt.
             if (fieldName.Equals(StringTable.GetString2(-1716729579)) || fieldName.Equals(StringTable.GetString2(-1716684197)) || fieldName.Equals(StringTable.GetString2(-1716697675)) || fieldName.Equals(StringTable.GetString2(-1716697740)) || fieldName.Equals(StringTable.GetString2(-1716697805)) || fieldName.Equals(StringTable.GetString2(-1716697616)))
             {
                 amount = Convert.ToDecimal(cellValue);
@@ -275,7 +275,7 @@ public sealed partial class BillingForm : XtraForm
                 {
                     amount = Math.Abs(amount);
                     this.isValid = true;
-                    this.isLoading = true;
+                    this.suppressPricePrompt = true;
                     gridView.SetRowCellValue(rowHandle, fieldName, amount);
                 }
             }
@@ -631,7 +631,7 @@ public sealed partial class BillingForm : XtraForm
             Form form = Application.OpenForms[i];
             if (form.Name.Equals(StringTable.GetString2(-1717072757)))
             {
-                ((ReportSearchForm2)form).aqy();
+                ((ReportSearchForm2)form).RefreshData();
             }
         }
     }

@@ -346,7 +346,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
         if (editMode == BeepPlayer.EditMode.Pending)
         {
             editMode = BeepPlayer.EditMode.Normal;
-            UpdateEditState(null, null);
+            ApplyModeButtons();
         }
     }
 
@@ -496,7 +496,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
         decimal advance = Math.Round(Convert.ToDecimal(advancePayment.EditValue), Settings2.DecimalPlaces);
         result = eligible - advance + serviceCharge;
 
-        if (result - originalCreditLimit <= 0)
+        if (result - savedAdjustment <= 0)
         {
             if (customerCodeText.Text.Equals(string.Empty) || eligible == 0)
             {

@@ -31,7 +31,7 @@ public sealed partial class BillingForm : XtraForm
     private int selectedIndex;
     private ProfileStore defaultProfile;
     private StatusUpdater statusUpdater;
-    private bool isLoading;
+    private bool suppressPricePrompt;
     private bool isValid;
     private bool isInitialized;
     private decimal originalBalance;
@@ -687,7 +687,7 @@ public sealed partial class BillingForm : XtraForm
         {
             this.countColumn.Visible = Settings2.ShowCount;
             this.taxColumn.Visible = Settings2.ShowTax;
-            this.phoneColumn.Visible = Settings2.ShowDiscountColumn;
+            this.rateColumn.Visible = Settings2.ShowDiscountColumn;
             this.dateColumn.Visible = Settings2.Flag11;
             this.dateEditColumn.Visible = Settings2.ShowAudit;
             this.lockColumn.Visible = Settings2.ShowAudit;

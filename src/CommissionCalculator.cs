@@ -335,6 +335,14 @@ internal sealed class CommissionCalculator
 
 	public static bool ExtraOption = false;
 
+	// How an adjustment in EntryDialog2 is held to the configured limit (Settings2.LimitValue): the
+	// limit mode chosen in ConfigurationForm.
+	public static string LimitMode { get { return Settings2.LimitMode; } }
+
+	// The kind of limit handed to EntryDialog2 with LimitMode. No settings column for it is shown, so
+	// it keeps its plain value 0 (the limit applies to the size of the adjustment).
+	public static int LimitType = 0;
+
 	// The flag of the settings row that turns on the commission controls of the entry forms.
 	public static bool alic { get { return CommissionCalculator.ExtraOption; } }
 

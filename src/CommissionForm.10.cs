@@ -252,7 +252,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
         this.lookupButton.TabStop = false;
         this.lookupButton.Text = "Resim";
         this.lookupButton.Click += new System.EventHandler(this.DeleteSelectedRow);
-        this.lookupButton.Enter += new System.EventHandler(this.OnLookupButtonEnter);
+        this.lookupButton.Enter += new System.EventHandler(this.OnEnterField14);
         // 
         // notesEditor
         // 
@@ -313,7 +313,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
         this.saveButton.Size = new System.Drawing.Size(27, 23);
         this.saveButton.TabIndex = 5;
         this.saveButton.TabStop = false;
-        this.saveButton.Click += new System.EventHandler(this.OnSaveButtonClick);
+        this.saveButton.Click += new System.EventHandler(this.FindItem);
         // 
         // amountBox
         // 
@@ -1661,7 +1661,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
         this.Text = "Ürün Giriş2";
         this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.OnFormClosing);
         this.Load += new System.EventHandler(this.OnFormLoad);
-        this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.HandleFormKeyDown);
+        this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnFormKeyDown);
         this.Resize += new System.EventHandler(this.OnResizeLayout);
         ((System.ComponentModel.ISupportInitialize)(this.customerLookUp.Properties)).EndInit();
         ((System.ComponentModel.ISupportInitialize)(this.codeEdit.Properties)).EndInit();

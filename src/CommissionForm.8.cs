@@ -61,7 +61,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
 
     private void OnCustomerFieldChanged(object sender, EventArgs e)
     {
-        OnCustomerEdited(sender, e);
+        OnEnterField3(sender, e);
     }
 
     private void OnCodeKeyDown(object sender, KeyEventArgs e)
@@ -563,7 +563,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
             dialog.SetAmount(commission);
             // The focused row of the sending view is passed, which may differ from the clicked row
             // handle used for the reads and writes.
-            dialog.rowData = GetRowData(view, view.FocusedRowHandle);
+            dialog.rowData = view.GetRow(view.FocusedRowHandle);
             if (dialog.ShowAndGetResult() == 1)
             {
                 unit = dialog.GetUnit();

@@ -224,9 +224,9 @@ public sealed class ConfigurationForm2 : XtraForm
 	}
 	private void BrowseButton_Click(object sender, EventArgs e)
 	{
-            new FolderBrowserForm
+            new ExportSettingsForm
             {
-                OutputPath = this.OutputPath
+                LogFilePath = this.OutputPath
             }.ShowDialog();
 		// The port list is refilled after the browse dialog closes, in case that dialog changed
 		// the available ports.

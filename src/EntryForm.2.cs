@@ -42,17 +42,17 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
         {
             message = StringTable.GetString2(-1716603035);
             MessageBox.Show(message, AppInfo.AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-            mainTabControl.SelectedTabPage = basicTabPage;
+            tabControl.SelectedTabPage = generalTabPage;
             nameEdit.Focus();
             return;
         }
 
-        if (captionEdit.Text.Trim().Equals(string.Empty))
+        if (descriptionEdit.Text.Trim().Equals(string.Empty))
         {
             message = StringTable.GetString2(-1716603045);
             MessageBox.Show(message, AppInfo.AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-            mainTabControl.SelectedTabPage = basicTabPage;
-            captionEdit.Focus();
+            tabControl.SelectedTabPage = generalTabPage;
+            descriptionEdit.Focus();
             return;
         }
 
@@ -60,7 +60,7 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
         {
             message = StringTable.GetString2(-1716603087);
             MessageBox.Show(message, AppInfo.AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-            mainTabControl.SelectedTabPage = basicTabPage;
+            tabControl.SelectedTabPage = generalTabPage;
             categoryComboBox.Focus();
             return;
         }
@@ -71,7 +71,7 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
         {
             message = StringTable.GetString2(-1716603119);
             MessageBox.Show(message, AppInfo.AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-            mainTabControl.SelectedTabPage = settingsTabPage;
+            tabControl.SelectedTabPage = linksTabPage;
             categoryLookup.Focus();
             return;
         }
@@ -80,7 +80,7 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
         {
             message = StringTable.GetString2(-1716603149);
             MessageBox.Show(message, AppInfo.AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-            mainTabControl.SelectedTabPage = settingsTabPage;
+            tabControl.SelectedTabPage = linksTabPage;
             regionLookup.Focus();
             return;
         }
@@ -89,7 +89,7 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
         {
             message = StringTable.GetString2(-1716603170);
             MessageBox.Show(message, AppInfo.AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-            mainTabControl.SelectedTabPage = settingsTabPage;
+            tabControl.SelectedTabPage = linksTabPage;
             categoryLookUp.Focus();
             return;
         }
@@ -98,59 +98,59 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
         {
             message = StringTable.GetString2(-1716603207);
             MessageBox.Show(message, AppInfo.AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-            mainTabControl.SelectedTabPage = settingsTabPage;
+            tabControl.SelectedTabPage = linksTabPage;
             branchLookUp.Focus();
             return;
         }
 
-        if (webMethodEdit.EditValue.ToString().Equals(string.Empty))
+        if (customerLookUp.EditValue.ToString().Equals(string.Empty))
         {
             message = StringTable.GetString2(-1716603249);
             MessageBox.Show(message, AppInfo.AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-            mainTabControl.SelectedTabPage = settingsTabPage;
-            webMethodEdit.Focus();
+            tabControl.SelectedTabPage = linksTabPage;
+            customerLookUp.Focus();
             return;
         }
 
-        if (dataMethodEdit.EditValue.ToString().Equals(string.Empty))
+        if (branchLinkLookUp.EditValue.ToString().Equals(string.Empty))
         {
             message = StringTable.GetString2(-1716603310);
             MessageBox.Show(message, AppInfo.AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-            mainTabControl.SelectedTabPage = settingsTabPage;
-            dataMethodEdit.Focus();
+            tabControl.SelectedTabPage = linksTabPage;
+            branchLinkLookUp.Focus();
             return;
         }
 
-        if (ticketMethodEdit.EditValue.ToString().Equals(string.Empty))
+        if (supplierLinkLookUp.EditValue.ToString().Equals(string.Empty))
         {
             message = StringTable.GetString2(-1716603355);
             MessageBox.Show(message, AppInfo.AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-            mainTabControl.SelectedTabPage = settingsTabPage;
-            ticketMethodEdit.Focus();
+            tabControl.SelectedTabPage = linksTabPage;
+            supplierLinkLookUp.Focus();
             return;
         }
 
         // This branch does not switch tabs, so the register number control is focused on whatever
         // page is current.
-        if (registerNoEdit.Text.Trim().Equals(string.Empty))
+        if (filterComboBox.Text.Trim().Equals(string.Empty))
         {
             message = StringTable.GetString2(-1716603380);
             MessageBox.Show(message, AppInfo.AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-            registerNoEdit.Focus();
+            filterComboBox.Focus();
             return;
         }
 
         //选择父节点时
         if (modeRadioGroup.EditValue.ToString().Equals(StringTable.GetString2(-1716767739)))
         {
-            discountPercentEdit.EditValue = nodeEdit.EditValue;
+            discountPercentEdit.EditValue = quantityEdit.EditValue;
         }
 
         if (codeEdit.Text.Trim().Equals(string.Empty))
         {
             message = StringTable.GetString2(-1716604435);
             MessageBox.Show(message, AppInfo.AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-            mainTabControl.SelectedTabPage = basicTabPage;
+            tabControl.SelectedTabPage = generalTabPage;
             codeEdit.Focus();
             return;
         }
@@ -174,18 +174,18 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
             addQuery.Begin(QueryBuilder2.QueryMode.AddToTable, tableName);
             addQuery.Set(StringTable.GetString2(-1716776633), modeRadioGroup.EditValue.ToString());
             addQuery.Set(StringTable.GetString2(-1716729436), nameEdit.Text.Trim());
-            addQuery.Set(StringTable.GetString2(-1716748054), captionEdit.Text.Trim());
+            addQuery.Set(StringTable.GetString2(-1716748054), descriptionEdit.Text.Trim());
             addQuery.Set(StringTable.GetString2(-1716757834), categoryComboBox.Text);
-            addQuery.Set(StringTable.GetString2(-1716729473), contactEdit.Text);
-            addQuery.Set(StringTable.GetString2(-1716606093), phoneEdit.Text);
-            addQuery.Set(StringTable.GetString2(-1716777607), registerNoEdit.Text);
-            addQuery.Set(StringTable.GetString2(-1716606018), typeLookUp.EditValue.ToString());
-            addQuery.Set(StringTable.GetString2(-1716606035), DataValidationHelpers.MapLabelToCodeB(scopeComboBox.Text));
+            addQuery.Set(StringTable.GetString2(-1716729473), secondaryCodeEdit.Text);
+            addQuery.Set(StringTable.GetString2(-1716606093), extraComboBox.Text);
+            addQuery.Set(StringTable.GetString2(-1716777607), filterComboBox.Text);
+            addQuery.Set(StringTable.GetString2(-1716606018), priceModeRadioGroup.EditValue.ToString());
+            addQuery.Set(StringTable.GetString2(-1716606035), DataValidationHelpers.MapLabelToCodeB(typeComboBox.Text));
             // An empty remark is stored as DBNull rather than as an empty string. The same rule
             // applies below to group, status, owner and store.
-            if (!remarkEdit.Text.Trim().Equals(string.Empty))
+            if (!groupComboBox.Text.Trim().Equals(string.Empty))
             {
-                addQuery.Set(StringTable.GetString2(-1716729461), remarkEdit.Text);
+                addQuery.Set(StringTable.GetString2(-1716729461), groupComboBox.Text);
             }
             else
             {
@@ -193,7 +193,7 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
             }
             // The three check boxes are stored as one of two fixed strings, not as booleans. The
             // default and sync flags below are stored as booleans.
-            if (offlineCheck.Checked)
+            if (activeCheck.Checked)
             {
                 addQuery.Set(StringTable.GetString2(-1716606064), StringTable.GetString2(-1716767659));
             }
@@ -201,7 +201,7 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
             {
                 addQuery.Set(StringTable.GetString2(-1716606064), StringTable.GetString2(-1716767579));
             }
-            if (enabledCheck.Checked)
+            if (imageModeCheck.Checked)
             {
                 addQuery.Set(StringTable.GetString2(-1716764535), StringTable.GetString2(-1716767659));
             }
@@ -209,7 +209,7 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
             {
                 addQuery.Set(StringTable.GetString2(-1716764535), StringTable.GetString2(-1716767579));
             }
-            if (autoUploadCheck.Checked)
+            if (optionCheck.Checked)
             {
                 addQuery.Set(StringTable.GetString2(-1716606077), StringTable.GetString2(-1716767659));
             }
@@ -220,20 +220,20 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
             addQuery.Set(StringTable.GetString2(-1716729448), codeEdit.EditValue);
             addQuery.Set(StringTable.GetString2(-1716604609), noteEdit.EditValue);
 
-            addQuery.Set(StringTable.GetString2(-1716756119), versionEdit.Text);
-            addQuery.Set(StringTable.GetString2(-1716633506), BeepPlayer.ImageToBytes(logoPicture.Image));
+            addQuery.Set(StringTable.GetString2(-1716756119), memoEdit.Text);
+            addQuery.Set(StringTable.GetString2(-1716633506), BeepPlayer.ImageToBytes(pictureEdit.Image));
 
             addQuery.Set(StringTable.GetString2(-1716606806), discountPercentEdit.EditValue);
             addQuery.Set(StringTable.GetString2(-1716606126), false);
-            addQuery.Set(StringTable.GetString2(-1716606174), defaultCheck.Checked);
-            addQuery.Set(StringTable.GetString2(-1716604656), syncCheck.Checked);
+            addQuery.Set(StringTable.GetString2(-1716606174), totalsOptionCheck.Checked);
+            addQuery.Set(StringTable.GetString2(-1716604656), extraOptionCheck.Checked);
             addQuery.Set(StringTable.GetString2(-1716606088), StringTable.GetString2(-1716726319));
 
             // A null amount or node becomes 0m, and the control is updated too, so the form shows
             // the stored value.
             if (amountEdit.EditValue == null) amountEdit.EditValue = 0m;
-            if (nodeEdit.EditValue == null) nodeEdit.EditValue = 0m;
-            addQuery.Set(StringTable.GetString2(-1716603421), nodeEdit.EditValue);
+            if (quantityEdit.EditValue == null) quantityEdit.EditValue = 0m;
+            addQuery.Set(StringTable.GetString2(-1716603421), quantityEdit.EditValue);
             addQuery.Set(StringTable.GetString2(-1716603402), amountEdit.EditValue);
 
             addQuery.Set(StringTable.GetString2(-1716606198), categoryLookup.EditValue);
@@ -241,9 +241,9 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
             addQuery.Set(StringTable.GetString2(-1716606249), categoryLookUp.EditValue);
             addQuery.Set(StringTable.GetString2(-1716606270), branchLookUp.EditValue);
             addQuery.Set(StringTable.GetString2(-1716606285), statusLookup.EditValue);
-            addQuery.Set(StringTable.GetString2(-1716606292), webMethodEdit.EditValue);
-            addQuery.Set(StringTable.GetString2(-1716606352), dataMethodEdit.EditValue);
-            addQuery.Set(StringTable.GetString2(-1716606331), ticketMethodEdit.EditValue);
+            addQuery.Set(StringTable.GetString2(-1716606292), customerLookUp.EditValue);
+            addQuery.Set(StringTable.GetString2(-1716606352), branchLinkLookUp.EditValue);
+            addQuery.Set(StringTable.GetString2(-1716606331), supplierLinkLookUp.EditValue);
 
             if (!groupLookUp.EditValue.ToString().Equals(string.Empty))
             {
@@ -254,8 +254,8 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
                 addQuery.Set(StringTable.GetString2(-1716606374), System.DBNull.Value);
             }
             // A null sort value defaults to 0m in the same way.
-            if (sortEdit.EditValue == null) sortEdit.EditValue = 0m;
-            addQuery.Set(StringTable.GetString2(-1716606408), sortEdit.EditValue);
+            if (ratioEdit.EditValue == null) ratioEdit.EditValue = 0m;
+            addQuery.Set(StringTable.GetString2(-1716606408), ratioEdit.EditValue);
 
 
             // Both timestamp columns receive the same save-time value.
@@ -265,7 +265,7 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
 
             // MapStatusCode may return null or empty for an unknown label. Both cases store
             // DBNull.
-            string statusCode = DataValidationHelpers.MapStatusCode(statusComboBox.Text);
+            string statusCode = DataValidationHelpers.MapStatusCode(unitComboBox.Text);
             if (!string.IsNullOrEmpty(statusCode))
             {
                 addQuery.Set(StringTable.GetString2(-1716606390), statusCode);
@@ -275,17 +275,17 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
                 addQuery.Set(StringTable.GetString2(-1716606390), System.DBNull.Value);
             }
 
-            if (!ownerEdit.Text.Trim().Equals(string.Empty))
+            if (!shortCodeEdit.Text.Trim().Equals(string.Empty))
             {
-                addQuery.Set(StringTable.GetString2(-1716606442), ownerEdit.Text.Trim());
+                addQuery.Set(StringTable.GetString2(-1716606442), shortCodeEdit.Text.Trim());
             }
             else
             {
                 addQuery.Set(StringTable.GetString2(-1716606442), System.DBNull.Value);
             }
-            if (!storeLookUp.EditValue.Equals(string.Empty))
+            if (!statusComboBox.EditValue.Equals(string.Empty))
             {
-                addQuery.Set(StringTable.GetString2(-1716606464), storeLookUp.EditValue);
+                addQuery.Set(StringTable.GetString2(-1716606464), statusComboBox.EditValue);
             }
             else
             {
@@ -363,22 +363,22 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
             editQuery.Begin(QueryBuilder2.QueryMode.EditTable, tableName);
             editQuery.Set(StringTable.GetString2(-1716776633), modeRadioGroup.EditValue.ToString());
             editQuery.Set(StringTable.GetString2(-1716729436), nameEdit.Text.Trim());
-            editQuery.Set(StringTable.GetString2(-1716748054), captionEdit.Text.Trim());
+            editQuery.Set(StringTable.GetString2(-1716748054), descriptionEdit.Text.Trim());
             editQuery.Set(StringTable.GetString2(-1716757834), categoryComboBox.Text);
-            editQuery.Set(StringTable.GetString2(-1716777607), registerNoEdit.Text);
-            editQuery.Set(StringTable.GetString2(-1716729473), contactEdit.Text);
-            editQuery.Set(StringTable.GetString2(-1716606093), phoneEdit.Text);
-            editQuery.Set(StringTable.GetString2(-1716606018), typeLookUp.EditValue.ToString());
-            editQuery.Set(StringTable.GetString2(-1716606035), DataValidationHelpers.MapLabelToCodeB(scopeComboBox.Text));
-            if (!remarkEdit.Text.Trim().Equals(string.Empty))
+            editQuery.Set(StringTable.GetString2(-1716777607), filterComboBox.Text);
+            editQuery.Set(StringTable.GetString2(-1716729473), secondaryCodeEdit.Text);
+            editQuery.Set(StringTable.GetString2(-1716606093), extraComboBox.Text);
+            editQuery.Set(StringTable.GetString2(-1716606018), priceModeRadioGroup.EditValue.ToString());
+            editQuery.Set(StringTable.GetString2(-1716606035), DataValidationHelpers.MapLabelToCodeB(typeComboBox.Text));
+            if (!groupComboBox.Text.Trim().Equals(string.Empty))
             {
-                editQuery.Set(StringTable.GetString2(-1716729461), remarkEdit.Text);
+                editQuery.Set(StringTable.GetString2(-1716729461), groupComboBox.Text);
             }
             else
             {
                 editQuery.Set(StringTable.GetString2(-1716729461), DBNull.Value);
             }
-            if (offlineCheck.Checked)
+            if (activeCheck.Checked)
             {
                 editQuery.Set(StringTable.GetString2(-1716606064), StringTable.GetString2(-1716767659));
             }
@@ -386,7 +386,7 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
             {
                 editQuery.Set(StringTable.GetString2(-1716606064), StringTable.GetString2(-1716767579));
             }
-            if (enabledCheck.Checked)
+            if (imageModeCheck.Checked)
             {
                 editQuery.Set(StringTable.GetString2(-1716764535), StringTable.GetString2(-1716767659));
             }
@@ -394,7 +394,7 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
             {
                 editQuery.Set(StringTable.GetString2(-1716764535), StringTable.GetString2(-1716767579));
             }
-            if (autoUploadCheck.Checked)
+            if (optionCheck.Checked)
             {
                 editQuery.Set(StringTable.GetString2(-1716606077), StringTable.GetString2(-1716767659));
             }
@@ -405,14 +405,14 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
             editQuery.Set(StringTable.GetString2(-1716729448), codeEdit.EditValue);
             editQuery.Set(StringTable.GetString2(-1716604609), noteEdit.EditValue);
 
-            editQuery.Set(StringTable.GetString2(-1716756119), versionEdit.Text);
-            editQuery.Set(StringTable.GetString2(-1716633506), BeepPlayer.ImageToBytes(logoPicture.Image));
+            editQuery.Set(StringTable.GetString2(-1716756119), memoEdit.Text);
+            editQuery.Set(StringTable.GetString2(-1716633506), BeepPlayer.ImageToBytes(pictureEdit.Image));
 
             editQuery.Set(StringTable.GetString2(-1716606806), discountPercentEdit.EditValue);
             editQuery.Set(StringTable.GetString2(-1716606126), false);
-            editQuery.Set(StringTable.GetString2(-1716606174), defaultCheck.Checked);
-            editQuery.Set(StringTable.GetString2(-1716604656), syncCheck.Checked);
-            editQuery.Set(StringTable.GetString2(-1716603421), nodeEdit.EditValue);
+            editQuery.Set(StringTable.GetString2(-1716606174), totalsOptionCheck.Checked);
+            editQuery.Set(StringTable.GetString2(-1716604656), extraOptionCheck.Checked);
+            editQuery.Set(StringTable.GetString2(-1716603421), quantityEdit.EditValue);
             editQuery.Set(StringTable.GetString2(-1716603402), amountEdit.EditValue);
             editQuery.Set(StringTable.GetString2(-1716606088), StringTable.GetString2(-1716726319));
 
@@ -421,9 +421,9 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
             editQuery.Set(StringTable.GetString2(-1716606249), categoryLookUp.EditValue);
             editQuery.Set(StringTable.GetString2(-1716606270), branchLookUp.EditValue);
             editQuery.Set(StringTable.GetString2(-1716606285), statusLookup.EditValue);
-            editQuery.Set(StringTable.GetString2(-1716606292), webMethodEdit.EditValue);
-            editQuery.Set(StringTable.GetString2(-1716606352), dataMethodEdit.EditValue);
-            editQuery.Set(StringTable.GetString2(-1716606331), ticketMethodEdit.EditValue);
+            editQuery.Set(StringTable.GetString2(-1716606292), customerLookUp.EditValue);
+            editQuery.Set(StringTable.GetString2(-1716606352), branchLinkLookUp.EditValue);
+            editQuery.Set(StringTable.GetString2(-1716606331), supplierLinkLookUp.EditValue);
 
 
             if (!groupLookUp.EditValue.ToString().Equals(string.Empty))
@@ -434,10 +434,10 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
             {
                 editQuery.Set(StringTable.GetString2(-1716606374), System.DBNull.Value);
             }
-            editQuery.Set(StringTable.GetString2(-1716606408), sortEdit.EditValue);
+            editQuery.Set(StringTable.GetString2(-1716606408), ratioEdit.EditValue);
 
             editQuery.Set(StringTable.GetString2(-1716776118), System.DateTime.Now);
-            string statusCode = DataValidationHelpers.MapStatusCode(statusComboBox.Text);
+            string statusCode = DataValidationHelpers.MapStatusCode(unitComboBox.Text);
             if (!string.IsNullOrEmpty(statusCode))
             {
                 editQuery.Set(StringTable.GetString2(-1716606390), statusCode);
@@ -446,17 +446,17 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
             {
                 editQuery.Set(StringTable.GetString2(-1716606390), System.DBNull.Value);
             }
-            if (!ownerEdit.Text.Trim().Equals(string.Empty))
+            if (!shortCodeEdit.Text.Trim().Equals(string.Empty))
             {
-                editQuery.Set(StringTable.GetString2(-1716606442), ownerEdit.Text.Trim());
+                editQuery.Set(StringTable.GetString2(-1716606442), shortCodeEdit.Text.Trim());
             }
             else
             {
                 editQuery.Set(StringTable.GetString2(-1716606442), System.DBNull.Value);
             }
-            if (!storeLookUp.EditValue.Equals(string.Empty))
+            if (!statusComboBox.EditValue.Equals(string.Empty))
             {
-                editQuery.Set(StringTable.GetString2(-1716606464), storeLookUp.EditValue);
+                editQuery.Set(StringTable.GetString2(-1716606464), statusComboBox.EditValue);
             }
             else
             {
@@ -489,13 +489,13 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
                 // entry is written only when the call returns 1.
                 if (codeEdit.EditValue.ToString() != originalType)
                 {
-                    if (priceCalculator.RenameEntry(nameEdit.Text.ToString(), originalType, false) == 1)
+                    if (priceCalculator.UpdatePriceLevel(nameEdit.Text.ToString(), originalType, false) == 1)
                         EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.Setting, nameEdit.Text, StringTable.GetString2(-1716604859), EmptyMarker.AuditSeverity.Modified, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetLocalAddress(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.ModuleCode, Application.ProductVersion, lastError);
                 }
 
-                if (offlineCheck.Checked != originalOfflineChecked)
+                if (activeCheck.Checked != originalOfflineChecked)
                 {
-                    if (priceCalculator.ToggleFlag(nameEdit.Text.ToString(), false) == 1)
+                    if (priceCalculator.UpdateTaxStatus(nameEdit.Text.ToString(), false) == 1)
                         EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.Setting, nameEdit.Text, StringTable.GetString2(-1716604866), EmptyMarker.AuditSeverity.Modified, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetLocalAddress(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.ModuleCode, Application.ProductVersion, statusNote);
                 }
 
@@ -523,7 +523,7 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
     private int SaveGridRows(ref QueryBuilder2 query)
     {
         string oldKey, rowStatus;
-        DataTable table = (DataTable)detailGridControl.DataSource;
+        DataTable table = (DataTable)itemGrid.DataSource;
         rowStatus = string.Empty;
         oldKey = string.Empty;
         if (table == null)
@@ -625,7 +625,7 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
         #region 增加一条收银机对应记录
         // An empty record id means no register row exists yet, so one is inserted. Otherwise the
         // existing row is updated.
-        if (recordIdEdit.Text.Equals(string.Empty))
+        if (optionTextEdit.Text.Equals(string.Empty))
         {
             rowCount++;
 
@@ -636,7 +636,7 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
             query.Set(StringTable.GetString2(-1716777419), newKey);
             query.Set(StringTable.GetString2(-1716729436), nameEdit.Text.Trim());
             query.Set(StringTable.GetString2(-1716729448), codeEdit.EditValue.ToString());
-            query.Set(StringTable.GetString2(-1716606794), machineEdit.EditValue);
+            query.Set(StringTable.GetString2(-1716606794), discountEdit.EditValue);
             query.Set(StringTable.GetString2(-1716606789), 1);
             if (!referenceEdit.Text.Trim().Equals(string.Empty))
             {
@@ -647,7 +647,7 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
                 query.Set(StringTable.GetString2(-1716729418), System.DBNull.Value);
             }
             query.Set(StringTable.GetString2(-1716606806), discountPercentEdit.EditValue);
-            query.Set(StringTable.GetString2(-1716606823), flagEdit.EditValue);
+            query.Set(StringTable.GetString2(-1716606823), taxEdit.EditValue);
             query.Set(StringTable.GetString2(-1716776633), StringTable.GetString2(-1716767675));
             query.Set(StringTable.GetString2(-1716776118), DateTime.Now);
 
@@ -662,7 +662,7 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
             query.Set(StringTable.GetString2(-1716777419), key);
 
             query.Set(StringTable.GetString2(-1716729448), codeEdit.EditValue.ToString());
-            query.Set(StringTable.GetString2(-1716606794), machineEdit.EditValue);
+            query.Set(StringTable.GetString2(-1716606794), discountEdit.EditValue);
             query.Set(StringTable.GetString2(-1716606789), 1);
             if (!referenceEdit.Text.Trim().Equals(string.Empty))
             {
@@ -673,13 +673,13 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
                 query.Set(StringTable.GetString2(-1716729418), System.DBNull.Value);
             }
             query.Set(StringTable.GetString2(-1716606806), discountPercentEdit.EditValue);
-            query.Set(StringTable.GetString2(-1716606823), flagEdit.EditValue);
+            query.Set(StringTable.GetString2(-1716606823), taxEdit.EditValue);
             query.Set(StringTable.GetString2(-1716776633), StringTable.GetString2(-1716767675));
             query.Set(StringTable.GetString2(-1716776118), DateTime.Now);
 
-            // Both conditions must match: the key from recordKeyEdit and the fixed mode value that
+            // Both conditions must match: the key from optionTextEdit2 and the fixed mode value that
             // is also written below.
-            query.Where(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), recordKeyEdit.Text, StringTable.GetString2(-1716711917));
+            query.Where(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), optionTextEdit2.Text, StringTable.GetString2(-1716711917));
             query.Where(StringTable.GetString2(-1716776633), StringTable.GetString2(-1716768230), StringTable.GetString2(-1716767675), string.Empty);
             query.End();
         }

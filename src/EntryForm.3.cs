@@ -156,10 +156,10 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
                 total += BeepPlayer.ToDecimal2(r[totalField]);
             }
             totalTextEdit.EditValue = total;
-            aczy.EditValue = total;
+            secondTotalEdit.EditValue = total;
             // The total is copied into the discount base only in one mode and while the check box
             // is unchecked, so a base the user has set by hand is kept.
-            if (modeRadioGroup.EditValue.ToString().Equals(StringTable.GetString2(-1716766763)) && !adef.Checked)
+            if (modeRadioGroup.EditValue.ToString().Equals(StringTable.GetString2(-1716766763)) && !totalsOptionCheck.Checked)
             {
                 discountPercentEdit.EditValue = total;
             }
@@ -257,7 +257,7 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
             }
             ItemListForm frm = new ItemListForm();
             frm.ShowDialog();
-            comboFiller.FillAaplCombo(addd);
+            comboFiller.FillAaplCombo(groupComboBox);
             RefreshView();
         }
 
@@ -279,14 +279,14 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
             {
                 // The image is loaded straight from the chosen file; cancelling the dialog leaves
                 // the file name empty and the image unchanged.
-                adby.Image = Image.FromFile(fileDialog.FileName);
+                pictureEdit.Image = Image.FromFile(fileDialog.FileName);
             }
             RefreshView();
         }
 
         private void ClearImage(object sender, EventArgs e)
         {
-            adby.Image = null;
+            pictureEdit.Image = null;
             RefreshView();
         }
 
@@ -300,12 +300,12 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
             }
             if (editMode == BeepPlayer.EditMode.Add)
             {
-                RefreshMainView();
+                ResetFields();
                 return;
             }
 
-            RefreshMainView();
-            RefreshView(currentUserId);
+            ResetFields();
+            LoadByCode(currentUserId);
         }
 
         private void OnItemCellChanged(object sender, DevExpress.XtraGrid.Views.Base.CellValueChangedEventArgs e)
@@ -773,7 +773,7 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
         private void DisableKeyPreviewLoadUnits(object sender, EventArgs e)
         {
             base.KeyPreview = false;
-            comboFiller.FillRepositoryComboMonths(adbl);
+            comboFiller.FillRepositoryComboMonths(spareComboRepository);
         }
 
         private void EnableKeyPreviewAfterUnits(object sender, EventArgs e)
@@ -784,7 +784,7 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
         private void DisableKeyPreviewLoadSizes(object sender, EventArgs e)
         {
             base.KeyPreview = false;
-            comboFiller.FillRepositoryComboMonths(adbo);
+            comboFiller.FillRepositoryComboMonths(spareComboRepository2);
         }
 
         private void EnableKeyPreviewAfterSizes(object sender, EventArgs e)

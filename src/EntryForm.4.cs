@@ -64,7 +64,7 @@ public sealed partial class EntryForm : XtraForm
 			// A result of 0 or 1 is accepted and the looked-up fields are kept in itemInfo, because
 			// SecondGridCellChanged reads the reference, category and tax back from itemInfo when the
 			// code cell changes. The comment field is always stored as an empty string.
-			int result = this.acwm.LookupItemByCode(input, true, false, ref name, ref itemCode, ref reference, ref category, ref tax, ref status, ref description);
+			int result = this.itemLookup.LookupItem(input, true, false, ref name, ref itemCode, ref reference, ref category, ref tax, ref status, ref description);
 			if (result == 0 || result == 1)
 			{
 				this.itemInfo.SetName(name);
@@ -115,7 +115,7 @@ public sealed partial class EntryForm : XtraForm
 			// The duplicate check runs only while isSelectionPending is set, which is while a new row is being
 			// entered. Moving onto an existing row clears the flag, so that row is not flagged
 			// against its own stored code.
-			if (BeepPlayer.CountMatches(this.acwt, StringTable.GetString2(-1716603617), input) > 0)
+			if (BeepPlayer.CountMatches(this.firstTable, StringTable.GetString2(-1716603617), input) > 0)
 			{
 				e.ErrorText = DataValidationHelpers.StringText06;
 				e.Valid = false;
@@ -157,7 +157,7 @@ public sealed partial class EntryForm : XtraForm
 		{
 			this.isSelectionPending = false;
 		}
-		this.comboFiller.FillRepositoryComboFromQuery(this.adbc, code);
+		this.comboFiller.FillRepositoryComboFromQuery(this.productComboRepository, code);
 		if (this.refreshPending)
 		{
 			this.RecalculateTotals();
@@ -195,7 +195,7 @@ public sealed partial class EntryForm : XtraForm
 	{
 		if (this.editMode == BeepPlayer.EditMode.Edit || this.editMode == BeepPlayer.EditMode.New)
 		{
-			DialogResult dialogResult = MessageBox.Show(string.Format(StringTable.GetString2(-1716722519), this.adcw.Text), AppInfo.AppTitle, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
+			DialogResult dialogResult = MessageBox.Show(string.Format(StringTable.GetString2(-1716722519), this.nameEdit.Text), AppInfo.AppTitle, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
 			// Yes saves but still cancels the close, so the form stays open after saving. Cancel
 			// also keeps it open. No falls through and the form closes without saving.
 			if (dialogResult == DialogResult.Yes)
@@ -250,18 +250,18 @@ public sealed partial class EntryForm : XtraForm
 		// after a revert.
 		if (this.editMode == BeepPlayer.EditMode.Edit || this.editMode == BeepPlayer.EditMode.View)
 		{
-			if (this.activeCheck.Checked != this.acxe)
+			if (this.activeCheck.Checked != this.originalOfflineChecked)
 			{
-				// A change away from the stored value acxe needs full rights. If rights are
-				// denied, or VerifyItemStatus returns 0, the box is put back. That raises this
-				// handler again, but Checked then equals acxe, so the check is skipped.
-				if (!this.accessChecker.CheckPermission(StringTable.GetString2(-1716602607), Bootstrapper.AccessLevel.Full, true, out this.acxi))
+				// A change away from the stored value originalOfflineChecked needs full rights. If rights are
+				// denied, or ConfirmFlagChange returns 0, the box is put back. That raises this
+				// handler again, but Checked then equals originalOfflineChecked, so the check is skipped.
+				if (!this.accessChecker.CheckPermission(StringTable.GetString2(-1716602607), Bootstrapper.AccessLevel.Full, true, out this.statusNote))
 				{
-					this.activeCheck.Checked = this.acxe;
+					this.activeCheck.Checked = this.originalOfflineChecked;
 				}
-				else if (this.priceCalculator.VerifyItemStatus(this.adcw.Text.Trim(), true) == 0)
+				else if (this.priceCalculator.ConfirmFlagChange(this.nameEdit.Text.Trim(), true) == 0)
 				{
-					this.activeCheck.Checked = this.acxe;
+					this.activeCheck.Checked = this.originalOfflineChecked;
 				}
 			}
 		}
@@ -298,9 +298,9 @@ public sealed partial class EntryForm : XtraForm
 	{
 		// Convert.ToDecimal turns null into 0. Text that cannot convert throws, and nothing
 		// catches it here. The stored amount is always non-negative, e.g. -12.5 becomes 12.5.
-		decimal amount = Convert.ToDecimal(this.adcm.EditValue);
+		decimal amount = Convert.ToDecimal(this.noteEdit.EditValue);
 		amount = Math.Abs(amount);
-		this.adcm.EditValue = amount;
+		this.noteEdit.EditValue = amount;
 		this.MarkAsModified();
 	}
 	private void OnFieldChanged13(object sender, EventArgs e)
@@ -345,7 +345,7 @@ public sealed partial class EntryForm : XtraForm
 	}
 	private void FillAaplOptions(object sender, EventArgs e)
 	{
-		this.comboFiller.FillAaplCombo(this.addd);
+		this.comboFiller.FillAaplCombo(this.groupComboBox);
 	}
 	private void FillAaphOptions(object sender, EventArgs e)
 	{
@@ -367,34 +367,34 @@ public sealed partial class EntryForm : XtraForm
 	{
 		// Current choices are saved before rebinding and put back afterwards, so a refresh keeps
 		// each selection. A null EditValue throws here, before any rebinding starts.
-		string value1 = this.aczt.EditValue.ToString();
-		string value2 = this.aczd.EditValue.ToString();
-		string value3 = this.aczc.EditValue.ToString();
-		string value4 = this.aczb.EditValue.ToString();
-		string value5 = this.aczv.EditValue.ToString();
+		string value1 = this.categoryLookup.EditValue.ToString();
+		string value2 = this.regionLookup.EditValue.ToString();
+		string value3 = this.categoryLookUp.EditValue.ToString();
+		string value4 = this.branchLookUp.EditValue.ToString();
+		string value5 = this.statusLookup.EditValue.ToString();
 		string value6 = this.customerLookUp.EditValue.ToString();
 		string value7 = this.branchLinkLookUp.EditValue.ToString();
 		string value8 = this.supplierLinkLookUp.EditValue.ToString();
-		this.textFormatter.BindLookUpByPrefix(this.aczt, StringTable.GetString2(-1716767739), true);
-		this.textFormatter.BindLookUpByPrefix(this.aczd, StringTable.GetString2(-1716766755), true);
-		this.textFormatter.BindLookUpByPrefix(this.aczc, StringTable.GetString2(-1716777903), true);
-		this.textFormatter.BindLookUpByPrefix(this.aczb, StringTable.GetString2(-1716766755), true);
-		this.textFormatter.BindLookUpByPrefix(this.aczv, string.Empty, true);
+		this.textFormatter.BindLookUpByPrefix(this.categoryLookup, StringTable.GetString2(-1716767739), true);
+		this.textFormatter.BindLookUpByPrefix(this.regionLookup, StringTable.GetString2(-1716766755), true);
+		this.textFormatter.BindLookUpByPrefix(this.categoryLookUp, StringTable.GetString2(-1716777903), true);
+		this.textFormatter.BindLookUpByPrefix(this.branchLookUp, StringTable.GetString2(-1716766755), true);
+		this.textFormatter.BindLookUpByPrefix(this.statusLookup, string.Empty, true);
 		this.textFormatter.BindLookUpByPrefix(this.customerLookUp, string.Empty, true);
 		this.textFormatter.BindLookUpByPrefix(this.branchLinkLookUp, string.Empty, true);
 		this.textFormatter.BindLookUpByPrefix(this.supplierLinkLookUp, string.Empty, true);
-		this.aczt.EditValue = value1;
-		this.aczd.EditValue = value2;
-		this.aczc.EditValue = value3;
-		this.aczb.EditValue = value4;
-		this.aczv.EditValue = value5;
+		this.categoryLookup.EditValue = value1;
+		this.regionLookup.EditValue = value2;
+		this.categoryLookUp.EditValue = value3;
+		this.branchLookUp.EditValue = value4;
+		this.statusLookup.EditValue = value5;
 		this.customerLookUp.EditValue = value6;
 		this.branchLinkLookUp.EditValue = value7;
 		this.supplierLinkLookUp.EditValue = value8;
 	}
 	private void FillAaoyOptions(object sender, EventArgs e)
 	{
-		this.comboFiller.FillAaoyCombo(this.adbq);
+		this.comboFiller.FillAaoyCombo(this.codeEdit);
 	}
 	private void OnFocusedColumnChanged1(object sender, FocusedColumnChangedEventArgs e)
 	{
@@ -406,7 +406,7 @@ public sealed partial class EntryForm : XtraForm
 		// when it drops down.
 		if (e.FocusedColumn.FieldName.Equals(StringTable.GetString2(-1716729448)))
 		{
-			this.comboFiller.FillRepositoryComboMonths(this.adbl);
+			this.comboFiller.FillRepositoryComboMonths(this.spareComboRepository);
 		}
 	}
 	private void OnFocusedColumnChanged3(object sender, FocusedColumnChangedEventArgs e)
@@ -417,7 +417,7 @@ public sealed partial class EntryForm : XtraForm
 	{
 		if (e.FocusedColumn.FieldName.Equals(StringTable.GetString2(-1716729448)))
 		{
-			this.comboFiller.FillRepositoryComboMonths(this.adbo);
+			this.comboFiller.FillRepositoryComboMonths(this.spareComboRepository2);
 		}
 	}
 	private void SuppressGridMenu1(object sender, PopupMenuShowingEventArgs e)
@@ -542,7 +542,7 @@ public sealed partial class EntryForm : XtraForm
 			}
 			// The second and third grids call the lookup with its two flags reversed from the
 			// first grid.
-			int result = this.acwm.LookupItemByCode(input, false, true, ref name, ref itemCode, ref reference, ref category, ref tax, ref status, ref description);
+			int result = this.itemLookup.LookupItem(input, false, true, ref name, ref itemCode, ref reference, ref category, ref tax, ref status, ref description);
 			if (result == 0 || result == 1)
 			{
 				this.itemInfo.SetName(name);
@@ -586,8 +586,8 @@ public sealed partial class EntryForm : XtraForm
 			{
 				return;
 			}
-			// Each grid checks duplicates against its own source: acwt, acwu or acwv.
-			if (BeepPlayer.CountMatches(this.acwu, StringTable.GetString2(-1716603617), input) > 0)
+			// Each grid checks duplicates against its own source: firstTable, secondTable or tertiaryItemsTable.
+			if (BeepPlayer.CountMatches(this.secondTable, StringTable.GetString2(-1716603617), input) > 0)
 			{
 				e.ErrorText = DataValidationHelpers.StringText06;
 				e.Valid = false;
@@ -610,7 +610,7 @@ public sealed partial class EntryForm : XtraForm
 		{
 			this.isSelectionPending = false;
 		}
-		this.comboFiller.FillRepositoryComboFromQuery(this.adbf, code);
+		this.comboFiller.FillRepositoryComboFromQuery(this.draftUnitRepository, code);
 		if (this.refreshPending)
 		{
 			this.RecalculateTotals();
@@ -642,7 +642,7 @@ public sealed partial class EntryForm : XtraForm
 		if (focusedField.Equals(StringTable.GetString2(-1716729448)))
 		{
 			unit = e.Value.ToString();
-			price = this.priceCalculator.GetUnitPrice(code, unit, Settings2.PriceMode, 1m);
+			price = this.priceCalculator.GetUnitPrice(code, unit, Settings2.aigu, 1m);
 			this.draftGridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716729579), price);
 			this.RecalculateTotals();
 		}
@@ -681,7 +681,7 @@ public sealed partial class EntryForm : XtraForm
 			catch (Exception)
 			{
 			}
-			price = this.priceCalculator.GetUnitPrice(code, unit, Settings2.PriceMode, 1m);
+			price = this.priceCalculator.GetUnitPrice(code, unit, Settings2.aigu, 1m);
 			string extra = string.Empty;
 			// A status is stamped only on a row that has none, so an existing status is never
 			// overwritten by a code change.
@@ -696,7 +696,7 @@ public sealed partial class EntryForm : XtraForm
 			// that pass computes the amount.
 			this.draftGridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716760397), quantity);
 			this.draftGridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716729579), price);
-			this.comboFiller.FillRepositoryComboFromQuery(this.adbf, code);
+			this.comboFiller.FillRepositoryComboFromQuery(this.draftUnitRepository, code);
 		}
 		else if (e.Column.FieldName.Equals(StringTable.GetString2(-1716760397)))
 		{
@@ -705,7 +705,7 @@ public sealed partial class EntryForm : XtraForm
 				code = this.draftGridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716603617)).ToString();
 				unit = this.draftGridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716729448)).ToString();
 				quantity = Math.Abs(Convert.ToDecimal(value));
-				price = this.priceCalculator.GetUnitPrice(code, unit, Settings2.PriceMode, 1m);
+				price = this.priceCalculator.GetUnitPrice(code, unit, Settings2.aigu, 1m);
 				// For example, a unit price of 2.50 and a quantity of 4 give an amount of 10.00. A
 				// negative typed quantity is made positive first.
 				amount = price * quantity;
@@ -896,7 +896,7 @@ public sealed partial class EntryForm : XtraForm
 			{
 				return;
 			}
-			int result = this.acwm.LookupItemByCode(input, false, true, ref name, ref itemCode, ref reference, ref category, ref tax, ref status, ref description);
+			int result = this.itemLookup.LookupItem(input, false, true, ref name, ref itemCode, ref reference, ref category, ref tax, ref status, ref description);
 			if (result == 0 || result == 1)
 			{
 				this.itemInfo.SetName(name);
@@ -940,7 +940,7 @@ public sealed partial class EntryForm : XtraForm
 			{
 				return;
 			}
-			if (BeepPlayer.CountMatches(this.acwv, StringTable.GetString2(-1716603617), input) > 0)
+			if (BeepPlayer.CountMatches(this.tertiaryItemsTable, StringTable.GetString2(-1716603617), input) > 0)
 			{
 				e.ErrorText = DataValidationHelpers.StringText06;
 				e.Valid = false;

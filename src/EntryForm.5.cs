@@ -96,7 +96,7 @@ public sealed partial class EntryForm : XtraForm
 
             // The repository combo is rebuilt for the new item code, so its choices match the
             // row's item.
-            comboFiller.FillRepositoryComboFromQuery(this.adat, itemId);
+            comboFiller.FillRepositoryComboFromQuery(this.mainUnitRepository, itemId);
         }
         else if (e.Column.FieldName.Equals(StringTable.GetString2(-1716760397)))
         {
@@ -210,7 +210,7 @@ public sealed partial class EntryForm : XtraForm
             this.isSelectionPending = false;
         }
 
-        comboFiller.FillRepositoryComboFromQuery(this.adat, itemId);
+        comboFiller.FillRepositoryComboFromQuery(this.mainUnitRepository, itemId);
 
         // Totals deferred by refreshPending are recalculated once, then the flag is cleared.
         if (this.refreshPending)
@@ -293,7 +293,7 @@ public sealed partial class EntryForm : XtraForm
             String resizedPath = string.Empty;
             // The chosen file is scaled with the size argument 300 before it is shown as the
             // thumbnail. The resized path is not used.
-            this.adby.Image = (Image)scaler.ResizeFile(fileDialog.FileName, 300, out resizedPath);
+            this.pictureEdit.Image = (Image)scaler.ResizeFile(fileDialog.FileName, 300, out resizedPath);
         }
 
         // The form is marked changed even when no file was picked.
@@ -399,17 +399,17 @@ public sealed partial class EntryForm : XtraForm
 
     private void DiscountEditChanged(object sender, EventArgs e)
     {
-        decimal value = Convert.ToDecimal(this.addy.EditValue);
+        decimal value = Convert.ToDecimal(this.discountEdit.EditValue);
         value = Math.Abs(value);
-        this.addy.EditValue = value;
+        this.discountEdit.EditValue = value;
         MarkFormChanged();
     }
 
     private void TaxEditChanged(object sender, EventArgs e)
     {
-        decimal value = Convert.ToDecimal(this.adea.EditValue);
+        decimal value = Convert.ToDecimal(this.taxEdit.EditValue);
         value = Math.Abs(value);
-        this.adea.EditValue = value;
+        this.taxEdit.EditValue = value;
         MarkFormChanged();
     }
 

@@ -620,7 +620,7 @@ public sealed partial class EntryForm : XtraForm
         this.codeEdit.TabIndex = 15;
         this.codeEdit.SelectedIndexChanged += new EventHandler(this.OnFieldChanged16);
         this.codeEdit.EditValueChanged += new EventHandler(this.OnTypeChanged);
-        this.codeEdit.Enter += new EventHandler(this.CodeEditEnter);
+        this.codeEdit.Enter += new EventHandler(this.FillAaoyOptions);
         // 
         // codeLabel
         // 
@@ -1057,7 +1057,7 @@ public sealed partial class EntryForm : XtraForm
         this.groupComboBox.Size = new Size(109, 20);
         this.groupComboBox.TabIndex = 10;
         this.groupComboBox.SelectedIndexChanged += new EventHandler(this.OnFieldChanged11);
-        this.groupComboBox.Enter += new EventHandler(this.GroupComboEnter);
+        this.groupComboBox.Enter += new EventHandler(this.FillAaplOptions);
         // 
         // quantityLabel
         // 
@@ -1358,7 +1358,7 @@ public sealed partial class EntryForm : XtraForm
         this.draftGridView.PopupMenuShowing += new PopupMenuShowingEventHandler(this.SuppressGridMenu7);
         this.draftGridView.SelectionChanged += new DevExpress.Data.SelectionChangedEventHandler(this.SecondGridSelectionChanged);
         this.draftGridView.InitNewRow += new InitNewRowEventHandler(this.SecondGridInitNewRow);
-        this.draftGridView.CellValueChanged += new CellValueChangedEventHandler(this.DraftGridCellChanged);
+        this.draftGridView.CellValueChanged += new CellValueChangedEventHandler(this.SecondGridCellChanged);
         this.draftGridView.CellValueChanging += new CellValueChangedEventHandler(this.SecondGridUnitChanged);
         this.draftGridView.InvalidRowException += new InvalidRowExceptionEventHandler(this.ContinueOnInvalidRow7);
         this.draftGridView.ValidateRow += new ValidateRowEventHandler(this.ValidateSecondGridRow);
@@ -2010,7 +2010,7 @@ public sealed partial class EntryForm : XtraForm
         this.addItemButton.Size = new Size(107, 23);
         this.addItemButton.TabIndex = 1;
         this.addItemButton.Text = StringTable.GetString2(-1716611115);
-        this.addItemButton.Click += new EventHandler(this.AddItemClick);
+        this.addItemButton.Click += new EventHandler(this.OpenRecordEditor);
         // 
         // deleteItemButton
         // 
@@ -2160,7 +2160,7 @@ public sealed partial class EntryForm : XtraForm
         this.statusLookup.Size = new Size(128, 20);
         this.statusLookup.TabIndex = 13;
         this.statusLookup.EditValueChanged += new EventHandler(this.UpdateStoreLabel);
-        this.statusLookup.Enter += new EventHandler(this.LookupEnter);
+        this.statusLookup.Enter += new EventHandler(this.ReloadLookups);
         // 
         // storeCaptionLabel
         // 
@@ -2180,7 +2180,7 @@ public sealed partial class EntryForm : XtraForm
         this.categoryLookup.Size = new Size(128, 20);
         this.categoryLookup.TabIndex = 1;
         this.categoryLookup.EditValueChanged += new EventHandler(this.UpdateSupplierLabel);
-        this.categoryLookup.Enter += new EventHandler(this.LookupEnter);
+        this.categoryLookup.Enter += new EventHandler(this.ReloadLookups);
         // 
         // branchLabel
         // 
@@ -2228,7 +2228,7 @@ public sealed partial class EntryForm : XtraForm
         this.branchLookUp.Size = new Size(128, 20);
         this.branchLookUp.TabIndex = 7;
         this.branchLookUp.EditValueChanged += new EventHandler(this.UpdateBranchLabel);
-        this.branchLookUp.Enter += new EventHandler(this.LookupEnter);
+        this.branchLookUp.Enter += new EventHandler(this.ReloadLookups);
         // 
         // categoryLookUp
         // 
@@ -2240,7 +2240,7 @@ public sealed partial class EntryForm : XtraForm
         this.categoryLookUp.Size = new Size(128, 20);
         this.categoryLookUp.TabIndex = 10;
         this.categoryLookUp.EditValueChanged += new EventHandler(this.UpdateCategoryLabel);
-        this.categoryLookUp.Enter += new EventHandler(this.LookupEnter);
+        this.categoryLookUp.Enter += new EventHandler(this.ReloadLookups);
         // 
         // regionLookup
         // 
@@ -2252,7 +2252,7 @@ public sealed partial class EntryForm : XtraForm
         this.regionLookup.Size = new Size(128, 20);
         this.regionLookup.TabIndex = 4;
         this.regionLookup.EditValueChanged += new EventHandler(this.UpdateUnitLabel);
-        this.regionLookup.Enter += new EventHandler(this.LookupEnter);
+        this.regionLookup.Enter += new EventHandler(this.ReloadLookups);
         // 
         // branchCaptionLabel
         // 
@@ -2541,7 +2541,7 @@ public sealed partial class EntryForm : XtraForm
         this.Text = StringTable.GetString2(-1716752118);
         this.FormClosing += new FormClosingEventHandler(this.OnFormClosing);
         this.Load += new EventHandler(this.OnFormLoad);
-        this.Shown += new EventHandler(this.OnFormShown);
+        this.Shown += new EventHandler(this.ShowStatusHint);
         this.KeyDown += new KeyEventHandler(this.OnFormKeyDown);
         this.Resize += new EventHandler(this.NoOpHandler);
         ((ISupportInitialize)(this.tabControl)).EndInit();

@@ -132,9 +132,9 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
         System.Data.DataTable dt;
         string sql=string.Empty;
         
-        // adew runs before the query, so its effect takes place even when the query fails and the
+        // The code list is filled before the query, so its effect takes place even when the query fails and the
         // method returns early.
-        adew();
+        comboFiller.FillAaoyCombo(codeEdit);
         
         dataCall=new PostgresAccess(SharedState.ConnectionString);
         
@@ -362,7 +362,7 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
     }
     /// <summary>
     /// Fills the edit fields from the settings rows. One calc type sets only discountPercentEdit, codeEdit and
-    /// referenceEdit. Every other type also sets addy, addn, adea and addm, and may copy discountPercentEdit into
+    /// referenceEdit. Every other type also sets discountEdit, optionTextEdit2, taxEdit and optionTextEdit, and may copy discountPercentEdit into
     /// quantityEdit.
     /// </summary>
     private void LoadEditFields()
@@ -397,19 +397,19 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
                else
                {
                     codeEdit.EditValue=BeepPlayer.aoys(dr[StringTable.GetString2(-1716729448)]);
-                    addy.EditValue=BeepPlayer.aoyv(dr[StringTable.GetString2(-1716606794)]);
+                    discountEdit.EditValue=BeepPlayer.aoyv(dr[StringTable.GetString2(-1716606794)]);
                     referenceEdit.EditValue=BeepPlayer.aoys(dr[StringTable.GetString2(-1716729418)]);
-                    addn.EditValue=BeepPlayer.aoys(dr[StringTable.GetString2(-1716777419)]);
+                    optionTextEdit2.EditValue=BeepPlayer.aoys(dr[StringTable.GetString2(-1716777419)]);
                     discountPercentEdit.EditValue=BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716606806)]);
-                    adea.EditValue=BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716606823)]);
-                    // In New mode addm is left empty instead of showing the flag.
+                    taxEdit.EditValue=BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716606823)]);
+                    // In New mode optionTextEdit is left empty instead of showing the flag.
                     if(editMode==BeepPlayer.EditMode.New)
                     {
-                        addm.EditValue=string.Empty;
+                        optionTextEdit.EditValue=string.Empty;
                     }
                     else
                     {
-                        addm.EditValue=deleteflg;
+                        optionTextEdit.EditValue=deleteflg;
                     }
                    
                     // The display code mirrors codeEdit after it has been set from this row.
@@ -538,13 +538,13 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
             this.pricesTabPage.PageVisible = false;
             this.discountPercentEdit.Enabled = true;
             this.noteEdit.Enabled = true;
-            this.adch.Enabled = true;
-            this.adde.Visible = false;
+            this.groupLookUp.Enabled = true;
+            this.quantityLabel.Visible = false;
             this.quantityEdit.Visible = false;
             this.activeCheck.Enabled = true;
-            this.adcs.Enabled = true;
-            this.addg.Enabled = true;
-            this.adeg.Enabled = true;
+            this.imageModeCheck.Enabled = true;
+            this.optionCheck.Enabled = true;
+            this.extraOptionCheck.Enabled = true;
             this.unitComboBox.Enabled = true;
             this.ratioEdit.Enabled = true;
             this.categoryLookup.Enabled = true;
@@ -571,14 +571,14 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
             this.amountEdit.Enabled = true;
             this.markupEdit.Enabled = true;
             this.detailPanel.Visible = true;
-            // addl can be edited only when aiok is Master. The last three types always disable it.
+            // typeComboBox can be edited only when aiok is Master. The last three types always disable it.
             if(Settings2.aiok==Settings2.ahl.Master)
             {
-                this.addl.Enabled=true;
+                this.typeComboBox.Enabled=true;
             }
             else
             {
-                this.addl.Enabled=false;
+                this.typeComboBox.Enabled=false;
             }
         }
         else if(this.modeRadioGroup.EditValue.ToString().Equals(StringTable.GetString2(-1716766763)))
@@ -587,22 +587,22 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
             this.pricesTabPage.PageVisible = true;
             this.discountPercentEdit.Enabled = false;
             this.noteEdit.Enabled = false;
-            this.adch.Enabled = false;
-            this.adde.Visible = false;
+            this.groupLookUp.Enabled = false;
+            this.quantityLabel.Visible = false;
             this.quantityEdit.Visible = false;
             this.activeCheck.Enabled = false;
             // Checks and values are reset together with the disable so that hidden or locked
             // inputs do not keep stale entries. In this branch activeCheck.Checked is assigned twice.
             this.activeCheck.Checked = false;
-            this.adcs.Enabled = false;
-            this.addg.Enabled = false;
-            this.adeg.Enabled = true;
+            this.imageModeCheck.Enabled = false;
+            this.optionCheck.Enabled = false;
+            this.extraOptionCheck.Enabled = true;
             this.unitComboBox.Enabled = false;
             this.unitComboBox.Text = string.Empty;
             this.ratioEdit.Enabled = false;
             // The value is set as a decimal zero to match the decimal editors.
             this.ratioEdit.EditValue = 0m;
-            this.adcs.Checked = false;
+            this.imageModeCheck.Checked = false;
             this.activeCheck.Checked = false;
             this.categoryLookup.Enabled = false;
             this.regionLookup.Enabled = true;
@@ -617,11 +617,11 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
             this.detailPanel.Visible = true;
             if(Settings2.aiok==Settings2.ahl.Master)
             {
-                this.addl.Enabled=true;
+                this.typeComboBox.Enabled=true;
             }
             else
             {
-                this.addl.Enabled=false;
+                this.typeComboBox.Enabled=false;
             }
         }
         else if(this.modeRadioGroup.EditValue.ToString().Equals(StringTable.GetString2(-1716766739)))
@@ -630,14 +630,14 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
             this.pricesTabPage.PageVisible = false;
             this.discountPercentEdit.Enabled = false;
             this.noteEdit.Enabled = false;
-            this.adch.Enabled = false;
-            this.adde.Visible = false;
+            this.groupLookUp.Enabled = false;
+            this.quantityLabel.Visible = false;
             this.quantityEdit.Visible = false;
             this.activeCheck.Enabled = false;
             this.activeCheck.Checked = false;
-            this.adcs.Enabled = false;
-            this.addg.Enabled = false;
-            this.adeg.Enabled = true;
+            this.imageModeCheck.Enabled = false;
+            this.optionCheck.Enabled = false;
+            this.extraOptionCheck.Enabled = true;
             this.unitComboBox.Enabled = false;
             this.unitComboBox.Text = string.Empty;
             this.ratioEdit.Enabled = false;
@@ -650,12 +650,12 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
             this.customerLookUp.Enabled = false;
             this.branchLinkLookUp.Enabled = false;
             this.supplierLinkLookUp.Enabled = false;
-            this.adcs.Checked = false;
+            this.imageModeCheck.Checked = false;
             this.activeCheck.Checked = false;
             this.amountEdit.Enabled = false;
             this.markupEdit.Enabled = true;
             this.detailPanel.Visible = true;
-            this.addl.Enabled=false;
+            this.typeComboBox.Enabled=false;
         }
         else if(this.modeRadioGroup.EditValue.ToString().Equals(StringTable.GetString2(-1716766755)))
         {
@@ -663,14 +663,14 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
             this.pricesTabPage.PageVisible = false;
             this.discountPercentEdit.Enabled = false;
             this.noteEdit.Enabled = false;
-            this.adch.Enabled = true;
-            this.adde.Visible = false;
+            this.groupLookUp.Enabled = true;
+            this.quantityLabel.Visible = false;
             this.quantityEdit.Visible = false;
             this.activeCheck.Enabled = false;
             this.activeCheck.Checked = false;
-            this.adcs.Enabled = false;
-            this.addg.Enabled = false;
-            this.adeg.Enabled = true;
+            this.imageModeCheck.Enabled = false;
+            this.optionCheck.Enabled = false;
+            this.extraOptionCheck.Enabled = true;
             // This type enables unitComboBox and ratioEdit but does not clear them. Values left by an earlier
             // type stay in place.
             this.unitComboBox.Enabled = true;
@@ -683,12 +683,12 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
             this.customerLookUp.Enabled = false;
             this.branchLinkLookUp.Enabled = false;
             this.supplierLinkLookUp.Enabled = false;
-            this.adcs.Checked = false;
+            this.imageModeCheck.Checked = false;
             this.activeCheck.Checked = false;
             this.amountEdit.Enabled = false;
             this.markupEdit.Enabled = true;
             this.detailPanel.Visible = true;
-            this.addl.Enabled=false;
+            this.typeComboBox.Enabled=false;
         }
         else if(this.modeRadioGroup.EditValue.ToString().Equals(StringTable.GetString2(-1716767739)))
         {
@@ -698,14 +698,14 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
             this.pricesTabPage.PageVisible = false;
             this.discountPercentEdit.Enabled = false;
             this.noteEdit.Enabled = false;
-            this.adch.Enabled = false;
-            this.adde.Visible = false;
+            this.groupLookUp.Enabled = false;
+            this.quantityLabel.Visible = false;
             this.quantityEdit.Visible = false;
             this.activeCheck.Enabled = false;
             this.activeCheck.Checked = false;
-            this.adcs.Enabled = false;
-            this.addg.Enabled = false;
-            this.adeg.Enabled = true;
+            this.imageModeCheck.Enabled = false;
+            this.optionCheck.Enabled = false;
+            this.extraOptionCheck.Enabled = true;
             this.unitComboBox.Enabled = false;
             this.unitComboBox.Text = string.Empty;
             this.ratioEdit.Enabled = false;
@@ -718,12 +718,12 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
             this.customerLookUp.Enabled = false;
             this.branchLinkLookUp.Enabled = true;
             this.supplierLinkLookUp.Enabled = true;
-            this.adcs.Checked = false;
+            this.imageModeCheck.Checked = false;
             this.activeCheck.Checked = false;
             this.amountEdit.Enabled = false;
             this.markupEdit.Enabled = true;
             this.detailPanel.Visible = false;
-            this.addl.Enabled=false;
+            this.typeComboBox.Enabled=false;
         }
     }
 }

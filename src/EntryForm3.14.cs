@@ -221,7 +221,7 @@ public sealed partial class EntryForm3 : XtraForm
 		form.SetResolvedDescription(this.pendingSeal);
 		// Values are copied back only on confirmation; cancelling leaves every stored detail as it
 		// was.
-		if (form.ShowAndGetResult() == ItemEditForm2.EditResult.Confirmed)
+		if (form.ShowAndGetResult() == BeepPlayer.SelectionResult.Ok)
 		{
 			this.pendingSearch = form.GetProfileId();
 			this.pendingFilter = form.GetCategory();
@@ -362,7 +362,7 @@ public sealed partial class EntryForm3 : XtraForm
 		{
 			// The field is reset first so a failed rounding leaves zero behind, not an old value.
 			this.memoField.EditValue = 0;
-			if (DataValidationHelpers.RoundUpToStep(amount, ref num, false) == DataValidationHelpers.RoundResult.Success)
+			if (DataValidationHelpers.RoundUpToStep(amount, ref num, false) == 0)
 			{
 				this.memoField.EditValue = num;
 			}

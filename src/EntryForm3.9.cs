@@ -82,7 +82,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
             return;
         }
 
-        if (ankr(true) == 1)
+        if (ValidateComponents(true) == 1)
         {
             e.Cancel = true;
             return;
@@ -740,7 +740,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
         }
 
         RecalculateTotals();
-        cnl();
+        this.refreshPending = true;
 
         // The promotion line is added after totals are recalculated; it is a separate grid line
         // handled by AddOrMergeLine or, when the flag is set, AddOrMergeLineWithPrice with the
@@ -830,7 +830,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
         if (Settings2.CodeSlot4 == StringTable.GetString2(-1716521994))
         {
             ReportExporter exporter = new ReportExporter();
-            exporter.abgo(fileName);
+            exporter.Print(fileName);
             EmptyMarker.wys(EmptyMarker.ReportKind.Document, this.referenceEdit.Text, StringTable.GetString2(-1717549867), EmptyMarker.AuditSeverity.Info,
                 Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.aioy(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, Application.ProductVersion, approver);
             this.accountService.ExecuteSimpleProcedure(fileName);
@@ -846,7 +846,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
 
     private void OnTimerTick(object sender, System.EventArgs e)
     {
-        cnk();
+        SwitchToEdit();
     }
 
     private void RefreshAmount(object sender, System.EventArgs e)
@@ -867,11 +867,11 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
 
     private void OnClockRefresh(object sender, System.EventArgs e)
     {
-        cnk();
+        SwitchToEdit();
     }
 
     private void OnStartupTick(object sender, System.EventArgs e)
     {
-        cnk();
+        SwitchToEdit();
     }
 }

@@ -557,22 +557,22 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
         // shown at position 10, and the discount and markup editors are locked.
         if (modeComboBox.Text.Equals(StringTable.GetString2(-1716946377)))
         {
-            optionalColumn.Visible = true;
+            percentColumn.Visible = true;
             addressTextEdit.Enabled = false;
             markupEdit.Enabled = false;
-            optionalColumn.VisibleIndex = 10;
+            percentColumn.VisibleIndex = 10;
         }
         else if (modeComboBox.Text.Equals(StringTable.GetString2(-1716536163)))
         {
-            optionalColumn.Visible = false;
+            percentColumn.Visible = false;
             addressTextEdit.Enabled = true;
             markupEdit.Enabled = true;
         }
         else
         {
-            optionalColumn.Visible = false;
+            percentColumn.Visible = false;
             // An index of -1 also removes the column from the column order, not just from view.
-            optionalColumn.VisibleIndex = -1;
+            percentColumn.VisibleIndex = -1;
             addressTextEdit.Enabled = false;
             markupEdit.Enabled = false;
         }

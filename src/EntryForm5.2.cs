@@ -46,7 +46,7 @@ public sealed partial class EntryForm5 : XtraForm
 		locationCode = validationRules.GetAltLabelByKey(StringTable.GetString2(-1716742912));
 		binCode = validationRules.GetAltLabelByKey(StringTable.GetString2(-1716778717));
 		documentNumberEdit.Text = "";
-		scopeEdit.EditValue = Settings2.ActiveScope;
+		descriptionEdit.EditValue = Settings2.ActiveScope;
 		// A read-only date field takes its time from calculator, not from the local clock.
 		if (!documentDate.Properties.ReadOnly)
 		{
@@ -64,7 +64,7 @@ public sealed partial class EntryForm5 : XtraForm
 		amountEdit.EditValue = 0m;
 		addressTextEdit.EditValue = 0m;
 		discountEdit.EditValue = 0m;
-		secondRateEdit.EditValue = 0m;
+		markupEdit.EditValue = 0m;
 		deductionEdit.EditValue = 0m;
 		barcodeTextEdit.EditValue = 0m;
 		billingTextEdit.EditValue = Settings2.DefaultRate;
@@ -116,8 +116,8 @@ public sealed partial class EntryForm5 : XtraForm
 		documentService.FillByteMapCombo(typeComboBox);
 		documentService.LoadLookupByCode(customerLookUp, StringTable.GetString2(-1716759487));
 		documentService.LoadLookupByCode(currencyLookUp, StringTable.GetString2(-1716535514));
-		documentService.FillComboByMode(modeComboBox, editMode, out isSaveRequested);
-		documentService.FillPeriodCombo(taxModeComboBox);
+		documentService.FillComboByMode(paymentTypeCombo, editMode, out isSaveRequested);
+		documentService.FillPeriodCombo(modeComboBox);
 		// The tables are rebuilt before the grid is bound to entryRows further down, and before
 		// LoadSummaryRows runs.
 		CreateLineItemsTable();
@@ -125,7 +125,7 @@ public sealed partial class EntryForm5 : XtraForm
 		CreateDiscountTable();
 		CreateSummaryTable();
 		LoadSummaryRows(null);
-		previousKey = modeComboBox.Text;
+		previousKey = paymentTypeCombo.Text;
 		lastSavedAt = documentDate.DateTime;
 		tabPanel.Visible = Settings2.ShowTabPanel;
 		entryTime = documentDate.DateTime.AddDays((double)Settings2.DueDays);
@@ -143,7 +143,7 @@ public sealed partial class EntryForm5 : XtraForm
 		BeepPlayer.ApplyAmountFormat(amountEdit, true);
 		BeepPlayer.ApplyPriceFormat(addressTextEdit);
 		BeepPlayer.ApplyAmountFormat(discountEdit, true);
-		BeepPlayer.ApplyPriceFormat(secondRateEdit);
+		BeepPlayer.ApplyPriceFormat(markupEdit);
 		BeepPlayer.ApplyAmountFormat(deductionEdit, true);
 		BeepPlayer.ApplyAmountFormat(totalEdit, true);
 		BeepPlayer.ApplyAmountFormat(barcodeTextEdit, true);
@@ -239,14 +239,14 @@ public sealed partial class EntryForm5 : XtraForm
 		departmentTextEdit.Properties.ReadOnly = readOnly;
 		typeComboBox.Properties.ReadOnly = readOnly;
 		rateEdit.Properties.ReadOnly = readOnly;
-		modeComboBox.Properties.ReadOnly = readOnly;
+		paymentTypeCombo.Properties.ReadOnly = readOnly;
 		totalEdit.Properties.ReadOnly = readOnly;
 		netAmountEdit.Properties.ReadOnly = readOnly;
 		amountEdit.Properties.ReadOnly = readOnly;
 		// These two rate fields are always read-only, whatever the mode.
 		addressTextEdit.Properties.ReadOnly = true;
 		discountEdit.Properties.ReadOnly = readOnly;
-		secondRateEdit.Properties.ReadOnly = true;
+		markupEdit.Properties.ReadOnly = true;
 		deductionEdit.Properties.ReadOnly = readOnly;
 		emailTextEdit.Properties.ReadOnly = readOnly;
 		barcodeTextEdit.Properties.ReadOnly = readOnly;
@@ -255,12 +255,12 @@ public sealed partial class EntryForm5 : XtraForm
 		secondSearchEdit.Properties.ReadOnly = readOnly;
 		billingTextEdit.Properties.ReadOnly = readOnly;
 		batchTextEdit.Properties.ReadOnly = readOnly;
-		taxModeComboBox.Properties.ReadOnly = readOnly;
+		modeComboBox.Properties.ReadOnly = readOnly;
 		printButton.Enabled = !readOnly;
 		addLineButton.Enabled = !readOnly;
 		browseButton.Enabled = !readOnly;
-		lookupButton.Enabled = !readOnly;
-		searchButton.Enabled = !readOnly;
+		settingsButton.Enabled = !readOnly;
+		recalculateButton.Enabled = !readOnly;
 		notifyButton.Enabled = !readOnly;
 		historyButton.Enabled = !readOnly;
 		if (accessChecker.IsRestricted(StringTable.GetString2(-1717063646), Bootstrapper.AccessLevel.Default, false))
@@ -306,7 +306,7 @@ public sealed partial class EntryForm5 : XtraForm
 			amountColumn.OptionsColumn.ReadOnly = false;
 			defaultBranch += StringTable.GetString2(-1716766739);
 		}
-		rowPanel.Enabled = !readOnly;
+		pickReferenceButton.Enabled = !readOnly;
 		entryGrid.Enabled = !readOnly;
 		codeColumn.OptionsColumn.AllowEdit = false;
 	}
@@ -710,7 +710,7 @@ public sealed partial class EntryForm5 : XtraForm
 		{
 			num10 = Math.Round(Convert.ToDecimal(addressTextEdit.EditValue) / 100m * num4, Settings2.DecimalPlaces);
 		}
-		// This branch also reads the rate from addressTextEdit, not from secondRateEdit as the
+		// This branch also reads the rate from addressTextEdit, not from markupEdit as the
 		// else branch does.
 		if (groupKey == StringTable.GetString2(-1716978267))
 		{
@@ -719,7 +719,7 @@ public sealed partial class EntryForm5 : XtraForm
 		}
 		else
 		{
-			num11 = Math.Round(Convert.ToDecimal(secondRateEdit.EditValue) / 100m * num5, Settings2.DecimalPlaces);
+			num11 = Math.Round(Convert.ToDecimal(markupEdit.EditValue) / 100m * num5, Settings2.DecimalPlaces);
 		}
 		num3 = Math.Round(num3, Settings2.DecimalPlaces);
 		num7 = Math.Round(num7, Settings2.DecimalPlaces);
@@ -727,15 +727,15 @@ public sealed partial class EntryForm5 : XtraForm
 		// sums are only shown, and both percentages are cleared. In the second mode the computed
 		// percentage amounts are added to each side. In every other mode everything is zeroed. The
 		// net is always num5 - num4.
-		if (taxModeComboBox.Text.Equals(StringTable.GetString2(-1716946377)))
+		if (modeComboBox.Text.Equals(StringTable.GetString2(-1716946377)))
 		{
 			addressTextEdit.EditValue = 0m;
 			discountEdit.EditValue = num3;
-			secondRateEdit.EditValue = 0m;
+			markupEdit.EditValue = 0m;
 			deductionEdit.EditValue = num7;
 			num2 = num5 - num4;
 		}
-		else if (taxModeComboBox.Text.Equals(StringTable.GetString2(-1716536163)))
+		else if (modeComboBox.Text.Equals(StringTable.GetString2(-1716536163)))
 		{
 			discountEdit.EditValue = num10;
 			deductionEdit.EditValue = num11;
@@ -747,7 +747,7 @@ public sealed partial class EntryForm5 : XtraForm
 		{
 			addressTextEdit.EditValue = 0m;
 			discountEdit.EditValue = 0m;
-			secondRateEdit.EditValue = 0m;
+			markupEdit.EditValue = 0m;
 			deductionEdit.EditValue = 0m;
 			num4 += Convert.ToDecimal(discountEdit.EditValue);
 			num5 += Convert.ToDecimal(deductionEdit.EditValue);
@@ -772,7 +772,7 @@ public sealed partial class EntryForm5 : XtraForm
 		emailTextEdit.EditValue = num12;
 		approvalTextEdit.EditValue = grossProfit;
 		projectTextEdit.EditValue = marginPercent;
-		LookupService.SetEnabledByCount(modeComboBox, isSaveRequested, rowCount);
+		LookupService.SetEnabledByCount(paymentTypeCombo, isSaveRequested, rowCount);
 		// RecalculateTotals reads emailTextEdit, so it must run after the grand total is stored
 		// above.
 		RecalculateTotals();
@@ -796,11 +796,11 @@ public sealed partial class EntryForm5 : XtraForm
 	}
 
 	/// <summary>
-	/// Passes true as the first argument to ValidateDocument and returns its result along with the
+	/// Passes true as the first argument to SaveRecord and returns its result along with the
 	/// message.
 	/// </summary>
 	private int GetStatusMessage(out string message)
 	{
-		return ValidateDocument(true, out message);
+		return SaveRecord(true, out message);
 	}
 }

@@ -10,7 +10,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
     /// and 1 when Execute reported failure. In any other editMode it does nothing and returns -1.
     /// errMgs is filled on only some paths, so callers should not treat an empty errMgs as success.
     /// </summary>
-    private int save(bool isMessage, out string errMgs)
+    private int SaveRecord(bool isMessage, out string errMgs)
     {
         errMgs = string.Empty;
         QueryBuilder2 _insert;
@@ -191,7 +191,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
             {
                 _mess = StringTable.GetString2(-1717544345);
                 MessageBox.Show(_mess, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                vatEdit.Focus();
+                markupEdit.Focus();
                 return _ret;
             }
         }
@@ -371,7 +371,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
             _insert.Add(StringTable.GetString2(-1717525032), discountEdit.EditValue);
             _insert.Add(StringTable.GetString2(-1717525046), deductionEdit.EditValue);
             _insert.Add(StringTable.GetString2(-1717525061), addressTextEdit.EditValue);
-            _insert.Add(StringTable.GetString2(-1717525077), vatEdit.EditValue);
+            _insert.Add(StringTable.GetString2(-1717525077), markupEdit.EditValue);
             _insert.Add(StringTable.GetString2(-1717060453), barcodeTextEdit.EditValue);
             _insert.Add(StringTable.GetString2(-1717060469), emailTextEdit.EditValue);
             _insert.Add(StringTable.GetString2(-1716760410), codeTextEdit.EditValue);
@@ -807,7 +807,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
             _update.Add(StringTable.GetString2(-1717525032), discountEdit.EditValue);
             _update.Add(StringTable.GetString2(-1717525046), deductionEdit.EditValue);
             _update.Add(StringTable.GetString2(-1717525061), addressTextEdit.EditValue);
-            _update.Add(StringTable.GetString2(-1717525077), vatEdit.EditValue);
+            _update.Add(StringTable.GetString2(-1717525077), markupEdit.EditValue);
             _update.Add(StringTable.GetString2(-1717060453), barcodeTextEdit.EditValue);
             _update.Add(StringTable.GetString2(-1717060469), emailTextEdit.EditValue);
             if (!isNewRecord)

@@ -117,7 +117,7 @@ public sealed partial class EntryForm5
             this.addressTextEdit.EditValue = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717525061)]
                 );
             this.commissionAmount = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717525061)]);
-            this.feeEdit.EditValue = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717525077)]
+            this.markupEdit.EditValue = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717525077)]
                 );
             this.handlingFee = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717525077)]);
             // This throws if customerLookUp.EditValue is null after the assignment above.
@@ -164,7 +164,7 @@ public sealed partial class EntryForm5
                 this.addLineButton.Enabled = false;
                 this.typeComboBox.Properties.ReadOnly = true;
                 this.rateEdit.Properties.ReadOnly = true;
-                this.removeLineButton.Enabled = false;
+                this.recalculateButton.Enabled = false;
             }
 
             // Called with null arguments to sync selection-dependent state after the grid is

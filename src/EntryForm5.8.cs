@@ -418,7 +418,7 @@ public sealed partial class EntryForm5 : XtraForm {
     }
 
     private void OnDiscountRateChanged(object sender, EventArgs e) {
-        aadr.EditValue = Math.Abs(Convert.ToDecimal(aadr.EditValue));
+        markupEdit.EditValue = Math.Abs(Convert.ToDecimal(markupEdit.EditValue));
         CalculateSummary();
     }
 

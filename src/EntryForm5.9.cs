@@ -84,7 +84,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm {
         // read what it parsed from inputText.
         displayOptions.Parse(inputText);
         lookupResult = -1;
-        auditLogger.SetLocation(locationEdit.EditValue.ToString());
+        auditLogger.SetLocation(paymentTypeCombo.EditValue.ToString());
         // A weighted code carries the item code and the quantity together. Only the item code part
         // is looked up, and the last argument of LookupItem is true only on this path.
         if (displayOptions.IsWeighted()) {
@@ -144,7 +144,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm {
                 }
                 // Only this tax mode keeps a tax rate. Both other branches zero the rate and call
                 // SetTaxAmount(0).
-                if (taxModeEdit.Text.Equals(StringTable.GetString2(-1716946377))) {
+                if (modeComboBox.Text.Equals(StringTable.GetString2(-1716946377))) {
                     // In the default branch, the rate and code come from Settings2. For the
                     // calcMode value named in the outer test, the rate and code returned by
                     // LookupItem are kept.
@@ -165,7 +165,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm {
                     // recomputed by ComputeTax after the line amount is known.
                     taxAmount = default(decimal);
                 }
-                else if (taxModeEdit.Text.Equals(StringTable.GetString2(-1716536163))) {
+                else if (modeComboBox.Text.Equals(StringTable.GetString2(-1716536163))) {
                     lineData.SetTaxAmount(decimal.Zero);
                     taxRate = default(decimal);
                     taxAmount = default(decimal);
@@ -192,7 +192,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm {
                 if (entryType.Equals(StringTable.GetString2(-1716736228))) {
                     // A failed stock check returns before any row is added. isDirty, the input
                     // boxes and the remembered discounts are all left untouched.
-                    if (!calculator.CheckStock(itemCode, quantity, unitCode, locationEdit.Text, itemType, editMode, decimal.One)) {
+                    if (!calculator.CheckStock(itemCode, quantity, unitCode, paymentTypeCombo.Text, itemType, editMode, decimal.One)) {
                         return ;
                     }
                     // isDirty is set to true just before it is tested, so the margin check always
@@ -297,7 +297,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm {
                     // Stock is checked against the merged total of new plus existing quantity, not
                     // the added amount alone. For example, with 3 already on the line and 2 added,
                     // CheckStock receives 5.
-                    if (!calculator.CheckStock(itemCode, quantity + BeepPlayer.ToDecimal2(existingRow[StringTable.GetString2(-1716760397)]), unitCode, locationEdit.Text, itemType, editMode, decimal.One)) {
+                    if (!calculator.CheckStock(itemCode, quantity + BeepPlayer.ToDecimal2(existingRow[StringTable.GetString2(-1716760397)]), unitCode, paymentTypeCombo.Text, itemType, editMode, decimal.One)) {
                         return ;
                     }
                 }
@@ -442,9 +442,9 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm {
         // and filterKey, and SaveEntry later uses these for tax and promotions.
         documentService.GetCustomerInfo(customerLookUp.EditValue.ToString(), out customerId, out customerTitle, out typeText, out taxMode, out currency, out priceLevel, out creditLimit, out calcMode, out defaultRate, out groupCode, out accountCode, out searchKey, out filterKey);
         typeComboBox.EditValue = typeText;
-        taxModeEdit.EditValue = taxMode;
+        modeComboBox.EditValue = taxMode;
         // UpdateTypeFields runs only when the editor actually kept the assigned tax mode.
-        if ((taxModeEdit.EditValue != null) && taxModeEdit.EditValue.ToString().Equals(taxMode)) {
+        if ((modeComboBox.EditValue != null) && modeComboBox.EditValue.ToString().Equals(taxMode)) {
             UpdateTypeFields(null, null);
         }
         if ((Settings2.UseCustomerCurrency).Equals(true)) {

@@ -351,14 +351,14 @@ public sealed partial class EntryForm5 : XtraForm
     }
 
     /// <summary>
-    /// Puts the form into Edit and raises isNewRecord before delegating, so the overload runs with
-    /// both already set. Callers get back the overload's int result and the out value unchanged.
+    /// Puts the form into Edit and raises isNewRecord before delegating, so SaveRecord runs with
+    /// both already set. Callers get back its int result and the out value unchanged.
     /// </summary>
     public int LoadRecord(out string id_karyawan)
     {
         this.editMode = BeepPlayer.EditMode.Edit;
         this.isNewRecord = true;
-        return this.LoadRecord(false, out id_karyawan);
+        return this.SaveRecord(false, out id_karyawan);
     }
 
     /// <summary>

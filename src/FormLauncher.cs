@@ -47,8 +47,8 @@ internal sealed class FormLauncher {
 
             // The parameterless call must run before the out overload, because the returned result
             // comes from the second call.
-            billingForm.aeed();
-            nRet = billingForm.aeed(out outStr);
+            billingForm.ReloadForm();
+            nRet = billingForm.SaveExisting(out outStr);
 
             billingForm.Close();
             billingForm.Dispose();
@@ -84,8 +84,8 @@ internal sealed class FormLauncher {
         if (AssemblyName.Equals(LocaleAliasTable.AliasGroup08Primary) || AssemblyName.Equals(LocaleAliasTable.AliasGroup08Secondary)) {
             EditorForm2 editorForm2 = new EditorForm2(key, AssemblyName);
 
-            editorForm2.zqi();
-            nRet = editorForm2.zqh(out outStr);
+            editorForm2.LoadForEdit();
+            nRet = editorForm2.SaveInBackground(out outStr);
 
             editorForm2.Close();
             editorForm2.Dispose();
@@ -119,8 +119,8 @@ internal sealed class FormLauncher {
         if (AssemblyName.Equals(LocaleAliasTable.AliasGroup13Primary) || AssemblyName.Equals(LocaleAliasTable.AliasGroup13Secondary)) {
             EntryForm3 entryForm3 = new EntryForm3(key, AssemblyName);
 
-            entryForm3.cna();
-            nRet = entryForm3.cmz(out outStr);
+            entryForm3.LoadHeadlessCopy();
+            nRet = entryForm3.SaveHeadless(out outStr);
 
             entryForm3.Close();
             entryForm3.Dispose();
@@ -128,13 +128,13 @@ internal sealed class FormLauncher {
             return nRet;
         }
 
-        // This branch calls cna(out) instead of cmz(out), so for this alias the returned result
-        // comes from a different method than in the group 13 branch above.
+        // This branch calls PostHeadless(out) instead of SaveHeadless(out), so for this alias the
+        // returned result comes from a different method than in the group 13 branch above.
         if (AssemblyName.Equals(LocaleAliasTable.ExtraAliasFallback2)) {
             EntryForm3 entryForm3 = new EntryForm3(key, AssemblyName);
 
-            entryForm3.cna();
-            nRet = entryForm3.cna(out outStr);
+            entryForm3.LoadHeadlessCopy();
+            nRet = entryForm3.PostHeadless(out outStr);
 
             entryForm3.Close();
             entryForm3.Dispose();

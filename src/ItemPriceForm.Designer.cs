@@ -761,7 +761,7 @@ public sealed partial class ItemPriceForm : DevExpress.XtraEditors.XtraForm
 		this.itemsView.CustomRowCellEdit += new DevExpress.XtraGrid.Views.Grid.CustomRowCellEditEventHandler(CustomizeItemsCellEdit);
 		this.itemsView.PopupMenuShowing += new DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventHandler(DisablePopupMenuTertiary);
 		this.itemsView.CellValueChanged += new DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler(OnCellValueChanged);
-		this.itemsView.InvalidRowException += new DevExpress.XtraGrid.Views.Base.InvalidRowExceptionEventHandler(HandleItemsInvalidRow);
+		this.itemsView.InvalidRowException += new DevExpress.XtraGrid.Views.Base.InvalidRowExceptionEventHandler(SuppressInvalidRowError);
 		this.itemsView.ValidateRow += new DevExpress.XtraGrid.Views.Base.ValidateRowEventHandler(ValidateItemsRow);
 		this.itemCodeColumn.Caption = StringTable.GetString2(-1716616346);
 		this.itemCodeColumn.FieldName = StringTable.GetString2(-1716611716);
@@ -1053,7 +1053,7 @@ public sealed partial class ItemPriceForm : DevExpress.XtraEditors.XtraForm
 		this.referenceEditor.Properties.ReadOnly = true;
 		this.referenceEditor.Size = new System.Drawing.Size(140, 20);
 		this.referenceEditor.TabIndex = 7;
-		this.referenceEditor.EditValueChanged += new System.EventHandler(OnReferenceEditorChanged);
+		this.referenceEditor.EditValueChanged += new System.EventHandler(RefreshSummary);
 		this.referenceLabel.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
 		this.referenceLabel.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
 		this.referenceLabel.Location = new System.Drawing.Point(17, 31);
@@ -1406,8 +1406,8 @@ public sealed partial class ItemPriceForm : DevExpress.XtraEditors.XtraForm
 		this.contactsGrid.Size = new System.Drawing.Size(645, 146);
 		this.contactsGrid.TabIndex = 0;
 		this.contactsGrid.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {this.contactsView, this.exportView});
-		this.contactsGrid.Enter += new System.EventHandler(OnContactsGridEnter);
-		this.contactsGrid.Leave += new System.EventHandler(OnContactsGridLeave);
+		this.contactsGrid.Enter += new System.EventHandler(DisableKeyPreview);
+		this.contactsGrid.Leave += new System.EventHandler(EnableKeyPreview);
 		this.contactsView.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {this.contactNameColumn, this.contactPhoneColumn, this.contactEmailColumn, contactLineColumn, this.contactRoleColumn, this.contactNoteColumn, this.contactDateColumn, this.contactStatusColumn, this.contactCodeColumn});
 		this.contactsView.GridControl = this.contactsGrid;
 		this.contactsView.Name = StringTable.GetString2(-1716616309);
@@ -1419,9 +1419,9 @@ public sealed partial class ItemPriceForm : DevExpress.XtraEditors.XtraForm
 		this.contactsView.InitNewRow += new DevExpress.XtraGrid.Views.Grid.InitNewRowEventHandler(InitContactsNewRow);
 		this.contactsView.CellValueChanged += new DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler(RecalculateContactsRow);
 		this.contactsView.CellValueChanging += new DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler(UpdateContactsRowRate);
-		this.contactsView.InvalidRowException += new DevExpress.XtraGrid.Views.Base.InvalidRowExceptionEventHandler(HandleContactsInvalidRow);
+		this.contactsView.InvalidRowException += new DevExpress.XtraGrid.Views.Base.InvalidRowExceptionEventHandler(SuppressInvalidRowError);
 		this.contactsView.ValidateRow += new DevExpress.XtraGrid.Views.Base.ValidateRowEventHandler(ValidateContactsRow);
-		this.contactsView.RowUpdated += new DevExpress.XtraGrid.Views.Base.RowObjectEventHandler(RefreshContactsAfterUpdate);
+		this.contactsView.RowUpdated += new DevExpress.XtraGrid.Views.Base.RowObjectEventHandler(RefreshTotals);
 		this.contactsView.ValidatingEditor += new DevExpress.XtraEditors.Controls.BaseContainerValidateEditorEventHandler(ValidateContactsItemCode);
 		this.contactNameColumn.Caption = StringTable.GetString2(-1716616346);
 		this.contactNameColumn.FieldName = StringTable.GetString2(-1716777419);
@@ -1964,7 +1964,7 @@ public sealed partial class ItemPriceForm : DevExpress.XtraEditors.XtraForm
 		this.departmentComboBox.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
 		this.departmentComboBox.Size = new System.Drawing.Size(109, 20);
 		this.departmentComboBox.TabIndex = 10;
-		this.departmentComboBox.SelectedIndexChanged += new System.EventHandler(OnDepartmentComboBoxChanged);
+		this.departmentComboBox.SelectedIndexChanged += new System.EventHandler(RefreshSummaryOnChange);
 		this.departmentComboBox.Enter += new System.EventHandler(OnDepartmentComboBoxEnter);
 		this.departmentLabel.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
 		this.departmentLabel.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
@@ -1981,7 +1981,7 @@ public sealed partial class ItemPriceForm : DevExpress.XtraEditors.XtraForm
 		this.currencyComboBox.Properties.ValidateOnEnterKey = true;
 		this.currencyComboBox.Size = new System.Drawing.Size(109, 20);
 		this.currencyComboBox.TabIndex = 15;
-		this.currencyComboBox.EditValueChanged += new System.EventHandler(OnCurrencyComboBoxChanged);
+		this.currencyComboBox.EditValueChanged += new System.EventHandler(RefreshSummaryOnChange);
 		this.contactPanel.Controls.Add(this.contactLabel);
 		this.contactPanel.Controls.Add(this.amountEdit2);
 		this.contactPanel.Controls.Add(this.contactTypeComboBox);
@@ -2019,7 +2019,7 @@ public sealed partial class ItemPriceForm : DevExpress.XtraEditors.XtraForm
 		this.contactTypeComboBox.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
 		this.contactTypeComboBox.Size = new System.Drawing.Size(140, 20);
 		this.contactTypeComboBox.TabIndex = 1;
-		this.contactTypeComboBox.SelectedIndexChanged += new System.EventHandler(OnContactTypeComboBoxChanged);
+		this.contactTypeComboBox.SelectedIndexChanged += new System.EventHandler(RefreshSummaryOnChange);
 		this.contactTypeComboBox.EditValueChanged += new System.EventHandler(CopySourceToTarget);
 		this.contactTypeComboBox.Enter += new System.EventHandler(ReloadSourceItems);
 		this.contactTypeLabel.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
@@ -2042,7 +2042,7 @@ public sealed partial class ItemPriceForm : DevExpress.XtraEditors.XtraForm
 		this.taxNumberEditor.Properties.ReadOnly = true;
 		this.taxNumberEditor.Size = new System.Drawing.Size(140, 20);
 		this.taxNumberEditor.TabIndex = 3;
-		this.taxNumberEditor.EditValueChanged += new System.EventHandler(OnTaxNumberEditorChanged);
+		this.taxNumberEditor.EditValueChanged += new System.EventHandler(RefreshSummary);
 		this.bankLabel.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
 		this.bankLabel.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
 		this.bankLabel.Location = new System.Drawing.Point(14, 276);
@@ -2071,7 +2071,7 @@ public sealed partial class ItemPriceForm : DevExpress.XtraEditors.XtraForm
 		this.vipCheck.Properties.ReadOnly = true;
 		this.vipCheck.Size = new System.Drawing.Size(128, 19);
 		this.vipCheck.TabIndex = 28;
-		this.vipCheck.CheckedChanged += new System.EventHandler(OnVipCheckChanged);
+		this.vipCheck.CheckedChanged += new System.EventHandler(RefreshSummary);
 		this.vipLabel.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
 		this.vipLabel.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
 		this.vipLabel.Location = new System.Drawing.Point(14, 396);
@@ -2087,7 +2087,7 @@ public sealed partial class ItemPriceForm : DevExpress.XtraEditors.XtraForm
 		this.blockedCheck.Properties.ReadOnly = true;
 		this.blockedCheck.Size = new System.Drawing.Size(94, 19);
 		this.blockedCheck.TabIndex = 26;
-		this.blockedCheck.CheckedChanged += new System.EventHandler(OnBlockedCheckChanged);
+		this.blockedCheck.CheckedChanged += new System.EventHandler(RefreshSummary);
 		this.blockedLabel.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
 		this.blockedLabel.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
 		this.blockedLabel.Location = new System.Drawing.Point(14, 149);
@@ -2135,7 +2135,7 @@ public sealed partial class ItemPriceForm : DevExpress.XtraEditors.XtraForm
 		this.categoryCombo.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
 		this.categoryCombo.Size = new System.Drawing.Size(109, 20);
 		this.categoryCombo.TabIndex = 7;
-		this.categoryCombo.SelectedIndexChanged += new System.EventHandler(OnCategoryComboChanged);
+		this.categoryCombo.SelectedIndexChanged += new System.EventHandler(RefreshSummaryOnChange);
 		this.categoryCombo.Enter += new System.EventHandler(ReloadCategories);
 		this.shippingLabel.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
 		this.shippingLabel.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
@@ -2176,13 +2176,13 @@ public sealed partial class ItemPriceForm : DevExpress.XtraEditors.XtraForm
 		this.memoEditor.Properties.ReadOnly = true;
 		this.memoEditor.Size = new System.Drawing.Size(109, 20);
 		this.memoEditor.TabIndex = 13;
-		this.memoEditor.EditValueChanged += new System.EventHandler(OnMemoEditorChanged);
+		this.memoEditor.EditValueChanged += new System.EventHandler(RefreshSummary);
 		this.commentsEditor.Location = new System.Drawing.Point(99, 273);
 		this.commentsEditor.Name = StringTable.GetString2(-1716756694);
 		this.commentsEditor.Properties.ReadOnly = true;
 		this.commentsEditor.Size = new System.Drawing.Size(318, 43);
 		this.commentsEditor.TabIndex = 22;
-		this.commentsEditor.EditValueChanged += new System.EventHandler(OnCommentsEditorChanged);
+		this.commentsEditor.EditValueChanged += new System.EventHandler(RefreshSummary);
 		this.statusComboBox.Location = new System.Drawing.Point(96, 393);
 		this.statusComboBox.Name = StringTable.GetString2(-1716602203);
 		this.statusComboBox.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});

@@ -9,7 +9,9 @@ internal sealed partial class LicenseInfo
         False = 0, Restricted = 1, Limited = 2, ReadOnly = 3, Trial = 4, Demo = 5, Basic = 6, Branch = 7, mrg = 8,
         DistBranch = 9, Standard = 10, none = 11, itemoutlet = 12, Kasir = 13, Closed = 14, ExportLokal = 15,
         Kanalizasyon = 16, garmerix = 17, JobCost = 18, Guest = 19, aaab = 20, Free = 21, استعراض = 22,
-        HCHrLite = 23, SQLite = 24, Accounting = 25, Expired = 26, Viewer = 27
+        HCHrLite = 23, SQLite = 24, Accounting = 25, Expired = 26, Viewer = 27,
+        /// <summary>The licence service confirmed the licence (ServiceMode.Success); nothing in this code sets it.</summary>
+        Success = 28
     }
 
     public enum SettingState

@@ -19,6 +19,29 @@ public sealed partial class PageManagerForm2
     }
 
     /// <summary>
+    /// Prepares the list: nothing picked yet. The form's designer holds no captions, columns or
+    /// handlers and nothing in the code shows the list's query, so (the plainest behaviour the
+    /// callers imply) the grid shows an empty list and a closed form reads as nothing picked; the
+    /// transaction given to the constructor stays the selected one.
+    /// </summary>
+    private void InitializeData()
+    {
+        statusCode = -1;
+        if (gridControl1.DataSource == null)
+            gridControl1.DataSource = new System.Data.DataTable();
+        isOpen = true;
+    }
+
+    /// <summary>
+    /// Called when a record was saved in an entry form, so the open list shows it. The list's
+    /// query is not in the code (see InitializeData), so the grid is redrawn as it is.
+    /// </summary>
+    public void RefreshTotals()
+    {
+        gridControl1.Refresh();
+    }
+
+    /// <summary>
     /// The picked row's first column is its key. A click outside the rows picks nothing.
     /// </summary>
     private void OnPickRow(object sender, EventArgs e)

@@ -35,6 +35,8 @@ public sealed partial class PostgresAccess
     private string lastMessage = string.Empty;
     private NpgsqlTransaction transaction;
     private int commandTimeout = 30;
+    // Set once the prepared command has run, so that AppendSql starts a new one.
+    private bool commandRan;
     #endregion
 
     #region -- kinds --
@@ -130,6 +132,7 @@ public sealed partial class PostgresAccess
     {
         phase = kind;
         commandText = name;
+        commandRan = false;
         commandList.Clear();
         parameterNameList.Clear();
         parameterValueList.Clear();
@@ -142,6 +145,29 @@ public sealed partial class PostgresAccess
     public void AddSetting(ConnectionPhase kind, string name)
     {
         Prepare(kind, name);
+    }
+
+    /// <summary>
+    /// Appends a line of text to the prepared plain SQL command; it starts a new command when the
+    /// prepared one has already run or is not plain SQL.
+    /// </summary>
+    public void AppendSql(string sql)
+    {
+        if (commandRan || phase != ConnectionPhase.Sql || string.IsNullOrEmpty(commandText))
+            Prepare(sql);
+        else
+            commandText = commandText + "\n" + sql;
+    }
+
+    /// <summary>
+    /// Appends a line of text and binds value to the parameter (@name) that the text names.
+    /// </summary>
+    public void AppendSql(string sql, object value)
+    {
+        AppendSql(sql);
+        System.Text.RegularExpressions.Match name = System.Text.RegularExpressions.Regex.Match(sql, @"[@:]\w+");
+        if (name.Success)
+            AddParameter(name.Value, value);
     }
 
     public void AddParameter(string name, object value)
@@ -430,6 +456,7 @@ public sealed partial class PostgresAccess
             command = BuildCommand();
             lastQuery = command.CommandText;
             work(command);
+            commandRan = true;
             lastError = string.Empty;
             return 0;
         }

@@ -1381,6 +1381,11 @@ internal sealed partial class PriceCalculator2
     {
         Remove(ref query, documentNo, lineCode1, itemCode);
     }
+    // InvoiceEditForm.3.cs:230, InvoiceEditForm.3.cs:258 (the line's cost, as Post of EntryEditForm4.4.cs:204 without its date)
+    public void PostCost(string lineKey, string documentNo, string branch, string ownerCode, string category, string itemCode, string productCode, decimal price, ref QueryBuilder2 query)
+    {
+        Queue(ref query, new LedgerEntry("PostCost", documentNo, lineKey, (DateTime?)null, ownerCode, itemCode, branch, null, 0m, price, 0m, Detail(productCode, category)));
+    }
     // DocumentEditorForm.3.cs:1131, DocumentEditorForm.3.cs:587
     public void PostCredit(string number, string postCode, DateTime entryTime, string fiscalYear, decimal credit, string customerLookup, string reference, string text, ref QueryBuilder2 query)
     {
@@ -1457,6 +1462,11 @@ internal sealed partial class PriceCalculator2
     public void PostEntry(string removedKey, string documentNo, string oldAccount, ref QueryBuilder2 updateQuery)
     {
         Remove(ref updateQuery, documentNo, removedKey, "");
+    }
+    // InvoiceEditForm.2.cs:442, :935, :1007, :1035, :1078 (the line's stock, as WriteInventoryEntry of EntryEditForm4.3.cs:407 without its date)
+    public void PostEntry(string lineCode, string documentNo, string branch, string ownerCode, string category, string itemCode, decimal quantity, string unit, decimal price, ref QueryBuilder2 insertQuery)
+    {
+        Queue(ref insertQuery, new LedgerEntry("PostEntry", documentNo, lineCode, (DateTime?)null, ownerCode, itemCode, branch, unit, quantity, price, 0m, Detail(category)));
     }
     // BillingForm2.3.cs:362
     public void PostGroup(string code, string currentCode, ref QueryBuilder2 query)
@@ -1787,6 +1797,11 @@ internal sealed partial class PriceCalculator2
     {
         Queue(ref query, new LedgerEntry("ProcessStock", documentCode, batch, (DateTime?)null, null, itemCode, warehouse, null, quantity, 0m, 0m, Detail(text, lineKey)));
     }
+    // InvoiceEditForm.3.cs:159
+    public void QueueExport(string lineKey, string documentNo, string branch, string itemCode, ref QueryBuilder2 query)
+    {
+        RemovePosting(lineKey, documentNo, itemCode, ref query);
+    }
     // ImportForm4.cs:993
     public void RegisterMovement(string apelt, string ubicacion, DateTime fechaMes, string deviceCode, string yp, string fo, decimal cant, string cl, decimal impCg, decimal impCgdsc, decimal impCgiva, decimal stockOld)
     {
@@ -1931,7 +1946,7 @@ internal sealed partial class PriceCalculator2
     // EntryEditForm4.4.cs:139
     public void RemovePosting(string lineNumber, string documentNo, string itemCode, ref QueryBuilder2 query)
     {
-        Remove(ref query, lineNumber, "", itemCode);
+        Remove(ref query, documentNo, lineNumber, itemCode);
     }
     // EntryEditorForm2.cs:1668, EntryEditorForm2.cs:944
     public void RemovePosting(string detailId, string code, string transactionType, PostingKind line, ref QueryBuilder2 query)
@@ -2581,6 +2596,11 @@ internal sealed partial class PriceCalculator2
     public void rnj(string postDocument, string code, DateTime date, string kind, string location, string itemCode, decimal quantity, string unit, decimal cost, decimal zeroDiscount, decimal zeroTax, decimal conversion, ref QueryBuilder2 builder)
     {
         Queue(ref builder, new LedgerEntry("rnj", postDocument, null, date, null, itemCode, location, unit, quantity, cost, zeroTax, Detail(code, kind, zeroDiscount.ToString(), conversion.ToString())));
+    }
+    // InvoiceEditForm.4.cs:374
+    public void rnj(string entryCode, string documentNo, string goodsId, string itemCode, ref QueryBuilder2 query)
+    {
+        rnj(entryCode, documentNo, itemCode, ref query);
     }
     // EditorForm2.8.cs:828, EditorForm2.8.cs:918, EntryEditForm4.5.cs:32
     public decimal rnk(string itemCode, string unitCode, string category, decimal rate)

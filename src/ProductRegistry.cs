@@ -42,7 +42,7 @@ public sealed class ProductRegistry {
 			}
 			string value = key.GetValue(name, null).ToString();
 			if (isActive) {
-				value = StringCipher.Decrypt(value);
+				value = CryptoHelper.DecryptText(value);
 			}
 			return value;
 		} catch (Exception exception) {
@@ -59,7 +59,7 @@ public sealed class ProductRegistry {
 			}
 			if (isActive) {
 				string text = value.ToString();
-				key.SetValue(name, StringCipher.Encrypt(text));
+				key.SetValue(name, CryptoHelper.EncryptText(text));
 			} else {
 				key.SetValue(name, value.ToString());
 			}

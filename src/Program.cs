@@ -40,6 +40,7 @@ static class Program
         sspl.Show();
         sspl.Refresh();
 
+        Application.ThreadException += new ThreadExceptionHandler().OnThreadException;
         Application.Run(new MainRibbonForm());
     }
 }

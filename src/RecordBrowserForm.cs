@@ -1041,7 +1041,7 @@ public sealed partial class RecordBrowserForm : DevExpress.XtraEditors.XtraForm
             MessageBox.Show(StringTable.GetString2(-1716755775), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
-        LedgerReportForm report = new LedgerReportForm(docnumber, cboDateRange.EditValue.ToString());
+        welsaLio.LedgerReportForm report = new welsaLio.LedgerReportForm(docnumber, cboDateRange.EditValue.ToString());
         if (BeepPlayer.aiox(report, this))
         {
             report = null;

@@ -679,7 +679,7 @@ public sealed class RecordBrowserForm3 : DevExpress.XtraEditors.XtraForm
 			return;
 		}
 		BillingForm billingForm = new BillingForm(LocaleAliasTable.AliasGroup02Primary);
-		billingForm.adyt = permissionNote;
+		billingForm.authorizedBy = permissionNote;
 		if (BeepPlayer.aiox(billingForm, base.MdiParent, false, true))
 		{
 			billingForm = null;
@@ -721,7 +721,7 @@ public sealed class RecordBrowserForm3 : DevExpress.XtraEditors.XtraForm
 			return;
 		}
 		BillingForm billingForm = new BillingForm(recordId, recordType);
-		billingForm.adyt = permissionNote;
+		billingForm.authorizedBy = permissionNote;
 		if (BeepPlayer.aiox(billingForm, base.MdiParent, false, true, recordId))
 		{
 			billingForm = null;

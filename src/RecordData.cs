@@ -75,25 +75,27 @@ public sealed class RecordData
     public void SetTaxAmount(object value) { Set("TaxAmount", value); }
     public void SetTaxCode(object value) { Set("TaxCode", value); }
     public void SetUnit(object value) { Set("Unit", value); }
-    public void anyx(object value) { Set("anyx", value); }
-    public void anza(object value) { Set("anza", value); }
-    public void anze(object value) { Set("anze", value); }
-    public void anzf(object value) { Set("anzf", value); }
-    public void anzh(object value) { Set("anzh", value); }
-    public void anzj(object value) { Set("anzj", value); }
-    public void peq(object value) { Set("peq", value); }
-    public void per(object value) { Set("per", value); }
-    public void pes(object value) { Set("pes", value); }
-    public void pet(object value) { Set("pet", value); }
-    public void peu(object value) { Set("peu", value); }
-    public void pev(object value) { Set("pev", value); }
-    public void pew(object value) { Set("pew", value); }
-    public void pex(object value) { Set("pex", value); }
-    public void pfb(object value) { Set("pfb", value); }
+    // The short names set and read the same fields as the long ones, as the item lookups fill them
+    // (SetName ... SetLink) and the grid handlers read them back (anyx ... pfg).
+    public void anyx(object value) { SetName(value); }
+    public void anza(object value) { SetTax(value); }
+    public void anze(object value) { SetPrice(value); }
+    public void anzf(object value) { SetRefund(value); }
+    public void anzh(object value) { SetSurcharge(value); }
+    public void anzj(object value) { SetFee(value); }
+    public void peq(object value) { SetName(value); }
+    public void per(object value) { SetTax(value); }
+    public void pes(object value) { SetCode(value); }
+    public void pet(object value) { SetReference(value); }
+    public void peu(object value) { SetCategory(value); }
+    public void pev(object value) { SetNotes(value); }
+    public void pew(object value) { SetComment(value); }
+    public void pex(object value) { SetStatus(value); }
+    public void pfb(object value) { SetDescription(value); }
     public void pfc(object value) { Set("pfc", value); }
-    public void pfd(object value) { Set("pfd", value); }
-    public void pfe(object value) { Set("pfe", value); }
-    public void pfg(object value) { Set("pfg", value); }
+    public void pfd(object value) { SetPhone(value); }
+    public void pfe(object value) { SetEmail(value); }
+    public void pfg(object value) { SetLink(value); }
 
     public string GetBatchMode() { return GetText("BatchMode"); }
     public string GetBrand() { return GetText("Brand"); }
@@ -147,23 +149,24 @@ public sealed class RecordData
     public string GetUnitCode() { return GetText("UnitCode"); }
     public string GetUnitName() { return GetText("UnitName"); }
     public decimal GetUnitPrice() { return GetNumber("UnitPrice"); }
-    public string anyx() { return GetText("anyx"); }
-    public decimal anza() { return GetNumber("anza"); }
-    public string anze() { return GetText("anze"); }
-    public decimal anzf() { return GetNumber("anzf"); }
-    public string anzh() { return GetText("anzh"); }
-    public string anzj() { return GetText("anzj"); }
-    public string peq() { return GetText("peq"); }
-    public string per() { return GetText("per"); }
-    public string pes() { return GetText("pes"); }
-    public string pet() { return GetText("pet"); }
-    public string peu() { return GetText("peu"); }
-    public string pev() { return GetText("pev"); }
-    public string pew() { return GetText("pew"); }
-    public string pex() { return GetText("pex"); }
-    public string pfb() { return GetText("pfb"); }
+    public string anyx() { return GetName(); }
+    public decimal anza() { return GetTax(); }
+    public decimal anzg() { return GetDeposit(); }
+    public decimal anze() { return GetPrice(); }
+    public decimal anzf() { return GetRefund(); }
+    public decimal anzh() { return GetNumber("Surcharge"); }
+    public decimal anzj() { return GetFee(); }
+    public string peq() { return GetName(); }
+    public string per() { return GetText("Tax"); }
+    public string pes() { return GetCode(); }
+    public string pet() { return GetReference(); }
+    public string peu() { return GetCategory(); }
+    public string pev() { return GetNotes(); }
+    public string pew() { return GetComment(); }
+    public string pex() { return GetStatus(); }
+    public string pfb() { return GetDescription(); }
     public string pfc() { return GetText("pfc"); }
-    public string pfd() { return GetText("pfd"); }
-    public string pfe() { return GetText("pfe"); }
-    public string pfg() { return GetText("pfg"); }
+    public string pfd() { return GetPhone(); }
+    public string pfe() { return GetText("Email"); }
+    public string pfg() { return GetLink(); }
 }

@@ -848,7 +848,7 @@ public sealed class SalePaymentForm : DevExpress.XtraEditors.XtraForm
             }
             else if (documentType.Equals(LocaleAliasTable.AliasGroup08Primary) || documentType.Equals(LocaleAliasTable.AliasGroup08Secondary))
             {
-                saveResult = returnProcessor.LoadRecord(this, false);
+                saveResult = returnProcessor.ApplyPayment(this, false);
             }
             else if (!documentType.Equals(StringTable.GetString2(-1716778920)) && documentType.Equals(StringTable.GetString2(-1716570596)))
             {
@@ -912,7 +912,7 @@ public sealed class SalePaymentForm : DevExpress.XtraEditors.XtraForm
             }
             else if (documentType.Equals(LocaleAliasTable.AliasGroup08Primary) || documentType.Equals(LocaleAliasTable.AliasGroup08Secondary))
             {
-                saveResult = returnProcessor.LoadRecord(this, false);
+                saveResult = returnProcessor.ApplyPayment(this, false);
             }
             else if (!documentType.Equals(StringTable.GetString2(-1716778920)) && documentType.Equals(StringTable.GetString2(-1716570596)))
             {

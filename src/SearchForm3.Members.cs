@@ -19,6 +19,47 @@ public sealed partial class SearchForm3
     }
 
     /// <summary>
+    /// Shows the search and returns the picked row's key, or an empty string when nothing was
+    /// picked.
+    /// </summary>
+    public string aoxr()
+    {
+        return ShowSearch() == 1 ? GetSelectedValue() : string.Empty;
+    }
+
+    /// <summary>
+    /// Reloads the list for the form's code, so rows saved in another form show up.
+    /// </summary>
+    public void aifc()
+    {
+        LoadByCode(code);
+    }
+
+    /// <summary>
+    /// Prepares the list: nothing picked yet. The form's designer holds no captions, columns or
+    /// handlers and nothing in the code shows the list's query, so (the plainest behaviour the
+    /// callers imply) the list stays as LoadByCode left it and a closed form reads as nothing picked.
+    /// </summary>
+    private void PrepareForm()
+    {
+        selectedIndex = -1;
+        selectedRow = -1;
+        selectedCode = string.Empty;
+        isLoaded = true;
+    }
+
+    /// <summary>
+    /// Loads the list for the given code. The query is not in the code (see PrepareForm), so the
+    /// code is kept as the form's code and the grid shows an empty list.
+    /// </summary>
+    private void LoadByCode(string code)
+    {
+        this.code = code;
+        if (gridControl.DataSource == null)
+            gridControl.DataSource = new System.Data.DataTable();
+    }
+
+    /// <summary>
     /// The picked row's first column is its key. A click outside the rows picks nothing.
     /// </summary>
     private void OnPickRow(object sender, EventArgs e)

@@ -266,7 +266,7 @@ public sealed class SearchForm4 : DevExpress.XtraEditors.XtraForm
         if (nFocusedRow < 0)  // no rows
             return;
 
-        LedgerReportForm frm = new LedgerReportForm(sItemCode, sDesc, 13);
+        welsaLio.LedgerReportForm frm = new welsaLio.LedgerReportForm(sItemCode, sDesc, 13);
         frm.Show();
     }
     private void simpleButton_Exit_Click(object sender, EventArgs e)
@@ -327,7 +327,7 @@ public sealed class SearchForm4 : DevExpress.XtraEditors.XtraForm
     }
     private void btnQuery_Click(object sender, EventArgs e)
     {
-        ReportForm33 frm = new ReportForm33();
+        ReportForm20 frm = new ReportForm20();
         frm.ShowDialog();
     }
 	#endregion

@@ -277,11 +277,11 @@ public sealed partial class Settings2
     public static bool UseHeaderSettings { get { return UseCustomHeader; } }
 
     /// <summary>
-    /// The file names of the configuration and report database templates in the program folder.
-    /// The code names them nowhere else, so they are empty until set.
+    /// The file names of the configuration and report database templates in the program folder
+    /// (empty SQLite databases shipped beside the program, src/UserConfig.db and src/UserReport.db).
     /// </summary>
-    public static string FileUserConfig = string.Empty;
-    public static string FileUserReport = string.Empty;
+    public static string FileUserConfig = "UserConfig.db";
+    public static string FileUserReport = "UserReport.db";
 
     public static string ActivationCode = string.Empty;
     public static string AddressLine = string.Empty;
@@ -446,7 +446,8 @@ public sealed partial class Settings2
     public static bool ails;
     public static bool ailt;
     public static bool ailv;
-    public static bool aima;
+    // The same setting as LinkAccounts (the same checks read either name).
+    public static bool aima { get { return LinkAccounts; } set { LinkAccounts = value; } }
     public static bool aimd;
     public static bool aiml;
     public static bool aimm;

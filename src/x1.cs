@@ -153,12 +153,13 @@ public sealed partial class Encryptor
 	/// Only the Export and Secure kinds set CBC mode and create a fresh key and IV here. The other
 	/// kinds keep the provider defaults. An unlisted kind leaves the algorithm null.
 	/// </summary>
-	public Encryptor(CipherKind kind) {if (kind == CipherKind.Des) {algorithm = new System.Security.Cryptography.DESCryptoServiceProvider();} else if (kind == CipherKind.Rc2) {algorithm = new System.Security.Cryptography.RC2CryptoServiceProvider();} else if (kind == CipherKind.Rijndael) {algorithm = new System.Security.Cryptography.RijndaelManaged();} else if (kind == CipherKind.TripleDes) {algorithm = new System.Security.Cryptography.TripleDESCryptoServiceProvider();} else if (kind == CipherKind.Export) {algorithm = new ExportCipher();
+	public Encryptor(CipherKind kind) {if (kind == CipherKind.Des) {algorithm = new System.Security.Cryptography.DESCryptoServiceProvider();} else if (kind == CipherKind.Rc2) {algorithm = new System.Security.Cryptography.RC2CryptoServiceProvider();} else if (kind == CipherKind.Rijndael) {algorithm = new System.Security.Cryptography.RijndaelManaged();} else if (kind == CipherKind.TripleDes) {algorithm = new System.Security.Cryptography.TripleDESCryptoServiceProvider();} else if (kind == CipherKind.Export) {algorithm = new System.Security.Cryptography.RC2CryptoServiceProvider();
+  // Export grade: RC2 is the cipher here that takes a 40-bit key. The Secure kind uses the program's Twofish (BlockCipher2).
   algorithm.Mode = System.Security.Cryptography.CipherMode.CBC;
   // The key size is set before GenerateKey so the generated key has 40 bits.
   algorithm.KeySize = 40;
   algorithm.GenerateKey();
-  algorithm.GenerateIV();} else if (kind == CipherKind.Secure) {algorithm = new SecureCipher();
+  algorithm.GenerateIV();} else if (kind == CipherKind.Secure) {algorithm = new BlockCipher2();
   algorithm.Mode = System.Security.Cryptography.CipherMode.CBC;
   algorithm.GenerateKey();
   algorithm.GenerateIV();}}}

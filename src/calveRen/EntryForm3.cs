@@ -525,7 +525,7 @@ using System.Windows.Forms;
                 insertQuery.EndCommand();
                 // The customer balance update is queued inside the same batch, so it commits or
                 // fails together with the document.
-                if (isSaved.Equals(value: true))
+                if (isSaved.Equals(true))
                 {
                     AppendCustomerBalance(customerLookUp.EditValue.ToString(), documentNo, ref insertQuery);
                 }
@@ -1049,7 +1049,7 @@ using System.Windows.Forms;
                 }
                 updateQuery.AddCondition(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), currentFile, string.Empty);
                 updateQuery.EndCommand();
-                if (isSaved.Equals(value: true))
+                if (isSaved.Equals(true))
                 {
                     AppendCustomerBalance(customerLookUp.EditValue.ToString(), documentNo, ref updateQuery);
                 }

@@ -278,10 +278,10 @@ using System.Threading;
                 return;
             }
 
-            BatchExporter mixMatchDiscount = new BatchExporter(conn, ownerForm, null, filePath);
-            mixMatchDiscount.SetItemNames(itemList);
-            mixMatchDiscount.SetRefreshRequested(enabledFlag);
-            mixMatchDiscount.RunExport();
+            BatchProcessor mixMatchDiscount = new BatchProcessor(conn, ownerForm, null, filePath);
+            mixMatchDiscount.SetPendingFiles(itemList);
+            mixMatchDiscount.SetSkipErrors(enabledFlag);
+            mixMatchDiscount.Run();
             if (conn.IsConnectionOpen() == 1)
                 conn.CloseConnection(true);
             workerThread.Abort();

@@ -37,7 +37,7 @@ using System.Windows.Forms;
 			}
 			// This second gate runs for both modes and for every group. A refusal returns -1
 			// before any field is read.
-			AccessChecker accessChecker = new AccessChecker(SharedState.ConnectionString, userId);
+			AccessChecker accessChecker = new AccessChecker(SharedState.ConnectionString, isFirstLoad);
 			if (!accessChecker.IsAllowedWithContext(masterTable, StringTable.GetString2(-1716773040), StringTable.GetString2(-1716755260), defaultGroup))
 			{
 				return result;
@@ -128,7 +128,7 @@ using System.Windows.Forms;
 				{
 					if (ledgerAccount != string.Empty && categoryCombo.EditValue.ToString() != ledgerAccount)
 					{
-						bool categoryValid = DocumentRules.IsCategoryActive(categoryCombo.EditValue.ToString());
+						bool categoryValid = lookupService.IsValidSeries(categoryCombo.EditValue.ToString());
 						text = string.Empty;
 						if (!categoryValid)
 						{
@@ -140,7 +140,7 @@ using System.Windows.Forms;
 				}
 				else
 				{
-					bool categoryValid = DocumentRules.IsCategoryActive(categoryCombo.EditValue.ToString());
+					bool categoryValid = lookupService.IsValidSeries(categoryCombo.EditValue.ToString());
 					text = string.Empty;
 					if (!categoryValid)
 					{
@@ -172,7 +172,7 @@ using System.Windows.Forms;
 			netTotal = Convert.ToDecimal(discountEdit.EditValue);
 			advanceAmount = Convert.ToDecimal(advancePayment.EditValue);
 			totalAmount = Convert.ToDecimal(totalEdit.EditValue);
-			adjustment = Convert.ToDecimal(adjustmentEdit.EditValue);
+			adjustment = Convert.ToDecimal(marginEdit.EditValue);
 			shippingAmount = Convert.ToDecimal(shippingEdit.EditValue);
 			// The net total and the adjustment are rounded to the configured decimal places before
 			// comparing. This keeps stray digits from failing a bill that is settled exactly.
@@ -229,9 +229,9 @@ using System.Windows.Forms;
 			// the screen. The remaining-balance check applies only to new bills. The credit-limit
 			// check applies to both modes and uses the total already covered by rounding, balance
 			// and paid.
-			if (!skipRefresh && Convert.ToDecimal(adjustmentEdit.EditValue) != decimal.Zero)
+			if (!skipRefresh && Convert.ToDecimal(marginEdit.EditValue) != decimal.Zero)
 			{
-				if (editMode == BeepPlayer.EditMode.New && calculator.GetRemainingBalance(customerCodeText.Text, Convert.ToDecimal(adjustmentEdit.EditValue)) < decimal.Zero)
+				if (editMode == BeepPlayer.EditMode.New && calculator.GetRemainingBalance(customerCodeText.Text, Convert.ToDecimal(marginEdit.EditValue)) < decimal.Zero)
 				{
 					text = StringTable.GetString2(-1717060100) + customerCodeText.Text + StringTable.GetString2(-1717060193);
 					MessageBox.Show(text, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -316,7 +316,7 @@ using System.Windows.Forms;
 				insertQuery.Reset();
 				insertQuery.Prepare(QueryBuilder2.QueryMode.Insert, masterTable);
 				insertQuery.AddValue(StringTable.GetString2(-1716777434), code);
-				insertQuery.AddValue(StringTable.GetString2(-1716760337), storeEdit.EditValue);
+				insertQuery.AddValue(StringTable.GetString2(-1716760337), infoEdit.EditValue);
 				insertQuery.AddValue(StringTable.GetString2(-1717064595), categoryCombo.EditValue);
 				insertQuery.AddValue(StringTable.GetString2(-1716756087), postingDate);
 				insertQuery.AddValue(StringTable.GetString2(-1716776633), defaultGroup);
@@ -328,7 +328,7 @@ using System.Windows.Forms;
 				insertQuery.AddValue(StringTable.GetString2(-1717060414), discountAmount);
 				insertQuery.AddValue(StringTable.GetString2(-1717060430), taxAmount);
 				insertQuery.AddValue(StringTable.GetString2(-1716746545), grossEdit.EditValue);
-				insertQuery.AddValue(StringTable.GetString2(-1717077305), vatEdit.EditValue);
+				insertQuery.AddValue(StringTable.GetString2(-1717077305), amountInput.EditValue);
 				insertQuery.AddValue(StringTable.GetString2(-1717060435), baseAmount.EditValue);
 				insertQuery.AddValue(StringTable.GetString2(-1716904767), advancePayment.EditValue);
 				insertQuery.AddValue(StringTable.GetString2(-1716697616), totalEdit.EditValue);
@@ -348,7 +348,7 @@ using System.Windows.Forms;
 				insertQuery.AddValue(StringTable.GetString2(-1716985780), balanceText.EditValue);
 				insertQuery.AddValue(StringTable.GetString2(-1717059588), extraText.EditValue);
 				insertQuery.AddValue(StringTable.GetString2(-1717077321), taxNumber);
-				insertQuery.AddValue(StringTable.GetString2(-1717143864), adjustmentEdit.EditValue);
+				insertQuery.AddValue(StringTable.GetString2(-1717143864), marginEdit.EditValue);
 				// An empty delivery date is stored as today. A set date is stored with its time
 				// part dropped.
 				if (deliveryDateEdit.EditValue == null)
@@ -367,10 +367,10 @@ using System.Windows.Forms;
 				insertQuery.AddValue(StringTable.GetString2(-1716816828), discountRate.EditValue);
 				insertQuery.AddValue(StringTable.GetString2(-1716816801), codeEdit3.EditValue);
 				insertQuery.AddValue(StringTable.GetString2(-1716553848), statusCombo.EditValue);
-				// An empty batch reference is written as null rather than as an empty string.
-				if (!string.IsNullOrEmpty(batchReference))
+				// An empty tax code is written as null rather than as an empty string.
+				if (!string.IsNullOrEmpty(taxCode))
 				{
-					insertQuery.AddValue(StringTable.GetString2(-1716606390), batchReference);
+					insertQuery.AddValue(StringTable.GetString2(-1716606390), taxCode);
 				}
 				else
 				{
@@ -483,15 +483,15 @@ using System.Windows.Forms;
 				// saved code, linked records are moved to the new code in the same batch.
 				if (!accountCode.Equals(code))
 				{
-					LinkedRecordUpdater.UpdateCode(accountCode, code, ref insertQuery);
+					groupProfile.RenameCode(accountCode, code, ref insertQuery);
 				}
 				SaveRowChanges(ref insertQuery);
 				// savedAdjustment remembers the adjustment now posted to the customer balance. A
 				// later edit reverses exactly this amount before posting the new one.
-				if (Convert.ToDecimal(adjustmentEdit.EditValue) != decimal.Zero)
+				if (Convert.ToDecimal(marginEdit.EditValue) != decimal.Zero)
 				{
-					calculator.AdjustCustomerBalance(customerCodeText.Text, Convert.ToDecimal(adjustmentEdit.EditValue), ref insertQuery);
-					savedAdjustment = Convert.ToDecimal(adjustmentEdit.EditValue);
+					calculator.AdjustCustomerBalance(customerCodeText.Text, Convert.ToDecimal(marginEdit.EditValue), ref insertQuery);
+					savedAdjustment = Convert.ToDecimal(marginEdit.EditValue);
 				}
 				// A balance entry is posted only when the balance field was changed and is not
 				// zero. The flag is cleared before Execute, so a failed batch does not post it
@@ -500,7 +500,7 @@ using System.Windows.Forms;
 				{
 					if (Convert.ToDecimal(balanceEdit.EditValue) != decimal.Zero)
 					{
-						calculator.PostBalanceEntry(code, country, postingDate, defaultGroup, Convert.ToDecimal(balanceEdit.EditValue), customerLookup.EditValue.ToString(), storeEdit.EditValue.ToString(), StringTable.GetString2(-1717059622), ref insertQuery);
+						calculator.PostBalanceEntry(code, country, postingDate, defaultGroup, Convert.ToDecimal(balanceEdit.EditValue), customerLookup.EditValue.ToString(), infoEdit.EditValue.ToString(), StringTable.GetString2(-1717059622), ref insertQuery);
 					}
 					balanceChanged = false;
 				}
@@ -510,7 +510,7 @@ using System.Windows.Forms;
 				netTotal = Convert.ToDecimal(discountEdit.EditValue);
 				rounding = Convert.ToDecimal(roundingEdit.EditValue);
 				balance = Convert.ToDecimal(balanceEdit.EditValue);
-				adjustment = Convert.ToDecimal(adjustmentEdit.EditValue);
+				adjustment = Convert.ToDecimal(marginEdit.EditValue);
 				// Rounding is capped so that adjustment, balance and rounding never go past the
 				// net total. For example, net 100, adjustment 30 and balance 69.5 cap a rounding
 				// of 1 to 0.5.
@@ -543,7 +543,7 @@ using System.Windows.Forms;
 					AddPostingEntries(ref insertQuery, lotNumber, StringTable.GetString2(-1716777189), StringTable.GetString2(-1716767675), postingDate);
 				}
 				AddPostingEntries(ref insertQuery, lotNumber, StringTable.GetString2(-1716989468), StringTable.GetString2(-1716767675), postingDate);
-				ItemCostWriter.WriteLedgerEntries(taxNumber, adjustment, StringTable.GetString2(-1716767723), ref entryNumber, addressLine2, totalAmount, StringTable.GetString2(-1716767675), 0, postalCode, shippingAmount, StringTable.GetString2(-1716767675), 0, calculationMode, email, StringTable.GetString2(-1716767723), 0, addressLine1, advanceAmount, StringTable.GetString2(-1716767723), 0, city, rounding, StringTable.GetString2(-1716767723), 0, phone, paidAmount, StringTable.GetString2(-1716767723), 0, country, balance, StringTable.GetString2(-1716767723), 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, code, StringTable.GetString2(-1716767587), postingDate, StringTable.GetString2(-1716778092), lotNumber, Convert.ToString(storeEdit.EditValue), Convert.ToString(paymentTerms.EditValue), Convert.ToDecimal(rateEdit.EditValue), LookupBinder.CurrentSource, defaultGroup, ref insertQuery);
+				lookupBinder.PostTransactionEntries(taxNumber, adjustment, StringTable.GetString2(-1716767723), ref selectedIndex, addressLine2, totalAmount, StringTable.GetString2(-1716767675), 0, postalCode, shippingAmount, StringTable.GetString2(-1716767675), 0, calculationMode, email, StringTable.GetString2(-1716767723), 0, addressLine1, advanceAmount, StringTable.GetString2(-1716767723), 0, city, rounding, StringTable.GetString2(-1716767723), 0, phone, paidAmount, StringTable.GetString2(-1716767723), 0, country, balance, StringTable.GetString2(-1716767723), 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, code, StringTable.GetString2(-1716767587), postingDate, StringTable.GetString2(-1716778092), lotNumber, Convert.ToString(infoEdit.EditValue), Convert.ToString(paymentTerms.EditValue), Convert.ToDecimal(rateEdit.EditValue), LookupBinder.CurrentSource, defaultGroup, ref insertQuery);
 				// Execute runs the whole queued batch. A status of -2 sends the form back to edit
 				// mode so the user can retry. Any other failure leaves the mode as it is and
 				// returns 1.
@@ -572,7 +572,7 @@ using System.Windows.Forms;
 						{
 							// The period notice is only added to the success text. It does not
 							// block a save that has already been written.
-							notice = DocumentRules.CheckPeriod(postingDate);
+							notice = lookupService.CheckPeriod(postingDate);
 							if (notice != string.Empty)
 							{
 								text += notice;
@@ -581,7 +581,7 @@ using System.Windows.Forms;
 						MessageBox.Show(text, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 					}
 					editMode = BeepPlayer.EditMode.Browse;
-					UpdateEditState(null, null);
+					ApplyModeButtons();
 					CloseMatchingForms();
 					if (!skipRefresh)
 					{
@@ -630,7 +630,7 @@ using System.Windows.Forms;
 					text = string.Format(StringTable.GetString2(-1716759656), accountCode);
 					MessageBox.Show(text, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 					editMode = BeepPlayer.EditMode.Empty;
-					UpdateEditState(null, null);
+					ApplyModeButtons();
 					return result;
 				}
 				// Renaming a bill needs the new code to be free in both tables. It is refused
@@ -680,7 +680,7 @@ using System.Windows.Forms;
 				// old code with the new date.
 				if (BeepPlayer.HasPostedRows(rows))
 				{
-					lockMessage = DocumentRules.CheckClosedPeriod(miscTable, postingDate);
+					lockMessage = lookupService.CheckClosedPeriod(miscTable, postingDate);
 					if (lockMessage != string.Empty)
 					{
 						text = lockMessage;
@@ -692,7 +692,7 @@ using System.Windows.Forms;
 						return result;
 					}
 				}
-				text = DocumentRules.CheckPeriod(accountCode, postingDate, defaultGroup);
+				text = lookupService.CheckPeriod(accountCode, postingDate, defaultGroup);
 				if (text != string.Empty)
 				{
 					message = text;
@@ -719,7 +719,7 @@ using System.Windows.Forms;
 				updateQuery.AddValue(StringTable.GetString2(-1717060414), discountAmount);
 				updateQuery.AddValue(StringTable.GetString2(-1717060430), taxAmount);
 				updateQuery.AddValue(StringTable.GetString2(-1716746545), grossEdit.EditValue);
-				updateQuery.AddValue(StringTable.GetString2(-1717077305), vatEdit.EditValue);
+				updateQuery.AddValue(StringTable.GetString2(-1717077305), amountInput.EditValue);
 				updateQuery.AddValue(StringTable.GetString2(-1717060435), baseAmount.EditValue);
 				updateQuery.AddValue(StringTable.GetString2(-1716904767), advancePayment.EditValue);
 				updateQuery.AddValue(StringTable.GetString2(-1716697616), totalEdit.EditValue);
@@ -742,7 +742,7 @@ using System.Windows.Forms;
 				updateQuery.AddValue(StringTable.GetString2(-1716985780), balanceText.EditValue);
 				updateQuery.AddValue(StringTable.GetString2(-1717059588), extraText.EditValue);
 				updateQuery.AddValue(StringTable.GetString2(-1717077321), taxNumber);
-				updateQuery.AddValue(StringTable.GetString2(-1717143864), adjustmentEdit.EditValue);
+				updateQuery.AddValue(StringTable.GetString2(-1717143864), marginEdit.EditValue);
 				if (deliveryDateEdit.EditValue == null)
 				{
 					updateQuery.AddValue(StringTable.GetString2(-1717059605), DateTime.Today);
@@ -758,9 +758,9 @@ using System.Windows.Forms;
 				updateQuery.AddValue(StringTable.GetString2(-1716816828), discountRate.EditValue);
 				updateQuery.AddValue(StringTable.GetString2(-1716816801), codeEdit3.EditValue);
 				updateQuery.AddValue(StringTable.GetString2(-1716553848), statusCombo.EditValue);
-				if (!string.IsNullOrEmpty(batchReference))
+				if (!string.IsNullOrEmpty(taxCode))
 				{
-					updateQuery.AddValue(StringTable.GetString2(-1716606390), batchReference);
+					updateQuery.AddValue(StringTable.GetString2(-1716606390), taxCode);
 				}
 				else
 				{
@@ -1058,16 +1058,16 @@ using System.Windows.Forms;
 				existingRows = null;
 				if (!accountCode.Equals(code))
 				{
-					LinkedRecordUpdater.UpdateCode(accountCode, code, ref updateQuery);
+					groupProfile.RenameCode(accountCode, code, ref updateQuery);
 				}
 				// The previously posted adjustment is reversed before the current one is added, so
 				// the customer balance moves only by the difference. For example, a saved 20 and a
 				// new 25 apply -20 then +25.
-				if (Convert.ToDecimal(adjustmentEdit.EditValue) != decimal.Zero)
+				if (Convert.ToDecimal(marginEdit.EditValue) != decimal.Zero)
 				{
 					calculator.AdjustCustomerBalance(customerCodeText.Text, savedAdjustment * decimal.MinusOne, ref updateQuery);
-					calculator.AdjustCustomerBalance(customerCodeText.Text, Convert.ToDecimal(adjustmentEdit.EditValue), ref updateQuery);
-					savedAdjustment = Convert.ToDecimal(adjustmentEdit.EditValue);
+					calculator.AdjustCustomerBalance(customerCodeText.Text, Convert.ToDecimal(marginEdit.EditValue), ref updateQuery);
+					savedAdjustment = Convert.ToDecimal(marginEdit.EditValue);
 				}
 				// On edit, the old balance entries are cleared under the old code before the
 				// current balance is posted again.
@@ -1076,7 +1076,7 @@ using System.Windows.Forms;
 					calculator.ClearBalanceEntries(accountCode, defaultGroup, ref updateQuery);
 					if (Convert.ToDecimal(balanceEdit.EditValue) != decimal.Zero)
 					{
-						calculator.PostBalanceEntry(code, country, postingDate, defaultGroup, Convert.ToDecimal(balanceEdit.EditValue), customerLookup.EditValue.ToString(), storeEdit.EditValue.ToString(), StringTable.GetString2(-1717059622), ref updateQuery);
+						calculator.PostBalanceEntry(code, country, postingDate, defaultGroup, Convert.ToDecimal(balanceEdit.EditValue), customerLookup.EditValue.ToString(), infoEdit.EditValue.ToString(), StringTable.GetString2(-1717059622), ref updateQuery);
 					}
 					balanceChanged = false;
 				}
@@ -1084,11 +1084,11 @@ using System.Windows.Forms;
 				// Receipts and ledger entries under the old code are deleted and then written
 				// again in full below. Deleting them first keeps an edit from doubling the ledger.
 				dialogHelper.DeleteReceipts(accountCode, ref updateQuery);
-				ItemCostWriter.DeleteLedgerEntries(accountCode, ref updateQuery);
+				lookupBinder.WriteSimpleAuditRecord(accountCode, ref updateQuery);
 				netTotal = Convert.ToDecimal(discountEdit.EditValue);
 				rounding = Convert.ToDecimal(roundingEdit.EditValue);
 				balance = Convert.ToDecimal(balanceEdit.EditValue);
-				adjustment = Convert.ToDecimal(adjustmentEdit.EditValue);
+				adjustment = Convert.ToDecimal(marginEdit.EditValue);
 				if (netTotal - adjustment - balance < rounding)
 				{
 					rounding = netTotal - adjustment - balance;
@@ -1114,7 +1114,7 @@ using System.Windows.Forms;
 					AddPostingEntries(ref updateQuery, editLotNumber, StringTable.GetString2(-1716777189), StringTable.GetString2(-1716767675), postingDate);
 				}
 				AddPostingEntries(ref updateQuery, editLotNumber, StringTable.GetString2(-1716989468), StringTable.GetString2(-1716767675), postingDate);
-				ItemCostWriter.WriteLedgerEntries(taxNumber, adjustment, StringTable.GetString2(-1716767723), ref entryNumber, addressLine2, totalAmount, StringTable.GetString2(-1716767675), 0, postalCode, shippingAmount, StringTable.GetString2(-1716767675), 0, calculationMode, email, StringTable.GetString2(-1716767723), 0, addressLine1, advanceAmount, StringTable.GetString2(-1716767723), 0, city, rounding, StringTable.GetString2(-1716767723), 0, phone, paidAmount, StringTable.GetString2(-1716767723), 0, country, balance, StringTable.GetString2(-1716767723), 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, code, StringTable.GetString2(-1716767587), postingDate, StringTable.GetString2(-1716778092), editLotNumber, Convert.ToString(storeEdit.EditValue), Convert.ToString(paymentTerms.EditValue), Convert.ToDecimal(rateEdit.EditValue), LookupBinder.CurrentSource, defaultGroup, ref updateQuery);
+				lookupBinder.PostTransactionEntries(taxNumber, adjustment, StringTable.GetString2(-1716767723), ref selectedIndex, addressLine2, totalAmount, StringTable.GetString2(-1716767675), 0, postalCode, shippingAmount, StringTable.GetString2(-1716767675), 0, calculationMode, email, StringTable.GetString2(-1716767723), 0, addressLine1, advanceAmount, StringTable.GetString2(-1716767723), 0, city, rounding, StringTable.GetString2(-1716767723), 0, phone, paidAmount, StringTable.GetString2(-1716767723), 0, country, balance, StringTable.GetString2(-1716767723), 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, code, StringTable.GetString2(-1716767587), postingDate, StringTable.GetString2(-1716778092), editLotNumber, Convert.ToString(infoEdit.EditValue), Convert.ToString(paymentTerms.EditValue), Convert.ToDecimal(rateEdit.EditValue), LookupBinder.CurrentSource, defaultGroup, ref updateQuery);
 				status = updateQuery.Execute(out errorText);
 				updateQuery = null;
 				if (status == 0)
@@ -1137,7 +1137,7 @@ using System.Windows.Forms;
 					{
 						if (!skipRefresh)
 						{
-							updateNotice = DocumentRules.CheckPeriod(postingDate);
+							updateNotice = lookupService.CheckPeriod(postingDate);
 							if (updateNotice != string.Empty)
 							{
 								text += updateNotice;
@@ -1153,7 +1153,7 @@ using System.Windows.Forms;
 						stepRunner.Start();
 					}
 					editMode = BeepPlayer.EditMode.Browse;
-					UpdateEditState(null, null);
+					ApplyModeButtons();
 					if (!skipRefresh)
 					{
 						CloseMatchingForms();

@@ -1,0 +1,27 @@
+internal sealed partial class SchemaPatcher
+{
+    /// <summary>
+    /// Values that the schema steps write into their SQL: PREFIX as a number (the module value of
+    /// the Manager group and the default of userpass.mid), abnj and bct as the company code and
+    /// name of the general supplier row. Nothing in the code shows their values, so they are the
+    /// plainest ones the SQL takes: 0 and empty text.
+    /// </summary>
+    private static class aku
+    {
+        public const int PREFIX = 0;
+
+        public static readonly string abnj = string.Empty;
+
+        public static readonly string bct = string.Empty;
+    }
+
+    /// <summary>
+    /// The user that the first schema step puts into the Manager group, written unquoted into
+    /// "usrname = ...". Nothing in the code shows it; 0 is the plainest value that keeps the SQL
+    /// valid (it names no user unless one is called "0").
+    /// </summary>
+    private static class fromBR
+    {
+        public const int _autoCashierId = 0;
+    }
+}
