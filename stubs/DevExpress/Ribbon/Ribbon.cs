@@ -49,7 +49,7 @@ namespace DevExpress.XtraBars.Ribbon
         public RibbonControl()
         {
             Dock = DockStyle.Top;
-            Height = 96;
+            Height = 140;
             Controls.Add(tabs);
         }
 
@@ -88,12 +88,14 @@ namespace DevExpress.XtraBars.Ribbon
                 FlowLayoutPanel groups = new FlowLayoutPanel { Dock = DockStyle.Fill, AutoScroll = true, WrapContents = false };
                 foreach (RibbonPageGroup group in page.Groups)
                 {
-                    GroupBox box = new GroupBox { Text = group.Text, AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink };
-                    FlowLayoutPanel buttons = new FlowLayoutPanel { Dock = DockStyle.Fill, AutoSize = true, WrapContents = true, FlowDirection = FlowDirection.TopDown, MaximumSize = new Size(0, 64) };
+                    // Two buttons a column, as many columns as the group needs.
+                    int columns = (group.ItemLinks.Count + 1) / 2;
+                    FlowLayoutPanel buttons = new FlowLayoutPanel { Location = new Point(3, 16), Size = new Size(columns * 182, 66), FlowDirection = FlowDirection.TopDown };
+                    GroupBox box = new GroupBox { Text = group.Text, Size = new Size(buttons.Width + 8, 86) };
                     foreach (BarItemLink link in group.ItemLinks)
                     {
                         BarItemLink current = link;
-                        Button button = new Button { Text = link.Caption, AutoSize = true, Tag = link, Image = link.Item.Glyph, TextImageRelation = TextImageRelation.ImageBeforeText };
+                        Button button = new Button { Text = link.Caption, Size = new Size(176, 26), AutoEllipsis = true, Tag = link, Image = link.Item.Glyph, TextImageRelation = TextImageRelation.ImageBeforeText };
                         button.Click += (s, e) => current.Item.PerformClick(current);
                         buttons.Controls.Add(button);
                     }
