@@ -98,6 +98,9 @@ internal sealed class NetworkInfo
             {
                 if (item.OperationalStatus == OperationalStatus.Up)
                 {
+                    // Each adapter comes as a map from the adapter to its addresses, the form
+                    // NetworkAddressForm lists them in.
+                    ArrayList addresses = new ArrayList();
                     foreach (UnicastIPAddressInformation ip in item.GetIPProperties().UnicastAddresses)
                     {
                         // IPv6 addresses are skipped. An adapter with several IPv4 addresses
@@ -105,10 +108,11 @@ internal sealed class NetworkInfo
                         if (ip.Address.AddressFamily == AddressFamily.InterNetwork)
                         {
 
-                            hsl.Add(ip.Address.ToString());
+                            addresses.Add(ip.Address.ToString());
 
                         }
                     }
+                    hsl.Add(new System.Collections.Generic.Dictionary<NetworkInterface, ArrayList> { { item, addresses } });
                 }
             }
         }
