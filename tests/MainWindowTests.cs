@@ -53,7 +53,7 @@ public class MainWindowTests
     /// Every window item opens its window, or its own error path takes over (a message that the closer
     /// shuts); no item lets an exception escape.
     /// </summary>
-    [Fact(Skip = "Issue 11 is open: nine windows still throw while they open (MainForm3, CardBrowserForm and ReportForm40 build their controls in a hidden body; FilterForm, PeriodReportForm4, ReportForm39, ConfigurationForm, ExportSettingsForm and NetworkAddressForm read hidden or empty values), and LookupResultForm's worker thread ends the process when a hidden body returns null.")]
+    [Fact(Skip = "Issue 11 is open: eight windows still throw while they open (MainForm3, CardBrowserForm and ReportForm40 build their controls in a hidden body; FilterForm needs the CacheSynchronizer that nothing starts; PeriodReportForm4, ReportForm39, ConfigurationForm and ExportSettingsForm read hidden or empty values), LookupResultForm's worker thread ends the process when a hidden body returns null, and Mono has crashed natively once in a run that opens every window.")]
     public void EachItemOpensItsWindow()
     {
         List<string> failures = new List<string>();
