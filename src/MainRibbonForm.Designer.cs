@@ -299,7 +299,7 @@ public sealed partial class MainRibbonForm
         foreach (string kind in openForm == null ? new string[0] : launcherKinds)
         {
             object[] arguments = { string.Empty, kind };
-            BarButtonItem item = new BarButtonItem { Caption = kind };
+            BarButtonItem item = new BarButtonItem { Caption = kind, Tag = kind };
             item.ItemClick += (s, e) => Run(() => openForm.Invoke(null, arguments));
             AddItem(this.ribbon.Pages[1].Groups[0], item);
         }

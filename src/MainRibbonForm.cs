@@ -57,6 +57,14 @@ public sealed partial class MainRibbonForm : RibbonForm {
 		databaseUpdater.CekLokasiFileConfig();
 		databaseUpdater.OpenConnection();
 		
+		// The caches that the forms read and restart (FilterForm, ApplicationTreeForm, CellRulesGridForm ...).
+		inspeksiTibPerPeriode = new CacheSynchronizer(SharedState.CurrentSession.BuildConnectionString());
+		inspeksiTibPerPeriode.Start();
+		daftarRuasTerimpa = new LookupCache(SharedState.CurrentSession.BuildConnectionString());
+		daftarRuasTerimpa.Start();
+		ps = new ReferenceCache(SharedState.CurrentSession.BuildConnectionString());
+		ps.Start();
+		
 		autoupdate = new SqliteDatabase2();
 		autoupdateMonitor = new SqliteDatabase2();
 		

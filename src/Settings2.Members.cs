@@ -373,9 +373,9 @@ public sealed partial class Settings2
     public static string HeadOfficeTitle = string.Empty;
     public static string LaborMode = string.Empty;
     public static string LayoutKey = string.Empty;
-    public static string LengthFirst = string.Empty;
-    public static string LengthSecond = string.Empty;
-    public static string LengthThird = string.Empty;
+    public static string LengthFirst = "0";
+    public static string LengthSecond = "0";
+    public static string LengthThird = "0";
     public static string LimitMode = string.Empty;
     public static string LookupSaveMode = string.Empty;
     public static string MainAccountCode = string.Empty;

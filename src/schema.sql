@@ -98,3 +98,23 @@ CREATE TABLE IF NOT EXISTS ImportFailure (
     Message text,
     FailedAt timestamp NOT NULL
 );
+
+-- The program's stored settings in one row: SettingsStore reads its columns by name, RecordEditorForm5 writes the
+-- server fields and the logo. SMBo is the month that the monthly profit and loss (PeriodReportForm4) runs for.
+CREATE TABLE IF NOT EXISTS tbServerLog (
+    id_p integer PRIMARY KEY,
+    s5_company text,
+    s5_description text,
+    s5_address text,
+    s5_website text,
+    s5_softname text,
+    s5_host text,
+    s5_port text,
+    s5_database text,
+    s5_pgsql_user text,
+    s5_agent_port text,
+    logo bytea,
+    SMBo integer NOT NULL DEFAULT 1
+);
+
+INSERT INTO tbServerLog (id_p) VALUES (1) ON CONFLICT DO NOTHING;

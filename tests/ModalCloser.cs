@@ -26,7 +26,8 @@ internal sealed class ModalCloser : IDisposable
                 if (tried.Add(form))
                 {
                     Closed.Add(form.GetType().Name + ": " + form.Text);
-                    form.Close();
+                    // Posted, so that a dialog that the closing window shows meets the next tick.
+                    form.BeginInvoke(new MethodInvoker(form.Close));
                 }
                 else
                     form.Dispose();
