@@ -64,6 +64,9 @@ public sealed partial class MainRibbonForm : RibbonForm {
 		daftarRuasTerimpa.Start();
 		ps = new ReferenceCache(SharedState.CurrentSession.BuildConnectionString());
 		ps.Start();
+		// Polls for this month's problem records and opens their list over the main window.
+		frmVideo = new BackgroundRefresher(this);
+		frmVideo.Start();
 		
 		autoupdate = new SqliteDatabase2();
 		autoupdateMonitor = new SqliteDatabase2();
