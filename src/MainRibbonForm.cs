@@ -28,6 +28,7 @@ public sealed partial class MainRibbonForm : RibbonForm {
 	private BackgroundRefresher frmVideo;
 	private AlertMonitor import_data;
 	private PeriodicTaskRunner periodicTask;
+	private SyncUploader syncUploader;
 	private System.Globalization.CultureInfo culture;
 	private PriceCalculator2 daftarVendor;
 	private static MainRibbonForm instance;
@@ -75,6 +76,13 @@ public sealed partial class MainRibbonForm : RibbonForm {
 		
 		izinkanCekUpdate = false;
 		instance = this;
+		// Reports the pending uploads in this window's status bar every 20 seconds; made once instance is set, as it
+		// takes the main window from GetInstance.
+		syncUploader = new SyncUploader();
+		syncUploader.StartTimer();
+		// The status text and progress that the windows set (BeepPlayer.SetStatus, ShowProgress ...).
+		BeepPlayer.StatusChanged += OnStatusChanged;
+		Disposed += (s, e) => { BeepPlayer.StatusChanged -= OnStatusChanged; syncUploader.StopTimer(); };
 		CekCultureCurrentDotAndComa();
 		periksaStatusKegiatan();
 		this.Text = AppInfo.nama_satker + " - Teropong" + Application.ProductVersion;
@@ -187,6 +195,20 @@ public sealed partial class MainRibbonForm : RibbonForm {
 	{
 		progressCount++;
 		staticItemB.Caption = progressCount.ToString();
+		RefreshStatus();
+	}
+
+	/// <summary>Shows the status text and the running progress in the status bar, on this window's thread.</summary>
+	private void OnStatusChanged(object sender, EventArgs e)
+	{
+		if (InvokeRequired)
+		{
+			BeginInvoke(new EventHandler(OnStatusChanged), sender, e);
+			return;
+		}
+		staticItemB.Caption = BeepPlayer.StatusText;
+		editItemC.EditValue = BeepPlayer.ProgressValue;
+		editItemC.Visibility = BeepPlayer.ProgressValue > 0 && BeepPlayer.ProgressValue < 100 ? BarItemVisibility.Always : BarItemVisibility.Never;
 		RefreshStatus();
 	}
 

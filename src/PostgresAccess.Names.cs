@@ -102,7 +102,7 @@ public sealed partial class PostgresAccess
     public int ExecuteTable(string tableName, ref DataTable table, bool showError) { return Fill(tableName, ref table, showError); }
     public void aich(string name, object value) { AddParameter(name, value); }
     public int ExecuteStatement() { return Execute(); }
-    public int ExecuteProcedure(string tableName, ref DataTable table, bool showError) { return Fill(tableName, ref table, showError); }
+    public int ExecuteProcedure(string tableName, ref DataTable table, bool showError) { return LoadWhere(tableName, ref table, showError); }
     public int ExecuteProcedure() { return Execute(); }
     public void newWriter(ConnectionPhase kind, string name) { Prepare(kind, name); }
     public int execWriter() { return Execute(); }
@@ -136,13 +136,22 @@ public sealed partial class PostgresAccess
     public int GenericExecute(string tableName, ref DataTable table, bool showError) { return Fill(tableName, ref table, showError); }
     public int ExecuteCount() { return Execute(); }
     public void Config(string sql) { Prepare(sql); }
-    public void SetCondition(string sql) { Prepare(sql); }
+    public void SetCondition(string sql) { Prepare(string.Empty); loadCondition = sql; }
+    // The condition that SetCondition gives: the next load of a table reads the table's rows that meet it.
+    private string loadCondition;
+    private int LoadWhere(string tableName, ref DataTable table, bool showError)
+    {
+        if (loadCondition != null)
+            commandText = "select * from " + tableName + " where " + loadCondition;
+        loadCondition = null;
+        return Fill(tableName, ref table, showError);
+    }
     public int fnGet_DataTable(string tableName, ref DataTable table, bool showError) { return Fill(tableName, ref table, showError); }
     public void SetFilter(string column, string op, object value, string joinWord) { AddCondition(column, op, value, joinWord); }
     public int ExecCmd() { return Execute(); }
     public void BeginTable(ConnectionPhase kind, string name) { Prepare(kind, name); }
     public int SaveChanges() { return Execute(); }
-    public int LoadTable(string tableName, ref DataTable table, bool showError) { return Fill(tableName, ref table, showError); }
+    public int LoadTable(string tableName, ref DataTable table, bool showError) { return LoadWhere(tableName, ref table, showError); }
     public void setparam(string name, object value) { AddParameter(name, value); }
     public void SetCmdText(string sql) { Prepare(sql); }
     public void SetCmdParam(string name, object value) { AddParameter(name, value); }
@@ -175,7 +184,8 @@ public sealed partial class PostgresAccess
     public int reader(string tableName, ref DataTable table, bool showError) { return Fill(tableName, ref table, showError); }
     public void SetOption(int seconds) { SetTimeout(seconds); }
     public void CommandText(ConnectionPhase kind, string name) { Prepare(kind, name); }
-    public void AppendParam(string column, string op, object value, string joinWord) { AddCondition(column, op, value, joinWord); }
+    // Binds value to the positional placeholder (e.g. $1) that the prepared text names, under the parameter's name.
+    public void AppendParam(string name, string type, object value, string placeholder) { commandText = commandText.Replace(placeholder, "@" + name); AddParameter(name, value); }
     public void Connect(string sql) { Prepare(sql); }
     public int Execute_Reader(string tableName, ref DataTable table, bool showError) { return Fill(tableName, ref table, showError); }
     public void CreateCommand(string sql) { Prepare(sql); }

@@ -709,7 +709,7 @@ internal sealed partial class PriceCalculator2
     // EntryForm3.6.cs:65
     public int CheckItemReferences(string itemCode, string documentNumber, bool flag)
     {
-        return CountCodeEntries(itemCode) == 0 ? 1 : 0;
+        return CountEntries(documentNumber, "", itemCode);
     }
     // DocumentEditorForm.5.cs:273
     public int CheckLimit(string text1, string documentKey, string amountKey, string text2)

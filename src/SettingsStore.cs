@@ -112,11 +112,11 @@ internal sealed class SettingsStore
     }
 
     /// <summary>
-    /// The first and the last day of the month the date falls in.
+    /// The first day of the month the date falls in, and the last moment of its last day.
     /// </summary>
     public static void GetMonthBounds(DateTime date, out DateTime first, out DateTime last)
     {
         first = new DateTime(date.Year, date.Month, 1);
-        last = first.AddMonths(1).AddDays(-1);
+        last = first.AddMonths(1).AddMilliseconds(-1);
     }
 }

@@ -116,6 +116,8 @@ public sealed class UploadProgressForm : XtraForm {
             if (et == null) {
                 return;
             }
+            // The query's png (the stored picture) gives way to the status icon column.
+            et.Columns.Remove("png");
             et.Columns.Add("png", typeof (Image));
             foreach (DataRow dr in et.Rows) {
                 // The nama column is replaced in place with its mapped text before binding, so the
@@ -171,6 +173,7 @@ public sealed class UploadProgressForm : XtraForm {
             fj.aice(eu2);
             et = null;
             fj.aice(eu2, ref et, true);
+            et.Columns.Remove("png");
             et.Columns.Add("png", typeof (Image));
             foreach (DataRow dr in et.Rows) {
                 dr["nama"] = DataValidationHelpers.MapLongCodeToText(BeepPlayer.aoys(dr["nama"]));

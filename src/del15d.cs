@@ -132,6 +132,11 @@ internal sealed class SyncUploader
         timer.Enabled = true;
         timer.Start();
     }
+    /// <summary>Stops the checks, when the main window they report into is gone.</summary>
+    public void StopTimer()
+    {
+        timer.Stop();
+    }
     private void OnTimerElapsed(object sender, System.Timers.ElapsedEventArgs e)
     {
         // System.Timers.Timer raises Elapsed on a thread-pool thread, so every status-bar change
@@ -177,7 +182,7 @@ internal sealed class SyncUploader
         postgresAccess.ExecuteQuery(StringTable.GetString2(-1716713002));
         int count = 0;
         DataTable
-        dataTable = null;
+        dataTable = new DataTable();
         string text = string.Empty;
         postgresAccess.ExecuteQuery(StringTable.GetString2(-1716713086), ref dataTable, out text, true);
         try

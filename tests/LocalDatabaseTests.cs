@@ -1,0 +1,42 @@
+using System.Data.SQLite;
+using System.IO;
+using System.Windows.Forms;
+using Xunit;
+
+/// <summary>
+/// The local SQLite files (UserConfig.db, UserReport.db) that DatabaseUpdater copies from the program's templates into
+/// the user's folder on the first start, and the windows that work on them.
+/// </summary>
+public class LocalDatabaseTests
+{
+    [Fact]
+    public void AddEntryFormSavesTheBranchPasswordIntoTheFirstStartCopy()
+    {
+        // A first start: no user copy of the configuration yet, so the template beside the program is copied in.
+        File.Delete(Settings2.GetLocationConfigFile());
+        new DatabaseUpdater().CekLokasiFileConfig();
+        using (SQLiteConnection connection = new SQLiteConnection("Data Source=" + Settings2.aoxs() + ";Version=3"))
+        {
+            connection.Open();
+            // The branch whose password the window changes.
+            new SQLiteCommand("insert into tbsettingAgency (agencyCode, parGcode) values ('B01', 'old')", connection).ExecuteNonQuery();
+        }
+
+        using (ModalCloser closer = new ModalCloser())
+        using (AddEntryForm form = new AddEntryForm())
+        {
+            form.Show();
+            Application.DoEvents();
+            form.Controls["txtAgencyCode"].Text = "B01";
+            form.Controls["txtPassWord"].Text = "new-pass";
+            ((IButtonControl)form.Controls["btnOk"]).PerformClick();
+            Assert.Single(closer.Closed);
+        }
+
+        using (SQLiteConnection connection = new SQLiteConnection("Data Source=" + Settings2.aoxs() + ";Version=3"))
+        {
+            connection.Open();
+            Assert.Equal("new-pass", new SQLiteCommand("select parGcode from tbsettingAgency where agencyCode = 'B01'", connection).ExecuteScalar());
+        }
+    }
+}

@@ -1,0 +1,90 @@
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
+using Npgsql;
+using Xunit;
+
+/// <summary>
+/// The user rights window and the machine settings window against posdb: the rights rows that SysUserRight holds,
+/// and the port settings that the settings row holds.
+/// </summary>
+public class UserAndSettingsStoreTests
+{
+    private static void Sql(string sql)
+    {
+        using (NpgsqlConnection connection = new NpgsqlConnection(SharedState.CurrentSession.BuildConnectionString()))
+        {
+            connection.Open();
+            new NpgsqlCommand(sql, connection).ExecuteNonQuery();
+        }
+    }
+
+    private static T Find<T>(Form form, string name) where T : Control
+    {
+        return (T)form.Controls.Find(name, true).Single();
+    }
+
+    [Fact]
+    public void UserManagementFormListsTheRightsRows()
+    {
+        Sql("insert into SysUser (UserCode, UserGroup) values ('d_test_user', 'D Group') on conflict do nothing; "
+            + "insert into SysUserRight (UserCode, FormKey, AccessLevel) values ('d_test_user', 'D.Form', 1), ('d_test_user', 'D.Form', 2), ('d_test_user', 'D.Other', 5) on conflict do nothing");
+        using (new ModalCloser())
+        using (UserManagementForm form = new UserManagementForm())
+        {
+            try
+            {
+                form.Show();
+                Application.DoEvents();
+                DataTable rows = (DataTable)Find<GridControl>(form, "grdControl").DataSource;
+                string[] listed = rows.Rows.Cast<DataRow>().Where(r => "d_test_user".Equals(r["UserName"]))
+                    .Select(r => r["RoleName"] + "|" + r["FormID"] + "|" + r["FormName"]).ToArray();
+                Assert.Equal(new[] { "D Group|D.Form|D.Form", "D Group|D.Other|D.Other" }, listed);
+            }
+            finally
+            {
+                Sql("delete from SysUserRight where UserCode = 'd_test_user'; delete from SysUser where UserCode = 'd_test_user'");
+            }
+        }
+    }
+
+    [Fact]
+    public void ConnectionSetupFormShowsTheSavedPortAgain()
+    {
+        string before = SettingsStore.GetSetting("MachinePort"), beforeType = SettingsStore.GetSetting("MachinePortType");
+        using (new ModalCloser())
+        {
+            try
+            {
+                using (ConnectionSetupForm form = new ConnectionSetupForm())
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    Find<ComboBoxEdit>(form, "cboMachineCommunication").EditValue = "USB Port";
+                    Find<ComboBoxEdit>(form, "cboPortType").EditValue = "Odd";
+                    Find<SimpleButton>(form, "btn_OK").PerformClick();
+                }
+                using (ConnectionSetupForm form = new ConnectionSetupForm())
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    Assert.Equal("USB Port", Find<ComboBoxEdit>(form, "cboMachineCommunication").EditValue);
+                    Assert.Equal("Odd", Find<ComboBoxEdit>(form, "cboPortType").EditValue);
+                }
+            }
+            finally
+            {
+                using (NpgsqlConnection connection = new NpgsqlConnection(SharedState.CurrentSession.BuildConnectionString()))
+                {
+                    connection.Open();
+                    NpgsqlCommand restore = new NpgsqlCommand("update tbServerLog set MachinePort = @port, MachinePortType = @type", connection);
+                    restore.Parameters.AddWithValue("port", before);
+                    restore.Parameters.AddWithValue("type", beforeType);
+                    restore.ExecuteNonQuery();
+                }
+            }
+        }
+    }
+}
