@@ -51,6 +51,35 @@ public class UserAndSettingsStoreTests
     }
 
     [Fact]
+    public void UserManagementFormDeletesTheSelectedUsersRights()
+    {
+        Sql("insert into SysUserRight (UserCode, FormKey, AccessLevel) values ('d_gone_user', 'D.Form', 1), ('d_gone_user', 'D.Other', 5) on conflict do nothing");
+        using (new ModalCloser())
+        using (UserManagementForm form = new UserManagementForm())
+        {
+            try
+            {
+                form.Show();
+                Application.DoEvents();
+                DevExpress.XtraGrid.Views.Grid.GridView view = (DevExpress.XtraGrid.Views.Grid.GridView)Find<GridControl>(form, "grdControl").MainView;
+                DataTable rows = (DataTable)Find<GridControl>(form, "grdControl").DataSource;
+                view.SelectRow(rows.Rows.IndexOf(rows.Rows.Cast<DataRow>().First(r => "d_gone_user".Equals(r["UserName"]))));
+                // The confirmation is closed unanswered, which the window takes as going on.
+                Find<SimpleButton>(form, "sbtDelete").PerformClick();
+                using (NpgsqlConnection connection = new NpgsqlConnection(SharedState.CurrentSession.BuildConnectionString()))
+                {
+                    connection.Open();
+                    Assert.Equal(0L, new NpgsqlCommand("select count(*) from SysUserRight where UserCode = 'd_gone_user'", connection).ExecuteScalar());
+                }
+            }
+            finally
+            {
+                Sql("delete from SysUserRight where UserCode = 'd_gone_user'");
+            }
+        }
+    }
+
+    [Fact]
     public void ConnectionSetupFormShowsTheSavedPortAgain()
     {
         string before = SettingsStore.GetSetting("MachinePort"), beforeType = SettingsStore.GetSetting("MachinePortType");
