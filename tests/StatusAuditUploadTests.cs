@@ -64,33 +64,34 @@ public class StatusAuditUploadTests
         }
     }
 
-    /// <summary>Writes one audit entry the way the windows do, in a domain set up from the program's own App.exe.config.</summary>
-    private static void WriteAuditEntry()
-    {
-        EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Save, (string)AppDomain.CurrentDomain.GetData("key"), "audit test", EmptyMarker.AuditSeverity.Info,
-            "tester", string.Empty, Environment.MachineName, string.Empty, DateTime.Now, "App", "1.0");
-    }
-
+    /// <summary>
+    /// The listener that the program's own App.exe.config declares, made as the runtime makes it from the config (its
+    /// type and initializeData), gets the audit entry that a window writes.
+    /// </summary>
     [Fact]
     public void AuditEntryIsKeptInTheAuditFileOfTheUsersFolder()
     {
-        string file = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "App", "App", "Audit.log");
+        string folder = Path.GetDirectoryName(typeof(EmptyMarker).Assembly.Location);
+        System.Xml.XmlElement declared = (System.Xml.XmlElement)new System.Xml.XmlDocument { InnerXml = File.ReadAllText(Path.Combine(folder, "App.exe.config")) }
+            .SelectSingleNode("/configuration/system.diagnostics/trace/listeners/add[@name='Audit']");
+        string file = declared.GetAttribute("initializeData");
+        Assert.Equal(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "App", "App", "Audit.log"), file);
         // The program makes its user folder on its start (Settings2, DatabaseUpdater).
         Directory.CreateDirectory(Path.GetDirectoryName(file));
         string key = Guid.NewGuid().ToString();
-        string folder = Path.GetDirectoryName(typeof(EmptyMarker).Assembly.Location);
-        AppDomain program = AppDomain.CreateDomain("App", null, new AppDomainSetup { ApplicationBase = folder, ConfigurationFile = Path.Combine(folder, "App.exe.config") });
+        System.Diagnostics.TraceListener listener = (System.Diagnostics.TraceListener)Activator.CreateInstance(Type.GetType(declared.GetAttribute("type") + ", System"), file);
+        System.Diagnostics.Trace.Listeners.Add(listener);
         try
         {
-            program.SetData("key", key);
-            program.DoCallBack(WriteAuditEntry);
+            EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Save, key, "audit test", EmptyMarker.AuditSeverity.Info,
+                "tester", string.Empty, Environment.MachineName, string.Empty, DateTime.Now, "App", "1.0");
         }
         finally
         {
-            AppDomain.Unload(program);
+            System.Diagnostics.Trace.Listeners.Remove(listener);
+            listener.Close();
         }
-        using (StreamReader reader = new StreamReader(new FileStream(file, FileMode.Open, FileAccess.Read, FileShare.ReadWrite)))
-            Assert.Contains("Audit: ", Array.Find(reader.ReadToEnd().Split('\n'), line => line.Contains("\tAuditAction.Save\t" + key + "\taudit test\t")) ?? string.Empty);
+        Assert.Contains("Audit: ", Array.Find(File.ReadAllText(file).Split('\n'), line => line.Contains("\tAuditAction.Save\t" + key + "\taudit test\t")) ?? string.Empty);
     }
 
     [Fact]
