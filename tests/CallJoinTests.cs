@@ -1,3 +1,4 @@
+using static TestDatabase;
 using System;
 using System.Data;
 using System.Reflection;
@@ -7,19 +8,10 @@ using Xunit;
 
 /// <summary>
 /// The windows of issue 16, each run through its own form as the program joins it, against the local PostgreSQL
-/// (the tables of /work/tools/schema/A.sql and src/schema.sql).
+/// (the tables of src/schema.sql).
 /// </summary>
 public class CallJoinTests
 {
-    private static void Sql(string text)
-    {
-        using (NpgsqlConnection connection = new NpgsqlConnection(SharedState.CurrentSession.BuildConnectionString()))
-        {
-            connection.Open();
-            new NpgsqlCommand(text, connection).ExecuteNonQuery();
-        }
-    }
-
     private static object Call(Form form, string method)
     {
         return form.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null);

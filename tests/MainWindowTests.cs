@@ -8,7 +8,7 @@ using Xunit;
 
 public class MainWindowTests
 {
-    private static MainRibbonForm OpenMainWindow()
+    internal static MainRibbonForm OpenMainWindow()
     {
         MainRibbonForm main = new MainRibbonForm();
         main.Show();
@@ -17,7 +17,7 @@ public class MainWindowTests
     }
 
     /// <summary>Runs the message loop for a while, so that a window's loading thread can report back before it closes.</summary>
-    private static void Pump(int milliseconds)
+    internal static void Pump(int milliseconds)
     {
         DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
         while (DateTime.Now < end)
@@ -28,7 +28,7 @@ public class MainWindowTests
     }
 
     /// <summary>Hides and frees the main window without closing it, since closing it ends the program.</summary>
-    private static void Release(MainRibbonForm main)
+    internal static void Release(MainRibbonForm main)
     {
         foreach (Form child in main.MdiChildren)
             child.Dispose();

@@ -1,3 +1,4 @@
+using static TestDatabase;
 using System;
 using System.Data;
 using System.Linq;
@@ -16,15 +17,6 @@ public class RecordWindowsSchemaTests
 {
     /// <summary>The row handle of a grid's new item row.</summary>
     private const int NewItemRow = -2147483647;
-
-    private static void Sql(string text)
-    {
-        using (NpgsqlConnection connection = new NpgsqlConnection(SharedState.CurrentSession.BuildConnectionString()))
-        {
-            connection.Open();
-            new NpgsqlCommand(text, connection).ExecuteNonQuery();
-        }
-    }
 
     private static T Open<T>(T form) where T : Form
     {
@@ -167,11 +159,7 @@ public class RecordWindowsSchemaTests
                 main.Dispose();
             }
         }
-        using (NpgsqlConnection connection = new NpgsqlConnection(SharedState.CurrentSession.BuildConnectionString()))
-        {
-            connection.Open();
-            Assert.Equal(1L, new NpgsqlCommand("select count(*) from button where description = 'Button E'", connection).ExecuteScalar());
-        }
+        Assert.Equal(1L, Sql("select count(*) from button where description = 'Button E'"));
         Sql("delete from button where description = 'Button E'; delete from SysUserRight where FormKey = 'buttonGruupCashier'");
     }
 }

@@ -1,3 +1,4 @@
+using static TestDatabase;
 using System;
 using System.Data;
 using System.Linq;
@@ -7,20 +8,10 @@ using Npgsql;
 using Xunit;
 
 /// <summary>
-/// The report windows of issue 15 (part F) against the tables that their plain SQL names (src/schema.sql with
-/// its part F): each window reads, or writes, its rows in posdb through its own code.
+/// The report windows of issue 15 against the tables that their plain SQL names (src/schema.sql): each window reads, or writes, its rows in posdb through its own code.
 /// </summary>
 public class ReportWindowsSchemaTests
 {
-    private static object Sql(string text)
-    {
-        using (NpgsqlConnection connection = new NpgsqlConnection(SharedState.CurrentSession.BuildConnectionString()))
-        {
-            connection.Open();
-            return new NpgsqlCommand(text, connection).ExecuteScalar();
-        }
-    }
-
     private static object Field(Form form, string name)
     {
         return form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);

@@ -13,43 +13,18 @@ using Xunit;
 /// </summary>
 public class StatusAuditUploadTests
 {
-    private static MainRibbonForm OpenMainWindow()
-    {
-        MainRibbonForm main = new MainRibbonForm();
-        main.Show();
-        Application.DoEvents();
-        return main;
-    }
-
-    private static void Pump(int milliseconds)
-    {
-        DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
-        while (DateTime.Now < end)
-        {
-            Application.DoEvents();
-            Thread.Sleep(10);
-        }
-    }
-
-    /// <summary>Hides and frees the main window without closing it, since closing it ends the program.</summary>
-    private static void Release(MainRibbonForm main)
-    {
-        main.Hide();
-        main.Dispose();
-    }
-
     [Fact]
     public void StatusAndProgressSetOnAWorkerThreadShowInTheMainWindowsStatusBar()
     {
         using (new ModalCloser())
         {
-            MainRibbonForm main = OpenMainWindow();
+            MainRibbonForm main = MainWindowTests.OpenMainWindow();
             try
             {
                 Thread worker = new Thread(() => { BeepPlayer.SetStatus("Loading rows"); BeepPlayer.ShowProgress(40); });
                 worker.Start();
                 worker.Join();
-                Pump(200);
+                MainWindowTests.Pump(200);
                 Assert.Equal("Loading rows", main.staticItemB.Caption);
                 Assert.Equal(40, main.editItemC.EditValue);
                 Assert.Equal(BarItemVisibility.Always, main.editItemC.Visibility);
@@ -59,7 +34,7 @@ public class StatusAuditUploadTests
             }
             finally
             {
-                Release(main);
+                MainWindowTests.Release(main);
             }
         }
     }
@@ -100,21 +75,21 @@ public class StatusAuditUploadTests
         using (ModalCloser closer = new ModalCloser())
         {
             SyncUploader.worker = null;
-            MainRibbonForm main = OpenMainWindow();
+            MainRibbonForm main = MainWindowTests.OpenMainWindow();
             try
             {
                 Assert.NotNull(SyncUploader.worker);
                 using (UploadProgressForm form = new UploadProgressForm())
                 {
                     form.Show();
-                    Pump(500);
+                    MainWindowTests.Pump(500);
                     Assert.Equal(typeof(Image), ((DataTable)form.PrimaryGrid.DataSource).Columns["png"].DataType);
                     Assert.Equal(typeof(Image), ((DataTable)form.SecondaryGrid.DataSource).Columns["png"].DataType);
                 }
             }
             finally
             {
-                Release(main);
+                MainWindowTests.Release(main);
             }
         }
     }

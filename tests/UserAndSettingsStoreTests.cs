@@ -1,3 +1,4 @@
+using static TestDatabase;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
@@ -12,15 +13,6 @@ using Xunit;
 /// </summary>
 public class UserAndSettingsStoreTests
 {
-    private static void Sql(string sql)
-    {
-        using (NpgsqlConnection connection = new NpgsqlConnection(SharedState.CurrentSession.BuildConnectionString()))
-        {
-            connection.Open();
-            new NpgsqlCommand(sql, connection).ExecuteNonQuery();
-        }
-    }
-
     private static T Find<T>(Form form, string name) where T : Control
     {
         return (T)form.Controls.Find(name, true).Single();
@@ -66,11 +58,7 @@ public class UserAndSettingsStoreTests
                 view.SelectRow(rows.Rows.IndexOf(rows.Rows.Cast<DataRow>().First(r => "d_gone_user".Equals(r["UserName"]))));
                 // The confirmation is closed unanswered, which the window takes as going on.
                 Find<SimpleButton>(form, "sbtDelete").PerformClick();
-                using (NpgsqlConnection connection = new NpgsqlConnection(SharedState.CurrentSession.BuildConnectionString()))
-                {
-                    connection.Open();
-                    Assert.Equal(0L, new NpgsqlCommand("select count(*) from SysUserRight where UserCode = 'd_gone_user'", connection).ExecuteScalar());
-                }
+                Assert.Equal(0L, Sql("select count(*) from SysUserRight where UserCode = 'd_gone_user'"));
             }
             finally
             {
