@@ -10,7 +10,8 @@ using System.Windows.Forms;
 internal sealed class ModalCloser : IDisposable
 {
     private readonly Timer timer = new Timer { Interval = 100 };
-    private readonly HashSet<Form> tried = new HashSet<Form>();
+    // The ticks since each window was asked to close.
+    private readonly Dictionary<Form, int> tried = new Dictionary<Form, int>();
 
     public readonly List<string> Closed = new List<string>();
 
@@ -23,13 +24,16 @@ internal sealed class ModalCloser : IDisposable
                 Form form = Application.OpenForms[i];
                 if (!form.Modal)
                     continue;
-                if (tried.Add(form))
+                if (!tried.ContainsKey(form))
                 {
+                    tried[form] = 0;
                     Closed.Add(form.GetType().Name + ": " + form.Text);
                     // Posted, so that a dialog that the closing window shows meets the next tick.
                     form.BeginInvoke(new MethodInvoker(form.Close));
                 }
-                else
+                // Disposed only after a second's grace: a window still running its own closing (a dialog it shows
+                // meanwhile) must finish it, or what it stops on closing (a status thread) outlives it.
+                else if (++tried[form] > 10)
                     form.Dispose();
                 return;
             }
