@@ -129,6 +129,9 @@ internal sealed class SyncUploader
         // Checks run every 20 seconds. Ticks keep coming while an upload runs; the IsBusy check
         // below skips them.
         timer.Interval = 20000.0;
+        // Raised on the main window's thread, where the count's error dialog and the status bar belong (under Mono,
+        // windows made on a pool thread beside the main one corrupt the native graphics heap).
+        timer.SynchronizingObject = mainForm;
         timer.Enabled = true;
         timer.Start();
     }
@@ -139,8 +142,7 @@ internal sealed class SyncUploader
     }
     private void OnTimerElapsed(object sender, System.Timers.ElapsedEventArgs e)
     {
-        // System.Timers.Timer raises Elapsed on a thread-pool thread, so every status-bar change
-        // goes through Invoke on the main form.
+        // Every status-bar change goes through Invoke on the main form, which runs at once on its own thread.
         if (AppState.CurrentMode == AppState.AppMode.Offline)
         {
             mainForm.Invoke(new UiCallback(ClearStatus));
