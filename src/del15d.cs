@@ -129,8 +129,7 @@ internal sealed class SyncUploader
         // Checks run every 20 seconds. Ticks keep coming while an upload runs; the IsBusy check
         // below skips them.
         timer.Interval = 20000.0;
-        // Raised on the main window's thread, where the count's error dialog and the status bar belong (under Mono,
-        // windows made on a pool thread beside the main one corrupt the native graphics heap).
+        // Raised on the main window's thread, where the count's error dialog and the status bar belong.
         timer.SynchronizingObject = mainForm;
         timer.Enabled = true;
         timer.Start();
