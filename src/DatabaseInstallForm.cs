@@ -75,10 +75,11 @@ public sealed class DatabaseInstallForm : XtraForm
         LabelControl3.Text = StringTable.GetString2(-1717001075);
         LabelControl1.Text = StringTable.GetString2(-1717031454);
 
-        StartLoadDatabases();
         Edit2.EditValue = Settings2.ColumnFour;
         Edit1.EditValue = Settings2.ColumnThree;
         ComboBoxEdit1.EditValue = Settings2.ColumnThree;
+        // The listing reads the server from Edit2, so it starts once the fields are filled.
+        StartLoadDatabases();
         marqueeProgressBarControl1.Properties.Stopped = true;
         simpleButton8.Visible = false;
     }

@@ -185,7 +185,17 @@ public sealed class DbConnectionHelper
         {
             DataTable dtResultSet = new DataTable();
             NpgsqlDataAdapter adapter = new NpgsqlDataAdapter("select * from net_serv where ipxpos" + Settings2.ServerPrefix + StringTable.GetString2(-1716779606), DbConnection);
-            adapter.Fill(dtResultSet);
+            // The server's refusal of the query is reported like a failed connection: no list, and its reason.
+            try
+            {
+                adapter.Fill(dtResultSet);
+            }
+            catch (NpgsqlException ex)
+            {
+                resultMsg = ex.Message;
+                DbConnection.Close();
+                return null;
+            }
 
             string svrIp = string.Empty;
             if (dtResultSet != null)

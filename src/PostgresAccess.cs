@@ -184,7 +184,8 @@ public sealed partial class PostgresAccess
     public void AddCondition(string column, string op, object value, string joinWord)
     {
         string placeholder = "w" + parameterNameList.Count.ToString();
-        commandList.Add(column + " " + op + " @" + placeholder + " " + joinWord);
+        // An operator holding {0} is the whole condition, with {0} where the value goes.
+        commandList.Add((op.Contains("{0}") ? op.Replace("{0}", "@" + placeholder) : column + " " + op + " @" + placeholder) + " " + joinWord);
         parameterNameList.Add(placeholder);
         parameterValueList.Add(value);
         parameterTypeList.Add(ConditionRole);
@@ -408,6 +409,9 @@ public sealed partial class PostgresAccess
 
     public int Commit()
     {
+        // Outside a transaction, Commit runs the prepared command that has not run yet.
+        if (!inTransaction && !commandRan && !string.IsNullOrEmpty(commandText))
+            return Execute();
         return EndTransaction(true);
     }
 
@@ -533,6 +537,15 @@ public sealed partial class PostgresAccess
                 break;
             default:
                 cmd.CommandText = commandText;
+                // A bare table name reads the table; the parameters added to it select its rows by equality.
+                if (System.Text.RegularExpressions.Regex.IsMatch(commandText, @"^(?!(begin|commit|rollback|end|abort)$)[A-Za-z_][\w.]*$", System.Text.RegularExpressions.RegexOptions.IgnoreCase))
+                {
+                    ArrayList equal = new ArrayList();
+                    for (int i = 0; i < parameterNameList.Count; i++)
+                        if ((string)parameterTypeList[i] == FieldRole)
+                            equal.Add(cmd.Parameters[i].ParameterName + " = @" + cmd.Parameters[i].ParameterName);
+                    cmd.CommandText = "select * from " + commandText + (equal.Count == 0 ? string.Empty : " where " + string.Join(" and ", (string[])equal.ToArray(typeof(string))));
+                }
                 break;
         }
         return cmd;

@@ -25,9 +25,14 @@ internal static class SharedState
     private static DbConnectionHelper CreateSession()
     {
         Dictionary<string, string> database = ReadSection(appInifilePath, "Database");
-        DbConnectionHelper session = new DbConnectionHelper(
-            ValueOf(database, "Database"), ValueOf(database, "User"), ValueOf(database, "Password"),
-            ValueOf(database, "Host"), Convert.ToInt32(ValueOf(database, "Port", "5432")), false);
+        // Settings2 keeps the same server, port, user, password and database under the names its readers use.
+        Settings2.ColumnFour = ValueOf(database, "Host");
+        Settings2.RowOffset = Convert.ToInt32(ValueOf(database, "Port", "5432"));
+        Settings2.ColumnTwo = ValueOf(database, "User");
+        Settings2.ColumnOne = ValueOf(database, "Password");
+        Settings2.ColumnThree = ValueOf(database, "Database");
+        DbConnectionHelper session = new DbConnectionHelper(Settings2.ColumnThree, Settings2.ColumnTwo, Settings2.ColumnOne,
+            Settings2.ColumnFour, Settings2.RowOffset, false);
         // A failed open is not shown here; the first query reports it on its error path.
         session.OpenConnection(false);
         return session;

@@ -1,11 +1,12 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 
 /// <summary>
 /// Closes every modal window (message boxes, dialogs) shortly after it opens, innermost first, so that a test
 /// that runs a form's error path never waits on a dialog; a window that refuses to close is disposed. Records
-/// the captions of what it closed.
+/// the captions (and a message box's text) of what it closed.
 /// </summary>
 internal sealed class ModalCloser : IDisposable
 {
@@ -14,6 +15,9 @@ internal sealed class ModalCloser : IDisposable
     private readonly Dictionary<Form, int> tried = new Dictionary<Form, int>();
 
     public readonly List<string> Closed = new List<string>();
+
+    /// <summary>The button (e.g. "Yes") that the next dialog holding one gets pressed instead of being closed.</summary>
+    public string Answer;
 
     public ModalCloser()
     {
@@ -27,9 +31,13 @@ internal sealed class ModalCloser : IDisposable
                 if (!tried.ContainsKey(form))
                 {
                     tried[form] = 0;
-                    Closed.Add(form.GetType().Name + ": " + form.Text);
+                    // Mono's message box keeps its text in a field of its own.
+                    System.Reflection.FieldInfo text = form.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+                    Closed.Add(form.GetType().Name + ": " + form.Text + (text == null ? string.Empty : ": " + text.GetValue(form)));
+                    Button answer = Answer == null ? null : form.Controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", string.Empty) == Answer);
+                    Answer = answer == null ? Answer : null;
                     // Posted, so that a dialog that the closing window shows meets the next tick.
-                    form.BeginInvoke(new MethodInvoker(form.Close));
+                    form.BeginInvoke(answer == null ? new MethodInvoker(form.Close) : new MethodInvoker(answer.PerformClick));
                 }
                 // Disposed only after a second's grace: a window still running its own closing (a dialog it shows
                 // meanwhile) must finish it, or what it stops on closing (a status thread) outlives it.

@@ -41,19 +41,20 @@ public class StatusAuditUploadTests
 
     /// <summary>
     /// The listener that the program's own App.exe.config declares, made as the runtime makes it from the config (its
-    /// type and initializeData), gets the audit entry that a window writes.
+    /// type and initializeData), gets the audit entry that a window writes, in Audit.log of the folder the program is
+    /// started from (its own, as .ci/start starts it): a relative name, so whichever user starts the program writes it.
     /// </summary>
     [Fact]
-    public void AuditEntryIsKeptInTheAuditFileOfTheUsersFolder()
+    public void AuditEntryIsKeptInTheAuditFileOfTheFolderTheProgramStartsIn()
     {
         string folder = Path.GetDirectoryName(typeof(EmptyMarker).Assembly.Location);
         System.Xml.XmlElement declared = (System.Xml.XmlElement)new System.Xml.XmlDocument { InnerXml = File.ReadAllText(Path.Combine(folder, "App.exe.config")) }
             .SelectSingleNode("/configuration/system.diagnostics/trace/listeners/add[@name='Audit']");
         string file = declared.GetAttribute("initializeData");
-        Assert.Equal(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "App", "App", "Audit.log"), file);
-        // The program makes its user folder on its start (Settings2, DatabaseUpdater).
-        Directory.CreateDirectory(Path.GetDirectoryName(file));
+        Assert.False(Path.IsPathRooted(file));
         string key = Guid.NewGuid().ToString();
+        string started = Environment.CurrentDirectory;
+        Environment.CurrentDirectory = folder;
         System.Diagnostics.TraceListener listener = (System.Diagnostics.TraceListener)Activator.CreateInstance(Type.GetType(declared.GetAttribute("type") + ", System"), file);
         System.Diagnostics.Trace.Listeners.Add(listener);
         try
@@ -65,8 +66,9 @@ public class StatusAuditUploadTests
         {
             System.Diagnostics.Trace.Listeners.Remove(listener);
             listener.Close();
+            Environment.CurrentDirectory = started;
         }
-        Assert.Contains("Audit: ", Array.Find(File.ReadAllText(file).Split('\n'), line => line.Contains("\tAuditAction.Save\t" + key + "\taudit test\t")) ?? string.Empty);
+        Assert.Contains("Audit: ", Array.Find(File.ReadAllText(Path.Combine(folder, file)).Split('\n'), line => line.Contains("\tAuditAction.Save\t" + key + "\taudit test\t")) ?? string.Empty);
     }
 
     [Fact]

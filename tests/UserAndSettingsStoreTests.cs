@@ -104,4 +104,28 @@ public class UserAndSettingsStoreTests
             }
         }
     }
+
+    /// <summary>
+    /// Settings2 holds the [Database] values of settings.ini, and Database Install Form shows that server and database
+    /// and asks that server, on that port, for its list: the answer comes from the server (whose list query is hidden
+    /// SQL here), not a failed connection.
+    /// </summary>
+    [Fact]
+    public void DatabaseInstallFormShowsAndAsksTheServerOfTheSettingsFile()
+    {
+        System.Collections.Generic.Dictionary<string, string> database = SharedState.ReadSection(SharedState.appInifilePath, "Database");
+        Assert.Equal(new[] { database["Host"], database["Port"], database["User"], database["Password"], database["Database"] },
+            new[] { Settings2.ColumnFour, Settings2.RowOffset.ToString(), Settings2.ColumnTwo, Settings2.ColumnOne, Settings2.ColumnThree });
+        using (ModalCloser closer = new ModalCloser())
+        using (DatabaseInstallForm form = new DatabaseInstallForm())
+        {
+            form.Show();
+            MainWindowTests.Pump(3000);
+            // The designer names its fields with hidden strings, so they are read by their field names.
+            System.Func<string, string> text = name => ((Control)typeof(DatabaseInstallForm).GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(form)).Text;
+            Assert.Equal(database["Host"], text("Edit2"));
+            Assert.Equal(database["Database"], text("ComboBoxEdit1"));
+            Assert.Contains(closer.Closed, shown => shown.Contains("net_serv"));
+        }
+    }
 }
