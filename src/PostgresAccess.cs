@@ -537,7 +537,8 @@ public sealed partial class PostgresAccess
                 break;
             default:
                 cmd.CommandText = commandText;
-                // A bare table name reads the table; the parameters added to it select its rows by equality.
+                // A bare table name reads the table; the parameters added to it select its rows by equality. A word that
+                // is a statement of its own (begin, commit ...) stays as it is.
                 if (System.Text.RegularExpressions.Regex.IsMatch(commandText, @"^(?!(begin|commit|rollback|end|abort)$)[A-Za-z_][\w.]*$", System.Text.RegularExpressions.RegexOptions.IgnoreCase))
                 {
                     ArrayList equal = new ArrayList();

@@ -70,4 +70,29 @@ public class PostgresAccessTests
         DataException thrown = Assert.Throws<DataException>(() => access.Execute());
         Assert.Contains("pa_no_such_table", thrown.Message);
     }
+
+    /// <summary>
+    /// Commit outside a transaction runs the prepared command once: not again once it has run, nor inside a
+    /// transaction, where it only commits; a command it fails to run is thrown as a DataException.
+    /// </summary>
+    [Fact]
+    public void CommitRunsThePreparedCommandOnlyWhenItHasNotRun()
+    {
+        PostgresAccess access = new PostgresAccess(Connect());
+        access.Prepare("create temp table pa_commits (code text)");
+        access.Execute();
+        access.Prepare(PostgresAccess.ConnectionPhase.Insert, "pa_commits");
+        access.AddParameter("code", "A1");
+        access.Execute();
+        Assert.Equal(0, access.Commit());
+        Assert.Equal(0, access.BeginTransaction());
+        access.Prepare(PostgresAccess.ConnectionPhase.Insert, "pa_commits");
+        access.AddParameter("code", "B2");
+        access.Execute();
+        Assert.Equal(0, access.Commit());
+        Assert.Equal("A1,B2", access.GetSingleValue("select string_agg(code, ',' order by code) from pa_commits"));
+
+        access.Prepare(PostgresAccess.ConnectionPhase.Delete, "pa_no_such_table");
+        Assert.Throws<DataException>(() => access.Commit());
+    }
 }
