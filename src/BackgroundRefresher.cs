@@ -111,8 +111,19 @@ internal sealed class BackgroundRefresher
         access.aice(StringTable.GetString2(-1716939436), (object)dFirtMonth);
         access.aice(StringTable.GetString2(-1716962787), (object)day);
         DataTable hashTable = null;
-        if (access.aice(StringTable.GetString2(-1716779134), ref hashTable, true) > 0)
+        string error;
+        if (access.aice(StringTable.GetString2(-1716779134), ref hashTable, out error, false) > 0)
+        {
+            // Shown on the owner's thread, as the popup is: a message box of this worker's own runs a second message
+            // loop beside the main thread's, and Mono's graphics library (libgdiplus) is not safe for that.
+            if (owner.InvokeRequired)
+                owner.Invoke(new MethodInvoker(delegate
+                {
+                    if (!owner.IsDisposed)
+                        MessageBox.Show(error, AppInfo.MessageTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }));
             return value;
+        }
         // If several rows come back, only the last row's value is returned; no rows gives zero.
         foreach (DataRow dr in hashTable.Rows)
         {

@@ -397,11 +397,17 @@ public sealed partial class RecordBrowserForm : DevExpress.XtraEditors.XtraForm
             dbconn1.aice(StringTable.GetString2(-1716577572), cboCreator.EditValue);
         }
         state.Table = null;
-        if (dbconn1.aice(StringTable.GetString2(-1716577586), ref state.Table, true) > 0)
+        string error;
+        if (dbconn1.aice(StringTable.GetString2(-1716577586), ref state.Table, out error, false) > 0)
         {
             if (this.InvokeRequired)
             {
-                this.Invoke(new UiCallback(state.OnCountFailed));
+                // The error is shown on the window's thread, not this worker's (see BackgroundRefresher).
+                this.Invoke(new UiCallback(delegate
+                {
+                    MessageBox.Show(error, AppInfo.MessageTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    state.OnCountFailed();
+                }));
             }
             return;
         }

@@ -902,11 +902,17 @@ public sealed partial class ReportForm5 : XtraForm
         state.table = null;
         // A positive return from FillTable is treated as failure. The failure callback runs and
         // the method returns before binding or completion run.
-        if (dataAccess.FillTable(strTableName, ref state.table, true) > 0)
+        string error;
+        if (dataAccess.FillTable(strTableName, ref state.table, out error, false) > 0)
         {
             if (InvokeRequired)
             {
-                Invoke(new RefreshCallback(state.HandleLoadFailure));
+                // The error is shown on the window's thread, not this worker's (see BackgroundRefresher).
+                Invoke(new RefreshCallback(delegate
+                {
+                    MessageBox.Show(error, AppInfo.MessageTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    state.HandleLoadFailure();
+                }));
             }
             return;
         }

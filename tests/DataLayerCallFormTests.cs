@@ -59,10 +59,12 @@ public class DataLayerCallFormTests
                 view.SetRowCellValue(HandleOf(view, "E-ST0"), "Name", " ");
                 Assert.Equal(1L, Sql("select count(*) from StockTypeInfo where Name = 'E-ST0'"));
 
-                view.FocusedRowHandle = HandleOf(view, "E-ST2");
+                view.ClearSelection();
+                view.SelectRow(HandleOf(view, "E-ST2"));
                 closer.Answer = "Yes";
                 Call(form, "OnDeleteClick");
                 Assert.Equal(0L, Sql("select count(*) from StockTypeInfo where Name = 'E-ST2'"));
+                Assert.Equal(1L, Sql("select count(*) from StockTypeInfo where Name = 'E-ST0'"));
                 form.Close();
             }
         }
@@ -86,7 +88,8 @@ public class DataLayerCallFormTests
                 form.Show();
                 Application.DoEvents();
                 GridView view = (GridView)((GridControl)Field(form, "gcProduct")).MainView;
-                view.FocusedRowHandle = Enumerable.Range(0, view.RowCount).Single(h => "E-PR".Equals(view.GetRowCellValue(h, "P_ID")));
+                view.ClearSelection();
+                view.SelectRow(Enumerable.Range(0, view.RowCount).Single(h => "E-PR".Equals(view.GetRowCellValue(h, "P_ID"))));
                 closer.Answer = "Yes";
                 Call(form, "OnDeleteClick");
                 Assert.Equal(0L, Sql("select count(*) from B_Parcel where PProductCode = 'E-PR'"));
