@@ -13,11 +13,6 @@ using Xunit;
 /// </summary>
 public class DataLayerCallFormTests
 {
-    private static object Field(Form form, string name)
-    {
-        return form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
-    }
-
     private static void Call(Form form, string method)
     {
         form.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, null });
@@ -41,16 +36,16 @@ public class DataLayerCallFormTests
             {
                 form.Show();
                 Application.DoEvents();
-                GridView view = (GridView)((GridControl)Field(form, "gridControl")).MainView;
+                GridControl grid = CallJoinTests.Field<GridControl>(form, "gridControl");
+                GridView view = (GridView)grid.MainView;
                 Assert.Equal(4, view.GetRowCellValue(HandleOf(view, "E-ST0"), "Seq"));
 
                 // A row without an ID is a name to add; the window's grid has no new-item row, so one is appended.
-                ((DataTable)((GridControl)Field(form, "gridControl")).DataSource).Rows.Add();
+                ((DataTable)grid.DataSource).Rows.Add();
                 view.SetRowCellValue(view.RowCount - 1, "Name", "E-ST1");
                 Assert.Equal(1L, Sql("select count(*) from StockTypeInfo where Name = 'E-ST1'"));
 
                 form.LoadData();
-                view = (GridView)((GridControl)Field(form, "gridControl")).MainView;
                 view.SetRowCellValue(HandleOf(view, "E-ST1"), "Name", "E-ST2");
                 view.SetRowCellValue(HandleOf(view, "E-ST2"), "Seq", 7);
                 Assert.Equal(7, Sql("select Seq from StockTypeInfo where Name = 'E-ST2'"));
@@ -87,7 +82,7 @@ public class DataLayerCallFormTests
             {
                 form.Show();
                 Application.DoEvents();
-                GridView view = (GridView)((GridControl)Field(form, "gcProduct")).MainView;
+                GridView view = (GridView)CallJoinTests.Field<GridControl>(form, "gcProduct").MainView;
                 view.ClearSelection();
                 view.SelectRow(Enumerable.Range(0, view.RowCount).Single(h => "E-PR".Equals(view.GetRowCellValue(h, "P_ID"))));
                 closer.Answer = "Yes";
@@ -113,8 +108,8 @@ public class DataLayerCallFormTests
             {
                 form.Show();
                 Application.DoEvents();
-                Assert.Equal("E-M2", ((Control)Field(form, "txtModelID")).Text);
-                Assert.Equal("Model two", ((Control)Field(form, "txtModelName")).Text);
+                Assert.Equal("E-M2", CallJoinTests.Field<Control>(form, "txtModelID").Text);
+                Assert.Equal("Model two", CallJoinTests.Field<Control>(form, "txtModelName").Text);
             }
         }
         finally

@@ -121,10 +121,9 @@ public class UserAndSettingsStoreTests
         {
             form.Show();
             MainWindowTests.Pump(3000);
-            // The designer names its fields with hidden strings, so they are read by their field names.
-            System.Func<string, string> text = name => ((Control)typeof(DatabaseInstallForm).GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(form)).Text;
-            Assert.Equal(database["Host"], text("Edit2"));
-            Assert.Equal(database["Database"], text("ComboBoxEdit1"));
+            // The designer names its controls with hidden strings, so they are read by their field names.
+            Assert.Equal(database["Host"], CallJoinTests.Field<Control>(form, "Edit2").Text);
+            Assert.Equal(database["Database"], CallJoinTests.Field<Control>(form, "ComboBoxEdit1").Text);
             Assert.Contains(closer.Closed, shown => shown.Contains("net_serv"));
         }
     }
