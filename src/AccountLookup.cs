@@ -1514,7 +1514,7 @@ public sealed class AccountLookup : DevExpress.XtraEditors.XtraForm
 
     /// <summary>
     /// Keys: F9 new, F11 edit, F12 delete, F5 focuses New, F6 focuses the grid, Ctrl+End closes.
-    /// The actions check Enabled, not Visible.
+    /// The actions check Enabled; delete also checks Visible.
     /// </summary>
     private void HandleShortcut(Keys key, bool control, ref bool handled)
     {
@@ -1536,7 +1536,7 @@ public sealed class AccountLookup : DevExpress.XtraEditors.XtraForm
             break;
 
         case Keys.F12:
-            if (btnDelete.Enabled)
+            if (btnDelete.Enabled && btnDelete.Visible)
             {
                 OnDeleteClick(null, null);
             }
@@ -1624,7 +1624,7 @@ public sealed class AccountLookup : DevExpress.XtraEditors.XtraForm
 
             ggnames = gridView.GetRowCellValue(CurRow, StringTable.GetString2(-1716607878)).ToString();
             gggmodel = gridView.GetRowCellValue(CurRow, StringTable.GetString2(-1716608558)).ToString();
-            gwendu = Convert.ToDecimal(txtCellValue.EditValue);
+            gwendu = Convert.ToString(txtCellValue.EditValue).Trim().Equals(string.Empty) ? 0 : Convert.ToDecimal(txtCellValue.EditValue);
             gggunit = gridView.GetRowCellValue(CurRow, StringTable.GetString2(-1716608575)).ToString();
             gggbarcode = gridView.GetRowCellValue(CurRow, StringTable.GetString2(-1716608579)).ToString();
             gggcounty = gridView.GetRowCellValue(CurRow, StringTable.GetString2(-1716608641)).ToString();
