@@ -535,8 +535,23 @@ public sealed class AccountingJournalForm : XtraForm
                     BeepPlayer.UpdateProgress(table.Rows.Count, savedCount, 1, 100);
                 }
             }
-            else if (status.Equals(StringTable.GetString2(-1716734730)) && difference != decimal.Zero)
+            else if (status.Equals(StringTable.GetString2(-1716734730)))
             {
+                // The loaded difference is kept in the copy column. When the sign flips or drops to
+                // zero, the stored postings for the old direction are removed in the same batch.
+                decimal loadedDifference = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717529097)]);
+                if (BeepPlayer.ToString2(row[StringTable.GetString2(-1716606064)]).Equals(StringTable.GetString2(-1716767659)))
+                {
+                    if (loadedDifference > decimal.Zero && difference <= decimal.Zero)
+                    {
+                        priceCalculator.DeleteIncomingStock(documentNumber, itemCode, rowKey, profileKey, ref query);
+                    }
+                    else if (loadedDifference < decimal.Zero && difference >= decimal.Zero)
+                    {
+                        priceCalculator.DeleteOutgoingStock(documentNumber, rowKey, profileKey, StringTable.GetString2(-1716767659), ref query);
+                    }
+                }
+
                 query.Begin(QueryBuilder2.QueryMode.Update, journalTableName);
 
                 query.AddValue(StringTable.GetString2(-1716756087), transDate);
@@ -1235,12 +1250,16 @@ public sealed class AccountingJournalForm : XtraForm
     }
 
     /// <summary>
-    /// Resets the form and reloads the journal for the current date. When askFirst is set, the user
-    /// can answer No to cancel.
+    /// Resets the form and reloads the journal for the selected date and filters. When askFirst is
+    /// set, the user can answer No to cancel.
     /// </summary>
     private void ReloadJournal(bool askFirst)
     {
         string documentNumber = GetDocumentNumber();
+        DateTime selectedDate = dtpDate.DateTime;
+        object selectedGroup = cboGroup.EditValue;
+        object selectedCategory = cboCategory.EditValue;
+        object selectedWarehouse = cboWarehouse.EditValue;
         BeepPlayer.SetProgress(0);
 
         // The document number is taken before ResetForm, because ResetForm sets the date back to
@@ -1264,6 +1283,11 @@ public sealed class AccountingJournalForm : XtraForm
             ApplyEditMode();
             ResetForm();
         }
+
+        dtpDate.DateTime = selectedDate;
+        cboGroup.EditValue = selectedGroup;
+        cboCategory.EditValue = selectedCategory;
+        cboWarehouse.EditValue = selectedWarehouse;
 
         LoadJournal(documentNumber);
     }
@@ -1457,7 +1481,7 @@ public sealed class AccountingJournalForm : XtraForm
             sourceType = viewJournal.GetRowCellValue(rowHandle, StringTable.GetString2(-1716606064)).ToString();
             difference = (decimal)viewJournal.GetRowCellValue(rowHandle, StringTable.GetString2(-1716988109));
             status = viewJournal.GetRowCellValue(rowHandle, StringTable.GetString2(-1716737392)).ToString();
-            rate = (decimal)viewJournal.GetRowCellValue(rowHandle, StringTable.GetString2(-1716729579));
+            rate = (decimal)viewJournal.GetRowCellValue(rowHandle, StringTable.GetString2(-1716729315));
         }
         catch (Exception) { }
 
