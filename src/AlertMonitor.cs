@@ -112,6 +112,9 @@ internal sealed class AlertMonitor {
     }
 
     private void ShowBatchForm() {
+        if (batchForm != null && !batchForm.IsDisposed) {
+            return;
+        }
         batchForm = new BatchSelectionForm(connection);
         batchForm.Owner = ownerForm;
         batchForm.Show();
