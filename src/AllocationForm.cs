@@ -205,7 +205,7 @@ public sealed class AllocationForm : XtraForm
         BeepPlayer.SetEditTextState(txtPaymentAmount, true);
         BeepPlayer.SetGridColumnReadOnly(col_OrigAmount);
         BeepPlayer.SetGridColumnAllowEdit(col_PaymentNow);
-        BeepPlayer.SetGridColumnReadOnly(repositoryItemPaymentNow);
+        repositoryItemPaymentNow.ReadOnly = false;
     }
 
     /// <summary>
@@ -463,6 +463,7 @@ public sealed class AllocationForm : XtraForm
                 resultDataSource.Rows.Add(newRow1);
             }
         }
+      formResult = 1;
       base.Close();
               }
 
@@ -597,10 +598,8 @@ public sealed class AllocationForm : XtraForm
     /// </summary>
     private void btnOK_Click(object sender, System.EventArgs e)
     {
-        // formResult is set to 1 even when ValidData returns early, so a refused save still
-        // reports 1 once the dialog is closed.
+        // formResult is set to 1 by ValidData only when the save is accepted.
         ValidData();
-        formResult = 1;
     }
 
     /// <summary>
