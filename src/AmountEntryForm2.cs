@@ -98,15 +98,17 @@ public class AmountEntryForm2 : DevExpress.XtraEditors.XtraForm
     private void OnSaveClick(object sender, EventArgs e)
     {
         outcome = BeepPlayer.SelectionResult.OK;
-        amount = Convert.ToDecimal(amountEdit.EditValue);
+        decimal entered = Convert.ToDecimal(amountEdit.EditValue);
         mode = modeGroup.EditValue.ToString();
         // Kind "2" accepts only zero or less. The dialog stays open, so the cashier can correct
         // the value.
-        if (mode.Equals("2") && amount > 0)
+        if (mode.Equals("2") && entered > 0)
         {
+            outcome = BeepPlayer.SelectionResult.CANCEL;
             MessageBox.Show("Discount tidak bisa nilai lebih dari 0%", AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Information);
             return;
         }
+        amount = entered;
         Close();
     }
 
