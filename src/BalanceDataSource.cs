@@ -124,8 +124,9 @@ internal sealed class BalanceDataSource
 
         headerRelation = new DataRelation(StringTable.GetString2(-1716918625), headerColumn, detailColumn);
         // The direction here is the reverse of the header relation: the detail table is the parent
-        // and the item table the child, so each item value must match a detail row.
-        itemRelation = new DataRelation(StringTable.GetString2(-1716917279), detailItemColumn, itemColumn);
+        // and the item table the child. No constraints are created, so an item may repeat in the
+        // detail lines.
+        itemRelation = new DataRelation(StringTable.GetString2(-1716917279), detailItemColumn, itemColumn, false);
 
         this.dataSet.Relations.Add(headerRelation);
         this.dataSet.Relations.Add(itemRelation);
