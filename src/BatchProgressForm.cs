@@ -165,8 +165,8 @@ public sealed class BatchProgressForm : DevExpress.XtraEditors.XtraForm
         dbMySql.SetSql(strSQL);
         dt = null;
         // A nonzero result from the account query ends the run at this point, before any audit
-        // entry or completion message.
-        if (dbMySql.Query(StringTable.GetString2(-1716526519), ref dt, true) != 0) { return; }
+        // entry, and shows the failure message.
+        if (dbMySql.Query(StringTable.GetString2(-1716526519), ref dt, true) != 0) { this.Invoke(this.syncCompletedDelegate); return; }
         // The loop counter is a double, so the division below yields a percentage, not an integer
         // quotient. For example, row 3 of 12 gives 25.
         currProgress = dt.Rows.Count;
@@ -192,8 +192,10 @@ public sealed class BatchProgressForm : DevExpress.XtraEditors.XtraForm
             // A positive query result stops the whole batch, not just this account.
             if (dbMySql.Query(StringTable.GetString2(-1716523705), ref dt, true) > 0)
             {
+                this.Invoke(this.syncCompletedDelegate);
                 return;
             }
+            ttlsqamt = 0;
             // Only the last returned row's amount is kept in ttlsqamt.
             foreach (DataRow prdDataRow in dt.Rows)
             {
@@ -206,8 +208,10 @@ public sealed class BatchProgressForm : DevExpress.XtraEditors.XtraForm
             dt = null;
             if (dbMySql.Query(StringTable.GetString2(-1716523705), ref dt, true) > 0)
             {
+                this.Invoke(this.syncCompletedDelegate);
                 return;
             }
+            ttlaramt = 0;
             // Only the last returned row's amount is kept in ttlaramt.
             foreach (DataRow aprDataRow in dt.Rows)
             {
