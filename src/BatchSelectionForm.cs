@@ -122,11 +122,22 @@ public sealed class BatchSelectionForm : XtraForm
     }
 
     /// <summary>
-    /// Each tick reloads and rebinds the grid, replacing the table, so ticks set by hand since the
-    /// last load are lost.
+    /// Each tick reloads and rebinds the grid, replacing the table, unless any row is ticked, so
+    /// ticks set by hand since the last load are kept.
     /// </summary>
     private void HandleRefreshTimerTick(object sender, EventArgs e)
     {
+        this.batchGridView.PostEditor();
+        if (this.batchTable != null)
+        {
+            foreach (DataRow row in this.batchTable.Rows)
+            {
+                if (true.Equals(row[StringTable.GetString2(-1716596402)]))
+                {
+                    return;
+                }
+            }
+        }
         this.LoadBatches();
     }
 

@@ -684,6 +684,14 @@ namespace DevExpress.XtraGrid.Views.Base
                 dgv.BeginEdit(true);
         }
 
+        /// <summary>Puts the open editor's value into its cell; false when the value was rejected.</summary>
+        public bool PostEditor()
+        {
+            if (!PostInplaceEditor())
+                return false;
+            return dgv == null || !dgv.IsCurrentCellInEditMode || dgv.EndEdit();
+        }
+
         /// <summary>The shown columns' captions and the shown rows' values, for export.</summary>
         private void CollectExport(out List<string> headers, out List<object[]> rows)
         {
