@@ -248,6 +248,11 @@ public sealed partial class BillingForm : XtraForm
             this.calculator.AddStockReversal(proid, this.defaultGroup, ref tablelist);
             this.calculator.AddLedgerReversal(proid, this.defaultGroup, ref tablelist);
             this.ReverseDetailPostings(proid, ref tablelist);
+            if (this.detailReadFailed)
+            {
+                ErrorReporter2.Report(string.Format(StringTable.GetString2(-1717201973), code), errorText);
+                return;
+            }
             decimal balance = 0M;
             this.dataAccess.SetCommand(StringTable.GetString2(-1717074202));
             this.dataAccess.AddParameter(StringTable.GetString2(-1716759929), proid);
@@ -317,8 +322,11 @@ public sealed partial class BillingForm : XtraForm
         }
     }
 
+    private bool detailReadFailed;
+
     private void ReverseDetailPostings(string plutype, ref QueryBuilder2 tablelist)
     {
+        this.detailReadFailed = true;
         this.dataAccess.SetCommand(StringTable.GetString2(-1717074351));
         this.dataAccess.AddParameter(StringTable.GetString2(-1716759929), plutype);
         DataTable table = null;
@@ -329,6 +337,7 @@ public sealed partial class BillingForm : XtraForm
         {
             if (table != null)
             {
+                this.detailReadFailed = false;
                 foreach (DataRow row in table.Rows)
                 {
                     string code;
