@@ -113,10 +113,12 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
                 quantity = System.Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716760397))); existingLineNumber = System.Convert.ToInt32(gridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716760493)));
             }
             catch (System.Exception) { }
-            // The price depends on item, unit, payment terms and the rate field. The rate field is
-            // converted directly, so an empty or non-numeric rate throws here, and this item-pick
-            // branch has no surrounding catch.
-            unitPrice = calculator.GetPrice(itemCode, unitName, paymentTerms.Text, System.Convert.ToDecimal(rateEdit.EditValue));
+            // The price depends on item, unit, payment terms and the rate field. An empty or
+            // non-numeric rate is taken as zero.
+            decimal rateValue = 0.0m;
+            try { rateValue = System.Convert.ToDecimal(rateEdit.EditValue); }
+            catch (System.Exception) { }
+            unitPrice = calculator.GetPrice(itemCode, unitName, paymentTerms.Text, rateValue);
             unitPrice = System.Math.Round(unitPrice, Settings2.DecimalPlaces);
             // Tax here is taken on price times quantity without discounts, because a picked item
             // always starts with all four discounts at zero. For example, price 12.50 times
