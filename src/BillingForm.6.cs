@@ -51,25 +51,25 @@ public sealed partial class BillingForm : XtraForm
         decimal adjustment = default(decimal);
         decimal reserve = default(decimal);
         // Any failure while reading the row, such as no selection or a null cell, is swallowed.
-        // The fields read before the failure keep their values and the rest stay at their
-        // defaults.
+        // A cell after the code that cannot be read stays at its default and the other cells
+        // are still read.
         try
         {
             rowHandle = gridView.GetSelectedRows()[0];
             code = gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716729436)).ToString();
-            name = gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716777419)).ToString();
-            displayName = gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716748054)).ToString();
-            selectedType = gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716729448)).ToString();
-            quantity = Convert.ToDecimal(gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716760397)));
-            rateOne = Convert.ToDecimal(gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716684197)));
-            rateTwo = Convert.ToDecimal(gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716697675)));
-            rateThree = Convert.ToDecimal(gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716697740)));
-            rateFour = Convert.ToDecimal(gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716697805)));
-            unitPrice = Convert.ToDecimal(gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716729579)));
-            total = Convert.ToDecimal(gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716738430)));
-            reserve = Convert.ToDecimal(gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1717063462)));
-            rateCode = gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716554711)).ToString();
-            adjustment = Convert.ToDecimal(gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716697616)));
+            name = Convert.ToString(gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716777419)));
+            displayName = Convert.ToString(gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716748054)));
+            selectedType = Convert.ToString(gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716729448)));
+            quantity = BeepPlayer.ToDecimal2(gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716760397)));
+            rateOne = BeepPlayer.ToDecimal2(gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716684197)));
+            rateTwo = BeepPlayer.ToDecimal2(gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716697675)));
+            rateThree = BeepPlayer.ToDecimal2(gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716697740)));
+            rateFour = BeepPlayer.ToDecimal2(gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716697805)));
+            unitPrice = BeepPlayer.ToDecimal2(gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716729579)));
+            total = BeepPlayer.ToDecimal2(gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716738430)));
+            reserve = BeepPlayer.ToDecimal2(gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1717063462)));
+            rateCode = Convert.ToString(gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716554711)));
+            adjustment = BeepPlayer.ToDecimal2(gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716697616)));
         }
         catch (Exception)
         {
