@@ -29,7 +29,7 @@ public sealed partial class BillingForm2 : XtraForm
 		((RepositoryItem)this.customerLookUp.Properties).ReadOnly = readOnly;
 		// This only ever switches the customer lookup on. CalculateSummary switches it off once
 		// the grid has rows, so this call does not undo that.
-		if (!readOnly && !this.customerLookUp.Enabled)
+		if (!readOnly && !this.customerLookUp.Enabled && (this.gridControl.DataSource == null || ((DataTable)this.gridControl.DataSource).Rows.Count == 0))
 		{
 			this.customerLookUp.Enabled = !readOnly;
 		}
