@@ -573,8 +573,11 @@ public sealed partial class BillingForm2 : XtraForm
                 row[StringTable.GetString2(-1716764765)] = BeepPlayer.ToString2(src[StringTable.GetString2(-1716764765)]);
                 row[StringTable.GetString2(-1717126374)] = BeepPlayer.ToString2(src[StringTable.GetString2(-1717126374)]);
                 // The rate, rate type and price come from a second lookup by code. If that lookup
-                // returns nothing, the values from the previous line carry over, since the ref
-                // variables are not reset.
+                // returns nothing, they stay at zero and empty, since the ref variables are reset
+                // for each line.
+                rate = 0;
+                rateType = string.Empty;
+                price = 0;
                 LoadHeaderValues(BeepPlayer.ToString2(src[StringTable.GetString2(-1717148736)]), ref rate, ref rateType, ref price);
                 row[StringTable.GetString2(-1716559870)] = rate;
                 row[StringTable.GetString2(-1716559853)] = rateType;
