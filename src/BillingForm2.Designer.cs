@@ -655,10 +655,10 @@ public sealed partial class BillingForm2 : XtraForm {
 						if (Settings2.PostingMode == Settings2.ConfigMode.Perpetual) {
 							if (lineType.Equals(StringTable.GetString2(-1716767579))) {
 								calculator.PostEntry(lineKey, code, BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1717148736)]), currentCode, lineBranch, paymentComboBox.EditValue.ToString(), BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716760397)]), BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1716729448)]), newRate, ref updateQuery);
-								calculator.PostEntry(oldItem, baseCurrency, oldUnit, decimal.MinusOne * oldQuantity, oldRate, paymentComboBox.Text, newUnit, newQuantity, newRate, lineBranch, false, ref updateQuery);
-								calculator.PostEntry(BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1717148736)]), balanceEdit2.Text, oldItem, oldQuantity * decimal.MinusOne, oldUnit, oldRate, ref updateQuery);
-								calculator.PostEntry(BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1717148736)]), balanceEdit2.Text, newItem, newQuantity, newUnit, newRate, ref updateQuery);
 							}
+							calculator.PostEntry(oldItem, baseCurrency, oldUnit, decimal.MinusOne * oldQuantity, oldRate, paymentComboBox.Text, newUnit, newQuantity, newRate, lineBranch, false, ref updateQuery);
+							calculator.PostEntry(BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1717148736)]), balanceEdit2.Text, oldItem, oldQuantity * decimal.MinusOne, oldUnit, oldRate, ref updateQuery);
+							calculator.PostEntry(BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1717148736)]), balanceEdit2.Text, newItem, newQuantity, newUnit, newRate, ref updateQuery);
 						} else if (Settings2.PostingMode == Settings2.ConfigMode.Periodic) {
 							decimal oldNetCost = BeepPlayer.ToDecimal2(oldRow[StringTable.GetString2(-1716729579)]) - calculator.CalculateTax(BeepPlayer.ToDecimal2(oldRow[StringTable.GetString2(-1716729579)]), BeepPlayer.ToDecimal2(oldRow[StringTable.GetString2(-1716697616)]), BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1716554711)]));
 							decimal oldCost = BeepPlayer.ToDecimal2(oldRow[StringTable.GetString2(-1716553792)]);
@@ -728,8 +728,7 @@ public sealed partial class BillingForm2 : XtraForm {
 							decimal otherNetCost = BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716729579)]) - calculator.CalculateTax(BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716729579)]), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716697616)]), BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1716554711)]));
 							decimal otherCost = BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716553792)]);
 							decimal otherBaseValue = Convert.ToDecimal(baseEdit.EditValue);
-							string warehouse = BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1717148736)]);
-							calculator.PostEntry(warehouse, code, BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1717126374)]), docDate, currentCode, paymentComboBox.Text, BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1716729135)]), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716760397)]), BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1716729448)]), otherNetCost, otherCost, otherBaseValue, ref updateQuery);
+							calculator.PostEntry(lineKey, code, BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1717126374)]), docDate, currentCode, paymentComboBox.Text, BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1716729135)]), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716760397)]), BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1716729448)]), otherNetCost, otherCost, otherBaseValue, ref updateQuery);
 						}
 					} else {
 						DataRow keptRow = BeepPlayer.FindRow(savedLines, StringTable.GetString2(-1716777419), lineKey);
