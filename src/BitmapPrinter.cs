@@ -127,9 +127,9 @@ internal sealed class BitmapPrinter
         writer.Write(((byte)30));
         writer.Flush();
         byte[] msBytes = w.ToArray();
-        // Encoding.Default maps bytes through the system code page, so bytes above 0x7F may not
-        // come back unchanged on every locale.
-        strResult = strResult + Encoding.Default.GetString(msBytes);
+        // Code page 437, which FileWriter uses to send the text to the printer, maps every byte to
+        // one char and back, so raster bytes above 0x7F reach the printer unchanged on every locale.
+        strResult = strResult + Encoding.GetEncoding(437).GetString(msBytes);
         return strResult;
     }
 
