@@ -21,7 +21,7 @@ internal sealed class CacheSynchronizer
     }
     static CacheSynchronizer instance = null;
     /// <summary>
-    /// These maps are replaced in place by the worker thread while other threads may read them.
+    /// These maps are rebuilt by the worker thread and then swapped in whole while other threads may read them.
     /// </summary>
     public static Dictionary<string, string> ValueMap = new Dictionary<string, string>();
     public static Dictionary<string, string> TypeEntries = new Dictionary<string, string>();
@@ -140,16 +140,16 @@ internal sealed class CacheSynchronizer
         NpgsqlCommand command = new NpgsqlCommand(StringTable.GetString2(-1716781018), connection);
         command.Parameters.AddWithValue(StringTable.GetString2(-1716780076), Settings2.ActiveScope);
         NpgsqlDataReader reader = command.ExecuteReader();
-        // The map is cleared only after ExecuteReader succeeds, so a failed query leaves the old
-        // contents. A duplicate key makes Add throw and leaves the map partly filled until the
-        // next cycle.
-        ValueMap.Clear();
+        // A new map is filled and swapped in only when every row has been read, so a failed query
+        // or a duplicate key (Add throws) leaves the old contents until the next cycle.
+        Dictionary<string, string> map = new Dictionary<string, string>();
         while (reader.Read())
         {
-            ValueMap.Add(BeepPlayer.aioy(reader.GetValue(0)), BeepPlayer.aioy(reader.GetValue(1)));
+            map.Add(BeepPlayer.aioy(reader.GetValue(0)), BeepPlayer.aioy(reader.GetValue(1)));
         }    
         reader.Close();
         reader = null;
+        ValueMap = map;
     }
 
     private void LoadNameMap()
@@ -157,27 +157,28 @@ internal sealed class CacheSynchronizer
         NpgsqlCommand command = new NpgsqlCommand(StringTable.GetString2(-1716780090), connection);
         command.Parameters.AddWithValue(StringTable.GetString2(-1716780076), Settings2.ActiveScope);
         NpgsqlDataReader reader = command.ExecuteReader();
-        NameMap.Clear();
+        Dictionary<string, string> map = new Dictionary<string, string>();
         while (reader.Read())
         {
-            NameMap.Add(BeepPlayer.aioy(reader.GetValue(0)), BeepPlayer.aioy(reader.GetValue(1)));
+            map.Add(BeepPlayer.aioy(reader.GetValue(0)), BeepPlayer.aioy(reader.GetValue(1)));
         }
         reader.Close();
         reader = null;
+        NameMap = map;
     }
 
     private void LoadEntries()
     {
         NpgsqlCommand command = new NpgsqlCommand(StringTable.GetString2(-1716780194), connection);
         NpgsqlDataReader reader = command.ExecuteReader();          
-        // All six maps are emptied before any row is read, so an exception during the loop leaves
-        // them partly filled.
-        WriteEntries.Clear();
-        ReadOnlyEntries.Clear();
-        TypeEntries.Clear();
-        UnflaggedTypeEntries.Clear();
-        FlaggedEntries.Clear();
-        OtherEntries.Clear();
+        // All six maps are filled anew and swapped in only after every row is read, so an exception
+        // during the loop leaves the old maps in place.
+        Dictionary<string, string> write = new Dictionary<string, string>();
+        Dictionary<string, string> readOnly = new Dictionary<string, string>();
+        Dictionary<string, string> type = new Dictionary<string, string>();
+        Dictionary<string, string> unflaggedType = new Dictionary<string, string>();
+        Dictionary<string, string> flagged = new Dictionary<string, string>();
+        Dictionary<string, string> other = new Dictionary<string, string>();
         // One row can land in several maps. For example, a flagged row of the matched kind goes
         // into both TypeEntries and FlaggedEntries, and column 4 can also add it to
         // ReadOnlyEntries or WriteEntries.
@@ -187,30 +188,36 @@ internal sealed class CacheSynchronizer
             bool flag = BeepPlayer.aoyy(reader.GetBoolean(2));
             if (kind.Equals(StringTable.GetString2(-1716767675)))
             {
-                TypeEntries.Add(BeepPlayer.aioy(reader.GetString(0)), BeepPlayer.aioy(reader.GetString(1)));
+                type.Add(BeepPlayer.aioy(reader.GetString(0)), BeepPlayer.aioy(reader.GetString(1)));
                 if (flag == false)
                 {
-                    UnflaggedTypeEntries.Add(BeepPlayer.aioy(reader.GetString(0)), BeepPlayer.aioy(reader.GetString(1)));
+                    unflaggedType.Add(BeepPlayer.aioy(reader.GetString(0)), BeepPlayer.aioy(reader.GetString(1)));
                 }
             }
             else
             {
-                OtherEntries.Add(BeepPlayer.aioy(reader.GetString(0)), BeepPlayer.aioy(reader.GetString(1)));
+                other.Add(BeepPlayer.aioy(reader.GetString(0)), BeepPlayer.aioy(reader.GetString(1)));
             }
             if (flag == true)
             {
-                FlaggedEntries.Add(BeepPlayer.aioy(reader.GetString(0)), BeepPlayer.aioy(reader.GetString(1)));
+                flagged.Add(BeepPlayer.aioy(reader.GetString(0)), BeepPlayer.aioy(reader.GetString(1)));
             }
             if (BeepPlayer.aoys(reader.GetString(4)).Equals(StringTable.GetString2(-1716766755)))
             {
-                ReadOnlyEntries.Add(BeepPlayer.aioy(reader.GetString(0)), BeepPlayer.aioy(reader.GetString(1)));
+                readOnly.Add(BeepPlayer.aioy(reader.GetString(0)), BeepPlayer.aioy(reader.GetString(1)));
             }
             if (BeepPlayer.aoys(reader.GetString(4)).Equals(StringTable.GetString2(-1716767731)))
             {
-                WriteEntries.Add(BeepPlayer.aioy(reader.GetString(0)), BeepPlayer.aioy(reader.GetString(1)));
+                write.Add(BeepPlayer.aioy(reader.GetString(0)), BeepPlayer.aioy(reader.GetString(1)));
             }
         }
         reader.Close();
         reader = null;
+        WriteEntries = write;
+        ReadOnlyEntries = readOnly;
+        TypeEntries = type;
+        UnflaggedTypeEntries = unflaggedType;
+        FlaggedEntries = flagged;
+        OtherEntries = other;
     }
 }
