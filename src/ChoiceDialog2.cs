@@ -179,7 +179,7 @@ public sealed class ChoiceDialog2 : XtraForm
         this.OKButton.Size = new System.Drawing.Size(74, 30);
         this.OKButton.TabIndex = 3;
         this.OKButton.Text = "Ok";
-        this.OKButton.Click += new System.EventHandler(this.OnCancelClick);
+        this.OKButton.Click += new System.EventHandler(this.OnAcceptClick);
         // 
         // CancelButton
         // 
@@ -189,7 +189,7 @@ public sealed class ChoiceDialog2 : XtraForm
         this.CancelButton.Size = new System.Drawing.Size(74, 30);
         this.CancelButton.TabIndex = 2;
         this.CancelButton.Text = "Cancel";
-        this.CancelButton.Click += new System.EventHandler(this.OnAcceptClick);
+        this.CancelButton.Click += new System.EventHandler(this.OnCancelClick);
         // 
         // ChoiceDialog2
         // 
