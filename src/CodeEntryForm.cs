@@ -149,7 +149,7 @@ public sealed class CodeEntryForm : DevExpress.XtraEditors.XtraForm
         if (!rangeMode)
         {
             var rows = from DataRow row in codeTable.Rows
-                       where (ownerKey.Equals(BeepPlayer.aoys(row[StringTable.GetString2(-1716777419)])))
+                       where (row.RowState != DataRowState.Deleted && ownerKey.Equals(BeepPlayer.aoys(row[StringTable.GetString2(-1716777419)])))
                        select row;
             foreach (DataRow row in rows.ToList())
             {
@@ -162,7 +162,7 @@ public sealed class CodeEntryForm : DevExpress.XtraEditors.XtraForm
         else
         {
             var rows = from DataRow row in codeTable.Rows
-                       where (groupKey.Equals(BeepPlayer.aoys(row[StringTable.GetString2(-1717118314)])))
+                       where (row.RowState != DataRowState.Deleted && groupKey.Equals(BeepPlayer.aoys(row[StringTable.GetString2(-1717118314)])))
                        select row;
             foreach (DataRow row in rows.ToList())
             {
@@ -507,6 +507,8 @@ public sealed class CodeEntryForm : DevExpress.XtraEditors.XtraForm
         for (int i = 0; i < table.Rows.Count; i++)
         {
             DataRow row = table.Rows[i];
+            if (row.RowState == DataRowState.Deleted)
+                continue;
             bool codeMatches = row[codeColumn].ToString().Equals(code);
             bool keyMatches = row[keyColumn].ToString().Equals(key);
             bool typeMatches = row[typeColumn].ToString().Equals(typeValue);
