@@ -458,14 +458,14 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
 
             BeepPlayer.SetProgress(20);
             rowIndex = 0;
-            // The same builder is reused to read the lines already stored under the new number. A
+            // The same builder is reused to read the lines already stored under the old number. A
             // result above zero ends the save, and the queued batch is dropped without being
             // executed.
             string existingLinesQuery = StringTable.GetString2(-1717545484);
             DataTable dtExisting = null;
             objDataUpdate.SetMode(QueryBuilder2.QueryMode.Select);
             objDataUpdate.SetText(existingLinesQuery);
-            objDataUpdate.Set(documentKey, inputCode);
+            objDataUpdate.Set(documentKey, customerName);
             if (objDataUpdate.Query(ref dtExisting) > 0)
             {
                 return;
