@@ -278,13 +278,13 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
                 price = Convert.ToDecimal(lineGridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716729579)));
                 itemCode = lineGridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716729436)).ToString();
                 unit = lineGridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716729448)).ToString();
-                itemType = lineGridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716776633)).ToString();
+                itemType = Convert.ToString(lineGridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716776633)));
                 // Negative entries are taken as their absolute value, here and for price, discount
                 // and rate. A return cannot be entered as a negative quantity through this
                 // handler.
                 quantity = Math.Abs(Convert.ToDecimal(newValue));
                 discount = Convert.ToDecimal(lineGridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716684197)));
-                rateUnit = lineGridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716554711)).ToString();
+                rateUnit = Convert.ToString(lineGridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716554711)));
 
                 // For these two document types the quantity change keeps the stored price and
                 // never re-prices it, because the price is a group sum set when the item was
