@@ -64,10 +64,9 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
                 {
                     price = SumByGroup(groupCode);
                     rate = priceCalculator.GetRate(itemCode, newValue);
-                    // This branch writes price * rate directly, but execution still continues to
-                    // the rounding step below. There, price holds only the group sum, and that
-                    // value overwrites this cell.
-                    lineGridView.SetRowCellValue(e.RowHandle, "rm_trans_itemprice", price * rate);
+                    // This branch sets price to the group sum times the rate, and the rounding
+                    // step below writes that value to this cell.
+                    price = price * rate;
                 }
                 else if (hasOverride)
                 {
@@ -370,12 +369,13 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
         catch (Exception ex)
         { }
 
-        // An empty item code marks the row invalid, but the normalizing below still runs and
+        // An empty item code marks the row invalid and returns before the normalizing below
         // writes to the row.
         if (itemCode.Equals(string.Empty))
         {
             e.Valid = false;
             SendKeys.Send("{HOME}");
+            return;
         }
 
         // With hasOverride set, the type is replaced by a fixed value from StringTable, whatever
