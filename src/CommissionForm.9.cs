@@ -115,7 +115,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
             query.luz(StringTable.GetString2(-1716903384), isActive);
 
             query.luz(StringTable.GetString2(-1717557611), editNote);
-            query.luy(StringTable.GetString2(-1716715163), StringTable.GetString2(-1716768230), customerName, string.Empty);
+            query.luy(StringTable.GetString2(-1716715163), StringTable.GetString2(-1716768230), detailCode, string.Empty);
             query.lvb();
         }
     }
