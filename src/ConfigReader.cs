@@ -1176,6 +1176,7 @@ internal sealed class ConfigReader {
         decimal conversion, difference;
         string result = tableName + StringTable.GetString2(-1717080644);
         partnerCode = string.Empty;
+        System.Collections.Generic.HashSet<string> cleanedCodes = new System.Collections.Generic.HashSet<string>();
         lines = sourceSession.anpm(StringTable.GetString2(-1717079260));
         foreach (System.Data.DataRow line in lines.Rows) {
             code = BeepPlayer.aoys(line[StringTable.GetString2(-1716773040)]);
@@ -1225,7 +1226,9 @@ internal sealed class ConfigReader {
                 // Target lines missing from the source are deleted and their stock is reversed
                 // before the line is updated. This keeps stock consistent when lines are removed
                 // at the branch.
-                RemoveMissingLines(code, lines, ref builder);
+                if (cleanedCodes.Add(code)) {
+                    RemoveMissingLines(code, lines, ref builder);
+                }
                 keyFields = new System.Collections.Generic.Dictionary<string, string>();
                 keyFields.Add(StringTable.GetString2(-1716729135), itemCode);
                 keyFields.Add(StringTable.GetString2(-1716773040), code);
@@ -1675,9 +1678,8 @@ internal sealed class ConfigReader {
                 // source, writes nothing.
                 if (extraAmount > decimal.Zero) {
                     if (extraType.Equals(StringTable.GetString2(-1716777903))) {
-                        // In this branch both lines are posted with a zero credit and the second
-                        // line also with a zero debit. Only the account6 line carries the extra
-                        // amount.
+                        // In this branch the account6 line is debited with the extra amount and
+                        // the account10 line is credited with it, so the two lines balance.
                         debitA = default(decimal);
                         creditA = default(decimal);
                         debitA = extraAmount;
@@ -1688,7 +1690,7 @@ internal sealed class ConfigReader {
                         }
                         binder.aduq(lineNo, code, StringTable.GetString2(-1716767587), date, StringTable.GetString2(-1716778092), reference, account6, StringTable.GetString2(-1716767675), debitA, creditA, location, StringTable.GetString2(-1716778105), decimal.One, LookupBinder.DefaultReportOptions, note, ref builder);
                         debitA = default(decimal);
-                        creditA = default(decimal);
+                        creditA = extraAmount;
                         lineNo++;
                         note = string.Empty;
                         if (binder.aosg(account10)) {
@@ -1749,9 +1751,8 @@ internal sealed class ConfigReader {
             string reference = BeepPlayer.aoys(record[StringTable.GetString2(-1716778506)]);
             string location = BeepPlayer.aoys(record[StringTable.GetString2(-1716708561)]);
             string currency = BeepPlayer.aoys(record[StringTable.GetString2(-1716777607)]);
-            // The rate column is read as an integer and converted to decimal for posting, so any
-            // fractional rate is lost.
-            int rateValue = BeepPlayer.aoyv(record[StringTable.GetString2(-1716778545)]);
+            // The rate column is read as a decimal for posting, so a fractional rate is kept.
+            decimal rateValue = BeepPlayer.ToDecimal2(record[StringTable.GetString2(-1716778545)]);
             // Zero and negative amounts post nothing for the record.
             if (amount > decimal.Zero) {
                 int lineNo = 0;
@@ -1840,11 +1841,10 @@ internal sealed class ConfigReader {
             amount8 = BeepPlayer.ToDecimal2(record[StringTable.GetString2(-1716904888)]);
             amount9 = BeepPlayer.ToDecimal2(record[StringTable.GetString2(-1716904935)]);
             amount10 = BeepPlayer.ToDecimal2(record[StringTable.GetString2(-1716916345)]);
-            // Unlike the sales path, this test uses the unreduced amount10, while the subtraction
-            // uses the reduced one. For example, with amount5 = 400, amount10 = 500, amount1 = 100
-            // and amount9 = 50, the test is false and the excess stays zero. With amount5 = 600,
-            // the excess is 600 - 350 = 250, so the account6 line carries 350.
-            if (amount5 > amount10) {
+            // As in the sales path, the test and the subtraction both use the reduced amount10.
+            // For example, with amount5 = 400, amount10 = 500, amount1 = 100 and amount9 = 50,
+            // the excess is 400 - 350 = 50, so the account6 line carries 350.
+            if (amount5 > amount10 - amount1 - amount9) {
                 excess = amount5 - (amount10 - amount1 - amount9);
             }
             AddAccountLines(ref builder, code, reference, StringTable.GetString2(-1716777189), StringTable.GetString2(-1716767723), date, location, currencyCode, currencyRate, defaultLabel, ref lineNo);
