@@ -328,8 +328,13 @@ public sealed partial class DataImportForm : DevExpress.XtraEditors.XtraForm
         // a message, leaving the controls enabled.
         if (sourceConnection.OpenConnection(true) == 0)
         {
-            // The result of this check is not used to decide whether the import starts.
-            CheckSourceState();
+            // A non-zero result from this check stops the start, leaving the controls enabled.
+            if (CheckSourceState() != 0)
+            {
+                sourceConnection.CloseConnection(true);
+                sourceConnection = null;
+                return;
+            }
         }
         else
         {
@@ -479,10 +484,10 @@ public sealed partial class DataImportForm : DevExpress.XtraEditors.XtraForm
     }
 
     /// <summary>
-    /// Runs the prepared source query into a table. It returns 0 on success and -1 when the data
-    /// layer reports a non-zero status; neither path touches the UI. It returns 1 after an
-    /// exception, having appended to the log, cleared isRunning and marshalled onError to the UI
-    /// thread.
+    /// Runs the prepared source query into a table. It returns 0 on success without touching the
+    /// UI. It returns -1 when the data layer reports a non-zero status, having cleared isRunning
+    /// and marshalled onError to the UI thread. It returns 1 after an exception, having also
+    /// appended to the log.
     /// </summary>
     private int FillSourceTable(PostgresAccess access, ref DataTable table, Func<string, string> describeError, ImportActionHandler onError)
     {
@@ -493,6 +498,11 @@ public sealed partial class DataImportForm : DevExpress.XtraEditors.XtraForm
             table = null;
             if (access.aice(StringTable.GetString2(-1716767829), ref table, true) > 0)
             {
+                isRunning = false;
+                if (InvokeRequired)
+                {
+                    Invoke(onError);
+                }
                 return -1;
             }
         }
@@ -572,14 +582,14 @@ public sealed partial class DataImportForm : DevExpress.XtraEditors.XtraForm
         double processed = 0d;
 
         sourceAccess.aice(StringTable.GetString2(-1716963913));
-        // The count query failing calls FailImport, but the data query failing calls FinishImport.
-        // Both return the same non-zero state to RunStep.
+        // The count query and the data query both call FailImport when they fail, and both
+        // return a non-zero state to RunStep.
         int state = FillSourceTable(sourceAccess, ref table, title, -1716963965, new ImportActionHandler(FailImport));
         if (state != 0) return state;
         ReadTotalRows(table);
 
         sourceAccess.aice(StringTable.GetString2(-1716963977));
-        state = FillSourceTable(sourceAccess, ref table, title, -1716964013, new ImportActionHandler(FinishImport));
+        state = FillSourceTable(sourceAccess, ref table, title, -1716964013, new ImportActionHandler(FailImport));
         if (state != 0) return state;
 
         double total = totalRows;
@@ -639,7 +649,7 @@ public sealed partial class DataImportForm : DevExpress.XtraEditors.XtraForm
         ReadTotalRows(table);
 
         sourceAccess.aice(StringTable.GetString2(-1716964076));
-        state = FillSourceTable(sourceAccess, ref table, title, -1716964013, new ImportActionHandler(FinishImport));
+        state = FillSourceTable(sourceAccess, ref table, title, -1716964013, new ImportActionHandler(FailImport));
         if (state != 0) return state;
 
         double total = totalRows;
@@ -702,7 +712,7 @@ public sealed partial class DataImportForm : DevExpress.XtraEditors.XtraForm
         ReadTotalRows(table);
 
         sourceAccess.aice(StringTable.GetString2(-1716964226));
-        state = FillSourceTable(sourceAccess, ref table, title, -1716964013, new ImportActionHandler(FinishImport));
+        state = FillSourceTable(sourceAccess, ref table, title, -1716964013, new ImportActionHandler(FailImport));
         if (state != 0) return state;
 
         double total = totalRows;
@@ -765,7 +775,7 @@ public sealed partial class DataImportForm : DevExpress.XtraEditors.XtraForm
         ReadTotalRows(table);
 
         sourceAccess.aice(StringTable.GetString2(-1716964309));
-        state = FillSourceTable(sourceAccess, ref table, title, -1716963965, new ImportActionHandler(FinishImport));
+        state = FillSourceTable(sourceAccess, ref table, title, -1716963965, new ImportActionHandler(FailImport));
         if (state != 0) return state;
 
         double total = totalRows;
@@ -840,7 +850,7 @@ public sealed partial class DataImportForm : DevExpress.XtraEditors.XtraForm
         ReadTotalRows(table);
 
         sourceAccess.aice(StringTable.GetString2(-1716963437));
-        state = FillSourceTable(sourceAccess, ref table, title, -1716964013, new ImportActionHandler(FinishImport));
+        state = FillSourceTable(sourceAccess, ref table, title, -1716964013, new ImportActionHandler(FailImport));
         if (state != 0) return state;
 
         double total = totalRows;
@@ -905,7 +915,7 @@ public sealed partial class DataImportForm : DevExpress.XtraEditors.XtraForm
         ReadTotalRows(table);
 
         sourceAccess.aice(StringTable.GetString2(-1716963527));
-        state = FillSourceTable(sourceAccess, ref table, title, -1716964013, new ImportActionHandler(FinishImport));
+        state = FillSourceTable(sourceAccess, ref table, title, -1716964013, new ImportActionHandler(FailImport));
         if (state != 0) return state;
 
         double total = totalRows;
@@ -964,7 +974,7 @@ public sealed partial class DataImportForm : DevExpress.XtraEditors.XtraForm
         ReadTotalRows(table);
 
         sourceAccess.aice(StringTable.GetString2(-1716963640));
-        state = FillSourceTable(sourceAccess, ref table, title, -1716964013, new ImportActionHandler(FinishImport));
+        state = FillSourceTable(sourceAccess, ref table, title, -1716964013, new ImportActionHandler(FailImport));
         if (state != 0) return state;
 
         double total = totalRows;
@@ -1027,7 +1037,7 @@ public sealed partial class DataImportForm : DevExpress.XtraEditors.XtraForm
         ReadTotalRows(table);
 
         sourceAccess.aice(StringTable.GetString2(-1716963745));
-        state = FillSourceTable(sourceAccess, ref table, title, -1716964013, new ImportActionHandler(FinishImport));
+        state = FillSourceTable(sourceAccess, ref table, title, -1716964013, new ImportActionHandler(FailImport));
         if (state != 0) return state;
 
         double total = totalRows;
@@ -1143,7 +1153,7 @@ public sealed partial class DataImportForm : DevExpress.XtraEditors.XtraForm
         ReadTotalRows(table);
 
         sourceAccess.aice(StringTable.GetString2(-1716964953));
-        state = FillSourceTable(sourceAccess, ref table, title, -1716964013, new ImportActionHandler(FinishImport));
+        state = FillSourceTable(sourceAccess, ref table, title, -1716964013, new ImportActionHandler(FailImport));
         if (state != 0) return state;
 
         double total = totalRows;
@@ -1338,7 +1348,7 @@ public sealed partial class DataImportForm : DevExpress.XtraEditors.XtraForm
         ReadTotalRows(table);
 
         sourceAccess.aice(StringTable.GetString2(-1716965161));
-        state = FillSourceTable(sourceAccess, ref table, title, -1716964013, new ImportActionHandler(FinishImport));
+        state = FillSourceTable(sourceAccess, ref table, title, -1716964013, new ImportActionHandler(FailImport));
         if (state != 0) return state;
 
         double total = totalRows;
@@ -1454,7 +1464,7 @@ public sealed partial class DataImportForm : DevExpress.XtraEditors.XtraForm
         ReadTotalRows(table);
 
         sourceAccess.aice(StringTable.GetString2(-1716964365));
-        state = FillSourceTable(sourceAccess, ref table, title, -1716964013, new ImportActionHandler(FinishImport));
+        state = FillSourceTable(sourceAccess, ref table, title, -1716964013, new ImportActionHandler(FailImport));
         if (state != 0) return state;
 
         double total = totalRows;
@@ -1627,12 +1637,12 @@ public sealed partial class DataImportForm : DevExpress.XtraEditors.XtraForm
                 // the item and skips its units and prices.
                 if (saved)
                 {
-                    ImportItemUnits(itemCode, sourceAccess);
-                    ImportItemPrices(itemCode, sourceAccess);
-                    ImportItemPriceLevels(itemCode, sourceAccess);
+                    if (ImportItemUnits(itemCode, sourceAccess) != 0) return result;
+                    if (ImportItemPrices(itemCode, sourceAccess) != 0) return result;
+                    if (ImportItemPriceLevels(itemCode, sourceAccess) != 0) return result;
                     if (itemType.Equals(StringTable.GetString2(-1716766763)))
                     {
-                        ImportItemComponents(itemCode, sourceAccess);
+                        if (ImportItemComponents(itemCode, sourceAccess) != 0) return result;
                     }
                 }
             }
@@ -1669,7 +1679,7 @@ public sealed partial class DataImportForm : DevExpress.XtraEditors.XtraForm
 
         access.aice(StringTable.GetString2(-1716964712));
         access.aice(StringTable.GetString2(-1716724850), (object)itemCodeFilter);
-        state = FillSourceTable(sourceAccess, ref table, title, -1716964013, new ImportActionHandler(FinishImport));
+        state = FillSourceTable(sourceAccess, ref table, title, -1716964013, new ImportActionHandler(FailImport));
         if (state != 0) return state;
 
         double total = totalRows;
@@ -1769,7 +1779,7 @@ public sealed partial class DataImportForm : DevExpress.XtraEditors.XtraForm
 
         access.aice(StringTable.GetString2(-1716962117));
         access.aice(StringTable.GetString2(-1716724850), (object)itemCodeFilter);
-        state = FillSourceTable(sourceAccess, ref table, title, -1716964013, new ImportActionHandler(FinishImport));
+        state = FillSourceTable(sourceAccess, ref table, title, -1716964013, new ImportActionHandler(FailImport));
         if (state != 0) return state;
 
         double total = totalRows;
@@ -1865,7 +1875,7 @@ public sealed partial class DataImportForm : DevExpress.XtraEditors.XtraForm
 
         access.aice(StringTable.GetString2(-1716961607));
         access.aice(StringTable.GetString2(-1716724850), (object)itemCodeFilter);
-        state = FillSourceTable(sourceAccess, ref table, title, -1716964013, new ImportActionHandler(FinishImport));
+        state = FillSourceTable(sourceAccess, ref table, title, -1716964013, new ImportActionHandler(FailImport));
         if (state != 0) return state;
 
         double total = totalRows;
@@ -1956,7 +1966,7 @@ public sealed partial class DataImportForm : DevExpress.XtraEditors.XtraForm
 
         access.aice(StringTable.GetString2(-1716963083));
         access.aice(StringTable.GetString2(-1716724850), (object)itemCodeFilter);
-        state = FillSourceTable(sourceAccess, ref table, title, -1716964013, new ImportActionHandler(FinishImport));
+        state = FillSourceTable(sourceAccess, ref table, title, -1716964013, new ImportActionHandler(FailImport));
         if (state != 0) return state;
 
         double total = totalRows;
@@ -2069,7 +2079,7 @@ public sealed partial class DataImportForm : DevExpress.XtraEditors.XtraForm
         sql += StringTable.GetString2(-1716975857);
         sourceAccess.aice(sql);
         sourceAccess.aice(StringTable.GetString2(-1716962787), (object)endOfToday);
-        state = FillSourceTable(sourceAccess, ref table, title, -1716964013, new ImportActionHandler(FinishImport));
+        state = FillSourceTable(sourceAccess, ref table, title, -1716964013, new ImportActionHandler(FailImport));
         if (state != 0) return state;
 
         double total = totalRows;
@@ -2176,7 +2186,7 @@ public sealed partial class DataImportForm : DevExpress.XtraEditors.XtraForm
         ReadTotalRows(table);
 
         sourceAccess.aice(StringTable.GetString2(-1716974205));
-        state = FillSourceTable(sourceAccess, ref table, title, -1716964013, new ImportActionHandler(FinishImport));
+        state = FillSourceTable(sourceAccess, ref table, title, -1716964013, new ImportActionHandler(FailImport));
         if (state != 0) return state;
 
         double total = totalRows;
@@ -2313,7 +2323,7 @@ public sealed partial class DataImportForm : DevExpress.XtraEditors.XtraForm
 
         sourceAccess.aice(StringTable.GetString2(-1716974525));
         sourceAccess.aice(StringTable.GetString2(-1717011032), (object)endOfToday);
-        int state = FillSourceTable(sourceAccess, ref table, title, -1716964013, new ImportActionHandler(FinishImport));
+        int state = FillSourceTable(sourceAccess, ref table, title, -1716964013, new ImportActionHandler(FailImport));
         if (state != 0) return state;
 
         if (table.Rows.Count > 0)
