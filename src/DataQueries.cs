@@ -62,8 +62,7 @@ sealed class DataQueries
     }
 
     /// <summary>
-    /// Reads the first row only. Unlike the last-row readers, it does not check Tbl for null and
-    /// does not call CloseConnection.
+    /// Reads the first row only. Unlike the last-row readers, it does not check Tbl for null.
     /// </summary>
     public static string LoadFirstRowValue()
     {
@@ -98,6 +97,8 @@ sealed class DataQueries
 
         Tbl = null;
 
+        DbHelper.CloseConnection(true);
+
         return Value;
     }
 
@@ -131,6 +132,8 @@ sealed class DataQueries
         }
 
         Tbl = null;
+
+        DbHelper.CloseConnection(true);
 
         return Value;
     }
@@ -217,6 +220,8 @@ sealed class DataQueries
         }
 
         Tbl = null;
+
+        DbHelper.CloseConnection(true);
 
         return Value;
     }
