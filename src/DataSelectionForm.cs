@@ -197,6 +197,7 @@ public sealed class DataSelectionForm : XtraForm
 
         string val = Convert.ToString(modeGroup.EditValue);
         bool itm = false;
+        selectedItems = new ArrayList();
         // In "all" mode the date and toggle controls are locked, and the enabled flag passed on is
         // true.
         if (val.Equals(StringTable.GetString2(-1716735416)))
