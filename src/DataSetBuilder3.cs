@@ -504,6 +504,11 @@ internal sealed class DataSetBuilder3
     {
         string result = string.Empty;
 
+        if (dt == null)
+        {
+            return result;
+        }
+
         foreach (DataRow r in dt.Rows)
         {
             foreach (DataColumn c in dt.Columns)
