@@ -818,7 +818,7 @@ internal sealed class DataValidationHelpers {
             // Example: amount 1234 with step 100 gives remainder 34, rounded amount 1300 and
             // difference 66. An amount already on a multiple has remainder 0, so there is no
             // difference.
-            decimal remainder = pAmount % step;
+            decimal remainder = step != decimal.Zero ? pAmount % step : decimal.Zero;
             if (remainder != decimal.Zero && remainder < step) {
                 roundedAmount = pAmount - remainder + step;
                 difference = roundedAmount - pAmount;
