@@ -435,6 +435,11 @@ public sealed class DatabaseInstallForm : XtraForm
         {
             return;
         }
+        if (ComboBoxEdit1.Text.IndexOfAny(UnsafeArgumentChars) >= 0)
+        {
+            MessageBox.Show("The database name contains characters that are not allowed.", AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            return;
+        }
 
         // These controls stay disabled until ShowRestoreResult or ShowRestoreError re-enables them
         // on the UI thread.
