@@ -282,7 +282,7 @@ internal sealed class DatabaseUpdater
 
     /// <summary>
     /// Reads the stored version of each database into versiConfig and versiReport. On any failure
-    /// it returns early and leaves the remaining value at -2.
+    /// it returns early and sets each unread value to its current version, so no step runs for it.
     /// </summary>
     private void GetVersiUpdate() 
     {
@@ -294,11 +294,15 @@ internal sealed class DatabaseUpdater
         #region config update
         if (this.PrepareConfig() != 0)
         {
+            versiConfig = currentVersiConfig;
+            versiReport = currentVersiReport;
             return;
         }
         sSQL = "SELECT VersiDB from ConfigDB";
         if (this.ExecuteQueryToDataTable(sSQL, connConfig, out dtSyncDb, out sError) != 0)
         {
+            versiConfig = currentVersiConfig;
+            versiReport = currentVersiReport;
             return;
         }
         // With several ConfigDB rows, the value from the last row read wins.
@@ -313,6 +317,7 @@ internal sealed class DatabaseUpdater
         sSQL = "SELECT VersiDB from ConfigDB";
         if (this.ExecuteQueryToDataTable(sSQL, connReport, out dtSyncDb, out sError) != 0)
         {
+            versiReport = currentVersiReport;
             return;
         }
         foreach (DataRow dr in dtSyncDb.Rows)
