@@ -101,9 +101,9 @@ public sealed class DateRangeReportForm4 : DevExpress.XtraEditors.XtraForm
         // The period is recomputed from the picker before each query, so the parameters always
         // follow the current date even if the change event did not fire.
         UpdatePeriod();
-        // The period end is moved one millisecond earlier on every load. Because UpdatePeriod
+        // The period end is moved to the last millisecond of the selected day on every load. Because UpdatePeriod
         // first resets _dateTo from the picker, the shift does not add up across clicks.
-        _dateTo = _dateTo.AddMilliseconds(-1);
+        _dateTo = _dateTo.Date.AddDays(1).AddMilliseconds(-1);
         strSql = StringTable.GetString2(-1716887231);
         _db.aice(strSql);
         _db.aice(StringTable.GetString2(-1716775230), _periodStart);
