@@ -312,7 +312,7 @@ public sealed class DateRangeReportForm5 : DevExpress.XtraEditors.XtraForm
     private void R_DataBuat(string sJudul)
     {
         R_StartDate = R_Tanggal1DateEdit.DateTime;
-        R_EndDate = R_Tanggal2DateEdit.DateTime;
+        R_EndDate = R_Tanggal2DateEdit.DateTime.Date.AddDays(1).AddMilliseconds(-1);
         R_DataSet.Tables.Clear();
         if (sJudul == StringTable.GetString2(-1717259095))
         {
