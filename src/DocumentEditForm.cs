@@ -793,11 +793,12 @@ public sealed class DocumentEditForm : XtraForm
 				this.priceCalculator.RemoveSerialNumber(serialNumber, BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716729436)]), BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716777419)]), this.documentType, ref query);
 			}
 		}
-		// In import mode this queues a delete on that table with no condition, before the imported
-		// serials are re-added below.
+		// In import mode this queues a delete on that table limited to this document, before the
+		// imported serials are re-added below.
 		if (this.importMode)
 		{
 			query.SetCommand(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1717022796));
+			query.AddCondition(StringTable.GetString2(-1716773040), StringTable.GetString2(-1716768230), documentCode, string.Empty);
 			query.AddToBatch();
 		}
 		System.Data.DataRowCollection rows2 = this.serialTable.Rows;
@@ -1136,9 +1137,11 @@ public sealed class DocumentEditForm : XtraForm
 		{
 			return;
 		}
-		foreach (int rowHandle in this.gridView.GetSelectedRows())
+		int[] selectedRows = this.gridView.GetSelectedRows();
+		System.Array.Sort(selectedRows);
+		for (int i = selectedRows.Length - 1; i >= 0; i--)
 		{
-			this.RemoveLine(documentCode, rowHandle);
+			this.RemoveLine(documentCode, selectedRows[i]);
 		}
 	}
 	/// <summary>
@@ -1160,7 +1163,6 @@ public sealed class DocumentEditForm : XtraForm
 		// usable row, and nothing is removed.
 		try
 		{
-			rowHandle = this.gridView.GetSelectedRows()[0];
 			itemCode = this.gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716729436)).ToString();
 			lineCode = this.gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716777419)).ToString();
 			oldQuantity = System.Convert.ToDecimal(this.gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1717493762)));
@@ -1168,7 +1170,7 @@ public sealed class DocumentEditForm : XtraForm
 			price = System.Convert.ToDecimal(this.gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716729579)));
 			oldConversion = System.Convert.ToDecimal(this.gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1717493934)));
 			category = this.gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716776633)).ToString();
-			warehouse = this.gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716708561)).ToString();
+			warehouse = this.gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1717494770)).ToString();
 			state = this.gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716737392)).ToString();
 		}
 		catch (System.Exception)
