@@ -1065,7 +1065,7 @@ public sealed partial class DocumentEditorForm : XtraForm
                             decimal enteredAmount = BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716553792)]);
                             decimal baseAmount = Convert.ToDecimal(this.baseEdit.EditValue);
                             string lineCode = BeepPlayer.ToText(lineRow[StringTable.GetString2(-1717148736)]);
-                            this.calculator.PostBatchLine(lineCode, number, BeepPlayer.ToText(lineRow[StringTable.GetString2(-1717126374)]), entryTime, this.fiscalYear, this.typeComboBox.Text, BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716729135)]),
+                            this.calculator.PostBatchLine(lineKey, number, BeepPlayer.ToText(lineRow[StringTable.GetString2(-1717126374)]), entryTime, this.fiscalYear, this.typeComboBox.Text, BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716729135)]),
                                 BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716760397)]), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716729448)]), netQuantity, enteredAmount, baseAmount, ref query);
                         }
                     }
