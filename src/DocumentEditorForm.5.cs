@@ -151,9 +151,10 @@ public sealed partial class DocumentEditorForm : XtraForm
             // 10 give (200 - 10/100*200) * quantity 3 = 540 before rounding to
             // Settings2.DecimalPlaces.
             row[StringTable.GetString2(-1716738430)] = Math.Round((price - BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716684197)]) / 100m * price) * BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]), Settings2.DecimalPlaces);
-            // Every recalculated row is given the same marker value, so recalculation touches all
-            // rows, not only edited ones.
-            row[StringTable.GetString2(-1716737392)] = StringTable.GetString2(-1716734730);
+            // Every recalculated row is given the modified marker unless it already carries the
+            // new-row marker, so recalculation touches all rows, not only edited ones.
+            if (!BeepPlayer.ToText(row[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1716734726)))
+                row[StringTable.GetString2(-1716737392)] = StringTable.GetString2(-1716734730);
             row.EndEdit();
         }
         // Totals are computed after all rows are updated so they reflect the new prices rather
@@ -325,6 +326,13 @@ public sealed partial class DocumentEditorForm : XtraForm
             calculator.UpdateBalances(documentKey, fiscalYear, ref query);
             calculator.UpdateStock(documentKey, fiscalYear, ref query);
             WriteItemPostings(documentKey, ref query);
+            if (itemPostingsFailed)
+            {
+                query = null;
+                message = string.Format(StringTable.GetString2(-1717201973), documentText);
+                ErrorReporter2.Show(message, error);
+                return;
+            }
             BeepPlayer.ReportProgress(50);
             WriteDetailPostings(documentKey, ref query);
             BeepPlayer.ReportProgress(60);
@@ -362,6 +370,7 @@ public sealed partial class DocumentEditorForm : XtraForm
             }
         }
     }
+    private bool itemPostingsFailed;
     /// <summary>
     /// Each summarised quantity is posted negated, e.g. quantity 5 becomes -5, and both the balance
     /// and its detail get the same change.
@@ -374,10 +383,14 @@ public sealed partial class DocumentEditorForm : XtraForm
         dataAccess.SetProcedure(StringTable.GetString2(-1717542242));
         dataAccess.AddParameter(StringTable.GetString2(-1717071697), documentNo);
         DataTable result = null;
+        itemPostingsFailed = false;
         // A positive result from ExecuteQuery means the query failed, and then nothing is queued
         // for this document.
         if (dataAccess.ExecuteQuery(StringTable.GetString2(-1716779134), ref result, true) > 0)
+        {
+            itemPostingsFailed = true;
             return;
+        }
 
         foreach (DataRow row in result.Rows)
         {
