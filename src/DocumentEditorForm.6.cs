@@ -434,11 +434,12 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
             price = calculator.ComputePrice(itemCode, customerLookup.EditValue.ToString(), unit, quantity, currencyBox.Text, System.Convert.ToDecimal(openingEdit.EditValue));
             price = System.Math.Round(price, Settings2.DecimalPlaces);
             gridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716729579), price);
-            decimal netAmount = System.Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716738430)));
+            decimal discount = System.Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716684197)));
+            decimal netAmount = DataValidationHelpers.CalculateNetAmount(quantity, price, discount, 0M, 0M, 0M);
+            gridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716738430), netAmount);
             decimal rate = System.Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716697616)));
             string taxType = System.Convert.ToString(gridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716554711)));
-            // The tax is recomputed from the net amount already in the row. The new price is not
-            // applied to that net amount here.
+            // The net amount is rebuilt from the new price, and the tax is recomputed from it.
             decimal taxAmount = calculator.ComputeTax(netAmount, rate, taxType);
             gridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716543027), taxAmount);
             // The unit factor is recomputed for the new unit with a quantity of one.
@@ -562,7 +563,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
                 // A price is stored only in the first mode. Every other mode stores zero.
                 if (modeCombo.Text.Equals(StringTable.GetString2(-1716946377)))
                 {
-                    settingsStore.SetPrice(price);
+                    settingsStore.SetPrice(tax);
                     settingsStore.SetLink(link);
                 }
                 else if (modeCombo.Text.Equals(StringTable.GetString2(-1716536163)))
