@@ -294,6 +294,8 @@ public sealed class DocumentEntryForm : DevExpress.XtraEditors.XtraForm
             _targetAccount = _lookupBinder.GetDefaultAccount(StringTable.GetString2(-1716753469));
         }
         txtNumber.Text = string.Empty;
+        _originalAmount = 0m;
+        _savedSourceAccount = string.Empty;
         txtBranch.EditValue = Settings2.ActiveScope;
         dtDate.EditValue = DateTime.Now;
         cmbCurrency.Text = string.Empty;
@@ -883,6 +885,7 @@ public sealed class DocumentEntryForm : DevExpress.XtraEditors.XtraForm
             QueryBuilder2 query = new QueryBuilder2();
             string errorText = string.Empty;
             BeepPlayer.SetProgress(30);
+            number = _originalNumber;
             _lookupBinder.AppendJournalDelete(number, ref query);
             BeepPlayer.SetProgress(60);
             query.SetTable(QueryBuilder2.QueryMode.Delete, _detailTable);
@@ -1242,7 +1245,7 @@ public sealed class DocumentEntryForm : DevExpress.XtraEditors.XtraForm
 
     private void btnTargetBalance_Click(object sender, EventArgs e)
     {
-        LedgerBalanceDialog dialog = new LedgerBalanceDialog(StringTable.GetString2(-1716756605), _targetAccount, txtBranch.EditValue.ToString(), lkpItem.EditValue.ToString());
+        LedgerBalanceDialog dialog = new LedgerBalanceDialog(StringTable.GetString2(-1716756605), _targetAccount, txtBranch.EditValue.ToString(), Convert.ToString(lkpItem.EditValue));
         if (dialog.ShowForResult() == 1)
         {
             _targetAccount = dialog.ReadSelectedAccount();
