@@ -84,6 +84,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
         if (actionCombo.Text.Equals(StringTable.GetString2(-1716946377)))
         {
             paidAmountEdit.EditValue = 0m;
+            taxAmount = 0m;
             balanceEdit.EditValue = Math.Round(chargeTotal, Settings2.DecimalPlaces);
         }
         else if (actionCombo.Text.Equals(StringTable.GetString2(-1716536163)))
@@ -112,6 +113,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
         else
         {
             paidAmountEdit.EditValue = 0m;
+            taxAmount = 0m;
             balanceEdit.EditValue = 0m;
             netAmount += Convert.ToDecimal(balanceEdit.EditValue);
             taxBase = 0m;
