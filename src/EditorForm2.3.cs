@@ -694,7 +694,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
 
             SessionState session = new SessionState(SharedState.ConnectionString);
             if (session.CheckLock(this, branchCode2, editMode, defaultName) == SessionState.SessionMode.Cancelled)
-                return 0;
+                return rs;
 
             if (codeEdit.Text.Trim().ToUpper() == StringTable.GetString2(-1716760269))
             {
@@ -985,7 +985,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
                         // Batch stock is updated from the old quantity to the new one, keyed on
                         // the old item.
                         rateCalculator.UpdateStock(BeepPlayer.ToText(oldRow[StringTable.GetString2(-1717063451)]), batchEdit.Text, oldItem,
-                            newQuantity, oldQuantity, newQuantity, ref updateQuery);
+                            BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717063421)]), oldQuantity, newQuantity, ref updateQuery);
 
                         // During an edit, inventory and serial movements are redone only for the
                         // aliased branches. A new save moves stock for every branch.
@@ -1020,6 +1020,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
                     {
                         // Rows added during an edit always force journal posting.
                         needsPosting = true;
+                        rowsModified = true;
                         string itemCode = BeepPlayer.ToText(row[itemColumn]);
                         string storeCode = BeepPlayer.ToText(row[storeColumn]);
                         decimal quantity = BeepPlayer.ToDecimal2(row[quantityColumn]);
@@ -1160,7 +1161,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
 
             hasChanges2 = false;
 
-            if (Convert.ToDecimal(creditEdit.EditValue) != decimal.Zero)
+            if (Convert.ToDecimal(creditEdit.EditValue) != decimal.Zero || creditThreshold != decimal.Zero)
             {
                 // The credit applied by the previous save is first taken back, then the new credit
                 // is applied. Example: 50 was saved and now 80 is entered. The calls apply -50 and
