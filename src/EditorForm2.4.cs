@@ -172,8 +172,9 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
         }
         foreach (DataRow row in detailRows.Rows)
         {
-            // Reference is declared outside the loop and is only set when the name column is
-            // non-empty, so a row with an empty name carries over the previous row's Reference.
+            // Reference is cleared for each row and is only set when the name column is
+            // non-empty, so a row with an empty name posts an empty Reference.
+            Reference = string.Empty;
             salesPerson = codeEdit.Text.Trim();
             lastIdFaktur = BeepPlayer.aoys(row[StringTable.GetString2(-1717147871)]);
             str = string.Empty;
