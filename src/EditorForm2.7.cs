@@ -186,8 +186,8 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
             if (StrCodes.Equals(StringTable.GetString2(-1716766763)))
             {
                 // The new code comes from e.Value, because the row cell may not hold it yet. A
-                // null e.Value throws here, since this line is outside the try.
-                CodesBill = e.Value.ToString();
+                // null e.Value gives an empty code here.
+                CodesBill = System.Convert.ToString(e.Value);
                 // In bulk mode the caption setting chooses which fixed reference is passed to
                 // GetPrice. If the caption matches none of the four, the price stays zero and that
                 // zero is written to the row.
@@ -233,7 +233,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
             }
             else
             {
-                CodesBill = e.Value.ToString();
+                CodesBill = System.Convert.ToString(e.Value);
                 if (isBulkMode == true)
                 {
                     if (Settings2.CaptionText.Equals(StringTable.GetString2(-1716726319)))
