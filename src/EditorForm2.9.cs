@@ -279,26 +279,25 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm {
 
         try {
             // If no row is selected, indexing the first entry throws. The catch then leaves
-            // itemCode empty, and the message below is shown. A null cell also stops the reads at
-            // that point, and the remaining values keep their defaults.
+            // itemCode empty, and the message below is shown. A null decimal cell is read as zero.
             rowHandle = gridView.GetSelectedRows()[0];
             itemCode = gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716729436)).ToString();
             rowKey = gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716777419)).ToString();
             actionCode = gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716776633)).ToString();
             itemName = gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716748054)).ToString();
             itemType = gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716729448)).ToString();
-            quantity = Convert.ToDecimal(gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716760397)));
-            rateOne = Convert.ToDecimal(gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716684197)));
-            rateTwo = Convert.ToDecimal(gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716697675)));
-            rateThree = Convert.ToDecimal(gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716697740)));
-            rateFour = Convert.ToDecimal(gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716697805)));
-            unitPrice = Convert.ToDecimal(gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716729579)));
-            total = Convert.ToDecimal(gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716738430)));
+            quantity = BeepPlayer.ToDecimal2(gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716760397)));
+            rateOne = BeepPlayer.ToDecimal2(gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716684197)));
+            rateTwo = BeepPlayer.ToDecimal2(gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716697675)));
+            rateThree = BeepPlayer.ToDecimal2(gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716697740)));
+            rateFour = BeepPlayer.ToDecimal2(gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716697805)));
+            unitPrice = BeepPlayer.ToDecimal2(gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716729579)));
+            total = BeepPlayer.ToDecimal2(gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716738430)));
             customSelection = gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716606088)).ToString();
-            reserve = Convert.ToDecimal(gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1717063462)));
-            adjustment = Convert.ToDecimal(gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716697616)));
+            reserve = BeepPlayer.ToDecimal2(gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1717063462)));
+            adjustment = BeepPlayer.ToDecimal2(gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716697616)));
             rateCode = gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716554711)).ToString();
-            extraCharge = Convert.ToDecimal(gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1717565903)));
+            extraCharge = BeepPlayer.ToDecimal2(gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1717565903)));
         } catch (Exception) {
         }
 
