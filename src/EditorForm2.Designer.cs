@@ -305,7 +305,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
 				gridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716764765), typeCode);
 				gridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716729209), unitCode);
 				gridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1717079434), string.Empty);
-				gridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716543027), 0);
+				gridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716543027), convertedTotal);
 			}
 			
 			calculator.Apply(repositoryCombo, itemId);
