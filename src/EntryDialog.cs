@@ -19,6 +19,8 @@ public sealed class EntryDialog : XtraForm
 
     private string noteText = string.Empty;
 
+    private bool noteButtonVisible;
+
     private string firstKey = string.Empty;
 
     private string secondKey = string.Empty;
@@ -88,7 +90,7 @@ public sealed class EntryDialog : XtraForm
     {
         // The note button starts hidden; callers show it with SetNoteButtonVisible after
         // construction, before the Load event.
-        this.noteButton.Visible = false;
+        this.noteButton.Visible = this.noteButtonVisible;
         this.noteButton.Enabled = false;
         // The lookups must be filled before the saved keys are assigned below; otherwise the edit
         // values have no matching rows to select.
@@ -130,11 +132,11 @@ public sealed class EntryDialog : XtraForm
         }
 
         this.secondLookUp.Enabled = true;
-        this.secondAmountEdit.Enabled = true;
+        this.secondAmountEdit.Enabled = this.IsAmountEditable(Convert.ToString(this.secondLookUp.EditValue));
         this.thirdLookUp.Enabled = true;
-        this.thirdAmountEdit.Enabled = true;
+        this.thirdAmountEdit.Enabled = this.IsAmountEditable(Convert.ToString(this.thirdLookUp.EditValue));
         this.fourthLookUp.Enabled = true;
-        this.fourthAmountEdit.Enabled = true;
+        this.fourthAmountEdit.Enabled = this.IsAmountEditable(Convert.ToString(this.fourthLookUp.EditValue));
     }
 
     public void SetFirstKey(string value)
@@ -146,7 +148,7 @@ public sealed class EntryDialog : XtraForm
     {
         // Reads the current editor value back into the field, so it reflects the user's choice
         // only after the dialog has closed, not the value passed to SetFirstKey.
-        this.firstKey = this.firstLookUp.EditValue.ToString();
+        this.firstKey = Convert.ToString(this.firstLookUp.EditValue);
         return this.firstKey;
     }
 
@@ -157,7 +159,7 @@ public sealed class EntryDialog : XtraForm
 
     public string GetSecondKey()
     {
-        this.secondKey = this.secondLookUp.EditValue.ToString();
+        this.secondKey = Convert.ToString(this.secondLookUp.EditValue);
         return this.secondKey;
     }
 
@@ -168,7 +170,7 @@ public sealed class EntryDialog : XtraForm
 
     public string GetThirdKey()
     {
-        this.thirdKey = this.thirdLookUp.EditValue.ToString();
+        this.thirdKey = Convert.ToString(this.thirdLookUp.EditValue);
         return this.thirdKey;
     }
 
@@ -179,7 +181,7 @@ public sealed class EntryDialog : XtraForm
 
     public string GetFourthKey()
     {
-        this.fourthKey = this.fourthLookUp.EditValue.ToString();
+        this.fourthKey = Convert.ToString(this.fourthLookUp.EditValue);
         return this.fourthKey;
     }
 
@@ -240,6 +242,7 @@ public sealed class EntryDialog : XtraForm
 
     public void SetNoteButtonVisible(bool value)
     {
+        this.noteButtonVisible = value;
         this.noteButton.Visible = value;
     }
 
@@ -296,11 +299,11 @@ public sealed class EntryDialog : XtraForm
     {
         // Runs on every key change, including the keys assigned in PrepareDialog, so each amount
         // box is enabled or locked to match its preset code before the dialog shows.
-        bool editable = this.IsAmountEditable(this.firstLookUp.EditValue.ToString());
+        bool editable = this.IsAmountEditable(Convert.ToString(this.firstLookUp.EditValue));
         this.firstAmountEdit.Enabled = editable;
         // Clearing a code also resets its amount to 0, so an amount left behind from a cleared row
         // is not returned by GetFirstAmount.
-        if (this.firstLookUp.EditValue.ToString() == string.Empty)
+        if (Convert.ToString(this.firstLookUp.EditValue) == string.Empty)
         {
             this.firstAmountEdit.EditValue = 0;
         }
@@ -308,9 +311,9 @@ public sealed class EntryDialog : XtraForm
 
     private void SecondLookUp_EditValueChanged(object sender, EventArgs e)
     {
-        bool editable = this.IsAmountEditable(this.secondLookUp.EditValue.ToString());
+        bool editable = this.IsAmountEditable(Convert.ToString(this.secondLookUp.EditValue));
         this.secondAmountEdit.Enabled = editable;
-        if (this.secondLookUp.EditValue.ToString() == string.Empty)
+        if (Convert.ToString(this.secondLookUp.EditValue) == string.Empty)
         {
             this.secondAmountEdit.EditValue = 0;
         }
@@ -318,9 +321,9 @@ public sealed class EntryDialog : XtraForm
 
     private void ThirdLookUp_EditValueChanged(object sender, EventArgs e)
     {
-        bool editable = this.IsAmountEditable(this.thirdLookUp.EditValue.ToString());
+        bool editable = this.IsAmountEditable(Convert.ToString(this.thirdLookUp.EditValue));
         this.thirdAmountEdit.Enabled = editable;
-        if (this.thirdLookUp.EditValue.ToString() == string.Empty)
+        if (Convert.ToString(this.thirdLookUp.EditValue) == string.Empty)
         {
             this.thirdAmountEdit.EditValue = 0;
         }
@@ -328,9 +331,9 @@ public sealed class EntryDialog : XtraForm
 
     private void FourthLookUp_EditValueChanged(object sender, EventArgs e)
     {
-        bool editable = this.IsAmountEditable(this.fourthLookUp.EditValue.ToString());
+        bool editable = this.IsAmountEditable(Convert.ToString(this.fourthLookUp.EditValue));
         this.fourthAmountEdit.Enabled = editable;
-        if (this.fourthLookUp.EditValue.ToString() == string.Empty)
+        if (Convert.ToString(this.fourthLookUp.EditValue) == string.Empty)
         {
             this.fourthAmountEdit.EditValue = 0;
         }
