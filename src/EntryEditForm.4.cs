@@ -181,7 +181,7 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
                 ((DevExpress.XtraGrid.Views.Base.ColumnView)(entryGridView)).SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716729209), comment);
                 ((DevExpress.XtraGrid.Views.Base.ColumnView)(entryGridView)).SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716764765), notes);
                 ((DevExpress.XtraGrid.Views.Base.ColumnView)(entryGridView)).SetRowCellValue(e.RowHandle, StringTable.GetString2(-1717079434), string.Empty);
-                ((DevExpress.XtraGrid.Views.Base.ColumnView)(entryGridView)).SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716543027), 0);
+                ((DevExpress.XtraGrid.Views.Base.ColumnView)(entryGridView)).SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716543027), convertedTotal);
                 ((DevExpress.XtraGrid.Views.Base.ColumnView)(entryGridView)).SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716554711), currency);
             }
             // This refills the in-cell combo with options for the chosen item.
