@@ -485,7 +485,7 @@ public sealed partial class EntryEditForm : XtraForm
         {
             try
             {
-                taxCode = entryGridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716554711)).ToString();
+                taxCode = Convert.ToString(entryGridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716554711)));
                 amount = Convert.ToDecimal(entryGridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716738430)));
                 discount = Convert.ToDecimal(entryGridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716697616)));
                 Convert.ToDecimal(entryGridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1717063480)));
@@ -714,20 +714,20 @@ public sealed partial class EntryEditForm : XtraForm
         {
             _id = entryGridView.GetSelectedRows()[0];
             id = entryGridView.GetRowCellValue(_id, StringTable.GetString2(-1716729436)).ToString();
-            code = entryGridView.GetRowCellValue(_id, StringTable.GetString2(-1716777419)).ToString();
-            name = entryGridView.GetRowCellValue(_id, StringTable.GetString2(-1716748054)).ToString();
-            note = entryGridView.GetRowCellValue(_id, StringTable.GetString2(-1716729448)).ToString();
-            _Quantity = Convert.ToDecimal(entryGridView.GetRowCellValue(_id, StringTable.GetString2(-1716760397)));
-            _VATValue = Convert.ToDecimal(entryGridView.GetRowCellValue(_id, StringTable.GetString2(-1716684197)));
+            code = BeepPlayer.ToString2(entryGridView.GetRowCellValue(_id, StringTable.GetString2(-1716777419)));
+            name = BeepPlayer.ToString2(entryGridView.GetRowCellValue(_id, StringTable.GetString2(-1716748054)));
+            note = BeepPlayer.ToString2(entryGridView.GetRowCellValue(_id, StringTable.GetString2(-1716729448)));
+            _Quantity = BeepPlayer.ToDecimal2(entryGridView.GetRowCellValue(_id, StringTable.GetString2(-1716760397)));
+            _VATValue = BeepPlayer.ToDecimal2(entryGridView.GetRowCellValue(_id, StringTable.GetString2(-1716684197)));
             _rateTwo = default(decimal);
             _rateThree = default(decimal);
             _rateFour = default(decimal);
-            _Price = Convert.ToDecimal(entryGridView.GetRowCellValue(_id, StringTable.GetString2(-1716729579)));
-            _Amount = Convert.ToDecimal(entryGridView.GetRowCellValue(_id, StringTable.GetString2(-1716738430)));
-            _exchange = Convert.ToDecimal(entryGridView.GetRowCellValue(_id, StringTable.GetString2(-1717063462)));
-            _Discount = Convert.ToDecimal(entryGridView.GetRowCellValue(_id, StringTable.GetString2(-1716697616)));
-            _ReturnQty = Convert.ToDecimal(entryGridView.GetRowCellValue(_id, StringTable.GetString2(-1717043663)));
-            _VatCode = entryGridView.GetRowCellValue(_id, StringTable.GetString2(-1716554711)).ToString();
+            _Price = BeepPlayer.ToDecimal2(entryGridView.GetRowCellValue(_id, StringTable.GetString2(-1716729579)));
+            _Amount = BeepPlayer.ToDecimal2(entryGridView.GetRowCellValue(_id, StringTable.GetString2(-1716738430)));
+            _exchange = BeepPlayer.ToDecimal2(entryGridView.GetRowCellValue(_id, StringTable.GetString2(-1717063462)));
+            _Discount = BeepPlayer.ToDecimal2(entryGridView.GetRowCellValue(_id, StringTable.GetString2(-1716697616)));
+            _ReturnQty = BeepPlayer.ToDecimal2(entryGridView.GetRowCellValue(_id, StringTable.GetString2(-1717043663)));
+            _VatCode = BeepPlayer.ToString2(entryGridView.GetRowCellValue(_id, StringTable.GetString2(-1716554711)));
         }
         catch (Exception)
         {
