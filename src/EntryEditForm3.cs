@@ -1790,7 +1790,6 @@ public sealed class EntryEditForm3 : DevExpress.XtraEditors.XtraForm
                     priceCalculator.PostCreditEntry(trandesc, lueAccount.EditValue.ToString(), tmpdate, ownerCode, System.Convert.ToDecimal(teTotalSum.EditValue), lueCustomer.EditValue.ToString(), teBranch.EditValue.ToString(), StringTable.GetString2(-1717047623), ref objstep);
                 }
 
-                amountChanged = false;
             }
 
             // Every insert, ledger line, balance posting and credit entry above was added to this
@@ -1802,6 +1801,7 @@ public sealed class EntryEditForm3 : DevExpress.XtraEditors.XtraForm
             if (returnValue == 0)
             {
                 EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Payment, owner, StringTable.GetString2(-1717047634), string.Empty, trandesc, EmptyMarker.AuditSeverity.Created, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.ApplicationName, System.Windows.Forms.Application.ProductVersion, ApprovalNote);
+                amountChanged = false;
 
                 currentDocNo = trandesc;
 
@@ -2081,6 +2081,13 @@ public sealed class EntryEditForm3 : DevExpress.XtraEditors.XtraForm
                         payment = BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716985814)]);
                         discount = BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716985796)]);
                         docRef = BeepPlayer.ToString2(dr[StringTable.GetString2(-1717164493)]);
+                        if (currentDocNo.Equals(trandesc) == false)
+                        {
+                            updateStep.BeginCommand(QueryBuilder2.QueryMode.Update, detailTableName);
+                            updateStep.SetValue(StringTable.GetString2(-1716777434), trandesc);
+                            updateStep.AddWhere(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), entryId, string.Empty);
+                            updateStep.EndCommand();
+                        }
                         string reference = BeepPlayer.ToString2(dr[StringTable.GetString2(-1716722494)]);
                         string remark = StringTable.GetString2(-1716985249) + docRef + StringTable.GetString2(-1716771662) + teDescription.Text;
 
@@ -2119,7 +2126,6 @@ public sealed class EntryEditForm3 : DevExpress.XtraEditors.XtraForm
                     priceCalculator.PostCreditEntry(trandesc, lueAccount.EditValue.ToString(), tmpdate, ownerCode, System.Convert.ToDecimal(teTotalSum.EditValue), lueCustomer.EditValue.ToString(), teBranch.EditValue.ToString(), StringTable.GetString2(-1717047623), ref updateStep);
                 }
 
-                amountChanged = false;
             }
             returnValue = updateStep.Execute(out errStep);
             updateStep = null;
@@ -2127,6 +2133,7 @@ public sealed class EntryEditForm3 : DevExpress.XtraEditors.XtraForm
             if (returnValue == 0)
             {
                 EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Payment, owner, StringTable.GetString2(-1717047798), string.Empty, trandesc, EmptyMarker.AuditSeverity.Changed, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.ApplicationName, System.Windows.Forms.Application.ProductVersion, ApprovalNote);
+                amountChanged = false;
 
                 currentDocNo = trandesc;
 
@@ -2236,6 +2243,7 @@ public sealed class EntryEditForm3 : DevExpress.XtraEditors.XtraForm
             teDescription.EditValue = BeepPlayer.ToString2(row[StringTable.GetString2(-1716756119)]);
             ceHasSign.Checked = BeepPlayer.ToBoolean2(row[StringTable.GetString2(-1716983825)]);
             lueAccount.EditValue = BeepPlayer.ToString2(row[StringTable.GetString2(-1716984798)]);
+            teExchangeRate.EditValue = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760370)]);
             classCode = BeepPlayer.ToString2(row[StringTable.GetString2(-1716984814)]);
             currentDocNo = docNo;
             LoadDetails(docNo, false);
@@ -2758,6 +2766,7 @@ public sealed class EntryEditForm3 : DevExpress.XtraEditors.XtraForm
             }
 
             RecalculateTotals();
+            amountChanged = true;
         }
     }
 
