@@ -190,12 +190,16 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
             if (BeepPlayer.ToStr(row[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1716734726)))
             {
                 itemKey = documentCode + BeepPlayer.ToStr(row[StringTable.GetString2(-1716777419)]);
-                // linkedKey is only assigned, never cleared, so a row with an empty link column
-                // reuses the previous row's linkedKey. Outside this branch it stays at whatever
+                // linkedKey is cleared when the link column is empty, so a marked row never reuses
+                // the previous row's linkedKey. Outside this branch it stays at whatever
                 // value it last had.
                 if (!BeepPlayer.ToStr(row[StringTable.GetString2(-1717118314)]).Equals(string.Empty))
                 {
                     linkedKey = documentCode + BeepPlayer.ToStr(row[StringTable.GetString2(-1717118314)]);
+                }
+                else
+                {
+                    linkedKey = string.Empty;
                 }
                 // Posting happens only in Local connection mode. In Server mode this loop computes
                 // keys but writes nothing.
