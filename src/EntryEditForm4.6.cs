@@ -148,9 +148,9 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
             // stored tax matches the rounded price.
             price = System.Math.Round(price, Settings2.DecimalPlaces);
             specialPrice = System.Math.Round(specialPrice, Settings2.DecimalPlaces);
-            // Tax here is based on specialPrice times quantity, even when specialPrice is zero and
-            // the plain price is shown in the row.
-            taxAmount = priceCalculator.rnj(specialPrice * quantity, taxRate, taxCode);
+            // Tax here is based on the price shown in the row (specialPrice when non-zero, else
+            // the plain price) times quantity.
+            taxAmount = priceCalculator.rnj((specialPrice != 0 ? specialPrice : price) * quantity, taxRate, taxCode);
             taxAmount = System.Math.Round(taxAmount, Settings2.DecimalPlaces);
             unitFactor = priceCalculator.rni(itemCode, unitName, 1);
             lineKey = string.Empty;
@@ -220,7 +220,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
                 this.gridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716748054), itemName);
                 this.gridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716729448), unitName);
                 this.gridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716760397), quantity);
-                this.gridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716729579), specialPrice);
+                this.gridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716729579), specialPrice != 0 ? specialPrice : price);
                 this.gridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716684197), discount);
                 this.gridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716697616), taxRate);
                 this.gridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716606064), accountCode);
