@@ -712,6 +712,11 @@ public sealed class EntryEditorForm : DevExpress.XtraEditors.XtraForm
                 {
                     EmptyMarker.WriteAuditLog(EmptyMarker.AuditAction2.cash_back, codeTextEdit.EditValue.ToString(), StringTable.GetString2(-1716536427), EmptyMarker.AuditSeverity.update, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetLocalAddress(), Settings2.ActiveScope, DateTime.Now, AppInfo.AppName, Application.ProductVersion, logDetail);
                 }
+                else
+                {
+                    ErrorReporter2.ShowError(string.Format(StringTable.GetString2(-1716537335), codeTextEdit.Text), string.Empty);
+                    return;
+                }
             }
             catch (DataException ex)
             {
