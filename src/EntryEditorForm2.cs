@@ -26,6 +26,7 @@ public sealed class EntryEditorForm2 : XtraForm
 	private DataTable serialTable;
 	private int lastDetailNumber;
 	private int journalLineCount;
+	private bool journalReadFailed;
 	private string headerTableName = StringTable.GetString2(-1717014444);
 	private string detailTableName = StringTable.GetString2(-1717063388);
 	private string archiveTableName = StringTable.GetString2(-1716777383);
@@ -503,6 +504,7 @@ public sealed class EntryEditorForm2 : XtraForm
 		string text = string.Empty;
 		string error = string.Empty;
 		int status = -1;
+		journalReadFailed = false;
 		string code = codeEdit.Text.Trim();
 		// The date must not fall before the allowed month. With `showMessages` false, the reason
 		// is only returned in `message`.
@@ -744,6 +746,17 @@ public sealed class EntryEditorForm2 : XtraForm
 					code, StringTable.GetString2(-1716767587), entryDate, StringTable.GetString2(-1716778092), notes,
 					Convert.ToString(scopeEdit.EditValue), StringTable.GetString2(-1716778105), decimal.One, LookupBinder.DefaultCurrency, transactionType, ref query);
 			}
+			if (journalReadFailed)
+			{
+				journalLineCount = 0;
+				text = string.Format(StringTable.GetString2(-1717059689), code);
+				message = text;
+				if (showMessages)
+				{
+					ErrorReporter2.ShowError(text, error);
+				}
+				return result;
+			}
 			// Nothing above reaches the database until this call. Every CheckExists and Fill
 			// before it is a separate read, so a code can still be taken by another session
 			// between the check and this insert.
@@ -915,10 +928,10 @@ public sealed class EntryEditorForm2 : XtraForm
 			DataTable oldRows = null;
 			query.SetMode(QueryBuilder2.QueryMode.Select);
 			query.SetSql(sql);
-			// The old detail rows are read with the new `code`, while the header update above
-			// still filters on `currentCode`. When the code is being renamed in the same save,
-			// this read runs before the batch has changed anything.
-			query.AddValue(StringTable.GetString2(-1716777434), code);
+			// The old detail rows are read with `currentCode`, like the header update above.
+			// When the code is being renamed in the same save, this read runs before the batch
+			// has changed anything.
+			query.AddValue(StringTable.GetString2(-1716777434), currentCode);
 			// Fill returns non-zero on failure. In that case the save stops with -1, and the
 			// header update queued above is never executed.
 			if (query.Fill(ref oldRows) > 0)
@@ -1156,6 +1169,16 @@ public sealed class EntryEditorForm2 : XtraForm
 			// The counter is reset before Execute, although the journal lines have already been
 			// queued with their numbers.
 			journalLineCount = 0;
+			if (journalReadFailed)
+			{
+				text = string.Format(StringTable.GetString2(-1717059689), code);
+				message = text;
+				if (showMessages)
+				{
+					ErrorReporter2.ShowError(text, error);
+				}
+				return result;
+			}
 			// The update path runs as one batch too. The deletions of dropped lines, the line
 			// updates, the serial changes and the journal rebuild commit or fail together.
 			status = query.Execute(out error);
@@ -1347,10 +1370,11 @@ public sealed class EntryEditorForm2 : XtraForm
 		query.SetMode(QueryBuilder2.QueryMode.Select);
 		query.SetSql(sql);
 		query.AddValue(StringTable.GetString2(-1716777434), code);
-		// A failed read skips the journal group silently. Execution continues, so the save can
-		// still commit without these lines.
+		// A failed read skips the journal group and flags it, so the caller stops the save
+		// before the batch runs.
 		if (query.Fill(ref table) > 0)
 		{
+			journalReadFailed = true;
 			return;
 		}
 		foreach (DataRow row in table.Rows)
