@@ -238,6 +238,7 @@ public sealed class EntryEditorForm3 : DevExpress.XtraEditors.XtraForm
             foreach (int r in gdvInput.GetSelectedRows())
             {
                 gdvInput.DeleteSelectedRows();
+                break;
             }
         }
         catch (Exception)
