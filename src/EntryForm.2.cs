@@ -685,9 +685,9 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
         }
         #endregion
         #region  修改来源，修改来源下的收银机备份数据
-        // Runs only when the name differs from the loaded one. In Add mode that is the usual case,
-        // because currentUserId holds the previous record's name.
-        if (!nameEdit.Text.Trim().Equals(currentUserId))
+        // Runs only in Edit mode when the name differs from the loaded one. In Add mode
+        // currentUserId may hold the previous record's name.
+        if (editMode == BeepPlayer.EditMode.Edit && !nameEdit.Text.Trim().Equals(currentUserId))
         {
 
             sql = StringTable.GetString2(-1716588711);
