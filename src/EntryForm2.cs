@@ -1154,7 +1154,7 @@ public sealed class EntryForm2 : XtraForm
         }
 
         string message = string.Empty;
-        string number = numberEdit.Text.Trim();
+        string number = editMode == BeepPlayer.EditMode.New ? numberEdit.Text.Trim() : currentNumber;
 
         BeepPlayer.aoye(0);
 
