@@ -861,14 +861,14 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
                 BeepPlayer.SetProgress(20);
             }
 
-            // The builder switches to a select to read the lines stored under the new number
+            // The builder switches to a select to read the lines stored under the saved number
             // before any line changes are queued. Queued commands are not yet committed, so these
             // are the lines as they stood before this save.
             string selectSql = StringTable.GetString2(-1717549981);
             savedLines = null;
             updateQuery.SetMode(QueryBuilder2.QueryMode.Select);
             updateQuery.SetSql(selectSql);
-            updateQuery.AddField(StringTable.GetString2(-1716777434), documentNumber);
+            updateQuery.AddField(StringTable.GetString2(-1716777434), currentFile);
 
             // A Fill result above zero is taken as failure and stops the save before commit; zero
             // means the read succeeded.
