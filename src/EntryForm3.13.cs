@@ -383,6 +383,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
         if (table == null)
         {
             MessageBox.Show(StringTable.GetString2(-1716746277), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            return;
         }
         // The next row number is computed before validation, and it is incremented only when a new
         // row is actually added.
@@ -614,6 +615,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
         if (table == null)
         {
             MessageBox.Show(StringTable.GetString2(-1716746277), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            return;
         }
         rowNumber = BeepPlayer.GetNextRowNumber(table);
         itemCode = itemCodeIn;
