@@ -314,9 +314,12 @@ public sealed partial class EntryForm3 : XtraForm
             // pct 10, quantity 3 gives (200 - 20) * 3 = 540. Division binds before subtraction, so
             // the percentage comes off the unit price before the quantity is applied.
             dr[StringTable.GetString2(-1716738430)] = System.Math.Round((ttienthu - BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716684197)]) / 100m * ttienthu) * BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716760397)]), Settings2.DecimalPlaces);
-            // Every repriced row gets the same state marker, whatever it held before, so each one
+            // Every repriced row that is not newly added gets the changed state marker, so each one
             // counts as changed when the document is saved.
-            dr[StringTable.GetString2(-1716737392)] = StringTable.GetString2(-1716734730);
+            if (!BeepPlayer.aoys(dr[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1716734726)))
+            {
+                dr[StringTable.GetString2(-1716737392)] = StringTable.GetString2(-1716734730);
+            }
             dr.EndEdit();
         }
 
