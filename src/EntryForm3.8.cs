@@ -53,16 +53,15 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
             rowKey = Convert.ToString(gridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716777419)));
             itemName = Convert.ToString(gridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716737392)));
             priceMode = Convert.ToString(gridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716606126)));
-            // This read uses ToString directly. A null cell throws here, and the factor below is
-            // then never read and stays 0.
-            optionValue = gridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716606088)).ToString();
+            // A null option cell reads as an empty string, so the factor below is still read.
+            optionValue = Convert.ToString(gridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716606088)));
             factor = Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1717063462)));
         }
         catch (Exception Ex)
         {
         }
-        // An empty item code marks the row invalid but does not return. The steps below still run
-        // and still write values back to the row.
+        // An empty item code marks the row invalid and returns. The steps below do not run, and the
+        // new-row flag stays set.
         if (itemCode.Equals(string.Empty))
         {
             DevExpress.XtraGrid.Columns.GridColumn codeColumn;
@@ -70,6 +69,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
             e.Valid = false;
             gridView.SetColumnError(codeColumn, DataValidationHelpers.StringText02);
             SendKeys.Send(StringTable.GetString2(-1716734152));
+            return;
         }
         // In batch mode the price mode is forced and the row's own mode is ignored. The price is
         // recalculated only for a row being added, and only when the footer setting matches one of
@@ -147,8 +147,8 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
         gridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716729579), unitPrice);
         gridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716684197), amount);
         RefreshLines(true);
-        // The new-row flag is cleared on every validation, so the option picker and the kit editor
-        // above run only once for the row that was just added.
+        // The new-row flag is cleared once the row has an item code, so the option picker and the
+        // kit editor above run only once for the row that was just added.
         isAddingRow = false;
     }
 
@@ -215,7 +215,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
             Convert.ToString(gridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716729448)));
             currentFlag = Convert.ToBoolean(gridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716558952)));
             approvalCode = codeEdit5.EditValue.ToString().Trim().ToUpper();
-            fieldName = gridView.FocusedColumn.FieldName;
+            fieldName = e.Column.FieldName;
         }
         catch (Exception Ex)
         {
@@ -225,7 +225,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
         {
             return;
         }
-        // All the repricing below runs only when the focused column is the unit column. A change
+        // All the repricing below runs only when the changed column is the unit column. A change
         // to any other column does nothing here.
         if (fieldName.Equals(StringTable.GetString2(-1716729448)))
         {
