@@ -684,10 +684,9 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
                 }
                 else
                 {
-                    // Unlike the other merge branches, this one prices from the scanned quantity
-                    // alone rather than combinedQty, so cancelling the option picker on a merge
-                    // can give a different price than confirming it.
-                    price = this.priceCalculator.rni(itemCode, this.customerLookUp.EditValue.ToString(), unitCode, qty, this.categoryCombo.Text, Convert.ToDecimal(this.rateEdit.EditValue));
+                    // Like the other merge branches, this one prices from combinedQty when the
+                    // option picker is cancelled on a merge.
+                    price = this.priceCalculator.rni(itemCode, this.customerLookUp.EditValue.ToString(), unitCode, combinedQty, this.categoryCombo.Text, Convert.ToDecimal(this.rateEdit.EditValue));
                 }
             }
             else
