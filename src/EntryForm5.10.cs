@@ -106,6 +106,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
             batchNo = payment.GetPaymentNote();
             noteText = payment.GetSplitKind();
             expenseAmount = payment.GetPaidAmount();
+            adjustmentAmount = payment.GetRemainingAmount();
             // After a kept split the form switches to view mode, and the buttons are refreshed to
             // match that mode.
             editMode = BeepPlayer.EditMode.View;
@@ -490,15 +491,15 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
             note = gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716776633)).ToString();
             barcode = gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716748054)).ToString();
             unitCode = gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716729448)).ToString();
-            quantity = System.Convert.ToDecimal(gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716760397)));
-            unitCost = System.Convert.ToDecimal(gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716684197)));
-            bigDiscountPercent = System.Convert.ToDecimal(gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716697675)));
-            smallDiscountAmount = System.Convert.ToDecimal(gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716697740)));
-            staffDiscountPercent = System.Convert.ToDecimal(gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716697805)));
-            price = System.Convert.ToDecimal(gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716729579)));
-            amount = System.Convert.ToDecimal(gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716738430)));
-            reserve = System.Convert.ToDecimal(gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1717063462)));
-            adjustment = System.Convert.ToDecimal(gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716697616)));
+            quantity = BeepPlayer.ToDecimal2(gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716760397)));
+            unitCost = BeepPlayer.ToDecimal2(gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716684197)));
+            bigDiscountPercent = BeepPlayer.ToDecimal2(gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716697675)));
+            smallDiscountAmount = BeepPlayer.ToDecimal2(gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716697740)));
+            staffDiscountPercent = BeepPlayer.ToDecimal2(gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716697805)));
+            price = BeepPlayer.ToDecimal2(gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716729579)));
+            amount = BeepPlayer.ToDecimal2(gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716738430)));
+            reserve = BeepPlayer.ToDecimal2(gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1717063462)));
+            adjustment = BeepPlayer.ToDecimal2(gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716697616)));
             status = gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716757834)).ToString();
             priceGroup = gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716606088)).ToString();
             discountNote = gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716554711)).ToString();
@@ -709,6 +710,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
         if (table == null)
         {
             MessageBox.Show(StringTable.GetString2(-1716746277), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            return;
         }
         rowCount = BeepPlayer.aoyj(table);
         string itemCode = Settings2.NoteBeta;
