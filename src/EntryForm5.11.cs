@@ -90,7 +90,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
             sCode = gridView.GetRowCellValue(rowHandle, "SCode").ToString();
             quantity = Convert.ToDecimal(gridView.GetRowCellValue(rowHandle, "Qty"));
         }
-        catch (Exception) { }
+        catch (Exception) { itemCode = string.Empty; }
 
         if (itemCode.Equals(string.Empty))
         {
