@@ -110,7 +110,10 @@ public sealed partial class EntryForm5
 
             this.calculator.rnj(number, this.currencyCode, ref query);
             BeepPlayer.aoye(50);
-            this.PostDocumentLines(number, ref query);
+            if (!this.PostDocumentLines(number, ref query))
+            {
+                return;
+            }
             // The reference is the document number with a fixed suffix appended.
             string reference = number + StringTable.GetString2(-1717566812);
             this.calculator.rnm(reference, this.currencyCode, StringTable.GetString2(-1717525184), ref query);
@@ -169,9 +172,9 @@ public sealed partial class EntryForm5
 
     /// <summary>
     /// Adds stock and ledger postings for each stored line to the caller's query without executing
-    /// it. A failed or empty fetch adds nothing.
+    /// it. A failed fetch returns false, so the caller runs nothing; an empty fetch adds nothing.
     /// </summary>
-    private void PostDocumentLines(string documentId, ref QueryBuilder2 query)
+    private bool PostDocumentLines(string documentId, ref QueryBuilder2 query)
     {
         this.recordRepository.aice(StringTable.GetString2(-1717523052));
         this.recordRepository.aice(StringTable.GetString2(-1716759929), documentId);
@@ -179,12 +182,12 @@ public sealed partial class EntryForm5
 
         if (this.recordRepository.aice(StringTable.GetString2(-1716779134), ref lines, true) > 0)
         {
-            return;
+            return false;
         }
 
         if (lines == null)
         {
-            return;
+            return true;
         }
 
         foreach (DataRow row in lines.Rows)
@@ -245,6 +248,7 @@ public sealed partial class EntryForm5
         }
 
         lines = null;
+        return true;
     }
 
     private void OnToolbarClick(object sender, EventArgs e)
