@@ -345,6 +345,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
 			if (BeepPlayer.aoys(row[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1716734726)))
 			{
 				lineKey = docNo + BeepPlayer.aoys(row[StringTable.GetString2(-1716777419)]);
+				lineCode = string.Empty;
 				// This first posting happens only when the setting is 0. The second call below
 				// always runs.
 				if (Settings2.aiok == 0)
