@@ -443,7 +443,7 @@ public sealed partial class EntryForm5 : XtraForm
 						{
 						}
 						// price is overwritten with the net amount only for the check. Tax below
-						// uses the subtotal already computed.
+						// uses the subtotal already computed, or the one rebuilt on restore.
 						price = DataValidationHelpers.CalculateNetAmountAlt(quantity, price, discount1, discount2, discount3, discount4);
 						limitPrice = calculator.rnk(itemCode, unit, typeComboBox.Text, Convert.ToDecimal(rateEdit.EditValue));
 						priceMessage = documentService.GetShortfallMessage(price, limitPrice, true);
@@ -462,6 +462,7 @@ public sealed partial class EntryForm5 : XtraForm
 									// Only the price is put back; unit and discounts are left as
 									// the user has them.
 									gridView.SetRowCellValue(e.RowHandle, gridView.Columns[StringTable.GetString2(-1716729579)], depositAmount);
+									subtotal = Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, gridView.Columns[StringTable.GetString2(-1716738430)]));
 								}
 							}
 						}
@@ -525,6 +526,7 @@ public sealed partial class EntryForm5 : XtraForm
 									// On cancel, only the first discount is restored, from the
 									// value saved when the item was set.
 									gridView.SetRowCellValue(e.RowHandle, gridView.Columns[StringTable.GetString2(-1716684197)], balanceDue);
+									subtotal = Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, gridView.Columns[StringTable.GetString2(-1716738430)]));
 								}
 							}
 						}
