@@ -38,9 +38,8 @@ public sealed partial class EntryForm5 : XtraForm {
             sEntryType = Convert.ToString(gridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716757834)));
             sBatch = Convert.ToString(gridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716737392)));
             sOptionFlag = Convert.ToString(gridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716606126)));
-            // Unlike the other reads, this one throws on a null cell. sOption and dUnitPrice then
-            // stay at their defaults.
-            sOption = gridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716606088)).ToString();
+            // Like the other reads, a null cell gives an empty string here.
+            sOption = Convert.ToString(gridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716606088)));
             dUnitPrice = Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1717063462)));
         } catch(Exception) {
         }
@@ -219,11 +218,11 @@ public sealed partial class EntryForm5 : XtraForm {
             // This throws when no row is selected, so the catch leaves the defaults in place: no
             // focused column and no row values. The method then does nothing.
             intSelectedHandle = gridView.GetSelectedRows()[0];
-            gridView.GetRowCellValue(intSelectedHandle, StringTable.GetString2(-1716737392)).ToString();
-            gridView.GetRowCellValue(intSelectedHandle, StringTable.GetString2(-1716729436)).ToString();
-            sLineKey = gridView.GetRowCellValue(intSelectedHandle, StringTable.GetString2(-1716777419)).ToString();
+            Convert.ToString(gridView.GetRowCellValue(intSelectedHandle, StringTable.GetString2(-1716737392)));
+            Convert.ToString(gridView.GetRowCellValue(intSelectedHandle, StringTable.GetString2(-1716729436)));
+            sLineKey = Convert.ToString(gridView.GetRowCellValue(intSelectedHandle, StringTable.GetString2(-1716777419)));
             dRate = Convert.ToDecimal(gridView.GetRowCellValue(intSelectedHandle, StringTable.GetString2(-1717565887)));
-            sEntryType = gridView.GetRowCellValue(intSelectedHandle, StringTable.GetString2(-1716757834)).ToString();
+            sEntryType = Convert.ToString(gridView.GetRowCellValue(intSelectedHandle, StringTable.GetString2(-1716757834)));
             if (editMode == BeepPlayer.EditMode.Revise || editMode == BeepPlayer.EditMode.Edit) {
                 dPrice = Convert.ToDecimal(gridView.GetRowCellValue(intSelectedHandle, StringTable.GetString2(-1716729579)));
                 dAmount = Convert.ToDecimal(gridView.GetRowCellValue(intSelectedHandle, StringTable.GetString2(-1716684197)));
