@@ -281,7 +281,12 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm {
                     quantity = System.Convert.ToDecimal(billingTextEdit.EditValue);
                 }
                 else if (entryType.Equals(StringTable.GetString2(-1716736228))) {
-                    quantity = System.Convert.ToDecimal(batchTextEdit.EditValue);
+                    if (displayOptions.IsWeighted()) {
+                        quantity = displayOptions.GetQuantity();
+                    }
+                    else {
+                        quantity = System.Convert.ToDecimal(batchTextEdit.EditValue);
+                    }
                 }
                 // existingIndex is 1-based, so 1 is subtracted here to get the DataRows index.
                 existingRow = entryRows.Rows[existingIndex - 1];
