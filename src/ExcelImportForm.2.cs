@@ -112,9 +112,12 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
             {
                 if (formatFlag.Equals(StringTable.GetString2(-1716767611)))
                 {
-                    // GetRow returns null for a row that was never written. The null dereference
-                    // that follows is caught below, which ends the whole import rather than
-                    // skipping that row.
+                    // GetRow returns null for a row that was never written, and such a row is
+                    // skipped.
+                    if (sheet.GetRow(row) == null)
+                    {
+                        continue;
+                    }
                     cell = sheet.GetRow(row).GetCell(0);
                     if (cell != null)
                     {
