@@ -51,6 +51,7 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
             // processed counts rows visited, including ones later rejected. It drives the progress
             // bar and the row number written into the error for a blank item code.
             processed++;
+            if (sheet.GetRow(rowIndex) == null) continue;
 
             // The trial limit is checked before each row, so hitting it stops the remaining rows.
             // Rows already written stay in the database, and the audit entry is still written
