@@ -94,12 +94,15 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
             {
                 if (sTemplateTag.Equals(StringTable.GetString2(-1716767699)))
                 {
-                    // GetRow returns null for a row with no cells, and the resulting exception
-                    // reaches the same handler that ends the import.
+                    // GetRow returns null for a row with no cells, and such a row is skipped.
+                    if (sheet.GetRow(i) == null)
+                    {
+                        continue;
+                    }
                     cell = sheet.GetRow(i).GetCell(0);
                     if (cell != null)
                     {
-                        sItemCode = cell.StringCellValue;
+                        sItemCode = cell.CellType == CellType.Numeric ? Convert.ToString(cell.NumericCellValue) : cell.StringCellValue;
                     }
 
                     cell = sheet.GetRow(i).GetCell(1);
@@ -147,25 +150,25 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
                     cell = sheet.GetRow(i).GetCell(8);
                     if (cell != null)
                     {
-                        sBarcode1 = cell.StringCellValue;
+                        sBarcode1 = cell.CellType == CellType.Numeric ? Convert.ToString(cell.NumericCellValue) : cell.StringCellValue;
                     }
 
                     cell = sheet.GetRow(i).GetCell(9);
                     if (cell != null)
                     {
-                        sBarcode2 = cell.StringCellValue;
+                        sBarcode2 = cell.CellType == CellType.Numeric ? Convert.ToString(cell.NumericCellValue) : cell.StringCellValue;
                     }
 
                     cell = sheet.GetRow(i).GetCell(10);
                     if (cell != null)
                     {
-                        sBarcode3 = cell.StringCellValue;
+                        sBarcode3 = cell.CellType == CellType.Numeric ? Convert.ToString(cell.NumericCellValue) : cell.StringCellValue;
                     }
 
                     cell = sheet.GetRow(i).GetCell(11);
                     if (cell != null)
                     {
-                        sBarcode4 = cell.StringCellValue;
+                        sBarcode4 = cell.CellType == CellType.Numeric ? Convert.ToString(cell.NumericCellValue) : cell.StringCellValue;
                     }
 
                     // Columns 12 to 61 are numeric: 13-15 unit rates, 16-19 unit prices,
