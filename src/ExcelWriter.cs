@@ -126,7 +126,7 @@ internal sealed class ExcelWriter
             }
             catch (Exception ex)
             {
-                errorMessage = string.Format("...{0}.[" + ex.ToString(), filePathName);
+                errorMessage = string.Format("...{0}.[{1}", filePathName, ex.ToString());
             }
         }
         else if (extension.ToLower().Equals(".xlsx"))
@@ -141,7 +141,7 @@ internal sealed class ExcelWriter
             }
             catch (Exception ex)
             {
-                errorMessage = string.Format("...{0}.[" + ex.ToString(), filePathName);
+                errorMessage = string.Format("...{0}.[{1}", filePathName, ex.ToString());
             }
         }
         return result;
