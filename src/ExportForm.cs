@@ -468,12 +468,13 @@ public sealed class ExportForm : XtraForm
 				{
 					string sourceItemCode = BeepPlayer.ToString2(sourceRow[StringTable.GetString2(-1716729135)]);
 					query = StringTable.GetString2(-1716703566);
-					// This query is queued on the access object created after the price query and
-					// is not reset between price rows.
+					// This query is queued on the access object created after the price query, and
+					// the access object is reset after each price row.
 					postgres.Query(query);
 					postgres.Query(StringTable.GetString2(-1716724850), sourceItemCode);
 					DataTable unitTable = null;
 					postgres.Query(tableName, ref unitTable, true);
+					postgres = new PostgresAccess(SharedState.ConnectionString);
 					itemCode = BeepPlayer.ToString2(priceRow[StringTable.GetString2(-1716729135)]);
 					itemName = BeepPlayer.ToString2(priceRow[StringTable.GetString2(-1716729181)]);
 					group = BeepPlayer.ToString2(priceRow[StringTable.GetString2(-1716764765)]);
