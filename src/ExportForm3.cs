@@ -196,6 +196,9 @@ public sealed class ExportForm3 : DevExpress.XtraEditors.XtraForm {
             // The sheet must exist before the worker starts, because every worker writes straight
             // into this.sheet.
             this.PrepareSheet();
+            if (this.sheet == null) {
+                return;
+            }//end of if
             
             statusMessage = string.Empty;
 
@@ -205,6 +208,9 @@ public sealed class ExportForm3 : DevExpress.XtraEditors.XtraForm {
             this.btnExit.Enabled = false;
             this.btnBrowse.Enabled = false;
             this.chkNonNull.Enabled = false;
+            this.cboReceiptType.Enabled = false;
+            this.cboBranch.Enabled = false;
+            this.cboBranchScope.Enabled = false;
             
             this.btnSave.Text = "ยกเลิก";
 
@@ -1002,6 +1008,9 @@ public sealed class ExportForm3 : DevExpress.XtraEditors.XtraForm {
     /// does, but closes the writer without saving.
     /// </summary>
     void OnExportFailed() {
+        this.cboReceiptType.Enabled = true;
+        this.cboBranch.Enabled = true;
+        this.cboBranchScope.Enabled = true;
         this.btnSave.Enabled = true;
         this.btnExit.Enabled = true;
         this.btnBrowse.Enabled = true;
@@ -1056,6 +1065,9 @@ public sealed class ExportForm3 : DevExpress.XtraEditors.XtraForm {
     /// the message.
     /// </summary>
     void OnExportCompleted() {
+        this.cboReceiptType.Enabled = true;
+        this.cboBranch.Enabled = true;
+        this.cboBranchScope.Enabled = true;
 
         this.btnSave.Enabled = true;
         this.btnExit.Enabled = true;
@@ -1086,6 +1098,9 @@ public sealed class ExportForm3 : DevExpress.XtraEditors.XtraForm {
     /// Wired to cancelledCallback. It restores the controls and closes the writer without saving.
     /// </summary>
     void OnExportCancelled() {
+        this.cboReceiptType.Enabled = true;
+        this.cboBranch.Enabled = true;
+        this.cboBranchScope.Enabled = true;
 
         this.btnSave.Enabled = true;
         this.btnExit.Enabled = true;
