@@ -173,6 +173,7 @@ public sealed partial class ExportForm4 : DevExpress.XtraEditors.XtraForm
             btnClose.Enabled = false;
             btnBrowse.Enabled = false;
             chkActive.Enabled = false;
+            cboType.Enabled = false;
             btnStart.Text = StringTable.GetString2(-1716526384);
             isRunning = true;
             // The worker reads cboType and vendorName directly. Both are locked in effect only
@@ -450,6 +451,7 @@ public sealed partial class ExportForm4 : DevExpress.XtraEditors.XtraForm
     void ResetAfterFailure()
     {
         btnStart.Enabled = true;
+        cboType.Enabled = true;
         btnClose.Enabled = true;
         btnBrowse.Enabled = true;
         btnStart.Text = StringTable.GetString2(-1716715857);
@@ -491,6 +493,7 @@ public sealed partial class ExportForm4 : DevExpress.XtraEditors.XtraForm
     void FinishExport()
     {
         btnStart.Enabled = true;
+        cboType.Enabled = true;
         btnClose.Enabled = true;
         btnBrowse.Enabled = true;
         btnStart.Text = StringTable.GetString2(-1716715857);
@@ -587,6 +590,7 @@ public sealed partial class ExportForm4 : DevExpress.XtraEditors.XtraForm
     private void ShowExportError()
     {
         btnStart.Enabled = true;
+        cboType.Enabled = true;
         btnClose.Enabled = true;
         btnBrowse.Enabled = true;
         btnStart.Text = StringTable.GetString2(-1716715857);
