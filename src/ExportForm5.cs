@@ -235,7 +235,7 @@ public sealed class ExportForm5 : DevExpress.XtraEditors.XtraForm
             if (this.InvokeRequired)
             {
                 // From m_Thrd InvokeRequired is true, so the completion handler runs on the UI
-                // thread. Only the three exception types below are caught.
+                // thread.
                 this.Invoke(new CompletionHandler(fl_set_Thread));
             }
         }
@@ -253,6 +253,19 @@ public sealed class ExportForm5 : DevExpress.XtraEditors.XtraForm
         {
             MessageBox.Show(this, wex.Message, AppInfo.SystemCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
             return;
+        }
+        catch (Exception ex)
+        {
+            MessageBox.Show(this, ex.Message, AppInfo.SystemCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            return;
+        }
+        finally
+        {
+            // If the run ended early, the completion handler still restores the controls.
+            if (m_Is_OnProgress && this.InvokeRequired)
+            {
+                this.Invoke(new CompletionHandler(fl_set_Thread));
+            }
         }
     }
 
