@@ -162,42 +162,42 @@ public sealed partial class ExportSettingsForm : DevExpress.XtraEditors.XtraForm
 
         //เก็บค่าการ setting ลงไฟล์
         val = sqliteDb.UpdateValue(StringTable.GetString2(-1716731343), Settings2.DateFormat);
-        val = sqliteDb.UpdateValue(StringTable.GetString2(-1716731369), Settings2.DailyTime);
-        val = sqliteDb.UpdateValue(StringTable.GetString2(-1716731380), Settings2.WeeklyTime);
-        val = sqliteDb.UpdateValue(StringTable.GetString2(-1716728351), Settings2.Culture);
+        val |= sqliteDb.UpdateValue(StringTable.GetString2(-1716731369), Settings2.DailyTime);
+        val |= sqliteDb.UpdateValue(StringTable.GetString2(-1716731380), Settings2.WeeklyTime);
+        val |= sqliteDb.UpdateValue(StringTable.GetString2(-1716728351), Settings2.Culture);
 
         // Each flag is stored as one of two fixed strings rather than as a bool.
         if (Settings2.ConfirmClose == true)
         {
-            val = sqliteDb.UpdateValue(StringTable.GetString2(-1716728378), StringTable.GetString2(-1716777903));
+            val |= sqliteDb.UpdateValue(StringTable.GetString2(-1716728378), StringTable.GetString2(-1716777903));
         }
         else
         {
-            val = sqliteDb.UpdateValue(StringTable.GetString2(-1716728378), StringTable.GetString2(-1716772351));
+            val |= sqliteDb.UpdateValue(StringTable.GetString2(-1716728378), StringTable.GetString2(-1716772351));
         }
         if (Settings2.IsDirty == true)
         {
-            val = sqliteDb.UpdateValue(StringTable.GetString2(-1716728389), StringTable.GetString2(-1716777903));
+            val |= sqliteDb.UpdateValue(StringTable.GetString2(-1716728389), StringTable.GetString2(-1716777903));
         }
         else
         {
-            val = sqliteDb.UpdateValue(StringTable.GetString2(-1716728389), StringTable.GetString2(-1716772351));
+            val |= sqliteDb.UpdateValue(StringTable.GetString2(-1716728389), StringTable.GetString2(-1716772351));
         }
         if (Settings2.IsBusy == true)
         {
-            val = sqliteDb.UpdateValue(StringTable.GetString2(-1716728422), StringTable.GetString2(-1716777903));
+            val |= sqliteDb.UpdateValue(StringTable.GetString2(-1716728422), StringTable.GetString2(-1716777903));
         }
         else
         {
-            val = sqliteDb.UpdateValue(StringTable.GetString2(-1716728422), StringTable.GetString2(-1716772351));
+            val |= sqliteDb.UpdateValue(StringTable.GetString2(-1716728422), StringTable.GetString2(-1716772351));
         }
         if (Settings2.IsReadOnly == true)
         {
-            val = sqliteDb.UpdateValue(StringTable.GetString2(-1716728455), StringTable.GetString2(-1716777903));
+            val |= sqliteDb.UpdateValue(StringTable.GetString2(-1716728455), StringTable.GetString2(-1716777903));
         }
         else
         {
-            val = sqliteDb.UpdateValue(StringTable.GetString2(-1716728455), StringTable.GetString2(-1716772351));
+            val |= sqliteDb.UpdateValue(StringTable.GetString2(-1716728455), StringTable.GetString2(-1716772351));
         }
 
         if (val != 0)
