@@ -32,9 +32,8 @@ internal sealed class FileDownloader
     {
         double received = double.Parse(e.BytesReceived.ToString());
         double total = double.Parse(e.TotalBytesToReceive.ToString());
-        // When the server sends no length, TotalBytesToReceive is -1, so percent comes out
-        // negative and meaningless.
-        double percent = received / total * 100d;
+        // When the server sends no length, TotalBytesToReceive is -1, so percent is shown as 0.
+        double percent = total > 0d ? received / total * 100d : 0d;
 
         ProgressBarControl bar = progressDialog.progressBar;
         // Truncating rather than rounding means the bar reads 100 only once every byte has
