@@ -67,9 +67,9 @@ internal sealed class HierarchyDataLoader
         // DataRelation adds a unique constraint on the parent key column by default, so duplicate
         // keys in the header table make this throw.
         headerRelation = new System.Data.DataRelation(StringTable.GetString2(-1716918625), headerKeyColumn, detailKeyColumn);
-        // The detail table is the parent here and the lookup table the child, so lookup values
-        // must be unique in the detail column.
-        System.Data.DataRelation lookupRelation = new System.Data.DataRelation(StringTable.GetString2(-1716917279), detailLookupColumn, lookupColumn);
+        // The detail table is the parent here and the lookup table the child; no constraints are
+        // created, so lookup values may repeat in the detail column.
+        System.Data.DataRelation lookupRelation = new System.Data.DataRelation(StringTable.GetString2(-1716917279), detailLookupColumn, lookupColumn, false);
         this.dataSet.Relations.Add(headerRelation);
         this.dataSet.Relations.Add(lookupRelation);
         dataTable = null;
