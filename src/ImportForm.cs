@@ -158,12 +158,14 @@ public sealed class ImportForm : DevExpress.XtraEditors.XtraForm
 	private void OpenWorkbook()
 	{
 		this.workbook = new WorkbookReader(this.filePath);
-		// A nonzero result means the file could not be opened. The path box is cleared, but
-		// filePath keeps the old value.
+		// A nonzero result means the file could not be opened. The path box, filePath and the
+		// reader are all cleared.
 		if (this.workbook.Open() != 0)
 		{
 			MessageBox.Show(this.workbook.GetStatusMessage(), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			this.filePathEdit.Text = string.Empty;
+			this.workbook = null;
+			this.filePath = string.Empty;
 			return;
 		}
 		// When called from the worker, which happens when RunImport reopens the workbook, the
@@ -382,10 +384,14 @@ public sealed class ImportForm : DevExpress.XtraEditors.XtraForm
 		this.db.aice(sql);
 		this.db.aice(StringTable.GetString2(-1716536575), this.importType);
 		DataTable groupKeys = null;
-		// A nonzero return from the query ends the worker at once. The form is then never
-		// re-enabled and the posting builder is never flushed.
+		// A nonzero return from the query ends the worker through the abort path, so the
+		// posting builder is never flushed.
 		if (this.db.aice(StringTable.GetString2(-1717003354), ref groupKeys, true) > 0)
 		{
+			if (base.InvokeRequired)
+			{
+				base.Invoke(new ImportForm.StepHandler(this.InvokeAborted));
+			}
 			return;
 		}
 		if (groupKeys != null)
@@ -415,7 +421,9 @@ public sealed class ImportForm : DevExpress.XtraEditors.XtraForm
 					DataTable headerCheck = null;
 					if (this.db.aice(StringTable.GetString2(-1716984699), ref headerCheck, true) > 0)
 					{
-						return;
+						this.errorLog = this.errorLog + StringTable.GetString2(-1716984715) + this.currentGroupKey + StringTable.GetString2(-1716765719);
+						errorCount += 1.0;
+						continue;
 					}
 					int headerResult = -1;
 					if (headerCheck != null)
@@ -552,7 +560,9 @@ public sealed class ImportForm : DevExpress.XtraEditors.XtraForm
 											DataTable balanceTable = null;
 											if (this.db.aice(StringTable.GetString2(-1716985767), ref balanceTable, true) > 0)
 											{
-												return;
+												this.errorLog = this.errorLog + StringTable.GetString2(-1716984715) + rowKey + StringTable.GetString2(-1716983891) + itemCode + StringTable.GetString2(-1716765719);
+												errorCount += 1.0;
+												continue;
 											}
 											if (balanceTable != null)
 											{
@@ -653,23 +663,21 @@ public sealed class ImportForm : DevExpress.XtraEditors.XtraForm
 												this.db.aicf(StringTable.GetString2(-1717011142), primaryAmount);
 												this.db.aicf(StringTable.GetString2(-1716776118), DateTime.Now);
 												string description = StringTable.GetString2(-1716985249) + itemCode;
-												if (this.importType.Equals(StringTable.GetString2(-1716759487)))
-												{
-													// This queues posting statements into postingBuilder
-													// before the line insert below runs. If that insert
-													// then fails, the queued postings are still written
-													// when the builder is flushed.
-													this.lookupBinder.aduq(voucherNumber, voucherDate, refAccount, secondaryAmount, primaryAmount, description, Settings2.ActiveScope, LookupBinder.DefaultReportOptions, StringTable.GetString2(-1716767571), StringTable.GetString2(-1716984773), ref postingBuilder, ref postingCount);
-												}
-												else if (this.importType.Equals(StringTable.GetString2(-1716758612)))
-												{
-													this.lookupBinder.aduq(voucherNumber, voucherDate, refAccount, secondaryAmount, primaryAmount, description, Settings2.ActiveScope, LookupBinder.aduj, StringTable.GetString2(-1716767707), StringTable.GetString2(-1716984773), ref postingBuilder, ref postingCount);
-												}
 												try
 												{
-													// The repository records and the voucher totals are
-													// only updated after the line insert succeeds.
+													// The postings, the repository records and the voucher
+													// totals are only updated after the line insert succeeds.
 													this.db.aicg();
+													if (this.importType.Equals(StringTable.GetString2(-1716759487)))
+													{
+														// This queues posting statements into postingBuilder
+														// for the line that was just stored.
+														this.lookupBinder.aduq(voucherNumber, voucherDate, refAccount, secondaryAmount, primaryAmount, description, Settings2.ActiveScope, LookupBinder.DefaultReportOptions, StringTable.GetString2(-1716767571), StringTable.GetString2(-1716984773), ref postingBuilder, ref postingCount);
+													}
+													else if (this.importType.Equals(StringTable.GetString2(-1716758612)))
+													{
+														this.lookupBinder.aduq(voucherNumber, voucherDate, refAccount, secondaryAmount, primaryAmount, description, Settings2.ActiveScope, LookupBinder.aduj, StringTable.GetString2(-1716767707), StringTable.GetString2(-1716984773), ref postingBuilder, ref postingCount);
+													}
 													if (this.importType.Equals(StringTable.GetString2(-1716759487)))
 													{
 														this.transactionRepository.InsertTypedRecord(itemCode, detailType, secondaryAmount, primaryAmount);
