@@ -98,6 +98,8 @@ public sealed class ImportForm2 : XtraForm
         {
             MessageBox.Show(this.workbook.GetStatusMessage(), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             fileTextEdit.Text = string.Empty;
+            this.fileName = string.Empty;
+            this.workbook = null;
             return;
         }
         // ImportRows calls this method when the workbook has been released, and it does so from
@@ -230,92 +232,94 @@ public sealed class ImportForm2 : XtraForm
             decimal amount18 = 0m;
             try
             {
-                // GetRow returns null for a row that was never written in the sheet. The
-                // NullReferenceException from that lands in the catch below and ends the whole run
-                // at that row.
+                // GetRow returns null for a row that was never written in the sheet. Such a row is
+                // skipped and the run goes on with the next row.
+                if (sheet.GetRow(i) == null)
+                {
+                    continue;
+                }
                 cell = sheet.GetRow(i).GetCell(0);
                 cell = sheet.GetRow(i).GetCell(0);
                 if (cell != null)
                 {
-                    itemCode = cell.StringCellValue;
+                    itemCode = CellText(cell);
                 }
-                // Columns 1 to 14 are read with StringCellValue, which throws on a numeric cell in
-                // NPOI. A number typed into these columns therefore stops the import, not just
-                // that row.
+                // Columns 1 to 14 are read through CellText, so a number typed into these columns
+                // is taken as its text.
                 cell = sheet.GetRow(i).GetCell(1);
                 if (cell != null)
                 {
-                    column1 = cell.StringCellValue;
+                    column1 = CellText(cell);
                 }
                 cell = sheet.GetRow(i).GetCell(2);
                 if (cell != null)
                 {
-                    column2 = cell.StringCellValue;
+                    column2 = CellText(cell);
                 }
                 cell = sheet.GetRow(i).GetCell(3);
                 if (cell != null)
                 {
-                    column3 = cell.StringCellValue;
+                    column3 = CellText(cell);
                 }
                 cell = sheet.GetRow(i).GetCell(4);
                 if (cell != null)
                 {
-                    column4 = cell.StringCellValue;
+                    column4 = CellText(cell);
                 }
                 cell = sheet.GetRow(i).GetCell(5);
                 if (cell != null)
                 {
-                    column5 = cell.StringCellValue;
+                    column5 = CellText(cell);
                 }
                 cell = sheet.GetRow(i).GetCell(6);
                 if (cell != null)
                 {
-                    column6 = cell.StringCellValue;
+                    column6 = CellText(cell);
                 }
                 cell = sheet.GetRow(i).GetCell(7);
                 if (cell != null)
                 {
-                    column7 = cell.StringCellValue;
+                    column7 = CellText(cell);
                 }
                 cell = sheet.GetRow(i).GetCell(8);
                 if (cell != null)
                 {
-                    column8 = cell.StringCellValue;
+                    column8 = CellText(cell);
                 }
                 cell = sheet.GetRow(i).GetCell(9);
                 if (cell != null)
                 {
-                    column9 = cell.StringCellValue;
+                    column9 = CellText(cell);
                 }
                 cell = sheet.GetRow(i).GetCell(10);
                 if (cell != null)
                 {
-                    column10 = cell.StringCellValue;
+                    column10 = CellText(cell);
                 }
                 cell = sheet.GetRow(i).GetCell(11);
                 if (cell != null)
                 {
-                    column11 = cell.StringCellValue;
+                    column11 = CellText(cell);
                 }
                 cell = sheet.GetRow(i).GetCell(12);
                 if (cell != null)
                 {
-                    column12 = cell.StringCellValue;
+                    column12 = CellText(cell);
                 }
                 cell = sheet.GetRow(i).GetCell(13);
                 if (cell != null)
                 {
-                    column13 = cell.StringCellValue;
+                    column13 = CellText(cell);
                 }
                 cell = sheet.GetRow(i).GetCell(14);
                 if (cell != null)
                 {
-                    column14 = cell.StringCellValue;
+                    column14 = CellText(cell);
                 }
                 cell = sheet.GetRow(i).GetCell(15);
                 if (cell != null)
                 {
-                    // Only columns 15 and 16 accept either a number or text. A numeric value is
+                    // Columns 15 and 16 accept either a number or text. A numeric value is
                     // converted with the current culture's formatting. Any other cell type, such
                     // as a formula or boolean, gets a fixed fallback text.
                     if (cell.CellType == CellType.Numeric)
@@ -825,6 +829,15 @@ public sealed class ImportForm2 : XtraForm
     private void InvokeFinished()
     {
         this.OnImportFinished();
+    }
+
+    private static string CellText(ICell cell)
+    {
+        if (cell.CellType == CellType.Numeric)
+        {
+            return Convert.ToString(cell.NumericCellValue);
+        }
+        return cell.StringCellValue;
     }
 
     private delegate void UpdateHandler();
