@@ -114,6 +114,7 @@ public sealed class ImportForm3 : DevExpress.XtraEditors.XtraForm
         {
             MessageBox.Show(Objeto_Importacion.GetStatusMessage(), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             txtCurPath.Text = string.Empty;
+            CurPath = string.Empty;
             return;
         }
         // When this is called from the worker thread, the combo refill is marshalled to the UI
@@ -224,9 +225,9 @@ public sealed class ImportForm3 : DevExpress.XtraEditors.XtraForm
             decimal iExistencias;
             ICell cell;
             int iRow = 0;
-            // With the header box checked reading starts at row index 0, otherwise at index 1;
+            // With the header box checked reading starts at row index 1, otherwise at index 0;
             // whatever row the loop starts on is read as data.
-            iRow = (chk_Header.Checked) ? 0 : 1;
+            iRow = (chk_Header.Checked) ? 1 : 0;
 
             string Hoja = cbxHojas.Text.Trim();
             iSheet = Objeto_Importacion.GetSheet(Hoja);
