@@ -1408,11 +1408,11 @@ public sealed class ImportForm4 : DevExpress.XtraEditors.XtraForm {
 		OnImportFailed();
 	}
 	/// <summary>
-	/// A failed read of the rows ends through the success handler, which reloads the codes and
-	/// shows the success message. Failed counts and failed rows use the failure handler instead.
+	/// A failed read of the rows ends through the failure handler, as failed counts and failed
+	/// rows do.
 	/// </summary>
 	void OnArticlesReadFailed() {
-		OnImportFinished();
+		OnImportFailed();
 	}
 	void OnArticleRowFailed() {
 		OnImportFailed();
@@ -1421,7 +1421,7 @@ public sealed class ImportForm4 : DevExpress.XtraEditors.XtraForm {
 		OnImportFailed();
 	}
 	void OnSuppliersReadFailed() {
-		OnImportFinished();
+		OnImportFailed();
 	}
 	void OnSupplierRowFailed() {
 		OnImportFailed();
@@ -1430,7 +1430,7 @@ public sealed class ImportForm4 : DevExpress.XtraEditors.XtraForm {
 		OnImportFailed();
 	}
 	void OnCustomersReadFailed() {
-		OnImportFinished();
+		OnImportFailed();
 	}
 	void OnCustomerRowFailed() {
 		OnImportFailed();
@@ -1439,7 +1439,7 @@ public sealed class ImportForm4 : DevExpress.XtraEditors.XtraForm {
 		OnImportFailed();
 	}
 	void OnSalesReadFailed() {
-		OnImportFinished();
+		OnImportFailed();
 	}
 	void OnSaleRowFailed() {
 		OnImportFailed();
