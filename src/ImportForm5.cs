@@ -195,6 +195,15 @@ public sealed class ImportForm5 : DevExpress.XtraEditors.XtraForm
         }
         string sheetName = cmbSheet.Text.Trim();
         iSheet = excelHelper.GetSheet(sheetName);
+        if (iSheet == null)
+        {
+            cStatusText = cStatusText + excelHelper.GetStatusMessage();
+            if (this.InvokeRequired)
+            {
+                this.Invoke(exitFailRunBackup);
+            }
+            return;
+        }
         // LastRowNum is zero-based, so a sheet whose last row index is 99 gives 100 rows to walk
         // (indexes 0 to 99).
         totRec = iSheet.LastRowNum + 1;
@@ -445,6 +454,21 @@ public sealed class ImportForm5 : DevExpress.XtraEditors.XtraForm
                     bShortCode = bShortCode.Substring(0, 10);
                 }
 
+                // A control date that cannot be parsed is recorded in the error list and the row
+                // is skipped.
+                if (!bCtrlDate.Trim().Equals(string.Empty))
+                {
+                    try
+                    {
+                        Convert.ToDateTime(bCtrlDate.Trim());
+                    }
+                    catch (FormatException ex)
+                    {
+                        cStatusText = cStatusText + StringTable.GetString2(-1716984715) + bCustomerID + StringTable.GetString2(-1716983861) + ex.Message + StringTable.GetString2(-1716765719);
+                        continue;
+                    }
+                }
+
                 // Only an ID confirmed to exist by checkDataIsAlreadYet is updated; every other
                 // row is inserted. The update path uses SetField, while the insert path uses
                 // AddField and also writes one extra insert-only default field.
@@ -495,8 +519,8 @@ public sealed class ImportForm5 : DevExpress.XtraEditors.XtraForm
                     if (!bCtrlDate.Trim().Equals(string.Empty))
                     {
                         // Convert.ToDateTime uses the current culture, so the date text is parsed
-                        // by the machine's regional settings. Unparseable text throws outside any
-                        // catch here.
+                        // by the machine's regional settings. Unparseable text was already caught
+                        // above and the row skipped.
                         sqlHelper.SetField(StringTable.GetString2(-1716537022), Convert.ToDateTime(bCtrlDate.Trim()));
                     }
                     else
