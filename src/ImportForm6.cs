@@ -120,6 +120,8 @@ public sealed partial class ImportForm6 : XtraForm
         {
             MessageBox.Show(this.workbook.GetStatusMessage(), AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             this.filePathEdit.Text = string.Empty;
+            this.filePath = string.Empty;
+            this.workbook = null;
             return;
         }
         // The sheet list is filled on the UI thread. Off that thread, FillSheetList does the same
