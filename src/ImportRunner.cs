@@ -93,8 +93,11 @@ internal sealed partial class ImportRunner
         // final status.
         if (!CheckSource(lSecond))
         {
-            ((ProgressDialog2) form).SetAllowClose(true);
-            ((ProgressDialog2) form).Close();
+            form.Invoke(new ImportUpdate(() =>
+            {
+                ((ProgressDialog2) form).SetAllowClose(true);
+                ((ProgressDialog2) form).Close();
+            }));
             return;
         }
 
