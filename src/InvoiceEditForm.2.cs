@@ -486,8 +486,8 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
                 }
             }
             // The credit entry is written only when the extra data was changed and the credit is
-            // non-zero. The flag is cleared before Execute, so a failed execute does not restore
-            // it.
+            // non-zero. The flag is cleared only after a successful execute, so a retry writes it
+            // again.
             if (extraDataChanged.Equals(true))
             {
                 if (Convert.ToDecimal(creditEdit.EditValue) != 0)
@@ -496,7 +496,6 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
                         customerLookUp.EditValue.ToString(),
                         nameEdit.EditValue.ToString(), StringTable.GetString2(-1717071094), ref insertQuery);
                 }
-                extraDataChanged = false;
             }
 
             // For this discount type and title key, the discount balance is saved as 0. The header
@@ -546,6 +545,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
             insertQuery = null;
             if (status == 0)
             {
+                extraDataChanged = false;
                 if (isLoading == false)
                 {
                     // The audit entry is written only for interactive saves, after a successful
@@ -784,11 +784,11 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
             DataTable savedRows = null;
 
             // The same builder is switched to select mode to read the currently saved lines for
-            // the new code before queued statements run. A non-zero result from Fill is treated as
+            // the last saved code before queued statements run. A non-zero result from Fill is treated as
             // a failure and stops with -1, and the queued statements are never executed.
             updateQuery.SetMode(QueryBuilder2.QueryMode.Select);
             updateQuery.SetCommandText(selectText);
-            updateQuery.AddValue(StringTable.GetString2(-1716777434), code);
+            updateQuery.AddValue(StringTable.GetString2(-1716777434), currencyCode);
 
             if (updateQuery.Fill(ref savedRows) > 0)
             {
@@ -899,11 +899,10 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
                         updateQuery.AddValue(StringTable.GetString2(-1717126443), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717126443)]));
                         updateQuery.AddValue(StringTable.GetString2(-1716553971), BeepPlayer.ToBoolean(row[StringTable.GetString2(-1716553971)]));
                         updateQuery.AddValue(StringTable.GetString2(-1716605652), BeepPlayer.ToText(row[StringTable.GetString2(-1716605652)]));
-                        // Modified lines always take the form's default unit, not their own row
-                        // value. Added lines below use their own row value.
-                        if (!string.IsNullOrEmpty(defaultUnit))
+                        // Modified lines keep their own row value, as added lines below do.
+                        if (!string.IsNullOrEmpty(BeepPlayer.ToText(row[StringTable.GetString2(-1716554711)])))
                         {
-                            updateQuery.AddValue(StringTable.GetString2(-1716606390), defaultUnit);
+                            updateQuery.AddValue(StringTable.GetString2(-1716606390), BeepPlayer.ToText(row[StringTable.GetString2(-1716554711)]));
                         }
                         else
                         {
@@ -1130,7 +1129,6 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
                         customerLookUp.EditValue.ToString(),
                         nameEdit.EditValue.ToString(), StringTable.GetString2(-1717071094), ref updateQuery);
                 }
-                extraDataChanged = false;
             }
 
             // Old balances are deleted by the old code before SaveBalances writes fresh ones, so a
@@ -1174,6 +1172,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
             updateQuery = null;
             if (status == 0)
             {
+                extraDataChanged = false;
                 #region Log
 
                 if (isLoading == false)
