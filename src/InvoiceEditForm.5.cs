@@ -120,9 +120,9 @@ public sealed partial class InvoiceEditForm : XtraForm
             // the stored tax matches the stored price.
             precio = Math.Round(precio, Settings2.DecimalPlaces);
             precioEspecial = Math.Round(precioEspecial, Settings2.DecimalPlaces);
-            // Tax is based on the special price times the quantity, even when the special price is
-            // zero and the normal price is shown instead.
-            impuesto = calculator.rnj(precioEspecial * cantidad, igv, exento);
+            // Tax is based on the shown price times the quantity: the special price when it is
+            // nonzero, otherwise the normal price.
+            impuesto = calculator.rnj((precioEspecial != decimal.Zero ? precioEspecial : precio) * cantidad, igv, exento);
             impuesto = Math.Round(impuesto, Settings2.DecimalPlaces);
             factor = calculator.rni(codigoArticulo, unidad, decimal.One);
             claveLinea = string.Empty;
@@ -195,7 +195,7 @@ public sealed partial class InvoiceEditForm : XtraForm
                 detailView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716748054), nombre);
                 detailView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716729448), unidad);
                 detailView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716760397), cantidad);
-                detailView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716729579), precioEspecial);
+                detailView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716729579), precioEspecial != decimal.Zero ? precioEspecial : precio);
                 detailView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716684197), descuento);
                 detailView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716697616), igv);
                 detailView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716606064), tipo);
@@ -203,7 +203,7 @@ public sealed partial class InvoiceEditForm : XtraForm
                 detailView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716729209), dos);
                 detailView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716764765), tres);
                 detailView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1717079434), string.Empty);
-                detailView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716543027), 0);
+                detailView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716543027), impuesto);
                 detailView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1717126374), cuatro);
                 detailView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1717148736), cinco);
                 detailView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1717070141), valorA);
