@@ -491,7 +491,7 @@ public sealed partial class InvoiceEditForm : XtraForm
 			itemCode = Convert.ToString(detailView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716729436)));
 			baseUnit = Convert.ToString(detailView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1717070158)));
 			baseFactor = Convert.ToDecimal(detailView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1717070175)));
-			fieldName = detailView.FocusedColumn.FieldName;
+			fieldName = e.Column.FieldName;
 		}
 		catch (Exception)
 		{
