@@ -1840,7 +1840,7 @@ public sealed class InvoiceEntryForm : XtraForm
 					}
 					else if (Settings2.aiok == Settings2.ConfigMode.Periodic)
 					{
-						_priceCalculator.rni(postedId, reference, date, _moduleCode, cboCurrency.Text, BeepPlayer.aoys(row[StringTable.GetString2(-1716729135)]), difference, BeepPlayer.aoys(row[StringTable.GetString2(-1716729448)]), unitCost, firstZero, secondZero, ref query);
+						_priceCalculator.rni(postedId, reference, date, _moduleCode, currency, BeepPlayer.aoys(row[StringTable.GetString2(-1716729135)]), difference, BeepPlayer.aoys(row[StringTable.GetString2(-1716729448)]), unitCost, firstZero, secondZero, ref query);
 					}
 					PostJournalWithAccount(ref query, entryId, currency, customer, description, StringTable.GetString2(-1716777189), StringTable.GetString2(-1716767675), StringTable.GetString2(-1716988149), date, currencyAccount);
 				}
