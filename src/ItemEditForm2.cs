@@ -42,6 +42,7 @@ public sealed class ItemEditForm2 : DevExpress.XtraEditors.XtraForm
     private string variantKey = string.Empty;
     private string subVariantKey = string.Empty;
     private string requestError = string.Empty;
+    private readonly object listRequestLock = new object();
     private PostgresAccess postgresAccess;
     private LookupService lookupService;
     private PriceCalculator2 priceCalculator;
@@ -802,19 +803,25 @@ public sealed class ItemEditForm2 : DevExpress.XtraEditors.XtraForm
     }
     private void LoadNameList()
     {
-        string json = string.Empty;
-        this.requestStatus = ScriptInvoker.RunSimple(out json, out this.requestError);
-        this.nameListJson = json;
-        this.pendingTask = StringTable.GetString2(-1716539140);
-        this.RequestUiRefresh();
+        lock (this.listRequestLock)
+        {
+            string json = string.Empty;
+            this.requestStatus = ScriptInvoker.RunSimple(out json, out this.requestError);
+            this.nameListJson = json;
+            this.pendingTask = StringTable.GetString2(-1716539140);
+            this.RequestUiRefresh();
+        }
     }
     private void LoadTagList()
     {
-        string json = string.Empty;
-        this.requestStatus = ScriptInvoker.RunSimple(out json, out this.requestError);
-        this.tagListJson = json;
-        this.pendingTask = StringTable.GetString2(-1716539193);
-        this.RequestUiRefresh();
+        lock (this.listRequestLock)
+        {
+            string json = string.Empty;
+            this.requestStatus = ScriptInvoker.RunSimple(out json, out this.requestError);
+            this.tagListJson = json;
+            this.pendingTask = StringTable.GetString2(-1716539193);
+            this.RequestUiRefresh();
+        }
     }
     /// <summary>
     /// Bails out on empty JSON or the fixed sentinel reply without touching nameItems. The items
@@ -836,6 +843,10 @@ public sealed class ItemEditForm2 : DevExpress.XtraEditors.XtraForm
         JToken jToken = jObject[StringTable.GetString2(-1716539251)][StringTable.GetString2(-1716539278)];
         this.nameItems = jObject[StringTable.GetString2(-1716771368)];
         if (!BeepPlayer.aoys(jToken).Equals(StringTable.GetString2(-1716539289)))
+        {
+            return;
+        }
+        if (this.nameItems == null)
         {
             return;
         }
@@ -870,6 +881,10 @@ public sealed class ItemEditForm2 : DevExpress.XtraEditors.XtraForm
         {
             return;
         }
+        if (this.tagItems == null)
+        {
+            return;
+        }
         string empty = string.Empty;
         System.Windows.Forms.AutoCompleteStringCollection autoCompleteStringCollection = new System.Windows.Forms.AutoCompleteStringCollection();
         foreach (JToken current in this.tagItems)
@@ -901,6 +916,10 @@ public sealed class ItemEditForm2 : DevExpress.XtraEditors.XtraForm
         {
             return;
         }
+        if (this.codeItems == null)
+        {
+            return;
+        }
         string empty = string.Empty;
         System.Windows.Forms.AutoCompleteStringCollection autoCompleteStringCollection = new System.Windows.Forms.AutoCompleteStringCollection();
         foreach (JToken current in this.codeItems)
@@ -929,6 +948,10 @@ public sealed class ItemEditForm2 : DevExpress.XtraEditors.XtraForm
         JToken jToken = jObject[StringTable.GetString2(-1716539251)][StringTable.GetString2(-1716539278)];
         this.secondaryCodeItems = jObject[StringTable.GetString2(-1716771368)];
         if (!BeepPlayer.aoys(jToken).Equals(StringTable.GetString2(-1716539289)))
+        {
+            return;
+        }
+        if (this.secondaryCodeItems == null)
         {
             return;
         }
@@ -966,22 +989,28 @@ public sealed class ItemEditForm2 : DevExpress.XtraEditors.XtraForm
     /// </summary>
     private void LoadCodeList()
     {
-        string json = string.Empty;
-        this.requestStatus = ScriptInvoker.RunWithArgument(out json, out this.requestError, this.nameKey);
-        this.codeListJson = json;
-        this.pendingTask = StringTable.GetString2(-1716539153);
-        this.RequestUiRefresh();
+        lock (this.listRequestLock)
+        {
+            string json = string.Empty;
+            this.requestStatus = ScriptInvoker.RunWithArgument(out json, out this.requestError, this.nameKey);
+            this.codeListJson = json;
+            this.pendingTask = StringTable.GetString2(-1716539153);
+            this.RequestUiRefresh();
+        }
     }
     /// <summary>
     /// Secondary codes are filtered by tagKey in the same way.
     /// </summary>
     private void LoadSecondaryCodeList()
     {
-        string json = string.Empty;
-        this.requestStatus = ScriptInvoker.RunWithArgument(out json, out this.requestError, this.tagKey);
-        this.secondaryCodeListJson = json;
-        this.pendingTask = StringTable.GetString2(-1716539181);
-        this.RequestUiRefresh();
+        lock (this.listRequestLock)
+        {
+            string json = string.Empty;
+            this.requestStatus = ScriptInvoker.RunWithArgument(out json, out this.requestError, this.tagKey);
+            this.secondaryCodeListJson = json;
+            this.pendingTask = StringTable.GetString2(-1716539181);
+            this.RequestUiRefresh();
+        }
     }
     private void StartVariantListRequest()
     {
@@ -1002,19 +1031,25 @@ public sealed class ItemEditForm2 : DevExpress.XtraEditors.XtraForm
     /// </summary>
     private void LoadVariantList()
     {
-        string json = string.Empty;
-        this.requestStatus = ScriptInvoker.RunAlternate(out json, out this.requestError, this.codeKey);
-        this.variantListJson = json;
-        this.pendingTask = StringTable.GetString2(-1717477637);
-        this.RequestUiRefresh();
+        lock (this.listRequestLock)
+        {
+            string json = string.Empty;
+            this.requestStatus = ScriptInvoker.RunAlternate(out json, out this.requestError, this.codeKey);
+            this.variantListJson = json;
+            this.pendingTask = StringTable.GetString2(-1717477637);
+            this.RequestUiRefresh();
+        }
     }
     private void LoadSubVariantList()
     {
-        string json = string.Empty;
-        this.requestStatus = ScriptInvoker.RunAlternate(out json, out this.requestError, this.secondaryCodeKey);
-        this.subVariantListJson = json;
-        this.pendingTask = StringTable.GetString2(-1717477650);
-        this.RequestUiRefresh();
+        lock (this.listRequestLock)
+        {
+            string json = string.Empty;
+            this.requestStatus = ScriptInvoker.RunAlternate(out json, out this.requestError, this.secondaryCodeKey);
+            this.subVariantListJson = json;
+            this.pendingTask = StringTable.GetString2(-1717477650);
+            this.RequestUiRefresh();
+        }
     }
     /// <summary>
     /// A leading blank entry lets the user pick no variant. An empty item list clears variantKey,
@@ -1044,6 +1079,7 @@ public sealed class ItemEditForm2 : DevExpress.XtraEditors.XtraForm
         if (this.variantItems == null || !this.variantItems.HasValues)
         {
             this.variantKey = string.Empty;
+            return;
         }
         foreach (JToken current in this.variantItems)
         {
@@ -1082,6 +1118,7 @@ public sealed class ItemEditForm2 : DevExpress.XtraEditors.XtraForm
         if (this.subVariantItems == null || !this.subVariantItems.HasValues)
         {
             this.subVariantKey = string.Empty;
+            return;
         }
         foreach (JToken current in this.subVariantItems)
         {
@@ -1159,10 +1196,13 @@ public sealed class ItemEditForm2 : DevExpress.XtraEditors.XtraForm
             {
                 this.subVariantKey = this.secondaryCodeKey;
             }
-            this.requestStatus = ScriptInvoker.RunWithFourArguments(out json, out this.requestError, this.variantKey, this.subVariantKey, amountText, optionCode);
-            this.ratesJson = json;
-            this.pendingTask = StringTable.GetString2(-1717477679);
-            this.RequestUiRefresh();
+            lock (this.listRequestLock)
+            {
+                this.requestStatus = ScriptInvoker.RunWithFourArguments(out json, out this.requestError, this.variantKey, this.subVariantKey, amountText, optionCode);
+                this.ratesJson = json;
+                this.pendingTask = StringTable.GetString2(-1717477679);
+                this.RequestUiRefresh();
+            }
         }
     }
     /// <summary>
@@ -2049,7 +2089,8 @@ public sealed class ItemEditForm2 : DevExpress.XtraEditors.XtraForm
     /// <summary>
     /// Runs on the UI thread through RequestUiRefresh. It dispatches on whatever pendingTask holds
     /// when it runs. The request fields (pendingTask, requestStatus, requestError) are shared by
-    /// every worker, so two requests started back to back write the same fields. The progress bar
+    /// every worker; each worker holds listRequestLock from its request until this handler has
+    /// run, so two requests started back to back take turns. The progress bar
     /// is hidden after any completion. The status label keeps the error text only when
     /// requestStatus is above zero; zero or below hides it.
     /// </summary>
