@@ -190,14 +190,20 @@ public sealed class ItemEditorForm : XtraForm {
         string s2;
         if (!useSecondKey) {
             foreach (DataRow item in saleDiscountItems.Rows) {
-                if (this.maTro.Equals(BeepPlayer.GetString(item["MaTro"]))) {
+                if (item.RowState == DataRowState.Deleted) {
+                    continue;
+                }
+                if (this.maTro.Equals(BeepPlayer.GetString(item["MaTro"])) && ((Control)this.paymentTypeLabel).Text.Equals(BeepPlayer.GetString(item["LoaiThanhToan"]))) {
                     selectedListBox.Items.Add(BeepPlayer.GetString(item["MaHang"]));
                 }
             }
         }
         else {
             foreach (DataRow item in saleDiscountItems.Rows) {
-                if (this.maNVPT.Equals(BeepPlayer.GetString(item["MaNVPT"]))) {
+                if (item.RowState == DataRowState.Deleted) {
+                    continue;
+                }
+                if (this.maNVPT.Equals(BeepPlayer.GetString(item["MaNVPT"])) && ((Control)this.paymentTypeLabel).Text.Equals(BeepPlayer.GetString(item["LoaiThanhToan"]))) {
                     selectedListBox.Items.Add(BeepPlayer.GetString(item["MaHang"]));
                 }
             }
@@ -206,6 +212,9 @@ public sealed class ItemEditorForm : XtraForm {
         // With no main code, every pool row of the payment type is offered. With one, a row is
         // offered if its MaChinhThuong matches, or if it passes the group rules below.
         foreach (DataRow item in saleDiscountItemGetted.Rows) {
+            if (item.RowState == DataRowState.Deleted) {
+                continue;
+            }
             s2 = BeepPlayer.GetString(item["MaHang"]);
             if (!maChinh.Equals(string.Empty)) {
                 string s3, s4, s5;
@@ -299,6 +308,9 @@ public sealed class ItemEditorForm : XtraForm {
                 // PSaleJOB is read from the pool row before that row is deleted below. If several
                 // rows match, the last one wins.
                 foreach (DataRow row in this.saleDiscountItemGetted.Rows) {
+                    if (row.RowState == DataRowState.Deleted) {
+                        continue;
+                    }
                     if (((Control)this.paymentTypeLabel).Text.Equals(BeepPlayer.GetString(row["LoaiThanhToan"])) && this.selectedListBox.Items[i].ToString().Equals(BeepPlayer.GetString(row["MaHang"]))) {
                         psaleJOB = BeepPlayer.ToDecimal2(row["PSaleJOB"]);
                     }
@@ -364,6 +376,9 @@ public sealed class ItemEditorForm : XtraForm {
         bool MatchC = false;
         for (int i = 0; i < dt.Rows.Count; i++) {
             DataRow row = dt.Rows[i];
+            if (row.RowState == DataRowState.Deleted) {
+                continue;
+            }
             MatchA = false;
             MatchB = false;
             MatchC = false;
@@ -391,6 +406,9 @@ public sealed class ItemEditorForm : XtraForm {
         bool MatchB = false;
         for (int i = 0; i < dt.Rows.Count; i++) {
             DataRow row = dt.Rows[i];
+            if (row.RowState == DataRowState.Deleted) {
+                continue;
+            }
             MatchA = false;
             MatchB = false;
             if ((row[ma1].ToString().Equals(ma3))) {
