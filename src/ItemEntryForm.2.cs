@@ -153,10 +153,9 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
             lineFlagCheck.Checked = BeepPlayer.aoyy(record.Rows[0][StringTable.GetString2(-1716606174)]);
             FourthCheck.Checked = BeepPlayer.aoyy(record.Rows[0][StringTable.GetString2(-1716606181)]);
 
-            // This copies the value totalTextEdit held before this load, because totalTextEdit is
-            // only refreshed further down. Reordering these lines would change what
-            // pagesSearchEdit shows.
-            pagesSearchEdit.EditValue = totalTextEdit.EditValue;
+            // This takes the total from the loaded record, the same value totalTextEdit receives
+            // further down.
+            pagesSearchEdit.EditValue = BeepPlayer.ToDecimal2(record.Rows[0][StringTable.GetString2(-1716603421)]);
             LookUpSeven.EditValue = BeepPlayer.aoys(record.Rows[0][StringTable.GetString2(-1716606198)]);
 
             LookUpThree.EditValue = BeepPlayer.aoys(record.Rows[0][StringTable.GetString2(-1716606212)]);
