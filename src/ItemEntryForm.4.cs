@@ -407,9 +407,9 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
                             currentCode = codeTextEdit.Text.Trim();
                             ResetInputs();
                             LoadRecord(currentCode);
-                            // editMode is set to New again after LoadRecord. The form stays in New
-                            // mode even though it now shows a saved record.
-                            editMode = BeepPlayer.EditMode.New;
+                            // editMode is set to Edit after LoadRecord, because the form now shows
+                            // a saved record.
+                            editMode = BeepPlayer.EditMode.Edit;
                             isLoaded = true;
                             SetWindowTitle(3, currentCode);
                             CloseOpenListForms();
