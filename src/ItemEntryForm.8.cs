@@ -820,19 +820,19 @@ public sealed partial class ItemEntryForm : XtraForm
 	
 	private void UpdatePriceLabel(object sender, EventArgs e)
 	{
-		lineNameLabel.Text = formatter.GetDisplayText(LookUpFive.EditValue.ToString());
+		lineNameLabel.Text = formatter.GetDisplayText(System.Convert.ToString(LookUpFive.EditValue));
 		RestoreEditState();
 	}
 	
 	private void UpdateTaxLabel(object sender, EventArgs e)
 	{
-		lineStatusLabel.Text = formatter.GetDisplayText(LookUpSix.EditValue.ToString());
+		lineStatusLabel.Text = formatter.GetDisplayText(System.Convert.ToString(LookUpSix.EditValue));
 		RestoreEditState();
 	}
 	
 	private void UpdateTotalLabel(object sender, EventArgs e)
 	{
-		lineLabel.Text = formatter.GetDisplayText(LookUpFour.EditValue.ToString());
+		lineLabel.Text = formatter.GetDisplayText(System.Convert.ToString(LookUpFour.EditValue));
 		RestoreEditState();
 	}
 	
