@@ -154,9 +154,8 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm {
         } catch (Exception) {
         }
         if (name.Equals(StringTable.GetString2(-1716729448))) {
-            // This assumes the new value is not null; a cleared cell would throw here, outside the
-            // try block.
-            rows = e.Value.ToString();
+            // A cleared cell reads as an empty string here.
+            rows = Convert.ToString(e.Value);
             if (editMode == BeepPlayer.EditMode.Add || editMode == BeepPlayer.EditMode.Edit) {
                 // Only an actual change counts: re-entering the same code in add or edit mode
                 // skips the permission check and the lookup.
