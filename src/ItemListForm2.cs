@@ -289,6 +289,7 @@ public sealed class ItemListForm2 : DevExpress.XtraEditors.XtraForm
         {
             if(!textCode.Equals(oldCode))
             {
+                bool stored = false;
                 if (oldCode.Equals(string.Empty))
                 {
                     // A blank code skips the database write, and the audit entry is written only
@@ -299,6 +300,7 @@ public sealed class ItemListForm2 : DevExpress.XtraEditors.XtraForm
                         dataAccess.aicf(fld2, newValue);
                         if (dataAccess.aicg() == 0)
                         {
+                            stored = true;
                             EmptyMarker.wys(EmptyMarker.AuditAction2.javaData, newValue.ToString(), StringTable.acho(-1716538822), EmptyMarker.AuditSeverity.insert, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.aioy(), Settings2.aigs, DateTime.Now, AppInfo.abnh, Application.ProductVersion);
                         }
                     }
@@ -314,13 +316,14 @@ public sealed class ItemListForm2 : DevExpress.XtraEditors.XtraForm
                         dataAccess.aice(fld2 , StringTable.acho(-1716768230) , oldCode , string.Empty);
                         if (dataAccess.aicg() == 0)
                         {
+                            stored = true;
                             EmptyMarker.wys(EmptyMarker.AuditAction2.javaData, newValue.ToString(), StringTable.acho(-1716538857), EmptyMarker.AuditSeverity.update, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.aioy(), Settings2.aigs, DateTime.Now, AppInfo.abnh, Application.ProductVersion);
                         }
                     }
                 }
                 // The first column holds the key as stored, so it is copied from the new code
-                // here. The next edit on this row then finds the record by its current code.
-                this.gridView.SetRowCellValue(e.RowHandle, fld1, textCode);
+                // here once the write succeeds. The next edit on this row then finds the record by its current code.
+                if (stored) { this.gridView.SetRowCellValue(e.RowHandle, fld1, textCode); }
             }
         }
         else if (e.Column.FieldName.Equals(fld3))
@@ -418,8 +421,8 @@ public sealed class ItemListForm2 : DevExpress.XtraEditors.XtraForm
                 {
                     // The audit entry is written only when the call returns 0.
                     EmptyMarker.wys(EmptyMarker.AuditAction2.javaData, textCode, StringTable.acho(-1716535883), EmptyMarker.AuditSeverity.delete, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.aioy(), Settings2.aigs, DateTime.Now, AppInfo.abnh, Application.ProductVersion);
+                    gridView.DeleteRow(rowHandle);
                 } 
-                gridView.DeleteRow(rowHandle);
                 // Reloads shared reference data so other screens see the deletion.
                 ReferenceCache cache = new ReferenceCache(SharedState.CurrentSession.aomd());
                 cache.ReloadConnect(); 
@@ -437,6 +440,7 @@ public sealed class ItemListForm2 : DevExpress.XtraEditors.XtraForm
         RecordEditForm5 form = new RecordEditForm5();
         // The refresh below runs however the dialog was closed, including on cancel.
         form.ShowDialog();
+        this.ReloadData();
         
         //Refresh
         ReferenceCache cache = new ReferenceCache(SharedState.CurrentSession.aomd());
@@ -463,6 +467,7 @@ public sealed class ItemListForm2 : DevExpress.XtraEditors.XtraForm
         RecordEditForm5 form = new RecordEditForm5(textCode);
         // The refresh below runs however the dialog was closed, including on cancel.
         form.ShowDialog();
+        this.ReloadData();
 
         //Refresh
         ReferenceCache cache = new ReferenceCache(SharedState.CurrentSession.aomd());
