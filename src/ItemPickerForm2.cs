@@ -80,13 +80,11 @@ public sealed partial class ItemPickerForm2 : DevExpress.XtraEditors.XtraForm
 		this.tblZF = rtblZF;
 		this.tblZFGewaehlt = rtblZFGewaehlt;
 		sKundeNr = isKundeNr;
-		// This constructor assigns its parameters one slot further down than the first: isBelegNr
-		// lands in sBelegArt, isBelegArt in sBelegArtTag, isBelegArtTag in sBelegTag, and sBelegNr
-		// stays empty, so fillLists, transferToProg and removeItem read different values depending
-		// on which constructor built the form.
-		sBelegArt = isBelegNr;
-		sBelegArtTag = isBelegArt;
-		sBelegTag = isBelegArtTag;
+		// This constructor assigns its parameters to the same fields as the first, so fillLists,
+		// transferToProg and removeItem read the same values whichever constructor built the form.
+		sBelegNr = isBelegNr;
+		sBelegArt = isBelegArt;
+		sBelegArtTag = isBelegArtTag;
 		sPrimKeyAufEnt = PrimKeyAufEnt;
 		sZusatz = isBelTyp;
 		decMengeMax = idecMenge;
@@ -248,6 +246,7 @@ public sealed partial class ItemPickerForm2 : DevExpress.XtraEditors.XtraForm
                     // reused.
                     foreach (DataRow row in tblZFGewaehlt.Rows)
                     {
+                        if (row.RowState == DataRowState.Deleted) continue;
                         if (lblArtNr.Text.Equals(BeepPlayer.toStr(row[StringTable.GetString2(-1716729436)])) 
                         	&& lstAvailableItems.Items[iCount].ToString().Equals(BeepPlayer.toStr(row[StringTable.GetString2(-1717147871)])))
                         {
@@ -314,7 +313,7 @@ public sealed partial class ItemPickerForm2 : DevExpress.XtraEditors.XtraForm
 
     /// <summary>
     /// Marks only the first row whose three columns all match as deleted; rows already marked
-    /// deleted are not skipped, so reading them throws DeletedRowInaccessibleException.
+    /// deleted are skipped.
     /// </summary>
     void deleteRowInList(DataTable dt, string sColArt, string sColKey, string sColArtNr, string sSelect, string sKey, string sAr)
     //delete row matching all three values in tbl
@@ -326,6 +325,7 @@ public sealed partial class ItemPickerForm2 : DevExpress.XtraEditors.XtraForm
             DataRow dr  = dt.Rows[iCount];
             bA = false; bB = false; bC = false;
             
+            if (dr.RowState == DataRowState.Deleted) continue;
             if (dr[sColArt].ToString() == sSelect) bA = true;
             if (dr[sColKey].ToString() == sKey) bB = true;
             if (dr[sColArtNr].ToString() == sAr) bC = true;
@@ -352,6 +352,7 @@ public sealed partial class ItemPickerForm2 : DevExpress.XtraEditors.XtraForm
             DataRow dr  = dt.Rows[iCount];
             bA = false; bB = false;
             
+            if (dr.RowState == DataRowState.Deleted) continue;
             if (dr[sColArt].ToString() == sSelect) bA = true;
             if (dr[sColArtNr].ToString() == sAr) bB = true;
             
