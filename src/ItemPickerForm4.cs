@@ -850,7 +850,7 @@ public sealed class ItemPickerForm4 : DevExpress.XtraEditors.XtraForm
 
     /// <summary>
     /// Form-level function keys, reached because KeyPreview is on. Add, edit and delete go through
-    /// the buttons' Enabled state, and F6 reselects the focused row after moving focus to the grid.
+    /// the buttons' Enabled and Visible state, and F6 reselects the focused row after moving focus to the grid.
     /// </summary>
     private void prosesTombol(System.Windows.Forms.Keys keyCode, bool ctrl, ref bool handled)
     {
@@ -864,19 +864,19 @@ public sealed class ItemPickerForm4 : DevExpress.XtraEditors.XtraForm
             case System.Windows.Forms.Keys.F10:
                 break;
             case System.Windows.Forms.Keys.F9: // add
-                if (btnAdd.Enabled)
+                if (btnAdd.Enabled && btnAdd.Visible)
                 {
                     btnAdd_Click(null, null);
                 }
                 break;
             case System.Windows.Forms.Keys.F11: // edit
-                if (btnEdit.Enabled)
+                if (btnEdit.Enabled && btnEdit.Visible)
                 {
                     btnEdit_Click(null, null);
                 }
                 break;
             case System.Windows.Forms.Keys.F12: // delete
-                if (btnDelete.Enabled)
+                if (btnDelete.Enabled && btnDelete.Visible)
                 {
                     btnDelete_Click(null, null);
                 }
