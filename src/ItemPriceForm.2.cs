@@ -523,9 +523,9 @@ public sealed partial class ItemPriceForm : XtraForm
             contactPanel.Visible = false;
             contactLabel.Visible = false;
             amountEdit2.Visible = false;
-            // This branch enables payment option 3, and the other branches disable option 1.
-            // Neither is reset when the mode changes, so each keeps its last setting.
-            paymentModeGroup.Properties.Items[3].Enabled = true;
+            // This branch enables payment option 1, and the other branches disable it, so the
+            // option follows the current mode.
+            paymentModeGroup.Properties.Items[1].Enabled = true;
             blockedCheck.Enabled = true;
             vipCheck.Enabled = true;
             reviewedCheck.Enabled = true;
