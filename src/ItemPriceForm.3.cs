@@ -721,8 +721,8 @@ public sealed partial class ItemPriceForm : XtraForm
 	}
 
 	/// <summary>
-	/// Both required cells are checked, so an empty value in either marks the row invalid. If a
-	/// cell cannot be read (for example, it is null), the method returns before validating and
+	/// Both required cells are checked, so an empty value in either marks the row invalid. A null
+	/// cell is read as empty. If a cell cannot be read, the method returns before validating and
 	/// isLocked is not cleared.
 	/// </summary>
 	private void ValidateRequiredFields(object as1, ValidateRowEventArgs by)
@@ -731,8 +731,8 @@ public sealed partial class ItemPriceForm : XtraForm
 		string text2 = string.Empty;
 		try
 		{
-			text = this.itemGridView.GetRowCellValue(by.RowHandle, StringTable.GetString2(-1716603617)).ToString();
-			text2 = this.itemGridView.GetRowCellValue(by.RowHandle, StringTable.GetString2(-1716729448)).ToString();
+			text = Convert.ToString(this.itemGridView.GetRowCellValue(by.RowHandle, StringTable.GetString2(-1716603617)));
+			text2 = Convert.ToString(this.itemGridView.GetRowCellValue(by.RowHandle, StringTable.GetString2(-1716729448)));
 		}
 		catch (Exception)
 		{
