@@ -104,7 +104,7 @@ public sealed partial class ItemPriceForm : DevExpress.XtraEditors.XtraForm
 		}
 		// A new item code reads unit and reference from rowDetails, which the validating handler
 		// just filled. Quantity falls back to 1 when the existing cell is empty or not numeric.
-		if (e.Column.FieldName.Equals(StringTable.GetString2(-1716603617))) {
+		if (e.Column.FieldName.Equals(StringTable.GetString2(-1716603617)) && !Convert.ToString(cell).Trim().Equals(string.Empty)) {
 			itemCode = rowDetails.GetName();
 			itemReference = rowDetails.GetReference();
 			uomName = rowDetails.GetCategory();
