@@ -118,7 +118,7 @@ public sealed class JournalEntryForm : DevExpress.XtraEditors.XtraForm
             this.Text = "贷方凭证";
             this.JB = "贷方";
             this.TJ = "INIT_L_YE_DF";
-            this.JFPZ = "借方凭证";
+            this.JFPZ = "贷方凭证";
             this.ZJSYDVR = this.ZDBMH.aosd("INIT_L_DF");
             this.ZCYDVR = this.ZDBMH.aosd("INIT_L_JF");
         }
@@ -158,30 +158,30 @@ public sealed class JournalEntryForm : DevExpress.XtraEditors.XtraForm
         }
         if (this.JPZB.Equals("借方凭证"))
         {
-            left = "select  \r\n\t\ta.KMBM,\r\n\t\ta.PZZY,\r\n\t\ta.ZTBM,\r\n\t\ta.JFJE as 'JE',\r\n\t\tb.KMMC,\r\n\t\tb.YEFX,\r\n\t\tb.XJBZ,\r\n\t\tb.XMBM\r\n\t\t\r\n\tfrom initvoucher a left join initdetail as b\r\n\ton a.KMBM=b.KMBM";
+            left = "select  \r\n\t\ta.KMBM,\r\n\t\ta.PZZY,\r\n\t\ta.ZTBM,\r\n\t\ta.YESL,\r\n\t\ta.YEDATE as 'PZRQ',\r\n\t\ta.JFJE as 'JE',\r\n\t\tb.KMMC,\r\n\t\tb.YEFX,\r\n\t\tb.XJBZ,\r\n\t\tb.XMBM\r\n\t\t\r\n\tfrom initvoucher a left join initdetail as b\r\n\ton a.KMBM=b.KMBM";
             // The WHERE clause is added only when a subject is chosen. Without it, every
             // initvoucher row of every attribute is returned, ordered by subject code.
             if (!this.subjectSelectEdit.EditValue.ToString().Equals(string.Empty))
             {
-                left += "\r\n\t\twhere a.PZATTR='借方' and b.KMBM=@KMBM";
+                left += "\r\n\t\twhere a.PZATTR='借方' and b.KMBM=@KMBM and a.PZZY like @PZZY";
             }
             left += "\r\n\t\torder by a.kmbm";
         }
         else if (this.JPZB.Equals("贷方凭证"))
         {
-            left = "select  \r\n\t\ta.KMBM,\r\n\t\ta.PZZY,\r\n\t\ta.ZTBM,\r\n\t\ta.DFJE as 'JE',\r\n\t\tb.KMMC,\r\n\t\tb.YEFX,\r\n\t\tb.XJBZ,\r\n\t\tb.XMBM\r\n\t\t\r\n\tfrom initvoucher a left join initdetail as b\r\n\ton a.KMBM=b.KMBM";
+            left = "select  \r\n\t\ta.KMBM,\r\n\t\ta.PZZY,\r\n\t\ta.ZTBM,\r\n\t\ta.YESL,\r\n\t\ta.YEDATE as 'PZRQ',\r\n\t\ta.DFJE as 'JE',\r\n\t\tb.KMMC,\r\n\t\tb.YEFX,\r\n\t\tb.XJBZ,\r\n\t\tb.XMBM\r\n\t\t\r\n\tfrom initvoucher a left join initdetail as b\r\n\ton a.KMBM=b.KMBM";
             if (!this.subjectSelectEdit.EditValue.ToString().Equals(string.Empty))
             {
-                left += "\r\n\t\twhere a.PZATTR='贷方' and b.KMBM=@KMBM";
+                left += "\r\n\t\twhere a.PZATTR='贷方' and b.KMBM=@KMBM and a.PZZY like @PZZY";
             }
             left += "\r\n\t\torder by a.kmbm";
         }
         else if (this.JPZB.Equals("通用凭证"))
         {
-            left = "select  \r\n\t\ta.KMBM,\r\n\t\ta.PZZY,\r\n\t\ta.ZTBM,\r\n\t\ta.GTJE as 'JE',\r\n\t\tb.KMMC,\r\n\t\tb.YEFX,\r\n\t\tb.XJBZ,\r\n\t\tb.XMBM\r\n\t\t\r\n\tfrom initvoucher a left join initdetail as b\r\n\ton a.KMBM=b.KMBM";
+            left = "select  \r\n\t\ta.KMBM,\r\n\t\ta.PZZY,\r\n\t\ta.ZTBM,\r\n\t\ta.YESL,\r\n\t\ta.YEDATE as 'PZRQ',\r\n\t\ta.GTJE as 'JE',\r\n\t\tb.KMMC,\r\n\t\tb.YEFX,\r\n\t\tb.XJBZ,\r\n\t\tb.XMBM\r\n\t\t\r\n\tfrom initvoucher a left join initdetail as b\r\n\ton a.KMBM=b.KMBM";
             if (!this.subjectSelectEdit.EditValue.ToString().Equals(string.Empty))
             {
-                left += "\r\n\t\twhere a.PZATTR='通用' and b.KMBM=@KMBM";
+                left += "\r\n\t\twhere a.PZATTR='通用' and b.KMBM=@KMBM and a.PZZY like @PZZY";
             }
             left += "\r\n\t\torder by a.kmbm";
         }
@@ -284,7 +284,7 @@ public sealed class JournalEntryForm : DevExpress.XtraEditors.XtraForm
             string sql = string.Empty;
             if (this.JPZB.Equals("借方凭证"))
             {
-                sql = "  select * from initvoucher where PZATTR=@PZATTR ";
+                sql = "  select * from initvoucher where PZATTR='借方' and KMBM=@KMBM ";
             }
             else if (this.JPZB.Equals("贷方凭证"))
             {
