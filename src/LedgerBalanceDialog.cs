@@ -287,6 +287,11 @@ public sealed class LedgerBalanceDialog : XtraForm
     /// </summary>
     private void txtCustomer_EditValueChanged(object sender, EventArgs e)
     {
+        if (txtCustomer.EditValue == null)
+        {
+            txtTotal.EditValue = null;
+            return;
+        }
         txtTotal.EditValue = clsMasterData.GetCustomerBalance(txtCustomer.EditValue.ToString());
     }
 
