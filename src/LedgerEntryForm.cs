@@ -551,9 +551,8 @@ public sealed class LedgerEntryForm : XtraForm
 	/// </summary>
 	private void SaveEntry()
 	{
-		string authorization;
 		// An edit needs the edit right checked again at save time, not only at open time.
-		if (this.mode == BeepPlayer.EditMode.Edit && !this.bootstrapper.CheckAccess(StringTable.GetString2(-1717055360), Bootstrapper.AccessLevel.Edit, true, out authorization))
+		if (this.mode == BeepPlayer.EditMode.Edit && !this.bootstrapper.CheckAccess(StringTable.GetString2(-1717055360), Bootstrapper.AccessLevel.Edit, true, out this.authorizationCode))
 		{
 			return;
 		}
@@ -1113,6 +1112,10 @@ public sealed class LedgerEntryForm : XtraForm
 			if (paymentType.Equals(StringTable.GetString2(-1716778079)) && this.chkPosted.Checked)
 			{
 				this.PostSettlementJournal(number, this.currentNumber, this.memoNotes.Text, ref query2);
+				if (query2 == null)
+				{
+					return;
+				}
 			}
 			storedRows = null;
 			if (!this.currentNumber.Equals(number))
@@ -1172,6 +1175,7 @@ public sealed class LedgerEntryForm : XtraForm
 		DataTable dataTable = null;
 		if (this.database.FillTable(this.detailTable, ref dataTable, true) > 0)
 		{
+			query = null;
 			return;
 		}
 		int journalLine = 0;
@@ -1238,6 +1242,7 @@ public sealed class LedgerEntryForm : XtraForm
 			this.memoNotes.EditValue = BeepPlayer.ToStr(dataTable.Rows[0][StringTable.GetString2(-1716756119)]);
 			this.chkPosted.Checked = BeepPlayer.ToBool(dataTable.Rows[0][StringTable.GetString2(-1716983825)]);
 			this.lookupAccount.EditValue = BeepPlayer.ToStr(dataTable.Rows[0][StringTable.GetString2(-1717047572)]);
+			this.txtRate.EditValue = BeepPlayer.ToDecimal2(dataTable.Rows[0][StringTable.GetString2(-1716760370)]);
 			this.costCenter = BeepPlayer.ToStr(dataTable.Rows[0][StringTable.GetString2(-1716984814)]);
 			this.currentNumber = number;
 			// Must come before the mode is set below. Loading recalculates totals, which would
@@ -1527,6 +1532,10 @@ public sealed class LedgerEntryForm : XtraForm
 			this.lookupBinder.DeleteJournalEntries(number, ref query);
 			this.priceCalculator.RemovePayable(number, this.userCode, ref query);
 			this.ReverseDetails(number, ref query);
+			if (query == null)
+			{
+				return;
+			}
 			BeepPlayer.SetProgress(30);
 			query.BeginCommand(QueryBuilder2.QueryMode.Delete, this.detailTable);
 			query.AddFilter(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), number, string.Empty);
@@ -1569,6 +1578,7 @@ public sealed class LedgerEntryForm : XtraForm
 		DataTable dataTable = null;
 		if (this.database.FillTable(this.detailTable, ref dataTable, true) > 0)
 		{
+			query = null;
 			return;
 		}
 		if (dataTable == null)
