@@ -159,6 +159,7 @@ public sealed class LedgerEntryForm2 : DevExpress.XtraEditors.XtraForm
 
         if (_mode == BeepPlayer.EditMode.Add)
         {
+            ApplyMode();
             SetAutoNumber();
         }
         else if (_mode == BeepPlayer.EditMode.Edit)
@@ -1847,7 +1848,10 @@ public sealed class LedgerEntryForm2 : DevExpress.XtraEditors.XtraForm
             return;
         }
 
-        LedgerEntryForm2_KeyDown(ts, e);
+        if (!KeyPreview)
+        {
+            LedgerEntryForm2_KeyDown(ts, e);
+        }
     }
 
     /// <summary>
