@@ -822,11 +822,11 @@ public sealed class LedgerForm2 : DevExpress.XtraEditors.XtraForm
             return;
         }
 
-        // The store must still exist before anything is written. EditValue must be non-null here,
-        // or ToString throws.
-        if (!mej.HasMatchingRowAlt(cboStoreCode.EditValue.ToString()))
+        // The store must still exist before anything is written. A missing EditValue is read as
+        // an empty string.
+        if (!mej.HasMatchingRowAlt(Convert.ToString(cboStoreCode.EditValue)))
         {
-            MessageBox.Show(StringTable.GetString2(-1717062732) + cboStoreCode.EditValue.ToString() + StringTable.GetString2(-1717062794), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(StringTable.GetString2(-1717062732) + Convert.ToString(cboStoreCode.EditValue) + StringTable.GetString2(-1717062794), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             return;
         }
 
@@ -901,12 +901,10 @@ public sealed class LedgerForm2 : DevExpress.XtraEditors.XtraForm
             return;
         }
 
-        // On failure the state is still set to Saved and the rows are cleared, so the entered
-        // counts are lost after the log is shown.
-        PageState = BeepPlayer.EditMode.Saved;
+        // On failure the state and rows are kept, so the entered counts remain after the log is
+        // shown.
         LogViewer viewer = new LogViewer(StringTable.GetString2(-1717514972), sError);
         viewer.ShowDialog();
-        dt_Main.Rows.Clear();
     }
 
     private void btnSave_Click(object sender, EventArgs e)
@@ -1400,9 +1398,9 @@ public sealed class LedgerForm2 : DevExpress.XtraEditors.XtraForm
             // The row key combines store, item code, the current tick count and the user name. It
             // is unique per entry and links the row to its code entries.
             string sRowKey = cboStoreCode.Text + Separator + sItemCode + KeySeparator + DateTime.Now.Ticks.ToString() + KeySeparator + BeepPlayer.CurrentUserName();
-            // A new row's difference starts as the first balance figure minus the second. For
-            // example, 10 and 4 give 6.
-            dDifference = dDebit - dCredit;
+            // A new row's difference starts as the second balance figure minus the first, the
+            // same as counted minus book. For example, 10 and 4 give -6.
+            dDifference = dCredit - dDebit;
 
             if (sState.Equals(string.Empty))
                 GridView1.SetRowCellValue(e.RowHandle, FieldState, StateNew);
@@ -1669,7 +1667,10 @@ public sealed class LedgerForm2 : DevExpress.XtraEditors.XtraForm
             DateRangeDialog dialog = new DateRangeDialog();
             if (dialog.ShowAndGetResult() == 0)
             {
+                CheckButton_OpenSession.CheckedChanged -= CheckButton_OpenSession_CheckedChanged;
                 CheckButton_OpenSession.Checked = false;
+                CheckButton_OpenSession.CheckedChanged += CheckButton_OpenSession_CheckedChanged;
+                CheckButton_OpenSession.Image = iResLib.Properties.Resources.checkbox_no;
                 return;
             }
             mBeginSessionDate = dialog.GetStartDate();
