@@ -126,19 +126,19 @@ public sealed class LedgerReportForm3 : DevExpress.XtraEditors.XtraForm
         // row. Otherwise the row also excludes fd_status_flag 'แก้ไข'. The designer starts with
         // ckAll2 and ckAll checked and ckAll1 unchecked.
         if (ckAll2.Checked)
-            condition = condition + " " + GetRecvFlagCondition(cbo1.Text);            
+            condition = condition + " AND ((" + GetRecvFlagCondition(cbo1.Text).Substring(4) + ")";            
         else
-            condition = condition + " " + GetRecvFlagCondition(cbo1.Text) + " AND a.fd_status_flag <> 'แก้ไข'";
+            condition = condition + " AND ((" + GetRecvFlagCondition(cbo1.Text).Substring(4) + " AND a.fd_status_flag <> 'แก้ไข')";
 
         if (ckAll.Checked)
-            condition = condition + " OR " + GetRecvFlagCondition(cbo2.Text);
+            condition = condition + " OR (" + GetRecvFlagCondition(cbo2.Text).Substring(4) + ")";
         else
-            condition = condition + " OR " + GetRecvFlagCondition(cbo2.Text) + " AND a.fd_status_flag <> 'แก้ไข'";
+            condition = condition + " OR (" + GetRecvFlagCondition(cbo2.Text).Substring(4) + " AND a.fd_status_flag <> 'แก้ไข')";
 
         if (ckAll1.Checked)
-            condition = condition + " OR " + GetRecvFlagCondition(cbo3.Text);
+            condition = condition + " OR (" + GetRecvFlagCondition(cbo3.Text).Substring(4) + "))";
         else
-            condition = condition + " OR " + GetRecvFlagCondition(cbo3.Text) + " AND a.fd_status_flag <> 'แก้ไข'";	
+            condition = condition + " OR (" + GetRecvFlagCondition(cbo3.Text).Substring(4) + " AND a.fd_status_flag <> 'แก้ไข'))";	
 
         // All five parameters are bound on every search, even when the clause that uses them was
         // not added.
