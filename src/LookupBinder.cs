@@ -2794,6 +2794,7 @@ internal sealed partial class LookupBinder
                 number++;
                 debit = decimal.Zero;
                 credit = amount2;
+                label = string.Empty;
                 if (IsKnownCode(account10))
                 {
                     label = secondaryLabel;
@@ -3032,6 +3033,7 @@ internal sealed partial class LookupBinder
                 number++;
                 debit = amount2;
                 credit = decimal.Zero;
+                label = string.Empty;
                 if (IsKnownCode(account10))
                 {
                     label = secondaryLabel;
@@ -3043,6 +3045,7 @@ internal sealed partial class LookupBinder
                 debit = decimal.Zero;
                 credit = amount2;
                 number++;
+                label = string.Empty;
                 if (IsKnownCode(pairAccount))
                 {
                     label = secondaryLabel;
@@ -3467,6 +3470,7 @@ internal sealed partial class LookupBinder
                 number++;
                 debit = decimal.Zero;
                 credit = amount3;
+                label = string.Empty;
                 if (IsKnownCode(account11))
                 {
                     label = secondaryLabel;
@@ -3683,6 +3687,7 @@ internal sealed partial class LookupBinder
                 number++;
                 debit = amount3;
                 credit = decimal.Zero;
+                label = string.Empty;
                 if (IsKnownCode(account11))
                 {
                     label = secondaryLabel;
@@ -3693,6 +3698,7 @@ internal sealed partial class LookupBinder
                 debit = decimal.Zero;
                 credit = amount3;
                 number++;
+                label = string.Empty;
                 if (IsKnownCode(pairAccount))
                 {
                     label = secondaryLabel;
