@@ -96,22 +96,24 @@ internal sealed class LookupCache
     private void LoadSecondary()
     {
         NpgsqlDataReader dr_ = (new NpgsqlCommand(StringTable.GetString2(-1716775282), conn_)).ExecuteReader();
-        SecondaryLookup.Clear();
+        Dictionary<string, string> _secondary = new Dictionary<string, string>();
         while (dr_.Read())
         {
-            SecondaryLookup.Add(BeepPlayer.ToText(dr_.GetValue(0)), BeepPlayer.ToText(dr_.GetValue(1)));
+            _secondary.Add(BeepPlayer.ToText(dr_.GetValue(0)), BeepPlayer.ToText(dr_.GetValue(1)));
         }
+        SecondaryLookup = _secondary;
         dr_.Close();
         dr_ = null;
     }
     private void LoadPrimary()
     {
         NpgsqlDataReader dr_ = (new NpgsqlCommand(StringTable.GetString2(-1716775345), conn_)).ExecuteReader();
-        PrimaryLookup.Clear();
+        Dictionary<string, string> _primary = new Dictionary<string, string>();
         while (dr_.Read())
         {
-            PrimaryLookup.Add(BeepPlayer.ToText(dr_.GetValue(0)), BeepPlayer.ToText(dr_.GetValue(1)));
+            _primary.Add(BeepPlayer.ToText(dr_.GetValue(0)), BeepPlayer.ToText(dr_.GetValue(1)));
         }
+        PrimaryLookup = _primary;
         dr_.Close();
         dr_ = null;
     }
