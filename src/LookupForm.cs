@@ -23,6 +23,7 @@ public sealed partial class LookupForm : DevExpress.XtraEditors.XtraForm
 
     private long intCountTabl = 0;
     private long intPage = 0;
+    private int loadGeneration = 0;
 
     #region Property
 
@@ -364,6 +365,7 @@ public sealed partial class LookupForm : DevExpress.XtraEditors.XtraForm
         {
             loading.Visible = true;
             loading.Active = true;
+            loadGeneration++;
             loadThread = new Thread(new ThreadStart(LoadDataAsync));
             loadThread.Start();
             return;
@@ -845,6 +847,27 @@ public sealed partial class LookupForm : DevExpress.XtraEditors.XtraForm
         LoadContext context = new LoadContext();
         context.Owner = this;
         if (!IS_EXISTS) return;
+        string nameText = string.Empty;
+        string detailText = string.Empty;
+        string codeText = string.Empty;
+        string typeText = string.Empty;
+        string attText = string.Empty;
+        string sortColumn = string.Empty;
+        bool sortAsc = true;
+        long page = 0L;
+        int generation = 0;
+        Invoke(new UiCallback(delegate
+        {
+            nameText = txtName.Text;
+            detailText = txtDetail.Text;
+            codeText = txtCode.Text;
+            typeText = type_object.Text;
+            attText = att.Text;
+            sortColumn = GetSortColumn(cboSortBy.Text);
+            sortAsc = btnSortAsc.Checked;
+            page = intPage;
+            generation = loadGeneration;
+        }));
 
         DbConnectionHelper connection = new DbConnectionHelper();
         connection.SetConnectionString(SharedState.CurrentSession.BuildConnectionString());
@@ -921,11 +944,11 @@ public sealed partial class LookupForm : DevExpress.XtraEditors.XtraForm
         {
             dataSql += StringTable.GetString2(-1716594369);
         }
-        if (!string.IsNullOrEmpty(txtCode.Text.Trim()))
+        if (!string.IsNullOrEmpty(codeText.Trim()))
         {
             dataSql += StringTable.GetString2(-1716594425);
         }
-        if (!att.Text.Trim().Equals(string.Empty))
+        if (!attText.Trim().Equals(string.Empty))
         {
             dataSql += StringTable.GetString2(-1716726809);
         }
@@ -936,19 +959,19 @@ public sealed partial class LookupForm : DevExpress.XtraEditors.XtraForm
         // Both queries share the same dataSql predicate, so the count always matches the rows the
         // paged select can return.
         countSql = string.Format(countSql, dataSql);
-        selectSql = string.Format(selectSql, new object[] { setSql, type_object.Text, typeFilter, dataSql });
+        selectSql = string.Format(selectSql, new object[] { setSql, typeText, typeFilter, dataSql });
 
         countAccess.SetCommand(countSql);
-        countAccess.AddParameter(StringTable.GetString2(-1716724850), (object)(StringTable.GetString2(-1716738338) + txtName.Text + StringTable.GetString2(-1716738338)));
-        countAccess.AddParameter(StringTable.GetString2(-1716724866), (object)(StringTable.GetString2(-1716738338) + txtName.Text + StringTable.GetString2(-1716738338)));
-        countAccess.AddParameter(StringTable.GetString2(-1716585411), (object)(StringTable.GetString2(-1716738338) + txtName.Text + StringTable.GetString2(-1716738338)));
-        countAccess.AddParameter(StringTable.GetString2(-1716738362), (object)(StringTable.GetString2(-1716738338) + txtName.Text + StringTable.GetString2(-1716738338)));
-        countAccess.AddParameter(StringTable.GetString2(-1716724885), (object)(StringTable.GetString2(-1716738338) + txtDetail.Text + StringTable.GetString2(-1716738338)));
-        countAccess.AddParameter(StringTable.GetString2(-1716585427), (object)(StringTable.GetString2(-1716738338) + txtDetail.Text + StringTable.GetString2(-1716738338)));
-        countAccess.AddParameter(StringTable.GetString2(-1716724898), (object)(StringTable.GetString2(-1716738338) + txtDetail.Text + StringTable.GetString2(-1716738338)));
-        countAccess.AddParameter(StringTable.GetString2(-1716738380), (object)(StringTable.GetString2(-1716738338) + txtCode.Text + StringTable.GetString2(-1716738338)));
-        countAccess.AddParameter(StringTable.GetString2(-1716780076), (object)(StringTable.GetString2(-1716738338) + type_object.Text + StringTable.GetString2(-1716738338)));
-        countAccess.AddParameter(StringTable.GetString2(-1716724928), (object)att.Text);
+        countAccess.AddParameter(StringTable.GetString2(-1716724850), (object)(StringTable.GetString2(-1716738338) + nameText + StringTable.GetString2(-1716738338)));
+        countAccess.AddParameter(StringTable.GetString2(-1716724866), (object)(StringTable.GetString2(-1716738338) + nameText + StringTable.GetString2(-1716738338)));
+        countAccess.AddParameter(StringTable.GetString2(-1716585411), (object)(StringTable.GetString2(-1716738338) + nameText + StringTable.GetString2(-1716738338)));
+        countAccess.AddParameter(StringTable.GetString2(-1716738362), (object)(StringTable.GetString2(-1716738338) + nameText + StringTable.GetString2(-1716738338)));
+        countAccess.AddParameter(StringTable.GetString2(-1716724885), (object)(StringTable.GetString2(-1716738338) + detailText + StringTable.GetString2(-1716738338)));
+        countAccess.AddParameter(StringTable.GetString2(-1716585427), (object)(StringTable.GetString2(-1716738338) + detailText + StringTable.GetString2(-1716738338)));
+        countAccess.AddParameter(StringTable.GetString2(-1716724898), (object)(StringTable.GetString2(-1716738338) + detailText + StringTable.GetString2(-1716738338)));
+        countAccess.AddParameter(StringTable.GetString2(-1716738380), (object)(StringTable.GetString2(-1716738338) + codeText + StringTable.GetString2(-1716738338)));
+        countAccess.AddParameter(StringTable.GetString2(-1716780076), (object)(StringTable.GetString2(-1716738338) + typeText + StringTable.GetString2(-1716738338)));
+        countAccess.AddParameter(StringTable.GetString2(-1716724928), (object)attText);
         context.ResultTable = null;
         // FillTable returning a value above zero is treated as failure. The callback reports it,
         // and the method returns without computing pages or touching the grid.
@@ -956,7 +979,7 @@ public sealed partial class LookupForm : DevExpress.XtraEditors.XtraForm
         {
             if (InvokeRequired)
             {
-                Invoke(new UiCallback(context.OnCountFailed));
+                Invoke(new UiCallback(delegate { if (generation == loadGeneration) context.OnCountFailed(); }));
             }
             return;
         }
@@ -975,59 +998,67 @@ public sealed partial class LookupForm : DevExpress.XtraEditors.XtraForm
         {
             context.PageCount = context.RowCount / Settings2.PageSize + 1L;
         }
-        intCountTabl = context.PageCount;
         // If the filter shrank the result so the current page no longer exists, paging restarts at
         // the first page. For example, page index 4 with only 3 pages resets to 0.
-        if (intPage + 1L > context.PageCount)
+        if (page + 1L > context.PageCount)
         {
-            intPage = 0L;
+            page = 0L;
         }
         if (InvokeRequired)
         {
-            Invoke(new UiCallback(context.OnPageInfoReady));
+            Invoke(new UiCallback(delegate
+            {
+                if (generation != loadGeneration) return;
+                intCountTabl = context.PageCount;
+                intPage = page;
+                context.OnPageInfoReady();
+            }));
         }
-        if (btnSortAsc.Checked)
+        if (sortAsc)
         {
-            selectSql = selectSql + StringTable.GetString2(-1716738519) + GetSortColumn(cboSortBy.Text) + StringTable.GetString2(-1716738536);
+            selectSql = selectSql + StringTable.GetString2(-1716738519) + sortColumn + StringTable.GetString2(-1716738536);
         }
         else
         {
-            selectSql = selectSql + StringTable.GetString2(-1716738519) + GetSortColumn(cboSortBy.Text) + StringTable.GetString2(-1716738548);
+            selectSql = selectSql + StringTable.GetString2(-1716738519) + sortColumn + StringTable.GetString2(-1716738548);
         }
         // The offset is page index times page size. For example, index 2 at 20 per page skips 40
         // rows.
-        selectSql = selectSql + StringTable.GetString2(-1716739585) + Settings2.PageSize.ToString() + StringTable.GetString2(-1716739614) + (intPage * Settings2.PageSize).ToString() + StringTable.GetString2(-1716768566);
+        selectSql = selectSql + StringTable.GetString2(-1716739585) + Settings2.PageSize.ToString() + StringTable.GetString2(-1716739614) + (page * Settings2.PageSize).ToString() + StringTable.GetString2(-1716768566);
 
         dataAccess.SetCommand(selectSql);
-        dataAccess.AddParameter(StringTable.GetString2(-1716724850), (object)(StringTable.GetString2(-1716738338) + txtName.Text + StringTable.GetString2(-1716738338)));
-        dataAccess.AddParameter(StringTable.GetString2(-1716724866), (object)(StringTable.GetString2(-1716738338) + txtName.Text + StringTable.GetString2(-1716738338)));
-        dataAccess.AddParameter(StringTable.GetString2(-1716585411), (object)(StringTable.GetString2(-1716738338) + txtName.Text + StringTable.GetString2(-1716738338)));
-        dataAccess.AddParameter(StringTable.GetString2(-1716738362), (object)(StringTable.GetString2(-1716738338) + txtName.Text + StringTable.GetString2(-1716738338)));
-        dataAccess.AddParameter(StringTable.GetString2(-1716724885), (object)(StringTable.GetString2(-1716738338) + txtDetail.Text + StringTable.GetString2(-1716738338)));
-        dataAccess.AddParameter(StringTable.GetString2(-1716585427), (object)(StringTable.GetString2(-1716738338) + txtDetail.Text + StringTable.GetString2(-1716738338)));
-        dataAccess.AddParameter(StringTable.GetString2(-1716724898), (object)(StringTable.GetString2(-1716738338) + txtDetail.Text + StringTable.GetString2(-1716738338)));
-        dataAccess.AddParameter(StringTable.GetString2(-1716738380), (object)(StringTable.GetString2(-1716738338) + txtCode.Text + StringTable.GetString2(-1716738338)));
-        dataAccess.AddParameter(StringTable.GetString2(-1716780076), (object)(StringTable.GetString2(-1716738338) + type_object.Text + StringTable.GetString2(-1716738338)));
-        dataAccess.AddParameter(StringTable.GetString2(-1716724928), (object)att.Text);
+        dataAccess.AddParameter(StringTable.GetString2(-1716724850), (object)(StringTable.GetString2(-1716738338) + nameText + StringTable.GetString2(-1716738338)));
+        dataAccess.AddParameter(StringTable.GetString2(-1716724866), (object)(StringTable.GetString2(-1716738338) + nameText + StringTable.GetString2(-1716738338)));
+        dataAccess.AddParameter(StringTable.GetString2(-1716585411), (object)(StringTable.GetString2(-1716738338) + nameText + StringTable.GetString2(-1716738338)));
+        dataAccess.AddParameter(StringTable.GetString2(-1716738362), (object)(StringTable.GetString2(-1716738338) + nameText + StringTable.GetString2(-1716738338)));
+        dataAccess.AddParameter(StringTable.GetString2(-1716724885), (object)(StringTable.GetString2(-1716738338) + detailText + StringTable.GetString2(-1716738338)));
+        dataAccess.AddParameter(StringTable.GetString2(-1716585427), (object)(StringTable.GetString2(-1716738338) + detailText + StringTable.GetString2(-1716738338)));
+        dataAccess.AddParameter(StringTable.GetString2(-1716724898), (object)(StringTable.GetString2(-1716738338) + detailText + StringTable.GetString2(-1716738338)));
+        dataAccess.AddParameter(StringTable.GetString2(-1716738380), (object)(StringTable.GetString2(-1716738338) + codeText + StringTable.GetString2(-1716738338)));
+        dataAccess.AddParameter(StringTable.GetString2(-1716780076), (object)(StringTable.GetString2(-1716738338) + typeText + StringTable.GetString2(-1716738338)));
+        dataAccess.AddParameter(StringTable.GetString2(-1716724928), (object)attText);
         context.ResultTable = null;
         if (dataAccess.FillTable(queryTitle, ref context.ResultTable, true) > 0)
         {
             if (InvokeRequired)
             {
-                Invoke(new UiCallback(context.OnLoadFailed));
+                Invoke(new UiCallback(delegate { if (generation == loadGeneration) context.OnLoadFailed(); }));
             }
             return;
         }
         // With no selected row, GetSelectedRows returns an empty array and indexing it throws. The
         // catch leaves -1, meaning no row to restore.
         context.SelectedRow = -1;
-        try
+        Invoke(new UiCallback(delegate
         {
-            context.SelectedRow = gridView.GetSelectedRows()[0];
-        }
-        catch (Exception)
-        {
-        }
+            try
+            {
+                context.SelectedRow = gridView.GetSelectedRows()[0];
+            }
+            catch (Exception)
+            {
+            }
+        }));
         // These two decimal columns are computed on the client, row by row below, and do not come
         // from the query.
         context.ResultTable.Columns.Add(StringTable.GetString2(-1716726311), typeof(decimal));
@@ -1068,12 +1099,12 @@ public sealed partial class LookupForm : DevExpress.XtraEditors.XtraForm
         DataValidationHelpers.AddColumnFromRows(context.ResultTable, StringTable.GetString2(-1716755260));
         if (InvokeRequired)
         {
-            Invoke(new UiCallback(context.OnDataReady));
+            Invoke(new UiCallback(delegate { if (generation == loadGeneration) context.OnDataReady(); }));
         }
         dataAccess = null;
         if (InvokeRequired)
         {
-            Invoke(new UiCallback(context.OnLoadFinished));
+            Invoke(new UiCallback(delegate { if (generation == loadGeneration) context.OnLoadFinished(); }));
         }
         connection.CloseConnection(true);
     }
