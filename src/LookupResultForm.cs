@@ -114,7 +114,15 @@ public sealed class LookupResultForm : DevExpress.XtraEditors.XtraForm
         if (JsonString.Trim().ToUpper() == "ERROR") return;
         tit0.EditValue = iid;
         nrg1.EditValue = cPwd;
-        JObject parsed = JObject.Parse(JsonString);
+        JObject parsed;
+        try
+        {
+            parsed = JObject.Parse(JsonString);
+        }
+        catch (Newtonsoft.Json.JsonReaderException)
+        {
+            return;
+        }
 
         string statcd = BeepPlayer.JsonValue(parsed["Meta"]["Code"]);
 
@@ -138,9 +146,10 @@ public sealed class LookupResultForm : DevExpress.XtraEditors.XtraForm
         abnath = BeepPlayer.JsonValue(Profile[StringTable.GetString2(-1717457944)]);
         bPhn = BeepPlayer.JsonValue(Profile[StringTable.GetString2(-1717457980)]);
         bank_nam = BeepPlayer.JsonValue(Profile[StringTable.GetString2(-1717457993)]);
-        // Throws if the profile's timestamp text is empty or unparseable; pcd then shows it
-        // reformatted as yyyy-MM-dd HH:mm:ss.
-        DateTime udt = DateTime.Parse(uit);
+        // Leaves pcd blank if the profile's timestamp text is empty or unparseable; otherwise pcd
+        // shows it reformatted as yyyy-MM-dd HH:mm:ss.
+        DateTime udt;
+        bool hasUdt = DateTime.TryParse(uit, out udt);
         if (Officers.HasValues)
         {
             adt = string.Empty;
@@ -169,7 +178,7 @@ public sealed class LookupResultForm : DevExpress.XtraEditors.XtraForm
         tel.EditValue = bPhn;
         prnt1.EditValue = bank_nam;
         fax.EditValue = ttt;
-        pcd.EditValue = udt.ToString("yyyy-MM-dd HH:mm:ss");
+        pcd.EditValue = hasUdt ? udt.ToString("yyyy-MM-dd HH:mm:ss") : string.Empty;
         gc1.DataSource = dt;
     }
     private void iRead()
@@ -554,8 +563,8 @@ public sealed class LookupResultForm : DevExpress.XtraEditors.XtraForm
 
     private void OnCompleted()
     {
-        // ashow runs before the progress bar is stopped, so an exception from parsing or
-        // DateTime.Parse skips the rest of this method and leaves the bar running.
+        // ashow runs before the progress bar is stopped, so an exception from ashow
+        // skips the rest of this method and leaves the bar running.
         if (Asname == "showerr")
             ashow();
 
