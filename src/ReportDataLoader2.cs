@@ -74,7 +74,7 @@ internal sealed class ReportDataLoader2
         DataColumn dtc4 = dataSet.Tables[StringTable.GetString2(-1716918623)].Columns[StringTable.GetString2(-1716732746)];
 
         DataRelation dtr1 = new DataRelation(StringTable.GetString2(-1716918625), dtc1, dtc2);
-        DataRelation dtr2 = new DataRelation(StringTable.GetString2(-1716917279), dtc4, dtc3);
+        DataRelation dtr2 = new DataRelation(StringTable.GetString2(-1716917279), dtc4, dtc3, false);
 
         dataSet.Relations.Add(dtr1);
         dataSet.Relations.Add(dtr2);
@@ -460,10 +460,10 @@ internal sealed class ReportBuilder5
         DataColumn extraKey = dataSet.Tables[StringTable.GetString2(-1716912327)].Columns[StringTable.GetString2(-1716732746)];
 
         DataRelation headerRelation = new DataRelation(StringTable.GetString2(-1716918625), headerKey, lineKey);
-        DataRelation detailRelation = new DataRelation(StringTable.GetString2(-1716917279), lineItemKey, detailKey);
+        DataRelation detailRelation = new DataRelation(StringTable.GetString2(-1716917279), lineItemKey, detailKey, false);
         // The extra table hangs off the same line column as the detail table, so one line row can
-        // have children in both.
-        DataRelation extraRelation = new DataRelation(StringTable.GetString2(-1716912362), lineItemKey, extraKey);
+        // have children in both. Neither creates constraints, so an item may repeat in the lines.
+        DataRelation extraRelation = new DataRelation(StringTable.GetString2(-1716912362), lineItemKey, extraKey, false);
 
 
         dataSet.Relations.Add(headerRelation);

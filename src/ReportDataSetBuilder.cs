@@ -73,13 +73,13 @@ internal sealed class ReportDataSetBuilder {
         detailKeyColumn = dataSet.Tables[StringTable.GetString2(-1716918623)].Columns[StringTable.GetString2(-1716732746)];
         System.Data.DataColumn secondChildColumn = dataSet.Tables[StringTable.GetString2(-1716912327)].Columns[StringTable.GetString2(-1716732746)];
 
-        // By default, adding these relations also adds constraints, so a detail row whose key has
-        // no parent row makes Relations.Add throw.
+        // By default, adding the master relation also adds constraints, so a detail row whose key
+        // has no parent row makes Relations.Add throw.
         masterDetailRelation = new System.Data.DataRelation(StringTable.GetString2(-1716918625), masterColumn, detailColumn);
         // Both child tables hang off the same detail key column, so each relation needs its own
-        // name.
-        firstChildRelation = new System.Data.DataRelation(StringTable.GetString2(-1716917279), detailKeyColumn, firstChildColumn);
-        secondChildRelation = new System.Data.DataRelation(StringTable.GetString2(-1716912362), detailKeyColumn, secondChildColumn);
+        // name. They create no constraints, so an item may repeat in the detail lines.
+        firstChildRelation = new System.Data.DataRelation(StringTable.GetString2(-1716917279), detailKeyColumn, firstChildColumn, false);
+        secondChildRelation = new System.Data.DataRelation(StringTable.GetString2(-1716912362), detailKeyColumn, secondChildColumn, false);
 
         dataSet.Relations.Add(masterDetailRelation);
         dataSet.Relations.Add(firstChildRelation);
