@@ -79,8 +79,8 @@ internal sealed class BackgroundRefresher
                     NumberOfOnHand = 0;
                 }
                 // Invoke is used only when called off the UI thread, which is always true for this
-                // worker; a popup opens on every cycle that finds records.
-                if (NumberOfOnHand > 0 && (!BeepPlayer.IsEmpty(StringTable.GetString2(-1716941090))) && owner.InvokeRequired)
+                // worker; a popup opens on a cycle that finds records unless one is still open.
+                if (NumberOfOnHand > 0 && (popup == null || popup.IsDisposed) && (!BeepPlayer.IsEmpty(StringTable.GetString2(-1716941090))) && owner.InvokeRequired)
                 {
                     owner.Invoke(popupInvoker);
                 }
