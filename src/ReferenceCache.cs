@@ -198,12 +198,13 @@ internal sealed class ReferenceCache
         NpgsqlDataReader aDr;
         aDr = new NpgsqlCommand(StringTable.GetString2(-1717109490), this.mConn).ExecuteReader();
 
-        Labels.Clear();
+        Dictionary<string, string> labels = new Dictionary<string, string>();
         while (aDr.Read())
         {
-            Labels.Add(BeepPlayer.cChar(aDr.GetValue(0)), BeepPlayer.cChar(aDr.GetValue(1)));
+            labels.Add(BeepPlayer.cChar(aDr.GetValue(0)), BeepPlayer.cChar(aDr.GetValue(1)));
         }
         aDr.Close();
+        Labels = labels;
         aDr = null;
     }
 
@@ -255,15 +256,17 @@ internal sealed class ReferenceCache
       NpgsqlDataReader aDr;
       aDr = new NpgsqlCommand(StringTable.GetString2(-1717109558), this.mConn).ExecuteReader();
 
-      ByteValues.Clear();
-      ByteValueNames.Clear();
+      Dictionary<string, byte> byteValues = new Dictionary<string, byte>();
+      Dictionary<string, string> byteValueNames = new Dictionary<string, string>();
 
       while (aDr.Read())
       {
-         ByteValues.Add(BeepPlayer.cChar(aDr.GetValue(0)), BeepPlayer.cByte(aDr.GetValue(1)));
-         ByteValueNames.Add(BeepPlayer.cChar(aDr.GetValue(0)), BeepPlayer.cChar(aDr.GetValue(2)));
+         byteValues.Add(BeepPlayer.cChar(aDr.GetValue(0)), BeepPlayer.cByte(aDr.GetValue(1)));
+         byteValueNames.Add(BeepPlayer.cChar(aDr.GetValue(0)), BeepPlayer.cChar(aDr.GetValue(2)));
       }
       aDr.Close();
+      ByteValues = byteValues;
+      ByteValueNames = byteValueNames;
       aDr = null;
    }
 
@@ -318,12 +321,13 @@ internal sealed class ReferenceCache
         NpgsqlDataReader aDr;
         aDr = new NpgsqlCommand(StringTable.GetString2(-1717109646), this.mConn).ExecuteReader();
 
-        DecimalValues.Clear();
+        Dictionary<string, decimal> decimalValues = new Dictionary<string, decimal>();
         while (aDr.Read())
         {
-            DecimalValues.Add(BeepPlayer.cChar(aDr.GetValue(0)), BeepPlayer.cDec(aDr.GetValue(1)));
+            decimalValues.Add(BeepPlayer.cChar(aDr.GetValue(0)), BeepPlayer.cDec(aDr.GetValue(1)));
         }
         aDr.Close();
+        DecimalValues = decimalValues;
         aDr = null;
     }
 
@@ -378,42 +382,46 @@ internal sealed class ReferenceCache
         NpgsqlDataReader aDr;
         aDr = new NpgsqlCommand(StringTable.GetString2(-1717109711), this.mConn).ExecuteReader();
 
-        Codes.Clear();
+        Dictionary<string, string> codes = new Dictionary<string, string>();
         while (aDr.Read())
         {
-            Codes.Add(BeepPlayer.cChar(aDr.GetValue(0)), BeepPlayer.cChar(aDr.GetValue(1)));
+            codes.Add(BeepPlayer.cChar(aDr.GetValue(0)), BeepPlayer.cChar(aDr.GetValue(1)));
         }
         aDr.Close();
+        Codes = codes;
         aDr = null;
 
         aDr = new NpgsqlCommand(StringTable.GetString2(-1717108744), this.mConn).ExecuteReader();
 
-        CodeNames.Clear();
+        Dictionary<string, string> codeNames = new Dictionary<string, string>();
         while (aDr.Read())
         {
-            CodeNames.Add(BeepPlayer.cChar(aDr.GetValue(0)), BeepPlayer.cChar(aDr.GetValue(1)));
+            codeNames.Add(BeepPlayer.cChar(aDr.GetValue(0)), BeepPlayer.cChar(aDr.GetValue(1)));
         }
         aDr.Close();
+        CodeNames = codeNames;
         aDr = null;
 
         aDr = new NpgsqlCommand(StringTable.GetString2(-1717108865), this.mConn).ExecuteReader();
 
-        CodeDetails.Clear();
+        Dictionary<string, string> codeDetails = new Dictionary<string, string>();
         while (aDr.Read())
         {
-            CodeDetails.Add(BeepPlayer.cChar(aDr.GetValue(0)), BeepPlayer.cChar(aDr.GetValue(1)));
+            codeDetails.Add(BeepPlayer.cChar(aDr.GetValue(0)), BeepPlayer.cChar(aDr.GetValue(1)));
         }
         aDr.Close();
+        CodeDetails = codeDetails;
         aDr = null;
 
         aDr = new NpgsqlCommand(StringTable.GetString2(-1717108990), this.mConn).ExecuteReader();
 
-        GroupNames.Clear();
+        Dictionary<string, string> groupNames = new Dictionary<string, string>();
         while (aDr.Read())
         {
-            GroupNames.Add(BeepPlayer.cChar(aDr.GetValue(0)), BeepPlayer.cChar(aDr.GetValue(1)));
+            groupNames.Add(BeepPlayer.cChar(aDr.GetValue(0)), BeepPlayer.cChar(aDr.GetValue(1)));
         }
         aDr.Close();
+        GroupNames = groupNames;
         aDr = null;
     }
 
@@ -468,12 +476,13 @@ internal sealed class ReferenceCache
         NpgsqlDataReader aDr;
         aDr = new NpgsqlCommand(StringTable.GetString2(-1717109087), this.mConn).ExecuteReader();
 
-        Names.Clear();
+        Dictionary<string, string> names = new Dictionary<string, string>();
         while (aDr.Read())
         {
-            Names.Add(BeepPlayer.cChar(aDr.GetValue(0)), BeepPlayer.cChar(aDr.GetValue(1)));
+            names.Add(BeepPlayer.cChar(aDr.GetValue(0)), BeepPlayer.cChar(aDr.GetValue(1)));
         }
         aDr.Close();
+        Names = names;
         aDr = null;
     }
 
@@ -528,12 +537,13 @@ internal sealed class ReferenceCache
         NpgsqlDataReader aDr;
         aDr = new NpgsqlCommand(StringTable.GetString2(-1717109154), this.mConn).ExecuteReader();
 
-        Descriptions.Clear();
+        Dictionary<string, string> descriptions = new Dictionary<string, string>();
         while (aDr.Read())
         {
-            Descriptions.Add(BeepPlayer.cChar(aDr.GetValue(0)), BeepPlayer.cChar(aDr.GetValue(1)));
+            descriptions.Add(BeepPlayer.cChar(aDr.GetValue(0)), BeepPlayer.cChar(aDr.GetValue(1)));
         }
         aDr.Close();
+        Descriptions = descriptions;
         aDr = null;
     }
 
@@ -588,12 +598,13 @@ internal sealed class ReferenceCache
         NpgsqlDataReader aDr;
         aDr = new NpgsqlCommand(StringTable.GetString2(-1717109218), this.mConn).ExecuteReader();
 
-        Categories.Clear();
+        Dictionary<string, string> categories = new Dictionary<string, string>();
         while (aDr.Read())
         {
-            Categories.Add(BeepPlayer.cChar(aDr.GetValue(0)), BeepPlayer.cChar(aDr.GetValue(1)));
+            categories.Add(BeepPlayer.cChar(aDr.GetValue(0)), BeepPlayer.cChar(aDr.GetValue(1)));
         }
         aDr.Close();
+        Categories = categories;
         aDr = null;
     }
 
@@ -653,14 +664,16 @@ internal sealed class ReferenceCache
         NpgsqlDataReader aDr;
         aDr = new NpgsqlCommand(StringTable.GetString2(-1717110306), this.mConn).ExecuteReader();
 
-        Rates.Clear();
-        RateNotes.Clear();
+        Dictionary<string, string> rates = new Dictionary<string, string>();
+        Dictionary<string, string> rateNotes = new Dictionary<string, string>();
         while (aDr.Read())
         {
-            Rates.Add(BeepPlayer.cChar(aDr.GetValue(0)), BeepPlayer.cChar(aDr.GetValue(2)));
-            RateNotes.Add(BeepPlayer.cChar(aDr.GetValue(0)), BeepPlayer.cChar(aDr.GetValue(3)));
+            rates.Add(BeepPlayer.cChar(aDr.GetValue(0)), BeepPlayer.cChar(aDr.GetValue(2)));
+            rateNotes.Add(BeepPlayer.cChar(aDr.GetValue(0)), BeepPlayer.cChar(aDr.GetValue(3)));
         }
         aDr.Close();
+        Rates = rates;
+        RateNotes = rateNotes;
         aDr = null;
 
         this.mConn.Close();
@@ -776,12 +789,13 @@ internal sealed class ReferenceCache
         NpgsqlDataReader aDr;
         aDr = new NpgsqlCommand(StringTable.GetString2(-1717110387), this.mConn).ExecuteReader();
 
-        Settings.Clear();
+        Dictionary<string, string> settings = new Dictionary<string, string>();
         while (aDr.Read())
         {
-            Settings.Add(BeepPlayer.cChar(aDr.GetValue(0)), BeepPlayer.cChar(aDr.GetValue(2)));
+            settings.Add(BeepPlayer.cChar(aDr.GetValue(0)), BeepPlayer.cChar(aDr.GetValue(2)));
         }
         aDr.Close();
+        Settings = settings;
         aDr = null;
 
         this.mConn.Close();
