@@ -17,7 +17,7 @@ public class CallJoinTests
         return form.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null);
     }
 
-    internal static T Field<T>(Form form, string name)
+    internal static T Field<T>(object form, string name)
     {
         return (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
     }
