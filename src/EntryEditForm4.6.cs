@@ -228,9 +228,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
                 this.gridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716729209), groupCode);
                 this.gridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716764765), categoryCode);
                 this.gridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1717079434), string.Empty);
-                // For an existing line, the tax cell is reset to 0 rather than recomputed. It is
-                // filled again when the quantity, price, discount or rate is edited.
-                this.gridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716543027), 0);
+                this.gridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716543027), taxAmount);
                 this.gridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1717126374), extraCode);
                 this.gridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1717148736), extraName);
                 this.gridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1717070141), extraAmount);
