@@ -870,7 +870,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
             DataTable _oldRows = null;
             _update.SetMode(QueryBuilder2.QueryMode.Select);
             _update.SetCommandText(_sql);
-            _update.Add(keyDocNo, _docNo);
+            _update.Add(keyDocNo, documentNumber);
             // A positive return from Fill stops the save and returns -1 before anything executes.
             // The header update queued above is therefore discarded as well.
             if (_update.Fill(ref _oldRows) > 0)
