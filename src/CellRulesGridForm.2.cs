@@ -775,13 +775,13 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
             updateQuery.Execute();
             if (!isBatchMode) BeepPlayer.SetProgress(20);
 
-            // The saved lines are read back on the same builder, inside the open batch, so they
-            // reflect the header update queued above.
+            // The saved lines are read back on the same builder under the saved code, before the
+            // header update queued above runs.
             string selectSql = StringTable.GetString2(-1717521558);
             savedLines = null;
             updateQuery.SetMode(QueryBuilder2.QueryMode.Select);
             updateQuery.SetCommandText(selectSql);
-            updateQuery.AddField(StringTable.GetString2(-1716777434), (object)TEME);
+            updateQuery.AddField(StringTable.GetString2(-1716777434), (object)refNo);
             // A positive Fill result ends the save with -1 before Commit is reached.
             if (updateQuery.Fill(ref savedLines) > 0)
             {
