@@ -489,13 +489,13 @@ public sealed partial class EntryEditForm : XtraForm
             updateBuilder.Execute();
             BeepPlayer.SetProgress(20);
 
-            // The stored lines are read back inside the same unit of work, after the header
-            // update, using the current document code.
+            // The stored lines are read back under the loaded code, before the queued header
+            // update runs.
             sql = StringTable.GetString2(-1717045072) + defaultName + StringTable.GetString2(-1716734673);
             existingLines = null;
             updateBuilder.SetMode(QueryBuilder2.QueryMode.Select);
             updateBuilder.SetSql(sql);
-            updateBuilder.AddParameter(StringTable.GetString2(-1716777434), document);
+            updateBuilder.AddParameter(StringTable.GetString2(-1716777434), currentCode2);
             if (updateBuilder.Fill(ref existingLines) > 0)
             {
                 return;
