@@ -491,9 +491,11 @@ public sealed partial class EntryForm5
             (price -
             (BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716684197)])/100*price))*
             BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]), Settings2.DecimalPlaces);
-            // Every repriced line is marked with this status constant, whatever status it had
-            // before.
-            row[StringTable.GetString2(-1716737392)] = StringTable.GetString2(-1716734730);
+            // Every repriced line that is not newly added is marked with the changed status.
+            if (!BeepPlayer.aoys(row[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1716734726)))
+            {
+                row[StringTable.GetString2(-1716737392)] = StringTable.GetString2(-1716734730);
+            }
             row.EndEdit();
         }
 
