@@ -394,9 +394,12 @@ public sealed partial class CommissionForm : XtraForm
                 // Line total = (price - discount% of price) × quantity, rounded. Example: price
                 // 10, discount 15, quantity 3 gives (10 - 1.5) × 3 = 25.5.
                 row[StringTable.GetString2(-1716738430)] = Math.Round((num - ((BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716684197)]) / 100M) * num)) * BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]), Settings2.DecimalPlaces);
-                // Each row is marked with the status value that WriteLineRecords turns into an
-                // UPDATE.
-                row[StringTable.GetString2(-1716737392)] = StringTable.GetString2(-1716734730);
+                // Each row not marked for insert is marked with the status value that
+                // WriteLineRecords turns into an UPDATE.
+                if (!BeepPlayer.ToText(row[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1716734726)))
+                {
+                    row[StringTable.GetString2(-1716737392)] = StringTable.GetString2(-1716734730);
+                }
                 row.EndEdit();
             }
             this.CalculateSummary();
