@@ -86,9 +86,11 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
             // (200 - 10 / 100 * 200) * 3 = 540. The division binds before the subtraction, so the
             // percentage applies to the price, not to the difference.
             row[StringTable.GetString2(-1716738430)] = Math.Round((price - BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716684197)]) / 100 * price) * BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]), Settings2.DecimalPlaces);
-            // Every recalculated row gets the same state marker here, so a row's earlier state
-            // value is lost after recalculation.
-            row[StringTable.GetString2(-1716737392)] = StringTable.GetString2(-1716734730);
+            // Every recalculated row that is not newly added gets the changed state marker.
+            if (!BeepPlayer.aoys(row[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1716734726)))
+            {
+                row[StringTable.GetString2(-1716737392)] = StringTable.GetString2(-1716734730);
+            }
 
             row.EndEdit();
         }
