@@ -39,9 +39,11 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
             // must run after the amount cell on the line above is written, because it reuses the
             // freshly rounded value.
             row[StringTable.GetString2(-1716738430)] = Math.Round((sotien - (BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716684197)]) / 100) * sotien) * BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]), Settings2.DecimalPlaces);
-            // Every recalculated row is marked with the edit status, whatever status it had
-            // before.
-            row[StringTable.GetString2(-1716737392)] = StringTable.GetString2(-1716734730); //Sua chua luu
+            // Every recalculated row that is not newly added is marked with the edit status.
+            if (!BeepPlayer.aoys(row[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1716734726)))//Chua luu
+            {
+                row[StringTable.GetString2(-1716737392)] = StringTable.GetString2(-1716734730); //Sua chua luu
+            }
             row.EndEdit();
         }
         // Totals are rebuilt only after every row has been updated, so they always reflect the
