@@ -144,6 +144,7 @@ public sealed partial class ExcelImportForm : XtraForm
 		{
 			MessageBox.Show(this.scanner.GetStatusMessage(), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			this.filePathEdit.Text = string.Empty;
+			this.selectedFilePath = string.Empty;
 		}
 		else
 		{
