@@ -349,6 +349,12 @@ public sealed partial class ExcelImportForm : XtraForm
 			{
 				if (format.Equals(StringTable.GetString2(-1716726319)))
 				{
+					// GetRow returns null for a row that was never written, and such a row is
+					// skipped.
+					if (sheet.GetRow(rowIndex) == null)
+					{
+						continue;
+					}
 					ICell cell = sheet.GetRow(rowIndex).GetCell(0);
 					cell = sheet.GetRow(rowIndex).GetCell(0);
 					if (cell != null)
