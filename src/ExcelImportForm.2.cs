@@ -121,10 +121,8 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
                     cell = sheet.GetRow(row).GetCell(0);
                     if (cell != null)
                     {
-                        // In NPOI, reading StringCellValue from a numeric cell throws, and so does
-                        // reading NumericCellValue from a text cell. A cell of the wrong type
-                        // therefore lands in the catch below and stops the import.
-                        code = cell.StringCellValue;
+                        // A numeric item code is taken as its text.
+                        code = cell.CellType == CellType.Numeric ? Convert.ToString(cell.NumericCellValue) : cell.StringCellValue;
                     }
                     cell = sheet.GetRow(row).GetCell(1);
                     if (cell != null)
@@ -164,22 +162,22 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
                     cell = sheet.GetRow(row).GetCell(8);
                     if (cell != null)
                     {
-                        noteOne = cell.StringCellValue;
+                        noteOne = cell.CellType == CellType.Numeric ? Convert.ToString(cell.NumericCellValue) : cell.StringCellValue;
                     }
                     cell = sheet.GetRow(row).GetCell(9);
                     if (cell != null)
                     {
-                        noteTwo = cell.StringCellValue;
+                        noteTwo = cell.CellType == CellType.Numeric ? Convert.ToString(cell.NumericCellValue) : cell.StringCellValue;
                     }
                     cell = sheet.GetRow(row).GetCell(10);
                     if (cell != null)
                     {
-                        noteThree = cell.StringCellValue;
+                        noteThree = cell.CellType == CellType.Numeric ? Convert.ToString(cell.NumericCellValue) : cell.StringCellValue;
                     }
                     cell = sheet.GetRow(row).GetCell(11);
                     if (cell != null)
                     {
-                        noteFour = cell.StringCellValue;
+                        noteFour = cell.CellType == CellType.Numeric ? Convert.ToString(cell.NumericCellValue) : cell.StringCellValue;
                     }
                     cell = sheet.GetRow(row).GetCell(12);
                     if (cell != null)
