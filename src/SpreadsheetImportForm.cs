@@ -104,6 +104,8 @@ public sealed class SpreadsheetImportForm : XtraForm
         {
             MessageBox.Show(o_Workbook.GetStatusMessage(), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Information);
             txtFileName.Text = string.Empty;
+            sFName = string.Empty;
+            o_Workbook = null;
             return;
         }
         // UI controls must be touched only on their own thread. The two branches do the same work,
