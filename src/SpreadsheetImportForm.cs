@@ -258,10 +258,12 @@ public sealed class SpreadsheetImportForm : XtraForm
             nLevel = StringTable.GetString2(-1716536177);
             try
             {
-                // A missing row (GetRow returns null) or a cell read with the wrong type throws
+                // A missing row (GetRow returns null) is skipped, and a product code typed as a
+                // number is taken as its text. Any other cell read with the wrong type throws
                 // here. The catch then stops the whole import, not just this row.
+                if (o_Cur_Sheet.GetRow(iCur_NumRow) == null) continue;
                 o_Cur_SheetRow = o_Cur_Sheet.GetRow(iCur_NumRow).GetCell(0);
-                if (o_Cur_SheetRow != null) sProduct_Code = o_Cur_SheetRow.StringCellValue;
+                if (o_Cur_SheetRow != null) sProduct_Code = o_Cur_SheetRow.CellType == CellType.Numeric ? Convert.ToString(o_Cur_SheetRow.NumericCellValue) : o_Cur_SheetRow.StringCellValue;
                 o_Cur_SheetRow = o_Cur_Sheet.GetRow(iCur_NumRow).GetCell(1);
                 if (o_Cur_SheetRow != null) sBarcode = o_Cur_SheetRow.StringCellValue;
                 o_Cur_SheetRow = o_Cur_Sheet.GetRow(iCur_NumRow).GetCell(2);

@@ -449,15 +449,18 @@ public sealed class SpreadsheetImportForm2 : DevExpress.XtraEditors.XtraForm
 
             try
             {
-                // GetRow returns null for a row that has no record in the sheet. The read then
-                // throws into the catch below, which ends the whole import.
+                // GetRow returns null for a row that has no record in the sheet, and such a row is
+                // skipped.
+                if (sheet.GetRow(rowIndex) == null)
+                {
+                    continue;
+                }
                 cell = sheet.GetRow(rowIndex).GetCell(0);
                 cell = sheet.GetRow(rowIndex).GetCell(0);
                 if (cell != null)
                 {
-                    // NPOI throws when the string value of a numeric cell is read. A code typed as
-                    // a number therefore goes to the catch and ends the import.
-                    code = cell.StringCellValue;
+                    // A code typed as a number is taken as its text.
+                    code = cell.CellType == CellType.Numeric ? Convert.ToString(cell.NumericCellValue) : cell.StringCellValue;
                 }
                 cell = sheet.GetRow(rowIndex).GetCell(1);
                 if (cell != null)
@@ -878,11 +881,15 @@ public sealed class SpreadsheetImportForm2 : DevExpress.XtraEditors.XtraForm
 
             try
             {
+                if (sheet.GetRow(rowIndex) == null)
+                {
+                    continue;
+                }
                 cell = sheet.GetRow(rowIndex).GetCell(0);
                 cell = sheet.GetRow(rowIndex).GetCell(0);
                 if (cell != null)
                 {
-                    code = cell.StringCellValue;
+                    code = cell.CellType == CellType.Numeric ? Convert.ToString(cell.NumericCellValue) : cell.StringCellValue;
                 }
                 cell = sheet.GetRow(rowIndex).GetCell(1);
                 if (cell != null)
@@ -1142,11 +1149,15 @@ public sealed class SpreadsheetImportForm2 : DevExpress.XtraEditors.XtraForm
 
             try
             {
+                if (sheet.GetRow(rowIndex) == null)
+                {
+                    continue;
+                }
                 cell = sheet.GetRow(rowIndex).GetCell(0);
                 cell = sheet.GetRow(rowIndex).GetCell(0);
                 if (cell != null)
                 {
-                    code = cell.StringCellValue;
+                    code = cell.CellType == CellType.Numeric ? Convert.ToString(cell.NumericCellValue) : cell.StringCellValue;
                 }
                 cell = sheet.GetRow(rowIndex).GetCell(1);
                 if (cell != null)
@@ -1425,11 +1436,15 @@ public sealed class SpreadsheetImportForm2 : DevExpress.XtraEditors.XtraForm
 
             try
             {
+                if (sheet.GetRow(rowIndex) == null)
+                {
+                    continue;
+                }
                 cell = sheet.GetRow(rowIndex).GetCell(0);
                 cell = sheet.GetRow(rowIndex).GetCell(0);
                 if (cell != null)
                 {
-                    code = cell.StringCellValue;
+                    code = cell.CellType == CellType.Numeric ? Convert.ToString(cell.NumericCellValue) : cell.StringCellValue;
                 }
                 cell = sheet.GetRow(rowIndex).GetCell(1);
                 if (cell != null)
@@ -1775,11 +1790,15 @@ public sealed class SpreadsheetImportForm2 : DevExpress.XtraEditors.XtraForm
 
             try
             {
+                if (sheet.GetRow(rowIndex) == null)
+                {
+                    continue;
+                }
                 cell = sheet.GetRow(rowIndex).GetCell(0);
                 cell = sheet.GetRow(rowIndex).GetCell(0);
                 if (cell != null)
                 {
-                    code = cell.StringCellValue;
+                    code = cell.CellType == CellType.Numeric ? Convert.ToString(cell.NumericCellValue) : cell.StringCellValue;
                 }
                 cell = sheet.GetRow(rowIndex).GetCell(1);
                 if (cell != null)
