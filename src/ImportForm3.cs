@@ -231,6 +231,16 @@ public sealed class ImportForm3 : DevExpress.XtraEditors.XtraForm
 
             string Hoja = cbxHojas.Text.Trim();
             iSheet = Objeto_Importacion.GetSheet(Hoja);
+            // A file that no longer opens gives no sheet; the run ends through the error handler.
+            if (iSheet == null)
+            {
+                Mensaje_Log += Objeto_Importacion.GetStatusMessage();
+                if (this.InvokeRequired)
+                {
+                    Invoke((WorkerCallback)Delegado_Thread_Error);
+                }
+                return;
+            }
             // LastRowNum is zero-based, so a sheet whose last row index is 9 gives MaxReg 10 and
             // the loop stops after index 9.
             MaxReg = iSheet.LastRowNum + 1;

@@ -209,10 +209,15 @@ public sealed partial class ImportForm6 : XtraForm
         this.sheetCombo.Enabled = false;
         this.lookupEdit.Enabled = false;
         // FinishImport and AbortImport clear the workbook, so a second run opens the file again
-        // here.
+        // here. A file that no longer opens ends the start as AbortImport does.
         if (this.workbook == null)
         {
             this.OpenWorkbook();
+            if (this.workbook == null)
+            {
+                this.AbortImport();
+                return;
+            }
         }
         this.isImporting = true;
         // The opening-stock type has its own row layout and routine. Both other types share
