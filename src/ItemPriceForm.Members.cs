@@ -8,8 +8,8 @@ public sealed partial class ItemPriceForm
 	private void OnBranchLookupChanged(object sender, EventArgs e)
 	{
 		// The label beside the lookup shows the display text for the chosen key, as for the
-		// country, city and price lookups. A null EditValue throws here.
-		zoneLabel.Text = binder.GetDisplayText(branchLookup.EditValue.ToString());
+		// country, city and price lookups. A null EditValue reads as an empty key.
+		zoneLabel.Text = binder.GetDisplayText(System.Convert.ToString(branchLookup.EditValue));
 		ResetState();
 	}
 
@@ -23,25 +23,25 @@ public sealed partial class ItemPriceForm
 	// Each lookup's label is the one on the same row of generalTab.
 	private void OnFilterLookUp1Changed(object sender, EventArgs e)
 	{
-		classLabel.Text = binder.GetDisplayText(filterLookUp1.EditValue.ToString());
+		classLabel.Text = binder.GetDisplayText(System.Convert.ToString(filterLookUp1.EditValue));
 		ResetState();
 	}
 
 	private void OnClassLookupChanged(object sender, EventArgs e)
 	{
-		groupLabel.Text = binder.GetDisplayText(classLookup.EditValue.ToString());
+		groupLabel.Text = binder.GetDisplayText(System.Convert.ToString(classLookup.EditValue));
 		ResetState();
 	}
 
 	private void OnFilterLookUp4Changed(object sender, EventArgs e)
 	{
-		ownerLabel.Text = binder.GetDisplayText(filterLookUp4.EditValue.ToString());
+		ownerLabel.Text = binder.GetDisplayText(System.Convert.ToString(filterLookUp4.EditValue));
 		ResetState();
 	}
 
 	private void OnFilterLookUp3Changed(object sender, EventArgs e)
 	{
-		typeLabel.Text = binder.GetDisplayText(filterLookUp3.EditValue.ToString());
+		typeLabel.Text = binder.GetDisplayText(System.Convert.ToString(filterLookUp3.EditValue));
 		ResetState();
 	}
 

@@ -1186,12 +1186,11 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
 
     #region UpdateSecondLabel
     /// <summary>
-    /// EditValue.ToString() throws when the lookup has no value, and ApplyPendingMode is then
-    /// skipped.
+    /// A lookup with no value reads as an empty key.
     /// </summary>
     private void UpdateSecondLabel(object sender, EventArgs e)
     {
-        this.secondLabel.Text = editBinder.GetDisplayText(categoryLookup2.EditValue.ToString()); ApplyPendingMode();
+        this.secondLabel.Text = editBinder.GetDisplayText(System.Convert.ToString(categoryLookup2.EditValue)); ApplyPendingMode();
     }
     #endregion
 
@@ -1199,7 +1198,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
     #region UpdateThirdLabel
     private void UpdateThirdLabel(object sender, EventArgs e)
     {
-        this.statusLabel.Text = editBinder.GetDisplayText(brandLookup.EditValue.ToString()); ApplyPendingMode();
+        this.statusLabel.Text = editBinder.GetDisplayText(System.Convert.ToString(brandLookup.EditValue)); ApplyPendingMode();
     }
     #endregion
 
@@ -1207,7 +1206,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
     #region UpdateFirstLabel
     private void UpdateFirstLabel(object sender, EventArgs e)
     {
-        this.firstLabel.Text = editBinder.GetDisplayText(categoryLookup.EditValue.ToString()); ApplyPendingMode();
+        this.firstLabel.Text = editBinder.GetDisplayText(System.Convert.ToString(categoryLookup.EditValue)); ApplyPendingMode();
     }
     #endregion
 }
