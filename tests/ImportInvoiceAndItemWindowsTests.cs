@@ -1,0 +1,92 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+/// <summary>
+/// Import, invoice and item windows run through their own forms as the program joins them.
+/// </summary>
+public class ImportInvoiceAndItemWindowsTests
+{
+    private static void Call(Form form, string method)
+    {
+        form.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null);
+    }
+
+    [Fact]
+    public void StockImportRefusesAFileThatFailedToOpen()
+    {
+        string path = Path.Combine(Path.GetTempPath(), "h7-stock-import.txt");
+        File.WriteAllText(path, "code;name;stock");
+        try
+        {
+            using (ModalCloser closer = new ModalCloser())
+            using (ImportForm3 form = new ImportForm3("tester"))
+            {
+                form.Show();
+                // A sheet of an earlier file is still listed when the next file fails to open.
+                DevExpress.XtraEditors.ComboBoxEdit sheets = CallJoinTests.Field<DevExpress.XtraEditors.ComboBoxEdit>(form, "cbxHojas");
+                sheets.Properties.Items.Add("Hoja1");
+                sheets.Text = "Hoja1";
+                form.GetType().GetField("CurPath", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, path);
+                Call(form, "Cargar_Hojas_Excel");
+                CallJoinTests.Field<DevExpress.XtraEditors.SimpleButton>(form, "btnImportar").PerformClick();
+                Thread worker = CallJoinTests.Field<Thread>(form, "Thread_Importar");
+                DateTime until = DateTime.Now.AddSeconds(5);
+                while (worker != null && worker.IsAlive && DateTime.Now < until)
+                    Application.DoEvents();
+                Assert.Null(worker);
+                Assert.Contains(closer.Closed, text => text.Contains("Seleccione un archivo a importar."));
+            }
+        }
+        finally
+        {
+            File.Delete(path);
+        }
+    }
+
+    [Fact]
+    public void PickingTwoItemsFromALoadedPoolSavesBoth()
+    {
+        DataTable picks = new DataTable();
+        foreach (string column in new[] { "MaTro", "MaChinhThuong", "MaNVPT", "ID", "LoaiThanhToan", "MaHang", "PSaleJOB" })
+            picks.Columns.Add(column);
+        DataTable pool = picks.Clone();
+        pool.Rows.Add("T1", null, "NV1", "ON", "TM", "A", "1");
+        pool.Rows.Add("T1", null, "NV1", "ON", "TM", "B", "2");
+        // The pool as read from the database.
+        pool.AcceptChanges();
+        using (new ModalCloser())
+        using (ItemEditorForm form = new ItemEditorForm("TM", "T1", "NV1", string.Empty, 2m, string.Empty, "ON", picks, pool))
+        {
+            form.Show();
+            DevExpress.XtraEditors.ListBoxControl available = CallJoinTests.Field<DevExpress.XtraEditors.ListBoxControl>(form, "availableListBox");
+            // Each pick moves the first code of the left list to the right list.
+            for (int pick = 0; pick < 2; pick++)
+            {
+                available.SelectedIndex = 0;
+                Call(form, "AddSelectedItem");
+            }
+            CallJoinTests.Field<DevExpress.XtraEditors.SimpleButton>(form, "okButton").PerformClick();
+        }
+        Assert.Equal(2, picks.Rows.Count);
+        Assert.Equal("A", picks.Rows[0]["MaHang"]);
+        Assert.Equal("2", picks.Rows[1]["PSaleJOB"]);
+    }
+
+    [Fact]
+    public void ClearingALookupOfTheItemWindowKeepsItOpen()
+    {
+        using (new ModalCloser())
+        using (ItemEntryForm form = new ItemEntryForm())
+        {
+            form.Show();
+            DevExpress.XtraEditors.LookUpEdit lookup = CallJoinTests.Field<DevExpress.XtraEditors.LookUpEdit>(form, "LookUpFive");
+            lookup.EditValue = "X";
+            Assert.Null(Record.Exception(() => lookup.EditValue = null));
+        }
+    }
+}
