@@ -20,7 +20,7 @@ public sealed partial class BillingForm : XtraForm
             // Any failure reading the row or the focused column is swallowed. Both values then
             // stay empty, and the early return below skips the row without recalculating totals.
             itemCode = Convert.ToString(gridView.GetRowCellValue(e.RowHandle, "품번"));
-            fieldName = gridView.FocusedColumn.FieldName;
+            fieldName = e.Column == gridView.FocusedColumn ? e.Column.FieldName : string.Empty;
         }
         catch (Exception)
         {                

@@ -343,7 +343,7 @@ public sealed partial class BillingForm2 : DevExpress.XtraEditors.XtraForm {
                                                StringTable.GetString2(-1716704870)));
             // The branch is chosen by the focused column, not e.Column. A change made in code
             // while another column has focus does not reprice the line.
-            ColName = gridView.FocusedColumn.FieldName;
+            ColName = e.Column == gridView.FocusedColumn ? e.Column.FieldName : string.Empty;
         } catch (System.Exception ex) {}
         if (ma.Equals(string.Empty)) { return; }
         if (ColName.Equals(StringTable.GetString2(-1716729448)))

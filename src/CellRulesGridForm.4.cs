@@ -336,7 +336,7 @@ public sealed partial class CellRulesGridForm : XtraForm
 			Convert.ToString(gridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716777419)));
 			Convert.ToString(gridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716776633)));
 			itemCode = Convert.ToString(gridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716729436)));
-			fieldName = gridView.FocusedColumn.FieldName;
+			fieldName = e.Column == gridView.FocusedColumn ? e.Column.FieldName : string.Empty;
 		}
 		catch (Exception)
 		{

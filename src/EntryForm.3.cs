@@ -544,7 +544,7 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
             {
                 itemCode = Convert.ToString(priceGridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716603617)));
                 Convert.ToDecimal(priceGridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716760397)));
-                colName = priceGridView.FocusedColumn.FieldName;
+                colName = e.Column == priceGridView.FocusedColumn ? e.Column.FieldName : string.Empty;
             }
             catch (Exception)
             {

@@ -164,7 +164,7 @@ public sealed partial class EntryForm : XtraForm
             // The converted value is discarded. It only makes the try block throw when the
             // quantity cell can't be read as a number.
             Convert.ToDecimal(mainGridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716760397)));
-            focusedField = mainGridView.FocusedColumn.FieldName;
+            focusedField = e.Column == mainGridView.FocusedColumn ? e.Column.FieldName : string.Empty;
         }
         catch (Exception)
         {

@@ -189,11 +189,11 @@ public sealed partial class ItemEntryForm : XtraForm
         {
             code = Convert.ToString(paymentsGridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716603617)));
             Convert.ToDecimal(paymentsGridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716760397)));
-            focusedField = e.Column.FieldName;
+            focusedField = e.Column == paymentsGridView.FocusedColumn ? e.Column.FieldName : string.Empty;
         }
         catch (Exception) { }
         if (code.Equals(string.Empty)) return;
-        // The price is refreshed only when the changed column is the unit column. Edits to other
+        // The price is refreshed only when the focused column is the unit column. Edits to other
         // columns only pass the empty-code check and do nothing.
         if (focusedField.Equals(StringTable.GetString2(-1716729448)))
         {

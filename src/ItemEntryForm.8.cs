@@ -253,7 +253,7 @@ public sealed partial class ItemEntryForm : XtraForm
 		{
 			itemCode = System.Convert.ToString(creditGridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716603617)));
 			System.Convert.ToDecimal(creditGridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716760397)));
-			fieldName = creditGridView.FocusedColumn.FieldName;
+			fieldName = e.Column == creditGridView.FocusedColumn ? e.Column.FieldName : string.Empty;
 		}
 		catch (Exception)
 		{
@@ -715,7 +715,7 @@ public sealed partial class ItemEntryForm : XtraForm
 		{
 			itemCode = System.Convert.ToString(balanceGridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716603617)));
 			System.Convert.ToDecimal(balanceGridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716760397)));
-			fieldName = balanceGridView.FocusedColumn.FieldName;
+			fieldName = e.Column == balanceGridView.FocusedColumn ? e.Column.FieldName : string.Empty;
 		}
 		catch (Exception)
 		{

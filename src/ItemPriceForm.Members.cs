@@ -389,7 +389,7 @@ public sealed partial class ItemPriceForm
 		try {
 			itemCode = Convert.ToString(contactsView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716603617)));
 			Convert.ToDecimal(contactsView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716760397)));
-			focusedColumn = contactsView.FocusedColumn.FieldName;
+			focusedColumn = e.Column == contactsView.FocusedColumn ? e.Column.FieldName : string.Empty;
 		} catch (Exception) {
 		}
 		if (itemCode.Equals(string.Empty)) {

@@ -886,7 +886,7 @@ public sealed class QuantityEntryForm : DevExpress.XtraEditors.XtraForm {
         try {
             itemCode = System.Convert.ToString(this.mainView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716603617)));
             System.Convert.ToDecimal(this.mainView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716760397)));
-            focusedField = this.mainView.FocusedColumn.FieldName;
+            focusedField = e.Column == this.mainView.FocusedColumn ? e.Column.FieldName : string.Empty;
         }
         catch (System.Exception) {
         }
@@ -1421,7 +1421,7 @@ public sealed class QuantityEntryForm : DevExpress.XtraEditors.XtraForm {
         try {
             itemCode = System.Convert.ToString(this.secondView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716603617)));
             quantity = System.Convert.ToDecimal(this.secondView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716760397)));
-            focusedField = this.secondView.FocusedColumn.FieldName;
+            focusedField = e.Column == this.secondView.FocusedColumn ? e.Column.FieldName : string.Empty;
         }
         catch (System.Exception) {
         }
@@ -1731,7 +1731,7 @@ public sealed class QuantityEntryForm : DevExpress.XtraEditors.XtraForm {
         try {
             itemCode = System.Convert.ToString(this.thirdView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716603617)));
             quantity = System.Convert.ToDecimal(this.thirdView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716760397)));
-            focusedField = this.thirdView.FocusedColumn.FieldName;
+            focusedField = e.Column == this.thirdView.FocusedColumn ? e.Column.FieldName : string.Empty;
         }
         catch (System.Exception) {
         }

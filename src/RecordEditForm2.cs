@@ -3506,7 +3506,7 @@ public sealed class RecordEditForm2 : DevExpress.XtraEditors.XtraForm
         try
         {
             itemCode = System.Convert.ToString(this.detailView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716729436)));
-            fieldName = this.detailView.FocusedColumn.FieldName;
+            fieldName = e.Column == this.detailView.FocusedColumn ? e.Column.FieldName : string.Empty;
         }
         catch (Exception)
         {

@@ -621,7 +621,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
         {
             s1 = System.Convert.ToString(firstDetailGridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716603617)));
             dPrice = System.Convert.ToDecimal(firstDetailGridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716760397)));
-            column = firstDetailGridView.FocusedColumn.FieldName;
+            column = e.Column == firstDetailGridView.FocusedColumn ? e.Column.FieldName : string.Empty;
         }
         catch (Exception)
         {

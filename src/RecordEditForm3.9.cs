@@ -663,7 +663,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
             // stay empty, which skips the repricing.
             System.Convert.ToDecimal(this.firstGridView.GetRowCellValue(e.RowHandle, "strQty"));
 
-            fieldName = this.firstGridView.FocusedColumn.FieldName;
+            fieldName = e.Column == this.firstGridView.FocusedColumn ? e.Column.FieldName : string.Empty;
 
         }
         catch (Exception ex)
@@ -1107,7 +1107,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
 
             System.Convert.ToDecimal(this.auditView.GetRowCellValue(e.RowHandle, "strQty"));
 
-            fieldName = this.auditView.FocusedColumn.FieldName;
+            fieldName = e.Column == this.auditView.FocusedColumn ? e.Column.FieldName : string.Empty;
 
         }
         catch (Exception ex)

@@ -1514,7 +1514,7 @@ public sealed class TradeDocumentForm : XtraForm
         string colName = string.Empty;
         try
         {
-            colName = detailView.FocusedColumn.FieldName;
+            colName = e.Column == detailView.FocusedColumn ? e.Column.FieldName : string.Empty;
         }
         catch (Exception)
         {
