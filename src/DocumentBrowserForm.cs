@@ -1343,7 +1343,7 @@ public sealed class DocumentBrowserForm : DevExpress.XtraEditors.XtraForm
   }
 
   /// <summary>
-  /// F9, F11 and F12 act only while their button is enabled. Ctrl+End closes the form. flag2 always
+  /// F9, F11 and F12 act only while their button is enabled and shown. Ctrl+End closes the form. flag2 always
   /// ends true, so the caller never marks the key as handled.
   /// </summary>
   private void HandleShortcut(Keys i, bool flag, ref bool flag2)
@@ -1361,7 +1361,7 @@ public sealed class DocumentBrowserForm : DevExpress.XtraEditors.XtraForm
         }
       case Keys.F9:
         {
-          if (!btnNew.Enabled)
+          if (!btnNew.Enabled || !btnNew.Visible)
           {
             break;
           }
@@ -1371,7 +1371,7 @@ public sealed class DocumentBrowserForm : DevExpress.XtraEditors.XtraForm
         }
       case Keys.F11:
         {
-          if (!btnEdit.Enabled)
+          if (!btnEdit.Enabled || !btnEdit.Visible)
           {
             break;
           }
@@ -1381,7 +1381,7 @@ public sealed class DocumentBrowserForm : DevExpress.XtraEditors.XtraForm
         }
       case Keys.F12:
         {
-          if (!btnDelete.Enabled)
+          if (!btnDelete.Enabled || !btnDelete.Visible)
           {
             break;
           }

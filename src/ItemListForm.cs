@@ -340,22 +340,22 @@ public sealed class ItemListForm : XtraForm
 		handled = true;
 		switch (key)
 		{
-		// F9, F11 and F12 respect the buttons' Enabled state. F5 and F6 only move focus, and
+		// F9, F11 and F12 respect the buttons' Enabled and Visible state. F5 and F6 only move focus, and
 		// Ctrl+End closes the window.
 		case Keys.F9:
-			if (addButton.Enabled)
+			if (addButton.Enabled && addButton.Visible)
 			{
 				AddButton_Click(null, null);
 			}
 			break;
 		case Keys.F11:
-			if (editButton.Enabled)
+			if (editButton.Enabled && editButton.Visible)
 			{
 				EditButton_Click(null, null);
 			}
 			break;
 		case Keys.F12:
-			if (deleteButton.Enabled)
+			if (deleteButton.Enabled && deleteButton.Visible)
 			{
 				DeleteButton_Click(null, null);
 			}

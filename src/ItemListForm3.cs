@@ -700,7 +700,7 @@ public sealed class ItemListForm3 : DevExpress.XtraEditors.XtraForm
     }
     /// <summary>
     /// F7, F8 and F10 are taken but do nothing. The F9, F11 and F12 keys act only while their
-    /// button is enabled, and Ctrl+End closes the form.
+    /// button is enabled and shown, and Ctrl+End closes the form.
     /// </summary>
     void HandleKeyDown(Keys key, bool ctrl, out bool handled)
     {
@@ -712,7 +712,7 @@ public sealed class ItemListForm3 : DevExpress.XtraEditors.XtraForm
             case Keys.F10:
                 break;
             case Keys.F9:
-                if (btnEdit.Enabled)
+                if (btnEdit.Enabled && btnEdit.Visible)
                 {
                     // F9 follows the same handler as the btnEdit click.
                     btnAdd_Click(null, null);
@@ -720,14 +720,14 @@ public sealed class ItemListForm3 : DevExpress.XtraEditors.XtraForm
                 }
                 break;
             case Keys.F11:
-                if (btnAdd.Enabled)
+                if (btnAdd.Enabled && btnAdd.Visible)
                 {
                     btnTambah_Click(null, null);
                     return;
                 }
                 break;
             case Keys.F12:
-                if (simpleButton1.Enabled)
+                if (simpleButton1.Enabled && simpleButton1.Visible)
                 {
                     btnHapus_Click(null, null);
                     return;

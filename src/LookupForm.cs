@@ -1929,7 +1929,7 @@ public sealed partial class LookupForm : DevExpress.XtraEditors.XtraForm
         switch (key)
         {
             case Keys.F9:
-                if (btnAdd.Enabled)
+                if (btnAdd.Enabled && btnAdd.Visible)
                 {
                     btnAdd_Click(null, null);
                 }

@@ -370,21 +370,19 @@ public sealed class PageManagerForm : DevExpress.XtraEditors.XtraForm
             case Keys.F10:
                 break;
             case Keys.F9:
-                // These checks test Enabled, not Visible, so hiding the buttons alone does not
-                // turn off the keys.
-                if (this.btnInsert.Enabled)
+                if (this.btnInsert.Enabled && this.btnInsert.Visible)
                 {
                     this.btnInsert_Click(null, null);
                 }
                 break;
             case Keys.F11:
-                if (this.btnModify.Enabled)
+                if (this.btnModify.Enabled && this.btnModify.Visible)
                 {
                     this.btnModify_Click(null, null);
                 }
                 break;
             case Keys.F12:
-                if (this.btnDelete.Enabled)
+                if (this.btnDelete.Enabled && this.btnDelete.Visible)
                 {
                     this.btnDelete_Click(null, null);
                 }

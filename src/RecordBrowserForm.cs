@@ -1074,7 +1074,7 @@ public sealed partial class RecordBrowserForm : DevExpress.XtraEditors.XtraForm
         switch (key)
         {
             case Keys.F9:
-                if (!btnNew.Enabled)
+                if (!btnNew.Enabled || !btnNew.Visible)
                 {
                     les = true;
                     break;
@@ -1082,7 +1082,7 @@ public sealed partial class RecordBrowserForm : DevExpress.XtraEditors.XtraForm
                 button_add_Click(null, null);
                 break;
             case Keys.F11:
-                if (!btnView.Enabled)
+                if (!btnView.Enabled || !btnView.Visible)
                 {
                     les = true;
                     break;
@@ -1090,7 +1090,7 @@ public sealed partial class RecordBrowserForm : DevExpress.XtraEditors.XtraForm
                 button_edit_Click(null, null);
                 break;
             case Keys.F12:
-                if (!btnDelete.Enabled)
+                if (!btnDelete.Enabled || !btnDelete.Visible)
                 {
                     les = true;
                     break;

@@ -1223,19 +1223,19 @@ public sealed class RecordBrowserForm2 : DevExpress.XtraEditors.XtraForm
         switch (key)
         {
             case Keys.F9:
-                if (newButton.Enabled)
+                if (newButton.Enabled && newButton.Visible)
                 {
                     OnNewClick(null, null);
                 }
                 return;
             case Keys.F11:
-                if (editButton.Enabled)
+                if (editButton.Enabled && editButton.Visible)
                 {
                     OnEditClick(null, null);
                 }
                 return;
             case Keys.F12:
-                if (deleteButton.Enabled)
+                if (deleteButton.Enabled && deleteButton.Visible)
                 {
                     OnDeleteClick(null, null);
                 }

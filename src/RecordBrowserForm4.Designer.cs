@@ -832,17 +832,17 @@ public sealed class RecordBrowserForm4 : DevExpress.XtraEditors.XtraForm {
         handled = true;
         switch (keyCode) {
         case System.Windows.Forms.Keys.F9:
-            if (addButton.Enabled) {
+            if (addButton.Enabled && addButton.Visible) {
                 OnAddClick(null, null);
             }
             break;
         case System.Windows.Forms.Keys.F11:
-            if (editButton.Enabled) {
+            if (editButton.Enabled && editButton.Visible) {
                 OnEditClick(null, null);
             }
             break;
         case System.Windows.Forms.Keys.F12:
-            if (deleteButton.Enabled) {
+            if (deleteButton.Enabled && deleteButton.Visible) {
                 OnDeleteClick(null, null);
             }
             break;

@@ -493,7 +493,7 @@ public sealed class RecordEditorForm4 : DevExpress.XtraEditors.XtraForm
                 break;
             case System.Windows.Forms.Keys.F9:
                 //add
-                if (addButton.Enabled)
+                if (addButton.Enabled && addButton.Visible)
                 {
                     OnAddClick(null, null);
                     return;
@@ -501,7 +501,7 @@ public sealed class RecordEditorForm4 : DevExpress.XtraEditors.XtraForm
                 break;
             case System.Windows.Forms.Keys.F11:
                 //edit
-                if (editButton.Enabled)
+                if (editButton.Enabled && editButton.Visible)
                 {
                     OnEditClick(null, null);
                     return;
@@ -509,7 +509,7 @@ public sealed class RecordEditorForm4 : DevExpress.XtraEditors.XtraForm
                 break;
             case System.Windows.Forms.Keys.F12:
                 //delete
-                if (deleteButton.Enabled)
+                if (deleteButton.Enabled && deleteButton.Visible)
                 {
                     OnDeleteClick(null, null);
                     return;

@@ -323,7 +323,7 @@ public sealed class RecordListForm : DevExpress.XtraEditors.XtraForm {
     }
 
     /// <summary>
-    /// F9, F11 and F12 fire only while their button is enabled. Ctrl+End closes the form, and F7,
+    /// F9, F11 and F12 fire only while their button is enabled and shown. Ctrl+End closes the form, and F7,
     /// F8 and F10 do nothing.
     /// </summary>
     private void kscreen(Keys zKeyCode, bool zEnd, out bool zApv) {
@@ -332,9 +332,9 @@ public sealed class RecordListForm : DevExpress.XtraEditors.XtraForm {
             case Keys.F7:
             case Keys.F8:
             case Keys.F10: break;
-            case Keys.F9: if (btnAdd.Enabled) btnAdd_Click(null, null); break;
-            case Keys.F11: if (btnEdit.Enabled) btnEdit_Click(null, null); break;
-            case Keys.F12: if (btnDel.Enabled) btnDel_Click(null, null); break;
+            case Keys.F9: if (btnAdd.Enabled && btnAdd.Visible) btnAdd_Click(null, null); break;
+            case Keys.F11: if (btnEdit.Enabled && btnEdit.Visible) btnEdit_Click(null, null); break;
+            case Keys.F12: if (btnDel.Enabled && btnDel.Visible) btnDel_Click(null, null); break;
             case Keys.F5: btnAdd.Focus(); break;
             case Keys.F6: grd.Focus(); break;
             case Keys.End: if (zEnd) bClose_Click(null, null); break;
