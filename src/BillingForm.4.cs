@@ -208,10 +208,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
                 gridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716729209), itemLabel);
                 gridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716764765), itemLocation);
                 gridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1717079434), String.Empty);
-                // Unlike a new line, an existing line gets a tax amount of zero here rather than
-                // the tax computed above. The amount is rebuilt on the next quantity, price,
-                // discount or tax-rate edit.
-                gridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716543027), 0);
+                gridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716543027), taxAmount);
                 gridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716554711), taxCode);
             }
             // The item's category is registered on every pick, for new and existing lines alike.
