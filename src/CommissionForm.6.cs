@@ -256,10 +256,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
                 lineGridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716697616), commissionRate);
                 lineGridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716606064), status);
                 lineGridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716776633), itemType);
-                // Commission is reset to zero for an existing row, whereas a new row stores the
-                // computed commission. It is recomputed on the next quantity, price, discount or
-                // rate edit.
-                lineGridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716543027), 0);
+                lineGridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716543027), commission);
                 lineGridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1717561636), city);
             }
 
