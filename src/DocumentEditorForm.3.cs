@@ -869,7 +869,7 @@ public sealed partial class DocumentEditorForm : XtraForm
             DataTable savedLines = null;
             query.SetMode(QueryBuilder2.QueryMode.Select);
             query.SetSql(savedLinesSql);
-            query.Set(StringTable.GetString2(-1716777434), number);
+            query.Set(StringTable.GetString2(-1716777434), this.searchText);
             if (query.Query(ref savedLines) > 0)
             {
                 return result;
