@@ -108,6 +108,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm {
             fileName = posting.GetPaymentNote();
             description = posting.GetSplitKind();
             lastAmount = posting.GetPaidAmount();
+            closeBalance = posting.GetRemainingAmount();
 
             // Once payment details have been taken, the record is treated as existing rather than
             // new.
@@ -158,8 +159,6 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm {
             description = StringTable.GetString2(-1716772351);
         }
         lastAmount = posting.GetPaidAmount();
-        // Unlike the dialog return path in SaveButton_Click, this one also takes the remaining
-        // amount.
         closeBalance = posting.GetRemainingAmount();
         fileName = posting.GetPaymentNote();
 
