@@ -698,6 +698,7 @@ public sealed partial class EntryForm3 : XtraForm
 				this.remarkText = paymentForm.GetPaymentNote();
 				this.memo = paymentForm.GetSplitKind();
 				this.standardCost = paymentForm.GetPaidAmount();
+				this.handlingFee = paymentForm.GetRemainingAmount();
 				this.RefreshSummary();
 				this.dataLoaded = true;
 				return;
