@@ -122,7 +122,7 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
                     if (cell != null)
                     {
                         // A numeric item code is taken as its text.
-                        code = cell.CellType == CellType.Numeric ? Convert.ToString(cell.NumericCellValue) : cell.StringCellValue;
+                        code = WorkbookReader.CellText(cell);
                     }
                     cell = sheet.GetRow(row).GetCell(1);
                     if (cell != null)
@@ -162,22 +162,22 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
                     cell = sheet.GetRow(row).GetCell(8);
                     if (cell != null)
                     {
-                        noteOne = cell.CellType == CellType.Numeric ? Convert.ToString(cell.NumericCellValue) : cell.StringCellValue;
+                        noteOne = WorkbookReader.CellText(cell);
                     }
                     cell = sheet.GetRow(row).GetCell(9);
                     if (cell != null)
                     {
-                        noteTwo = cell.CellType == CellType.Numeric ? Convert.ToString(cell.NumericCellValue) : cell.StringCellValue;
+                        noteTwo = WorkbookReader.CellText(cell);
                     }
                     cell = sheet.GetRow(row).GetCell(10);
                     if (cell != null)
                     {
-                        noteThree = cell.CellType == CellType.Numeric ? Convert.ToString(cell.NumericCellValue) : cell.StringCellValue;
+                        noteThree = WorkbookReader.CellText(cell);
                     }
                     cell = sheet.GetRow(row).GetCell(11);
                     if (cell != null)
                     {
-                        noteFour = cell.CellType == CellType.Numeric ? Convert.ToString(cell.NumericCellValue) : cell.StringCellValue;
+                        noteFour = WorkbookReader.CellText(cell);
                     }
                     cell = sheet.GetRow(row).GetCell(12);
                     if (cell != null)

@@ -112,7 +112,7 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
                     // GetCell returns null for a cell that was never written, which leaves the
                     // default. A numeric item code or barcode is taken as its text.
                     cell = sheet.GetRow(rowIndex).GetCell(0);
-                    if (cell != null) itemCode = cell.CellType == CellType.Numeric ? Convert.ToString(cell.NumericCellValue) : cell.StringCellValue;
+                    if (cell != null) itemCode = WorkbookReader.CellText(cell);
 
                     cell = sheet.GetRow(rowIndex).GetCell(1);
                     if (cell != null) itemName = cell.StringCellValue;
@@ -136,16 +136,16 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
                     if (cell != null) code4 = cell.StringCellValue;
 
                     cell = sheet.GetRow(rowIndex).GetCell(8);
-                    if (cell != null) note1 = cell.CellType == CellType.Numeric ? Convert.ToString(cell.NumericCellValue) : cell.StringCellValue;
+                    if (cell != null) note1 = WorkbookReader.CellText(cell);
 
                     cell = sheet.GetRow(rowIndex).GetCell(9);
-                    if (cell != null) note2 = cell.CellType == CellType.Numeric ? Convert.ToString(cell.NumericCellValue) : cell.StringCellValue;
+                    if (cell != null) note2 = WorkbookReader.CellText(cell);
 
                     cell = sheet.GetRow(rowIndex).GetCell(10);
-                    if (cell != null) note3 = cell.CellType == CellType.Numeric ? Convert.ToString(cell.NumericCellValue) : cell.StringCellValue;
+                    if (cell != null) note3 = WorkbookReader.CellText(cell);
 
                     cell = sheet.GetRow(rowIndex).GetCell(11);
-                    if (cell != null) note4 = cell.CellType == CellType.Numeric ? Convert.ToString(cell.NumericCellValue) : cell.StringCellValue;
+                    if (cell != null) note4 = WorkbookReader.CellText(cell);
 
                     cell = sheet.GetRow(rowIndex).GetCell(12);
                     // Column 12 is read and converted, so a non-numeric cell there still throws,

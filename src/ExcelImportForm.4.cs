@@ -102,7 +102,7 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
                     cell = sheet.GetRow(i).GetCell(0);
                     if (cell != null)
                     {
-                        sItemCode = cell.CellType == CellType.Numeric ? Convert.ToString(cell.NumericCellValue) : cell.StringCellValue;
+                        sItemCode = WorkbookReader.CellText(cell);
                     }
 
                     cell = sheet.GetRow(i).GetCell(1);
@@ -150,25 +150,25 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
                     cell = sheet.GetRow(i).GetCell(8);
                     if (cell != null)
                     {
-                        sBarcode1 = cell.CellType == CellType.Numeric ? Convert.ToString(cell.NumericCellValue) : cell.StringCellValue;
+                        sBarcode1 = WorkbookReader.CellText(cell);
                     }
 
                     cell = sheet.GetRow(i).GetCell(9);
                     if (cell != null)
                     {
-                        sBarcode2 = cell.CellType == CellType.Numeric ? Convert.ToString(cell.NumericCellValue) : cell.StringCellValue;
+                        sBarcode2 = WorkbookReader.CellText(cell);
                     }
 
                     cell = sheet.GetRow(i).GetCell(10);
                     if (cell != null)
                     {
-                        sBarcode3 = cell.CellType == CellType.Numeric ? Convert.ToString(cell.NumericCellValue) : cell.StringCellValue;
+                        sBarcode3 = WorkbookReader.CellText(cell);
                     }
 
                     cell = sheet.GetRow(i).GetCell(11);
                     if (cell != null)
                     {
-                        sBarcode4 = cell.CellType == CellType.Numeric ? Convert.ToString(cell.NumericCellValue) : cell.StringCellValue;
+                        sBarcode4 = WorkbookReader.CellText(cell);
                     }
 
                     // Columns 12 to 61 are numeric: 13-15 unit rates, 16-19 unit prices,

@@ -359,12 +359,12 @@ public sealed partial class ExcelImportForm : XtraForm
 					cell = sheet.GetRow(rowIndex).GetCell(0);
 					if (cell != null)
 					{
-						itemCode = cell.CellType == CellType.Numeric ? Convert.ToString(cell.NumericCellValue) : cell.StringCellValue;
+						itemCode = WorkbookReader.CellText(cell);
 					}
 					cell = sheet.GetRow(rowIndex).GetCell(1);
 					if (cell != null)
 					{
-						barcode = cell.CellType == CellType.Numeric ? Convert.ToString(cell.NumericCellValue) : cell.StringCellValue;
+						barcode = WorkbookReader.CellText(cell);
 					}
 					cell = sheet.GetRow(rowIndex).GetCell(2);
 					if (cell != null)

@@ -242,79 +242,79 @@ public sealed class ImportForm2 : XtraForm
                 cell = sheet.GetRow(i).GetCell(0);
                 if (cell != null)
                 {
-                    itemCode = CellText(cell);
+                    itemCode = WorkbookReader.CellText(cell);
                 }
                 // Columns 1 to 14 are read through CellText, so a number typed into these columns
                 // is taken as its text.
                 cell = sheet.GetRow(i).GetCell(1);
                 if (cell != null)
                 {
-                    column1 = CellText(cell);
+                    column1 = WorkbookReader.CellText(cell);
                 }
                 cell = sheet.GetRow(i).GetCell(2);
                 if (cell != null)
                 {
-                    column2 = CellText(cell);
+                    column2 = WorkbookReader.CellText(cell);
                 }
                 cell = sheet.GetRow(i).GetCell(3);
                 if (cell != null)
                 {
-                    column3 = CellText(cell);
+                    column3 = WorkbookReader.CellText(cell);
                 }
                 cell = sheet.GetRow(i).GetCell(4);
                 if (cell != null)
                 {
-                    column4 = CellText(cell);
+                    column4 = WorkbookReader.CellText(cell);
                 }
                 cell = sheet.GetRow(i).GetCell(5);
                 if (cell != null)
                 {
-                    column5 = CellText(cell);
+                    column5 = WorkbookReader.CellText(cell);
                 }
                 cell = sheet.GetRow(i).GetCell(6);
                 if (cell != null)
                 {
-                    column6 = CellText(cell);
+                    column6 = WorkbookReader.CellText(cell);
                 }
                 cell = sheet.GetRow(i).GetCell(7);
                 if (cell != null)
                 {
-                    column7 = CellText(cell);
+                    column7 = WorkbookReader.CellText(cell);
                 }
                 cell = sheet.GetRow(i).GetCell(8);
                 if (cell != null)
                 {
-                    column8 = CellText(cell);
+                    column8 = WorkbookReader.CellText(cell);
                 }
                 cell = sheet.GetRow(i).GetCell(9);
                 if (cell != null)
                 {
-                    column9 = CellText(cell);
+                    column9 = WorkbookReader.CellText(cell);
                 }
                 cell = sheet.GetRow(i).GetCell(10);
                 if (cell != null)
                 {
-                    column10 = CellText(cell);
+                    column10 = WorkbookReader.CellText(cell);
                 }
                 cell = sheet.GetRow(i).GetCell(11);
                 if (cell != null)
                 {
-                    column11 = CellText(cell);
+                    column11 = WorkbookReader.CellText(cell);
                 }
                 cell = sheet.GetRow(i).GetCell(12);
                 if (cell != null)
                 {
-                    column12 = CellText(cell);
+                    column12 = WorkbookReader.CellText(cell);
                 }
                 cell = sheet.GetRow(i).GetCell(13);
                 if (cell != null)
                 {
-                    column13 = CellText(cell);
+                    column13 = WorkbookReader.CellText(cell);
                 }
                 cell = sheet.GetRow(i).GetCell(14);
                 if (cell != null)
                 {
-                    column14 = CellText(cell);
+                    column14 = WorkbookReader.CellText(cell);
                 }
                 cell = sheet.GetRow(i).GetCell(15);
                 if (cell != null)
@@ -829,15 +829,6 @@ public sealed class ImportForm2 : XtraForm
     private void InvokeFinished()
     {
         this.OnImportFinished();
-    }
-
-    private static string CellText(ICell cell)
-    {
-        if (cell.CellType == CellType.Numeric)
-        {
-            return Convert.ToString(cell.NumericCellValue);
-        }
-        return cell.StringCellValue;
     }
 
     private delegate void UpdateHandler();

@@ -263,7 +263,7 @@ public sealed class SpreadsheetImportForm : XtraForm
                 // here. The catch then stops the whole import, not just this row.
                 if (o_Cur_Sheet.GetRow(iCur_NumRow) == null) continue;
                 o_Cur_SheetRow = o_Cur_Sheet.GetRow(iCur_NumRow).GetCell(0);
-                if (o_Cur_SheetRow != null) sProduct_Code = o_Cur_SheetRow.CellType == CellType.Numeric ? Convert.ToString(o_Cur_SheetRow.NumericCellValue) : o_Cur_SheetRow.StringCellValue;
+                if (o_Cur_SheetRow != null) sProduct_Code = WorkbookReader.CellText(o_Cur_SheetRow);
                 o_Cur_SheetRow = o_Cur_Sheet.GetRow(iCur_NumRow).GetCell(1);
                 if (o_Cur_SheetRow != null) sBarcode = o_Cur_SheetRow.StringCellValue;
                 o_Cur_SheetRow = o_Cur_Sheet.GetRow(iCur_NumRow).GetCell(2);

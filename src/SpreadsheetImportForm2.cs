@@ -460,7 +460,7 @@ public sealed class SpreadsheetImportForm2 : DevExpress.XtraEditors.XtraForm
                 if (cell != null)
                 {
                     // A code typed as a number is taken as its text.
-                    code = cell.CellType == CellType.Numeric ? Convert.ToString(cell.NumericCellValue) : cell.StringCellValue;
+                    code = WorkbookReader.CellText(cell);
                 }
                 cell = sheet.GetRow(rowIndex).GetCell(1);
                 if (cell != null)
@@ -889,7 +889,7 @@ public sealed class SpreadsheetImportForm2 : DevExpress.XtraEditors.XtraForm
                 cell = sheet.GetRow(rowIndex).GetCell(0);
                 if (cell != null)
                 {
-                    code = cell.CellType == CellType.Numeric ? Convert.ToString(cell.NumericCellValue) : cell.StringCellValue;
+                    code = WorkbookReader.CellText(cell);
                 }
                 cell = sheet.GetRow(rowIndex).GetCell(1);
                 if (cell != null)
@@ -1157,7 +1157,7 @@ public sealed class SpreadsheetImportForm2 : DevExpress.XtraEditors.XtraForm
                 cell = sheet.GetRow(rowIndex).GetCell(0);
                 if (cell != null)
                 {
-                    code = cell.CellType == CellType.Numeric ? Convert.ToString(cell.NumericCellValue) : cell.StringCellValue;
+                    code = WorkbookReader.CellText(cell);
                 }
                 cell = sheet.GetRow(rowIndex).GetCell(1);
                 if (cell != null)
@@ -1444,7 +1444,7 @@ public sealed class SpreadsheetImportForm2 : DevExpress.XtraEditors.XtraForm
                 cell = sheet.GetRow(rowIndex).GetCell(0);
                 if (cell != null)
                 {
-                    code = cell.CellType == CellType.Numeric ? Convert.ToString(cell.NumericCellValue) : cell.StringCellValue;
+                    code = WorkbookReader.CellText(cell);
                 }
                 cell = sheet.GetRow(rowIndex).GetCell(1);
                 if (cell != null)
@@ -1798,7 +1798,7 @@ public sealed class SpreadsheetImportForm2 : DevExpress.XtraEditors.XtraForm
                 cell = sheet.GetRow(rowIndex).GetCell(0);
                 if (cell != null)
                 {
-                    code = cell.CellType == CellType.Numeric ? Convert.ToString(cell.NumericCellValue) : cell.StringCellValue;
+                    code = WorkbookReader.CellText(cell);
                 }
                 cell = sheet.GetRow(rowIndex).GetCell(1);
                 if (cell != null)

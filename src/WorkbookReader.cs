@@ -142,6 +142,12 @@ internal sealed class WorkbookReader
 		return arrayList;
 	}
 
+	/// <summary>A cell's text; a number typed into the cell is taken as its text.</summary>
+	public static string CellText(ICell cell)
+	{
+		return cell.CellType == CellType.Numeric ? Convert.ToString(cell.NumericCellValue) : cell.StringCellValue;
+	}
+
 	/// <summary>
 	/// Returns null when the reader is not ready, and also whenever the workbook returns no sheet
 	/// for the name.
