@@ -12,7 +12,7 @@ using Xunit;
 /// </summary>
 public class CallJoinTests
 {
-    private static object Call(Form form, string method)
+    internal static object Call(Form form, string method)
     {
         return form.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null);
     }

@@ -1,5 +1,4 @@
 using System.Data;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -19,7 +18,7 @@ public class EntryWindowsTests
                 Application.DoEvents();
             // The document's lines come through hidden SQL; here the form's own line table holds a line added and not
             // yet saved. Then the rate changes, which reprices every line.
-            form.GetType().GetMethod("CreateGridTable", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null);
+            CallJoinTests.Call(form, "CreateGridTable");
             DataTable lines = CallJoinTests.Field<DataTable>(form, "gridTable");
             DataRow line = lines.NewRow();
             line[StringTable.GetString2(-1716777419)] = "EW-1";

@@ -66,7 +66,7 @@ public class ExcelImportExportTests
                 CallJoinTests.Field<DevExpress.XtraEditors.ComboBoxEdit>(form, "sheetCombo").Text = "Items";
                 CallJoinTests.Field<DevExpress.XtraEditors.CheckEdit>(form, "headerCheck").Checked = true;
                 // The run button starts this worker for that layout once the workbook is open.
-                Thread worker = new Thread(() => form.GetType().GetMethod("ImportRows2", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null));
+                Thread worker = new Thread(() => CallJoinTests.Call(form, "ImportRows2"));
                 worker.Start();
                 Wait(() => !worker.IsAlive);
                 string log = CallJoinTests.Field<string>(form, "errorLog");

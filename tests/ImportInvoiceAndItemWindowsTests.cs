@@ -11,11 +11,6 @@ using Xunit;
 /// </summary>
 public class ImportInvoiceAndItemWindowsTests
 {
-    private static void Call(Form form, string method)
-    {
-        form.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null);
-    }
-
     [Fact]
     public void StockImportRefusesAFileThatFailedToOpen()
     {
@@ -32,7 +27,7 @@ public class ImportInvoiceAndItemWindowsTests
                 sheets.Properties.Items.Add("Hoja1");
                 sheets.Text = "Hoja1";
                 form.GetType().GetField("CurPath", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, path);
-                Call(form, "Cargar_Hojas_Excel");
+                CallJoinTests.Call(form, "Cargar_Hojas_Excel");
                 CallJoinTests.Field<DevExpress.XtraEditors.SimpleButton>(form, "btnImportar").PerformClick();
                 Thread worker = CallJoinTests.Field<Thread>(form, "Thread_Importar");
                 DateTime until = DateTime.Now.AddSeconds(5);
@@ -68,7 +63,7 @@ public class ImportInvoiceAndItemWindowsTests
             for (int pick = 0; pick < 2; pick++)
             {
                 available.SelectedIndex = 0;
-                Call(form, "AddSelectedItem");
+                CallJoinTests.Call(form, "AddSelectedItem");
             }
             CallJoinTests.Field<DevExpress.XtraEditors.SimpleButton>(form, "okButton").PerformClick();
         }

@@ -10,11 +10,6 @@ using Xunit;
 /// </summary>
 public class LedgerLookupAndPriceWindowsTests
 {
-    private static object Call(Form form, string method)
-    {
-        return form.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null);
-    }
-
     [Fact]
     public void PickerAcceptsTwoItemsWithTheDocumentKeysOfTheOrderConstructor()
     {
@@ -39,7 +34,7 @@ public class LedgerLookupAndPriceWindowsTests
             for (int i = 0; i < 2; i++)
             {
                 list.SelectedIndex = 0;
-                Call(form, "addItem");
+                CallJoinTests.Call(form, "addItem");
             }
             CallJoinTests.Field<DevExpress.XtraEditors.SimpleButton>(form, "cmdRemove").PerformClick();
         }
@@ -71,16 +66,16 @@ public class LedgerLookupAndPriceWindowsTests
         {
             FieldInfo json = typeof(LookupResultForm).GetField("JsonString", BindingFlags.Instance | BindingFlags.NonPublic);
             typeof(LookupResultForm).GetField("Asname", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, "showerr");
-            Call(form, "cls");
-            Call(form, "Head");
+            CallJoinTests.Call(form, "cls");
+            CallJoinTests.Call(form, "Head");
             // A reply that is not JSON (e.g. an error page) leaves the fields blank and stops the progress bar.
             json.SetValue(form, "<html>Service Unavailable</html>");
-            Call(form, "OnCompleted");
+            CallJoinTests.Call(form, "OnCompleted");
             Assert.True(CallJoinTests.Field<DevExpress.XtraEditors.MarqueeProgressBarControl>(form, "mStarpro").Properties.Stopped);
             // A found profile whose timestamp is empty is shown with a blank date.
             json.SetValue(form, "{\"Meta\":{\"Code\":\"0\"},\"Data\":{\"Profile\":{\"" + StringTable.GetString2(-1717458927) + "\":\"ACME\",\""
                 + StringTable.GetString2(-1717458930) + "\":\"\"},\"Officers\":[]}}");
-            Call(form, "OnCompleted");
+            CallJoinTests.Call(form, "OnCompleted");
             Assert.Equal("ACME", CallJoinTests.Field<DevExpress.XtraEditors.TextEdit>(form, "nrg1").EditValue);
             Assert.Equal(string.Empty, CallJoinTests.Field<DevExpress.XtraEditors.TextEdit>(form, "pcd").EditValue);
         }
