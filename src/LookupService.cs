@@ -318,10 +318,13 @@ sealed class LookupService
             // An empty branch on the row means the row is valid for every branch.
             if (!(rowBranch.Equals(string.Empty) || rowBranch == branchId)) { continue; }
 
-            rate1 = decimal.Zero;
-            rate2 = decimal.Zero;
-            rate3 = decimal.Zero;
-            rate4 = decimal.Zero;
+            if (!found)
+            {
+                rate1 = decimal.Zero;
+                rate2 = decimal.Zero;
+                rate3 = decimal.Zero;
+                rate4 = decimal.Zero;
+            }
             applyType = BeepPlayer.ToText(row[StringTable.GetString2(-1716597064)]);
             BeepPlayer.ToText(row[StringTable.GetString2(-1716729196)]);
             adjustType = BeepPlayer.ToText(row[StringTable.GetString2(-1716598015)]);
@@ -483,10 +486,9 @@ sealed class LookupService
             decimal rowPercentage = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729315)]);
 
             // packs is the whole number of minimum quantities that fit in quantity. Example:
-            // quantity 25 and minimum 10 give Math.Floor(2.5) = 2. It is computed before the
-            // applies test, so a row with a zero minimum quantity throws DivideByZeroException
-            // even if it would not apply.
-            decimal packs = Math.Floor(quantity / minQuantity);
+            // quantity 25 and minimum 10 give Math.Floor(2.5) = 2. It is computed only for
+            // applying rows with the multiply flag, so other rows never divide by their minimum.
+            decimal packs = default(decimal);
             isFilter = rowFilter;
             percentage = rowPercentage;
 
@@ -534,6 +536,7 @@ sealed class LookupService
             // quantity at or above the minimum and nonzero, and the amount is taken as stored.
             if (multiply)
             {
+                packs = Math.Floor(quantity / minQuantity);
                 // The query's goods and customer are checked again here, so rows for other goods
                 // or customers are ignored even if the query returns them.
                 if (goodsId.Equals(rowGoods) && customerId.Equals(rowCustomer))
@@ -666,9 +669,8 @@ sealed class LookupService
         kind2 = 0;
         kind3 = 0;
         kind4 = 0;
-        // The return code from LoadTotalsTable is not checked. The loop depends on totals being a
-        // table.
-        LoadTotalsTable(key1, key2, key3, key4, out totals);
+        // A failed load returns with every value left at zero.
+        if (LoadTotalsTable(key1, key2, key3, key4, out totals) != 0) { return; }
         foreach (DataRow row in totals.Rows)
         {
             switch (BeepPlayer.ToInt(row[StringTable.GetString2(-1717152373)]))
@@ -2520,9 +2522,8 @@ sealed class LookupService
             dataAccess.Execute(StringTable.GetString2(-1717151338), goodsId);
             dataAccess.Execute(StringTable.GetString2(-1717151354), lotId);
             DataTable table = null;
-            // The query result code is not checked, so the loop below depends on a table coming
-            // back.
-            dataAccess.Execute(StringTable.GetString2(-1716779134), ref table, true);
+            // A failed query returns the message built so far.
+            if (dataAccess.Execute(StringTable.GetString2(-1716779134), ref table, true) > 0) { return message; }
             foreach (DataRow row in table.Rows)
             {
                 DateTime expireDate = BeepPlayer.ToDateTime(row[StringTable.GetString2(-1716777468)]);
@@ -2658,6 +2659,8 @@ sealed class LookupService
         foreach (DataRow item in items.Rows)
         {
             goodsId = BeepPlayer.ToText(item[StringTable.GetString2(-1716729135)]);
+            limit = default(decimal);
+            current = default(decimal);
 
             sql = StringTable.GetString2(-1717131727);
             dataAccess.Execute(sql);
@@ -2684,8 +2687,8 @@ sealed class LookupService
                 current = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717133176)]);
                 break;
             }
-            // limit and current are not reset between items, so an item with no rows compares with
-            // values left from the previous one.
+            // limit and current are reset for each item, so an item with no rows compares zero
+            // values.
             if (current <= limit)
             {
                 message = StringTable.GetString2(-1717133192) + goodsId + StringTable.GetString2(-1717133264);
@@ -2817,7 +2820,7 @@ sealed class LookupService
             dataAccess.Execute(StringTable.GetString2(-1717151338), goodsId);
             dataAccess.Execute(StringTable.GetString2(-1716572510), lotId);
             DataTable table = null;
-            dataAccess.Execute(StringTable.GetString2(-1716779134), ref table, true);
+            if (dataAccess.Execute(StringTable.GetString2(-1716779134), ref table, true) > 0) { return message; }
             foreach (DataRow row in table.Rows)
             {
                 DateTime expireDate = BeepPlayer.ToDateTime(row[StringTable.GetString2(-1716777468)]);
