@@ -180,8 +180,9 @@ internal sealed class MenuManager
 
     public void ShowGridMenu(GridControl grid, System.Drawing.Point hitPoint, System.Drawing.Point menuPoint)
     {
-        // GetViewAt can return null when the point is outside any view, which would throw here.
-        var lHitInfo = grid.GetViewAt(hitPoint).CalcHitInfo(hitPoint) as DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfo;
+        // GetViewAt can return null when the point is outside any view; then no hit info is taken.
+        var lView = grid.GetViewAt(hitPoint);
+        var lHitInfo = lView == null ? null : lView.CalcHitInfo(hitPoint) as DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfo;
         var lHit = string.Empty;
         if (lHitInfo != null)
             lHit = lHitInfo.HitTest.ToString();
