@@ -710,14 +710,14 @@ public sealed class MonthEndCloseForm : DevExpress.XtraEditors.XtraForm
         txtTotalW.EditValue = Math.Round(total, Settings2.DecimalPlaces);
     }
     /// <summary>
-    /// Both Yes and Cancel keep the form open. Only No discards the edits and lets it close.
+    /// Both No and Cancel keep the form open. Only Yes discards the edits and lets it close.
     /// </summary>
     private void frmGerFacttr_FormClosing(object sender, FormClosingEventArgs e)
     {
         if ((editMode == BeepPlayer.EditMode.Edit) || (editMode == BeepPlayer.EditMode.New))
         {
             DialogResult answer = MessageBox.Show(string.Format("La información cargada no ha sido guardada.  Está seguro que desea salir de la carga de costos mensuales {0}?", string.Empty), AppInfo.Caption, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
-            if (answer == DialogResult.Yes)
+            if (answer == DialogResult.No)
             {
                 e.Cancel = true;
                 return;
@@ -727,7 +727,7 @@ public sealed class MonthEndCloseForm : DevExpress.XtraEditors.XtraForm
                 e.Cancel = true;
                 return;
             }
-            else if (answer == DialogResult.No)
+            else if (answer == DialogResult.Yes)
             {
                 editMode = BeepPlayer.EditMode.Saved;
             }
