@@ -721,11 +721,11 @@ public sealed class MonthlyEntryForm : XtraForm
             catch (Exception)
             {
             }
-            // The uniqueness query runs only for rows marked new or changed. Rows with no status
-            // yet, and rows still marked as loaded, are not checked.
+            // The uniqueness query runs for rows marked new or changed and for rows with no status
+            // yet. Rows still marked as loaded are not checked.
             if (!strADD3.ToString().Trim().Equals(string.Empty))
             {
-                if (strEdit.Equals(string.Empty) || strEdit.Equals(StringTable.GetString2(-1716734090)))
+                if (strEdit.Equals(StringTable.GetString2(-1716734090)))
                     return;
                 //檢查是否為唯一
                 if (aheMain.CountMatches(strSQLSelect, StringTable.GetString2(-1716773040), strADD3) == 1)
