@@ -203,8 +203,8 @@ public sealed class MonthlyPostingForm : XtraForm {
             gvcQtyDebit.Visible = false;
             gvcQtyCrd.Visible = false;
         }
-        // loadData may ask to discard edits. If the user declines, the labels already show the new
-        // month while the grids keep the old rows.
+        // The discard question is asked by the caller before the month changes, so loadData
+        // reloads here without asking again.
         loadData();
     }
     #endregion
@@ -732,6 +732,10 @@ public sealed class MonthlyPostingForm : XtraForm {
         _cal.SetStartDate(dtStart);
         // Only a result of 0 from the picker changes the month and reloads.
         if (_cal.ShowPicker() == 0) {
+            if (viewStatus == BeepPlayer.EditMode.Modified && MessageBox.Show(StringTable.GetString2(-1716740097), AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No) {
+                return;
+            }
+            viewStatus = BeepPlayer.EditMode.Saved;
             dtAccDate = _cal.GetSelectedDate();
             reloadForDate();
         }
