@@ -228,7 +228,7 @@ public sealed class MonthlyReportForm2 : DevExpress.XtraEditors.XtraForm
             _db.AddParameter(StringTable.GetString2(-1716628805), Settings2.StoreId);
             // The member category defaults to the empty string, set in __buildData and again
             // whenever monthly mode is chosen.
-            _db.AddParameter(StringTable.GetString2(-1716777687), _memberTypeLookUp.EditValue.ToString());
+            _db.AddParameter(StringTable.GetString2(-1716777687), Convert.ToString(_memberTypeLookUp.EditValue));
 
             _db.AddParameter(StringTable.GetString2(-1716628771), 1);
             _db.AddParameter(StringTable.GetString2(-1717019316), Settings2.DecimalPlaces);
