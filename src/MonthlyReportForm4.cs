@@ -45,7 +45,7 @@ public sealed class MonthlyReportForm4 : XtraForm
         db = new PostgresAccess(SharedState.ConnectionString);
         lookup = new LookupService(SharedState.ConnectionString);
         //
-        reportFolder = Application.StartupPath+ "\\template_report.xlsx";
+        reportFolder = Application.StartupPath+ "\\template_report";
     }
     //
     private void Form_Load(object sender, EventArgs e)
