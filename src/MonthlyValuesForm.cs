@@ -181,7 +181,7 @@ public sealed class MonthlyValuesForm : XtraForm
 		ReportRowTable rowTable = new ReportRowTable();
 		// The "d" format follows the current culture's short date pattern, so this text changes
 		// with the machine's regional settings.
-		string text = " WHERE CKAYITTARIH >= '" + this._periodStart.ToString("d") + "' AND CKAYITTARIH <= '" + this._periodEnd.ToString("d");
+		string text = " WHERE CKAYITTARIH >= '" + this._periodStart.ToString("d") + "' AND CKAYITTARIH <= '" + this._periodEnd.ToString("d") + "'";
 		if (Settings2.IsHighlighted)
 		{
 			rowTable.abgq("_Firma", Settings2.aiod);
