@@ -67,7 +67,7 @@ internal sealed class NetworkInfo
     public static bool MatchesPattern(string passwddata)
     {
         // Requires at least six characters overall, plus the digit and case lookaheads.
-        Regex regxPassword = new Regex(@"^(?=^.{6,}$)(?=.?\d)(?=.?[a-z])(?=.?[A-Z]).*$");
+        Regex regxPassword = new Regex(@"^(?=^.{6,}$)(?=.*\d)(?=.*[a-z])(?=.*[A-Z]).*$");
         bool res = false;
 
         // An empty password always fails, before the pattern is tried.
