@@ -316,7 +316,7 @@ public static class OperatingSystemInfo
                                 }
                                 break;
                             case 6:
-                                switch (productType)
+                                switch (minorVersion)
                                 {
                                     case 0:
                                         platformName = StringTable.GetString2(-1716767493);
