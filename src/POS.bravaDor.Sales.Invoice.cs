@@ -224,16 +224,15 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
             // Each raw material is posted with its BOM quantity negated, e.g. a quantity of 3
             // posts -3 against ledgerCode.
             ledgerPoster.BuildInsertCommand(rawItemId, ledgerCode, quantity * decimal.MinusOne, new decimal(0), ref builder);
+            // Each BOM row gets its own detail line with its raw item id and quantity.
+            action = "ADD";
+            builder.SetTable(QueryBuilder2.QueryMode.Insert, "invoice_details");
+            builder.SetAction(action);
+            builder.AddValue("people_type_id", codeEdit.EditValue.ToString());
+            builder.AddValue("invoice_details_item_id", rawItemId);
+            builder.AddValue("invoice_details_qty", quantity);
+            builder.Complete();
         }
-        // rawItemId and quantity still hold the last BOM row's values here, or an empty id and
-        // zero when the table has no rows.
-        action = "ADD";
-        builder.SetTable(QueryBuilder2.QueryMode.Insert, "invoice_details");
-        builder.SetAction(action);
-        builder.AddValue("people_type_id", codeEdit.EditValue.ToString());
-        builder.AddValue("invoice_details_item_id", rawItemId);
-        builder.AddValue("invoice_details_qty", quantity);
-        builder.Complete();
     }
 
     private void PostReversalEntries(string invoiceNumber, ref QueryBuilder2 builder)
@@ -254,8 +253,9 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
         {
             itemId = BeepPlayer.ToString2(row["invoice_details_item_id"]);
             quantity = BeepPlayer.ToDecimal2(row["invoice_details_qty"]);
-            // Saved quantities are negated to undo the stock effect of each line, e.g. 4 posts -4.
-            ledgerPoster.BuildInsertCommand(itemId, ledgerCode, quantity * decimal.MinusOne, new decimal(0), ref builder);
+            // Saved quantities are the positive BOM amounts that were posted negated, so posting
+            // them as saved undoes the stock effect of each line, e.g. 4 posts 4.
+            ledgerPoster.BuildInsertCommand(itemId, ledgerCode, quantity, new decimal(0), ref builder);
         }
         // The delete is queued after the reversals so every saved line is read and reversed before
         // its row goes.
