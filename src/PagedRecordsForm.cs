@@ -632,8 +632,8 @@ public sealed class PagedRecordsForm : XtraForm
     }
 
     /// <summary>
-    /// Same flow as RefreshTabOne. Here the date clause is appended to the page statement only,
-    /// before zFilterBy, while the date parameters are bound to both queries.
+    /// Same flow as RefreshTabOne. Here the date clause is appended to each statement before
+    /// zFilterBy, and the date parameters are bound to both queries.
     /// </summary>
     public void RefreshTabThree()
     {
@@ -656,7 +656,10 @@ public sealed class PagedRecordsForm : XtraForm
         if (useDateFilterThree)
         {
             if (dateFromThree.EditValue != null && dateToThree.EditValue != null)
+            {
+                zFilterByBarang += StringTable.GetString2(-1716972653);
                 pageSql += StringTable.GetString2(-1716972653);
+            }
         }
 
         if (!unitComboThree.Text.Trim().Equals(string.Empty))
@@ -845,7 +848,7 @@ public sealed class PagedRecordsForm : XtraForm
     }
 
     /// <summary>
-    /// Same flow as RefreshTabThree: the date clause goes into the page statement only.
+    /// Same flow as RefreshTabThree: the date clause goes into both statements.
     /// </summary>
     public void RefreshTabFive()
     {
@@ -868,7 +871,10 @@ public sealed class PagedRecordsForm : XtraForm
         if (useDateFilterFive)
         {
             if (dateFromFive.EditValue != null && dateToFive.EditValue != null)
+            {
+                zFilterByBarang += StringTable.GetString2(-1716972653);
                 pageSql += StringTable.GetString2(-1716972653);
+            }
         }
 
         if (!unitComboFive.Text.Trim().Equals(string.Empty))
