@@ -34,6 +34,12 @@ public sealed class PeriodEntryForm : XtraForm
 
 	private BeepPlayer.EditMode editMode;
 
+	private object loadedBranch;
+
+	private int loadedModeIndex;
+
+	private bool restoringKey;
+
 	private System.ComponentModel.IContainer components;
 
 	private DevExpress.XtraEditors.LabelControl lblBranch;
@@ -224,15 +230,34 @@ public sealed class PeriodEntryForm : XtraForm
 		}
 	}
 
+	private void RestoreLoadedKey()
+	{
+		this.restoringKey = true;
+		this.txtBranch.EditValue = this.loadedBranch;
+		this.rgMode.SelectedIndex = this.loadedModeIndex;
+		this.restoringKey = false;
+	}
+
 	private void FetchData()
 	{
-		// Answering No keeps the edited rows and skips the reload.
+		if (this.restoringKey)
+		{
+			return;
+		}
+		// Answering No keeps the edited rows and skips the reload. The branch and mode are set
+		// back to the ones the rows were loaded for, unless the branch was emptied.
 		if (this.editMode == BeepPlayer.EditMode.Modified && MessageBox.Show(StringTable.GetString2(-1716740097), AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
 		{
+			if (!this.txtBranch.Text.Trim().Equals(string.Empty))
+			{
+				this.RestoreLoadedKey();
+			}
 			return;
 		}
 		// Reset before reloading so the reload itself never counts as an unsaved edit.
 		this.editMode = BeepPlayer.EditMode.Browse;
+		this.loadedBranch = this.txtBranch.EditValue;
+		this.loadedModeIndex = this.rgMode.SelectedIndex;
 		// Rows are cleared before the query runs, so a failed load leaves the grid empty rather
 		// than showing stale rows from the previous branch or mode.
 		this.itemTable.Rows.Clear();
@@ -541,7 +566,7 @@ public sealed class PeriodEntryForm : XtraForm
 		// supplier used by the replace button is refreshed.
 		this.RefreshLockState();
 		this.FetchData();
-		this.LoadBranchSupplier(this.txtBranch.EditValue.ToString().Trim());
+		this.LoadBranchSupplier(Convert.ToString(this.txtBranch.EditValue).Trim());
 	}
 
 	private void gvItems_InvalidRowException(object sender, InvalidRowExceptionEventArgs e)
@@ -651,9 +676,9 @@ public sealed class PeriodEntryForm : XtraForm
 			}
 			if (!value.ToString().Trim().Equals(string.Empty))
 			{
-				// New and untouched loaded rows skip the duplicate check; only rows already marked
+				// Untouched loaded rows skip the duplicate check; new rows and rows already marked
 				// for insert or update are checked against the database.
-				if (check.Equals(string.Empty) || check.Equals(StringTable.GetString2(-1716734090)))
+				if (check.Equals(StringTable.GetString2(-1716734090)))
 				{
 					return;
 				}
