@@ -232,7 +232,7 @@ public sealed class PeriodPlanForm : DevExpress.XtraEditors.XtraForm
 	{
 		string text = string.Empty;
 		this.database = new PostgresAccess(SharedState.CurrentSession);
-		this.database.SetCommandText("select idx, kode_kategori, nama_kategori, is_active from kategori_pilihan_help");
+		this.database.SetCommandText("select idx, kode_kategori, nama_kategori, is_active, is_by_kelas from kategori_pilihan_help");
 		DataTable dataTable = null;
 		// Any non-zero result from FillTable is treated as failure. The method then returns with
 		// the combo items left unchanged.
@@ -567,7 +567,7 @@ public sealed class PeriodPlanForm : DevExpress.XtraEditors.XtraForm
 		{
 			string text3 = BeepPlayer.ToText(dataRow["kode_kategori"]);
 			num = 1m;
-			text = "update kategori_pilihan_help set hari_promo=@harip";
+			text = "update kategori_pilihan_help set hari_promo=@harip where kode_kategori=@nama_kategori";
 			this.database.SetCommandText(text);
 			// The row matching the promo-day combo gets value 1 and is marked active. Every other
 			// row keeps its own is_active value, is marked inactive, and takes the radio group's
@@ -613,7 +613,7 @@ public sealed class PeriodPlanForm : DevExpress.XtraEditors.XtraForm
 		}
 		text = "update help_menu set hari_promo=@prome";
 		this.database.SetCommandText(text);
-		this.database.AddParameter("@nama_kategori", this.cmbHari.EditValue);
+		this.database.AddParameter("@prome", this.cmbHari.EditValue);
 		this.database.ExecuteNonQuery();
 	}
 	/// <summary>
