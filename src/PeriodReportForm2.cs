@@ -57,6 +57,7 @@ public sealed class PeriodReportForm2 : DevExpress.XtraEditors.XtraForm {
     /// Derives the month bounds from the picked date and shows them as a range in the label.
     /// </summary>
     private void UpdatePeriod() {
+        if (periodDateEdit.DateTime == DateTime.MinValue) return;
         startDate = periodDateEdit.DateTime;
         endDate = periodDateEdit.DateTime;
         previousDay = endDate.AddDays(-1);
