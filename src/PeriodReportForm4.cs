@@ -329,6 +329,10 @@ public sealed class PeriodReportForm4 : XtraForm
             // not run.
             if (this.sqlOp.FillDataTable(StringTable.GetString2(-1717018655), ref dtGbProfitLoss, true) > 0)
             {
+                if (this.InvokeRequired)
+                {
+                    Invoke(new CompletionCallback(OnProcessCompleted));
+                }
                 return;
             }
 
