@@ -148,6 +148,7 @@ public sealed class PriceRowSet : DevExpress.XtraEditors.XtraForm
         SetFirstAmount(rowFirstAmount);
         SetSecondAmount(rowSecondAmount);
         SetFlagged(rowFlagged);
+        selectedIndex = gridView.GetDataSourceRowIndex(rowHandle);
         dialogResultCode = 1;
 
         Close();

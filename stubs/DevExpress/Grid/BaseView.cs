@@ -552,7 +552,7 @@ namespace DevExpress.XtraGrid.Views.Base
             return GetDataSourceRowIndex(FocusedRowHandle);
         }
 
-        private int GetDataSourceRowIndex(int rowHandle)
+        public int GetDataSourceRowIndex(int rowHandle)
         {
             int index = ListIndex(rowHandle);
             return index >= 0 ? index : GridControl.InvalidRowHandle;
