@@ -998,11 +998,11 @@ public sealed class PricingDialog : XtraForm
 							this.cmbType.EditValue = this.previousType;
 							return;
 						}
-						if (this.originalPrice != netAmount && (this.originalPrice != netAmount || this.originalDiscount1 != this.discount1 || this.originalDiscount2 != this.discount2 || this.originalDiscount3 != this.discount3 || this.originalDiscount4 != this.discount4))
+						if (this.originalPrice != netAmount || this.originalDiscount1 != this.discount1 || this.originalDiscount2 != this.discount2 || this.originalDiscount3 != this.discount3 || this.originalDiscount4 != this.discount4)
 						{
 							this.RestoreOriginalValues();
-							return;
 						}
+						return;
 					}
 				}
 			}
@@ -1025,11 +1025,11 @@ public sealed class PricingDialog : XtraForm
 					}
 					if (dialogResult2 == DialogResult.Cancel || dialogResult2 == DialogResult.Ignore)
 					{
-						if (this.originalPrice != netAmount2 && (this.originalPrice != netAmount2 || this.originalDiscount1 != this.discount1 || this.originalDiscount2 != this.discount2 || this.originalDiscount3 != this.discount3 || this.originalDiscount4 != this.discount4))
+						if (this.originalPrice != netAmount2 || this.originalDiscount1 != this.discount1 || this.originalDiscount2 != this.discount2 || this.originalDiscount3 != this.discount3 || this.originalDiscount4 != this.discount4)
 						{
 							this.RestoreOriginalValues();
-							return;
 						}
+						return;
 					}
 				}
 			}
