@@ -468,6 +468,7 @@ public sealed class ProductCodeEditForm : XtraForm
         this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.form_FormClosing);
         this.Load += new System.EventHandler(this.form_Load);
         this.Shown += new System.EventHandler(this.form_Shown);
+        this.KeyPreview = true;
         this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.form_KeyDown);
         ((System.ComponentModel.ISupportInitialize)(this.txtModelID.Properties)).EndInit();
         ((System.ComponentModel.ISupportInitialize)(this.txtModelName.Properties)).EndInit();
