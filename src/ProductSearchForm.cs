@@ -612,6 +612,7 @@ public sealed class ProductSearchForm : DevExpress.XtraEditors.XtraForm
 		string qcreated = string.Empty;
 		string qchanged = string.Empty;
 		string qnumber = string.Empty;
+		string qlabel = string.Empty;
 		string qnote = string.Empty;
 		string qreference = string.Empty;
 		string qkindcode = string.Empty;
@@ -630,7 +631,7 @@ public sealed class ProductSearchForm : DevExpress.XtraEditors.XtraForm
 			qcategory = gridView1.GetRowCellValue(focusrow, StringTable.GetString2(-1716608579)).ToString();
 			qcreated = gridView1.GetRowCellValue(focusrow, StringTable.GetString2(-1716608617)).ToString();
 			qchanged = gridView1.GetRowCellValue(focusrow, StringTable.GetString2(-1716608636)).ToString();
-			gridView1.GetRowCellValue(focusrow, StringTable.GetString2(-1716608641)).ToString();
+			qlabel = gridView1.GetRowCellValue(focusrow, StringTable.GetString2(-1716608641)).ToString();
 			qnumber = gridView1.GetRowCellValue(focusrow, StringTable.GetString2(-1716608664)).ToString();
 			qnote = gridView1.GetRowCellValue(focusrow, StringTable.GetString2(-1716608689)).ToString();
 			qreference = gridView1.GetRowCellValue(focusrow, StringTable.GetString2(-1716608706)).ToString();
@@ -656,7 +657,7 @@ public sealed class ProductSearchForm : DevExpress.XtraEditors.XtraForm
 		_date = qdate;
 		_category = qcategory;
 		_number = qnumber;
-		_label = qnumber;
+		_label = qlabel;
 		_created = qcreated;
 		_changed = qchanged;
 		_note = qnote;
