@@ -1113,9 +1113,11 @@ public sealed class QuantityEntryForm : DevExpress.XtraEditors.XtraForm {
     private void DeleteSecondButton_Click(object sender, System.EventArgs e) {
         int rowHandle = -1;
         string itemCode = string.Empty;
+        string rowId = string.Empty;
         try {
             rowHandle = this.secondView.GetSelectedRows()[0];
             itemCode = this.secondView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716603617)).ToString();
+            rowId = this.secondView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716777419)).ToString();
         }
         catch (System.Exception) {
         }
@@ -1125,6 +1127,8 @@ public sealed class QuantityEntryForm : DevExpress.XtraEditors.XtraForm {
         if ((System.Windows.Forms.MessageBox.Show(string.Format(StringTable.GetString2(-1716734122), itemCode), AppInfo.abnd, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question) 
                     == System.Windows.Forms.DialogResult.Yes)) {
             this.secondView.DeleteRow(rowHandle);
+            DataValidationHelpers.DeleteRowsWithValueInColumn(this.detailWorking, rowId, StringTable.GetString2(-1717118314));
+            DataValidationHelpers.DeleteRowsWithValueInColumn(this.extraWorking, rowId, StringTable.GetString2(-1717118314));
             this.UpdateTotals();
         }
     }
@@ -1132,9 +1136,11 @@ public sealed class QuantityEntryForm : DevExpress.XtraEditors.XtraForm {
     private void DeleteThirdButton_Click(object sender, System.EventArgs e) {
         int rowHandle = -1;
         string itemCode = string.Empty;
+        string rowId = string.Empty;
         try {
             rowHandle = this.thirdView.GetSelectedRows()[0];
             itemCode = this.thirdView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716603617)).ToString();
+            rowId = this.thirdView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716777419)).ToString();
         }
         catch (System.Exception) {
         }
@@ -1144,6 +1150,8 @@ public sealed class QuantityEntryForm : DevExpress.XtraEditors.XtraForm {
         if ((System.Windows.Forms.MessageBox.Show(string.Format(StringTable.GetString2(-1716734122), itemCode), AppInfo.abnd, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question) 
                     == System.Windows.Forms.DialogResult.Yes)) {
             this.thirdView.DeleteRow(rowHandle);
+            DataValidationHelpers.DeleteRowsWithValueInColumn(this.detailWorking, rowId, StringTable.GetString2(-1717118314));
+            DataValidationHelpers.DeleteRowsWithValueInColumn(this.extraWorking, rowId, StringTable.GetString2(-1717118314));
             this.UpdateTotals();
         }
     }
