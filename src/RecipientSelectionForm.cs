@@ -185,6 +185,7 @@ public sealed class RecipientSelectionForm : DevExpress.XtraEditors.XtraForm
         {
 
             // Only rows whose check column is true contribute their version string to alsl.
+            alsl = new ArrayList();
             foreach(DataRow dr in ldt.Rows)
             {
                 if(BeepPlayer.ChangeBoolVerify(dr[StringTable.GetString2(-1716729970)]))
