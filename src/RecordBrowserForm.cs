@@ -82,6 +82,7 @@ public sealed partial class RecordBrowserForm : DevExpress.XtraEditors.XtraForm
     DevExpress.XtraBars.PopupMenu newMenu = new DevExpress.XtraBars.PopupMenu();
     MenuManager menuManager;
     System.Threading.Thread loadThread;
+    readonly object loadLock = new object();
     List<string> hiddenColumns = new List<string>();
     public RecordBrowserForm()
     {
@@ -319,7 +320,16 @@ public sealed partial class RecordBrowserForm : DevExpress.XtraEditors.XtraForm
         string cmdstrCollect = string.Empty;
         state.RowCount = 0;
         state.PageCount = 0;
-        string findvalue = txtFind.Text;
+        string findvalue = ReadOnUi(() => txtFind.Text);
+        object docType = ReadOnUi(() => rdoDocType.EditValue);
+        bool excludeRefund = ReadOnUi(() => chkExcludeRefund.Checked);
+        string statusText = ReadOnUi(() => cboStatus.EditValue.ToString());
+        object channel = ReadOnUi(() => cboChannel.EditValue);
+        object debtor = ReadOnUi(() => cboDebtor.EditValue);
+        object creator = ReadOnUi(() => cboCreator.EditValue);
+        string dateRange = ReadOnUi(() => cboDateRange.Text);
+        bool sortAscending = ReadOnUi(() => chkAscending.Checked);
+        string sortBy = ReadOnUi(() => cboSortBy.Text);
         PostgresAccess dbconn = new PostgresAccess(wl);
         PostgresAccess dbconn1 = new PostgresAccess(wl);
         if (Settings2.LookupKey7.Equals(StringTable.GetString2(-1716772351)))
@@ -335,7 +345,7 @@ public sealed partial class RecordBrowserForm : DevExpress.XtraEditors.XtraForm
 
         string wherestr = StringTable.GetString2(-1716593653) + StringTable.GetString2(-1716777903) + StringTable.GetString2(-1716577832) + StringTable.GetString2(-1716777903) + StringTable.GetString2(-1716593050);
         string where_ = StringTable.GetString2(-1716578017);
-        if (!rdoDocType.EditValue.ToString().Equals(StringTable.GetString2(-1716772351)))
+        if (!docType.ToString().Equals(StringTable.GetString2(-1716772351)))
         {
             where_ = where_ + StringTable.GetString2(-1716578215);
         }
@@ -343,33 +353,33 @@ public sealed partial class RecordBrowserForm : DevExpress.XtraEditors.XtraForm
         {
             where_ = where_ + StringTable.GetString2(-1716578267);
         }
-        if (chkExcludeRefund.Checked)
+        if (excludeRefund)
         {
             where_ = where_ + StringTable.GetString2(-1716578291);
         }
-        if (cboStatus.EditValue.ToString().Equals(StringTable.GetString2(-1716606064)))
+        if (statusText.Equals(StringTable.GetString2(-1716606064)))
         {
             where_ = where_ + StringTable.GetString2(-1716577323);
         }
-        else if (cboStatus.EditValue.ToString().Equals(StringTable.GetString2(-1716602273)))
+        else if (statusText.Equals(StringTable.GetString2(-1716602273)))
         {
             where_ = where_ + StringTable.GetString2(-1716577359);
         }
-        if (!cboChannel.EditValue.ToString().Equals(string.Empty))
+        if (!channel.ToString().Equals(string.Empty))
         {
             where_ = where_ + StringTable.GetString2(-1716577383);
         }
-        if (!cboDebtor.EditValue.ToString().Equals(string.Empty))
+        if (!debtor.ToString().Equals(string.Empty))
         {
             where_ = where_ + StringTable.GetString2(-1716577433);
         }
-        if (!cboCreator.EditValue.ToString().Equals(string.Empty))
+        if (!creator.ToString().Equals(string.Empty))
         {
             where_ = where_ + StringTable.GetString2(-1716577472);
         }
 
         cmdstrCollect = string.Format(cmdstrCollect, where_);
-        cmdstr = string.Format(cmdstr, wherestr, cboDateRange.Text, where_);
+        cmdstr = string.Format(cmdstr, wherestr, dateRange, where_);
 
         dbconn1.aice(cmdstrCollect);
         dbconn1.aice(StringTable.GetString2(-1716724850), StringTable.GetString2(-1716738338) + findvalue + StringTable.GetString2(-1716738338));
@@ -380,21 +390,21 @@ public sealed partial class RecordBrowserForm : DevExpress.XtraEditors.XtraForm
         dbconn1.aice(StringTable.GetString2(-1716577545), StringTable.GetString2(-1716738338) + findvalue + StringTable.GetString2(-1716738338));
         dbconn1.aice(StringTable.GetString2(-1716724928), StringTable.GetString2(-1716738338) + findvalue + StringTable.GetString2(-1716738338));
 
-        if (!rdoDocType.EditValue.ToString().Equals(StringTable.GetString2(-1716772351)))
+        if (!docType.ToString().Equals(StringTable.GetString2(-1716772351)))
         {
-            dbconn1.aice(StringTable.GetString2(-1716577562), rdoDocType.EditValue);
+            dbconn1.aice(StringTable.GetString2(-1716577562), docType);
         }
-        if (!cboChannel.EditValue.ToString().Equals(string.Empty))
+        if (!channel.ToString().Equals(string.Empty))
         {
-            dbconn1.aice(StringTable.GetString2(-1716584923), cboChannel.EditValue);
+            dbconn1.aice(StringTable.GetString2(-1716584923), channel);
         }
-        if (!cboDebtor.EditValue.ToString().Equals(string.Empty))
+        if (!debtor.ToString().Equals(string.Empty))
         {
-            dbconn1.aice(StringTable.GetString2(-1716577558), cboDebtor.EditValue);
+            dbconn1.aice(StringTable.GetString2(-1716577558), debtor);
         }
-        if (!cboCreator.EditValue.ToString().Equals(string.Empty))
+        if (!creator.ToString().Equals(string.Empty))
         {
-            dbconn1.aice(StringTable.GetString2(-1716577572), cboCreator.EditValue);
+            dbconn1.aice(StringTable.GetString2(-1716577572), creator);
         }
         state.Table = null;
         string error;
@@ -436,13 +446,13 @@ public sealed partial class RecordBrowserForm : DevExpress.XtraEditors.XtraForm
                 this.Invoke(new UiCallback(state.OnCountLoaded));
             }
         }
-        if (chkAscending.Checked)
+        if (sortAscending)
         {
-            cmdstr = cmdstr + StringTable.GetString2(-1716738519) + getorderby(cboSortBy.Text) + StringTable.GetString2(-1716738536);
+            cmdstr = cmdstr + StringTable.GetString2(-1716738519) + getorderby(sortBy) + StringTable.GetString2(-1716738536);
         }
         else
         {
-            cmdstr = cmdstr + StringTable.GetString2(-1716738519) + getorderby(cboSortBy.Text) + StringTable.GetString2(-1716738548);
+            cmdstr = cmdstr + StringTable.GetString2(-1716738519) + getorderby(sortBy) + StringTable.GetString2(-1716738548);
 
         }
         cmdstr = cmdstr + StringTable.GetString2(-1716739585) + Settings2.aigr.ToString() + StringTable.GetString2(-1716739614) + (currentPage * Settings2.aigr).ToString() + StringTable.GetString2(-1716768566);
@@ -454,21 +464,21 @@ public sealed partial class RecordBrowserForm : DevExpress.XtraEditors.XtraForm
         dbconn.aice(StringTable.GetString2(-1716577511), StringTable.GetString2(-1716738338) + findvalue + StringTable.GetString2(-1716738338));
         dbconn.aice(StringTable.GetString2(-1716577545), StringTable.GetString2(-1716738338) + findvalue + StringTable.GetString2(-1716738338));
         dbconn.aice(StringTable.GetString2(-1716724928), StringTable.GetString2(-1716738338) + findvalue + StringTable.GetString2(-1716738338));
-        if (!rdoDocType.EditValue.ToString().Equals(StringTable.GetString2(-1716772351)))
+        if (!docType.ToString().Equals(StringTable.GetString2(-1716772351)))
         {
-            dbconn.aice(StringTable.GetString2(-1716577562), rdoDocType.EditValue);
+            dbconn.aice(StringTable.GetString2(-1716577562), docType);
         }
-        if (!cboChannel.EditValue.ToString().Equals(string.Empty))
+        if (!channel.ToString().Equals(string.Empty))
         {
-            dbconn.aice(StringTable.GetString2(-1716584923), cboChannel.EditValue);
+            dbconn.aice(StringTable.GetString2(-1716584923), channel);
         }
-        if (!cboDebtor.EditValue.ToString().Equals(string.Empty))
+        if (!debtor.ToString().Equals(string.Empty))
         {
-            dbconn.aice(StringTable.GetString2(-1716577558), cboDebtor.EditValue);
+            dbconn.aice(StringTable.GetString2(-1716577558), debtor);
         }
-        if (!cboCreator.EditValue.ToString().Equals(string.Empty))
+        if (!creator.ToString().Equals(string.Empty))
         {
-            dbconn.aice(StringTable.GetString2(-1716577572), cboCreator.EditValue);
+            dbconn.aice(StringTable.GetString2(-1716577572), creator);
         }
         if (dbconn.aice(StringTable.GetString2(-1716577626), ref state.Table, true) > 0)
         {
@@ -481,7 +491,7 @@ public sealed partial class RecordBrowserForm : DevExpress.XtraEditors.XtraForm
         state.SelectedRow = -1;
         try
         {
-            state.SelectedRow = gridView.GetSelectedRows()[0];
+            state.SelectedRow = ReadOnUi(() => gridView.GetSelectedRows())[0];
         }
         catch (Exception)
         {
@@ -540,11 +550,16 @@ public sealed partial class RecordBrowserForm : DevExpress.XtraEditors.XtraForm
         loadingCircle.Visible = false;
         loadingCircle.Active = false;
     }
+
+    private T ReadOnUi<T>(Func<T> read)
+    {
+        return this.InvokeRequired ? (T)this.Invoke(read) : read();
+    }
     public void ReloadRecords()
     {
         loadingCircle.Visible = true;
         loadingCircle.Active = true;
-        loadThread = new Thread(new ThreadStart(LoadRecordsInBackground));
+        loadThread = new Thread(new ThreadStart(() => { lock (loadLock) { LoadRecordsInBackground(); } }));
         loadThread.Start();
     }
 
