@@ -75,6 +75,7 @@ public sealed class RecordBrowserForm2 : DevExpress.XtraEditors.XtraForm
     private int pickResult = -1;
     private string pickedValue = string.Empty;
     private int selectedRowHandle = -1;
+    private bool reversalFailed;
     private List<string> hiddenColumns = new List<string>();
     private BarManager barManager = new BarManager();
     private PopupMenu popupMenu = new PopupMenu();
@@ -845,7 +846,11 @@ public sealed class RecordBrowserForm2 : DevExpress.XtraEditors.XtraForm
 
         DataTable table = null;
 
-        if (detailDb.ExecuteQuery(StringTable.GetString2(-1716779134), ref table, true) > 0) return;
+        if (detailDb.ExecuteQuery(StringTable.GetString2(-1716779134), ref table, true) > 0)
+        {
+            reversalFailed = true;
+            return;
+        }
 
         foreach (DataRow row in table.Rows)
         {
@@ -890,6 +895,7 @@ public sealed class RecordBrowserForm2 : DevExpress.XtraEditors.XtraForm
         }
 
         BeepPlayer.SetProgress(0);
+        reversalFailed = false;
         QueryBuilder2 query = new QueryBuilder2();
         string error = string.Empty;
         BeepPlayer.SetProgress(30);
@@ -938,6 +944,12 @@ public sealed class RecordBrowserForm2 : DevExpress.XtraEditors.XtraForm
         query.Begin(QueryBuilder2.QueryMode.Delete, mainTable);
         query.AddCondition(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), index, string.Empty);
         query.EndStatement();
+
+        if (reversalFailed)
+        {
+            ErrorReporter2.Report(string.Format(StringTable.GetString2(-1717201973), gubun), error);
+            return;
+        }
 
         int executeResult = query.Execute(out error);
 
@@ -1085,7 +1097,11 @@ public sealed class RecordBrowserForm2 : DevExpress.XtraEditors.XtraForm
         detailDb.AddParameter(StringTable.GetString2(-1717071697), index);
 
         DataTable table = null;
-        if (detailDb.ExecuteQuery(StringTable.GetString2(-1716779134), ref table, true) > 0) return;
+        if (detailDb.ExecuteQuery(StringTable.GetString2(-1716779134), ref table, true) > 0)
+        {
+            reversalFailed = true;
+            return;
+        }
 
         foreach (DataRow row in table.Rows)
         {
