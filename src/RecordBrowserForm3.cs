@@ -585,13 +585,13 @@ public sealed class RecordBrowserForm3 : DevExpress.XtraEditors.XtraForm
 			return;
 		}
 		// The display column for status is filled here on the client. It shows the secondary
-		// caption only when the type field equals AliasGroup02Secondary, for both form kinds.
+		// caption only when the type field equals the secondary alias of the form kind's group.
 		// OnGridClick reads this column to enable or disable the status button.
 		dataTable.Columns.Add(StringTable.GetString2(-1716757960), typeof(string));
 		int rowIndex = 0;
 		foreach (DataRow dataRow in dataTable.Rows)
 		{
-			if (BeepPlayer.aoys(dataRow[StringTable.GetString2(-1716755260)]).Equals(LocaleAliasTable.AliasGroup02Secondary))
+			if (BeepPlayer.aoys(dataRow[StringTable.GetString2(-1716755260)]).Equals(this.formKind.Equals(FormKinds.aalg) ? LocaleAliasTable.AliasGroup05Secondary : LocaleAliasTable.AliasGroup02Secondary))
 			{
 				dataTable.Rows[rowIndex][StringTable.GetString2(-1716757960)] = StringTable.GetString2(-1716757594);
 			}
