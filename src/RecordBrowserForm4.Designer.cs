@@ -357,7 +357,13 @@ public sealed class RecordBrowserForm4 : DevExpress.XtraEditors.XtraForm {
             filter = filter + StringTable.GetString2(-1717533539) + LocaleAliasTable.AliasGroup01Primary + StringTable.GetString2(-1716770838);
         }
         if (formKind.Equals(FormKinds.Tertiary)) {
-            filter = filter + StringTable.GetString2(-1717533558) + LocaleAliasTable.AliasGroup01Secondary + StringTable.GetString2(-1716723675) + LocaleAliasTable.AliasGroup01Tertiary + StringTable.GetString2(-1716683475);
+            if (statusCombo.Text.Equals(StringTable.GetString2(-1717533359))) {
+                filter = filter + StringTable.GetString2(-1717533558) + LocaleAliasTable.AliasGroup01Tertiary + StringTable.GetString2(-1716683475);
+            } else if (statusCombo.Text.Equals(StringTable.GetString2(-1716757594))) {
+                filter = filter + StringTable.GetString2(-1717533558) + LocaleAliasTable.AliasGroup01Secondary + StringTable.GetString2(-1716683475);
+            } else {
+                filter = filter + StringTable.GetString2(-1717533558) + LocaleAliasTable.AliasGroup01Secondary + StringTable.GetString2(-1716723675) + LocaleAliasTable.AliasGroup01Tertiary + StringTable.GetString2(-1716683475);
+            }
         }
         if (formKind.Equals(FormKinds.Fallback)) {
             filter = filter + StringTable.GetString2(-1717533558) + LocaleAliasTable.ExtraAliasFallback + StringTable.GetString2(-1716683475);
