@@ -201,7 +201,7 @@ public sealed class RecordDialog : XtraForm
 				RefreshEditorForms();
 				MessageBox.Show(string.Format(StringTable.GetString2(-1716561142), code), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				// The key follows the new code, so later saves in this dialog update the same row.
-				originalCode = codeEdit.Text;
+				originalCode = code;
 			}
 			else
 			{
@@ -334,6 +334,7 @@ public sealed class RecordDialog : XtraForm
 		base.Controls.Add(this.nameLabel);
 		base.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
 		base.Icon = (System.Drawing.Icon)componentResourceManager.GetObject(StringTable.GetString2(-1716764968));
+		base.KeyPreview = true;
 		base.MaximizeBox = false;
 		base.MinimizeBox = false;
 		base.Name = StringTable.GetString2(-1716561229);
