@@ -359,18 +359,19 @@ public sealed class RecordEditForm : DevExpress.XtraEditors.XtraForm
 
                 return;
             }
-            // When opened through ShowAndGetCode, the form closes straight after the insert and
-            // the caller reads the new code.
-            if (xshow)
-            {
-                Close();
-                return;
-            }
             EmptyMarker.WriteDataHistory(EmptyMarker.AuditAction2.SaveF2, txtMa.Text.Trim(), "Thêm mới mã Mode 39 / c.ty",
                                   EmptyMarker.AuditSeverity.Insert, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.getIpAddress(),
                                   Settings2.ActiveScope,
                                   DateTime.Now, AppInfo.Version,
                                   Application.ProductVersion, ApprovalCode);
+            // When opened through ShowAndGetCode, the form closes once the insert is recorded and
+            // the lists are refreshed, and the caller reads the new code.
+            if (xshow)
+            {
+                UpdateLIST();
+                Close();
+                return;
+            }
             // Yes keeps the form open in add mode for another record. Any other answer clears the
             // fields and closes.
             if (MessageBox.Show("Đơn vị mode 39 / Cty đã được thêm thành công!\r\n\r\n - Bấm [ Yes ] sẽ tiếp tục thêm mới mode 39 / Cty khác.\r\n - Bấm [ Cancel] sẽ thoát thêm mới mode 39 / Cty.", AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button2) == System.Windows.Forms.DialogResult.Yes)
@@ -422,8 +423,8 @@ public sealed class RecordEditForm : DevExpress.XtraEditors.XtraForm
 
         try
         {
-            // The audit entry is written only when exec returns 0. Any other result skips it, but
-            // the success message still follows.
+            // The audit entry is written only when exec returns 0. Any other result skips it and
+            // ends the save.
             if (sql.exec() == 0)
             {
                 EmptyMarker.WriteDataHistory(EmptyMarker.AuditAction2.SaveF2, txtMa.Text.Trim(), "Chỉnh sửa mode 39 / Cty",
@@ -431,6 +432,10 @@ public sealed class RecordEditForm : DevExpress.XtraEditors.XtraForm
                                     Settings2.ActiveScope,
                                     DateTime.Now, AppInfo.Version,
                                     Application.ProductVersion, ApprovalCode);
+            }
+            else
+            {
+                return;
             }
         }
         catch (DataException ex)
@@ -798,7 +803,7 @@ public sealed class RecordEditForm : DevExpress.XtraEditors.XtraForm
         // 
         // btnReset
         // 
-        this.btnReset.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+        this.btnReset.DialogResult = System.Windows.Forms.DialogResult.None;
         this.btnReset.Image = ((System.Drawing.Image)(resources.GetObject(StringTable.GetString2(-1716776445))));
         this.btnReset.Location = new System.Drawing.Point(100, 6);
         this.btnReset.Name = "btnReset";
@@ -828,7 +833,7 @@ public sealed class RecordEditForm : DevExpress.XtraEditors.XtraForm
         // 
         // btnSave
         // 
-        this.btnSave.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+        this.btnSave.DialogResult = System.Windows.Forms.DialogResult.None;
         this.btnSave.Image = ((System.Drawing.Image)(resources.GetObject(StringTable.GetString2(-1716773406))));
         this.btnSave.Location = new System.Drawing.Point(12, 6);
         this.btnSave.Name = "btnSave";
