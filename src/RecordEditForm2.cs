@@ -2037,7 +2037,7 @@ public sealed class RecordEditForm2 : DevExpress.XtraEditors.XtraForm
             // show the state prior to this save, which drives the diff below.
             updateQuery.SetMode(QueryBuilder2.QueryMode.Query);
             updateQuery.SetSql(querySql);
-            updateQuery.AddParam(StringTable.GetString2(-1716777434), reference);
+            updateQuery.AddParam(StringTable.GetString2(-1716777434), this.documentNumber);
             if (updateQuery.Fill(ref storedRows) > 0)
             {
                 return result;
@@ -2237,7 +2237,7 @@ public sealed class RecordEditForm2 : DevExpress.XtraEditors.XtraForm
                         // Serials are rewritten only when something could have changed them. Once
                         // an earlier line has set saveSerials to true, this check does not clear
                         // it again.
-                        if (!deletedLines && !changedLines && !this.serialsChanged)
+                        if (!deletedLines && !changedLines && !this.serialsChanged && counter == 0)
                         {
                             saveSerials = false;
                         }
@@ -3305,8 +3305,8 @@ public sealed class RecordEditForm2 : DevExpress.XtraEditors.XtraForm
             lineKind = this.itemData.GetStatus();
             unitCost = this.itemData.GetTax();
             docKind = this.itemData.GetDescription();
-            concentration = this.itemData.GetComment();
-            lot = this.itemData.GetNotes();
+            concentration = this.itemData.GetNotes();
+            lot = this.itemData.GetComment();
             this.itemData.ResetValues();
 
             // The line number is the row count plus one. It becomes that value only when a new id
