@@ -120,8 +120,8 @@ public sealed partial class RecordEditForm3 : XtraForm
     }
 
     /// <summary>
-    /// Same rule as the first grid, but the corrected value is written to firstGridView, not to the
-    /// view that raised the event.
+    /// Same rule as the first grid; the corrected value is written to firstGridView, the view that
+    /// raises the event.
     /// </summary>
     private void NormalizeSecondGridNegatives(object sender, CustomRowCellEditEventArgs e)
     {
@@ -203,7 +203,7 @@ public sealed partial class RecordEditForm3 : XtraForm
 
         if (gslspc.Equals(StringTable.GetString2(-1716729196)))
         {
-            strchoice = e.Value.ToString();
+            strchoice = Convert.ToString(e.Value);
 
             if (formMode == BeepPlayer.EditMode.Edit || formMode == BeepPlayer.EditMode.New)
             {
