@@ -67,9 +67,8 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
             return;
         }
 
-        // Unlike the other lookups, this compares EditValue itself with an empty string, without
-        // calling ToString.
-        if (categoryLookup3.EditValue.Equals(string.Empty))
+        // Like the other lookups, this compares the text of EditValue with an empty string.
+        if (categoryLookup3.EditValue.ToString().Equals(string.Empty))
         {
             strErrorMessage = StringTable.GetString2(-1716603119);
             MessageBox.Show(strErrorMessage, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Information);
