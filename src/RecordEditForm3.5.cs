@@ -573,7 +573,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
                 else if (preBep <= 0)
                 {
                     query.AddClause(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1716711208));
-                    query.AddClause(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), maHH, string.Empty);
+                    query.AddClause(StringTable.GetString2(-1716732746), StringTable.GetString2(-1716768230), maHH, string.Empty);
 
                     query.EndStatement();
                 }
@@ -617,7 +617,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
                 else if (postBep <= 0)
                 {
                     query.AddClause(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1716711208));
-                    query.AddClause(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), maHH2, string.Empty);
+                    query.AddClause(StringTable.GetString2(-1716732746), StringTable.GetString2(-1716768230), maHH2, string.Empty);
 
                     query.EndStatement();
                 }
@@ -660,7 +660,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
                 else if (promBep <= 0)
                 {
                     query.AddClause(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1716711208));
-                    query.AddClause(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), maHH3, string.Empty);
+                    query.AddClause(StringTable.GetString2(-1716732746), StringTable.GetString2(-1716768230), maHH3, string.Empty);
 
                     query.EndStatement();
                 }
@@ -703,7 +703,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
                 else if (defaultBep <= 0)
                 {
                     query.AddClause(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1716711208));
-                    query.AddClause(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), maHH4, string.Empty);
+                    query.AddClause(StringTable.GetString2(-1716732746), StringTable.GetString2(-1716768230), maHH4, string.Empty);
 
                     query.EndStatement();
                 }
