@@ -50,9 +50,8 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
                 reference = BeepPlayer.aoys(dr[StringTable.GetString2(-1716729196)]);
                 decimal dc = BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716604302)]);
                 decimal di = BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716604314)]);
-                // Only three entry types get a rebuilt token. For any other type, tokenCode keeps
-                // its value from the previous row, or stays empty on the first row, and is still
-                // written by the update below.
+                // Only three entry types get a rebuilt token. Rows of any other type are skipped
+                // and queue no update.
                 if (entryType.Equals(StringTable.GetString2(-1716767611)))
                 {
                     tokenCode = Settings2.ActiveScope + StringTable.GetString2(-1716780676) + codeEdit2.Text.Trim() + StringTable.GetString2(-1716604330) + reference;
@@ -70,6 +69,10 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
                             // This token ends with the current tick count, so two saves of the
                             // same row never produce the same code.
                             tokenCode = Settings2.ActiveScope + StringTable.GetString2(-1716780676) + codeEdit2.Text.Trim() + StringTable.GetString2(-1716604350) + di.ToString(StringTable.GetString2(-1716604344)) + StringTable.GetString2(-1716780676) + reference + StringTable.GetString2(-1716780676) + System.DateTime.Now.Ticks.ToString();
+                        }
+                        else
+                        {
+                            continue;
                         }
                     }
                 }
