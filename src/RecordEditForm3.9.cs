@@ -676,7 +676,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
         {
 
 
-            itemName = e.Value.ToString();
+            itemName = System.Convert.ToString(e.Value);
 
             price = changeTracker.GetPrice(itemCode, itemName, Settings2.PriceLevel, decimal.One);
 
@@ -984,7 +984,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
         if (e.Column.FieldName.Equals("strItemCode"))
         {
             // The value read from e.Value is overwritten at once by the buffered value.
-            itemCode = e.Value.ToString();
+            itemCode = System.Convert.ToString(e.Value);
 
             itemCode = detailBuffer.GetName();
 
@@ -1120,7 +1120,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
         {
 
 
-            itemName = e.Value.ToString();
+            itemName = System.Convert.ToString(e.Value);
 
             price = changeTracker.GetPrice(itemCode, itemName, Settings2.PriceLevel, decimal.One);
 
