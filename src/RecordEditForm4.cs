@@ -27,6 +27,7 @@ public sealed class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
     private JToken RecordsProveedor;
     private JToken RecordsCliente;
     private string subproccallback = string.Empty;
+    private readonly object subprocLock = new object();
     private string dbjsontransportista = string.Empty;
     private string dbjsonconductor = string.Empty;
     private string dbjsonProveedor = string.Empty;
@@ -451,8 +452,7 @@ public sealed class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
     {
         this.bpbarshow();
         // Overwrites subproc without waiting on the previous thread, so several loads can run at
-        // once. They share subprocCodigoRetorno, subprocMsgRetorno and subproccallback, and the
-        // last writer wins.
+        // once. They share subprocCodigoRetorno and subprocMsgRetorno, and the last writer wins.
         this.subproc = new Thread(new ThreadStart(this.runInSubprocessProveedor));
         this.subproc.Name = StringTable.GetString2(-1716539124);
         this.subproc.Start();
@@ -471,8 +471,11 @@ public sealed class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
         string result = string.Empty;
         this.subprocCodigoRetorno = ScriptInvoker.RunSimple(out result, out this.subprocMsgRetorno);
         this.dbjsonProveedor = result;
-        this.subproccallback = StringTable.GetString2(-1716539140);
-        this.onThreadReturnData();
+        lock (this.subprocLock)
+        {
+            this.subproccallback = StringTable.GetString2(-1716539140);
+            this.onThreadReturnData();
+        }
     }
 
     private void loadTransportista()
@@ -496,8 +499,11 @@ public sealed class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
         string result = string.Empty;
         this.subprocCodigoRetorno = ScriptInvoker.RunWithArgument(out result, out this.subprocMsgRetorno, this.vehiculoprovidx);
         this.dbjsontransportista = result;
-        this.subproccallback = StringTable.GetString2(-1716539153);
-        this.onThreadReturnData();
+        lock (this.subprocLock)
+        {
+            this.subproccallback = StringTable.GetString2(-1716539153);
+            this.onThreadReturnData();
+        }
     }
 
     private void runInSubprocessConductor()
@@ -505,8 +511,11 @@ public sealed class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
         string result = string.Empty;
         this.subprocCodigoRetorno = ScriptInvoker.RunWithArgument(out result, out this.subprocMsgRetorno, this.vehiculocliidx);
         this.dbjsonconductor = result;
-        this.subproccallback = StringTable.GetString2(-1716539181);
-        this.onThreadReturnData();
+        lock (this.subprocLock)
+        {
+            this.subproccallback = StringTable.GetString2(-1716539181);
+            this.onThreadReturnData();
+        }
     }
 
     private void runInSubprocessCliente()
@@ -514,8 +523,11 @@ public sealed class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
         string result = string.Empty;
         this.subprocCodigoRetorno = ScriptInvoker.RunSimple(out result, out this.subprocMsgRetorno);
         this.dbjsoncliente = result;
-        this.subproccallback = StringTable.GetString2(-1716539193);
-        this.onThreadReturnData();
+        lock (this.subprocLock)
+        {
+            this.subproccallback = StringTable.GetString2(-1716539193);
+            this.onThreadReturnData();
+        }
     }
 
     private void bpbarshow()
@@ -693,12 +705,12 @@ public sealed class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
         string valor = this.txtConductor.EditValue.ToString();
         if (!string.IsNullOrEmpty(valor) && this.RecordsConductor != null)
         {
+            this.vehiculoconductoridx = string.Empty;
             foreach (JToken record in this.RecordsConductor)
             {
                 // Matching ignores case, and the first matching name wins, so duplicate names
-                // resolve to the earliest record. No match leaves the previous index untouched, so
-                // a typed name that isn't in the list still keeps the old id and passes validation
-                // in acciones.
+                // resolve to the earliest record. No match leaves the index empty, so a typed name
+                // that isn't in the list is rejected by validation in acciones.
                 if (BeepPlayer.ToString2(record[StringTable.GetString2(-1716626661)]).ToUpper() == valor.ToUpper())
                 {
                     this.vehiculoconductoridx = BeepPlayer.ToString2(record[StringTable.GetString2(-1716721456)]);
@@ -715,6 +727,7 @@ public sealed class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
         string valor = this.txtTransp.EditValue.ToString();
         if (!string.IsNullOrEmpty(valor) && this.RecordsTransportista != null)
         {
+            this.vehiculotransportistaidx = string.Empty;
             foreach (JToken record in this.RecordsTransportista)
             {
                 if (BeepPlayer.ToString2(record[StringTable.GetString2(-1716626661)]).ToUpper() == valor.ToUpper())
@@ -740,6 +753,7 @@ public sealed class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
         string valor = this.txtProv.EditValue.ToString().Trim();
         if (!string.IsNullOrEmpty(valor) && this.RecordsProveedor != null)
         {
+            this.vehiculoprovidx = string.Empty;
             foreach (JToken record in this.RecordsProveedor)
             {
                 if (BeepPlayer.ToString2(record[StringTable.GetString2(-1716626661)]).ToUpper() == valor.ToUpper())
@@ -753,8 +767,8 @@ public sealed class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
             // that clears txtTransp. The transporter list for the chosen provider is then
             // reloaded, keyed by vehiculoprovidx.
             this.txtProv.EditValue = valor.ToUpper();
-            // Reloads even when no record matched, in which case vehiculoprovidx keeps its earlier
-            // value (or stays empty) and the list is fetched for that.
+            // Reloads even when no record matched, in which case vehiculoprovidx is empty and the
+            // list is fetched for that.
             this.loadTransportista();
         }
     }
@@ -769,6 +783,7 @@ public sealed class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
         string valor = this.txtCliente.EditValue.ToString().Trim();
         if (!string.IsNullOrEmpty(valor) && this.RecordsCliente != null)
         {
+            this.vehiculocliidx = string.Empty;
             foreach (JToken record in this.RecordsCliente)
             {
                 if (BeepPlayer.ToString2(record[StringTable.GetString2(-1716626661)]).ToUpper() == valor.ToUpper())
@@ -1167,10 +1182,10 @@ public sealed class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
     }
 
     /// <summary>
-    /// Runs on the UI thread via Invoke. Dispatches on subproccallback, a shared field the last
-    /// worker wrote, so when two loads overlap (loadProveedor and loadCliente both start from
-    /// cleartxt) only the tag present at marshal time is read, and the fill method then reads
-    /// whichever JSON field that tag names.
+    /// Runs on the UI thread via Invoke. Dispatches on subproccallback, which each worker sets and
+    /// marshals while holding subprocLock, so overlapping loads (loadProveedor and loadCliente both
+    /// start from cleartxt) are dispatched one at a time, and the fill method then reads whichever
+    /// JSON field that tag names.
     /// </summary>
     private void onThreadReturnDataUi()
     {
