@@ -905,6 +905,7 @@ public sealed class RecordEditorForm3 : DevExpress.XtraEditors.XtraForm
             oDb.ExecuteStatement();
             oDb.PrepareStatement(PostgresAccess.ConnectionPhase.Text, StringTable.GetString2(-1716947251));
             oDb.AddField(StringTable.GetString2(-1716947960), rgpItemType.EditValue);
+            oDb.AddCondition(StringTable.GetString2(-1716947272), StringTable.GetString2(-1716768230), ConvertSymbol(cboItemName.Text), StringTable.GetString2(-1716711917));
             oDb.AddCondition(StringTable.GetString2(-1716778585), StringTable.GetString2(-1716768230), cboItemLocation.EditValue, string.Empty);
             oDb.ExecuteStatement();
 
