@@ -393,9 +393,16 @@ public sealed class RecordEditorForm6 : DevExpress.XtraEditors.XtraForm
 
                         lib.newWriter(PostgresAccess.ConnectionPhase.Insert, tName);
                         lib.addNewWriter(columnCashier_Name, obj_value);
+                        object address_value = gridView.GetRowCellValue(e.RowHandle, columnAddress);
+                        if (address_value != null && address_value.ToString().Trim().Equals(string.Empty) == false)
+                            lib.addNewWriter(columnAddress, address_value);
+                        object telephone_value = gridView.GetRowCellValue(e.RowHandle, columnTelephone);
+                        if (telephone_value != null && telephone_value.ToString().Trim().Equals(string.Empty) == false)
+                            lib.addNewWriter(columnTelephone, telephone_value);
                         if (lib.execWriter() == 0)
                         {
                             EmptyMarker.WriteLog(EmptyMarker.AuditAction2.Salesperson, obj_value.ToString(), StringTable.GetString2(-1716548205), EmptyMarker.AuditSeverity.Add, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.AppName, Application.ProductVersion, operatorNote);
+                            gridView.SetRowCellValue(e.RowHandle, columnCashier_Code, new_value);
                         }
                     }
 
@@ -410,10 +417,10 @@ public sealed class RecordEditorForm6 : DevExpress.XtraEditors.XtraForm
                         if (lib.execWriter() == 0)
                         {
                             EmptyMarker.WriteLog(EmptyMarker.AuditAction2.Salesperson, obj_value.ToString(), StringTable.GetString2(-1716548233), EmptyMarker.AuditSeverity.Edit, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.AppName, Application.ProductVersion, operatorNote);
+                            gridView.SetRowCellValue(e.RowHandle, columnCashier_Code, new_value);
                         }
                     }
                 }
-                gridView.SetRowCellValue(e.RowHandle, columnCashier_Code, new_value);
             }
         }
         else if (e.Column.FieldName.Equals(columnAddress))
