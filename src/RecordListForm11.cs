@@ -179,6 +179,10 @@ public sealed class RecordListForm11 : XtraForm
                 // up to n refreshes.
                 this.RefreshData();
             }
+            else
+            {
+                MessageBox.Show(ids[index] + Environment.NewLine + error, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
     }
 
