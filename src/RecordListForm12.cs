@@ -441,6 +441,10 @@ public sealed class RecordListForm12 : XtraForm
 
         if (Settings2.CurrentMode == Settings2.AppMode.Viewer)
         {
+            newButton.Enabled = false;
+            editButton.Enabled = false;
+            deleteButton.Enabled = false;
+
             newButton.Visible = false;
             editButton.Visible = false;
             deleteButton.Visible = false;
@@ -514,11 +518,11 @@ public sealed class RecordListForm12 : XtraForm
         // nothing.
         if (action.ToString().Equals("REFRESH"))
         {
-            newButton_Click(null, null);
+            RefreshRecords();
         }
         else if (action.ToString().Equals("NEW"))
         {
-            editButton_Click(null, null);
+            newButton_Click(null, null);
         }
         else if (action.ToString().Equals("DELETE"))
         {
@@ -627,7 +631,7 @@ public sealed class RecordListForm12 : XtraForm
         cache.ReloadCodes();
     }
     /// <summary>
-    /// Returns true whenever no DataException is raised. Only a DataException is caught and logged;
+    /// Returns true only when Execute returns zero. Only a DataException is caught and logged;
     /// any other exception reaches the caller.
     /// </summary>
     private bool DeleteRecord(string code, string remark)
@@ -643,8 +647,8 @@ public sealed class RecordListForm12 : XtraForm
             if (database.Execute() == 0)
             {
                 EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.Delete, code, "DELETE", EmptyMarker.AuditSeverity.Information, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ModuleName, Application.ProductVersion, remark);
+                result = true;
             }
-            result = true;
         }
         catch (DataException ex)
         {
