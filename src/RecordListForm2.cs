@@ -101,8 +101,6 @@ public sealed class RecordListForm2 : DevExpress.XtraEditors.XtraForm
             counterAccount = lookupBinder.GetAccountCode(StringTable.GetString2(-1717444549));
         }
 
-        // Setting an empty string rather than leaving it null keeps the ToString calls in LoadData
-        // from failing on first load.
         lookupFilter.EditValue = string.Empty;
         reportName = StringTable.GetString2(-1717444568);
         btnDesign.Visible = false;
@@ -115,9 +113,9 @@ public sealed class RecordListForm2 : DevExpress.XtraEditors.XtraForm
         if (recordType.Equals(StringTable.GetString2(-1716947663)))
         {
             query = StringTable.GetString2(-1717444603);
-            // EditValue must not be null here; InitializeMode and the clear button both set it to
-            // an empty string for that reason.
-            if (!lookupFilter.EditValue.ToString().Equals(string.Empty))
+            // A null EditValue is read as an empty string, the same as the value InitializeMode and
+            // the clear button set.
+            if (!Convert.ToString(lookupFilter.EditValue).Equals(string.Empty))
             {
                 query += StringTable.GetString2(-1717443919);
             }
@@ -126,7 +124,7 @@ public sealed class RecordListForm2 : DevExpress.XtraEditors.XtraForm
         else if (recordType.Equals(StringTable.GetString2(-1716947668)))
         {
             query = StringTable.GetString2(-1717444080);
-            if (!lookupFilter.EditValue.ToString().Equals(string.Empty))
+            if (!Convert.ToString(lookupFilter.EditValue).Equals(string.Empty))
             {
                 query += StringTable.GetString2(-1717441341);
             }
