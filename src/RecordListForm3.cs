@@ -121,7 +121,14 @@ public sealed class RecordListForm3 : DevExpress.XtraEditors.XtraForm
         // query therefore never carry over.
         this.countAccess = new PostgresAccess(SharedState.ConnectionString);
         this.listAccess = new PostgresAccess(SharedState.ConnectionString);
-        this.countAccess.SetCommand(StringTable.GetString2(-1717201156));
+        if (this.useDateFilter && this.fromDateEdit.EditValue != null && this.toDateEdit.EditValue != null)
+        {
+            this.countAccess.SetCommand("SELECT COUNT(*) AS " + StringTable.GetString2(-1716738430) + " FROM (" + StringTable.GetString2(-1717201204) + StringTable.GetString2(-1717201237) + StringTable.GetString2(-1717201324) + ") AS filtered_rows");
+            this.countAccess.AddParameter(StringTable.GetString2(-1716972832), this.fromDateEdit.EditValue);
+            this.countAccess.AddParameter(StringTable.GetString2(-1716972833), System.Convert.ToDateTime(this.toDateEdit.EditValue).AddDays(1.0));
+        }
+        else
+            this.countAccess.SetCommand(StringTable.GetString2(-1717201156));
         table = (System.Data.DataTable)null;
         // A nonzero return from Fill ends the refresh at once. The grid, page label and buttons
         // then keep their previous state.
