@@ -265,8 +265,8 @@ public sealed class RecordListForm4 : DevExpress.XtraEditors.XtraForm{
   }
   private void OnFormLoad(object sender, System.EventArgs e){
     LoadData();
-    // Terminal and head-office modes hide the action buttons; the function keys still check only
-    // Enabled, not Visible, so on a terminal F9, F11 and F12 still reach the handlers.
+    // Terminal and head-office modes hide the action buttons; the function keys check Visible as
+    // well as Enabled, so hidden actions cannot be reached through F9, F11 or F12.
     if (Settings2.CurrentMode==Settings2.AppMode.nvn_posterminal || Settings2.CurrentMode==Settings2.AppMode.nvn_centraloffice) {
       btnAdd.Visible=false;
       btnOpen.Visible=false;
@@ -434,10 +434,10 @@ public sealed class RecordListForm4 : DevExpress.XtraEditors.XtraForm{
       if (dataAccess.Execute()==0) {
         EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.MasterData, code, 
         "Cate2s", EmptyMarker.AuditSeverity.Delete, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.CurrentScope, System.DateTime.Now, AppInfo.ProgramName, System.Windows.Forms.Application.ProductVersion, reason);
+        deleted=true;
       }
-      // A row counts as deleted when Execute returns without a DataException, even if it returns
-      // nonzero; the audit entry is written only when Execute returns zero.
-      deleted=true;
+      // A row counts as deleted only when Execute returns zero without a DataException; the audit
+      // entry is written only in that case too.
     }catch (DataException ex) {
       ErrorReporter2.Report(string.Format(
       "Fail code [{0}]", code), ex.Message);
@@ -498,21 +498,21 @@ public sealed class RecordListForm4 : DevExpress.XtraEditors.XtraForm{
       case System.Windows.Forms.Keys.F10:
         break;
       case System.Windows.Forms.Keys.F9:
-        if (btnAdd.Enabled) {
+        if (btnAdd.Enabled && btnAdd.Visible) {
           OnAddClick(null, null);
         }else{
           handled=true;
         }
         return;
       case System.Windows.Forms.Keys.F11:
-        if (btnOpen.Enabled) {
+        if (btnOpen.Enabled && btnOpen.Visible) {
           OnOpenClick(null, null);
         }else{
           handled=true;
         }
         return;
       case System.Windows.Forms.Keys.F12:
-        if (btnDelete.Enabled) {
+        if (btnDelete.Enabled && btnDelete.Visible) {
           OnDeleteClick(null, null);
         }else{
           handled=true;
