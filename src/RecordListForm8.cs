@@ -25,6 +25,7 @@ public sealed class RecordListForm8 : XtraForm
 	private long pageIndex;
 	private bool isLoaded;
 	private PostgresAccess detailAccess;
+	private bool detailReadSucceeded;
 	private TransactionRepository transactionRepository;
 	private LookupBinder lookupBinder;
 	private Bootstrapper bootstrapper;
@@ -755,6 +756,11 @@ public sealed class RecordListForm8 : XtraForm
 		this.lookupBinder.AppendReverseCommand(sInvCode, ref builder);
 		this.priceCalculator.AppendCostReverseCommand(sInvCode, sPostFlag, ref builder);
 		this.AppendDetailReversal(sInvCode, ref builder);
+		if (!this.detailReadSucceeded)
+		{
+			ErrorReporter2.Report(string.Format(StringTable.GetString2(-1717201973), sInvCode), text);
+			return;
+		}
 		BeepPlayer.SetProgress(30);
 		// Detail rows are deleted before the header row that they belong to.
 		builder.Begin(QueryBuilder2.QueryMode.Delete, this.detailTable);
@@ -794,11 +800,12 @@ public sealed class RecordListForm8 : XtraForm
 		DataTable table = null;
 		decimal amount = 0m;
 		decimal discount = 0m;
+		this.detailReadSucceeded = false;
 		this.detailAccess.SetCommand(StringTable.GetString2(-1717055457));
 		this.detailAccess.AddParameter(StringTable.GetString2(-1716759929), documentNo);
 		table = null;
-		// If the detail read fails or returns no table, nothing is appended, and the caller still
-		// deletes the rows.
+		// If the detail read fails or returns no table, nothing is appended, and the caller skips
+		// the deletes.
 		if (this.detailAccess.Execute(this.detailTable, ref table, true) > 0)
 		{
 			return;
@@ -807,6 +814,7 @@ public sealed class RecordListForm8 : XtraForm
 		{
 			return;
 		}
+		this.detailReadSucceeded = true;
 		foreach (DataRow dataRow in table.Rows)
 		{
 			amount = BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716985814)]);
