@@ -339,6 +339,7 @@ public sealed class RecordListForm9 : DevExpress.XtraEditors.XtraForm
                     {
                         database.BeginCommand(PostgresAccess.ConnectionPhase.Insert, tableName);
                         database.AddInsertValue(fieldTagCode,rowSel);
+                        database.AddInsertValue(fieldTagDesc, gvPackTag.GetRowCellValue(e.RowHandle, fieldTagDesc));
 
                         if ((database.ExecuteCommand() == 0))
                             EmptyMarker.WriteAuditTrail(EmptyMarker.AuditAction2.Maintain, rowSel.ToString() , tableName, EmptyMarker.AuditSeverity.Added,
@@ -361,7 +362,8 @@ public sealed class RecordListForm9 : DevExpress.XtraEditors.XtraForm
                     }
                 }
                 // assign nilai baru
-                gvPackTag.SetRowCellValue(e.RowHandle, fieldRecId, fac);
+                if (!fac.Trim().Equals(string.Empty))
+                    gvPackTag.SetRowCellValue(e.RowHandle, fieldRecId, fac);
                 // Copies the new code into the key column so the next edit of this row matches the
                 // updated record.
                 return;
