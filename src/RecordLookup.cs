@@ -2035,8 +2035,8 @@ internal sealed class RecordLookup {
         var result = -1;
         var sWhereT = StringTable.GetString2(-1717112662);
         sWhereT = String.Format(sWhereT, String.Empty);
-        // result is 0 from here on, so a failed query and an empty result both return 0.
-        result = 0;
+        // result stays -1 until a row is read, so a failed query and an empty result both return -1.
+        result = -1;
         _Dron.aice(sWhereT);
         _Dron.aice(StringTable.GetString2(-1716603502), (object)pMaDichVu);
         System.Data.DataTable dt;
@@ -2055,15 +2055,15 @@ internal sealed class RecordLookup {
     }
 
     /// <summary>
-    /// The same as LoadItemSummary, with a second bound value. Because of the early assignment, it
-    /// returns 0 for a hit, a miss and an error alike.
+    /// The same as LoadItemSummary, with a second bound value. It returns 0 for a hit and -1 for a
+    /// miss or an error.
     /// </summary>
     public int LoadItemSummaryByKey(String pMaDichVu, String pDiaPhuongBan, ref String pTen, ref String pMaNhomHang, ref Decimal pGiaGoc,
                         ref String pMaHangNhom, ref String pDonViTinh, ref String pRemark) {
         var result = -1;
         var sWhereT = StringTable.GetString2(-1717112812);
         sWhereT = String.Format(sWhereT, String.Empty);
-        result = 0;
+        result = -1;
         _Dron.aice(sWhereT);
         _Dron.aice(StringTable.GetString2(-1716603502), (object)pMaDichVu);
         _Dron.aice(StringTable.GetString2(-1716724898), (object)pDiaPhuongBan);
