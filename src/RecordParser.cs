@@ -37,8 +37,8 @@ internal sealed class RecordParser
         this.position[2] = int.Parse(Settings2.ScanCscLength) + int.Parse(Settings2.ScanCscNameLength);
         if (Settings2.UseScanBarcode && (this.BarRead.Length >= this.barScan))
         {
-            // The flag is set before extraction, so a barcode whose amount fails to convert still
-            // counts as scanned, with code and name possibly set and amount 0.
+            // The flag is set before extraction and cleared again if extraction or the amount
+            // conversion fails, though code and name may already be set.
             this.bCheckBarcode = true;
             string[] strArray = new string[4];
             try
@@ -54,6 +54,7 @@ internal sealed class RecordParser
             }
             catch (Exception)
             {
+                this.bCheckBarcode = false;
             }
         }
     }
