@@ -658,8 +658,11 @@ public sealed class RecordPickerForm3 : DevExpress.XtraEditors.XtraForm
 
     private void OnGridKeyDown(object sender, KeyEventArgs e)
     {
-        // Every key except Delete attempts a selection.
-        if (e.KeyCode != Keys.Delete) OnSelectClick(null, null);
+        // Every key except Delete and the navigation keys attempts a selection.
+        if (e.KeyCode != Keys.Delete && e.KeyCode != Keys.Up && e.KeyCode != Keys.Down
+            && e.KeyCode != Keys.Left && e.KeyCode != Keys.Right
+            && e.KeyCode != Keys.PageUp && e.KeyCode != Keys.PageDown
+            && e.KeyCode != Keys.Home && e.KeyCode != Keys.End) OnSelectClick(null, null);
     }
 
     private void OnTabChanged(object sender, DevExpress.XtraTab.TabPageChangedEventArgs e)
