@@ -58,8 +58,8 @@ public sealed class RecordPickerForm4 : DevExpress.XtraEditors.XtraForm
         else
         {
             btnNew.Visible  = true;
-            btnGoto.Visible = true;
-            btnDel.Visible  = true;
+            btnGoto.Visible = !has_cmd;
+            btnDel.Visible  = !has_cmd;
         }
 
         RefreshData();
@@ -579,7 +579,7 @@ public sealed class RecordPickerForm4 : DevExpress.XtraEditors.XtraForm
     }
 
     /// <summary>
-    /// F9, F11 and F12 run New, Edit and Delete only while the matching button is enabled. F5
+    /// F9, F11 and F12 run New, Edit and Delete only while the matching button is enabled and shown. F5
     /// focuses the search box, F6 the grid, and Ctrl+End closes the dialog.
     /// </summary>
     private void ProcessShortCutKey(Keys pm_key, bool pm_ctl, ref bool pm_cancel)
@@ -595,7 +595,7 @@ public sealed class RecordPickerForm4 : DevExpress.XtraEditors.XtraForm
             case Keys.F8:
                 break;
             case Keys.F9:
-                if ((btnNew.Enabled))
+                if ((btnNew.Enabled && btnNew.Visible))
                 {
                     btnNew_Click(null, null);
                 }
@@ -603,13 +603,13 @@ public sealed class RecordPickerForm4 : DevExpress.XtraEditors.XtraForm
             case Keys.F10:
                 break;
             case Keys.F11:
-                if ((btnGoto.Enabled))
+                if ((btnGoto.Enabled && btnGoto.Visible))
                 {
                     btnGoto_Click(null, null);
                 }
                 break;
             case Keys.F12:
-                if ((btnDel.Enabled))
+                if ((btnDel.Enabled && btnDel.Visible))
                 {
                     btnDel_Click(null, null);
                 }
@@ -622,7 +622,7 @@ public sealed class RecordPickerForm4 : DevExpress.XtraEditors.XtraForm
             case Keys.F6:
                 int index;
                 gListData.Focus();
-                index = gvListData.GetFocusedDataSourceRowIndex();
+                index = gvListData.FocusedRowHandle;
                 gvListData.SelectRow(index);
                 gvListData.FocusedRowHandle = index;
                 break;
