@@ -89,8 +89,8 @@ public sealed class RecordPickerForm5 : DevExpress.XtraEditors.XtraForm
         else
         {
             addButton.Visible = true;
-            modifyButton.Visible = true;
-            removeButton.Visible = true;
+            modifyButton.Visible = !this.isPickMode;
+            removeButton.Visible = !this.isPickMode;
         }
 
         RefreshData();
@@ -708,7 +708,7 @@ public sealed class RecordPickerForm5 : DevExpress.XtraEditors.XtraForm
     }
 
     /// <summary>
-    /// Function-key shortcuts. F9, F11 and F12 do nothing while their button is disabled, F5 and F6
+    /// Function-key shortcuts. F9, F11 and F12 do nothing while their button is disabled or hidden, F5 and F6
     /// move focus, and Ctrl+End cancels.
     /// </summary>
     private void HandleShortcut(Keys key, bool control, ref bool handled)
@@ -718,21 +718,21 @@ public sealed class RecordPickerForm5 : DevExpress.XtraEditors.XtraForm
         switch (key)
         {
             case Keys.F9: // 新增
-                if (this.addButton.Enabled == false)
+                if (this.addButton.Enabled == false || this.addButton.Visible == false)
                 {
                     return;
                 }
                 addButton_Click(null, null);
                 break;
             case Keys.F11: // 修改
-                if (this.modifyButton.Enabled == false)
+                if (this.modifyButton.Enabled == false || this.modifyButton.Visible == false)
                 {
                     return;
                 }
                 modifyButton_Click(null, null);
                 break;
             case Keys.F12: // 刪除
-                if (this.removeButton.Enabled == false)
+                if (this.removeButton.Enabled == false || this.removeButton.Visible == false)
                 {
                     return;
                 }
@@ -745,7 +745,8 @@ public sealed class RecordPickerForm5 : DevExpress.XtraEditors.XtraForm
                 this.dataGridControl.Focus();
                 // F6 selects the focused row so that modify, remove and finish, which read the
                 // selection, act on it.
-                int rowHandle = dataGridView.GetFocusedDataSourceRowIndex();
+                int rowHandle = this.dataGridView.FocusedRowHandle;
+                this.dataGridView.ClearSelection();
                 this.dataGridView.SelectRow(rowHandle);
                 this.dataGridView.FocusedRowHandle = rowHandle;
                 break;
