@@ -30,6 +30,7 @@ public sealed partial class RecordSearchForm : DevExpress.XtraEditors.XtraForm
     private string code;
 
     private Thread loadingThread;
+    private readonly object loadLock = new object();
     private System.Data.DataTable result;
 
     private System.ComponentModel.IContainer components;
@@ -527,13 +528,13 @@ public sealed partial class RecordSearchForm : DevExpress.XtraEditors.XtraForm
             column = StringTable.GetString2(-1716729163);
         else if (caption == StringTable.GetString2(-1716700155))
             column = StringTable.GetString2(-1716729181);
-        else if (caption == StringTable.GetString2(-1716764765))
+        else if (caption == StringTable.GetString2(-1716757834))
             column = StringTable.GetString2(-1716764765);
         else if (caption == StringTable.GetString2(-1716729461))
             column = StringTable.GetString2(-1716729209);
         else if (caption == StringTable.GetString2(-1716753098))
             column = StringTable.GetString2(-1716777607);
-        else if (caption == StringTable.GetString2(-1716778506))
+        else if (caption == StringTable.GetString2(-1716756119))
             column = StringTable.GetString2(-1716778506);
         else if (caption == StringTable.GetString2(-1716733044))
             column = StringTable.GetString2(-1716707013);
@@ -583,6 +584,8 @@ public sealed partial class RecordSearchForm : DevExpress.XtraEditors.XtraForm
 
     public void LoadPagesWorker()
     {
+        lock (loadLock)
+        {
         // Carries one search's counts, page table and selected row from the worker thread to the
         // UI callbacks, so the worker never writes grid controls itself.
         RecordSearchForm.SearchState lData = new RecordSearchForm.SearchState();
@@ -796,6 +799,7 @@ public sealed partial class RecordSearchForm : DevExpress.XtraEditors.XtraForm
         pageAccess = null;
         if (base.InvokeRequired) base.Invoke(new RecordSearchForm.UiUpdate(lData.OnFinished));
         connection.CloseConnection(true);
+        }
     }
 
     #endregion
