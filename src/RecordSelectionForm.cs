@@ -136,12 +136,13 @@ public sealed class RecordSelectionForm : XtraForm
 		}
 	}
 	/// <summary>
-	/// Collects codes from rows whose check column is set, in both tables, and appends them to
-	/// selectedCodes, which is never cleared here, so a second run also resends the earlier codes.
+	/// Collects codes from rows whose check column is set, in both tables, into a new
+	/// selectedCodes list for each run, so a second run sends only the rows checked now.
 	/// </summary>
 	private void ProcessSelection()
 	{
 		int count = 0;
+		this.selectedCodes = new ArrayList();
 		foreach (DataRow dataRow in this.firstTable.Rows)
 		{
 			if (BeepPlayer.aoyy(dataRow[StringTable.GetString2(-1716729970)]))
