@@ -71,7 +71,7 @@ public sealed class RenameForm : DevExpress.XtraEditors.XtraForm
             MessageBox.Show(StringTable.GetString2(-1716761779) + ex.Message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Error);
             return;
         }
-        sqlString = StringTable.GetString2(-1716761837) + oldWH + StringTable.GetString2(-1716761931);
+        sqlString = StringTable.GetString2(-1716761837) + oldWH.Replace("'", "''") + StringTable.GetString2(-1716761931);
         da_.Prepare(sqlString);
         da_.Prepare(StringTable.GetString2(-1716780076), cmbNewWH.Text);
         try
