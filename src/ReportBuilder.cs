@@ -69,7 +69,7 @@ internal sealed class ReportBuilder
     public DataSet BuildReport(bool useOptionalClause)
     {
 
-        this.reportData.Tables.Clear();
+        this.reportData.Reset();
 
         DataTable table;
         ReportRowTable headerTable;
