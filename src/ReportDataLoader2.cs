@@ -17,9 +17,9 @@ internal sealed class ReportDataLoader2
 
     public DataSet LoadReportData()
     {
-        // The DataSet is a field, so tables are cleared before reuse. Relations are added again on
+        // The DataSet is a field, so tables and relations are cleared before reuse. Relations are added again on
         // every call.
-        dataSet.Tables.Clear();
+        dataSet.Reset();
 
         ReportRowTable rowTable;
         DataTable dataTable;
@@ -301,7 +301,7 @@ internal sealed class ReportBuilder5
         sellerPhone = string.Empty;
         sralnoMextra = string.Empty;
 
-        dataSet.Tables.Clear();
+        dataSet.Reset();
 
         CreateSellerTable();
 
