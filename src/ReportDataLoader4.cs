@@ -18,11 +18,11 @@ internal sealed class ReportDataLoader4
     public DataSet BuildDataSet()
     {
         // Each call starts from an empty table list, because _ds is kept between calls.
-        _ds.Tables.Clear();
+        _ds.Reset();
 
         string statement = string.Empty;
 
-        statement = "select PEPDOWNID from PEPDOWN where PEPDOWNID in (select max(PEPDOWNID) from PEPDOWN where BILLNO = '@BILLNO')  ";
+        statement = "select PEPDOWNID from PEPDOWN where PEPDOWNID in (select max(PEPDOWNID) from PEPDOWN where BILLNO = @BILLNO)  ";
         _myPosOl.aice(statement);
         _myPosOl.aice("@BILLNO", _billNo);
 
@@ -44,7 +44,7 @@ internal sealed class ReportDataLoader4
 
         statement = @"select * from PEPDOWNDETAIL where PEPDOWNID ";
         statement += "in ";
-        statement += "(select max(PEPDOWNID) from PEPDOWN where BILLNO = '@BILLNO')";
+        statement += "(select max(PEPDOWNID) from PEPDOWN where BILLNO = @BILLNO)";
         _myPosOl.aice(statement);
         _myPosOl.aice("@BILLNO", _billNo);
 
