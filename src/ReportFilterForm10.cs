@@ -275,7 +275,7 @@ public sealed class ReportFilterForm10 : global::DevExpress.XtraEditors.XtraForm
 		}
 		else if (text == StringTable.GetString2(-1716820240))
 		{
-			this.LoadData(this.BuildFirstQuery());
+			this.LoadData(this.BuildThirdQuery());
 		}
 		// The summary table is added after the data table, so the data, when loaded, is always the
 		// first table.
