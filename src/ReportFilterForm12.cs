@@ -277,7 +277,7 @@ public sealed class ReportFilterForm12 : XtraForm
 		string sql = string.Empty;
 		string filter = string.Empty;
 		dataAccess = new PostgresAccess(SharedState.ConnectionString);
-		sql = StringTable.GetString2(-1717464801) + ((Control)cboPeriod).Text + StringTable.GetString2(-1717464092);
+		sql = StringTable.GetString2(-1717464801) + ((Control)cboPeriod).Text.Replace("'", "''") + StringTable.GetString2(-1717464092);
 		if (!chkShowAll.Checked)
 		{
 			filter += StringTable.GetString2(-1717464252);
