@@ -130,7 +130,7 @@ public sealed partial class ReportFilterForm15 : XtraForm
         {
             tempQuery += StringTable.GetString2(-1716864294);
         }
-        if ((!cmbCategory.Text.Trim().Equals(string.Empty)) && (!cmbCategory.Text.Trim().Equals(string.Empty)))
+        if ((!cmbCategory.Text.Trim().Equals(string.Empty)) && (!txtCategoryName.Text.Trim().Equals(string.Empty)))
         {
             tempQuery += StringTable.GetString2(-1716864355);
         }
@@ -153,7 +153,7 @@ public sealed partial class ReportFilterForm15 : XtraForm
         {
             tempQuery += StringTable.GetString2(-1716878482);
         }
-        if ((!cmbCategory.Text.Trim().Equals(string.Empty)) && (!cmbCategory.Text.Trim().Equals(string.Empty)))
+        if ((!cmbCategory.Text.Trim().Equals(string.Empty)) && (!txtCategoryName.Text.Trim().Equals(string.Empty)))
         {
             tempQuery += StringTable.GetString2(-1716878548);
         }
@@ -172,7 +172,7 @@ public sealed partial class ReportFilterForm15 : XtraForm
         DataTable tempDataTable;
         string tempQuery = string.Empty;
         startDate = txtCoverageStartDate.DateTime;
-        endDate = txtCoverageEndDate.DateTime;
+        endDate = txtCoverageEndDate.DateTime.Date.AddDays(1).AddMilliseconds(-1);
         tempQuery = param;
         postgres.SetCommandText(tempQuery);
         // These parameters are always bound, whether or not the filter text refers to them.
