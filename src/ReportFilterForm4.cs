@@ -274,6 +274,7 @@ public sealed class ReportFilterForm4 : XtraForm
         // Dates are copied into the fields first because both query parameters and the header
         // period read the fields, not the editors.
         ReadDates();
+        reportData.Tables.Clear();
         // The title picks the query. Two titles share the main query, and any other title loads no
         // data, so only the header table is added.
         if (reportTitle == StringTable.GetString2(-1717231219))
