@@ -562,9 +562,9 @@ public sealed class ReportFilterForm7 : XtraForm
                            dtpFrom.DateTime.ToString(StringTable.GetString2(-1716773173)) +
                            StringTable.GetString2(-1716777226) +
                            dtpTo.DateTime.ToString(StringTable.GetString2(-1716773173));
-            // The item header uses EditValue.ToString(), while the other ranges use Text.
-            var qtmpStr2 = StringTable.GetString2(-1717204338) + cboItemFrom.EditValue.ToString() +
-                           StringTable.GetString2(-1716777226) + cboItemTo.EditValue.ToString();
+            // The item header uses EditValue, while the other ranges use Text.
+            var qtmpStr2 = StringTable.GetString2(-1717204338) + Convert.ToString(cboItemFrom.EditValue) +
+                           StringTable.GetString2(-1716777226) + Convert.ToString(cboItemTo.EditValue);
             var qtmpStr3 = StringTable.GetString2(-1717204354) + cboDateFrom.Text + StringTable.GetString2(-1716777226) +
                            cboDateTo.Text;
             var qtmpStr4 = StringTable.GetString2(-1717204369) + cboUnitFrom.Text + StringTable.GetString2(-1716777226) +
