@@ -440,9 +440,9 @@ public sealed partial class ReportFilterForm8 : XtraForm
 	private void btnClassNextBegin_Click(object sender, EventArgs e)
 	{
 		this.reportActions.FillFirstLookUp(this.leClass1From);
-		// The "to" field is given the display Text, not the EditValue. EditValueChanged on
+		// The "to" field is given the EditValue, not the display Text. EditValueChanged on
 		// leClass1From also copies the EditValue, and these two run in sequence.
-		this.leClass1To.EditValue = this.leClass1From.Text;
+		this.leClass1To.EditValue = this.leClass1From.EditValue;
 	}
 	private void leClass1From_EditValueChanged(object sender, EventArgs e)
 	{
