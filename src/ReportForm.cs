@@ -182,7 +182,7 @@ public sealed class ReportForm : XtraForm
         db.aice(StringTable.GetString2(-1716775230), periodStart);
         db.aice(StringTable.GetString2(-1716774188), dateFrom);
         db.aice(StringTable.GetString2(-1716775259), dateFrom);
-        db.aice(StringTable.GetString2(-1716775256), dateTo);
+        db.aice(StringTable.GetString2(-1716775256), dateTo.Date.AddDays(1).AddMilliseconds(-1));
         db.aice(StringTable.GetString2(-1716880520), lookUpFrom.EditValue);
         db.aice(StringTable.GetString2(-1716880534), lookUpTo.EditValue);
 
