@@ -80,9 +80,9 @@ public sealed class ReportForm10 : DevExpress.XtraEditors.XtraForm
     private void sbtnLookupFrom_Click(object sender, EventArgs e)
     {
         mngReport.LoadDefaultTextByKey(lueLookupFrom, StringTable.GetString2(-1716758612));
-        // This runs after LoadDefaultTextByKey, so the upper bound takes the displayed text of the
+        // This runs after LoadDefaultTextByKey, so the upper bound takes the value of the
         // lower one after the pick.
-        lueLookupTo.EditValue = lueLookupFrom.Text;
+        lueLookupTo.EditValue = lueLookupFrom.EditValue;
     }
 
     private void lueLookupFrom_EditValueChanged(object sender, EventArgs e)
