@@ -72,14 +72,14 @@ public sealed class ReportForm11 : DevExpress.XtraEditors.XtraForm
         {
             this.Text = StringTable.GetString2(-1717290524);
             defName = StringTable.GetString2(-1717290549);
-            // Only the first module rebuilds defReportKey. The other module keeps the field
-            // initializer value.
+            // Each of the two modules builds its own defReportKey from its module name.
             defReportKey = LocaleAliasTable.BuildAliasEntry(StringTable.GetString2(-1716778613));
         }
         else if (this.reportModule.Equals(StringTable.GetString2(-1716780433)))
         {
             this.Text = StringTable.GetString2(-1716812862);
             defName = StringTable.GetString2(-1716812895);
+            defReportKey = LocaleAliasTable.BuildAliasEntry(StringTable.GetString2(-1716780433));
             // The second module has no category choice, so its category controls are hidden.
             labelCategory.Visible = false;
             cboCategory.Visible = false;
@@ -195,9 +195,7 @@ public sealed class ReportForm11 : DevExpress.XtraEditors.XtraForm
     private string getSalesDetailReportSql()
     {
         string unionKey = string.Empty;
-        // unionKey stays empty when the module matches neither name. The four parts below then run
-        // with an empty key in the query text.
-        if (reportModule.Equals(StringTable.GetString2(-1716778644)))
+        if (reportModule.Equals(StringTable.GetString2(-1716778644)) || reportModule.Equals(StringTable.GetString2(-1716778613)))
         {
             unionKey = LocaleAliasTable.BuildAliasEntry(StringTable.GetString2(-1716778691)) + StringTable.GetString2(-1716766670) + LocaleAliasTable.BuildAliasEntry(StringTable.GetString2(-1716778644));
         }
