@@ -194,15 +194,28 @@ public sealed class ReportForm15 : DevExpress.XtraEditors.XtraForm
 		// IndexOf gives -1 when the marker text is absent from the tool output, so the counter
 		// starts at -1 in that case. A marker found at position n starts it at n.
 		errorCount = processOutput.IndexOf(StringTable.GetString2(-1717031537));
-		// This code runs on the worker thread, so Invoke is needed. ShowResult opens a modal
-		// dialog, and Invoke waits for it, so the closing does not go on until the user closes the
-		// backup log.
+		if (errorCount >= 0)
+		{
+			this.resultLog = processOutput;
+			if (base.InvokeRequired)
+			{
+				base.Invoke(new ReportForm15.VoidAction(delegate
+				{
+					this.ShowResult();
+				}));
+			}
+			return;
+		}
+		// This code runs on the worker thread, so Invoke is needed. The log viewer is modal, and
+		// Invoke waits for it, so the closing does not go on until the user closes the backup
+		// log.
 		if (base.InvokeRequired)
 		{
 			this.resultLog = processOutput;
 			base.Invoke(new ReportForm15.VoidAction(delegate
 			{
-				this.ShowResult();
+				LogViewer backupViewer = new LogViewer(StringTable.GetString2(-1717039597), this.resultLog);
+				backupViewer.ShowDialog();
 			}));
 		}
 		status = StringTable.GetString2(-1717031506);
@@ -1676,15 +1689,37 @@ public sealed class ReportForm15 : DevExpress.XtraEditors.XtraForm
 		// Existing balance rows for the closing period are cleared before the new ones are
 		// written. Running the closing twice does not double the rows.
 		db.AddParameter(StringTable.GetString2(-1717018768), closingPeriod);
+		bool deleteFailed = false;
 		try
 		{
-			db.TryExecute(out lastError);
-			log += StringTable.GetString2(-1717018771);
+			if (db.TryExecute(out lastError) > 0)
+			{
+				deleteFailed = true;
+				errorCount++;
+				log = log + StringTable.GetString2(-1717018805) + lastError + StringTable.GetString2(-1716765719);
+			}
+			else
+			{
+				log += StringTable.GetString2(-1717018771);
+			}
 		}
 		catch (global::System.Exception)
 		{
+			deleteFailed = true;
 			errorCount++;
 			log = log + StringTable.GetString2(-1717018805) + lastError + StringTable.GetString2(-1716765719);
+		}
+		if (deleteFailed)
+		{
+			if (base.InvokeRequired)
+			{
+				this.resultLog = log;
+				base.Invoke(new ReportForm15.VoidAction(delegate
+				{
+					this.ShowResult();
+				}));
+			}
+			return;
 		}
 		// These sums start at zero, so a set-aside account missing from balanceRows adds nothing
 		// to the totals.
@@ -1738,7 +1773,11 @@ public sealed class ReportForm15 : DevExpress.XtraEditors.XtraForm
 				db.AddParameter(StringTable.GetString2(-1717019100), DateTime.Now);
 				try
 				{
-					db.TryExecute(out lastError);
+					if (db.TryExecute(out lastError) > 0)
+					{
+						errorCount++;
+						log = log + StringTable.GetString2(-1717019113) + lastError + StringTable.GetString2(-1716765719);
+					}
 				}
 				catch (global::System.Exception)
 				{
@@ -1767,7 +1806,11 @@ public sealed class ReportForm15 : DevExpress.XtraEditors.XtraForm
 		db.AddParameter(StringTable.GetString2(-1717019100), DateTime.Now);
 		try
 		{
-			db.TryExecute(out lastError);
+			if (db.TryExecute(out lastError) > 0)
+			{
+				errorCount++;
+				log = log + StringTable.GetString2(-1717020162) + lastError + StringTable.GetString2(-1716765719);
+			}
 		}
 		catch (global::System.Exception)
 		{
