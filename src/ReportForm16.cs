@@ -195,7 +195,7 @@ public sealed class ReportForm16 : DevExpress.XtraEditors.XtraForm
         string locationFilter = string.Empty;
         if (!cboLocation.Text.Trim().Equals(string.Empty))
         {
-            locationFilter = StringTable.GetString2(-1716854597) + cboLocation.Text + StringTable.GetString2(-1716770838);
+            locationFilter = StringTable.GetString2(-1716854597) + cboLocation.Text.Replace("'", "''") + StringTable.GetString2(-1716770838);
         }
 
         if (reportType == StringTable.GetString2(-1716727460))
