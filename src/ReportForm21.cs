@@ -955,6 +955,7 @@ public sealed class ReportForm21 : XtraForm
             return;
         }
 
+        XmlWriter writer = null;
         try
         {
             decimal vatRate = 0;
@@ -986,7 +987,7 @@ public sealed class ReportForm21 : XtraForm
             XmlWriterSettings settings = new XmlWriterSettings();
             settings.Indent = true;
             settings.Encoding = new UTF8Encoding(false);
-            XmlWriter writer = CreateXmlWriter(settings, outputName, companyCode);
+            writer = CreateXmlWriter(settings, outputName, companyCode);
 
             if (documents != null)
             {
@@ -1038,6 +1039,8 @@ public sealed class ReportForm21 : XtraForm
                     string headerField8 = BeepPlayer.ToText(document[StringTable.GetString2(-1717554765)]);
                     string headerField6 = BeepPlayer.ToText(document[StringTable.GetString2(-1717554769)]);
                     string companySetting = SettingsStore.GetSetting(StringTable.GetString2(-1717001664));
+                    typeLabel = string.Empty;
+                    idExtra = string.Empty;
 
                     string typeCode = BeepPlayer.ToText(document[StringTable.GetString2(-1716537055)]);
                     // An empty type code is treated the same as this one and uses the first
@@ -1313,6 +1316,10 @@ public sealed class ReportForm21 : XtraForm
                     }
                 }
             }
+            if (writer.WriteState != WriteState.Closed)
+            {
+                CloseXmlWriter(writer);
+            }
 
             if (MessageBox.Show(string.Format(StringTable.GetString2(-1717554394), new object[0]), AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
@@ -1322,6 +1329,20 @@ public sealed class ReportForm21 : XtraForm
         catch (Exception ex)
         {
             MessageBox.Show(string.Format(StringTable.GetString2(-1717554477), ex.Message), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+        }
+        finally
+        {
+            if (writer != null && writer.WriteState != WriteState.Closed)
+            {
+                try
+                {
+                    CloseXmlWriter(writer);
+                }
+                catch (Exception)
+                {
+                    writer.Close();
+                }
+            }
         }
     }
 
@@ -1341,6 +1362,7 @@ public sealed class ReportForm21 : XtraForm
             return;
         }
 
+        XmlWriter writer = null;
         try
         {
             string emptyValue = string.Empty;
@@ -1374,7 +1396,7 @@ public sealed class ReportForm21 : XtraForm
             // The declaration is left out because the monthly writer emits its own header with
             // WriteRaw as the first output.
             settings.OmitXmlDeclaration = true;
-            XmlWriter writer = CreateMonthlyXmlWriter(settings, outputName, companyCode, periodText1, periodText2);
+            writer = CreateMonthlyXmlWriter(settings, outputName, companyCode, periodText1, periodText2);
 
             if (documents != null)
             {
@@ -1538,6 +1560,10 @@ public sealed class ReportForm21 : XtraForm
                     }
                 }
             }
+            if (writer.WriteState != WriteState.Closed)
+            {
+                CloseXmlWriter(writer);
+            }
 
             if (MessageBox.Show(string.Format(StringTable.GetString2(-1717554394), new object[0]), AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
@@ -1547,6 +1573,20 @@ public sealed class ReportForm21 : XtraForm
         catch (Exception ex)
         {
             MessageBox.Show(string.Format(StringTable.GetString2(-1717554477), ex.Message), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+        }
+        finally
+        {
+            if (writer != null && writer.WriteState != WriteState.Closed)
+            {
+                try
+                {
+                    CloseXmlWriter(writer);
+                }
+                catch (Exception)
+                {
+                    writer.Close();
+                }
+            }
         }
     }
 
