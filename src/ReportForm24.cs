@@ -249,6 +249,7 @@ public sealed class ReportForm24 : DevExpress.XtraEditors.XtraForm
             postgres.Execute(StringTable.GetString2(-1716700654), is_det);
 
             DataTable dt_test = null;
+            re_percent = 0;
             postgres.Execute(StringTable.GetString2(-1716752118), ref dt_test, true);
 
             //SELECT ข้อมูลจาก database เข้าสู่ DataTable 
@@ -259,9 +260,8 @@ public sealed class ReportForm24 : DevExpress.XtraEditors.XtraForm
             }
 
             // The quantity is the line's incost divided by the ratio, e.g. 120 / 4 = 30. The ratio
-            // holds whatever value it last received, so with no lookup row it keeps the previous
-            // line's ratio, and at zero the division throws DivideByZeroException.
-            is_qty = is_incost / re_percent;
+            // starts at zero for each line, so with no lookup row or a zero ratio the quantity is zero.
+            is_qty = re_percent == 0 ? 0 : is_incost / re_percent;
 
             DataRow dr = newtab.NewRow();
             dr[StringTable.GetString2(-1716773040)] = u_desc;
