@@ -499,13 +499,14 @@ public sealed partial class ReportForm26 : DevExpress.XtraEditors.XtraForm
         // Same end-of-day shift as in freedataSourceExportImport, after clnClcDt has reset dte.
         dte = dte.AddDays(1d).AddMilliseconds(-1d);
         // The export always uses sqlOnh. The button is enabled only for the first product option
-        // (index 0), so only the first two query parts are built. The station parameter is not
-        // bound here, unlike in freedataSourceExportImport.
+        // (index 0), so only the first two query parts are built. The station parameter is bound
+        // here as in freedataSourceExportImport.
         NetDB.SetCommand(sqlOnh());
         NetDB.AddParameter(StringTable.GetString2(-1716939436), clcDt);
         NetDB.AddParameter(StringTable.GetString2(-1716962787), dte);
         NetDB.AddParameter(StringTable.GetString2(-1716880520), fromLme.EditValue);
         NetDB.AddParameter(StringTable.GetString2(-1716880534), toLme.EditValue);
+        NetDB.AddParameter(StringTable.GetString2(-1717278553), pos_StationEdit.EditValue);
         DataTable dataTable = null;
         if (NetDB.FillTable(StringTable.GetString2(-1716779134), ref dataTable, true) > 0)
         {
