@@ -123,7 +123,7 @@ public sealed class ReportForm28 : XtraForm
         // is ignored.
         if (!this.txtCcCode.Text.Trim().Equals(string.Empty) && !this.txtCcName.Text.Trim().Equals(string.Empty))
         {
-            str = str + " and PRJCODE = @PRJCODE and PRJNAME = @PRJNAME ";
+            str = str + " and PRJCODE >= @PRJCODE and PRJCODE <= @PRJNAME ";
         }
         return str;
     }
