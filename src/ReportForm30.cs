@@ -489,8 +489,9 @@ public sealed class ReportForm30 : XtraForm
     /// </summary>
     private void FillExportGrid()
     {
-        // Same end-of-day shift as in LoadReportData. This method does not call UpdatePeriod, so
-        // it works from whatever _reportDate currently holds.
+        // Same end-of-day shift as in LoadReportData. UpdatePeriod reloads _reportDate from the
+        // editor first, so the shift is applied once per export.
+        UpdatePeriod();
         _reportDate = _reportDate.AddDays(1).AddMilliseconds(-1);
         _database.SetCommandText(BuildSummaryQuery());
         _database.AddParameter(StringTable.GetString2(-1716939436), _periodStart);
