@@ -141,8 +141,7 @@ public sealed class ReportForm4 : DevExpress.XtraEditors.XtraForm
 
         fromDate = fromDateEdit.DateTime; toDate = toDateEdit.DateTime;
 
-        // These fields are overwritten again in PrepareData without the end-of-day push, so the
-        // inclusive end date holds only for code that runs between these two calls.
+        // These fields are read again in PrepareData, which applies the same end-of-day push.
         startDate = fromDateEdit.DateTime;
         endDate = toDateEdit.DateTime;
 
@@ -190,6 +189,7 @@ public sealed class ReportForm4 : DevExpress.XtraEditors.XtraForm
     private void LoadLedger()
     {
         System.Data.DataRow openingRow, movementRow, resultRow; decimal debit, balance, credit, openingBalance; string sql = string.Empty; string code; System.Data.DataTable table; string name;
+        System.Collections.Generic.Dictionary<string, string> accountNames = new System.Collections.Generic.Dictionary<string, string>();
 
         string firstField = LocaleAliasTable.BuildAliasEntry(StringTable.GetString2(-1716778644)) + StringTable.GetString2(-1716766670) + LocaleAliasTable.BuildAliasEntry(StringTable.GetString2(-1716778691));
         string secondField = LocaleAliasTable.BuildAliasEntry(StringTable.GetString2(-1716570596));
@@ -222,6 +222,7 @@ public sealed class ReportForm4 : DevExpress.XtraEditors.XtraForm
         foreach (System.Data.DataRow sourceRow in table.Rows)
         {
             code = BeepPlayer.ToText(sourceRow[StringTable.GetString2(-1716707029)]); name = BeepPlayer.ToText(sourceRow[StringTable.GetString2(-1716836780)]); openingBalance = BeepPlayer.ToDecimal2(sourceRow[StringTable.GetString2(-1716834441)]);
+            accountNames[code] = name;
             // One opening row per account, dated at the start of the range with debit and credit
             // zero; the balance column holds the opening amount the loop below starts from.
             openingRow = workTable.NewRow(); openingRow[StringTable.GetString2(-1716707029)] = code; openingRow[StringTable.GetString2(-1716733415)] = BeepPlayer.ToText(sourceRow[StringTable.GetString2(-1716733415)]); openingRow[StringTable.GetString2(-1716836780)] = name; openingRow[StringTable.GetString2(-1716764777)] = 0; openingRow[StringTable.GetString2(-1716773040)] = string.Empty; openingRow[StringTable.GetString2(-1716777468)] = startDate; openingRow[StringTable.GetString2(-1716778506)] = StringTable.GetString2(-1716774219); openingRow[StringTable.GetString2(-1716778523)] = 0; openingRow[StringTable.GetString2(-1716778519)] = 0; openingRow[StringTable.GetString2(-1716775270)] = openingBalance; openingRow[StringTable.GetString2(-1716836793)] = string.Empty; workTable.Rows.Add(openingRow);
@@ -246,8 +247,8 @@ public sealed class ReportForm4 : DevExpress.XtraEditors.XtraForm
         foreach (System.Data.DataRow sourceRow in table.Rows)
         {
             code = BeepPlayer.ToText(sourceRow[StringTable.GetString2(-1716707029)]); debit = BeepPlayer.ToDecimal2(sourceRow[StringTable.GetString2(-1716778523)]); credit = BeepPlayer.ToDecimal2(sourceRow[StringTable.GetString2(-1716778519)]);
-            // The name assigned here is the last one read in the opening loop, not this row's own
-            // name, so every movement row carries the same name value.
+            if (!accountNames.TryGetValue(code, out name)) { name = string.Empty; }
+            // The name assigned here is the one read for this row's code in the opening loop.
             movementRow = workTable.NewRow(); movementRow[StringTable.GetString2(-1716707029)] = code; movementRow[StringTable.GetString2(-1716733415)] = BeepPlayer.ToText(sourceRow[StringTable.GetString2(-1716733415)]); movementRow[StringTable.GetString2(-1716836780)] = name; movementRow[StringTable.GetString2(-1716764777)] = 0; movementRow[StringTable.GetString2(-1716773040)] = BeepPlayer.ToText(sourceRow[StringTable.GetString2(-1716773040)]); movementRow[StringTable.GetString2(-1716777468)] = BeepPlayer.ToDateValue(sourceRow[StringTable.GetString2(-1716777468)]); movementRow[StringTable.GetString2(-1716778506)] = BeepPlayer.ToText(sourceRow[StringTable.GetString2(-1716778506)]); movementRow[StringTable.GetString2(-1716778523)] = debit; movementRow[StringTable.GetString2(-1716778519)] = credit; movementRow[StringTable.GetString2(-1716775270)] = 0; movementRow[StringTable.GetString2(-1716836793)] = BeepPlayer.ToText(sourceRow[StringTable.GetString2(-1716836793)]); workTable.Rows.Add(movementRow);
         }
 
@@ -327,10 +328,10 @@ public sealed class ReportForm4 : DevExpress.XtraEditors.XtraForm
     }
     private void PrepareData(string reportTitle)
     {
-        // Resetting endDate here drops the end-of-day shift made in ValidatePeriod, so the ledger
-        // query and the period header use the raw end date.
+        // endDate is read again here with the same end-of-day shift made in ValidatePeriod, so the
+        // ledger query includes rows stamped later on the last day.
         startDate = fromDateEdit.DateTime;
-        endDate = toDateEdit.DateTime;
+        endDate = toDateEdit.DateTime.AddDays(1).AddMilliseconds(-1);
 
         // The tables are cleared on every request so that a repeat preview or print does not try
         // to add a second table with the same name.
