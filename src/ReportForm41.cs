@@ -164,7 +164,7 @@ public sealed class ReportForm41 : DevExpress.XtraEditors.XtraForm
         // the last combo item in initValue and means no agency filter.
         if (!((Control)lookUpEdit).Text.Equals("全部"))
         {
-            retValue += " and is_enterprises = ";
+            retValue += " and is_enterprises = @PRO_ENTERPRISE_NO ";
         }
         if (m_R008FormSource.Equals("R001Report"))
         {
@@ -174,7 +174,7 @@ public sealed class ReportForm41 : DevExpress.XtraEditors.XtraForm
         {
             // R108 groups the rows by pos_no, giving one row per terminal, while R001 lists each
             // row ordered by terminal and end time.
-            retValue += " Group by ie.pos_no ORDER BY ie.pos_no,ie.end_time  ";
+            retValue += " Group by ie.pos_no ORDER BY ie.pos_no,MAX(ie.end_time)  ";
         }
         return retValue;
     }
