@@ -216,8 +216,8 @@ public sealed partial class ReportForm42 : DevExpress.XtraEditors.XtraForm
     private void btnEnd_Click(object sender, EventArgs e)
     {
         root1.LoadDefaultTextByKey(cmbEndUser, "SP_GET_LIST_END_USER");
-        // Sets the end box from the start box's display text, not from its edit value.
-        cmbNamaPelanggan.EditValue = cmbEndUser.Text;
+        // Sets the end box from the start box's edit value.
+        cmbNamaPelanggan.EditValue = cmbEndUser.EditValue;
     }
 
     private void cmbEndUser_EditValueChanged(object sender, EventArgs e)
