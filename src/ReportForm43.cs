@@ -496,10 +496,12 @@ public sealed partial class ReportForm43
                     status = clsbccmd.FillTable(Str(-1716917261), ref lines, true);
                     if (status.Equals(0))
                     {
+                        amount = 0;
+                        amount2 = 0;
                         foreach (DataRow line in lines.Rows)
                         {
-                            amount = BeepPlayer.ToDecimal2(line[Str(-1716840864)]);
-                            amount2 = BeepPlayer.ToDecimal2(line[Str(-1716713094)]);
+                            amount += BeepPlayer.ToDecimal2(line[Str(-1716840864)]);
+                            amount2 += BeepPlayer.ToDecimal2(line[Str(-1716713094)]);
                             codes.Add(BeepPlayer.ToStringValue(line[Str(-1717024382)]));
                         }
                         DataRow detail = details.NewRow();
@@ -533,7 +535,7 @@ public sealed partial class ReportForm43
             CopyText(target, source, -1716801720);
             CopyText(target, source, -1716757889);
             CopyNumber(target, source, -1716904844);
-            CopyText(target, source, -1716916345);
+            CopyNumber(target, source, -1716916345);
             result.Rows.Add(target);
         }
         dsResult.Tables.Add(result);
