@@ -300,9 +300,9 @@ public sealed class ReportForm45 : XtraForm
     {
         DataTable dataTable = null;
         var reportRows = new ReportRowTable();
-        // The period text uses the fromDate and toDate fields as they were last set. toDate is set
-        // only here via LoadReportData or in InitializeFilters, so with the header alone it keeps
-        // its earlier value.
+        // The period text uses the fromDate field as last set and the end date read again from
+        // its editor, so the header alone also shows the chosen end date.
+        toDate = dh_ThoiGianC.DateTime;
         string cmdPara =
             StringTable.GetString2(-1716755285) + fromDate.ToString(StringTable.GetString2(-1716523078)) +
             StringTable.GetString2(-1716777226) + toDate.ToString(StringTable.GetString2(-1716523078));
