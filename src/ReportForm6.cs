@@ -232,8 +232,9 @@ public sealed class ReportForm6 : DevExpress.XtraEditors.XtraForm
         DataTable table = null;
         ReportRowTable rows = new ReportRowTable();
 
-        // This uses fromDate and toDate as last assigned. When no query ran for this title, toDate
-        // still holds the value from the last LoadQueryData or from InitializeForm.
+        // This uses fromDate as last assigned. toDate is read again from the editor here, so the
+        // period matches what is on screen even when no query ran for this title.
+        toDate = dteTo.DateTime;
         string period = StringTable.GetString2(-1716755285)
                    + fromDate.ToString(StringTable.GetString2(-1716523078))
                    + StringTable.GetString2(-1716777226)
