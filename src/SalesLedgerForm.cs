@@ -240,7 +240,7 @@ public sealed class SalesLedgerForm : XtraForm
         this.balance = 0M;
         this.calculatedBalance = 0M;
         this.SetPostEnabled(true);
-        this.SetAdjustEnabled(true);
+        this.SetAdjustEnabled(!Convert.ToString(this.customerLookup.EditValue).Trim().Equals(string.Empty));
         this.LoadLedger();
     }
 
