@@ -318,7 +318,7 @@ public sealed class ScheduleEditForm : DevExpress.XtraEditors.XtraForm
                     sql.AddField(StringTable.GetString2(-1716559302), BeepPlayer.ToStr(dr[StringTable.GetString2(-1716558863)]));
                     sql.AddField(StringTable.GetString2(-1716559336), BeepPlayer.ToStr(dr[StringTable.GetString2(-1716558881)]));
                     sql.AddField(StringTable.GetString2(-1716556299), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716558900)]));
-                    sql.AddField(StringTable.GetString2(-1716729579), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716558919)]));
+                    sql.AddField(StringTable.GetString2(-1716729315), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716558919)]));
                     sql.AddField(StringTable.GetString2(-1716556318), BeepPlayer.ToBool(dr[StringTable.GetString2(-1716558936)]));
                     sql.AddField(StringTable.GetString2(-1716556334), BeepPlayer.ToBool(dr[StringTable.GetString2(-1716558952)]));
                     sql.AddField(StringTable.GetString2(-1716556346), BeepPlayer.ToStr(dr[StringTable.GetString2(-1716558964)]));
@@ -686,7 +686,7 @@ public sealed class ScheduleEditForm : DevExpress.XtraEditors.XtraForm
             gridViewItems.DeleteSelectedRows();
             System.Windows.Forms.MessageBox.Show(string.Format(StringTable.GetString2(-1716556746)),
                 AppInfo.MessageTitle, MessageBoxButtons.OK, MessageBoxIcon.Information);
-            editMode = BeepPlayer.EditMode.Edit;
+            if (!string.IsNullOrEmpty(scheduleCode)) editMode = BeepPlayer.EditMode.Edit;
         }
         else
         {
