@@ -378,6 +378,9 @@ public sealed class ScheduleEditForm2 : DevExpress.XtraEditors.XtraForm
                 // Switching to modify mode and storing the trimmed code makes the next save an
                 // update keyed on this code rather than a second insert.
                 scheduleCode = this.txtCode.EditValue.ToString().Trim();
+                // Reloading re-marks every grid row as loaded, so the next save does not insert
+                // the same items again.
+                this.LoadSchedule();
                 editMode = BeepPlayer.EditMode.ModifyData;
                 MessageBox.Show(string.Format(StringTable.GetString2(-1716598210), this.txtCode.Text), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
@@ -734,9 +737,10 @@ public sealed class ScheduleEditForm2 : DevExpress.XtraEditors.XtraForm
            this.gridViewItems.DeleteSelectedRows();
             
             MessageBox.Show(string.Format(StringTable.GetString2(-1716595480)), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-            // After a delete the form stays in modify mode, so later saves update the header
-            // instead of inserting it.
-            editMode = BeepPlayer.EditMode.ModifyData;
+            // After a delete a saved schedule stays in modify mode, so later saves update the
+            // header; an unsaved schedule keeps add mode so its header is still inserted.
+            if (this.scheduleCode.Length > 0)
+                editMode = BeepPlayer.EditMode.ModifyData;
             return;
         }
         ErrorReporter2.nkj(string.Format(StringTable.GetString2(-1716595534)), errorMessage);
