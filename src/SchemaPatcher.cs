@@ -145,6 +145,14 @@ internal sealed partial class SchemaPatcher
         int latest = latestVersion;
 
         version = GetVersiUpdate();
+        if (version < 0)
+        {
+            logLines.Add("Error Update ---> read database version failed");
+            errorCount++;
+            SaveLog();
+            progressForm.Invoke(new UiAction(ClosePatchForm));
+            return;
+        }
 
         // For example, a stored 185 and a latest of 188 give 3 pending steps.
         int pending = latest - version;
@@ -1224,7 +1232,7 @@ internal sealed partial class SchemaPatcher
         int version = 32;
         string message = "Eendrpm";
 
-        db.aice("update prtcontrols set rptpath = replace(rptpath,'my','');update prtcontrols set rptpath = replace(rptpath,'my2','');update prtcontrols set rptpath = replace(rptpath,'\\my2','');update prtcontrols set rptpath = replace(rptpath,'\\my','');");
+        db.aice("update prtcontrols set rptpath = replace(rptpath,'\\my2','');update prtcontrols set rptpath = replace(rptpath,'my2','');update prtcontrols set rptpath = replace(rptpath,'\\my','');update prtcontrols set rptpath = replace(rptpath,'my','');");
 
         try
         {
