@@ -153,9 +153,9 @@ public sealed class SearchForm : DevExpress.XtraEditors.XtraForm
         string groupFilter = string.Empty;
         if (!(this.cmb_productgroup.Text.Trim().Equals(string.Empty)))
         {
-            // Quotes are doubled so the group name stays one literal, for example O'Neil becomes
-            // O''Neil. An empty or blank selection adds no group filter.
-            groupFilter = " AND NCAT.GroupDescription = '" + this.cmb_productgroup.Text.Replace("'", "''") + "' ";
+            // Quotes are doubled at each nesting level so the group name stays one literal inside the
+            // quoted argument, for example O'Neil becomes O''''Neil. An empty or blank selection adds no group filter.
+            groupFilter = " AND NCAT.GroupDescription = ''" + this.cmb_productgroup.Text.Replace("'", "''''") + "'' ";
         }
         if (reportName.Equals("sp_001_rptSalePOS"))
         {
@@ -202,7 +202,7 @@ public sealed class SearchForm : DevExpress.XtraEditors.XtraForm
         // trailing 1 after it.
         if (btn_detailline.Checked)
         {
-            command = command + ",'" + PatternConvert(cmb_headerlinetype.Text);
+            command = command + ",'" + PatternConvert(cmb_headerlinetype.Text) + "'";
         }
         else
         {
