@@ -367,6 +367,7 @@ public sealed partial class SearchForm2 : DevExpress.XtraEditors.XtraForm {
 		// prosesBanyak is true only while this RefreshData call runs; the selection handler checks
 		// it to decide whether details come from the search boxes or from the selected master row.
 		prosesBanyak = true;
+		pageRowStock = 0;
 
 		RefreshData();
 
