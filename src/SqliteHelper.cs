@@ -48,8 +48,10 @@ internal sealed class SqliteHelper
             message = "Error creating barqrscanners in SQLite database: " + ex.Message;
             error = message;
             result = 1;
+            connection.Dispose();
             return result;
         }
+        connection.Dispose();
         error = message;
         return result;
     }
@@ -100,6 +102,7 @@ internal sealed class SqliteHelper
             message = "Error selecting from barqrscanners in SQLite database: " + exception.Message;
             error = message;
             result = 2;
+            connection.Dispose();
             return result;
         }
         result = 0;
@@ -121,9 +124,11 @@ internal sealed class SqliteHelper
                 message = "Error inserting into barqrscannerss in SQLite database: " + exception1.Message;
                 error = message;
                 result = 3;
+                connection.Dispose();
                 return result;
             }
         }
+        connection.Dispose();
         error = message;
         return result;
     }
@@ -170,8 +175,10 @@ internal sealed class SqliteHelper
             error = message;
             result = 2;
             table = null;
+            connection.Dispose();
             return result;
         }
+        connection.Dispose();
         table = dataTable;
         error = message;
         return result;
