@@ -56,11 +56,11 @@ internal sealed class StepRunner
         }
         foreach (DataRow row in result.Rows)
         {
-            // The three sums are never reset between rows, so once any of them turns positive,
-            // every later row in the result also counts as outstanding.
-            first += BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716737838)]);
-            second += BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717161287)]);
-            third += BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717161301)]);
+            // The three sums are taken from the current row only, so each row is judged on its
+            // own amounts.
+            first = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716737838)]);
+            second = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717161287)]);
+            third = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717161301)]);
             sourceId = BeepPlayer.aoys(row[StringTable.GetString2(-1716732746)]);
             if (first > 0 || second > 0 || third > 0)
             {
@@ -117,11 +117,11 @@ internal sealed class StepRunner
             }
             foreach (DataRow row in result.Rows)
             {
-                // The sums carry over across source rows as well as result rows, so one positive
-                // row makes every later row, for every later code, qualify.
-                first += BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716737838)]);
-                second += BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717161287)]);
-                third += BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717161301)]);
+                // The sums are taken from the current row only, so each row, for every code, is
+                // judged on its own amounts.
+                first = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716737838)]);
+                second = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717161287)]);
+                third = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717161301)]);
                 sourceId = BeepPlayer.aoys(row[StringTable.GetString2(-1716732746)]);
                 if (first > 0 || second > 0 || third > 0)
                 {
