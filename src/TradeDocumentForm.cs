@@ -976,9 +976,10 @@ public sealed class TradeDocumentForm : XtraForm
             string rowCostCenter = BeepPlayer.ToStr(row[StringTable.GetString2(-1716737419)]);
             // Rows marked as changed are updated by their full stored id. Rows marked as new are
             // inserted with the number prefix, as on insert. Rows loaded and untouched write no
-            // detail statement, but they still get a journal line, because all journal lines were
-            // removed above.
-            if (status.Equals(StringTable.GetString2(-1716734730)))
+            // detail statement unless the document number changed, but they still get a journal
+            // line, because all journal lines were removed above.
+            if (status.Equals(StringTable.GetString2(-1716734730))
+                || (status.Equals(StringTable.GetString2(-1716734090)) && !number.Equals(documentNumber)))
             {
                 query.BeginStatement(QueryBuilder2.QueryMode.Update, detailTable);
                 AddDetailFields(query, rowId, number, row, rowDescription, rowCostCenter);
@@ -1111,9 +1112,14 @@ public sealed class TradeDocumentForm : XtraForm
             {
                 DataRow dr = details.NewRow();
 
-                // The digits of each stored id set lastLineId to the highest value found. New rows
-                // therefore continue numbering above existing ones instead of reusing them.
-                id = Convert.ToInt32(BeepPlayer.DigitsOnly(BeepPlayer.ToStr(dt.Rows[i][StringTable.GetString2(-1716777419)])));
+                // The digits after the last separator of each stored id (the running line id) set
+                // lastLineId to the highest value found. New rows therefore continue numbering
+                // above existing ones instead of reusing them.
+                string storedId = BeepPlayer.ToStr(dt.Rows[i][StringTable.GetString2(-1716777419)]);
+                string separator = StringTable.GetString2(-1716780676);
+                int cut = storedId.LastIndexOf(separator);
+                string tail = cut < 0 ? storedId : storedId.Substring(cut + separator.Length);
+                int.TryParse(BeepPlayer.DigitsOnly(tail), out id);
                 dr[StringTable.GetString2(-1716777419)] = BeepPlayer.ToStr(dt.Rows[i][StringTable.GetString2(-1716777419)]);
                 dr[StringTable.GetString2(-1716737392)] = StringTable.GetString2(-1716734090);
                 dr[StringTable.GetString2(-1716760493)] = BeepPlayer.ToInt(dt.Rows[i][StringTable.GetString2(-1716760493)]);
@@ -1124,7 +1130,7 @@ public sealed class TradeDocumentForm : XtraForm
                 dr[StringTable.GetString2(-1716760370)] = BeepPlayer.ToDecimal2(dt.Rows[i][StringTable.GetString2(-1716760370)]);
                 dr[StringTable.GetString2(-1716760397)] = BeepPlayer.ToDecimal2(dt.Rows[i][StringTable.GetString2(-1716760397)]);
                 bool chd;
-                dr[StringTable.GetString2(-1716777702)] = bool.TryParse(BeepPlayer.ToStr(dt.Rows[i][StringTable.GetString2(-1716777702)]), out chd) ? chd : false;
+                dr[StringTable.GetString2(-1716737405)] = bool.TryParse(BeepPlayer.ToStr(dt.Rows[i][StringTable.GetString2(-1716777702)]), out chd) ? chd : false;
                 dr[StringTable.GetString2(-1716737419)] = BeepPlayer.ToStr(dt.Rows[i][StringTable.GetString2(-1716778594)]);
                 details.Rows.Add(dr);
 
@@ -1164,7 +1170,7 @@ public sealed class TradeDocumentForm : XtraForm
             }
         }
         string cMsg = string.Empty;
-        string cKode = numberEdit.Text.Trim();
+        string cKode = documentNumber;
         string cKodeTmp = numberEdit.Text.Trim();
         BeepPlayer.SetProgress(0);
         if (confirm)
