@@ -577,9 +577,9 @@ public sealed class TransactionListForm : DevExpress.XtraEditors.XtraForm
 
     private void ButtonResetClick(object sender, EventArgs e)
     {
-        // Both editors are set to today at midnight.
+        // The range runs from today at midnight to the last second of today.
         dateFrom.DateTime = System.DateTime.Today;
-        dateTo.DateTime = System.DateTime.Today;
+        dateTo.DateTime = System.DateTime.Today.AddDays(1).AddSeconds(-1);
         textSearch.EditValue = string.Empty;
         LoadTransactions();
     }
