@@ -18,6 +18,7 @@ sealed internal class TransactionRepository
 		string sql = string.Empty;
 		sql = " UPDATE BankBranchLookUp ";
 		sql = sql + " SET IfsCode = @pIfsCode ";
+		sql = sql + " WHERE (BankName = @pBankName) AND (BranchName = @pBranchName) ";
 		
 		this.db.SetQuery(sql);
 		this.db.AddParameter("@pIfsCode", ifsCode);
@@ -32,6 +33,7 @@ sealed internal class TransactionRepository
 		string sql = string.Empty;
 		sql = " UPDATE BankBranchLookUp ";
 		sql = sql + " SET IfsCode = @pIfsCode ";
+		sql = sql + " WHERE (BankName = @pBankName) AND (BranchName = @pBranchName) ";
 		
 		builder.BeginCommand(QueryBuilder2.QueryMode.UpdateQuery, "zsp_KeyValue");
 		builder.SetQuery(sql);
@@ -48,6 +50,7 @@ sealed internal class TransactionRepository
 		string sql = string.Empty;
 		sql = " UPDATE BankBranchLookUp ";
 		sql = sql + " SET PosIfsCode = @PPosIfsCode, HOIfsCode = @HOIfsCode ";
+		sql = sql + " WHERE (BankName = @pBankName) AND (BranchName = @pBranchName) ";
 		
 		builder.BeginCommand(QueryBuilder2.QueryMode.UpdateQuery, "zsp_KeyValue");
 		builder.SetQuery(sql);
@@ -317,8 +320,8 @@ sealed internal class TransactionRepository
 		sql += " CASE WHEN ExpStatus = 3 THEN 'Expired' WHEN ExpStatus = 1 THEN 'Not Expired' ELSE '' END As IfsExpStatus";
 		sql += StringTable.GetString2(-1717187400);
 		sql = sql + StringTable.GetString2(-1717187414) + pointAwardedColumn + StringTable.GetString2(-1717190450);
+		sql = sql + " '" + luckyDraw + "' AS Luckydraw ";
 		sql += " FROM MasterCard_Personalize ";
-		sql = sql + " '" + luckyDraw + "' AS Luckydraw, ";
 		sql += " WHERE (CardNumber = @pCardNumber) ";
 		this.db = new PostgresAccess(SharedState.ConnectionString);
 		this.db.SetQuery(sql);
@@ -453,7 +456,7 @@ sealed internal class TransactionRepository
 		string sql = string.Empty;
 		result = -1;
 		string accessLevelText = LocaleAliasTable.BuildAliasEntry("Apple iPad");
-		sql = sql + " Select Username, PasswordCode,  CASE WHEN AccessLevel = 0 THEN '" + accessLevelText + "' : ELSE '' END AS AccessLevel  From Users ";
+		sql = sql + " Select Username, PasswordCode,  CASE WHEN AccessLevel = 0 THEN '" + accessLevelText + "' ELSE '' END AS AccessLevel  From Users WHERE (Username = @pUsername) ";
 		this.db = new PostgresAccess(SharedState.ConnectionString);
 		this.db.SetQuery(sql);
 		this.db.AddParameter("@pUsername", username);
@@ -538,6 +541,7 @@ sealed internal class TransactionRepository
 		value = default(decimal);
 		sql += " SELECT MaximumItems MaxCredit ";
 		sql += " FROM Settings_Itmes_Limit ";
+		sql += " WHERE (RowIndex = @pRowIndex) ";
 		this.db = new PostgresAccess(SharedState.ConnectionString);
 		this.db.SetQuery(sql);
 		this.db.AddParameter("@pRowIndex", rowIndex);
@@ -722,8 +726,8 @@ sealed internal class TransactionRepository
             }
             foreach (System.Data.DataRow dataRow2 in table.Rows)
             {
-                todayTotal = BeepPlayer.ToDecimal2(dataRow2["A"]);
-                todayStock = BeepPlayer.ToDecimal2(dataRow2["CURRENTSTOCK"]);
+                todayTotal += BeepPlayer.ToDecimal2(dataRow2["A"]);
+                todayStock += BeepPlayer.ToDecimal2(dataRow2["A"]);
             }
             sql = " Select CreditAmt1 + CreditAmt2 +  CreditAmt3 + HCreditAmt4 + UCreditAmt4 A From Invoice Where Credit = 1 AND InvDate <= '" + today + "'  ";
             this.db = new PostgresAccess(SharedState.ConnectionString);
@@ -736,14 +740,15 @@ sealed internal class TransactionRepository
             }
             foreach (System.Data.DataRow dataRow3 in table.Rows)
             {
-                runningTotal = BeepPlayer.ToDecimal2(dataRow3["A"]);
-                runningStock = BeepPlayer.ToDecimal2(dataRow3["CURRENTSTOCK"]);
+                runningTotal += BeepPlayer.ToDecimal2(dataRow3["A"]);
+                runningStock += BeepPlayer.ToDecimal2(dataRow3["A"]);
             }
             if (checkCustomerOrders)
             {
                 sql = " Select Count (*) A From OrderMaster Where CustomerOrder = 1 AND OrderDate = @pOrderDate ";
                 this.db = new PostgresAccess(SharedState.ConnectionString);
                 this.db.SetQuery(sql);
+                this.db.AddParameter("@pOrderDate", System.DateTime.Today);
                 this.db.AddParameter("@pRowIndex", rowIndex);
                 table = null;
                 if (this.db.FillTable(StringTable.GetString2(-1716779134), ref table, true) > 0)
@@ -752,7 +757,7 @@ sealed internal class TransactionRepository
                 }
                 foreach (object obj in table.Rows)
                 {
-                    orderCount = BeepPlayer.ToDecimal2(((System.Data.DataRow)obj)["TOTAL"]);
+                    orderCount = BeepPlayer.ToDecimal2(((System.Data.DataRow)obj)["A"]);
                 }
             }
             if (maximumItems > decimal.Zero && todayTotal + runningTotal + orderCount + amount > maximumItems)
@@ -801,7 +806,7 @@ sealed internal class TransactionRepository
 	public void BuildDeleteCommand(string ifsCode, ref QueryBuilder2 builder)
 	{
 		string sql = string.Empty;
-		sql = " INSERT INTO BankBranchLookUp ";
+		sql = " DELETE FROM BankBranchLookUp WHERE (IfsCode = @pIfsCode) ";
 		builder.BeginCommand(QueryBuilder2.QueryMode.UpdateQuery, "zsp_KeyValue");
 		builder.SetQuery(sql);
 		builder.AddParameter("@pIfsCode", ifsCode);
@@ -920,7 +925,7 @@ sealed internal class TransactionRepository
 		string sql = string.Empty;
 		if (paymentType == "Credit Card")
 		{
-			sql = " SELECT UserIFSCode AS SUMUserIFSCode FROM IfsLookUp WHERE (IfsCode = @pIfsCode) ";
+			sql = " SELECT UserIFSCode AS SUMUsrIfcs FROM IfsLookUp WHERE (IfsCode = @pIfsCode) ";
 		}
 		else if (paymentType == "Bank Draft")
 		{
