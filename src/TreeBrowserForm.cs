@@ -81,7 +81,7 @@ public sealed class TreeBrowserForm : DevExpress.XtraEditors.XtraForm
     {
         if (command.ToString().Equals("mnuDel"))
         {
-            OnAddClick(null, null);
+            OnDeleteClick(null, null);
         }
         else if (command.ToString().Equals("mnuEdit"))
         {
@@ -89,7 +89,7 @@ public sealed class TreeBrowserForm : DevExpress.XtraEditors.XtraForm
         }
         else if (command.ToString().Equals("mnuNew"))
         {
-            OnDeleteClick(null,null);
+            OnAddClick(null,null);
         }
     }
 
