@@ -208,11 +208,8 @@ internal sealed partial class UpdateController
                                         }
                                     }
                                     this.ownerForm.Invoke(new UiAction(context.ShowStep));
-                                    if (this.PostPeriodRows() != 0)
+                                    if (this.PostPeriodRows(out context.errorText) != 0)
                                     {
-                                        // PostPeriodRows does not set context.errorText, so this
-                                        // message carries whatever text the last earlier step left
-                                        // there.
                                         this.Finish(StringTable.GetString2(-1717471257) + context.errorText);
                                     }
                                     else
@@ -453,9 +450,9 @@ internal sealed partial class UpdateController
         });
         BeepPlayer.RunCommand(programPath, workingPath, arguments, ref processMessage, ref processOutput);
         Environment.SetEnvironmentVariable(StringTable.GetString2(-1716730357), string.Empty);
-        // A marker counts as a failure only when IndexOf returns a value above 0. A marker at
-        // position 0 is treated as success. A null processOutput would throw here.
-        if (processOutput.IndexOf(StringTable.GetString2(-1717031537)) > 0)
+        // A marker counts as a failure when IndexOf finds it at any position, including 0. A null
+        // processOutput would throw here.
+        if (processOutput.IndexOf(StringTable.GetString2(-1717031537)) >= 0)
         {
             result = -1;
             error = StringTable.GetString2(-1717472902);
@@ -495,11 +492,12 @@ internal sealed partial class UpdateController
     /// <summary>
     /// Posts one row for each key returned by the first query, using the first day of the
     /// configured start period as the date. An exception on one key is appended to errors and does
-    /// not stop the loop. The method returns the result of the last ExecuteNonQuery, and errors is
-    /// never returned.
+    /// not stop the loop. If any key failed, errors comes back through the out parameter and -1
+    /// is returned; otherwise the method returns the result of the last ExecuteNonQuery.
     /// </summary>
-    private int PostPeriodRows()
+    private int PostPeriodRows(out string error)
     {
+        error = string.Empty;
         PostgresAccess access;
         string errors = StringTable.GetString2(-1717076572);
         string sql = string.Empty;
@@ -536,6 +534,11 @@ internal sealed partial class UpdateController
             {
                 errors = errors + StringTable.GetString2(-1716929004) + ex.Message + StringTable.GetString2(-1716765719);
             }
+        }
+        if (errors != StringTable.GetString2(-1717076572))
+        {
+            error = errors;
+            return -1;
         }
         return result;
     }
