@@ -108,10 +108,11 @@ public sealed class UserManagementForm : XtraForm
 
     private void sbtAdd_Click(object sender, EventArgs e)
     {
-        // The caller's context is passed into the add dialog; the grid is not refreshed when
+        // The caller's context is passed into the add dialog; the grid is refreshed when
         // either dialog closes.
         AccountEditForm loFrm = new AccountEditForm { auditNote = UserContext };
         loFrm.ShowDialog();
+        RefreshGrid();
     }
 
     private void sbtEdit_Click(object sender, EventArgs e)
@@ -140,6 +141,7 @@ public sealed class UserManagementForm : XtraForm
 
         AccountEditForm loFrm = new AccountEditForm(lsUserName);
         loFrm.ShowDialog();
+        RefreshGrid();
 
     }
 
@@ -168,9 +170,9 @@ public sealed class UserManagementForm : XtraForm
             return;
         }
 
-        // The name is upper-cased here but CurrentUser is not, so this check stops self-deletion
-        // only when CurrentUser is stored upper-case.
-        if (lsUserName.ToUpper().Equals(Bootstrapper.CurrentUser))
+        // The name is compared with CurrentUser ignoring case, so this check stops self-deletion
+        // whatever case CurrentUser is stored in.
+        if (string.Equals(lsUserName, Bootstrapper.CurrentUser, StringComparison.OrdinalIgnoreCase))
         {
             MessageBox.Show(string.Format("The user login not allowed to detele."), AppInfo.MessageBoxHeader, MessageBoxButtons.OK, MessageBoxIcon.Information);
             return;
