@@ -535,9 +535,9 @@ public sealed class VoucherEntryForm : XtraForm
 
         // The transaction type must match a known row before anything is built; otherwise the
         // method stops with a message and nothing is queued.
-        if (lookupService.HasMatchingRowAlt(cboIslemTuru.EditValue.ToString()) == false)
+        if (lookupService.HasMatchingRowAlt(Convert.ToString(cboIslemTuru.EditValue)) == false)
         {
-            MessageBox.Show(StringTable.GetString2(-1717062732) + cboIslemTuru.EditValue.ToString() + StringTable.GetString2(-1717062794), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(StringTable.GetString2(-1717062732) + Convert.ToString(cboIslemTuru.EditValue) + StringTable.GetString2(-1717062794), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 
             return;
         }
@@ -600,7 +600,7 @@ public sealed class VoucherEntryForm : XtraForm
 
                 // The sign of the difference picks the side. A positive difference queues
                 // receivable details and a price entry for the added quantity. A negative one
-                // queues payable details and a price entry for the absolute quantity. A zero
+                // queues payable details and a price entry for the signed, negative quantity. A zero
                 // difference cannot reach here, because newCount equals currentCount was filtered
                 // out above.
                 if (difference > (decimal)0.00)
@@ -611,9 +611,9 @@ public sealed class VoucherEntryForm : XtraForm
                     string detailCode = BeepPlayer.aoys(row[StringTable.GetString2(-1716732746)]);
                     priceCalculator.rni(detailCode, documentNumber, documentDate, moduleCode, cboIslemTuru.Text, BeepPlayer.aoys(row[StringTable.GetString2(-1716729135)]), difference, BeepPlayer.aoys(row[StringTable.GetString2(-1716729448)]), rate, 0m, 0m, 1m, ref query);
 
-                    // Receives the signed difference, which is positive in this branch, while the
-                    // negative branch below passes Math.Abs(difference). Both calls therefore pass
-                    // a positive quantity.
+                    // Receives the signed difference, which is positive in this branch. The
+                    // negative branch below also passes the signed difference, so each call posts
+                    // the quantity with its own sign.
                     priceCalculator.rni(itemCode, cboIslemTuru.Text, unit, difference, 1m, source, false, ref query);
                 }
                 else if (difference < (decimal)0.00)
@@ -622,7 +622,7 @@ public sealed class VoucherEntryForm : XtraForm
 
                     BeepPlayer.aoys(row[StringTable.GetString2(-1716732746)]);
 
-                    priceCalculator.rni(itemCode, cboIslemTuru.Text, unit, Math.Abs(difference), 1m, source, false, ref query);
+                    priceCalculator.rni(itemCode, cboIslemTuru.Text, unit, difference, 1m, source, false, ref query);
 
                     // The extra entry is queued only for rows of this particular kind. Other kinds
                     // with a negative difference get only the detail and price entries.
