@@ -40,7 +40,7 @@ internal sealed class WorkbookReader
 		{
 			this.fileStream = new FileStream(this.filePath, FileMode.Open, FileAccess.Read);
 		}
-		catch (IOException ex)
+		catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException)
 		{
 			int result3 = 3;
 			this.message = string.Format(StringTable.GetString2(-1717138625) + ex.Message, fileName);
