@@ -370,7 +370,7 @@ internal sealed  class XmlRecordGateway
             {
                 int idx = 0;
                 CmdBlock.Begin(QueryBuilder2.QueryMode.Insert, "SalesItem");
-                for (int i = start; i < nodes.Count / recordCount; i++)
+                for (int i = start; i < nodes.Count; i++)
                 {
                     XmlNode node = nodes.Item(i);
                     fieldNames[idx] = node.Attributes["Name"].Value;
@@ -406,13 +406,13 @@ internal sealed  class XmlRecordGateway
             for (int r = 0; r < recordCount; r++)
             {
                 CmdBlock.Begin(QueryBuilder2.QueryMode.Insert, "SalesPay");
-                for (int i = start; i < nodes.Count / recordCount; i++)
+                for (int i = start; i < nodes.Count; i++)
                 {
                     XmlNode node = nodes.Item(i);
-                    fieldNames[i] = node.Attributes["Name"].Value;
-                    fieldValues[i] = node.InnerText;
-                    CmdBlock.SetField(fieldNames[i], fieldValues[i] == string.Empty ? null : fieldValues[i]);
-                    if (fieldNames[i].Equals("PayEnd"))
+                    fieldNames[i - start] = node.Attributes["Name"].Value;
+                    fieldValues[i - start] = node.InnerText;
+                    CmdBlock.SetField(fieldNames[i - start], fieldValues[i - start] == string.Empty ? null : fieldValues[i - start]);
+                    if (fieldNames[i - start].Equals("PayEnd"))
                     {
                         start = i + 1;
                         break;
@@ -441,13 +441,13 @@ internal sealed  class XmlRecordGateway
             for (int r = 0; r < recordCount; r++)
             {
                 CmdBlock.Begin(QueryBuilder2.QueryMode.Insert, "StockMove");
-                for (int i = start; i < nodes.Count / recordCount; i++)
+                for (int i = start; i < nodes.Count; i++)
                 {
                     XmlNode node = nodes.Item(i);
-                    fieldNames[i] = node.Attributes["Name"].Value;
-                    fieldValues[i] = node.InnerText;
-                    CmdBlock.SetField(fieldNames[i], fieldValues[i] == string.Empty ? null : fieldValues[i]);
-                    if (fieldNames[i].Equals("StockEnd"))
+                    fieldNames[i - start] = node.Attributes["Name"].Value;
+                    fieldValues[i - start] = node.InnerText;
+                    CmdBlock.SetField(fieldNames[i - start], fieldValues[i - start] == string.Empty ? null : fieldValues[i - start]);
+                    if (fieldNames[i - start].Equals("StockEnd"))
                     {
                         start = i + 1;
                         break;
