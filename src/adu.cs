@@ -331,6 +331,7 @@ public sealed class adu : DevExpress.XtraEditors.XtraForm {
 			
             // For a positive quantity, the cost is the first lookup row's price times the
             // quantity. For example, a price of 2.50 and a quantity of 4 give a cost of 10.00.
+            totalCost = 0;
             if (quantity > 0) {
                 query = StringTable.GetString2(-1717223254);
                 database.SetCommandText(query);
@@ -353,7 +354,7 @@ public sealed class adu : DevExpress.XtraEditors.XtraForm {
                     return;
                 }
                 if (lookupTable.Rows.Count > 0) {
-                    // The total is reset only when the lookup returned rows.
+                    // The total starts from zero for every row.
                     totalCost = 0;
                     for (index = 0; index < lookupTable.Rows.Count; index++) {
                         unitCost = BeepPlayer.ToDecimal2(lookupTable.Rows[index][StringTable.GetString2(-1716709309)]);
