@@ -81,6 +81,9 @@ public sealed class RecordListForm : DevExpress.XtraEditors.XtraForm {
             btnAdd.Visible = false;
             btnEdit.Visible = false;
             btnDel.Visible = false;
+            btnAdd.Enabled = false;
+            btnEdit.Enabled = false;
+            btnDel.Enabled = false;
             return;
         }
         else {
@@ -275,7 +278,7 @@ public sealed class RecordListForm : DevExpress.XtraEditors.XtraForm {
     }
 
     /// <summary>
-    /// Returns false only when a DataException is caught; the error is reported with the code. Any
+    /// Returns false when aicg does not return 0, or when a DataException is caught, which is reported with the code. Any
     /// other exception type is not caught here. The audit entry is written only when aicg returns
     /// 0.
     /// </summary>
@@ -284,9 +287,9 @@ public sealed class RecordListForm : DevExpress.XtraEditors.XtraForm {
         try {
             db.aice(PostgresAccess.ConnectionPhase.Delete, zTABLE);
             db.aice(this.zRATE_KEY, StringTable.GetString2(-1716768230), zCode, string.Empty);
-            if (db.aicg() == 0) EmptyMarker.wys(EmptyMarker.AuditAction2.ProductCode, zCode, StringTable.GetString2(-1716605951), EmptyMarker.AuditSeverity.Delete, Bootstrapper.LookupKeyA, Settings2.Remarks
+            zIsOk = db.aicg() == 0;
+            if (zIsOk) EmptyMarker.wys(EmptyMarker.AuditAction2.ProductCode, zCode, StringTable.GetString2(-1716605951), EmptyMarker.AuditSeverity.Delete, Bootstrapper.LookupKeyA, Settings2.Remarks
                                         , BeepPlayer.aioy(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, Application.ProductVersion, zYmd);
-            zIsOk = true;
         }
         catch (DataException ex) {
             ErrorReporter2.nkj(string.Format(StringTable.GetString2(-1716604936), zCode), ex.Message);
