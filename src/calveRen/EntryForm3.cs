@@ -617,14 +617,13 @@ using System.Windows.Forms;
                     return result;
                 }
                 // The payment entry is only written once per loaded payment state. dataLoaded is
-                // cleared right after, so a second save does not add it again.
+                // cleared once the batch commits, so a later save does not add it again.
                 if (dataLoaded)
                 {
                     if (componentAmount2 != decimal.Zero)
                     {
                         priceCalculator.AppendPaymentEntry(documentNo, invoiceGroup, documentTime, defaultOwner, componentAmount2, customerLookUp.EditValue.ToString(), codeEdit2.EditValue.ToString(), StringTable.GetString2(-1717535494), ref insertQuery);
                     }
-                    dataLoaded = false;
                 }
                 // The standardCost payment uses the document number plus a fixed suffix as its
                 // key. The edit path rebuilds that key from currentFile to remove the old entry.
@@ -746,6 +745,7 @@ using System.Windows.Forms;
                     currentFile = documentNo;
                     lineReference = statusCombo.Text;
                     createdAt = dateEdit.DateTime;
+                    dataLoaded = false;
                     AfterDocumentInserted(documentNo);
                     if (showErrors && !isCopy)
                     {
@@ -793,6 +793,7 @@ using System.Windows.Forms;
                 bool needsStockCheck = true;
                 bool linesRemoved = false;
                 bool linesModified = false;
+                bool linesAdded = false;
                 SessionState sessionState = new SessionState(SharedState.CurrentSession);
                 // A lock held by another session stops the edit before any checks or writes.
                 if (sessionState.CheckLock(this, defaultOwner, formMode, currentFile) == SessionState.SessionMode.Locked)
@@ -1063,7 +1064,7 @@ using System.Windows.Forms;
                 DataTable savedLines = null;
                 updateQuery.SetMode(QueryBuilder2.QueryMode.Select);
                 updateQuery.SetCommandText(selectSql);
-                updateQuery.AddParameter(StringTable.GetString2(-1716777434), documentNo);
+                updateQuery.AddParameter(StringTable.GetString2(-1716777434), currentFile);
                 if (updateQuery.Fill(ref savedLines) > 0)
                 {
                     return result;
@@ -1172,9 +1173,9 @@ using System.Windows.Forms;
 
                             updateQuery.EndCommand();
 
-                            // Stock is only touched when quantity, unit or cost changed. The
-                            // update itself always runs.
-                            if (newQuantity != oldQuantity || newUnit != oldUnit || newCost != oldCost)
+                            // Stock is only touched when quantity, unit, cost or status changed.
+                            // The update itself always runs.
+                            if (newQuantity != oldQuantity || newUnit != oldUnit || newCost != oldCost || !lineReference.Equals(statusCombo.Text))
                             {
                                 if (Settings2.StockMode == Settings2.ConfigMode.Default)
                                 {
@@ -1254,6 +1255,7 @@ using System.Windows.Forms;
                                 priceCalculator.AppendCostEntry(newLineId, documentNo, statusCombo.Text, ownerCode, itemCode, quantity, unitCode, ref updateQuery);
                             }
                             needsStockCheck = true;
+                            linesAdded = true;
                         }
                         else if (BeepPlayer.ToText(row[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1717126356)))
                         {
@@ -1287,10 +1289,10 @@ using System.Windows.Forms;
                             updateQuery.AddParameter(StringTable.GetString2(-1716760493), BeepPlayer.ToInteger(row[StringTable.GetString2(-1716760493)]));
                             updateQuery.AddCondition(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), lineId, string.Empty);
                             updateQuery.EndCommand();
-                            // needsStockCheck is cleared only when nothing was removed or modified
-                            // earlier in this loop and hasChanges2 is false. Later rows in the
-                            // loop can set it again.
-                            if (!linesRemoved && !linesModified && !hasChanges2)
+                            // needsStockCheck is cleared only when nothing was removed, modified
+                            // or added earlier in this loop and hasChanges2 is false. Later rows
+                            // in the loop can set it again.
+                            if (!linesRemoved && !linesModified && !linesAdded && !hasChanges2)
                             {
                                 needsStockCheck = false;
                             }
