@@ -502,6 +502,10 @@ internal sealed class RecordValidator2 {
         string message = string.Empty;
         string query = StringTable.GetString2(-1717088484);
         DataTable data = this.localSession.anpm(query);
+        if (data == null) {
+            status = 2;
+            return message = table + StringTable.GetString2(-1717080812);
+        }
         foreach (DataRow row in data.Rows) {
             string key = BeepPlayer.aoys(row[StringTable.GetString2(-1716729135)]);
             query = StringTable.GetString2(-1717088530);
