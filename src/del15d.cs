@@ -96,8 +96,8 @@ internal sealed class SyncUploader
         try
         {
             mainForm.Invoke(new UiCallback(ShowUploading));
-            // This is reset before the call, so if ImportAll throws, importResult stays 0 rather
-            // than keeping the previous run's value.
+            // This is reset before the call, so if ImportAll throws, importResult never keeps the
+            // previous run's value.
             importResult = 0;
             importResult = RecordImporter2.ImportAll(out message);
             // A positive result latches the failure and marks the run cancelled. ShowResult then
@@ -114,9 +114,10 @@ internal sealed class SyncUploader
         }
         catch (System.Net.WebException ex)
         {
-            // Only the message is replaced here. Neither hasFailed nor importResult is changed by
-            // a network error.
+            // A network error is reported as StatusFailed, so ShowResult shows it as an error
+            // without latching hasFailed and the next tick may try again.
             message = StringTable.GetString2(-1716711929) + ex.Message;
+            importResult = ServerClient.StatusFailed;
         }
     }
     public void StartTimer()
