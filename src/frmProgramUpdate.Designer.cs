@@ -86,7 +86,21 @@ public sealed partial class frmProgramUpdate : DevExpress.XtraEditors.XtraForm
 
         #region Local Copy
 
-        state.errorCount = processOutput.IndexOf(StringTable.GetString2(-1717031537));
+        // A backup whose output holds the error marker stops the update before any step runs,
+        // and its output is shown as the error log.
+        if (processOutput.IndexOf(StringTable.GetString2(-1717031537)) >= 0)
+        {
+            processLogs = processOutput;
+            if (this.InvokeRequired)
+            {
+                Invoke(new StatusCallback(showErrorLog), new object[] { errmsg });
+            }
+            else
+            {
+                showErrorLog(errmsg);
+            }
+            return;
+        }
 
         if (this.InvokeRequired)
         {
