@@ -12,6 +12,12 @@ internal sealed partial class Pbkdf2KeyGenerator : DeriveBytes
     private byte[] salt;
     private int iterationCount;
     private readonly byte[] block;
+    // This is a 4-byte big-endian block counter. It is kept across calls, so each call
+    // continues from the block after the last one used.
+    private readonly byte[] ib = new byte[4];
+    // The bytes of the last block that the previous call did not hand out; the next call starts
+    // with them, as Rfc2898DeriveBytes does.
+    private byte[] rest = new byte[0];
     private readonly HmacComputer hmac = new HmacComputer();
 
     #region Methods and constructors
@@ -45,25 +51,29 @@ internal sealed partial class Pbkdf2KeyGenerator : DeriveBytes
     {
         byte[] pbT;
         int hashsize = hmac.GetHashSize();
-        // This is a ceiling division. With a 20-byte hash, 40 bytes need 2 blocks, 30 bytes also
-        // need 2 blocks (trimmed to 30 afterward), and 0 bytes need 0 blocks, giving an empty
-        // array.
-        int blocks = (cb + hashsize - 1) / hashsize;
-        // This is a 4-byte big-endian block counter. It is local to the call, so every call
-        // restarts at block 1 and returns the same leading bytes.
-        byte[] ib = new byte[4];
-        pbT = new byte[blocks * hashsize];
-        int j = 0;
+        int kept = Math.Min(cb, rest.Length);
+        // This is a ceiling division of the bytes the kept ones do not cover. With a 20-byte hash
+        // and nothing kept, 40 bytes need 2 blocks, 30 bytes also need 2 blocks (trimmed to 30
+        // afterward), and 0 bytes need 0 blocks, giving an empty array.
+        int blocks = (cb - kept + hashsize - 1) / hashsize;
+        pbT = new byte[kept + blocks * hashsize];
+        Buffer.BlockCopy(rest, 0, pbT, 0, kept);
+        int j = kept;
         hmac.SetKey(password);
         for (int i = 1; i <= blocks; i++) {
-            // Increments the counter before each block, so the first block is numbered 1. A byte
+            // Increments the counter before each block, so the very first block is numbered 1. A byte
             // that wraps to 0 carries into the next higher byte.
             for (int n = ib.Length - 1; ++ib[n] == 0; n--) {
             }
             ComputeBlock(salt, iterationCount, ib, pbT, j);
             j += hashsize;
         }
-        // The output is built in whole blocks, then trimmed to the requested length.
+        // The output is built in whole blocks, then trimmed to the requested length; the bytes
+        // trimmed off are kept for the next call.
+        byte[] next = new byte[rest.Length - kept + pbT.Length - cb];
+        Buffer.BlockCopy(rest, kept, next, 0, rest.Length - kept);
+        Buffer.BlockCopy(pbT, cb, next, rest.Length - kept, pbT.Length - cb);
+        rest = next;
         if (cb < pbT.Length) {
             byte[] final = new byte[cb];
             Buffer.BlockCopy(pbT, 0, final, 0, cb);
@@ -72,7 +82,8 @@ internal sealed partial class Pbkdf2KeyGenerator : DeriveBytes
         return pbT;
     }
     /// <summary>
-    /// Reset is unsupported. The output already restarts on each GetBytes call.
+    /// Reset is unsupported. The block counter and the unused bytes of the last block carry over
+    /// between GetBytes calls.
     /// </summary>
     public override void Reset()
     {
