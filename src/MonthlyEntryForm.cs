@@ -35,6 +35,9 @@ public sealed class MonthlyEntryForm : XtraForm
     bool blnEditGrid;
     DateTime dtpPickdate;
     BeepPlayer.EditMode editMode;
+    object loadedAccount;
+    int loadedModeIndex;
+    bool blnRestoring;
 
     #endregion
 
@@ -187,14 +190,30 @@ public sealed class MonthlyEntryForm : XtraForm
 
         string strMsg = string.Empty;
 
+        if (blnRestoring)
+            return;
+
         // When there are unsaved edits, answering No keeps the grid as it is and skips the reload.
+        // The account and mode are set back to the ones the rows were loaded for, unless the
+        // account was emptied.
         if (editMode == BeepPlayer.EditMode.Modified &&
             MessageBox.Show(StringTable.GetString2(-1716740097), AppInfo.SysTitle, MessageBoxButtons.YesNo,
                             MessageBoxIcon.Question) ==
             DialogResult.No)
+        {
+            if (!lookup1.Text.Trim().Equals(string.Empty))
+            {
+                blnRestoring = true;
+                lookup1.EditValue = loadedAccount;
+                cmbMODE.SelectedIndex = loadedModeIndex;
+                blnRestoring = false;
+            }
             return;
+        }
 
         editMode = BeepPlayer.EditMode.Unchanged;
+        loadedAccount = lookup1.EditValue;
+        loadedModeIndex = cmbMODE.SelectedIndex;
         // The grid is cleared before the query runs. If the query fails (a nonzero return), the
         // grid is left empty.
         tabMain.Rows.Clear();
