@@ -2740,7 +2740,7 @@ sealed class LookupService
             dataAccess.Execute(StringTable.GetString2(-1717151338), goodsId);
             dataAccess.Execute(StringTable.GetString2(-1717151354), lotId);
             DataTable table = null;
-            dataAccess.Execute(StringTable.GetString2(-1716779134), ref table, true);
+            if (dataAccess.Execute(StringTable.GetString2(-1716779134), ref table, true) > 0) { return message; }
             foreach (DataRow row in table.Rows)
             {
                 DateTime expireDate = BeepPlayer.ToDateTime(row[StringTable.GetString2(-1716777468)]);
@@ -2777,7 +2777,7 @@ sealed class LookupService
             dataAccess.Execute(StringTable.GetString2(-1717151338), goodsId);
             dataAccess.Execute(StringTable.GetString2(-1716572510), lotId);
             DataTable table = null;
-            dataAccess.Execute(StringTable.GetString2(-1716779134), ref table, true);
+            if (dataAccess.Execute(StringTable.GetString2(-1716779134), ref table, true) > 0) { return message; }
             foreach (DataRow row in table.Rows)
             {
                 DateTime expireDate = BeepPlayer.ToDateTime(row[StringTable.GetString2(-1716777468)]);
