@@ -69,6 +69,7 @@ public sealed class DateRangeReportForm4 : DevExpress.XtraEditors.XtraForm
 
     private void UpdatePeriod()
     {
+        if (dateEdit1.DateTime == DateTime.MinValue) return;
         _dateFrom = dateEdit1.DateTime;
         _dateTo = dateEdit1.DateTime;
         _previousDay = _dateTo.AddDays(-1);

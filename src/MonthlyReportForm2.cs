@@ -103,6 +103,8 @@ public sealed class MonthlyReportForm2 : DevExpress.XtraEditors.XtraForm
     /// </summary>
     void __checkMonth()
     {
+        if (_endDateEdit.DateTime == DateTime.MinValue)
+            return;
         _monthStart = new DateTime(_endDateEdit.DateTime.Year, _endDateEdit.DateTime.Month, 1);
         // For March 2024, _monthEnd is 31 Mar 23:59:59.999 and _prevMonthEnd is 29 Feb
         // 23:59:59.999.
