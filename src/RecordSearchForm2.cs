@@ -19,7 +19,7 @@ using DevExpress.XtraGrid.Columns;
 public sealed class RecordSearchForm2 : DevExpress.XtraEditors.XtraForm
 {
     PostgresAccess pageDb; PostgresAccess countDb; SqliteDatabase2 localDb = new SqliteDatabase2(); long totalPages, currentPage;
-    bool isLoaded; PostgresAccess db; TransactionRepository transactionRepository; PriceCalculator2 priceCalculator; LookupService lookupService;
+    bool isLoaded, reversalFailed; PostgresAccess db; TransactionRepository transactionRepository; PriceCalculator2 priceCalculator; LookupService lookupService;
     LookupBinder lookupBinder; string formKind = FormKinds.Default, schemaName = StringTable.GetString2(-1716758612), detailTable = StringTable.GetString2(-1717014444), itemTable = StringTable.GetString2(-1717063388);
     Bootstrapper bootstrapper; int pickerResult = -1; string selectedValue = string.Empty;
     bool pickerMode; DiagnosticChecker diagnosticChecker = new DiagnosticChecker(SharedState.ConnectionString);
@@ -748,6 +748,7 @@ public sealed class RecordSearchForm2 : DevExpress.XtraEditors.XtraForm
         BeepPlayer.SetProgress(0);
         string error = string.Empty;
 
+        reversalFailed = false;
         QueryBuilder2 query = new QueryBuilder2();
         lookupBinder.AddDeleteStatements(code, ref query);
         ReverseTransactions(code, documentNo, ref query);
@@ -790,6 +791,7 @@ public sealed class RecordSearchForm2 : DevExpress.XtraEditors.XtraForm
         query.AddWhere(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), code, string.Empty);
 
         query.AddStatement();
+        if (reversalFailed) { ErrorReporter2.Report(string.Format(StringTable.GetString2(-1717201973), recordCode), error); return; }
         int result = query.Execute(out error);
         query = null;
         BeepPlayer.SetProgress(100);
@@ -815,7 +817,7 @@ public sealed class RecordSearchForm2 : DevExpress.XtraEditors.XtraForm
         db.SetQuery(StringTable.GetString2(-1717068353));
         db.AddParameter(StringTable.GetString2(-1717048137), code);
 
-        if (db.FillTable(StringTable.GetString2(-1716779134), ref table, true) > 0) { return; }
+        if (db.FillTable(StringTable.GetString2(-1716779134), ref table, true) > 0) { reversalFailed = true; return; }
         foreach (DataRow row in table.Rows)
         {
             entryCode = BeepPlayer.ToText(row[StringTable.GetString2(-1717147871)]);
@@ -835,7 +837,7 @@ public sealed class RecordSearchForm2 : DevExpress.XtraEditors.XtraForm
         db.SetQuery(StringTable.GetString2(-1717068353));
         db.AddParameter(StringTable.GetString2(-1717048137), code);
 
-        if (db.FillTable(StringTable.GetString2(-1716779134), ref table, true) > 0) { return; }
+        if (db.FillTable(StringTable.GetString2(-1716779134), ref table, true) > 0) { reversalFailed = true; return; }
         foreach (DataRow row in table.Rows)
         {
             entryCode = BeepPlayer.ToText(row[StringTable.GetString2(-1717147871)]);
