@@ -1,4 +1,5 @@
 public sealed partial class BillingForm2 : DevExpress.XtraEditors.XtraForm {
+    private bool reversalFailed;
     private void LoadLines(string groupKey) {
         database.aice(StringTable.GetString2(-1717540723));
         database.aice(StringTable.GetString2(-1717148343), (object)groupKey);
@@ -278,6 +279,7 @@ public sealed partial class BillingForm2 : DevExpress.XtraEditors.XtraForm {
             // will run outside the batch.
             QueryBuilder2 query = new QueryBuilder2();
             string error = string.Empty;
+            reversalFailed = false;
             query.luz();
             BeepPlayer.aoye(30);
             // The order matters: the report rows, code entries, calculator reversals, payments and
@@ -300,6 +302,10 @@ public sealed partial class BillingForm2 : DevExpress.XtraEditors.XtraForm {
             query.luy(QueryBuilder2.QueryMode.Delete, commitSql);
             query.luy(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), (object)documentCode, string.Empty);
             query.lvb();
+            if (reversalFailed) {
+                ErrorReporter2.nkj(string.Format(StringTable.GetString2(-1717201973), displayCode), error);
+                return;
+            }
             int result = query.luy(out error);
             // Zero means the whole batch succeeded. Any other value leaves the form in edit mode
             // and reports the error text returned by the builder.
@@ -329,9 +335,10 @@ public sealed partial class BillingForm2 : DevExpress.XtraEditors.XtraForm {
         database.aice(StringTable.GetString2(-1717542242));
         database.aice(StringTable.GetString2(-1717071697), (object)documentCode);
         System.Data.DataTable payments = null;
-        // A nonzero return from the query ends the method before anything is queued. The payment
-        // deletion below is then also skipped.
+        // A nonzero return from the query ends the method before anything is queued and marks the
+        // reversal as failed, so SaveDocument runs none of the batch.
         if (database.aice(StringTable.GetString2(-1716779134), ref payments, true) > 0) {
+            reversalFailed = true;
             return;
         }
         foreach (System.Data.DataRow payment in payments.Rows) {
