@@ -67,7 +67,7 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
 
         // The lookup checks below call ToString or Equals on EditValue directly, so each lookup
         // must hold a value, at least an empty string, before saving.
-        if (categoryLookup.EditValue.Equals(string.Empty))
+        if (categoryLookup.EditValue.ToString().Equals(string.Empty))
         {
             message = StringTable.GetString2(-1716603119);
             MessageBox.Show(message, AppInfo.AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
