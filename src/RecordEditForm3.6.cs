@@ -526,7 +526,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
         {
             // s2 is set from e.Value but overwritten straight away by the buffer value, so the
             // buffer decides which item is used.
-            s2 = e.Value.ToString();
+            s2 = Convert.ToString(e.Value);
 
             s2 = detailBuffer.anyx();
             sModifier = detailBuffer.pet();
