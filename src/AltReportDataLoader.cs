@@ -26,7 +26,7 @@ internal sealed class AltReportDataLoader
         // used by a relation cannot be removed.
         dataSet.Relations.Clear();//清除关系
 
-        dataSet.Tables.Clear();
+        dataSet.Reset();
         ReportRowTable rowTable;
         DataTable dataTable;
 

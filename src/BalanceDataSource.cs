@@ -23,7 +23,7 @@ internal sealed class BalanceDataSource
     public DataSet BuildBalanceDataSet(string kind)
     {
         this.dataSet.Relations.Clear();
-        this.dataSet.Tables.Clear();
+        this.dataSet.Reset();
 
         DataTable table = null;
 

@@ -30,7 +30,7 @@ internal sealed class DataSetBuilder {
 		// Relations must be cleared before tables, because a table that still takes part in a
 		// relation cannot be removed from the set.
 		dataSet.Relations.Clear();
-		dataSet.Tables.Clear();
+		dataSet.Reset();
 		ReportRowTable headerRows;
 		DataTable table;
 		string sql = StringTable.GetString2(-1716912380);

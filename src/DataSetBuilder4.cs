@@ -18,7 +18,7 @@ internal sealed class DataSetBuilder4
         // Relations are cleared before tables because a table that still takes part in a relation
         // cannot be removed; this lets BuildDataSet run again on the same instance.
         ds.Relations.Clear();
-        ds.Tables.Clear();
+        ds.Reset();
 
         DataTable dt;
 

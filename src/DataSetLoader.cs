@@ -21,7 +21,7 @@ sealed class DataSetLoader
 		// cannot be removed, so calling BuildDataSet again on the same instance depends on this
 		// order.
 		ds.Relations.Clear();
-		ds.Tables.Clear();
+		ds.Reset();
 
 		#region ពត៌មានទូទៅចំណុះ
 		//+++++++++ Get the ពត៌មានទូទៅចំណុះ  and add to DataSet : 1

@@ -17,7 +17,7 @@ sealed class DataSetLoader2
     public DataSet BuildDataSet(string strProcName)
     {
         dataSet.Relations.Clear();
-        dataSet.Tables.Clear();
+        dataSet.Reset();
 
         ReportRowTable reportTable;
 

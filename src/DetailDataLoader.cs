@@ -23,7 +23,7 @@ internal sealed class DetailDataLoader
         // Relations are cleared along with tables because _ds is reused. Adding PEP2PEPDOWN a
         // second time would otherwise fail on the duplicate name.
         _ds.Relations.Clear();
-        _ds.Tables.Clear();
+        _ds.Reset();
 
         DataTable dtTable;
 

@@ -25,7 +25,7 @@ internal sealed class HierarchyDataLoader
     public System.Data.DataSet BuildRelatedReport()
     {
         this.dataSet.Relations.Clear();
-        this.dataSet.Tables.Clear();
+        this.dataSet.Reset();
         System.Data.DataTable dataTable;
         string cmdText = StringTable.GetString2(-1716901545);
         this.database.aice(cmdText);

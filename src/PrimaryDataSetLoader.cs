@@ -25,7 +25,7 @@ internal sealed class PrimaryDataSetLoader
         // The same DataSet is reused on every call, so relations are cleared before tables; a
         // table still referenced by a relation cannot be removed.
         dataSet.Relations.Clear();
-        dataSet.Tables.Clear();
+        dataSet.Reset();
 
         ReportRowTable xmlMaker;
         DataTable dataTable;

@@ -24,7 +24,7 @@ sealed class RelatedDataLoader
     public DataSet LoadRelatedData(bool withCategories)
     {
         dataSet.Relations.Clear();
-        dataSet.Tables.Clear();
+        dataSet.Reset();
         ReportRowTable captions;
         DataTable table;
         string query = StringTable.GetString2(-1716899026);

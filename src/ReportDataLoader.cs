@@ -22,7 +22,7 @@ internal sealed class ReportDataLoader
         // Relations are cleared before tables because a table cannot be removed while a relation
         // still refers to it; this lets the loader be called again on the same instance.
         dataSet.Relations.Clear();
-        dataSet.Tables.Clear();
+        dataSet.Reset();
         string sqlSelect = StringTable.GetString2(-1716917296);
         access.aice(sqlSelect);
         access.aice(StringTable.GetString2(-1716706921), (object)documentId);

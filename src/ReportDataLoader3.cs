@@ -27,7 +27,7 @@ internal sealed class ReportDataLoader3
         // and tables; relations go first because a table still referenced by a relation cannot be
         // removed.
         dataSet.Relations.Clear();//清除关系
-        dataSet.Tables.Clear();
+        dataSet.Reset();
 
         ReportRowTable rowTable;
         DataTable dataTable;

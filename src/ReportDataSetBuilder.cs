@@ -14,7 +14,7 @@ internal sealed class ReportDataSetBuilder {
 
     public System.Data.DataSet BuildDataSet() {
         // Set Parameter
-        dataSet.Tables.Clear();
+        dataSet.Reset();
 
         System.Data.DataTable table;
         string query = string.Empty;

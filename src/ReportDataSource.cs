@@ -25,7 +25,7 @@ internal sealed class ReportDataSource
         // Relations are cleared before tables because a table cannot be removed while a relation
         // still refers to it; this makes repeated calls rebuild from scratch.
         this.dataSet.Relations.Clear();
-        this.dataSet.Tables.Clear();
+        this.dataSet.Reset();
 
         DataTable table = null;
 

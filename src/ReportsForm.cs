@@ -87,10 +87,8 @@ internal sealed class DataSetBuilder2
     }
     public DataSet Build()
     {
-        // Clearing tables lets the same instance be built again without duplicate-table errors.
-        // Relations are not cleared here, so a second call would fail when it re-adds the two
-        // relations.
-        dataSet.Tables.Clear();
+        // Clearing tables and relations lets the same instance be built again.
+        dataSet.Reset();
         ReportRowTable rowTable;
         DataTable table;
         string sql = string.Empty;

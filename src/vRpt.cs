@@ -19,9 +19,7 @@ internal sealed class DetailedDataSetBuilder {
 	}
 
 	public DataSet BuildDataSet() {
-		// Relations are not cleared here, so building a second time on the same instance throws
-		// when it removes related tables.
-		dataSet.Tables.Clear();
+		dataSet.Reset();
 		ReportRowTable headerRows;
 		DataTable table;
 		string sql = string.Empty;
