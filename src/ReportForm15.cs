@@ -1633,12 +1633,17 @@ public sealed class ReportForm15 : DevExpress.XtraEditors.XtraForm
 		db.AddParameter(StringTable.GetString2(-1716628805), Settings2.CompanyId);
 		db.AddParameter(StringTable.GetString2(-1716628771), 1);
 		db.AddParameter(StringTable.GetString2(-1717019316), Settings2.DecimalPlaces);
-		// TryExecute reports failure through its out value, not by throwing. So the success line
-		// is added unless an exception actually escapes.
 		try
 		{
-			db.TryExecute(out lastError);
-			log += StringTable.GetString2(-1717019329);
+			if (db.TryExecute(out lastError) > 0)
+			{
+				errorCount++;
+				log = log + StringTable.GetString2(-1717019361) + lastError + StringTable.GetString2(-1716765719);
+			}
+			else
+			{
+				log += StringTable.GetString2(-1717019329);
+			}
 		}
 		catch (global::System.Exception)
 		{
