@@ -230,7 +230,7 @@ public sealed class DateRangeReportForm2 : XtraForm
     private void btnCobaAda_Click(object sender, EventArgs e)
     {
         m_report.FillFirstLookUp(cobaVie);
-        cobaAda.EditValue = cobaVie.Text;
+        cobaAda.EditValue = cobaVie.EditValue;
     }
     /// <summary>
     /// Keeps the second lookup in step with the first whenever the first changes.

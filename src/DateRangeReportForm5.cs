@@ -109,9 +109,9 @@ public sealed class DateRangeReportForm5 : DevExpress.XtraEditors.XtraForm
     private void R_Tanggal_SimpleButton_Click(object sender, System.EventArgs e)
     {
         R_Stokawal_Cabang.FillFirstLookUp(R_GridLookUpEditLokasiFrom);
-        // The To location is copied from the From text, so a single pick gives a one-location
+        // The To location is copied from the From value, so a single pick gives a one-location
         // range.
-        R_GridLookUpEditLokasiTo.EditValue = R_GridLookUpEditLokasiFrom.Text;
+        R_GridLookUpEditLokasiTo.EditValue = R_GridLookUpEditLokasiFrom.EditValue;
     }
     private void R_TanggalAkhir_SimpleButton_Click(object sender, System.EventArgs e)
     {

@@ -389,8 +389,8 @@ public sealed class PeriodReportForm : DevExpress.XtraEditors.XtraForm
     {
         this.reportActions.FillFirstLookUp(this.fromItemLookUp);
         // The upper item bound is seeded from the lower one, so a single pick produces a one-item
-        // range. The value copied here is the displayed Text, not the EditValue.
-        this.toItemLookUp.EditValue = this.fromItemLookUp.Text;
+        // range.
+        this.toItemLookUp.EditValue = this.fromItemLookUp.EditValue;
     }
 
     private void FromItemLookUp_EditValueChanged(object sender, EventArgs e)

@@ -492,7 +492,7 @@ public sealed class ReportExportForm : DevExpress.XtraEditors.XtraForm {
         void OnBrowseFromUnitClick(object o, EventArgs ez)
         {
             _reportActions.FillFirstLookUp(cbeTadiNpp);
-            cbeTadiDonVi.EditValue = cbeTadiNpp.Text;
+            cbeTadiDonVi.EditValue = cbeTadiNpp.EditValue;
         }
 
         /// <summary>

@@ -320,7 +320,7 @@ public sealed class ReportFilterForm10 : global::DevExpress.XtraEditors.XtraForm
 		this.reportActions.LoadDefaultTextByKey(this.lookupFrom, StringTable.GetString2(-1716758612));
 		// Copying the chosen "from" value into "to" turns a single pick into a one-item range,
 		// which the user can then widen.
-		this.lookupTo.EditValue = this.lookupFrom.Text;
+		this.lookupTo.EditValue = this.lookupFrom.EditValue;
 	}
 
 	private void OnLookupFromChanged(object sender, EventArgs e)

@@ -396,9 +396,9 @@ public sealed class ReportFilterForm11 : DevExpress.XtraEditors.XtraForm
     private void btnCustomerStart_Click(object sender, EventArgs e)
     {
         objSE.FillFirstLookUp(cboCustomerStart);
-        // Picking a start customer also copies its text into the end box, so a single pick filters
+        // Picking a start customer also copies its value into the end box, so a single pick filters
         // one customer until the end is changed.
-        cboCustomerEnd.EditValue = cboCustomerStart.Text;
+        cboCustomerEnd.EditValue = cboCustomerStart.EditValue;
     }
 
     /// <summary>
@@ -457,7 +457,7 @@ public sealed class ReportFilterForm11 : DevExpress.XtraEditors.XtraForm
     private void btnCompanyStart_Click(object sender, EventArgs e)
     {
         objSE.FillSecondLookUp(cboCompanyStart);
-        cboCompanyEnd.EditValue = cboCompanyStart.Text;
+        cboCompanyEnd.EditValue = cboCompanyStart.EditValue;
     }
 
     private void btnCompanyEnd_Click(object sender, EventArgs e)

@@ -260,8 +260,8 @@ public sealed class ReportFilterForm13 : DevExpress.XtraEditors.XtraForm
     private void btnLookupFrom_Click(object sender, EventArgs e)
     {
         reportActions.LoadDefaultTextByKey(lookupFrom, StringTable.GetString2(-1716759487));
-        // Uses the editor's Text, unlike the EditValueChanged handler, which copies EditValue.
-        lookupTo.EditValue = lookupFrom.Text;
+        // Copies EditValue, as the EditValueChanged handler does.
+        lookupTo.EditValue = lookupFrom.EditValue;
     }
     private void lookupFrom_EditValueChanged(object sender, EventArgs e)
     {

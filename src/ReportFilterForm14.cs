@@ -419,9 +419,8 @@ public sealed class ReportFilterForm14 : XtraForm
     private void cmdRe_EditValueChanged(object sender, EventArgs e)
     {
         reportActions.FillFirstLookUp(lookRe);
-        // After filling lookRe, its display text is copied to lookSe as the edit value, not its
-        // key value.
-        lookSe.EditValue = lookRe.Text;
+        // After filling lookRe, its key value is copied to lookSe.
+        lookSe.EditValue = lookRe.EditValue;
     }
 
     private void lookRe_EditValueChanged(object sender, EventArgs e)

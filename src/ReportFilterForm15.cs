@@ -254,7 +254,7 @@ public sealed partial class ReportFilterForm15 : XtraForm
     private void sbCategory_Click(object sender, EventArgs e)
     {
         reportActions.LoadDefaultTextByKey(cmbCategory, "category_z_category");
-        txtCategoryName.EditValue = cmbCategory.Text;
+        txtCategoryName.EditValue = cmbCategory.EditValue;
     }
     private void cmbCategory_EditValueChanged(object sender, EventArgs e)
     {

@@ -301,9 +301,8 @@ public sealed class ReportFilterForm16 : DevExpress.XtraEditors.XtraForm
     private void btnMesfrupdate_Click(object sender, System.EventArgs e)
     {
         cls.LoadDefaultTextByKey(txtMesfr, StringTable.GetString2(-1716758612));
-        // The end machine is set from the display text here, but from EditValue in
-        // txtMesfr_EditValueChanged.
-        txtMesto.EditValue = txtMesfr.Text;
+        // The end machine is set from EditValue here, as in txtMesfr_EditValueChanged.
+        txtMesto.EditValue = txtMesfr.EditValue;
     }
 
     private void txtMesfr_EditValueChanged(object sender, System.EventArgs e)

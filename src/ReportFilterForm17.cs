@@ -310,9 +310,9 @@ public sealed class ReportFilterForm17 : DevExpress.XtraEditors.XtraForm
     private void OnTerminalFromSearchClick(object sender, System.EventArgs e)
     {
         reportActions.LoadDefaultTextByKey(terminalFromLookUp, StringTable.GetString2(-1716759487));
-        // Copies Text, not EditValue, into the upper bound, so the range starts as the single
-        // terminal that was picked.
-        terminalToLookUp.EditValue = terminalFromLookUp.Text;
+        // Copies the picked terminal into the upper bound, so the range starts as that single
+        // terminal.
+        terminalToLookUp.EditValue = terminalFromLookUp.EditValue;
     }
 
     private void OnTerminalFromChanged(object sender, System.EventArgs e)

@@ -293,9 +293,9 @@ public sealed class ReportFilterForm2 : DevExpress.XtraEditors.XtraForm
 	private void OnCodeFromButtonClick(object sender, EventArgs e)
 	{
 		this.reportActions.FillFirstLookUp(this.codeFromLookUp);
-		// Picking a start code also copies its display text into the end code, so a single pick
+		// Picking a start code also copies its value into the end code, so a single pick
 		// gives a one-code range until the user changes the end code.
-		this.codeToLookUp.EditValue = this.codeFromLookUp.Text;
+		this.codeToLookUp.EditValue = this.codeFromLookUp.EditValue;
 	}
 
 	private void OnCodeFromChanged(object sender, EventArgs e)

@@ -240,7 +240,7 @@ public sealed partial class ReportFilterForm3 : DevExpress.XtraEditors.XtraForm
     {
         clsPrint.FillFirstLookUp(lkBranch);
         // Picking a From branch also fills the To branch, so a single pick filters on one branch.
-        lkBranchTo.EditValue = lkBranch.Text;
+        lkBranchTo.EditValue = lkBranch.EditValue;
     }
 
     private void lkBranch_EditValueChanged(object sender, EventArgs e)

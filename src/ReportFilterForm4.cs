@@ -307,7 +307,7 @@ public sealed class ReportFilterForm4 : XtraForm
     void group1FromButton_Click(object sender, EventArgs e)
     {
         reportActions.FillFirstLookUp(group1FromLookup);
-        group1ToLookup.EditValue = group1FromLookup.Text;
+        group1ToLookup.EditValue = group1FromLookup.EditValue;
     }
 
     void group1FromLookup_EditValueChanged(object sender, EventArgs e)

@@ -356,8 +356,8 @@ public sealed class ReportFilterForm6 : DevExpress.XtraEditors.XtraForm
     private void btnGroupFrom_Click(object sender, EventArgs e)
     {
         reportActions.FillFirstLookUp(lepGroupFrom);
-        // The text is copied here, while the EditValueChanged handler copies the edit value.
-        lepGroupTo.EditValue = lepGroupFrom.Text;
+        // The edit value is copied here, as in the EditValueChanged handler.
+        lepGroupTo.EditValue = lepGroupFrom.EditValue;
     }
 
     /// <summary>

@@ -335,13 +335,13 @@ public sealed class ReportFilterForm9 : DevExpress.XtraEditors.XtraForm
     }
 
     /// <summary>
-    /// After the lookup fills From, To is set to the same text, giving a single-bill range until To
+    /// After the lookup fills From, To is set to the same value, giving a single-bill range until To
     /// is changed.
     /// </summary>
     private void btSearchToBillNo_Click(object sender, System.EventArgs e)
     {
         this.reportActions.FillFirstLookUp(this.txtFromBillNo);
-        this.txtToBillNo.EditValue = this.txtFromBillNo.Text;
+        this.txtToBillNo.EditValue = this.txtFromBillNo.EditValue;
     }
 
     /// <summary>

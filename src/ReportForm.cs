@@ -273,9 +273,8 @@ public sealed class ReportForm : XtraForm
     private void buttonSearchFrom_Click(object sender, EventArgs e)
     {
         reportActions.LoadDefaultTextByKey(lookUpFrom, StringTable.GetString2(-1716758612));
-        // The end code is set from the displayed text rather than the edit value, unlike the
-        // change handler above.
-        lookUpTo.EditValue = lookUpFrom.Text;
+        // The end code is set from the edit value, as in the change handler above.
+        lookUpTo.EditValue = lookUpFrom.EditValue;
     }
 
     private void lookUpFrom_EditValueChanged(object sender, EventArgs e)

@@ -458,7 +458,7 @@ public sealed class ReportForm11 : DevExpress.XtraEditors.XtraForm
         other.FillFirstLookUp(cboStore);
         // After a store is picked, the end of the range is set to the same store, giving a
         // one-store range by default.
-        cboOrderStore.EditValue = cboStore.Text;
+        cboOrderStore.EditValue = cboStore.EditValue;
     }
     private void cboStore_EditValueChanged(object sender, EventArgs e)
     {

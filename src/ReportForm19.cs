@@ -326,9 +326,9 @@ public sealed class ReportForm19 : XtraForm
     private void OnSearchSkuFromClick(object sender, EventArgs e)
     {
         this.reportActions.FillFirstLookUp(this.cboSkuFrom);
-        // This copies the From text, not its edit value, into the To editor, so the two ends start
-        // equal after a search. OnSkuFromChanged copies the edit value instead.
-        this.cboSkuTo.EditValue = this.cboSkuFrom.Text;
+        // This copies the From edit value into the To editor, so the two ends start equal after a
+        // search, as OnSkuFromChanged does.
+        this.cboSkuTo.EditValue = this.cboSkuFrom.EditValue;
     }
 
     private void OnSkuFromChanged(object sender, EventArgs e)

@@ -290,9 +290,9 @@ public sealed class ReportForm2 : DevExpress.XtraEditors.XtraForm
     private void btnIcaFromSearch_Click(object sender, EventArgs e)
     {
         reportActions.LoadDefaultTextByKey(lkpIcaFrom, StringTable.GetString2(-1716758612));
-        // The search fills the "from" terminal first and then copies its text into "to", so a
+        // The search fills the "from" terminal first and then copies its value into "to", so a
         // single pick gives a range of one terminal.
-        lkpIcaTo.EditValue = lkpIcaFrom.Text;
+        lkpIcaTo.EditValue = lkpIcaFrom.EditValue;
     }
 
     private void lkpIcaFrom_EditValueChanged(object sender, EventArgs e)

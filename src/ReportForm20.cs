@@ -280,7 +280,7 @@ public sealed partial class ReportForm20 : DevExpress.XtraEditors.XtraForm
         sm.FillFirstLookUp(lueCari);
         // After a lookup the range end is set to the same partner, so the default range covers one
         // partner.
-        cariProp.EditValue = lueCari.Text;
+        cariProp.EditValue = lueCari.EditValue;
     }
 
     private void lueCari_EditValueChanged(object sender, EventArgs e)

@@ -694,8 +694,8 @@ public sealed class ReportForm21 : XtraForm
     private void FromCustomerButton_Click(object sender, EventArgs e)
     {
         _reportActions.FillFirstLookUp(fromCustomerLookUp);
-        // The end customer is set from the start lookup's display text after the picker fills it.
-        toCustomerLookUp.EditValue = fromCustomerLookUp.Text;
+        // The end customer is set from the start lookup's value after the picker fills it.
+        toCustomerLookUp.EditValue = fromCustomerLookUp.EditValue;
     }
 
     private void ToCustomerButton_Click(object sender, EventArgs e)

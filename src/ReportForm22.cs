@@ -264,7 +264,7 @@ public sealed class ReportForm22 : DevExpress.XtraEditors.XtraForm
 	private void OnLookupFromButtonClick(object sender, System.EventArgs e)
 	{
 		this.reportActions.FillFirstLookUp(this.lookupFromEdit);
-		this.lookupToEdit.EditValue = this.lookupFromEdit.Text;
+		this.lookupToEdit.EditValue = this.lookupFromEdit.EditValue;
 	}
 	private void OnLookupFromChanged(object sender, System.EventArgs e)
 	{

@@ -220,9 +220,8 @@ public sealed partial class ReportForm23 : DevExpress.XtraEditors.XtraForm
     private void btnLookupFrom_Click(object sender, EventArgs e)
     {
         reportActions.LoadDefaultTextByKey(lkpFrom, StringTable.GetString2(-1716758612));
-        // The end is set from the display text here, while lkpFrom_EditValueChanged copies the
-        // edit value.
-        lkpTo.EditValue = lkpFrom.Text;
+        // The end is set from the edit value here, as in lkpFrom_EditValueChanged.
+        lkpTo.EditValue = lkpFrom.EditValue;
     }
 
     private void lkpFrom_EditValueChanged(object sender, EventArgs e)

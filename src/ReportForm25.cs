@@ -267,7 +267,7 @@ public sealed class ReportForm25 : XtraForm
         reportActions.LoadDefaultTextByKey(shipperFromLookUp, StringTable.GetString2(-1716759487));
         // Picking a start value copies it to the end, so the range starts as a single value until
         // the end is changed.
-        shipperToLookUp.EditValue = shipperFromLookUp.Text;
+        shipperToLookUp.EditValue = shipperFromLookUp.EditValue;
     }
 
     private void OnShipperFromChanged(object sender, EventArgs e)

@@ -338,9 +338,8 @@ public sealed partial class ReportForm26 : DevExpress.XtraEditors.XtraForm
     private void simpleButton1_Click(object sender, EventArgs e)
     {
         pbar.FillFirstLookUp(fromLme);
-        // The "to" end is set to the shown text of the "from" lookup rather than its edit value,
-        // so this relies on the text also being a valid key of toLme.
-        toLme.EditValue = fromLme.Text;
+        // The "to" end is set to the edit value of the "from" lookup.
+        toLme.EditValue = fromLme.EditValue;
     }
 
     private void fromLme_EditValueChanged(object sender, EventArgs e)

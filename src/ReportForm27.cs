@@ -494,9 +494,8 @@ public sealed class ReportForm27 : DevExpress.XtraEditors.XtraForm
 	private void fromSearchButton_Click(object sender, System.EventArgs e)
 	{
 		this.reportActions.FillFirstLookUp(this.fromLookUp);
-		// This copies the from lookup's displayed text into the to lookup's EditValue. It only
-		// matches an entry when the display text equals the key value.
-		this.toLookUp.EditValue = this.fromLookUp.Text;
+		// This copies the from lookup's EditValue into the to lookup's EditValue.
+		this.toLookUp.EditValue = this.fromLookUp.EditValue;
 	}
 	private void fromLookUp_EditValueChanged(object sender, System.EventArgs e)
 	{

@@ -308,9 +308,9 @@ public sealed class ReportForm29 : DevExpress.XtraEditors.XtraForm
         private void btnKategori2_Click(object sender, EventArgs e)
         {
             reportActions.FillFirstLookUp(cboKategori1);
-            // The end of the range takes the start's text, so one pick filters to a single
+            // The end of the range takes the start's value, so one pick filters to a single
             // category.
-            cboKategori2.EditValue = cboKategori1.Text;
+            cboKategori2.EditValue = cboKategori1.EditValue;
             
         }
 

@@ -455,13 +455,13 @@ public sealed class ReportForm30 : XtraForm
     }
 
     /// <summary>
-    /// Copies the picked value's text into the upper lookup, so a single pick gives a one-account
+    /// Copies the picked value into the upper lookup, so a single pick gives a one-account
     /// range.
     /// </summary>
     private void OnPickFromClick(object sender, EventArgs e)
     {
         _reportActions.LoadDefaultTextByKey(lookUpFrom, StringTable.GetString2(-1716758612));
-        lookUpTo.EditValue = lookUpFrom.Text;
+        lookUpTo.EditValue = lookUpFrom.EditValue;
     }
 
     /// <summary>

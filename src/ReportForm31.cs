@@ -583,7 +583,7 @@ public sealed class ReportForm31 : DevExpress.XtraEditors.XtraForm
         cReport.FillFirstLookUp(lookUpEditGroupFrom);
         // Copies the chosen start group into the end group, so a single pick becomes a range of
         // one group.
-        lookUpEditGroupTo.EditValue = lookUpEditGroupFrom.Text;
+        lookUpEditGroupTo.EditValue = lookUpEditGroupFrom.EditValue;
     }
     #endregion sbtnGroupFrom_Click
 

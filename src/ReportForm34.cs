@@ -387,13 +387,12 @@ public sealed class ReportForm34 : XtraForm
     }
 
     /// <summary>
-    /// After the picker fills the from box, the to box receives the displayed Text, not the
-    /// EditValue.
+    /// After the picker fills the from box, the to box receives its EditValue.
     /// </summary>
     void btnCountry_Click(object sender, System.EventArgs e)
     {
         this.clsPrn.FillFirstLookUp(this.cbLbrCountry);
-        this.tcLbrCountry.EditValue = this.cbLbrCountry.Text;
+        this.tcLbrCountry.EditValue = this.cbLbrCountry.EditValue;
     }
 
     /// <summary>
@@ -416,25 +415,25 @@ public sealed class ReportForm34 : XtraForm
     void btnCityFrom_Click(object sender, System.EventArgs e)
     {
         this.clsPrn.FillSecondLookUp(this.cbLbrCityFrom);
-        this.tcLbrCityFrom.EditValue = this.cbLbrCityFrom.Text;
+        this.tcLbrCityFrom.EditValue = this.cbLbrCityFrom.EditValue;
     }
 
     void btnCityTo_Click(object sender, System.EventArgs e)
     {
         this.clsPrn.FillSecondLookUp(this.cbLbrCityTo);
-        this.tcLbrCityTo.EditValue = this.cbLbrCityTo.Text;
+        this.tcLbrCityTo.EditValue = this.cbLbrCityTo.EditValue;
     }
 
     void btnArea_Click(object sender, System.EventArgs e)
     {
         this.clsPrn.FillSecondLookUp(this.cbLbrArea);
-        this.tcLbrArea.EditValue = this.cbLbrArea.Text;
+        this.tcLbrArea.EditValue = this.cbLbrArea.EditValue;
     }
 
     void btnDistrict_Click(object sender, System.EventArgs e)
     {
         this.clsPrn.FillSecondLookUp(this.cbLbrDistrict);
-        this.tcLbrDistrict.EditValue = this.cbLbrDistrict.Text;
+        this.tcLbrDistrict.EditValue = this.cbLbrDistrict.EditValue;
     }
 
     /// <summary>

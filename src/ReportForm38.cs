@@ -311,7 +311,7 @@ public sealed class ReportForm38 : XtraForm
     {
         this.reportActions.FillFirstLookUp(this.codeFromLookUp);
         // Choosing a start code also sets the end code, so the default range is a single code.
-        this.codeToLookUp.EditValue = this.codeFromLookUp.Text;
+        this.codeToLookUp.EditValue = this.codeFromLookUp.EditValue;
     }
     private void codeFromLookUp_EditValueChanged(Object sender, EventArgs e)
     {

@@ -351,7 +351,7 @@ public sealed class ReportForm4 : DevExpress.XtraEditors.XtraForm
     {
         // The upper code bound is set to the lower one, so a freshly picked code starts out as a
         // one-code range.
-        reportActions.FillFirstLookUp(fromCodeLookUp); toCodeLookUp.EditValue = fromCodeLookUp.Text;
+        reportActions.FillFirstLookUp(fromCodeLookUp); toCodeLookUp.EditValue = fromCodeLookUp.EditValue;
     }
     private void fromCodeLookUp_EditValueChanged(object sender, EventArgs e)
     {

@@ -637,9 +637,9 @@ public sealed partial class ReportForm43
     private void btnKho_Click(object _sender, EventArgs _e)
     {
         clsuserconfig.FillFirstLookUp(lookupKhoLuc);
-        // The end of the range is set to the start's display text, not its key. The
-        // EditValueChanged handler below copies the key instead.
-        lookupKhoDenLuc.EditValue = lookupKhoLuc.Text;
+        // The end of the range is set to the start's key, as the EditValueChanged handler below
+        // does.
+        lookupKhoDenLuc.EditValue = lookupKhoLuc.EditValue;
     }
 
     private void lookupKhoLuc_EditValueChanged(object _sender, EventArgs _e)
@@ -657,25 +657,25 @@ public sealed partial class ReportForm43
     private void btnMuc1_Click(object _sender, EventArgs _e)
     {
         clsuserconfig.FillSecondLookUp(lookupMuc1Luc);
-        lookupMuc1DenLuc.EditValue = lookupMuc1Luc.Text;
+        lookupMuc1DenLuc.EditValue = lookupMuc1Luc.EditValue;
     }
 
     private void btnMuc2_Click(object _sender, EventArgs _e)
     {
         clsuserconfig.FillSecondLookUp(lookupMuc2Luc);
-        lookupMuc2DenLuc.EditValue = lookupMuc2Luc.Text;
+        lookupMuc2DenLuc.EditValue = lookupMuc2Luc.EditValue;
     }
 
     private void btnMuc3_Click(object _sender, EventArgs _e)
     {
         clsuserconfig.FillSecondLookUp(lookupMuc3Luc);
-        lookupMuc3DenLuc.EditValue = lookupMuc3Luc.Text;
+        lookupMuc3DenLuc.EditValue = lookupMuc3Luc.EditValue;
     }
 
     private void btnMuc4_Click(object _sender, EventArgs _e)
     {
         clsuserconfig.FillSecondLookUp(lookupMuc4Luc);
-        lookupMuc4DenLuc.EditValue = lookupMuc4Luc.Text;
+        lookupMuc4DenLuc.EditValue = lookupMuc4Luc.EditValue;
     }
 
     private void lookupMuc1Luc_EditValueChanged(object _sender, EventArgs _e)

@@ -245,7 +245,7 @@ public sealed class ReportForm44 : DevExpress.XtraEditors.XtraForm
     private void groupFromButton_Click(object sender, EventArgs e)
     {
         this.reportActions.LoadDefaultTextByKey(this.groupFromLookUp, StringTable.GetString2(-1716758612));
-        this.groupToLookUp.EditValue = this.groupFromLookUp.Text;
+        this.groupToLookUp.EditValue = this.groupFromLookUp.EditValue;
     }
 
     private void groupFromLookUp_EditValueChanged(object sender, EventArgs e)

@@ -356,7 +356,7 @@ public sealed class ReportForm45 : XtraForm
         reportActions.FillFirstLookUp(cB_UnknowIMI1);
         // The "to" value is copied from the "from" value, so a single pick yields a one-value
         // range. The user can still change the second editor afterwards.
-        cB_UnknowIMI2.EditValue = cB_UnknowIMI1.Text;
+        cB_UnknowIMI2.EditValue = cB_UnknowIMI1.EditValue;
     }
 
     private void cB_UnknowIMI1_EditValueChanged(object sender, EventArgs e)

@@ -340,7 +340,7 @@ public sealed class ReportForm46 : XtraForm
         FReportActions.FillSecondLookUp(FromCode);
         // After the lookup is filled, copy the start code into the end code so a single code is
         // selected by default.
-        ToCode.EditValue = FromCode.Text;
+        ToCode.EditValue = FromCode.EditValue;
     }
 
     private void FromCode_EditValueChanged(object sender, EventArgs e)

@@ -299,7 +299,7 @@ public sealed class ReportForm6 : DevExpress.XtraEditors.XtraForm
         reportActions.LoadDefaultTextByKey(lkpSecondFrom, StringTable.GetString2(-1716758612));
         // The "to" end is set to match the picked "from" code, so a single pick gives a one-code
         // range. Pick "to" afterwards to widen it.
-        lkpSecondTo.EditValue = lkpSecondFrom.Text;
+        lkpSecondTo.EditValue = lkpSecondFrom.EditValue;
     }
     private void LkpSecondFrom_EditValueChanged(object sender, EventArgs e)
     {

@@ -392,9 +392,9 @@ public sealed class ReportForm7 : DevExpress.XtraEditors.XtraForm
 	private void simpleButton5_Click(object sender, EventArgs e)
 	{
 		reportActions.FillFirstLookUp(lookUpEdit5);
-		// The picker fills only lookUpEdit5, so its text is copied into lookUpEdit3 to keep the
+		// The picker fills only lookUpEdit5, so its value is copied into lookUpEdit3 to keep the
 		// pair equal.
-		lookUpEdit3.EditValue = lookUpEdit5.Text;
+		lookUpEdit3.EditValue = lookUpEdit5.EditValue;
 	}
 
 	private void lookUpEdit5_EditValueChanged(object sender, EventArgs e)

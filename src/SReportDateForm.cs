@@ -274,9 +274,9 @@ public sealed class ReportForm12 : XtraForm
     private void fromButton_Click(object sender, EventArgs e)
     {
         reportActions.FillSecondLookUp(fromLookUp);
-        // Copies the from text into the to lookup, so a single chosen code gives a range of one
+        // Copies the from value into the to lookup, so a single chosen code gives a range of one
         // value.
-        toLookUp.EditValue = fromLookUp.Text;
+        toLookUp.EditValue = fromLookUp.EditValue;
     }
 
     private void fromLookUp_EditValueChanged(object sender, EventArgs e)

@@ -477,9 +477,9 @@ public sealed class SalesReportForm : XtraForm
 	private void OnFirstFromButtonClick(object sender, EventArgs e)
 	{
 		reportActions.FillFirstLookUp(firstFromLookup);
-		// Picking a "from" value copies its text into "to", so a single pick filters on one value.
+		// Picking a "from" value copies it into "to", so a single pick filters on one value.
 		// "To" can be changed afterwards.
-		firstToLookup.EditValue = firstFromLookup.Text;
+		firstToLookup.EditValue = firstFromLookup.EditValue;
 	}
 	private void OnFirstFromLookupChanged(object sender, EventArgs e)
 	{
@@ -493,7 +493,7 @@ public sealed class SalesReportForm : XtraForm
 	private void OnSecondFromButtonClick(object sender, EventArgs e)
 	{
 		reportActions.FillSecondLookUp(secondFromLookup);
-		secondToLookup.EditValue = secondFromLookup.Text;
+		secondToLookup.EditValue = secondFromLookup.EditValue;
 	}
 	private void OnSecondFromLookupChanged(object sender, EventArgs e)
 	{

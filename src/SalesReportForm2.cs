@@ -477,7 +477,7 @@ public sealed class SalesReportForm2 : XtraForm
 
         // The code lookup follows the name lookup, here and in the EditValueChanged handler, so
         // both fields hold the same value. BuildFieldFilter requires both to be non-empty.
-        posCodeLookUp.EditValue = posLookUp.Text;
+        posCodeLookUp.EditValue = posLookUp.EditValue;
     }
 
     private void PosLookUp_EditValueChanged(object sender, EventArgs e)
