@@ -223,6 +223,7 @@ public sealed partial class ReportFilterForm3 : DevExpress.XtraEditors.XtraForm
     private void LoadReportData(string strReportTitle)
     {
         GetDateRange();
+        dstPriceListPromotion.Tables.Clear();
         if (strReportTitle == StringTable.GetString2(-1716871277))
         {
             SetDataTable(BuildSummaryQuery());
