@@ -260,7 +260,7 @@ public sealed class ReportFilterForm6 : DevExpress.XtraEditors.XtraForm
         DataTable dtPlugin;
         string pSQL = string.Empty;
         _fromDate = dtpFromDate.DateTime;
-        _toDate = dtpToDate.DateTime;
+        _toDate = dtpToDate.DateTime.AddDays(1d).AddMilliseconds(-1d);
 
         pSQL = str;
         postgresAccess.SetCommandText(pSQL);
