@@ -1,0 +1,89 @@
+using System;
+using System.Data;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+/// <summary>
+/// The report, schedule and search windows' own jobs (issue 27), run through their forms.
+/// </summary>
+public class ReportScheduleAndSearchWindowsTests
+{
+    // A window's private handler that takes arguments (CallJoinTests.Call takes none).
+    private static void Run(Form form, string method, params object[] args)
+    {
+        form.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, args);
+    }
+
+    [Fact]
+    public void ShowWithoutACustomerLeavesAdjustOff()
+    {
+        using (new ModalCloser())
+        using (SalesLedgerForm form = new SalesLedgerForm())
+        {
+            form.Show();
+            Application.DoEvents();
+            CallJoinTests.Field<DevExpress.XtraEditors.LookUpEdit>(form, "customerLookup").EditValue = null;
+            Run(form, "showButton_Click", form, EventArgs.Empty);
+            // Adjust hands the customer's value to its dialog, so with none it must stay off.
+            Assert.False(CallJoinTests.Field<DevExpress.XtraEditors.SimpleButton>(form, "adjustButton").Enabled);
+        }
+    }
+
+    [Fact]
+    public void LedgerRunsToTheEndOfItsLastDay()
+    {
+        using (new ModalCloser())
+        using (ReportForm4 form = new ReportForm4())
+        {
+            form.Show();
+            Application.DoEvents();
+            CallJoinTests.Field<DevExpress.XtraEditors.DateEdit>(form, "fromDateEdit").EditValue = new DateTime(2030, 3, 1);
+            CallJoinTests.Field<DevExpress.XtraEditors.DateEdit>(form, "toDateEdit").EditValue = new DateTime(2030, 3, 15);
+            Run(form, "PrepareData", "no such title");
+            Assert.Equal(new DateTime(2030, 3, 16).AddMilliseconds(-1), CallJoinTests.Field<DateTime>(form, "endDate"));
+        }
+    }
+
+    [Fact]
+    public void ASecondExportKeepsTheChosenDay()
+    {
+        using (new ModalCloser())
+        using (ReportForm30 form = new ReportForm30(string.Empty))
+        {
+            form.Show();
+            Application.DoEvents();
+            CallJoinTests.Field<DevExpress.XtraEditors.DateEdit>(form, "dateEditReport").EditValue = new DateTime(2030, 3, 15);
+            CallJoinTests.Call(form, "FillExportGrid");
+            CallJoinTests.Call(form, "FillExportGrid");
+            Assert.Equal(new DateTime(2030, 3, 16).AddMilliseconds(-1), CallJoinTests.Field<DateTime>(form, "_reportDate"));
+        }
+    }
+
+    [Fact]
+    public void TheEndCodeButtonCopiesTheStartKey()
+    {
+        using (new ModalCloser())
+        using (ReportForm42 form = new ReportForm42())
+        {
+            form.Show();
+            Application.DoEvents();
+            // The lookups' rows come through hidden SQL; here both hold one customer, keyed by code and shown by name.
+            DataTable customers = new DataTable();
+            customers.Columns.Add("code");
+            customers.Columns.Add("name");
+            customers.Rows.Add("RS-1", "First customer");
+            DevExpress.XtraEditors.LookUpEdit start = CallJoinTests.Field<DevExpress.XtraEditors.LookUpEdit>(form, "cmbEndUser");
+            DevExpress.XtraEditors.LookUpEdit end = CallJoinTests.Field<DevExpress.XtraEditors.LookUpEdit>(form, "cmbNamaPelanggan");
+            foreach (DevExpress.XtraEditors.LookUpEdit lookup in new[] { start, end })
+            {
+                lookup.Properties.ValueMember = "code";
+                lookup.Properties.DisplayMember = "name";
+                lookup.Properties.DataSource = customers;
+            }
+            start.EditValue = "RS-1";
+            Run(form, "btnEnd_Click", form, EventArgs.Empty);
+            Assert.Equal("RS-1", end.EditValue);
+        }
+    }
+}
