@@ -205,8 +205,14 @@ public sealed class SpreadsheetImportForm : XtraForm
         if (o_Workbook == null)
         {
             // After a finished or stopped run the workbook is closed and set to null, so a second
-            // run reopens the same file here.
+            // run reopens the same file here. A file that cannot be opened ends the run, and the
+            // controls are restored.
             ReadFile();
+            if (o_Workbook == null)
+            {
+                base.Invoke(dge_Enable_All_Command);
+                return;
+            }
         }
         String sShtName = cmbShtName.Text.Trim();
         o_Cur_Sheet = o_Workbook.GetSheet(sShtName);
