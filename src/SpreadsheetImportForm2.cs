@@ -158,6 +158,7 @@ public sealed class SpreadsheetImportForm2 : DevExpress.XtraEditors.XtraForm
         {
             MessageBox.Show(workbookReader.GetStatusMessage(), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
             txtFile.Text = string.Empty;
+            workbookReader = null;
             return;
         }
 
@@ -235,6 +236,14 @@ public sealed class SpreadsheetImportForm2 : DevExpress.XtraEditors.XtraForm
             return;
         }
 
+        // The workbook is opened again for each run, because the completion and failure handlers
+        // close the reader and set it to null. A file that cannot be opened stops the run here.
+        LoadWorkbook();
+        if (workbookReader == null)
+        {
+            return;
+        }
+
         statusLog = string.Empty;
 
         // ตั้งค่าใช้งานของ Control 
@@ -248,9 +257,6 @@ public sealed class SpreadsheetImportForm2 : DevExpress.XtraEditors.XtraForm
         cboTableExcel.Enabled = false;
         // While this is true, FormClosing refuses to close the dialog.
         isProcessing = true;
-        // The workbook is opened again for each run, because the completion and failure handlers
-        // close the reader and set it to null.
-        LoadWorkbook();
 
         // The file type chosen by the caller picks which column layout the worker thread reads.
         // The mapping from type to method is not in name order.
