@@ -173,6 +173,7 @@ public sealed partial class DataImportForm : DevExpress.XtraEditors.XtraForm
         }
         catch (Exception)
         {
+            connection.Close();
             return;
         }
 
@@ -183,7 +184,7 @@ public sealed partial class DataImportForm : DevExpress.XtraEditors.XtraForm
             BeepPlayer.aoys(row[StringTable.GetString2(-1716632045)]);
             cboServer.Properties.Items.Add(code);
         }
-        // The connection is dropped without Close. The reader has already been closed above.
+        connection.Close();
         connection = null;
     }
     #endregion

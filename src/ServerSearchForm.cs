@@ -362,6 +362,7 @@ public sealed class ServerSearchForm : DevExpress.XtraEditors.XtraForm
 		}
 		catch (Exception)
 		{
+			myConnection.Close();
 			return;
 		}
 		// The combo items are cleared only after the query succeeds, so a failure keeps the old
@@ -371,6 +372,7 @@ public sealed class ServerSearchForm : DevExpress.XtraEditors.XtraForm
 		{
 			cb.Properties.Items.Add(BeepPlayer.ToSafeString(dr[StringTable.GetString2(-1716618453)]));
 		}
+		myConnection.Close();
 		myConnection = null;
 	}
 
