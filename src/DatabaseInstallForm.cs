@@ -242,9 +242,9 @@ public sealed class DatabaseInstallForm : XtraForm
         marqueeProgressBarControl1.Properties.Stopped = true;
         simpleButton8.Visible = true;
         ComboBoxEdit1.Enabled = true;
-        // IndexOf > 0 means a match at position 0 counts as no match. An empty log also takes the
+        // A marker found at any position, including 0, counts as a failure. An empty log takes the
         // success branch.
-        if (restoreLog.IndexOf(StringTable.GetString2(-1717031537)) > 0)
+        if (restoreLog.IndexOf(StringTable.GetString2(-1717031537)) >= 0)
         {
             _y = StringTable.GetString2(-1717001871);
             MessageBox.Show(this, _y, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Stop);
