@@ -812,9 +812,12 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
                 DataRow source = dt.Rows[i];
                 newRow = itemTable.NewRow();
 
-                // Keeps only the digits of the key. A key with no digits makes Convert.ToInt32
-                // throw, and a digit run too large for an int overflows.
-                sequence = Convert.ToInt32(BeepPlayer.DigitsOnly(BeepPlayer.ToText(source[StringTable.GetString2(-1716777419)])));
+                // Keeps only the digits after the last separator of the key, the line's running
+                // sequence. A tail with no digits gives 0.
+                string key = BeepPlayer.ToText(source[StringTable.GetString2(-1716777419)]);
+                string separator = StringTable.GetString2(-1716780676);
+                int cut = key.LastIndexOf(separator);
+                int.TryParse(BeepPlayer.DigitsOnly(cut < 0 ? key : key.Substring(cut + separator.Length)), out sequence);
                 newRow[StringTable.GetString2(-1716777419)] = BeepPlayer.ToText(source[StringTable.GetString2(-1716777419)]);
                 if (!isForced)
                 {
