@@ -570,6 +570,7 @@ sealed internal class TransactionRepository
 		value = default(decimal);
 		sql += " SELECT MaximumCustomerOrder MaxCustomerOrd ";
 		sql += " FROM Settings_Itmes_Limit ";
+		sql += " WHERE (RowIndex = @pRowIndex) ";
 		this.db = new PostgresAccess(SharedState.ConnectionString);
 		this.db.SetQuery(sql);
 		this.db.AddParameter("@pRowIndex", rowIndex);
@@ -598,6 +599,7 @@ sealed internal class TransactionRepository
             value = default(decimal);
             sql += " SELECT MaximumSalesOrder MaxSalesOrder ";
             sql += " FROM Settings_Itmes_Limit ";
+            sql += " WHERE (RowIndex = @pRowIndex) ";
             this.db = new PostgresAccess(SharedState.ConnectionString);
             this.db.SetQuery(sql);
             this.db.AddParameter("@pRowIndex", rowIndex);
@@ -626,6 +628,7 @@ sealed internal class TransactionRepository
             value = default(decimal);
             sql += " SELECT MaximumCustomerPickup MaxCustomerPickup ";
             sql += " FROM Settings_Itmes_Limit ";
+            sql += " WHERE (RowIndex = @pRowIndex) ";
             this.db = new PostgresAccess(SharedState.ConnectionString);
             this.db.SetQuery(sql);
             this.db.AddParameter("@pRowIndex", rowIndex);
@@ -654,6 +657,7 @@ sealed internal class TransactionRepository
             value = default(decimal);
             sql += " SELECT MaximumInvoice MaxInv ";
             sql += " FROM Settings_Itmes_Limit ";
+            sql += " WHERE (RowIndex = @pRowIndex) ";
             this.db = new PostgresAccess(SharedState.ConnectionString);
             this.db.SetQuery(sql);
             this.db.AddParameter("@pRowIndex", rowIndex);
