@@ -1,0 +1,106 @@
+using static TestDatabase;
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+/// <summary>
+/// The mends of issue 27 to the branch and limit queries, the tree browser's menu and the workbook import, run
+/// through their own code on the local PostgreSQL.
+/// </summary>
+public class ImportTransactionAndUpdateTests
+{
+    private static object Call(object target, string method, params object[] args)
+    {
+        return target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(target, args);
+    }
+
+    [Fact]
+    public void BranchIfsCodeChangesOnlyTheNamedBranch()
+    {
+        Sql("delete from BankBranchLookUp where BankName = 'IT-BANK';"
+            + " insert into BankBranchLookUp (BankName, BranchName, IfsCode) values ('IT-BANK', 'IT-1', 1), ('IT-BANK', 'IT-2', 2)");
+        try
+        {
+            new TransactionRepository().InsertRecord("IT-BANK", "IT-1", 11m, 0m);
+            Assert.Equal(11m, Sql("select IfsCode from BankBranchLookUp where BankName = 'IT-BANK' and BranchName = 'IT-1'"));
+            Assert.Equal(2m, Sql("select IfsCode from BankBranchLookUp where BankName = 'IT-BANK' and BranchName = 'IT-2'"));
+        }
+        finally
+        {
+            Sql("delete from BankBranchLookUp where BankName = 'IT-BANK'");
+        }
+    }
+
+    [Fact]
+    public void TreeMenuNewOpensTheAddDialog()
+    {
+        // The user may add entries here but not delete them.
+        string user = "'" + Bootstrapper.CurrentUser + "'";
+        Sql("insert into SysUserRight values (" + user + ", 'buttonGruupCashier', " + (int)Bootstrapper.AccessLevel.ayi + ") on conflict do nothing");
+        // Adding restarts the cache synchronizer, which the program starts at sign-in.
+        new CacheSynchronizer(SharedState.CurrentSession.BuildConnectionString());
+        try
+        {
+            using (ModalCloser closer = new ModalCloser())
+            using (TreeBrowserForm form = new TreeBrowserForm())
+            {
+                form.Show();
+                Application.DoEvents();
+                Call(form, "HandleMenuCommand", null, "mnuNew");
+                Assert.Contains(closer.Closed, c => c.StartsWith("CodeEditForm"));
+                form.Close();
+            }
+        }
+        finally
+        {
+            CacheSynchronizer.GetInstance().Stop();
+            Sql("delete from SysUserRight where UserCode = " + user + " and FormKey = 'buttonGruupCashier'");
+        }
+    }
+
+    [Fact]
+    public void CreditLimitCountsEveryCreditInvoiceOfTheDay()
+    {
+        // A limit of 100 and two credit invoices of 30 today: with the running total (which includes today) and a new
+        // amount of 10 the limit is passed.
+        string today = "'" + DateTime.Today.ToString("yyyy-MM-dd") + "'";
+        string mine = "CreditAmt1 = 29.999 and CreditAmt2 = 0.001";
+        Sql("delete from Settings_Itmes_Limit where RowIndex = 'IT-L'; delete from Invoice where " + mine + ";"
+            + " insert into Settings_Itmes_Limit (RowIndex, MaximumItems, CreditBalance, MaximumCustomerOrder) values ('IT-L', 100, 0, 0);"
+            + " insert into Invoice values (" + today + ", 1, 29.999, 0.001, 0, 0, 0), (" + today + ", 1, 29.999, 0.001, 0, 0, 0)");
+        try
+        {
+            using (new ModalCloser())
+            {
+                Assert.Equal(1, new TransactionRepository().ValidateLimits("IT-L", 10m));
+            }
+        }
+        finally
+        {
+            Sql("delete from Settings_Itmes_Limit where RowIndex = 'IT-L'; delete from Invoice where " + mine);
+        }
+    }
+
+    [Fact]
+    public void SecondImportRunWhoseFileCannotBeReopenedRestoresTheControls()
+    {
+        using (new ModalCloser())
+        using (SpreadsheetImportForm form = new SpreadsheetImportForm())
+        {
+            form.Show();
+            Application.DoEvents();
+            // As a started run leaves them: the workbook of the first run closed, the controls locked; the file can no
+            // longer be opened.
+            typeof(SpreadsheetImportForm).GetField("sFName", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, "/nonexistent/it-import.xls");
+            typeof(SpreadsheetImportForm).GetField("bProcessing", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, true);
+            DevExpress.XtraEditors.SimpleButton openFile = CallJoinTests.Field<DevExpress.XtraEditors.SimpleButton>(form, "btnOpenFile");
+            openFile.Enabled = false;
+            Call(form, "ImportThreadStart");
+            Assert.False(CallJoinTests.Field<bool>(form, "bProcessing"));
+            Assert.True(openFile.Enabled);
+            form.Close();
+        }
+    }
+}
