@@ -442,16 +442,15 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
                 return result;
             }
 
-            // The payment is posted once per load. The flag is cleared straight away, so a second
-            // save in the same session does not post it again. A zero amount posts nothing but
-            // still clears the flag.
+            // The payment is posted once per load. The flag is cleared once the batch commits, so
+            // a later save in the same session does not post it again. A zero amount posts nothing
+            // but still clears the flag.
             if (dataLoaded == true)
             {
                 if (componentAmount2 != decimal.Zero)
                 {
                     priceCalculator.PostPayment(documentNumber, invoiceGroup, documentTime, defaultOwner, componentAmount2, customerLookUp.EditValue.ToString(), codeEdit2.EditValue.ToString(), StringTable.GetString2(-1717535494), ref insertQuery);
                 }
-                dataLoaded = false;
             }
 
             // The extra charge is posted under a separate number, the document number plus a fixed
@@ -589,6 +588,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
                 currentFile = documentNumber;
                 lineReference = statusCombo.Text;
                 createdAt = dateEdit.DateTime;
+                dataLoaded = false;
 
                 if (isCopy == false)
                 {
@@ -1152,7 +1152,6 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
                 {
                     priceCalculator.PostPayment(documentNumber, invoiceGroup, documentTime, defaultOwner, componentAmount2, customerLookUp.EditValue.ToString(), codeEdit2.EditValue.ToString(), StringTable.GetString2(-1717535494), ref updateQuery);
                 }
-                dataLoaded = false;
             }
 
             if (standardCost > decimal.Zero && memo.Equals(StringTable.GetString2(-1716777903)))
@@ -1268,6 +1267,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
                 currentFile = documentNumber;
                 lineReference = statusCombo.Text;
                 createdAt = dateEdit.DateTime;
+                dataLoaded = false;
 
                 if (isCopy == false)
                 {

@@ -1339,7 +1339,6 @@ using System.Windows.Forms;
                     {
                         priceCalculator.AppendPaymentEntry(documentNo, invoiceGroup, documentTime, defaultOwner, componentAmount2, customerLookUp.EditValue.ToString(), codeEdit2.EditValue.ToString(), StringTable.GetString2(-1717535494), ref updateQuery);
                     }
-                    dataLoaded = false;
                 }
                 string paymentKey = currentFile + StringTable.GetString2(-1717566812);
                 priceCalculator.RemovePaymentEntry(paymentKey, defaultOwner, StringTable.GetString2(-1717541648), ref updateQuery);
@@ -1456,6 +1455,7 @@ using System.Windows.Forms;
                     currentFile = documentNo;
                     lineReference = statusCombo.Text;
                     createdAt = dateEdit.DateTime;
+                    dataLoaded = false;
                     if (showErrors && !isCopy)
                     {
                         infoText = accountService.GetPeriodNotice(documentTime);
