@@ -572,6 +572,10 @@ internal sealed class RecordValidator2 {
         string message = string.Empty;
         string query = StringTable.GetString2(-1717089797);
         DataTable data = this.localSession.anpm(query);
+        if (data == null) {
+            status = 2;
+            return message = table + StringTable.GetString2(-1717080812);
+        }
         foreach (DataRow row in data.Rows) {
             string key = BeepPlayer.aoys(row[StringTable.GetString2(-1716729135)]);
             query = StringTable.GetString2(-1717089842);
@@ -633,6 +637,10 @@ internal sealed class RecordValidator2 {
         string message = string.Empty;
         string query = StringTable.GetString2(-1717090027);
         DataTable data = this.localSession.anpm(query);
+        if (data == null) {
+            status = 2;
+            return message = table + StringTable.GetString2(-1717080812);
+        }
         foreach (DataRow row in data.Rows) {
             string key = BeepPlayer.aoys(row[StringTable.GetString2(-1716729135)]);
             query = StringTable.GetString2(-1717090055);
@@ -695,6 +703,10 @@ internal sealed class RecordValidator2 {
         string message = string.Empty;
         string query = StringTable.GetString2(-1717090238);
         DataTable data = this.localSession.anpm(query);
+        if (data == null) {
+            status = 2;
+            return message = table + StringTable.GetString2(-1717080812);
+        }
         foreach (DataRow row in data.Rows) {
             string key = BeepPlayer.aoys(row[StringTable.GetString2(-1716729135)]);
             query = StringTable.GetString2(-1717090261);
