@@ -395,11 +395,11 @@ public sealed class InvoiceEntryForm : XtraForm
 			OnGenerateClick(null, null);
 			return;
 		}
-		bool hasCurrency = _lookupService.HasMatchingRowAlt(cboCurrency.EditValue.ToString());
+		bool hasCurrency = _lookupService.HasMatchingRowAlt(System.Convert.ToString(cboCurrency.EditValue));
 		message = string.Empty;
 		if (!hasCurrency)
 		{
-			message = StringTable.GetString2(-1717062732) + cboCurrency.EditValue.ToString() + StringTable.GetString2(-1717062794);
+			message = StringTable.GetString2(-1717062732) + System.Convert.ToString(cboCurrency.EditValue) + StringTable.GetString2(-1717062794);
 			MessageBox.Show(message, AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 			return;
 		}
