@@ -1424,8 +1424,8 @@ public sealed class AccountLookup : DevExpress.XtraEditors.XtraForm
     }
 
     /// <summary>
-    /// Returns true whenever no DataException is thrown, whatever aicg() returns. The audit record
-    /// is written only when aicg() returns 0. Other exception types propagate and stop the loop in
+    /// Returns true only when aicg() returns 0 without a DataException; the audit record is
+    /// written only in that case. Other exception types propagate and stop the loop in
     /// OnDeleteClick part-way.
     /// </summary>
     private bool DeleteBarcode(String barcode)
@@ -1437,15 +1437,13 @@ public sealed class AccountLookup : DevExpress.XtraEditors.XtraForm
             deleteAccess = new PostgresAccess(SharedState.ConnectionString);
             deleteAccess.aice(PostgresAccess.ConnectionPhase.Delete, stockTableName);
             deleteAccess.aice(StringTable.GetString2(-1716721456), StringTable.GetString2(-1716768230), barcode, string.Empty);
-            if (deleteAccess.aicg() == 0)
+            result = deleteAccess.aicg() == 0;
+            if (result)
             {
                 EmptyMarker.wys(EmptyMarker.AuditAction2.iTell_UpdPj, barcode, StringTable.GetString2(-1716537453),
                          EmptyMarker.AuditSeverity.iSystem, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.aioy(),
                          Settings2.ActiveScope, DateTime.Now, AppInfo.FifthText, Application.ProductVersion);
             }
-
-
-            result = true;
         }
         catch (DataException ex)
         {
