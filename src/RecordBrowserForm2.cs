@@ -199,6 +199,8 @@ public sealed class RecordBrowserForm2 : DevExpress.XtraEditors.XtraForm
             query.EndStatement();
             if (query.Execute(out error) == 0)
                 ReloadData();
+            else
+                MessageBox.Show(indexes[i] + Environment.NewLine + error, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Error);
             query = null;
         }
     }

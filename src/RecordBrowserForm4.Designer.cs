@@ -144,6 +144,9 @@ public sealed class RecordBrowserForm4 : DevExpress.XtraEditors.XtraForm {
             query.EndStatement();
             int result = query.Execute(out error);
             query = null;
+            if (result != 0) {
+                System.Windows.Forms.MessageBox.Show(codes[index] + System.Environment.NewLine + error, AppInfo.Title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+            }
         }
         ReloadRecords();
     }

@@ -162,6 +162,10 @@ public sealed class RecordListForm10 : DevExpress.XtraEditors.XtraForm
             {                   
                 Locdulieu();
             }
+            else
+            {
+                MessageBox.Show(pac001[i] + Environment.NewLine + msg, AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
     }
 

@@ -212,11 +212,15 @@ public sealed class RecordListForm8 : XtraForm
 			builder.AddStatement();
 			int result = builder.Execute(out error);
 			builder = null;
-			// A result of 0 means success. A failed update leaves the grid as it is and does not
-			// stop the remaining rows.
+			// A result of 0 means success. A failed update leaves the grid as it is, shows the
+			// error and does not stop the remaining rows.
 			if (result == 0)
 			{
 				this.ReloadData();
+			}
+			else
+			{
+				MessageBox.Show(documentNos[i] + Environment.NewLine + error, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Error);
 			}
 		}
 	}

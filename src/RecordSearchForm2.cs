@@ -147,6 +147,7 @@ public sealed class RecordSearchForm2 : DevExpress.XtraEditors.XtraForm
             int result = query.Execute(out error);
             query = null;
             if (result == 0) { ReloadRecords(); }
+            else { MessageBox.Show(codes[index] + Environment.NewLine + error, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Error); }
         }
     }
 
