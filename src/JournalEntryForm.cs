@@ -151,7 +151,7 @@ public sealed class JournalEntryForm : DevExpress.XtraEditors.XtraForm
     private void LoadVouchers()
     {
         string left = string.Empty;
-        if (this.subjectSelectEdit.EditValue.ToString().Equals(string.Empty) && !this.emendCheck.Checked)
+        if (Convert.ToString(this.subjectSelectEdit.EditValue).Equals(string.Empty) && !this.emendCheck.Checked)
         {
             this.businessDetailGrid.DataSource = null;
             return;
@@ -161,7 +161,7 @@ public sealed class JournalEntryForm : DevExpress.XtraEditors.XtraForm
             left = "select  \r\n\t\ta.KMBM,\r\n\t\ta.PZZY,\r\n\t\ta.ZTBM,\r\n\t\ta.YESL,\r\n\t\ta.YEDATE as 'PZRQ',\r\n\t\ta.JFJE as 'JE',\r\n\t\tb.KMMC,\r\n\t\tb.YEFX,\r\n\t\tb.XJBZ,\r\n\t\tb.XMBM\r\n\t\t\r\n\tfrom initvoucher a left join initdetail as b\r\n\ton a.KMBM=b.KMBM";
             // The WHERE clause is added only when a subject is chosen. Without it, every
             // initvoucher row of every attribute is returned, ordered by subject code.
-            if (!this.subjectSelectEdit.EditValue.ToString().Equals(string.Empty))
+            if (!Convert.ToString(this.subjectSelectEdit.EditValue).Equals(string.Empty))
             {
                 left += "\r\n\t\twhere a.PZATTR='借方' and b.KMBM=@KMBM and a.PZZY like @PZZY";
             }
@@ -170,7 +170,7 @@ public sealed class JournalEntryForm : DevExpress.XtraEditors.XtraForm
         else if (this.JPZB.Equals("贷方凭证"))
         {
             left = "select  \r\n\t\ta.KMBM,\r\n\t\ta.PZZY,\r\n\t\ta.ZTBM,\r\n\t\ta.YESL,\r\n\t\ta.YEDATE as 'PZRQ',\r\n\t\ta.DFJE as 'JE',\r\n\t\tb.KMMC,\r\n\t\tb.YEFX,\r\n\t\tb.XJBZ,\r\n\t\tb.XMBM\r\n\t\t\r\n\tfrom initvoucher a left join initdetail as b\r\n\ton a.KMBM=b.KMBM";
-            if (!this.subjectSelectEdit.EditValue.ToString().Equals(string.Empty))
+            if (!Convert.ToString(this.subjectSelectEdit.EditValue).Equals(string.Empty))
             {
                 left += "\r\n\t\twhere a.PZATTR='贷方' and b.KMBM=@KMBM and a.PZZY like @PZZY";
             }
@@ -179,7 +179,7 @@ public sealed class JournalEntryForm : DevExpress.XtraEditors.XtraForm
         else if (this.JPZB.Equals("通用凭证"))
         {
             left = "select  \r\n\t\ta.KMBM,\r\n\t\ta.PZZY,\r\n\t\ta.ZTBM,\r\n\t\ta.YESL,\r\n\t\ta.YEDATE as 'PZRQ',\r\n\t\ta.GTJE as 'JE',\r\n\t\tb.KMMC,\r\n\t\tb.YEFX,\r\n\t\tb.XJBZ,\r\n\t\tb.XMBM\r\n\t\t\r\n\tfrom initvoucher a left join initdetail as b\r\n\ton a.KMBM=b.KMBM";
-            if (!this.subjectSelectEdit.EditValue.ToString().Equals(string.Empty))
+            if (!Convert.ToString(this.subjectSelectEdit.EditValue).Equals(string.Empty))
             {
                 left += "\r\n\t\twhere a.PZATTR='通用' and b.KMBM=@KMBM and a.PZZY like @PZZY";
             }
