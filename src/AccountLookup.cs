@@ -1512,7 +1512,7 @@ public sealed class AccountLookup : DevExpress.XtraEditors.XtraForm
 
     /// <summary>
     /// Keys: F9 new, F11 edit, F12 delete, F5 focuses New, F6 focuses the grid, Ctrl+End closes.
-    /// The actions check Enabled; delete also checks Visible.
+    /// The actions check Enabled and Visible.
     /// </summary>
     private void HandleShortcut(Keys key, bool control, ref bool handled)
     {
@@ -1520,14 +1520,14 @@ public sealed class AccountLookup : DevExpress.XtraEditors.XtraForm
         switch (key)
         {
         case Keys.F9:
-            if (btnNew.Enabled)
+            if (btnNew.Enabled && btnNew.Visible)
             {
                 OnNewClick(null, null);
             }
             break;
 
         case Keys.F11:
-            if (btnUpdate.Enabled)
+            if (btnUpdate.Enabled && btnUpdate.Visible)
             {
                 OnEditClick(null, null);
             }

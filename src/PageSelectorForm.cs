@@ -919,17 +919,16 @@ public sealed class PageSelectorForm : XtraForm
         switch (key)
         {
             case Keys.F9:
-                // The F9, F11 and F12 shortcuts check Enabled only. A button hidden by the mode
-                // settings can still be enabled.
-                if (this.addButton.Enabled == false) break;
+                // The F9, F11 and F12 shortcuts do nothing while their button is disabled or hidden.
+                if (this.addButton.Enabled == false || this.addButton.Visible == false) break;
                 this.OnAddClick(null, null);
                 break;
             case Keys.F11:
-                if (this.editButton.Enabled == false) break;
+                if (this.editButton.Enabled == false || this.editButton.Visible == false) break;
                 this.OnEditClick(null, null);
                 break;
             case Keys.F12:
-                if (this.deleteButton.Enabled == false) break;
+                if (this.deleteButton.Enabled == false || this.deleteButton.Visible == false) break;
                 this.OnDeleteClick(null, null);
                 break;
             case Keys.F5:

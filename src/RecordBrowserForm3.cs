@@ -1031,21 +1031,21 @@ public sealed class RecordBrowserForm3 : DevExpress.XtraEditors.XtraForm
 		switch (key)
 		{
 		case Keys.F9:
-			if (this.btnNew.Enabled)
+			if (this.btnNew.Enabled && this.btnNew.Visible)
 			{
 				this.OnNewClick(null, null);
 				return;
 			}
 			break;
 		case Keys.F11:
-			if (this.btnEdit.Enabled)
+			if (this.btnEdit.Enabled && this.btnEdit.Visible)
 			{
 				this.OnEditClick(null, null);
 				return;
 			}
 			break;
 		case Keys.F12:
-			if (this.btnDelete.Enabled)
+			if (this.btnDelete.Enabled && this.btnDelete.Visible)
 			{
 				this.OnDeleteClick(null, null);
 				return;

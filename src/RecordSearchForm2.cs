@@ -1050,7 +1050,7 @@ public sealed class RecordSearchForm2 : DevExpress.XtraEditors.XtraForm
     }
 
     /// <summary>
-    /// F9, F11 and F12 run New, View and Delete only while the matching button is enabled. Ctrl+End
+    /// F9, F11 and F12 run New, View and Delete only while the matching button is enabled and shown. Ctrl+End
     /// closes the form.
     /// </summary>
     private void HandleShortcutKey(Keys key, bool control, ref bool handled)
@@ -1060,15 +1060,15 @@ public sealed class RecordSearchForm2 : DevExpress.XtraEditors.XtraForm
         {
             case Keys.F9:
 
-                if (newButton.Enabled == true) OnNewClick(null, null);
+                if (newButton.Enabled == true && newButton.Visible == true) OnNewClick(null, null);
                 break;
             case Keys.F11:
 
-                if (viewButton.Enabled == true) OnViewClick(null, null);
+                if (viewButton.Enabled == true && viewButton.Visible == true) OnViewClick(null, null);
                 break;
             case Keys.F12:
 
-                if (deleteButton.Enabled == true) OnDeleteClick(null, null);
+                if (deleteButton.Enabled == true && deleteButton.Visible == true) OnDeleteClick(null, null);
                 break;
             case Keys.F5:
 
