@@ -1397,8 +1397,7 @@ public sealed class DocumentBrowserForm : DevExpress.XtraEditors.XtraForm
       case Keys.F6:
         {
           gridData.Focus();
-          // Uses the data source index of the focused row as a row handle for selection and focus.
-          int ind = this.gridViewData.GetFocusedDataSourceRowIndex();
+          int ind = this.gridViewData.FocusedRowHandle;
           this.gridViewData.SelectRow(ind);
           this.gridViewData.FocusedRowHandle = ind;
           return;

@@ -886,7 +886,7 @@ public sealed class ItemPickerForm4 : DevExpress.XtraEditors.XtraForm
                 break;
             case System.Windows.Forms.Keys.F6:
                 gridData.Focus();
-                int ndx = this.gridView.GetFocusedDataSourceRowIndex();
+                int ndx = this.gridView.FocusedRowHandle;
                 this.gridView.SelectRow(ndx);
                 this.gridView.FocusedRowHandle = ndx;
                 break;

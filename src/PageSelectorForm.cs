@@ -934,11 +934,10 @@ public sealed class PageSelectorForm : XtraForm
             case Keys.F5:
                 this.searchText.Focus();
                 break;
-            // F6 moves to the grid and selects the focused row's data source index as a row
-            // handle.
+            // F6 moves to the grid and selects the focused row.
             case Keys.F6:
                 this.gridControl.Focus();
-                int rowIndex = this.gridView.GetFocusedDataSourceRowIndex();
+                int rowIndex = this.gridView.FocusedRowHandle;
                 this.gridView.SelectRow(rowIndex);
                 this.gridView.FocusedRowHandle = rowIndex;
                 break;

@@ -1117,7 +1117,7 @@ public sealed partial class RecordBrowserForm : DevExpress.XtraEditors.XtraForm
                 break;
             case Keys.F6:
                 gridControl.Focus();
-                int data = gridView.GetFocusedDataSourceRowIndex();
+                int data = gridView.FocusedRowHandle;
                 gridView.SelectRow(data);
                 gridView.FocusedRowHandle = data;
                 break;

@@ -1263,9 +1263,8 @@ public sealed class RecordBrowserForm2 : DevExpress.XtraEditors.XtraForm
                 return;
             case Keys.F6:
                 grid.Focus();
-                // F6 focuses the grid and selects the focused row. The value passed is a data
-                // source index, which is used here as a row handle.
-                int rh = gridView.GetFocusedDataSourceRowIndex();
+                // F6 focuses the grid and selects the focused row.
+                int rh = gridView.FocusedRowHandle;
                 gridView.SelectRow(rh);
                 gridView.FocusedRowHandle = rh;
                 return;

@@ -1057,10 +1057,8 @@ public sealed class RecordBrowserForm3 : DevExpress.XtraEditors.XtraForm
 		case Keys.F6:
 		{
 			this.gridControl.Focus();
-			int focusedDataSourceRowIndex = this.gridView.GetFocusedDataSourceRowIndex();
+			int focusedDataSourceRowIndex = this.gridView.FocusedRowHandle;
 			this.gridView.SelectRow(focusedDataSourceRowIndex);
-			// The data-source row index is used here as a row handle. The two are the same only
-			// while the grid is neither sorted nor filtered by the user.
 			this.gridView.FocusedRowHandle = focusedDataSourceRowIndex;
 			return;
 		}

@@ -860,7 +860,7 @@ public sealed class RecordBrowserForm4 : DevExpress.XtraEditors.XtraForm {
             break;
         case System.Windows.Forms.Keys.F6:
             grid.Focus();
-            int rowIndex = gridView.GetFocusedDataSourceRowIndex();
+            int rowIndex = gridView.FocusedRowHandle;
             gridView.SelectRow(rowIndex);
             gridView.FocusedRowHandle = rowIndex;
             break;

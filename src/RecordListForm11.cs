@@ -838,7 +838,7 @@ public sealed class RecordListForm11 : XtraForm
                     this.grid.Focus();
                     // Focus moves to the grid, and the focused data row is then selected and made
                     // the focused handle.
-                    int rowIndex = this.gridView.GetFocusedDataSourceRowIndex();
+                    int rowIndex = this.gridView.FocusedRowHandle;
                     this.gridView.SelectRow(rowIndex);
                     this.gridView.FocusedRowHandle = rowIndex;
                     break;

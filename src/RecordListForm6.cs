@@ -815,7 +815,7 @@ public sealed class RecordListForm6 : DevExpress.XtraEditors.XtraForm
             case Keys.F6:
                 gridMaster.Focus();
 
-                int ggg = gridView1.GetFocusedDataSourceRowIndex();
+                int ggg = gridView1.FocusedRowHandle;
                 gridView1.SelectRow(ggg);
                 gridView1.FocusedRowHandle = ggg;
                 break;

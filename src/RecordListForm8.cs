@@ -966,9 +966,7 @@ public sealed class RecordListForm8 : XtraForm
             return;
 		case Keys.F6:
             this.grdData.Focus();
-            // The data source index is used directly as a row handle. These agree only while the
-            // grid is not sorted or grouped inside the view.
-            int focusedDataSourceRowIndex = this.grvData.GetFocusedDataSourceRowIndex();
+            int focusedDataSourceRowIndex = this.grvData.FocusedRowHandle;
             this.grvData.SelectRow(focusedDataSourceRowIndex);
             this.grvData.FocusedRowHandle = focusedDataSourceRowIndex;
             return;

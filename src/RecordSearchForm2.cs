@@ -1077,9 +1077,7 @@ public sealed class RecordSearchForm2 : DevExpress.XtraEditors.XtraForm
             case Keys.F6:
 
                 recordGrid.Focus();
-                // The data-source row index is used directly as a row handle for both the
-                // selection and the focus.
-                int rowIndex = recordView.GetFocusedDataSourceRowIndex();
+                int rowIndex = recordView.FocusedRowHandle;
                 recordView.SelectRow(rowIndex);
                 recordView.FocusedRowHandle = rowIndex;
                 break;
