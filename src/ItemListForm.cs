@@ -148,8 +148,9 @@ public sealed class ItemListForm : XtraForm
 				// The hidden original-name cell is brought up to date after the save. The next
 				// edit's WHERE condition then matches the stored name. Because the cell is no
 				// longer empty, a later change to the same row becomes an update rather than a
-				// second insert.
-				gridView.SetRowCellValue(e.RowHandle, originalNameField, currentName);
+				// second insert. A name cleared to blank is not saved and leaves the cell as it was.
+				if (!currentName.Trim().Equals(string.Empty))
+					gridView.SetRowCellValue(e.RowHandle, originalNameField, currentName);
 			}
 		}
 		else if (e.Column.FieldName.Equals(descriptionField) && !newValue.ToString().Trim().Equals(string.Empty))

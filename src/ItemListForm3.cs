@@ -441,8 +441,10 @@ public sealed class ItemListForm3 : DevExpress.XtraEditors.XtraForm
                 }
 
                 // Copies the new code into the ID column so the next edit on this row builds its
-                // condition from the current code and not the replaced one.
-                tvPerkiraan.SetRowCellValue(e.RowHandle, _ID, kodePerkiraan);
+                // condition from the current code and not the replaced one. A code cleared to blank
+                // is not saved and leaves the ID column as it was.
+                if (!kodePerkiraan.Trim().Equals(string.Empty))
+                    tvPerkiraan.SetRowCellValue(e.RowHandle, _ID, kodePerkiraan);
                 return;
             }
         }

@@ -161,8 +161,10 @@ public sealed class PageManagerForm : DevExpress.XtraEditors.XtraForm
                     }
                 }
                 // The key cell is set to the name just written, so the next edit of this row
-                // matches the stored value.
-                grdView.SetRowCellValue(e.RowHandle, UEmpNo, NewEmpNo);
+                // matches the stored value. A name cleared to blank is not saved and leaves the key
+                // cell as it was.
+                if (!NewEmpNo.Trim().Equals(string.Empty))
+                    grdView.SetRowCellValue(e.RowHandle, UEmpNo, NewEmpNo);
             }
         }
         else if (e.Column.FieldName.Equals(UPassword))

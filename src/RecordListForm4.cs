@@ -308,8 +308,8 @@ public sealed class RecordListForm4 : DevExpress.XtraEditors.XtraForm{
         // An empty code field marks a row not yet stored, so a name change here inserts; otherwise
         // it updates the row found by its old code.
         if (oldCode.Equals(string.Empty)) {
-          // Blank or whitespace-only names are neither inserted nor updated, yet the code field
-          // below is still overwritten with the name.
+          // Blank or whitespace-only names are neither inserted nor updated, and the code field
+          // below then keeps its value.
           if (!newValue.ToString().Trim().Equals(string.Empty)) {
             dataAccess.BeginCommand(PostgresAccess.ConnectionPhase.Insert, tableName);
             dataAccess.AddValue(nameField, (newValue));
@@ -330,7 +330,9 @@ public sealed class RecordListForm4 : DevExpress.XtraEditors.XtraForm{
         }
         // Copying the new name into the code field keeps the row's old-code value in step with the
         // name, so later edits and deletes on this row match it by its current name.
-        gridView.SetRowCellValue(e.RowHandle, codeField, (currentCode));
+        if (!currentCode.Trim().Equals(string.Empty)) {
+          gridView.SetRowCellValue(e.RowHandle, codeField, (currentCode));
+        }
         return;
       }
     }else if (e.Column.FieldName.Equals(descriptionField)) {
