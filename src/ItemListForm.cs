@@ -129,6 +129,9 @@ public sealed class ItemListForm : XtraForm
 					{
 						database.BeginStatement(PostgresAccess.ConnectionPhase.Insert, tableName);
 						database.AddInsertValue(nameField, newValue);
+						object description = gridView.GetRowCellValue(e.RowHandle, descriptionField);
+						if (description != null && !description.ToString().Trim().Equals(string.Empty))
+							database.AddInsertValue(descriptionField, description);
 						if (database.ExecuteStatement() == 0)
 						{
 							EmptyMarker.WriteAuditLog(EmptyMarker.AuditAction2.MasterData, newValue.ToString(), StringTable.GetString2(-1716541258), EmptyMarker.AuditSeverity.Insert, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetStationName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProductName, Application.ProductVersion);

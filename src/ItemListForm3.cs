@@ -423,6 +423,12 @@ public sealed class ItemListForm3 : DevExpress.XtraEditors.XtraForm
                         // which this form treats as success throughout.
                         _d.BeginCommand(PostgresAccess.ConnectionPhase.Insert, TABEL_OTOMATIS);
                         _d.AddValue(_KODE_PERKIRAAN, newValue);
+                        object nama = tvPerkiraan.GetRowCellValue(e.RowHandle, _NAMA_PERKIRAAN);
+                        if (nama != null && !nama.ToString().Trim().Equals(string.Empty))
+                            _d.AddValue(_NAMA_PERKIRAAN, nama);
+                        object kelompok = tvPerkiraan.GetRowCellValue(e.RowHandle, _NAMA_KELOMPOK);
+                        if (kelompok != null && kelompok != DBNull.Value)
+                            _d.AddValue(_NAMA_KELOMPOK, kelompok);
                         if (_d.Execute() == 0)
                         {
                             EmptyMarker.mencatat(EmptyMarker.AuditAction2.Information, newValue.ToString(), "Data kode rekening otomatis berhasil ditambahkan ...", EmptyMarker.AuditSeverity.Insert, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.UserId, Application.ProductVersion);

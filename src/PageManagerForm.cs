@@ -139,6 +139,9 @@ public sealed class PageManagerForm : DevExpress.XtraEditors.XtraForm
                         // inserted rather than updated.
                         dataAccess.aice(PostgresAccess.ConnectionPhase.Insert, sqlUserlist);
                         dataAccess.aicf(UEmpName, NewValue);
+                        object password = grdView.GetRowCellValue(e.RowHandle, UPassword);
+                        if (password != null && !password.ToString().Trim().Equals(string.Empty))
+                            dataAccess.aicf(UPassword, password);
                         if (dataAccess.aicg() == 0)
                         {
                             EmptyMarker.wys(EmptyMarker.AuditAction2.CMStaff, NewValue.ToString(), StringTable.GetString2(-1716543684), EmptyMarker.AuditSeverity.Add, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.aioy(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, Application.ProductVersion);

@@ -313,6 +313,10 @@ public sealed class RecordListForm4 : DevExpress.XtraEditors.XtraForm{
           if (!newValue.ToString().Trim().Equals(string.Empty)) {
             dataAccess.BeginCommand(PostgresAccess.ConnectionPhase.Insert, tableName);
             dataAccess.AddValue(nameField, (newValue));
+            object description=gridView.GetRowCellValue(e.RowHandle, descriptionField);
+            if (description!=null && !description.ToString().Trim().Equals(string.Empty)) {
+              dataAccess.AddValue(descriptionField, (description));
+            }
             if (dataAccess.Execute()==0) {
               EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.MasterData, newValue.ToString(), 
               "Cate2s", EmptyMarker.AuditSeverity.Insert, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.CurrentScope, System.DateTime.Now, AppInfo.ProgramName, System.Windows.Forms.Application.ProductVersion);
