@@ -1,0 +1,120 @@
+using static TestDatabase;
+using System;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Grid;
+using Xunit;
+
+/// <summary>
+/// The record lists and pickers of issue 27 (the category list, the package tag list, the scale barcode reader and the
+/// posting list), each run through its own form or class on the local PostgreSQL.
+/// </summary>
+public class RecordListAndPickerWindowsTests
+{
+    /// <summary>The row handle of a grid's new item row.</summary>
+    private const int NewItemRow = -2147483647;
+
+    [Fact]
+    public void F12OnATerminalDoesNotStartADelete()
+    {
+        // The user holds the right to delete categories; the terminal hides the delete button.
+        string right = "'" + Bootstrapper.CurrentUser + "', 'Are you sure ...?', " + (int)Bootstrapper.AccessLevel.Delete;
+        Sql("insert into SysUserRight (UserCode, FormKey, AccessLevel) values (" + right + ") on conflict do nothing");
+        Settings2.AppMode mode = Settings2.CurrentMode;
+        Settings2.CurrentMode = Settings2.AppMode.nvn_posterminal;
+        try
+        {
+            using (ModalCloser closer = new ModalCloser { Answer = "No" })
+            using (RecordListForm4 form = new RecordListForm4())
+            {
+                form.Show();
+                Application.DoEvents();
+                // F12 would ask to confirm the delete.
+                int shown = closer.Closed.Count;
+                typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { new KeyEventArgs(Keys.F12) });
+                Assert.Equal(shown, closer.Closed.Count);
+                form.Close();
+            }
+        }
+        finally
+        {
+            Settings2.CurrentMode = mode;
+            Sql("delete from SysUserRight where (UserCode, FormKey, AccessLevel) = (" + right + ")");
+        }
+    }
+
+    [Fact]
+    public void PackageTagDescriptionTypedBeforeTheCodeIsStored()
+    {
+        Sql("delete from pos_pkg_tag where tag_code = 'RP1'");
+        try
+        {
+            using (new ModalCloser())
+            {
+                RecordListForm9 form = new RecordListForm9();
+                form.Show();
+                Application.DoEvents();
+                GridView view = (GridView)((GridControl)form.Controls.Find("gxPackTag", true).Single()).MainView;
+                view.FocusedRowHandle = NewItemRow;
+                view.SetRowCellValue(NewItemRow, "tag_desc", "Tag R");
+                view.SetRowCellValue(NewItemRow, "tag_code", "RP1");
+                form.Close();
+            }
+            Assert.Equal("Tag R", Sql("select tag_desc from pos_pkg_tag where tag_code = 'RP1'"));
+        }
+        finally
+        {
+            Sql("delete from pos_pkg_tag where tag_code = 'RP1'");
+        }
+    }
+
+    [Fact]
+    public void ScaleBarcodeWithALetterInItsAmountLeavesTheQuantity()
+    {
+        bool enabled = Settings2.LengthCheckEnabled;
+        string first = Settings2.LengthFirst, second = Settings2.LengthSecond, third = Settings2.LengthThird;
+        string prefix = Settings2.PrefixFirst, unit = Settings2.DetailKey;
+        Settings2.LengthCheckEnabled = true;
+        Settings2.LengthFirst = "2";
+        Settings2.LengthSecond = "5";
+        Settings2.LengthThird = "5";
+        Settings2.PrefixFirst = "21";
+        Settings2.DetailKey = "KG";
+        try
+        {
+            // Code 21, item ITEM1, amount 0012X: long enough and of a known code, but its amount is not a number.
+            RecordParser parser = new RecordParser("21ITEM10012X");
+            decimal price = 10m, quantity = 3m;
+            parser.ConvertAmounts("KG", ref price, ref quantity);
+            Assert.Equal(3m, quantity);
+            Assert.False(parser.IsEligible());
+        }
+        finally
+        {
+            Settings2.LengthCheckEnabled = enabled;
+            Settings2.LengthFirst = first;
+            Settings2.LengthSecond = second;
+            Settings2.LengthThird = third;
+            Settings2.PrefixFirst = prefix;
+            Settings2.DetailKey = unit;
+        }
+    }
+
+    [Fact]
+    public void SearchWithTheLookupClearedToNothingRuns()
+    {
+        using (new ModalCloser())
+        using (RecordListForm2 form = new RecordListForm2(StringTable.GetString2(-1716947663)))
+        {
+            form.Show();
+            Application.DoEvents();
+            // The user clears the lookup with the keyboard, which leaves it without a value, and searches.
+            CallJoinTests.Field<DevExpress.XtraEditors.LookUpEdit>(form, "lookupFilter").EditValue = null;
+            Assert.Null(Record.Exception(() => CallJoinTests.Field<DevExpress.XtraEditors.SimpleButton>(form, "btnSearch").PerformClick()));
+            form.Close();
+        }
+    }
+}
