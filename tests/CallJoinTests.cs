@@ -12,9 +12,14 @@ using Xunit;
 /// </summary>
 public class CallJoinTests
 {
-    internal static object Call(Form form, string method)
+    internal static object Call(object target, string method, params object[] args)
     {
-        return form.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null);
+        return target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(target, args);
+    }
+
+    internal static void SetField(object target, string name, object value)
+    {
+        target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(target, value);
     }
 
     internal static T Field<T>(object form, string name)

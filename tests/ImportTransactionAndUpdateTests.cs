@@ -1,7 +1,6 @@
 using static TestDatabase;
 using System;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -11,11 +10,6 @@ using Xunit;
 /// </summary>
 public class ImportTransactionAndUpdateTests
 {
-    private static object Call(object target, string method, params object[] args)
-    {
-        return target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(target, args);
-    }
-
     [Fact]
     public void BranchIfsCodeChangesOnlyTheNamedBranch()
     {
@@ -48,7 +42,7 @@ public class ImportTransactionAndUpdateTests
             {
                 form.Show();
                 Application.DoEvents();
-                Call(form, "HandleMenuCommand", null, "mnuNew");
+                CallJoinTests.Call(form, "HandleMenuCommand", null, "mnuNew");
                 Assert.Contains(closer.Closed, c => c.StartsWith("CodeEditForm"));
                 form.Close();
             }
@@ -93,11 +87,11 @@ public class ImportTransactionAndUpdateTests
             Application.DoEvents();
             // As a started run leaves them: the workbook of the first run closed, the controls locked; the file can no
             // longer be opened.
-            typeof(SpreadsheetImportForm).GetField("sFName", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, "/nonexistent/it-import.xls");
-            typeof(SpreadsheetImportForm).GetField("bProcessing", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, true);
+            CallJoinTests.SetField(form, "sFName", "/nonexistent/it-import.xls");
+            CallJoinTests.SetField(form, "bProcessing", true);
             DevExpress.XtraEditors.SimpleButton openFile = CallJoinTests.Field<DevExpress.XtraEditors.SimpleButton>(form, "btnOpenFile");
             openFile.Enabled = false;
-            Call(form, "ImportThreadStart");
+            CallJoinTests.Call(form, "ImportThreadStart");
             Assert.False(CallJoinTests.Field<bool>(form, "bProcessing"));
             Assert.True(openFile.Enabled);
             form.Close();

@@ -13,11 +13,6 @@ using Xunit;
 /// </summary>
 public class PricingAndRecordBrowserWindowsTests
 {
-    private static void Click(Form form, string method)
-    {
-        form.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, null });
-    }
-
     [Fact]
     public void CancellingTheBelowMinimumPromptDoesNotSaveThePrice()
     {
@@ -39,7 +34,7 @@ public class PricingAndRecordBrowserWindowsTests
                 // The unit list comes through hidden SQL; the unit stays the one handed in.
                 CallJoinTests.Field<DevExpress.XtraEditors.ComboBoxEdit>(dialog, "cmbType").EditValue = "PCS";
                 // The prompt is closed, which cancels it: the dialog stays as it was and is not saved.
-                Click(dialog, "btnSave_Click");
+                CallJoinTests.Call(dialog, "btnSave_Click", null, null);
                 Assert.Equal(BeepPlayer.SelectionResult.Cancel, CallJoinTests.Field<BeepPlayer.SelectionResult>(dialog, "selectionResult"));
             }
         }
@@ -72,7 +67,7 @@ public class PricingAndRecordBrowserWindowsTests
             second.ClearSelection();
             second.SelectRow(0);
             closer.Answer = "Yes";
-            Click(form, "DeleteSecondButton_Click");
+            CallJoinTests.Call(form, "DeleteSecondButton_Click", null, null);
             DataTable working = CallJoinTests.Field<DataTable>(form, "detailWorking");
             Assert.Equal(1, working.Rows.Count);
             Assert.Equal("QE-OTHER", working.Rows[0][link]);
@@ -101,7 +96,7 @@ public class PricingAndRecordBrowserWindowsTests
             GridView view = CallJoinTests.Field<GridView>(form, "gridView1");
             view.ClearSelection();
             view.SelectRow(0);
-            Click(form, "simpleButtonOK_Click");
+            CallJoinTests.Call(form, "simpleButtonOK_Click", null, null);
             Assert.Equal("PS-NUMBER", form.GetSelectedNumber());
             Assert.Equal("PS-LABEL", form.GetSelectedLabel());
         }

@@ -10,16 +10,6 @@ using Xunit;
 /// </summary>
 public class RecordEditWindowsTests
 {
-    private static object Invoke(object form, string method, params object[] args)
-    {
-        return form.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, args);
-    }
-
-    private static void SetField(object form, string name, object value)
-    {
-        form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, value);
-    }
-
     [Fact]
     public void NewItemLineTakesConcentrationAndLotEachInItsOwnColumn()
     {
@@ -38,7 +28,7 @@ public class RecordEditWindowsTests
             item.SetComment("RW-LOT");
             DevExpress.XtraGrid.Views.Grid.GridView view = CallJoinTests.Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "detailView");
             DevExpress.XtraGrid.Columns.GridColumn code = CallJoinTests.Field<DevExpress.XtraGrid.Columns.GridColumn>(form, "itemCodeColumn");
-            Invoke(form, "OnCellValueChanged", view, new DevExpress.XtraGrid.Views.Base.CellValueChangedEventArgs(0, code, "RW-ITEM"));
+            CallJoinTests.Call(form, "OnCellValueChanged", view, new DevExpress.XtraGrid.Views.Base.CellValueChangedEventArgs(0, code, "RW-ITEM"));
             Assert.Equal("RW-CONCENTRATION", lines.Rows[0][StringTable.GetString2(-1716729209)]);
             Assert.Equal("RW-LOT", lines.Rows[0][StringTable.GetString2(-1716764765)]);
         }
@@ -55,9 +45,9 @@ public class RecordEditWindowsTests
             FieldInfo records = form.GetType().GetField("RecordsConductor", BindingFlags.Instance | BindingFlags.NonPublic);
             string json = "[{\"" + StringTable.GetString2(-1716626661) + "\": \"RW-DRIVER\", \"" + StringTable.GetString2(-1716721456) + "\": \"RW-1\"}]";
             records.SetValue(form, records.FieldType.GetMethod("Parse", new[] { typeof(string) }).Invoke(null, new object[] { json }));
-            SetField(form, "vehiculoconductoridx", "RW-1");
+            CallJoinTests.SetField(form, "vehiculoconductoridx", "RW-1");
             CallJoinTests.Field<DevExpress.XtraEditors.TextEdit>(form, "txtConductor").EditValue = "RW-OTHER";
-            Invoke(form, "txtConductor_Leave", null, null);
+            CallJoinTests.Call(form, "txtConductor_Leave", null, null);
             Assert.Equal(string.Empty, CallJoinTests.Field<string>(form, "vehiculoconductoridx"));
         }
     }

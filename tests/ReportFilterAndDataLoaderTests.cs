@@ -2,7 +2,6 @@ using static TestDatabase;
 using System;
 using System.Collections;
 using System.Data;
-using System.Reflection;
 using Xunit;
 
 /// <summary>
@@ -11,16 +10,6 @@ using Xunit;
 /// </summary>
 public class ReportFilterAndDataLoaderTests
 {
-    private static object Invoke(object target, string method, params object[] args)
-    {
-        return target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(target, args);
-    }
-
-    private static void SetField(object target, string name, object value)
-    {
-        target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(target, value);
-    }
-
     [Fact]
     public void ASecondDispatchSendsOnlyTheRowsCheckedNow()
     {
@@ -37,8 +26,8 @@ public class ReportFilterAndDataLoaderTests
             DataTable second = new DataTable();
             second.Columns.Add(StringTable.GetString2(-1716708529));
             second.Columns.Add(check, typeof(bool));
-            SetField(form, "firstTable", first);
-            SetField(form, "secondTable", second);
+            CallJoinTests.SetField(form, "firstTable", first);
+            CallJoinTests.SetField(form, "secondTable", second);
             CallJoinTests.Call(form, "ProcessSelection");
             // The user unchecks the row already sent, checks the other one and processes again.
             first.Rows[0][check] = false;
@@ -85,7 +74,7 @@ public class ReportFilterAndDataLoaderTests
             {
                 end.EditValue = picked;
                 // The stock query is hidden SQL and fails here; the end date it binds is what counts.
-                Invoke(form, "show_and_print_report", "show");
+                CallJoinTests.Call(form, "show_and_print_report", "show");
                 Assert.Equal(picked.Date.AddDays(1).AddMilliseconds(-1), CallJoinTests.Field<DateTime>(form, "endDate"));
             }
         }
@@ -98,7 +87,7 @@ public class ReportFilterAndDataLoaderTests
         using (ReportFilterForm10 form = new ReportFilterForm10())
         {
             // The query runs through hidden SQL and fails here; the text it was given is what counts.
-            Invoke(form, "PrepareReport", StringTable.GetString2(-1716820240));
+            CallJoinTests.Call(form, "PrepareReport", StringTable.GetString2(-1716820240));
             PostgresAccess database = CallJoinTests.Field<PostgresAccess>(form, "database");
             Assert.StartsWith(StringTable.GetString2(-1716866205), CallJoinTests.Field<string>(database, "commandText"));
         }

@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -9,12 +8,6 @@ using Xunit;
 /// </summary>
 public class ReportScheduleAndSearchWindowsTests
 {
-    // A window's private handler that takes arguments (CallJoinTests.Call takes none).
-    private static void Run(Form form, string method, params object[] args)
-    {
-        form.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, args);
-    }
-
     [Fact]
     public void ShowWithoutACustomerLeavesAdjustOff()
     {
@@ -24,7 +17,7 @@ public class ReportScheduleAndSearchWindowsTests
             form.Show();
             Application.DoEvents();
             CallJoinTests.Field<DevExpress.XtraEditors.LookUpEdit>(form, "customerLookup").EditValue = null;
-            Run(form, "showButton_Click", form, EventArgs.Empty);
+            CallJoinTests.Call(form, "showButton_Click", form, EventArgs.Empty);
             // Adjust hands the customer's value to its dialog, so with none it must stay off.
             Assert.False(CallJoinTests.Field<DevExpress.XtraEditors.SimpleButton>(form, "adjustButton").Enabled);
         }
@@ -40,7 +33,7 @@ public class ReportScheduleAndSearchWindowsTests
             Application.DoEvents();
             CallJoinTests.Field<DevExpress.XtraEditors.DateEdit>(form, "fromDateEdit").EditValue = new DateTime(2030, 3, 1);
             CallJoinTests.Field<DevExpress.XtraEditors.DateEdit>(form, "toDateEdit").EditValue = new DateTime(2030, 3, 15);
-            Run(form, "PrepareData", "no such title");
+            CallJoinTests.Call(form, "PrepareData", "no such title");
             Assert.Equal(new DateTime(2030, 3, 16).AddMilliseconds(-1), CallJoinTests.Field<DateTime>(form, "endDate"));
         }
     }
@@ -82,7 +75,7 @@ public class ReportScheduleAndSearchWindowsTests
                 lookup.Properties.DataSource = customers;
             }
             start.EditValue = "RS-1";
-            Run(form, "btnEnd_Click", form, EventArgs.Empty);
+            CallJoinTests.Call(form, "btnEnd_Click", form, EventArgs.Empty);
             Assert.Equal("RS-1", end.EditValue);
         }
     }
