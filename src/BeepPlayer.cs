@@ -411,6 +411,16 @@ public sealed partial class BeepPlayer
     public static string aoyd(string text) { return ExtractDigits(text); }
     public static string GetRowValueDefault(string text) { return ExtractDigits(text); }
 
+    /// <summary>The number that the digits after the last separator of a key make (the whole key when
+    /// it has no separator); a tail with no digits, or too many for an int, gives 0.</summary>
+    public static int DigitsAfterLast(string key, string separator)
+    {
+        int cut = key.LastIndexOf(separator);
+        int value;
+        int.TryParse(ExtractDigits(cut < 0 ? key : key.Substring(cut + separator.Length)), out value);
+        return value;
+    }
+
     /// <summary>A text made safe inside single quotes of a DataTable filter.</summary>
     public static string EscapeFilter(string text)
     {
@@ -1266,6 +1276,13 @@ public sealed partial class BeepPlayer
     }
 
     public static void SelectText(TextEdit edit, bool selectAll) { FocusEditor(edit, selectAll); }
+
+    /// <summary>Reads a value from a window's controls on the window's own thread: through Invoke when
+    /// called from a worker thread, directly otherwise.</summary>
+    public static T ReadOnUi<T>(Control owner, Func<T> read)
+    {
+        return owner.InvokeRequired ? (T)owner.Invoke(read) : read();
+    }
 
     /// <summary>Adds a column to a grid view: its name, data field, caption, width, whether the user may
     /// edit it, a display format ("" for none; a date format when it reads as one, else a number format),

@@ -814,10 +814,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
 
                 // Keeps only the digits after the last separator of the key, the line's running
                 // sequence. A tail with no digits gives 0.
-                string key = BeepPlayer.ToText(source[StringTable.GetString2(-1716777419)]);
-                string separator = StringTable.GetString2(-1716780676);
-                int cut = key.LastIndexOf(separator);
-                int.TryParse(BeepPlayer.DigitsOnly(cut < 0 ? key : key.Substring(cut + separator.Length)), out sequence);
+                sequence = BeepPlayer.DigitsAfterLast(BeepPlayer.ToText(source[StringTable.GetString2(-1716777419)]), StringTable.GetString2(-1716780676));
                 newRow[StringTable.GetString2(-1716777419)] = BeepPlayer.ToText(source[StringTable.GetString2(-1716777419)]);
                 if (!isForced)
                 {

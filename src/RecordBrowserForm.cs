@@ -320,16 +320,16 @@ public sealed partial class RecordBrowserForm : DevExpress.XtraEditors.XtraForm
         string cmdstrCollect = string.Empty;
         state.RowCount = 0;
         state.PageCount = 0;
-        string findvalue = ReadOnUi(() => txtFind.Text);
-        object docType = ReadOnUi(() => rdoDocType.EditValue);
-        bool excludeRefund = ReadOnUi(() => chkExcludeRefund.Checked);
-        string statusText = ReadOnUi(() => cboStatus.EditValue.ToString());
-        object channel = ReadOnUi(() => cboChannel.EditValue);
-        object debtor = ReadOnUi(() => cboDebtor.EditValue);
-        object creator = ReadOnUi(() => cboCreator.EditValue);
-        string dateRange = ReadOnUi(() => cboDateRange.Text);
-        bool sortAscending = ReadOnUi(() => chkAscending.Checked);
-        string sortBy = ReadOnUi(() => cboSortBy.Text);
+        string findvalue = BeepPlayer.ReadOnUi(this, () => txtFind.Text);
+        object docType = BeepPlayer.ReadOnUi(this, () => rdoDocType.EditValue);
+        bool excludeRefund = BeepPlayer.ReadOnUi(this, () => chkExcludeRefund.Checked);
+        string statusText = BeepPlayer.ReadOnUi(this, () => cboStatus.EditValue.ToString());
+        object channel = BeepPlayer.ReadOnUi(this, () => cboChannel.EditValue);
+        object debtor = BeepPlayer.ReadOnUi(this, () => cboDebtor.EditValue);
+        object creator = BeepPlayer.ReadOnUi(this, () => cboCreator.EditValue);
+        string dateRange = BeepPlayer.ReadOnUi(this, () => cboDateRange.Text);
+        bool sortAscending = BeepPlayer.ReadOnUi(this, () => chkAscending.Checked);
+        string sortBy = BeepPlayer.ReadOnUi(this, () => cboSortBy.Text);
         PostgresAccess dbconn = new PostgresAccess(wl);
         PostgresAccess dbconn1 = new PostgresAccess(wl);
         if (Settings2.LookupKey7.Equals(StringTable.GetString2(-1716772351)))
@@ -491,7 +491,7 @@ public sealed partial class RecordBrowserForm : DevExpress.XtraEditors.XtraForm
         state.SelectedRow = -1;
         try
         {
-            state.SelectedRow = ReadOnUi(() => gridView.GetSelectedRows())[0];
+            state.SelectedRow = BeepPlayer.ReadOnUi(this, () => gridView.GetSelectedRows())[0];
         }
         catch (Exception)
         {
@@ -549,11 +549,6 @@ public sealed partial class RecordBrowserForm : DevExpress.XtraEditors.XtraForm
     {
         loadingCircle.Visible = false;
         loadingCircle.Active = false;
-    }
-
-    private T ReadOnUi<T>(Func<T> read)
-    {
-        return this.InvokeRequired ? (T)this.Invoke(read) : read();
     }
     public void ReloadRecords()
     {

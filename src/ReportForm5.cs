@@ -739,7 +739,7 @@ public sealed partial class ReportForm5 : XtraForm
         strMiddle = string.Empty;
         string strEnd = string.Empty;
 
-        strCategory = ReadOnUi(() => rgbCategory.EditValue.ToString());
+        strCategory = BeepPlayer.ReadOnUi(this, () => rgbCategory.EditValue.ToString());
         strStart += StringTable.GetString2(-1716590216);
         if (strCategory == StringTable.GetString2(-1716727460) || strCategory == StringTable.GetString2(-1716726319))
         {
@@ -769,7 +769,7 @@ public sealed partial class ReportForm5 : XtraForm
         strQuery = StringTable.GetString2(-1716727669) + strColumns + StringTable.GetString2(-1716779966) + strFrom + StringTable.GetString2(-1716766662);
         // The group condition is appended only when a group is chosen. The group parameter is
         // always added, but it is referenced only in that case.
-        if (!ReadOnUi(() => cboGroup.Text).Trim().Equals(string.Empty))
+        if (!BeepPlayer.ReadOnUi(this, () => cboGroup.Text).Trim().Equals(string.Empty))
         {
             strQuery += StringTable.GetString2(-1716726809);
         }
@@ -839,7 +839,7 @@ public sealed partial class ReportForm5 : XtraForm
         // boolBusy is set here, on the worker thread, and is cleared again in LoadCompleted. While
         // it is true, RefreshRecords returns at once and FormClosing refuses to close.
         boolBusy = true;
-        strCategory = ReadOnUi(() => rgbCategory.EditValue.ToString());
+        strCategory = BeepPlayer.ReadOnUi(this, () => rgbCategory.EditValue.ToString());
         // Records which category the loaded rows belong to, so it is known even after the radio
         // group changes.
         strLoadedCategory = strCategory;
@@ -876,28 +876,28 @@ public sealed partial class ReportForm5 : XtraForm
         // The two branches differ only in the direction keyword placed after the sort column.
         // strSuffix is appended after that keyword, so a category-specific tail always follows the
         // ordering.
-        if (ReadOnUi(() => chkAscending.Checked))
+        if (BeepPlayer.ReadOnUi(this, () => chkAscending.Checked))
         {
-            strQuery = strQuery + StringTable.GetString2(-1716738519) + GetSortColumn(ReadOnUi(() => cboSortBy.Text)) + StringTable.GetString2(-1716738536) + strSuffix;
+            strQuery = strQuery + StringTable.GetString2(-1716738519) + GetSortColumn(BeepPlayer.ReadOnUi(this, () => cboSortBy.Text)) + StringTable.GetString2(-1716738536) + strSuffix;
         }
         else
         {
-            strQuery = strQuery + StringTable.GetString2(-1716738519) + GetSortColumn(ReadOnUi(() => cboSortBy.Text)) + StringTable.GetString2(-1716738548) + strSuffix;
+            strQuery = strQuery + StringTable.GetString2(-1716738519) + GetSortColumn(BeepPlayer.ReadOnUi(this, () => cboSortBy.Text)) + StringTable.GetString2(-1716738548) + strSuffix;
         }
 
         dataAccess.SetCommand(strQuery);
         // The name filter is bound to three parameters and the code filter to three more, each
         // wrapped on both sides by the same string. The query body can therefore test each filter
         // against several columns.
-        dataAccess.AddParameter(StringTable.GetString2(-1716724850), StringTable.GetString2(-1716738338) + ReadOnUi(() => txtName.Text) + StringTable.GetString2(-1716738338));
-        dataAccess.AddParameter(StringTable.GetString2(-1716724866), StringTable.GetString2(-1716738338) + ReadOnUi(() => txtName.Text) + StringTable.GetString2(-1716738338));
-        dataAccess.AddParameter(StringTable.GetString2(-1716585411), StringTable.GetString2(-1716738338) + ReadOnUi(() => txtName.Text) + StringTable.GetString2(-1716738338));
-        dataAccess.AddParameter(StringTable.GetString2(-1716724885), StringTable.GetString2(-1716738338) + ReadOnUi(() => txtCode.Text) + StringTable.GetString2(-1716738338));
-        dataAccess.AddParameter(StringTable.GetString2(-1716585427), StringTable.GetString2(-1716738338) + ReadOnUi(() => txtCode.Text) + StringTable.GetString2(-1716738338));
-        dataAccess.AddParameter(StringTable.GetString2(-1716724898), StringTable.GetString2(-1716738338) + ReadOnUi(() => txtCode.Text) + StringTable.GetString2(-1716738338));
+        dataAccess.AddParameter(StringTable.GetString2(-1716724850), StringTable.GetString2(-1716738338) + BeepPlayer.ReadOnUi(this, () => txtName.Text) + StringTable.GetString2(-1716738338));
+        dataAccess.AddParameter(StringTable.GetString2(-1716724866), StringTable.GetString2(-1716738338) + BeepPlayer.ReadOnUi(this, () => txtName.Text) + StringTable.GetString2(-1716738338));
+        dataAccess.AddParameter(StringTable.GetString2(-1716585411), StringTable.GetString2(-1716738338) + BeepPlayer.ReadOnUi(this, () => txtName.Text) + StringTable.GetString2(-1716738338));
+        dataAccess.AddParameter(StringTable.GetString2(-1716724885), StringTable.GetString2(-1716738338) + BeepPlayer.ReadOnUi(this, () => txtCode.Text) + StringTable.GetString2(-1716738338));
+        dataAccess.AddParameter(StringTable.GetString2(-1716585427), StringTable.GetString2(-1716738338) + BeepPlayer.ReadOnUi(this, () => txtCode.Text) + StringTable.GetString2(-1716738338));
+        dataAccess.AddParameter(StringTable.GetString2(-1716724898), StringTable.GetString2(-1716738338) + BeepPlayer.ReadOnUi(this, () => txtCode.Text) + StringTable.GetString2(-1716738338));
         // The group filter is passed as typed, without wrapping. BuildQueryBody adds its condition
         // only when the group text is not blank.
-        dataAccess.AddParameter(StringTable.GetString2(-1716724928), ReadOnUi(() => cboGroup.Text));
+        dataAccess.AddParameter(StringTable.GetString2(-1716724928), BeepPlayer.ReadOnUi(this, () => cboGroup.Text));
 
         state.table = null;
         // A positive return from FillTable is treated as failure. The failure callback runs and
@@ -922,7 +922,7 @@ public sealed partial class ReportForm5 : XtraForm
         state.selectedRow = -1;
         try
         {
-            state.selectedRow = ReadOnUi(() => gridViewRates.GetSelectedRows())[0];
+            state.selectedRow = BeepPlayer.ReadOnUi(this, () => gridViewRates.GetSelectedRows())[0];
         }
         catch (Exception)
         {
@@ -958,11 +958,6 @@ public sealed partial class ReportForm5 : XtraForm
         }
 
         connection.CloseConnection(true);
-    }
-
-    private T ReadOnUi<T>(Func<T> read)
-    {
-        return InvokeRequired ? (T)Invoke(read) : read();
     }
 
     /// <summary>

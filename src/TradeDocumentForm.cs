@@ -1115,11 +1115,7 @@ public sealed class TradeDocumentForm : XtraForm
                 // The digits after the last separator of each stored id (the running line id) set
                 // lastLineId to the highest value found. New rows therefore continue numbering
                 // above existing ones instead of reusing them.
-                string storedId = BeepPlayer.ToStr(dt.Rows[i][StringTable.GetString2(-1716777419)]);
-                string separator = StringTable.GetString2(-1716780676);
-                int cut = storedId.LastIndexOf(separator);
-                string tail = cut < 0 ? storedId : storedId.Substring(cut + separator.Length);
-                int.TryParse(BeepPlayer.DigitsOnly(tail), out id);
+                id = BeepPlayer.DigitsAfterLast(BeepPlayer.ToStr(dt.Rows[i][StringTable.GetString2(-1716777419)]), StringTable.GetString2(-1716780676));
                 dr[StringTable.GetString2(-1716777419)] = BeepPlayer.ToStr(dt.Rows[i][StringTable.GetString2(-1716777419)]);
                 dr[StringTable.GetString2(-1716737392)] = StringTable.GetString2(-1716734090);
                 dr[StringTable.GetString2(-1716760493)] = BeepPlayer.ToInt(dt.Rows[i][StringTable.GetString2(-1716760493)]);
