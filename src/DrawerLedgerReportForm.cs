@@ -275,7 +275,7 @@ public sealed class DrawerLedgerReportForm : DevExpress.XtraEditors.XtraForm
     private void TerminalFromButtonClick(object sender, EventArgs e)
     {
         reportActions.LoadDefaultTextByKey(terminalFromLookUp, StringTable.GetString2(-1716759487));
-        // Copies the text picked for the start of the range into the end, making a single-terminal
+        // Copies the value picked for the start of the range into the end, making a single-terminal
         // range by default. The end can still be changed afterwards.
         terminalToLookUp.EditValue = terminalFromLookUp.EditValue;
     }

@@ -77,9 +77,9 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
                     }
                 }
 
-                // Each row becomes one update that replaces its code with the rebuilt token,
-                // matched on the code it had before. lvb closes the statement before the next row
-                // starts.
+                // Each row of those types becomes one update that replaces its code with the rebuilt
+                // token, matched on the code it had before. lvb closes the statement before the next
+                // row starts.
                 query.luy(QueryBuilder2.QueryMode.Update, StringTable.GetString2(-1716711208));
                 query.luz(StringTable.GetString2(-1716732746), tokenCode);
                 query.luy(StringTable.GetString2(-1716732746), StringTable.GetString2(-1716768230), originalCode, string.Empty);

@@ -402,7 +402,7 @@ public sealed class RecordListForm4 : DevExpress.XtraEditors.XtraForm{
     }
     System.Collections.Generic.Dictionary<int, bool> results=new System.Collections.Generic.Dictionary<int, bool>();
     // Each selected row is deleted in the database on its own, and the outcome is kept per row
-    // handle so the grid drops only the rows whose delete did not throw a DataException.
+    // handle so the grid drops only the rows whose delete succeeded.
     foreach (int rowHandle in gridView.GetSelectedRows()) {
       count+=1;
       code=((object)(gridView.GetRowCellValue(rowHandle, nameField))).ToString();

@@ -232,7 +232,7 @@ public sealed class ReportForm4 : DevExpress.XtraEditors.XtraForm
 
         database.SetCommandText(sql);
         // The second query uses startDate and endDate, the chosen range itself; endDate was pushed
-        // to the last millisecond of its day by ValidatePeriod.
+        // to the last millisecond of its day by PrepareData.
         database.AddParameter(StringTable.GetString2(-1716775259), startDate);
         database.AddParameter(StringTable.GetString2(-1716775256), endDate);
         database.AddParameter(StringTable.GetString2(-1716880520), fromCodeLookUp.EditValue);
