@@ -329,6 +329,7 @@ public sealed class PeriodReportForm4 : XtraForm
             // not run.
             if (this.sqlOp.FillDataTable(StringTable.GetString2(-1717018655), ref dtGbProfitLoss, true) > 0)
             {
+                this.intFlagError = this.intFlagError + 1;
                 if (this.InvokeRequired)
                 {
                     Invoke(new CompletionCallback(OnProcessCompleted));

@@ -204,6 +204,7 @@ public sealed class ReportForm15 : DevExpress.XtraEditors.XtraForm
 					this.ShowResult();
 				}));
 			}
+			connection.CloseConnection(true);
 			return;
 		}
 		// This code runs on the worker thread, so Invoke is needed. The log viewer is modal, and
@@ -1724,6 +1725,7 @@ public sealed class ReportForm15 : DevExpress.XtraEditors.XtraForm
 					this.ShowResult();
 				}));
 			}
+			connection.CloseConnection(true);
 			return;
 		}
 		// These sums start at zero, so a set-aside account missing from balanceRows adds nothing
@@ -2008,7 +2010,8 @@ public sealed class ReportForm15 : DevExpress.XtraEditors.XtraForm
 				this.ShowResult();
 			}));
 		}
-		// The connection is closed only on this path.
+		// The connection is closed here, and where a failed backup or balance delete stops the run;
+		// the other early stops leave it open.
 		connection.CloseConnection(true);
 	}
 	/// <summary>
