@@ -119,8 +119,8 @@ public sealed class ReportForm28 : XtraForm
         {
             str = str + " and CARDNO1 = @CARDNO1 and EMN = @EMN ";
         }
-        // Project filtering applies only when both code and name are filled. A single filled box
-        // is ignored.
+        // Project filtering applies only when both ends of the code range are filled. A single
+        // filled box is ignored.
         if (!this.txtCcCode.Text.Trim().Equals(string.Empty) && !this.txtCcName.Text.Trim().Equals(string.Empty))
         {
             str = str + " and PRJCODE >= @PRJCODE and PRJCODE <= @PRJNAME ";
