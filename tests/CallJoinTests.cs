@@ -7,8 +7,8 @@ using Npgsql;
 using Xunit;
 
 /// <summary>
-/// The windows of issue 16, each run through its own form as the program joins it, against the local PostgreSQL
-/// (the tables of src/schema.sql).
+/// A month report, a document's line delete, a record list and a lookup report, each run through its own form as the
+/// program joins it, against the local PostgreSQL (the tables of src/schema.sql).
 /// </summary>
 public class CallJoinTests
 {

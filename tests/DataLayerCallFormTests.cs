@@ -8,7 +8,7 @@ using DevExpress.XtraGrid.Views.Grid;
 using Xunit;
 
 /// <summary>
-/// The call forms of the data layer that the windows use (issue 20): a table name alone as the command, "{0}" in a
+/// The call forms of the data layer that the windows use: a table name alone as the command, "{0}" in a
 /// condition, and Commit with no transaction open, each through the window that uses it, on posdb.
 /// </summary>
 public class DataLayerCallFormTests

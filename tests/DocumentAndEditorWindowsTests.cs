@@ -2,7 +2,7 @@ using System;
 using Xunit;
 
 /// <summary>
-/// The date range report windows of the document and editor mends, each run through its own form as the program
+/// The date range report windows, each run through its own form as the program
 /// joins it: the period a report asks for ends with the last moment of the day picked.
 /// </summary>
 public class DocumentAndEditorWindowsTests

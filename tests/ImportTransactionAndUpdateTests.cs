@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using Xunit;
 
 /// <summary>
-/// The mends of issue 27 to the branch and limit queries, the tree browser's menu and the workbook import, run
+/// The branch and limit queries, the tree browser's menu and the workbook import, run
 /// through their own code on the local PostgreSQL.
 /// </summary>
 public class ImportTransactionAndUpdateTests

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using Xunit;
 
 /// <summary>
-/// The mends of issue 27 to the period windows, run through their forms on the local PostgreSQL.
+/// The period windows' own jobs, run through their forms on the local PostgreSQL.
 /// </summary>
 public class LookupServiceAndPeriodWindowsTests
 {

@@ -8,7 +8,7 @@ using DevExpress.XtraGrid.Views.Grid;
 using Xunit;
 
 /// <summary>
-/// The pricing, quantity, product search and product code windows' own jobs (issue 27), run through their forms on
+/// The pricing, quantity, product search and product code windows' own jobs, run through their forms on
 /// the local PostgreSQL.
 /// </summary>
 public class PricingAndRecordBrowserWindowsTests

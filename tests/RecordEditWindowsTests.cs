@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using Xunit;
 
 /// <summary>
-/// The record edit windows' own jobs (issue 27), run through their forms on the local PostgreSQL.
+/// The record edit windows' own jobs, run through their forms on the local PostgreSQL.
 /// </summary>
 public class RecordEditWindowsTests
 {

@@ -9,7 +9,7 @@ using DevExpress.XtraGrid.Views.Grid;
 using Xunit;
 
 /// <summary>
-/// The record lists and pickers of issue 27 (the category list, the package tag list, the scale barcode reader and the
+/// The record lists and pickers (the category list, the package tag list, the scale barcode reader and the
 /// posting list), each run through its own form or class on the local PostgreSQL.
 /// </summary>
 public class RecordListAndPickerWindowsTests

@@ -10,7 +10,7 @@ using Npgsql;
 using Xunit;
 
 /// <summary>
-/// Windows whose plain SQL names the tables of the schema (issue 15): each reads, or writes and reads back, its rows
+/// Windows whose plain SQL names the tables of the schema: each reads, or writes and reads back, its rows
 /// in posdb through its own code.
 /// </summary>
 public class RecordWindowsSchemaTests

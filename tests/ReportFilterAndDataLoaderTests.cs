@@ -5,7 +5,7 @@ using System.Data;
 using Xunit;
 
 /// <summary>
-/// The record selection, report filter and report data loader jobs of issue 27, run through their own classes on
+/// The record selection, report filter and report data loader jobs, run through their own classes on
 /// the local PostgreSQL.
 /// </summary>
 public class ReportFilterAndDataLoaderTests

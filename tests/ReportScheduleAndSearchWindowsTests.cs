@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using Xunit;
 
 /// <summary>
-/// The report, schedule and search windows' own jobs (issue 27), run through their forms.
+/// The report, schedule and search windows' own jobs, run through their forms.
 /// </summary>
 public class ReportScheduleAndSearchWindowsTests
 {

@@ -8,7 +8,7 @@ using Npgsql;
 using Xunit;
 
 /// <summary>
-/// The report windows of issue 15 against the tables that their plain SQL names (src/schema.sql): each window reads, or writes, its rows in posdb through its own code.
+/// The report windows against the tables that their plain SQL names (src/schema.sql): each window reads, or writes, its rows in posdb through its own code.
 /// </summary>
 public class ReportWindowsSchemaTests
 {

@@ -10,7 +10,7 @@ using DevExpress.XtraGrid;
 using Xunit;
 
 /// <summary>
-/// The mends of issue 27 for the user rights window, the voucher entry window, the XML record gateway and the
+/// The user rights window, the voucher entry window, the XML record gateway and the
 /// local-to-server validator, each run on plain input against the local PostgreSQL.
 /// </summary>
 public class UserVoucherAndGatewayTests
