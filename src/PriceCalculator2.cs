@@ -497,7 +497,7 @@ internal sealed partial class PriceCalculator2
     {
         return CountCodeEntries(codeText) == 0 ? 1 : 0;
     }
-    // EntryForm3.7.cs:151, EntryForm3.7.cs:496, EntryForm3.7.cs:642
+    // EntryForm3.RowValueChange.cs:151, EntryForm3.RowValueChange.cs:496, EntryForm3.RowValueChange.cs:642
     public decimal ApplyAdjustment(decimal amount, decimal rate, string rateUnit)
     {
         return amount + Percent(amount, rate, rateUnit);
@@ -537,12 +537,12 @@ internal sealed partial class PriceCalculator2
     {
         return LookupPrice(ma, md, donvi, value, "", 1m, "", false);
     }
-    // EntryForm3.8.cs:388
+    // EntryForm3.GridValidation.cs:388
     public decimal Calculate(string itemCode, string unitCode, decimal quantity)
     {
         return ConvertUnits(itemCode, unitCode, quantity);
     }
-    // EntryForm3.8.cs:543, EntryForm3.8.cs:588
+    // EntryForm3.GridValidation.cs:543, EntryForm3.GridValidation.cs:588
     public bool Calculate(string itemCode, decimal quantity, string unitCode, string warehouse, string itemType, BeepPlayer.EditMode mode, decimal factor)
     {
         return StockSuffices(itemCode, quantity, unitCode, warehouse);
@@ -583,12 +583,12 @@ internal sealed partial class PriceCalculator2
     {
         return totalUnits == 0m ? 0m : price / totalUnits;
     }
-    // EntryForm3.13.cs:554
+    // EntryForm3.Lines.cs:554
     public decimal CalculateLineAmount(decimal amount, decimal rate, string rateUnit)
     {
         return Percent(amount, rate, rateUnit);
     }
-    // EntryForm3.3.cs:71
+    // EntryForm3.Totals.cs:71
     public decimal CalculateLineAmount(decimal lineAmount, decimal rate, out decimal lineTax, string rateUnit)
     {
         lineTax = lineAmount;
@@ -604,7 +604,7 @@ internal sealed partial class PriceCalculator2
     {
         return LookupPrice(itemCode, customerCode, unitCode, quantity, category, rate, "", false);
     }
-    // CommissionForm.4.cs:387, EntryForm3.11.cs:106, EntryForm3.11.cs:112
+    // CommissionForm.4.cs:387, EntryForm3.PriceRecalculation.cs:106, EntryForm3.PriceRecalculation.cs:112
     public decimal CalculatePrice(string itemCode, string customerCode, string unitCode, decimal quantity, string category, decimal rate, string priceMode)
     {
         return LookupPrice(itemCode, customerCode, unitCode, quantity, category, rate, priceMode, false);
@@ -634,7 +634,7 @@ internal sealed partial class PriceCalculator2
     {
         return Percent(amount, rate, rateUnit);
     }
-    // EntryForm3.8.cs:384
+    // EntryForm3.GridValidation.cs:384
     public decimal CalculateTotal(decimal amount, decimal rate, string rateUnit)
     {
         return Percent(amount, rate, rateUnit);
@@ -706,7 +706,7 @@ internal sealed partial class PriceCalculator2
     {
         return CountEntries(index, "", "");
     }
-    // EntryForm3.6.cs:65
+    // EntryForm3.RowCommands.cs:65
     public int CheckItemReferences(string itemCode, string documentNumber, bool flag)
     {
         return CountEntries(documentNumber, "", itemCode);
@@ -751,7 +751,7 @@ internal sealed partial class PriceCalculator2
     {
         LookupPrice(mdSua, "", donvi, 1m, status, amount, "", false);
     }
-    // EntryForm3.13.cs:422, EntryForm3.13.cs:486, EntryForm3.13.cs:643
+    // EntryForm3.Lines.cs:422, EntryForm3.Lines.cs:486, EntryForm3.Lines.cs:643
     public bool CheckStock(string itemCode, decimal quantity, string unitCode, string warehouse, string itemType, BeepPlayer.EditMode mode, decimal factor)
     {
         return StockSuffices(itemCode, quantity, unitCode, warehouse);
@@ -952,7 +952,7 @@ internal sealed partial class PriceCalculator2
     {
         return !WithinCredit(batch, otherPayments + creditAmount);
     }
-    // EntryForm3.7.cs:90
+    // EntryForm3.RowValueChange.cs:90
     public decimal GetAdjustment(string code, out string rateUnit)
     {
         return LookupRate(code, "", out rateUnit);
@@ -997,7 +997,7 @@ internal sealed partial class PriceCalculator2
     {
         return ConvertUnits(itemCode, unitCode, (decimal)quantity);
     }
-    // EntryForm3.13.cs:332
+    // EntryForm3.Lines.cs:332
     public decimal GetCreditLimit(string customer)
     {
         return CreditLimit(customer);
@@ -1052,12 +1052,12 @@ internal sealed partial class PriceCalculator2
     {
         return LookupPrice(itemCode, "", unitCode, 1m, category, rate, "", true);
     }
-    // EntryForm3.11.cs:225, EntryForm3.11.cs:98
+    // EntryForm3.PriceRecalculation.cs:225, EntryForm3.PriceRecalculation.cs:98
     public void GetItemInfo(string str, string str1, out string itemInfo3, out string itemInfo4, out string itemInfo1, out string itemInfo2)
     {
         ItemDetails(str, str1, out itemInfo3, out itemInfo4, out itemInfo1, out itemInfo2);
     }
-    // EntryForm3.13.cs:417, EntryForm3.13.cs:488
+    // EntryForm3.Lines.cs:417, EntryForm3.Lines.cs:488
     public decimal GetItemPrice(string itemCode, string customerCode, string unitCode, decimal quantity, string category, decimal rate)
     {
         return LookupPrice(itemCode, customerCode, unitCode, quantity, category, rate, "", false);
@@ -1078,7 +1078,7 @@ internal sealed partial class PriceCalculator2
     {
         return ItemColumn(itemCode, "item_type");
     }
-    // EntryForm3.11.cs:159, EntryForm3.11.cs:284
+    // EntryForm3.PriceRecalculation.cs:159, EntryForm3.PriceRecalculation.cs:284
     public decimal GetLastPurchasePrice(string itemCode, string unitCode, string category, decimal rate)
     {
         return LastPurchasePrice(itemCode, unitCode) / (rate == 0m ? 1m : rate);
@@ -1153,7 +1153,7 @@ internal sealed partial class PriceCalculator2
     {
         return supplyPrice * amount;
     }
-    // EntryForm3.7.cs:214
+    // EntryForm3.RowValueChange.cs:214
     public decimal GetPrice(string itemCode, string unitCode, decimal quantity)
     {
         return LookupPrice(itemCode, "", unitCode, quantity, "", 1m, "", false) * quantity;
@@ -1173,7 +1173,7 @@ internal sealed partial class PriceCalculator2
     {
         return ItemColumn(itemCode, "price_mode");
     }
-    // EntryForm3.7.cs:463
+    // EntryForm3.RowValueChange.cs:463
     public string GetPricingMode(string itemCode)
     {
         return ItemColumn(itemCode, "price_mode");
@@ -1194,7 +1194,7 @@ internal sealed partial class PriceCalculator2
         string unit;
         return LookupRate(itemCode, newValue, out unit);
     }
-    // CommissionForm.6.cs:79, EntryEditForm.3.cs:297, EntryForm3.13.cs:266
+    // CommissionForm.6.cs:79, EntryEditForm.3.cs:297, EntryForm3.Lines.cs:266
     public decimal GetRateByCode(string code, out string rateUnit)
     {
         return LookupRate(code, "", out rateUnit);
@@ -1274,7 +1274,7 @@ internal sealed partial class PriceCalculator2
     {
         return LookupPrice(itemCode, "", unitCode, quantity, "", 1m, "", false) * quantity;
     }
-    // CommissionForm.4.cs:282, DocumentEditorForm.4.cs:326, EntryForm3.13.cs:421
+    // CommissionForm.4.cs:282, DocumentEditorForm.4.cs:326, EntryForm3.Lines.cs:421
     public decimal GetUnitFactor(string itemCode, string unitCode, decimal quantity)
     {
         return ConvertUnits(itemCode, unitCode, quantity);
@@ -1351,17 +1351,17 @@ internal sealed partial class PriceCalculator2
     {
         return price * unitPrice;
     }
-    // EntryEditForm4.4.cs:204, EntryEditForm4.4.cs:215, EntryForm3.4.cs:214
+    // EntryEditForm4.4.cs:204, EntryEditForm4.4.cs:215, EntryForm3.Posting.cs:214
     public void Post(string lineId, string entryCode, string documentNumber, DateTime date, string defaultOwner, string status, string itemCode, decimal price, ref QueryBuilder2 query)
     {
         Queue(ref query, new LedgerEntry("Post", entryCode, lineId, date, defaultOwner, itemCode, null, null, 0m, price, 0m, Detail(documentNumber, status)));
     }
-    // EntryEditForm4.4.cs:206, EntryEditForm4.4.cs:217, EntryForm3.4.cs:216
+    // EntryEditForm4.4.cs:206, EntryEditForm4.4.cs:217, EntryForm3.Posting.cs:216
     public void Post(string lineId, string itemCode, string entryCode, string linkedKey, string text1, string documentNumber, string defaultOwner, string text2, ref QueryBuilder2 query)
     {
         Queue(ref query, new LedgerEntry("Post", entryCode, lineId, (DateTime?)null, defaultOwner, itemCode, null, null, 0m, 0m, 0m, Detail(linkedKey, text1, documentNumber, text2)));
     }
-    // EntryForm3.4.cs:315
+    // EntryForm3.Posting.cs:315
     public decimal Post(string documentNumber, string category, decimal rate, string account, string entryType, ref QueryBuilder2 query)
     {
         return DocumentBalance(documentNumber, account) * rate;
@@ -1539,38 +1539,38 @@ internal sealed partial class PriceCalculator2
     {
         Queue(ref query, new LedgerEntry("PostLineDetail", code, lineCode1, (DateTime?)null, null, itemCode, null, null, 0m, 0m, 0m, Detail(lineCode2, currentCode, payment, lineKey)));
     }
-    // EntryForm3.12.cs:1059, EntryForm3.12.cs:408, EntryForm3.12.cs:899
+    // EntryForm3.Save.cs:1059, EntryForm3.Save.cs:408, EntryForm3.Save.cs:899
     public void PostMovement(string itemCode, string status, string itemName, decimal quantity, decimal unitCost, string owner, bool flag, ref QueryBuilder2 insertQuery)
     {
         Queue(ref insertQuery, new LedgerEntry("PostMovement", null, null, (DateTime?)null, owner, itemCode, null, itemName, quantity, unitCost, 0m, Detail(status)));
     }
-    // EntryForm3.12.cs:1062, EntryForm3.12.cs:1084, EntryForm3.12.cs:1116
+    // EntryForm3.Save.cs:1062, EntryForm3.Save.cs:1084, EntryForm3.Save.cs:1116
     public void PostMovement(string lineNumber, string documentNumber, DateTime documentTime, string emptyMarker, string owner, string status, string itemCode, decimal quantity, string unit, decimal unitCost, ref QueryBuilder2 insertQuery)
     {
         Queue(ref insertQuery, new LedgerEntry("PostMovement", lineNumber, null, documentTime, owner, itemCode, status, unit, quantity, unitCost, 0m, Detail(documentNumber, emptyMarker)));
     }
-    // EntryForm3.12.cs:1067, EntryForm3.12.cs:418
+    // EntryForm3.Save.cs:1067, EntryForm3.Save.cs:418
     public void PostMovement(string lineNumber, string documentNumber, string status, string owner, string itemCode, decimal quantity, string itemName, ref QueryBuilder2 insertQuery)
     {
         Queue(ref insertQuery, new LedgerEntry("PostMovement", lineNumber, null, (DateTime?)null, owner, itemCode, null, null, quantity, 0m, 0m, Detail(documentNumber, status, itemName)));
     }
-    // EntryForm3.12.cs:901
+    // EntryForm3.Save.cs:901
     public void PostMovement(string lineNumber, string documentNo, string itemCode, ref QueryBuilder2 updateQuery)
     {
         Remove(ref updateQuery, lineNumber, "", itemCode);
     }
-    // EntryForm3.12.cs:909
+    // EntryForm3.Save.cs:909
     public void PostMovement(string lineNumber, string documentNumber, string lineReference, string oldCode, decimal quantity, string oldName, decimal savedCost, ref QueryBuilder2 updateQuery)
     {
         Queue(ref updateQuery, new LedgerEntry("PostMovement", lineNumber, null, (DateTime?)null, null, null, null, null, quantity, savedCost, 0m, Detail(documentNumber, lineReference, oldCode, oldName)));
     }
-    // EntryForm3.12.cs:1111, EntryForm3.12.cs:996
+    // EntryForm3.Save.cs:1111, EntryForm3.Save.cs:996
     public void PostMovement(string oldCode, string lineReference, string oldName, decimal oldQuantity, decimal oldCost, string status, string newName, decimal newQuantity, decimal newCost, string owner, bool flag, ref QueryBuilder2 updateQuery)
     {
         Queue(ref updateQuery, new LedgerEntry("PostMovement", oldCode, null, (DateTime?)null, null, null, status, oldName, oldQuantity, oldCost, 0m, Detail(lineReference)));
         Queue(ref updateQuery, new LedgerEntry("PostMovement", oldCode, null, (DateTime?)null, null, null, owner, newName, newQuantity, newCost, 0m, Detail(lineReference)));
     }
-    // EntryForm3.12.cs:1005
+    // EntryForm3.Save.cs:1005
     public void PostMovement(string lineKey, string documentNumber, string newCode, string owner, string lineReference, decimal oldQuantity, string oldName, decimal savedCost, string status, decimal newQuantity, string newName, ref QueryBuilder2 updateQuery)
     {
         Queue(ref updateQuery, new LedgerEntry("PostMovement", documentNumber, lineKey, (DateTime?)null, owner, null, null, null, -oldQuantity, savedCost, 0m, Detail(lineReference, status, oldName)));
@@ -1591,7 +1591,7 @@ internal sealed partial class PriceCalculator2
     {
         Queue(ref query, new LedgerEntry("PostOutgoingStock", documentNumber, linkedKey, (DateTime?)null, null, itemCode, null, null, 0m, 0m, 0m, Detail(linkCode, text1, text2, profileKey, text3)));
     }
-    // EntryForm3.12.cs:1153, EntryForm3.12.cs:1161, EntryForm3.12.cs:452
+    // EntryForm3.Save.cs:1153, EntryForm3.Save.cs:1161, EntryForm3.Save.cs:452
     public void PostPayment(string documentNumber, string invoiceGroup, DateTime documentTime, string defaultOwner, decimal componentAmount2, string customer, string codeEdit2, string text, ref QueryBuilder2 insertQuery)
     {
         Queue(ref insertQuery, new LedgerEntry("PostPayment", documentNumber, null, documentTime, invoiceGroup, null, null, null, 0m, 0m, componentAmount2, Detail(defaultOwner, customer, codeEdit2, text)));
@@ -1888,7 +1888,7 @@ internal sealed partial class PriceCalculator2
     {
         Remove(ref updateQuery, currentCode, currentGroup, "");
     }
-    // EntryForm3.4.cs:196
+    // EntryForm3.Posting.cs:196
     public void RemoveEntries(string documentNumber, string defaultOwner, string text, ref QueryBuilder2 query)
     {
         Remove(ref query, documentNumber, "", "");
@@ -1913,7 +1913,7 @@ internal sealed partial class PriceCalculator2
     {
         Remove(ref query, documentNo, lineKey, itemCode);
     }
-    // EntryForm3.4.cs:156
+    // EntryForm3.Posting.cs:156
     public void RemoveLink(string itemCode1, string documentNo, string itemCode2, ref QueryBuilder2 query)
     {
         Remove(ref query, documentNo, itemCode1, "");
@@ -1928,7 +1928,7 @@ internal sealed partial class PriceCalculator2
     {
         Remove(ref query2, currentNumber, "", "");
     }
-    // EntryForm3.12.cs:1150
+    // EntryForm3.Save.cs:1150
     public void RemovePayment(string currentFile, string defaultOwner, ref QueryBuilder2 updateQuery)
     {
         Remove(ref updateQuery, defaultOwner, currentFile, "");
@@ -2296,12 +2296,12 @@ internal sealed partial class PriceCalculator2
     {
         return LookupPrice(itemCode, customerCode, unitCode, quantity, category, rate, "", false);
     }
-    // EntryForm3.9.cs:368, EntryForm3.9.cs:548, EntryForm5.8.cs:314
+    // EntryForm3.BarcodeEntry.cs:368, EntryForm3.BarcodeEntry.cs:548, EntryForm5.8.cs:314
     public bool rni(string itemCode, decimal quantity, string unitCode, string warehouse, string itemType, BeepPlayer.EditMode mode, decimal factor)
     {
         return StockSuffices(itemCode, quantity, unitCode, warehouse);
     }
-    // EntryEditForm4.7.cs:501, EntryForm3.9.cs:442, EntryForm3.9.cs:732
+    // EntryEditForm4.7.cs:501, EntryForm3.BarcodeEntry.cs:442, EntryForm3.BarcodeEntry.cs:732
     public decimal rni(string itemCode, string unitCode, decimal quantity)
     {
         return ConvertUnits(itemCode, unitCode, quantity);
@@ -2321,7 +2321,7 @@ internal sealed partial class PriceCalculator2
     {
         return LookupPrice(itemCode, "", "", 1m, "", 1m, "", false);
     }
-    // EditorForm2.6.cs:219, EntryEditForm4.5.cs:93, EntryForm3.5.cs:372
+    // EditorForm2.6.cs:219, EntryEditForm4.5.cs:93, EntryForm3.LoadRows.cs:372
     public decimal rni(string code, out string rateUnit)
     {
         return LookupRate(code, "", out rateUnit);
@@ -2341,12 +2341,12 @@ internal sealed partial class PriceCalculator2
     {
         return dLineTotal == 0m ? 0m : dPrice / dLineTotal;
     }
-    // EditorForm2.6.cs:357, EditorForm2.6.cs:650, EntryForm3.5.cs:500
+    // EditorForm2.6.cs:357, EditorForm2.6.cs:650, EntryForm3.LoadRows.cs:500
     public int rni(string ls_gchecode, string ls_book_id, bool flag)
     {
         return CountCodeEntries(ls_gchecode) == 0 ? 1 : 0;
     }
-    // EditorForm2.6.cs:379, EntryForm3.5.cs:520
+    // EditorForm2.6.cs:379, EntryForm3.LoadRows.cs:520
     public void rni(string defaultName, ref QueryBuilder2 uf_assister)
     {
         Remove(ref uf_assister, defaultName, "", "");
@@ -2361,7 +2361,7 @@ internal sealed partial class PriceCalculator2
     {
         Queue(ref auf_assister, new LedgerEntry("rni", null, null, (DateTime?)null, null, null, null, null, cost_amount, producttingjia_ex_rate, value, Detail(cost_gchecode, sobookmiddle, rateCoder)));
     }
-    // EditorForm2.6.cs:505, EntryForm3.5.cs:658, EntryForm5.2.2.cs:236
+    // EditorForm2.6.cs:505, EntryForm3.LoadRows.cs:658, EntryForm5.2.2.cs:236
     public void rni(string gchecode, string pc_gchecode, string unvat_detail, string rateCoder, decimal cost_amount, string ratePrice_id, decimal unitPrice, ref QueryBuilder2 auf_assister)
     {
         Queue(ref auf_assister, new LedgerEntry("rni", null, unvat_detail, (DateTime?)null, null, null, null, null, unitPrice, cost_amount, 0m, Detail(gchecode, pc_gchecode, rateCoder, ratePrice_id)));
@@ -2607,7 +2607,7 @@ internal sealed partial class PriceCalculator2
     {
         return LookupPrice(itemCode, "", unitCode, 1m, category, rate, "", false);
     }
-    // EditorForm2.6.cs:377, EntryEditForm4.5.cs:206, EntryForm3.5.cs:518
+    // EditorForm2.6.cs:377, EntryEditForm4.5.cs:206, EntryForm3.LoadRows.cs:518
     public void rnk(string nksh, string currentUser, ref QueryBuilder2 lq)
     {
         Remove(ref lq, currentUser, nksh, "");
@@ -2662,7 +2662,7 @@ internal sealed partial class PriceCalculator2
     {
         Queue(ref query, new LedgerEntry("rnl", documentNo, serialNo, (DateTime?)null, null, itemCode, null, null, 0m, price, 0m, Detail(targetCode, akou, category)));
     }
-    // EditorForm2.6.cs:385, EntryForm3.5.cs:527, EntryForm5.2.2.cs:116
+    // EditorForm2.6.cs:385, EntryForm3.LoadRows.cs:527, EntryForm5.2.2.cs:116
     public void rnm(string ls_cashing_id, string branchCode2, string fmc_nationcatererEXT, ref QueryBuilder2 uf_assister)
     {
         Remove(ref uf_assister, branchCode2, ls_cashing_id, "");
@@ -2707,7 +2707,7 @@ internal sealed partial class PriceCalculator2
     {
         Remove(ref query, akou, originalNo, "");
     }
-    // EditorForm2.6.cs:336, EditorForm2.6.cs:429, EntryForm3.5.cs:484
+    // EditorForm2.6.cs:336, EditorForm2.6.cs:429, EntryForm3.LoadRows.cs:484
     public void rnp(string pendingReference2)
     {
         // Stock and balances are summed from ledger_entry when they are read, so there is nothing
