@@ -812,7 +812,7 @@ internal sealed partial class PriceCalculator2
     {
         return Percent(amount, rate, rateUnit);
     }
-    // EntryForm5.3.cs:1030, EntryForm5.3.cs:1032, EntryForm5.3.cs:912
+    // EntryForm5.Save.cs:1030, EntryForm5.Save.cs:1032, EntryForm5.Save.cs:912
     public decimal ComputeDiscountAlt(decimal amount, decimal rate, string rateUnit)
     {
         return Percent(amount, rate, rateUnit);
@@ -927,12 +927,12 @@ internal sealed partial class PriceCalculator2
     {
         Remove(ref query, itemCode, serial, "");
     }
-    // EntryForm5.3.cs:901
+    // EntryForm5.Save.cs:901
     public void DeleteStock(string text1, string text2, string text3, string currencyCode, ref QueryBuilder2 update)
     {
         Remove(ref update, text2, text1, "");
     }
-    // EntryForm5.3.cs:1237, EntryForm5.3.cs:1249
+    // EntryForm5.Save.cs:1237, EntryForm5.Save.cs:1249
     public void DeleteStock(string documentNumber, string currencyCode, string text, ref QueryBuilder2 update)
     {
         Remove(ref update, documentNumber, "", "");
@@ -967,7 +967,7 @@ internal sealed partial class PriceCalculator2
     {
         return LookupPrice(itemCode, "", unitCode, quantity, "", 1m, "", false) * quantity;
     }
-    // EntryForm5.9.cs:125, EntryForm5.9.cs:206
+    // EntryForm5.ItemEntry.cs:125, EntryForm5.ItemEntry.cs:206
     public decimal GetBasePrice(string itemCode, string unitCode, string category, decimal rate)
     {
         return LookupPrice(itemCode, "", unitCode, 1m, category, rate, "", false);
@@ -1254,7 +1254,7 @@ internal sealed partial class PriceCalculator2
     {
         return Percent(amount, rate, rateUnit);
     }
-    // EntryForm5.9.cs:157
+    // EntryForm5.ItemEntry.cs:157
     public decimal GetTaxRate(string code, out string rateUnit)
     {
         return LookupRate(code, "", out rateUnit);
@@ -1616,64 +1616,64 @@ internal sealed partial class PriceCalculator2
     {
         Queue(ref query, new LedgerEntry("PostStock", null, lineYear, (DateTime?)null, null, itemName, null, category, quantity, 0m, lineAmount, Detail(type)));
     }
-    // EntryForm5.3.cs:1103, EntryForm5.3.cs:1139, EntryForm5.3.cs:483
+    // EntryForm5.Save.cs:1103, EntryForm5.Save.cs:1139, EntryForm5.Save.cs:483
     public void PostStock(string lineId, string docNo, DateTime documentDate, string currencyCode, string warehouse, string itemCode, decimal qty, string unit, decimal net, decimal extra, decimal header, decimal cost, ref QueryBuilder2 insert)
     {
         Queue(ref insert, new LedgerEntry("PostStock", docNo, lineId, documentDate, null, itemCode, warehouse, unit, qty, cost, net, Detail(currencyCode, extra.ToString(), header.ToString())));
     }
-    // EntryForm5.3.cs:1108, EntryForm5.3.cs:1192, EntryForm5.3.cs:488
+    // EntryForm5.Save.cs:1108, EntryForm5.Save.cs:1192, EntryForm5.Save.cs:488
     public void PostStock(string lineId, string docNo, DateTime documentDate, string currencyCode, string warehouse, string itemCode, decimal qty, string unit, decimal net, decimal extra, decimal header, ref QueryBuilder2 insert)
     {
         Queue(ref insert, new LedgerEntry("PostStock", docNo, lineId, documentDate, null, itemCode, warehouse, unit, qty, extra, net, Detail(currencyCode, header.ToString())));
     }
-    // EntryForm5.3.cs:1046, EntryForm5.3.cs:1118, EntryForm5.3.cs:1143
+    // EntryForm5.Save.cs:1046, EntryForm5.Save.cs:1118, EntryForm5.Save.cs:1143
     public void PostStock(string lineId, string docNo, DateTime documentDate, string currencyCode, string branch, string warehouse, string item, decimal qty, string unit, decimal cost, ref QueryBuilder2 insert)
     {
         Queue(ref insert, new LedgerEntry("PostStock", docNo, lineId, documentDate, null, item, branch, unit, qty, cost, 0m, Detail(currencyCode, warehouse)));
     }
-    // EntryForm5.3.cs:1123, EntryForm5.3.cs:1214, EntryForm5.3.cs:508
+    // EntryForm5.Save.cs:1123, EntryForm5.Save.cs:1214, EntryForm5.Save.cs:508
     public void PostStock(string lineId, string docNo, string warehouse, string branch, string item, decimal qty, string unit, ref QueryBuilder2 insert)
     {
         Queue(ref insert, new LedgerEntry("PostStock", docNo, lineId, (DateTime?)null, null, item, warehouse, unit, qty, 0m, 0m, Detail(branch)));
     }
-    // EntryForm5.3.cs:1240, EntryForm5.3.cs:1253, EntryForm5.3.cs:530
+    // EntryForm5.Save.cs:1240, EntryForm5.Save.cs:1253, EntryForm5.Save.cs:530
     public void PostStock(string docNo, string groupCode, DateTime postDate, string currencyCode, decimal laborCost, string customer, string description, string text, ref QueryBuilder2 insert)
     {
         Queue(ref insert, new LedgerEntry("PostStock", docNo, null, postDate, groupCode, null, null, null, 0m, laborCost, 0m, Detail(currencyCode, customer, description, text)));
     }
-    // EntryForm5.3.cs:907
+    // EntryForm5.Save.cs:907
     public void PostStock(string lineId, string docNo, string currencyCode, PostingKind cancel, ref QueryBuilder2 update)
     {
         Remove(ref update, docNo, lineId, "");
     }
-    // EntryForm5.3.cs:917
+    // EntryForm5.Save.cs:917
     public void PostStock(string lineId, string docNo, string previousKey, string refCode, decimal refQty, string refItem, decimal net, decimal extra, ref QueryBuilder2 update)
     {
         Queue(ref update, new LedgerEntry("PostStock", docNo, lineId, (DateTime?)null, null, refItem, null, null, refQty, extra, net, Detail(previousKey, refCode)));
     }
-    // EntryForm5.3.cs:928
+    // EntryForm5.Save.cs:928
     public void PostStock(string lineId, string text1, string text2, ref QueryBuilder2 update)
     {
         Remove(ref update, text1, lineId, "");
     }
-    // EntryForm5.3.cs:935
+    // EntryForm5.Save.cs:935
     public void PostStock(string lineId, string docNo, string previousKey, string matchItem, decimal matchQty, string matchUnit, decimal matchCost, ref QueryBuilder2 update)
     {
         Queue(ref update, new LedgerEntry("PostStock", docNo, lineId, (DateTime?)null, null, matchItem, null, matchUnit, matchQty, matchCost, 0m, Detail(previousKey)));
     }
-    // EntryForm5.3.cs:1025, EntryForm5.3.cs:1043, EntryForm5.3.cs:1185
+    // EntryForm5.Save.cs:1025, EntryForm5.Save.cs:1043, EntryForm5.Save.cs:1185
     public void PostStock(string oldItem, string previousKey, string oldUnit, decimal oldQty, decimal oldCost, string warehouse, string newUnit, decimal newQty, decimal newCost, string branch, bool flag, ref QueryBuilder2 update)
     {
         Queue(ref update, new LedgerEntry("PostStock", null, previousKey, (DateTime?)null, null, oldItem, warehouse, oldUnit, oldQty, oldCost, 0m, null));
         Queue(ref update, new LedgerEntry("PostStock", null, previousKey, (DateTime?)null, null, oldItem, branch, newUnit, newQty, newCost, 0m, null));
     }
-    // EntryForm5.3.cs:1033
+    // EntryForm5.Save.cs:1033
     public void PostStock(string lineId, string docNo, string newItem, string previousKey, decimal oldQty, string oldUnit, decimal oldNet, decimal oldExtra, string warehouse, decimal newQty, string newUnit, decimal newNet, decimal extra, ref QueryBuilder2 update)
     {
         Queue(ref update, new LedgerEntry("PostStock", docNo, lineId, (DateTime?)null, null, null, warehouse, oldUnit, -oldQty, extra, -oldNet, Detail(previousKey, oldExtra.ToString())));
         Queue(ref update, new LedgerEntry("PostStock", docNo, lineId, (DateTime?)null, null, newItem, warehouse, newUnit, newQty, extra, newNet, null));
     }
-    // EntryForm5.3.cs:1052
+    // EntryForm5.Save.cs:1052
     public void PostStock(string lineId, string docNo, string newItem, string branch, string previousKey, decimal oldQty, string oldUnit, decimal oldStockCost, string warehouse, decimal newQty, string newUnit, ref QueryBuilder2 update)
     {
         Queue(ref update, new LedgerEntry("PostStock", docNo, lineId, (DateTime?)null, null, null, branch, oldUnit, -oldQty, oldStockCost, 0m, Detail(warehouse, previousKey)));
@@ -2065,7 +2065,7 @@ internal sealed partial class PriceCalculator2
     {
         Remove(ref query, entryCode, "", itemCode);
     }
-    // EntryForm5.3.cs:924
+    // EntryForm5.Save.cs:924
     public void ReverseStock(string text1, string text2, string currencyCode, string text3, ref QueryBuilder2 update)
     {
         Remove(ref update, text2, text1, "");
@@ -2205,7 +2205,7 @@ internal sealed partial class PriceCalculator2
     {
         Queue(ref insertQuery, new LedgerEntry("UpdateStock", null, batch, (DateTime?)null, supplierCode, itemCode, null, null, oldQuantity, supplierPrice, quantity, null));
     }
-    // EntryForm5.3.cs:1020, EntryForm5.3.cs:1182
+    // EntryForm5.Save.cs:1020, EntryForm5.Save.cs:1182
     public void UpdateStock(string refId, string docNo, DateTime documentDate, string currencyCode, string warehouse, string itemCode, decimal newQty, string newUnit, decimal net, decimal extra, decimal header, decimal newCost, ref QueryBuilder2 update)
     {
         Queue(ref update, new LedgerEntry("UpdateStock", docNo, refId, documentDate, null, itemCode, warehouse, newUnit, newQty, newCost, net, Detail(currencyCode, extra.ToString(), header.ToString())));
@@ -2276,7 +2276,7 @@ internal sealed partial class PriceCalculator2
     {
         return ItemColumn(itemCode, "price_mode");
     }
-    // EntryForm5.2.2.cs:38, RecordBrowserForm3.cs:809, _Primary.cs:240
+    // EntryForm5.DocumentSave.cs:38, RecordBrowserForm3.cs:809, _Primary.cs:240
     public int aoed(string documentCode, string currentCode)
     {
         return CountEntries(documentCode, "", "");
@@ -2296,7 +2296,7 @@ internal sealed partial class PriceCalculator2
     {
         return LookupPrice(itemCode, customerCode, unitCode, quantity, category, rate, "", false);
     }
-    // EntryForm3.BarcodeEntry.cs:368, EntryForm3.BarcodeEntry.cs:548, EntryForm5.8.cs:314
+    // EntryForm3.BarcodeEntry.cs:368, EntryForm3.BarcodeEntry.cs:548, EntryForm5.GridValidation.cs:314
     public bool rni(string itemCode, decimal quantity, string unitCode, string warehouse, string itemType, BeepPlayer.EditMode mode, decimal factor)
     {
         return StockSuffices(itemCode, quantity, unitCode, warehouse);
@@ -2311,12 +2311,12 @@ internal sealed partial class PriceCalculator2
     {
         return WithinCredit(account, difference);
     }
-    // EditorForm2.8.cs:787, EditorForm2.8.cs:882, EntryForm5.10.cs:339
+    // EditorForm2.8.cs:787, EditorForm2.8.cs:882, EntryForm5.Lines.cs:339
     public void rni(string itemCode, string unitCode, out string detail1, out string detail2, out string detail3, out string detail4)
     {
         ItemDetails(itemCode, unitCode, out detail1, out detail2, out detail3, out detail4);
     }
-    // EntryForm5.10.cs:741
+    // EntryForm5.Lines.cs:741
     public decimal rni(string itemCode)
     {
         return LookupPrice(itemCode, "", "", 1m, "", 1m, "", false);
@@ -2336,7 +2336,7 @@ internal sealed partial class PriceCalculator2
     {
         Queue(ref by, new LedgerEntry("rni", null, null, (DateTime?)null, null, itemCode, branch1, unit, quantity, cost, 0m, Detail(branch2)));
     }
-    // EntryForm5.6.cs:216, EntryForm5.8.cs:86, InvoiceEntryForm.cs:1261
+    // EntryForm5.ButtonEvents.cs:216, EntryForm5.GridValidation.cs:86, InvoiceEntryForm.cs:1261
     public decimal rni(decimal dPrice, decimal dLineTotal)
     {
         return dLineTotal == 0m ? 0m : dPrice / dLineTotal;
@@ -2361,7 +2361,7 @@ internal sealed partial class PriceCalculator2
     {
         Queue(ref auf_assister, new LedgerEntry("rni", null, null, (DateTime?)null, null, null, null, null, cost_amount, producttingjia_ex_rate, value, Detail(cost_gchecode, sobookmiddle, rateCoder)));
     }
-    // EditorForm2.6.cs:505, EntryForm3.LoadRows.cs:658, EntryForm5.2.2.cs:236
+    // EditorForm2.6.cs:505, EntryForm3.LoadRows.cs:658, EntryForm5.DocumentSave.cs:236
     public void rni(string gchecode, string pc_gchecode, string unvat_detail, string rateCoder, decimal cost_amount, string ratePrice_id, decimal unitPrice, ref QueryBuilder2 auf_assister)
     {
         Queue(ref auf_assister, new LedgerEntry("rni", null, unvat_detail, (DateTime?)null, null, null, null, null, unitPrice, cost_amount, 0m, Detail(gchecode, pc_gchecode, rateCoder, ratePrice_id)));
@@ -2386,7 +2386,7 @@ internal sealed partial class PriceCalculator2
     {
         return CountCodeEntries(codeText) == 0 ? 1 : 0;
     }
-    // EditorForm2.4.cs:191, EditorForm2.4.cs:214, EntryForm5.4.cs:352
+    // EditorForm2.4.cs:191, EditorForm2.4.cs:214, EntryForm5.Posting.cs:352
     public void rni(string lastIdFaktur, string str, string salesPerson, DateTime documentDate, string branchCode2, string currency, string itemCode, decimal price, ref QueryBuilder2 query)
     {
         Queue(ref query, new LedgerEntry("rni", lastIdFaktur, null, documentDate, salesPerson, itemCode, branchCode2, null, 0m, price, 0m, Detail(str, currency)));
@@ -2436,7 +2436,7 @@ internal sealed partial class PriceCalculator2
     {
         Queue(ref query, new LedgerEntry("rni", null, lineCode, (DateTime?)null, null, itemCode, warehouse, unit, quantity, cost, 0m, null));
     }
-    // ConfigReader.cs:1501, ConfigReader.cs:1994, EntryForm5.2.2.cs:209
+    // ConfigReader.cs:1501, ConfigReader.cs:1994, EntryForm5.DocumentSave.cs:209
     public decimal rni(decimal amount, decimal rate, string rateUnit)
     {
         return Percent(amount, rate, rateUnit);
@@ -2492,7 +2492,7 @@ internal sealed partial class PriceCalculator2
     {
         Queue(ref query, new LedgerEntry("rni", movementNumber, detailCode, (DateTime?)null, null, itemCode, null, null, 0m, price, 0m, Detail(documentNumber, moduleCode, cboIslemTuru)));
     }
-    // EntryForm5.2.2.cs:219, RecordBrowserForm3.cs:898
+    // EntryForm5.DocumentSave.cs:219, RecordBrowserForm3.cs:898
     public void rni(string accountCode, string recordId, string uniqueCode, string lineCode, decimal amount, string serialNumber, decimal remaining, decimal rate, ref QueryBuilder2 query)
     {
         Queue(ref query, new LedgerEntry("rni", serialNumber, recordId, (DateTime?)null, accountCode, null, null, null, remaining, rate, amount, Detail(uniqueCode, lineCode)));
@@ -2542,7 +2542,7 @@ internal sealed partial class PriceCalculator2
     {
         return LookupRate(itemCode, category, out rateUnit);
     }
-    // EntryForm5.2.2.cs:111, RecordBrowserForm3.cs:829, _Primary.cs:291
+    // EntryForm5.DocumentSave.cs:111, RecordBrowserForm3.cs:829, _Primary.cs:291
     public void rnj(string documentCode, string currentCode, ref QueryBuilder2 query)
     {
         Remove(ref query, documentCode, "", "");
@@ -2557,7 +2557,7 @@ internal sealed partial class PriceCalculator2
     {
         Queue(ref query, new LedgerEntry("rnj", documentNo, null, akps, groupCode, itemCode, null, null, 0m, price, 0m, Detail(targetCode, akou, type)));
     }
-    // CellRulesGridForm.3.cs:633, EntryForm5.2.2.cs:31, RecordBrowserForm3.cs:799
+    // CellRulesGridForm.3.cs:633, EntryForm5.DocumentSave.cs:31, RecordBrowserForm3.cs:799
     public int rnj(string transactionId, string originalNo, string akou, string text)
     {
         return CountEntries(originalNo, "", "");
@@ -2582,7 +2582,7 @@ internal sealed partial class PriceCalculator2
     {
         Queue(ref query, new LedgerEntry("rnj", null, null, (DateTime?)null, null, itemCode, null, null, quantity, dataRow3, value, Detail(dataRow1, dataRow2)));
     }
-    // EntryForm5.4.cs:585
+    // EntryForm5.Posting.cs:585
     public decimal rnj(string docNo, string type, decimal rate, string account, string entryKind, ref QueryBuilder2 query)
     {
         return DocumentBalance(docNo, account) * rate;
@@ -2612,17 +2612,17 @@ internal sealed partial class PriceCalculator2
     {
         Remove(ref lq, currentUser, nksh, "");
     }
-    // EditorForm2.4.cs:271, EditorForm2.4.cs:273, EntryForm5.4.cs:283
+    // EditorForm2.4.cs:271, EditorForm2.4.cs:273, EntryForm5.Posting.cs:283
     public void rnk(string kode_1, string documentNo, string itemCode, ref QueryBuilder2 query)
     {
         Remove(ref query, documentNo, kode_1, itemCode);
     }
-    // EntryForm5.4.cs:425, EntryForm5.4.cs:444, InvoiceEntryForm.cs:985
+    // EntryForm5.Posting.cs:425, EntryForm5.Posting.cs:444, InvoiceEntryForm.cs:985
     public void rnk(string detailCode, string itemCode, string entryId, string reference, string moduleCode, string currency, decimal quantity, ref QueryBuilder2 query)
     {
         Queue(ref query, new LedgerEntry("rnk", reference, detailCode, (DateTime?)null, null, itemCode, null, null, quantity, 0m, 0m, Detail(entryId, moduleCode, currency)));
     }
-    // EntryForm5.6.cs:278, InvoiceEntryForm.cs:1260, QuantityEntryForm.Designer.cs:1198
+    // EntryForm5.ButtonEvents.cs:278, InvoiceEntryForm.cs:1260, QuantityEntryForm.Designer.cs:1198
     public decimal rnk(string code, string unit)
     {
         return LookupPrice(code, "", unit, 1m, "", 1m, "", false);
@@ -2647,7 +2647,7 @@ internal sealed partial class PriceCalculator2
     {
         Queue(ref by, new LedgerEntry("rnl", null, null, (DateTime?)null, null, itemCode, warehouse, unit, quantity, 0m, 0m, Detail(pxi1, pxi2, pxi3)));
     }
-    // EntryForm5.6.cs:107, TransactionListForm.cs:393, VoucherEntryForm.cs:1427
+    // EntryForm5.ButtonEvents.cs:107, TransactionListForm.cs:393, VoucherEntryForm.cs:1427
     public int rnl(string documentCode, string itemCode, string lineKey, string currentCode)
     {
         return CountEntries(documentCode, lineKey, itemCode);
@@ -2662,7 +2662,7 @@ internal sealed partial class PriceCalculator2
     {
         Queue(ref query, new LedgerEntry("rnl", documentNo, serialNo, (DateTime?)null, null, itemCode, null, null, 0m, price, 0m, Detail(targetCode, akou, category)));
     }
-    // EditorForm2.6.cs:385, EntryForm3.LoadRows.cs:527, EntryForm5.2.2.cs:116
+    // EditorForm2.6.cs:385, EntryForm3.LoadRows.cs:527, EntryForm5.DocumentSave.cs:116
     public void rnm(string ls_cashing_id, string branchCode2, string fmc_nationcatererEXT, ref QueryBuilder2 uf_assister)
     {
         Remove(ref uf_assister, branchCode2, ls_cashing_id, "");
@@ -2687,7 +2687,7 @@ internal sealed partial class PriceCalculator2
     {
         return BaseUnit(code);
     }
-    // EntryForm5.4.cs:403
+    // EntryForm5.Posting.cs:403
     public void rnn(string code, string itemCode, string lineKey, string currencyCode, ref QueryBuilder2 query)
     {
         Remove(ref query, code, lineKey, itemCode);
@@ -2728,7 +2728,7 @@ internal sealed partial class PriceCalculator2
     {
         return ItemColumn(priceKey, "price_mode");
     }
-    // EntryForm5.2.2.cs:106, EntryForm5.4.cs:332
+    // EntryForm5.DocumentSave.cs:106, EntryForm5.Posting.cs:332
     public void rnr(string docNo, string lineKey, string currencyCode, string text, ref QueryBuilder2 query)
     {
         Remove(ref query, docNo, lineKey, "");
