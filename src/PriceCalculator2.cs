@@ -1381,7 +1381,7 @@ internal sealed partial class PriceCalculator2
     {
         Remove(ref query, documentNo, lineCode1, itemCode);
     }
-    // InvoiceEditForm.3.cs:230, InvoiceEditForm.3.cs:258 (the line's cost, as Post of EntryEditForm4.4.cs:204 without its date)
+    // InvoiceEditForm.PostingAndLoading.cs:230, InvoiceEditForm.PostingAndLoading.cs:258 (the line's cost, as Post of EntryEditForm4.4.cs:204 without its date)
     public void PostCost(string lineKey, string documentNo, string branch, string ownerCode, string category, string itemCode, string productCode, decimal price, ref QueryBuilder2 query)
     {
         Queue(ref query, new LedgerEntry("PostCost", documentNo, lineKey, (DateTime?)null, ownerCode, itemCode, branch, null, 0m, price, 0m, Detail(productCode, category)));
@@ -1463,7 +1463,7 @@ internal sealed partial class PriceCalculator2
     {
         Remove(ref updateQuery, documentNo, removedKey, "");
     }
-    // InvoiceEditForm.2.cs:442, :935, :1007, :1035, :1078 (the line's stock, as WriteInventoryEntry of EntryEditForm4.3.cs:407 without its date)
+    // InvoiceEditForm.VoucherSave.cs:442, :935, :1007, :1035, :1078 (the line's stock, as WriteInventoryEntry of EntryEditForm4.3.cs:407 without its date)
     public void PostEntry(string lineCode, string documentNo, string branch, string ownerCode, string category, string itemCode, decimal quantity, string unit, decimal price, ref QueryBuilder2 insertQuery)
     {
         Queue(ref insertQuery, new LedgerEntry("PostEntry", documentNo, lineCode, (DateTime?)null, ownerCode, itemCode, branch, unit, quantity, price, 0m, Detail(category)));
@@ -1797,7 +1797,7 @@ internal sealed partial class PriceCalculator2
     {
         Queue(ref query, new LedgerEntry("ProcessStock", documentCode, batch, (DateTime?)null, null, itemCode, warehouse, null, quantity, 0m, 0m, Detail(text, lineKey)));
     }
-    // InvoiceEditForm.3.cs:159
+    // InvoiceEditForm.PostingAndLoading.cs:159
     public void QueueExport(string lineKey, string documentNo, string branch, string itemCode, ref QueryBuilder2 query)
     {
         RemovePosting(lineKey, documentNo, itemCode, ref query);
@@ -2597,7 +2597,7 @@ internal sealed partial class PriceCalculator2
     {
         Queue(ref builder, new LedgerEntry("rnj", postDocument, null, date, null, itemCode, location, unit, quantity, cost, zeroTax, Detail(code, kind, zeroDiscount.ToString(), conversion.ToString())));
     }
-    // InvoiceEditForm.4.cs:374
+    // InvoiceEditForm.RecordRows.cs:374
     public void rnj(string entryCode, string documentNo, string goodsId, string itemCode, ref QueryBuilder2 query)
     {
         rnj(entryCode, documentNo, itemCode, ref query);
