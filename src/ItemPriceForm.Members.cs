@@ -263,7 +263,7 @@ public sealed partial class ItemPriceForm
 	}
 
 	// The contacts grid (historyTable) has the same handlers as the main and secondary grids in
-	// ItemPriceForm.4.cs, on contactsView and its unit combo contactStatusEditor.
+	// ItemPriceForm.ItemRowEvents.cs, on contactsView and its unit combo contactStatusEditor.
 
 	private void ValidateContactsItemCode(object sender, DevExpress.XtraEditors.Controls.BaseContainerValidateEditorEventArgs e)
 	{

@@ -1214,7 +1214,7 @@ internal sealed partial class PriceCalculator2
     {
         return ConvertUnits(itemCode, unitCode, quantity);
     }
-    // ItemPriceForm.4.cs:116, ItemPriceForm.4.cs:134, ItemPriceForm.4.cs:182
+    // ItemPriceForm.ItemRowEvents.cs:116, ItemPriceForm.ItemRowEvents.cs:134, ItemPriceForm.ItemRowEvents.cs:182
     public decimal GetRatio(string itemCode, string unitCode, string category, int quantity)
     {
         return ConvertUnits(itemCode, unitCode, (decimal)quantity);
