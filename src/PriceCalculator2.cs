@@ -492,7 +492,7 @@ internal sealed partial class PriceCalculator2
         Queue(ref updateQuery, new LedgerEntry("AppendStockMovement", oldCode, null, (DateTime?)null, null, null, status, oldUnit, oldQuantity, oldCost, 0m, Detail(lineReference)));
         Queue(ref updateQuery, new LedgerEntry("AppendStockMovement", oldCode, null, (DateTime?)null, null, null, ownerCode, newUnit, newQuantity, newCost, 0m, Detail(lineReference)));
     }
-    // ItemEntryForm.4.cs:591
+    // ItemEntryForm.Save.cs:591
     public int ApplyActiveChange(string codeText, bool toBoolean)
     {
         return CountCodeEntries(codeText) == 0 ? 1 : 0;
@@ -512,7 +512,7 @@ internal sealed partial class PriceCalculator2
     {
         return Percent(amount, rate, rateUnit);
     }
-    // ItemEntryForm.4.cs:573
+    // ItemEntryForm.Save.cs:573
     public int ApplyStatusChange(string codeText, string currentFilter, bool toBoolean)
     {
         return CountCodeEntries(codeText) == 0 ? 1 : 0;
@@ -1289,7 +1289,7 @@ internal sealed partial class PriceCalculator2
     {
         return ConvertUnits(itemCode, unitCode, (decimal)quantity);
     }
-    // EntryEditForm.4.cs:129, EntryEditForm.4.cs:360, ItemEntryForm.8.cs:268
+    // EntryEditForm.4.cs:129, EntryEditForm.4.cs:360, ItemEntryForm.ItemsAndDetailsEvents.cs:268
     public decimal GetUnitPrice(string itemCode, string unitCode, string category, decimal rate)
     {
         return LookupPrice(itemCode, "", unitCode, 1m, category, rate, "", false);
@@ -2381,7 +2381,7 @@ internal sealed partial class PriceCalculator2
     {
         PostNow(new LedgerEntry("rni", voucherType, entryKey, voucherDate, defaultAccount, itemCode, warehouseCode, unitCode, quantity, price, taxAmount, Detail(discountAmount.ToString())));
     }
-    // ItemEntryForm.7.cs:759
+    // ItemEntryForm.EditorEvents.cs:759
     public int rni(string codeText, bool flag)
     {
         return CountCodeEntries(codeText) == 0 ? 1 : 0;
@@ -2532,7 +2532,7 @@ internal sealed partial class PriceCalculator2
     {
         return Percent(amount, rate, rateUnit);
     }
-    // ItemEntryForm.7.cs:644, ItemEntryForm.7.cs:736, ItemEntryForm.9.cs:175
+    // ItemEntryForm.EditorEvents.cs:644, ItemEntryForm.EditorEvents.cs:736, ItemEntryForm.AmountEvents.cs:175
     public int rnj(string codeEdit2, string strprevious, bool flag)
     {
         return CountCodeEntries(codeEdit2) == 0 ? 1 : 0;
@@ -2627,7 +2627,7 @@ internal sealed partial class PriceCalculator2
     {
         return LookupPrice(code, "", unit, 1m, "", 1m, "", false);
     }
-    // ItemEntryForm.6.cs:117, ItemEntryForm.6.cs:153, ItemEntryForm.6.cs:201
+    // ItemEntryForm.GridEvents.cs:117, ItemEntryForm.GridEvents.cs:153, ItemEntryForm.GridEvents.cs:201
     public decimal rnk(string itemCode, string unitCode, string category, int rate)
     {
         return LookupPrice(itemCode, "", unitCode, 1m, category, (decimal)rate, "", false);
