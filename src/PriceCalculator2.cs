@@ -862,17 +862,17 @@ internal sealed partial class PriceCalculator2
     {
         return rate * unitPrice;
     }
-    // RecordEditForm3.7.cs:683
+    // RecordEditForm3.ColumnModes.cs:683
     public int ConfirmFlagChange(string codeEdit2, bool flag)
     {
         return CountCodeEntries(codeEdit2) == 0 ? 1 : 0;
     }
-    // RecordEditForm3.7.cs:325
+    // RecordEditForm3.ColumnModes.cs:325
     public int ConfirmPrimaryChange(string codeEdit2, string originalPrimary, bool flag)
     {
         return CountCodeEntries(codeEdit2) == 0 ? 1 : 0;
     }
-    // RecordEditForm3.9.cs:83
+    // RecordEditForm3.DetailGridEvents.cs:83
     public int ConfirmRemoval(string codeEdit2, string typeNo, bool flag)
     {
         return CountCodeEntries(codeEdit2) == 0 ? 1 : 0;
@@ -2165,7 +2165,7 @@ internal sealed partial class PriceCalculator2
     {
         Queue(ref updateQuery, new LedgerEntry("UpdatePostingDate", code, rowKey, postingDate, null, null, null, null, 0m, 0m, 0m, null));
     }
-    // RecordEditForm3.4.cs:562
+    // RecordEditForm3.Save.cs:562
     public int UpdatePriceLevel(string codeEdit2, string originalPrimary, bool flag)
     {
         return CountCodeEntries(codeEdit2) == 0 ? 1 : 0;
@@ -2231,7 +2231,7 @@ internal sealed partial class PriceCalculator2
         Queue(ref query, new LedgerEntry("UpdateStockPair", code, null, (DateTime?)null, null, null, warehouse1, unit1, savedDifference, (decimal)number1, 0m, Detail(warehouse2)));
         Queue(ref query, new LedgerEntry("UpdateStockPair", code, null, (DateTime?)null, null, null, warehouse1, unit2, difference, (decimal)number2, 0m, Detail(note)));
     }
-    // RecordEditForm3.4.cs:573
+    // RecordEditForm3.Save.cs:573
     public int UpdateTaxStatus(string codeEdit2, bool flag)
     {
         return CountCodeEntries(codeEdit2) == 0 ? 1 : 0;
