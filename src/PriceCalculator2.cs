@@ -315,7 +315,7 @@ internal sealed partial class PriceCalculator2
     {
         Queue(ref query, new LedgerEntry("AddAverageEntry", entryCode, null, periodStart, null, itemCode, warehouse, unit, quantity, price, entryPrice, Detail(documentCode, documentType, promotionPrice.ToString())));
     }
-    // BillingForm.3.cs:268
+    // BillingForm.RepricingAndDelete.cs:268
     public void AddBalanceAdjustment(string customerCodeText, decimal balance, ref QueryBuilder2 tablelist)
     {
         Queue(ref tablelist, new LedgerEntry("AddBalanceAdjustment", null, null, (DateTime?)null, customerCodeText, null, null, null, 0m, 0m, balance, null));
@@ -330,7 +330,7 @@ internal sealed partial class PriceCalculator2
     {
         Queue(ref insertQuery, new LedgerEntry("AddBatchMovement", reference, lineId, documentDate, kind, itemCode, operation, unit, quantity, factor, 0m, Detail(documentType)));
     }
-    // BillingForm.3.cs:374
+    // BillingForm.RepricingAndDelete.cs:374
     public void AddCostEntry(string text, string plutype, string batchCode, string code, decimal quantity, string unitCode, decimal netAmount, decimal costPrice, ref QueryBuilder2 tablelist)
     {
         Queue(ref tablelist, new LedgerEntry("AddCostEntry", code, batchCode, (DateTime?)null, null, plutype, null, unitCode, quantity, costPrice, netAmount, Detail(text)));
@@ -345,7 +345,7 @@ internal sealed partial class PriceCalculator2
     {
         Queue(ref query, new LedgerEntry("AddDebitEntry", entryCode, key, (DateTime?)null, msLedgerCode, null, cboStoreCode, null, 0m, fieldPrice, 0m, Detail(text, documentNumber)));
     }
-    // BillingForm.3.cs:342
+    // BillingForm.RepricingAndDelete.cs:342
     public void AddInboundReversal(string code, string text, string salManId, decimal cost, decimal quantity, decimal value, ref QueryBuilder2 tablelist)
     {
         Queue(ref tablelist, new LedgerEntry("AddInboundReversal", code, null, (DateTime?)null, salManId, null, null, null, quantity, cost, value, Detail(text)));
@@ -355,7 +355,7 @@ internal sealed partial class PriceCalculator2
     {
         Queue(ref insertQuery, new LedgerEntry("AddKardexMovement", reference, lineId, (DateTime?)null, null, itemCode, null, unit, quantity, 0m, 0m, Detail(operation, kind)));
     }
-    // BillingForm.3.cs:249
+    // BillingForm.RepricingAndDelete.cs:249
     public void AddLedgerReversal(string proid, string defaultGroup, ref QueryBuilder2 tablelist)
     {
         Remove(ref tablelist, defaultGroup, proid, "");
@@ -365,7 +365,7 @@ internal sealed partial class PriceCalculator2
     {
         Queue(ref query, new LedgerEntry("AddLineStatus", documentNo, serialNo, (DateTime?)null, null, itemCode, null, null, 0m, price, 0m, Detail(lineKey, searchText, amountKey, type)));
     }
-    // BillingForm.3.cs:351
+    // BillingForm.RepricingAndDelete.cs:351
     public void AddOutboundReversal(string code, string target, string batchCode, decimal cost, decimal quantity, decimal value, ref QueryBuilder2 tablelist)
     {
         Queue(ref tablelist, new LedgerEntry("AddOutboundReversal", code, batchCode, (DateTime?)null, null, null, null, null, quantity, cost, value, Detail(target)));
@@ -380,7 +380,7 @@ internal sealed partial class PriceCalculator2
     {
         Queue(ref insertQuery, new LedgerEntry("AddPaymentEntry", voucherCode, null, entryTime, account, null, branchCode2, null, 0m, 0m, cardReceived, Detail(filterText, reference, text)));
     }
-    // BillingForm.3.cs:274, RecordBrowserForm2.cs:904
+    // BillingForm.RepricingAndDelete.cs:274, RecordBrowserForm2.cs:904
     public void AddPosting(string text, string proid, string defaultGroup, PostingKind reversal, ref QueryBuilder2 tablelist)
     {
         Remove(ref tablelist, proid, text, "");
@@ -430,12 +430,12 @@ internal sealed partial class PriceCalculator2
     {
         Queue(ref query, new LedgerEntry("AddSerialNumber", serialNumber, lineCode, (DateTime?)null, null, itemCode, warehouse, null, 0m, price, 0m, Detail(documentCode, documentType)));
     }
-    // BillingForm.3.cs:357
+    // BillingForm.RepricingAndDelete.cs:357
     public void AddStockMovement(string code, string ledgerAccount, string unit, decimal quantity, decimal cost, string branch, bool flag, ref QueryBuilder2 tablelist)
     {
         Queue(ref tablelist, new LedgerEntry("AddStockMovement", code, null, (DateTime?)null, ledgerAccount, null, branch, unit, quantity, cost, 0m, null));
     }
-    // BillingForm.3.cs:248
+    // BillingForm.RepricingAndDelete.cs:248
     public void AddStockReversal(string proid, string defaultGroup, ref QueryBuilder2 tablelist)
     {
         Remove(ref tablelist, defaultGroup, proid, "");
@@ -629,7 +629,7 @@ internal sealed partial class PriceCalculator2
     {
         return lineTotal == 0m ? 0m : price / lineTotal;
     }
-    // BillingForm.2.cs:550, BillingForm.2.cs:745, BillingForm2.Designer.cs:348
+    // BillingForm.LoadAndPost.cs:550, BillingForm.LoadAndPost.cs:745, BillingForm2.Designer.cs:348
     public decimal CalculateTax(decimal amount, decimal rate, string rateUnit)
     {
         return Percent(amount, rate, rateUnit);
@@ -681,7 +681,7 @@ internal sealed partial class PriceCalculator2
     {
         return CountEntries(oldCode, "", "");
     }
-    // BillingForm.3.cs:178
+    // BillingForm.RepricingAndDelete.cs:178
     public int CheckCategoryDocuments(string text1, string proid, string defaultGroup, string category, string text2)
     {
         return CountEntries(proid, "", "");
@@ -731,7 +731,7 @@ internal sealed partial class PriceCalculator2
     {
         return CountEntries(documentCode, lineCode, itemCode);
     }
-    // BillingForm.3.cs:173, BillingForm.3.cs:453
+    // BillingForm.RepricingAndDelete.cs:173, BillingForm.RepricingAndDelete.cs:453
     public int CheckLinkedDocuments(string proname2, string proid, string defaultGroup, string text)
     {
         return CountEntries(proid, "", "");
@@ -792,12 +792,12 @@ internal sealed partial class PriceCalculator2
     {
         return DocumentBalance(reference, account) * value;
     }
-    // BillingForm.3.cs:519
+    // BillingForm.RepricingAndDelete.cs:519
     public decimal ComputeAmount(decimal price, decimal pluTotal)
     {
         return price * pluTotal;
     }
-    // BillingForm.3.cs:102, BillingForm.3.cs:81, BillingForm.3.cs:87
+    // BillingForm.RepricingAndDelete.cs:102, BillingForm.RepricingAndDelete.cs:81, BillingForm.RepricingAndDelete.cs:87
     public decimal ComputeCommission(decimal amount, decimal rate, string rateUnit)
     {
         return Percent(amount, rate, rateUnit);
@@ -807,7 +807,7 @@ internal sealed partial class PriceCalculator2
     {
         return Percent(amount, rate, rateUnit);
     }
-    // BillingForm.3.cs:367, DocumentEditorForm.4.cs:115, DocumentEditorForm.4.cs:675
+    // BillingForm.RepricingAndDelete.cs:367, DocumentEditorForm.4.cs:115, DocumentEditorForm.4.cs:675
     public decimal ComputeDiscount(decimal amount, decimal rate, string rateUnit)
     {
         return Percent(amount, rate, rateUnit);
@@ -847,12 +847,12 @@ internal sealed partial class PriceCalculator2
     {
         return price * total;
     }
-    // BillingForm.4.cs:86, DocumentEditorForm.6.cs:93
+    // BillingForm.CellValueChanged.cs:86, DocumentEditorForm.6.cs:93
     public decimal ComputeTax(string code, out string rateUnit)
     {
         return LookupRate(code, "", out rateUnit);
     }
-    // BillingForm.4.cs:124, BillingForm.4.cs:258, BillingForm.4.cs:311
+    // BillingForm.CellValueChanged.cs:124, BillingForm.CellValueChanged.cs:258, BillingForm.CellValueChanged.cs:311
     public decimal ComputeTax(decimal amount, decimal rate, string rateUnit)
     {
         return Percent(amount, rate, rateUnit);
@@ -917,7 +917,7 @@ internal sealed partial class PriceCalculator2
     {
         Remove(ref query, documentNo, text, "");
     }
-    // BillingForm.2.cs:325
+    // BillingForm.LoadAndPost.cs:325
     public void DeleteSerial(string serial, string serialNo, string itemCode, string key, ref QueryBuilder2 query)
     {
         Remove(ref query, serialNo, serial, itemCode);
@@ -1002,12 +1002,12 @@ internal sealed partial class PriceCalculator2
     {
         return CreditLimit(customer);
     }
-    // BillingForm.2.cs:421
+    // BillingForm.LoadAndPost.cs:421
     public decimal GetCustomerBalance(string customerCodeText)
     {
         return AccountBalance(customerCodeText);
     }
-    // BillingForm.3.cs:92, CommissionForm.4.cs:451
+    // BillingForm.RepricingAndDelete.cs:92, CommissionForm.4.cs:451
     public decimal GetCustomerRate(string code, out string rateUnit)
     {
         return LookupRate(code, "", out rateUnit);
@@ -1032,7 +1032,7 @@ internal sealed partial class PriceCalculator2
     {
         return CountEntries(orderNbr, "", "");
     }
-    // BillingForm.3.cs:184
+    // BillingForm.RepricingAndDelete.cs:184
     public int GetDocumentState(string proid, string defaultGroup)
     {
         return CountEntries(proid, "", "");
@@ -1068,7 +1068,7 @@ internal sealed partial class PriceCalculator2
         string unit;
         return LookupRate(itemCode, "", out unit);
     }
-    // BillingForm.3.cs:80
+    // BillingForm.RepricingAndDelete.cs:80
     public decimal GetItemRate(string code, out string rateUnit)
     {
         return LookupRate(code, "", out rateUnit);
@@ -1128,7 +1128,7 @@ internal sealed partial class PriceCalculator2
     {
         return CountEntries(documentNumber, rowKey, itemCode);
     }
-    // BillingForm.3.cs:36, BillingForm.4.cs:119, DocumentEditForm.cs:1353
+    // BillingForm.RepricingAndDelete.cs:36, BillingForm.CellValueChanged.cs:119, DocumentEditForm.cs:1353
     public decimal GetPrice(string itemCode, string unitCode, string category, decimal rate)
     {
         return LookupPrice(itemCode, "", unitCode, 1m, category, rate, "", false);
@@ -1143,12 +1143,12 @@ internal sealed partial class PriceCalculator2
     {
         return LookupPrice(itemCode, customerCode, unitCode, quantity, category, rate, priceMode, false);
     }
-    // BillingForm.5.cs:53, EditorForm2.Designer.cs:243
+    // BillingForm.InputEvents.cs:53, EditorForm2.Designer.cs:243
     public decimal GetPrice(string itemCode, string unitCode, int quantity)
     {
         return LookupPrice(itemCode, "", unitCode, (decimal)quantity, "", 1m, "", false) * (decimal)quantity;
     }
-    // BillingForm.5.cs:104
+    // BillingForm.InputEvents.cs:104
     public decimal GetPrice(decimal supplyPrice, decimal amount)
     {
         return supplyPrice * amount;
@@ -1209,7 +1209,7 @@ internal sealed partial class PriceCalculator2
     {
         return LookupRate(code, "", out rateUnit);
     }
-    // BillingForm.2.cs:563
+    // BillingForm.LoadAndPost.cs:563
     public decimal GetRatio(string itemCode, string unitCode, decimal quantity)
     {
         return ConvertUnits(itemCode, unitCode, quantity);
@@ -1234,7 +1234,7 @@ internal sealed partial class PriceCalculator2
     {
         return Percent(amount, rate, rateUnit);
     }
-    // BillingForm.3.cs:457
+    // BillingForm.RepricingAndDelete.cs:457
     public int GetRowState(string plutype, string code, string proname2, string defaultGroup)
     {
         return CountEntries(code, "", plutype);
@@ -1244,12 +1244,12 @@ internal sealed partial class PriceCalculator2
     {
         return ConvertUnits(itemCode, unitCode, 1m) == 0m ? 0m : StockOnHand(itemCode, "") / ConvertUnits(itemCode, unitCode, 1m) * (decimal)quantity;
     }
-    // BillingForm.5.cs:39
+    // BillingForm.InputEvents.cs:39
     public decimal GetSupplyPrice(string itemCode, string unitCode, string category, decimal rate)
     {
         return LookupPrice(itemCode, "", unitCode, 1m, category, rate, "", false);
     }
-    // BillingForm.5.cs:51
+    // BillingForm.InputEvents.cs:51
     public decimal GetSupplyTotal(decimal amount, decimal rate, string rateUnit)
     {
         return Percent(amount, rate, rateUnit);
@@ -1284,7 +1284,7 @@ internal sealed partial class PriceCalculator2
     {
         return ConvertUnits(itemCode, unit, 1m);
     }
-    // BillingForm.4.cs:126
+    // BillingForm.CellValueChanged.cs:126
     public decimal GetUnitFactor(string itemCode, string unitCode, int quantity)
     {
         return ConvertUnits(itemCode, unitCode, (decimal)quantity);
@@ -1319,7 +1319,7 @@ internal sealed partial class PriceCalculator2
     {
         return Percent(amount, rate, rateUnit);
     }
-    // BillingForm.2.cs:277
+    // BillingForm.LoadAndPost.cs:277
     public void InsertSerial(string itemId, string itemCode, string lineKey, string defaultGroup, ref QueryBuilder2 query)
     {
         Remove(ref query, itemCode, lineKey, itemId);
@@ -1335,7 +1335,7 @@ internal sealed partial class PriceCalculator2
         Queue(ref updateQuery, new LedgerEntry("MoveInventory", null, lastKey, (DateTime?)null, null, oldItem, oldStore, null, oldQuantity, oldCost, 0m, Detail(currency)));
         Queue(ref updateQuery, new LedgerEntry("MoveInventory", null, lastKey, (DateTime?)null, null, oldItem, newStore, null, newQuantity, newCost, 0m, Detail(branch)));
     }
-    // BillingForm.2.cs:331
+    // BillingForm.LoadAndPost.cs:331
     public void MoveSerial(string serialNo, string itemCode, string serial, string accountCode, string key, string defaultGroup, string category, decimal price, ref QueryBuilder2 query)
     {
         Queue(ref query, new LedgerEntry("MoveSerial", null, serialNo, (DateTime?)null, accountCode, itemCode, null, null, 0m, price, 0m, Detail(serial, key, defaultGroup, category)));
@@ -2175,7 +2175,7 @@ internal sealed partial class PriceCalculator2
     {
         Queue(ref insertQuery, new LedgerEntry("UpdatePrices", null, null, (DateTime?)null, null, itemCode, null, unitCode, value2, price, value1, Detail(value3.ToString(), value4.ToString(), paymentTerms, rate.ToString())));
     }
-    // BillingForm.2.cs:301, BillingForm.2.cs:324
+    // BillingForm.LoadAndPost.cs:301, BillingForm.LoadAndPost.cs:324
     public void UpdateSerial(string serialNo, string itemCode, string serial, string key, string defaultGroup, string category, decimal price, ref QueryBuilder2 query)
     {
         Queue(ref query, new LedgerEntry("UpdateSerial", null, serialNo, (DateTime?)null, defaultGroup, itemCode, null, null, 0m, price, 0m, Detail(serial, key, category)));
@@ -2306,7 +2306,7 @@ internal sealed partial class PriceCalculator2
     {
         return ConvertUnits(itemCode, unitCode, quantity);
     }
-    // BillingForm.6.cs:329, EditorForm2.10.cs:113
+    // BillingForm.RowDialogsAndColumns.cs:329, EditorForm2.10.cs:113
     public bool rni(string account, decimal difference, string reference, bool flag)
     {
         return WithinCredit(account, difference);
@@ -2522,12 +2522,12 @@ internal sealed partial class PriceCalculator2
     {
         Queue(ref builder, new LedgerEntry("rni", lineDocument, lineType, lineDate, partner, itemCode, lineLocation, unit, quantity, netPrice, tax, Detail(code, discount.ToString())));
     }
-    // BillingForm.6.cs:170, EditorForm2.6.cs:231, EntryEditForm4.5.cs:107
+    // BillingForm.RowDialogsAndColumns.cs:170, EditorForm2.6.cs:231, EntryEditForm4.5.cs:107
     public decimal rnj(string code, out string rateUnit)
     {
         return LookupRate(code, "", out rateUnit);
     }
-    // BillingForm.6.cs:684, BillingForm2.2.cs:376, BillingForm2.6.cs:174
+    // BillingForm.RowDialogsAndColumns.cs:684, BillingForm2.2.cs:376, BillingForm2.6.cs:174
     public decimal rnj(decimal amount, decimal rate, string rateUnit)
     {
         return Percent(amount, rate, rateUnit);
