@@ -527,12 +527,12 @@ internal sealed partial class PriceCalculator2
     {
         return LookupPrice(itemCode, customerCode, unitCode, quantity, category, rate, priceMode, false);
     }
-    // BillingForm2.4.cs:153, BillingForm2.4.cs:190, BillingForm2.4.cs:206
+    // BillingForm2.GridEditing.cs:153, BillingForm2.GridEditing.cs:190, BillingForm2.GridEditing.cs:206
     public decimal Calculate(decimal amount, decimal rate, string rateUnit)
     {
         return Percent(amount, rate, rateUnit);
     }
-    // BillingForm2.4.cs:352
+    // BillingForm2.GridEditing.cs:352
     public decimal Calculate(string ma, string md, string donvi, decimal value)
     {
         return LookupPrice(ma, md, donvi, value, "", 1m, "", false);
@@ -746,7 +746,7 @@ internal sealed partial class PriceCalculator2
     {
         return StockSuffices(itemCode, quantity, unitCode, warehouse);
     }
-    // BillingForm2.4.cs:279
+    // BillingForm2.GridEditing.cs:279
     public void CheckRow(string mdSua, string donvi, string status, decimal amount)
     {
         LookupPrice(mdSua, "", donvi, 1m, status, amount, "", false);
@@ -802,7 +802,7 @@ internal sealed partial class PriceCalculator2
     {
         return Percent(amount, rate, rateUnit);
     }
-    // BillingForm2.3.cs:585, BillingForm2.3.cs:98
+    // BillingForm2.LoadAndPost.cs:585, BillingForm2.LoadAndPost.cs:98
     public decimal ComputeDeduction(decimal amount, decimal rate, string rateUnit)
     {
         return Percent(amount, rate, rateUnit);
@@ -817,7 +817,7 @@ internal sealed partial class PriceCalculator2
     {
         return Percent(amount, rate, rateUnit);
     }
-    // BillingForm2.3.cs:65
+    // BillingForm2.LoadAndPost.cs:65
     public decimal ComputeLineAmount(string code, string status, decimal amount, string account, string kind, ref QueryBuilder2 query)
     {
         return DocumentBalance(code, account) * amount;
@@ -1309,7 +1309,7 @@ internal sealed partial class PriceCalculator2
     {
         return ConvertUnits(itemCode, unitCode, quantity);
     }
-    // BillingForm2.4.cs:365, BillingForm2.4.cs:64
+    // BillingForm2.GridEditing.cs:365, BillingForm2.GridEditing.cs:64
     public decimal GetUnitValue(string itemCode, string unitCode, decimal quantity)
     {
         return ConvertUnits(itemCode, unitCode, quantity);
@@ -1376,7 +1376,7 @@ internal sealed partial class PriceCalculator2
     {
         Queue(ref query, new LedgerEntry("PostBatchLine", number, batchLineKey, entryTime, null, itemCode, null, unit, quantity, netQuantity, enteredAmount, Detail(batchNumber, fiscalYear, type, baseAmount.ToString())));
     }
-    // BillingForm2.3.cs:340
+    // BillingForm2.LoadAndPost.cs:340
     public void PostCodeDetail(string lineCode1, string documentNo, string lineCode2, string itemCode, ref QueryBuilder2 query)
     {
         Remove(ref query, documentNo, lineCode1, itemCode);
@@ -1468,7 +1468,7 @@ internal sealed partial class PriceCalculator2
     {
         Queue(ref insertQuery, new LedgerEntry("PostEntry", documentNo, lineCode, (DateTime?)null, ownerCode, itemCode, branch, unit, quantity, price, 0m, Detail(category)));
     }
-    // BillingForm2.3.cs:362
+    // BillingForm2.LoadAndPost.cs:362
     public void PostGroup(string code, string currentCode, ref QueryBuilder2 query)
     {
         Remove(ref query, code, "", "");
@@ -1529,12 +1529,12 @@ internal sealed partial class PriceCalculator2
     {
         Queue(ref updateQuery, new LedgerEntry("PostLine", tEME, lineKey, docDate, newAccount, null, type, unit, 0m, newRate, newAmount, Detail(sectionKey, lineSection)));
     }
-    // BillingForm2.3.cs:393
+    // BillingForm2.LoadAndPost.cs:393
     public void PostLine(string serialNo, string itemCode, string lineCode1, string lineCode2, string code, string currentCode, string payment, decimal price, ref QueryBuilder2 query)
     {
         Queue(ref query, new LedgerEntry("PostLine", code, serialNo, (DateTime?)null, null, itemCode, null, null, 0m, price, 0m, Detail(lineCode1, lineCode2, currentCode, payment)));
     }
-    // BillingForm2.3.cs:395
+    // BillingForm2.LoadAndPost.cs:395
     public void PostLineDetail(string lineCode1, string code, string lineCode2, string currentCode, string payment, string itemCode, string lineKey, ref QueryBuilder2 query)
     {
         Queue(ref query, new LedgerEntry("PostLineDetail", code, lineCode1, (DateTime?)null, null, itemCode, null, null, 0m, 0m, 0m, Detail(lineCode2, currentCode, payment, lineKey)));
@@ -2527,7 +2527,7 @@ internal sealed partial class PriceCalculator2
     {
         return LookupRate(code, "", out rateUnit);
     }
-    // BillingForm.RowDialogsAndColumns.cs:684, BillingForm2.2.cs:376, BillingForm2.6.cs:174
+    // BillingForm.RowDialogsAndColumns.cs:684, BillingForm2.EditStateAndTotals.cs:376, BillingForm2.GridRowEvents.cs:174
     public decimal rnj(decimal amount, decimal rate, string rateUnit)
     {
         return Percent(amount, rate, rateUnit);
