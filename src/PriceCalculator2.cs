@@ -557,7 +557,7 @@ internal sealed partial class PriceCalculator2
     {
         return Percent(amount, rate, rateUnit);
     }
-    // CellRulesGridForm.2.cs:1121, CellRulesGridForm.2.cs:1146, CellRulesGridForm.2.cs:1169
+    // CellRulesGridForm.SaveDocument.cs:1121, CellRulesGridForm.SaveDocument.cs:1146, CellRulesGridForm.SaveDocument.cs:1169
     public decimal CalculateBalance(string tEME, string text1, decimal value, string text2, string text3, ref QueryBuilder2 insertQuery)
     {
         return DocumentBalance(tEME, text2) * value;
@@ -716,7 +716,7 @@ internal sealed partial class PriceCalculator2
     {
         return CountEntries(documentKey, "", "");
     }
-    // CellRulesGridForm.2.cs:214
+    // CellRulesGridForm.SaveDocument.cs:214
     public int CheckLine(string rowKey, string tEME, string sectionKey, string yesNo)
     {
         return CountEntries(tEME, rowKey, "");
@@ -1448,17 +1448,17 @@ internal sealed partial class PriceCalculator2
         Queue(ref updateQuery, new LedgerEntry("PostEntry", code, lineKey, (DateTime?)null, null, null, warehouse, oldUnit, -oldQuantity, oldNetCost, -oldCost, Detail(baseCurrency, payment)));
         Queue(ref updateQuery, new LedgerEntry("PostEntry", code, lineKey, (DateTime?)null, null, newItem, warehouse, newUnit, newQuantity, newNetCost, newCost, Detail(baseCurrency, payment)));
     }
-    // CellRulesGridForm.2.cs:1001, CellRulesGridForm.2.cs:1016, CellRulesGridForm.2.cs:1056
+    // CellRulesGridForm.SaveDocument.cs:1001, CellRulesGridForm.SaveDocument.cs:1016, CellRulesGridForm.SaveDocument.cs:1056
     public void PostEntry(string lineKey, string tEME, DateTime docDate, string sectionKey, string lineSection, string type, string accountCode, decimal amount, string itemCode, decimal rate, ref QueryBuilder2 insertQuery)
     {
         Queue(ref insertQuery, new LedgerEntry("PostEntry", tEME, lineKey, docDate, accountCode, itemCode, type, null, 0m, rate, amount, Detail(sectionKey, lineSection)));
     }
-    // CellRulesGridForm.2.cs:1006, CellRulesGridForm.2.cs:1021, CellRulesGridForm.2.cs:1036
+    // CellRulesGridForm.SaveDocument.cs:1006, CellRulesGridForm.SaveDocument.cs:1021, CellRulesGridForm.SaveDocument.cs:1036
     public void PostEntry(string lineKey, string tEME, string type, string category, string accountCode, decimal amount, string itemCode, ref QueryBuilder2 insertQuery)
     {
         Queue(ref insertQuery, new LedgerEntry("PostEntry", tEME, lineKey, (DateTime?)null, accountCode, itemCode, null, null, 0m, 0m, amount, Detail(type, category)));
     }
-    // CellRulesGridForm.2.cs:816, CellRulesGridForm.2.cs:840
+    // CellRulesGridForm.SaveDocument.cs:816, CellRulesGridForm.SaveDocument.cs:840
     public void PostEntry(string removedKey, string documentNo, string oldAccount, ref QueryBuilder2 updateQuery)
     {
         Remove(ref updateQuery, documentNo, removedKey, "");
@@ -1503,28 +1503,28 @@ internal sealed partial class PriceCalculator2
     {
         Queue(ref query, new LedgerEntry("PostLine", number, lineKey, entryTime, null, itemCode, type, unit, quantity, netQuantity, enteredAmount, Detail(fiscalYear, baseAmount.ToString(), lineAmount.ToString())));
     }
-    // CellRulesGridForm.2.cs:1013, CellRulesGridForm.2.cs:1028, CellRulesGridForm.2.cs:406
+    // CellRulesGridForm.SaveDocument.cs:1013, CellRulesGridForm.SaveDocument.cs:1028, CellRulesGridForm.SaveDocument.cs:406
     public void PostLine(string accountCode, string type, string itemCode1, decimal amount1, decimal rate1, bool flag1, string category, string itemCode2, decimal amount2, decimal rate2, string lineSection, bool flag2, ref QueryBuilder2 insertQuery)
     {
         Queue(ref insertQuery, new LedgerEntry("PostLine", null, null, (DateTime?)null, accountCode, itemCode1, null, null, 0m, rate1, amount1, Detail(type)));
         Queue(ref insertQuery, new LedgerEntry("PostLine", null, lineSection, (DateTime?)null, accountCode, itemCode2, null, null, 0m, rate2, amount2, Detail(category)));
     }
-    // CellRulesGridForm.2.cs:817, CellRulesGridForm.2.cs:828, CellRulesGridForm.2.cs:841
+    // CellRulesGridForm.SaveDocument.cs:817, CellRulesGridForm.SaveDocument.cs:828, CellRulesGridForm.SaveDocument.cs:841
     public void PostLine(string removedKey, string documentNo, string sectionKey, PostingKind delete, ref QueryBuilder2 updateQuery)
     {
         Remove(ref updateQuery, documentNo, removedKey, "");
     }
-    // CellRulesGridForm.2.cs:829, CellRulesGridForm.2.cs:842, CellRulesGridForm.2.cs:854
+    // CellRulesGridForm.SaveDocument.cs:829, CellRulesGridForm.SaveDocument.cs:842, CellRulesGridForm.SaveDocument.cs:854
     public void PostLine(string oldAccount, string previousCategory, string oldItem, decimal oldAmount, decimal oldRate, string oldSection, bool flag, ref QueryBuilder2 updateQuery)
     {
         Queue(ref updateQuery, new LedgerEntry("PostLine", null, null, (DateTime?)null, oldAccount, oldItem, oldSection, null, 0m, oldRate, oldAmount, Detail(previousCategory)));
     }
-    // CellRulesGridForm.2.cs:853
+    // CellRulesGridForm.SaveDocument.cs:853
     public void PostLine(string removedKey, string documentNo, string oldAccount, ref QueryBuilder2 updateQuery)
     {
         Remove(ref updateQuery, documentNo, removedKey, "");
     }
-    // CellRulesGridForm.2.cs:1031, CellRulesGridForm.2.cs:1068, CellRulesGridForm.2.cs:960
+    // CellRulesGridForm.SaveDocument.cs:1031, CellRulesGridForm.SaveDocument.cs:1068, CellRulesGridForm.SaveDocument.cs:960
     public void PostLine(string lineKey, string tEME, DateTime docDate, string sectionKey, string lineSection, string type, string newAccount, decimal newAmount, string unit, decimal newRate, ref QueryBuilder2 updateQuery)
     {
         Queue(ref updateQuery, new LedgerEntry("PostLine", tEME, lineKey, docDate, newAccount, null, type, unit, 0m, newRate, newAmount, Detail(sectionKey, lineSection)));
@@ -2281,7 +2281,7 @@ internal sealed partial class PriceCalculator2
     {
         return CountEntries(documentCode, "", "");
     }
-    // CellRulesGridForm.3.cs:691
+    // CellRulesGridForm.LoadAndPost.cs:691
     public void aoeg(string originalNo, string akou, ref QueryBuilder2 query)
     {
         Remove(ref query, akou, originalNo, "");
@@ -2326,12 +2326,12 @@ internal sealed partial class PriceCalculator2
     {
         return LookupRate(code, "", out rateUnit);
     }
-    // CellRulesGridForm.3.cs:833, EditorForm2.6.cs:500, EntryEditForm4.5.cs:262
+    // CellRulesGridForm.LoadAndPost.cs:833, EditorForm2.6.cs:500, EntryEditForm4.5.cs:262
     public void rni(string pxi, string yzc, string itemCode, ref QueryBuilder2 by)
     {
         Remove(ref by, yzc, pxi, itemCode);
     }
-    // CellRulesGridForm.3.cs:804, ConfigReader.cs:1219, ConfigReader.cs:1244
+    // CellRulesGridForm.LoadAndPost.cs:804, ConfigReader.cs:1219, ConfigReader.cs:1244
     public void rni(string itemCode, string branch1, string unit, decimal quantity, decimal cost, string branch2, bool flag, ref QueryBuilder2 by)
     {
         Queue(ref by, new LedgerEntry("rni", null, null, (DateTime?)null, null, itemCode, branch1, unit, quantity, cost, 0m, Detail(branch2)));
@@ -2391,7 +2391,7 @@ internal sealed partial class PriceCalculator2
     {
         Queue(ref query, new LedgerEntry("rni", lastIdFaktur, null, documentDate, salesPerson, itemCode, branchCode2, null, 0m, price, 0m, Detail(str, currency)));
     }
-    // CellRulesGridForm.3.cs:418, EditorForm2.4.cs:193, EditorForm2.4.cs:216
+    // CellRulesGridForm.LoadAndPost.cs:418, EditorForm2.4.cs:193, EditorForm2.4.cs:216
     public void rni(string lastIdFaktur, string itemCode, string str, string reference, string text1, string salesPerson, string branchCode2, string text2, ref QueryBuilder2 query)
     {
         Queue(ref query, new LedgerEntry("rni", lastIdFaktur, null, (DateTime?)null, salesPerson, itemCode, branchCode2, null, 0m, 0m, 0m, Detail(str, reference, text1, text2)));
@@ -2446,38 +2446,38 @@ internal sealed partial class PriceCalculator2
     {
         Queue(ref query, new LedgerEntry("rni", documentCode, null, (DateTime?)null, lineAccount, itemCode, warehouse, unit, quantity, value, netAmount, Detail(currencyDisplay)));
     }
-    // CellRulesGridForm.3.cs:230, ConfigReader.cs:1272, ConfigReader.cs:1345
+    // CellRulesGridForm.LoadAndPost.cs:230, ConfigReader.cs:1272, ConfigReader.cs:1345
     public decimal rni(string itemCode, string unit, decimal value, ref QueryBuilder2 query)
     {
         return ConvertUnits(itemCode, unit, value);
     }
-    // CellRulesGridForm.3.cs:238, CellRulesGridForm.3.cs:242, CellRulesGridForm.3.cs:258
+    // CellRulesGridForm.LoadAndPost.cs:238, CellRulesGridForm.LoadAndPost.cs:242, CellRulesGridForm.LoadAndPost.cs:258
     public void rni(string sourceCode, string sourceName, string altAccountCode, string documentNo, DateTime akps, string akou, string category, string itemCode, decimal quantity, string unit, decimal price, decimal value1, decimal value2, string lineKey, decimal conversion, ref QueryBuilder2 query)
     {
         Queue(ref query, new LedgerEntry("rni", documentNo, lineKey, akps, altAccountCode, itemCode, null, unit, quantity, price, value1, Detail(sourceCode, sourceName, akou, category, value2.ToString(), conversion.ToString())));
     }
-    // CellRulesGridForm.3.cs:257, CellRulesGridForm.3.cs:262, CellRulesGridForm.3.cs:375
+    // CellRulesGridForm.LoadAndPost.cs:257, CellRulesGridForm.LoadAndPost.cs:262, CellRulesGridForm.LoadAndPost.cs:375
     public void rni(string altAccountCode, string referenceNo, string akou, PostingKind ria, ref QueryBuilder2 query)
     {
         Remove(ref query, referenceNo, altAccountCode, "");
     }
-    // CellRulesGridForm.3.cs:282
+    // CellRulesGridForm.LoadAndPost.cs:282
     public void rni(DateTime akps, string accountCode, string akpt, ref QueryBuilder2 query)
     {
         Queue(ref query, new LedgerEntry("rni", null, null, akps, accountCode, null, null, null, 0m, 0m, 0m, Detail(akpt)));
     }
-    // CellRulesGridForm.3.cs:638, RecordBrowserForm3.cs:804, TransactionListForm.cs:407
+    // CellRulesGridForm.LoadAndPost.cs:638, RecordBrowserForm3.cs:804, TransactionListForm.cs:407
     public int rni(string transactionId, string originalNo, string akou, string category, string text)
     {
         return CountEntries(originalNo, "", "");
     }
-    // CellRulesGridForm.3.cs:790, CellRulesGridForm.3.cs:808, CellRulesGridForm.3.cs:824
+    // CellRulesGridForm.LoadAndPost.cs:790, CellRulesGridForm.LoadAndPost.cs:808, CellRulesGridForm.LoadAndPost.cs:824
     public void rni(string itemName, string akow, string unit1, decimal quantity1, decimal price1, string akox, string unit2, decimal quantity2, decimal price2, string kind, bool flag, ref QueryBuilder2 query)
     {
         Queue(ref query, new LedgerEntry("rni", null, null, (DateTime?)null, null, itemName, akox, unit1, quantity1, price1, 0m, Detail(akow)));
         Queue(ref query, new LedgerEntry("rni", null, null, (DateTime?)null, null, itemName, kind, unit2, quantity2, price2, 0m, Detail(akow)));
     }
-    // CellRulesGridForm.3.cs:934
+    // CellRulesGridForm.LoadAndPost.cs:934
     public int rni(string accountCode, string originalNo, string akou, string message)
     {
         return CountEntries(accountCode, "", "");
@@ -2547,27 +2547,27 @@ internal sealed partial class PriceCalculator2
     {
         Remove(ref query, documentCode, "", "");
     }
-    // CellRulesGridForm.3.cs:377
+    // CellRulesGridForm.LoadAndPost.cs:377
     public void rnj(string accountCode, string groupCode, string lineCode, string akou, string text, ref QueryBuilder2 query)
     {
         Queue(ref query, new LedgerEntry("rnj", null, lineCode, (DateTime?)null, accountCode, null, null, null, 0m, 0m, 0m, Detail(groupCode, akou, text)));
     }
-    // CellRulesGridForm.3.cs:407
+    // CellRulesGridForm.LoadAndPost.cs:407
     public void rnj(string groupCode, string targetCode, string documentNo, DateTime akps, string akou, string type, string itemCode, decimal price, ref QueryBuilder2 query)
     {
         Queue(ref query, new LedgerEntry("rnj", documentNo, null, akps, groupCode, itemCode, null, null, 0m, price, 0m, Detail(targetCode, akou, type)));
     }
-    // CellRulesGridForm.3.cs:633, EntryForm5.DocumentSave.cs:31, RecordBrowserForm3.cs:799
+    // CellRulesGridForm.LoadAndPost.cs:633, EntryForm5.DocumentSave.cs:31, RecordBrowserForm3.cs:799
     public int rnj(string transactionId, string originalNo, string akou, string text)
     {
         return CountEntries(originalNo, "", "");
     }
-    // CellRulesGridForm.3.cs:788, CellRulesGridForm.3.cs:810, CellRulesGridForm.3.cs:822
+    // CellRulesGridForm.LoadAndPost.cs:788, CellRulesGridForm.LoadAndPost.cs:810, CellRulesGridForm.LoadAndPost.cs:822
     public void rnj(string linkedAccount, string documentNo, string itemCode, ref QueryBuilder2 query)
     {
         Remove(ref query, documentNo, linkedAccount, itemCode);
     }
-    // CellRulesGridForm.3.cs:794, CellRulesGridForm.3.cs:815, CellRulesGridForm.3.cs:828
+    // CellRulesGridForm.LoadAndPost.cs:794, CellRulesGridForm.LoadAndPost.cs:815, CellRulesGridForm.LoadAndPost.cs:828
     public void rnj(string text, string documentNo, string akow, string akox, string itemName, decimal quantity, string unit, ref QueryBuilder2 query)
     {
         Queue(ref query, new LedgerEntry("rnj", documentNo, null, (DateTime?)null, null, itemName, null, unit, quantity, 0m, 0m, Detail(text, akow, akox)));
@@ -2652,12 +2652,12 @@ internal sealed partial class PriceCalculator2
     {
         return CountEntries(documentCode, lineKey, itemCode);
     }
-    // CellRulesGridForm.3.cs:317, CellRulesGridForm.3.cs:318, CellRulesGridForm.3.cs:374
+    // CellRulesGridForm.LoadAndPost.cs:317, CellRulesGridForm.LoadAndPost.cs:318, CellRulesGridForm.LoadAndPost.cs:374
     public void rnl(string firstCode, string documentNo, string itemCode, ref QueryBuilder2 query)
     {
         Remove(ref query, documentNo, firstCode, itemCode);
     }
-    // CellRulesGridForm.3.cs:419
+    // CellRulesGridForm.LoadAndPost.cs:419
     public void rnl(string serialNo, string itemCode, string targetCode, string documentNo, string akou, string category, decimal price, ref QueryBuilder2 query)
     {
         Queue(ref query, new LedgerEntry("rnl", documentNo, serialNo, (DateTime?)null, null, itemCode, null, null, 0m, price, 0m, Detail(targetCode, akou, category)));
@@ -2697,12 +2697,12 @@ internal sealed partial class PriceCalculator2
     {
         return DocumentBalance(recordCode, account) * value;
     }
-    // CellRulesGridForm.3.cs:422
+    // CellRulesGridForm.LoadAndPost.cs:422
     public void rno(string targetCode, string serialNo, string itemCode, string documentNo, ref QueryBuilder2 query)
     {
         Remove(ref query, documentNo, serialNo, itemCode);
     }
-    // CellRulesGridForm.3.cs:693
+    // CellRulesGridForm.LoadAndPost.cs:693
     public void rno(string originalNo, string akou, string text, ref QueryBuilder2 query)
     {
         Remove(ref query, akou, originalNo, "");
