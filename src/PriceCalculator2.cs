@@ -517,12 +517,12 @@ internal sealed partial class PriceCalculator2
     {
         return CountCodeEntries(codeText) == 0 ? 1 : 0;
     }
-    // CommissionForm.7.cs:124, CommissionForm.7.cs:404, CommissionForm.7.cs:93
+    // CommissionForm.InputEvents.cs:124, CommissionForm.InputEvents.cs:404, CommissionForm.InputEvents.cs:93
     public decimal Calculate(string itemCode, string customerCode, string unitCode, decimal quantity, string category, decimal rate)
     {
         return LookupPrice(itemCode, customerCode, unitCode, quantity, category, rate, "", false);
     }
-    // CommissionForm.7.cs:107, CommissionForm.7.cs:111, CommissionForm.7.cs:115
+    // CommissionForm.InputEvents.cs:107, CommissionForm.InputEvents.cs:111, CommissionForm.InputEvents.cs:115
     public decimal Calculate(string itemCode, string customerCode, string unitCode, decimal quantity, string category, decimal rate, string priceMode)
     {
         return LookupPrice(itemCode, customerCode, unitCode, quantity, category, rate, priceMode, false);
@@ -547,7 +547,7 @@ internal sealed partial class PriceCalculator2
     {
         return StockSuffices(itemCode, quantity, unitCode, warehouse);
     }
-    // CommissionForm.7.cs:145
+    // CommissionForm.InputEvents.cs:145
     public decimal Calculate(string itemCode, string unitCode, int quantity)
     {
         return ConvertUnits(itemCode, unitCode, (decimal)quantity);
@@ -599,12 +599,12 @@ internal sealed partial class PriceCalculator2
     {
         return Percent(amount, rate, rateUnit);
     }
-    // CommissionForm.4.cs:383, CommissionForm.4.cs:508, DocumentEditorForm.5.cs:145
+    // CommissionForm.LoadAndLines.cs:383, CommissionForm.LoadAndLines.cs:508, DocumentEditorForm.5.cs:145
     public decimal CalculatePrice(string itemCode, string customerCode, string unitCode, decimal quantity, string category, decimal rate)
     {
         return LookupPrice(itemCode, customerCode, unitCode, quantity, category, rate, "", false);
     }
-    // CommissionForm.4.cs:387, EntryForm3.PriceRecalculation.cs:106, EntryForm3.PriceRecalculation.cs:112
+    // CommissionForm.LoadAndLines.cs:387, EntryForm3.PriceRecalculation.cs:106, EntryForm3.PriceRecalculation.cs:112
     public decimal CalculatePrice(string itemCode, string customerCode, string unitCode, decimal quantity, string category, decimal rate, string priceMode)
     {
         return LookupPrice(itemCode, customerCode, unitCode, quantity, category, rate, priceMode, false);
@@ -1007,12 +1007,12 @@ internal sealed partial class PriceCalculator2
     {
         return AccountBalance(customerCodeText);
     }
-    // BillingForm.RepricingAndDelete.cs:92, CommissionForm.4.cs:451
+    // BillingForm.RepricingAndDelete.cs:92, CommissionForm.LoadAndLines.cs:451
     public decimal GetCustomerRate(string code, out string rateUnit)
     {
         return LookupRate(code, "", out rateUnit);
     }
-    // CommissionForm.4.cs:439, DocumentEditorForm.5.cs:205
+    // CommissionForm.LoadAndLines.cs:439, DocumentEditorForm.5.cs:205
     public decimal GetDefaultRate(string code, out string rateUnit)
     {
         return LookupRate(code, "", out rateUnit);
@@ -1047,7 +1047,7 @@ internal sealed partial class PriceCalculator2
     {
         return CountEntries(documentNo, key, "");
     }
-    // CommissionForm.6.cs:169, CommissionForm.6.cs:405, CommissionForm.6.cs:476
+    // CommissionForm.CellValueChanged.cs:169, CommissionForm.CellValueChanged.cs:405, CommissionForm.CellValueChanged.cs:476
     public decimal GetFloorPrice(string itemCode, string unitCode, string category, decimal rate)
     {
         return LookupPrice(itemCode, "", unitCode, 1m, category, rate, "", true);
@@ -1118,7 +1118,7 @@ internal sealed partial class PriceCalculator2
     {
         return AccountBalance(account);
     }
-    // CommissionForm.3.cs:139
+    // CommissionForm.Save.cs:139
     public decimal GetPendingAmount(string documentNo, int number)
     {
         return DocumentBalance(documentNo, "") * number;
@@ -1133,12 +1133,12 @@ internal sealed partial class PriceCalculator2
     {
         return LookupPrice(itemCode, "", unitCode, 1m, category, rate, "", false);
     }
-    // CommissionForm.6.cs:139, CommissionForm.6.cs:320, CommissionForm.8.cs:249
+    // CommissionForm.CellValueChanged.cs:139, CommissionForm.CellValueChanged.cs:320, CommissionForm.LineDialogs.cs:249
     public decimal GetPrice(string itemCode, string customerCode, string unitCode, decimal quantity, string category, decimal rate)
     {
         return LookupPrice(itemCode, customerCode, unitCode, quantity, category, rate, "", false);
     }
-    // CommissionForm.6.cs:122, CommissionForm.6.cs:126, CommissionForm.6.cs:130
+    // CommissionForm.CellValueChanged.cs:122, CommissionForm.CellValueChanged.cs:126, CommissionForm.CellValueChanged.cs:130
     public decimal GetPrice(string itemCode, string customerCode, string unitCode, decimal quantity, string category, decimal rate, string priceMode)
     {
         return LookupPrice(itemCode, customerCode, unitCode, quantity, category, rate, priceMode, false);
@@ -1168,7 +1168,7 @@ internal sealed partial class PriceCalculator2
     {
         return ItemColumn(itemId, "price_mode");
     }
-    // CommissionForm.6.cs:318
+    // CommissionForm.CellValueChanged.cs:318
     public string GetPriceMode(string itemCode)
     {
         return ItemColumn(itemCode, "price_mode");
@@ -1188,13 +1188,13 @@ internal sealed partial class PriceCalculator2
     {
         return LookupRate(code, "", out rateUnit);
     }
-    // CommissionForm.7.cs:66
+    // CommissionForm.InputEvents.cs:66
     public decimal GetRate(string itemCode, string newValue)
     {
         string unit;
         return LookupRate(itemCode, newValue, out unit);
     }
-    // CommissionForm.6.cs:79, EntryEditForm.3.cs:297, EntryForm3.Lines.cs:266
+    // CommissionForm.CellValueChanged.cs:79, EntryEditForm.3.cs:297, EntryForm3.Lines.cs:266
     public decimal GetRateByCode(string code, out string rateUnit)
     {
         return LookupRate(code, "", out rateUnit);
@@ -1259,22 +1259,22 @@ internal sealed partial class PriceCalculator2
     {
         return LookupRate(code, "", out rateUnit);
     }
-    // CommissionForm.8.cs:573
+    // CommissionForm.LineDialogs.cs:573
     public decimal GetUnitAmount(decimal amount, decimal rate, string rateUnit)
     {
         return Percent(amount, rate, rateUnit);
     }
-    // CommissionForm.8.cs:627
+    // CommissionForm.LineDialogs.cs:627
     public decimal GetUnitAmount(string code, out string rateUnit)
     {
         return LookupRate(code, "", out rateUnit);
     }
-    // CommissionForm.6.cs:190
+    // CommissionForm.CellValueChanged.cs:190
     public decimal GetUnitCost(string itemCode, string unitCode, decimal quantity)
     {
         return LookupPrice(itemCode, "", unitCode, quantity, "", 1m, "", false) * quantity;
     }
-    // CommissionForm.4.cs:282, DocumentEditorForm.4.cs:326, EntryForm3.Lines.cs:421
+    // CommissionForm.LoadAndLines.cs:282, DocumentEditorForm.4.cs:326, EntryForm3.Lines.cs:421
     public decimal GetUnitFactor(string itemCode, string unitCode, decimal quantity)
     {
         return ConvertUnits(itemCode, unitCode, quantity);
@@ -1314,7 +1314,7 @@ internal sealed partial class PriceCalculator2
     {
         return ConvertUnits(itemCode, unitCode, quantity);
     }
-    // CommissionForm.7.cs:141
+    // CommissionForm.InputEvents.cs:141
     public decimal GetWarning(decimal amount, decimal rate, string rateUnit)
     {
         return Percent(amount, rate, rateUnit);
@@ -2286,12 +2286,12 @@ internal sealed partial class PriceCalculator2
     {
         Remove(ref query, akou, originalNo, "");
     }
-    // CommissionForm.9.cs:241, EditorForm2.10.cs:61, EditorForm2.6.cs:149
+    // CommissionForm.RequestAndSettings.cs:241, EditorForm2.10.cs:61, EditorForm2.6.cs:149
     public decimal rni(string itemCode, string customerCode, string unitCode, decimal quantity, string category, decimal rate, string priceMode)
     {
         return LookupPrice(itemCode, customerCode, unitCode, quantity, category, rate, priceMode, false);
     }
-    // CommissionForm.9.cs:239, EditorForm2.10.cs:58, EditorForm2.6.cs:145
+    // CommissionForm.RequestAndSettings.cs:239, EditorForm2.10.cs:58, EditorForm2.6.cs:145
     public decimal rni(string itemCode, string customerCode, string unitCode, decimal quantity, string category, decimal rate)
     {
         return LookupPrice(itemCode, customerCode, unitCode, quantity, category, rate, "", false);
