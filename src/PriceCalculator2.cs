@@ -360,7 +360,7 @@ internal sealed partial class PriceCalculator2
     {
         Remove(ref tablelist, defaultGroup, proid, "");
     }
-    // DocumentEditorForm.4.cs:481
+    // DocumentEditorForm.LoadAndPost.cs:481
     public void AddLineStatus(string serialNo, string itemCode, string lineKey, string searchText, string documentNo, string amountKey, string type, decimal price, ref QueryBuilder2 query)
     {
         Queue(ref query, new LedgerEntry("AddLineStatus", documentNo, serialNo, (DateTime?)null, null, itemCode, null, null, 0m, price, 0m, Detail(lineKey, searchText, amountKey, type)));
@@ -507,7 +507,7 @@ internal sealed partial class PriceCalculator2
     {
         return dPrice * dUnitFactor;
     }
-    // DocumentEditorForm.5.cs:206, DocumentEditorForm.5.cs:212, DocumentEditorForm.5.cs:219
+    // DocumentEditorForm.LinesAndButtons.cs:206, DocumentEditorForm.LinesAndButtons.cs:212, DocumentEditorForm.LinesAndButtons.cs:219
     public decimal ApplyRate(decimal amount, decimal rate, string rateUnit)
     {
         return Percent(amount, rate, rateUnit);
@@ -599,7 +599,7 @@ internal sealed partial class PriceCalculator2
     {
         return Percent(amount, rate, rateUnit);
     }
-    // CommissionForm.LoadAndLines.cs:383, CommissionForm.LoadAndLines.cs:508, DocumentEditorForm.5.cs:145
+    // CommissionForm.LoadAndLines.cs:383, CommissionForm.LoadAndLines.cs:508, DocumentEditorForm.LinesAndButtons.cs:145
     public decimal CalculatePrice(string itemCode, string customerCode, string unitCode, decimal quantity, string category, decimal rate)
     {
         return LookupPrice(itemCode, customerCode, unitCode, quantity, category, rate, "", false);
@@ -624,7 +624,7 @@ internal sealed partial class PriceCalculator2
     {
         return Percent(amount, rate, rateUnit);
     }
-    // DocumentEditorForm.5.cs:632
+    // DocumentEditorForm.LinesAndButtons.cs:632
     public decimal CalculateRatio(decimal price, decimal lineTotal)
     {
         return lineTotal == 0m ? 0m : price / lineTotal;
@@ -711,7 +711,7 @@ internal sealed partial class PriceCalculator2
     {
         return CountEntries(documentNumber, "", itemCode);
     }
-    // DocumentEditorForm.5.cs:273
+    // DocumentEditorForm.LinesAndButtons.cs:273
     public int CheckLimit(string text1, string documentKey, string amountKey, string text2)
     {
         return CountEntries(documentKey, "", "");
@@ -721,7 +721,7 @@ internal sealed partial class PriceCalculator2
     {
         return CountEntries(tEME, rowKey, "");
     }
-    // DocumentEditorForm.5.cs:560
+    // DocumentEditorForm.LinesAndButtons.cs:560
     public int CheckLineLocked(string documentKey, string itemCode, string lineKey, string fiscalYear)
     {
         return CountEntries(documentKey, lineKey, itemCode);
@@ -807,7 +807,7 @@ internal sealed partial class PriceCalculator2
     {
         return Percent(amount, rate, rateUnit);
     }
-    // BillingForm.RepricingAndDelete.cs:367, DocumentEditorForm.4.cs:115, DocumentEditorForm.4.cs:675
+    // BillingForm.RepricingAndDelete.cs:367, DocumentEditorForm.LoadAndPost.cs:115, DocumentEditorForm.LoadAndPost.cs:675
     public decimal ComputeDiscount(decimal amount, decimal rate, string rateUnit)
     {
         return Percent(amount, rate, rateUnit);
@@ -827,27 +827,27 @@ internal sealed partial class PriceCalculator2
     {
         return Percent(amount, rate, rateUnit);
     }
-    // DocumentEditorForm.4.cs:86
+    // DocumentEditorForm.LoadAndPost.cs:86
     public decimal ComputeOutstanding(string documentNo, string currency, decimal opening, string account, string documentType, ref QueryBuilder2 query)
     {
         return DocumentBalance(documentNo, account) * opening;
     }
-    // DocumentEditorForm.6.cs:131, DocumentEditorForm.6.cs:434
+    // DocumentEditorForm.GridEditing.cs:131, DocumentEditorForm.GridEditing.cs:434
     public decimal ComputePrice(string itemCode, string customerCode, string unitCode, decimal quantity, string category, decimal rate)
     {
         return LookupPrice(itemCode, customerCode, unitCode, quantity, category, rate, "", false);
     }
-    // DocumentEditorForm.6.cs:136, DocumentEditorForm.6.cs:445
+    // DocumentEditorForm.GridEditing.cs:136, DocumentEditorForm.GridEditing.cs:445
     public decimal ComputePrice(string itemCode, string unitCode, decimal quantity)
     {
         return LookupPrice(itemCode, "", unitCode, quantity, "", 1m, "", false) * quantity;
     }
-    // DocumentEditorForm.6.cs:378
+    // DocumentEditorForm.GridEditing.cs:378
     public decimal ComputePrice(decimal price, decimal total)
     {
         return price * total;
     }
-    // BillingForm.CellValueChanged.cs:86, DocumentEditorForm.6.cs:93
+    // BillingForm.CellValueChanged.cs:86, DocumentEditorForm.GridEditing.cs:93
     public decimal ComputeTax(string code, out string rateUnit)
     {
         return LookupRate(code, "", out rateUnit);
@@ -1012,7 +1012,7 @@ internal sealed partial class PriceCalculator2
     {
         return LookupRate(code, "", out rateUnit);
     }
-    // CommissionForm.LoadAndLines.cs:439, DocumentEditorForm.5.cs:205
+    // CommissionForm.LoadAndLines.cs:439, DocumentEditorForm.LinesAndButtons.cs:205
     public decimal GetDefaultRate(string code, out string rateUnit)
     {
         return LookupRate(code, "", out rateUnit);
@@ -1037,7 +1037,7 @@ internal sealed partial class PriceCalculator2
     {
         return CountEntries(proid, "", "");
     }
-    // DocumentEditorForm.5.cs:278, EntryEditorForm2.cs:1611
+    // DocumentEditorForm.LinesAndButtons.cs:278, EntryEditorForm2.cs:1611
     public int GetDocumentStatus(string oldCode, string transactionType)
     {
         return CountEntries(oldCode, "", "");
@@ -1088,7 +1088,7 @@ internal sealed partial class PriceCalculator2
     {
         return Percent(amount, rate, rateUnit);
     }
-    // DocumentEditorForm.5.cs:230
+    // DocumentEditorForm.LinesAndButtons.cs:230
     public decimal GetLineRate(string itemCode, string lineCode, out string rateCode)
     {
         return LookupRate(itemCode, lineCode, out rateCode);
@@ -1219,7 +1219,7 @@ internal sealed partial class PriceCalculator2
     {
         return ConvertUnits(itemCode, unitCode, (decimal)quantity);
     }
-    // DocumentEditorForm.5.cs:217
+    // DocumentEditorForm.LinesAndButtons.cs:217
     public decimal GetReferenceRate(string code, out string rateUnit)
     {
         return LookupRate(code, "", out rateUnit);
@@ -1229,7 +1229,7 @@ internal sealed partial class PriceCalculator2
     {
         return CreditLimit(customerCodeText) - AccountBalance(customerCodeText);
     }
-    // DocumentEditorForm.3.cs:1035, DocumentEditorForm.3.cs:1064, DocumentEditorForm.3.cs:545
+    // DocumentEditorForm.SaveEntry.cs:1035, DocumentEditorForm.SaveEntry.cs:1064, DocumentEditorForm.SaveEntry.cs:545
     public decimal GetReservedQuantity(decimal amount, decimal rate, string rateUnit)
     {
         return Percent(amount, rate, rateUnit);
@@ -1274,7 +1274,7 @@ internal sealed partial class PriceCalculator2
     {
         return LookupPrice(itemCode, "", unitCode, quantity, "", 1m, "", false) * quantity;
     }
-    // CommissionForm.LoadAndLines.cs:282, DocumentEditorForm.4.cs:326, EntryForm3.Lines.cs:421
+    // CommissionForm.LoadAndLines.cs:282, DocumentEditorForm.LoadAndPost.cs:326, EntryForm3.Lines.cs:421
     public decimal GetUnitFactor(string itemCode, string unitCode, decimal quantity)
     {
         return ConvertUnits(itemCode, unitCode, quantity);
@@ -1340,7 +1340,7 @@ internal sealed partial class PriceCalculator2
     {
         Queue(ref query, new LedgerEntry("MoveSerial", null, serialNo, (DateTime?)null, accountCode, itemCode, null, null, 0m, price, 0m, Detail(serial, key, defaultGroup, category)));
     }
-    // DocumentEditForm.cs:438, DocumentEditorForm.3.cs:1095, DocumentEditorForm.3.cs:980
+    // DocumentEditForm.cs:438, DocumentEditorForm.SaveEntry.cs:1095, DocumentEditorForm.SaveEntry.cs:980
     public void MoveStock(string oldItemName, string currencyCode, string oldCategory, decimal oldQuantity, decimal oldAmount, string type, string newCategory, decimal newQuantity, decimal newAmount, string lineYear, bool flag, ref QueryBuilder2 query)
     {
         Queue(ref query, new LedgerEntry("MoveStock", null, null, (DateTime?)null, null, oldItemName, type, oldCategory, oldQuantity, 0m, oldAmount, Detail(currencyCode)));
@@ -1371,7 +1371,7 @@ internal sealed partial class PriceCalculator2
     {
         Queue(ref insertQuery, new LedgerEntry("PostBalanceEntry", code, null, postingDate, defaultGroup, null, store, null, 0m, 0m, balance, Detail(country, customerLookup, text)));
     }
-    // DocumentEditorForm.3.cs:1048, DocumentEditorForm.3.cs:1068, DocumentEditorForm.3.cs:563
+    // DocumentEditorForm.SaveEntry.cs:1048, DocumentEditorForm.SaveEntry.cs:1068, DocumentEditorForm.SaveEntry.cs:563
     public void PostBatchLine(string batchLineKey, string number, string batchNumber, DateTime entryTime, string fiscalYear, string type, string itemCode, decimal quantity, string unit, decimal netQuantity, decimal enteredAmount, decimal baseAmount, ref QueryBuilder2 query)
     {
         Queue(ref query, new LedgerEntry("PostBatchLine", number, batchLineKey, entryTime, null, itemCode, null, unit, quantity, netQuantity, enteredAmount, Detail(batchNumber, fiscalYear, type, baseAmount.ToString())));
@@ -1386,7 +1386,7 @@ internal sealed partial class PriceCalculator2
     {
         Queue(ref query, new LedgerEntry("PostCost", documentNo, lineKey, (DateTime?)null, ownerCode, itemCode, branch, null, 0m, price, 0m, Detail(productCode, category)));
     }
-    // DocumentEditorForm.3.cs:1131, DocumentEditorForm.3.cs:587
+    // DocumentEditorForm.SaveEntry.cs:1131, DocumentEditorForm.SaveEntry.cs:587
     public void PostCredit(string number, string postCode, DateTime entryTime, string fiscalYear, decimal credit, string customerLookup, string reference, string text, ref QueryBuilder2 query)
     {
         Queue(ref query, new LedgerEntry("PostCredit", number, null, entryTime, customerLookup, null, null, null, 0m, 0m, credit, Detail(postCode, fiscalYear, reference, text)));
@@ -1396,7 +1396,7 @@ internal sealed partial class PriceCalculator2
     {
         Queue(ref objstep, new LedgerEntry("PostCreditEntry", null, trandesc, tmpdate, lueAccount, null, teBranch, null, 0m, 0m, teTotalSum, Detail(ownerCode, lueCustomer, text)));
     }
-    // DocumentEditForm.cs:1041, DocumentEditForm.cs:384, DocumentEditorForm.5.cs:323
+    // DocumentEditForm.cs:1041, DocumentEditForm.cs:384, DocumentEditorForm.LinesAndButtons.cs:323
     public void PostEntries(string lineCode, string key, string alias, PostingKind reversal, ref QueryBuilder2 query)
     {
         Remove(ref query, key, lineCode, "");
@@ -1498,7 +1498,7 @@ internal sealed partial class PriceCalculator2
     {
         Queue(ref insertQuery, new LedgerEntry("PostItemCost", code, postingKey, postingDate, defaultGroup, itemCode, null, unit, quantity, netPrice, charge1, Detail(category, charge2.ToString(), charge3.ToString(), charge4.ToString(), baseValue.ToString())));
     }
-    // DocumentEditorForm.3.cs:1040, DocumentEditorForm.3.cs:1057, DocumentEditorForm.3.cs:554
+    // DocumentEditorForm.SaveEntry.cs:1040, DocumentEditorForm.SaveEntry.cs:1057, DocumentEditorForm.SaveEntry.cs:554
     public void PostLine(string lineKey, string number, DateTime entryTime, string fiscalYear, string type, string itemCode, decimal quantity, string unit, decimal netQuantity, decimal enteredAmount, decimal baseAmount, decimal lineAmount, ref QueryBuilder2 query)
     {
         Queue(ref query, new LedgerEntry("PostLine", number, lineKey, entryTime, null, itemCode, type, unit, quantity, netQuantity, enteredAmount, Detail(fiscalYear, baseAmount.ToString(), lineAmount.ToString())));
@@ -1611,7 +1611,7 @@ internal sealed partial class PriceCalculator2
     {
         Queue(ref query, new LedgerEntry("PostReturn", documentNo, lineKey, date, null, itemCode, warehouse, unit, difference, (decimal)number, 0m, Detail(documentType, note)));
     }
-    // DocumentEditorForm.3.cs:1043, DocumentEditorForm.3.cs:558, DocumentEditorForm.3.cs:893
+    // DocumentEditorForm.SaveEntry.cs:1043, DocumentEditorForm.SaveEntry.cs:558, DocumentEditorForm.SaveEntry.cs:893
     public void PostStock(string itemName, string type, string category, decimal quantity, decimal lineAmount, string lineYear, bool flag, ref QueryBuilder2 query)
     {
         Queue(ref query, new LedgerEntry("PostStock", null, lineYear, (DateTime?)null, null, itemName, null, category, quantity, 0m, lineAmount, Detail(type)));
@@ -1709,7 +1709,7 @@ internal sealed partial class PriceCalculator2
     {
         Queue(ref query, new LedgerEntry("PostStockLine", code, detailId, entryDate, null, itemCode, warehouse, unit, quantity, price, tax, Detail(transactionType, discount.ToString())));
     }
-    // DocumentEditorForm.5.cs:415, EntryEditForm4.3.cs:402, EntryEditForm4.3.cs:702
+    // DocumentEditorForm.LinesAndButtons.cs:415, EntryEditForm4.3.cs:402, EntryEditForm4.3.cs:702
     public void PostStockMovement(string itemCode, string status, string accountCode, decimal lineValue, decimal quantity, string lotCode, bool flag, ref QueryBuilder2 insertQuery)
     {
         Queue(ref insertQuery, new LedgerEntry("PostStockMovement", null, lotCode, (DateTime?)null, accountCode, itemCode, null, null, quantity, 0m, lineValue, Detail(status)));
@@ -1720,7 +1720,7 @@ internal sealed partial class PriceCalculator2
         Queue(ref updateQuery, new LedgerEntry("PostStockMovement", null, null, (DateTime?)null, oldAccount, oldItem, branch, null, oldQuantity, 0m, oldValue, Detail(status)));
         Queue(ref updateQuery, new LedgerEntry("PostStockMovement", null, null, (DateTime?)null, newAccount, oldItem, branch, null, newQuantity, 0m, newValue, Detail(newLot)));
     }
-    // DocumentEditorForm.5.cs:423
+    // DocumentEditorForm.LinesAndButtons.cs:423
     public void PostStockMovementAt(string productionDate, string locationCode, string documentNo, string reference, string itemCode, decimal quantity, string unit, decimal netPrice, decimal value, ref QueryBuilder2 query)
     {
         Queue(ref query, new LedgerEntry("PostStockMovementAt", documentNo, null, (DateTime?)null, null, productionDate, locationCode, unit, quantity, netPrice, value, Detail(reference, itemCode)));
@@ -1823,7 +1823,7 @@ internal sealed partial class PriceCalculator2
         // Stock and balances are summed from ledger_entry when they are read, so there is nothing
         // to bring up to date here.
     }
-    // DocumentEditorForm.4.cs:434
+    // DocumentEditorForm.LoadAndPost.cs:434
     public void ReleaseLine(string serialNo, string itemCode, string lineKey, string amountKey, ref QueryBuilder2 query)
     {
         Remove(ref query, itemCode, serialNo, "");
@@ -1843,7 +1843,7 @@ internal sealed partial class PriceCalculator2
     {
         Queue(ref query, new LedgerEntry("RemoveAverageEntry", documentCode, lineCode, (DateTime?)null, null, entryItem, warehouse, entryUnit, -entryQuantity, entryPrice, -entryDiscount, null));
     }
-    // DocumentEditorForm.3.cs:907
+    // DocumentEditorForm.SaveEntry.cs:907
     public void RemoveBatchLine(string removedCode, string savedKey, string number, string currencyCode, string removedItem, decimal removedAmount, string removedUnit, decimal removedQuantity, decimal removedEntered, ref QueryBuilder2 query)
     {
         Queue(ref query, new LedgerEntry("RemoveBatchLine", removedCode, savedKey, (DateTime?)null, null, removedItem, null, removedUnit, -removedQuantity, removedEntered, -removedAmount, Detail(number, currencyCode)));
@@ -1853,7 +1853,7 @@ internal sealed partial class PriceCalculator2
     {
         Remove(ref updateQuery, documentNo, lineId, itemCode);
     }
-    // DocumentEditorForm.3.cs:1128
+    // DocumentEditorForm.SaveEntry.cs:1128
     public void RemoveCredit(string searchText, string fiscalYear, ref QueryBuilder2 query)
     {
         Remove(ref query, fiscalYear, searchText, "");
@@ -1903,12 +1903,12 @@ internal sealed partial class PriceCalculator2
     {
         Remove(ref updateQuery, documentNo, lineKey, itemCode);
     }
-    // DocumentEditorForm.3.cs:894
+    // DocumentEditorForm.SaveEntry.cs:894
     public void RemoveLine(string savedKey, string number, string amountKey, PostingKind remove, ref QueryBuilder2 query)
     {
         Remove(ref query, number, savedKey, "");
     }
-    // DocumentEditorForm.4.cs:476
+    // DocumentEditorForm.LoadAndPost.cs:476
     public void RemoveLineStatus(string lineKey, string serialNo, string itemCode, string documentNo, ref QueryBuilder2 query)
     {
         Remove(ref query, documentNo, lineKey, itemCode);
@@ -2015,7 +2015,7 @@ internal sealed partial class PriceCalculator2
     {
         Remove(ref query, result, index, "");
     }
-    // DocumentEditorForm.4.cs:406
+    // DocumentEditorForm.LoadAndPost.cs:406
     public void ReverseLineStatus(string lineNo, string documentNo, string lineCode, string itemCode, ref QueryBuilder2 query)
     {
         Remove(ref query, documentNo, lineNo, itemCode);
@@ -2112,7 +2112,7 @@ internal sealed partial class PriceCalculator2
         Queue(ref query, new LedgerEntry("UpdateAverageEntry", documentCode, lineCode, (DateTime?)null, null, itemCode, warehouse, unit, -quantity, oldPrice, -oldQuantity, Detail(oldWarehouse, oldUnit, oldDiscount.ToString())));
         Queue(ref query, new LedgerEntry("UpdateAverageEntry", documentCode, lineCode, (DateTime?)null, null, itemCode, warehouse, unit, quantity, newPrice, newDiscount, null));
     }
-    // DocumentEditorForm.5.cs:325
+    // DocumentEditorForm.LinesAndButtons.cs:325
     public void UpdateBalances(string documentKey, string fiscalYear, ref QueryBuilder2 query)
     {
         Remove(ref query, documentKey, "", "");
@@ -2122,7 +2122,7 @@ internal sealed partial class PriceCalculator2
     {
         Queue(ref query, new LedgerEntry("UpdateBatchEntry", documentCode, previousLine, periodStart, null, itemCode, warehouse, unit, quantity, price, entryPrice, Detail(documentType, promotionPrice.ToString(), conversion.ToString())));
     }
-    // DocumentEditorForm.3.cs:992
+    // DocumentEditorForm.SaveEntry.cs:992
     public void UpdateBatchLine(string lineKey, string number, string lineCode, string newItemName, string currencyCode, decimal oldQuantity, string oldCategory, decimal oldNetQuantity, decimal oldEntered, string type, decimal newQuantity, string newCategory, decimal newNetQuantity, decimal newEntered, ref QueryBuilder2 query)
     {
         Queue(ref query, new LedgerEntry("UpdateBatchLine", number, lineKey, (DateTime?)null, null, null, null, null, -oldQuantity, oldNetQuantity, -oldEntered, Detail(lineCode, currencyCode, type, oldCategory)));
@@ -2150,12 +2150,12 @@ internal sealed partial class PriceCalculator2
         Queue(ref updateQuery, new LedgerEntry("UpdateKardexMovement", reference, lineId, (DateTime?)null, null, null, null, oldUnit, -oldQuantity, storedFactor, 0m, Detail(kind, originalOperation, operation)));
         Queue(ref updateQuery, new LedgerEntry("UpdateKardexMovement", reference, lineId, (DateTime?)null, null, newItem, null, newUnit, newQuantity, 0m, 0m, Detail(kind, originalOperation, operation)));
     }
-    // DocumentEditorForm.3.cs:1101, DocumentEditorForm.3.cs:974
+    // DocumentEditorForm.SaveEntry.cs:1101, DocumentEditorForm.SaveEntry.cs:974
     public void UpdateLine(string lineKey, string number, DateTime entryTime, string fiscalYear, string type, string itemCode, decimal quantity, string unit, decimal netQuantity, decimal enteredAmount, decimal baseAmount, decimal newAmount, ref QueryBuilder2 query)
     {
         Queue(ref query, new LedgerEntry("UpdateLine", number, lineKey, entryTime, null, itemCode, type, unit, quantity, netQuantity, enteredAmount, Detail(fiscalYear, baseAmount.ToString(), newAmount.ToString())));
     }
-    // DocumentEditorForm.4.cs:456, DocumentEditorForm.4.cs:475
+    // DocumentEditorForm.LoadAndPost.cs:456, DocumentEditorForm.LoadAndPost.cs:475
     public void UpdateLineStatus(string serialNo, string itemCode, string lineKey, string documentNo, string amountKey, string type, decimal price, ref QueryBuilder2 query)
     {
         Queue(ref query, new LedgerEntry("UpdateLineStatus", documentNo, serialNo, (DateTime?)null, null, itemCode, null, null, 0m, price, 0m, Detail(lineKey, amountKey, type)));
@@ -2215,7 +2215,7 @@ internal sealed partial class PriceCalculator2
     {
         Queue(ref query, new LedgerEntry("UpdateStock", code, null, (DateTime?)null, null, null, warehouse, unit, difference, (decimal)number, 0m, Detail(note)));
     }
-    // DocumentEditorForm.5.cs:326
+    // DocumentEditorForm.LinesAndButtons.cs:326
     public void UpdateStock(string documentKey, string fiscalYear, ref QueryBuilder2 query)
     {
         Remove(ref query, documentKey, "", "");
@@ -2246,7 +2246,7 @@ internal sealed partial class PriceCalculator2
     {
         return CountEntries(orderNbr, "", "");
     }
-    // DocumentEditorForm.6.cs:352
+    // DocumentEditorForm.GridEditing.cs:352
     public void ValidatePrice(string lineKey, string unit, string currency, decimal opening)
     {
         LookupPrice(lineKey, "", unit, 1m, currency, opening, "", false);
