@@ -375,7 +375,7 @@ internal sealed partial class PriceCalculator2
     {
         Queue(ref query, new LedgerEntry("AddPayable", number, null, entryDate, lookupAccount, null, txtBranch, null, 0m, 0m, txtTotal, Detail(userCode, lookupPartner, text)));
     }
-    // EditorForm2.3.cs:1182, EditorForm2.3.cs:1193, EditorForm2.3.cs:517
+    // EditorForm2.SaveVoucher.cs:1182, EditorForm2.SaveVoucher.cs:1193, EditorForm2.SaveVoucher.cs:517
     public void AddPaymentEntry(string voucherCode, string filterText, DateTime entryTime, string branchCode2, decimal cardReceived, string account, string reference, string text, ref QueryBuilder2 insertQuery)
     {
         Queue(ref insertQuery, new LedgerEntry("AddPaymentEntry", voucherCode, null, entryTime, account, null, branchCode2, null, 0m, 0m, cardReceived, Detail(filterText, reference, text)));
@@ -410,7 +410,7 @@ internal sealed partial class PriceCalculator2
     {
         Remove(ref dBC, code, "", "");
     }
-    // EditorForm2.3.cs:1004, EditorForm2.3.cs:1068, EditorForm2.3.cs:1086
+    // EditorForm2.SaveVoucher.cs:1004, EditorForm2.SaveVoucher.cs:1068, EditorForm2.SaveVoucher.cs:1086
     public void AddSerialEntry(string detailId, string voucherCode, DateTime entryTime, string branchCode2, string branch, string currency, string itemCode, decimal quantity, string storeCode, decimal cost, ref QueryBuilder2 insertQuery)
     {
         Queue(ref insertQuery, new LedgerEntry("AddSerialEntry", voucherCode, detailId, entryTime, branch, itemCode, branchCode2, storeCode, quantity, cost, 0m, Detail(currency)));
@@ -445,7 +445,7 @@ internal sealed partial class PriceCalculator2
     {
         Queue(ref insertQuery, new LedgerEntry("AdjustCustomerBalance", null, null, (DateTime?)null, customerCodeText, null, null, null, adjustment, 0m, 0m, null));
     }
-    // EditorForm2.3.cs:1065, EditorForm2.3.cs:475, EditorForm2.3.cs:904
+    // EditorForm2.SaveVoucher.cs:1065, EditorForm2.SaveVoucher.cs:475, EditorForm2.SaveVoucher.cs:904
     public void AdjustInventory(string itemCode, string currency, string storeCode, decimal quantity, decimal cost, string branch, bool flag, ref QueryBuilder2 insertQuery)
     {
         Queue(ref insertQuery, new LedgerEntry("AdjustInventory", null, null, (DateTime?)null, null, itemCode, storeCode, null, quantity, cost, 0m, Detail(currency, branch)));
@@ -562,7 +562,7 @@ internal sealed partial class PriceCalculator2
     {
         return DocumentBalance(tEME, text2) * value;
     }
-    // EditorForm2.2.cs:50
+    // EditorForm2.Totals.cs:50
     public decimal CalculateCharge(decimal lineAmount, decimal rate, out decimal lineTax, string rateUnit)
     {
         lineTax = lineAmount;
@@ -594,7 +594,7 @@ internal sealed partial class PriceCalculator2
         lineTax = lineAmount;
         return Percent(lineAmount, rate, rateUnit);
     }
-    // EditorForm2.7.cs:277
+    // EditorForm2.GridEditing.cs:277
     public decimal CalculateLineValue(decimal amount, decimal rate, string rateUnit)
     {
         return Percent(amount, rate, rateUnit);
@@ -614,12 +614,12 @@ internal sealed partial class PriceCalculator2
     {
         return LookupPrice(itemCode, "", unitCode, 1m, category, rate, "", false);
     }
-    // EditorForm2.9.cs:385, EditorForm2.Designer.cs:123
+    // EditorForm2.PaymentAndRowEvents.cs:385, EditorForm2.Designer.cs:123
     public decimal CalculateRate(string code, out string rateUnit)
     {
         return LookupRate(code, "", out rateUnit);
     }
-    // EditorForm2.9.cs:607, EditorForm2.Designer.cs:207, EditorForm2.Designer.cs:384
+    // EditorForm2.PaymentAndRowEvents.cs:607, EditorForm2.Designer.cs:207, EditorForm2.Designer.cs:384
     public decimal CalculateRate(decimal amount, decimal rate, string rateUnit)
     {
         return Percent(amount, rate, rateUnit);
@@ -741,7 +741,7 @@ internal sealed partial class PriceCalculator2
     {
         return CountEntries(documentNo, "", "");
     }
-    // EditorForm2.7.cs:418, EditorForm2.7.cs:444
+    // EditorForm2.GridEditing.cs:418, EditorForm2.GridEditing.cs:444
     public bool CheckQuantity(string itemCode, decimal quantity, string unitCode, string warehouse, string itemType, BeepPlayer.EditMode mode, decimal factor)
     {
         return StockSuffices(itemCode, quantity, unitCode, warehouse);
@@ -822,7 +822,7 @@ internal sealed partial class PriceCalculator2
     {
         return DocumentBalance(code, account) * amount;
     }
-    // EditorForm2.5.cs:292, EditorForm2.5.cs:501
+    // EditorForm2.LoadOrder.cs:292, EditorForm2.LoadOrder.cs:501
     public decimal ComputeLineTax(decimal amount, decimal rate, string rateUnit)
     {
         return Percent(amount, rate, rateUnit);
@@ -947,7 +947,7 @@ internal sealed partial class PriceCalculator2
     {
         return LookupRate(code, "", out rateUnit);
     }
-    // EditorForm2.3.cs:216
+    // EditorForm2.SaveVoucher.cs:216
     public bool ExceedsCreditLimit(string batch, decimal otherPayments, decimal creditAmount)
     {
         return !WithinCredit(batch, otherPayments + creditAmount);
@@ -957,12 +957,12 @@ internal sealed partial class PriceCalculator2
     {
         return LookupRate(code, "", out rateUnit);
     }
-    // EditorForm2.3.cs:209
+    // EditorForm2.SaveVoucher.cs:209
     public decimal GetAvailableCredit(string batch, decimal credit)
     {
         return CreditLimit(batch) - AccountBalance(batch);
     }
-    // EditorForm2.7.cs:281
+    // EditorForm2.GridEditing.cs:281
     public decimal GetBasePrice(string itemCode, string unitCode, decimal quantity)
     {
         return LookupPrice(itemCode, "", unitCode, quantity, "", 1m, "", false) * quantity;
@@ -977,7 +977,7 @@ internal sealed partial class PriceCalculator2
     {
         return LookupPrice(itemCode, "", unitCode, 1m, category, (decimal)rate, "", false);
     }
-    // EditorForm2.5.cs:139
+    // EditorForm2.LoadOrder.cs:139
     public decimal GetCarryOver(string batch)
     {
         return AccountBalance(batch);
@@ -1062,7 +1062,7 @@ internal sealed partial class PriceCalculator2
     {
         return LookupPrice(itemCode, customerCode, unitCode, quantity, category, rate, "", false);
     }
-    // EditorForm2.9.cs:487
+    // EditorForm2.PaymentAndRowEvents.cs:487
     public decimal GetItemRate(string itemCode)
     {
         string unit;
@@ -1113,7 +1113,7 @@ internal sealed partial class PriceCalculator2
     {
         return LookupPrice(itemCode, "", unitCode, 1m, category, rate, "", true);
     }
-    // EditorForm2.9.cs:668
+    // EditorForm2.PaymentAndRowEvents.cs:668
     public decimal GetOutstandingAmount(string account)
     {
         return AccountBalance(account);
@@ -1329,7 +1329,7 @@ internal sealed partial class PriceCalculator2
     {
         return !WithinCredit(customerCodeText, coveredAmount + adjustment);
     }
-    // EditorForm2.3.cs:1000, EditorForm2.3.cs:1124
+    // EditorForm2.SaveVoucher.cs:1000, EditorForm2.SaveVoucher.cs:1124
     public void MoveInventory(string oldItem, string lastKey, string oldStore, decimal oldQuantity, decimal oldCost, string currency, string newStore, decimal newQuantity, decimal newCost, string branch, bool flag, ref QueryBuilder2 updateQuery)
     {
         Queue(ref updateQuery, new LedgerEntry("MoveInventory", null, lastKey, (DateTime?)null, null, oldItem, oldStore, null, oldQuantity, oldCost, 0m, Detail(currency)));
@@ -1817,7 +1817,7 @@ internal sealed partial class PriceCalculator2
     {
         Queue(ref query, new LedgerEntry("RegisterSerial", reference, serialCode, (DateTime?)null, null, itemCode, null, null, 0m, 0m, 0m, Detail(lineId, text1, text2, documentType, text3)));
     }
-    // EditorForm2.7.cs:613
+    // EditorForm2.GridEditing.cs:613
     public void ReleaseBatch(string batchId)
     {
         // Stock and balances are summed from ledger_entry when they are read, so there is nothing
@@ -1933,7 +1933,7 @@ internal sealed partial class PriceCalculator2
     {
         Remove(ref updateQuery, defaultOwner, currentFile, "");
     }
-    // EditorForm2.3.cs:1179, EditorForm2.3.cs:1190, calveRen/EntryForm3.cs:1335
+    // EditorForm2.SaveVoucher.cs:1179, EditorForm2.SaveVoucher.cs:1190, calveRen/EntryForm3.cs:1335
     public void RemovePaymentEntry(string defaultName, string branchCode2, string text, ref QueryBuilder2 updateQuery)
     {
         Remove(ref updateQuery, branchCode2, defaultName, "");
@@ -1953,7 +1953,7 @@ internal sealed partial class PriceCalculator2
     {
         Remove(ref query, code, detailId, "");
     }
-    // EditorForm2.3.cs:906, calveRen/EntryForm3.cs:1090
+    // EditorForm2.SaveVoucher.cs:906, calveRen/EntryForm3.cs:1090
     public void RemoveSerialEntry(string savedKey, string documentNo, string itemCode, ref QueryBuilder2 updateQuery)
     {
         Remove(ref updateQuery, documentNo, savedKey, itemCode);
@@ -1974,7 +1974,7 @@ internal sealed partial class PriceCalculator2
     {
         Queue(ref updateQuery, new LedgerEntry("RepostItemCost", code, changedPostingKey, postingDate, defaultGroup, itemCode, null, unit, quantity, rowCost, changedNet, Detail(category, changedCharge1.ToString(), changedCharge2.ToString(), changedCharge3.ToString(), changedCharge4.ToString(), changedBase.ToString())));
     }
-    // EditorForm2.3.cs:1011
+    // EditorForm2.SaveVoucher.cs:1011
     public void RetransferStock(string detailKey, string voucherCode, string newItem, string branch, string lastKey, decimal oldQuantity, string oldStore, decimal transferRate, string currency, decimal newQuantity, string newStore, ref QueryBuilder2 updateQuery)
     {
         Queue(ref updateQuery, new LedgerEntry("RetransferStock", voucherCode, detailKey, (DateTime?)null, null, null, branch, null, -oldQuantity, transferRate, 0m, Detail(lastKey, currency, oldStore)));
@@ -2075,7 +2075,7 @@ internal sealed partial class PriceCalculator2
     {
         Queue(ref query, new LedgerEntry("ReverseStockServer", orderSuffix, null, (DateTime?)null, null, goodsID, null, null, -decQtyMin, decRefund, -decAmount, Detail(orderNbr, orderDate, commit)));
     }
-    // EditorForm2.3.cs:910
+    // EditorForm2.SaveVoucher.cs:910
     public void ReverseTransfer(string savedKey, string voucherCode, string lastKey, string text1, decimal oldQuantity, string text2, decimal value, ref QueryBuilder2 updateQuery)
     {
         Queue(ref updateQuery, new LedgerEntry("ReverseTransfer", voucherCode, savedKey, (DateTime?)null, null, null, null, null, -oldQuantity, 0m, -value, Detail(lastKey, text1, text2)));
@@ -2095,7 +2095,7 @@ internal sealed partial class PriceCalculator2
     {
         Remove(ref query, documentCode, lineCode, itemCode);
     }
-    // EditorForm2.3.cs:1074, EditorForm2.3.cs:486
+    // EditorForm2.SaveVoucher.cs:1074, EditorForm2.SaveVoucher.cs:486
     public void TransferStock(string detailId, string voucherCode, string currency, string branch, string itemCode, decimal quantity, string storeCode, ref QueryBuilder2 insertQuery)
     {
         Queue(ref insertQuery, new LedgerEntry("TransferStock", voucherCode, detailId, (DateTime?)null, null, itemCode, branch, null, quantity, 0m, 0m, Detail(currency, storeCode)));
@@ -2134,7 +2134,7 @@ internal sealed partial class PriceCalculator2
         Queue(ref query, new LedgerEntry("UpdateBatchLine", code, detailId, (DateTime?)null, null, null, currentWarehouse, oldUnit, -oldQuantity, oldPrice, -oldExtra, Detail(warehouse)));
         Queue(ref query, new LedgerEntry("UpdateBatchLine", code, detailId, (DateTime?)null, null, newItem, currentWarehouse, newUnit, newQuantity, newPrice, newExtra, Detail(warehouse)));
     }
-    // EditorForm2.3.cs:1169, EditorForm2.3.cs:1170, EditorForm2.3.cs:506
+    // EditorForm2.SaveVoucher.cs:1169, EditorForm2.SaveVoucher.cs:1170, EditorForm2.SaveVoucher.cs:506
     public void UpdateCreditBalance(string batch, decimal credit, ref QueryBuilder2 insertQuery)
     {
         Queue(ref insertQuery, new LedgerEntry("UpdateCreditBalance", null, batch, (DateTime?)null, null, null, null, null, 0m, 0m, credit, null));
@@ -2200,7 +2200,7 @@ internal sealed partial class PriceCalculator2
     {
         Queue(ref insertQuery, new LedgerEntry("UpdateStock", null, null, (DateTime?)null, null, itemCode, kind, unit, quantity, factor, 0m, Detail(operation)));
     }
-    // EditorForm2.3.cs:468, EditorForm2.3.cs:896, EditorForm2.3.cs:987
+    // EditorForm2.SaveVoucher.cs:468, EditorForm2.SaveVoucher.cs:896, EditorForm2.SaveVoucher.cs:987
     public void UpdateStock(string supplierCode, string batch, string itemCode, decimal supplierPrice, decimal oldQuantity, decimal quantity, ref QueryBuilder2 insertQuery)
     {
         Queue(ref insertQuery, new LedgerEntry("UpdateStock", null, batch, (DateTime?)null, supplierCode, itemCode, null, null, oldQuantity, supplierPrice, quantity, null));
@@ -2286,12 +2286,12 @@ internal sealed partial class PriceCalculator2
     {
         Remove(ref query, akou, originalNo, "");
     }
-    // CommissionForm.RequestAndSettings.cs:241, EditorForm2.10.cs:61, EditorForm2.6.cs:149
+    // CommissionForm.RequestAndSettings.cs:241, EditorForm2.DialogsAndPrices.cs:61, EditorForm2.LinesAndButtons.cs:149
     public decimal rni(string itemCode, string customerCode, string unitCode, decimal quantity, string category, decimal rate, string priceMode)
     {
         return LookupPrice(itemCode, customerCode, unitCode, quantity, category, rate, priceMode, false);
     }
-    // CommissionForm.RequestAndSettings.cs:239, EditorForm2.10.cs:58, EditorForm2.6.cs:145
+    // CommissionForm.RequestAndSettings.cs:239, EditorForm2.DialogsAndPrices.cs:58, EditorForm2.LinesAndButtons.cs:145
     public decimal rni(string itemCode, string customerCode, string unitCode, decimal quantity, string category, decimal rate)
     {
         return LookupPrice(itemCode, customerCode, unitCode, quantity, category, rate, "", false);
@@ -2306,12 +2306,12 @@ internal sealed partial class PriceCalculator2
     {
         return ConvertUnits(itemCode, unitCode, quantity);
     }
-    // BillingForm.RowDialogsAndColumns.cs:329, EditorForm2.10.cs:113
+    // BillingForm.RowDialogsAndColumns.cs:329, EditorForm2.DialogsAndPrices.cs:113
     public bool rni(string account, decimal difference, string reference, bool flag)
     {
         return WithinCredit(account, difference);
     }
-    // EditorForm2.8.cs:787, EditorForm2.8.cs:882, EntryForm5.Lines.cs:339
+    // EditorForm2.InputEvents.cs:787, EditorForm2.InputEvents.cs:882, EntryForm5.Lines.cs:339
     public void rni(string itemCode, string unitCode, out string detail1, out string detail2, out string detail3, out string detail4)
     {
         ItemDetails(itemCode, unitCode, out detail1, out detail2, out detail3, out detail4);
@@ -2321,12 +2321,12 @@ internal sealed partial class PriceCalculator2
     {
         return LookupPrice(itemCode, "", "", 1m, "", 1m, "", false);
     }
-    // EditorForm2.6.cs:219, EntryEditForm4.5.cs:93, EntryForm3.LoadRows.cs:372
+    // EditorForm2.LinesAndButtons.cs:219, EntryEditForm4.5.cs:93, EntryForm3.LoadRows.cs:372
     public decimal rni(string code, out string rateUnit)
     {
         return LookupRate(code, "", out rateUnit);
     }
-    // CellRulesGridForm.LoadAndPost.cs:833, EditorForm2.6.cs:500, EntryEditForm4.5.cs:262
+    // CellRulesGridForm.LoadAndPost.cs:833, EditorForm2.LinesAndButtons.cs:500, EntryEditForm4.5.cs:262
     public void rni(string pxi, string yzc, string itemCode, ref QueryBuilder2 by)
     {
         Remove(ref by, yzc, pxi, itemCode);
@@ -2341,27 +2341,27 @@ internal sealed partial class PriceCalculator2
     {
         return dLineTotal == 0m ? 0m : dPrice / dLineTotal;
     }
-    // EditorForm2.6.cs:357, EditorForm2.6.cs:650, EntryForm3.LoadRows.cs:500
+    // EditorForm2.LinesAndButtons.cs:357, EditorForm2.LinesAndButtons.cs:650, EntryForm3.LoadRows.cs:500
     public int rni(string ls_gchecode, string ls_book_id, bool flag)
     {
         return CountCodeEntries(ls_gchecode) == 0 ? 1 : 0;
     }
-    // EditorForm2.6.cs:379, EntryForm3.LoadRows.cs:520
+    // EditorForm2.LinesAndButtons.cs:379, EntryForm3.LoadRows.cs:520
     public void rni(string defaultName, ref QueryBuilder2 uf_assister)
     {
         Remove(ref uf_assister, defaultName, "", "");
     }
-    // EditorForm2.6.cs:408, RecordBrowserForm3.cs:907
+    // EditorForm2.LinesAndButtons.cs:408, RecordBrowserForm3.cs:907
     public void rni(string batch, decimal ldc_cash_in_foreign, ref QueryBuilder2 uf_assister)
     {
         Queue(ref uf_assister, new LedgerEntry("rni", null, batch, (DateTime?)null, null, null, null, null, ldc_cash_in_foreign, 0m, 0m, null));
     }
-    // EditorForm2.6.cs:492, RecordBrowserForm3.cs:875
+    // EditorForm2.LinesAndButtons.cs:492, RecordBrowserForm3.cs:875
     public void rni(string cost_gchecode, string sobookmiddle, string rateCoder, decimal producttingjia_ex_rate, decimal cost_amount, decimal value, ref QueryBuilder2 auf_assister)
     {
         Queue(ref auf_assister, new LedgerEntry("rni", null, null, (DateTime?)null, null, null, null, null, cost_amount, producttingjia_ex_rate, value, Detail(cost_gchecode, sobookmiddle, rateCoder)));
     }
-    // EditorForm2.6.cs:505, EntryForm3.LoadRows.cs:658, EntryForm5.DocumentSave.cs:236
+    // EditorForm2.LinesAndButtons.cs:505, EntryForm3.LoadRows.cs:658, EntryForm5.DocumentSave.cs:236
     public void rni(string gchecode, string pc_gchecode, string unvat_detail, string rateCoder, decimal cost_amount, string ratePrice_id, decimal unitPrice, ref QueryBuilder2 auf_assister)
     {
         Queue(ref auf_assister, new LedgerEntry("rni", null, unvat_detail, (DateTime?)null, null, null, null, null, unitPrice, cost_amount, 0m, Detail(gchecode, pc_gchecode, rateCoder, ratePrice_id)));
@@ -2386,17 +2386,17 @@ internal sealed partial class PriceCalculator2
     {
         return CountCodeEntries(codeText) == 0 ? 1 : 0;
     }
-    // EditorForm2.4.cs:191, EditorForm2.4.cs:214, EntryForm5.Posting.cs:352
+    // EditorForm2.ValidateAndPost.cs:191, EditorForm2.ValidateAndPost.cs:214, EntryForm5.Posting.cs:352
     public void rni(string lastIdFaktur, string str, string salesPerson, DateTime documentDate, string branchCode2, string currency, string itemCode, decimal price, ref QueryBuilder2 query)
     {
         Queue(ref query, new LedgerEntry("rni", lastIdFaktur, null, documentDate, salesPerson, itemCode, branchCode2, null, 0m, price, 0m, Detail(str, currency)));
     }
-    // CellRulesGridForm.LoadAndPost.cs:418, EditorForm2.4.cs:193, EditorForm2.4.cs:216
+    // CellRulesGridForm.LoadAndPost.cs:418, EditorForm2.ValidateAndPost.cs:193, EditorForm2.ValidateAndPost.cs:216
     public void rni(string lastIdFaktur, string itemCode, string str, string reference, string text1, string salesPerson, string branchCode2, string text2, ref QueryBuilder2 query)
     {
         Queue(ref query, new LedgerEntry("rni", lastIdFaktur, null, (DateTime?)null, salesPerson, itemCode, branchCode2, null, 0m, 0m, 0m, Detail(str, reference, text1, text2)));
     }
-    // ConfigReader.cs:2106, EditorForm2.4.cs:348
+    // ConfigReader.cs:2106, EditorForm2.ValidateAndPost.cs:348
     public decimal rni(string str, string paymentType, decimal quantity, string name, string tipe, ref QueryBuilder2 query)
     {
         return DocumentBalance(str, name) * quantity;
@@ -2522,7 +2522,7 @@ internal sealed partial class PriceCalculator2
     {
         Queue(ref builder, new LedgerEntry("rni", lineDocument, lineType, lineDate, partner, itemCode, lineLocation, unit, quantity, netPrice, tax, Detail(code, discount.ToString())));
     }
-    // BillingForm.RowDialogsAndColumns.cs:170, EditorForm2.6.cs:231, EntryEditForm4.5.cs:107
+    // BillingForm.RowDialogsAndColumns.cs:170, EditorForm2.LinesAndButtons.cs:231, EntryEditForm4.5.cs:107
     public decimal rnj(string code, out string rateUnit)
     {
         return LookupRate(code, "", out rateUnit);
@@ -2602,17 +2602,17 @@ internal sealed partial class PriceCalculator2
     {
         rnj(entryCode, documentNo, itemCode, ref query);
     }
-    // EditorForm2.8.cs:828, EditorForm2.8.cs:918, EntryEditForm4.5.cs:32
+    // EditorForm2.InputEvents.cs:828, EditorForm2.InputEvents.cs:918, EntryEditForm4.5.cs:32
     public decimal rnk(string itemCode, string unitCode, string category, decimal rate)
     {
         return LookupPrice(itemCode, "", unitCode, 1m, category, rate, "", false);
     }
-    // EditorForm2.6.cs:377, EntryEditForm4.5.cs:206, EntryForm3.LoadRows.cs:518
+    // EditorForm2.LinesAndButtons.cs:377, EntryEditForm4.5.cs:206, EntryForm3.LoadRows.cs:518
     public void rnk(string nksh, string currentUser, ref QueryBuilder2 lq)
     {
         Remove(ref lq, currentUser, nksh, "");
     }
-    // EditorForm2.4.cs:271, EditorForm2.4.cs:273, EntryForm5.Posting.cs:283
+    // EditorForm2.ValidateAndPost.cs:271, EditorForm2.ValidateAndPost.cs:273, EntryForm5.Posting.cs:283
     public void rnk(string kode_1, string documentNo, string itemCode, ref QueryBuilder2 query)
     {
         Remove(ref query, documentNo, kode_1, itemCode);
@@ -2662,7 +2662,7 @@ internal sealed partial class PriceCalculator2
     {
         Queue(ref query, new LedgerEntry("rnl", documentNo, serialNo, (DateTime?)null, null, itemCode, null, null, 0m, price, 0m, Detail(targetCode, akou, category)));
     }
-    // EditorForm2.6.cs:385, EntryForm3.LoadRows.cs:527, EntryForm5.DocumentSave.cs:116
+    // EditorForm2.LinesAndButtons.cs:385, EntryForm3.LoadRows.cs:527, EntryForm5.DocumentSave.cs:116
     public void rnm(string ls_cashing_id, string branchCode2, string fmc_nationcatererEXT, ref QueryBuilder2 uf_assister)
     {
         Remove(ref uf_assister, branchCode2, ls_cashing_id, "");
@@ -2677,7 +2677,7 @@ internal sealed partial class PriceCalculator2
     {
         Remove(ref query, documentNumber, "", itemCode);
     }
-    // EditorForm2.4.cs:171, EditorForm2.6.cs:378, EntryEditForm4.5.cs:207
+    // EditorForm2.ValidateAndPost.cs:171, EditorForm2.LinesAndButtons.cs:378, EntryEditForm4.5.cs:207
     public void rnn(string nksh, string currentUser, string feeEXT, ref QueryBuilder2 lq)
     {
         Remove(ref lq, currentUser, nksh, "");
@@ -2707,7 +2707,7 @@ internal sealed partial class PriceCalculator2
     {
         Remove(ref query, akou, originalNo, "");
     }
-    // EditorForm2.6.cs:336, EditorForm2.6.cs:429, EntryForm3.LoadRows.cs:484
+    // EditorForm2.LinesAndButtons.cs:336, EditorForm2.LinesAndButtons.cs:429, EntryForm3.LoadRows.cs:484
     public void rnp(string pendingReference2)
     {
         // Stock and balances are summed from ledger_entry when they are read, so there is nothing
