@@ -552,7 +552,7 @@ internal sealed partial class PriceCalculator2
     {
         return ConvertUnits(itemCode, unitCode, (decimal)quantity);
     }
-    // EntryEditForm.3.cs:165, EntryEditForm.3.cs:298, EntryEditForm.3.cs:304
+    // EntryEditForm.LoadAndButtons.cs:165, EntryEditForm.LoadAndButtons.cs:298, EntryEditForm.LoadAndButtons.cs:304
     public decimal CalculateAmount(decimal amount, decimal rate, string rateUnit)
     {
         return Percent(amount, rate, rateUnit);
@@ -609,7 +609,7 @@ internal sealed partial class PriceCalculator2
     {
         return LookupPrice(itemCode, customerCode, unitCode, quantity, category, rate, priceMode, false);
     }
-    // EntryEditForm.3.cs:246
+    // EntryEditForm.LoadAndButtons.cs:246
     public decimal CalculatePrice(string itemCode, string unitCode, string category, decimal rate)
     {
         return LookupPrice(itemCode, "", unitCode, 1m, category, rate, "", false);
@@ -777,12 +777,12 @@ internal sealed partial class PriceCalculator2
     {
         Remove(ref updateQuery, defaultGroup, accountCode, "");
     }
-    // EntryEditForm.5.cs:509, EntryEditForm.5.cs:585, EntryEditForm.5.cs:591
+    // EntryEditForm.InputEvents.cs:509, EntryEditForm.InputEvents.cs:585, EntryEditForm.InputEvents.cs:591
     public decimal Compute(decimal amount, decimal rate, string rateUnit)
     {
         return Percent(amount, rate, rateUnit);
     }
-    // EntryEditForm.5.cs:596, EntryEditForm.5.cs:820
+    // EntryEditForm.InputEvents.cs:596, EntryEditForm.InputEvents.cs:820
     public decimal Compute(string code, out string rateUnit)
     {
         return LookupRate(code, "", out rateUnit);
@@ -877,7 +877,7 @@ internal sealed partial class PriceCalculator2
     {
         return CountCodeEntries(codeEdit2) == 0 ? 1 : 0;
     }
-    // EntryEditForm.4.cs:131, EntryEditForm.4.cs:206, EntryEditForm.4.cs:258
+    // EntryEditForm.GridEditing.cs:131, EntryEditForm.GridEditing.cs:206, EntryEditForm.GridEditing.cs:258
     public decimal ConvertAmount(decimal amount, decimal rate, string currency)
     {
         return amount * rate;
@@ -987,7 +987,7 @@ internal sealed partial class PriceCalculator2
     {
         return ConvertUnits(itemCode, unitCode, quantity);
     }
-    // EntryEditForm.4.cs:133, EntryEditForm.4.cs:370, calveRen/LedgerForm.cs:1914
+    // EntryEditForm.GridEditing.cs:133, EntryEditForm.GridEditing.cs:370, calveRen/LedgerForm.cs:1914
     public decimal GetConversionFactor(string itemCode, string unitCode, decimal quantity)
     {
         return ConvertUnits(itemCode, unitCode, quantity);
@@ -1178,12 +1178,12 @@ internal sealed partial class PriceCalculator2
     {
         return ItemColumn(itemCode, "price_mode");
     }
-    // EntryEditForm.5.cs:576
+    // EntryEditForm.InputEvents.cs:576
     public decimal GetRate(string itemCode, string unitCode, decimal quantity)
     {
         return ConvertUnits(itemCode, unitCode, quantity);
     }
-    // EntryEditForm.5.cs:584
+    // EntryEditForm.InputEvents.cs:584
     public decimal GetRate(string code, out string rateUnit)
     {
         return LookupRate(code, "", out rateUnit);
@@ -1194,17 +1194,17 @@ internal sealed partial class PriceCalculator2
         string unit;
         return LookupRate(itemCode, newValue, out unit);
     }
-    // CommissionForm.CellValueChanged.cs:79, EntryEditForm.3.cs:297, EntryForm3.Lines.cs:266
+    // CommissionForm.CellValueChanged.cs:79, EntryEditForm.LoadAndButtons.cs:297, EntryForm3.Lines.cs:266
     public decimal GetRateByCode(string code, out string rateUnit)
     {
         return LookupRate(code, "", out rateUnit);
     }
-    // EntryEditForm.3.cs:309
+    // EntryEditForm.LoadAndButtons.cs:309
     public decimal GetRateByName(string code, out string rateUnit)
     {
         return LookupRate(code, "", out rateUnit);
     }
-    // EntryEditForm.4.cs:89
+    // EntryEditForm.GridEditing.cs:89
     public decimal GetRateForName(string code, out string rateUnit)
     {
         return LookupRate(code, "", out rateUnit);
@@ -1289,7 +1289,7 @@ internal sealed partial class PriceCalculator2
     {
         return ConvertUnits(itemCode, unitCode, (decimal)quantity);
     }
-    // EntryEditForm.4.cs:129, EntryEditForm.4.cs:360, ItemEntryForm.ItemsAndDetailsEvents.cs:268
+    // EntryEditForm.GridEditing.cs:129, EntryEditForm.GridEditing.cs:360, ItemEntryForm.ItemsAndDetailsEvents.cs:268
     public decimal GetUnitPrice(string itemCode, string unitCode, string category, decimal rate)
     {
         return LookupPrice(itemCode, "", unitCode, 1m, category, rate, "", false);
@@ -1299,7 +1299,7 @@ internal sealed partial class PriceCalculator2
     {
         return LookupPrice(code, "", unit, 1m, "", 1m, "", false);
     }
-    // EntryEditForm.3.cs:177
+    // EntryEditForm.LoadAndButtons.cs:177
     public decimal GetUnitRate(string itemCode, string unitCode, int quantity)
     {
         return ConvertUnits(itemCode, unitCode, (decimal)quantity);
