@@ -305,7 +305,7 @@ internal sealed partial class PriceCalculator2
     #region the callers' names and argument forms
     // Each forwards to one job above; the comment names where it is called from.
 
-    // EntryEditForm4.3.cs:412, EntryEditForm4.3.cs:857
+    // EntryEditForm4.Save.cs:412, EntryEditForm4.Save.cs:857
     public void AddAverageCost(string lineCode, string documentNo, string warehouse, string status, string itemCode, decimal lineValue, string accountCode, ref QueryBuilder2 insertQuery)
     {
         Queue(ref insertQuery, new LedgerEntry("AddAverageCost", documentNo, lineCode, (DateTime?)null, accountCode, itemCode, warehouse, null, 0m, 0m, lineValue, Detail(status)));
@@ -1083,7 +1083,7 @@ internal sealed partial class PriceCalculator2
     {
         return LastPurchasePrice(itemCode, unitCode) / (rate == 0m ? 1m : rate);
     }
-    // EntryEditForm4.3.cs:393, EntryEditForm4.3.cs:783, EntryEditForm4.3.cs:844
+    // EntryEditForm4.Save.cs:393, EntryEditForm4.Save.cs:783, EntryEditForm4.Save.cs:844
     public decimal GetLineDiscount(decimal amount, decimal rate, string rateUnit)
     {
         return Percent(amount, rate, rateUnit);
@@ -1351,12 +1351,12 @@ internal sealed partial class PriceCalculator2
     {
         return price * unitPrice;
     }
-    // EntryEditForm4.4.cs:204, EntryEditForm4.4.cs:215, EntryForm3.Posting.cs:214
+    // EntryEditForm4.LoadAndPost.cs:204, EntryEditForm4.LoadAndPost.cs:215, EntryForm3.Posting.cs:214
     public void Post(string lineId, string entryCode, string documentNumber, DateTime date, string defaultOwner, string status, string itemCode, decimal price, ref QueryBuilder2 query)
     {
         Queue(ref query, new LedgerEntry("Post", entryCode, lineId, date, defaultOwner, itemCode, null, null, 0m, price, 0m, Detail(documentNumber, status)));
     }
-    // EntryEditForm4.4.cs:206, EntryEditForm4.4.cs:217, EntryForm3.Posting.cs:216
+    // EntryEditForm4.LoadAndPost.cs:206, EntryEditForm4.LoadAndPost.cs:217, EntryForm3.Posting.cs:216
     public void Post(string lineId, string itemCode, string entryCode, string linkedKey, string text1, string documentNumber, string defaultOwner, string text2, ref QueryBuilder2 query)
     {
         Queue(ref query, new LedgerEntry("Post", entryCode, lineId, (DateTime?)null, defaultOwner, itemCode, null, null, 0m, 0m, 0m, Detail(linkedKey, text1, documentNumber, text2)));
@@ -1381,7 +1381,7 @@ internal sealed partial class PriceCalculator2
     {
         Remove(ref query, documentNo, lineCode1, itemCode);
     }
-    // InvoiceEditForm.PostingAndLoading.cs:230, InvoiceEditForm.PostingAndLoading.cs:258 (the line's cost, as Post of EntryEditForm4.4.cs:204 without its date)
+    // InvoiceEditForm.PostingAndLoading.cs:230, InvoiceEditForm.PostingAndLoading.cs:258 (the line's cost, as Post of EntryEditForm4.LoadAndPost.cs:204 without its date)
     public void PostCost(string lineKey, string documentNo, string branch, string ownerCode, string category, string itemCode, string productCode, decimal price, ref QueryBuilder2 query)
     {
         Queue(ref query, new LedgerEntry("PostCost", documentNo, lineKey, (DateTime?)null, ownerCode, itemCode, branch, null, 0m, price, 0m, Detail(productCode, category)));
@@ -1463,7 +1463,7 @@ internal sealed partial class PriceCalculator2
     {
         Remove(ref updateQuery, documentNo, removedKey, "");
     }
-    // InvoiceEditForm.VoucherSave.cs:442, :935, :1007, :1035, :1078 (the line's stock, as WriteInventoryEntry of EntryEditForm4.3.cs:407 without its date)
+    // InvoiceEditForm.VoucherSave.cs:442, :935, :1007, :1035, :1078 (the line's stock, as WriteInventoryEntry of EntryEditForm4.Save.cs:407 without its date)
     public void PostEntry(string lineCode, string documentNo, string branch, string ownerCode, string category, string itemCode, decimal quantity, string unit, decimal price, ref QueryBuilder2 insertQuery)
     {
         Queue(ref insertQuery, new LedgerEntry("PostEntry", documentNo, lineCode, (DateTime?)null, ownerCode, itemCode, branch, unit, quantity, price, 0m, Detail(category)));
@@ -1709,12 +1709,12 @@ internal sealed partial class PriceCalculator2
     {
         Queue(ref query, new LedgerEntry("PostStockLine", code, detailId, entryDate, null, itemCode, warehouse, unit, quantity, price, tax, Detail(transactionType, discount.ToString())));
     }
-    // DocumentEditorForm.LinesAndButtons.cs:415, EntryEditForm4.3.cs:402, EntryEditForm4.3.cs:702
+    // DocumentEditorForm.LinesAndButtons.cs:415, EntryEditForm4.Save.cs:402, EntryEditForm4.Save.cs:702
     public void PostStockMovement(string itemCode, string status, string accountCode, decimal lineValue, decimal quantity, string lotCode, bool flag, ref QueryBuilder2 insertQuery)
     {
         Queue(ref insertQuery, new LedgerEntry("PostStockMovement", null, lotCode, (DateTime?)null, accountCode, itemCode, null, null, quantity, 0m, lineValue, Detail(status)));
     }
-    // EntryEditForm4.3.cs:790, EntryEditForm4.3.cs:897
+    // EntryEditForm4.Save.cs:790, EntryEditForm4.Save.cs:897
     public void PostStockMovement(string oldItem, string branch, string oldAccount, decimal oldValue, decimal oldQuantity, string status, string newAccount, decimal newValue, decimal newQuantity, string newLot, bool flag, ref QueryBuilder2 updateQuery)
     {
         Queue(ref updateQuery, new LedgerEntry("PostStockMovement", null, null, (DateTime?)null, oldAccount, oldItem, branch, null, oldQuantity, 0m, oldValue, Detail(status)));
@@ -1833,7 +1833,7 @@ internal sealed partial class PriceCalculator2
     {
         Remove(ref query, documentNo, lineId, itemCode);
     }
-    // EntryEditForm4.3.cs:711
+    // EntryEditForm4.Save.cs:711
     public void RemoveAverageCost(string savedId, string documentNo, string removedWarehouse, string branch, string removedItem, decimal removedValue, string removedAccount, ref QueryBuilder2 updateQuery)
     {
         Queue(ref updateQuery, new LedgerEntry("RemoveAverageCost", documentNo, savedId, (DateTime?)null, removedAccount, removedItem, removedWarehouse, null, 0m, 0m, -removedValue, Detail(branch)));
@@ -1873,7 +1873,7 @@ internal sealed partial class PriceCalculator2
     {
         Remove(ref query, documentNumber, key, itemCode);
     }
-    // EntryEditForm4.4.cs:180
+    // EntryEditForm4.LoadAndPost.cs:180
     public void RemoveDocument(string documentCode, string currentUser, string text, ref QueryBuilder2 query)
     {
         Remove(ref query, documentCode, "", "");
@@ -1893,7 +1893,7 @@ internal sealed partial class PriceCalculator2
     {
         Remove(ref query, documentNumber, "", "");
     }
-    // EntryEditForm4.3.cs:703
+    // EntryEditForm4.Save.cs:703
     public void RemoveInventoryEntry(string savedId, string documentNo, string itemCode, ref QueryBuilder2 updateQuery)
     {
         Remove(ref updateQuery, documentNo, savedId, itemCode);
@@ -1938,12 +1938,12 @@ internal sealed partial class PriceCalculator2
     {
         Remove(ref updateQuery, branchCode2, defaultName, "");
     }
-    // EntryEditForm4.3.cs:936
+    // EntryEditForm4.Save.cs:936
     public void RemovePayments(string currency, string currentUser, ref QueryBuilder2 updateQuery)
     {
         Remove(ref updateQuery, currentUser, currency, "");
     }
-    // EntryEditForm4.4.cs:139
+    // EntryEditForm4.LoadAndPost.cs:139
     public void RemovePosting(string lineNumber, string documentNo, string itemCode, ref QueryBuilder2 query)
     {
         Remove(ref query, documentNo, lineNumber, itemCode);
@@ -2100,7 +2100,7 @@ internal sealed partial class PriceCalculator2
     {
         Queue(ref insertQuery, new LedgerEntry("TransferStock", voucherCode, detailId, (DateTime?)null, null, itemCode, branch, null, quantity, 0m, 0m, Detail(currency, storeCode)));
     }
-    // EntryEditForm4.3.cs:800
+    // EntryEditForm4.Save.cs:800
     public void UpdateAverageCost(string lineId, string documentNo, string text, string newItem, string branch, decimal oldValue, string oldAccount, string status, decimal newValue, string newAccount, ref QueryBuilder2 updateQuery)
     {
         Queue(ref updateQuery, new LedgerEntry("UpdateAverageCost", documentNo, lineId, (DateTime?)null, oldAccount, null, branch, null, 0m, 0m, -oldValue, Detail(text, status)));
@@ -2261,12 +2261,12 @@ internal sealed partial class PriceCalculator2
     {
         return StockSuffices(itemCode, quantity, unitCode, warehouse);
     }
-    // EntryEditForm4.3.cs:407, EntryEditForm4.3.cs:795, EntryEditForm4.3.cs:852
+    // EntryEditForm4.Save.cs:407, EntryEditForm4.Save.cs:795, EntryEditForm4.Save.cs:852
     public void WriteInventoryEntry(string lineCode, string documentNo, DateTime documentTime, string currentUser, string branch, string status, string itemCode, decimal quantity1, string unit, decimal quantity2, ref QueryBuilder2 insertQuery)
     {
         Queue(ref insertQuery, new LedgerEntry("WriteInventoryEntry", documentNo, lineCode, documentTime, currentUser, itemCode, branch, unit, quantity1, quantity2, 0m, Detail(status)));
     }
-    // EntryEditForm4.3.cs:434, EntryEditForm4.3.cs:939
+    // EntryEditForm4.Save.cs:434, EntryEditForm4.Save.cs:939
     public void WritePaymentEntry(string documentNo, string contactName, DateTime documentTime, string currentUser, decimal serial, string customer, string currency, string text, ref QueryBuilder2 insertQuery)
     {
         Queue(ref insertQuery, new LedgerEntry("WritePaymentEntry", documentNo, null, documentTime, contactName, null, null, null, 0m, 0m, serial, Detail(currentUser, customer, currency, text)));
@@ -2301,7 +2301,7 @@ internal sealed partial class PriceCalculator2
     {
         return StockSuffices(itemCode, quantity, unitCode, warehouse);
     }
-    // EntryEditForm4.7.cs:501, EntryForm3.BarcodeEntry.cs:442, EntryForm3.BarcodeEntry.cs:732
+    // EntryEditForm4.InputEvents.cs:501, EntryForm3.BarcodeEntry.cs:442, EntryForm3.BarcodeEntry.cs:732
     public decimal rni(string itemCode, string unitCode, decimal quantity)
     {
         return ConvertUnits(itemCode, unitCode, quantity);
@@ -2321,12 +2321,12 @@ internal sealed partial class PriceCalculator2
     {
         return LookupPrice(itemCode, "", "", 1m, "", 1m, "", false);
     }
-    // EditorForm2.LinesAndButtons.cs:219, EntryEditForm4.5.cs:93, EntryForm3.LoadRows.cs:372
+    // EditorForm2.LinesAndButtons.cs:219, EntryEditForm4.LinesAndButtons.cs:93, EntryForm3.LoadRows.cs:372
     public decimal rni(string code, out string rateUnit)
     {
         return LookupRate(code, "", out rateUnit);
     }
-    // CellRulesGridForm.LoadAndPost.cs:833, EditorForm2.LinesAndButtons.cs:500, EntryEditForm4.5.cs:262
+    // CellRulesGridForm.LoadAndPost.cs:833, EditorForm2.LinesAndButtons.cs:500, EntryEditForm4.LinesAndButtons.cs:262
     public void rni(string pxi, string yzc, string itemCode, ref QueryBuilder2 by)
     {
         Remove(ref by, yzc, pxi, itemCode);
@@ -2482,7 +2482,7 @@ internal sealed partial class PriceCalculator2
     {
         return CountEntries(accountCode, "", "");
     }
-    // EntryEditForm4.6.cs:155
+    // EntryEditForm4.GridEditing.cs:155
     public decimal rni(string itemCode, string unitCode, int quantity)
     {
         return ConvertUnits(itemCode, unitCode, (decimal)quantity);
@@ -2522,7 +2522,7 @@ internal sealed partial class PriceCalculator2
     {
         Queue(ref builder, new LedgerEntry("rni", lineDocument, lineType, lineDate, partner, itemCode, lineLocation, unit, quantity, netPrice, tax, Detail(code, discount.ToString())));
     }
-    // BillingForm.RowDialogsAndColumns.cs:170, EditorForm2.LinesAndButtons.cs:231, EntryEditForm4.5.cs:107
+    // BillingForm.RowDialogsAndColumns.cs:170, EditorForm2.LinesAndButtons.cs:231, EntryEditForm4.LinesAndButtons.cs:107
     public decimal rnj(string code, out string rateUnit)
     {
         return LookupRate(code, "", out rateUnit);
@@ -2602,12 +2602,12 @@ internal sealed partial class PriceCalculator2
     {
         rnj(entryCode, documentNo, itemCode, ref query);
     }
-    // EditorForm2.InputEvents.cs:828, EditorForm2.InputEvents.cs:918, EntryEditForm4.5.cs:32
+    // EditorForm2.InputEvents.cs:828, EditorForm2.InputEvents.cs:918, EntryEditForm4.LinesAndButtons.cs:32
     public decimal rnk(string itemCode, string unitCode, string category, decimal rate)
     {
         return LookupPrice(itemCode, "", unitCode, 1m, category, rate, "", false);
     }
-    // EditorForm2.LinesAndButtons.cs:377, EntryEditForm4.5.cs:206, EntryForm3.LoadRows.cs:518
+    // EditorForm2.LinesAndButtons.cs:377, EntryEditForm4.LinesAndButtons.cs:206, EntryForm3.LoadRows.cs:518
     public void rnk(string nksh, string currentUser, ref QueryBuilder2 lq)
     {
         Remove(ref lq, currentUser, nksh, "");
@@ -2642,7 +2642,7 @@ internal sealed partial class PriceCalculator2
     {
         return CountLine(selected, labelControl3);
     }
-    // EntryEditForm4.5.cs:267
+    // EntryEditForm4.LinesAndButtons.cs:267
     public void rnl(string pxi1, string pxi2, string warehouse, string pxi3, string itemCode, decimal quantity, string unit, ref QueryBuilder2 by)
     {
         Queue(ref by, new LedgerEntry("rnl", null, null, (DateTime?)null, null, itemCode, warehouse, unit, quantity, 0m, 0m, Detail(pxi1, pxi2, pxi3)));
@@ -2677,7 +2677,7 @@ internal sealed partial class PriceCalculator2
     {
         Remove(ref query, documentNumber, "", itemCode);
     }
-    // EditorForm2.ValidateAndPost.cs:171, EditorForm2.LinesAndButtons.cs:378, EntryEditForm4.5.cs:207
+    // EditorForm2.ValidateAndPost.cs:171, EditorForm2.LinesAndButtons.cs:378, EntryEditForm4.LinesAndButtons.cs:207
     public void rnn(string nksh, string currentUser, string feeEXT, ref QueryBuilder2 lq)
     {
         Remove(ref lq, currentUser, nksh, "");
