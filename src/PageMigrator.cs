@@ -71,7 +71,7 @@ sealed class PageMigrator
         DataTable extraTable = null;
         reader.AddTable(StringTable.GetString2(-1716710946));
         reader.ClearEntries();
-        reader.AddEntry(StringTable.GetString2(-1716780076), (object)Settings2.ActiveScope);
+        reader.AddEntry(StringTable.GetString2(-1716780076), Settings2.ActiveScope);
         // A positive code from the read means failure. The reader's error text is appended to the
         // status message.
         if (reader.ReadResultTables(out openTable, out extraTable, out readError) > 0)
@@ -228,7 +228,7 @@ sealed class PageMigrator
                 string exportMessage = string.Empty;
                 ReportBuilder2 report = new ReportBuilder2();
                 report.AddTableFromText(StringTable.GetString2(-1716711325));
-                report.AddRecord(StringTable.GetString2(-1716732520), (object)folio, 3);
+                report.AddRecord(StringTable.GetString2(-1716732520), folio, 3);
                 if (report.ExportReport(out exportMessage) > 0)
                 {
                     statusForm.ShowStatus(StringTable.GetString2(-1716711382) + folio + StringTable.GetString2(-1716711421) + exportMessage);
@@ -263,7 +263,7 @@ sealed class PageMigrator
         DataSetBuilder3 builder = new DataSetBuilder3();
         sql = StringTable.GetString2(-1716710496);
         builder.ClearEntries();
-        builder.AddEntry(StringTable.GetString2(-1716780076), (object)Settings2.ActiveScope);
+        builder.AddEntry(StringTable.GetString2(-1716780076), Settings2.ActiveScope);
         int result = builder.SubmitRecordKeyed(sql, StringTable.GetString2(-1716726847), StringTable.GetString2(-1716729135), out error);
         message = error;
         return result;
@@ -276,7 +276,7 @@ sealed class PageMigrator
         DataSetBuilder3 builder = new DataSetBuilder3();
         sql = StringTable.GetString2(-1716710709);
         builder.ClearEntries();
-        builder.AddEntry(StringTable.GetString2(-1716780076), (object)Settings2.ActiveScope);
+        builder.AddEntry(StringTable.GetString2(-1716780076), Settings2.ActiveScope);
         int result = builder.SubmitRecordKeyed(sql, StringTable.GetString2(-1716711200), StringTable.GetString2(-1716732746), out error);
         message = error;
         return result;
@@ -289,7 +289,7 @@ sealed class PageMigrator
         DataSetBuilder3 builder = new DataSetBuilder3();
         sql = StringTable.GetString2(-1716707876);
         builder.ClearEntries();
-        builder.AddEntry(StringTable.GetString2(-1716780076), (object)Settings2.ActiveScope);
+        builder.AddEntry(StringTable.GetString2(-1716780076), Settings2.ActiveScope);
         int result = builder.SubmitRecordKeyed(sql, StringTable.GetString2(-1716711208), StringTable.GetString2(-1716732746), out error);
         message = error;
         return result;
@@ -302,7 +302,7 @@ sealed class PageMigrator
         DataSetBuilder3 builder = new DataSetBuilder3();
         sql = StringTable.GetString2(-1716708123);
         builder.ClearEntries();
-        builder.AddEntry(StringTable.GetString2(-1716780076), (object)Settings2.ActiveScope);
+        builder.AddEntry(StringTable.GetString2(-1716780076), Settings2.ActiveScope);
         int result = builder.SubmitRecordKeyed(sql, StringTable.GetString2(-1716711177), StringTable.GetString2(-1716732746), out error);
         message = error;
         return result;
@@ -315,7 +315,7 @@ sealed class PageMigrator
         DataSetBuilder3 builder = new DataSetBuilder3();
         sql = StringTable.GetString2(-1716707337);
         builder.ClearEntries();
-        builder.AddEntry(StringTable.GetString2(-1716780076), (object)Settings2.ActiveScope);
+        builder.AddEntry(StringTable.GetString2(-1716780076), Settings2.ActiveScope);
         int result = builder.SubmitRecordKeyed(sql, StringTable.GetString2(-1716711241), StringTable.GetString2(-1716732746), out error);
         message = error;
         return result;
@@ -336,7 +336,7 @@ sealed class PageMigrator
         string key;
         DataTable changes = null;
         builder.ClearEntries();
-        builder.AddEntry(StringTable.GetString2(-1716780076), (object)Settings2.ActiveScope);
+        builder.AddEntry(StringTable.GetString2(-1716780076), Settings2.ActiveScope);
         result = builder.WriteRecords(ref query, sql, StringTable.GetString2(-1716711293), StringTable.GetString2(-1716773040), false, out records, out changes, out error);
         // On a failed write or a null table, no per-row commands are queued, and the write's code
         // and message are returned.
@@ -354,8 +354,8 @@ sealed class PageMigrator
         {
             key = BeepPlayer.ToText(row[StringTable.GetString2(-1716773040)]);
             query.StartCommand(QueryBuilder2.QueryMode.Update, StringTable.GetString2(-1716711293));
-            query.SetValue(StringTable.GetString2(-1716755260), (object)LocaleAliasTable.AliasGroup01Secondary);
-            query.AddWhere(StringTable.GetString2(-1716773040), StringTable.GetString2(-1716768230), (object)key, string.Empty);
+            query.SetValue(StringTable.GetString2(-1716755260), LocaleAliasTable.AliasGroup01Secondary);
+            query.AddWhere(StringTable.GetString2(-1716773040), StringTable.GetString2(-1716768230), key, string.Empty);
             query.AddCommand();
             // Sub-records are queued into the same batch only in posting mode 0. Their result code
             // is not checked, so a failure there does not change this step's outcome.
@@ -384,7 +384,7 @@ sealed class PageMigrator
         string reference, status;
         DataTable changes = null;
         builder.ClearEntries();
-        builder.AddEntry(StringTable.GetString2(-1716780076), (object)Settings2.ActiveScope);
+        builder.AddEntry(StringTable.GetString2(-1716780076), Settings2.ActiveScope);
         result = builder.WriteRecords(ref query, sql, StringTable.GetString2(-1716711309), StringTable.GetString2(-1716732746), false, out records, out changes, out error);
         if (result != 0)
         {
@@ -429,7 +429,7 @@ sealed class PageMigrator
         DataTable records = null;
         DataTable changes = null;
         builder.AddTable(StringTable.GetString2(-1716708996));
-        builder.AddEntry(StringTable.GetString2(-1716709276), (object)key);
+        builder.AddEntry(StringTable.GetString2(-1716709276), key);
         result = builder.ReadResultTables(out records, out changes, out error);
         if (result != 0)
         {
@@ -470,7 +470,7 @@ sealed class PageMigrator
         DataTable records = null;
         DataTable changes = null;
         builder.ClearEntries();
-        builder.AddEntry(StringTable.GetString2(-1716780076), (object)Settings2.ActiveScope);
+        builder.AddEntry(StringTable.GetString2(-1716780076), Settings2.ActiveScope);
         int result = builder.WriteRecords(ref query, sql, StringTable.GetString2(-1716777383), StringTable.GetString2(-1716732746), false, out records, out changes, out error);
         message = error;
         return result;
@@ -495,8 +495,8 @@ sealed class PageMigrator
         // as a parameter. Key and reference are bound as parameters.
         string sql = StringTable.GetString2(-1716708904) + table + StringTable.GetString2(-1716708930);
         access.SetSql(sql);
-        access.AddParameter(StringTable.GetString2(-1716700654), (object)key);
-        access.AddParameter(StringTable.GetString2(-1716724850), (object)reference);
+        access.AddParameter(StringTable.GetString2(-1716700654), key);
+        access.AddParameter(StringTable.GetString2(-1716724850), reference);
         DataTable values = null;
         access.FillTable(StringTable.GetString2(-1716779134), ref values, true);
         value = 0d;
