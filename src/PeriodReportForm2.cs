@@ -93,14 +93,14 @@ public sealed class PeriodReportForm2 : DevExpress.XtraEditors.XtraForm {
 
         // The first three parameters all take the month start. Only the fourth takes the picked
         // date.
-        database.AddParameter(StringTable.GetString2(-1716775230), (object)reportStart);
-        database.AddParameter(StringTable.GetString2(-1716774188), (object)reportStart);
-        database.AddParameter(StringTable.GetString2(-1716775259), (object)reportStart);
-        database.AddParameter(StringTable.GetString2(-1716775256), (object)endDate);
-        database.AddParameter(StringTable.GetString2(-1716709600), (object)Bootstrapper.CurrentUser);
-        database.AddParameter(StringTable.GetString2(-1716628805), (object)Settings2.BranchCode);
-        database.AddParameter(StringTable.GetString2(-1716628771), (object)1);
-        database.AddParameter(StringTable.GetString2(-1717019316), (object)Settings2.DecimalPlaces);
+        database.AddParameter(StringTable.GetString2(-1716775230), reportStart);
+        database.AddParameter(StringTable.GetString2(-1716774188), reportStart);
+        database.AddParameter(StringTable.GetString2(-1716775259), reportStart);
+        database.AddParameter(StringTable.GetString2(-1716775256), endDate);
+        database.AddParameter(StringTable.GetString2(-1716709600), Bootstrapper.CurrentUser);
+        database.AddParameter(StringTable.GetString2(-1716628805), Settings2.BranchCode);
+        database.AddParameter(StringTable.GetString2(-1716628771), 1);
+        database.AddParameter(StringTable.GetString2(-1717019316), Settings2.DecimalPlaces);
 
         // A positive result ends the load right here. The report is then opened with whatever
         // tables exist, which is none, because the tables were just cleared.

@@ -80,14 +80,14 @@ public sealed class RecordBrowserForm3 : DevExpress.XtraEditors.XtraForm
 		// flag is already set.
 		if (Settings2.aiom == Settings2.AppMode.Restricted)
 		{
-			((Control)this.btnStatus).Visible = false;
+			this.btnStatus.Visible = false;
 		}
 		else
 		{
 			this.SetupStatusButton();
 			if (this.isSelectionMode)
 			{
-				((Control)this.btnStatus).Visible = false;
+				this.btnStatus.Visible = false;
 			}
 		}
 		BeepPlayer.aiox(this.pnlButtons);
@@ -298,7 +298,7 @@ public sealed class RecordBrowserForm3 : DevExpress.XtraEditors.XtraForm
 		// The days filter controls are hidden, and cmbDays starts as an empty string. As a result
 		// RefreshGrid never adds the days clause unless code elsewhere sets cmbDays.
 		this.lblDays.Visible = false;
-		((Control)this.cmbDays).Visible = false;
+		this.cmbDays.Visible = false;
 		this.lblDaysSuffix.Visible = false;
 		DateTime now = DateTime.Today;
 		int year = now.Year;
@@ -322,11 +322,11 @@ public sealed class RecordBrowserForm3 : DevExpress.XtraEditors.XtraForm
 	public int ShowSelectionDialog()
 	{
 		this.isSelectionMode = true;
-		((Control)this.btnNew).Visible = false;
-		((Control)this.btnSelect).Visible = true;
-		((Control)this.btnEdit).Visible = false;
-		((Control)this.btnDelete).Visible = false;
-		((Control)this.btnStatus).Visible = false;
+		this.btnNew.Visible = false;
+		this.btnSelect.Visible = true;
+		this.btnEdit.Visible = false;
+		this.btnDelete.Visible = false;
+		this.btnStatus.Visible = false;
 		base.ShowDialog();
 		return this.selectionResult;
 	}
@@ -521,23 +521,23 @@ public sealed class RecordBrowserForm3 : DevExpress.XtraEditors.XtraForm
 		// through these buttons.
 		if (totalPages == 1L || totalPages == 0L)
 		{
-			((Control)this.btnPreviousPage).Enabled = false;
-			((Control)this.btnNextPage).Enabled = false;
+			this.btnPreviousPage.Enabled = false;
+			this.btnNextPage.Enabled = false;
 		}
 		else if (this.pageIndex + 1L == 1L)
 		{
-			((Control)this.btnPreviousPage).Enabled = false;
-			((Control)this.btnNextPage).Enabled = true;
+			this.btnPreviousPage.Enabled = false;
+			this.btnNextPage.Enabled = true;
 		}
 		else if (this.pageIndex + 1L == this.pageCount)
 		{
-			((Control)this.btnPreviousPage).Enabled = true;
-			((Control)this.btnNextPage).Enabled = false;
+			this.btnPreviousPage.Enabled = true;
+			this.btnNextPage.Enabled = false;
 		}
 		else
 		{
-			((Control)this.btnPreviousPage).Enabled = true;
-			((Control)this.btnNextPage).Enabled = true;
+			this.btnPreviousPage.Enabled = true;
+			this.btnNextPage.Enabled = true;
 		}
 		if (totalPages == 0L)
 		{
