@@ -18,7 +18,7 @@ public sealed partial class RecordEditForm3 : XtraForm
 {
     private void RefreshByMode()
     {
-        string mode = ((object)modeRadio.EditValue).ToString();
+        string mode = modeRadio.EditValue.ToString();
 
         // Without a grid table the whole layout update is skipped, including control visibility.
         if (this.gridTable == null)
@@ -314,7 +314,7 @@ public sealed partial class RecordEditForm3 : XtraForm
         {
             // The permission check and confirmation run only when the value actually differs from
             // the one loaded, so putting the loaded value back does not ask again.
-            if (((object)this.mainCombo.EditValue).ToString() != this.originalPrimary)
+            if (this.mainCombo.EditValue.ToString() != this.originalPrimary)
             {
                 // Without edit access the combo goes back to the loaded value; the reason is
                 // written to errorMessage.
@@ -431,11 +431,11 @@ public sealed partial class RecordEditForm3 : XtraForm
 
         try
         {
-            fieldName = ((DevExpress.XtraGrid.Views.Base.ColumnView)this.firstDetailGridView).FocusedColumn.FieldName;
-            rowHandle = ((DevExpress.XtraGrid.Views.Base.ColumnView)this.firstDetailGridView).GetSelectedRows()[0];
-            ((object)((DevExpress.XtraGrid.Views.Base.ColumnView)this.firstDetailGridView).GetRowCellValue(rowHandle, StringTable.GetString2(-1716737392))).ToString();
-            ((object)((DevExpress.XtraGrid.Views.Base.ColumnView)this.firstDetailGridView).GetRowCellValue(rowHandle, StringTable.GetString2(-1716603617))).ToString();
-            ((object)((DevExpress.XtraGrid.Views.Base.ColumnView)this.firstDetailGridView).GetRowCellValue(rowHandle, StringTable.GetString2(-1716777419))).ToString();
+            fieldName = this.firstDetailGridView.FocusedColumn.FieldName;
+            rowHandle = this.firstDetailGridView.GetSelectedRows()[0];
+            this.firstDetailGridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716737392)).ToString();
+            this.firstDetailGridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716603617)).ToString();
+            this.firstDetailGridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716777419)).ToString();
         }
         catch (Exception)
         {
@@ -446,7 +446,7 @@ public sealed partial class RecordEditForm3 : XtraForm
         {
             try
             {
-                enteredValue = ((object)e.Value).ToString().Trim();
+                enteredValue = e.Value.ToString().Trim();
             }
             catch (Exception)
             {
@@ -492,7 +492,7 @@ public sealed partial class RecordEditForm3 : XtraForm
             // to null on failure. In that case the earlier text is kept.
             try
             {
-                enteredValue = ((object)e.Value).ToString().Trim();
+                enteredValue = e.Value.ToString().Trim();
             }
             catch (Exception)
             {
@@ -542,8 +542,8 @@ public sealed partial class RecordEditForm3 : XtraForm
 
         try
         {
-            rowHandle = ((DevExpress.XtraGrid.Views.Base.ColumnView)this.firstDetailGridView).GetSelectedRows()[0];
-            code = ((object)((DevExpress.XtraGrid.Views.Base.ColumnView)this.firstDetailGridView).GetRowCellValue(rowHandle, StringTable.GetString2(-1716603617))).ToString();
+            rowHandle = this.firstDetailGridView.GetSelectedRows()[0];
+            code = this.firstDetailGridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716603617)).ToString();
         }
         catch (Exception)
         {
@@ -729,7 +729,7 @@ public sealed partial class RecordEditForm3 : XtraForm
 
         RecordEditorForm6 dialog = new RecordEditorForm6();
         dialog.operatorNote = note;
-        ((Form)dialog).ShowDialog();
+        dialog.ShowDialog();
 
         // Runs after the modal dialog closes, so the combo shows any items added or changed there.
         this.LoadComboItems();
@@ -740,7 +740,7 @@ public sealed partial class RecordEditForm3 : XtraForm
     {
         // A null EditValue converts to 0. The value is stored as a positive number, for example
         // -12.5 becomes 12.5.
-        decimal amount = Convert.ToDecimal((object)this.amountEdit.EditValue);
+        decimal amount = Convert.ToDecimal(this.amountEdit.EditValue);
         amount = Math.Abs(amount);
         // Writing the value back may raise this handler again. The second pass finds a positive
         // value and writes the same number.
@@ -846,14 +846,14 @@ public sealed partial class RecordEditForm3 : XtraForm
     /// </summary>
     private void ResetLookupEdits(object sender, EventArgs e)
     {
-        string categoryValue3 = ((object)this.categoryLookup3.EditValue).ToString();
-        string colorValue = ((object)this.colorLookup.EditValue).ToString();
-        string typeValue = ((object)this.typeLookup.EditValue).ToString();
-        string brandValue2 = ((object)this.brandLookup2.EditValue).ToString();
-        string categoryUpValue = ((object)this.categoryLookUp.EditValue).ToString();
-        string categoryValue2 = ((object)this.categoryLookup2.EditValue).ToString();
-        string brandValue = ((object)this.brandLookup.EditValue).ToString();
-        string categoryValue = ((object)this.categoryLookup.EditValue).ToString();
+        string categoryValue3 = this.categoryLookup3.EditValue.ToString();
+        string colorValue = this.colorLookup.EditValue.ToString();
+        string typeValue = this.typeLookup.EditValue.ToString();
+        string brandValue2 = this.brandLookup2.EditValue.ToString();
+        string categoryUpValue = this.categoryLookUp.EditValue.ToString();
+        string categoryValue2 = this.categoryLookup2.EditValue.ToString();
+        string brandValue = this.brandLookup.EditValue.ToString();
+        string categoryValue = this.categoryLookup.EditValue.ToString();
 
         this.editBinder.BindLookup(this.categoryLookup3, StringTable.GetString2(-1716767739), true);
         this.editBinder.BindLookup(this.colorLookup, StringTable.GetString2(-1716766755), true);
@@ -958,7 +958,7 @@ public sealed partial class RecordEditForm3 : XtraForm
     {
         // A negative entry is flipped to positive before the markup percent is computed, for
         // example -8 becomes 8.
-        decimal value = Convert.ToDecimal((object)this.extraCodeEdit.EditValue);
+        decimal value = Convert.ToDecimal(this.extraCodeEdit.EditValue);
         value = Math.Abs(value);
         this.extraCodeEdit.EditValue = value;
         this.ComputeMarkupPercent(this.factorEdit, this.altCodeEdit, this.extraCodeEdit);
@@ -970,7 +970,7 @@ public sealed partial class RecordEditForm3 : XtraForm
     {
         // A negative entry is flipped to positive before the selling price is computed, so the
         // price never starts from a negative value.
-        decimal value = Convert.ToDecimal((object)this.factorEdit.EditValue);
+        decimal value = Convert.ToDecimal(this.factorEdit.EditValue);
         value = Math.Abs(value);
         this.factorEdit.EditValue = value;
         this.ComputeSellingPrice(this.factorEdit, this.altCodeEdit, this.extraCodeEdit);

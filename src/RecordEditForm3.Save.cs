@@ -18,7 +18,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
 
         #endregion VARIABLE DECLARATION
 
-        ((DevExpress.XtraEditors.BaseEdit)modeRadioGroup).EditValue.ToString();
+        modeRadioGroup.EditValue.ToString();
         // New records need Add rights and existing ones need Edit rights. If the check fails, the
         // method returns with nothing saved. SelectedKey is filled here and later passed to the
         // audit entry.
@@ -132,7 +132,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
         }
 
         // No tab is selected for this field, so focus goes to it on whichever tab is showing.
-        if (((System.Windows.Forms.Control)priorityCombo).Text.Trim().Equals(string.Empty))
+        if (priorityCombo.Text.Trim().Equals(string.Empty))
         {
             strErrorMessage = StringTable.GetString2(-1716603380);
             MessageBox.Show(strErrorMessage, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -142,13 +142,13 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
 
         // In this mode the visible combo and edits take their values from the barcode-side
         // controls before validation. The empty check at line 151 therefore sees the copied value.
-        if (((object)((DevExpress.XtraEditors.BaseEdit)modeRadioGroup).EditValue).ToString().Equals(StringTable.GetString2(-1716767739)))
+        if (modeRadioGroup.EditValue.ToString().Equals(StringTable.GetString2(-1716767739)))
         {
             mainCombo.EditValue = barcodeTypeCombo.EditValue;
             codeEdit.EditValue = priceEdit.EditValue;
 
             // This repeats the outer condition, so it is always true here.
-            if (((object)((DevExpress.XtraEditors.BaseEdit)modeRadioGroup).EditValue).ToString().Equals(StringTable.GetString2(-1716767739)))
+            if (modeRadioGroup.EditValue.ToString().Equals(StringTable.GetString2(-1716767739)))
             {
                 factorEdit.EditValue = barcodeEdit.EditValue;
             }
@@ -156,20 +156,20 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
 
         // This must come after the copy above. Otherwise, in that mode, an empty barcode type
         // would not be caught.
-        if (((System.Windows.Forms.Control)mainCombo).Text.Trim().Equals(string.Empty))
+        if (mainCombo.Text.Trim().Equals(string.Empty))
         {
             strErrorMessage = StringTable.GetString2(-1716604435);
             MessageBox.Show(strErrorMessage, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Information);
             // In the copied mode the empty value came from barcodeTypeCombo, so focus goes there
             // rather than to the hidden source.
-            if (((object)((DevExpress.XtraEditors.BaseEdit)modeRadioGroup).EditValue).ToString().Equals(StringTable.GetString2(-1716767739)))
+            if (modeRadioGroup.EditValue.ToString().Equals(StringTable.GetString2(-1716767739)))
             {
                 mainTabControl.SelectedTabPage = auditTab;
-                ((System.Windows.Forms.Control)barcodeTypeCombo).Focus();
+                barcodeTypeCombo.Focus();
             }
             else
             {
-                ((System.Windows.Forms.Control)mainCombo).Focus(); 
+                mainCombo.Focus(); 
             }
             return;
         }
@@ -177,7 +177,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
         #region SAVE CUSTOMER INFO
 
         // The check on the grid rows is skipped only when modeRadio holds that one value.
-        if (!((object)((DevExpress.XtraEditors.BaseEdit)modeRadio).EditValue).ToString().Equals(StringTable.GetString2(-1716726319)))
+        if (!modeRadio.EditValue.ToString().Equals(StringTable.GetString2(-1716726319)))
         {
             intCount = 0;
             strBeginingString = string.Empty;
@@ -211,10 +211,10 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
         if (formMode == BeepPlayer.EditMode.New)  // New Customer Code
         {
             /* Check whether the customer code already exists */
-            if (dataService.CheckExists(currentCode, StringTable.GetString2(-1716729436), ((System.Windows.Forms.Control)codeEdit2).Text) 
+            if (dataService.CheckExists(currentCode, StringTable.GetString2(-1716729436), codeEdit2.Text) 
                 == 1)
             {
-                strErrorMessage = string.Format(StringTable.GetString2(-1716604559), ((System.Windows.Forms.Control)codeEdit2).Text);
+                strErrorMessage = string.Format(StringTable.GetString2(-1716604559), codeEdit2.Text);
                 MessageBox.Show(strErrorMessage, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
@@ -225,19 +225,19 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
             // The header insert is queued first. The detail, changed-row and import statements are
             // added to the same builder after it, and nothing runs until Execute.
             kpsaveCustomer.Begin(QueryBuilder2.QueryMode.Insert, currentCode);
-            kpsaveCustomer.AddField(StringTable.GetString2(-1716776633), ((object)((DevExpress.XtraEditors.BaseEdit)modeRadioGroup).EditValue).ToString());
-            kpsaveCustomer.AddField(StringTable.GetString2(-1716729436), ((System.Windows.Forms.Control)codeEdit2).Text.Trim());
-            kpsaveCustomer.AddField(StringTable.GetString2(-1716748054), ((System.Windows.Forms.Control)shortNameEdit).Text.Trim());
-            kpsaveCustomer.AddField(StringTable.GetString2(-1716757834), ((System.Windows.Forms.Control)categoryCombo).Text);
-            kpsaveCustomer.AddField(StringTable.GetString2(-1716729473), ((System.Windows.Forms.Control)descriptorEdit).Text);
-            kpsaveCustomer.AddField(StringTable.GetString2(-1716606093), ((System.Windows.Forms.Control)groupCombo).Text);
-            kpsaveCustomer.AddField(StringTable.GetString2(-1716777607), ((System.Windows.Forms.Control)priorityCombo).Text);
-            kpsaveCustomer.AddField(StringTable.GetString2(-1716606018), ((object)((DevExpress.XtraEditors.BaseEdit)levelRadio).EditValue).ToString());
-            kpsaveCustomer.AddField(StringTable.GetString2(-1716606035), DataValidationHelpers.MapLabelToCodeB(((System.Windows.Forms.Control)auditCombo).Text));
+            kpsaveCustomer.AddField(StringTable.GetString2(-1716776633), modeRadioGroup.EditValue.ToString());
+            kpsaveCustomer.AddField(StringTable.GetString2(-1716729436), codeEdit2.Text.Trim());
+            kpsaveCustomer.AddField(StringTable.GetString2(-1716748054), shortNameEdit.Text.Trim());
+            kpsaveCustomer.AddField(StringTable.GetString2(-1716757834), categoryCombo.Text);
+            kpsaveCustomer.AddField(StringTable.GetString2(-1716729473), descriptorEdit.Text);
+            kpsaveCustomer.AddField(StringTable.GetString2(-1716606093), groupCombo.Text);
+            kpsaveCustomer.AddField(StringTable.GetString2(-1716777607), priorityCombo.Text);
+            kpsaveCustomer.AddField(StringTable.GetString2(-1716606018), levelRadio.EditValue.ToString());
+            kpsaveCustomer.AddField(StringTable.GetString2(-1716606035), DataValidationHelpers.MapLabelToCodeB(auditCombo.Text));
             // An empty period is stored as a database null, not as an empty string.
-            if (!((System.Windows.Forms.Control)periodCombo).Text.Trim().Equals(string.Empty))
+            if (!periodCombo.Text.Trim().Equals(string.Empty))
             {
-                kpsaveCustomer.AddField(StringTable.GetString2(-1716729461), ((System.Windows.Forms.Control)periodCombo).Text);
+                kpsaveCustomer.AddField(StringTable.GetString2(-1716729461), periodCombo.Text);
 
             }
             else
@@ -270,30 +270,30 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
             {
                 kpsaveCustomer.AddField(StringTable.GetString2(-1716606077), StringTable.GetString2(-1716767579));
             }
-            kpsaveCustomer.AddField(StringTable.GetString2(-1716729448), ((DevExpress.XtraEditors.BaseEdit)mainCombo).EditValue);
-            kpsaveCustomer.AddField(StringTable.GetString2(-1716604609), ((DevExpress.XtraEditors.BaseEdit)amountEdit).EditValue);
-            kpsaveCustomer.AddField(StringTable.GetString2(-1716756119), ((System.Windows.Forms.Control)commentMemo).Text);
+            kpsaveCustomer.AddField(StringTable.GetString2(-1716729448), mainCombo.EditValue);
+            kpsaveCustomer.AddField(StringTable.GetString2(-1716604609), amountEdit.EditValue);
+            kpsaveCustomer.AddField(StringTable.GetString2(-1716756119), commentMemo.Text);
             kpsaveCustomer.AddField(StringTable.GetString2(-1716633506), BeepPlayer.ImageToBytes(photoPicture.Image));
-            kpsaveCustomer.AddField(StringTable.GetString2(-1716606806), ((DevExpress.XtraEditors.BaseEdit)factorEdit).EditValue);
-            kpsaveCustomer.AddField(StringTable.GetString2(-1716603421), ((DevExpress.XtraEditors.BaseEdit)extraCodeEdit).EditValue);
-            kpsaveCustomer.AddField(StringTable.GetString2(-1716603402), ((DevExpress.XtraEditors.BaseEdit)altCodeEdit).EditValue);
-            kpsaveCustomer.AddField(StringTable.GetString2(-1716606088), ((DevExpress.XtraEditors.BaseEdit)modeRadio).EditValue);
+            kpsaveCustomer.AddField(StringTable.GetString2(-1716606806), factorEdit.EditValue);
+            kpsaveCustomer.AddField(StringTable.GetString2(-1716603421), extraCodeEdit.EditValue);
+            kpsaveCustomer.AddField(StringTable.GetString2(-1716603402), altCodeEdit.EditValue);
+            kpsaveCustomer.AddField(StringTable.GetString2(-1716606088), modeRadio.EditValue);
             kpsaveCustomer.AddField(StringTable.GetString2(-1716606126), activeCheck.Checked);
             kpsaveCustomer.AddField(StringTable.GetString2(-1716606134), confirmCheck.Checked);
             kpsaveCustomer.AddField(StringTable.GetString2(-1716606174), enabledCheck.Checked);
             kpsaveCustomer.AddField(StringTable.GetString2(-1716604656), enabledCheck2.Checked);
-            kpsaveCustomer.AddField(StringTable.GetString2(-1716606198), ((DevExpress.XtraEditors.BaseEdit)categoryLookup3).EditValue);
-            kpsaveCustomer.AddField(StringTable.GetString2(-1716606212), ((DevExpress.XtraEditors.BaseEdit)colorLookup).EditValue);
-            kpsaveCustomer.AddField(StringTable.GetString2(-1716606249), ((DevExpress.XtraEditors.BaseEdit)typeLookup).EditValue);
-            kpsaveCustomer.AddField(StringTable.GetString2(-1716606270), ((DevExpress.XtraEditors.BaseEdit)brandLookup2).EditValue);
-            kpsaveCustomer.AddField(StringTable.GetString2(-1716606285), ((DevExpress.XtraEditors.BaseEdit)categoryLookUp).EditValue);
-            kpsaveCustomer.AddField(StringTable.GetString2(-1716606292), ((DevExpress.XtraEditors.BaseEdit)categoryLookup2).EditValue);
-            kpsaveCustomer.AddField(StringTable.GetString2(-1716606352), ((DevExpress.XtraEditors.BaseEdit)brandLookup).EditValue);
-            kpsaveCustomer.AddField(StringTable.GetString2(-1716606331), ((DevExpress.XtraEditors.BaseEdit)categoryLookup).EditValue);
+            kpsaveCustomer.AddField(StringTable.GetString2(-1716606198), categoryLookup3.EditValue);
+            kpsaveCustomer.AddField(StringTable.GetString2(-1716606212), colorLookup.EditValue);
+            kpsaveCustomer.AddField(StringTable.GetString2(-1716606249), typeLookup.EditValue);
+            kpsaveCustomer.AddField(StringTable.GetString2(-1716606270), brandLookup2.EditValue);
+            kpsaveCustomer.AddField(StringTable.GetString2(-1716606285), categoryLookUp.EditValue);
+            kpsaveCustomer.AddField(StringTable.GetString2(-1716606292), categoryLookup2.EditValue);
+            kpsaveCustomer.AddField(StringTable.GetString2(-1716606352), brandLookup.EditValue);
+            kpsaveCustomer.AddField(StringTable.GetString2(-1716606331), categoryLookup.EditValue);
             // An empty contact is stored as null.
-            if (!((object)((DevExpress.XtraEditors.BaseEdit)contactLookUp).EditValue).ToString().Equals(string.Empty))
+            if (!contactLookUp.EditValue.ToString().Equals(string.Empty))
             {
-                kpsaveCustomer.AddField(StringTable.GetString2(-1716606374), ((DevExpress.XtraEditors.BaseEdit)contactLookUp).EditValue);
+                kpsaveCustomer.AddField(StringTable.GetString2(-1716606374), contactLookUp.EditValue);
             }
             else
             {
@@ -302,19 +302,19 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
 
             // A null amount is replaced with 0 on the control itself before it is queued. The
             // update branch does not do this.
-            if (((DevExpress.XtraEditors.BaseEdit)amountEdit2).EditValue == null)
+            if (amountEdit2.EditValue == null)
             {
-                ((DevExpress.XtraEditors.BaseEdit)amountEdit2).EditValue = 0m;
+                amountEdit2.EditValue = 0m;
 
             }
-            kpsaveCustomer.AddField(StringTable.GetString2(-1716606408), ((DevExpress.XtraEditors.BaseEdit)amountEdit2).EditValue);
+            kpsaveCustomer.AddField(StringTable.GetString2(-1716606408), amountEdit2.EditValue);
 
             // Insert writes two timestamps. Update writes only the first one.
             kpsaveCustomer.AddField(StringTable.GetString2(-1716776118), System.DateTime.Now);
             kpsaveCustomer.AddField(StringTable.GetString2(-1716604657), System.DateTime.Now);
 
             // The mapped status is stored as null when the mapping returns null or empty.
-            stremail = DataValidationHelpers.MapStatusCode(((System.Windows.Forms.Control)linkCombo).Text);
+            stremail = DataValidationHelpers.MapStatusCode(linkCombo.Text);
             if (!string.IsNullOrEmpty(stremail))
             {
                 kpsaveCustomer.AddField(StringTable.GetString2(-1716606390), stremail);
@@ -324,9 +324,9 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
                 kpsaveCustomer.AddField(StringTable.GetString2(-1716606390), System.DBNull.Value);
             }
             
-            if (!((System.Windows.Forms.Control)extraNoteEdit).Text.Trim().Equals(string.Empty))
+            if (!extraNoteEdit.Text.Trim().Equals(string.Empty))
             {
-                kpsaveCustomer.AddField(StringTable.GetString2(-1716606442), ((System.Windows.Forms.Control)extraNoteEdit).Text.Trim());
+                kpsaveCustomer.AddField(StringTable.GetString2(-1716606442), extraNoteEdit.Text.Trim());
             }
             else
             {
@@ -335,9 +335,9 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
 
             // Only an EditValue equal to the empty string becomes null. The EditValue itself is
             // what gets stored, not its text.
-            if (!((object)((DevExpress.XtraEditors.BaseEdit)sortCombo).EditValue).Equals(string.Empty))
+            if (!sortCombo.EditValue.Equals(string.Empty))
             {
-                kpsaveCustomer.AddField(StringTable.GetString2(-1716606464), ((DevExpress.XtraEditors.BaseEdit)sortCombo).EditValue);
+                kpsaveCustomer.AddField(StringTable.GetString2(-1716606464), sortCombo.EditValue);
 
             }
             else
@@ -362,12 +362,12 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
             if (kpInsertResult == 0)
             {
                 // The audit entry is written only after a successful execute.
-                EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.Customer, ((System.Windows.Forms.Control)codeEdit2).Text, StringTable.GetString2(-1716604675), EmptyMarker.AuditSeverity.Added, Bootstrapper.CurrentUser,
+                EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.Customer, codeEdit2.Text, StringTable.GetString2(-1716604675), EmptyMarker.AuditSeverity.Added, Bootstrapper.CurrentUser,
                     Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.AppName, Application.ProductVersion, SelectedKey);
 
 
                 stremail =
-                    string.Format(StringTable.GetString2(-1716604693), ((System.Windows.Forms.Control)codeEdit2).Text);
+                    string.Format(StringTable.GetString2(-1716604693), codeEdit2.Text);
 
                 // Results 1, 2 and 3 each reset the form. Any other result leaves the form as it
                 // is after the save.
@@ -386,7 +386,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
                     formMode = BeepPlayer.EditMode.New;
                     // The code is read before ClearInputs empties the field. It is then used to
                     // reload the saved record as a template for a new one.
-                    currentKey = ((System.Windows.Forms.Control)codeEdit2).Text.Trim();
+                    currentKey = codeEdit2.Text.Trim();
                     this.ClearInputs();
                     this.LoadDetails(currentKey);
                     // The mode is set to New again after LoadDetails, and isDuplicated marks that
@@ -410,7 +410,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
             }
             else
             {
-                stremail = string.Format(StringTable.GetString2(-1716604814), ((System.Windows.Forms.Control)codeEdit2).Text);
+                stremail = string.Format(StringTable.GetString2(-1716604814), codeEdit2.Text);
                 ErrorReporter2.ShowError(stremail, strErrorMessage);
                 return;
             }
@@ -420,25 +420,25 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
         {
             #region UPDATE CUSTOMER INFO
             // The result of this comparison is discarded.
-            currentKey.Equals(((System.Windows.Forms.Control)codeEdit2).Text.Trim());
+            currentKey.Equals(codeEdit2.Text.Trim());
             kpupdateCustomer = new QueryBuilder2();
 
             // The update rewrites every header field from the form, not only the ones that
             // changed.
             kpupdateCustomer.Begin(QueryBuilder2.QueryMode.Update, currentCode);
-            kpupdateCustomer.AddField(StringTable.GetString2(-1716776633), ((object)((DevExpress.XtraEditors.BaseEdit)modeRadioGroup).EditValue).ToString());
-            kpupdateCustomer.AddField(StringTable.GetString2(-1716729436), ((System.Windows.Forms.Control)codeEdit2).Text.Trim());
-            kpupdateCustomer.AddField(StringTable.GetString2(-1716748054), ((System.Windows.Forms.Control)shortNameEdit).Text.Trim());
-            kpupdateCustomer.AddField(StringTable.GetString2(-1716757834), ((System.Windows.Forms.Control)categoryCombo).Text);
-            kpupdateCustomer.AddField(StringTable.GetString2(-1716777607), ((System.Windows.Forms.Control)priorityCombo).Text);
-            kpupdateCustomer.AddField(StringTable.GetString2(-1716729473), ((System.Windows.Forms.Control)descriptorEdit).Text);
-            kpupdateCustomer.AddField(StringTable.GetString2(-1716606093), ((System.Windows.Forms.Control)groupCombo).Text);
-            kpupdateCustomer.AddField(StringTable.GetString2(-1716606018), ((object)((DevExpress.XtraEditors.BaseEdit)levelRadio).EditValue).ToString());
-            kpupdateCustomer.AddField(StringTable.GetString2(-1716606035), DataValidationHelpers.MapLabelToCodeB(((System.Windows.Forms.Control)auditCombo).Text));
+            kpupdateCustomer.AddField(StringTable.GetString2(-1716776633), modeRadioGroup.EditValue.ToString());
+            kpupdateCustomer.AddField(StringTable.GetString2(-1716729436), codeEdit2.Text.Trim());
+            kpupdateCustomer.AddField(StringTable.GetString2(-1716748054), shortNameEdit.Text.Trim());
+            kpupdateCustomer.AddField(StringTable.GetString2(-1716757834), categoryCombo.Text);
+            kpupdateCustomer.AddField(StringTable.GetString2(-1716777607), priorityCombo.Text);
+            kpupdateCustomer.AddField(StringTable.GetString2(-1716729473), descriptorEdit.Text);
+            kpupdateCustomer.AddField(StringTable.GetString2(-1716606093), groupCombo.Text);
+            kpupdateCustomer.AddField(StringTable.GetString2(-1716606018), levelRadio.EditValue.ToString());
+            kpupdateCustomer.AddField(StringTable.GetString2(-1716606035), DataValidationHelpers.MapLabelToCodeB(auditCombo.Text));
 
-            if (!((System.Windows.Forms.Control)periodCombo).Text.Trim().Equals(string.Empty))
+            if (!periodCombo.Text.Trim().Equals(string.Empty))
             {
-                kpupdateCustomer.AddField(StringTable.GetString2(-1716729461), ((System.Windows.Forms.Control)periodCombo).Text);  
+                kpupdateCustomer.AddField(StringTable.GetString2(-1716729461), periodCombo.Text);  
             }
             else
             {
@@ -468,40 +468,40 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
             {
                 kpupdateCustomer.AddField(StringTable.GetString2(-1716606077), StringTable.GetString2(-1716767579));
             }
-            kpupdateCustomer.AddField(StringTable.GetString2(-1716729448), ((DevExpress.XtraEditors.BaseEdit)mainCombo).EditValue);
-            kpupdateCustomer.AddField(StringTable.GetString2(-1716604609), ((DevExpress.XtraEditors.BaseEdit)amountEdit).EditValue);
-            kpupdateCustomer.AddField(StringTable.GetString2(-1716756119), ((System.Windows.Forms.Control)commentMemo).Text);
+            kpupdateCustomer.AddField(StringTable.GetString2(-1716729448), mainCombo.EditValue);
+            kpupdateCustomer.AddField(StringTable.GetString2(-1716604609), amountEdit.EditValue);
+            kpupdateCustomer.AddField(StringTable.GetString2(-1716756119), commentMemo.Text);
             kpupdateCustomer.AddField(StringTable.GetString2(-1716633506), BeepPlayer.ImageToBytes(photoPicture.Image));
-            kpupdateCustomer.AddField(StringTable.GetString2(-1716606806), ((DevExpress.XtraEditors.BaseEdit)factorEdit).EditValue);
-            kpupdateCustomer.AddField(StringTable.GetString2(-1716603421), ((DevExpress.XtraEditors.BaseEdit)extraCodeEdit).EditValue);
-            kpupdateCustomer.AddField(StringTable.GetString2(-1716603402), ((DevExpress.XtraEditors.BaseEdit)altCodeEdit).EditValue);
-            kpupdateCustomer.AddField(StringTable.GetString2(-1716606088), ((DevExpress.XtraEditors.BaseEdit)modeRadio).EditValue);
+            kpupdateCustomer.AddField(StringTable.GetString2(-1716606806), factorEdit.EditValue);
+            kpupdateCustomer.AddField(StringTable.GetString2(-1716603421), extraCodeEdit.EditValue);
+            kpupdateCustomer.AddField(StringTable.GetString2(-1716603402), altCodeEdit.EditValue);
+            kpupdateCustomer.AddField(StringTable.GetString2(-1716606088), modeRadio.EditValue);
             kpupdateCustomer.AddField(StringTable.GetString2(-1716606126), activeCheck.Checked);
             kpupdateCustomer.AddField(StringTable.GetString2(-1716606134), confirmCheck.Checked);
             kpupdateCustomer.AddField(StringTable.GetString2(-1716606174), enabledCheck.Checked);
             kpupdateCustomer.AddField(StringTable.GetString2(-1716604656), enabledCheck2.Checked);
-            kpupdateCustomer.AddField(StringTable.GetString2(-1716606198), ((DevExpress.XtraEditors.BaseEdit)categoryLookup3).EditValue);
-            kpupdateCustomer.AddField(StringTable.GetString2(-1716606212), ((DevExpress.XtraEditors.BaseEdit)colorLookup).EditValue);
-            kpupdateCustomer.AddField(StringTable.GetString2(-1716606249), ((DevExpress.XtraEditors.BaseEdit)typeLookup).EditValue);
-            kpupdateCustomer.AddField(StringTable.GetString2(-1716606270), ((DevExpress.XtraEditors.BaseEdit)brandLookup2).EditValue);
-            kpupdateCustomer.AddField(StringTable.GetString2(-1716606285), ((DevExpress.XtraEditors.BaseEdit)categoryLookUp).EditValue);
-            kpupdateCustomer.AddField(StringTable.GetString2(-1716606292), ((DevExpress.XtraEditors.BaseEdit)categoryLookup2).EditValue);
-            kpupdateCustomer.AddField(StringTable.GetString2(-1716606352), ((DevExpress.XtraEditors.BaseEdit)brandLookup).EditValue);
-            kpupdateCustomer.AddField(StringTable.GetString2(-1716606331), ((DevExpress.XtraEditors.BaseEdit)categoryLookup).EditValue);
-            if (!((object)((DevExpress.XtraEditors.BaseEdit)contactLookUp).EditValue).ToString().Equals(string.Empty))
+            kpupdateCustomer.AddField(StringTable.GetString2(-1716606198), categoryLookup3.EditValue);
+            kpupdateCustomer.AddField(StringTable.GetString2(-1716606212), colorLookup.EditValue);
+            kpupdateCustomer.AddField(StringTable.GetString2(-1716606249), typeLookup.EditValue);
+            kpupdateCustomer.AddField(StringTable.GetString2(-1716606270), brandLookup2.EditValue);
+            kpupdateCustomer.AddField(StringTable.GetString2(-1716606285), categoryLookUp.EditValue);
+            kpupdateCustomer.AddField(StringTable.GetString2(-1716606292), categoryLookup2.EditValue);
+            kpupdateCustomer.AddField(StringTable.GetString2(-1716606352), brandLookup.EditValue);
+            kpupdateCustomer.AddField(StringTable.GetString2(-1716606331), categoryLookup.EditValue);
+            if (!contactLookUp.EditValue.ToString().Equals(string.Empty))
             {
-                kpupdateCustomer.AddField(StringTable.GetString2(-1716606374), ((DevExpress.XtraEditors.BaseEdit)contactLookUp).EditValue);
+                kpupdateCustomer.AddField(StringTable.GetString2(-1716606374), contactLookUp.EditValue);
             }
             else
             {
                 kpupdateCustomer.AddField(StringTable.GetString2(-1716606374), System.DBNull.Value);
             }
 
-            kpupdateCustomer.AddField(StringTable.GetString2(-1716606408), ((DevExpress.XtraEditors.BaseEdit)amountEdit2).EditValue);
+            kpupdateCustomer.AddField(StringTable.GetString2(-1716606408), amountEdit2.EditValue);
             kpupdateCustomer.AddField(StringTable.GetString2(-1716776118), System.DateTime.Now);
 
 
-            stremail = DataValidationHelpers.MapStatusCode(((System.Windows.Forms.Control)linkCombo).Text);
+            stremail = DataValidationHelpers.MapStatusCode(linkCombo.Text);
             if (!string.IsNullOrEmpty(stremail))
             {
                 kpupdateCustomer.AddField(StringTable.GetString2(-1716606390), stremail);
@@ -511,18 +511,18 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
                 kpupdateCustomer.AddField(StringTable.GetString2(-1716606390), System.DBNull.Value);
             }
 
-            if (!((System.Windows.Forms.Control)extraNoteEdit).Text.Trim().Equals(string.Empty))
+            if (!extraNoteEdit.Text.Trim().Equals(string.Empty))
             {
-                kpupdateCustomer.AddField(StringTable.GetString2(-1716606442), ((System.Windows.Forms.Control)extraNoteEdit).Text.Trim()); 
+                kpupdateCustomer.AddField(StringTable.GetString2(-1716606442), extraNoteEdit.Text.Trim()); 
             }
             else
             {
                 kpupdateCustomer.AddField(StringTable.GetString2(-1716606442), System.DBNull.Value); 
             }
 
-            if (!((object)((DevExpress.XtraEditors.BaseEdit)sortCombo).EditValue).Equals(string.Empty))
+            if (!sortCombo.EditValue.Equals(string.Empty))
             {
-                kpupdateCustomer.AddField(StringTable.GetString2(-1716606464), ((DevExpress.XtraEditors.BaseEdit)sortCombo).EditValue);
+                kpupdateCustomer.AddField(StringTable.GetString2(-1716606464), sortCombo.EditValue);
             }
             else
             {
@@ -548,19 +548,19 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
 
             if (kpUpdateResult == 0)
             {
-                EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.Customer, ((System.Windows.Forms.Control)codeEdit2).Text, StringTable.GetString2(-1716752565), EmptyMarker.AuditSeverity.Modified, Bootstrapper.CurrentUser,
+                EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.Customer, codeEdit2.Text, StringTable.GetString2(-1716752565), EmptyMarker.AuditSeverity.Modified, Bootstrapper.CurrentUser,
                     Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.AppName, Application.ProductVersion, SelectedKey);
 
 
                 // Prices are updated only when the primary value differs from the value held when
                 // the record was loaded. The old value is passed so the change can be applied from
                 // it.
-                if (!((object)((DevExpress.XtraEditors.BaseEdit)mainCombo).EditValue).ToString().Equals(originalPrimary))
+                if (!mainCombo.EditValue.ToString().Equals(originalPrimary))
                 {
                     // The extra audit entry is written only when the price update returns 1.
-                    if (this.changeTracker.UpdatePriceLevel(((System.Windows.Forms.Control)codeEdit2).Text.ToString(), originalPrimary, false) == 1)
+                    if (this.changeTracker.UpdatePriceLevel(codeEdit2.Text.ToString(), originalPrimary, false) == 1)
                     {
-                        EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.Customer, ((System.Windows.Forms.Control)codeEdit2).Text, StringTable.GetString2(-1716604859), EmptyMarker.AuditSeverity.Modified, Bootstrapper.CurrentUser,
+                        EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.Customer, codeEdit2.Text, StringTable.GetString2(-1716604859), EmptyMarker.AuditSeverity.Modified, Bootstrapper.CurrentUser,
                         Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.AppName, Application.ProductVersion, errorMessage);
                     }
                 }
@@ -569,18 +569,18 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
                 // when loaded.
                 if (discountableCheck.Checked != isBusy)
                 {
-                    if (this.changeTracker.UpdateTaxStatus(((System.Windows.Forms.Control)codeEdit2).Text.ToString(), false) == 1)
+                    if (this.changeTracker.UpdateTaxStatus(codeEdit2.Text.ToString(), false) == 1)
                     {
-                        EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.Customer, ((System.Windows.Forms.Control)codeEdit2).Text, StringTable.GetString2(-1716604866), EmptyMarker.AuditSeverity.Modified, Bootstrapper.CurrentUser,
+                        EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.Customer, codeEdit2.Text, StringTable.GetString2(-1716604866), EmptyMarker.AuditSeverity.Modified, Bootstrapper.CurrentUser,
                             Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.AppName, Application.ProductVersion, lastFilter);
                     }
                 }
                 
                 // currentKey moves to the possibly new code, so the reload and any later update
                 // match the saved row.
-                currentKey = ((System.Windows.Forms.Control)codeEdit2).Text.Trim();  
+                currentKey = codeEdit2.Text.Trim();  
                 stremail =
-                    string.Format(StringTable.GetString2(-1716604905), ((System.Windows.Forms.Control)codeEdit2).Text);
+                    string.Format(StringTable.GetString2(-1716604905), codeEdit2.Text);
                 MessageBox.Show(stremail, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 // Reloading refreshes the loaded state that lines 506 and 515 compare against on
                 // the next save.
@@ -590,7 +590,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
             }
             else
             {
-                stremail = string.Format(StringTable.GetString2(-1716604814), ((System.Windows.Forms.Control)codeEdit2).Text);
+                stremail = string.Format(StringTable.GetString2(-1716604814), codeEdit2.Text);
                 ErrorReporter2.ShowError(stremail, strErrorMessage);
             }
             #endregion UPDATE CUSTOMER INFO
@@ -629,12 +629,12 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
                 // 638000000000000000, counter 3 gives S1, C100, 638000000000000000 and 3 joined in
                 // that order. The counter keeps IDs distinct when several rows are built within
                 // the same tick.
-                strDetailID = Settings2.ActiveScope + StringTable.GetString2(-1716780676) + ((System.Windows.Forms.Control)codeEdit2).Text.Trim() + StringTable.GetString2(-1716780676) +
+                strDetailID = Settings2.ActiveScope + StringTable.GetString2(-1716780676) + codeEdit2.Text.Trim() + StringTable.GetString2(-1716780676) +
                     System.DateTime.Now.Ticks.ToString()+ StringTable.GetString2(-1716780676) + errorCount.ToString(); 
 
                 customer.Begin(QueryBuilder2.QueryMode.Insert, StringTable.GetString2(-1716711177));
                 customer.AddField(StringTable.GetString2(-1716777419), strDetailID);
-                customer.AddField(StringTable.GetString2(-1716729436), ((System.Windows.Forms.Control)codeEdit2).Text.Trim());
+                customer.AddField(StringTable.GetString2(-1716729436), codeEdit2.Text.Trim());
                 customer.AddField(StringTable.GetString2(-1716606720), BeepPlayer.ToSafeString(drMain[StringTable.GetString2(-1716606720)]));
                 customer.AddField(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal2(drMain[StringTable.GetString2(-1716760397)]));
                 customer.AddField(StringTable.GetString2(-1716606735), BeepPlayer.ToDecimal2(drMain[StringTable.GetString2(-1716606735)]));
@@ -649,10 +649,10 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
                 // Keep the row's stored ID here. The condition below matches on it, while the row
                 // itself is given a fresh ID.
                 strDetailID = BeepPlayer.ToSafeString(drMain[StringTable.GetString2(-1716777419)]);
-                string strDetailID1 = Settings2.ActiveScope + StringTable.GetString2(-1716780676) + ((System.Windows.Forms.Control)codeEdit2).Text.Trim() + StringTable.GetString2(-1716780676) +
+                string strDetailID1 = Settings2.ActiveScope + StringTable.GetString2(-1716780676) + codeEdit2.Text.Trim() + StringTable.GetString2(-1716780676) +
                     System.DateTime.Now.Ticks.ToString() + StringTable.GetString2(-1716780676) + errorCount.ToString();
                 customer.Begin(QueryBuilder2.QueryMode.Update, StringTable.GetString2(-1716711177));
-                customer.AddField(StringTable.GetString2(-1716729436), ((System.Windows.Forms.Control)codeEdit2).Text.Trim());
+                customer.AddField(StringTable.GetString2(-1716729436), codeEdit2.Text.Trim());
                 // An updated row gets a newly generated ID. The WHERE clause still uses the old ID
                 // held in strDetailID.
                 customer.AddField(StringTable.GetString2(-1716777419), strDetailID1);
@@ -672,10 +672,10 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
                 // the row ID.
                 strDetailID = BeepPlayer.ToSafeString(drMain[StringTable.GetString2(-1716777419)]);
 
-                string strDetailID2 = Settings2.ActiveScope + StringTable.GetString2(-1716780676) + ((System.Windows.Forms.Control)codeEdit2).Text.Trim() + StringTable.GetString2(-1716780676) +
+                string strDetailID2 = Settings2.ActiveScope + StringTable.GetString2(-1716780676) + codeEdit2.Text.Trim() + StringTable.GetString2(-1716780676) +
                     System.DateTime.Now.Ticks.ToString() + StringTable.GetString2(-1716780676) + errorCount.ToString();
                 customer.Begin(QueryBuilder2.QueryMode.Update, StringTable.GetString2(-1716711177));
-                customer.AddField(StringTable.GetString2(-1716729436), ((System.Windows.Forms.Control)codeEdit2).Text.Trim());
+                customer.AddField(StringTable.GetString2(-1716729436), codeEdit2.Text.Trim());
                 customer.AddField(StringTable.GetString2(-1716777419), strDetailID2);
                 customer.AddField(StringTable.GetString2(-1716606720), BeepPlayer.ToSafeString(drMain[StringTable.GetString2(-1716606720)]));
                 customer.AddField(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal2(drMain[StringTable.GetString2(-1716760397)]));

@@ -583,9 +583,9 @@ public sealed class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
             collection.Add(name);
         }
 
-        ((TextBox)this.txtTransp.MaskBox).AutoCompleteSource = AutoCompleteSource.CustomSource;
-        ((TextBox)this.txtTransp.MaskBox).AutoCompleteMode = AutoCompleteMode.SuggestAppend;
-        ((TextBox)this.txtTransp.MaskBox).AutoCompleteCustomSource = collection;
+        this.txtTransp.MaskBox.AutoCompleteSource = AutoCompleteSource.CustomSource;
+        this.txtTransp.MaskBox.AutoCompleteMode = AutoCompleteMode.SuggestAppend;
+        this.txtTransp.MaskBox.AutoCompleteCustomSource = collection;
         // Calling the Leave handler here re-resolves the index against the freshly loaded list, so
         // a value restored by modificar or typed before the load gets its id.
         this.txtTransp_Leave(null, null);
@@ -620,9 +620,9 @@ public sealed class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
             collection.Add(name);
         }
 
-        ((TextBox)this.txtConductor.MaskBox).AutoCompleteSource = AutoCompleteSource.CustomSource;
-        ((TextBox)this.txtConductor.MaskBox).AutoCompleteMode = AutoCompleteMode.SuggestAppend;
-        ((TextBox)this.txtConductor.MaskBox).AutoCompleteCustomSource = collection;
+        this.txtConductor.MaskBox.AutoCompleteSource = AutoCompleteSource.CustomSource;
+        this.txtConductor.MaskBox.AutoCompleteMode = AutoCompleteMode.SuggestAppend;
+        this.txtConductor.MaskBox.AutoCompleteCustomSource = collection;
         this.txtConductor_Leave(null, null);
     }
 
@@ -655,9 +655,9 @@ public sealed class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
             collection.Add(name);
         }
 
-        ((TextBox)this.txtProv.MaskBox).AutoCompleteSource = AutoCompleteSource.CustomSource;
-        ((TextBox)this.txtProv.MaskBox).AutoCompleteMode = AutoCompleteMode.SuggestAppend;
-        ((TextBox)this.txtProv.MaskBox).AutoCompleteCustomSource = collection;
+        this.txtProv.MaskBox.AutoCompleteSource = AutoCompleteSource.CustomSource;
+        this.txtProv.MaskBox.AutoCompleteMode = AutoCompleteMode.SuggestAppend;
+        this.txtProv.MaskBox.AutoCompleteCustomSource = collection;
         // In this chain the provider's Leave logic starts the transporter load once the provider
         // list arrives.
         this.txtProv_Leave(null, null);
@@ -692,9 +692,9 @@ public sealed class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
             collection.Add(name);
         }
 
-        ((TextBox)this.txtCliente.MaskBox).AutoCompleteSource = AutoCompleteSource.CustomSource;
-        ((TextBox)this.txtCliente.MaskBox).AutoCompleteMode = AutoCompleteMode.SuggestAppend;
-        ((TextBox)this.txtCliente.MaskBox).AutoCompleteCustomSource = collection;
+        this.txtCliente.MaskBox.AutoCompleteSource = AutoCompleteSource.CustomSource;
+        this.txtCliente.MaskBox.AutoCompleteMode = AutoCompleteMode.SuggestAppend;
+        this.txtCliente.MaskBox.AutoCompleteCustomSource = collection;
         this.txtCliente_Leave(null, null);
     }
 
