@@ -128,16 +128,16 @@ public sealed class RecordEditorForm2 : DevExpress.XtraEditors.XtraForm
         string strMsgError = string.Empty;
         // Text that is empty or only spaces is rejected. The value saved is EditValue as typed,
         // without trimming.
-        if (((System.Windows.Forms.Control)txtCenCode).Text.Trim().Equals(string.Empty))
+        if (txtCenCode.Text.Trim().Equals(string.Empty))
         {
             MessageBox.Show(StringTable.GetString2(-1716745886), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
-            ((System.Windows.Forms.Control)txtCenCode).Focus();
+            txtCenCode.Focus();
             return;
         }
-        if (((System.Windows.Forms.Control)txtCenName).Text.Trim().Equals(string.Empty))
+        if (txtCenName.Text.Trim().Equals(string.Empty))
         {
             MessageBox.Show(StringTable.GetString2(-1716544702), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
-            ((System.Windows.Forms.Control)txtCenName).Focus();
+            txtCenName.Focus();
             return;
         }
         if (editMode == BeepPlayer.EditMode.Add)
@@ -167,7 +167,7 @@ public sealed class RecordEditorForm2 : DevExpress.XtraEditors.XtraForm
 
                 RefreshCenter();
 
-                MessageBox.Show(string.Format(StringTable.GetString2(-1716544763), ((System.Windows.Forms.Control)txtCenCode).Text)
+                MessageBox.Show(string.Format(StringTable.GetString2(-1716544763), txtCenCode.Text)
                     , AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 ClearData();
 
@@ -177,7 +177,7 @@ public sealed class RecordEditorForm2 : DevExpress.XtraEditors.XtraForm
             }
             else
             {
-                ErrorReporter2.ErrorMessageBox(string.Format(StringTable.GetString2(-1716544790), ((System.Windows.Forms.Control)txtCenCode).Text), strMsgError);
+                ErrorReporter2.ErrorMessageBox(string.Format(StringTable.GetString2(-1716544790), txtCenCode.Text), strMsgError);
             }
         }
         else if (editMode == BeepPlayer.EditMode.Edit)
@@ -208,19 +208,19 @@ public sealed class RecordEditorForm2 : DevExpress.XtraEditors.XtraForm
 
                 RefreshCenter();
 
-                MessageBox.Show(string.Format(StringTable.GetString2(-1716544763), ((System.Windows.Forms.Control)txtCenCode).Text)
+                MessageBox.Show(string.Format(StringTable.GetString2(-1716544763), txtCenCode.Text)
                     , AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
 
                 // This keeps the condition on the renamed row if the user saves again without
                 // closing the dialog.
-                centerCode = ((System.Windows.Forms.Control)txtCenCode).Text;
+                centerCode = txtCenCode.Text;
             }
             else
             {
-                ErrorReporter2.ErrorMessageBox(string.Format(StringTable.GetString2(-1716544790), ((System.Windows.Forms.Control)txtCenCode).Text), strMsgError);
+                ErrorReporter2.ErrorMessageBox(string.Format(StringTable.GetString2(-1716544790), txtCenCode.Text), strMsgError);
             }
         }
-        ((System.Windows.Forms.Control)txtCenCode).Focus();
+        txtCenCode.Focus();
     }
 
     //call refesh

@@ -152,8 +152,8 @@ public sealed class RecordEditorForm4 : DevExpress.XtraEditors.XtraForm
 
 		// GetRowCellValue(...).ToString() needs a non-null cell, so both ID and Name must hold a
 		// value when a cell changes.
-		string id = ((DevExpress.XtraGrid.Views.Base.ColumnView) gridView).GetRowCellValue(e.RowHandle, idField).ToString();
-		string name = ((DevExpress.XtraGrid.Views.Base.ColumnView) gridView).GetRowCellValue(e.RowHandle, nameField).ToString();
+		string id = gridView.GetRowCellValue(e.RowHandle, idField).ToString();
+		string name = gridView.GetRowCellValue(e.RowHandle, nameField).ToString();
 		object value = e.Value;
 
 		if (e.Column.FieldName.Equals(nameField))
@@ -194,7 +194,7 @@ public sealed class RecordEditorForm4 : DevExpress.XtraEditors.XtraForm
 
 					}
 				}
-                ((DevExpress.XtraGrid.Views.Base.ColumnView)gridView).SetRowCellValue(e.RowHandle, idField, name);
+                gridView.SetRowCellValue(e.RowHandle, idField, name);
 				return;
 			}
 		}
@@ -227,7 +227,7 @@ public sealed class RecordEditorForm4 : DevExpress.XtraEditors.XtraForm
 		// If the Name cell cannot be read, the row is left valid and no message is shown.
 		try
 		{
-			name = ((DevExpress.XtraGrid.Views.Base.ColumnView)gridView).GetRowCellValue(((DevExpress.XtraGrid.Views.Base.RowEventArgs)e).RowHandle, nameField).ToString();
+			name = gridView.GetRowCellValue(e.RowHandle, nameField).ToString();
         }
         catch (Exception)
 		{
@@ -258,7 +258,7 @@ public sealed class RecordEditorForm4 : DevExpress.XtraEditors.XtraForm
 
     private void OnInvalidRowException(object sender, DevExpress.XtraGrid.Views.Base.InvalidRowExceptionEventArgs e)
 	{
-		((DevExpress.XtraEditors.Controls.ExceptionEventArgs)e).ExceptionMode = DevExpress.XtraEditors.Controls.ExceptionMode.NoAction;
+		e.ExceptionMode = DevExpress.XtraEditors.Controls.ExceptionMode.NoAction;
     }
     #endregion
 
@@ -307,8 +307,8 @@ public sealed class RecordEditorForm4 : DevExpress.XtraEditors.XtraForm
 		{
             // Only the first selected row is edited. When nothing is selected, indexing the empty
             // array throws, and the catch below shows the prompt instead.
-            rowHandle = ((DevExpress.XtraGrid.Views.Base.ColumnView)gridView).GetSelectedRows()[0];
-			name = ((DevExpress.XtraGrid.Views.Base.ColumnView)gridView).GetRowCellValue(rowHandle, nameField).ToString();
+            rowHandle = gridView.GetSelectedRows()[0];
+			name = gridView.GetRowCellValue(rowHandle, nameField).ToString();
         }
         catch (Exception)
 		{
@@ -356,10 +356,10 @@ public sealed class RecordEditorForm4 : DevExpress.XtraEditors.XtraForm
         // loop. This keeps the grid unchanged while GetSelectedRows is being read, and only rows
         // whose delete succeeded leave the grid.
         Dictionary<int, bool> results = new Dictionary<int, bool>();
-        foreach (int rowHandle in ((DevExpress.XtraGrid.Views.Base.ColumnView)gridView).GetSelectedRows())
+        foreach (int rowHandle in gridView.GetSelectedRows())
 		{
 			count++;
-            name = ((DevExpress.XtraGrid.Views.Base.ColumnView)gridView).GetRowCellValue(rowHandle, nameField).ToString();
+            name = gridView.GetRowCellValue(rowHandle, nameField).ToString();
 
             // DeleteRecord returns false only when a DataException is caught, so any other
             // exception leaves this loop and the rows after it are not processed.

@@ -203,7 +203,7 @@ public sealed class RecordEditorForm5 : XtraForm
 			string text = string.Empty;
 			// The chosen file is passed through the scaler with a size of 300 before it is shown,
 			// and that scaled image is what gets saved.
-			this.picLogo.Image = (System.Drawing.Image)scaler.ResizeFile(this.openFileDialog.FileName, 300, out text);
+			this.picLogo.Image = scaler.ResizeFile(this.openFileDialog.FileName, 300, out text);
 		}
 	}
 	private void btnClearLogo_Click(object sender, System.EventArgs e)
