@@ -124,7 +124,7 @@ public sealed class RecordListForm11 : XtraForm
         item.Caption = StringTable.GetString2(-1716757654);
         item.Id = 0;
         item.Hint = StringTable.GetString2(-1716777903);
-        item.Glyph = (Image)iResLib.Properties.Resources.checkbox_yes;
+        item.Glyph = iResLib.Properties.Resources.checkbox_yes;
         item.ItemClick += new ItemClickEventHandler(this.OnPostingItemClick);
         this.postingMenu.ItemLinks.Add(item);
         this.barManager.Items.Add(item);
@@ -132,7 +132,7 @@ public sealed class RecordListForm11 : XtraForm
         item.Caption = StringTable.GetString2(-1716757705);
         item.Id = 1;
         item.Hint = StringTable.GetString2(-1716766739);
-        item.Glyph = (Image)iResLib.Properties.Resources.checkbox_no;
+        item.Glyph = iResLib.Properties.Resources.checkbox_no;
         item.ItemClick += new ItemClickEventHandler(this.OnPostingItemClick);
         this.postingMenu.ItemLinks.Add(item);
         this.barManager.Items.Add(item);

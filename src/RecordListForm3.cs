@@ -129,14 +129,14 @@ public sealed class RecordListForm3 : DevExpress.XtraEditors.XtraForm
         }
         else
             this.countAccess.SetCommand(StringTable.GetString2(-1717201156));
-        table = (System.Data.DataTable)null;
+        table = null;
         // A nonzero return from Fill ends the refresh at once. The grid, page label and buttons
         // then keep their previous state.
         if (this.countAccess.Fill(tableName, ref table, true) > 0)
             return;
         if (table.Rows.Count > 0)
             totalRows = System.Convert.ToInt64(table.Rows[0][StringTable.GetString2(-1716738430)]);
-        this.countAccess = (PostgresAccess)null;
+        this.countAccess = null;
         // Page count is the row count divided by the page size, rounded up. With a page size of
         // 20, 45 rows give 3 pages and 40 rows give 2.
         if (totalRows % Settings2.PageSize == 0L)
@@ -193,7 +193,7 @@ public sealed class RecordListForm3 : DevExpress.XtraEditors.XtraForm
             // 6th.
             this.listAccess.AddParameter(StringTable.GetString2(-1716972833), System.Convert.ToDateTime(this.toDateEdit.EditValue).AddDays(1.0));
         }
-        table = (System.Data.DataTable)null;
+        table = null;
         if (this.listAccess.Fill(tableName, ref table, true) > 0)
             return;
         // Remembers the selected row index so the same position is selected again after the new
@@ -209,12 +209,12 @@ public sealed class RecordListForm3 : DevExpress.XtraEditors.XtraForm
         }
         this.gridView.OptionsSelection.MultiSelectMode = DevExpress.XtraGrid.Views.Grid.GridMultiSelectMode.RowSelect;
         this.gridView.OptionsSelection.MultiSelect = true;
-        this.grid.DataSource = (object)table;
+        this.grid.DataSource = table;
         // Clears the selection before reselecting so only the remembered row is selected, even
         // though multi-select is on.
         this.gridView.ClearSelection();
         this.gridView.SelectRow(selectedRow);
-        this.countAccess = (PostgresAccess)null;
+        this.countAccess = null;
     }
 
     private void OnPreviousClick(object sender, EventArgs e)
@@ -252,7 +252,7 @@ public sealed class RecordListForm3 : DevExpress.XtraEditors.XtraForm
         // to the focused control.
         if (!e.Control)
             return;
-        BeepPlayer.HandleShortcut(e.KeyCode, (Control)this.grid, (Control)this.closeButton);
+        BeepPlayer.HandleShortcut(e.KeyCode, this.grid, this.closeButton);
     }
 
     private void OnGridPopupMenuShowing(object sender, DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventArgs e)
@@ -305,7 +305,7 @@ public sealed class RecordListForm3 : DevExpress.XtraEditors.XtraForm
         }
         // A flagged record blocks the document view. The box has only an OK button, so dismissing
         // it always ends the method.
-        if (this.lookupService.HasFlagEntry(recordKey) && System.Windows.Forms.MessageBox.Show(string.Format(StringTable.GetString2(-1717201356), (object)recordKey), AppInfo.Caption, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation) == DialogResult.OK)
+        if (this.lookupService.HasFlagEntry(recordKey) && System.Windows.Forms.MessageBox.Show(string.Format(StringTable.GetString2(-1717201356), recordKey), AppInfo.Caption, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation) == DialogResult.OK)
             return;
         decimal[] detailValues = this.GetDetailValues(recordKey);
         string[] detailTexts = this.GetDetailTexts(recordKey);
@@ -321,9 +321,9 @@ public sealed class RecordListForm3 : DevExpress.XtraEditors.XtraForm
 
     private decimal[] GetDetailValues(string recordKey)
     {
-        System.Data.DataTable table = (System.Data.DataTable)null;
+        System.Data.DataTable table = null;
         this.dataAccess.SetCommand(StringTable.GetString2(-1717202433));
-        this.dataAccess.AddParameter(StringTable.GetString2(-1716700654), (object)recordKey);
+        this.dataAccess.AddParameter(StringTable.GetString2(-1716700654), recordKey);
         this.dataAccess.Fill(StringTable.GetString2(-1716779134), ref table, true);
         // Each result array has one slot per detail row, in query order, so the three detail
         // arrays line up by index.
@@ -333,15 +333,15 @@ public sealed class RecordListForm3 : DevExpress.XtraEditors.XtraForm
             for (int i = 0; i < table.Rows.Count; i++)
                 values[i] = BeepPlayer.ToDecimal2(table.Rows[i][StringTable.GetString2(-1717201015)]);
         }
-        table = (System.Data.DataTable)null;
+        table = null;
         return values;
     }
 
     private string[] GetDetailTexts(string recordKey)
     {
-        System.Data.DataTable table = (System.Data.DataTable)null;
+        System.Data.DataTable table = null;
         this.dataAccess.SetCommand(StringTable.GetString2(-1717202526));
-        this.dataAccess.AddParameter(StringTable.GetString2(-1716700654), (object)recordKey);
+        this.dataAccess.AddParameter(StringTable.GetString2(-1716700654), recordKey);
         this.dataAccess.Fill(StringTable.GetString2(-1716779134), ref table, true);
         string[] values = new string[table.Rows.Count];
         if (table != null)
@@ -349,15 +349,15 @@ public sealed class RecordListForm3 : DevExpress.XtraEditors.XtraForm
             for (int i = 0; i < table.Rows.Count; i++)
                 values[i] = BeepPlayer.ToString2(table.Rows[i][StringTable.GetString2(-1717202607)]);
         }
-        table = (System.Data.DataTable)null;
+        table = null;
         return values;
     }
 
     private string[] GetDetailNotes(string recordKey)
     {
-        System.Data.DataTable table = (System.Data.DataTable)null;
+        System.Data.DataTable table = null;
         this.dataAccess.SetCommand(StringTable.GetString2(-1717202612));
-        this.dataAccess.AddParameter(StringTable.GetString2(-1716700654), (object)recordKey);
+        this.dataAccess.AddParameter(StringTable.GetString2(-1716700654), recordKey);
         this.dataAccess.Fill(StringTable.GetString2(-1716779134), ref table, true);
         string[] values = new string[table.Rows.Count];
         if (table != null)
@@ -365,17 +365,17 @@ public sealed class RecordListForm3 : DevExpress.XtraEditors.XtraForm
             for (int i = 0; i < table.Rows.Count; i++)
                 values[i] = BeepPlayer.ToString2(table.Rows[i][StringTable.GetString2(-1717202691)]);
         }
-        table = (System.Data.DataTable)null;
+        table = null;
         return values;
     }
 
     private object[] GetLastEntry()
     {
-        System.Data.DataTable table = (System.Data.DataTable)null;
+        System.Data.DataTable table = null;
         this.dataAccess.SetCommand(StringTable.GetString2(-1717202710));
-        this.dataAccess.AddParameter(StringTable.GetString2(-1717202880), (object)BeepPlayer.GetComputerName());
-        this.dataAccess.AddParameter(StringTable.GetString2(-1717202882), (object)Bootstrapper.CurrentUser);
-        this.dataAccess.AddParameter(StringTable.GetString2(-1717202897), (object)Settings2.Remarks);
+        this.dataAccess.AddParameter(StringTable.GetString2(-1717202880), BeepPlayer.GetComputerName());
+        this.dataAccess.AddParameter(StringTable.GetString2(-1717202882), Bootstrapper.CurrentUser);
+        this.dataAccess.AddParameter(StringTable.GetString2(-1717202897), Settings2.Remarks);
         this.dataAccess.Fill(StringTable.GetString2(-1716779134), ref table, true);
         int i;
         object[] values;
@@ -392,9 +392,9 @@ public sealed class RecordListForm3 : DevExpress.XtraEditors.XtraForm
                 date = (System.DateTime)BeepPlayer.ToDateValue(table.Rows[i][StringTable.GetString2(-1717201911)]);
             }
         }
-        table = (System.Data.DataTable)null;
-        values[0] = (object)amount;
-        values[1] = (object)date;
+        table = null;
+        values[0] = amount;
+        values[1] = date;
         return values;
     }
 
@@ -427,29 +427,29 @@ public sealed class RecordListForm3 : DevExpress.XtraEditors.XtraForm
     {
         string str = recordKey;
         // Answering No stops before any lookup or delete is attempted.
-        if (confirm && System.Windows.Forms.MessageBox.Show(string.Format(StringTable.GetString2(-1716630842), (object)str), AppInfo.Caption, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question) == DialogResult.No)
+        if (confirm && System.Windows.Forms.MessageBox.Show(string.Format(StringTable.GetString2(-1716630842), str), AppInfo.Caption, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question) == DialogResult.No)
             return;
         // A flagged record cannot be deleted. This check runs after the user's confirmation, and
         // the OK-only box always ends the method.
-        if (this.lookupService.HasFlagEntry(recordKey) && System.Windows.Forms.MessageBox.Show(string.Format(StringTable.GetString2(-1717202944), (object)recordKey), AppInfo.Caption, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation) == DialogResult.OK)
+        if (this.lookupService.HasFlagEntry(recordKey) && System.Windows.Forms.MessageBox.Show(string.Format(StringTable.GetString2(-1717202944), recordKey), AppInfo.Caption, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation) == DialogResult.OK)
             return;
         QueryBuilder2 builder = new QueryBuilder2();
         string errorMessage = string.Empty;
         builder.SetMode(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1717201138));
-        builder.AddCondition(StringTable.GetString2(-1716773040), StringTable.GetString2(-1716768230), (object)recordKey, string.Empty);
+        builder.AddCondition(StringTable.GetString2(-1716773040), StringTable.GetString2(-1716768230), recordKey, string.Empty);
         builder.Build();
         // A nonzero result means the delete failed. The audit entry and the success message are
         // written only when the result is zero.
         if (builder.Execute(out errorMessage) != 0)
         {
-            ErrorReporter2.ShowError(string.Format(StringTable.GetString2(-1717201973), (object)str), errorMessage);
+            ErrorReporter2.ShowError(string.Format(StringTable.GetString2(-1717201973), str), errorMessage);
         }
         else
         {
             // The reason returned by the permission check is stored with the audit entry, together
             // with the user, the machine and the time.
             EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Delete, string.Empty, StringTable.GetString2(-1717202032), recordKey, string.Empty, EmptyMarker.AuditSeverity.valid, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetComputerName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.ApplicationName, Application.ProductVersion, reason);
-            System.Windows.Forms.MessageBox.Show(string.Format(StringTable.GetString2(-1717202037), (object)str), AppInfo.Caption, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
+            System.Windows.Forms.MessageBox.Show(string.Format(StringTable.GetString2(-1717202037), str), AppInfo.Caption, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
         }
     }
 
@@ -499,11 +499,11 @@ public sealed class RecordListForm3 : DevExpress.XtraEditors.XtraForm
         this.mainPanel.SuspendLayout();
         this.SuspendLayout();
         this.filterPanel.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
-        this.filterPanel.Controls.Add((Control)this.filterButton);
-        this.filterPanel.Controls.Add((Control)this.toDateEdit);
-        this.filterPanel.Controls.Add((Control)this.fromDateEdit);
-        this.filterPanel.Controls.Add((Control)this.toLabel);
-        this.filterPanel.Controls.Add((Control)this.fromLabel);
+        this.filterPanel.Controls.Add(this.filterButton);
+        this.filterPanel.Controls.Add(this.toDateEdit);
+        this.filterPanel.Controls.Add(this.fromDateEdit);
+        this.filterPanel.Controls.Add(this.toLabel);
+        this.filterPanel.Controls.Add(this.fromLabel);
         this.filterPanel.Dock = System.Windows.Forms.DockStyle.Top;
         this.filterPanel.Location = new System.Drawing.Point(0, 0);
         this.filterPanel.Name = StringTable.GetString2(-1716773412);
@@ -517,7 +517,7 @@ public sealed class RecordListForm3 : DevExpress.XtraEditors.XtraForm
         this.filterButton.TabIndex = 16;
         this.filterButton.TabStop = false;
         this.filterButton.Click += new System.EventHandler(this.OnFilterClick);
-        this.toDateEdit.EditValue = (object)null;
+        this.toDateEdit.EditValue = null;
         this.toDateEdit.Location = new System.Drawing.Point(219, 9);
         this.toDateEdit.Name = StringTable.GetString2(-1716971118);
         this.toDateEdit.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[1]
@@ -530,7 +530,7 @@ public sealed class RecordListForm3 : DevExpress.XtraEditors.XtraForm
     });
         this.toDateEdit.Size = new System.Drawing.Size(100, 20);
         this.toDateEdit.TabIndex = 3;
-        this.fromDateEdit.EditValue = (object)null;
+        this.fromDateEdit.EditValue = null;
         this.fromDateEdit.Location = new System.Drawing.Point(44, 9);
         this.fromDateEdit.Name = StringTable.GetString2(-1716971122);
         this.fromDateEdit.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[1]
@@ -563,13 +563,13 @@ public sealed class RecordListForm3 : DevExpress.XtraEditors.XtraForm
         this.pageLabel.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
         this.grid.Dock = System.Windows.Forms.DockStyle.Fill;
         this.grid.Location = new System.Drawing.Point(0, 0);
-        this.grid.MainView = (DevExpress.XtraGrid.Views.Base.BaseView)this.gridView;
+        this.grid.MainView = this.gridView;
         this.grid.Name = StringTable.GetString2(-1716756042);
         this.grid.Size = new System.Drawing.Size(743, 259);
         this.grid.TabIndex = 0;
         this.grid.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[1]
     {
-      (DevExpress.XtraGrid.Views.Base.BaseView) this.gridView
+      this.gridView
     });
         this.gridView.FormatConditions.AddRange(new DevExpress.XtraGrid.StyleFormatCondition[1]
     {
@@ -581,12 +581,12 @@ public sealed class RecordListForm3 : DevExpress.XtraEditors.XtraForm
         this.gridView.OptionsView.ShowGroupPanel = false;
         this.gridView.PopupMenuShowing += new DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventHandler(this.OnGridPopupMenuShowing);
         this.bottomPanel.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
-        this.bottomPanel.Controls.Add((Control)this.deleteButton);
-        this.bottomPanel.Controls.Add((Control)this.viewButton);
-        this.bottomPanel.Controls.Add((Control)this.pageLabel);
-        this.bottomPanel.Controls.Add((Control)this.closePanel);
-        this.bottomPanel.Controls.Add((Control)this.nextButton);
-        this.bottomPanel.Controls.Add((Control)this.previousButton);
+        this.bottomPanel.Controls.Add(this.deleteButton);
+        this.bottomPanel.Controls.Add(this.viewButton);
+        this.bottomPanel.Controls.Add(this.pageLabel);
+        this.bottomPanel.Controls.Add(this.closePanel);
+        this.bottomPanel.Controls.Add(this.nextButton);
+        this.bottomPanel.Controls.Add(this.previousButton);
         this.bottomPanel.Dock = System.Windows.Forms.DockStyle.Bottom;
         this.bottomPanel.Location = new System.Drawing.Point(0, 259);
         this.bottomPanel.Name = StringTable.GetString2(-1716754861);
@@ -606,7 +606,7 @@ public sealed class RecordListForm3 : DevExpress.XtraEditors.XtraForm
         this.viewButton.TabIndex = 14;
         this.viewButton.Text = StringTable.GetString2(-1716754725);
         this.viewButton.Click += new System.EventHandler(this.OnViewClick);
-        this.closePanel.Controls.Add((Control)this.closeButton);
+        this.closePanel.Controls.Add(this.closeButton);
         this.closePanel.Dock = System.Windows.Forms.DockStyle.Right;
         this.closePanel.Location = new System.Drawing.Point(558, 0);
         this.closePanel.Name = StringTable.GetString2(-1716762223);
@@ -635,16 +635,16 @@ public sealed class RecordListForm3 : DevExpress.XtraEditors.XtraForm
         this.previousButton.TabStop = false;
         this.previousButton.Click += new System.EventHandler(this.OnPreviousClick);
         this.gridPanel.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
-        this.gridPanel.Controls.Add((Control)this.grid);
-        this.gridPanel.Controls.Add((Control)this.bottomPanel);
+        this.gridPanel.Controls.Add(this.grid);
+        this.gridPanel.Controls.Add(this.bottomPanel);
         this.gridPanel.Dock = System.Windows.Forms.DockStyle.Fill;
         this.gridPanel.Location = new System.Drawing.Point(0, 42);
         this.gridPanel.Name = StringTable.GetString2(-1716739240);
         this.gridPanel.Size = new System.Drawing.Size(743, 295);
         this.gridPanel.TabIndex = 6;
         this.mainPanel.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
-        this.mainPanel.Controls.Add((Control)this.gridPanel);
-        this.mainPanel.Controls.Add((Control)this.filterPanel);
+        this.mainPanel.Controls.Add(this.gridPanel);
+        this.mainPanel.Controls.Add(this.filterPanel);
         this.mainPanel.Dock = System.Windows.Forms.DockStyle.Fill;
         this.mainPanel.Location = new System.Drawing.Point(0, 0);
         this.mainPanel.Name = StringTable.GetString2(-1716739276);
@@ -652,9 +652,9 @@ public sealed class RecordListForm3 : DevExpress.XtraEditors.XtraForm
         this.mainPanel.TabIndex = 0;
         this.AutoScaleDimensions = new System.Drawing.SizeF(6f, 13f);
         this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-        this.CancelButton = (IButtonControl)this.closeButton;
+        this.CancelButton = this.closeButton;
         this.ClientSize = new System.Drawing.Size(743, 337);
-        this.Controls.Add((Control)this.mainPanel);
+        this.Controls.Add(this.mainPanel);
         this.Icon = (System.Drawing.Icon)componentResourceManager.GetObject(StringTable.GetString2(-1716764968));
         this.KeyPreview = true;
         this.Name = StringTable.GetString2(-1717202083);

@@ -300,8 +300,8 @@ public sealed class RecordListForm4 : DevExpress.XtraEditors.XtraForm{
   private void OnCellValueChanged(object sender, DevExpress.XtraGrid.Views.Base.CellValueChangedEventArgs e){
     // GetRowCellValue returns null when a cell has no value, and ToString on it throws, so both
     // fields must hold a value before this handler runs.
-    string oldCode=((object)(gridView.GetRowCellValue(e.RowHandle, codeField))).ToString();
-    string currentCode=((object)(gridView.GetRowCellValue(e.RowHandle, nameField))).ToString();
+    string oldCode=gridView.GetRowCellValue(e.RowHandle, codeField).ToString();
+    string currentCode=gridView.GetRowCellValue(e.RowHandle, nameField).ToString();
     object newValue=e.Value;
     if (e.Column.FieldName.Equals(nameField)) {
       if (!currentCode.Equals(oldCode)) {
@@ -359,7 +359,7 @@ public sealed class RecordListForm4 : DevExpress.XtraEditors.XtraForm{
     try {
       // A row whose name cannot be read is let through without a check; only a name that is
       // present but blank blocks the row.
-      code=((object)(gridView.GetRowCellValue(e.RowHandle, nameField))).ToString();
+      code=gridView.GetRowCellValue(e.RowHandle, nameField).ToString();
     }catch (System.Exception) {
       return;
     }
@@ -405,7 +405,7 @@ public sealed class RecordListForm4 : DevExpress.XtraEditors.XtraForm{
     // handle so the grid drops only the rows whose delete succeeded.
     foreach (int rowHandle in gridView.GetSelectedRows()) {
       count+=1;
-      code=((object)(gridView.GetRowCellValue(rowHandle, nameField))).ToString();
+      code=gridView.GetRowCellValue(rowHandle, nameField).ToString();
       bool deleted=DeleteRecord(code, reason);
       results.Add(rowHandle, deleted);
     }
@@ -474,7 +474,7 @@ public sealed class RecordListForm4 : DevExpress.XtraEditors.XtraForm{
       // With no selection, indexing the empty array throws, and that is what brings up the "please
       // select one row" message. With several rows selected, only the first is opened.
       rowHandle=gridView.GetSelectedRows()[0];
-      code=((object)(gridView.GetRowCellValue(rowHandle, nameField))).ToString();
+      code=gridView.GetRowCellValue(rowHandle, nameField).ToString();
     }catch (System.Exception) {
       System.Windows.Forms.MessageBox.Show(
       "<< please select one row...! >>.", AppInfo.Caption, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);

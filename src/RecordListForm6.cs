@@ -184,11 +184,11 @@ public sealed class RecordListForm6 : DevExpress.XtraEditors.XtraForm
             DBC = new QueryBuilder2();
             DBC.AddCommand(QueryBuilder2.QueryMode.Update, headerTableName);
             if (e.Item.Hint == StringTable.GetString2(-1716777903))
-                DBC.AddPara(StringTable.GetString2(-1716757742), (object)true);
+                DBC.AddPara(StringTable.GetString2(-1716757742), true);
             else if (e.Item.Hint == StringTable.GetString2(-1716766739))
-                DBC.AddPara(StringTable.GetString2(-1716757742), (object)false);
+                DBC.AddPara(StringTable.GetString2(-1716757742), false);
 
-            DBC.AddObject(StringTable.GetString2(-1716773040), StringTable.GetString2(-1716768230), (object)gridMasterItem[i], string.Empty);
+            DBC.AddObject(StringTable.GetString2(-1716773040), StringTable.GetString2(-1716768230), gridMasterItem[i], string.Empty);
             DBC.Execute();
             j = DBC.SaveObject(out strResult);
             DBC = null;
@@ -496,14 +496,14 @@ public sealed class RecordListForm6 : DevExpress.XtraEditors.XtraForm
 
         foreach (int key in filterKeys)
         {
-            query.AddPara(StringTable.GetString2(key), (object)strLike);
+            query.AddPara(StringTable.GetString2(key), strLike);
         }
         query.AddPara(StringTable.GetString2(-1716755217), dtpBegindate.EditValue);
-        query.AddPara(StringTable.GetString2(-1716774203), (object)vendpage);
+        query.AddPara(StringTable.GetString2(-1716774203), vendpage);
         // With no day count chosen the age clause was not added to the query, so its parameter
         // must be left out as well.
         if (nDayDiv > 0)
-            query.AddPara(StringTable.GetString2(-1716738409), (object)vDateResult);
+            query.AddPara(StringTable.GetString2(-1716738409), vDateResult);
     }
 
     private void RecordListForm6_Resize(object sender, EventArgs e)
@@ -681,12 +681,12 @@ public sealed class RecordListForm6 : DevExpress.XtraEditors.XtraForm
         // Detail rows are removed before the header so no detail is left pointing at a missing
         // header.
         DBC.AddCommand(QueryBuilder2.QueryMode.Delete, detailTableName);
-        DBC.AddObject(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), (object)code, string.Empty);
+        DBC.AddObject(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), code, string.Empty);
         DBC.Execute();
         BeepPlayer.SetProgress(60);
 
         DBC.AddCommand(QueryBuilder2.QueryMode.Delete, headerTableName);
-        DBC.AddObject(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), (object)code, string.Empty);
+        DBC.AddObject(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), code, string.Empty);
         DBC.Execute();
         BeepPlayer.SetProgress(100);
 
@@ -717,7 +717,7 @@ public sealed class RecordListForm6 : DevExpress.XtraEditors.XtraForm
 
         strSQL = StringTable.GetString2(-1716767843) + detailTableName + StringTable.GetString2(-1716734673);
         DBQ.SetQuery(strSQL);
-        DBQ.AddPara(StringTable.GetString2(-1716759929), (object)code);
+        DBQ.AddPara(StringTable.GetString2(-1716759929), code);
 
         objTable = null;
         // On a failed or empty read, no detail reversal is added to the builder.
