@@ -448,7 +448,7 @@ public sealed class RecordPickerForm5 : DevExpress.XtraEditors.XtraForm
     // 新增
     private void addButton_Click(object sender, EventArgs e)
     {
-        ((Form)new RecordEditorForm2 { ScreenName = FormContext }).ShowDialog();
+        new RecordEditorForm2 { ScreenName = FormContext }.ShowDialog();
     }
 
     // 修改
@@ -468,7 +468,7 @@ public sealed class RecordPickerForm5 : DevExpress.XtraEditors.XtraForm
             return;
         }
 
-        ((Form)new RecordEditorForm2(key) { ScreenName = FormContext }).ShowDialog();
+        new RecordEditorForm2(key) { ScreenName = FormContext }.ShowDialog();
     }
 
     // 刪除

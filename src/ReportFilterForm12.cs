@@ -140,24 +140,24 @@ public sealed class ReportFilterForm12 : XtraForm
 	public void SetClient(string value)
 	{
 		client = value;
-		((BaseEdit)lookUpClient).EditValue = client;
+		lookUpClient.EditValue = client;
 	}
 
 	public string GetClient()
 	{
-		client = Convert.ToString(((BaseEdit)lookUpClient).EditValue);
+		client = Convert.ToString(lookUpClient.EditValue);
 		return client;
 	}
 
 	public void SetPeriod(string value)
 	{
 		period = value;
-		((BaseEdit)cboPeriod).EditValue = period;
+		cboPeriod.EditValue = period;
 	}
 
 	public string GetPeriod()
 	{
-		period = Convert.ToString(((BaseEdit)cboPeriod).EditValue);
+		period = Convert.ToString(cboPeriod.EditValue);
 		return period;
 	}
 
@@ -169,19 +169,19 @@ public sealed class ReportFilterForm12 : XtraForm
 	private void OnFormLoad(object sender, EventArgs e)
 	{
 		ApplyMode();
-		BeepPlayer.ApplyButtonStyle((Control)panelBottom);
-		BeepPlayer.ApplyButtonStyle((Control)btnClose);
-		BeepPlayer.ApplyButtonStyle((Control)btnSelectAll);
-		BeepPlayer.ApplyButtonStyle((Control)btnUnselectAll);
-		BeepPlayer.ApplyButtonStyle((Control)btnSelect);
-		BeepPlayer.ApplyButtonStyle((Control)btnPreview);
-		BeepPlayer.ApplyButtonStyle((Control)btnOpenReport);
+		BeepPlayer.ApplyButtonStyle(panelBottom);
+		BeepPlayer.ApplyButtonStyle(btnClose);
+		BeepPlayer.ApplyButtonStyle(btnSelectAll);
+		BeepPlayer.ApplyButtonStyle(btnUnselectAll);
+		BeepPlayer.ApplyButtonStyle(btnSelect);
+		BeepPlayer.ApplyButtonStyle(btnPreview);
+		BeepPlayer.ApplyButtonStyle(btnOpenReport);
 	}
 
 	public int ShowPicker()
 	{
-		((BaseEdit)cboPeriod).EditValue = period;
-		((BaseEdit)lookUpClient).EditValue = client;
+		cboPeriod.EditValue = period;
+		lookUpClient.EditValue = client;
 		mode = 2;
 		ShowDialog();
 		return result;
@@ -192,27 +192,27 @@ public sealed class ReportFilterForm12 : XtraForm
 		if (mode == 1)
 		{
 			colSelect.Visible = false;
-			((Control)btnSelect).Visible = false;
-			((Control)btnPreview).Visible = true;
-			((Control)btnOpenReport).Visible = true;
+			btnSelect.Visible = false;
+			btnPreview.Visible = true;
+			btnOpenReport.Visible = true;
 			colSelect.Visible = false;
-			((Control)btnSelectAll).Visible = false;
-			((Control)btnUnselectAll).Visible = false;
-			((Control)chkShowAll).Visible = false;
-			((Control)lblShowAll).Visible = false;
+			btnSelectAll.Visible = false;
+			btnUnselectAll.Visible = false;
+			chkShowAll.Visible = false;
+			lblShowAll.Visible = false;
 		}
 		else
 		{
 			colSelect.Visible = true;
-			((Control)btnSelect).Visible = true;
-			((Control)btnPreview).Visible = false;
-			((Control)btnOpenReport).Visible = false;
+			btnSelect.Visible = true;
+			btnPreview.Visible = false;
+			btnOpenReport.Visible = false;
 			colSelect.Visible = true;
 			colSelect.VisibleIndex = 0;
-			((Control)btnSelectAll).Visible = true;
-			((Control)btnUnselectAll).Visible = true;
-			((Control)chkShowAll).Visible = true;
-			((Control)lblShowAll).Visible = true;
+			btnSelectAll.Visible = true;
+			btnUnselectAll.Visible = true;
+			chkShowAll.Visible = true;
+			lblShowAll.Visible = true;
 			OnViewClick(null, null);
 		}
 	}
@@ -260,11 +260,11 @@ public sealed class ReportFilterForm12 : XtraForm
 		cboSortBy.Properties.Items.Add(StringTable.GetString2(-1716700155));
 		cboSortBy.Properties.Items.Add(StringTable.GetString2(-1716757834));
 		cboSortBy.Properties.Items.Add(StringTable.GetString2(-1716733044));
-		((BaseEdit)cboSortBy).EditValue = StringTable.GetString2(-1716705050);
+		cboSortBy.EditValue = StringTable.GetString2(-1716705050);
 		filterChanged = false;
 		if (!Settings2.ShowFooter)
 		{
-			((Control)btnOpenReport).Enabled = false;
+			btnOpenReport.Enabled = false;
 		}
 		if (LicenseInfo.CurrentMode == LicenseInfo.AccessLevel.Trial)
 		{
@@ -277,37 +277,37 @@ public sealed class ReportFilterForm12 : XtraForm
 		string sql = string.Empty;
 		string filter = string.Empty;
 		dataAccess = new PostgresAccess(SharedState.ConnectionString);
-		sql = StringTable.GetString2(-1717464801) + ((Control)cboPeriod).Text.Replace("'", "''") + StringTable.GetString2(-1717464092);
+		sql = StringTable.GetString2(-1717464801) + cboPeriod.Text.Replace("'", "''") + StringTable.GetString2(-1717464092);
 		if (!chkShowAll.Checked)
 		{
 			filter += StringTable.GetString2(-1717464252);
 		}
-		if (!((Control)txtFromCode).Text.Trim().Equals(string.Empty) && !((Control)txtToCode).Text.Trim().Equals(string.Empty))
+		if (!txtFromCode.Text.Trim().Equals(string.Empty) && !txtToCode.Text.Trim().Equals(string.Empty))
 		{
 			filter += StringTable.GetString2(-1716851695);
 		}
-		if (!((Control)lookUpClient).Text.Trim().Equals(string.Empty))
+		if (!lookUpClient.Text.Trim().Equals(string.Empty))
 		{
 			filter += StringTable.GetString2(-1716938164);
 		}
-		if (!((Control)cboGroup).Text.Trim().Equals(string.Empty))
+		if (!cboGroup.Text.Trim().Equals(string.Empty))
 		{
 			filter += StringTable.GetString2(-1717500746);
 		}
 		sql += filter;
 		if (btnSortAsc.Checked)
 		{
-			sql = sql + StringTable.GetString2(-1716738519) + GetSortColumn(((Control)cboSortBy).Text) + StringTable.GetString2(-1716738536);
+			sql = sql + StringTable.GetString2(-1716738519) + GetSortColumn(cboSortBy.Text) + StringTable.GetString2(-1716738536);
 		}
 		else
 		{
-			sql = sql + StringTable.GetString2(-1716738519) + GetSortColumn(((Control)cboSortBy).Text) + StringTable.GetString2(-1716738548);
+			sql = sql + StringTable.GetString2(-1716738519) + GetSortColumn(cboSortBy.Text) + StringTable.GetString2(-1716738548);
 		}
 		dataAccess.SetQuery(sql);
-		dataAccess.AddParameter(StringTable.GetString2(-1716850890), ((BaseEdit)txtFromCode).EditValue);
-		dataAccess.AddParameter(StringTable.GetString2(-1716850887), ((BaseEdit)txtToCode).EditValue);
-		dataAccess.AddParameter(StringTable.GetString2(-1716523680), ((BaseEdit)lookUpClient).EditValue);
-		dataAccess.AddParameter(StringTable.GetString2(-1716584910), ((BaseEdit)cboGroup).EditValue);
+		dataAccess.AddParameter(StringTable.GetString2(-1716850890), txtFromCode.EditValue);
+		dataAccess.AddParameter(StringTable.GetString2(-1716850887), txtToCode.EditValue);
+		dataAccess.AddParameter(StringTable.GetString2(-1716523680), lookUpClient.EditValue);
+		dataAccess.AddParameter(StringTable.GetString2(-1716584910), cboGroup.EditValue);
 		resultTable = null;
 		if (dataAccess.FillTable(StringTable.GetString2(-1716938220), ref resultTable, true) > 0)
 		{
@@ -359,10 +359,10 @@ public sealed class ReportFilterForm12 : XtraForm
 		}
 		header.AddValue(StringTable.GetString2(-1716754447), SettingsStore.GetSetting(StringTable.GetString2(-1716754458)));
 		header.AddValue(StringTable.GetString2(-1716754473), SettingsStore.GetSetting(StringTable.GetString2(-1716754467)));
-		string codeRange = StringTable.GetString2(-1717500882) + ((Control)txtFromCode).Text + StringTable.GetString2(-1716773190) + ((Control)txtToCode).Text;
-		string groupText = StringTable.GetString2(-1717204354) + ((Control)cboGroup).Text;
-		string clientText = StringTable.GetString2(-1717204400) + Convert.ToString(((BaseEdit)lookUpClient).EditValue);
-		string periodText = StringTable.GetString2(-1717204338) + ((Control)cboPeriod).Text;
+		string codeRange = StringTable.GetString2(-1717500882) + txtFromCode.Text + StringTable.GetString2(-1716773190) + txtToCode.Text;
+		string groupText = StringTable.GetString2(-1717204354) + cboGroup.Text;
+		string clientText = StringTable.GetString2(-1717204400) + Convert.ToString(lookUpClient.EditValue);
+		string periodText = StringTable.GetString2(-1717204338) + cboPeriod.Text;
 		header.AddValue(StringTable.GetString2(-1716754485), codeRange);
 		header.AddValue(StringTable.GetString2(-1716733936), groupText);
 		header.AddValue(StringTable.GetString2(-1716733938), clientText);
@@ -404,7 +404,7 @@ public sealed class ReportFilterForm12 : XtraForm
 
 	private void OnFromCodeChanged(object sender, EventArgs e)
 	{
-		((BaseEdit)txtToCode).EditValue = ((Control)txtFromCode).Text;
+		txtToCode.EditValue = txtFromCode.Text;
 		filterChanged = true;
 	}
 
@@ -489,7 +489,7 @@ public sealed class ReportFilterForm12 : XtraForm
 		if (filterChanged)
 		{
 			System.Windows.Forms.MessageBox.Show(StringTable.GetString2(-1716732932), AppInfo.Title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
-			((Control)btnView).Focus();
+			btnView.Focus();
 			return;
 		}
 		BuildReportData();
@@ -505,7 +505,7 @@ public sealed class ReportFilterForm12 : XtraForm
 		if (filterChanged)
 		{
 			System.Windows.Forms.MessageBox.Show(StringTable.GetString2(-1716732932), AppInfo.Title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
-			((Control)btnView).Focus();
+			btnView.Focus();
 			return;
 		}
 		BuildReportData();
@@ -599,10 +599,10 @@ public sealed class ReportFilterForm12 : XtraForm
 		colActive = new DevExpress.XtraGrid.Columns.GridColumn();
 		colExtra = new DevExpress.XtraGrid.Columns.GridColumn();
 		((System.ComponentModel.ISupportInitialize)panelBottom).BeginInit();
-		((Control)panelBottom).SuspendLayout();
+		panelBottom.SuspendLayout();
 		panelRight.SuspendLayout();
 		((System.ComponentModel.ISupportInitialize)panelTop).BeginInit();
-		((Control)panelTop).SuspendLayout();
+		panelTop.SuspendLayout();
 		((System.ComponentModel.ISupportInitialize)chkShowAll.Properties).BeginInit();
 		((System.ComponentModel.ISupportInitialize)cboSortBy.Properties).BeginInit();
 		((System.ComponentModel.ISupportInitialize)cboPeriod.Properties).BeginInit();
@@ -614,247 +614,247 @@ public sealed class ReportFilterForm12 : XtraForm
 		((System.ComponentModel.ISupportInitialize)gridView).BeginInit();
 		((System.ComponentModel.ISupportInitialize)repoCheckSelect).BeginInit();
 		SuspendLayout();
-		((BaseStyleControl)btnView).Appearance.Font = new System.Drawing.Font(StringTable.GetString2(-1716779505), 9.75f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
-		((BaseStyleControl)btnView).Appearance.ForeColor = System.Drawing.Color.FromArgb(192, 0, 0);
-		((BaseStyleControl)btnView).Appearance.Options.UseFont = true;
-		((BaseStyleControl)btnView).Appearance.Options.UseForeColor = true;
+		btnView.Appearance.Font = new System.Drawing.Font(StringTable.GetString2(-1716779505), 9.75f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
+		btnView.Appearance.ForeColor = System.Drawing.Color.FromArgb(192, 0, 0);
+		btnView.Appearance.Options.UseFont = true;
+		btnView.Appearance.Options.UseForeColor = true;
 		btnView.Image = (Image)resources.GetObject(StringTable.GetString2(-1716727840));
 		btnView.ImageLocation = ImageLocation.TopCenter;
-		((Control)btnView).Location = new System.Drawing.Point(580, 46);
-		((Control)btnView).Name = StringTable.GetString2(-1716733253);
-		((Control)btnView).Size = new System.Drawing.Size(83, 36);
-		((Control)btnView).TabIndex = 17;
-		((Control)btnView).Text = StringTable.GetString2(-1716754848);
-		((Control)btnView).Click += new System.EventHandler(OnViewClick);
+		btnView.Location = new System.Drawing.Point(580, 46);
+		btnView.Name = StringTable.GetString2(-1716733253);
+		btnView.Size = new System.Drawing.Size(83, 36);
+		btnView.TabIndex = 17;
+		btnView.Text = StringTable.GetString2(-1716754848);
+		btnView.Click += new System.EventHandler(OnViewClick);
 		panelBottom.BorderStyle = BorderStyles.NoBorder;
-		((Control)panelBottom).Controls.Add((Control)btnUnselectAll);
-		((Control)panelBottom).Controls.Add((Control)btnSelectAll);
-		((Control)panelBottom).Controls.Add((Control)btnOpenReport);
-		((Control)panelBottom).Controls.Add((Control)btnPreview);
-		((Control)panelBottom).Controls.Add((Control)panelRight);
-		((Control)panelBottom).Dock = DockStyle.Bottom;
-		((Control)panelBottom).Location = new System.Drawing.Point(0, 384);
-		((Control)panelBottom).Name = StringTable.GetString2(-1716754861);
-		((Control)panelBottom).Size = new System.Drawing.Size(794, 36);
-		((Control)panelBottom).TabIndex = 2;
+		panelBottom.Controls.Add(btnUnselectAll);
+		panelBottom.Controls.Add(btnSelectAll);
+		panelBottom.Controls.Add(btnOpenReport);
+		panelBottom.Controls.Add(btnPreview);
+		panelBottom.Controls.Add(panelRight);
+		panelBottom.Dock = DockStyle.Bottom;
+		panelBottom.Location = new System.Drawing.Point(0, 384);
+		panelBottom.Name = StringTable.GetString2(-1716754861);
+		panelBottom.Size = new System.Drawing.Size(794, 36);
+		panelBottom.TabIndex = 2;
 		btnUnselectAll.Image = (Image)resources.GetObject(StringTable.GetString2(-1716593933));
-		((Control)btnUnselectAll).Location = new System.Drawing.Point(102, 6);
-		((Control)btnUnselectAll).Name = StringTable.GetString2(-1716593943);
-		((Control)btnUnselectAll).Size = new System.Drawing.Size(84, 24);
-		((Control)btnUnselectAll).TabIndex = 4;
-		((Control)btnUnselectAll).Text = StringTable.GetString2(-1716593979);
-		((Control)btnUnselectAll).Click += new System.EventHandler(OnUnselectAllClick);
+		btnUnselectAll.Location = new System.Drawing.Point(102, 6);
+		btnUnselectAll.Name = StringTable.GetString2(-1716593943);
+		btnUnselectAll.Size = new System.Drawing.Size(84, 24);
+		btnUnselectAll.TabIndex = 4;
+		btnUnselectAll.Text = StringTable.GetString2(-1716593979);
+		btnUnselectAll.Click += new System.EventHandler(OnUnselectAllClick);
 		btnSelectAll.Image = (Image)resources.GetObject(StringTable.GetString2(-1716593997));
-		((Control)btnSelectAll).Location = new System.Drawing.Point(12, 6);
-		((Control)btnSelectAll).Name = StringTable.GetString2(-1716594007);
-		((Control)btnSelectAll).Size = new System.Drawing.Size(84, 24);
-		((Control)btnSelectAll).TabIndex = 3;
-		((Control)btnSelectAll).Text = StringTable.GetString2(-1716594043);
-		((Control)btnSelectAll).Click += new System.EventHandler(OnSelectAllClick);
+		btnSelectAll.Location = new System.Drawing.Point(12, 6);
+		btnSelectAll.Name = StringTable.GetString2(-1716594007);
+		btnSelectAll.Size = new System.Drawing.Size(84, 24);
+		btnSelectAll.TabIndex = 3;
+		btnSelectAll.Text = StringTable.GetString2(-1716594043);
+		btnSelectAll.Click += new System.EventHandler(OnSelectAllClick);
 		btnOpenReport.Image = (Image)resources.GetObject(StringTable.GetString2(-1716754683));
-		((Control)btnOpenReport).Location = new System.Drawing.Point(102, 6);
-		((Control)btnOpenReport).Name = StringTable.GetString2(-1716765361);
-		((Control)btnOpenReport).Size = new System.Drawing.Size(84, 24);
-		((Control)btnOpenReport).TabIndex = 2;
-		((Control)btnOpenReport).Text = StringTable.GetString2(-1716765377);
-		((Control)btnOpenReport).Click += new System.EventHandler(OnOpenReportClick);
+		btnOpenReport.Location = new System.Drawing.Point(102, 6);
+		btnOpenReport.Name = StringTable.GetString2(-1716765361);
+		btnOpenReport.Size = new System.Drawing.Size(84, 24);
+		btnOpenReport.TabIndex = 2;
+		btnOpenReport.Text = StringTable.GetString2(-1716765377);
+		btnOpenReport.Click += new System.EventHandler(OnOpenReportClick);
 		btnPreview.Image = (Image)resources.GetObject(StringTable.GetString2(-1716754689));
-		((Control)btnPreview).Location = new System.Drawing.Point(12, 6);
-		((Control)btnPreview).Name = StringTable.GetString2(-1716754710);
-		((Control)btnPreview).Size = new System.Drawing.Size(84, 24);
-		((Control)btnPreview).TabIndex = 1;
-		((Control)btnPreview).Text = StringTable.GetString2(-1716754725);
-		((Control)btnPreview).Click += new System.EventHandler(OnPreviewClick);
-		panelRight.Controls.Add((Control)btnSelect);
-		panelRight.Controls.Add((Control)btnClose);
+		btnPreview.Location = new System.Drawing.Point(12, 6);
+		btnPreview.Name = StringTable.GetString2(-1716754710);
+		btnPreview.Size = new System.Drawing.Size(84, 24);
+		btnPreview.TabIndex = 1;
+		btnPreview.Text = StringTable.GetString2(-1716754725);
+		btnPreview.Click += new System.EventHandler(OnPreviewClick);
+		panelRight.Controls.Add(btnSelect);
+		panelRight.Controls.Add(btnClose);
 		panelRight.Dock = DockStyle.Right;
 		panelRight.Location = new System.Drawing.Point(567, 0);
 		panelRight.Name = StringTable.GetString2(-1716612363);
 		panelRight.Size = new System.Drawing.Size(227, 36);
 		panelRight.TabIndex = 0;
 		btnSelect.Image = (Image)resources.GetObject(StringTable.GetString2(-1716739101));
-		((Control)btnSelect).Location = new System.Drawing.Point(44, 6);
-		((Control)btnSelect).Name = StringTable.GetString2(-1716739106);
-		((Control)btnSelect).Size = new System.Drawing.Size(84, 24);
-		((Control)btnSelect).TabIndex = 0;
-		((Control)btnSelect).Text = StringTable.GetString2(-1716608852);
-		((Control)btnSelect).Click += new System.EventHandler(OnSelectClick);
-		((BaseButton)btnClose).DialogResult = System.Windows.Forms.DialogResult.Cancel;
+		btnSelect.Location = new System.Drawing.Point(44, 6);
+		btnSelect.Name = StringTable.GetString2(-1716739106);
+		btnSelect.Size = new System.Drawing.Size(84, 24);
+		btnSelect.TabIndex = 0;
+		btnSelect.Text = StringTable.GetString2(-1716608852);
+		btnSelect.Click += new System.EventHandler(OnSelectClick);
+		btnClose.DialogResult = System.Windows.Forms.DialogResult.Cancel;
 		btnClose.Image = (Image)resources.GetObject(StringTable.GetString2(-1716754737));
-		((Control)btnClose).Location = new System.Drawing.Point(134, 6);
-		((Control)btnClose).Name = StringTable.GetString2(-1716754758);
-		((Control)btnClose).Size = new System.Drawing.Size(84, 24);
-		((Control)btnClose).TabIndex = 1;
-		((Control)btnClose).Text = StringTable.GetString2(-1716754773);
-		((Control)btnClose).Click += new System.EventHandler(OnCloseClick);
+		btnClose.Location = new System.Drawing.Point(134, 6);
+		btnClose.Name = StringTable.GetString2(-1716754758);
+		btnClose.Size = new System.Drawing.Size(84, 24);
+		btnClose.TabIndex = 1;
+		btnClose.Text = StringTable.GetString2(-1716754773);
+		btnClose.Click += new System.EventHandler(OnCloseClick);
 		panelTop.BorderStyle = BorderStyles.NoBorder;
-		((Control)panelTop).Controls.Add((Control)lblShowAll);
-		((Control)panelTop).Controls.Add((Control)chkShowAll);
-		((Control)panelTop).Controls.Add((Control)btnSortDesc);
-		((Control)panelTop).Controls.Add((Control)btnSortAsc);
-		((Control)panelTop).Controls.Add((Control)lblSortBy);
-		((Control)panelTop).Controls.Add((Control)cboSortBy);
-		((Control)panelTop).Controls.Add((Control)lblPeriod);
-		((Control)panelTop).Controls.Add((Control)cboPeriod);
-		((Control)panelTop).Controls.Add((Control)lblGroup);
-		((Control)panelTop).Controls.Add((Control)cboGroup);
-		((Control)panelTop).Controls.Add((Control)btnPickToCode);
-		((Control)panelTop).Controls.Add((Control)lblTo);
-		((Control)panelTop).Controls.Add((Control)txtToCode);
-		((Control)panelTop).Controls.Add((Control)btnPickFromCode);
-		((Control)panelTop).Controls.Add((Control)txtFromCode);
-		((Control)panelTop).Controls.Add((Control)lblFromCode);
-		((Control)panelTop).Controls.Add((Control)btnPickClient);
-		((Control)panelTop).Controls.Add((Control)lookUpClient);
-		((Control)panelTop).Controls.Add((Control)lblClient);
-		((Control)panelTop).Controls.Add((Control)btnView);
-		((Control)panelTop).Controls.Add((Control)lblCount);
-		((Control)panelTop).Dock = DockStyle.Top;
-		((Control)panelTop).Location = new System.Drawing.Point(0, 0);
-		((Control)panelTop).Name = StringTable.GetString2(-1716754785);
-		((Control)panelTop).Size = new System.Drawing.Size(794, 119);
-		((Control)panelTop).TabIndex = 0;
-		((DevExpress.Utils.AppearanceObject)lblShowAll.Appearance).TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
+		panelTop.Controls.Add(lblShowAll);
+		panelTop.Controls.Add(chkShowAll);
+		panelTop.Controls.Add(btnSortDesc);
+		panelTop.Controls.Add(btnSortAsc);
+		panelTop.Controls.Add(lblSortBy);
+		panelTop.Controls.Add(cboSortBy);
+		panelTop.Controls.Add(lblPeriod);
+		panelTop.Controls.Add(cboPeriod);
+		panelTop.Controls.Add(lblGroup);
+		panelTop.Controls.Add(cboGroup);
+		panelTop.Controls.Add(btnPickToCode);
+		panelTop.Controls.Add(lblTo);
+		panelTop.Controls.Add(txtToCode);
+		panelTop.Controls.Add(btnPickFromCode);
+		panelTop.Controls.Add(txtFromCode);
+		panelTop.Controls.Add(lblFromCode);
+		panelTop.Controls.Add(btnPickClient);
+		panelTop.Controls.Add(lookUpClient);
+		panelTop.Controls.Add(lblClient);
+		panelTop.Controls.Add(btnView);
+		panelTop.Controls.Add(lblCount);
+		panelTop.Dock = DockStyle.Top;
+		panelTop.Location = new System.Drawing.Point(0, 0);
+		panelTop.Name = StringTable.GetString2(-1716754785);
+		panelTop.Size = new System.Drawing.Size(794, 119);
+		panelTop.TabIndex = 0;
+		lblShowAll.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
 		lblShowAll.AutoSizeMode = LabelAutoSizeMode.None;
-		((Control)lblShowAll).Location = new System.Drawing.Point(290, 85);
-		((Control)lblShowAll).Name = StringTable.GetString2(-1717464362);
-		((Control)lblShowAll).Size = new System.Drawing.Size(78, 17);
-		((Control)lblShowAll).TabIndex = 124;
-		((Control)lblShowAll).Text = StringTable.GetString2(-1717464381);
-		((Control)chkShowAll).Location = new System.Drawing.Point(374, 85);
-		((Control)chkShowAll).Name = StringTable.GetString2(-1717464386);
-		((DevExpress.XtraEditors.Repository.RepositoryItem)chkShowAll.Properties).AutoHeight = false;
+		lblShowAll.Location = new System.Drawing.Point(290, 85);
+		lblShowAll.Name = StringTable.GetString2(-1717464362);
+		lblShowAll.Size = new System.Drawing.Size(78, 17);
+		lblShowAll.TabIndex = 124;
+		lblShowAll.Text = StringTable.GetString2(-1717464381);
+		chkShowAll.Location = new System.Drawing.Point(374, 85);
+		chkShowAll.Name = StringTable.GetString2(-1717464386);
+		chkShowAll.Properties.AutoHeight = false;
 		chkShowAll.Properties.Caption = string.Empty;
-		((Control)chkShowAll).Size = new System.Drawing.Size(23, 19);
-		((Control)chkShowAll).TabIndex = 123;
+		chkShowAll.Size = new System.Drawing.Size(23, 19);
+		chkShowAll.TabIndex = 123;
 		chkShowAll.CheckedChanged += new System.EventHandler(OnShowAllChanged);
-		((SimpleButton)btnSortDesc).Image = (Image)resources.GetObject(StringTable.GetString2(-1716739805));
-		((SimpleButton)btnSortDesc).ImageLocation = ImageLocation.MiddleCenter;
-		((Control)btnSortDesc).Location = new System.Drawing.Point(532, 53);
-		((Control)btnSortDesc).Name = StringTable.GetString2(-1716739812);
-		((Control)btnSortDesc).Size = new System.Drawing.Size(27, 25);
-		((Control)btnSortDesc).TabIndex = 16;
+		btnSortDesc.Image = (Image)resources.GetObject(StringTable.GetString2(-1716739805));
+		btnSortDesc.ImageLocation = ImageLocation.MiddleCenter;
+		btnSortDesc.Location = new System.Drawing.Point(532, 53);
+		btnSortDesc.Name = StringTable.GetString2(-1716739812);
+		btnSortDesc.Size = new System.Drawing.Size(27, 25);
+		btnSortDesc.TabIndex = 16;
 		btnSortDesc.CheckedChanged += new System.EventHandler(OnSortDescChanged);
 		btnSortAsc.Checked = true;
-		((SimpleButton)btnSortAsc).Image = (Image)resources.GetObject(StringTable.GetString2(-1716739829));
-		((SimpleButton)btnSortAsc).ImageLocation = ImageLocation.MiddleCenter;
-		((Control)btnSortAsc).Location = new System.Drawing.Point(505, 53);
-		((Control)btnSortAsc).Name = StringTable.GetString2(-1716739867);
-		((Control)btnSortAsc).Size = new System.Drawing.Size(27, 25);
-		((Control)btnSortAsc).TabIndex = 15;
+		btnSortAsc.Image = (Image)resources.GetObject(StringTable.GetString2(-1716739829));
+		btnSortAsc.ImageLocation = ImageLocation.MiddleCenter;
+		btnSortAsc.Location = new System.Drawing.Point(505, 53);
+		btnSortAsc.Name = StringTable.GetString2(-1716739867);
+		btnSortAsc.Size = new System.Drawing.Size(27, 25);
+		btnSortAsc.TabIndex = 15;
 		btnSortAsc.CheckedChanged += new System.EventHandler(OnSortAscChanged);
-		((DevExpress.Utils.AppearanceObject)lblSortBy.Appearance).TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
+		lblSortBy.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
 		lblSortBy.AutoSizeMode = LabelAutoSizeMode.None;
-		((Control)lblSortBy).Location = new System.Drawing.Point(278, 59);
-		((Control)lblSortBy).Name = StringTable.GetString2(-1716773710);
-		((Control)lblSortBy).Size = new System.Drawing.Size(90, 13);
-		((Control)lblSortBy).TabIndex = 13;
-		((Control)lblSortBy).Text = StringTable.GetString2(-1716851121);
-		((Control)cboSortBy).Location = new System.Drawing.Point(376, 56);
-		((Control)cboSortBy).Name = StringTable.GetString2(-1716851143);
-		((DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit)cboSortBy.Properties).Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[]
+		lblSortBy.Location = new System.Drawing.Point(278, 59);
+		lblSortBy.Name = StringTable.GetString2(-1716773710);
+		lblSortBy.Size = new System.Drawing.Size(90, 13);
+		lblSortBy.TabIndex = 13;
+		lblSortBy.Text = StringTable.GetString2(-1716851121);
+		cboSortBy.Location = new System.Drawing.Point(376, 56);
+		cboSortBy.Name = StringTable.GetString2(-1716851143);
+		cboSortBy.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[]
 		{
 			new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)
 		});
-		((Control)cboSortBy).Size = new System.Drawing.Size(123, 20);
-		((Control)cboSortBy).TabIndex = 14;
-		((BaseEdit)cboSortBy).EditValueChanged += new System.EventHandler(OnSortByChanged);
-		((DevExpress.Utils.AppearanceObject)lblPeriod.Appearance).TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
+		cboSortBy.Size = new System.Drawing.Size(123, 20);
+		cboSortBy.TabIndex = 14;
+		cboSortBy.EditValueChanged += new System.EventHandler(OnSortByChanged);
+		lblPeriod.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
 		lblPeriod.AutoSizeMode = LabelAutoSizeMode.None;
-		((Control)lblPeriod).Location = new System.Drawing.Point(12, 87);
-		((Control)lblPeriod).Name = StringTable.GetString2(-1716754545);
-		((Control)lblPeriod).Size = new System.Drawing.Size(90, 13);
-		((Control)lblPeriod).TabIndex = 11;
-		((Control)lblPeriod).Text = StringTable.GetString2(-1716918903);
-		((Control)cboPeriod).Location = new System.Drawing.Point(106, 84);
-		((Control)cboPeriod).Name = StringTable.GetString2(-1716762426);
-		((DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit)cboPeriod.Properties).Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[]
+		lblPeriod.Location = new System.Drawing.Point(12, 87);
+		lblPeriod.Name = StringTable.GetString2(-1716754545);
+		lblPeriod.Size = new System.Drawing.Size(90, 13);
+		lblPeriod.TabIndex = 11;
+		lblPeriod.Text = StringTable.GetString2(-1716918903);
+		cboPeriod.Location = new System.Drawing.Point(106, 84);
+		cboPeriod.Name = StringTable.GetString2(-1716762426);
+		cboPeriod.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[]
 		{
 			new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)
 		});
-		((Control)cboPeriod).Size = new System.Drawing.Size(123, 20);
-		((Control)cboPeriod).TabIndex = 12;
-		((BaseEdit)cboPeriod).EditValueChanged += new System.EventHandler(OnPeriodChanged);
-		((DevExpress.Utils.AppearanceObject)lblGroup.Appearance).TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
+		cboPeriod.Size = new System.Drawing.Size(123, 20);
+		cboPeriod.TabIndex = 12;
+		cboPeriod.EditValueChanged += new System.EventHandler(OnPeriodChanged);
+		lblGroup.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
 		lblGroup.AutoSizeMode = LabelAutoSizeMode.None;
-		((Control)lblGroup).Location = new System.Drawing.Point(12, 39);
-		((Control)lblGroup).Name = StringTable.GetString2(-1716764885);
-		((Control)lblGroup).Size = new System.Drawing.Size(90, 13);
-		((Control)lblGroup).TabIndex = 6;
-		((Control)lblGroup).Text = StringTable.GetString2(-1716734289);
-		((Control)cboGroup).Location = new System.Drawing.Point(106, 36);
-		((Control)cboGroup).Name = StringTable.GetString2(-1717499987);
-		((DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit)cboGroup.Properties).Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[]
+		lblGroup.Location = new System.Drawing.Point(12, 39);
+		lblGroup.Name = StringTable.GetString2(-1716764885);
+		lblGroup.Size = new System.Drawing.Size(90, 13);
+		lblGroup.TabIndex = 6;
+		lblGroup.Text = StringTable.GetString2(-1716734289);
+		cboGroup.Location = new System.Drawing.Point(106, 36);
+		cboGroup.Name = StringTable.GetString2(-1717499987);
+		cboGroup.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[]
 		{
 			new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)
 		});
-		((Control)cboGroup).Size = new System.Drawing.Size(123, 20);
-		((Control)cboGroup).TabIndex = 7;
-		((BaseEdit)cboGroup).EditValueChanged += new System.EventHandler(OnGroupChanged);
+		cboGroup.Size = new System.Drawing.Size(123, 20);
+		cboGroup.TabIndex = 7;
+		cboGroup.EditValueChanged += new System.EventHandler(OnGroupChanged);
 		btnPickToCode.Image = (Image)resources.GetObject(StringTable.GetString2(-1716851156));
 		btnPickToCode.ImageLocation = ImageLocation.MiddleCenter;
-		((Control)btnPickToCode).Location = new System.Drawing.Point(423, 11);
-		((Control)btnPickToCode).Name = StringTable.GetString2(-1716575814);
-		((Control)btnPickToCode).Size = new System.Drawing.Size(26, 23);
-		((Control)btnPickToCode).TabIndex = 5;
-		((Control)btnPickToCode).Click += new System.EventHandler(OnPickToCodeClick);
-		((DevExpress.Utils.AppearanceObject)lblTo.Appearance).TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+		btnPickToCode.Location = new System.Drawing.Point(423, 11);
+		btnPickToCode.Name = StringTable.GetString2(-1716575814);
+		btnPickToCode.Size = new System.Drawing.Size(26, 23);
+		btnPickToCode.TabIndex = 5;
+		btnPickToCode.Click += new System.EventHandler(OnPickToCodeClick);
+		lblTo.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
 		lblTo.AutoSizeMode = LabelAutoSizeMode.None;
-		((Control)lblTo).Location = new System.Drawing.Point(258, 15);
-		((Control)lblTo).Name = StringTable.GetString2(-1716773520);
-		((Control)lblTo).Size = new System.Drawing.Size(37, 13);
-		((Control)lblTo).TabIndex = 3;
-		((Control)lblTo).Text = StringTable.GetString2(-1716754595);
-		((Control)txtToCode).Location = new System.Drawing.Point(297, 12);
-		((Control)txtToCode).Name = StringTable.GetString2(-1716575782);
-		((Control)txtToCode).Size = new System.Drawing.Size(123, 20);
-		((Control)txtToCode).TabIndex = 4;
-		((BaseEdit)txtToCode).EditValueChanged += new System.EventHandler(OnToCodeChanged);
-		((Control)txtToCode).KeyDown += new System.Windows.Forms.KeyEventHandler(OnToCodeKeyDown);
+		lblTo.Location = new System.Drawing.Point(258, 15);
+		lblTo.Name = StringTable.GetString2(-1716773520);
+		lblTo.Size = new System.Drawing.Size(37, 13);
+		lblTo.TabIndex = 3;
+		lblTo.Text = StringTable.GetString2(-1716754595);
+		txtToCode.Location = new System.Drawing.Point(297, 12);
+		txtToCode.Name = StringTable.GetString2(-1716575782);
+		txtToCode.Size = new System.Drawing.Size(123, 20);
+		txtToCode.TabIndex = 4;
+		txtToCode.EditValueChanged += new System.EventHandler(OnToCodeChanged);
+		txtToCode.KeyDown += new System.Windows.Forms.KeyEventHandler(OnToCodeKeyDown);
 		btnPickFromCode.Image = (Image)resources.GetObject(StringTable.GetString2(-1716851196));
 		btnPickFromCode.ImageLocation = ImageLocation.MiddleCenter;
-		((Control)btnPickFromCode).Location = new System.Drawing.Point(232, 11);
-		((Control)btnPickFromCode).Name = StringTable.GetString2(-1716575832);
-		((Control)btnPickFromCode).Size = new System.Drawing.Size(26, 23);
-		((Control)btnPickFromCode).TabIndex = 2;
-		((Control)btnPickFromCode).Click += new System.EventHandler(OnPickFromCodeClick);
-		((Control)txtFromCode).Location = new System.Drawing.Point(106, 12);
-		((Control)txtFromCode).Name = StringTable.GetString2(-1716575798);
-		((Control)txtFromCode).Size = new System.Drawing.Size(123, 20);
-		((Control)txtFromCode).TabIndex = 1;
-		((BaseEdit)txtFromCode).EditValueChanged += new System.EventHandler(OnFromCodeChanged);
-		((Control)txtFromCode).KeyDown += new System.Windows.Forms.KeyEventHandler(OnFromCodeKeyDown);
-		((DevExpress.Utils.AppearanceObject)lblFromCode.Appearance).TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
+		btnPickFromCode.Location = new System.Drawing.Point(232, 11);
+		btnPickFromCode.Name = StringTable.GetString2(-1716575832);
+		btnPickFromCode.Size = new System.Drawing.Size(26, 23);
+		btnPickFromCode.TabIndex = 2;
+		btnPickFromCode.Click += new System.EventHandler(OnPickFromCodeClick);
+		txtFromCode.Location = new System.Drawing.Point(106, 12);
+		txtFromCode.Name = StringTable.GetString2(-1716575798);
+		txtFromCode.Size = new System.Drawing.Size(123, 20);
+		txtFromCode.TabIndex = 1;
+		txtFromCode.EditValueChanged += new System.EventHandler(OnFromCodeChanged);
+		txtFromCode.KeyDown += new System.Windows.Forms.KeyEventHandler(OnFromCodeKeyDown);
+		lblFromCode.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
 		lblFromCode.AutoSizeMode = LabelAutoSizeMode.None;
-		((Control)lblFromCode).Location = new System.Drawing.Point(12, 15);
-		((Control)lblFromCode).Name = StringTable.GetString2(-1716758431);
-		((Control)lblFromCode).Size = new System.Drawing.Size(90, 13);
-		((Control)lblFromCode).TabIndex = 0;
-		((Control)lblFromCode).Text = StringTable.GetString2(-1716852228);
+		lblFromCode.Location = new System.Drawing.Point(12, 15);
+		lblFromCode.Name = StringTable.GetString2(-1716758431);
+		lblFromCode.Size = new System.Drawing.Size(90, 13);
+		lblFromCode.TabIndex = 0;
+		lblFromCode.Text = StringTable.GetString2(-1716852228);
 		btnPickClient.Image = (Image)resources.GetObject(StringTable.GetString2(-1716918940));
 		btnPickClient.ImageLocation = ImageLocation.MiddleCenter;
-		((Control)btnPickClient).Location = new System.Drawing.Point(232, 59);
-		((Control)btnPickClient).Name = StringTable.GetString2(-1716918947);
-		((Control)btnPickClient).Size = new System.Drawing.Size(26, 23);
-		((Control)btnPickClient).TabIndex = 10;
-		((Control)btnPickClient).Click += new System.EventHandler(OnPickClientClick);
-		((Control)lookUpClient).Location = new System.Drawing.Point(106, 60);
-		((Control)lookUpClient).Name = StringTable.GetString2(-1716918964);
-		((DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit)lookUpClient.Properties).Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[]
+		btnPickClient.Location = new System.Drawing.Point(232, 59);
+		btnPickClient.Name = StringTable.GetString2(-1716918947);
+		btnPickClient.Size = new System.Drawing.Size(26, 23);
+		btnPickClient.TabIndex = 10;
+		btnPickClient.Click += new System.EventHandler(OnPickClientClick);
+		lookUpClient.Location = new System.Drawing.Point(106, 60);
+		lookUpClient.Name = StringTable.GetString2(-1716918964);
+		lookUpClient.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[]
 		{
 			new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)
 		});
-		((DevExpress.XtraEditors.Repository.RepositoryItem)lookUpClient.Properties).NullText = string.Empty;
-		((Control)lookUpClient).Size = new System.Drawing.Size(123, 20);
-		((Control)lookUpClient).TabIndex = 9;
-		((BaseEdit)lookUpClient).EditValueChanged += new System.EventHandler(OnClientChanged);
-		((DevExpress.Utils.AppearanceObject)lblClient.Appearance).TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
+		lookUpClient.Properties.NullText = string.Empty;
+		lookUpClient.Size = new System.Drawing.Size(123, 20);
+		lookUpClient.TabIndex = 9;
+		lookUpClient.EditValueChanged += new System.EventHandler(OnClientChanged);
+		lblClient.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
 		lblClient.AutoSizeMode = LabelAutoSizeMode.None;
-		((Control)lblClient).Location = new System.Drawing.Point(12, 63);
-		((Control)lblClient).Name = StringTable.GetString2(-1716764941);
-		((Control)lblClient).Size = new System.Drawing.Size(90, 13);
-		((Control)lblClient).TabIndex = 8;
-		((Control)lblClient).Text = StringTable.GetString2(-1716758595);
+		lblClient.Location = new System.Drawing.Point(12, 63);
+		lblClient.Name = StringTable.GetString2(-1716764941);
+		lblClient.Size = new System.Drawing.Size(90, 13);
+		lblClient.TabIndex = 8;
+		lblClient.Text = StringTable.GetString2(-1716758595);
 		lblCount.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right;
 		lblCount.Font = new System.Drawing.Font(StringTable.GetString2(-1716779505), 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
 		lblCount.Location = new System.Drawing.Point(458, 90);
@@ -863,21 +863,21 @@ public sealed class ReportFilterForm12 : XtraForm
 		lblCount.TabIndex = 18;
 		lblCount.Text = StringTable.GetString2(-1716738482);
 		lblCount.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-		((Control)gridControl).Dock = DockStyle.Fill;
-		((Control)gridControl).Location = new System.Drawing.Point(0, 119);
+		gridControl.Dock = DockStyle.Fill;
+		gridControl.Location = new System.Drawing.Point(0, 119);
 		gridControl.MainView = gridView;
-		((Control)gridControl).Name = StringTable.GetString2(-1716756042);
-		((DevExpress.XtraEditors.Container.EditorContainer)gridControl).RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[]
+		gridControl.Name = StringTable.GetString2(-1716756042);
+		gridControl.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[]
 		{
 			repoCheckSelect
 		});
-		((Control)gridControl).Size = new System.Drawing.Size(794, 265);
-		((Control)gridControl).TabIndex = 1;
+		gridControl.Size = new System.Drawing.Size(794, 265);
+		gridControl.TabIndex = 1;
 		gridControl.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[]
 		{
 			gridView
 		});
-		((DevExpress.XtraGrid.Views.Base.ColumnView)gridView).Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[]
+		gridView.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[]
 		{
 			colSelect,
 			colCode,
@@ -890,8 +890,8 @@ public sealed class ReportFilterForm12 : XtraForm
 			colActive,
 			colExtra
 		});
-		((DevExpress.XtraGrid.Views.Base.BaseView)gridView).GridControl = gridControl;
-		((DevExpress.XtraGrid.Views.Base.BaseView)gridView).Name = StringTable.GetString2(-1716756039);
+		gridView.GridControl = gridControl;
+		gridView.Name = StringTable.GetString2(-1716756039);
 		gridView.OptionsView.ShowGroupPanel = false;
 		gridView.PopupMenuShowing += new DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventHandler(OnGridPopupMenuShowing);
 		colSelect.AppearanceHeader.Options.UseTextOptions = true;
@@ -906,8 +906,8 @@ public sealed class ReportFilterForm12 : XtraForm
 		colSelect.Visible = true;
 		colSelect.VisibleIndex = 0;
 		colSelect.Width = 68;
-		((DevExpress.XtraEditors.Repository.RepositoryItem)repoCheckSelect).AutoHeight = false;
-		((DevExpress.XtraEditors.Repository.RepositoryItem)repoCheckSelect).Name = StringTable.GetString2(-1716918997);
+		repoCheckSelect.AutoHeight = false;
+		repoCheckSelect.Name = StringTable.GetString2(-1716918997);
 		colCode.AppearanceHeader.Options.UseTextOptions = true;
 		colCode.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
 		colCode.Caption = StringTable.GetString2(-1716705050);
@@ -954,8 +954,8 @@ public sealed class ReportFilterForm12 : XtraForm
 		colUnit.Visible = true;
 		colUnit.VisibleIndex = 4;
 		colUnit.Width = 80;
-		((DevExpress.Utils.AppearanceOptions)colValue.AppearanceCell.Options).UseTextOptions = true;
-		((DevExpress.Utils.AppearanceObject)colValue.AppearanceCell).TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
+		colValue.AppearanceCell.Options.UseTextOptions = true;
+		colValue.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
 		colValue.AppearanceHeader.Options.UseTextOptions = true;
 		colValue.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
 		colValue.Caption = StringTable.GetString2(-1716597278);
@@ -1000,9 +1000,9 @@ public sealed class ReportFilterForm12 : XtraForm
 		base.AutoScaleDimensions = new System.Drawing.SizeF(6f, 13f);
 		base.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 		base.ClientSize = new System.Drawing.Size(794, 420);
-		base.Controls.Add((Control)gridControl);
-		base.Controls.Add((Control)panelTop);
-		base.Controls.Add((Control)panelBottom);
+		base.Controls.Add(gridControl);
+		base.Controls.Add(panelTop);
+		base.Controls.Add(panelBottom);
 		base.Icon = (Icon)resources.GetObject(StringTable.GetString2(-1716764968));
 		base.Name = StringTable.GetString2(-1717464449);
 		base.ShowInTaskbar = false;
@@ -1011,10 +1011,10 @@ public sealed class ReportFilterForm12 : XtraForm
 		Load += new System.EventHandler(OnFormLoad);
 		Resize += new System.EventHandler(OnFormResize);
 		((System.ComponentModel.ISupportInitialize)panelBottom).EndInit();
-		((Control)panelBottom).ResumeLayout(false);
+		panelBottom.ResumeLayout(false);
 		panelRight.ResumeLayout(false);
 		((System.ComponentModel.ISupportInitialize)panelTop).EndInit();
-		((Control)panelTop).ResumeLayout(false);
+		panelTop.ResumeLayout(false);
 		((System.ComponentModel.ISupportInitialize)chkShowAll.Properties).EndInit();
 		((System.ComponentModel.ISupportInitialize)cboSortBy.Properties).EndInit();
 		((System.ComponentModel.ISupportInitialize)cboPeriod.Properties).EndInit();

@@ -86,7 +86,7 @@ public sealed class ReportFilterForm5 : DevExpress.XtraEditors.XtraForm
         {
             this.Text = "供应商收付款总表";
 
-            ((Control)labelControlI).Text = "客户/供应商";
+            labelControlI.Text = "客户/供应商";
 
             _rm1 = "S";
             _tms1 = LocaleAliasTable.BuildAliasEntry("供应商");
@@ -109,8 +109,8 @@ public sealed class ReportFilterForm5 : DevExpress.XtraEditors.XtraForm
         dtEndDate = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1);
         dtEndDate = dtEndDate.AddMonths(1).AddMilliseconds(-1.0);
 
-        ((BaseEdit)dateEdit2).EditValue = dtBeginDate;
-        ((BaseEdit)dateEdit1).EditValue = dtEndDate;
+        dateEdit2.EditValue = dtBeginDate;
+        dateEdit1.EditValue = dtEndDate;
 
         if (_tm1.Equals("客户"))
             _css.LoadTwoLookups(lookUpEdit2, lookUpEdit1, "shname_c");
@@ -218,12 +218,12 @@ public sealed class ReportFilterForm5 : DevExpress.XtraEditors.XtraForm
         // them.
         _sph.AddParameter("@" + iSystem.TMPBeginDate, dtBeginDate);
         _sph.AddParameter("@" + iSystem.TMPEndDate, dtEndDate);
-        _sph.AddParameter("@" + iSystem.TMPRMNAME, ((BaseEdit)textEditBPCODE1).EditValue);
-        _sph.AddParameter("@" + iSystem.TMPRMCODE, ((BaseEdit)textEditCNAME).EditValue);
-        _sph.AddParameter("@" + iSystem.TMPMBNAME, ((BaseEdit)lookUpEdit2).EditValue);
-        _sph.AddParameter("@" + iSystem.TMPMBCODE, ((BaseEdit)lookUpEdit1).EditValue);
-        _sph.AddParameter("@" + iSystem.TMPSMoneyType, ((BaseEdit)comboBoxControlSMoneyType).EditValue);
-        _sph.AddParameter("@" + iSystem.TMPFStype, ((BaseEdit)comboBoxControlFStype).EditValue);
+        _sph.AddParameter("@" + iSystem.TMPRMNAME, textEditBPCODE1.EditValue);
+        _sph.AddParameter("@" + iSystem.TMPRMCODE, textEditCNAME.EditValue);
+        _sph.AddParameter("@" + iSystem.TMPMBNAME, lookUpEdit2.EditValue);
+        _sph.AddParameter("@" + iSystem.TMPMBCODE, lookUpEdit1.EditValue);
+        _sph.AddParameter("@" + iSystem.TMPSMoneyType, comboBoxControlSMoneyType.EditValue);
+        _sph.AddParameter("@" + iSystem.TMPFStype, comboBoxControlFStype.EditValue);
         DTemp = null;
         // A non-zero return from FillTable is treated as failure, and the method stops before any
         // table is added. Zero means DTemp was filled.
@@ -354,19 +354,19 @@ public sealed class ReportFilterForm5 : DevExpress.XtraEditors.XtraForm
         string strwh = string.Empty;
 
         // The party filter applies only when both the code and the name boxes are filled.
-        if (!((Control)textEditBPCODE1).Text.Trim().Equals(string.Empty) && !((Control)textEditCNAME).Text.Trim().Equals(string.Empty))
+        if (!textEditBPCODE1.Text.Trim().Equals(string.Empty) && !textEditCNAME.Text.Trim().Equals(string.Empty))
         {
             strwh += StringTable.GetString2(-1716864294);
         }
-        if (!((Control)lookUpEdit2).Text.Trim().Equals(string.Empty) && !((Control)lookUpEdit2).Text.Trim().Equals(string.Empty))
+        if (!lookUpEdit2.Text.Trim().Equals(string.Empty) && !lookUpEdit2.Text.Trim().Equals(string.Empty))
         {
             strwh += StringTable.GetString2(-1716864355);
         }
-        if (!((Control)comboBoxControlSMoneyType).Text.Trim().Equals(string.Empty))
+        if (!comboBoxControlSMoneyType.Text.Trim().Equals(string.Empty))
         {
             strwh += StringTable.GetString2(-1716864432);
         }
-        if (!((Control)comboBoxControlFStype).Text.Trim().Equals(string.Empty))
+        if (!comboBoxControlFStype.Text.Trim().Equals(string.Empty))
         {
             strwh += StringTable.GetString2(-1716864478);
         }
@@ -395,12 +395,12 @@ public sealed class ReportFilterForm5 : DevExpress.XtraEditors.XtraForm
         _sph.SetCommandText(getACHList);
         _sph.AddParameter("@" + iSystem.TMPBeginDate, dtBeginDate);
         _sph.AddParameter("@" + iSystem.TMPEndDate, dtEndDate);
-        _sph.AddParameter("@" + iSystem.TMPRMNAME, ((BaseEdit)textEditBPCODE1).EditValue);
-        _sph.AddParameter("@" + iSystem.TMPRMCODE, ((BaseEdit)textEditCNAME).EditValue);
-        _sph.AddParameter("@" + iSystem.TMPMBNAME, ((BaseEdit)lookUpEdit2).EditValue);
-        _sph.AddParameter("@" + iSystem.TMPMBCODE, ((BaseEdit)lookUpEdit1).EditValue);
-        _sph.AddParameter("@" + iSystem.TMPSMoneyType, ((BaseEdit)comboBoxControlSMoneyType).EditValue);
-        _sph.AddParameter("@" + iSystem.TMPFStype, ((BaseEdit)comboBoxControlFStype).EditValue);
+        _sph.AddParameter("@" + iSystem.TMPRMNAME, textEditBPCODE1.EditValue);
+        _sph.AddParameter("@" + iSystem.TMPRMCODE, textEditCNAME.EditValue);
+        _sph.AddParameter("@" + iSystem.TMPMBNAME, lookUpEdit2.EditValue);
+        _sph.AddParameter("@" + iSystem.TMPMBCODE, lookUpEdit1.EditValue);
+        _sph.AddParameter("@" + iSystem.TMPSMoneyType, comboBoxControlSMoneyType.EditValue);
+        _sph.AddParameter("@" + iSystem.TMPFStype, comboBoxControlFStype.EditValue);
         DTemp = null;
         // On failure nothing is added, and the report then gets only the print header table.
         if (_sph.FillTable("和_ACH" + "XML", ref DTemp, true) > 0)
@@ -421,10 +421,10 @@ public sealed class ReportFilterForm5 : DevExpress.XtraEditors.XtraForm
         ReportRowTable rows = new ReportRowTable();
         string period = StringTable.GetString2(-1716755285) + dtBeginDate.ToString(StringTable.GetString2(-1716523078)) + "---" + dtEndDate.ToString(StringTable.GetString2(-1716523078));
         rows.AddRow(StringTable.GetString2(-1716754485), period);
-        rows.AddRow(StringTable.GetString2(-1716733936), ((Control)textEditBPCODE1).Text + "---" + ((Control)textEditCNAME).Text);
-        rows.AddRow(StringTable.GetString2(-1716733938), ((Control)lookUpEdit2).Text + "---" + ((Control)lookUpEdit1).Text);
-        rows.AddRow(StringTable.GetString2(-1716904430), ((Control)comboBoxControlSMoneyType).Text);
-        rows.AddRow(StringTable.GetString2(-1716904448), ((Control)comboBoxControlFStype).Text);
+        rows.AddRow(StringTable.GetString2(-1716733936), textEditBPCODE1.Text + "---" + textEditCNAME.Text);
+        rows.AddRow(StringTable.GetString2(-1716733938), lookUpEdit2.Text + "---" + lookUpEdit1.Text);
+        rows.AddRow(StringTable.GetString2(-1716904430), comboBoxControlSMoneyType.Text);
+        rows.AddRow(StringTable.GetString2(-1716904448), comboBoxControlFStype.Text);
         printTable = rows.ToDataTable();
         _ds.Tables.Add(printTable);
     }
@@ -505,7 +505,7 @@ public sealed class ReportFilterForm5 : DevExpress.XtraEditors.XtraForm
             _rpt.LoadDefaultTextByKey(lookUpEdit2, "shname_s");
         }
 
-        ((BaseEdit)lookUpEdit1).EditValue = ((Control)lookUpEdit2).Text;
+        lookUpEdit1.EditValue = lookUpEdit2.Text;
     }
 
     /// <summary>
@@ -513,7 +513,7 @@ public sealed class ReportFilterForm5 : DevExpress.XtraEditors.XtraForm
     /// </summary>
     private void lookUpEdit2EditValueChanged(object sender, EventArgs e)
     {
-        ((BaseEdit)lookUpEdit1).EditValue = ((BaseEdit)lookUpEdit2).EditValue;
+        lookUpEdit1.EditValue = lookUpEdit2.EditValue;
     }
 
     private void 买方名称2(object sender, EventArgs e)
@@ -544,7 +544,7 @@ public sealed class ReportFilterForm5 : DevExpress.XtraEditors.XtraForm
             _rpt.LoadComputedTextByKey(textEditBPCODE1, "供应商");
         }
 
-        ((BaseEdit)textEditCNAME).EditValue = ((Control)textEditBPCODE1).Text;
+        textEditCNAME.EditValue = textEditBPCODE1.Text;
     }
 
     /// <summary>
@@ -553,7 +553,7 @@ public sealed class ReportFilterForm5 : DevExpress.XtraEditors.XtraForm
     /// </summary>
     private void textEditBPCODE1EditValueChanged(object sender, EventArgs e)
     {
-        ((BaseEdit)textEditCNAME).EditValue = ((BaseEdit)textEditBPCODE1).EditValue;
+        textEditCNAME.EditValue = textEditBPCODE1.EditValue;
     }
 
     private void 卖方名称2(object sender, EventArgs e)
