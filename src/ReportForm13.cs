@@ -57,21 +57,21 @@ public sealed class ReportForm13 : DevExpress.XtraEditors.XtraForm
         this.logoPicture.Image = SettingsStore.FooterImage;
         this.logoWidthSpin.Value = (decimal)Settings2.PageSize;
 
-        ((System.Collections.CollectionBase)(this.printerKindCombo.Properties.Items)).Clear();
+        this.printerKindCombo.Properties.Items.Clear();
         this.printerKindCombo.Properties.Items.Add(StringTable.GetString2(-1716522984));
         this.printerKindCombo.Properties.Items.Add(StringTable.GetString2(-1716521994));
         this.printerKindCombo.Properties.Items.Add(StringTable.GetString2(-1716522008));
 
-        ((System.Collections.CollectionBase)(this.paperSizeCombo.Properties.Items)).Clear();
+        this.paperSizeCombo.Properties.Items.Clear();
         this.paperSizeCombo.Properties.Items.Add(StringTable.GetString2(-1716522039));
         this.paperSizeCombo.Properties.Items.Add(StringTable.GetString2(-1716522077));
         this.paperSizeCombo.Properties.Items.Add(StringTable.GetString2(-1716522083));
 
-        ((System.Collections.CollectionBase)(this.paperModeCombo.Properties.Items)).Clear();
+        this.paperModeCombo.Properties.Items.Clear();
         this.paperModeCombo.Properties.Items.Add(StringTable.GetString2(-1716522121));
         this.paperModeCombo.Properties.Items.Add(StringTable.GetString2(-1716522137));
 
-        ((System.Collections.CollectionBase)(this.orientationCombo.Properties.Items)).Clear();
+        this.orientationCombo.Properties.Items.Clear();
         this.orientationCombo.Properties.Items.Add(StringTable.GetString2(-1716522136));
         this.orientationCombo.Properties.Items.Add(StringTable.GetString2(-1716522171));
 
@@ -85,24 +85,24 @@ public sealed class ReportForm13 : DevExpress.XtraEditors.XtraForm
         this.receiptModeCombo.Properties.Items.Add(StringTable.GetString2(-1716521305));
         this.receiptModeCombo.Properties.Items.Add(StringTable.GetString2(-1716522180));
 
-        ((System.Collections.CollectionBase)(this.fontTypeCombo.Properties.Items)).Clear();
+        this.fontTypeCombo.Properties.Items.Clear();
         this.fontTypeCombo.Properties.Items.Add(StringTable.GetString2(-1716522235));
         this.fontTypeCombo.Properties.Items.Add(StringTable.GetString2(-1716522254));
         this.fontTypeCombo.Properties.Items.Add(StringTable.GetString2(-1716522268));
 
-        ((System.Collections.CollectionBase)(this.paperCutCombo.Properties.Items)).Clear();
+        this.paperCutCombo.Properties.Items.Clear();
         this.paperCutCombo.Properties.Items.Add(StringTable.GetString2(-1716521592));
         this.paperCutCombo.Properties.Items.Add(StringTable.GetString2(-1716522274));
 
-        ((System.Collections.CollectionBase)(this.cashDrawerCombo.Properties.Items)).Clear();
+        this.cashDrawerCombo.Properties.Items.Clear();
         this.cashDrawerCombo.Properties.Items.Add(StringTable.GetString2(-1716521592));
         this.cashDrawerCombo.Properties.Items.Add(StringTable.GetString2(-1716522274));
 
-        ((System.Collections.CollectionBase)(this.scaleCombo.Properties.Items)).Clear();
+        this.scaleCombo.Properties.Items.Clear();
         this.scaleCombo.Properties.Items.Add(StringTable.GetString2(-1716521592));
         this.scaleCombo.Properties.Items.Add(StringTable.GetString2(-1716522274));
 
-        ((System.Collections.CollectionBase)(this.drawerTypeCombo.Properties.Items)).Clear();
+        this.drawerTypeCombo.Properties.Items.Clear();
         this.drawerTypeCombo.Properties.Items.Add(StringTable.GetString2(-1716521039));
         this.drawerTypeCombo.Properties.Items.Add(StringTable.GetString2(-1716521601));
         this.drawerTypeCombo.Properties.Items.Add(StringTable.GetString2(-1716521067));
@@ -110,19 +110,19 @@ public sealed class ReportForm13 : DevExpress.XtraEditors.XtraForm
         // when nothing is stored.
         this.drawerTypeCombo.EditValue = StringTable.GetString2(-1716521039);
 
-        ((System.Collections.CollectionBase)(this.copiesCombo.Properties.Items)).Clear();
+        this.copiesCombo.Properties.Items.Clear();
         // Copies are offered as text "1" through "25", and the chosen text is what gets saved.
         for (int n = 1; n <= 25; n++)
         {
             this.copiesCombo.Properties.Items.Add(n.ToString());
         }
 
-        ((System.Collections.CollectionBase)(this.feedLinesCombo.Properties.Items)).Clear();
+        this.feedLinesCombo.Properties.Items.Clear();
         this.feedLinesCombo.Properties.Items.Add(StringTable.GetString2(-1716777903));
         this.feedLinesCombo.Properties.Items.Add(StringTable.GetString2(-1716766739));
         this.feedLinesCombo.Properties.Items.Add(StringTable.GetString2(-1716766763));
 
-        ((System.Collections.CollectionBase)(this.printOptionCombo.Properties.Items)).Clear();
+        this.printOptionCombo.Properties.Items.Clear();
         this.printOptionCombo.Properties.Items.Add(StringTable.GetString2(-1716522302));
         this.printOptionCombo.Properties.Items.Add(StringTable.GetString2(-1716522316));
 
@@ -161,17 +161,17 @@ public sealed class ReportForm13 : DevExpress.XtraEditors.XtraForm
         showPageNumbersCheck.Checked = Settings2.ShowPageNumbers;
         multiSelectCheck.Checked = Settings2.IsMultiSelect;
         selectableCheck.Checked = Settings2.IsSelectable;
-        ((BaseControl)(this.infoMemo)).Text = StringTable.GetString2(-1716522330);
+        this.infoMemo.Text = StringTable.GetString2(-1716522330);
 
         // Footer display and licence level can each disable the five template designers, whatever
         // the printer kind.
         if (!Settings2.ShowFooter)
         {
-            ((Control)(this.designButton1)).Enabled = false;
-            ((Control)(this.designButton2)).Enabled = false;
-            ((Control)(this.designButton3)).Enabled = false;
-            ((Control)(this.designButton4)).Enabled = false;
-            ((Control)(this.designButton5)).Enabled = false;
+            this.designButton1.Enabled = false;
+            this.designButton2.Enabled = false;
+            this.designButton3.Enabled = false;
+            this.designButton4.Enabled = false;
+            this.designButton5.Enabled = false;
         }
         if (LicenseInfo.CurrentMode == LicenseInfo.AccessLevel.Limited)
         {
@@ -192,13 +192,13 @@ public sealed class ReportForm13 : DevExpress.XtraEditors.XtraForm
     {
         if (cashDrawerCombo.Text.Equals(StringTable.GetString2(-1716522274)))
         {
-            ((Control)(this.drawerPortCombo)).Enabled = false;
-            ((Control)(this.drawerTypeCombo)).Enabled = false;
+            this.drawerPortCombo.Enabled = false;
+            this.drawerTypeCombo.Enabled = false;
         }
         else
         {
-            ((Control)(this.drawerPortCombo)).Enabled = true;
-            ((Control)(this.drawerTypeCombo)).Enabled = true;
+            this.drawerPortCombo.Enabled = true;
+            this.drawerTypeCombo.Enabled = true;
             DrawerTypeChanged(null, null);
         }
     }
@@ -212,7 +212,7 @@ public sealed class ReportForm13 : DevExpress.XtraEditors.XtraForm
                             if (drawerTypeCombo.Text.Equals(StringTable.GetString2(-1716521039))) 
             {
                 drawerPortCombo.EditValue = string.Empty;
-                ((System.Collections.CollectionBase)(this.drawerPortCombo.Properties.Items)).Clear();
+                this.drawerPortCombo.Properties.Items.Clear();
                 drawerPortCombo.Properties.Items.Add(StringTable.GetString2(-1716521053));
                 this.drawerPortCombo.Properties.Items.Add(StringTable.GetString2(-1716520658));
                 this.drawerPortCombo.Properties.Items.Add(StringTable.GetString2(-1716520685));
@@ -252,7 +252,7 @@ public sealed class ReportForm13 : DevExpress.XtraEditors.XtraForm
         if (drawerTypeCombo.Text.Equals(StringTable.GetString2(-1716521601)))
         {
             drawerPortCombo.EditValue = string.Empty;
-            ((System.Collections.CollectionBase)(this.drawerPortCombo.Properties.Items)).Clear();
+            this.drawerPortCombo.Properties.Items.Clear();
             drawerPortCombo.Properties.Items.Add(StringTable.GetString2(-1716777903));
             this.drawerPortCombo.Properties.Items.Add(StringTable.GetString2(-1716766739));
             this.drawerPortCombo.Properties.Items.Add(StringTable.GetString2(-1716766763));
@@ -267,7 +267,7 @@ public sealed class ReportForm13 : DevExpress.XtraEditors.XtraForm
         if (drawerTypeCombo.Text.Equals(StringTable.GetString2(-1716521067)))
         {
             drawerPortCombo.EditValue = string.Empty;
-            ((System.Collections.CollectionBase)(this.drawerPortCombo.Properties.Items)).Clear();
+            this.drawerPortCombo.Properties.Items.Clear();
             // This list is the first branch's list without its leading entry, so the
             // print-through-printer option is not offered for this type.
             drawerPortCombo.Properties.Items.Add(StringTable.GetString2(-1716520658));
@@ -506,7 +506,7 @@ public sealed class ReportForm13 : DevExpress.XtraEditors.XtraForm
     {
         DataTable vtbl = dbHelper.Query(StringTable.GetString2(-1716521732));
 
-        ((System.Collections.CollectionBase)(this.numeratorCombo.Properties.Items)).Clear();
+        this.numeratorCombo.Properties.Items.Clear();
 
         foreach (DataRow dr in vtbl.Rows)
         {
@@ -940,7 +940,7 @@ public sealed class ReportForm13 : DevExpress.XtraEditors.XtraForm
     {
         // A cleared picture is saved as a null footer image, and SaveSettings passes null to
         // ImageToBytes.
-        this.logoPicture.Image = (Image)null;
+        this.logoPicture.Image = null;
     }
 
     /// <summary>

@@ -201,7 +201,7 @@ public sealed class ReportForm32 : XtraForm
 		gDrop = new RepositoryItemComboBox();
 		grePCost = new RepositoryItemTextEdit();
 		((System.ComponentModel.ISupportInitialize)pcBottom).BeginInit();
-		((System.Windows.Forms.Control)pcBottom).SuspendLayout();
+		pcBottom.SuspendLayout();
 		pcRight.SuspendLayout();
 		((System.ComponentModel.ISupportInitialize)gcProduct).BeginInit();
 		((System.ComponentModel.ISupportInitialize)gvProduct).BeginInit();
@@ -213,36 +213,36 @@ public sealed class ReportForm32 : XtraForm
 		((System.ComponentModel.ISupportInitialize)grePCost).BeginInit();
 		base.SuspendLayout();
 		pcBottom.BorderStyle =  BorderStyles.NoBorder;
-		((System.Windows.Forms.Control)pcBottom).Controls.Add((System.Windows.Forms.Control)(object)btInsert);
-		((System.Windows.Forms.Control)pcBottom).Controls.Add((System.Windows.Forms.Control)(object)btDelete);
-		((System.Windows.Forms.Control)pcBottom).Controls.Add((System.Windows.Forms.Control)(object)btNew);
-		((System.Windows.Forms.Control)pcBottom).Controls.Add((System.Windows.Forms.Control)pcRight);
-		((System.Windows.Forms.Control)pcBottom).Dock = System.Windows.Forms.DockStyle.Bottom;
-		((System.Windows.Forms.Control)pcBottom).Location = new System.Drawing.Point(0, 314);
-		((System.Windows.Forms.Control)pcBottom).Name = "pc_bottom";
-		((System.Windows.Forms.Control)pcBottom).Size = new System.Drawing.Size(866, 36);
-		((System.Windows.Forms.Control)pcBottom).TabIndex = 37;
+		pcBottom.Controls.Add((System.Windows.Forms.Control)(object)btInsert);
+		pcBottom.Controls.Add((System.Windows.Forms.Control)(object)btDelete);
+		pcBottom.Controls.Add((System.Windows.Forms.Control)(object)btNew);
+		pcBottom.Controls.Add(pcRight);
+		pcBottom.Dock = System.Windows.Forms.DockStyle.Bottom;
+		pcBottom.Location = new System.Drawing.Point(0, 314);
+		pcBottom.Name = "pc_bottom";
+		pcBottom.Size = new System.Drawing.Size(866, 36);
+		pcBottom.TabIndex = 37;
 		btInsert.Image = (Image)componentResourceManager.GetObject("bt_insert.Image");
-		((System.Windows.Forms.Control)btInsert).Location = new System.Drawing.Point(98, 6);
-		((System.Windows.Forms.Control)btInsert).Name = "bt_insert";
-		((System.Windows.Forms.Control)btInsert).Size = new System.Drawing.Size(84, 24);
-		((System.Windows.Forms.Control)btInsert).TabIndex = 6;
-		((System.Windows.Forms.Control)btInsert).Text = "                          ";
-		((System.Windows.Forms.Control)btInsert).Click += (System.EventHandler)OnEditClick;
+		btInsert.Location = new System.Drawing.Point(98, 6);
+		btInsert.Name = "bt_insert";
+		btInsert.Size = new System.Drawing.Size(84, 24);
+		btInsert.TabIndex = 6;
+		btInsert.Text = "                          ";
+		btInsert.Click += OnEditClick;
 		btDelete.Image = (Image)componentResourceManager.GetObject("bt_delete.Image");
-		((System.Windows.Forms.Control)btDelete).Location = new System.Drawing.Point(188, 6);
-		((System.Windows.Forms.Control)btDelete).Name = "bt_delete";
-		((System.Windows.Forms.Control)btDelete).Size = new System.Drawing.Size(84, 24);
-		((System.Windows.Forms.Control)btDelete).TabIndex = 7;
-		((System.Windows.Forms.Control)btDelete).Text = "                         ";
-		((System.Windows.Forms.Control)btDelete).Click += (System.EventHandler)OnDeleteClick;
+		btDelete.Location = new System.Drawing.Point(188, 6);
+		btDelete.Name = "bt_delete";
+		btDelete.Size = new System.Drawing.Size(84, 24);
+		btDelete.TabIndex = 7;
+		btDelete.Text = "                         ";
+		btDelete.Click += OnDeleteClick;
 		btNew.Image = (Image)componentResourceManager.GetObject("bt_new.Image");
-		((System.Windows.Forms.Control)btNew).Location = new System.Drawing.Point(8, 6);
-		((System.Windows.Forms.Control)btNew).Name = "bt_new";
-		((System.Windows.Forms.Control)btNew).Size = new System.Drawing.Size(84, 24);
-		((System.Windows.Forms.Control)btNew).TabIndex = 5;
-		((System.Windows.Forms.Control)btNew).Text = "                         ";
-		((System.Windows.Forms.Control)btNew).Click += (System.EventHandler)OnNewClick;
+		btNew.Location = new System.Drawing.Point(8, 6);
+		btNew.Name = "bt_new";
+		btNew.Size = new System.Drawing.Size(84, 24);
+		btNew.TabIndex = 5;
+		btNew.Text = "                         ";
+		btNew.Click += OnNewClick;
 		pcRight.Controls.Add((System.Windows.Forms.Control)(object)btExit);
 		pcRight.Dock = System.Windows.Forms.DockStyle.Right;
 		pcRight.Location = new System.Drawing.Point(759, 0);
@@ -250,22 +250,22 @@ public sealed class ReportForm32 : XtraForm
 		pcRight.Size = new System.Drawing.Size(107, 36);
 		pcRight.TabIndex = 2;
 		btExit.Image = (Image)componentResourceManager.GetObject("bt_exit.Image");
-		((System.Windows.Forms.Control)btExit).Location = new System.Drawing.Point(17, 6);
-		((System.Windows.Forms.Control)btExit).Name = "bt_exit";
-		((System.Windows.Forms.Control)btExit).Size = new System.Drawing.Size(84, 24);
-		((System.Windows.Forms.Control)btExit).TabIndex = 0;
-		((System.Windows.Forms.Control)btExit).Text = "                         ";
-		((System.Windows.Forms.Control)btExit).Click += (System.EventHandler)OnExitClick;
+		btExit.Location = new System.Drawing.Point(17, 6);
+		btExit.Name = "bt_exit";
+		btExit.Size = new System.Drawing.Size(84, 24);
+		btExit.TabIndex = 0;
+		btExit.Text = "                         ";
+		btExit.Click += OnExitClick;
 		pcTop.Dock = System.Windows.Forms.DockStyle.Top;
 		pcTop.Location = new System.Drawing.Point(0, 0);
 		pcTop.Name = "pc_top";
 		pcTop.Size = new System.Drawing.Size(866, 12);
 		pcTop.TabIndex = 38;
-		((System.Windows.Forms.Control)gcProduct).Dock = System.Windows.Forms.DockStyle.Fill;
-		((System.Windows.Forms.Control)gcProduct).Location = new System.Drawing.Point(0, 12);
-		gcProduct.MainView = (DevExpress.XtraGrid.Views.Base.BaseView)gvProduct;
-		((System.Windows.Forms.Control)gcProduct).Name = "gc_product";
-		((DevExpress.XtraEditors.Container.EditorContainer)gcProduct).RepositoryItems.AddRange(new RepositoryItem[6]
+		gcProduct.Dock = System.Windows.Forms.DockStyle.Fill;
+		gcProduct.Location = new System.Drawing.Point(0, 12);
+		gcProduct.MainView = gvProduct;
+		gcProduct.Name = "gc_product";
+		gcProduct.RepositoryItems.AddRange(new RepositoryItem[6]
 		{
 			gDrop,
 			grePCost,
@@ -274,13 +274,13 @@ public sealed class ReportForm32 : XtraForm
 			grepSRev,
 			greLabel
 		});
-		((System.Windows.Forms.Control)gcProduct).Size = new System.Drawing.Size(866, 302);
-		((System.Windows.Forms.Control)gcProduct).TabIndex = 39;
+		gcProduct.Size = new System.Drawing.Size(866, 302);
+		gcProduct.TabIndex = 39;
 		gcProduct.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[1]
 		{
 			gvProduct
 		});
-		((DevExpress.XtraGrid.Views.Base.ColumnView)gvProduct).Columns.AddRange(new GridColumn[11]
+		gvProduct.Columns.AddRange(new GridColumn[11]
 		{
 			gDel,
 			gPName,
@@ -294,10 +294,10 @@ public sealed class ReportForm32 : XtraForm
 			gLabel,
 			gPath
 		});
-		((DevExpress.XtraGrid.Views.Base.BaseView)gvProduct).GridControl = gcProduct;
-		((DevExpress.XtraGrid.Views.Base.BaseView)gvProduct).Name = "gv_product";
+		gvProduct.GridControl = gcProduct;
+		gvProduct.Name = "gv_product";
 		gvProduct.OptionsView.ShowGroupPanel = false;
-		gvProduct.PopupMenuShowing += (DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventHandler)OnGridPopupMenuShowing;
+		gvProduct.PopupMenuShowing += OnGridPopupMenuShowing;
 		gDel.Caption = "ลบ";
 		gDel.FieldName = "P_ID";
 		gDel.Name = "g_del";
@@ -478,7 +478,7 @@ public sealed class ReportForm32 : XtraForm
 		gPath.VisibleIndex = 9;
 		gPath.Width = 40;
 		gDrop.AutoHeight = false;
-		((RepositoryItemButtonEdit)gDrop).Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[1]
+		gDrop.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[1]
 		{
 			new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)
 		});
@@ -493,14 +493,14 @@ public sealed class ReportForm32 : XtraForm
 		base.AutoScaleDimensions = new System.Drawing.SizeF(6f, 13f);
 		base.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 		base.ClientSize = new System.Drawing.Size(866, 350);
-		base.Controls.Add((System.Windows.Forms.Control)gcProduct);
-		base.Controls.Add((System.Windows.Forms.Control)pcTop);
-		base.Controls.Add((System.Windows.Forms.Control)pcBottom);
+		base.Controls.Add(gcProduct);
+		base.Controls.Add(pcTop);
+		base.Controls.Add(pcBottom);
 		base.Name = "frm_product_stock_detail_edit";
 		Text = "จัดการข้อมูลสินค้า";
 		Load += new System.EventHandler(OnFormLoad);
 		((System.ComponentModel.ISupportInitialize)pcBottom).EndInit();
-		((System.Windows.Forms.Control)pcBottom).ResumeLayout(false);
+		pcBottom.ResumeLayout(false);
 		pcRight.ResumeLayout(false);
 		((System.ComponentModel.ISupportInitialize)gcProduct).EndInit();
 		((System.ComponentModel.ISupportInitialize)gvProduct).EndInit();

@@ -271,8 +271,8 @@ public sealed class ReportForm34 : XtraForm
 
         this.clsRegDBClass.SetCommandText(sqst);
 
-        this.clsRegDBClass.AddParameter( StringTable.GetString2(-1716755217), (object)this.dtPrdFromM );
-        this.clsRegDBClass.AddParameter( StringTable.GetString2(-1716774203), (object)this.dtPrdToM );
+        this.clsRegDBClass.AddParameter( StringTable.GetString2(-1716755217), this.dtPrdFromM );
+        this.clsRegDBClass.AddParameter( StringTable.GetString2(-1716774203), this.dtPrdToM );
         this.clsRegDBClass.AddParameter( StringTable.GetString2(-1716880523), this.txtCustomerNo.EditValue );
         this.clsRegDBClass.AddParameter( StringTable.GetString2(-1716706921), this.tcCustomerNo.EditValue );
         this.clsRegDBClass.AddParameter( StringTable.GetString2(-1716880520), this.cbLbrCountry.EditValue );

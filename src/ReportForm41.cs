@@ -162,7 +162,7 @@ public sealed class ReportForm41 : DevExpress.XtraEditors.XtraForm
         string retValue = string.Empty;
         // The agency condition is only added when a specific agency is picked. "全部" is appended as
         // the last combo item in initValue and means no agency filter.
-        if (!((Control)lookUpEdit).Text.Equals("全部"))
+        if (!lookUpEdit.Text.Equals("全部"))
         {
             retValue += " and is_enterprises = @PRO_ENTERPRISE_NO ";
         }
