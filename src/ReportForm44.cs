@@ -131,19 +131,19 @@ public sealed class ReportForm44 : DevExpress.XtraEditors.XtraForm
         string filter = string.Empty;
         // Employee and group filters are added only when both ends of the range are filled; a
         // half-filled range applies no filter on that field.
-        if (!((Control)this.employeeFromTextEdit).Text.Trim().Equals(string.Empty) && !((Control)this.employeeToTextEdit).Text.Trim().Equals(string.Empty))
+        if (!this.employeeFromTextEdit.Text.Trim().Equals(string.Empty) && !this.employeeToTextEdit.Text.Trim().Equals(string.Empty))
         {
             filter += StringTable.GetString2(-1716864294);
         }
-        if (!((Control)this.groupFromLookUp).Text.Trim().Equals(string.Empty) && !((Control)this.groupToLookUp).Text.Trim().Equals(string.Empty))
+        if (!this.groupFromLookUp.Text.Trim().Equals(string.Empty) && !this.groupToLookUp.Text.Trim().Equals(string.Empty))
         {
             filter += StringTable.GetString2(-1716864355);
         }
-        if (!((Control)this.statusComboBox).Text.Trim().Equals(string.Empty))
+        if (!this.statusComboBox.Text.Trim().Equals(string.Empty))
         {
             filter += StringTable.GetString2(-1716864432);
         }
-        if (!((Control)this.categoryComboBox).Text.Trim().Equals(string.Empty))
+        if (!this.categoryComboBox.Text.Trim().Equals(string.Empty))
         {
             filter += StringTable.GetString2(-1716864478);
         }
