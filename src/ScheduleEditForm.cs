@@ -657,12 +657,12 @@ public sealed class ScheduleEditForm : DevExpress.XtraEditors.XtraForm
             jenis = string.Empty; kode = string.Empty; satuan = string.Empty;
             try
             {
-                jenis = ((object)gridViewItems.GetRowCellValue(i,
-                    StringTable.GetString2(-1716729436))).ToString();
-                kode = ((object)gridViewItems.GetRowCellValue(i,
-                    StringTable.GetString2(-1716559853))).ToString();
-                satuan = ((object)gridViewItems.GetRowCellValue(i,
-                    StringTable.GetString2(-1716558863))).ToString();
+                jenis = gridViewItems.GetRowCellValue(i,
+                    StringTable.GetString2(-1716729436)).ToString();
+                kode = gridViewItems.GetRowCellValue(i,
+                    StringTable.GetString2(-1716559853)).ToString();
+                satuan = gridViewItems.GetRowCellValue(i,
+                    StringTable.GetString2(-1716558863)).ToString();
             }
             catch (Exception)
             {
@@ -672,7 +672,7 @@ public sealed class ScheduleEditForm : DevExpress.XtraEditors.XtraForm
             sql.AddCondition(StringTable.GetString2(-1716559268), StringTable.GetString2(-1716768230), kode, StringTable.GetString2(-1716711917));
             sql.AddCondition(StringTable.GetString2(-1716559302), StringTable.GetString2(-1716768230), satuan, StringTable.GetString2(-1716711917));
             sql.AddCondition(StringTable.GetString2(-1716708739), StringTable.GetString2(-1716768230),
-                ((System.Object)(txtCode.EditValue)).ToString().Trim(), StringTable.GetString2(-1716768566));
+                txtCode.EditValue.ToString().Trim(), StringTable.GetString2(-1716768566));
             sql.EndQuery();
         }
         if (sql.ExecuteAll(out errmsg) == 0)
@@ -707,8 +707,8 @@ public sealed class ScheduleEditForm : DevExpress.XtraEditors.XtraForm
     private void gridViewItems_CellValueChanged(object sender, CellValueChangedEventArgs e)
     {
         string filt = string.Empty;
-        try { filt = ((object)gridViewItems.GetRowCellValue(e.RowHandle,
-            StringTable.GetString2(-1716737392))).ToString(); }
+        try { filt = gridViewItems.GetRowCellValue(e.RowHandle,
+            StringTable.GetString2(-1716737392)).ToString(); }
         catch (Exception) { }
         // Only the two flag columns are editable, so these are the only edits that need a status
         // change.

@@ -113,7 +113,7 @@ public sealed partial class SearchForm2 : DevExpress.XtraEditors.XtraForm {
 
 		objPenjagaan.SetSql(strSQLHitung);
 		if (!txtCabang.Equals(string.Empty)) {
-			objPenjagaan.AddParameter("TXTCABANG", (Object)("%" + txtCabang + "%"));
+			objPenjagaan.AddParameter("TXTCABANG", "%" + txtCabang + "%");
 		}
 
 		DataTable dtStatusMenuSkrg = null;
@@ -182,7 +182,7 @@ public sealed partial class SearchForm2 : DevExpress.XtraEditors.XtraForm {
 
 		objpb.SetSql(injecCari);
 		if (!txtCabang.Equals(string.Empty)) {
-			objpb.AddParameter("TXTCABANG", (Object)("%" + txtCabang + "%"));
+			objpb.AddParameter("TXTCABANG", "%" + txtCabang + "%");
 		}
 
 		dtStatusMenuSkrg = null;
@@ -246,13 +246,13 @@ public sealed partial class SearchForm2 : DevExpress.XtraEditors.XtraForm {
 		}
 
 		objLaporan.SetSql(strSQL);
-		objLaporan.AddParameter(StringTable.GetString2(-1716729135), (Object)("%" + idJual + "%"));
-		objLaporan.AddParameter(StringTable.GetString2(-1716755217), (Object)tgl1New);
-		objLaporan.AddParameter(StringTable.GetString2(-1716774203), (Object)tgl2New);
+		objLaporan.AddParameter(StringTable.GetString2(-1716729135), "%" + idJual + "%");
+		objLaporan.AddParameter(StringTable.GetString2(-1716755217), tgl1New);
+		objLaporan.AddParameter(StringTable.GetString2(-1716774203), tgl2New);
 		// The branch parameter is added only when the branch box has text, the same test
 		// transSMSemyaCab uses to add the condition that refers to it.
 		if (!cariCabang.Equals(string.Empty)) {
-			objLaporan.AddParameter(StringTable.GetString2(-1717024382), (Object)("%" + cariCabang + "%"));
+			objLaporan.AddParameter(StringTable.GetString2(-1717024382), "%" + cariCabang + "%");
 		}
 
 		tbDetail = null;
