@@ -106,7 +106,7 @@ public sealed class ServerSearchForm : DevExpress.XtraEditors.XtraForm
 
 	private int ConnectSelected()
 	{
-		this.connection = new DbConnectionHelper(((DevExpress.XtraEditors.BaseListBoxControl)this.databaseListBox).SelectedValue.ToString(), Settings2.ColumnTwo, Settings2.ColumnOne, this.serverComboBox.Text.Trim(), Convert.ToInt32(this.portSpinEdit.Value));
+		this.connection = new DbConnectionHelper(this.databaseListBox.SelectedValue.ToString(), Settings2.ColumnTwo, Settings2.ColumnOne, this.serverComboBox.Text.Trim(), Convert.ToInt32(this.portSpinEdit.Value));
 		// The server and database names are stored even when opening the connection fails.
 		int result = this.connection.OpenConnection(true);
 		this.serverName = this.serverComboBox.Text.Trim();
@@ -203,12 +203,12 @@ public sealed class ServerSearchForm : DevExpress.XtraEditors.XtraForm
 
 	private void FillDatabaseList()
 	{
-		((DevExpress.XtraEditors.BaseImageListBoxControl)this.databaseListBox).Items.Clear();
+		this.databaseListBox.Items.Clear();
 		foreach (string value in this.databaseNames)
 		{
-			((DevExpress.XtraEditors.BaseImageListBoxControl)this.databaseListBox).Items.Add(value, 0);
+			this.databaseListBox.Items.Add(value, 0);
 		}
-		((DevExpress.XtraEditors.BaseListBoxControl)this.databaseListBox).SelectedValue = Settings2.FooterValue;
+		this.databaseListBox.SelectedValue = Settings2.FooterValue;
 	}
 
 	private void SearchDatabases()
@@ -256,7 +256,7 @@ public sealed class ServerSearchForm : DevExpress.XtraEditors.XtraForm
 
 	private void OnFormLoad(object sender, EventArgs e)
 	{
-		((DevExpress.XtraEditors.BaseEdit)this.serverComboBox).EditValue = string.Empty;
+		this.serverComboBox.EditValue = string.Empty;
 		this.statusLabel.Text = string.Empty;
 		LoadDatabaseNames(this.serverComboBox);
 	}
@@ -271,7 +271,7 @@ public sealed class ServerSearchForm : DevExpress.XtraEditors.XtraForm
 
 	private void OnOkClick(object sender, EventArgs e)
 	{
-		if (((DevExpress.XtraEditors.BaseListBoxControl)this.databaseListBox).SelectedIndex == -1)
+		if (this.databaseListBox.SelectedIndex == -1)
 		{
 			MessageBox.Show(StringTable.GetString2(-1716618442), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			return;
@@ -331,7 +331,7 @@ public sealed class ServerSearchForm : DevExpress.XtraEditors.XtraForm
 		if (pickResult == 0)
 		{
 			this.serverComboBox.Text = picker.SelectedName();
-			((DevExpress.XtraEditors.BaseImageListBoxControl)this.databaseListBox).Items.Clear();
+			this.databaseListBox.Items.Clear();
 		}
 	}
 
@@ -416,38 +416,38 @@ public sealed class ServerSearchForm : DevExpress.XtraEditors.XtraForm
 		((System.ComponentModel.ISupportInitialize)this.serverComboBox.Properties).BeginInit();
 		base.SuspendLayout();
 		((DevExpress.Utils.AppearanceObject)this.serverLabel.Appearance).Font = new Font(StringTable.GetString2(-1716779505), 9f, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
-		((DevExpress.Utils.AppearanceObject)this.serverLabel.Appearance).TextOptions.VAlignment = VertAlignment.Top;
-		((DevExpress.Utils.AppearanceObject)this.serverLabel.Appearance).TextOptions.WordWrap = WordWrap.NoWrap;
+		this.serverLabel.Appearance.TextOptions.VAlignment = VertAlignment.Top;
+		this.serverLabel.Appearance.TextOptions.WordWrap = WordWrap.NoWrap;
 		this.serverLabel.AutoSizeMode = LabelAutoSizeMode.Vertical;
-		((Control)this.serverLabel).Location = new Point(68, 90);
-		((Control)this.serverLabel).Name = StringTable.GetString2(-1716764885);
-		((Control)this.serverLabel).Size = new Size(81, 42);
-		((Control)this.serverLabel).TabIndex = 2;
-		((Control)this.serverLabel).Text = StringTable.GetString2(-1716618469);
+		this.serverLabel.Location = new Point(68, 90);
+		this.serverLabel.Name = StringTable.GetString2(-1716764885);
+		this.serverLabel.Size = new Size(81, 42);
+		this.serverLabel.TabIndex = 2;
+		this.serverLabel.Text = StringTable.GetString2(-1716618469);
 		((DevExpress.Utils.AppearanceObject)this.databaseLabel.Appearance).Font = new Font(StringTable.GetString2(-1716779505), 9f, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
-		((DevExpress.Utils.AppearanceObject)this.databaseLabel.Appearance).TextOptions.HAlignment = HorzAlignment.Far;
+		this.databaseLabel.Appearance.TextOptions.HAlignment = HorzAlignment.Far;
 		this.databaseLabel.AutoSizeMode = LabelAutoSizeMode.Vertical;
-		((Control)this.databaseLabel).Location = new Point(51, 230);
-		((Control)this.databaseLabel).Name = StringTable.GetString2(-1716764941);
-		((Control)this.databaseLabel).Size = new Size(87, 17);
-		((Control)this.databaseLabel).TabIndex = 10;
-		((Control)this.databaseLabel).Text = StringTable.GetString2(-1716618512);
-		((DevExpress.XtraEditors.BaseEdit)this.portSpinEdit).EditValue = new decimal(new int[]
+		this.databaseLabel.Location = new Point(51, 230);
+		this.databaseLabel.Name = StringTable.GetString2(-1716764941);
+		this.databaseLabel.Size = new Size(87, 17);
+		this.databaseLabel.TabIndex = 10;
+		this.databaseLabel.Text = StringTable.GetString2(-1716618512);
+		this.portSpinEdit.EditValue = new decimal(new int[]
 		{
 			5444,
 			0,
 			0,
 			0
 		});
-		((Control)this.portSpinEdit).Location = new Point(342, 229);
-		((Control)this.portSpinEdit).Name = StringTable.GetString2(-1716618513);
-		((DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit)this.portSpinEdit.Properties).Buttons.AddRange(new EditorButton[]
+		this.portSpinEdit.Location = new Point(342, 229);
+		this.portSpinEdit.Name = StringTable.GetString2(-1716618513);
+		this.portSpinEdit.Properties.Buttons.AddRange(new EditorButton[]
 		{
 			new EditorButton()
 		});
-		((DevExpress.XtraEditors.Repository.RepositoryItem)this.portSpinEdit.Properties).DisplayFormat.FormatString = StringTable.GetString2(-1716733182);
-		((DevExpress.XtraEditors.Repository.RepositoryItemTextEdit)this.portSpinEdit.Properties).Mask.EditMask = StringTable.GetString2(-1716733182);
-		((DevExpress.XtraEditors.Repository.RepositoryItemTextEdit)this.portSpinEdit.Properties).MaxLength = 4;
+		this.portSpinEdit.Properties.DisplayFormat.FormatString = StringTable.GetString2(-1716733182);
+		this.portSpinEdit.Properties.Mask.EditMask = StringTable.GetString2(-1716733182);
+		this.portSpinEdit.Properties.MaxLength = 4;
 		this.portSpinEdit.Properties.MaxValue = new decimal(new int[]
 		{
 			9999,
@@ -462,141 +462,141 @@ public sealed class ServerSearchForm : DevExpress.XtraEditors.XtraForm
 			0,
 			0
 		});
-		((Control)this.portSpinEdit).Size = new Size(57, 20);
-		((Control)this.portSpinEdit).TabIndex = 12;
-		((Control)this.portSpinEdit).Visible = false;
+		this.portSpinEdit.Size = new Size(57, 20);
+		this.portSpinEdit.TabIndex = 12;
+		this.portSpinEdit.Visible = false;
 		this.imageCollection.ImageSize = new Size(24, 24);
 		this.imageCollection.ImageStream = (ImageCollectionStreamer)resources.GetObject(StringTable.GetString2(-1716765464));
 		this.imageCollection.Images.SetKeyName(0, StringTable.GetString2(-1716618541));
-		((DevExpress.XtraEditors.BaseImageListBoxControl)this.databaseListBox).ImageList = this.imageCollection;
-		((Control)this.databaseListBox).Location = new Point(144, 232);
-		((Control)this.databaseListBox).Name = StringTable.GetString2(-1716618547);
-		((Control)this.databaseListBox).Size = new Size(192, 95);
-		((Control)this.databaseListBox).TabIndex = 11;
-		((Control)this.databaseListBox).DoubleClick += new EventHandler(this.OnDatabaseListDoubleClick);
+		this.databaseListBox.ImageList = this.imageCollection;
+		this.databaseListBox.Location = new Point(144, 232);
+		this.databaseListBox.Name = StringTable.GetString2(-1716618547);
+		this.databaseListBox.Size = new Size(192, 95);
+		this.databaseListBox.TabIndex = 11;
+		this.databaseListBox.DoubleClick += new EventHandler(this.OnDatabaseListDoubleClick);
 		((DevExpress.Utils.AppearanceObject)this.titleLabel.Appearance).Font = new Font(StringTable.GetString2(-1716779505), 11.25f, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
-		((DevExpress.Utils.AppearanceObject)this.titleLabel.Appearance).TextOptions.WordWrap = WordWrap.NoWrap;
+		this.titleLabel.Appearance.TextOptions.WordWrap = WordWrap.NoWrap;
 		this.titleLabel.AutoSizeMode = LabelAutoSizeMode.Vertical;
-		((Control)this.titleLabel).Location = new Point(12, 6);
-		((Control)this.titleLabel).Name = StringTable.GetString2(-1716773791);
-		((Control)this.titleLabel).Size = new Size(423, 46);
-		((Control)this.titleLabel).TabIndex = 0;
-		((Control)this.titleLabel).Text = StringTable.GetString2(-1716618563);
+		this.titleLabel.Location = new Point(12, 6);
+		this.titleLabel.Name = StringTable.GetString2(-1716773791);
+		this.titleLabel.Size = new Size(423, 46);
+		this.titleLabel.TabIndex = 0;
+		this.titleLabel.Text = StringTable.GetString2(-1716618563);
 		((DevExpress.Utils.AppearanceObject)this.stepOneNumberLabel.Appearance).Font = new Font(StringTable.GetString2(-1716779505), 11.25f, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
 		this.stepOneNumberLabel.AutoSizeMode = LabelAutoSizeMode.Vertical;
-		((Control)this.stepOneNumberLabel).Location = new Point(27, 58);
-		((Control)this.stepOneNumberLabel).Name = StringTable.GetString2(-1716773755);
-		((Control)this.stepOneNumberLabel).Size = new Size(25, 24);
-		((Control)this.stepOneNumberLabel).TabIndex = 1;
-		((Control)this.stepOneNumberLabel).Text = StringTable.GetString2(-1716716326);
+		this.stepOneNumberLabel.Location = new Point(27, 58);
+		this.stepOneNumberLabel.Name = StringTable.GetString2(-1716773755);
+		this.stepOneNumberLabel.Size = new Size(25, 24);
+		this.stepOneNumberLabel.TabIndex = 1;
+		this.stepOneNumberLabel.Text = StringTable.GetString2(-1716716326);
 		this.stepOneLabel.AutoSizeMode = LabelAutoSizeMode.Vertical;
-		((Control)this.stepOneLabel).Location = new Point(49, 65);
-		((Control)this.stepOneLabel).Name = StringTable.GetString2(-1716773710);
-		((Control)this.stepOneLabel).Size = new Size(259, 13);
-		((Control)this.stepOneLabel).TabIndex = 1;
-		((Control)this.stepOneLabel).Text = StringTable.GetString2(-1716618652);
+		this.stepOneLabel.Location = new Point(49, 65);
+		this.stepOneLabel.Name = StringTable.GetString2(-1716773710);
+		this.stepOneLabel.Size = new Size(259, 13);
+		this.stepOneLabel.TabIndex = 1;
+		this.stepOneLabel.Text = StringTable.GetString2(-1716618652);
 		this.stepTwoLabel.AutoSizeMode = LabelAutoSizeMode.Vertical;
-		((Control)this.stepTwoLabel).Location = new Point(49, 145);
-		((Control)this.stepTwoLabel).Name = StringTable.GetString2(-1716773520);
-		((Control)this.stepTwoLabel).Size = new Size(259, 13);
-		((Control)this.stepTwoLabel).TabIndex = 6;
-		((Control)this.stepTwoLabel).Text = StringTable.GetString2(-1716618701);
+		this.stepTwoLabel.Location = new Point(49, 145);
+		this.stepTwoLabel.Name = StringTable.GetString2(-1716773520);
+		this.stepTwoLabel.Size = new Size(259, 13);
+		this.stepTwoLabel.TabIndex = 6;
+		this.stepTwoLabel.Text = StringTable.GetString2(-1716618701);
 		((DevExpress.Utils.AppearanceObject)this.stepTwoNumberLabel.Appearance).Font = new Font(StringTable.GetString2(-1716779505), 11.25f, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
 		this.stepTwoNumberLabel.AutoSizeMode = LabelAutoSizeMode.Vertical;
-		((Control)this.stepTwoNumberLabel).Location = new Point(27, 138);
-		((Control)this.stepTwoNumberLabel).Name = StringTable.GetString2(-1716773465);
-		((Control)this.stepTwoNumberLabel).Size = new Size(25, 24);
-		((Control)this.stepTwoNumberLabel).TabIndex = 6;
-		((Control)this.stepTwoNumberLabel).Text = StringTable.GetString2(-1716716233);
+		this.stepTwoNumberLabel.Location = new Point(27, 138);
+		this.stepTwoNumberLabel.Name = StringTable.GetString2(-1716773465);
+		this.stepTwoNumberLabel.Size = new Size(25, 24);
+		this.stepTwoNumberLabel.TabIndex = 6;
+		this.stepTwoNumberLabel.Text = StringTable.GetString2(-1716716233);
 		this.serverHintLabel.AutoSizeMode = LabelAutoSizeMode.Vertical;
-		((Control)this.serverHintLabel).Location = new Point(157, 112);
-		((Control)this.serverHintLabel).Name = StringTable.GetString2(-1716773635);
-		((Control)this.serverHintLabel).Size = new Size(129, 22);
-		((Control)this.serverHintLabel).TabIndex = 5;
-		((Control)this.serverHintLabel).Text = StringTable.GetString2(-1716618747);
+		this.serverHintLabel.Location = new Point(157, 112);
+		this.serverHintLabel.Name = StringTable.GetString2(-1716773635);
+		this.serverHintLabel.Size = new Size(129, 22);
+		this.serverHintLabel.TabIndex = 5;
+		this.serverHintLabel.Text = StringTable.GetString2(-1716618747);
 		this.stepThreeLabel.AutoSizeMode = LabelAutoSizeMode.Vertical;
-		((Control)this.stepThreeLabel).Location = new Point(49, 209);
-		((Control)this.stepThreeLabel).Name = StringTable.GetString2(-1716758431);
-		((Control)this.stepThreeLabel).Size = new Size(259, 13);
-		((Control)this.stepThreeLabel).TabIndex = 9;
-		((Control)this.stepThreeLabel).Text = StringTable.GetString2(-1716632092);
+		this.stepThreeLabel.Location = new Point(49, 209);
+		this.stepThreeLabel.Name = StringTable.GetString2(-1716758431);
+		this.stepThreeLabel.Size = new Size(259, 13);
+		this.stepThreeLabel.TabIndex = 9;
+		this.stepThreeLabel.Text = StringTable.GetString2(-1716632092);
 		((DevExpress.Utils.AppearanceObject)this.stepThreeNumberLabel.Appearance).Font = new Font(StringTable.GetString2(-1716779505), 11.25f, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
 		this.stepThreeNumberLabel.AutoSizeMode = LabelAutoSizeMode.Vertical;
-		((Control)this.stepThreeNumberLabel).Location = new Point(27, 202);
-		((Control)this.stepThreeNumberLabel).Name = StringTable.GetString2(-1716683970);
-		((Control)this.stepThreeNumberLabel).Size = new Size(25, 24);
-		((Control)this.stepThreeNumberLabel).TabIndex = 10;
-		((Control)this.stepThreeNumberLabel).Text = StringTable.GetString2(-1716718988);
+		this.stepThreeNumberLabel.Location = new Point(27, 202);
+		this.stepThreeNumberLabel.Name = StringTable.GetString2(-1716683970);
+		this.stepThreeNumberLabel.Size = new Size(25, 24);
+		this.stepThreeNumberLabel.TabIndex = 10;
+		this.stepThreeNumberLabel.Text = StringTable.GetString2(-1716718988);
 		this.statusLabel.AutoSizeMode = LabelAutoSizeMode.Vertical;
-		((Control)this.statusLabel).Location = new Point(51, 333);
-		((Control)this.statusLabel).Name = StringTable.GetString2(-1716632127);
-		((Control)this.statusLabel).Size = new Size(259, 13);
-		((Control)this.statusLabel).TabIndex = 18;
-		((Control)this.statusLabel).Text = StringTable.GetString2(-1716780676);
+		this.statusLabel.Location = new Point(51, 333);
+		this.statusLabel.Name = StringTable.GetString2(-1716632127);
+		this.statusLabel.Size = new Size(259, 13);
+		this.statusLabel.TabIndex = 18;
+		this.statusLabel.Text = StringTable.GetString2(-1716780676);
 		((DevExpress.XtraEditors.BaseStyleControl)this.infoButton).Appearance.Font = new Font(StringTable.GetString2(-1716779505), 11.25f, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
-		((DevExpress.XtraEditors.BaseStyleControl)this.infoButton).Appearance.Options.UseFont = true;
-		((Control)this.infoButton).Location = new Point(12, 354);
-		((Control)this.infoButton).Name = StringTable.GetString2(-1716632141);
-		((Control)this.infoButton).Size = new Size(137, 43);
-		((Control)this.infoButton).TabIndex = 15;
-		((Control)this.infoButton).Text = StringTable.GetString2(-1716632148);
-		((Control)this.infoButton).Click += new EventHandler(this.OnInfoClick);
+		this.infoButton.Appearance.Options.UseFont = true;
+		this.infoButton.Location = new Point(12, 354);
+		this.infoButton.Name = StringTable.GetString2(-1716632141);
+		this.infoButton.Size = new Size(137, 43);
+		this.infoButton.TabIndex = 15;
+		this.infoButton.Text = StringTable.GetString2(-1716632148);
+		this.infoButton.Click += new EventHandler(this.OnInfoClick);
 		((DevExpress.XtraEditors.BaseStyleControl)this.serverPickerButton).Appearance.Font = new Font(StringTable.GetString2(-1716779505), 9f, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
-		((DevExpress.XtraEditors.BaseStyleControl)this.serverPickerButton).Appearance.Options.UseFont = true;
+		this.serverPickerButton.Appearance.Options.UseFont = true;
 		this.serverPickerButton.Image = iResLib.Properties.Resources.server;
 		this.serverPickerButton.ImageLocation = ImageLocation.MiddleCenter;
-		((Control)this.serverPickerButton).Location = new Point(303, 85);
-		((Control)this.serverPickerButton).Name = StringTable.GetString2(-1716632185);
-		((Control)this.serverPickerButton).Size = new Size(46, 32);
-		((Control)this.serverPickerButton).TabIndex = 4;
-		((Control)this.serverPickerButton).Click += new EventHandler(this.OnServerPickerClick);
+		this.serverPickerButton.Location = new Point(303, 85);
+		this.serverPickerButton.Name = StringTable.GetString2(-1716632185);
+		this.serverPickerButton.Size = new Size(46, 32);
+		this.serverPickerButton.TabIndex = 4;
+		this.serverPickerButton.Click += new EventHandler(this.OnServerPickerClick);
 		((DevExpress.XtraEditors.BaseStyleControl)this.searchButton).Appearance.Font = new Font(StringTable.GetString2(-1716779505), 9f, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
-		((DevExpress.XtraEditors.BaseStyleControl)this.searchButton).Appearance.Options.UseFont = true;
+		this.searchButton.Appearance.Options.UseFont = true;
 		this.searchButton.Image = iResLib.Properties.Resources.searchdb_24;
-		((Control)this.searchButton).Location = new Point(73, 164);
-		((Control)this.searchButton).Name = StringTable.GetString2(-1716632201);
-		((Control)this.searchButton).Size = new Size(173, 32);
-		((Control)this.searchButton).TabIndex = 7;
-		((Control)this.searchButton).Text = StringTable.GetString2(-1716632218);
-		((DevExpress.XtraEditors.BaseControl)this.searchButton).ToolTip = StringTable.GetString2(-1716632238);
-		((Control)this.searchButton).Click += new EventHandler(this.OnSearchClick);
+		this.searchButton.Location = new Point(73, 164);
+		this.searchButton.Name = StringTable.GetString2(-1716632201);
+		this.searchButton.Size = new Size(173, 32);
+		this.searchButton.TabIndex = 7;
+		this.searchButton.Text = StringTable.GetString2(-1716632218);
+		this.searchButton.ToolTip = StringTable.GetString2(-1716632238);
+		this.searchButton.Click += new EventHandler(this.OnSearchClick);
 		((DevExpress.XtraEditors.BaseStyleControl)this.addDatabaseButton).Appearance.Font = new Font(StringTable.GetString2(-1716779505), 9f, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
-		((DevExpress.XtraEditors.BaseStyleControl)this.addDatabaseButton).Appearance.Options.UseFont = true;
+		this.addDatabaseButton.Appearance.Options.UseFont = true;
 		this.addDatabaseButton.Image = iResLib.Properties.Resources.database_add_24;
-		((Control)this.addDatabaseButton).Location = new Point(252, 164);
-		((Control)this.addDatabaseButton).Name = StringTable.GetString2(-1716632292);
-		((Control)this.addDatabaseButton).Size = new Size(173, 32);
-		((Control)this.addDatabaseButton).TabIndex = 8;
-		((Control)this.addDatabaseButton).Text = StringTable.GetString2(-1716632305);
-		((DevExpress.XtraEditors.BaseControl)this.addDatabaseButton).ToolTip = StringTable.GetString2(-1716632346);
-		((Control)this.addDatabaseButton).Click += new EventHandler(this.OnAddDatabaseClick);
+		this.addDatabaseButton.Location = new Point(252, 164);
+		this.addDatabaseButton.Name = StringTable.GetString2(-1716632292);
+		this.addDatabaseButton.Size = new Size(173, 32);
+		this.addDatabaseButton.TabIndex = 8;
+		this.addDatabaseButton.Text = StringTable.GetString2(-1716632305);
+		this.addDatabaseButton.ToolTip = StringTable.GetString2(-1716632346);
+		this.addDatabaseButton.Click += new EventHandler(this.OnAddDatabaseClick);
 		((DevExpress.XtraEditors.BaseStyleControl)this.okButton).Appearance.Font = new Font(StringTable.GetString2(-1716779505), 11.25f, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
-		((DevExpress.XtraEditors.BaseStyleControl)this.okButton).Appearance.Options.UseFont = true;
+		this.okButton.Appearance.Options.UseFont = true;
 		this.okButton.Image = iResLib.Properties.Resources.check_24;
-		((Control)this.okButton).Location = new Point(238, 354);
-		((Control)this.okButton).Name = StringTable.GetString2(-1716632401);
-		((Control)this.okButton).Size = new Size(86, 43);
-		((Control)this.okButton).TabIndex = 13;
-		((Control)this.okButton).Text = StringTable.GetString2(-1716739121);
-		((Control)this.okButton).Click += new EventHandler(this.OnOkClick);
+		this.okButton.Location = new Point(238, 354);
+		this.okButton.Name = StringTable.GetString2(-1716632401);
+		this.okButton.Size = new Size(86, 43);
+		this.okButton.TabIndex = 13;
+		this.okButton.Text = StringTable.GetString2(-1716739121);
+		this.okButton.Click += new EventHandler(this.OnOkClick);
 		((DevExpress.XtraEditors.BaseStyleControl)this.closeButton).Appearance.Font = new Font(StringTable.GetString2(-1716779505), 11.25f, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
-		((DevExpress.XtraEditors.BaseStyleControl)this.closeButton).Appearance.Options.UseFont = true;
+		this.closeButton.Appearance.Options.UseFont = true;
 		this.closeButton.Image = iResLib.Properties.Resources.shutdown24;
-		((Control)this.closeButton).Location = new Point(339, 354);
-		((Control)this.closeButton).Name = StringTable.GetString2(-1716754758);
-		((Control)this.closeButton).RightToLeft = RightToLeft.No;
-		((Control)this.closeButton).Size = new Size(86, 43);
-		((Control)this.closeButton).TabIndex = 14;
-		((Control)this.closeButton).Text = StringTable.GetString2(-1716754773);
-		((Control)this.closeButton).Click += new EventHandler(this.OnCloseClick);
-		((Control)this.serverComboBox).Location = new Point(157, 90);
-		((Control)this.serverComboBox).Name = StringTable.GetString2(-1716632432);
-		((DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit)this.serverComboBox.Properties).Buttons.AddRange(new EditorButton[]
+		this.closeButton.Location = new Point(339, 354);
+		this.closeButton.Name = StringTable.GetString2(-1716754758);
+		this.closeButton.RightToLeft = RightToLeft.No;
+		this.closeButton.Size = new Size(86, 43);
+		this.closeButton.TabIndex = 14;
+		this.closeButton.Text = StringTable.GetString2(-1716754773);
+		this.closeButton.Click += new EventHandler(this.OnCloseClick);
+		this.serverComboBox.Location = new Point(157, 90);
+		this.serverComboBox.Name = StringTable.GetString2(-1716632432);
+		this.serverComboBox.Properties.Buttons.AddRange(new EditorButton[]
 		{
 			new EditorButton(ButtonPredefines.Combo)
 		});
-		((Control)this.serverComboBox).Size = new Size(140, 20);
-		((Control)this.serverComboBox).TabIndex = 19;
+		this.serverComboBox.Size = new Size(140, 20);
+		this.serverComboBox.TabIndex = 19;
 		base.AutoScaleDimensions = new SizeF(6f, 13f);
 		base.AutoScaleMode = AutoScaleMode.Font;
 		base.ClientSize = new Size(447, 407);

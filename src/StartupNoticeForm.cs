@@ -43,7 +43,7 @@ public sealed class StartupNoticeForm : DevExpress.XtraEditors.XtraForm
 
 	private void LoadAppearance()
 	{
-		((Control)this.titleLabel).Text = StringTable.GetString2(-1717413235) + AppInfo.ProductName;
+		this.titleLabel.Text = StringTable.GetString2(-1717413235) + AppInfo.ProductName;
 		Image image = null;
 		try
 		{
@@ -93,8 +93,8 @@ public sealed class StartupNoticeForm : DevExpress.XtraEditors.XtraForm
 	/// </summary>
 	private void OnFormResize(object sender, EventArgs e)
 	{
-		((Control)this.showAgainCheck).Top = base.Height - ((Control)this.showAgainCheck).Height - 5;
-		((Control)this.closeButton).Top = ((Control)this.showAgainCheck).Top - 3;
+		this.showAgainCheck.Top = base.Height - this.showAgainCheck.Height - 5;
+		this.closeButton.Top = this.showAgainCheck.Top - 3;
 	}
 
 	private void OnCloseClick(object sender, EventArgs e)
@@ -128,51 +128,51 @@ public sealed class StartupNoticeForm : DevExpress.XtraEditors.XtraForm
 		((System.ComponentModel.ISupportInitialize)((object)this.pictureBox2)).BeginInit();
 		((System.ComponentModel.ISupportInitialize)((object)this.pictureBox3)).BeginInit();
 		base.SuspendLayout();
-		((DevExpress.Utils.AppearanceObject)this.titleLabel.Appearance).Font = new Font(StringTable.GetString2(-1716779505), 20.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
-		((DevExpress.Utils.AppearanceObject)this.titleLabel.Appearance).ForeColor = Color.White;
+		this.titleLabel.Appearance.Font = new Font(StringTable.GetString2(-1716779505), 20.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
+		this.titleLabel.Appearance.ForeColor = Color.White;
 		this.titleLabel.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
-		((Control)this.titleLabel).Location = new Point(19, 3);
-		((Control)this.titleLabel).Name = StringTable.GetString2(-1717413276);
-		((Control)this.titleLabel).Size = new Size(744, 46);
-		((Control)this.titleLabel).TabIndex = 0;
-		((Control)this.titleLabel).Text = StringTable.GetString2(-1717413294);
-		((DevExpress.XtraEditors.BaseEdit)this.showAgainCheck).EditValue = true;
-		((Control)this.showAgainCheck).Location = new Point(16, 391);
-		((Control)this.showAgainCheck).Name = StringTable.GetString2(-1716684572);
-		((DevExpress.XtraEditors.Repository.RepositoryItem)this.showAgainCheck.Properties).Appearance.Font = new Font(StringTable.GetString2(-1716779505), 9f, FontStyle.Bold, GraphicsUnit.Point, 0);
-		((DevExpress.XtraEditors.Repository.RepositoryItem)this.showAgainCheck.Properties).Appearance.ForeColor = Color.White;
-		((DevExpress.XtraEditors.Repository.RepositoryItem)this.showAgainCheck.Properties).Appearance.Options.UseFont = true;
-		((DevExpress.XtraEditors.Repository.RepositoryItem)this.showAgainCheck.Properties).Appearance.Options.UseForeColor = true;
+		this.titleLabel.Location = new Point(19, 3);
+		this.titleLabel.Name = StringTable.GetString2(-1717413276);
+		this.titleLabel.Size = new Size(744, 46);
+		this.titleLabel.TabIndex = 0;
+		this.titleLabel.Text = StringTable.GetString2(-1717413294);
+		this.showAgainCheck.EditValue = true;
+		this.showAgainCheck.Location = new Point(16, 391);
+		this.showAgainCheck.Name = StringTable.GetString2(-1716684572);
+		this.showAgainCheck.Properties.Appearance.Font = new Font(StringTable.GetString2(-1716779505), 9f, FontStyle.Bold, GraphicsUnit.Point, 0);
+		this.showAgainCheck.Properties.Appearance.ForeColor = Color.White;
+		this.showAgainCheck.Properties.Appearance.Options.UseFont = true;
+		this.showAgainCheck.Properties.Appearance.Options.UseForeColor = true;
 		this.showAgainCheck.Properties.Caption = StringTable.GetString2(-1717413342);
-		((Control)this.showAgainCheck).Size = new Size(196, 19);
-		((Control)this.showAgainCheck).TabIndex = 1;
-		((DevExpress.Utils.AppearanceObject)this.infoLabel1.Appearance).Font = new Font(StringTable.GetString2(-1716779505), 12f, FontStyle.Regular, GraphicsUnit.Point, 0);
-		((DevExpress.Utils.AppearanceObject)this.infoLabel1.Appearance).ForeColor = Color.White;
-		((DevExpress.Utils.AppearanceObject)this.infoLabel1.Appearance).TextOptions.WordWrap = DevExpress.Utils.WordWrap.NoWrap;
+		this.showAgainCheck.Size = new Size(196, 19);
+		this.showAgainCheck.TabIndex = 1;
+		this.infoLabel1.Appearance.Font = new Font(StringTable.GetString2(-1716779505), 12f, FontStyle.Regular, GraphicsUnit.Point, 0);
+		this.infoLabel1.Appearance.ForeColor = Color.White;
+		this.infoLabel1.Appearance.TextOptions.WordWrap = DevExpress.Utils.WordWrap.NoWrap;
 		this.infoLabel1.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
-		((Control)this.infoLabel1).Location = new Point(19, 42);
-		((Control)this.infoLabel1).Name = StringTable.GetString2(-1716764885);
-		((Control)this.infoLabel1).Size = new Size(744, 29);
-		((Control)this.infoLabel1).TabIndex = 3;
-		((Control)this.infoLabel1).Text = StringTable.GetString2(-1717413375);
-		((DevExpress.Utils.AppearanceObject)this.infoLabel2.Appearance).Font = new Font(StringTable.GetString2(-1716779505), 12f, FontStyle.Regular, GraphicsUnit.Point, 0);
-		((DevExpress.Utils.AppearanceObject)this.infoLabel2.Appearance).ForeColor = Color.White;
-		((DevExpress.Utils.AppearanceObject)this.infoLabel2.Appearance).TextOptions.WordWrap = DevExpress.Utils.WordWrap.NoWrap;
+		this.infoLabel1.Location = new Point(19, 42);
+		this.infoLabel1.Name = StringTable.GetString2(-1716764885);
+		this.infoLabel1.Size = new Size(744, 29);
+		this.infoLabel1.TabIndex = 3;
+		this.infoLabel1.Text = StringTable.GetString2(-1717413375);
+		this.infoLabel2.Appearance.Font = new Font(StringTable.GetString2(-1716779505), 12f, FontStyle.Regular, GraphicsUnit.Point, 0);
+		this.infoLabel2.Appearance.ForeColor = Color.White;
+		this.infoLabel2.Appearance.TextOptions.WordWrap = DevExpress.Utils.WordWrap.NoWrap;
 		this.infoLabel2.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
-		((Control)this.infoLabel2).Location = new Point(51, 71);
-		((Control)this.infoLabel2).Name = StringTable.GetString2(-1716764941);
-		((Control)this.infoLabel2).Size = new Size(743, 29);
-		((Control)this.infoLabel2).TabIndex = 4;
-		((Control)this.infoLabel2).Text = StringTable.GetString2(-1717393996);
-		((DevExpress.Utils.AppearanceObject)this.infoLabel3.Appearance).Font = new Font(StringTable.GetString2(-1716779505), 12f, FontStyle.Regular, GraphicsUnit.Point, 0);
-		((DevExpress.Utils.AppearanceObject)this.infoLabel3.Appearance).ForeColor = Color.White;
-		((DevExpress.Utils.AppearanceObject)this.infoLabel3.Appearance).TextOptions.WordWrap = DevExpress.Utils.WordWrap.NoWrap;
+		this.infoLabel2.Location = new Point(51, 71);
+		this.infoLabel2.Name = StringTable.GetString2(-1716764941);
+		this.infoLabel2.Size = new Size(743, 29);
+		this.infoLabel2.TabIndex = 4;
+		this.infoLabel2.Text = StringTable.GetString2(-1717393996);
+		this.infoLabel3.Appearance.Font = new Font(StringTable.GetString2(-1716779505), 12f, FontStyle.Regular, GraphicsUnit.Point, 0);
+		this.infoLabel3.Appearance.ForeColor = Color.White;
+		this.infoLabel3.Appearance.TextOptions.WordWrap = DevExpress.Utils.WordWrap.NoWrap;
 		this.infoLabel3.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
-		((Control)this.infoLabel3).Location = new Point(51, 222);
-		((Control)this.infoLabel3).Name = StringTable.GetString2(-1716773791);
-		((Control)this.infoLabel3).Size = new Size(743, 29);
-		((Control)this.infoLabel3).TabIndex = 5;
-		((Control)this.infoLabel3).Text = StringTable.GetString2(-1717394086);
+		this.infoLabel3.Location = new Point(51, 222);
+		this.infoLabel3.Name = StringTable.GetString2(-1716773791);
+		this.infoLabel3.Size = new Size(743, 29);
+		this.infoLabel3.TabIndex = 5;
+		this.infoLabel3.Text = StringTable.GetString2(-1717394086);
 		this.pictureBox1.BackColor = Color.Transparent;
 		this.pictureBox1.BackgroundImageLayout = ImageLayout.None;
 		this.pictureBox1.Location = new Point(73, 100);
@@ -194,15 +194,15 @@ public sealed class StartupNoticeForm : DevExpress.XtraEditors.XtraForm
 		this.pictureBox3.Size = new Size(243, 117);
 		this.pictureBox3.TabIndex = 8;
 		this.pictureBox3.TabStop = false;
-		((DevExpress.XtraEditors.BaseButton)this.closeButton).DialogResult = DialogResult.Cancel;
+		this.closeButton.DialogResult = DialogResult.Cancel;
 		this.closeButton.Image = iResLib.Properties.Resources.Tutup_16;
-		((Control)this.closeButton).Location = new Point(219, 386);
-		((Control)this.closeButton).Name = StringTable.GetString2(-1716754758);
-		((Control)this.closeButton).RightToLeft = RightToLeft.No;
-		((Control)this.closeButton).Size = new Size(84, 24);
-		((Control)this.closeButton).TabIndex = 9;
-		((Control)this.closeButton).Text = StringTable.GetString2(-1716754773);
-		((Control)this.closeButton).Click += new EventHandler(this.OnCloseClick);
+		this.closeButton.Location = new Point(219, 386);
+		this.closeButton.Name = StringTable.GetString2(-1716754758);
+		this.closeButton.RightToLeft = RightToLeft.No;
+		this.closeButton.Size = new Size(84, 24);
+		this.closeButton.TabIndex = 9;
+		this.closeButton.Text = StringTable.GetString2(-1716754773);
+		this.closeButton.Click += new EventHandler(this.OnCloseClick);
 		base.AutoScaleDimensions = new SizeF(6f, 13f);
 		base.AutoScaleMode = AutoScaleMode.Font;
 		base.ClientSize = new Size(806, 416);
