@@ -130,47 +130,47 @@ public sealed class TransactionEditForm : DevExpress.XtraEditors.XtraForm
             // A new record can be saved or discarded, but it has no detail and cannot start
             // another new record.
             case BeepPlayer.EditMode.New:
-                ((Control)newButton).Enabled = false;
-                ((Control)detailButton).Enabled = false;
-                ((Control)refreshButton).Enabled = true;
-                ((Control)saveButton).Enabled = true;
+                newButton.Enabled = false;
+                detailButton.Enabled = false;
+                refreshButton.Enabled = true;
+                saveButton.Enabled = true;
                 refreshButton.Image = iResLib.Properties.Resources.refresh_16;
-                BeepPlayer.ApplyFormTitle((Form)this, 1, StringTable.GetString2(-1716745047), StringTable.GetString2(-1716744994), string.Empty);
-                ((Control)refreshButton).Text = "&Refresh";
+                BeepPlayer.ApplyFormTitle(this, 1, StringTable.GetString2(-1716745047), StringTable.GetString2(-1716744994), string.Empty);
+                refreshButton.Text = "&Refresh";
                 SetReadOnly(false);
                 break;
             case BeepPlayer.EditMode.Edit:
-                ((Control)newButton).Enabled = true;
-                ((Control)detailButton).Enabled = true;
-                ((Control)refreshButton).Enabled = true;
-                ((Control)saveButton).Enabled = true;
+                newButton.Enabled = true;
+                detailButton.Enabled = true;
+                refreshButton.Enabled = true;
+                saveButton.Enabled = true;
                 refreshButton.Image = iResLib.Properties.Resources.delete;
-                BeepPlayer.ApplyFormTitle((Form)this, 2, StringTable.GetString2(-1716745087), StringTable.GetString2(-1716744994), currentCode);
-                ((Control)refreshButton).Text = "&Delete";
+                BeepPlayer.ApplyFormTitle(this, 2, StringTable.GetString2(-1716745087), StringTable.GetString2(-1716744994), currentCode);
+                refreshButton.Text = "&Delete";
                 SetReadOnly(false);
                 break;
             // Saved mode turns Save off until MarkEdited switches back to Edit.
             case BeepPlayer.EditMode.Saved:
-                ((Control)newButton).Enabled = true;
-                ((Control)detailButton).Enabled = true;
-                ((Control)refreshButton).Enabled = true;
-                ((Control)saveButton).Enabled = false;
+                newButton.Enabled = true;
+                detailButton.Enabled = true;
+                refreshButton.Enabled = true;
+                saveButton.Enabled = false;
                 refreshButton.Image = iResLib.Properties.Resources.delete;
-                BeepPlayer.ApplyFormTitle((Form)this, 2, StringTable.GetString2(-1716745087), StringTable.GetString2(-1716744994), currentCode);
-                ((Control)refreshButton).Text = "&Delete";
+                BeepPlayer.ApplyFormTitle(this, 2, StringTable.GetString2(-1716745087), StringTable.GetString2(-1716744994), currentCode);
+                refreshButton.Text = "&Delete";
                 SetReadOnly(false);
                 break;
             // Deleted mode clears the fields and locks them. Only New stays available.
             case BeepPlayer.EditMode.Deleted:
-                ((Control)newButton).Enabled = true;
-                ((Control)detailButton).Enabled = false;
-                ((Control)refreshButton).Enabled = false;
-                ((Control)saveButton).Enabled = false;
+                newButton.Enabled = true;
+                detailButton.Enabled = false;
+                refreshButton.Enabled = false;
+                saveButton.Enabled = false;
                 refreshButton.Image = iResLib.Properties.Resources.refresh_16;
-                BeepPlayer.ApplyFormTitle((Form)this, 1, StringTable.GetString2(-1716745047), StringTable.GetString2(-1716744994), string.Empty);
+                BeepPlayer.ApplyFormTitle(this, 1, StringTable.GetString2(-1716745047), StringTable.GetString2(-1716744994), string.Empty);
 
                 ClearFields();
-                ((Control)refreshButton).Text = "&Refresh";
+                refreshButton.Text = "&Refresh";
                 SetReadOnly(true);
                 BeepPlayer.SetStatusText(DataValidationHelpers.StringText19);
                 break;
@@ -183,49 +183,49 @@ public sealed class TransactionEditForm : DevExpress.XtraEditors.XtraForm
         // follows readOnly.
         if (bootstrapper.HasAccess("EDIT_POS_DATE", Bootstrapper.AccessLevel.EditCode, true) == true)
         {
-            ((RepositoryItem)codeEdit.Properties).ReadOnly = true;
+            codeEdit.Properties.ReadOnly = true;
         }
         else
         {
-            ((RepositoryItem)codeEdit.Properties).ReadOnly = readOnly;
+            codeEdit.Properties.ReadOnly = readOnly;
         }
 
         // The date follows the same rule as the code, using the EditDate level.
         if (bootstrapper.HasAccess("EDIT_POS_DATE", Bootstrapper.AccessLevel.EditDate, true) == true)
         {
-            ((RepositoryItem)dateEdit.Properties).ReadOnly = true;
+            dateEdit.Properties.ReadOnly = true;
         }
         else
         {
-            ((RepositoryItem)dateEdit.Properties).ReadOnly = readOnly;
+            dateEdit.Properties.ReadOnly = readOnly;
         }
 
-        ((RepositoryItem)currencyCombo.Properties).ReadOnly = true;
-        ((RepositoryItem)relatedCurrencyCombo.Properties).ReadOnly = true;
+        currencyCombo.Properties.ReadOnly = true;
+        relatedCurrencyCombo.Properties.ReadOnly = true;
 
-        ((RepositoryItem)rateEdit.Properties).ReadOnly = readOnly;
-        ((RepositoryItem)relatedRateEdit.Properties).ReadOnly = readOnly;
+        rateEdit.Properties.ReadOnly = readOnly;
+        relatedRateEdit.Properties.ReadOnly = readOnly;
 
-        ((RepositoryItem)amountEdit.Properties).ReadOnly = readOnly;
-        ((RepositoryItem)notesEdit.Properties).ReadOnly = readOnly;
-        ((RepositoryItem)accountLookup.Properties).ReadOnly = readOnly;
-        ((RepositoryItem)relatedAccountLookup.Properties).ReadOnly = readOnly;
+        amountEdit.Properties.ReadOnly = readOnly;
+        notesEdit.Properties.ReadOnly = readOnly;
+        accountLookup.Properties.ReadOnly = readOnly;
+        relatedAccountLookup.Properties.ReadOnly = readOnly;
     }
 
     private void ClearFields()
     {
-        ((Control)codeEdit).Text = string.Empty;
-        ((BaseEdit)scopeEdit).EditValue = Settings2.ActiveScope;
-        ((BaseEdit)dateEdit).EditValue = System.DateTime.Now;
-        ((Control)currencyCombo).Text = string.Empty;
-        ((Control)relatedCurrencyCombo).Text = string.Empty;
-        ((BaseEdit)rateEdit).EditValue = new decimal(0);
-        ((BaseEdit)relatedRateEdit).EditValue = new decimal(0);
-        ((BaseEdit)amountEdit).EditValue = new decimal(0);
-        ((BaseEdit)paymentRefLookup).EditValue = string.Empty;
-        ((BaseEdit)salesRefLookup).EditValue = string.Empty;
-        ((Control)notesEdit).Text = string.Empty;
-        ((BaseEdit)userEdit).EditValue = Bootstrapper.CurrentUser;
+        codeEdit.Text = string.Empty;
+        scopeEdit.EditValue = Settings2.ActiveScope;
+        dateEdit.EditValue = System.DateTime.Now;
+        currencyCombo.Text = string.Empty;
+        relatedCurrencyCombo.Text = string.Empty;
+        rateEdit.EditValue = new decimal(0);
+        relatedRateEdit.EditValue = new decimal(0);
+        amountEdit.EditValue = new decimal(0);
+        paymentRefLookup.EditValue = string.Empty;
+        salesRefLookup.EditValue = string.Empty;
+        notesEdit.Text = string.Empty;
+        userEdit.EditValue = Bootstrapper.CurrentUser;
         BeepPlayer.SetStatusText(DataValidationHelpers.EmptyString);
 
         // Both currency combos are refilled before the account lookups, because choosing an
@@ -257,16 +257,16 @@ public sealed class TransactionEditForm : DevExpress.XtraEditors.XtraForm
         defaultPayRef = lookupProvider.GetAltLabelByKey("PAY_POS_DATE");
         defaultSalesRef = lookupProvider.GetAltLabelByKey("SALES_POS_DATE");
 
-        ((BaseEdit)accountLookup).EditValue = string.Empty;
-        ((BaseEdit)relatedAccountLookup).EditValue = string.Empty;
+        accountLookup.EditValue = string.Empty;
+        relatedAccountLookup.EditValue = string.Empty;
 
         // The account lookups have no clear button, because an empty account fails validation
         // anyway.
         accountLookup.Properties.ShowClearButton = false;
         relatedAccountLookup.Properties.ShowClearButton = false;
 
-        ((BaseEdit)paymentRefLookup).EditValue = defaultPayRef;
-        ((BaseEdit)salesRefLookup).EditValue = defaultSalesRef;
+        paymentRefLookup.EditValue = defaultPayRef;
+        salesRefLookup.EditValue = defaultSalesRef;
 
         BeepPlayer.FormatRateEdit(rateEdit);
         BeepPlayer.FormatRateEdit(relatedRateEdit);
@@ -306,21 +306,21 @@ public sealed class TransactionEditForm : DevExpress.XtraEditors.XtraForm
         // their values for saving.
         if (Settings2.UseCurrency == false)
         {
-            ((Control)currencyCombo).Visible = false;
-            ((Control)rateEdit).Visible = false;
-            ((Control)currencyLabel).Visible = false;
-            ((Control)rateLabel).Visible = false;
-            ((Control)relatedCurrencyCombo).Visible = false;
-            ((Control)relatedRateEdit).Visible = false;
-            ((Control)relatedCurrencyLabel).Visible = false;
-            ((Control)relatedRateLabel).Visible = false;
+            currencyCombo.Visible = false;
+            rateEdit.Visible = false;
+            currencyLabel.Visible = false;
+            rateLabel.Visible = false;
+            relatedCurrencyCombo.Visible = false;
+            relatedRateEdit.Visible = false;
+            relatedCurrencyLabel.Visible = false;
+            relatedRateLabel.Visible = false;
         }
 
-        ((Control)balanceEdit).Visible = false;
+        balanceEdit.Visible = false;
         // The balance is shown only to users with View access on this key.
         if (bootstrapper.HasAccess("MULTI_PPN_KD", Bootstrapper.AccessLevel.View, false) == true)
         {
-            ((Control)balanceEdit).Visible = true;
+            balanceEdit.Visible = true;
         }
 
         BeepPlayer.ApplyStyle(buttonPanel);
@@ -360,18 +360,18 @@ public sealed class TransactionEditForm : DevExpress.XtraEditors.XtraForm
 
     private void LoadNextCode()
     {
-        ((Control)codeEdit).Text = profileStore.ReadStoredValue();
+        codeEdit.Text = profileStore.ReadStoredValue();
         // currentCode follows the generated code, so the save compares against the code actually
         // used.
-        currentCode = ((Control)codeEdit).Text;
+        currentCode = codeEdit.Text;
     }
 
     private void PrepareNewRecord()
     {
         // The code field gets a placeholder, which may be AUTO for code generation at save.
         ClearFields();
-        ((Control)codeEdit).Text = StringTable.GetString2(-1716758839);
-        currentCode = ((Control)codeEdit).Text;
+        codeEdit.Text = StringTable.GetString2(-1716758839);
+        currentCode = codeEdit.Text;
     }
 
     private void DeleteRecord(bool confirm)
@@ -388,8 +388,8 @@ public sealed class TransactionEditForm : DevExpress.XtraEditors.XtraForm
 
         string message = string.Empty;
 
-        string code = ((Control)codeEdit).Text.Trim();
-        string storedCode = ((Control)codeEdit).Text.Trim();
+        string code = codeEdit.Text.Trim();
+        string storedCode = codeEdit.Text.Trim();
 
         BeepPlayer.SetProgress(0);
 
@@ -419,7 +419,7 @@ public sealed class TransactionEditForm : DevExpress.XtraEditors.XtraForm
 
             // Discarding a new record with a typed code passes that code back to profileStore.
             // AUTO codes were never taken, so there is nothing to return.
-            if (((Control)codeEdit).Text.Trim().ToUpper() != "AUTO")
+            if (codeEdit.Text.Trim().ToUpper() != "AUTO")
             {
                 profileStore.SaveValue(storedCode);
             }
@@ -467,7 +467,7 @@ public sealed class TransactionEditForm : DevExpress.XtraEditors.XtraForm
 
                 ReloadListForms();
 
-                if (((Control)codeEdit).Text.Trim().ToUpper() != "AUTO")
+                if (codeEdit.Text.Trim().ToUpper() != "AUTO")
                 {
                     profileStore.SaveValue(storedCode);
                 }
@@ -487,22 +487,22 @@ public sealed class TransactionEditForm : DevExpress.XtraEditors.XtraForm
     private void UpdateMainRateEnabled()
     {
         // The base currency has no rate to enter, so the rate field is disabled for it.
-        if (((Control)currencyCombo).Text.Equals(Settings2.BaseCurrency))
+        if (currencyCombo.Text.Equals(Settings2.BaseCurrency))
         {
-            ((Control)rateEdit).Enabled = false;
+            rateEdit.Enabled = false;
             return;
         }
-        ((Control)rateEdit).Enabled = true;
+        rateEdit.Enabled = true;
     }
 
     private void UpdateRelatedRateEnabled()
     {
-        if (((Control)relatedCurrencyCombo).Text.Equals(Settings2.BaseCurrency))
+        if (relatedCurrencyCombo.Text.Equals(Settings2.BaseCurrency))
         {
-            ((Control)relatedRateEdit).Enabled = false;
+            relatedRateEdit.Enabled = false;
             return;
         }
-        ((Control)relatedRateEdit).Enabled = true;
+        relatedRateEdit.Enabled = true;
     }
 
     private void RefreshButton_Click(object sender, EventArgs e)
@@ -522,7 +522,7 @@ public sealed class TransactionEditForm : DevExpress.XtraEditors.XtraForm
         // A new record cannot be started while one is still unsaved, whether new or edited.
         if (editMode == BeepPlayer.EditMode.Edit || editMode == BeepPlayer.EditMode.New)
         {
-            MessageBox.Show(string.Format(StringTable.GetString2(-1716757242), ((BaseEdit)codeEdit).EditValue), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Question);
+            MessageBox.Show(string.Format(StringTable.GetString2(-1716757242), codeEdit.EditValue), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Question);
             return;
         }
 
@@ -548,17 +548,17 @@ public sealed class TransactionEditForm : DevExpress.XtraEditors.XtraForm
 
         if (table != null && table.Rows.Count > 0)
         {
-            ((BaseEdit)codeEdit).EditValue = BeepPlayer.ToText(table.Rows[0]["KD_MS_TR"]);
-            ((BaseEdit)scopeEdit).EditValue = BeepPlayer.ToText(table.Rows[0]["INPUT_DESC"]);
-            ((BaseEdit)accountLookup).EditValue = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1716777794)]);
-            ((BaseEdit)dateEdit).EditValue = BeepPlayer.ToDateValue(table.Rows[0]["TGL_MS_TR"]);
-            ((BaseEdit)currencyCombo).EditValue = BeepPlayer.ToText(table.Rows[0]["KD_TR_MS_TR"]);
-            ((BaseEdit)rateEdit).EditValue = BeepPlayer.ToDecimal2(table.Rows[0]["PPN_MS_TR"]);
-            ((BaseEdit)amountEdit).EditValue = BeepPlayer.ToDecimal2(table.Rows[0]["INPUT_AK"]);
+            codeEdit.EditValue = BeepPlayer.ToText(table.Rows[0]["KD_MS_TR"]);
+            scopeEdit.EditValue = BeepPlayer.ToText(table.Rows[0]["INPUT_DESC"]);
+            accountLookup.EditValue = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1716777794)]);
+            dateEdit.EditValue = BeepPlayer.ToDateValue(table.Rows[0]["TGL_MS_TR"]);
+            currencyCombo.EditValue = BeepPlayer.ToText(table.Rows[0]["KD_TR_MS_TR"]);
+            rateEdit.EditValue = BeepPlayer.ToDecimal2(table.Rows[0]["PPN_MS_TR"]);
+            amountEdit.EditValue = BeepPlayer.ToDecimal2(table.Rows[0]["INPUT_AK"]);
             // The stored amount is kept so that a later edit is checked only for its increase.
             originalAmount = BeepPlayer.ToDecimal2(table.Rows[0]["INPUT_AK"]);
-            ((BaseEdit)notesEdit).EditValue = BeepPlayer.ToText(table.Rows[0]["NOTES_MS_TR"]);
-            ((BaseEdit)paymentRefLookup).EditValue = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1716778594)]);
+            notesEdit.EditValue = BeepPlayer.ToText(table.Rows[0]["NOTES_MS_TR"]);
+            paymentRefLookup.EditValue = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1716778594)]);
             // The tax row is loaded before the mode changes to Saved, so taxRefEdit is ready for
             // an update.
             LoadTaxRecord(code);
@@ -580,11 +580,11 @@ public sealed class TransactionEditForm : DevExpress.XtraEditors.XtraForm
 
         if (table != null && table.Rows.Count > 0)
         {
-            ((BaseEdit)taxRefEdit).EditValue = BeepPlayer.ToText(table.Rows[0]["TR_TAX_PARENT_REF"]);
-            ((BaseEdit)relatedAccountLookup).EditValue = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1716777794)]);
-            ((BaseEdit)relatedRateEdit).EditValue = BeepPlayer.ToDecimal2(table.Rows[0]["PPN_MS_TR"]);
-            ((BaseEdit)relatedCurrencyCombo).EditValue = BeepPlayer.ToText(table.Rows[0]["KD_TR_MS_TR"]);
-            ((BaseEdit)salesRefLookup).EditValue = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1716778594)]);
+            taxRefEdit.EditValue = BeepPlayer.ToText(table.Rows[0]["TR_TAX_PARENT_REF"]);
+            relatedAccountLookup.EditValue = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1716777794)]);
+            relatedRateEdit.EditValue = BeepPlayer.ToDecimal2(table.Rows[0]["PPN_MS_TR"]);
+            relatedCurrencyCombo.EditValue = BeepPlayer.ToText(table.Rows[0]["KD_TR_MS_TR"]);
+            salesRefLookup.EditValue = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1716778594)]);
         }
         table = null;
     }
@@ -609,7 +609,7 @@ public sealed class TransactionEditForm : DevExpress.XtraEditors.XtraForm
         string info = string.Empty;
         int result = -1;
 
-        string code = ((Control)codeEdit).Text.Trim();
+        string code = codeEdit.Text.Trim();
 
         // A date that fails the month check stops the save. info holds the reason, but no message
         // is shown here.
@@ -619,65 +619,65 @@ public sealed class TransactionEditForm : DevExpress.XtraEditors.XtraForm
         }
 
         // An empty code is refused before any database access.
-        if (((Control)codeEdit).Text.Trim().Equals(string.Empty))
+        if (codeEdit.Text.Trim().Equals(string.Empty))
         {
             message = StringTable.GetString2(-1716758850);
             MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-            ((Control)codeEdit).Focus();
-            ((BaseEdit)codeEdit).EditValue = code;
+            codeEdit.Focus();
+            codeEdit.EditValue = code;
             return;
         }
 
-        if (((BaseEdit)dateEdit).EditValue == null)
+        if (dateEdit.EditValue == null)
         {
             message = StringTable.GetString2(-1716758887);
             MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-            ((Control)dateEdit).Focus();
+            dateEdit.Focus();
             return;
         }
 
-        if (((Control)accountLookup).Text.Trim().Equals(string.Empty))
+        if (accountLookup.Text.Trim().Equals(string.Empty))
         {
             message = StringTable.GetString2(-1716746248);
             MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-            ((Control)accountLookup).Focus();
+            accountLookup.Focus();
             return;
         }
 
-        if (((Control)paymentRefLookup).Text.Trim().Equals(string.Empty))
+        if (paymentRefLookup.Text.Trim().Equals(string.Empty))
         {
             message = StringTable.GetString2(-1716744345);
             MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-            ((Control)paymentRefLookup).Focus();
+            paymentRefLookup.Focus();
             return;
         }
 
-        if (((Control)salesRefLookup).Text.Trim().Equals(string.Empty))
+        if (salesRefLookup.Text.Trim().Equals(string.Empty))
         {
             message = StringTable.GetString2(-1716744382);
             MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-            ((Control)salesRefLookup).Focus();
+            salesRefLookup.Focus();
             return;
         }
 
-        if (((Control)relatedAccountLookup).Text.Trim().Equals(string.Empty))
+        if (relatedAccountLookup.Text.Trim().Equals(string.Empty))
         {
             message = StringTable.GetString2(-1716744426);
             MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-            ((Control)relatedAccountLookup).Focus();
+            relatedAccountLookup.Focus();
             return;
         }
 
         // Only a null currency is refused. An empty currency text still passes this check.
-        if (((BaseEdit)currencyCombo).EditValue == null)
+        if (currencyCombo.EditValue == null)
         {
             message = StringTable.GetString2(-1716760159);
             MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-            ((Control)currencyCombo).Focus();
+            currencyCombo.Focus();
             return;
         }
 
-        decimal amount = Convert.ToDecimal(((BaseEdit)amountEdit).EditValue);
+        decimal amount = Convert.ToDecimal(amountEdit.EditValue);
         // The amount is rounded to Settings2.DecimalPlaces before the zero test. With 2 places,
         // 0.004 rounds to 0 and is rejected, so no record is written with an amount that displays
         // as zero.
@@ -686,18 +686,18 @@ public sealed class TransactionEditForm : DevExpress.XtraEditors.XtraForm
         {
             message = StringTable.GetString2(-1716744455);
             MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-            ((Control)amountEdit).Focus();
+            amountEdit.Focus();
             return;
         }
 
         // The balance is checked only for the increase over the amount already saved. For example,
         // a saved 500 raised to 800 needs a balance of at least 300. A new record has
         // originalAmount 0, so the whole amount must be covered.
-        if (amount > originalAmount && lookupBinder.GetBalance(System.DateTime.Now, Convert.ToString(((BaseEdit)accountLookup).EditValue)) < amount - originalAmount)
+        if (amount > originalAmount && lookupBinder.GetBalance(System.DateTime.Now, Convert.ToString(accountLookup.EditValue)) < amount - originalAmount)
         {
             message = StringTable.GetString2(-1716760177);
             MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-            ((Control)amountEdit).Focus();
+            amountEdit.Focus();
             return;
         }
 
@@ -705,19 +705,19 @@ public sealed class TransactionEditForm : DevExpress.XtraEditors.XtraForm
 
         BeepPlayer.SetProgress(10);
 
-        string currencyMode = lookupService.GetCurrencySymbol(((Control)currencyCombo).Text);
-        string relatedCurrencyMode = lookupService.GetCurrencySymbol(((Control)relatedCurrencyCombo).Text);
-        string paymentRef = ((BaseEdit)paymentRefLookup).EditValue.ToString();
-        string salesRef = ((BaseEdit)salesRefLookup).EditValue.ToString();
+        string currencyMode = lookupService.GetCurrencySymbol(currencyCombo.Text);
+        string relatedCurrencyMode = lookupService.GetCurrencySymbol(relatedCurrencyCombo.Text);
+        string paymentRef = paymentRefLookup.EditValue.ToString();
+        string salesRef = salesRefLookup.EditValue.ToString();
 
         if (editMode == BeepPlayer.EditMode.New)
         {
             // AUTO, in any letter case, is replaced by the next stored code before the duplicate
             // checks run, so the checks test the real code.
-            if (((Control)codeEdit).Text.Trim().ToUpper() == "AUTO")
+            if (codeEdit.Text.Trim().ToUpper() == "AUTO")
             {
                 LoadNextCode();
-                code = ((Control)codeEdit).Text.Trim();
+                code = codeEdit.Text.Trim();
             }
 
             // The code must be free in both mainTable and checkTable. Only a count of exactly 1 is
@@ -728,7 +728,7 @@ public sealed class TransactionEditForm : DevExpress.XtraEditors.XtraForm
             {
                 message = string.Format("ID Account \'{0}\' sudah ada, silahkan gunakan kata lain. ", code);
                 MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                ((Control)codeEdit).Focus();
+                codeEdit.Focus();
                 return;
             }
 
@@ -738,7 +738,7 @@ public sealed class TransactionEditForm : DevExpress.XtraEditors.XtraForm
             {
                 message = string.Format("ID Account \'{0}\' sudah ada, silahkan gunakan kata lain. ", code);
                 MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                ((Control)codeEdit).Focus();
+                codeEdit.Focus();
                 return;
             }
 
@@ -750,8 +750,8 @@ public sealed class TransactionEditForm : DevExpress.XtraEditors.XtraForm
             QueryBuilder2 query = new QueryBuilder2();
             query.BeginQuery(QueryBuilder2.QueryMode.Insert, mainTable);
             query.AddValue("KD_MS_TR", code);
-            query.AddValue("INPUT_DESC", ((BaseEdit)scopeEdit).EditValue);
-            query.AddValue(StringTable.GetString2(-1716777794), ((BaseEdit)accountLookup).EditValue);
+            query.AddValue("INPUT_DESC", scopeEdit.EditValue);
+            query.AddValue(StringTable.GetString2(-1716777794), accountLookup.EditValue);
             query.AddValue("TGL_MS_TR", postingDate);
             // An empty payment reference is stored as null, not as an empty string.
             if (paymentRef.Equals(string.Empty) == false)
@@ -762,13 +762,13 @@ public sealed class TransactionEditForm : DevExpress.XtraEditors.XtraForm
             {
                 query.AddValue(StringTable.GetString2(-1716778594), null);
             }
-            query.AddValue("KD_TR_MS_TR", ((BaseEdit)currencyCombo).EditValue);
-            query.AddValue("PPN_MS_TR", ((BaseEdit)rateEdit).EditValue);
+            query.AddValue("KD_TR_MS_TR", currencyCombo.EditValue);
+            query.AddValue("PPN_MS_TR", rateEdit.EditValue);
             query.AddValue(StringTable.GetString2(-1716776633), currentUser);
-            query.AddValue("INPUT_AK", ((BaseEdit)amountEdit).EditValue);
-            query.AddValue(StringTable.GetString2(-1716746545), ((BaseEdit)amountEdit).EditValue);
-            query.AddValue("NOTES_MS_TR", ((BaseEdit)notesEdit).EditValue.ToString());
-            query.AddValue("TOP_MS_TR", ((BaseEdit)userEdit).EditValue);
+            query.AddValue("INPUT_AK", amountEdit.EditValue);
+            query.AddValue(StringTable.GetString2(-1716746545), amountEdit.EditValue);
+            query.AddValue("NOTES_MS_TR", notesEdit.EditValue.ToString());
+            query.AddValue("TOP_MS_TR", userEdit.EditValue);
             query.AddValue(StringTable.GetString2(-1716776118), System.DateTime.Now);
             query.AddValue("DOC_COMPANY", Settings2.Remarks);
 
@@ -787,7 +787,7 @@ public sealed class TransactionEditForm : DevExpress.XtraEditors.XtraForm
             string taxRef = string.Concat(new string[] {
                 code,
                 StringTable.GetString2(-1716780676),
-                ((Control)scopeEdit).Text,
+                scopeEdit.Text,
                 StringTable.GetString2(-1716780676),
                 DateTime.Now.Ticks.ToString(),
                 StringTable.GetString2(-1716760468) });
@@ -801,13 +801,13 @@ public sealed class TransactionEditForm : DevExpress.XtraEditors.XtraForm
                     // INCLUDE divides the amount by the main rate, rounds to Settings2.RetryLimit1
                     // digits, then multiplies by the related rate. For example, 1000 / 4 = 250,
                     // and 250 * 2 = 500.
-                    taxAmount = Math.Round(Convert.ToDecimal(((BaseEdit)amountEdit).EditValue) / Convert.ToDecimal(((BaseEdit)rateEdit).EditValue), Settings2.RetryLimit1) * Convert.ToDecimal(((BaseEdit)relatedRateEdit).EditValue);
+                    taxAmount = Math.Round(Convert.ToDecimal(amountEdit.EditValue) / Convert.ToDecimal(rateEdit.EditValue), Settings2.RetryLimit1) * Convert.ToDecimal(relatedRateEdit.EditValue);
                 }
                 else if (currencyMode.Equals("EXCLUDE"))
                 {
                     // EXCLUDE works the other way: multiply by the main rate, round, then divide
                     // by the related rate. For example, 1000 * 4 = 4000, and 4000 / 2 = 2000.
-                    taxAmount = Math.Round(Convert.ToDecimal(((BaseEdit)amountEdit).EditValue) * Convert.ToDecimal(((BaseEdit)rateEdit).EditValue), Settings2.RetryLimit1) / Convert.ToDecimal(((BaseEdit)relatedRateEdit).EditValue);
+                    taxAmount = Math.Round(Convert.ToDecimal(amountEdit.EditValue) * Convert.ToDecimal(rateEdit.EditValue), Settings2.RetryLimit1) / Convert.ToDecimal(relatedRateEdit.EditValue);
                 }
                 else if (currencyMode.Equals(String.Empty))
                 {
@@ -816,15 +816,15 @@ public sealed class TransactionEditForm : DevExpress.XtraEditors.XtraForm
                     // the amount unchanged.
                     if (relatedCurrencyMode.Equals("INCLUDE"))
                     {
-                        taxAmount = Math.Round(Convert.ToDecimal(((BaseEdit)amountEdit).EditValue) * Convert.ToDecimal(((BaseEdit)relatedRateEdit).EditValue), Settings2.RetryLimit1);
+                        taxAmount = Math.Round(Convert.ToDecimal(amountEdit.EditValue) * Convert.ToDecimal(relatedRateEdit.EditValue), Settings2.RetryLimit1);
                     }
                     else if (relatedCurrencyMode.Equals("EXCLUDE"))
                     {
-                        taxAmount = Math.Round(Convert.ToDecimal(((BaseEdit)amountEdit).EditValue) / Convert.ToDecimal(((BaseEdit)relatedRateEdit).EditValue), Settings2.RetryLimit1);
+                        taxAmount = Math.Round(Convert.ToDecimal(amountEdit.EditValue) / Convert.ToDecimal(relatedRateEdit.EditValue), Settings2.RetryLimit1);
                     }
                     else
                     {
-                        taxAmount = Convert.ToDecimal(((BaseEdit)amountEdit).EditValue);
+                        taxAmount = Convert.ToDecimal(amountEdit.EditValue);
                     }
                 }
             }
@@ -842,7 +842,7 @@ public sealed class TransactionEditForm : DevExpress.XtraEditors.XtraForm
             query.AddValue("TR_TAX_TYPE", 1);
 
             query.AddValue("KD_MS_TR", code);
-            query.AddValue(StringTable.GetString2(-1716777794), ((BaseEdit)relatedAccountLookup).EditValue);
+            query.AddValue(StringTable.GetString2(-1716777794), relatedAccountLookup.EditValue);
 
             // An empty sales reference is likewise stored as null.
             if (!salesRef.Equals(string.Empty))
@@ -855,8 +855,8 @@ public sealed class TransactionEditForm : DevExpress.XtraEditors.XtraForm
             }
             query.AddValue(StringTable.GetString2(-1716777702), true);
 
-            query.AddValue("KD_TR_MS_TR", ((BaseEdit)relatedCurrencyCombo).EditValue);
-            query.AddValue("PPN_MS_TR", ((BaseEdit)relatedRateEdit).EditValue);
+            query.AddValue("KD_TR_MS_TR", relatedCurrencyCombo.EditValue);
+            query.AddValue("PPN_MS_TR", relatedRateEdit.EditValue);
             query.AddValue("INPUT_AK", taxAmount);
             query.AddValue(StringTable.GetString2(-1716776118), System.DateTime.Now);
 
@@ -871,28 +871,28 @@ public sealed class TransactionEditForm : DevExpress.XtraEditors.XtraForm
                 profileStore.AppendRecordParams(currentCode, code, ref query);
             }
 
-            string notes = Convert.ToString(((BaseEdit)notesEdit).EditValue);
+            string notes = Convert.ToString(notesEdit.EditValue);
 
-            if (Convert.ToDecimal(((BaseEdit)amountEdit).EditValue) > 0)
+            if (Convert.ToDecimal(amountEdit.EditValue) > 0)
             {
                 decimal debit = 0;
                 decimal credit = 0;
                 int line = 0;
                 debit = 0;
-                credit = Convert.ToDecimal(((BaseEdit)amountEdit).EditValue);
+                credit = Convert.ToDecimal(amountEdit.EditValue);
 
                 line++;
 
                 // Line 1 credits the main account and carries the payment reference.
-                lookupBinder.AppendJournalLine(line, code, StringTable.GetString2(-1716767587), postingDate, StringTable.GetString2(-1716778092), notes, ((BaseEdit)accountLookup).EditValue.ToString(), StringTable.GetString2(-1716767723), debit, credit, Convert.ToString(((BaseEdit)scopeEdit).EditValue), "MANUAL INPUT", decimal.One, LookupBinder.AppendMode, paymentRef, ref query);
+                lookupBinder.AppendJournalLine(line, code, StringTable.GetString2(-1716767587), postingDate, StringTable.GetString2(-1716778092), notes, accountLookup.EditValue.ToString(), StringTable.GetString2(-1716767723), debit, credit, Convert.ToString(scopeEdit.EditValue), "MANUAL INPUT", decimal.One, LookupBinder.AppendMode, paymentRef, ref query);
 
-                debit = Convert.ToDecimal(((BaseEdit)amountEdit).EditValue);
+                debit = Convert.ToDecimal(amountEdit.EditValue);
                 credit = 0;
 
                 line++;
 
                 // Line 2 debits the related account and carries the sales reference.
-                lookupBinder.AppendJournalLine(line, code, StringTable.GetString2(-1716767587), postingDate, StringTable.GetString2(-1716778092), notes, ((BaseEdit)relatedAccountLookup).EditValue.ToString(), StringTable.GetString2(-1716767675), debit, credit, Convert.ToString(((BaseEdit)scopeEdit).EditValue), "MANUAL INPUT", decimal.One, LookupBinder.AppendMode, salesRef, ref query);
+                lookupBinder.AppendJournalLine(line, code, StringTable.GetString2(-1716767587), postingDate, StringTable.GetString2(-1716778092), notes, relatedAccountLookup.EditValue.ToString(), StringTable.GetString2(-1716767675), debit, credit, Convert.ToString(scopeEdit.EditValue), "MANUAL INPUT", decimal.One, LookupBinder.AppendMode, salesRef, ref query);
             }
 
             result = query.Execute(out info);
@@ -902,7 +902,7 @@ public sealed class TransactionEditForm : DevExpress.XtraEditors.XtraForm
             // then.
             if (result == 0)
             {
-                EmptyMarker.WriteAudit(EmptyMarker.AuditAction3.Transaction, StringTable.GetString2(-1716744994), "NEW", string.Empty, code, ((BaseEdit)accountLookup).EditValue.ToString(), EmptyMarker.AuditSeverity.Insert, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.ProductName, Application.ProductVersion, ApproverName);
+                EmptyMarker.WriteAudit(EmptyMarker.AuditAction3.Transaction, StringTable.GetString2(-1716744994), "NEW", string.Empty, code, accountLookup.EditValue.ToString(), EmptyMarker.AuditSeverity.Insert, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.ProductName, Application.ProductVersion, ApproverName);
 
                 // currentCode is set before the reload so that LoadRecord and later updates work
                 // with the saved code.
@@ -951,12 +951,12 @@ public sealed class TransactionEditForm : DevExpress.XtraEditors.XtraForm
         {
             // In edit mode a code of AUTO is refused, because only new records swap AUTO for a
             // generated code.
-            if (((Control)codeEdit).Text.Trim().ToUpper() == "AUTO")
+            if (codeEdit.Text.Trim().ToUpper() == "AUTO")
             {
                 message = string.Format("ID Account \'{0}\' tidak boleh menggunakan kata-kata AUTO, kosongkan atau coba dengan jenis huruf yang berbeda. ", code);
 
                 MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                ((Control)codeEdit).Focus();
+                codeEdit.Focus();
                 return;
             }
 
@@ -983,7 +983,7 @@ public sealed class TransactionEditForm : DevExpress.XtraEditors.XtraForm
                 {
                     message = string.Format("ID Account \'{0}\' sudah ada, silahkan gunakan kata lain. ", code);
                     MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                    ((Control)codeEdit).Focus();
+                    codeEdit.Focus();
                     return;
                 }
 
@@ -993,7 +993,7 @@ public sealed class TransactionEditForm : DevExpress.XtraEditors.XtraForm
                 {
                     message = string.Format("ID Account \'{0}\' sudah ada, silahkan gunakan kata lain. ", code);
                     MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                    ((Control)codeEdit).Focus();
+                    codeEdit.Focus();
                     return;
                 }
             }
@@ -1006,8 +1006,8 @@ public sealed class TransactionEditForm : DevExpress.XtraEditors.XtraForm
             QueryBuilder2 query = new QueryBuilder2();
             query.BeginQuery(QueryBuilder2.QueryMode.Update, mainTable);
             query.AddValue("KD_MS_TR", code);
-            query.AddValue("INPUT_DESC", ((BaseEdit)scopeEdit).EditValue);
-            query.AddValue(StringTable.GetString2(-1716777794), ((BaseEdit)accountLookup).EditValue);
+            query.AddValue("INPUT_DESC", scopeEdit.EditValue);
+            query.AddValue(StringTable.GetString2(-1716777794), accountLookup.EditValue);
             query.AddValue("TGL_MS_TR", postingDate);
             if (paymentRef.Equals(string.Empty) == false)
             {
@@ -1017,13 +1017,13 @@ public sealed class TransactionEditForm : DevExpress.XtraEditors.XtraForm
             {
                 query.AddValue(StringTable.GetString2(-1716778594), null);
             }
-            query.AddValue("KD_TR_MS_TR", ((BaseEdit)currencyCombo).EditValue);
-            query.AddValue("PPN_MS_TR", ((BaseEdit)rateEdit).EditValue);
+            query.AddValue("KD_TR_MS_TR", currencyCombo.EditValue);
+            query.AddValue("PPN_MS_TR", rateEdit.EditValue);
             query.AddValue(StringTable.GetString2(-1716776633), currentUser);
-            query.AddValue("INPUT_AK", ((BaseEdit)amountEdit).EditValue);
-            query.AddValue(StringTable.GetString2(-1716746545), ((BaseEdit)amountEdit).EditValue);
-            query.AddValue("NOTES_MS_TR", ((BaseEdit)notesEdit).EditValue.ToString());
-            query.AddValue(StringTable.GetString2(-1716759777), ((BaseEdit)userEdit).EditValue);
+            query.AddValue("INPUT_AK", amountEdit.EditValue);
+            query.AddValue(StringTable.GetString2(-1716746545), amountEdit.EditValue);
+            query.AddValue("NOTES_MS_TR", notesEdit.EditValue.ToString());
+            query.AddValue(StringTable.GetString2(-1716759777), userEdit.EditValue);
             query.AddValue(StringTable.GetString2(-1716776118), System.DateTime.Now);
             if (!string.IsNullOrEmpty(ApproverName))
             {
@@ -1039,7 +1039,7 @@ public sealed class TransactionEditForm : DevExpress.XtraEditors.XtraForm
 
             // An update finds its tax row through the reference loaded by LoadTaxRecord.
             // taxRefEdit must therefore be filled before saving in edit mode.
-            string taxRef = ((BaseEdit)taxRefEdit).EditValue.ToString();
+            string taxRef = taxRefEdit.EditValue.ToString();
 
             decimal taxAmount = 0;
 
@@ -1049,25 +1049,25 @@ public sealed class TransactionEditForm : DevExpress.XtraEditors.XtraForm
                 {
                     // On update the middle rounding uses DecimalPlaces rather than RetryLimit1, so
                     // the same inputs can give a different tax amount here than at insert time.
-                    taxAmount = Math.Round(Convert.ToDecimal(((BaseEdit)amountEdit).EditValue) / Convert.ToDecimal(((BaseEdit)rateEdit).EditValue), Settings2.DecimalPlaces) * Convert.ToDecimal(((BaseEdit)relatedRateEdit).EditValue);
+                    taxAmount = Math.Round(Convert.ToDecimal(amountEdit.EditValue) / Convert.ToDecimal(rateEdit.EditValue), Settings2.DecimalPlaces) * Convert.ToDecimal(relatedRateEdit.EditValue);
                 }
                 else if (currencyMode.Equals("EXCLUDE"))
                 {
-                    taxAmount = Math.Round(Convert.ToDecimal(((BaseEdit)amountEdit).EditValue) * Convert.ToDecimal(((BaseEdit)rateEdit).EditValue), Settings2.DecimalPlaces) / Convert.ToDecimal(((BaseEdit)relatedRateEdit).EditValue);
+                    taxAmount = Math.Round(Convert.ToDecimal(amountEdit.EditValue) * Convert.ToDecimal(rateEdit.EditValue), Settings2.DecimalPlaces) / Convert.ToDecimal(relatedRateEdit.EditValue);
                 }
                 else if (currencyMode.Equals(string.Empty))
                 {
                     if (relatedCurrencyMode.Equals("INCLUDE"))
                     {
-                        taxAmount = Math.Round(Convert.ToDecimal(((BaseEdit)amountEdit).EditValue) * Convert.ToDecimal(((BaseEdit)relatedRateEdit).EditValue), Settings2.DecimalPlaces);
+                        taxAmount = Math.Round(Convert.ToDecimal(amountEdit.EditValue) * Convert.ToDecimal(relatedRateEdit.EditValue), Settings2.DecimalPlaces);
                     }
                     else if (relatedCurrencyMode.Equals("EXCLUDE"))
                     {
-                        taxAmount = Math.Round(Convert.ToDecimal(((BaseEdit)amountEdit).EditValue) / Convert.ToDecimal(((BaseEdit)relatedRateEdit).EditValue), Settings2.DecimalPlaces);
+                        taxAmount = Math.Round(Convert.ToDecimal(amountEdit.EditValue) / Convert.ToDecimal(relatedRateEdit.EditValue), Settings2.DecimalPlaces);
                     }
                     else
                     {
-                        taxAmount = Convert.ToDecimal(((BaseEdit)amountEdit).EditValue);
+                        taxAmount = Convert.ToDecimal(amountEdit.EditValue);
                     }
                 }
             }
@@ -1081,8 +1081,8 @@ public sealed class TransactionEditForm : DevExpress.XtraEditors.XtraForm
             query.BeginQuery(QueryBuilder2.QueryMode.Update, taxTable);
             query.AddValue("KD_MS_TR", code);
             query.AddValue("TR_TAX_TYPE", 1);
-            query.AddValue(StringTable.GetString2(-1716777794), ((BaseEdit)relatedAccountLookup).EditValue);
-            query.AddValue("KD_TR_MS_TR", ((BaseEdit)relatedCurrencyCombo).EditValue);
+            query.AddValue(StringTable.GetString2(-1716777794), relatedAccountLookup.EditValue);
+            query.AddValue("KD_TR_MS_TR", relatedCurrencyCombo.EditValue);
             if (salesRef.Equals(string.Empty) == false)
             {
                 query.AddValue(StringTable.GetString2(-1716778594), salesRef);
@@ -1093,7 +1093,7 @@ public sealed class TransactionEditForm : DevExpress.XtraEditors.XtraForm
             }
             query.AddValue(StringTable.GetString2(-1716777702), true);
 
-            query.AddValue("PPN_MS_TR", ((BaseEdit)relatedRateEdit).EditValue);
+            query.AddValue("PPN_MS_TR", relatedRateEdit.EditValue);
             query.AddValue("INPUT_AK", taxAmount);
             query.AddValue(StringTable.GetString2(-1716776118), System.DateTime.Now);
             query.AddWhere("TR_TAX_PARENT_REF", StringTable.GetString2(-1716768230), taxRef, string.Empty);
@@ -1110,27 +1110,27 @@ public sealed class TransactionEditForm : DevExpress.XtraEditors.XtraForm
             // added. Without this, every update would pile another two lines onto the transaction.
             lookupBinder.AppendDeleteJournal(currentCode, ref query);
 
-            string notes = Convert.ToString(((BaseEdit)notesEdit).EditValue);
+            string notes = Convert.ToString(notesEdit.EditValue);
 
             // The two lines carry the same amount, once as credit and once as debit, so the
             // journal for this code always balances.
-            if (Convert.ToDecimal(((BaseEdit)amountEdit).EditValue) > 0)
+            if (Convert.ToDecimal(amountEdit.EditValue) > 0)
             {
                 decimal debit = 0;
                 decimal credit = 0;
                 int line = 0;
                 debit = 0;
-                credit = Convert.ToDecimal(((BaseEdit)amountEdit).EditValue);
+                credit = Convert.ToDecimal(amountEdit.EditValue);
 
                 line++;
-                lookupBinder.AppendJournalLine(line, code, StringTable.GetString2(-1716767587), postingDate, StringTable.GetString2(-1716778092), notes, ((BaseEdit)accountLookup).EditValue.ToString(), StringTable.GetString2(-1716767723), debit, credit, Convert.ToString(((BaseEdit)scopeEdit).EditValue), "MANUAL INPUT", decimal.One, LookupBinder.AppendMode, paymentRef, ref query);
+                lookupBinder.AppendJournalLine(line, code, StringTable.GetString2(-1716767587), postingDate, StringTable.GetString2(-1716778092), notes, accountLookup.EditValue.ToString(), StringTable.GetString2(-1716767723), debit, credit, Convert.ToString(scopeEdit.EditValue), "MANUAL INPUT", decimal.One, LookupBinder.AppendMode, paymentRef, ref query);
 
-                debit = Convert.ToDecimal(((BaseEdit)amountEdit).EditValue);
+                debit = Convert.ToDecimal(amountEdit.EditValue);
                 credit = 0;
 
                 line++;
 
-                lookupBinder.AppendJournalLine(line, code, StringTable.GetString2(-1716767587), postingDate, StringTable.GetString2(-1716778092), notes, ((BaseEdit)relatedAccountLookup).EditValue.ToString(), StringTable.GetString2(-1716767675), debit, credit, Convert.ToString(((BaseEdit)scopeEdit).EditValue), "MANUAL INPUT", decimal.One, LookupBinder.AppendMode, salesRef, ref query);
+                lookupBinder.AppendJournalLine(line, code, StringTable.GetString2(-1716767587), postingDate, StringTable.GetString2(-1716778092), notes, relatedAccountLookup.EditValue.ToString(), StringTable.GetString2(-1716767675), debit, credit, Convert.ToString(scopeEdit.EditValue), "MANUAL INPUT", decimal.One, LookupBinder.AppendMode, salesRef, ref query);
             }
 
             result = query.Execute(out info);
@@ -1138,7 +1138,7 @@ public sealed class TransactionEditForm : DevExpress.XtraEditors.XtraForm
 
             if (result == 0)
             {
-                EmptyMarker.WriteAudit(EmptyMarker.AuditAction3.Transaction, StringTable.GetString2(-1716744994), "UPD", string.Empty, code, ((BaseEdit)accountLookup).EditValue.ToString(), EmptyMarker.AuditSeverity.Update, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.ProductName, Application.ProductVersion, ApproverName);
+                EmptyMarker.WriteAudit(EmptyMarker.AuditAction3.Transaction, StringTable.GetString2(-1716744994), "UPD", string.Empty, code, accountLookup.EditValue.ToString(), EmptyMarker.AuditSeverity.Update, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.ProductName, Application.ProductVersion, ApproverName);
 
                 currentCode = code;
 
@@ -1177,7 +1177,7 @@ public sealed class TransactionEditForm : DevExpress.XtraEditors.XtraForm
         // Only the No answer lets the form close. Yes and Cancel both keep it open.
         if (editMode == BeepPlayer.EditMode.Edit || editMode == BeepPlayer.EditMode.New)
         {
-            string message = string.Format("Apakah Akan menutup [{0}] ? ", ((BaseEdit)codeEdit).EditValue);
+            string message = string.Format("Apakah Akan menutup [{0}] ? ", codeEdit.EditValue);
             DialogResult answer = MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
             if (answer == DialogResult.Yes)
             {
@@ -1205,29 +1205,29 @@ public sealed class TransactionEditForm : DevExpress.XtraEditors.XtraForm
 
     private void CurrencyCombo_SelectedIndexChanged(object sender, EventArgs e)
     {
-        ((BaseEdit)rateEdit).EditValue = lookupService.GetCurrencyRate(((Control)currencyCombo).Text);
+        rateEdit.EditValue = lookupService.GetCurrencyRate(currencyCombo.Text);
         UpdateMainRateEnabled();
         MarkEdited();
     }
 
     private void RelatedCurrencyCombo_SelectedIndexChanged(object sender, EventArgs e)
     {
-        ((BaseEdit)relatedRateEdit).EditValue = lookupService.GetCurrencyRate(((Control)relatedCurrencyCombo).Text);
+        relatedRateEdit.EditValue = lookupService.GetCurrencyRate(relatedCurrencyCombo.Text);
         UpdateRelatedRateEnabled();
         MarkEdited();
     }
 
     private void AccountLookup_EditValueChanged(object sender, EventArgs e)
     {
-        ((BaseEdit)currencyCombo).EditValue = lookupBinder.GetCurrency(((BaseEdit)accountLookup).EditValue.ToString());
-        ((Control)creditLabel).Text = "Credit in " + ((Control)currencyCombo).Text + " To";
+        currencyCombo.EditValue = lookupBinder.GetCurrency(accountLookup.EditValue.ToString());
+        creditLabel.Text = "Credit in " + currencyCombo.Text + " To";
 
         // The balance lookup is skipped for an empty account, and balanceEdit then keeps its
         // earlier value.
-        if (((BaseEdit)accountLookup).EditValue.ToString().Equals(string.Empty) == false)
+        if (accountLookup.EditValue.ToString().Equals(string.Empty) == false)
         {
-            decimal balance = lookupBinder.GetBalance(System.DateTime.Now, ((BaseEdit)accountLookup).EditValue.ToString());
-            ((BaseEdit)balanceEdit).EditValue = balance;
+            decimal balance = lookupBinder.GetBalance(System.DateTime.Now, accountLookup.EditValue.ToString());
+            balanceEdit.EditValue = balance;
         }
 
         MarkEdited();
@@ -1257,16 +1257,16 @@ public sealed class TransactionEditForm : DevExpress.XtraEditors.XtraForm
     {
         // A rate of zero or below is reset to 1 whenever it changes. This keeps the tax divisions
         // off a zero or negative divisor.
-        if (Convert.ToDecimal(((BaseEdit)rateEdit).EditValue) <= 0)
+        if (Convert.ToDecimal(rateEdit.EditValue) <= 0)
         {
-            ((BaseEdit)rateEdit).EditValue = new decimal(1);
+            rateEdit.EditValue = new decimal(1);
         }
         MarkEdited();
     }
 
     private void RelatedAccountLookup_EditValueChanged(object sender, EventArgs e)
     {
-        ((BaseEdit)relatedCurrencyCombo).EditValue = lookupBinder.GetCurrency(((BaseEdit)relatedAccountLookup).EditValue.ToString());
+        relatedCurrencyCombo.EditValue = lookupBinder.GetCurrency(relatedAccountLookup.EditValue.ToString());
         MarkEdited();
     }
 
@@ -1292,7 +1292,7 @@ public sealed class TransactionEditForm : DevExpress.XtraEditors.XtraForm
         {
             case Keys.F9:
                 // Each shortcut does nothing while its button is disabled.
-                if (((Control)newButton).Enabled == false)
+                if (newButton.Enabled == false)
                 {
                     break;
                 }
@@ -1300,8 +1300,8 @@ public sealed class TransactionEditForm : DevExpress.XtraEditors.XtraForm
                 break;
             case Keys.F11:
                 e.Handled = false;
-                ((Control)notesEdit).Focus();
-                if (((Control)saveButton).Enabled == false)
+                notesEdit.Focus();
+                if (saveButton.Enabled == false)
                 {
                     break;
                 }
@@ -1309,14 +1309,14 @@ public sealed class TransactionEditForm : DevExpress.XtraEditors.XtraForm
                 break;
             case Keys.F12:
                 e.Handled = false;
-                if (((Control)refreshButton).Enabled == false)
+                if (refreshButton.Enabled == false)
                 {
                     break;
                 }
                 RefreshButton_Click(null, null);
                 break;
             case Keys.P:
-                if (e.Control == true && ((Control)detailButton).Enabled == true)
+                if (e.Control == true && detailButton.Enabled == true)
                 {
                     DetailButton_Click(null, null);
                 }
@@ -1333,7 +1333,7 @@ public sealed class TransactionEditForm : DevExpress.XtraEditors.XtraForm
     private void DetailButton_Click(object sender, EventArgs e)
     {
         // Detail opens for the code as typed, trimmed.
-        QueryResultForm resultForm = new QueryResultForm(((Control)codeEdit).Text.Trim(), currentUser);
+        QueryResultForm resultForm = new QueryResultForm(codeEdit.Text.Trim(), currentUser);
         resultForm.SetOutputName(StringTable.GetString2(-1716757444));
         resultForm.ShowDialog();
     }
@@ -1341,16 +1341,16 @@ public sealed class TransactionEditForm : DevExpress.XtraEditors.XtraForm
     private void RelatedRateEdit_EditValueChanged(object sender, EventArgs e)
     {
         // Same rule as the main rate: the related rate never stays at zero or below after an edit.
-        if (Convert.ToDecimal(((BaseEdit)relatedRateEdit).EditValue) <= 0)
+        if (Convert.ToDecimal(relatedRateEdit.EditValue) <= 0)
         {
-            ((BaseEdit)relatedRateEdit).EditValue = new decimal(1);
+            relatedRateEdit.EditValue = new decimal(1);
         }
         MarkEdited();
     }
 
     private void ClockTimer_Tick(object sender, EventArgs e)
     {
-        ((Control)clockEdit).Text = DateTime.Now.ToString(StringTable.GetString2(-1716757354));
+        clockEdit.Text = DateTime.Now.ToString(StringTable.GetString2(-1716757354));
     }
 
     private void CodeEdit_Enter(object sender, EventArgs e)

@@ -147,7 +147,7 @@ public sealed class TransferForm2 : XtraForm
             // image; other modes keep the designer values.
             this.titleLabel.Text = StringTable.GetString2(-1717063869);
             this.descriptionLabel.Text = StringTable.GetString2(-1717063896);
-            this.startButton.Image = (Image)iResLib.Properties.Resources.transfer_item;
+            this.startButton.Image = iResLib.Properties.Resources.transfer_item;
         }
 
         // Set grid view columns.
