@@ -486,8 +486,7 @@ public sealed class MaintenanceForm : DevExpress.XtraEditors.XtraForm
 
     private void cmdexit_Click(object sender, System.EventArgs e)
     {
-        System.Windows.Forms.Form _f = this;
-        _f.Close();
+        this.Close();
     }
 
     private void Customer_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)

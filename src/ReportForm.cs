@@ -301,8 +301,7 @@ public sealed class ReportForm : XtraForm
         if (!ValidatePeriod()) { return; }
         string filePath = reportPicker.GetFullFilePath();
         PrepareReport(reportPicker.GetSelectedTitle());
-        System.String reportPath = filePath;
-        ReportActions.OpenReportForm(reportPath, reportData);
+        ReportActions.OpenReportForm(filePath, reportData);
 
     }
 
@@ -311,8 +310,7 @@ public sealed class ReportForm : XtraForm
         if (!ValidatePeriod()) { return; }
         string filePath = reportPicker.GetFullFilePath();
         PrepareReport(reportPicker.GetSelectedTitle());
-        System.String reportPath = filePath;
-        ReportActions.PrintReport(reportPath, reportData);
+        ReportActions.PrintReport(filePath, reportData);
     }
 
     private void reportPicker_ReportRequested(object sender, EventArgs e)
@@ -320,8 +318,7 @@ public sealed class ReportForm : XtraForm
         if (!ValidatePeriod()) { return; }
         string filePath = reportPicker.GetFullFilePath();
         PrepareReport(reportPicker.GetSelectedTitle());
-        System.String reportPath = filePath;
-        ReportActions.PreviewReport(reportPath, reportData);
+        ReportActions.PreviewReport(filePath, reportData);
     }
 
     private void reportPicker_CloseRequested(object sender, EventArgs e)

@@ -129,24 +129,21 @@ public sealed class ReportForm2 : DevExpress.XtraEditors.XtraForm
     /// </summary>
     private string BuildReconQuery()
     {
-        string query = StringTable.GetString2(-1716877928) + reportTable + StringTable.GetString2(-1716881181) + BuildWhereClause() + StringTable.GetString2(-1716878335);
-        return query;
+        return StringTable.GetString2(-1716877928) + reportTable + StringTable.GetString2(-1716881181) + BuildWhereClause() + StringTable.GetString2(-1716878335);
     }
     /// <summary>
     /// Generating query for selecting data 
     /// </summary>
     private string BuildCashierSalesQuery()
     {
-        string query = StringTable.GetString2(-1716877334) + reportTable + StringTable.GetString2(-1716881181) + BuildWhereClause() + StringTable.GetString2(-1716878879);
-        return query;
+        return StringTable.GetString2(-1716877334) + reportTable + StringTable.GetString2(-1716881181) + BuildWhereClause() + StringTable.GetString2(-1716878879);
     }
     /// <summary>
     /// Generating query for selecting data 
     /// </summary>
     private string BuildSalesDataQuery()
     {
-        string query = StringTable.GetString2(-1716878950) + reportTable + StringTable.GetString2(-1716881181) + BuildWhereClause() + StringTable.GetString2(-1716878879);
-        return query;
+        return StringTable.GetString2(-1716878950) + reportTable + StringTable.GetString2(-1716881181) + BuildWhereClause() + StringTable.GetString2(-1716878879);
     }
     /// <summary>
     /// Generating where condition 

@@ -177,8 +177,7 @@ public sealed class ReportForm22 : DevExpress.XtraEditors.XtraForm
 	private void LoadReportData(string query)
 	{
 		this.reportData.Tables.Clear();
-		string commandText = query;
-		this.database.SetCommandText(commandText);
+		this.database.SetCommandText(query);
 		// Every parameter is bound on every run, whichever conditions BuildWhereClause appended,
 		// so the query text and this list can change independently.
 		this.database.AddParameter(StringTable.GetString2(-1716755217), this.fromDate);

@@ -248,8 +248,7 @@ sealed class TcpCommandServer
                             }
                             else
                             {
-                                string kioskno = strRetData;
-                                gateway.ExportRows(kioskno, out strError, out cardNumber);
+                                gateway.ExportRows(strRetData, out strError, out cardNumber);
                                 if (strError.Equals(string.Empty))
                                     nSendData = 4;
                                 else
