@@ -42,42 +42,42 @@ internal sealed class SingleValue : TreeNode
 	public override TreeNode CopyFrom(TreeNode rvalue)
 	{
 		this.SetTag(rvalue.GetTag());
-		switch (rvalue.GetKind())
+		switch ((ValueKind)rvalue.GetKind())
 		{
-		case 22:
+		case ValueKind.Single:
 			this.SetSingle(((SingleValue)rvalue).GetSingle());
 			break;
-		case 12:
+		case ValueKind.Byte2:
 			this.SetSingle((float)((ByteValue2)rvalue).GetValue());
 			break;
-		case 26:
+		case ValueKind.Date:
 			this.SetSingle((float)((DateValue)rvalue).GetValue());
 			break;
-		case 1:
+		case ValueKind.ErrorCode:
 			this.SetSingle((float)((ErrorCodeException)rvalue).GetCode());
 			break;
-		case 13:
+		case ValueKind.Double2:
 			this.SetSingle((float)((DoubleValue2)rvalue).GetValue());
 			break;
-		case 17:
+		case ValueKind.Link:
 			this.SetSingle((float)((LinkValue)rvalue).GetValue());
 			break;
-		case 16:
+		case ValueKind.UShort:
 			this.SetSingle((float)((UShortValue)rvalue).GetValue());
 			break;
-		case 3:
+		case ValueKind.Char:
 			this.SetSingle((float)((CharValue)rvalue).GetValue());
 			break;
-		case 14:
+		case ValueKind.UInt64:
 			this.SetSingle((float)((UInt64Value)rvalue).Value());
 			break;
-		case 8:
+		case ValueKind.Double:
 			this.SetSingle((float)((DoubleValue)rvalue).GetValue());
 			break;
-		case 19:
+		case ValueKind.Enum:
 			this.SetSingle(System.Convert.ToSingle(((EnumWrapper)rvalue).GetValue()));
 			break;
-		case 7:
+		case ValueKind.Object:
 			this.SetSingle((float)((ObjectCell)rvalue).Value());
 			break;
 		default:
