@@ -1,7 +1,7 @@
 using System.Security.Cryptography;
 
 /// <summary>
-/// The Twofish block cipher (acd, driven by BlockCipherTransform) as a SymmetricAlgorithm:
+/// The Twofish block cipher (TwofishBase, driven by BlockCipherTransform) as a SymmetricAlgorithm:
 /// 128-bit blocks, 128-, 192- or 256-bit keys (256 unless set), ECB or CBC.
 /// </summary>
 internal sealed class BlockCipher2 : SymmetricAlgorithm
@@ -18,15 +18,15 @@ internal sealed class BlockCipher2 : SymmetricAlgorithm
 
     public override ICryptoTransform CreateEncryptor(byte[] rgbKey, byte[] rgbIV)
     {
-        return CreateTransform(rgbKey, rgbIV, acd.ace.Encrypting);
+        return CreateTransform(rgbKey, rgbIV, TwofishBase.EncryptionDirection.Encrypting);
     }
 
     public override ICryptoTransform CreateDecryptor(byte[] rgbKey, byte[] rgbIV)
     {
-        return CreateTransform(rgbKey, rgbIV, acd.ace.Decrypting);
+        return CreateTransform(rgbKey, rgbIV, TwofishBase.EncryptionDirection.Decrypting);
     }
 
-    private ICryptoTransform CreateTransform(byte[] rgbKey, byte[] rgbIV, acd.ace direction)
+    private ICryptoTransform CreateTransform(byte[] rgbKey, byte[] rgbIV, TwofishBase.EncryptionDirection direction)
     {
         byte[] key = (byte[])rgbKey.Clone();
         byte[] iv = rgbIV == null ? new byte[BlockSizeValue / 8] : (byte[])rgbIV.Clone();

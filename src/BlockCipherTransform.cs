@@ -3,13 +3,13 @@ using System.Security.Cryptography;
 
 #pragma warning disable 1591    // Missing XML comment for publicly visible type or member
 
-internal sealed class BlockCipherTransform : acd, ICryptoTransform, IDisposable
+internal sealed class BlockCipherTransform : TwofishBase, ICryptoTransform, IDisposable
 {
     private bool m_multipleBlocks;
-    private acd.ace m_encryptionMode;
+    private TwofishBase.EncryptionDirection m_encryptionMode;
     private bool reuseTransform = true;
 
-    public BlockCipherTransform(int blocksize, ref byte[] encryptedKeys, ref byte[] encryptedData, CipherMode mode, acd.ace cmode)
+    public BlockCipherTransform(int blocksize, ref byte[] encryptedKeys, ref byte[] encryptedData, CipherMode mode, TwofishBase.EncryptionDirection cmode)
     {
         // keys
         for (int i = 0; i < encryptedKeys.Length / 4; i++)
@@ -76,10 +76,10 @@ internal sealed class BlockCipherTransform : acd, ICryptoTransform, IDisposable
 
         for (int i = 0; i < 4; i++)
         {
-            decrypted[i * 4 + decryptOffset] = acd.ackx(block[i]);
-            decrypted[i * 4 + 1 + decryptOffset] = acd.acky(block[i]);
-            decrypted[i * 4 + 2 + decryptOffset] = acd.ackz(block[i]);
-            decrypted[i * 4 + 3 + decryptOffset] = acd.acla(block[i]);
+            decrypted[i * 4 + decryptOffset] = TwofishBase.ackx(block[i]);
+            decrypted[i * 4 + 1 + decryptOffset] = TwofishBase.acky(block[i]);
+            decrypted[i * 4 + 2 + decryptOffset] = TwofishBase.ackz(block[i]);
+            decrypted[i * 4 + 3 + decryptOffset] = TwofishBase.acla(block[i]);
         }
     }
 

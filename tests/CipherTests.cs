@@ -78,7 +78,7 @@ public class CipherTests
     {
         byte[] k = (byte[])key.Clone();
         byte[] v = (byte[])iv.Clone();
-        var transform = new BlockCipherTransform(key.Length * 8, ref k, ref v, mode, encrypt ? acd.ace.Encrypting : acd.ace.Decrypting);
+        var transform = new BlockCipherTransform(key.Length * 8, ref k, ref v, mode, encrypt ? TwofishBase.EncryptionDirection.Encrypting : TwofishBase.EncryptionDirection.Decrypting);
         var output = new byte[data.Length];
         transform.TransformBlock(data, 0, data.Length, output, 0);
         return output;
@@ -124,7 +124,7 @@ public class CipherTests
         byte[] plain = Encoding.ASCII.GetBytes("twenty bytes of text");
         byte[] k = (byte[])Key16.Clone();
         byte[] v = new byte[16];
-        var encryptor = new BlockCipherTransform(128, ref k, ref v, CipherMode.ECB, acd.ace.Encrypting);
+        var encryptor = new BlockCipherTransform(128, ref k, ref v, CipherMode.ECB, TwofishBase.EncryptionDirection.Encrypting);
         byte[] sealedBytes = encryptor.TransformFinalBlock(plain, 0, plain.Length);
         Assert.Equal(32, sealedBytes.Length);
 

@@ -6,10 +6,10 @@ using System.Security.Cryptography;
 /// four little-endian words in place (in CBC mode chaining through acjj), and the static ackx, acky,
 /// ackz and acla give the bytes 0 to 3 of a word.
 /// </summary>
-internal class acd
+internal class TwofishBase
 {
     /// <summary>Which way a transform runs.</summary>
-    public enum ace
+    public enum EncryptionDirection
     {
         Encrypting,
         Decrypting
