@@ -198,7 +198,7 @@ public sealed partial class MainRibbonForm
             new MenuEntry("Reports", "Search Report Form " + StringTable.GetString2(-1716535514), "SearchReportForm", new object[] { StringTable.GetString2(-1716535514) }, false),
             new MenuEntry("Reports", "Yearly Report Form", "YearlyReportForm", null, false),
             new MenuEntry("Reports", "Yearly Report Form 2", "YearlyReportForm2", null, false),
-            new MenuEntry("Reports", "Adu " + StringTable.GetString2(-1716991272), "adu", new object[] { StringTable.GetString2(-1716991272) }, false),
+            new MenuEntry("Reports", "Item Movement Report Form " + StringTable.GetString2(-1716991272), "ItemMovementReportForm", new object[] { StringTable.GetString2(-1716991272) }, false),
             new MenuEntry("Data", "Branch Transfer Form", "BranchTransferForm", null, false),
             new MenuEntry("Data", "Data Import Form", "DataImportForm", null, false),
             new MenuEntry("Data", "Data Selection Form", "DataSelectionForm", null, true),

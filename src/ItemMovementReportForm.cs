@@ -8,7 +8,7 @@ using System.Drawing;
 using HtmlRenderer;
 using System.Drawing.Imaging;
 using DevExpress.XtraGrid.Columns;
-public sealed class adu : DevExpress.XtraEditors.XtraForm {
+public sealed class ItemMovementReportForm : DevExpress.XtraEditors.XtraForm {
     private System.Data.DataSet reportData = new System.Data.DataSet(StringTable.GetString2(-1716772986));
     private PostgresAccess database;
     private LookupService lookupService;
@@ -48,7 +48,7 @@ public sealed class adu : DevExpress.XtraEditors.XtraForm {
     private DevExpress.XtraEditors.SimpleButton buttonAccountFrom;
     private DevExpress.XtraEditors.TextEdit textAccountFrom;
     private DevExpress.XtraEditors.LabelControl labelAccountFrom;
-    public adu(string reportType) {
+    public ItemMovementReportForm(string reportType) {
         InitializeComponent();
         database = new PostgresAccess(SharedState.ConnectionString);
         secondBootstrapper = new Bootstrapper();
@@ -901,7 +901,7 @@ public sealed class adu : DevExpress.XtraEditors.XtraForm {
     private void InitializeComponent() {
         components = new System.ComponentModel.Container();
 
-        System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(adu));
+        System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ItemMovementReportForm));
         textCodeTo = new DevExpress.XtraEditors.TextEdit();
         labelGroup = new DevExpress.XtraEditors.LabelControl();
         comboGroup = new DevExpress.XtraEditors.ComboBoxEdit();
