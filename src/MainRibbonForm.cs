@@ -47,7 +47,7 @@ public sealed partial class MainRibbonForm : RibbonForm {
 	
 	private RemoteProxy2 wmtes;
 	
-	private al wli22;
+	private MainRibbonFormHelper wli22;
 	
 	
 	public MainRibbonForm() {

@@ -2,6 +2,6 @@
 /// A helper that the main window holds in a field (wli22) and never calls; the program uses none of its
 /// members, so it has none here.
 /// </summary>
-internal sealed class al
+internal sealed class MainRibbonFormHelper
 {
 }
