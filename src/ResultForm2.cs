@@ -27,7 +27,7 @@ public sealed class ResultForm2 : DevExpress.XtraEditors.XtraForm
     private DevExpress.XtraEditors.LabelControl lblCaption13;
     private DevExpress.XtraEditors.LabelControl lblCaption14;
 
-    private xi mHelper = new xi();
+    private ResultForm2Helper mHelper = new ResultForm2Helper();
     private int mPage = 1;
     private int mStatus = -1;
     private System.ComponentModel.Container components = null;
