@@ -49,7 +49,7 @@ internal sealed class SecureCharBuffer : IByteStore, IDisposable
         }
         finally
         {
-            cutility.ZeroMemory(ref encrypedValue);
+            SecureMemory.ZeroMemory(ref encrypedValue);
             if (unmanagedString != IntPtr.Zero)
             {
                 Marshal.ZeroFreeGlobalAllocUnicode(unmanagedString);

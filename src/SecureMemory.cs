@@ -1,7 +1,7 @@
 /// <summary>
 /// Clears values that held secret data once they are no longer needed.
 /// </summary>
-internal static class cutility
+internal static class SecureMemory
 {
     public static void ZeroMemory(ref char value)
     {
