@@ -216,14 +216,14 @@ public sealed class ReportFilterForm5 : DevExpress.XtraEditors.XtraForm
         _sph.SetCommandText(getACHList);
         // All eight parameters are always bound, even when GetTCXL leaves out the clause that uses
         // them.
-        _sph.AddParameter("@" + iSystem.TMPBeginDate, dtBeginDate);
-        _sph.AddParameter("@" + iSystem.TMPEndDate, dtEndDate);
-        _sph.AddParameter("@" + iSystem.TMPRMNAME, textEditBPCODE1.EditValue);
-        _sph.AddParameter("@" + iSystem.TMPRMCODE, textEditCNAME.EditValue);
-        _sph.AddParameter("@" + iSystem.TMPMBNAME, lookUpEdit2.EditValue);
-        _sph.AddParameter("@" + iSystem.TMPMBCODE, lookUpEdit1.EditValue);
-        _sph.AddParameter("@" + iSystem.TMPSMoneyType, comboBoxControlSMoneyType.EditValue);
-        _sph.AddParameter("@" + iSystem.TMPFStype, comboBoxControlFStype.EditValue);
+        _sph.AddParameter("@" + ReportParameterNames.TMPBeginDate, dtBeginDate);
+        _sph.AddParameter("@" + ReportParameterNames.TMPEndDate, dtEndDate);
+        _sph.AddParameter("@" + ReportParameterNames.TMPRMNAME, textEditBPCODE1.EditValue);
+        _sph.AddParameter("@" + ReportParameterNames.TMPRMCODE, textEditCNAME.EditValue);
+        _sph.AddParameter("@" + ReportParameterNames.TMPMBNAME, lookUpEdit2.EditValue);
+        _sph.AddParameter("@" + ReportParameterNames.TMPMBCODE, lookUpEdit1.EditValue);
+        _sph.AddParameter("@" + ReportParameterNames.TMPSMoneyType, comboBoxControlSMoneyType.EditValue);
+        _sph.AddParameter("@" + ReportParameterNames.TMPFStype, comboBoxControlFStype.EditValue);
         DTemp = null;
         // A non-zero return from FillTable is treated as failure, and the method stops before any
         // table is added. Zero means DTemp was filled.
@@ -393,14 +393,14 @@ public sealed class ReportFilterForm5 : DevExpress.XtraEditors.XtraForm
         _ds.Tables.Clear();
         getACHList = strSql;
         _sph.SetCommandText(getACHList);
-        _sph.AddParameter("@" + iSystem.TMPBeginDate, dtBeginDate);
-        _sph.AddParameter("@" + iSystem.TMPEndDate, dtEndDate);
-        _sph.AddParameter("@" + iSystem.TMPRMNAME, textEditBPCODE1.EditValue);
-        _sph.AddParameter("@" + iSystem.TMPRMCODE, textEditCNAME.EditValue);
-        _sph.AddParameter("@" + iSystem.TMPMBNAME, lookUpEdit2.EditValue);
-        _sph.AddParameter("@" + iSystem.TMPMBCODE, lookUpEdit1.EditValue);
-        _sph.AddParameter("@" + iSystem.TMPSMoneyType, comboBoxControlSMoneyType.EditValue);
-        _sph.AddParameter("@" + iSystem.TMPFStype, comboBoxControlFStype.EditValue);
+        _sph.AddParameter("@" + ReportParameterNames.TMPBeginDate, dtBeginDate);
+        _sph.AddParameter("@" + ReportParameterNames.TMPEndDate, dtEndDate);
+        _sph.AddParameter("@" + ReportParameterNames.TMPRMNAME, textEditBPCODE1.EditValue);
+        _sph.AddParameter("@" + ReportParameterNames.TMPRMCODE, textEditCNAME.EditValue);
+        _sph.AddParameter("@" + ReportParameterNames.TMPMBNAME, lookUpEdit2.EditValue);
+        _sph.AddParameter("@" + ReportParameterNames.TMPMBCODE, lookUpEdit1.EditValue);
+        _sph.AddParameter("@" + ReportParameterNames.TMPSMoneyType, comboBoxControlSMoneyType.EditValue);
+        _sph.AddParameter("@" + ReportParameterNames.TMPFStype, comboBoxControlFStype.EditValue);
         DTemp = null;
         // On failure nothing is added, and the report then gets only the print header table.
         if (_sph.FillTable("和_ACH" + "XML", ref DTemp, true) > 0)

@@ -2,7 +2,7 @@
 /// The names of the query parameters that the report filters bind (with an "@" before each);
 /// each name is the member's own name.
 /// </summary>
-internal static class iSystem
+internal static class ReportParameterNames
 {
     public const string TMPBeginDate = "TMPBeginDate";
     public const string TMPEndDate = "TMPEndDate";
