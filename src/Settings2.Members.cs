@@ -33,7 +33,7 @@ public sealed partial class Settings2
     }
 
     /// <summary>The mode that aiok is compared with under this name.</summary>
-    public static class ahl
+    public static class ConfigKind
     {
         public const ConfigMode Master = ConfigMode.Master;
     }
