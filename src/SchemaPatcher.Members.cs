@@ -6,7 +6,7 @@ internal sealed partial class SchemaPatcher
     /// name of the general supplier row. Nothing in the code shows their values, so they are the
     /// plainest ones the SQL takes: 0 and empty text.
     /// </summary>
-    private static class aku
+    private static class SchemaValues
     {
         public const int PREFIX = 0;
 

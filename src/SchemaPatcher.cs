@@ -324,7 +324,7 @@ internal sealed partial class SchemaPatcher
         string sql = string.Empty;
         sql = "delete from usrgroup;";
         sql += "INSERT INTO usrgroup (namagrp, ket, nmodul) VALUES ('Manager', 'Semua akses', " +
-        aku.PREFIX + ");";
+        SchemaValues.PREFIX + ");";
         sql += "UPDATE userpass SET groupid = (SELECT rowid FROM usrgroup) WHERE usrname = " + fromBR._autoCashierId + ";";
 
         db.aice(sql);
@@ -736,7 +736,7 @@ internal sealed partial class SchemaPatcher
         int version = 16;
         string message = "Eendrpm";
 
-        db.aice("alter table userpass add mid integer default " + aku.PREFIX + " not null");
+        db.aice("alter table userpass add mid integer default " + SchemaValues.PREFIX + " not null");
 
         try
         {
@@ -1687,7 +1687,7 @@ internal sealed partial class SchemaPatcher
         string message = "Eendrpm";
 
         result = 0;
-        db.aice("insert  into mstsupplier (supcode,supname,term,compcode,compname) values ('NA','GENERAL','NA','" + aku.abnj + "','" + aku.bct + "');");
+        db.aice("insert  into mstsupplier (supcode,supname,term,compcode,compname) values ('NA','GENERAL','NA','" + SchemaValues.abnj + "','" + SchemaValues.bct + "');");
         try
         {
             db.aoxi();
