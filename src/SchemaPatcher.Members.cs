@@ -20,7 +20,7 @@ internal sealed partial class SchemaPatcher
     /// "usrname = ...". Nothing in the code shows it; 0 is the plainest value that keeps the SQL
     /// valid (it names no user unless one is called "0").
     /// </summary>
-    private static class fromBR
+    private static class AutoCashier
     {
         public const int _autoCashierId = 0;
     }

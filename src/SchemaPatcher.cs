@@ -325,7 +325,7 @@ internal sealed partial class SchemaPatcher
         sql = "delete from usrgroup;";
         sql += "INSERT INTO usrgroup (namagrp, ket, nmodul) VALUES ('Manager', 'Semua akses', " +
         SchemaValues.PREFIX + ");";
-        sql += "UPDATE userpass SET groupid = (SELECT rowid FROM usrgroup) WHERE usrname = " + fromBR._autoCashierId + ";";
+        sql += "UPDATE userpass SET groupid = (SELECT rowid FROM usrgroup) WHERE usrname = " + AutoCashier._autoCashierId + ";";
 
         db.aice(sql);
         try
