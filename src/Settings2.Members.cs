@@ -2,7 +2,7 @@ using System;
 using System.IO;
 
 /// <summary>
-/// The settings that the forms read from Settings2 beyond those declared in ___.cs. Each starts at
+/// The settings that the forms read from Settings2 beyond those declared in Settings2.Fields.cs. Each starts at
 /// its type's default: empty text, false, zero, or an enum's zero value (a plain state, never a full
 /// or licensed one). A few are loaded from the local configuration database by
 /// SqliteDatabase2.ApplySetting; nothing loads the others, so no other start value is known. Names
