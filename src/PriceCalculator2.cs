@@ -2276,7 +2276,7 @@ internal sealed partial class PriceCalculator2
     {
         return ItemColumn(itemCode, "price_mode");
     }
-    // EntryForm5.DocumentSave.cs:38, RecordBrowserForm3.cs:809, _Primary.cs:240
+    // EntryForm5.DocumentSave.cs:38, RecordBrowserForm3.cs:809, BillingForm2.LoadAndSave.cs:240
     public int aoed(string documentCode, string currentCode)
     {
         return CountEntries(documentCode, "", "");
@@ -2426,12 +2426,12 @@ internal sealed partial class PriceCalculator2
     {
         Queue(ref query, new LedgerEntry("rni", postedId, null, (DateTime?)null, null, null, null, txtUnit, roundedDifference, 0m, 0m, Detail(reference, cboCurrency, kind, code)));
     }
-    // _Primary.cs:374
+    // BillingForm2.LoadAndSave.cs:374
     public void rni(string lineAccount, string documentCode, string text, string itemCode, ref QueryBuilder2 query)
     {
         Remove(ref query, documentCode, lineAccount, itemCode);
     }
-    // ConfigReader.cs:1522, ConfigReader.cs:2000, _Primary.cs:377
+    // ConfigReader.cs:1522, ConfigReader.cs:2000, BillingForm2.LoadAndSave.cs:377
     public void rni(string lineCode, string warehouse, string itemCode, decimal quantity, string unit, decimal cost, ref QueryBuilder2 query)
     {
         Queue(ref query, new LedgerEntry("rni", null, lineCode, (DateTime?)null, null, itemCode, warehouse, unit, quantity, cost, 0m, null));
@@ -2441,7 +2441,7 @@ internal sealed partial class PriceCalculator2
     {
         return Percent(amount, rate, rateUnit);
     }
-    // _Primary.cs:387
+    // BillingForm2.LoadAndSave.cs:387
     public void rni(string warehouse, string lineAccount, string documentCode, string currencyDisplay, string itemCode, decimal quantity, string unit, decimal netAmount, decimal value, ref QueryBuilder2 query)
     {
         Queue(ref query, new LedgerEntry("rni", documentCode, null, (DateTime?)null, lineAccount, itemCode, warehouse, unit, quantity, value, netAmount, Detail(currencyDisplay)));
@@ -2537,12 +2537,12 @@ internal sealed partial class PriceCalculator2
     {
         return CountCodeEntries(codeEdit2) == 0 ? 1 : 0;
     }
-    // _Primary.cs:198
+    // BillingForm2.LoadAndSave.cs:198
     public decimal rnj(string itemCode, string category, out string rateUnit)
     {
         return LookupRate(itemCode, category, out rateUnit);
     }
-    // EntryForm5.DocumentSave.cs:111, RecordBrowserForm3.cs:829, _Primary.cs:291
+    // EntryForm5.DocumentSave.cs:111, RecordBrowserForm3.cs:829, BillingForm2.LoadAndSave.cs:291
     public void rnj(string documentCode, string currentCode, ref QueryBuilder2 query)
     {
         Remove(ref query, documentCode, "", "");
