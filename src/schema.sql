@@ -664,7 +664,7 @@ ALTER TABLE PEPDOWNDETAIL ADD COLUMN IF NOT EXISTS PEPDOWNID integer;
 
 -- The other windows and classes whose plain SQL names tables: the sales invoice, the importer, the batch
 -- reports, purchase documents and the rest.
--- Bills of materials and sales invoice lines (InvoiceEditForm, src/POS.bravaDor.Sales.Invoice.cs): the finished
+-- Bills of materials and sales invoice lines (InvoiceEditForm, src/InvoiceEditForm.TotalsAndPosting.cs): the finished
 -- good's raw materials are read from kbk.m_itemsbom; the invoice lines are written to invoice_details and read back
 -- from kbk.invoice_details to reverse them, so invoice_details is that same table.
 CREATE SCHEMA IF NOT EXISTS kbk;
