@@ -450,17 +450,17 @@ internal sealed partial class PriceCalculator2
     {
         Queue(ref insertQuery, new LedgerEntry("AdjustInventory", null, null, (DateTime?)null, null, itemCode, storeCode, null, quantity, cost, 0m, Detail(currency, branch)));
     }
-    // calveRen/EntryForm3.cs:1254, calveRen/EntryForm3.cs:598
+    // calveRen/EntryForm3.SaveEntry.cs:1254, calveRen/EntryForm3.SaveEntry.cs:598
     public void AppendCostEntry(string lineId, string documentNo, string status, string ownerCode, string itemCode, decimal quantity, string unitCode, ref QueryBuilder2 insertQuery)
     {
         Queue(ref insertQuery, new LedgerEntry("AppendCostEntry", documentNo, lineId, (DateTime?)null, ownerCode, itemCode, null, unitCode, quantity, 0m, 0m, Detail(status)));
     }
-    // calveRen/EntryForm3.cs:1097
+    // calveRen/EntryForm3.SaveEntry.cs:1097
     public void AppendCostEntry(string lineId, string documentNo, string lineReference, string savedCode, decimal savedQuantity, string savedUnit, decimal savedCost, ref QueryBuilder2 updateQuery)
     {
         Queue(ref updateQuery, new LedgerEntry("AppendCostEntry", documentNo, lineId, (DateTime?)null, null, null, null, savedUnit, savedQuantity, savedCost, 0m, Detail(lineReference, savedCode)));
     }
-    // calveRen/EntryForm3.cs:1190
+    // calveRen/EntryForm3.SaveEntry.cs:1190
     public void AppendCostEntry(string lineId, string documentNo, string newCode, string ownerCode, string lineReference, decimal oldQuantity, string oldUnit, decimal savedCost, string status, decimal newQuantity, string newUnit, ref QueryBuilder2 updateQuery)
     {
         Queue(ref updateQuery, new LedgerEntry("AppendCostEntry", documentNo, lineId, (DateTime?)null, ownerCode, null, null, oldUnit, -oldQuantity, savedCost, 0m, Detail(lineReference, status)));
@@ -471,22 +471,22 @@ internal sealed partial class PriceCalculator2
     {
         Remove(ref builder, postFlag, invCode, "");
     }
-    // calveRen/EntryForm3.cs:1338, calveRen/EntryForm3.cs:1347, calveRen/EntryForm3.cs:625
+    // calveRen/EntryForm3.SaveEntry.cs:1338, calveRen/EntryForm3.SaveEntry.cs:1347, calveRen/EntryForm3.SaveEntry.cs:625
     public void AppendPaymentEntry(string documentNo, string invoiceGroup, DateTime documentTime, string defaultOwner, decimal componentAmount2, string customer, string codeEdit2, string text, ref QueryBuilder2 insertQuery)
     {
         Queue(ref insertQuery, new LedgerEntry("AppendPaymentEntry", documentNo, null, documentTime, invoiceGroup, null, null, null, 0m, 0m, componentAmount2, Detail(defaultOwner, customer, codeEdit2, text)));
     }
-    // calveRen/EntryForm3.cs:1184, calveRen/EntryForm3.cs:1249, calveRen/EntryForm3.cs:1270
+    // calveRen/EntryForm3.SaveEntry.cs:1184, calveRen/EntryForm3.SaveEntry.cs:1249, calveRen/EntryForm3.SaveEntry.cs:1270
     public void AppendSerialEntry(string lineId, string documentNo, DateTime documentTime, string defaultOwner, string ownerCode, string status, string itemCode, decimal quantity, string unit, decimal unitCost, ref QueryBuilder2 insertQuery)
     {
         Queue(ref insertQuery, new LedgerEntry("AppendSerialEntry", documentNo, lineId, documentTime, defaultOwner, itemCode, status, unit, quantity, unitCost, 0m, Detail(ownerCode)));
     }
-    // calveRen/EntryForm3.cs:1089, calveRen/EntryForm3.cs:1246, calveRen/EntryForm3.cs:590
+    // calveRen/EntryForm3.SaveEntry.cs:1089, calveRen/EntryForm3.SaveEntry.cs:1246, calveRen/EntryForm3.SaveEntry.cs:590
     public void AppendStockMovement(string itemCode, string status, string unitCode, decimal quantity, decimal unitCost, string ownerCode, bool flag, ref QueryBuilder2 insertQuery)
     {
         Queue(ref insertQuery, new LedgerEntry("AppendStockMovement", null, null, (DateTime?)null, ownerCode, itemCode, null, unitCode, quantity, unitCost, 0m, Detail(status)));
     }
-    // calveRen/EntryForm3.cs:1181, calveRen/EntryForm3.cs:1301
+    // calveRen/EntryForm3.SaveEntry.cs:1181, calveRen/EntryForm3.SaveEntry.cs:1301
     public void AppendStockMovement(string oldCode, string lineReference, string oldUnit, decimal oldQuantity, decimal oldCost, string status, string newUnit, decimal newQuantity, decimal newCost, string ownerCode, bool flag, ref QueryBuilder2 updateQuery)
     {
         Queue(ref updateQuery, new LedgerEntry("AppendStockMovement", oldCode, null, (DateTime?)null, null, null, status, oldUnit, oldQuantity, oldCost, 0m, Detail(lineReference)));
@@ -1933,7 +1933,7 @@ internal sealed partial class PriceCalculator2
     {
         Remove(ref updateQuery, defaultOwner, currentFile, "");
     }
-    // EditorForm2.SaveVoucher.cs:1179, EditorForm2.SaveVoucher.cs:1190, calveRen/EntryForm3.cs:1335
+    // EditorForm2.SaveVoucher.cs:1179, EditorForm2.SaveVoucher.cs:1190, calveRen/EntryForm3.SaveEntry.cs:1335
     public void RemovePaymentEntry(string defaultName, string branchCode2, string text, ref QueryBuilder2 updateQuery)
     {
         Remove(ref updateQuery, branchCode2, defaultName, "");
@@ -1953,7 +1953,7 @@ internal sealed partial class PriceCalculator2
     {
         Remove(ref query, code, detailId, "");
     }
-    // EditorForm2.SaveVoucher.cs:906, calveRen/EntryForm3.cs:1090
+    // EditorForm2.SaveVoucher.cs:906, calveRen/EntryForm3.SaveEntry.cs:1090
     public void RemoveSerialEntry(string savedKey, string documentNo, string itemCode, ref QueryBuilder2 updateQuery)
     {
         Remove(ref updateQuery, documentNo, savedKey, itemCode);
