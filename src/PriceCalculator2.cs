@@ -440,7 +440,7 @@ internal sealed partial class PriceCalculator2
     {
         Remove(ref tablelist, defaultGroup, proid, "");
     }
-    // calveRen_Util/BillingForm.cs:1068, calveRen_Util/BillingForm.cs:1069, calveRen_Util/BillingForm.cs:493
+    // BillingForm.SaveRecord.cs:1068, BillingForm.SaveRecord.cs:1069, BillingForm.SaveRecord.cs:493
     public void AdjustCustomerBalance(string customerCodeText, decimal adjustment, ref QueryBuilder2 insertQuery)
     {
         Queue(ref insertQuery, new LedgerEntry("AdjustCustomerBalance", null, null, (DateTime?)null, customerCodeText, null, null, null, adjustment, 0m, 0m, null));
@@ -670,7 +670,7 @@ internal sealed partial class PriceCalculator2
     {
         Remove(ref query, documentNo, key, "");
     }
-    // calveRen_Util/BillingForm.cs:927
+    // BillingForm.SaveRecord.cs:927
     public void ChangeItemCost(string rowKey, string code, string newItem, string ledgerAccount, decimal oldQuantity, string oldUnit, decimal oldNet, decimal oldCharge1, decimal oldCharge2, decimal oldCharge3, decimal oldCharge4, string category, decimal newQuantity, string newUnit, decimal newNet, decimal newCharge1, decimal newCharge2, decimal newCharge3, decimal newCharge4, ref QueryBuilder2 updateQuery)
     {
         Queue(ref updateQuery, new LedgerEntry("ChangeItemCost", code, rowKey, (DateTime?)null, ledgerAccount, null, null, oldUnit, -oldQuantity, oldCharge1, -oldNet, Detail(category, oldCharge2.ToString(), oldCharge3.ToString(), oldCharge4.ToString())));
@@ -772,7 +772,7 @@ internal sealed partial class PriceCalculator2
     {
         return CountEntries(documentCode, "", "");
     }
-    // calveRen_Util/BillingForm.cs:1076
+    // BillingForm.SaveRecord.cs:1076
     public void ClearBalanceEntries(string accountCode, string defaultGroup, ref QueryBuilder2 updateQuery)
     {
         Remove(ref updateQuery, defaultGroup, accountCode, "");
@@ -1022,7 +1022,7 @@ internal sealed partial class PriceCalculator2
     {
         return BaseUnit(itemCode);
     }
-    // calveRen_Util/BillingForm.cs:1031, calveRen_Util/BillingForm.cs:436, calveRen_Util/BillingForm.cs:823
+    // BillingForm.SaveRecord.cs:1031, BillingForm.SaveRecord.cs:436, BillingForm.SaveRecord.cs:823
     public decimal GetDiscount(decimal amount, decimal rate, string rateUnit)
     {
         return Percent(amount, rate, rateUnit);
@@ -1224,7 +1224,7 @@ internal sealed partial class PriceCalculator2
     {
         return LookupRate(code, "", out rateUnit);
     }
-    // calveRen_Util/BillingForm.cs:234
+    // BillingForm.SaveRecord.cs:234
     public decimal GetRemainingBalance(string customerCodeText, decimal adjustment)
     {
         return CreditLimit(customerCodeText) - AccountBalance(customerCodeText);
@@ -1324,7 +1324,7 @@ internal sealed partial class PriceCalculator2
     {
         Remove(ref query, itemCode, lineKey, itemId);
     }
-    // calveRen_Util/BillingForm.cs:241
+    // BillingForm.SaveRecord.cs:241
     public bool IsOverCreditLimit(string customerCodeText, decimal coveredAmount, decimal adjustment)
     {
         return !WithinCredit(customerCodeText, coveredAmount + adjustment);
@@ -1366,7 +1366,7 @@ internal sealed partial class PriceCalculator2
     {
         return DocumentBalance(documentNumber, account) * rate;
     }
-    // calveRen_Util/BillingForm.cs:1079, calveRen_Util/BillingForm.cs:503
+    // BillingForm.SaveRecord.cs:1079, BillingForm.SaveRecord.cs:503
     public void PostBalanceEntry(string code, string country, DateTime postingDate, string defaultGroup, decimal balance, string customerLookup, string store, string text, ref QueryBuilder2 insertQuery)
     {
         Queue(ref insertQuery, new LedgerEntry("PostBalanceEntry", code, null, postingDate, defaultGroup, null, store, null, 0m, 0m, balance, Detail(country, customerLookup, text)));
@@ -1488,12 +1488,12 @@ internal sealed partial class PriceCalculator2
     {
         Queue(ref query, new LedgerEntry("PostInternalTransfer", documentNo, lot, (DateTime?)null, null, itemCode, null, null, 0m, 0m, 0m, Detail(lotKey, toSafeString, text1, documentType, text2)));
     }
-    // calveRen_Util/BillingForm.cs:1037, calveRen_Util/BillingForm.cs:448, calveRen_Util/BillingForm.cs:997
+    // BillingForm.SaveRecord.cs:1037, BillingForm.SaveRecord.cs:448, BillingForm.SaveRecord.cs:997
     public void PostItemCost(string postingKey, string code, DateTime postingDate, string defaultGroup, string category, string itemCode, decimal quantity, string unit, decimal netPrice, decimal charge1, decimal charge2, decimal charge3, decimal charge4, decimal baseValue, decimal unitCost, ref QueryBuilder2 insertQuery)
     {
         Queue(ref insertQuery, new LedgerEntry("PostItemCost", code, postingKey, postingDate, defaultGroup, itemCode, null, unit, quantity, netPrice, charge1, Detail(category, charge2.ToString(), charge3.ToString(), charge4.ToString(), baseValue.ToString(), unitCost.ToString())));
     }
-    // calveRen_Util/BillingForm.cs:1002, calveRen_Util/BillingForm.cs:453
+    // BillingForm.SaveRecord.cs:1002, BillingForm.SaveRecord.cs:453
     public void PostItemCost(string postingKey, string code, DateTime postingDate, string defaultGroup, string category, string itemCode, decimal quantity, string unit, decimal netPrice, decimal charge1, decimal charge2, decimal charge3, decimal charge4, decimal baseValue, ref QueryBuilder2 insertQuery)
     {
         Queue(ref insertQuery, new LedgerEntry("PostItemCost", code, postingKey, postingDate, defaultGroup, itemCode, null, unit, quantity, netPrice, charge1, Detail(category, charge2.ToString(), charge3.ToString(), charge4.ToString(), baseValue.ToString())));
@@ -1725,12 +1725,12 @@ internal sealed partial class PriceCalculator2
     {
         Queue(ref query, new LedgerEntry("PostStockMovementAt", documentNo, null, (DateTime?)null, null, productionDate, locationCode, unit, quantity, netPrice, value, Detail(reference, itemCode)));
     }
-    // calveRen_Util/BillingForm.cs:459, calveRen_Util/BillingForm.cs:809, calveRen_Util/BillingForm.cs:933
+    // BillingForm.SaveRecord.cs:459, BillingForm.SaveRecord.cs:809, BillingForm.SaveRecord.cs:933
     public void PostSupplierItem(string supplierCode, string customerCodeText, string itemCode, decimal supplierPrice, decimal removedQuantity, decimal quantity, ref QueryBuilder2 insertQuery)
     {
         Queue(ref insertQuery, new LedgerEntry("PostSupplierItem", null, null, (DateTime?)null, supplierCode, itemCode, null, null, removedQuantity, supplierPrice, quantity, Detail(customerCodeText)));
     }
-    // calveRen_Util/BillingForm.cs:463, calveRen_Util/BillingForm.cs:813, calveRen_Util/BillingForm.cs:937
+    // BillingForm.SaveRecord.cs:463, BillingForm.SaveRecord.cs:813, BillingForm.SaveRecord.cs:937
     public void PostSupplierItemAlt(string supplierCode, string customerCodeText, string itemCode, decimal supplierPrice, decimal removedQuantity, decimal quantity, ref QueryBuilder2 insertQuery)
     {
         Queue(ref insertQuery, new LedgerEntry("PostSupplierItemAlt", null, null, (DateTime?)null, supplierCode, itemCode, null, null, removedQuantity, supplierPrice, quantity, Detail(customerCodeText)));
@@ -1898,7 +1898,7 @@ internal sealed partial class PriceCalculator2
     {
         Remove(ref updateQuery, documentNo, savedId, itemCode);
     }
-    // calveRen_Util/BillingForm.cs:815
+    // BillingForm.SaveRecord.cs:815
     public void RemoveItemCost(string documentNo, string itemCode, string lineKey, string defaultGroup, ref QueryBuilder2 updateQuery)
     {
         Remove(ref updateQuery, documentNo, lineKey, itemCode);
@@ -1969,7 +1969,7 @@ internal sealed partial class PriceCalculator2
         Queue(ref updateQuery, new LedgerEntry("ReplaceStockMovement", null, null, (DateTime?)null, null, oldItem, operation, oldUnit, oldQuantity, oldFactor, 0m, Detail(originalOperation)));
         Queue(ref updateQuery, new LedgerEntry("ReplaceStockMovement", null, null, (DateTime?)null, null, oldItem, kind, newUnit, newQuantity, newFactor, 0m, Detail(originalOperation)));
     }
-    // calveRen_Util/BillingForm.cs:907
+    // BillingForm.SaveRecord.cs:907
     public void RepostItemCost(string changedPostingKey, string code, DateTime postingDate, string defaultGroup, string category, string itemCode, decimal quantity, string unit, decimal changedNet, decimal changedCharge1, decimal changedCharge2, decimal changedCharge3, decimal changedCharge4, decimal changedBase, decimal rowCost, ref QueryBuilder2 updateQuery)
     {
         Queue(ref updateQuery, new LedgerEntry("RepostItemCost", code, changedPostingKey, postingDate, defaultGroup, itemCode, null, unit, quantity, rowCost, changedNet, Detail(category, changedCharge1.ToString(), changedCharge2.ToString(), changedCharge3.ToString(), changedCharge4.ToString(), changedBase.ToString())));
@@ -1990,7 +1990,7 @@ internal sealed partial class PriceCalculator2
     {
         Remove(ref query, documentNo, suffix, itemCode);
     }
-    // calveRen_Util/BillingForm.cs:831
+    // BillingForm.SaveRecord.cs:831
     public void ReverseItemCost(string removedKey, string code, string ledgerAccount, string removedGroup, decimal removedValue, string removedAccount, decimal removedNet, decimal removedCharge1, decimal removedCharge2, decimal removedCharge3, decimal removedCharge4, ref QueryBuilder2 updateQuery)
     {
         Queue(ref updateQuery, new LedgerEntry("ReverseItemCost", code, removedKey, (DateTime?)null, ledgerAccount, null, null, null, -removedNet, removedCharge1, -removedValue, Detail(removedGroup, removedAccount, removedCharge2.ToString(), removedCharge3.ToString(), removedCharge4.ToString())));
@@ -2040,7 +2040,7 @@ internal sealed partial class PriceCalculator2
     {
         Remove(ref query, documentNo, suffix, itemCode);
     }
-    // calveRen_Util/BillingForm.cs:819
+    // BillingForm.SaveRecord.cs:819
     public void ReversePosting(string removedKey, string code, string defaultGroup, PostingKind removal, ref QueryBuilder2 updateQuery)
     {
         Remove(ref updateQuery, code, removedKey, "");
@@ -2160,7 +2160,7 @@ internal sealed partial class PriceCalculator2
     {
         Queue(ref query, new LedgerEntry("UpdateLineStatus", documentNo, serialNo, (DateTime?)null, null, itemCode, null, null, 0m, price, 0m, Detail(lineKey, amountKey, type)));
     }
-    // calveRen_Util/BillingForm.cs:1048
+    // BillingForm.SaveRecord.cs:1048
     public void UpdatePostingDate(DateTime postingDate, string rowKey, string code, ref QueryBuilder2 updateQuery)
     {
         Queue(ref updateQuery, new LedgerEntry("UpdatePostingDate", code, rowKey, postingDate, null, null, null, null, 0m, 0m, 0m, null));
@@ -2170,7 +2170,7 @@ internal sealed partial class PriceCalculator2
     {
         return CountCodeEntries(codeEdit2) == 0 ? 1 : 0;
     }
-    // calveRen_Util/BillingForm.cs:1011, calveRen_Util/BillingForm.cs:474, calveRen_Util/BillingForm.cs:946
+    // BillingForm.SaveRecord.cs:1011, BillingForm.SaveRecord.cs:474, BillingForm.SaveRecord.cs:946
     public void UpdatePrices(string itemCode, string unitCode, decimal price, decimal value1, decimal value2, decimal value3, decimal value4, string paymentTerms, decimal rate, bool stockFlag, ref QueryBuilder2 insertQuery)
     {
         Queue(ref insertQuery, new LedgerEntry("UpdatePrices", null, null, (DateTime?)null, null, itemCode, null, unitCode, value2, price, value1, Detail(value3.ToString(), value4.ToString(), paymentTerms, rate.ToString())));
