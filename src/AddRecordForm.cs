@@ -79,8 +79,8 @@ public sealed class AddRecordForm : XtraForm
 
     private void ClearFields()
     {
-        ((BaseEdit)this.codeEdit).EditValue = string.Empty;
-        ((BaseEdit)this.nameEdit).EditValue = string.Empty;
+        codeEdit.EditValue = string.Empty;
+        nameEdit.EditValue = string.Empty;
         this.activeCheck.Checked = false;
         this.extraEdit.Text = string.Empty;
         BeepPlayer.ClearNumericEdit(this.valueEdit, true);
@@ -109,8 +109,8 @@ public sealed class AddRecordForm : XtraForm
         if (table.Rows.Count > 0)
         {
             DataRow row = table.Rows[0];
-            ((BaseEdit)this.codeEdit).EditValue = BeepPlayer.ToSafeString(row[StringTable.GetString2(-1716729196)]);
-            ((BaseEdit)this.nameEdit).EditValue = BeepPlayer.ToSafeString(row[StringTable.GetString2(-1716543595)]);
+            codeEdit.EditValue = BeepPlayer.ToSafeString(row[StringTable.GetString2(-1716729196)]);
+            nameEdit.EditValue = BeepPlayer.ToSafeString(row[StringTable.GetString2(-1716543595)]);
             this.extraEdit.Text = BeepPlayer.ToSafeString(row[StringTable.GetString2(-1716543975)]);
             // Taken from the stored row so that later updates match the database value.
             this.currentCode = this.codeEdit.Text;
@@ -138,8 +138,8 @@ public sealed class AddRecordForm : XtraForm
         if (this.mode == BeepPlayer.EditMode.AddNewMode)
         {
             this.database.BeginCommand(PostgresAccess.ConnectionPhase.AddNewMode, StringTable.GetString2(-1716710475));
-            this.database.AddInsertField(StringTable.GetString2(-1716729196), ((BaseEdit)this.codeEdit).EditValue);
-            this.database.AddInsertField(StringTable.GetString2(-1716543595), ((BaseEdit)this.nameEdit).EditValue);
+            this.database.AddInsertField(StringTable.GetString2(-1716729196), codeEdit.EditValue);
+            this.database.AddInsertField(StringTable.GetString2(-1716543595), nameEdit.EditValue);
             // A blank or whitespace-only extra value is stored as NULL; otherwise the trimmed text
             // is stored.
             if (!this.extraEdit.Text.Trim().Equals(string.Empty))

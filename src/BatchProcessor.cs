@@ -49,7 +49,7 @@ internal sealed partial class BatchProcessor
 		errorCount = 0;
 		state.processedCount = 0.0;
 		state.totalCount = 0.0;
-		state.totalCount = (double)this.pendingFiles.Count;
+		state.totalCount = pendingFiles.Count;
 		state.currentStep = 0;
 		DiagnosticChecker checker = null;
 		FileProcessor processor = null;

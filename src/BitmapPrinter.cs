@@ -153,9 +153,9 @@ internal sealed class BitmapPrinter
             num6 = 0;
             // Scale is the target width over the source width; a 600-wide image with target 300
             // gives 0.5, so a 400-high image becomes 200 rows.
-            num2 = ((double)this._printerDPI) / ((double)bitmap.Width);
-            num7 = (int)(((int)bitmap.Height) * num2);
-            num8 = (int)(((int)bitmap.Width) * num2);
+            num2 = _printerDPI / bitmap.Width;
+            num7 = (int)(bitmap.Height * num2);
+            num8 = (int)(bitmap.Width * num2);
             list = new System.Collections.BitArray(num8 * num7);
             for (num3 = 0; num3 < num7; num3++)
             {
@@ -163,8 +163,8 @@ internal sealed class BitmapPrinter
                 {
                     // Nearest-neighbour sampling back into the source; the truncating casts keep
                     // indices below the source size for scales of 1 or less.
-                    num20 = (int)(((double)num4) / num2);
-                    num5 = (int)(((double)num3) / num2);
+                    num20 = (int)(num4 / num2);
+                    num5 = (int)(num3 / num2);
                     System.Drawing.Color pixel = bitmap.GetPixel(num20, num5);
                     // Weighted luminance 0.3/0.59/0.11; a pixel darker than 127 sets a bit and
                     // prints as a dot.
@@ -178,14 +178,14 @@ internal sealed class BitmapPrinter
             // Count is the row count and Index the row width in dots; EncodeToPrintText reads them
             // in that sense.
             ib.SetCount((int)(bitmap.Height * num2));
-            ib.SetIndex((int)(((int)bitmap.Width) * num2));
+            ib.SetIndex((int)(bitmap.Width * num2));
             return ib;
         }
         finally
         {
             if (bitmap != null)
             {
-                ((IDisposable)bitmap).Dispose();
+                bitmap.Dispose();
             }
         }
     }
@@ -208,16 +208,16 @@ internal sealed class BitmapPrinter
             num17 = 0x7f;
             num6 = 0;
             // This path always scales to 380 dots wide and ignores SetTargetWidth.
-            num2 = ((double)380 / (double)bitmap.Width);
-            num7 = (int)(((int)bitmap.Height) * num2);
-            num8 = (int)(((int)bitmap.Width) * num2);
+            num2 = (380 / (double)bitmap.Width);
+            num7 = (int)(bitmap.Height * num2);
+            num8 = (int)(bitmap.Width * num2);
             list = new System.Collections.BitArray(num8 * num7);
             for (num3 = 0; num3 < num7; num3++)
             {
                 for (num4 = 0; num4 < num8; num4++)
                 {
-                    num20 = (int)(((double)num4) / num2);
-                    num5 = (int)(((double)num3) / num2);
+                    num20 = (int)(num4 / num2);
+                    num5 = (int)(num3 / num2);
                     System.Drawing.Color pixel = bitmap.GetPixel(num20, num5);
                     num18 = (int)(((pixel.R * 0.3) + (pixel.G * 0.59)) + (pixel.B * 0.11));
                     list[num6] = num18 < num17;
@@ -227,7 +227,7 @@ internal sealed class BitmapPrinter
             ib = new FlagState();
             ib.SetFlags(list);
             ib.SetCount((int)(bitmap.Height * num2));
-            ib.SetIndex((int)(((int)bitmap.Width) * num2));
+            ib.SetIndex((int)(bitmap.Width * num2));
         }
         return ib;
     }
