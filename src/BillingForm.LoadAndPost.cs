@@ -183,14 +183,14 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
                 }
             }
         }
-        billNo = ((System.Windows.Forms.Control)codeEdit).Text.Trim();
+        billNo = codeEdit.Text.Trim();
         // The configured decimal places go into the SQL text, so amounts come back already scaled
         // to the same precision used for rounding below.
         sql = StringTable.GetString2(-1717061385) + itemTable + StringTable.GetString2(-1717061506) + Settings2.DecimalPlaces.ToString() + StringTable.GetString2(-1717060701) + headerTable + StringTable.GetString2(-1717060892) + itemTable;
         System.Data.DataTable table = null;
         query.SetMode(QueryBuilder2.QueryMode.SelectTable);
         query.SetSql(sql);
-        query.AddParameter(StringTable.GetString2(-1716777434), (object)(billNo));
+        query.AddParameter(StringTable.GetString2(-1716777434), billNo);
         // A non-zero result from Execute means failure. Nothing is posted, and the caller is not
         // told.
         if (query.Execute(ref table) > 0)
@@ -213,7 +213,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
             {
                 // Tax is taken out only when the status, the document type and the configured
                 // title key all match. In every other case the gross amount is posted.
-                if (((System.Windows.Forms.Control)statusCombo).Text.Equals(StringTable.GetString2(-1716946377)) && documentType.Equals(StringTable.GetString2(-1716777189)))
+                if (statusCombo.Text.Equals(StringTable.GetString2(-1716946377)) && documentType.Equals(StringTable.GetString2(-1716777189)))
                 {
                     // Tax is rounded on its own before it is subtracted. For example, 110.00 minus
                     // a tax of 10.005 gives 100.00 at 2 places, because 10.005 rounds away from
@@ -229,14 +229,14 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
                 // it wins for this document type.
                 if (Settings2.UseCurrencyAccount && documentType.Equals(StringTable.GetString2(-1716777189)))
                 {
-                    accountNo = lookupBinder.GetAccount(((object)((DevExpress.XtraEditors.BaseEdit)categoryCombo).EditValue).ToString());
+                    accountNo = lookupBinder.GetAccount(categoryCombo.EditValue.ToString());
                 }
                 amount = System.Math.Round(amount, Settings2.DecimalPlaces, System.MidpointRounding.AwayFromZero);
                 // selectedIndex is a form field, so entry numbers keep running across calls and
                 // across document types in one save. Reset it before the first call if numbering
                 // must start fresh.
                 selectedIndex++;
-                lookupBinder.PostEntry(accountNo, amount, reference, selectedIndex, billNo, StringTable.GetString2(-1716767587), postingDate, StringTable.GetString2(-1716778092), description, System.Convert.ToString((object)((DevExpress.XtraEditors.BaseEdit)infoEdit).EditValue), System.Convert.ToString((object)((DevExpress.XtraEditors.BaseEdit)paymentTerms).EditValue), System.Convert.ToDecimal((object)((DevExpress.XtraEditors.BaseEdit)rateEdit).EditValue), LookupBinder.BranchCode, string.Empty, ref query);
+                lookupBinder.PostEntry(accountNo, amount, reference, selectedIndex, billNo, StringTable.GetString2(-1716767587), postingDate, StringTable.GetString2(-1716778092), description, System.Convert.ToString(infoEdit.EditValue), System.Convert.ToString(paymentTerms.EditValue), System.Convert.ToDecimal(rateEdit.EditValue), LookupBinder.BranchCode, string.Empty, ref query);
             }
         }
     }
@@ -262,7 +262,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
             System.Data.DataTable table = null;
             query.SetMode(QueryBuilder2.QueryMode.SelectTable);
             query.SetSql(sql);
-            query.AddParameter(StringTable.GetString2(-1717149177), (object)key);
+            query.AddParameter(StringTable.GetString2(-1717149177), key);
             // A non-zero result means the query failed. The whole save of serial rows is then
             // skipped, including the status loop below.
             if (query.Execute(ref table) > 0)
@@ -284,21 +284,21 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
         {
             foreach (object serialRow in miscTable.Rows)
             {
-                ((System.Data.DataRow)serialRow)[StringTable.GetString2(-1716737392)] = (object)StringTable.GetString2(-1717131138);
+                ((System.Data.DataRow)serialRow)[StringTable.GetString2(-1716737392)] = StringTable.GetString2(-1717131138);
             }
         }
         foreach (System.Data.DataRow detailRow in miscTable.Rows)
         {
             // The key is read from the code box on every row. A row handled after a change to that
             // box would use the new key.
-            key = ((System.Windows.Forms.Control)codeEdit).Text.Trim();
+            key = codeEdit.Text.Trim();
             price = BeepPlayer.ToDecimal2(detailRow[StringTable.GetString2(-1716729579)]);
             if (BeepPlayer.ToSafeString(detailRow[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1716734726)))
             {
                 // New rows get the document code as a prefix to their own serial, so the stored
                 // serial differs from the one shown in the table.
                 serial = key + BeepPlayer.ToSafeString(detailRow[StringTable.GetString2(-1716777419)]);
-                calculator.UpdateSerial(BeepPlayer.ToSafeString(detailRow[StringTable.GetString2(-1717147871)]), BeepPlayer.ToSafeString(detailRow[StringTable.GetString2(-1716729436)]), serial, key, defaultGroup, System.Convert.ToString((object)((DevExpress.XtraEditors.BaseEdit)categoryCombo).EditValue), price, ref query);
+                calculator.UpdateSerial(BeepPlayer.ToSafeString(detailRow[StringTable.GetString2(-1717147871)]), BeepPlayer.ToSafeString(detailRow[StringTable.GetString2(-1716729436)]), serial, key, defaultGroup, System.Convert.ToString(categoryCombo.EditValue), price, ref query);
             }
             else
             {
@@ -311,24 +311,24 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
                     {
                         itemId = BeepPlayer.ToSafeString(detailRow[StringTable.GetString2(-1717147871)]);
                         query.BeginCommand(QueryBuilder2.QueryMode.Execute, StringTable.GetString2(-1717022796));
-                        query.AddClause(StringTable.GetString2(-1717024382), StringTable.GetString2(-1716768230), (object)itemId, StringTable.GetString2(-1716768566));
+                        query.AddClause(StringTable.GetString2(-1717024382), StringTable.GetString2(-1716768230), itemId, StringTable.GetString2(-1716768566));
                         query.EndCommand();
 
                         query.BeginCommand(QueryBuilder2.QueryMode.Execute, StringTable.GetString2(-1716974928));
-                        query.AddClause(StringTable.GetString2(-1717024382), StringTable.GetString2(-1716768230), (object)itemId, StringTable.GetString2(-1716711917));
-                        query.AddClause(StringTable.GetString2(-1716732746), StringTable.GetString2(-1716768230), (object)serial, StringTable.GetString2(-1716768566));
+                        query.AddClause(StringTable.GetString2(-1717024382), StringTable.GetString2(-1716768230), itemId, StringTable.GetString2(-1716711917));
+                        query.AddClause(StringTable.GetString2(-1716732746), StringTable.GetString2(-1716768230), serial, StringTable.GetString2(-1716768566));
                         query.EndCommand();
                     }
                     // The update runs before the delete. Swapping the two would update a record
                     // that has already been removed.
-                    calculator.UpdateSerial(BeepPlayer.ToSafeString(detailRow[StringTable.GetString2(-1717147871)]), BeepPlayer.ToSafeString(detailRow[StringTable.GetString2(-1716729436)]), serial, key, defaultGroup, System.Convert.ToString((object)((DevExpress.XtraEditors.BaseEdit)categoryCombo).EditValue), price, ref query);
+                    calculator.UpdateSerial(BeepPlayer.ToSafeString(detailRow[StringTable.GetString2(-1717147871)]), BeepPlayer.ToSafeString(detailRow[StringTable.GetString2(-1716729436)]), serial, key, defaultGroup, System.Convert.ToString(categoryCombo.EditValue), price, ref query);
                     calculator.DeleteSerial(serial, BeepPlayer.ToSafeString(detailRow[StringTable.GetString2(-1717147871)]), BeepPlayer.ToSafeString(detailRow[StringTable.GetString2(-1716729436)]), key, ref query);
                 }
                 else
                 {
                     // Any other status is treated as a move from accountCode to the current key.
                     serial = BeepPlayer.ToSafeString(detailRow[StringTable.GetString2(-1716777419)]);
-                    calculator.MoveSerial(BeepPlayer.ToSafeString(detailRow[StringTable.GetString2(-1717147871)]), BeepPlayer.ToSafeString(detailRow[StringTable.GetString2(-1716729436)]), serial, accountCode, key, defaultGroup, System.Convert.ToString((object)((DevExpress.XtraEditors.BaseEdit)categoryCombo).EditValue), price, ref query);
+                    calculator.MoveSerial(BeepPlayer.ToSafeString(detailRow[StringTable.GetString2(-1717147871)]), BeepPlayer.ToSafeString(detailRow[StringTable.GetString2(-1716729436)]), serial, accountCode, key, defaultGroup, System.Convert.ToString(categoryCombo.EditValue), price, ref query);
                 }
             }
         }
@@ -342,7 +342,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
     private void LoadRecord(string documentSerial)
     {
         dataAccess.SetProcedure(StringTable.GetString2(-1717060980));
-        dataAccess.AddParameter(StringTable.GetString2(-1716759929), (object)(documentSerial));
+        dataAccess.AddParameter(StringTable.GetString2(-1716759929), documentSerial);
 
         System.Data.DataTable header = null;
         if (dataAccess.Fill(detailQuery, ref header, true) > 0)
@@ -362,23 +362,23 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
 
         if (header != null && header.Rows.Count > 0)
         {
-            ((DevExpress.XtraEditors.BaseEdit)codeEdit).EditValue = (object)BeepPlayer.ToSafeString(header.Rows[0][StringTable.GetString2(-1716777434)]);
-            ((DevExpress.XtraEditors.BaseEdit)infoEdit).EditValue = (object)BeepPlayer.ToSafeString(header.Rows[0][StringTable.GetString2(-1716760337)]);
+            codeEdit.EditValue = BeepPlayer.ToSafeString(header.Rows[0][StringTable.GetString2(-1716777434)]);
+            infoEdit.EditValue = BeepPlayer.ToSafeString(header.Rows[0][StringTable.GetString2(-1716760337)]);
             // The ledger account and the category box are loaded from the same column.
             ledgerAccount = BeepPlayer.ToSafeString(header.Rows[0][StringTable.GetString2(-1717064595)]);
-            ((DevExpress.XtraEditors.BaseEdit)categoryCombo).EditValue = (object)BeepPlayer.ToSafeString(header.Rows[0][StringTable.GetString2(-1717064595)]);
-            ((DevExpress.XtraEditors.BaseEdit)documentDate).EditValue = BeepPlayer.ToDbValue(header.Rows[0][StringTable.GetString2(-1716756087)]);
-            ((DevExpress.XtraEditors.BaseEdit)customerLookup).EditValue = (object)BeepPlayer.ToSafeString(header.Rows[0][StringTable.GetString2(-1716760423)]);
-            ((DevExpress.XtraEditors.BaseEdit)customerCodeText).EditValue = (object)BeepPlayer.ToSafeString(header.Rows[0][StringTable.GetString2(-1717060397)]);
-            ((DevExpress.XtraEditors.BaseEdit)paymentTerms).EditValue = (object)BeepPlayer.ToSafeString(header.Rows[0][StringTable.GetString2(-1716735679)]);
-            ((DevExpress.XtraEditors.BaseEdit)rateEdit).EditValue = (object)BeepPlayer.ToDecimal2(header.Rows[0][StringTable.GetString2(-1716760370)]);
-            ((DevExpress.XtraEditors.BaseEdit)lotEdit).EditValue = (object)BeepPlayer.ToSafeString(header.Rows[0][StringTable.GetString2(-1716756119)]);
-            ((DevExpress.XtraEditors.BaseEdit)grossEdit).EditValue = (object)BeepPlayer.ToDecimal2(header.Rows[0][StringTable.GetString2(-1716746545)]);
-            ((DevExpress.XtraEditors.BaseEdit)baseAmount).EditValue = (object)BeepPlayer.ToDecimal2(header.Rows[0][StringTable.GetString2(-1717060435)]);
-            ((DevExpress.XtraEditors.BaseEdit)amountInput).EditValue = (object)BeepPlayer.ToDecimal2(header.Rows[0][StringTable.GetString2(-1717077305)]);
-            ((DevExpress.XtraEditors.BaseEdit)totalEdit).EditValue = (object)BeepPlayer.ToDecimal2(header.Rows[0][StringTable.GetString2(-1716697616)]);
-            ((DevExpress.XtraEditors.BaseEdit)discountEdit).EditValue = (object)BeepPlayer.ToDecimal2(header.Rows[0][StringTable.GetString2(-1717060469)]);
-            ((DevExpress.XtraEditors.BaseEdit)shippingEdit).EditValue = (object)BeepPlayer.ToDecimal2(header.Rows[0][StringTable.GetString2(-1717060453)]);
+            categoryCombo.EditValue = BeepPlayer.ToSafeString(header.Rows[0][StringTable.GetString2(-1717064595)]);
+            documentDate.EditValue = BeepPlayer.ToDbValue(header.Rows[0][StringTable.GetString2(-1716756087)]);
+            customerLookup.EditValue = BeepPlayer.ToSafeString(header.Rows[0][StringTable.GetString2(-1716760423)]);
+            customerCodeText.EditValue = BeepPlayer.ToSafeString(header.Rows[0][StringTable.GetString2(-1717060397)]);
+            paymentTerms.EditValue = BeepPlayer.ToSafeString(header.Rows[0][StringTable.GetString2(-1716735679)]);
+            rateEdit.EditValue = BeepPlayer.ToDecimal2(header.Rows[0][StringTable.GetString2(-1716760370)]);
+            lotEdit.EditValue = BeepPlayer.ToSafeString(header.Rows[0][StringTable.GetString2(-1716756119)]);
+            grossEdit.EditValue = BeepPlayer.ToDecimal2(header.Rows[0][StringTable.GetString2(-1716746545)]);
+            baseAmount.EditValue = BeepPlayer.ToDecimal2(header.Rows[0][StringTable.GetString2(-1717060435)]);
+            amountInput.EditValue = BeepPlayer.ToDecimal2(header.Rows[0][StringTable.GetString2(-1717077305)]);
+            totalEdit.EditValue = BeepPlayer.ToDecimal2(header.Rows[0][StringTable.GetString2(-1716697616)]);
+            discountEdit.EditValue = BeepPlayer.ToDecimal2(header.Rows[0][StringTable.GetString2(-1717060469)]);
+            shippingEdit.EditValue = BeepPlayer.ToDecimal2(header.Rows[0][StringTable.GetString2(-1717060453)]);
 
             addressLine1 = BeepPlayer.ToSafeString(header.Rows[0][StringTable.GetString2(-1717060486)]);
             addressLine2 = BeepPlayer.ToSafeString(header.Rows[0][StringTable.GetString2(-1717060521)]);
@@ -388,10 +388,10 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
             phone = BeepPlayer.ToSafeString(header.Rows[0][StringTable.GetString2(-1716985832)]);
             email = BeepPlayer.ToSafeString(header.Rows[0][StringTable.GetString2(-1717060591)]);
             taxNumber = BeepPlayer.ToSafeString(header.Rows[0][StringTable.GetString2(-1717077321)]);
-            ((DevExpress.XtraEditors.BaseEdit)roundingEdit).EditValue = (object)BeepPlayer.ToDecimal2(header.Rows[0][StringTable.GetString2(-1717090903)]);
-            ((DevExpress.XtraEditors.BaseEdit)balanceEdit).EditValue = (object)BeepPlayer.ToDecimal2(header.Rows[0][StringTable.GetString2(-1717060595)]);
-            ((DevExpress.XtraEditors.BaseEdit)balanceText).EditValue = (object)BeepPlayer.ToDecimal2(header.Rows[0][StringTable.GetString2(-1716985780)]);
-            ((DevExpress.XtraEditors.BaseEdit)extraText).EditValue = (object)BeepPlayer.ToSafeString(header.Rows[0][StringTable.GetString2(-1717059588)]);
+            roundingEdit.EditValue = BeepPlayer.ToDecimal2(header.Rows[0][StringTable.GetString2(-1717090903)]);
+            balanceEdit.EditValue = BeepPlayer.ToDecimal2(header.Rows[0][StringTable.GetString2(-1717060595)]);
+            balanceText.EditValue = BeepPlayer.ToDecimal2(header.Rows[0][StringTable.GetString2(-1716985780)]);
+            extraText.EditValue = BeepPlayer.ToSafeString(header.Rows[0][StringTable.GetString2(-1717059588)]);
 
             // A non-null boolean column takes priority and is stored as "true" or "false" in lower
             // case. Otherwise the text column is used as it is.
@@ -405,29 +405,29 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
                 calculationMode = BeepPlayer.ToSafeString(header.Rows[0][StringTable.GetString2(-1717090896)]);
             }
 
-            ((DevExpress.XtraEditors.BaseEdit)codeEdit3).EditValue = (object)BeepPlayer.ToSafeString(header.Rows[0][StringTable.GetString2(-1716816801)]);
+            codeEdit3.EditValue = BeepPlayer.ToSafeString(header.Rows[0][StringTable.GetString2(-1716816801)]);
             generatedCode = BeepPlayer.ToSafeString(header.Rows[0][StringTable.GetString2(-1716816801)]);
-            ((DevExpress.XtraEditors.BaseEdit)statusCombo).EditValue = (object)BeepPlayer.ToSafeString(header.Rows[0][StringTable.GetString2(-1716553848)]);
+            statusCombo.EditValue = BeepPlayer.ToSafeString(header.Rows[0][StringTable.GetString2(-1716553848)]);
             taxCode = BeepPlayer.ToSafeString(header.Rows[0][StringTable.GetString2(-1716606390)]);
-            ((DevExpress.XtraEditors.BaseEdit)discountRate).EditValue = (object)BeepPlayer.ToDecimal2(header.Rows[0][StringTable.GetString2(-1716816828)]);
+            discountRate.EditValue = BeepPlayer.ToDecimal2(header.Rows[0][StringTable.GetString2(-1716816828)]);
             taxAmount = BeepPlayer.ToDecimal2(header.Rows[0][StringTable.GetString2(-1716816828)]);
-            ((DevExpress.XtraEditors.BaseEdit)marginEdit).EditValue = (object)BeepPlayer.ToDecimal2(header.Rows[0][StringTable.GetString2(-1717143864)]);
+            marginEdit.EditValue = BeepPlayer.ToDecimal2(header.Rows[0][StringTable.GetString2(-1717143864)]);
 
             // The stored value is kept as the original, and the customer's current balance is
             // added to it. For example, a stored 500 and a balance of 200 give a creditLimit of
             // 700.
             creditLimit = BeepPlayer.ToDecimal2(header.Rows[0][StringTable.GetString2(-1717143864)]);
             savedAdjustment = creditLimit;
-            manualOverride = calculator.GetCustomerBalance(((System.Windows.Forms.Control)customerCodeText).Text);
+            manualOverride = calculator.GetCustomerBalance(customerCodeText.Text);
             creditLimit = manualOverride + creditLimit;
             originalBalance = BeepPlayer.ToDecimal2(header.Rows[0][StringTable.GetString2(-1717060595)]);
             if (!generatedCode.Trim().Equals(string.Empty))
             {
-                ((System.Windows.Forms.Control)generateButton).Enabled = false;
+                generateButton.Enabled = false;
             }
             else
             {
-                ((System.Windows.Forms.Control)generateButton).Enabled = false;
+                generateButton.Enabled = false;
             }
 
             // Days between the document date and the due date. A due date of the 10th and a
@@ -436,9 +436,9 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
             try
             {
                 DevExpress.XtraEditors.DateEdit dueDateEdit = deliveryDateEdit;
-                ((DevExpress.XtraEditors.BaseEdit)dueDateEdit).EditValue = (object)(BeepPlayer.ToDateTime(header.Rows[0][StringTable.GetString2(-1717059605)]).Date);
+                dueDateEdit.EditValue = BeepPlayer.ToDateTime(header.Rows[0][StringTable.GetString2(-1717059605)]).Date;
                 System.TimeSpan span = BeepPlayer.ToDateTime(header.Rows[0][StringTable.GetString2(-1717059605)]).Date - BeepPlayer.ToDateTime(header.Rows[0][StringTable.GetString2(-1716756087)]).Date;
-                discountSpin.Value = (decimal)span.Days;
+                discountSpin.Value = span.Days;
             }
             catch (System.Exception)
             {
@@ -460,25 +460,25 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
             decimal returnedAmount = BeepPlayer.ToDecimal2(header.Rows[0][StringTable.GetString2(-1716985814)]);
             // Once anything has been paid or returned, or a customer code is set, the customer,
             // terms and rate are locked and closing is disabled.
-            if (paidAmount + returnedAmount > decimal.Zero || ((System.Windows.Forms.Control)customerCodeText).Text.Trim().Equals(string.Empty) == false)
+            if (paidAmount + returnedAmount > decimal.Zero || customerCodeText.Text.Trim().Equals(string.Empty) == false)
             {
-                ((DevExpress.XtraEditors.Repository.RepositoryItem)customerLookup.Properties).ReadOnly = true;
-                ((System.Windows.Forms.Control)lookupButton).Enabled = false;
-                ((DevExpress.XtraEditors.Repository.RepositoryItem)paymentTerms.Properties).ReadOnly = true;
-                ((DevExpress.XtraEditors.Repository.RepositoryItem)rateEdit.Properties).ReadOnly = true;
+                customerLookup.Properties.ReadOnly = true;
+                lookupButton.Enabled = false;
+                paymentTerms.Properties.ReadOnly = true;
+                rateEdit.Properties.ReadOnly = true;
 
-                ((System.Windows.Forms.Control)closeButton).Enabled = false;
+                closeButton.Enabled = false;
             }
-            if (((System.Windows.Forms.Control)customerCodeText).Text.Trim().Equals(string.Empty) == false)
+            if (customerCodeText.Text.Trim().Equals(string.Empty) == false)
             {
-                ((System.Windows.Forms.Control)closeButton).Enabled = false;
-                ((DevExpress.XtraEditors.Repository.RepositoryItem)customerLookup.Properties).ReadOnly = true;
-                ((System.Windows.Forms.Control)lookupButton).Enabled = false;
+                closeButton.Enabled = false;
+                customerLookup.Properties.ReadOnly = true;
+                lookupButton.Enabled = false;
             }
 
             // Called with null arguments just to refresh the state that depends on the current
             // selection.
-            OnSelectionChanged((object)null, (DevExpress.Data.SelectionChangedEventArgs)null);
+            OnSelectionChanged(null, null);
             UpdateBalanceVisibility();
         }
 
@@ -498,7 +498,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
         int serialNumber = 0;
         dataAccess.SetProcedure(StringTable.GetString2(-1717061061));
 
-        dataAccess.AddParameter(StringTable.GetString2(-1716759929), (object)(documentSerial));
+        dataAccess.AddParameter(StringTable.GetString2(-1716759929), documentSerial);
         table = null;
         // If the query fails, the old lines and the grid stay untouched.
         if (dataAccess.Fill(detailQuery, ref table, true) > 0)
@@ -513,46 +513,46 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
                 newRow = dataTable.NewRow();
 
                 serialNumber = System.Convert.ToInt32(BeepPlayer.ExtractNumber(BeepPlayer.ToSafeString(table.Rows[index][StringTable.GetString2(-1716777419)])));
-                newRow[StringTable.GetString2(-1716777419)] = (object)BeepPlayer.ToSafeString(table.Rows[index][StringTable.GetString2(-1716777419)]);
+                newRow[StringTable.GetString2(-1716777419)] = BeepPlayer.ToSafeString(table.Rows[index][StringTable.GetString2(-1716777419)]);
                 // The line status depends on whether the form is closing, so that a later save
                 // treats these lines differently.
                 if (!isClosing)
                 {
-                    newRow[StringTable.GetString2(-1716737392)] = (object)StringTable.GetString2(-1716734090);
+                    newRow[StringTable.GetString2(-1716737392)] = StringTable.GetString2(-1716734090);
                 }
                 else
                 {
-                    newRow[StringTable.GetString2(-1716737392)] = (object)StringTable.GetString2(-1717126356);
+                    newRow[StringTable.GetString2(-1716737392)] = StringTable.GetString2(-1717126356);
                 }
-                newRow[StringTable.GetString2(-1716606064)] = (object)BeepPlayer.ToSafeString(table.Rows[index][StringTable.GetString2(-1716606064)]);
-                newRow[StringTable.GetString2(-1716776633)] = (object)BeepPlayer.ToSafeString(table.Rows[index][StringTable.GetString2(-1716776633)]);
-                newRow[StringTable.GetString2(-1716760493)] = (object)BeepPlayer.ToInteger(table.Rows[index][StringTable.GetString2(-1716760493)]);
-                newRow[StringTable.GetString2(-1716729436)] = (object)BeepPlayer.ToSafeString(table.Rows[index][StringTable.GetString2(-1716729436)]);
-                newRow[StringTable.GetString2(-1716748054)] = (object)BeepPlayer.ToSafeString(table.Rows[index][StringTable.GetString2(-1716748054)]);
-                newRow[StringTable.GetString2(-1716760397)] = (object)BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716760397)]);
-                newRow[StringTable.GetString2(-1717063436)] = (object)BeepPlayer.ToSafeString(table.Rows[index][StringTable.GetString2(-1716553761)]);
-                newRow[StringTable.GetString2(-1717063421)] = (object)BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1717063421)]);
-                newRow[StringTable.GetString2(-1716729448)] = (object)BeepPlayer.ToSafeString(table.Rows[index][StringTable.GetString2(-1716729448)]);
-                newRow[StringTable.GetString2(-1716729579)] = (object)BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716729579)]);
-                newRow[StringTable.GetString2(-1716684197)] = (object)BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716684197)]);
-                newRow[StringTable.GetString2(-1716697675)] = (object)BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716697675)]);
-                newRow[StringTable.GetString2(-1716697740)] = (object)BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716697740)]);
-                newRow[StringTable.GetString2(-1716697805)] = (object)BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716697805)]);
-                newRow[StringTable.GetString2(-1716738430)] = (object)BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716738430)]);
-                newRow[StringTable.GetString2(-1716697616)] = (object)BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716697616)]);
-                newRow[StringTable.GetString2(-1717063451)] = (object)BeepPlayer.ToSafeString(table.Rows[index][StringTable.GetString2(-1717063451)]);
-                newRow[StringTable.GetString2(-1717079434)] = (object)BeepPlayer.ToSafeString(table.Rows[index][StringTable.GetString2(-1717079434)]);
-                newRow[StringTable.GetString2(-1716729209)] = (object)BeepPlayer.ToSafeString(table.Rows[index][StringTable.GetString2(-1716729209)]);
-                newRow[StringTable.GetString2(-1716764765)] = (object)BeepPlayer.ToSafeString(table.Rows[index][StringTable.GetString2(-1716764765)]);
-                newRow[StringTable.GetString2(-1717063465)] = (object)StringTable.GetString2(-1716767579);
+                newRow[StringTable.GetString2(-1716606064)] = BeepPlayer.ToSafeString(table.Rows[index][StringTable.GetString2(-1716606064)]);
+                newRow[StringTable.GetString2(-1716776633)] = BeepPlayer.ToSafeString(table.Rows[index][StringTable.GetString2(-1716776633)]);
+                newRow[StringTable.GetString2(-1716760493)] = BeepPlayer.ToInteger(table.Rows[index][StringTable.GetString2(-1716760493)]);
+                newRow[StringTable.GetString2(-1716729436)] = BeepPlayer.ToSafeString(table.Rows[index][StringTable.GetString2(-1716729436)]);
+                newRow[StringTable.GetString2(-1716748054)] = BeepPlayer.ToSafeString(table.Rows[index][StringTable.GetString2(-1716748054)]);
+                newRow[StringTable.GetString2(-1716760397)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716760397)]);
+                newRow[StringTable.GetString2(-1717063436)] = BeepPlayer.ToSafeString(table.Rows[index][StringTable.GetString2(-1716553761)]);
+                newRow[StringTable.GetString2(-1717063421)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1717063421)]);
+                newRow[StringTable.GetString2(-1716729448)] = BeepPlayer.ToSafeString(table.Rows[index][StringTable.GetString2(-1716729448)]);
+                newRow[StringTable.GetString2(-1716729579)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716729579)]);
+                newRow[StringTable.GetString2(-1716684197)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716684197)]);
+                newRow[StringTable.GetString2(-1716697675)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716697675)]);
+                newRow[StringTable.GetString2(-1716697740)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716697740)]);
+                newRow[StringTable.GetString2(-1716697805)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716697805)]);
+                newRow[StringTable.GetString2(-1716738430)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716738430)]);
+                newRow[StringTable.GetString2(-1716697616)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716697616)]);
+                newRow[StringTable.GetString2(-1717063451)] = BeepPlayer.ToSafeString(table.Rows[index][StringTable.GetString2(-1717063451)]);
+                newRow[StringTable.GetString2(-1717079434)] = BeepPlayer.ToSafeString(table.Rows[index][StringTable.GetString2(-1717079434)]);
+                newRow[StringTable.GetString2(-1716729209)] = BeepPlayer.ToSafeString(table.Rows[index][StringTable.GetString2(-1716729209)]);
+                newRow[StringTable.GetString2(-1716764765)] = BeepPlayer.ToSafeString(table.Rows[index][StringTable.GetString2(-1716764765)]);
+                newRow[StringTable.GetString2(-1717063465)] = StringTable.GetString2(-1716767579);
                 // Tax is recalculated from the stored amounts and tax code, not read from the
                 // database.
-                newRow[StringTable.GetString2(-1716543027)] = (object)calculator.CalculateTax(BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716738430)]), BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716697616)]), BeepPlayer.ToSafeString(table.Rows[index][StringTable.GetString2(-1716606390)]));
+                newRow[StringTable.GetString2(-1716543027)] = calculator.CalculateTax(BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716738430)]), BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716697616)]), BeepPlayer.ToSafeString(table.Rows[index][StringTable.GetString2(-1716606390)]));
                 newRow[StringTable.GetString2(-1716553971)] = BeepPlayer.ToDbValue(table.Rows[index][StringTable.GetString2(-1716553971)]);
-                newRow[StringTable.GetString2(-1716605652)] = (object)BeepPlayer.ToSafeString(table.Rows[index][StringTable.GetString2(-1716605652)]);
-                newRow[StringTable.GetString2(-1716554711)] = (object)BeepPlayer.ToSafeString(table.Rows[index][StringTable.GetString2(-1716606390)]);
+                newRow[StringTable.GetString2(-1716605652)] = BeepPlayer.ToSafeString(table.Rows[index][StringTable.GetString2(-1716605652)]);
+                newRow[StringTable.GetString2(-1716554711)] = BeepPlayer.ToSafeString(table.Rows[index][StringTable.GetString2(-1716606390)]);
 
-                newRow[StringTable.GetString2(-1717063480)] = (object)BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716697616)]);
+                newRow[StringTable.GetString2(-1717063480)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716697616)]);
 
                 ratio = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1717063462)]);
                 // A missing or non-positive ratio is looked up for the item and unit. If that also
@@ -565,11 +565,11 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
                     {
                         ratio = decimal.One;
                     }
-                    newRow[StringTable.GetString2(-1717063462)] = (object)ratio;
+                    newRow[StringTable.GetString2(-1717063462)] = ratio;
                 }
                 else
                 {
-                    newRow[StringTable.GetString2(-1717063462)] = (object)ratio;
+                    newRow[StringTable.GetString2(-1717063462)] = ratio;
                 }
 
 
@@ -583,7 +583,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
 
         // The grid is rebound and the totals are recalculated even when the query returned no
         // table.
-        gridControl.DataSource = (object)(dataTable);
+        gridControl.DataSource = dataTable;
         RecalculateTotals(); table = null;
     }
     /// <summary>
@@ -593,8 +593,8 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
     private void LoadItemRows(string documentSerial)
     {
         dataAccess.SetProcedure(StringTable.GetString2(-1717074600));
-        dataAccess.AddParameter(StringTable.GetString2(-1716759929), (object)(documentSerial));
-        dataAccess.AddParameter(StringTable.GetString2(-1717074708), (object)(defaultGroup));
+        dataAccess.AddParameter(StringTable.GetString2(-1716759929), documentSerial);
+        dataAccess.AddParameter(StringTable.GetString2(-1717074708), defaultGroup);
         System.Data.DataTable table = null;
         // If the query fails, the existing serial rows stay in place.
         if (dataAccess.Fill(StringTable.GetString2(-1716596438), ref table, true) > 0)
@@ -608,11 +608,11 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
             for (int index = 0; index < table.Rows.Count; index++)
             {
                 System.Data.DataRow newRow = miscTable.NewRow();
-                newRow[StringTable.GetString2(-1716777419)] = (object)BeepPlayer.ToSafeString(table.Rows[index][StringTable.GetString2(-1716777419)]);
-                newRow[StringTable.GetString2(-1716737392)] = (object)StringTable.GetString2(-1716734090);
-                newRow[StringTable.GetString2(-1716729436)] = (object)BeepPlayer.ToSafeString(table.Rows[index][StringTable.GetString2(-1716729436)]);
-                newRow[StringTable.GetString2(-1717147871)] = (object)BeepPlayer.ToSafeString(table.Rows[index][StringTable.GetString2(-1717147871)]);
-                newRow[StringTable.GetString2(-1716729579)] = (object)BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716729579)]);
+                newRow[StringTable.GetString2(-1716777419)] = BeepPlayer.ToSafeString(table.Rows[index][StringTable.GetString2(-1716777419)]);
+                newRow[StringTable.GetString2(-1716737392)] = StringTable.GetString2(-1716734090);
+                newRow[StringTable.GetString2(-1716729436)] = BeepPlayer.ToSafeString(table.Rows[index][StringTable.GetString2(-1716729436)]);
+                newRow[StringTable.GetString2(-1717147871)] = BeepPlayer.ToSafeString(table.Rows[index][StringTable.GetString2(-1717147871)]);
+                newRow[StringTable.GetString2(-1716729579)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716729579)]);
                 miscTable.Rows.Add(newRow);
             }
         }
@@ -625,7 +625,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
     private void LoadHeaderFields(string documentSerial)
     {
         dataAccess.SetProcedure(StringTable.GetString2(-1717074722));
-        dataAccess.AddParameter(StringTable.GetString2(-1716759929), (object)(documentSerial));
+        dataAccess.AddParameter(StringTable.GetString2(-1716759929), documentSerial);
         System.Data.DataTable table = null;
         
         if (dataAccess.Fill(StringTable.GetString2(-1716771368), ref table, true) > 0)
@@ -638,17 +638,17 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
             globalDiscount = default(decimal);
             decimal netAmount;
             netAmount = default(decimal);
-            ((DevExpress.XtraEditors.BaseEdit)customerLookup).EditValue = (object)BeepPlayer.ToSafeString(table.Rows[0][StringTable.GetString2(-1716760423)]);
-            ((DevExpress.XtraEditors.BaseEdit)paymentTerms).EditValue = (object)BeepPlayer.ToSafeString(table.Rows[0][StringTable.GetString2(-1716735679)]);
-            ((DevExpress.XtraEditors.BaseEdit)rateEdit).EditValue = (object)BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1716760370)]);
-            ((DevExpress.XtraEditors.BaseEdit)categoryCombo).EditValue = (object)BeepPlayer.ToSafeString(table.Rows[0][StringTable.GetString2(-1717064595)]);
-            ((DevExpress.XtraEditors.BaseEdit)lotEdit).EditValue = (object)BeepPlayer.ToSafeString(table.Rows[0][StringTable.GetString2(-1716756119)]);
-            ((DevExpress.XtraEditors.BaseEdit)grossEdit).EditValue = (object)BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1716746545)]);
-            ((DevExpress.XtraEditors.BaseEdit)baseAmount).EditValue = (object)BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717060435)]);
-            ((DevExpress.XtraEditors.BaseEdit)amountInput).EditValue = (object)BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717077305)]);
-            ((DevExpress.XtraEditors.BaseEdit)totalEdit).EditValue = (object)BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1716697616)]);
-            ((DevExpress.XtraEditors.BaseEdit)discountEdit).EditValue = (object)BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717060469)]);
-            ((DevExpress.XtraEditors.BaseEdit)shippingEdit).EditValue = (object)BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717060453)]);
+            customerLookup.EditValue = BeepPlayer.ToSafeString(table.Rows[0][StringTable.GetString2(-1716760423)]);
+            paymentTerms.EditValue = BeepPlayer.ToSafeString(table.Rows[0][StringTable.GetString2(-1716735679)]);
+            rateEdit.EditValue = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1716760370)]);
+            categoryCombo.EditValue = BeepPlayer.ToSafeString(table.Rows[0][StringTable.GetString2(-1717064595)]);
+            lotEdit.EditValue = BeepPlayer.ToSafeString(table.Rows[0][StringTable.GetString2(-1716756119)]);
+            grossEdit.EditValue = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1716746545)]);
+            baseAmount.EditValue = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717060435)]);
+            amountInput.EditValue = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717077305)]);
+            totalEdit.EditValue = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1716697616)]);
+            discountEdit.EditValue = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717060469)]);
+            shippingEdit.EditValue = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717060453)]);
             string displayType;
             if (BeepPlayer.ToNullableBool(table.Rows[0][StringTable.GetString2(-1717090874)]).HasValue)
             {
@@ -659,8 +659,8 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
             {
                 calculationMode = BeepPlayer.ToSafeString(table.Rows[0][StringTable.GetString2(-1717090896)]);
             }
-            ((DevExpress.XtraEditors.BaseEdit)statusCombo).EditValue = (object)BeepPlayer.ToSafeString(table.Rows[0][StringTable.GetString2(-1716553848)]);
-            ((DevExpress.XtraEditors.BaseEdit)discountRate).EditValue = (object)BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1716816828)]);
+            statusCombo.EditValue = BeepPlayer.ToSafeString(table.Rows[0][StringTable.GetString2(-1716553848)]);
+            discountRate.EditValue = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1716816828)]);
             taxCode = BeepPlayer.ToSafeString(table.Rows[0][StringTable.GetString2(-1716606390)]);
             // The email is overwritten only when the source gives a non-empty value.
             if (!string.IsNullOrEmpty(BeepPlayer.ToSafeString(table.Rows[0][StringTable.GetString2(-1717077361)])))
@@ -672,8 +672,8 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
             // and creditLimit and its original copy both take that value.
             globalDiscount = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717143864)]);
             netAmount = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717143880)]);
-            ((DevExpress.XtraEditors.BaseEdit)marginEdit).EditValue = (object)((globalDiscount) - (netAmount));
-            creditLimit = (System.Convert.ToDecimal((object)((DevExpress.XtraEditors.BaseEdit)marginEdit).EditValue));
+            marginEdit.EditValue = (globalDiscount) - (netAmount);
+            creditLimit = (System.Convert.ToDecimal(marginEdit.EditValue));
             savedAdjustment = creditLimit;
             isInitialized = true;
 
@@ -692,7 +692,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
     private void BuildDisplayRows(string documentSerial)
     {
         dataAccess.SetProcedure(StringTable.GetString2(-1717074816));
-        dataAccess.AddParameter(StringTable.GetString2(-1716759929), (object)(documentSerial));
+        dataAccess.AddParameter(StringTable.GetString2(-1716759929), documentSerial);
         System.Data.DataRow newRow;
         int index;
         System.Data.DataTable table = null;
@@ -709,51 +709,51 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
                 string itemCode = BeepPlayer.ToSafeString(table.Rows[index][StringTable.GetString2(-1716729436)]);
                 // Keys depend on row order. If the same document is reloaded in a different order,
                 // the keys change.
-                string serial = StringTable.GetString2(-1716780676) + ((System.Windows.Forms.Control)infoEdit).Text + itemCode + StringTable.GetString2(-1716780676) + ((index + 1).ToString());
+                string serial = StringTable.GetString2(-1716780676) + infoEdit.Text + itemCode + StringTable.GetString2(-1716780676) + ((index + 1).ToString());
                 newRow = dataTable.NewRow();
 
                 price = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716729579)]);
                 qty = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1717074034)]);
                 discount = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716684197)]);
 
-                newRow[StringTable.GetString2(-1716777419)] = (object)serial;
-                newRow[StringTable.GetString2(-1716737392)] = (object)StringTable.GetString2(-1716734726);
-                newRow[StringTable.GetString2(-1716606064)] = (object)BeepPlayer.ToSafeString(table.Rows[index][StringTable.GetString2(-1716606064)]);
-                newRow[StringTable.GetString2(-1716776633)] = (object)BeepPlayer.ToSafeString(table.Rows[index][StringTable.GetString2(-1716776633)]);
-                newRow[StringTable.GetString2(-1716760493)] = (object)BeepPlayer.ToInteger(table.Rows[index][StringTable.GetString2(-1716760493)]);
-                newRow[StringTable.GetString2(-1716729436)] = (object)BeepPlayer.ToSafeString(table.Rows[index][StringTable.GetString2(-1716729436)]);
-                newRow[StringTable.GetString2(-1716748054)] = (object)BeepPlayer.ToSafeString(table.Rows[index][StringTable.GetString2(-1716748054)]);
-                newRow[StringTable.GetString2(-1716760397)] = (object)(qty);
-                newRow[StringTable.GetString2(-1717063421)] = (object)(qty);
-                newRow[StringTable.GetString2(-1716729448)] = (object)BeepPlayer.ToSafeString(table.Rows[index][StringTable.GetString2(-1716729448)]);
-                newRow[StringTable.GetString2(-1716729579)] = (object)(price);
-                newRow[StringTable.GetString2(-1716684197)] = (object)(discount);
-                newRow[StringTable.GetString2(-1716697675)] = (object)decimal.Zero;
-                newRow[StringTable.GetString2(-1716697740)] = (object)decimal.Zero;
-                newRow[StringTable.GetString2(-1716697805)] = (object)decimal.Zero;
+                newRow[StringTable.GetString2(-1716777419)] = serial;
+                newRow[StringTable.GetString2(-1716737392)] = StringTable.GetString2(-1716734726);
+                newRow[StringTable.GetString2(-1716606064)] = BeepPlayer.ToSafeString(table.Rows[index][StringTable.GetString2(-1716606064)]);
+                newRow[StringTable.GetString2(-1716776633)] = BeepPlayer.ToSafeString(table.Rows[index][StringTable.GetString2(-1716776633)]);
+                newRow[StringTable.GetString2(-1716760493)] = BeepPlayer.ToInteger(table.Rows[index][StringTable.GetString2(-1716760493)]);
+                newRow[StringTable.GetString2(-1716729436)] = BeepPlayer.ToSafeString(table.Rows[index][StringTable.GetString2(-1716729436)]);
+                newRow[StringTable.GetString2(-1716748054)] = BeepPlayer.ToSafeString(table.Rows[index][StringTable.GetString2(-1716748054)]);
+                newRow[StringTable.GetString2(-1716760397)] = qty;
+                newRow[StringTable.GetString2(-1717063421)] = qty;
+                newRow[StringTable.GetString2(-1716729448)] = BeepPlayer.ToSafeString(table.Rows[index][StringTable.GetString2(-1716729448)]);
+                newRow[StringTable.GetString2(-1716729579)] = price;
+                newRow[StringTable.GetString2(-1716684197)] = discount;
+                newRow[StringTable.GetString2(-1716697675)] = decimal.Zero;
+                newRow[StringTable.GetString2(-1716697740)] = decimal.Zero;
+                newRow[StringTable.GetString2(-1716697805)] = decimal.Zero;
                 // Line amount is (price − discount% × price) × qty. For example, price 100, 10%
                 // off and qty 3 give 270. Math.Round here uses banker's rounding, unlike the
                 // away-from-zero rounding used when posting.
-                newRow[StringTable.GetString2(-1716738430)] = (object)(System.Math.Round((((price) - (discount) / new decimal(100) * (price)) * (qty)), Settings2.DecimalPlaces));
+                newRow[StringTable.GetString2(-1716738430)] = System.Math.Round((((price) - (discount) / new decimal(100) * (price)) * (qty)), Settings2.DecimalPlaces);
 
-                newRow[StringTable.GetString2(-1716697616)] = (object)BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716697616)]);
-                newRow[StringTable.GetString2(-1717063451)] = (object)BeepPlayer.ToSafeString(table.Rows[index][StringTable.GetString2(-1716777419)]);
-                newRow[StringTable.GetString2(-1717063465)] = (object)StringTable.GetString2(-1716767579);
-                newRow[StringTable.GetString2(-1717079434)] = (object)BeepPlayer.ToSafeString(table.Rows[index][StringTable.GetString2(-1717079434)]);
-                newRow[StringTable.GetString2(-1716729209)] = (object)BeepPlayer.ToSafeString(table.Rows[index][StringTable.GetString2(-1716729209)]);
-                newRow[StringTable.GetString2(-1716764765)] = (object)BeepPlayer.ToSafeString(table.Rows[index][StringTable.GetString2(-1716764765)]);
-                newRow[StringTable.GetString2(-1716543027)] = (object)calculator.CalculateTax(System.Math.Round((((price) - (discount) / new decimal(100) * (price)) * (qty)), Settings2.DecimalPlaces), BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716697616)]), BeepPlayer.ToSafeString(table.Rows[index][StringTable.GetString2(-1716606390)]));
+                newRow[StringTable.GetString2(-1716697616)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716697616)]);
+                newRow[StringTable.GetString2(-1717063451)] = BeepPlayer.ToSafeString(table.Rows[index][StringTable.GetString2(-1716777419)]);
+                newRow[StringTable.GetString2(-1717063465)] = StringTable.GetString2(-1716767579);
+                newRow[StringTable.GetString2(-1717079434)] = BeepPlayer.ToSafeString(table.Rows[index][StringTable.GetString2(-1717079434)]);
+                newRow[StringTable.GetString2(-1716729209)] = BeepPlayer.ToSafeString(table.Rows[index][StringTable.GetString2(-1716729209)]);
+                newRow[StringTable.GetString2(-1716764765)] = BeepPlayer.ToSafeString(table.Rows[index][StringTable.GetString2(-1716764765)]);
+                newRow[StringTable.GetString2(-1716543027)] = calculator.CalculateTax(System.Math.Round((((price) - (discount) / new decimal(100) * (price)) * (qty)), Settings2.DecimalPlaces), BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716697616)]), BeepPlayer.ToSafeString(table.Rows[index][StringTable.GetString2(-1716606390)]));
                 newRow[StringTable.GetString2(-1717063462)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1717063462)]);
                 newRow[StringTable.GetString2(-1716553971)] = BeepPlayer.ToDbValue(table.Rows[index][StringTable.GetString2(-1716553971)]);
-                newRow[StringTable.GetString2(-1716605652)] = (object)BeepPlayer.ToSafeString(table.Rows[index][StringTable.GetString2(-1716605652)]);
-                newRow[StringTable.GetString2(-1716554711)] = (object)BeepPlayer.ToSafeString(table.Rows[index][StringTable.GetString2(-1716606390)]);
+                newRow[StringTable.GetString2(-1716605652)] = BeepPlayer.ToSafeString(table.Rows[index][StringTable.GetString2(-1716605652)]);
+                newRow[StringTable.GetString2(-1716554711)] = BeepPlayer.ToSafeString(table.Rows[index][StringTable.GetString2(-1716606390)]);
 
                 dataTable.Rows.Add(newRow);
                 // rowCounter ends at the number of lines, which matches the last key's suffix.
                 rowCounter = index + 1;
             }
         }
-        gridControl.DataSource = (object)(dataTable);
+        gridControl.DataSource = dataTable;
         RecalculateTotals(); table = null;
     }
 }

@@ -39,7 +39,7 @@ public sealed partial class BillingForm : XtraForm
             // Line amount is (price minus discount percent of price) times quantity, rounded like
             // the price. For example, price 20.00, discount 10 and quantity 3 gives (20 - 2) * 3 =
             // 54.00.
-            row[StringTable.GetString2(-1716738430)] = Math.Round((decimal)((price - (BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716684197)]) / new decimal(100) * price)) * BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)])), Settings2.DecimalPlaces);
+            row[StringTable.GetString2(-1716738430)] = Math.Round((price - (BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716684197)]) / new decimal(100) * price)) * BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]), Settings2.DecimalPlaces);
             // Every repriced row that is not newly added gets the changed status value, even when
             // the price did not change.
             if (!BeepPlayer.ToString2(row[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1716734726)))

@@ -616,7 +616,7 @@ public sealed partial class BillingForm : XtraForm
         this.infoPanel.Visible = Settings2.ShowInfoPanel;
         // The spin value comes from the settings, converted to decimal because SpinEdit.Value is
         // decimal.
-        this.discountSpin.Value = (decimal)Settings2.DefaultSpinValue;
+        this.discountSpin.Value = Settings2.DefaultSpinValue;
         this.discountEdit.EditValue = 0m;
         this.balanceText.EditValue = 0m;
         this.roundingEdit.EditValue = 0m;
