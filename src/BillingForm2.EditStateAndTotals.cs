@@ -12,50 +12,50 @@ public sealed partial class BillingForm2 : XtraForm
 		// right it follows readOnly.
 		if (this.accessChecker.fuo(StringTable.GetString2(-1717542495), Bootstrapper.AccessLevel.NoEditNumber, true))
 		{
-			((RepositoryItem)this.searchEdit.Properties).ReadOnly = true;
+            searchEdit.Properties.ReadOnly = true;
 		}
 		else
 		{
-			((RepositoryItem)this.searchEdit.Properties).ReadOnly = readOnly;
+            searchEdit.Properties.ReadOnly = readOnly;
 		}
 		if (this.accessChecker.fuo(StringTable.GetString2(-1717542495), Bootstrapper.AccessLevel.NoEditDate, true))
 		{
-			((RepositoryItem)this.dateEdit.Properties).ReadOnly = true;
+            dateEdit.Properties.ReadOnly = true;
 		}
 		else
 		{
-			((RepositoryItem)this.dateEdit.Properties).ReadOnly = readOnly;
+            dateEdit.Properties.ReadOnly = readOnly;
 		}
-		((RepositoryItem)this.customerLookUp.Properties).ReadOnly = readOnly;
+        customerLookUp.Properties.ReadOnly = readOnly;
 		// This only ever switches the customer lookup on. CalculateSummary switches it off once
 		// the grid has rows, so this call does not undo that.
 		if (!readOnly && !this.customerLookUp.Enabled && (this.gridControl.DataSource == null || ((DataTable)this.gridControl.DataSource).Rows.Count == 0))
 		{
 			this.customerLookUp.Enabled = !readOnly;
 		}
-		((RepositoryItem)this.contactLookUp.Properties).ReadOnly = readOnly;
-		((RepositoryItem)this.statusComboBox.Properties).ReadOnly = readOnly;
-		((RepositoryItem)this.amountEdit.Properties).ReadOnly = readOnly;
-		((RepositoryItem)this.paymentComboBox.Properties).ReadOnly = readOnly;
-		((RepositoryItem)this.balanceEdit.Properties).ReadOnly = readOnly;
-		((RepositoryItem)this.baseEdit.Properties).ReadOnly = readOnly;
-		((RepositoryItem)this.deductionEdit.Properties).ReadOnly = readOnly;
-		((RepositoryItem)this.discountEdit.Properties).ReadOnly = true;
-		((RepositoryItem)this.extraEdit.Properties).ReadOnly = readOnly;
-		((RepositoryItem)this.grossEdit.Properties).ReadOnly = readOnly;
-		((RepositoryItem)this.adjustmentEdit.Properties).ReadOnly = readOnly;
-		((RepositoryItem)this.quantityEdit.Properties).ReadOnly = readOnly;
-		((RepositoryItem)this.modeCombo.Properties).ReadOnly = readOnly;
-		((RepositoryItem)this.changeEdit.Properties).ReadOnly = readOnly;
-		((RepositoryItem)this.barcodeEdit.Properties).ReadOnly = readOnly;
-		((RepositoryItem)this.paidEdit.Properties).ReadOnly = true;
+        contactLookUp.Properties.ReadOnly = readOnly;
+        statusComboBox.Properties.ReadOnly = readOnly;
+        amountEdit.Properties.ReadOnly = readOnly;
+        paymentComboBox.Properties.ReadOnly = readOnly;
+        balanceEdit.Properties.ReadOnly = readOnly;
+        baseEdit.Properties.ReadOnly = readOnly;
+        deductionEdit.Properties.ReadOnly = readOnly;
+        discountEdit.Properties.ReadOnly = true;
+        extraEdit.Properties.ReadOnly = readOnly;
+        grossEdit.Properties.ReadOnly = readOnly;
+        adjustmentEdit.Properties.ReadOnly = readOnly;
+        quantityEdit.Properties.ReadOnly = readOnly;
+        modeCombo.Properties.ReadOnly = readOnly;
+        changeEdit.Properties.ReadOnly = readOnly;
+        barcodeEdit.Properties.ReadOnly = readOnly;
+        paidEdit.Properties.ReadOnly = true;
 		this.previewButton.Enabled = !readOnly;
 		this.moveLineButton.Enabled = !readOnly;
 		this.addLineButton.Enabled = !readOnly;
 		this.contactButton.Enabled = !readOnly;
 		this.closeButton2.Enabled = !readOnly;
 		this.exportButton2.Enabled = !readOnly;
-		((RepositoryItem)this.balanceEdit2.Properties).ReadOnly = true;
+        balanceEdit2.Properties.ReadOnly = true;
 		this.confirmButton.Enabled = !readOnly;
 		// Without this right the six record buttons stay disabled even in edit mode.
 		if (this.accessChecker.fuo(StringTable.GetString2(-1717063646), Bootstrapper.AccessLevel.NoAccess, false))

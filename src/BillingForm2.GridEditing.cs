@@ -15,7 +15,7 @@ public sealed partial class BillingForm2 : DevExpress.XtraEditors.XtraForm {
         decimal ck2 = 0, ck3 = 0, ck4 = 0;
         decimal dggsv = 0, _x = 0;
         try {
-            xsmh = ((object)gridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716737392)))
+            xsmh = gridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716737392))
                    .ToString();
         } catch (System.Exception ex) {}
         // Entering a code fills the whole line from orderRecord, which OnEditValueValidating
@@ -54,7 +54,7 @@ public sealed partial class BillingForm2 : DevExpress.XtraEditors.XtraForm {
             // sl starts at one. Any value already in the row replaces it, and an unreadable or
             // empty cell keeps it at one.
             try {
-                sl = System.Convert.ToDecimal((object)gridView.GetRowCellValue(e.RowHandle,
+                sl = System.Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle,
                                                    StringTable.GetString2(-1716760397)));
             } catch (System.Exception ex) {}
             // dggoc is rounded before the discount is computed, so tienCk is based on the rounded
@@ -119,23 +119,23 @@ public sealed partial class BillingForm2 : DevExpress.XtraEditors.XtraForm {
             // rebuilt. Negative input is turned positive with Abs. If any read or conversion
             // fails, the catch leaves the rest of the row as it was.
             try {
-                dggoc = System.Math.Round(System.Convert.ToDecimal((object)
+                dggoc = System.Math.Round(System.Convert.ToDecimal(
                                                        gridView.GetRowCellValue(e.RowHandle,
                                                            StringTable.GetString2(-1716729579))),
                                           Settings2.DecimalPlaces);
-                ma = ((object)gridView.GetRowCellValue(e.RowHandle,
-                                StringTable.GetString2(-1716729436))).ToString();
-                donvi = ((object)gridView.GetRowCellValue(e.RowHandle,
-                                   StringTable.GetString2(-1716729448))).ToString();
+                ma = gridView.GetRowCellValue(e.RowHandle,
+                                StringTable.GetString2(-1716729436)).ToString();
+                donvi = gridView.GetRowCellValue(e.RowHandle,
+                                   StringTable.GetString2(-1716729448)).ToString();
                 // Uses the new value from the event (o), not the cell, so it reflects the edit
                 // that raised the event.
                 sl = System.Math.Abs(System.Convert.ToDecimal(o));
-                ckh = System.Convert.ToDecimal((object)gridView.GetRowCellValue(e.RowHandle,
+                ckh = System.Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle,
                                                     StringTable.GetString2(-1716684197)));
-                loaiCk = ((object)gridView.GetRowCellValue(e.RowHandle,
-                                    StringTable.GetString2(-1716554711))).ToString();
-                hdbg = ((object)gridView.GetRowCellValue(e.RowHandle,
-                                  StringTable.GetString2(-1716776633))).ToString();
+                loaiCk = gridView.GetRowCellValue(e.RowHandle,
+                                    StringTable.GetString2(-1716554711)).ToString();
+                hdbg = gridView.GetRowCellValue(e.RowHandle,
+                                  StringTable.GetString2(-1716776633)).ToString();
                 // ck2, ck3 and ck4 are still 0 here, so only ckh is passed on as a discount.
                 thanhtien = DataValidationHelpers.CalculateNetAmount(sl, dggoc, ckh, ck2, ck3, ck4);
                 gridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716729579), dggoc);
@@ -146,7 +146,7 @@ public sealed partial class BillingForm2 : DevExpress.XtraEditors.XtraForm {
                     gridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716737392),
                                              StringTable.GetString2(-1716734730));
                 }
-                tyle = System.Convert.ToDecimal((object)gridView.GetRowCellValue(e.RowHandle,
+                tyle = System.Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle,
                                                      StringTable.GetString2(-1716697616)));
                 // tienCk is computed from the new thanhtien, so it must run after thanhtien is
                 // written back.
@@ -168,24 +168,24 @@ public sealed partial class BillingForm2 : DevExpress.XtraEditors.XtraForm {
             if (e.Column.FieldName.Equals(StringTable.GetString2(-1716684197)))
             {
                 try {
-                    dggoc = System.Math.Round(System.Convert.ToDecimal((object)
+                    dggoc = System.Math.Round(System.Convert.ToDecimal(
                                                            gridView.GetRowCellValue(e.RowHandle,
                                                                StringTable.GetString2(-1716729579))),
                                               Settings2.DecimalPlaces);
-                    sl = System.Math.Abs(System.Convert.ToDecimal((object)gridView.GetRowCellValue(e.RowHandle,
+                    sl = System.Math.Abs(System.Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle,
                                                                        StringTable.GetString2(-1716760397))));
                     // Only the ckh value from the event is made positive here. The sl and dggoc
                     // values are re-read from the row.
                     ckh = System.Math.Abs(System.Convert.ToDecimal(o));
-                    loaiCk = ((object)gridView.GetRowCellValue(e.RowHandle,
-                                        StringTable.GetString2(-1716554711))).ToString();
+                    loaiCk = gridView.GetRowCellValue(e.RowHandle,
+                                        StringTable.GetString2(-1716554711)).ToString();
                     thanhtien = DataValidationHelpers.CalculateNetAmount(sl, dggoc, ckh, ck2, ck3, ck4);
                     gridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716738430), thanhtien);
                     if (!xsmh.Equals(StringTable.GetString2(-1716734726))) {
                         gridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716737392),
                                                  StringTable.GetString2(-1716734730));
                     }
-                    tyle = System.Convert.ToDecimal((object)gridView.GetRowCellValue(e.RowHandle,
+                    tyle = System.Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle,
                                                          StringTable.GetString2(-1716697616)));
                     tienCk = calculator.Calculate(thanhtien, tyle, loaiCk);
                     gridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716543027), tienCk);
@@ -196,12 +196,12 @@ public sealed partial class BillingForm2 : DevExpress.XtraEditors.XtraForm {
                 try {
                     // Changing tyle does not touch thanhtien. Only tienCk is rebuilt from the
                     // stored total.
-                    thanhtien = System.Math.Round(System.Convert.ToDecimal((object)
+                    thanhtien = System.Math.Round(System.Convert.ToDecimal(
                                                                gridView.GetRowCellValue(e.RowHandle,
                                                                    StringTable.GetString2(-1716738430))),
                                                   Settings2.DecimalPlaces);
                     tyle = System.Math.Abs(System.Convert.ToDecimal(o));
-                    loaiCk = System.Convert.ToString((object)gridView.GetRowCellValue(e.RowHandle,
+                    loaiCk = System.Convert.ToString(gridView.GetRowCellValue(e.RowHandle,
                                                           StringTable.GetString2(-1716554711)));
                     tienCk = calculator.Calculate(thanhtien, tyle, loaiCk);
                     gridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716543027), tienCk);
@@ -256,29 +256,29 @@ public sealed partial class BillingForm2 : DevExpress.XtraEditors.XtraForm {
         // If any read fails, the remaining locals keep their empty defaults. An empty ma then
         // makes the row invalid below.
         try {
-            sl = System.Convert.ToDecimal((object)gridView.GetRowCellValue(e.RowHandle,
+            sl = System.Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle,
                                                StringTable.GetString2(-1716760397)));
-            dggoc = System.Convert.ToDecimal((object)gridView.GetRowCellValue(e.RowHandle,
+            dggoc = System.Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle,
                                                   StringTable.GetString2(-1716729579)));
-            ckh = System.Convert.ToDecimal((object)gridView.GetRowCellValue(e.RowHandle,
+            ckh = System.Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle,
                                                 StringTable.GetString2(-1716684197)));
-            gps_nhap = System.Convert.ToString((object)gridView.GetRowCellValue(e.RowHandle,
+            gps_nhap = System.Convert.ToString(gridView.GetRowCellValue(e.RowHandle,
                                                     StringTable.GetString2(-1716606064)));
-            ma = System.Convert.ToString((object)gridView.GetRowCellValue(e.RowHandle,
+            ma = System.Convert.ToString(gridView.GetRowCellValue(e.RowHandle,
                                               StringTable.GetString2(-1716729436)));
-            donvi = System.Convert.ToString((object)gridView.GetRowCellValue(e.RowHandle,
+            donvi = System.Convert.ToString(gridView.GetRowCellValue(e.RowHandle,
                                                  StringTable.GetString2(-1716729448)));
-            _mdSua = System.Convert.ToString((object)gridView.GetRowCellValue(e.RowHandle,
+            _mdSua = System.Convert.ToString(gridView.GetRowCellValue(e.RowHandle,
                                                   StringTable.GetString2(-1716777419)));
-            xsmh = System.Convert.ToString((object)gridView.GetRowCellValue(e.RowHandle,
+            xsmh = System.Convert.ToString(gridView.GetRowCellValue(e.RowHandle,
                                                 StringTable.GetString2(-1716737392)));
-            ma_nhomkho = System.Convert.ToString((object)gridView.GetRowCellValue(e.RowHandle,
+            ma_nhomkho = System.Convert.ToString(gridView.GetRowCellValue(e.RowHandle,
                                                       StringTable.GetString2(-1717148736)));
-            _dvt = System.Convert.ToString((object)gridView.GetRowCellValue(e.RowHandle,
+            _dvt = System.Convert.ToString(gridView.GetRowCellValue(e.RowHandle,
                                                 StringTable.GetString2(-1717126374)));
             calculator.CheckRow(_mdSua, donvi, statusComboBox.Text,
-                                System.Convert.ToDecimal((object)amountEdit.EditValue));
-            dggsv = System.Convert.ToDecimal((object)gridView.GetRowCellValue(e.RowHandle,
+                                System.Convert.ToDecimal(amountEdit.EditValue));
+            dggsv = System.Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle,
                                                   StringTable.GetString2(-1717063462)));
         } catch (System.Exception ex) {}
         // The error is placed on the ma column, and the same key string is sent as in
@@ -333,13 +333,13 @@ public sealed partial class BillingForm2 : DevExpress.XtraEditors.XtraForm {
         string ColName = string.Empty;
         decimal _x = 0;
         try {
-            ma = System.Convert.ToString((object)gridView.GetRowCellValue(e.RowHandle,
+            ma = System.Convert.ToString(gridView.GetRowCellValue(e.RowHandle,
                                               StringTable.GetString2(-1716729436)));
-            System.Convert.ToDecimal((object)gridView.GetRowCellValue(e.RowHandle,
+            System.Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle,
                                           StringTable.GetString2(-1716760397)));
-            _md = System.Convert.ToString((object)gridView.GetRowCellValue(e.RowHandle,
+            _md = System.Convert.ToString(gridView.GetRowCellValue(e.RowHandle,
                                                StringTable.GetString2(-1716559853)));
-            _x = System.Convert.ToDecimal((object)gridView.GetRowCellValue(e.RowHandle,
+            _x = System.Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle,
                                                StringTable.GetString2(-1716704870)));
             // The branch is chosen by the focused column, not e.Column. A change made in code
             // while another column has focus does not reprice the line.
@@ -348,17 +348,17 @@ public sealed partial class BillingForm2 : DevExpress.XtraEditors.XtraForm {
         if (ma.Equals(string.Empty)) { return; }
         if (ColName.Equals(StringTable.GetString2(-1716729448)))
         {
-            donvi = ((object)e.Value).ToString();
+            donvi = e.Value.ToString();
             dggoc = calculator.Calculate(ma, _md, donvi, _x);
             dggoc = System.Math.Round(dggoc, Settings2.DecimalPlaces);
             gridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716729579), dggoc);
             // tienCk uses the thanhtien already stored in the row, which this method does not
             // recompute after the new dggoc.
-            decimal thanhtien = System.Convert.ToDecimal((object)gridView.GetRowCellValue(e.RowHandle,
+            decimal thanhtien = System.Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle,
                                                               StringTable.GetString2(-1716738430)));
-            decimal tyle = System.Convert.ToDecimal((object)gridView.GetRowCellValue(e.RowHandle,
+            decimal tyle = System.Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle,
                                                          StringTable.GetString2(-1716697616)));
-            string loaiCk = System.Convert.ToString((object)gridView.GetRowCellValue(e.RowHandle,
+            string loaiCk = System.Convert.ToString(gridView.GetRowCellValue(e.RowHandle,
                                                          StringTable.GetString2(-1716554711)));
             decimal tienCk = calculator.Calculate(thanhtien, tyle, loaiCk);
             gridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716543027), tienCk);
@@ -398,7 +398,7 @@ public sealed partial class BillingForm2 : DevExpress.XtraEditors.XtraForm {
         if (ColName.Equals(StringTable.GetString2(-1716729436)))
         {
             try {
-                vthh = ((object)e.Value).ToString();
+                vthh = e.Value.ToString();
             } catch (System.Exception ex) {}
             // An empty entry is accepted without a lookup.
             if (vthh.ToString().Equals(string.Empty)) { return; }
@@ -413,16 +413,16 @@ public sealed partial class BillingForm2 : DevExpress.XtraEditors.XtraForm {
             }
             // The scope is set before the query, so the lookup uses the currently selected
             // paymentComboBox value.
-            productRepository.SetScopeCode(((object)paymentComboBox.EditValue).ToString());
+            productRepository.SetScopeCode(paymentComboBox.EditValue.ToString());
             rtn_code = productRepository.QueryItemWithRange(vthh, customerPhotoBox, creditLabel,
                                     ref maHang, ref ma_vthh, ref gps_chat, ref donvi, ref dggoc,
-                                    ref gps_nhap, ((object)customerLookUp.EditValue).ToString(),
+                                    ref gps_nhap, customerLookUp.EditValue.ToString(),
                                     modeCombo.Text, ref hdbg, BeepPlayer.SearchMode.ByCode, true,
                                     ref tyle, ref _lienhe, ref _dvt, ref ma_nhomkho, ref _nguongia,
                                     ref _x, ref ckh, ref _phuthu, ref _nguongsua,
                                     BeepPlayer.EditAction.Edit, StringTable.GetString2(-1716778644),
-                                    ((object)contactLookUp.EditValue).ToString(), string.Empty,
-                                    string.Empty, System.Convert.ToDateTime((object)dateEdit.EditValue),
+                                    contactLookUp.EditValue.ToString(), string.Empty,
+                                    string.Empty, System.Convert.ToDateTime(dateEdit.EditValue),
                                     ref gps_xuat, ref _khoNhap, ref loaiCk);
             // Return codes 0 and 1 both count as found. Any other value rejects the entry and
             // clears it.

@@ -73,7 +73,7 @@ public sealed partial class BillingForm2 : XtraForm
     {
         // With balance check mode 0, a result of 1 from CheckBalances keeps the form open before
         // any save prompt is shown.
-        if ((int)Settings2.BalanceCheckMode == 0 && CheckBalances(true) == 1) {
+        if (Settings2.BalanceCheckMode == 0 && CheckBalances(true) == 1) {
             e.Cancel = true;
             return;
         }

@@ -356,7 +356,7 @@ public sealed partial class BillingForm2 : XtraForm
         // postings follow it.
         if (editMode == BeepPlayer.EditMode.AddNew) {
             code = currentGroup.Trim();
-            if ((int)Settings2.DetailPostingMode == 0) {
+            if (Settings2.DetailPostingMode == 0) {
                 PostCodeEntries(code, ref query);
             }
             calculator.PostGroup(code, currentCode, ref query);
@@ -391,7 +391,7 @@ public sealed partial class BillingForm2 : XtraForm
                 }
             }
             calculator.PostLine(BeepPlayer.ToString2(row[StringTable.GetString2(-1717147871)]), BeepPlayer.ToString2(row[StringTable.GetString2(-1716729436)]), lineCode, BeepPlayer.ToString2(row[StringTable.GetString2(-1717148736)]), code, currentCode, Convert.ToString(paymentComboBox.EditValue), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]), ref query);
-            if ((int)Settings2.DetailPostingMode == 0) {
+            if (Settings2.DetailPostingMode == 0) {
                 calculator.PostLineDetail(lineCode, code, BeepPlayer.ToString2(row[StringTable.GetString2(-1717148736)]), currentCode, paymentComboBox.EditValue.ToString(), BeepPlayer.ToString2(row[StringTable.GetString2(-1716729436)]), lineKey, ref query);
             }
         }
