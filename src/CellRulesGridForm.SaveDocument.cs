@@ -60,26 +60,26 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
         checkResult = -1;
         // The trimmed code is taken before validation. The empty-code branch writes it back into
         // the editor, and every later key and query uses TEME.
-        TEME = ((Control)codeEdit).Text.Trim();
+        TEME = codeEdit.Text.Trim();
         // The date rule runs before the required-field checks. Its message goes out through
         // resultMeg and is shown only when showMessages is set.
         if (!DataValidationHelpers.ValidateDateNotBeforeMonth(dateEdit.DateTime, showMessages, out resultMeg))
         {
             return Result;
         }
-        if (((Control)codeEdit).Text.Trim().Equals(string.Empty))
+        if (codeEdit.Text.Trim().Equals(string.Empty))
         {
             YesNo = StringTable.GetString2(-1716758850);
             System.Windows.Forms.MessageBox.Show(YesNo, AppInfo.AppName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-            ((Control)codeEdit).Focus();
-            codeEdit.EditValue = (object)TEME;
+            codeEdit.Focus();
+            codeEdit.EditValue = TEME;
             return Result;
         }
         if (dateEdit.EditValue == null)
         {
             YesNo = StringTable.GetString2(-1716758887);
             System.Windows.Forms.MessageBox.Show(YesNo, AppInfo.AppName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-            ((Control)dateEdit).Focus();
+            dateEdit.Focus();
             return Result;
         }
         // A party is required only for these two section keys. The other sections save without
@@ -90,7 +90,7 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
             {
                 YesNo = StringTable.GetString2(-1717522102);
                 System.Windows.Forms.MessageBox.Show(YesNo, AppInfo.AppName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                ((Control)typeLookUp).Focus();
+                typeLookUp.Focus();
                 return Result;
             }
         }
@@ -98,7 +98,7 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
         {
             YesNo = StringTable.GetString2(-1717522136);
             System.Windows.Forms.MessageBox.Show(YesNo, AppInfo.AppName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-            ((Control)categoryCombo).Focus();
+            categoryCombo.Focus();
             return Result;
         }
         // The type and the category must differ. Posting below debits one and credits the other
@@ -107,7 +107,7 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
         {
             YesNo = StringTable.GetString2(-1717522185);
             System.Windows.Forms.MessageBox.Show(YesNo, AppInfo.AppName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-            ((Control)categoryCombo).Focus();
+            categoryCombo.Focus();
             return Result;
         }
         // With linked accounts, both values must map to an account. mappedAccount is kept in a
@@ -126,7 +126,7 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
         }
         // The status combo is mandatory only for this section. That matches the insert and update
         // below, which keep its value only here (the update nulls it elsewhere).
-        if (formId.Equals(LocaleAliasTable.ExtraAliasFallback) && ((Control)statusComboBox).Text.Equals(string.Empty))
+        if (formId.Equals(LocaleAliasTable.ExtraAliasFallback) && statusComboBox.Text.Equals(string.Empty))
         {
             YesNo = StringTable.GetString2(-1717522283);
             System.Windows.Forms.MessageBox.Show(YesNo, AppInfo.AppName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -240,31 +240,31 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
         {
             // A code equal to this marker asks for a generated code. TEME is re-read afterwards,
             // because every uniqueness check and every line key must use the real code.
-            if (((Control)codeEdit).Text.Trim().ToUpper() == StringTable.GetString2(-1716760269))
+            if (codeEdit.Text.Trim().ToUpper() == StringTable.GetString2(-1716760269))
             {
                 ReadCodeFromGenerator();
-                TEME = ((Control)codeEdit).Text.Trim();
+                TEME = codeEdit.Text.Trim();
             }
 
             // A new code must be unused in both the header table and the archive table. Otherwise
             // a document could collide with an archived one of the same code.
-            checkResult = dataAccess.CheckExists(auditModule, StringTable.GetString2(-1716777434), (object)TEME);
+            checkResult = dataAccess.CheckExists(auditModule, StringTable.GetString2(-1716777434), TEME);
             if (checkResult == 1)
             {
                 YesNo = string.Format(StringTable.GetString2(-1716760264), TEME);
                 System.Windows.Forms.MessageBox.Show(YesNo, AppInfo.AppName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                ((Control)codeEdit).Focus();
+                codeEdit.Focus();
                 return Result;
             }
             // This result is still in checkResult when the line loop below tests for 0. Any call
             // placed between here and that test that overwrites checkResult would change whether
             // lines are inserted.
-            checkResult = dataAccess.CheckExists(archiveTable, StringTable.GetString2(-1716777434), (object)TEME);
+            checkResult = dataAccess.CheckExists(archiveTable, StringTable.GetString2(-1716777434), TEME);
             if (checkResult == 1)
             {
                 YesNo = string.Format(StringTable.GetString2(-1716760264), TEME);
                 System.Windows.Forms.MessageBox.Show(YesNo, AppInfo.AppName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                ((Control)codeEdit).Focus();
+                codeEdit.Focus();
                 return Result;
             }
 
@@ -314,48 +314,48 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
             insertQuery = new QueryBuilder2();
             insertQuery.Begin();
             insertQuery.SetTable(QueryBuilder2.QueryMode.Insert, auditModule);
-            insertQuery.AddField(StringTable.GetString2(-1716777434), (object)TEME);
-            insertQuery.AddField(StringTable.GetString2(-1716760337), (object)referenceEdit.EditValue);
-            insertQuery.AddField(StringTable.GetString2(-1717064565), (object)typeComboBox.EditValue);
-            insertQuery.AddField(StringTable.GetString2(-1717064595), (object)categoryCombo.EditValue);
-            insertQuery.AddField(StringTable.GetString2(-1716756087), (object)docDate);
-            insertQuery.AddField(StringTable.GetString2(-1716776633), (object)formId);
-            insertQuery.AddField(StringTable.GetString2(-1716756119), (object)descriptionEdit.EditValue.ToString());
-            insertQuery.AddField(StringTable.GetString2(-1717060414), (object)totalAmount);
-            insertQuery.AddField(StringTable.GetString2(-1716760410), (object)statusEdit.EditValue);
-            insertQuery.AddField(StringTable.GetString2(-1716776118), (object)DateTime.Now);
-            insertQuery.AddField(StringTable.GetString2(-1716760406), (object)Settings2.Remarks);
-            insertQuery.AddField(StringTable.GetString2(-1717521411), (object)statusComboBox.EditValue);
+            insertQuery.AddField(StringTable.GetString2(-1716777434), TEME);
+            insertQuery.AddField(StringTable.GetString2(-1716760337), referenceEdit.EditValue);
+            insertQuery.AddField(StringTable.GetString2(-1717064565), typeComboBox.EditValue);
+            insertQuery.AddField(StringTable.GetString2(-1717064595), categoryCombo.EditValue);
+            insertQuery.AddField(StringTable.GetString2(-1716756087), docDate);
+            insertQuery.AddField(StringTable.GetString2(-1716776633), formId);
+            insertQuery.AddField(StringTable.GetString2(-1716756119), descriptionEdit.EditValue.ToString());
+            insertQuery.AddField(StringTable.GetString2(-1717060414), totalAmount);
+            insertQuery.AddField(StringTable.GetString2(-1716760410), statusEdit.EditValue);
+            insertQuery.AddField(StringTable.GetString2(-1716776118), DateTime.Now);
+            insertQuery.AddField(StringTable.GetString2(-1716760406), Settings2.Remarks);
+            insertQuery.AddField(StringTable.GetString2(-1717521411), statusComboBox.EditValue);
             // New documents always start with this flag false.
-            insertQuery.AddField(StringTable.GetString2(-1716757742), (object)false);
+            insertQuery.AddField(StringTable.GetString2(-1716757742), false);
             // This field is false only for this section and null for all others, so reports can
             // tell the sections apart by null versus false.
             if (formId.Equals(LocaleAliasTable.ExtraAliasFallback))
             {
-                insertQuery.AddField(StringTable.GetString2(-1717521430), (object)false);
+                insertQuery.AddField(StringTable.GetString2(-1717521430), false);
             }
             else
             {
-                insertQuery.AddField(StringTable.GetString2(-1717521430), (object)null);
+                insertQuery.AddField(StringTable.GetString2(-1717521430), null);
             }
             // The party column holds the chosen party for two sections. For the Primary section
             // with linked accounts it holds the mapped category account instead; otherwise it is
             // not written.
             if (formId.Equals(LocaleAliasTable.AliasGroup01Tertiary))
             {
-                insertQuery.AddField(StringTable.GetString2(-1716741342), (object)typeLookUp.EditValue);
+                insertQuery.AddField(StringTable.GetString2(-1716741342), typeLookUp.EditValue);
             }
             else if (formId.Equals(LocaleAliasTable.ExtraAliasFallback))
             {
-                insertQuery.AddField(StringTable.GetString2(-1716741342), (object)typeLookUp.EditValue);
+                insertQuery.AddField(StringTable.GetString2(-1716741342), typeLookUp.EditValue);
             }
             else if (formId.Equals(LocaleAliasTable.AliasGroup01Primary) && Settings2.LinkAccounts)
             {
-                insertQuery.AddField(StringTable.GetString2(-1716741342), (object)mappedAccount);
+                insertQuery.AddField(StringTable.GetString2(-1716741342), mappedAccount);
             }
             if (!string.IsNullOrEmpty(ExternalKey))
             {
-                insertQuery.AddField(StringTable.GetString2(-1716760453), (object)ExternalKey);
+                insertQuery.AddField(StringTable.GetString2(-1716760453), ExternalKey);
             }
             insertQuery.Execute();
             if (!isBatchMode) BeepPlayer.SetProgress(20);
@@ -380,17 +380,17 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
                     // The same builder is re-targeted for each line, so every line insert stays
                     // inside the batch begun above.
                     insertQuery.SetTable(QueryBuilder2.QueryMode.Insert, detailTable);
-                    insertQuery.AddField(StringTable.GetString2(-1716777419), (object)lineKey);
-                    insertQuery.AddField(StringTable.GetString2(-1716760493), (object)BeepPlayer.ToNumber(row[StringTable.GetString2(-1716760493)]));
-                    insertQuery.AddField(StringTable.GetString2(-1716777434), (object)TEME);
-                    insertQuery.AddField(StringTable.GetString2(-1716729436), (object)BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]));
-                    insertQuery.AddField(StringTable.GetString2(-1716760397), (object)BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]));
-                    insertQuery.AddField(StringTable.GetString2(-1716729448), (object)BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]));
-                    insertQuery.AddField(StringTable.GetString2(-1716776118), (object)DateTime.Now);
-                    insertQuery.AddField(StringTable.GetString2(-1717022916), (object)rate);
-                    insertQuery.AddField(StringTable.GetString2(-1717079434), (object)BeepPlayer.ToText(row[StringTable.GetString2(-1717079434)]));
+                    insertQuery.AddField(StringTable.GetString2(-1716777419), lineKey);
+                    insertQuery.AddField(StringTable.GetString2(-1716760493), BeepPlayer.ToNumber(row[StringTable.GetString2(-1716760493)]));
+                    insertQuery.AddField(StringTable.GetString2(-1716777434), TEME);
+                    insertQuery.AddField(StringTable.GetString2(-1716729436), BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]));
+                    insertQuery.AddField(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]));
+                    insertQuery.AddField(StringTable.GetString2(-1716729448), BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]));
+                    insertQuery.AddField(StringTable.GetString2(-1716776118), DateTime.Now);
+                    insertQuery.AddField(StringTable.GetString2(-1717022916), rate);
+                    insertQuery.AddField(StringTable.GetString2(-1717079434), BeepPlayer.ToText(row[StringTable.GetString2(-1717079434)]));
                     insertQuery.AddField(StringTable.GetString2(-1716553971), BeepPlayer.ToDbValue(row[StringTable.GetString2(-1716553971)]));
-                    insertQuery.AddField(StringTable.GetString2(-1716605652), (object)BeepPlayer.ToText(row[StringTable.GetString2(-1716605652)]));
+                    insertQuery.AddField(StringTable.GetString2(-1716605652), BeepPlayer.ToText(row[StringTable.GetString2(-1716605652)]));
                     insertQuery.Execute();
 
                     // Postings depend on the section. The Secondary section and any unlisted key
@@ -436,7 +436,7 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
                     i++;
                     // Line progress fills the bar from 20 to 80 percent, in proportion to the rows
                     // done.
-                    if (!isBatchMode) BeepPlayer.StepProgress((decimal)dataTable2.Rows.Count, i, 20, 80);
+                    if (!isBatchMode) BeepPlayer.StepProgress(dataTable2.Rows.Count, i, 20, 80);
                 }
             }
 
@@ -465,7 +465,7 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
                     decimal balance = amountCalculator.CalculateBalance(TEME, StringTable.GetString2(-1716778105), decimal.One, string.Empty, string.Empty, ref insertQuery);
                     if (balance > decimal.Zero)
                     {
-                        string description = ((Control)descriptionEdit).Text;
+                        string description = descriptionEdit.Text;
                         string account = mappedAccount;
                         LoadReportData(ref insertQuery, description, StringTable.GetString2(-1716777189), StringTable.GetString2(-1716767723), docDate);
                         // WriteEntry takes fixed positional slots. Only the account/amount group
@@ -493,7 +493,7 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
                 decimal balance = amountCalculator.CalculateBalance(TEME, StringTable.GetString2(-1716778105), decimal.One, string.Empty, string.Empty, ref insertQuery);
                 if (balance > decimal.Zero)
                 {
-                    string description = ((Control)descriptionEdit).Text;
+                    string description = descriptionEdit.Text;
                     LoadReportData(ref insertQuery, description, StringTable.GetString2(-1716777189), StringTable.GetString2(-1716767723), docDate);
                     lookupBinder.PostLedger(string.Empty, decimal.Zero, string.Empty, ref pageCounter,
                         string.Empty, decimal.Zero, string.Empty, 0,
@@ -515,7 +515,7 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
                 decimal balance = amountCalculator.CalculateBalance(TEME, StringTable.GetString2(-1716778105), decimal.One, string.Empty, string.Empty, ref insertQuery);
                 if (balance > decimal.Zero)
                 {
-                    string description = ((Control)descriptionEdit).Text;
+                    string description = descriptionEdit.Text;
                     LoadReportData(ref insertQuery, description, StringTable.GetString2(-1716777189), StringTable.GetString2(-1716767723), docDate);
                     lookupBinder.PostLedger(string.Empty, decimal.Zero, string.Empty, ref pageCounter,
                         string.Empty, decimal.Zero, string.Empty, 0,
@@ -562,9 +562,9 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
                 // changed-account checks, the reversal postings that use initialTypeText and
                 // initialCategoryText, and the date and code change test on unchanged lines.
                 refNo = TEME;
-                initialTypeText = ((Control)typeComboBox).Text;
+                initialTypeText = typeComboBox.Text;
                 initialDate = dateEdit.DateTime;
-                initialCategoryText = ((Control)categoryCombo).Text;
+                initialCategoryText = categoryCombo.Text;
                 LoadRecord(TEME);
                 YesNo = string.Format(StringTable.GetString2(-1716760528), TEME);
                 resultMeg = YesNo;
@@ -610,19 +610,19 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
         {
             // The generator marker is accepted only for new documents. An existing document cannot
             // be given a generated code.
-            if (((Control)codeEdit).Text.Trim().ToUpper() == StringTable.GetString2(-1716760269))
+            if (codeEdit.Text.Trim().ToUpper() == StringTable.GetString2(-1716760269))
             {
                 YesNo = string.Format(StringTable.GetString2(-1716759609), TEME);
                 resultMeg = YesNo;
                 if (!isBatchMode)
                 {
                     System.Windows.Forms.MessageBox.Show(YesNo, AppInfo.AppName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                    ((Control)codeEdit).Focus();
+                    codeEdit.Focus();
                 }
                 return Result;
             }
             //Check exist Code
-            checkResult = dataAccess.CheckExists(auditModule, StringTable.GetString2(-1716777434), (object)refNo);
+            checkResult = dataAccess.CheckExists(auditModule, StringTable.GetString2(-1716777434), refNo);
             if (checkResult == 0)
             {
                 YesNo = string.Format(StringTable.GetString2(-1716759656), refNo);
@@ -635,20 +635,20 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
             // archive table.
             if (!TEME.Equals(refNo))
             {
-                checkResult = dataAccess.CheckExists(auditModule, StringTable.GetString2(-1716777434), (object)TEME);
+                checkResult = dataAccess.CheckExists(auditModule, StringTable.GetString2(-1716777434), TEME);
                 if (checkResult == 1)
                 {
                     YesNo = string.Format(StringTable.GetString2(-1716760264), TEME);
                     System.Windows.Forms.MessageBox.Show(YesNo, AppInfo.AppName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                    ((Control)codeEdit).Focus();
+                    codeEdit.Focus();
                     return Result;
                 }
-                checkResult = dataAccess.CheckExists(archiveTable, StringTable.GetString2(-1716777434), (object)TEME);
+                checkResult = dataAccess.CheckExists(archiveTable, StringTable.GetString2(-1716777434), TEME);
                 if (checkResult == 1)
                 {
                     YesNo = string.Format(StringTable.GetString2(-1716760264), TEME);
                     System.Windows.Forms.MessageBox.Show(YesNo, AppInfo.AppName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                    ((Control)codeEdit).Focus();
+                    codeEdit.Focus();
                     return Result;
                 }
                 // When the grid has rows, the rename is refused and the code editor is reset to
@@ -657,8 +657,8 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
                 {
                     YesNo = string.Format(StringTable.GetString2(-1717059717), TEME);
                     System.Windows.Forms.MessageBox.Show(YesNo, AppInfo.AppName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                    ((Control)codeEdit).Focus();
-                    ((Control)codeEdit).Text = refNo;
+                    codeEdit.Focus();
+                    codeEdit.Text = refNo;
                     return Result;
                 }
             }
@@ -726,52 +726,52 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
             updateQuery = new QueryBuilder2();
             updateQuery.Begin();
             updateQuery.SetTable(QueryBuilder2.QueryMode.Update, auditModule);
-            updateQuery.AddField(StringTable.GetString2(-1716777434), (object)TEME);
-            updateQuery.AddField(StringTable.GetString2(-1716756087), (object)docDate);
-            updateQuery.AddField(StringTable.GetString2(-1716776633), (object)formId);
-            updateQuery.AddField(StringTable.GetString2(-1717064565), (object)typeComboBox.EditValue);
-            updateQuery.AddField(StringTable.GetString2(-1717064595), (object)categoryCombo.EditValue);
-            updateQuery.AddField(StringTable.GetString2(-1716756119), (object)descriptionEdit.EditValue.ToString());
-            updateQuery.AddField(StringTable.GetString2(-1717060414), (object)totalAmount);
+            updateQuery.AddField(StringTable.GetString2(-1716777434), TEME);
+            updateQuery.AddField(StringTable.GetString2(-1716756087), docDate);
+            updateQuery.AddField(StringTable.GetString2(-1716776633), formId);
+            updateQuery.AddField(StringTable.GetString2(-1717064565), typeComboBox.EditValue);
+            updateQuery.AddField(StringTable.GetString2(-1717064595), categoryCombo.EditValue);
+            updateQuery.AddField(StringTable.GetString2(-1716756119), descriptionEdit.EditValue.ToString());
+            updateQuery.AddField(StringTable.GetString2(-1717060414), totalAmount);
             // Batch updates leave these two columns unchanged. Interactive saves overwrite them
             // with the status and the current time.
             if (!isBatchMode)
             {
-                updateQuery.AddField(StringTable.GetString2(-1716759777), (object)statusEdit.EditValue);
-                updateQuery.AddField(StringTable.GetString2(-1716776118), (object)DateTime.Now);
+                updateQuery.AddField(StringTable.GetString2(-1716759777), statusEdit.EditValue);
+                updateQuery.AddField(StringTable.GetString2(-1716776118), DateTime.Now);
             }
-            updateQuery.AddField(StringTable.GetString2(-1716760406), (object)Settings2.Remarks);
+            updateQuery.AddField(StringTable.GetString2(-1716760406), Settings2.Remarks);
             // Outside this section the update clears both status columns to null. The insert, by
             // contrast, keeps the status combo value.
             if (formId.Equals(LocaleAliasTable.ExtraAliasFallback))
             {
-                updateQuery.AddField(StringTable.GetString2(-1717521411), (object)statusComboBox.EditValue);
-                updateQuery.AddField(StringTable.GetString2(-1717521430), (object)false);
+                updateQuery.AddField(StringTable.GetString2(-1717521411), statusComboBox.EditValue);
+                updateQuery.AddField(StringTable.GetString2(-1717521430), false);
             }
             else
             {
-                updateQuery.AddField(StringTable.GetString2(-1717521411), (object)null);
-                updateQuery.AddField(StringTable.GetString2(-1717521430), (object)null);
+                updateQuery.AddField(StringTable.GetString2(-1717521411), null);
+                updateQuery.AddField(StringTable.GetString2(-1717521430), null);
             }
             if (formId.Equals(LocaleAliasTable.AliasGroup01Tertiary))
             {
-                updateQuery.AddField(StringTable.GetString2(-1716741342), (object)typeLookUp.EditValue);
+                updateQuery.AddField(StringTable.GetString2(-1716741342), typeLookUp.EditValue);
             }
             else if (formId.Equals(LocaleAliasTable.ExtraAliasFallback))
             {
-                updateQuery.AddField(StringTable.GetString2(-1716741342), (object)typeLookUp.EditValue);
+                updateQuery.AddField(StringTable.GetString2(-1716741342), typeLookUp.EditValue);
             }
             else if (formId.Equals(LocaleAliasTable.AliasGroup01Primary) && Settings2.LinkAccounts)
             {
-                updateQuery.AddField(StringTable.GetString2(-1716741342), (object)mappedAccount);
+                updateQuery.AddField(StringTable.GetString2(-1716741342), mappedAccount);
             }
             if (!string.IsNullOrEmpty(ExternalKey))
             {
-                updateQuery.AddField(StringTable.GetString2(-1716760453), (object)ExternalKey);
+                updateQuery.AddField(StringTable.GetString2(-1716760453), ExternalKey);
             }
             // The header row is matched by its old code, so a rename updates the existing row
             // instead of inserting a new one.
-            updateQuery.AddCondition(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), (object)refNo, string.Empty);
+            updateQuery.AddCondition(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), refNo, string.Empty);
             updateQuery.Execute();
             if (!isBatchMode) BeepPlayer.SetProgress(20);
 
@@ -781,7 +781,7 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
             savedLines = null;
             updateQuery.SetMode(QueryBuilder2.QueryMode.Select);
             updateQuery.SetCommandText(selectSql);
-            updateQuery.AddField(StringTable.GetString2(-1716777434), (object)refNo);
+            updateQuery.AddField(StringTable.GetString2(-1716777434), refNo);
             // A positive Fill result ends the save with -1 before Commit is reached.
             if (updateQuery.Fill(ref savedLines) > 0)
             {
@@ -859,12 +859,12 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
                             }
                         }
                         updateQuery.SetTable(QueryBuilder2.QueryMode.Delete, detailTable);
-                        updateQuery.AddCondition(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), (object)removedKey, string.Empty);
+                        updateQuery.AddCondition(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), removedKey, string.Empty);
                         updateQuery.Execute();
                         i++;
                         // This pass advances progress with a start and end of 20, the same on both
                         // sides.
-                        if (!isBatchMode) BeepPlayer.StepProgress((decimal)dataTable2.Rows.Count, i, 20, 20);
+                        if (!isBatchMode) BeepPlayer.StepProgress(dataTable2.Rows.Count, i, 20, 20);
                     }
                 }
             }
@@ -894,18 +894,18 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
                         decimal newRate = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717022916)]);
 
                         updateQuery.SetTable(QueryBuilder2.QueryMode.Update, detailTable);
-                        updateQuery.AddField(StringTable.GetString2(-1716777419), (object)lineKey);
-                        updateQuery.AddField(StringTable.GetString2(-1716777434), (object)TEME);
-                        updateQuery.AddField(StringTable.GetString2(-1716760493), (object)BeepPlayer.ToNumber(row[StringTable.GetString2(-1716760493)]));
-                        updateQuery.AddField(StringTable.GetString2(-1716729436), (object)BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]));
-                        updateQuery.AddField(StringTable.GetString2(-1716760397), (object)BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]));
-                        updateQuery.AddField(StringTable.GetString2(-1716729448), (object)BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]));
-                        updateQuery.AddField(StringTable.GetString2(-1716776118), (object)DateTime.Now);
-                        updateQuery.AddField(StringTable.GetString2(-1717022916), (object)newRate);
-                        updateQuery.AddField(StringTable.GetString2(-1717079434), (object)BeepPlayer.ToText(row[StringTable.GetString2(-1717079434)]));
+                        updateQuery.AddField(StringTable.GetString2(-1716777419), lineKey);
+                        updateQuery.AddField(StringTable.GetString2(-1716777434), TEME);
+                        updateQuery.AddField(StringTable.GetString2(-1716760493), BeepPlayer.ToNumber(row[StringTable.GetString2(-1716760493)]));
+                        updateQuery.AddField(StringTable.GetString2(-1716729436), BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]));
+                        updateQuery.AddField(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]));
+                        updateQuery.AddField(StringTable.GetString2(-1716729448), BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]));
+                        updateQuery.AddField(StringTable.GetString2(-1716776118), DateTime.Now);
+                        updateQuery.AddField(StringTable.GetString2(-1717022916), newRate);
+                        updateQuery.AddField(StringTable.GetString2(-1717079434), BeepPlayer.ToText(row[StringTable.GetString2(-1717079434)]));
                         updateQuery.AddField(StringTable.GetString2(-1716553971), BeepPlayer.ToDbValue(row[StringTable.GetString2(-1716553971)]));
-                        updateQuery.AddField(StringTable.GetString2(-1716605652), (object)BeepPlayer.ToText(row[StringTable.GetString2(-1716605652)]));
-                        updateQuery.AddCondition(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), (object)lineKey, string.Empty);
+                        updateQuery.AddField(StringTable.GetString2(-1716605652), BeepPlayer.ToText(row[StringTable.GetString2(-1716605652)]));
+                        updateQuery.AddCondition(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), lineKey, string.Empty);
                         updateQuery.Execute();
 
                         if (formId.Equals(LocaleAliasTable.AliasGroup01Primary))
@@ -978,17 +978,17 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
                         string newLineKey = TEME + BeepPlayer.ToText(row[StringTable.GetString2(-1716777419)]);
 
                         updateQuery.SetTable(QueryBuilder2.QueryMode.Insert, detailTable);
-                        updateQuery.AddField(StringTable.GetString2(-1716777419), (object)newLineKey);
-                        updateQuery.AddField(StringTable.GetString2(-1716760493), (object)BeepPlayer.ToNumber(row[StringTable.GetString2(-1716760493)]));
-                        updateQuery.AddField(StringTable.GetString2(-1716777434), (object)TEME);
-                        updateQuery.AddField(StringTable.GetString2(-1716729436), (object)BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]));
-                        updateQuery.AddField(StringTable.GetString2(-1716760397), (object)BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]));
-                        updateQuery.AddField(StringTable.GetString2(-1716729448), (object)BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]));
-                        updateQuery.AddField(StringTable.GetString2(-1716776118), (object)DateTime.Now);
-                        updateQuery.AddField(StringTable.GetString2(-1717022916), (object)rate);
-                        updateQuery.AddField(StringTable.GetString2(-1717079434), (object)BeepPlayer.ToText(row[StringTable.GetString2(-1717079434)]));
+                        updateQuery.AddField(StringTable.GetString2(-1716777419), newLineKey);
+                        updateQuery.AddField(StringTable.GetString2(-1716760493), BeepPlayer.ToNumber(row[StringTable.GetString2(-1716760493)]));
+                        updateQuery.AddField(StringTable.GetString2(-1716777434), TEME);
+                        updateQuery.AddField(StringTable.GetString2(-1716729436), BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]));
+                        updateQuery.AddField(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]));
+                        updateQuery.AddField(StringTable.GetString2(-1716729448), BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]));
+                        updateQuery.AddField(StringTable.GetString2(-1716776118), DateTime.Now);
+                        updateQuery.AddField(StringTable.GetString2(-1717022916), rate);
+                        updateQuery.AddField(StringTable.GetString2(-1717079434), BeepPlayer.ToText(row[StringTable.GetString2(-1717079434)]));
                         updateQuery.AddField(StringTable.GetString2(-1716553971), BeepPlayer.ToDbValue(row[StringTable.GetString2(-1716553971)]));
-                        updateQuery.AddField(StringTable.GetString2(-1716605652), (object)BeepPlayer.ToText(row[StringTable.GetString2(-1716605652)]));
+                        updateQuery.AddField(StringTable.GetString2(-1716605652), BeepPlayer.ToText(row[StringTable.GetString2(-1716605652)]));
                         updateQuery.Execute();
 
                         if (formId.Equals(LocaleAliasTable.AliasGroup01Primary))
@@ -1075,14 +1075,14 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
                         decimal rate = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717022916)]);
 
                         updateQuery.SetTable(QueryBuilder2.QueryMode.Update, detailTable);
-                        updateQuery.AddField(StringTable.GetString2(-1716777419), (object)lineKey);
-                        updateQuery.AddField(StringTable.GetString2(-1716760493), (object)BeepPlayer.ToNumber(row[StringTable.GetString2(-1716760493)]));
-                        updateQuery.AddCondition(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), (object)lineKey, string.Empty);
+                        updateQuery.AddField(StringTable.GetString2(-1716777419), lineKey);
+                        updateQuery.AddField(StringTable.GetString2(-1716760493), BeepPlayer.ToNumber(row[StringTable.GetString2(-1716760493)]));
+                        updateQuery.AddCondition(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), lineKey, string.Empty);
                         updateQuery.Execute();
                         // initialDate and refNo still hold the values from before this save
                         // here. The entry is reposted only when the date or the code changed, so
                         // an untouched line is not posted again.
-                        if (!initialDate.Equals(dateEdit.DateTime) || !refNo.Equals(((Control)codeEdit).Text))
+                        if (!initialDate.Equals(dateEdit.DateTime) || !refNo.Equals(codeEdit.Text))
                         {
                             if (postFlag.Equals(StringTable.GetString2(-1716767579)) && Settings2.PostingMode == Settings2.ConfigMode.General && !isBatchMode)
                             {
@@ -1091,7 +1091,7 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
                         }
                     }
                     i++;
-                    if (!isBatchMode) BeepPlayer.StepProgress((decimal)dataTable2.Rows.Count, i, 20, 80);
+                    if (!isBatchMode) BeepPlayer.StepProgress(dataTable2.Rows.Count, i, 20, 80);
                 }
             }
             // The saved-line snapshot is not used after both passes are done.
@@ -1121,7 +1121,7 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
                     decimal balance = amountCalculator.CalculateBalance(TEME, StringTable.GetString2(-1716778105), decimal.One, string.Empty, string.Empty, ref updateQuery);
                     if (balance > decimal.Zero)
                     {
-                        string description = ((Control)descriptionEdit).Text;
+                        string description = descriptionEdit.Text;
                         string account = mappedAccount;
                         LoadReportData(ref updateQuery, description, StringTable.GetString2(-1716777189), StringTable.GetString2(-1716767723), docDate);
                         lookupBinder.PostLedger(string.Empty, decimal.Zero, string.Empty, ref pageCounter,
@@ -1146,7 +1146,7 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
                 decimal balance = amountCalculator.CalculateBalance(TEME, StringTable.GetString2(-1716778105), decimal.One, string.Empty, string.Empty, ref updateQuery);
                 if (balance > decimal.Zero)
                 {
-                    string description = ((Control)descriptionEdit).Text;
+                    string description = descriptionEdit.Text;
                     LoadReportData(ref updateQuery, description, StringTable.GetString2(-1716777189), StringTable.GetString2(-1716767723), docDate);
                     lookupBinder.PostLedger(string.Empty, decimal.Zero, string.Empty, ref pageCounter,
                         string.Empty, decimal.Zero, string.Empty, 0,
@@ -1169,7 +1169,7 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
                 decimal balance = amountCalculator.CalculateBalance(TEME, StringTable.GetString2(-1716778105), decimal.One, string.Empty, string.Empty, ref updateQuery);
                 if (balance > decimal.Zero)
                 {
-                    string description = ((Control)descriptionEdit).Text;
+                    string description = descriptionEdit.Text;
                     LoadReportData(ref updateQuery, description, StringTable.GetString2(-1716777189), StringTable.GetString2(-1716767723), docDate);
                     lookupBinder.PostLedger(string.Empty, decimal.Zero, string.Empty, ref pageCounter,
                         string.Empty, decimal.Zero, string.Empty, 0,
@@ -1209,8 +1209,8 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
                     }
                 }
                 refNo = TEME;
-                initialTypeText = ((Control)typeComboBox).Text;
-                initialCategoryText = ((Control)categoryCombo).Text;
+                initialTypeText = typeComboBox.Text;
+                initialCategoryText = categoryCombo.Text;
                 initialDate = dateEdit.DateTime;
                 // Batch saves do not reload the form or close child forms after saving.
                 if (!isBatchMode)
