@@ -63,7 +63,7 @@ internal sealed class CharValue : TreeNode
 				this.SetValue(((CharValue)other).GetValue());
 				break;
 			case 6:
-				this.SetValue((uint)((CharValue2)other).GetValue());
+				this.SetValue(((CharValue2)other).GetValue());
 				break;
 			case 7:
 				this.SetValue(Convert.ToUInt32(((ObjectCell)other).Value()));
@@ -72,7 +72,7 @@ internal sealed class CharValue : TreeNode
 				this.SetValue((uint)((DoubleValue)other).GetValue());
 				break;
 			case 12:
-				this.SetValue((uint)((ByteValue2)other).GetValue());
+				this.SetValue(((ByteValue2)other).GetValue());
 				break;
 			case 13:
 				this.SetValue((uint)((DoubleValue2)other).GetValue());
@@ -84,7 +84,7 @@ internal sealed class CharValue : TreeNode
 				this.SetValue(Convert.ToUInt32(((ByteValue)other).GetValue()));
 				break;
 			case 16:
-				this.SetValue((uint)((UShortValue)other).GetValue());
+				this.SetValue(((UShortValue)other).GetValue());
 				break;
 			case 17:
 				this.SetValue((uint)((LinkValue)other).GetValue());

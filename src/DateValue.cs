@@ -72,7 +72,7 @@ internal sealed class DateValue : TreeNode
 				this.SetValue((short)((DoubleValue)other).GetValue());
 				break;
 			case 12:
-				this.SetValue((short)((ByteValue2)other).GetValue());
+				this.SetValue(((ByteValue2)other).GetValue());
 				break;
 			case 13:
 				this.SetValue((short)((DoubleValue2)other).GetValue());
@@ -87,7 +87,7 @@ internal sealed class DateValue : TreeNode
 				this.SetValue((short)((UShortValue)other).GetValue());
 				break;
 			case 17:
-				this.SetValue((short)((LinkValue)other).GetValue());
+				this.SetValue(((LinkValue)other).GetValue());
 				break;
 			case 19:
 				this.SetValue(Convert.ToInt16(((EnumWrapper)other).GetValue()));

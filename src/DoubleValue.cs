@@ -52,28 +52,28 @@ internal sealed class DoubleValue : TreeNode
 				this.SetValue((double)((SingleValue)@object).GetSingle());
 				return this;
 			case 12:
-				this.SetValue((double)((ByteValue2)@object).GetValue());
+				this.SetValue(((ByteValue2)@object).GetValue());
 				return this;
 			case 26:
-				this.SetValue((double)((DateValue)@object).GetValue());
+				this.SetValue(((DateValue)@object).GetValue());
 				return this;
 			case 1:
-				this.SetValue((double)((ErrorCodeException)(object)@object).GetCode());
+				this.SetValue(((ErrorCodeException)(object)@object).GetCode());
 				return this;
 			case 13:
-				this.SetValue((double)((DoubleValue2)@object).GetValue());
+				this.SetValue(((DoubleValue2)@object).GetValue());
 				return this;
 			case 17:
-				this.SetValue((double)((LinkValue)@object).GetValue());
+				this.SetValue(((LinkValue)@object).GetValue());
 				return this;
 			case 16:
-				this.SetValue((double)((UShortValue)@object).GetValue());
+				this.SetValue(((UShortValue)@object).GetValue());
 				return this;
 			case 3:
-				this.SetValue((double)((CharValue)@object).GetValue());
+				this.SetValue(((CharValue)@object).GetValue());
 				return this;
 			case 14:
-				this.SetValue((double)((UInt64Value)@object).Value());
+				this.SetValue(((UInt64Value)@object).Value());
 				return this;
 			case 7:
 				this.SetValue((double)((ObjectCell)@object).Value());

@@ -54,16 +54,16 @@ internal sealed class DoubleValue2 : TreeNode
 		switch (other.GetKind())
 		{
 			case 0:
-				this.SetValue((long)((IntPtrValue)other).GetValue().ToInt64());
+				this.SetValue(((IntPtrValue)other).GetValue().ToInt64());
 				break;
 			case 1:
-				this.SetValue((long)((ErrorCodeException)other).GetCode());
+				this.SetValue(((ErrorCodeException)other).GetCode());
 				break;
 			case 3:
-				this.SetValue((long)((CharValue)other).GetValue());
+				this.SetValue(((CharValue)other).GetValue());
 				break;
 			case 6:
-				this.SetValue((long)((CharValue2)other).GetValue());
+				this.SetValue(((CharValue2)other).GetValue());
 				break;
 			case 7:
 				this.SetValue(Convert.ToInt64(((ObjectCell)other).Value()));
@@ -72,7 +72,7 @@ internal sealed class DoubleValue2 : TreeNode
 				this.SetValue((long)((DoubleValue)other).GetValue());
 				break;
 			case 12:
-				this.SetValue((long)((ByteValue2)other).GetValue());
+				this.SetValue(((ByteValue2)other).GetValue());
 				break;
 			case 13:
 				this.SetValue(((DoubleValue2)other).GetValue());
@@ -84,10 +84,10 @@ internal sealed class DoubleValue2 : TreeNode
 				this.SetValue(Convert.ToInt64(((ByteValue)other).GetValue()));
 				break;
 			case 16:
-				this.SetValue((long)((UShortValue)other).GetValue());
+				this.SetValue(((UShortValue)other).GetValue());
 				break;
 			case 17:
-				this.SetValue((long)((LinkValue)other).GetValue());
+				this.SetValue(((LinkValue)other).GetValue());
 				break;
 			case 19:
 				this.SetValue(Convert.ToInt64(((EnumWrapper)other).GetValue()));
@@ -99,7 +99,7 @@ internal sealed class DoubleValue2 : TreeNode
 				this.SetValue((long)((SingleValue)other).GetSingle());
 				break;
 			case 26:
-				this.SetValue((long)((DateValue)other).GetValue());
+				this.SetValue(((DateValue)other).GetValue());
 				break;
 			default:
 				throw new ArgumentOutOfRangeException();

@@ -59,7 +59,7 @@ internal sealed class ErrorCodeException : TreeNode
                 this.SetCode((int)((CharValue)other).GetValue());
                 break;
             case 6:
-                this.SetCode((int)((CharValue2)other).GetValue());
+                this.SetCode(((CharValue2)other).GetValue());
                 break;
             case 7:
                 this.SetCode(System.Convert.ToInt32(((ObjectCell)other).Value()));
@@ -68,7 +68,7 @@ internal sealed class ErrorCodeException : TreeNode
                 this.SetCode((int)((DoubleValue)other).GetValue());
                 break;
             case 12:
-                this.SetCode((int)((ByteValue2)other).GetValue());
+                this.SetCode(((ByteValue2)other).GetValue());
                 break;
             case 13:
                 this.SetCode((int)((DoubleValue2)other).GetValue());
@@ -80,10 +80,10 @@ internal sealed class ErrorCodeException : TreeNode
                 this.SetCode(System.Convert.ToInt32(((ByteValue)other).GetValue()));
                 break;
             case 16:
-                this.SetCode((int)((UShortValue)other).GetValue());
+                this.SetCode(((UShortValue)other).GetValue());
                 break;
             case 17:
-                this.SetCode((int)((LinkValue)other).GetValue());
+                this.SetCode(((LinkValue)other).GetValue());
                 break;
             case 19:
                 this.SetCode(System.Convert.ToInt32(((EnumWrapper)other).GetValue()));
@@ -95,7 +95,7 @@ internal sealed class ErrorCodeException : TreeNode
                 this.SetCode((int)((SingleValue)other).GetSingle());
                 break;
             case 26:
-                this.SetCode((int)((DateValue)other).GetValue());
+                this.SetCode(((DateValue)other).GetValue());
                 break;
             default:
                 throw new System.ArgumentOutOfRangeException();
