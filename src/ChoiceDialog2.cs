@@ -123,7 +123,7 @@ public sealed class ChoiceDialog2 : XtraForm
 	{
 		if (disposing)
 		{
-			if (((System.ComponentModel.IContainer)(this.components)) != null)
+			if (this.components != null)
 			{
 				this.components.Dispose();
 			}

@@ -89,7 +89,7 @@ internal sealed class CommissionCalculator
 			if (saleDate >= periodStart && saleDate <= periodEnd)
 			{
 				result = Math.Floor(saleAmount / CommissionCalculator.UnitSize);
-				result = (decimal)Convert.ToInt32(result);
+				result = Convert.ToInt32(result);
 			}
 		}
 		else if (CommissionCalculator.CalcMode == 2)
@@ -97,7 +97,7 @@ internal sealed class CommissionCalculator
 			if (saleDate >= periodStart && saleDate <= periodEnd)
 			{
 				result = Math.Floor(saleAmount / CommissionCalculator.UnitSize);
-				result = (decimal)Convert.ToInt32(result);
+				result = Convert.ToInt32(result);
 				result *= CommissionCalculator.Multiplier;
 			}
 		}
@@ -124,7 +124,7 @@ internal sealed class CommissionCalculator
 			else
 			{
 				result = Math.Floor(saleAmount / rate);
-				result = (decimal)Convert.ToInt32(result);
+				result = Convert.ToInt32(result);
 			}
 		}
 		return result;
@@ -221,7 +221,7 @@ internal sealed class CommissionCalculator
 				}
 				else if (placeholder == StringTable.GetString2(-1717136221))
 				{
-					result = this.baseDate.AddDays((double)CommissionCalculator.DaysOffset).ToString(StringTable.GetString2(-1716773173));
+					result = this.baseDate.AddDays(DaysOffset).ToString(StringTable.GetString2(-1716773173));
 				}
 			}
 			else if (placeholder == StringTable.GetString2(-1717136233))
@@ -302,7 +302,7 @@ internal sealed class CommissionCalculator
 			DataRow dataRow = (DataRow)obj;
 			count = BeepPlayer.aoyv(dataRow[StringTable.GetString2(-1716612584)]);
 		}
-		return amount * (decimal)count;
+		return amount * count;
 	}
 
 	public static int CalcMode = 0;

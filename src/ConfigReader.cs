@@ -416,7 +416,7 @@ internal sealed class ConfigReader {
         foreach (System.Data.DataRow row in sourceSession.anpm(StringTable.GetString2(-1717081920)).Rows) {
             itemCode = BeepPlayer.aoys(row[StringTable.GetString2(-1716729135)]);
             extraValues = new System.Collections.Generic.Dictionary<string, object>();
-            extraValues.Add(StringTable.GetString2(-1716606093), (object)value);
+            extraValues.Add(StringTable.GetString2(-1716606093), value);
             // Existing items are always updated here, and in both branches the extra column is set
             // to the passed value.
             if (!queryBuilder.anqa(itemCode)) {
@@ -462,7 +462,7 @@ internal sealed class ConfigReader {
             string itemCode = BeepPlayer.aoys(row[StringTable.GetString2(-1716729135)]);
             if (!queryBuilder.anqa(itemCode)) {
                 extraValues = new System.Collections.Generic.Dictionary<string, object>();
-                extraValues.Add(StringTable.GetString2(-1716606093), (object)value);
+                extraValues.Add(StringTable.GetString2(-1716606093), value);
                 queryBuilder.fvw(tableName);
                 queryBuilder.fvw(extraValues);
                 queryBuilder.fvw(ref builder, row);
@@ -705,7 +705,7 @@ internal sealed class ConfigReader {
             }
             if (queryBuilder.anqd(StringTable.GetString2(-1716773040), code, tableName) == 0) {
                 insertValues = new System.Collections.Generic.Dictionary<string, object>();
-                insertValues.Add(StringTable.GetString2(-1716755260), (object)type);
+                insertValues.Add(StringTable.GetString2(-1716755260), type);
                 queryBuilder.fvw(tableName);
                 queryBuilder.fvw(insertValues);
                 queryBuilder.fvw(ref builder, row);
@@ -713,7 +713,7 @@ internal sealed class ConfigReader {
                 keyFields = new System.Collections.Generic.Dictionary<string, string>();
                 keyFields.Add(StringTable.GetString2(-1716773040), code);
                 updateValues = new System.Collections.Generic.Dictionary<string, object>();
-                updateValues.Add(StringTable.GetString2(-1716755260), (object)type);
+                updateValues.Add(StringTable.GetString2(-1716755260), type);
                 string[] operators = new string[]{string.Empty};
                 queryBuilder.fvw(tableName, keyFields, operators);
                 queryBuilder.fvw(updateValues);
@@ -777,7 +777,7 @@ internal sealed class ConfigReader {
             }
             if (queryBuilder.anqd(StringTable.GetString2(-1716773040), code, tableName) == 0) {
                 insertValues = new System.Collections.Generic.Dictionary<string, object>();
-                insertValues.Add(StringTable.GetString2(-1716755260), (object)type);
+                insertValues.Add(StringTable.GetString2(-1716755260), type);
                 queryBuilder.fvw(tableName);
                 queryBuilder.fvw(insertValues);
                 queryBuilder.fvw(ref builder, row);
@@ -785,7 +785,7 @@ internal sealed class ConfigReader {
                 keyFields = new System.Collections.Generic.Dictionary<string, string>();
                 keyFields.Add(StringTable.GetString2(-1716773040), code);
                 updateValues = new System.Collections.Generic.Dictionary<string, object>();
-                updateValues.Add(StringTable.GetString2(-1716755260), (object)type);
+                updateValues.Add(StringTable.GetString2(-1716755260), type);
                 string[] operators = new string[]{string.Empty};
                 queryBuilder.fvw(tableName, keyFields, operators);
                 queryBuilder.fvw(updateValues);
@@ -1050,7 +1050,7 @@ internal sealed class ConfigReader {
             }
             if (!queryBuilder.anqc(tableName, StringTable.GetString2(-1716773040), BeepPlayer.aoys(row[StringTable.GetString2(-1716773040)]))) {
                 insertValues = new System.Collections.Generic.Dictionary<string, object>();
-                insertValues.Add(StringTable.GetString2(-1716755260), (object)LocaleAliasTable.AliasGroup09Secondary);
+                insertValues.Add(StringTable.GetString2(-1716755260), LocaleAliasTable.AliasGroup09Secondary);
                 queryBuilder.fvw(tableName);
                 queryBuilder.fvw(insertValues);
                 queryBuilder.fvw(ref builder, row);
@@ -1058,7 +1058,7 @@ internal sealed class ConfigReader {
                 keyFields = new System.Collections.Generic.Dictionary<string, string>();
                 keyFields.Add(StringTable.GetString2(-1716773040), BeepPlayer.aoys(row[StringTable.GetString2(-1716773040)]));
                 updateValues = new System.Collections.Generic.Dictionary<string, object>();
-                updateValues.Add(StringTable.GetString2(-1716755260), (object)LocaleAliasTable.AliasGroup09Secondary);
+                updateValues.Add(StringTable.GetString2(-1716755260), LocaleAliasTable.AliasGroup09Secondary);
                 string[] operators = new string[]{string.Empty};
                 queryBuilder.fvw(tableName, keyFields, operators);
                 queryBuilder.fvw(updateValues);
@@ -1078,7 +1078,7 @@ internal sealed class ConfigReader {
             string documentNo = BeepPlayer.aoys(row[StringTable.GetString2(-1716732746)]);
             if (!queryBuilder.anqc(tableName, StringTable.GetString2(-1716732746), documentNo)) {
                 insertValues = new System.Collections.Generic.Dictionary<string, object>();
-                insertValues.Add(StringTable.GetString2(-1716755260), (object)LocaleAliasTable.AliasGroup08Secondary);
+                insertValues.Add(StringTable.GetString2(-1716755260), LocaleAliasTable.AliasGroup08Secondary);
                 queryBuilder.fvw(tableName);
                 queryBuilder.fvw(insertValues);
                 queryBuilder.fvw(ref builder, row);
@@ -1086,7 +1086,7 @@ internal sealed class ConfigReader {
                 keyFields = new System.Collections.Generic.Dictionary<string, string>();
                 keyFields.Add(StringTable.GetString2(-1716732746), BeepPlayer.aoys(row[StringTable.GetString2(-1716732746)]));
                 updateValues = new System.Collections.Generic.Dictionary<string, object>();
-                updateValues.Add(StringTable.GetString2(-1716755260), (object)LocaleAliasTable.AliasGroup08Secondary);
+                updateValues.Add(StringTable.GetString2(-1716755260), LocaleAliasTable.AliasGroup08Secondary);
                 string[] operators = new string[]{string.Empty};
                 queryBuilder.fvw(tableName, keyFields, operators);
                 queryBuilder.fvw(updateValues);
@@ -1136,8 +1136,8 @@ internal sealed class ConfigReader {
             // logged instead.
             if (queryBuilder.anqd(StringTable.GetString2(-1716773040), code, tableName) == 0) {
                 insertValues = new System.Collections.Generic.Dictionary<string, object>();
-                insertValues.Add(StringTable.GetString2(-1716755260), (object)type);
-                insertValues.Add(StringTable.GetString2(-1716840845), (object)location);
+                insertValues.Add(StringTable.GetString2(-1716755260), type);
+                insertValues.Add(StringTable.GetString2(-1716840845), location);
                 queryBuilder.fvw(tableName);
                 queryBuilder.fvw(insertValues);
                 queryBuilder.fvw(ref builder, row);
@@ -1154,8 +1154,8 @@ internal sealed class ConfigReader {
                     keyFields = new System.Collections.Generic.Dictionary<string, string>();
                     keyFields.Add(StringTable.GetString2(-1716773040), code);
                     updateValues = new System.Collections.Generic.Dictionary<string, object>();
-                    updateValues.Add(StringTable.GetString2(-1716755260), (object)type);
-                    updateValues.Add(StringTable.GetString2(-1716840845), (object)location);
+                    updateValues.Add(StringTable.GetString2(-1716755260), type);
+                    updateValues.Add(StringTable.GetString2(-1716840845), location);
                     string[] operators = new string[]{string.Empty};
                     queryBuilder.fvw(tableName, keyFields, operators);
                     queryBuilder.fvw(updateValues);
