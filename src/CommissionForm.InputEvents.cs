@@ -397,7 +397,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
             // A result of 0 from the picker means a level was accepted. The price is recalculated
             // with that level, or with the default level if the choice is empty. The chosen level
             // is saved on the row.
-            if ((int)picker.ShowAndGetResult() == 0)
+            if (picker.ShowAndGetResult() == 0)
             {
                 if (picker.GetSelectedValue().Equals(string.Empty))
                 {

@@ -231,7 +231,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
         // The picker opens with the row's current promotion preselected.
         picker.SetSelectedValue(promotionCode);
         // A result of 0 is the accepting outcome; any other result leaves the row unchanged.
-        if ((int)picker.ShowAndGetResult() == 0)
+        if (picker.ShowAndGetResult() == 0)
         {
             // With no promotion chosen the price is computed without a promotion argument, so
             // clearing the choice reprices the line at its plain rate.

@@ -33,14 +33,14 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
 
 	private void LoadItemName()
 	{
-		((Control)documentNoEdit).Text = accessPolicy.ReadStoredValue();
-		customerName = ((Control)documentNoEdit).Text;
+        documentNoEdit.Text = accessPolicy.ReadStoredValue();
+		customerName = documentNoEdit.Text;
 	}
 
 	private void ClearItemName()
 	{
-		((Control)documentNoEdit).Text = StringTable.GetString2(-1716758839);
-		customerName = ((Control)documentNoEdit).Text;
+        documentNoEdit.Text = StringTable.GetString2(-1716758839);
+		customerName = documentNoEdit.Text;
 	}
 
 	private void LoadRatesAndRecalculate()
@@ -79,7 +79,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
 		{
 			if (firstValueType == 1)
 			{
-				firstTotal = firstRate / new decimal(100) * Convert.ToDecimal(((BaseEdit)grossEdit).EditValue);
+				firstTotal = firstRate / new decimal(100) * Convert.ToDecimal(grossEdit.EditValue);
 			}
 			else
 			{
@@ -90,7 +90,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
 		{
 			if (discountColumnIndex == 1)
 			{
-				discountAmount = netTotal / new decimal(100) * Convert.ToDecimal(((BaseEdit)grossEdit).EditValue);
+				discountAmount = netTotal / new decimal(100) * Convert.ToDecimal(grossEdit.EditValue);
 			}
 			else
 			{
@@ -101,7 +101,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
 		{
 			if (lineCount == 1)
 			{
-				minimumQuantity = paidTotal / new decimal(100) * Convert.ToDecimal(((BaseEdit)grossEdit).EditValue);
+				minimumQuantity = paidTotal / new decimal(100) * Convert.ToDecimal(grossEdit.EditValue);
 			}
 			else
 			{
@@ -112,7 +112,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
 		{
 			if (fourthValueType == 1)
 			{
-				fourthTotal = balanceTotal / new decimal(100) * Convert.ToDecimal(((BaseEdit)grossEdit).EditValue);
+				fourthTotal = balanceTotal / new decimal(100) * Convert.ToDecimal(grossEdit.EditValue);
 			}
 			else
 			{
@@ -126,7 +126,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
 		{
 			if (firstValueType == 1)
 			{
-				firstTotal = firstRate / new decimal(100) * (Convert.ToDecimal(((BaseEdit)discountEdit2).EditValue) - Convert.ToDecimal(((BaseEdit)discountEdit).EditValue));
+				firstTotal = firstRate / new decimal(100) * (Convert.ToDecimal(discountEdit2.EditValue) - Convert.ToDecimal(discountEdit.EditValue));
 			}
 			else
 			{
@@ -137,7 +137,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
 		{
 			if (discountColumnIndex == 1)
 			{
-				discountAmount = netTotal / new decimal(100) * (Convert.ToDecimal(((BaseEdit)discountEdit2).EditValue) - Convert.ToDecimal(((BaseEdit)discountEdit).EditValue));
+				discountAmount = netTotal / new decimal(100) * (Convert.ToDecimal(discountEdit2.EditValue) - Convert.ToDecimal(discountEdit.EditValue));
 			}
 			else
 			{
@@ -148,7 +148,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
 		{
 			if (lineCount == 1)
 			{
-				minimumQuantity = paidTotal / new decimal(100) * (Convert.ToDecimal(((BaseEdit)discountEdit2).EditValue) - Convert.ToDecimal(((BaseEdit)discountEdit).EditValue));
+				minimumQuantity = paidTotal / new decimal(100) * (Convert.ToDecimal(discountEdit2.EditValue) - Convert.ToDecimal(discountEdit.EditValue));
 			}
 			else
 			{
@@ -159,7 +159,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
 		{
 			if (fourthValueType == 1)
 			{
-				fourthTotal = balanceTotal / new decimal(100) * (Convert.ToDecimal(((BaseEdit)discountEdit2).EditValue) - Convert.ToDecimal(((BaseEdit)discountEdit).EditValue));
+				fourthTotal = balanceTotal / new decimal(100) * (Convert.ToDecimal(discountEdit2.EditValue) - Convert.ToDecimal(discountEdit.EditValue));
 			}
 			else
 			{
@@ -281,7 +281,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
 			footerTotal += BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1717043663)]);
 			lineRate = BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716697616)]);
 			lineAmount = BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716738430)]);
-			discountPercent = Convert.ToDecimal(((BaseEdit)discountEditor).EditValue);
+			discountPercent = Convert.ToDecimal(discountEditor.EditValue);
 			// The discount is rounded per line before it is subtracted, so the sum of the
 			// discounted lines can differ by cents from applying the discount to the total.
 			if (discountPercent > 0m)
@@ -294,45 +294,45 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
 		}
 		// The item total is rounded with RetryLimit1 as the number of places, not DecimalPlaces.
 		itemTotal = Math.Round(itemTotal, Settings2.RetryLimit1);
-		Convert.ToDecimal(((BaseEdit)discountEditor).EditValue);
-		((BaseEdit)discountEdit2).EditValue = itemTotal;
-		((BaseEdit)roundingEdit).EditValue = headerTotal;
-		((BaseEdit)rateEdit).EditValue = footerTotal;
+		Convert.ToDecimal(discountEditor.EditValue);
+        discountEdit2.EditValue = itemTotal;
+        roundingEdit.EditValue = headerTotal;
+        rateEdit.EditValue = footerTotal;
 		// The net amount is needed before any branch because the percentage commission is based on
 		// it.
-		netAmount = itemTotal - Convert.ToDecimal(((BaseEdit)discountEdit).EditValue);
-		extraAmount = Convert.ToDecimal(((BaseEdit)commissionEditor).EditValue);
-		decimal commission = Math.Round(Convert.ToDecimal(((BaseEdit)amountBox).EditValue) / 100m * netAmount, Settings2.DecimalPlaces);
+		netAmount = itemTotal - Convert.ToDecimal(discountEdit.EditValue);
+		extraAmount = Convert.ToDecimal(commissionEditor.EditValue);
+		decimal commission = Math.Round(Convert.ToDecimal(amountBox.EditValue) / 100m * netAmount, Settings2.DecimalPlaces);
 		// The first method sums the per-line commissions and clears the percentage box. In this
 		// branch the commission is not added to the net amount.
-		if (((Control)methodCombo).Text.Equals(StringTable.GetString2(-1716946377)))
+		if (methodCombo.Text.Equals(StringTable.GetString2(-1716946377)))
 		{
-			((BaseEdit)amountBox).EditValue = 0m;
-			((BaseEdit)commissionEdit).EditValue = Math.Round(commissionTotal, Settings2.DecimalPlaces);
+            amountBox.EditValue = 0m;
+            commissionEdit.EditValue = Math.Round(commissionTotal, Settings2.DecimalPlaces);
 		}
-		else if (((Control)methodCombo).Text.Equals(StringTable.GetString2(-1716536163)))
+		else if (methodCombo.Text.Equals(StringTable.GetString2(-1716536163)))
 		{
 			if (defaultUnit == StringTable.GetString2(-1716978267))
 			{
 				// The 0.916… factor is 11/12, so the percentage applies to 11/12 of the net
 				// amount; e.g. net 120.00 gives a base of 110.00, and 5% of it gives 5.50.
 				decimal baseAmount = Math.Round(0.9166666666666666666666666667m * netAmount, Settings2.DecimalPlaces);
-				commission = Math.Round(Convert.ToDecimal(((BaseEdit)amountBox).EditValue) / 100m * baseAmount, Settings2.DecimalPlaces);
+				commission = Math.Round(Convert.ToDecimal(amountBox.EditValue) / 100m * baseAmount, Settings2.DecimalPlaces);
 			}
 			else
 			{
-				commission = Math.Round(Convert.ToDecimal(((BaseEdit)amountBox).EditValue) / 100m * netAmount, Settings2.DecimalPlaces);
+				commission = Math.Round(Convert.ToDecimal(amountBox.EditValue) / 100m * netAmount, Settings2.DecimalPlaces);
 			}
-			((BaseEdit)commissionEdit).EditValue = commission;
+            commissionEdit.EditValue = commission;
 			// The commission is read back from the editor, so the rounded value shown is the one
 			// that gets added to the net amount.
-			netAmount += Convert.ToDecimal(((BaseEdit)commissionEdit).EditValue);
+			netAmount += Convert.ToDecimal(commissionEdit.EditValue);
 		}
 		else
 		{
-			((BaseEdit)amountBox).EditValue = 0m;
-			((BaseEdit)commissionEdit).EditValue = 0m;
-			netAmount += Convert.ToDecimal(((BaseEdit)commissionEdit).EditValue);
+            amountBox.EditValue = 0m;
+            commissionEdit.EditValue = 0m;
+			netAmount += Convert.ToDecimal(commissionEdit.EditValue);
 		}
 		// The extra amount joins the grand total only in one display mode.
 		if (displayMode.Equals(StringTable.GetString2(-1716778038)))
@@ -343,8 +343,8 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
 		{
 			grandTotal = netAmount;
 		}
-		((BaseEdit)grossEdit).EditValue = Math.Round(grandTotal, Settings2.DecimalPlaces, MidpointRounding.AwayFromZero);
-		decimal paidAmount = Convert.ToDecimal(((BaseEdit)otherEdit).EditValue);
+        grossEdit.EditValue = Math.Round(grandTotal, Settings2.DecimalPlaces, MidpointRounding.AwayFromZero);
+		decimal paidAmount = Convert.ToDecimal(otherEdit.EditValue);
 		decimal remaining;
 		// The balance never goes below zero, so an overpayment shows as 0 rather than as change
 		// due.
@@ -356,7 +356,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
 		{
 			remaining = 0m;
 		}
-		((BaseEdit)profitEdit).EditValue = remaining;
+        profitEdit.EditValue = remaining;
 		// Charges are recalculated only after the grand total editor is set, because modes 2 and 4
 		// read the editors just written.
 		RecalculateTotals();
