@@ -2124,7 +2124,7 @@ public sealed partial class DataImportForm : DevExpress.XtraEditors.XtraForm
             // A row is posted only when it has a partner code, a document number, a non-null
             // document date and a strictly positive amount. Zero or negative amounts are skipped
             // silently and never logged.
-            if (!partnerCode.Equals(string.Empty) && !documentNo.Equals(string.Empty) && documentDate != (object)DBNull.Value && amount > decimal.Zero)
+            if (!partnerCode.Equals(string.Empty) && !documentNo.Equals(string.Empty) && documentDate != DBNull.Value && amount > decimal.Zero)
             {
                 localAccess.aice(PostgresAccess.ConnectionPhase.StoredProcedure, procedureName);
                 localAccess.aicf(StringTable.GetString2(-1716773040), documentNo);

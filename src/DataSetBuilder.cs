@@ -175,7 +175,7 @@ internal sealed class DataSetBuilder {
 			SetupColumns();
 			table = data;
 			PrepareTable();
-			grid.DataSource = (object)table;
+			grid.DataSource = table;
 		}
 
 		private void PrepareTable() {
@@ -208,8 +208,8 @@ internal sealed class DataSetBuilder {
 				// With no row selected, index 0 throws, as does a null cell value in ToString; the
 				// catch turns both into a message box and stops.
 				rowHandle = gridView.GetSelectedRows()[0];
-				recordId = ((object)gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716773040))).ToString();
-				recordType = ((object)gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716755260))).ToString();
+				recordId = gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716773040)).ToString();
+				recordType = gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716755260)).ToString();
 			} catch (Exception) {
 				MessageBox.Show(StringTable.GetString2(-1716755775), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				return;
@@ -261,7 +261,7 @@ internal sealed class DataSetBuilder {
 			messageLabel.TabIndex = 6;
 			messageLabel.Text = StringTable.GetString2(-1716780676);
 			grid.Location = new Point(102, 92);
-			grid.MainView = (BaseView)gridView;
+			grid.MainView = gridView;
 			grid.Name = StringTable.GetString2(-1716756042);
 			grid.Size = new Size(383, 213);
 			grid.TabIndex = 7;
@@ -283,7 +283,7 @@ internal sealed class DataSetBuilder {
 			openButton.Click += new EventHandler(openButton_Click);
 			AutoScaleDimensions = new System.Drawing.SizeF(6f, 13f);
 			AutoScaleMode = AutoScaleMode.Font;
-			CancelButton = (IButtonControl)closeButton;
+			CancelButton = closeButton;
 			ClientSize = new System.Drawing.Size(497, 348);
 			Controls.Add(openButton);
 			Controls.Add(grid);
