@@ -50,7 +50,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm {
     dialog.SetSelectedValue(docRef);
     // A result of 0 is treated as the confirming choice; any other result leaves the row
     // untouched.
-    if ((int)dialog.ShowAndGetResult() == 0) {
+    if (dialog.ShowAndGetResult() == 0) {
 
       // An empty choice calls the overload without the option argument, so the amount is computed
       // without any selected option.
@@ -162,7 +162,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm {
     editForm.SetResolvedDescription(this.customerCurrency);
 
     // @@ Update
-    if ((int)editForm.ShowAndGetResult() == 0) {
+    if (editForm.ShowAndGetResult() == 0) {
 
       this.headerNumber = editForm.GetProfileId();
       this.savedSubcategory = editForm.GetCategory();

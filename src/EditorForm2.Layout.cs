@@ -256,11 +256,11 @@ public sealed partial class EditorForm2 : XtraForm
 		base.SuspendLayout();
 		this.accountLookUp.Location = new Point(82, 55);
 		this.accountLookUp.Name = "cbxVendor";
-		((RepositoryItemButtonEdit)this.accountLookUp.Properties).Buttons.AddRange(new EditorButton[]
+        accountLookUp.Properties.Buttons.AddRange(new EditorButton[]
 		{
 			new EditorButton(ButtonPredefines.Combo)
 		});
-		((RepositoryItem)this.accountLookUp.Properties).NullText = string.Empty;
+        accountLookUp.Properties.NullText = string.Empty;
 		this.accountLookUp.Size = new Size(129, 20);
 		this.accountLookUp.TabIndex = 3;
 		this.accountLookUp.EditValueChanged += this.OnProductSelected;
@@ -311,7 +311,7 @@ public sealed partial class EditorForm2 : XtraForm
 		this.searchLabel.Text = "ยอดสั่งซื้อ";
 		this.batchEdit.Location = new Point(315, 9);
 		this.batchEdit.Name = "txtMerchName";
-		((RepositoryItem)this.batchEdit.Properties).ReadOnly = true;
+        batchEdit.Properties.ReadOnly = true;
 		this.batchEdit.Properties.ValidateOnEnterKey = true;
 		this.batchEdit.Size = new Size(96, 20);
 		this.batchEdit.TabIndex = 6;
@@ -319,10 +319,10 @@ public sealed partial class EditorForm2 : XtraForm
 		this.batchEdit.KeyDown += this.OnLookupKeyDown;
 		this.quantityEdit.Location = new Point(347, 78);
 		this.quantityEdit.Name = "txtMerchNum";
-		((RepositoryItem)this.quantityEdit.Properties).Appearance.Options.UseTextOptions = true;
-		((RepositoryItem)this.quantityEdit.Properties).Appearance.TextOptions.HAlignment = HorzAlignment.Far;
-		((RepositoryItem)this.quantityEdit.Properties).DisplayFormat.FormatString = "n2";
-		((RepositoryItem)this.quantityEdit.Properties).DisplayFormat.FormatType = FormatType.Numeric;
+        quantityEdit.Properties.Appearance.Options.UseTextOptions = true;
+        quantityEdit.Properties.Appearance.TextOptions.HAlignment = HorzAlignment.Far;
+        quantityEdit.Properties.DisplayFormat.FormatString = "n2";
+        quantityEdit.Properties.DisplayFormat.FormatType = FormatType.Numeric;
 		this.quantityEdit.Properties.Mask.EditMask = "n2";
 		this.quantityEdit.Properties.Mask.MaskType = MaskType.Numeric;
 		this.quantityEdit.Properties.ValidateOnEnterKey = true;
@@ -332,9 +332,9 @@ public sealed partial class EditorForm2 : XtraForm
 		this.quantityEdit.Enter += this.OnFifthFieldEntered;
 		this.logoPicture.Location = new Point(6, 6);
 		this.logoPicture.Name = "picMerchPicture";
-		((RepositoryItem)this.logoPicture.Properties).NullText = "// Picture //";
+        logoPicture.Properties.NullText = "// Picture //";
 		this.logoPicture.Properties.PictureAlignment = ContentAlignment.TopLeft;
-		((RepositoryItem)this.logoPicture.Properties).ReadOnly = true;
+        logoPicture.Properties.ReadOnly = true;
 		this.logoPicture.Properties.SizeMode = PictureSizeMode.Stretch;
 		this.logoPicture.Size = new Size(115, 104);
 		this.logoPicture.TabIndex = 0;
@@ -385,9 +385,9 @@ public sealed partial class EditorForm2 : XtraForm
 		this.paidAmountEdit.EditValue = 0m;
 		this.paidAmountEdit.Location = new Point(67, 52);
 		this.paidAmountEdit.Name = "txtMonth02";
-		((RepositoryItem)this.paidAmountEdit.Properties).Appearance.Options.UseTextOptions = true;
-		((RepositoryItem)this.paidAmountEdit.Properties).Appearance.TextOptions.HAlignment = HorzAlignment.Far;
-		((RepositoryItem)this.paidAmountEdit.Properties).DisplayFormat.FormatType = FormatType.Numeric;
+        paidAmountEdit.Properties.Appearance.Options.UseTextOptions = true;
+        paidAmountEdit.Properties.Appearance.TextOptions.HAlignment = HorzAlignment.Far;
+        paidAmountEdit.Properties.DisplayFormat.FormatType = FormatType.Numeric;
 		this.paidAmountEdit.Properties.Mask.EditMask = "n2";
 		this.paidAmountEdit.Properties.Mask.MaskType = MaskType.Numeric;
 		this.paidAmountEdit.Properties.ValidateOnEnterKey = true;
@@ -399,9 +399,9 @@ public sealed partial class EditorForm2 : XtraForm
 		this.discountPercent.EditValue = 0m;
 		this.discountPercent.Location = new Point(67, 29);
 		this.discountPercent.Name = "txtMonth03";
-		((RepositoryItem)this.discountPercent.Properties).Appearance.Options.UseTextOptions = true;
-		((RepositoryItem)this.discountPercent.Properties).Appearance.TextOptions.HAlignment = HorzAlignment.Far;
-		((RepositoryItem)this.discountPercent.Properties).DisplayFormat.FormatType = FormatType.Numeric;
+        discountPercent.Properties.Appearance.Options.UseTextOptions = true;
+        discountPercent.Properties.Appearance.TextOptions.HAlignment = HorzAlignment.Far;
+        discountPercent.Properties.DisplayFormat.FormatType = FormatType.Numeric;
 		this.discountPercent.Properties.Mask.EditMask = "n2";
 		this.discountPercent.Properties.Mask.MaskType = MaskType.Numeric;
 		this.discountPercent.Properties.ValidateOnEnterKey = true;
@@ -413,10 +413,10 @@ public sealed partial class EditorForm2 : XtraForm
 		this.balanceEdit.Enabled = false;
 		this.balanceEdit.Location = new Point(129, 52);
 		this.balanceEdit.Name = "txtMonth01";
-		((RepositoryItem)this.balanceEdit.Properties).Appearance.Options.UseTextOptions = true;
-		((RepositoryItem)this.balanceEdit.Properties).Appearance.TextOptions.HAlignment = HorzAlignment.Far;
-		((RepositoryItem)this.balanceEdit.Properties).DisplayFormat.FormatString = "n2";
-		((RepositoryItem)this.balanceEdit.Properties).DisplayFormat.FormatType = FormatType.Numeric;
+        balanceEdit.Properties.Appearance.Options.UseTextOptions = true;
+        balanceEdit.Properties.Appearance.TextOptions.HAlignment = HorzAlignment.Far;
+        balanceEdit.Properties.DisplayFormat.FormatString = "n2";
+        balanceEdit.Properties.DisplayFormat.FormatType = FormatType.Numeric;
 		this.balanceEdit.Properties.Mask.EditMask = "n2";
 		this.balanceEdit.Properties.Mask.MaskType = MaskType.Numeric;
 		this.balanceEdit.Size = new Size(119, 20);
@@ -425,10 +425,10 @@ public sealed partial class EditorForm2 : XtraForm
 		this.amountBox.EditValue = 0m;
 		this.amountBox.Location = new Point(129, 29);
 		this.amountBox.Name = "txtMonth04";
-		((RepositoryItem)this.amountBox.Properties).Appearance.Options.UseTextOptions = true;
-		((RepositoryItem)this.amountBox.Properties).Appearance.TextOptions.HAlignment = HorzAlignment.Far;
-		((RepositoryItem)this.amountBox.Properties).DisplayFormat.FormatString = "n2";
-		((RepositoryItem)this.amountBox.Properties).DisplayFormat.FormatType = FormatType.Numeric;
+        amountBox.Properties.Appearance.Options.UseTextOptions = true;
+        amountBox.Properties.Appearance.TextOptions.HAlignment = HorzAlignment.Far;
+        amountBox.Properties.DisplayFormat.FormatString = "n2";
+        amountBox.Properties.DisplayFormat.FormatType = FormatType.Numeric;
 		this.amountBox.Properties.Mask.EditMask = "n2";
 		this.amountBox.Properties.Mask.MaskType = MaskType.Numeric;
 		this.amountBox.Properties.ValidateOnEnterKey = true;
@@ -441,10 +441,10 @@ public sealed partial class EditorForm2 : XtraForm
 		this.baseEdit.Enabled = false;
 		this.baseEdit.Location = new Point(129, 6);
 		this.baseEdit.Name = "txtCurrBln";
-		((RepositoryItem)this.baseEdit.Properties).Appearance.Options.UseTextOptions = true;
-		((RepositoryItem)this.baseEdit.Properties).Appearance.TextOptions.HAlignment = HorzAlignment.Far;
-		((RepositoryItem)this.baseEdit.Properties).DisplayFormat.FormatString = "n2";
-		((RepositoryItem)this.baseEdit.Properties).DisplayFormat.FormatType = FormatType.Numeric;
+        baseEdit.Properties.Appearance.Options.UseTextOptions = true;
+        baseEdit.Properties.Appearance.TextOptions.HAlignment = HorzAlignment.Far;
+        baseEdit.Properties.DisplayFormat.FormatString = "n2";
+        baseEdit.Properties.DisplayFormat.FormatType = FormatType.Numeric;
 		this.baseEdit.Properties.Mask.EditMask = "n2";
 		this.baseEdit.Properties.Mask.MaskType = MaskType.Numeric;
 		this.baseEdit.Size = new Size(119, 20);
@@ -459,10 +459,10 @@ public sealed partial class EditorForm2 : XtraForm
 		this.grandTotal.Enabled = false;
 		this.grandTotal.Location = new Point(342, 6);
 		this.grandTotal.Name = "txtMerchPrev";
-		((RepositoryItem)this.grandTotal.Properties).Appearance.Options.UseTextOptions = true;
-		((RepositoryItem)this.grandTotal.Properties).Appearance.TextOptions.HAlignment = HorzAlignment.Far;
-		((RepositoryItem)this.grandTotal.Properties).DisplayFormat.FormatString = "n2";
-		((RepositoryItem)this.grandTotal.Properties).DisplayFormat.FormatType = FormatType.Numeric;
+        grandTotal.Properties.Appearance.Options.UseTextOptions = true;
+        grandTotal.Properties.Appearance.TextOptions.HAlignment = HorzAlignment.Far;
+        grandTotal.Properties.DisplayFormat.FormatString = "n2";
+        grandTotal.Properties.DisplayFormat.FormatType = FormatType.Numeric;
 		this.grandTotal.Properties.Mask.EditMask = "n2";
 		this.grandTotal.Properties.Mask.MaskType = MaskType.Numeric;
 		this.grandTotal.Size = new Size(125, 20);
@@ -474,12 +474,12 @@ public sealed partial class EditorForm2 : XtraForm
 		this.nameEdit.TabIndex = 21;
 		this.paymentTypeEdit.Location = new Point(347, 55);
 		this.paymentTypeEdit.Name = "cbxMerchCredLimit";
-		((RepositoryItemButtonEdit)this.paymentTypeEdit.Properties).Buttons.AddRange(new EditorButton[]
+        paymentTypeEdit.Properties.Buttons.AddRange(new EditorButton[]
 		{
 			new EditorButton(ButtonPredefines.Combo)
 		});
-		((RepositoryItemButtonEdit)this.paymentTypeEdit.Properties).TextEditStyle = TextEditStyles.DisableTextEditor;
-		((RepositoryItemTextEdit)this.paymentTypeEdit.Properties).ValidateOnEnterKey = true;
+        paymentTypeEdit.Properties.TextEditStyle = TextEditStyles.DisableTextEditor;
+        paymentTypeEdit.Properties.ValidateOnEnterKey = true;
 		this.paymentTypeEdit.Size = new Size(96, 20);
 		this.paymentTypeEdit.TabIndex = 12;
 		this.paymentTypeEdit.SelectedIndexChanged += this.OnCalculateRequested;
@@ -487,12 +487,12 @@ public sealed partial class EditorForm2 : XtraForm
 		this.documentDate.EditValue = null;
 		this.documentDate.Location = new Point(82, 32);
 		this.documentDate.Name = "dteDocDate";
-		((RepositoryItemButtonEdit)this.documentDate.Properties).Buttons.AddRange(new EditorButton[]
+        documentDate.Properties.Buttons.AddRange(new EditorButton[]
 		{
 			new EditorButton(ButtonPredefines.Combo)
 		});
-		((RepositoryItemTextEdit)this.documentDate.Properties).ValidateOnEnterKey = true;
-		((RepositoryItemButtonEdit)this.documentDate.Properties.VistaTimeProperties).Buttons.AddRange(new EditorButton[]
+        documentDate.Properties.ValidateOnEnterKey = true;
+        documentDate.Properties.VistaTimeProperties.Buttons.AddRange(new EditorButton[]
 		{
 			new EditorButton()
 		});
@@ -1102,12 +1102,12 @@ public sealed partial class EditorForm2 : XtraForm
 		this.noteAddButton.Click += this.Filter_Click;
 		this.noteTypeCombo.Location = new Point(280, 57);
 		this.noteTypeCombo.Name = "cbxSBlnTrnsType";
-		((RepositoryItemButtonEdit)this.noteTypeCombo.Properties).Buttons.AddRange(new EditorButton[]
+        noteTypeCombo.Properties.Buttons.AddRange(new EditorButton[]
 		{
 			new EditorButton(ButtonPredefines.Combo)
 		});
-		((RepositoryItemButtonEdit)this.noteTypeCombo.Properties).TextEditStyle = TextEditStyles.DisableTextEditor;
-		((RepositoryItemTextEdit)this.noteTypeCombo.Properties).ValidateOnEnterKey = true;
+        noteTypeCombo.Properties.TextEditStyle = TextEditStyles.DisableTextEditor;
+        noteTypeCombo.Properties.ValidateOnEnterKey = true;
 		this.noteTypeCombo.Size = new Size(67, 20);
 		this.noteTypeCombo.TabIndex = 105;
 		this.noteTypeCombo.EditValueChanged += this.ReloadGrid_Click;
@@ -1193,14 +1193,14 @@ public sealed partial class EditorForm2 : XtraForm
 		this.countSpin.EditValue = 1m;
 		this.countSpin.Location = new Point(186, 81);
 		this.countSpin.Name = "sedItemQty";
-		((RepositoryItemButtonEdit)this.countSpin.Properties).Buttons.AddRange(new EditorButton[]
+        countSpin.Properties.Buttons.AddRange(new EditorButton[]
 		{
 			new EditorButton()
 		});
-		((RepositoryItem)this.countSpin.Properties).DisplayFormat.FormatString = "n2";
-		((RepositoryItem)this.countSpin.Properties).DisplayFormat.FormatType = FormatType.Numeric;
-		((RepositoryItemTextEdit)this.countSpin.Properties).Mask.EditMask = "n2";
-		((RepositoryItemTextEdit)this.countSpin.Properties).MaxLength = 3;
+        countSpin.Properties.DisplayFormat.FormatString = "n2";
+        countSpin.Properties.DisplayFormat.FormatType = FormatType.Numeric;
+        countSpin.Properties.Mask.EditMask = "n2";
+        countSpin.Properties.MaxLength = 3;
 		this.countSpin.Properties.MaxValue = new decimal(new int[]
 		{
 			300,
@@ -1214,12 +1214,12 @@ public sealed partial class EditorForm2 : XtraForm
 		this.dueDateEdit.EditValue = null;
 		this.dueDateEdit.Location = new Point(81, 81);
 		this.dueDateEdit.Name = "dteItemvalue";
-		((RepositoryItemButtonEdit)this.dueDateEdit.Properties).Buttons.AddRange(new EditorButton[]
+        dueDateEdit.Properties.Buttons.AddRange(new EditorButton[]
 		{
 			new EditorButton(ButtonPredefines.Combo)
 		});
-		((RepositoryItemTextEdit)this.dueDateEdit.Properties).ValidateOnEnterKey = true;
-		((RepositoryItemButtonEdit)this.dueDateEdit.Properties.VistaTimeProperties).Buttons.AddRange(new EditorButton[]
+        dueDateEdit.Properties.ValidateOnEnterKey = true;
+        dueDateEdit.Properties.VistaTimeProperties.Buttons.AddRange(new EditorButton[]
 		{
 			new EditorButton()
 		});
@@ -1309,12 +1309,12 @@ public sealed partial class EditorForm2 : XtraForm
 		this.computedPriceEdit.Enabled = false;
 		this.computedPriceEdit.Location = new Point(124, 122);
 		this.computedPriceEdit.Name = "txtBankAmnt";
-		((RepositoryItem)this.computedPriceEdit.Properties).Appearance.BackColor = Color.FromArgb(255, 192, 192);
-		((RepositoryItem)this.computedPriceEdit.Properties).Appearance.Options.UseBackColor = true;
-		((RepositoryItem)this.computedPriceEdit.Properties).Appearance.Options.UseTextOptions = true;
-		((RepositoryItem)this.computedPriceEdit.Properties).Appearance.TextOptions.HAlignment = HorzAlignment.Far;
-		((RepositoryItem)this.computedPriceEdit.Properties).DisplayFormat.FormatString = "n2";
-		((RepositoryItem)this.computedPriceEdit.Properties).DisplayFormat.FormatType = FormatType.Numeric;
+        computedPriceEdit.Properties.Appearance.BackColor = Color.FromArgb(255, 192, 192);
+        computedPriceEdit.Properties.Appearance.Options.UseBackColor = true;
+        computedPriceEdit.Properties.Appearance.Options.UseTextOptions = true;
+        computedPriceEdit.Properties.Appearance.TextOptions.HAlignment = HorzAlignment.Far;
+        computedPriceEdit.Properties.DisplayFormat.FormatString = "n2";
+        computedPriceEdit.Properties.DisplayFormat.FormatType = FormatType.Numeric;
 		this.computedPriceEdit.Properties.Mask.EditMask = "n2";
 		this.computedPriceEdit.Properties.Mask.MaskType = MaskType.Numeric;
 		this.computedPriceEdit.Size = new Size(125, 20);
@@ -1344,12 +1344,12 @@ public sealed partial class EditorForm2 : XtraForm
 		this.cardReceived.EditValue = 0m;
 		this.cardReceived.Location = new Point(342, 52);
 		this.cardReceived.Name = "txtBankRecvCost";
-		((RepositoryItem)this.cardReceived.Properties).Appearance.Options.UseTextOptions = true;
-		((RepositoryItem)this.cardReceived.Properties).Appearance.TextOptions.HAlignment = HorzAlignment.Far;
-		((RepositoryItem)this.cardReceived.Properties).DisplayFormat.FormatString = "n2";
-		((RepositoryItem)this.cardReceived.Properties).DisplayFormat.FormatType = FormatType.Numeric;
-		((RepositoryItem)this.cardReceived.Properties).EditFormat.FormatString = "n2";
-		((RepositoryItem)this.cardReceived.Properties).EditFormat.FormatType = FormatType.Numeric;
+        cardReceived.Properties.Appearance.Options.UseTextOptions = true;
+        cardReceived.Properties.Appearance.TextOptions.HAlignment = HorzAlignment.Far;
+        cardReceived.Properties.DisplayFormat.FormatString = "n2";
+        cardReceived.Properties.DisplayFormat.FormatType = FormatType.Numeric;
+        cardReceived.Properties.EditFormat.FormatString = "n2";
+        cardReceived.Properties.EditFormat.FormatType = FormatType.Numeric;
 		this.cardReceived.Properties.Mask.EditMask = "n2";
 		this.cardReceived.Properties.Mask.MaskType = MaskType.Numeric;
 		this.cardReceived.Size = new Size(125, 20);
@@ -1377,10 +1377,10 @@ public sealed partial class EditorForm2 : XtraForm
 		this.creditEdit.Enabled = false;
 		this.creditEdit.Location = new Point(342, 29);
 		this.creditEdit.Name = "txtCardAmnt";
-		((RepositoryItem)this.creditEdit.Properties).Appearance.Options.UseTextOptions = true;
-		((RepositoryItem)this.creditEdit.Properties).Appearance.TextOptions.HAlignment = HorzAlignment.Far;
-		((RepositoryItem)this.creditEdit.Properties).DisplayFormat.FormatString = "n2";
-		((RepositoryItem)this.creditEdit.Properties).DisplayFormat.FormatType = FormatType.Numeric;
+        creditEdit.Properties.Appearance.Options.UseTextOptions = true;
+        creditEdit.Properties.Appearance.TextOptions.HAlignment = HorzAlignment.Far;
+        creditEdit.Properties.DisplayFormat.FormatString = "n2";
+        creditEdit.Properties.DisplayFormat.FormatType = FormatType.Numeric;
 		this.creditEdit.Properties.Mask.EditMask = "n2";
 		this.creditEdit.Properties.Mask.MaskType = MaskType.Numeric;
 		this.creditEdit.Size = new Size(125, 20);
@@ -1396,10 +1396,10 @@ public sealed partial class EditorForm2 : XtraForm
 		this.deliveryEdit.Enabled = false;
 		this.deliveryEdit.Location = new Point(67, 6);
 		this.deliveryEdit.Name = "txtCashAmnt";
-		((RepositoryItem)this.deliveryEdit.Properties).Appearance.Options.UseTextOptions = true;
-		((RepositoryItem)this.deliveryEdit.Properties).Appearance.TextOptions.HAlignment = HorzAlignment.Far;
-		((RepositoryItem)this.deliveryEdit.Properties).DisplayFormat.FormatString = "n2";
-		((RepositoryItem)this.deliveryEdit.Properties).DisplayFormat.FormatType = FormatType.Numeric;
+        deliveryEdit.Properties.Appearance.Options.UseTextOptions = true;
+        deliveryEdit.Properties.Appearance.TextOptions.HAlignment = HorzAlignment.Far;
+        deliveryEdit.Properties.DisplayFormat.FormatString = "n2";
+        deliveryEdit.Properties.DisplayFormat.FormatType = FormatType.Numeric;
 		this.deliveryEdit.Properties.Mask.EditMask = "n2";
 		this.deliveryEdit.Properties.Mask.MaskType = MaskType.Numeric;
 		this.deliveryEdit.Size = new Size(57, 20);
@@ -1415,10 +1415,10 @@ public sealed partial class EditorForm2 : XtraForm
 		this.overpaidEdit.Enabled = false;
 		this.overpaidEdit.Location = new Point(342, 122);
 		this.overpaidEdit.Name = "txtTrnsAmnt";
-		((RepositoryItem)this.overpaidEdit.Properties).Appearance.Options.UseTextOptions = true;
-		((RepositoryItem)this.overpaidEdit.Properties).Appearance.TextOptions.HAlignment = HorzAlignment.Far;
-		((RepositoryItem)this.overpaidEdit.Properties).DisplayFormat.FormatString = "n2";
-		((RepositoryItem)this.overpaidEdit.Properties).DisplayFormat.FormatType = FormatType.Numeric;
+        overpaidEdit.Properties.Appearance.Options.UseTextOptions = true;
+        overpaidEdit.Properties.Appearance.TextOptions.HAlignment = HorzAlignment.Far;
+        overpaidEdit.Properties.DisplayFormat.FormatString = "n2";
+        overpaidEdit.Properties.DisplayFormat.FormatType = FormatType.Numeric;
 		this.overpaidEdit.Properties.Mask.EditMask = "n2";
 		this.overpaidEdit.Properties.Mask.MaskType = MaskType.Numeric;
 		this.overpaidEdit.Size = new Size(125, 20);
@@ -1483,12 +1483,12 @@ public sealed partial class EditorForm2 : XtraForm
 		this.balanceEdit2.Enabled = false;
 		this.balanceEdit2.Location = new Point(342, 99);
 		this.balanceEdit2.Name = "txtPaidAmnt";
-		((RepositoryItem)this.balanceEdit2.Properties).Appearance.Options.UseTextOptions = true;
-		((RepositoryItem)this.balanceEdit2.Properties).Appearance.TextOptions.HAlignment = HorzAlignment.Far;
-		((RepositoryItem)this.balanceEdit2.Properties).DisplayFormat.FormatString = "n2";
-		((RepositoryItem)this.balanceEdit2.Properties).DisplayFormat.FormatType = FormatType.Numeric;
-		((RepositoryItem)this.balanceEdit2.Properties).EditFormat.FormatString = "n2";
-		((RepositoryItem)this.balanceEdit2.Properties).EditFormat.FormatType = FormatType.Numeric;
+        balanceEdit2.Properties.Appearance.Options.UseTextOptions = true;
+        balanceEdit2.Properties.Appearance.TextOptions.HAlignment = HorzAlignment.Far;
+        balanceEdit2.Properties.DisplayFormat.FormatString = "n2";
+        balanceEdit2.Properties.DisplayFormat.FormatType = FormatType.Numeric;
+        balanceEdit2.Properties.EditFormat.FormatString = "n2";
+        balanceEdit2.Properties.EditFormat.FormatType = FormatType.Numeric;
 		this.balanceEdit2.Properties.Mask.EditMask = "n2";
 		this.balanceEdit2.Properties.Mask.MaskType = MaskType.Numeric;
 		this.balanceEdit2.Size = new Size(125, 20);
@@ -1498,12 +1498,12 @@ public sealed partial class EditorForm2 : XtraForm
 		this.cashReceived.EditValue = 0m;
 		this.cashReceived.Location = new Point(342, 76);
 		this.cashReceived.Name = "txtBalcAmnt";
-		((RepositoryItem)this.cashReceived.Properties).Appearance.Options.UseTextOptions = true;
-		((RepositoryItem)this.cashReceived.Properties).Appearance.TextOptions.HAlignment = HorzAlignment.Far;
-		((RepositoryItem)this.cashReceived.Properties).DisplayFormat.FormatString = "n2";
-		((RepositoryItem)this.cashReceived.Properties).DisplayFormat.FormatType = FormatType.Numeric;
-		((RepositoryItem)this.cashReceived.Properties).EditFormat.FormatString = "n2";
-		((RepositoryItem)this.cashReceived.Properties).EditFormat.FormatType = FormatType.Numeric;
+        cashReceived.Properties.Appearance.Options.UseTextOptions = true;
+        cashReceived.Properties.Appearance.TextOptions.HAlignment = HorzAlignment.Far;
+        cashReceived.Properties.DisplayFormat.FormatString = "n2";
+        cashReceived.Properties.DisplayFormat.FormatType = FormatType.Numeric;
+        cashReceived.Properties.EditFormat.FormatString = "n2";
+        cashReceived.Properties.EditFormat.FormatType = FormatType.Numeric;
 		this.cashReceived.Properties.Mask.EditMask = "n2";
 		this.cashReceived.Properties.Mask.MaskType = MaskType.Numeric;
 		this.cashReceived.Size = new Size(125, 20);
@@ -1565,9 +1565,9 @@ public sealed partial class EditorForm2 : XtraForm
 		this.commandBox.Leave += this.SearchEdit_Leave;
 		this.commentMemo.Location = new Point(449, 5);
 		this.commentMemo.Name = "mmNetValue";
-		((RepositoryItem)this.commentMemo.Properties).Appearance.BackColor = Color.WhiteSmoke;
-		((RepositoryItem)this.commentMemo.Properties).Appearance.Options.UseBackColor = true;
-		((RepositoryItem)this.commentMemo.Properties).ReadOnly = true;
+        commentMemo.Properties.Appearance.BackColor = Color.WhiteSmoke;
+        commentMemo.Properties.Appearance.Options.UseBackColor = true;
+        commentMemo.Properties.ReadOnly = true;
 		this.commentMemo.Properties.ScrollBars = ScrollBars.None;
 		this.commentMemo.Size = new Size(204, 93);
 		this.commentMemo.TabIndex = 72;
@@ -1597,11 +1597,11 @@ public sealed partial class EditorForm2 : XtraForm
 		this.termsLabel.Text = "ขายให้ฝ่าย";
 		this.customerLookup.Location = new Point(82, 78);
 		this.customerLookup.Name = "sleSType";
-		((RepositoryItemButtonEdit)this.customerLookup.Properties).Buttons.AddRange(new EditorButton[]
+        customerLookup.Properties.Buttons.AddRange(new EditorButton[]
 		{
 			new EditorButton(ButtonPredefines.Combo)
 		});
-		((RepositoryItem)this.customerLookup.Properties).NullText = string.Empty;
+        customerLookup.Properties.NullText = string.Empty;
 		this.customerLookup.Size = new Size(129, 20);
 		this.customerLookup.TabIndex = 5;
 		this.customerLookup.EditValueChanged += this.OnCustomerIdChanged;
@@ -1622,12 +1622,12 @@ public sealed partial class EditorForm2 : XtraForm
 		this.notesLabel.Text = "สถานี";
 		this.currencyCombo.Location = new Point(315, 32);
 		this.currencyCombo.Name = "cbxPosnCode";
-		((RepositoryItemButtonEdit)this.currencyCombo.Properties).Buttons.AddRange(new EditorButton[]
+        currencyCombo.Properties.Buttons.AddRange(new EditorButton[]
 		{
 			new EditorButton(ButtonPredefines.Combo)
 		});
-		((RepositoryItemButtonEdit)this.currencyCombo.Properties).TextEditStyle = TextEditStyles.DisableTextEditor;
-		((RepositoryItemTextEdit)this.currencyCombo.Properties).ValidateOnEnterKey = true;
+        currencyCombo.Properties.TextEditStyle = TextEditStyles.DisableTextEditor;
+        currencyCombo.Properties.ValidateOnEnterKey = true;
 		this.currencyCombo.Size = new Size(96, 20);
 		this.currencyCombo.TabIndex = 7;
 		this.currencyCombo.SelectedIndexChanged += this.OnClearFilter;
@@ -1688,13 +1688,13 @@ public sealed partial class EditorForm2 : XtraForm
 		this.leftPanel.TabIndex = 54;
 		this.actionCombo.Location = new Point(55, 78);
 		this.actionCombo.Name = "cbxDocCurr";
-		((RepositoryItem)this.actionCombo.Properties).Appearance.Font = new Font("Tahoma", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
-		((RepositoryItem)this.actionCombo.Properties).Appearance.Options.UseFont = true;
-		((RepositoryItemButtonEdit)this.actionCombo.Properties).Buttons.AddRange(new EditorButton[]
+        actionCombo.Properties.Appearance.Font = new Font("Tahoma", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
+        actionCombo.Properties.Appearance.Options.UseFont = true;
+        actionCombo.Properties.Buttons.AddRange(new EditorButton[]
 		{
 			new EditorButton(ButtonPredefines.Combo)
 		});
-		((RepositoryItemButtonEdit)this.actionCombo.Properties).TextEditStyle = TextEditStyles.DisableTextEditor;
+        actionCombo.Properties.TextEditStyle = TextEditStyles.DisableTextEditor;
 		this.actionCombo.Size = new Size(63, 20);
 		this.actionCombo.TabIndex = 73;
 		this.actionCombo.SelectedIndexChanged += this.TransactionType_Changed;

@@ -327,7 +327,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
 
 			// A code of "AUTO", compared without regard to case or surrounding spaces, is not
 			// stored as a literal code.
-			if (((string)codeEdit.Text).Trim().ToUpper() != "AUTO")
+			if (codeEdit.Text.Trim().ToUpper() != "AUTO")
 			{
 				codeStore.SaveValue(ls_producttingjia_code);
 			}
@@ -440,7 +440,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
 				}
 				RefreshOpenForms();
 
-				if (((string)codeEdit.Text).Trim().ToUpper() != "AUTO")
+				if (codeEdit.Text.Trim().ToUpper() != "AUTO")
 				{
 					codeStore.SaveValue(ls_producttingjia_code);
 				}
@@ -724,7 +724,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
 			return;
 		}
 		decimal ldc_cost_foreigh = (ldc_cost_amount * ldc_producttingjia_rate);
-		ItemEditorForm ufrm_edit = new ItemEditorForm(ls_producttingjia_id, ls_producttingjia_item_id, null, defaultName, ldc_cost_foreigh, ((string)branchCode2), ls_coder, detailRows, targetTable);
+		ItemEditorForm ufrm_edit = new ItemEditorForm(ls_producttingjia_id, ls_producttingjia_item_id, null, defaultName, ldc_cost_foreigh, branchCode2, ls_coder, detailRows, targetTable);
 
 		ufrm_edit.abcy(((string)currencyCombo.Text));
 		ufrm_edit.ShowDialog();
