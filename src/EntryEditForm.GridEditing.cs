@@ -58,7 +58,7 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
         {
             // The state cell can be null on a row that has just been added. The catch leaves the
             // state empty, which the branches below treat as "not yet stored".
-            rowState = (((DevExpress.XtraGrid.Views.Base.ColumnView)(entryGridView)).GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716737392))).ToString();
+            rowState = (entryGridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716737392))).ToString();
         }
         catch (System.Exception)
         {
@@ -72,7 +72,7 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
             unitPrice = lineData.GetTax();
             comment = lineData.GetComment();
             notes = lineData.GetNotes();
-            if (((System.Windows.Forms.Control)(actionComboBox)).Text.Equals(StringTable.GetString2(-1716946377)))
+            if (actionComboBox.Text.Equals(StringTable.GetString2(-1716946377)))
             {
                 if (calcMode.Equals(StringTable.GetString2(-1716777903)))
                 {
@@ -86,7 +86,7 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
                 }
                 else if (calcMode.Equals(StringTable.GetString2(-1716766763)))
                 {
-                    rate = calculator.GetRateForName(((System.Windows.Forms.Control)(nameEdit)).Text, out currency);
+                    rate = calculator.GetRateForName(nameEdit.Text, out currency);
                 }
                 else
                 {
@@ -97,7 +97,7 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
                 // The rate and currency chosen above only apply to this action.
                 convertedTotal = 0;
             }
-            else if (((System.Windows.Forms.Control)(actionComboBox)).Text.Equals(StringTable.GetString2(-1716536163)))
+            else if (actionComboBox.Text.Equals(StringTable.GetString2(-1716536163)))
             {
                 rate = 0;
                 convertedTotal = 0;
@@ -117,8 +117,8 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
             // A failure here also leaves existingLineNo at -1, so the row is treated as new.
             try
             {
-                quantity = System.Convert.ToDecimal((((DevExpress.XtraGrid.Views.Base.ColumnView)(entryGridView)).GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716760397))));
-                existingLineNo = System.Convert.ToInt32((((DevExpress.XtraGrid.Views.Base.ColumnView)(entryGridView)).GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716760493))));
+                quantity = System.Convert.ToDecimal((entryGridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716760397))));
+                existingLineNo = System.Convert.ToInt32((entryGridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716760493))));
             }
             catch (System.Exception)
             {
@@ -126,7 +126,7 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
             // The unit price depends on the item, its category, the document category and the
             // document rate. It is rounded before multiplying so that the stored price and the
             // total agree.
-            unitPrice = calculator.GetUnitPrice(itemName, category, ((System.Windows.Forms.Control)(categoryBox)).Text, System.Convert.ToDecimal((rateEdit.EditValue)));
+            unitPrice = calculator.GetUnitPrice(itemName, category, categoryBox.Text, System.Convert.ToDecimal((rateEdit.EditValue)));
             unitPrice = System.Math.Round(unitPrice, Settings2.DecimalPlaces);
             convertedTotal = calculator.ConvertAmount(unitPrice * quantity, rate, currency);
             convertedTotal = System.Math.Round(convertedTotal, Settings2.DecimalPlaces);
@@ -141,48 +141,48 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
                 lineNo++;
                 // The key joins the name text, the current tick count and a running counter, so
                 // two rows added within the same tick still get different keys.
-                string lineKey = StringTable.GetString2(-1716780676) + ((System.Windows.Forms.Control)(nameEdit)).Text + StringTable.GetString2(-1716780676) + System.DateTime.Now.Ticks.ToString() + StringTable.GetString2(-1716780676) + itemCount.ToString();
+                string lineKey = StringTable.GetString2(-1716780676) + nameEdit.Text + StringTable.GetString2(-1716780676) + System.DateTime.Now.Ticks.ToString() + StringTable.GetString2(-1716780676) + itemCount.ToString();
                 // An empty state marks a row that was never stored, so it is stamped with the
                 // new-row state. A row that already has a state keeps it.
                 if (rowState.Equals(string.Empty))
                 {
-                    ((DevExpress.XtraGrid.Views.Base.ColumnView)(entryGridView)).SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716737392), StringTable.GetString2(-1716734726));
+                    entryGridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716737392), StringTable.GetString2(-1716734726));
                 }
-                ((DevExpress.XtraGrid.Views.Base.ColumnView)(entryGridView)).SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716777419), lineKey);
-                ((DevExpress.XtraGrid.Views.Base.ColumnView)(entryGridView)).SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716760493), lineNo);
-                ((DevExpress.XtraGrid.Views.Base.ColumnView)(entryGridView)).SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716748054), reference);
-                ((DevExpress.XtraGrid.Views.Base.ColumnView)(entryGridView)).SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716729448), category);
-                ((DevExpress.XtraGrid.Views.Base.ColumnView)(entryGridView)).SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716760397), quantity);
-                ((DevExpress.XtraGrid.Views.Base.ColumnView)(entryGridView)).SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716729579), unitPrice);
-                ((DevExpress.XtraGrid.Views.Base.ColumnView)(entryGridView)).SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716684197), 0);
-                ((DevExpress.XtraGrid.Views.Base.ColumnView)(entryGridView)).SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716697616), rate);
-                ((DevExpress.XtraGrid.Views.Base.ColumnView)(entryGridView)).SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716606064), status);
-                ((DevExpress.XtraGrid.Views.Base.ColumnView)(entryGridView)).SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716729209), comment);
-                ((DevExpress.XtraGrid.Views.Base.ColumnView)(entryGridView)).SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716764765), notes);
-                ((DevExpress.XtraGrid.Views.Base.ColumnView)(entryGridView)).SetRowCellValue(e.RowHandle, StringTable.GetString2(-1717079434), string.Empty);
-                ((DevExpress.XtraGrid.Views.Base.ColumnView)(entryGridView)).SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716543027), convertedTotal);
-                ((DevExpress.XtraGrid.Views.Base.ColumnView)(entryGridView)).SetRowCellValue(e.RowHandle, StringTable.GetString2(-1717063462), factor);
+                entryGridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716777419), lineKey);
+                entryGridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716760493), lineNo);
+                entryGridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716748054), reference);
+                entryGridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716729448), category);
+                entryGridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716760397), quantity);
+                entryGridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716729579), unitPrice);
+                entryGridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716684197), 0);
+                entryGridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716697616), rate);
+                entryGridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716606064), status);
+                entryGridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716729209), comment);
+                entryGridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716764765), notes);
+                entryGridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1717079434), string.Empty);
+                entryGridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716543027), convertedTotal);
+                entryGridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1717063462), factor);
                 if (Settings2.AutoFillDate)
                 {
-                    ((DevExpress.XtraGrid.Views.Base.ColumnView)(entryGridView)).SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716553971), System.DateTime.Now);
+                    entryGridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716553971), System.DateTime.Now);
                 }
-                ((DevExpress.XtraGrid.Views.Base.ColumnView)(entryGridView)).SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716554711), currency);
+                entryGridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716554711), currency);
                 (codeColumn2.OptionsColumn).AllowEdit = false;
             }
             else
             {
-                ((DevExpress.XtraGrid.Views.Base.ColumnView)(entryGridView)).SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716748054), reference);
-                ((DevExpress.XtraGrid.Views.Base.ColumnView)(entryGridView)).SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716729448), category);
-                ((DevExpress.XtraGrid.Views.Base.ColumnView)(entryGridView)).SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716760397), quantity);
-                ((DevExpress.XtraGrid.Views.Base.ColumnView)(entryGridView)).SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716729579), unitPrice);
-                ((DevExpress.XtraGrid.Views.Base.ColumnView)(entryGridView)).SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716684197), 0);
-                ((DevExpress.XtraGrid.Views.Base.ColumnView)(entryGridView)).SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716697616), rate);
-                ((DevExpress.XtraGrid.Views.Base.ColumnView)(entryGridView)).SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716606064), status);
-                ((DevExpress.XtraGrid.Views.Base.ColumnView)(entryGridView)).SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716729209), comment);
-                ((DevExpress.XtraGrid.Views.Base.ColumnView)(entryGridView)).SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716764765), notes);
-                ((DevExpress.XtraGrid.Views.Base.ColumnView)(entryGridView)).SetRowCellValue(e.RowHandle, StringTable.GetString2(-1717079434), string.Empty);
-                ((DevExpress.XtraGrid.Views.Base.ColumnView)(entryGridView)).SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716543027), convertedTotal);
-                ((DevExpress.XtraGrid.Views.Base.ColumnView)(entryGridView)).SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716554711), currency);
+                entryGridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716748054), reference);
+                entryGridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716729448), category);
+                entryGridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716760397), quantity);
+                entryGridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716729579), unitPrice);
+                entryGridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716684197), 0);
+                entryGridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716697616), rate);
+                entryGridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716606064), status);
+                entryGridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716729209), comment);
+                entryGridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716764765), notes);
+                entryGridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1717079434), string.Empty);
+                entryGridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716543027), convertedTotal);
+                entryGridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716554711), currency);
             }
             // This refills the in-cell combo with options for the chosen item.
             lookupService.FillRepositoryComboFromQuery(cellComboRepository, itemName);
@@ -191,26 +191,26 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
         {
             try
             {
-                unitPrice = System.Math.Round(System.Convert.ToDecimal((((DevExpress.XtraGrid.Views.Base.ColumnView)(entryGridView)).GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716729579)))), Settings2.DecimalPlaces);
+                unitPrice = System.Math.Round(System.Convert.ToDecimal((entryGridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716729579)))), Settings2.DecimalPlaces);
                 // Negative entries are stored as positive values. Quantity, price, discount and
                 // rate are all forced positive when edited.
                 quantity = System.Math.Abs(System.Convert.ToDecimal(newValue));
-                discount = System.Convert.ToDecimal((((DevExpress.XtraGrid.Views.Base.ColumnView)(entryGridView)).GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716684197))));
+                discount = System.Convert.ToDecimal((entryGridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716684197))));
                 // Line total is quantity times the unit price less a percent discount, rounded
                 // once at the end. Example: quantity 3, price 10.00, discount 15 gives 3 * (10.00
                 // - 1.50) = 25.50.
                 lineTotal = System.Math.Round(quantity * (unitPrice - discount / 100 * unitPrice), Settings2.DecimalPlaces);
-                currency = System.Convert.ToString((((DevExpress.XtraGrid.Views.Base.ColumnView)(entryGridView)).GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716554711))));
-                ((DevExpress.XtraGrid.Views.Base.ColumnView)(entryGridView)).SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716738430), lineTotal);
-                rate = System.Convert.ToDecimal((((DevExpress.XtraGrid.Views.Base.ColumnView)(entryGridView)).GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716697616))));
+                currency = System.Convert.ToString((entryGridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716554711))));
+                entryGridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716738430), lineTotal);
+                rate = System.Convert.ToDecimal((entryGridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716697616))));
                 convertedTotal = calculator.ConvertAmount(lineTotal, rate, currency);
-                ((DevExpress.XtraGrid.Views.Base.ColumnView)(entryGridView)).SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716543027), convertedTotal);
+                entryGridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716543027), convertedTotal);
                 // A row still in the new-row state stays that way. Any other row is marked as
                 // changed so that saving knows to update it. The same rule repeats in each branch
                 // below.
                 if (!rowState.Equals(StringTable.GetString2(-1716734726)))
                 {
-                    ((DevExpress.XtraGrid.Views.Base.ColumnView)(entryGridView)).SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716737392), StringTable.GetString2(-1716734730));
+                    entryGridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716737392), StringTable.GetString2(-1716734730));
                 }
             }
             catch (System.Exception)
@@ -223,7 +223,7 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
             {
                 if (!rowState.Equals(StringTable.GetString2(-1716734726)))
                 {
-                    ((DevExpress.XtraGrid.Views.Base.ColumnView)(entryGridView)).SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716737392), StringTable.GetString2(-1716734730));
+                    entryGridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716737392), StringTable.GetString2(-1716734730));
                 }
             }
             catch (System.Exception)
@@ -236,7 +236,7 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
             {
                 if (!rowState.Equals(StringTable.GetString2(-1716734726)))
                 {
-                    ((DevExpress.XtraGrid.Views.Base.ColumnView)(entryGridView)).SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716737392), StringTable.GetString2(-1716734730));
+                    entryGridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716737392), StringTable.GetString2(-1716734730));
                 }
             }
             catch (System.Exception)
@@ -248,18 +248,18 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
             try
             {
                 unitPrice = System.Math.Abs(System.Convert.ToDecimal(newValue));
-                quantity = System.Math.Abs(System.Convert.ToDecimal((((DevExpress.XtraGrid.Views.Base.ColumnView)(entryGridView)).GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716760397)))));
-                discount = System.Convert.ToDecimal((((DevExpress.XtraGrid.Views.Base.ColumnView)(entryGridView)).GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716684197))));
+                quantity = System.Math.Abs(System.Convert.ToDecimal((entryGridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716760397)))));
+                discount = System.Convert.ToDecimal((entryGridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716684197))));
                 unitPrice = System.Math.Round(unitPrice, Settings2.DecimalPlaces);
                 lineTotal = System.Math.Round(quantity * (unitPrice - discount / 100 * unitPrice), Settings2.DecimalPlaces);
-                currency = System.Convert.ToString((((DevExpress.XtraGrid.Views.Base.ColumnView)(entryGridView)).GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716554711))));
-                ((DevExpress.XtraGrid.Views.Base.ColumnView)(entryGridView)).SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716738430), lineTotal);
-                rate = System.Convert.ToDecimal((((DevExpress.XtraGrid.Views.Base.ColumnView)(entryGridView)).GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716697616))));
+                currency = System.Convert.ToString((entryGridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716554711))));
+                entryGridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716738430), lineTotal);
+                rate = System.Convert.ToDecimal((entryGridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716697616))));
                 convertedTotal = calculator.ConvertAmount(lineTotal, rate, currency);
-                ((DevExpress.XtraGrid.Views.Base.ColumnView)(entryGridView)).SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716543027), convertedTotal);
+                entryGridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716543027), convertedTotal);
                 if (!rowState.Equals(StringTable.GetString2(-1716734726)))
                 {
-                    ((DevExpress.XtraGrid.Views.Base.ColumnView)(entryGridView)).SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716737392), StringTable.GetString2(-1716734730));
+                    entryGridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716737392), StringTable.GetString2(-1716734730));
                 }
             }
             catch (System.Exception)
@@ -270,15 +270,15 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
         {
             try
             {
-                unitPrice = System.Math.Round(System.Convert.ToDecimal((((DevExpress.XtraGrid.Views.Base.ColumnView)(entryGridView)).GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716729579)))), Settings2.DecimalPlaces);
-                quantity = System.Math.Abs(System.Convert.ToDecimal((((DevExpress.XtraGrid.Views.Base.ColumnView)(entryGridView)).GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716760397)))));
+                unitPrice = System.Math.Round(System.Convert.ToDecimal((entryGridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716729579)))), Settings2.DecimalPlaces);
+                quantity = System.Math.Abs(System.Convert.ToDecimal((entryGridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716760397)))));
                 discount = System.Math.Abs(System.Convert.ToDecimal(newValue));
                 lineTotal = System.Math.Round(quantity * (unitPrice - discount / 100 * unitPrice), Settings2.DecimalPlaces);
-                currency = System.Convert.ToString((((DevExpress.XtraGrid.Views.Base.ColumnView)(entryGridView)).GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716554711))));
-                ((DevExpress.XtraGrid.Views.Base.ColumnView)(entryGridView)).SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716738430), lineTotal);
-                rate = System.Convert.ToDecimal((((DevExpress.XtraGrid.Views.Base.ColumnView)(entryGridView)).GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716697616))));
+                currency = System.Convert.ToString((entryGridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716554711))));
+                entryGridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716738430), lineTotal);
+                rate = System.Convert.ToDecimal((entryGridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716697616))));
                 convertedTotal = calculator.ConvertAmount(lineTotal, rate, currency);
-                ((DevExpress.XtraGrid.Views.Base.ColumnView)(entryGridView)).SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716543027), convertedTotal);
+                entryGridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716543027), convertedTotal);
                 // The discountReset flag is set and the adjustment amount is zeroed whenever a row
                 // discount changes, so a row discount and the separate adjustment are not applied
                 // on top of each other. ValidateRow clears the flag again.
@@ -286,7 +286,7 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
                 (adjustmentEdit.EditValue) = 0m;
                 if (!rowState.Equals(StringTable.GetString2(-1716734726)))
                 {
-                    ((DevExpress.XtraGrid.Views.Base.ColumnView)(entryGridView)).SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716737392), StringTable.GetString2(-1716734730));
+                    entryGridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716737392), StringTable.GetString2(-1716734730));
                 }
             }
             catch (System.Exception)
@@ -299,14 +299,14 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
             {
                 // A rate change only redoes the conversion. The line total already in the row is
                 // reused as it is.
-                lineTotal = System.Math.Round(System.Convert.ToDecimal((((DevExpress.XtraGrid.Views.Base.ColumnView)(entryGridView)).GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716738430)))), Settings2.DecimalPlaces);
+                lineTotal = System.Math.Round(System.Convert.ToDecimal((entryGridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716738430)))), Settings2.DecimalPlaces);
                 rate = System.Math.Abs(System.Convert.ToDecimal(newValue));
-                currency = System.Convert.ToString((((DevExpress.XtraGrid.Views.Base.ColumnView)(entryGridView)).GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716554711))));
+                currency = System.Convert.ToString((entryGridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716554711))));
                 convertedTotal = calculator.ConvertAmount(lineTotal, rate, currency);
-                ((DevExpress.XtraGrid.Views.Base.ColumnView)(entryGridView)).SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716543027), convertedTotal);
+                entryGridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716543027), convertedTotal);
                 if (!rowState.Equals(StringTable.GetString2(-1716734726)))
                 {
-                    ((DevExpress.XtraGrid.Views.Base.ColumnView)(entryGridView)).SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716737392), StringTable.GetString2(-1716734730));
+                    entryGridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716737392), StringTable.GetString2(-1716734730));
                 }
             }
             catch (System.Exception)
@@ -319,7 +319,7 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
             {
                 if (!rowState.Equals(StringTable.GetString2(-1716734726)))
                 {
-                    ((DevExpress.XtraGrid.Views.Base.ColumnView)(entryGridView)).SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716737392), StringTable.GetString2(-1716734730));
+                    entryGridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716737392), StringTable.GetString2(-1716734730));
                 }
             }
             catch (System.Exception)
@@ -341,8 +341,8 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
         unitPrice = 0;
         try
         {
-            itemCode = System.Convert.ToString((((DevExpress.XtraGrid.Views.Base.ColumnView)(entryGridView)).GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716729436))));
-            fieldName = (((DevExpress.XtraGrid.Views.Base.ColumnView)(entryGridView)).FocusedColumn).FieldName;
+            itemCode = System.Convert.ToString((entryGridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716729436))));
+            fieldName = (entryGridView.FocusedColumn).FieldName;
         }
         catch (System.Exception)
         {
@@ -357,18 +357,18 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
         if (fieldName.Equals(StringTable.GetString2(-1716729448)))
         {
             category = ((e.Value)).ToString();
-            unitPrice = calculator.GetUnitPrice(itemCode, category, ((System.Windows.Forms.Control)(categoryBox)).Text, System.Convert.ToDecimal((rateEdit.EditValue)));
+            unitPrice = calculator.GetUnitPrice(itemCode, category, categoryBox.Text, System.Convert.ToDecimal((rateEdit.EditValue)));
             unitPrice = System.Math.Round(unitPrice, Settings2.DecimalPlaces);
-            ((DevExpress.XtraGrid.Views.Base.ColumnView)(entryGridView)).SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716729579), unitPrice);
+            entryGridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716729579), unitPrice);
             // The converted total is rebuilt from the line total already stored in the row. That
             // total is not recomputed from the new unit price here.
-            decimal lineTotal = System.Convert.ToDecimal((((DevExpress.XtraGrid.Views.Base.ColumnView)(entryGridView)).GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716738430))));
-            decimal rate = System.Convert.ToDecimal((((DevExpress.XtraGrid.Views.Base.ColumnView)(entryGridView)).GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716697616))));
-            string currency = System.Convert.ToString((((DevExpress.XtraGrid.Views.Base.ColumnView)(entryGridView)).GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716554711))));
+            decimal lineTotal = System.Convert.ToDecimal((entryGridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716738430))));
+            decimal rate = System.Convert.ToDecimal((entryGridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716697616))));
+            string currency = System.Convert.ToString((entryGridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716554711))));
             decimal convertedTotal = calculator.ConvertAmount(lineTotal, rate, currency);
-            ((DevExpress.XtraGrid.Views.Base.ColumnView)(entryGridView)).SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716543027), convertedTotal);
+            entryGridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716543027), convertedTotal);
             decimal factor = calculator.GetConversionFactor(itemCode, category, decimal.One);
-            ((DevExpress.XtraGrid.Views.Base.ColumnView)(entryGridView)).SetRowCellValue(e.RowHandle, StringTable.GetString2(-1717063462), factor);
+            entryGridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1717063462), factor);
         }
     }
     private void ValidateDocumentNo(object sender, DevExpress.XtraEditors.Controls.BaseContainerValidateEditorEventArgs e)
@@ -394,11 +394,11 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
         price = 0;
         try
         {
-            fieldName = (((DevExpress.XtraGrid.Views.Base.ColumnView)(entryGridView)).FocusedColumn).FieldName;
+            fieldName = (entryGridView.FocusedColumn).FieldName;
             // This uses the first selected row. If the grid has no selection, the indexer throws,
             // the exception is swallowed, and fieldName stays as last read.
-            selectedRow = ((((DevExpress.XtraGrid.Views.Base.ColumnView)(entryGridView)).GetSelectedRows())[0]);
-            (((DevExpress.XtraGrid.Views.Base.ColumnView)(entryGridView)).GetRowCellValue(selectedRow, StringTable.GetString2(-1716737392))).ToString();
+            selectedRow = ((entryGridView.GetSelectedRows())[0]);
+            (entryGridView.GetRowCellValue(selectedRow, StringTable.GetString2(-1716737392))).ToString();
         }
         catch (System.Exception)
         {
@@ -453,12 +453,12 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
                 }
                 // The item price and link are kept only for this action, which
                 // OnGridCellValueChanged uses to pick the rate. Other actions store zero.
-                if (((System.Windows.Forms.Control)(actionComboBox)).Text.Equals(StringTable.GetString2(-1716946377)))
+                if (actionComboBox.Text.Equals(StringTable.GetString2(-1716946377)))
                 {
                     lineData.SetPrice(price);
                     lineData.SetLink(link);
                 }
-                else if (((System.Windows.Forms.Control)(actionComboBox)).Text.Equals(StringTable.GetString2(-1716536163)))
+                else if (actionComboBox.Text.Equals(StringTable.GetString2(-1716536163)))
                 {
                     lineData.SetPrice(decimal.Zero);
                 }
@@ -487,7 +487,7 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
     private void OnInitNewRow(object sender, DevExpress.XtraGrid.Views.Grid.InitNewRowEventArgs e)
     {
         string fieldName = string.Empty;
-        fieldName = (((DevExpress.XtraGrid.Views.Base.ColumnView)(entryGridView)).FocusedColumn).FieldName;
+        fieldName = (entryGridView.FocusedColumn).FieldName;
         // A negative handle is the new-item row. The stateFlag flag makes the focus rules run only once
         // per new row, and ValidateRow resets it.
         if (e.RowHandle < 0)
@@ -520,11 +520,11 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
         string itemCode = string.Empty;
         try
         {
-            quantity = System.Convert.ToDecimal((((DevExpress.XtraGrid.Views.Base.ColumnView)(entryGridView)).GetRowCellValue((e).RowHandle, StringTable.GetString2(-1716760397))));
-            unitPrice = System.Convert.ToDecimal((((DevExpress.XtraGrid.Views.Base.ColumnView)(entryGridView)).GetRowCellValue((e).RowHandle, StringTable.GetString2(-1716729579))));
-            discount = System.Convert.ToDecimal((((DevExpress.XtraGrid.Views.Base.ColumnView)(entryGridView)).GetRowCellValue((e).RowHandle, StringTable.GetString2(-1716684197))));
-            status = (((((DevExpress.XtraGrid.Views.Base.ColumnView)(entryGridView)).GetRowCellValue((e).RowHandle, StringTable.GetString2(-1716606064))))).ToString();
-            itemCode = System.Convert.ToString((((DevExpress.XtraGrid.Views.Base.ColumnView)(entryGridView)).GetRowCellValue((e).RowHandle, StringTable.GetString2(-1716729436))));
+            quantity = System.Convert.ToDecimal((entryGridView.GetRowCellValue((e).RowHandle, StringTable.GetString2(-1716760397))));
+            unitPrice = System.Convert.ToDecimal((entryGridView.GetRowCellValue((e).RowHandle, StringTable.GetString2(-1716729579))));
+            discount = System.Convert.ToDecimal((entryGridView.GetRowCellValue((e).RowHandle, StringTable.GetString2(-1716684197))));
+            status = (((entryGridView.GetRowCellValue((e).RowHandle, StringTable.GetString2(-1716606064))))).ToString();
+            itemCode = System.Convert.ToString((entryGridView.GetRowCellValue((e).RowHandle, StringTable.GetString2(-1716729436))));
         }
         catch (System.Exception)
         {
@@ -544,9 +544,9 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
         quantity = System.Math.Abs(quantity);
         unitPrice = System.Math.Abs(unitPrice);
         discount = System.Math.Abs(discount);
-        ((DevExpress.XtraGrid.Views.Base.ColumnView)(entryGridView)).SetRowCellValue((e).RowHandle, StringTable.GetString2(-1716760397), quantity);
-        ((DevExpress.XtraGrid.Views.Base.ColumnView)(entryGridView)).SetRowCellValue((e).RowHandle, StringTable.GetString2(-1716729579), unitPrice);
-        ((DevExpress.XtraGrid.Views.Base.ColumnView)(entryGridView)).SetRowCellValue((e).RowHandle, StringTable.GetString2(-1716684197), discount);
+        entryGridView.SetRowCellValue((e).RowHandle, StringTable.GetString2(-1716760397), quantity);
+        entryGridView.SetRowCellValue((e).RowHandle, StringTable.GetString2(-1716729579), unitPrice);
+        entryGridView.SetRowCellValue((e).RowHandle, StringTable.GetString2(-1716684197), discount);
         ApplyFocusRules(true);
         discountReset = false;
         // The code column is unlocked again only after the new-item row has been validated.
@@ -561,11 +561,11 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
     {
         decimal amount;
         amount = 0;
-        DevExpress.XtraGrid.Columns.GridColumn column = (((DevExpress.XtraGrid.Views.Base.ColumnView)(view)).Columns[StringTable.GetString2(-1717043663)]);
+        DevExpress.XtraGrid.Columns.GridColumn column = (view.Columns[StringTable.GetString2(-1717043663)]);
         // A DBNull cell counts as an amount of zero, which means the row is not positive.
-        if (((((DevExpress.XtraGrid.Views.Base.ColumnView)(view)).GetRowCellValue(rowHandle, column))) != System.DBNull.Value)
+        if (((view.GetRowCellValue(rowHandle, column))) != System.DBNull.Value)
         {
-            amount = System.Convert.ToDecimal((((DevExpress.XtraGrid.Views.Base.ColumnView)(view)).GetRowCellValue(rowHandle, column)));
+            amount = System.Convert.ToDecimal((view.GetRowCellValue(rowHandle, column)));
         }
         return amount > 0;
     }
@@ -628,7 +628,7 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
 
     private void UpdateDateStamp(object sender, System.EventArgs e)
     {
-        ((System.Windows.Forms.Control)(dateEdit2)).Text = System.DateTime.Now.ToString(StringTable.GetString2(-1716757354));
+        dateEdit2.Text = System.DateTime.Now.ToString(StringTable.GetString2(-1716757354));
     }
     private void OnFormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
     {
@@ -679,7 +679,7 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
         {
             return;
         }
-        (rateEdit.EditValue) = lookupService.GetCurrencyRate(((System.Windows.Forms.Control)(categoryBox)).Text);
+        (rateEdit.EditValue) = lookupService.GetCurrencyRate(categoryBox.Text);
         RecalculateRows();
     }
 
@@ -707,7 +707,7 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
         // rate for new rows in OnGridCellValueChanged.
         lookupService.ReadDocumentInfoWithType((categoryLookUp.EditValue).ToString(), out documentCode, out comment, out category, out action, out extra, out count, out amount, out calcMode, out baseRate, out lastStatus, out defaultCurrency);
         (categoryBox.EditValue) = category;
-        ((System.Windows.Forms.Control)(commentEdit)).Text = comment;
+        commentEdit.Text = comment;
         (actionComboBox.EditValue) = action;
         originalCode = documentCode;
         // Column visibility is refreshed only when the combo really holds the loaded action.

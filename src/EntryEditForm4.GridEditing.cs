@@ -688,7 +688,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 
     private void ClearFilterAndRefresh(object sender, EventArgs e)
     {
-        this.RebuildPartnerRows((string)null);
+        this.RebuildPartnerRows(null);
         this.ResetState();
     }
 

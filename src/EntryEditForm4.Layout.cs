@@ -1265,7 +1265,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm {
         // actionCombo
         actionCombo.Location = new Point(70, 77);
         actionCombo.Name = StringTable.GetString2(-1716549860);
-        actionCombo.Properties.Appearance.Font = new Font(StringTable.GetString2(-1716779505), 8.25f, FontStyle.Regular, GraphicsUnit.Point, (byte)0);
+        actionCombo.Properties.Appearance.Font = new Font(StringTable.GetString2(-1716779505), 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
         actionCombo.Properties.Appearance.Options.UseFont = true;
         actionCombo.Properties.Buttons.AddRange(new EditorButton[] { new EditorButton(ButtonPredefines.Combo) });
         actionCombo.Properties.TextEditStyle = TextEditStyles.HideTextEditor;
@@ -1274,7 +1274,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm {
         actionCombo.SelectedIndexChanged += new EventHandler(UpdateColumnVisibility);
         actionCombo.EditValueChanged += new EventHandler(SaveAndRefresh);
         // BranchLabel
-        BranchLabel.Appearance.Font = new Font(StringTable.GetString2(-1716779505), 8.25f, FontStyle.Regular, GraphicsUnit.Point, (byte)0);
+        BranchLabel.Appearance.Font = new Font(StringTable.GetString2(-1716779505), 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
         BranchLabel.Appearance.TextOptions.HAlignment = HorzAlignment.Far;
         BranchLabel.AutoSizeMode = LabelAutoSizeMode.None;
         BranchLabel.Location = new Point(29, 80);

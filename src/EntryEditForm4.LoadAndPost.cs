@@ -33,7 +33,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
         message = string.Empty;
         int serialCount;
         decimal conversion;
-        conversion = (decimal)0;
+        conversion = 0;
         result = 0;
         serialCount = 0;
         mismatchCount = 0;
@@ -207,7 +207,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
                 {
                     priceCalculator.Post(lineKey, itemKey, documentCode, DocumentDateEdit.DateTime, currentUser, StatusCombo.EditValue.ToString(),
                         BeepPlayer.ToStr(row[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]), ref query);
-                    priceCalculator.Post(lineKey, BeepPlayer.ToStr(row[StringTable.GetString2(-1716729436)]), itemKey, linkedKey, (string)null, documentCode, currentUser,
+                    priceCalculator.Post(lineKey, BeepPlayer.ToStr(row[StringTable.GetString2(-1716729436)]), itemKey, linkedKey, null, documentCode, currentUser,
                         StringTable.GetString2(-1716767603), ref query);
                 }
             }
@@ -218,7 +218,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
                 {
                     priceCalculator.Post(lineKey, itemKey, documentCode, DocumentDateEdit.DateTime, currentUser, StatusCombo.EditValue.ToString(),
                         BeepPlayer.ToStr(row[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]), ref query);
-                    priceCalculator.Post(lineKey, BeepPlayer.ToStr(row[StringTable.GetString2(-1716729436)]), itemKey, linkedKey, (string)null, documentCode, currentUser,
+                    priceCalculator.Post(lineKey, BeepPlayer.ToStr(row[StringTable.GetString2(-1716729436)]), itemKey, linkedKey, null, documentCode, currentUser,
                         StringTable.GetString2(-1716767603), ref query);
                 }
             }
@@ -237,7 +237,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
         string account;
         string documentCode = string.Empty;
         string sql = string.Empty;
-        amount = (decimal)0;
+        amount = 0;
         account = string.Empty;
         valueField = string.Empty;
         accountField = string.Empty;
@@ -345,10 +345,10 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
         partnerCode = string.Empty;
         key = string.Empty;
         string sql = string.Empty;
-        amount = (decimal)0;
+        amount = 0;
         DataTable existing;
         decimal difference, previous;
-        previous = (decimal)0;
+        previous = 0;
         code = documentCode;
         sql = StringTable.GetString2(-1717071637);
         existing = null;
@@ -369,7 +369,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
             // recorded.
             if (BeepPlayer.FindRowIndex(SummaryTable, StringTable.GetString2(-1717164534), partnerCode) == -1)
             {
-                ReportBuilder.UpdateBalance(partnerCode, accountCode, amount * (-1.0m), (decimal)0, ref query);
+                ReportBuilder.UpdateBalance(partnerCode, accountCode, amount * (-1.0m), 0, ref query);
                 query.Build(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1717071728));
                 query.Build(StringTable.GetString2(-1717071626), StringTable.GetString2(-1716768230), key, StringTable.GetString2(-1716711917));
                 query.Build(StringTable.GetString2(-1717164534), StringTable.GetString2(-1716768230), partnerCode, string.Empty);
@@ -385,7 +385,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
             // not read previous, so the stale value from an earlier partner causes no harm there.
             if (!TryGetBalance(key, partnerCode, ref previous))
             {
-                ReportBuilder.UpdateBalance(partnerCode, accountCode, amount, (decimal)0, ref query);
+                ReportBuilder.UpdateBalance(partnerCode, accountCode, amount, 0, ref query);
                 query.Build(QueryBuilder2.QueryMode.Insert, StringTable.GetString2(-1717071728));
                 query.AddValue(StringTable.GetString2(-1717071626), key);
                 query.AddValue(StringTable.GetString2(-1717164534), partnerCode);
@@ -397,7 +397,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
                 // Only the change is applied to the balance. For example, a stored 100 and a
                 // summary 80 move the balance by -20.
                 difference = amount - previous;
-                ReportBuilder.UpdateBalance(partnerCode, accountCode, difference, (decimal)0, ref query);
+                ReportBuilder.UpdateBalance(partnerCode, accountCode, difference, 0, ref query);
                 query.Build(QueryBuilder2.QueryMode.Update, StringTable.GetString2(-1717071728));
                 query.AddValue(StringTable.GetString2(-1717071624), amount);
                 query.Build(StringTable.GetString2(-1717071626), StringTable.GetString2(-1716768230), key, StringTable.GetString2(-1716711917));
@@ -424,10 +424,10 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
         partnerCode = string.Empty;
         key = string.Empty;
         string sql = string.Empty;
-        amount = (decimal)0;
+        amount = 0;
         DataTable existing;
         decimal difference, previous;
-        previous = (decimal)0;
+        previous = 0;
         code = documentCode;
         sql = StringTable.GetString2(-1717071637);
         existing = null;
@@ -445,7 +445,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
             key = code;
             if (BeepPlayer.FindRowIndex(SummaryTable, StringTable.GetString2(-1717164534), partnerCode) == -1)
             {
-                ReportBuilder.UpdateBalance(partnerCode, accountCode, amount * (-1.0m), (decimal)0, ref query);
+                ReportBuilder.UpdateBalance(partnerCode, accountCode, amount * (-1.0m), 0, ref query);
                 query.Build(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1717071728));
                 query.Build(StringTable.GetString2(-1717071626), StringTable.GetString2(-1716768230), key, StringTable.GetString2(-1716711917));
                 query.Build(StringTable.GetString2(-1717164534), StringTable.GetString2(-1716768230), partnerCode, string.Empty);
@@ -459,7 +459,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
             key = code;
             if (!TryGetBalance(key, partnerCode, ref previous))
             {
-                ReportBuilder.UpdateBalance(partnerCode, accountCode, amount, (decimal)0, ref query);
+                ReportBuilder.UpdateBalance(partnerCode, accountCode, amount, 0, ref query);
                 query.Build(QueryBuilder2.QueryMode.Insert, StringTable.GetString2(-1717071728));
                 query.AddValue(StringTable.GetString2(-1717071626), key);
                 query.AddValue(StringTable.GetString2(-1717164534), partnerCode);
@@ -469,7 +469,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
             else
             {
                 difference = amount - previous;
-                ReportBuilder.UpdateBalance(partnerCode, accountCode, difference, (decimal)0, ref query);
+                ReportBuilder.UpdateBalance(partnerCode, accountCode, difference, 0, ref query);
                 query.Build(QueryBuilder2.QueryMode.Update, StringTable.GetString2(-1717071728));
                 query.AddValue(StringTable.GetString2(-1717071624), amount);
                 query.Build(StringTable.GetString2(-1717071626), StringTable.GetString2(-1716768230), key, StringTable.GetString2(-1716711917));
@@ -539,7 +539,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
     private decimal SumLineAmounts()
     {
         decimal total;
-        total = (decimal)0;
+        total = 0;
         foreach (DataRow row in SummaryTable.Rows)
         {
             total += BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717165573)]);
@@ -696,9 +696,9 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
         int lineNumber = 0;
         string blankNote;
         decimal blankAmount;
-        blankAmount = (decimal)0;
+        blankAmount = 0;
         decimal blankValue;
-        blankValue = (decimal)0;
+        blankValue = 0;
         blankNote = string.Empty;
         isLocked = false;
         CatalogService.Query(StringTable.GetString2(-1717069370));
@@ -846,7 +846,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
             return;
         }
         BuildSummaryTable();
-        balance = (decimal)0;
+        balance = 0;
         // table is not null-checked here, unlike the other rebuild methods.
         foreach (DataRow row in table.Rows)
         {

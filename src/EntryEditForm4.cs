@@ -240,7 +240,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 	{
 		this.isClosing = true;
 		this.skipSave = true;
-		this.OnLoadForm((object)null, (EventArgs)null);
+		this.OnLoadForm(null, null);
 	}
 
 	/// <summary>
@@ -252,7 +252,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 		this.isClosing = true;
 		this.forceReload = true;
 		this.skipSave = true;
-		this.OnLoadForm((object)null, (EventArgs)null);
+		this.OnLoadForm(null, null);
 	}
 
 	/// <summary>
@@ -569,7 +569,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 		this.BuildTotalsTable();
 		// Runs after the tables are built, because it works on the freshly created tables rather
 		// than on the old ones.
-		this.RebuildPartnerRows((string)null);
+		this.RebuildPartnerRows(null);
 		// These two values are read back from the controls after the controls are filled. The
 		// branch comes from the combo's text, and the document date from the date editor chosen
 		// above.
