@@ -703,7 +703,7 @@ public sealed class EntryEditorForm2 : XtraForm
 					processed++;
 					if (!silentMode)
 					{
-						BeepPlayer.ReportProgress((decimal)rows.Rows.Count, processed, 20, 80);
+						BeepPlayer.ReportProgress(rows.Rows.Count, processed, 20, 80);
 					}
 				}
 			}
@@ -970,7 +970,7 @@ public sealed class EntryEditorForm2 : XtraForm
 						query.AddToBatch();
 						if (!silentMode)
 						{
-							BeepPlayer.ReportProgress((decimal)rows.Rows.Count, processed, 20, 20);
+							BeepPlayer.ReportProgress(rows.Rows.Count, processed, 20, 20);
 						}
 					}
 				}
@@ -1123,7 +1123,7 @@ public sealed class EntryEditorForm2 : XtraForm
 					processed++;
 					if (!silentMode)
 					{
-						BeepPlayer.ReportProgress((decimal)rows.Rows.Count, processed, 20, 80);
+						BeepPlayer.ReportProgress(rows.Rows.Count, processed, 20, 80);
 					}
 				}
 			}

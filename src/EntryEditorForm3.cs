@@ -723,7 +723,7 @@ public sealed class EntryEditorForm3 : DevExpress.XtraEditors.XtraForm
     private void cmdSearchIssuingAirline_Click(object sender, EventArgs e)
     {
         // Acts only for the second ticket type. For the first type the button does nothing.
-        if (((object)cboTicketType.EditValue).Equals(StringTable.GetString2(-1716729418)))
+        if (cboTicketType.EditValue.Equals(StringTable.GetString2(-1716729418)))
         {
             if (txtTicketStockCode.Text.Trim().Equals(string.Empty))
             {

@@ -361,9 +361,9 @@ public sealed partial class EntryForm : XtraForm
         // 
         // tabControl
         // 
-        this.tabControl.AppearancePage.Header.Font = new Font(StringTable.GetString2(-1716779505), 8.25f, FontStyle.Bold, GraphicsUnit.Point, (byte)0);
+        this.tabControl.AppearancePage.Header.Font = new Font(StringTable.GetString2(-1716779505), 8.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
         this.tabControl.AppearancePage.Header.Options.UseFont = true;
-        this.tabControl.AppearancePage.HeaderActive.Font = new Font(StringTable.GetString2(-1716779505), 8.25f, FontStyle.Bold, GraphicsUnit.Point, (byte)0);
+        this.tabControl.AppearancePage.HeaderActive.Font = new Font(StringTable.GetString2(-1716779505), 8.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
         this.tabControl.AppearancePage.HeaderActive.Options.UseFont = true;
         this.tabControl.Dock = DockStyle.Fill;
         this.tabControl.HeaderLocation = TabHeaderLocation.Top;
@@ -726,7 +726,7 @@ public sealed partial class EntryForm : XtraForm
         // pictureHintLabel
         // 
         this.pictureHintLabel.BackColor = Color.Transparent;
-        this.pictureHintLabel.Font = new Font(StringTable.GetString2(-1716779505), 8.25f, FontStyle.Regular, GraphicsUnit.Point, (byte)0);
+        this.pictureHintLabel.Font = new Font(StringTable.GetString2(-1716779505), 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
         this.pictureHintLabel.Location = new Point(6, 73);
         this.pictureHintLabel.Name = StringTable.GetString2(-1716750198);
         this.pictureHintLabel.Size = new Size(141, 144);
@@ -1106,7 +1106,7 @@ public sealed partial class EntryForm : XtraForm
         this.modeRadioGroup.Location = new Point(101, 11);
         this.modeRadioGroup.Name = StringTable.GetString2(-1716773851);
         this.modeRadioGroup.Properties.Appearance.BackColor = Color.Transparent;
-        this.modeRadioGroup.Properties.Appearance.Font = new Font(StringTable.GetString2(-1716779505), 9f, FontStyle.Bold, GraphicsUnit.Point, (byte)0);
+        this.modeRadioGroup.Properties.Appearance.Font = new Font(StringTable.GetString2(-1716779505), 9f, FontStyle.Bold, GraphicsUnit.Point, 0);
         this.modeRadioGroup.Properties.Appearance.Options.UseBackColor = true;
         this.modeRadioGroup.Properties.Appearance.Options.UseFont = true;
         this.modeRadioGroup.Properties.BorderStyle = BorderStyles.NoBorder;
@@ -2310,7 +2310,7 @@ public sealed partial class EntryForm : XtraForm
         // 
         this.statusComboBox.Location = new Point(155, 72);
         this.statusComboBox.Name = StringTable.GetString2(-1716612968);
-        this.statusComboBox.Properties.Appearance.Font = new Font(StringTable.GetString2(-1716779505), 8.25f, FontStyle.Regular, GraphicsUnit.Point, (byte)0);
+        this.statusComboBox.Properties.Appearance.Font = new Font(StringTable.GetString2(-1716779505), 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
         this.statusComboBox.Properties.Appearance.Options.UseFont = true;
         this.statusComboBox.Properties.Buttons.AddRange(new EditorButton[] { new EditorButton(ButtonPredefines.Combo) });
         this.statusComboBox.Properties.TextEditStyle = TextEditStyles.DisableTextEditor;
@@ -2342,7 +2342,7 @@ public sealed partial class EntryForm : XtraForm
         // 
         this.unitComboBox.Location = new Point(155, 20);
         this.unitComboBox.Name = StringTable.GetString2(-1716613090);
-        this.unitComboBox.Properties.Appearance.Font = new Font(StringTable.GetString2(-1716779505), 8.25f, FontStyle.Regular, GraphicsUnit.Point, (byte)0);
+        this.unitComboBox.Properties.Appearance.Font = new Font(StringTable.GetString2(-1716779505), 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
         this.unitComboBox.Properties.Appearance.Options.UseFont = true;
         this.unitComboBox.Properties.Buttons.AddRange(new EditorButton[] { new EditorButton(ButtonPredefines.Combo) });
         this.unitComboBox.Properties.TextEditStyle = TextEditStyles.DisableTextEditor;
@@ -2352,7 +2352,7 @@ public sealed partial class EntryForm : XtraForm
         // 
         // unitComboLabel
         // 
-        this.unitComboLabel.Appearance.Font = new Font(StringTable.GetString2(-1716779505), 8.25f, FontStyle.Regular, GraphicsUnit.Point, (byte)0);
+        this.unitComboLabel.Appearance.Font = new Font(StringTable.GetString2(-1716779505), 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
         this.unitComboLabel.Appearance.TextOptions.HAlignment = HorzAlignment.Far;
         this.unitComboLabel.Appearance.TextOptions.WordWrap = WordWrap.Wrap;
         this.unitComboLabel.AutoSizeMode = LabelAutoSizeMode.None;

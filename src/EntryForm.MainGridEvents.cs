@@ -40,7 +40,7 @@ public sealed partial class EntryForm : XtraForm
         {
             // A missing row or cell throws here and is swallowed, so sourceFlag stays empty and
             // the checks below treat the row as having no flag yet.
-            sourceFlag = ((Object)mainGridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716737392))).ToString();
+            sourceFlag = mainGridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716737392)).ToString();
         }
         catch (Exception)
         {
@@ -49,7 +49,7 @@ public sealed partial class EntryForm : XtraForm
         // from the newly chosen item.
         if (e.Column.FieldName.Equals(StringTable.GetString2(-1716603617)))
         {
-            itemId = ((Object)e.Value).ToString();
+            itemId = e.Value.ToString();
 
             reference = itemInfo.GetReference();
             category = itemInfo.GetCategory();
@@ -102,8 +102,8 @@ public sealed partial class EntryForm : XtraForm
         {
             try
             {
-                itemId = ((Object)mainGridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716603617))).ToString();
-                category = ((Object)mainGridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716729448))).ToString();
+                itemId = mainGridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716603617)).ToString();
+                category = mainGridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716729448)).ToString();
                 // Math.Abs keeps quantities non-negative; typing -3 is stored as 3.
                 quantity = Math.Abs(Convert.ToDecimal(newValue));
                 // The unit price is recalculated from the row's current item and category, not
@@ -180,7 +180,7 @@ public sealed partial class EntryForm : XtraForm
         // another column focused don't reprice the row.
         if (focusedField.Equals(StringTable.GetString2(-1716729448)))
         {
-            category = ((Object)e.Value).ToString();
+            category = e.Value.ToString();
             // The new category can change the unit price, so the price cell and the totals are
             // refreshed.
             price = priceCalculator.rnk(itemId, category, Settings2.aigu, 1.0M);
@@ -199,7 +199,7 @@ public sealed partial class EntryForm : XtraForm
             // Only the first selected row is used. With no selection the index throws, rowHandle
             // stays -1, and the combo below is filled for an empty item code.
             rowHandle = mainGridView.GetSelectedRows()[0];
-            itemId = ((Object)this.mainGridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716603617))).ToString();
+            itemId = this.mainGridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716603617)).ToString();
         }
         catch (Exception)
         {
@@ -293,7 +293,7 @@ public sealed partial class EntryForm : XtraForm
             String resizedPath = string.Empty;
             // The chosen file is scaled with the size argument 300 before it is shown as the
             // thumbnail. The resized path is not used.
-            this.pictureEdit.Image = (Image)scaler.ResizeFile(fileDialog.FileName, 300, out resizedPath);
+            this.pictureEdit.Image = scaler.ResizeFile(fileDialog.FileName, 300, out resizedPath);
         }
 
         // The form is marked changed even when no file was picked.
