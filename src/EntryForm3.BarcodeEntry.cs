@@ -298,7 +298,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
             {
                 OptionPickerDialog picker = new OptionPickerDialog(itemCode);
 
-                if ((int)picker.ShowAndGetResult() == 0)
+                if (picker.ShowAndGetResult() == 0)
                 {
                     selectedOption = picker.GetSelectedValue();
 
@@ -669,7 +669,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
             {
                 OptionPickerDialog picker = new OptionPickerDialog(itemCode);
 
-                if ((int)picker.ShowAndGetResult() == 0)
+                if (picker.ShowAndGetResult() == 0)
                 {
                     selectedOption = picker.GetSelectedValue();
 

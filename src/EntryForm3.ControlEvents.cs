@@ -43,11 +43,11 @@ public sealed partial class EntryForm3 : XtraForm
 			// a due date of the 10th plus 30 days.
 			if (num.Equals(0))
 			{
-				this.documentDate = this.dateEdit.DateTime.AddDays((double)Settings2.DefaultDueDays);
+				this.documentDate = this.dateEdit.DateTime.AddDays(Settings2.DefaultDueDays);
 			}
 			else
 			{
-				this.documentDate = this.dateEdit.DateTime.AddDays((double)num);
+				this.documentDate = this.dateEdit.DateTime.AddDays(num);
 			}
 			// Prices are recalculated only in the matching refresh mode and only when the trimmed
 			// customer differs from the last one, so re-selecting the same customer keeps the

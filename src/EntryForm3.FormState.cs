@@ -78,15 +78,15 @@ public sealed partial class EntryForm3 : XtraForm
         this.baseEdit.EditValue = 0M;
         this.picturePreview.Image = null;
         this.userRole = string.Empty;
-        this.costAmount = (decimal)new decimal();
+        this.costAmount = new decimal();
         this.detailCode = string.Empty;
         this.detailGroup = string.Empty;
         this.detailRegion = string.Empty;
         this.detailZone = string.Empty;
-        this.baseAmountOne = (decimal)new decimal();
-        this.baseAmountTwo = (decimal)new decimal();
-        this.baseAmountThree = (decimal)new decimal();
-        this.balanceDue = (decimal)new decimal();
+        this.baseAmountOne = new decimal();
+        this.baseAmountTwo = new decimal();
+        this.baseAmountThree = new decimal();
+        this.balanceDue = new decimal();
         this.isSaved = false;
         this.pendingSearch = string.Empty;
         this.pendingFilter = StringTable.GetString2(-1716777903);
@@ -100,9 +100,9 @@ public sealed partial class EntryForm3 : XtraForm
         this.lastRowIndex = -1;
         this.pendingSeal = string.Empty;
         this.pendingMessage = string.Empty;
-        this.savedBaseAmount = (decimal)new decimal();
-        this.creditLimit = (decimal)new decimal();
-        this.minimumCharge = (decimal)new decimal();
+        this.savedBaseAmount = new decimal();
+        this.creditLimit = new decimal();
+        this.minimumCharge = new decimal();
         this.pendingLabel = string.Empty;
         this.isReadOnly = false;
         this.codeEdit5.EditValue = string.Empty;
@@ -115,20 +115,20 @@ public sealed partial class EntryForm3 : XtraForm
         this.pendingTitle = string.Empty;
         this.pendingDetail = string.Empty;
         this.memo = StringTable.GetString2(-1716772351);
-        this.standardCost = (decimal)new decimal();
-        this.handlingFee = (decimal)new decimal();
+        this.standardCost = new decimal();
+        this.handlingFee = new decimal();
         this.isBatchMode = Settings2.UseLegacyLayout;
         this.pendingReference2 = string.Empty;
         // pendingReference2 was just emptied, so the caption shows only the fixed prefix.
         this.ModeCaptionEdit.Text = StringTable.GetString2(-1717567023) + this.pendingReference2;
         this.ApplyDefaultMode();
-        this.roundingAmount = (decimal)new decimal();
-        this.componentAmount1 = (decimal)new decimal();
-        this.componentAmount2 = (decimal)new decimal();
-        this.componentAmount3 = (decimal)new decimal();
-        this.componentAmount4 = (decimal)new decimal();
-        this.componentAmount5 = (decimal)new decimal();
-        this.componentAmount6 = (decimal)new decimal();
+        this.roundingAmount = new decimal();
+        this.componentAmount1 = new decimal();
+        this.componentAmount2 = new decimal();
+        this.componentAmount3 = new decimal();
+        this.componentAmount4 = new decimal();
+        this.componentAmount5 = new decimal();
+        this.componentAmount6 = new decimal();
         this.partCode = string.Empty;
         this.partName = string.Empty;
         this.partGroup = string.Empty;
@@ -136,10 +136,10 @@ public sealed partial class EntryForm3 : XtraForm
         this.partUnit = string.Empty;
         this.partSource = string.Empty;
         this.selectedIndex = 0;
-        this.basePrice = (decimal)new decimal();
+        this.basePrice = new decimal();
         this.calculationBasis = StringTable.GetString2(-1716772351);
         this.fallbackText = string.Empty;
-        this.netPrice = (decimal)new decimal();
+        this.netPrice = new decimal();
         BeepPlayer.SetQuantityFormat(DataValidationHelpers.EmptyString);
         this.accountService.BindCategories(this.categoryCombo);
         this.accountService.BindLookup(this.customerLookUp, StringTable.GetString2(-1716759487));
@@ -157,7 +157,7 @@ public sealed partial class EntryForm3 : XtraForm
         this.sidePanel.Visible = Settings2.ShowSidePanel;
         // The due date is the entry date plus Settings2.DefaultDueDays. For example, the 1st plus
         // 30 days gives the 31st.
-        this.documentDate = this.dateEdit.DateTime.AddDays((double)Settings2.DefaultDueDays);
+        this.documentDate = this.dateEdit.DateTime.AddDays(Settings2.DefaultDueDays);
         // ToString below needs a non-null EditValue, so this relies on Settings2.NoteFirst not
         // being null. lastCustomer and ResolveStatus both use this default customer.
         this.customerLookUp.EditValue = Settings2.NoteFirst;
@@ -879,19 +879,19 @@ public sealed partial class EntryForm3 : XtraForm
         // it overrides every branch above.
         if (this.detailCode == string.Empty)
         {
-            this.baseAmountOne = (decimal)new decimal();
+            this.baseAmountOne = new decimal();
         }
         if (this.detailGroup == string.Empty)
         {
-            this.baseAmountTwo = (decimal)new decimal();
+            this.baseAmountTwo = new decimal();
         }
         if (this.detailRegion == string.Empty)
         {
-            this.baseAmountThree = (decimal)new decimal();
+            this.baseAmountThree = new decimal();
         }
         if (this.detailZone == string.Empty)
         {
-            this.balanceDue = (decimal)new decimal();
+            this.balanceDue = new decimal();
         }
     }
 }

@@ -29,10 +29,10 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
             MessageBox.Show(StringTable.GetString2(-1717549220), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             return;
         }
-        if (((Control)customerLookUp).Text.Trim().Equals(string.Empty))
+        if (customerLookUp.Text.Trim().Equals(string.Empty))
         {
             MessageBox.Show(StringTable.GetString2(-1717535378), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-            ((Control)customerLookUp).Focus();
+            customerLookUp.Focus();
             return;
         }
         // Any role other than emptyMarker may not save a document that is already in Edit or
@@ -46,13 +46,13 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
             }
         }
         ValueInputDialog2 dialog = new ValueInputDialog2();
-        dialog.SetFirstValue(((Control)referenceEdit).Text.Trim());
-        dialog.SetSecondValue(((Control)descriptionEdit2).Text);
+        dialog.SetFirstValue(referenceEdit.Text.Trim());
+        dialog.SetSecondValue(descriptionEdit2.Text);
         // The reference is shown in the dialog, but only the second value is written back to the
         // form.
         if (dialog.Prompt() == 1)
         {
-            ((BaseEdit)descriptionEdit2).EditValue = dialog.GetSecondValue();
+            descriptionEdit2.EditValue = dialog.GetSecondValue();
             string message = string.Empty;
             // Only a result of 0 counts as success. On success the form goes to View mode and is
             // cleared through the cancel handler.
@@ -74,7 +74,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
         {
             // Yes in New mode asks a second confirmation and saves the current document. Yes in
             // Edit mode continues without saving. No aborts.
-            DialogResult answer = MessageBox.Show(string.Format(StringTable.GetString2(-1717549373), ((BaseEdit)referenceEdit).EditValue), AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
+            DialogResult answer = MessageBox.Show(string.Format(StringTable.GetString2(-1717549373), referenceEdit.EditValue), AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
             if (answer == DialogResult.Yes)
             {
                 if (formMode == BeepPlayer.EditMode.New)
@@ -191,14 +191,14 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
         }
         // modeCombo, categoryCombo, rateEdit and customerLookUp must hold values. ToString on a
         // null EditValue throws here.
-        dialog = new PricingDialog(lineKey, itemCode, ((BaseEdit)modeCombo).EditValue.ToString());
+        dialog = new PricingDialog(lineKey, itemCode, modeCombo.EditValue.ToString());
         dialog.SetCategory(defaultOwner);
         dialog.SetStatus(defaultSource);
         dialog.SetDisplayName(itemName);
         dialog.SetActionMode(extraCode);
-        dialog.SetVariantId(((BaseEdit)categoryCombo).EditValue.ToString());
-        dialog.SetBaseAmount(System.Convert.ToDecimal(((BaseEdit)rateEdit).EditValue));
-        dialog.SetProductId(((BaseEdit)customerLookUp).EditValue.ToString());
+        dialog.SetVariantId(categoryCombo.EditValue.ToString());
+        dialog.SetBaseAmount(System.Convert.ToDecimal(rateEdit.EditValue));
+        dialog.SetProductId(customerLookUp.EditValue.ToString());
         dialog.SetSelectedType(unitCode);
         dialog.SetQuantity(quantity);
         dialog.SetRateOne(percent);
@@ -215,7 +215,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
         dialog.SetRateCode(chargeCode);
         dialog.SetExtraCharge(extra);
         // This dialog signals acceptance with 0, while the other dialogs in this form use 1.
-        if ((int)dialog.ShowAndGetResult() == 0)
+        if (dialog.ShowAndGetResult() == 0)
         {
             gridView.SetRowCellValue(rowHandle, StringTable.GetString2(-1716729448), dialog.GetSelectedType());
             gridView.SetRowCellValue(rowHandle, StringTable.GetString2(-1716760397), dialog.GetQuantity());
@@ -238,12 +238,12 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
         bool allowed = accessChecker.HasAccess(StringTable.GetString2(-1717565829), Bootstrapper.AccessLevel.Default, false);
         // With the first mode text, extraColumn is shown only to users with access and is placed
         // right after indexColumn. amountEdit is locked either way.
-        if (((Control)modeCombo).Text.Equals(StringTable.GetString2(-1716946377)))
+        if (modeCombo.Text.Equals(StringTable.GetString2(-1716946377)))
         {
             if (allowed)
             {
                 extraColumn.Visible = true;
-                ((Control)amountEdit).Enabled = false;
+                amountEdit.Enabled = false;
                 int index = indexColumn.VisibleIndex;
                 extraColumn.VisibleIndex = index + 1;
             }
@@ -255,23 +255,23 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
         }
         else
         {
-            if (((Control)modeCombo).Text.Equals(StringTable.GetString2(-1716536163)))
+            if (modeCombo.Text.Equals(StringTable.GetString2(-1716536163)))
             {
                 extraColumn.Visible = false;
-                ((Control)amountEdit).Enabled = true;
+                amountEdit.Enabled = true;
                 {
                     // With the second mode text, amountEdit is refilled either from the rate for
                     // codeEdit2, which also updates fallbackText, or from basePrice.
                     if (calculationBasis.Equals(StringTable.GetString2(-1716766763)))
-                        ((BaseEdit)amountEdit).EditValue = priceCalculator.GetRateByCode(((Control)codeEdit2).Text, out fallbackText);
-                    else 
-                        ((BaseEdit)amountEdit).EditValue = basePrice;
+                        amountEdit.EditValue = priceCalculator.GetRateByCode(codeEdit2.Text, out fallbackText);
+                    else
+                        amountEdit.EditValue = basePrice;
                 }
             }
             else
             {
                 extraColumn.Visible = false;
-                ((Control)amountEdit).Enabled = false;
+                amountEdit.Enabled = false;
             }
         }
         // On the history tab the extra column is always hidden, whatever the mode.
@@ -297,17 +297,17 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
         // authorizedBy is filled by the access check and passed on to the dialog as the approver.
         if (!accessChecker.HasAccess(StringTable.GetString2(-1717563341), Bootstrapper.AccessLevel.Default, true, out authorizedBy))
             return;
-        if (((Control)customerLookUp).Text.Trim().Equals(string.Empty))
+        if (customerLookUp.Text.Trim().Equals(string.Empty))
         {
             MessageBox.Show(StringTable.GetString2(-1717561672), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-            ((Control)customerLookUp).Focus();
+            customerLookUp.Focus();
             return;
         }
         // In CalcMode 2 an existing positive amount in amountEdit3 needs confirmation, because
         // accepting the dialog overwrites it.
         if (CommissionCalculator.CalcMode == 2)
         {
-            if (System.Convert.ToDecimal(((BaseEdit)amountEdit3).EditValue) > decimal.Zero)
+            if (System.Convert.ToDecimal(amountEdit3.EditValue) > decimal.Zero)
             {
                 if (MessageBox.Show(StringTable.GetString2(-1717563359), AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.No)
                     return;
@@ -325,11 +325,11 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
         {
             entry.SetTitle(StringTable.GetString2(-1717562468));
         }
-        entry.SetCustomerCode(((BaseEdit)customerLookUp).EditValue.ToString());
+        entry.SetCustomerCode(customerLookUp.EditValue.ToString());
         entry.SetLimitMode(CommissionCalculator.LimitMode);
         entry.SetLimitType(CommissionCalculator.LimitType);
         entry.SetAllowOverride(canOverride);
-        decimal currentLimit = priceCalculator.GetCreditLimit(((BaseEdit)customerLookUp).EditValue.ToString());
+        decimal currentLimit = priceCalculator.GetCreditLimit(customerLookUp.EditValue.ToString());
         entry.SetCurrentLimit(currentLimit);
         // The new limit starts at the current limit, so accepting without edits keeps the limit
         // unchanged.
@@ -338,12 +338,12 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
         {
             if (CommissionCalculator.CalcMode == 2)
             {
-                ((BaseEdit)amountEdit3).EditValue = entry.GetDepositAmount();
+                amountEdit3.EditValue = entry.GetDepositAmount();
             }
             // The returned reference is kept and shown in the caption, whichever CalcMode is
             // active.
             pendingReference2 = entry.GetReference();
-            ((Control)ModeCaptionEdit).Text = StringTable.GetString2(-1717567023) + pendingReference2;
+            ModeCaptionEdit.Text = StringTable.GetString2(-1717567023) + pendingReference2;
             UpdateReferenceState();
         }
     }
@@ -414,13 +414,13 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
                 rowNumber++;
                 // The key joins the code text, the current tick count and entryCounter. The
                 // counter keeps two lines added within the same tick distinct.
-                lineKey = StringTable.GetString2(-1716780676) + ((Control)codeEdit2).Text + StringTable.GetString2(-1716780676) + DateTime.Now.Ticks.ToString() + StringTable.GetString2(-1716780676) + entryCounter.ToString();
-                price = priceCalculator.GetItemPrice(itemCode, ((BaseEdit)customerLookUp).EditValue.ToString(), unitCode, quantity, ((Control)categoryCombo).Text, System.Convert.ToDecimal(((BaseEdit)rateEdit).EditValue));
+                lineKey = StringTable.GetString2(-1716780676) + codeEdit2.Text + StringTable.GetString2(-1716780676) + DateTime.Now.Ticks.ToString() + StringTable.GetString2(-1716780676) + entryCounter.ToString();
+                price = priceCalculator.GetItemPrice(itemCode, customerLookUp.EditValue.ToString(), unitCode, quantity, categoryCombo.Text, System.Convert.ToDecimal(rateEdit.EditValue));
                 // Math.Round defaults to round-half-to-even. With DecimalPlaces 2, 12.345 becomes
                 // 12.34 and 12.355 becomes 12.36.
                 price = System.Math.Round(price, Settings2.DecimalPlaces);
                 factor = priceCalculator.GetUnitFactor(itemCode, unitCode, decimal.One);
-                if (!priceCalculator.CheckStock(itemCode, quantity, unitCode, ((Control)statusCombo).Text, extraCode, formMode, priceIn))
+                if (!priceCalculator.CheckStock(itemCode, quantity, unitCode, statusCombo.Text, extraCode, formMode, priceIn))
                     return;
                 newRow = table.NewRow();
                 newRow[StringTable.GetString2(-1716777419)] = lineKey;
@@ -484,9 +484,9 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
                 }
                 // Stock is checked against the incoming quantity plus the quantity already on the
                 // line, so a merge cannot pass a check that the combined line would fail.
-                if (!priceCalculator.CheckStock(itemCode, quantity + BeepPlayer.ToDecimal2(existingRow[StringTable.GetString2(-1716760397)]), unitCode, ((Control)statusCombo).Text, extraCode, formMode, priceIn))
+                if (!priceCalculator.CheckStock(itemCode, quantity + BeepPlayer.ToDecimal2(existingRow[StringTable.GetString2(-1716760397)]), unitCode, statusCombo.Text, extraCode, formMode, priceIn))
                     return;
-                price = priceCalculator.GetItemPrice(itemCode, ((BaseEdit)customerLookUp).EditValue.ToString(), unitCode, quantity, ((Control)categoryCombo).Text, System.Convert.ToDecimal(((BaseEdit)rateEdit).EditValue));
+                price = priceCalculator.GetItemPrice(itemCode, customerLookUp.EditValue.ToString(), unitCode, quantity, categoryCombo.Text, System.Convert.ToDecimal(rateEdit.EditValue));
                 price = System.Math.Round(price, Settings2.DecimalPlaces);
                 // The merged line's quantity becomes the sum gathered from the matching gridTable
                 // rows, not the old quantity plus quantityIn.
@@ -565,7 +565,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
 
     private void EditAmount(object sender, System.EventArgs e)
     {
-        decimal amount = System.Convert.ToDecimal(((BaseEdit)amountEdit).EditValue);
+        decimal amount = System.Convert.ToDecimal(amountEdit.EditValue);
         AmountDialog dialog = new AmountDialog();
         // fallbackText carries the unit code between edits and is also refreshed in
         // UpdateColumnVisibility.
@@ -574,7 +574,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
         if (dialog.ShowAndGetResult() == 1)
         {
             fallbackText = dialog.GetUnitCode();
-            ((BaseEdit)amountEdit).EditValue = dialog.GetAmount();
+            amountEdit.EditValue = dialog.GetAmount();
             // This is called directly so that dependent values update as they do after a normal
             // edit.
             OnAmountChanged(null, null);
@@ -636,13 +636,13 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
                     return;
                 entryCounter++;
                 rowNumber++;
-                lineKey = StringTable.GetString2(-1716780676) + ((Control)codeEdit2).Text + StringTable.GetString2(-1716780676) + DateTime.Now.Ticks.ToString() + StringTable.GetString2(-1716780676) + entryCounter.ToString();
+                lineKey = StringTable.GetString2(-1716780676) + codeEdit2.Text + StringTable.GetString2(-1716780676) + DateTime.Now.Ticks.ToString() + StringTable.GetString2(-1716780676) + entryCounter.ToString();
                 // The caller's price is used as given. priceCalculator is not consulted in this
                 // path.
                 price = priceOverride;
                 price = System.Math.Round(price, Settings2.DecimalPlaces);
                 factor = priceCalculator.GetUnitFactor(itemCode, unitCode, decimal.One);
-                if (!priceCalculator.CheckStock(itemCode, quantity, unitCode, ((Control)statusCombo).Text, extraCode, formMode, priceIn))
+                if (!priceCalculator.CheckStock(itemCode, quantity, unitCode, statusCombo.Text, extraCode, formMode, priceIn))
                     return;
                 newRow = table.NewRow();
                 newRow[StringTable.GetString2(-1716777419)] = lineKey;
@@ -699,7 +699,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
                 {
                     existingRow[StringTable.GetString2(-1716737392)] = StringTable.GetString2(-1716734730);
                 }
-                if (!priceCalculator.CheckStock(itemCode, quantity + BeepPlayer.ToDecimal2(existingRow[StringTable.GetString2(-1716760397)]), unitCode, ((Control)statusCombo).Text, extraCode, formMode, priceIn))
+                if (!priceCalculator.CheckStock(itemCode, quantity + BeepPlayer.ToDecimal2(existingRow[StringTable.GetString2(-1716760397)]), unitCode, statusCombo.Text, extraCode, formMode, priceIn))
                     return;
                 price = priceOverride;
                 price = System.Math.Round(price, Settings2.DecimalPlaces);
@@ -746,7 +746,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
         // A blank selection means nothing was picked, so prices are not recalculated.
         if (!selection.Trim().Equals(string.Empty))
         {
-            ((BaseEdit)codeEdit5).EditValue = selection;
+            codeEdit5.EditValue = selection;
             RecalculatePrices();
         }
     }

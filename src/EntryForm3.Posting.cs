@@ -199,7 +199,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
         {
             // The reference field is read again for every row, so every line posts under its
             // current trimmed text, not under currentFile.
-            documentNumber = ((Control)referenceEdit).Text.Trim();
+            documentNumber = referenceEdit.Text.Trim();
             lineId = BeepPlayer.ToText(row[StringTable.GetString2(-1717147871)]);
             // Lines of the matching type get an entry code built from the document number plus the
             // item code, so two documents that share an item still get distinct codes. Other lines
@@ -211,9 +211,9 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
                 // second Post call below runs in every posting mode.
                 if (Settings2.PostingMode == Settings2.PostingKind.Automatic)
                 {
-                    priceCalculator.Post(lineId, entryCode, documentNumber, dateEdit.DateTime, defaultOwner, ((object)((BaseEdit)statusCombo).EditValue).ToString(), BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]), ref query);
+                    priceCalculator.Post(lineId, entryCode, documentNumber, dateEdit.DateTime, defaultOwner, statusCombo.EditValue.ToString(), BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]), ref query);
                 }
-                priceCalculator.Post(lineId, BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]), entryCode, BeepPlayer.ToText(row[StringTable.GetString2(-1717118314)]), (string)null, documentNumber, defaultOwner, StringTable.GetString2(-1716767603), ref query);
+                priceCalculator.Post(lineId, BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]), entryCode, BeepPlayer.ToText(row[StringTable.GetString2(-1717118314)]), null, documentNumber, defaultOwner, StringTable.GetString2(-1716767603), ref query);
             }
             else
             {
@@ -227,9 +227,9 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
                 entryCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716777419)]);
                 if (Settings2.PostingMode == Settings2.PostingKind.Automatic)
                 {
-                    priceCalculator.Post(lineId, entryCode, documentNumber, dateEdit.DateTime, defaultOwner, ((object)((BaseEdit)statusCombo).EditValue).ToString(), BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]), ref query);
+                    priceCalculator.Post(lineId, entryCode, documentNumber, dateEdit.DateTime, defaultOwner, statusCombo.EditValue.ToString(), BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]), ref query);
                 }
-                priceCalculator.Post(lineId, BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]), entryCode, BeepPlayer.ToText(row[StringTable.GetString2(-1717118314)]), (string)null, documentNumber, defaultOwner, StringTable.GetString2(-1716767603), ref query);
+                priceCalculator.Post(lineId, BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]), entryCode, BeepPlayer.ToText(row[StringTable.GetString2(-1717118314)]), null, documentNumber, defaultOwner, StringTable.GetString2(-1716767603), ref query);
             }
         }
         return 0;
@@ -283,7 +283,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
             amountColumn = StringTable.GetString2(-1716989481);
             accountColumn = StringTable.GetString2(-1716989513);
         }
-        documentNumber = ((Control)referenceEdit).Text.Trim();
+        documentNumber = referenceEdit.Text.Trim();
         // Two of the types read from a different base query, and only those types compute tax
         // below.
         if (entryType.Equals(StringTable.GetString2(-1716988324)) || entryType.Equals(StringTable.GetString2(-1716988399)))
@@ -312,7 +312,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
             {
                 // For cost-type entries the posted value comes from priceCalculator, not from the
                 // row amount. A cost of zero or less posts nothing.
-                cost = priceCalculator.Post(documentNumber, ((Control)categoryCombo).Text, Convert.ToDecimal(((BaseEdit)rateEdit).EditValue), account, entryType, ref query);
+                cost = priceCalculator.Post(documentNumber, categoryCombo.Text, Convert.ToDecimal(rateEdit.EditValue), account, entryType, ref query);
                 if (cost > 0M)
                 {
                     // The account is swapped for the status account when that setting is on, or
@@ -320,10 +320,10 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
                     // second cost type.
                     if (Settings2.UseStatusAccount && entryType.Equals(StringTable.GetString2(-1716777189)) || (defaultOwner.Equals(LocaleAliasTable.AliasGroup13Secondary) && entryType.Equals(StringTable.GetString2(-1716777189))))
                     {
-                        account = documentLoader.GetAccount(((object)((BaseEdit)statusCombo).EditValue).ToString());
+                        account = documentLoader.GetAccount(statusCombo.EditValue.ToString());
                     }
                     selectedIndex++;
-                    documentLoader.AppendEntry(account, cost, journalNumber, selectedIndex, documentNumber, StringTable.GetString2(-1716767587), entryDate, StringTable.GetString2(-1716778092), reference, Convert.ToString(((BaseEdit)codeEdit2).EditValue), Convert.ToString(((BaseEdit)categoryCombo).EditValue), Convert.ToDecimal(((BaseEdit)rateEdit).EditValue), LookupBinder.DefaultReportOptions, string.Empty, ref query);
+                    documentLoader.AppendEntry(account, cost, journalNumber, selectedIndex, documentNumber, StringTable.GetString2(-1716767587), entryDate, StringTable.GetString2(-1716778092), reference, Convert.ToString(codeEdit2.EditValue), Convert.ToString(categoryCombo.EditValue), Convert.ToDecimal(rateEdit.EditValue), LookupBinder.DefaultReportOptions, string.Empty, ref query);
                 }
                 // Only the first cost type adds into averageCost, which SaveDiscounts later
                 // subtracts from the base value. That makes AddLedgerEntry for this type a
@@ -335,9 +335,9 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
             }
             else if (amount > 0M)
             {
-                if (((Control)modeCombo).Text.Equals(StringTable.GetString2(-1716946377)))
+                if (modeCombo.Text.Equals(StringTable.GetString2(-1716946377)))
                 {
-                    discountPercent = Convert.ToDecimal(((BaseEdit)percentEdit).EditValue);
+                    discountPercent = Convert.ToDecimal(percentEdit.EditValue);
                     if (discountPercent > 0M)
                     {
                         // The discount is taken as a percentage of the amount and rounded to the
@@ -364,7 +364,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
                 // becomes 2.35, not banker's 2.34.
                 amount = Math.Round(amount, Settings2.DecimalPlaces, MidpointRounding.AwayFromZero);
                 selectedIndex++;
-                documentLoader.AppendEntry(account, amount, journalNumber, selectedIndex, documentNumber, StringTable.GetString2(-1716767587), entryDate, StringTable.GetString2(-1716778092), reference, Convert.ToString(((BaseEdit)codeEdit2).EditValue), Convert.ToString(((BaseEdit)categoryCombo).EditValue), Convert.ToDecimal(((BaseEdit)rateEdit).EditValue), LookupBinder.DefaultReportOptions, string.Empty, ref query);
+                documentLoader.AppendEntry(account, amount, journalNumber, selectedIndex, documentNumber, StringTable.GetString2(-1716767587), entryDate, StringTable.GetString2(-1716778092), reference, Convert.ToString(codeEdit2.EditValue), Convert.ToString(categoryCombo.EditValue), Convert.ToDecimal(rateEdit.EditValue), LookupBinder.DefaultReportOptions, string.Empty, ref query);
             }
         }
     }
@@ -385,7 +385,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
                 // 10/100 × 600 = 60. If averageCost exceeds the base, the charge is clamped to 0
                 // and never goes negative. averageCost has to be filled by AddLedgerEntry before this
                 // runs.
-                baseAmountOne = subtotalAmount / 100M * (Convert.ToDecimal(((BaseEdit)baseEdit).EditValue) - averageCost);
+                baseAmountOne = subtotalAmount / 100M * (Convert.ToDecimal(baseEdit.EditValue) - averageCost);
                 if (baseAmountOne < 0M)
                 {
                     baseAmountOne = 0M;
@@ -400,7 +400,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
         {
             if (hiddenRows == 1)
             {
-                baseAmountTwo = depositAmount / 100M * (Convert.ToDecimal(((BaseEdit)baseEdit).EditValue) - averageCost);
+                baseAmountTwo = depositAmount / 100M * (Convert.ToDecimal(baseEdit.EditValue) - averageCost);
                 if (baseAmountTwo < 0M)
                 {
                     baseAmountTwo = 0M;
@@ -415,7 +415,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
         {
             if (lineCount == 1)
             {
-                baseAmountThree = refundAmount / 100M * (Convert.ToDecimal(((BaseEdit)baseEdit).EditValue) - averageCost);
+                baseAmountThree = refundAmount / 100M * (Convert.ToDecimal(baseEdit.EditValue) - averageCost);
                 if (baseAmountThree < 0M)
                 {
                     baseAmountThree = 0M;
@@ -430,7 +430,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
         {
             if (errorCount == 1)
             {
-                balanceDue = adjustmentAmount / 100M * (Convert.ToDecimal(((BaseEdit)baseEdit).EditValue) - averageCost);
+                balanceDue = adjustmentAmount / 100M * (Convert.ToDecimal(baseEdit.EditValue) - averageCost);
                 if (balanceDue < 0M)
                 {
                     balanceDue = 0M;
@@ -441,7 +441,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
                 balanceDue = adjustmentAmount;
             }
         }
-        string documentNumber = ((Control)referenceEdit).Text.Trim();
+        string documentNumber = referenceEdit.Text.Trim();
         query.Start(QueryBuilder2.QueryMode.Update, StringTable.GetString2(-1716715332));
         query.SetField(StringTable.GetString2(-1717090918), baseAmountOne);
         query.SetField(StringTable.GetString2(-1717090932), baseAmountTwo);
@@ -462,7 +462,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
             pendingSearch = accountService.NextId(StringTable.GetString2(-1716714664), StringTable.GetString2(-1716721456));
             query.Start(QueryBuilder2.QueryMode.Insert, StringTable.GetString2(-1716714664));
             query.SetField(StringTable.GetString2(-1716721456), pendingSearch);
-            query.SetField(StringTable.GetString2(-1717563594), ((BaseEdit)customerLookUp).EditValue);
+            query.SetField(StringTable.GetString2(-1717563594), customerLookUp.EditValue);
             query.SetField(StringTable.GetString2(-1716607868), pendingFrom);
             query.SetField(StringTable.GetString2(-1716607881), pendingTo);
             query.SetField(StringTable.GetString2(-1716607878), pendingPeriod);
@@ -511,7 +511,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
         else
         {
             query.Start(QueryBuilder2.QueryMode.Update, StringTable.GetString2(-1716714664));
-            query.SetField(StringTable.GetString2(-1717563594), ((BaseEdit)customerLookUp).EditValue);
+            query.SetField(StringTable.GetString2(-1717563594), customerLookUp.EditValue);
             query.SetField(StringTable.GetString2(-1716607868), pendingFrom);
             query.SetField(StringTable.GetString2(-1716607881), pendingTo);
             query.SetField(StringTable.GetString2(-1716607878), pendingPeriod);
@@ -672,42 +672,42 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
         }
         if (table != null && table.Rows.Count > 0)
         {
-            ((BaseEdit)referenceEdit).EditValue = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1716777434)]);
-            ((BaseEdit)codeEdit2).EditValue = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1716760337)]);
+            referenceEdit.EditValue = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1716777434)]);
+            codeEdit2.EditValue = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1716760337)]);
             userRole = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1716776633)]);
             lineReference = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717064565)]);
             createdAt = Convert.ToDateTime(BeepPlayer.ToDateObject(table.Rows[0][StringTable.GetString2(-1716756087)]));
-            ((BaseEdit)statusCombo).EditValue = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717064565)]);
+            statusCombo.EditValue = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717064565)]);
             // A document whose role equals emptyMarker shows today's date instead of its stored
             // date.
             if (userRole.Equals(emptyMarker))
             {
-                ((BaseEdit)dateEdit).EditValue = DateTime.Now;
+                dateEdit.EditValue = DateTime.Now;
             }
             else
             {
-                ((BaseEdit)dateEdit).EditValue = BeepPlayer.ToDateObject(table.Rows[0][StringTable.GetString2(-1716756087)]);
+                dateEdit.EditValue = BeepPlayer.ToDateObject(table.Rows[0][StringTable.GetString2(-1716756087)]);
             }
-            ((BaseEdit)customerLookUp).EditValue = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1716760423)]);
+            customerLookUp.EditValue = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1716760423)]);
             detailKeyOne = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717054115)]);
             detailKeyTwo = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717567434)]);
             detailKeyThree = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717567451)]);
             detailKeyFour = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717567468)]);
-            ((BaseEdit)locationLookup).EditValue = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717054115)]);
+            locationLookup.EditValue = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717054115)]);
             detailCode = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717054115)]);
             detailGroup = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717567434)]);
             detailRegion = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717567451)]);
             detailZone = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717567468)]);
-            ((BaseEdit)categoryCombo).EditValue = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1716777607)]);
-            ((BaseEdit)rateEdit).EditValue = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1716760370)]);
-            ((BaseEdit)descriptionEdit2).EditValue = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1716756119)]);
-            ((BaseEdit)baseEdit).EditValue = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1716746545)]);
-            ((BaseEdit)percentEdit).EditValue = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717077305)]);
-            ((BaseEdit)modeCombo).EditValue = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1716553848)]);
-            ((BaseEdit)notesField).EditValue = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1716697616)]);
-            ((BaseEdit)amountEdit2).EditValue = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717060469)]);
-            ((BaseEdit)amountEdit2).EditValue = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717060469)]);
-            ((BaseEdit)extraEdit).EditValue = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717060453)]);
+            categoryCombo.EditValue = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1716777607)]);
+            rateEdit.EditValue = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1716760370)]);
+            descriptionEdit2.EditValue = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1716756119)]);
+            baseEdit.EditValue = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1716746545)]);
+            percentEdit.EditValue = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717077305)]);
+            modeCombo.EditValue = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1716553848)]);
+            notesField.EditValue = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1716697616)]);
+            amountEdit2.EditValue = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717060469)]);
+            amountEdit2.EditValue = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717060469)]);
+            extraEdit.EditValue = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717060453)]);
             baseAmountOne = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717566712)]);
             baseAmountTwo = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717566726)]);
             baseAmountThree = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717566740)]);
@@ -754,17 +754,17 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
                 cancelPrompt = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717090896)]);
             }
             fallbackText = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1716606390)]);
-            ((BaseEdit)amountEdit).EditValue = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1716816828)]);
+            amountEdit.EditValue = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1716816828)]);
             netPrice = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1716816828)]);
             pendingReference2 = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717566784)]);
-            ((Control)ModeCaptionEdit).Text = StringTable.GetString2(-1717567023) + pendingReference2;
-            ((BaseEdit)memoField).EditValue = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717565142)]);
-            lastCustomer = ((object)((BaseEdit)customerLookUp).EditValue).ToString();
-            ((BaseEdit)codeEdit5).EditValue = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1716524861)]);
+            ModeCaptionEdit.Text = StringTable.GetString2(-1717567023) + pendingReference2;
+            memoField.EditValue = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717565142)]);
+            lastCustomer = customerLookUp.EditValue.ToString();
+            codeEdit5.EditValue = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1716524861)]);
             memo = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1716903977)]);
             standardCost = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1716903942)]);
             remarkText = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717077493)]);
-            ((BaseEdit)noteCombo).EditValue = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717554691)]);
+            noteCombo.EditValue = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717554691)]);
             noteText = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717554691)]);
             // A null or non-date value throws on the cast to DateTime. The exception is swallowed,
             // and documentDate keeps its previous value.
@@ -795,16 +795,16 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
             // document's key values cannot change under its payments.
             if (paidAmount + returnedAmount > 0M)
             {
-                ((RepositoryItem)customerLookUp.Properties).ReadOnly = true;
-                ((RepositoryItem)codeEdit4.Properties).ReadOnly = true;
-                ((Control)addButton).Enabled = false;
-                ((RepositoryItem)categoryCombo.Properties).ReadOnly = true;
-                ((RepositoryItem)rateEdit.Properties).ReadOnly = true;
-                ((Control)exportAllButton).Enabled = false;
+                customerLookUp.Properties.ReadOnly = true;
+                codeEdit4.Properties.ReadOnly = true;
+                addButton.Enabled = false;
+                categoryCombo.Properties.ReadOnly = true;
+                rateEdit.Properties.ReadOnly = true;
+                exportAllButton.Enabled = false;
             }
             // Null arguments run the selection handler once, so the state that depends on the
             // selection matches the loaded rows.
-            OnSelectionChanged((object)null, (DevExpress.Data.SelectionChangedEventArgs)null);
+            OnSelectionChanged(null, null);
             if (isCopy == false)
             {
                 UpdateRateEnabled();
