@@ -231,7 +231,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
             
             decimal pchqty = (qty * junit);
           
-            ItemEditorForm barcodesales = new ItemEditorForm(ItemID, unit, (string)null, this.documentNumber, pchqty, this.currencyCode,
+            ItemEditorForm barcodesales = new ItemEditorForm(ItemID, unit, null, this.documentNumber, pchqty, this.currencyCode,
                 store, 
                 this.detailRows, this.chargeTable);
 

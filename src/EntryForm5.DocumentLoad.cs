@@ -169,7 +169,7 @@ public sealed partial class EntryForm5
 
             // Called with null arguments to sync selection-dependent state after the grid is
             // rebound.
-            this.OnSelectionChanged((object) null, (DevExpress.Data.SelectionChangedEventArgs) null);
+            this.OnSelectionChanged(null, null);
             this.UpdateDiscountEnabled();
         }
 
@@ -500,7 +500,7 @@ public sealed partial class EntryForm5
         }
 
         this.CalculateSummary();
-        this.OnPercentEditChanged((object) null, (EventArgs) null);
+        this.OnPercentEditChanged(null, null);
     }
 
     private void UpdateDiscountEnabled()
@@ -601,6 +601,6 @@ public sealed partial class EntryForm5
         }
 
         this.CalculateSummary();
-        this.OnPercentEditChanged((object) null, (EventArgs) null);
+        this.OnPercentEditChanged(null, null);
     }
 }

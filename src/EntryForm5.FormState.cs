@@ -128,7 +128,7 @@ public sealed partial class EntryForm5 : XtraForm
 		previousKey = paymentTypeCombo.Text;
 		lastSavedAt = documentDate.DateTime;
 		tabPanel.Visible = Settings2.ShowTabPanel;
-		entryTime = documentDate.DateTime.AddDays((double)Settings2.DueDays);
+		entryTime = documentDate.DateTime.AddDays(Settings2.DueDays);
 		// This overrides the empty value set earlier, and lastError copies the same text. If
 		// NoteFirst were null, ToString would throw here.
 		customerLookUp.EditValue = Settings2.NoteFirst;

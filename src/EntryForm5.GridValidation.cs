@@ -57,7 +57,7 @@ public sealed partial class EntryForm5 : XtraForm {
             isDirty = true;
             OptionPickerDialog optionPicker = new OptionPickerDialog(sItemCode);
             optionPicker.SetSelectedValue(sOption);
-            if((int)optionPicker.ShowAndGetResult() == 0) {
+            if(optionPicker.ShowAndGetResult() == 0) {
                 if(optionPicker.GetSelectedValue().Equals(string.Empty)) {
                     dPrice = calculator.rni(sItemCode, customerLookUp.EditValue.ToString(), sUnit, dQuantity, typeComboBox.Text, Convert.ToDecimal(rateEdit.EditValue));
                 } else {
@@ -74,7 +74,7 @@ public sealed partial class EntryForm5 : XtraForm {
                 dQuantity = Math.Floor(dQuantity);
                 if(isAddingRow) {
                     Decimal dLineTotal = dUnitPrice * dQuantity;
-                    ItemEditorForm itemEditor = new ItemEditorForm(sItemCode, sLineKey, (String)null, documentNumber, dLineTotal, currencyCode, sBatch, detailRows, chargeTable);
+                    ItemEditorForm itemEditor = new ItemEditorForm(sItemCode, sLineKey, null, documentNumber, dLineTotal, currencyCode, sBatch, detailRows, chargeTable);
                     itemEditor.abcy(paymentTypeCombo.Text);
                     itemEditor.ShowDialog();
                 }

@@ -459,10 +459,10 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm {
         // A credit-days value of 0 falls back to Settings2.DefaultDueDays. For example, a document
         // dated on day 1 with 30 default days gets a due date on day 31.
         if (creditDays.Equals(0)) {
-            entryTime = documentDate.DateTime.AddDays((double)Settings2.DefaultDueDays);
+            entryTime = documentDate.DateTime.AddDays(Settings2.DefaultDueDays);
         }
         else {
-            entryTime = documentDate.DateTime.AddDays((double)creditDays);
+            entryTime = documentDate.DateTime.AddDays(creditDays);
         }
         ApplyCategory(customerLookUp.EditValue.ToString().Trim());
         ResetPaymentMode();
@@ -485,7 +485,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm {
         ResetPaymentMode();
     }
     private void OnClearFilterClick(object sender, System.EventArgs e) {
-        LoadSummaryRows((string) null);
+        LoadSummaryRows(null);
         ResetPaymentMode();
     }
     private void OnFormKeyDown(object sender, System.Windows.Forms.KeyEventArgs e) {

@@ -536,7 +536,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
         dialog.SetRateCode(discountNote);
         // Result 0 accepts the edit. Only then are the values written back to the row, and the
         // data is refreshed so that the totals and display update.
-        if ((int)dialog.ShowAndGetResult() == 0)
+        if (dialog.ShowAndGetResult() == 0)
         {
             gridView.SetRowCellValue(rowHandle, StringTable.GetString2(-1716729448), dialog.GetSelectedType());
             gridView.SetRowCellValue(rowHandle, StringTable.GetString2(-1716760397), dialog.GetQuantity());
