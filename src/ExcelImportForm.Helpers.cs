@@ -67,7 +67,7 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
         ReferenceCache cache = new ReferenceCache(SharedState.CurrentSession.CreateConnection());
         cache.ReloadCodes();
 
-        MessageBox.Show((IWin32Window)this, StringTable.GetString2(-1716599685), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+        MessageBox.Show(this, StringTable.GetString2(-1716599685), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
     }
 
     /// <summary>
@@ -95,7 +95,7 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
         {
         }
 
-        MessageBox.Show((IWin32Window)this, StringTable.GetString2(-1716982758), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+        MessageBox.Show(this, StringTable.GetString2(-1716982758), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
     }
 
     /// <summary>
@@ -134,24 +134,24 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
         DateTime periodStart = GetPeriodStart();
         // Only a count of exactly one skips the insert. In that case message is set to empty and
         // nothing is written.
-        if (database.CountMatches(StringTable.GetString2(-1717014444), StringTable.GetString2(-1716777434), (object)recordKey) == 1)
+        if (database.CountMatches(StringTable.GetString2(-1717014444), StringTable.GetString2(-1716777434), recordKey) == 1)
         {
             message = error;
             return;
         }
 
         database.PrepareCommand(PostgresAccess.ConnectionPhase.Insert, StringTable.GetString2(-1717014444));
-        database.SetField(StringTable.GetString2(-1716777434), (object)recordKey);
-        database.SetField(StringTable.GetString2(-1716760337), (object)Settings2.ActiveScope);
-        database.SetField(StringTable.GetString2(-1716777607), (object)Settings2.OwnerCode);
-        database.SetField(StringTable.GetString2(-1716760370), (object)1);
-        database.SetField(StringTable.GetString2(-1716756087), (object)periodStart);
+        database.SetField(StringTable.GetString2(-1716777434), recordKey);
+        database.SetField(StringTable.GetString2(-1716760337), Settings2.ActiveScope);
+        database.SetField(StringTable.GetString2(-1716777607), Settings2.OwnerCode);
+        database.SetField(StringTable.GetString2(-1716760370), 1);
+        database.SetField(StringTable.GetString2(-1716756087), periodStart);
         // Both date fields receive the same period start.
-        database.SetField(StringTable.GetString2(-1717011176), (object)periodStart);
-        database.SetField(StringTable.GetString2(-1716776633), (object)defaultAccount);
-        database.SetField(StringTable.GetString2(-1716760410), (object)Bootstrapper.LookupKeyA);
-        database.SetField(StringTable.GetString2(-1716776118), (object)DateTime.Now);
-        database.SetField(StringTable.GetString2(-1716980179), (object)configStore.GetValue(StringTable.GetString2(-1716754301)));
+        database.SetField(StringTable.GetString2(-1717011176), periodStart);
+        database.SetField(StringTable.GetString2(-1716776633), defaultAccount);
+        database.SetField(StringTable.GetString2(-1716760410), Bootstrapper.LookupKeyA);
+        database.SetField(StringTable.GetString2(-1716776118), DateTime.Now);
+        database.SetField(StringTable.GetString2(-1716980179), configStore.GetValue(StringTable.GetString2(-1716754301)));
         // Only DataException is caught here. Any other exception from Save propagates to the
         // caller.
         try
@@ -179,8 +179,8 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
         }
         PostgresAccess access = new PostgresAccess(SharedState.CurrentSession);
         access.PrepareCommand(PostgresAccess.ConnectionPhase.Insert, StringTable.GetString2(-1716708560));
-        access.SetField(StringTable.GetString2(-1716708561), (object)fileName);
-        access.SetField(StringTable.GetString2(-1716629445), (object)StringTable.GetString2(-1716629458));
+        access.SetField(StringTable.GetString2(-1716708561), fileName);
+        access.SetField(StringTable.GetString2(-1716629445), StringTable.GetString2(-1716629458));
         try
         {
             access.Save();
@@ -209,7 +209,7 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
         string empty = string.Empty;
         empty = StringTable.GetString2(-1716990546);
         access.SetCommand(empty);
-        access.AddParameter(StringTable.GetString2(-1716780076), (object)sourceName);
+        access.AddParameter(StringTable.GetString2(-1716780076), sourceName);
         try
         {
             access.Execute();
@@ -222,7 +222,7 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
 
         empty = StringTable.GetString2(-1716990657);
         access.SetCommand(empty);
-        access.AddParameter(StringTable.GetString2(-1716780076), (object)sourceName);
+        access.AddParameter(StringTable.GetString2(-1716780076), sourceName);
         try
         {
             access.ExecuteCount();
@@ -243,7 +243,7 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
         PostgresAccess access = new PostgresAccess(SharedState.CurrentSession);
         empty = StringTable.GetString2(-1716761718);
         access.SetCommand(empty);
-        access.AddParameter(StringTable.GetString2(-1716780076), (object)sourceName);
+        access.AddParameter(StringTable.GetString2(-1716780076), sourceName);
         try
         {
             access.Execute();
@@ -258,7 +258,7 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
         // as well as passed as a parameter.
         empty = StringTable.GetString2(-1716761837) + (sourceName ?? string.Empty).Replace("'", "''") + StringTable.GetString2(-1716542614);
         access.SetCommand(empty);
-        access.AddParameter(StringTable.GetString2(-1716780076), (object)sourceName);
+        access.AddParameter(StringTable.GetString2(-1716780076), sourceName);
         try
         {
             // The audit entry is written only when the count query returns zero.
@@ -290,8 +290,8 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
 
         PostgresAccess access = new PostgresAccess(SharedState.CurrentSession);
         access.PrepareCommand(PostgresAccess.ConnectionPhase.Insert, StringTable.GetString2(-1716710439));
-        access.SetField(StringTable.GetString2(-1716764765), (object)value);
-        access.SetField(StringTable.GetString2(-1716561859), (object)value);
+        access.SetField(StringTable.GetString2(-1716764765), value);
+        access.SetField(StringTable.GetString2(-1716561859), value);
         try
         {
             access.Save();
@@ -318,8 +318,8 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
 
         PostgresAccess access = new PostgresAccess(SharedState.CurrentSession);
         access.PrepareCommand(PostgresAccess.ConnectionPhase.Insert, StringTable.GetString2(-1716710419));
-        access.SetField(StringTable.GetString2(-1716729209), (object)value);
-        access.SetField(StringTable.GetString2(-1716541143), (object)value);
+        access.SetField(StringTable.GetString2(-1716729209), value);
+        access.SetField(StringTable.GetString2(-1716541143), value);
         try
         {
             access.Save();
@@ -346,8 +346,8 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
 
         PostgresAccess access = new PostgresAccess(SharedState.CurrentSession);
         access.PrepareCommand(PostgresAccess.ConnectionPhase.Insert, StringTable.GetString2(-1716710475));
-        access.SetField(StringTable.GetString2(-1716729196), (object)value);
-        access.SetField(StringTable.GetString2(-1716543595), (object)value);
+        access.SetField(StringTable.GetString2(-1716729196), value);
+        access.SetField(StringTable.GetString2(-1716543595), value);
         try
         {
             access.Save();
@@ -374,10 +374,10 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
 
         PostgresAccess access = new PostgresAccess(SharedState.CurrentSession);
         access.PrepareCommand(PostgresAccess.ConnectionPhase.Insert, StringTable.GetString2(-1716714607));
-        access.SetField(StringTable.GetString2(-1716708578), (object)value);
-        access.SetField(StringTable.GetString2(-1716755260), (object)StringTable.GetString2(-1716758612));
-        access.SetField(StringTable.GetString2(-1716733415), (object)text);
-        access.SetField(StringTable.GetString2(-1716777607), (object)Settings2.OwnerCode);
+        access.SetField(StringTable.GetString2(-1716708578), value);
+        access.SetField(StringTable.GetString2(-1716755260), StringTable.GetString2(-1716758612));
+        access.SetField(StringTable.GetString2(-1716733415), text);
+        access.SetField(StringTable.GetString2(-1716777607), Settings2.OwnerCode);
         try
         {
             access.Save();
@@ -433,8 +433,8 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
         bool result = false;
         database = new PostgresAccess(SharedState.CurrentSession);
         database.SetCommand(sqlstmt);
-        database.AddParameter(StringTable.GetString2(-1716724850), (object)firstValue);
-        database.AddParameter(StringTable.GetString2(-1716584852), (object)secondValue);
+        database.AddParameter(StringTable.GetString2(-1716724850), firstValue);
+        database.AddParameter(StringTable.GetString2(-1716584852), secondValue);
         dt = null;
         if (database.FillTable(StringTable.GetString2(-1716766459), ref dt, true) > 0)
         {

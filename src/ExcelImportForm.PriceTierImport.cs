@@ -31,7 +31,7 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
         ISheet sheet;
         double processed = 0, percent, failureCount = 0;
 
-        sheet = scanner.GetSheet(((Control)sheetCombo).Text.Trim());
+        sheet = scanner.GetSheet(sheetCombo.Text.Trim());
         // LastRowNum is zero-based, so adding 1 gives the row count. For example, LastRowNum 9
         // means rows 0..9, so rowCount is 10.
         double rowCount = sheet.LastRowNum + 1;

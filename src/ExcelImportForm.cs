@@ -289,7 +289,7 @@ public sealed partial class ExcelImportForm : XtraForm
 		ISheet sheet = this.scanner.GetSheet(sheetName);
 		// LastRowNum is zero-based, so adding 1 gives the row count; the progress percent is
 		// worked out against this count, the header rows included.
-		rowCount = (double)(sheet.LastRowNum + 1);
+		rowCount = sheet.LastRowNum + 1;
 		string format = StringTable.GetString2(-1716726319);
 		format = sheet.GetRow(0).GetCell(1).StringCellValue;
 		int firstRow = 1;

@@ -48,7 +48,7 @@ internal sealed class ExcelWriter
         {
             if (workbookX != null)
             {
-                ((NPOI.POIXMLDocument)workbookX).Close();
+                workbookX.Close();
             }
             workbookX = null;
         }

@@ -101,7 +101,7 @@ internal sealed class ExportRunner2
         // Each step reports in two ways. noErr above zero adds one to errCount, and a non-empty
         // text is appended to errors. A step can therefore add text without counting as an error,
         // and only errCount decides whether the documents are marked.
-        currentText = mprs.ExecuteWithStatus(Settings2.ActiveScope, ((DevExpress.XtraEditors.BaseEdit)((TransferForm)adminScreen).sourceCombo).EditValue.ToString(), out noErr);
+        currentText = mprs.ExecuteWithStatus(Settings2.ActiveScope, ((TransferForm)adminScreen).sourceCombo.EditValue.ToString(), out noErr);
         if (noErr > 0)
             errCount++;
         if (!currentText.Equals(string.Empty))

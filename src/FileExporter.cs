@@ -22,24 +22,24 @@ internal sealed partial class FileExporter
 		state.resultText = string.Empty;
 		state.statusText = string.Empty;
 		state.stepIndex = 0;
-		((Control)this.form).Invoke(new FileExporter.UiAction(state.ShowStart));
+        form.Invoke(new FileExporter.UiAction(state.ShowStart));
 		string issues = string.Empty;
 		DiagnosticChecker checker = new DiagnosticChecker(this.connectionHelper);
 		if (checker.Evaluate(this.filePath) != 0)
 		{
 			state.resultText = StringTable.GetString2(-1717103751);
-			((Control)this.form).Invoke(new FileExporter.UiAction(state.ShowFinish));
+            form.Invoke(new FileExporter.UiAction(state.ShowFinish));
 			return;
 		}
 		if (checker.CollectPathIssues(out issues) != 0)
 		{
 			state.resultText = StringTable.GetString2(-1717103806) + issues;
-			((Control)this.form).Invoke(new FileExporter.UiAction(state.ShowFinish));
+            form.Invoke(new FileExporter.UiAction(state.ShowFinish));
 			this.session.fui();
 			return;
 		}
 		state.statusText = StringTable.GetString2(-1717082772);
-		((Control)this.form).Invoke(new FileExporter.UiAction(state.ShowStatus));
+        form.Invoke(new FileExporter.UiAction(state.ShowStatus));
 		DatabaseQueries queries = new DatabaseQueries(this.connectionHelper, this.session);
 		int status;
 		state.statusText = queries.ExecuteWithStatus(Settings2.ActiveScope, ((TransferForm2)this.form).sourceCombo.EditValue.ToString(), out status);
@@ -48,7 +48,7 @@ internal sealed partial class FileExporter
 		{
 			failures++;
 		}
-		((Control)this.form).Invoke(new FileExporter.UiAction(state.ShowStep));
+        form.Invoke(new FileExporter.UiAction(state.ShowStep));
 		foreach (string file in state.files)
 		{
 			state.statusText = queries.RunKeyedQueryAlt(file, out status);
@@ -56,7 +56,7 @@ internal sealed partial class FileExporter
 			{
 				failures++;
 			}
-			((Control)this.form).Invoke(state.uiStep ?? (state.uiStep = new FileExporter.UiAction(state.ShowStep)));
+            form.Invoke(state.uiStep ?? (state.uiStep = new FileExporter.UiAction(state.ShowStep)));
 		}
 		if (failures == 0)
 		{
@@ -86,14 +86,14 @@ internal sealed partial class FileExporter
 			database.OpenConnection();
 			database.UpdateValue(StringTable.GetString2(-1717082878), this.filePath);
 			database.CloseConnection();
-			((Control)this.form).Invoke(new FileExporter.UiAction(state.ShowSaved));
+            form.Invoke(new FileExporter.UiAction(state.ShowSaved));
 		}
 		else
 		{
 			state.resultText = StringTable.GetString2(-1717082883);
 			File.Delete(this.filePath);
 		}
-		((Control)this.form).Invoke(new FileExporter.UiAction(state.ShowFinish));
+        form.Invoke(new FileExporter.UiAction(state.ShowFinish));
 		this.session.fui();
 		this.session = null;
 	}
@@ -107,37 +107,37 @@ internal sealed partial class FileExporter
 		int status = 0;
 		int failures = 0;
 		state.stepIndex = 0;
-		((Control)this.form).Invoke(new FileExporter.UiAction(state.ShowStart));
+        form.Invoke(new FileExporter.UiAction(state.ShowStart));
 		string issues = string.Empty;
 		DiagnosticChecker checker = new DiagnosticChecker(this.connectionHelper);
 		if (checker.Evaluate(this.filePath) != 0)
 		{
 			state.resultText = StringTable.GetString2(-1717103751);
-			((Control)this.form).Invoke(new FileExporter.UiAction(state.ShowFinish));
+            form.Invoke(new FileExporter.UiAction(state.ShowFinish));
 			return;
 		}
 		if (checker.CollectPathIssues(out issues) != 0)
 		{
 			state.resultText = StringTable.GetString2(-1717103806) + issues;
-			((Control)this.form).Invoke(new FileExporter.UiAction(state.ShowFinish));
+            form.Invoke(new FileExporter.UiAction(state.ShowFinish));
 			this.session.fui();
 			return;
 		}
 		state.statusText = StringTable.GetString2(-1717082772);
-		((Control)this.form).Invoke(new FileExporter.UiAction(state.ShowStatus));
+        form.Invoke(new FileExporter.UiAction(state.ShowStatus));
 		DatabaseQueries queries = new DatabaseQueries(this.connectionHelper, this.session);
 		state.statusText = queries.ExecuteWithStatus(Settings2.ActiveScope, ((TransferForm2)this.form).sourceCombo.EditValue.ToString(), out status);
 		if (status > 0)
 		{
 			failures++;
 		}
-		((Control)this.form).Invoke(new FileExporter.UiAction(state.ShowStep));
+        form.Invoke(new FileExporter.UiAction(state.ShowStep));
 		state.statusText = queries.RunKeyedQueryAlt(fileName, out status);
 		if (status > 0)
 		{
 			failures++;
 		}
-		((Control)this.form).Invoke(new FileExporter.UiAction(state.ShowStep));
+        form.Invoke(new FileExporter.UiAction(state.ShowStep));
 		if (failures == 0)
 		{
 			state.resultText = StringTable.GetString2(-1717082919);
@@ -153,14 +153,14 @@ internal sealed partial class FileExporter
 			database.OpenConnection();
 			database.UpdateValue(StringTable.GetString2(-1717082878), this.filePath);
 			database.CloseConnection();
-			((Control)this.form).Invoke(new FileExporter.UiAction(state.ShowSaved));
+            form.Invoke(new FileExporter.UiAction(state.ShowSaved));
 		}
 		else
 		{
 			state.resultText = StringTable.GetString2(-1717082969);
 			File.Delete(this.filePath);
 		}
-		((Control)this.form).Invoke(new FileExporter.UiAction(state.ShowFinish));
+        form.Invoke(new FileExporter.UiAction(state.ShowFinish));
 		this.session.fui();
 		this.session = null;
 	}
