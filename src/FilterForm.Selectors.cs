@@ -129,7 +129,7 @@ public sealed partial class FilterForm : DevExpress.XtraEditors.XtraForm
         // selectors with their labels that the dialog does not otherwise use.
         HiddenLabelTwo.Visible = false;
         HiddenLabelOne.Visible = false;
-        ((System.Windows.Forms.Control)ParameterLookUp93).Visible = false;
-        ((System.Windows.Forms.Control)ParameterLookUp92).Visible = false;
+        ParameterLookUp93.Visible = false;
+        ParameterLookUp92.Visible = false;
     }
 }

@@ -28,7 +28,7 @@ internal sealed class HostScanner
             HostFoundHandler comb;
             comb = (HostFoundHandler)System.Delegate.Combine(tmp, handler);
             current = System.Threading.Interlocked.CompareExchange(ref this.hostFound, comb, tmp);
-        } while ((object)current != (object)tmp);
+        } while (current != (object)tmp);
     }
 
     public void RemoveHostFound(HostFoundHandler handler)
@@ -41,7 +41,7 @@ internal sealed class HostScanner
             HostFoundHandler rem;
             rem = (HostFoundHandler)System.Delegate.Remove(tmp, handler);
             current = System.Threading.Interlocked.CompareExchange(ref this.hostFound, rem, tmp);
-        } while ((object)current != (object)tmp);
+        } while (current != (object)tmp);
     }
 
     public void ScanSubnet()

@@ -300,7 +300,7 @@ public sealed class ImportForm : DevExpress.XtraEditors.XtraForm
 		ISheet sheet = this.workbook.GetSheet(sheetName);
 		// LastRowNum is zero-based, so a sheet whose last row index is 9 gives 10 rows. The same
 		// count is the denominator for progress in both phases.
-		totalRows = (double)(sheet.LastRowNum + 1);
+		totalRows = sheet.LastRowNum + 1;
 		int startRow = 0;
 		// With the box unchecked, row 0 is treated as a header and skipped. Processed then never
 		// reaches the row total in the first phase.

@@ -182,7 +182,7 @@ public sealed class ImportForm2 : XtraForm
         // LastRowNum is zero-based, so adding 1 gives the row count. For a sheet with rows 0 to
         // 99, totalRows is 100. Any value assigned to totalRows earlier is always overwritten
         // here.
-        totalRows = (double)sheet.LastRowNum + 1.0;
+        totalRows = sheet.LastRowNum + 1.0;
         int startRow;
         if (this.fromFirstRowCheck.Checked)
         {

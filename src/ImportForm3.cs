@@ -237,7 +237,7 @@ public sealed class ImportForm3 : DevExpress.XtraEditors.XtraForm
                 Mensaje_Log += Objeto_Importacion.GetStatusMessage();
                 if (this.InvokeRequired)
                 {
-                    Invoke((WorkerCallback)Delegado_Thread_Error);
+                    Invoke(Delegado_Thread_Error);
                 }
                 return;
             }
@@ -302,7 +302,7 @@ public sealed class ImportForm3 : DevExpress.XtraEditors.XtraForm
                     // marshalled to the UI thread here.
                     if (this.InvokeRequired)
                     {
-                        Invoke((WorkerCallback)Delegado_Thread_Error);
+                        Invoke(Delegado_Thread_Error);
                     }
                     return;
                 }
@@ -351,7 +351,7 @@ public sealed class ImportForm3 : DevExpress.XtraEditors.XtraForm
 
             if (this.InvokeRequired)
             {
-                Invoke((WorkerCallback)Delegado_Thread_Concluido);
+                Invoke(Delegado_Thread_Concluido);
             }
         }
     }
