@@ -318,7 +318,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
             this.lblPajakPersen.Visible = false;
         }
 
-        ((MemoEdit)commentEdit).BackColor = this.BackColor;
+        commentEdit.BackColor = this.BackColor;
         commentEdit.BorderStyle = BorderStyles.NoBorder;
 
         // Theme is reapplied on every load, including each refresh.

@@ -228,7 +228,7 @@ public sealed class InvoiceEntryForm : XtraForm
 		_lookupService.FillSelectableCombo(cboCurrency, true);
 		CreateDetailTables();
 		CreateCandidateTable();
-		LoadCandidates((string) null);
+		LoadCandidates(null);
 		txtKind.EditValue = string.Empty;
 		txtItemType.EditValue = string.Empty;
 		txtItemName.EditValue = string.Empty;
@@ -1281,7 +1281,7 @@ public sealed class InvoiceEntryForm : XtraForm
 		if (difference < 0m)
 		{
 			converted = _priceCalculator.rni(code, unit, Math.Abs(difference));
-			ItemEditorForm itemForm = new ItemEditorForm(code, extra, (string) null, BuildReferenceNumber(), converted, _moduleCode, status, _minusDetails, _candidateDetails);
+			ItemEditorForm itemForm = new ItemEditorForm(code, extra, null, BuildReferenceNumber(), converted, _moduleCode, status, _minusDetails, _candidateDetails);
 			if (status.Equals(StringTable.GetString2(-1716734090)))
 			{
 				if (matches.Equals(false))
@@ -1357,7 +1357,7 @@ public sealed class InvoiceEntryForm : XtraForm
 	{
 		
 		RefreshItem(false);
-		LoadCandidates((string) null);
+		LoadCandidates(null);
 		MarkChanged();
 	}
 	

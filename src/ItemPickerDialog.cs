@@ -62,7 +62,7 @@ public sealed class ItemPickerDialog : DevExpress.XtraEditors.XtraForm {
             return;
         }
         rowCount = table.Rows.Count;
-        grid.DataSource = (object)table;
+        grid.DataSource = table;
         table = null;
     }
     private void OkButton_Click(object sender, System.EventArgs e) {
@@ -71,8 +71,8 @@ public sealed class ItemPickerDialog : DevExpress.XtraEditors.XtraForm {
         try {
             // With no rows or no selection, indexing the selection throws, and the catch turns
             // that into a message instead of closing.
-            rowHandle = ((DevExpress.XtraGrid.Views.Base.ColumnView)gridView).GetSelectedRows()[0];
-            key = ((object)((DevExpress.XtraGrid.Views.Base.ColumnView)gridView).GetRowCellValue(rowHandle, StringTable.GetString2(-1716773040))).ToString();
+            rowHandle = gridView.GetSelectedRows()[0];
+            key = gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716773040)).ToString();
         }
         catch (System.Exception ) {
             System.Windows.Forms.MessageBox.Show(StringTable.GetString2(-1716755775), AppInfo.abnd, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
@@ -115,47 +115,47 @@ public sealed class ItemPickerDialog : DevExpress.XtraEditors.XtraForm {
         base.SuspendLayout();
 
 
-			((DevExpress.XtraEditors.BaseButton)(cancelButton)).DialogResult = 
+        cancelButton.DialogResult = 
           System.Windows.Forms.DialogResult.Cancel;
 			cancelButton.Image = 
           ((System.Drawing.Image)(resources.GetObject(StringTable.GetString2(-1716776445))));
-			((System.Windows.Forms.Control)(cancelButton)).Location = 
+        cancelButton.Location = 
           new System.Drawing.Point(302, 172);
-			((System.Windows.Forms.Control)(cancelButton)).Name = 
+        cancelButton.Name = 
           StringTable.GetString2(-1716765406);
-			((System.Windows.Forms.Control)(cancelButton)).Size = 
+        cancelButton.Size = 
           new System.Drawing.Size(72, 24);
-			((System.Windows.Forms.Control)(cancelButton)).TabIndex = 2;
-			((System.Windows.Forms.Control)(cancelButton)).Text = 
+        cancelButton.TabIndex = 2;
+        cancelButton.Text = 
           StringTable.GetString2(-1716773378);
-			((System.Windows.Forms.Control)(cancelButton)).Click += 
+        cancelButton.Click += 
           new System.EventHandler(CancelButton_Click);
 			okButton.Image = 
           ((System.Drawing.Image)(resources.GetObject(StringTable.GetString2(-1716739335))));
-			((System.Windows.Forms.Control)(okButton)).Location = 
+        okButton.Location = 
           new System.Drawing.Point(224, 172);
-			((System.Windows.Forms.Control)(okButton)).Name = 
+        okButton.Name = 
           StringTable.GetString2(-1716739369);
-			((System.Windows.Forms.Control)(okButton)).Size = 
+        okButton.Size = 
           new System.Drawing.Size(72, 24);
-			((System.Windows.Forms.Control)(okButton)).TabIndex = 1;
-			((System.Windows.Forms.Control)(okButton)).Text = 
+        okButton.TabIndex = 1;
+        okButton.Text = 
           StringTable.GetString2(-1716739365);
-			((System.Windows.Forms.Control)(okButton)).Click += 
+        okButton.Click += 
           new System.EventHandler(OkButton_Click);
-            ((System.Windows.Forms.Control)(grid)).Location = new System.Drawing.Point(8, 8);
+        grid.Location = new System.Drawing.Point(8, 8);
             grid.MainView = gridView;
-            ((System.Windows.Forms.Control)(grid)).Name = StringTable.GetString2(-1716756042);
-            ((System.Windows.Forms.Control)(grid)).Size = new System.Drawing.Size(364, 158);
-            ((System.Windows.Forms.Control)(grid)).TabIndex = 0;
+        grid.Name = StringTable.GetString2(-1716756042);
+        grid.Size = new System.Drawing.Size(364, 158);
+        grid.TabIndex = 0;
             grid.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
             gridView});
 
 
-            ((DevExpress.XtraGrid.Views.Base.ColumnView)(gridView)).Columns.AddRange(
+        gridView.Columns.AddRange(
             new DevExpress.XtraGrid.Columns.GridColumn[] {keyColumn, secondColumn, thirdColumn, lastColumn});
-            ((DevExpress.XtraGrid.Views.Base.BaseView)(gridView)).GridControl = grid;
-            ((DevExpress.XtraGrid.Views.Base.BaseView)(gridView)).Name = StringTable.GetString2(-1716756039);
+        gridView.GridControl = grid;
+        gridView.Name = StringTable.GetString2(-1716756039);
             gridView.OptionsView.ShowGroupPanel = false;
             gridView.PopupMenuShowing += new DevExpress.XtraGrid.Views.Grid.
             PopupMenuShowingEventHandler(GridView_PopupMenuShowing);
@@ -168,7 +168,7 @@ public sealed class ItemPickerDialog : DevExpress.XtraEditors.XtraForm {
             keyColumn.OptionsColumn.ReadOnly = true;
             keyColumn.OptionsFilter.AllowAutoFilter = false;
             keyColumn.OptionsFilter.AllowFilter = false;
-            ((DevExpress.XtraGrid.GridSummaryItemCollection)(keyColumn.Summary)).AddRange(
+        keyColumn.Summary.AddRange(
             new DevExpress.XtraGrid.GridSummaryItem[] {new DevExpress.XtraGrid.GridColumnSummaryItem(
             DevExpress.Data.SummaryItemType.Count, StringTable.GetString2(-1716776633), string.Empty)
             });

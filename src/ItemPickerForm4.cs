@@ -302,19 +302,19 @@ public sealed class ItemPickerForm4 : DevExpress.XtraEditors.XtraForm
     private void isiParameter(PostgresAccess con)
     {
         string cari = StringTable.GetString2(-1716738338) + this.txtSearch.Text + StringTable.GetString2(-1716738338);
-        con.AddParameter(StringTable.GetString2(-1716536575), (object)dataMaster);
-        con.AddParameter(StringTable.GetString2(-1716777611), (object)cari);
-        con.AddParameter(StringTable.GetString2(-1716738397), (object)cari);
-        con.AddParameter(StringTable.GetString2(-1716607399), (object)cari);
-        con.AddParameter(StringTable.GetString2(-1716607413), (object)cari);
-        con.AddParameter(StringTable.GetString2(-1716548061), (object)cari);
-        con.AddParameter(StringTable.GetString2(-1716548077), (object)cari);
-        con.AddParameter(StringTable.GetString2(-1716548091), (object)cari);
-        con.AddParameter(StringTable.GetString2(-1716607425), (object)cari);
-        con.AddParameter(StringTable.GetString2(-1716549130), (object)cari);
-        con.AddParameter(StringTable.GetString2(-1716607401), (object)cari);
-        con.AddParameter(StringTable.GetString2(-1716549125), (object)cari);
-        con.AddParameter(StringTable.GetString2(-1716738362), (object)cari);
+        con.AddParameter(StringTable.GetString2(-1716536575), dataMaster);
+        con.AddParameter(StringTable.GetString2(-1716777611), cari);
+        con.AddParameter(StringTable.GetString2(-1716738397), cari);
+        con.AddParameter(StringTable.GetString2(-1716607399), cari);
+        con.AddParameter(StringTable.GetString2(-1716607413), cari);
+        con.AddParameter(StringTable.GetString2(-1716548061), cari);
+        con.AddParameter(StringTable.GetString2(-1716548077), cari);
+        con.AddParameter(StringTable.GetString2(-1716548091), cari);
+        con.AddParameter(StringTable.GetString2(-1716607425), cari);
+        con.AddParameter(StringTable.GetString2(-1716549130), cari);
+        con.AddParameter(StringTable.GetString2(-1716607401), cari);
+        con.AddParameter(StringTable.GetString2(-1716549125), cari);
+        con.AddParameter(StringTable.GetString2(-1716738362), cari);
     }
 
     /// <summary>
@@ -649,7 +649,7 @@ public sealed class ItemPickerForm4 : DevExpress.XtraEditors.XtraForm
         {
             PostgresAccess cConn = new PostgresAccess(SharedState.CurrentSession);
             cConn.Prepare(PostgresAccess.ConnectionPhase.Delete, StringTable.GetString2(-1716714607));
-            cConn.AddCondition(StringTable.GetString2(-1716776763), StringTable.GetString2(-1716768230), (object)_id, string.Empty);
+            cConn.AddCondition(StringTable.GetString2(-1716776763), StringTable.GetString2(-1716768230), _id, string.Empty);
             if (cConn.Execute() == 0)
             {
                 EmptyMarker.WriteLog(EmptyMarker.AuditAction2.Delete, _id, StringTable.GetString2(-1716549254), EmptyMarker.AuditSeverity.Warning, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetClientAddress(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProductName, Application.ProductVersion, _user);
