@@ -779,7 +779,7 @@ public sealed class LedgerEntryForm : XtraForm
 						this.transactionRepository.BuildTypedDetailCommand(document, kind, discount, payment, ref query);
 					}
 					progress++;
-					BeepPlayer.ReportProgress((decimal)dataTable.Rows.Count, progress, 20, 80);
+					BeepPlayer.ReportProgress(dataTable.Rows.Count, progress, 20, 80);
 				}
 			}
 			// The header journal line carries the full total and discount total against the
@@ -980,7 +980,7 @@ public sealed class LedgerEntryForm : XtraForm
 						query2.AddFilter(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), storedId, string.Empty);
 						query2.EndCommand();
 						progress++;
-						BeepPlayer.ReportProgress((decimal)dataTable.Rows.Count, progress, 20, 20);
+						BeepPlayer.ReportProgress(dataTable.Rows.Count, progress, 20, 20);
 					}
 				}
 			}
@@ -1102,7 +1102,7 @@ public sealed class LedgerEntryForm : XtraForm
 						this.lookupBinder.PostJournalEntry(number, entryDate, account, discount, payment, description, Convert.ToString(this.txtBranch.EditValue), LookupBinder.DefaultReportOptions, StringTable.GetString2(-1716767571), paymentType, ref query2, ref journalLine2);
 					}
 					progress++;
-					BeepPlayer.ReportProgress((decimal)dataTable.Rows.Count, progress, 20, 80);
+					BeepPlayer.ReportProgress(dataTable.Rows.Count, progress, 20, 80);
 				}
 			}
 			// The closing header line continues the same counter after all row lines.

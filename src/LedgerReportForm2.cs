@@ -31,7 +31,7 @@ public sealed partial class LedgerReportForm2 : DevExpress.XtraEditors.XtraForm
 		// "Semua Bulan" is added after the month list. GetData matches this exact text to switch
 		// to whole-year mode.
 		txtBulan.Properties.Items.Add("Semua Bulan");
-		txtTahun.Value = (decimal)DateTime.Today.Year;
+		txtTahun.Value = DateTime.Today.Year;
 
 		lookupService.FillComboWithEnable(cmbAccountNo, true);
 		// Query_Laporan adds the account filter only when this exact text is not selected.

@@ -46,7 +46,7 @@ internal sealed partial class ListBinder
 			if (!column.IsNull("character_maximum_length"))
 				type += "(" + Convert.ToString(column["character_maximum_length"]) + ")";
 			else if (type.Equals("numeric") && !column.IsNull("numeric_precision"))
-				type += "(" + Convert.ToString(column["numeric_precision"]) + "," + Convert.ToString(column.IsNull("numeric_scale") ? (object)0 : column["numeric_scale"]) + ")";
+				type += "(" + Convert.ToString(column["numeric_precision"]) + "," + Convert.ToString(column.IsNull("numeric_scale") ? 0 : column["numeric_scale"]) + ")";
 			string definition = Convert.ToString(column["column_name"]) + " " + type;
 			if (Convert.ToString(column["is_nullable"]).Equals("NO"))
 				definition += " not null";
