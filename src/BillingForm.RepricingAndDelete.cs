@@ -196,8 +196,7 @@ public sealed partial class BillingForm : XtraForm
         // The progress bar is reset before the detail step. A result of 2 from that step aborts
         // the delete.
         BeepPlayer.SetProgress(0);
-        TransactionRepository repository = this.dialogHelper;
-        if (repository.LoadAndShowDetails(proid, content) == 2)
+        if (this.dialogHelper.LoadAndShowDetails(proid, content) == 2)
         {
             return;
         }
@@ -417,8 +416,7 @@ public sealed partial class BillingForm : XtraForm
         }
         if ((this.editMode == BeepPlayer.EditMode.Open) || (this.editMode == BeepPlayer.EditMode.Edit))
         {
-            string text = string.Format(StringTable.GetString2(-1716757242), this.codeEdit.EditValue);
-            MessageBox.Show(text, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Question);
+            MessageBox.Show(string.Format(StringTable.GetString2(-1716757242), this.codeEdit.EditValue), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Question);
         }
         else
         {
@@ -468,8 +466,7 @@ public sealed partial class BillingForm : XtraForm
             }
             if ((this.accountCode.Trim().ToUpper() != StringTable.GetString2(-1716760269)) && (this.calculator.GetRowState(plutype, code, proname2, this.defaultGroup) == 2))
             {
-                string text3 = string.Format(StringTable.GetString2(-1717075723), code);
-                MessageBox.Show(text3, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show(string.Format(StringTable.GetString2(-1717075723), code), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
             else if (MessageBox.Show(string.Format(StringTable.GetString2(-1716734122), code), AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {

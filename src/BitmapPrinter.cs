@@ -34,8 +34,7 @@ internal sealed class BitmapPrinter
         {
             return null;
         }
-        FlagState byte1 = this.FileToMonoBits(imgPath);
-        return EncodeToPrintText(byte1);
+        return EncodeToPrintText(this.FileToMonoBits(imgPath));
     }
 
     /// <summary>
@@ -49,8 +48,7 @@ internal sealed class BitmapPrinter
         {
             return null;
         }
-        FlagState byte1 = this.BitmapToMonoBits(img);
-        return EncodeToPrintText( byte1);
+        return EncodeToPrintText(this.BitmapToMonoBits(img));
     }
 
     /// <summary>
