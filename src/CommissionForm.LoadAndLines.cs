@@ -165,8 +165,7 @@ public sealed partial class CommissionForm : XtraForm
             // used as it stands.
             if (BeepPlayer.ToNullableBoolean(dataTable.Rows[0][StringTable.GetString2(-1717090874)]).HasValue)
             {
-                string str = BeepPlayer.ToBoolean(dataTable.Rows[0][StringTable.GetString2(-1717090874)]).ToString();
-                this.displayMode = str.ToLower();
+                this.displayMode = BeepPlayer.ToBoolean(dataTable.Rows[0][StringTable.GetString2(-1717090874)]).ToString().ToLower();
             }
             else
             {

@@ -573,8 +573,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
                 {
                     // When the boolean column holds a value, it takes priority over the text
                     // column and is stored as "true" or "false" in lower case.
-                    string flag = BeepPlayer.ToBool2(table.Rows[0][StringTable.GetString2(-1717090874)]).ToString();
-                    this.calculationMethod = flag.ToLower();
+                    this.calculationMethod = BeepPlayer.ToBool2(table.Rows[0][StringTable.GetString2(-1717090874)]).ToString().ToLower();
                 }
                 else
                 {

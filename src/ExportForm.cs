@@ -226,8 +226,7 @@ public sealed class ExportForm : XtraForm
 			return;
 		}
 		comboReport.Properties.Items.Clear();
-		string[] array = files;
-		foreach (string file in array)
+		foreach (string file in files)
 		{
 			string reportName = Path.GetFileNameWithoutExtension(file);
 			comboReport.Properties.Items.Add(reportName);
