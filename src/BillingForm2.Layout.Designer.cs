@@ -1151,7 +1151,7 @@ public sealed partial class BillingForm2 : XtraForm
             shippingLabel.Size = new System.Drawing.Size(35, 13);
             shippingLabel.TabIndex = 82;
             shippingLabel.Text = StringTable.GetString2(-1716817440);
-            cancelButton.ImageLocation = (DevExpress.XtraEditors.ImageLocation)1;
+            cancelButton.ImageLocation = DevExpress.XtraEditors.ImageLocation.TopCenter;
             cancelButton.Location = new System.Drawing.Point(522, 34);
             cancelButton.Name = StringTable.GetString2(-1716705342);
             cancelButton.Size = new System.Drawing.Size(127, 23);
