@@ -104,7 +104,7 @@ sealed class ByteValue2 : TreeNode
             // The pointer is read as a 32-bit int before narrowing. On a 64-bit process a value
             // beyond the int range makes ToInt32 throw.
             case 0:
-                SetValue((byte)((IntPtr)((IntPtrValue)value).GetValue()).ToInt32());
+                SetValue((byte)((IntPtrValue)value).GetValue().ToInt32());
                 break;
             case 20:
                 SetValue((byte)((NuintValue)value).Value().ToUInt32());
@@ -437,7 +437,7 @@ public sealed class ProgressDialog2 : DevExpress.XtraEditors.XtraForm
         InitializeComponent();
         database = new PostgresAccess(SharedState.ConnectionString);
         lookupService = new LookupService(SharedState.ConnectionString);
-        ((DevExpress.XtraEditors.BaseEdit) progressBar).EditValue = 0;
+        progressBar.EditValue = 0;
     }
 
     /// <summary>
@@ -445,7 +445,7 @@ public sealed class ProgressDialog2 : DevExpress.XtraEditors.XtraForm
     /// </summary>
     public void SetProgressValue(int value)
     {
-        ((DevExpress.XtraEditors.BaseEdit) progressBar).EditValue = value;
+        progressBar.EditValue = value;
     }
 
     public void SetProgressMaximum(int value)
@@ -479,8 +479,8 @@ public sealed class ProgressDialog2 : DevExpress.XtraEditors.XtraForm
     public void AddLogMessage(string value)
     {
         logList.Items.Add(value);
-        ((DevExpress.XtraEditors.BaseListBoxControl) logList).SetSelected(logList.Items.Count - 1, true);
-        ((DevExpress.XtraEditors.BaseListBoxControl) logList).MakeItemVisible(logList.Items.Count - 1);
+        logList.SetSelected(logList.Items.Count - 1, true);
+        logList.MakeItemVisible(logList.Items.Count - 1);
     }
 
     private void ProgressDialog2_Load(object sender, EventArgs e)
@@ -496,8 +496,8 @@ public sealed class ProgressDialog2 : DevExpress.XtraEditors.XtraForm
     {
         if (Settings2.CurrentModeKind == Settings2.ModeKind.Client || Settings2.CurrentModeKind == Settings2.ModeKind.None)
         {
-            ((Control) titleLabel).Text = StringTable.GetString2(-1717061867);
-            ((Control) noteLabel).Text = StringTable.GetString2(-1717061894);
+            titleLabel.Text = StringTable.GetString2(-1717061867);
+            noteLabel.Text = StringTable.GetString2(-1717061894);
             updateButton.Image = iResLib.Properties.Resources.transfer_item_balik;
         }
     }
@@ -595,153 +595,153 @@ public sealed class ProgressDialog2 : DevExpress.XtraEditors.XtraForm
         statusLabel = new DevExpress.XtraEditors.LabelControl();
         closeButton = new DevExpress.XtraEditors.SimpleButton();
         ((System.ComponentModel.ISupportInitialize) tabControl).BeginInit();
-        ((Control) tabControl).SuspendLayout();
-        ((Control) startPage).SuspendLayout();
-        ((Control) confirmPage).SuspendLayout();
-        ((Control) progressPage).SuspendLayout();
+        tabControl.SuspendLayout();
+        startPage.SuspendLayout();
+        confirmPage.SuspendLayout();
+        progressPage.SuspendLayout();
         ((System.ComponentModel.ISupportInitialize) logList).BeginInit();
         ((System.ComponentModel.ISupportInitialize) progressBar.Properties).BeginInit();
         SuspendLayout();
-        ((Control) tabControl).Anchor =
+        tabControl.Anchor =
             ((AnchorStyles)
              (((AnchorStyles.Top | AnchorStyles.Bottom) | AnchorStyles.Left) | AnchorStyles.Right));
         tabControl.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
         tabControl.HeaderLocation = DevExpress.XtraTab.TabHeaderLocation.Left;
-        ((Control) tabControl).Location = new System.Drawing.Point(12, 12);
-        ((Control) tabControl).Name = StringTable.GetString2(-1717066315);
+        tabControl.Location = new System.Drawing.Point(12, 12);
+        tabControl.Name = StringTable.GetString2(-1717066315);
         tabControl.SelectedTabPage = startPage;
         tabControl.ShowTabHeader = DevExpress.Utils.DefaultBoolean.True;
-        ((Control) tabControl).Size = new System.Drawing.Size(649, 341);
-        ((Control) tabControl).TabIndex = 0;
+        tabControl.Size = new System.Drawing.Size(649, 341);
+        tabControl.TabIndex = 0;
         tabControl.TabPages.AddRange(new DevExpress.XtraTab.XtraTabPage[] {startPage, confirmPage, progressPage});
-        ((Control) startPage).Controls.Add(noteLabel);
-        ((Control) startPage).Controls.Add(titleLabel);
-        ((Control) startPage).Controls.Add(updateButton);
-        ((Control) startPage).Name = StringTable.GetString2(-1717066310);
+        startPage.Controls.Add(noteLabel);
+        startPage.Controls.Add(titleLabel);
+        startPage.Controls.Add(updateButton);
+        startPage.Name = StringTable.GetString2(-1717066310);
         startPage.Size = new System.Drawing.Size(647, 316);
-        ((Control) startPage).Text = StringTable.GetString2(-1717066322);
-        ((Control) noteLabel).Anchor = AnchorStyles.None;
-        ((DevExpress.Utils.AppearanceObject) noteLabel.Appearance).Font =
+        startPage.Text = StringTable.GetString2(-1717066322);
+        noteLabel.Anchor = AnchorStyles.None;
+        noteLabel.Appearance.Font =
             new System.Drawing.Font(StringTable.GetString2(-1716779505), 9F, System.Drawing.FontStyle.Regular,
                                     System.Drawing.GraphicsUnit.Point, ((byte) (0)));
-        ((DevExpress.Utils.AppearanceObject) noteLabel.Appearance).TextOptions.HAlignment =
+        noteLabel.Appearance.TextOptions.HAlignment =
             DevExpress.Utils.HorzAlignment.Center;
-        ((DevExpress.Utils.AppearanceObject) noteLabel.Appearance).TextOptions.VAlignment =
+        noteLabel.Appearance.TextOptions.VAlignment =
             DevExpress.Utils.VertAlignment.Top;
-        ((DevExpress.Utils.AppearanceObject) noteLabel.Appearance).TextOptions.WordWrap = DevExpress.Utils.WordWrap.Wrap;
+        noteLabel.Appearance.TextOptions.WordWrap = DevExpress.Utils.WordWrap.Wrap;
         noteLabel.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.Vertical;
-        ((Control) noteLabel).Location = new System.Drawing.Point(52, 181);
-        ((Control) noteLabel).Name = StringTable.GetString2(-1717066352);
-        ((Control) noteLabel).Size = new System.Drawing.Size(540, 86);
-        ((Control) noteLabel).TabIndex = 2;
-        ((Control) noteLabel).Text = StringTable.GetString2(-1717066364);
-        ((Control) titleLabel).Anchor = AnchorStyles.None;
-        ((DevExpress.Utils.AppearanceObject) titleLabel.Appearance).Font =
+        noteLabel.Location = new System.Drawing.Point(52, 181);
+        noteLabel.Name = StringTable.GetString2(-1717066352);
+        noteLabel.Size = new System.Drawing.Size(540, 86);
+        noteLabel.TabIndex = 2;
+        noteLabel.Text = StringTable.GetString2(-1717066364);
+        titleLabel.Anchor = AnchorStyles.None;
+        titleLabel.Appearance.Font =
             new System.Drawing.Font(StringTable.GetString2(-1716779505), 11.25F, System.Drawing.FontStyle.Bold,
                                      System.Drawing.GraphicsUnit.Point, ((byte) (0)));
-        ((DevExpress.Utils.AppearanceObject) titleLabel.Appearance).TextOptions.HAlignment =
+        titleLabel.Appearance.TextOptions.HAlignment =
             DevExpress.Utils.HorzAlignment.Center;
-        ((DevExpress.Utils.AppearanceObject) titleLabel.Appearance).TextOptions.WordWrap = DevExpress.Utils.WordWrap.Wrap;
+        titleLabel.Appearance.TextOptions.WordWrap = DevExpress.Utils.WordWrap.Wrap;
         titleLabel.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.Vertical;
-        ((Control) titleLabel).Location = new System.Drawing.Point(52, 15);
-        ((Control) titleLabel).Name = StringTable.GetString2(-1716716882);
-        ((Control) titleLabel).Size = new System.Drawing.Size(540, 37);
-        ((Control) titleLabel).TabIndex = 1;
-        ((Control) titleLabel).Text = StringTable.GetString2(-1717066380);
-        ((Control) updateButton).Anchor = AnchorStyles.None;
+        titleLabel.Location = new System.Drawing.Point(52, 15);
+        titleLabel.Name = StringTable.GetString2(-1716716882);
+        titleLabel.Size = new System.Drawing.Size(540, 37);
+        titleLabel.TabIndex = 1;
+        titleLabel.Text = StringTable.GetString2(-1717066380);
+        updateButton.Anchor = AnchorStyles.None;
         updateButton.Image = (System.Drawing.Image) (resources.GetObject(StringTable.GetString2(-1717065943)));
         updateButton.ImageLocation = DevExpress.XtraEditors.ImageLocation.TopCenter;
-        ((Control) updateButton).Location = new System.Drawing.Point(194, 58);
-        ((Control) updateButton).Name = StringTable.GetString2(-1717066376);
-        ((Control) updateButton).Size = new System.Drawing.Size(243, 106);
-        ((Control) updateButton).TabIndex = 0;
-        ((Control) updateButton).Click += new EventHandler(updateButton_Click);
-        ((Control) confirmPage).Controls.Add(confirmButton);
-        ((Control) confirmPage).Name = StringTable.GetString2(-1717066388);
+        updateButton.Location = new System.Drawing.Point(194, 58);
+        updateButton.Name = StringTable.GetString2(-1717066376);
+        updateButton.Size = new System.Drawing.Size(243, 106);
+        updateButton.TabIndex = 0;
+        updateButton.Click += new EventHandler(updateButton_Click);
+        confirmPage.Controls.Add(confirmButton);
+        confirmPage.Name = StringTable.GetString2(-1717066388);
         confirmPage.Size = new System.Drawing.Size(647, 316);
         confirmPage.Text = StringTable.GetString2(-1717066416);
-        ((Control) confirmButton).Anchor = AnchorStyles.None;
-        ((DevExpress.XtraEditors.BaseStyleControl) confirmButton).Appearance.Font =
+        confirmButton.Anchor = AnchorStyles.None;
+        confirmButton.Appearance.Font =
             new System.Drawing.Font(StringTable.GetString2(-1716779505), 9F, System.Drawing.FontStyle.Bold,
                                     System.Drawing.GraphicsUnit.Point, ((byte) (0)));
-        ((DevExpress.XtraEditors.BaseStyleControl) confirmButton).Appearance.Options.UseFont = true;
+        confirmButton.Appearance.Options.UseFont = true;
         confirmButton.Image = (System.Drawing.Image) (resources.GetObject(StringTable.GetString2(-1716597700)));
-        ((Control) confirmButton).Location = new System.Drawing.Point(239, 118);
-        ((Control) confirmButton).Name = StringTable.GetString2(-1716597738);
-        ((Control) confirmButton).Size = new System.Drawing.Size(183, 76);
-        ((Control) confirmButton).TabIndex = 8;
-        ((Control) confirmButton).Text = StringTable.GetString2(-1717062499);
-        ((Control) confirmButton).Click += new EventHandler(confirmButton_Click);
-        ((Control) progressPage).Controls.Add(logList);
-        ((Control) progressPage).Controls.Add(progressBar);
-        ((Control) progressPage).Controls.Add(statusLabel);
-        ((Control) progressPage).Name = StringTable.GetString2(-1717066101);
+        confirmButton.Location = new System.Drawing.Point(239, 118);
+        confirmButton.Name = StringTable.GetString2(-1716597738);
+        confirmButton.Size = new System.Drawing.Size(183, 76);
+        confirmButton.TabIndex = 8;
+        confirmButton.Text = StringTable.GetString2(-1717062499);
+        confirmButton.Click += new EventHandler(confirmButton_Click);
+        progressPage.Controls.Add(logList);
+        progressPage.Controls.Add(progressBar);
+        progressPage.Controls.Add(statusLabel);
+        progressPage.Name = StringTable.GetString2(-1717066101);
         progressPage.Size = new System.Drawing.Size(541, 285);
         progressPage.Text = StringTable.GetString2(-1717066113);
-        ((Control) logList).Anchor =
+        logList.Anchor =
             ((AnchorStyles)
              ((((AnchorStyles.Top | AnchorStyles.Bottom) | AnchorStyles.Left) | AnchorStyles.Right)));
-        ((DevExpress.XtraEditors.BaseStyleControl) logList).Appearance.Options.UseTextOptions = true;
-        ((DevExpress.XtraEditors.BaseStyleControl) logList).Appearance.TextOptions.VAlignment =
+        logList.Appearance.Options.UseTextOptions = true;
+        logList.Appearance.TextOptions.VAlignment =
             DevExpress.Utils.VertAlignment.Top;
-        ((DevExpress.XtraEditors.BaseStyleControl) logList).Appearance.TextOptions.WordWrap =
+        logList.Appearance.TextOptions.WordWrap =
             DevExpress.Utils.WordWrap.NoWrap;
-        ((Control) logList).Location = new System.Drawing.Point(21, 78);
-        ((Control) logList).Name = StringTable.GetString2(-1717066480);
-        ((Control) logList).Size = new System.Drawing.Size(494, 187);
-        ((Control) logList).TabIndex = 14;
-        ((DevExpress.XtraEditors.ProgressBarControl) progressBar).Anchor =
+        logList.Location = new System.Drawing.Point(21, 78);
+        logList.Name = StringTable.GetString2(-1717066480);
+        logList.Size = new System.Drawing.Size(494, 187);
+        logList.TabIndex = 14;
+        progressBar.Anchor =
             ((AnchorStyles)
              (((AnchorStyles.Top | AnchorStyles.Left) | AnchorStyles.Right)));
-        ((Control) progressBar).Location = new System.Drawing.Point(21, 54);
-        ((Control) progressBar).Name = StringTable.GetString2(-1717066484);
-        ((Control) progressBar).Size = new System.Drawing.Size(494, 18);
-        ((Control) progressBar).TabIndex = 12;
-        ((Control) statusLabel).Anchor = AnchorStyles.Top;
-        ((DevExpress.Utils.AppearanceObject) statusLabel.Appearance).Font =
+        progressBar.Location = new System.Drawing.Point(21, 54);
+        progressBar.Name = StringTable.GetString2(-1717066484);
+        progressBar.Size = new System.Drawing.Size(494, 18);
+        progressBar.TabIndex = 12;
+        statusLabel.Anchor = AnchorStyles.Top;
+        statusLabel.Appearance.Font =
             new System.Drawing.Font(StringTable.GetString2(-1716779505), 9F, System.Drawing.FontStyle.Regular,
                                     System.Drawing.GraphicsUnit.Point, ((byte) (0)));
-        ((DevExpress.Utils.AppearanceObject) statusLabel.Appearance).TextOptions.HAlignment =
+        statusLabel.Appearance.TextOptions.HAlignment =
             DevExpress.Utils.HorzAlignment.Center;
-        ((DevExpress.Utils.AppearanceObject) statusLabel.Appearance).TextOptions.VAlignment =
+        statusLabel.Appearance.TextOptions.VAlignment =
             DevExpress.Utils.VertAlignment.Top;
-        ((DevExpress.Utils.AppearanceObject) statusLabel.Appearance).TextOptions.WordWrap = DevExpress.Utils.WordWrap.Wrap;
+        statusLabel.Appearance.TextOptions.WordWrap = DevExpress.Utils.WordWrap.Wrap;
         statusLabel.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.Vertical;
-        ((Control) statusLabel).Location = new System.Drawing.Point(53, 32);
-        ((Control) statusLabel).Name = StringTable.GetString2(-1716764885);
-        ((Control) statusLabel).Size = new System.Drawing.Size(434, 40);
-        ((Control) statusLabel).TabIndex = 3;
-        ((Control) statusLabel).Text = StringTable.GetString2(-1717066499);
-        ((Control) closeButton).Anchor =
+        statusLabel.Location = new System.Drawing.Point(53, 32);
+        statusLabel.Name = StringTable.GetString2(-1716764885);
+        statusLabel.Size = new System.Drawing.Size(434, 40);
+        statusLabel.TabIndex = 3;
+        statusLabel.Text = StringTable.GetString2(-1717066499);
+        closeButton.Anchor =
             ((AnchorStyles) ((AnchorStyles.Bottom | AnchorStyles.Right)));
         closeButton.Image = (System.Drawing.Image) (resources.GetObject(StringTable.GetString2(-1716754737)));
-        ((Control) closeButton).Location = new System.Drawing.Point(578, 365);
-        ((Control) closeButton).Name = StringTable.GetString2(-1716754758);
-        ((Control) closeButton).Size = new System.Drawing.Size(84, 30);
-        ((Control) closeButton).TabIndex = 2;
-        ((Control) closeButton).Text = StringTable.GetString2(-1716754773);
-        ((Control) closeButton).Click += new EventHandler(closeButton_Click);
-        ((DevExpress.XtraEditors.XtraForm) (this)).AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-        ((DevExpress.XtraEditors.XtraForm) (this)).AutoScaleMode =
+        closeButton.Location = new System.Drawing.Point(578, 365);
+        closeButton.Name = StringTable.GetString2(-1716754758);
+        closeButton.Size = new System.Drawing.Size(84, 30);
+        closeButton.TabIndex = 2;
+        closeButton.Text = StringTable.GetString2(-1716754773);
+        closeButton.Click += new EventHandler(closeButton_Click);
+        this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+        this.AutoScaleMode =
             System.Windows.Forms.AutoScaleMode.Font;
-        ((DevExpress.XtraEditors.XtraForm) (this)).ClientSize = new System.Drawing.Size(675, 401);
-        ((DevExpress.XtraEditors.XtraForm) (this)).Controls.Add(closeButton);
-        ((DevExpress.XtraEditors.XtraForm) (this)).Controls.Add(tabControl);
-        ((Form) (this)).Icon = (System.Drawing.Icon) (resources.GetObject(StringTable.GetString2(-1716764968)));
-        ((Form) (this)).MaximizeBox = false;
-        ((Form) (this)).MinimizeBox = false;
-        ((Control) (this)).MinimumSize = new System.Drawing.Size(691, 440);
-        ((Control) (this)).Name = StringTable.GetString2(-1717062080);
-        ((Form) (this)).ShowInTaskbar = false;
-        ((Form) (this)).StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
-        ((Control) (this)).Text = StringTable.GetString2(-1717062106);
+        this.ClientSize = new System.Drawing.Size(675, 401);
+        this.Controls.Add(closeButton);
+        this.Controls.Add(tabControl);
+        this.Icon = (System.Drawing.Icon) (resources.GetObject(StringTable.GetString2(-1716764968)));
+        this.MaximizeBox = false;
+        this.MinimizeBox = false;
+        this.MinimumSize = new System.Drawing.Size(691, 440);
+        this.Name = StringTable.GetString2(-1717062080);
+        this.ShowInTaskbar = false;
+        this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+        this.Text = StringTable.GetString2(-1717062106);
         FormClosing += new FormClosingEventHandler(ProgressDialog2_FormClosing);
         Load += new EventHandler(ProgressDialog2_Load);
         ((System.ComponentModel.ISupportInitialize) tabControl).EndInit();
-        ((Control) tabControl).ResumeLayout(false);
-        ((Control) startPage).ResumeLayout(false);
-        ((Control) confirmPage).ResumeLayout(false);
-        ((Control) progressPage).ResumeLayout(false);
+        tabControl.ResumeLayout(false);
+        startPage.ResumeLayout(false);
+        confirmPage.ResumeLayout(false);
+        progressPage.ResumeLayout(false);
         ((System.ComponentModel.ISupportInitialize) logList).EndInit();
         ((System.ComponentModel.ISupportInitialize) progressBar.Properties).EndInit();
         ResumeLayout(false);
