@@ -36,7 +36,7 @@ internal sealed class BatchImporter//T10_I0
 		string errorText = string.Empty;//T59_I0
 		if (access.Fill(StringTable.GetString2(-1716779134), ref table, out errorText, true) > 0)//T61_I0
 		{
-			((System.Windows.Forms.Control)ownerForm).Invoke((UiAction)delegate//T64_I0_Anonymous_Fun
+			ownerForm.Invoke((UiAction)delegate//T64_I0_Anonymous_Fun
 			{
 				NotificationCenter.Default.Show(errorText, StringTable.GetString2(-1717087412), true, DbConnectionHelper.MessageKind.Error);//T66_I0
 			});
@@ -73,7 +73,7 @@ internal sealed class BatchImporter//T10_I0
 		firstValue = reader.ReadSettingWithCheck(StringTable.GetString2(-1716907271), out state);//T93_I0
 		if (!state.Equals(string.Empty))//T96_I0
 		{
-			((System.Windows.Forms.Control)ownerForm).Invoke((UiAction)delegate//T99_I0_Anonymous_Fun
+			ownerForm.Invoke((UiAction)delegate//T99_I0_Anonymous_Fun
 			{
 				string message = summary;//T101_I0
 				if (state.Equals(StringTable.GetString2(-1717083356)))//T102_I0
@@ -91,7 +91,7 @@ internal sealed class BatchImporter//T10_I0
 		code = reader.ReadSettingWithCheck(StringTable.GetString2(-1716840845), out state);//T116_I0
 		if (!state.Equals(string.Empty))//T119_I0
 		{
-			((System.Windows.Forms.Control)ownerForm).Invoke((UiAction)delegate//T122_I0_Anonymous_Fun
+			ownerForm.Invoke((UiAction)delegate//T122_I0_Anonymous_Fun
 			{
 				string message = summary;//T124_I0
 				if (state.Equals(StringTable.GetString2(-1717083356)))//T125_I0
@@ -111,7 +111,7 @@ internal sealed class BatchImporter//T10_I0
 		older = reader.ReadDefaultSetting(out state);//T139_I0
 		if (!state.Equals(string.Empty))//T140_I0
 		{
-			((System.Windows.Forms.Control)ownerForm).Invoke((UiAction)delegate//T143_I0_Anonymous_Fun
+			ownerForm.Invoke((UiAction)delegate//T143_I0_Anonymous_Fun
 			{
 				string message = summary;//T145_I0
 				if (state.Equals(StringTable.GetString2(-1717083356)))//T146_I0
@@ -130,7 +130,7 @@ internal sealed class BatchImporter//T10_I0
 		// which is still empty.
 		if (!LoadRows(code))//T160_I0
 		{
-			((System.Windows.Forms.Control)ownerForm).Invoke((UiAction)delegate//T163_I0_Anonymous_Fun
+			ownerForm.Invoke((UiAction)delegate//T163_I0_Anonymous_Fun
 			{
 				NotificationCenter.Default.Show(summary, StringTable.GetString2(-1717086574), false, DbConnectionHelper.MessageKind.Information);//T165_I19
 			});
@@ -140,14 +140,14 @@ internal sealed class BatchImporter//T10_I0
 		// string.Format.
 		if (lookupService.GetFieldByCode(code).Equals(string.Empty))//T169_I0
 		{
-			((System.Windows.Forms.Control)ownerForm).Invoke((UiAction)delegate//T172_I0_Anonymous_Fun
+			ownerForm.Invoke((UiAction)delegate//T172_I0_Anonymous_Fun
 			{
 				string message = string.Format(StringTable.GetString2(-1717084628), code);//T174_I0
 				NotificationCenter.Default.Show(message, StringTable.GetString2(-1717086574), false, DbConnectionHelper.MessageKind.Information);//T176_I22
 			});
 			return;//T177_I0
 		}
-		((System.Windows.Forms.Control)ownerForm).Invoke((UiAction)delegate//T181_I0_Anonymous_Fun
+		ownerForm.Invoke((UiAction)delegate//T181_I0_Anonymous_Fun
 		{
 			NotificationCenter.Default.Show(StringTable.GetString2(-1717086386), StringTable.GetString2(-1717086574), false, DbConnectionHelper.MessageKind.Information);//T183_I28
 		});
@@ -165,74 +165,74 @@ internal sealed class BatchImporter//T10_I0
 		// later steps may depend on rows queued by earlier ones; nothing reaches the database
 		// until Execute.
 		stepResult = reader.ApplyFirstBatch(ref queries);//T194_I0
-		((System.Windows.Forms.Control)ownerForm).Invoke((UiAction)delegate//T197_I0_Anonymous_Fun
+		ownerForm.Invoke((UiAction)delegate//T197_I0_Anonymous_Fun
 		{
 			NotificationCenter.Default.Show(stepResult, StringTable.GetString2(-1717086616), false, DbConnectionHelper.MessageKind.Information);//T199_I19
 		});
 		stepResult = reader.ApplyFifthBatch(ref queries);//T201_I0
-		((System.Windows.Forms.Control)ownerForm).Invoke((UiAction)delegate//T204_I0_Anonymous_Fun
+		ownerForm.Invoke((UiAction)delegate//T204_I0_Anonymous_Fun
 		{
 			NotificationCenter.Default.Show(stepResult, StringTable.GetString2(-1717086562), false, DbConnectionHelper.MessageKind.Information);//T206_I19
 		});
 		stepResult = reader.ApplySixthBatch(ref queries);//T208_I0
-		((System.Windows.Forms.Control)ownerForm).Invoke((UiAction)delegate//T211_I0_Anonymous_Fun
+		ownerForm.Invoke((UiAction)delegate//T211_I0_Anonymous_Fun
 		{
 			NotificationCenter.Default.Show(stepResult, StringTable.GetString2(-1717086592), false, DbConnectionHelper.MessageKind.Information);//T213_I19
 		});
 		stepResult = reader.QueueMissingRows(ref queries);//T215_I0
-		((System.Windows.Forms.Control)ownerForm).Invoke((UiAction)delegate//T218_I0_Anonymous_Fun
+		ownerForm.Invoke((UiAction)delegate//T218_I0_Anonymous_Fun
 		{
 			NotificationCenter.Default.Show(stepResult, StringTable.GetString2(-1717086561), false, DbConnectionHelper.MessageKind.Information);//T220_I19
 		});
 		stepResult = reader.ApplyFourthBatch(ref queries);//T222_I0
-		((System.Windows.Forms.Control)ownerForm).Invoke((UiAction)delegate//T225_I0_Anonymous_Fun
+		ownerForm.Invoke((UiAction)delegate//T225_I0_Anonymous_Fun
 		{
 			NotificationCenter.Default.Show(stepResult, StringTable.GetString2(-1717086535), false, DbConnectionHelper.MessageKind.Information);//T227_I19
 		});
 		stepResult = reader.ApplySecondBatch(ref queries);//T229_I0
-		((System.Windows.Forms.Control)ownerForm).Invoke((UiAction)delegate//T232_I0_Anonymous_Fun
+		ownerForm.Invoke((UiAction)delegate//T232_I0_Anonymous_Fun
 		{
 			NotificationCenter.Default.Show(stepResult, StringTable.GetString2(-1717086548), false, DbConnectionHelper.MessageKind.Information);//T234_I19
 		});
 		stepResult = reader.ApplyThirdBatch(ref queries);//T236_I0
-		((System.Windows.Forms.Control)ownerForm).Invoke((UiAction)delegate//T239_I0_Anonymous_Fun
+		ownerForm.Invoke((UiAction)delegate//T239_I0_Anonymous_Fun
 		{
 			NotificationCenter.Default.Show(stepResult, StringTable.GetString2(-1717086660), false, DbConnectionHelper.MessageKind.Information);//T241_I19
 		});
 		stepResult = reader.QueueSubjectRows(ref queries, code);//T243_I0
-		((System.Windows.Forms.Control)ownerForm).Invoke((UiAction)delegate//T246_I0_Anonymous_Fun
+		ownerForm.Invoke((UiAction)delegate//T246_I0_Anonymous_Fun
 		{
 			NotificationCenter.Default.Show(stepResult, StringTable.GetString2(-1717085073), false, DbConnectionHelper.MessageKind.Information);//T248_I19
 		});
 		stepResult = reader.ApplyDetailBatchAlt(ref queries);//T250_I0
-		((System.Windows.Forms.Control)ownerForm).Invoke((UiAction)delegate//T253_I0_Anonymous_Fun
+		ownerForm.Invoke((UiAction)delegate//T253_I0_Anonymous_Fun
 		{
 			NotificationCenter.Default.Show(stepResult, StringTable.GetString2(-1717085283), false, DbConnectionHelper.MessageKind.Information);//T255_I19
 		});
 		stepResult = reader.ApplyDetailBatchThird(ref queries);//T257_I0
-		((System.Windows.Forms.Control)ownerForm).Invoke((UiAction)delegate//T260_I0_Anonymous_Fun
+		ownerForm.Invoke((UiAction)delegate//T260_I0_Anonymous_Fun
 		{
 			NotificationCenter.Default.Show(stepResult, StringTable.GetString2(-1717085303), false, DbConnectionHelper.MessageKind.Information);//T262_I19
 		});
 		stepResult = reader.ApplyDetailBatch(ref queries);//T264_I0
-		((System.Windows.Forms.Control)ownerForm).Invoke((UiAction)delegate//T267_I0_Anonymous_Fun
+		ownerForm.Invoke((UiAction)delegate//T267_I0_Anonymous_Fun
 		{
 			NotificationCenter.Default.Show(stepResult, StringTable.GetString2(-1717085268), false, DbConnectionHelper.MessageKind.Information);//T269_I19
 		});
 		stepResult = reader.ApplyDetailBatchFourth(ref queries);//T271_I0
-		((System.Windows.Forms.Control)ownerForm).Invoke((UiAction)delegate//T274_I0_Anonymous_Fun
+		ownerForm.Invoke((UiAction)delegate//T274_I0_Anonymous_Fun
 		{
 			NotificationCenter.Default.Show(stepResult, StringTable.GetString2(-1717085326), false, DbConnectionHelper.MessageKind.Information);//T276_I19
 		});
 		// Only this step receives the row table and the counter; rowCount stays 0 unless it raises
 		// it, and that value decides below whether the whole batch is dropped.
 		stepResult = reader.ImportItemRows(ref queries, ref dataTable, ref rowCount, code, aliasGroup);//T278_I0
-		((System.Windows.Forms.Control)ownerForm).Invoke((UiAction)delegate//T281_I0_Anonymous_Fun
+		ownerForm.Invoke((UiAction)delegate//T281_I0_Anonymous_Fun
 		{
 			NotificationCenter.Default.Show(stepResult, StringTable.GetString2(-1717085124), false, DbConnectionHelper.MessageKind.Information);//T283_I19
 		});
 		stepResult = reader.ApplyDictionaryBatch(ref queries, code);//T285_I0
-		((System.Windows.Forms.Control)ownerForm).Invoke((UiAction)delegate//T288_I0_Anonymous_Fun
+		ownerForm.Invoke((UiAction)delegate//T288_I0_Anonymous_Fun
 		{
 			NotificationCenter.Default.Show(stepResult, StringTable.GetString2(-1717085305), false, DbConnectionHelper.MessageKind.Information);//T290_I19
 		});
@@ -241,13 +241,13 @@ internal sealed class BatchImporter//T10_I0
 		if (Settings2.Edition == Settings2.EditionKind.Standard)//T292_I0
 		{
 			stepResult = reader.ApplyOptionalBatch(ref queries, code, aliasGroup);//T293_I0
-			((System.Windows.Forms.Control)ownerForm).Invoke((UiAction)delegate//T296_I0_Anonymous_Fun
+			ownerForm.Invoke((UiAction)delegate//T296_I0_Anonymous_Fun
 			{
 				NotificationCenter.Default.Show(stepResult, StringTable.GetString2(-1717085322), false, DbConnectionHelper.MessageKind.Information);//T298_I19
 			});
 		}
 		stepResult = reader.ApplyFinalBatch(ref queries);//T301_I0
-		((System.Windows.Forms.Control)ownerForm).Invoke((UiAction)delegate//T304_I0_Anonymous_Fun
+		ownerForm.Invoke((UiAction)delegate//T304_I0_Anonymous_Fun
 		{
 			NotificationCenter.Default.Show(stepResult, StringTable.GetString2(-1717085238), false, DbConnectionHelper.MessageKind.Information);//T306_I19
 		});
@@ -256,7 +256,7 @@ internal sealed class BatchImporter//T10_I0
 		// branch still happen.
 		if (rowCount > 0)//T310_I0
 		{
-			((System.Windows.Forms.Control)ownerForm).Invoke((UiAction)delegate//T313_I0_Anonymous_Fun
+			ownerForm.Invoke((UiAction)delegate//T313_I0_Anonymous_Fun
 			{
 				NotificationCenter.Default.Show(StringTable.GetString2(-1717086680), StringTable.GetString2(-1717086594), false, DbConnectionHelper.MessageKind.Information);//T315_I23
 			});
@@ -275,14 +275,14 @@ internal sealed class BatchImporter//T10_I0
 			// firstValue is saved first, then code; the second notice also formats firstValue, not
 			// code.
 			stepResult = reader.SaveSetting(firstValue);//T335_I0
-			((System.Windows.Forms.Control)ownerForm).Invoke((UiAction)delegate//T338_I0_Anonymous_Fun
+			ownerForm.Invoke((UiAction)delegate//T338_I0_Anonymous_Fun
 			{
 				string message = string.Format(StringTable.GetString2(-1717087094), firstValue);//T340_I0
 				NotificationCenter.Default.Show(message, StringTable.GetString2(-1717086579), false, DbConnectionHelper.MessageKind.Information);//T342_I24
 			});
 			// stepResult from this save is overwritten at once by the success text below.
 			stepResult = reader.SaveSetting(code);//T344_I0
-			((System.Windows.Forms.Control)ownerForm).Invoke((UiAction)delegate//T347_I0_Anonymous_Fun
+			ownerForm.Invoke((UiAction)delegate//T347_I0_Anonymous_Fun
 			{
 				string message = string.Format(StringTable.GetString2(-1717085043), firstValue);//T349_I0
 				NotificationCenter.Default.Show(message, StringTable.GetString2(-1717086579), false, DbConnectionHelper.MessageKind.Information);//T351_I24
@@ -290,12 +290,12 @@ internal sealed class BatchImporter//T10_I0
 			stepResult = StringTable.GetString2(-1717086648);//T353_I0
 			reader.WriteLogFile();//T354_I0
 		}
-		((System.Windows.Forms.Control)ownerForm).Invoke((UiAction)delegate//T357_I0_Anonymous_Fun
+		ownerForm.Invoke((UiAction)delegate//T357_I0_Anonymous_Fun
 		{
 			// These two notices show summary before it is set below, so they carry the empty text.
 			NotificationCenter.Default.Show(summary, StringTable.GetString2(-1717084442), false, DbConnectionHelper.MessageKind.Information);//T359_I19
 		});
-		((System.Windows.Forms.Control)ownerForm).Invoke((UiAction)delegate//T361_I0_Anonymous_Fun
+		ownerForm.Invoke((UiAction)delegate//T361_I0_Anonymous_Fun
 		{
 			NotificationCenter.Default.Show(summary, StringTable.GetString2(-1717086574), false, DbConnectionHelper.MessageKind.Information);//T363_I19
 		});
@@ -308,7 +308,7 @@ internal sealed class BatchImporter//T10_I0
 		{
 			summary = StringTable.GetString2(-1717086451);//T372_I0
 		}
-		((System.Windows.Forms.Control)ownerForm).Invoke((UiAction)delegate//T375_I0_Anonymous_Fun
+		ownerForm.Invoke((UiAction)delegate//T375_I0_Anonymous_Fun
 		{
 			// The final notice puts the outcome text in the first argument and the last stepResult
 			// in the second, the reverse of the step notices above.

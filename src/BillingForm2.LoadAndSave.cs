@@ -577,7 +577,7 @@ public sealed partial class BillingForm2 : DevExpress.XtraEditors.XtraForm {
         // The value passed to the editor is the unit cost times the quantity. For example, 12.50
         // times 4 gives 50.00.
         decimal lineValue = unitCost * quantity;
-        ItemEditorForm editor = new ItemEditorForm(itemCode, lineKey, (string)null, groupKey, currentGroup, accountCode, lineValue, currentCode, status, itemsTable, detailTable);
+        ItemEditorForm editor = new ItemEditorForm(itemCode, lineKey, null, groupKey, currentGroup, accountCode, lineValue, currentCode, status, itemsTable, detailTable);
         editor.ShowDialog();
         // The form state is reset only when the editor reports a change.
         if (editor.aoow()) {

@@ -202,7 +202,7 @@ internal sealed class SyncUploader
             System.Windows.Forms.MessageBox.Show(exception.Message + StringTable.GetString2(-1716765719) + exception.StackTrace, AppInfo.Title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
         }
         connectionHelper.CloseConnection(true);
-        return (long)count;
+        return count;
     }
     private void ShowResult()
     {

@@ -351,7 +351,7 @@ namespace calveRen
             CreateLedgerTable();
             CreateLotTables();
             CreatePendingLotTable();
-            LoadPendingLots((string)null);
+            LoadPendingLots(null);
 
             dateEdit.DateTime = DateTime.Today;
             periodLabel.Text = string.Empty;
@@ -1025,7 +1025,7 @@ namespace calveRen
                         {
                             priceCalculator.PostIncomingLot(lot, lotKey, documentNo, dateEdit.DateTime, documentType, warehouseCombo.EditValue.ToString(), BeepPlayer.ToSafeString(dr[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716729579)]), ref query);
 
-                            priceCalculator.PostInternalTransfer(lot, BeepPlayer.ToSafeString(dr[StringTable.GetString2(-1716729436)]), lotKey, BeepPlayer.ToSafeString(dr[StringTable.GetString2(-1717118314)]), (string)null, documentNo, documentType, StringTable.GetString2(-1716767603), ref query);
+                            priceCalculator.PostInternalTransfer(lot, BeepPlayer.ToSafeString(dr[StringTable.GetString2(-1716729436)]), lotKey, BeepPlayer.ToSafeString(dr[StringTable.GetString2(-1717118314)]), null, documentNo, documentType, StringTable.GetString2(-1716767603), ref query);
                         }
                     }
                 }
@@ -1942,7 +1942,7 @@ namespace calveRen
             {
                 factor = priceCalculator.GetConversionFactor(code, unit, Math.Abs(difference));
 
-                ItemEditorForm itemForm = new ItemEditorForm(code, key, (string)null, GetDocumentNumber(), factor, documentType, status, incomingLots, pendingLots);
+                ItemEditorForm itemForm = new ItemEditorForm(code, key, null, GetDocumentNumber(), factor, documentType, status, incomingLots, pendingLots);
                 itemForm.SetBranchName(branchEdit.Text);
 
                 if (status.Equals(StringTable.GetString2(-1716734090)))
