@@ -68,57 +68,57 @@ sealed class ByteValue2 : TreeNode
     public override TreeNode CopyFrom(TreeNode value)
     {
         SetTag(value.GetTag());
-        switch (value.GetKind())
+        switch ((ValueKind)value.GetKind())
         {
             // Convert.ToByte in this case throws on out-of-range values, while the plain casts in
             // most other cases truncate. Two sources holding the same number can therefore behave
             // differently here.
-            case 15:
+            case ValueKind.Byte:
                 SetValue(Convert.ToByte(((ByteValue)value).GetValue()));
                 break;
             // Same kind as this class, so no conversion is needed.
-            case 12:
+            case ValueKind.Byte2:
                 SetValue(((ByteValue2)value).GetValue());
                 break;
-            case 26:
+            case ValueKind.Date:
                 SetValue((byte)((DateValue)value).GetValue());
                 break;
-            case 1:
+            case ValueKind.ErrorCode:
                 SetValue((byte)((ErrorCodeException)value).GetCode());
                 break;
-            case 13:
+            case ValueKind.Double2:
                 SetValue((byte)((DoubleValue2)value).GetValue());
                 break;
-            case 17:
+            case ValueKind.Link:
                 SetValue((byte)((LinkValue)value).GetValue());
                 break;
-            case 19:
+            case ValueKind.Enum:
                 SetValue(Convert.ToByte(((EnumWrapper)value).GetValue()));
                 break;
-            case 8:
+            case ValueKind.Double:
                 SetValue((byte)((DoubleValue)value).GetValue());
                 break;
-            case 22:
+            case ValueKind.Single:
                 SetValue((byte)((SingleValue)value).GetSingle());
                 break;
             // The pointer is read as a 32-bit int before narrowing. On a 64-bit process a value
             // beyond the int range makes ToInt32 throw.
-            case 0:
+            case ValueKind.IntPtr:
                 SetValue((byte)((IntPtrValue)value).GetValue().ToInt32());
                 break;
-            case 20:
+            case ValueKind.UIntPtr:
                 SetValue((byte)((NuintValue)value).Value().ToUInt32());
                 break;
-            case 16:
+            case ValueKind.UShort:
                 SetValue((byte)((UShortValue)value).GetValue());
                 break;
-            case 3:
+            case ValueKind.Char:
                 SetValue((byte)((CharValue)value).GetValue());
                 break;
-            case 14:
+            case ValueKind.UInt64:
                 SetValue((byte)((UInt64Value)value).Value());
                 break;
-            case 7:
+            case ValueKind.Object:
                 SetValue(Convert.ToByte(((ObjectCell)value).Value()));
                 break;
             // Only the kinds listed above convert. Every other kind is rejected.
