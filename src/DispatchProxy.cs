@@ -14,103 +14,103 @@ internal sealed class DispatchProxy
 		EmbeddedResources.GetHost().jvw(EmbeddedResources.GetResourceStream(), "", this);
 	}
 
-	public string EncodeText(string string_3, string string_4, int int_5, bool bool_6)
+	public string EncodeText(string key, string text, int option, bool flag)
 	{
-		return (string)EmbeddedResources.GetHost().antp(EmbeddedResources.GetResourceStream(), "^VIh,_ns7F", this, string_3, string_4, (object)int_5, (object)bool_6);
+		return (string)EmbeddedResources.GetHost().antp(EmbeddedResources.GetResourceStream(), "^VIh,_ns7F", this, key, text, (object)option, (object)flag);
 	}
 
-	public string EncodeBytes(string string_3, byte[] byte_2, int int_5, bool bool_6)
+	public string EncodeBytes(string key, byte[] data, int option, bool flag)
 	{
-		return (string)EmbeddedResources.GetHost().antp(EmbeddedResources.GetResourceStream(), "M87*K_ns7G", this, string_3, byte_2, (object)int_5, (object)bool_6);
+		return (string)EmbeddedResources.GetHost().antp(EmbeddedResources.GetResourceStream(), "M87*K_ns7G", this, key, data, (object)option, (object)flag);
 	}
 
-	private string SealBytes(string string_3, byte[] byte_2, int int_5, bool bool_6)
+	private string SealBytes(string key, byte[] data, int option, bool flag)
 	{
-		return (string)EmbeddedResources.GetHost().antp(EmbeddedResources.GetResourceStream(), ")8O50_ns7G", this, string_3, byte_2, (object)int_5, (object)bool_6);
+		return (string)EmbeddedResources.GetHost().antp(EmbeddedResources.GetResourceStream(), ")8O50_ns7G", this, key, data, (object)option, (object)flag);
 	}
 
-	public string SealText(string string_3, string string_4, int int_5, bool bool_6)
+	public string SealText(string key, string text, int option, bool flag)
 	{
-		return (string)EmbeddedResources.GetHost().antp(EmbeddedResources.GetResourceStream(), ",f%C;_ns7F", this, string_3, string_4, (object)int_5, (object)bool_6);
+		return (string)EmbeddedResources.GetHost().antp(EmbeddedResources.GetResourceStream(), ",f%C;_ns7F", this, key, text, (object)option, (object)flag);
 	}
 
-	public string ProtectBytes(string string_3, byte[] byte_2, int int_5, bool bool_6)
+	public string ProtectBytes(string key, byte[] data, int option, bool flag)
 	{
-		return (string)EmbeddedResources.GetHost().antp(EmbeddedResources.GetResourceStream(), "#Je<s_ns7O", this, string_3, byte_2, (object)int_5, (object)bool_6);
+		return (string)EmbeddedResources.GetHost().antp(EmbeddedResources.GetResourceStream(), "#Je<s_ns7O", this, key, data, (object)option, (object)flag);
 	}
 
-	private string ProcessBytes(string string_3, byte[] byte_2, int int_5, bool bool_6)
+	private string ProcessBytes(string key, byte[] data, int option, bool flag)
 	{
-		return (string)EmbeddedResources.GetHost().antp(EmbeddedResources.GetResourceStream(), "Qb^SY_ns7P", this, string_3, byte_2, (object)int_5, (object)bool_6);
+		return (string)EmbeddedResources.GetHost().antp(EmbeddedResources.GetResourceStream(), "Qb^SY_ns7P", this, key, data, (object)option, (object)flag);
 	}
 
-	private byte[] Merge(byte[] byte_2, object[] object_0)
+	private byte[] Merge(byte[] data, object[] parts)
 	{
-		return (byte[])EmbeddedResources.GetHost().antp(EmbeddedResources.GetResourceStream(), "pqXke_ns7W", this, byte_2, object_0);
+		return (byte[])EmbeddedResources.GetHost().antp(EmbeddedResources.GetResourceStream(), "pqXke_ns7W", this, data, parts);
 	}
 
-	private object[] Split(byte[] byte_2)
+	private object[] Split(byte[] data)
 	{
-		return (object[])EmbeddedResources.GetHost().antp(EmbeddedResources.GetResourceStream(), "3P`VP_ns7Y", this, byte_2);
+		return (object[])EmbeddedResources.GetHost().antp(EmbeddedResources.GetResourceStream(), "3P`VP_ns7Y", this, data);
 	}
 
-	private byte[] Shift(byte[] byte_2, int int_5)
+	private byte[] Shift(byte[] data, int count)
 	{
-		return (byte[])EmbeddedResources.GetHost().antp(EmbeddedResources.GetResourceStream(), "TtnXc_ns7^", this, byte_2, (object)int_5);
+		return (byte[])EmbeddedResources.GetHost().antp(EmbeddedResources.GetResourceStream(), "TtnXc_ns7^", this, data, (object)count);
 	}
 
-	private byte[] Mix(byte[] byte_2, byte[] byte_3)
+	private byte[] Mix(byte[] data, byte[] other)
 	{
-		return (byte[])EmbeddedResources.GetHost().antp(EmbeddedResources.GetResourceStream(), "ot\\Pb_ns7_", this, byte_2, byte_3);
+		return (byte[])EmbeddedResources.GetHost().antp(EmbeddedResources.GetResourceStream(), "ot\\Pb_ns7_", this, data, other);
 	}
 
-	private byte[] Slice(byte[] byte_2, int int_5, int int_6)
+	private byte[] Slice(byte[] data, int start, int length)
 	{
-		return (byte[])EmbeddedResources.GetHost().antp(EmbeddedResources.GetResourceStream(), "Qb^SY_ns7`", this, byte_2, (object)int_5, (object)int_6);
+		return (byte[])EmbeddedResources.GetHost().antp(EmbeddedResources.GetResourceStream(), "Qb^SY_ns7`", this, data, (object)start, (object)length);
 	}
 
-	private int[,] TransformMatrix(int[,] int_0, int int_5)
+	private int[,] TransformMatrix(int[,] matrix, int step)
 	{
-		return (int[,])EmbeddedResources.GetHost().antp(EmbeddedResources.GetResourceStream(), "_SF./_ns7a", this, int_0, (object)int_5);
+		return (int[,])EmbeddedResources.GetHost().antp(EmbeddedResources.GetResourceStream(), "_SF./_ns7a", this, matrix, (object)step);
 	}
 
-	private int[,] RotateMatrix(int[,] int_0, int int_5)
+	private int[,] RotateMatrix(int[,] matrix, int count)
 	{
-		return (int[,])EmbeddedResources.GetHost().antp(EmbeddedResources.GetResourceStream(), "d_Ni?_ns7b", this, int_0, (object)int_5);
+		return (int[,])EmbeddedResources.GetHost().antp(EmbeddedResources.GetResourceStream(), "d_Ni?_ns7b", this, matrix, (object)count);
 	}
 
-	private int[,] MixMatrix(int[,] int_0, int int_5)
+	private int[,] MixMatrix(int[,] matrix, int step)
 	{
-		return (int[,])EmbeddedResources.GetHost().antp(EmbeddedResources.GetResourceStream(), "5/>.U_ns7d", this, int_0, (object)int_5);
+		return (int[,])EmbeddedResources.GetHost().antp(EmbeddedResources.GetResourceStream(), "5/>.U_ns7d", this, matrix, (object)step);
 	}
 
-	private int[,] FillMatrix(int[,] int_0, object[] object_0, int int_5, int int_6)
+	private int[,] FillMatrix(int[,] matrix, object[] values, int start, int length)
 	{
-		return (int[,])EmbeddedResources.GetHost().antp(EmbeddedResources.GetResourceStream(), "ikWOO_ns7f", this, int_0, object_0, (object)int_5, (object)int_6);
+		return (int[,])EmbeddedResources.GetHost().antp(EmbeddedResources.GetResourceStream(), "ikWOO_ns7f", this, matrix, values, (object)start, (object)length);
 	}
 
-	private int[] TransformRow(int[] int_0)
+	private int[] TransformRow(int[] row)
 	{
-		return (int[])EmbeddedResources.GetHost().antp(EmbeddedResources.GetResourceStream(), "n%co\\_ns7g", this, int_0);
+		return (int[])EmbeddedResources.GetHost().antp(EmbeddedResources.GetResourceStream(), "n%co\\_ns7g", this, row);
 	}
 
-	private int[] RotateRow(int[] int_0)
+	private int[] RotateRow(int[] row)
 	{
-		return (int[])EmbeddedResources.GetHost().antp(EmbeddedResources.GetResourceStream(), "Cr\"$._ns7g", this, int_0);
+		return (int[])EmbeddedResources.GetHost().antp(EmbeddedResources.GetResourceStream(), "Cr\"$._ns7g", this, row);
 	}
 
-	private int[] MixRow(int[] int_0)
+	private int[] MixRow(int[] row)
 	{
-		return (int[])EmbeddedResources.GetHost().antp(EmbeddedResources.GetResourceStream(), "NPNNO_ns7h", this, int_0);
+		return (int[])EmbeddedResources.GetHost().antp(EmbeddedResources.GetResourceStream(), "NPNNO_ns7h", this, row);
 	}
 
-	private string ToText(byte[] byte_2)
+	private string ToText(byte[] data)
 	{
-		return (string)EmbeddedResources.GetHost().antp(EmbeddedResources.GetResourceStream(), "m_Hf[_ns7i", this, byte_2);
+		return (string)EmbeddedResources.GetHost().antp(EmbeddedResources.GetResourceStream(), "m_Hf[_ns7i", this, data);
 	}
 
-	private byte[] FromText(string string_3)
+	private byte[] FromText(string text)
 	{
-		return (byte[])EmbeddedResources.GetHost().antp(EmbeddedResources.GetResourceStream(), ">JS4r_ns7i", this, string_3);
+		return (byte[])EmbeddedResources.GetHost().antp(EmbeddedResources.GetResourceStream(), ">JS4r_ns7i", this, text);
 	}
 }
