@@ -96,11 +96,11 @@ public sealed class AccountEditForm : XtraForm
 		linkedLabel.Visible = false;
 		linkedLookup.Visible = false;
 		lookupService.FillComboWithEnable(groupCombo, true);
-		bootstrapper.FillLevelCombo(levelCombo);
+		bootstrapper.FillGroupCombo(levelCombo);
 		lookupService.LoadLookupByCode(linkedLookup, StringTable.GetString2(-1716535514));
 		activeCheck.Checked = false;
 		scopeRadio.EditValue = StringTable.GetString2(-1717439132);
-		canChangeGroup = bootstrapper.HasPermission(StringTable.GetString2(-1717152679), Bootstrapper.AccessLevel.View, false);
+		canChangeGroup = bootstrapper.HasAccess(StringTable.GetString2(-1717152679), Bootstrapper.AccessLevel.View, false);
 	}
 
 	private void Form_Load(object sender, EventArgs e)

@@ -345,7 +345,7 @@ public sealed class AccountingJournalForm : XtraForm
 
     private void SetAccountReadOnly(bool readOnly)
     {
-        if (bootstrapper.IsAccessDenied(StringTable.GetString2(-1717063646), Bootstrapper.AccessLevel.Edit, false))
+        if (bootstrapper.HasAccess(StringTable.GetString2(-1717063646), Bootstrapper.AccessLevel.Edit, false))
         {
             lkpAccount.Properties.ReadOnly = true;
             return;

@@ -369,7 +369,7 @@ public sealed class ApplicationTreeForm : DevExpress.XtraEditors.XtraForm
     private void OnNewClick(object sender, System.EventArgs e)
     {
         string text;
-        if (!this.bootstrapper.fuo(StringTable.GetString2(-1716776888), Bootstrapper.AccessLevel.Add, true, out text))
+        if (!this.bootstrapper.HasAccess(StringTable.GetString2(-1716776888), Bootstrapper.AccessLevel.Add, true, out text))
         {
             return;
         }
@@ -413,7 +413,7 @@ public sealed class ApplicationTreeForm : DevExpress.XtraEditors.XtraForm
     {
         string text = string.Empty;
         // When Settings2.aimt is set, the permission check is skipped and text stays empty.
-        if (!Settings2.aimt && !this.bootstrapper.fuo(StringTable.GetString2(-1716776888), Bootstrapper.AccessLevel.Edit, true, out text))
+        if (!Settings2.aimt && !this.bootstrapper.HasAccess(StringTable.GetString2(-1716776888), Bootstrapper.AccessLevel.Edit, true, out text))
         {
             return;
         }
@@ -454,7 +454,7 @@ public sealed class ApplicationTreeForm : DevExpress.XtraEditors.XtraForm
     private void OnDeleteClick(object sender, System.EventArgs e)
     {
         string text;
-        if (!this.bootstrapper.fuo(StringTable.GetString2(-1716776888), Bootstrapper.AccessLevel.Delete, true, out text))
+        if (!this.bootstrapper.HasAccess(StringTable.GetString2(-1716776888), Bootstrapper.AccessLevel.Delete, true, out text))
         {
             return;
         }

@@ -22,7 +22,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
     {
         if (defaultGroup.Equals(LocaleAliasTable.AliasGroup02Primary) || defaultGroup.Equals(LocaleAliasTable.AliasGroup02Secondary))
         {
-            if (bootstrapper.fuo(StringTable.GetString2(-1717063560), Bootstrapper.AccessLevel.ChangeNumber, true))
+            if (bootstrapper.HasAccess(StringTable.GetString2(-1717063560), Bootstrapper.AccessLevel.ChangeNumber, true))
             {
                 codeEdit.Properties.ReadOnly = true;
             }
@@ -31,7 +31,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
                 codeEdit.Properties.ReadOnly = readOnly;
             }
 
-            if (bootstrapper.fuo(StringTable.GetString2(-1717063560), Bootstrapper.AccessLevel.ChangeDate, true))
+            if (bootstrapper.HasAccess(StringTable.GetString2(-1717063560), Bootstrapper.AccessLevel.ChangeDate, true))
             {
                 documentDate.Properties.ReadOnly = true;
             }
@@ -42,7 +42,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
         }
         else if (defaultGroup.Equals(LocaleAliasTable.AliasGroup05Primary) || defaultGroup.Equals(LocaleAliasTable.AliasGroup05Secondary))
         {
-            if (bootstrapper.fuo(StringTable.GetString2(-1717063572), Bootstrapper.AccessLevel.ChangeNumber, true))
+            if (bootstrapper.HasAccess(StringTable.GetString2(-1717063572), Bootstrapper.AccessLevel.ChangeNumber, true))
             {
                 codeEdit.Properties.ReadOnly = true;
             }
@@ -51,7 +51,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
                 codeEdit.Properties.ReadOnly = readOnly;
             }
 
-            if (bootstrapper.fuo(StringTable.GetString2(-1717063572), Bootstrapper.AccessLevel.ChangeDate, true))
+            if (bootstrapper.HasAccess(StringTable.GetString2(-1717063572), Bootstrapper.AccessLevel.ChangeDate, true))
             {
                 documentDate.Properties.ReadOnly = true;
             }
@@ -103,7 +103,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
 
         permissionNote = StringTable.GetString2(-1716772351);
 
-        if (bootstrapper.fuo(StringTable.GetString2(-1717063590), Bootstrapper.AccessLevel.Access, false))
+        if (bootstrapper.HasAccess(StringTable.GetString2(-1717063590), Bootstrapper.AccessLevel.Access, false))
         {
             colUnitPrice.OptionsColumn.ReadOnly = false;
             balanceColumn.OptionsColumn.ReadOnly = false;
@@ -119,13 +119,13 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
             permissionNote += StringTable.GetString2(-1716777903);
         }
 
-        if (bootstrapper.fuo(StringTable.GetString2(-1717063626), Bootstrapper.AccessLevel.Access, false))
+        if (bootstrapper.HasAccess(StringTable.GetString2(-1717063626), Bootstrapper.AccessLevel.Access, false))
         {
             colQuantity.OptionsColumn.ReadOnly = false;
             permissionNote += StringTable.GetString2(-1716766739);
         }
 
-        if (bootstrapper.fuo(StringTable.GetString2(-1717063646), Bootstrapper.AccessLevel.Access, false))
+        if (bootstrapper.HasAccess(StringTable.GetString2(-1717063646), Bootstrapper.AccessLevel.Access, false))
         {
             cancelButton.Enabled = false;
             closeButton2.Enabled = false;
@@ -171,11 +171,11 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
             balanceEdit.Enabled = false;
         }
 
-        hasInventoryAccess = bootstrapper.fuo(StringTable.GetString2(-1716596350), Bootstrapper.AccessLevel.Access, false);
+        hasInventoryAccess = bootstrapper.HasAccess(StringTable.GetString2(-1716596350), Bootstrapper.AccessLevel.Access, false);
 
         refreshButton2.Enabled = !readOnly;
 
-        isBusy = bootstrapper.fuo(StringTable.GetString2(-1717063663), Bootstrapper.AccessLevel.Access, false);
+        isBusy = bootstrapper.HasAccess(StringTable.GetString2(-1717063663), Bootstrapper.AccessLevel.Access, false);
 
         if (!isBusy)
         {

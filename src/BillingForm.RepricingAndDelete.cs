@@ -152,16 +152,16 @@ public sealed partial class BillingForm : XtraForm
         {
             if (this.defaultGroup.Equals(LocaleAliasTable.AliasGroup02Primary) || this.defaultGroup.Equals(LocaleAliasTable.AliasGroup02Secondary))
             {
-                // A failed permission check returns before anything else happens. CheckPermission
+                // A failed permission check returns before anything else happens. HasAccess
                 // also fills authorizedBy, which is written later to the audit entry.
-                if (!this.bootstrapper.CheckPermission(StringTable.GetString2(-1717063560), Bootstrapper.AccessLevel.Delete, true, out this.authorizedBy))
+                if (!this.bootstrapper.HasAccess(StringTable.GetString2(-1717063560), Bootstrapper.AccessLevel.Delete, true, out this.authorizedBy))
                 {
                     return;
                 }
             }
             else if (this.defaultGroup.Equals(LocaleAliasTable.AliasGroup05Primary) || this.defaultGroup.Equals(LocaleAliasTable.AliasGroup05Secondary))
             {
-                if (!this.bootstrapper.CheckPermission(StringTable.GetString2(-1717063572), Bootstrapper.AccessLevel.Delete, true, out this.authorizedBy))
+                if (!this.bootstrapper.HasAccess(StringTable.GetString2(-1717063572), Bootstrapper.AccessLevel.Delete, true, out this.authorizedBy))
                 {
                     return;
                 }
@@ -402,14 +402,14 @@ public sealed partial class BillingForm : XtraForm
     {
         if (this.defaultGroup.Equals(LocaleAliasTable.AliasGroup02Primary) || this.defaultGroup.Equals(LocaleAliasTable.AliasGroup02Secondary))
         {
-            if (!this.bootstrapper.CheckPermission(StringTable.GetString2(-1717063560), Bootstrapper.AccessLevel.Edit, true, out this.authorizedBy))
+            if (!this.bootstrapper.HasAccess(StringTable.GetString2(-1717063560), Bootstrapper.AccessLevel.Edit, true, out this.authorizedBy))
             {
                 return;
             }
         }
         else if (this.defaultGroup.Equals(LocaleAliasTable.AliasGroup05Primary) || this.defaultGroup.Equals(LocaleAliasTable.AliasGroup05Secondary))
         {
-            if (!this.bootstrapper.CheckPermission(StringTable.GetString2(-1717063572), Bootstrapper.AccessLevel.Edit, true, out this.authorizedBy))
+            if (!this.bootstrapper.HasAccess(StringTable.GetString2(-1717063572), Bootstrapper.AccessLevel.Edit, true, out this.authorizedBy))
             {
                 return;
             }

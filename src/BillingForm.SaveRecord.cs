@@ -23,14 +23,14 @@ using System.Windows.Forms;
 			// header.
 			if (defaultGroup.Equals(LocaleAliasTable.AliasGroup02Primary) || defaultGroup.Equals(LocaleAliasTable.AliasGroup02Secondary))
 			{
-				if (editMode == BeepPlayer.EditMode.Edit && !skipRefresh && !isClosing && !bootstrapper.Authorize(StringTable.GetString2(-1717063560), Bootstrapper.AccessLevel.Modify, true, out authorizedBy))
+				if (editMode == BeepPlayer.EditMode.Edit && !skipRefresh && !isClosing && !bootstrapper.HasAccess(StringTable.GetString2(-1717063560), Bootstrapper.AccessLevel.Modify, true, out authorizedBy))
 				{
 					return result;
 				}
 			}
 			else if (defaultGroup.Equals(LocaleAliasTable.AliasGroup05Primary) || defaultGroup.Equals(LocaleAliasTable.AliasGroup05Secondary))
 			{
-				if (editMode == BeepPlayer.EditMode.Edit && !bootstrapper.Authorize(StringTable.GetString2(-1717063572), Bootstrapper.AccessLevel.Modify, true, out authorizedBy))
+				if (editMode == BeepPlayer.EditMode.Edit && !bootstrapper.HasAccess(StringTable.GetString2(-1717063572), Bootstrapper.AccessLevel.Modify, true, out authorizedBy))
 				{
 					return result;
 				}

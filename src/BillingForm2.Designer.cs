@@ -12,7 +12,7 @@ public sealed partial class BillingForm2 : XtraForm {
 		int result = -1;
 		int status = -1;
 		reservedAmount = default(decimal);
-		if (editMode == BeepPlayer.EditMode.Edit && !isReadOnly && !isNewRecord && !accessChecker.Authorize(StringTable.GetString2(-1717542495), Bootstrapper.AccessLevel.Edit, true, out Notes)) {
+		if (editMode == BeepPlayer.EditMode.Edit && !isReadOnly && !isNewRecord && !accessChecker.HasAccess(StringTable.GetString2(-1717542495), Bootstrapper.AccessLevel.Edit, true, out Notes)) {
 			return result;
 		}
 		AccessChecker checker = new AccessChecker(SharedState.ConnectionString, allowEdit);

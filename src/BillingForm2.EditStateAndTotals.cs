@@ -10,7 +10,7 @@ public sealed partial class BillingForm2 : XtraForm
 	{
 		// The number right forces the search box read-only whatever readOnly says; without the
 		// right it follows readOnly.
-		if (this.accessChecker.fuo(StringTable.GetString2(-1717542495), Bootstrapper.AccessLevel.NoEditNumber, true))
+		if (this.accessChecker.HasAccess(StringTable.GetString2(-1717542495), Bootstrapper.AccessLevel.NoEditNumber, true))
 		{
             searchEdit.Properties.ReadOnly = true;
 		}
@@ -18,7 +18,7 @@ public sealed partial class BillingForm2 : XtraForm
 		{
             searchEdit.Properties.ReadOnly = readOnly;
 		}
-		if (this.accessChecker.fuo(StringTable.GetString2(-1717542495), Bootstrapper.AccessLevel.NoEditDate, true))
+		if (this.accessChecker.HasAccess(StringTable.GetString2(-1717542495), Bootstrapper.AccessLevel.NoEditDate, true))
 		{
             dateEdit.Properties.ReadOnly = true;
 		}
@@ -58,7 +58,7 @@ public sealed partial class BillingForm2 : XtraForm
         balanceEdit2.Properties.ReadOnly = true;
 		this.confirmButton.Enabled = !readOnly;
 		// Without this right the six record buttons stay disabled even in edit mode.
-		if (this.accessChecker.fuo(StringTable.GetString2(-1717063646), Bootstrapper.AccessLevel.NoAccess, false))
+		if (this.accessChecker.HasAccess(StringTable.GetString2(-1717063646), Bootstrapper.AccessLevel.NoAccess, false))
 		{
 			this.deleteButton2.Enabled = false;
 			this.importButton.Enabled = false;

@@ -229,7 +229,7 @@ public sealed partial class BillingForm2 : DevExpress.XtraEditors.XtraForm {
     /// </summary>
     private void SaveDocument(bool interactive) {
         if (editMode == BeepPlayer.EditMode.Edit || editMode == BeepPlayer.EditMode.Amend) {
-            if (!accessChecker.fuo(StringTable.GetString2(-1717542495), Bootstrapper.AccessLevel.Edit, true, out Notes)) {
+            if (!accessChecker.HasAccess(StringTable.GetString2(-1717542495), Bootstrapper.AccessLevel.Edit, true, out Notes)) {
                 return;
             }
         }
@@ -444,7 +444,7 @@ public sealed partial class BillingForm2 : DevExpress.XtraEditors.XtraForm {
     }
 
     private void NewDocument(object sender, System.EventArgs e) {
-        if (!accessChecker.fuo(StringTable.GetString2(-1717542495), Bootstrapper.AccessLevel.Add, true, out Notes)) {
+        if (!accessChecker.HasAccess(StringTable.GetString2(-1717542495), Bootstrapper.AccessLevel.Add, true, out Notes)) {
             return;
         }
         // A new document cannot be started while another is being edited or created.

@@ -63,17 +63,17 @@ internal sealed partial class Bootstrapper
 	/// right is held, otherwise an empty string. A refused right shows nothing here: the caller's
 	/// own path takes over.
 	/// </summary>
-	public bool fuo(string formKey, AccessLevel level, bool formRight, out string user)
+	public bool HasAccess(string formKey, AccessLevel level, bool formRight, out string user)
 	{
-		return fuo(formKey, formRight ? LevelText(level) : null, out user);
+		return HasAccess(formKey, formRight ? LevelText(level) : null, out user);
 	}
 
-	public bool fuo(string formKey, string level, bool formRight, out string user)
+	public bool HasAccess(string formKey, string level, bool formRight, out string user)
 	{
-		return fuo(formKey, formRight ? level : null, out user);
+		return HasAccess(formKey, formRight ? level : null, out user);
 	}
 
-	private bool fuo(string formKey, string level, out string user)
+	private bool HasAccess(string formKey, string level, out string user)
 	{
 		bool allowed;
 		featureFlags.TryGetValue(RightKey(formKey, level), out allowed);
@@ -81,44 +81,22 @@ internal sealed partial class Bootstrapper
 		return allowed;
 	}
 
-	public bool fuo(string formKey, AccessLevel level, bool formRight)
+	public bool HasAccess(string formKey, AccessLevel level, bool formRight)
 	{
 		string user;
-		return fuo(formKey, level, formRight, out user);
+		return HasAccess(formKey, level, formRight, out user);
 	}
 
-	public bool CheckAccess(string formKey, AccessLevel level, bool formRight, out string user) { return fuo(formKey, level, formRight, out user); }
-	public bool CheckAccess(string formKey, AccessLevel level, bool formRight) { return fuo(formKey, level, formRight); }
-	public bool HasAccess(string formKey, AccessLevel level, bool formRight, out string user) { return fuo(formKey, level, formRight, out user); }
-	public bool HasAccess(string formKey, AccessLevel level, bool formRight) { return fuo(formKey, level, formRight); }
-	public bool HasAccess(string formKey, string level, bool formRight) { string user; return fuo(formKey, level, formRight, out user); }
-	public bool CheckPermission(string formKey, AccessLevel level, bool formRight, out string user) { return fuo(formKey, level, formRight, out user); }
-	public bool CheckPermission(string formKey, AccessLevel level, bool formRight) { return fuo(formKey, level, formRight); }
-	public bool HasPermission(string formKey, AccessLevel level, bool formRight, out string user) { return fuo(formKey, level, formRight, out user); }
-	public bool HasPermission(string formKey, AccessLevel level, bool formRight) { return fuo(formKey, level, formRight); }
-	public bool CheckRight(string formKey, AccessLevel level, bool formRight, out string user) { return fuo(formKey, level, formRight, out user); }
-	public bool CheckRight(string formKey, AccessLevel level, bool formRight) { return fuo(formKey, level, formRight); }
-	public bool RequestPermission(string formKey, AccessLevel level, bool formRight, out string user) { return fuo(formKey, level, formRight, out user); }
-	public bool EditDeleteValidate(string formKey, AccessLevel level, bool formRight, out string user) { return fuo(formKey, level, formRight, out user); }
-	public bool Authorize(string formKey, AccessLevel level, bool formRight, out string user) { return fuo(formKey, level, formRight, out user); }
-	public bool checkModePermissions(string formKey, AccessLevel level, bool formRight, out string user) { return fuo(formKey, level, formRight, out user); }
-	public bool RequestApproval(string formKey, AccessLevel level, bool formRight, out string user) { return fuo(formKey, level, formRight, out user); }
-	public bool ConfirmAccess(string formKey, AccessLevel level, bool formRight, out string user) { return fuo(formKey, level, formRight, out user); }
-	public bool IsValidated(string formKey, AccessLevel level, bool formRight) { return fuo(formKey, level, formRight); }
-	public bool IsAllowed(string formKey, AccessLevel level, bool formRight) { return fuo(formKey, level, formRight); }
-	public bool RequestAccess(string formKey, AccessLevel level, bool formRight) { return fuo(formKey, level, formRight); }
-	public bool GetBoolEnvironmentRow(string formKey, AccessLevel level, bool formRight) { return fuo(formKey, level, formRight); }
-	// The callers below lock a field or a group of buttons when the right is held (the lock
-	// rights such as EditNumber or LockDate): the same check under their names.
-	public bool IsRestricted(string formKey, AccessLevel level, bool formRight) { return fuo(formKey, level, formRight); }
-	public bool IsDenied(string formKey, AccessLevel level, bool formRight) { return fuo(formKey, level, formRight); }
-	public bool HasRestriction(string formKey, AccessLevel level, bool formRight) { return fuo(formKey, level, formRight); }
-	public bool IsAccessDenied(string formKey, AccessLevel level, bool formRight) { return fuo(formKey, level, formRight); }
+	public bool HasAccess(string formKey, string level, bool formRight)
+	{
+		string user;
+		return HasAccess(formKey, level, formRight, out user);
+	}
 
 	/// <summary>
 	/// Fills the combo with the user codes, in order; on a failed query the list stays empty.
 	/// </summary>
-	public void fuo(ComboBoxEdit combo)
+	public void FillUserCombo(ComboBoxEdit combo)
 	{
 		FillComboFrom(combo, "select UserCode from SysUser order by UserCode", "SysUser");
 	}
@@ -126,7 +104,7 @@ internal sealed partial class Bootstrapper
 	/// <summary>
 	/// Fills the combo with the user group names, in order; on a failed query the list stays empty.
 	/// </summary>
-	public void fup(ComboBoxEdit combo)
+	public void FillGroupCombo(ComboBoxEdit combo)
 	{
 		FillComboFrom(combo, "select GroupName from SysUserGroup order by GroupName", "SysUserGroup");
 	}
@@ -142,19 +120,6 @@ internal sealed partial class Bootstrapper
 			combo.Properties.Items.Add(Convert.ToString(row[0]));
 	}
 
-	public void FillCombo(ComboBoxEdit combo) { fuo(combo); }
-	public void FillComboBox(ComboBoxEdit combo) { fuo(combo); }
-	public void FillCategoryCombo(ComboBoxEdit combo) { fuo(combo); }
-	public void FillBagCombo(ComboBoxEdit combo) { fuo(combo); }
-	public void FillFilterCombo(ComboBoxEdit combo) { fuo(combo); }
-	public void FillOptionsCombo(ComboBoxEdit combo) { fuo(combo); }
-	public void FillUserCombo(ComboBoxEdit combo) { fuo(combo); }
-	public void FillTypeCombo(ComboBoxEdit combo) { fuo(combo); }
-	public void FillTemplateCombo(ComboBoxEdit combo) { fuo(combo); }
-	public void LoadComboItems(ComboBoxEdit combo) { fuo(combo); }
-	public void LoadCounters(ComboBoxEdit combo) { fuo(combo); }
-	public void FillLevelCombo(ComboBoxEdit combo) { fup(combo); }
-
 	/// <summary>
 	/// True when the user code and password match a row of SysUser.
 	/// </summary>
@@ -167,14 +132,6 @@ internal sealed partial class Bootstrapper
 		if (database.Fill("SysUser", ref rows, false) != 0 || rows.Rows.Count == 0)
 			return false;
 		return Convert.ToInt32(rows.Rows[0][0]) > 0;
-	}
-
-	/// <summary>
-	/// 0 when the user code and password match, 1 otherwise.
-	/// </summary>
-	public int anpv(string userCode, string password)
-	{
-		return ValidateUser(userCode, password) ? 0 : 1;
 	}
 
 	/// <summary>

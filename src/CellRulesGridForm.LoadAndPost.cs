@@ -619,7 +619,7 @@ public sealed partial class CellRulesGridForm : XtraForm
             {
                 rightKey = StringTable.GetString2(-1717522016);
             }
-            if (!accessControl.fuo(rightKey, Bootstrapper.AccessLevel.dut, true, out ExternalKey))
+            if (!accessControl.HasAccess(rightKey, Bootstrapper.AccessLevel.dut, true, out ExternalKey))
             {
                 return;
             }
@@ -867,7 +867,7 @@ public sealed partial class CellRulesGridForm : XtraForm
         {
             rightKey = StringTable.GetString2(-1717522016);
         }
-        if (!accessControl.fuo(rightKey, Bootstrapper.AccessLevel.dur, true, out ExternalKey))
+        if (!accessControl.HasAccess(rightKey, Bootstrapper.AccessLevel.dur, true, out ExternalKey))
         {
             return;
         }

@@ -42,8 +42,8 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
                 approvalKey = StringTable.GetString2(-1717522016);
             }
             // For a section key that matches neither branch, approvalKey stays empty and is still
-            // passed to RequestApproval.
-            if (!isBatchMode && !isForced && !accessControl.RequestApproval(approvalKey, Bootstrapper.AccessLevel.Modify, true, out ExternalKey))
+            // passed to HasAccess.
+            if (!isBatchMode && !isForced && !accessControl.HasAccess(approvalKey, Bootstrapper.AccessLevel.Modify, true, out ExternalKey))
             {
                 return Result;
             }

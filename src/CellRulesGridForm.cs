@@ -491,26 +491,26 @@ public sealed partial class CellRulesGridForm : XtraForm {
     }
 
     /// <summary>
-    /// pEditable is used inverted: true locks the fields and false unlocks them. When fuo returns
+    /// pEditable is used inverted: true locks the fields and false unlocks them. When HasAccess returns
     /// true for a field's access level, that field stays read-only whatever pEditable is.
     /// </summary>
     private void ApplyReadOnlyState(bool pEditable) {
         string lPageID = string.Empty;
-        // For ExtraAliasFallback, lPageID stays an empty string when it is passed to fuo.
+        // For ExtraAliasFallback, lPageID stays an empty string when it is passed to HasAccess.
         if (formId.Equals(LocaleAliasTable.AliasGroup01Primary)) {
             lPageID = StringTable.GetString2(-1717521996);
         }
         else if (formId.Equals(LocaleAliasTable.AliasGroup01Tertiary) || formId.Equals(LocaleAliasTable.AliasGroup01Secondary)) {
             lPageID = StringTable.GetString2(-1717522016);
         }
-        if (accessControl.fuo(lPageID, Bootstrapper.AccessLevel.EditReference, true)) {
+        if (accessControl.HasAccess(lPageID, Bootstrapper.AccessLevel.EditReference, true)) {
             codeEdit.Properties.ReadOnly = true;
         }
         else {
             codeEdit.Properties.ReadOnly = pEditable;
         }
 
-        if (accessControl.fuo(lPageID, Bootstrapper.AccessLevel.EditDate, true)) {
+        if (accessControl.HasAccess(lPageID, Bootstrapper.AccessLevel.EditDate, true)) {
             dateEdit.Properties.ReadOnly = true;
         }
         else {
@@ -533,7 +533,7 @@ public sealed partial class CellRulesGridForm : XtraForm {
             deleteButton2.Enabled = false;
         }
 
-        if (accessControl.fuo(StringTable.GetString2(-1717063646), Bootstrapper.AccessLevel.View, false)) {
+        if (accessControl.HasAccess(StringTable.GetString2(-1717063646), Bootstrapper.AccessLevel.View, false)) {
             typeLookUp.Properties.ReadOnly = true;
         }
         else {

@@ -17,15 +17,15 @@ public sealed partial class CommissionForm : XtraForm
 		if(documentType.Equals(LocaleAliasTable.AliasGroup29Primary)||documentType.Equals(LocaleAliasTable.AliasGroup29Secondary)){
 			// A failed check returns before the mode test, so no message about the document state
 			// appears without permission.
-			if(! accessChecker.CheckPermission (StringTable.GetString2(-1717548294), Bootstrapper.AccessLevel.Edit, true, out ReferenceCode))
+			if(! accessChecker.HasAccess (StringTable.GetString2(-1717548294), Bootstrapper.AccessLevel.Edit, true, out ReferenceCode))
 				return;
 		}else
 			if(documentType.Equals(LocaleAliasTable.AliasGroup30Primary)||documentType.Equals(LocaleAliasTable.AliasGroup30Secondary)){
-				if(! accessChecker.CheckPermission (StringTable.GetString2(-1717545379), Bootstrapper.AccessLevel.Edit, true, out ReferenceCode))
+				if(! accessChecker.HasAccess (StringTable.GetString2(-1717545379), Bootstrapper.AccessLevel.Edit, true, out ReferenceCode))
 					return;
 			}else
 				if(documentType.Equals(LocaleAliasTable.AliasGroup27Primary)||documentType.Equals(LocaleAliasTable.AliasGroup27Secondary)){
-					if(! accessChecker.CheckPermission (StringTable.GetString2(-1717545400), Bootstrapper.AccessLevel.Edit, true, out ReferenceCode))
+					if(! accessChecker.HasAccess (StringTable.GetString2(-1717545400), Bootstrapper.AccessLevel.Edit, true, out ReferenceCode))
 						return;
 				}
 		

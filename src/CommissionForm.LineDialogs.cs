@@ -600,7 +600,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
     {
         // Under the first method, the discount column is shown after the anchor column only for
         // users with this permission, and the manual amount box is disabled.
-        bool canEdit = accessChecker.HasPermission(StringTable.GetString2(-1717565829), default(Bootstrapper.AccessLevel), false);
+        bool canEdit = accessChecker.HasAccess(StringTable.GetString2(-1717565829), default(Bootstrapper.AccessLevel), false);
         if (methodCombo.Text.Equals(StringTable.GetString2(-1716946377)))
         {
             if (canEdit)

@@ -549,7 +549,7 @@ public sealed partial class CommissionForm : XtraForm
             // passed to the audit log.
             if (this.documentType.Equals(LocaleAliasTable.AliasGroup29Primary) || this.documentType.Equals(LocaleAliasTable.AliasGroup29Secondary))
             {
-                if (!this.accessChecker.ConfirmAccess(StringTable.GetString2(-1717548294), Bootstrapper.AccessLevel.Supervisor, true, out this.ReferenceCode))
+                if (!this.accessChecker.HasAccess(StringTable.GetString2(-1717548294), Bootstrapper.AccessLevel.Supervisor, true, out this.ReferenceCode))
                 {
                     return;
                 }

@@ -194,7 +194,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
     private void RecalculateSelectedRow(object sender, System.EventArgs e)
     {
         // Without full access the handler returns silently, with no message.
-        if (!accessChecker.fuo(StringTable.GetString2(-1717567044), Bootstrapper.AccessLevel.Full, true))
+        if (!accessChecker.HasAccess(StringTable.GetString2(-1717567044), Bootstrapper.AccessLevel.Full, true))
             return;
 
         int rowHandle = -1;

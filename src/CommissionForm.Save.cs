@@ -23,7 +23,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
                 // In edit mode, these two document types need a supervisor grant first. The grant
                 // fills ReferenceCode, which is later stored on the header and passed to the audit
                 // entry.
-                if (!accessChecker.RequestPermission(StringTable.GetString2(-1717548294), Bootstrapper.AccessLevel.Supervisor, true, out ReferenceCode))
+                if (!accessChecker.HasAccess(StringTable.GetString2(-1717548294), Bootstrapper.AccessLevel.Supervisor, true, out ReferenceCode))
                 {
                     return;
                 }

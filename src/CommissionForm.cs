@@ -548,7 +548,7 @@ public sealed partial class CommissionForm : XtraForm
 		BeepPlayer.aipd(this.lastUpdateColumn);
 		// The payment and commission fields are shown only when the user passes this Open-level
 		// permission check; otherwise they are hidden together.
-		if (this.accessChecker.fuo(StringTable.GetString2(-1717565829), Bootstrapper.AccessLevel.Open, false))
+		if (this.accessChecker.HasAccess(StringTable.GetString2(-1717565829), Bootstrapper.AccessLevel.Open, false))
 		{
 			this.paidCaptionLabel.Visible = true;
 			this.amountBox.Visible = true;
@@ -882,7 +882,7 @@ public sealed partial class CommissionForm : XtraForm
 		// applies, that field stays read-only even if readOnly is false.
 		if (this.documentType.Equals(LocaleAliasTable.AliasGroup29Primary) || this.documentType.Equals(LocaleAliasTable.AliasGroup29Secondary))
 		{
-			bool flag = this.accessChecker.fuo(StringTable.GetString2(-1717548294), Bootstrapper.AccessLevel.LockNumber, true);
+			bool flag = this.accessChecker.HasAccess(StringTable.GetString2(-1717548294), Bootstrapper.AccessLevel.LockNumber, true);
 			if (flag)
 			{
 				this.documentNoEdit.Properties.ReadOnly = true;
@@ -891,7 +891,7 @@ public sealed partial class CommissionForm : XtraForm
 			{
 				this.documentNoEdit.Properties.ReadOnly = readOnly;
 			}
-			flag = this.accessChecker.fuo(StringTable.GetString2(-1717548294), Bootstrapper.AccessLevel.LockDate, true);
+			flag = this.accessChecker.HasAccess(StringTable.GetString2(-1717548294), Bootstrapper.AccessLevel.LockDate, true);
 			if (flag)
 			{
 				this.dateEditor.Properties.ReadOnly = true;
@@ -930,7 +930,7 @@ public sealed partial class CommissionForm : XtraForm
 		this.addButton.Enabled = !readOnly;
 		// When this permission check passes, deleteButton2 is disabled; the button is enabled only
 		// when the check fails and the form is editable.
-		bool flag3 = this.accessChecker.fuo(StringTable.GetString2(-1717063646), Bootstrapper.AccessLevel.Open, false);
+		bool flag3 = this.accessChecker.HasAccess(StringTable.GetString2(-1717063646), Bootstrapper.AccessLevel.Open, false);
 		if (flag3)
 		{
 			this.deleteButton2.Enabled = false;
@@ -949,7 +949,7 @@ public sealed partial class CommissionForm : XtraForm
 		this.discountEditor.Enabled = false;
 		this.discountEdit.Enabled = false;
 		this.permissionNote = StringTable.GetString2(-1716772351);
-		flag3 = this.accessChecker.fuo(StringTable.GetString2(-1717567040), Bootstrapper.AccessLevel.Open, false);
+		flag3 = this.accessChecker.HasAccess(StringTable.GetString2(-1717567040), Bootstrapper.AccessLevel.Open, false);
 		if (flag3)
 		{
 			this.noteColumn.OptionsColumn.ReadOnly = false;
@@ -959,13 +959,13 @@ public sealed partial class CommissionForm : XtraForm
 			this.discountEdit.Enabled = true;
 			this.permissionNote += StringTable.GetString2(-1716777903);
 		}
-		flag3 = this.accessChecker.fuo(StringTable.GetString2(-1717567044), Bootstrapper.AccessLevel.Open, false);
+		flag3 = this.accessChecker.HasAccess(StringTable.GetString2(-1717567044), Bootstrapper.AccessLevel.Open, false);
 		if (flag3)
 		{
 			this.taxColumn.OptionsColumn.ReadOnly = false;
 			this.permissionNote += StringTable.GetString2(-1716766739);
 		}
-		flag3 = this.accessChecker.fuo(StringTable.GetString2(-1717548311), Bootstrapper.AccessLevel.Open, false);
+		flag3 = this.accessChecker.HasAccess(StringTable.GetString2(-1717548311), Bootstrapper.AccessLevel.Open, false);
 		// canEditAmount mirrors the amount column's AllowEdit, so other code can read the
 		// permission without querying accessChecker again.
 		this.amountColumn.OptionsColumn.AllowEdit = flag3;

@@ -201,7 +201,7 @@ internal sealed class DataSetBuilder {
 			int rowHandle = -1;
 			string recordId = string.Empty;
 			string recordType = string.Empty;
-			if (!bootstrapper.fuo(StringTable.GetString2(-1716578486), default(Bootstrapper.AccessLevel), true)) {
+			if (!bootstrapper.HasAccess(StringTable.GetString2(-1716578486), default(Bootstrapper.AccessLevel), true)) {
 				return;
 			}
 			try {

@@ -772,7 +772,7 @@ public sealed class DocumentBrowserForm : DevExpress.XtraEditors.XtraForm
 
     if (this.formKind.Equals(FormKinds.PurchaseOrder))
     {
-      if (!this.bootstrapper.CheckAccess("PurchaseOrderAdd", Bootstrapper.AccessLevel.Add, true, out s))
+      if (!this.bootstrapper.HasAccess("PurchaseOrderAdd", Bootstrapper.AccessLevel.Add, true, out s))
       {
         return;
       }
@@ -793,7 +793,7 @@ public sealed class DocumentBrowserForm : DevExpress.XtraEditors.XtraForm
     {
       string s1;
 
-      if (!this.bootstrapper.CheckAccess("PurchaseAdd", Bootstrapper.AccessLevel.Add, true, out s1))
+      if (!this.bootstrapper.HasAccess("PurchaseAdd", Bootstrapper.AccessLevel.Add, true, out s1))
       {
         return;
       }
@@ -895,14 +895,14 @@ public sealed class DocumentBrowserForm : DevExpress.XtraEditors.XtraForm
     // FormKinds. When neither group matches, no access check runs and fMenuDelete stays empty.
     if (sStatus.Equals(LocaleAliasTable.AliasGroup15Primary) || sStatus.Equals(LocaleAliasTable.AliasGroup15Secondary))
     {
-      if (!this.bootstrapper.CheckAccess("PurchaseOrderAdd", Bootstrapper.AccessLevel.Delete, true, out fMenuDelete))
+      if (!this.bootstrapper.HasAccess("PurchaseOrderAdd", Bootstrapper.AccessLevel.Delete, true, out fMenuDelete))
       {
         return;
       }
     }
     else if (sStatus.Equals(LocaleAliasTable.AliasGroup16Primary) || sStatus.Equals(LocaleAliasTable.AliasGroup16Secondary))
     {
-      if (!this.bootstrapper.CheckAccess("PurchaseAdd", Bootstrapper.AccessLevel.Delete, true, out fMenuDelete))
+      if (!this.bootstrapper.HasAccess("PurchaseAdd", Bootstrapper.AccessLevel.Delete, true, out fMenuDelete))
       {
         return;
       }

@@ -13,7 +13,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
     {
         // A Block restriction on this key pins the number field read-only even when the form is
         // otherwise editable.
-        if (accessChecker.IsRestricted(StringTable.GetString2(-1717542495), Bootstrapper.AccessLevel.Block, true))
+        if (accessChecker.HasAccess(StringTable.GetString2(-1717542495), Bootstrapper.AccessLevel.Block, true))
         {
             documentNumber.Properties.ReadOnly = true;
         }
@@ -23,7 +23,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
         }
         // The date field uses the same key but a Modify restriction, so a user can be blocked from
         // editing the date while still editing the number.
-        if (accessChecker.IsRestricted(StringTable.GetString2(-1717542495), Bootstrapper.AccessLevel.Modify, true))
+        if (accessChecker.HasAccess(StringTable.GetString2(-1717542495), Bootstrapper.AccessLevel.Modify, true))
         {
             documentDate2.Properties.ReadOnly = true;
         }
@@ -65,7 +65,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
         codeEdit.Properties.ReadOnly = true;
         historyButton.Enabled = !readOnly;
         // When restricted, these six buttons stay disabled even if the form is unlocked.
-        if (accessChecker.IsRestricted(StringTable.GetString2(-1717063646), Bootstrapper.AccessLevel.None, false))
+        if (accessChecker.HasAccess(StringTable.GetString2(-1717063646), Bootstrapper.AccessLevel.None, false))
         {
             confirmButton.Enabled = false;
             copyButton.Enabled = false;

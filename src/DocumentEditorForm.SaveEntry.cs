@@ -26,7 +26,7 @@ public sealed partial class DocumentEditorForm : XtraForm
         // Changing an existing voucher needs Modify rights. The check is skipped while the form is
         // closing or printing, because those paths save without a user action. On success the
         // approving user is stored in authorizedUser and later written into the header.
-        if (this.formMode == BeepPlayer.EditMode.Edit && !this.isClosing && !this.isPrinting && !this.accessChecker.Authorize(StringTable.GetString2(-1717542495), Bootstrapper.AccessLevel.Modify, true, out this.authorizedUser))
+        if (this.formMode == BeepPlayer.EditMode.Edit && !this.isClosing && !this.isPrinting && !this.accessChecker.HasAccess(StringTable.GetString2(-1717542495), Bootstrapper.AccessLevel.Modify, true, out this.authorizedUser))
         {
             return result;
         }

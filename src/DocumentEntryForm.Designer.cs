@@ -143,11 +143,11 @@ public sealed class DocumentEntryForm : DevExpress.XtraEditors.XtraForm
     {
         if (IsFirstGroup())
         {
-            return _bootstrapper.CheckAccess(StringTable.GetString2(-1716758745), level, true, out ApprovalReason);
+            return _bootstrapper.HasAccess(StringTable.GetString2(-1716758745), level, true, out ApprovalReason);
         }
         if (IsSecondGroup())
         {
-            return _bootstrapper.CheckAccess(StringTable.GetString2(-1716758753), level, true, out ApprovalReason);
+            return _bootstrapper.HasAccess(StringTable.GetString2(-1716758753), level, true, out ApprovalReason);
         }
         return true;
     }
@@ -355,8 +355,8 @@ public sealed class DocumentEntryForm : DevExpress.XtraEditors.XtraForm
         }
         if (accessKey != null)
         {
-            txtNumber.Properties.ReadOnly = _bootstrapper.CheckAccess(accessKey, Bootstrapper.AccessLevel.EditNumber, true) || readOnly;
-            dtDate.Properties.ReadOnly = _bootstrapper.CheckAccess(accessKey, Bootstrapper.AccessLevel.EditDate, true) || readOnly;
+            txtNumber.Properties.ReadOnly = _bootstrapper.HasAccess(accessKey, Bootstrapper.AccessLevel.EditNumber, true) || readOnly;
+            dtDate.Properties.ReadOnly = _bootstrapper.HasAccess(accessKey, Bootstrapper.AccessLevel.EditDate, true) || readOnly;
         }
         slkSourceAccount.Properties.ReadOnly = readOnly;
         slkTargetAccount.Properties.ReadOnly = readOnly;

@@ -90,7 +90,7 @@ public sealed class DrawerLedgerReportForm : DevExpress.XtraEditors.XtraForm
 
         lookupService.LoadTwoLookups(terminalFromLookUp, terminalToLookUp, StringTable.GetString2(-1716759487));
         lookupService.FillComboWithEnable(cashDrawerCombo, true);
-        bootstrapper.FillBagCombo(bagCombo);
+        bootstrapper.FillUserCombo(bagCombo);
         string connectionString = Settings2.GetReportSettingConnection();
         string folder = Application.StartupPath + StringTable.GetString2(-1717228549);
         reportPicker.SetConnectionString(connectionString);

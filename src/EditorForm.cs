@@ -333,7 +333,7 @@ public sealed partial class EditorForm : XtraForm
 	/// </summary>
 	private void LoadLookups()
 	{
-		comboRefresher.FillCombo(CategoryCombo);
+		comboRefresher.FillUserCombo(CategoryCombo);
 		CreateTables();
 		InitializeTables();
 		// Items are cleared first so a repeated call does not leave the two mode entries listed

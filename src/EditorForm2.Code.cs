@@ -672,7 +672,7 @@ public sealed partial class EditorForm2 : XtraForm {
 
         // A single permission check at View level decides a whole group of extra fields and
         // buttons. The granted branch shows eleven controls.
-        if (accessControl2.fuo(StringTable.GetString2(-1717565829), Bootstrapper.AccessLevel.View, false)) {
+        if (accessControl2.HasAccess(StringTable.GetString2(-1717565829), Bootstrapper.AccessLevel.View, false)) {
             this.currencyLabel.Visible = true;
             this.approveButton.Visible = true;
             this.extraFee.Visible = true;

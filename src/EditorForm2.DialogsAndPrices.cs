@@ -9,7 +9,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm {
 
   private void ApplyRowUpdate(object sender, EventArgs e) {
     // @@ Is User Permitted For This Operation
-    if (!this.accessControl2.fuo("Edit", Bootstrapper.AccessLevel.aScreenLevel, true)) {
+    if (!this.accessControl2.HasAccess("Edit", Bootstrapper.AccessLevel.aScreenLevel, true)) {
       return;
     }
     // @@ Init

@@ -599,7 +599,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
     /// </summary>
     private void OnSaveRecordClick(object A_1, EventArgs A_2)
     {
-        if (this.accessControl2.fuo(StringTable.GetString2(-1717567064), Bootstrapper.AccessLevel.ge, true))
+        if (this.accessControl2.HasAccess(StringTable.GetString2(-1717567064), Bootstrapper.AccessLevel.ge, true))
         {
             EntryDialog dialog1 = new EntryDialog();
             this.RecalculateCharges();

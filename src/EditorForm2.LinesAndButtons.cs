@@ -288,7 +288,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
 		// is taken.
 		if (editMode == BeepPlayer.EditMode.Edit || editMode == BeepPlayer.EditMode.Copy)
 		{
-			if (accessControl2.fuo(@"zshzx0", Bootstrapper.AccessLevel.Edit, true, out PublicNote) == false)
+			if (accessControl2.HasAccess(@"zshzx0", Bootstrapper.AccessLevel.Edit, true, out PublicNote) == false)
 			{
 				return;
 			}
@@ -575,7 +575,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
 
 	private void BeginNewRecord(object sender, System.EventArgs e)
 	{
-		if (accessControl2.fuo(@"zshzx0", Bootstrapper.AccessLevel.Add, true, out PublicNote) == false)
+		if (accessControl2.HasAccess(@"zshzx0", Bootstrapper.AccessLevel.Add, true, out PublicNote) == false)
 		{
 			return;
 		}

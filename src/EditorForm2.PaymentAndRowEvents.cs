@@ -353,7 +353,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm {
     /// Without the permission the click does nothing. The check is asked to report a refusal.
     /// </summary>
     private void DeleteRow_Click(object sender, EventArgs e) {
-        if (!accessControl2.CheckAccess(StringTable.GetString2(-1717563223), Bootstrapper.AccessLevel.View, true)) {
+        if (!accessControl2.HasAccess(StringTable.GetString2(-1717563223), Bootstrapper.AccessLevel.View, true)) {
             return;
         }
         ConfigLoader.ApplyConfiguration(false);
@@ -362,7 +362,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm {
     private void TransactionType_Changed(object sender, EventArgs e) {
         // The permission is checked without reporting a refusal, so a missing right only hides the
         // adjustment column.
-        bool allowAdjust = accessControl2.CheckAccess(StringTable.GetString2(-1717565829), Bootstrapper.AccessLevel.View, false);
+        bool allowAdjust = accessControl2.HasAccess(StringTable.GetString2(-1717565829), Bootstrapper.AccessLevel.View, false);
         if (actionCombo.Text.Equals(StringTable.GetString2(-1716946377))) {
             if (allowAdjust) {
                 adjustmentColumn.Visible = true;
@@ -635,7 +635,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm {
 
     private void Post_Click(object sender, EventArgs e) {
         // Posting needs this permission. A refusal is reported and the post stops.
-        if (!accessControl2.CheckAccess(StringTable.GetString2(-1717563341), Bootstrapper.AccessLevel.View, true)) {
+        if (!accessControl2.HasAccess(StringTable.GetString2(-1717563341), Bootstrapper.AccessLevel.View, true)) {
             return;
         }
 
@@ -653,7 +653,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm {
         }
 
         // The override right is checked silently and then passed to the entry dialog.
-        bool canOverride = accessControl2.CheckAccess(StringTable.GetString2(-1717562427), Bootstrapper.AccessLevel.Approve, false);
+        bool canOverride = accessControl2.HasAccess(StringTable.GetString2(-1717562427), Bootstrapper.AccessLevel.Approve, false);
         EntryDialog2 entry = new EntryDialog2();
         if (CommissionCalculator.CalcMode == 2) {
             entry.SetValue(StringTable.GetString2(-1717562447));

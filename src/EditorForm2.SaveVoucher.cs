@@ -26,7 +26,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
         // Modify rights are checked only for a normal edit, not when isEditing or isCancelled is
         // set.
         if (editMode == BeepPlayer.EditMode.Edit && !isEditing && !isCancelled &&
-            !accessControl2.Authorize(StringTable.GetString2(-1717558512), Bootstrapper.AccessLevel.Modify, true, out PublicNote))
+            !accessControl2.HasAccess(StringTable.GetString2(-1717558512), Bootstrapper.AccessLevel.Modify, true, out PublicNote))
         {
             return rs;
         }

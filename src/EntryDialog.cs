@@ -109,7 +109,7 @@ public sealed class EntryDialog : XtraForm
         BeepPlayer.ConfigureEditor(this.fourthAmountEdit, true);
         // Permissions are applied after the keys are set, so a denied right overrides the enabling
         // done by the change handlers for rows two to four.
-        if (this.bootstrapper.IsDenied(StringTable.GetString2(-1717063646), Bootstrapper.AccessLevel.View, false))
+        if (this.bootstrapper.HasAccess(StringTable.GetString2(-1717063646), Bootstrapper.AccessLevel.View, false))
         {
             this.noteButton.Enabled = false;
         }
@@ -120,7 +120,7 @@ public sealed class EntryDialog : XtraForm
 
         // Without this right only the first entry can be changed; rows two to four stay disabled
         // but keep any preset values, which the getters still return.
-        if (this.bootstrapper.IsDenied(StringTable.GetString2(-1717538025), Bootstrapper.AccessLevel.View, false))
+        if (this.bootstrapper.HasAccess(StringTable.GetString2(-1717538025), Bootstrapper.AccessLevel.View, false))
         {
             this.secondLookUp.Enabled = false;
             this.secondAmountEdit.Enabled = false;

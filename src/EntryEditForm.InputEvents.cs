@@ -791,7 +791,7 @@ public sealed partial class EntryEditForm : XtraForm
     /// </summary>
     private void UpdateColumnVisibility(object sender, EventArgs e)
     {
-        bool enableVAT = accessChecker.GetBoolEnvironmentRow(StringTable.GetString2(-1717043624), Bootstrapper.AccessLevel.None, false);
+        bool enableVAT = accessChecker.HasAccess(StringTable.GetString2(-1717043624), Bootstrapper.AccessLevel.None, false);
         if (actionComboBox.Text.Equals(StringTable.GetString2(-1716946377)))
         {
 

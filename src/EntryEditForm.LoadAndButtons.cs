@@ -364,7 +364,7 @@ public sealed partial class EntryEditForm : XtraForm
             // Only these two codes need the update permission here.
             if (currentCode.Equals(LocaleAliasTable.AliasGroup26Primary) || currentCode.Equals(LocaleAliasTable.AliasGroup26Secondary))
             {
-                if (!accessChecker.CheckPermission(StringTable.GetString2(-1716938238), Bootstrapper.AccessLevel.Update, true, out authorizedBy))
+                if (!accessChecker.HasAccess(StringTable.GetString2(-1716938238), Bootstrapper.AccessLevel.Update, true, out authorizedBy))
                 {
                     return;
                 }
@@ -486,14 +486,14 @@ public sealed partial class EntryEditForm : XtraForm
     {
         if (currentCode.Equals(LocaleAliasTable.AliasGroup26Primary) || currentCode.Equals(LocaleAliasTable.AliasGroup26Secondary))
         {
-            if (!accessChecker.CheckPermission(StringTable.GetString2(-1716938238), Bootstrapper.AccessLevel.Insert, true, out authorizedBy))
+            if (!accessChecker.HasAccess(StringTable.GetString2(-1716938238), Bootstrapper.AccessLevel.Insert, true, out authorizedBy))
             {
                 return;
             }
         }
         else
         {
-            if (!accessChecker.CheckPermission(StringTable.GetString2(-1717044767), Bootstrapper.AccessLevel.Insert, true, out authorizedBy))
+            if (!accessChecker.HasAccess(StringTable.GetString2(-1717044767), Bootstrapper.AccessLevel.Insert, true, out authorizedBy))
             {
                 return;
             }

@@ -40,10 +40,10 @@ public sealed partial class EntryEditForm : XtraForm
         {
             if (currentCode.Equals(LocaleAliasTable.AliasGroup26Primary) || currentCode.Equals(LocaleAliasTable.AliasGroup26Secondary))
             {
-                if (!accessChecker.RequestApproval(StringTable.GetString2(-1716938238), Bootstrapper.AccessLevel.Supervisor, true, out authorizedBy))
+                if (!accessChecker.HasAccess(StringTable.GetString2(-1716938238), Bootstrapper.AccessLevel.Supervisor, true, out authorizedBy))
                 { return; }
             }
-            else if (!accessChecker.RequestApproval(StringTable.GetString2(-1717044767), Bootstrapper.AccessLevel.Supervisor, true, out authorizedBy))
+            else if (!accessChecker.HasAccess(StringTable.GetString2(-1717044767), Bootstrapper.AccessLevel.Supervisor, true, out authorizedBy))
             { return; }
         }
 

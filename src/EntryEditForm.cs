@@ -300,7 +300,7 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm {
         // A single right toggles the whole group of amount, tax and balance controls together.
         // Both branches must list the same controls, or a control left out keeps its designer
         // visibility.
-        if (accessChecker.CheckRight(StringTable.GetString2(-1717043624), Bootstrapper.AccessLevel.Full, false)) {
+        if (accessChecker.HasAccess(StringTable.GetString2(-1717043624), Bootstrapper.AccessLevel.Full, false)) {
             this.amountColumn.Visible = true;
             this.taxColumn.Visible = true;
             this.anchorColumn.Visible = true;
@@ -599,7 +599,7 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm {
     private void ApplyReadOnly(bool readOnly) {
         // The two alias codes are checked against a different right key than all other form codes.
         // The code field and the date field use the same key, at different access levels.
-        var locked = currentCode.Equals(LocaleAliasTable.AliasGroup26Primary) || currentCode.Equals(LocaleAliasTable.AliasGroup26Secondary) ? accessChecker.CheckRight(StringTable.GetString2(-1716938238), Bootstrapper.AccessLevel.Code, true) : accessChecker.CheckRight(StringTable.GetString2(-1717044767), Bootstrapper.AccessLevel.Code, true);
+        var locked = currentCode.Equals(LocaleAliasTable.AliasGroup26Primary) || currentCode.Equals(LocaleAliasTable.AliasGroup26Secondary) ? accessChecker.HasAccess(StringTable.GetString2(-1716938238), Bootstrapper.AccessLevel.Code, true) : accessChecker.HasAccess(StringTable.GetString2(-1717044767), Bootstrapper.AccessLevel.Code, true);
 
         if (locked) {
             codeEdit.Properties.ReadOnly = true;
@@ -607,7 +607,7 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm {
             codeEdit.Properties.ReadOnly = readOnly;
         }
 
-        locked = currentCode.Equals(LocaleAliasTable.AliasGroup26Primary) || currentCode.Equals(LocaleAliasTable.AliasGroup26Secondary) ? accessChecker.CheckRight(StringTable.GetString2(-1716938238), Bootstrapper.AccessLevel.Date, true) : accessChecker.CheckRight(StringTable.GetString2(-1717044767), Bootstrapper.AccessLevel.Date, true);
+        locked = currentCode.Equals(LocaleAliasTable.AliasGroup26Primary) || currentCode.Equals(LocaleAliasTable.AliasGroup26Secondary) ? accessChecker.HasAccess(StringTable.GetString2(-1716938238), Bootstrapper.AccessLevel.Date, true) : accessChecker.HasAccess(StringTable.GetString2(-1717044767), Bootstrapper.AccessLevel.Date, true);
         if (locked) {
             dateEdit.Properties.ReadOnly = true;
         } else {
@@ -639,14 +639,14 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm {
         // The amount column is reset to read-only on every call and unlocked only when the right
         // check passes, so a repeated call with different rights cannot leave it editable.
         amountColumn.OptionsColumn.ReadOnly = true;
-        locked = accessChecker.CheckRight(StringTable.GetString2(-1717063626), Bootstrapper.AccessLevel.Full, false);
+        locked = accessChecker.HasAccess(StringTable.GetString2(-1717063626), Bootstrapper.AccessLevel.Full, false);
         if (locked) {
             amountColumn.OptionsColumn.ReadOnly = false;
         }
 
         // When this check passes, export is turned off even in editable mode. Otherwise export
         // follows readOnly.
-        locked = accessChecker.CheckRight(StringTable.GetString2(-1717063646), Bootstrapper.AccessLevel.Full, false);
+        locked = accessChecker.HasAccess(StringTable.GetString2(-1717063646), Bootstrapper.AccessLevel.Full, false);
         if (locked) {
             exportButton.Enabled = false;
         } else {
@@ -655,10 +655,10 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm {
 
         // One right governs both the second amount column's editability and the canEditAmount
         // flag, keeping the grid column and the flag consistent.
-        locked = accessChecker.CheckRight(StringTable.GetString2(-1717044771), Bootstrapper.AccessLevel.Full, false);
+        locked = accessChecker.HasAccess(StringTable.GetString2(-1717044771), Bootstrapper.AccessLevel.Full, false);
         amountColumn2.OptionsColumn.AllowEdit = locked;
         canEditAmount = locked;
-        canEdit = accessChecker.CheckRight(StringTable.GetString2(-1716596350), Bootstrapper.AccessLevel.Full, false);
+        canEdit = accessChecker.HasAccess(StringTable.GetString2(-1716596350), Bootstrapper.AccessLevel.Full, false);
     }
     /// <summary>
     /// Each setting, when on, forces its column to stay focusable. Otherwise the column follows

@@ -1341,7 +1341,7 @@ public sealed class EntryEditForm3 : DevExpress.XtraEditors.XtraForm
     private void SetReadOnly(bool readOnly)
     {
         // A true result from this check locks the field whatever readOnly is.
-        if (rights.CheckRight(StringTable.GetString2(-1717047334), Bootstrapper.AccessLevel.EditNumber, true) == true)
+        if (rights.HasAccess(StringTable.GetString2(-1717047334), Bootstrapper.AccessLevel.EditNumber, true) == true)
         {
             teTransactionNo.Properties.ReadOnly = true;
         }
@@ -1349,7 +1349,7 @@ public sealed class EntryEditForm3 : DevExpress.XtraEditors.XtraForm
         {
             teTransactionNo.Properties.ReadOnly = readOnly;
         }
-        if (rights.CheckRight(StringTable.GetString2(-1717047334), Bootstrapper.AccessLevel.EditDate, true) == true)
+        if (rights.HasAccess(StringTable.GetString2(-1717047334), Bootstrapper.AccessLevel.EditDate, true) == true)
         {
             teTransactionDate.Properties.ReadOnly = true;
         }
@@ -1375,7 +1375,7 @@ public sealed class EntryEditForm3 : DevExpress.XtraEditors.XtraForm
 
         // A true result from this check disables the button, which is the opposite of the
         // edit-field checks above.
-        if (rights.CheckRight(StringTable.GetString2(-1717063646), Bootstrapper.AccessLevel.Run, false) == true)
+        if (rights.HasAccess(StringTable.GetString2(-1717063646), Bootstrapper.AccessLevel.Run, false) == true)
         {
             btnAddClass.Enabled = false;
         }
@@ -1498,7 +1498,7 @@ public sealed class EntryEditForm3 : DevExpress.XtraEditors.XtraForm
 
     private void SaveEntry()
     {
-        if (editMode == BeepPlayer.EditMode.Edit && rights.CheckRight(StringTable.GetString2(-1717047334), Bootstrapper.AccessLevel.Modify, true, out ApprovalNote) == false)
+        if (editMode == BeepPlayer.EditMode.Edit && rights.HasAccess(StringTable.GetString2(-1717047334), Bootstrapper.AccessLevel.Modify, true, out ApprovalNote) == false)
         {
             return;
         }
@@ -1651,7 +1651,7 @@ public sealed class EntryEditForm3 : DevExpress.XtraEditors.XtraForm
                 tmpdate = priceCalculator.GetServerTime();
             }
             // Without this right, BuildDueMessage may veto the save. A non-empty message stops it.
-            if (rights.CheckRight(StringTable.GetString2(-1717047546), Bootstrapper.AccessLevel.Run, false) == false)
+            if (rights.HasAccess(StringTable.GetString2(-1717047546), Bootstrapper.AccessLevel.Run, false) == false)
             {
                 st = lookupService.BuildDueMessage(dt, tmpdate, StringTable.GetString2(-1717151126));
                 if (st != string.Empty)
@@ -1842,7 +1842,7 @@ public sealed class EntryEditForm3 : DevExpress.XtraEditors.XtraForm
             // in New mode.
             tmpdate = new System.DateTime(teTransactionDate.DateTime.Year, teTransactionDate.DateTime.Month, teTransactionDate.DateTime.Day, teTransactionDate.DateTime.Hour, teTransactionDate.DateTime.Minute, teTransactionDate.DateTime.Second);
 
-            if (rights.CheckRight(StringTable.GetString2(-1717047546), Bootstrapper.AccessLevel.Run, false) == false)
+            if (rights.HasAccess(StringTable.GetString2(-1717047546), Bootstrapper.AccessLevel.Run, false) == false)
             {
                 st = lookupService.BuildDueMessage(dt, tmpdate, StringTable.GetString2(-1717151126));
 
@@ -2491,7 +2491,7 @@ public sealed class EntryEditForm3 : DevExpress.XtraEditors.XtraForm
     {
         if (editMode == BeepPlayer.EditMode.Edit || editMode == BeepPlayer.EditMode.Saved)
         {
-            if (rights.CheckRight(StringTable.GetString2(-1717047334), Bootstrapper.AccessLevel.Remove, true, out ApprovalNote) == false)
+            if (rights.HasAccess(StringTable.GetString2(-1717047334), Bootstrapper.AccessLevel.Remove, true, out ApprovalNote) == false)
             {
                 return;
             }
@@ -2699,7 +2699,7 @@ public sealed class EntryEditForm3 : DevExpress.XtraEditors.XtraForm
 
     private void OnNewClick(object eventSender, System.EventArgs eventArgs)
     {
-        if (rights.CheckRight(StringTable.GetString2(-1717047334), Bootstrapper.AccessLevel.Create, true, out ApprovalNote) == false)
+        if (rights.HasAccess(StringTable.GetString2(-1717047334), Bootstrapper.AccessLevel.Create, true, out ApprovalNote) == false)
         {
             return;
         }

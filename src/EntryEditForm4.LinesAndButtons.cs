@@ -152,7 +152,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
         // Editing and delete modes need the edit permission level. Add mode skips this check here.
         if (currentMode == BeepPlayer.EditMode.Sua || currentMode == BeepPlayer.EditMode.Xoa)
         {
-            if (!PermissionSet.fuo(StringTable.GetString2(-1717071407), Bootstrapper.AccessLevel.Sua, true, out Reference)) return;
+            if (!PermissionSet.HasAccess(StringTable.GetString2(-1717071407), Bootstrapper.AccessLevel.Sua, true, out Reference)) return;
         }
 
         string nksh;
@@ -282,7 +282,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 
     private void OnNewClick(object lh, EventArgs by)
     {
-        if (!PermissionSet.fuo(StringTable.GetString2(-1717071407), Bootstrapper.AccessLevel.  Nhap , true, out Reference)) return;
+        if (!PermissionSet.HasAccess(StringTable.GetString2(-1717071407), Bootstrapper.AccessLevel.  Nhap , true, out Reference)) return;
         if (currentMode == BeepPlayer.EditMode.  Sua || currentMode == BeepPlayer.EditMode.  Them ) //Neu dang sua - bo qua lenh
         {
             MessageBox.Show(string.Format( StringTable.GetString2(-1716757242), codeEdit.EditValue), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Question);

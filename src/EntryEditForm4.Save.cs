@@ -21,9 +21,9 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 		message = string.Empty;
 		// The permission prompt applies only to an interactive edit that is not closing and not
 		// forced to reload. The first three tests use the non-short-circuit &, so all of them are
-		// evaluated, but && means HasPermission runs only when they all pass. HasPermission also
+		// evaluated, but && means HasAccess runs only when they all pass. HasAccess also
 		// writes this.Reference, which is later stored with the document and the audit entry.
-		if (this.currentMode == BeepPlayer.EditMode.Edit & this.isClosing == false & this.forceReload == false && this.PermissionSet.HasPermission(StringTable.GetString2(-1717071407), Bootstrapper.AccessLevel.Edit, true, out this.Reference) == false)
+		if (this.currentMode == BeepPlayer.EditMode.Edit & this.isClosing == false & this.forceReload == false && this.PermissionSet.HasAccess(StringTable.GetString2(-1717071407), Bootstrapper.AccessLevel.Edit, true, out this.Reference) == false)
 		{
 			return result;
 		}

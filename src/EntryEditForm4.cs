@@ -646,7 +646,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 	/// </summary>
 	private void ApplyReadOnlyState(bool readOnly)
 	{
-		if (this.PermissionSet.HasRestriction(StringTable.GetString2(-1717071407), Bootstrapper.AccessLevel.Code, true))
+		if (this.PermissionSet.HasAccess(StringTable.GetString2(-1717071407), Bootstrapper.AccessLevel.Code, true))
 		{
 			this.codeEdit.Properties.ReadOnly = true;
 		}
@@ -654,7 +654,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 		{
 			this.codeEdit.Properties.ReadOnly = readOnly;
 		}
-		if (this.PermissionSet.HasRestriction(StringTable.GetString2(-1717071407), Bootstrapper.AccessLevel.Date, true))
+		if (this.PermissionSet.HasAccess(StringTable.GetString2(-1717071407), Bootstrapper.AccessLevel.Date, true))
 		{
 			this.DocumentDateEdit.Properties.ReadOnly = true;
 		}
@@ -688,7 +688,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 		this.ClearButton.Enabled = !readOnly;
 		// The insert/duplicate/move/confirm/view/copy group is governed by this permission first.
 		// When it is restricted, the buttons stay off even with readOnly false.
-		if (this.PermissionSet.HasRestriction(StringTable.GetString2(-1717063646), Bootstrapper.AccessLevel.Insert, false))
+		if (this.PermissionSet.HasAccess(StringTable.GetString2(-1717063646), Bootstrapper.AccessLevel.Insert, false))
 		{
 			this.InsertButton.Enabled = false;
 			this.DuplicateButton.Enabled = false;

@@ -444,12 +444,12 @@ public sealed class EntryEditorForm : DevExpress.XtraEditors.XtraForm
         {
             // Permission is checked before any validation. The logDetail it sets out is later
             // attached to the audit entry.
-            if (!bootstrapper.CheckPermission(StringTable.GetString2(-1716537147), Bootstrapper.AccessLevel.insert, true, out logDetail))
+            if (!bootstrapper.HasAccess(StringTable.GetString2(-1716537147), Bootstrapper.AccessLevel.insert, true, out logDetail))
                 return;
         }
         else
         {
-            if (!bootstrapper.CheckPermission(StringTable.GetString2(-1716537147), Bootstrapper.AccessLevel.update, true, out logDetail))
+            if (!bootstrapper.HasAccess(StringTable.GetString2(-1716537147), Bootstrapper.AccessLevel.update, true, out logDetail))
                 return;
         }
         // The required fields are checked in order, and only the first empty one is reported and

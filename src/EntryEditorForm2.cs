@@ -376,7 +376,7 @@ public sealed class EntryEditorForm2 : XtraForm
 	/// </summary>
 	private void SetReadOnly(bool readOnly)
 	{
-		if (bootstrapper.CheckAccess(StringTable.GetString2(-1717533848), Bootstrapper.AccessLevel.EditCode, true))
+		if (bootstrapper.HasAccess(StringTable.GetString2(-1717533848), Bootstrapper.AccessLevel.EditCode, true))
 		{
 			codeEdit.Properties.ReadOnly = true;
 		}
@@ -384,7 +384,7 @@ public sealed class EntryEditorForm2 : XtraForm
 		{
 			codeEdit.Properties.ReadOnly = readOnly;
 		}
-		if (bootstrapper.CheckAccess(StringTable.GetString2(-1717533848), Bootstrapper.AccessLevel.EditDate, true))
+		if (bootstrapper.HasAccess(StringTable.GetString2(-1717533848), Bootstrapper.AccessLevel.EditDate, true))
 		{
 			dateEdit.Properties.ReadOnly = true;
 		}
@@ -394,7 +394,7 @@ public sealed class EntryEditorForm2 : XtraForm
 		}
 		notesEdit.Properties.ReadOnly = readOnly;
 		warehouseCombo.Properties.ReadOnly = readOnly;
-		if (bootstrapper.CheckAccess(StringTable.GetString2(-1717063646), Bootstrapper.AccessLevel.View, false))
+		if (bootstrapper.HasAccess(StringTable.GetString2(-1717063646), Bootstrapper.AccessLevel.View, false))
 		{
 			accountLookup.Properties.ReadOnly = true;
 		}
@@ -402,7 +402,7 @@ public sealed class EntryEditorForm2 : XtraForm
 		{
 			accountLookup.Properties.ReadOnly = readOnly;
 		}
-		if (bootstrapper.CheckAccess(StringTable.GetString2(-1717533881), Bootstrapper.AccessLevel.View, false))
+		if (bootstrapper.HasAccess(StringTable.GetString2(-1717533881), Bootstrapper.AccessLevel.View, false))
 		{
 			totalEdit.Visible = true;
 			colPrice.Visible = true;
@@ -492,7 +492,7 @@ public sealed class EntryEditorForm2 : XtraForm
 		int result = -1;
 		// Users without edit access are stopped here. Silent and rebuild calls skip this check but
 		// still pass the AccessChecker below.
-		if (editMode == BeepPlayer.EditMode.Edit && !silentMode && !rebuildMode && !bootstrapper.CheckAccess(StringTable.GetString2(-1717533848), Bootstrapper.AccessLevel.Edit, true, out sessionNote))
+		if (editMode == BeepPlayer.EditMode.Edit && !silentMode && !rebuildMode && !bootstrapper.HasAccess(StringTable.GetString2(-1717533848), Bootstrapper.AccessLevel.Edit, true, out sessionNote))
 		{
 			return result;
 		}
@@ -1609,7 +1609,7 @@ public sealed class EntryEditorForm2 : XtraForm
 	{
 		if (editMode == BeepPlayer.EditMode.Edit || editMode == BeepPlayer.EditMode.Saved)
 		{
-			if (!bootstrapper.CheckAccess(StringTable.GetString2(-1717533848), Bootstrapper.AccessLevel.Delete, true, out sessionNote))
+			if (!bootstrapper.HasAccess(StringTable.GetString2(-1717533848), Bootstrapper.AccessLevel.Delete, true, out sessionNote))
 			{
 				return;
 			}
@@ -1768,7 +1768,7 @@ public sealed class EntryEditorForm2 : XtraForm
 
 	private void newButton_Click(object sender, EventArgs e)
 	{
-		if (!bootstrapper.CheckAccess(StringTable.GetString2(-1717533848), Bootstrapper.AccessLevel.Add, true, out sessionNote))
+		if (!bootstrapper.HasAccess(StringTable.GetString2(-1717533848), Bootstrapper.AccessLevel.Add, true, out sessionNote))
 		{
 			return;
 		}

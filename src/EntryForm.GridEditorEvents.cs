@@ -255,7 +255,7 @@ public sealed partial class EntryForm : XtraForm
 				// A change away from the stored value originalOfflineChecked needs full rights. If rights are
 				// denied, or ConfirmFlagChange returns 0, the box is put back. That raises this
 				// handler again, but Checked then equals originalOfflineChecked, so the check is skipped.
-				if (!this.accessChecker.CheckPermission(StringTable.GetString2(-1716602607), Bootstrapper.AccessLevel.Full, true, out this.statusNote))
+				if (!this.accessChecker.HasAccess(StringTable.GetString2(-1716602607), Bootstrapper.AccessLevel.Full, true, out this.statusNote))
 				{
 					this.activeCheck.Checked = this.originalOfflineChecked;
 				}
@@ -284,7 +284,7 @@ public sealed partial class EntryForm : XtraForm
 		string note;
 		// The editor opens only with full rights. Status items are reloaded afterwards because the
 		// dialog may have changed them.
-		if (new Bootstrapper().CheckPermission(StringTable.GetString2(-1716602622), Bootstrapper.AccessLevel.Full, true, out note))
+		if (new Bootstrapper().HasAccess(StringTable.GetString2(-1716602622), Bootstrapper.AccessLevel.Full, true, out note))
 		{
 			new RecordEditorForm6
 			{

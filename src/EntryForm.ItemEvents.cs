@@ -239,7 +239,7 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
 
         private void OpenCategoryEditor(object sender, EventArgs e)
         {
-            if (!accessChecker.fuo(StringTable.GetString2(-1716601467), Bootstrapper.AccessLevel.View, true))
+            if (!accessChecker.HasAccess(StringTable.GetString2(-1716601467), Bootstrapper.AccessLevel.View, true))
             {
                 return;
             }
@@ -251,7 +251,7 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
 
         private void OpenUnitEditor(object sender, EventArgs e)
         {
-            if (!accessChecker.fuo(StringTable.GetString2(-1716601464), Bootstrapper.AccessLevel.View, true))
+            if (!accessChecker.HasAccess(StringTable.GetString2(-1716601464), Bootstrapper.AccessLevel.View, true))
             {
                 return;
             }
@@ -736,7 +736,7 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
                 // when the price calculator returns zero for the original type.
                 if (codeEdit.EditValue.ToString() != originalType)
                 {
-                    if (!accessChecker.fuo(StringTable.GetString2(-1716602592), Bootstrapper.AccessLevel.View, true, out lastError))
+                    if (!accessChecker.HasAccess(StringTable.GetString2(-1716602592), Bootstrapper.AccessLevel.View, true, out lastError))
                     {
                         codeEdit.EditValue = originalType;
                     }

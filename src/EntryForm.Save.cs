@@ -22,16 +22,16 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
         string errorText = string.Empty;
 
         // The right checked depends on editMode: Add rights for new records, Edit rights
-        // otherwise. HasPermission also fills CurrentUser, which the audit entries pass on later.
+        // otherwise. HasAccess also fills CurrentUser, which the audit entries pass on later.
         // When it refuses, the method returns with no message of its own.
         if (editMode == BeepPlayer.EditMode.Add)
         {
-            if (!accessChecker.HasPermission(StringTable.GetString2(-1716603023), Bootstrapper.AccessLevel.Add, true, out CurrentUser))
+            if (!accessChecker.HasAccess(StringTable.GetString2(-1716603023), Bootstrapper.AccessLevel.Add, true, out CurrentUser))
                 return;
         }
         else //修改
         {
-            if (!accessChecker.HasPermission(StringTable.GetString2(-1716603023), Bootstrapper.AccessLevel.Edit, true, out CurrentUser))
+            if (!accessChecker.HasAccess(StringTable.GetString2(-1716603023), Bootstrapper.AccessLevel.Edit, true, out CurrentUser))
                 return;
         }
 

@@ -385,7 +385,7 @@ public sealed class EntryForm2 : XtraForm
     /// </summary>
     private void SetReadOnly(bool readOnly)
     {
-        if (bootstrapper.fuo(StringTable.GetString2(-1716737531), Bootstrapper.AccessLevel.A4_Print, true))
+        if (bootstrapper.HasAccess(StringTable.GetString2(-1716737531), Bootstrapper.AccessLevel.A4_Print, true))
         {
             numberEdit.Properties.ReadOnly = true;
         }
@@ -394,7 +394,7 @@ public sealed class EntryForm2 : XtraForm
             numberEdit.Properties.ReadOnly = readOnly;
         }
 
-        if (bootstrapper.fuo(StringTable.GetString2(-1716737531), Bootstrapper.AccessLevel.A5_DateUpdate, true))
+        if (bootstrapper.HasAccess(StringTable.GetString2(-1716737531), Bootstrapper.AccessLevel.A5_DateUpdate, true))
         {
             dateEdit.Properties.ReadOnly = true;
         }
@@ -502,7 +502,7 @@ public sealed class EntryForm2 : XtraForm
         // Saving changes to an existing entry needs update permission. The same call fills
         // ApprovalCode for the audit record.
         if (editMode == BeepPlayer.EditMode.View
-            && !bootstrapper.fuo(StringTable.GetString2(-1716737531), Bootstrapper.AccessLevel.A2_Update, true, out ApprovalCode))
+            && !bootstrapper.HasAccess(StringTable.GetString2(-1716737531), Bootstrapper.AccessLevel.A2_Update, true, out ApprovalCode))
         {
             return;
         }
@@ -1147,7 +1147,7 @@ public sealed class EntryForm2 : XtraForm
         {
             // Deleting an existing entry needs delete permission, and this call also fills
             // ApprovalCode for the audit record.
-            if (!bootstrapper.fuo(StringTable.GetString2(-1716737531), Bootstrapper.AccessLevel.A3_Delete, true, out ApprovalCode))
+            if (!bootstrapper.HasAccess(StringTable.GetString2(-1716737531), Bootstrapper.AccessLevel.A3_Delete, true, out ApprovalCode))
             {
                 return;
             }
@@ -1260,7 +1260,7 @@ public sealed class EntryForm2 : XtraForm
     {
         // Permission is checked before the mode test, so a refused user never sees the
         // unsaved-entry prompt.
-        if (!bootstrapper.fuo(StringTable.GetString2(-1716737531), Bootstrapper.AccessLevel.A1_New, true, out ApprovalCode))
+        if (!bootstrapper.HasAccess(StringTable.GetString2(-1716737531), Bootstrapper.AccessLevel.A1_New, true, out ApprovalCode))
         {
             return;
         }

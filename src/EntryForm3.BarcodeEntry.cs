@@ -76,7 +76,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
         }
 
         // Closing needs this access right; without it the close is cancelled.
-        if (!this.accessChecker.fuo(StringTable.GetString2(-1717549576), Bootstrapper.AccessLevel.None, true))
+        if (!this.accessChecker.HasAccess(StringTable.GetString2(-1717549576), Bootstrapper.AccessLevel.None, true))
         {
             e.Cancel = true;
             return;
@@ -391,7 +391,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
 
                         if (answer == DialogResult.OK)
                         {
-                            approved = this.accessChecker.fuo(StringTable.GetString2(-1717536057), Bootstrapper.AccessLevel.None, true);
+                            approved = this.accessChecker.HasAccess(StringTable.GetString2(-1717536057), Bootstrapper.AccessLevel.None, true);
 
                             // When the amount is still at or under the limit after the first
                             // approval, a second warning and a second access check are required.
@@ -401,7 +401,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
 
                                 if (answer == DialogResult.OK)
                                 {
-                                    approved = this.accessChecker.fuo(StringTable.GetString2(-1717536088), Bootstrapper.AccessLevel.None, true);
+                                    approved = this.accessChecker.HasAccess(StringTable.GetString2(-1717536088), Bootstrapper.AccessLevel.None, true);
                                 }
                             }
                         }
@@ -808,7 +808,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
                     return;
                 }
 
-                if (!this.accessChecker.fuo(StringTable.GetString2(-1717549808), Bootstrapper.AccessLevel.None, true, out approver))
+                if (!this.accessChecker.HasAccess(StringTable.GetString2(-1717549808), Bootstrapper.AccessLevel.None, true, out approver))
                 {
                     return;
                 }

@@ -241,13 +241,13 @@ public sealed partial class EntryForm3 : XtraForm
     }
 
     /// <summary>
-    /// Applies the read-only state together with permissions. A true result from HasPermission
+    /// Applies the read-only state together with permissions. A true result from HasAccess
     /// locks or hides the control. Later checks override earlier ones, so their order matters.
     /// </summary>
     private void SetReadOnly(bool readOnly)
     {
         // This permission locks the number field even when readOnly is false.
-        if (this.accessChecker.HasPermission(StringTable.GetString2(-1717558524), Bootstrapper.AccessLevel.EditNumber, true))
+        if (this.accessChecker.HasAccess(StringTable.GetString2(-1717558524), Bootstrapper.AccessLevel.EditNumber, true))
         {
             this.referenceEdit.Properties.ReadOnly = true;
         }
@@ -255,7 +255,7 @@ public sealed partial class EntryForm3 : XtraForm
         {
             this.referenceEdit.Properties.ReadOnly = readOnly;
         }
-        if (this.accessChecker.HasPermission(StringTable.GetString2(-1717558524), Bootstrapper.AccessLevel.EditDate, true))
+        if (this.accessChecker.HasAccess(StringTable.GetString2(-1717558524), Bootstrapper.AccessLevel.EditDate, true))
         {
             this.dateEdit.Properties.ReadOnly = true;
         }
@@ -292,7 +292,7 @@ public sealed partial class EntryForm3 : XtraForm
         this.archiveButton.Enabled = !readOnly;
         this.locationLookup.Enabled = !readOnly;
         // This permission disables these four buttons even in an editable entry.
-        if (this.accessChecker.HasPermission(StringTable.GetString2(-1717063646), Bootstrapper.AccessLevel.Allow, false))
+        if (this.accessChecker.HasAccess(StringTable.GetString2(-1717063646), Bootstrapper.AccessLevel.Allow, false))
         {
             this.moveButton.Enabled = false;
             this.copyButton.Enabled = false;
@@ -320,7 +320,7 @@ public sealed partial class EntryForm3 : XtraForm
         // defaultSource starts with a fixed code and gains one more code for each permission
         // granted below.
         this.defaultSource = StringTable.GetString2(-1716772351);
-        if (this.accessChecker.HasPermission(StringTable.GetString2(-1717567040), Bootstrapper.AccessLevel.Allow, false))
+        if (this.accessChecker.HasAccess(StringTable.GetString2(-1717567040), Bootstrapper.AccessLevel.Allow, false))
         {
             this.notesColumn.OptionsColumn.ReadOnly = false;
             this.historyDateColumn.OptionsColumn.ReadOnly = false;
@@ -332,17 +332,17 @@ public sealed partial class EntryForm3 : XtraForm
             this.amountEdit3.Enabled = true;
             this.defaultSource += StringTable.GetString2(-1716777903);
         }
-        if (this.accessChecker.HasPermission(StringTable.GetString2(-1717567044), Bootstrapper.AccessLevel.Allow, false))
+        if (this.accessChecker.HasAccess(StringTable.GetString2(-1717567044), Bootstrapper.AccessLevel.Allow, false))
         {
             this.statusColumn.OptionsColumn.ReadOnly = false;
             this.defaultSource += StringTable.GetString2(-1716766739);
         }
-        if (!this.accessChecker.HasPermission(StringTable.GetString2(-1717535303), Bootstrapper.AccessLevel.Allow, false))
+        if (!this.accessChecker.HasAccess(StringTable.GetString2(-1717535303), Bootstrapper.AccessLevel.Allow, false))
         {
             this.firstButton.Visible = false;
             this.lastButton.Visible = false;
         }
-        if (this.accessChecker.HasPermission(StringTable.GetString2(-1717535339), Bootstrapper.AccessLevel.Allow, false))
+        if (this.accessChecker.HasAccess(StringTable.GetString2(-1717535339), Bootstrapper.AccessLevel.Allow, false))
         {
             this.addButton.Enabled = false;
             this.customerLookUp.Enabled = false;
@@ -350,7 +350,7 @@ public sealed partial class EntryForm3 : XtraForm
         }
         // This check overrides the enabled states set earlier and forces previousButton on even
         // when read-only.
-        if (this.accessChecker.HasPermission(StringTable.GetString2(-1717567064), Bootstrapper.AccessLevel.Allow, false))
+        if (this.accessChecker.HasAccess(StringTable.GetString2(-1717567064), Bootstrapper.AccessLevel.Allow, false))
         {
             this.previousButton.Enabled = true;
             this.locationLookup.Enabled = false;

@@ -438,7 +438,7 @@ public sealed partial class EntryForm3 : XtraForm
         // skips the access check entirely.
         if (formMode == BeepPlayer.EditMode.Edit || formMode == BeepPlayer.EditMode.Update)
         {
-            if (!userRole.Equals(StringTable.GetString2(-1717541662)) && !accessChecker.fuo(StringTable.GetString2(-1717558524), Bootstrapper.AccessLevel.Update, true, out caption))
+            if (!userRole.Equals(StringTable.GetString2(-1717541662)) && !accessChecker.HasAccess(StringTable.GetString2(-1717558524), Bootstrapper.AccessLevel.Update, true, out caption))
             {
                 return;
             }
@@ -675,7 +675,7 @@ public sealed partial class EntryForm3 : XtraForm
 
     private void OnCancelClick(object sender, System.EventArgs e)
     {
-        if (!accessChecker.fuo(StringTable.GetString2(-1717558524), Bootstrapper.AccessLevel.Add, true, out caption))
+        if (!accessChecker.HasAccess(StringTable.GetString2(-1717558524), Bootstrapper.AccessLevel.Add, true, out caption))
         {
             return;
         }
@@ -702,7 +702,7 @@ public sealed partial class EntryForm3 : XtraForm
         BeepPlayer.aoyf();
         // Saving needs only view-level access on this key. Update access is checked later, inside
         // SaveDocument.
-        if (!accessChecker.fuo(StringTable.GetString2(-1717541526), Bootstrapper.AccessLevel.View, true, out caption))
+        if (!accessChecker.HasAccess(StringTable.GetString2(-1717541526), Bootstrapper.AccessLevel.View, true, out caption))
         {
             return;
         }

@@ -17,13 +17,13 @@ public sealed partial class EntryForm3 : XtraForm
 	private void DeleteSelectedRow(object sender, EventArgs e)
 	{
 		string message = string.Empty;
-		if (!this.accessChecker.CheckPermission(StringTable.GetString2(-1717541526), Bootstrapper.AccessLevel.Delete, true, out message))
+		if (!this.accessChecker.HasAccess(StringTable.GetString2(-1717541526), Bootstrapper.AccessLevel.Delete, true, out message))
 		{
 			return;
 		}
 		// In Edit mode, removing a line from an existing document also needs the override
 		// permission, unless the user's role matches the one exempt role.
-		if (this.formMode == BeepPlayer.EditMode.Edit && (!this.userRole.Equals(StringTable.GetString2(-1717541662)) && !this.accessChecker.CheckPermission(StringTable.GetString2(-1717558524), Bootstrapper.AccessLevel.Override, true, out message)))
+		if (this.formMode == BeepPlayer.EditMode.Edit && (!this.userRole.Equals(StringTable.GetString2(-1717541662)) && !this.accessChecker.HasAccess(StringTable.GetString2(-1717558524), Bootstrapper.AccessLevel.Override, true, out message)))
 		{
 			return;
 		}

@@ -725,7 +725,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
         DialogResult answer = MessageBox.Show(warning + StringTable.GetString2(-1717536030), AppInfo.Title, MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
         if (answer == DialogResult.OK)
         {
-            approved = accessChecker.RequestAccess(StringTable.GetString2(-1717536057), Bootstrapper.AccessLevel.None, true);
+            approved = accessChecker.HasAccess(StringTable.GetString2(-1717536057), Bootstrapper.AccessLevel.None, true);
             // The second prompt is reached only after the first access check succeeds. Its text
             // comes from secondPromptKey, so price edits and discount edits show different
             // wording.
@@ -734,11 +734,11 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
                 answer = MessageBox.Show(DataValidationHelpers.StringText63 + StringTable.GetString2(secondPromptKey), AppInfo.Title, MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk);
                 if (answer == DialogResult.OK)
                 {
-                    approved = accessChecker.RequestAccess(StringTable.GetString2(-1717536088), Bootstrapper.AccessLevel.None, true);
+                    approved = accessChecker.HasAccess(StringTable.GetString2(-1717536088), Bootstrapper.AccessLevel.None, true);
                 }
             }
         }
-        // approved is false unless RequestAccess returned true. A Cancel on the second prompt
+        // approved is false unless HasAccess returned true. A Cancel on the second prompt
         // makes the result false even though the first check passed.
         return approved && answer != DialogResult.Cancel && answer != DialogResult.Ignore;
     }

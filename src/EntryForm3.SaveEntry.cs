@@ -24,7 +24,7 @@ using System.Windows.Forms;
 
             // Editing an existing document needs the edit permission unless the user holds the
             // role compared here or the form is copying. New documents skip this check.
-            if (formMode == BeepPlayer.EditMode.Edit && !userRole.Equals(StringTable.GetString2(-1717541662)) && !isCopy && !isCopyMode && !accessChecker.HasPermission(StringTable.GetString2(-1717558524), Bootstrapper.AccessLevel.Edit, true, out caption))
+            if (formMode == BeepPlayer.EditMode.Edit && !userRole.Equals(StringTable.GetString2(-1717541662)) && !isCopy && !isCopyMode && !accessChecker.HasAccess(StringTable.GetString2(-1717558524), Bootstrapper.AccessLevel.Edit, true, out caption))
             {
                 return result;
             }

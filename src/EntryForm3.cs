@@ -805,7 +805,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
 		// Permission check at View level. When it passes, the extra controls are shown and the
 		// method returns at once. When it fails, the same set is hidden below. Keep both lists in
 		// step when adding a control.
-		if (accessChecker.fuo(StringTable.GetString2(-1717565829), Bootstrapper.AccessLevel.View, false))
+		if (accessChecker.HasAccess(StringTable.GetString2(-1717565829), Bootstrapper.AccessLevel.View, false))
 		{
 			phoneLabel.Visible = true;
 			amountEdit.Visible = true;

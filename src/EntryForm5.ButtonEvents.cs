@@ -13,7 +13,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
 {
     private void OnSaveClick(object as_p, System.EventArgs by)
     {
-        if (accessChecker.fuo(StringTable.GetString2(-1717544183), Bootstrapper.AccessLevel.Add, true, out ExtraNote) == false)
+        if (accessChecker.HasAccess(StringTable.GetString2(-1717544183), Bootstrapper.AccessLevel.Add, true, out ExtraNote) == false)
         {
             return;
         }
@@ -38,7 +38,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
         // The two BeepPlayer calls bracket the save, so an early return after the permission check
         // skips the second one.
         BeepPlayer.aoyf();
-        if (accessChecker.fuo(StringTable.GetString2(-1717541526), Bootstrapper.AccessLevel.View, true) == false)
+        if (accessChecker.HasAccess(StringTable.GetString2(-1717541526), Bootstrapper.AccessLevel.View, true) == false)
         {
             return;
         }
@@ -60,11 +60,11 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
         string note = string.Empty;
         string docno;
 
-        if (accessChecker.fuo(StringTable.GetString2(-1717541526), Bootstrapper.AccessLevel.View, true, out note) == false)
+        if (accessChecker.HasAccess(StringTable.GetString2(-1717541526), Bootstrapper.AccessLevel.View, true, out note) == false)
         {
             return;
         }
-        if (editMode == BeepPlayer.EditMode.Edit && accessChecker.fuo(StringTable.GetString2(-1717544183), Bootstrapper.AccessLevel.Edit, true, out note) == false)
+        if (editMode == BeepPlayer.EditMode.Edit && accessChecker.HasAccess(StringTable.GetString2(-1717544183), Bootstrapper.AccessLevel.Edit, true, out note) == false)
         {
             return;
         }

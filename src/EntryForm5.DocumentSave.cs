@@ -14,7 +14,7 @@ public sealed partial class EntryForm5
         if (this.editMode == BeepPlayer.EditMode.Edit || this.editMode == BeepPlayer.EditMode.Loaded)
         {
             // The access check also fills ExtraNote, which the audit record below uses.
-            if (!this.accessChecker.fuo(StringTable.GetString2(-1717544183), Bootstrapper.AccessLevel.Edit, true, out this.ExtraNote))
+            if (!this.accessChecker.HasAccess(StringTable.GetString2(-1717544183), Bootstrapper.AccessLevel.Edit, true, out this.ExtraNote))
             {
                 return;
             }

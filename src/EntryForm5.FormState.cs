@@ -218,7 +218,7 @@ public sealed partial class EntryForm5 : XtraForm
 	/// </summary>
 	private void ApplyReadOnlyState(bool readOnly)
 	{
-		if (accessChecker.IsRestricted(StringTable.GetString2(-1717544183), Bootstrapper.AccessLevel.Modify, true))
+		if (accessChecker.HasAccess(StringTable.GetString2(-1717544183), Bootstrapper.AccessLevel.Modify, true))
 		{
 			documentNumberEdit.Properties.ReadOnly = true;
 		}
@@ -226,7 +226,7 @@ public sealed partial class EntryForm5 : XtraForm
 		{
 			documentNumberEdit.Properties.ReadOnly = readOnly;
 		}
-		if (accessChecker.IsRestricted(StringTable.GetString2(-1717544183), Bootstrapper.AccessLevel.ChangeDate, true))
+		if (accessChecker.HasAccess(StringTable.GetString2(-1717544183), Bootstrapper.AccessLevel.ChangeDate, true))
 		{
 			documentDate.Properties.ReadOnly = true;
 		}
@@ -263,7 +263,7 @@ public sealed partial class EntryForm5 : XtraForm
 		recalculateButton.Enabled = !readOnly;
 		notifyButton.Enabled = !readOnly;
 		historyButton.Enabled = !readOnly;
-		if (accessChecker.IsRestricted(StringTable.GetString2(-1717063646), Bootstrapper.AccessLevel.Default, false))
+		if (accessChecker.HasAccess(StringTable.GetString2(-1717063646), Bootstrapper.AccessLevel.Default, false))
 		{
 			copyButton.Enabled = false;
 			applyButton.Enabled = false;
@@ -287,9 +287,9 @@ public sealed partial class EntryForm5 : XtraForm
 		netAmountEdit.Enabled = false;
 		amountEdit.Enabled = false;
 		defaultBranch = StringTable.GetString2(-1716772351);
-		// IsRestricted returning true here unlocks the price and tax columns and appends a marker
+		// HasAccess returning true here unlocks the price and tax columns and appends a marker
 		// to defaultBranch. The same pattern follows for amountColumn.
-		if (accessChecker.IsRestricted(StringTable.GetString2(-1717567040), Bootstrapper.AccessLevel.Default, false))
+		if (accessChecker.HasAccess(StringTable.GetString2(-1717567040), Bootstrapper.AccessLevel.Default, false))
 		{
 			taxColumn.OptionsColumn.ReadOnly = false;
 			orderColumn.OptionsColumn.ReadOnly = false;
@@ -301,7 +301,7 @@ public sealed partial class EntryForm5 : XtraForm
 			amountEdit.Enabled = true;
 			defaultBranch += StringTable.GetString2(-1716777903);
 		}
-		if (accessChecker.IsRestricted(StringTable.GetString2(-1717567044), Bootstrapper.AccessLevel.Default, false))
+		if (accessChecker.HasAccess(StringTable.GetString2(-1717567044), Bootstrapper.AccessLevel.Default, false))
 		{
 			amountColumn.OptionsColumn.ReadOnly = false;
 			defaultBranch += StringTable.GetString2(-1716766739);

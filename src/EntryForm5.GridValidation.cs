@@ -444,7 +444,7 @@ public sealed partial class EntryForm5 : XtraForm {
     private void ConfirmFormClose(object sender, FormClosingEventArgs e) {
         // Closing is blocked without access. The mismatch and entry-type checks also cancel the
         // close when they return 1.
-        if(!accessChecker.fuo(StringTable.GetString2(-1717549576), Bootstrapper.AccessLevel.Default, true)) {
+        if(!accessChecker.HasAccess(StringTable.GetString2(-1717549576), Bootstrapper.AccessLevel.Default, true)) {
             e.Cancel = true;
             return;
         }

@@ -376,7 +376,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm {
                 if (System.Windows.Forms.MessageBox.Show(StringTable.GetString2(-1717070975) + documentNumberEdit.Text + StringTable.GetString2(-1717549634), AppInfo.Title, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Hand) == System.Windows.Forms.DialogResult.Yes) {
                     return ;
                 }
-                else if (!accessChecker.CheckPermission(StringTable.GetString2(-1717549808), Bootstrapper.AccessLevel.Supervisor, true, out approvedBy)) {
+                else if (!accessChecker.HasAccess(StringTable.GetString2(-1717549808), Bootstrapper.AccessLevel.Supervisor, true, out approvedBy)) {
                     return ;
                 }
             }

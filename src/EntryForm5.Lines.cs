@@ -452,7 +452,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
     void ConfirmAccess(object sender, System.EventArgs e)
     {
         // Without view access the method returns before the configuration is touched.
-        if (!accessChecker.fuo(StringTable.GetString2(-1717563223), Bootstrapper.AccessLevel.View, true))
+        if (!accessChecker.HasAccess(StringTable.GetString2(-1717563223), Bootstrapper.AccessLevel.View, true))
         {
             return;
         }

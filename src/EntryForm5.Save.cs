@@ -21,7 +21,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
         accumulatedDiscount = decimal.Zero;
         // The edit-permission check applies only to existing records in Edit mode that are not
         // reversals. New and reversal saves skip it.
-        if (editMode == BeepPlayer.EditMode.Edit && !isNewRecord && !includeReversals && !accessChecker.HasPermission(StringTable.GetString2(-1717544183), Bootstrapper.AccessLevel.Edit, true, out ExtraNote))
+        if (editMode == BeepPlayer.EditMode.Edit && !isNewRecord && !includeReversals && !accessChecker.HasAccess(StringTable.GetString2(-1717544183), Bootstrapper.AccessLevel.Edit, true, out ExtraNote))
         {
             return _ret;
         }

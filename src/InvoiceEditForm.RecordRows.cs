@@ -222,7 +222,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
         // this check, and a refusal returns before any confirmation or progress reporting.
         if (editState == BeepPlayer.EditMode.Edit || editState == BeepPlayer.EditMode.Modify)
         {
-            if (!licenseGuard.fuo(StringTable.GetString2(-1717071407), Bootstrapper.AccessLevel.Update, true, out SelectedCode))
+            if (!licenseGuard.HasAccess(StringTable.GetString2(-1717071407), Bootstrapper.AccessLevel.Update, true, out SelectedCode))
             {
                 return;
             }
@@ -397,7 +397,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
 
     private void EditRecordClick(Object sender, EventArgs e)
     {
-        if (!licenseGuard.fuo(StringTable.GetString2(-1717071407), Bootstrapper.AccessLevel.Insert, true, out SelectedCode))
+        if (!licenseGuard.HasAccess(StringTable.GetString2(-1717071407), Bootstrapper.AccessLevel.Insert, true, out SelectedCode))
         {
             return;
         }

@@ -18,7 +18,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
         // Loading and forced saves skip it. The call also fills SelectedCode through its out
         // parameter, and the insert and update use that value later.
         if (editState == BeepPlayer.EditMode.Edit && isLoading == false && isForced == false
-            && licenseGuard.HasPermission(StringTable.GetString2(-1717071407), Bootstrapper.AccessLevel.Edit, true, out SelectedCode) == false)
+            && licenseGuard.HasAccess(StringTable.GetString2(-1717071407), Bootstrapper.AccessLevel.Edit, true, out SelectedCode) == false)
         {
             return result;
         }

@@ -681,7 +681,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
     /// </summary>
     private void setReadOnly(bool readOnly)
     {
-        if (this.dec.IsDenied(StringTable.GetString2(-1717071407), Bootstrapper.AccessLevel.EDIT_NUMBER, true))
+        if (this.dec.HasAccess(StringTable.GetString2(-1717071407), Bootstrapper.AccessLevel.EDIT_NUMBER, true))
         {
             this.codeEdit.Properties.ReadOnly = true;
         }
@@ -690,7 +690,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
             this.codeEdit.Properties.ReadOnly = readOnly;
         }
 
-        if (this.dec.IsDenied(StringTable.GetString2(-1717071407), Bootstrapper.AccessLevel.EDIT_DATE, true))
+        if (this.dec.HasAccess(StringTable.GetString2(-1717071407), Bootstrapper.AccessLevel.EDIT_DATE, true))
         {
             this.dateEdit.Properties.ReadOnly = true;
         }
@@ -727,7 +727,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
 
         // If the VIEW right is denied, all six buttons stay disabled. Otherwise they follow
         // readOnly.
-        if (this.dec.IsDenied(StringTable.GetString2(-1717063646), Bootstrapper.AccessLevel.VIEW, false))
+        if (this.dec.HasAccess(StringTable.GetString2(-1717063646), Bootstrapper.AccessLevel.VIEW, false))
         {
             this.simpleButton2.Enabled = false;
             this.simpleButton4.Enabled = false;

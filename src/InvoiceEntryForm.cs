@@ -249,7 +249,7 @@ public sealed class InvoiceEntryForm : XtraForm
 		BeepPlayer.aiox((Control) dateEntry);
 		panelPhoto.Visible = Settings2.ailm;
 		txtCode.Focus();
-		if (_bootstrapper.fuo(StringTable.GetString2(-1717488339), Bootstrapper.AccessLevel.Edit, true))
+		if (_bootstrapper.HasAccess(StringTable.GetString2(-1717488339), Bootstrapper.AccessLevel.Edit, true))
 		{
 			dateEntry.Properties.ReadOnly = true;
 		}
@@ -270,7 +270,7 @@ public sealed class InvoiceEntryForm : XtraForm
 	private void SetCustomerReadOnly(bool readOnly)
 	{
 		
-		if (_bootstrapper.fuo(StringTable.GetString2(-1717063646), Bootstrapper.AccessLevel.Read, false))
+		if (_bootstrapper.HasAccess(StringTable.GetString2(-1717063646), Bootstrapper.AccessLevel.Read, false))
 		{
 			lookupCustomer.Properties.ReadOnly = true;
 			return;
@@ -1932,7 +1932,7 @@ public sealed class InvoiceEntryForm : XtraForm
 	private void OnSystemValueChanged(object sender, EventArgs e)
 	{
 		
-		if (_bootstrapper.fuo(StringTable.GetString2(-1717489360), Bootstrapper.AccessLevel.Read, false))
+		if (_bootstrapper.HasAccess(StringTable.GetString2(-1717489360), Bootstrapper.AccessLevel.Read, false))
 		{
 			txtSystemValue.Visible = true;
 			lblSystemValue.Visible = true;

@@ -163,7 +163,7 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm {
                     // Changing an existing code needs edit permission under the given right; if it
                     // is refused, the handler leaves the code cell and returns before any lookup
                     // runs.
-                    if (!accessControl.fuo(StringTable.GetString2(-1716602592), Bootstrapper.AccessLevel.Edit, true)) {
+                    if (!accessControl.HasAccess(StringTable.GetString2(-1716602592), Bootstrapper.AccessLevel.Edit, true)) {
                         isLoaded2 = false;
                         editGridView.FocusedColumn = editGridView.Columns.ColumnByFieldName(StringTable.GetString2(-1716606794));
                         return;

@@ -636,7 +636,7 @@ public sealed partial class ItemEntryForm : XtraForm
         }
         if ((editMode == BeepPlayer.EditMode.Edit) || (editMode == BeepPlayer.EditMode.View))
         {
-            if (!accessControl.fuo(StringTable.GetString2(-1716602592), Bootstrapper.AccessLevel.Default, true,
+            if (!accessControl.HasAccess(StringTable.GetString2(-1716602592), Bootstrapper.AccessLevel.Default, true,
                 out lastSearchText))
             {
                 return;
@@ -727,7 +727,7 @@ public sealed partial class ItemEntryForm : XtraForm
         {
             if (statusCombo.EditValue.ToString() != currentFilter)
             {
-                if (!accessControl.fuo(StringTable.GetString2(-1716602592), Bootstrapper.AccessLevel.Default, true,
+                if (!accessControl.HasAccess(StringTable.GetString2(-1716602592), Bootstrapper.AccessLevel.Default, true,
                     out lastSearchText))
                 {
                     statusCombo.EditValue = currentFilter;
@@ -751,7 +751,7 @@ public sealed partial class ItemEntryForm : XtraForm
         {
             if (SecondCheck.Checked != isBusy)
             {
-                if (!accessControl.fuo(StringTable.GetString2(-1716602607), Bootstrapper.AccessLevel.Default, true,
+                if (!accessControl.HasAccess(StringTable.GetString2(-1716602607), Bootstrapper.AccessLevel.Default, true,
                     out pendingTitle))
                 {
                     SecondCheck.Checked = isBusy;
@@ -804,7 +804,7 @@ public sealed partial class ItemEntryForm : XtraForm
     {
         Bootstrapper filter = new Bootstrapper();
         string str;
-        if (!filter.fuo(StringTable.GetString2(-1716602622), Bootstrapper.AccessLevel.Default, true, out str))
+        if (!filter.HasAccess(StringTable.GetString2(-1716602622), Bootstrapper.AccessLevel.Default, true, out str))
         {
             return;
         }

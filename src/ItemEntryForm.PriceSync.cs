@@ -626,7 +626,7 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
     private void HandleTypeAddClick(object sender, EventArgs e)
     {
         // Without save rights the dialog is not opened and nothing changes.
-        if (!this.accessControl.fuo(StringTable.GetString2(-1716601467), Bootstrapper.AccessLevel.bsave, true))
+        if (!this.accessControl.HasAccess(StringTable.GetString2(-1716601467), Bootstrapper.AccessLevel.bsave, true))
         {
             return;
         }
@@ -642,7 +642,7 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
 
     private void HandleLookupAddClick(object sender, EventArgs e)
     {
-        if (!this.accessControl.fuo(StringTable.GetString2(-1716601464), Bootstrapper.AccessLevel.bsave, true))
+        if (!this.accessControl.HasAccess(StringTable.GetString2(-1716601464), Bootstrapper.AccessLevel.bsave, true))
         {
             return;
         }

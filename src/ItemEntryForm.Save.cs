@@ -28,11 +28,11 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
         // returns before any validation or message from this method.
         if (editMode == BeepPlayer.EditMode.New)
         {
-            if (!accessControl.CheckAccess(StringTable.GetString2(-1716603023), Bootstrapper.AccessLevel.Add, Convert.ToBoolean(true), out StatusMessage)) { return; }
+            if (!accessControl.HasAccess(StringTable.GetString2(-1716603023), Bootstrapper.AccessLevel.Add, Convert.ToBoolean(true), out StatusMessage)) { return; }
         }
         else
         {
-            if (!accessControl.CheckAccess(StringTable.GetString2(-1716603023), Bootstrapper.AccessLevel.Edit, Convert.ToBoolean(true), out StatusMessage)) { return; }
+            if (!accessControl.HasAccess(StringTable.GetString2(-1716603023), Bootstrapper.AccessLevel.Edit, Convert.ToBoolean(true), out StatusMessage)) { return; }
         }
 
         #endregion

@@ -202,7 +202,7 @@ public sealed class ItemListForm : XtraForm
 	private void AddButton_Click(object sender, EventArgs e)
 	{
 		string remark;
-		if (!bootstrapper.CheckPermission(StringTable.GetString2(-1716601464), Bootstrapper.AccessLevel.Add, true, out remark))
+		if (!bootstrapper.HasAccess(StringTable.GetString2(-1716601464), Bootstrapper.AccessLevel.Add, true, out remark))
 		{
 			return;
 		}
@@ -219,7 +219,7 @@ public sealed class ItemListForm : XtraForm
 	private void EditButton_Click(object sender, EventArgs e)
 	{
 		string remark;
-		if (!bootstrapper.CheckPermission(StringTable.GetString2(-1716601464), Bootstrapper.AccessLevel.Edit, true, out remark))
+		if (!bootstrapper.HasAccess(StringTable.GetString2(-1716601464), Bootstrapper.AccessLevel.Edit, true, out remark))
 		{
 			return;
 		}
@@ -248,7 +248,7 @@ public sealed class ItemListForm : XtraForm
 	private void DeleteButton_Click(object sender, EventArgs e)
 	{
 		string remark;
-		if (!bootstrapper.CheckPermission(StringTable.GetString2(-1716601464), Bootstrapper.AccessLevel.Delete, true, out remark))
+		if (!bootstrapper.HasAccess(StringTable.GetString2(-1716601464), Bootstrapper.AccessLevel.Delete, true, out remark))
 		{
 			return;
 		}

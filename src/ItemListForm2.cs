@@ -393,7 +393,7 @@ public sealed class ItemListForm2 : DevExpress.XtraEditors.XtraForm
 
     private void btnDelete_Click(object sender, System.EventArgs e)
     {
-        if (!bootstrapper.fuo(StringTable.acho(-1716535809), Bootstrapper.AccessLevel.canDelete, true)) { return; }
+        if (!bootstrapper.HasAccess(StringTable.acho(-1716535809), Bootstrapper.AccessLevel.canDelete, true)) { return; }
         int rowHandle = -1;
         string textCode = string.Empty;
         try 
@@ -436,7 +436,7 @@ public sealed class ItemListForm2 : DevExpress.XtraEditors.XtraForm
 
     private void btnAdd_Click(object sender, EventArgs e)
     {
-        if (!bootstrapper.fuo(StringTable.acho(-1716535809), Bootstrapper.AccessLevel.canWrite, true)) { return; }
+        if (!bootstrapper.HasAccess(StringTable.acho(-1716535809), Bootstrapper.AccessLevel.canWrite, true)) { return; }
         RecordEditForm5 form = new RecordEditForm5();
         // The refresh below runs however the dialog was closed, including on cancel.
         form.ShowDialog();
@@ -449,7 +449,7 @@ public sealed class ItemListForm2 : DevExpress.XtraEditors.XtraForm
 
     private void btnEdit_Click(object sender, EventArgs e)
     {
-        if (!bootstrapper.fuo(StringTable.acho(-1716535809), Bootstrapper.AccessLevel.canEdit, true)) { return; }
+        if (!bootstrapper.HasAccess(StringTable.acho(-1716535809), Bootstrapper.AccessLevel.canEdit, true)) { return; }
         int rowHandle = -1;
         string textCode = string.Empty;
         try

@@ -551,7 +551,7 @@ public sealed class ItemListForm3 : DevExpress.XtraEditors.XtraForm
     /// </summary>
     private void btnHapus_Click(object sender, EventArgs e)
     {
-        if (!eClass.IsAllowed(StringTable.GetString2(-1716540295), Bootstrapper.AccessLevel.Delete, true))
+        if (!eClass.HasAccess(StringTable.GetString2(-1716540295), Bootstrapper.AccessLevel.Delete, true))
         {
             return;
         }
@@ -637,7 +637,7 @@ public sealed class ItemListForm3 : DevExpress.XtraEditors.XtraForm
     /// </summary>
     private void btnAdd_Click(object sender, EventArgs e)
     {
-        if (!eClass.IsAllowed(StringTable.GetString2(-1716540295), Bootstrapper.AccessLevel.Add, true))
+        if (!eClass.HasAccess(StringTable.GetString2(-1716540295), Bootstrapper.AccessLevel.Add, true))
         {
             return;
         }
@@ -658,7 +658,7 @@ public sealed class ItemListForm3 : DevExpress.XtraEditors.XtraForm
     /// </summary>
     private void btnTambah_Click(object sender, EventArgs e)
     {
-        if (!eClass.IsAllowed(StringTable.GetString2(-1716540295), Bootstrapper.AccessLevel.Edit, true))
+        if (!eClass.HasAccess(StringTable.GetString2(-1716540295), Bootstrapper.AccessLevel.Edit, true))
         {
             return;
         }

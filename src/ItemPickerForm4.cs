@@ -539,7 +539,7 @@ public sealed class ItemPickerForm4 : DevExpress.XtraEditors.XtraForm
     private void btnAdd_Click(object sender, EventArgs e)
     {
         string gqb;
-        if (!agr.CheckAccess(StringTable.GetString2(-1716537147), Bootstrapper.AccessLevel.Add, true, out gqb))
+        if (!agr.HasAccess(StringTable.GetString2(-1716537147), Bootstrapper.AccessLevel.Add, true, out gqb))
         {
             return;
         }
@@ -571,7 +571,7 @@ public sealed class ItemPickerForm4 : DevExpress.XtraEditors.XtraForm
         string gqb = string.Empty;
         // Super users skip the access check. gqb then stays empty and is passed on as the editor's
         // log detail.
-        if (!Settings2.IsSuperUser && !agr.CheckAccess(StringTable.GetString2(-1716537147), Bootstrapper.AccessLevel.Edit, true, out gqb))
+        if (!Settings2.IsSuperUser && !agr.HasAccess(StringTable.GetString2(-1716537147), Bootstrapper.AccessLevel.Edit, true, out gqb))
         {
             return;
         }
@@ -605,7 +605,7 @@ public sealed class ItemPickerForm4 : DevExpress.XtraEditors.XtraForm
         string jo;
         // The access check runs before the selection test and returns the value used as the audit
         // user for each deleted row.
-        if (!agr.CheckAccess(StringTable.GetString2(-1716537147), Bootstrapper.AccessLevel.Delete, true, out jo))
+        if (!agr.HasAccess(StringTable.GetString2(-1716537147), Bootstrapper.AccessLevel.Delete, true, out jo))
         {
             return;
         }
@@ -832,7 +832,7 @@ public sealed class ItemPickerForm4 : DevExpress.XtraEditors.XtraForm
     /// </summary>
     private void btnPeriod_Click(object sender, EventArgs e)
     {
-        if (!agr.CheckAccess(StringTable.GetString2(-1716549292), Bootstrapper.AccessLevel.View, true))
+        if (!agr.HasAccess(StringTable.GetString2(-1716549292), Bootstrapper.AccessLevel.View, true))
         {
             return;
         }

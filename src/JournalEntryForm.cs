@@ -229,19 +229,19 @@ public sealed class JournalEntryForm : DevExpress.XtraEditors.XtraForm
         {
             // The permission check runs only when the grid has been edited. Saving unedited rows
             // skips it.
-            if (this.XZBZ == BeepPlayer.EditMode.若不为空 && !this.bootstrapper.fuo(StringTable.GetString2(-1717047334), Bootstrapper.AccessLevel.OK_Refesh, true))
+            if (this.XZBZ == BeepPlayer.EditMode.若不为空 && !this.bootstrapper.HasAccess(StringTable.GetString2(-1717047334), Bootstrapper.AccessLevel.OK_Refesh, true))
             {
                 return;
             }
         }
         else if (this.JPZB.Equals("贷方凭证"))
         {
-            if (this.XZBZ == BeepPlayer.EditMode.若不为空 && !this.bootstrapper.fuo("mm2236", Bootstrapper.AccessLevel.OK_Refesh, true))
+            if (this.XZBZ == BeepPlayer.EditMode.若不为空 && !this.bootstrapper.HasAccess("mm2236", Bootstrapper.AccessLevel.OK_Refesh, true))
             {
                 return;
             }
         }
-        else if (this.JPZB.Equals("通用凭证") && this.XZBZ == BeepPlayer.EditMode.若不为空 && !this.bootstrapper.fuo("mm2235", Bootstrapper.AccessLevel.OK_Refesh, true))
+        else if (this.JPZB.Equals("通用凭证") && this.XZBZ == BeepPlayer.EditMode.若不为空 && !this.bootstrapper.HasAccess("mm2235", Bootstrapper.AccessLevel.OK_Refesh, true))
         {
             return;
         }

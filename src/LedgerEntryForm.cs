@@ -375,7 +375,7 @@ public sealed class LedgerEntryForm : XtraForm
 	private void SetReadOnly(bool readOnly)
 	{
 		// Users holding this lock right can never retype the number, whatever the mode.
-		if (this.bootstrapper.CheckAccess(StringTable.GetString2(-1717055360), Bootstrapper.AccessLevel.LockNumber, true))
+		if (this.bootstrapper.HasAccess(StringTable.GetString2(-1717055360), Bootstrapper.AccessLevel.LockNumber, true))
 		{
 			this.txtNumber.Properties.ReadOnly = true;
 		}
@@ -383,7 +383,7 @@ public sealed class LedgerEntryForm : XtraForm
 		{
 			this.txtNumber.Properties.ReadOnly = readOnly;
 		}
-		if (this.bootstrapper.CheckAccess(StringTable.GetString2(-1717055360), Bootstrapper.AccessLevel.LockDate, true))
+		if (this.bootstrapper.HasAccess(StringTable.GetString2(-1717055360), Bootstrapper.AccessLevel.LockDate, true))
 		{
 			this.dateEntry.Properties.ReadOnly = true;
 		}
@@ -402,7 +402,7 @@ public sealed class LedgerEntryForm : XtraForm
 		this.btnCostCenter.Enabled = !readOnly;
 		// Holding this right hides nothing but disables cost-centre selection, even when the form
 		// is editable.
-		if (this.bootstrapper.CheckAccess(StringTable.GetString2(-1717063646), Bootstrapper.AccessLevel.Override, false))
+		if (this.bootstrapper.HasAccess(StringTable.GetString2(-1717063646), Bootstrapper.AccessLevel.Override, false))
 		{
 			this.btnCostCenter.Enabled = false;
 		}
@@ -552,7 +552,7 @@ public sealed class LedgerEntryForm : XtraForm
 	private void SaveEntry()
 	{
 		// An edit needs the edit right checked again at save time, not only at open time.
-		if (this.mode == BeepPlayer.EditMode.Edit && !this.bootstrapper.CheckAccess(StringTable.GetString2(-1717055360), Bootstrapper.AccessLevel.Edit, true, out this.authorizationCode))
+		if (this.mode == BeepPlayer.EditMode.Edit && !this.bootstrapper.HasAccess(StringTable.GetString2(-1717055360), Bootstrapper.AccessLevel.Edit, true, out this.authorizationCode))
 		{
 			return;
 		}
@@ -677,7 +677,7 @@ public sealed class LedgerEntryForm : XtraForm
 			}
 			// Without the override right, the due message built from the rows blocks the save when
 			// it is not empty.
-			if (!this.bootstrapper.CheckAccess(StringTable.GetString2(-1717055404), Bootstrapper.AccessLevel.Override, false))
+			if (!this.bootstrapper.HasAccess(StringTable.GetString2(-1717055404), Bootstrapper.AccessLevel.Override, false))
 			{
 				message = this.lookupService.BuildDueMessage(dataTable, entryDate, StringTable.GetString2(-1717151181));
 				if (message != string.Empty)
@@ -861,7 +861,7 @@ public sealed class LedgerEntryForm : XtraForm
 			int hour2 = this.dateEntry.DateTime.Hour;
 			int minute2 = this.dateEntry.DateTime.Minute;
 			entryDate = new DateTime(year2, month2, day2, hour2, minute2, this.dateEntry.DateTime.Second);
-			if (!this.bootstrapper.CheckAccess(StringTable.GetString2(-1717055404), Bootstrapper.AccessLevel.Override, false))
+			if (!this.bootstrapper.HasAccess(StringTable.GetString2(-1717055404), Bootstrapper.AccessLevel.Override, false))
 			{
 				message = this.lookupService.BuildDueMessage(dataTable, entryDate, StringTable.GetString2(-1717151181));
 				if (message != string.Empty)
@@ -1480,7 +1480,7 @@ public sealed class LedgerEntryForm : XtraForm
 		{
 			// The delete right is checked only for stored entries. A captured supervisor code is
 			// kept for the audit trail.
-			if (!this.bootstrapper.CheckAccess(StringTable.GetString2(-1717055360), Bootstrapper.AccessLevel.Delete, true, out this.authorizationCode))
+			if (!this.bootstrapper.HasAccess(StringTable.GetString2(-1717055360), Bootstrapper.AccessLevel.Delete, true, out this.authorizationCode))
 			{
 				return;
 			}
@@ -1642,7 +1642,7 @@ public sealed class LedgerEntryForm : XtraForm
 	}
 	private void btnNew_Click(object sender, EventArgs e)
 	{
-		if (!this.bootstrapper.CheckAccess(StringTable.GetString2(-1717055360), Bootstrapper.AccessLevel.Add, true, out this.authorizationCode))
+		if (!this.bootstrapper.HasAccess(StringTable.GetString2(-1717055360), Bootstrapper.AccessLevel.Add, true, out this.authorizationCode))
 		{
 			return;
 		}

@@ -390,7 +390,7 @@ public sealed class LedgerEntryForm2 : DevExpress.XtraEditors.XtraForm
     /// </summary>
     private void SetReadOnly(bool x)
     {
-        if (_evt.fuo(StringTable.GetString2(-1717058654), Bootstrapper.AccessLevel.LockNumber, true))
+        if (_evt.HasAccess(StringTable.GetString2(-1717058654), Bootstrapper.AccessLevel.LockNumber, true))
         {
             txtNoAR.Properties.ReadOnly = true;
         }
@@ -398,7 +398,7 @@ public sealed class LedgerEntryForm2 : DevExpress.XtraEditors.XtraForm
         {
             txtNoAR.Properties.ReadOnly = x;
         }
-        if (_evt.fuo(StringTable.GetString2(-1717058654), Bootstrapper.AccessLevel.LockDate, true))
+        if (_evt.HasAccess(StringTable.GetString2(-1717058654), Bootstrapper.AccessLevel.LockDate, true))
         {
             deTgl.Properties.ReadOnly = true;
         }
@@ -426,7 +426,7 @@ public sealed class LedgerEntryForm2 : DevExpress.XtraEditors.XtraForm
         txtMataUang.Enabled = false;
         btnPtg.Enabled = !x;
 
-        if (_evt.fuo(StringTable.GetString2(-1717063646), Bootstrapper.AccessLevel.Open, false))
+        if (_evt.HasAccess(StringTable.GetString2(-1717063646), Bootstrapper.AccessLevel.Open, false))
         {
             btnPtg.Enabled = false;
         }
@@ -557,7 +557,7 @@ public sealed class LedgerEntryForm2 : DevExpress.XtraEditors.XtraForm
         // Only Edit needs this extra permission. The check also fills ApprovalReason, which is
         // then written into the header and the audit record.
         if (_mode == BeepPlayer.EditMode.Edit &&
-            !_evt.fuo(StringTable.GetString2(-1717058654), Bootstrapper.AccessLevel.Edit, true, out ApprovalReason))
+            !_evt.HasAccess(StringTable.GetString2(-1717058654), Bootstrapper.AccessLevel.Edit, true, out ApprovalReason))
         {
             return;
         }
@@ -1381,7 +1381,7 @@ public sealed class LedgerEntryForm2 : DevExpress.XtraEditors.XtraForm
     {
         if (_mode == BeepPlayer.EditMode.Edit || _mode == BeepPlayer.EditMode.View)
         {
-            if (!_evt.fuo(StringTable.GetString2(-1717058654), Bootstrapper.AccessLevel.Delete, true, out ApprovalReason))
+            if (!_evt.HasAccess(StringTable.GetString2(-1717058654), Bootstrapper.AccessLevel.Delete, true, out ApprovalReason))
             {
                 return;
             }
@@ -1558,7 +1558,7 @@ public sealed class LedgerEntryForm2 : DevExpress.XtraEditors.XtraForm
     /// </summary>
     private void btnNew_Click(object ts, System.EventArgs e)
     {
-        if (!_evt.fuo(StringTable.GetString2(-1717058654), Bootstrapper.AccessLevel.Add, true, out ApprovalReason))
+        if (!_evt.HasAccess(StringTable.GetString2(-1717058654), Bootstrapper.AccessLevel.Add, true, out ApprovalReason))
         {
             return;
         }

@@ -243,9 +243,9 @@ public sealed partial class LookupForm : DevExpress.XtraEditors.XtraForm
     /// </summary>
     private void LookupForm_Load(object sender, EventArgs e)
     {
-        IS_INVENTORY = vec.CheckPermission(StringTable.GetString2(-1716596350), Bootstrapper.AccessLevel.View, false);
-        IS_SO_NUMBER = vec.CheckPermission(StringTable.GetString2(-1716596366), Bootstrapper.AccessLevel.View, false);
-        IS_CC_TYPE = vec.CheckPermission(StringTable.GetString2(-1716596384), Bootstrapper.AccessLevel.View, false);
+        IS_INVENTORY = vec.HasAccess(StringTable.GetString2(-1716596350), Bootstrapper.AccessLevel.View, false);
+        IS_SO_NUMBER = vec.HasAccess(StringTable.GetString2(-1716596366), Bootstrapper.AccessLevel.View, false);
+        IS_CC_TYPE = vec.HasAccess(StringTable.GetString2(-1716596384), Bootstrapper.AccessLevel.View, false);
         if (strKind == StringTable.GetString2(-1716778920))
         {
             SetupColumnsExtended();
@@ -1846,7 +1846,7 @@ public sealed partial class LookupForm : DevExpress.XtraEditors.XtraForm
     private void btnAdd_Click(object sender, EventArgs e)
     {
         string user;
-        if (!vec.CheckPermission(StringTable.GetString2(-1716603023), Bootstrapper.AccessLevel.Add, true, out user))
+        if (!vec.HasAccess(StringTable.GetString2(-1716603023), Bootstrapper.AccessLevel.Add, true, out user))
         {
             return;
         }

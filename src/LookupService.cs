@@ -904,7 +904,7 @@ sealed class LookupService
         {
             bool allowed;
             if (Settings2.CurrentMode == Settings2.AppMode.Remote) { allowed = false; }
-            else { allowed = bootstrapper.HasPermission(StringTable.GetString2(-1717152679), Bootstrapper.AccessLevel.View, false); }
+            else { allowed = bootstrapper.HasAccess(StringTable.GetString2(-1717152679), Bootstrapper.AccessLevel.View, false); }
             if (!allowed) { combo.Enabled = allowed; }
         }
     }
@@ -927,7 +927,7 @@ sealed class LookupService
         if (checkPermission)
         {
             if (Settings2.CurrentMode == Settings2.AppMode.Remote) { allowed = false; }
-            else { allowed = bootstrapper.HasPermission(StringTable.GetString2(-1717152679), Bootstrapper.AccessLevel.View, false); }
+            else { allowed = bootstrapper.HasAccess(StringTable.GetString2(-1717152679), Bootstrapper.AccessLevel.View, false); }
             if (!allowed) { combo.Enabled = allowed; }
         }
         allowedResult = allowed;
@@ -949,7 +949,7 @@ sealed class LookupService
         {
             bool allowed;
             if (Settings2.CurrentMode == Settings2.AppMode.Remote) { allowed = false; }
-            else { allowed = bootstrapper.HasPermission(StringTable.GetString2(-1717152679), Bootstrapper.AccessLevel.View, false); }
+            else { allowed = bootstrapper.HasAccess(StringTable.GetString2(-1717152679), Bootstrapper.AccessLevel.View, false); }
             if (!allowed) { combo.Enabled = allowed; }
         }
     }
@@ -983,7 +983,7 @@ sealed class LookupService
         {
             bool allowed;
             if (Settings2.CurrentMode == Settings2.AppMode.Remote) { allowed = false; }
-            else { allowed = bootstrapper.HasPermission(StringTable.GetString2(-1717152679), Bootstrapper.AccessLevel.View, false); }
+            else { allowed = bootstrapper.HasAccess(StringTable.GetString2(-1717152679), Bootstrapper.AccessLevel.View, false); }
             if (!allowed) { combo.Enabled = allowed; }
         }
         if (Settings2.CurrentMode == Settings2.AppMode.Remote || Settings2.CurrentMode == Settings2.AppMode.Sync) { combo.Enabled = false; }
@@ -1007,7 +1007,7 @@ sealed class LookupService
         if (checkPermission)
         {
             if (Settings2.CurrentMode == Settings2.AppMode.Remote) { allowed = false; }
-            else { allowed = bootstrapper.HasPermission(StringTable.GetString2(-1717152679), Bootstrapper.AccessLevel.View, false); }
+            else { allowed = bootstrapper.HasAccess(StringTable.GetString2(-1717152679), Bootstrapper.AccessLevel.View, false); }
             if (!allowed) { combo.Enabled = allowed; }
         }
         allowedResult = allowed;
@@ -1041,7 +1041,7 @@ sealed class LookupService
         {
             bool allowed;
             if (Settings2.CurrentMode == Settings2.AppMode.Remote) { allowed = false; }
-            else { allowed = bootstrapper.HasPermission(StringTable.GetString2(-1717152679), Bootstrapper.AccessLevel.View, false); }
+            else { allowed = bootstrapper.HasAccess(StringTable.GetString2(-1717152679), Bootstrapper.AccessLevel.View, false); }
             if (!allowed) { combo.Enabled = allowed; }
         }
     }
@@ -1058,7 +1058,7 @@ sealed class LookupService
         {
             bool allowed;
             if (Settings2.CurrentMode == Settings2.AppMode.Remote) { allowed = false; }
-            else { allowed = bootstrapper.HasPermission(StringTable.GetString2(-1717152679), Bootstrapper.AccessLevel.View, false); }
+            else { allowed = bootstrapper.HasAccess(StringTable.GetString2(-1717152679), Bootstrapper.AccessLevel.View, false); }
             if (!allowed) { combo.Enabled = allowed; }
         }
     }
@@ -1079,7 +1079,7 @@ sealed class LookupService
         {
             bool allowed;
             if (Settings2.CurrentMode == Settings2.AppMode.Remote) { allowed = false; }
-            else { allowed = bootstrapper.HasPermission(StringTable.GetString2(-1717152679), Bootstrapper.AccessLevel.View, false); }
+            else { allowed = bootstrapper.HasAccess(StringTable.GetString2(-1717152679), Bootstrapper.AccessLevel.View, false); }
             if (!allowed) { combo.Enabled = allowed; }
         }
     }
@@ -1096,7 +1096,7 @@ sealed class LookupService
         {
             bool allowed;
             if (Settings2.CurrentMode == Settings2.AppMode.Remote) { allowed = false; }
-            else { allowed = bootstrapper.HasPermission(StringTable.GetString2(-1717152679), Bootstrapper.AccessLevel.View, false); }
+            else { allowed = bootstrapper.HasAccess(StringTable.GetString2(-1717152679), Bootstrapper.AccessLevel.View, false); }
             if (!allowed) { combo.Enabled = allowed; }
         }
     }
@@ -1110,7 +1110,7 @@ sealed class LookupService
         bool allowed;
         foreach (KeyValuePair<string, string> pair in ReferenceCache.Names) { combo.Properties.Items.Add(pair.Key); }
         combo.SelectedIndex = 0;
-        allowed = bootstrapper.HasPermission(StringTable.GetString2(-1717152679), Bootstrapper.AccessLevel.View, false);
+        allowed = bootstrapper.HasAccess(StringTable.GetString2(-1717152679), Bootstrapper.AccessLevel.View, false);
         if (!allowed) { combo.Enabled = allowed; }
     }
 
@@ -1123,7 +1123,7 @@ sealed class LookupService
         combo.SelectedIndex = 0;
 
         if (Settings2.CurrentMode == Settings2.AppMode.Remote) { allowed = false; }
-        else { allowed = bootstrapper.HasPermission(StringTable.GetString2(-1717152679), Bootstrapper.AccessLevel.View, false); }
+        else { allowed = bootstrapper.HasAccess(StringTable.GetString2(-1717152679), Bootstrapper.AccessLevel.View, false); }
         if (!allowed) { combo.Enabled = allowed; }
     }
 
@@ -1708,7 +1708,7 @@ sealed class LookupService
             }
         }
 
-        if (Settings2.CurrentMode == Settings2.AppMode.Remote) { allowed = false; } else { allowed = bootstrapper.HasPermission(StringTable.GetString2(-1717152679), Bootstrapper.AccessLevel.View, false); }
+        if (Settings2.CurrentMode == Settings2.AppMode.Remote) { allowed = false; } else { allowed = bootstrapper.HasAccess(StringTable.GetString2(-1717152679), Bootstrapper.AccessLevel.View, false); }
         if (!allowed) { item.Enabled = allowed; }
         if (!allowed) { item.ReadOnly = true; }
     }

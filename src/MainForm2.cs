@@ -1151,7 +1151,7 @@ public sealed class MainForm2 : DevExpress.XtraEditors.XtraForm
         Bootstrapper bootstrapper = new Bootstrapper();
 
         // Needs view permission. The check itself handles any message to the user.
-        if (!bootstrapper.CheckPermission(StringTable.GetString2(-1716724941), Bootstrapper.AccessLevel.View, true))
+        if (!bootstrapper.HasAccess(StringTable.GetString2(-1716724941), Bootstrapper.AccessLevel.View, true))
         {
             return;
         }

@@ -293,7 +293,7 @@ public partial class PageListForm : DevExpress.XtraEditors.XtraForm {
         string approvalCode;
         // The recap opens only after a View-level permission check. The approval code it returns
         // goes to the recap form.
-        if (!bootstrapper.fuo(StringTable.GetString2(-1716737531), Bootstrapper.AccessLevel.View, true, out approvalCode)) { return; }
+        if (!bootstrapper.HasAccess(StringTable.GetString2(-1716737531), Bootstrapper.AccessLevel.View, true, out approvalCode)) { return; }
 
         EntryForm2 recapForm = new EntryForm2();
         recapForm.ApprovalCode = approvalCode;
@@ -311,7 +311,7 @@ public partial class PageListForm : DevExpress.XtraEditors.XtraForm {
         string approvalCode = string.Empty;
         // When Settings2.aimt is set, the permission check is skipped and the approval code stays
         // empty.
-        if (!Settings2.aimt && !bootstrapper.fuo(StringTable.GetString2(-1716737531), Bootstrapper.AccessLevel.Edit, true, out approvalCode)) { return; }
+        if (!Settings2.aimt && !bootstrapper.HasAccess(StringTable.GetString2(-1716737531), Bootstrapper.AccessLevel.Edit, true, out approvalCode)) { return; }
 
         int rowHandle = -1;
         string faktur = string.Empty;
@@ -341,7 +341,7 @@ public partial class PageListForm : DevExpress.XtraEditors.XtraForm {
         int rowHandle;
         string transName, errorText, approvalCode;
         // Delete needs Delete-level permission before any row is looked at.
-        if (!bootstrapper.fuo(StringTable.GetString2(-1716737531), Bootstrapper.AccessLevel.Delete, true, out approvalCode)) { return; }
+        if (!bootstrapper.HasAccess(StringTable.GetString2(-1716737531), Bootstrapper.AccessLevel.Delete, true, out approvalCode)) { return; }
 
         rowHandle = -1;
         faktur = string.Empty;

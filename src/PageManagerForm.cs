@@ -194,7 +194,7 @@ public sealed class PageManagerForm : DevExpress.XtraEditors.XtraForm
     {
         #region Permission
         string strRoleName = "";
-        if (!bootstrapper.fuo(StringTable.GetString2(-1716543762), Bootstrapper.AccessLevel.Add, true, out strRoleName))
+        if (!bootstrapper.HasAccess(StringTable.GetString2(-1716543762), Bootstrapper.AccessLevel.Add, true, out strRoleName))
         {
             return;
         }
@@ -214,7 +214,7 @@ public sealed class PageManagerForm : DevExpress.XtraEditors.XtraForm
     {
         #region Permission
         string strRoleName = "";
-        if (!bootstrapper.fuo(StringTable.GetString2(-1716543762), Bootstrapper.AccessLevel.Alter, true, out strRoleName))
+        if (!bootstrapper.HasAccess(StringTable.GetString2(-1716543762), Bootstrapper.AccessLevel.Alter, true, out strRoleName))
         {
             return;
         }
@@ -246,7 +246,7 @@ public sealed class PageManagerForm : DevExpress.XtraEditors.XtraForm
     {
         #region Permission
         string strRoleName = "";
-        if (!bootstrapper.fuo(StringTable.GetString2(-1716543762), Bootstrapper.AccessLevel.Delete, true, out strRoleName))
+        if (!bootstrapper.HasAccess(StringTable.GetString2(-1716543762), Bootstrapper.AccessLevel.Delete, true, out strRoleName))
         {
             return;
         }

@@ -563,7 +563,7 @@ public sealed class PageSelectorForm : XtraForm
     private void OnAddClick(object sender, EventArgs e)
     {
         string token;
-        if (this.bootstrapper.CheckPermission(StringTable.GetString2(-1716525153), Bootstrapper.AccessLevel.Add, true, out token) == false)
+        if (this.bootstrapper.HasAccess(StringTable.GetString2(-1716525153), Bootstrapper.AccessLevel.Add, true, out token) == false)
         {
             return;
         }
@@ -600,7 +600,7 @@ public sealed class PageSelectorForm : XtraForm
     private void OnEditClick(object sender, EventArgs e)
     {
         string token = string.Empty;
-        if (Settings2.SkipEditPermission == false && this.bootstrapper.CheckPermission(StringTable.GetString2(-1716525153), Bootstrapper.AccessLevel.Edit, true, out token) == false)
+        if (Settings2.SkipEditPermission == false && this.bootstrapper.HasAccess(StringTable.GetString2(-1716525153), Bootstrapper.AccessLevel.Edit, true, out token) == false)
         {
             return;
         }
@@ -643,7 +643,7 @@ public sealed class PageSelectorForm : XtraForm
         string code;
         int count;
         string token;
-        if (this.bootstrapper.CheckPermission(StringTable.GetString2(-1716525153), Bootstrapper.AccessLevel.Delete, true, out token) == false)
+        if (this.bootstrapper.HasAccess(StringTable.GetString2(-1716525153), Bootstrapper.AccessLevel.Delete, true, out token) == false)
         {
             return;
         }
@@ -882,7 +882,7 @@ public sealed class PageSelectorForm : XtraForm
 
     private void OnMonthlyClick(object sender, EventArgs e)
     {
-        if (this.bootstrapper.CheckPermission(StringTable.GetString2(-1716549292), Bootstrapper.AccessLevel.View, true) == false)
+        if (this.bootstrapper.HasAccess(StringTable.GetString2(-1716549292), Bootstrapper.AccessLevel.View, true) == false)
         {
             return;
         }

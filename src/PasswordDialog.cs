@@ -81,9 +81,9 @@ public sealed class PasswordDialog : DevExpress.XtraEditors.XtraForm
             return;
         }
 
-        // The dialog closes only when the check returns 0; otherwise it stays open with focus back
+        // The dialog closes only when the password matches; otherwise it stays open with focus back
         // in the text box.
-        if (bootstrapper.anpv(StringTable.GetString2(-1717442045), txtserver.Text.Trim()) == 0)
+        if (bootstrapper.ValidateUser(StringTable.GetString2(-1717442045), txtserver.Text.Trim()))
         {
             iDel = 0;
 

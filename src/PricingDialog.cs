@@ -583,7 +583,7 @@ public sealed class PricingDialog : XtraForm
 		}
 		// Switching to the second history source needs an access check. If it is refused, the grid
 		// keeps the current history while the radio group shows the new choice.
-		if (!this.bootstrapper.fuo(StringTable.GetString2(-1717459436), Bootstrapper.AccessLevel.None, true))
+		if (!this.bootstrapper.HasAccess(StringTable.GetString2(-1717459436), Bootstrapper.AccessLevel.None, true))
 		{
 			return;
 		}
@@ -965,7 +965,7 @@ public sealed class PricingDialog : XtraForm
 					// first prompt was. If it is refused, the save is treated like Cancel.
 					if (this.category.Equals(StringTable.GetString2(-1716778691)))
 					{
-						allowed = this.bootstrapper.fuo(StringTable.GetString2(-1717536057), Bootstrapper.AccessLevel.None, true);
+						allowed = this.bootstrapper.HasAccess(StringTable.GetString2(-1717536057), Bootstrapper.AccessLevel.None, true);
 					}
 					// The second confirmation appears only after OK. With netAmount at exactly the
 					// minimum, for example 100 against 100, it is asked as well.
@@ -981,7 +981,7 @@ public sealed class PricingDialog : XtraForm
 						}
 						if (dialogResult == DialogResult.OK && this.category.Equals(StringTable.GetString2(-1716778691)))
 						{
-							allowed = this.bootstrapper.fuo(StringTable.GetString2(-1717536088), Bootstrapper.AccessLevel.None, true);
+							allowed = this.bootstrapper.HasAccess(StringTable.GetString2(-1717536088), Bootstrapper.AccessLevel.None, true);
 						}
 					}
 					if (!allowed || dialogResult == DialogResult.Cancel || dialogResult == DialogResult.Ignore)

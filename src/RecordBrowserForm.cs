@@ -96,8 +96,8 @@ public sealed partial class RecordBrowserForm : DevExpress.XtraEditors.XtraForm
     }
     void RecordBrowserForm_Load(System.Object sender, System.EventArgs e)
     {
-        showFirstAmount = bootstrapper.fuo(StringTable.GetString2(-1716578675), Bootstrapper.AccessLevel.View, false);
-        showSecondAmount = bootstrapper.fuo(StringTable.GetString2(-1716578713), Bootstrapper.AccessLevel.View, false);
+        showFirstAmount = bootstrapper.HasAccess(StringTable.GetString2(-1716578675), Bootstrapper.AccessLevel.View, false);
+        showSecondAmount = bootstrapper.HasAccess(StringTable.GetString2(-1716578713), Bootstrapper.AccessLevel.View, false);
         objlayout();
         chkAscending.Checked = true;
         lookupService.FillComboWithEnable(cboDateRange, true);
@@ -701,7 +701,7 @@ public sealed partial class RecordBrowserForm : DevExpress.XtraEditors.XtraForm
     void OpenNewDocument(string documentType)
     {
         string filter;
-        if (!bootstrapper.fuo(StringTable.GetString2(-1716603023), Bootstrapper.AccessLevel.Add, true, out filter))
+        if (!bootstrapper.HasAccess(StringTable.GetString2(-1716603023), Bootstrapper.AccessLevel.Add, true, out filter))
         {
             return;
         }
@@ -770,7 +770,7 @@ public sealed partial class RecordBrowserForm : DevExpress.XtraEditors.XtraForm
 
         if (Settings2.aiom == Settings2.AppMode.Viewer)
         {
-            if (!bootstrapper.fuo(StringTable.GetString2(-1716603023), Bootstrapper.AccessLevel.View, true))
+            if (!bootstrapper.HasAccess(StringTable.GetString2(-1716603023), Bootstrapper.AccessLevel.View, true))
             {
                 return;
             }
@@ -787,7 +787,7 @@ public sealed partial class RecordBrowserForm : DevExpress.XtraEditors.XtraForm
         else
         {
             if (!Settings2.aimp)
-                if (!bootstrapper.fuo(StringTable.GetString2(-1716603023), Bootstrapper.AccessLevel.Edit, true, out filter))
+                if (!bootstrapper.HasAccess(StringTable.GetString2(-1716603023), Bootstrapper.AccessLevel.Edit, true, out filter))
                 {
                     return;
                 }
@@ -851,7 +851,7 @@ public sealed partial class RecordBrowserForm : DevExpress.XtraEditors.XtraForm
         RecordEditForm3 frncan;
         EntryForm accan;
         string status;
-        if (!bootstrapper.fuo(StringTable.GetString2(-1716603023), Bootstrapper.AccessLevel.Add, true, out status))
+        if (!bootstrapper.HasAccess(StringTable.GetString2(-1716603023), Bootstrapper.AccessLevel.Add, true, out status))
         {
             return;
         }
@@ -934,7 +934,7 @@ public sealed partial class RecordBrowserForm : DevExpress.XtraEditors.XtraForm
         string docnumber;
         int selectrow;
         string status;
-        if (!bootstrapper.fuo(StringTable.GetString2(-1716603023), Bootstrapper.AccessLevel.Delete, true, out status))
+        if (!bootstrapper.HasAccess(StringTable.GetString2(-1716603023), Bootstrapper.AccessLevel.Delete, true, out status))
         {
             return;
         }
@@ -1041,7 +1041,7 @@ public sealed partial class RecordBrowserForm : DevExpress.XtraEditors.XtraForm
 
     void button_report_Click(object sender, EventArgs e)
     {
-        if (!bootstrapper.fuo(StringTable.GetString2(-1716558086), Bootstrapper.AccessLevel.View, true))
+        if (!bootstrapper.HasAccess(StringTable.GetString2(-1716558086), Bootstrapper.AccessLevel.View, true))
         {
             return;
         }

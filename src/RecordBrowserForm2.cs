@@ -665,7 +665,7 @@ public sealed class RecordBrowserForm2 : DevExpress.XtraEditors.XtraForm
     private void OnNewClick(object sender, EventArgs e)
     {
         string note;
-        if (!bootstrapper.CheckPermission(StringTable.GetString2(-1717542495), Bootstrapper.AccessLevel.Create, true, out note))
+        if (!bootstrapper.HasAccess(StringTable.GetString2(-1717542495), Bootstrapper.AccessLevel.Create, true, out note))
         {
             return;
         }
@@ -710,7 +710,7 @@ public sealed class RecordBrowserForm2 : DevExpress.XtraEditors.XtraForm
         string gubun;
         string addDesc = string.Empty;
 
-        if (!Settings2.Flag6 && !bootstrapper.CheckPermission(StringTable.GetString2(-1717542495), Bootstrapper.AccessLevel.Modify, true, out addDesc))
+        if (!Settings2.Flag6 && !bootstrapper.HasAccess(StringTable.GetString2(-1717542495), Bootstrapper.AccessLevel.Modify, true, out addDesc))
         {
             return;
         }
@@ -781,7 +781,7 @@ public sealed class RecordBrowserForm2 : DevExpress.XtraEditors.XtraForm
         int count;
         string flag, kind, note;
 
-        if (!bootstrapper.CheckPermission(StringTable.GetString2(-1717542495), Bootstrapper.AccessLevel.Delete, true, out note))
+        if (!bootstrapper.HasAccess(StringTable.GetString2(-1717542495), Bootstrapper.AccessLevel.Delete, true, out note))
         {
             return;
         }

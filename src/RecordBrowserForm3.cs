@@ -240,7 +240,7 @@ public sealed class RecordBrowserForm3 : DevExpress.XtraEditors.XtraForm
 		BeepPlayer.aiox(this.gridView, StringTable.GetString2(-1716756119), StringTable.GetString2(-1716756119), StringTable.GetString2(-1716756119), 150, false, string.Empty, true, 1);
 		// The amount column is added only when the user holds SELECT access to that resource. Its
 		// format string takes Settings2.DecimalPlaces as a suffix.
-		if (this.bootstrapper.fuo(StringTable.GetString2(-1717063663), Bootstrapper.AccessLevel.SELECT, false))
+		if (this.bootstrapper.HasAccess(StringTable.GetString2(-1717063663), Bootstrapper.AccessLevel.SELECT, false))
 		{
 			BeepPlayer.aiox(this.gridView, StringTable.GetString2(-1716738430), StringTable.GetString2(-1717060469), StringTable.GetString2(-1717060469), 100, false, StringTable.GetString2(-1716767579) + Settings2.DecimalPlaces, true, 1);
 		}
@@ -674,7 +674,7 @@ public sealed class RecordBrowserForm3 : DevExpress.XtraEditors.XtraForm
 	private void OnNewClick(object sender, EventArgs e)
 	{
 		string permissionNote;
-		if (!this.bootstrapper.fuo(StringTable.GetString2(-1717063560), Bootstrapper.AccessLevel.INSERT, true, out permissionNote))
+		if (!this.bootstrapper.HasAccess(StringTable.GetString2(-1717063560), Bootstrapper.AccessLevel.INSERT, true, out permissionNote))
 		{
 			return;
 		}
@@ -693,7 +693,7 @@ public sealed class RecordBrowserForm3 : DevExpress.XtraEditors.XtraForm
 		string permissionNote = string.Empty;
 		// When Settings2.aimr is true, the edit permission check is skipped and permissionNote
 		// stays empty.
-		if (!Settings2.aimr && !this.bootstrapper.fuo(StringTable.GetString2(-1717063560), Bootstrapper.AccessLevel.EDIT, true, out permissionNote))
+		if (!Settings2.aimr && !this.bootstrapper.HasAccess(StringTable.GetString2(-1717063560), Bootstrapper.AccessLevel.EDIT, true, out permissionNote))
 		{
 			return;
 		}
@@ -738,7 +738,7 @@ public sealed class RecordBrowserForm3 : DevExpress.XtraEditors.XtraForm
 	private void OnDeleteClick(object sender, EventArgs e)
 	{
 		string permissionNote;
-		if (!this.bootstrapper.fuo(StringTable.GetString2(-1717063560), Bootstrapper.AccessLevel.DELETE, true, out permissionNote))
+		if (!this.bootstrapper.HasAccess(StringTable.GetString2(-1717063560), Bootstrapper.AccessLevel.DELETE, true, out permissionNote))
 		{
 			return;
 		}

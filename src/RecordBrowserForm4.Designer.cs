@@ -505,7 +505,7 @@ public sealed class RecordBrowserForm4 : DevExpress.XtraEditors.XtraForm {
         CellRulesGridForm primaryForm, tertiaryForm, fallbackForm;
         if (formKind.Equals(FormKinds.Primary)) {
             string primaryKey;
-            if (!bootstrapper.CheckAccess(StringTable.GetString2(-1717521996), Bootstrapper.AccessLevel.Create, true, out primaryKey)) {
+            if (!bootstrapper.HasAccess(StringTable.GetString2(-1717521996), Bootstrapper.AccessLevel.Create, true, out primaryKey)) {
                 return;
             }
             primaryForm = new CellRulesGridForm(LocaleAliasTable.AliasGroup01Primary);
@@ -520,7 +520,7 @@ public sealed class RecordBrowserForm4 : DevExpress.XtraEditors.XtraForm {
         }
         if (formKind.Equals(FormKinds.Tertiary)) {
             string tertiaryKey;
-            if (!bootstrapper.CheckAccess(StringTable.GetString2(-1717522016), Bootstrapper.AccessLevel.Create, true, out tertiaryKey)) {
+            if (!bootstrapper.HasAccess(StringTable.GetString2(-1717522016), Bootstrapper.AccessLevel.Create, true, out tertiaryKey)) {
                 return;
             }
             tertiaryForm = new CellRulesGridForm(LocaleAliasTable.AliasGroup01Tertiary);
@@ -535,7 +535,7 @@ public sealed class RecordBrowserForm4 : DevExpress.XtraEditors.XtraForm {
         }
         if (formKind.Equals(FormKinds.Fallback)) {
             string fallbackKey;
-            if (!bootstrapper.CheckAccess(StringTable.GetString2(-1717533595), Bootstrapper.AccessLevel.Create, true, out fallbackKey)) {
+            if (!bootstrapper.HasAccess(StringTable.GetString2(-1717533595), Bootstrapper.AccessLevel.Create, true, out fallbackKey)) {
                 return;
             }
             fallbackForm = new CellRulesGridForm(LocaleAliasTable.ExtraAliasFallback);
@@ -592,14 +592,14 @@ public sealed class RecordBrowserForm4 : DevExpress.XtraEditors.XtraForm {
         string kind, location;
         string authorizedBy = string.Empty;
         if (formKind.Equals(FormKinds.Primary)) {
-            if (!bootstrapper.CheckAccess(StringTable.GetString2(-1717521996), Bootstrapper.AccessLevel.Delete, true, out authorizedBy)) {
+            if (!bootstrapper.HasAccess(StringTable.GetString2(-1717521996), Bootstrapper.AccessLevel.Delete, true, out authorizedBy)) {
                 return;
             }
         } else if (formKind.Equals(FormKinds.Tertiary)) {
-            if (!bootstrapper.CheckAccess(StringTable.GetString2(-1717522016), Bootstrapper.AccessLevel.Delete, true, out authorizedBy)) {
+            if (!bootstrapper.HasAccess(StringTable.GetString2(-1717522016), Bootstrapper.AccessLevel.Delete, true, out authorizedBy)) {
                 return;
             }
-        } else if (formKind.Equals(FormKinds.Fallback) && !bootstrapper.CheckAccess(StringTable.GetString2(-1717533595), Bootstrapper.AccessLevel.Delete, true, out authorizedBy)) {
+        } else if (formKind.Equals(FormKinds.Fallback) && !bootstrapper.HasAccess(StringTable.GetString2(-1717533595), Bootstrapper.AccessLevel.Delete, true, out authorizedBy)) {
             return;
         }
         code = string.Empty;

@@ -278,11 +278,11 @@ public sealed class RecordEditForm : DevExpress.XtraEditors.XtraForm
     {
         if (xmode == BeepPlayer.EditMode.Add)
         {
-            if (!msg.checkModePermissions(StringTable.GetString2(-1716547499), Bootstrapper.AccessLevel.Add, true, out ApprovalCode)) return;
+            if (!msg.HasAccess(StringTable.GetString2(-1716547499), Bootstrapper.AccessLevel.Add, true, out ApprovalCode)) return;
         }
         else
         {
-            if (!msg.checkModePermissions(StringTable.GetString2(-1716547499), Bootstrapper.AccessLevel.Edit, true, out ApprovalCode)) return;
+            if (!msg.HasAccess(StringTable.GetString2(-1716547499), Bootstrapper.AccessLevel.Edit, true, out ApprovalCode)) return;
         }
 
         if (txtMa.Text.Trim() == "")

@@ -1384,7 +1384,7 @@ public sealed class RecordEditForm2 : DevExpress.XtraEditors.XtraForm
         this.detailGrid.DataSource = this.detailTable;
 
         // Without this view permission, costs and totals stay hidden even in Edit and View modes.
-        if (this.bootstrapper.HasPermission(StringTable.GetString2(-1717486478), Bootstrapper.AccessLevel.View, false))
+        if (this.bootstrapper.HasAccess(StringTable.GetString2(-1717486478), Bootstrapper.AccessLevel.View, false))
         {
             this.unitCostColumn.Visible = true;
             this.infoLabel.Visible = true;
@@ -1406,7 +1406,7 @@ public sealed class RecordEditForm2 : DevExpress.XtraEditors.XtraForm
     /// </summary>
     private void SetReadOnly(bool readOnly)
     {
-        if (this.bootstrapper.HasPermission(StringTable.GetString2(-1717532278), Bootstrapper.AccessLevel.LockReference, true))
+        if (this.bootstrapper.HasAccess(StringTable.GetString2(-1717532278), Bootstrapper.AccessLevel.LockReference, true))
         {
             this.referenceEdit.Properties.ReadOnly = true;
         }
@@ -1414,7 +1414,7 @@ public sealed class RecordEditForm2 : DevExpress.XtraEditors.XtraForm
         {
             this.referenceEdit.Properties.ReadOnly = readOnly;
         }
-        if (this.bootstrapper.HasPermission(StringTable.GetString2(-1717532278), Bootstrapper.AccessLevel.LockDate, true))
+        if (this.bootstrapper.HasAccess(StringTable.GetString2(-1717532278), Bootstrapper.AccessLevel.LockDate, true))
         {
             this.dateEdit.Properties.ReadOnly = true;
         }
@@ -1427,7 +1427,7 @@ public sealed class RecordEditForm2 : DevExpress.XtraEditors.XtraForm
         this.deleteRowButton.Enabled = !(readOnly);
         this.detailGrid.Enabled = !(readOnly);
 
-        if (this.bootstrapper.HasPermission(StringTable.GetString2(-1717063646), Bootstrapper.AccessLevel.View, false))
+        if (this.bootstrapper.HasAccess(StringTable.GetString2(-1717063646), Bootstrapper.AccessLevel.View, false))
         {
             this.costCenterLookup.Properties.ReadOnly = true;
         }
@@ -1525,7 +1525,7 @@ public sealed class RecordEditForm2 : DevExpress.XtraEditors.XtraForm
         // written into the header and the audit log.
         if (this.editMode == BeepPlayer.EditMode.Edit && (!this.silentMode) && (!this.forceInsert))
         {
-            if (!this.bootstrapper.RequestPermission(StringTable.GetString2(-1717532278), Bootstrapper.AccessLevel.Modify, true, out this.auditNote))
+            if (!this.bootstrapper.HasAccess(StringTable.GetString2(-1717532278), Bootstrapper.AccessLevel.Modify, true, out this.auditNote))
             {
                 return result;
             }
@@ -2933,7 +2933,7 @@ public sealed class RecordEditForm2 : DevExpress.XtraEditors.XtraForm
     {
         if (this.editMode == BeepPlayer.EditMode.Edit || this.editMode == BeepPlayer.EditMode.View)
         {
-            if (!this.bootstrapper.RequestPermission(StringTable.GetString2(-1717532278), Bootstrapper.AccessLevel.Delete, true, out this.auditNote))
+            if (!this.bootstrapper.HasAccess(StringTable.GetString2(-1717532278), Bootstrapper.AccessLevel.Delete, true, out this.auditNote))
             {
                 return;
             }
@@ -3087,7 +3087,7 @@ public sealed class RecordEditForm2 : DevExpress.XtraEditors.XtraForm
     }
     private void OnNewClick(object sender, System.EventArgs e)
     {
-        if (!this.bootstrapper.RequestPermission(StringTable.GetString2(-1717532278), Bootstrapper.AccessLevel.Create, true, out this.auditNote))
+        if (!this.bootstrapper.HasAccess(StringTable.GetString2(-1717532278), Bootstrapper.AccessLevel.Create, true, out this.auditNote))
         {
             return;
         }

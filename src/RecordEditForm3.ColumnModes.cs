@@ -318,7 +318,7 @@ public sealed partial class RecordEditForm3 : XtraForm
             {
                 // Without edit access the combo goes back to the loaded value; the reason is
                 // written to errorMessage.
-                if (!this.accessControl.CheckAccess(StringTable.GetString2(-1716602592), Bootstrapper.AccessLevel.Edit, true, out this.errorMessage))
+                if (!this.accessControl.HasAccess(StringTable.GetString2(-1716602592), Bootstrapper.AccessLevel.Edit, true, out this.errorMessage))
                 {
                     this.mainCombo.EditValue = this.originalPrimary;
                 }
@@ -676,7 +676,7 @@ public sealed partial class RecordEditForm3 : XtraForm
             // check.
             if (this.discountableCheck.Checked != this.isBusy)
             {
-                if (!this.accessControl.CheckAccess(StringTable.GetString2(-1716602607), Bootstrapper.AccessLevel.Edit, true, out this.lastFilter))
+                if (!this.accessControl.HasAccess(StringTable.GetString2(-1716602607), Bootstrapper.AccessLevel.Edit, true, out this.lastFilter))
                 {
                     this.discountableCheck.Checked = this.isBusy;
                 }
@@ -722,7 +722,7 @@ public sealed partial class RecordEditForm3 : XtraForm
         string note;
 
         // Without edit access the dialog is not opened and nothing is reloaded.
-        if (!accessChecker.CheckAccess(StringTable.GetString2(-1716602622), Bootstrapper.AccessLevel.Edit, true, out note))
+        if (!accessChecker.HasAccess(StringTable.GetString2(-1716602622), Bootstrapper.AccessLevel.Edit, true, out note))
         {
             return;
         }

@@ -73,7 +73,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
         // are skipped.
         if (this.formMode == BeepPlayer.EditMode.Edit || this.formMode == BeepPlayer.EditMode.Revise)
         {
-            if (!accessControl.CheckAccess(StringTable.GetString2(-1716602592), Bootstrapper.AccessLevel.Delete, true, out errorMessage))
+            if (!accessControl.HasAccess(StringTable.GetString2(-1716602592), Bootstrapper.AccessLevel.Delete, true, out errorMessage))
             {
                 return;
             }

@@ -211,7 +211,7 @@ public sealed partial class RecordEditForm3 : XtraForm
                 {
                     // Without the right, isLoaded is set false so the following validation rejects
                     // the edit.
-                    if (!accessControl.fuo(StringTable.GetString2(-1716602592), Bootstrapper.AccessLevel.None, true, out errorMessage))
+                    if (!accessControl.HasAccess(StringTable.GetString2(-1716602592), Bootstrapper.AccessLevel.None, true, out errorMessage))
                     {
                         isLoaded = false;
 

@@ -25,14 +25,14 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
         if (formMode == BeepPlayer.EditMode.New)
         {
 
-            if (!accessControl.CheckAccess(StringTable.GetString2(-1716603023), Bootstrapper.AccessLevel.Add, true, out SelectedKey))
+            if (!accessControl.HasAccess(StringTable.GetString2(-1716603023), Bootstrapper.AccessLevel.Add, true, out SelectedKey))
             {
                 return;
             }
         }
         else
         {
-            if (!accessControl.CheckAccess(StringTable.GetString2(-1716603023), Bootstrapper.AccessLevel.Edit, true, out SelectedKey))
+            if (!accessControl.HasAccess(StringTable.GetString2(-1716603023), Bootstrapper.AccessLevel.Edit, true, out SelectedKey))
             {
                 return;
             }

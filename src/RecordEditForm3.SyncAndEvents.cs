@@ -266,9 +266,9 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
 
     private void OnAddItemClick(object sender, System.EventArgs e)
     {
-        // The user needs view access to this module before the item dialog opens. fuo's third
+        // The user needs view access to this module before the item dialog opens. HasAccess's third
         // argument is passed as true here.
-        if (!accessControl.fuo(StringTable.GetString2(-1716601467), Bootstrapper.AccessLevel.View, true))
+        if (!accessControl.HasAccess(StringTable.GetString2(-1716601467), Bootstrapper.AccessLevel.View, true))
         {
             return;
         }
@@ -284,7 +284,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
 
     private void OnAddPartyClick(object sender, System.EventArgs e)
     {
-        if (!accessControl.fuo(StringTable.GetString2(-1716601464), Bootstrapper.AccessLevel.View, true))
+        if (!accessControl.HasAccess(StringTable.GetString2(-1716601464), Bootstrapper.AccessLevel.View, true))
         {
             return;
         }

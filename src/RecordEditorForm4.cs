@@ -269,7 +269,7 @@ public sealed class RecordEditorForm4 : DevExpress.XtraEditors.XtraForm
         string approver;
         // The permission check supplies the approver, which the dialog receives. If the check
         // fails, no dialog is shown and no reload happens.
-        if (!bootstrapper.CheckPermission("Add Planning Fabric Name", Bootstrapper.AccessLevel.Add, true, out approver))
+        if (!bootstrapper.HasAccess("Add Planning Fabric Name", Bootstrapper.AccessLevel.Add, true, out approver))
 		{
 			return;
 		}
@@ -298,7 +298,7 @@ public sealed class RecordEditorForm4 : DevExpress.XtraEditors.XtraForm
         string name = string.Empty;
         string approver;
 
-        if (!bootstrapper.CheckPermission("Add Planning Fabric Name", Bootstrapper.AccessLevel.Edit, true, out approver))
+        if (!bootstrapper.HasAccess("Add Planning Fabric Name", Bootstrapper.AccessLevel.Edit, true, out approver))
 		{
 			return;
 		}
@@ -341,7 +341,7 @@ public sealed class RecordEditorForm4 : DevExpress.XtraEditors.XtraForm
 		int count = 0;
 
         string approver;
-        if (!bootstrapper.CheckPermission("Add Planning Fabric Name", Bootstrapper.AccessLevel.Delete, true, out approver))
+        if (!bootstrapper.HasAccess("Add Planning Fabric Name", Bootstrapper.AccessLevel.Delete, true, out approver))
 		{
 			return;
 		}

@@ -222,7 +222,7 @@ public sealed class RecordEditorForm5 : XtraForm
 	{
 		// Opens the export tool only for users who pass this permission check. Otherwise it
 		// returns without doing anything further here.
-		if (!this.bootstrapper.HasPermission("6", Bootstrapper.AccessLevel.Master, true))
+		if (!this.bootstrapper.HasAccess("6", Bootstrapper.AccessLevel.Master, true))
 		{
 			return;
 		}

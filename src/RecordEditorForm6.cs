@@ -527,7 +527,7 @@ public sealed class RecordEditorForm6 : DevExpress.XtraEditors.XtraForm
     {
 
         string lastUserName;
-        if (!bootstrapper.CheckAccess(StringTable.GetString2(-1716537147), Bootstrapper.AccessLevel.Delete, true, out lastUserName))
+        if (!bootstrapper.HasAccess(StringTable.GetString2(-1716537147), Bootstrapper.AccessLevel.Delete, true, out lastUserName))
         {
             return;
         }

@@ -199,7 +199,7 @@ public sealed class RecordListForm : DevExpress.XtraEditors.XtraForm {
         string zSEQ = string.Empty;
         // Every action needs the permission check to pass. The out value is passed on as the
         // operator name.
-        if (!bootstrapper.fuo(StringTable.GetString2(-1716605884), Bootstrapper.AccessLevel.Add, true, out zSEQ)) return;
+        if (!bootstrapper.HasAccess(StringTable.GetString2(-1716605884), Bootstrapper.AccessLevel.Add, true, out zSEQ)) return;
 
         new ProductCodeEditForm() { operatorName = zSEQ }.ShowDialog();
         // The reference cache is reloaded after the dialog closes, so other screens see the
@@ -212,7 +212,7 @@ public sealed class RecordListForm : DevExpress.XtraEditors.XtraForm {
     #region :: btnEdit_Click :: EDIT
     private void btnEdit_Click(object sender, EventArgs e) {
         string zSEQ = string.Empty;
-        if (!bootstrapper.fuo(StringTable.GetString2(-1716605884), Bootstrapper.AccessLevel.Edit, true, out zSEQ)) return;
+        if (!bootstrapper.HasAccess(StringTable.GetString2(-1716605884), Bootstrapper.AccessLevel.Edit, true, out zSEQ)) return;
 
         int zRow = -1;
         string zKey = string.Empty;
@@ -237,7 +237,7 @@ public sealed class RecordListForm : DevExpress.XtraEditors.XtraForm {
     #region :: btnDel_Click :: DEL
     private void btnDel_Click(object sender, EventArgs e) {
         string zSEQ = string.Empty;
-        if (!bootstrapper.fuo(StringTable.GetString2(-1716605884), Bootstrapper.AccessLevel.Delete, true, out zSEQ)) return;
+        if (!bootstrapper.HasAccess(StringTable.GetString2(-1716605884), Bootstrapper.AccessLevel.Delete, true, out zSEQ)) return;
 
         string zKey = string.Empty;
         int zCnt = 0;

@@ -594,7 +594,7 @@ public sealed class RecordListForm10 : DevExpress.XtraEditors.XtraForm
         if (phanloai.Equals(FormKinds.aamf))
         {
             string ta;
-            if (!dongbo.fuo(StringTable.GetString2(-1716758745), Bootstrapper.AccessLevel.Add, true, out ta))
+            if (!dongbo.HasAccess(StringTable.GetString2(-1716758745), Bootstrapper.AccessLevel.Add, true, out ta))
             {
                 return;
             }
@@ -612,7 +612,7 @@ public sealed class RecordListForm10 : DevExpress.XtraEditors.XtraForm
         else if (phanloai.Equals(FormKinds.aamg))
         {
             string ta;
-            if (!dongbo.fuo(StringTable.GetString2(-1716758753), Bootstrapper.AccessLevel.Add, true, out ta))
+            if (!dongbo.HasAccess(StringTable.GetString2(-1716758753), Bootstrapper.AccessLevel.Add, true, out ta))
             {
                 return;
             }
@@ -655,7 +655,7 @@ public sealed class RecordListForm10 : DevExpress.XtraEditors.XtraForm
             string ta = string.Empty;
             // When Settings2.aimt is true, the edit permission check is skipped, and
             // ApprovalReason stays an empty string.
-            if (!Settings2.aimt && !dongbo.fuo(StringTable.GetString2(-1716758745), Bootstrapper.AccessLevel.Edit, true, out ta))
+            if (!Settings2.aimt && !dongbo.HasAccess(StringTable.GetString2(-1716758745), Bootstrapper.AccessLevel.Edit, true, out ta))
             {
                 return;
             }
@@ -672,7 +672,7 @@ public sealed class RecordListForm10 : DevExpress.XtraEditors.XtraForm
         else if (phanloai.Equals(FormKinds.aamg))
         {
             string ta = string.Empty;
-            if (!Settings2.aimt && !dongbo.fuo(StringTable.GetString2(-1716758753), Bootstrapper.AccessLevel.Edit, true, out ta))
+            if (!Settings2.aimt && !dongbo.HasAccess(StringTable.GetString2(-1716758753), Bootstrapper.AccessLevel.Edit, true, out ta))
             {
                 return;
             }
@@ -698,14 +698,14 @@ public sealed class RecordListForm10 : DevExpress.XtraEditors.XtraForm
         string ta = string.Empty;
         if (phanloai.Equals(FormKinds.aamf))
         {
-            if (!dongbo.fuo(StringTable.GetString2(-1716758745), Bootstrapper.AccessLevel.Delete, true, out ta))
+            if (!dongbo.HasAccess(StringTable.GetString2(-1716758745), Bootstrapper.AccessLevel.Delete, true, out ta))
             {
                 return;
             }
         }
         else if ((phanloai.Equals(FormKinds.aamg)))
         {
-            if (!dongbo.fuo(StringTable.GetString2(-1716758753), Bootstrapper.AccessLevel.Delete, true, out ta))
+            if (!dongbo.HasAccess(StringTable.GetString2(-1716758753), Bootstrapper.AccessLevel.Delete, true, out ta))
             {
                 return;
             }

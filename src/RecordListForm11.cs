@@ -565,7 +565,7 @@ public sealed class RecordListForm11 : XtraForm
     private void OnNewClick(object sender, EventArgs e)
     {
         string reason;
-        if (!this.bootstrapper.CheckPermission(StringTable.GetString2(-1717058654), Bootstrapper.AccessLevel.Insert, true, out reason))
+        if (!this.bootstrapper.HasAccess(StringTable.GetString2(-1717058654), Bootstrapper.AccessLevel.Insert, true, out reason))
             return;
         LedgerEntryForm2 form = new LedgerEntryForm2(LocaleAliasTable.AliasGroup11Primary);
         form.ApprovalReason = reason;
@@ -588,7 +588,7 @@ public sealed class RecordListForm11 : XtraForm
         string reason = string.Empty;
         // When Settings2.Flag6 is set, the permission check is skipped and reason stays empty for
         // the opened form.
-        if (!Settings2.Flag6 && !this.bootstrapper.CheckPermission(StringTable.GetString2(-1717058654), Bootstrapper.AccessLevel.Modify, true, out reason))
+        if (!Settings2.Flag6 && !this.bootstrapper.HasAccess(StringTable.GetString2(-1717058654), Bootstrapper.AccessLevel.Modify, true, out reason))
             return;
         rowHandle = -1;
         recordId = string.Empty;
@@ -623,7 +623,7 @@ public sealed class RecordListForm11 : XtraForm
         string recordId;
         int count;
         string lockKey, reason;
-        if (!this.bootstrapper.CheckPermission(StringTable.GetString2(-1717058654), Bootstrapper.AccessLevel.Delete, true, out reason))
+        if (!this.bootstrapper.HasAccess(StringTable.GetString2(-1717058654), Bootstrapper.AccessLevel.Delete, true, out reason))
             return;
         recordId = string.Empty;
         lockKey = string.Empty;

@@ -573,7 +573,7 @@ public sealed class RecordListForm12 : XtraForm
 
         // Permission is checked before anything else. The remark it returns is passed through to
         // the audit entry of every deleted record.
-        if (!accessControl.CheckPermission(StringTable.GetString2(-1716541729), Bootstrapper.AccessLevel.Delete, true, out remark))
+        if (!accessControl.HasAccess(StringTable.GetString2(-1716541729), Bootstrapper.AccessLevel.Delete, true, out remark))
         {
             return;
         }
@@ -664,7 +664,7 @@ public sealed class RecordListForm12 : XtraForm
     {
         string remark;
 
-        if (!accessControl.CheckPermission(StringTable.GetString2(-1716541729), Bootstrapper.AccessLevel.Add, true, out remark))
+        if (!accessControl.HasAccess(StringTable.GetString2(-1716541729), Bootstrapper.AccessLevel.Add, true, out remark))
         {
             return;
         }
@@ -680,7 +680,7 @@ public sealed class RecordListForm12 : XtraForm
     {
         string remark;
 
-        if (!accessControl.CheckPermission(StringTable.GetString2(-1716541729), Bootstrapper.AccessLevel.Edit, true, out remark))
+        if (!accessControl.HasAccess(StringTable.GetString2(-1716541729), Bootstrapper.AccessLevel.Edit, true, out remark))
         {
             return;
         }

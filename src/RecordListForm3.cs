@@ -403,7 +403,7 @@ public sealed class RecordListForm3 : DevExpress.XtraEditors.XtraForm
         string reason;
         // The permission check comes first, so a user without delete rights never reaches the
         // selection or the confirmation.
-        if (!this.bootstrapper.CheckPermission(StringTable.GetString2(-1717202913), Bootstrapper.AccessLevel.Delete, true, out reason))
+        if (!this.bootstrapper.HasAccess(StringTable.GetString2(-1717202913), Bootstrapper.AccessLevel.Delete, true, out reason))
             return;
         int row = -1;
         string recordKey = string.Empty;

@@ -390,7 +390,7 @@ public sealed class RecordListForm4 : DevExpress.XtraEditors.XtraForm{
     code=
     "";
     count=0;
-    if (!bootstrapper.CheckAccess(
+    if (!bootstrapper.HasAccess(
     "Are you sure ...?", Bootstrapper.AccessLevel.Delete, true, out reason)) {
       return;
     }
@@ -453,7 +453,7 @@ public sealed class RecordListForm4 : DevExpress.XtraEditors.XtraForm{
   }
   private void OnAddClick(object sender, System.EventArgs e){
     string reason;
-    if (!bootstrapper.CheckAccess(
+    if (!bootstrapper.HasAccess(
     "Are you sure ...?", Bootstrapper.AccessLevel.Add, true, out reason)) {
       return;
     }
@@ -464,7 +464,7 @@ public sealed class RecordListForm4 : DevExpress.XtraEditors.XtraForm{
   }
   private void OnOpenClick(object sender, System.EventArgs e){
     string reason;
-    if (!bootstrapper.CheckAccess(
+    if (!bootstrapper.HasAccess(
     "Are you sure ...?", Bootstrapper.AccessLevel.View, true, out reason)) {
       return;
     }

@@ -558,7 +558,7 @@ public sealed class RecordListForm6 : DevExpress.XtraEditors.XtraForm
     {
         string strResult;
 
-        if (!authen.EditDeleteValidate(StringTable.GetString2(-1717047334), Bootstrapper.AccessLevel.Add, true, out strResult))
+        if (!authen.HasAccess(StringTable.GetString2(-1717047334), Bootstrapper.AccessLevel.Add, true, out strResult))
         {
             return;
         }
@@ -585,7 +585,7 @@ public sealed class RecordListForm6 : DevExpress.XtraEditors.XtraForm
         string strResult = string.Empty;
 
         // Admin mode skips the edit permission check; the approval note then stays empty.
-        if (!Settings2.IsAdminMode && !authen.EditDeleteValidate(StringTable.GetString2(-1717047334), Bootstrapper.AccessLevel.Edit, true, out strResult))
+        if (!Settings2.IsAdminMode && !authen.HasAccess(StringTable.GetString2(-1717047334), Bootstrapper.AccessLevel.Edit, true, out strResult))
         {
             return;
         }
@@ -623,7 +623,7 @@ public sealed class RecordListForm6 : DevExpress.XtraEditors.XtraForm
         string selectedStatus;
         string strResult;
 
-        if (!authen.EditDeleteValidate(StringTable.GetString2(-1717047334), Bootstrapper.AccessLevel.Delete, true, out strResult))
+        if (!authen.HasAccess(StringTable.GetString2(-1717047334), Bootstrapper.AccessLevel.Delete, true, out strResult))
         {
             return;
         }
@@ -905,7 +905,7 @@ public sealed class RecordListForm6 : DevExpress.XtraEditors.XtraForm
     {
         string strResult;
 
-        if (!authen.EditDeleteValidate(StringTable.GetString2(-1717046742), Bootstrapper.AccessLevel.Open, true, out strResult))
+        if (!authen.HasAccess(StringTable.GetString2(-1717046742), Bootstrapper.AccessLevel.Open, true, out strResult))
         {
             return;
         }

@@ -642,7 +642,7 @@ public sealed class RecordListForm8 : XtraForm
 		string accessKey;
 		// Without the add right, nothing opens. The access key returned by the check is handed on
 		// to the entry form.
-		if (!this.bootstrapper.CheckAccess(StringTable.GetString2(-1717055360), Bootstrapper.AccessLevel.Add, true, out accessKey))
+		if (!this.bootstrapper.HasAccess(StringTable.GetString2(-1717055360), Bootstrapper.AccessLevel.Add, true, out accessKey))
 		{
 			return;
 		}
@@ -666,7 +666,7 @@ public sealed class RecordListForm8 : XtraForm
 		string postFlag;
 		string accessKey = string.Empty;
 		// When Flag6 is set, the access check is skipped and the access key passed on stays empty.
-		if (!Settings2.Flag6 && !this.bootstrapper.CheckAccess(StringTable.GetString2(-1717055360), Bootstrapper.AccessLevel.Edit, true, out accessKey))
+		if (!Settings2.Flag6 && !this.bootstrapper.HasAccess(StringTable.GetString2(-1717055360), Bootstrapper.AccessLevel.Edit, true, out accessKey))
 		{
 			return;
 		}
@@ -706,7 +706,7 @@ public sealed class RecordListForm8 : XtraForm
 		int num;
 		string postFlag;
 		string accessKey;
-		if (!this.bootstrapper.CheckAccess(StringTable.GetString2(-1717055360), Bootstrapper.AccessLevel.Delete, true, out accessKey))
+		if (!this.bootstrapper.HasAccess(StringTable.GetString2(-1717055360), Bootstrapper.AccessLevel.Delete, true, out accessKey))
 		{
 			return;
 		}
@@ -1059,7 +1059,7 @@ public sealed class RecordListForm8 : XtraForm
 	private void OnImportClick(object sender, EventArgs e)
 	{
         string accessKey;
-		if (!this.bootstrapper.CheckAccess(StringTable.GetString2(-1717557831), Bootstrapper.AccessLevel.Read, true, out accessKey))
+		if (!this.bootstrapper.HasAccess(StringTable.GetString2(-1717557831), Bootstrapper.AccessLevel.Read, true, out accessKey))
 		{
 			return;
 		}

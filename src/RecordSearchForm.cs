@@ -136,9 +136,9 @@ public sealed partial class RecordSearchForm : DevExpress.XtraEditors.XtraForm
     {
         // Rights are read before rptGrid_Setting, because the grid layout adds one column only
         // when isAddModAvailable is true.
-        this.isPkAvailable = authorizationBus.IsValidated(StringTable.GetString2(-1716596350), Bootstrapper.AccessLevel.CheckValid, false);
-        this.isAddModAvailable = authorizationBus.IsValidated(StringTable.GetString2(-1716596366), Bootstrapper.AccessLevel.CheckValid, false);
-        this.isDelAvailable = authorizationBus.IsValidated(StringTable.GetString2(-1716596384), Bootstrapper.AccessLevel.CheckValid, false);
+        this.isPkAvailable = authorizationBus.HasAccess(StringTable.GetString2(-1716596350), Bootstrapper.AccessLevel.CheckValid, false);
+        this.isAddModAvailable = authorizationBus.HasAccess(StringTable.GetString2(-1716596366), Bootstrapper.AccessLevel.CheckValid, false);
+        this.isDelAvailable = authorizationBus.HasAccess(StringTable.GetString2(-1716596384), Bootstrapper.AccessLevel.CheckValid, false);
 
         rptGrid_Setting();
         // Ascending sort is the starting state. This also fires btnSortAsc_CheckedChanged.

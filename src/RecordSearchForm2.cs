@@ -614,7 +614,7 @@ public sealed class RecordSearchForm2 : DevExpress.XtraEditors.XtraForm
         //New
         string reference;
         // The access check also produces the reference that is passed on to the opened form.
-        if (!bootstrapper.CheckAccess(StringTable.GetString2(-1717071407), Bootstrapper.AccessLevel.Create, true, out reference))
+        if (!bootstrapper.HasAccess(StringTable.GetString2(-1717071407), Bootstrapper.AccessLevel.Create, true, out reference))
         {//check user right
             return;
         }
@@ -644,7 +644,7 @@ public sealed class RecordSearchForm2 : DevExpress.XtraEditors.XtraForm
         string code, message; EntryEditForm4 entryForm; InvoiceEditForm invoiceForm; int rowHandle; string documentNo, reference = string.Empty;
         // With BypassRights the check is skipped, and the reference passed to the editor stays
         // empty.
-        if (!Settings2.BypassRights && !bootstrapper.CheckAccess(StringTable.GetString2(-1717071407), Bootstrapper.AccessLevel.View, true, out reference))
+        if (!Settings2.BypassRights && !bootstrapper.HasAccess(StringTable.GetString2(-1717071407), Bootstrapper.AccessLevel.View, true, out reference))
         {//check user right
             return;
         }
@@ -691,7 +691,7 @@ public sealed class RecordSearchForm2 : DevExpress.XtraEditors.XtraForm
         //Delete
 
         string message, code; int count; string documentNo, entryKind, reference;
-        if (!bootstrapper.CheckAccess(StringTable.GetString2(-1717071407), Bootstrapper.AccessLevel.Delete, true, out reference))
+        if (!bootstrapper.HasAccess(StringTable.GetString2(-1717071407), Bootstrapper.AccessLevel.Delete, true, out reference))
         {//check user right
             return;
         }

@@ -263,7 +263,7 @@ public sealed class RecordsForm : DevExpress.XtraEditors.XtraForm
         string file = string.Empty;
 
         // Check if the user has permission to open the file
-        if (!bootstrapper.HasPermission(StringTable.GetString2(-1716578486), Bootstrapper.AccessLevel.Open, true))
+        if (!bootstrapper.HasAccess(StringTable.GetString2(-1716578486), Bootstrapper.AccessLevel.Open, true))
         {
             return;
         }

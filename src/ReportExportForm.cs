@@ -99,7 +99,7 @@ public sealed class ReportExportForm : DevExpress.XtraEditors.XtraForm {
 
             _lookupService.LoadTwoLookups(cbeTadiNpp, cbeTadiDonVi, StringTable.GetString2(-1716759487));
             _lookupService.FillComboWithEnable(cbeTadiNhom, true);
-            _bootstrapper.fuo(cbeKihiNhomKho);
+            _bootstrapper.FillUserCombo(cbeKihiNhomKho);
 
             _lookupService.FillPeriodCombo(cbeTadiKhachHang);
             cbeTadiCacDot.Properties.Items.Clear();

@@ -102,7 +102,7 @@ public sealed class ReportFilterForm10 : global::DevExpress.XtraEditors.XtraForm
 		this.dateTo.EditValue = this.endDate;
 		this.lookupService.LoadTwoLookups(this.lookupFrom, this.lookupTo, StringTable.GetString2(-1716758612));
 		this.lookupService.FillComboWithEnable(this.comboGroup, true);
-		this.bootstrapper.fuo(this.comboBranch);
+		this.bootstrapper.FillUserCombo(this.comboBranch);
 		this.comboStatus.Properties.Items.Clear();
 		this.comboStatus.Properties.Items.Add(StringTable.GetString2(-1716578735));
 		this.comboStatus.Properties.Items.Add(StringTable.GetString2(-1716865103));

@@ -124,7 +124,7 @@ public sealed class ReportFilterForm11 : DevExpress.XtraEditors.XtraForm
         objALU.LoadTwoLookups(cboCompanyStart, cboCompanyEnd, "EmployeeNames");
         objALU.FillComboWithEnable(cmbSalesRep, true);
 
-        objEK.fuo(cmbBranch);
+        objEK.FillUserCombo(cmbBranch);
 
         cmbType.Properties.Items.Clear();
         cmbType.Properties.Items.Add("සියල්ල");

@@ -70,7 +70,7 @@ public sealed class ReportFilterForm13 : DevExpress.XtraEditors.XtraForm
 
         lookupService.LoadTwoLookups(lookupFrom, lookupTo, StringTable.GetString2(-1716759487));
         lookupService.FillComboWithEnable(cboOption1, true);
-        bootstrapper.FillCombo(cboOption2);
+        bootstrapper.FillUserCombo(cboOption2);
 
         var connectionString = Settings2.GetReportConnectionString();
         var startupPath = Application.StartupPath + StringTable.GetString2(-1716865141);

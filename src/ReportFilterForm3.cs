@@ -61,7 +61,7 @@ public sealed partial class ReportFilterForm3 : DevExpress.XtraEditors.XtraForm
 
         clsCombo.LoadTwoLookups(lkBranch, lkBranchTo, StringTable.GetString2(-1716759487));
         clsCombo.FillComboWithEnable(cbxType, true);
-        clsBootstrapper.fuo(cmbcode);
+        clsBootstrapper.FillUserCombo(cmbcode);
 
         string strConnection = Settings2.aiov();
         string strBasePath = System.Windows.Forms.Application.StartupPath + StringTable.GetString2(-1716865141);

@@ -100,7 +100,7 @@ public sealed class ReportFilterForm4 : XtraForm
         lookupService.LoadTwoLookups(group1FromLookup, group1ToLookup, StringTable.GetString2(-1716759487));
         lookupService.LoadEightLookups(group2FromLookup, group3FromLookup, group4FromLookup, group5FromLookup, group2ToLookup, group3ToLookup, group4ToLookup, group5ToLookup, StringTable.GetString2(-1716535514));
         lookupService.FillComboWithEnable(option1Combo, true);
-        bootstrapper.FillOptionsCombo(option2Combo);
+        bootstrapper.FillUserCombo(option2Combo);
         string connection = Settings2.GetReportConnectionString();
         string basePath = Application.StartupPath + StringTable.GetString2(-1716821434);
         reportPicker.SetConnectionString(connection);

@@ -119,7 +119,7 @@ public sealed class ReportFilterForm5 : DevExpress.XtraEditors.XtraForm
 
         _css.FillComboWithEnable(comboBoxControlSMoneyType, true);
 
-        _csc.FillTypeCombo(comboBoxControlFStype);
+        _csc.FillUserCombo(comboBoxControlFStype);
 
         string rmid = Settings2.GetReportConnection();
 

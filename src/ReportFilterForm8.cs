@@ -142,7 +142,7 @@ public sealed partial class ReportFilterForm8 : XtraForm
 		this.lookupService.SetupLookupColumns(this.luMaker);
 		this.lookupService.SetupLookupColumnsAlt(this.luSupplier);
 		this.luMaker.EditValue = string.Empty;
-		this.bootstrapper.FillComboBox(this.cbAboutStockout);
+		this.bootstrapper.FillUserCombo(this.cbAboutStockout);
 		this.cbSortBy.Properties.Items.Clear();
 		this.cbSortBy.Properties.Items.Add(StringTable.GetString2(-1716705050));
 		this.cbSortBy.Properties.Items.Add(StringTable.GetString2(-1716700155));

@@ -108,7 +108,7 @@ public sealed class ReportFilterForm9 : DevExpress.XtraEditors.XtraForm
 
         this.lookupService.FillComboWithEnable(this.txtPrinter, true);
 
-        this.bootstrapper.fuo(this.txtLayoutType);
+        this.bootstrapper.FillUserCombo(this.txtLayoutType);
         this.cmbRecType.Properties.Items.Clear();
         this.cmbRecType.Properties.Items.Add(StringTable.GetString2(-1716578735));
         this.cmbRecType.Properties.Items.Add(StringTable.GetString2(-1716865103));

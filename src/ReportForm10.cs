@@ -158,7 +158,7 @@ public sealed class ReportForm10 : DevExpress.XtraEditors.XtraForm
         dtpTo.EditValue = dtFinish;
         mngLookup.LoadTwoLookups(lueLookupFrom, lueLookupTo, StringTable.GetString2(-1716758612));
         mngLookup.FillComboWithEnable(cmbType, true);
-        mngBoot.fuo(cmbMode);
+        mngBoot.FillUserCombo(cmbMode);
 
         string strConnection = Settings2.aiov();
         string strBasePath = System.Windows.Forms.Application.StartupPath + StringTable.GetString2(-1716861156);

@@ -137,7 +137,7 @@ public sealed class ReportForm19 : XtraForm
         this.dtToDate.EditValue = this.toDate;
         this.lookupService.LoadTwoLookups(this.cboSkuFrom, this.cboSkuTo, StringTable.GetString2(-1716759487));
         this.lookupService.FillComboWithEnable(this.cboWarehouse, true);
-        this.bootstrapper.LoadCounters(this.cboCounter);
+        this.bootstrapper.FillUserCombo(this.cboCounter);
         string connectionString = Settings2.GetConnectionString();
         // Templates are looked up relative to the application's startup folder, not the working
         // directory.

@@ -81,7 +81,7 @@ public sealed class ReportForm2 : DevExpress.XtraEditors.XtraForm
 
         lookupService.LoadTwoLookups(lkpIcaFrom, lkpIcaTo, StringTable.GetString2(-1716758612));
         lookupService.FillComboWithEnable(cboCode, true);
-        bootstrapper.FillCategoryCombo(cboCategory);
+        bootstrapper.FillUserCombo(cboCategory);
 
         #region ReportViewer
         //ReportViewer

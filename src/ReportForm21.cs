@@ -136,7 +136,7 @@ public sealed class ReportForm21 : XtraForm
 
         _lookupService.LoadTwoLookups(fromCustomerLookUp, toCustomerLookUp, StringTable.GetString2(-1716759487));
         _lookupService.FillComboWithEnable(groupCombo, true);
-        _bootstrapper.FillFilterCombo(categoryCombo);
+        _bootstrapper.FillUserCombo(categoryCombo);
         _lookupService.FillPeriodCombo(periodCombo);
 
         docTypeCombo.Properties.Items.Clear();

@@ -82,7 +82,7 @@ public sealed class ReportForm22 : DevExpress.XtraEditors.XtraForm
 		this.toDateEdit.EditValue = this.toDate;
 		this.lookupService.LoadTwoLookups(this.lookupFromEdit, this.lookupToEdit, StringTable.GetString2(-1716759487));
 		this.lookupService.FillComboWithEnable(this.groupCombo, true);
-		this.bootstrapper.FillCombo(this.optionCombo);
+		this.bootstrapper.FillUserCombo(this.optionCombo);
 		this.statusCombo.Properties.Items.Clear();
 		this.statusCombo.Properties.Items.Add(StringTable.GetString2(-1716578735));
 		this.statusCombo.Properties.Items.Add(StringTable.GetString2(-1716865103));

@@ -41,7 +41,7 @@ public sealed partial class ReportForm23 : DevExpress.XtraEditors.XtraForm
         dtpTo.EditValue = endDate;
         lookupService.LoadTwoLookups(lkpFrom, lkpTo, StringTable.GetString2(-1716758612));
         lookupService.FillComboWithEnable(cboFilter, true);
-        bootstrapper.LoadComboItems(cboType);
+        bootstrapper.FillUserCombo(cboType);
         cboStatus.Properties.Items.Clear();
         cboStatus.Properties.Items.Add(StringTable.GetString2(-1716578735));
         cboStatus.Properties.Items.Add(StringTable.GetString2(-1716865103));

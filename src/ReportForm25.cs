@@ -73,7 +73,7 @@ public sealed class ReportForm25 : XtraForm
         endDateEdit.EditValue = endDate;
         lookupService.LoadTwoLookups(shipperFromLookUp, shipperToLookUp, "PERUSAHAAN");
         lookupService.FillComboWithEnable(shipComboBox, true);
-        bootstrapper.fuo(activityComboBox);
+        bootstrapper.FillUserCombo(activityComboBox);
 
         string connectionString = Settings2.aiov();
         string templatePath = Application.StartupPath + "\\Template";

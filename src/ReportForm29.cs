@@ -96,7 +96,7 @@ public sealed class ReportForm29 : DevExpress.XtraEditors.XtraForm
             lookupService.FillComboWithEnable(txtLokasiKomisi,true);
 
 
-            bootstrapper.fuo(cboKategori);
+            bootstrapper.FillUserCombo(cboKategori);
 
             
 

@@ -156,7 +156,7 @@ public sealed class ReportForm31 : DevExpress.XtraEditors.XtraForm
         cLookup.FillAaplCombo(comboBoxPayment);
         // Payment starts blank, so no payment condition is applied until the user picks one.
         comboBoxPayment.EditValue = string.Empty;
-        cBoot.FillCombo(comboBoxOption);
+        cBoot.FillUserCombo(comboBoxOption);
 
         comboBoxEditSortBy.Properties.Items.Clear();
         comboBoxEditSortBy.Properties.Items.Add(StringTable.GetString2(-1716705050));

@@ -132,7 +132,7 @@ public sealed class ReportForm34 : XtraForm
                             StringTable.GetString2(-1716535514) );
         this.clsallFt.FillComboWithEnable(this.cbSupervisorID, true);
 
-        this.clsComONFt.FillComboBox(this.txtCus);
+        this.clsComONFt.FillUserCombo(this.txtCus);
 
         string connectionString = Settings2.GetConnectionString();
 

@@ -1150,7 +1150,7 @@ public sealed class ReportForm35 : XtraForm
     /// </summary>
     private void btnTestPrinter_Click(object sender, System.EventArgs e)
     {
-        if (!accessChecker.fuo(StringTable.GetString2(-1717563223), Bootstrapper.AccessLevel.Read, true))
+        if (!accessChecker.HasAccess(StringTable.GetString2(-1717563223), Bootstrapper.AccessLevel.Read, true))
         {
             return;
         }

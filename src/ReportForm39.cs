@@ -89,7 +89,7 @@ public sealed class ReportForm39 : DevExpress.XtraEditors.XtraForm
 	    BeepPlayer.SetupDateEdit(this.endDateEdit);
 	    // The date edits are locked when this permission check returns true, so those users can
 	    // only report on today.
-	    if (this.permissions.CheckPermission(StringTable.GetString2(-1717176850), Bootstrapper.AccessLevel.Ro, false))
+	    if (this.permissions.HasAccess(StringTable.GetString2(-1717176850), Bootstrapper.AccessLevel.Ro, false))
 	    {
 		this.startDateEdit.Enabled = false;
 		this.endDateEdit.Enabled = false;

@@ -44,7 +44,7 @@ public sealed partial class ReportForm42 : DevExpress.XtraEditors.XtraForm
         dtpStartDate.EditValue = dEND_DATE;
         root.LoadTwoLookups(cmbEndUser, cmbNamaPelanggan, "SP_GET_LIST_END_USER");
         root.FillComboWithEnable(cmbPembayaran, true);
-        oTheDateCodePicker.fuo(cmbPelanggan);
+        oTheDateCodePicker.FillUserCombo(cmbPelanggan);
 
         String platform = Settings2.aiov();
         String applicationBase = Application.StartupPath + @"\Report";

@@ -103,7 +103,7 @@ public sealed partial class ReportForm43
         clsmain.LoadTwoLookups(lookupKhoLuc, lookupKhoDenLuc, Str(-1716759487));
         clsmain.LoadEightLookups(lookupMuc1Luc, lookupMuc2Luc, lookupMuc3Luc, lookupMuc4Luc, lookupMuc1DenLuc, lookupMuc2DenLuc, lookupMuc3DenLuc, lookupMuc4DenLuc, Str(-1716535514));
         clsmain.FillComboWithEnable(cbeMatHangLuc, true);
-        clsmainreport.FillTemplateCombo(cbeHoaDonLuc);
+        clsmainreport.FillUserCombo(cbeHoaDonLuc);
         cbeTinhTrangHDLuc.Properties.Items.Clear();
         cbeTinhTrangHDLuc.Properties.Items.Add(Str(-1716732919));
         cbeTinhTrangHDLuc.Properties.Items.Add(Str(-1716530339));

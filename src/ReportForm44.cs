@@ -71,7 +71,7 @@ public sealed class ReportForm44 : DevExpress.XtraEditors.XtraForm
         this.endDateEdit.EditValue = this.endDate;
         this.lookupService.LoadTwoLookups(this.groupFromLookUp, this.groupToLookUp, StringTable.GetString2(-1716758612));
         this.lookupService.FillComboWithEnable(this.statusComboBox, true);
-        this.bootstrapper.FillCategoryCombo(this.categoryComboBox);
+        this.bootstrapper.FillUserCombo(this.categoryComboBox);
         string connectionString = Settings2.GetReportConnectionString();
         string basePath = Application.StartupPath + StringTable.GetString2(-1716865141);
         this.reportPicker.SetConnectionString(connectionString);

@@ -165,8 +165,8 @@ public sealed partial class ReportForm5 : XtraForm
         txtName.Text = strInitialSearch;
         // These access values are read again in InitializeSettings, and edit access is rechecked
         // before every save.
-        boolShowPrice = security.CheckAccess(StringTable.GetString2(-1716588913), Bootstrapper.AccessLevel.Read, false);
-        boolEditMode = security.CheckAccess(StringTable.GetString2(-1716588954), Bootstrapper.AccessLevel.Modify, false);
+        boolShowPrice = security.HasAccess(StringTable.GetString2(-1716588913), Bootstrapper.AccessLevel.Read, false);
+        boolEditMode = security.HasAccess(StringTable.GetString2(-1716588954), Bootstrapper.AccessLevel.Modify, false);
         BeepPlayer.ApplyStyle(pnlButtons);
         BeepPlayer.ApplyStyle(btnUpdate);
         BeepPlayer.ApplyStyle(btnRefresh);
@@ -178,8 +178,8 @@ public sealed partial class ReportForm5 : XtraForm
 
     private void InitializeSettings()
     {
-        boolShowPrice = security.CheckAccess(StringTable.GetString2(-1716588913), Bootstrapper.AccessLevel.Read, false);
-        boolEditMode = security.CheckAccess(StringTable.GetString2(-1716588954), Bootstrapper.AccessLevel.Modify, false);
+        boolShowPrice = security.HasAccess(StringTable.GetString2(-1716588913), Bootstrapper.AccessLevel.Read, false);
+        boolEditMode = security.HasAccess(StringTable.GetString2(-1716588954), Bootstrapper.AccessLevel.Modify, false);
         lookupService.FillAaplCombo(cboGroup);
         cboGroup.EditValue = string.Empty;
         BeepPlayer.ApplyStyle(gridViewRates);
@@ -1236,7 +1236,7 @@ public sealed partial class ReportForm5 : XtraForm
 
         // The check is repeated here, not taken from the value read at load time. The out value
         // becomes strSessionTag, which the audit entry and the import dialog use.
-        boolEditMode = security.CheckAccess(StringTable.GetString2(-1716588954), Bootstrapper.AccessLevel.Modify, true, out strSessionTag);
+        boolEditMode = security.HasAccess(StringTable.GetString2(-1716588954), Bootstrapper.AccessLevel.Modify, true, out strSessionTag);
         if (!boolEditMode)
         {
             return;

@@ -135,7 +135,7 @@ public sealed class ReportForm7 : DevExpress.XtraEditors.XtraForm
 		lookupService.FillAaplCombo(comboBoxEdit4);
 		// An empty value means the filter for this combo is skipped in BuildColumnFilter.
 		comboBoxEdit4.EditValue = string.Empty;
-		bootstrapper.fuo(comboBoxEdit5);
+		bootstrapper.FillUserCombo(comboBoxEdit5);
 
 		// option tambahan
 		comboBoxEdit2.Properties.Items.Clear();

@@ -414,7 +414,7 @@ public sealed class SalePaymentForm : DevExpress.XtraEditors.XtraForm
 
         // With this permission all the note and lookup buttons are disabled, but the LockInputs
         // call above has already enabled them.
-        if (bootstrapper.CheckPermission(StringTable.GetString2(-1717063646), Bootstrapper.AccessLevel.None, false))
+        if (bootstrapper.HasAccess(StringTable.GetString2(-1717063646), Bootstrapper.AccessLevel.None, false))
         {
             cashNoteButton.Enabled = false;
             discountNoteButton.Enabled = false;
@@ -731,7 +731,7 @@ public sealed class SalePaymentForm : DevExpress.XtraEditors.XtraForm
 
                 // With this permission the print path runs without asking; otherwise the cashier
                 // chooses between print and plain save.
-                if (bootstrapper.CheckPermission(StringTable.GetString2(-1717547571), Bootstrapper.AccessLevel.None, false))
+                if (bootstrapper.HasAccess(StringTable.GetString2(-1717547571), Bootstrapper.AccessLevel.None, false))
                 {
                     printButton.Focus();
 
@@ -1032,14 +1032,14 @@ public sealed class SalePaymentForm : DevExpress.XtraEditors.XtraForm
             printButton.Visible = true;
             // With this permission only the print button remains, moved into the save button's
             // place.
-            if (bootstrapper.CheckPermission(StringTable.GetString2(-1717547571), Bootstrapper.AccessLevel.None, false))
+            if (bootstrapper.HasAccess(StringTable.GetString2(-1717547571), Bootstrapper.AccessLevel.None, false))
             {
                 printButton.Location = saveButton.Location;
                 saveButton.Visible = false;
             }
             // Discount editing depends on a permission here. DiscountEdit_Click can still unlock
             // it through a prompted check.
-            if (bootstrapper.CheckPermission(StringTable.GetString2(-1717547871), Bootstrapper.AccessLevel.None, false))
+            if (bootstrapper.HasAccess(StringTable.GetString2(-1717547871), Bootstrapper.AccessLevel.None, false))
             {
                 discountEdit.Properties.ReadOnly = false;
             }
@@ -1345,7 +1345,7 @@ public sealed class SalePaymentForm : DevExpress.XtraEditors.XtraForm
 
     private void DiscountEdit_Click(object sender, EventArgs e)
     {
-        if (discountEdit.Properties.ReadOnly && bootstrapper.CheckPermission(StringTable.GetString2(-1717547871), Bootstrapper.AccessLevel.None, true))
+        if (discountEdit.Properties.ReadOnly && bootstrapper.HasAccess(StringTable.GetString2(-1717547871), Bootstrapper.AccessLevel.None, true))
         {
             discountEdit.Properties.ReadOnly = false;
         }

@@ -84,7 +84,7 @@ public sealed class SalesReportForm : XtraForm
 		lookupService.LoadTwoLookups(firstFromLookup, firstToLookup, StringTable.GetString2(-1716759487));
 		lookupService.LoadTwoLookups(secondFromLookup, secondToLookup, StringTable.GetString2(-1716535514));
 		lookupService.FillComboWithEnable(firstCombo, true);
-		bootstrapper.FillCombo(secondCombo);
+		bootstrapper.FillUserCombo(secondCombo);
 		typeCombo.Properties.Items.Clear();
 		typeCombo.Properties.Items.Add(StringTable.GetString2(-1716732919));
 		typeCombo.Properties.Items.Add(StringTable.GetString2(-1716530339));

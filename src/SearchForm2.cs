@@ -384,7 +384,7 @@ public sealed partial class SearchForm2 : DevExpress.XtraEditors.XtraForm {
 
 		// The access check runs before the selected row is read, so an unauthorised user gets no
 		// error message about the selection.
-		if (!objFungsiMessage.CheckAccess(StringTable.GetString2(-1716578486), Bootstrapper.AccessLevel.View, true)) { return; }
+		if (!objFungsiMessage.HasAccess(StringTable.GetString2(-1716578486), Bootstrapper.AccessLevel.View, true)) { return; }
 
 		try {
 			// Any failure reading the selected detail row, including no selection or a null cell,

@@ -243,7 +243,7 @@ public sealed class SearchForm4 : DevExpress.XtraEditors.XtraForm
     {
         // Access is checked before the selection is read, so a user without rights never sees the
         // selection message.
-        if (!_user.fuo(StringTable.GetString2(-1716558086), Bootstrapper.AccessLevel.View, true))
+        if (!_user.HasAccess(StringTable.GetString2(-1716558086), Bootstrapper.AccessLevel.View, true))
             return;
 
         int nFocusedRow = -1;
@@ -319,7 +319,7 @@ public sealed class SearchForm4 : DevExpress.XtraEditors.XtraForm
         // A new Bootstrapper replaces the one created in the constructor before each access check.
         _user = new Bootstrapper();
 
-        if (!_user.fuo(StringTable.GetString2(-1717470645), Bootstrapper.AccessLevel.View, true))
+        if (!_user.HasAccess(StringTable.GetString2(-1717470645), Bootstrapper.AccessLevel.View, true))
             return;
 
         ReportForm47 frm = new ReportForm47();

@@ -189,7 +189,7 @@ public sealed class SpreadsheetImportForm2 : DevExpress.XtraEditors.XtraForm
     /// </summary>
     private void StartProcess()
     {
-        canImportCost = bootstrapper.HasPermission(StringTable.GetString2(-1716588913), Bootstrapper.AccessLevel.Read, false);
+        canImportCost = bootstrapper.HasAccess(StringTable.GetString2(-1716588913), Bootstrapper.AccessLevel.Read, false);
         string tableName = cboTableExcel.Text.Trim();
 
         // The running caption set further down marks an import in progress, so this branch handles

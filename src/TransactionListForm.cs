@@ -156,7 +156,7 @@ public sealed class TransactionListForm : DevExpress.XtraEditors.XtraForm
         gridTransactions.DataSource = null;
         BeepPlayer.aioz(DataValidationHelpers.EmptyString);
         // the column is shown only to users with access
-        if (bootstrapper.fuo(StringTable.GetString2(-1717489360), Bootstrapper.AccessLevel.Default, false))
+        if (bootstrapper.HasAccess(StringTable.GetString2(-1717489360), Bootstrapper.AccessLevel.Default, false))
         {
             gridColumn13.Visible = true;
 
@@ -327,7 +327,7 @@ public sealed class TransactionListForm : DevExpress.XtraEditors.XtraForm
         string user;
         // The access check also yields the user name that the audit entry records for every voided
         // row.
-        if (!bootstrapper.fuo(StringTable.GetString2(-1717489129), Bootstrapper.AccessLevel.Default, true, out user))
+        if (!bootstrapper.HasAccess(StringTable.GetString2(-1717489129), Bootstrapper.AccessLevel.Default, true, out user))
         {
             return;
         }

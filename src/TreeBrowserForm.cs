@@ -353,7 +353,7 @@ public sealed class TreeBrowserForm : DevExpress.XtraEditors.XtraForm
     void OnAddClick(object sender, EventArgs e)
     {
         string userId;
-        if (!bootstrapper.fuo("buttonGruupCashier", Bootstrapper.AccessLevel.ayi, true, out userId))
+        if (!bootstrapper.HasAccess("buttonGruupCashier", Bootstrapper.AccessLevel.ayi, true, out userId))
         {
             return;
         }
@@ -400,7 +400,7 @@ public sealed class TreeBrowserForm : DevExpress.XtraEditors.XtraForm
         // edit form.
         if (!Settings2.aimt)
         {
-            if (!bootstrapper.fuo("buttonGruupCashier", Bootstrapper.AccessLevel.agy, true, out userId))
+            if (!bootstrapper.HasAccess("buttonGruupCashier", Bootstrapper.AccessLevel.agy, true, out userId))
             {
                 return;
             }
@@ -472,7 +472,7 @@ public sealed class TreeBrowserForm : DevExpress.XtraEditors.XtraForm
     void OnDeleteClick(object sender, EventArgs e)
     {
         string userId;
-        if (!bootstrapper.fuo("buttonGruupCashier", Bootstrapper.AccessLevel.auv, true, out userId))
+        if (!bootstrapper.HasAccess("buttonGruupCashier", Bootstrapper.AccessLevel.auv, true, out userId))
         {
             return;
         }

@@ -289,7 +289,7 @@ public sealed class VoucherEntryForm : XtraForm
     private void SetCustomerReadOnly(bool readOnly)
     {
         // When the permission check is true, the customer stays read-only whatever is requested.
-        if (bootstrapper.fuo(StringTable.GetString2(-1717063646), Bootstrapper.AccessLevel.Read, false) == true)
+        if (bootstrapper.HasAccess(StringTable.GetString2(-1717063646), Bootstrapper.AccessLevel.Read, false) == true)
         {
             cboMusteri.Properties.ReadOnly = true;
         }

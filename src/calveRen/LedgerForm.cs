@@ -397,7 +397,7 @@ namespace calveRen
         /// </summary>
         private void SetAccountReadOnly(bool readOnly)
         {
-            if (bootstrapper.IsRestricted(StringTable.GetString2(-1717063646), Bootstrapper.AccessLevel.Edit, false))
+            if (bootstrapper.HasAccess(StringTable.GetString2(-1717063646), Bootstrapper.AccessLevel.Edit, false))
             {
                 accountLookUp.Properties.ReadOnly = true;
             }

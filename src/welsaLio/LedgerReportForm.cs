@@ -678,7 +678,7 @@ namespace welsaLio
 			int rowHandle = -1;
 			string voucherNo = string.Empty;
 			string voucherType = string.Empty;
-			if (!this.bootstrapper.CheckPermission(StringTable.GetString2(-1716578486), Bootstrapper.AccessLevel.View, true))
+			if (!this.bootstrapper.HasAccess(StringTable.GetString2(-1716578486), Bootstrapper.AccessLevel.View, true))
 			{
 				return;
 			}
