@@ -167,7 +167,7 @@ public sealed partial class BillingForm : XtraForm
                 {
                     // In this status the discount comes from the calculator, which also writes
                     // taxCode through the out parameter.
-                    discountRate.EditValue = calculator.rnj(customerCodeText.Text, out this.taxCode);
+                    discountRate.EditValue = calculator.GetRate(customerCodeText.Text, out this.taxCode);
                 }
                 else
                 {
@@ -326,7 +326,7 @@ public sealed partial class BillingForm : XtraForm
     private void ValidateAmount(object sender, EventArgs e)
     {
         decimal difference = Convert.ToDecimal(balanceEdit.EditValue) - originalBalance;
-        if (!calculator.rni(customerLookup.EditValue.ToString(), difference, customerCodeText.EditValue.ToString(), true))
+        if (!calculator.CheckCreditLimit(customerLookup.EditValue.ToString(), difference, customerCodeText.EditValue.ToString(), true))
         {
             SendKeys.Send(StringTable.GetString2(-1716734152));
             balanceEdit.EditValue = originalBalance;
@@ -681,7 +681,7 @@ public sealed partial class BillingForm : XtraForm
                 adjustment = dialog.anse();
                 // The adjusted amount comes from the line total read before the dialog. The
                 // adjustment is written to two fields, and totals are recalculated once.
-                decimal adjustedAmount = calculator.rnj(total, adjustment, rateCode);
+                decimal adjustedAmount = calculator.ApplyRate(total, adjustment, rateCode);
                 gridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716554711), rateCode);
                 gridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716697616), adjustment);
                 gridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1717063480), adjustment);

@@ -373,7 +373,7 @@ public sealed partial class BillingForm2 : XtraForm
 				decimal reduction = baseRate / 100m * lineAmount;
 				lineAmount -= Math.Round(reduction, Settings2.DecimalPlaces);
 			}
-			priceTotal += this.calculator.rnj(lineAmount, rate, BeepPlayer.aoys(row[StringTable.GetString2(-1716554711)]));
+			priceTotal += this.calculator.ApplyRate(lineAmount, rate, BeepPlayer.aoys(row[StringTable.GetString2(-1716554711)]));
 			rowCount++;
 		}
 

@@ -171,7 +171,7 @@ public sealed partial class BillingForm2 : DevExpress.XtraEditors.XtraForm
                 amount = dialog.anse();
                 // The result is derived from the row's base amount and the values just confirmed,
                 // before any of them are written.
-                decimal result = this.calculator.rnj(baseAmount, amount, itamplon);
+                decimal result = this.calculator.ApplyRate(baseAmount, amount, itamplon);
                 this.gridView.SetRowCellValue(e.RowHandle, "inn", itamplon);
                 this.gridView.SetRowCellValue(e.RowHandle, "eid", amount);
                 // The confirmed amount is written to two columns so both hold the same value.

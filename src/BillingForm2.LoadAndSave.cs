@@ -126,7 +126,7 @@ public sealed partial class BillingForm2 : DevExpress.XtraEditors.XtraForm {
             unit = BeepPlayer.aoys(row[StringTable.GetString2(-1716729448)]);
             quantity = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]);
             // customerLookUp.EditValue must be set here; ToString on a null value throws.
-            price = calculator.rni(itemCode, customerLookUp.EditValue.ToString(), unit, quantity, statusComboBox.Text, System.Convert.ToDecimal(amountEdit.EditValue));
+            price = calculator.GetPrice(itemCode, customerLookUp.EditValue.ToString(), unit, quantity, statusComboBox.Text, System.Convert.ToDecimal(amountEdit.EditValue));
             // The price is rounded before it is stored and before the total is computed, so the
             // total uses the rounded price.
             price = System.Math.Round(price, Settings2.DecimalPlaces);
@@ -179,25 +179,25 @@ public sealed partial class BillingForm2 : DevExpress.XtraEditors.XtraForm {
                 // uses the item and category rate instead.
                 if (category.Equals(string.Empty)) {
                     if (defaultStatus.Equals(StringTable.GetString2(-1716777903))) {
-                        rate = calculator.rni(itemCode, out rateUnit);
-                        commission = calculator.rnj(lineTotal, rate, rateUnit);
+                        rate = calculator.GetRate(itemCode, out rateUnit);
+                        commission = calculator.ApplyRate(lineTotal, rate, rateUnit);
                     } else if (defaultStatus.Equals(StringTable.GetString2(-1716766739))) {
                         rate = fixedQuantity;
                         rateUnit = fixedPrice;
-                        commission = calculator.rnj(lineTotal, rate, rateUnit);
+                        commission = calculator.ApplyRate(lineTotal, rate, rateUnit);
                     } else if (defaultStatus.Equals(StringTable.GetString2(-1716766763))) {
                         string currencyUnit;
-                        rate = calculator.rnj(currencyDisplayEdit.Text, out currencyUnit);
+                        rate = calculator.GetRate(currencyDisplayEdit.Text, out currencyUnit);
                         rateUnit = currencyUnit;
-                        commission = calculator.rnj(lineTotal, rate, rateUnit);
+                        commission = calculator.ApplyRate(lineTotal, rate, rateUnit);
                     } else {
                         rate = Settings2.MinimumAmount;
                         rateUnit = Settings2.aimc;
-                        commission = calculator.rnj(lineTotal, rate, rateUnit);
+                        commission = calculator.ApplyRate(lineTotal, rate, rateUnit);
                     }
                 } else {
-                    rate = calculator.rnj(itemCode, category, out rateUnit);
-                    commission = calculator.rnj(lineTotal, rate, rateUnit);
+                    rate = calculator.GetLineRate(itemCode, category, out rateUnit);
+                    commission = calculator.ApplyRate(lineTotal, rate, rateUnit);
                 }
                 row[StringTable.GetString2(-1716697616)] = rate;
                 row[StringTable.GetString2(-1716543027)] = commission;
@@ -238,7 +238,7 @@ public sealed partial class BillingForm2 : DevExpress.XtraEditors.XtraForm {
         string displayCode = searchEdit.Text.Trim();
         // A result of 2 from the check stops the save. The check is skipped when the group code
         // matches the reserved value compared here.
-        if (currentGroup.Trim().ToUpper() != StringTable.GetString2(-1716760269) && calculator.aoed(documentCode, currentCode) == 2) {
+        if (currentGroup.Trim().ToUpper() != StringTable.GetString2(-1716760269) && calculator.GetDocumentStatus(documentCode, currentCode) == 2) {
             if (interactive) {
                 message = string.Format(StringTable.GetString2(-1717074050), displayCode);
                 System.Windows.Forms.MessageBox.Show(message, AppInfo.abnd, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
@@ -289,8 +289,8 @@ public sealed partial class BillingForm2 : DevExpress.XtraEditors.XtraForm {
             if (Settings2.aiok == Settings2.ConfigMode.Standard) {
                 PostCodeEntries(documentCode, ref query);
             }
-            calculator.rnk(documentCode, currentCode, ref query);
-            calculator.rnj(documentCode, currentCode, ref query);
+            calculator.RemoveEntries(documentCode, currentCode, ref query);
+            calculator.RemoveDocumentEntries(documentCode, currentCode, ref query);
             PostLines(documentCode, ref query);
             BeepPlayer.aoye(50);
             PostItems(documentCode, ref query);
@@ -378,7 +378,7 @@ public sealed partial class BillingForm2 : DevExpress.XtraEditors.XtraForm {
             // and value separately. Extended posts one combined entry using the net amount. Any
             // other mode posts nothing for the lines.
             if (Settings2.aiok == Settings2.ConfigMode.Standard) {
-                calculator.rni(lineAccount, documentCode, BeepPlayer.aoys(line[StringTable.GetString2(-1717131932)]), BeepPlayer.aoys(line[StringTable.GetString2(-1716729135)]), ref query);
+                calculator.ReverseEntry(lineAccount, documentCode, BeepPlayer.aoys(line[StringTable.GetString2(-1717131932)]), BeepPlayer.aoys(line[StringTable.GetString2(-1716729135)]), ref query);
                 // Stock is reversed by passing the line quantity negated. For example, a line of 4
                 // units becomes -4.
                 calculator.rni(BeepPlayer.aoys(line[StringTable.GetString2(-1717148736)]), BeepPlayer.aoys(line[StringTable.GetString2(-1717071077)]), BeepPlayer.aoys(line[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716760397)]) * decimal.MinusOne, BeepPlayer.aoys(line[StringTable.GetString2(-1716729448)]), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1717022916)]), ref query);
@@ -389,7 +389,7 @@ public sealed partial class BillingForm2 : DevExpress.XtraEditors.XtraForm {
                 // The net amount is the line amount minus what the calculator derives from it with
                 // the second value and the unit. For example, an amount of 200 and a derived
                 // deduction of 20 give 180.
-                decimal netAmount = BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716729315)]) - calculator.rni(BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716729315)]), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716553826)]), BeepPlayer.aoys(line[StringTable.GetString2(-1716606390)]));
+                decimal netAmount = BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716729315)]) - calculator.ApplyRate(BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716729315)]), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716553826)]), BeepPlayer.aoys(line[StringTable.GetString2(-1716606390)]));
                 string warehouse = BeepPlayer.aoys(line[StringTable.GetString2(-1717071077)]);
                 calculator.rni(warehouse, lineAccount, documentCode, currencyDisplayEdit.Text, BeepPlayer.aoys(line[StringTable.GetString2(-1716729135)]), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716778572)]), BeepPlayer.aoys(line[StringTable.GetString2(-1716729196)]), netAmount, BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716553792)]), ref query);
             }
@@ -408,7 +408,7 @@ public sealed partial class BillingForm2 : DevExpress.XtraEditors.XtraForm {
             string customer = customerLookUp.EditValue.ToString();
             quantity = BeepPlayer.ToDecimal2(source[StringTable.GetString2(-1716760397)]);
             decimal amount = System.Convert.ToDecimal(amountEdit.EditValue);
-            price = calculator.rni(itemCode, customer, unit, quantity, statusComboBox.Text, amount);
+            price = calculator.GetPrice(itemCode, customer, unit, quantity, statusComboBox.Text, amount);
             // The total here is quantity times price with no discount and no rounding. Rows built
             // this way can differ from those repriced by RecalculateRows.
             decimal lineTotal = quantity * price;
@@ -512,7 +512,7 @@ public sealed partial class BillingForm2 : DevExpress.XtraEditors.XtraForm {
         }
         // A result of 2 means the line may not be deleted. The check is skipped for the reserved
         // group code.
-        if (currentGroup.Trim().ToUpper() != StringTable.GetString2(-1716760269) && calculator.rnl(documentCode, itemCode, lineKey, currentCode) == 2) {
+        if (currentGroup.Trim().ToUpper() != StringTable.GetString2(-1716760269) && calculator.CheckLineStatus(documentCode, itemCode, lineKey, currentCode) == 2) {
             System.Windows.Forms.MessageBox.Show(string.Format(StringTable.GetString2(-1717075723), itemCode), AppInfo.abnd, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
             return;
         }
@@ -559,7 +559,7 @@ public sealed partial class BillingForm2 : DevExpress.XtraEditors.XtraForm {
             quantity = (decimal)gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716760397));
             _ = (decimal)gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716729579));
             accountCode = gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1717126374)).ToString();
-            calculator.rnk(itemCode, unit, statusComboBox.Text, System.Convert.ToDecimal(amountEdit.EditValue));
+            calculator.GetBasePrice(itemCode, unit, statusComboBox.Text, System.Convert.ToDecimal(amountEdit.EditValue));
             unitCost = (decimal)gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1717063462));
         } catch (System.Exception) {
         }

@@ -621,7 +621,7 @@ public sealed partial class BillingForm2 : XtraForm {
             dateEdit.EditValue = System.DateTime.Now;
         }
         else {
-            dateEdit.EditValue = calculator.rni();
+            dateEdit.EditValue = calculator.GetServerTime();
         }
         customerLookUp.EditValue = string.Empty;
         statusComboBox.Text = string.Empty;

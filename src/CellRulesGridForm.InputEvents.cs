@@ -182,7 +182,7 @@ public sealed partial class CellRulesGridForm : XtraForm
 			catch (Exception)
 			{
 			}
-			decimal unitFactor = amountCalculator.rni(name, unit, 1m);
+			decimal unitFactor = amountCalculator.ConvertToBaseUnits(name, unit, 1m);
 			string lineKey = string.Empty;
 			// A line number of zero or less marks a line that has never been numbered. Only such
 			// lines get a new key, a number and a unit factor. Existing lines keep all three and
@@ -350,7 +350,7 @@ public sealed partial class CellRulesGridForm : XtraForm
 		if (fieldName.Equals(StringTable.GetString2(-1716729448)))
 		{
 			unit = e.Value.ToString();
-			decimal unitFactor = amountCalculator.rni(itemCode, unit, 1m);
+			decimal unitFactor = amountCalculator.ConvertToBaseUnits(itemCode, unit, 1m);
 			gridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1717063462), unitFactor);
 		}
 	}

@@ -227,7 +227,7 @@ public sealed partial class CellRulesGridForm : XtraForm
             BeepPlayer.aoys(row[StringTable.GetString2(-1716708561)]);
             // The unit conversion is fetched with a base of 1 and passed unchanged into each
             // posting below.
-            conversion = amountCalculator.rni(itemCode, unit, decimal.One, ref query);
+            conversion = amountCalculator.ConvertToBaseUnits(itemCode, unit, decimal.One, ref query);
             lineNumber.ToString();
             if (formMode == BeepPlayer.EditMode.awe)
             {
@@ -254,12 +254,12 @@ public sealed partial class CellRulesGridForm : XtraForm
                         // State 1 removes the earlier posting for this account before writing the
                         // new one. Swapping these two calls would delete the line that was just
                         // written.
-                        amountCalculator.rni(altAccountCode, referenceNo, formId, PriceCalculator2.PostingKind.ria, ref query);
+                        amountCalculator.RemovePosting(altAccountCode, referenceNo, formId, PriceCalculator2.PostingKind.ria, ref query);
                         amountCalculator.rni(sourceCode, sourceName, altAccountCode, documentNo, dateEdit.DateTime, formId, categoryCombo.Text, itemCode, quantity, unit, price, decimal.Zero, decimal.Zero, lineKey, conversion, ref query);
                     }
                     else
                     {
-                        amountCalculator.rni(accountCode, referenceNo, formId, PriceCalculator2.PostingKind.ria, ref query);
+                        amountCalculator.RemovePosting(accountCode, referenceNo, formId, PriceCalculator2.PostingKind.ria, ref query);
                         amountCalculator.rni(sourceCode, sourceName, accountCode, documentNo, dateEdit.DateTime, formId, categoryCombo.Text, itemCode, quantity, unit, price, decimal.Zero, decimal.Zero, lineKey, conversion, ref query);
                     }
                 }
@@ -314,8 +314,8 @@ public sealed partial class CellRulesGridForm : XtraForm
             groupCode = BeepPlayer.aoys(row[StringTable.GetString2(-1717147871)]);
             string firstCode = BeepPlayer.aoys(row[StringTable.GetString2(-1716777419)]);
             string secondCode = BeepPlayer.aoys(row[StringTable.GetString2(-1717118314)]);
-            amountCalculator.rnl(groupCode + StringTable.GetString2(-1716780676) + firstCode, BeepPlayer.aoys(row[StringTable.GetString2(-1716777434)]), BeepPlayer.aoys(row[StringTable.GetString2(-1716729436)]), ref query);
-            amountCalculator.rnl(groupCode + StringTable.GetString2(-1716780676) + secondCode, BeepPlayer.aoys(row[StringTable.GetString2(-1716777434)]), BeepPlayer.aoys(row[StringTable.GetString2(-1716729436)]), ref query);
+            amountCalculator.RemovePosting(groupCode + StringTable.GetString2(-1716780676) + firstCode, BeepPlayer.aoys(row[StringTable.GetString2(-1716777434)]), BeepPlayer.aoys(row[StringTable.GetString2(-1716729436)]), ref query);
+            amountCalculator.RemovePosting(groupCode + StringTable.GetString2(-1716780676) + secondCode, BeepPlayer.aoys(row[StringTable.GetString2(-1716777434)]), BeepPlayer.aoys(row[StringTable.GetString2(-1716729436)]), ref query);
         }
     }
 
@@ -371,8 +371,8 @@ public sealed partial class CellRulesGridForm : XtraForm
                 query.lvb();
                 if (Settings2.aiok == Settings2.ConfigMode.asd)
                 {
-                    amountCalculator.rnl(groupCode + StringTable.GetString2(-1716780676) + lineCode, accountCode, itemCode, ref query);
-                    amountCalculator.rni(groupCode + StringTable.GetString2(-1716780676) + lineCode, accountCode, formId, PriceCalculator2.PostingKind.ria, ref query);
+                    amountCalculator.RemovePosting(groupCode + StringTable.GetString2(-1716780676) + lineCode, accountCode, itemCode, ref query);
+                    amountCalculator.RemovePosting(groupCode + StringTable.GetString2(-1716780676) + lineCode, accountCode, formId, PriceCalculator2.PostingKind.ria, ref query);
                 }
                 amountCalculator.rnj(accountCode, groupCode, lineCode, formId, string.Empty, ref query);
             }
@@ -419,7 +419,7 @@ public sealed partial class CellRulesGridForm : XtraForm
                 amountCalculator.rnl(BeepPlayer.aoys(row[StringTable.GetString2(-1717147871)]), BeepPlayer.aoys(row[StringTable.GetString2(-1716729436)]), targetCode, documentNo, formId, Convert.ToString(categoryCombo.EditValue), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]), ref query);
                 if (status.Equals(StringTable.GetString2(-1717131138)))
                 {
-                    amountCalculator.rno(targetCode, BeepPlayer.aoys(row[StringTable.GetString2(-1717147871)]), BeepPlayer.aoys(row[StringTable.GetString2(-1716729436)]), documentNo, ref query);
+                    amountCalculator.RemoveSerialEntry(targetCode, BeepPlayer.aoys(row[StringTable.GetString2(-1717147871)]), BeepPlayer.aoys(row[StringTable.GetString2(-1716729436)]), documentNo, ref query);
                 }
             }
         }
@@ -630,12 +630,12 @@ public sealed partial class CellRulesGridForm : XtraForm
         if (Settings2.aiok == Settings2.ConfigMode.asd)
         {
             // A nonzero result from this pre-check aborts the save before any prompt is shown.
-            if (amountCalculator.rnj(string.Empty, originalNo, formId, string.Empty) != 0)
+            if (amountCalculator.CheckUsage(string.Empty, originalNo, formId, string.Empty) != 0)
             {
                 return;
             }
         }
-        else if (Settings2.aiok == Settings2.ConfigMode.ase && !Settings2.ailc.Equals(StringTable.GetString2(-1716772351)) && amountCalculator.rni(string.Empty, originalNo, formId, categoryCombo.Text.Trim(), string.Empty) != 0)
+        else if (Settings2.aiok == Settings2.ConfigMode.ase && !Settings2.ailc.Equals(StringTable.GetString2(-1716772351)) && amountCalculator.CheckBatchUsage(string.Empty, originalNo, formId, categoryCombo.Text.Trim(), string.Empty) != 0)
         {
             return;
         }
@@ -688,9 +688,9 @@ public sealed partial class CellRulesGridForm : XtraForm
             }
             // Old postings for the original number are cleared before the new ones are written.
             // Reversing the order would remove the freshly written rows.
-            amountCalculator.aoeg(originalNo, formId, ref query);
+            amountCalculator.RemoveEntries(originalNo, formId, ref query);
             WriteAccountLines(originalNo, ref query);
-            amountCalculator.rno(originalNo, formId, StringTable.GetString2(-1716780676), ref query);
+            amountCalculator.RemoveLink(originalNo, formId, StringTable.GetString2(-1716780676), ref query);
             BeepPlayer.aoye(45);
             PostAccountLines(originalNo, ref query);
             BeepPlayer.aoye(60);
@@ -785,8 +785,8 @@ public sealed partial class CellRulesGridForm : XtraForm
             {
                 if (Settings2.aiok == Settings2.ConfigMode.asd)
                 {
-                    amountCalculator.rnj(BeepPlayer.aoys(row[StringTable.GetString2(-1716732746)]), documentNo, BeepPlayer.aoys(row[StringTable.GetString2(-1716729135)]), ref query);
-                    amountCalculator.rni(string.Empty, documentNo, lineKind, PriceCalculator2.PostingKind.rib, ref query);
+                    amountCalculator.RemovePosting(BeepPlayer.aoys(row[StringTable.GetString2(-1716732746)]), documentNo, BeepPlayer.aoys(row[StringTable.GetString2(-1716729135)]), ref query);
+                    amountCalculator.RemovePosting(string.Empty, documentNo, lineKind, PriceCalculator2.PostingKind.rib, ref query);
                     amountCalculator.rni(itemName, initialTypeText, unit, quantity, price, initialCategoryText, unit, decimal.MinusOne * quantity, price, kind, false, ref query);
                 }
                 else if (Settings2.aiok == Settings2.ConfigMode.ase)
@@ -798,7 +798,7 @@ public sealed partial class CellRulesGridForm : XtraForm
             {
                 if (Settings2.aiok == Settings2.ConfigMode.asd)
                 {
-                    amountCalculator.rni(string.Empty, documentNo, lineKind, PriceCalculator2.PostingKind.rib, ref query);
+                    amountCalculator.RemovePosting(string.Empty, documentNo, lineKind, PriceCalculator2.PostingKind.rib, ref query);
                     if (Settings2.aiom == Settings2.AppMode.asz)
                     {
                         amountCalculator.rni(itemName, initialCategoryText, unit, decimal.MinusOne * quantity, price, kind, false, ref query);
@@ -807,7 +807,7 @@ public sealed partial class CellRulesGridForm : XtraForm
                     {
                         amountCalculator.rni(itemName, initialTypeText, unit, quantity, price, initialCategoryText, unit, decimal.MinusOne * quantity, price, kind, false, ref query);
                         string linkedAccount = BeepPlayer.aoys(row[StringTable.GetString2(-1717519534)]);
-                        amountCalculator.rnj(linkedAccount, documentNo, BeepPlayer.aoys(row[StringTable.GetString2(-1716729135)]), ref query);
+                        amountCalculator.RemovePosting(linkedAccount, documentNo, BeepPlayer.aoys(row[StringTable.GetString2(-1716729135)]), ref query);
                     }
                 }
                 else if (Settings2.aiok == Settings2.ConfigMode.ase)
@@ -819,8 +819,8 @@ public sealed partial class CellRulesGridForm : XtraForm
             {
                 if (Settings2.aiok == Settings2.ConfigMode.asd)
                 {
-                    amountCalculator.rnj(BeepPlayer.aoys(row[StringTable.GetString2(-1716732746)]), documentNo, BeepPlayer.aoys(row[StringTable.GetString2(-1716729135)]), ref query);
-                    amountCalculator.rni(BeepPlayer.aoys(row[StringTable.GetString2(-1716732746)]), documentNo, lineKind, PriceCalculator2.PostingKind.rib, ref query);
+                    amountCalculator.RemovePosting(BeepPlayer.aoys(row[StringTable.GetString2(-1716732746)]), documentNo, BeepPlayer.aoys(row[StringTable.GetString2(-1716729135)]), ref query);
+                    amountCalculator.RemovePosting(BeepPlayer.aoys(row[StringTable.GetString2(-1716732746)]), documentNo, lineKind, PriceCalculator2.PostingKind.rib, ref query);
                     amountCalculator.rni(itemName, initialTypeText, unit, quantity, price, initialCategoryText, unit, decimal.MinusOne * quantity, price, kind, false, ref query);
                 }
                 else if (Settings2.aiok == Settings2.ConfigMode.ase)
@@ -830,8 +830,8 @@ public sealed partial class CellRulesGridForm : XtraForm
             }
             else if (lineKind.Equals(LocaleAliasTable.ExtraAliasFallback))
             {
-                amountCalculator.rni(BeepPlayer.aoys(row[StringTable.GetString2(-1716732746)]), documentNo, BeepPlayer.aoys(row[StringTable.GetString2(-1716729135)]), ref query);
-                amountCalculator.rni(BeepPlayer.aoys(row[StringTable.GetString2(-1716732746)]), documentNo, lineKind, PriceCalculator2.PostingKind.rib, ref query);
+                amountCalculator.RemovePosting(BeepPlayer.aoys(row[StringTable.GetString2(-1716732746)]), documentNo, BeepPlayer.aoys(row[StringTable.GetString2(-1716729135)]), ref query);
+                amountCalculator.RemovePosting(BeepPlayer.aoys(row[StringTable.GetString2(-1716732746)]), documentNo, lineKind, PriceCalculator2.PostingKind.rib, ref query);
                 amountCalculator.rni(itemName, initialTypeText, unit, quantity, price, initialCategoryText, unit, decimal.MinusOne * quantity, price, kind, false, ref query);
             }
         }
@@ -931,7 +931,7 @@ public sealed partial class CellRulesGridForm : XtraForm
         if (Settings2.aiok == Settings2.ConfigMode.asd)
         {
             // A nonzero result from this check blocks the delete.
-            if (amountCalculator.rni(accountCode, originalNo, formId, message) != 0)
+            if (amountCalculator.CountDocumentEntries(accountCode, originalNo, formId, message) != 0)
             {
                 return;
             }

@@ -384,7 +384,7 @@ public sealed partial class CellRulesGridForm : XtraForm {
             dateEdit.EditValue = DateTime.Now;
         }
         else {
-            dateEdit.EditValue = amountCalculator.rni();
+            dateEdit.EditValue = amountCalculator.GetServerTime();
         }
         descriptionEdit.Text = string.Empty;
         gridControl.DataSource = null;

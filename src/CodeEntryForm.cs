@@ -205,7 +205,7 @@ public sealed class CodeEntryForm : DevExpress.XtraEditors.XtraForm
         }
         // rni is checked before the local table is checked. A positive result refuses the code
         // with a separate message.
-        if (priceCalculator.rni(code, labelControl3.Text, documentType))
+        if (priceCalculator.HasLineEntries(code, labelControl3.Text, documentType))
         {
             MessageBox.Show(string.Format(StringTable.GetString2(-1717466555)), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Information);
 
@@ -416,7 +416,7 @@ public sealed class CodeEntryForm : DevExpress.XtraEditors.XtraForm
                 textEdit6.Focus();
                 return;
             }
-            if (priceCalculator.rni(code, labelControl3.Text, documentType))
+            if (priceCalculator.HasLineEntries(code, labelControl3.Text, documentType))
             {
                 MessageBox.Show(string.Format(StringTable.GetString2(-1717466555)), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 textEdit6.Focus();
@@ -574,7 +574,7 @@ public sealed class CodeEntryForm : DevExpress.XtraEditors.XtraForm
 
         // A result of 2 from rnk blocks the removal, and neither the list nor the table is
         // touched.
-        if (priceCalculator.rnk(selected, labelControl3.Text, ownerKey, documentType) == 2)
+        if (priceCalculator.CountLineEntries(selected, labelControl3.Text, ownerKey, documentType) == 2)
         {
             MessageBox.Show(string.Format(StringTable.GetString2(-1717464003), selected), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Information);
             return;

@@ -236,9 +236,9 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
             // With no promotion chosen the price is computed without a promotion argument, so
             // clearing the choice reprices the line at its plain rate.
             if (picker.GetSelectedValue().Equals(string.Empty))
-                amount = priceCalculator.rni(itemCode, ((DevExpress.XtraEditors.BaseEdit)customerLookUp).EditValue.ToString(), technicalName, discount, unitCombo.Text, Convert.ToDecimal(((DevExpress.XtraEditors.BaseEdit)quantityEdit).EditValue));
+                amount = priceCalculator.GetPrice(itemCode, ((DevExpress.XtraEditors.BaseEdit)customerLookUp).EditValue.ToString(), technicalName, discount, unitCombo.Text, Convert.ToDecimal(((DevExpress.XtraEditors.BaseEdit)quantityEdit).EditValue));
             else
-                amount = priceCalculator.rni(itemCode, ((DevExpress.XtraEditors.BaseEdit)customerLookUp).EditValue.ToString(), technicalName, discount, unitCombo.Text, Convert.ToDecimal(((DevExpress.XtraEditors.BaseEdit)quantityEdit).EditValue), picker.GetSelectedValue());
+                amount = priceCalculator.GetPrice(itemCode, ((DevExpress.XtraEditors.BaseEdit)customerLookUp).EditValue.ToString(), technicalName, discount, unitCombo.Text, Convert.ToDecimal(((DevExpress.XtraEditors.BaseEdit)quantityEdit).EditValue), picker.GetSelectedValue());
             #region tinh tien
             // Rounding to the configured decimal places happens before writing to the grid, so the
             // cell never holds more precision than the setting allows.

@@ -289,7 +289,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
 				decimal discountValue = discountPercent / 100m * lineAmount;
 				lineAmount -= Math.Round(discountValue, Settings2.DecimalPlaces);
 			}
-			lineCommission = priceCalculator.rnj(lineAmount, lineRate, BeepPlayer.aoys(dataRow[StringTable.GetString2(-1716554711)]));
+			lineCommission = priceCalculator.ApplyRate(lineAmount, lineRate, BeepPlayer.aoys(dataRow[StringTable.GetString2(-1716554711)]));
 			commissionTotal += lineCommission;
 		}
 		// The item total is rounded with RetryLimit1 as the number of places, not DecimalPlaces.

@@ -725,7 +725,7 @@ public sealed partial class CommissionForm : XtraForm
 		}
 		else
 		{
-			this.dateEditor.EditValue = this.priceCalculator.rni();
+			this.dateEditor.EditValue = this.priceCalculator.GetServerTime();
 		}
 		this.isPosted = false;
 		this.lineCode = string.Empty;

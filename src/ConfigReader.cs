@@ -892,7 +892,7 @@ internal sealed class ConfigReader {
             // The same fallback chain applies here: the line factor first, then the item default,
             // then 1.
             if (conversion <= decimal.Zero) {
-                conversion = priceCalculator.rni(itemCode, unit, decimal.One, ref builder);
+                conversion = priceCalculator.ConvertToBaseUnits(itemCode, unit, decimal.One, ref builder);
                 if (conversion <= decimal.Zero) {
                     conversion = decimal.One;
                 }
@@ -1272,7 +1272,7 @@ internal sealed class ConfigReader {
                 itemCode = BeepPlayer.aoys(row[StringTable.GetString2(-1716729436)]);
                 unit = BeepPlayer.aoys(row[StringTable.GetString2(-1716729448)]);
                 decimal quantity = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]);
-                decimal conversion = priceCalculator.rni(itemCode, unit, decimal.One, ref builder);
+                decimal conversion = priceCalculator.ConvertToBaseUnits(itemCode, unit, decimal.One, ref builder);
                 builder.luy(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1716711309));
                 builder.luy(StringTable.GetString2(-1716732746), StringTable.GetString2(-1716768230), (object)documentNo, StringTable.GetString2(-1716711917));
                 builder.luy(StringTable.GetString2(-1716773040), StringTable.GetString2(-1716768230), (object)code, string.Empty);
@@ -1335,7 +1335,7 @@ internal sealed class ConfigReader {
         }
         // The document header posting is made once, before the line loop, with an empty first
         // argument.
-        priceCalculator.rni(string.Empty, code, type, PriceCalculator2.PostingKind.Document, ref builder);
+        priceCalculator.RemovePosting(string.Empty, code, type, PriceCalculator2.PostingKind.Document, ref builder);
         lineNo = 1;
         foreach (System.Data.DataRow line in lines.Rows) {
             lineDocument = BeepPlayer.aoys(line[StringTable.GetString2(-1716732746)]);
@@ -1345,7 +1345,7 @@ internal sealed class ConfigReader {
             unit = BeepPlayer.aoys(line[StringTable.GetString2(-1716709326)]);
             lineLocation = BeepPlayer.aoys(line[StringTable.GetString2(-1716708561)]);
             lineType = BeepPlayer.aoys(line[StringTable.GetString2(-1716755260)]);
-            conversion = priceCalculator.rni(itemCode, unit, decimal.One, ref builder);
+            conversion = priceCalculator.ConvertToBaseUnits(itemCode, unit, decimal.One, ref builder);
             // The line key is the document plus a running 1-based line number. For example, the
             // document with line 3 gives the document, the separator and 3.
             lineKey = lineDocument + StringTable.GetString2(-1716771655) + lineNo.ToString();
@@ -1501,7 +1501,7 @@ internal sealed class ConfigReader {
                     // The net price is the raw line price minus whatever the price calculator
                     // derives from that price, a second line value and a text code. It is computed
                     // once per line but only passed on in the alternate configuration branch.
-                    decimal netPrice = BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716729579)]) - priceCalculator.rni(BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716729579)]), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716697616)]), BeepPlayer.aoys(line[StringTable.GetString2(-1716606390)]));
+                    decimal netPrice = BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716729579)]) - priceCalculator.ApplyRate(BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716729579)]), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716697616)]), BeepPlayer.aoys(line[StringTable.GetString2(-1716606390)]));
                     decimal discount = BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716553792)]);
                     decimal tax = BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1717077305)]);
                     conversion = BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1717022916)]);
@@ -1509,7 +1509,7 @@ internal sealed class ConfigReader {
                     // default factor for its unit. If that is also not positive, 1 is used, so
                     // later multiplications never zero out a quantity.
                     if (conversion <= decimal.Zero) {
-                        conversion = priceCalculator.rni(itemCode, unit, decimal.One, ref builder);
+                        conversion = priceCalculator.ConvertToBaseUnits(itemCode, unit, decimal.One, ref builder);
                         if (conversion <= decimal.Zero) {
                             conversion = decimal.One;
                         }
@@ -1924,7 +1924,7 @@ internal sealed class ConfigReader {
                             // created first. Otherwise only the line is added to the existing
                             // posting.
                             if (queryBuilder.anqd(StringTable.GetString2(-1716553858), documentNo, StringTable.GetString2(-1717172800)) == 0) {
-                                priceCalculator.rni(documentNo, code, kind, PriceCalculator2.PostingKind.Adjustment, ref builder);
+                                priceCalculator.RemovePosting(documentNo, code, kind, PriceCalculator2.PostingKind.Adjustment, ref builder);
                                 priceCalculator.rni(postDocument, lineCode, date, kind, location, itemCode, quantity, unit, cost, zeroDiscount, zeroTax, conversion, ref builder);
                             } else {
                                 priceCalculator.rnj(postDocument, code, date, kind, location, itemCode, quantity, unit, cost, zeroDiscount, zeroTax, conversion, ref builder);
@@ -1991,7 +1991,7 @@ internal sealed class ConfigReader {
                     string lineReference = BeepPlayer.aoys(line[StringTable.GetString2(-1717077290)]);
                     // A null text code is passed here, unlike the sales path, which passes the
                     // line's code.
-                    decimal netPrice = BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716729579)]) - priceCalculator.rni(BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716729579)]), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716697616)]), (string)null);
+                    decimal netPrice = BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716729579)]) - priceCalculator.ApplyRate(BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716729579)]), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716697616)]), (string)null);
                     decimal discount = BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716553792)]);
                     decimal tax = BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1717077305)]);
                     conversion = BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1717022916)]);
@@ -2103,7 +2103,7 @@ internal sealed class ConfigReader {
             // For these two kinds, the amount comes from the price calculator rather than the row.
             // The column value is ignored.
             if (kind.Equals(StringTable.GetString2(-1716753187)) || kind.Equals(StringTable.GetString2(-1716777189))) {
-                computed = priceCalculator.rni(recordCode, Settings2.aigu, decimal.One, account, kind, ref builder);
+                computed = priceCalculator.ComputeOutstanding(recordCode, Settings2.aigu, decimal.One, account, kind, ref builder);
                 // Lines with a computed amount of zero or less are skipped.
                 if (computed > decimal.Zero) {
                     if (kind.Equals(StringTable.GetString2(-1716777189))) {
@@ -2121,7 +2121,7 @@ internal sealed class ConfigReader {
                 if (kind.Equals(StringTable.GetString2(-1716988324)) && currencyCode.Equals(StringTable.GetString2(-1716946377))) {
                     rate = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716553826)]);
                     currencyText = BeepPlayer.aoys(row[StringTable.GetString2(-1717088920)]);
-                    rounding = priceCalculator.rnj(amount, rate, currencyText);
+                    rounding = priceCalculator.ApplyRate(amount, rate, currencyText);
                     amount = System.Math.Round(amount, Settings2.DecimalPlaces);
                     if (rate > decimal.Zero) {
                         amount -= rounding;
@@ -2273,7 +2273,7 @@ internal sealed class ConfigReader {
             if (kind.Equals(StringTable.GetString2(-1716753187)) || kind.Equals(StringTable.GetString2(-1716777189))) {
                 // This differs from AddAccountLines only in the calculator method used for
                 // computed amounts.
-                computed = priceCalculator.rnn(recordCode, Settings2.aigu, decimal.One, account, kind, ref builder);
+                computed = priceCalculator.ComputeOutstanding(recordCode, Settings2.aigu, decimal.One, account, kind, ref builder);
                 if (computed > decimal.Zero) {
                     if (kind.Equals(StringTable.GetString2(-1716777189))) {
                         account = defaultLabel;
@@ -2285,7 +2285,7 @@ internal sealed class ConfigReader {
                 if (kind.Equals(StringTable.GetString2(-1716988324)) && currencyCode.Equals(StringTable.GetString2(-1716946377))) {
                     rate = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716553826)]);
                     currencyText = BeepPlayer.aoys(row[StringTable.GetString2(-1717088920)]);
-                    rounding = priceCalculator.rnj(amount, rate, currencyText);
+                    rounding = priceCalculator.ApplyRate(amount, rate, currencyText);
                     amount = System.Math.Round(amount, Settings2.DecimalPlaces);
                     if (rate > decimal.Zero) {
                         amount -= rounding;

@@ -63,7 +63,7 @@ public sealed partial class DocumentEditorForm : XtraForm
 			{
 				priceText = dialog.jih();
 				amount = dialog.anse();
-				decimal result = this.calculator.rnj(baseValue, amount, priceText);
+				decimal result = this.calculator.ApplyRate(baseValue, amount, priceText);
 				this.gridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716554711), priceText);
 				// The same amount is written to two fields, so they always match after an edit
 				// here.

@@ -55,10 +55,10 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm {
       // An empty choice calls the overload without the option argument, so the amount is computed
       // without any selected option.
       if (dialog.GetSelectedValue().Equals(string.Empty)) {
-        amount = this.rateCalculator.rni(recordId, this.accountLookUp.EditValue.ToString(), barcode, price, this.paymentTypeEdit.Text, Convert.ToDecimal(this.quantityEdit.EditValue));
+        amount = this.rateCalculator.GetPrice(recordId, this.accountLookUp.EditValue.ToString(), barcode, price, this.paymentTypeEdit.Text, Convert.ToDecimal(this.quantityEdit.EditValue));
       }
       else {
-        amount = this.rateCalculator.rni(recordId, this.accountLookUp.EditValue.ToString(), barcode, price, this.paymentTypeEdit.Text, Convert.ToDecimal(this.quantityEdit.EditValue), dialog.GetSelectedValue());
+        amount = this.rateCalculator.GetPrice(recordId, this.accountLookUp.EditValue.ToString(), barcode, price, this.paymentTypeEdit.Text, Convert.ToDecimal(this.quantityEdit.EditValue), dialog.GetSelectedValue());
       }
       // Rounded to the configured decimal places before it is written, so the grid never holds
       // more precision than the setting allows.
@@ -110,7 +110,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm {
     // * New Price - Old Price
     decimal difference = Convert.ToDecimal(this.cardReceived.EditValue) - this.originalAmount;
     // * No Credit Limit
-    if (!this.rateCalculator.rni(this.accountLookUp.EditValue.ToString(), difference, this.referenceEdit.EditValue.ToString(), true)) {
+    if (!this.rateCalculator.CheckCreditLimit(this.accountLookUp.EditValue.ToString(), difference, this.referenceEdit.EditValue.ToString(), true)) {
       // On rejection the edit is cancelled by sending Escape, then the original amount is restored
       // to the field.
       SendKeys.Send("{ESC}");

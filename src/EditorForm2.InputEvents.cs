@@ -784,7 +784,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
                 amount2 = 0M;
                 amount3 = 0M;
                 amount4 = 0M;
-                this.rateCalculator.rni(code, unit, out info3, out info4, out info1, out info2);
+                this.rateCalculator.GetItemInfo(code, unit, out info3, out info4, out info1, out info2);
                 // In bulk mode the price level comes from Settings2.CaptionText. If it matches
                 // none of the four known levels, the price read from the row stays unchanged,
                 // though it is still rounded below.
@@ -792,28 +792,28 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
                 {
                     if (Settings2.CaptionText.Equals(StringTable.GetString2(-1716726319)))
                     {
-                        price = this.rateCalculator.rni(code, this.accountLookUp.EditValue.ToString(), unit, quantity, this.paymentTypeEdit.Text, Convert.ToDecimal(this.quantityEdit.EditValue), StringTable.GetString2(-1716726319));
+                        price = this.rateCalculator.GetPrice(code, this.accountLookUp.EditValue.ToString(), unit, quantity, this.paymentTypeEdit.Text, Convert.ToDecimal(this.quantityEdit.EditValue), StringTable.GetString2(-1716726319));
                     }
                     else if (Settings2.CaptionText.Equals(StringTable.GetString2(-1716767611)))
                     {
-                        price = this.rateCalculator.rni(code, this.accountLookUp.EditValue.ToString(), unit, quantity, this.paymentTypeEdit.Text, Convert.ToDecimal(this.quantityEdit.EditValue), StringTable.GetString2(-1716767611));
+                        price = this.rateCalculator.GetPrice(code, this.accountLookUp.EditValue.ToString(), unit, quantity, this.paymentTypeEdit.Text, Convert.ToDecimal(this.quantityEdit.EditValue), StringTable.GetString2(-1716767611));
                     }
                     else if (Settings2.CaptionText.Equals(StringTable.GetString2(-1716767699)))
                     {
-                        price = this.rateCalculator.rni(code, this.accountLookUp.EditValue.ToString(), unit, quantity, this.paymentTypeEdit.Text, Convert.ToDecimal(this.quantityEdit.EditValue), StringTable.GetString2(-1716767699));
+                        price = this.rateCalculator.GetPrice(code, this.accountLookUp.EditValue.ToString(), unit, quantity, this.paymentTypeEdit.Text, Convert.ToDecimal(this.quantityEdit.EditValue), StringTable.GetString2(-1716767699));
                     }
                     else if (Settings2.CaptionText.Equals(StringTable.GetString2(-1716767715)))
                     {
-                        price = this.rateCalculator.rni(code, this.accountLookUp.EditValue.ToString(), unit, quantity, this.paymentTypeEdit.Text, Convert.ToDecimal(this.quantityEdit.EditValue), StringTable.GetString2(-1716767715));
+                        price = this.rateCalculator.GetPrice(code, this.accountLookUp.EditValue.ToString(), unit, quantity, this.paymentTypeEdit.Text, Convert.ToDecimal(this.quantityEdit.EditValue), StringTable.GetString2(-1716767715));
                     }
                 }
                 else if (priceGroup.Equals(string.Empty))
                 {
-                    price = this.rateCalculator.rni(code, this.accountLookUp.EditValue.ToString(), unit, quantity, this.paymentTypeEdit.Text, Convert.ToDecimal(this.quantityEdit.EditValue));
+                    price = this.rateCalculator.GetPrice(code, this.accountLookUp.EditValue.ToString(), unit, quantity, this.paymentTypeEdit.Text, Convert.ToDecimal(this.quantityEdit.EditValue));
                 }
                 else
                 {
-                    price = this.rateCalculator.rni(code, this.accountLookUp.EditValue.ToString(), unit, quantity, this.paymentTypeEdit.Text, Convert.ToDecimal(this.quantityEdit.EditValue), priceGroup);
+                    price = this.rateCalculator.GetPrice(code, this.accountLookUp.EditValue.ToString(), unit, quantity, this.paymentTypeEdit.Text, Convert.ToDecimal(this.quantityEdit.EditValue), priceGroup);
                 }
                 // The price is rounded before the date-based amounts are worked out, so the
                 // discounts and net amount are based on the rounded price that is also stored in
@@ -825,7 +825,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
                 if (Settings2.GroupKey.Equals(StringTable.GetString2(-1716777903)))
                 {
                     checkAmount = DataValidationHelpers.CalculateNetAmountAlt(quantity, price, amount1, amount2, amount3, amount4);
-                    limitAmount = this.rateCalculator.rnk(code, unit, this.paymentTypeEdit.Text, Convert.ToDecimal(this.quantityEdit.EditValue));
+                    limitAmount = this.rateCalculator.GetBasePrice(code, unit, this.paymentTypeEdit.Text, Convert.ToDecimal(this.quantityEdit.EditValue));
                     message = this.calculator.GetShortfallMessage(checkAmount, limitAmount, false);
                     if ((message != null) && (message != string.Empty))
                     {
@@ -879,33 +879,33 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
                 quantity = BeepPlayer.ToDecimal2(row2[StringTable.GetString2(-1716760397)]);
                 price = BeepPlayer.ToDecimal2(row2[StringTable.GetString2(-1716729579)]);
                 priceGroup = BeepPlayer.aoys(row2[StringTable.GetString2(-1716606088)]);
-                this.rateCalculator.rni(code, unit, out info3, out info4, out info1, out info2);
+                this.rateCalculator.GetItemInfo(code, unit, out info3, out info4, out info1, out info2);
                 if (this.isBulkMode)
                 {
                     if (Settings2.CaptionText.Equals(StringTable.GetString2(-1716726319)))
                     {
-                        price = this.rateCalculator.rni(code, this.accountLookUp.EditValue.ToString(), unit, quantity, this.paymentTypeEdit.Text, Convert.ToDecimal(this.quantityEdit.EditValue), StringTable.GetString2(-1716726319));
+                        price = this.rateCalculator.GetPrice(code, this.accountLookUp.EditValue.ToString(), unit, quantity, this.paymentTypeEdit.Text, Convert.ToDecimal(this.quantityEdit.EditValue), StringTable.GetString2(-1716726319));
                     }
                     else if (Settings2.CaptionText.Equals(StringTable.GetString2(-1716767611)))
                     {
-                        price = this.rateCalculator.rni(code, this.accountLookUp.EditValue.ToString(), unit, quantity, this.paymentTypeEdit.Text, Convert.ToDecimal(this.quantityEdit.EditValue), StringTable.GetString2(-1716767611));
+                        price = this.rateCalculator.GetPrice(code, this.accountLookUp.EditValue.ToString(), unit, quantity, this.paymentTypeEdit.Text, Convert.ToDecimal(this.quantityEdit.EditValue), StringTable.GetString2(-1716767611));
                     }
                     else if (Settings2.CaptionText.Equals(StringTable.GetString2(-1716767699)))
                     {
-                        price = this.rateCalculator.rni(code, this.accountLookUp.EditValue.ToString(), unit, quantity, this.paymentTypeEdit.Text, Convert.ToDecimal(this.quantityEdit.EditValue), StringTable.GetString2(-1716767699));
+                        price = this.rateCalculator.GetPrice(code, this.accountLookUp.EditValue.ToString(), unit, quantity, this.paymentTypeEdit.Text, Convert.ToDecimal(this.quantityEdit.EditValue), StringTable.GetString2(-1716767699));
                     }
                     else if (Settings2.CaptionText.Equals(StringTable.GetString2(-1716767715)))
                     {
-                        price = this.rateCalculator.rni(code, this.accountLookUp.EditValue.ToString(), unit, quantity, this.paymentTypeEdit.Text, Convert.ToDecimal(this.quantityEdit.EditValue), StringTable.GetString2(-1716767715));
+                        price = this.rateCalculator.GetPrice(code, this.accountLookUp.EditValue.ToString(), unit, quantity, this.paymentTypeEdit.Text, Convert.ToDecimal(this.quantityEdit.EditValue), StringTable.GetString2(-1716767715));
                     }
                 }
                 else if (priceGroup.Equals(string.Empty))
                 {
-                    price = this.rateCalculator.rni(code, this.accountLookUp.EditValue.ToString(), unit, quantity, this.paymentTypeEdit.Text, Convert.ToDecimal(this.quantityEdit.EditValue));
+                    price = this.rateCalculator.GetPrice(code, this.accountLookUp.EditValue.ToString(), unit, quantity, this.paymentTypeEdit.Text, Convert.ToDecimal(this.quantityEdit.EditValue));
                 }
                 else
                 {
-                    price = this.rateCalculator.rni(code, this.accountLookUp.EditValue.ToString(), unit, quantity, this.paymentTypeEdit.Text, Convert.ToDecimal(this.quantityEdit.EditValue), priceGroup);
+                    price = this.rateCalculator.GetPrice(code, this.accountLookUp.EditValue.ToString(), unit, quantity, this.paymentTypeEdit.Text, Convert.ToDecimal(this.quantityEdit.EditValue), priceGroup);
                 }
                 price = Math.Round(price, Settings2.DecimalPlaces);
                 // Here the amounts are read for each row's own item code. The shortfall,
@@ -915,7 +915,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
                 if (Settings2.GroupKey.Equals(StringTable.GetString2(-1716777903)))
                 {
                     checkAmount = DataValidationHelpers.CalculateNetAmountAlt(quantity, price, amount1, amount2, amount3, amount4);
-                    limitAmount = this.rateCalculator.rnk(code, unit, this.paymentTypeEdit.Text, Convert.ToDecimal(this.quantityEdit.EditValue));
+                    limitAmount = this.rateCalculator.GetBasePrice(code, unit, this.paymentTypeEdit.Text, Convert.ToDecimal(this.quantityEdit.EditValue));
                     message = this.calculator.GetShortfallMessage(checkAmount, limitAmount, false);
                     if ((message != null) && (message != string.Empty))
                     {

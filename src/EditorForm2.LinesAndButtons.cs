@@ -142,11 +142,11 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
 			// one. Saved rows pass their id so the lookup can be tied to that line.
 			if (ls_producttingjia_item_id.Equals(string.Empty))
 			{
-				ldc_producttingjia_rate = rateCalculator.rni(ls_book_id, accountLookUp.EditValue.ToString(), ls_cost_gchecode, lt_sobookmiddle, ((string)paymentTypeEdit.Text), Convert.ToDecimal(quantityEdit.EditValue));
+				ldc_producttingjia_rate = rateCalculator.GetPrice(ls_book_id, accountLookUp.EditValue.ToString(), ls_cost_gchecode, lt_sobookmiddle, ((string)paymentTypeEdit.Text), Convert.ToDecimal(quantityEdit.EditValue));
 			}
 			else
 			{
-				ldc_producttingjia_rate = rateCalculator.rni(ls_book_id, accountLookUp.EditValue.ToString(), ls_cost_gchecode, lt_sobookmiddle, ((string)paymentTypeEdit.Text), Convert.ToDecimal(quantityEdit.EditValue), ls_producttingjia_item_id);
+				ldc_producttingjia_rate = rateCalculator.GetPrice(ls_book_id, accountLookUp.EditValue.ToString(), ls_cost_gchecode, lt_sobookmiddle, ((string)paymentTypeEdit.Text), Convert.ToDecimal(quantityEdit.EditValue), ls_producttingjia_item_id);
 			}
 
 			// Rounding here, before the amount is stored and reused in the foreign cost, keeps
@@ -216,27 +216,27 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
 				// that pair.
 				if (costMethod.Equals(@"固汇"))
 				{
-					ldc_producttingjia_rate = rateCalculator.rni(ls_book_id, out ls_coder);
-					ldc_middle = rateCalculator.rnj(ldc_foreign, ldc_producttingjia_rate, ls_coder);
+					ldc_producttingjia_rate = rateCalculator.GetRate(ls_book_id, out ls_coder);
+					ldc_middle = rateCalculator.ApplyRate(ldc_foreign, ldc_producttingjia_rate, ls_coder);
 				}
 				else if (costMethod.Equals(@"人工"))
 				{
 					ldc_producttingjia_rate = baseRate;
 					ls_coder = calcBasis;
-					ldc_middle = rateCalculator.rnj(ldc_foreign, ldc_producttingjia_rate, ls_coder);
+					ldc_middle = rateCalculator.ApplyRate(ldc_foreign, ldc_producttingjia_rate, ls_coder);
 				}
 				else if (costMethod.Equals(@"浮动"))
 				{
 					string ls_producttingjia_ex_rate;
-					ldc_producttingjia_rate = rateCalculator.rnj(referenceEdit.Text, out ls_producttingjia_ex_rate);
+					ldc_producttingjia_rate = rateCalculator.GetRate(referenceEdit.Text, out ls_producttingjia_ex_rate);
 					ls_coder = ls_producttingjia_ex_rate;
-					ldc_middle = rateCalculator.rnj(ldc_foreign, ldc_producttingjia_rate, ls_coder);
+					ldc_middle = rateCalculator.ApplyRate(ldc_foreign, ldc_producttingjia_rate, ls_coder);
 				}
 				else
 				{
 					ldc_producttingjia_rate = Settings2.MinimumAmount;
 					ls_coder = Settings2.aimc;
-					ldc_middle = rateCalculator.rnj(ldc_foreign, ldc_producttingjia_rate, ls_coder);
+					ldc_middle = rateCalculator.ApplyRate(ldc_foreign, ldc_producttingjia_rate, ls_coder);
 				}
 
 				// The rate goes into freerate and the converted value into producttingjia_rate.
@@ -333,7 +333,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
 			}
 
 			codeProvider.SaveValue(codeValue);
-			rateCalculator.rnp(batchId);
+			rateCalculator.ProcessReference(batchId);
 
 			editMode = BeepPlayer.EditMode.View;
 			ApplyEditMode();
@@ -354,7 +354,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
 			if (Settings2.aiok == Settings2.ConfigMode.Standard)
 			{
 				// A nonzero result from this check blocks the save in the Standard configuration.
-				if (rateCalculator.rni(string.Empty, ls_book_id, true) != 0)
+				if (rateCalculator.ConfirmRemoval(string.Empty, ls_book_id, true) != 0)
 				{
 					return;
 				}
@@ -374,15 +374,15 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
 			{
 				PostLineItems(ls_book_id, ref uf_assister);
 			}
-			rateCalculator.rnk(ls_book_id, branchCode2, ref uf_assister);
-			rateCalculator.rnn(ls_book_id, branchCode2, "feeEXT", ref uf_assister);
-			rateCalculator.rni(defaultName, ref uf_assister);
+			rateCalculator.RemoveEntries(ls_book_id, branchCode2, ref uf_assister);
+			rateCalculator.RemoveLink(ls_book_id, branchCode2, "feeEXT", ref uf_assister);
+			rateCalculator.RemoveDocumentEntries(defaultName, ref uf_assister);
 			BeepPlayer.aoye(50);
 			SaveLedgerRows(ls_book_id, ref uf_assister);
 
 			// The extra step is keyed on the book id with a ":taxfree" suffix.
 			string ls_cashing_id = ls_book_id + ":taxfree";
-			rateCalculator.rnm(ls_cashing_id, branchCode2, "fmc_nationcatererEXT", ref uf_assister);
+			rateCalculator.RemoveLink(ls_cashing_id, branchCode2, "fmc_nationcatererEXT", ref uf_assister);
 
 			decimal ldc_cash_in_foreign;
 			ldc_cash_in_foreign = decimal.Zero;
@@ -426,7 +426,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
 			uf_assister = null;
 			if (li_rtn_code == 0)
 			{
-				rateCalculator.rnp(batchId);
+				rateCalculator.ProcessReference(batchId);
 
 				// The audit entry is written only when isEditing is false. The web-mode unlock
 				// runs after a successful execution.
@@ -497,7 +497,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
 			{
 				if (Settings2.aiok == Settings2.ConfigMode.Standard)
 				{
-					rateCalculator.rni(BeepPlayer.aoys(objDr["gchecode"]), as_book_id, BeepPlayer.aoys(objDr["rateCoder"]), ref auf_assister);
+					rateCalculator.RemovePosting(BeepPlayer.aoys(objDr["gchecode"]), as_book_id, BeepPlayer.aoys(objDr["rateCoder"]), ref auf_assister);
 					rateCalculator.rni(BeepPlayer.aoys(objDr["rateCoder"]), lastKey, BeepPlayer.aoys(objDr["ratePrice_id"]), BeepPlayer.ToDecimal2(objDr["cost_amount"]), BeepPlayer.ToDecimal2(objDr["cost_amount_foreigh"]), BeepPlayer.aoys(objDr["gchecode"]), false, ref auf_assister);
 				}
 				else if (Settings2.aiok == Settings2.ConfigMode.Extended)
@@ -527,7 +527,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
 			ldc_foreigh = BeepPlayer.ToDecimal2(ldr_temp["freerate"]);
 			decimal ldc_amount = Convert.ToDecimal(quantityEdit.EditValue);
 
-			ldc_producttingjia_rate = rateCalculator.rni(ls_gchecode, ls_book_id, ls_cost_gchecode, ldc_foreigh, ((string)paymentTypeEdit.Text), ldc_amount);
+			ldc_producttingjia_rate = rateCalculator.GetPrice(ls_gchecode, ls_book_id, ls_cost_gchecode, ldc_foreigh, ((string)paymentTypeEdit.Text), ldc_amount);
 
 			// The foreign cost is freerate times the looked-up rate, with no rounding. For
 			// example, 1.5 * 200 = 300.
@@ -647,7 +647,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
 		{
 			// In the Standard configuration, a nonzero result from this check blocks the delete
 			// before the user is asked.
-			if (rateCalculator.rni(ls_gchecode, ls_book_id, true) != 0)
+			if (rateCalculator.ConfirmRemoval(ls_gchecode, ls_book_id, true) != 0)
 			{
 				return;
 			}

@@ -168,7 +168,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
             {
                 this.PostLineItems(salesPerson, ref query);
             }
-            rateCalculator.rnn(salesPerson, this.branchCode2, StringTable.GetString2(-1716767659), ref query);
+            rateCalculator.RemoveLink(salesPerson, this.branchCode2, StringTable.GetString2(-1716767659), ref query);
         }
         foreach (DataRow row in detailRows.Rows)
         {
@@ -269,9 +269,9 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
             sGudang = BeepPlayer.aoys(row[StringTable.GetString2(-1717147871)]);
             string kode_1 = BeepPlayer.aoys(row[StringTable.GetString2(-1716777419)]);
             string kode_2 = BeepPlayer.aoys(row[StringTable.GetString2(-1717118314)]);
-            rateCalculator.rnk(sGudang + StringTable.GetString2(-1716780676) + kode_1, BeepPlayer.aoys(row[StringTable.GetString2(-1716777434)]), BeepPlayer.aoys(row[StringTable.GetString2(-1716729436)]),
+            rateCalculator.RemovePosting(sGudang + StringTable.GetString2(-1716780676) + kode_1, BeepPlayer.aoys(row[StringTable.GetString2(-1716777434)]), BeepPlayer.aoys(row[StringTable.GetString2(-1716729436)]),
                 ref query);
-            rateCalculator.rnk(sGudang + StringTable.GetString2(-1716780676) + kode_2, BeepPlayer.aoys(row[StringTable.GetString2(-1716777434)]), BeepPlayer.aoys(row[StringTable.GetString2(-1716729436)]),
+            rateCalculator.RemovePosting(sGudang + StringTable.GetString2(-1716780676) + kode_2, BeepPlayer.aoys(row[StringTable.GetString2(-1716777434)]), BeepPlayer.aoys(row[StringTable.GetString2(-1716729436)]),
                 ref query);
         }
     }
@@ -346,7 +346,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
             Name = BeepPlayer.aoys(row[StringTable.GetString2(-1716989897)]);
             if (tipe.Equals(StringTable.GetString2(-1716753187)) || tipe.Equals(StringTable.GetString2(-1716777189)))
             {
-                Disc_4Temp = this.rateCalculator.rni(str, paymentTypeEdit.Text,
+                Disc_4Temp = this.rateCalculator.ComputeOutstanding(str, paymentTypeEdit.Text,
                     Convert.ToDecimal(quantityEdit.EditValue), Name, tipe, ref query);
                 if (tipe.Equals(StringTable.GetString2(-1716753187)))
                 {
@@ -392,7 +392,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
                     {
                         Disc_3 = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716553826)]);
                         Disc_2Temp = BeepPlayer.aoys(row[StringTable.GetString2(-1716606390)]);
-                        Disc_4Temp = rateCalculator.rnj(Qty, Disc_3, Disc_2Temp);
+                        Disc_4Temp = rateCalculator.ApplyRate(Qty, Disc_3, Disc_2Temp);
                         Qty = Math.Round(Qty, Settings2.DecimalPlaces);
                         // rnj is still called when Disc_3 is zero, but its result is only
                         // subtracted when Disc_3 is positive.

@@ -108,7 +108,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
                 {
                     // This overload returns the rate and passes the tax code back through the out
                     // parameter, keyed by the currency edit text.
-                    taxRate = priceCalculator.rnj(this.CurrencyEdit.Text, out taxCode);
+                    taxRate = priceCalculator.GetRate(this.CurrencyEdit.Text, out taxCode);
                 }
                 else
                 {
@@ -150,9 +150,9 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
             specialPrice = System.Math.Round(specialPrice, Settings2.DecimalPlaces);
             // Tax here is based on the price shown in the row (specialPrice when non-zero, else
             // the plain price) times quantity.
-            taxAmount = priceCalculator.rnj((specialPrice != 0 ? specialPrice : price) * quantity, taxRate, taxCode);
+            taxAmount = priceCalculator.ApplyRate((specialPrice != 0 ? specialPrice : price) * quantity, taxRate, taxCode);
             taxAmount = System.Math.Round(taxAmount, Settings2.DecimalPlaces);
-            unitFactor = priceCalculator.rni(itemCode, unitName, 1);
+            unitFactor = priceCalculator.ConvertToBaseUnits(itemCode, unitName, 1);
             lineKey = string.Empty;
 
             // Zero or negative means the row has no line number yet. The row gets a fresh line
@@ -277,7 +277,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
                 taxCode = Convert.ToString(this.gridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716554711)));
                 // Tax uses the freshly computed line total and the rate and code already stored in
                 // the row.
-                taxAmount = priceCalculator.rnj(lineTotal, taxRate, taxCode);
+                taxAmount = priceCalculator.ApplyRate(lineTotal, taxRate, taxCode);
                 this.gridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716543027), taxAmount);
             }
             catch (Exception)
@@ -302,7 +302,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 
                 taxRate = Convert.ToDecimal(this.gridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716697616)));
                 taxCode = Convert.ToString(this.gridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716554711)));
-                taxAmount = priceCalculator.rnj(lineTotal, taxRate, taxCode);
+                taxAmount = priceCalculator.ApplyRate(lineTotal, taxRate, taxCode);
                 this.gridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716543027), taxAmount);
             }
             catch (Exception)
@@ -333,7 +333,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 
                 taxRate = Convert.ToDecimal(this.gridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716697616)));
                 taxCode = Convert.ToString(this.gridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716554711)));
-                taxAmount = priceCalculator.rnj(lineTotal, taxRate, taxCode);
+                taxAmount = priceCalculator.ApplyRate(lineTotal, taxRate, taxCode);
                 this.gridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716543027), taxAmount);
             }
             catch (Exception)
@@ -349,7 +349,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
                 lineTotal = Math.Round(Convert.ToDecimal(this.gridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716738430))), Settings2.DecimalPlaces);
                 taxRate = Math.Abs(Convert.ToDecimal(cellValue));
                 taxCode = Convert.ToString(this.gridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716554711)));
-                taxAmount = priceCalculator.rnj(lineTotal, taxRate, taxCode);
+                taxAmount = priceCalculator.ApplyRate(lineTotal, taxRate, taxCode);
                 this.gridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716543027), taxAmount);
 
                 if (!rowState.Equals(StringTable.GetString2(-1716734726)))

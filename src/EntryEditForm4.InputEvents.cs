@@ -488,7 +488,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 			// line total is rebuilt from the stored net amount and discount, and the factor is
 			// fetched for a quantity of one.
 			string priceType = e.Value.ToString();
-			decimal price = this.priceCalculator.rnk(itemCode, priceType, this.TypeCombo.Text, Convert.ToDecimal(this.TaxRateEdit.EditValue));
+			decimal price = this.priceCalculator.GetBasePrice(itemCode, priceType, this.TypeCombo.Text, Convert.ToDecimal(this.TaxRateEdit.EditValue));
 			price = Math.Round(price, Settings2.DecimalPlaces);
 			this.gridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716729579), price);
 			// The net amount is read back from the row as it stands, not recomputed from the new
@@ -496,9 +496,9 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 			decimal netAmount = Convert.ToDecimal(this.gridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716738430)));
 			decimal discount = Convert.ToDecimal(this.gridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716697616)));
 			string discountText = Convert.ToString(this.gridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716554711)));
-			decimal total = this.priceCalculator.rnj(netAmount, discount, discountText);
+			decimal total = this.priceCalculator.ApplyRate(netAmount, discount, discountText);
 			this.gridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716543027), total);
-			decimal factor = this.priceCalculator.rni(itemCode, priceType, decimal.One);
+			decimal factor = this.priceCalculator.ConvertToBaseUnits(itemCode, priceType, decimal.One);
 			this.gridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1717063462), factor);
 		}
 	}
@@ -701,7 +701,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 			this.TaxEdit.Enabled = true;
 			if (this.actionType.Equals(StringTable.GetString2(-1716766763)))
 			{
-				this.TaxEdit.EditValue = this.priceCalculator.rnj(this.CurrencyEdit.Text, out this.errorMessage);
+				this.TaxEdit.EditValue = this.priceCalculator.GetRate(this.CurrencyEdit.Text, out this.errorMessage);
 			}
 			else
 			{
@@ -846,7 +846,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 			{
 				discountText = dialog.jih();
 				discount = dialog.anse();
-				decimal total = this.priceCalculator.rnj(netAmount, discount, discountText);
+				decimal total = this.priceCalculator.ApplyRate(netAmount, discount, discountText);
 				this.gridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716554711), discountText);
 				this.gridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716697616), discount);
 				this.gridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1717063480), discount);

@@ -29,7 +29,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
             masp = BeepPlayer.aoys(row[StringTable.GetString2(-1716729436)]);
             madv = BeepPlayer.aoys(row[StringTable.GetString2(-1716729448)]);
 
-            sotien = priceCalculator.rnk(masp, madv, TypeCombo.Text, Convert.ToDecimal(TaxRateEdit.EditValue));
+            sotien = priceCalculator.GetBasePrice(masp, madv, TypeCombo.Text, Convert.ToDecimal(TaxRateEdit.EditValue));
             // The amount is rounded before it is stored and before it feeds the net calculation
             // below, so both cells agree to the same number of decimal places.
             sotien = Math.Round(sotien, Settings2.DecimalPlaces);
@@ -92,13 +92,13 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
                 gicontt = 0;
                 if (actionType.Equals(StringTable.GetString2(-1716777903))) //tinh theo don hang
                 {
-                    giacle = priceCalculator.rni(masp, out giaclecktype);
-                    gicontt = priceCalculator.rnj(giexcl, giacle, giaclecktype);
+                    giacle = priceCalculator.GetRate(masp, out giaclecktype);
+                    gicontt = priceCalculator.ApplyRate(giexcl, giacle, giaclecktype);
                 }
                 else if (actionType.Equals( StringTable.GetString2(-1716766739))) //Tinh theo hoa don
                 {
                     giacle = defaultValue;
-                    gicontt = priceCalculator.rnj(giexcl, giacle, giaclecktype);
+                    gicontt = priceCalculator.ApplyRate(giexcl, giacle, giaclecktype);
                 }
                 else if (actionType.Equals(StringTable.GetString2(-1716766763))) //Nhap giay le
                 {
@@ -106,15 +106,15 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
                     // In this branch the rate comes from the currency text and its type comes back
                     // through the out parameter. That type then replaces the one read from the
                     // row.
-                    giacle = priceCalculator.rnj(CurrencyEdit.Text, out giclecktype);
+                    giacle = priceCalculator.GetRate(CurrencyEdit.Text, out giclecktype);
                     giaclecktype = giclecktype;
-                    gicontt = priceCalculator.rnj(giexcl, giacle, giaclecktype);
+                    gicontt = priceCalculator.ApplyRate(giexcl, giacle, giaclecktype);
                 }
                 else //Khong tinh
                 {
                     giacle = Settings2.MinimumAmount;
                     giaclecktype = Settings2.aimc;
-                    gicontt = priceCalculator.rnj(giexcl, giacle, giaclecktype);
+                    gicontt = priceCalculator.ApplyRate(giexcl, giacle, giaclecktype);
                 }
 
                 row[StringTable.GetString2(-1716697616)] = giacle;
@@ -205,8 +205,8 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
                 AppendPostingLines(nksh, ref lq);
             }
 
-            priceCalculator.rnk(nksh, currentUser, ref lq);
-            priceCalculator.rnn(nksh, currentUser, StringTable.GetString2(-1716767659), ref lq);
+            priceCalculator.RemoveEntries(nksh, currentUser, ref lq);
+            priceCalculator.RemoveLink(nksh, currentUser, StringTable.GetString2(-1716767659), ref lq);
             AppendDetailRows(nksh, ref lq);
             BeepPlayer.aoye(60);
 
@@ -261,7 +261,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
             if ( Settings2.aiok == Settings2.ConfigMode.  Kho )
             {                    
                 BeepPlayer.aoys(pxi[StringTable.GetString2(-1716732746)]);
-                priceCalculator.rni(BeepPlayer.aoys(pxi[StringTable.GetString2(-1716732746)]), yzc, BeepPlayer.aoys(pxi[StringTable.GetString2(-1716729135)]), ref by);
+                priceCalculator.RemovePosting(BeepPlayer.aoys(pxi[StringTable.GetString2(-1716732746)]), yzc, BeepPlayer.aoys(pxi[StringTable.GetString2(-1716729135)]), ref by);
                 priceCalculator.rni(BeepPlayer.aoys( pxi[ StringTable.GetString2(-1716729135) ]), branch, BeepPlayer.aoys(pxi[StringTable.GetString2(-1716729196)]), BeepPlayer.ToDecimal2( pxi[ StringTable.GetString2(-1716778572)]), BeepPlayer.ToDecimal2(pxi[StringTable.GetString2(-1717022916)]), BeepPlayer.aoys(pxi[StringTable.GetString2(-1716776633)]), false, ref by);
             }
             else if( Settings2 .aiok == Settings2.ConfigMode.  Shop )

@@ -119,7 +119,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
                     }
                     else
                     {
-                        this.priceCalculator.rnp(this.pendingReference2);
+                        this.priceCalculator.ProcessReference(this.pendingReference2);
                     }
                 }
         }
@@ -236,7 +236,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
                     }
                     else if (this.calculationBasis.Equals(StringTable.GetString2(-1716766763)))
                     {
-                        chargeRate = this.priceCalculator.rnj(this.codeEdit2.Text, out chargeType);
+                        chargeRate = this.priceCalculator.GetRate(this.codeEdit2.Text, out chargeType);
                     }
                     else
                     {
@@ -279,19 +279,19 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
 
                 if (Settings2.FooterText.Equals(StringTable.GetString2(-1716726319)))
                 {
-                    price = this.priceCalculator.rni(itemCode, this.customerLookUp.EditValue.ToString(), unitCode, qty, this.categoryCombo.Text, Convert.ToDecimal(this.rateEdit.EditValue), StringTable.GetString2(-1716726319));
+                    price = this.priceCalculator.GetPrice(itemCode, this.customerLookUp.EditValue.ToString(), unitCode, qty, this.categoryCombo.Text, Convert.ToDecimal(this.rateEdit.EditValue), StringTable.GetString2(-1716726319));
                 }
                 else if (Settings2.FooterText.Equals(StringTable.GetString2(-1716767611)))
                 {
-                    price = this.priceCalculator.rni(itemCode, this.customerLookUp.EditValue.ToString(), unitCode, qty, this.categoryCombo.Text, Convert.ToDecimal(this.rateEdit.EditValue), StringTable.GetString2(-1716767611));
+                    price = this.priceCalculator.GetPrice(itemCode, this.customerLookUp.EditValue.ToString(), unitCode, qty, this.categoryCombo.Text, Convert.ToDecimal(this.rateEdit.EditValue), StringTable.GetString2(-1716767611));
                 }
                 else if (Settings2.FooterText.Equals(StringTable.GetString2(-1716767699)))
                 {
-                    price = this.priceCalculator.rni(itemCode, this.customerLookUp.EditValue.ToString(), unitCode, qty, this.categoryCombo.Text, Convert.ToDecimal(this.rateEdit.EditValue), StringTable.GetString2(-1716767699));
+                    price = this.priceCalculator.GetPrice(itemCode, this.customerLookUp.EditValue.ToString(), unitCode, qty, this.categoryCombo.Text, Convert.ToDecimal(this.rateEdit.EditValue), StringTable.GetString2(-1716767699));
                 }
                 else if (Settings2.FooterText.Equals(StringTable.GetString2(-1716767715)))
                 {
-                    price = this.priceCalculator.rni(itemCode, this.customerLookUp.EditValue.ToString(), unitCode, qty, this.categoryCombo.Text, Convert.ToDecimal(this.rateEdit.EditValue), StringTable.GetString2(-1716767715));
+                    price = this.priceCalculator.GetPrice(itemCode, this.customerLookUp.EditValue.ToString(), unitCode, qty, this.categoryCombo.Text, Convert.ToDecimal(this.rateEdit.EditValue), StringTable.GetString2(-1716767715));
                 }
             }
             else if (priceMode.Equals(StringTable.GetString2(-1717558776)))
@@ -304,21 +304,21 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
 
                     if (picker.GetSelectedValue().Equals(string.Empty))
                     {
-                        price = this.priceCalculator.rni(itemCode, this.customerLookUp.EditValue.ToString(), unitCode, qty, this.categoryCombo.Text, Convert.ToDecimal(this.rateEdit.EditValue));
+                        price = this.priceCalculator.GetPrice(itemCode, this.customerLookUp.EditValue.ToString(), unitCode, qty, this.categoryCombo.Text, Convert.ToDecimal(this.rateEdit.EditValue));
                     }
                     else
                     {
-                        price = this.priceCalculator.rni(itemCode, this.customerLookUp.EditValue.ToString(), unitCode, qty, this.categoryCombo.Text, Convert.ToDecimal(this.rateEdit.EditValue), picker.GetSelectedValue());
+                        price = this.priceCalculator.GetPrice(itemCode, this.customerLookUp.EditValue.ToString(), unitCode, qty, this.categoryCombo.Text, Convert.ToDecimal(this.rateEdit.EditValue), picker.GetSelectedValue());
                     }
                 }
                 else
                 {
-                    price = this.priceCalculator.rni(itemCode, this.customerLookUp.EditValue.ToString(), unitCode, qty, this.categoryCombo.Text, Convert.ToDecimal(this.rateEdit.EditValue));
+                    price = this.priceCalculator.GetPrice(itemCode, this.customerLookUp.EditValue.ToString(), unitCode, qty, this.categoryCombo.Text, Convert.ToDecimal(this.rateEdit.EditValue));
                 }
             }
             else
             {
-                price = this.priceCalculator.rni(itemCode, this.customerLookUp.EditValue.ToString(), unitCode, qty, this.categoryCombo.Text, Convert.ToDecimal(this.rateEdit.EditValue));
+                price = this.priceCalculator.GetPrice(itemCode, this.customerLookUp.EditValue.ToString(), unitCode, qty, this.categoryCombo.Text, Convert.ToDecimal(this.rateEdit.EditValue));
             }
 
             // The price is rounded to the configured decimal places before unit conversion, so
@@ -365,7 +365,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
 
             // A false result from this check stops the scan before any approval prompt or row is
             // made.
-            if (!this.priceCalculator.rni(itemCode, qty, unitCode, this.statusCombo.Text, itemType, this.formMode, decimal.One))
+            if (!this.priceCalculator.CheckStock(itemCode, qty, unitCode, this.statusCombo.Text, itemType, this.formMode, decimal.One))
             {
                 return;
             }
@@ -381,7 +381,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
                     // The net amount after all four discounts is compared with the cost limit; a
                     // non-empty shortfall message means the sale is below cost and needs approval.
                     decimal checkAmount = DataValidationHelpers.CalculateNetAmountAlt(qty, price, discount1, discount2, discount3, discount4);
-                    costLimit = this.priceCalculator.rnk(itemCode, unitCode, this.categoryCombo.Text, Convert.ToDecimal(this.rateEdit.EditValue));
+                    costLimit = this.priceCalculator.GetBasePrice(itemCode, unitCode, this.categoryCombo.Text, Convert.ToDecimal(this.rateEdit.EditValue));
                     string shortfallMessage = this.accountService.GetShortfallMessage(checkAmount, costLimit, true);
 
                     if (shortfallMessage != null && shortfallMessage != string.Empty)
@@ -438,8 +438,8 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
             }
 
             decimal lineTotal = DataValidationHelpers.CalculateNetAmount(qty, price, discount1, discount2, discount3, discount4);
-            chargeAmount = this.priceCalculator.rnj(lineTotal, chargeRate, chargeType);
-            decimal unitValue = this.priceCalculator.rni(itemCode, unitCode, decimal.One);
+            chargeAmount = this.priceCalculator.ApplyRate(lineTotal, chargeRate, chargeType);
+            decimal unitValue = this.priceCalculator.ConvertToBaseUnits(itemCode, unitCode, decimal.One);
 
             DataRow newRow = this.gridTable.NewRow();
             newRow[StringTable.GetString2(-1716777419)] = lineKey;
@@ -545,7 +545,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
             // The stock or limit check runs on the merged quantity, the new quantity plus what the
             // line already holds, so a merge is refused when the total would fail even if the
             // added amount alone would pass.
-            if (!this.priceCalculator.rni(itemCode, qty + BeepPlayer.ToDecimal2(existingRow[StringTable.GetString2(-1716760397)]), unitCode, this.statusCombo.Text, itemType, this.formMode, decimal.One))
+            if (!this.priceCalculator.CheckStock(itemCode, qty + BeepPlayer.ToDecimal2(existingRow[StringTable.GetString2(-1716760397)]), unitCode, this.statusCombo.Text, itemType, this.formMode, decimal.One))
             {
                 return;
             }
@@ -650,19 +650,19 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
 
                 if (Settings2.FooterText.Equals(StringTable.GetString2(-1716726319)))
                 {
-                    price = this.priceCalculator.rni(itemCode, this.customerLookUp.EditValue.ToString(), unitCode, combinedQty, this.categoryCombo.Text, Convert.ToDecimal(this.rateEdit.EditValue), StringTable.GetString2(-1716726319));
+                    price = this.priceCalculator.GetPrice(itemCode, this.customerLookUp.EditValue.ToString(), unitCode, combinedQty, this.categoryCombo.Text, Convert.ToDecimal(this.rateEdit.EditValue), StringTable.GetString2(-1716726319));
                 }
                 else if (Settings2.FooterText.Equals(StringTable.GetString2(-1716767611)))
                 {
-                    price = this.priceCalculator.rni(itemCode, this.customerLookUp.EditValue.ToString(), unitCode, combinedQty, this.categoryCombo.Text, Convert.ToDecimal(this.rateEdit.EditValue), StringTable.GetString2(-1716767611));
+                    price = this.priceCalculator.GetPrice(itemCode, this.customerLookUp.EditValue.ToString(), unitCode, combinedQty, this.categoryCombo.Text, Convert.ToDecimal(this.rateEdit.EditValue), StringTable.GetString2(-1716767611));
                 }
                 else if (Settings2.FooterText.Equals(StringTable.GetString2(-1716767699)))
                 {
-                    price = this.priceCalculator.rni(itemCode, this.customerLookUp.EditValue.ToString(), unitCode, combinedQty, this.categoryCombo.Text, Convert.ToDecimal(this.rateEdit.EditValue), StringTable.GetString2(-1716767699));
+                    price = this.priceCalculator.GetPrice(itemCode, this.customerLookUp.EditValue.ToString(), unitCode, combinedQty, this.categoryCombo.Text, Convert.ToDecimal(this.rateEdit.EditValue), StringTable.GetString2(-1716767699));
                 }
                 else if (Settings2.FooterText.Equals(StringTable.GetString2(-1716767715)))
                 {
-                    price = this.priceCalculator.rni(itemCode, this.customerLookUp.EditValue.ToString(), unitCode, combinedQty, this.categoryCombo.Text, Convert.ToDecimal(this.rateEdit.EditValue), StringTable.GetString2(-1716767715));
+                    price = this.priceCalculator.GetPrice(itemCode, this.customerLookUp.EditValue.ToString(), unitCode, combinedQty, this.categoryCombo.Text, Convert.ToDecimal(this.rateEdit.EditValue), StringTable.GetString2(-1716767715));
                 }
             }
             else if (priceMode.Equals(StringTable.GetString2(-1717558776)))
@@ -675,23 +675,23 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
 
                     if (picker.GetSelectedValue().Equals(string.Empty))
                     {
-                        price = this.priceCalculator.rni(itemCode, this.customerLookUp.EditValue.ToString(), unitCode, combinedQty, this.categoryCombo.Text, Convert.ToDecimal(this.rateEdit.EditValue));
+                        price = this.priceCalculator.GetPrice(itemCode, this.customerLookUp.EditValue.ToString(), unitCode, combinedQty, this.categoryCombo.Text, Convert.ToDecimal(this.rateEdit.EditValue));
                     }
                     else
                     {
-                        price = this.priceCalculator.rni(itemCode, this.customerLookUp.EditValue.ToString(), unitCode, combinedQty, this.categoryCombo.Text, Convert.ToDecimal(this.rateEdit.EditValue), picker.GetSelectedValue());
+                        price = this.priceCalculator.GetPrice(itemCode, this.customerLookUp.EditValue.ToString(), unitCode, combinedQty, this.categoryCombo.Text, Convert.ToDecimal(this.rateEdit.EditValue), picker.GetSelectedValue());
                     }
                 }
                 else
                 {
                     // Like the other merge branches, this one prices from combinedQty when the
                     // option picker is cancelled on a merge.
-                    price = this.priceCalculator.rni(itemCode, this.customerLookUp.EditValue.ToString(), unitCode, combinedQty, this.categoryCombo.Text, Convert.ToDecimal(this.rateEdit.EditValue));
+                    price = this.priceCalculator.GetPrice(itemCode, this.customerLookUp.EditValue.ToString(), unitCode, combinedQty, this.categoryCombo.Text, Convert.ToDecimal(this.rateEdit.EditValue));
                 }
             }
             else
             {
-                price = this.priceCalculator.rni(itemCode, this.customerLookUp.EditValue.ToString(), unitCode, combinedQty, this.categoryCombo.Text, Convert.ToDecimal(this.rateEdit.EditValue));
+                price = this.priceCalculator.GetPrice(itemCode, this.customerLookUp.EditValue.ToString(), unitCode, combinedQty, this.categoryCombo.Text, Convert.ToDecimal(this.rateEdit.EditValue));
             }
 
             price = Math.Round(price, Settings2.DecimalPlaces);
@@ -723,12 +723,12 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
             chargeType = BeepPlayer.aoys(existingRow[StringTable.GetString2(-1716554711)]);
 
             decimal lineTotal = DataValidationHelpers.CalculateNetAmount(BeepPlayer.ToDecimal2(existingRow[StringTable.GetString2(-1716760397)]), price, discount1, discount2, discount3, discount4);
-            chargeAmount = this.priceCalculator.rnj(lineTotal, chargeRate, chargeType);
+            chargeAmount = this.priceCalculator.ApplyRate(lineTotal, chargeRate, chargeType);
 
             existingRow[StringTable.GetString2(-1716738430)] = lineTotal;
             existingRow[StringTable.GetString2(-1716543027)] = chargeAmount;
 
-            decimal unitValue = this.priceCalculator.rni(itemCode, unitCode, decimal.One);
+            decimal unitValue = this.priceCalculator.ConvertToBaseUnits(itemCode, unitCode, decimal.One);
             existingRow[StringTable.GetString2(-1717063462)] = unitValue;
         }
 

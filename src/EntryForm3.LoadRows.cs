@@ -70,7 +70,7 @@ public sealed partial class EntryForm3 : XtraForm
                 ndr[StringTable.GetString2(-1716729209)] = BeepPlayer.aoys(dt.Rows[i][StringTable.GetString2(-1716729209)]);
                 ndr[StringTable.GetString2(-1716764765)] = BeepPlayer.aoys(dt.Rows[i][StringTable.GetString2(-1716764765)]);
                 ndr[StringTable.GetString2(-1716606077)] = BeepPlayer.aoys(dt.Rows[i][StringTable.GetString2(-1716606077)]);
-                ndr[StringTable.GetString2(-1716543027)] = priceCalculator.rnj(BeepPlayer.ToDecimal2(dt.Rows[i][StringTable.GetString2(-1716738430)]), BeepPlayer.ToDecimal2(dt.Rows[i][StringTable.GetString2(-1716697616)]), BeepPlayer.aoys(dt.Rows[i][StringTable.GetString2(-1716606390)]));
+                ndr[StringTable.GetString2(-1716543027)] = priceCalculator.ApplyRate(BeepPlayer.ToDecimal2(dt.Rows[i][StringTable.GetString2(-1716738430)]), BeepPlayer.ToDecimal2(dt.Rows[i][StringTable.GetString2(-1716697616)]), BeepPlayer.aoys(dt.Rows[i][StringTable.GetString2(-1716606390)]));
                 ndr[StringTable.GetString2(-1716606088)] = BeepPlayer.aoys(dt.Rows[i][StringTable.GetString2(-1716606088)]);
                 ndr[StringTable.GetString2(-1716606126)] = BeepPlayer.aoys(dt.Rows[i][StringTable.GetString2(-1716554703)]);
                 ndr[StringTable.GetString2(-1716604656)] = BeepPlayer.aoys(dt.Rows[i][StringTable.GetString2(-1716604656)]);
@@ -300,11 +300,11 @@ public sealed partial class EntryForm3 : XtraForm
             {
                 // customerLookUp.EditValue is read with ToString on every line, so repricing
                 // throws if no customer is selected while the grid has rows.
-                ttienthu = priceCalculator.rni(sBietduoc, customerLookUp.EditValue.ToString(), sNcc, slsd2, categoryCombo.Text, System.Convert.ToDecimal(rateEdit.EditValue));
+                ttienthu = priceCalculator.GetPrice(sBietduoc, customerLookUp.EditValue.ToString(), sNcc, slsd2, categoryCombo.Text, System.Convert.ToDecimal(rateEdit.EditValue));
             }
             else
             {
-                ttienthu = priceCalculator.rni(sBietduoc, customerLookUp.EditValue.ToString(), sNcc, slsd2, categoryCombo.Text, System.Convert.ToDecimal(rateEdit.EditValue), sThau);
+                ttienthu = priceCalculator.GetPrice(sBietduoc, customerLookUp.EditValue.ToString(), sNcc, slsd2, categoryCombo.Text, System.Convert.ToDecimal(rateEdit.EditValue), sThau);
             }
             // Each line's price is rounded to Settings2.DecimalPlaces before it is stored or
             // multiplied, so the line amount is built from the rounded price, not the raw one.
@@ -372,27 +372,27 @@ public sealed partial class EntryForm3 : XtraForm
                 // defaults. Each branch then feeds that rate into the same amount calculation.
                 if (calculationBasis.Equals(StringTable.GetString2(-1716777903)))
                 {
-                    ptchiphi = priceCalculator.rni(sBietduoc, out sMaction);
-                    dtchiphi = priceCalculator.rnj(tthanhtien, ptchiphi, sMaction);
+                    ptchiphi = priceCalculator.GetRate(sBietduoc, out sMaction);
+                    dtchiphi = priceCalculator.ApplyRate(tthanhtien, ptchiphi, sMaction);
                 }
                 else if (calculationBasis.Equals(StringTable.GetString2(-1716766739)))
                 {
                     ptchiphi = basePrice;
                     sMaction = fallbackText;
-                    dtchiphi = priceCalculator.rnj(tthanhtien, ptchiphi, sMaction);
+                    dtchiphi = priceCalculator.ApplyRate(tthanhtien, ptchiphi, sMaction);
                 }
                 else if (calculationBasis.Equals(StringTable.GetString2(-1716766763)))
                 {
                     string sMaThue;
-                    ptchiphi = priceCalculator.rnj(codeEdit2.Text, out sMaThue);
+                    ptchiphi = priceCalculator.GetRate(codeEdit2.Text, out sMaThue);
                     sMaction = sMaThue;
-                    dtchiphi = priceCalculator.rnj(tthanhtien, ptchiphi, sMaction);
+                    dtchiphi = priceCalculator.ApplyRate(tthanhtien, ptchiphi, sMaction);
                 }
                 else
                 {
                     ptchiphi = Settings2.MinimumAmount;
                     sMaction = Settings2.aimc;
-                    dtchiphi = priceCalculator.rnj(tthanhtien, ptchiphi, sMaction);
+                    dtchiphi = priceCalculator.ApplyRate(tthanhtien, ptchiphi, sMaction);
                 }
                 // This override runs after every calculation branch, so rows with this value
                 // always end with a zero rate and a zero amount, whichever basis was chosen.
@@ -484,7 +484,7 @@ public sealed partial class EntryForm3 : XtraForm
             {
                 recordLocker.SaveValue(sSoPhieu);
             }
-            priceCalculator.rnp(pendingReference2);
+            priceCalculator.ProcessReference(pendingReference2);
             formMode = BeepPlayer.EditMode.View;
             ApplyFormMode();
             BeepPlayer.aoye(100);
@@ -500,7 +500,7 @@ public sealed partial class EntryForm3 : XtraForm
                 return;
             }
             // In Local mode a nonzero result from this check aborts the save.
-            if (Settings2.aiok == Settings2.ConfigMode.Local && priceCalculator.rni(string.Empty, spnhap, true) != 0)
+            if (Settings2.aiok == Settings2.ConfigMode.Local && priceCalculator.ConfirmRemoval(string.Empty, spnhap, true) != 0)
             {
                 return;
             }
@@ -518,16 +518,16 @@ public sealed partial class EntryForm3 : XtraForm
                 AddStockEntries(spnhap, ref sqlInsert);
             }
 
-            priceCalculator.rnk(spnhap, defaultOwner, ref sqlInsert);
-            priceCalculator.rnn(spnhap, defaultOwner, StringTable.GetString2(-1716767659), ref sqlInsert);
-            priceCalculator.rni(currentFile, ref sqlInsert);
+            priceCalculator.RemoveEntries(spnhap, defaultOwner, ref sqlInsert);
+            priceCalculator.RemoveLink(spnhap, defaultOwner, StringTable.GetString2(-1716767659), ref sqlInsert);
+            priceCalculator.RemoveDocumentEntries(currentFile, ref sqlInsert);
             BeepPlayer.aoye(50);
             // Ledger entries are added after the earlier deletes and updates are queued, so they
             // follow them within the batch.
             AddLedgerEntries(spnhap, ref sqlInsert);
 
             string sPhieuGhi = spnhap + StringTable.GetString2(-1717566812);
-            priceCalculator.rnm(sPhieuGhi, defaultOwner, StringTable.GetString2(-1717541648), ref sqlInsert);
+            priceCalculator.RemoveLink(sPhieuGhi, defaultOwner, StringTable.GetString2(-1717541648), ref sqlInsert);
 
             BeepPlayer.aoye(60);
             // Two UPDATE statements keyed by the document id are queued one after the other, using
@@ -545,7 +545,7 @@ public sealed partial class EntryForm3 : XtraForm
             // stored reference are all handled only after that.
             if (ret == 0)
             {
-                priceCalculator.rnp(pendingReference2);
+                priceCalculator.ProcessReference(pendingReference2);
                 // Copied documents write no audit entry. For others, the user role chooses which
                 // audit action is recorded.
                 if (!isCopy)
@@ -601,7 +601,7 @@ public sealed partial class EntryForm3 : XtraForm
             // Each line is repriced here with the current customer, category and rate instead of
             // keeping a stored price; the amount is the quantity times that price, and neither is
             // rounded.
-            dDongia = priceCalculator.rni(sBd, sKhach, sNcc, dSlthem, categoryCombo.Text, dTyle);
+            dDongia = priceCalculator.GetPrice(sBd, sKhach, sNcc, dSlthem, categoryCombo.Text, dTyle);
 
             decimal thanhtien = dSlthem * dDongia;
 
@@ -653,7 +653,7 @@ public sealed partial class EntryForm3 : XtraForm
             // other than Local or Server queues nothing.
             if (Settings2.aiok == Settings2.ConfigMode.Local)
             {
-                priceCalculator.rni(BeepPlayer.aoys(dr[StringTable.GetString2(-1716732746)]), param, BeepPlayer.aoys(dr[StringTable.GetString2(-1716729135)]), ref objSQLSelect);
+                priceCalculator.RemovePosting(BeepPlayer.aoys(dr[StringTable.GetString2(-1716732746)]), param, BeepPlayer.aoys(dr[StringTable.GetString2(-1716729135)]), ref objSQLSelect);
                 priceCalculator.rni(BeepPlayer.aoys(dr[StringTable.GetString2(-1716729135)]), lineReference, BeepPlayer.aoys(dr[StringTable.GetString2(-1716729196)]), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716778572)]), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1717022916)]), BeepPlayer.aoys(dr[StringTable.GetString2(-1716776633)]), false, ref objSQLSelect);
             }
             else if (Settings2.aiok == Settings2.ConfigMode.Server)

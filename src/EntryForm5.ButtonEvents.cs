@@ -104,7 +104,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
 
         // A line of this type is refused when the calculator returns 2 for it, before any
         // confirmation is shown.
-        if (type.Equals(StringTable.GetString2(-1716736956)) && calculator.rnl(docno, ItemID, objid, this.currencyCode) == 2)
+        if (type.Equals(StringTable.GetString2(-1716736956)) && calculator.CheckLineStatus(docno, ItemID, objid, this.currencyCode) == 2)
         {
             MessageBox.Show(string.Format(StringTable.GetString2(-1717075723), ItemID), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
@@ -213,7 +213,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
             // Quantity times the unit factor gives the base quantity; for example 3 units of 12
             // give 36.
             decimal qtysatuan = qty * junit;
-            decimal hasil = calculator.rni(netcost, qtysatuan);
+            decimal hasil = calculator.CalculateUnitPrice(netcost, qtysatuan);
             CodeEntryForm barcodepurch = new CodeEntryForm(ItemID, unit, null, qtysatuan, this.currencyCode,
                 store, hasil,
                 this.calcRows);
@@ -275,7 +275,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
         }
 
         // The result is computed but not kept.
-        decimal hasil = calculator.rnk(ItemID, objid) * unitcost;
+        decimal hasil = calculator.GetUnitPrice(ItemID, objid) * unitcost;
 
     }
     private void OnSelectionChanged(System.Object as_p, DevExpress.Data.SelectionChangedEventArgs by)

@@ -120,7 +120,7 @@ public sealed partial class EntryForm5 : XtraForm
 				}
 				else if (calcMode.Equals(StringTable.GetString2(-1716766763)))
 				{
-					rate = calculator.rnj(descriptionEdit.Text, out taxCode);
+					rate = calculator.GetRate(descriptionEdit.Text, out taxCode);
 				}
 				else
 				{
@@ -159,9 +159,9 @@ public sealed partial class EntryForm5 : XtraForm
 			}
 			// The base price depends on customer, unit, quantity, type and rate. It is rounded
 			// before tax is computed, so tax is taken on the rounded value.
-			price = calculator.rni(itemCode, customerLookUp.EditValue.ToString(), unit, quantity, typeComboBox.Text, Convert.ToDecimal(rateEdit.EditValue));
+			price = calculator.GetPrice(itemCode, customerLookUp.EditValue.ToString(), unit, quantity, typeComboBox.Text, Convert.ToDecimal(rateEdit.EditValue));
 			price = Math.Round(price, Settings2.DecimalPlaces);
-			taxAmount = calculator.rnj(price, rate, taxCode);
+			taxAmount = calculator.ApplyRate(price, rate, taxCode);
 			taxAmount = Math.Round(taxAmount, Settings2.DecimalPlaces);
 			// For one price kind, the first returned amount is a net price rather than a discount.
 			// It goes to netAmountEdit and is cleared so it is not applied again as discount1.
@@ -182,7 +182,7 @@ public sealed partial class EntryForm5 : XtraForm
 				if (Settings2.GroupKey.Equals(StringTable.GetString2(-1716777903)))
 				{
 					netAmount = DataValidationHelpers.CalculateNetAmountAlt(quantity, price, discount1, discount2, discount3, discount4);
-					limitPrice = calculator.rnk(itemCode, unit, typeComboBox.Text, Convert.ToDecimal(rateEdit.EditValue));
+					limitPrice = calculator.GetBasePrice(itemCode, unit, typeComboBox.Text, Convert.ToDecimal(rateEdit.EditValue));
 					shortfallMessage = documentService.GetShortfallMessage(netAmount, limitPrice, false);
 					if (shortfallMessage != null && shortfallMessage != String.Empty)
 					{
@@ -198,7 +198,7 @@ public sealed partial class EntryForm5 : XtraForm
 				isDirty = false;
 			}
 			// Conversion factor of this unit for a quantity of one. It is stored only on new rows.
-			unitFactor = calculator.rni(itemCode, unit, decimal.One);
+			unitFactor = calculator.ConvertToBaseUnits(itemCode, unit, decimal.One);
 			lineId = String.Empty;
 			// A number of zero or less marks a row that has not been numbered yet. It gets a line
 			// id and the next row number; an already numbered row keeps both.
@@ -328,7 +328,7 @@ public sealed partial class EntryForm5 : XtraForm
 							// unit price. The restore test below compares the saved price with
 							// this net amount.
 							price = DataValidationHelpers.CalculateNetAmountAlt(quantity, price, discount1, discount2, discount3, discount4);
-							limitPrice = calculator.rnk(itemCode, unit, typeComboBox.Text, Convert.ToDecimal(rateEdit.EditValue));
+							limitPrice = calculator.GetBasePrice(itemCode, unit, typeComboBox.Text, Convert.ToDecimal(rateEdit.EditValue));
 							unitMessage = documentService.GetShortfallMessage(price, limitPrice, true);
 							if (unitMessage != null && unitMessage != String.Empty)
 							{
@@ -389,7 +389,7 @@ public sealed partial class EntryForm5 : XtraForm
 				taxCode = Convert.ToString(gridView.GetRowCellValue(e.RowHandle, gridView.Columns[StringTable.GetString2(-1716554711)]));
 				if (rowKind.Equals(StringTable.GetString2(-1716736228)))
 				{
-					price = calculator.rni(itemCode, customerLookUp.EditValue.ToString(), unit, quantity, typeComboBox.Text, Convert.ToDecimal(rateEdit.EditValue));
+					price = calculator.GetPrice(itemCode, customerLookUp.EditValue.ToString(), unit, quantity, typeComboBox.Text, Convert.ToDecimal(rateEdit.EditValue));
 				}
 				price = Math.Round(price, Settings2.DecimalPlaces);
 				// The subtotal is computed from the rounded price and written before tax, because
@@ -404,7 +404,7 @@ public sealed partial class EntryForm5 : XtraForm
 				// The rate is read back from the row, not recomputed, so a rate entered earlier by
 				// hand still applies.
 				rate = Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, gridView.Columns[StringTable.GetString2(-1716697616)]));
-				taxAmount = calculator.rnj(subtotal, rate, taxCode);
+				taxAmount = calculator.ApplyRate(subtotal, rate, taxCode);
 				gridView.SetRowCellValue(e.RowHandle, gridView.Columns[StringTable.GetString2(-1716543027)], taxAmount);
 			}
 			catch
@@ -445,7 +445,7 @@ public sealed partial class EntryForm5 : XtraForm
 						// price is overwritten with the net amount only for the check. Tax below
 						// uses the subtotal already computed, or the one rebuilt on restore.
 						price = DataValidationHelpers.CalculateNetAmountAlt(quantity, price, discount1, discount2, discount3, discount4);
-						limitPrice = calculator.rnk(itemCode, unit, typeComboBox.Text, Convert.ToDecimal(rateEdit.EditValue));
+						limitPrice = calculator.GetBasePrice(itemCode, unit, typeComboBox.Text, Convert.ToDecimal(rateEdit.EditValue));
 						priceMessage = documentService.GetShortfallMessage(price, limitPrice, true);
 						if (priceMessage != null && priceMessage != String.Empty)
 						{
@@ -474,7 +474,7 @@ public sealed partial class EntryForm5 : XtraForm
 					gridView.SetRowCellValue(e.RowHandle, gridView.Columns[StringTable.GetString2(-1716737392)], StringTable.GetString2(-1716734730));
 				}
 				rate = Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, gridView.Columns[StringTable.GetString2(-1716697616)]));
-				taxAmount = calculator.rnj(subtotal, rate, taxCode);
+				taxAmount = calculator.ApplyRate(subtotal, rate, taxCode);
 				gridView.SetRowCellValue(e.RowHandle, gridView.Columns[StringTable.GetString2(-1716543027)], taxAmount);
 			}
 			catch
@@ -509,7 +509,7 @@ public sealed partial class EntryForm5 : XtraForm
 						{
 						}
 						price = DataValidationHelpers.CalculateNetAmountAlt(quantity, price, discount1, discount2, discount3, discount4);
-						limitPrice = calculator.rnk(itemCode, unit, typeComboBox.Text, Convert.ToDecimal(rateEdit.EditValue));
+						limitPrice = calculator.GetBasePrice(itemCode, unit, typeComboBox.Text, Convert.ToDecimal(rateEdit.EditValue));
 						discountMessage = documentService.GetShortfallMessage(price, limitPrice, true);
 						if (discountMessage != null && discountMessage != String.Empty)
 						{
@@ -538,7 +538,7 @@ public sealed partial class EntryForm5 : XtraForm
 					gridView.SetRowCellValue(e.RowHandle, gridView.Columns[StringTable.GetString2(-1716737392)], StringTable.GetString2(-1716734730));
 				}
 				rate = Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, gridView.Columns[StringTable.GetString2(-1716697616)]));
-				taxAmount = calculator.rnj(subtotal, rate, taxCode);
+				taxAmount = calculator.ApplyRate(subtotal, rate, taxCode);
 				gridView.SetRowCellValue(e.RowHandle, gridView.Columns[StringTable.GetString2(-1716543027)], taxAmount);
 			}
 			catch
@@ -555,7 +555,7 @@ public sealed partial class EntryForm5 : XtraForm
 				description = gridView.GetRowCellValue(e.RowHandle, gridView.Columns[StringTable.GetString2(-1716776633)]).ToString();
 				taxCode = Convert.ToString(gridView.GetRowCellValue(e.RowHandle, gridView.Columns[StringTable.GetString2(-1716554711)]));
 				rate = Math.Abs(Convert.ToDecimal(newValue));
-				taxAmount = calculator.rnj(subtotal, rate, taxCode);
+				taxAmount = calculator.ApplyRate(subtotal, rate, taxCode);
 				gridView.SetRowCellValue(e.RowHandle, gridView.Columns[StringTable.GetString2(-1716543027)], taxAmount);
 				if (! rowState.Equals(StringTable.GetString2(-1716734726)))
 				{

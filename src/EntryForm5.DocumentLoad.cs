@@ -247,7 +247,7 @@ public sealed partial class EntryForm5
                 newRow[StringTable.GetString2(-1716606077)] = BeepPlayer.aoys(table.Rows[index][StringTable.GetString2(-1716606077)]);
                 // The stored discount is recomputed from line amount, rate and rate type rather
                 // than read back, so it matches the calculator's current rounding.
-                newRow[StringTable.GetString2(-1716543027)] = this.calculator.rnj(BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716738430)]), BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716697616)]), BeepPlayer.aoys(table.Rows[index][StringTable.GetString2(-1716606390)]));
+                newRow[StringTable.GetString2(-1716543027)] = this.calculator.ApplyRate(BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716738430)]), BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716697616)]), BeepPlayer.aoys(table.Rows[index][StringTable.GetString2(-1716606390)]));
                 newRow[StringTable.GetString2(-1717063462)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1717063462)]);
                 newRow[StringTable.GetString2(-1716553971)] = BeepPlayer.aiox(table.Rows[index][StringTable.GetString2(-1716553971)]);
                 newRow[StringTable.GetString2(-1716605652)] = BeepPlayer.aoys(table.Rows[index][StringTable.GetString2(-1716605652)]);
@@ -468,7 +468,7 @@ public sealed partial class EntryForm5
                 // Throws if customerLookUp.EditValue is null or rateEdit holds a value that cannot
                 // convert to decimal.
                 price =
-                this.calculator.rni(itemCode, this.customerLookUp.EditValue.ToString(), unitCode,
+                this.calculator.GetPrice(itemCode, this.customerLookUp.EditValue.ToString(), unitCode,
                                                             quantity, this.typeComboBox.Text,
                                                             Convert.ToDecimal(
                                                                 this.rateEdit.EditValue));
@@ -476,7 +476,7 @@ public sealed partial class EntryForm5
             else
             {
                 price =
-                this.calculator.rni(itemCode, this.customerLookUp.EditValue.ToString(), unitCode,
+                this.calculator.GetPrice(itemCode, this.customerLookUp.EditValue.ToString(), unitCode,
                                                             quantity, this.typeComboBox.Text,
                                                             Convert.ToDecimal(
                                                                 this.rateEdit.EditValue), priceGroup);
@@ -550,27 +550,27 @@ public sealed partial class EntryForm5
                 // configured minimum.
                 if (this.calcMode.Equals(StringTable.GetString2(-1716777903)))
                 {
-                    rate = this.calculator.rni(itemCode, out rateType);
-                    discount = this.calculator.rnj(lineAmount, rate, rateType);
+                    rate = this.calculator.GetRate(itemCode, out rateType);
+                    discount = this.calculator.ApplyRate(lineAmount, rate, rateType);
                 }
                 else if (this.calcMode.Equals(StringTable.GetString2(-1716766739)))
                 {
                     rate = this.defaultRate;
                     rateType = this.filterKey;
-                    discount = this.calculator.rnj(lineAmount, rate, rateType);
+                    discount = this.calculator.ApplyRate(lineAmount, rate, rateType);
                 }
                 else if (this.calcMode.Equals(StringTable.GetString2(-1716766763)))
                 {
                     string descriptionRateType;
-                    rate = this.calculator.rnj(this.descriptionEdit.Text, out descriptionRateType);
+                    rate = this.calculator.GetRate(this.descriptionEdit.Text, out descriptionRateType);
                     rateType = descriptionRateType;
-                    discount = this.calculator.rnj(lineAmount, rate, rateType);
+                    discount = this.calculator.ApplyRate(lineAmount, rate, rateType);
                 }
                 else
                 {
                     rate = Settings2.MinimumAmount;
                     rateType = Settings2.aimc;
-                    discount = this.calculator.rnj(lineAmount, rate, rateType);
+                    discount = this.calculator.ApplyRate(lineAmount, rate, rateType);
                 }
 
                 row[StringTable.GetString2(-1716697616)] = rate;

@@ -28,14 +28,14 @@ public sealed partial class EntryForm5
         // In Basic mode a non-zero result from this check blocks saving, and no message is shown
         // here.
         if (Settings2.aiok == Settings2.ConfigMode.Basic &&
-            this.calculator.rnj(string.Empty, number, this.currencyCode, string.Empty) != 0)
+            this.calculator.CheckUsage(string.Empty, number, this.currencyCode, string.Empty) != 0)
         {
             return;
         }
 
         // A result of 2 stops the save. The information message appears only when confirm is true.
         if (this.documentNumber.Trim().ToUpper() != StringTable.GetString2(-1716760269) &&
-            this.calculator.aoed(number, this.currencyCode) == 2)
+            this.calculator.GetDocumentStatus(number, this.currencyCode) == 2)
         {
             if (confirm)
             {
@@ -97,18 +97,18 @@ public sealed partial class EntryForm5
                 this.PostAccountEntries(number, ref query);
             }
 
-            this.calculator.rnk(number, this.currencyCode, ref query);
+            this.calculator.RemoveEntries(number, this.currencyCode, ref query);
 
             foreach (DataRow row in ((DataTable) this.entryGrid.DataSource).Rows)
             {
                 if (BeepPlayer.aoys(row[StringTable.GetString2(-1716757834)]).Equals(StringTable.GetString2(-1716736228)))
                 {
-                    this.calculator.rnr(number, BeepPlayer.aoys(row[StringTable.GetString2(-1716777419)]), this.currencyCode,
+                    this.calculator.DeleteOutgoingStock(number, BeepPlayer.aoys(row[StringTable.GetString2(-1716777419)]), this.currencyCode,
                                    StringTable.GetString2(-1716767659), ref query);
                 }
             }
 
-            this.calculator.rnj(number, this.currencyCode, ref query);
+            this.calculator.RemoveDocumentEntries(number, this.currencyCode, ref query);
             BeepPlayer.aoye(50);
             if (!this.PostDocumentLines(number, ref query))
             {
@@ -116,12 +116,12 @@ public sealed partial class EntryForm5
             }
             // The reference is the document number with a fixed suffix appended.
             string reference = number + StringTable.GetString2(-1717566812);
-            this.calculator.rnm(reference, this.currencyCode, StringTable.GetString2(-1717525184), ref query);
+            this.calculator.RemoveLink(reference, this.currencyCode, StringTable.GetString2(-1717525184), ref query);
             BeepPlayer.aoye(60);
 
             if (Settings2.aiok == Settings2.ConfigMode.Basic)
             {
-                this.calculator.rni(string.Empty, number, this.currencyCode,
+                this.calculator.RemovePosting(string.Empty, number, this.currencyCode,
                                PriceCalculator2.PostingKind.Posted, ref query);
             }
 
@@ -209,7 +209,7 @@ public sealed partial class EntryForm5
                     // Net = line amount minus the calculator's discount on it. For example, 100
                     // with a 10 discount gives 90.
                     decimal netAmount = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729315)]) -
-                                      this.calculator.rni(
+                                      this.calculator.ApplyRate(
                                           BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729315)]),
                                           BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716553826)]),
                                           BeepPlayer.aoys(row[StringTable.GetString2(-1716606390)]));
@@ -226,7 +226,7 @@ public sealed partial class EntryForm5
             {
                 if (Settings2.aiok == Settings2.ConfigMode.Basic)
                 {
-                    this.calculator.rni(BeepPlayer.aoys(row[StringTable.GetString2(-1716732746)]), documentId,
+                    this.calculator.RemovePosting(BeepPlayer.aoys(row[StringTable.GetString2(-1716732746)]), documentId,
                                    BeepPlayer.aoys(row[StringTable.GetString2(-1716729135)]), ref query);
                     this.calculator.rni(BeepPlayer.aoys(row[StringTable.GetString2(-1716729135)]), this.previousKey,
                                    BeepPlayer.aoys(row[StringTable.GetString2(-1716729196)]),

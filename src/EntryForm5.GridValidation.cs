@@ -59,9 +59,9 @@ public sealed partial class EntryForm5 : XtraForm {
             optionPicker.SetSelectedValue(sOption);
             if(optionPicker.ShowAndGetResult() == 0) {
                 if(optionPicker.GetSelectedValue().Equals(string.Empty)) {
-                    dPrice = calculator.rni(sItemCode, customerLookUp.EditValue.ToString(), sUnit, dQuantity, typeComboBox.Text, Convert.ToDecimal(rateEdit.EditValue));
+                    dPrice = calculator.GetPrice(sItemCode, customerLookUp.EditValue.ToString(), sUnit, dQuantity, typeComboBox.Text, Convert.ToDecimal(rateEdit.EditValue));
                 } else {
-                    dPrice = calculator.rni(sItemCode, customerLookUp.EditValue.ToString(), sUnit, dQuantity, typeComboBox.Text, Convert.ToDecimal(rateEdit.EditValue), optionPicker.GetSelectedValue());
+                    dPrice = calculator.GetPrice(sItemCode, customerLookUp.EditValue.ToString(), sUnit, dQuantity, typeComboBox.Text, Convert.ToDecimal(rateEdit.EditValue), optionPicker.GetSelectedValue());
                 }
                 gridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716606088), optionPicker.GetSelectedValue());
             }
@@ -82,7 +82,7 @@ public sealed partial class EntryForm5 : XtraForm {
                 dQuantity = Math.Floor(dQuantity);
                 if(isAddingRow) {
                     Decimal dLineTotal = dUnitPrice * dQuantity;
-                    Decimal dSetAmount = calculator.rni(dPrice, dLineTotal);
+                    Decimal dSetAmount = calculator.CalculateUnitPrice(dPrice, dLineTotal);
                     CodeEntryForm codeEntry = new CodeEntryForm(sItemCode, sLineKey, null, dLineTotal, currencyCode, sBatch, dSetAmount, calcRows);
                     codeEntry.ShowDialog();
                 }
@@ -147,12 +147,12 @@ public sealed partial class EntryForm5 : XtraForm {
             sUnit = e.Value.ToString();
             if(sEntryType.Equals(StringTable.GetString2(-1716736228))) {
                 if(sOption.Equals(String.Empty)) {
-                    dPrice = calculator.rni(sItemCode, customerLookUp.EditValue.ToString(), sUnit, dQuantity, typeComboBox.Text, Convert.ToDecimal(rateEdit.EditValue));
+                    dPrice = calculator.GetPrice(sItemCode, customerLookUp.EditValue.ToString(), sUnit, dQuantity, typeComboBox.Text, Convert.ToDecimal(rateEdit.EditValue));
                 } else {
-                    dPrice = calculator.rni(sItemCode, customerLookUp.EditValue.ToString(), sUnit, dQuantity, typeComboBox.Text, Convert.ToDecimal(rateEdit.EditValue), sOption);
+                    dPrice = calculator.GetPrice(sItemCode, customerLookUp.EditValue.ToString(), sUnit, dQuantity, typeComboBox.Text, Convert.ToDecimal(rateEdit.EditValue), sOption);
                 }
             } else if(sEntryType.Equals(StringTable.GetString2(-1716736956))) {
-                dPrice = calculator.rnk(sItemCode, sUnit, typeComboBox.Text, Convert.ToDecimal(rateEdit.EditValue));
+                dPrice = calculator.GetBasePrice(sItemCode, sUnit, typeComboBox.Text, Convert.ToDecimal(rateEdit.EditValue));
             }
 
             // For entry types other than the two checked above, dPrice stays 0 and a zero price is
@@ -163,12 +163,12 @@ public sealed partial class EntryForm5 : XtraForm {
             Decimal dAmount = Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716738430)));
             Decimal dFactor = Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716697616)));
             String sRestrictCode = Convert.ToString(gridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716554711)));
-            Decimal dTotalQty = calculator.rnj(dAmount, dFactor, sRestrictCode);
+            Decimal dTotalQty = calculator.ApplyRate(dAmount, dFactor, sRestrictCode);
             gridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716543027), dTotalQty);
 
             // The unit price is priced at a quantity of one and stored separately from the line
             // price.
-            Decimal dUnitPrice = calculator.rni(sItemCode, sUnit, decimal.One);
+            Decimal dUnitPrice = calculator.ConvertToBaseUnits(sItemCode, sUnit, decimal.One);
             gridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1717063462), dUnitPrice);
         }
 
@@ -310,7 +310,7 @@ public sealed partial class EntryForm5 : XtraForm {
                 // For this entry type the item is checked with a quantity of one before it is
                 // accepted into the cell.
                 if(sEntryType.Equals(StringTable.GetString2(-1716736228))
-                    && !calculator.rni(detailTotals.GetName(), decimal.One, detailTotals.GetCategory(), paymentTypeCombo.Text, detailTotals.GetDescription(), editMode, dRate)) {
+                    && !calculator.CheckStock(detailTotals.GetName(), decimal.One, detailTotals.GetCategory(), paymentTypeCombo.Text, detailTotals.GetDescription(), editMode, dRate)) {
                     SendKeys.Send(StringTable.GetString2(-1716734152));
                     e.Valid = false;
                     return;
@@ -333,7 +333,7 @@ public sealed partial class EntryForm5 : XtraForm {
             // For this entry type a changed quantity is checked with the same rule as the item
             // code, now using the typed quantity.
             if(e.Value != null && sEntryType.Equals(StringTable.GetString2(-1716736228))
-                && !calculator.rni(detailTotals.GetName(), Convert.ToDecimal(e.Value), detailTotals.GetCategory(), paymentTypeCombo.Text, detailTotals.GetDescription(), editMode, dRate)) {
+                && !calculator.CheckStock(detailTotals.GetName(), Convert.ToDecimal(e.Value), detailTotals.GetCategory(), paymentTypeCombo.Text, detailTotals.GetDescription(), editMode, dRate)) {
                 SendKeys.Send(StringTable.GetString2(-1716734152));
                 e.Valid = false;
                 return;

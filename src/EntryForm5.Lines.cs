@@ -337,16 +337,16 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
                     bigDiscountPercent = 0;
                     smallDiscountAmount = 0;
                     staffDiscountPercent = 0;
-                    calculator.rni(itemCode, unitCode, out detail1, out detail2, out detail3, out detail4);
+                    calculator.GetItemInfo(itemCode, unitCode, out detail1, out detail2, out detail3, out detail4);
                     // Rows with a price group are quoted within that group. Rows without one use
                     // the general price for the customer.
                     if (priceGroup.Equals(string.Empty))
                     {
-                        price = calculator.rni(itemCode, customerLookUp.EditValue.ToString(), unitCode, quantity, typeComboBox.Text, System.Convert.ToDecimal(rateEdit.EditValue));
+                        price = calculator.GetPrice(itemCode, customerLookUp.EditValue.ToString(), unitCode, quantity, typeComboBox.Text, System.Convert.ToDecimal(rateEdit.EditValue));
                     }
                     else
                     {
-                        price = calculator.rni(itemCode, customerLookUp.EditValue.ToString(), unitCode, quantity, typeComboBox.Text, System.Convert.ToDecimal(rateEdit.EditValue), priceGroup);
+                        price = calculator.GetPrice(itemCode, customerLookUp.EditValue.ToString(), unitCode, quantity, typeComboBox.Text, System.Convert.ToDecimal(rateEdit.EditValue), priceGroup);
                     }
                     // Prices are rounded to the configured number of places before any amount is
                     // worked out. Math.Round rounds half to even, so with 2 places 2.345 becomes
@@ -381,14 +381,14 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
                     quantity = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]);
                     price = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]);
                     priceGroup = BeepPlayer.aoys(row[StringTable.GetString2(-1716606088)]);
-                    calculator.rni(itemCode, unitCode, out detail1, out detail2, out detail3, out detail4);
+                    calculator.GetItemInfo(itemCode, unitCode, out detail1, out detail2, out detail3, out detail4);
                     if (priceGroup.Equals(string.Empty))
                     {
-                        price = calculator.rni(itemCode, customerLookUp.EditValue.ToString(), unitCode, quantity, typeComboBox.Text, System.Convert.ToDecimal(rateEdit.EditValue));
+                        price = calculator.GetPrice(itemCode, customerLookUp.EditValue.ToString(), unitCode, quantity, typeComboBox.Text, System.Convert.ToDecimal(rateEdit.EditValue));
                     }
                     else
                     {
-                        price = calculator.rni(itemCode, customerLookUp.EditValue.ToString(), unitCode, quantity, typeComboBox.Text, System.Convert.ToDecimal(rateEdit.EditValue), priceGroup);
+                        price = calculator.GetPrice(itemCode, customerLookUp.EditValue.ToString(), unitCode, quantity, typeComboBox.Text, System.Convert.ToDecimal(rateEdit.EditValue), priceGroup);
                     }
                     price = Math.Round(price, Settings2.DecimalPlaces);
                     // Unlike the first branch, here the amounts are looked up for each item before
@@ -627,7 +627,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
                 adjustment = dialog.anse();
                 // The result is computed from the row's current amount, the new adjustment and the
                 // note. The adjustment is written to two columns so that they stay equal.
-                result = calculator.rnj(amount, adjustment, discountNote);
+                result = calculator.ApplyRate(amount, adjustment, discountNote);
                 gridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716554711), discountNote);
                 gridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716697616), adjustment);
                 gridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1717063480), adjustment);
@@ -740,7 +740,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
                 // This keeps two lines added in the same tick distinct.
                 lineKey = StringTable.GetString2(-1716780676) + descriptionEdit.Text + StringTable.GetString2(-1716780676) + DateTime.Now.Ticks.ToString() + StringTable.GetString2(-1716780676) + lineItemCursor.ToString();
 
-                price = calculator.rni(itemCode);
+                price = calculator.GetPrice(itemCode);
                 price = Math.Round(price, Settings2.DecimalPlaces);
 
                 newRow = table.NewRow();
@@ -784,7 +784,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
                 quantity = BeepPlayer.ToDecimal2(existingRow[StringTable.GetString2(-1716760397)]) + quantity;
                 existingRow[StringTable.GetString2(-1716760397)] = quantity;
 
-                price = calculator.rni(itemCode, customerLookUp.EditValue.ToString(), unitCode, BeepPlayer.ToDecimal2(existingRow[StringTable.GetString2(-1716760397)]), typeComboBox.Text, System.Convert.ToDecimal(rateEdit.EditValue));
+                price = calculator.GetPrice(itemCode, customerLookUp.EditValue.ToString(), unitCode, BeepPlayer.ToDecimal2(existingRow[StringTable.GetString2(-1716760397)]), typeComboBox.Text, System.Convert.ToDecimal(rateEdit.EditValue));
                 price = Math.Round(price, Settings2.DecimalPlaces);
                 // The repriced line is sent out with the price formatted to the configured number
                 // of decimal places.

@@ -101,7 +101,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
 				unitCode = BeepPlayer.aoys(row[StringTable.GetString2(-1716729448)]);
 				// The factor converts the entered unit into base units. For example, a quantity of
 				// 3 with a factor of 12 expects 36 detail rows.
-				factor = calculator.rni(itemCode, unitCode, 1m);
+				factor = calculator.ConvertToBaseUnits(itemCode, unitCode, 1m);
 				// Convert.ToInt32 rounds a fractional factor to the nearest integer, with halves
 				// going to even, so 2.5 becomes 2 before the multiply.
 				expected *= System.Convert.ToInt32(factor);
@@ -128,7 +128,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
 					itemCode = BeepPlayer.aoys(row[StringTable.GetString2(-1716729436)]);
 					unitCode = BeepPlayer.aoys(row[StringTable.GetString2(-1716729448)]);
 					actual = CountCalcRowsByName(BeepPlayer.aoys(row[StringTable.GetString2(-1716777419)]));
-					factor = calculator.rni(itemCode, unitCode, 1m);
+					factor = calculator.ConvertToBaseUnits(itemCode, unitCode, 1m);
 					expected *= System.Convert.ToInt32(factor);
 					if (expected != actual)
 					{
@@ -251,7 +251,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
 		{
 			accountCode = BeepPlayer.aoys(row[StringTable.GetString2(-1717147871)]);
 			string name = BeepPlayer.aoys(row[StringTable.GetString2(-1716777419)]);
-			calculator.rni(accountCode + StringTable.GetString2(-1716780676) + name, BeepPlayer.aoys(row[StringTable.GetString2(-1716777434)]), BeepPlayer.aoys(row[StringTable.GetString2(-1716729436)]), ref query);
+			calculator.RemovePosting(accountCode + StringTable.GetString2(-1716780676) + name, BeepPlayer.aoys(row[StringTable.GetString2(-1716777434)]), BeepPlayer.aoys(row[StringTable.GetString2(-1716729436)]), ref query);
 		}
 	}
 
@@ -280,7 +280,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
 				{
 					code = BeepPlayer.aoys(row[StringTable.GetString2(-1717147871)]);
 					string name = BeepPlayer.aoys(row[StringTable.GetString2(-1716777419)]);
-					calculator.rnk(code + StringTable.GetString2(-1716780676) + name, BeepPlayer.aoys(row[StringTable.GetString2(-1716777434)]), BeepPlayer.aoys(row[StringTable.GetString2(-1716729436)]), ref query);
+					calculator.RemovePosting(code + StringTable.GetString2(-1716780676) + name, BeepPlayer.aoys(row[StringTable.GetString2(-1716777434)]), BeepPlayer.aoys(row[StringTable.GetString2(-1716729436)]), ref query);
 				}
 			}
 		}
@@ -329,7 +329,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
 			{
 				if (BeepPlayer.aoys(row[StringTable.GetString2(-1716757834)]).Equals(StringTable.GetString2(-1716736228)))
 				{
-					calculator.rnr(docNo, BeepPlayer.aoys(row[StringTable.GetString2(-1716777419)]), currencyCode, StringTable.GetString2(-1716767659), ref query);
+					calculator.DeleteOutgoingStock(docNo, BeepPlayer.aoys(row[StringTable.GetString2(-1716777419)]), currencyCode, StringTable.GetString2(-1716767659), ref query);
 				}
 			}
 		}
@@ -401,7 +401,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
 					// A result of -1 means the stored code is absent from the current rows.
 					if (BeepPlayer.aioy(calcRows, StringTable.GetString2(-1717147871), code) == -1)
 					{
-						calculator.rnn(code, BeepPlayer.aoys(row[StringTable.GetString2(-1716729436)]), BeepPlayer.aoys(row[StringTable.GetString2(-1716777419)]), currencyCode, ref query);
+						calculator.DeleteStockLine(code, BeepPlayer.aoys(row[StringTable.GetString2(-1716729436)]), BeepPlayer.aoys(row[StringTable.GetString2(-1716777419)]), currencyCode, ref query);
 					}
 				}
 			}
@@ -583,7 +583,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
 			// rounded amount.
 			if ((entryKind.Equals(StringTable.GetString2(-1716753187))) || (entryKind.Equals(StringTable.GetString2(-1716777189))))
 			{
-				computed = calculator.rnj(docNo, typeComboBox.Text, System.Convert.ToDecimal(rateEdit.EditValue), account, entryKind, ref query);
+				computed = calculator.ComputeOutstanding(docNo, typeComboBox.Text, System.Convert.ToDecimal(rateEdit.EditValue), account, entryKind, ref query);
 				if (computed > 0m)
 				{
 					if ((Settings2.aima) && (entryKind.Equals(StringTable.GetString2(-1716777189))))

@@ -500,11 +500,11 @@ public sealed class ImportForm3 : DevExpress.XtraEditors.XtraForm
         // to every lot entry.
         MM_Usuario = pNombre;
 
-        MM_Numero = Objeto_Registrar_Movimientos.rnn(pCodigo);
-        Inv_Costo = Objeto_Registrar_Movimientos.rnk(pCodigo, MM_Numero, Settings2.aigu, decimal.One);
+        MM_Numero = Objeto_Registrar_Movimientos.GetDefaultUnit(pCodigo);
+        Inv_Costo = Objeto_Registrar_Movimientos.GetBasePrice(pCodigo, MM_Numero, Settings2.aigu, decimal.One);
 
-        MM_Tipo = Objeto_Registrar_Movimientos.rnj(pCodigo);
-        sTipo = Objeto_Registrar_Movimientos.rnk(pCodigo);
+        MM_Tipo = Objeto_Registrar_Movimientos.GetPriceMode(pCodigo);
+        sTipo = Objeto_Registrar_Movimientos.GetPriceMode(pCodigo);
         sFecha = gsFecha();
         sDateTime = DateTime.Now;
         // The equality check comes before the type checks, so unchanged products are always logged
@@ -726,7 +726,7 @@ public sealed class ImportForm3 : DevExpress.XtraEditors.XtraForm
                 // Only these two origins compute an outgoing quantity from the movement.
                 if (pOrigen.Equals(StringTable.GetString2(-1716753187)) || pOrigen.Equals(StringTable.GetString2(-1716777189)))
                 {
-                    Salida = Objeto_Registrar_Movimientos.rnm(Primary, StringTable.GetString2(-1716778105), decimal.One, Codigo, pOrigen, ref pRegistro);
+                    Salida = Objeto_Registrar_Movimientos.ComputeOutstanding(Primary, StringTable.GetString2(-1716778105), decimal.One, Codigo, pOrigen, ref pRegistro);
                     if (Salida > decimal.Zero)
                     {
                         if (Settings2.aima && pOrigen.Equals(StringTable.GetString2(-1716777189)))

@@ -514,9 +514,9 @@ public sealed partial class InvoiceEditForm : XtraForm
 			decimal quantity = Convert.ToDecimal(detailView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716738430)));
 			decimal discount = Convert.ToDecimal(detailView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716697616)));
 			string discountType = Convert.ToString(detailView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716554711)));
-			decimal discountAmount = calculator.rnj(quantity, discount, discountType);
+			decimal discountAmount = calculator.ApplyRate(quantity, discount, discountType);
 			detailView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716543027), discountAmount);
-			decimal conversion = calculator.rni(itemCode, newUnit, decimal.One);
+			decimal conversion = calculator.ConvertToBaseUnits(itemCode, newUnit, decimal.One);
 			detailView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1717063462), conversion);
 		}
 	}
@@ -709,7 +709,7 @@ public sealed partial class InvoiceEditForm : XtraForm
 			amountEdit.Enabled = true;
 			if (costMethod.Equals(StringTable.GetString2(-1716766763)))
 			{
-				amountEdit.EditValue = calculator.rnj(nameEdit.Text, out defaultUnit);
+				amountEdit.EditValue = calculator.GetRate(nameEdit.Text, out defaultUnit);
 			}
 			else
 			{
@@ -893,7 +893,7 @@ public sealed partial class InvoiceEditForm : XtraForm
 			{
 				discountType = dialog.jih();
 				discount = dialog.anse();
-				decimal discountAmount = calculator.rnj(quantity, discount, discountType);
+				decimal discountAmount = calculator.ApplyRate(quantity, discount, discountType);
 				detailView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716554711), discountType);
 				detailView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716697616), discount);
 				// The chosen discount is written to both discount columns, so the two stay equal.

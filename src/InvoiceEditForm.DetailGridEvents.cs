@@ -122,9 +122,9 @@ public sealed partial class InvoiceEditForm : XtraForm
             precioEspecial = Math.Round(precioEspecial, Settings2.DecimalPlaces);
             // Tax is based on the shown price times the quantity: the special price when it is
             // nonzero, otherwise the normal price.
-            impuesto = calculator.rnj((precioEspecial != decimal.Zero ? precioEspecial : precio) * cantidad, igv, exento);
+            impuesto = calculator.ApplyRate((precioEspecial != decimal.Zero ? precioEspecial : precio) * cantidad, igv, exento);
             impuesto = Math.Round(impuesto, Settings2.DecimalPlaces);
-            factor = calculator.rni(codigoArticulo, unidad, decimal.One);
+            factor = calculator.ConvertToBaseUnits(codigoArticulo, unidad, decimal.One);
             claveLinea = string.Empty;
 
             // A line number of zero or less marks a line that has not been numbered yet. It gets a
@@ -251,7 +251,7 @@ public sealed partial class InvoiceEditForm : XtraForm
 
                 // Tax is recomputed from the new subtotal using the rate and exempt flag already
                 // stored on the row.
-                impuesto = calculator.rnj(subtotal, igv, exento);
+                impuesto = calculator.ApplyRate(subtotal, igv, exento);
                 detailView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716543027), impuesto);
             }
             catch (Exception)
@@ -278,7 +278,7 @@ public sealed partial class InvoiceEditForm : XtraForm
                 exento = Convert.ToString(detailView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716554711)));
                 igv = Convert.ToDecimal(detailView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716697616)));
 
-                impuesto = calculator.rnj(subtotal, igv, exento);
+                impuesto = calculator.ApplyRate(subtotal, igv, exento);
                 detailView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716543027), impuesto);
             }
             catch (Exception)
@@ -310,7 +310,7 @@ public sealed partial class InvoiceEditForm : XtraForm
                 exento = Convert.ToString(detailView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716554711)));
                 igv = Convert.ToDecimal(detailView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716697616)));
 
-                impuesto = calculator.rnj(subtotal, igv, exento);
+                impuesto = calculator.ApplyRate(subtotal, igv, exento);
                 detailView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716543027), impuesto);
             }
             catch (Exception)
@@ -327,7 +327,7 @@ public sealed partial class InvoiceEditForm : XtraForm
                 igv = Math.Abs(Convert.ToDecimal(valor));
                 exento = Convert.ToString(detailView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716554711)));
 
-                impuesto = calculator.rnj(subtotal, igv, exento);
+                impuesto = calculator.ApplyRate(subtotal, igv, exento);
                 detailView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716543027), impuesto);
 
                 if (!estado.Equals(StringTable.GetString2(-1716734726)))

@@ -74,7 +74,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
 
             // The price depends on the status text and the amount editor, so this loop has to run
             // again whenever either one changes.
-            price = calculator.rnk(itemCode, unitCode, statusCombo.Text, Convert.ToDecimal(amountEdit2.EditValue));
+            price = calculator.GetBasePrice(itemCode, unitCode, statusCombo.Text, Convert.ToDecimal(amountEdit2.EditValue));
 
             // Rounding the price before it is stored and multiplied means the line amount is built
             // from the rounded price, so displayed price times quantity stays consistent with the
@@ -154,32 +154,32 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
                 {
                     if (costMethod.Equals(StringTable.GetString2(-1716777903)))
                     {
-                        costRate = calculator.rni(itemCode, out unitText);
-                        costAmount = calculator.rnj(lineAmount, costRate, unitText);
+                        costRate = calculator.GetRate(itemCode, out unitText);
+                        costAmount = calculator.ApplyRate(lineAmount, costRate, unitText);
                     }
                     else if (costMethod.Equals(StringTable.GetString2(-1716766739)))
                     {
                         costRate = defaultAmount;
                         unitText = defaultUnit;
-                        costAmount = calculator.rnj(lineAmount, costRate, unitText);
+                        costAmount = calculator.ApplyRate(lineAmount, costRate, unitText);
                     }
                     else if (costMethod.Equals(StringTable.GetString2(-1716766763)))
                     {
-                        costRate = calculator.rnj(nameEdit.Text, out resolvedUnit);
+                        costRate = calculator.GetRate(nameEdit.Text, out resolvedUnit);
                         unitText = resolvedUnit;
-                        costAmount = calculator.rnj(lineAmount, costRate, unitText);
+                        costAmount = calculator.ApplyRate(lineAmount, costRate, unitText);
                     }
                     else
                     {
                         costRate = Settings2.MinimumAmount;
                         unitText = Settings2.aimc;
-                        costAmount = calculator.rnj(lineAmount, costRate, unitText);
+                        costAmount = calculator.ApplyRate(lineAmount, costRate, unitText);
                     }
                 }
                 else
                 {
-                    costRate = calculator.rnj(itemCode, sourceCode, out unitText);
-                    costAmount = calculator.rnj(lineAmount, costRate, unitText);
+                    costRate = calculator.GetLineRate(itemCode, sourceCode, out unitText);
+                    costAmount = calculator.ApplyRate(lineAmount, costRate, unitText);
                 }
 
                 // The cost rate, cost amount and unit are written together, so a row never ends up
@@ -293,8 +293,8 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
                 ExportRowsToBatch(recordKey, ref batch);
             }
 
-            calculator.rnk(recordKey, companyCode, ref batch);
-            calculator.rnn(recordKey, companyCode, StringTable.GetString2(-1716767659), ref batch );
+            calculator.RemoveEntries(recordKey, companyCode, ref batch);
+            calculator.RemoveLink(recordKey, companyCode, StringTable.GetString2(-1716767659), ref batch );
 
             LoadRecordDetails(recordKey, ref batch );
 
@@ -373,7 +373,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
             {
                 string entryCode = BeepPlayer.aoys(row[StringTable.GetString2(-1716732746)]);
 
-                calculator.rnj(entryCode, recordKey, BeepPlayer.aoys(row[StringTable.GetString2(-1717131932)]), BeepPlayer.aoys(row[StringTable.GetString2(-1716729135)]), ref batch);
+                calculator.RemovePosting(entryCode, recordKey, BeepPlayer.aoys(row[StringTable.GetString2(-1717131932)]), BeepPlayer.aoys(row[StringTable.GetString2(-1716729135)]), ref batch);
                 calculator.rni(BeepPlayer.aoys(row[StringTable.GetString2(-1716729135)]), typeText, BeepPlayer.aoys(row[StringTable.GetString2(-1716729196)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778572)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717022916)]), BeepPlayer.aoys(row[StringTable.GetString2(-1716776633)]), true, ref batch);
             }
             else if (Settings2.aiok == Settings2.ConfigMode.Linked)

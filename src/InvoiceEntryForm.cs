@@ -381,7 +381,7 @@ public sealed class InvoiceEntryForm : XtraForm
 		}
 		else
 		{
-			date = _priceCalculator.rni();
+			date = _priceCalculator.GetServerTime();
 		}
 		string error;
 		if (!DataValidationHelpers.ValidateDateNotBeforeMonth(date, true, out error))
@@ -666,7 +666,7 @@ public sealed class InvoiceEntryForm : XtraForm
 				account = BeepPlayer.aoys(row[StringTable.GetString2(-1716989897)]);
 				if (kind.Equals(StringTable.GetString2(-1716753187)) || kind.Equals(StringTable.GetString2(-1716777189)))
 				{
-					computed = _priceCalculator.rnm(linkId, StringTable.GetString2(-1716778105), 1m, account, kind, ref query);
+					computed = _priceCalculator.ComputeOutstanding(linkId, StringTable.GetString2(-1716778105), 1m, account, kind, ref query);
 					if (computed > 0m)
 					{
 						if (Settings2.aima && kind.Equals(StringTable.GetString2(-1716777189)))
@@ -818,7 +818,7 @@ public sealed class InvoiceEntryForm : XtraForm
 				accountType = BeepPlayer.aoys(row[StringTable.GetString2(-1716629445)]);
 				if (kind.Equals(StringTable.GetString2(-1716753187)) || kind.Equals(StringTable.GetString2(-1716777189)))
 				{
-					computed = _priceCalculator.rnm(linkId, StringTable.GetString2(-1716778105), 1m, account, kind, ref query);
+					computed = _priceCalculator.ComputeOutstanding(linkId, StringTable.GetString2(-1716778105), 1m, account, kind, ref query);
 					if (computed > 0m)
 					{
 						if (Settings2.aima && kind.Equals(StringTable.GetString2(-1716777189)) || kind.Equals(StringTable.GetString2(-1716777189)) && accountType == StringTable.GetString2(-1716628483))
@@ -890,7 +890,7 @@ public sealed class InvoiceEntryForm : XtraForm
 			// Example: a difference of -2 with a ratio of 12 needs 24 minus detail rows.
 			// Convert.ToInt32 rounds a fractional ratio to the nearest whole number.
 			difference = Math.Abs(difference);
-			ratio = _priceCalculator.rni(code, unit, 1m);
+			ratio = _priceCalculator.ConvertToBaseUnits(code, unit, 1m);
 			difference *= System.Convert.ToInt32(ratio);
 			if (difference != detailCount)
 			{
@@ -1010,7 +1010,7 @@ public sealed class InvoiceEntryForm : XtraForm
 					// On the minus pending path, the order matters: the old rows are removed
 					// first, then the shared step and the candidate links, and only then are the
 					// rows posted again.
-					_priceCalculator.rnp(reference, entryId, _moduleCode, StringTable.GetString2(-1716767659), ref query);
+					_priceCalculator.DeleteOutgoingStock(reference, entryId, _moduleCode, StringTable.GetString2(-1716767659), ref query);
 					PostCandidateLinks(reference, ref query);
 					foreach (DataRow row in _minusDetails.Rows)
 					{
@@ -1173,8 +1173,8 @@ public sealed class InvoiceEntryForm : XtraForm
 			detailCode = BeepPlayer.aoys(row[StringTable.GetString2(-1717147871)]);
 			string firstKey = BeepPlayer.aoys(row[StringTable.GetString2(-1716777419)]);
 			string secondKey = BeepPlayer.aoys(row[StringTable.GetString2(-1717118314)]);
-			_priceCalculator.rni(detailCode + StringTable.GetString2(-1716780676) + firstKey, BeepPlayer.aoys(row[StringTable.GetString2(-1716777434)]), BeepPlayer.aoys(row[StringTable.GetString2(-1716729436)]), ref query);
-			_priceCalculator.rni(detailCode + StringTable.GetString2(-1716780676) + secondKey, BeepPlayer.aoys(row[StringTable.GetString2(-1716777434)]), BeepPlayer.aoys(row[StringTable.GetString2(-1716729436)]), ref query);
+			_priceCalculator.RemovePosting(detailCode + StringTable.GetString2(-1716780676) + firstKey, BeepPlayer.aoys(row[StringTable.GetString2(-1716777434)]), BeepPlayer.aoys(row[StringTable.GetString2(-1716729436)]), ref query);
+			_priceCalculator.RemovePosting(detailCode + StringTable.GetString2(-1716780676) + secondKey, BeepPlayer.aoys(row[StringTable.GetString2(-1716777434)]), BeepPlayer.aoys(row[StringTable.GetString2(-1716729436)]), ref query);
 		}
 	}
 	
@@ -1247,7 +1247,7 @@ public sealed class InvoiceEntryForm : XtraForm
 			// Example: a difference of -3 with a ratio of 6 matches when there are 18 minus rows
 			// already.
 			quantity = Math.Abs(quantity);
-			decimal ratio = _priceCalculator.rni(itemCode, itemUnit, 1m);
+			decimal ratio = _priceCalculator.ConvertToBaseUnits(itemCode, itemUnit, 1m);
 			quantity *= System.Convert.ToInt32(ratio);
 			if (quantity == expected)
 			{
@@ -1256,9 +1256,9 @@ public sealed class InvoiceEntryForm : XtraForm
 		}
 		if (difference > 0m)
 		{
-			converted = _priceCalculator.rni(code, unit, difference);
-			decimal baseCost = _priceCalculator.rnk(code, unit);
-			decimal cost = _priceCalculator.rni(unitCost, baseCost);
+			converted = _priceCalculator.ConvertToBaseUnits(code, unit, difference);
+			decimal baseCost = _priceCalculator.GetUnitPrice(code, unit);
+			decimal cost = _priceCalculator.CalculateUnitPrice(unitCost, baseCost);
 			CodeEntryForm entryForm = new CodeEntryForm(code, extra, null, converted, _moduleCode, status, cost, _plusDetails);
 			if (status.Equals(StringTable.GetString2(-1716734090)))
 			{
@@ -1280,8 +1280,8 @@ public sealed class InvoiceEntryForm : XtraForm
 		}
 		if (difference < 0m)
 		{
-			converted = _priceCalculator.rni(code, unit, Math.Abs(difference));
-			ItemEditorForm itemForm = new ItemEditorForm(code, extra, null, BuildReferenceNumber(), converted, _moduleCode, status, _minusDetails, _candidateDetails);
+			converted = _priceCalculator.ConvertToBaseUnits(code, unit, Math.Abs(difference));
+			ItemEditorForm itemForm = new ItemEditorForm(code, extra, (string) null, BuildReferenceNumber(), converted, _moduleCode, status, _minusDetails, _candidateDetails);
 			if (status.Equals(StringTable.GetString2(-1716734090)))
 			{
 				if (matches.Equals(false))
@@ -1557,9 +1557,9 @@ public sealed class InvoiceEntryForm : XtraForm
 		{
 			code = txtCode.Text;
 			string itemType = txtItemType.Text;
-			unit = _priceCalculator.rnn(code);
+			unit = _priceCalculator.GetDefaultUnit(code);
 			txtUnit.Text = unit;
-			cost = _priceCalculator.rnk(code, unit, Settings2.aigu, 1m);
+			cost = _priceCalculator.GetBasePrice(code, unit, Settings2.aigu, 1m);
 			ReadSystemQuantity(code, out quantity);
 			txtUnitCost.EditValue = cost;
 			txtSystemValue.EditValue = quantity;
@@ -1626,9 +1626,9 @@ public sealed class InvoiceEntryForm : XtraForm
 			txtDescription.Text = description;
 			txtItemName.Text = itemName;
 			txtItemType.Text = itemType;
-			unit = _priceCalculator.rnn(itemCode);
+			unit = _priceCalculator.GetDefaultUnit(itemCode);
 			txtUnit.Text = unit;
-			cost = _priceCalculator.rnk(itemCode, unit, Settings2.aigu, 1m);
+			cost = _priceCalculator.GetBasePrice(itemCode, unit, Settings2.aigu, 1m);
 			ReadSystemQuantity(itemCode, out quantity);
 			txtUnitCost.EditValue = cost;
 			txtKind.EditValue = kind;

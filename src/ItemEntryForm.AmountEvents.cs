@@ -171,7 +171,7 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm {
                     // The caller's Text comes first and the previous code value second; a zero
                     // result means the change was not accepted, and focus is moved off the code
                     // column.
-                    if (dataLoader.rnj(codeTextEdit.Text.ToString(), code, true) == 0) {
+                    if (dataLoader.ConfirmRemoval(codeTextEdit.Text.ToString(), code, true) == 0) {
                         isLoaded2 = true;
                         editGridView.FocusedColumn = editGridView.Columns.ColumnByFieldName(StringTable.GetString2(-1716606794));
                         return;

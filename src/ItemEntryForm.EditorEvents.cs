@@ -641,7 +641,7 @@ public sealed partial class ItemEntryForm : XtraForm
             {
                 return;
             }
-            if (dataLoader.rnj(codeTextEdit.Text, str3, true) != 0)
+            if (dataLoader.ConfirmRemoval(codeTextEdit.Text, str3, true) != 0)
             {
                 editGridView.DeleteRow(rowHandle);
             }
@@ -733,7 +733,7 @@ public sealed partial class ItemEntryForm : XtraForm
                     statusCombo.EditValue = currentFilter;
                     return;
                 }
-                if (dataLoader.rnj(codeTextEdit.Text.ToString(), currentFilter, true) == 0)
+                if (dataLoader.ConfirmRemoval(codeTextEdit.Text.ToString(), currentFilter, true) == 0)
                 {
                     statusCombo.EditValue = currentFilter;
                 }
@@ -756,7 +756,7 @@ public sealed partial class ItemEntryForm : XtraForm
                 {
                     SecondCheck.Checked = isBusy;
                 }
-                else if (dataLoader.rni(codeTextEdit.Text.Trim(), true) == 0)
+                else if (dataLoader.ConfirmFlagChange(codeTextEdit.Text.Trim(), true) == 0)
                 {
                     SecondCheck.Checked = isBusy;
                 }

@@ -303,7 +303,7 @@ public sealed class LedgerEntryForm2 : DevExpress.XtraEditors.XtraForm
         }
         else
         {
-            deTgl.EditValue = _wkt.rni();
+            deTgl.EditValue = _wkt.GetServerTime();
         }
         txtReferensi.EditValue = string.Empty;
         lkKontrak.EditValue = string.Empty;
@@ -736,7 +736,7 @@ public sealed class LedgerEntryForm2 : DevExpress.XtraEditors.XtraForm
             }
             else
             {
-                tglAR = _wkt.rni();
+                tglAR = _wkt.GetServerTime();
             }
 
             System.DateTime qwe3 = deTglJthTmp.DateTime;

@@ -723,7 +723,7 @@ public sealed class PricingDialog : XtraForm
 		if (!this.actionMode.Equals(StringTable.GetString2(-1716766763)))
 		{
 			this.RecalculatePrice(true);
-			value = this.priceCalculator.rni(this.itemCode, this.cmbType.Text, 1m);
+			value = this.priceCalculator.ConvertToBaseUnits(this.itemCode, this.cmbType.Text, 1m);
 			this.txtReserve.EditValue = value;
 		}
 	}
@@ -736,13 +736,13 @@ public sealed class PricingDialog : XtraForm
 	private decimal LookupPrice(string unitText, decimal qty, bool forceLookup)
 	{
 		decimal price;
-		if (this.priceCalculator.aody(this.itemCode).Equals(StringTable.GetString2(-1716767699)))
+		if (this.priceCalculator.GetPriceMode(this.itemCode).Equals(StringTable.GetString2(-1716767699)))
 		{
-			price = this.priceCalculator.rni(this.itemCode, this.productId, unitText, qty, this.variantId, this.baseAmount);
+			price = this.priceCalculator.GetPrice(this.itemCode, this.productId, unitText, qty, this.variantId, this.baseAmount);
 		}
 		else if (this.customSelector.Equals(StringTable.GetString2(-1716767699)))
 		{
-			price = this.priceCalculator.rni(this.itemCode, this.productId, unitText, qty, this.variantId, this.baseAmount, this.customSelector);
+			price = this.priceCalculator.GetPrice(this.itemCode, this.productId, unitText, qty, this.variantId, this.baseAmount, this.customSelector);
 		}
 		else
 		{
@@ -752,11 +752,11 @@ public sealed class PricingDialog : XtraForm
 		{
 			if (this.customSelector.Equals(string.Empty))
 			{
-				price = this.priceCalculator.rni(this.itemCode, this.productId, unitText, qty, this.variantId, this.baseAmount);
+				price = this.priceCalculator.GetPrice(this.itemCode, this.productId, unitText, qty, this.variantId, this.baseAmount);
 			}
 			else
 			{
-				price = this.priceCalculator.rni(this.itemCode, this.productId, unitText, qty, this.variantId, this.baseAmount, this.customSelector);
+				price = this.priceCalculator.GetPrice(this.itemCode, this.productId, unitText, qty, this.variantId, this.baseAmount, this.customSelector);
 			}
 		}
 		return price;
@@ -805,7 +805,7 @@ public sealed class PricingDialog : XtraForm
 			}
 			if (useSelector)
 			{
-				price = this.priceCalculator.rni(this.itemCode, this.productId, unitText, qty, this.variantId, this.baseAmount, selector);
+				price = this.priceCalculator.GetPrice(this.itemCode, this.productId, unitText, qty, this.variantId, this.baseAmount, selector);
 			}
 			else
 			{
@@ -825,7 +825,7 @@ public sealed class PricingDialog : XtraForm
 		{
 			// This group is priced per unit from rnk with quantity 1, regardless of the quantity
 			// entered. Quantity only enters through the net amount.
-			price = this.priceCalculator.rnk(this.itemCode, unitText, Settings2.aigu, 1m);
+			price = this.priceCalculator.GetBasePrice(this.itemCode, unitText, Settings2.aigu, 1m);
 			price = Math.Round(price, Settings2.DecimalPlaces);
 			this.txtPrice.EditValue = price;
 			net = DataValidationHelpers.CalculateNetAmount(qty, price, rate1, rate2, rate3, rate4);
@@ -844,7 +844,7 @@ public sealed class PricingDialog : XtraForm
 			}
 			else if (this.subCategory.Equals(StringTable.GetString2(-1716736956)))
 			{
-				price = this.priceCalculator.rnk(this.itemCode, unitText, Settings2.aigu, 1m);
+				price = this.priceCalculator.GetBasePrice(this.itemCode, unitText, Settings2.aigu, 1m);
 				price = Math.Round(price, Settings2.DecimalPlaces);
 				this.txtPrice.EditValue = price;
 				net = DataValidationHelpers.CalculateNetAmount(qty, price, rate1, rate2, rate3, rate4);
@@ -853,7 +853,7 @@ public sealed class PricingDialog : XtraForm
 		}
 		if (this.priceMode == StringTable.GetString2(-1716946377))
 		{
-			decimal adjustmentAmount = this.priceCalculator.rnj(net, this.adjustment, this.GetRateCode());
+			decimal adjustmentAmount = this.priceCalculator.ApplyRate(net, this.adjustment, this.GetRateCode());
 			this.txtAdjustmentAmount.EditValue = adjustmentAmount;
 			return;
 		}
@@ -906,7 +906,7 @@ public sealed class PricingDialog : XtraForm
 		this.txtTotal.EditValue = net;
 		if (this.priceMode == StringTable.GetString2(-1716946377))
 		{
-			decimal adjustmentAmount = this.priceCalculator.rnj(net, this.adjustment, this.GetRateCode());
+			decimal adjustmentAmount = this.priceCalculator.ApplyRate(net, this.adjustment, this.GetRateCode());
 			this.txtAdjustmentAmount.EditValue = adjustmentAmount;
 			return;
 		}
@@ -953,7 +953,7 @@ public sealed class PricingDialog : XtraForm
 			if (Settings2.GroupKey.Equals(StringTable.GetString2(-1716777903)))
 			{
 				netAmount = DataValidationHelpers.CalculateNetAmountAlt(this.quantity, this.unitPrice, this.discount1, this.discount2, this.discount3, this.discount4);
-				minimumAmount = this.priceCalculator.rnk(this.itemCode, this.selectedType, this.variantId, this.baseAmount);
+				minimumAmount = this.priceCalculator.GetBasePrice(this.itemCode, this.selectedType, this.variantId, this.baseAmount);
 				string message = this.lookupService.GetShortfallMessage(netAmount, minimumAmount, true);
 				// A null or empty message means the net amount is not below the minimum and no
 				// prompt is shown.
@@ -1014,7 +1014,7 @@ public sealed class PricingDialog : XtraForm
 			if (Settings2.GroupKey.Equals(StringTable.GetString2(-1716777903)))
 			{
 				netAmount2 = DataValidationHelpers.CalculateNetAmountAlt(this.quantity, this.unitPrice, this.discount1, this.discount2, this.discount3, this.discount4);
-				minimumAmount2 = this.priceCalculator.rnk(this.itemCode, this.selectedType, this.variantId, this.baseAmount);
+				minimumAmount2 = this.priceCalculator.GetBasePrice(this.itemCode, this.selectedType, this.variantId, this.baseAmount);
 				string message2 = this.lookupService.GetShortfallMessage(netAmount2, minimumAmount2, true);
 				if (message2 != null && message2 != string.Empty)
 				{

@@ -711,7 +711,7 @@ public sealed class QuantityEntryForm : DevExpress.XtraEditors.XtraForm {
             quantity = System.Math.Floor(quantity);
             if (this.isNewRow) {
                 totalQuantity = (conversion * quantity);
-                decimal unitCost = this.priceCalculator.rni(price, totalQuantity);
+                decimal unitCost = this.priceCalculator.CalculateUnitPrice(price, totalQuantity);
                 if (this.formKind.Equals(StringTable.GetString2(-1716777999))) {
                     CodeEntryForm codeForm = new CodeEntryForm(itemCode, rowDocument, rowId, totalQuantity, this.formKind, status, unitCost, this.detailWorking);
                     codeForm.SetRangeMode(true);
@@ -795,8 +795,8 @@ public sealed class QuantityEntryForm : DevExpress.XtraEditors.XtraForm {
             }
             catch (System.Exception) {
             }
-            price = this.priceCalculator.rnk(itemCode, unitCode, Settings2.aigu, decimal.One);
-            conversion = this.priceCalculator.rni(itemCode, unitCode, decimal.One);
+            price = this.priceCalculator.GetBasePrice(itemCode, unitCode, Settings2.aigu, decimal.One);
+            conversion = this.priceCalculator.ConvertToBaseUnits(itemCode, unitCode, decimal.One);
             string rowId = string.Empty;
             if ((existingNumber <= 0)) {
                 this.lastRowNumber = (this.lastRowNumber + 1);
@@ -895,9 +895,9 @@ public sealed class QuantityEntryForm : DevExpress.XtraEditors.XtraForm {
         }
         if (focusedField.Equals(StringTable.GetString2(-1716729448))) {
             unitCode = e.Value.ToString();
-            price = this.priceCalculator.rnk(itemCode, unitCode, Settings2.aigu, decimal.One);
+            price = this.priceCalculator.GetBasePrice(itemCode, unitCode, Settings2.aigu, decimal.One);
             this.mainView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716729579), price);
-            decimal conversion = this.priceCalculator.rni(itemCode, unitCode, decimal.One);
+            decimal conversion = this.priceCalculator.ConvertToBaseUnits(itemCode, unitCode, decimal.One);
             this.mainView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1717063462), conversion);
         }
     }
@@ -971,7 +971,7 @@ public sealed class QuantityEntryForm : DevExpress.XtraEditors.XtraForm {
         totalQuantity = (conversion * quantity);
         totalQuantity = (totalQuantity * this.quantityMultiplier);
         decimal unitCost;
-        unitCost = this.priceCalculator.rni(price, totalQuantity);
+        unitCost = this.priceCalculator.CalculateUnitPrice(price, totalQuantity);
         if (this.formKind.Equals(StringTable.GetString2(-1716777999))) {
             CodeEntryForm codeForm;
             codeForm = new CodeEntryForm(itemCode, rowDocument, rowId, totalQuantity, this.formKind, status, unitCost, this.detailWorking);
@@ -1202,9 +1202,9 @@ public sealed class QuantityEntryForm : DevExpress.XtraEditors.XtraForm {
         if (itemType.Equals(StringTable.GetString2(-1716767659))) {
             quantity = System.Math.Floor(quantity);
             if (this.isNewRow) {
-                totalQuantity = this.priceCalculator.rni(itemCode, unitCode, quantity);
-                decimal unitPrice = this.priceCalculator.rnk(itemCode, unitCode);
-                decimal unitCost = this.priceCalculator.rni(price, unitPrice);
+                totalQuantity = this.priceCalculator.ConvertToBaseUnits(itemCode, unitCode, quantity);
+                decimal unitPrice = this.priceCalculator.GetUnitPrice(itemCode, unitCode);
+                decimal unitCost = this.priceCalculator.CalculateUnitPrice(price, unitPrice);
                 if (this.formKind.Equals(StringTable.GetString2(-1716777999))) {
                     CodeEntryForm codeForm = new CodeEntryForm(itemCode, rowDocument, rowId, totalQuantity, this.formKind, status, unitCost, this.detailWorking);
                     codeForm.SetRangeMode(true);
@@ -1438,7 +1438,7 @@ public sealed class QuantityEntryForm : DevExpress.XtraEditors.XtraForm {
         }
         if (focusedField.Equals(StringTable.GetString2(-1716729448))) {
             unitCode = e.Value.ToString();
-            price = this.priceCalculator.rni(itemCode, this.pricingKey, unitCode, quantity, this.pricingMode, this.pricingFactor);
+            price = this.priceCalculator.GetPrice(itemCode, this.pricingKey, unitCode, quantity, this.pricingMode, this.pricingFactor);
             this.secondView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716729579), price);
         }
     }
@@ -1512,9 +1512,9 @@ public sealed class QuantityEntryForm : DevExpress.XtraEditors.XtraForm {
         if (itemType.Equals(StringTable.GetString2(-1716767659))) {
             quantity = System.Math.Floor(quantity);
             if (this.isNewRow) {
-                totalQuantity = this.priceCalculator.rni(itemCode, unitCode, quantity);
-                decimal unitPrice = this.priceCalculator.rnk(itemCode, unitCode);
-                decimal unitCost = this.priceCalculator.rni(price, unitPrice);
+                totalQuantity = this.priceCalculator.ConvertToBaseUnits(itemCode, unitCode, quantity);
+                decimal unitPrice = this.priceCalculator.GetUnitPrice(itemCode, unitCode);
+                decimal unitCost = this.priceCalculator.CalculateUnitPrice(price, unitPrice);
                 if (this.formKind.Equals(StringTable.GetString2(-1716777999))) {
                     CodeEntryForm codeForm = new CodeEntryForm(itemCode, rowDocument, rowId, totalQuantity, this.formKind, status, unitCost, this.detailWorking);
                     codeForm.SetRangeMode(true);
@@ -1748,7 +1748,7 @@ public sealed class QuantityEntryForm : DevExpress.XtraEditors.XtraForm {
         }
         if (focusedField.Equals(StringTable.GetString2(-1716729448))) {
             unitCode = e.Value.ToString();
-            price = this.priceCalculator.rni(itemCode, this.pricingKey, unitCode, quantity, this.pricingMode, this.pricingFactor);
+            price = this.priceCalculator.GetPrice(itemCode, this.pricingKey, unitCode, quantity, this.pricingMode, this.pricingFactor);
             this.thirdView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716729579), price);
         }
     }

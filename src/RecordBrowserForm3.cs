@@ -796,17 +796,17 @@ public sealed class RecordBrowserForm3 : DevExpress.XtraEditors.XtraForm
 		// mode the pre-check runs only when ailc differs from the compared value.
 		if (Settings2.aiok == Settings2.ConfigMode.Standard)
 		{
-			if (this.priceCalculator.rnj(string.Empty, recordId, recordType, string.Empty) != 0)
+			if (this.priceCalculator.CheckUsage(string.Empty, recordId, recordType, string.Empty) != 0)
 			{
 				return;
 			}
 		}
-		else if (Settings2.aiok == Settings2.ConfigMode.Extended && !Settings2.ailc.Equals(StringTable.GetString2(-1716772351)) && this.priceCalculator.rni(string.Empty, recordId, recordType, uniqueCode, string.Empty) != 0)
+		else if (Settings2.aiok == Settings2.ConfigMode.Extended && !Settings2.ailc.Equals(StringTable.GetString2(-1716772351)) && this.priceCalculator.CheckBatchUsage(string.Empty, recordId, recordType, uniqueCode, string.Empty) != 0)
 		{
 			return;
 		}
 		// A result of 2 blocks the delete. The message appears only when showMessages is true.
-		if (this.priceCalculator.aoed(recordId, recordType) == 2)
+		if (this.priceCalculator.GetDocumentStatus(recordId, recordType) == 2)
 		{
 			if (showMessages)
 			{
@@ -825,13 +825,13 @@ public sealed class RecordBrowserForm3 : DevExpress.XtraEditors.XtraForm
 		string error = string.Empty;
 		QueryBuilder2 query = new QueryBuilder2();
 		this.lookupBinder.aduq(recordId, ref query);
-		this.priceCalculator.rnk(recordId, recordType, ref query);
-		this.priceCalculator.rnj(recordId, recordType, ref query);
+		this.priceCalculator.RemoveEntries(recordId, recordType, ref query);
+		this.priceCalculator.RemoveDocumentEntries(recordId, recordType, ref query);
 		// ReverseDetails reads the detail rows before the detail DELETE is queued, so it needs
 		// them still in place. Do not move it below the DELETEALL.
 		this.ReverseDetails(recordId, ref query);
 		BeepPlayer.aoye(50);
-		this.priceCalculator.rni(string.Empty, recordId, recordType, PriceCalculator2.PostingKind.DELETE, ref query);
+		this.priceCalculator.RemovePosting(string.Empty, recordId, recordType, PriceCalculator2.PostingKind.DELETE, ref query);
 		query.luy(QueryBuilder2.QueryMode.DELETEALL, this.detailTable);
 		query.luy(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), (object)recordId, string.Empty);
 		query.lvb();
@@ -888,7 +888,7 @@ public sealed class RecordBrowserForm3 : DevExpress.XtraEditors.XtraForm
 			{
 				// In Extended mode, remaining is the row value minus what the calculator returns
 				// for it. For example, 100 minus 30 gives 70.
-				decimal remaining = BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716729315)]) - this.priceCalculator.rni(BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716729315)]), BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716553826)]), BeepPlayer.aoys(dataRow[StringTable.GetString2(-1716606390)]));
+				decimal remaining = BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716729315)]) - this.priceCalculator.ApplyRate(BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716729315)]), BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716553826)]), BeepPlayer.aoys(dataRow[StringTable.GetString2(-1716606390)]));
 				decimal rate = BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716553792)]);
 				string accountCode = BeepPlayer.aoys(dataRow[StringTable.GetString2(-1716732746)]);
 				string uniqueCode = BeepPlayer.aoys(dataRow[StringTable.GetString2(-1716840845)]);

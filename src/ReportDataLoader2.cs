@@ -403,7 +403,7 @@ internal sealed class ReportBuilder5
                 lineDeduction = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716553826)]);
                 decimal lineAmount;
 
-                priceCalculator.rni(lineQuantity, lineDeduction, out lineAmount, lineCode);
+                priceCalculator.ApplyDeduction(lineQuantity, lineDeduction, out lineAmount, lineCode);
                 totalAmount += lineAmount;
             }
         }
@@ -512,7 +512,7 @@ internal sealed class ReportBuilder5
                 // calculator and replaces the formatted price just read.
                 if (useAlternatePrice)
                 {
-                    priceText = priceCalculator.rnq(priceKey);
+                    priceText = priceCalculator.GetPriceMode(priceKey);
                 }
                 extraField1 = BeepPlayer.aoys(row[StringTable.GetString2(-1716608575)]);
                 extraField2 = BeepPlayer.aoys(row[StringTable.GetString2(-1716608579)]);
@@ -539,7 +539,7 @@ internal sealed class ReportBuilder5
                 priceKey = BeepPlayer.aoys(row[StringTable.GetString2(-1716903418)]);
                 if (useAlternatePrice)
                 {
-                    priceText = priceCalculator.rnq(priceKey);
+                    priceText = priceCalculator.GetPriceMode(priceKey);
                 }
             }
         }

@@ -420,7 +420,7 @@ public sealed class ReportExportForm : DevExpress.XtraEditors.XtraForm {
                                     {
                                         lineTotal = Math.Round(BeepPlayer.ToDecimal2(detailRow[StringTable.GetString2(-1716713094)]));
                                         decimal lineRate = BeepPlayer.ToDecimal2(detailRow[StringTable.GetString2(-1716553826)]);
-                                        vatAmount = _priceCalculator.rnj(lineTotal, lineRate, (string)null);
+                                        vatAmount = _priceCalculator.ApplyRate(lineTotal, lineRate, (string)null);
                                         // The net is taken from the unrounded VAT and the line
                                         // total is a whole number, so net plus VAT always equals
                                         // the line total. For example, total 1000 with VAT 90.91

@@ -314,8 +314,8 @@ public sealed class TransactionListForm : DevExpress.XtraEditors.XtraForm
             string second = BeepPlayer.aoys(row[StringTable.GetString2(-1717118314)]);
             // Each linked row adds two reversals: one for its first id and one for its second,
             // each prefixed with the row's prefix and separator.
-            priceCalculator.rni(prefix + StringTable.GetString2(-1716780676) + first, BeepPlayer.aoys(row[StringTable.GetString2(-1716777434)]), BeepPlayer.aoys(row[StringTable.GetString2(-1716729436)]), ref query);
-            priceCalculator.rni(prefix + StringTable.GetString2(-1716780676) + second, BeepPlayer.aoys(row[StringTable.GetString2(-1716777434)]), BeepPlayer.aoys(row[StringTable.GetString2(-1716729436)]), ref query);
+            priceCalculator.RemovePosting(prefix + StringTable.GetString2(-1716780676) + first, BeepPlayer.aoys(row[StringTable.GetString2(-1716777434)]), BeepPlayer.aoys(row[StringTable.GetString2(-1716729436)]), ref query);
+            priceCalculator.RemovePosting(prefix + StringTable.GetString2(-1716780676) + second, BeepPlayer.aoys(row[StringTable.GetString2(-1716777434)]), BeepPlayer.aoys(row[StringTable.GetString2(-1716729436)]), ref query);
         }
     }
     /// <summary>
@@ -390,7 +390,7 @@ public sealed class TransactionListForm : DevExpress.XtraEditors.XtraForm
 
         // The sign of the tax amount chooses the path. Positive and negative amounts add their own
         // checks and reversals, and zero gets only the base reversal.
-        if (customerAccount.Equals(StringTable.GetString2(-1716767659)) && taxAmount > decimal.Zero && priceCalculator.rnl(reference, documentNo, transactionId, moduleKey) == 2)
+        if (customerAccount.Equals(StringTable.GetString2(-1716767659)) && taxAmount > decimal.Zero && priceCalculator.CheckLineStatus(reference, documentNo, transactionId, moduleKey) == 2)
         {
             MessageBox.Show(string.Format(StringTable.GetString2(-1717075723), documentNo), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
@@ -402,9 +402,9 @@ public sealed class TransactionListForm : DevExpress.XtraEditors.XtraForm
         {
             if (Settings2.aiok == 0)
             {
-                if (priceCalculator.rnj(transactionId, referenceKey, moduleKey, string.Empty) != 0) return;
+                if (priceCalculator.CheckUsage(transactionId, referenceKey, moduleKey, string.Empty) != 0) return;
             }
-            else if (Settings2.aiok == Settings2.ConfigMode.Extended && !Settings2.ailc.Equals(StringTable.GetString2(-1716772351)) && priceCalculator.rni(transactionId, reference, moduleKey, account, string.Empty) != 0)
+            else if (Settings2.aiok == Settings2.ConfigMode.Extended && !Settings2.ailc.Equals(StringTable.GetString2(-1716772351)) && priceCalculator.CheckBatchUsage(transactionId, reference, moduleKey, account, string.Empty) != 0)
             {
                 return;
             }
@@ -419,11 +419,11 @@ public sealed class TransactionListForm : DevExpress.XtraEditors.XtraForm
         {
             if (taxAmount > decimal.Zero)
             {
-                priceCalculator.rnm(reference, documentNo, transactionId, moduleKey, ref dbslip);
+                priceCalculator.RemoveItemEntries(reference, documentNo, transactionId, moduleKey, ref dbslip);
             }
             else if (taxAmount < decimal.Zero)
             {
-                priceCalculator.rnq(reference, transactionId, moduleKey, StringTable.GetString2(-1716767659), ref dbslip);
+                priceCalculator.RemoveDocumentEntries(reference, transactionId, moduleKey, StringTable.GetString2(-1716767659), ref dbslip);
             }
         }
 
@@ -436,13 +436,13 @@ public sealed class TransactionListForm : DevExpress.XtraEditors.XtraForm
             priceCalculator.rni(documentNo, account, description, decimal.MinusOne * postedAmount, decimal.One, operatorName, false, ref dbslip);
             if (taxAmount > decimal.Zero)
             {
-                priceCalculator.rni(transactionId, reference, moduleKey, PriceCalculator2.PostingKind.Reversal, ref dbslip);
+                priceCalculator.RemovePosting(transactionId, reference, moduleKey, PriceCalculator2.PostingKind.Reversal, ref dbslip);
             }
             else if (taxAmount < decimal.Zero)
             {
                 // Linked entries are queued before this transaction's own reversal.
                 ReverseLinkedEntries(transactionId, ref dbslip);
-                priceCalculator.rni(transactionId, reference, documentNo, ref dbslip);
+                priceCalculator.RemovePosting(transactionId, reference, documentNo, ref dbslip);
             }
         }
         else if (Settings2.aiok == Settings2.ConfigMode.Extended)

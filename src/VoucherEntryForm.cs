@@ -888,7 +888,7 @@ public sealed class VoucherEntryForm : XtraForm
 
                 quantity = Math.Abs(quantity);
 
-                factor = priceCalculator.rni(itemCode, unit, 1m);
+                factor = priceCalculator.ConvertToBaseUnits(itemCode, unit, 1m);
 
                 // The quantity is converted by the unit factor before comparing, so one detail row
                 // is expected per base unit. For example, a difference of -3 with a factor of 2
@@ -1354,8 +1354,8 @@ public sealed class VoucherEntryForm : XtraForm
             string rowMovementNumber = BeepPlayer.aoys(row[StringTable.GetString2(-1716777419)]);
             string linkedNumber = BeepPlayer.aoys(row[StringTable.GetString2(-1717118314)]);
 
-            priceCalculator.rni(detailCode + StringTable.GetString2(-1716780676) + rowMovementNumber, BeepPlayer.aoys(row[StringTable.GetString2(-1716777434)]), BeepPlayer.aoys(row[StringTable.GetString2(-1716729436)]), ref query);
-            priceCalculator.rni(detailCode + StringTable.GetString2(-1716780676) + linkedNumber, BeepPlayer.aoys(row[StringTable.GetString2(-1716777434)]), BeepPlayer.aoys(row[StringTable.GetString2(-1716729436)]), ref query);
+            priceCalculator.RemovePosting(detailCode + StringTable.GetString2(-1716780676) + rowMovementNumber, BeepPlayer.aoys(row[StringTable.GetString2(-1716777434)]), BeepPlayer.aoys(row[StringTable.GetString2(-1716729436)]), ref query);
+            priceCalculator.RemovePosting(detailCode + StringTable.GetString2(-1716780676) + linkedNumber, BeepPlayer.aoys(row[StringTable.GetString2(-1716777434)]), BeepPlayer.aoys(row[StringTable.GetString2(-1716729436)]), ref query);
         }
     }
 
@@ -1420,7 +1420,7 @@ public sealed class VoucherEntryForm : XtraForm
         // the user is asked to confirm.
         if (kind.Equals(StringTable.GetString2(-1716767659)) == true && difference > (decimal)0.00)
         {
-            if (priceCalculator.rnl(documentNumber, itemCode, movementNumber, moduleCode) == 2)
+            if (priceCalculator.CheckLineStatus(documentNumber, itemCode, movementNumber, moduleCode) == 2)
             {
                 MessageBox.Show(string.Format(StringTable.GetString2(-1717075723), itemCode), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Information);
 
@@ -1431,7 +1431,7 @@ public sealed class VoucherEntryForm : XtraForm
         if (difference > (decimal)0.00)
         {
             // For positive rows a nonzero check result stops the deletion without any message.
-            if (priceCalculator.rnj(string.Empty, documentNumber, moduleCode, string.Empty) != 0)
+            if (priceCalculator.CheckUsage(string.Empty, documentNumber, moduleCode, string.Empty) != 0)
             {
                 return;
             }
@@ -1455,7 +1455,7 @@ public sealed class VoucherEntryForm : XtraForm
 
                     if (cbHareketliRapor.Checked)
                     {
-                        priceCalculator.rnm(documentNumber, itemCode, movementNumber, moduleCode, ref query);
+                        priceCalculator.RemoveItemEntries(documentNumber, itemCode, movementNumber, moduleCode, ref query);
                     }
                 }
                 else if (difference < (decimal)0.00)
@@ -1464,7 +1464,7 @@ public sealed class VoucherEntryForm : XtraForm
 
                     if (cbHareketliRapor.Checked)
                     {
-                        priceCalculator.rnq(documentNumber, movementNumber, moduleCode, StringTable.GetString2(-1716767659), ref query);
+                        priceCalculator.RemoveDocumentEntries(documentNumber, movementNumber, moduleCode, StringTable.GetString2(-1716767659), ref query);
                     }
                 }
             }
@@ -1478,13 +1478,13 @@ public sealed class VoucherEntryForm : XtraForm
                 priceCalculator.rni(itemCode, cboIslemTuru.Text, unit, decimal.MinusOne * openingDifference, 1m, source, false, ref query);
                 if (difference > (decimal)0.00)
                 {
-                    priceCalculator.rni(string.Empty, documentNumber, moduleCode, PriceCalculator2.PostingKind.Reversal, ref query);
+                    priceCalculator.RemovePosting(string.Empty, documentNumber, moduleCode, PriceCalculator2.PostingKind.Reversal, ref query);
                 }
                 else if (difference < (decimal)0.00)
                 {
                     AddReversalPostings(movementNumber, ref query);
 
-                    priceCalculator.rni(movementNumber, documentNumber, itemCode, ref query);
+                    priceCalculator.RemovePosting(movementNumber, documentNumber, itemCode, ref query);
                 }
 
                 // The movement record itself is deleted last in the batch, after its dependent
@@ -1615,7 +1615,7 @@ public sealed class VoucherEntryForm : XtraForm
 
             quantity = Math.Abs(quantity);
 
-            decimal factor = priceCalculator.rni(code, unitCode, 1m);
+            decimal factor = priceCalculator.ConvertToBaseUnits(code, unitCode, 1m);
 
             // The same unit conversion as in ValidateDetailCounts. countsMatch becomes true only
             // when the detail rows equal the converted quantity.
@@ -1628,9 +1628,9 @@ public sealed class VoucherEntryForm : XtraForm
         }
         if (difference > (decimal)0.00)
         {
-            price = priceCalculator.rni(itemCode, unit, difference);
-            decimal cost = priceCalculator.rnk(itemCode, unit);
-            decimal unitPrice = priceCalculator.rni(rate, cost);
+            price = priceCalculator.ConvertToBaseUnits(itemCode, unit, difference);
+            decimal cost = priceCalculator.GetUnitPrice(itemCode, unit);
+            decimal unitPrice = priceCalculator.CalculateUnitPrice(rate, cost);
 
             receivableForm = new CodeEntryForm(itemCode, movementNumber, null, price, moduleCode, state, unitPrice, receivableTable);
 
@@ -1656,7 +1656,7 @@ public sealed class VoucherEntryForm : XtraForm
         }
         else if (difference < (decimal)0.00)
         {
-            price = priceCalculator.rni(itemCode, unit, Math.Abs(difference));
+            price = priceCalculator.ConvertToBaseUnits(itemCode, unit, Math.Abs(difference));
 
             payableForm = new ItemEditorForm(itemCode, movementNumber, null, GetDocumentNumber(), price, moduleCode, state, payableTable, accountTable);
 
@@ -1827,7 +1827,7 @@ public sealed class VoucherEntryForm : XtraForm
             source = recordData.GetDescription();
             recordData.ResetValues();
 
-            rate = priceCalculator.rnk(itemCode, unit, Settings2.aigu, 1m);
+            rate = priceCalculator.GetBasePrice(itemCode, unit, Settings2.aigu, 1m);
 
             LoadBalances(itemCode, out debit, out credit, out balance, out currentBalance);
 
@@ -2087,7 +2087,7 @@ public sealed class VoucherEntryForm : XtraForm
 
                 // The category is set a second time from the price calculator, replacing the unit
                 // returned by the lookup.
-                recordData.SetCategory(priceCalculator.rnn(code));
+                recordData.SetCategory(priceCalculator.GetDefaultUnit(code));
 
                 // A duplicate code is refused with a message and the value is cleared, so each
                 // item appears at most once in the grid.
