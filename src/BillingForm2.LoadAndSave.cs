@@ -381,17 +381,17 @@ public sealed partial class BillingForm2 : DevExpress.XtraEditors.XtraForm {
                 calculator.ReverseEntry(lineAccount, documentCode, BeepPlayer.aoys(line[StringTable.GetString2(-1717131932)]), BeepPlayer.aoys(line[StringTable.GetString2(-1716729135)]), ref query);
                 // Stock is reversed by passing the line quantity negated. For example, a line of 4
                 // units becomes -4.
-                calculator.rni(BeepPlayer.aoys(line[StringTable.GetString2(-1717148736)]), BeepPlayer.aoys(line[StringTable.GetString2(-1717071077)]), BeepPlayer.aoys(line[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716760397)]) * decimal.MinusOne, BeepPlayer.aoys(line[StringTable.GetString2(-1716729448)]), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1717022916)]), ref query);
+                calculator.QueueLineStock(BeepPlayer.aoys(line[StringTable.GetString2(-1717148736)]), BeepPlayer.aoys(line[StringTable.GetString2(-1717071077)]), BeepPlayer.aoys(line[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716760397)]) * decimal.MinusOne, BeepPlayer.aoys(line[StringTable.GetString2(-1716729448)]), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1717022916)]), ref query);
                 // The line amount is negated here as well, so the stock and value postings stay
                 // symmetric.
-                calculator.rni(BeepPlayer.aoys(line[StringTable.GetString2(-1716729135)]), baseCurrency, BeepPlayer.aoys(line[StringTable.GetString2(-1716729196)]), decimal.MinusOne * BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716778572)]), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1717022916)]), BeepPlayer.aoys(line[StringTable.GetString2(-1716776633)]), false, ref query);
+                calculator.QueueStockMovement(BeepPlayer.aoys(line[StringTable.GetString2(-1716729135)]), baseCurrency, BeepPlayer.aoys(line[StringTable.GetString2(-1716729196)]), decimal.MinusOne * BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716778572)]), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1717022916)]), BeepPlayer.aoys(line[StringTable.GetString2(-1716776633)]), false, ref query);
             } else if (Settings2.aiok == Settings2.ConfigMode.Extended) {
                 // The net amount is the line amount minus what the calculator derives from it with
                 // the second value and the unit. For example, an amount of 200 and a derived
                 // deduction of 20 give 180.
                 decimal netAmount = BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716729315)]) - calculator.ApplyRate(BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716729315)]), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716553826)]), BeepPlayer.aoys(line[StringTable.GetString2(-1716606390)]));
                 string warehouse = BeepPlayer.aoys(line[StringTable.GetString2(-1717071077)]);
-                calculator.rni(warehouse, lineAccount, documentCode, currencyDisplayEdit.Text, BeepPlayer.aoys(line[StringTable.GetString2(-1716729135)]), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716778572)]), BeepPlayer.aoys(line[StringTable.GetString2(-1716729196)]), netAmount, BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716553792)]), ref query);
+                calculator.QueueAccountStock(warehouse, lineAccount, documentCode, currencyDisplayEdit.Text, BeepPlayer.aoys(line[StringTable.GetString2(-1716729135)]), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716778572)]), BeepPlayer.aoys(line[StringTable.GetString2(-1716729196)]), netAmount, BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716553792)]), ref query);
             }
         }
     }

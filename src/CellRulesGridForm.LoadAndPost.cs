@@ -235,11 +235,11 @@ public sealed partial class CellRulesGridForm : XtraForm
                 // to the alternative account, the rest to the primary one.
                 if (flag.Equals(StringTable.GetString2(-1716767659)))
                 {
-                    amountCalculator.rni(sourceCode, sourceName, altAccountCode, documentNo, dateEdit.DateTime, formId, categoryCombo.Text, itemCode, quantity, unit, price, decimal.Zero, decimal.Zero, lineKey, conversion, ref query);
+                    amountCalculator.QueueSourceLine(sourceCode, sourceName, altAccountCode, documentNo, dateEdit.DateTime, formId, categoryCombo.Text, itemCode, quantity, unit, price, decimal.Zero, decimal.Zero, lineKey, conversion, ref query);
                 }
                 else
                 {
-                    amountCalculator.rni(sourceCode, sourceName, accountCode, documentNo, dateEdit.DateTime, formId, categoryCombo.Text, itemCode, quantity, unit, price, decimal.Zero, decimal.Zero, lineKey, conversion, ref query);
+                    amountCalculator.QueueSourceLine(sourceCode, sourceName, accountCode, documentNo, dateEdit.DateTime, formId, categoryCombo.Text, itemCode, quantity, unit, price, decimal.Zero, decimal.Zero, lineKey, conversion, ref query);
                 }
             }
             else if (formMode == BeepPlayer.EditMode.awf)
@@ -255,23 +255,23 @@ public sealed partial class CellRulesGridForm : XtraForm
                         // new one. Swapping these two calls would delete the line that was just
                         // written.
                         amountCalculator.RemovePosting(altAccountCode, referenceNo, formId, PriceCalculator2.PostingKind.ria, ref query);
-                        amountCalculator.rni(sourceCode, sourceName, altAccountCode, documentNo, dateEdit.DateTime, formId, categoryCombo.Text, itemCode, quantity, unit, price, decimal.Zero, decimal.Zero, lineKey, conversion, ref query);
+                        amountCalculator.QueueSourceLine(sourceCode, sourceName, altAccountCode, documentNo, dateEdit.DateTime, formId, categoryCombo.Text, itemCode, quantity, unit, price, decimal.Zero, decimal.Zero, lineKey, conversion, ref query);
                     }
                     else
                     {
                         amountCalculator.RemovePosting(accountCode, referenceNo, formId, PriceCalculator2.PostingKind.ria, ref query);
-                        amountCalculator.rni(sourceCode, sourceName, accountCode, documentNo, dateEdit.DateTime, formId, categoryCombo.Text, itemCode, quantity, unit, price, decimal.Zero, decimal.Zero, lineKey, conversion, ref query);
+                        amountCalculator.QueueSourceLine(sourceCode, sourceName, accountCode, documentNo, dateEdit.DateTime, formId, categoryCombo.Text, itemCode, quantity, unit, price, decimal.Zero, decimal.Zero, lineKey, conversion, ref query);
                     }
                 }
                 else if (state == 2)
                 {
                     if (flag.Equals(StringTable.GetString2(-1716767659)))
                     {
-                        amountCalculator.rni(sourceCode, sourceName, altAccountCode, documentNo, dateEdit.DateTime, formId, categoryCombo.Text, itemCode, quantity, unit, price, decimal.Zero, decimal.Zero, lineKey, conversion, ref query);
+                        amountCalculator.QueueSourceLine(sourceCode, sourceName, altAccountCode, documentNo, dateEdit.DateTime, formId, categoryCombo.Text, itemCode, quantity, unit, price, decimal.Zero, decimal.Zero, lineKey, conversion, ref query);
                     }
                     else
                     {
-                        amountCalculator.rni(sourceCode, sourceName, accountCode, documentNo, dateEdit.DateTime, formId, categoryCombo.Text, itemCode, quantity, unit, price, decimal.Zero, decimal.Zero, lineKey, conversion, ref query);
+                        amountCalculator.QueueSourceLine(sourceCode, sourceName, accountCode, documentNo, dateEdit.DateTime, formId, categoryCombo.Text, itemCode, quantity, unit, price, decimal.Zero, decimal.Zero, lineKey, conversion, ref query);
                     }
                 }
                 // The date or document number changed from the values captured at load, so the
@@ -279,7 +279,7 @@ public sealed partial class CellRulesGridForm : XtraForm
                 // its state.
                 if (!initialDate.Equals(dateEdit.DateTime) || !refNo.Equals(codeEdit.Text))
                 {
-                    amountCalculator.rni(dateEdit.DateTime, accountCode, codeEdit.EditValue.ToString(), ref query);
+                    amountCalculator.QueueAccountDate(dateEdit.DateTime, accountCode, codeEdit.EditValue.ToString(), ref query);
                 }
             }
             lineNumber++;
@@ -374,7 +374,7 @@ public sealed partial class CellRulesGridForm : XtraForm
                     amountCalculator.RemovePosting(groupCode + StringTable.GetString2(-1716780676) + lineCode, accountCode, itemCode, ref query);
                     amountCalculator.RemovePosting(groupCode + StringTable.GetString2(-1716780676) + lineCode, accountCode, formId, PriceCalculator2.PostingKind.ria, ref query);
                 }
-                amountCalculator.rnj(accountCode, groupCode, lineCode, formId, string.Empty, ref query);
+                amountCalculator.QueueAccountLine(accountCode, groupCode, lineCode, formId, string.Empty, ref query);
             }
         }
         // In forced mode every pending row takes on the forced status first, so the loop below
@@ -404,7 +404,7 @@ public sealed partial class CellRulesGridForm : XtraForm
                 }
                 if (Settings2.aiok == Settings2.ConfigMode.asd)
                 {
-                    amountCalculator.rnj(groupCode, targetCode, documentNo, dateEdit.DateTime, formId, typeComboBox.EditValue.ToString(), BeepPlayer.aoys(row[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]), ref query);
+                    amountCalculator.QueueGroupPrice(groupCode, targetCode, documentNo, dateEdit.DateTime, formId, typeComboBox.EditValue.ToString(), BeepPlayer.aoys(row[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]), ref query);
                 }
                 // For forced rows, the group's existing record is deleted before the new postings
                 // are queued, so the group is not duplicated.
@@ -415,8 +415,8 @@ public sealed partial class CellRulesGridForm : XtraForm
                     query.luy(StringTable.GetString2(-1717024382), StringTable.GetString2(-1716768230), groupCode, StringTable.GetString2(-1716768566));
                     query.lvb();
                 }
-                amountCalculator.rni(groupCode, BeepPlayer.aoys(row[StringTable.GetString2(-1716729436)]), targetCode, null, null, documentNo, formId, StringTable.GetString2(-1716767603), ref query);
-                amountCalculator.rnl(BeepPlayer.aoys(row[StringTable.GetString2(-1717147871)]), BeepPlayer.aoys(row[StringTable.GetString2(-1716729436)]), targetCode, documentNo, formId, Convert.ToString(categoryCombo.EditValue), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]), ref query);
+                amountCalculator.QueueItemLink(groupCode, BeepPlayer.aoys(row[StringTable.GetString2(-1716729436)]), targetCode, null, null, documentNo, formId, StringTable.GetString2(-1716767603), ref query);
+                amountCalculator.QueueSerialPrice(BeepPlayer.aoys(row[StringTable.GetString2(-1717147871)]), BeepPlayer.aoys(row[StringTable.GetString2(-1716729436)]), targetCode, documentNo, formId, Convert.ToString(categoryCombo.EditValue), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]), ref query);
                 if (status.Equals(StringTable.GetString2(-1717131138)))
                 {
                     amountCalculator.RemoveSerialEntry(targetCode, BeepPlayer.aoys(row[StringTable.GetString2(-1717147871)]), BeepPlayer.aoys(row[StringTable.GetString2(-1716729436)]), documentNo, ref query);
@@ -787,11 +787,11 @@ public sealed partial class CellRulesGridForm : XtraForm
                 {
                     amountCalculator.RemovePosting(BeepPlayer.aoys(row[StringTable.GetString2(-1716732746)]), documentNo, BeepPlayer.aoys(row[StringTable.GetString2(-1716729135)]), ref query);
                     amountCalculator.RemovePosting(string.Empty, documentNo, lineKind, PriceCalculator2.PostingKind.rib, ref query);
-                    amountCalculator.rni(itemName, initialTypeText, unit, quantity, price, initialCategoryText, unit, decimal.MinusOne * quantity, price, kind, false, ref query);
+                    amountCalculator.QueueStockTransfer(itemName, initialTypeText, unit, quantity, price, initialCategoryText, unit, decimal.MinusOne * quantity, price, kind, false, ref query);
                 }
                 else if (Settings2.aiok == Settings2.ConfigMode.ase)
                 {
-                    amountCalculator.rnj(BeepPlayer.aoys(row[StringTable.GetString2(-1716732746)]), documentNo, initialTypeText, initialCategoryText, itemName, quantity * decimal.MinusOne, unit, ref query);
+                    amountCalculator.QueueDocumentStock(BeepPlayer.aoys(row[StringTable.GetString2(-1716732746)]), documentNo, initialTypeText, initialCategoryText, itemName, quantity * decimal.MinusOne, unit, ref query);
                 }
             }
             else if (lineKind.Equals(LocaleAliasTable.AliasGroup01Secondary))
@@ -801,18 +801,18 @@ public sealed partial class CellRulesGridForm : XtraForm
                     amountCalculator.RemovePosting(string.Empty, documentNo, lineKind, PriceCalculator2.PostingKind.rib, ref query);
                     if (Settings2.aiom == Settings2.AppMode.asz)
                     {
-                        amountCalculator.rni(itemName, initialCategoryText, unit, decimal.MinusOne * quantity, price, kind, false, ref query);
+                        amountCalculator.QueueStockMovement(itemName, initialCategoryText, unit, decimal.MinusOne * quantity, price, kind, false, ref query);
                     }
                     else
                     {
-                        amountCalculator.rni(itemName, initialTypeText, unit, quantity, price, initialCategoryText, unit, decimal.MinusOne * quantity, price, kind, false, ref query);
+                        amountCalculator.QueueStockTransfer(itemName, initialTypeText, unit, quantity, price, initialCategoryText, unit, decimal.MinusOne * quantity, price, kind, false, ref query);
                         string linkedAccount = BeepPlayer.aoys(row[StringTable.GetString2(-1717519534)]);
                         amountCalculator.RemovePosting(linkedAccount, documentNo, BeepPlayer.aoys(row[StringTable.GetString2(-1716729135)]), ref query);
                     }
                 }
                 else if (Settings2.aiok == Settings2.ConfigMode.ase)
                 {
-                    amountCalculator.rnj(BeepPlayer.aoys(row[StringTable.GetString2(-1716732746)]), documentNo, initialTypeText, initialCategoryText, itemName, quantity * decimal.MinusOne, unit, ref query);
+                    amountCalculator.QueueDocumentStock(BeepPlayer.aoys(row[StringTable.GetString2(-1716732746)]), documentNo, initialTypeText, initialCategoryText, itemName, quantity * decimal.MinusOne, unit, ref query);
                 }
             }
             else if (lineKind.Equals(LocaleAliasTable.AliasGroup01Tertiary))
@@ -821,18 +821,18 @@ public sealed partial class CellRulesGridForm : XtraForm
                 {
                     amountCalculator.RemovePosting(BeepPlayer.aoys(row[StringTable.GetString2(-1716732746)]), documentNo, BeepPlayer.aoys(row[StringTable.GetString2(-1716729135)]), ref query);
                     amountCalculator.RemovePosting(BeepPlayer.aoys(row[StringTable.GetString2(-1716732746)]), documentNo, lineKind, PriceCalculator2.PostingKind.rib, ref query);
-                    amountCalculator.rni(itemName, initialTypeText, unit, quantity, price, initialCategoryText, unit, decimal.MinusOne * quantity, price, kind, false, ref query);
+                    amountCalculator.QueueStockTransfer(itemName, initialTypeText, unit, quantity, price, initialCategoryText, unit, decimal.MinusOne * quantity, price, kind, false, ref query);
                 }
                 else if (Settings2.aiok == Settings2.ConfigMode.ase)
                 {
-                    amountCalculator.rnj(BeepPlayer.aoys(row[StringTable.GetString2(-1716732746)]), documentNo, initialTypeText, initialCategoryText, itemName, quantity * decimal.MinusOne, unit, ref query);
+                    amountCalculator.QueueDocumentStock(BeepPlayer.aoys(row[StringTable.GetString2(-1716732746)]), documentNo, initialTypeText, initialCategoryText, itemName, quantity * decimal.MinusOne, unit, ref query);
                 }
             }
             else if (lineKind.Equals(LocaleAliasTable.ExtraAliasFallback))
             {
                 amountCalculator.RemovePosting(BeepPlayer.aoys(row[StringTable.GetString2(-1716732746)]), documentNo, BeepPlayer.aoys(row[StringTable.GetString2(-1716729135)]), ref query);
                 amountCalculator.RemovePosting(BeepPlayer.aoys(row[StringTable.GetString2(-1716732746)]), documentNo, lineKind, PriceCalculator2.PostingKind.rib, ref query);
-                amountCalculator.rni(itemName, initialTypeText, unit, quantity, price, initialCategoryText, unit, decimal.MinusOne * quantity, price, kind, false, ref query);
+                amountCalculator.QueueStockTransfer(itemName, initialTypeText, unit, quantity, price, initialCategoryText, unit, decimal.MinusOne * quantity, price, kind, false, ref query);
             }
         }
         table = null;

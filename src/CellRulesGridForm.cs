@@ -378,7 +378,7 @@ public sealed partial class CellRulesGridForm : XtraForm {
 
         codeEdit.Text = string.Empty;
         referenceEdit.EditValue = Settings2.ActiveScope;
-        // When the user may not edit the date, the default comes from amountCalculator.rni()
+        // When the user may not edit the date, the default comes from amountCalculator.GetServerTime()
         // instead of the local clock.
         if (!dateEdit.Properties.ReadOnly) {
             dateEdit.EditValue = DateTime.Now;

@@ -203,7 +203,7 @@ public sealed class CodeEntryForm : DevExpress.XtraEditors.XtraForm
                 return;
             }
         }
-        // rni is checked before the local table is checked. A positive result refuses the code
+        // HasLineEntries is checked before the local table is checked. A positive result refuses the code
         // with a separate message.
         if (priceCalculator.HasLineEntries(code, labelControl3.Text, documentType))
         {
@@ -392,7 +392,7 @@ public sealed class CodeEntryForm : DevExpress.XtraEditors.XtraForm
         decimal offset = 0;
         string padded = string.Empty;
         // Each generated code goes through the same checks as a single code: not already listed,
-        // accepted by rni, not already in the shared table, and under the quantity limit. The
+        // accepted by HasLineEntries, not already in the shared table, and under the quantity limit. The
         // first failure ends the run, but codes added before it stay in the list.
         while (startNumber + offset <= endNumber)
         {
@@ -572,7 +572,7 @@ public sealed class CodeEntryForm : DevExpress.XtraEditors.XtraForm
         if (string.IsNullOrEmpty(selected))
             return;
 
-        // A result of 2 from rnk blocks the removal, and neither the list nor the table is
+        // A result of 2 from CountLineEntries blocks the removal, and neither the list nor the table is
         // touched.
         if (priceCalculator.CountLineEntries(selected, labelControl3.Text, ownerKey, documentType) == 2)
         {

@@ -854,14 +854,14 @@ internal sealed class ConfigReader {
             // For a new record, the full quantity posts with a factor of 1. The posted flag is
             // false here, unlike the typed lines.
             if (existingCount == 0) {
-                priceCalculator.rni(itemCode, location, unit, quantity, decimal.One, type, false, ref builder);
+                priceCalculator.QueueStockMovement(itemCode, location, unit, quantity, decimal.One, type, false, ref builder);
             } else {
                 postedQuantity = queryBuilder.fvx(tableName, documentNo, itemCode);
                 queryBuilder.fvw(sourceSession, itemCode);
                 // Only the difference against the quantity already posted is sent on. For example,
                 // 12 in the source against 12 posted gives 0.
                 difference = quantity - postedQuantity;
-                priceCalculator.rni(itemCode, location, unit, difference, decimal.One, type, false, ref builder);
+                priceCalculator.QueueStockMovement(itemCode, location, unit, difference, decimal.One, type, false, ref builder);
             }
         }
     }
@@ -924,7 +924,7 @@ internal sealed class ConfigReader {
                 if (type == LocaleAliasTable.AliasGroup14Secondary || type == LocaleAliasTable.AliasGroup21Secondary) {
                     quantity = System.Math.Abs(quantity);
                 }
-                priceCalculator.rni(itemCode, location, unit, quantity, conversion, itemInfo, true, ref builder);
+                priceCalculator.QueueStockMovement(itemCode, location, unit, quantity, conversion, itemInfo, true, ref builder);
             } else {
                 postedQuantity = queryBuilder.anqb(tableName, lineCode, itemCode);
                 // For example, 10 in the source against 7 already posted gives 3, which is negated
@@ -935,7 +935,7 @@ internal sealed class ConfigReader {
                 if (type == LocaleAliasTable.AliasGroup14Secondary || type == LocaleAliasTable.AliasGroup21Secondary) {
                     difference = System.Math.Abs(difference);
                 }
-                priceCalculator.rni(itemCode, location, unit, difference, conversion, currentInfo, true, ref builder);
+                priceCalculator.QueueStockMovement(itemCode, location, unit, difference, conversion, currentInfo, true, ref builder);
             }
         }
     }
@@ -1217,9 +1217,9 @@ internal sealed class ConfigReader {
                     queryBuilder.fvw(ref builder, line);
                     itemInfo = queryBuilder.fvw(sourceSession, itemCode);
                     if (Settings2.aiok == Settings2.ConfigMode.Standard) {
-                        priceCalculator.rni(itemCode, location, unit, quantity, conversion, itemInfo, true, ref builder);
+                        priceCalculator.QueueStockMovement(itemCode, location, unit, quantity, conversion, itemInfo, true, ref builder);
                     } else if (Settings2.aiok == Settings2.ConfigMode.Alternate) {
-                        priceCalculator.rni(documentNo, code, partnerCode, location, itemCode, quantity, unit, false, ref builder);
+                        priceCalculator.QueuePartnerStock(documentNo, code, partnerCode, location, itemCode, quantity, unit, false, ref builder);
                     }
                 }
             } else if (GetBlockedMessage(ref builder, code) == string.Empty) {
@@ -1244,9 +1244,9 @@ internal sealed class ConfigReader {
                 difference = quantity - postedQuantity;
                 currentInfo = queryBuilder.fvw(sourceSession, itemCode);
                 if (Settings2.aiok == Settings2.ConfigMode.Standard) {
-                    priceCalculator.rni(itemCode, location, unit, difference, conversion, currentInfo, true, ref builder);
+                    priceCalculator.QueueStockMovement(itemCode, location, unit, difference, conversion, currentInfo, true, ref builder);
                 } else if (Settings2.aiok == Settings2.ConfigMode.Alternate) {
-                    priceCalculator.rni(documentNo, code, partnerCode, location, itemCode, difference, unit, false, ref builder);
+                    priceCalculator.QueuePartnerStock(documentNo, code, partnerCode, location, itemCode, difference, unit, false, ref builder);
                 }
             }
         }
@@ -1279,7 +1279,7 @@ internal sealed class ConfigReader {
                 builder.lvb();
                 // The reversal posts the negated stored quantity with the item's default unit
                 // factor at the stored location and type. This undoes that line's stock effect.
-                priceCalculator.rni(itemCode, matchLocation, unit, decimal.MinusOne * quantity, conversion, matchType, false, ref builder);
+                priceCalculator.QueueStockMovement(itemCode, matchLocation, unit, decimal.MinusOne * quantity, conversion, matchType, false, ref builder);
             }
         }
     }
@@ -1355,11 +1355,11 @@ internal sealed class ConfigReader {
                 reference = BeepPlayer.aoys(line[StringTable.GetString2(-1716553858)]);
                 // The extra posting only happens when the current mode is the first enum value.
                 if ((int)Settings2.CurrentMode == 0) {
-                    priceCalculator.rnj(lineDocument, code, date, type, lineType, lineLocation, itemCode, quantity, unit, conversion, ref builder);
+                    priceCalculator.QueueLineEntry(lineDocument, code, date, type, lineType, lineLocation, itemCode, quantity, unit, conversion, ref builder);
                 }
-                priceCalculator.rni(firstNote, secondNote, lineDocument, code, date, type, location, itemCode, quantity, unit, price, decimal.Zero, decimal.Zero, reference, conversion, ref builder);
+                priceCalculator.QueueSourceLine(firstNote, secondNote, lineDocument, code, date, type, location, itemCode, quantity, unit, price, decimal.Zero, decimal.Zero, reference, conversion, ref builder);
             } else {
-                priceCalculator.rni(lineKey, code, date, type, location, itemCode, quantity, unit, price, decimal.Zero, decimal.Zero, conversion, ref builder);
+                priceCalculator.QueueStockCost(lineKey, code, date, type, location, itemCode, quantity, unit, price, decimal.Zero, decimal.Zero, conversion, ref builder);
             }
             lineNo++;
         }
@@ -1521,17 +1521,17 @@ internal sealed class ConfigReader {
                             // Linked lines are posted twice, once against this record and once
                             // against the linked document, so both sides of the link see the
                             // movement.
-                            priceCalculator.rni(lineDocument, code, linkedDocument, lineType, lineReference, lineLocation, itemCode, quantity, unit, conversion, ref builder);
-                            priceCalculator.rni(linkedDocument, string.Empty, itemCode, quantity, unit, conversion, ref builder);
+                            priceCalculator.QueueLinkedLine(lineDocument, code, linkedDocument, lineType, lineReference, lineLocation, itemCode, quantity, unit, conversion, ref builder);
+                            priceCalculator.QueueLineStock(linkedDocument, string.Empty, itemCode, quantity, unit, conversion, ref builder);
                         } else {
-                            priceCalculator.rni(lineDocument, code, lineDate, lineType, lineReference, lineLocation, itemCode, quantity, unit, conversion, ref builder);
+                            priceCalculator.QueueLineStock(lineDocument, code, lineDate, lineType, lineReference, lineLocation, itemCode, quantity, unit, conversion, ref builder);
                         }
                     } else if (Settings2.aiok == Settings2.ConfigMode.Alternate) {
                         if (lineType.Equals(StringTable.GetString2(-1717118469)) || lineType.Equals(StringTable.GetString2(-1717118469))) {
                             string partner = BeepPlayer.aoys(line[StringTable.GetString2(-1717126374)]);
-                            priceCalculator.rni(lineDocument, code, partner, lineDate, lineType, lineLocation, BeepPlayer.aoys(line[StringTable.GetString2(-1716729135)]), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716760397)]), BeepPlayer.aoys(line[StringTable.GetString2(-1716729448)]), netPrice, discount, tax, ref builder);
+                            priceCalculator.QueuePartnerLine(lineDocument, code, partner, lineDate, lineType, lineLocation, BeepPlayer.aoys(line[StringTable.GetString2(-1716729135)]), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716760397)]), BeepPlayer.aoys(line[StringTable.GetString2(-1716729448)]), netPrice, discount, tax, ref builder);
                         } else {
-                            priceCalculator.rni(lineDocument, code, lineLocation, lineReference, itemCode, quantity, unit, ref builder);
+                            priceCalculator.QueueUnitQuantity(lineDocument, code, lineLocation, lineReference, itemCode, quantity, unit, ref builder);
                         }
                     }
                 }
@@ -1800,9 +1800,9 @@ internal sealed class ConfigReader {
                     lineReference = BeepPlayer.aoys(line[StringTable.GetString2(-1717077290)]);
                     decimal conversion = BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1717022916)]);
                     if (Settings2.aiok == Settings2.ConfigMode.Standard) {
-                        priceCalculator.rni(lineDocument, code, lineDate, lineType, lineReference, lineLocation, itemCode, quantity, unit, conversion, ref builder);
+                        priceCalculator.QueueLineStock(lineDocument, code, lineDate, lineType, lineReference, lineLocation, itemCode, quantity, unit, conversion, ref builder);
                     } else if (Settings2.aiok == Settings2.ConfigMode.Alternate) {
-                        priceCalculator.rni(lineDocument, code, lineLocation, lineReference, itemCode, quantity, unit, ref builder);
+                        priceCalculator.QueueUnitQuantity(lineDocument, code, lineLocation, lineReference, itemCode, quantity, unit, ref builder);
                     }
                 }
             }
@@ -1925,12 +1925,12 @@ internal sealed class ConfigReader {
                             // posting.
                             if (queryBuilder.anqd(StringTable.GetString2(-1716553858), documentNo, StringTable.GetString2(-1717172800)) == 0) {
                                 priceCalculator.RemovePosting(documentNo, code, kind, PriceCalculator2.PostingKind.Adjustment, ref builder);
-                                priceCalculator.rni(postDocument, lineCode, date, kind, location, itemCode, quantity, unit, cost, zeroDiscount, zeroTax, conversion, ref builder);
+                                priceCalculator.QueueStockCost(postDocument, lineCode, date, kind, location, itemCode, quantity, unit, cost, zeroDiscount, zeroTax, conversion, ref builder);
                             } else {
-                                priceCalculator.rnj(postDocument, code, date, kind, location, itemCode, quantity, unit, cost, zeroDiscount, zeroTax, conversion, ref builder);
+                                priceCalculator.QueuePostedCost(postDocument, code, date, kind, location, itemCode, quantity, unit, cost, zeroDiscount, zeroTax, conversion, ref builder);
                             }
                         } else if (Settings2.aiok == Settings2.ConfigMode.Alternate) {
-                            priceCalculator.rni(postDocument, lineCode, date, kind, location, itemCode, quantity, unit, cost, zeroDiscount, zeroTax, ref builder);
+                            priceCalculator.QueueStockCost(postDocument, lineCode, date, kind, location, itemCode, quantity, unit, cost, zeroDiscount, zeroTax, ref builder);
                         }
                         LookupBinder binder = new LookupBinder();
                         binder.aduq(documentNo, ref builder);
@@ -1940,9 +1940,9 @@ internal sealed class ConfigReader {
                         if (Settings2.aiok == Settings2.ConfigMode.Standard) {
                             // Negative adjustments post the absolute quantity as an outgoing
                             // movement. The lines then go to the opposite side.
-                            priceCalculator.rni(negativeDocument, lineCode, date, kind, type, location, itemCode, System.Math.Abs(quantity), unit, conversion, ref builder);
+                            priceCalculator.QueueLineStock(negativeDocument, lineCode, date, kind, type, location, itemCode, System.Math.Abs(quantity), unit, conversion, ref builder);
                         } else if (Settings2.aiok == Settings2.ConfigMode.Alternate) {
-                            priceCalculator.rni(negativeDocument, lineCode, location, type, itemCode, System.Math.Abs(quantity), unit, ref builder);
+                            priceCalculator.QueueUnitQuantity(negativeDocument, lineCode, location, type, itemCode, System.Math.Abs(quantity), unit, ref builder);
                         }
                         LookupBinder negativeBinder = new LookupBinder();
                         negativeBinder.aduq(documentNo, ref builder);
@@ -1996,11 +1996,11 @@ internal sealed class ConfigReader {
                     decimal tax = BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1717077305)]);
                     conversion = BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1717022916)]);
                     if (Settings2.aiok == Settings2.ConfigMode.Standard) {
-                        priceCalculator.rni(lineDocument, code, linkedDocument, lineType, lineReference, lineLocation, itemCode, quantity, unit, conversion, ref builder);
-                        priceCalculator.rni(linkedDocument, string.Empty, itemCode, quantity, unit, conversion, ref builder);
+                        priceCalculator.QueueLinkedLine(lineDocument, code, linkedDocument, lineType, lineReference, lineLocation, itemCode, quantity, unit, conversion, ref builder);
+                        priceCalculator.QueueLineStock(linkedDocument, string.Empty, itemCode, quantity, unit, conversion, ref builder);
                     } else if (Settings2.aiok == Settings2.ConfigMode.Alternate) {
                         string partner = BeepPlayer.aoys(line[StringTable.GetString2(-1717126374)]);
-                        priceCalculator.rni(lineDocument, code, partner, lineDate, lineType, lineLocation, BeepPlayer.aoys(line[StringTable.GetString2(-1716729135)]), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716760397)]), BeepPlayer.aoys(line[StringTable.GetString2(-1716729448)]), netPrice, discount, tax, ref builder);
+                        priceCalculator.QueuePartnerLine(lineDocument, code, partner, lineDate, lineType, lineLocation, BeepPlayer.aoys(line[StringTable.GetString2(-1716729135)]), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716760397)]), BeepPlayer.aoys(line[StringTable.GetString2(-1716729448)]), netPrice, discount, tax, ref builder);
                     }
                 }
             }

@@ -2273,12 +2273,12 @@ public sealed partial class DataImportForm : DevExpress.XtraEditors.XtraForm
                     // other mode posts the line without calling the calculator.
                     if (Settings2.aiok == Settings2.ConfigMode.Basic)
                     {
-                        priceCalculator.rni(itemCode, unitCode, groupCode, quantity, decimal.One, itemType);
-                        priceCalculator.rni(lineRef, documentCode, periodStart, stockDocumentType, unitCode, itemCode, quantity, groupCode, unitCost, decimal.Zero, decimal.Zero, decimal.One);
+                        priceCalculator.PostStockValue(itemCode, unitCode, groupCode, quantity, decimal.One, itemType);
+                        priceCalculator.PostVoucherLine(lineRef, documentCode, periodStart, stockDocumentType, unitCode, itemCode, quantity, groupCode, unitCost, decimal.Zero, decimal.Zero, decimal.One);
                     }
                     else if (Settings2.aiok == Settings2.ConfigMode.Advanced)
                     {
-                        priceCalculator.rni(lineRef, documentCode, periodStart, stockDocumentType, unitCode, itemCode, quantity, groupCode, unitCost, decimal.Zero, decimal.Zero);
+                        priceCalculator.PostVoucherLine(lineRef, documentCode, periodStart, stockDocumentType, unitCode, itemCode, quantity, groupCode, unitCost, decimal.Zero, decimal.Zero);
                     }
 
                     // Serial details are fetched only after the line itself is written. The call

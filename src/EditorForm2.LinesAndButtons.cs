@@ -212,7 +212,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
 				ldc_middle = decimal.Zero;
 
 				// Under the floating action, costMethod picks where the rate and its coder come
-				// from. Every branch then converts the row's stored foreign cost through rnj using
+				// from. Every branch then converts the row's stored foreign cost through ApplyRate using
 				// that pair.
 				if (costMethod.Equals(@"固汇"))
 				{
@@ -405,7 +405,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
 					{
 						// The cash amount is queued with its sign flipped, as a reversal against
 						// the batch.
-						rateCalculator.rni(((string)batchEdit.Text), ldc_cash_in_foreign * decimal.MinusOne, ref uf_assister);
+						rateCalculator.QueueLineAmount(((string)batchEdit.Text), ldc_cash_in_foreign * decimal.MinusOne, ref uf_assister);
 					}
 				}
 			}
@@ -489,7 +489,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
 
 		foreach (DataRow objDr in ldt_getlist.Rows)
 		{
-			rateCalculator.rni(BeepPlayer.aoys(objDr["cost_gchecode"]), BeepPlayer.aoys(objDr["sobookmiddle"]), BeepPlayer.aoys(objDr["rateCoder"]), BeepPlayer.ToDecimal2(objDr["producttingjia_ex_rate"]), BeepPlayer.ToDecimal2(objDr["cost_amount"]), decimal.Zero, ref auf_assister);
+			rateCalculator.QueueCostAmount(BeepPlayer.aoys(objDr["cost_gchecode"]), BeepPlayer.aoys(objDr["sobookmiddle"]), BeepPlayer.aoys(objDr["rateCoder"]), BeepPlayer.ToDecimal2(objDr["producttingjia_ex_rate"]), BeepPlayer.ToDecimal2(objDr["cost_amount"]), decimal.Zero, ref auf_assister);
 
 			// The extra per-row steps apply only to the two alias-group branches, and their shape
 			// depends on the configuration mode.
@@ -498,11 +498,11 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
 				if (Settings2.aiok == Settings2.ConfigMode.Standard)
 				{
 					rateCalculator.RemovePosting(BeepPlayer.aoys(objDr["gchecode"]), as_book_id, BeepPlayer.aoys(objDr["rateCoder"]), ref auf_assister);
-					rateCalculator.rni(BeepPlayer.aoys(objDr["rateCoder"]), lastKey, BeepPlayer.aoys(objDr["ratePrice_id"]), BeepPlayer.ToDecimal2(objDr["cost_amount"]), BeepPlayer.ToDecimal2(objDr["cost_amount_foreigh"]), BeepPlayer.aoys(objDr["gchecode"]), false, ref auf_assister);
+					rateCalculator.QueueStockMovement(BeepPlayer.aoys(objDr["rateCoder"]), lastKey, BeepPlayer.aoys(objDr["ratePrice_id"]), BeepPlayer.ToDecimal2(objDr["cost_amount"]), BeepPlayer.ToDecimal2(objDr["cost_amount_foreigh"]), BeepPlayer.aoys(objDr["gchecode"]), false, ref auf_assister);
 				}
 				else if (Settings2.aiok == Settings2.ConfigMode.Extended)
 				{
-					rateCalculator.rni(BeepPlayer.aoys(objDr["gchecode"]), BeepPlayer.aoys(objDr["pc_gchecode"]), BeepPlayer.aoys(objDr["unvat_detail"]), BeepPlayer.aoys(objDr["rateCoder"]), BeepPlayer.ToDecimal2(objDr["cost_amount"]), BeepPlayer.aoys(objDr["ratePrice_id"]), BeepPlayer.ToDecimal2(objDr["UnitPrice"]), ref auf_assister);
+					rateCalculator.QueueLineCost(BeepPlayer.aoys(objDr["gchecode"]), BeepPlayer.aoys(objDr["pc_gchecode"]), BeepPlayer.aoys(objDr["unvat_detail"]), BeepPlayer.aoys(objDr["rateCoder"]), BeepPlayer.ToDecimal2(objDr["cost_amount"]), BeepPlayer.aoys(objDr["ratePrice_id"]), BeepPlayer.ToDecimal2(objDr["UnitPrice"]), ref auf_assister);
 				}
 			}
 		}

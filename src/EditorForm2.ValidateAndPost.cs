@@ -189,9 +189,9 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
                 }
                 if ((int)Settings2.aiok == 0)
                 {
-                    rateCalculator.rni(lastIdFaktur, str, salesPerson, documentDate.DateTime, branchCode2,
+                    rateCalculator.QueueItemPrice(lastIdFaktur, str, salesPerson, documentDate.DateTime, branchCode2,
                         currencyCombo.EditValue.ToString(), BeepPlayer.aoys(row[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]), ref query);
-                    rateCalculator.rni(lastIdFaktur, BeepPlayer.aoys(row[StringTable.GetString2(-1716729436)]), str, Reference, null, salesPerson, branchCode2,
+                    rateCalculator.QueueItemLink(lastIdFaktur, BeepPlayer.aoys(row[StringTable.GetString2(-1716729436)]), str, Reference, null, salesPerson, branchCode2,
                         StringTable.GetString2(-1716767603), ref query);
                 }
             }
@@ -212,9 +212,9 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
                 str = BeepPlayer.aoys(row[StringTable.GetString2(-1716777419)]);
                 if ((int)Settings2.aiok == 0)
                 {
-                    rateCalculator.rni(lastIdFaktur, str, salesPerson, documentDate.DateTime, branchCode2,
+                    rateCalculator.QueueItemPrice(lastIdFaktur, str, salesPerson, documentDate.DateTime, branchCode2,
                         currencyCombo.EditValue.ToString(), BeepPlayer.aoys(row[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]), ref query);
-                    rateCalculator.rni(lastIdFaktur, BeepPlayer.aoys(row[StringTable.GetString2(-1716729436)]), str, Reference, null, salesPerson, branchCode2,
+                    rateCalculator.QueueItemLink(lastIdFaktur, BeepPlayer.aoys(row[StringTable.GetString2(-1716729436)]), str, Reference, null, salesPerson, branchCode2,
                         StringTable.GetString2(-1716767603), ref query);
                 }
             }
@@ -247,7 +247,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
     }
 
     /// <summary>
-    /// Each fetched row produces two rnk entries, one keyed on the code column and one on the name
+    /// Each fetched row produces two RemovePosting calls, one keyed on the code column and one on the name
     /// column, both prefixed by the row's id and a separator.
     /// </summary>
     private void PostLineItems(string code, ref QueryBuilder2 query)
@@ -278,7 +278,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
 
     /// <summary>
     /// tipe selects which source and target names are used to build the select; an unrecognised
-    /// tipe leaves both empty. The first two types post the rnj/rni-computed amount per row and
+    /// tipe leaves both empty. The first two types post the ComputeOutstanding amount per row and
     /// skip the percentage path, while the others post the row amount after any discount.
     /// </summary>
     private void PostSettlement(ref QueryBuilder2 query, string NoFaktur, string tipe, string NPWP, DateTime tgl)
@@ -394,7 +394,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
                         Disc_2Temp = BeepPlayer.aoys(row[StringTable.GetString2(-1716606390)]);
                         Disc_4Temp = rateCalculator.ApplyRate(Qty, Disc_3, Disc_2Temp);
                         Qty = Math.Round(Qty, Settings2.DecimalPlaces);
-                        // rnj is still called when Disc_3 is zero, but its result is only
+                        // ApplyRate is still called when Disc_3 is zero, but its result is only
                         // subtracted when Disc_3 is positive.
                         if (Disc_3 > 0M)
                         {

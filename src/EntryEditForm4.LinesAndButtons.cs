@@ -262,11 +262,11 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
             {                    
                 BeepPlayer.aoys(pxi[StringTable.GetString2(-1716732746)]);
                 priceCalculator.RemovePosting(BeepPlayer.aoys(pxi[StringTable.GetString2(-1716732746)]), yzc, BeepPlayer.aoys(pxi[StringTable.GetString2(-1716729135)]), ref by);
-                priceCalculator.rni(BeepPlayer.aoys( pxi[ StringTable.GetString2(-1716729135) ]), branch, BeepPlayer.aoys(pxi[StringTable.GetString2(-1716729196)]), BeepPlayer.ToDecimal2( pxi[ StringTable.GetString2(-1716778572)]), BeepPlayer.ToDecimal2(pxi[StringTable.GetString2(-1717022916)]), BeepPlayer.aoys(pxi[StringTable.GetString2(-1716776633)]), false, ref by);
+                priceCalculator.QueueStockMovement(BeepPlayer.aoys( pxi[ StringTable.GetString2(-1716729135) ]), branch, BeepPlayer.aoys(pxi[StringTable.GetString2(-1716729196)]), BeepPlayer.ToDecimal2( pxi[ StringTable.GetString2(-1716778572)]), BeepPlayer.ToDecimal2(pxi[StringTable.GetString2(-1717022916)]), BeepPlayer.aoys(pxi[StringTable.GetString2(-1716776633)]), false, ref by);
             }
             else if( Settings2 .aiok == Settings2.ConfigMode.  Shop )
             {
-                priceCalculator.rnl(BeepPlayer.aoys(pxi[StringTable.GetString2(-1716732746)]), BeepPlayer.aoys(pxi[StringTable.GetString2(-1716773040)]), BeepPlayer.aoys(pxi[StringTable.GetString2(-1717071077)]), BeepPlayer.aoys(pxi[StringTable.GetString2(-1716840845)]), BeepPlayer.aoys(pxi[StringTable.GetString2(-1716729135)]), BeepPlayer.ToDecimal2(pxi[StringTable.GetString2(-1716778572)]), BeepPlayer.aoys(pxi[StringTable.GetString2(-1716729196)]), ref by);
+                priceCalculator.QueueWarehouseStock(BeepPlayer.aoys(pxi[StringTable.GetString2(-1716732746)]), BeepPlayer.aoys(pxi[StringTable.GetString2(-1716773040)]), BeepPlayer.aoys(pxi[StringTable.GetString2(-1717071077)]), BeepPlayer.aoys(pxi[StringTable.GetString2(-1716840845)]), BeepPlayer.aoys(pxi[StringTable.GetString2(-1716729135)]), BeepPlayer.ToDecimal2(pxi[StringTable.GetString2(-1716778572)]), BeepPlayer.aoys(pxi[StringTable.GetString2(-1716729196)]), ref by);
             }
         }
         xx = null;

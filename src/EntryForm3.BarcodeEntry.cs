@@ -112,7 +112,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
                 else if (msg == DialogResult.No)
                 {
                     // Choosing No on a new document still calls SaveDocument(false); on an edited
-                    // one the pending reference goes to priceCalculator.rnp.
+                    // one the pending reference goes to priceCalculator.ProcessReference.
                     if (this.formMode == BeepPlayer.EditMode.New)
                     {
                         SaveDocument(false);

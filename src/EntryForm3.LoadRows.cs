@@ -654,11 +654,11 @@ public sealed partial class EntryForm3 : XtraForm
             if (Settings2.aiok == Settings2.ConfigMode.Local)
             {
                 priceCalculator.RemovePosting(BeepPlayer.aoys(dr[StringTable.GetString2(-1716732746)]), param, BeepPlayer.aoys(dr[StringTable.GetString2(-1716729135)]), ref objSQLSelect);
-                priceCalculator.rni(BeepPlayer.aoys(dr[StringTable.GetString2(-1716729135)]), lineReference, BeepPlayer.aoys(dr[StringTable.GetString2(-1716729196)]), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716778572)]), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1717022916)]), BeepPlayer.aoys(dr[StringTable.GetString2(-1716776633)]), false, ref objSQLSelect);
+                priceCalculator.QueueStockMovement(BeepPlayer.aoys(dr[StringTable.GetString2(-1716729135)]), lineReference, BeepPlayer.aoys(dr[StringTable.GetString2(-1716729196)]), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716778572)]), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1717022916)]), BeepPlayer.aoys(dr[StringTable.GetString2(-1716776633)]), false, ref objSQLSelect);
             }
             else if (Settings2.aiok == Settings2.ConfigMode.Server)
             {
-                priceCalculator.rni(BeepPlayer.aoys(dr[StringTable.GetString2(-1716732746)]), BeepPlayer.aoys(dr[StringTable.GetString2(-1716773040)]), BeepPlayer.aoys(dr[StringTable.GetString2(-1716907271)]), BeepPlayer.aoys(dr[StringTable.GetString2(-1716729135)]), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716778572)]), BeepPlayer.aoys(dr[StringTable.GetString2(-1716729196)]), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1717219901)]), ref objSQLSelect);
+                priceCalculator.QueueLineCost(BeepPlayer.aoys(dr[StringTable.GetString2(-1716732746)]), BeepPlayer.aoys(dr[StringTable.GetString2(-1716773040)]), BeepPlayer.aoys(dr[StringTable.GetString2(-1716907271)]), BeepPlayer.aoys(dr[StringTable.GetString2(-1716729135)]), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716778572)]), BeepPlayer.aoys(dr[StringTable.GetString2(-1716729196)]), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1717219901)]), ref objSQLSelect);
             }
         }
 

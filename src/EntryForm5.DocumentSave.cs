@@ -198,7 +198,7 @@ public sealed partial class EntryForm5
                 {
                     // In Basic mode the first line type posts the quantity negated, and the second
                     // type posts it positive.
-                    this.calculator.rni(BeepPlayer.aoys(row[StringTable.GetString2(-1716729135)]), this.previousKey,
+                    this.calculator.QueueStockMovement(BeepPlayer.aoys(row[StringTable.GetString2(-1716729135)]), this.previousKey,
                                    BeepPlayer.aoys(row[StringTable.GetString2(-1716729196)]),
                                    -1*BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778572)]),
                                    BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717022916)]),
@@ -219,7 +219,7 @@ public sealed partial class EntryForm5
                     string unitCode = BeepPlayer.aoys(row[StringTable.GetString2(-1716729196)]);
                     string itemCode = BeepPlayer.aoys(row[StringTable.GetString2(-1716729135)]);
                     decimal quantity = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778572)]);
-                    this.calculator.rni(accountCode, documentId, storeCode, itemCode, quantity, unitCode, netAmount, taxAmount, ref query);
+                    this.calculator.QueueAccountAmount(accountCode, documentId, storeCode, itemCode, quantity, unitCode, netAmount, taxAmount, ref query);
                 }
             }
             else if (BeepPlayer.aoys(row[StringTable.GetString2(-1716764765)]).Equals(StringTable.GetString2(-1716736228)))
@@ -228,7 +228,7 @@ public sealed partial class EntryForm5
                 {
                     this.calculator.RemovePosting(BeepPlayer.aoys(row[StringTable.GetString2(-1716732746)]), documentId,
                                    BeepPlayer.aoys(row[StringTable.GetString2(-1716729135)]), ref query);
-                    this.calculator.rni(BeepPlayer.aoys(row[StringTable.GetString2(-1716729135)]), this.previousKey,
+                    this.calculator.QueueStockMovement(BeepPlayer.aoys(row[StringTable.GetString2(-1716729135)]), this.previousKey,
                                    BeepPlayer.aoys(row[StringTable.GetString2(-1716729196)]),
                                    BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778572)]),
                                    BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717022916)]),
@@ -236,7 +236,7 @@ public sealed partial class EntryForm5
                 }
                 else if (Settings2.aiok == Settings2.ConfigMode.Full)
                 {
-                    this.calculator.rni(BeepPlayer.aoys(row[StringTable.GetString2(-1716732746)]),
+                    this.calculator.QueueLineCost(BeepPlayer.aoys(row[StringTable.GetString2(-1716732746)]),
                                    BeepPlayer.aoys(row[StringTable.GetString2(-1716773040)]),
                                    BeepPlayer.aoys(row[StringTable.GetString2(-1716907271)]),
                                    BeepPlayer.aoys(row[StringTable.GetString2(-1716729135)]),

@@ -350,9 +350,9 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
 				// always runs.
 				if (Settings2.aiok == 0)
 				{
-					calculator.rni(code, lineKey, docNo, documentDate.DateTime, currencyCode, paymentTypeCombo.EditValue.ToString(), BeepPlayer.aoys(row[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]), ref query);
+					calculator.QueueItemPrice(code, lineKey, docNo, documentDate.DateTime, currencyCode, paymentTypeCombo.EditValue.ToString(), BeepPlayer.aoys(row[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]), ref query);
 				}
-				calculator.rni(code, BeepPlayer.aoys(row[StringTable.GetString2(-1716729436)]), lineKey, lineCode, null, docNo, currencyCode, StringTable.GetString2(-1716767603), ref query);
+				calculator.QueueItemLink(code, BeepPlayer.aoys(row[StringTable.GetString2(-1716729436)]), lineKey, lineCode, null, docNo, currencyCode, StringTable.GetString2(-1716767603), ref query);
 			}
 			else
 			{
@@ -360,9 +360,9 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
 				lineCode = BeepPlayer.aoys(row[StringTable.GetString2(-1717118314)]);
 				if (Settings2.aiok == 0)
 				{
-					calculator.rni(code, lineKey, docNo, documentDate.DateTime, currencyCode, paymentTypeCombo.EditValue.ToString(), BeepPlayer.aoys(row[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]), ref query);
+					calculator.QueueItemPrice(code, lineKey, docNo, documentDate.DateTime, currencyCode, paymentTypeCombo.EditValue.ToString(), BeepPlayer.aoys(row[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]), ref query);
 				}
-				calculator.rni(code, BeepPlayer.aoys(row[StringTable.GetString2(-1716729436)]), lineKey, lineCode, null, docNo, currencyCode, StringTable.GetString2(-1716767603), ref query);
+				calculator.QueueItemLink(code, BeepPlayer.aoys(row[StringTable.GetString2(-1716729436)]), lineKey, lineCode, null, docNo, currencyCode, StringTable.GetString2(-1716767603), ref query);
 			}
 		}
 	}
@@ -423,7 +423,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
 			if (BeepPlayer.aoys(row[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1716734726)))
 			{
 				lineKey = docNo + BeepPlayer.aoys(row[StringTable.GetString2(-1716777419)]);
-				calculator.rnk(BeepPlayer.aoys(row[StringTable.GetString2(-1717147871)]), BeepPlayer.aoys(row[StringTable.GetString2(-1716729436)]), lineKey, docNo, currencyCode, System.Convert.ToString(paymentTypeCombo.EditValue), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]), ref query);
+				calculator.QueueEntryQuantity(BeepPlayer.aoys(row[StringTable.GetString2(-1717147871)]), BeepPlayer.aoys(row[StringTable.GetString2(-1716729436)]), lineKey, docNo, currencyCode, System.Convert.ToString(paymentTypeCombo.EditValue), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]), ref query);
 			}
 			else if (BeepPlayer.aoys(row[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1717131138)))
 			{
@@ -442,7 +442,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
 					query.lvb();
 				}
 				lineKey = BeepPlayer.aoys(row[StringTable.GetString2(-1716777419)]);
-				calculator.rnk(BeepPlayer.aoys(row[StringTable.GetString2(-1717147871)]), BeepPlayer.aoys(row[StringTable.GetString2(-1716729436)]), lineKey, docNo, currencyCode, System.Convert.ToString(paymentTypeCombo.EditValue), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]), ref query);
+				calculator.QueueEntryQuantity(BeepPlayer.aoys(row[StringTable.GetString2(-1717147871)]), BeepPlayer.aoys(row[StringTable.GetString2(-1716729436)]), lineKey, docNo, currencyCode, System.Convert.ToString(paymentTypeCombo.EditValue), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]), ref query);
 			}
 		}
 	}

@@ -846,14 +846,14 @@ public sealed partial class ExcelImportForm : XtraForm
 						// other modes make neither.
 						if (Settings2.aiok == Settings2.ConfigMode.Primary)
 						{
-							this.ledgerPoster.rni(itemCode, warehouseCode, unitCode, quantity, decimal.One, itemType);
-							this.ledgerPoster.rni(entryKey, voucherType, voucherDate, this.defaultAccount, warehouseCode, itemCode, quantity, unitCode, price, discountAmount, taxAmount, decimal.One);
+							this.ledgerPoster.PostStockValue(itemCode, warehouseCode, unitCode, quantity, decimal.One, itemType);
+							this.ledgerPoster.PostVoucherLine(entryKey, voucherType, voucherDate, this.defaultAccount, warehouseCode, itemCode, quantity, unitCode, price, discountAmount, taxAmount, decimal.One);
 						}
 						else
 						{
 							if (Settings2.aiok == Settings2.ConfigMode.Secondary)
 							{
-								this.ledgerPoster.rni(entryKey, voucherType, voucherDate, this.defaultAccount, warehouseCode, itemCode, quantity, unitCode, price, discountAmount, taxAmount);
+								this.ledgerPoster.PostVoucherLine(entryKey, voucherType, voucherDate, this.defaultAccount, warehouseCode, itemCode, quantity, unitCode, price, discountAmount, taxAmount);
 							}
 						}
 					}

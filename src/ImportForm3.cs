@@ -574,12 +574,12 @@ public sealed class ImportForm3 : DevExpress.XtraEditors.XtraForm
                 // log entries below are still added.
                 if (Settings2.aiok == Settings2.ConfigMode.Complete)
                 {
-                    Objeto_Registrar_Movimientos.rni(sMM_Numero, sFecha, sDateTime, Inv_Unidad, pNombre, pCodigo, iCantidad, MM_Numero, Inv_Costo, OTR_Costo, OTR_Precio, decimal.One, ref Objeto_Registro);
-                    Objeto_Registrar_Movimientos.rni(pCodigo, pNombre, MM_Numero, iCantidad, decimal.One, MM_Tipo, false, ref Objeto_Registro);
+                    Objeto_Registrar_Movimientos.QueueStockCost(sMM_Numero, sFecha, sDateTime, Inv_Unidad, pNombre, pCodigo, iCantidad, MM_Numero, Inv_Costo, OTR_Costo, OTR_Precio, decimal.One, ref Objeto_Registro);
+                    Objeto_Registrar_Movimientos.QueueStockMovement(pCodigo, pNombre, MM_Numero, iCantidad, decimal.One, MM_Tipo, false, ref Objeto_Registro);
                 }
                 else if (Settings2.aiok == Settings2.ConfigMode.Simple)
                 {
-                    Objeto_Registrar_Movimientos.rni(sMM_Numero, sFecha, sDateTime, Inv_Unidad, pNombre, pCodigo, iCantidad, MM_Numero, Inv_Costo, OTR_Costo, OTR_Precio, ref Objeto_Registro);
+                    Objeto_Registrar_Movimientos.QueueStockCost(sMM_Numero, sFecha, sDateTime, Inv_Unidad, pNombre, pCodigo, iCantidad, MM_Numero, Inv_Costo, OTR_Costo, OTR_Precio, ref Objeto_Registro);
                 }
                 Guardar_Log_Sistema(ref Objeto_Registro, sMM_Numero, Registro, StringTable.GetString2(-1716777189), StringTable.GetString2(-1716767675), StringTable.GetString2(-1716988149), sDateTime);
             }
@@ -587,12 +587,12 @@ public sealed class ImportForm3 : DevExpress.XtraEditors.XtraForm
             {
                 if (Settings2.aiok == Settings2.ConfigMode.Complete)
                 {
-                    Objeto_Registrar_Movimientos.rni(pCodigo, pNombre, MM_Numero, iCantidad, decimal.One, MM_Tipo, true, ref Objeto_Registro);
-                    Objeto_Registrar_Movimientos.rni(sMM_Numero, sFecha, sDateTime, Inv_Unidad, MM_Tipo, pNombre, pCodigo, Math.Abs(iCantidad), MM_Numero, decimal.One, ref Objeto_Registro);
+                    Objeto_Registrar_Movimientos.QueueStockMovement(pCodigo, pNombre, MM_Numero, iCantidad, decimal.One, MM_Tipo, true, ref Objeto_Registro);
+                    Objeto_Registrar_Movimientos.QueueLineStock(sMM_Numero, sFecha, sDateTime, Inv_Unidad, MM_Tipo, pNombre, pCodigo, Math.Abs(iCantidad), MM_Numero, decimal.One, ref Objeto_Registro);
                 }
                 else if (Settings2.aiok == Settings2.ConfigMode.Simple)
                 {
-                    Objeto_Registrar_Movimientos.rni(sMM_Numero, sFecha, pNombre, MM_Tipo, pCodigo, Math.Abs(iCantidad), MM_Numero, ref Objeto_Registro);
+                    Objeto_Registrar_Movimientos.QueueUnitQuantity(sMM_Numero, sFecha, pNombre, MM_Tipo, pCodigo, Math.Abs(iCantidad), MM_Numero, ref Objeto_Registro);
                 }
                 Guardar_Log_Sistema(ref Objeto_Registro, sMM_Numero, Registro, StringTable.GetString2(-1716777189), StringTable.GetString2(-1716767723), StringTable.GetString2(-1716726319), sDateTime);
             }

@@ -374,11 +374,11 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
                 string entryCode = BeepPlayer.aoys(row[StringTable.GetString2(-1716732746)]);
 
                 calculator.RemovePosting(entryCode, recordKey, BeepPlayer.aoys(row[StringTable.GetString2(-1717131932)]), BeepPlayer.aoys(row[StringTable.GetString2(-1716729135)]), ref batch);
-                calculator.rni(BeepPlayer.aoys(row[StringTable.GetString2(-1716729135)]), typeText, BeepPlayer.aoys(row[StringTable.GetString2(-1716729196)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778572)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717022916)]), BeepPlayer.aoys(row[StringTable.GetString2(-1716776633)]), true, ref batch);
+                calculator.QueueStockMovement(BeepPlayer.aoys(row[StringTable.GetString2(-1716729135)]), typeText, BeepPlayer.aoys(row[StringTable.GetString2(-1716729196)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778572)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717022916)]), BeepPlayer.aoys(row[StringTable.GetString2(-1716776633)]), true, ref batch);
             }
             else if (Settings2.aiok == Settings2.ConfigMode.Linked)
             {
-                calculator.rnl(BeepPlayer.aoys(row[StringTable.GetString2(-1716732746)]), BeepPlayer.aoys(row[StringTable.GetString2(-1716773040)]), BeepPlayer.aoys(row[StringTable.GetString2(-1717071077)]), BeepPlayer.aoys(row[StringTable.GetString2(-1716840845)]), BeepPlayer.aoys(row[StringTable.GetString2(-1716729135)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778572)]), BeepPlayer.aoys(row[StringTable.GetString2(-1716729196)]), ref batch);
+                calculator.QueueWarehouseStock(BeepPlayer.aoys(row[StringTable.GetString2(-1716732746)]), BeepPlayer.aoys(row[StringTable.GetString2(-1716773040)]), BeepPlayer.aoys(row[StringTable.GetString2(-1717071077)]), BeepPlayer.aoys(row[StringTable.GetString2(-1716840845)]), BeepPlayer.aoys(row[StringTable.GetString2(-1716729135)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778572)]), BeepPlayer.aoys(row[StringTable.GetString2(-1716729196)]), ref batch);
             }
         }
         table = null;

@@ -465,12 +465,12 @@ public sealed class InvoiceEntryForm : XtraForm
 					string postedId = entryId;
 					if (Settings2.aiok == Settings2.ConfigMode.Perpetual)
 					{
-						_priceCalculator.rni(postedId, reference, date, _moduleCode, cboCurrency.Text, code, roundedDifference, txtUnit.Text, unitCost, firstZero, secondZero, 1m, ref query);
-						_priceCalculator.rni(code, cboCurrency.Text, unit, roundedDifference, 1m, kind, false, ref query);
+						_priceCalculator.QueueStockCost(postedId, reference, date, _moduleCode, cboCurrency.Text, code, roundedDifference, txtUnit.Text, unitCost, firstZero, secondZero, 1m, ref query);
+						_priceCalculator.QueueStockMovement(code, cboCurrency.Text, unit, roundedDifference, 1m, kind, false, ref query);
 					}
 					else if (Settings2.aiok == Settings2.ConfigMode.Periodic)
 					{
-						_priceCalculator.rni(postedId, reference, date, _moduleCode, cboCurrency.Text, code, roundedDifference, txtUnit.Text, unitCost, firstZero, secondZero, ref query);
+						_priceCalculator.QueueStockCost(postedId, reference, date, _moduleCode, cboCurrency.Text, code, roundedDifference, txtUnit.Text, unitCost, firstZero, secondZero, ref query);
 					}
 					PostJournal(ref query, entryId, System.Convert.ToString(cboCurrency.EditValue), lookupCustomer.EditValue.ToString(), description, StringTable.GetString2(-1716777189), StringTable.GetString2(-1716767675), StringTable.GetString2(-1716988149), date);
 				}
@@ -480,15 +480,15 @@ public sealed class InvoiceEntryForm : XtraForm
 					string postedId = entryId;
 					if (Settings2.aiok == Settings2.ConfigMode.Perpetual)
 					{
-						_priceCalculator.rni(code, cboCurrency.Text, unit, roundedDifference, 1m, kind, false, ref query);
+						_priceCalculator.QueueStockMovement(code, cboCurrency.Text, unit, roundedDifference, 1m, kind, false, ref query);
 						if (System.Convert.ToString(txtItemType.EditValue).Equals(StringTable.GetString2(-1716767579)))
 						{
-							_priceCalculator.rni(postedId, reference, date, _moduleCode, kind, cboCurrency.Text, code, System.Math.Abs(roundedDifference), txtUnit.Text, 1m, ref query);
+							_priceCalculator.QueueLineStock(postedId, reference, date, _moduleCode, kind, cboCurrency.Text, code, System.Math.Abs(roundedDifference), txtUnit.Text, 1m, ref query);
 						}
 					}
 					else if (Settings2.aiok == Settings2.ConfigMode.Periodic)
 					{
-						_priceCalculator.rni(postedId, reference, cboCurrency.Text, kind, code, System.Math.Abs(roundedDifference), txtUnit.Text, ref query);
+						_priceCalculator.QueueUnitQuantity(postedId, reference, cboCurrency.Text, kind, code, System.Math.Abs(roundedDifference), txtUnit.Text, ref query);
 					}
 					PostJournal(ref query, entryId, System.Convert.ToString(cboCurrency.EditValue), lookupCustomer.EditValue.ToString(), description, StringTable.GetString2(-1716777189), StringTable.GetString2(-1716767723), StringTable.GetString2(-1716726319), date);
 				}
@@ -982,13 +982,13 @@ public sealed class InvoiceEntryForm : XtraForm
 						query.luy(StringTable.GetString2(-1716732746), StringTable.GetString2(-1716768230), entryId, StringTable.GetString2(-1716768566));
 						query.lvb();
 					}
-					_priceCalculator.rnk(detailCode, itemCode, entryId, reference, _moduleCode, currency, quantity, ref query);
+					_priceCalculator.QueueEntryQuantity(detailCode, itemCode, entryId, reference, _moduleCode, currency, quantity, ref query);
 				}
 				else
 				{
 					if (rowStatus.Equals(StringTable.GetString2(-1716734726)))
 					{
-						_priceCalculator.rnk(detailCode, itemCode, entryId, reference, _moduleCode, currency, quantity, ref query);
+						_priceCalculator.QueueEntryQuantity(detailCode, itemCode, entryId, reference, _moduleCode, currency, quantity, ref query);
 					}
 				}
 			}
@@ -1017,8 +1017,8 @@ public sealed class InvoiceEntryForm : XtraForm
 						detailCode = BeepPlayer.aoys(row[StringTable.GetString2(-1717147871)]);
 						string itemCode = BeepPlayer.aoys(row[StringTable.GetString2(-1716729436)]);
 						decimal quantity = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]);
-						_priceCalculator.rni(detailCode, entryId, reference, date, _moduleCode, currency, itemCode, quantity, ref query);
-						_priceCalculator.rni(detailCode, itemCode, entryId, string.Empty, (string) null, reference, _moduleCode, StringTable.GetString2(-1716767603), ref query);
+						_priceCalculator.QueueItemPrice(detailCode, entryId, reference, date, _moduleCode, currency, itemCode, quantity, ref query);
+						_priceCalculator.QueueItemLink(detailCode, itemCode, entryId, string.Empty, (string) null, reference, _moduleCode, StringTable.GetString2(-1716767603), ref query);
 					}
 				}
 				else
@@ -1031,8 +1031,8 @@ public sealed class InvoiceEntryForm : XtraForm
 						rowStatus = BeepPlayer.aoys(row[StringTable.GetString2(-1716737392)]);
 						if (rowStatus.Equals(StringTable.GetString2(-1716734726)))
 						{
-							_priceCalculator.rni(detailCode, entryId, reference, date, _moduleCode, currency, itemCode, quantity, ref query);
-							_priceCalculator.rni(detailCode, itemCode, entryId, string.Empty, (string) null, reference, _moduleCode, StringTable.GetString2(-1716767603), ref query);
+							_priceCalculator.QueueItemPrice(detailCode, entryId, reference, date, _moduleCode, currency, itemCode, quantity, ref query);
+							_priceCalculator.QueueItemLink(detailCode, itemCode, entryId, string.Empty, (string) null, reference, _moduleCode, StringTable.GetString2(-1716767603), ref query);
 						}
 					}
 				}
@@ -1836,11 +1836,11 @@ public sealed class InvoiceEntryForm : XtraForm
 					string postedId = entryId;
 					if (Settings2.aiok == Settings2.ConfigMode.Perpetual)
 					{
-						_priceCalculator.rni(postedId, reference, date, _moduleCode, currency, code, difference, unit, unitCost, firstZero, secondZero, 1m, ref query);
+						_priceCalculator.QueueStockCost(postedId, reference, date, _moduleCode, currency, code, difference, unit, unitCost, firstZero, secondZero, 1m, ref query);
 					}
 					else if (Settings2.aiok == Settings2.ConfigMode.Periodic)
 					{
-						_priceCalculator.rni(postedId, reference, date, _moduleCode, currency, BeepPlayer.aoys(row[StringTable.GetString2(-1716729135)]), difference, BeepPlayer.aoys(row[StringTable.GetString2(-1716729448)]), unitCost, firstZero, secondZero, ref query);
+						_priceCalculator.QueueStockCost(postedId, reference, date, _moduleCode, currency, BeepPlayer.aoys(row[StringTable.GetString2(-1716729135)]), difference, BeepPlayer.aoys(row[StringTable.GetString2(-1716729448)]), unitCost, firstZero, secondZero, ref query);
 					}
 					PostJournalWithAccount(ref query, entryId, currency, customer, description, StringTable.GetString2(-1716777189), StringTable.GetString2(-1716767675), StringTable.GetString2(-1716988149), date, currencyAccount);
 				}
@@ -1854,12 +1854,12 @@ public sealed class InvoiceEntryForm : XtraForm
 					{
 						if (itemType.Equals(StringTable.GetString2(-1716767579)))
 						{
-							_priceCalculator.rni(entryId, reference, date, _moduleCode, kind, currency, code, System.Math.Abs(difference), unit, 1m, ref query);
+							_priceCalculator.QueueLineStock(entryId, reference, date, _moduleCode, kind, currency, code, System.Math.Abs(difference), unit, 1m, ref query);
 						}
 					}
 					else if (Settings2.aiok == Settings2.ConfigMode.Periodic)
 					{
-						_priceCalculator.rni(entryId, reference, currency, kind, code, System.Math.Abs(difference), unit, ref query);
+						_priceCalculator.QueueUnitQuantity(entryId, reference, currency, kind, code, System.Math.Abs(difference), unit, ref query);
 					}
 					PostJournalWithAccount(ref query, entryId, currency, customer, description, StringTable.GetString2(-1716777189), StringTable.GetString2(-1716767723), StringTable.GetString2(-1716726319), date, currencyAccount);
 				}

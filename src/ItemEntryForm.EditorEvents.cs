@@ -614,7 +614,7 @@ public sealed partial class ItemEntryForm : XtraForm
 
     /// <summary>
     /// Empty names return early. In Edit or View mode deletion needs the access check and a nonzero
-    /// result from dataLoader.rnj; in other modes the row is only removed from the grid.
+    /// result from dataLoader.ConfirmRemoval; in other modes the row is only removed from the grid.
     /// </summary>
     private void DeleteSelectedRowWithConfirm(object sender, EventArgs e)
     {
@@ -718,7 +718,7 @@ public sealed partial class ItemEntryForm : XtraForm
     }
 
     /// <summary>
-    /// If the access check fails, or rnj returns 0, the combo reverts to currentFilter.
+    /// If the access check fails, or ConfirmRemoval returns 0, the combo reverts to currentFilter.
     /// </summary>
     private void RevertEditValueIfUnchanged(object sender, EventArgs e)
     {
@@ -742,7 +742,7 @@ public sealed partial class ItemEntryForm : XtraForm
     }
 
     /// <summary>
-    /// A change to the checkbox that fails the access check, or that rni rejects with 0, reverts to
+    /// A change to the checkbox that fails the access check, or that ConfirmFlagChange rejects with 0, reverts to
     /// isBusy; the lock state below is then applied from the final value.
     /// </summary>
     private void ToggleCheckedLocksFields(object sender, EventArgs e)

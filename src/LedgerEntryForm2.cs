@@ -295,7 +295,7 @@ public sealed class LedgerEntryForm2 : DevExpress.XtraEditors.XtraForm
 
         txtNoAR.Text = string.Empty;
         txtArea.EditValue = Settings2.ActiveScope;
-        // When the date is locked by permission, the date comes from _wkt.rni() rather than the
+        // When the date is locked by permission, the date comes from _wkt.GetServerTime() rather than the
         // local clock.
         if (!deTgl.Properties.ReadOnly)
         {
@@ -728,7 +728,7 @@ public sealed class LedgerEntryForm2 : DevExpress.XtraEditors.XtraForm
             }
 
             // Uses the chosen calendar day combined with the current clock time. The whole value
-            // comes from _wkt.rni() only when the date editor is locked.
+            // comes from _wkt.GetServerTime() only when the date editor is locked.
             if (!deTgl.Properties.ReadOnly)
             {
                 tglAR = new System.DateTime(deTgl.DateTime.Year, deTgl.DateTime.Month, deTgl.DateTime.Day,

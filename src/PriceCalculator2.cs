@@ -1890,7 +1890,7 @@ internal sealed partial class PriceCalculator2
     {
         return LookupPrice(itemCode, "", "", 1m, "", 1m, "", false);
     }
-    public void rni(string itemCode, string branch1, string unit, decimal quantity, decimal cost, string branch2, bool flag, ref QueryBuilder2 by)
+    public void QueueStockMovement(string itemCode, string branch1, string unit, decimal quantity, decimal cost, string branch2, bool flag, ref QueryBuilder2 by)
     {
         Queue(ref by, new LedgerEntry("rni", null, null, (DateTime?)null, null, itemCode, branch1, unit, quantity, cost, 0m, Detail(branch2)));
     }
@@ -1898,59 +1898,59 @@ internal sealed partial class PriceCalculator2
     {
         Remove(ref uf_assister, defaultName, "", "");
     }
-    public void rni(string batch, decimal ldc_cash_in_foreign, ref QueryBuilder2 uf_assister)
+    public void QueueLineAmount(string batch, decimal ldc_cash_in_foreign, ref QueryBuilder2 uf_assister)
     {
         Queue(ref uf_assister, new LedgerEntry("rni", null, batch, (DateTime?)null, null, null, null, null, ldc_cash_in_foreign, 0m, 0m, null));
     }
-    public void rni(string cost_gchecode, string sobookmiddle, string rateCoder, decimal producttingjia_ex_rate, decimal cost_amount, decimal value, ref QueryBuilder2 auf_assister)
+    public void QueueCostAmount(string cost_gchecode, string sobookmiddle, string rateCoder, decimal producttingjia_ex_rate, decimal cost_amount, decimal value, ref QueryBuilder2 auf_assister)
     {
         Queue(ref auf_assister, new LedgerEntry("rni", null, null, (DateTime?)null, null, null, null, null, cost_amount, producttingjia_ex_rate, value, Detail(cost_gchecode, sobookmiddle, rateCoder)));
     }
-    public void rni(string gchecode, string pc_gchecode, string unvat_detail, string rateCoder, decimal cost_amount, string ratePrice_id, decimal unitPrice, ref QueryBuilder2 auf_assister)
+    public void QueueLineCost(string gchecode, string pc_gchecode, string unvat_detail, string rateCoder, decimal cost_amount, string ratePrice_id, decimal unitPrice, ref QueryBuilder2 auf_assister)
     {
         Queue(ref auf_assister, new LedgerEntry("rni", null, unvat_detail, (DateTime?)null, null, null, null, null, unitPrice, cost_amount, 0m, Detail(gchecode, pc_gchecode, rateCoder, ratePrice_id)));
     }
-    public void rni(string itemCode, string warehouseCode, string unitCode, decimal quantity, decimal value, string itemType)
+    public void PostStockValue(string itemCode, string warehouseCode, string unitCode, decimal quantity, decimal value, string itemType)
     {
         PostNow(new LedgerEntry("rni", null, null, (DateTime?)null, null, itemCode, warehouseCode, unitCode, quantity, 0m, value, Detail(itemType)));
     }
-    public void rni(string entryKey, string voucherType, DateTime voucherDate, string defaultAccount, string warehouseCode, string itemCode, decimal quantity, string unitCode, decimal price, decimal discountAmount, decimal taxAmount, decimal value)
+    public void PostVoucherLine(string entryKey, string voucherType, DateTime voucherDate, string defaultAccount, string warehouseCode, string itemCode, decimal quantity, string unitCode, decimal price, decimal discountAmount, decimal taxAmount, decimal value)
     {
         PostNow(new LedgerEntry("rni", voucherType, entryKey, voucherDate, defaultAccount, itemCode, warehouseCode, unitCode, quantity, price, taxAmount, Detail(discountAmount.ToString(), value.ToString())));
     }
-    public void rni(string entryKey, string voucherType, DateTime voucherDate, string defaultAccount, string warehouseCode, string itemCode, decimal quantity, string unitCode, decimal price, decimal discountAmount, decimal taxAmount)
+    public void PostVoucherLine(string entryKey, string voucherType, DateTime voucherDate, string defaultAccount, string warehouseCode, string itemCode, decimal quantity, string unitCode, decimal price, decimal discountAmount, decimal taxAmount)
     {
         PostNow(new LedgerEntry("rni", voucherType, entryKey, voucherDate, defaultAccount, itemCode, warehouseCode, unitCode, quantity, price, taxAmount, Detail(discountAmount.ToString())));
     }
-    public void rni(string lastIdFaktur, string str, string salesPerson, DateTime documentDate, string branchCode2, string currency, string itemCode, decimal price, ref QueryBuilder2 query)
+    public void QueueItemPrice(string lastIdFaktur, string str, string salesPerson, DateTime documentDate, string branchCode2, string currency, string itemCode, decimal price, ref QueryBuilder2 query)
     {
         Queue(ref query, new LedgerEntry("rni", lastIdFaktur, null, documentDate, salesPerson, itemCode, branchCode2, null, 0m, price, 0m, Detail(str, currency)));
     }
-    public void rni(string lastIdFaktur, string itemCode, string str, string reference, string text1, string salesPerson, string branchCode2, string text2, ref QueryBuilder2 query)
+    public void QueueItemLink(string lastIdFaktur, string itemCode, string str, string reference, string text1, string salesPerson, string branchCode2, string text2, ref QueryBuilder2 query)
     {
         Queue(ref query, new LedgerEntry("rni", lastIdFaktur, null, (DateTime?)null, salesPerson, itemCode, branchCode2, null, 0m, 0m, 0m, Detail(str, reference, text1, text2)));
     }
-    public void rni(string postedId, string reference, DateTime date, string moduleCode, string cboCurrency, string code, decimal roundedDifference, string txtUnit, decimal unitCost, decimal firstZero, decimal secondZero, decimal conversion, ref QueryBuilder2 query)
+    public void QueueStockCost(string postedId, string reference, DateTime date, string moduleCode, string cboCurrency, string code, decimal roundedDifference, string txtUnit, decimal unitCost, decimal firstZero, decimal secondZero, decimal conversion, ref QueryBuilder2 query)
     {
         Queue(ref query, new LedgerEntry("rni", postedId, null, date, null, code, cboCurrency, txtUnit, roundedDifference, unitCost, firstZero, Detail(reference, moduleCode, secondZero.ToString(), conversion.ToString())));
     }
-    public void rni(string postedId, string reference, DateTime date, string moduleCode, string cboCurrency, string code, decimal roundedDifference, string txtUnit, decimal unitCost, decimal firstZero, decimal secondZero, ref QueryBuilder2 query)
+    public void QueueStockCost(string postedId, string reference, DateTime date, string moduleCode, string cboCurrency, string code, decimal roundedDifference, string txtUnit, decimal unitCost, decimal firstZero, decimal secondZero, ref QueryBuilder2 query)
     {
         Queue(ref query, new LedgerEntry("rni", postedId, null, date, null, code, cboCurrency, txtUnit, roundedDifference, unitCost, firstZero, Detail(reference, moduleCode, secondZero.ToString())));
     }
-    public void rni(string postedId, string reference, DateTime date, string moduleCode, string kind, string cboCurrency, string code, decimal roundedDifference, string txtUnit, decimal conversion, ref QueryBuilder2 query)
+    public void QueueLineStock(string postedId, string reference, DateTime date, string moduleCode, string kind, string cboCurrency, string code, decimal roundedDifference, string txtUnit, decimal conversion, ref QueryBuilder2 query)
     {
         Queue(ref query, new LedgerEntry("rni", postedId, null, date, kind, code, cboCurrency, txtUnit, roundedDifference, conversion, 0m, Detail(reference, moduleCode)));
     }
-    public void rni(string postedId, string reference, string cboCurrency, string kind, string code, decimal roundedDifference, string txtUnit, ref QueryBuilder2 query)
+    public void QueueUnitQuantity(string postedId, string reference, string cboCurrency, string kind, string code, decimal roundedDifference, string txtUnit, ref QueryBuilder2 query)
     {
         Queue(ref query, new LedgerEntry("rni", postedId, null, (DateTime?)null, null, null, null, txtUnit, roundedDifference, 0m, 0m, Detail(reference, cboCurrency, kind, code)));
     }
-    public void rni(string lineCode, string warehouse, string itemCode, decimal quantity, string unit, decimal cost, ref QueryBuilder2 query)
+    public void QueueLineStock(string lineCode, string warehouse, string itemCode, decimal quantity, string unit, decimal cost, ref QueryBuilder2 query)
     {
         Queue(ref query, new LedgerEntry("rni", null, lineCode, (DateTime?)null, null, itemCode, warehouse, unit, quantity, cost, 0m, null));
     }
-    public void rni(string warehouse, string lineAccount, string documentCode, string currencyDisplay, string itemCode, decimal quantity, string unit, decimal netAmount, decimal value, ref QueryBuilder2 query)
+    public void QueueAccountStock(string warehouse, string lineAccount, string documentCode, string currencyDisplay, string itemCode, decimal quantity, string unit, decimal netAmount, decimal value, ref QueryBuilder2 query)
     {
         Queue(ref query, new LedgerEntry("rni", documentCode, null, (DateTime?)null, lineAccount, itemCode, warehouse, unit, quantity, value, netAmount, Detail(currencyDisplay)));
     }
@@ -1958,15 +1958,15 @@ internal sealed partial class PriceCalculator2
     {
         return ConvertUnits(itemCode, unit, value);
     }
-    public void rni(string sourceCode, string sourceName, string altAccountCode, string documentNo, DateTime akps, string akou, string category, string itemCode, decimal quantity, string unit, decimal price, decimal value1, decimal value2, string lineKey, decimal conversion, ref QueryBuilder2 query)
+    public void QueueSourceLine(string sourceCode, string sourceName, string altAccountCode, string documentNo, DateTime akps, string akou, string category, string itemCode, decimal quantity, string unit, decimal price, decimal value1, decimal value2, string lineKey, decimal conversion, ref QueryBuilder2 query)
     {
         Queue(ref query, new LedgerEntry("rni", documentNo, lineKey, akps, altAccountCode, itemCode, null, unit, quantity, price, value1, Detail(sourceCode, sourceName, akou, category, value2.ToString(), conversion.ToString())));
     }
-    public void rni(DateTime akps, string accountCode, string akpt, ref QueryBuilder2 query)
+    public void QueueAccountDate(DateTime akps, string accountCode, string akpt, ref QueryBuilder2 query)
     {
         Queue(ref query, new LedgerEntry("rni", null, null, akps, accountCode, null, null, null, 0m, 0m, 0m, Detail(akpt)));
     }
-    public void rni(string itemName, string akow, string unit1, decimal quantity1, decimal price1, string akox, string unit2, decimal quantity2, decimal price2, string kind, bool flag, ref QueryBuilder2 query)
+    public void QueueStockTransfer(string itemName, string akow, string unit1, decimal quantity1, decimal price1, string akox, string unit2, decimal quantity2, decimal price2, string kind, bool flag, ref QueryBuilder2 query)
     {
         Queue(ref query, new LedgerEntry("rni", null, null, (DateTime?)null, null, itemName, akox, unit1, quantity1, price1, 0m, Detail(akow)));
         Queue(ref query, new LedgerEntry("rni", null, null, (DateTime?)null, null, itemName, kind, unit2, quantity2, price2, 0m, Detail(akow)));
@@ -1975,11 +1975,11 @@ internal sealed partial class PriceCalculator2
     {
         return CountEntries(accountCode, "", "");
     }
-    public void rni(string detailCode, string itemCode, string movementNumber, string documentNumber, string moduleCode, string cboIslemTuru, decimal price, ref QueryBuilder2 query)
+    public void QueueMovementPrice(string detailCode, string itemCode, string movementNumber, string documentNumber, string moduleCode, string cboIslemTuru, decimal price, ref QueryBuilder2 query)
     {
         Queue(ref query, new LedgerEntry("rni", movementNumber, detailCode, (DateTime?)null, null, itemCode, null, null, 0m, price, 0m, Detail(documentNumber, moduleCode, cboIslemTuru)));
     }
-    public void rni(string accountCode, string recordId, string uniqueCode, string lineCode, decimal amount, string serialNumber, decimal remaining, decimal rate, ref QueryBuilder2 query)
+    public void QueueAccountAmount(string accountCode, string recordId, string uniqueCode, string lineCode, decimal amount, string serialNumber, decimal remaining, decimal rate, ref QueryBuilder2 query)
     {
         Queue(ref query, new LedgerEntry("rni", serialNumber, recordId, (DateTime?)null, accountCode, null, null, null, remaining, rate, amount, Detail(uniqueCode, lineCode)));
     }
@@ -1991,39 +1991,39 @@ internal sealed partial class PriceCalculator2
     {
         lineAmount = lineQuantity - Percent(lineQuantity, lineDeduction, lineCode);
     }
-    public void rni(string documentNo, string code, string partnerCode, string location, string itemCode, decimal quantity, string unit, bool flag, ref QueryBuilder2 builder)
+    public void QueuePartnerStock(string documentNo, string code, string partnerCode, string location, string itemCode, decimal quantity, string unit, bool flag, ref QueryBuilder2 builder)
     {
         Queue(ref builder, new LedgerEntry("rni", documentNo, null, (DateTime?)null, partnerCode, itemCode, location, unit, quantity, 0m, 0m, Detail(code)));
     }
-    public void rni(string lineDocument, string code, string linkedDocument, string lineType, string lineReference, string lineLocation, string itemCode, decimal quantity, string unit, decimal conversion, ref QueryBuilder2 builder)
+    public void QueueLinkedLine(string lineDocument, string code, string linkedDocument, string lineType, string lineReference, string lineLocation, string itemCode, decimal quantity, string unit, decimal conversion, ref QueryBuilder2 builder)
     {
         Queue(ref builder, new LedgerEntry("rni", lineDocument, lineType, (DateTime?)null, null, itemCode, lineLocation, unit, quantity, conversion, 0m, Detail(code, linkedDocument, lineReference)));
     }
-    public void rni(string lineDocument, string code, string partner, DateTime lineDate, string lineType, string lineLocation, string itemCode, decimal quantity, string unit, decimal netPrice, decimal discount, decimal tax, ref QueryBuilder2 builder)
+    public void QueuePartnerLine(string lineDocument, string code, string partner, DateTime lineDate, string lineType, string lineLocation, string itemCode, decimal quantity, string unit, decimal netPrice, decimal discount, decimal tax, ref QueryBuilder2 builder)
     {
         Queue(ref builder, new LedgerEntry("rni", lineDocument, lineType, lineDate, partner, itemCode, lineLocation, unit, quantity, netPrice, tax, Detail(code, discount.ToString())));
     }
-    public void rnj(string accountCode, string groupCode, string lineCode, string akou, string text, ref QueryBuilder2 query)
+    public void QueueAccountLine(string accountCode, string groupCode, string lineCode, string akou, string text, ref QueryBuilder2 query)
     {
         Queue(ref query, new LedgerEntry("rnj", null, lineCode, (DateTime?)null, accountCode, null, null, null, 0m, 0m, 0m, Detail(groupCode, akou, text)));
     }
-    public void rnj(string groupCode, string targetCode, string documentNo, DateTime akps, string akou, string type, string itemCode, decimal price, ref QueryBuilder2 query)
+    public void QueueGroupPrice(string groupCode, string targetCode, string documentNo, DateTime akps, string akou, string type, string itemCode, decimal price, ref QueryBuilder2 query)
     {
         Queue(ref query, new LedgerEntry("rnj", documentNo, null, akps, groupCode, itemCode, null, null, 0m, price, 0m, Detail(targetCode, akou, type)));
     }
-    public void rnj(string text, string documentNo, string akow, string akox, string itemName, decimal quantity, string unit, ref QueryBuilder2 query)
+    public void QueueDocumentStock(string text, string documentNo, string akow, string akox, string itemName, decimal quantity, string unit, ref QueryBuilder2 query)
     {
         Queue(ref query, new LedgerEntry("rnj", documentNo, null, (DateTime?)null, null, itemName, null, unit, quantity, 0m, 0m, Detail(text, akow, akox)));
     }
-    public void rnj(string dataRow1, string dataRow2, string itemCode, decimal dataRow3, decimal quantity, decimal value, ref QueryBuilder2 query)
+    public void QueueItemValue(string dataRow1, string dataRow2, string itemCode, decimal dataRow3, decimal quantity, decimal value, ref QueryBuilder2 query)
     {
         Queue(ref query, new LedgerEntry("rnj", null, null, (DateTime?)null, null, itemCode, null, null, quantity, dataRow3, value, Detail(dataRow1, dataRow2)));
     }
-    public void rnj(string lineDocument, string code, DateTime date, string type, string lineType, string lineLocation, string itemCode, decimal quantity, string unit, decimal conversion, ref QueryBuilder2 builder)
+    public void QueueLineEntry(string lineDocument, string code, DateTime date, string type, string lineType, string lineLocation, string itemCode, decimal quantity, string unit, decimal conversion, ref QueryBuilder2 builder)
     {
         Queue(ref builder, new LedgerEntry("rnj", lineDocument, lineType, date, null, itemCode, lineLocation, unit, quantity, conversion, 0m, Detail(code, type)));
     }
-    public void rnj(string postDocument, string code, DateTime date, string kind, string location, string itemCode, decimal quantity, string unit, decimal cost, decimal zeroDiscount, decimal zeroTax, decimal conversion, ref QueryBuilder2 builder)
+    public void QueuePostedCost(string postDocument, string code, DateTime date, string kind, string location, string itemCode, decimal quantity, string unit, decimal cost, decimal zeroDiscount, decimal zeroTax, decimal conversion, ref QueryBuilder2 builder)
     {
         Queue(ref builder, new LedgerEntry("rnj", postDocument, null, date, null, itemCode, location, unit, quantity, cost, zeroTax, Detail(code, kind, zeroDiscount.ToString(), conversion.ToString())));
     }
@@ -2031,7 +2031,7 @@ internal sealed partial class PriceCalculator2
     {
         RemovePosting(entryCode, documentNo, itemCode, ref query);
     }
-    public void rnk(string detailCode, string itemCode, string entryId, string reference, string moduleCode, string currency, decimal quantity, ref QueryBuilder2 query)
+    public void QueueEntryQuantity(string detailCode, string itemCode, string entryId, string reference, string moduleCode, string currency, decimal quantity, ref QueryBuilder2 query)
     {
         Queue(ref query, new LedgerEntry("rnk", reference, detailCode, (DateTime?)null, null, itemCode, null, null, quantity, 0m, 0m, Detail(entryId, moduleCode, currency)));
     }
@@ -2039,11 +2039,11 @@ internal sealed partial class PriceCalculator2
     {
         return CountLine(selected, labelControl3);
     }
-    public void rnl(string pxi1, string pxi2, string warehouse, string pxi3, string itemCode, decimal quantity, string unit, ref QueryBuilder2 by)
+    public void QueueWarehouseStock(string pxi1, string pxi2, string warehouse, string pxi3, string itemCode, decimal quantity, string unit, ref QueryBuilder2 by)
     {
         Queue(ref by, new LedgerEntry("rnl", null, null, (DateTime?)null, null, itemCode, warehouse, unit, quantity, 0m, 0m, Detail(pxi1, pxi2, pxi3)));
     }
-    public void rnl(string serialNo, string itemCode, string targetCode, string documentNo, string akou, string category, decimal price, ref QueryBuilder2 query)
+    public void QueueSerialPrice(string serialNo, string itemCode, string targetCode, string documentNo, string akou, string category, decimal price, ref QueryBuilder2 query)
     {
         Queue(ref query, new LedgerEntry("rnl", documentNo, serialNo, (DateTime?)null, null, itemCode, null, null, 0m, price, 0m, Detail(targetCode, akou, category)));
     }

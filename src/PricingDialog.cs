@@ -815,7 +815,7 @@ public sealed class PricingDialog : XtraForm
 			// and 12.355 becomes 12.36.
 			price = Math.Round(price, Settings2.DecimalPlaces);
 			this.txtPrice.EditValue = price;
-			// Only these branches move the restore baseline to the looked-up price. The rnk
+			// Only these branches move the restore baseline to the looked-up price. The GetBasePrice
 			// branches keep the earlier baseline.
 			this.originalPrice = price;
 			net = DataValidationHelpers.CalculateNetAmount(qty, price, rate1, rate2, rate3, rate4);
@@ -823,7 +823,7 @@ public sealed class PricingDialog : XtraForm
 		}
 		else if (value == StringTable.GetString2(-1716778737) || value == StringTable.GetString2(-1716780412) || value == StringTable.GetString2(-1716780430) || value == StringTable.GetString2(-1716778870))
 		{
-			// This group is priced per unit from rnk with quantity 1, regardless of the quantity
+			// This group is priced per unit from GetBasePrice with quantity 1, regardless of the quantity
 			// entered. Quantity only enters through the net amount.
 			price = this.priceCalculator.GetBasePrice(this.itemCode, unitText, Settings2.aigu, 1m);
 			price = Math.Round(price, Settings2.DecimalPlaces);

@@ -872,17 +872,17 @@ public sealed class RecordBrowserForm3 : DevExpress.XtraEditors.XtraForm
 		{
 			if (this.formKind.Equals(FormKinds.aale))
 			{
-				this.priceCalculator.rni(BeepPlayer.aoys(dataRow[StringTable.GetString2(-1717075694)]), BeepPlayer.aoys(dataRow[StringTable.GetString2(-1716801753)]), BeepPlayer.aoys(dataRow[StringTable.GetString2(-1716729135)]), BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1717075708)]), BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716778572)]), decimal.Zero, ref query);
+				this.priceCalculator.QueueCostAmount(BeepPlayer.aoys(dataRow[StringTable.GetString2(-1717075694)]), BeepPlayer.aoys(dataRow[StringTable.GetString2(-1716801753)]), BeepPlayer.aoys(dataRow[StringTable.GetString2(-1716729135)]), BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1717075708)]), BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716778572)]), decimal.Zero, ref query);
 			}
 			else if (this.formKind.Equals(FormKinds.aalg))
 			{
-				this.priceCalculator.rnj(BeepPlayer.aoys(dataRow[StringTable.GetString2(-1717075694)]), BeepPlayer.aoys(dataRow[StringTable.GetString2(-1716801753)]), BeepPlayer.aoys(dataRow[StringTable.GetString2(-1716729135)]), BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1717075708)]), BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716778572)]), decimal.Zero, ref query);
+				this.priceCalculator.QueueItemValue(BeepPlayer.aoys(dataRow[StringTable.GetString2(-1717075694)]), BeepPlayer.aoys(dataRow[StringTable.GetString2(-1716801753)]), BeepPlayer.aoys(dataRow[StringTable.GetString2(-1716729135)]), BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1717075708)]), BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716778572)]), decimal.Zero, ref query);
 			}
 			if (Settings2.aiok == Settings2.ConfigMode.Standard)
 			{
 				// In Standard mode the line amount is passed negated. For example, an amount of 5
 				// is posted as -5.
-				this.priceCalculator.rni(BeepPlayer.aoys(dataRow[StringTable.GetString2(-1716729135)]), BeepPlayer.aoys(dataRow[StringTable.GetString2(-1716840845)]), BeepPlayer.aoys(dataRow[StringTable.GetString2(-1716729196)]), decimal.MinusOne * BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716778572)]), BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1717022916)]), BeepPlayer.aoys(dataRow[StringTable.GetString2(-1716776633)]), false, ref query);
+				this.priceCalculator.QueueStockMovement(BeepPlayer.aoys(dataRow[StringTable.GetString2(-1716729135)]), BeepPlayer.aoys(dataRow[StringTable.GetString2(-1716840845)]), BeepPlayer.aoys(dataRow[StringTable.GetString2(-1716729196)]), decimal.MinusOne * BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716778572)]), BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1717022916)]), BeepPlayer.aoys(dataRow[StringTable.GetString2(-1716776633)]), false, ref query);
 			}
 			else if (Settings2.aiok == Settings2.ConfigMode.Extended)
 			{
@@ -895,7 +895,7 @@ public sealed class RecordBrowserForm3 : DevExpress.XtraEditors.XtraForm
 				string serialNumber = BeepPlayer.aoys(dataRow[StringTable.GetString2(-1716729196)]);
 				string lineCode = BeepPlayer.aoys(dataRow[StringTable.GetString2(-1716729135)]);
 				decimal amount = BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716778572)]);
-				this.priceCalculator.rni(accountCode, recordId, uniqueCode, lineCode, amount, serialNumber, remaining, rate, ref query);
+				this.priceCalculator.QueueAccountAmount(accountCode, recordId, uniqueCode, lineCode, amount, serialNumber, remaining, rate, ref query);
 			}
 			// Only the code and amount of the last row are kept. A single balancing entry is
 			// queued for them after the loop, negated, and only when that amount is non-zero.
@@ -904,7 +904,7 @@ public sealed class RecordBrowserForm3 : DevExpress.XtraEditors.XtraForm
 		}
 		if (lastAmount != decimal.Zero)
 		{
-			this.priceCalculator.rni(lastCode, lastAmount * decimal.MinusOne, ref query);
+			this.priceCalculator.QueueLineAmount(lastCode, lastAmount * decimal.MinusOne, ref query);
 		}
 		dataTable = null;
 	}

@@ -433,7 +433,7 @@ public sealed class TransactionListForm : DevExpress.XtraEditors.XtraForm
         {
             // The posted amount is negated to reverse it. For example, 150 is posted as -150 with
             // a quantity of 1.
-            priceCalculator.rni(documentNo, account, description, decimal.MinusOne * postedAmount, decimal.One, operatorName, false, ref dbslip);
+            priceCalculator.QueueStockMovement(documentNo, account, description, decimal.MinusOne * postedAmount, decimal.One, operatorName, false, ref dbslip);
             if (taxAmount > decimal.Zero)
             {
                 priceCalculator.RemovePosting(transactionId, reference, moduleKey, PriceCalculator2.PostingKind.Reversal, ref dbslip);
@@ -449,12 +449,12 @@ public sealed class TransactionListForm : DevExpress.XtraEditors.XtraForm
         {
             if (taxAmount > decimal.Zero)
             {
-                priceCalculator.rni(transactionId, reference, account, documentNo, postedAmount * decimal.MinusOne, description, serviceAmount, ref dbslip);
+                priceCalculator.QueueLineCost(transactionId, reference, account, documentNo, postedAmount * decimal.MinusOne, description, serviceAmount, ref dbslip);
             }
             else if (taxAmount < decimal.Zero)
             {
                 ReverseLinkedEntries(transactionId, ref dbslip);
-                priceCalculator.rni(transactionId, reference, account, documentNo, postedAmount * decimal.MinusOne, description, serviceAmount, ref dbslip);
+                priceCalculator.QueueLineCost(transactionId, reference, account, documentNo, postedAmount * decimal.MinusOne, description, serviceAmount, ref dbslip);
             }
         }
 

@@ -609,12 +609,12 @@ public sealed class VoucherEntryForm : XtraForm
 
                     decimal rate = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]);
                     string detailCode = BeepPlayer.aoys(row[StringTable.GetString2(-1716732746)]);
-                    priceCalculator.rni(detailCode, documentNumber, documentDate, moduleCode, cboIslemTuru.Text, BeepPlayer.aoys(row[StringTable.GetString2(-1716729135)]), difference, BeepPlayer.aoys(row[StringTable.GetString2(-1716729448)]), rate, 0m, 0m, 1m, ref query);
+                    priceCalculator.QueueStockCost(detailCode, documentNumber, documentDate, moduleCode, cboIslemTuru.Text, BeepPlayer.aoys(row[StringTable.GetString2(-1716729135)]), difference, BeepPlayer.aoys(row[StringTable.GetString2(-1716729448)]), rate, 0m, 0m, 1m, ref query);
 
                     // Receives the signed difference, which is positive in this branch. The
                     // negative branch below also passes the signed difference, so each call posts
                     // the quantity with its own sign.
-                    priceCalculator.rni(itemCode, cboIslemTuru.Text, unit, difference, 1m, source, false, ref query);
+                    priceCalculator.QueueStockMovement(itemCode, cboIslemTuru.Text, unit, difference, 1m, source, false, ref query);
                 }
                 else if (difference < (decimal)0.00)
                 {
@@ -622,13 +622,13 @@ public sealed class VoucherEntryForm : XtraForm
 
                     BeepPlayer.aoys(row[StringTable.GetString2(-1716732746)]);
 
-                    priceCalculator.rni(itemCode, cboIslemTuru.Text, unit, difference, 1m, source, false, ref query);
+                    priceCalculator.QueueStockMovement(itemCode, cboIslemTuru.Text, unit, difference, 1m, source, false, ref query);
 
                     // The extra entry is queued only for rows of this particular kind. Other kinds
                     // with a negative difference get only the detail and price entries.
                     if (kind.Equals(StringTable.GetString2(-1716767579)))
                     {
-                        priceCalculator.rni(BeepPlayer.aoys(row[StringTable.GetString2(-1716777419)]), documentNumber, documentDate, moduleCode, source, cboIslemTuru.Text, BeepPlayer.aoys(row[StringTable.GetString2(-1716729436)]), Math.Abs(difference), BeepPlayer.aoys(row[StringTable.GetString2(-1716729448)]), 1m, ref query);
+                        priceCalculator.QueueLineStock(BeepPlayer.aoys(row[StringTable.GetString2(-1716777419)]), documentNumber, documentDate, moduleCode, source, cboIslemTuru.Text, BeepPlayer.aoys(row[StringTable.GetString2(-1716729436)]), Math.Abs(difference), BeepPlayer.aoys(row[StringTable.GetString2(-1716729448)]), 1m, ref query);
                     }
                 }
             }
@@ -976,7 +976,7 @@ public sealed class VoucherEntryForm : XtraForm
 
                     if (movementNumber.Equals(detailMovementNumber) == true)
                     {
-                        priceCalculator.rni(detailCode, BeepPlayer.aoys(row[StringTable.GetString2(-1716729436)]), movementNumber, documentNumber, moduleCode, Convert.ToString(cboIslemTuru.EditValue), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]), ref query);
+                        priceCalculator.QueueMovementPrice(detailCode, BeepPlayer.aoys(row[StringTable.GetString2(-1716729436)]), movementNumber, documentNumber, moduleCode, Convert.ToString(cboIslemTuru.EditValue), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]), ref query);
                     }
                 }
             }
@@ -994,9 +994,9 @@ public sealed class VoucherEntryForm : XtraForm
                     {
                         // Each payable detail queues two calls: one for the detail itself and one
                         // for its link back to this document.
-                        priceCalculator.rni(detailCode, detailMovementNumber, documentNumber, dtpBelgeTarihi.DateTime, moduleCode, cboIslemTuru.EditValue.ToString(), BeepPlayer.aoys(row[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]), ref query);
+                        priceCalculator.QueueItemPrice(detailCode, detailMovementNumber, documentNumber, dtpBelgeTarihi.DateTime, moduleCode, cboIslemTuru.EditValue.ToString(), BeepPlayer.aoys(row[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]), ref query);
 
-                        priceCalculator.rni(detailCode, BeepPlayer.aoys(row[StringTable.GetString2(-1716729436)]), detailMovementNumber, BeepPlayer.aoys(row[StringTable.GetString2(-1717118314)]), (string)null, documentNumber, moduleCode, StringTable.GetString2(-1716767603), ref query);
+                        priceCalculator.QueueItemLink(detailCode, BeepPlayer.aoys(row[StringTable.GetString2(-1716729436)]), detailMovementNumber, BeepPlayer.aoys(row[StringTable.GetString2(-1717118314)]), (string)null, documentNumber, moduleCode, StringTable.GetString2(-1716767603), ref query);
                     }
                 }
             }
@@ -1475,7 +1475,7 @@ public sealed class VoucherEntryForm : XtraForm
                 // The price entry is reversed with the opening difference multiplied by -1, so the
                 // amount posted at save time is undone. For example, an opening difference of 5
                 // queues -5.
-                priceCalculator.rni(itemCode, cboIslemTuru.Text, unit, decimal.MinusOne * openingDifference, 1m, source, false, ref query);
+                priceCalculator.QueueStockMovement(itemCode, cboIslemTuru.Text, unit, decimal.MinusOne * openingDifference, 1m, source, false, ref query);
                 if (difference > (decimal)0.00)
                 {
                     priceCalculator.RemovePosting(string.Empty, documentNumber, moduleCode, PriceCalculator2.PostingKind.Reversal, ref query);
