@@ -343,13 +343,13 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
             {
                 PriceRowSet rowSet = new PriceRowSet(rateRows);
 
-                if (rowSet.aooo() == 1)
+                if (rowSet.RunDialog() == 1)
                 {
-                    promoCode = rowSet.aook();
-                    promoValue = rowSet.aool();
-                    promoName = rowSet.aayl();
-                    promoFlag = rowSet.aoom();
-                    promoExtra = rowSet.aoop();
+                    promoCode = rowSet.GetPrimaryText();
+                    promoValue = rowSet.GetFirstAmount();
+                    promoName = rowSet.GetSecondaryText();
+                    promoFlag = rowSet.IsFlagged();
+                    promoExtra = rowSet.GetSecondAmount();
                 }
             }
 
@@ -561,12 +561,12 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
             {
                 PriceRowSet rowSet = new PriceRowSet(rateRows);
 
-                if (rowSet.aooo() == 1)
+                if (rowSet.RunDialog() == 1)
                 {
                     // A promotion change is offered only when the line already has a promotion
                     // code that differs from the one now found; a line with no promotion takes the
                     // new one without asking.
-                    if (existingPromoCode != rowSet.aook() && existingPromoCode != string.Empty)
+                    if (existingPromoCode != rowSet.GetPrimaryText() && existingPromoCode != string.Empty)
                     {
                         string promoMessage;
 
@@ -581,11 +581,11 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
 
                         if (MessageBox.Show(promoMessage, AppInfo.abnd, MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk) == DialogResult.OK)
                         {
-                            promoCode = rowSet.aook();
-                            promoValue = rowSet.aool();
-                            promoName = rowSet.aayl();
-                            promoFlag = rowSet.aoom();
-                            promoExtra = rowSet.aoop();
+                            promoCode = rowSet.GetPrimaryText();
+                            promoValue = rowSet.GetFirstAmount();
+                            promoName = rowSet.GetSecondaryText();
+                            promoFlag = rowSet.IsFlagged();
+                            promoExtra = rowSet.GetSecondAmount();
                             // promoChanged makes the end of the method drop or update the line for
                             // the old promotion after the new one is added.
                             promoChanged = true;
@@ -615,11 +615,11 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
                     }
                     else
                     {
-                        promoCode = rowSet.aook();
-                        promoValue = rowSet.aool();
-                        promoName = rowSet.aayl();
-                        promoFlag = rowSet.aoom();
-                        promoExtra = rowSet.aoop();
+                        promoCode = rowSet.GetPrimaryText();
+                        promoValue = rowSet.GetFirstAmount();
+                        promoName = rowSet.GetSecondaryText();
+                        promoFlag = rowSet.IsFlagged();
+                        promoExtra = rowSet.GetSecondAmount();
                     }
                 }
             }

@@ -272,12 +272,12 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
             if (rateStatus == StringTable.GetString2(-1716766739) && rateRows != null && rateRows.Rows.Count > 0)
             {
                 priceRows = new PriceRowSet(rateRows);
-                if (priceRows.GetCount() == 1)
+                if (priceRows.RunDialog() == 1)
                 {
                     // If the row already has a different code, the user must confirm the switch.
                     // On cancel, the existing code, unit and flag are looked up again among the
                     // candidates so the current line is kept.
-                    if (currentCode != priceRows.GetCode() && currentCode != string.Empty)
+                    if (currentCode != priceRows.GetPrimaryText() && currentCode != string.Empty)
                     {
                         message = string.Empty;
                         if (currentFlag)
@@ -290,11 +290,11 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
                         }
                         if (MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk) == DialogResult.OK)
                         {
-                            newCode = priceRows.GetCode();
-                            newPrice = priceRows.GetPrice();
-                            newUnit = priceRows.GetUnit();
-                            newFlag = priceRows.GetFlag();
-                            newAlternatePrice = priceRows.GetAlternatePrice();
+                            newCode = priceRows.GetPrimaryText();
+                            newPrice = priceRows.GetFirstAmount();
+                            newUnit = priceRows.GetSecondaryText();
+                            newFlag = priceRows.IsFlagged();
+                            newAlternatePrice = priceRows.GetSecondAmount();
                             // The old line is removed only after the new one has been added or
                             // merged below. This keeps both lines from being dropped when the
                             // switch is confirmed.
@@ -320,11 +320,11 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
                     }
                     else
                     {
-                        newCode = priceRows.GetCode();
-                        newPrice = priceRows.GetPrice();
-                        newUnit = priceRows.GetUnit();
-                        newFlag = priceRows.GetFlag();
-                        newAlternatePrice = priceRows.GetAlternatePrice();
+                        newCode = priceRows.GetPrimaryText();
+                        newPrice = priceRows.GetFirstAmount();
+                        newUnit = priceRows.GetSecondaryText();
+                        newFlag = priceRows.IsFlagged();
+                        newAlternatePrice = priceRows.GetSecondAmount();
                     }
                 }
             }

@@ -175,13 +175,13 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
             if (priceSource == StringTable.GetString2(-1716766739) && priceTable != null)
             {
                 PriceRowSet priceRows = new PriceRowSet(priceTable);
-                if (priceRows.GetRowCount() == 1)
+                if (priceRows.RunDialog() == 1)
                 {
-                    promoCode = priceRows.GetItemCode();
-                    promoQty = priceRows.GetQuantity();
-                    promoUnit = priceRows.GetUnit();
-                    promoHasPrice = priceRows.GetHasPrice();
-                    promoPrice = priceRows.GetPrice();
+                    promoCode = priceRows.GetPrimaryText();
+                    promoQty = priceRows.GetSecondAmount();
+                    promoUnit = priceRows.GetSecondaryText();
+                    promoHasPrice = priceRows.IsFlagged();
+                    promoPrice = priceRows.GetFirstAmount();
                 }
             }
 
@@ -402,21 +402,21 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
                 if (priceSource == StringTable.GetString2(-1716766739) && priceTable != null && priceTable.Rows.Count > 0)
                 {
                     PriceRowSet priceRows = new PriceRowSet(priceTable);
-                    if (priceRows.GetRowCount() == 1)
+                    if (priceRows.RunDialog() == 1)
                     {
                         // A user prompt is shown only when the row already carries a different
                         // promotion code with a positive quantity. A new promotion on an empty row
                         // is taken silently.
-                        if (currentPromoCode != priceRows.GetItemCode() && currentPromoCode != string.Empty && currentPromoQty > 0m)
+                        if (currentPromoCode != priceRows.GetPrimaryText() && currentPromoCode != string.Empty && currentPromoQty > 0m)
                         {
                             string prompt = (currentPromoHasPrice ? StringTable.GetString2(-1717536125) : StringTable.GetString2(-1717536222)) + currentPromoCode + StringTable.GetString2(-1717536188);
                             if (MessageBox.Show(prompt, AppInfo.Title, MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk) == DialogResult.OK)
                             {
-                                promoCode = priceRows.GetItemCode();
-                                promoQty = priceRows.GetQuantity();
-                                promoUnit = priceRows.GetUnit();
-                                promoHasPrice = priceRows.GetHasPrice();
-                                promoPrice = priceRows.GetPrice();
+                                promoCode = priceRows.GetPrimaryText();
+                                promoQty = priceRows.GetSecondAmount();
+                                promoUnit = priceRows.GetSecondaryText();
+                                promoHasPrice = priceRows.IsFlagged();
+                                promoPrice = priceRows.GetFirstAmount();
                                 promoChanged = true;
                             }
                             else
@@ -443,11 +443,11 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
                         }
                         else
                         {
-                            promoCode = priceRows.GetItemCode();
-                            promoQty = priceRows.GetQuantity();
-                            promoUnit = priceRows.GetUnit();
-                            promoHasPrice = priceRows.GetHasPrice();
-                            promoPrice = priceRows.GetPrice();
+                            promoCode = priceRows.GetPrimaryText();
+                            promoQty = priceRows.GetSecondAmount();
+                            promoUnit = priceRows.GetSecondaryText();
+                            promoHasPrice = priceRows.IsFlagged();
+                            promoPrice = priceRows.GetFirstAmount();
                         }
                     }
                 }

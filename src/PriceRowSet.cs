@@ -93,25 +93,6 @@ public sealed class PriceRowSet : DevExpress.XtraEditors.XtraForm
 
     public int GetSelectedIndex() { return this.selectedIndex; }
 
-    // The same jobs under the names the calling forms use. The price is the amount the grid shows
-    // in its price column (the first amount).
-    public int aooo() { return RunDialog(); }
-    public int GetCount() { return RunDialog(); }
-    public int GetRowCount() { return RunDialog(); }
-    public string aook() { return GetPrimaryText(); }
-    public string GetCode() { return GetPrimaryText(); }
-    public string GetItemCode() { return GetPrimaryText(); }
-    public string aayl() { return GetSecondaryText(); }
-    public string GetUnit() { return GetSecondaryText(); }
-    public decimal aool() { return GetFirstAmount(); }
-    public decimal GetPrice() { return GetFirstAmount(); }
-    public decimal aoop() { return GetSecondAmount(); }
-    public decimal GetAlternatePrice() { return GetSecondAmount(); }
-    public decimal GetQuantity() { return GetSecondAmount(); }
-    public bool aoom() { return IsFlagged(); }
-    public bool GetFlag() { return IsFlagged(); }
-    public bool GetHasPrice() { return IsFlagged(); }
-
     private void OkButton_Click(object sender, EventArgs e)
     {
         int rowHandle = -1;
