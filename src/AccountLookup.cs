@@ -1837,19 +1837,4 @@ public sealed class AccountLookup : DevExpress.XtraEditors.XtraForm
     private void OnNameEditValueChanged(object sender, EventArgs e)
     {
     }
-
-    // The names the item form uses for the dialog and the chosen row's values (matched by what
-    // each value fills there: the item name and barcode, the amount, the unit with its id, ...).
-    public int aorn() { return ShowSelector(); }
-    public string aoro() { return GetSelectedTitle(); }
-    public string acpd() { return GetSelectedCode(); }
-    public string acpe() { return GetSelectedOwner(); }
-    public decimal aorp() { return GetSelectedAmount(); }
-    public string acpg() { return GetSelectedCategory(); }
-    public string acpf() { return GetSelectedSource(); }
-    public string acph() { return GetSelectedNote(); }
-    public string acpi() { return GetSelectedStatus(); }
-    public string acpj() { return GetSelectedId(); }
-    public string acpk() { return GetSelectedReference(); }
-    public void ReloadData() { ReloadItems(); }
 }

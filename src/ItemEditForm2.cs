@@ -665,20 +665,20 @@ public sealed class ItemEditForm2 : DevExpress.XtraEditors.XtraForm
     private void accountLookupButton_Click(object sender, EventArgs e)
     {
         AccountLookup accountLookup = new AccountLookup(this.primaryCodeEdit.EditValue.ToString().Trim(), this.secondaryCodeEdit.EditValue.ToString().Trim());
-        if (accountLookup.aorn() == 1)
+        if (accountLookup.ShowSelector() == 1)
         {
-            this.remarksEdit.EditValue = accountLookup.aoro();
-            this.primaryCodeEdit.EditValue = accountLookup.acpd();
-            this.secondaryCodeEdit.EditValue = accountLookup.acpe();
-            this.rateEdit.EditValue = accountLookup.aorp();
-            this.nameEdit.EditValue = accountLookup.acpg();
-            this.tagEdit.EditValue = accountLookup.acph();
+            this.remarksEdit.EditValue = accountLookup.GetSelectedTitle();
+            this.primaryCodeEdit.EditValue = accountLookup.GetSelectedCode();
+            this.secondaryCodeEdit.EditValue = accountLookup.GetSelectedOwner();
+            this.rateEdit.EditValue = accountLookup.GetSelectedAmount();
+            this.nameEdit.EditValue = accountLookup.GetSelectedCategory();
+            this.tagEdit.EditValue = accountLookup.GetSelectedNote();
             // The setters are used so the keys match the filled text without waiting for the Leave
             // lookups.
-            this.SetNameKey(accountLookup.acpf());
-            this.SetTagKey(accountLookup.acpi());
-            this.SetCodeKey(accountLookup.acpj());
-            this.SetSecondaryCodeKey(accountLookup.acpk());
+            this.SetNameKey(accountLookup.GetSelectedSource());
+            this.SetTagKey(accountLookup.GetSelectedStatus());
+            this.SetCodeKey(accountLookup.GetSelectedId());
+            this.SetSecondaryCodeKey(accountLookup.GetSelectedReference());
             return;
         }
         this.remarksEdit.EditValue = string.Empty;

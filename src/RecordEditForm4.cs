@@ -380,7 +380,7 @@ public sealed class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
             Form form = Application.OpenForms[i];
             if (form.Name.Equals(StringTable.GetString2(-1716538112)))
             {
-                ((AccountLookup)form).ReloadData();
+                ((AccountLookup)form).ReloadItems();
             }
         }
     }
