@@ -1569,23 +1569,23 @@ public sealed class AccountingJournalForm : XtraForm
             // The outgoing editor also receives stockTable, so it can draw on the warehouse stock
             // loaded in LoadStockRows.
             itemEditor = new ItemEditorForm(itemCode, rowKey, null, GetDocumentNumber(), amount, profileKey, status, outgoingTable, stockTable);
-            itemEditor.SetScope(txtScope.Text);
+            itemEditor.SetCustomTitle(txtScope.Text);
 
             if (status.Equals(StringTable.GetString2(-1716734090)))
             {
                 if (isComplete.Equals(false))
                 {
-                    itemEditor.ShowBrowsingState();
+                    itemEditor.DisableButtons();
                 }
                 else
                 {
-                    itemEditor.ShowSelectedState();
+                    itemEditor.DisableAllButtons();
                 }
             }
 
             itemEditor.ShowDialog();
 
-            if (itemEditor.HasChanges())
+            if (itemEditor.IsAccepted())
             {
                 MarkAsEdited();
                 return;

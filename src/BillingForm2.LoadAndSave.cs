@@ -580,7 +580,7 @@ public sealed partial class BillingForm2 : DevExpress.XtraEditors.XtraForm {
         ItemEditorForm editor = new ItemEditorForm(itemCode, lineKey, null, groupKey, currentGroup, accountCode, lineValue, currentCode, status, itemsTable, detailTable);
         editor.ShowDialog();
         // The form state is reset only when the editor reports a change.
-        if (editor.aoow()) {
+        if (editor.IsAccepted()) {
             ResetFormState();
         }
     }

@@ -64,11 +64,11 @@ public sealed partial class CellRulesGridForm : XtraForm
 		decimal total = unitFactor * quantity;
 		// Worked example: a unit factor of 12 and a quantity of 3 hand the editor a total of 36.
 		ItemEditorForm editor = new ItemEditorForm(itemCode, lineKey, null, refNo, total, formId, rowState, pendingTable, summaryTable);
-		editor.abcy(typeComboBox.Text);
+		editor.SetCustomTitle(typeComboBox.Text);
 		editor.ShowDialog();
 		// Only a true result from the editor puts the form back into edit mode. Closing the editor
 		// otherwise changes nothing here.
-		if (editor.aoow())
+		if (editor.IsAccepted())
 		{
 			ReturnToEditMode();
 		}
@@ -309,7 +309,7 @@ public sealed partial class CellRulesGridForm : XtraForm
 			{
 				decimal total = unitFactor * quantity;
 				ItemEditorForm editor = new ItemEditorForm(itemCode, lineKey, null, refNo, total, formId, rowState, pendingTable, summaryTable);
-				editor.abcy(typeComboBox.Text);
+				editor.SetCustomTitle(typeComboBox.Text);
 				editor.ShowDialog();
 			}
 		}

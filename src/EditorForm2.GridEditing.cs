@@ -105,7 +105,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
                 // For example, 12.50 × 3 = 37.50.
                 decimal SumMount = GetPrc * GetMount;
                 ItemEditorForm LowUnitCountTheDisplays = new ItemEditorForm(StrIDs, StrUnitCodes, null, defaultName, SumMount, branchCode2, StrBatchRows, detailRows, targetTable);
-                LowUnitCountTheDisplays.InitializeComponent(currencyCombo.Text);
+                LowUnitCountTheDisplays.SetCustomTitle(currencyCombo.Text);
                 LowUnitCountTheDisplays.ShowDialog();
             }
         }

@@ -726,12 +726,12 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
 		decimal ldc_cost_foreigh = (ldc_cost_amount * ldc_producttingjia_rate);
 		ItemEditorForm ufrm_edit = new ItemEditorForm(ls_producttingjia_id, ls_producttingjia_item_id, null, defaultName, ldc_cost_foreigh, branchCode2, ls_coder, detailRows, targetTable);
 
-		ufrm_edit.abcy(((string)currencyCombo.Text));
+		ufrm_edit.SetCustomTitle(((string)currencyCombo.Text));
 		ufrm_edit.ShowDialog();
 
 		// Pending state is reverted and the form is marked changed only when the editor reports a
 		// change.
-		if (ufrm_edit.aoow())
+		if (ufrm_edit.IsAccepted())
 		{
 			RevertPendingState();
 			hasChanges2 = true;

@@ -443,7 +443,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
                 decimal amount = unitFactor * quantity;
 
                 ItemEditorForm editor = new ItemEditorForm(itemCode, lineKey, null, extraName, currency, extraCode, amount, currentUser, rowState, LinesTable, DetailsTable);
-                editor.abcy(this.StatusCombo.Text);
+                editor.SetCustomTitle(this.StatusCombo.Text);
                 editor.ShowDialog();
             }
         }

@@ -425,10 +425,10 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
         // 50.
         decimal thanhtien = donGia * soLuong;
         ItemEditorForm vdu = new ItemEditorForm( masp, ngoaite , null ,tax ,currency, lanChi, thanhtien, currentUser, loaiNoai,LinesTable, DetailsTable);
-        vdu.abcy(StatusCombo.Text);
+        vdu.SetCustomTitle(StatusCombo.Text);
         vdu.ShowDialog( );
         // The form state is reset only when the editor reports a change.
-        if(vdu.aoow()) ResetState();
+        if(vdu.IsAccepted()) ResetState();
     }
 
     private void OnSelectionChanged(object sender, DevExpress . Data. SelectionChangedEventArgs e)

@@ -131,7 +131,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
                 // with a quantity of 3 gives 36.
                 decimal totalQuantity = factor * rowQuantity;
                 ItemEditorForm editor = new ItemEditorForm(itemCode, rowKey, null, currentFile, totalQuantity, defaultOwner, itemName, componentTable, alternateTable);
-                editor.SetStatusText(statusCombo.Text);
+                editor.SetCustomTitle(statusCombo.Text);
                 editor.ShowDialog();
             }
         }

@@ -151,9 +151,9 @@ public sealed partial class EntryForm3 : XtraForm
 		// 10.00.
 		decimal total = price * quantity;
 		ItemEditorForm editor = new ItemEditorForm(itemCode, itemName, null, this.currentFile, total, this.defaultOwner, unit, this.componentTable, this.alternateTable);
-		editor.SetStatus(this.statusCombo.Text);
+		editor.SetCustomTitle(this.statusCombo.Text);
 		editor.ShowDialog();
-		if (editor.IsSaved())
+		if (editor.IsAccepted())
 		{
 			this.RefreshGrid();
 			this.hasChanges2 = true;

@@ -236,9 +236,9 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
                 this.detailRows, this.chargeTable);
 
             // The editor receives this text before it is shown modally.
-            barcodesales.abcy(paymentTypeCombo.Text);
+            barcodesales.SetCustomTitle(paymentTypeCombo.Text);
             barcodesales.ShowDialog(); 
-            if (barcodesales.aoow())
+            if (barcodesales.IsAccepted())
             {
                 this.ResetPaymentMode();
             }

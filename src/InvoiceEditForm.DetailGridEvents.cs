@@ -420,7 +420,7 @@ public sealed partial class InvoiceEditForm : XtraForm
                 decimal montoTotal = factor * cantidad;
 
                 ItemEditorForm editor = new ItemEditorForm(codigo, claveLinea, null, cinco, currencyCode, cuatro, montoTotal, companyCode, estado, detailTable, linkTable);
-                editor.abcy(categoryComboBox.Text);
+                editor.SetCustomTitle(categoryComboBox.Text);
 
                 editor.ShowDialog();
             }

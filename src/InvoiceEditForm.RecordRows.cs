@@ -577,11 +577,11 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
         decimal total = unitCost * quantity;
 
         ItemEditorForm editor = new ItemEditorForm(itemCode, lineKey, null, sourceCode, currencyCode, entryCode, total, companyCode, rowState, detailTable, linkTable);
-        editor.abcy(categoryComboBox.Text);
+        editor.SetCustomTitle(categoryComboBox.Text);
         editor.ShowDialog();
 
         // Edit state is reverted only when the editor reports its result as true after closing.
-        if (editor.aoow())
+        if (editor.IsAccepted())
         {
             RevertEditState();
         }

@@ -1286,16 +1286,16 @@ public sealed class InvoiceEntryForm : XtraForm
 			{
 				if (matches.Equals(false))
 				{
-					itemForm.aoox();
+					itemForm.DisableButtons();
 				}
 				else
 				{
-					itemForm.abcz();
+					itemForm.DisableAllButtons();
 				}
 			}
-			itemForm.abcy(cboCurrency.Text);
+			itemForm.SetCustomTitle(cboCurrency.Text);
 			itemForm.ShowDialog();
-			if (itemForm.aoow())
+			if (itemForm.IsAccepted())
 			{
 				MarkChanged();
 			}

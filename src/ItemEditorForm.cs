@@ -162,26 +162,6 @@ public sealed class ItemEditorForm : XtraForm {
         ((Control)this.codeTextEdit).Enabled = false;
     }
 
-    // The same jobs under the names the calling forms use.
-    public void abcy(bool isHangTang) { SetUseSecondKey(isHangTang); }
-    public void abcy(string MaMauIn) { SetCustomTitle(MaMauIn); }
-    public void SetBranchName(string MaMauIn) { SetCustomTitle(MaMauIn); }
-    public void SetScope(string MaMauIn) { SetCustomTitle(MaMauIn); }
-    public void SetRateText(string MaMauIn) { SetCustomTitle(MaMauIn); }
-    public void SetStatusText(string MaMauIn) { SetCustomTitle(MaMauIn); }
-    public void SetStatus(string MaMauIn) { SetCustomTitle(MaMauIn); }
-    public void SetOperation(string MaMauIn) { SetCustomTitle(MaMauIn); }
-    public void InitializeComponent(string MaMauIn) { SetCustomTitle(MaMauIn); }
-    public bool aoow() { return IsAccepted(); }
-    public bool HasChanges() { return IsAccepted(); }
-    public bool WasChanged() { return IsAccepted(); }
-    public bool IsSaved() { return IsAccepted(); }
-    public void aoox() { DisableButtons(); }
-    public void ShowBrowsingState() { DisableButtons(); }
-    public void abcz() { DisableAllButtons(); }
-    public void ShowSelectedState() { DisableAllButtons(); }
-    public void DisableAllInputs() { DisableAllButtons(); }
-
     /// <summary>
     /// Runs once, on Load. The right list gets the earlier picks and the left list gets the pool
     /// rows for this payment type.

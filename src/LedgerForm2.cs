@@ -1107,13 +1107,13 @@ public sealed class LedgerForm2 : DevExpress.XtraEditors.XtraForm
             if (sState.Equals(StateSaved))
             {
                 if (!bComplete)
-                    editor.ShowBrowsingState();
+                    editor.DisableButtons();
                 else
-                    editor.DisableAllInputs();
+                    editor.DisableAllButtons();
             }
-            editor.SetRateText(txtCurrency.Text);
+            editor.SetCustomTitle(txtCurrency.Text);
             editor.ShowDialog();
-            if (editor.HasChanges())
+            if (editor.IsAccepted())
             {
                 MarkModified();
                 return;

@@ -719,8 +719,8 @@ public sealed class QuantityEntryForm : DevExpress.XtraEditors.XtraForm {
                 }
                 else {
                     ItemEditorForm itemEditor = new ItemEditorForm(itemCode, rowDocument, rowId, this.descriptionEdit.Text, totalQuantity, this.formKind, status, this.detailWorking, this.extraWorking);
-                    itemEditor.abcy(true);
-                    itemEditor.abcy(this.printNote);
+                    itemEditor.SetUseSecondKey(true);
+                    itemEditor.SetCustomTitle(this.printNote);
                     itemEditor.ShowDialog();
                 }
             }
@@ -981,8 +981,8 @@ public sealed class QuantityEntryForm : DevExpress.XtraEditors.XtraForm {
         }
         ItemEditorForm itemEditor;
         itemEditor = new ItemEditorForm(itemCode, rowDocument, rowId, this.descriptionEdit.Text, totalQuantity, this.formKind, status, this.detailWorking, this.extraWorking);
-        itemEditor.abcy(true);
-        itemEditor.abcy(this.printNote);
+        itemEditor.SetUseSecondKey(true);
+        itemEditor.SetCustomTitle(this.printNote);
         itemEditor.ShowDialog();
     }
     
@@ -1212,8 +1212,8 @@ public sealed class QuantityEntryForm : DevExpress.XtraEditors.XtraForm {
                 }
                 else {
                     ItemEditorForm itemEditor = new ItemEditorForm(itemCode, rowDocument, rowId, this.descriptionEdit.Text, totalQuantity, this.formKind, status, this.detailWorking, this.extraWorking);
-                    itemEditor.abcy(true);
-                    itemEditor.abcy(this.printNote);
+                    itemEditor.SetUseSecondKey(true);
+                    itemEditor.SetCustomTitle(this.printNote);
                     itemEditor.ShowDialog();
                 }
             }
@@ -1522,8 +1522,8 @@ public sealed class QuantityEntryForm : DevExpress.XtraEditors.XtraForm {
                 }
                 else {
                     ItemEditorForm itemEditor = new ItemEditorForm(itemCode, rowDocument, rowId, this.descriptionEdit.Text, totalQuantity, this.formKind, status, this.detailWorking, this.extraWorking);
-                    itemEditor.abcy(true);
-                    itemEditor.abcy(this.printNote);
+                    itemEditor.SetUseSecondKey(true);
+                    itemEditor.SetCustomTitle(this.printNote);
                     itemEditor.ShowDialog();
                 }
             }

@@ -3198,10 +3198,10 @@ public sealed class RecordEditForm2 : DevExpress.XtraEditors.XtraForm
         // The editor works on the form's own serial tables, so any change it makes is already in
         // place when it closes.
         ItemEditorForm editor = new ItemEditorForm(itemCode, lineId, null, this.documentNumber, amount, this.documentType, state, this.serialTable, this.availableSerialTable);
-        editor.SetOperation(this.operationCombo.Text);
+        editor.SetCustomTitle(this.operationCombo.Text);
         editor.ShowDialog();
 
-        if (editor.WasChanged())
+        if (editor.IsAccepted())
         {
             this.MarkModified();
             this.serialsChanged = true;
@@ -3474,7 +3474,7 @@ public sealed class RecordEditForm2 : DevExpress.XtraEditors.XtraForm
             {
                 decimal amount = factor * quantity;
                 ItemEditorForm editor = new ItemEditorForm(itemCode, lineId, null, this.documentNumber, amount, this.documentType, state, this.serialTable, this.availableSerialTable);
-                editor.SetOperation(this.operationCombo.Text);
+                editor.SetCustomTitle(this.operationCombo.Text);
                 editor.ShowDialog();
             }
         }

@@ -1664,21 +1664,21 @@ public sealed class VoucherEntryForm : XtraForm
             {
                 if (countsMatch.Equals(false) == true)
                 {
-                    payableForm.aoox();
+                    payableForm.DisableButtons();
                 }
                 else
                 {
-                    payableForm.abcz();
+                    payableForm.DisableAllButtons();
                 }
             }
 
-            payableForm.abcy(txtDonemAy.Text);
+            payableForm.SetCustomTitle(txtDonemAy.Text);
 
             payableForm.ShowDialog();
 
             // Only a change made in the editor moves the screen into Edit mode, which later makes
             // closing or switching views ask about saving.
-            if (payableForm.aoow() == true)
+            if (payableForm.IsAccepted() == true)
             {
                 MarkModified();
             }

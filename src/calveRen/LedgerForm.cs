@@ -1942,24 +1942,24 @@ namespace calveRen
             {
                 factor = priceCalculator.GetConversionFactor(code, unit, Math.Abs(difference));
 
-                ItemEditorForm itemForm = new ItemEditorForm(code, key, null, GetDocumentNumber(), factor, documentType, status, incomingLots, pendingLots);
-                itemForm.SetBranchName(branchEdit.Text);
+                ItemEditorForm itemForm = new ItemEditorForm(code, key, (string)null, GetDocumentNumber(), factor, documentType, status, incomingLots, pendingLots);
+                itemForm.SetCustomTitle(branchEdit.Text);
 
                 if (status.Equals(StringTable.GetString2(-1716734090)))
                 {
                     if (fullyCounted.Equals(false))
                     {
-                        itemForm.ShowBrowsingState();
+                        itemForm.DisableButtons();
                     }
                     else
                     {
-                        itemForm.ShowSelectedState();
+                        itemForm.DisableAllButtons();
                     }
                 }
 
                 itemForm.ShowDialog();
 
-                if (itemForm.HasChanges())
+                if (itemForm.IsAccepted())
                 {
                     MarkEdited();
                 }
