@@ -104,7 +104,7 @@ public sealed partial class ItemPriceForm
 			LoadDetailRows();
 		}
 		RefreshControls();
-		mrb();
+		SizeHistoryGrid();
 		ResetState();
 	}
 
@@ -139,7 +139,7 @@ public sealed partial class ItemPriceForm
 	/// <summary>
 	/// Sizes the detail grid to its page: the page width less 26 px, and 50 px left below it.
 	/// </summary>
-	private void mrb()
+	private void SizeHistoryGrid()
 	{
 		try
 		{
@@ -155,15 +155,10 @@ public sealed partial class ItemPriceForm
 	/// The first order mode is the one where rows can be added to the detail grid, so it shows
 	/// the new-item row, then lays the history page out again.
 	/// </summary>
-	private void mre()
+	private void ShowNewItemRow()
 	{
 		historyView.OptionsView.NewItemRowPosition = NewItemRowPosition.Bottom;
 		RefreshControls();
-	}
-
-	private void mra()
-	{
-		RecalculateTotals();
 	}
 
 	/// <summary>
@@ -192,7 +187,7 @@ public sealed partial class ItemPriceForm
 
 	private void OnFormResize(object sender, EventArgs e)
 	{
-		mrb();
+		SizeHistoryGrid();
 	}
 
 	private void OnFormClosing(object sender, FormClosingEventArgs e)

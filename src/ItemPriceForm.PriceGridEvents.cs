@@ -470,7 +470,7 @@ public sealed partial class ItemPriceForm : XtraForm
 		}
 		this.ResetState();
 		this.ReleaseResources();
-		// isDirty is consumed by ResumeKeyPreview, which calls mra once and clears it.
+		// isDirty is consumed by ResumeKeyPreview, which calls RecalculateTotals once and clears it.
 		this.isDirty = true;
 	}
 
@@ -613,7 +613,7 @@ public sealed partial class ItemPriceForm : XtraForm
 	{
 		if (by.Page.Name.Equals(StringTable.GetString2(-1716590840)))
 		{
-			this.mrb();
+			this.SizeHistoryGrid();
 		}
 		// The form returns to Browse on every tab change, not only for the named page.
 		this.formMode2 = BeepPlayer.EditMode.Browse;
@@ -665,8 +665,8 @@ public sealed partial class ItemPriceForm : XtraForm
 		{
 			this.itemGridView.DeleteRow(selectedRow);
 		}
-		// mra runs whether or not the user confirmed the delete.
-		this.mra();
+		// RecalculateTotals runs whether or not the user confirmed the delete.
+		this.RecalculateTotals();
 	}
 
 	private void DeleteSelectedSecondaryItem(object as1, EventArgs by)
@@ -686,7 +686,7 @@ public sealed partial class ItemPriceForm : XtraForm
 		{
 			this.secondaryGridView.DeleteRow(selectedRow);
 		}
-		this.mra();
+		this.RecalculateTotals();
 	}
 
 	private void SuspendKeyPreview(object as1, EventArgs by)
@@ -701,7 +701,7 @@ public sealed partial class ItemPriceForm : XtraForm
 		// is cleared.
 		if (this.isDirty)
 		{
-			this.mra();
+			this.RecalculateTotals();
 			this.isDirty = false;
 		}
 	}
@@ -717,7 +717,7 @@ public sealed partial class ItemPriceForm : XtraForm
 
 	private void RefreshAfterRowChange(object as1, RowObjectEventArgs by)
 	{
-		this.mra();
+		this.RecalculateTotals();
 	}
 
 	/// <summary>

@@ -209,8 +209,8 @@ public sealed partial class ItemPriceForm : XtraForm
                     }
                 }
             }
-            // mra runs after the rows are filled and before the grid is rebound.
-            mra();
+            // RecalculateTotals runs after the rows are filled and before the grid is rebound.
+            RecalculateTotals();
             contactsGrid.DataSource = historyTable;
         }
         else if (lca.Equals(StringTable.GetString2(-1716606574)))
@@ -239,7 +239,7 @@ public sealed partial class ItemPriceForm : XtraForm
                     }
                 }
             }
-            mra();
+            RecalculateTotals();
             notesGrid.DataSource = contactTable;
         }
         else if (lca.Equals(StringTable.GetString2(-1716606568)))
@@ -268,7 +268,7 @@ public sealed partial class ItemPriceForm : XtraForm
                     }
                 }
             }
-            mra();
+            RecalculateTotals();
             linksGrid.DataSource = regionTable;
         }
         dt = null;
@@ -541,9 +541,9 @@ public sealed partial class ItemPriceForm : XtraForm
             priceLookUp4.Enabled = false;
             categoryComboBox.Enabled = false;
             historyRemarkColumn.OptionsColumn.AllowEdit = false;
-            // Only this mode calls mre, and it is the only branch that does not set
+            // Only this mode calls ShowNewItemRow, and it is the only branch that does not set
             // NewItemRowPosition.
-            mre();
+            ShowNewItemRow();
         }
         else if ((modeRadioGroup.EditValue).ToString().Equals(StringTable.GetString2(-1716766763)))
         {
