@@ -60,14 +60,14 @@ public sealed class LookupResultForm : DevExpress.XtraEditors.XtraForm
         iid = aid;
         cPwd = pss;
     }
-    private void barui_Load(object sender, EventArgs e)
+    private void OnFormLoad(object sender, EventArgs e)
     {
-        cls();
-        Head();
-        iRead();
+        ClearFields();
+        AddGridColumns();
+        StartLookup();
     }
 
-    private void cls()
+    private void ClearFields()
     {
         tit0.EditValue = string.Empty;
         nrg1.EditValue = string.Empty;
@@ -78,18 +78,18 @@ public sealed class LookupResultForm : DevExpress.XtraEditors.XtraForm
         facc.EditValue = string.Empty;
         bphn.EditValue = string.Empty;
         prnt1.EditValue = string.Empty;
-        // A fresh table is created here, so Head must run after cls to give it the adt and info
-        // columns that the grid columns bind to.
+        // A fresh table is created here, so AddGridColumns must run after ClearFields to give it
+        // the adt and info columns that the grid columns bind to.
         dt = new DataTable();
     }
 
-    private void Head()
+    private void AddGridColumns()
     {
         dt.Columns.Add("adt");
         dt.Columns.Add("info");
     }
 
-    private void wtimer()
+    private void StartProgress()
     {
         // ret starts at -1 so a lookup that never sets a positive value counts as success.
         ret = -1;
@@ -99,7 +99,7 @@ public sealed class LookupResultForm : DevExpress.XtraEditors.XtraForm
         mLstat.Visible = true;
         mLstat.Text = "资料读取...";
     }
-    private void fview()
+    private void InvokeCompleted()
     {
         if (InvokeRequired)
         {
@@ -107,7 +107,7 @@ public sealed class LookupResultForm : DevExpress.XtraEditors.XtraForm
         }
     }
 
-    private void ashow()
+    private void ShowResult()
     {
         // An empty reply or the literal text ERROR, in any letter case, leaves every field blank.
         if (JsonString.Trim().Equals(string.Empty)) return;
@@ -181,10 +181,10 @@ public sealed class LookupResultForm : DevExpress.XtraEditors.XtraForm
         pcd.EditValue = hasUdt ? udt.ToString("yyyy-MM-dd HH:mm:ss") : string.Empty;
         gc1.DataSource = dt;
     }
-    private void iRead()
+    private void StartLookup()
     {
-        wtimer();
-        Thr = new Thread(bvalue);
+        StartProgress();
+        Thr = new Thread(RunLookup);
         Thr.Name = "Eway";
         Thr.Start();
     }
@@ -192,7 +192,7 @@ public sealed class LookupResultForm : DevExpress.XtraEditors.XtraForm
     /// Runs on the background thread and must not touch controls; results are left in fields for
     /// OnCompleted.
     /// </summary>
-    private void bvalue()
+    private void RunLookup()
     {
         string resOut = string.Empty;
         ret = ScriptInvoker.RunWithTwoArguments(out resOut, out msg, iid, cPwd);
@@ -200,12 +200,12 @@ public sealed class LookupResultForm : DevExpress.XtraEditors.XtraForm
         JsonString = resOut;
 
         Asname = "showerr";
-        // fview only marshals when called off the UI thread; called from the UI thread it does
-        // nothing, so OnCompleted would never run and the progress bar would keep spinning.
-        fview();
+        // InvokeCompleted only marshals when called off the UI thread; called from the UI thread it
+        // does nothing, so OnCompleted would never run and the progress bar would keep spinning.
+        InvokeCompleted();
     }
 
-    private void cretn(object sender, EventArgs e)
+    private void OnCloseClick(object sender, EventArgs e)
     {
         this.Close();
     }
@@ -488,7 +488,7 @@ public sealed class LookupResultForm : DevExpress.XtraEditors.XtraForm
         this.btnClose.Size = new Size(84, 30);
         this.btnClose.TabIndex = 69;
         this.btnClose.Text = StringTable.GetString2(-1716754773);
-        this.btnClose.Click += new EventHandler(this.cretn);
+        this.btnClose.Click += new EventHandler(this.OnCloseClick);
         // 
         // mStarpro
         // 
@@ -545,7 +545,7 @@ public sealed class LookupResultForm : DevExpress.XtraEditors.XtraForm
         this.Icon = ((Icon)(resources.GetObject(StringTable.GetString2(-1716764968))));
         this.Name = StringTable.GetString2(-1717458380);
         this.Text = StringTable.GetString2(-1717559372);
-        this.Load += new EventHandler(this.barui_Load);
+        this.Load += new EventHandler(this.OnFormLoad);
         ((ISupportInitialize)(this.tit0.Properties)).EndInit();
         ((ISupportInitialize)(this.facc.Properties)).EndInit();
         ((ISupportInitialize)(this.nrg1.Properties)).EndInit();
@@ -563,10 +563,10 @@ public sealed class LookupResultForm : DevExpress.XtraEditors.XtraForm
 
     private void OnCompleted()
     {
-        // ashow runs before the progress bar is stopped, so an exception from ashow
+        // ShowResult runs before the progress bar is stopped, so an exception from ShowResult
         // skips the rest of this method and leaves the bar running.
         if (Asname == "showerr")
-            ashow();
+            ShowResult();
 
         mStarpro.Properties.Stopped = true;
         mStarpro.Visible = false;

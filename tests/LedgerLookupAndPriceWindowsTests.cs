@@ -66,8 +66,8 @@ public class LedgerLookupAndPriceWindowsTests
         {
             FieldInfo json = typeof(LookupResultForm).GetField("JsonString", BindingFlags.Instance | BindingFlags.NonPublic);
             typeof(LookupResultForm).GetField("Asname", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, "showerr");
-            CallJoinTests.Call(form, "cls");
-            CallJoinTests.Call(form, "Head");
+            CallJoinTests.Call(form, "ClearFields");
+            CallJoinTests.Call(form, "AddGridColumns");
             // A reply that is not JSON (e.g. an error page) leaves the fields blank and stops the progress bar.
             json.SetValue(form, "<html>Service Unavailable</html>");
             CallJoinTests.Call(form, "OnCompleted");
