@@ -84,7 +84,7 @@ public sealed class MonthlyReportForm4 : XtraForm
         dateFrom = periodStart;
     }
     //
-    private void file_excel()
+    private void LoadReportData()
     {
         DataTable _dt2;
         string _sql="";
@@ -156,12 +156,12 @@ public sealed class MonthlyReportForm4 : XtraForm
         #endregion
     }
     //
-    private void cetak(object sender, EventArgs e)
+    private void printBtn_Click(object sender, EventArgs e)
     {
         // The report file name is the fixed prefix plus the configured report extension.
         string _fname = filePrefix;
         //
-        file_excel();
+        LoadReportData();
         //
         ReportActions.OpenReportForm(reportFolder+ "\\" + _fname + Settings2.ReportExtension, reportData);
     }
@@ -170,7 +170,7 @@ public sealed class MonthlyReportForm4 : XtraForm
     {
         string _fname = filePrefix;
         //
-        file_excel();
+        LoadReportData();
         //
         ReportActions.PreviewReport(reportFolder + "\\" + _fname + Settings2.ReportExtension, reportData);
     }
@@ -294,7 +294,7 @@ public sealed class MonthlyReportForm4 : XtraForm
         this.printBtn.Size = new System.Drawing.Size(84, 24);
         this.printBtn.TabIndex = 73;
         this.printBtn.Text = "&Cetak";
-        this.printBtn.Click += new System.EventHandler(this.cetak);
+        this.printBtn.Click += new System.EventHandler(this.printBtn_Click);
         // 
         // exportBtn
         // 
