@@ -30,7 +30,7 @@ public abstract class BlockCipher
 
     public virtual void EncryptBlock(ref uint left, ref uint right)
     {
-        ajsk(ref left, ref right);
+        EncipherBlock(ref left, ref right);
     }
 
     public virtual void DecryptBlock(ref uint left, ref uint right)
@@ -47,7 +47,7 @@ public abstract class BlockCipher
     /// <summary>
     /// Enciphers one block in place, without chaining.
     /// </summary>
-    protected void ajsk(ref uint left, ref uint right)
+    protected void EncipherBlock(ref uint left, ref uint right)
     {
         uint sum = 0;
         for (int i = 0; i < Rounds; i++)

@@ -45,7 +45,7 @@ public sealed class XteaCipher : BlockCipher
         // the result then becomes the chain for the next block.
         left ^= chainLeft;
         right ^= chainRight;
-        ajsk(ref left, ref right);
+        EncipherBlock(ref left, ref right);
         chainLeft = left;
         chainRight = right;
     }
