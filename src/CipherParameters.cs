@@ -16,7 +16,7 @@ internal sealed class CipherParameters
     /// <summary>
     /// The modulus.
     /// </summary>
-    public BufferSegment anxk()
+    public BufferSegment GetModulus()
     {
         return modulus;
     }
@@ -24,7 +24,7 @@ internal sealed class CipherParameters
     /// <summary>
     /// The exponent.
     /// </summary>
-    public BufferSegment nkp()
+    public BufferSegment GetExponent()
     {
         return exponent;
     }

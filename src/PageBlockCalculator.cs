@@ -14,7 +14,7 @@ internal sealed class PageBlockCalculator
     public void Initialize(bool forEncryption, CipherParameters parameters)
     {
         this.parameters = parameters;
-        blockBits = this.parameters.anxk().anvc();
+        blockBits = this.parameters.GetModulus().anvc();
         SetHeaderLength(ComputeHeaderLength(blockBits, forEncryption));
         SetTrailerLength(ComputeTrailerLength(blockBits, forEncryption));
     }
@@ -79,6 +79,6 @@ internal sealed class PageBlockCalculator
 
     public BufferSegment PadSegment(BufferSegment segment)
     {
-        return segment.lbo(parameters.nkp(), parameters.anxk());
+        return segment.lbo(parameters.GetExponent(), parameters.GetModulus());
     }
 }
