@@ -35,7 +35,7 @@ internal sealed class BlockCipherTransform : TwofishBase, ICryptoTransform, IDis
 
         m_encryptionMode = cmode;
 
-        this.ackx(blocksize, ref acji);
+        this.SetKey(blocksize, ref acji);
     }
 
     public void Dispose()
@@ -67,19 +67,19 @@ internal sealed class BlockCipherTransform : TwofishBase, ICryptoTransform, IDis
 
         if (m_encryptionMode == 0)
         {
-            this.acky(ref block);
+            this.EncryptBlock(ref block);
         }
         else
         {
-            this.ackx(ref block);
+            this.DecryptBlock(ref block);
         }
 
         for (int i = 0; i < 4; i++)
         {
-            decrypted[i * 4 + decryptOffset] = TwofishBase.ackx(block[i]);
-            decrypted[i * 4 + 1 + decryptOffset] = TwofishBase.acky(block[i]);
-            decrypted[i * 4 + 2 + decryptOffset] = TwofishBase.ackz(block[i]);
-            decrypted[i * 4 + 3 + decryptOffset] = TwofishBase.acla(block[i]);
+            decrypted[i * 4 + decryptOffset] = acd.Byte0(block[i]);
+            decrypted[i * 4 + 1 + decryptOffset] = acd.Byte1(block[i]);
+            decrypted[i * 4 + 2 + decryptOffset] = acd.Byte2(block[i]);
+            decrypted[i * 4 + 3 + decryptOffset] = acd.Byte3(block[i]);
         }
     }
 

@@ -2,9 +2,9 @@ using System.Security.Cryptography;
 
 /// <summary>
 /// The Twofish block cipher (128-bit blocks; 128-, 192- or 256-bit keys) that BlockCipherTransform
-/// drives: ackx(keyBits, ref key) builds the round keys, acky encrypts and ackx decrypts one block of
-/// four little-endian words in place (in CBC mode chaining through acjj), and the static ackx, acky,
-/// ackz and acla give the bytes 0 to 3 of a word.
+/// drives: SetKey builds the round keys, EncryptBlock encrypts and DecryptBlock decrypts one block of
+/// four little-endian words in place (in CBC mode chaining through acjj), and the static Byte0,
+/// Byte1, Byte2 and Byte3 give the bytes 0 to 3 of a word.
 /// </summary>
 internal class TwofishBase
 {
@@ -62,16 +62,16 @@ internal class TwofishBase
     private readonly uint[] roundKeys = new uint[40];
     private uint[] sBoxKey = new uint[0];
 
-    public static byte ackx(uint word) { return (byte)word; }
+    public static byte Byte0(uint word) { return (byte)word; }
 
-    public static byte acky(uint word) { return (byte)(word >> 8); }
+    public static byte Byte1(uint word) { return (byte)(word >> 8); }
 
-    public static byte ackz(uint word) { return (byte)(word >> 16); }
+    public static byte Byte2(uint word) { return (byte)(word >> 16); }
 
-    public static byte acla(uint word) { return (byte)(word >> 24); }
+    public static byte Byte3(uint word) { return (byte)(word >> 24); }
 
     /// <summary>Builds the round keys from the first keyBits / 32 words of key.</summary>
-    protected void ackx(int keyBits, ref uint[] key)
+    protected void SetKey(int keyBits, ref uint[] key)
     {
         int k = keyBits <= 128 ? 2 : keyBits <= 192 ? 3 : 4;
         uint[] even = new uint[k];
@@ -94,7 +94,7 @@ internal class TwofishBase
     }
 
     /// <summary>Encrypts one block in place.</summary>
-    protected void acky(ref uint[] block)
+    protected void EncryptBlock(ref uint[] block)
     {
         if (acjm == CipherMode.CBC)
         {
@@ -130,7 +130,7 @@ internal class TwofishBase
     }
 
     /// <summary>Decrypts one block in place.</summary>
-    protected void ackx(ref uint[] block)
+    protected void DecryptBlock(ref uint[] block)
     {
         uint[] cipherText = (uint[])block.Clone();
         uint r2 = block[0] ^ roundKeys[4];
