@@ -300,17 +300,17 @@ public sealed class ReportExportForm : DevExpress.XtraEditors.XtraForm {
                         headerRow = new StreamTypes.StringList();
                         foreach (string ss in invoiceFields)
                             headerRow.Add(ss);
-                        writer.aang(headerRow);
+                        writer.WriteFields(headerRow);
 
                         headerRow = new StreamTypes.StringList();
                         foreach (string ss in settingFields)
                             headerRow.Add(ss);
-                        writer.aang(headerRow);
+                        writer.WriteFields(headerRow);
 
                         headerRow = new StreamTypes.StringList();
                         foreach (string ss in detailFields)
                             headerRow.Add(ss);
-                        writer.aang(headerRow);
+                        writer.WriteFields(headerRow);
                         #endregion
                     }
 
@@ -380,7 +380,7 @@ public sealed class ReportExportForm : DevExpress.XtraEditors.XtraForm {
                             row = new StreamTypes.StringList();
                             foreach (string ss in invoiceFields)
                                 row.Add(ss);
-                            writer.aang(row);
+                            writer.WriteFields(row);
 
                             settingFields = KeywordEscaper.EscapeIdentifiers(StringTable.GetString2(-1716816842), settingValue1, settingValue2, string.Empty, string.Empty,
                                 string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty,
@@ -388,7 +388,7 @@ public sealed class ReportExportForm : DevExpress.XtraEditors.XtraForm {
                             row = new StreamTypes.StringList();
                             foreach (string ss in settingFields)
                                 row.Add(ss);
-                            writer.aang(row);
+                            writer.WriteFields(row);
 
                             // One detail query runs per invoice. The invoice key is bound as a
                             // string under the same parameter name the to-code filter uses.
@@ -447,7 +447,7 @@ public sealed class ReportExportForm : DevExpress.XtraEditors.XtraForm {
                                     row = new StreamTypes.StringList();
                                     foreach (string ss in detailFields)
                                         row.Add(ss);
-                                    writer.aang(row);
+                                    writer.WriteFields(row);
                                 }
                             }
                         }

@@ -50,8 +50,6 @@ internal sealed class StreamTypes
 			}
 			WriteLine();
 		}
-
-		public void aang(StringList fields) { WriteFields(fields); }
 	}
 
 	public sealed class LogReader : StreamReader
