@@ -673,12 +673,12 @@ public sealed partial class BillingForm : XtraForm
             {
             }
             dialog = new AmountDialog();
-            dialog.jih(rateCode);
-            dialog.jih(adjustment);
-            if (dialog.ansg() == 1)
+            dialog.SetMode(rateCode);
+            dialog.SetAmount(adjustment);
+            if (dialog.ShowAndGetResult() == 1)
             {
-                rateCode = dialog.jih();
-                adjustment = dialog.anse();
+                rateCode = dialog.GetMode();
+                adjustment = dialog.GetAmount();
                 // The adjusted amount comes from the line total read before the dialog. The
                 // adjustment is written to two fields, and totals are recalculated once.
                 decimal adjustedAmount = calculator.ApplyRate(total, adjustment, rateCode);
@@ -698,12 +698,12 @@ public sealed partial class BillingForm : XtraForm
     {
         decimal rate = Convert.ToDecimal(discountRate.EditValue);
         AmountDialog dialog = new AmountDialog();
-        dialog.jih(this.taxCode);
-        dialog.jih(rate);
-        if (dialog.ansg() == 1)
+        dialog.SetMode(this.taxCode);
+        dialog.SetAmount(rate);
+        if (dialog.ShowAndGetResult() == 1)
         {
-            this.taxCode = dialog.jih();
-            discountRate.EditValue = dialog.anse();
+            this.taxCode = dialog.GetMode();
+            discountRate.EditValue = dialog.GetAmount();
             ClampDiscountAndRefresh(null, null);
         }
     }

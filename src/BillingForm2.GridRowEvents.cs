@@ -161,14 +161,14 @@ public sealed partial class BillingForm2 : DevExpress.XtraEditors.XtraForm
             }
 
             AmountDialog dialog = new AmountDialog();
-            dialog.jih(itamplon);
-            dialog.jih(amount);
-            dialog.jhz = true;
+            dialog.SetMode(itamplon);
+            dialog.SetAmount(amount);
+            dialog.FromGridRow = true;
             // Only a dialog result of 1 writes back; any other result leaves the row untouched.
-            if (dialog.ansg() == 1)
+            if (dialog.ShowAndGetResult() == 1)
             {
-                itamplon = dialog.jih();
-                amount = dialog.anse();
+                itamplon = dialog.GetMode();
+                amount = dialog.GetAmount();
                 // The result is derived from the row's base amount and the values just confirmed,
                 // before any of them are written.
                 decimal result = this.calculator.ApplyRate(baseAmount, amount, itamplon);
@@ -213,12 +213,12 @@ public sealed partial class BillingForm2 : DevExpress.XtraEditors.XtraForm
     {
         decimal ume = System.Convert.ToDecimal(this.discountEdit.EditValue);
         AmountDialog by = new AmountDialog();
-        by.jih(this.fixedPrice);
-        by.jih(ume);
-        if (by.ansg() == 1)
+        by.SetMode(this.fixedPrice);
+        by.SetAmount(ume);
+        if (by.ShowAndGetResult() == 1)
         {
-            this.fixedPrice = by.jih();
-            this.discountEdit.EditValue = by.anse();
+            this.fixedPrice = by.GetMode();
+            this.discountEdit.EditValue = by.GetAmount();
             // The second amount is normalized only after a confirmed dialog, once the new discount
             // is in the editor.
             this.NormalizeSecondAmount(null, null);

@@ -559,14 +559,14 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
             catch (Exception) { }
             view = sender as GridView;
             dialog = new AmountDialog();
-            dialog.SetUnit(unit);
+            dialog.SetMode(unit);
             dialog.SetAmount(commission);
             // The focused row of the sending view is passed, which may differ from the clicked row
             // handle used for the reads and writes.
             dialog.rowData = view.GetRow(view.FocusedRowHandle);
             if (dialog.ShowAndGetResult() == 1)
             {
-                unit = dialog.GetUnit();
+                unit = dialog.GetMode();
                 commission = dialog.GetAmount();
                 // The unit amount is derived from the line amount and the new commission in the
                 // chosen unit, and both commission columns get the same value.
@@ -584,11 +584,11 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
     {
         decimal amount = Convert.ToDecimal(amountBox.EditValue);
         AmountDialog dialog = new AmountDialog();
-        dialog.SetUnit(defaultUnit);
+        dialog.SetMode(defaultUnit);
         dialog.SetAmount(amount);
         if (dialog.ShowAndGetResult() == 1)
         {
-            defaultUnit = dialog.GetUnit();
+            defaultUnit = dialog.GetMode();
             amountBox.EditValue = dialog.GetAmount();
             // Calls the amount change handler directly so the new amount takes effect at once, as
             // if it had been edited by hand.

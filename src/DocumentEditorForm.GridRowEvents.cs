@@ -56,13 +56,13 @@ public sealed partial class DocumentEditorForm : XtraForm
 			{
 			}
 			dialog = new AmountDialog();
-			dialog.jih(priceText);
-			dialog.jih(amount);
+			dialog.SetMode(priceText);
+			dialog.SetAmount(amount);
 			// Only a result of 1 writes back; any other result keeps the row as it was.
-			if (dialog.ansg() == 1)
+			if (dialog.ShowAndGetResult() == 1)
 			{
-				priceText = dialog.jih();
-				amount = dialog.anse();
+				priceText = dialog.GetMode();
+				amount = dialog.GetAmount();
 				decimal result = this.calculator.ApplyRate(baseValue, amount, priceText);
 				this.gridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716554711), priceText);
 				// The same amount is written to two fields, so they always match after an edit
@@ -80,12 +80,12 @@ public sealed partial class DocumentEditorForm : XtraForm
 	{
 		decimal amount = Convert.ToDecimal(this.amountEdit.EditValue);
 		AmountDialog dialog = new AmountDialog();
-		dialog.jih(this.fixedPriceText);
-		dialog.jih(amount);
-		if (dialog.ansg() == 1)
+		dialog.SetMode(this.fixedPriceText);
+		dialog.SetAmount(amount);
+		if (dialog.ShowAndGetResult() == 1)
 		{
-			this.fixedPriceText = dialog.jih();
-			this.amountEdit.EditValue = dialog.anse();
+			this.fixedPriceText = dialog.GetMode();
+			this.amountEdit.EditValue = dialog.GetAmount();
 			// Runs the discount normalization as if its event had fired, with no sender or
 			// arguments.
 			this.NormalizeDiscountAmount(null, null);

@@ -595,10 +595,10 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm {
             }
 
             amountDialog = new AmountDialog();
-            amountDialog.SetBasis(basis);
+            amountDialog.SetMode(basis);
             amountDialog.SetAmount(adjustment);
             if (amountDialog.ShowAndGetResult() == 1) {
-                basis = amountDialog.GetBasis();
+                basis = amountDialog.GetMode();
                 adjustment = amountDialog.GetAmount();
                 // The line amount is recomputed from the row total, the new adjustment and its
                 // basis.
@@ -618,12 +618,12 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm {
     private void EditCredit_Click(object sender, EventArgs e) {
         decimal credit = Convert.ToDecimal(paidAmountEdit.EditValue);
         AmountDialog amountDialog = new AmountDialog();
-        amountDialog.SetBasis(calcBasis);
+        amountDialog.SetMode(calcBasis);
         amountDialog.SetAmount(credit);
         // The credit is applied through the quantity-change handler, so the dependent values are
         // refreshed.
         if (amountDialog.ShowAndGetResult() == 1) {
-            calcBasis = amountDialog.GetBasis();
+            calcBasis = amountDialog.GetMode();
             paidAmountEdit.EditValue = amountDialog.GetAmount();
             OnQuantityChanged(null, null);
         }

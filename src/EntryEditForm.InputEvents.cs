@@ -495,14 +495,14 @@ public sealed partial class EntryEditForm : XtraForm
             }
             _selectgridview = sender as GridView;
             _obj = new AmountDialog();
-            _obj.SetCode(taxCode);
+            _obj.SetMode(taxCode);
             _obj.RowAmountPositive = IsRowAmountPositive(_selectgridview, _selectgridview.FocusedRowHandle);
             _obj.SetAmount(discount);
             // On OK the tax code, the discount in two columns and the recomputed net amount are
             // written back, then totals are refreshed.
             if (_obj.ShowAndGetResult() == 1)
             {
-                taxCode = _obj.GetCode();
+                taxCode = _obj.GetMode();
                 discount = _obj.GetAmount();
                 // The net amount comes from the stored row amount, not from price * quantity, so a
                 // stale amount gives a stale net.
@@ -916,11 +916,11 @@ public sealed partial class EntryEditForm : XtraForm
     {
         decimal rate = Convert.ToDecimal(balanceEdit.EditValue);
         AmountDialog frm = new AmountDialog();
-        frm.SetCode(defaultCurrency);
+        frm.SetMode(defaultCurrency);
         frm.SetAmount(rate);
         if (frm.ShowAndGetResult() == 1)
         {
-            defaultCurrency = frm.GetCode();
+            defaultCurrency = frm.GetMode();
             balanceEdit.EditValue = frm.GetAmount();
             NormalizeNetAmount(null, null);
         }

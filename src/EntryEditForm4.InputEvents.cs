@@ -840,12 +840,12 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 			{
 			}
 			AmountDialog dialog = new AmountDialog();
-			dialog.jih(discountText);
-			dialog.jih(discount);
-			if (dialog.ansg() == 1)
+			dialog.SetMode(discountText);
+			dialog.SetAmount(discount);
+			if (dialog.ShowAndGetResult() == 1)
 			{
-				discountText = dialog.jih();
-				discount = dialog.anse();
+				discountText = dialog.GetMode();
+				discount = dialog.GetAmount();
 				decimal total = this.priceCalculator.ApplyRate(netAmount, discount, discountText);
 				this.gridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716554711), discountText);
 				this.gridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716697616), discount);
@@ -864,12 +864,12 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 	{
 		decimal amount = Convert.ToDecimal(this.TaxEdit.EditValue);
 		AmountDialog dialog = new AmountDialog();
-		dialog.jih(this.errorMessage);
-		dialog.jih(amount);
-		if (dialog.ansg() == 1)
+		dialog.SetMode(this.errorMessage);
+		dialog.SetAmount(amount);
+		if (dialog.ShowAndGetResult() == 1)
 		{
-			this.errorMessage = dialog.jih();
-			this.TaxEdit.EditValue = dialog.anse();
+			this.errorMessage = dialog.GetMode();
+			this.TaxEdit.EditValue = dialog.GetAmount();
 			this.ClampRateAndRecalc(null, null);
 		}
 	}

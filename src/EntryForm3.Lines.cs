@@ -544,11 +544,11 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
             {
             }
             dialog = new AmountDialog();
-            dialog.SetUnitCode(rateCode);
+            dialog.SetMode(rateCode);
             dialog.SetAmount(rate);
             if (dialog.ShowAndGetResult() == 1)
             {
-                rateCode = dialog.GetUnitCode();
+                rateCode = dialog.GetMode();
                 rate = dialog.GetAmount();
                 // The line amount is computed from the row's previous amount and the newly chosen
                 // rate and code.
@@ -569,12 +569,12 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
         AmountDialog dialog = new AmountDialog();
         // fallbackText carries the unit code between edits and is also refreshed in
         // UpdateColumnVisibility.
-        dialog.SetUnitCode(fallbackText);
+        dialog.SetMode(fallbackText);
         dialog.SetAmount(amount);
         if (dialog.ShowAndGetResult() == 1)
         {
-            fallbackText = dialog.GetUnitCode();
-            amountEdit.EditValue = dialog.GetAmount();
+            fallbackText = dialog.GetMode();
+            ((BaseEdit)amountEdit).EditValue = dialog.GetAmount();
             // This is called directly so that dependent values update as they do after a normal
             // edit.
             OnAmountChanged(null, null);

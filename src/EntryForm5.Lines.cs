@@ -619,12 +619,12 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
             catch (System.Exception) { }
 
             dialog = new AmountDialog();
-            dialog.jih(discountNote);
-            dialog.jih(adjustment);
-            if (dialog.ansg() == 1)
+            dialog.SetMode(discountNote);
+            dialog.SetAmount(adjustment);
+            if (dialog.ShowAndGetResult() == 1)
             {
-                discountNote = dialog.jih();
-                adjustment = dialog.anse();
+                discountNote = dialog.GetMode();
+                adjustment = dialog.GetAmount();
                 // The result is computed from the row's current amount, the new adjustment and the
                 // note. The adjustment is written to two columns so that they stay equal.
                 result = calculator.ApplyRate(amount, adjustment, discountNote);
@@ -646,12 +646,12 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
     {
         decimal value = System.Convert.ToDecimal(addressTextEdit.EditValue);
         AmountDialog dialog = new AmountDialog();
-        dialog.jih(discountCode);
-        dialog.jih(value);
-        if (dialog.ansg() == 1)
+        dialog.SetMode(discountCode);
+        dialog.SetAmount(value);
+        if (dialog.ShowAndGetResult() == 1)
         {
-            discountCode = dialog.jih();
-            addressTextEdit.EditValue = dialog.anse();
+            discountCode = dialog.GetMode();
+            addressTextEdit.EditValue = dialog.GetAmount();
             OnQuantityChanged(null, null);
         }
     }
@@ -660,12 +660,12 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
     {
         decimal value = System.Convert.ToDecimal(markupEdit.EditValue);
         AmountDialog dialog = new AmountDialog();
-        dialog.jih(groupKey);
-        dialog.jih(value);
-        if (dialog.ansg() == 1)
+        dialog.SetMode(groupKey);
+        dialog.SetAmount(value);
+        if (dialog.ShowAndGetResult() == 1)
         {
-            groupKey = dialog.jih();
-            markupEdit.EditValue = dialog.anse();
+            groupKey = dialog.GetMode();
+            markupEdit.EditValue = dialog.GetAmount();
             OnDiscountRateChanged(null, null);
         }
     }

@@ -886,13 +886,13 @@ public sealed partial class InvoiceEditForm : XtraForm
 			{
 			}
 			dialog = new AmountDialog();
-			dialog.jih(discountType);
-			dialog.jih(discount);
-			dialog.jhz = true;
-			if (dialog.ansg() == 1)
+			dialog.SetMode(discountType);
+			dialog.SetAmount(discount);
+			dialog.FromGridRow = true;
+			if (dialog.ShowAndGetResult() == 1)
 			{
-				discountType = dialog.jih();
-				discount = dialog.anse();
+				discountType = dialog.GetMode();
+				discount = dialog.GetAmount();
 				decimal discountAmount = calculator.ApplyRate(quantity, discount, discountType);
 				detailView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716554711), discountType);
 				detailView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716697616), discount);
@@ -918,12 +918,12 @@ public sealed partial class InvoiceEditForm : XtraForm
 	{
 		decimal amount = Convert.ToDecimal(amountEdit.EditValue);
 		AmountDialog dialog = new AmountDialog();
-		dialog.jih(defaultUnit);
-		dialog.jih(amount);
-		if (dialog.ansg() == 1)
+		dialog.SetMode(defaultUnit);
+		dialog.SetAmount(amount);
+		if (dialog.ShowAndGetResult() == 1)
 		{
-			defaultUnit = dialog.jih();
-			amountEdit.EditValue = dialog.anse();
+			defaultUnit = dialog.GetMode();
+			amountEdit.EditValue = dialog.GetAmount();
 			// szv runs only when the dialog is confirmed, after both the unit and the amount are
 			// stored.
 			szv(null, null);

@@ -1907,13 +1907,13 @@ public sealed partial class ReportForm5 : XtraForm
             }
 
             AmountDialog dialog = new AmountDialog();
-            dialog.SetNote(strNote);
+            dialog.SetMode(strNote);
             dialog.SetAmount(dclAmount);
             // A result of 1 is taken as acceptance. The amount is written to both the note amount
             // and the original amount columns.
-            if (dialog.ShowEditor() == 1)
+            if (dialog.ShowAndGetResult() == 1)
             {
-                strNote = dialog.GetNote();
+                strNote = dialog.GetMode();
                 dclAmount = dialog.GetAmount();
                 gridViewRates.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716606390), strNote);
                 gridViewRates.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716606408), dclAmount);
