@@ -466,7 +466,7 @@ public sealed class ScheduleEditForm2 : DevExpress.XtraEditors.XtraForm
             System.Windows.Forms.Form openForm = System.Windows.Forms.Application.OpenForms[i];
             if (openForm.Name.Equals(StringTable.GetString2(-1716598513)))
             {
-                ((ChildForm)openForm).sde();
+                ((ChildForm)openForm).ReloadList();
             }
         }
     }
