@@ -184,7 +184,7 @@ internal sealed class StepRunner
                 // own item's percent and message.
                 _owner.Invoke(new UiAction(delegate
                 {
-                    _progress.afk(percent, message);
+                    _progress.ShowProgress(percent, message);
                 }));
             }
             _owner.Invoke(new UiAction(HideProgress));
@@ -337,7 +337,7 @@ internal sealed class StepRunner
         _progress = new ProgressForm2();
         _progress.Owner = _owner;
         _progress.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-        _progress.afax(100);
+        _progress.SetProgressMaximum(100);
         _progress.Show();
         // The main form stays disabled until HideProgress runs. If the loop throws, it is never
         // re-enabled.
