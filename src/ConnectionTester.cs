@@ -63,7 +63,7 @@ public sealed class ConnectionTester : DevExpress.XtraEditors.XtraForm
     public string GetMessage() {
         return m_sPrintUserID;
     }
-    public void SetCancelRequested(bool bPrint) {
+    public void SetReportForPrint(bool bPrint) {
         m_bReportForPrint = bPrint;
     }
     private int GetPosStdMoneyFormatGid()
@@ -126,12 +126,7 @@ public sealed class ConnectionTester : DevExpress.XtraEditors.XtraForm
         return m_iSaveMode;
     }
     public int GetResult() { return m_iSaveMode; }
-    public void Run(bool flag) { SetCancelRequested(flag); ShowAndGetResult(); }
-    public int qnj() { return ShowAndGetResult(); }
-    public void SetShowMessage(bool flag) { SetCancelRequested(flag); }
-    public void qng(bool flag) { SetCancelRequested(flag); }
-    public int GetErrorCode() { return GetResultCode(); }
-    public string GetResultText() { return GetMessage(); }
+    public void Run(bool flag) { SetReportForPrint(flag); ShowAndGetResult(); }
 
     // The bodies named by key are hidden; they run through the embedded host, which runs none.
     private object GetRunTimeMethod(StackTrace trace, string key, object[] args = null)

@@ -226,8 +226,8 @@ public sealed class DatabaseManagerForm : DevExpress.XtraEditors.XtraForm
 		if(server.Equals(string.Empty))
 		{ server= StringTable.GetString2(-1716618426); }
 		ConnectionTester tester = new ConnectionTester(server,Settings2.RowOffset);
-		tester.qng(false);
-		int result = tester.qnj();
+		tester.SetReportForPrint(false);
+		int result = tester.ShowAndGetResult();
 		// The table list is reloaded only when the tester returns 1.
 		if (result== 1) { StartLoading(); }
 	}

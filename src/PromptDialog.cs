@@ -78,15 +78,15 @@ public sealed class PromptDialog : DevExpress.XtraEditors.XtraForm
 
         // Message display is turned off for the tester so only this dialog decides what the user
         // sees next.
-        tester.SetShowMessage(false);
+        tester.SetReportForPrint(false);
         if ((tester.ShowAndGetResult() == 1))
         {
-            if ((tester.GetErrorCode() != 0))
+            if ((tester.GetResultCode() != 0))
             {
                 return;
             }
             selectedIndex = 0;
-            selectedText = tester.GetResultText();
+            selectedText = tester.GetMessage();
         }
         else
         {
