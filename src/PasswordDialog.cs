@@ -41,11 +41,11 @@ public sealed class PasswordDialog : DevExpress.XtraEditors.XtraForm
 
     private void PasswordDialog_Load(object sender, EventArgs e)
     {
-        opt();
+        SetPromptText();
     } 
 
 
-    private void opt()
+    private void SetPromptText()
     {
         txtserver.EditValue = string.Empty;
         if (promptType.Equals("p"))
