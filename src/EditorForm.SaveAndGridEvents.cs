@@ -569,7 +569,7 @@ public sealed partial class EditorForm : XtraForm
     {
         string name = string.Empty;
         SelectionDialog dialog = new SelectionDialog();
-        if (dialog.jit(ref name) == 1)
+        if (dialog.EditName(ref name) == 1)
         {
             int order = this.sequenceGenerator.ReadIntByFilter(StringTable.GetString2(-1717420289), StringTable.GetString2(-1717448651));
             this.dataLoader.aice(PostgresAccess.ConnectionPhase.Insert, StringTable.GetString2(-1717420289));
@@ -603,7 +603,7 @@ public sealed partial class EditorForm : XtraForm
             return;
         }
         SelectionDialog dialog = new SelectionDialog();
-        if (dialog.jit(ref name) == 1)
+        if (dialog.EditName(ref name) == 1)
         {
             this.dataLoader.aice(PostgresAccess.ConnectionPhase.Update, StringTable.GetString2(-1717420289));
             // The new name is set as the updated value, and the WHERE clause on the next line

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 
 /// <summary>
-/// Name entry dialog used by EditorForm to create or rename a category. jit shows the dialog with
+/// Name entry dialog used by EditorForm to create or rename a category. EditName shows the dialog with
 /// the given name; after OK with a non-blank name it returns 1 and name holds the new name,
 /// otherwise it returns 2 and name is unchanged.
 /// </summary>
@@ -21,7 +21,7 @@ public sealed class SelectionDialog : XtraForm
         InitializeComponent();
     }
 
-    public int jit(ref string name)
+    public int EditName(ref string name)
     {
         result = 2;
         nameEdit.EditValue = name;
