@@ -131,11 +131,11 @@ public sealed class ReportForm41 : DevExpress.XtraEditors.XtraForm
     }
 
     /// <summary>
-    /// CustomerReportForm_Load
+    /// ReportForm41_Load
     /// </summary>
     /// <param name="sender">object</param>
     /// <param name="e">EventArgs</param>
-    private void CustomerReportForm_Load(object sender, EventArgs e)
+    private void ReportForm41_Load(object sender, EventArgs e)
     {
         initValue();
     }
@@ -478,7 +478,7 @@ public sealed class ReportForm41 : DevExpress.XtraEditors.XtraForm
         this.Controls.Add(this.groupBox1);
         this.Name = "R008Form";
         this.Text = "Company Finance Reprot";
-        this.Load += new System.EventHandler(this.CustomerReportForm_Load);
+        this.Load += new System.EventHandler(this.ReportForm41_Load);
         this.groupBox1.ResumeLayout(false);
         ((System.ComponentModel.ISupportInitialize)(this.lookUpEdit.Properties)).EndInit();
         ((System.ComponentModel.ISupportInitialize)(this.dateEditEnd.Properties.VistaTimeProperties)).EndInit();
