@@ -217,20 +217,20 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
                 return;
             }
             result = -1;
-            detailsViewer.Validate(customerTypeCombo.EditValue.ToString());
+            detailsViewer.SetScopeCode(customerTypeCombo.EditValue.ToString());
             if (documentType.Equals("return"))
             {
                 // Each document type picks its own Validate overload. Return documents search in
                 // Return mode, and the others pass an empty second argument.
-                result = detailsViewer.Validate(itemCode, logoPicture, captionLabel, ref code, ref name, ref unit, ref group, ref price, ref brand, ref category, ref supplier, BeepPlayer.SearchMode.Return, ref costLabel, ref costType, ref cost, ref costCode);
+                result = detailsViewer.LoadItemWithModeAndPriceAlt(itemCode, logoPicture, captionLabel, ref code, ref name, ref unit, ref group, ref price, ref brand, ref category, ref supplier, BeepPlayer.SearchMode.Return, ref costLabel, ref costType, ref cost, ref costCode);
             }
             else if (documentType.Equals(LocaleAliasTable.AliasGroup27Primary) || documentType.Equals(LocaleAliasTable.AliasGroup27Secondary))
             {
-                result = detailsViewer.Validate(itemCode, "", logoPicture, captionLabel, ref code, ref name, ref unit, ref group, ref price, ref brand, ref category, ref supplier, ref costLabel, ref costType, ref cost, ref costCode);
+                result = detailsViewer.LoadItemByOriginAlt(itemCode, "", logoPicture, captionLabel, ref code, ref name, ref unit, ref group, ref price, ref brand, ref category, ref supplier, ref costLabel, ref costType, ref cost, ref costCode);
             }
             else
             {
-                result = detailsViewer.Validate(itemCode, string.Empty, logoPicture, captionLabel, ref code, ref name, ref unit, ref group, ref price, ref brand, ref category, ref supplier, ref costLabel, ref costType, ref cost, ref costCode);
+                result = detailsViewer.LoadItemByOriginAlt(itemCode, string.Empty, logoPicture, captionLabel, ref code, ref name, ref unit, ref group, ref price, ref brand, ref category, ref supplier, ref costLabel, ref costType, ref cost, ref costCode);
             }
             // Results 0 and 1 both count as a match. Any other result rejects the value and clears
             // it.

@@ -372,11 +372,11 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
             if (recordParser.IsEligible())
             {
                 StrSubCode = recordParser.GetSubCode();
-                result = codeValidator.LoadItemDetails(StrSubCode, string.Empty, logoPicture, itemInfoLabel, ref StrName, ref StrCode, ref StrReference, ref StrCategory, ref UnitPrice, ref StrStatus, ref StrRegion, ref StrCity, ref StrCountry, ref StrDescription, ref StrNotes, ref StrComment, ref ListPrice, ref StrLink, true);
+                result = codeValidator.LoadItemDetailedByPriceKindAlt(StrSubCode, string.Empty, logoPicture, itemInfoLabel, ref StrName, ref StrCode, ref StrReference, ref StrCategory, ref UnitPrice, ref StrStatus, ref StrRegion, ref StrCity, ref StrCountry, ref StrDescription, ref StrNotes, ref StrComment, ref ListPrice, ref StrLink, true);
             }
             else
             {
-                result = codeValidator.LoadItemDetails(StrInput, string.Empty, logoPicture, itemInfoLabel, ref StrName, ref StrCode, ref StrReference, ref StrCategory, ref UnitPrice, ref StrStatus, ref StrRegion, ref StrCity, ref StrCountry, ref StrDescription, ref StrNotes, ref StrComment, ref ListPrice, ref StrLink, false);
+                result = codeValidator.LoadItemDetailedByPriceKindAlt(StrInput, string.Empty, logoPicture, itemInfoLabel, ref StrName, ref StrCode, ref StrReference, ref StrCategory, ref UnitPrice, ref StrStatus, ref StrRegion, ref StrCity, ref StrCountry, ref StrDescription, ref StrNotes, ref StrComment, ref ListPrice, ref StrLink, false);
             }
             // Results 0 and 1 both count as found and are handled the same way. Any other result
             // rejects the entry and clears the value.

@@ -64,7 +64,7 @@ public sealed partial class EntryForm : XtraForm
 			// A result of 0 or 1 is accepted and the looked-up fields are kept in itemInfo, because
 			// SecondGridCellChanged reads the reference, category and tax back from itemInfo when the
 			// code cell changes. The comment field is always stored as an empty string.
-			int result = this.itemLookup.LookupItem(input, true, false, ref name, ref itemCode, ref reference, ref category, ref tax, ref status, ref description);
+			int result = this.itemLookup.LoadItemByFlags(input, true, false, ref name, ref itemCode, ref reference, ref category, ref tax, ref status, ref description);
 			if (result == 0 || result == 1)
 			{
 				this.itemInfo.SetName(name);
@@ -542,7 +542,7 @@ public sealed partial class EntryForm : XtraForm
 			}
 			// The second and third grids call the lookup with its two flags reversed from the
 			// first grid.
-			int result = this.itemLookup.LookupItem(input, false, true, ref name, ref itemCode, ref reference, ref category, ref tax, ref status, ref description);
+			int result = this.itemLookup.LoadItemByFlags(input, false, true, ref name, ref itemCode, ref reference, ref category, ref tax, ref status, ref description);
 			if (result == 0 || result == 1)
 			{
 				this.itemInfo.SetName(name);
@@ -896,7 +896,7 @@ public sealed partial class EntryForm : XtraForm
 			{
 				return;
 			}
-			int result = this.itemLookup.LookupItem(input, false, true, ref name, ref itemCode, ref reference, ref category, ref tax, ref status, ref description);
+			int result = this.itemLookup.LoadItemByFlags(input, false, true, ref name, ref itemCode, ref reference, ref category, ref tax, ref status, ref description);
 			if (result == 0 || result == 1)
 			{
 				this.itemInfo.SetName(name);

@@ -201,13 +201,13 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
         if (this.changeTracker.IsEligible())
         {
             string subCode = this.changeTracker.GetSubCode();
-            lookupResult = this.customerService.dqn(subCode, string.Empty, this.picturePreview, this.statusLabel,
+            lookupResult = this.customerService.LoadItemDetailedByPriceKindAlt(subCode, string.Empty, this.picturePreview, this.statusLabel,
                 ref itemCode, ref lookupText, ref itemName, ref unitCode, ref price, ref unitType, ref detail1,
                 ref priceMode, ref detail2, ref itemType, ref detail3, ref detail4, ref chargeRate, ref chargeType, true);
         }
         else
         {
-            lookupResult = this.customerService.dqn(barcodeText, string.Empty, this.picturePreview, this.statusLabel,
+            lookupResult = this.customerService.LoadItemDetailedByPriceKindAlt(barcodeText, string.Empty, this.picturePreview, this.statusLabel,
                 ref itemCode, ref lookupText, ref itemName, ref unitCode, ref price, ref unitType, ref detail1,
                 ref priceMode, ref detail2, ref itemType, ref detail3, ref detail4, ref chargeRate, ref chargeType, false);
         }

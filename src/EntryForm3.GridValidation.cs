@@ -499,11 +499,11 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
             if (changeTracker.IsEligible())
             {
                 subCode = changeTracker.GetSubCode();
-                lookupResult = customerService.LookupItem(subCode, string.Empty, picturePreview, statusLabel, ref name, ref code, ref reference, ref category, ref linePrice, ref status, ref region, ref city, ref country, ref description, ref notes, ref comment, ref itemPrice, true);
+                lookupResult = customerService.LoadItemDetailedByPriceKind(subCode, string.Empty, picturePreview, statusLabel, ref name, ref code, ref reference, ref category, ref linePrice, ref status, ref region, ref city, ref country, ref description, ref notes, ref comment, ref itemPrice, true);
             }
             else
             {
-                lookupResult = customerService.LookupItem(inputText, string.Empty, picturePreview, statusLabel, ref name, ref code, ref reference, ref category, ref linePrice, ref status, ref region, ref city, ref country, ref description, ref notes, ref comment, ref itemPrice, false);
+                lookupResult = customerService.LoadItemDetailedByPriceKind(inputText, string.Empty, picturePreview, statusLabel, ref name, ref code, ref reference, ref category, ref linePrice, ref status, ref region, ref city, ref country, ref description, ref notes, ref comment, ref itemPrice, false);
             }
             // Results 0 and 1 both count as found. Any other value rejects the input, clears the
             // cell and sends the key twice.

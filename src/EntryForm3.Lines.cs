@@ -395,7 +395,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
             MessageBox.Show(StringTable.GetString2(-1717550626), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
-        result = customerService.LoadItemDetails(itemCode, unitCodeIn, ref itemName, ref mergedUnit, ref price, ref altCode, ref extraCode, ref note2);
+        result = customerService.LoadItemSummaryByKey(itemCode, unitCodeIn, ref itemName, ref mergedUnit, ref price, ref altCode, ref extraCode, ref note2);
         // Only results 0 and 1 go on. Any other result leaves the grid unchanged with no message.
         if (result == 0 || result == 1)
         {
@@ -625,7 +625,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
             MessageBox.Show(StringTable.GetString2(-1717550659), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
-        result = customerService.LoadItemDetails(itemCode, unitCodeIn, ref itemName, ref mergedUnit, ref price, ref altCode, ref extraCode, ref note2);
+        result = customerService.LoadItemSummaryByKey(itemCode, unitCodeIn, ref itemName, ref mergedUnit, ref price, ref altCode, ref extraCode, ref note2);
         if (result == 0 || result == 1)
         {
             rowIndex = BeepPlayer.FindRowIndex(gridTable, StringTable.GetString2(-1716729436), StringTable.GetString2(-1716729448), StringTable.GetString2(-1717538288), itemCode, unitCode, StringTable.GetString2(-1716767603));

@@ -282,7 +282,7 @@ public sealed partial class EntryForm5 : XtraForm {
 
             // dqn fills the line fields through its ref arguments. When bPrefixedCode is true,
             // sItemCode already holds the item code taken from the second field.
-            int iResult = auditLogger.dqn(sInput, string.Empty, barcodePicture, barcodePicture, ref sItemCode, ref sCode, ref sReference, ref sCategory, ref dPrice, ref sStatus, ref sRegion, ref sCity, ref sExtra, ref sDescription, ref sNotes, ref sComment, ref dListPrice, bPrefixedCode);
+            int iResult = auditLogger.LoadItemDetailedByPriceKind(sInput, string.Empty, barcodePicture, barcodePicture, ref sItemCode, ref sCode, ref sReference, ref sCategory, ref dPrice, ref sStatus, ref sRegion, ref sCity, ref sExtra, ref sDescription, ref sNotes, ref sComment, ref dListPrice, bPrefixedCode);
 
             // Only results 0 and 1 count as a found item. Any other result clears the cell and
             // marks the editor invalid.

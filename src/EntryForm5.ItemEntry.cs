@@ -84,15 +84,15 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm {
         // read what it parsed from inputText.
         displayOptions.Parse(inputText);
         lookupResult = -1;
-        auditLogger.SetLocation(paymentTypeCombo.EditValue.ToString());
+        auditLogger.SetScopeCode(paymentTypeCombo.EditValue.ToString());
         // A weighted code carries the item code and the quantity together. Only the item code part
         // is looked up, and the last argument of LookupItem is true only on this path.
         if (displayOptions.IsWeighted()) {
             scannedCode = displayOptions.GetItemCode();
-            lookupResult = auditLogger.LookupItem(scannedCode, string.Empty, barcodePicture, barcodePicture, ref itemCode, ref barcode, ref itemName, ref unitCode, ref price, ref attribute1, ref attribute2, ref attribute4, ref extraCode, ref itemType, ref itemGroup, ref itemBrand, ref taxRate, ref taxCode, true);
+            lookupResult = auditLogger.LoadItemDetailedByPriceKindAlt(scannedCode, string.Empty, barcodePicture, barcodePicture, ref itemCode, ref barcode, ref itemName, ref unitCode, ref price, ref attribute1, ref attribute2, ref attribute4, ref extraCode, ref itemType, ref itemGroup, ref itemBrand, ref taxRate, ref taxCode, true);
         }
         else {
-            lookupResult = auditLogger.LookupItem(inputText, string.Empty, barcodePicture, barcodePicture, ref itemCode, ref barcode, ref itemName, ref unitCode, ref price, ref attribute1, ref attribute2, ref attribute4, ref extraCode, ref itemType, ref itemGroup, ref itemBrand, ref taxRate, ref taxCode, false);
+            lookupResult = auditLogger.LoadItemDetailedByPriceKindAlt(inputText, string.Empty, barcodePicture, barcodePicture, ref itemCode, ref barcode, ref itemName, ref unitCode, ref price, ref attribute1, ref attribute2, ref attribute4, ref extraCode, ref itemType, ref itemGroup, ref itemBrand, ref taxRate, ref taxCode, false);
         }
         // Only results 0 and 1 go on to add or merge a line. Any other result, including the
         // initial -1, shows the message in the final else and changes nothing.
@@ -813,7 +813,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm {
             string code = departmentTextEdit.Text.Trim();
             // A code that is not found shows the error and keeps the editor open with its text
             // selected. Only a code that is found is assigned to the customer, in upper case.
-            if (auditLogger.LookupCode(code, StringTable.GetString2(-1716759487)) == -1) {
+            if (auditLogger.RecordExistsByName(code, StringTable.GetString2(-1716759487)) == -1) {
                 System.Windows.Forms.MessageBox.Show(string.Format(StringTable.GetString2(-1717563259), code), AppInfo.Title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
                 departmentTextEdit.SelectAll();
                 return ;

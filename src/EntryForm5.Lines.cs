@@ -720,7 +720,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
             MessageBox.Show(StringTable.GetString2(-1716602843), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
-        int found = auditLogger.dqn(itemCode, ref barcode, ref unitCode, ref price, ref priceGroup, ref note);
+        int found = auditLogger.LoadItemSummary(itemCode, ref barcode, ref unitCode, ref price, ref priceGroup, ref note);
         // Only lookup results 0 and 1 add or merge a line. Any other result leaves the grid
         // unchanged.
         if (found == 0 || found == 1)

@@ -347,7 +347,7 @@ public sealed partial class ItemEntryForm : XtraForm
             }
             decimal qj = 0;
 
-            int num2 = itemLookup.dqn(str9, true, false, ref str5, ref str6, ref str7, ref str8, ref qj, ref str10, ref str11);
+            int num2 = itemLookup.LoadItemByFlags(str9, true, false, ref str5, ref str6, ref str7, ref str8, ref qj, ref str10, ref str11);
             if ((num2 == 0) || (num2 == 1))
             {
                 filterState.peq(str5);

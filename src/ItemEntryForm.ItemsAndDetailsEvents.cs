@@ -152,7 +152,7 @@ public sealed partial class ItemEntryForm : XtraForm
 			{
 				return;
 			}
-			unCust = itemLookup.FindItem(text2, false, true, ref unnum, ref name, ref tel, ref addr, ref score, ref status, ref value2);
+			unCust = itemLookup.LoadItemByFlags(text2, false, true, ref unnum, ref name, ref tel, ref addr, ref score, ref status, ref value2);
 			// Lookup results 0 and 1 both count as a match, and either way the editor value is
 			// replaced by the code the lookup returned. Any other result rejects the edit and
 			// clears the value.
@@ -558,7 +558,7 @@ public sealed partial class ItemEntryForm : XtraForm
 			{
 				return;
 			}
-			unCust = itemLookup.FindItem(text2, false, true, ref unnum, ref name, ref tel, ref addr, ref score, ref status, ref value2);
+			unCust = itemLookup.LoadItemByFlags(text2, false, true, ref unnum, ref name, ref tel, ref addr, ref score, ref status, ref value2);
 			if (unCust == 0 || unCust == 1)
 			{
 				filterState.SetName(unnum);

@@ -36,7 +36,7 @@ public sealed partial class ItemPriceForm : DevExpress.XtraEditors.XtraForm
 			if (keyReturn.Equals(string.Empty)) {
 				return;
 			}
-			iReply = productLookup.FindItem(keyReturn, false, true, ref itemCode, ref itemName, ref itemReference, ref uomName, ref price, ref statusText, ref description);
+			iReply = productLookup.LoadItemByFlags(keyReturn, false, true, ref itemCode, ref itemName, ref itemReference, ref uomName, ref price, ref statusText, ref description);
 			// Result codes 0 and 1 both count as found, and either way the cell takes the
 			// looked-up code in place of the typed text.
 			if (iReply == 0 || iReply == 1) {
@@ -321,7 +321,7 @@ public sealed partial class ItemPriceForm : DevExpress.XtraEditors.XtraForm
 			if (keyReturn.Equals(string.Empty)) {
 				return;
 			}
-			iReply = productLookup.FindItem(keyReturn, false, true, ref itemCode, ref itemName, ref itemReference, ref uomName, ref price, ref statusText, ref description);
+			iReply = productLookup.LoadItemByFlags(keyReturn, false, true, ref itemCode, ref itemName, ref itemReference, ref uomName, ref price, ref statusText, ref description);
 			if (iReply == 0 || iReply == 1) {
 				rowDetails.SetName(itemCode);
 				rowDetails.SetCode(itemName);

@@ -285,7 +285,7 @@ public sealed partial class ItemPriceForm
 		if (keyReturn.Equals(string.Empty)) {
 			return;
 		}
-		int iReply = productLookup.FindItem(keyReturn, false, true, ref itemCode, ref itemName, ref itemReference, ref uomName, ref price, ref statusText, ref description);
+		int iReply = productLookup.LoadItemByFlags(keyReturn, false, true, ref itemCode, ref itemName, ref itemReference, ref uomName, ref price, ref statusText, ref description);
 		if (iReply == 0 || iReply == 1) {
 			rowDetails.SetName(itemCode);
 			rowDetails.SetCode(itemName);

@@ -646,7 +646,7 @@ public sealed class QuantityEntryForm : DevExpress.XtraEditors.XtraForm {
                 e.Valid = false;
                 return;
             }
-            result = this.recordLookup.dqn(enteredCode, true, false, ref itemCode, ref itemName, ref description, ref unitCode, ref taxValue, ref itemType, ref uom);
+            result = this.recordLookup.LoadItemByFlags(enteredCode, true, false, ref itemCode, ref itemName, ref description, ref unitCode, ref taxValue, ref itemType, ref uom);
             if (((result == 0) 
                         || (result == 1))) {
                 this.currentItem.SetName(itemCode);

@@ -456,7 +456,7 @@ public sealed partial class RecordEditForm3 : XtraForm
             {
                 return;
             }
-            result = this.codeParser.FindRecord(enteredValue, true, false, ref nameValue, ref codeValue, ref referenceValue, ref categoryValue, ref taxValue, ref statusValue, ref descriptionValue);
+            result = this.codeParser.LoadItemByFlags(enteredValue, true, false, ref nameValue, ref codeValue, ref referenceValue, ref categoryValue, ref taxValue, ref statusValue, ref descriptionValue);
             // Results 0 and 1 both accept the code. The found fields go to detailBuffer and the
             // cell gets the found name instead of the typed text.
             if (result == 0 || result == 1)

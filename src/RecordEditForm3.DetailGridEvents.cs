@@ -427,7 +427,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
 
 
             // Results 0 and 1 both count as found. Any other value means the code is rejected.
-            int lookupResult = this.codeParser.LookupItem(code, false, true, ref name, ref itemCode, ref reference, ref category, ref tax, ref status, ref description);
+            int lookupResult = this.codeParser.LoadItemByFlags(code, false, true, ref name, ref itemCode, ref reference, ref category, ref tax, ref status, ref description);
 
             if (lookupResult == 0 || lookupResult == 1)
             {
@@ -895,7 +895,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
             }
 
 
-            int lookupResult = this.codeParser.LookupItem(code, false, true, ref name, ref itemCode, ref reference, ref category, ref tax, ref status, ref description);
+            int lookupResult = this.codeParser.LoadItemByFlags(code, false, true, ref name, ref itemCode, ref reference, ref category, ref tax, ref status, ref description);
 
             if (lookupResult == 0 || lookupResult == 1)
             {
