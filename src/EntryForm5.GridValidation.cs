@@ -267,7 +267,7 @@ public sealed partial class EntryForm5 : XtraForm {
             //  a code with a known prefix carries the item code in its second part
             Boolean bPrefixedCode = false;
             // The length check comes before the splitting so that Substring cannot throw on input
-            // shorter than the prefix. Shorter input goes to dqn unsplit, with bPrefixedCode left
+            // shorter than the prefix. Shorter input goes to LoadItemDetailedByPriceKind unsplit, with bPrefixedCode left
             // false.
             if(Settings2.ainq && sInput.Length >= iPrefixLength) {
                 sParts[0] = sInput.Substring(iStarts[0], int.Parse(Settings2.aink));
@@ -280,7 +280,7 @@ public sealed partial class EntryForm5 : XtraForm {
                 }
             }
 
-            // dqn fills the line fields through its ref arguments. When bPrefixedCode is true,
+            // LoadItemDetailedByPriceKind fills the line fields through its ref arguments. When bPrefixedCode is true,
             // sItemCode already holds the item code taken from the second field.
             int iResult = auditLogger.LoadItemDetailedByPriceKind(sInput, string.Empty, barcodePicture, barcodePicture, ref sItemCode, ref sCode, ref sReference, ref sCategory, ref dPrice, ref sStatus, ref sRegion, ref sCity, ref sExtra, ref sDescription, ref sNotes, ref sComment, ref dListPrice, bPrefixedCode);
 

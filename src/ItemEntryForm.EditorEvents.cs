@@ -300,7 +300,7 @@ public sealed partial class ItemEntryForm : XtraForm
     }
 
     /// <summary>
-    /// Resolves a code typed into the payments grid's lookup column through itemLookup.dqn; results
+    /// Resolves a code typed into the payments grid's lookup column through itemLookup.LoadItemByFlags; results
     /// 0 and 1 accept it and push the looked-up parts into filterState, anything else rejects the
     /// entry.
     /// </summary>
