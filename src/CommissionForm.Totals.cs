@@ -26,7 +26,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
 			Form form = Application.OpenForms[i];
 			if (form.Name.Equals(StringTable.GetString2(-1717562642)) || form.Name.Equals(StringTable.GetString2(-1717548351)) || form.Name.Equals(StringTable.GetString2(-1717548379)))
 			{
-				((SearchForm3)form).aifc();
+				((SearchForm3)form).ReloadList();
 			}
 		}
 	}

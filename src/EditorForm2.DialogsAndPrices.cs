@@ -256,7 +256,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm {
     for (int index = 0; index < Application.OpenForms.Count; index++) {
       Form form = Application.OpenForms[index];
       if (form.Name.Equals("Buy")) {
-        ((SearchForm3)form).aifc();
+        ((SearchForm3)form).ReloadList();
       }
     }
   }

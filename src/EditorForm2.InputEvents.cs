@@ -18,7 +18,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
         else
         {
             SearchForm3 searchForm = new SearchForm3(this.accountLookUp.EditValue.ToString(), this.branchCode2);
-            string text1 = searchForm.aoxr();
+            string text1 = searchForm.SearchForValue();
             if (!text1.Trim().Equals(string.Empty))
             {
                 this.batchEdit.EditValue = text1;

@@ -22,7 +22,7 @@ public sealed partial class SearchForm3
     /// Shows the search and returns the picked row's key, or an empty string when nothing was
     /// picked.
     /// </summary>
-    public string aoxr()
+    public string SearchForValue()
     {
         return ShowSearch() == 1 ? GetSelectedValue() : string.Empty;
     }
@@ -30,7 +30,7 @@ public sealed partial class SearchForm3
     /// <summary>
     /// Reloads the list for the form's code, so rows saved in another form show up.
     /// </summary>
-    public void aifc()
+    public void ReloadList()
     {
         LoadByCode(code);
     }
