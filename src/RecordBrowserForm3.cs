@@ -1140,7 +1140,7 @@ public sealed class RecordBrowserForm3 : DevExpress.XtraEditors.XtraForm
 			Form form = Application.OpenForms[i];
 			if (form.Name.Equals(StringTable.GetString2(-1717072757)))
 			{
-				((ReportSearchForm2)form).aqy();
+				((ReportSearchForm2)form).RefreshData();
 			}
 		}
 	}

@@ -27,11 +27,6 @@ public sealed partial class ReportSearchForm2
         resultGridView.RefreshData();
     }
 
-    public void aqy()
-    {
-        RefreshData();
-    }
-
     /// <summary>
     /// Applies the form's settings to its controls. The form's designer holds no captions, columns
     /// or handlers and nothing in the code shows which settings apply, so (the plainest behaviour
