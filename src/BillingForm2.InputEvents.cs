@@ -795,11 +795,11 @@ public sealed partial class BillingForm2 : XtraForm
         }
         else {
             MainForm4 profileForm = new MainForm4(string.Empty);
-            if (profileForm.ShowAndGetResult() == 1) {
-                this.balanceEdit2.EditValue = profileForm.GetBalanceCode();
-                this.customerLookUp.EditValue = profileForm.GetCustomerCode();
-                this.contactLookUp.EditValue = profileForm.GetContactCode();
-                this.modeCombo.EditValue = profileForm.GetModeValue();
+            if (profileForm.ShowSelector() == 1) {
+                this.balanceEdit2.EditValue = profileForm.GetSelectedValue();
+                this.customerLookUp.EditValue = profileForm.GetCustomer();
+                this.contactLookUp.EditValue = profileForm.GetCurrency();
+                this.modeCombo.EditValue = profileForm.GetMode();
             }
         }
     }

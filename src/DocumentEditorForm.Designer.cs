@@ -785,9 +785,9 @@ public sealed partial class DocumentEditorForm : global::DevExpress.XtraEditors.
         }
 
         MainForm4 dialog = new MainForm4(string.Empty);
-        if (dialog.ShowAndGetResult() == 1)
+        if (dialog.ShowSelector() == 1)
         {
-            codeEdit.EditValue = dialog.GetCode();
+            codeEdit.EditValue = dialog.GetSelectedValue();
             customerLookup.EditValue = dialog.GetCustomer();
             currencyLookup.EditValue = dialog.GetCurrency();
             modeCombo.EditValue = dialog.GetMode();

@@ -641,7 +641,7 @@ public sealed partial class EntryForm3 : XtraForm
             // MainForm4.
             if (form.Name.Equals(StringTable.GetString2(-1717535375)))
             {
-                ((MainForm4)form).RefreshPrices();
+                ((MainForm4)form).RefreshData();
             }
         }
     }

@@ -37,10 +37,6 @@ public sealed partial class MainForm4
         this.gridView1.RefreshData();
     }
 
-    // Other forms refresh this one under these names.
-    public void aokv() { this.RefreshData(); }
-    public void RefreshPrices() { this.RefreshData(); }
-
     /// <summary>
     /// Shows the form modally. It returns 1 when a row was picked and -1 otherwise; read the
     /// picked row's key with GetSelectedValue.
@@ -70,14 +66,6 @@ public sealed partial class MainForm4
     {
         return this.selectedType;
     }
-
-    // The names the billing and document forms use for the same dialog and picked values.
-    public int ShowAndGetResult() { return this.ShowSelector(); }
-    public string GetCode() { return this.GetSelectedValue(); }
-    public string GetBalanceCode() { return this.GetSelectedValue(); }
-    public string GetCustomerCode() { return this.GetCustomer(); }
-    public string GetContactCode() { return this.GetCurrency(); }
-    public string GetModeValue() { return this.GetMode(); }
 
     /// <summary>
     /// Picks a row only while the form is shown modally. The picked row's first four columns give

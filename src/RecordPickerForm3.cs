@@ -469,7 +469,7 @@ public sealed class RecordPickerForm3 : DevExpress.XtraEditors.XtraForm
 
             if (_frmx.Name.Equals(StringTable.GetString2(-1717567103)))
             {
-                ((MainForm4)_frmx).aokv();
+                ((MainForm4)_frmx).RefreshData();
             }
         }
     }
