@@ -451,7 +451,7 @@ public sealed partial class EntryForm5 : XtraForm
 			Form form = Application.OpenForms[num];
 			if (form.Name.Equals(StringTable.GetString2(-1717544218)))
 			{
-				((PageManagerForm2)form).RefreshTotals();
+				((PageManagerForm2)form).RefreshList();
 			}
 		}
 	}

@@ -36,7 +36,7 @@ public sealed partial class PageManagerForm2
     /// Called when a record was saved in an entry form, so the open list shows it. The list's
     /// query is not in the code (see InitializeData), so the grid is redrawn as it is.
     /// </summary>
-    public void RefreshTotals()
+    public void RefreshList()
     {
         gridControl1.Refresh();
     }
