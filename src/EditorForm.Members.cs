@@ -24,14 +24,6 @@ public sealed partial class EditorForm
 	}
 
 	/// <summary>
-	/// The same row for the tables with a single flag column.
-	/// </summary>
-	private void AddBasicRow(DataTable table, string key, string caption, int number)
-	{
-		AddRow(table, key, caption, number);
-	}
-
-	/// <summary>
 	/// Appends a ConfigTable row: which of the six flags the row with this key may have set.
 	/// </summary>
 	private void AddFlaggedRow(DataTable table, string key, bool first, bool second, bool third, bool fourth, bool fifth, bool sixth)
