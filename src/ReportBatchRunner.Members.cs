@@ -10,7 +10,7 @@ sealed partial class ReportBatchRunner
         private RecipientSelectionForm View { get { return (RecipientSelectionForm)Owner.ParentForm; } }
 
         // One step for the base data, then one per document.
-        public void InitSwith()
+        public void ShowStarted()
         {
             RecipientSelectionForm view = View;
             view.tabControl.SelectedTabPage = view.xtraTabPage3;

@@ -118,7 +118,7 @@ sealed partial class ReportBatchRunner
         ImportCache.StepIndex = 0;
 
         //消息提示
-        ParentForm.Invoke(new UiCallback(ImportCache.InitSwith));
+        ParentForm.Invoke(new UiCallback(ImportCache.ShowStarted));
 
         string strMsg;
 
