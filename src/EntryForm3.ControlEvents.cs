@@ -60,7 +60,7 @@ public sealed partial class EntryForm3 : XtraForm
 				this.lastCustomer = this.customerLookUp.EditValue.ToString().Trim();
 			}
 			this.ResolveStatus(this.customerLookUp.EditValue.ToString().Trim());
-			this.RefreshSummary();
+			this.SwitchToEdit();
 		}
 		
 		private void ValidateQuantity(object sender, EventArgs e)
@@ -72,28 +72,28 @@ public sealed partial class EntryForm3 : XtraForm
 				this.rateEdit.EditValue = 1m;
 			}
 			this.RecalculateLines();
-			this.RefreshSummary();
+			this.SwitchToEdit();
 		}
 
 		private void OnFilterChanged(object sender, EventArgs e)
 		{
-			this.RefreshSummary();
+			this.SwitchToEdit();
 		}
 
 		private void OnPriceChanged(object sender, EventArgs e)
 		{
-			this.RefreshSummary();
+			this.SwitchToEdit();
 		}
 
 		private void OnDiscountChanged(object sender, EventArgs e)
 		{
-			this.RefreshSummary();
+			this.SwitchToEdit();
 		}
 
 		private void OnClearClicked(object sender, EventArgs e)
 		{
 			this.LoadTaxRows(null);
-			this.RefreshSummary();
+			this.SwitchToEdit();
 		}
 
 		private void OnEntryKeyDown(object sender, KeyEventArgs e)
@@ -454,7 +454,7 @@ public sealed partial class EntryForm3 : XtraForm
 			if (dialog.ShowAndGetResult() == 1)
 			{
 				this.groupFilter = dialog.GetSelectedValue();
-				this.RefreshSummary();
+				this.SwitchToEdit();
 			}
 		}
 
@@ -464,7 +464,7 @@ public sealed partial class EntryForm3 : XtraForm
 			if (dialog.ShowAndGetResult() == 1)
 			{
 				this.pendingReference = dialog.GetSelectedValue();
-				this.RefreshSummary();
+				this.SwitchToEdit();
 			}
 		}
 
@@ -474,7 +474,7 @@ public sealed partial class EntryForm3 : XtraForm
 			if (dialog.ShowAndGetResult() == 1)
 			{
 				this.pendingTaxNumber = dialog.GetSelectedValue();
-				this.RefreshSummary();
+				this.SwitchToEdit();
 			}
 		}
 
@@ -484,7 +484,7 @@ public sealed partial class EntryForm3 : XtraForm
 			if (dialog.ShowAndGetResult() == 1)
 			{
 				this.currencyRate = dialog.GetSelectedValue();
-				this.RefreshSummary();
+				this.SwitchToEdit();
 			}
 		}
 
@@ -494,7 +494,7 @@ public sealed partial class EntryForm3 : XtraForm
 			if (dialog.ShowAndGetResult() == 1)
 			{
 				this.pendingStatus = dialog.GetSelectedValue();
-				this.RefreshSummary();
+				this.SwitchToEdit();
 			}
 		}
 
@@ -539,20 +539,20 @@ public sealed partial class EntryForm3 : XtraForm
 				// picked record is present in the list.
 				this.accountService.LoadLookupByCode(this.locationLookup, StringTable.GetString2(-1716535514));
 				this.locationLookup.EditValue = browser.GetResultValue();
-				this.RefreshSummary();
+				this.SwitchToEdit();
 			}
 		}
 
 		private void OnProductChanged(object sender, EventArgs e)
 		{
 			this.detailCode = this.locationLookup.EditValue.ToString();
-			this.ApplyDetailSettings();
-			this.RefreshSummary();
+			this.LoadDiscounts();
+			this.SwitchToEdit();
 		}
 
 		private void OnTabChanged(object sender, TabPageChangedEventArgs e)
 		{
-			this.RefreshPercent();
+			this.UpdateTabColumns();
 		}
 
 		private void OnEditDetailsClicked(object sender, EventArgs e)
@@ -585,8 +585,8 @@ public sealed partial class EntryForm3 : XtraForm
 					// The detail code also drives the location lookup, so the selection and the
 					// detail settings stay aligned.
 					this.locationLookup.EditValue = this.detailCode;
-					this.ApplyDetailSettings();
-					this.RefreshSummary();
+					this.LoadDiscounts();
+					this.SwitchToEdit();
 				}
 			}
 		}
@@ -699,7 +699,7 @@ public sealed partial class EntryForm3 : XtraForm
 				this.memo = paymentForm.GetSplitKind();
 				this.standardCost = paymentForm.GetPaidAmount();
 				this.handlingFee = paymentForm.GetRemainingAmount();
-				this.RefreshSummary();
+				this.SwitchToEdit();
 				this.dataLoaded = true;
 				return;
 			case 3:
@@ -744,7 +744,7 @@ public sealed partial class EntryForm3 : XtraForm
 			this.standardCost = paymentForm.GetPaidAmount();
 			this.handlingFee = paymentForm.GetRemainingAmount();
 			this.remarkText = paymentForm.GetPaymentNote();
-			this.RefreshSummary();
+			this.SwitchToEdit();
 			this.dataLoaded = true;
 			BeepPlayer.ShowWait();
 			string text = string.Empty;
@@ -826,7 +826,7 @@ public sealed partial class EntryForm3 : XtraForm
 				this.cancelPrompt = dialog.GetSelectedValue();
 				this.paymentTerms = dialog.GetEditedText();
 				this.RecalculateTotals();
-				this.RefreshSummary();
+				this.SwitchToEdit();
 			}
 		}
 

@@ -121,14 +121,14 @@ public sealed partial class EntryForm3 : XtraForm
         this.pendingReference2 = string.Empty;
         // pendingReference2 was just emptied, so the caption shows only the fixed prefix.
         this.ModeCaptionEdit.Text = StringTable.GetString2(-1717567023) + this.pendingReference2;
-        this.ApplyDefaultMode();
-        this.roundingAmount = new decimal();
-        this.componentAmount1 = new decimal();
-        this.componentAmount2 = new decimal();
-        this.componentAmount3 = new decimal();
-        this.componentAmount4 = new decimal();
-        this.componentAmount5 = new decimal();
-        this.componentAmount6 = new decimal();
+        this.UpdateCommissionControls();
+        this.roundingAmount = (decimal)new decimal();
+        this.componentAmount1 = (decimal)new decimal();
+        this.componentAmount2 = (decimal)new decimal();
+        this.componentAmount3 = (decimal)new decimal();
+        this.componentAmount4 = (decimal)new decimal();
+        this.componentAmount5 = (decimal)new decimal();
+        this.componentAmount6 = (decimal)new decimal();
         this.partCode = string.Empty;
         this.partName = string.Empty;
         this.partGroup = string.Empty;
@@ -148,9 +148,9 @@ public sealed partial class EntryForm3 : XtraForm
         this.accountService.BindModes(this.modeCombo);
         this.accountService.BindNotes(this.noteCombo);
         this.noteText = string.Empty;
-        this.InitializeMainLookups();
-        this.InitializeTaxLookups();
-        this.InitializeSecondaryLookups();
+        this.CreateGridTable();
+        this.CreateComponentTable();
+        this.CreateAlternateTable();
         this.LoadTaxRows(null);
         this.lineReference = this.statusCombo.Text;
         this.createdAt = this.dateEdit.DateTime;
@@ -581,7 +581,7 @@ public sealed partial class EntryForm3 : XtraForm
         if (this.formMode == BeepPlayer.EditMode.Browse)
         {
             this.formMode = BeepPlayer.EditMode.Edit;
-            this.ReloadEntry();
+            this.ApplyFormMode();
         }
     }
 

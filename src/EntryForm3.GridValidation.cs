@@ -146,7 +146,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
         gridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716760397), rowQuantity);
         gridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716729579), unitPrice);
         gridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716684197), amount);
-        RefreshLines(true);
+        SetColumnFocus(true);
         // The new-row flag is cleared once the row has an item code, so the option picker and the
         // kit editor above run only once for the row that was just added.
         isAddingRow = false;
@@ -662,7 +662,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
             {
                 if (fieldName.Equals(StringTable.GetString2(-1716729436)))
                 {
-                    RefreshLines(false);
+                    SetColumnFocus(false);
                 }
                 isAddingRow = true;
                 return;

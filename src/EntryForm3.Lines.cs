@@ -111,9 +111,9 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
         // The form is cleared before the chosen document is opened, and currentFile is set only
         // after opening it.
         ResetForm(false);
-        OpenDocument(key);
+        LoadDocument(key);
         currentFile = key;
-        RefreshDisplay();
+        SwitchToEdit();
     }
     private void CloseApplication(object sender, System.EventArgs e)
     {
@@ -343,14 +343,14 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
             // The returned reference is kept and shown in the caption, whichever CalcMode is
             // active.
             pendingReference2 = entry.GetReference();
-            ModeCaptionEdit.Text = StringTable.GetString2(-1717567023) + pendingReference2;
-            UpdateReferenceState();
+            ((Control)ModeCaptionEdit).Text = StringTable.GetString2(-1717567023) + pendingReference2;
+            UpdateCommissionControls();
         }
     }
     private void RefreshAll(object sender, System.EventArgs e)
     {
         RecalculateTotals();
-        RefreshDisplay();
+        SwitchToEdit();
     }
 
     private void AddOrMergeLine(string source, decimal quantityIn, string itemCodeIn, string unitCodeIn, decimal priceIn)
@@ -731,7 +731,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
         if (dialog.ShowAndGetResult() == 1)
         {
             exportFolder = dialog.GetSelectedValue();
-            RefreshDisplay();
+            SwitchToEdit();
         }
     }
 

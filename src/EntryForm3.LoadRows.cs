@@ -515,7 +515,7 @@ public sealed partial class EntryForm3 : XtraForm
             if (Settings2.aiok == Settings2.ConfigMode.Local)
             {
                 // Stock entries are queued only in Local configuration.
-                AddStockEntries(spnhap, ref sqlInsert);
+                RemoveLinkedEntries(spnhap, ref sqlInsert);
             }
 
             priceCalculator.RemoveEntries(spnhap, defaultOwner, ref sqlInsert);
@@ -687,7 +687,7 @@ public sealed partial class EntryForm3 : XtraForm
             return;
         }
         formMode = BeepPlayer.EditMode.New;
-        ResetInputs();
+        ClearForm();
         if (!isBusy)
         {
             OverlayManager.UpdateOverlayProgress();

@@ -663,7 +663,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
         // isLoaded stays false throughout loading, and it is set to true at the end even when no
         // row was found.
         isLoaded = false;
-        ResetForm();
+        ClearForm();
         // The access log is written before the row is checked, so a missing document is still
         // logged.
         if (skipValidation == false)
@@ -775,11 +775,11 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
             catch (Exception)
             {
             }
-            RefreshStatus();
+            UpdateCommissionControls();
             pendingFilter = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1716902398)]);
             // Defaults are applied before the contact and line rows load, so the loaded values are
             // not overwritten by the defaults.
-            ApplyDefaults();
+            LoadDiscounts();
             LoadContactInfo(documentId);
             LoadSecondaryRows(documentId);
             LoadTaxRows(documentId);
@@ -787,7 +787,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
             // The mode is set to View only after the rows are loaded, and before the totals and
             // the selection handler run.
             formMode = BeepPlayer.EditMode.View;
-            RefreshTotals();
+            RecalculateTotals();
             decimal paidAmount = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1716985796)]);
             returnedAmount = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1716985814)]);
             // Once any amount has been paid or returned, the customer, code, category and rate
@@ -813,7 +813,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
             {
                 OverlayManager.UpdateOverlayDetail();
                 OverlayManager.SetOverlayTable(gridTable);
-                ShowOverlay();
+                ShowCashSummary();
             }
         }
         isLoaded = true;

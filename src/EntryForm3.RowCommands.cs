@@ -100,7 +100,7 @@ public sealed partial class EntryForm3 : XtraForm
 		// Row numbers are rebuilt after the delete so the remaining lines stay in sequence.
 		BeepPlayer.RefreshRowNumbers((DataTable)this.gridControl.DataSource);
 		this.RecalculateTotals();
-		this.RefreshSummary();
+		this.SwitchToEdit();
 		// New documents get no audit entry.
 		if (this.formMode != BeepPlayer.EditMode.New)
 		{
@@ -155,7 +155,7 @@ public sealed partial class EntryForm3 : XtraForm
 		editor.ShowDialog();
 		if (editor.IsAccepted())
 		{
-			this.RefreshGrid();
+			this.SwitchToEdit();
 			this.hasChanges2 = true;
 		}
 	}

@@ -437,7 +437,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
 
             // A -1 from the related-records step stops the save before commit, so nothing queued
             // so far is written and the method returns -1.
-            if (AppendRelatedRecords(ref insertQuery) == -1)
+            if (PostLines(ref insertQuery) == -1)
             {
                 return result;
             }
@@ -608,13 +608,13 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
                 }
 
                 // After a save the form goes back to view mode. Both ApplyFormMode and
-                // PrepareNextEntry run after the message is shown.
+                // RefreshOpenPriceForms run after the message is shown.
                 formMode = BeepPlayer.EditMode.View;
                 ApplyFormMode();
 
                 if (isCopy == false)
                 {
-                    PrepareNextEntry();
+                    RefreshOpenPriceForms();
                 }
 
                 if (isCopy == false)
@@ -1138,7 +1138,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
                 recordLocker.ChangeDocumentNumber(currentFile, documentNumber, ref updateQuery);
             }
 
-            if (AppendRelatedRecords(ref updateQuery) == -1)
+            if (PostLines(ref updateQuery) == -1)
             {
                 return result;
             }
@@ -1289,7 +1289,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
 
                 if (isCopy == false)
                 {
-                    PrepareNextEntry();
+                    RefreshOpenPriceForms();
                 }
 
                 if (isCopy == false)

@@ -313,7 +313,7 @@ using System.Windows.Forms;
             }
             // ValidateLines reports its own errors. A result of 1 stops the save. Copy runs also
             // get a message back, because no dialog was shown.
-            int checkResult = ValidateLines(false);
+            int checkResult = ValidateComponents(false);
             if (checkResult == 1)
             {
                 if (isCopy)
@@ -527,7 +527,7 @@ using System.Windows.Forms;
                 // fails together with the document.
                 if (isSaved.Equals(true))
                 {
-                    AppendCustomerBalance(customerLookUp.EditValue.ToString(), documentNo, ref insertQuery);
+                    SaveContactInfo(customerLookUp.EditValue.ToString(), documentNo, ref insertQuery);
                 }
                 if (!isCopy)
                 {
@@ -612,7 +612,7 @@ using System.Windows.Forms;
                 }
                 // AppendStockChecks returns -1 to abort. The half-built batch is then discarded
                 // and nothing is written.
-                if (AppendStockChecks(ref insertQuery) == -1)
+                if (PostLines(ref insertQuery) == -1)
                 {
                     return result;
                 }
@@ -660,7 +660,7 @@ using System.Windows.Forms;
                 AddLedgerEntry(ref insertQuery, termsText, StringTable.GetString2(-1716988324), StringTable.GetString2(-1716767723), documentTime);
                 if (!isCopy)
                 {
-                    AppendExtraCommands(ref insertQuery);
+                    SaveDiscounts(ref insertQuery);
                 }
                 // AppendJournalLines advances selectedIndex through ref. The single lines below
                 // keep incrementing it, so line numbers stay consecutive within the document. It
@@ -746,7 +746,7 @@ using System.Windows.Forms;
                     lineReference = statusCombo.Text;
                     createdAt = dateEdit.DateTime;
                     dataLoaded = false;
-                    AfterDocumentInserted(documentNo);
+                    OnEntrySaved(documentNo);
                     if (showErrors && !isCopy)
                     {
                         infoText = accountService.GetPeriodNotice(documentTime);
@@ -764,7 +764,7 @@ using System.Windows.Forms;
                     }
                     formMode = BeepPlayer.EditMode.View;
                     ApplyFormMode();
-                    RefreshDocumentList();
+                    RefreshOpenPriceForms();
                     if (!isCopy)
                     {
                         BeepPlayer.PlayNotification(DataValidationHelpers.StringText20);
@@ -1052,7 +1052,7 @@ using System.Windows.Forms;
                 updateQuery.EndCommand();
                 if (isSaved.Equals(true))
                 {
-                    AppendCustomerBalance(customerLookUp.EditValue.ToString(), documentNo, ref updateQuery);
+                    SaveContactInfo(customerLookUp.EditValue.ToString(), documentNo, ref updateQuery);
                 }
                 if (!isCopy)
                 {
@@ -1325,7 +1325,7 @@ using System.Windows.Forms;
                 }
                 // The stock check is skipped when no row changed stock, so an unchanged document
                 // can be saved even if stock has since gone short.
-                if (needsStockCheck && AppendStockChecks(ref updateQuery) == -1)
+                if (needsStockCheck && PostLines(ref updateQuery) == -1)
                 {
                     return result;
                 }
@@ -1380,7 +1380,7 @@ using System.Windows.Forms;
                 AddLedgerEntry(ref updateQuery, termsText, StringTable.GetString2(-1716988324), StringTable.GetString2(-1716767723), documentTime);
                 if (!isCopy)
                 {
-                    AppendExtraCommands(ref updateQuery);
+                    SaveDiscounts(ref updateQuery);
                 }
                 documentLoader.AppendJournalLines(string.Empty, decimal.Zero, string.Empty, ref selectedIndex, pendingReference, netAmount, StringTable.GetString2(-1716767723), 0, pendingTaxNumber, grossAmount, StringTable.GetString2(-1716767675), 0, cancelPrompt, paymentTerms, StringTable.GetString2(-1716767723), 0, groupFilter, discountAmount, StringTable.GetString2(-1716767675), 0, currencyRate, prepaidAmount, StringTable.GetString2(-1716767675), 0, pendingStatus, componentAmount3, StringTable.GetString2(-1716767675), 0, pendingOwner, componentAmount4, StringTable.GetString2(-1716767675), 0, ledgerCode, componentAmount5, StringTable.GetString2(-1716767675), 0, invoiceGroup, componentAmount2, StringTable.GetString2(-1716767675), 0, pendingKind, grossAmount, StringTable.GetString2(-1716767723), 0, selectedStatus, grossAmount, string.Empty, 0, documentNo, StringTable.GetString2(-1716767587), documentTime, StringTable.GetString2(-1716778092), termsText, Convert.ToString(codeEdit2.EditValue), Convert.ToString(categoryCombo.EditValue), Convert.ToDecimal(rateEdit.EditValue), LookupBinder.DefaultReportOptions, defaultOwner, ref updateQuery);
                 lineTag = string.Empty;
@@ -1475,7 +1475,7 @@ using System.Windows.Forms;
                     ApplyFormMode();
                     if (!isCopy)
                     {
-                        RefreshDocumentList();
+                        RefreshOpenPriceForms();
                     }
                     if (!isCopy)
                     {

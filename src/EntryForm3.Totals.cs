@@ -160,8 +160,8 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
 
         balanceEdit.EditValue = marginAmount;
         LookupService.SetEnabledByCount(statusCombo, isFlagged, rowCount);
-        UpdateCustomerDisplay();
-        UpdateClockDisplay();
+        SendOpeningAmount();
+        SwitchToEdit();
     }
 
     private void ResetLayout()

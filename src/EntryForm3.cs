@@ -755,10 +755,10 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
 		}
 		else if (formMode == BeepPlayer.EditMode.Edit)
 		{
-			// ApplyEditState(false) runs before LoadEntry, so the loaded values go into editable
+			// SetReadOnly(false) runs before LoadDocument, so the loaded values go into editable
 			// controls.
-			ApplyEditState(false);
-			LoadEntry(currentFile);
+			SetReadOnly(false);
+			LoadDocument(currentFile);
 		}
 		// When this setting is off, the category, rate and their two labels stay hidden for the
 		// rest of the form's life.
@@ -966,7 +966,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
 			confirmButton.Image = Resources.refresh_16;
 			BeepPlayer.aiox(this, 1, StringTable.GetString2(-1717535266), StringTable.GetString2(-1716530339), string.Empty);
 			confirmButton.Text = StringTable.GetString2(-1716773378);
-			ApplyEditState(false);
+			SetReadOnly(false);
 			break;
 		}
 		case BeepPlayer.EditMode.Edit:
@@ -1025,9 +1025,9 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
 			editButton3.Enabled = false;
 			confirmButton.Image = Resources.refresh_16;
 			BeepPlayer.aiox(this, 1, StringTable.GetString2(-1717535266), StringTable.GetString2(-1716530339), string.Empty);
-			LockDetails();
+			ClearForm();
 			confirmButton.Text = StringTable.GetString2(-1716773378);
-			ApplyEditState(true);
+			SetReadOnly(true);
 			BeepPlayer.aioz(DataValidationHelpers.StringText19);
 			break;
 		}
