@@ -163,7 +163,7 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
             {
                 discountPercentEdit.EditValue = total;
             }
-            RefreshView();
+            MarkAsModified();
         }
 
         private void ApplyMarkupFromPercent(DevExpress.XtraEditors.TextEdit baseEdit, DevExpress.XtraEditors.TextEdit percentEdit, DevExpress.XtraEditors.TextEdit resultEdit)
@@ -180,7 +180,7 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
             {
                 resultEdit.EditValue = new decimal(0);
             }
-            RefreshView();
+            MarkAsModified();
         }
 
         private void ApplyPercentFromMarkup(DevExpress.XtraEditors.TextEdit baseEdit, DevExpress.XtraEditors.TextEdit percentEdit, DevExpress.XtraEditors.TextEdit resultEdit)
@@ -200,7 +200,7 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
                 percentEdit.EditValue = new decimal(0);
                 resultEdit.EditValue = result;
             }
-            RefreshView();
+            MarkAsModified();
         }
 
         private void ResetDiscountState()
@@ -246,7 +246,7 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
             RecordEditorForm4 frm = new RecordEditorForm4();
             frm.ShowDialog();
             comboFiller.FillAaphCombo(categoryComboBox);
-            RefreshView();
+            MarkAsModified();
         }
 
         private void OpenUnitEditor(object sender, EventArgs e)
@@ -258,7 +258,7 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
             ItemListForm frm = new ItemListForm();
             frm.ShowDialog();
             comboFiller.FillAaplCombo(groupComboBox);
-            RefreshView();
+            MarkAsModified();
         }
 
         private void OpenReportWindow(object sender, EventArgs e)
@@ -281,13 +281,13 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
                 // the file name empty and the image unchanged.
                 pictureEdit.Image = Image.FromFile(fileDialog.FileName);
             }
-            RefreshView();
+            MarkAsModified();
         }
 
         private void ClearImage(object sender, EventArgs e)
         {
             pictureEdit.Image = null;
-            RefreshView();
+            MarkAsModified();
         }
 
         private void ConfirmAndClose(object sender, EventArgs e)
@@ -343,7 +343,7 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
                     itemGridView.SetRowCellValue(e.RowHandle, statusField, StringTable.GetString2(-1716734730));
                 }
             }
-            RefreshView();
+            MarkAsModified();
         }
 
         private void ValidateItemRow(object sender, DevExpress.XtraGrid.Views.Base.ValidateRowEventArgs e)
@@ -413,7 +413,7 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
                     MessageBox.Show(String.Format(StringTable.GetString2(-1716755915), ex.Message), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
             }
-            RefreshView();
+            MarkAsModified();
         }
 
         private void OnDetailCellChanged(object sender, DevExpress.XtraGrid.Views.Base.CellValueChangedEventArgs e)
@@ -606,7 +606,7 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
         private void RefreshDetailLookups(object sender, EventArgs e)
         {
             ApplyTypeLayout();
-            RefreshView();
+            MarkAsModified();
         }
 
         private void DeleteDetailRow(object sender, EventArgs e)
@@ -635,31 +635,31 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
         private void UpdateSupplierLabel(object sender, EventArgs e)
         {
             supplierLabel.Text = textFormatter.aosf(categoryLookup.EditValue.ToString());
-            RefreshView();
+            MarkAsModified();
         }
 
         private void UpdateUnitLabel(object sender, EventArgs e)
         {
             unitLabel.Text = textFormatter.aosf(regionLookup.EditValue.ToString());
-            RefreshView();
+            MarkAsModified();
         }
 
         private void UpdateCategoryLabel(object sender, EventArgs e)
         {
             categoryLabel.Text = textFormatter.aosf(categoryLookUp.EditValue.ToString());
-            RefreshView();
+            MarkAsModified();
         }
 
         private void UpdateBranchLabel(object sender, EventArgs e)
         {
             branchLabel.Text = textFormatter.aosf(branchLookUp.EditValue.ToString());
-            RefreshView();
+            MarkAsModified();
         }
 
         private void UpdateStoreLabel(object sender, EventArgs e)
         {
             storeLabel.Text = textFormatter.aosf(statusLookup.EditValue.ToString());
-            RefreshView();
+            MarkAsModified();
         }
 
         private void NoOpHandler(object sender, EventArgs e)
@@ -710,7 +710,7 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
             // The discount base is made non-negative before the marked-up value is recomputed from
             // it.
             ApplyMarkupFromPercent(discountPercentEdit, amountEdit, markupEdit);
-            RefreshView();
+            MarkAsModified();
             ResetDiscountState();
         }
 
@@ -748,7 +748,7 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
             }
             // The display field mirrors the type even when it has just been reverted.
             displayCodeEdit.EditValue = codeEdit.EditValue;
-            RefreshView();
+            MarkAsModified();
         }
 
         private void ContinueOnInvalidRow3(object sender, DevExpress.XtraGrid.Views.Base.InvalidRowExceptionEventArgs e)

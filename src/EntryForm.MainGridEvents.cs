@@ -274,7 +274,7 @@ public sealed partial class EntryForm : XtraForm
         decimal value = Convert.ToDecimal(this.quantityEdit.EditValue);
         value = Math.Abs(value);
         this.quantityEdit.EditValue = value;
-        MarkFormChanged();
+        MarkAsModified();
     }
 
     private void BrowseImageClick(object sender, EventArgs e)
@@ -297,12 +297,12 @@ public sealed partial class EntryForm : XtraForm
         }
 
         // The form is marked changed even when no file was picked.
-        MarkFormChanged();
+        MarkAsModified();
     }
 
     private void OnRefreshRequested(object sender, EventArgs e)
     {
-        MarkFormChanged();
+        MarkAsModified();
     }
 
     /// <summary>
@@ -376,25 +376,25 @@ public sealed partial class EntryForm : XtraForm
 
     private void OnFilterChanged(object sender, EventArgs e)
     {
-        MarkFormChanged();
+        MarkAsModified();
     }
 
     private void CustomerChanged(object sender, EventArgs e)
     {
         this.customerNameLabel.Text = textFormatter.aosf(((Object)this.customerLookUp.EditValue).ToString());
-        MarkFormChanged();
+        MarkAsModified();
     }
 
     private void BranchChanged(object sender, EventArgs e)
     {
         this.branchLinkNameLabel.Text = textFormatter.aosf(((Object)this.branchLinkLookUp.EditValue).ToString());
-        MarkFormChanged();
+        MarkAsModified();
     }
 
     private void SupplierChanged(object sender, EventArgs e)
     {
         this.supplierLinkNameLabel.Text = textFormatter.aosf(((Object)this.supplierLinkLookUp.EditValue).ToString());
-        MarkFormChanged();
+        MarkAsModified();
     }
 
     private void DiscountEditChanged(object sender, EventArgs e)
@@ -402,7 +402,7 @@ public sealed partial class EntryForm : XtraForm
         decimal value = Convert.ToDecimal(this.discountEdit.EditValue);
         value = Math.Abs(value);
         this.discountEdit.EditValue = value;
-        MarkFormChanged();
+        MarkAsModified();
     }
 
     private void TaxEditChanged(object sender, EventArgs e)
@@ -410,7 +410,7 @@ public sealed partial class EntryForm : XtraForm
         decimal value = Convert.ToDecimal(this.taxEdit.EditValue);
         value = Math.Abs(value);
         this.taxEdit.EditValue = value;
-        MarkFormChanged();
+        MarkAsModified();
     }
 
     private void FormatPriceGridCell(object sender, CustomRowCellEditEventArgs e)
@@ -550,16 +550,16 @@ public sealed partial class EntryForm : XtraForm
             this.ratioEdit.EditValue = DataValidationHelpers.GetAmountForCode(code, this.defaultAmount);
         }
 
-        MarkFormChanged();
+        MarkAsModified();
     }
 
     private void OnNoteChanged(object sender, EventArgs e)
     {
-        MarkFormChanged();
+        MarkAsModified();
     }
 
     private void OnStatusChanged(object sender, EventArgs e)
     {
-        MarkFormChanged();
+        MarkAsModified();
     }
 }

@@ -142,10 +142,6 @@ public sealed partial class EntryForm
         this.UpdateButtonStates();
     }
 
-    private void MarkFormChanged() { this.MarkAsModified(); }
-
-    private void RefreshView() { this.MarkAsModified(); }
-
     /// <summary>
     /// Puts the form back to its starting state: empty inputs, fresh tables and filled lists.
     /// </summary>
