@@ -952,7 +952,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
         this.deleteButton.Size = new System.Drawing.Size(84, 24);
         this.deleteButton.TabIndex = 3;
         this.deleteButton.Text = "     Sil     ";
-        this.deleteButton.Click += new System.EventHandler(this.OnDeleteClick);
+        this.deleteButton.Click += new System.EventHandler(this.FindTemporary);
         this.deleteButton.Enter += new System.EventHandler(this.OnEnterField15);
         // 
         // actionButton

@@ -90,7 +90,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
 
     private void ReloadLines(object sender, EventArgs e)
     {
-        RefreshLines(null, null);
+        OnDetailDiscountPercentChanged(null, null);
     }
 
     private void EditDocument(object sender, EventArgs e)

@@ -402,7 +402,7 @@ public sealed partial class CommissionForm : XtraForm
                 row.EndEdit();
             }
             this.CalculateSummary();
-            this.OnTotalsChanged(null, null);
+            this.ResetState();
         }
     }
 
@@ -485,7 +485,7 @@ public sealed partial class CommissionForm : XtraForm
                 row.EndEdit();
             }
             this.CalculateSummary();
-            this.OnTotalsChanged(null, null);
+            this.ResetState();
         }
     }
 
