@@ -31,7 +31,7 @@ public sealed partial class InvoiceEditForm : XtraForm
 		}
 		else
 		{
-			OnFormShown(sender, e);
+			HandleShortcutKeys(sender, e);
 		}
 	}
 
@@ -324,7 +324,7 @@ public sealed partial class InvoiceEditForm : XtraForm
 	{
 		string fieldName = string.Empty;
 		fieldName = detailView.FocusedColumn.FieldName;
-		// The new-item row has a negative handle. isDirty makes ApplyFocusRules run only once per
+		// The new-item row has a negative handle. isDirty makes setColumnFocus run only once per
 		// new row, and focusing a real row resets the flag.
 		if (e.RowHandle < 0)
 		{
@@ -332,7 +332,7 @@ public sealed partial class InvoiceEditForm : XtraForm
 			{
 				if (fieldName.Equals(StringTable.GetString2(-1716729436)))
 				{
-					ApplyFocusRules(false);
+					setColumnFocus(false);
 				}
 				isDirty = true;
 			}
@@ -540,7 +540,7 @@ public sealed partial class InvoiceEditForm : XtraForm
 
 	private void ReloadOnClick(object sender, EventArgs e)
 	{
-		szu(null, null);
+		OnBaseAmountChanged(null, null);
 	}
 
 	private void EditGroupDetails(object sender, EventArgs e)
@@ -924,9 +924,9 @@ public sealed partial class InvoiceEditForm : XtraForm
 		{
 			defaultUnit = dialog.GetMode();
 			amountEdit.EditValue = dialog.GetAmount();
-			// szv runs only when the dialog is confirmed, after both the unit and the amount are
+			// NormalizeAmount runs only when the dialog is confirmed, after both the unit and the amount are
 			// stored.
-			szv(null, null);
+			NormalizeAmount(null, null);
 		}
 	}
 

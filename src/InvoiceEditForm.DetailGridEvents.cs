@@ -436,7 +436,7 @@ public sealed partial class InvoiceEditForm : XtraForm
         detailView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716729579), precio);
         detailView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716684197), descuento);
 
-        ApplyFocusRules(true);
+        setColumnFocus(true);
 
         // A negative handle is the new-item row, so the column locked by HandleCellValueChanged is
         // unlocked for the next entry.

@@ -18,7 +18,7 @@ public sealed partial class InvoiceEditForm
     private Bootstrapper licenseGuard => this.dec;
     private RecordData itemCache => this.recordData;
 
-    // Edit state (formMode drives sevenPenjualan04) and view state.
+    // Edit state (formMode drives ApplyModeState) and view state.
     private ref BeepPlayer.EditMode editState => ref this.formMode;
     private ref BeepPlayer.ViewMode currentState => ref this.paymTypeMode;
 
@@ -73,17 +73,4 @@ public sealed partial class InvoiceEditForm
     private ref string lastSearch => ref this.lastMessage;
     private ref string calcMode => ref this.currentType;
     private ref string defaultUnit => ref this.pendingCode;
-
-    // Methods the parts call under the names that other parts give them.
-    private void ApplyModeState() { this.sevenPenjualan04(); }
-    private void ResetForm() { this.refreshFormUntukKontrol(); }
-    private void BuildItemTable() { this.insertPayment(); }
-    private void BuildDetailTable() { this.insertPaymentDetail(); }
-    private void BuildSummaryTable() { this.insertDerivedutbl_dispatch_penjualan_details(); }
-    private void BuildPaymentTable() { this.insertDerivedutbl_tax_penjualan_details(); }
-    private void ApplyFocusRules(bool allowFocus) { this.setColumnFocus(allowFocus); }
-    private void UpdateLineEntryState(object sender, EventArgs e) { this.OnBaseAmountChanged(sender, e); }
-    private void szu(object sender, EventArgs e) { this.OnBaseAmountChanged(sender, e); }
-    private void szv(object sender, EventArgs e) { this.NormalizeAmount(sender, e); }
-    private void OnFormShown(object sender, KeyEventArgs e) { this.HandleShortcutKeys(sender, e); }
 }

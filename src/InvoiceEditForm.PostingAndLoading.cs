@@ -426,7 +426,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
             return;
         }
 
-        BuildPaymentTable();
+        insertDerivedutbl_tax_penjualan_details();
         // adjustedRows is passed both by reference and as the input, so it is refilled from the
         // grid totals here before the loop reads it.
         LookupService.DistributeAmounts((DataTable)detailGrid.DataSource, ref adjustedRows, adjustedRows,
@@ -803,7 +803,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
             return;
         }
 
-        BuildItemTable();
+        insertPayment();
 
         if (dt != null)
         {
@@ -928,7 +928,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
             return;
         }
 
-        BuildDetailTable();
+        insertPaymentDetail();
 
         if (dt != null)
         {
@@ -963,7 +963,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
             return;
         }
 
-        BuildSummaryTable();
+        insertDerivedutbl_dispatch_penjualan_details();
 
         if (dt != null)
         {

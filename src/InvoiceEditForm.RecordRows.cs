@@ -30,7 +30,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
         // The payment table is rebuilt and the pending amount reset before the loop, so the amount
         // ends as the sum of exactly the rows loaded for this code. If the query returns no rows,
         // the amount is zero.
-        BuildPaymentTable();
+        insertDerivedutbl_tax_penjualan_details();
         pendingAmount = 0;
 
         foreach (DataRow row in table.Rows)
@@ -96,7 +96,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
         }
 
       RecalculateTotals();
-      UpdateLineEntryState( null, null );
+      OnBaseAmountChanged( null, null );
     }
 
     private void UpdateAmountEnabled()
@@ -213,7 +213,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
         }
 
       RecalculateTotals();
-      UpdateLineEntryState( null, null );
+      OnBaseAmountChanged( null, null );
     }
 
     private void SaveRecord(bool confirm)

@@ -73,7 +73,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
         {
             return;
         }
-        BuildPaymentTable();
+        insertDerivedutbl_tax_penjualan_details();
         LookupService.DistributeAmounts((System.Data.DataTable)detailGrid.DataSource, ref adjustedRows, adjustmentTable, System.Convert.ToDecimal(baseAmountEdit.EditValue), System.Convert.ToDecimal(amountEdit.EditValue), dataAccess, defaultUnit);
         foreach (System.Data.DataRow row in table.Rows)
         {

@@ -35,7 +35,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
     private decimal paidAmount;
     private Bootstrapper dec;
     /// <summary>
-    /// Chosen by the constructor. It drives the button setup in sevenPenjualan04, the branch in the
+    /// Chosen by the constructor. It drives the button setup in ApplyModeState, the branch in the
     /// load handler, the payment-type list and whether the date shows a time.
     /// </summary>
     private BeepPlayer.EditMode formMode;
@@ -217,7 +217,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
         this.cusDAL = new TransactionRepository();
         // Must come after InitializeComponent and the formMode assignment, because it sets up
         // buttons and the header according to the mode.
-        this.sevenPenjualan04();
+        this.ApplyModeState();
 
         this.onOpen = string.Empty;
     }
@@ -244,9 +244,9 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
         this.adjustmentCONST = new RecordLookup(SharedState.CurrentSession);
         this.userREPO = new LookupBinder();
         this.cusDAL = new TransactionRepository();
-        this.sevenPenjualan04();
+        this.ApplyModeState();
 
-        // Assigned only after sevenPenjualan04 has run, so that call sees onOpen with its initial
+        // Assigned only after ApplyModeState has run, so that call sees onOpen with its initial
         // empty value.
         this.onOpen = idFungsi;
     }
@@ -258,7 +258,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
     #region Public Interface
     /// <summary>
     /// Reloads the form through the load handler. isStokKosong is set to true first, so
-    /// refreshFormUntukKontrol skips writing the audit entry.
+    /// ResetForm skips writing the audit entry.
     /// </summary>
     public void RefreshData()
     {
@@ -304,7 +304,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
     /// </summary>
     private void InvoiceEditForm_Load(object sender, EventArgs e)
     {
-        this.refreshFormUntukKontrol();
+        this.ResetForm();
 
         if (formMode == BeepPlayer.EditMode.New) { this.ResetCodeText(); }
         else if (formMode == BeepPlayer.EditMode.EDIT) { this.setReadOnly(false); this.LoadRecord(onOpen); }
@@ -466,7 +466,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
     /// also set read-only state here. EDIT and DELETE leave it to the load handler. DELETE matches
     /// EDIT except that Close is disabled.
     /// </summary>
-    private void sevenPenjualan04()
+    private void ApplyModeState()
     {
         switch (this.formMode)
         {
@@ -519,7 +519,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
                 BeepPlayer.SetFormHeader(this, 1, StringTable.GetString2(-1717070315), StringTable.GetString2(-1717070334), String.Empty);
                 // Runs before setReadOnly(true). The date reset inside it therefore reads the
                 // read-only state as it was before the lock.
-                this.refreshFormUntukKontrol();
+                this.ResetForm();
                 this.btnSimpan.Text = StringTable.GetString2(-1716773378);
                 this.setReadOnly(true);
                 BeepPlayer.ShowStatus(DataValidationHelpers.StringText19);
@@ -533,7 +533,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
     /// eight settings values through a new LookupBinder each time, so changed settings apply on the
     /// next reset.
     /// </summary>
-    private void refreshFormUntukKontrol()
+    private void ResetForm()
     {
         // The audit entry is written unless isStokKosong is true. RefreshData and RefreshAll set
         // it to true before reloading.
