@@ -410,45 +410,45 @@ public sealed partial class InvoiceEditForm : XtraForm
 				aliasGroup = StringTable.GetString2(-1716737817);
 				action = BeepPlayer.EditAction.aeum;
 			}
-			actionLogger.SetScopeCode(categoryComboBox.EditValue.ToString());
-			int result = actionLogger.QueryItemWithRangeTotals(text, photoEdit, captionLabel, ref name, ref code, ref reference, ref category, ref tax, ref status, customerLookUp.EditValue.ToString(), discountTypeComboBox.Text, ref description, BeepPlayer.SearchMode.aevn, true, ref price, ref email, ref phone, ref fax, ref deposit, ref fee, ref refund, ref surcharge, ref rebate, action, aliasGroup, string.Empty, string.Empty, string.Empty, Convert.ToDateTime(dateEdit.EditValue), ref comment, ref notes, ref link);
+			itemLookup.SetScopeCode(categoryComboBox.EditValue.ToString());
+			int result = itemLookup.QueryItemWithRangeTotals(text, photoEdit, captionLabel, ref name, ref code, ref reference, ref category, ref tax, ref status, customerLookUp.EditValue.ToString(), discountTypeComboBox.Text, ref description, BeepPlayer.SearchMode.aevn, true, ref price, ref email, ref phone, ref fax, ref deposit, ref fee, ref refund, ref surcharge, ref rebate, action, aliasGroup, string.Empty, string.Empty, string.Empty, Convert.ToDateTime(dateEdit.EditValue), ref comment, ref notes, ref link);
 			// Results 0 and 1 both count as a hit and are handled the same way. Any other result
 			// falls through to the rejection below.
 			if (result == 0 || result == 1)
 			{
 				// The cache is filled before e.Value is replaced, so later handlers for this row
 				// can read the looked-up item.
-				itemCache.SetName(name);
-				itemCache.SetCode(code);
-				itemCache.SetReference(reference);
-				itemCache.SetCategory(category);
-				itemCache.SetStatus(status);
-				itemCache.SetTax(tax);
-				itemCache.SetDescription(description);
-				itemCache.SetComment(comment);
-				itemCache.SetNotes(notes);
-				itemCache.SetEmail(email);
-				itemCache.SetPhone(phone);
-				itemCache.SetFax(fax);
-				itemCache.SetDeposit(deposit);
-				itemCache.SetRefund(refund);
-				itemCache.SetFee(fee);
-				itemCache.SetSurcharge(surcharge);
-				itemCache.SetRebate(rebate);
+				recordData.SetName(name);
+				recordData.SetCode(code);
+				recordData.SetReference(reference);
+				recordData.SetCategory(category);
+				recordData.SetStatus(status);
+				recordData.SetTax(tax);
+				recordData.SetDescription(description);
+				recordData.SetComment(comment);
+				recordData.SetNotes(notes);
+				recordData.SetEmail(email);
+				recordData.SetPhone(phone);
+				recordData.SetFax(fax);
+				recordData.SetDeposit(deposit);
+				recordData.SetRefund(refund);
+				recordData.SetFee(fee);
+				recordData.SetSurcharge(surcharge);
+				recordData.SetRebate(rebate);
 				// Only the first discount type keeps the looked-up price and link. Every other
 				// type stores a zero price.
 				if (discountTypeComboBox.Text.Equals(StringTable.GetString2(-1716946377)))
 				{
-					itemCache.SetPrice(price);
-					itemCache.SetLink(link);
+					recordData.SetPrice(price);
+					recordData.SetLink(link);
 				}
 				else if (discountTypeComboBox.Text.Equals(StringTable.GetString2(-1716536163)))
 				{
-					itemCache.SetPrice(decimal.Zero);
+					recordData.SetPrice(decimal.Zero);
 				}
 				else
 				{
-					itemCache.SetPrice(decimal.Zero);
+					recordData.SetPrice(decimal.Zero);
 				}
 				if (result == 0)
 				{
@@ -547,12 +547,12 @@ public sealed partial class InvoiceEditForm : XtraForm
 	{
 		ChoiceDialog2 dialog = new ChoiceDialog2(false);
 		dialog.SetSelectedValue(calcMode);
-		dialog.SetEditedText(sub);
+		dialog.SetEditedText(extraAmount);
 		dialog.SetOptionsEnabled(false);
 		if (dialog.ShowAndGetResult() == 1)
 		{
 			calcMode = dialog.GetSelectedValue();
-			sub = dialog.GetEditedText();
+			extraAmount = dialog.GetEditedText();
 			// The totals are recomputed before the edit state is reverted, so the new mode and
 			// text apply to them.
 			RecalculateTotals();
@@ -737,7 +737,7 @@ public sealed partial class InvoiceEditForm : XtraForm
 
 	private void CheckReferenceMatch(object sender, EventArgs e)
 	{
-		codeEdit.Text.Trim().Equals(currencyCode);
+		codeEdit.Text.Trim().Equals(recordCode);
 	}
 
 	private void ConfirmLookupChange(object sender, CancelEventArgs e)

@@ -59,34 +59,34 @@ public sealed partial class InvoiceEditForm : XtraForm
         {
         }
 
-        // Item-code branch. All item data comes from itemCache, not from e.Value.
+        // Item-code branch. All item data comes from recordData, not from e.Value.
         if (e.Column.FieldName.Equals(StringTable.GetString2(-1716729436)))
         {
-            codigoArticulo = itemCache.anyx();
-            nombre = itemCache.pet();
-            unidad = itemCache.peu();
-            tipo = itemCache.pex();
-            precio = itemCache.anza();
-            uno = itemCache.pfb();
-            dos = itemCache.pew();
-            tres = itemCache.pev();
-            cinco = itemCache.pfe();
-            cuatro = itemCache.pfd();
-            seis = itemCache.peu();
-            precioEspecial = itemCache.anzg();
-            valorA = itemCache.anzf();
-            valorB = itemCache.anzj();
+            codigoArticulo = recordData.anyx();
+            nombre = recordData.pet();
+            unidad = recordData.peu();
+            tipo = recordData.pex();
+            precio = recordData.anza();
+            uno = recordData.pfb();
+            dos = recordData.pew();
+            tres = recordData.pev();
+            cinco = recordData.pfe();
+            cuatro = recordData.pfd();
+            seis = recordData.peu();
+            precioEspecial = recordData.anzg();
+            valorA = recordData.anzf();
+            valorB = recordData.anzj();
             // Called for its effect only; the result is not stored.
-            itemCache.pfc();
-            descuento = itemCache.anzh();
+            recordData.pfc();
+            descuento = recordData.anzh();
 
             // The tax rate and exempt flag come from the item only for the first discount type.
             // Every other type writes a zero rate, so the tax computed later is based on rate 0.
             if (discountTypeComboBox.Text.Equals(StringTable.GetString2(-1716946377)))
             {
-                igv = itemCache.anze();
+                igv = recordData.anze();
                 impuesto = 0;
-                exento = itemCache.pfg();
+                exento = recordData.pfg();
             }
             else if (discountTypeComboBox.Text.Equals(StringTable.GetString2(-1716536163)))
             {
@@ -419,7 +419,7 @@ public sealed partial class InvoiceEditForm : XtraForm
             {
                 decimal montoTotal = factor * cantidad;
 
-                ItemEditorForm editor = new ItemEditorForm(codigo, claveLinea, null, cinco, currencyCode, cuatro, montoTotal, companyCode, estado, detailTable, linkTable);
+                ItemEditorForm editor = new ItemEditorForm(codigo, claveLinea, null, cinco, recordCode, cuatro, montoTotal, companyCode, estado, detailTable, linkTable);
                 editor.SetCustomTitle(categoryComboBox.Text);
 
                 editor.ShowDialog();
@@ -527,7 +527,7 @@ public sealed partial class InvoiceEditForm : XtraForm
         }
 
         // Runs on every close that gets past the checks above.
-        lookupLoader.aflb(currencyCode, lookupKey, false, string.Empty, string.Empty);
+        lookupLoader.aflb(recordCode, lookupKey, false, string.Empty, string.Empty);
 
         BeepPlayer.aioz(DataValidationHelpers.EmptyString);
     }
@@ -613,7 +613,7 @@ public sealed partial class InvoiceEditForm : XtraForm
 
     private void ShowQueryResults(object sender, EventArgs e)
     {
-        QueryResultForm consulta = new QueryResultForm(currencyCode, companyCode);
+        QueryResultForm consulta = new QueryResultForm(recordCode, companyCode);
         consulta.SetOutputName(StringTable.GetString2(-1717075275));
 
         consulta.ShowDialog();

@@ -7,17 +7,6 @@ public sealed partial class InvoiceEditForm
     // The parts read and write the form's state under the names below; each one is the field of
     // InvoiceEditForm.cs that holds that value, so a value set under one name is read under the other.
 
-    // Services built by the constructors.
-    private PostgresAccess dataAccess => this.adjustmentSELECT;
-    private PriceCalculator2 calculator => this.adjustmentDERIVED;
-    private LookupService lookupLoader => this.adjustmentDAL;
-    private LookupBinder recordStore => this.userREPO;
-    private ProfileStore codeGenerator => this.userRight;
-    private TransactionRepository ledgerPoster => this.cusDAL;
-    private RecordLookup actionLogger => this.adjustmentCONST;
-    private Bootstrapper licenseGuard => this.dec;
-    private RecordData itemCache => this.recordData;
-
     // Edit state (formMode drives ApplyModeState) and view state.
     private ref BeepPlayer.EditMode editState => ref this.formMode;
     private ref BeepPlayer.ViewMode currentState => ref this.paymTypeMode;
@@ -33,9 +22,6 @@ public sealed partial class InvoiceEditForm
     // Counters, flags and amounts.
     private ref int entrySequence => ref this.paymentRowCount;
     private ref int lineIndex => ref this.lineCounter;
-    private ref bool isLoaded => ref this.flagPending;
-    private ref bool isDirty => ref this.flagChanged;
-    private ref bool extraDataChanged => ref this.flagUpdating;
     private ref bool rowEdited => ref this.hasExtraItem;
     private ref bool sum => ref this.hasExtraItem;
     private ref bool needsRecalc => ref this.hasExtraItem;
@@ -55,20 +41,11 @@ public sealed partial class InvoiceEditForm
     private ref string captionKey => ref this.documentPrefix;
     private ref string ledgerCode => ref this.statusText;
     private ref string companyCode => ref this.idUser;
-    private ref string currencyCode => ref this.onOpen;
     private ref string typeText => ref this.currentMethod;
     private ref DateTime entryDate => ref this.currentDate;
     private ref string customerCode => ref this.lastCode;
     private ref string str => ref this.lastCode;
     private ref string hintKey => ref this.defaultText;
-    private ref string codeCaption => ref this.configValue1;
-    private ref string dateCaption => ref this.configValue2;
-    private ref string thirdFilter => ref this.configValue3;
-    private ref string fourthFilter => ref this.configValue4;
-    private ref string reportTitle => ref this.configValue5;
-    private ref string discountCaption => ref this.configValue6;
-    private ref string extraAmount => ref this.configValue7;
-    private ref string sub => ref this.configValue7;
     private ref string costMethod => ref this.currentStatus;
     private ref string lastSearch => ref this.lastMessage;
     private ref string calcMode => ref this.currentType;

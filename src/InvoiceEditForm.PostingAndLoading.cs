@@ -189,11 +189,11 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
                 dbParam.Execute();
             }
         }
-        // An edited record first has the postings under its last saved code (currencyCode) removed,
+        // An edited record first has the postings under its last saved code (recordCode) removed,
         // so a changed code leaves no old postings behind. The rows below use the code in codeEdit.
         if (editState == BeepPlayer.EditMode.Edit)
         {
-            vlot = currencyCode;
+            vlot = recordCode;
             if (Settings2.CurrentConfigMode == Settings2.ConfigMode.Local)
             {
                 ExportRowsToBatch(vlot, ref dbParam);
@@ -202,7 +202,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
         }
         foreach (DataRow dr in detailTable.Rows)
         {
-            // vlot is reset from codeEdit for every row, replacing the currencyCode value set
+            // vlot is reset from codeEdit for every row, replacing the recordCode value set
             // above for the header.
             vlot = codeEdit.Text.Trim();
             prdCode = BeepPlayer.ToText(dr[StringTable.GetString2(-1717147871)]);

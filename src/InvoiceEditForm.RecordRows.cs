@@ -222,7 +222,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
         // this check, and a refusal returns before any confirmation or progress reporting.
         if (editState == BeepPlayer.EditMode.Edit || editState == BeepPlayer.EditMode.Modify)
         {
-            if (!licenseGuard.HasAccess(StringTable.GetString2(-1717071407), Bootstrapper.AccessLevel.Update, true, out SelectedCode))
+            if (!accessChecker.HasAccess(StringTable.GetString2(-1717071407), Bootstrapper.AccessLevel.Update, true, out SelectedCode))
             {
                 return;
             }
@@ -230,7 +230,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
 
         string recordKey;
         string code;
-        recordKey = currencyCode;
+        recordKey = recordCode;
         code = codeEdit.Text.Trim();
         string message = String.Empty;
 
@@ -397,7 +397,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
 
     private void EditRecordClick(Object sender, EventArgs e)
     {
-        if (!licenseGuard.HasAccess(StringTable.GetString2(-1717071407), Bootstrapper.AccessLevel.Insert, true, out SelectedCode))
+        if (!accessChecker.HasAccess(StringTable.GetString2(-1717071407), Bootstrapper.AccessLevel.Insert, true, out SelectedCode))
         {
             return;
         }
@@ -576,7 +576,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
         // of 2.5 and a quantity of 4 give 10.
         decimal total = unitCost * quantity;
 
-        ItemEditorForm editor = new ItemEditorForm(itemCode, lineKey, null, sourceCode, currencyCode, entryCode, total, companyCode, rowState, detailTable, linkTable);
+        ItemEditorForm editor = new ItemEditorForm(itemCode, lineKey, null, sourceCode, recordCode, entryCode, total, companyCode, rowState, detailTable, linkTable);
         editor.SetCustomTitle(categoryComboBox.Text);
         editor.ShowDialog();
 
@@ -645,7 +645,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
 
         editableColumn.OptionsColumn.AllowEdit = false;
 
-        actionLogger.LoadPictureAndText( itemCode, photoEdit, captionLabel );
+        itemLookup.LoadPictureAndText( itemCode, photoEdit, captionLabel );
 
         lookupLoader.FillRepositoryComboFromQuery( categoryRepository, itemCode );
     }

@@ -38,13 +38,13 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
     private void LoadGeneratedCode()
     {
         codeEdit.Text = codeGenerator.ReadStoredValue();
-        currencyCode = codeEdit.Text;
+        recordCode = codeEdit.Text;
     }
 
     private void ResetCodeText()
     {
         codeEdit.Text = "";
-        currencyCode = codeEdit.Text;
+        recordCode = codeEdit.Text;
     }
 
     private void RecalculateTotals()

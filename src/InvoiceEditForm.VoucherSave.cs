@@ -18,7 +18,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
         // Loading and forced saves skip it. The call also fills SelectedCode through its out
         // parameter, and the insert and update use that value later.
         if (editState == BeepPlayer.EditMode.Edit && isLoading == false && isForced == false
-            && licenseGuard.HasAccess(StringTable.GetString2(-1717071407), Bootstrapper.AccessLevel.Edit, true, out SelectedCode) == false)
+            && accessChecker.HasAccess(StringTable.GetString2(-1717071407), Bootstrapper.AccessLevel.Edit, true, out SelectedCode) == false)
         {
             return result;
         }
@@ -463,9 +463,9 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
             // If the code differs from the last saved code, references under the old code are
             // renamed in the same batch. For a new voucher that number usually comes from code
             // generation.
-            if (currencyCode.Equals(code) == false)
+            if (recordCode.Equals(code) == false)
             {
-                codeGenerator.RenameCode(currencyCode, code, ref insertQuery);
+                codeGenerator.RenameCode(recordCode, code, ref insertQuery);
             }
             WriteGridChanges(ref insertQuery);
 
@@ -560,7 +560,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
                 // reloads the form.
                 typeText = categoryComboBox.Text;
                 entryDate = dateEdit.DateTime;
-                currencyCode = code;
+                recordCode = code;
 
                 if (isLoading == false)
                 {
@@ -634,10 +634,10 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
 
             // The record is looked up by its last saved code. If it is gone, the form is made
             // read-only, since an update would affect no row.
-            status = dataAccess.CheckExists(lookupKey, StringTable.GetString2(-1716777434), currencyCode);
+            status = dataAccess.CheckExists(lookupKey, StringTable.GetString2(-1716777434), recordCode);
             if (status == 0)
             {
-                message = string.Format(StringTable.GetString2(-1716759656), currencyCode);
+                message = string.Format(StringTable.GetString2(-1716759656), recordCode);
                 MessageBox.Show(message, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 editState = BeepPlayer.EditMode.ReadOnly;
                 ApplyModeState();
@@ -646,7 +646,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
 
             // A code change needs the new code to be free in both tables. It is refused outright
             // when rows are locked, and in that case the field is put back to the saved code.
-            if (code.Equals(currencyCode) == false)
+            if (code.Equals(recordCode) == false)
             {
                 status = dataAccess.CheckExists(lookupKey, StringTable.GetString2(-1716777434), code);
                 if (status == 1)
@@ -669,7 +669,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
                     message = string.Format(StringTable.GetString2(-1717059717), code);
                     MessageBox.Show(message, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     codeEdit.Focus();
-                    codeEdit.Text = currencyCode;
+                    codeEdit.Text = recordCode;
                     return result;
                 }
             }
@@ -771,7 +771,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
             }
             // The WHERE clause uses the last saved code, while the SET list carries the new code.
             // This is how renaming the header works.
-            updateQuery.AddWhere(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), currencyCode, string.Empty);
+            updateQuery.AddWhere(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), recordCode, string.Empty);
 
             updateQuery.AddStatement();
 
@@ -788,7 +788,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
             // a failure and stops with -1, and the queued statements are never executed.
             updateQuery.SetMode(QueryBuilder2.QueryMode.Select);
             updateQuery.SetCommandText(selectText);
-            updateQuery.AddValue(StringTable.GetString2(-1716777434), currencyCode);
+            updateQuery.AddValue(StringTable.GetString2(-1716777434), recordCode);
 
             if (updateQuery.Fill(ref savedRows) > 0)
             {
@@ -1070,7 +1070,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
                         // Items of this kind are posted again when the voucher date or code
                         // differs from the saved baseline, because their entries carry those
                         // values.
-                        if (entryDate.Equals(dateEdit.DateTime) == false || currencyCode.Equals(codeEdit.Text) == false)
+                        if (entryDate.Equals(dateEdit.DateTime) == false || recordCode.Equals(codeEdit.Text) == false)
                         {
                             if (itemKind.Equals(StringTable.GetString2(-1716767579)))
                             {
@@ -1097,9 +1097,9 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
             // Renaming runs after all line statements, which still refer to the old key within the
             // batch.
             savedRows = null;
-            if (currencyCode.Equals(code) == false)
+            if (recordCode.Equals(code) == false)
             {
-                codeGenerator.RenameCode(currencyCode, code, ref updateQuery);
+                codeGenerator.RenameCode(recordCode, code, ref updateQuery);
             }
 
             WriteGridChanges(ref updateQuery);
@@ -1122,7 +1122,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
             {
                 // Removes the previous extra-charge entry under the old code before a new one is
                 // posted under the new code.
-                calculator.RemovePayments(currencyCode, companyCode, ref updateQuery);
+                calculator.RemovePayments(recordCode, companyCode, ref updateQuery);
                 if (Convert.ToDecimal(creditEdit.EditValue) != 0)
                 {
                     calculator.PostEntry(code, reportTitle, voucherDate, companyCode, Convert.ToDecimal(creditEdit.EditValue),
@@ -1133,7 +1133,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
 
             // Old balances are deleted by the old code before SaveBalances writes fresh ones, so a
             // rename does not leave duplicates.
-            recordStore.ClearSummary(currencyCode, ref updateQuery);
+            recordStore.ClearSummary(recordCode, ref updateQuery);
 
             if (discountTypeComboBox.Text.Equals(StringTable.GetString2(-1716946377)) && Settings2.TitleKey.Equals(StringTable.GetString2(-1716772351)))
             {
@@ -1186,7 +1186,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
 
                 typeText = categoryComboBox.Text;
                 entryDate = dateEdit.DateTime;
-                currencyCode = code;
+                recordCode = code;
                 if (isLoading == false)
                 {
                     LoadRecord(code);

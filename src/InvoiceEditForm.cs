@@ -12,13 +12,13 @@ using System.Windows.Forms;
 
 public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
 {
-    private PostgresAccess adjustmentSELECT;
-    private LookupService adjustmentDAL;
-    private LookupBinder userREPO;
-    private ProfileStore userRight;
-    private PriceCalculator2 adjustmentDERIVED;
-    private TransactionRepository cusDAL;
-    private RecordLookup adjustmentCONST;
+    private PostgresAccess dataAccess;
+    private LookupService lookupLoader;
+    private LookupBinder recordStore;
+    private ProfileStore codeGenerator;
+    private PriceCalculator2 calculator;
+    private TransactionRepository ledgerPoster;
+    private RecordLookup itemLookup;
     private DataTable dsPaymentTable;
     private DataTable dsPaymentDetail;
     private DataTable dsTotalSatuanStok;
@@ -26,14 +26,14 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
     private DataTable dsTaxPenjualanDetails2;
     private int paymentRowCount;
     private int lineCounter;
-    private bool flagPending;
-    private bool flagChanged;
-    private bool flagUpdating;
+    private bool isLoaded;
+    private bool isDirty;
+    private bool extraDataChanged;
     private decimal totalAmount;
     private decimal subtotalAmount;
     private decimal discountAmount;
     private decimal paidAmount;
-    private Bootstrapper dec;
+    private Bootstrapper accessChecker;
     /// <summary>
     /// Chosen by the constructor. It drives the button setup in ApplyModeState, the branch in the
     /// load handler, the payment-type list and whether the date shows a time.
@@ -172,18 +172,18 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
     private string keyField = StringTable.GetString2(-1716777383);
     private string idUser = string.Empty;
     private string statusText = StringTable.GetString2(-1716780412);
-    private string onOpen = string.Empty;
+    private string recordCode = string.Empty;
     private string currentMethod = string.Empty;
     private string lastCode = string.Empty;
     private DateTime currentDate = DateTime.Now;
     private string defaultText = StringTable.GetString2(-1716777903);
-    private string configValue1 = string.Empty;
-    private string configValue2 = string.Empty;
-    private string configValue3 = string.Empty;
-    private string configValue4 = string.Empty;
-    private string configValue5 = string.Empty;
-    private string configValue6 = string.Empty;
-    private string configValue7 = string.Empty;
+    private string codeCaption = string.Empty;
+    private string dateCaption = string.Empty;
+    private string thirdFilter = string.Empty;
+    private string fourthFilter = string.Empty;
+    private string reportTitle = string.Empty;
+    private string discountCaption = string.Empty;
+    private string extraAmount = string.Empty;
     private string configValue8 = string.Empty;
     private string currentStatus = StringTable.GetString2(-1716772351);
     private string lastMessage = string.Empty;
@@ -195,7 +195,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
     #region Constructor
 
     /// <summary>
-    /// Opens the form in New mode for a new entry. onOpen stays empty, so the load handler
+    /// Opens the form in New mode for a new entry. recordCode stays empty, so the load handler
     /// calls ResetCodeText and loads no record.
     /// </summary>
     public InvoiceEditForm(string idFungsi)
@@ -207,23 +207,23 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
         this.formMode = BeepPlayer.EditMode.New;
         this.paymTypeMode = BeepPlayer.ViewMode.DEFAULT;
 
-        this.adjustmentSELECT = new PostgresAccess(SharedState.CurrentSession);
-        this.dec = new Bootstrapper();
-        this.adjustmentDERIVED = new PriceCalculator2(SharedState.CurrentSession);
-        this.userRight = new ProfileStore(idFungsi);
-        this.adjustmentDAL = new LookupService(SharedState.CurrentSession);
-        this.adjustmentCONST = new RecordLookup(SharedState.CurrentSession);
-        this.userREPO = new LookupBinder();
-        this.cusDAL = new TransactionRepository();
+        this.dataAccess = new PostgresAccess(SharedState.CurrentSession);
+        this.accessChecker = new Bootstrapper();
+        this.calculator = new PriceCalculator2(SharedState.CurrentSession);
+        this.codeGenerator = new ProfileStore(idFungsi);
+        this.lookupLoader = new LookupService(SharedState.CurrentSession);
+        this.itemLookup = new RecordLookup(SharedState.CurrentSession);
+        this.recordStore = new LookupBinder();
+        this.ledgerPoster = new TransactionRepository();
         // Must come after InitializeComponent and the formMode assignment, because it sets up
         // buttons and the header according to the mode.
         this.ApplyModeState();
 
-        this.onOpen = string.Empty;
+        this.recordCode = string.Empty;
     }
 
     /// <summary>
-    /// Opens the form in EDIT mode. The first argument becomes onOpen, the record key that the load
+    /// Opens the form in EDIT mode. The first argument becomes recordCode, the record key that the load
     /// handler passes to LoadRecord. The second argument is used as the user id and for the rights
     /// profile.
     /// </summary>
@@ -236,19 +236,19 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
         this.formMode = BeepPlayer.EditMode.EDIT;
         this.paymTypeMode = BeepPlayer.ViewMode.EDIT;
 
-        this.adjustmentSELECT = new PostgresAccess(SharedState.CurrentSession);
-        this.dec = new Bootstrapper();
-        this.adjustmentDERIVED = new PriceCalculator2(SharedState.CurrentSession);
-        this.userRight = new ProfileStore(idSuplier);
-        this.adjustmentDAL = new LookupService(SharedState.CurrentSession);
-        this.adjustmentCONST = new RecordLookup(SharedState.CurrentSession);
-        this.userREPO = new LookupBinder();
-        this.cusDAL = new TransactionRepository();
+        this.dataAccess = new PostgresAccess(SharedState.CurrentSession);
+        this.accessChecker = new Bootstrapper();
+        this.calculator = new PriceCalculator2(SharedState.CurrentSession);
+        this.codeGenerator = new ProfileStore(idSuplier);
+        this.lookupLoader = new LookupService(SharedState.CurrentSession);
+        this.itemLookup = new RecordLookup(SharedState.CurrentSession);
+        this.recordStore = new LookupBinder();
+        this.ledgerPoster = new TransactionRepository();
         this.ApplyModeState();
 
-        // Assigned only after ApplyModeState has run, so that call sees onOpen with its initial
+        // Assigned only after ApplyModeState has run, so that call sees recordCode with its initial
         // empty value.
-        this.onOpen = idFungsi;
+        this.recordCode = idFungsi;
     }
 
     #endregion
@@ -307,7 +307,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
         this.ResetForm();
 
         if (formMode == BeepPlayer.EditMode.New) { this.ResetCodeText(); }
-        else if (formMode == BeepPlayer.EditMode.EDIT) { this.setReadOnly(false); this.LoadRecord(onOpen); }
+        else if (formMode == BeepPlayer.EditMode.EDIT) { this.setReadOnly(false); this.LoadRecord(recordCode); }
 
         // Any value other than true hides the tax combo, the percent field and both labels.
         if (Settings2.ShowTaxPanel != true)
@@ -491,7 +491,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
                 this.btnSimpan.Enabled = true;
                 this.btnClose.Enabled = true;
                 this.btnSimpan.Image = Resources.delete;
-                BeepPlayer.SetFormHeader(this, 2, StringTable.GetString2(-1717071387), StringTable.GetString2(-1717070334), onOpen);
+                BeepPlayer.SetFormHeader(this, 2, StringTable.GetString2(-1717071387), StringTable.GetString2(-1717070334), recordCode);
                 this.btnSimpan.Text = StringTable.GetString2(-1716765309);
                 break;
             case BeepPlayer.EditMode.DELETE:
@@ -502,7 +502,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
                 this.btnSimpan.Enabled = true;
                 this.btnClose.Enabled = false;
                 this.btnSimpan.Image = Resources.delete;
-                BeepPlayer.SetFormHeader(this, 2, StringTable.GetString2(-1717071387), StringTable.GetString2(-1717070334), onOpen);
+                BeepPlayer.SetFormHeader(this, 2, StringTable.GetString2(-1717071387), StringTable.GetString2(-1717070334), recordCode);
                 this.btnSimpan.Text = StringTable.GetString2(-1716765309);
                 break;
             // END locks the form. It resets the fields, switches everything to read-only and
@@ -539,18 +539,18 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
         // it to true before reloading.
         if (!this.isStokKosong)
         {
-            this.adjustmentDAL.SaveAuditEntry(this.onOpen, this.auditModule, false, string.Empty, string.Empty);
+            this.lookupLoader.SaveAuditEntry(this.recordCode, this.auditModule, false, string.Empty, string.Empty);
         }
 
-        this.userREPO = new LookupBinder();
-        this.configValue1 = this.userREPO.ReadValue(StringTable.GetString2(-1716753550));
-        this.configValue2 = this.userREPO.ReadValue(StringTable.GetString2(-1716753531));
-        this.configValue3 = this.userREPO.ReadValue(StringTable.GetString2(-1716753476));
-        this.configValue4 = this.userREPO.ReadValue(StringTable.GetString2(-1716753567));
-        this.configValue5 = this.userREPO.ReadValue(StringTable.GetString2(-1716753570));
-        this.configValue6 = this.userREPO.ReadValue(StringTable.GetString2(-1716753495));
-        this.configValue7 = this.userREPO.ReadValue(StringTable.GetString2(-1716750783));
-        this.configValue8 = this.userREPO.ReadValue(StringTable.GetString2(-1716754124));
+        this.recordStore = new LookupBinder();
+        this.codeCaption = this.recordStore.ReadValue(StringTable.GetString2(-1716753550));
+        this.dateCaption = this.recordStore.ReadValue(StringTable.GetString2(-1716753531));
+        this.thirdFilter = this.recordStore.ReadValue(StringTable.GetString2(-1716753476));
+        this.fourthFilter = this.recordStore.ReadValue(StringTable.GetString2(-1716753567));
+        this.reportTitle = this.recordStore.ReadValue(StringTable.GetString2(-1716753570));
+        this.discountCaption = this.recordStore.ReadValue(StringTable.GetString2(-1716753495));
+        this.extraAmount = this.recordStore.ReadValue(StringTable.GetString2(-1716750783));
+        this.configValue8 = this.recordStore.ReadValue(StringTable.GetString2(-1716754124));
 
         this.codeEdit.Text = string.Empty;
         this.txtOutlet.EditValue = Settings2.ActiveScope;
@@ -563,7 +563,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
         }
         else
         {
-            this.dateEdit.EditValue = this.adjustmentDERIVED.GetServerDate();
+            this.dateEdit.EditValue = this.calculator.GetServerDate();
         }
         this.customerLookUp.EditValue = string.Empty;
         this.cmbPajak.Text = string.Empty;
@@ -589,10 +589,10 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
         BeepPlayer.ShowStatus(DataValidationHelpers.EmptyString);
 
         // The list of payment types depends on formMode. onlyOne comes back from the same call.
-        this.adjustmentDAL.FillComboByMode(this.tipepembayaran, this.formMode, out this.onlyOne);
-        this.adjustmentDAL.FillByteMapCombo(this.cmbPajak);
-        this.adjustmentDAL.LoadLookupByCode(this.customerLookUp, StringTable.GetString2(-1716758612));
-        this.adjustmentDAL.FillPeriodCombo(this.cmbPeriode);
+        this.lookupLoader.FillComboByMode(this.tipepembayaran, this.formMode, out this.onlyOne);
+        this.lookupLoader.FillByteMapCombo(this.cmbPajak);
+        this.lookupLoader.LoadLookupByCode(this.customerLookUp, StringTable.GetString2(-1716758612));
+        this.lookupLoader.FillPeriodCombo(this.cmbPeriode);
 
         // The tables must exist before RebuildAuxRows and before the grid is bound to
         // dsPaymentTable.
@@ -681,7 +681,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
     /// </summary>
     private void setReadOnly(bool readOnly)
     {
-        if (this.dec.HasAccess(StringTable.GetString2(-1717071407), Bootstrapper.AccessLevel.EDIT_NUMBER, true))
+        if (this.accessChecker.HasAccess(StringTable.GetString2(-1717071407), Bootstrapper.AccessLevel.EDIT_NUMBER, true))
         {
             this.codeEdit.Properties.ReadOnly = true;
         }
@@ -690,7 +690,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
             this.codeEdit.Properties.ReadOnly = readOnly;
         }
 
-        if (this.dec.HasAccess(StringTable.GetString2(-1717071407), Bootstrapper.AccessLevel.EDIT_DATE, true))
+        if (this.accessChecker.HasAccess(StringTable.GetString2(-1717071407), Bootstrapper.AccessLevel.EDIT_DATE, true))
         {
             this.dateEdit.Properties.ReadOnly = true;
         }
@@ -727,7 +727,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
 
         // If the VIEW right is denied, all six buttons stay disabled. Otherwise they follow
         // readOnly.
-        if (this.dec.HasAccess(StringTable.GetString2(-1717063646), Bootstrapper.AccessLevel.VIEW, false))
+        if (this.accessChecker.HasAccess(StringTable.GetString2(-1717063646), Bootstrapper.AccessLevel.VIEW, false))
         {
             this.simpleButton2.Enabled = false;
             this.simpleButton4.Enabled = false;
