@@ -20,10 +20,6 @@ internal sealed partial class BatchProcessor
             view.SetProgressValue(0);
         }
 
-        public void ShowCheckFailed() { Finish(errorMessage); }
-
-        public void ShowConnectionFailed() { Finish(errorMessage); }
-
         public void ShowConverting()
         {
             View.statusLabel.Text = statusText;

@@ -60,7 +60,7 @@ internal sealed partial class BatchProcessor
 		if (checker.Evaluate(this.databasePath) != 0)
 		{
 			state.errorMessage = StringTable.GetString2(-1717103751);
-			state.updateHandler = new BatchProcessor.ProgressCallback(state.ShowCheckFailed);
+			state.updateHandler = new BatchProcessor.ProgressCallback(state.ShowFinished);
 			this.hostForm.Invoke(state.updateHandler);
 		}
 		else
@@ -68,7 +68,7 @@ internal sealed partial class BatchProcessor
 			if (checker.CollectConnectionIssues(out issues) != 0)
 			{
 				state.errorMessage = StringTable.GetString2(-1717103806) + issues;
-				state.updateHandler = new BatchProcessor.ProgressCallback(state.ShowConnectionFailed);
+				state.updateHandler = new BatchProcessor.ProgressCallback(state.ShowFinished);
 				this.hostForm.Invoke(state.updateHandler);
 			}
 			else
