@@ -21,23 +21,15 @@ sealed partial class ReportBatchRunner
             view.SetProgressValue(0);
         }
 
-        public void ShowDirError() { Finish(Status); }
-
-        public void ShowLogError() { Finish(Status); }
-
         public void ShowLogCreated()
         {
             View.labelControl1.Text = Message;
             View.AddListItem(Message);
         }
 
-        public void ShowBaseResult() { ShowStep(); }
+        public void ShowFinished() { Finish(Status); }
 
-        public void ShowItemResult() { ShowStep(); }
-
-        public void ShowFinalResult() { Finish(Status); }
-
-        private void ShowStep()
+        public void ShowStep()
         {
             StepIndex++;
             View.SetProgressValue(StepIndex);

@@ -133,7 +133,7 @@ sealed partial class ReportBatchRunner
         {
             strMsg = "导入目录不存在！";
             ImportCache.Status = strMsg;
-            ParentForm.Invoke(new UiCallback(ImportCache.ShowDirError));
+            ParentForm.Invoke(new UiCallback(ImportCache.ShowFinished));
             return;
         }
 
@@ -142,7 +142,7 @@ sealed partial class ReportBatchRunner
         {
             strMsg = "创建处理日志时发生错误:" + strError;
             ImportCache.Status = strMsg;
-            ParentForm.Invoke(new UiCallback(ImportCache.ShowLogError));
+            ParentForm.Invoke(new UiCallback(ImportCache.ShowFinished));
             return;
         }
 
@@ -208,7 +208,7 @@ sealed partial class ReportBatchRunner
         else
             ImportCache.Message = "1、本次所选基础数据导入时的错误如下：" + strMsgs;
 
-        ParentForm.Invoke(new UiCallback(ImportCache.ShowBaseResult));
+        ParentForm.Invoke(new UiCallback(ImportCache.ShowStep));
 
         //单个单据导入
         strMsgs = string.Empty;
@@ -326,7 +326,7 @@ sealed partial class ReportBatchRunner
 
             // The per-document callback is created once and cached on ImportCache, so every pass
             // through the loop reuses the same delegate instead of allocating a new one.
-            ParentForm.Invoke(ImportCache.ItemCallback ?? (ImportCache.ItemCallback = new UiCallback(ImportCache.ShowItemResult)));
+            ParentForm.Invoke(ImportCache.ItemCallback ?? (ImportCache.ItemCallback = new UiCallback(ImportCache.ShowStep)));
         }
 
         //关闭数据库连接
@@ -360,7 +360,7 @@ sealed partial class ReportBatchRunner
         // The list is emptied after each run, so a non-timed caller must call SetItemNames again
         // before the next RunBatch.
         Ls_Jhd.Clear();
-        ParentForm.Invoke(new UiCallback(ImportCache.ShowFinalResult));
+        ParentForm.Invoke(new UiCallback(ImportCache.ShowFinished));
         #endregion
     }
 
