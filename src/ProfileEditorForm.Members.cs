@@ -4,7 +4,7 @@ public sealed partial class ProfileEditorForm
     /// Reads values of the program's INI settings file, as the Windows profile functions do,
     /// through SharedState.ReadSection so that it also runs where those functions are missing.
     /// </summary>
-    private static class ProfileReader
+    private static class IniProfile
     {
         /// <summary>
         /// The whole number at the start of key's value in section of the file at path; defaultValue

@@ -58,7 +58,7 @@ public sealed partial class ProfileEditorForm : XtraForm
 
     public int QueryRetryLimit()
     {
-        return (int)ProfileReader.GetPrivateProfileInt("动态同步设置", "com_key_sendto_mudinfo", 0, SharedState.appInifilePath);
+        return (int)IniProfile.GetPrivateProfileInt("动态同步设置", "com_key_sendto_mudinfo", 0, SharedState.appInifilePath);
     }
 
     private void btnSHOPCHECK_Click(object sender, EventArgs e)
