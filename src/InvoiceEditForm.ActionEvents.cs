@@ -288,11 +288,11 @@ public sealed partial class InvoiceEditForm : XtraForm
 			// handed back so the user edits them instead of starting over.
 			if (adjustedRows == null)
 			{
-				allocation = new AllocationForm(editState, companyCode, hintKey);
+				allocation = new AllocationForm(formMode, companyCode, hintKey);
 			}
 			else
 			{
-				allocation = new AllocationForm(adjustedRows, StringTable.GetString2(-1717049868), editState, companyCode, hintKey);
+				allocation = new AllocationForm(adjustedRows, StringTable.GetString2(-1717049868), formMode, companyCode, hintKey);
 			}
 			allocation.SetCodeFilter(codeEdit2.EditValue.ToString().Trim());
 			allocation.SetAccountCode(customerLookUp.EditValue.ToString());
@@ -524,12 +524,12 @@ public sealed partial class InvoiceEditForm : XtraForm
 	private void RefreshOnActivate(object sender, EventArgs e)
 	{
 		base.KeyPreview = true;
-		// The sum flag defers the totals until the form is activated again, and it is cleared so
+		// The needsRecalc flag defers the totals until the form is activated again, and it is cleared so
 		// they are computed only once.
-		if (sum)
+		if (needsRecalc)
 		{
 			RecalculateTotals();
-			sum = false;
+			needsRecalc = false;
 		}
 	}
 
@@ -592,7 +592,7 @@ public sealed partial class InvoiceEditForm : XtraForm
 		DataTable rows = (DataTable)detailGrid.DataSource;
 		// Copying from an earlier document is blocked in this view mode. It is also blocked once
 		// the grid has lines, because it overwrites the header fields.
-		if (currentState == BeepPlayer.ViewMode.aeud)
+		if (paymTypeMode == BeepPlayer.ViewMode.aeud)
 		{
 			MessageBox.Show(StringTable.GetString2(-1717049861), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 		}
@@ -745,7 +745,7 @@ public sealed partial class InvoiceEditForm : XtraForm
 		// If the value has not changed, the edit passes. Otherwise, with lines present, the old
 		// value is restored and the edit is cancelled, because the lines belong to the earlier
 		// account.
-		if (str.Equals(customerLookUp.EditValue.ToString()))
+		if (lastCode.Equals(customerLookUp.EditValue.ToString()))
 		{
 			return;
 		}
@@ -757,7 +757,7 @@ public sealed partial class InvoiceEditForm : XtraForm
 		if (rows.Rows.Count > 0)
 		{
 			MessageBox.Show(StringTable.GetString2(-1717069121), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-			customerLookUp.EditValue = str;
+			customerLookUp.EditValue = lastCode;
 			e.Cancel = true;
 		}
 	}
@@ -766,7 +766,7 @@ public sealed partial class InvoiceEditForm : XtraForm
 	{
 		// This caches the value when the editor is entered, so ConfirmLookupChange can tell
 		// whether it really changed.
-		str = customerLookUp.EditValue.ToString();
+		lastCode = customerLookUp.EditValue.ToString();
 	}
 
 	private void UpdateEditableColumn(object sender, FocusedRowChangedEventArgs e)

@@ -352,7 +352,7 @@ public sealed partial class InvoiceEditForm : XtraForm
         // Runs for every column, including ones that no branch handles.
         RecalculateTotals();
 
-        rowEdited = true;
+        needsRecalc = true;
     }
 
     /// <summary>
@@ -497,7 +497,7 @@ public sealed partial class InvoiceEditForm : XtraForm
             return;
         }
 
-        if (editState == BeepPlayer.EditMode.Editing || editState == BeepPlayer.EditMode.Adding)
+        if (formMode == BeepPlayer.EditMode.Editing || formMode == BeepPlayer.EditMode.Adding)
         {
             DialogResult result = MessageBox.Show(string.Format(StringTable.GetString2(-1716757369), codeEdit.EditValue), AppInfo.abnd, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
 
@@ -521,7 +521,7 @@ public sealed partial class InvoiceEditForm : XtraForm
             else if (result == DialogResult.No)
             {
                 // Choosing No while adding still calls SaveRecord(false) before the form closes.
-                if (editState == BeepPlayer.EditMode.Adding)
+                if (formMode == BeepPlayer.EditMode.Adding)
                     SaveRecord(false);
             }
         }

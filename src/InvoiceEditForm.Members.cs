@@ -7,10 +7,6 @@ public sealed partial class InvoiceEditForm
     // The parts read and write the form's state under the names below; each one is the field of
     // InvoiceEditForm.cs that holds that value, so a value set under one name is read under the other.
 
-    // Edit state (formMode drives ApplyModeState) and view state.
-    private ref BeepPlayer.EditMode editState => ref this.formMode;
-    private ref BeepPlayer.ViewMode currentState => ref this.paymTypeMode;
-
     // Working tables: grid lines (insertPayment), stored detail rows (insertPaymentDetail), linked
     // rows (insertDerivedutbl_dispatch_penjualan_details) and the two adjustment tables.
     private ref DataTable itemTable => ref this.dsPaymentTable;
@@ -22,9 +18,6 @@ public sealed partial class InvoiceEditForm
     // Counters, flags and amounts.
     private ref int entrySequence => ref this.paymentRowCount;
     private ref int lineIndex => ref this.lineCounter;
-    private ref bool rowEdited => ref this.hasExtraItem;
-    private ref bool sum => ref this.hasExtraItem;
-    private ref bool needsRecalc => ref this.hasExtraItem;
     private ref bool isLoading => ref this.isClosed;
     private ref bool skipSave => ref this.isStokKosong;
     private ref bool isSaving => ref this.isPrinted;
@@ -43,8 +36,6 @@ public sealed partial class InvoiceEditForm
     private ref string companyCode => ref this.idUser;
     private ref string typeText => ref this.currentMethod;
     private ref DateTime entryDate => ref this.currentDate;
-    private ref string customerCode => ref this.lastCode;
-    private ref string str => ref this.lastCode;
     private ref string hintKey => ref this.defaultText;
     private ref string costMethod => ref this.currentStatus;
     private ref string lastSearch => ref this.lastMessage;

@@ -191,7 +191,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
         }
         // An edited record first has the postings under its last saved code (recordCode) removed,
         // so a changed code leaves no old postings behind. The rows below use the code in codeEdit.
-        if (editState == BeepPlayer.EditMode.Edit)
+        if (formMode == BeepPlayer.EditMode.Edit)
         {
             vlot = recordCode;
             if (Settings2.CurrentConfigMode == Settings2.ConfigMode.Local)
@@ -691,7 +691,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
             codeEdit2.EditValue = BeepPlayer.ToText(row[StringTable.GetString2(-1717071077)]);
 
             entryDate = dateEdit.DateTime;
-            customerCode = customerLookUp.EditValue.ToString();
+            lastCode = customerLookUp.EditValue.ToString();
 
             // The order matters. Detail rows must exist before the display rows are built and
             // checked. RebuildAuxRows filters on categoryComboBox.Text, which is set just above.
@@ -701,7 +701,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
             RebuildDisplayRows(recordId);
             LoadRecordRows(recordId);
 
-            editState = BeepPlayer.EditMode.Edit;
+            formMode = BeepPlayer.EditMode.Edit;
             ApplyModeState();
             GridSelectionChanged(null, null);
 

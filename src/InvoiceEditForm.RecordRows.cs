@@ -220,7 +220,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
     {
         // The update permission is checked only for existing vouchers. New vouchers pass without
         // this check, and a refusal returns before any confirmation or progress reporting.
-        if (editState == BeepPlayer.EditMode.Edit || editState == BeepPlayer.EditMode.Modify)
+        if (formMode == BeepPlayer.EditMode.Edit || formMode == BeepPlayer.EditMode.Modify)
         {
             if (!accessChecker.HasAccess(StringTable.GetString2(-1717071407), Bootstrapper.AccessLevel.Update, true, out SelectedCode))
             {
@@ -237,12 +237,12 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
         BeepPlayer.aoye(0);
         if (confirm)
         {
-            if (editState == BeepPlayer.EditMode.New)
+            if (formMode == BeepPlayer.EditMode.New)
             {
                 message = String.Format(StringTable.GetString2(-1717074146), code);
             }
             else
-            if (editState == BeepPlayer.EditMode.Edit || editState == BeepPlayer.EditMode.Modify)
+            if (formMode == BeepPlayer.EditMode.Edit || formMode == BeepPlayer.EditMode.Modify)
             {
                 message = String.Format(StringTable.GetString2(-1716630842), code);
             }
@@ -258,7 +258,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
 
 
         /* 신규인 경우 */
-        if (editState == BeepPlayer.EditMode.New)
+        if (formMode == BeepPlayer.EditMode.New)
         {
             BeepPlayer.aoye(50);
             // The code counter is stored only when the code differs from the placeholder compared
@@ -267,12 +267,12 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
             {
                 codeGenerator.SaveValue(code);
             }
-            editState = BeepPlayer.EditMode.Browse;
+            formMode = BeepPlayer.EditMode.Browse;
             ApplyModeState();
 
             BeepPlayer.aoye(100);
         }
-        else if (editState == BeepPlayer.EditMode.Edit || editState == BeepPlayer.EditMode.Modify)
+        else if (formMode == BeepPlayer.EditMode.Edit || formMode == BeepPlayer.EditMode.Modify)
         {
             string errorText = string.Empty;
 
@@ -336,7 +336,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
 
             // Browse mode is restored only after the audit entry and the counter update, so a
             // failed batch never reaches this point.
-            editState = BeepPlayer.EditMode.Browse;
+            formMode = BeepPlayer.EditMode.Browse;
             ApplyModeState();
 
             BeepPlayer.aoye(100);
@@ -402,13 +402,13 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
             return;
         }
 
-      if (editState == BeepPlayer.EditMode.Edit || editState == BeepPlayer.EditMode.New)
+      if (formMode == BeepPlayer.EditMode.Edit || formMode == BeepPlayer.EditMode.New)
         {
             MessageBox.Show(String.Format(StringTable.GetString2(-1716757242), codeEdit.EditValue), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Question);
             return;
         }
-        editState = BeepPlayer.EditMode.New;
-        currentState = BeepPlayer.ViewMode.Input;
+        formMode = BeepPlayer.EditMode.New;
+        paymTypeMode = BeepPlayer.ViewMode.Input;
 
         ResetForm();
         ApplyModeState();

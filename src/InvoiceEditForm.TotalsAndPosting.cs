@@ -10,9 +10,9 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
 {
     private void RevertEditState()
     {
-        if (editState == BeepPlayer.EditMode.View)
+        if (formMode == BeepPlayer.EditMode.View)
         {
-            editState = BeepPlayer.EditMode.Edit;
+            formMode = BeepPlayer.EditMode.Edit;
             ApplyModeState();
         }
     }

@@ -17,7 +17,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
         // The permission check only applies to an existing voucher being edited interactively.
         // Loading and forced saves skip it. The call also fills SelectedCode through its out
         // parameter, and the insert and update use that value later.
-        if (editState == BeepPlayer.EditMode.Edit && isLoading == false && isForced == false
+        if (formMode == BeepPlayer.EditMode.Edit && isLoading == false && isForced == false
             && accessChecker.HasAccess(StringTable.GetString2(-1717071407), Bootstrapper.AccessLevel.Edit, true, out SelectedCode) == false)
         {
             return result;
@@ -145,7 +145,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
         // since become invalid is still accepted.
         if (isLoading == false)
         {
-            if (editState == BeepPlayer.EditMode.Edit)
+            if (formMode == BeepPlayer.EditMode.Edit)
             {
                 // categoryComboBox.EditValue is dereferenced without a null check, so an empty
                 // category throws here instead of showing a warning.
@@ -232,7 +232,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
         // Add path. It builds one QueryBuilder2 batch with the header insert, the line inserts,
         // the postings, the balances and the audit-relevant fields, then runs it in a single
         // Execute call.
-        if (editState == BeepPlayer.EditMode.Add)
+        if (formMode == BeepPlayer.EditMode.Add)
         {
             #region new
 
@@ -584,7 +584,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
 
                 // After a successful add the form switches to view mode. CloseMatchingForms runs
                 // here even while loading, unlike in the update path.
-                editState = BeepPlayer.EditMode.View;
+                formMode = BeepPlayer.EditMode.View;
 
                 ApplyModeState();
                 CloseMatchingForms();
@@ -601,7 +601,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
                 // path instead of inserting again. Other failures leave the state as it was.
                 if (status == -2)
                 {
-                    editState = BeepPlayer.EditMode.Edit;
+                    formMode = BeepPlayer.EditMode.Edit;
                 }
                 result = 1;
                 resultMessage = errorText;
@@ -614,7 +614,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
 
             #endregion
         }
-        else if (editState == BeepPlayer.EditMode.Edit)
+        else if (formMode == BeepPlayer.EditMode.Edit)
         {
             #region update
 
@@ -639,7 +639,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
             {
                 message = string.Format(StringTable.GetString2(-1716759656), recordCode);
                 MessageBox.Show(message, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                editState = BeepPlayer.EditMode.ReadOnly;
+                formMode = BeepPlayer.EditMode.ReadOnly;
                 ApplyModeState();
                 return result;
             }
@@ -1207,7 +1207,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
                     MessageBox.Show(message, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
 
-                editState = BeepPlayer.EditMode.View;
+                formMode = BeepPlayer.EditMode.View;
 
                 ApplyModeState();
 

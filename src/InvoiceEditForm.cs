@@ -40,7 +40,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
     /// </summary>
     private BeepPlayer.EditMode formMode;
     private BeepPlayer.ViewMode paymTypeMode;
-    private bool hasExtraItem;
+    private bool needsRecalc;
     private bool isClosed;
     private bool isForced;
     private bool isStokKosong;
@@ -657,7 +657,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
         this.colCode.OptionsColumn.AllowEdit = true;
         this.currentType = StringTable.GetString2(-1716766411);
         this.btnExtraItem.Visible = false;
-        this.hasExtraItem = false;
+        this.needsRecalc = false;
 
         this.colDiscountPercent.Visible = Settings2.ShowDiscountPercent;
         this.colNote2.Visible = Settings2.ShowNote2;
