@@ -14,19 +14,19 @@ internal sealed class BlockCipherTransform : TwofishBase, ICryptoTransform, IDis
         // keys
         for (int i = 0; i < encryptedKeys.Length / 4; i++)
         {
-            acji[i] = (uint)encryptedKeys[i * 4 + 3] << 24 |
+            keyWords[i] = (uint)encryptedKeys[i * 4 + 3] << 24 |
                 (uint)encryptedKeys[i * 4 + 2] << 16 |
                 (uint)encryptedKeys[i * 4 + 1] << 8 |
                 (uint)encryptedKeys[i * 4];
         }
 
-        acjm = mode;
-        if (acjm == CipherMode.CBC)
+        cipherMode = mode;
+        if (cipherMode == CipherMode.CBC)
         {
             // prepare first round using "CBC IV"
             for (int i = 0; i < 4; i++)
             {
-                acjj[i] = ((uint)encryptedData[i * 4 + 3] << 24 |
+                chainBlock[i] = ((uint)encryptedData[i * 4 + 3] << 24 |
                     (uint)encryptedData[i * 4 + 2] << 16 |
                     (uint)encryptedData[i * 4 + 1] << 8 |
                     (uint)encryptedData[i * 4 + 0]);
@@ -35,7 +35,7 @@ internal sealed class BlockCipherTransform : TwofishBase, ICryptoTransform, IDis
 
         m_encryptionMode = cmode;
 
-        this.SetKey(blocksize, ref acji);
+        this.SetKey(blocksize, ref keyWords);
     }
 
     public void Dispose()
@@ -120,10 +120,10 @@ internal sealed class BlockCipherTransform : TwofishBase, ICryptoTransform, IDis
     }
     public int InputBlockSize
     {
-        get { return acjd; }
+        get { return inputBlockSize; }
     }
     public int OutputBlockSize
     {
-        get { return acje; }
+        get { return outputBlockSize; }
     }
 }

@@ -3,7 +3,7 @@ using System.Security.Cryptography;
 /// <summary>
 /// The Twofish block cipher (128-bit blocks; 128-, 192- or 256-bit keys) that BlockCipherTransform
 /// drives: SetKey builds the round keys, EncryptBlock encrypts and DecryptBlock decrypts one block of
-/// four little-endian words in place (in CBC mode chaining through acjj), and the static Byte0,
+/// four little-endian words in place (in CBC mode chaining through chainBlock), and the static Byte0,
 /// Byte1, Byte2 and Byte3 give the bytes 0 to 3 of a word.
 /// </summary>
 internal class TwofishBase
@@ -47,17 +47,17 @@ internal class TwofishBase
     };
 
     /// <summary>The key as little-endian words (up to 256 bits).</summary>
-    protected uint[] acji = new uint[8];
+    protected uint[] keyWords = new uint[8];
 
     /// <summary>The CBC chaining block.</summary>
-    protected uint[] acjj = new uint[4];
+    protected uint[] chainBlock = new uint[4];
 
-    protected CipherMode acjm = CipherMode.ECB;
+    protected CipherMode cipherMode = CipherMode.ECB;
 
     /// <summary>Input and output block sizes in bytes.</summary>
-    protected int acjd = 16;
+    protected int inputBlockSize = 16;
 
-    protected int acje = 16;
+    protected int outputBlockSize = 16;
 
     private readonly uint[] roundKeys = new uint[40];
     private uint[] sBoxKey = new uint[0];
@@ -96,10 +96,10 @@ internal class TwofishBase
     /// <summary>Encrypts one block in place.</summary>
     protected void EncryptBlock(ref uint[] block)
     {
-        if (acjm == CipherMode.CBC)
+        if (cipherMode == CipherMode.CBC)
         {
             for (int i = 0; i < 4; i++)
-                block[i] ^= acjj[i];
+                block[i] ^= chainBlock[i];
         }
         uint r0 = block[0] ^ roundKeys[0];
         uint r1 = block[1] ^ roundKeys[1];
@@ -122,10 +122,10 @@ internal class TwofishBase
         block[1] = r3 ^ roundKeys[5];
         block[2] = r0 ^ roundKeys[6];
         block[3] = r1 ^ roundKeys[7];
-        if (acjm == CipherMode.CBC)
+        if (cipherMode == CipherMode.CBC)
         {
             for (int i = 0; i < 4; i++)
-                acjj[i] = block[i];
+                chainBlock[i] = block[i];
         }
     }
 
@@ -157,12 +157,12 @@ internal class TwofishBase
         block[1] = r1 ^ roundKeys[1];
         block[2] = r2 ^ roundKeys[2];
         block[3] = r3 ^ roundKeys[3];
-        if (acjm == CipherMode.CBC)
+        if (cipherMode == CipherMode.CBC)
         {
             for (int i = 0; i < 4; i++)
             {
-                block[i] ^= acjj[i];
-                acjj[i] = cipherText[i];
+                block[i] ^= chainBlock[i];
+                chainBlock[i] = cipherText[i];
             }
         }
     }
