@@ -76,10 +76,10 @@ internal sealed class BlockCipherTransform : TwofishBase, ICryptoTransform, IDis
 
         for (int i = 0; i < 4; i++)
         {
-            decrypted[i * 4 + decryptOffset] = acd.Byte0(block[i]);
-            decrypted[i * 4 + 1 + decryptOffset] = acd.Byte1(block[i]);
-            decrypted[i * 4 + 2 + decryptOffset] = acd.Byte2(block[i]);
-            decrypted[i * 4 + 3 + decryptOffset] = acd.Byte3(block[i]);
+            decrypted[i * 4 + decryptOffset] = TwofishBase.Byte0(block[i]);
+            decrypted[i * 4 + 1 + decryptOffset] = TwofishBase.Byte1(block[i]);
+            decrypted[i * 4 + 2 + decryptOffset] = TwofishBase.Byte2(block[i]);
+            decrypted[i * 4 + 3 + decryptOffset] = TwofishBase.Byte3(block[i]);
         }
     }
 
