@@ -117,10 +117,10 @@ public sealed class AccountEditForm : XtraForm
 			groupCombo.Enabled = false;
 			levelCombo.Enabled = false;
 		}
-		database.SetCommand(StringTable.GetString2(-1717450667));
+		database.Prepare(StringTable.GetString2(-1717450667));
 		database.AddParameter(StringTable.GetString2(-1717480602), userId);
 		DataTable table = null;
-		if (database.FillTable(StringTable.GetString2(-1716779134), ref table, true) > 0)
+		if (database.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0)
 		{
 			return;
 		}
@@ -205,17 +205,17 @@ public sealed class AccountEditForm : XtraForm
 		{
 			severity = EmptyMarker.AuditSeverity.Changed;
 			action = StringTable.GetString2(-1717450029);
-			database.BeginStatement(PostgresAccess.ConnectionPhase.Update, StringTable.GetString2(-1716709802));
-			database.SetUpdateValue(StringTable.GetString2(-1716709612), userIdEdit.Text.Trim());
-			database.SetUpdateValue(StringTable.GetString2(-1716709625), cipher.Encrypt(passwordEdit.Text.Trim(), false));
-			database.SetUpdateValue(StringTable.GetString2(-1716733415), userNameEdit.Text.Trim());
-			database.SetUpdateValue(StringTable.GetString2(-1716709624), groupCombo.EditValue);
-			database.SetUpdateValue(StringTable.GetString2(-1716777888), levelCombo.EditValue);
-			database.SetUpdateValue(StringTable.GetString2(-1716709817), activeCheck.Checked);
-			database.SetUpdateValue(StringTable.GetString2(-1716755260), scopeRadio.EditValue);
+			database.Prepare(PostgresAccess.ConnectionPhase.Update, StringTable.GetString2(-1716709802));
+			database.AddParameter(StringTable.GetString2(-1716709612), userIdEdit.Text.Trim());
+			database.AddParameter(StringTable.GetString2(-1716709625), cipher.Encrypt(passwordEdit.Text.Trim(), false));
+			database.AddParameter(StringTable.GetString2(-1716733415), userNameEdit.Text.Trim());
+			database.AddParameter(StringTable.GetString2(-1716709624), groupCombo.EditValue);
+			database.AddParameter(StringTable.GetString2(-1716777888), levelCombo.EditValue);
+			database.AddParameter(StringTable.GetString2(-1716709817), activeCheck.Checked);
+			database.AddParameter(StringTable.GetString2(-1716755260), scopeRadio.EditValue);
 			if (levelCombo.EditValue.Equals(StringTable.GetString2(-1717481255)))
 			{
-				database.SetUpdateValue(StringTable.GetString2(-1717005610), linkedLookup.EditValue);
+				database.AddParameter(StringTable.GetString2(-1717005610), linkedLookup.EditValue);
 			}
 			database.AddCondition(StringTable.GetString2(-1716709612), StringTable.GetString2(-1716768230), userId, StringTable.GetString2(-1716768566));
 		}
@@ -224,18 +224,18 @@ public sealed class AccountEditForm : XtraForm
 			severity = EmptyMarker.AuditSeverity.Added;
 			action = StringTable.GetString2(-1717450045);
 			userId = userIdEdit.Text.Trim();
-			database.BeginStatement(PostgresAccess.ConnectionPhase.Insert, StringTable.GetString2(-1716709802));
-			database.SetInsertValue(StringTable.GetString2(-1716709612), userId);
-			database.SetInsertValue(StringTable.GetString2(-1716709625), cipher.Encrypt(passwordEdit.Text.Trim(), false));
-			database.SetInsertValue(StringTable.GetString2(-1716733415), userNameEdit.Text.Trim());
-			database.SetInsertValue(StringTable.GetString2(-1716777888), levelCombo.EditValue);
-			database.SetInsertValue(StringTable.GetString2(-1716709817), activeCheck.Checked);
-			database.SetInsertValue(StringTable.GetString2(-1716709624), groupCombo.EditValue);
-			database.SetInsertValue(StringTable.GetString2(-1716755260), scopeRadio.EditValue);
+			database.Prepare(PostgresAccess.ConnectionPhase.Insert, StringTable.GetString2(-1716709802));
+			database.AddParameter(StringTable.GetString2(-1716709612), userId);
+			database.AddParameter(StringTable.GetString2(-1716709625), cipher.Encrypt(passwordEdit.Text.Trim(), false));
+			database.AddParameter(StringTable.GetString2(-1716733415), userNameEdit.Text.Trim());
+			database.AddParameter(StringTable.GetString2(-1716777888), levelCombo.EditValue);
+			database.AddParameter(StringTable.GetString2(-1716709817), activeCheck.Checked);
+			database.AddParameter(StringTable.GetString2(-1716709624), groupCombo.EditValue);
+			database.AddParameter(StringTable.GetString2(-1716755260), scopeRadio.EditValue);
 			if (levelCombo.EditValue.Equals(StringTable.GetString2(-1717481255)))
 			{
-				database.SetInsertValue(StringTable.GetString2(-1717481398), false);
-				database.SetInsertValue(StringTable.GetString2(-1717005610), linkedLookup.EditValue);
+				database.AddParameter(StringTable.GetString2(-1717481398), false);
+				database.AddParameter(StringTable.GetString2(-1717005610), linkedLookup.EditValue);
 			}
 		}
 		try

@@ -1038,16 +1038,16 @@ public sealed class AccountLookup : DevExpress.XtraEditors.XtraForm
         }
 
 
-        countAccess.aice(strWhere2);
+        countAccess.Prepare(strWhere2);
 
-        countAccess.aice(StringTable.GetString2(-1716538342), StringTable.GetString2(-1716738338) + txtKey.Text + StringTable.GetString2(-1716738338));
-        countAccess.aice(StringTable.GetString2(-1716538353), StringTable.GetString2(-1716738338) + txtName.Text + StringTable.GetString2(-1716738338));
-        countAccess.aice(StringTable.GetString2(-1716537357), StringTable.GetString2(-1716738338) + txtBarcode.Text + StringTable.GetString2(-1716738338));
+        countAccess.AddParameter(StringTable.GetString2(-1716538342), StringTable.GetString2(-1716738338) + txtKey.Text + StringTable.GetString2(-1716738338));
+        countAccess.AddParameter(StringTable.GetString2(-1716538353), StringTable.GetString2(-1716738338) + txtName.Text + StringTable.GetString2(-1716738338));
+        countAccess.AddParameter(StringTable.GetString2(-1716537357), StringTable.GetString2(-1716738338) + txtBarcode.Text + StringTable.GetString2(-1716738338));
 
         dataTable = null;
         // A nonzero result counts as failure. The method returns before any label, button or grid
         // is changed.
-        if (countAccess.aice(tableName, ref dataTable, true) > 0)
+        if (countAccess.Fill(tableName, ref dataTable, true) > 0)
         {
             return;
         }
@@ -1145,16 +1145,16 @@ public sealed class AccountLookup : DevExpress.XtraEditors.XtraForm
 
         // Bound with the same three values as the count query, so the count and the page use
         // identical filters.
-        queryAccess.aice(strWhere1);
+        queryAccess.Prepare(strWhere1);
 
-        queryAccess.aice(StringTable.GetString2(-1716538342), StringTable.GetString2(-1716738338) + txtKey.Text + StringTable.GetString2(-1716738338));
-        queryAccess.aice(StringTable.GetString2(-1716538353), StringTable.GetString2(-1716738338) + txtName.Text + StringTable.GetString2(-1716738338));
-        queryAccess.aice(StringTable.GetString2(-1716537357), StringTable.GetString2(-1716738338) + txtBarcode.Text + StringTable.GetString2(-1716738338));
+        queryAccess.AddParameter(StringTable.GetString2(-1716538342), StringTable.GetString2(-1716738338) + txtKey.Text + StringTable.GetString2(-1716738338));
+        queryAccess.AddParameter(StringTable.GetString2(-1716538353), StringTable.GetString2(-1716738338) + txtName.Text + StringTable.GetString2(-1716738338));
+        queryAccess.AddParameter(StringTable.GetString2(-1716537357), StringTable.GetString2(-1716738338) + txtBarcode.Text + StringTable.GetString2(-1716738338));
 
         dataTable = null;
         // If this query fails, the paging labels have already been updated but the grid keeps its
         // old rows.
-        if (queryAccess.aice(tableName, ref dataTable, true) > 0)
+        if (queryAccess.Fill(tableName, ref dataTable, true) > 0)
         {
             return;
         }
@@ -1424,7 +1424,7 @@ public sealed class AccountLookup : DevExpress.XtraEditors.XtraForm
     }
 
     /// <summary>
-    /// Returns true only when aicg() returns 0 without a DataException; the audit record is
+    /// Returns true only when Execute() returns 0 without a DataException; the audit record is
     /// written only in that case. Other exception types propagate and stop the loop in
     /// OnDeleteClick part-way.
     /// </summary>
@@ -1435,9 +1435,9 @@ public sealed class AccountLookup : DevExpress.XtraEditors.XtraForm
         {
             // A new accessor for each row deleted.
             deleteAccess = new PostgresAccess(SharedState.ConnectionString);
-            deleteAccess.aice(PostgresAccess.ConnectionPhase.Delete, stockTableName);
-            deleteAccess.aice(StringTable.GetString2(-1716721456), StringTable.GetString2(-1716768230), barcode, string.Empty);
-            result = deleteAccess.aicg() == 0;
+            deleteAccess.Prepare(PostgresAccess.ConnectionPhase.Delete, stockTableName);
+            deleteAccess.AddCondition(StringTable.GetString2(-1716721456), StringTable.GetString2(-1716768230), barcode, string.Empty);
+            result = deleteAccess.Execute() == 0;
             if (result)
             {
                 EmptyMarker.wys(EmptyMarker.AuditAction2.iTell_UpdPj, barcode, StringTable.GetString2(-1716537453),

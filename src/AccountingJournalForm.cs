@@ -1015,7 +1015,7 @@ public sealed class AccountingJournalForm : XtraForm
 
         query = BuildQuery();
 
-        database.SetQuery(query);
+        database.Prepare(query);
         database.AddParameter(StringTable.GetString2(-1717204219), periodStart);
         database.AddParameter(StringTable.GetString2(-1717204236), monthStart);
         database.AddParameter(StringTable.GetString2(-1716755217), monthStart);
@@ -1149,7 +1149,7 @@ public sealed class AccountingJournalForm : XtraForm
     /// </summary>
     private void LoadStockRows(string rowKey)
     {
-        database.SetQuery(StringTable.GetString2(-1717069670));
+        database.Prepare(StringTable.GetString2(-1717069670));
         database.AddParameter(StringTable.GetString2(-1717024364), cboWarehouse.Text);
 
         DataTable result = null;
@@ -1193,7 +1193,7 @@ public sealed class AccountingJournalForm : XtraForm
         if (direction.Equals(StringTable.GetString2(-1716736956)))
         {
             query = StringTable.GetString2(-1717516321);
-            database.SetQuery(query);
+            database.Prepare(query);
             database.AddParameter(StringTable.GetString2(-1716572510), rowKey);
             database.AddParameter(StringTable.GetString2(-1717074708), profileKey);
             result = null;
@@ -1220,7 +1220,7 @@ public sealed class AccountingJournalForm : XtraForm
         else if (direction.Equals(StringTable.GetString2(-1716736228)))
         {
             query = StringTable.GetString2(-1717516422);
-            database.SetQuery(query);
+            database.Prepare(query);
             database.AddParameter(StringTable.GetString2(-1716572510), rowKey);
             database.AddParameter(StringTable.GetString2(-1717074708), profileKey);
             result = null;

@@ -90,14 +90,14 @@ public sealed class AddRecordForm : XtraForm
     {
         DataTable table = new DataTable(StringTable.GetString2(-1716771368));
         this.database = new PostgresAccess(SharedState.CurrentSession);
-        this.database.PrepareQuery(StringTable.GetString2(-1716543903));
+        this.database.Prepare(StringTable.GetString2(-1716543903));
         this.database.AddParameter(StringTable.GetString2(-1716724898), this.currentCode);
-        // ExecuteQuery supplies the table through ref. The null check below covers the case where
+        // Fill supplies the table through ref. The null check below covers the case where
         // none comes back.
         table = null;
         // A positive return aborts the load. The fields then stay as the form-load clear left
         // them, and the code stays as passed in.
-        if (this.database.ExecuteQuery(StringTable.GetString2(-1716543962), ref table, true) > 0)
+        if (this.database.Fill(StringTable.GetString2(-1716543962), ref table, true) > 0)
         {
             return;
         }
@@ -137,25 +137,25 @@ public sealed class AddRecordForm : XtraForm
         }
         if (this.mode == BeepPlayer.EditMode.AddNewMode)
         {
-            this.database.BeginCommand(PostgresAccess.ConnectionPhase.AddNewMode, StringTable.GetString2(-1716710475));
-            this.database.AddInsertField(StringTable.GetString2(-1716729196), codeEdit.EditValue);
-            this.database.AddInsertField(StringTable.GetString2(-1716543595), nameEdit.EditValue);
+            this.database.Prepare(PostgresAccess.ConnectionPhase.AddNewMode, StringTable.GetString2(-1716710475));
+            this.database.AddParameter(StringTable.GetString2(-1716729196), ((BaseEdit)this.codeEdit).EditValue);
+            this.database.AddParameter(StringTable.GetString2(-1716543595), ((BaseEdit)this.nameEdit).EditValue);
             // A blank or whitespace-only extra value is stored as NULL; otherwise the trimmed text
             // is stored.
             if (!this.extraEdit.Text.Trim().Equals(string.Empty))
             {
-                this.database.AddInsertField(StringTable.GetString2(-1716543975), this.extraEdit.Text.Trim());
+                this.database.AddParameter(StringTable.GetString2(-1716543975), this.extraEdit.Text.Trim());
             }
             else
             {
-                this.database.AddInsertField(StringTable.GetString2(-1716543975), DBNull.Value);
+                this.database.AddParameter(StringTable.GetString2(-1716543975), DBNull.Value);
             }
             try
             {
                 // Reset before executing so that a DataException keeps result nonzero and the
                 // error path runs. Only 0 counts as success.
                 result = -1;
-                result = this.database.ExecuteCommand();
+                result = this.database.Execute();
             }
             catch (DataException ex)
             {
@@ -180,28 +180,28 @@ public sealed class AddRecordForm : XtraForm
         }
         else if (this.mode == BeepPlayer.EditMode.EditMode)
         {
-            this.database.BeginCommand(PostgresAccess.ConnectionPhase.EditMode, StringTable.GetString2(-1716710475));
-            this.database.AddUpdateField(StringTable.GetString2(-1716729196), this.codeEdit.EditValue);
-            this.database.AddUpdateField(StringTable.GetString2(-1716543595), this.nameEdit.EditValue);
+            this.database.Prepare(PostgresAccess.ConnectionPhase.EditMode, StringTable.GetString2(-1716710475));
+            this.database.AddParameter(StringTable.GetString2(-1716729196), this.codeEdit.EditValue);
+            this.database.AddParameter(StringTable.GetString2(-1716543595), this.nameEdit.EditValue);
             // A blank extra value becomes NULL in the update as well.
             if (!this.extraEdit.Text.Trim().Equals(string.Empty))
             {
-                this.database.AddUpdateField(StringTable.GetString2(-1716543975), this.extraEdit.Text.Trim());
+                this.database.AddParameter(StringTable.GetString2(-1716543975), this.extraEdit.Text.Trim());
             }
             else
             {
-                this.database.AddUpdateField(StringTable.GetString2(-1716543975), DBNull.Value);
+                this.database.AddParameter(StringTable.GetString2(-1716543975), DBNull.Value);
             }
             // Matches on currentCode, the code as loaded or last saved, not on the code field.
             // Changing the code therefore updates the existing row instead of searching for the
             // new code.
-            this.database.AddWhere(StringTable.GetString2(-1716729196), StringTable.GetString2(-1716768230), this.currentCode, string.Empty);
+            this.database.AddCondition(StringTable.GetString2(-1716729196), StringTable.GetString2(-1716768230), this.currentCode, string.Empty);
             try
             {
                 // Reset before executing so that a DataException keeps result nonzero and the
                 // error path runs. Only 0 counts as success.
                 result = -1;
-                result = this.database.ExecuteCommand();
+                result = this.database.Execute();
             }
             catch (DataException ex)
             {

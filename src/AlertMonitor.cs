@@ -91,12 +91,12 @@ internal sealed class AlertMonitor {
 
         str_sql = StringTable.GetString2(-1716939485);
         dataAccess = new PostgresAccess(connection);
-        dataAccess.aice(str_sql);
+        dataAccess.Prepare(str_sql);
 
         dt_check = null;
         // A result above zero makes the check report no alert, and dt_check is never read in that
         // case.
-        if (dataAccess.aice(StringTable.GetString2(-1716779134), ref dt_check, true) > 0) {
+        if (dataAccess.Fill(StringTable.GetString2(-1716779134), ref dt_check, true) > 0) {
             return Result;
         }
         foreach (DataRow dr in dt_check.Rows) {

@@ -307,13 +307,13 @@ public sealed class AllocationForm : XtraForm
             }
         }
 
-        dataAccess.SetQuery(getPaymentData);
+        dataAccess.Prepare(getPaymentData);
         dataAccess.AddParameter(StringTable.GetString2(-1716738380), code);
         dataAccess.AddParameter(StringTable.GetString2(-1716577495), name);
         dataAccess.AddParameter(StringTable.GetString2(-1717071697), reference);
 
         reader = null;
-        if (dataAccess.Execute(StringTable.GetString2(-1716779134), ref reader, true) > 0)
+        if (dataAccess.Fill(StringTable.GetString2(-1716779134), ref reader, true) > 0)
         {
             return;
         }
@@ -486,11 +486,11 @@ public sealed class AllocationForm : XtraForm
         transactionType = StringTable.GetString2(-1716740930);
         query = StringTable.GetString2(-1716767843) + tableName + StringTable.GetString2(-1717453886);
 
-        dataAccess.SetQuery(query);
+        dataAccess.Prepare(query);
         dataAccess.AddParameter(StringTable.GetString2(-1717071697), reference);
 
         DataTable reader = null;
-        if (dataAccess.Execute(StringTable.GetString2(-1716779134), ref reader, true) > 0)
+        if (dataAccess.Fill(StringTable.GetString2(-1716779134), ref reader, true) > 0)
         {
             return;
         }
@@ -506,9 +506,9 @@ public sealed class AllocationForm : XtraForm
 
         // The delete runs after the reversing entries, keyed on the same reference used to read
         // the rows, so every row that was read has been reversed.
-        dataAccess.BeginCommand(PostgresAccess.ConnectionPhase.Delete, tableName);
+        dataAccess.Prepare(PostgresAccess.ConnectionPhase.Delete, tableName);
         dataAccess.AddCondition(StringTable.GetString2(-1717071626), StringTable.GetString2(-1716768230), reference, string.Empty);
-        dataAccess.ExecuteCommand();
+        dataAccess.Execute();
 
         // Paid amounts in both tables are zeroed so a caller reading GetAllocatedRows or the grid
         // table after deletion sees no allocation left.

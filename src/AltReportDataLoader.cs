@@ -31,12 +31,12 @@ internal sealed class AltReportDataLoader
         DataTable dataTable;
 
         string text = StringTable.GetString2(-1716918651);
-        dbAccess.SetSql(text);
+        dbAccess.Prepare(text);
         dbAccess.AddParameter("@fpzlmxbh", invoiceDetailId);
         dataTable = null;
-        // A positive return from FillTable ends the build with null, and callers must expect that;
+        // A positive return from Fill ends the build with null, and callers must expect that;
         // tables already added remain until the next call.
-        if (dbAccess.FillTable("dt_kpspmx", ref dataTable, true) > 0)
+        if (dbAccess.Fill("dt_kpspmx", ref dataTable, true) > 0)
             return null;
 
         NumberToWords.AddWordsColumn(dataTable, StringTable.GetString2(-1716778572));
@@ -44,10 +44,10 @@ internal sealed class AltReportDataLoader
         dataTable = null;
 
         text = StringTable.GetString2(-1716919933);
-        dbAccess.SetSql(text);
+        dbAccess.Prepare(text);
         dbAccess.AddParameter("@fpzlmxbh", invoiceDetailId);
         dataTable = null;
-        if (dbAccess.FillTable("dt_fpkplsb", ref dataTable, true) > 0)
+        if (dbAccess.Fill("dt_fpkplsb", ref dataTable, true) > 0)
             return null;
         dataSet.Tables.Add(dataTable);
         dataTable = null;

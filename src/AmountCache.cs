@@ -21,13 +21,13 @@ internal class AmountCache {
     public void LoadForDate(DateTime _dtTrans) {
         dt = _dtTrans;
         // Totals are cast to INTEGER in SQL, so fractional amounts are dropped before caching.
-        sqliteDB.SetCmdText("SELECT MediaCd, CAST(SUM(Qty * Amount) AS INTEGER) AS TotalAmount FROM Sales WHERE TransactionDate >=@DtNowStart GROUP BY MediaCd ");
-        sqliteDB.SetCmdParam("DtNowStart", dt);
+        sqliteDB.Prepare("SELECT MediaCd, CAST(SUM(Qty * Amount) AS INTEGER) AS TotalAmount FROM Sales WHERE TransactionDate >=@DtNowStart GROUP BY MediaCd ");
+        sqliteDB.AddParameter("DtNowStart", dt);
 
         DataTable dtSales = null;
-        // A positive return from SelectDt is treated as failure; the previous totals stay in
+        // A positive return from Fill is treated as failure; the previous totals stay in
         // place.
-        if (sqliteDB.SelectDt("QueryGetTotalAmount", ref dtSales, true) > 0) {
+        if (sqliteDB.Fill("QueryGetTotalAmount", ref dtSales, true) > 0) {
             return;
         }
 

@@ -243,13 +243,13 @@ public sealed class ApplicationTreeForm : DevExpress.XtraEditors.XtraForm
         string unit = string.Empty;
         string unitPrice = string.Empty;
         string tableName = StringTable.GetString2(-1716777518);
-        this.dataAccess.aice(StringTable.GetString2(-1716756461));
-        this.dataAccess.aice(StringTable.GetString2(-1716755520), root);
+        this.dataAccess.Prepare(StringTable.GetString2(-1716756461));
+        this.dataAccess.AddParameter(StringTable.GetString2(-1716755520), root);
         DataTable dataTable = null;
         // A result greater than zero is treated as "no data or failed". EndUnboundLoad still runs
         // before the early return, so the Begin/End pair stays balanced and the cleared tree is
         // left empty rather than stuck in load mode.
-        bool flag = this.dataAccess.aice(tableName, ref dataTable, true) > 0;
+        bool flag = this.dataAccess.Fill(tableName, ref dataTable, true) > 0;
         if (flag)
         {
             tree.EndUnboundLoad();
@@ -287,10 +287,10 @@ public sealed class ApplicationTreeForm : DevExpress.XtraEditors.XtraForm
         string unit = string.Empty;
         string unitPrice = string.Empty;
         string tableName = StringTable.GetString2(-1716777518);
-        this.dataAccess.aice(StringTable.GetString2(-1716755552));
-        this.dataAccess.aice(StringTable.GetString2(-1716777611), parentCode);
+        this.dataAccess.Prepare(StringTable.GetString2(-1716755552));
+        this.dataAccess.AddParameter(StringTable.GetString2(-1716777611), parentCode);
         dataTable = null;
-        bool flag = this.dataAccess.aice(tableName, ref dataTable, true) > 0;
+        bool flag = this.dataAccess.Fill(tableName, ref dataTable, true) > 0;
         if (flag)
         {
             return;
@@ -328,9 +328,9 @@ public sealed class ApplicationTreeForm : DevExpress.XtraEditors.XtraForm
         string text3 = string.Empty;
         string text4 = string.Empty;
         string tableName = StringTable.GetString2(-1716777518);
-        this.dataAccess.aice(StringTable.GetString2(-1716755722));
+        this.dataAccess.Prepare(StringTable.GetString2(-1716755722));
         DataTable dataTable = null;
-        bool flag = this.dataAccess.aice(tableName, ref dataTable, true) > 0;
+        bool flag = this.dataAccess.Fill(tableName, ref dataTable, true) > 0;
         if (flag)
         {
             tree.EndUnboundLoad();

@@ -107,12 +107,12 @@ internal sealed class BackgroundRefresher
         sSelect = StringTable.GetString2(-1716941108) + Settings2.DecimalPlaces.ToString() + StringTable.GetString2(-1716941284) + Settings2.DecimalPlaces.ToString() + StringTable.GetString2(-1716941891);
         // A fresh access object per poll avoids carrying parameters over from the previous query.
         access = new PostgresAccess(connection);
-        access.aice(sSelect);
-        access.aice(StringTable.GetString2(-1716939436), (object)dFirtMonth);
-        access.aice(StringTable.GetString2(-1716962787), (object)day);
+        access.Prepare(sSelect);
+        access.AddParameter(StringTable.GetString2(-1716939436), (object)dFirtMonth);
+        access.AddParameter(StringTable.GetString2(-1716962787), (object)day);
         DataTable hashTable = null;
         string error;
-        if (access.aice(StringTable.GetString2(-1716779134), ref hashTable, out error, false) > 0)
+        if (access.Fill(StringTable.GetString2(-1716779134), ref hashTable, out error, false) > 0)
         {
             // Shown on the owner's thread, as the popup is: a message box of this worker's own runs a second message
             // loop beside the main thread's, and Mono's graphics library (libgdiplus) is not safe for that.

@@ -38,11 +38,11 @@ internal sealed class BalanceDataSource
             sql = StringTable.GetString2(-1716916738);
         }
 
-        this.db.SetCommandText(sql);
+        this.db.Prepare(sql);
         this.db.AddParameter(StringTable.GetString2(-1716706921), this.documentNo);
 
         table = null;
-        if (this.db.FillTable(StringTable.GetString2(-1716918340), ref table, true) > 0)
+        if (this.db.Fill(StringTable.GetString2(-1716918340), ref table, true) > 0)
         {
             return null;
         }
@@ -92,10 +92,10 @@ internal sealed class BalanceDataSource
             sql = StringTable.GetString2(-1716917761);
         }
 
-        this.db.SetCommandText(sql);
+        this.db.Prepare(sql);
         this.db.AddParameter(StringTable.GetString2(-1716706921), this.documentNo);
         table = null;
-        if (this.db.FillTable(StringTable.GetString2(-1716918623), ref table, true) > 0)
+        if (this.db.Fill(StringTable.GetString2(-1716918623), ref table, true) > 0)
         {
             return null;
         }
@@ -104,10 +104,10 @@ internal sealed class BalanceDataSource
         table = null;
 
         sql = StringTable.GetString2(-1716918138);
-        this.db.SetCommandText(sql);
+        this.db.Prepare(sql);
         this.db.AddParameter(StringTable.GetString2(-1716706921), this.documentNo);
         table = null;
-        if (this.db.FillTable(StringTable.GetString2(-1716917261), ref table, true) > 0)
+        if (this.db.Fill(StringTable.GetString2(-1716917261), ref table, true) > 0)
         {
             return null;
         }

@@ -98,12 +98,12 @@ public sealed class BalanceDialog : DevExpress.XtraEditors.XtraForm {
     private decimal GetPreviousRemain() {
         decimal remain;
         remain = 0;
-        db.aice(StringTable.GetString2(-1717457812));
-        db.aice(StringTable.GetString2(-1716707029), branchCode);
-        db.aice(StringTable.GetString2(-1716755260), viewMode);
+        db.Prepare(StringTable.GetString2(-1717457812));
+        db.AddParameter(StringTable.GetString2(-1716707029), branchCode);
+        db.AddParameter(StringTable.GetString2(-1716755260), viewMode);
         System.Data.DataTable table = null;
         // A positive return is treated as failure, and the caller sees 0 rather than an error.
-        if (db.aice(StringTable.GetString2(-1716779134), ref table, true) > 0) {
+        if (db.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0) {
             return remain;
         }
         // If several rows come back, the last one wins. An empty table keeps the default of 0.
@@ -137,18 +137,18 @@ public sealed class BalanceDialog : DevExpress.XtraEditors.XtraForm {
         sql = sql + StringTable.GetString2(-1716845084) + GetSchemaPrefix() + StringTable.GetString2(-1716845284) + firstAlias + separator + GetSchemaPrefix() + StringTable.GetString2(-1716845521) + secondAlias + separator + GetSchemaPrefix() + StringTable.GetString2(-1716844721) + LocaleAliasTable.BuildAliasEntry(StringTable.GetString2(-1716780405)) + separator + GetSchemaPrefix() + StringTable.GetString2(-1716844973) + GetSchemaPrefix() + StringTable.GetString2(-1716846293) + GetSchemaPrefix();
         sql = sql + StringTable.GetString2(-1716845609) + firstAlias + separator + GetSchemaPrefix() + StringTable.GetString2(-1716845886) + secondAlias + separator + GetSchemaPrefix() + StringTable.GetString2(-1716843064) + LocaleAliasTable.BuildAliasEntry(StringTable.GetString2(-1716780405)) + separator + GetSchemaPrefix() + StringTable.GetString2(-1716843300) + GetSchemaPrefix() + StringTable.GetString2(-1716842594) + GetSchemaPrefix();
         sql += StringTable.GetString2(-1716842939);
-        db.aice(sql);
+        db.Prepare(sql);
         // The parameters are bound in the same order and under the same names in both totals.
         // today is bound twice, under two different names.
-        db.aice(StringTable.GetString2(-1716775230), periodStart);
-        db.aice(StringTable.GetString2(-1716774188), today);
-        db.aice(StringTable.GetString2(-1716775259), today);
-        db.aice(StringTable.GetString2(-1716775256), todayEnd);
-        db.aice(StringTable.GetString2(-1716736315), branchCode);
+        db.AddParameter(StringTable.GetString2(-1716775230), periodStart);
+        db.AddParameter(StringTable.GetString2(-1716774188), today);
+        db.AddParameter(StringTable.GetString2(-1716775259), today);
+        db.AddParameter(StringTable.GetString2(-1716775256), todayEnd);
+        db.AddParameter(StringTable.GetString2(-1716736315), branchCode);
         System.Data.DataTable table = null;
         // A positive return from the query is treated as failure and yields 0, the same as an
         // empty result.
-        if (db.aice(StringTable.GetString2(-1716938678), ref table, true) > 0) {
+        if (db.Fill(StringTable.GetString2(-1716938678), ref table, true) > 0) {
             return total;
         }
         foreach (System.Data.DataRow row in table.Rows) {
@@ -177,16 +177,16 @@ public sealed class BalanceDialog : DevExpress.XtraEditors.XtraForm {
         sql = sql + StringTable.GetString2(-1717262637) + GetSchemaPrefix() + StringTable.GetString2(-1717262839) + firstAlias + separator + GetSchemaPrefix() + StringTable.GetString2(-1717264100) + secondAlias + separator + GetSchemaPrefix() + StringTable.GetString2(-1717264330) + thirdAlias + separator + GetSchemaPrefix() + StringTable.GetString2(-1717263530) + LocaleAliasTable.BuildAliasEntry(StringTable.GetString2(-1716777999)) + separator + GetSchemaPrefix() + StringTable.GetString2(-1717263750) + GetSchemaPrefix() + StringTable.GetString2(-1717261003) + GetSchemaPrefix() + StringTable.GetString2(-1717260299);
         sql = sql + StringTable.GetString2(-1717260352) + firstAlias + separator + GetSchemaPrefix() + StringTable.GetString2(-1717260568) + secondAlias + separator + GetSchemaPrefix() + StringTable.GetString2(-1717261854) + thirdAlias + separator + GetSchemaPrefix() + StringTable.GetString2(-1717262121) + LocaleAliasTable.BuildAliasEntry(StringTable.GetString2(-1716777999)) + separator + GetSchemaPrefix() + StringTable.GetString2(-1717261318) + GetSchemaPrefix() + StringTable.GetString2(-1717261638) + GetSchemaPrefix();
         sql += StringTable.GetString2(-1717457896);
-        db.aice(sql);
-        db.aice(StringTable.GetString2(-1716775230), periodStart);
-        db.aice(StringTable.GetString2(-1716774188), today);
-        db.aice(StringTable.GetString2(-1716775259), today);
-        db.aice(StringTable.GetString2(-1716775256), todayEnd);
-        db.aice(StringTable.GetString2(-1716736315), branchCode);
+        db.Prepare(sql);
+        db.AddParameter(StringTable.GetString2(-1716775230), periodStart);
+        db.AddParameter(StringTable.GetString2(-1716774188), today);
+        db.AddParameter(StringTable.GetString2(-1716775259), today);
+        db.AddParameter(StringTable.GetString2(-1716775256), todayEnd);
+        db.AddParameter(StringTable.GetString2(-1716736315), branchCode);
         System.Data.DataTable table = null;
         // A positive return from the query is treated as failure and yields 0, the same as an
         // empty result.
-        if (db.aice(StringTable.GetString2(-1716938551), ref table, true) > 0) {
+        if (db.Fill(StringTable.GetString2(-1716938551), ref table, true) > 0) {
             return total;
         }
         foreach (System.Data.DataRow row in table.Rows) {
@@ -229,16 +229,16 @@ public sealed class BalanceDialog : DevExpress.XtraEditors.XtraForm {
         sql = sql + StringTable.GetString2(-1716890085) + GetColumnExpression(codeColumn) + GetTransTypeFilter() + GetBranchFilter();
         sql = sql + StringTable.GetString2(-1716891517) + GetColumnExpression(quantityColumn) + GetTransTypeFilter() + GetBranchFilter();
         sql += StringTable.GetString2(-1716890754);
-        db.aice(sql);
-        db.aice(StringTable.GetString2(-1716755217), today);
-        db.aice(StringTable.GetString2(-1716774203), todayEnd);
-        db.aice(StringTable.GetString2(-1716888434), periodStart);
-        db.aice(StringTable.GetString2(-1716888451), periodEnd);
-        db.aice(StringTable.GetString2(-1716736315), branchCode);
+        db.Prepare(sql);
+        db.AddParameter(StringTable.GetString2(-1716755217), today);
+        db.AddParameter(StringTable.GetString2(-1716774203), todayEnd);
+        db.AddParameter(StringTable.GetString2(-1716888434), periodStart);
+        db.AddParameter(StringTable.GetString2(-1716888451), periodEnd);
+        db.AddParameter(StringTable.GetString2(-1716736315), branchCode);
         System.Data.DataTable table = null;
         // A positive return from the query is treated as failure and yields 0, the same as an
         // empty result.
-        if (db.aice(StringTable.GetString2(-1716888469), ref table, true) > 0) {
+        if (db.Fill(StringTable.GetString2(-1716888469), ref table, true) > 0) {
             return difference;
         }
         foreach (System.Data.DataRow row in table.Rows) {

@@ -162,11 +162,11 @@ public sealed class BatchProgressForm : DevExpress.XtraEditors.XtraForm
         // outside 1 to 12 throws here.
         DateTime runnd = new DateTime(Settings2.StartYear, Settings2.StartDay, 1);
         strSQL = StringTable.GetString2(-1716526449);
-        dbMySql.SetSql(strSQL);
+        dbMySql.Prepare(strSQL);
         dt = null;
         // A nonzero result from the account query ends the run at this point, before any audit
         // entry, and shows the failure message.
-        if (dbMySql.Query(StringTable.GetString2(-1716526519), ref dt, true) != 0) { this.Invoke(this.syncCompletedDelegate); return; }
+        if (dbMySql.Fill(StringTable.GetString2(-1716526519), ref dt, true) != 0) { this.Invoke(this.syncCompletedDelegate); return; }
         // The loop counter is a double, so the division below yields a percentage, not an integer
         // quotient. For example, row 3 of 12 gives 25.
         currProgress = dt.Rows.Count;
@@ -185,12 +185,12 @@ public sealed class BatchProgressForm : DevExpress.XtraEditors.XtraForm
             this.DatabaseSyncSetting(Convert.ToInt32(ratio));
             syscode = BeepPlayer.ToString2(drDataRow[StringTable.GetString2(-1716708578)]);
             strSQL = StringTable.GetString2(-1716526530);
-            dbMySql.SetSql(strSQL);
+            dbMySql.Prepare(strSQL);
             dbMySql.AddParameter(StringTable.GetString2(-1716523680), syscode);
             dbMySql.AddParameter(StringTable.GetString2(-1716523691), runnd);
             dt = null;
             // A positive query result stops the whole batch, not just this account.
-            if (dbMySql.Query(StringTable.GetString2(-1716523705), ref dt, true) > 0)
+            if (dbMySql.Fill(StringTable.GetString2(-1716523705), ref dt, true) > 0)
             {
                 this.Invoke(this.syncCompletedDelegate);
                 return;
@@ -202,11 +202,11 @@ public sealed class BatchProgressForm : DevExpress.XtraEditors.XtraForm
                 ttlsqamt = BeepPlayer.ToDecimal2(prdDataRow[StringTable.GetString2(-1716775270)]);
             }
             strSQL = StringTable.GetString2(-1716523703);
-            dbMySql.SetSql(strSQL);
+            dbMySql.Prepare(strSQL);
             dbMySql.AddParameter(StringTable.GetString2(-1716523680), syscode);
             dbMySql.AddParameter(StringTable.GetString2(-1716523009), datCurrent);
             dt = null;
-            if (dbMySql.Query(StringTable.GetString2(-1716523705), ref dt, true) > 0)
+            if (dbMySql.Fill(StringTable.GetString2(-1716523705), ref dt, true) > 0)
             {
                 this.Invoke(this.syncCompletedDelegate);
                 return;
@@ -227,14 +227,14 @@ public sealed class BatchProgressForm : DevExpress.XtraEditors.XtraForm
                 opath = this.dbMssql.NextDailyRef(StringTable.GetString2(-1716689084), StringTable.GetString2(-1716773040)) + StringTable.GetString2(-1716523038);
                 try
                 {
-                    dbMySql.BeginCommand(PostgresAccess.ConnectionPhase.Insert, StringTable.GetString2(-1716689084));
-                    dbMySql.SetField(StringTable.GetString2(-1716773040), opath);
-                    dbMySql.SetField(StringTable.GetString2(-1716523032), ttlamt);
-                    dbMySql.SetField(StringTable.GetString2(-1716778506), StringTable.GetString2(-1716523047) + datCurrent.ToString(StringTable.GetString2(-1716523078)));
-                    dbMySql.SetField(StringTable.GetString2(-1716707029), syscode);
-                    dbMySql.SetField(StringTable.GetString2(-1716777468), datCurrent);
-                    dbMySql.SetField(StringTable.GetString2(-1716755260), StringTable.GetString2(-1716523093));
-                    dbMySql.ExecuteCommand();
+                    dbMySql.Prepare(PostgresAccess.ConnectionPhase.Insert, StringTable.GetString2(-1716689084));
+                    dbMySql.AddParameter(StringTable.GetString2(-1716773040), opath);
+                    dbMySql.AddParameter(StringTable.GetString2(-1716523032), ttlamt);
+                    dbMySql.AddParameter(StringTable.GetString2(-1716778506), StringTable.GetString2(-1716523047) + datCurrent.ToString(StringTable.GetString2(-1716523078)));
+                    dbMySql.AddParameter(StringTable.GetString2(-1716707029), syscode);
+                    dbMySql.AddParameter(StringTable.GetString2(-1716777468), datCurrent);
+                    dbMySql.AddParameter(StringTable.GetString2(-1716755260), StringTable.GetString2(-1716523093));
+                    dbMySql.Execute();
                 }
                 catch (DataException exception)
                 {

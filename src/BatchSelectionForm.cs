@@ -95,7 +95,7 @@ public sealed class BatchSelectionForm : XtraForm
         // Rebuilt on each load from the current session, replacing the instance the constructor
         // made from the helper.
         this.database = new PostgresAccess(SharedState.CurrentSession);
-        this.database.SetQuery(query);
+        this.database.Prepare(query);
         // The parameter is added even when the code clause was not appended, so an empty code
         // still passes its value but the query never uses it.
         this.database.AddParameter(StringTable.GetString2(-1716523680), this.codeLookUp.EditValue);

@@ -256,11 +256,11 @@ public sealed partial class BillingForm : XtraForm
                 return;
             }
             decimal balance = 0M;
-            this.dataAccess.SetCommand(StringTable.GetString2(-1717074202));
+            this.dataAccess.Prepare(StringTable.GetString2(-1717074202));
             this.dataAccess.AddParameter(StringTable.GetString2(-1716759929), proid);
             this.dataAccess.AddParameter(StringTable.GetString2(-1717074290), this.customerCodeText.Text);
             balanceTable = null;
-            if ((this.dataAccess.ExecuteQuery(StringTable.GetString2(-1716779134), ref balanceTable, true) == 0) && (balanceTable != null))
+            if ((this.dataAccess.Fill(StringTable.GetString2(-1716779134), ref balanceTable, true) == 0) && (balanceTable != null))
             {
                 foreach (DataRow row in balanceTable.Rows)
                 {
@@ -329,13 +329,13 @@ public sealed partial class BillingForm : XtraForm
     private void ReverseDetailPostings(string plutype, ref QueryBuilder2 tablelist)
     {
         this.detailReadFailed = true;
-        this.dataAccess.SetCommand(StringTable.GetString2(-1717074351));
+        this.dataAccess.Prepare(StringTable.GetString2(-1717074351));
         this.dataAccess.AddParameter(StringTable.GetString2(-1716759929), plutype);
         DataTable table = null;
         // A query result at or below zero is taken as success. Each detail row then gets an
         // inbound or outbound reversal, chosen by the group, plus a stock or cost posting chosen
         // by the mode.
-        if (this.dataAccess.ExecuteQuery(this.detailQuery, ref table, true) <= 0)
+        if (this.dataAccess.Fill(this.detailQuery, ref table, true) <= 0)
         {
             if (table != null)
             {

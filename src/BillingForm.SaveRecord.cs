@@ -272,7 +272,7 @@ using System.Windows.Forms;
 				}
 				// A new code must be free in both the master table and the targetKey table. Either
 				// hit stops the save with the same message.
-				status = dataAccess.RecordExists(masterTable, StringTable.GetString2(-1716777434), code);
+				status = dataAccess.CheckExists(masterTable, StringTable.GetString2(-1716777434), code);
 				if (status == 1)
 				{
 					text = string.Format(StringTable.GetString2(-1716760264), code);
@@ -280,7 +280,7 @@ using System.Windows.Forms;
 					codeEdit.Focus();
 					return result;
 				}
-				status = dataAccess.RecordExists(targetKey, StringTable.GetString2(-1716777434), code);
+				status = dataAccess.CheckExists(targetKey, StringTable.GetString2(-1716777434), code);
 				if (status == 1)
 				{
 					text = string.Format(StringTable.GetString2(-1716760264), code);
@@ -624,7 +624,7 @@ using System.Windows.Forms;
 				}
 				// The bill may have been deleted elsewhere since it was loaded. If so, the form
 				// drops to empty mode instead of writing.
-				status = dataAccess.RecordExists(masterTable, StringTable.GetString2(-1716777434), accountCode);
+				status = dataAccess.CheckExists(masterTable, StringTable.GetString2(-1716777434), accountCode);
 				if (status == 0)
 				{
 					text = string.Format(StringTable.GetString2(-1716759656), accountCode);
@@ -637,7 +637,7 @@ using System.Windows.Forms;
 				// while any line is already posted, and the old code is put back in the field.
 				if (!code.Equals(accountCode))
 				{
-					status = dataAccess.RecordExists(masterTable, StringTable.GetString2(-1716777434), code);
+					status = dataAccess.CheckExists(masterTable, StringTable.GetString2(-1716777434), code);
 					if (status == 1)
 					{
 						text = string.Format(StringTable.GetString2(-1716760264), code);
@@ -645,7 +645,7 @@ using System.Windows.Forms;
 						codeEdit.Focus();
 						return result;
 					}
-					status = dataAccess.RecordExists(targetKey, StringTable.GetString2(-1716777434), code);
+					status = dataAccess.CheckExists(targetKey, StringTable.GetString2(-1716777434), code);
 					if (status == 1)
 					{
 						text = string.Format(StringTable.GetString2(-1716760264), code);

@@ -198,14 +198,14 @@ public sealed partial class BillingForm2 : XtraForm {
 				LoadTitleFromState();
 				code = searchEdit.Text.Trim();
 			}
-			status = database.Exists(commitSql, StringTable.GetString2(-1716777434), code);
+			status = database.CheckExists(commitSql, StringTable.GetString2(-1716777434), code);
 			if (status == 1) {
 				text = string.Format(StringTable.GetString2(-1716760264), code);
 				MessageBox.Show(text, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 				searchEdit.Focus();
 				return result;
 			}
-			status = database.Exists(draftTitle, StringTable.GetString2(-1716777434), code);
+			status = database.CheckExists(draftTitle, StringTable.GetString2(-1716777434), code);
 			if (status == 1) {
 				text = string.Format(StringTable.GetString2(-1716760264), code);
 				MessageBox.Show(text, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -446,7 +446,7 @@ public sealed partial class BillingForm2 : XtraForm {
 				}
 				return result;
 			}
-			status = database.Exists(commitSql, StringTable.GetString2(-1716777434), currentGroup);
+			status = database.CheckExists(commitSql, StringTable.GetString2(-1716777434), currentGroup);
 			if (status == 0) {
 				text = string.Format(StringTable.GetString2(-1716759656), currentGroup);
 				MessageBox.Show(text, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -455,14 +455,14 @@ public sealed partial class BillingForm2 : XtraForm {
 				return result;
 			}
 			if (!code.Equals(currentGroup)) {
-				status = database.Exists(commitSql, StringTable.GetString2(-1716777434), code);
+				status = database.CheckExists(commitSql, StringTable.GetString2(-1716777434), code);
 				if (status == 1) {
 					text = string.Format(StringTable.GetString2(-1716760264), code);
 					MessageBox.Show(text, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 					searchEdit.Focus();
 					return result;
 				}
-				status = database.Exists(draftTitle, StringTable.GetString2(-1716777434), code);
+				status = database.CheckExists(draftTitle, StringTable.GetString2(-1716777434), code);
 				if (status == 1) {
 					text = string.Format(StringTable.GetString2(-1716760264), code);
 					MessageBox.Show(text, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);

@@ -264,11 +264,11 @@ public sealed partial class BillingForm2 : DevExpress.XtraEditors.XtraForm
     {
         QueryBuilder2 asr = new QueryBuilder2();
         PostgresAccess access = new PostgresAccess(SharedState.ConnectionString);
-        access.aice(StringTable.GetString2(-1717562546));
-        access.aice(StringTable.GetString2(-1716724850), good);
-        access.aice(StringTable.GetString2(-1716584852), cust);
+        access.Prepare(StringTable.GetString2(-1717562546));
+        access.AddParameter(StringTable.GetString2(-1716724850), good);
+        access.AddParameter(StringTable.GetString2(-1716584852), cust);
         System.Data.DataTable table = null;
-        access.aice(StringTable.GetString2(-1716779134), ref table, true);
+        access.Fill(StringTable.GetString2(-1716779134), ref table, true);
 
         decimal rate = decimal.Zero;
         // If several rows match, the last row's rate wins; with no rows the rate stays zero, so

@@ -829,12 +829,12 @@ public sealed partial class BillingForm2 : XtraForm
             MessageBox.Show(StringTable.GetString2(-1717050204), AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             return;
         }
-        database.SetCommand(StringTable.GetString2(-1717168050));
+        database.Prepare(StringTable.GetString2(-1717168050));
         database.AddParameter(StringTable.GetString2(-1716572510), itemCode);
         source = null;
-        // A positive return from FillTable ends the method before any row is added and before the
+        // A positive return from Fill ends the method before any row is added and before the
         // summary is recalculated.
-        if (database.FillTable(StringTable.GetString2(-1716779134), ref source, true) > 0)
+        if (database.Fill(StringTable.GetString2(-1716779134), ref source, true) > 0)
             return;
         if (source != null) {
             int index = 0;
@@ -885,11 +885,11 @@ public sealed partial class BillingForm2 : XtraForm
         DataTable source;
         string itemCode;
         int lineNumber = 0;
-        database.SetCommand(StringTable.GetString2(-1717537704));
+        database.Prepare(StringTable.GetString2(-1717537704));
         database.AddParameter(StringTable.GetString2(-1716572510), code);
         source = null;
         // As in AppendLedgerEntry, a positive fill result ends the copy with no rows added.
-        if (database.FillTable(StringTable.GetString2(-1716779134), ref source, true) > 0)
+        if (database.Fill(StringTable.GetString2(-1716779134), ref source, true) > 0)
             return;
         if (source != null) {
             // Line numbers restart at 1 for every call, so uniqueness of the key here rests on the

@@ -182,7 +182,7 @@ public sealed partial class BillingForm2 : XtraForm
         database.SetProcedure(StringTable.GetString2(-1717539108));
         database.AddParameter(StringTable.GetString2(-1717071500), documentNo);
         DataTable rows = null;
-        if (database.ExecuteQuery(StringTable.GetString2(-1716779134), ref rows, true) > 0) {
+        if (database.Fill(StringTable.GetString2(-1716779134), ref rows, true) > 0) {
             return;
         }
         foreach (DataRow row in rows.Rows) {
@@ -407,7 +407,7 @@ public sealed partial class BillingForm2 : XtraForm
         database.AddParameter(StringTable.GetString2(-1717071697), documentNo);
         database.AddParameter(StringTable.GetString2(-1717067868), account);
         DataTable rows = null;
-        if (database.ExecuteQuery(StringTable.GetString2(-1716779134), ref rows, true) > 0) {
+        if (database.Fill(StringTable.GetString2(-1716779134), ref rows, true) > 0) {
             return found;
         }
         if (rows == null) {
@@ -437,7 +437,7 @@ public sealed partial class BillingForm2 : XtraForm
         database.SetProcedure(StringTable.GetString2(-1717565045));
         database.AddParameter(StringTable.GetString2(-1716759929), documentNo);
         DataTable table = null;
-        if (database.ExecuteQuery(StringTable.GetString2(-1716779134), ref table, true) > 0) {
+        if (database.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0) {
             return;
         }
         ResetFields();
@@ -539,7 +539,7 @@ public sealed partial class BillingForm2 : XtraForm
         database.SetProcedure(StringTable.GetString2(-1717540386));
         database.AddParameter(StringTable.GetString2(-1716759929), documentNo);
         DataTable source = null;
-        if (database.ExecuteQuery(StringTable.GetString2(-1716779134), ref source, true) > 0) {
+        if (database.Fill(StringTable.GetString2(-1716779134), ref source, true) > 0) {
             return;
         }
         BuildMainTable();
@@ -609,7 +609,7 @@ public sealed partial class BillingForm2 : XtraForm
         database.SetProcedure(StringTable.GetString2(-1717540613));
         database.AddParameter(StringTable.GetString2(-1717148343), code);
         DataTable table = null;
-        if (database.ExecuteQuery(StringTable.GetString2(-1716779134), ref table, true) > 0) {
+        if (database.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0) {
             return;
         }
         if (table == null || table.Rows.Count == 0) {

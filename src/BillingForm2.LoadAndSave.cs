@@ -1,12 +1,12 @@
 public sealed partial class BillingForm2 : DevExpress.XtraEditors.XtraForm {
     private bool reversalFailed;
     private void LoadLines(string groupKey) {
-        database.aice(StringTable.GetString2(-1717540723));
-        database.aice(StringTable.GetString2(-1717148343), (object)groupKey);
+        database.Prepare(StringTable.GetString2(-1717540723));
+        database.AddParameter(StringTable.GetString2(-1717148343), (object)groupKey);
         System.Data.DataTable result = null;
         // A nonzero return means the query failed. The method returns before BuildDetailTable, so
         // the previous table contents are kept.
-        if (database.aice(StringTable.GetString2(-1716779134), ref result, true) > 0) {
+        if (database.Fill(StringTable.GetString2(-1716779134), ref result, true) > 0) {
             return;
         }
         BuildDetailTable();
@@ -33,11 +33,11 @@ public sealed partial class BillingForm2 : DevExpress.XtraEditors.XtraForm {
     }
 
     private void LoadItems(string documentCode) {
-        database.aice(StringTable.GetString2(-1717540850));
-        database.aice(StringTable.GetString2(-1716759929), (object)documentCode);
-        database.aice(StringTable.GetString2(-1716536575), (object)currentCode);
+        database.Prepare(StringTable.GetString2(-1717540850));
+        database.AddParameter(StringTable.GetString2(-1716759929), (object)documentCode);
+        database.AddParameter(StringTable.GetString2(-1716536575), (object)currentCode);
         System.Data.DataTable result = null;
-        if (database.aice(StringTable.GetString2(-1716596438), ref result, true) > 0) {
+        if (database.Fill(StringTable.GetString2(-1716596438), ref result, true) > 0) {
             return;
         }
         BuildSummaryTable();
@@ -56,10 +56,10 @@ public sealed partial class BillingForm2 : DevExpress.XtraEditors.XtraForm {
     }
 
     private void LoadEntries(string documentCode) {
-        database.aice(StringTable.GetString2(-1717539947));
-        database.aice(StringTable.GetString2(-1716759929), (object)documentCode);
+        database.Prepare(StringTable.GetString2(-1717539947));
+        database.AddParameter(StringTable.GetString2(-1716759929), (object)documentCode);
         System.Data.DataTable result = null;
-        if (database.aice(StringTable.GetString2(-1716779134), ref result, true) > 0) {
+        if (database.Fill(StringTable.GetString2(-1716779134), ref result, true) > 0) {
             return;
         }
         BuildItemTable();
@@ -86,11 +86,11 @@ public sealed partial class BillingForm2 : DevExpress.XtraEditors.XtraForm {
     }
 
     private void LoadTotals(string documentCode) {
-        database.aice(StringTable.GetString2(-1717540118));
-        database.aice(StringTable.GetString2(-1717071697), (object)documentCode);
+        database.Prepare(StringTable.GetString2(-1717540118));
+        database.AddParameter(StringTable.GetString2(-1717071697), (object)documentCode);
         System.Data.DataRow payment;
         System.Data.DataTable result = null;
-        if (database.aice(StringTable.GetString2(-1716779134), ref result, true) > 0) {
+        if (database.Fill(StringTable.GetString2(-1716779134), ref result, true) > 0) {
             return;
         }
         BuildPaymentTable();
@@ -332,12 +332,12 @@ public sealed partial class BillingForm2 : DevExpress.XtraEditors.XtraForm {
         string accountCode = string.Empty;
         decimal amount;
         amount = default(decimal);
-        database.aice(StringTable.GetString2(-1717542242));
-        database.aice(StringTable.GetString2(-1717071697), (object)documentCode);
+        database.Prepare(StringTable.GetString2(-1717542242));
+        database.AddParameter(StringTable.GetString2(-1717071697), (object)documentCode);
         System.Data.DataTable payments = null;
         // A nonzero return from the query ends the method before anything is queued and marks the
         // reversal as failed, so SaveDocument runs none of the batch.
-        if (database.aice(StringTable.GetString2(-1716779134), ref payments, true) > 0) {
+        if (database.Fill(StringTable.GetString2(-1716779134), ref payments, true) > 0) {
             reversalFailed = true;
             return;
         }

@@ -230,13 +230,13 @@ public sealed class BranchTransferForm: XtraForm
       // The value in the type column picks which of the two checks runs for this supplier.
       if (viewResult.GetRowCellValue(iSelRecord[i1], StringTable.GetString2(-1716755260)).ToString().Equals(StringTable.GetString2(-1716991272)))
       {
-        iRetVal = dbAccess.aice(StringTable.GetString2(-1716974928),
+        iRetVal = dbAccess.CheckExists(StringTable.GetString2(-1716974928),
                  StringTable.GetString2(-1716732746),
                  j1);
       }
       else
       {
-        iRetVal = dbAccess.aice(StringTable.GetString2(-1716974928),
+        iRetVal = dbAccess.CheckExists(StringTable.GetString2(-1716974928),
                 StringTable.GetString2(-1716777434),
                 j1);
       }
@@ -275,16 +275,16 @@ public sealed class BranchTransferForm: XtraForm
          + LocaleAliasTable.AliasGroup29Primary + StringTable.GetString2(-1717064888)
          + LocaleAliasTable.AliasGroup09Primary + StringTable.GetString2(-1717065102);
 
-    dbAccess.aice(sQuery);
-    dbAccess.aice(StringTable.GetString2(-1717063743), false);
-    dbAccess.aice(StringTable.GetString2(-1716755217), cbDT1.EditValue);
-    dbAccess.aice(StringTable.GetString2(-1716774203), cbDT2.EditValue);
+    dbAccess.Prepare(sQuery);
+    dbAccess.AddParameter(StringTable.GetString2(-1717063743), false);
+    dbAccess.AddParameter(StringTable.GetString2(-1716755217), cbDT1.EditValue);
+    dbAccess.AddParameter(StringTable.GetString2(-1716774203), cbDT2.EditValue);
 
     DataTable dt = null;
 
     // A positive return means the query failed. The grid keeps its previous data source, and
     // multi-select stays as it was.
-    if (dbAccess.aice(StringTable.GetString2(-1716779134), ref dt, true) > 0)
+    if (dbAccess.Fill(StringTable.GetString2(-1716779134), ref dt, true) > 0)
     {
       return;
     }

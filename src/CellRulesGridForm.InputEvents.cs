@@ -510,13 +510,13 @@ public sealed partial class CellRulesGridForm : XtraForm
 	{
 		DialogResult answer;
 		string text = codeEdit.Text.Trim();
-		dataAccess.aice(StringTable.GetString2(-1717519555));
-		dataAccess.aice(StringTable.GetString2(-1716759929), text);
+		dataAccess.Prepare(StringTable.GetString2(-1717519555));
+		dataAccess.AddParameter(StringTable.GetString2(-1716759929), text);
 		DataTable dataTable = null;
 		string text2 = string.Empty;
 		// A nonzero return from the status query ends the handler without cancelling, so the form
 		// closes with no save prompt and no audit entry.
-		if (dataAccess.aice(StringTable.GetString2(-1716779134), ref dataTable, true) > 0)
+		if (dataAccess.Fill(StringTable.GetString2(-1716779134), ref dataTable, true) > 0)
 		{
 			return;
 		}
@@ -828,11 +828,11 @@ public sealed partial class CellRulesGridForm : XtraForm
 	{
 		string result;
 		string text = codeEdit.Text.Trim();
-		dataAccess.aice(StringTable.GetString2(-1717519555));
-		dataAccess.aice(StringTable.GetString2(-1716759929), text);
+		dataAccess.Prepare(StringTable.GetString2(-1717519555));
+		dataAccess.AddParameter(StringTable.GetString2(-1716759929), text);
 		DataTable dataTable = null;
 		result = string.Empty;
-		dataAccess.aice(StringTable.GetString2(-1716779134), ref dataTable, true);
+		dataAccess.Fill(StringTable.GetString2(-1716779134), ref dataTable, true);
 		// The last row's status is returned, or an empty string when there are no rows. The
 		// query's return code is not checked.
 		foreach (DataRow dataRow in dataTable.Rows)

@@ -431,10 +431,10 @@ public sealed partial class CellRulesGridForm : XtraForm
     /// </summary>
     private void LoadRecord(string documentNo)
     {
-        dataAccess.aice(StringTable.GetString2(-1717519287));
-        dataAccess.aice(StringTable.GetString2(-1716759929), documentNo);
+        dataAccess.Prepare(StringTable.GetString2(-1717519287));
+        dataAccess.AddParameter(StringTable.GetString2(-1716759929), documentNo);
         DataTable table = null;
-        if (dataAccess.aice(StringTable.GetString2(-1716779134), ref table, true) > 0)
+        if (dataAccess.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0)
         {
             return;
         }
@@ -483,10 +483,10 @@ public sealed partial class CellRulesGridForm : XtraForm
     {
         DataTable table;
         int lineNumber = 0;
-        dataAccess.aice(StringTable.GetString2(-1717518363));
-        dataAccess.aice(StringTable.GetString2(-1716759929), documentNo);
+        dataAccess.Prepare(StringTable.GetString2(-1717518363));
+        dataAccess.AddParameter(StringTable.GetString2(-1716759929), documentNo);
         table = null;
-        if (dataAccess.aice(StringTable.GetString2(-1716779134), ref table, true) > 0)
+        if (dataAccess.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0)
         {
             return;
         }
@@ -543,10 +543,10 @@ public sealed partial class CellRulesGridForm : XtraForm
 
     private void LoadSourceLines(string documentNo)
     {
-        dataAccess.aice(StringTable.GetString2(-1717069598));
-        dataAccess.aice(StringTable.GetString2(-1716759929), documentNo);
+        dataAccess.Prepare(StringTable.GetString2(-1717069598));
+        dataAccess.AddParameter(StringTable.GetString2(-1716759929), documentNo);
         DataTable table = null;
-        if (dataAccess.aice(StringTable.GetString2(-1716779134), ref table, true) > 0)
+        if (dataAccess.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0)
         {
             return;
         }
@@ -572,11 +572,11 @@ public sealed partial class CellRulesGridForm : XtraForm
 
     private void LoadAuxiliaryLines(string documentNo)
     {
-        dataAccess.aice(StringTable.GetString2(-1717518577));
+        dataAccess.Prepare(StringTable.GetString2(-1717518577));
         // These rows are keyed by the document type, not by the document number.
-        dataAccess.aice(StringTable.GetString2(-1717024364), typeComboBox.Text);
+        dataAccess.AddParameter(StringTable.GetString2(-1717024364), typeComboBox.Text);
         DataTable table = null;
-        if (dataAccess.aice(StringTable.GetString2(-1716779134), ref table, true) > 0)
+        if (dataAccess.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0)
         {
             return;
         }

@@ -15,9 +15,9 @@ internal sealed class CommissionCalculator
 	public void LoadSettings()
 	{
 		this.db = new PostgresAccess(SharedState.ConnectionString);
-		this.db.aice(StringTable.GetString2(-1716549390));
+		this.db.Prepare(StringTable.GetString2(-1716549390));
 		DataTable dataTable = null;
-		if (this.db.aice(StringTable.GetString2(-1716549410), ref dataTable, true) > 0)
+		if (this.db.Fill(StringTable.GetString2(-1716549410), ref dataTable, true) > 0)
 		{
 			return;
 		}
@@ -45,10 +45,10 @@ internal sealed class CommissionCalculator
 	private decimal LoadRateForCode(string code)
 	{
 		this.db = new PostgresAccess(SharedState.ConnectionString);
-		this.db.aice(StringTable.GetString2(-1717136008));
-		this.db.aice(StringTable.GetString2(-1717185644), code);
+		this.db.Prepare(StringTable.GetString2(-1717136008));
+		this.db.AddParameter(StringTable.GetString2(-1717185644), code);
 		DataTable dataTable = null;
-		if (this.db.aice(StringTable.GetString2(-1717136065), ref dataTable, true) > 0)
+		if (this.db.Fill(StringTable.GetString2(-1717136065), ref dataTable, true) > 0)
 		{
 			return decimal.Zero;
 		}
@@ -58,10 +58,10 @@ internal sealed class CommissionCalculator
 			text = BeepPlayer.aoys(dataTable.Rows[0][StringTable.GetString2(-1716708609)]);
 		}
 		this.db = new PostgresAccess(SharedState.ConnectionString);
-		this.db.aice(StringTable.GetString2(-1717136105));
-		this.db.aice(StringTable.GetString2(-1717278553), text);
+		this.db.Prepare(StringTable.GetString2(-1717136105));
+		this.db.AddParameter(StringTable.GetString2(-1717278553), text);
 		dataTable = null;
-		if (this.db.aice(StringTable.GetString2(-1716549410), ref dataTable, true) > 0)
+		if (this.db.Fill(StringTable.GetString2(-1716549410), ref dataTable, true) > 0)
 		{
 			return decimal.Zero;
 		}
@@ -269,12 +269,12 @@ internal sealed class CommissionCalculator
 		DateTime dateTime = new DateTime(Settings2.StartYear, Settings2.StartDay, 1);
 		string text = StringTable.GetString2(-1717136241);
 		this.db = new PostgresAccess(SharedState.ConnectionString);
-		this.db.aice(text);
-		this.db.aice(StringTable.GetString2(-1716736315), this.accountCode);
-		this.db.aice(StringTable.GetString2(-1716741106), this.baseDate);
-		this.db.aice(StringTable.GetString2(-1717143291), dateTime);
+		this.db.Prepare(text);
+		this.db.AddParameter(StringTable.GetString2(-1716736315), this.accountCode);
+		this.db.AddParameter(StringTable.GetString2(-1716741106), this.baseDate);
+		this.db.AddParameter(StringTable.GetString2(-1717143291), dateTime);
 		DataTable dataTable = null;
-		if (this.db.aice(StringTable.GetString2(-1716549410), ref dataTable, true) > 0)
+		if (this.db.Fill(StringTable.GetString2(-1716549410), ref dataTable, true) > 0)
 		{
 			return decimal.Zero;
 		}
@@ -291,11 +291,11 @@ internal sealed class CommissionCalculator
 	{
 		new QueryBuilder2();
 		PostgresAccess access = new PostgresAccess(SharedState.ConnectionString);
-		access.aice(StringTable.GetString2(-1717135586));
-		access.aice(StringTable.GetString2(-1716724850), itemCode);
-		access.aice(StringTable.GetString2(-1716584852), groupCode);
+		access.Prepare(StringTable.GetString2(-1717135586));
+		access.AddParameter(StringTable.GetString2(-1716724850), itemCode);
+		access.AddParameter(StringTable.GetString2(-1716584852), groupCode);
 		DataTable dataTable = null;
-		access.aice(StringTable.GetString2(-1716779134), ref dataTable, true);
+		access.Fill(StringTable.GetString2(-1716779134), ref dataTable, true);
 		int count = 0;
 		foreach (object obj in dataTable.Rows)
 		{

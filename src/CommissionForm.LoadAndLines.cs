@@ -12,13 +12,13 @@ public sealed partial class CommissionForm : XtraForm
     private void WriteItemRecords(string firstKey, string secondKey, ref QueryBuilder2 query)
     {
         string str = string.Empty;
-        this.dataService.SetCommandText(StringTable.GetString2(-1717545723));
+        this.dataService.Prepare(StringTable.GetString2(-1717545723));
         this.dataService.AddParameter(StringTable.GetString2(-1716759929), firstKey);
         this.dataService.AddParameter(StringTable.GetString2(-1717545813), secondKey);
         DataTable dataTable = null;
-        // Throughout this form a positive FillTable return is treated as failure and aborts
+        // Throughout this form a positive Fill return is treated as failure and aborts
         // silently.
-        if (this.dataService.FillTable(StringTable.GetString2(-1716779134), ref dataTable, true) > 0)
+        if (this.dataService.Fill(StringTable.GetString2(-1716779134), ref dataTable, true) > 0)
         {
             return;
         }
@@ -44,10 +44,10 @@ public sealed partial class CommissionForm : XtraForm
         // The stored lines are looked up by customerName, while the values written back use the
         // number shown in documentNoEdit.
         documentNo = this.customerName.Trim();
-        this.dataService.SetCommandText(StringTable.GetString2(-1717545871));
+        this.dataService.Prepare(StringTable.GetString2(-1717545871));
         this.dataService.AddParameter(StringTable.GetString2(-1716759929), documentNo);
         DataTable dataTable = null;
-        if (this.dataService.FillTable(StringTable.GetString2(-1716779134), ref dataTable, true) > 0)
+        if (this.dataService.Fill(StringTable.GetString2(-1716779134), ref dataTable, true) > 0)
         {
             return;
         }
@@ -124,10 +124,10 @@ public sealed partial class CommissionForm : XtraForm
     /// </summary>
     private void LoadDocument(string documentId)
     {
-        this.dataService.SetCommandText(StringTable.GetString2(-1717045155));
+        this.dataService.Prepare(StringTable.GetString2(-1717045155));
         this.dataService.AddParameter(StringTable.GetString2(-1716759929), documentId);
         DataTable dataTable = null;
-        if (this.dataService.FillTable(StringTable.GetString2(-1716779134), ref dataTable, true) > 0)
+        if (this.dataService.Fill(StringTable.GetString2(-1716779134), ref dataTable, true) > 0)
         {
             return;
         }
@@ -231,10 +231,10 @@ public sealed partial class CommissionForm : XtraForm
     private void FillItemsTable(string documentId)
     {
         int num2 = 0;
-        this.dataService.SetCommandText(StringTable.GetString2(-1717545926));
+        this.dataService.Prepare(StringTable.GetString2(-1717545926));
         this.dataService.AddParameter(StringTable.GetString2(-1716759929), documentId);
         DataTable dataTable = null;
-        if (this.dataService.FillTable(StringTable.GetString2(-1716779134), ref dataTable, true) > 0)
+        if (this.dataService.Fill(StringTable.GetString2(-1716779134), ref dataTable, true) > 0)
         {
             return;
         }
@@ -307,11 +307,11 @@ public sealed partial class CommissionForm : XtraForm
     /// </summary>
     private void FillLinesTable(string documentId)
     {
-        this.dataService.SetCommandText(StringTable.GetString2(-1717545163));
+        this.dataService.Prepare(StringTable.GetString2(-1717545163));
         this.dataService.AddParameter(StringTable.GetString2(-1716759929), documentId);
         this.dataService.AddParameter(StringTable.GetString2(-1716536575), this.documentType);
         DataTable dataTable = null;
-        if (this.dataService.FillTable(StringTable.GetString2(-1716779134), ref dataTable, true) > 0)
+        if (this.dataService.Fill(StringTable.GetString2(-1716779134), ref dataTable, true) > 0)
         {
             return;
         }

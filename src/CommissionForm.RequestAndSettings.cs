@@ -122,13 +122,13 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
 
     private void LoadSettings(string code)
     {
-        dataService.aice(StringTable.GetString2(-1717563607));
-        dataService.aice(StringTable.GetString2(-1716759929), code);
+        dataService.Prepare(StringTable.GetString2(-1717563607));
+        dataService.AddParameter(StringTable.GetString2(-1716759929), code);
 
         System.Data.DataTable table = null;
         // A positive return from the query call ends loading, leaving every field at its previous
         // value.
-        if (dataService.aice(StringTable.GetString2(-1716779134), ref table, true) > 0) return;
+        if (dataService.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0) return;
 
         // Only the first returned row is read; with no rows the form keeps its current values.
         if (table != null && table.Rows.Count > 0)
@@ -172,11 +172,11 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
         // A new connection is opened per call rather than reusing the form's data service.
         PostgresAccess access = new PostgresAccess(SharedState.ConnectionString);
 
-        access.aice(StringTable.GetString2(-1717562546));
-        access.aice(StringTable.GetString2(-1716724850), itemCode);
-        access.aice(StringTable.GetString2(-1716584852), unitCode);
+        access.Prepare(StringTable.GetString2(-1717562546));
+        access.AddParameter(StringTable.GetString2(-1716724850), itemCode);
+        access.AddParameter(StringTable.GetString2(-1716584852), unitCode);
         System.Data.DataTable result = null;
-        access.aice(StringTable.GetString2(-1716779134), ref result, true);
+        access.Fill(StringTable.GetString2(-1716779134), ref result, true);
 
         decimal rate = 0;
         // If several rows match, the last row's rate wins; with no rows the rate stays 0, so the

@@ -60,9 +60,9 @@ internal sealed class ConfigReader {
             // a message is set but the value is still returned.
             if (columnName.Equals(StringTable.GetString2(-1716907271)) || columnName.Equals(StringTable.GetString2(-1716840845))) {
                 found = null;
-                postgresAccess.aice(StringTable.GetString2(-1717083252));
-                postgresAccess.aice(StringTable.GetString2(-1717083318), (object)value);
-                postgresAccess.aice(StringTable.GetString2(-1716779134), ref found, true);
+                postgresAccess.Prepare(StringTable.GetString2(-1717083252));
+                postgresAccess.AddParameter(StringTable.GetString2(-1717083318), (object)value);
+                postgresAccess.Fill(StringTable.GetString2(-1716779134), ref found, true);
                 if (found == null) {
                     message = StringTable.GetString2(-1717083329);
                 } else if (found.Rows.Count == 0) {
@@ -123,9 +123,9 @@ internal sealed class ConfigReader {
                 value = BeepPlayer.aoys(row[StringTable.GetString2(-1716708561)]);
             }
             found = null;
-            postgresAccess.aice(StringTable.GetString2(-1717083252));
-            postgresAccess.aice(StringTable.GetString2(-1717083318), (object)value);
-            postgresAccess.aice(StringTable.GetString2(-1716779134), ref found, true);
+            postgresAccess.Prepare(StringTable.GetString2(-1717083252));
+            postgresAccess.AddParameter(StringTable.GetString2(-1717083318), (object)value);
+            postgresAccess.Fill(StringTable.GetString2(-1716779134), ref found, true);
             if (found == null) {
                 message = StringTable.GetString2(-1717083329);
             } else if (found.Rows.Count == 0) {
@@ -1288,14 +1288,14 @@ internal sealed class ConfigReader {
         // The start date uses the configured year, the configured day value as the month, and day
         // 1.
         System.DateTime startDate = new System.DateTime(Settings2.StartYear, Settings2.StartDay, 1);
-        postgresAccess.aice(0);
-        postgresAccess.aice(StringTable.GetString2(-1716928941));
-        postgresAccess.aice(StringTable.GetString2(-1716780076), (object)code);
-        postgresAccess.aice(StringTable.GetString2(-1716755217), (object)startDate);
+        postgresAccess.SetTimeout(0);
+        postgresAccess.Prepare(StringTable.GetString2(-1716928941));
+        postgresAccess.AddParameter(StringTable.GetString2(-1716780076), (object)code);
+        postgresAccess.AddParameter(StringTable.GetString2(-1716755217), (object)startDate);
         try {
             // A failure of the stored call is caught, and its message is appended to the result
             // text instead of thrown.
-            postgresAccess.aoxi();
+            postgresAccess.Execute();
         } catch (System.Exception ex) {
             result = result + StringTable.GetString2(-1716929004) + ex.Message + StringTable.GetString2(-1716765719);
         }

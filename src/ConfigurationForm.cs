@@ -354,7 +354,7 @@ public sealed partial class ConfigurationForm : XtraForm
         // Prepare sets the phase and target of the batch before any value. AddParameter only
         // queues values, and nothing reaches the database until Execute.
         postgresAccess.Prepare(PostgresAccess.ConnectionPhase.Update, StringTable.GetString2(-1716700889));
-        postgresAccess.Prepare(StringTable.GetString2(-1716700888), StringTable.GetString2(-1716690926));
+        postgresAccess.AddParameter(StringTable.GetString2(-1716700888), StringTable.GetString2(-1716690926));
         postgresAccess.AddParameter(StringTable.GetString2(-1716688685), Settings2.LimitPrimary);
         postgresAccess.AddParameter(StringTable.GetString2(-1716688645), Settings2.LimitSecondary);
         postgresAccess.AddParameter(StringTable.GetString2(-1716688691), Settings2.RetryLimit1);

@@ -244,11 +244,11 @@ internal sealed class DataAccessor2
         value = 0;
         text3 = StringTable.GetString2(-1717108261);
         DataTable dataTable = null;
-        this.postgresAccess.aice(text3);
-        this.postgresAccess.aice(StringTable.GetString2(-1717107856), (object)code);
+        this.postgresAccess.Prepare(text3);
+        this.postgresAccess.AddParameter(StringTable.GetString2(-1717107856), (object)code);
         // A positive return means the lookup failed. The status becomes 1 and the text is the
         // table name joined to the error, with no per-key queries run.
-        if (this.postgresAccess.aice(StringTable.GetString2(-1717096824), ref dataTable, out result, true) > 0)
+        if (this.postgresAccess.Fill(StringTable.GetString2(-1717096824), ref dataTable, out result, true) > 0)
         {
             text2 = text + StringTable.GetString2(-1717096834) + result;
             value = 1;
@@ -417,11 +417,11 @@ internal sealed class DataAccessor2
         text = StringTable.GetString2(-1716777518);
         text2 = StringTable.GetString2(-1717105896);
         DataTable dataTable = null;
-        this.postgresAccess.aice(text2);
-        this.postgresAccess.aice(StringTable.GetString2(-1717107856), (object)code);
+        this.postgresAccess.Prepare(text2);
+        this.postgresAccess.AddParameter(StringTable.GetString2(-1717107856), (object)code);
         // A failure here throws away everything gathered so far. The result becomes only the error
         // text, with status 1.
-        if (this.postgresAccess.aice(StringTable.GetString2(-1717096824), ref dataTable, out result2, true) > 0)
+        if (this.postgresAccess.Fill(StringTable.GetString2(-1717096824), ref dataTable, out result2, true) > 0)
         {
             result = text + StringTable.GetString2(-1717096834) + result2;
             value = 1;

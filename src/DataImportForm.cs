@@ -225,9 +225,9 @@ public sealed partial class DataImportForm : DevExpress.XtraEditors.XtraForm
         int count = 0;
         message = string.Empty;
 
-        sourceAccess.aice(StringTable.GetString2(-1716697464));
+        sourceAccess.Prepare(StringTable.GetString2(-1716697464));
         DataTable table = null;
-        if (sourceAccess.aice(StringTable.GetString2(-1716697531), ref table, true) > 0)
+        if (sourceAccess.Fill(StringTable.GetString2(-1716697531), ref table, true) > 0)
         {
             return result;
         }
@@ -497,7 +497,7 @@ public sealed partial class DataImportForm : DevExpress.XtraEditors.XtraForm
             // The table is reset first so a failed call never leaves rows from the previous query
             // in the caller's variable.
             table = null;
-            if (access.aice(StringTable.GetString2(-1716767829), ref table, true) > 0)
+            if (access.Fill(StringTable.GetString2(-1716767829), ref table, true) > 0)
             {
                 isRunning = false;
                 if (InvokeRequired)
@@ -582,14 +582,14 @@ public sealed partial class DataImportForm : DevExpress.XtraEditors.XtraForm
         DataTable table = null;
         double processed = 0d;
 
-        sourceAccess.aice(StringTable.GetString2(-1716963913));
+        sourceAccess.Prepare(StringTable.GetString2(-1716963913));
         // The count query and the data query both call FailImport when they fail, and both
         // return a non-zero state to RunStep.
         int state = FillSourceTable(sourceAccess, ref table, title, -1716963965, new ImportActionHandler(FailImport));
         if (state != 0) return state;
         ReadTotalRows(table);
 
-        sourceAccess.aice(StringTable.GetString2(-1716963977));
+        sourceAccess.Prepare(StringTable.GetString2(-1716963977));
         state = FillSourceTable(sourceAccess, ref table, title, -1716964013, new ImportActionHandler(FailImport));
         if (state != 0) return state;
 
@@ -615,12 +615,12 @@ public sealed partial class DataImportForm : DevExpress.XtraEditors.XtraForm
 
             if (!code.Equals(string.Empty))
             {
-                localAccess.aice(PostgresAccess.ConnectionPhase.StoredProcedure, StringTable.GetString2(-1716710475));
-                localAccess.aicf(StringTable.GetString2(-1716729196), code);
-                localAccess.aicf(StringTable.GetString2(-1716543595), name);
+                localAccess.Prepare(PostgresAccess.ConnectionPhase.StoredProcedure, StringTable.GetString2(-1716710475));
+                localAccess.AddParameter(StringTable.GetString2(-1716729196), code);
+                localAccess.AddParameter(StringTable.GetString2(-1716543595), name);
                 try
                 {
-                    localAccess.aicg();
+                    localAccess.Execute();
                 }
                 catch (DataException ex)
                 {
@@ -644,12 +644,12 @@ public sealed partial class DataImportForm : DevExpress.XtraEditors.XtraForm
         DataTable table = null;
         double processed = 0d;
 
-        sourceAccess.aice(StringTable.GetString2(-1716964025));
+        sourceAccess.Prepare(StringTable.GetString2(-1716964025));
         int state = FillSourceTable(sourceAccess, ref table, title, -1716963965, new ImportActionHandler(FailImport));
         if (state != 0) return state;
         ReadTotalRows(table);
 
-        sourceAccess.aice(StringTable.GetString2(-1716964076));
+        sourceAccess.Prepare(StringTable.GetString2(-1716964076));
         state = FillSourceTable(sourceAccess, ref table, title, -1716964013, new ImportActionHandler(FailImport));
         if (state != 0) return state;
 
@@ -678,12 +678,12 @@ public sealed partial class DataImportForm : DevExpress.XtraEditors.XtraForm
 
             if (!code.Equals(string.Empty))
             {
-                localAccess.aice(PostgresAccess.ConnectionPhase.StoredProcedure, StringTable.GetString2(-1716710439));
-                localAccess.aicf(StringTable.GetString2(-1716764765), code);
-                localAccess.aicf(StringTable.GetString2(-1716561859), name);
+                localAccess.Prepare(PostgresAccess.ConnectionPhase.StoredProcedure, StringTable.GetString2(-1716710439));
+                localAccess.AddParameter(StringTable.GetString2(-1716764765), code);
+                localAccess.AddParameter(StringTable.GetString2(-1716561859), name);
                 try
                 {
-                    localAccess.aicg();
+                    localAccess.Execute();
                 }
                 catch (DataException ex)
                 {
@@ -707,12 +707,12 @@ public sealed partial class DataImportForm : DevExpress.XtraEditors.XtraForm
         DataTable table = null;
         double processed = 0d;
 
-        sourceAccess.aice(StringTable.GetString2(-1716964191));
+        sourceAccess.Prepare(StringTable.GetString2(-1716964191));
         int state = FillSourceTable(sourceAccess, ref table, title, -1716963965, new ImportActionHandler(FailImport));
         if (state != 0) return state;
         ReadTotalRows(table);
 
-        sourceAccess.aice(StringTable.GetString2(-1716964226));
+        sourceAccess.Prepare(StringTable.GetString2(-1716964226));
         state = FillSourceTable(sourceAccess, ref table, title, -1716964013, new ImportActionHandler(FailImport));
         if (state != 0) return state;
 
@@ -737,12 +737,12 @@ public sealed partial class DataImportForm : DevExpress.XtraEditors.XtraForm
 
             if (!code.Equals(string.Empty))
             {
-                localAccess.aice(PostgresAccess.ConnectionPhase.StoredProcedure, StringTable.GetString2(-1716710419));
-                localAccess.aicf(StringTable.GetString2(-1716729209), code);
-                localAccess.aicf(StringTable.GetString2(-1716541143), name);
+                localAccess.Prepare(PostgresAccess.ConnectionPhase.StoredProcedure, StringTable.GetString2(-1716710419));
+                localAccess.AddParameter(StringTable.GetString2(-1716729209), code);
+                localAccess.AddParameter(StringTable.GetString2(-1716541143), name);
                 try
                 {
-                    localAccess.aicg();
+                    localAccess.Execute();
                 }
                 catch (DataException ex)
                 {
@@ -770,12 +770,12 @@ public sealed partial class DataImportForm : DevExpress.XtraEditors.XtraForm
         DataTable table = null;
         double processed = 0d;
 
-        sourceAccess.aice(StringTable.GetString2(-1716964261));
+        sourceAccess.Prepare(StringTable.GetString2(-1716964261));
         int state = FillSourceTable(sourceAccess, ref table, message => StringTable.GetString2(-1716983200) + message + StringTable.GetString2(-1716765719), new ImportActionHandler(FailImport));
         if (state != 0) return state;
         ReadTotalRows(table);
 
-        sourceAccess.aice(StringTable.GetString2(-1716964309));
+        sourceAccess.Prepare(StringTable.GetString2(-1716964309));
         state = FillSourceTable(sourceAccess, ref table, title, -1716963965, new ImportActionHandler(FailImport));
         if (state != 0) return state;
 
@@ -808,15 +808,15 @@ public sealed partial class DataImportForm : DevExpress.XtraEditors.XtraForm
 
             if (!code.Equals(string.Empty))
             {
-                localAccess.aice(PostgresAccess.ConnectionPhase.StoredProcedure, StringTable.GetString2(-1716708560));
-                localAccess.aicf(StringTable.GetString2(-1716708561), code);
-                localAccess.aicf(StringTable.GetString2(-1716629486), name);
-                localAccess.aicf(StringTable.GetString2(-1716607881), detail1);
-                localAccess.aicf(StringTable.GetString2(-1716542005), detail2);
-                localAccess.aicf(StringTable.GetString2(-1716542038), detail3);
+                localAccess.Prepare(PostgresAccess.ConnectionPhase.StoredProcedure, StringTable.GetString2(-1716708560));
+                localAccess.AddParameter(StringTable.GetString2(-1716708561), code);
+                localAccess.AddParameter(StringTable.GetString2(-1716629486), name);
+                localAccess.AddParameter(StringTable.GetString2(-1716607881), detail1);
+                localAccess.AddParameter(StringTable.GetString2(-1716542005), detail2);
+                localAccess.AddParameter(StringTable.GetString2(-1716542038), detail3);
                 try
                 {
-                    localAccess.aicg();
+                    localAccess.Execute();
                 }
                 catch (DataException ex)
                 {
@@ -845,12 +845,12 @@ public sealed partial class DataImportForm : DevExpress.XtraEditors.XtraForm
         DataTable table = null;
         double processed = 0d;
 
-        sourceAccess.aice(StringTable.GetString2(-1716963352));
+        sourceAccess.Prepare(StringTable.GetString2(-1716963352));
         int state = FillSourceTable(sourceAccess, ref table, title, -1716963965, new ImportActionHandler(FailImport));
         if (state != 0) return state;
         ReadTotalRows(table);
 
-        sourceAccess.aice(StringTable.GetString2(-1716963437));
+        sourceAccess.Prepare(StringTable.GetString2(-1716963437));
         state = FillSourceTable(sourceAccess, ref table, title, -1716964013, new ImportActionHandler(FailImport));
         if (state != 0) return state;
 
@@ -879,14 +879,14 @@ public sealed partial class DataImportForm : DevExpress.XtraEditors.XtraForm
 
             if (!code.Equals(string.Empty))
             {
-                localAccess.aice(PostgresAccess.ConnectionPhase.StoredProcedure, StringTable.GetString2(-1716708605));
-                localAccess.aicf(StringTable.GetString2(-1716708609), code);
-                localAccess.aicf(StringTable.GetString2(-1716550796), name);
-                localAccess.aicf(StringTable.GetString2(-1716553792), rate1);
-                localAccess.aicf(StringTable.GetString2(-1716550791), rate2);
+                localAccess.Prepare(PostgresAccess.ConnectionPhase.StoredProcedure, StringTable.GetString2(-1716708605));
+                localAccess.AddParameter(StringTable.GetString2(-1716708609), code);
+                localAccess.AddParameter(StringTable.GetString2(-1716550796), name);
+                localAccess.AddParameter(StringTable.GetString2(-1716553792), rate1);
+                localAccess.AddParameter(StringTable.GetString2(-1716550791), rate2);
                 try
                 {
-                    localAccess.aicg();
+                    localAccess.Execute();
                 }
                 catch (DataException ex)
                 {
@@ -910,12 +910,12 @@ public sealed partial class DataImportForm : DevExpress.XtraEditors.XtraForm
         DataTable table = null;
         double processed = 0d;
 
-        sourceAccess.aice(StringTable.GetString2(-1716963472));
+        sourceAccess.Prepare(StringTable.GetString2(-1716963472));
         int state = FillSourceTable(sourceAccess, ref table, title, -1716963965, new ImportActionHandler(FailImport));
         if (state != 0) return state;
         ReadTotalRows(table);
 
-        sourceAccess.aice(StringTable.GetString2(-1716963527));
+        sourceAccess.Prepare(StringTable.GetString2(-1716963527));
         state = FillSourceTable(sourceAccess, ref table, title, -1716964013, new ImportActionHandler(FailImport));
         if (state != 0) return state;
 
@@ -940,12 +940,12 @@ public sealed partial class DataImportForm : DevExpress.XtraEditors.XtraForm
 
             if (!code.Equals(string.Empty))
             {
-                localAccess.aice(PostgresAccess.ConnectionPhase.StoredProcedure, StringTable.GetString2(-1716708637));
-                localAccess.aicf(StringTable.GetString2(-1716708578), code);
-                localAccess.aicf(StringTable.GetString2(-1716548490), name);
+                localAccess.Prepare(PostgresAccess.ConnectionPhase.StoredProcedure, StringTable.GetString2(-1716708637));
+                localAccess.AddParameter(StringTable.GetString2(-1716708578), code);
+                localAccess.AddParameter(StringTable.GetString2(-1716548490), name);
                 try
                 {
-                    localAccess.aicg();
+                    localAccess.Execute();
                 }
                 catch (DataException ex)
                 {
@@ -969,12 +969,12 @@ public sealed partial class DataImportForm : DevExpress.XtraEditors.XtraForm
         DataTable table = null;
         double processed = 0d;
 
-        sourceAccess.aice(StringTable.GetString2(-1716963578));
+        sourceAccess.Prepare(StringTable.GetString2(-1716963578));
         int state = FillSourceTable(sourceAccess, ref table, title, -1716963965, new ImportActionHandler(FailImport));
         if (state != 0) return state;
         ReadTotalRows(table);
 
-        sourceAccess.aice(StringTable.GetString2(-1716963640));
+        sourceAccess.Prepare(StringTable.GetString2(-1716963640));
         state = FillSourceTable(sourceAccess, ref table, title, -1716964013, new ImportActionHandler(FailImport));
         if (state != 0) return state;
 
@@ -999,12 +999,12 @@ public sealed partial class DataImportForm : DevExpress.XtraEditors.XtraForm
 
             if (!code.Equals(string.Empty))
             {
-                localAccess.aice(PostgresAccess.ConnectionPhase.StoredProcedure, StringTable.GetString2(-1716708641));
-                localAccess.aicf(StringTable.GetString2(-1716708578), code);
-                localAccess.aicf(StringTable.GetString2(-1716548522), name);
+                localAccess.Prepare(PostgresAccess.ConnectionPhase.StoredProcedure, StringTable.GetString2(-1716708641));
+                localAccess.AddParameter(StringTable.GetString2(-1716708578), code);
+                localAccess.AddParameter(StringTable.GetString2(-1716548522), name);
                 try
                 {
-                    localAccess.aicg();
+                    localAccess.Execute();
                 }
                 catch (DataException ex)
                 {
@@ -1032,12 +1032,12 @@ public sealed partial class DataImportForm : DevExpress.XtraEditors.XtraForm
         DataTable table = null;
         double processed = 0d;
 
-        sourceAccess.aice(StringTable.GetString2(-1716963694));
+        sourceAccess.Prepare(StringTable.GetString2(-1716963694));
         int state = FillSourceTable(sourceAccess, ref table, title, -1716963965, new ImportActionHandler(FailImport));
         if (state != 0) return state;
         ReadTotalRows(table);
 
-        sourceAccess.aice(StringTable.GetString2(-1716963745));
+        sourceAccess.Prepare(StringTable.GetString2(-1716963745));
         state = FillSourceTable(sourceAccess, ref table, title, -1716964013, new ImportActionHandler(FailImport));
         if (state != 0) return state;
 
@@ -1093,34 +1093,34 @@ public sealed partial class DataImportForm : DevExpress.XtraEditors.XtraForm
 
             if (!code.Equals(string.Empty))
             {
-                localAccess.aice(PostgresAccess.ConnectionPhase.StoredProcedure, StringTable.GetString2(-1716714607));
-                localAccess.aicf(StringTable.GetString2(-1716708578), code);
-                localAccess.aicf(StringTable.GetString2(-1716755260), StringTable.GetString2(-1716758612));
-                localAccess.aicf(StringTable.GetString2(-1716733415), partnerName);
-                localAccess.aicf(StringTable.GetString2(-1716607881), detail1);
-                localAccess.aicf(StringTable.GetString2(-1716607878), detail2);
-                localAccess.aicf(StringTable.GetString2(-1716548432), detail3);
+                localAccess.Prepare(PostgresAccess.ConnectionPhase.StoredProcedure, StringTable.GetString2(-1716714607));
+                localAccess.AddParameter(StringTable.GetString2(-1716708578), code);
+                localAccess.AddParameter(StringTable.GetString2(-1716755260), StringTable.GetString2(-1716758612));
+                localAccess.AddParameter(StringTable.GetString2(-1716733415), partnerName);
+                localAccess.AddParameter(StringTable.GetString2(-1716607881), detail1);
+                localAccess.AddParameter(StringTable.GetString2(-1716607878), detail2);
+                localAccess.AddParameter(StringTable.GetString2(-1716548432), detail3);
                 // Parameter order differs from the read order above, but each value is bound by
                 // name, so the order does not matter.
-                localAccess.aicf(StringTable.GetString2(-1716548447), detail5);
-                localAccess.aicf(StringTable.GetString2(-1716540644), detail4);
-                localAccess.aicf(StringTable.GetString2(-1716607824), detail6);
-                localAccess.aicf(StringTable.GetString2(-1716542038), detail7);
-                localAccess.aicf(StringTable.GetString2(-1716607868), detail11);
-                localAccess.aicf(StringTable.GetString2(-1716777607), Settings2.aigu);
-                localAccess.aicf(StringTable.GetString2(-1716548581), detail8);
-                localAccess.aicf(StringTable.GetString2(-1716548536), detail9);
-                localAccess.aicf(StringTable.GetString2(-1716548566), detail10);
-                localAccess.aicf(StringTable.GetString2(-1716543353), detail12);
-                localAccess.aicf(StringTable.GetString2(-1716778506), detail13);
-                localAccess.aicf(StringTable.GetString2(-1716535737), detail14);
-                localAccess.aicf(StringTable.GetString2(-1716535763), limitValue);
-                localAccess.aicf(StringTable.GetString2(-1716536915), StringTable.GetString2(-1716536177));
-                localAccess.aicf(StringTable.GetString2(-1716536930), StringTable.GetString2(-1716772351));
-                localAccess.aicf(StringTable.GetString2(-1716536947), 0);
+                localAccess.AddParameter(StringTable.GetString2(-1716548447), detail5);
+                localAccess.AddParameter(StringTable.GetString2(-1716540644), detail4);
+                localAccess.AddParameter(StringTable.GetString2(-1716607824), detail6);
+                localAccess.AddParameter(StringTable.GetString2(-1716542038), detail7);
+                localAccess.AddParameter(StringTable.GetString2(-1716607868), detail11);
+                localAccess.AddParameter(StringTable.GetString2(-1716777607), Settings2.aigu);
+                localAccess.AddParameter(StringTable.GetString2(-1716548581), detail8);
+                localAccess.AddParameter(StringTable.GetString2(-1716548536), detail9);
+                localAccess.AddParameter(StringTable.GetString2(-1716548566), detail10);
+                localAccess.AddParameter(StringTable.GetString2(-1716543353), detail12);
+                localAccess.AddParameter(StringTable.GetString2(-1716778506), detail13);
+                localAccess.AddParameter(StringTable.GetString2(-1716535737), detail14);
+                localAccess.AddParameter(StringTable.GetString2(-1716535763), limitValue);
+                localAccess.AddParameter(StringTable.GetString2(-1716536915), StringTable.GetString2(-1716536177));
+                localAccess.AddParameter(StringTable.GetString2(-1716536930), StringTable.GetString2(-1716772351));
+                localAccess.AddParameter(StringTable.GetString2(-1716536947), 0);
                 try
                 {
-                    localAccess.aicg();
+                    localAccess.Execute();
                 }
                 catch (DataException ex)
                 {
@@ -1148,12 +1148,12 @@ public sealed partial class DataImportForm : DevExpress.XtraEditors.XtraForm
         DataTable table = null;
         double processed = 0d;
 
-        sourceAccess.aice(StringTable.GetString2(-1716964870));
+        sourceAccess.Prepare(StringTable.GetString2(-1716964870));
         int state = FillSourceTable(sourceAccess, ref table, title, -1716963965, new ImportActionHandler(FailImport));
         if (state != 0) return state;
         ReadTotalRows(table);
 
-        sourceAccess.aice(StringTable.GetString2(-1716964953));
+        sourceAccess.Prepare(StringTable.GetString2(-1716964953));
         state = FillSourceTable(sourceAccess, ref table, title, -1716964013, new ImportActionHandler(FailImport));
         if (state != 0) return state;
 
@@ -1253,69 +1253,69 @@ public sealed partial class DataImportForm : DevExpress.XtraEditors.XtraForm
 
             if (!code.Equals(string.Empty))
             {
-                localAccess.aice(PostgresAccess.ConnectionPhase.StoredProcedure, StringTable.GetString2(-1716714607));
-                localAccess.aicf(StringTable.GetString2(-1716708578), code);
-                localAccess.aicf(StringTable.GetString2(-1716755260), StringTable.GetString2(-1716759487));
-                localAccess.aicf(StringTable.GetString2(-1716733415), partnerName);
-                localAccess.aicf(StringTable.GetString2(-1716607881), detail1);
-                localAccess.aicf(StringTable.GetString2(-1716607878), detail2);
-                localAccess.aicf(StringTable.GetString2(-1716548432), detail3);
-                localAccess.aicf(StringTable.GetString2(-1716548447), detail5);
-                localAccess.aicf(StringTable.GetString2(-1716540644), detail4);
-                localAccess.aicf(StringTable.GetString2(-1716607824), detail6);
-                localAccess.aicf(StringTable.GetString2(-1716542038), detail7);
-                localAccess.aicf(StringTable.GetString2(-1716607868), detail11);
-                localAccess.aicf(StringTable.GetString2(-1716777607), Settings2.aigu);
-                localAccess.aicf(StringTable.GetString2(-1716548581), detail8);
-                localAccess.aicf(StringTable.GetString2(-1716548536), detail9);
-                localAccess.aicf(StringTable.GetString2(-1716548566), detail10);
-                localAccess.aicf(StringTable.GetString2(-1716543353), detail12);
-                localAccess.aicf(StringTable.GetString2(-1716778506), detail13);
-                localAccess.aicf(StringTable.GetString2(-1716965055), number1);
-                localAccess.aicf(StringTable.GetString2(-1716965058), number2);
-                localAccess.aicf(StringTable.GetString2(-1717005626), extraCode);
-                localAccess.aicf(StringTable.GetString2(-1716708609), groupCode);
-                localAccess.aicf(StringTable.GetString2(-1716535737), detail14);
-                localAccess.aicf(StringTable.GetString2(-1716535763), limitValue);
-                localAccess.aicf(StringTable.GetString2(-1716536915), StringTable.GetString2(-1716536177));
-                localAccess.aicf(StringTable.GetString2(-1716536930), StringTable.GetString2(-1716772351));
-                localAccess.aicf(StringTable.GetString2(-1716536947), 0);
+                localAccess.Prepare(PostgresAccess.ConnectionPhase.StoredProcedure, StringTable.GetString2(-1716714607));
+                localAccess.AddParameter(StringTable.GetString2(-1716708578), code);
+                localAccess.AddParameter(StringTable.GetString2(-1716755260), StringTable.GetString2(-1716759487));
+                localAccess.AddParameter(StringTable.GetString2(-1716733415), partnerName);
+                localAccess.AddParameter(StringTable.GetString2(-1716607881), detail1);
+                localAccess.AddParameter(StringTable.GetString2(-1716607878), detail2);
+                localAccess.AddParameter(StringTable.GetString2(-1716548432), detail3);
+                localAccess.AddParameter(StringTable.GetString2(-1716548447), detail5);
+                localAccess.AddParameter(StringTable.GetString2(-1716540644), detail4);
+                localAccess.AddParameter(StringTable.GetString2(-1716607824), detail6);
+                localAccess.AddParameter(StringTable.GetString2(-1716542038), detail7);
+                localAccess.AddParameter(StringTable.GetString2(-1716607868), detail11);
+                localAccess.AddParameter(StringTable.GetString2(-1716777607), Settings2.aigu);
+                localAccess.AddParameter(StringTable.GetString2(-1716548581), detail8);
+                localAccess.AddParameter(StringTable.GetString2(-1716548536), detail9);
+                localAccess.AddParameter(StringTable.GetString2(-1716548566), detail10);
+                localAccess.AddParameter(StringTable.GetString2(-1716543353), detail12);
+                localAccess.AddParameter(StringTable.GetString2(-1716778506), detail13);
+                localAccess.AddParameter(StringTable.GetString2(-1716965055), number1);
+                localAccess.AddParameter(StringTable.GetString2(-1716965058), number2);
+                localAccess.AddParameter(StringTable.GetString2(-1717005626), extraCode);
+                localAccess.AddParameter(StringTable.GetString2(-1716708609), groupCode);
+                localAccess.AddParameter(StringTable.GetString2(-1716535737), detail14);
+                localAccess.AddParameter(StringTable.GetString2(-1716535763), limitValue);
+                localAccess.AddParameter(StringTable.GetString2(-1716536915), StringTable.GetString2(-1716536177));
+                localAccess.AddParameter(StringTable.GetString2(-1716536930), StringTable.GetString2(-1716772351));
+                localAccess.AddParameter(StringTable.GetString2(-1716536947), 0);
 
                 // Empty optional values 1 and 2 are sent as DBNull so the column is stored as null
                 // rather than an empty string.
                 if (optional1.Equals(string.Empty))
                 {
-                    localAccess.aicf(StringTable.GetString2(-1716535732), DBNull.Value);
+                    localAccess.AddParameter(StringTable.GetString2(-1716535732), DBNull.Value);
                 }
                 else
                 {
-                    localAccess.aicf(StringTable.GetString2(-1716535732), optional1);
+                    localAccess.AddParameter(StringTable.GetString2(-1716535732), optional1);
                 }
 
                 if (optional2.Equals(string.Empty))
                 {
-                    localAccess.aicf(StringTable.GetString2(-1716535748), DBNull.Value);
+                    localAccess.AddParameter(StringTable.GetString2(-1716535748), DBNull.Value);
                 }
                 else
                 {
-                    localAccess.aicf(StringTable.GetString2(-1716535748), optional2);
+                    localAccess.AddParameter(StringTable.GetString2(-1716535748), optional2);
                 }
 
                 // Optional values 3 to 11 are sent only when present; absent ones fall to the
                 // procedure's defaults.
-                if (!string.IsNullOrEmpty(optional4)) localAccess.aicf(StringTable.GetString2(-1716536988), optional4);
-                if (!string.IsNullOrEmpty(optional3)) localAccess.aicf(StringTable.GetString2(-1716536962), optional3);
-                if (!string.IsNullOrEmpty(optional5)) localAccess.aicf(StringTable.GetString2(-1716537004), optional5);
-                if (!string.IsNullOrEmpty(optional6)) localAccess.aicf(StringTable.GetString2(-1716537055), optional6);
-                if (!string.IsNullOrEmpty(optional7)) localAccess.aicf(StringTable.GetString2(-1716537070), optional7);
-                if (!string.IsNullOrEmpty(optional8)) localAccess.aicf(StringTable.GetString2(-1716537083), optional8);
-                if (!string.IsNullOrEmpty(optional9)) localAccess.aicf(StringTable.GetString2(-1716537098), optional9);
-                if (!string.IsNullOrEmpty(optional10)) localAccess.aicf(StringTable.GetString2(-1716537116), optional10);
-                if (!string.IsNullOrEmpty(optional11)) localAccess.aicf(StringTable.GetString2(-1716537112), optional11);
+                if (!string.IsNullOrEmpty(optional4)) localAccess.AddParameter(StringTable.GetString2(-1716536988), optional4);
+                if (!string.IsNullOrEmpty(optional3)) localAccess.AddParameter(StringTable.GetString2(-1716536962), optional3);
+                if (!string.IsNullOrEmpty(optional5)) localAccess.AddParameter(StringTable.GetString2(-1716537004), optional5);
+                if (!string.IsNullOrEmpty(optional6)) localAccess.AddParameter(StringTable.GetString2(-1716537055), optional6);
+                if (!string.IsNullOrEmpty(optional7)) localAccess.AddParameter(StringTable.GetString2(-1716537070), optional7);
+                if (!string.IsNullOrEmpty(optional8)) localAccess.AddParameter(StringTable.GetString2(-1716537083), optional8);
+                if (!string.IsNullOrEmpty(optional9)) localAccess.AddParameter(StringTable.GetString2(-1716537098), optional9);
+                if (!string.IsNullOrEmpty(optional10)) localAccess.AddParameter(StringTable.GetString2(-1716537116), optional10);
+                if (!string.IsNullOrEmpty(optional11)) localAccess.AddParameter(StringTable.GetString2(-1716537112), optional11);
 
                 try
                 {
-                    localAccess.aicg();
+                    localAccess.Execute();
                 }
                 catch (DataException ex)
                 {
@@ -1343,12 +1343,12 @@ public sealed partial class DataImportForm : DevExpress.XtraEditors.XtraForm
         DataTable table = null;
         double processed = 0d;
 
-        sourceAccess.aice(StringTable.GetString2(-1716965078));
+        sourceAccess.Prepare(StringTable.GetString2(-1716965078));
         int state = FillSourceTable(sourceAccess, ref table, title, -1716963965, new ImportActionHandler(FailImport));
         if (state != 0) return state;
         ReadTotalRows(table);
 
-        sourceAccess.aice(StringTable.GetString2(-1716965161));
+        sourceAccess.Prepare(StringTable.GetString2(-1716965161));
         state = FillSourceTable(sourceAccess, ref table, title, -1716964013, new ImportActionHandler(FailImport));
         if (state != 0) return state;
 
@@ -1408,29 +1408,29 @@ public sealed partial class DataImportForm : DevExpress.XtraEditors.XtraForm
 
             if (!code.Equals(string.Empty))
             {
-                localAccess.aice(PostgresAccess.ConnectionPhase.StoredProcedure, StringTable.GetString2(-1716714607));
-                localAccess.aicf(StringTable.GetString2(-1716708578), code);
-                localAccess.aicf(StringTable.GetString2(-1716755260), StringTable.GetString2(-1716535514));
-                localAccess.aicf(StringTable.GetString2(-1716733415), partnerName);
-                localAccess.aicf(StringTable.GetString2(-1716607881), detail1);
-                localAccess.aicf(StringTable.GetString2(-1716607878), detail2);
-                localAccess.aicf(StringTable.GetString2(-1716548432), detail3);
-                localAccess.aicf(StringTable.GetString2(-1716548447), detail5);
-                localAccess.aicf(StringTable.GetString2(-1716540644), detail4);
-                localAccess.aicf(StringTable.GetString2(-1716607824), detail6);
-                localAccess.aicf(StringTable.GetString2(-1716777607), Settings2.aigu);
-                localAccess.aicf(StringTable.GetString2(-1716548581), detail8);
-                localAccess.aicf(StringTable.GetString2(-1716548536), detail9);
-                localAccess.aicf(StringTable.GetString2(-1716548566), detail10);
-                localAccess.aicf(StringTable.GetString2(-1716543353), detail12);
-                localAccess.aicf(StringTable.GetString2(-1716778506), detail13);
-                localAccess.aicf(StringTable.GetString2(-1717005533), amount1);
-                localAccess.aicf(StringTable.GetString2(-1716965259), amount2);
-                localAccess.aicf(StringTable.GetString2(-1716965278), amount3);
-                localAccess.aicf(StringTable.GetString2(-1716965293), amount4);
+                localAccess.Prepare(PostgresAccess.ConnectionPhase.StoredProcedure, StringTable.GetString2(-1716714607));
+                localAccess.AddParameter(StringTable.GetString2(-1716708578), code);
+                localAccess.AddParameter(StringTable.GetString2(-1716755260), StringTable.GetString2(-1716535514));
+                localAccess.AddParameter(StringTable.GetString2(-1716733415), partnerName);
+                localAccess.AddParameter(StringTable.GetString2(-1716607881), detail1);
+                localAccess.AddParameter(StringTable.GetString2(-1716607878), detail2);
+                localAccess.AddParameter(StringTable.GetString2(-1716548432), detail3);
+                localAccess.AddParameter(StringTable.GetString2(-1716548447), detail5);
+                localAccess.AddParameter(StringTable.GetString2(-1716540644), detail4);
+                localAccess.AddParameter(StringTable.GetString2(-1716607824), detail6);
+                localAccess.AddParameter(StringTable.GetString2(-1716777607), Settings2.aigu);
+                localAccess.AddParameter(StringTable.GetString2(-1716548581), detail8);
+                localAccess.AddParameter(StringTable.GetString2(-1716548536), detail9);
+                localAccess.AddParameter(StringTable.GetString2(-1716548566), detail10);
+                localAccess.AddParameter(StringTable.GetString2(-1716543353), detail12);
+                localAccess.AddParameter(StringTable.GetString2(-1716778506), detail13);
+                localAccess.AddParameter(StringTable.GetString2(-1717005533), amount1);
+                localAccess.AddParameter(StringTable.GetString2(-1716965259), amount2);
+                localAccess.AddParameter(StringTable.GetString2(-1716965278), amount3);
+                localAccess.AddParameter(StringTable.GetString2(-1716965293), amount4);
                 try
                 {
-                    localAccess.aicg();
+                    localAccess.Execute();
                 }
                 catch (DataException ex)
                 {
@@ -1459,12 +1459,12 @@ public sealed partial class DataImportForm : DevExpress.XtraEditors.XtraForm
         DataTable table = null;
         double processed = 0d;
 
-        sourceAccess.aice(StringTable.GetString2(-1716965309));
+        sourceAccess.Prepare(StringTable.GetString2(-1716965309));
         int state = FillSourceTable(sourceAccess, ref table, title, -1716963965, new ImportActionHandler(FailImport));
         if (state != 0) return state;
         ReadTotalRows(table);
 
-        sourceAccess.aice(StringTable.GetString2(-1716964365));
+        sourceAccess.Prepare(StringTable.GetString2(-1716964365));
         state = FillSourceTable(sourceAccess, ref table, title, -1716964013, new ImportActionHandler(FailImport));
         if (state != 0) return state;
 
@@ -1568,64 +1568,64 @@ public sealed partial class DataImportForm : DevExpress.XtraEditors.XtraForm
 
             if (!itemCode.Equals(string.Empty))
             {
-                localAccess.aice(PostgresAccess.ConnectionPhase.StoredProcedure, StringTable.GetString2(-1716726847));
-                localAccess.aicf(StringTable.GetString2(-1716729135), itemCode);
-                localAccess.aicf(StringTable.GetString2(-1716729181), itemName);
-                localAccess.aicf(StringTable.GetString2(-1716764765), brandCode);
-                localAccess.aicf(StringTable.GetString2(-1716729196), groupCode);
-                localAccess.aicf(StringTable.GetString2(-1716777607), Settings2.aigu);
-                localAccess.aicf(StringTable.GetString2(-1716755260), itemType);
+                localAccess.Prepare(PostgresAccess.ConnectionPhase.StoredProcedure, StringTable.GetString2(-1716726847));
+                localAccess.AddParameter(StringTable.GetString2(-1716729135), itemCode);
+                localAccess.AddParameter(StringTable.GetString2(-1716729181), itemName);
+                localAccess.AddParameter(StringTable.GetString2(-1716764765), brandCode);
+                localAccess.AddParameter(StringTable.GetString2(-1716729196), groupCode);
+                localAccess.AddParameter(StringTable.GetString2(-1716777607), Settings2.aigu);
+                localAccess.AddParameter(StringTable.GetString2(-1716755260), itemType);
                 // A blank category is not sent, so the procedure default applies.
                 if (!categoryCode.Trim().Equals(string.Empty))
                 {
-                    localAccess.aicf(StringTable.GetString2(-1716729209), categoryCode);
+                    localAccess.AddParameter(StringTable.GetString2(-1716729209), categoryCode);
                 }
-                localAccess.aicf(StringTable.GetString2(-1716596438), flagValue);
-                localAccess.aicf(StringTable.GetString2(-1716996279), itemOption);
-                localAccess.aicf(StringTable.GetString2(-1716604609), itemNumber);
-                localAccess.aicf(StringTable.GetString2(-1716584458), itemKind);
-                localAccess.aicf(StringTable.GetString2(-1716729205), itemUnit);
-                localAccess.aicf(StringTable.GetString2(-1716778506), itemNote);
-                localAccess.aicf(StringTable.GetString2(-1716584480), StringTable.GetString2(-1716777903));
+                localAccess.AddParameter(StringTable.GetString2(-1716596438), flagValue);
+                localAccess.AddParameter(StringTable.GetString2(-1716996279), itemOption);
+                localAccess.AddParameter(StringTable.GetString2(-1716604609), itemNumber);
+                localAccess.AddParameter(StringTable.GetString2(-1716584458), itemKind);
+                localAccess.AddParameter(StringTable.GetString2(-1716729205), itemUnit);
+                localAccess.AddParameter(StringTable.GetString2(-1716778506), itemNote);
+                localAccess.AddParameter(StringTable.GetString2(-1716584480), StringTable.GetString2(-1716777903));
                 // The supplier is created on demand. EnsureSupplier returns the possibly shortened
                 // code, and that code is what the item stores.
                 if (!supplierCode.Trim().Equals(string.Empty))
                 {
-                    localAccess.aicf(StringTable.GetString2(-1716707013), EnsureSupplier(supplierCode));
+                    localAccess.AddParameter(StringTable.GetString2(-1716707013), EnsureSupplier(supplierCode));
                 }
-                localAccess.aicf(StringTable.GetString2(-1716726311), costPrice);
-                localAccess.aicf(StringTable.GetString2(-1716575992), salePrice);
+                localAccess.AddParameter(StringTable.GetString2(-1716726311), costPrice);
+                localAccess.AddParameter(StringTable.GetString2(-1716575992), salePrice);
                 // Markup is recomputed from cost and sale price. The source value read above is
                 // ignored.
-                localAccess.aicf(StringTable.GetString2(-1716979844), lookupService.ComputeMarkup(costPrice, salePrice));
-                localAccess.aicf(StringTable.GetString2(-1716579868), StringTable.GetString2(-1716767659));
-                localAccess.aicf(StringTable.GetString2(-1716606093), originCode);
-                localAccess.aicf(StringTable.GetString2(-1716979863), defaultSetting1);
-                localAccess.aicf(StringTable.GetString2(-1716979877), defaultSetting2);
-                localAccess.aicf(StringTable.GetString2(-1716741342), defaultSetting3);
-                localAccess.aicf(StringTable.GetString2(-1716979914), defaultSetting4);
-                localAccess.aicf(StringTable.GetString2(-1716979929), defaultSetting5);
-                localAccess.aicf(StringTable.GetString2(-1716979952), setting6);
-                localAccess.aicf(StringTable.GetString2(-1716979959), setting7);
-                localAccess.aicf(StringTable.GetString2(-1716979999), setting8);
-                localAccess.aicf(StringTable.GetString2(-1716554703), false);
-                localAccess.aicf(StringTable.GetString2(-1716776118), DateTime.Now);
-                localAccess.aicf(StringTable.GetString2(-1716604657), DateTime.Now);
+                localAccess.AddParameter(StringTable.GetString2(-1716979844), lookupService.ComputeMarkup(costPrice, salePrice));
+                localAccess.AddParameter(StringTable.GetString2(-1716579868), StringTable.GetString2(-1716767659));
+                localAccess.AddParameter(StringTable.GetString2(-1716606093), originCode);
+                localAccess.AddParameter(StringTable.GetString2(-1716979863), defaultSetting1);
+                localAccess.AddParameter(StringTable.GetString2(-1716979877), defaultSetting2);
+                localAccess.AddParameter(StringTable.GetString2(-1716741342), defaultSetting3);
+                localAccess.AddParameter(StringTable.GetString2(-1716979914), defaultSetting4);
+                localAccess.AddParameter(StringTable.GetString2(-1716979929), defaultSetting5);
+                localAccess.AddParameter(StringTable.GetString2(-1716979952), setting6);
+                localAccess.AddParameter(StringTable.GetString2(-1716979959), setting7);
+                localAccess.AddParameter(StringTable.GetString2(-1716979999), setting8);
+                localAccess.AddParameter(StringTable.GetString2(-1716554703), false);
+                localAccess.AddParameter(StringTable.GetString2(-1716776118), DateTime.Now);
+                localAccess.AddParameter(StringTable.GetString2(-1716604657), DateTime.Now);
                 // The picture goes through the same BeepPlayer conversion used for other nullable
                 // values before it is bound.
-                localAccess.aicf(StringTable.GetString2(-1716632504), BeepPlayer.aiox(picture));
+                localAccess.AddParameter(StringTable.GetString2(-1716632504), BeepPlayer.aiox(picture));
                 if (!string.IsNullOrEmpty(optional1))
                 {
-                    localAccess.aicf(StringTable.GetString2(-1716606464), optional1);
+                    localAccess.AddParameter(StringTable.GetString2(-1716606464), optional1);
                 }
                 if (!string.IsNullOrEmpty(optional2))
                 {
-                    localAccess.aicf(StringTable.GetString2(-1716606442), optional2);
+                    localAccess.AddParameter(StringTable.GetString2(-1716606442), optional2);
                 }
 
                 try
                 {
-                    localAccess.aicg();
+                    localAccess.Execute();
                     saved = true;
                 }
                 catch (DataException ex)
@@ -1668,18 +1668,18 @@ public sealed partial class DataImportForm : DevExpress.XtraEditors.XtraForm
         DataTable table = null;
         double processed = 0d;
 
-        access.aice(StringTable.GetString2(-1716964506));
+        access.Prepare(StringTable.GetString2(-1716964506));
         // The item code is bound as the filter parameter of both the count query and the data
         // query, so only this item's rows are counted and copied.
-        access.aice(StringTable.GetString2(-1716724850), (object)itemCodeFilter);
+        access.AddParameter(StringTable.GetString2(-1716724850), (object)itemCodeFilter);
         int state = FillSourceTable(access, ref table, title, -1716963965, new ImportActionHandler(FailImport));
         if (state != 0) return state;
         // This overwrites totalRows, the field ImportItems set for its own progress base.
         // ImportItems captured its total in a local before the loop, so its bar is not affected.
         ReadTotalRows(table);
 
-        access.aice(StringTable.GetString2(-1716964712));
-        access.aice(StringTable.GetString2(-1716724850), (object)itemCodeFilter);
+        access.Prepare(StringTable.GetString2(-1716964712));
+        access.AddParameter(StringTable.GetString2(-1716724850), (object)itemCodeFilter);
         state = FillSourceTable(sourceAccess, ref table, title, -1716964013, new ImportActionHandler(FailImport));
         if (state != 0) return state;
 
@@ -1724,23 +1724,23 @@ public sealed partial class DataImportForm : DevExpress.XtraEditors.XtraForm
                     // rows of the same item apart even when they are written in quick succession.
                     string lineId = Settings2.ActiveScope + StringTable.GetString2(-1716780676) + itemCode + StringTable.GetString2(-1716780676) + DateTime.Now.Ticks.ToString() + StringTable.GetString2(-1716780676) + sequence.ToString();
 
-                    localAccess.aice(PostgresAccess.ConnectionPhase.StoredProcedure, StringTable.GetString2(-1716711200));
-                    localAccess.aicf(StringTable.GetString2(-1716732746), lineId);
-                    localAccess.aicf(StringTable.GetString2(-1716729135), itemCode);
-                    localAccess.aicf(StringTable.GetString2(-1716729196), groupCode);
-                    localAccess.aicf(StringTable.GetString2(-1716604477), unitRate);
+                    localAccess.Prepare(PostgresAccess.ConnectionPhase.StoredProcedure, StringTable.GetString2(-1716711200));
+                    localAccess.AddParameter(StringTable.GetString2(-1716732746), lineId);
+                    localAccess.AddParameter(StringTable.GetString2(-1716729135), itemCode);
+                    localAccess.AddParameter(StringTable.GetString2(-1716729196), groupCode);
+                    localAccess.AddParameter(StringTable.GetString2(-1716604477), unitRate);
                     // A blank barcode is not sent at all, so the procedure's own default applies
                     // instead of an empty string.
                     if (!barcode.Trim().Equals(string.Empty))
                     {
-                        localAccess.aicf(StringTable.GetString2(-1716729163), barcode);
+                        localAccess.AddParameter(StringTable.GetString2(-1716729163), barcode);
                     }
-                    localAccess.aicf(StringTable.GetString2(-1716726311), price);
-                    localAccess.aicf(StringTable.GetString2(-1716755260), unitType);
-                    localAccess.aicf(StringTable.GetString2(-1716591486), DateTime.Now);
+                    localAccess.AddParameter(StringTable.GetString2(-1716726311), price);
+                    localAccess.AddParameter(StringTable.GetString2(-1716755260), unitType);
+                    localAccess.AddParameter(StringTable.GetString2(-1716591486), DateTime.Now);
                     try
                     {
-                        localAccess.aicg();
+                        localAccess.Execute();
                     }
                     catch (DataException ex)
                     {
@@ -1772,14 +1772,14 @@ public sealed partial class DataImportForm : DevExpress.XtraEditors.XtraForm
         DataTable table = null;
         double processed = 0d;
 
-        access.aice(StringTable.GetString2(-1716961938));
-        access.aice(StringTable.GetString2(-1716724850), (object)itemCodeFilter);
+        access.Prepare(StringTable.GetString2(-1716961938));
+        access.AddParameter(StringTable.GetString2(-1716724850), (object)itemCodeFilter);
         int state = FillSourceTable(access, ref table, title, -1716963965, new ImportActionHandler(FailImport));
         if (state != 0) return state;
         ReadTotalRows(table);
 
-        access.aice(StringTable.GetString2(-1716962117));
-        access.aice(StringTable.GetString2(-1716724850), (object)itemCodeFilter);
+        access.Prepare(StringTable.GetString2(-1716962117));
+        access.AddParameter(StringTable.GetString2(-1716724850), (object)itemCodeFilter);
         state = FillSourceTable(sourceAccess, ref table, title, -1716964013, new ImportActionHandler(FailImport));
         if (state != 0) return state;
 
@@ -1824,21 +1824,21 @@ public sealed partial class DataImportForm : DevExpress.XtraEditors.XtraForm
                     int sequence = lookupService.ReadIntWithValue(StringTable.GetString2(-1716711208), StringTable.GetString2(-1716729135), itemCode);
                     string lineId = Settings2.ActiveScope + StringTable.GetString2(-1716780676) + itemCode + StringTable.GetString2(-1716780676) + DateTime.Now.Ticks.ToString() + StringTable.GetString2(-1716780676) + sequence.ToString();
 
-                    localAccess.aice(PostgresAccess.ConnectionPhase.StoredProcedure, StringTable.GetString2(-1716711208));
-                    localAccess.aicf(StringTable.GetString2(-1716732746), lineId);
-                    localAccess.aicf(StringTable.GetString2(-1716729135), itemCode);
-                    localAccess.aicf(StringTable.GetString2(-1716604273), priceKind);
-                    localAccess.aicf(StringTable.GetString2(-1716604314), value2);
-                    localAccess.aicf(StringTable.GetString2(-1716604302), value1);
-                    localAccess.aicf(StringTable.GetString2(-1716729196), groupCode);
-                    localAccess.aicf(StringTable.GetString2(-1716704870), salePrice);
+                    localAccess.Prepare(PostgresAccess.ConnectionPhase.StoredProcedure, StringTable.GetString2(-1716711208));
+                    localAccess.AddParameter(StringTable.GetString2(-1716732746), lineId);
+                    localAccess.AddParameter(StringTable.GetString2(-1716729135), itemCode);
+                    localAccess.AddParameter(StringTable.GetString2(-1716604273), priceKind);
+                    localAccess.AddParameter(StringTable.GetString2(-1716604314), value2);
+                    localAccess.AddParameter(StringTable.GetString2(-1716604302), value1);
+                    localAccess.AddParameter(StringTable.GetString2(-1716729196), groupCode);
+                    localAccess.AddParameter(StringTable.GetString2(-1716704870), salePrice);
                     // Markup is derived from this row's cost and sale price by lookupService. A
                     // change there changes every imported price row.
-                    localAccess.aicf(StringTable.GetString2(-1716591469), lookupService.ComputeMarkup(costPrice, salePrice));
-                    localAccess.aicf(StringTable.GetString2(-1716591486), DateTime.Now);
+                    localAccess.AddParameter(StringTable.GetString2(-1716591469), lookupService.ComputeMarkup(costPrice, salePrice));
+                    localAccess.AddParameter(StringTable.GetString2(-1716591486), DateTime.Now);
                     try
                     {
-                        localAccess.aicg();
+                        localAccess.Execute();
                     }
                     catch (DataException ex)
                     {
@@ -1868,14 +1868,14 @@ public sealed partial class DataImportForm : DevExpress.XtraEditors.XtraForm
         DataTable table = null;
         double processed = 0d;
 
-        access.aice(StringTable.GetString2(-1716961405));
-        access.aice(StringTable.GetString2(-1716724850), (object)itemCodeFilter);
+        access.Prepare(StringTable.GetString2(-1716961405));
+        access.AddParameter(StringTable.GetString2(-1716724850), (object)itemCodeFilter);
         int state = FillSourceTable(access, ref table, title, -1716963965, new ImportActionHandler(FailImport));
         if (state != 0) return state;
         ReadTotalRows(table);
 
-        access.aice(StringTable.GetString2(-1716961607));
-        access.aice(StringTable.GetString2(-1716724850), (object)itemCodeFilter);
+        access.Prepare(StringTable.GetString2(-1716961607));
+        access.AddParameter(StringTable.GetString2(-1716724850), (object)itemCodeFilter);
         state = FillSourceTable(sourceAccess, ref table, title, -1716964013, new ImportActionHandler(FailImport));
         if (state != 0) return state;
 
@@ -1916,19 +1916,19 @@ public sealed partial class DataImportForm : DevExpress.XtraEditors.XtraForm
                     int sequence = lookupService.ReadIntWithValue(StringTable.GetString2(-1716711177), StringTable.GetString2(-1716729135), itemCode);
                     string lineId = Settings2.ActiveScope + StringTable.GetString2(-1716780676) + itemCode + StringTable.GetString2(-1716780676) + DateTime.Now.Ticks.ToString() + StringTable.GetString2(-1716780676) + sequence.ToString();
 
-                    localAccess.aice(PostgresAccess.ConnectionPhase.StoredProcedure, StringTable.GetString2(-1716711177));
-                    localAccess.aicf(StringTable.GetString2(-1716732746), lineId);
-                    localAccess.aicf(StringTable.GetString2(-1716729135), itemCode);
-                    localAccess.aicf(StringTable.GetString2(-1716962874), levelCode);
-                    localAccess.aicf(StringTable.GetString2(-1716778572), quantity);
-                    localAccess.aicf(StringTable.GetString2(-1716574885), level1);
-                    localAccess.aicf(StringTable.GetString2(-1716574912), level2);
-                    localAccess.aicf(StringTable.GetString2(-1716574923), level3);
-                    localAccess.aicf(StringTable.GetString2(-1716574918), level4);
-                    localAccess.aicf(StringTable.GetString2(-1716591486), DateTime.Now);
+                    localAccess.Prepare(PostgresAccess.ConnectionPhase.StoredProcedure, StringTable.GetString2(-1716711177));
+                    localAccess.AddParameter(StringTable.GetString2(-1716732746), lineId);
+                    localAccess.AddParameter(StringTable.GetString2(-1716729135), itemCode);
+                    localAccess.AddParameter(StringTable.GetString2(-1716962874), levelCode);
+                    localAccess.AddParameter(StringTable.GetString2(-1716778572), quantity);
+                    localAccess.AddParameter(StringTable.GetString2(-1716574885), level1);
+                    localAccess.AddParameter(StringTable.GetString2(-1716574912), level2);
+                    localAccess.AddParameter(StringTable.GetString2(-1716574923), level3);
+                    localAccess.AddParameter(StringTable.GetString2(-1716574918), level4);
+                    localAccess.AddParameter(StringTable.GetString2(-1716591486), DateTime.Now);
                     try
                     {
-                        localAccess.aicg();
+                        localAccess.Execute();
                     }
                     catch (DataException ex)
                     {
@@ -1959,14 +1959,14 @@ public sealed partial class DataImportForm : DevExpress.XtraEditors.XtraForm
         DataTable table = null;
         double processed = 0d;
 
-        access.aice(StringTable.GetString2(-1716962889));
-        access.aice(StringTable.GetString2(-1716724850), (object)itemCodeFilter);
+        access.Prepare(StringTable.GetString2(-1716962889));
+        access.AddParameter(StringTable.GetString2(-1716724850), (object)itemCodeFilter);
         int state = FillSourceTable(access, ref table, title, -1716963965, new ImportActionHandler(FailImport));
         if (state != 0) return state;
         ReadTotalRows(table);
 
-        access.aice(StringTable.GetString2(-1716963083));
-        access.aice(StringTable.GetString2(-1716724850), (object)itemCodeFilter);
+        access.Prepare(StringTable.GetString2(-1716963083));
+        access.AddParameter(StringTable.GetString2(-1716724850), (object)itemCodeFilter);
         state = FillSourceTable(sourceAccess, ref table, title, -1716964013, new ImportActionHandler(FailImport));
         if (state != 0) return state;
 
@@ -2005,19 +2005,19 @@ public sealed partial class DataImportForm : DevExpress.XtraEditors.XtraForm
                     int sequence = lookupService.ReadIntWithValue(StringTable.GetString2(-1716711241), StringTable.GetString2(-1716729135), itemCode);
                     string lineId = Settings2.ActiveScope + StringTable.GetString2(-1716780676) + itemCode + StringTable.GetString2(-1716780676) + DateTime.Now.Ticks.ToString() + StringTable.GetString2(-1716780676) + sequence.ToString();
 
-                    localAccess.aice(PostgresAccess.ConnectionPhase.StoredProcedure, StringTable.GetString2(-1716711241));
-                    localAccess.aicf(StringTable.GetString2(-1716732746), lineId);
-                    localAccess.aicf(StringTable.GetString2(-1716729135), itemCode);
-                    localAccess.aicf(StringTable.GetString2(-1716963310), componentCode);
-                    localAccess.aicf(StringTable.GetString2(-1716778572), quantity);
-                    localAccess.aicf(StringTable.GetString2(-1716729196), groupCode);
-                    localAccess.aicf(StringTable.GetString2(-1716729315), price);
-                    localAccess.aicf(StringTable.GetString2(-1716713094), amount);
-                    localAccess.aicf(StringTable.GetString2(-1716764765), StringTable.GetString2(-1716773106));
-                    localAccess.aicf(StringTable.GetString2(-1716591486), DateTime.Now);
+                    localAccess.Prepare(PostgresAccess.ConnectionPhase.StoredProcedure, StringTable.GetString2(-1716711241));
+                    localAccess.AddParameter(StringTable.GetString2(-1716732746), lineId);
+                    localAccess.AddParameter(StringTable.GetString2(-1716729135), itemCode);
+                    localAccess.AddParameter(StringTable.GetString2(-1716963310), componentCode);
+                    localAccess.AddParameter(StringTable.GetString2(-1716778572), quantity);
+                    localAccess.AddParameter(StringTable.GetString2(-1716729196), groupCode);
+                    localAccess.AddParameter(StringTable.GetString2(-1716729315), price);
+                    localAccess.AddParameter(StringTable.GetString2(-1716713094), amount);
+                    localAccess.AddParameter(StringTable.GetString2(-1716764765), StringTable.GetString2(-1716773106));
+                    localAccess.AddParameter(StringTable.GetString2(-1716591486), DateTime.Now);
                     try
                     {
-                        localAccess.aicg();
+                        localAccess.Execute();
                     }
                     catch (DataException ex)
                     {
@@ -2066,8 +2066,8 @@ public sealed partial class DataImportForm : DevExpress.XtraEditors.XtraForm
         DateTime endOfToday = DateTime.Now.AddDays(1d).AddMilliseconds(-1d);
 
         sql = countSql;
-        sourceAccess.aice(sql);
-        sourceAccess.aice(StringTable.GetString2(-1716962787), (object)endOfToday);
+        sourceAccess.Prepare(sql);
+        sourceAccess.AddParameter(StringTable.GetString2(-1716962787), (object)endOfToday);
         int state = FillSourceTable(sourceAccess, ref table, title, -1716963965, new ImportActionHandler(FailImport));
         if (state != 0) return state;
         ReadTotalRows(table);
@@ -2078,8 +2078,8 @@ public sealed partial class DataImportForm : DevExpress.XtraEditors.XtraForm
         string dateText = endOfToday.ToString(StringTable.GetString2(-1716778134));
         sql = dataSqlPrefix + dateText + dataSqlSuffix;
         sql += StringTable.GetString2(-1716975857);
-        sourceAccess.aice(sql);
-        sourceAccess.aice(StringTable.GetString2(-1716962787), (object)endOfToday);
+        sourceAccess.Prepare(sql);
+        sourceAccess.AddParameter(StringTable.GetString2(-1716962787), (object)endOfToday);
         state = FillSourceTable(sourceAccess, ref table, title, -1716964013, new ImportActionHandler(FailImport));
         if (state != 0) return state;
 
@@ -2126,26 +2126,26 @@ public sealed partial class DataImportForm : DevExpress.XtraEditors.XtraForm
             // silently and never logged.
             if (!partnerCode.Equals(string.Empty) && !documentNo.Equals(string.Empty) && documentDate != DBNull.Value && amount > decimal.Zero)
             {
-                localAccess.aice(PostgresAccess.ConnectionPhase.StoredProcedure, procedureName);
-                localAccess.aicf(StringTable.GetString2(-1716773040), documentNo);
-                localAccess.aicf(StringTable.GetString2(-1716760423), partnerCode);
-                localAccess.aicf(StringTable.GetString2(-1716760337), Settings2.ActiveScope);
-                localAccess.aicf(StringTable.GetString2(-1716755260), partnerType);
-                localAccess.aicf(StringTable.GetString2(-1716777468), documentDate);
-                localAccess.aicf(StringTable.GetString2(-1717011107), dueDate);
+                localAccess.Prepare(PostgresAccess.ConnectionPhase.StoredProcedure, procedureName);
+                localAccess.AddParameter(StringTable.GetString2(-1716773040), documentNo);
+                localAccess.AddParameter(StringTable.GetString2(-1716760423), partnerCode);
+                localAccess.AddParameter(StringTable.GetString2(-1716760337), Settings2.ActiveScope);
+                localAccess.AddParameter(StringTable.GetString2(-1716755260), partnerType);
+                localAccess.AddParameter(StringTable.GetString2(-1716777468), documentDate);
+                localAccess.AddParameter(StringTable.GetString2(-1717011107), dueDate);
                 // The account comes from the editor chosen on the form. StartImport refuses to
                 // start when a balance step is ticked and its account is empty, so this value is
                 // set whenever this method runs.
-                localAccess.aicf(StringTable.GetString2(-1716722494), accountEdit.EditValue);
-                localAccess.aicf(StringTable.GetString2(-1716777607), Settings2.aigu);
-                localAccess.aicf(StringTable.GetString2(-1716778545), 1);
-                localAccess.aicf(StringTable.GetString2(-1717011160), amount);
-                localAccess.aicf(StringTable.GetString2(-1716776118), DateTime.Now);
-                localAccess.aicf(StringTable.GetString2(-1717011176), periodStart);
-                localAccess.aicf(StringTable.GetString2(-1716760410), Bootstrapper.LookupKeyA);
+                localAccess.AddParameter(StringTable.GetString2(-1716722494), accountEdit.EditValue);
+                localAccess.AddParameter(StringTable.GetString2(-1716777607), Settings2.aigu);
+                localAccess.AddParameter(StringTable.GetString2(-1716778545), 1);
+                localAccess.AddParameter(StringTable.GetString2(-1717011160), amount);
+                localAccess.AddParameter(StringTable.GetString2(-1716776118), DateTime.Now);
+                localAccess.AddParameter(StringTable.GetString2(-1717011176), periodStart);
+                localAccess.AddParameter(StringTable.GetString2(-1716760410), Bootstrapper.LookupKeyA);
                 try
                 {
-                    localAccess.aicg();
+                    localAccess.Execute();
                 }
                 catch (DataException ex)
                 {
@@ -2181,12 +2181,12 @@ public sealed partial class DataImportForm : DevExpress.XtraEditors.XtraForm
         // and rise only for rows that pass the filter.
         stockSequence = 0;
 
-        sourceAccess.aice(StringTable.GetString2(-1716974097));
+        sourceAccess.Prepare(StringTable.GetString2(-1716974097));
         int state = FillSourceTable(sourceAccess, ref table, title, -1716963965, new ImportActionHandler(FailImport));
         if (state != 0) return state;
         ReadTotalRows(table);
 
-        sourceAccess.aice(StringTable.GetString2(-1716974205));
+        sourceAccess.Prepare(StringTable.GetString2(-1716974205));
         state = FillSourceTable(sourceAccess, ref table, title, -1716964013, new ImportActionHandler(FailImport));
         if (state != 0) return state;
 
@@ -2244,25 +2244,25 @@ public sealed partial class DataImportForm : DevExpress.XtraEditors.XtraForm
                     stockSequence.ToString()
                 });
 
-                localAccess.aice(PostgresAccess.ConnectionPhase.StoredProcedure, procedureName);
-                localAccess.aicf(StringTable.GetString2(-1716553858), lineId);
-                localAccess.aicf(StringTable.GetString2(-1716760493), stockSequence);
-                localAccess.aicf(StringTable.GetString2(-1716777434), documentCode);
-                localAccess.aicf(StringTable.GetString2(-1716756087), periodStart);
-                localAccess.aicf(StringTable.GetString2(-1717022902), DateTime.Now);
-                localAccess.aicf(StringTable.GetString2(-1716729436), itemCode);
-                localAccess.aicf(StringTable.GetString2(-1716776633), StringTable.GetString2(-1716737817));
-                localAccess.aicf(StringTable.GetString2(-1716708561), unitCode);
-                localAccess.aicf(StringTable.GetString2(-1716760397), quantity);
-                localAccess.aicf(StringTable.GetString2(-1716729448), groupCode);
-                localAccess.aicf(StringTable.GetString2(-1716729579), price);
+                localAccess.Prepare(PostgresAccess.ConnectionPhase.StoredProcedure, procedureName);
+                localAccess.AddParameter(StringTable.GetString2(-1716553858), lineId);
+                localAccess.AddParameter(StringTable.GetString2(-1716760493), stockSequence);
+                localAccess.AddParameter(StringTable.GetString2(-1716777434), documentCode);
+                localAccess.AddParameter(StringTable.GetString2(-1716756087), periodStart);
+                localAccess.AddParameter(StringTable.GetString2(-1717022902), DateTime.Now);
+                localAccess.AddParameter(StringTable.GetString2(-1716729436), itemCode);
+                localAccess.AddParameter(StringTable.GetString2(-1716776633), StringTable.GetString2(-1716737817));
+                localAccess.AddParameter(StringTable.GetString2(-1716708561), unitCode);
+                localAccess.AddParameter(StringTable.GetString2(-1716760397), quantity);
+                localAccess.AddParameter(StringTable.GetString2(-1716729448), groupCode);
+                localAccess.AddParameter(StringTable.GetString2(-1716729579), price);
                 // The line value is quantity times price. For example, 12 × 3.50 = 42.00, computed
                 // in decimal so no binary rounding enters.
-                localAccess.aicf(StringTable.GetString2(-1716738430), quantity * price);
-                localAccess.aicf(StringTable.GetString2(-1717022916), 1);
+                localAccess.AddParameter(StringTable.GetString2(-1716738430), quantity * price);
+                localAccess.AddParameter(StringTable.GetString2(-1717022916), 1);
                 try
                 {
-                    localAccess.aicg();
+                    localAccess.Execute();
                     // The cost and line id are copied into locals that are passed on to the
                     // calculator and to the detail import, so both record the same values as the
                     // posted line.
@@ -2322,8 +2322,8 @@ public sealed partial class DataImportForm : DevExpress.XtraEditors.XtraForm
         DateTime endOfToday = DateTime.Now.AddDays(1d).AddMilliseconds(-1d);
         string procedureName = StringTable.GetString2(-1717026617);
 
-        sourceAccess.aice(StringTable.GetString2(-1716974525));
-        sourceAccess.aice(StringTable.GetString2(-1717011032), (object)endOfToday);
+        sourceAccess.Prepare(StringTable.GetString2(-1716974525));
+        sourceAccess.AddParameter(StringTable.GetString2(-1717011032), (object)endOfToday);
         int state = FillSourceTable(sourceAccess, ref table, title, -1716964013, new ImportActionHandler(FailImport));
         if (state != 0) return state;
 
@@ -2361,16 +2361,16 @@ public sealed partial class DataImportForm : DevExpress.XtraEditors.XtraForm
             // Only rows with a partner and a strictly positive amount are posted.
             if (!partnerCode.Equals(string.Empty) && amount > decimal.Zero)
             {
-                localAccess.aice(PostgresAccess.ConnectionPhase.StoredProcedure, procedureName);
-                localAccess.aicf(StringTable.GetString2(-1716760423), partnerCode);
-                localAccess.aicf(StringTable.GetString2(-1716760337), Settings2.ActiveScope);
-                localAccess.aicf(StringTable.GetString2(-1716773040), documentNo);
-                localAccess.aicf(StringTable.GetString2(-1716777468), periodStart);
-                localAccess.aicf(StringTable.GetString2(-1716755260), StringTable.GetString2(-1717026130));
-                localAccess.aicf(StringTable.GetString2(-1716533569), amount);
+                localAccess.Prepare(PostgresAccess.ConnectionPhase.StoredProcedure, procedureName);
+                localAccess.AddParameter(StringTable.GetString2(-1716760423), partnerCode);
+                localAccess.AddParameter(StringTable.GetString2(-1716760337), Settings2.ActiveScope);
+                localAccess.AddParameter(StringTable.GetString2(-1716773040), documentNo);
+                localAccess.AddParameter(StringTable.GetString2(-1716777468), periodStart);
+                localAccess.AddParameter(StringTable.GetString2(-1716755260), StringTable.GetString2(-1717026130));
+                localAccess.AddParameter(StringTable.GetString2(-1716533569), amount);
                 try
                 {
-                    localAccess.aicg();
+                    localAccess.Execute();
                 }
                 catch (DataException ex)
                 {
@@ -2397,15 +2397,15 @@ public sealed partial class DataImportForm : DevExpress.XtraEditors.XtraForm
         PostgresAccess access;
         DataTable table = null;
         access = new PostgresAccess(sourceConnection);
-        access.aice(StringTable.GetString2(-1716973971));
-        access.aice(StringTable.GetString2(-1716724850), (object)itemCode);
-        access.aice(StringTable.GetString2(-1716780076), (object)unitCode);
+        access.Prepare(StringTable.GetString2(-1716973971));
+        access.AddParameter(StringTable.GetString2(-1716724850), (object)itemCode);
+        access.AddParameter(StringTable.GetString2(-1716780076), (object)unitCode);
 
         try
         {
             table = null;
             // A non-zero status from the source query returns quietly without a log entry.
-            if (access.aice(StringTable.GetString2(-1716767829), ref table, true) > 0)
+            if (access.Fill(StringTable.GetString2(-1716767829), ref table, true) > 0)
             {
                 return;
             }
@@ -2420,43 +2420,43 @@ public sealed partial class DataImportForm : DevExpress.XtraEditors.XtraForm
         {
             string serialNo = BeepPlayer.aoys(row[StringTable.GetString2(-1717024382)]);
 
-            localAccess.aice(PostgresAccess.ConnectionPhase.StoredProcedure, StringTable.GetString2(-1717022796));
-            localAccess.aicf(StringTable.GetString2(-1717024382), serialNo);
-            localAccess.aicf(StringTable.GetString2(-1716729135), itemCode);
-            localAccess.aicf(StringTable.GetString2(-1716591486), documentDate);
-            localAccess.aicf(StringTable.GetString2(-1716708561), unitCode);
-            localAccess.aicf(StringTable.GetString2(-1716755260), documentType);
-            localAccess.aicf(StringTable.GetString2(-1716773040), documentCode);
-            localAccess.aicf(StringTable.GetString2(-1716732746), lineId);
-            localAccess.aicf(StringTable.GetString2(-1716729315), unitCost);
-            localAccess.aicf(StringTable.GetString2(-1717024397), documentType);
-            localAccess.aicf(StringTable.GetString2(-1717024415), lineId);
+            localAccess.Prepare(PostgresAccess.ConnectionPhase.StoredProcedure, StringTable.GetString2(-1717022796));
+            localAccess.AddParameter(StringTable.GetString2(-1717024382), serialNo);
+            localAccess.AddParameter(StringTable.GetString2(-1716729135), itemCode);
+            localAccess.AddParameter(StringTable.GetString2(-1716591486), documentDate);
+            localAccess.AddParameter(StringTable.GetString2(-1716708561), unitCode);
+            localAccess.AddParameter(StringTable.GetString2(-1716755260), documentType);
+            localAccess.AddParameter(StringTable.GetString2(-1716773040), documentCode);
+            localAccess.AddParameter(StringTable.GetString2(-1716732746), lineId);
+            localAccess.AddParameter(StringTable.GetString2(-1716729315), unitCost);
+            localAccess.AddParameter(StringTable.GetString2(-1717024397), documentType);
+            localAccess.AddParameter(StringTable.GetString2(-1717024415), lineId);
             // Each of the two inserts has its own catch, so a failure in the first still lets the
             // second run for the same serial.
             try
             {
-                localAccess.aicg();
+                localAccess.Execute();
             }
             catch (DataException ex)
             {
                 errorLog += FormatError(StringTable.GetString2(-1716974907), itemCode, ex.Message);
             }
 
-            localAccess.aice(PostgresAccess.ConnectionPhase.StoredProcedure, StringTable.GetString2(-1716974928));
-            localAccess.aicf(StringTable.GetString2(-1717024382), serialNo);
-            localAccess.aicf(StringTable.GetString2(-1716755260), documentType);
-            localAccess.aicf(StringTable.GetString2(-1716773040), documentCode);
-            localAccess.aicf(StringTable.GetString2(-1716732746), lineId);
-            localAccess.aicf(StringTable.GetString2(-1716729135), itemCode);
-            localAccess.aicf(StringTable.GetString2(-1716708561), unitCode);
-            localAccess.aicf(StringTable.GetString2(-1716591486), documentDate);
-            localAccess.aicf(StringTable.GetString2(-1716729315), unitCost);
-            localAccess.aicf(StringTable.GetString2(-1717024397), documentType);
-            localAccess.aicf(StringTable.GetString2(-1717024415), lineId);
-            localAccess.aicf(StringTable.GetString2(-1716974935), StringTable.GetString2(-1716767579));
+            localAccess.Prepare(PostgresAccess.ConnectionPhase.StoredProcedure, StringTable.GetString2(-1716974928));
+            localAccess.AddParameter(StringTable.GetString2(-1717024382), serialNo);
+            localAccess.AddParameter(StringTable.GetString2(-1716755260), documentType);
+            localAccess.AddParameter(StringTable.GetString2(-1716773040), documentCode);
+            localAccess.AddParameter(StringTable.GetString2(-1716732746), lineId);
+            localAccess.AddParameter(StringTable.GetString2(-1716729135), itemCode);
+            localAccess.AddParameter(StringTable.GetString2(-1716708561), unitCode);
+            localAccess.AddParameter(StringTable.GetString2(-1716591486), documentDate);
+            localAccess.AddParameter(StringTable.GetString2(-1716729315), unitCost);
+            localAccess.AddParameter(StringTable.GetString2(-1717024397), documentType);
+            localAccess.AddParameter(StringTable.GetString2(-1717024415), lineId);
+            localAccess.AddParameter(StringTable.GetString2(-1716974935), StringTable.GetString2(-1716767579));
             try
             {
-                localAccess.aicg();
+                localAccess.Execute();
             }
             catch (DataException ex)
             {
@@ -2592,12 +2592,12 @@ public sealed partial class DataImportForm : DevExpress.XtraEditors.XtraForm
         }
 
         PostgresAccess access = new PostgresAccess(localConnection);
-        access.aice(PostgresAccess.ConnectionPhase.StoredProcedure, StringTable.GetString2(-1716708560));
-        access.aicf(StringTable.GetString2(-1716708561), code);
-        access.aicf(StringTable.GetString2(-1716629445), StringTable.GetString2(-1716629458));
+        access.Prepare(PostgresAccess.ConnectionPhase.StoredProcedure, StringTable.GetString2(-1716708560));
+        access.AddParameter(StringTable.GetString2(-1716708561), code);
+        access.AddParameter(StringTable.GetString2(-1716629445), StringTable.GetString2(-1716629458));
         try
         {
-            access.aicg();
+            access.Execute();
         }
         catch (Exception)
         {
@@ -2621,14 +2621,14 @@ public sealed partial class DataImportForm : DevExpress.XtraEditors.XtraForm
         }
 
         PostgresAccess access = new PostgresAccess(localConnection);
-        access.aice(PostgresAccess.ConnectionPhase.StoredProcedure, StringTable.GetString2(-1716714607));
-        access.aicf(StringTable.GetString2(-1716708578), code);
-        access.aicf(StringTable.GetString2(-1716755260), StringTable.GetString2(-1716758612));
-        access.aicf(StringTable.GetString2(-1716733415), value);
-        access.aicf(StringTable.GetString2(-1716777607), Settings2.aigu);
+        access.Prepare(PostgresAccess.ConnectionPhase.StoredProcedure, StringTable.GetString2(-1716714607));
+        access.AddParameter(StringTable.GetString2(-1716708578), code);
+        access.AddParameter(StringTable.GetString2(-1716755260), StringTable.GetString2(-1716758612));
+        access.AddParameter(StringTable.GetString2(-1716733415), value);
+        access.AddParameter(StringTable.GetString2(-1716777607), Settings2.aigu);
         try
         {
-            access.aicg();
+            access.Execute();
         }
         catch (Exception)
         {

@@ -78,10 +78,10 @@ sealed class DataLookup
 
         sql = StringTable.GetString2(-1716714735);
         PostgresAccess access = new PostgresAccess(db);
-        access.setTableName(sql);
-        access.addParameter(StringTable.GetString2(-1716700654), key);
+        access.Prepare(sql);
+        access.AddParameter(StringTable.GetString2(-1716700654), key);
 
-        if (access.Select(StringTable.GetString2(-1716715159), ref table, out error, true) != 0)
+        if (access.Fill(StringTable.GetString2(-1716715159), ref table, out error, true) != 0)
         {
             db.CloseConnection(true);
             return value;

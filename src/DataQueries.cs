@@ -39,11 +39,11 @@ sealed class DataQueries
 
         // This first call runs on its own with no table, before the second call fills Tbl, so the
         // order of the two calls must stay the same.
-        Logic.aice(StringTable.GetString2(-1716700786));
+        Logic.Prepare(StringTable.GetString2(-1716700786));
 
         String ErrorMsg = string.Empty;
 
-        Logic.aice(StringTable.GetString2(-1716700889), ref Tbl, out ErrorMsg, true);
+        Logic.Fill(StringTable.GetString2(-1716700889), ref Tbl, out ErrorMsg, true);
 
         // The null check covers the case where the second call leaves Tbl unset.
         if ((Tbl != null) && (Tbl.Rows.Count > 0))
@@ -81,12 +81,12 @@ sealed class DataQueries
 
         PostgresAccess Logic = new PostgresAccess(DbHelper);
 
-        Logic.aice(Query);
+        Logic.Prepare(Query);
 
         DataTable Tbl = null;
         String ErrorMsg = string.Empty;
 
-        Logic.aice(StringTable.GetString2(-1716700889), ref Tbl, out ErrorMsg, true);
+        Logic.Fill(StringTable.GetString2(-1716700889), ref Tbl, out ErrorMsg, true);
 
         // This dereferences Tbl without a null check, so it relies on the second call always
         // setting the table.
@@ -119,12 +119,12 @@ sealed class DataQueries
 
         PostgresAccess Logic = new PostgresAccess(DbHelper);
 
-        Logic.aice(Query);
+        Logic.Prepare(Query);
 
         DataTable Tbl = null;
         String ErrorMsg = string.Empty;
 
-        Logic.aice(StringTable.GetString2(-1716700889), ref Tbl, out ErrorMsg, true);
+        Logic.Fill(StringTable.GetString2(-1716700889), ref Tbl, out ErrorMsg, true);
 
         if (Tbl.Rows.Count > 0)
         {
@@ -207,12 +207,12 @@ sealed class DataQueries
 
         PostgresAccess Logic = new PostgresAccess(DbHelper);
 
-        Logic.aice(Query);
+        Logic.Prepare(Query);
 
         DataTable Tbl = null;
         String ErrorMsg = string.Empty;
 
-        Logic.aice(StringTable.GetString2(-1716700889), ref Tbl, out ErrorMsg, true);
+        Logic.Fill(StringTable.GetString2(-1716700889), ref Tbl, out ErrorMsg, true);
 
         if (Tbl.Rows.Count > 0)
         {
@@ -243,11 +243,11 @@ sealed class DataQueries
 
         DataTable Tbl = null;
 
-        Logic.aice(StringTable.GetString2(-1716700281));
+        Logic.Prepare(StringTable.GetString2(-1716700281));
 
         String ErrorMsg = string.Empty;
 
-        Logic.aice(StringTable.GetString2(-1716700889), ref Tbl, out ErrorMsg, true);
+        Logic.Fill(StringTable.GetString2(-1716700889), ref Tbl, out ErrorMsg, true);
 
         if ((Tbl != null) && (Tbl.Rows.Count > 0))
         {
@@ -279,11 +279,11 @@ sealed class DataQueries
 
         DataTable Tbl = null;
 
-        Logic.aice(StringTable.GetString2(-1716700361));
+        Logic.Prepare(StringTable.GetString2(-1716700361));
 
         String ErrorMsg = string.Empty;
 
-        Logic.aice(StringTable.GetString2(-1716700889), ref Tbl, out ErrorMsg, true);
+        Logic.Fill(StringTable.GetString2(-1716700889), ref Tbl, out ErrorMsg, true);
 
         if ((Tbl != null) && (Tbl.Rows.Count > 0))
         {
@@ -315,11 +315,11 @@ sealed class DataQueries
 
         DataTable Tbl = null;
 
-        Logic.aice(StringTable.GetString2(-1716700435));
+        Logic.Prepare(StringTable.GetString2(-1716700435));
 
         String ErrorMsg = string.Empty;
 
-        Logic.aice(StringTable.GetString2(-1716700889), ref Tbl, out ErrorMsg, true);
+        Logic.Fill(StringTable.GetString2(-1716700889), ref Tbl, out ErrorMsg, true);
 
         if ((Tbl != null) && (Tbl.Rows.Count > 0))
         {

@@ -117,12 +117,12 @@ public sealed class DataSelectionForm : XtraForm
         }
         stm = StringTable.GetString2(-1717066964);
         dbp = new PostgresAccess(SharedState.ConnectionString);
-        dbp.SetQuery(stm);
+        dbp.Prepare(stm);
         dbp.AddParameter(StringTable.GetString2(-1717026524), fromDate.DateTime);
         dbp.AddParameter(StringTable.GetString2(-1716870112), toDate.DateTime);
-        // If FillTable returns a positive value, the method returns early. The grid then keeps
+        // If Fill returns a positive value, the method returns early. The grid then keeps
         // whatever source it had before, and the toggle state is not reset.
-        if (dbp.FillTable(StringTable.GetString2(-1716779134), ref dataTable, true) > 0)
+        if (dbp.Fill(StringTable.GetString2(-1716779134), ref dataTable, true) > 0)
         {
             return;
         }

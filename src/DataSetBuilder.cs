@@ -34,12 +34,12 @@ internal sealed class DataSetBuilder {
 		ReportRowTable headerRows;
 		DataTable table;
 		string sql = StringTable.GetString2(-1716912380);
-		database.aice(sql);
-		database.aice(StringTable.GetString2(-1716706921), (object)documentId);
+		database.Prepare(sql);
+		database.AddParameter(StringTable.GetString2(-1716706921), (object)documentId);
 		table = null;
 		// A nonzero result means the query failed, so the method returns null rather than a
 		// partial set.
-		if (database.aice(StringTable.GetString2(-1716918340), ref table, true) > 0) {
+		if (database.Fill(StringTable.GetString2(-1716918340), ref table, true) > 0) {
 			return null;
 		}
 		// The table is added under the name it was given by the query call, and that name is how
@@ -47,19 +47,19 @@ internal sealed class DataSetBuilder {
 		dataSet.Tables.Add(table);
 		table = null;
 		sql = StringTable.GetString2(-1716912516);
-		database.aice(sql);
-		database.aice(StringTable.GetString2(-1716706921), (object)documentId);
+		database.Prepare(sql);
+		database.AddParameter(StringTable.GetString2(-1716706921), (object)documentId);
 		table = null;
-		if (database.aice(StringTable.GetString2(-1716918623), ref table, true) > 0) {
+		if (database.Fill(StringTable.GetString2(-1716918623), ref table, true) > 0) {
 			return null;
 		}
 		dataSet.Tables.Add(table);
 		table = null;
 		sql = StringTable.GetString2(-1716914979);
-		database.aice(sql);
-		database.aice(StringTable.GetString2(-1716706921), (object)documentId);
+		database.Prepare(sql);
+		database.AddParameter(StringTable.GetString2(-1716706921), (object)documentId);
 		table = null;
-		if (database.aice(StringTable.GetString2(-1716917261), ref table, true) > 0) {
+		if (database.Fill(StringTable.GetString2(-1716917261), ref table, true) > 0) {
 			return null;
 		}
 		dataSet.Tables.Add(table);

@@ -631,7 +631,7 @@ internal sealed class DataSetBuilder3
         // as a parameter.
         string sql = StringTable.GetString2(-1716712910) + keyColumn + StringTable.GetString2(-1716712914) + tableName + StringTable.GetString2(-1716768687) + keyColumn + StringTable.GetString2(-1716712954) + keyColumn;
 
-        pg.SetSql(sql);
+        pg.Prepare(sql);
         pg.AddParameter(StringTable.GetString2(-1716779910), keyValue);
 
         DataTable dc = null;
@@ -663,7 +663,7 @@ internal sealed class DataSetBuilder3
 
         string sql = StringTable.GetString2(-1716712910) + keyColumn + StringTable.GetString2(-1716712914) + tableName + StringTable.GetString2(-1716768687) + keyColumn + StringTable.GetString2(-1716709892) + secondKey + StringTable.GetString2(-1716709930);
 
-        pg.SetSql(sql);
+        pg.Prepare(sql);
         pg.AddParameter(StringTable.GetString2(-1716709948), keyValue);
         pg.AddParameter(StringTable.GetString2(-1716709962), secondValue);
 

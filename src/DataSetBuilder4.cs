@@ -25,13 +25,13 @@ internal sealed class DataSetBuilder4
         string sSql = "";
 
         sSql = StringTable.GetString2(-1716915785);
-        _agt.setSql(sSql);
-        _agt.addParam(StringTable.GetString2(-1716706921), sCompany_id);
+        _agt.Prepare(sSql);
+        _agt.AddParameter(StringTable.GetString2(-1716706921), (object)sCompany_id);
 
         dt = null;
-        // A positive result from getSql aborts the whole build with null, so callers must handle a
+        // A positive result from Fill aborts the whole build with null, so callers must handle a
         // null DataSet rather than a partial one.
-        if (_agt.getSql(StringTable.GetString2(-1716918340), ref dt, true) > 0)
+        if (_agt.Fill(StringTable.GetString2(-1716918340), ref dt, true) > 0)
             return null;
 
         // The words column and derived column are added before the table joins the DataSet, so the
@@ -43,12 +43,12 @@ internal sealed class DataSetBuilder4
         dt = null;
 
         sSql = StringTable.GetString2(-1716915220);
-        _agt.setSql(sSql);
-        _agt.addParam(StringTable.GetString2(-1716706921), sCompany_id);
+        _agt.Prepare(sSql);
+        _agt.AddParameter(StringTable.GetString2(-1716706921), (object)sCompany_id);
 
         dt = null;
 
-        if (_agt.getSql(StringTable.GetString2(-1716918623), ref dt, true) > 0)
+        if (_agt.Fill(StringTable.GetString2(-1716918623), ref dt, true) > 0)
             return null;
 
         ds.Tables.Add(dt);

@@ -31,12 +31,12 @@ sealed class DataSetLoader
 		System.Data.DataTable dt;
 
 		string sql = @"SELECT * FROM VW_SO_PD_01_INFO WHERE SO_PD = @SO_PD";
-		db.SetCommand(sql);
+		db.Prepare(sql);
 		db.AddParameter("@SO_PD", sopd);
 		dt = null;
-		// A positive return from FillTable is treated as failure and aborts the whole build with
+		// A positive return from Fill is treated as failure and aborts the whole build with
 		// null; callers must handle a null data set.
-		if (db.FillTable("ពត៌មានរបស់ការបំផ្លាញសារពើភប្ណ('ចំណុះ01ViewReport')", ref dt, true) > 0)
+		if (db.Fill("ពត៌មានរបស់ការបំផ្លាញសារពើភប្ណ('ចំណុះ01ViewReport')", ref dt, true) > 0)
 		{
 			return null;
 		}
@@ -56,10 +56,10 @@ sealed class DataSetLoader
 
 		sql = @"SELECT * FROM VW_SO_PD_02_ALL LEFT JOIN SO_PD_SV ON VW_SO_PD_02_ALL.RN = SO_PD_SV.RNSV WHERE SO_PD = @SO_PD";
 
-		db.SetCommand(sql);
+		db.Prepare(sql);
 		db.AddParameter("@SO_PD", sopd);
 		dt = null;
-		if (db.FillTable("បញ្ជីទ្រព្យអចលនៈចំណុះ", ref dt, true) > 0)
+		if (db.Fill("បញ្ជីទ្រព្យអចលនៈចំណុះ", ref dt, true) > 0)
 		{
 			return null;
 		}

@@ -29,11 +29,11 @@ sealed class DataSetLoader2
         else
             strQuery = StringTable.GetString2(-1716898713);
 
-        database.aice(strQuery);
-        database.aice(StringTable.GetString2(-1716706921), kioskNumber);
+        database.Prepare(strQuery);
+        database.AddParameter(StringTable.GetString2(-1716706921), kioskNumber);
 
         dt = null;
-        if (database.aice(StringTable.GetString2(-1716918340), ref dt, true) > 0)
+        if (database.Fill(StringTable.GetString2(-1716918340), ref dt, true) > 0)
             return null;
         NumberToWords.AddWordsColumn(dt, StringTable.GetString2(-1716916345));
 
@@ -44,11 +44,11 @@ sealed class DataSetLoader2
         else
             strQuery = StringTable.GetString2(-1716899669);
 
-        database.aice(strQuery);
-        database.aice(StringTable.GetString2(-1716706921), kioskNumber);
+        database.Prepare(strQuery);
+        database.AddParameter(StringTable.GetString2(-1716706921), kioskNumber);
 
         dt = null;
-        if (database.aice(StringTable.GetString2(-1716918623), ref dt, true) > 0)
+        if (database.Fill(StringTable.GetString2(-1716918623), ref dt, true) > 0)
             return null;
 
         dataSet.Tables.Add(dt);

@@ -136,12 +136,12 @@ public sealed class DatabaseInstallForm : XtraForm
         }
 
         dt = null;
-        sRepli.ExecuteDataTable(StringTable.GetString2(-1717000533));
+        sRepli.Prepare(StringTable.GetString2(-1717000533));
 
         dt = null;
         // A positive return from this call is treated as failure. The restore stops before any
         // sessions are touched.
-        if (sRepli.ExecuteDataTable(StringTable.GetString2(-1717000643), ref dt, true) > 0)
+        if (sRepli.Fill(StringTable.GetString2(-1717000643), ref dt, true) > 0)
         {
             aStr = StringTable.GetString2(-1717000661);
             visibleSetting_(aStr);
@@ -160,7 +160,7 @@ public sealed class DatabaseInstallForm : XtraForm
         // string, and runs it as a single statement. With no rows the batch is empty.
         foreach (DataRow dr in dt.Rows)
             sep = sep + BeepPlayer.ToString2(dr[StringTable.GetString2(-1717001743)]) + StringTable.GetString2(-1716765719);
-        sRepli.ExecuteDataTable(sep);
+        sRepli.Prepare(sep);
 
         try
         {
@@ -369,9 +369,9 @@ public sealed class DatabaseInstallForm : XtraForm
         decimal count;
         count = default(decimal);
 
-        tr.ExecuteDataTable(StringTable.GetString2(-1717002112));
+        tr.Prepare(StringTable.GetString2(-1717002112));
         dt = null;
-        tr.ExecuteDataTable(StringTable.GetString2(-1717000643), ref dt, true);
+        tr.Fill(StringTable.GetString2(-1717000643), ref dt, true);
         // Only the last row's count is kept.
         foreach (DataRow dr in dt.Rows)
         {

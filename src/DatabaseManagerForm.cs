@@ -61,7 +61,7 @@ public sealed class DatabaseManagerForm : DevExpress.XtraEditors.XtraForm
 		public string ErrorMessage;
 		public void ShowLoadError()
 		{
-			MessageBox.Show(StringTable.GetString2(-1716721893), Owner.db.ahvr, System.Windows.Forms.MessageBoxButtons.OK, MessageBoxIcon.Information);
+			MessageBox.Show(StringTable.GetString2(-1716721893), Owner.db.LastError, System.Windows.Forms.MessageBoxButtons.OK, MessageBoxIcon.Information);
 		}
 		public void RefreshList()
 		{
@@ -179,11 +179,11 @@ public sealed class DatabaseManagerForm : DevExpress.XtraEditors.XtraForm
 		{ return; }
 		
 		sql = StringTable.GetString2(-1716949699) + Settings2.aigg + tableName + StringTable.GetString2(-1716949737);
-		db.aice(sql);
+		db.Prepare(sql);
 		string error = string.Empty;
 		// A result of 0 counts as success. Both outcomes write an audit entry with the operator
 		// name.
-		if(db.aice(out error)== 0)
+		if(db.TryExecute(out error)== 0)
 		{
 			EmptyMarker.wys(EmptyMarker.ReportKind.wmz, string.Empty, StringTable.GetString2(-1716949730), EmptyMarker.AuditSeverity.wsm, Bootstrapper.CurrentUser, Settings2.Remarks, 
 				BeepPlayer.aioy(), Settings2.ActiveScope, 
@@ -331,14 +331,14 @@ public sealed class DatabaseManagerForm : DevExpress.XtraEditors.XtraForm
 		// the SQL runs.
 		System.IO.File.Delete(tempFile);
 		
-		// The whole file text is passed as one SQL batch. aoxi inside the try decides success or
+		// The whole file text is passed as one SQL batch. Execute inside the try decides success or
 		// failure, and each outcome writes its own audit entry.
-		db.aice(sqlText);
+		db.Prepare(sqlText);
 		try
 		{
 			EmptyMarker.wys(EmptyMarker.ReportKind.wmz, string.Empty, StringTable.GetString2(-1716622086), EmptyMarker.AuditSeverity.wnz, Bootstrapper.CurrentUser, Settings2.Remarks,
 				BeepPlayer.aioy(), Settings2.ActiveScope, DateTime.Now,AppInfo.abnh, System.Windows.Forms.Application.ProductVersion, this.operatorName);
-			db.aoxi();
+			db.Execute();
 			MessageBox.Show(StringTable.GetString2(-1716949966),AppInfo.abnd,System.Windows.Forms.MessageBoxButtons.OK,System.Windows.Forms.MessageBoxIcon.Information);
 		}
 		catch(Exception ex)

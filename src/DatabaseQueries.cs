@@ -327,14 +327,14 @@ internal sealed class DatabaseQueries
         DataTable dataTable = null;
         DataTable dataTable1 = null;
 
-        this.postgresAccess.aice(StringTable.GetString2(-1717096725));
-        // The parameter is added after the command is set. The third aice call runs the command
+        this.postgresAccess.Prepare(StringTable.GetString2(-1717096725));
+        // The parameter is added after the command is set. The Fill call runs the command
         // and fills dataTable.
-        this.postgresAccess.aice(StringTable.GetString2(-1716700654), (object)org);
+        this.postgresAccess.AddParameter(StringTable.GetString2(-1716700654), (object)org);
 
         // A result greater than 0 is treated as failure. The message prefix is the first entry
         // with a separator and the error added.
-        if (this.postgresAccess.aice(StringTable.GetString2(-1717096824), ref dataTable, out cmdText1, true) > 0)
+        if (this.postgresAccess.Fill(StringTable.GetString2(-1717096824), ref dataTable, out cmdText1, true) > 0)
         {
             cmdtxt12 = cmdtxt12 + StringTable.GetString2(-1717096834) + cmdText1;
 
@@ -352,12 +352,12 @@ internal sealed class DatabaseQueries
         {
             string @string = BeepPlayer.aoys(row[StringTable.GetString2(-1716707029)]);
 
-            this.postgresAccess.aice(StringTable.GetString2(-1717096861));
-            this.postgresAccess.aice(StringTable.GetString2(-1717185644), (object)@string);
+            this.postgresAccess.Prepare(StringTable.GetString2(-1717096861));
+            this.postgresAccess.AddParameter(StringTable.GetString2(-1717185644), (object)@string);
 
             // dataTable1 is reused on every pass through the outer loop and passed by ref so the
             // call can refill it.
-            if (this.postgresAccess.aice(StringTable.GetString2(-1717096824), ref dataTable1, out cmdText1, true) > 0)
+            if (this.postgresAccess.Fill(StringTable.GetString2(-1717096824), ref dataTable1, out cmdText1, true) > 0)
             {
                 cmdtxt12 = cmdtxt12 + StringTable.GetString2(-1717096834) + cmdText1;
 
@@ -407,10 +407,10 @@ internal sealed class DatabaseQueries
         DataTable dataTable = null;
         DataTable dataTable1 = null;
 
-        this.postgresAccess.aice(StringTable.GetString2(-1717096725));
-        this.postgresAccess.aice(StringTable.GetString2(-1716700654), (object)org);
+        this.postgresAccess.Prepare(StringTable.GetString2(-1717096725));
+        this.postgresAccess.AddParameter(StringTable.GetString2(-1716700654), (object)org);
 
-        if (this.postgresAccess.aice(StringTable.GetString2(-1717096824), ref dataTable, out cmdText1, true) > 0)
+        if (this.postgresAccess.Fill(StringTable.GetString2(-1717096824), ref dataTable, out cmdText1, true) > 0)
         {
             cmdText2 = cmdText2 + StringTable.GetString2(-1717096834) + cmdText1;
 
@@ -425,12 +425,12 @@ internal sealed class DatabaseQueries
         {
             string @string = BeepPlayer.aoys(row[StringTable.GetString2(-1716707029)]);
 
-            this.postgresAccess.aice(StringTable.GetString2(-1717098017));
-            this.postgresAccess.aice(StringTable.GetString2(-1717185644), (object)@string);
+            this.postgresAccess.Prepare(StringTable.GetString2(-1717098017));
+            this.postgresAccess.AddParameter(StringTable.GetString2(-1717185644), (object)@string);
 
             // As before, a failed inner lookup returns at once with msg 1, and any builder errors
             // already collected are dropped.
-            if (this.postgresAccess.aice(StringTable.GetString2(-1717096824), ref dataTable1, out cmdText1, true) > 0)
+            if (this.postgresAccess.Fill(StringTable.GetString2(-1717096824), ref dataTable1, out cmdText1, true) > 0)
             {
                 cmdText2 = cmdText2 + StringTable.GetString2(-1717096834) + cmdText1;
 

@@ -93,9 +93,9 @@ public sealed class DatePickerDialog : DevExpress.XtraEditors.XtraForm
 		this.cbBsDate.Properties.Items.Clear();
 		this._bsDay.Clear();
 		//データベース操作
-		_dbClass.aice(StringTable.GetString2(-1716737143));
+		_dbClass.Prepare(StringTable.GetString2(-1716737143));
 		DataTable dt = null;
-		int ret = _dbClass.aice(StringTable.GetString2(-1716737228), ref dt, true);
+		int ret = _dbClass.Fill(StringTable.GetString2(-1716737228), ref dt, true);
 		// A positive return is treated as failure and leaves the list empty; dt is read only after
 		// this check.
 		if (ret > 0)

@@ -144,7 +144,7 @@ public sealed class DateRangeReportForm : DevExpress.XtraEditors.XtraForm {
     private void LoadQueryData(string sql) {
         DataTable sqlData;
         var sqlStr = string.Format("{0}", sql);
-        database.SetCommand(sqlStr);//--แทนคำบรรยาย---
+        database.Prepare(sqlStr);//--แทนคำบรรยาย---
         database.AddParameter("@datetar1", startDate);
         database.AddParameter("@datetar2", endDate);//--แทนวันที่---
         // This is the same empty-branch test that BuildBranchFilter uses. If the two tests differ,
@@ -156,7 +156,7 @@ public sealed class DateRangeReportForm : DevExpress.XtraEditors.XtraForm {
         // A result greater than zero ends the load early, and the sales table is then left out of
         // reportData. The header table is still added afterwards, so the report opens with only
         // the header data.
-        if ((database.Execute(@"print_repo", ref sqlData, true) > 0)) {
+        if ((database.Fill(@"print_repo", ref sqlData, true) > 0)) {
             return;
         }
         reportData.Tables.Add(sqlData);

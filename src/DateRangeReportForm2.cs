@@ -156,7 +156,7 @@ public sealed class DateRangeReportForm2 : XtraForm
         string queEar = string.Empty;
         queEar = _queEar;
 
-        conn.SetCommand(queEar);
+        conn.Prepare(queEar);
         conn.AddParameter("@rea", m_minDate);
         conn.AddParameter("@tri", m_dateBegin);
         conn.AddParameter("@ani", m_dateBegin);
@@ -166,9 +166,9 @@ public sealed class DateRangeReportForm2 : XtraForm
 
         dataTable = null;
 
-        // A positive FillTable result returns without adding a record table, and the header row is
+        // A positive Fill result returns without adding a record table, and the header row is
         // still added afterwards.
-        if (conn.FillTable("REKAP_TAG", ref dataTable, true) > 0) { return; }
+        if (conn.Fill("REKAP_TAG", ref dataTable, true) > 0) { return; }
         m_dataset.Tables.Add(dataTable);
     }
     private void _addReportHeader()

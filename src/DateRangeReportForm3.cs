@@ -139,7 +139,7 @@ public sealed class DateRangeReportForm3 : DevExpress.XtraEditors.XtraForm
     }
 
     /// <summary>
-    /// Binds dateFrom and dateTo, so ReadDates must have run first. A FillTable result above zero
+    /// Binds dateFrom and dateTo, so ReadDates must have run first. A Fill result above zero
     /// returns without adding the table.
     /// </summary>
     private void LoadData(String xfilter)
@@ -148,12 +148,12 @@ public sealed class DateRangeReportForm3 : DevExpress.XtraEditors.XtraForm
         String _sql = String.Empty;
 
         _sql = xfilter;
-        postgresAccess.SetQuery(_sql);
+        postgresAccess.Prepare(_sql);
         postgresAccess.AddParameter(StringTable.GetString2(-1716755217), dateFrom);
         postgresAccess.AddParameter(StringTable.GetString2(-1716774203), dateTo);
         _tempTable = null;
 
-        if (postgresAccess.FillTable(StringTable.GetString2(-1716536217), ref _tempTable, true) > 0)
+        if (postgresAccess.Fill(StringTable.GetString2(-1716536217), ref _tempTable, true) > 0)
             return;
         frm_DataSet.Tables.Add(_tempTable);
     }

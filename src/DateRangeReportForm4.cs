@@ -106,25 +106,25 @@ public sealed class DateRangeReportForm4 : DevExpress.XtraEditors.XtraForm
         // first resets _dateTo from the picker, the shift does not add up across clicks.
         _dateTo = _dateTo.Date.AddDays(1).AddMilliseconds(-1);
         strSql = StringTable.GetString2(-1716887231);
-        _db.aice(strSql);
-        _db.aice(StringTable.GetString2(-1716775230), _periodStart);
-        _db.aice(StringTable.GetString2(-1716774188), _previousDay);
-        _db.aice(StringTable.GetString2(-1716775259), _dateFrom);
-        _db.aice(StringTable.GetString2(-1716775256), _dateTo);
-        _db.aice(StringTable.GetString2(-1716709600), Bootstrapper.CurrentUser);
-        _db.aice(StringTable.GetString2(-1716628805), Settings2.aigu);
-        _db.aice(StringTable.GetString2(-1716628771), 1);
-        _db.aice(StringTable.GetString2(-1717019316), Settings2.DecimalPlaces);
-        // A positive result from aicf stops the load, and the report dataset is left without this
+        _db.Prepare(strSql);
+        _db.AddParameter(StringTable.GetString2(-1716775230), _periodStart);
+        _db.AddParameter(StringTable.GetString2(-1716774188), _previousDay);
+        _db.AddParameter(StringTable.GetString2(-1716775259), _dateFrom);
+        _db.AddParameter(StringTable.GetString2(-1716775256), _dateTo);
+        _db.AddParameter(StringTable.GetString2(-1716709600), Bootstrapper.CurrentUser);
+        _db.AddParameter(StringTable.GetString2(-1716628805), Settings2.aigu);
+        _db.AddParameter(StringTable.GetString2(-1716628771), 1);
+        _db.AddParameter(StringTable.GetString2(-1717019316), Settings2.DecimalPlaces);
+        // A positive result from TryExecute stops the load, and the report dataset is left without this
         // query's tables.
-        if (_db.aicf() > 0) return;
+        if (_db.TryExecute() > 0) return;
 
         strSql = StringTable.GetString2(-1716885863);
-        _db.aice(strSql);
+        _db.Prepare(strSql);
         dtTable = null;
         // If the second query reports a failure, the report gets no tables, because the dataset
         // was cleared at the start.
-        if (_db.aice(StringTable.GetString2(-1717018655), ref dtTable, true) > 0) return;
+        if (_db.Fill(StringTable.GetString2(-1717018655), ref dtTable, true) > 0) return;
 
         // The query result table goes in first and the settings table from ReportRowTable goes in
         // second. The report layout sees them in this order.

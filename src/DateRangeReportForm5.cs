@@ -234,7 +234,7 @@ public sealed class DateRangeReportForm5 : DevExpress.XtraEditors.XtraForm
 
         // The parameters are added after the text is set and always all seven are added, even when
         // the location or filter clause is left out of the text.
-        R_KoneksiDB.SetCommandText(mySQL);
+        R_KoneksiDB.Prepare(mySQL);
         // The period start sets the lower bound for the opening balance. The selected start and
         // end bound the in/out movement.
         R_KoneksiDB.AddParameter(StringTable.GetString2(-1716775230), R_PeriodeStartDate);
@@ -247,7 +247,7 @@ public sealed class DateRangeReportForm5 : DevExpress.XtraEditors.XtraForm
         dtTable = null;
         // A result above zero is treated as failure. The method returns without adding a detail
         // table, and the report gets only the header.
-        if (R_KoneksiDB.ExecuteFill(StringTable.GetString2(-1716938551), ref dtTable, true) > 0)
+        if (R_KoneksiDB.Fill(StringTable.GetString2(-1716938551), ref dtTable, true) > 0)
         {
             return;
         }

@@ -30,14 +30,14 @@ internal sealed class DetailDataLoader
         //-1 Load PEP table data
         string statement = @"SELECT       *
                              FROM            PEP";
-        _myPosOl.aice(statement);
-        _myPosOl.aice("@BRANCHCODE", _dInterval);
+        _myPosOl.Prepare(statement);
+        _myPosOl.AddParameter("@BRANCHCODE", _dInterval);
 
         dtTable = null;
 
-        // A positive result from aice makes the method return null and skips the rest of the
+        // A positive result from Fill makes the method return null and skips the rest of the
         // build.
-        if (_myPosOl.aice("MP05500_C55_LOAD_PEP", ref dtTable, true) > 0)
+        if (_myPosOl.Fill("MP05500_C55_LOAD_PEP", ref dtTable, true) > 0)
         {
             return null;
         }
@@ -56,12 +56,12 @@ internal sealed class DetailDataLoader
                    ";
         // The LEFT OUTER JOIN keeps every RESTTAB row. A bill with no PEPDOWN row gets a null
         // PEPDOWNID, and a bill with several gets one row for each.
-        _myPosOl.aice(statement);
-        _myPosOl.aice("@BRANCHCODE", _dInterval);
+        _myPosOl.Prepare(statement);
+        _myPosOl.AddParameter("@BRANCHCODE", _dInterval);
 
         dtTable = null;
 
-        if (_myPosOl.aice("MP05700_C57_LOAD_RESTTAB", ref dtTable, true) > 0)
+        if (_myPosOl.Fill("MP05700_C57_LOAD_RESTTAB", ref dtTable, true) > 0)
         {
             return null;
         }

@@ -30,10 +30,10 @@ public sealed class DetailForm : DevExpress.XtraEditors.XtraForm
         codeLabel.Text = itemCode;
         PostgresAccess access = new PostgresAccess(SharedState.ConnectionString);
         string table = StringTable.GetString2(-1716726847);
-        access.cmd(StringTable.GetString2(-1716767843) + table + StringTable.GetString2(-1716605987));
-        access.param(StringTable.GetString2(-1716777611), itemCode);
+        access.Prepare(StringTable.GetString2(-1716767843) + table + StringTable.GetString2(-1716605987));
+        access.AddParameter(StringTable.GetString2(-1716777611), itemCode);
         DataTable record = null;
-        if (access.exec(table, ref record, true) > 0 || record.Rows.Count == 0)
+        if (access.Fill(table, ref record, true) > 0 || record.Rows.Count == 0)
         {
             return;
         }

@@ -24,10 +24,10 @@ internal sealed class DetailedDataSetBuilder {
 		DataTable table;
 		string sql = string.Empty;
 		sql = StringTable.GetString2(-1716923581);
-		database.aice(sql);
-		database.aice(StringTable.GetString2(-1716706921), (object)documentId);
+		database.Prepare(sql);
+		database.AddParameter(StringTable.GetString2(-1716706921), (object)documentId);
 		table = null;
-		if (database.aice(StringTable.GetString2(-1716918340), ref table, true) > 0) {
+		if (database.Fill(StringTable.GetString2(-1716918340), ref table, true) > 0) {
 			return null;
 		}
 		// The words column is added before the table joins the set, so it is present when the
@@ -36,19 +36,19 @@ internal sealed class DetailedDataSetBuilder {
 		dataSet.Tables.Add(table);
 		table = null;
 		sql = StringTable.GetString2(-1716921196);
-		database.aice(sql);
-		database.aice(StringTable.GetString2(-1716706921), (object)documentId);
+		database.Prepare(sql);
+		database.AddParameter(StringTable.GetString2(-1716706921), (object)documentId);
 		table = null;
-		if (database.aice(StringTable.GetString2(-1716918623), ref table, true) > 0) {
+		if (database.Fill(StringTable.GetString2(-1716918623), ref table, true) > 0) {
 			return null;
 		}
 		dataSet.Tables.Add(table);
 		table = null;
 		sql = StringTable.GetString2(-1716914979);
-		database.aice(sql);
-		database.aice(StringTable.GetString2(-1716706921), (object)documentId);
+		database.Prepare(sql);
+		database.AddParameter(StringTable.GetString2(-1716706921), (object)documentId);
 		table = null;
-		if (database.aice(StringTable.GetString2(-1716917261), ref table, true) > 0) {
+		if (database.Fill(StringTable.GetString2(-1716917261), ref table, true) > 0) {
 			return null;
 		}
 		dataSet.Tables.Add(table);

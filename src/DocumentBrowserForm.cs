@@ -544,7 +544,7 @@ public sealed class DocumentBrowserForm : DevExpress.XtraEditors.XtraForm
 
     #region Menentukan Yang Dipilih
 
-    countAccess.SetCommand(sCountSQL);
+    countAccess.Prepare(sCountSQL);
     countAccess.AddParameter("@OrderNbr", "'" + txtSearch.Text + "'");
     countAccess.AddParameter("@Dari", "'" + txtSearch.Text + "'");
     countAccess.AddParameter("@JumNota", cboScope.EditValue);
@@ -559,9 +559,9 @@ public sealed class DocumentBrowserForm : DevExpress.XtraEditors.XtraForm
     }
 
     dTable = null;
-    // A non-zero result from FillTable means the query failed. The grid, the labels and the paging
+    // A non-zero result from Fill means the query failed. The grid, the labels and the paging
     // buttons then keep their previous state.
-    if (countAccess.FillTable("@dTable", ref dTable, true) > 0)
+    if (countAccess.Fill("@dTable", ref dTable, true) > 0)
     {
       return;
     }
@@ -647,7 +647,7 @@ public sealed class DocumentBrowserForm : DevExpress.XtraEditors.XtraForm
     sSQL = sSQL + " ROWS " + Settings2.PageSize + " OFFSET " + (pageIndex * Settings2.PageSize) + " ";
 
     #endregion
-    dataAccess.SetCommand(sSQL);
+    dataAccess.Prepare(sSQL);
     dataAccess.AddParameter("@OrderNbr", "'" + txtSearch.Text + "'");
     dataAccess.AddParameter("@Dari", "'" + txtSearch.Text + "'");
     dataAccess.AddParameter("@JumNota", cboScope.EditValue);
@@ -660,7 +660,7 @@ public sealed class DocumentBrowserForm : DevExpress.XtraEditors.XtraForm
     }
 
     dTable = null;
-    if (dataAccess.FillTable("@dTable", ref dTable, true) > 0)
+    if (dataAccess.Fill("@dTable", ref dTable, true) > 0)
     {
       return;
     }
@@ -1098,12 +1098,12 @@ public sealed class DocumentBrowserForm : DevExpress.XtraEditors.XtraForm
   {
     string s = string.Empty;
 
-    this.postgres.SetCommand("maarai_PurchaseOrderSetDelete1");
+    this.postgres.Prepare("maarai_PurchaseOrderSetDelete1");
     this.postgres.AddParameter("@OrderNbr", orderNbr);
 
     System.Data.DataTable dt = null;
 
-    if (postgres.FillTable("@dTable", ref dt, true) > 0)
+    if (postgres.Fill("@dTable", ref dt, true) > 0)
     {
       return;
     }
@@ -1120,13 +1120,13 @@ public sealed class DocumentBrowserForm : DevExpress.XtraEditors.XtraForm
 
   private void ReverseOrderStock(string orderNbr, ref QueryBuilder2 query)
   {
-    this.postgres.SetCommand("maarai_PurchaseOrderSetDelete2");
+    this.postgres.Prepare("maarai_PurchaseOrderSetDelete2");
     this.postgres.AddParameter("@OrderNbr", orderNbr);
 
     System.Data.DataTable dtTable = null;
 
     // A failed query or a null table queues nothing, and the rest of the delete still proceeds.
-    if (postgres.FillTable(this.detailTable, ref dtTable, true) > 0)
+    if (postgres.Fill(this.detailTable, ref dtTable, true) > 0)
     {
       return;
     }
@@ -1164,12 +1164,12 @@ public sealed class DocumentBrowserForm : DevExpress.XtraEditors.XtraForm
   private void ReversePurchaseStock(string orderNbr, ref QueryBuilder2 query)
   {
 
-    this.postgres.SetCommand("maarai_PurchaseOrderSetDelete3");
+    this.postgres.Prepare("maarai_PurchaseOrderSetDelete3");
     this.postgres.AddParameter("@OrderNbr", orderNbr);
 
     System.Data.DataTable dtTable = null;
 
-    if (postgres.FillTable("@dTable", ref dtTable, true) > 0)
+    if (postgres.Fill("@dTable", ref dtTable, true) > 0)
     {
       return;
     }

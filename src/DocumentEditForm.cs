@@ -887,7 +887,7 @@ public sealed class DocumentEditForm : XtraForm
 		{
 			sql = StringTable.GetString2(-1717495416);
 		}
-		this.database.SetQuery(sql);
+		this.database.Prepare(sql);
 		this.database.AddParameter(StringTable.GetString2(-1716759929), documentCode);
 		System.Data.DataTable dataTable = null;
 		// A nonzero Fill result means the query failed. The method returns early and leaves the
@@ -964,7 +964,7 @@ public sealed class DocumentEditForm : XtraForm
 	/// </summary>
 	private void LoadSerials(string documentCode)
 	{
-		this.database.SetQuery(StringTable.GetString2(-1717530632));
+		this.database.Prepare(StringTable.GetString2(-1717530632));
 		this.database.AddParameter(StringTable.GetString2(-1716759929), documentCode);
 		this.database.AddParameter(StringTable.GetString2(-1717074708), this.documentType);
 		System.Data.DataTable dataTable = null;
@@ -1076,7 +1076,7 @@ public sealed class DocumentEditForm : XtraForm
 	/// </summary>
 	private void ReverseDocumentStock(string documentCode, ref QueryBuilder2 query)
 	{
-		this.database.SetQuery(StringTable.GetString2(-1717494792));
+		this.database.Prepare(StringTable.GetString2(-1717494792));
 		this.database.AddParameter(StringTable.GetString2(-1716759929), documentCode);
 		System.Data.DataTable dataTable = null;
 		if (this.database.Fill(this.lineTable, ref dataTable, true) > 0)
@@ -1887,7 +1887,7 @@ public sealed class DocumentEditForm : XtraForm
 	/// </summary>
 	private void LoadImportData()
 	{
-		this.database.SetQuery(StringTable.GetString2(-1717494979));
+		this.database.Prepare(StringTable.GetString2(-1717494979));
 		System.Data.DataTable dataTable = null;
 		if (this.database.Fill(this.lineTable, ref dataTable, true) > 0)
 		{
@@ -1933,7 +1933,7 @@ public sealed class DocumentEditForm : XtraForm
 			}
 		}
 		dataTable = null;
-		this.database.SetQuery(StringTable.GetString2(-1717495203));
+		this.database.Prepare(StringTable.GetString2(-1717495203));
 		this.database.AddParameter(StringTable.GetString2(-1716577562), StringTable.GetString2(-1716737817));
 		dataTable = null;
 		if (this.database.Fill(StringTable.GetString2(-1716596438), ref dataTable, true) > 0)

@@ -824,11 +824,11 @@ public sealed partial class DocumentEditorForm : global::DevExpress.XtraEditors.
             return;
         }
 
-        dataAccess.AddParameter(StringTable.GetString2(-1717168050));
+        dataAccess.Prepare(StringTable.GetString2(-1717168050));
         dataAccess.AddParameter(StringTable.GetString2(-1716572510), name);
         dtResult = null;
 
-        if (dataAccess.GenericExecute(StringTable.GetString2(-1716779134), ref dtResult, true) > 0)
+        if (dataAccess.Fill(StringTable.GetString2(-1716779134), ref dtResult, true) > 0)
         {
             return;
         }
@@ -880,11 +880,11 @@ public sealed partial class DocumentEditorForm : global::DevExpress.XtraEditors.
         int lineNumber = 0;
         string separator = StringTable.GetString2(-1716780676);
 
-        dataAccess.AddParameter(StringTable.GetString2(-1717537704));
+        dataAccess.Prepare(StringTable.GetString2(-1717537704));
         dataAccess.AddParameter(StringTable.GetString2(-1716572510), documentKey);
         dtResult = null;
 
-        if (dataAccess.GenericExecute(StringTable.GetString2(-1716779134), ref dtResult, true) > 0)
+        if (dataAccess.Fill(StringTable.GetString2(-1716779134), ref dtResult, true) > 0)
         {
             return;
         }

@@ -207,11 +207,11 @@ public sealed partial class DocumentEditorForm : XtraForm
 	{
 		new QueryBuilder2();
 		PostgresAccess access = new PostgresAccess(SharedState.ConnectionString);
-		access.aice(StringTable.GetString2(-1717562546));
-		access.aice(StringTable.GetString2(-1716724850), firstCode);
-		access.aice(StringTable.GetString2(-1716584852), secondCode);
+		access.Prepare(StringTable.GetString2(-1717562546));
+		access.AddParameter(StringTable.GetString2(-1716724850), firstCode);
+		access.AddParameter(StringTable.GetString2(-1716584852), secondCode);
 		DataTable table = null;
-		access.aice(StringTable.GetString2(-1716779134), ref table, true);
+		access.Fill(StringTable.GetString2(-1716779134), ref table, true);
 		decimal rate;
 		rate = default(decimal);
 		// If several rows come back, the last one's rate wins; with no rows the rate stays zero

@@ -16,7 +16,7 @@ public sealed partial class DocumentEditorForm : XtraForm
         dataAccess.SetProcedure(StringTable.GetString2(-1717540723));
         dataAccess.AddParameter(StringTable.GetString2(-1717148343), documentNo);
         DataTable result = null;
-        if (dataAccess.ExecuteQuery(StringTable.GetString2(-1716779134), ref result, true) > 0)
+        if (dataAccess.Fill(StringTable.GetString2(-1716779134), ref result, true) > 0)
             return;
 
         BuildItemTable();
@@ -49,7 +49,7 @@ public sealed partial class DocumentEditorForm : XtraForm
         dataAccess.AddParameter(StringTable.GetString2(-1716759929), documentNo);
         dataAccess.AddParameter(StringTable.GetString2(-1716536575), fiscalYear);
         DataTable result = null;
-        if (dataAccess.ExecuteQuery(StringTable.GetString2(-1716596438), ref result, true) > 0)
+        if (dataAccess.Fill(StringTable.GetString2(-1716596438), ref result, true) > 0)
             return;
         BuildLineTable();
         if (result != null)
@@ -73,7 +73,7 @@ public sealed partial class DocumentEditorForm : XtraForm
         dataAccess.SetProcedure(StringTable.GetString2(-1717539947));
         dataAccess.AddParameter(StringTable.GetString2(-1716759929), documentNo);
         DataTable result = null;
-        if (dataAccess.ExecuteQuery(StringTable.GetString2(-1716779134), ref result, true) > 0)
+        if (dataAccess.Fill(StringTable.GetString2(-1716779134), ref result, true) > 0)
             return;
         BuildPaymentTable();
         if (result != null)
@@ -107,7 +107,7 @@ public sealed partial class DocumentEditorForm : XtraForm
         dataAccess.AddParameter(StringTable.GetString2(-1717071697), documentNo);
         DataRow row;
         DataTable result = null;
-        if (dataAccess.ExecuteQuery(StringTable.GetString2(-1716779134), ref result, true) > 0)
+        if (dataAccess.Fill(StringTable.GetString2(-1716779134), ref result, true) > 0)
             return;
         BuildSummaryTable();
         totalAmount = decimal.Zero;
@@ -384,9 +384,9 @@ public sealed partial class DocumentEditorForm : XtraForm
         dataAccess.AddParameter(StringTable.GetString2(-1717071697), documentNo);
         DataTable result = null;
         itemPostingsFailed = false;
-        // A positive result from ExecuteQuery means the query failed, and then nothing is queued
+        // A positive result from Fill means the query failed, and then nothing is queued
         // for this document.
-        if (dataAccess.ExecuteQuery(StringTable.GetString2(-1716779134), ref result, true) > 0)
+        if (dataAccess.Fill(StringTable.GetString2(-1716779134), ref result, true) > 0)
         {
             itemPostingsFailed = true;
             return;

@@ -203,7 +203,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
         this.dataAccess.Prepare(StringTable.GetString2(-1717539108));
         this.dataAccess.AddParameter(StringTable.GetString2(-1717071500), documentNo);
         System.Data.DataTable table = null;
-        if (this.dataAccess.ExecuteTable(StringTable.GetString2(-1716779134), ref table, true) > 0) { return; }
+        if (this.dataAccess.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0) { return; }
         foreach (System.Data.DataRow row in table.Rows)
         {
             itemCode = BeepPlayer.ToString2(row[StringTable.GetString2(-1717126374)]);
@@ -491,7 +491,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
         System.Data.DataTable table = null;
         // Returns false when the query fails, gives no table or finds no row. In that case amount
         // keeps the value the caller passed in.
-        if (this.dataAccess.ExecuteTable(StringTable.GetString2(-1716779134), ref table, true) > 0) { return found; }
+        if (this.dataAccess.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0) { return found; }
         if (table == null) { return found; }
         if (table.Rows.Count > 0)
         {
@@ -517,7 +517,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
         System.Data.DataTable table = null;
         // When the header query fails, the inputs are not reset and nothing else on the form
         // changes.
-        if (this.dataAccess.ExecuteTable(StringTable.GetString2(-1716779134), ref table, true) > 0) { return; }
+        if (this.dataAccess.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0) { return; }
         // Inputs are cleared before any values are assigned, so fields the header does not fill
         // end up at their reset defaults.
         this.ResetInputs();
@@ -624,7 +624,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
         this.dataAccess.Prepare(StringTable.GetString2(-1717540386));
         this.dataAccess.AddParameter(StringTable.GetString2(-1716759929), voucherNo);
         table = null;
-        if (this.dataAccess.ExecuteTable(StringTable.GetString2(-1716779134), ref table, true) > 0) { return; }
+        if (this.dataAccess.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0) { return; }
         // The grid table is rebuilt only after a successful query, so a failed load leaves the
         // previous rows in place.
         BuildMainTable();
@@ -692,7 +692,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
         this.dataAccess.Prepare(StringTable.GetString2(-1717540613));
         this.dataAccess.AddParameter(StringTable.GetString2(-1717148343), code);
         System.Data.DataTable table = null;
-        if (this.dataAccess.ExecuteTable(StringTable.GetString2(-1716779134), ref table, true) > 0) { return; }
+        if (this.dataAccess.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0) { return; }
         // When no row is found, all three ref values stay exactly as the caller passed them.
         if (table == null || table.Rows.Count == 0) { return; }
         System.Data.DataRow row = table.Rows[0];

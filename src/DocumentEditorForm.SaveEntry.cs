@@ -348,7 +348,7 @@ public sealed partial class DocumentEditorForm : XtraForm
             }
             // The number must be free both in the account table and in the statusKey table. A
             // clash in either one is reported with the same message.
-            status = this.dataAccess.Exists(this.accountCode, StringTable.GetString2(-1716777434), number);
+            status = this.dataAccess.CheckExists(this.accountCode, StringTable.GetString2(-1716777434), number);
             if (status == 1)
             {
                 message = string.Format(StringTable.GetString2(-1716760264), number);
@@ -356,7 +356,7 @@ public sealed partial class DocumentEditorForm : XtraForm
                 this.documentNumber.Focus();
                 return result;
             }
-            status = this.dataAccess.Exists(this.statusKey, StringTable.GetString2(-1716777434), number);
+            status = this.dataAccess.CheckExists(this.statusKey, StringTable.GetString2(-1716777434), number);
             if (status == 1)
             {
                 message = string.Format(StringTable.GetString2(-1716760264), number);
@@ -696,7 +696,7 @@ public sealed partial class DocumentEditorForm : XtraForm
             }
             // The voucher being edited must still exist under its loaded number. If it is gone,
             // the form is blanked and nothing is saved.
-            status = this.dataAccess.Exists(this.accountCode, StringTable.GetString2(-1716777434), this.searchText);
+            status = this.dataAccess.CheckExists(this.accountCode, StringTable.GetString2(-1716777434), this.searchText);
             if (status == 0)
             {
                 message = string.Format(StringTable.GetString2(-1716759656), this.searchText);
@@ -710,7 +710,7 @@ public sealed partial class DocumentEditorForm : XtraForm
             // loaded one.
             if (!number.Equals(this.searchText))
             {
-                status = this.dataAccess.Exists(this.accountCode, StringTable.GetString2(-1716777434), number);
+                status = this.dataAccess.CheckExists(this.accountCode, StringTable.GetString2(-1716777434), number);
                 if (status == 1)
                 {
                     message = string.Format(StringTable.GetString2(-1716760264), number);
@@ -718,7 +718,7 @@ public sealed partial class DocumentEditorForm : XtraForm
                     this.documentNumber.Focus();
                     return result;
                 }
-                status = this.dataAccess.Exists(this.statusKey, StringTable.GetString2(-1716777434), number);
+                status = this.dataAccess.CheckExists(this.statusKey, StringTable.GetString2(-1716777434), number);
                 if (status == 1)
                 {
                     message = string.Format(StringTable.GetString2(-1716760264), number);

@@ -604,14 +604,14 @@ public sealed class DocumentEntryForm : DevExpress.XtraEditors.XtraForm
                 LoadStoredNumber();
                 number = txtNumber.Text.Trim();
             }
-            result = _database.CountMatches(_headerTable, StringTable.GetString2(-1716777434), number);
+            result = _database.CheckExists(_headerTable, StringTable.GetString2(-1716777434), number);
             if (result == 1)
             {
                 ShowWarning(string.Format(StringTable.GetString2(-1716760264), number));
                 txtNumber.Focus();
                 return;
             }
-            result = _database.CountMatches(_archiveTable, StringTable.GetString2(-1716777434), number);
+            result = _database.CheckExists(_archiveTable, StringTable.GetString2(-1716777434), number);
             if (result == 1)
             {
                 ShowWarning(string.Format(StringTable.GetString2(-1716760264), number));
@@ -697,7 +697,7 @@ public sealed class DocumentEntryForm : DevExpress.XtraEditors.XtraForm
                 txtNumber.Focus();
                 return;
             }
-            result = _database.CountMatches(_headerTable, StringTable.GetString2(-1716777434), _originalNumber);
+            result = _database.CheckExists(_headerTable, StringTable.GetString2(-1716777434), _originalNumber);
             if (result == 0)
             {
                 ShowWarning(string.Format(StringTable.GetString2(-1716759656), _originalNumber));
@@ -707,14 +707,14 @@ public sealed class DocumentEntryForm : DevExpress.XtraEditors.XtraForm
             }
             if (!number.Equals(_originalNumber))
             {
-                result = _database.CountMatches(_headerTable, StringTable.GetString2(-1716777434), number);
+                result = _database.CheckExists(_headerTable, StringTable.GetString2(-1716777434), number);
                 if (result == 1)
                 {
                     ShowWarning(string.Format(StringTable.GetString2(-1716760264), number));
                     txtNumber.Focus();
                     return;
                 }
-                result = _database.CountMatches(_archiveTable, StringTable.GetString2(-1716777434), number);
+                result = _database.CheckExists(_archiveTable, StringTable.GetString2(-1716777434), number);
                 if (result == 1)
                 {
                     ShowWarning(string.Format(StringTable.GetString2(-1716760264), number));
@@ -794,10 +794,10 @@ public sealed class DocumentEntryForm : DevExpress.XtraEditors.XtraForm
     private void LoadDocument(string number)
     {
         ClearFields();
-        _database.SetCommand(StringTable.GetString2(-1716759824));
+        _database.Prepare(StringTable.GetString2(-1716759824));
         _database.AddParameter(StringTable.GetString2(-1716759929), number);
         DataTable table = null;
-        if (_database.FillTable(StringTable.GetString2(-1716779134), ref table, true) > 0)
+        if (_database.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0)
         {
             return;
         }
@@ -827,10 +827,10 @@ public sealed class DocumentEntryForm : DevExpress.XtraEditors.XtraForm
 
     private void LoadDetail(string number)
     {
-        _database.SetCommand(StringTable.GetString2(-1716759948));
+        _database.Prepare(StringTable.GetString2(-1716759948));
         _database.AddParameter(StringTable.GetString2(-1716759929), number);
         DataTable table = null;
-        if (_database.FillTable(StringTable.GetString2(-1716779134), ref table, true) > 0)
+        if (_database.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0)
         {
             return;
         }

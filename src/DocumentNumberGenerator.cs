@@ -25,10 +25,10 @@ internal sealed class DocumentNumberGenerator
     {
         mAccess = new PostgresAccess(SharedState.CurrentSession);
         mAccess.Prepare(StringTable.GetString2(-1717139592));
-        mAccess.Prepare(StringTable.GetString2(-1717139649), sDocumentType);
+        mAccess.AddParameter(StringTable.GetString2(-1717139649), sDocumentType);
 
         DataTable dtFormat = null;
-        if (mAccess.Prepare(StringTable.GetString2(-1716779134), ref dtFormat, true) > 0)
+        if (mAccess.Fill(StringTable.GetString2(-1716779134), ref dtFormat, true) > 0)
         {
             return;
         }
@@ -71,10 +71,10 @@ internal sealed class DocumentNumberGenerator
 
         mAccess = new PostgresAccess(SharedState.CurrentSession);
         mAccess.Prepare(StringTable.GetString2(-1717139732));
-        mAccess.Prepare(StringTable.GetString2(-1717139649), sDocumentType);
+        mAccess.AddParameter(StringTable.GetString2(-1717139649), sDocumentType);
 
         DataTable dtNumber = null;
-        if (mAccess.Prepare(StringTable.GetString2(-1716779134), ref dtNumber, true) > 0)
+        if (mAccess.Fill(StringTable.GetString2(-1716779134), ref dtNumber, true) > 0)
         {
             return string.Empty;
         }
@@ -88,12 +88,12 @@ internal sealed class DocumentNumberGenerator
         nLastNumber = nNumber;
 
         mAccess.Prepare(PostgresAccess.ConnectionPhase.Update, StringTable.GetString2(-1716945687));
-        mAccess.Apply(StringTable.GetString2(-1716689427), nNumber);
-        mAccess.Prepare(StringTable.GetString2(-1717139793), StringTable.GetString2(-1716768230), sDocumentType, string.Empty);
+        mAccess.AddParameter(StringTable.GetString2(-1716689427), nNumber);
+        mAccess.AddCondition(StringTable.GetString2(-1717139793), StringTable.GetString2(-1716768230), sDocumentType, string.Empty);
 
         try
         {
-            mAccess.Apply();
+            mAccess.Execute();
         }
         catch (Exception)
         {
@@ -137,9 +137,9 @@ internal sealed class DocumentNumberGenerator
 
         mAccess = new PostgresAccess(SharedState.CurrentSession);
         mAccess.Prepare(PostgresAccess.ConnectionPhase.Update, StringTable.GetString2(-1716945687));
-        mAccess.Apply(StringTable.GetString2(-1717139820), sCode);
-        mAccess.Prepare(StringTable.GetString2(-1717139793), StringTable.GetString2(-1716768230), sDocumentType, string.Empty);
-        mAccess.Apply();
+        mAccess.AddParameter(StringTable.GetString2(-1717139820), sCode);
+        mAccess.AddCondition(StringTable.GetString2(-1717139793), StringTable.GetString2(-1716768230), sDocumentType, string.Empty);
+        mAccess.Execute();
         mAccess = null;
 
         return sCode;

@@ -199,7 +199,7 @@ public sealed class DrawerLedgerReportForm : DevExpress.XtraEditors.XtraForm
 
         query = sql;
 
-        postgresAccess.SetCommandText(query);
+        postgresAccess.Prepare(query);
         // The same eight parameters are bound whatever the query. A query that does not use some
         // of them still receives them.
         postgresAccess.AddParameter("@pDateFrom", dateFrom);
@@ -215,7 +215,7 @@ public sealed class DrawerLedgerReportForm : DevExpress.XtraEditors.XtraForm
 
         // A result greater than zero leaves the set without the query table. The report then gets
         // only the filter table that LoadReportData adds afterwards.
-        if (postgresAccess.ExecuteQuery(StringTable.GetString2(-1716918340), ref dt, true) > 0)
+        if (postgresAccess.Fill(StringTable.GetString2(-1716918340), ref dt, true) > 0)
         {
             return;
         }

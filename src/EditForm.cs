@@ -108,12 +108,12 @@ public sealed class EditForm : DevExpress.XtraEditors.XtraForm
 		// A fresh data-access object is created so that no command state from an earlier call
 		// carries into this query.
 		this.dataAccess = new PostgresAccess(SharedState.CurrentSession);
-		this.dataAccess.aice(StringTable.GetString2(-1716608310));
-		this.dataAccess.aice(StringTable.GetString2(-1716608383), this.currentKey);
+		this.dataAccess.Prepare(StringTable.GetString2(-1716608310));
+		this.dataAccess.AddParameter(StringTable.GetString2(-1716608383), this.currentKey);
 		// The table is reset to null so that the query call fills it through the ref argument. A
 		// positive return is treated as failure, and the fields stay as ClearFields left them.
 		dataTable = null;
-		if (this.dataAccess.aice(StringTable.GetString2(-1716745814), ref dataTable, true) > 0)
+		if (this.dataAccess.Fill(StringTable.GetString2(-1716745814), ref dataTable, true) > 0)
 		{
 			return;
 		}
@@ -168,17 +168,17 @@ public sealed class EditForm : DevExpress.XtraEditors.XtraForm
 		}
 		if (this.editMode == BeepPlayer.EditMode.Add)
 		{
-			this.dataAccess.aice(PostgresAccess.ConnectionPhase.Insert, StringTable.GetString2(-1716708514));
-			this.dataAccess.aicf(StringTable.GetString2(-1716708529), this.txtCode.EditValue);
-			this.dataAccess.aicf(StringTable.GetString2(-1716608950), this.txtName.EditValue);
-			this.dataAccess.aicf(StringTable.GetString2(-1716608399), this.lookUp1.EditValue);
-			this.dataAccess.aicf(StringTable.GetString2(-1716608412), this.lookUp2.EditValue);
+			this.dataAccess.Prepare(PostgresAccess.ConnectionPhase.Insert, StringTable.GetString2(-1716708514));
+			this.dataAccess.AddParameter(StringTable.GetString2(-1716708529), this.txtCode.EditValue);
+			this.dataAccess.AddParameter(StringTable.GetString2(-1716608950), this.txtName.EditValue);
+			this.dataAccess.AddParameter(StringTable.GetString2(-1716608399), this.lookUp1.EditValue);
+			this.dataAccess.AddParameter(StringTable.GetString2(-1716608412), this.lookUp2.EditValue);
 			try
 			{
 				// num is reset before the call, so if a DataException is thrown the result stays
 				// -1 and the failure branch reports the collected message.
 				num = -1;
-				num = this.dataAccess.aicg();
+				num = this.dataAccess.Execute();
 			}
 			catch (DataException ex)
 			{
@@ -203,18 +203,18 @@ public sealed class EditForm : DevExpress.XtraEditors.XtraForm
 		}
 		else if (this.editMode == BeepPlayer.EditMode.Edit)
 		{
-			this.dataAccess.aice(PostgresAccess.ConnectionPhase.Update, StringTable.GetString2(-1716708514));
-			this.dataAccess.aicg(StringTable.GetString2(-1716708529), this.txtCode.EditValue);
-			this.dataAccess.aicg(StringTable.GetString2(-1716608950), this.txtName.EditValue);
-			this.dataAccess.aicg(StringTable.GetString2(-1716608399), this.lookUp1.EditValue);
-			this.dataAccess.aicg(StringTable.GetString2(-1716608412), this.lookUp2.EditValue);
+			this.dataAccess.Prepare(PostgresAccess.ConnectionPhase.Update, StringTable.GetString2(-1716708514));
+			this.dataAccess.AddParameter(StringTable.GetString2(-1716708529), this.txtCode.EditValue);
+			this.dataAccess.AddParameter(StringTable.GetString2(-1716608950), this.txtName.EditValue);
+			this.dataAccess.AddParameter(StringTable.GetString2(-1716608399), this.lookUp1.EditValue);
+			this.dataAccess.AddParameter(StringTable.GetString2(-1716608412), this.lookUp2.EditValue);
 			// The filter uses currentKey, the code as it was loaded or last saved, not the text in
 			// the box. That lets the code itself be changed by this update.
-			this.dataAccess.aice(StringTable.GetString2(-1716708529), StringTable.GetString2(-1716768230), this.currentKey, string.Empty);
+			this.dataAccess.AddCondition(StringTable.GetString2(-1716708529), StringTable.GetString2(-1716768230), this.currentKey, string.Empty);
 			try
 			{
 				num = -1;
-				num = this.dataAccess.aicg();
+				num = this.dataAccess.Execute();
 			}
 			catch (DataException ex2)
 			{

@@ -46,11 +46,11 @@ public sealed partial class EditorForm : XtraForm
         errorCount = 0;
         // The deletes must run before the inserts below, otherwise re-inserted rows would sit
         // beside the old ones for the same group name.
-        this.dataLoader.aice(PostgresAccess.ConnectionPhase.Delete, StringTable.GetString2(-1717420604));
-        this.dataLoader.aice(StringTable.GetString2(-1717440100), StringTable.GetString2(-1716768230), (object)groupName, string.Empty);
+        this.dataLoader.Prepare(PostgresAccess.ConnectionPhase.Delete, StringTable.GetString2(-1717420604));
+        this.dataLoader.AddCondition(StringTable.GetString2(-1717440100), StringTable.GetString2(-1716768230), (object)groupName, string.Empty);
         try
         {
-            this.dataLoader.aicg();
+            this.dataLoader.Execute();
         }
         catch (DataException ex)
         {
@@ -59,11 +59,11 @@ public sealed partial class EditorForm : XtraForm
         }
         // Second delete, on a different table name from the first, filtered by the same column and
         // group name.
-        this.dataLoader.aice(PostgresAccess.ConnectionPhase.Delete, StringTable.GetString2(-1717420624));
-        this.dataLoader.aice(StringTable.GetString2(-1717440100), StringTable.GetString2(-1716768230), (object)groupName, string.Empty);
+        this.dataLoader.Prepare(PostgresAccess.ConnectionPhase.Delete, StringTable.GetString2(-1717420624));
+        this.dataLoader.AddCondition(StringTable.GetString2(-1717440100), StringTable.GetString2(-1716768230), (object)groupName, string.Empty);
         try
         {
-            this.dataLoader.aicg();
+            this.dataLoader.Execute();
         }
         catch (DataException ex)
         {
@@ -79,20 +79,20 @@ public sealed partial class EditorForm : XtraForm
             // This call's return value is discarded; the same conversion is repeated on the key
             // line below.
             BeepPlayer.aoys(row[StringTable.GetString2(-1717440440)]);
-            this.dataLoader.aice(PostgresAccess.ConnectionPhase.Insert, StringTable.GetString2(-1717420604));
-            this.dataLoader.aicf(StringTable.GetString2(-1717440100), (object)groupName);
-            this.dataLoader.aicf(StringTable.GetString2(-1717440440), (object)BeepPlayer.aoys(row[StringTable.GetString2(-1717440440)]));
-            this.dataLoader.aicf(StringTable.GetString2(-1717439396), (object)BeepPlayer.aoyy(row[StringTable.GetString2(-1717439396)]));
-            this.dataLoader.aicf(StringTable.GetString2(-1717439474), (object)BeepPlayer.aoyy(row[StringTable.GetString2(-1717439474)]));
-            this.dataLoader.aicf(StringTable.GetString2(-1717438599), (object)BeepPlayer.aoyy(row[StringTable.GetString2(-1717438599)]));
-            this.dataLoader.aicf(StringTable.GetString2(-1717438540), (object)BeepPlayer.aoyy(row[StringTable.GetString2(-1717438540)]));
-            this.dataLoader.aicf(StringTable.GetString2(-1717438674), (object)BeepPlayer.aoyy(row[StringTable.GetString2(-1717438674)]));
-            this.dataLoader.aicf(StringTable.GetString2(-1717438702), (object)BeepPlayer.aoyy(row[StringTable.GetString2(-1717438702)]));
-            this.dataLoader.aicf(StringTable.GetString2(-1717448651), (object)BeepPlayer.aoyv(row[StringTable.GetString2(-1717448651)]));
-            this.dataLoader.aicf(StringTable.GetString2(-1716777888), (object)1);
+            this.dataLoader.Prepare(PostgresAccess.ConnectionPhase.Insert, StringTable.GetString2(-1717420604));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717440100), (object)groupName);
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717440440), (object)BeepPlayer.aoys(row[StringTable.GetString2(-1717440440)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717439396), (object)BeepPlayer.aoyy(row[StringTable.GetString2(-1717439396)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717439474), (object)BeepPlayer.aoyy(row[StringTable.GetString2(-1717439474)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717438599), (object)BeepPlayer.aoyy(row[StringTable.GetString2(-1717438599)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717438540), (object)BeepPlayer.aoyy(row[StringTable.GetString2(-1717438540)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717438674), (object)BeepPlayer.aoyy(row[StringTable.GetString2(-1717438674)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717438702), (object)BeepPlayer.aoyy(row[StringTable.GetString2(-1717438702)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717448651), (object)BeepPlayer.aoyv(row[StringTable.GetString2(-1717448651)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1716777888), (object)1);
             try
             {
-                this.dataLoader.aicg();
+                this.dataLoader.Execute();
             }
             catch (DataException ex)
             {
@@ -103,20 +103,20 @@ public sealed partial class EditorForm : XtraForm
         foreach (DataRow row in TypeSevenRows.Rows)
         {
             BeepPlayer.aoys(row[StringTable.GetString2(-1717440440)]);
-            this.dataLoader.aice(PostgresAccess.ConnectionPhase.Insert, StringTable.GetString2(-1717420604));
-            this.dataLoader.aicf(StringTable.GetString2(-1717440100), (object)groupName);
-            this.dataLoader.aicf(StringTable.GetString2(-1717440440), (object)BeepPlayer.aoys(row[StringTable.GetString2(-1717440440)]));
-            this.dataLoader.aicf(StringTable.GetString2(-1717439396), (object)BeepPlayer.aoyy(row[StringTable.GetString2(-1717439396)]));
-            this.dataLoader.aicf(StringTable.GetString2(-1717439474), (object)BeepPlayer.aoyy(row[StringTable.GetString2(-1717439474)]));
-            this.dataLoader.aicf(StringTable.GetString2(-1717438599), (object)BeepPlayer.aoyy(row[StringTable.GetString2(-1717438599)]));
-            this.dataLoader.aicf(StringTable.GetString2(-1717438540), (object)BeepPlayer.aoyy(row[StringTable.GetString2(-1717438540)]));
-            this.dataLoader.aicf(StringTable.GetString2(-1717438674), (object)BeepPlayer.aoyy(row[StringTable.GetString2(-1717438674)]));
-            this.dataLoader.aicf(StringTable.GetString2(-1717438702), (object)BeepPlayer.aoyy(row[StringTable.GetString2(-1717438702)]));
-            this.dataLoader.aicf(StringTable.GetString2(-1717448651), (object)BeepPlayer.aoyv(row[StringTable.GetString2(-1717448651)]));
-            this.dataLoader.aicf(StringTable.GetString2(-1716777888), (object)7);
+            this.dataLoader.Prepare(PostgresAccess.ConnectionPhase.Insert, StringTable.GetString2(-1717420604));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717440100), (object)groupName);
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717440440), (object)BeepPlayer.aoys(row[StringTable.GetString2(-1717440440)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717439396), (object)BeepPlayer.aoyy(row[StringTable.GetString2(-1717439396)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717439474), (object)BeepPlayer.aoyy(row[StringTable.GetString2(-1717439474)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717438599), (object)BeepPlayer.aoyy(row[StringTable.GetString2(-1717438599)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717438540), (object)BeepPlayer.aoyy(row[StringTable.GetString2(-1717438540)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717438674), (object)BeepPlayer.aoyy(row[StringTable.GetString2(-1717438674)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717438702), (object)BeepPlayer.aoyy(row[StringTable.GetString2(-1717438702)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717448651), (object)BeepPlayer.aoyv(row[StringTable.GetString2(-1717448651)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1716777888), (object)7);
             try
             {
-                this.dataLoader.aicg();
+                this.dataLoader.Execute();
             }
             catch (DataException ex)
             {
@@ -127,20 +127,20 @@ public sealed partial class EditorForm : XtraForm
         foreach (DataRow row in OwnerTable.Rows)
         {
             BeepPlayer.aoys(row[StringTable.GetString2(-1717440440)]);
-            this.dataLoader.aice(PostgresAccess.ConnectionPhase.Insert, StringTable.GetString2(-1717420604));
-            this.dataLoader.aicf(StringTable.GetString2(-1717440100), (object)groupName);
-            this.dataLoader.aicf(StringTable.GetString2(-1717440440), (object)BeepPlayer.aoys(row[StringTable.GetString2(-1717440440)]));
-            this.dataLoader.aicf(StringTable.GetString2(-1717439396), (object)BeepPlayer.aoyy(row[StringTable.GetString2(-1717439396)]));
-            this.dataLoader.aicf(StringTable.GetString2(-1717439474), (object)BeepPlayer.aoyy(row[StringTable.GetString2(-1717439474)]));
-            this.dataLoader.aicf(StringTable.GetString2(-1717438599), (object)BeepPlayer.aoyy(row[StringTable.GetString2(-1717438599)]));
-            this.dataLoader.aicf(StringTable.GetString2(-1717438540), (object)BeepPlayer.aoyy(row[StringTable.GetString2(-1717438540)]));
-            this.dataLoader.aicf(StringTable.GetString2(-1717438674), (object)BeepPlayer.aoyy(row[StringTable.GetString2(-1717438674)]));
-            this.dataLoader.aicf(StringTable.GetString2(-1717438702), (object)BeepPlayer.aoyy(row[StringTable.GetString2(-1717438702)]));
-            this.dataLoader.aicf(StringTable.GetString2(-1717448651), (object)BeepPlayer.aoyv(row[StringTable.GetString2(-1717448651)]));
-            this.dataLoader.aicf(StringTable.GetString2(-1716777888), (object)8);
+            this.dataLoader.Prepare(PostgresAccess.ConnectionPhase.Insert, StringTable.GetString2(-1717420604));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717440100), (object)groupName);
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717440440), (object)BeepPlayer.aoys(row[StringTable.GetString2(-1717440440)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717439396), (object)BeepPlayer.aoyy(row[StringTable.GetString2(-1717439396)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717439474), (object)BeepPlayer.aoyy(row[StringTable.GetString2(-1717439474)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717438599), (object)BeepPlayer.aoyy(row[StringTable.GetString2(-1717438599)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717438540), (object)BeepPlayer.aoyy(row[StringTable.GetString2(-1717438540)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717438674), (object)BeepPlayer.aoyy(row[StringTable.GetString2(-1717438674)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717438702), (object)BeepPlayer.aoyy(row[StringTable.GetString2(-1717438702)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717448651), (object)BeepPlayer.aoyv(row[StringTable.GetString2(-1717448651)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1716777888), (object)8);
             try
             {
-                this.dataLoader.aicg();
+                this.dataLoader.Execute();
             }
             catch (DataException ex)
             {
@@ -151,20 +151,20 @@ public sealed partial class EditorForm : XtraForm
         foreach (DataRow row in PeriodTable.Rows)
         {
             BeepPlayer.aoys(row[StringTable.GetString2(-1717440440)]);
-            this.dataLoader.aice(PostgresAccess.ConnectionPhase.Insert, StringTable.GetString2(-1717420604));
-            this.dataLoader.aicf(StringTable.GetString2(-1717440100), (object)groupName);
-            this.dataLoader.aicf(StringTable.GetString2(-1717440440), (object)BeepPlayer.aoys(row[StringTable.GetString2(-1717440440)]));
-            this.dataLoader.aicf(StringTable.GetString2(-1717439396), (object)BeepPlayer.aoyy(row[StringTable.GetString2(-1717439396)]));
-            this.dataLoader.aicf(StringTable.GetString2(-1717439474), (object)BeepPlayer.aoyy(row[StringTable.GetString2(-1717439474)]));
-            this.dataLoader.aicf(StringTable.GetString2(-1717438599), (object)BeepPlayer.aoyy(row[StringTable.GetString2(-1717438599)]));
-            this.dataLoader.aicf(StringTable.GetString2(-1717438540), (object)BeepPlayer.aoyy(row[StringTable.GetString2(-1717438540)]));
-            this.dataLoader.aicf(StringTable.GetString2(-1717438674), (object)BeepPlayer.aoyy(row[StringTable.GetString2(-1717438674)]));
-            this.dataLoader.aicf(StringTable.GetString2(-1717438702), (object)BeepPlayer.aoyy(row[StringTable.GetString2(-1717438702)]));
-            this.dataLoader.aicf(StringTable.GetString2(-1717448651), (object)BeepPlayer.aoyv(row[StringTable.GetString2(-1717448651)]));
-            this.dataLoader.aicf(StringTable.GetString2(-1716777888), (object)9);
+            this.dataLoader.Prepare(PostgresAccess.ConnectionPhase.Insert, StringTable.GetString2(-1717420604));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717440100), (object)groupName);
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717440440), (object)BeepPlayer.aoys(row[StringTable.GetString2(-1717440440)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717439396), (object)BeepPlayer.aoyy(row[StringTable.GetString2(-1717439396)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717439474), (object)BeepPlayer.aoyy(row[StringTable.GetString2(-1717439474)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717438599), (object)BeepPlayer.aoyy(row[StringTable.GetString2(-1717438599)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717438540), (object)BeepPlayer.aoyy(row[StringTable.GetString2(-1717438540)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717438674), (object)BeepPlayer.aoyy(row[StringTable.GetString2(-1717438674)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717438702), (object)BeepPlayer.aoyy(row[StringTable.GetString2(-1717438702)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717448651), (object)BeepPlayer.aoyv(row[StringTable.GetString2(-1717448651)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1716777888), (object)9);
             try
             {
-                this.dataLoader.aicg();
+                this.dataLoader.Execute();
             }
             catch (DataException ex)
             {
@@ -175,20 +175,20 @@ public sealed partial class EditorForm : XtraForm
         foreach (DataRow row in ScopeTable.Rows)
         {
             BeepPlayer.aoys(row[StringTable.GetString2(-1717440440)]);
-            this.dataLoader.aice(PostgresAccess.ConnectionPhase.Insert, StringTable.GetString2(-1717420604));
-            this.dataLoader.aicf(StringTable.GetString2(-1717440100), (object)groupName);
-            this.dataLoader.aicf(StringTable.GetString2(-1717440440), (object)BeepPlayer.aoys(row[StringTable.GetString2(-1717440440)]));
-            this.dataLoader.aicf(StringTable.GetString2(-1717439396), (object)BeepPlayer.aoyy(row[StringTable.GetString2(-1717439396)]));
-            this.dataLoader.aicf(StringTable.GetString2(-1717439474), (object)BeepPlayer.aoyy(row[StringTable.GetString2(-1717439474)]));
-            this.dataLoader.aicf(StringTable.GetString2(-1717438599), (object)BeepPlayer.aoyy(row[StringTable.GetString2(-1717438599)]));
-            this.dataLoader.aicf(StringTable.GetString2(-1717438540), (object)BeepPlayer.aoyy(row[StringTable.GetString2(-1717438540)]));
-            this.dataLoader.aicf(StringTable.GetString2(-1717438674), (object)BeepPlayer.aoyy(row[StringTable.GetString2(-1717438674)]));
-            this.dataLoader.aicf(StringTable.GetString2(-1717438702), (object)BeepPlayer.aoyy(row[StringTable.GetString2(-1717438702)]));
-            this.dataLoader.aicf(StringTable.GetString2(-1717448651), (object)BeepPlayer.aoyv(row[StringTable.GetString2(-1717448651)]));
-            this.dataLoader.aicf(StringTable.GetString2(-1716777888), (object)10);
+            this.dataLoader.Prepare(PostgresAccess.ConnectionPhase.Insert, StringTable.GetString2(-1717420604));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717440100), (object)groupName);
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717440440), (object)BeepPlayer.aoys(row[StringTable.GetString2(-1717440440)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717439396), (object)BeepPlayer.aoyy(row[StringTable.GetString2(-1717439396)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717439474), (object)BeepPlayer.aoyy(row[StringTable.GetString2(-1717439474)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717438599), (object)BeepPlayer.aoyy(row[StringTable.GetString2(-1717438599)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717438540), (object)BeepPlayer.aoyy(row[StringTable.GetString2(-1717438540)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717438674), (object)BeepPlayer.aoyy(row[StringTable.GetString2(-1717438674)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717438702), (object)BeepPlayer.aoyy(row[StringTable.GetString2(-1717438702)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717448651), (object)BeepPlayer.aoyv(row[StringTable.GetString2(-1717448651)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1716777888), (object)10);
             try
             {
-                this.dataLoader.aicg();
+                this.dataLoader.Execute();
             }
             catch (DataException ex)
             {
@@ -199,20 +199,20 @@ public sealed partial class EditorForm : XtraForm
         foreach (DataRow row in RoleTable.Rows)
         {
             BeepPlayer.aoys(row[StringTable.GetString2(-1717440440)]);
-            this.dataLoader.aice(PostgresAccess.ConnectionPhase.Insert, StringTable.GetString2(-1717420604));
-            this.dataLoader.aicf(StringTable.GetString2(-1717440100), (object)groupName);
-            this.dataLoader.aicf(StringTable.GetString2(-1717440440), (object)BeepPlayer.aoys(row[StringTable.GetString2(-1717440440)]));
-            this.dataLoader.aicf(StringTable.GetString2(-1717439396), (object)BeepPlayer.aoyy(row[StringTable.GetString2(-1717439396)]));
-            this.dataLoader.aicf(StringTable.GetString2(-1717439474), (object)BeepPlayer.aoyy(row[StringTable.GetString2(-1717439474)]));
-            this.dataLoader.aicf(StringTable.GetString2(-1717438599), (object)BeepPlayer.aoyy(row[StringTable.GetString2(-1717438599)]));
-            this.dataLoader.aicf(StringTable.GetString2(-1717438540), (object)BeepPlayer.aoyy(row[StringTable.GetString2(-1717438540)]));
-            this.dataLoader.aicf(StringTable.GetString2(-1717438674), (object)BeepPlayer.aoyy(row[StringTable.GetString2(-1717438674)]));
-            this.dataLoader.aicf(StringTable.GetString2(-1717438702), (object)BeepPlayer.aoyy(row[StringTable.GetString2(-1717438702)]));
-            this.dataLoader.aicf(StringTable.GetString2(-1717448651), (object)BeepPlayer.aoyv(row[StringTable.GetString2(-1717448651)]));
-            this.dataLoader.aicf(StringTable.GetString2(-1716777888), (object)11);
+            this.dataLoader.Prepare(PostgresAccess.ConnectionPhase.Insert, StringTable.GetString2(-1717420604));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717440100), (object)groupName);
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717440440), (object)BeepPlayer.aoys(row[StringTable.GetString2(-1717440440)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717439396), (object)BeepPlayer.aoyy(row[StringTable.GetString2(-1717439396)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717439474), (object)BeepPlayer.aoyy(row[StringTable.GetString2(-1717439474)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717438599), (object)BeepPlayer.aoyy(row[StringTable.GetString2(-1717438599)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717438540), (object)BeepPlayer.aoyy(row[StringTable.GetString2(-1717438540)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717438674), (object)BeepPlayer.aoyy(row[StringTable.GetString2(-1717438674)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717438702), (object)BeepPlayer.aoyy(row[StringTable.GetString2(-1717438702)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717448651), (object)BeepPlayer.aoyv(row[StringTable.GetString2(-1717448651)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1716777888), (object)11);
             try
             {
-                this.dataLoader.aicg();
+                this.dataLoader.Execute();
             }
             catch (DataException ex)
             {
@@ -223,20 +223,20 @@ public sealed partial class EditorForm : XtraForm
         foreach (DataRow row in OptionTable.Rows)
         {
             BeepPlayer.aoys(row[StringTable.GetString2(-1717440440)]);
-            this.dataLoader.aice(PostgresAccess.ConnectionPhase.Insert, StringTable.GetString2(-1717420604));
-            this.dataLoader.aicf(StringTable.GetString2(-1717440100), (object)groupName);
-            this.dataLoader.aicf(StringTable.GetString2(-1717440440), (object)BeepPlayer.aoys(row[StringTable.GetString2(-1717440440)]));
-            this.dataLoader.aicf(StringTable.GetString2(-1717439396), (object)BeepPlayer.aoyy(row[StringTable.GetString2(-1717439396)]));
-            this.dataLoader.aicf(StringTable.GetString2(-1717439474), (object)BeepPlayer.aoyy(row[StringTable.GetString2(-1717439474)]));
-            this.dataLoader.aicf(StringTable.GetString2(-1717438599), (object)BeepPlayer.aoyy(row[StringTable.GetString2(-1717438599)]));
-            this.dataLoader.aicf(StringTable.GetString2(-1717438540), (object)BeepPlayer.aoyy(row[StringTable.GetString2(-1717438540)]));
-            this.dataLoader.aicf(StringTable.GetString2(-1717438674), (object)BeepPlayer.aoyy(row[StringTable.GetString2(-1717438674)]));
-            this.dataLoader.aicf(StringTable.GetString2(-1717438702), (object)BeepPlayer.aoyy(row[StringTable.GetString2(-1717438702)]));
-            this.dataLoader.aicf(StringTable.GetString2(-1717448651), (object)BeepPlayer.aoyv(row[StringTable.GetString2(-1717448651)]));
-            this.dataLoader.aicf(StringTable.GetString2(-1716777888), (object)12);
+            this.dataLoader.Prepare(PostgresAccess.ConnectionPhase.Insert, StringTable.GetString2(-1717420604));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717440100), (object)groupName);
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717440440), (object)BeepPlayer.aoys(row[StringTable.GetString2(-1717440440)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717439396), (object)BeepPlayer.aoyy(row[StringTable.GetString2(-1717439396)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717439474), (object)BeepPlayer.aoyy(row[StringTable.GetString2(-1717439474)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717438599), (object)BeepPlayer.aoyy(row[StringTable.GetString2(-1717438599)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717438540), (object)BeepPlayer.aoyy(row[StringTable.GetString2(-1717438540)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717438674), (object)BeepPlayer.aoyy(row[StringTable.GetString2(-1717438674)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717438702), (object)BeepPlayer.aoyy(row[StringTable.GetString2(-1717438702)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717448651), (object)BeepPlayer.aoyv(row[StringTable.GetString2(-1717448651)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1716777888), (object)12);
             try
             {
-                this.dataLoader.aicg();
+                this.dataLoader.Execute();
             }
             catch (DataException ex)
             {
@@ -249,15 +249,15 @@ public sealed partial class EditorForm : XtraForm
         foreach (DataRow row in CategoryTable.Rows)
         {
             BeepPlayer.aoys(row[StringTable.GetString2(-1717440440)]);
-            this.dataLoader.aice(PostgresAccess.ConnectionPhase.Insert, StringTable.GetString2(-1717420604));
-            this.dataLoader.aicf(StringTable.GetString2(-1717440100), (object)groupName);
-            this.dataLoader.aicf(StringTable.GetString2(-1717440440), (object)BeepPlayer.aoys(row[StringTable.GetString2(-1717440440)]));
-            this.dataLoader.aicf(StringTable.GetString2(-1717439396), (object)BeepPlayer.aoyy(row[StringTable.GetString2(-1717439396)]));
-            this.dataLoader.aicf(StringTable.GetString2(-1717448651), (object)BeepPlayer.aoyv(row[StringTable.GetString2(-1717448651)]));
-            this.dataLoader.aicf(StringTable.GetString2(-1716777888), (object)3);
+            this.dataLoader.Prepare(PostgresAccess.ConnectionPhase.Insert, StringTable.GetString2(-1717420604));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717440100), (object)groupName);
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717440440), (object)BeepPlayer.aoys(row[StringTable.GetString2(-1717440440)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717439396), (object)BeepPlayer.aoyy(row[StringTable.GetString2(-1717439396)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717448651), (object)BeepPlayer.aoyv(row[StringTable.GetString2(-1717448651)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1716777888), (object)3);
             try
             {
-                this.dataLoader.aicg();
+                this.dataLoader.Execute();
             }
             catch (DataException ex)
             {
@@ -268,15 +268,15 @@ public sealed partial class EditorForm : XtraForm
         foreach (DataRow row in CheckRows.Rows)
         {
             BeepPlayer.aoys(row[StringTable.GetString2(-1717440440)]);
-            this.dataLoader.aice(PostgresAccess.ConnectionPhase.Insert, StringTable.GetString2(-1717420604));
-            this.dataLoader.aicf(StringTable.GetString2(-1717440100), (object)groupName);
-            this.dataLoader.aicf(StringTable.GetString2(-1717440440), (object)BeepPlayer.aoys(row[StringTable.GetString2(-1717440440)]));
-            this.dataLoader.aicf(StringTable.GetString2(-1717439396), (object)BeepPlayer.aoyy(row[StringTable.GetString2(-1717439396)]));
-            this.dataLoader.aicf(StringTable.GetString2(-1717448651), (object)BeepPlayer.aoyv(row[StringTable.GetString2(-1717448651)]));
-            this.dataLoader.aicf(StringTable.GetString2(-1716777888), (object)4);
+            this.dataLoader.Prepare(PostgresAccess.ConnectionPhase.Insert, StringTable.GetString2(-1717420604));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717440100), (object)groupName);
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717440440), (object)BeepPlayer.aoys(row[StringTable.GetString2(-1717440440)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717439396), (object)BeepPlayer.aoyy(row[StringTable.GetString2(-1717439396)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717448651), (object)BeepPlayer.aoyv(row[StringTable.GetString2(-1717448651)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1716777888), (object)4);
             try
             {
-                this.dataLoader.aicg();
+                this.dataLoader.Execute();
             }
             catch (DataException ex)
             {
@@ -287,15 +287,15 @@ public sealed partial class EditorForm : XtraForm
         foreach (DataRow row in AltRows.Rows)
         {
             BeepPlayer.aoys(row[StringTable.GetString2(-1717440440)]);
-            this.dataLoader.aice(PostgresAccess.ConnectionPhase.Insert, StringTable.GetString2(-1717420604));
-            this.dataLoader.aicf(StringTable.GetString2(-1717440100), (object)groupName);
-            this.dataLoader.aicf(StringTable.GetString2(-1717440440), (object)BeepPlayer.aoys(row[StringTable.GetString2(-1717440440)]));
-            this.dataLoader.aicf(StringTable.GetString2(-1717439396), (object)BeepPlayer.aoyy(row[StringTable.GetString2(-1717439396)]));
-            this.dataLoader.aicf(StringTable.GetString2(-1717448651), (object)BeepPlayer.aoyv(row[StringTable.GetString2(-1717448651)]));
-            this.dataLoader.aicf(StringTable.GetString2(-1716777888), (object)5);
+            this.dataLoader.Prepare(PostgresAccess.ConnectionPhase.Insert, StringTable.GetString2(-1717420604));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717440100), (object)groupName);
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717440440), (object)BeepPlayer.aoys(row[StringTable.GetString2(-1717440440)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717439396), (object)BeepPlayer.aoyy(row[StringTable.GetString2(-1717439396)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717448651), (object)BeepPlayer.aoyv(row[StringTable.GetString2(-1717448651)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1716777888), (object)5);
             try
             {
-                this.dataLoader.aicg();
+                this.dataLoader.Execute();
             }
             catch (DataException ex)
             {
@@ -306,15 +306,15 @@ public sealed partial class EditorForm : XtraForm
         foreach (DataRow row in FullRows.Rows)
         {
             BeepPlayer.aoys(row[StringTable.GetString2(-1717440440)]);
-            this.dataLoader.aice(PostgresAccess.ConnectionPhase.Insert, StringTable.GetString2(-1717420604));
-            this.dataLoader.aicf(StringTable.GetString2(-1717440100), (object)groupName);
-            this.dataLoader.aicf(StringTable.GetString2(-1717440440), (object)BeepPlayer.aoys(row[StringTable.GetString2(-1717440440)]));
-            this.dataLoader.aicf(StringTable.GetString2(-1717439396), (object)BeepPlayer.aoyy(row[StringTable.GetString2(-1717439396)]));
-            this.dataLoader.aicf(StringTable.GetString2(-1717448651), (object)BeepPlayer.aoyv(row[StringTable.GetString2(-1717448651)]));
-            this.dataLoader.aicf(StringTable.GetString2(-1716777888), (object)6);
+            this.dataLoader.Prepare(PostgresAccess.ConnectionPhase.Insert, StringTable.GetString2(-1717420604));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717440100), (object)groupName);
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717440440), (object)BeepPlayer.aoys(row[StringTable.GetString2(-1717440440)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717439396), (object)BeepPlayer.aoyy(row[StringTable.GetString2(-1717439396)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717448651), (object)BeepPlayer.aoyv(row[StringTable.GetString2(-1717448651)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1716777888), (object)6);
             try
             {
-                this.dataLoader.aicg();
+                this.dataLoader.Execute();
             }
             catch (DataException ex)
             {
@@ -325,8 +325,8 @@ public sealed partial class EditorForm : XtraForm
         // Updates a single setting based on the mode combo; its value is also written to
         // Settings2.IconKey in memory before the database call, so the in-memory value changes
         // even if the update fails.
-        this.dataLoader.aice(PostgresAccess.ConnectionPhase.UpdateWhere, StringTable.GetString2(-1716700889));
-        this.dataLoader.aice(StringTable.GetString2(-1716700888), StringTable.GetString2(-1716690926));
+        this.dataLoader.Prepare(PostgresAccess.ConnectionPhase.UpdateWhere, StringTable.GetString2(-1716700889));
+        this.dataLoader.AddParameter(StringTable.GetString2(-1716700888), StringTable.GetString2(-1716690926));
         if (this.ModeCombo.EditValue.ToString().Equals(StringTable.GetString2(-1717447487)))
         {
             Settings2.IconKey = StringTable.GetString2(-1716777903);
@@ -335,12 +335,12 @@ public sealed partial class EditorForm : XtraForm
         {
             Settings2.IconKey = StringTable.GetString2(-1716766739);
         }
-        this.dataLoader.aich(StringTable.GetString2(-1716688191), (object)Settings2.IconKey);
+        this.dataLoader.AddParameter(StringTable.GetString2(-1716688191), (object)Settings2.IconKey);
         // This catch takes any Exception, not only DataException, and prefixes its message with an
         // extra string.
         try
         {
-            this.dataLoader.aicg();
+            this.dataLoader.Execute();
         }
         catch (Exception ex)
         {
@@ -350,15 +350,15 @@ public sealed partial class EditorForm : XtraForm
         // A fixed extra row with tag 4 and numeric value 444 holds the ClearCheck state for the
         // group; it is inserted after the tag 4 rows from CheckRows, so that tag gets one more row
         // than the table holds.
-        this.dataLoader.aice(PostgresAccess.ConnectionPhase.Insert, StringTable.GetString2(-1717420604));
-        this.dataLoader.aicf(StringTable.GetString2(-1717440100), (object)groupName);
-        this.dataLoader.aicf(StringTable.GetString2(-1717440440), (object)StringTable.GetString2(-1716754542));
-        this.dataLoader.aicf(StringTable.GetString2(-1717439396), (object)this.ClearCheck.Checked);
-        this.dataLoader.aicf(StringTable.GetString2(-1717448651), (object)444);
-        this.dataLoader.aicf(StringTable.GetString2(-1716777888), (object)4);
+        this.dataLoader.Prepare(PostgresAccess.ConnectionPhase.Insert, StringTable.GetString2(-1717420604));
+        this.dataLoader.AddParameter(StringTable.GetString2(-1717440100), (object)groupName);
+        this.dataLoader.AddParameter(StringTable.GetString2(-1717440440), (object)StringTable.GetString2(-1716754542));
+        this.dataLoader.AddParameter(StringTable.GetString2(-1717439396), (object)this.ClearCheck.Checked);
+        this.dataLoader.AddParameter(StringTable.GetString2(-1717448651), (object)444);
+        this.dataLoader.AddParameter(StringTable.GetString2(-1716777888), (object)4);
         try
         {
-            this.dataLoader.aicg();
+            this.dataLoader.Execute();
         }
         catch (DataException ex)
         {
@@ -373,13 +373,13 @@ public sealed partial class EditorForm : XtraForm
         query += StringTable.GetString2(-1717421051);
         try
         {
-            this.dataLoader.aice(query);
-            this.dataLoader.aice(StringTable.GetString2(-1717420146), (object)groupName);
-            this.dataLoader.aice(StringTable.GetString2(-1717420176), (object)this.FirstLookup.EditValue);
-            this.dataLoader.aice(StringTable.GetString2(-1717420189), (object)this.SecondLookup.EditValue);
-            this.dataLoader.aice(StringTable.GetString2(-1717420202), (object)this.ThirdLookup.EditValue);
-            this.dataLoader.aice(StringTable.GetString2(-1717420199), (object)this.FourthLookup.EditValue);
-            this.dataLoader.aicf();
+            this.dataLoader.Prepare(query);
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717420146), (object)groupName);
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717420176), (object)this.FirstLookup.EditValue);
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717420189), (object)this.SecondLookup.EditValue);
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717420202), (object)this.ThirdLookup.EditValue);
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717420199), (object)this.FourthLookup.EditValue);
+            this.dataLoader.TryExecute();
         }
         catch (DataException ex)
         {
@@ -572,13 +572,13 @@ public sealed partial class EditorForm : XtraForm
         if (dialog.EditName(ref name) == 1)
         {
             int order = this.sequenceGenerator.ReadIntByFilter(StringTable.GetString2(-1717420289), StringTable.GetString2(-1717448651));
-            this.dataLoader.aice(PostgresAccess.ConnectionPhase.Insert, StringTable.GetString2(-1717420289));
-            this.dataLoader.aicf(StringTable.GetString2(-1716777888), (object)name);
-            this.dataLoader.aicf(StringTable.GetString2(-1717448651), (object)order);
+            this.dataLoader.Prepare(PostgresAccess.ConnectionPhase.Insert, StringTable.GetString2(-1717420289));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1716777888), (object)name);
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717448651), (object)order);
             try
             {
-                this.dataLoader.aicg();
-                this.comboRefresher.FillGroupCombo(CategoryCombo);
+                this.dataLoader.Execute();
+                this.comboRefresher.fup(CategoryCombo);
                 this.CategoryCombo.EditValue = name;
                 EmptyMarker.wys(EmptyMarker.ReportKind.UserGroup, this.CategoryCombo.Text, StringTable.GetString2(-1717420305), EmptyMarker.AuditSeverity.Added, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.aioy(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, System.Windows.Forms.Application.ProductVersion, SearchText);
             }
@@ -605,15 +605,15 @@ public sealed partial class EditorForm : XtraForm
         SelectionDialog dialog = new SelectionDialog();
         if (dialog.EditName(ref name) == 1)
         {
-            this.dataLoader.aice(PostgresAccess.ConnectionPhase.Update, StringTable.GetString2(-1717420289));
+            this.dataLoader.Prepare(PostgresAccess.ConnectionPhase.Update, StringTable.GetString2(-1717420289));
             // The new name is set as the updated value, and the WHERE clause on the next line
             // matches the old name.
-            this.dataLoader.aicg(StringTable.GetString2(-1716777888), (object)name);
-            this.dataLoader.aice(StringTable.GetString2(-1716777888), StringTable.GetString2(-1716768230), (object)oldName, string.Empty);
+            this.dataLoader.AddParameter(StringTable.GetString2(-1716777888), (object)name);
+            this.dataLoader.AddCondition(StringTable.GetString2(-1716777888), StringTable.GetString2(-1716768230), (object)oldName, string.Empty);
             try
             {
-                this.dataLoader.aicg();
-                this.comboRefresher.FillGroupCombo(CategoryCombo);
+                this.dataLoader.Execute();
+                this.comboRefresher.fup(CategoryCombo);
                 this.CategoryCombo.EditValue = name;
                 // The audit entry is written after the combo is set to the new name, so it records
                 // the new name.
@@ -642,12 +642,12 @@ public sealed partial class EditorForm : XtraForm
         {
             return;
         }
-        this.dataLoader.aice(PostgresAccess.ConnectionPhase.Delete, StringTable.GetString2(-1717420289));
-        this.dataLoader.aice(StringTable.GetString2(-1716777888), StringTable.GetString2(-1716768230), (object)name, string.Empty);
+        this.dataLoader.Prepare(PostgresAccess.ConnectionPhase.Delete, StringTable.GetString2(-1717420289));
+        this.dataLoader.AddCondition(StringTable.GetString2(-1716777888), StringTable.GetString2(-1716768230), (object)name, string.Empty);
         try
         {
-            this.dataLoader.aicg();
-            this.comboRefresher.FillGroupCombo(CategoryCombo);
+            this.dataLoader.Execute();
+            this.comboRefresher.fup(CategoryCombo);
             // After a delete the combo falls back to the reserved default group, and the audit
             // entry uses the deleted name captured earlier because the combo no longer shows it.
             this.CategoryCombo.EditValue = StringTable.GetString2(-1717176890);

@@ -206,11 +206,11 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm {
     new QueryBuilder2();
     // * Get aCheck Rule, Excise Rate For This Vendor
     PostgresAccess access = new PostgresAccess(SharedState.CurrentSession);
-    access.aice("rrr_Product_Entry_Excise_Get_Price");
-    access.aice("CodeExt", codeExt);
-    access.aice("ProductID", productId);
+    access.Prepare("rrr_Product_Entry_Excise_Get_Price");
+    access.AddParameter("CodeExt", codeExt);
+    access.AddParameter("ProductID", productId);
     System.Data.DataTable table = null;
-    access.aice("Excise", ref table, true);
+    access.Fill("Excise", ref table, true);
 
     // * Excise
     decimal excise = 0;

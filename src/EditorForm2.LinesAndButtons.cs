@@ -10,13 +10,13 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
 	{
 		// The list is read for the given book and the current branch. A positive return code ends
 		// the method and leaves headerTable as it is.
-		database.aice(@"sp_producttingjia_getlist");
+		database.Prepare(@"sp_producttingjia_getlist");
 
-		database.aice(@"p_producttingjia_book_id", as_bcode);
-		database.aice(@"p_bcode", branchCode2);
+		database.AddParameter(@"p_producttingjia_book_id", as_bcode);
+		database.AddParameter(@"p_bcode", branchCode2);
 
 		DataTable ldt_getlist = null;
-		if (database.aice(@"sp_producttingjia_getlist", ref ldt_getlist, true) > 0)
+		if (database.Fill(@"sp_producttingjia_getlist", ref ldt_getlist, true) > 0)
 			return;
 
 		// CreateHeaderTable runs only after a successful read, before rows are added.
@@ -54,14 +54,14 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
 
 	private void AppendBatchRows(string as_book_id, string as_producttingjia_item_id, string as_producttingjia_id, string as_bcode)
 	{
-		database.aice(@"sp_producttingjia_adcsv");
+		database.Prepare(@"sp_producttingjia_adcsv");
 
-		database.aice(@"p_producttingjia_book_id", as_book_id);
-		database.aice(@"p_bcode", as_bcode);
-		database.aice(@"p_producttingjia_item_id", as_producttingjia_item_id);
+		database.AddParameter(@"p_producttingjia_book_id", as_book_id);
+		database.AddParameter(@"p_bcode", as_bcode);
+		database.AddParameter(@"p_producttingjia_item_id", as_producttingjia_item_id);
 
 		DataTable ldt_adcsv = null;
-		if (database.aice(@"sp_producttingjia_getlist", ref ldt_adcsv, true) > 0)
+		if (database.Fill(@"sp_producttingjia_getlist", ref ldt_adcsv, true) > 0)
 			return;
 
 		if (ldt_adcsv != null)
@@ -386,13 +386,13 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
 
 			decimal ldc_cash_in_foreign;
 			ldc_cash_in_foreign = decimal.Zero;
-			database.aice(@"sp_fcbx0_getlist");
-			database.aice(@"p_producttingjia_book_id", ls_book_id);
-			database.aice(@"p_book_id", ((string)batchEdit.Text));
+			database.Prepare(@"sp_fcbx0_getlist");
+			database.AddParameter(@"p_producttingjia_book_id", ls_book_id);
+			database.AddParameter(@"p_book_id", ((string)batchEdit.Text));
 
 			DataTable ldt_getlist;
 			ldt_getlist = null;
-			if (database.aice(@"sp_producttingjia_getlist", ref ldt_getlist, true) == 0)
+			if (database.Fill(@"sp_producttingjia_getlist", ref ldt_getlist, true) == 0)
 			{
 				if (ldt_getlist != null)
 				{

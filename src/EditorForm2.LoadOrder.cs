@@ -32,12 +32,12 @@ using System.Windows.Forms;
 
 public sealed partial class EditorForm2 : XtraForm {
     private void LoadOrder(string recordId) {
-        database.SetCommand(StringTable.GetString2(-1717565045));
+        database.Prepare(StringTable.GetString2(-1717565045));
         database.AddParameter(StringTable.GetString2(-1716759929), recordId);
         System.Data.DataTable table = null;
-        // A positive result from Execute ends the load before anything on the form is reset or
+        // A positive result from Fill ends the load before anything on the form is reset or
         // locked.
-        if (database.Execute(StringTable.GetString2(-1716779134), ref table, true) > 0) {
+        if (database.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0) {
             return;
         }
         // The flag stays false while fields are filled, and it is set back to true at the end. If
@@ -236,10 +236,10 @@ public sealed partial class EditorForm2 : XtraForm {
     private void BindDetailRows(string recordId) {
         System.Data.DataTable table;
         int rowNumber = 0;
-        database.SetCommand(StringTable.GetString2(-1717565182));
+        database.Prepare(StringTable.GetString2(-1717565182));
         database.AddParameter(StringTable.GetString2(-1716759929), recordId);
         table = null;
-        if (database.Execute(StringTable.GetString2(-1716779134), ref table, true) > 0) {
+        if (database.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0) {
             return;
         }
         CreateItemsTable();
@@ -317,10 +317,10 @@ public sealed partial class EditorForm2 : XtraForm {
     /// marker as an unchanged loaded line.
     /// </summary>
     private void BuildSideRows(string recordId) {
-        database.SetCommand(StringTable.GetString2(-1717069598));
+        database.Prepare(StringTable.GetString2(-1717069598));
         database.AddParameter(StringTable.GetString2(-1716759929), recordId);
         System.Data.DataTable table = null;
-        if (database.Execute(StringTable.GetString2(-1716779134), ref table, true) > 0) {
+        if (database.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0) {
             return;
         }
         CreateDetailTable();
@@ -345,10 +345,10 @@ public sealed partial class EditorForm2 : XtraForm {
     /// after currencyCombo is set, and the record id is not passed to the query.
     /// </summary>
     private void BuildNoteRows(string recordId) {
-        database.SetCommand(StringTable.GetString2(-1717069670));
+        database.Prepare(StringTable.GetString2(-1717069670));
         database.AddParameter(StringTable.GetString2(-1717024364), currencyCombo.Text);
         System.Data.DataTable table = null;
-        if (database.Execute(StringTable.GetString2(-1716779134), ref table, true) > 0) {
+        if (database.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0) {
             return;
         }
         CreateTargetTable();
@@ -371,11 +371,11 @@ public sealed partial class EditorForm2 : XtraForm {
     /// new lines from that source's items.
     /// </summary>
     private void LoadHeaderValues(string recordId) {
-        database.SetCommand(StringTable.GetString2(-1717564431));
+        database.Prepare(StringTable.GetString2(-1717564431));
         database.AddParameter(StringTable.GetString2(-1716759929), recordId);
         database.AddParameter(StringTable.GetString2(-1716724885), branchCode2);
         System.Data.DataTable table = null;
-        if (database.Execute(StringTable.GetString2(-1716779134), ref table, true) > 0) {
+        if (database.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0) {
             return;
         }
         if (table != null
@@ -441,11 +441,11 @@ public sealed partial class EditorForm2 : XtraForm {
     /// Each row is marked with the new-row status rather than the loaded-row one.
     /// </summary>
     private void GenerateCalculatedRows(string recordId) {
-        database.SetCommand(StringTable.GetString2(-1717564544));
+        database.Prepare(StringTable.GetString2(-1717564544));
         database.AddParameter(StringTable.GetString2(-1716759929), recordId);
         System.Data.DataRow row;
         System.Data.DataTable table = null;
-        if (database.Execute(StringTable.GetString2(-1716779134), ref table, true) > 0) {
+        if (database.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0) {
             return;
         }
         CreateItemsTable();

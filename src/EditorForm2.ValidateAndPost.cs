@@ -604,10 +604,10 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
     /// </summary>
     private void LoadSettings(string key, bool markLoaded)
     {
-        database.aice(StringTable.GetString2(-1717563607));
-        database.aice(StringTable.GetString2(-1716759929), key);
+        database.Prepare(StringTable.GetString2(-1717563607));
+        database.AddParameter(StringTable.GetString2(-1716759929), key);
         DataTable dataTable = null;
-        if (database.aice(StringTable.GetString2(-1716779134), ref dataTable, true) > 0)
+        if (database.Fill(StringTable.GetString2(-1716779134), ref dataTable, true) > 0)
         {
             return;
         }

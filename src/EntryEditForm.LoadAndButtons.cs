@@ -8,16 +8,16 @@ using DevExpress.XtraGrid.Columns;
 public sealed partial class EntryEditForm : XtraForm
 {
     /// <summary>
-    /// Loads one entry header into the form, then its item rows. Any positive result from FillTable
+    /// Loads one entry header into the form, then its item rows. Any positive result from Fill
     /// ends the load before ResetForm, so the form keeps whatever it showed before.
     /// </summary>
     private void LoadEntry(string entryNo)
     {
-        configProvider.SetCommandText(StringTable.GetString2(-1717045155));
+        configProvider.Prepare(StringTable.GetString2(-1717045155));
         configProvider.AddParameter(StringTable.GetString2(-1716759929), entryNo);
 
         System.Data.DataTable table = null;
-        if (configProvider.FillTable(StringTable.GetString2(-1716779134), ref table, true) > 0)
+        if (configProvider.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0)
         {
             return;
         }
@@ -113,16 +113,16 @@ public sealed partial class EntryEditForm : XtraForm
     }
 
     /// <summary>
-    /// Rebuilds the item table from the stored rows and binds it to the grid. A positive FillTable
+    /// Rebuilds the item table from the stored rows and binds it to the grid. A positive Fill
     /// result returns before the table is rebuilt, so the old rows stay.
     /// </summary>
     private void LoadEntryItems(string entryNo)
     {
-        configProvider.SetCommandText(StringTable.GetString2(-1717044255));
+        configProvider.Prepare(StringTable.GetString2(-1717044255));
         configProvider.AddParameter(StringTable.GetString2(-1716759929), entryNo);
 
         System.Data.DataTable table = null;
-        if (configProvider.FillTable(StringTable.GetString2(-1716779134), ref table, true) > 0)
+        if (configProvider.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0)
         {
             return;
         }
@@ -376,7 +376,7 @@ public sealed partial class EntryEditForm : XtraForm
             {
                 // Payments are read again from storage instead of from the form, so a payment made
                 // since loading still blocks the change.
-                paymentTable = configProvider.QueryTable(StringTable.GetString2(-1716714882), StringTable.GetString2(-1716777434), currentCode2);
+                paymentTable = configProvider.SelectTable(StringTable.GetString2(-1716714882), StringTable.GetString2(-1716777434), currentCode2);
 
                 if (paymentTable != null)
                 {

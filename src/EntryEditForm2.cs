@@ -118,12 +118,12 @@ public sealed class EntryEditForm2 : XtraForm
     {
         DataTable dataTable = new DataTable(StringTable.GetString2(-1716771368));
         this.dataAccess = new PostgresAccess(SharedState.ConnectionString);
-        this.dataAccess.aice(StringTable.GetString2(-1716574329));
-        this.dataAccess.aice(StringTable.GetString2(-1716598674), this.recordNumber);
+        this.dataAccess.Prepare(StringTable.GetString2(-1716574329));
+        this.dataAccess.AddParameter(StringTable.GetString2(-1716598674), this.recordNumber);
         dataTable = null;
         // A positive result from the query call is treated as failure, and the method returns
         // before the fields are reset. The form then keeps whatever values it already holds.
-        if (this.dataAccess.aice(StringTable.GetString2(-1716598702), ref dataTable, true) > 0)
+        if (this.dataAccess.Fill(StringTable.GetString2(-1716598702), ref dataTable, true) > 0)
         {
             return;
         }
@@ -188,33 +188,33 @@ public sealed class EntryEditForm2 : XtraForm
             // fails, the label still holds that number, and a later Save in Add mode requests a
             // fresh one.
             this.numberLabel.Text = this.lookupService.NextNumberText(StringTable.GetString2(-1716708664), StringTable.GetString2(-1716708699));
-            this.dataAccess.aice(PostgresAccess.ConnectionPhase.Insert, StringTable.GetString2(-1716708664));
-            this.dataAccess.aicf(StringTable.GetString2(-1716574371), this.codeFromEdit.EditValue);
-            this.dataAccess.aicf(StringTable.GetString2(-1716574387), this.codeToEdit.EditValue);
-            this.dataAccess.aicf(StringTable.GetString2(-1716598710), this.dateFromEdit.EditValue);
-            this.dataAccess.aicf(StringTable.GetString2(-1716598724), this.dateToEdit.EditValue);
+            this.dataAccess.Prepare(PostgresAccess.ConnectionPhase.Insert, StringTable.GetString2(-1716708664));
+            this.dataAccess.AddParameter(StringTable.GetString2(-1716574371), this.codeFromEdit.EditValue);
+            this.dataAccess.AddParameter(StringTable.GetString2(-1716574387), this.codeToEdit.EditValue);
+            this.dataAccess.AddParameter(StringTable.GetString2(-1716598710), this.dateFromEdit.EditValue);
+            this.dataAccess.AddParameter(StringTable.GetString2(-1716598724), this.dateToEdit.EditValue);
             // In Add mode an empty category is left out of the insert entirely, so the column
             // takes whatever default the table defines.
             if (!this.firstCategoryCombo.Text.Trim().Equals(string.Empty))
             {
-                this.dataAccess.aicf(StringTable.GetString2(-1716764765), this.firstCategoryCombo.EditValue);
+                this.dataAccess.AddParameter(StringTable.GetString2(-1716764765), this.firstCategoryCombo.EditValue);
             }
             if (!this.secondCategoryCombo.Text.Trim().Equals(string.Empty))
             {
-                this.dataAccess.aicf(StringTable.GetString2(-1716729209), this.secondCategoryCombo.EditValue);
+                this.dataAccess.AddParameter(StringTable.GetString2(-1716729209), this.secondCategoryCombo.EditValue);
             }
-            this.dataAccess.aicf(StringTable.GetString2(-1716574885), this.value1Edit.EditValue);
-            this.dataAccess.aicf(StringTable.GetString2(-1716574912), this.value2Edit.EditValue);
-            this.dataAccess.aicf(StringTable.GetString2(-1716574923), this.value3Edit.EditValue);
-            this.dataAccess.aicf(StringTable.GetString2(-1716574918), this.value4Edit.EditValue);
-            this.dataAccess.aicf(StringTable.GetString2(-1716598449), this.activeCheck.Checked);
-            this.dataAccess.aicf(StringTable.GetString2(-1716708699), this.numberLabel.Text);
+            this.dataAccess.AddParameter(StringTable.GetString2(-1716574885), this.value1Edit.EditValue);
+            this.dataAccess.AddParameter(StringTable.GetString2(-1716574912), this.value2Edit.EditValue);
+            this.dataAccess.AddParameter(StringTable.GetString2(-1716574923), this.value3Edit.EditValue);
+            this.dataAccess.AddParameter(StringTable.GetString2(-1716574918), this.value4Edit.EditValue);
+            this.dataAccess.AddParameter(StringTable.GetString2(-1716598449), this.activeCheck.Checked);
+            this.dataAccess.AddParameter(StringTable.GetString2(-1716708699), this.numberLabel.Text);
             try
             {
                 // The result is reset to -1 so that a thrown DataException leaves a non-zero
                 // value, which routes to the error report below. Only zero counts as success.
                 num = -1;
-                num = this.dataAccess.aicg();
+                num = this.dataAccess.Execute();
             }
             catch (DataException ex)
             {
@@ -243,40 +243,40 @@ public sealed class EntryEditForm2 : XtraForm
             // set before, which the Add branch has no need to do.
             if (this.editMode == BeepPlayer.EditMode.Edit)
             {
-                this.dataAccess.aice(PostgresAccess.ConnectionPhase.Update, StringTable.GetString2(-1716708664));
-                this.dataAccess.aicg(StringTable.GetString2(-1716574371), this.codeFromEdit.EditValue);
-                this.dataAccess.aicg(StringTable.GetString2(-1716574387), this.codeToEdit.EditValue);
-                this.dataAccess.aicg(StringTable.GetString2(-1716598710), this.dateFromEdit.EditValue);
-                this.dataAccess.aicg(StringTable.GetString2(-1716598724), this.dateToEdit.EditValue);
+                this.dataAccess.Prepare(PostgresAccess.ConnectionPhase.Update, StringTable.GetString2(-1716708664));
+                this.dataAccess.AddParameter(StringTable.GetString2(-1716574371), this.codeFromEdit.EditValue);
+                this.dataAccess.AddParameter(StringTable.GetString2(-1716574387), this.codeToEdit.EditValue);
+                this.dataAccess.AddParameter(StringTable.GetString2(-1716598710), this.dateFromEdit.EditValue);
+                this.dataAccess.AddParameter(StringTable.GetString2(-1716598724), this.dateToEdit.EditValue);
                 if (!this.firstCategoryCombo.Text.Trim().Equals(string.Empty))
                 {
-                    this.dataAccess.aicg(StringTable.GetString2(-1716764765), this.firstCategoryCombo.EditValue);
+                    this.dataAccess.AddParameter(StringTable.GetString2(-1716764765), this.firstCategoryCombo.EditValue);
                 }
                 else
                 {
-                    this.dataAccess.aicg(StringTable.GetString2(-1716764765), System.DBNull.Value);
+                    this.dataAccess.AddParameter(StringTable.GetString2(-1716764765), System.DBNull.Value);
                 }
                 if (!this.secondCategoryCombo.Text.Trim().Equals(string.Empty))
                 {
-                    this.dataAccess.aicg(StringTable.GetString2(-1716729209), this.secondCategoryCombo.EditValue);
+                    this.dataAccess.AddParameter(StringTable.GetString2(-1716729209), this.secondCategoryCombo.EditValue);
                 }
                 else
                 {
-                    this.dataAccess.aicg(StringTable.GetString2(-1716729209), System.DBNull.Value);
+                    this.dataAccess.AddParameter(StringTable.GetString2(-1716729209), System.DBNull.Value);
                 }
-                this.dataAccess.aicg(StringTable.GetString2(-1716574885), this.value1Edit.EditValue);
-                this.dataAccess.aicg(StringTable.GetString2(-1716574912), this.value2Edit.EditValue);
-                this.dataAccess.aicg(StringTable.GetString2(-1716574923), this.value3Edit.EditValue);
-                this.dataAccess.aicg(StringTable.GetString2(-1716574918), this.value4Edit.EditValue);
-                this.dataAccess.aicg(StringTable.GetString2(-1716598449), this.activeCheck.Checked);
+                this.dataAccess.AddParameter(StringTable.GetString2(-1716574885), this.value1Edit.EditValue);
+                this.dataAccess.AddParameter(StringTable.GetString2(-1716574912), this.value2Edit.EditValue);
+                this.dataAccess.AddParameter(StringTable.GetString2(-1716574923), this.value3Edit.EditValue);
+                this.dataAccess.AddParameter(StringTable.GetString2(-1716574918), this.value4Edit.EditValue);
+                this.dataAccess.AddParameter(StringTable.GetString2(-1716598449), this.activeCheck.Checked);
                 // The record number is passed here as the condition that selects the row to
                 // update. It is not written as a column, so the record's identity never changes
                 // through this form.
-                this.dataAccess.aice(StringTable.GetString2(-1716708699), StringTable.GetString2(-1716768230), this.numberLabel.Text, string.Empty);
+                this.dataAccess.AddCondition(StringTable.GetString2(-1716708699), StringTable.GetString2(-1716768230), this.numberLabel.Text, string.Empty);
                 try
                 {
                     num = -1;
-                    num = this.dataAccess.aicg();
+                    num = this.dataAccess.Execute();
                 }
                 catch (DataException ex2)
                 {

@@ -1949,14 +1949,14 @@ public sealed class EntryEditForm3 : DevExpress.XtraEditors.XtraForm
 
             BeepPlayer.SetProgress(20);
 
-            db.SetCommandText(StringTable.GetString2(-1716767843) + detailTableName + StringTable.GetString2(-1716734673));
+            db.Prepare(StringTable.GetString2(-1716767843) + detailTableName + StringTable.GetString2(-1716734673));
             db.AddParameter(StringTable.GetString2(-1716759929), currentDocNo);
 
             oldRows = null;
 
-            // A positive FillTable result is treated as failure. The save then stops silently and
+            // A positive Fill result is treated as failure. The save then stops silently and
             // nothing built so far is executed.
-            if (db.FillTable(detailTableName, ref oldRows, true) > 0)
+            if (db.Fill(detailTableName, ref oldRows, true) > 0)
             {
                 return;
             }
@@ -2162,7 +2162,7 @@ public sealed class EntryEditForm3 : DevExpress.XtraEditors.XtraForm
 
     private void PostChequeClearing(string docNo, string oldDocNo, string description, ref QueryBuilder2 objstep)
     {
-        db.SetCommandText(StringTable.GetString2(-1717048851));
+        db.Prepare(StringTable.GetString2(-1717048851));
         db.AddParameter(StringTable.GetString2(-1716706921), oldDocNo);
 
         System.DateTime clearDate;
@@ -2170,7 +2170,7 @@ public sealed class EntryEditForm3 : DevExpress.XtraEditors.XtraForm
         string mode;
         string account;
         System.Data.DataTable rows = null;
-        if (db.FillTable(detailTableName, ref rows, true) > 0)
+        if (db.Fill(detailTableName, ref rows, true) > 0)
         {
             return;
         }
@@ -2214,11 +2214,11 @@ public sealed class EntryEditForm3 : DevExpress.XtraEditors.XtraForm
 
     private void LoadEntry(string docNo)
     {
-        db.SetCommandText(StringTable.GetString2(-1717049252));
+        db.Prepare(StringTable.GetString2(-1717049252));
         db.AddParameter(StringTable.GetString2(-1716759929), docNo);
 
         System.Data.DataTable table = null;
-        if (db.FillTable(detailTableName, ref table, true) > 0)
+        if (db.Fill(detailTableName, ref table, true) > 0)
         {
             return;
         }
@@ -2264,11 +2264,11 @@ public sealed class EntryEditForm3 : DevExpress.XtraEditors.XtraForm
         query += StringTable.GetString2(-1717048426);
         query += StringTable.GetString2(-1717048544);
         query += StringTable.GetString2(-1717048624);
-        db.SetCommandText(query);
+        db.Prepare(query);
         db.AddParameter(StringTable.GetString2(-1716759929), docNo);
 
         table = null;
-        if (db.FillTable(detailTableName, ref table, true) > 0)
+        if (db.Fill(detailTableName, ref table, true) > 0)
         {
             return;
         }
@@ -2337,11 +2337,11 @@ public sealed class EntryEditForm3 : DevExpress.XtraEditors.XtraForm
 
         string alias = LocaleAliasTable.BuildAliasEntry(StringTable.GetString2(-1716780412)) + StringTable.GetString2(-1717014481);
         query = query + StringTable.GetString2(-1717048799) + alias + StringTable.GetString2(-1716984445);
-        db.SetCommandText(query);
+        db.Prepare(query);
         db.AddParameter(StringTable.GetString2(-1716738380), customer);
 
         table = null;
-        if (db.FillTable(StringTable.GetString2(-1717003354), ref table, true) > 0)
+        if (db.Fill(StringTable.GetString2(-1717003354), ref table, true) > 0)
         {
             return;
         }
@@ -2627,11 +2627,11 @@ public sealed class EntryEditForm3 : DevExpress.XtraEditors.XtraForm
         owner = string.Empty;
 
         query = StringTable.GetString2(-1716767843) + detailTableName + StringTable.GetString2(-1716734673);
-        db.SetCommandText(query);
+        db.Prepare(query);
         db.AddParameter(StringTable.GetString2(-1716759929), docNo);
 
         rows = null;
-        if (db.FillTable(detailTableName, ref rows, true) > 0)
+        if (db.Fill(detailTableName, ref rows, true) > 0)
         {
             return;
         }

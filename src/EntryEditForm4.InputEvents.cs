@@ -627,10 +627,10 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 			MessageBox.Show(StringTable.GetString2(-1717050204), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 			return;
 		}
-		this.CatalogService.aice(StringTable.GetString2(-1717050460));
-		this.CatalogService.aice(StringTable.GetString2(-1716572510), (object)itemId);
+		this.CatalogService.Prepare(StringTable.GetString2(-1717050460));
+		this.CatalogService.AddParameter(StringTable.GetString2(-1716572510), (object)itemId);
 		DataTable result = null;
-		if (this.CatalogService.aice(StringTable.GetString2(-1716779134), ref result, true) > 0)
+		if (this.CatalogService.Fill(StringTable.GetString2(-1716779134), ref result, true) > 0)
 		{
 			return;
 		}

@@ -487,11 +487,11 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
     private bool TryGetBalance(string documentCode, string partnerCode, ref decimal amount)
     {
         bool found = false;
-        CatalogService.Query(StringTable.GetString2(-1717068791));
-        CatalogService.Query(StringTable.GetString2(-1717071697), documentCode);
-        CatalogService.Query(StringTable.GetString2(-1717067868), partnerCode);
+        CatalogService.Prepare(StringTable.GetString2(-1717068791));
+        CatalogService.AddParameter(StringTable.GetString2(-1717071697), documentCode);
+        CatalogService.AddParameter(StringTable.GetString2(-1717067868), partnerCode);
         DataTable table = null;
-        if (CatalogService.Query(StringTable.GetString2(-1716779134), ref table, true) > 0)
+        if (CatalogService.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0)
         {
             return found;
         }
@@ -513,11 +513,11 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
     private bool TryGetPreviousBalance(string documentCode, string partnerCode, ref decimal amount)
     {
         bool found = false;
-        CatalogService.Query(StringTable.GetString2(-1717067884));
-        CatalogService.Query(StringTable.GetString2(-1717071697), documentCode);
-        CatalogService.Query(StringTable.GetString2(-1717067868), partnerCode);
+        CatalogService.Prepare(StringTable.GetString2(-1717067884));
+        CatalogService.AddParameter(StringTable.GetString2(-1717071697), documentCode);
+        CatalogService.AddParameter(StringTable.GetString2(-1717067868), partnerCode);
         DataTable table = null;
-        if (CatalogService.Query(StringTable.GetString2(-1716779134), ref table, true) > 0)
+        if (CatalogService.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0)
         {
             return found;
         }
@@ -553,10 +553,10 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
     /// </summary>
     private void LoadDocument(string documentCode)
     {
-        CatalogService.Query(StringTable.GetString2(-1717060980));
-        CatalogService.Query(StringTable.GetString2(-1716759929), documentCode);
+        CatalogService.Prepare(StringTable.GetString2(-1717060980));
+        CatalogService.AddParameter(StringTable.GetString2(-1716759929), documentCode);
         DataTable header = null;
-        if (CatalogService.Query(StringTable.GetString2(-1716779134), ref header, true) > 0)
+        if (CatalogService.Fill(StringTable.GetString2(-1716779134), ref header, true) > 0)
         {
             return;
         }
@@ -653,10 +653,10 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
     /// </summary>
     private void LoadHeaderValues(string code, ref decimal cost, ref string unit, ref decimal conversion)
     {
-        CatalogService.Query(StringTable.GetString2(-1717068108));
-        CatalogService.Query(StringTable.GetString2(-1717148343), code);
+        CatalogService.Prepare(StringTable.GetString2(-1717068108));
+        CatalogService.AddParameter(StringTable.GetString2(-1717148343), code);
         DataTable table = null;
-        if (CatalogService.Query(StringTable.GetString2(-1716779134), ref table, true) > 0)
+        if (CatalogService.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0)
         {
             return;
         }
@@ -671,10 +671,10 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
     /// </summary>
     private void LoadHeaderValuesAlt(string code, ref decimal cost, ref string unit, ref decimal conversion)
     {
-        CatalogService.Query(StringTable.GetString2(-1717068218));
-        CatalogService.Query(StringTable.GetString2(-1717148343), code);
+        CatalogService.Prepare(StringTable.GetString2(-1717068218));
+        CatalogService.AddParameter(StringTable.GetString2(-1717148343), code);
         DataTable table = null;
-        if (CatalogService.Query(StringTable.GetString2(-1716779134), ref table, true) > 0)
+        if (CatalogService.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0)
         {
             return;
         }
@@ -701,10 +701,10 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
         blankValue = 0;
         blankNote = string.Empty;
         isLocked = false;
-        CatalogService.Query(StringTable.GetString2(-1717069370));
-        CatalogService.Query(StringTable.GetString2(-1716759929), documentCode);
+        CatalogService.Prepare(StringTable.GetString2(-1717069370));
+        CatalogService.AddParameter(StringTable.GetString2(-1716759929), documentCode);
         table = null;
-        if (CatalogService.Query(StringTable.GetString2(-1716779134), ref table, true) > 0)
+        if (CatalogService.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0)
         {
             return;
         }
@@ -776,10 +776,10 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 
     private void RebuildDetailRows(string documentCode)
     {
-        CatalogService.Query(StringTable.GetString2(-1717069598));
-        CatalogService.Query(StringTable.GetString2(-1716759929), documentCode);
+        CatalogService.Prepare(StringTable.GetString2(-1717069598));
+        CatalogService.AddParameter(StringTable.GetString2(-1716759929), documentCode);
         DataTable table = null;
-        if (CatalogService.Query(StringTable.GetString2(-1716779134), ref table, true) > 0)
+        if (CatalogService.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0)
         {
             return;
         }
@@ -804,10 +804,10 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 
     private void RebuildPartnerRows(string documentCode)
     {
-        CatalogService.Query(StringTable.GetString2(-1717069670));
-        CatalogService.Query(StringTable.GetString2(-1717024364), StatusCombo.Text);
+        CatalogService.Prepare(StringTable.GetString2(-1717069670));
+        CatalogService.AddParameter(StringTable.GetString2(-1717024364), StatusCombo.Text);
         DataTable table = null;
-        if (CatalogService.Query(StringTable.GetString2(-1716779134), ref table, true) > 0)
+        if (CatalogService.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0)
         {
             return;
         }
@@ -837,11 +837,11 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
     /// </summary>
     private void RebuildAmountRows(string documentCode)
     {
-        CatalogService.Query(StringTable.GetString2(-1717069752));
-        CatalogService.Query(StringTable.GetString2(-1717071697), documentCode);
+        CatalogService.Prepare(StringTable.GetString2(-1717069752));
+        CatalogService.AddParameter(StringTable.GetString2(-1717071697), documentCode);
         DataRow newRow;
         DataTable table = null;
-        if (CatalogService.Query(StringTable.GetString2(-1716779134), ref table, true) > 0)
+        if (CatalogService.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0)
         {
             return;
         }

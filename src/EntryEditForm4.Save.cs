@@ -225,7 +225,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 			}
 			// The number must be free in both tables checked here, logSource and settingKey. A
 			// match in either one stops the save.
-			status = this.CatalogService.DocumentExists(this.logSource, StringTable.GetString2(-1716777434), documentNo);
+			status = this.CatalogService.CheckExists(this.logSource, StringTable.GetString2(-1716777434), documentNo);
 			if (status == 1)
 			{
 				text = string.Format(StringTable.GetString2(-1716760264), documentNo);
@@ -233,7 +233,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 				this.codeEdit.Focus();
 				return result;
 			}
-			status = this.CatalogService.DocumentExists(this.settingKey, StringTable.GetString2(-1716777434), documentNo);
+			status = this.CatalogService.CheckExists(this.settingKey, StringTable.GetString2(-1716777434), documentNo);
 			if (status == 1)
 			{
 				text = string.Format(StringTable.GetString2(-1716760264), documentNo);
@@ -537,7 +537,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 			}
 			// The document under its last saved number must still exist. If it is gone, the form
 			// switches to Closed and nothing is written.
-			status = this.CatalogService.DocumentExists(this.logSource, StringTable.GetString2(-1716777434), this.currency);
+			status = this.CatalogService.CheckExists(this.logSource, StringTable.GetString2(-1716777434), this.currency);
 			if (status == 0)
 			{
 				text = string.Format(StringTable.GetString2(-1716759656), this.currency);
@@ -550,7 +550,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 			// already belongs to this document.
 			if (!documentNo.Equals(this.currency))
 			{
-				status = this.CatalogService.DocumentExists(this.logSource, StringTable.GetString2(-1716777434), documentNo);
+				status = this.CatalogService.CheckExists(this.logSource, StringTable.GetString2(-1716777434), documentNo);
 				if (status == 1)
 				{
 					text = string.Format(StringTable.GetString2(-1716760264), documentNo);
@@ -558,7 +558,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 					this.codeEdit.Focus();
 					return result;
 				}
-				status = this.CatalogService.DocumentExists(this.settingKey, StringTable.GetString2(-1716777434), documentNo);
+				status = this.CatalogService.CheckExists(this.settingKey, StringTable.GetString2(-1716777434), documentNo);
 				if (status == 1)
 				{
 					text = string.Format(StringTable.GetString2(-1716760264), documentNo);

@@ -189,13 +189,13 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
             string qut_ITM_NME = string.Empty;
             decimal qut_ITM_Q1 = 0.0M;
             
-            CatalogService.aice(StringTable.GetString2(-1717071428));
-            CatalogService.aice(StringTable.GetString2(-1717071500), qut_STK);
+            CatalogService.Prepare(StringTable.GetString2(-1717071428));
+            CatalogService.AddParameter(StringTable.GetString2(-1717071500), qut_STK);
 
             System.Data.DataTable qut_TBL = null;
             // A positive result from the query ends the method before any reversal or update is
             // queued.
-            if (CatalogService.aice(StringTable.GetString2(-1716779134), ref qut_TBL, true) > 0)
+            if (CatalogService.Fill(StringTable.GetString2(-1716779134), ref qut_TBL, true) > 0)
             {
                 return;
             }
@@ -229,11 +229,11 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
             string qut_DOC_NME = string.Empty;
             decimal qut_DOC_Q1 = 0.0M;
 
-            CatalogService.aice(StringTable.GetString2(-1717071637));
-            CatalogService.aice(StringTable.GetString2(-1717071697), qut_STK);
+            CatalogService.Prepare(StringTable.GetString2(-1717071637));
+            CatalogService.AddParameter(StringTable.GetString2(-1717071697), qut_STK);
 
             System.Data.DataTable qut_TBL = null;
-            if (CatalogService.aice(StringTable.GetString2(-1716779134), ref qut_TBL, true) > 0)
+            if (CatalogService.Fill(StringTable.GetString2(-1716779134), ref qut_TBL, true) > 0)
             {
                 return;
             }

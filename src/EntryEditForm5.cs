@@ -99,14 +99,14 @@ public sealed class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
     {
         System.Data.DataTable table = new System.Data.DataTable(StringTable.GetString2(-1716771368));
         _dataAccess = new PostgresAccess(SharedState.ConnectionString);
-        _dataAccess.SetQuery(StringTable.GetString2(-1716745737));
+        _dataAccess.Prepare(StringTable.GetString2(-1716745737));
         _dataAccess.AddParameter(StringTable.GetString2(-1716745794), _originalCode);
         // Cleared before the fill so the null check below catches a fill that produced no table.
         // The table built above is never used.
         table = null;
-        // A positive return from FillTable ends loading here, before the second reset, so the form
+        // A positive return from Fill ends loading here, before the second reset, so the form
         // keeps the defaults set on load.
-        if (_dataAccess.FillTable(StringTable.GetString2(-1716745814), ref table, true) > 0) { return; }
+        if (_dataAccess.Fill(StringTable.GetString2(-1716745814), ref table, true) > 0) { return; }
 
         ResetForm();
         if (table == null) { return; }
@@ -157,17 +157,17 @@ public sealed class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
 
         if (_editMode == BeepPlayer.EditMode.Tambah)
         {
-            _dataAccess.BeginCommand(PostgresAccess.ConnectionPhase.Insert, StringTable.GetString2(-1716745983));
-            _dataAccess.AddInsertValue(StringTable.GetString2(-1716777239), txtCode.EditValue);
-            _dataAccess.AddInsertValue(StringTable.GetString2(-1716777274), txtName.EditValue);
-            _dataAccess.AddInsertValue(StringTable.GetString2(-1716745852), cboType.EditValue);
-            _dataAccess.AddInsertValue(StringTable.GetString2(-1716745872), true);
+            _dataAccess.Prepare(PostgresAccess.ConnectionPhase.Insert, StringTable.GetString2(-1716745983));
+            _dataAccess.AddParameter(StringTable.GetString2(-1716777239), txtCode.EditValue);
+            _dataAccess.AddParameter(StringTable.GetString2(-1716777274), txtName.EditValue);
+            _dataAccess.AddParameter(StringTable.GetString2(-1716745852), cboType.EditValue);
+            _dataAccess.AddParameter(StringTable.GetString2(-1716745872), true);
             try
             {
                 // Reset right before the call so a caught DataException leaves a non-zero result
                 // and takes the error branch. Other exception types are not caught here.
                 result = -1;
-                result = _dataAccess.ExecuteCommand();
+                result = _dataAccess.Execute();
             }
             catch (System.Data.DataException exception)
             {
@@ -194,11 +194,11 @@ public sealed class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         }
         else if (_editMode == BeepPlayer.EditMode.Edit)
         {
-            _dataAccess.BeginCommand(PostgresAccess.ConnectionPhase.Update, StringTable.GetString2(-1716745983));
-            _dataAccess.AddUpdateValue(StringTable.GetString2(-1716777239), txtCode.EditValue);
-            _dataAccess.AddUpdateValue(StringTable.GetString2(-1716777274), txtName.EditValue);
-            _dataAccess.AddUpdateValue(StringTable.GetString2(-1716745852), cboType.EditValue);
-            _dataAccess.AddUpdateValue(StringTable.GetString2(-1716745872), true);
+            _dataAccess.Prepare(PostgresAccess.ConnectionPhase.Update, StringTable.GetString2(-1716745983));
+            _dataAccess.AddParameter(StringTable.GetString2(-1716777239), txtCode.EditValue);
+            _dataAccess.AddParameter(StringTable.GetString2(-1716777274), txtName.EditValue);
+            _dataAccess.AddParameter(StringTable.GetString2(-1716745852), cboType.EditValue);
+            _dataAccess.AddParameter(StringTable.GetString2(-1716745872), true);
             // The row is matched on the code it had when loaded, not the edited text, so an update
             // can also change the code itself.
             _dataAccess.AddCondition(StringTable.GetString2(-1716777239), StringTable.GetString2(-1716768230), _originalCode, string.Empty);
@@ -206,7 +206,7 @@ public sealed class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
             {
                 // Same as the insert path: any failure must leave the result non-zero.
                 result = -1;
-                result = _dataAccess.ExecuteCommand();
+                result = _dataAccess.Execute();
             }
             catch (System.Data.DataException exception1)
             {

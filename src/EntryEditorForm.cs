@@ -360,12 +360,12 @@ public sealed class EntryEditorForm : DevExpress.XtraEditors.XtraForm
         // A fresh data access object is made for each load, so settings left over from an earlier
         // insert or update do not carry into this query.
         db = new PostgresAccess(SharedState.CurrentSession);
-        db.SetQuery(StringTable.GetString2(-1716767843) + tableName + StringTable.GetString2(-1716535625));
+        db.Prepare(StringTable.GetString2(-1716767843) + tableName + StringTable.GetString2(-1716535625));
         db.AddParameter(StringTable.GetString2(-1716777611), code);
         DataTable dt = null;
-        // A nonzero return from ExecuteQuery means the query failed. The form keeps whatever it
+        // A nonzero return from Fill means the query failed. The form keeps whatever it
         // showed before, and currentCode stays unchanged.
-        if (db.ExecuteQuery(StringTable.GetString2(-1716535636), ref dt, true) > 0)
+        if (db.Fill(StringTable.GetString2(-1716535636), ref dt, true) > 0)
         {
             return;
         }
@@ -495,86 +495,86 @@ public sealed class EntryEditorForm : DevExpress.XtraEditors.XtraForm
                 MessageBox.Show(string.Format(StringTable.GetString2(-1716537280), codeTextEdit.Text), AppInfo.AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
-            db.BeginCommand(PostgresAccess.ConnectionPhase.insert, tableName);
-            db.AddInsertField(StringTable.GetString2(-1716776763), codeTextEdit.Text.Trim());
-            db.AddInsertField(StringTable.GetString2(-1716776633), sourceCode);
-            db.AddInsertField(StringTable.GetString2(-1716776758), nameTextEdit.Text.Trim());
-            db.AddInsertField(StringTable.GetString2(-1716607669), memoryCodeMemoEdit.Text.Trim());
-            db.AddInsertField(StringTable.GetString2(-1716607682), cashBackAmtTextEdit.Text.Trim());
-            db.AddInsertField(StringTable.GetString2(-1716535665), refundCashClassTextEdit.Text.Trim());
-            db.AddInsertField(StringTable.GetString2(-1716535696), cardNumTextEdit.Text.Trim());
-            db.AddInsertField(StringTable.GetString2(-1716540631), refundCashAmtTextEdit.Text.Trim());
-            db.AddInsertField(StringTable.GetString2(-1716755352), transactionDateTextEdit.Text.Trim());
-            db.AddInsertField(StringTable.GetString2(-1716755366), batchDateTextEdit.Text.Trim());
-            db.AddInsertField(StringTable.GetString2(-1716607656), bankIdTextEdit.Text.Trim());
-            db.AddInsertField(StringTable.GetString2(-1716543000), containerNumTextEdit.Text.Trim());
-            db.AddInsertField(StringTable.GetString2(-1716535710), cropNumTextEdit.Text.Trim());
-            db.AddInsertField(StringTable.GetString2(-1716535722), pullDateTextEdit.Text.Trim());
-            db.AddInsertField(StringTable.GetString2(-1716608023), pullUserTextEdit.Text.Trim());
-            db.AddInsertField(StringTable.GetString2(-1716756119), printTicketMemoEdit.Text.Trim());
-            db.AddInsertField(StringTable.GetString2(-1716777607), posComboBox.Text);
-            db.AddInsertField(StringTable.GetString2(-1716535792), saleAmtTextEdit.EditValue);
-            db.AddInsertField(StringTable.GetString2(-1716535795), rebateSpinEdit.EditValue);
-            db.AddInsertField(StringTable.GetString2(-1716536839), changeAmtTextEdit.EditValue);
-            db.AddInsertField(StringTable.GetString2(-1716536891), BeepPlayer.GetSelectedValue(typeIdComboBox));
-            db.AddInsertField(StringTable.GetString2(-1716536874), cashBackClassRadioGroup.EditValue);
-            db.AddInsertField(StringTable.GetString2(-1716535737), posIdTextEdit.Text.Trim());
-            db.AddInsertField(StringTable.GetString2(-1716535763), printNoSpinEdit.Value);
-            db.AddInsertField(StringTable.GetString2(-1716536915), currencyTypeComboBox.EditValue);
-            db.AddInsertField(StringTable.GetString2(-1716536930), BeepPlayer.GetSelectedValue(cashBackClassComboBox));
-            db.AddInsertField(StringTable.GetString2(-1716536947), refundChangeAmtTextEdit.EditValue);
-            db.AddInsertField(StringTable.GetString2(-1716536962), entityInvoiceNoTextEdit.EditValue);
-            db.AddInsertField(StringTable.GetString2(-1716536988), gvtRecTextEdit.EditValue);
-            db.AddInsertField(StringTable.GetString2(-1716537004), memoMemoEdit.Text.Trim());
+            db.Prepare(PostgresAccess.ConnectionPhase.insert, tableName);
+            db.AddParameter(StringTable.GetString2(-1716776763), codeTextEdit.Text.Trim());
+            db.AddParameter(StringTable.GetString2(-1716776633), sourceCode);
+            db.AddParameter(StringTable.GetString2(-1716776758), nameTextEdit.Text.Trim());
+            db.AddParameter(StringTable.GetString2(-1716607669), memoryCodeMemoEdit.Text.Trim());
+            db.AddParameter(StringTable.GetString2(-1716607682), cashBackAmtTextEdit.Text.Trim());
+            db.AddParameter(StringTable.GetString2(-1716535665), refundCashClassTextEdit.Text.Trim());
+            db.AddParameter(StringTable.GetString2(-1716535696), cardNumTextEdit.Text.Trim());
+            db.AddParameter(StringTable.GetString2(-1716540631), refundCashAmtTextEdit.Text.Trim());
+            db.AddParameter(StringTable.GetString2(-1716755352), transactionDateTextEdit.Text.Trim());
+            db.AddParameter(StringTable.GetString2(-1716755366), batchDateTextEdit.Text.Trim());
+            db.AddParameter(StringTable.GetString2(-1716607656), bankIdTextEdit.Text.Trim());
+            db.AddParameter(StringTable.GetString2(-1716543000), containerNumTextEdit.Text.Trim());
+            db.AddParameter(StringTable.GetString2(-1716535710), cropNumTextEdit.Text.Trim());
+            db.AddParameter(StringTable.GetString2(-1716535722), pullDateTextEdit.Text.Trim());
+            db.AddParameter(StringTable.GetString2(-1716608023), pullUserTextEdit.Text.Trim());
+            db.AddParameter(StringTable.GetString2(-1716756119), printTicketMemoEdit.Text.Trim());
+            db.AddParameter(StringTable.GetString2(-1716777607), posComboBox.Text);
+            db.AddParameter(StringTable.GetString2(-1716535792), saleAmtTextEdit.EditValue);
+            db.AddParameter(StringTable.GetString2(-1716535795), rebateSpinEdit.EditValue);
+            db.AddParameter(StringTable.GetString2(-1716536839), changeAmtTextEdit.EditValue);
+            db.AddParameter(StringTable.GetString2(-1716536891), BeepPlayer.GetSelectedValue(typeIdComboBox));
+            db.AddParameter(StringTable.GetString2(-1716536874), cashBackClassRadioGroup.EditValue);
+            db.AddParameter(StringTable.GetString2(-1716535737), posIdTextEdit.Text.Trim());
+            db.AddParameter(StringTable.GetString2(-1716535763), printNoSpinEdit.Value);
+            db.AddParameter(StringTable.GetString2(-1716536915), currencyTypeComboBox.EditValue);
+            db.AddParameter(StringTable.GetString2(-1716536930), BeepPlayer.GetSelectedValue(cashBackClassComboBox));
+            db.AddParameter(StringTable.GetString2(-1716536947), refundChangeAmtTextEdit.EditValue);
+            db.AddParameter(StringTable.GetString2(-1716536962), entityInvoiceNoTextEdit.EditValue);
+            db.AddParameter(StringTable.GetString2(-1716536988), gvtRecTextEdit.EditValue);
+            db.AddParameter(StringTable.GetString2(-1716537004), memoMemoEdit.Text.Trim());
             // With no date picked, DBNull is written instead of DateEdit.DateTime, which would
             // otherwise give a default date.
             if (expireDateEdit.EditValue != null)
             {
-                db.AddInsertField(StringTable.GetString2(-1716537022), expireDateEdit.DateTime);
+                db.AddParameter(StringTable.GetString2(-1716537022), expireDateEdit.DateTime);
             }
             else
             {
-                db.AddInsertField(StringTable.GetString2(-1716537022), DBNull.Value);
+                db.AddParameter(StringTable.GetString2(-1716537022), DBNull.Value);
             }
 
             // In an insert, lookups left empty are left out of the field list, so the column takes
             // whatever the table supplies.
             if (!empClassLookUpEdit.EditValue.ToString().Equals(String.Empty))
             {
-                db.AddInsertField(StringTable.GetString2(-1716535732), empClassLookUpEdit.EditValue);
+                db.AddParameter(StringTable.GetString2(-1716535732), empClassLookUpEdit.EditValue);
             }
             if (!empIdLookUpEdit.EditValue.ToString().Equals(String.Empty))
             {
-                db.AddInsertField(StringTable.GetString2(-1716535748), empIdLookUpEdit.EditValue);
+                db.AddParameter(StringTable.GetString2(-1716535748), empIdLookUpEdit.EditValue);
             }
-            db.AddInsertField(StringTable.GetString2(-1716536905), empClassComboBox.EditValue);
+            db.AddParameter(StringTable.GetString2(-1716536905), empClassComboBox.EditValue);
             if (!fixedCashierLookUpEdit.EditValue.ToString().Equals(String.Empty))
             {
-                db.AddInsertField(StringTable.GetString2(-1716536901), fixedCashierLookUpEdit.EditValue);
+                db.AddParameter(StringTable.GetString2(-1716536901), fixedCashierLookUpEdit.EditValue);
             }
             if (!remarkIdLookUpEdit.EditValue.ToString().Equals(String.Empty))
             {
-                db.AddInsertField(StringTable.GetString2(-1716722494), remarkIdLookUpEdit.EditValue);
+                db.AddParameter(StringTable.GetString2(-1716722494), remarkIdLookUpEdit.EditValue);
             }
-            db.AddInsertField(StringTable.GetString2(-1716537038), recCheckEdit.Checked);
+            db.AddParameter(StringTable.GetString2(-1716537038), recCheckEdit.Checked);
 
             // The bank combo text is mapped to a code. An empty mapping is stored as DBNull, not
             // as an empty string.
             string bankid = DataValidationHelpers.MapStatusCode(refundBankComboBox.Text);
             if (!string.IsNullOrEmpty(bankid))
             {
-                db.AddInsertField(StringTable.GetString2(-1716606390), bankid);
+                db.AddParameter(StringTable.GetString2(-1716606390), bankid);
             }
             else
             {
-                db.AddInsertField(StringTable.GetString2(-1716606390), DBNull.Value);
+                db.AddParameter(StringTable.GetString2(-1716606390), DBNull.Value);
             }
-            db.AddInsertField(StringTable.GetString2(-1716537055), memberPositionRadioGroup.EditValue);
-            db.AddInsertField(StringTable.GetString2(-1716537070), dueNameTextEdit.EditValue);
-            db.AddInsertField(StringTable.GetString2(-1716537083), dueMobileTextEdit.EditValue);
-            db.AddInsertField(StringTable.GetString2(-1716537098), dueAddressTextEdit.EditValue);
-            db.AddInsertField(StringTable.GetString2(-1716537116), dueRemarkTextEdit.EditValue);
-            db.AddInsertField(StringTable.GetString2(-1716537112), dueNoteTextEdit.EditValue);
+            db.AddParameter(StringTable.GetString2(-1716537055), memberPositionRadioGroup.EditValue);
+            db.AddParameter(StringTable.GetString2(-1716537070), dueNameTextEdit.EditValue);
+            db.AddParameter(StringTable.GetString2(-1716537083), dueMobileTextEdit.EditValue);
+            db.AddParameter(StringTable.GetString2(-1716537098), dueAddressTextEdit.EditValue);
+            db.AddParameter(StringTable.GetString2(-1716537116), dueRemarkTextEdit.EditValue);
+            db.AddParameter(StringTable.GetString2(-1716537112), dueNoteTextEdit.EditValue);
             try
             {
                 db.Execute();
@@ -613,91 +613,91 @@ public sealed class EntryEditorForm : DevExpress.XtraEditors.XtraForm
         }
         else
         {
-            db.BeginCommand(PostgresAccess.ConnectionPhase.update, tableName);
-            db.AddUpdateField(StringTable.GetString2(-1716776763), codeTextEdit.Text.Trim());
-            db.AddUpdateField(StringTable.GetString2(-1716776633), sourceCode);
-            db.AddUpdateField(StringTable.GetString2(-1716776758), nameTextEdit.Text.Trim());
-            db.AddUpdateField(StringTable.GetString2(-1716607669), memoryCodeMemoEdit.Text.Trim());
-            db.AddUpdateField(StringTable.GetString2(-1716607682), cashBackAmtTextEdit.Text.Trim());
-            db.AddUpdateField(StringTable.GetString2(-1716535665), refundCashClassTextEdit.Text.Trim());
-            db.AddUpdateField(StringTable.GetString2(-1716535696), cardNumTextEdit.Text.Trim());
-            db.AddUpdateField(StringTable.GetString2(-1716540631), refundCashAmtTextEdit.Text.Trim());
-            db.AddUpdateField(StringTable.GetString2(-1716755352), transactionDateTextEdit.Text.Trim());
-            db.AddUpdateField(StringTable.GetString2(-1716755366), batchDateTextEdit.Text.Trim());
-            db.AddUpdateField(StringTable.GetString2(-1716607656), bankIdTextEdit.Text.Trim());
-            db.AddUpdateField(StringTable.GetString2(-1716543000), containerNumTextEdit.Text.Trim());
-            db.AddUpdateField(StringTable.GetString2(-1716535710), cropNumTextEdit.Text.Trim());
-            db.AddUpdateField(StringTable.GetString2(-1716535722), pullDateTextEdit.Text.Trim());
-            db.AddUpdateField(StringTable.GetString2(-1716608023), pullUserTextEdit.Text.Trim());
-            db.AddUpdateField(StringTable.GetString2(-1716756119), printTicketMemoEdit.Text.Trim());
-            db.AddUpdateField(StringTable.GetString2(-1716777607), posComboBox.Text);
-            db.AddUpdateField(StringTable.GetString2(-1716535792), saleAmtTextEdit.EditValue);
-            db.AddUpdateField(StringTable.GetString2(-1716535795), rebateSpinEdit.EditValue);
-            db.AddUpdateField(StringTable.GetString2(-1716536839), changeAmtTextEdit.EditValue);
-            db.AddUpdateField(StringTable.GetString2(-1716536891), BeepPlayer.GetSelectedValue(typeIdComboBox));
-            db.AddUpdateField(StringTable.GetString2(-1716535737), posIdTextEdit.Text.Trim());
-            db.AddUpdateField(StringTable.GetString2(-1716535763), printNoSpinEdit.Value);
-            db.AddUpdateField(StringTable.GetString2(-1716536915), currencyTypeComboBox.EditValue);
-            db.AddUpdateField(StringTable.GetString2(-1716536930), BeepPlayer.GetSelectedValue(cashBackClassComboBox));
-            db.AddUpdateField(StringTable.GetString2(-1716536947), refundChangeAmtTextEdit.EditValue);
-            db.AddUpdateField(StringTable.GetString2(-1716536874), cashBackClassRadioGroup.EditValue);
-            db.AddUpdateField(StringTable.GetString2(-1716536962), entityInvoiceNoTextEdit.EditValue);
-            db.AddUpdateField(StringTable.GetString2(-1716536988), gvtRecTextEdit.EditValue);
-            db.AddUpdateField(StringTable.GetString2(-1716537004), memoMemoEdit.Text.Trim());
+            db.Prepare(PostgresAccess.ConnectionPhase.update, tableName);
+            db.AddParameter(StringTable.GetString2(-1716776763), codeTextEdit.Text.Trim());
+            db.AddParameter(StringTable.GetString2(-1716776633), sourceCode);
+            db.AddParameter(StringTable.GetString2(-1716776758), nameTextEdit.Text.Trim());
+            db.AddParameter(StringTable.GetString2(-1716607669), memoryCodeMemoEdit.Text.Trim());
+            db.AddParameter(StringTable.GetString2(-1716607682), cashBackAmtTextEdit.Text.Trim());
+            db.AddParameter(StringTable.GetString2(-1716535665), refundCashClassTextEdit.Text.Trim());
+            db.AddParameter(StringTable.GetString2(-1716535696), cardNumTextEdit.Text.Trim());
+            db.AddParameter(StringTable.GetString2(-1716540631), refundCashAmtTextEdit.Text.Trim());
+            db.AddParameter(StringTable.GetString2(-1716755352), transactionDateTextEdit.Text.Trim());
+            db.AddParameter(StringTable.GetString2(-1716755366), batchDateTextEdit.Text.Trim());
+            db.AddParameter(StringTable.GetString2(-1716607656), bankIdTextEdit.Text.Trim());
+            db.AddParameter(StringTable.GetString2(-1716543000), containerNumTextEdit.Text.Trim());
+            db.AddParameter(StringTable.GetString2(-1716535710), cropNumTextEdit.Text.Trim());
+            db.AddParameter(StringTable.GetString2(-1716535722), pullDateTextEdit.Text.Trim());
+            db.AddParameter(StringTable.GetString2(-1716608023), pullUserTextEdit.Text.Trim());
+            db.AddParameter(StringTable.GetString2(-1716756119), printTicketMemoEdit.Text.Trim());
+            db.AddParameter(StringTable.GetString2(-1716777607), posComboBox.Text);
+            db.AddParameter(StringTable.GetString2(-1716535792), saleAmtTextEdit.EditValue);
+            db.AddParameter(StringTable.GetString2(-1716535795), rebateSpinEdit.EditValue);
+            db.AddParameter(StringTable.GetString2(-1716536839), changeAmtTextEdit.EditValue);
+            db.AddParameter(StringTable.GetString2(-1716536891), BeepPlayer.GetSelectedValue(typeIdComboBox));
+            db.AddParameter(StringTable.GetString2(-1716535737), posIdTextEdit.Text.Trim());
+            db.AddParameter(StringTable.GetString2(-1716535763), printNoSpinEdit.Value);
+            db.AddParameter(StringTable.GetString2(-1716536915), currencyTypeComboBox.EditValue);
+            db.AddParameter(StringTable.GetString2(-1716536930), BeepPlayer.GetSelectedValue(cashBackClassComboBox));
+            db.AddParameter(StringTable.GetString2(-1716536947), refundChangeAmtTextEdit.EditValue);
+            db.AddParameter(StringTable.GetString2(-1716536874), cashBackClassRadioGroup.EditValue);
+            db.AddParameter(StringTable.GetString2(-1716536962), entityInvoiceNoTextEdit.EditValue);
+            db.AddParameter(StringTable.GetString2(-1716536988), gvtRecTextEdit.EditValue);
+            db.AddParameter(StringTable.GetString2(-1716537004), memoMemoEdit.Text.Trim());
             if (expireDateEdit.EditValue != null)
             {
-                db.AddUpdateField(StringTable.GetString2(-1716537022), expireDateEdit.DateTime);
+                db.AddParameter(StringTable.GetString2(-1716537022), expireDateEdit.DateTime);
             }
             else
             {
-                db.AddUpdateField(StringTable.GetString2(-1716537022), DBNull.Value);
+                db.AddParameter(StringTable.GetString2(-1716537022), DBNull.Value);
             }
             if (!empClassLookUpEdit.EditValue.ToString().Equals(String.Empty))
             {
-                db.AddUpdateField(StringTable.GetString2(-1716535732), empClassLookUpEdit.EditValue);
+                db.AddParameter(StringTable.GetString2(-1716535732), empClassLookUpEdit.EditValue);
             }
             if (!empIdLookUpEdit.EditValue.ToString().Equals(String.Empty))
             {
-                db.AddUpdateField(StringTable.GetString2(-1716535748), empIdLookUpEdit.EditValue);
+                db.AddParameter(StringTable.GetString2(-1716535748), empIdLookUpEdit.EditValue);
             }
-            db.AddUpdateField(StringTable.GetString2(-1716536905), empClassComboBox.EditValue);
+            db.AddParameter(StringTable.GetString2(-1716536905), empClassComboBox.EditValue);
             // Unlike the insert, the update writes DBNull when the fixed cashier or remark is
             // empty, so clearing them in the editor clears them in the row. Employee class and id
             // are still left out when empty, so the stored values stay.
             if (!fixedCashierLookUpEdit.EditValue.ToString().Equals(String.Empty))
             {
-                db.AddUpdateField(StringTable.GetString2(-1716536901), fixedCashierLookUpEdit.EditValue);
+                db.AddParameter(StringTable.GetString2(-1716536901), fixedCashierLookUpEdit.EditValue);
             }
             else
             {
-                db.AddUpdateField(StringTable.GetString2(-1716536901), DBNull.Value);
+                db.AddParameter(StringTable.GetString2(-1716536901), DBNull.Value);
             }
             if (!remarkIdLookUpEdit.EditValue.ToString().Equals(String.Empty))
             {
-                db.AddUpdateField(StringTable.GetString2(-1716722494), remarkIdLookUpEdit.EditValue);
+                db.AddParameter(StringTable.GetString2(-1716722494), remarkIdLookUpEdit.EditValue);
             }
             else
             {
-                db.AddUpdateField(StringTable.GetString2(-1716722494), DBNull.Value);
+                db.AddParameter(StringTable.GetString2(-1716722494), DBNull.Value);
             }
 
             string bankid = DataValidationHelpers.MapStatusCode(refundBankComboBox.Text);
             if (!string.IsNullOrEmpty(bankid))
             {
-                db.AddUpdateField(StringTable.GetString2(-1716606390), bankid);
+                db.AddParameter(StringTable.GetString2(-1716606390), bankid);
             }
             else
             {
-                db.AddUpdateField(StringTable.GetString2(-1716606390), DBNull.Value);
+                db.AddParameter(StringTable.GetString2(-1716606390), DBNull.Value);
             }
 
-            db.AddUpdateField(StringTable.GetString2(-1716537038), recCheckEdit.Checked);
-            db.AddUpdateField(StringTable.GetString2(-1716537055), memberPositionRadioGroup.EditValue);
-            db.AddUpdateField(StringTable.GetString2(-1716537070), dueNameTextEdit.EditValue);
-            db.AddUpdateField(StringTable.GetString2(-1716537083), dueMobileTextEdit.EditValue);
-            db.AddUpdateField(StringTable.GetString2(-1716537098), dueAddressTextEdit.EditValue);
-            db.AddUpdateField(StringTable.GetString2(-1716537116), dueRemarkTextEdit.EditValue);
-            db.AddUpdateField(StringTable.GetString2(-1716537112), dueNoteTextEdit.EditValue);
+            db.AddParameter(StringTable.GetString2(-1716537038), recCheckEdit.Checked);
+            db.AddParameter(StringTable.GetString2(-1716537055), memberPositionRadioGroup.EditValue);
+            db.AddParameter(StringTable.GetString2(-1716537070), dueNameTextEdit.EditValue);
+            db.AddParameter(StringTable.GetString2(-1716537083), dueMobileTextEdit.EditValue);
+            db.AddParameter(StringTable.GetString2(-1716537098), dueAddressTextEdit.EditValue);
+            db.AddParameter(StringTable.GetString2(-1716537116), dueRemarkTextEdit.EditValue);
+            db.AddParameter(StringTable.GetString2(-1716537112), dueNoteTextEdit.EditValue);
             // The row is matched on currentCode, the code as it was loaded, not on the edited
             // text. Changing the code field therefore renames the stored row instead of inserting
             // a new one.
@@ -754,14 +754,14 @@ public sealed class EntryEditorForm : DevExpress.XtraEditors.XtraForm
     public int RecordExists(string code, string sourceId)
     {
         string selectSql = StringTable.GetString2(-1716536485) + tableName + StringTable.GetString2(-1716536515);
-        db.SetQuery(selectSql);
+        db.Prepare(selectSql);
         db.AddParameter(StringTable.GetString2(-1716777611), code);
         db.AddParameter(StringTable.GetString2(-1716536575), sourceId);
         int result = -1;
         DataTable dt = new DataTable();
         dt.TableName = tableName;
         dt = null;
-        if (db.ExecuteQuery(StringTable.GetString2(-1716536587), ref dt, true) > 0)
+        if (db.Fill(StringTable.GetString2(-1716536587), ref dt, true) > 0)
         {
             return result;
         }

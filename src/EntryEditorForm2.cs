@@ -1483,7 +1483,7 @@ public sealed class EntryEditorForm2 : XtraForm
 	/// </summary>
 	private void LoadRecord(string code)
 	{
-		database.SetQuery(StringTable.GetString2(-1717060980));
+		database.Prepare(StringTable.GetString2(-1717060980));
 		database.AddParameter(StringTable.GetString2(-1716759929), code);
 		DataTable table = null;
 		// On a read failure, the form is left unchanged, including any unsaved edits.
@@ -1521,7 +1521,7 @@ public sealed class EntryEditorForm2 : XtraForm
 	private void LoadDetails(string code)
 	{
 		int number = 0;
-		database.SetQuery(StringTable.GetString2(-1717531428));
+		database.Prepare(StringTable.GetString2(-1717531428));
 		database.AddParameter(StringTable.GetString2(-1716759929), code);
 		DataTable table = null;
 		if (database.Fill(detailTableName, ref table, true) > 0)
@@ -1576,7 +1576,7 @@ public sealed class EntryEditorForm2 : XtraForm
 
 	private void LoadSerials(string code)
 	{
-		database.SetQuery(StringTable.GetString2(-1717530632));
+		database.Prepare(StringTable.GetString2(-1717530632));
 		database.AddParameter(StringTable.GetString2(-1716759929), code);
 		database.AddParameter(StringTable.GetString2(-1717074708), transactionType);
 		DataTable table = null;
@@ -1727,7 +1727,7 @@ public sealed class EntryEditorForm2 : XtraForm
 	/// </summary>
 	private void RevertStock(string code, ref QueryBuilder2 query)
 	{
-		database.SetQuery(StringTable.GetString2(-1717530783));
+		database.Prepare(StringTable.GetString2(-1717530783));
 		database.AddParameter(StringTable.GetString2(-1716759929), code);
 		DataTable table = null;
 		if (database.Fill(detailTableName, ref table, true) > 0)

@@ -511,19 +511,19 @@ public sealed class EntryEditorForm3 : DevExpress.XtraEditors.XtraForm
             query = StringTable.GetString2(-1716703063) + BuildFilter() + StringTable.GetString2(-1716702699);
         }
 
-        database.Query(query);
+        database.Prepare(query);
 
         // Parameter values are bound after the query text is set and before execution. The code
         // text is bound twice under two different names, because the filter can refer to it in two
         // places.
-        database.Query(StringTable.GetString2(-1716724850), txtTicketStockCode.Text);
-        database.Query(StringTable.GetString2(-1716724866), txtTicketStockCode.Text);
-        database.Query(StringTable.GetString2(-1716724898), txtTicketStockName.Text);
+        database.AddParameter(StringTable.GetString2(-1716724850), txtTicketStockCode.Text);
+        database.AddParameter(StringTable.GetString2(-1716724866), txtTicketStockCode.Text);
+        database.AddParameter(StringTable.GetString2(-1716724898), txtTicketStockName.Text);
 
         resultTable = null;
         // The first argument names the result table; true is passed as the third argument.
         // resultTable is expected to be non-null afterwards, since Rows is read straight away.
-        database.Query(tableName, ref resultTable, true);
+        database.Fill(tableName, ref resultTable, true);
 
         // An empty result shows a message and adds nothing. The code box keeps its text, because
         // it is cleared only after a successful load.
@@ -547,10 +547,10 @@ public sealed class EntryEditorForm3 : DevExpress.XtraEditors.XtraForm
                 // For each source row, a second query fetches that row's detail lines, keyed by
                 // the same field that is then read as code.
                 query = StringTable.GetString2(-1716699812);
-                database.Query(query);
-                database.Query(StringTable.GetString2(-1716724850), key);
+                database.Prepare(query);
+                database.AddParameter(StringTable.GetString2(-1716724850), key);
                 System.Data.DataTable detailRows = null;
-                database.Query(tableName, ref detailRows, true);
+                database.Fill(tableName, ref detailRows, true);
 
                 code = BeepPlayer.ToText(sourceRow[StringTable.GetString2(-1716729135)]);
                 name = BeepPlayer.ToText(sourceRow[StringTable.GetString2(-1716729181)]);

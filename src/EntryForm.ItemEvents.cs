@@ -42,13 +42,13 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
             string itemCode = String.Empty;
             string rowId = string.Empty;
 
-            dataCall.aice(StringTable.GetString2(-1716604356));
-            dataCall.aice(StringTable.GetString2(-1716603502), nameEdit.Text.Trim());
-            dataCall.aice(StringTable.GetString2(-1716724885), type);
+            dataCall.Prepare(StringTable.GetString2(-1716604356));
+            dataCall.AddParameter(StringTable.GetString2(-1716603502), nameEdit.Text.Trim());
+            dataCall.AddParameter(StringTable.GetString2(-1716724885), type);
             DataTable dtt = null;
             // A positive return from the data call ends the batch before any delete or row
             // statement is queued, so nothing for this type is added to the query.
-            if (dataCall.aice(tableName, ref dtt, true) > 0)
+            if (dataCall.Fill(tableName, ref dtt, true) > 0)
             {
                 return 0;
             }
@@ -397,11 +397,11 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
             {
                 try
                 {
-                    dataCall.aice(PostgresAccess.ConnectionPhase.Delete, StringTable.GetString2(-1716711177));
-                    dataCall.aice(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), scode, string.Empty);
+                    dataCall.Prepare(PostgresAccess.ConnectionPhase.Delete, StringTable.GetString2(-1716711177));
+                    dataCall.AddCondition(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), scode, string.Empty);
                     // The audit entry is written only when the delete call returns zero; the grid
                     // row is removed either way.
-                    if (dataCall.aicg() == 0)
+                    if (dataCall.Execute() == 0)
                     {
                         EmptyMarker.wys(EmptyMarker.AuditAction2.Delete, nameEdit.Text, StringTable.GetString2(-1716601710), EmptyMarker.AuditSeverity.Warning, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.aioy(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, Application.ProductVersion, CurrentUser);
                     }

@@ -323,11 +323,11 @@ public sealed partial class EntryForm : XtraForm
         {
             sql = StringTable.GetString2(-1716604005);
             this.dataCall = new PostgresAccess(SharedState.ConnectionString);
-            this.dataCall.aice(sql);
-            this.dataCall.aice(StringTable.GetString2(-1716724850), currentUserId);
+            this.dataCall.Prepare(sql);
+            this.dataCall.AddParameter(StringTable.GetString2(-1716724850), currentUserId);
 
             DataTable rows = null;
-            if (this.dataCall.aice(StringTable.GetString2(-1716711208), ref rows, true) > 0)
+            if (this.dataCall.Fill(StringTable.GetString2(-1716711208), ref rows, true) > 0)
             {
                 return result;
             }

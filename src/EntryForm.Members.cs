@@ -238,10 +238,10 @@ public sealed partial class EntryForm
     {
         DataTable dt;
         this.dataCall = new PostgresAccess(SharedState.ConnectionString);
-        this.dataCall.SetSql(StringTable.GetString2(-1716767843) + this.tableName + StringTable.GetString2(-1716605987));
+        this.dataCall.Prepare(StringTable.GetString2(-1716767843) + this.tableName + StringTable.GetString2(-1716605987));
         this.dataCall.AddParameter(StringTable.GetString2(-1716777611), code);
         dt = null;
-        if (this.dataCall.FillTable(this.tableName, ref dt, true) > 0)
+        if (this.dataCall.Fill(this.tableName, ref dt, true) > 0)
         {
             return;
         }

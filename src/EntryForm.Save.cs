@@ -694,13 +694,13 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
             // This replaces the dataCall field with a new connection object. Later uses of
             // dataCall, such as the Add-mode duplicate check, go through this instance.
             dataCall = new PostgresAccess(SharedState.ConnectionString);
-            dataCall.SetSql(sql);
+            dataCall.Prepare(sql);
 
             dataCall.AddParameter(StringTable.GetString2(-1716603502), currentUserId);
             table = null;
-            // A positive return from FillTable is treated as failure. The method returns -1 here,
+            // A positive return from Fill is treated as failure. The method returns -1 here,
             // so these rows are not re-keyed, while the statements already queued still run.
-            if (dataCall.FillTable(StringTable.GetString2(-1716711200), ref table, true) > 0)
+            if (dataCall.Fill(StringTable.GetString2(-1716711200), ref table, true) > 0)
             {
                 return result;
             }

@@ -77,12 +77,12 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
         dataCall=new PostgresAccess(SharedState.ConnectionString);
         // The statement text is set first and the user id parameter second; the final call runs
         // the statement and fills dt.
-        dataCall.aice(StringTable.GetString2(-1716603438));
-		dataCall.aice(StringTable.GetString2(-1716603502),currentUserId);
+        dataCall.Prepare(StringTable.GetString2(-1716603438));
+		dataCall.AddParameter(StringTable.GetString2(-1716603502),currentUserId);
         dt=null;
         // A positive return from the query call means failure. The method then returns before itemTable
         // is cleared, so the grid keeps its previous rows rather than showing an empty list.
-        if(dataCall.aice(StringTable.GetString2(-1716711177),ref dt,true)>0)
+        if(dataCall.Fill(StringTable.GetString2(-1716711177),ref dt,true)>0)
 		{
 			return;
 		}
@@ -142,11 +142,11 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
         sql=StringTable.GetString2(-1716603518);
         sql+=StringTable.GetString2(-1716603578);
             
-        dataCall.aice(sql);
-		dataCall.aice(StringTable.GetString2(-1716603502),currentUserId);
+        dataCall.Prepare(sql);
+		dataCall.AddParameter(StringTable.GetString2(-1716603502),currentUserId);
         
         dt=null;
-        if(dataCall.aice(StringTable.GetString2(-1716711208),ref dt,true)>0)
+        if(dataCall.Fill(StringTable.GetString2(-1716711208),ref dt,true)>0)
 		{
 			return;
 		}
@@ -250,13 +250,13 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
         }
         
         dataCall=new PostgresAccess(SharedState.ConnectionString);
-        dataCall.aice(StringTable.GetString2(-1716603639));
-		dataCall.aice(StringTable.GetString2(-1716603502),currentUserId);
-        dataCall.aice(StringTable.GetString2(-1716724885),index);
+        dataCall.Prepare(StringTable.GetString2(-1716603639));
+		dataCall.AddParameter(StringTable.GetString2(-1716603502),currentUserId);
+        dataCall.AddParameter(StringTable.GetString2(-1716724885),index);
         dt=null;
         // On failure the method returns before the table is cleared, so the grid keeps the rows it
         // had.
-        if(dataCall.aice(StringTable.GetString2(-1716711241),ref dt,true)>0)
+        if(dataCall.Fill(StringTable.GetString2(-1716711241),ref dt,true)>0)
 		{
 			return;
 		}
@@ -375,10 +375,10 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
         }
         
         dataCall=new PostgresAccess(SharedState.ConnectionString);
-        dataCall.aice(StringTable.GetString2(-1716588622));
-		dataCall.aice(StringTable.GetString2(-1716603502),currentUserId);
+        dataCall.Prepare(StringTable.GetString2(-1716588622));
+		dataCall.AddParameter(StringTable.GetString2(-1716603502),currentUserId);
         dt=null;
-        if(dataCall.aice(StringTable.GetString2(-1716711200),ref dt,true)>0)
+        if(dataCall.Fill(StringTable.GetString2(-1716711200),ref dt,true)>0)
 		{
 			return;
 		}
@@ -439,9 +439,9 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
         
         dataCall=new PostgresAccess(SharedState.ConnectionString);
         
-        dataCall.aice(StringTable.GetString2(-1716602883));
+        dataCall.Prepare(StringTable.GetString2(-1716602883));
         dt=null;
-        if(dataCall.aice(sql,ref dt,true)>0)
+        if(dataCall.Fill(sql,ref dt,true)>0)
 		{
 			return;
 		}
@@ -463,9 +463,9 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
         System.Data.DataTable dt;
         string sql=StringTable.GetString2(-1716708605);
             dataCall=new PostgresAccess(SharedState.ConnectionString);
-            dataCall.aice(StringTable.GetString2(-1716602951));
+            dataCall.Prepare(StringTable.GetString2(-1716602951));
         dt=null;
-        if(dataCall.aice(sql,ref dt,true)>0)
+        if(dataCall.Fill(sql,ref dt,true)>0)
 		{
 			return;
 		}

@@ -604,7 +604,7 @@ public sealed class EntryForm2 : XtraForm
 
             // A result of 1 means the number is already in the table, so a new entry with it would
             // duplicate an existing one.
-            result = database.aice(tableName, StringTable.GetString2(-1716777434), number);
+            result = database.CheckExists(tableName, StringTable.GetString2(-1716777434), number);
             if (result == 1)
             {
                 message = string.Format(StringTable.GetString2(-1716760264), number);
@@ -758,7 +758,7 @@ public sealed class EntryForm2 : XtraForm
             // own number is not rejected as a duplicate.
             if (!number.Equals(currentNumber))
             {
-                result = database.aice(tableName, StringTable.GetString2(-1716777434), number);
+                result = database.CheckExists(tableName, StringTable.GetString2(-1716777434), number);
                 if (result == 1)
                 {
                     message = string.Format(StringTable.GetString2(-1716760264), number);
@@ -771,12 +771,12 @@ public sealed class EntryForm2 : XtraForm
 
             query = new QueryBuilder2();
 
-            database.aice(StringTable.GetString2(-1716734645) + tableName + StringTable.GetString2(-1716734673));
-            database.aice(StringTable.GetString2(-1716759929), number);
+            database.Prepare(StringTable.GetString2(-1716734645) + tableName + StringTable.GetString2(-1716734673));
+            database.AddParameter(StringTable.GetString2(-1716759929), number);
 
             savedRows = null;
             // A positive return aborts the save silently, before any delete or update is queued.
-            if (database.aice(StringTable.GetString2(-1716779134), ref savedRows, true) > 0)
+            if (database.Fill(StringTable.GetString2(-1716779134), ref savedRows, true) > 0)
             {
                 return;
             }
@@ -985,13 +985,13 @@ public sealed class EntryForm2 : XtraForm
 
         ResetForm();
 
-        database.aice(StringTable.GetString2(-1716734756));
-        database.aice(StringTable.GetString2(-1716759929), entryNumber);
+        database.Prepare(StringTable.GetString2(-1716734756));
+        database.AddParameter(StringTable.GetString2(-1716759929), entryNumber);
 
         result = null;
 
         // A positive return leaves the form as ResetForm left it.
-        if (database.aice(StringTable.GetString2(-1716779134), ref result, true) > 0)
+        if (database.Fill(StringTable.GetString2(-1716779134), ref result, true) > 0)
         {
             return;
         }

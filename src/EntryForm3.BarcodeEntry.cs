@@ -51,15 +51,15 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
     private void FormClosingEvent(object sender, FormClosingEventArgs e)
     {
         string documentNumber = this.referenceEdit.Text.Trim();
-        this.dataAccess.aice(StringTable.GetString2(-1717558537));
-        this.dataAccess.aice(StringTable.GetString2(-1716759929), documentNumber);
+        this.dataAccess.Prepare(StringTable.GetString2(-1717558537));
+        this.dataAccess.AddParameter(StringTable.GetString2(-1716759929), documentNumber);
 
         DataTable statusTable = null;
         string status = string.Empty;
 
         // A result above zero ends the closing check early and lets the form close without
         // prompts.
-        if (this.dataAccess.aice(StringTable.GetString2(-1716779134), ref statusTable, true) > 0)
+        if (this.dataAccess.Fill(StringTable.GetString2(-1716779134), ref statusTable, true) > 0)
         {
             return;
         }

@@ -10,12 +10,12 @@ public sealed partial class EntryForm3 : XtraForm
     {
         DataTable dt;
         int sothutu = 0;
-        dataAccess.aice(StringTable.GetString2(-1717536314));
-        dataAccess.aice(StringTable.GetString2(-1716759929), (object)systu);
+        dataAccess.Prepare(StringTable.GetString2(-1717536314));
+        dataAccess.AddParameter(StringTable.GetString2(-1716759929), (object)systu);
         dt = null;
         // A positive return means the query failed. The method returns before the columns are
         // built, so the grid keeps its previous source.
-        if (dataAccess.aice(StringTable.GetString2(-1716779134), ref dt, true) > 0)
+        if (dataAccess.Fill(StringTable.GetString2(-1716779134), ref dt, true) > 0)
         {
             return;
         }
@@ -117,10 +117,10 @@ public sealed partial class EntryForm3 : XtraForm
 
     private void LoadSecondaryRows(string param)
     {
-        dataAccess.aice(StringTable.GetString2(-1717069598));
-        dataAccess.aice(StringTable.GetString2(-1716759929), (object)param);
+        dataAccess.Prepare(StringTable.GetString2(-1717069598));
+        dataAccess.AddParameter(StringTable.GetString2(-1716759929), (object)param);
         DataTable dt = null;
-        if (dataAccess.aice(StringTable.GetString2(-1716779134), ref dt, true) > 0)
+        if (dataAccess.Fill(StringTable.GetString2(-1716779134), ref dt, true) > 0)
         {
             return;
         }
@@ -147,12 +147,12 @@ public sealed partial class EntryForm3 : XtraForm
 
     private void LoadTaxRows(string param)
     {
-        dataAccess.aice(StringTable.GetString2(-1717069670));
+        dataAccess.Prepare(StringTable.GetString2(-1717069670));
         // This query is filtered by the status text in the form and ignores param, so the status
         // must be set before it runs.
-        dataAccess.aice(StringTable.GetString2(-1717024364), (object)statusCombo.Text);
+        dataAccess.AddParameter(StringTable.GetString2(-1717024364), (object)statusCombo.Text);
         DataTable dt = null;
-        if (dataAccess.aice(StringTable.GetString2(-1716779134), ref dt, true) > 0)
+        if (dataAccess.Fill(StringTable.GetString2(-1716779134), ref dt, true) > 0)
         {
             return;
         }
@@ -177,11 +177,11 @@ public sealed partial class EntryForm3 : XtraForm
 
     private void LoadHeader(string param)
     {
-        dataAccess.aice(StringTable.GetString2(-1717564431));
-        dataAccess.aice(StringTable.GetString2(-1716759929), (object)param);
-        dataAccess.aice(StringTable.GetString2(-1716724885), (object)defaultOwner);
+        dataAccess.Prepare(StringTable.GetString2(-1717564431));
+        dataAccess.AddParameter(StringTable.GetString2(-1716759929), (object)param);
+        dataAccess.AddParameter(StringTable.GetString2(-1716724885), (object)defaultOwner);
         DataTable dt = null;
-        if (dataAccess.aice(StringTable.GetString2(-1716779134), ref dt, true) > 0)
+        if (dataAccess.Fill(StringTable.GetString2(-1716779134), ref dt, true) > 0)
         {
             return;
         }
@@ -221,11 +221,11 @@ public sealed partial class EntryForm3 : XtraForm
 
     private void LoadJournalRows(string param)
     {
-        dataAccess.aice(StringTable.GetString2(-1717564820));
-        dataAccess.aice(StringTable.GetString2(-1716759929), (object)param);
-        dataAccess.aice(StringTable.GetString2(-1716536575), (object)defaultOwner);
+        dataAccess.Prepare(StringTable.GetString2(-1717564820));
+        dataAccess.AddParameter(StringTable.GetString2(-1716759929), (object)param);
+        dataAccess.AddParameter(StringTable.GetString2(-1716536575), (object)defaultOwner);
         DataTable dt = null;
-        if (dataAccess.aice(StringTable.GetString2(-1716779134), ref dt, true) > 0)
+        if (dataAccess.Fill(StringTable.GetString2(-1716779134), ref dt, true) > 0)
         {
             return;
         }

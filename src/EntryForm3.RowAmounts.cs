@@ -66,11 +66,11 @@ public sealed partial class EntryForm3 : XtraForm
 	private string LoadCurrentCode()
 	{
 		string text = this.referenceEdit.Text.Trim();
-		this.dataAccess.PrepareCommand(StringTable.GetString2(-1717558537));
+		this.dataAccess.Prepare(StringTable.GetString2(-1717558537));
 		this.dataAccess.AddParameter(StringTable.GetString2(-1716759929), text);
 		DataTable dataTable = null;
 		string result = string.Empty;
-		this.dataAccess.FillDataTable(StringTable.GetString2(-1716779134), ref dataTable, true);
+		this.dataAccess.Fill(StringTable.GetString2(-1716779134), ref dataTable, true);
 		// With several result rows the last one wins; with none the empty string is returned.
 		foreach (DataRow dataRow in dataTable.Rows)
 		{
@@ -290,12 +290,12 @@ public sealed partial class EntryForm3 : XtraForm
 	{
 		new QueryBuilder2();
 		PostgresAccess access = new PostgresAccess(SharedState.ConnectionString);
-		access.PrepareCommand(StringTable.GetString2(-1717562546));
+		access.Prepare(StringTable.GetString2(-1717562546));
 		access.AddParameter(StringTable.GetString2(-1716724850), itemCode);
 		access.AddParameter(StringTable.GetString2(-1716584852), unitName);
 		DataTable dataTable = null;
 		decimal num = default(decimal);
-		access.FillDataTable(StringTable.GetString2(-1716779134), ref dataTable, true);
+		access.Fill(StringTable.GetString2(-1716779134), ref dataTable, true);
 		// With several result rows the last value wins; with none the unit value is zero, so the
 		// result is zero whatever the quantity.
 		foreach (DataRow dataRow in dataTable.Rows)

@@ -348,14 +348,14 @@ using System.Windows.Forms;
                 }
                 // The number must be unused in both the table named by confirmText and the one
                 // named by warningText. A count of exactly 1 is treated as taken.
-                if (dataAccess.CountMatches(confirmText, StringTable.GetString2(-1716777434), documentNo) == 1)
+                if (dataAccess.CheckExists(confirmText, StringTable.GetString2(-1716777434), documentNo) == 1)
                 {
                     notice = string.Format(StringTable.GetString2(-1716760264), documentNo);
                     MessageBox.Show(notice, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     referenceEdit.Focus();
                     return result;
                 }
-                if (dataAccess.CountMatches(warningText, StringTable.GetString2(-1716777434), documentNo) == 1)
+                if (dataAccess.CheckExists(warningText, StringTable.GetString2(-1716777434), documentNo) == 1)
                 {
                     notice = string.Format(StringTable.GetString2(-1716760264), documentNo);
                     MessageBox.Show(notice, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -815,7 +815,7 @@ using System.Windows.Forms;
                 }
                 // If the loaded document no longer exists, the form is reset to no mode instead of
                 // being saved, because there is nothing to update.
-                if (dataAccess.CountMatches(confirmText, StringTable.GetString2(-1716777434), currentFile).Equals(0))
+                if (dataAccess.CheckExists(confirmText, StringTable.GetString2(-1716777434), currentFile).Equals(0))
                 {
                     notice = string.Format(StringTable.GetString2(-1716759656), currentFile);
                     MessageBox.Show(notice, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -828,14 +828,14 @@ using System.Windows.Forms;
                 // number.
                 if (!documentNo.Equals(currentFile))
                 {
-                    if (dataAccess.CountMatches(confirmText, StringTable.GetString2(-1716777434), documentNo) == 1)
+                    if (dataAccess.CheckExists(confirmText, StringTable.GetString2(-1716777434), documentNo) == 1)
                     {
                         notice = string.Format(StringTable.GetString2(-1716760264), documentNo);
                         MessageBox.Show(notice, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                         referenceEdit.Focus();
                         return result;
                     }
-                    if (dataAccess.CountMatches(warningText, StringTable.GetString2(-1716777434), documentNo) == 1)
+                    if (dataAccess.CheckExists(warningText, StringTable.GetString2(-1716777434), documentNo) == 1)
                     {
                         notice = string.Format(StringTable.GetString2(-1716760264), documentNo);
                         MessageBox.Show(notice, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);

@@ -132,11 +132,11 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
     {
         new QueryBuilder2();
         PostgresAccess MyCon = new PostgresAccess(SharedState.ConnectionString);
-        MyCon.Query(StringTable.GetString2(-1717562546));
-        MyCon.Query(StringTable.GetString2(-1716724850), firstKey);
-        MyCon.Query(StringTable.GetString2(-1716584852), secondKey);
+        MyCon.Prepare(StringTable.GetString2(-1717562546));
+        MyCon.AddParameter(StringTable.GetString2(-1716724850), firstKey);
+        MyCon.AddParameter(StringTable.GetString2(-1716584852), secondKey);
         System.Data.DataTable Dt_Flat_Tariff = null;
-        MyCon.Query("", ref Dt_Flat_Tariff, true);
+        MyCon.Fill("", ref Dt_Flat_Tariff, true);
         decimal Flat_Tariff;
         Flat_Tariff = 0;
         // If several rows come back, the last one's rate wins; with no rows the result is zero.

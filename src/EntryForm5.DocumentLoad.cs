@@ -10,13 +10,13 @@ public sealed partial class EntryForm5
     /// </summary>
     private void LoadDocument(string documentId)
     {
-        this.recordRepository.aice(StringTable.GetString2(-1717526406));
-        this.recordRepository.aice(StringTable.GetString2(-1716759929), documentId);
+        this.recordRepository.Prepare(StringTable.GetString2(-1717526406));
+        this.recordRepository.AddParameter(StringTable.GetString2(-1716759929), documentId);
         DataTable table = null;
 
         // A positive result aborts before ResetForm, so a failed fetch keeps whatever the form
         // showed before.
-        if (this.recordRepository.aice(StringTable.GetString2(-1716779134), ref table, true) > 0)
+        if (this.recordRepository.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0)
         {
             return;
         }
@@ -183,14 +183,14 @@ public sealed partial class EntryForm5
     /// </summary>
     private void LoadLineRows(string documentId)
     {
-        this.recordRepository.aice(StringTable.GetString2(-1717526528));
-        this.recordRepository.aice(StringTable.GetString2(-1716759929), documentId);
+        this.recordRepository.Prepare(StringTable.GetString2(-1717526528));
+        this.recordRepository.AddParameter(StringTable.GetString2(-1716759929), documentId);
         System.Data.DataTable table = null;
         int lineNumber = 0;
 
         // On a failed fetch the grid keeps its previous data source and the summary is not
         // recalculated.
-        if (this.recordRepository.aice(StringTable.GetString2(-1716779134), ref table, true) > 0)
+        if (this.recordRepository.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0)
         {
             return;
         }
@@ -301,13 +301,13 @@ public sealed partial class EntryForm5
         {
             if (BeepPlayer.aoys(row[StringTable.GetString2(-1716757834)]).Equals(StringTable.GetString2(-1716736956)))
             {
-                this.recordRepository.aice(StringTable.GetString2(-1717525825));
-                this.recordRepository.aice(StringTable.GetString2(-1716759929), documentId);
-                this.recordRepository.aice(StringTable.GetString2(-1717074708), this.currencyCode);
-                this.recordRepository.aice(StringTable.GetString2(-1717525955), BeepPlayer.aoys(row[StringTable.GetString2(-1716777419)]));
+                this.recordRepository.Prepare(StringTable.GetString2(-1717525825));
+                this.recordRepository.AddParameter(StringTable.GetString2(-1716759929), documentId);
+                this.recordRepository.AddParameter(StringTable.GetString2(-1717074708), this.currencyCode);
+                this.recordRepository.AddParameter(StringTable.GetString2(-1717525955), BeepPlayer.aoys(row[StringTable.GetString2(-1716777419)]));
                 table = null;
 
-                if (this.recordRepository.aice(StringTable.GetString2(-1716779134), ref table, true) > 0)
+                if (this.recordRepository.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0)
                 {
                     return;
                 }
@@ -351,12 +351,12 @@ public sealed partial class EntryForm5
         {
             if (BeepPlayer.aoys(row[StringTable.GetString2(-1716757834)]).Equals(StringTable.GetString2(-1716736228)))
             {
-                this.recordRepository.aice(StringTable.GetString2(-1717525984));
-                this.recordRepository.aice(StringTable.GetString2(-1716759929), documentId);
-                this.recordRepository.aice(StringTable.GetString2(-1717525955), BeepPlayer.aoys(row[StringTable.GetString2(-1716777419)]));
+                this.recordRepository.Prepare(StringTable.GetString2(-1717525984));
+                this.recordRepository.AddParameter(StringTable.GetString2(-1716759929), documentId);
+                this.recordRepository.AddParameter(StringTable.GetString2(-1717525955), BeepPlayer.aoys(row[StringTable.GetString2(-1716777419)]));
                 table = null;
 
-                if (this.recordRepository.aice(StringTable.GetString2(-1716779134), ref table, true) > 0)
+                if (this.recordRepository.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0)
                 {
                     return;
                 }
@@ -393,11 +393,11 @@ public sealed partial class EntryForm5
     /// </summary>
     private void LoadSummaryRows(string documentId)
     {
-        this.recordRepository.aice(StringTable.GetString2(-1717069670));
-        this.recordRepository.aice(StringTable.GetString2(-1717024364), this.paymentTypeCombo.Text);
+        this.recordRepository.Prepare(StringTable.GetString2(-1717069670));
+        this.recordRepository.AddParameter(StringTable.GetString2(-1717024364), this.paymentTypeCombo.Text);
         System.Data.DataTable table = null;
 
-        if (this.recordRepository.aice(StringTable.GetString2(-1716779134), ref table, true) > 0)
+        if (this.recordRepository.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0)
         {
             return;
         }

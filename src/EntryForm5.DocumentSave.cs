@@ -176,11 +176,11 @@ public sealed partial class EntryForm5
     /// </summary>
     private bool PostDocumentLines(string documentId, ref QueryBuilder2 query)
     {
-        this.recordRepository.aice(StringTable.GetString2(-1717523052));
-        this.recordRepository.aice(StringTable.GetString2(-1716759929), documentId);
+        this.recordRepository.Prepare(StringTable.GetString2(-1717523052));
+        this.recordRepository.AddParameter(StringTable.GetString2(-1716759929), documentId);
         DataTable lines = null;
 
-        if (this.recordRepository.aice(StringTable.GetString2(-1716779134), ref lines, true) > 0)
+        if (this.recordRepository.Fill(StringTable.GetString2(-1716779134), ref lines, true) > 0)
         {
             return false;
         }

@@ -240,10 +240,10 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
 	private void PostAccountEntries(string documentNo, ref QueryBuilder2 query)
 	{
 		string accountCode = string.Empty;
-		recordRepository.aice(StringTable.GetString2(-1717564333));
-		recordRepository.aice(StringTable.GetString2(-1717541709), documentNo);
+		recordRepository.Prepare(StringTable.GetString2(-1717564333));
+		recordRepository.AddParameter(StringTable.GetString2(-1717541709), documentNo);
 		DataTable table = null;
-		if (recordRepository.aice(StringTable.GetString2(-1716779134), ref table, true)>0)
+		if (recordRepository.Fill(StringTable.GetString2(-1716779134), ref table, true)>0)
 		{
 			return;
 		}

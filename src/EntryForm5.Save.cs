@@ -283,14 +283,14 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
             }
             // The number must be unused in both tables. A match in either stops the save before
             // anything is queued.
-            if (recordRepository.Exists(documentCode, keyDocNo, _docNo) == 1)
+            if (recordRepository.CheckExists(documentCode, keyDocNo, _docNo) == 1)
             {
                 _mess = string.Format(StringTable.GetString2(-1716760264), _docNo);
                 MessageBox.Show(_mess, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 documentNumberEdit.Focus();
                 return _ret;
             }
-            if (recordRepository.Exists(defaultTitle, keyDocNo, _docNo) == 1)
+            if (recordRepository.CheckExists(defaultTitle, keyDocNo, _docNo) == 1)
             {
                 _mess = string.Format(StringTable.GetString2(-1716760264), _docNo);
                 MessageBox.Show(_mess, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -716,14 +716,14 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
             // and in that case the editor is reset to the saved number.
             if (!_docNo.Equals(documentNumber))
             {
-                if (recordRepository.Exists(documentCode, keyDocNo, _docNo) == 1)
+                if (recordRepository.CheckExists(documentCode, keyDocNo, _docNo) == 1)
                 {
                     _mess = string.Format(StringTable.GetString2(-1716760264), _docNo);
                     MessageBox.Show(_mess, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     documentNumberEdit.Focus();
                     return _ret;
                 }
-                if (recordRepository.Exists(defaultTitle, keyDocNo, _docNo) == 1)
+                if (recordRepository.CheckExists(defaultTitle, keyDocNo, _docNo) == 1)
                 {
                     _mess = string.Format(StringTable.GetString2(-1716760264), _docNo);
                     MessageBox.Show(_mess, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);

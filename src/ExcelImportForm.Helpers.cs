@@ -134,29 +134,29 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
         DateTime periodStart = GetPeriodStart();
         // Only a count of exactly one skips the insert. In that case message is set to empty and
         // nothing is written.
-        if (database.CountMatches(StringTable.GetString2(-1717014444), StringTable.GetString2(-1716777434), recordKey) == 1)
+        if (database.CheckExists(StringTable.GetString2(-1717014444), StringTable.GetString2(-1716777434), (object)recordKey) == 1)
         {
             message = error;
             return;
         }
 
-        database.PrepareCommand(PostgresAccess.ConnectionPhase.Insert, StringTable.GetString2(-1717014444));
-        database.SetField(StringTable.GetString2(-1716777434), recordKey);
-        database.SetField(StringTable.GetString2(-1716760337), Settings2.ActiveScope);
-        database.SetField(StringTable.GetString2(-1716777607), Settings2.OwnerCode);
-        database.SetField(StringTable.GetString2(-1716760370), 1);
-        database.SetField(StringTable.GetString2(-1716756087), periodStart);
+        database.Prepare(PostgresAccess.ConnectionPhase.Insert, StringTable.GetString2(-1717014444));
+        database.AddParameter(StringTable.GetString2(-1716777434), (object)recordKey);
+        database.AddParameter(StringTable.GetString2(-1716760337), (object)Settings2.ActiveScope);
+        database.AddParameter(StringTable.GetString2(-1716777607), (object)Settings2.OwnerCode);
+        database.AddParameter(StringTable.GetString2(-1716760370), (object)1);
+        database.AddParameter(StringTable.GetString2(-1716756087), (object)periodStart);
         // Both date fields receive the same period start.
-        database.SetField(StringTable.GetString2(-1717011176), periodStart);
-        database.SetField(StringTable.GetString2(-1716776633), defaultAccount);
-        database.SetField(StringTable.GetString2(-1716760410), Bootstrapper.LookupKeyA);
-        database.SetField(StringTable.GetString2(-1716776118), DateTime.Now);
-        database.SetField(StringTable.GetString2(-1716980179), configStore.GetValue(StringTable.GetString2(-1716754301)));
-        // Only DataException is caught here. Any other exception from Save propagates to the
+        database.AddParameter(StringTable.GetString2(-1717011176), (object)periodStart);
+        database.AddParameter(StringTable.GetString2(-1716776633), (object)defaultAccount);
+        database.AddParameter(StringTable.GetString2(-1716760410), (object)Bootstrapper.LookupKeyA);
+        database.AddParameter(StringTable.GetString2(-1716776118), (object)DateTime.Now);
+        database.AddParameter(StringTable.GetString2(-1716980179), (object)configStore.GetValue(StringTable.GetString2(-1716754301)));
+        // Only DataException is caught here. Any other exception from Execute propagates to the
         // caller.
         try
         {
-            database.Save();
+            database.Execute();
         }
         catch (DataException ex)
         {
@@ -178,15 +178,15 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
             fileName = sourceName.Substring(0, 5);
         }
         PostgresAccess access = new PostgresAccess(SharedState.CurrentSession);
-        access.PrepareCommand(PostgresAccess.ConnectionPhase.Insert, StringTable.GetString2(-1716708560));
-        access.SetField(StringTable.GetString2(-1716708561), fileName);
-        access.SetField(StringTable.GetString2(-1716629445), StringTable.GetString2(-1716629458));
+        access.Prepare(PostgresAccess.ConnectionPhase.Insert, StringTable.GetString2(-1716708560));
+        access.AddParameter(StringTable.GetString2(-1716708561), (object)fileName);
+        access.AddParameter(StringTable.GetString2(-1716629445), (object)StringTable.GetString2(-1716629458));
         try
         {
-            access.Save();
+            access.Execute();
 
-            // RegisterSource and RegisterRecord run only after Save succeeds. Any exception from
-            // Save or from these two calls is swallowed.
+            // RegisterSource and RegisterRecord run only after Execute succeeds. Any exception from
+            // Execute or from these two calls is swallowed.
             RegisterSource(sourceName);
 
             RegisterRecord(sourceName);
@@ -208,8 +208,8 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
         PostgresAccess access = new PostgresAccess(SharedState.CurrentSession);
         string empty = string.Empty;
         empty = StringTable.GetString2(-1716990546);
-        access.SetCommand(empty);
-        access.AddParameter(StringTable.GetString2(-1716780076), sourceName);
+        access.Prepare(empty);
+        access.AddParameter(StringTable.GetString2(-1716780076), (object)sourceName);
         try
         {
             access.Execute();
@@ -221,11 +221,11 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
         }
 
         empty = StringTable.GetString2(-1716990657);
-        access.SetCommand(empty);
-        access.AddParameter(StringTable.GetString2(-1716780076), sourceName);
+        access.Prepare(empty);
+        access.AddParameter(StringTable.GetString2(-1716780076), (object)sourceName);
         try
         {
-            access.ExecuteCount();
+            access.Execute();
         }
         catch (Exception ex)
         {
@@ -242,8 +242,8 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
         string empty = string.Empty;
         PostgresAccess access = new PostgresAccess(SharedState.CurrentSession);
         empty = StringTable.GetString2(-1716761718);
-        access.SetCommand(empty);
-        access.AddParameter(StringTable.GetString2(-1716780076), sourceName);
+        access.Prepare(empty);
+        access.AddParameter(StringTable.GetString2(-1716780076), (object)sourceName);
         try
         {
             access.Execute();
@@ -257,12 +257,12 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
         // Single quotes in the name are doubled because the name is placed into the command text
         // as well as passed as a parameter.
         empty = StringTable.GetString2(-1716761837) + (sourceName ?? string.Empty).Replace("'", "''") + StringTable.GetString2(-1716542614);
-        access.SetCommand(empty);
-        access.AddParameter(StringTable.GetString2(-1716780076), sourceName);
+        access.Prepare(empty);
+        access.AddParameter(StringTable.GetString2(-1716780076), (object)sourceName);
         try
         {
             // The audit entry is written only when the count query returns zero.
-            if (access.ExecuteCount() == 0)
+            if (access.Execute() == 0)
             {
                 EmptyMarker.WriteAudit(EmptyMarker.AuditLevel.Normal, string.Empty, StringTable.GetString2(-1716991001), Bootstrapper.LookupKeyA,
                     Settings2.Remarks, BeepPlayer.GetComputerName(), Settings2.ActiveScope,
@@ -289,12 +289,12 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
         }
 
         PostgresAccess access = new PostgresAccess(SharedState.CurrentSession);
-        access.PrepareCommand(PostgresAccess.ConnectionPhase.Insert, StringTable.GetString2(-1716710439));
-        access.SetField(StringTable.GetString2(-1716764765), value);
-        access.SetField(StringTable.GetString2(-1716561859), value);
+        access.Prepare(PostgresAccess.ConnectionPhase.Insert, StringTable.GetString2(-1716710439));
+        access.AddParameter(StringTable.GetString2(-1716764765), (object)value);
+        access.AddParameter(StringTable.GetString2(-1716561859), (object)value);
         try
         {
-            access.Save();
+            access.Execute();
         }
         catch
         {
@@ -317,12 +317,12 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
         }
 
         PostgresAccess access = new PostgresAccess(SharedState.CurrentSession);
-        access.PrepareCommand(PostgresAccess.ConnectionPhase.Insert, StringTable.GetString2(-1716710419));
-        access.SetField(StringTable.GetString2(-1716729209), value);
-        access.SetField(StringTable.GetString2(-1716541143), value);
+        access.Prepare(PostgresAccess.ConnectionPhase.Insert, StringTable.GetString2(-1716710419));
+        access.AddParameter(StringTable.GetString2(-1716729209), (object)value);
+        access.AddParameter(StringTable.GetString2(-1716541143), (object)value);
         try
         {
-            access.Save();
+            access.Execute();
         }
         catch
         {
@@ -345,12 +345,12 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
         }
 
         PostgresAccess access = new PostgresAccess(SharedState.CurrentSession);
-        access.PrepareCommand(PostgresAccess.ConnectionPhase.Insert, StringTable.GetString2(-1716710475));
-        access.SetField(StringTable.GetString2(-1716729196), value);
-        access.SetField(StringTable.GetString2(-1716543595), value);
+        access.Prepare(PostgresAccess.ConnectionPhase.Insert, StringTable.GetString2(-1716710475));
+        access.AddParameter(StringTable.GetString2(-1716729196), (object)value);
+        access.AddParameter(StringTable.GetString2(-1716543595), (object)value);
         try
         {
-            access.Save();
+            access.Execute();
         }
         catch
         {
@@ -373,14 +373,14 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
         }
 
         PostgresAccess access = new PostgresAccess(SharedState.CurrentSession);
-        access.PrepareCommand(PostgresAccess.ConnectionPhase.Insert, StringTable.GetString2(-1716714607));
-        access.SetField(StringTable.GetString2(-1716708578), value);
-        access.SetField(StringTable.GetString2(-1716755260), StringTable.GetString2(-1716758612));
-        access.SetField(StringTable.GetString2(-1716733415), text);
-        access.SetField(StringTable.GetString2(-1716777607), Settings2.OwnerCode);
+        access.Prepare(PostgresAccess.ConnectionPhase.Insert, StringTable.GetString2(-1716714607));
+        access.AddParameter(StringTable.GetString2(-1716708578), (object)value);
+        access.AddParameter(StringTable.GetString2(-1716755260), (object)StringTable.GetString2(-1716758612));
+        access.AddParameter(StringTable.GetString2(-1716733415), (object)text);
+        access.AddParameter(StringTable.GetString2(-1716777607), (object)Settings2.OwnerCode);
         try
         {
-            access.Save();
+            access.Execute();
         }
         catch
         {
@@ -391,7 +391,7 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
     }
 
     /// <summary>
-    /// Replaces the shared database field with a new access object. A positive FillTable result, or
+    /// Replaces the shared database field with a new access object. A positive Fill result, or
     /// no table, yields 0. With several rows, the value from the last row wins.
     /// </summary>
     private long GetLastNumber()
@@ -403,9 +403,9 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
 
         result = 0L;
         database = new PostgresAccess(SharedState.CurrentSession);
-        database.SetCommand(sqlstmt);
+        database.Prepare(sqlstmt);
         dt = null;
-        if (database.FillTable(StringTable.GetString2(-1716766459), ref dt, true) > 0)
+        if (database.Fill(StringTable.GetString2(-1716766459), ref dt, true) > 0)
         {
             return result;
         }
@@ -422,7 +422,7 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
 
     /// <summary>
     /// Also replaces the shared database field. Returns true when at least one row matches both
-    /// parameters, and false when FillTable returns a positive result.
+    /// parameters, and false when Fill returns a positive result.
     /// </summary>
     private bool RecordExists(string firstValue, string secondValue)
     {
@@ -432,11 +432,11 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
 
         bool result = false;
         database = new PostgresAccess(SharedState.CurrentSession);
-        database.SetCommand(sqlstmt);
-        database.AddParameter(StringTable.GetString2(-1716724850), firstValue);
-        database.AddParameter(StringTable.GetString2(-1716584852), secondValue);
+        database.Prepare(sqlstmt);
+        database.AddParameter(StringTable.GetString2(-1716724850), (object)firstValue);
+        database.AddParameter(StringTable.GetString2(-1716584852), (object)secondValue);
         dt = null;
-        if (database.FillTable(StringTable.GetString2(-1716766459), ref dt, true) > 0)
+        if (database.Fill(StringTable.GetString2(-1716766459), ref dt, true) > 0)
         {
             return result;
         }

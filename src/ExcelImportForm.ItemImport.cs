@@ -502,70 +502,70 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
                 // counted as failed nor reported.
                 if (!code.Equals(string.Empty))
                 {
-                    this.database.addCommand(PostgresAccess.ConnectionPhase.Default, StringTable.GetString2(-1716726847));
-                    this.database.parameterList(StringTable.GetString2(-1716729135), code);
-                    this.database.parameterList(StringTable.GetString2(-1716729181), description);
+                    this.database.Prepare(PostgresAccess.ConnectionPhase.Default, StringTable.GetString2(-1716726847));
+                    this.database.AddParameter(StringTable.GetString2(-1716729135), code);
+                    this.database.AddParameter(StringTable.GetString2(-1716729181), description);
                     // The optional name, title and category parameters are added only when
                     // non-blank. This lets the command's own handling of missing parameters apply
                     // instead of storing empty text.
                     if (!shortName.Trim().Equals(string.Empty))
                     {
-                        this.database.parameterList(StringTable.GetString2(-1716764765), this.ShortenName(shortName));
+                        this.database.AddParameter(StringTable.GetString2(-1716764765), this.ShortenName(shortName));
                     }
                     if (!title.Trim().Equals(string.Empty))
                     {
-                        this.database.parameterList(StringTable.GetString2(-1716729209), this.ShortenTitle(title));
+                        this.database.AddParameter(StringTable.GetString2(-1716729209), this.ShortenTitle(title));
                     }
-                    this.database.parameterList(StringTable.GetString2(-1716729196), this.ShortenCode(unitOne));
-                    this.database.parameterList(StringTable.GetString2(-1716777607), Settings2.UserCode);
-                    this.database.parameterList(StringTable.GetString2(-1716755260), stockFlag);
-                    this.database.parameterList(StringTable.GetString2(-1716596438), costMethod);
-                    this.database.parameterList(StringTable.GetString2(-1716996279), priceMethod);
-                    this.database.parameterList(StringTable.GetString2(-1716604609), extraAmount);
-                    this.database.parameterList(StringTable.GetString2(-1716584458), formatFlag);
-                    this.database.parameterList(StringTable.GetString2(-1716729205), groupCode);
-                    this.database.parameterList(StringTable.GetString2(-1716778506), barcode);
+                    this.database.AddParameter(StringTable.GetString2(-1716729196), this.ShortenCode(unitOne));
+                    this.database.AddParameter(StringTable.GetString2(-1716777607), Settings2.UserCode);
+                    this.database.AddParameter(StringTable.GetString2(-1716755260), stockFlag);
+                    this.database.AddParameter(StringTable.GetString2(-1716596438), costMethod);
+                    this.database.AddParameter(StringTable.GetString2(-1716996279), priceMethod);
+                    this.database.AddParameter(StringTable.GetString2(-1716604609), extraAmount);
+                    this.database.AddParameter(StringTable.GetString2(-1716584458), formatFlag);
+                    this.database.AddParameter(StringTable.GetString2(-1716729205), groupCode);
+                    this.database.AddParameter(StringTable.GetString2(-1716778506), barcode);
                     if (!categoryName.Trim().Equals(string.Empty))
                     {
-                        this.database.parameterList(StringTable.GetString2(-1716707013), this.WriteLog(categoryName));
+                        this.database.AddParameter(StringTable.GetString2(-1716707013), this.WriteLog(categoryName));
                     }
-                    this.database.parameterList(StringTable.GetString2(-1716726311), costOne);
-                    this.database.parameterList(StringTable.GetString2(-1716575992), priceOne);
+                    this.database.AddParameter(StringTable.GetString2(-1716726311), costOne);
+                    this.database.AddParameter(StringTable.GetString2(-1716575992), priceOne);
                     // The markup is derived from the first unit's cost and price. The same helper
                     // is used per unit for the price rows below.
-                    this.database.parameterList(StringTable.GetString2(-1716979844), this.ledgerHelper.ComputeMarkup(costOne, priceOne));
-                    this.database.parameterList(StringTable.GetString2(-1716579868), StringTable.GetString2(-1716767659));
-                    this.database.parameterList(StringTable.GetString2(-1716606093), branch);
-                    this.database.parameterList(StringTable.GetString2(-1716979863), this.companyCode);
-                    this.database.parameterList(StringTable.GetString2(-1716979877), this.branchCode);
-                    this.database.parameterList(StringTable.GetString2(-1716741342), this.defaultWarehouse);
-                    this.database.parameterList(StringTable.GetString2(-1716979914), this.costCentreCode);
-                    this.database.parameterList(StringTable.GetString2(-1716979929), this.defaultBatch);
-                    this.database.parameterList(StringTable.GetString2(-1716606292), this.analysisOne);
-                    this.database.parameterList(StringTable.GetString2(-1716606352), this.analysisTwo);
-                    this.database.parameterList(StringTable.GetString2(-1716606331), this.analysisThree);
-                    this.database.parameterList(StringTable.GetString2(-1716554703), false);
-                    this.database.parameterList(StringTable.GetString2(-1716584480), taxMode);
-                    this.database.parameterList(StringTable.GetString2(-1716606408), taxRate);
-                    this.database.parameterList(StringTable.GetString2(-1716776118), DateTime.Now);
-                    this.database.parameterList(StringTable.GetString2(-1716604657), DateTime.Now);
+                    this.database.AddParameter(StringTable.GetString2(-1716979844), this.ledgerHelper.ComputeMarkup(costOne, priceOne));
+                    this.database.AddParameter(StringTable.GetString2(-1716579868), StringTable.GetString2(-1716767659));
+                    this.database.AddParameter(StringTable.GetString2(-1716606093), branch);
+                    this.database.AddParameter(StringTable.GetString2(-1716979863), this.companyCode);
+                    this.database.AddParameter(StringTable.GetString2(-1716979877), this.branchCode);
+                    this.database.AddParameter(StringTable.GetString2(-1716741342), this.defaultWarehouse);
+                    this.database.AddParameter(StringTable.GetString2(-1716979914), this.costCentreCode);
+                    this.database.AddParameter(StringTable.GetString2(-1716979929), this.defaultBatch);
+                    this.database.AddParameter(StringTable.GetString2(-1716606292), this.analysisOne);
+                    this.database.AddParameter(StringTable.GetString2(-1716606352), this.analysisTwo);
+                    this.database.AddParameter(StringTable.GetString2(-1716606331), this.analysisThree);
+                    this.database.AddParameter(StringTable.GetString2(-1716554703), false);
+                    this.database.AddParameter(StringTable.GetString2(-1716584480), taxMode);
+                    this.database.AddParameter(StringTable.GetString2(-1716606408), taxRate);
+                    this.database.AddParameter(StringTable.GetString2(-1716776118), DateTime.Now);
+                    this.database.AddParameter(StringTable.GetString2(-1716604657), DateTime.Now);
                     if (!string.IsNullOrEmpty(taxType))
                     {
-                        this.database.parameterList(StringTable.GetString2(-1716606390), taxType);
+                        this.database.AddParameter(StringTable.GetString2(-1716606390), taxType);
                     }
                     if (!string.IsNullOrEmpty(kind))
                     {
-                        this.database.parameterList(StringTable.GetString2(-1716606464), kind);
+                        this.database.AddParameter(StringTable.GetString2(-1716606464), kind);
                     }
                     if (!string.IsNullOrEmpty(shortCode))
                     {
-                        this.database.parameterList(StringTable.GetString2(-1716606442), shortCode);
+                        this.database.AddParameter(StringTable.GetString2(-1716606442), shortCode);
                     }
                     // A failed item insert is logged and counted, and no unit, price or stock rows
                     // are written for that row. The loop continues with the next row.
                     try
                     {
-                        this.database.executeNoneQuery();
+                        this.database.Execute();
                         succeeded = true;
                     }
                     catch (DataException exception)
@@ -594,26 +594,26 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
                                         // distinct across steps and across repeated imports of the
                                         // same code.
                                         detailKey = Settings2.ActiveScope + StringTable.GetString2(-1716780676) + code + StringTable.GetString2(-1716780676) + DateTime.Now.Ticks.ToString() + StringTable.GetString2(-1716780676) + step.ToString();
-                                        this.database.addCommand(PostgresAccess.ConnectionPhase.Default, StringTable.GetString2(-1716711200));
-                                        this.database.parameterList(StringTable.GetString2(-1716732746), detailKey);
-                                        this.database.parameterList(StringTable.GetString2(-1716729135), code);
-                                        this.database.parameterList(StringTable.GetString2(-1716729196), this.ShortenCode(unitOne));
-                                        this.database.parameterList(StringTable.GetString2(-1716604477), 1);
+                                        this.database.Prepare(PostgresAccess.ConnectionPhase.Default, StringTable.GetString2(-1716711200));
+                                        this.database.AddParameter(StringTable.GetString2(-1716732746), detailKey);
+                                        this.database.AddParameter(StringTable.GetString2(-1716729135), code);
+                                        this.database.AddParameter(StringTable.GetString2(-1716729196), this.ShortenCode(unitOne));
+                                        this.database.AddParameter(StringTable.GetString2(-1716604477), 1);
                                         if (isStocked)
                                         {
-                                            this.database.parameterList(StringTable.GetString2(-1716726311), costOne);
+                                            this.database.AddParameter(StringTable.GetString2(-1716726311), costOne);
                                         }
-                                        this.database.parameterList(StringTable.GetString2(-1716755260), StringTable.GetString2(-1716767675));
-                                        this.database.parameterList(StringTable.GetString2(-1716612584), lowOne);
-                                        this.database.parameterList(StringTable.GetString2(-1716612595), highOne);
+                                        this.database.AddParameter(StringTable.GetString2(-1716755260), StringTable.GetString2(-1716767675));
+                                        this.database.AddParameter(StringTable.GetString2(-1716612584), lowOne);
+                                        this.database.AddParameter(StringTable.GetString2(-1716612595), highOne);
                                         if (!noteOne.Trim().Equals(string.Empty))
                                         {
-                                            this.database.parameterList(StringTable.GetString2(-1716729163), noteOne);
+                                            this.database.AddParameter(StringTable.GetString2(-1716729163), noteOne);
                                         }
-                                        this.database.parameterList(StringTable.GetString2(-1716591486), DateTime.Now);
+                                        this.database.AddParameter(StringTable.GetString2(-1716591486), DateTime.Now);
                                         try
                                         {
-                                            this.database.executeNoneQuery();
+                                            this.database.Execute();
                                             succeeded = true;
                                         }
                                         catch (DataException exception)
@@ -633,23 +633,23 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
                                     if (isStocked && !unitTwo.Equals(string.Empty))
                                     {
                                         detailKey = Settings2.ActiveScope + StringTable.GetString2(-1716780676) + code + StringTable.GetString2(-1716780676) + DateTime.Now.Ticks.ToString() + StringTable.GetString2(-1716780676) + step.ToString();
-                                        this.database.addCommand(PostgresAccess.ConnectionPhase.Default, StringTable.GetString2(-1716711200));
-                                        this.database.parameterList(StringTable.GetString2(-1716732746), detailKey);
-                                        this.database.parameterList(StringTable.GetString2(-1716729135), code);
-                                        this.database.parameterList(StringTable.GetString2(-1716729196), this.ShortenCode(unitTwo));
-                                        this.database.parameterList(StringTable.GetString2(-1716604477), factorTwo);
-                                        this.database.parameterList(StringTable.GetString2(-1716726311), costTwo);
-                                        this.database.parameterList(StringTable.GetString2(-1716755260), StringTable.GetString2(-1716767723));
-                                        this.database.parameterList(StringTable.GetString2(-1716612584), lowTwo);
-                                        this.database.parameterList(StringTable.GetString2(-1716612595), highTwo);
-                                        this.database.parameterList(StringTable.GetString2(-1716591486), DateTime.Now);
+                                        this.database.Prepare(PostgresAccess.ConnectionPhase.Default, StringTable.GetString2(-1716711200));
+                                        this.database.AddParameter(StringTable.GetString2(-1716732746), detailKey);
+                                        this.database.AddParameter(StringTable.GetString2(-1716729135), code);
+                                        this.database.AddParameter(StringTable.GetString2(-1716729196), this.ShortenCode(unitTwo));
+                                        this.database.AddParameter(StringTable.GetString2(-1716604477), factorTwo);
+                                        this.database.AddParameter(StringTable.GetString2(-1716726311), costTwo);
+                                        this.database.AddParameter(StringTable.GetString2(-1716755260), StringTable.GetString2(-1716767723));
+                                        this.database.AddParameter(StringTable.GetString2(-1716612584), lowTwo);
+                                        this.database.AddParameter(StringTable.GetString2(-1716612595), highTwo);
+                                        this.database.AddParameter(StringTable.GetString2(-1716591486), DateTime.Now);
                                         if (!noteTwo.Trim().Equals(string.Empty))
                                         {
-                                            this.database.parameterList(StringTable.GetString2(-1716729163), noteTwo);
+                                            this.database.AddParameter(StringTable.GetString2(-1716729163), noteTwo);
                                         }
                                         try
                                         {
-                                            this.database.executeNoneQuery();
+                                            this.database.Execute();
                                             succeeded = true;
                                         }
                                         catch (DataException exception)
@@ -666,23 +666,23 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
                                     if (isStocked && !unitThree.Equals(string.Empty))
                                     {
                                         detailKey = Settings2.ActiveScope + StringTable.GetString2(-1716780676) + code + StringTable.GetString2(-1716780676) + DateTime.Now.Ticks.ToString() + StringTable.GetString2(-1716780676) + step.ToString();
-                                        this.database.addCommand(PostgresAccess.ConnectionPhase.Default, StringTable.GetString2(-1716711200));
-                                        this.database.parameterList(StringTable.GetString2(-1716732746), detailKey);
-                                        this.database.parameterList(StringTable.GetString2(-1716729135), code);
-                                        this.database.parameterList(StringTable.GetString2(-1716729196), this.ShortenCode(unitThree));
-                                        this.database.parameterList(StringTable.GetString2(-1716604477), factorThree);
-                                        this.database.parameterList(StringTable.GetString2(-1716726311), costThree);
-                                        this.database.parameterList(StringTable.GetString2(-1716755260), StringTable.GetString2(-1716767723));
-                                        this.database.parameterList(StringTable.GetString2(-1716612584), lowThree);
-                                        this.database.parameterList(StringTable.GetString2(-1716612595), highThree);
-                                        this.database.parameterList(StringTable.GetString2(-1716591486), DateTime.Now);
+                                        this.database.Prepare(PostgresAccess.ConnectionPhase.Default, StringTable.GetString2(-1716711200));
+                                        this.database.AddParameter(StringTable.GetString2(-1716732746), detailKey);
+                                        this.database.AddParameter(StringTable.GetString2(-1716729135), code);
+                                        this.database.AddParameter(StringTable.GetString2(-1716729196), this.ShortenCode(unitThree));
+                                        this.database.AddParameter(StringTable.GetString2(-1716604477), factorThree);
+                                        this.database.AddParameter(StringTable.GetString2(-1716726311), costThree);
+                                        this.database.AddParameter(StringTable.GetString2(-1716755260), StringTable.GetString2(-1716767723));
+                                        this.database.AddParameter(StringTable.GetString2(-1716612584), lowThree);
+                                        this.database.AddParameter(StringTable.GetString2(-1716612595), highThree);
+                                        this.database.AddParameter(StringTable.GetString2(-1716591486), DateTime.Now);
                                         if (!noteThree.Trim().Equals(string.Empty))
                                         {
-                                            this.database.parameterList(StringTable.GetString2(-1716729163), noteThree);
+                                            this.database.AddParameter(StringTable.GetString2(-1716729163), noteThree);
                                         }
                                         try
                                         {
-                                            this.database.executeNoneQuery();
+                                            this.database.Execute();
                                             succeeded = true;
                                         }
                                         catch (DataException exception)
@@ -699,23 +699,23 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
                                     if (isStocked && !unitFour.Equals(string.Empty))
                                     {
                                         detailKey = Settings2.ActiveScope + StringTable.GetString2(-1716780676) + code + StringTable.GetString2(-1716780676) + DateTime.Now.Ticks.ToString() + StringTable.GetString2(-1716780676) + step.ToString();
-                                        this.database.addCommand(PostgresAccess.ConnectionPhase.Default, StringTable.GetString2(-1716711200));
-                                        this.database.parameterList(StringTable.GetString2(-1716732746), detailKey);
-                                        this.database.parameterList(StringTable.GetString2(-1716729135), code);
-                                        this.database.parameterList(StringTable.GetString2(-1716729196), this.ShortenCode(unitFour));
-                                        this.database.parameterList(StringTable.GetString2(-1716604477), factorFour);
-                                        this.database.parameterList(StringTable.GetString2(-1716726311), costFour);
-                                        this.database.parameterList(StringTable.GetString2(-1716755260), StringTable.GetString2(-1716767723));
-                                        this.database.parameterList(StringTable.GetString2(-1716612584), lowFour);
-                                        this.database.parameterList(StringTable.GetString2(-1716612595), highFour);
-                                        this.database.parameterList(StringTable.GetString2(-1716591486), DateTime.Now);
+                                        this.database.Prepare(PostgresAccess.ConnectionPhase.Default, StringTable.GetString2(-1716711200));
+                                        this.database.AddParameter(StringTable.GetString2(-1716732746), detailKey);
+                                        this.database.AddParameter(StringTable.GetString2(-1716729135), code);
+                                        this.database.AddParameter(StringTable.GetString2(-1716729196), this.ShortenCode(unitFour));
+                                        this.database.AddParameter(StringTable.GetString2(-1716604477), factorFour);
+                                        this.database.AddParameter(StringTable.GetString2(-1716726311), costFour);
+                                        this.database.AddParameter(StringTable.GetString2(-1716755260), StringTable.GetString2(-1716767723));
+                                        this.database.AddParameter(StringTable.GetString2(-1716612584), lowFour);
+                                        this.database.AddParameter(StringTable.GetString2(-1716612595), highFour);
+                                        this.database.AddParameter(StringTable.GetString2(-1716591486), DateTime.Now);
                                         if (!noteFour.Trim().Equals(string.Empty))
                                         {
-                                            this.database.parameterList(StringTable.GetString2(-1716729163), noteFour);
+                                            this.database.AddParameter(StringTable.GetString2(-1716729163), noteFour);
                                         }
                                         try
                                         {
-                                            this.database.executeNoneQuery();
+                                            this.database.Execute();
                                             succeeded = true;
                                         }
                                         catch (DataException exception)
@@ -751,17 +751,17 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
                                             // and a failed price insert is only logged and
                                             // counted.
                                             priceKey = Settings2.ActiveScope + StringTable.GetString2(-1716780676) + code + StringTable.GetString2(-1716604330) + unitOne;
-                                            this.database.addCommand(PostgresAccess.ConnectionPhase.Default, StringTable.GetString2(-1716711208));
-                                            this.database.parameterList(StringTable.GetString2(-1716732746), priceKey);
-                                            this.database.parameterList(StringTable.GetString2(-1716729135), code);
-                                            this.database.parameterList(StringTable.GetString2(-1716604273), formatFlag);
-                                            this.database.parameterList(StringTable.GetString2(-1716729196), this.ShortenCode(unitOne));
-                                            this.database.parameterList(StringTable.GetString2(-1716704870), priceOne);
-                                            this.database.parameterList(StringTable.GetString2(-1716591469), this.ledgerHelper.ComputeMarkup(costOne, priceOne));
-                                            this.database.parameterList(StringTable.GetString2(-1716591486), DateTime.Now);
+                                            this.database.Prepare(PostgresAccess.ConnectionPhase.Default, StringTable.GetString2(-1716711208));
+                                            this.database.AddParameter(StringTable.GetString2(-1716732746), priceKey);
+                                            this.database.AddParameter(StringTable.GetString2(-1716729135), code);
+                                            this.database.AddParameter(StringTable.GetString2(-1716604273), formatFlag);
+                                            this.database.AddParameter(StringTable.GetString2(-1716729196), this.ShortenCode(unitOne));
+                                            this.database.AddParameter(StringTable.GetString2(-1716704870), priceOne);
+                                            this.database.AddParameter(StringTable.GetString2(-1716591469), this.ledgerHelper.ComputeMarkup(costOne, priceOne));
+                                            this.database.AddParameter(StringTable.GetString2(-1716591486), DateTime.Now);
                                             try
                                             {
-                                                this.database.executeNoneQuery();
+                                                this.database.Execute();
                                             }
                                             catch (DataException exception)
                                             {
@@ -775,17 +775,17 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
                                         if (!unitTwo.Equals(string.Empty))
                                         {
                                             priceKey = Settings2.ActiveScope + StringTable.GetString2(-1716780676) + code + StringTable.GetString2(-1716604330) + unitTwo;
-                                            this.database.addCommand(PostgresAccess.ConnectionPhase.Default, StringTable.GetString2(-1716711208));
-                                            this.database.parameterList(StringTable.GetString2(-1716732746), priceKey);
-                                            this.database.parameterList(StringTable.GetString2(-1716729135), code);
-                                            this.database.parameterList(StringTable.GetString2(-1716604273), formatFlag);
-                                            this.database.parameterList(StringTable.GetString2(-1716729196), this.ShortenCode(unitTwo));
-                                            this.database.parameterList(StringTable.GetString2(-1716704870), priceTwo);
-                                            this.database.parameterList(StringTable.GetString2(-1716591469), this.ledgerHelper.ComputeMarkup(costTwo, priceTwo));
-                                            this.database.parameterList(StringTable.GetString2(-1716591486), DateTime.Now);
+                                            this.database.Prepare(PostgresAccess.ConnectionPhase.Default, StringTable.GetString2(-1716711208));
+                                            this.database.AddParameter(StringTable.GetString2(-1716732746), priceKey);
+                                            this.database.AddParameter(StringTable.GetString2(-1716729135), code);
+                                            this.database.AddParameter(StringTable.GetString2(-1716604273), formatFlag);
+                                            this.database.AddParameter(StringTable.GetString2(-1716729196), this.ShortenCode(unitTwo));
+                                            this.database.AddParameter(StringTable.GetString2(-1716704870), priceTwo);
+                                            this.database.AddParameter(StringTable.GetString2(-1716591469), this.ledgerHelper.ComputeMarkup(costTwo, priceTwo));
+                                            this.database.AddParameter(StringTable.GetString2(-1716591486), DateTime.Now);
                                             try
                                             {
-                                                this.database.executeNoneQuery();
+                                                this.database.Execute();
                                             }
                                             catch (DataException exception)
                                             {
@@ -799,17 +799,17 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
                                         if (!unitThree.Equals(string.Empty))
                                         {
                                             priceKey = Settings2.ActiveScope + StringTable.GetString2(-1716780676) + code + StringTable.GetString2(-1716604330) + unitThree;
-                                            this.database.addCommand(PostgresAccess.ConnectionPhase.Default, StringTable.GetString2(-1716711208));
-                                            this.database.parameterList(StringTable.GetString2(-1716732746), priceKey);
-                                            this.database.parameterList(StringTable.GetString2(-1716729135), code);
-                                            this.database.parameterList(StringTable.GetString2(-1716604273), formatFlag);
-                                            this.database.parameterList(StringTable.GetString2(-1716729196), this.ShortenCode(unitThree));
-                                            this.database.parameterList(StringTable.GetString2(-1716704870), priceThree);
-                                            this.database.parameterList(StringTable.GetString2(-1716591469), this.ledgerHelper.ComputeMarkup(costThree, priceThree));
-                                            this.database.parameterList(StringTable.GetString2(-1716591486), DateTime.Now);
+                                            this.database.Prepare(PostgresAccess.ConnectionPhase.Default, StringTable.GetString2(-1716711208));
+                                            this.database.AddParameter(StringTable.GetString2(-1716732746), priceKey);
+                                            this.database.AddParameter(StringTable.GetString2(-1716729135), code);
+                                            this.database.AddParameter(StringTable.GetString2(-1716604273), formatFlag);
+                                            this.database.AddParameter(StringTable.GetString2(-1716729196), this.ShortenCode(unitThree));
+                                            this.database.AddParameter(StringTable.GetString2(-1716704870), priceThree);
+                                            this.database.AddParameter(StringTable.GetString2(-1716591469), this.ledgerHelper.ComputeMarkup(costThree, priceThree));
+                                            this.database.AddParameter(StringTable.GetString2(-1716591486), DateTime.Now);
                                             try
                                             {
-                                                this.database.executeNoneQuery();
+                                                this.database.Execute();
                                             }
                                             catch (DataException exception)
                                             {
@@ -823,17 +823,17 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
                                         if (!unitFour.Equals(string.Empty))
                                         {
                                             priceKey = Settings2.ActiveScope + StringTable.GetString2(-1716780676) + code + StringTable.GetString2(-1716604330) + unitFour;
-                                            this.database.addCommand(PostgresAccess.ConnectionPhase.Default, StringTable.GetString2(-1716711208));
-                                            this.database.parameterList(StringTable.GetString2(-1716732746), priceKey);
-                                            this.database.parameterList(StringTable.GetString2(-1716729135), code);
-                                            this.database.parameterList(StringTable.GetString2(-1716604273), formatFlag);
-                                            this.database.parameterList(StringTable.GetString2(-1716729196), this.ShortenCode(unitFour));
-                                            this.database.parameterList(StringTable.GetString2(-1716704870), priceFour);
-                                            this.database.parameterList(StringTable.GetString2(-1716591469), this.ledgerHelper.ComputeMarkup(costFour, priceFour));
-                                            this.database.parameterList(StringTable.GetString2(-1716591486), DateTime.Now);
+                                            this.database.Prepare(PostgresAccess.ConnectionPhase.Default, StringTable.GetString2(-1716711208));
+                                            this.database.AddParameter(StringTable.GetString2(-1716732746), priceKey);
+                                            this.database.AddParameter(StringTable.GetString2(-1716729135), code);
+                                            this.database.AddParameter(StringTable.GetString2(-1716604273), formatFlag);
+                                            this.database.AddParameter(StringTable.GetString2(-1716729196), this.ShortenCode(unitFour));
+                                            this.database.AddParameter(StringTable.GetString2(-1716704870), priceFour);
+                                            this.database.AddParameter(StringTable.GetString2(-1716591469), this.ledgerHelper.ComputeMarkup(costFour, priceFour));
+                                            this.database.AddParameter(StringTable.GetString2(-1716591486), DateTime.Now);
                                             try
                                             {
-                                                this.database.executeNoneQuery();
+                                                this.database.Execute();
                                             }
                                             catch (DataException exception)
                                             {

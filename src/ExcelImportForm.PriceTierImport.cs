@@ -399,60 +399,60 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
             // and counted as a failure.
             if (importType.Equals(StringTable.GetString2(-1716767715)) && itemCode != string.Empty)
             {
-                database.aice(PostgresAccess.ConnectionPhase.Default, StringTable.GetString2(-1716726847));
-                database.aicf(StringTable.GetString2(-1716729135), itemCode);
-                database.aicf(StringTable.GetString2(-1716729181), itemName);
+                database.Prepare(PostgresAccess.ConnectionPhase.Default, StringTable.GetString2(-1716726847));
+                database.AddParameter(StringTable.GetString2(-1716729135), itemCode);
+                database.AddParameter(StringTable.GetString2(-1716729181), itemName);
                 // Optional columns are bound only when non-blank, so the table default applies
                 // otherwise.
                 if (!nameText.Trim().Equals(string.Empty))
-                    database.aicf(StringTable.GetString2(-1716764765), ShortenName(nameText));
+                    database.AddParameter(StringTable.GetString2(-1716764765), ShortenName(nameText));
                 if (!titleText.Trim().Equals(string.Empty))
-                    database.aicf(StringTable.GetString2(-1716729209), ShortenTitle(titleText));
-                database.aicf(StringTable.GetString2(-1716729196), ShortenCode(code1));
-                database.aicf(StringTable.GetString2(-1716777607), Settings2.aigu);
-                database.aicf(StringTable.GetString2(-1716755260), itemKind);
-                database.aicf(StringTable.GetString2(-1716596438), flagA);
-                database.aicf(StringTable.GetString2(-1716996279), flagB);
-                database.aicf(StringTable.GetString2(-1716604609), recordValue);
-                database.aicf(StringTable.GetString2(-1716584458), importType);
-                database.aicf(StringTable.GetString2(-1716729205), extraText);
-                database.aicf(StringTable.GetString2(-1716778506), groupText);
+                    database.AddParameter(StringTable.GetString2(-1716729209), ShortenTitle(titleText));
+                database.AddParameter(StringTable.GetString2(-1716729196), ShortenCode(code1));
+                database.AddParameter(StringTable.GetString2(-1716777607), Settings2.aigu);
+                database.AddParameter(StringTable.GetString2(-1716755260), itemKind);
+                database.AddParameter(StringTable.GetString2(-1716596438), flagA);
+                database.AddParameter(StringTable.GetString2(-1716996279), flagB);
+                database.AddParameter(StringTable.GetString2(-1716604609), recordValue);
+                database.AddParameter(StringTable.GetString2(-1716584458), importType);
+                database.AddParameter(StringTable.GetString2(-1716729205), extraText);
+                database.AddParameter(StringTable.GetString2(-1716778506), groupText);
                 if (!logText.Trim().Equals(string.Empty))
-                    database.aicf(StringTable.GetString2(-1716707013), WriteLog(logText));
-                database.aicf(StringTable.GetString2(-1716726311), price1);
-                database.aicf(StringTable.GetString2(-1716575992), tier1A);
+                    database.AddParameter(StringTable.GetString2(-1716707013), WriteLog(logText));
+                database.AddParameter(StringTable.GetString2(-1716726311), price1);
+                database.AddParameter(StringTable.GetString2(-1716575992), tier1A);
                 // This value is derived by ledgerHelper.aflb from the first unit price and tier1A.
                 // The same pairing is used for the slot 1 tier line below.
-                database.aicf(StringTable.GetString2(-1716979844), ledgerHelper.aflb(price1, tier1A));
-                database.aicf(StringTable.GetString2(-1716579868), StringTable.GetString2(-1716767659));
-                database.aicf(StringTable.GetString2(-1716606093), scope);
-                database.aicf(StringTable.GetString2(-1716979863), companyCode);
-                database.aicf(StringTable.GetString2(-1716979877), branchCode);
-                database.aicf(StringTable.GetString2(-1716741342), defaultWarehouse);
-                database.aicf(StringTable.GetString2(-1716979914), costCentreCode);
-                database.aicf(StringTable.GetString2(-1716979929), defaultBatch);
-                database.aicf(StringTable.GetString2(-1716606292), analysisOne);
-                database.aicf(StringTable.GetString2(-1716606352), analysisTwo);
-                database.aicf(StringTable.GetString2(-1716606331), analysisThree);
+                database.AddParameter(StringTable.GetString2(-1716979844), ledgerHelper.aflb(price1, tier1A));
+                database.AddParameter(StringTable.GetString2(-1716579868), StringTable.GetString2(-1716767659));
+                database.AddParameter(StringTable.GetString2(-1716606093), scope);
+                database.AddParameter(StringTable.GetString2(-1716979863), companyCode);
+                database.AddParameter(StringTable.GetString2(-1716979877), branchCode);
+                database.AddParameter(StringTable.GetString2(-1716741342), defaultWarehouse);
+                database.AddParameter(StringTable.GetString2(-1716979914), costCentreCode);
+                database.AddParameter(StringTable.GetString2(-1716979929), defaultBatch);
+                database.AddParameter(StringTable.GetString2(-1716606292), analysisOne);
+                database.AddParameter(StringTable.GetString2(-1716606352), analysisTwo);
+                database.AddParameter(StringTable.GetString2(-1716606331), analysisThree);
                 // This column is always written as false for imported items.
-                database.aicf(StringTable.GetString2(-1716554703), false);
-                database.aicf(StringTable.GetString2(-1716584480), modeText);
-                database.aicf(StringTable.GetString2(-1716606408), taxRate);
+                database.AddParameter(StringTable.GetString2(-1716554703), false);
+                database.AddParameter(StringTable.GetString2(-1716584480), modeText);
+                database.AddParameter(StringTable.GetString2(-1716606408), taxRate);
                 // Both timestamps take DateTime.Now separately, so they can differ by a few ticks.
-                database.aicf(StringTable.GetString2(-1716776118), DateTime.Now);
-                database.aicf(StringTable.GetString2(-1716604657), DateTime.Now);
+                database.AddParameter(StringTable.GetString2(-1716776118), DateTime.Now);
+                database.AddParameter(StringTable.GetString2(-1716604657), DateTime.Now);
                 if (!string.IsNullOrEmpty(taxCode))
-                    database.aicf(StringTable.GetString2(-1716606390), taxCode);
+                    database.AddParameter(StringTable.GetString2(-1716606390), taxCode);
 
                 if (!string.IsNullOrEmpty(optionText))
-                    database.aicf(StringTable.GetString2(-1716606464), optionText);
+                    database.AddParameter(StringTable.GetString2(-1716606464), optionText);
 
                 if (!string.IsNullOrEmpty(shortRef))
-                    database.aicf(StringTable.GetString2(-1716606442), shortRef);
+                    database.AddParameter(StringTable.GetString2(-1716606442), shortRef);
 
                 // Only DataException is caught. Any other exception from the insert escapes the
                 // method.
-                try { database.aicg(); saved = true; }
+                try { database.Execute(); saved = true; }
                 catch (DataException saveError) { errorLog += StringTable.GetString2(-1716984715) + itemCode + StringTable.GetString2(-1716983861) + saveError.Message + StringTable.GetString2(-1716765719); failureCount++; saved = false; }
                 // Unit lines are written only after the item insert succeeds, so a unit line never
                 // exists without its item.
@@ -479,24 +479,24 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
                                     // same item is imported again.
                                     recordKey = Settings2.ActiveScope + StringTable.GetString2(-1716780676) + itemCode + StringTable.GetString2(-1716780676) + DateTime.Now.Ticks.ToString() + StringTable.GetString2(-1716780676) + slot.ToString();
 
-                                    database.aice(PostgresAccess.ConnectionPhase.Default, StringTable.GetString2(-1716711200));
-                                    database.aicf(StringTable.GetString2(-1716732746), recordKey);
+                                    database.Prepare(PostgresAccess.ConnectionPhase.Default, StringTable.GetString2(-1716711200));
+                                    database.AddParameter(StringTable.GetString2(-1716732746), recordKey);
 
-                                    database.aicf(StringTable.GetString2(-1716729135), itemCode);
-                                    database.aicf(StringTable.GetString2(-1716729196), ShortenCode(code1));
-                                    database.aicf(StringTable.GetString2(-1716604477), 1);
+                                    database.AddParameter(StringTable.GetString2(-1716729135), itemCode);
+                                    database.AddParameter(StringTable.GetString2(-1716729196), ShortenCode(code1));
+                                    database.AddParameter(StringTable.GetString2(-1716604477), 1);
                                     // The unit price is written on slot 1 only for goods. Other
                                     // kinds leave it at the table default.
                                     if (isGoods.Equals(true))
-                                        database.aicf(StringTable.GetString2(-1716726311), price1);
-                                    database.aicf(StringTable.GetString2(-1716755260), StringTable.GetString2(-1716767675));
-                                    database.aicf(StringTable.GetString2(-1716612584), extraOneA);
-                                    database.aicf(StringTable.GetString2(-1716612595), extraTwoA);
-                                    if (note1.Trim().Equals(string.Empty) == false) database.aicf(StringTable.GetString2(-1716729163), note1);
+                                        database.AddParameter(StringTable.GetString2(-1716726311), price1);
+                                    database.AddParameter(StringTable.GetString2(-1716755260), StringTable.GetString2(-1716767675));
+                                    database.AddParameter(StringTable.GetString2(-1716612584), extraOneA);
+                                    database.AddParameter(StringTable.GetString2(-1716612595), extraTwoA);
+                                    if (note1.Trim().Equals(string.Empty) == false) database.AddParameter(StringTable.GetString2(-1716729163), note1);
 
-                                    database.aicf(StringTable.GetString2(-1716591486), DateTime.Now);
+                                    database.AddParameter(StringTable.GetString2(-1716591486), DateTime.Now);
 
-                                    try { database.aicg(); saved = true; }
+                                    try { database.Execute(); saved = true; }
                                     catch (DataException unitError)
                                     {
                                         // A failed unit line is reported and logged, and later
@@ -513,20 +513,20 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
                                 {
                                     recordKey = Settings2.ActiveScope + StringTable.GetString2(-1716780676) + itemCode + StringTable.GetString2(-1716780676) + DateTime.Now.Ticks.ToString() + StringTable.GetString2(-1716780676) + slot.ToString();
 
-                                    database.aice(PostgresAccess.ConnectionPhase.Default, StringTable.GetString2(-1716711200));
-                                    database.aicf(StringTable.GetString2(-1716732746), recordKey);
+                                    database.Prepare(PostgresAccess.ConnectionPhase.Default, StringTable.GetString2(-1716711200));
+                                    database.AddParameter(StringTable.GetString2(-1716732746), recordKey);
 
-                                    database.aicf(StringTable.GetString2(-1716729135), itemCode);
-                                    database.aicf(StringTable.GetString2(-1716729196), ShortenCode(code2));
-                                    database.aicf(StringTable.GetString2(-1716604477), factor2);
-                                    database.aicf(StringTable.GetString2(-1716726311), price2);
-                                    database.aicf(StringTable.GetString2(-1716755260), StringTable.GetString2(-1716767723));
-                                    database.aicf(StringTable.GetString2(-1716612584), extraOneB);
-                                    database.aicf(StringTable.GetString2(-1716612595), extraTwoB);
-                                    database.aicf(StringTable.GetString2(-1716591486), DateTime.Now);
-                                    if (note2.Trim().Equals(string.Empty) == false) database.aicf(StringTable.GetString2(-1716729163), note2);
+                                    database.AddParameter(StringTable.GetString2(-1716729135), itemCode);
+                                    database.AddParameter(StringTable.GetString2(-1716729196), ShortenCode(code2));
+                                    database.AddParameter(StringTable.GetString2(-1716604477), factor2);
+                                    database.AddParameter(StringTable.GetString2(-1716726311), price2);
+                                    database.AddParameter(StringTable.GetString2(-1716755260), StringTable.GetString2(-1716767723));
+                                    database.AddParameter(StringTable.GetString2(-1716612584), extraOneB);
+                                    database.AddParameter(StringTable.GetString2(-1716612595), extraTwoB);
+                                    database.AddParameter(StringTable.GetString2(-1716591486), DateTime.Now);
+                                    if (note2.Trim().Equals(string.Empty) == false) database.AddParameter(StringTable.GetString2(-1716729163), note2);
 
-                                    try { database.aicg(); saved = true; }
+                                    try { database.Execute(); saved = true; }
                                     catch (DataException unitError)
                                     {
                                         ReportProgress(itemCode);
@@ -539,20 +539,20 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
                                 {
                                     recordKey = Settings2.ActiveScope + StringTable.GetString2(-1716780676) + itemCode + StringTable.GetString2(-1716780676) + DateTime.Now.Ticks.ToString() + StringTable.GetString2(-1716780676) + slot.ToString();
 
-                                    database.aice(PostgresAccess.ConnectionPhase.Default, StringTable.GetString2(-1716711200));
-                                    database.aicf(StringTable.GetString2(-1716732746), recordKey);
+                                    database.Prepare(PostgresAccess.ConnectionPhase.Default, StringTable.GetString2(-1716711200));
+                                    database.AddParameter(StringTable.GetString2(-1716732746), recordKey);
 
-                                    database.aicf(StringTable.GetString2(-1716729135), itemCode);
-                                    database.aicf(StringTable.GetString2(-1716729196), ShortenCode(code3));
-                                    database.aicf(StringTable.GetString2(-1716604477), factor3);
-                                    database.aicf(StringTable.GetString2(-1716726311), price3);
-                                    database.aicf(StringTable.GetString2(-1716755260), StringTable.GetString2(-1716767723));
-                                    database.aicf(StringTable.GetString2(-1716612584), extraOneC);
-                                    database.aicf(StringTable.GetString2(-1716612595), extraTwoC);
-                                    database.aicf(StringTable.GetString2(-1716591486), DateTime.Now);
-                                    if (note3.Trim().Equals(string.Empty) == false) database.aicf(StringTable.GetString2(-1716729163), note3);
+                                    database.AddParameter(StringTable.GetString2(-1716729135), itemCode);
+                                    database.AddParameter(StringTable.GetString2(-1716729196), ShortenCode(code3));
+                                    database.AddParameter(StringTable.GetString2(-1716604477), factor3);
+                                    database.AddParameter(StringTable.GetString2(-1716726311), price3);
+                                    database.AddParameter(StringTable.GetString2(-1716755260), StringTable.GetString2(-1716767723));
+                                    database.AddParameter(StringTable.GetString2(-1716612584), extraOneC);
+                                    database.AddParameter(StringTable.GetString2(-1716612595), extraTwoC);
+                                    database.AddParameter(StringTable.GetString2(-1716591486), DateTime.Now);
+                                    if (note3.Trim().Equals(string.Empty) == false) database.AddParameter(StringTable.GetString2(-1716729163), note3);
 
-                                    try { database.aicg(); saved = true; }
+                                    try { database.Execute(); saved = true; }
                                     catch (DataException unitError)
                                     {
                                         ReportProgress(itemCode);
@@ -565,20 +565,20 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
                                 {
                                     recordKey = Settings2.ActiveScope + StringTable.GetString2(-1716780676) + itemCode + StringTable.GetString2(-1716780676) + DateTime.Now.Ticks.ToString() + StringTable.GetString2(-1716780676) + slot.ToString();
 
-                                    database.aice(PostgresAccess.ConnectionPhase.Default, StringTable.GetString2(-1716711200));
-                                    database.aicf(StringTable.GetString2(-1716732746), recordKey);
+                                    database.Prepare(PostgresAccess.ConnectionPhase.Default, StringTable.GetString2(-1716711200));
+                                    database.AddParameter(StringTable.GetString2(-1716732746), recordKey);
 
-                                    database.aicf(StringTable.GetString2(-1716729135), itemCode);
-                                    database.aicf(StringTable.GetString2(-1716729196), ShortenCode(code4));
-                                    database.aicf(StringTable.GetString2(-1716604477), factor4);
-                                    database.aicf(StringTable.GetString2(-1716726311), price4);
-                                    database.aicf(StringTable.GetString2(-1716755260), StringTable.GetString2(-1716767723));
-                                    database.aicf(StringTable.GetString2(-1716612584), extraOneD);
-                                    database.aicf(StringTable.GetString2(-1716612595), extraTwoD);
-                                    database.aicf(StringTable.GetString2(-1716591486), DateTime.Now);
-                                    if (note4.Trim().Equals(string.Empty) == false) database.aicf(StringTable.GetString2(-1716729163), note4);
+                                    database.AddParameter(StringTable.GetString2(-1716729135), itemCode);
+                                    database.AddParameter(StringTable.GetString2(-1716729196), ShortenCode(code4));
+                                    database.AddParameter(StringTable.GetString2(-1716604477), factor4);
+                                    database.AddParameter(StringTable.GetString2(-1716726311), price4);
+                                    database.AddParameter(StringTable.GetString2(-1716755260), StringTable.GetString2(-1716767723));
+                                    database.AddParameter(StringTable.GetString2(-1716612584), extraOneD);
+                                    database.AddParameter(StringTable.GetString2(-1716612595), extraTwoD);
+                                    database.AddParameter(StringTable.GetString2(-1716591486), DateTime.Now);
+                                    if (note4.Trim().Equals(string.Empty) == false) database.AddParameter(StringTable.GetString2(-1716729163), note4);
 
-                                    try { database.aicg(); saved = true; }
+                                    try { database.Execute(); saved = true; }
                                     catch (DataException unitError)
                                     {
                                         ReportProgress(itemCode);
@@ -612,18 +612,18 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
                                         // tier-specific separator and the code. Importing the same
                                         // item and code again gives the same key.
                                         recordKey = Settings2.ActiveScope + StringTable.GetString2(-1716780676) + itemCode + StringTable.GetString2(-1716993335) + code1;
-                                        database.aice(PostgresAccess.ConnectionPhase.Default, StringTable.GetString2(-1716711208));
-                                        database.aicf(StringTable.GetString2(-1716732746), recordKey);
-                                        database.aicf(StringTable.GetString2(-1716729135), itemCode);
-                                        database.aicf(StringTable.GetString2(-1716604273), importType);
-                                        database.aicf(StringTable.GetString2(-1716604302), 1);
-                                        database.aicf(StringTable.GetString2(-1716729196), ShortenCode(code1));
-                                        database.aicf(StringTable.GetString2(-1716704870), tier1A);
-                                        database.aicf(StringTable.GetString2(-1716591469), ledgerHelper.aflb(price1, tier1A));
-                                        database.aicf(StringTable.GetString2(-1716591486), DateTime.Now);
+                                        database.Prepare(PostgresAccess.ConnectionPhase.Default, StringTable.GetString2(-1716711208));
+                                        database.AddParameter(StringTable.GetString2(-1716732746), recordKey);
+                                        database.AddParameter(StringTable.GetString2(-1716729135), itemCode);
+                                        database.AddParameter(StringTable.GetString2(-1716604273), importType);
+                                        database.AddParameter(StringTable.GetString2(-1716604302), 1);
+                                        database.AddParameter(StringTable.GetString2(-1716729196), ShortenCode(code1));
+                                        database.AddParameter(StringTable.GetString2(-1716704870), tier1A);
+                                        database.AddParameter(StringTable.GetString2(-1716591469), ledgerHelper.aflb(price1, tier1A));
+                                        database.AddParameter(StringTable.GetString2(-1716591486), DateTime.Now);
                                         // A failed tier line is logged and counted, and the
                                         // remaining tiers are still attempted.
-                                        try { database.aicg(); }
+                                        try { database.Execute(); }
                                         catch (DataException tierError)
                                         {
                                             errorLog += StringTable.GetString2(-1716984715) + itemCode + StringTable.GetString2(-1716983861) + tierError.Message + StringTable.GetString2(-1716765719); failureCount++;
@@ -634,16 +634,16 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
                                     if (code2.Equals(string.Empty) == false)
                                     {
                                         recordKey = Settings2.ActiveScope + StringTable.GetString2(-1716780676) + itemCode + StringTable.GetString2(-1716993335) + code2;
-                                        database.aice(PostgresAccess.ConnectionPhase.Default, StringTable.GetString2(-1716711208));
-                                        database.aicf(StringTable.GetString2(-1716732746), recordKey);
-                                        database.aicf(StringTable.GetString2(-1716729135), itemCode);
-                                        database.aicf(StringTable.GetString2(-1716604273), importType);
-                                        database.aicf(StringTable.GetString2(-1716604302), 1);
-                                        database.aicf(StringTable.GetString2(-1716729196), ShortenCode(code2));
-                                        database.aicf(StringTable.GetString2(-1716704870), tier1B);
-                                        database.aicf(StringTable.GetString2(-1716591469), ledgerHelper.aflb(price2, tier1B));
-                                        database.aicf(StringTable.GetString2(-1716591486), DateTime.Now);
-                                        try { database.aicg(); }
+                                        database.Prepare(PostgresAccess.ConnectionPhase.Default, StringTable.GetString2(-1716711208));
+                                        database.AddParameter(StringTable.GetString2(-1716732746), recordKey);
+                                        database.AddParameter(StringTable.GetString2(-1716729135), itemCode);
+                                        database.AddParameter(StringTable.GetString2(-1716604273), importType);
+                                        database.AddParameter(StringTable.GetString2(-1716604302), 1);
+                                        database.AddParameter(StringTable.GetString2(-1716729196), ShortenCode(code2));
+                                        database.AddParameter(StringTable.GetString2(-1716704870), tier1B);
+                                        database.AddParameter(StringTable.GetString2(-1716591469), ledgerHelper.aflb(price2, tier1B));
+                                        database.AddParameter(StringTable.GetString2(-1716591486), DateTime.Now);
+                                        try { database.Execute(); }
                                         catch (DataException tierError)
                                         {
                                             errorLog += StringTable.GetString2(-1716984715) + itemCode + StringTable.GetString2(-1716983861) + tierError.Message + StringTable.GetString2(-1716765719); failureCount++;
@@ -654,16 +654,16 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
                                     if (code3.Equals(string.Empty) == false)
                                     {
                                         recordKey = Settings2.ActiveScope + StringTable.GetString2(-1716780676) + itemCode + StringTable.GetString2(-1716993335) + code3;
-                                        database.aice(PostgresAccess.ConnectionPhase.Default, StringTable.GetString2(-1716711208));
-                                        database.aicf(StringTable.GetString2(-1716732746), recordKey);
-                                        database.aicf(StringTable.GetString2(-1716729135), itemCode);
-                                        database.aicf(StringTable.GetString2(-1716604273), importType);
-                                        database.aicf(StringTable.GetString2(-1716604302), 1);
-                                        database.aicf(StringTable.GetString2(-1716729196), ShortenCode(code3));
-                                        database.aicf(StringTable.GetString2(-1716704870), tier1C);
-                                        database.aicf(StringTable.GetString2(-1716591469), ledgerHelper.aflb(price3, tier1C));
-                                        database.aicf(StringTable.GetString2(-1716591486), DateTime.Now);
-                                        try { database.aicg(); }
+                                        database.Prepare(PostgresAccess.ConnectionPhase.Default, StringTable.GetString2(-1716711208));
+                                        database.AddParameter(StringTable.GetString2(-1716732746), recordKey);
+                                        database.AddParameter(StringTable.GetString2(-1716729135), itemCode);
+                                        database.AddParameter(StringTable.GetString2(-1716604273), importType);
+                                        database.AddParameter(StringTable.GetString2(-1716604302), 1);
+                                        database.AddParameter(StringTable.GetString2(-1716729196), ShortenCode(code3));
+                                        database.AddParameter(StringTable.GetString2(-1716704870), tier1C);
+                                        database.AddParameter(StringTable.GetString2(-1716591469), ledgerHelper.aflb(price3, tier1C));
+                                        database.AddParameter(StringTable.GetString2(-1716591486), DateTime.Now);
+                                        try { database.Execute(); }
                                         catch (DataException tierError)
                                         {
                                             errorLog += StringTable.GetString2(-1716984715) + itemCode + StringTable.GetString2(-1716983861) + tierError.Message + StringTable.GetString2(-1716765719); failureCount++;
@@ -674,16 +674,16 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
                                     if (code4.Equals(string.Empty) == false)
                                     {
                                         recordKey = Settings2.ActiveScope + StringTable.GetString2(-1716780676) + itemCode + StringTable.GetString2(-1716993335) + code4;
-                                        database.aice(PostgresAccess.ConnectionPhase.Default, StringTable.GetString2(-1716711208));
-                                        database.aicf(StringTable.GetString2(-1716732746), recordKey);
-                                        database.aicf(StringTable.GetString2(-1716729135), itemCode);
-                                        database.aicf(StringTable.GetString2(-1716604273), importType);
-                                        database.aicf(StringTable.GetString2(-1716604302), 1);
-                                        database.aicf(StringTable.GetString2(-1716729196), ShortenCode(code4));
-                                        database.aicf(StringTable.GetString2(-1716704870), tier1D);
-                                        database.aicf(StringTable.GetString2(-1716591469), ledgerHelper.aflb(price4, tier1D));
-                                        database.aicf(StringTable.GetString2(-1716591486), DateTime.Now);
-                                        try { database.aicg(); }
+                                        database.Prepare(PostgresAccess.ConnectionPhase.Default, StringTable.GetString2(-1716711208));
+                                        database.AddParameter(StringTable.GetString2(-1716732746), recordKey);
+                                        database.AddParameter(StringTable.GetString2(-1716729135), itemCode);
+                                        database.AddParameter(StringTable.GetString2(-1716604273), importType);
+                                        database.AddParameter(StringTable.GetString2(-1716604302), 1);
+                                        database.AddParameter(StringTable.GetString2(-1716729196), ShortenCode(code4));
+                                        database.AddParameter(StringTable.GetString2(-1716704870), tier1D);
+                                        database.AddParameter(StringTable.GetString2(-1716591469), ledgerHelper.aflb(price4, tier1D));
+                                        database.AddParameter(StringTable.GetString2(-1716591486), DateTime.Now);
+                                        try { database.Execute(); }
                                         catch (DataException tierError)
                                         {
                                             errorLog += StringTable.GetString2(-1716984715) + itemCode + StringTable.GetString2(-1716983861) + tierError.Message + StringTable.GetString2(-1716765719); failureCount++;
@@ -702,16 +702,16 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
                                     if (code1.Equals(string.Empty) == false)
                                     {
                                         recordKey = Settings2.ActiveScope + StringTable.GetString2(-1716780676) + itemCode + StringTable.GetString2(-1716993347) + code1;
-                                        database.aice(PostgresAccess.ConnectionPhase.Default, StringTable.GetString2(-1716711208));
-                                        database.aicf(StringTable.GetString2(-1716732746), recordKey);
-                                        database.aicf(StringTable.GetString2(-1716729135), itemCode);
-                                        database.aicf(StringTable.GetString2(-1716604273), importType);
-                                        database.aicf(StringTable.GetString2(-1716604302), 2);
-                                        database.aicf(StringTable.GetString2(-1716729196), ShortenCode(code1));
-                                        database.aicf(StringTable.GetString2(-1716704870), tier2A);
-                                        database.aicf(StringTable.GetString2(-1716591469), ledgerHelper.aflb(price1, tier2A));
-                                        database.aicf(StringTable.GetString2(-1716591486), DateTime.Now);
-                                        try { database.aicg(); }
+                                        database.Prepare(PostgresAccess.ConnectionPhase.Default, StringTable.GetString2(-1716711208));
+                                        database.AddParameter(StringTable.GetString2(-1716732746), recordKey);
+                                        database.AddParameter(StringTable.GetString2(-1716729135), itemCode);
+                                        database.AddParameter(StringTable.GetString2(-1716604273), importType);
+                                        database.AddParameter(StringTable.GetString2(-1716604302), 2);
+                                        database.AddParameter(StringTable.GetString2(-1716729196), ShortenCode(code1));
+                                        database.AddParameter(StringTable.GetString2(-1716704870), tier2A);
+                                        database.AddParameter(StringTable.GetString2(-1716591469), ledgerHelper.aflb(price1, tier2A));
+                                        database.AddParameter(StringTable.GetString2(-1716591486), DateTime.Now);
+                                        try { database.Execute(); }
                                         catch (DataException tierError)
                                         {
                                             errorLog += StringTable.GetString2(-1716984715) + itemCode + StringTable.GetString2(-1716983861) + tierError.Message + StringTable.GetString2(-1716765719); failureCount++;
@@ -722,16 +722,16 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
                                     if (code2.Equals(string.Empty) == false)
                                     {
                                         recordKey = Settings2.ActiveScope + StringTable.GetString2(-1716780676) + itemCode + StringTable.GetString2(-1716993347) + code2;
-                                        database.aice(PostgresAccess.ConnectionPhase.Default, StringTable.GetString2(-1716711208));
-                                        database.aicf(StringTable.GetString2(-1716732746), recordKey);
-                                        database.aicf(StringTable.GetString2(-1716729135), itemCode);
-                                        database.aicf(StringTable.GetString2(-1716604273), importType);
-                                        database.aicf(StringTable.GetString2(-1716604302), 2);
-                                        database.aicf(StringTable.GetString2(-1716729196), ShortenCode(code2));
-                                        database.aicf(StringTable.GetString2(-1716704870), tier2B);
-                                        database.aicf(StringTable.GetString2(-1716591469), ledgerHelper.aflb(price2, tier2B));
-                                        database.aicf(StringTable.GetString2(-1716591486), DateTime.Now);
-                                        try { database.aicg(); }
+                                        database.Prepare(PostgresAccess.ConnectionPhase.Default, StringTable.GetString2(-1716711208));
+                                        database.AddParameter(StringTable.GetString2(-1716732746), recordKey);
+                                        database.AddParameter(StringTable.GetString2(-1716729135), itemCode);
+                                        database.AddParameter(StringTable.GetString2(-1716604273), importType);
+                                        database.AddParameter(StringTable.GetString2(-1716604302), 2);
+                                        database.AddParameter(StringTable.GetString2(-1716729196), ShortenCode(code2));
+                                        database.AddParameter(StringTable.GetString2(-1716704870), tier2B);
+                                        database.AddParameter(StringTable.GetString2(-1716591469), ledgerHelper.aflb(price2, tier2B));
+                                        database.AddParameter(StringTable.GetString2(-1716591486), DateTime.Now);
+                                        try { database.Execute(); }
                                         catch (DataException tierError)
                                         {
                                             errorLog += StringTable.GetString2(-1716984715) + itemCode + StringTable.GetString2(-1716983861) + tierError.Message + StringTable.GetString2(-1716765719); failureCount++;
@@ -742,16 +742,16 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
                                     if (code3.Equals(string.Empty) == false)
                                     {
                                         recordKey = Settings2.ActiveScope + StringTable.GetString2(-1716780676) + itemCode + StringTable.GetString2(-1716993347) + code3;
-                                        database.aice(PostgresAccess.ConnectionPhase.Default, StringTable.GetString2(-1716711208));
-                                        database.aicf(StringTable.GetString2(-1716732746), recordKey);
-                                        database.aicf(StringTable.GetString2(-1716729135), itemCode);
-                                        database.aicf(StringTable.GetString2(-1716604273), importType);
-                                        database.aicf(StringTable.GetString2(-1716604302), 2);
-                                        database.aicf(StringTable.GetString2(-1716729196), ShortenCode(code3));
-                                        database.aicf(StringTable.GetString2(-1716704870), tier2C);
-                                        database.aicf(StringTable.GetString2(-1716591469), ledgerHelper.aflb(price3, tier2C));
-                                        database.aicf(StringTable.GetString2(-1716591486), DateTime.Now);
-                                        try { database.aicg(); }
+                                        database.Prepare(PostgresAccess.ConnectionPhase.Default, StringTable.GetString2(-1716711208));
+                                        database.AddParameter(StringTable.GetString2(-1716732746), recordKey);
+                                        database.AddParameter(StringTable.GetString2(-1716729135), itemCode);
+                                        database.AddParameter(StringTable.GetString2(-1716604273), importType);
+                                        database.AddParameter(StringTable.GetString2(-1716604302), 2);
+                                        database.AddParameter(StringTable.GetString2(-1716729196), ShortenCode(code3));
+                                        database.AddParameter(StringTable.GetString2(-1716704870), tier2C);
+                                        database.AddParameter(StringTable.GetString2(-1716591469), ledgerHelper.aflb(price3, tier2C));
+                                        database.AddParameter(StringTable.GetString2(-1716591486), DateTime.Now);
+                                        try { database.Execute(); }
                                         catch (DataException tierError)
                                         {
                                             errorLog += StringTable.GetString2(-1716984715) + itemCode + StringTable.GetString2(-1716983861) + tierError.Message + StringTable.GetString2(-1716765719); failureCount++;
@@ -762,16 +762,16 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
                                     if (code4.Equals(string.Empty) == false)
                                     {
                                         recordKey = Settings2.ActiveScope + StringTable.GetString2(-1716780676) + itemCode + StringTable.GetString2(-1716993347) + code4;
-                                        database.aice(PostgresAccess.ConnectionPhase.Default, StringTable.GetString2(-1716711208));
-                                        database.aicf(StringTable.GetString2(-1716732746), recordKey);
-                                        database.aicf(StringTable.GetString2(-1716729135), itemCode);
-                                        database.aicf(StringTable.GetString2(-1716604273), importType);
-                                        database.aicf(StringTable.GetString2(-1716604302), 2);
-                                        database.aicf(StringTable.GetString2(-1716729196), ShortenCode(code4));
-                                        database.aicf(StringTable.GetString2(-1716704870), tier2D);
-                                        database.aicf(StringTable.GetString2(-1716591469), ledgerHelper.aflb(price4, tier2D));
-                                        database.aicf(StringTable.GetString2(-1716591486), DateTime.Now);
-                                        try { database.aicg(); }
+                                        database.Prepare(PostgresAccess.ConnectionPhase.Default, StringTable.GetString2(-1716711208));
+                                        database.AddParameter(StringTable.GetString2(-1716732746), recordKey);
+                                        database.AddParameter(StringTable.GetString2(-1716729135), itemCode);
+                                        database.AddParameter(StringTable.GetString2(-1716604273), importType);
+                                        database.AddParameter(StringTable.GetString2(-1716604302), 2);
+                                        database.AddParameter(StringTable.GetString2(-1716729196), ShortenCode(code4));
+                                        database.AddParameter(StringTable.GetString2(-1716704870), tier2D);
+                                        database.AddParameter(StringTable.GetString2(-1716591469), ledgerHelper.aflb(price4, tier2D));
+                                        database.AddParameter(StringTable.GetString2(-1716591486), DateTime.Now);
+                                        try { database.Execute(); }
                                         catch (DataException tierError)
                                         {
                                             errorLog += StringTable.GetString2(-1716984715) + itemCode + StringTable.GetString2(-1716983861) + tierError.Message + StringTable.GetString2(-1716765719); failureCount++;
@@ -790,16 +790,16 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
                                     if (code1.Equals(string.Empty) == false)
                                     {
                                         recordKey = Settings2.ActiveScope + StringTable.GetString2(-1716780676) + itemCode + StringTable.GetString2(-1716993375) + code1;
-                                        database.aice(PostgresAccess.ConnectionPhase.Default, StringTable.GetString2(-1716711208));
-                                        database.aicf(StringTable.GetString2(-1716732746), recordKey);
-                                        database.aicf(StringTable.GetString2(-1716729135), itemCode);
-                                        database.aicf(StringTable.GetString2(-1716604273), importType);
-                                        database.aicf(StringTable.GetString2(-1716604302), 3);
-                                        database.aicf(StringTable.GetString2(-1716729196), ShortenCode(code1));
-                                        database.aicf(StringTable.GetString2(-1716704870), tier3A);
-                                        database.aicf(StringTable.GetString2(-1716591469), ledgerHelper.aflb(price1, tier3A));
-                                        database.aicf(StringTable.GetString2(-1716591486), DateTime.Now);
-                                        try { database.aicg(); }
+                                        database.Prepare(PostgresAccess.ConnectionPhase.Default, StringTable.GetString2(-1716711208));
+                                        database.AddParameter(StringTable.GetString2(-1716732746), recordKey);
+                                        database.AddParameter(StringTable.GetString2(-1716729135), itemCode);
+                                        database.AddParameter(StringTable.GetString2(-1716604273), importType);
+                                        database.AddParameter(StringTable.GetString2(-1716604302), 3);
+                                        database.AddParameter(StringTable.GetString2(-1716729196), ShortenCode(code1));
+                                        database.AddParameter(StringTable.GetString2(-1716704870), tier3A);
+                                        database.AddParameter(StringTable.GetString2(-1716591469), ledgerHelper.aflb(price1, tier3A));
+                                        database.AddParameter(StringTable.GetString2(-1716591486), DateTime.Now);
+                                        try { database.Execute(); }
                                         catch (DataException tierError)
                                         {
                                             errorLog += StringTable.GetString2(-1716984715) + itemCode + StringTable.GetString2(-1716983861) + tierError.Message + StringTable.GetString2(-1716765719); failureCount++;
@@ -810,16 +810,16 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
                                     if (code2.Equals(string.Empty) == false)
                                     {
                                         recordKey = Settings2.ActiveScope + StringTable.GetString2(-1716780676) + itemCode + StringTable.GetString2(-1716993375) + code2;
-                                        database.aice(PostgresAccess.ConnectionPhase.Default, StringTable.GetString2(-1716711208));
-                                        database.aicf(StringTable.GetString2(-1716732746), recordKey);
-                                        database.aicf(StringTable.GetString2(-1716729135), itemCode);
-                                        database.aicf(StringTable.GetString2(-1716604273), importType);
-                                        database.aicf(StringTable.GetString2(-1716604302), 3);
-                                        database.aicf(StringTable.GetString2(-1716729196), ShortenCode(code2));
-                                        database.aicf(StringTable.GetString2(-1716704870), tier3B);
-                                        database.aicf(StringTable.GetString2(-1716591469), ledgerHelper.aflb(price2, tier3B));
-                                        database.aicf(StringTable.GetString2(-1716591486), DateTime.Now);
-                                        try { database.aicg(); }
+                                        database.Prepare(PostgresAccess.ConnectionPhase.Default, StringTable.GetString2(-1716711208));
+                                        database.AddParameter(StringTable.GetString2(-1716732746), recordKey);
+                                        database.AddParameter(StringTable.GetString2(-1716729135), itemCode);
+                                        database.AddParameter(StringTable.GetString2(-1716604273), importType);
+                                        database.AddParameter(StringTable.GetString2(-1716604302), 3);
+                                        database.AddParameter(StringTable.GetString2(-1716729196), ShortenCode(code2));
+                                        database.AddParameter(StringTable.GetString2(-1716704870), tier3B);
+                                        database.AddParameter(StringTable.GetString2(-1716591469), ledgerHelper.aflb(price2, tier3B));
+                                        database.AddParameter(StringTable.GetString2(-1716591486), DateTime.Now);
+                                        try { database.Execute(); }
                                         catch (DataException tierError)
                                         {
                                             errorLog += StringTable.GetString2(-1716984715) + itemCode + StringTable.GetString2(-1716983861) + tierError.Message + StringTable.GetString2(-1716765719); failureCount++;
@@ -830,16 +830,16 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
                                     if (code3.Equals(string.Empty) == false)
                                     {
                                         recordKey = Settings2.ActiveScope + StringTable.GetString2(-1716780676) + itemCode + StringTable.GetString2(-1716993375) + code3;
-                                        database.aice(PostgresAccess.ConnectionPhase.Default, StringTable.GetString2(-1716711208));
-                                        database.aicf(StringTable.GetString2(-1716732746), recordKey);
-                                        database.aicf(StringTable.GetString2(-1716729135), itemCode);
-                                        database.aicf(StringTable.GetString2(-1716604273), importType);
-                                        database.aicf(StringTable.GetString2(-1716604302), 3);
-                                        database.aicf(StringTable.GetString2(-1716729196), ShortenCode(code3));
-                                        database.aicf(StringTable.GetString2(-1716704870), tier3C);
-                                        database.aicf(StringTable.GetString2(-1716591469), ledgerHelper.aflb(price3, tier3C));
-                                        database.aicf(StringTable.GetString2(-1716591486), DateTime.Now);
-                                        try { database.aicg(); }
+                                        database.Prepare(PostgresAccess.ConnectionPhase.Default, StringTable.GetString2(-1716711208));
+                                        database.AddParameter(StringTable.GetString2(-1716732746), recordKey);
+                                        database.AddParameter(StringTable.GetString2(-1716729135), itemCode);
+                                        database.AddParameter(StringTable.GetString2(-1716604273), importType);
+                                        database.AddParameter(StringTable.GetString2(-1716604302), 3);
+                                        database.AddParameter(StringTable.GetString2(-1716729196), ShortenCode(code3));
+                                        database.AddParameter(StringTable.GetString2(-1716704870), tier3C);
+                                        database.AddParameter(StringTable.GetString2(-1716591469), ledgerHelper.aflb(price3, tier3C));
+                                        database.AddParameter(StringTable.GetString2(-1716591486), DateTime.Now);
+                                        try { database.Execute(); }
                                         catch (DataException tierError)
                                         {
                                             errorLog += StringTable.GetString2(-1716984715) + itemCode + StringTable.GetString2(-1716983861) + tierError.Message + StringTable.GetString2(-1716765719); failureCount++;
@@ -850,16 +850,16 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
                                     if (code4.Equals(string.Empty) == false)
                                     {
                                         recordKey = Settings2.ActiveScope + StringTable.GetString2(-1716780676) + itemCode + StringTable.GetString2(-1716993375) + code4;
-                                        database.aice(PostgresAccess.ConnectionPhase.Default, StringTable.GetString2(-1716711208));
-                                        database.aicf(StringTable.GetString2(-1716732746), recordKey);
-                                        database.aicf(StringTable.GetString2(-1716729135), itemCode);
-                                        database.aicf(StringTable.GetString2(-1716604273), importType);
-                                        database.aicf(StringTable.GetString2(-1716604302), 3);
-                                        database.aicf(StringTable.GetString2(-1716729196), ShortenCode(code4));
-                                        database.aicf(StringTable.GetString2(-1716704870), tier3D);
-                                        database.aicf(StringTable.GetString2(-1716591469), ledgerHelper.aflb(price4, tier3D));
-                                        database.aicf(StringTable.GetString2(-1716591486), DateTime.Now);
-                                        try { database.aicg(); }
+                                        database.Prepare(PostgresAccess.ConnectionPhase.Default, StringTable.GetString2(-1716711208));
+                                        database.AddParameter(StringTable.GetString2(-1716732746), recordKey);
+                                        database.AddParameter(StringTable.GetString2(-1716729135), itemCode);
+                                        database.AddParameter(StringTable.GetString2(-1716604273), importType);
+                                        database.AddParameter(StringTable.GetString2(-1716604302), 3);
+                                        database.AddParameter(StringTable.GetString2(-1716729196), ShortenCode(code4));
+                                        database.AddParameter(StringTable.GetString2(-1716704870), tier3D);
+                                        database.AddParameter(StringTable.GetString2(-1716591469), ledgerHelper.aflb(price4, tier3D));
+                                        database.AddParameter(StringTable.GetString2(-1716591486), DateTime.Now);
+                                        try { database.Execute(); }
                                         catch (DataException tierError)
                                         {
                                             errorLog += StringTable.GetString2(-1716984715) + itemCode + StringTable.GetString2(-1716983861) + tierError.Message + StringTable.GetString2(-1716765719); failureCount++;
@@ -878,16 +878,16 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
                                     if (code1.Equals(string.Empty) == false)
                                     {
                                         recordKey = Settings2.ActiveScope + StringTable.GetString2(-1716780676) + itemCode + StringTable.GetString2(-1716993387) + code1;
-                                        database.aice(PostgresAccess.ConnectionPhase.Default, StringTable.GetString2(-1716711208));
-                                        database.aicf(StringTable.GetString2(-1716732746), recordKey);
-                                        database.aicf(StringTable.GetString2(-1716729135), itemCode);
-                                        database.aicf(StringTable.GetString2(-1716604273), importType);
-                                        database.aicf(StringTable.GetString2(-1716604302), 4);
-                                        database.aicf(StringTable.GetString2(-1716729196), ShortenCode(code1));
-                                        database.aicf(StringTable.GetString2(-1716704870), tier4A);
-                                        database.aicf(StringTable.GetString2(-1716591469), ledgerHelper.aflb(price1, tier4A));
-                                        database.aicf(StringTable.GetString2(-1716591486), DateTime.Now);
-                                        try { database.aicg(); }
+                                        database.Prepare(PostgresAccess.ConnectionPhase.Default, StringTable.GetString2(-1716711208));
+                                        database.AddParameter(StringTable.GetString2(-1716732746), recordKey);
+                                        database.AddParameter(StringTable.GetString2(-1716729135), itemCode);
+                                        database.AddParameter(StringTable.GetString2(-1716604273), importType);
+                                        database.AddParameter(StringTable.GetString2(-1716604302), 4);
+                                        database.AddParameter(StringTable.GetString2(-1716729196), ShortenCode(code1));
+                                        database.AddParameter(StringTable.GetString2(-1716704870), tier4A);
+                                        database.AddParameter(StringTable.GetString2(-1716591469), ledgerHelper.aflb(price1, tier4A));
+                                        database.AddParameter(StringTable.GetString2(-1716591486), DateTime.Now);
+                                        try { database.Execute(); }
                                         catch (DataException tierError)
                                         {
                                             errorLog += StringTable.GetString2(-1716984715) + itemCode + StringTable.GetString2(-1716983861) + tierError.Message + StringTable.GetString2(-1716765719); failureCount++;
@@ -898,16 +898,16 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
                                     if (code2.Equals(string.Empty) == false)
                                     {
                                         recordKey = Settings2.ActiveScope + StringTable.GetString2(-1716780676) + itemCode + StringTable.GetString2(-1716993387) + code2;
-                                        database.aice(PostgresAccess.ConnectionPhase.Default, StringTable.GetString2(-1716711208));
-                                        database.aicf(StringTable.GetString2(-1716732746), recordKey);
-                                        database.aicf(StringTable.GetString2(-1716729135), itemCode);
-                                        database.aicf(StringTable.GetString2(-1716604273), importType);
-                                        database.aicf(StringTable.GetString2(-1716604302), 4);
-                                        database.aicf(StringTable.GetString2(-1716729196), ShortenCode(code2));
-                                        database.aicf(StringTable.GetString2(-1716704870), tier4B);
-                                        database.aicf(StringTable.GetString2(-1716591469), ledgerHelper.aflb(price2, tier4B));
-                                        database.aicf(StringTable.GetString2(-1716591486), DateTime.Now);
-                                        try { database.aicg(); }
+                                        database.Prepare(PostgresAccess.ConnectionPhase.Default, StringTable.GetString2(-1716711208));
+                                        database.AddParameter(StringTable.GetString2(-1716732746), recordKey);
+                                        database.AddParameter(StringTable.GetString2(-1716729135), itemCode);
+                                        database.AddParameter(StringTable.GetString2(-1716604273), importType);
+                                        database.AddParameter(StringTable.GetString2(-1716604302), 4);
+                                        database.AddParameter(StringTable.GetString2(-1716729196), ShortenCode(code2));
+                                        database.AddParameter(StringTable.GetString2(-1716704870), tier4B);
+                                        database.AddParameter(StringTable.GetString2(-1716591469), ledgerHelper.aflb(price2, tier4B));
+                                        database.AddParameter(StringTable.GetString2(-1716591486), DateTime.Now);
+                                        try { database.Execute(); }
                                         catch (DataException tierError)
                                         {
                                             errorLog += StringTable.GetString2(-1716984715) + itemCode + StringTable.GetString2(-1716983861) + tierError.Message + StringTable.GetString2(-1716765719); failureCount++;
@@ -918,16 +918,16 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
                                     if (code3.Equals(string.Empty) == false)
                                     {
                                         recordKey = Settings2.ActiveScope + StringTable.GetString2(-1716780676) + itemCode + StringTable.GetString2(-1716993387) + code3;
-                                        database.aice(PostgresAccess.ConnectionPhase.Default, StringTable.GetString2(-1716711208));
-                                        database.aicf(StringTable.GetString2(-1716732746), recordKey);
-                                        database.aicf(StringTable.GetString2(-1716729135), itemCode);
-                                        database.aicf(StringTable.GetString2(-1716604273), importType);
-                                        database.aicf(StringTable.GetString2(-1716604302), 4);
-                                        database.aicf(StringTable.GetString2(-1716729196), ShortenCode(code3));
-                                        database.aicf(StringTable.GetString2(-1716704870), tier4C);
-                                        database.aicf(StringTable.GetString2(-1716591469), ledgerHelper.aflb(price3, tier4C));
-                                        database.aicf(StringTable.GetString2(-1716591486), DateTime.Now);
-                                        try { database.aicg(); }
+                                        database.Prepare(PostgresAccess.ConnectionPhase.Default, StringTable.GetString2(-1716711208));
+                                        database.AddParameter(StringTable.GetString2(-1716732746), recordKey);
+                                        database.AddParameter(StringTable.GetString2(-1716729135), itemCode);
+                                        database.AddParameter(StringTable.GetString2(-1716604273), importType);
+                                        database.AddParameter(StringTable.GetString2(-1716604302), 4);
+                                        database.AddParameter(StringTable.GetString2(-1716729196), ShortenCode(code3));
+                                        database.AddParameter(StringTable.GetString2(-1716704870), tier4C);
+                                        database.AddParameter(StringTable.GetString2(-1716591469), ledgerHelper.aflb(price3, tier4C));
+                                        database.AddParameter(StringTable.GetString2(-1716591486), DateTime.Now);
+                                        try { database.Execute(); }
                                         catch (DataException tierError)
                                         {
                                             errorLog += StringTable.GetString2(-1716984715) + itemCode + StringTable.GetString2(-1716983861) + tierError.Message + StringTable.GetString2(-1716765719); failureCount++;
@@ -938,16 +938,16 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
                                     if (code4.Equals(string.Empty) == false)
                                     {
                                         recordKey = Settings2.ActiveScope + StringTable.GetString2(-1716780676) + itemCode + StringTable.GetString2(-1716993387) + code4;
-                                        database.aice(PostgresAccess.ConnectionPhase.Default, StringTable.GetString2(-1716711208));
-                                        database.aicf(StringTable.GetString2(-1716732746), recordKey);
-                                        database.aicf(StringTable.GetString2(-1716729135), itemCode);
-                                        database.aicf(StringTable.GetString2(-1716604273), importType);
-                                        database.aicf(StringTable.GetString2(-1716604302), 4);
-                                        database.aicf(StringTable.GetString2(-1716729196), ShortenCode(code4));
-                                        database.aicf(StringTable.GetString2(-1716704870), tier4D);
-                                        database.aicf(StringTable.GetString2(-1716591469), ledgerHelper.aflb(price4, tier4D));
-                                        database.aicf(StringTable.GetString2(-1716591486), DateTime.Now);
-                                        try { database.aicg(); }
+                                        database.Prepare(PostgresAccess.ConnectionPhase.Default, StringTable.GetString2(-1716711208));
+                                        database.AddParameter(StringTable.GetString2(-1716732746), recordKey);
+                                        database.AddParameter(StringTable.GetString2(-1716729135), itemCode);
+                                        database.AddParameter(StringTable.GetString2(-1716604273), importType);
+                                        database.AddParameter(StringTable.GetString2(-1716604302), 4);
+                                        database.AddParameter(StringTable.GetString2(-1716729196), ShortenCode(code4));
+                                        database.AddParameter(StringTable.GetString2(-1716704870), tier4D);
+                                        database.AddParameter(StringTable.GetString2(-1716591469), ledgerHelper.aflb(price4, tier4D));
+                                        database.AddParameter(StringTable.GetString2(-1716591486), DateTime.Now);
+                                        try { database.Execute(); }
                                         catch (DataException tierError)
                                         {
                                             errorLog += StringTable.GetString2(-1716984715) + itemCode + StringTable.GetString2(-1716983861) + tierError.Message + StringTable.GetString2(-1716765719); failureCount++;
@@ -967,16 +967,16 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
                                     if (code1.Equals(string.Empty) == false)
                                     {
                                         recordKey = Settings2.ActiveScope + StringTable.GetString2(-1716780676) + itemCode + StringTable.GetString2(-1716993383) + code1;
-                                        database.aice(PostgresAccess.ConnectionPhase.Default, StringTable.GetString2(-1716711208));
-                                        database.aicf(StringTable.GetString2(-1716732746), recordKey);
-                                        database.aicf(StringTable.GetString2(-1716729135), itemCode);
-                                        database.aicf(StringTable.GetString2(-1716604273), importType);
-                                        database.aicf(StringTable.GetString2(-1716604302), 5);
-                                        database.aicf(StringTable.GetString2(-1716729196), ShortenCode(code1));
-                                        database.aicf(StringTable.GetString2(-1716704870), tier5A);
-                                        database.aicf(StringTable.GetString2(-1716591469), ledgerHelper.aflb(price1, tier5A));
-                                        database.aicf(StringTable.GetString2(-1716591486), DateTime.Now);
-                                        try { database.aicg(); }
+                                        database.Prepare(PostgresAccess.ConnectionPhase.Default, StringTable.GetString2(-1716711208));
+                                        database.AddParameter(StringTable.GetString2(-1716732746), recordKey);
+                                        database.AddParameter(StringTable.GetString2(-1716729135), itemCode);
+                                        database.AddParameter(StringTable.GetString2(-1716604273), importType);
+                                        database.AddParameter(StringTable.GetString2(-1716604302), 5);
+                                        database.AddParameter(StringTable.GetString2(-1716729196), ShortenCode(code1));
+                                        database.AddParameter(StringTable.GetString2(-1716704870), tier5A);
+                                        database.AddParameter(StringTable.GetString2(-1716591469), ledgerHelper.aflb(price1, tier5A));
+                                        database.AddParameter(StringTable.GetString2(-1716591486), DateTime.Now);
+                                        try { database.Execute(); }
                                         catch (DataException tierError)
                                         {
                                             errorLog += StringTable.GetString2(-1716984715) + itemCode + StringTable.GetString2(-1716983861) + tierError.Message + StringTable.GetString2(-1716765719); failureCount++;
@@ -987,16 +987,16 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
                                     if (code2.Equals(string.Empty) == false)
                                     {
                                         recordKey = Settings2.ActiveScope + StringTable.GetString2(-1716780676) + itemCode + StringTable.GetString2(-1716993383) + code2;
-                                        database.aice(PostgresAccess.ConnectionPhase.Default, StringTable.GetString2(-1716711208));
-                                        database.aicf(StringTable.GetString2(-1716732746), recordKey);
-                                        database.aicf(StringTable.GetString2(-1716729135), itemCode);
-                                        database.aicf(StringTable.GetString2(-1716604273), importType);
-                                        database.aicf(StringTable.GetString2(-1716604302), 5);
-                                        database.aicf(StringTable.GetString2(-1716729196), ShortenCode(code2));
-                                        database.aicf(StringTable.GetString2(-1716704870), tier5B);
-                                        database.aicf(StringTable.GetString2(-1716591469), ledgerHelper.aflb(price2, tier5B));
-                                        database.aicf(StringTable.GetString2(-1716591486), DateTime.Now);
-                                        try { database.aicg(); }
+                                        database.Prepare(PostgresAccess.ConnectionPhase.Default, StringTable.GetString2(-1716711208));
+                                        database.AddParameter(StringTable.GetString2(-1716732746), recordKey);
+                                        database.AddParameter(StringTable.GetString2(-1716729135), itemCode);
+                                        database.AddParameter(StringTable.GetString2(-1716604273), importType);
+                                        database.AddParameter(StringTable.GetString2(-1716604302), 5);
+                                        database.AddParameter(StringTable.GetString2(-1716729196), ShortenCode(code2));
+                                        database.AddParameter(StringTable.GetString2(-1716704870), tier5B);
+                                        database.AddParameter(StringTable.GetString2(-1716591469), ledgerHelper.aflb(price2, tier5B));
+                                        database.AddParameter(StringTable.GetString2(-1716591486), DateTime.Now);
+                                        try { database.Execute(); }
                                         catch (DataException tierError)
                                         {
                                             errorLog += StringTable.GetString2(-1716984715) + itemCode + StringTable.GetString2(-1716983861) + tierError.Message + StringTable.GetString2(-1716765719); failureCount++;
@@ -1007,16 +1007,16 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
                                     if (code3.Equals(string.Empty) == false)
                                     {
                                         recordKey = Settings2.ActiveScope + StringTable.GetString2(-1716780676) + itemCode + StringTable.GetString2(-1716993383) + code3;
-                                        database.aice(PostgresAccess.ConnectionPhase.Default, StringTable.GetString2(-1716711208));
-                                        database.aicf(StringTable.GetString2(-1716732746), recordKey);
-                                        database.aicf(StringTable.GetString2(-1716729135), itemCode);
-                                        database.aicf(StringTable.GetString2(-1716604273), importType);
-                                        database.aicf(StringTable.GetString2(-1716604302), 5);
-                                        database.aicf(StringTable.GetString2(-1716729196), ShortenCode(code3));
-                                        database.aicf(StringTable.GetString2(-1716704870), tier5C);
-                                        database.aicf(StringTable.GetString2(-1716591469), ledgerHelper.aflb(price3, tier5C));
-                                        database.aicf(StringTable.GetString2(-1716591486), DateTime.Now);
-                                        try { database.aicg(); }
+                                        database.Prepare(PostgresAccess.ConnectionPhase.Default, StringTable.GetString2(-1716711208));
+                                        database.AddParameter(StringTable.GetString2(-1716732746), recordKey);
+                                        database.AddParameter(StringTable.GetString2(-1716729135), itemCode);
+                                        database.AddParameter(StringTable.GetString2(-1716604273), importType);
+                                        database.AddParameter(StringTable.GetString2(-1716604302), 5);
+                                        database.AddParameter(StringTable.GetString2(-1716729196), ShortenCode(code3));
+                                        database.AddParameter(StringTable.GetString2(-1716704870), tier5C);
+                                        database.AddParameter(StringTable.GetString2(-1716591469), ledgerHelper.aflb(price3, tier5C));
+                                        database.AddParameter(StringTable.GetString2(-1716591486), DateTime.Now);
+                                        try { database.Execute(); }
                                         catch (DataException tierError)
                                         {
                                             errorLog += StringTable.GetString2(-1716984715) + itemCode + StringTable.GetString2(-1716983861) + tierError.Message + StringTable.GetString2(-1716765719); failureCount++;
@@ -1027,16 +1027,16 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
                                     if (code4.Equals(string.Empty) == false)
                                     {
                                         recordKey = Settings2.ActiveScope + StringTable.GetString2(-1716780676) + itemCode + StringTable.GetString2(-1716993383) + code4;
-                                        database.aice(PostgresAccess.ConnectionPhase.Default, StringTable.GetString2(-1716711208));
-                                        database.aicf(StringTable.GetString2(-1716732746), recordKey);
-                                        database.aicf(StringTable.GetString2(-1716729135), itemCode);
-                                        database.aicf(StringTable.GetString2(-1716604273), importType);
-                                        database.aicf(StringTable.GetString2(-1716604302), 5);
-                                        database.aicf(StringTable.GetString2(-1716729196), ShortenCode(code4));
-                                        database.aicf(StringTable.GetString2(-1716704870), tier5D);
-                                        database.aicf(StringTable.GetString2(-1716591469), ledgerHelper.aflb(price4, tier5D));
-                                        database.aicf(StringTable.GetString2(-1716591486), DateTime.Now);
-                                        try { database.aicg(); }
+                                        database.Prepare(PostgresAccess.ConnectionPhase.Default, StringTable.GetString2(-1716711208));
+                                        database.AddParameter(StringTable.GetString2(-1716732746), recordKey);
+                                        database.AddParameter(StringTable.GetString2(-1716729135), itemCode);
+                                        database.AddParameter(StringTable.GetString2(-1716604273), importType);
+                                        database.AddParameter(StringTable.GetString2(-1716604302), 5);
+                                        database.AddParameter(StringTable.GetString2(-1716729196), ShortenCode(code4));
+                                        database.AddParameter(StringTable.GetString2(-1716704870), tier5D);
+                                        database.AddParameter(StringTable.GetString2(-1716591469), ledgerHelper.aflb(price4, tier5D));
+                                        database.AddParameter(StringTable.GetString2(-1716591486), DateTime.Now);
+                                        try { database.Execute(); }
                                         catch (DataException tierError)
                                         {
                                             errorLog += StringTable.GetString2(-1716984715) + itemCode + StringTable.GetString2(-1716983861) + tierError.Message + StringTable.GetString2(-1716765719); failureCount++;
@@ -1055,16 +1055,16 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
                                     if (code1.Equals(string.Empty) == false)
                                     {
                                         recordKey = Settings2.ActiveScope + StringTable.GetString2(-1716780676) + itemCode + StringTable.GetString2(-1716993395) + code1;
-                                        database.aice(PostgresAccess.ConnectionPhase.Default, StringTable.GetString2(-1716711208));
-                                        database.aicf(StringTable.GetString2(-1716732746), recordKey);
-                                        database.aicf(StringTable.GetString2(-1716729135), itemCode);
-                                        database.aicf(StringTable.GetString2(-1716604273), importType);
-                                        database.aicf(StringTable.GetString2(-1716604302), 6);
-                                        database.aicf(StringTable.GetString2(-1716729196), ShortenCode(code1));
-                                        database.aicf(StringTable.GetString2(-1716704870), tier6A);
-                                        database.aicf(StringTable.GetString2(-1716591469), ledgerHelper.aflb(price1, tier6A));
-                                        database.aicf(StringTable.GetString2(-1716591486), DateTime.Now);
-                                        try { database.aicg(); }
+                                        database.Prepare(PostgresAccess.ConnectionPhase.Default, StringTable.GetString2(-1716711208));
+                                        database.AddParameter(StringTable.GetString2(-1716732746), recordKey);
+                                        database.AddParameter(StringTable.GetString2(-1716729135), itemCode);
+                                        database.AddParameter(StringTable.GetString2(-1716604273), importType);
+                                        database.AddParameter(StringTable.GetString2(-1716604302), 6);
+                                        database.AddParameter(StringTable.GetString2(-1716729196), ShortenCode(code1));
+                                        database.AddParameter(StringTable.GetString2(-1716704870), tier6A);
+                                        database.AddParameter(StringTable.GetString2(-1716591469), ledgerHelper.aflb(price1, tier6A));
+                                        database.AddParameter(StringTable.GetString2(-1716591486), DateTime.Now);
+                                        try { database.Execute(); }
                                         catch (DataException tierError)
                                         {
                                             errorLog += StringTable.GetString2(-1716984715) + itemCode + StringTable.GetString2(-1716983861) + tierError.Message + StringTable.GetString2(-1716765719); failureCount++;
@@ -1075,16 +1075,16 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
                                     if (code2.Equals(string.Empty) == false)
                                     {
                                         recordKey = Settings2.ActiveScope + StringTable.GetString2(-1716780676) + itemCode + StringTable.GetString2(-1716993395) + code2;
-                                        database.aice(PostgresAccess.ConnectionPhase.Default, StringTable.GetString2(-1716711208));
-                                        database.aicf(StringTable.GetString2(-1716732746), recordKey);
-                                        database.aicf(StringTable.GetString2(-1716729135), itemCode);
-                                        database.aicf(StringTable.GetString2(-1716604273), importType);
-                                        database.aicf(StringTable.GetString2(-1716604302), 6);
-                                        database.aicf(StringTable.GetString2(-1716729196), ShortenCode(code2));
-                                        database.aicf(StringTable.GetString2(-1716704870), tier6B);
-                                        database.aicf(StringTable.GetString2(-1716591469), ledgerHelper.aflb(price2, tier6B));
-                                        database.aicf(StringTable.GetString2(-1716591486), DateTime.Now);
-                                        try { database.aicg(); }
+                                        database.Prepare(PostgresAccess.ConnectionPhase.Default, StringTable.GetString2(-1716711208));
+                                        database.AddParameter(StringTable.GetString2(-1716732746), recordKey);
+                                        database.AddParameter(StringTable.GetString2(-1716729135), itemCode);
+                                        database.AddParameter(StringTable.GetString2(-1716604273), importType);
+                                        database.AddParameter(StringTable.GetString2(-1716604302), 6);
+                                        database.AddParameter(StringTable.GetString2(-1716729196), ShortenCode(code2));
+                                        database.AddParameter(StringTable.GetString2(-1716704870), tier6B);
+                                        database.AddParameter(StringTable.GetString2(-1716591469), ledgerHelper.aflb(price2, tier6B));
+                                        database.AddParameter(StringTable.GetString2(-1716591486), DateTime.Now);
+                                        try { database.Execute(); }
                                         catch (DataException tierError)
                                         {
                                             errorLog += StringTable.GetString2(-1716984715) + itemCode + StringTable.GetString2(-1716983861) + tierError.Message + StringTable.GetString2(-1716765719); failureCount++;
@@ -1095,16 +1095,16 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
                                     if (code3.Equals(string.Empty) == false)
                                     {
                                         recordKey = Settings2.ActiveScope + StringTable.GetString2(-1716780676) + itemCode + StringTable.GetString2(-1716993395) + code3;
-                                        database.aice(PostgresAccess.ConnectionPhase.Default, StringTable.GetString2(-1716711208));
-                                        database.aicf(StringTable.GetString2(-1716732746), recordKey);
-                                        database.aicf(StringTable.GetString2(-1716729135), itemCode);
-                                        database.aicf(StringTable.GetString2(-1716604273), importType);
-                                        database.aicf(StringTable.GetString2(-1716604302), 6);
-                                        database.aicf(StringTable.GetString2(-1716729196), ShortenCode(code3));
-                                        database.aicf(StringTable.GetString2(-1716704870), tier6C);
-                                        database.aicf(StringTable.GetString2(-1716591469), ledgerHelper.aflb(price3, tier6C));
-                                        database.aicf(StringTable.GetString2(-1716591486), DateTime.Now);
-                                        try { database.aicg(); }
+                                        database.Prepare(PostgresAccess.ConnectionPhase.Default, StringTable.GetString2(-1716711208));
+                                        database.AddParameter(StringTable.GetString2(-1716732746), recordKey);
+                                        database.AddParameter(StringTable.GetString2(-1716729135), itemCode);
+                                        database.AddParameter(StringTable.GetString2(-1716604273), importType);
+                                        database.AddParameter(StringTable.GetString2(-1716604302), 6);
+                                        database.AddParameter(StringTable.GetString2(-1716729196), ShortenCode(code3));
+                                        database.AddParameter(StringTable.GetString2(-1716704870), tier6C);
+                                        database.AddParameter(StringTable.GetString2(-1716591469), ledgerHelper.aflb(price3, tier6C));
+                                        database.AddParameter(StringTable.GetString2(-1716591486), DateTime.Now);
+                                        try { database.Execute(); }
                                         catch (DataException tierError)
                                         {
                                             errorLog += StringTable.GetString2(-1716984715) + itemCode + StringTable.GetString2(-1716983861) + tierError.Message + StringTable.GetString2(-1716765719); failureCount++;
@@ -1115,16 +1115,16 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
                                     if (code4.Equals(string.Empty) == false)
                                     {
                                         recordKey = Settings2.ActiveScope + StringTable.GetString2(-1716780676) + itemCode + StringTable.GetString2(-1716993395) + code4;
-                                        database.aice(PostgresAccess.ConnectionPhase.Default, StringTable.GetString2(-1716711208));
-                                        database.aicf(StringTable.GetString2(-1716732746), recordKey);
-                                        database.aicf(StringTable.GetString2(-1716729135), itemCode);
-                                        database.aicf(StringTable.GetString2(-1716604273), importType);
-                                        database.aicf(StringTable.GetString2(-1716604302), 6);
-                                        database.aicf(StringTable.GetString2(-1716729196), ShortenCode(code4));
-                                        database.aicf(StringTable.GetString2(-1716704870), tier6D);
-                                        database.aicf(StringTable.GetString2(-1716591469), ledgerHelper.aflb(price4, tier6D));
-                                        database.aicf(StringTable.GetString2(-1716591486), DateTime.Now);
-                                        try { database.aicg(); }
+                                        database.Prepare(PostgresAccess.ConnectionPhase.Default, StringTable.GetString2(-1716711208));
+                                        database.AddParameter(StringTable.GetString2(-1716732746), recordKey);
+                                        database.AddParameter(StringTable.GetString2(-1716729135), itemCode);
+                                        database.AddParameter(StringTable.GetString2(-1716604273), importType);
+                                        database.AddParameter(StringTable.GetString2(-1716604302), 6);
+                                        database.AddParameter(StringTable.GetString2(-1716729196), ShortenCode(code4));
+                                        database.AddParameter(StringTable.GetString2(-1716704870), tier6D);
+                                        database.AddParameter(StringTable.GetString2(-1716591469), ledgerHelper.aflb(price4, tier6D));
+                                        database.AddParameter(StringTable.GetString2(-1716591486), DateTime.Now);
+                                        try { database.Execute(); }
                                         catch (DataException tierError)
                                         {
                                             errorLog += StringTable.GetString2(-1716984715) + itemCode + StringTable.GetString2(-1716983861) + tierError.Message + StringTable.GetString2(-1716765719); failureCount++;

@@ -268,9 +268,9 @@ public sealed partial class ExcelImportForm : XtraForm
 		{
 			// This removes the item row by its code. It is used to undo the item insert when the
 			// unit row that should go with it fails.
-			this.database.aice(PostgresAccess.ConnectionPhase.Delete, StringTable.GetString2(-1716726847));
-			this.database.aice(StringTable.GetString2(-1716729135), StringTable.GetString2(-1716993802), itemCode, string.Empty);
-			this.database.aicg();
+			this.database.Prepare(PostgresAccess.ConnectionPhase.Delete, StringTable.GetString2(-1716726847));
+			this.database.AddCondition(StringTable.GetString2(-1716729135), StringTable.GetString2(-1716993802), itemCode, string.Empty);
+			this.database.Execute();
 		}
 		catch (DataException ex)
 		{
@@ -635,63 +635,63 @@ public sealed partial class ExcelImportForm : XtraForm
 			{
 				if (!itemCode.Equals(string.Empty))
 				{
-					this.database.aice(PostgresAccess.ConnectionPhase.Insert, StringTable.GetString2(-1716726847));
-					this.database.aicf(StringTable.GetString2(-1716729135), itemCode);
-					this.database.aicf(StringTable.GetString2(-1716729181), itemName);
+					this.database.Prepare(PostgresAccess.ConnectionPhase.Insert, StringTable.GetString2(-1716726847));
+					this.database.AddParameter(StringTable.GetString2(-1716729135), itemCode);
+					this.database.AddParameter(StringTable.GetString2(-1716729181), itemName);
 					if (!shortName.Trim().Equals(string.Empty))
 					{
-						this.database.aicf(StringTable.GetString2(-1716764765), this.ShortenName(shortName));
+						this.database.AddParameter(StringTable.GetString2(-1716764765), this.ShortenName(shortName));
 					}
 					if (!title.Trim().Equals(string.Empty))
 					{
-						this.database.aicf(StringTable.GetString2(-1716729209), this.ShortenTitle(title));
+						this.database.AddParameter(StringTable.GetString2(-1716729209), this.ShortenTitle(title));
 					}
-					this.database.aicf(StringTable.GetString2(-1716729196), this.ShortenCode(unitCode));
-					this.database.aicf(StringTable.GetString2(-1716777607), Settings2.aigu);
-					this.database.aicf(StringTable.GetString2(-1716755260), itemType);
-					this.database.aicf(StringTable.GetString2(-1716596438), activeFlag);
-					this.database.aicf(StringTable.GetString2(-1716996279), stockFlag);
-					this.database.aicf(StringTable.GetString2(-1716604609), reorderLevel);
-					this.database.aicf(StringTable.GetString2(-1716584458), format);
-					this.database.aicf(StringTable.GetString2(-1716729205), groupCode);
-					this.database.aicf(StringTable.GetString2(-1716778506), supplierCode);
-					this.database.aicf(StringTable.GetString2(-1716606408), taxRate);
+					this.database.AddParameter(StringTable.GetString2(-1716729196), this.ShortenCode(unitCode));
+					this.database.AddParameter(StringTable.GetString2(-1716777607), Settings2.aigu);
+					this.database.AddParameter(StringTable.GetString2(-1716755260), itemType);
+					this.database.AddParameter(StringTable.GetString2(-1716596438), activeFlag);
+					this.database.AddParameter(StringTable.GetString2(-1716996279), stockFlag);
+					this.database.AddParameter(StringTable.GetString2(-1716604609), reorderLevel);
+					this.database.AddParameter(StringTable.GetString2(-1716584458), format);
+					this.database.AddParameter(StringTable.GetString2(-1716729205), groupCode);
+					this.database.AddParameter(StringTable.GetString2(-1716778506), supplierCode);
+					this.database.AddParameter(StringTable.GetString2(-1716606408), taxRate);
 					if (!categoryCode.Trim().Equals(string.Empty))
 					{
-						this.database.aicf(StringTable.GetString2(-1716707013), this.WriteLog(categoryCode));
+						this.database.AddParameter(StringTable.GetString2(-1716707013), this.WriteLog(categoryCode));
 					}
-					this.database.aicf(StringTable.GetString2(-1716726311), purchasePrice);
-					this.database.aicf(StringTable.GetString2(-1716575992), salePrice);
-					this.database.aicf(StringTable.GetString2(-1716979844), this.ledgerHelper.ComputeMarkup(purchasePrice, salePrice));
-					this.database.aicf(StringTable.GetString2(-1716579868), StringTable.GetString2(-1716767659));
-					this.database.aicf(StringTable.GetString2(-1716606093), warehouseCode);
-					this.database.aicf(StringTable.GetString2(-1716979863), this.companyCode);
-					this.database.aicf(StringTable.GetString2(-1716979877), this.branchCode);
-					this.database.aicf(StringTable.GetString2(-1716741342), this.defaultWarehouse);
-					this.database.aicf(StringTable.GetString2(-1716979914), this.costCentreCode);
-					this.database.aicf(StringTable.GetString2(-1716979929), this.defaultBatch);
-					this.database.aicf(StringTable.GetString2(-1716606292), this.analysisOne);
-					this.database.aicf(StringTable.GetString2(-1716606352), this.analysisTwo);
-					this.database.aicf(StringTable.GetString2(-1716606331), this.analysisThree);
-					this.database.aicf(StringTable.GetString2(-1716554703), false);
-					this.database.aicf(StringTable.GetString2(-1716584480), kindCode);
-					this.database.aicf(StringTable.GetString2(-1716776118), DateTime.Now);
-					this.database.aicf(StringTable.GetString2(-1716604657), DateTime.Now);
+					this.database.AddParameter(StringTable.GetString2(-1716726311), purchasePrice);
+					this.database.AddParameter(StringTable.GetString2(-1716575992), salePrice);
+					this.database.AddParameter(StringTable.GetString2(-1716979844), this.ledgerHelper.ComputeMarkup(purchasePrice, salePrice));
+					this.database.AddParameter(StringTable.GetString2(-1716579868), StringTable.GetString2(-1716767659));
+					this.database.AddParameter(StringTable.GetString2(-1716606093), warehouseCode);
+					this.database.AddParameter(StringTable.GetString2(-1716979863), this.companyCode);
+					this.database.AddParameter(StringTable.GetString2(-1716979877), this.branchCode);
+					this.database.AddParameter(StringTable.GetString2(-1716741342), this.defaultWarehouse);
+					this.database.AddParameter(StringTable.GetString2(-1716979914), this.costCentreCode);
+					this.database.AddParameter(StringTable.GetString2(-1716979929), this.defaultBatch);
+					this.database.AddParameter(StringTable.GetString2(-1716606292), this.analysisOne);
+					this.database.AddParameter(StringTable.GetString2(-1716606352), this.analysisTwo);
+					this.database.AddParameter(StringTable.GetString2(-1716606331), this.analysisThree);
+					this.database.AddParameter(StringTable.GetString2(-1716554703), false);
+					this.database.AddParameter(StringTable.GetString2(-1716584480), kindCode);
+					this.database.AddParameter(StringTable.GetString2(-1716776118), DateTime.Now);
+					this.database.AddParameter(StringTable.GetString2(-1716604657), DateTime.Now);
 					if (!string.IsNullOrEmpty(taxCode))
 					{
-						this.database.aicf(StringTable.GetString2(-1716606390), taxCode);
+						this.database.AddParameter(StringTable.GetString2(-1716606390), taxCode);
 					}
 					if (!string.IsNullOrEmpty(unitType))
 					{
-						this.database.aicf(StringTable.GetString2(-1716606464), unitType);
+						this.database.AddParameter(StringTable.GetString2(-1716606464), unitType);
 					}
 					if (!string.IsNullOrEmpty(shortCode))
 					{
-						this.database.aicf(StringTable.GetString2(-1716606442), shortCode);
+						this.database.AddParameter(StringTable.GetString2(-1716606442), shortCode);
 					}
 					try
 					{
-						this.database.aicg();
+						this.database.Execute();
 						saved = true;
 					}
 					catch (DataException ex2)
@@ -711,23 +711,23 @@ public sealed partial class ExcelImportForm : XtraForm
 							// count. Two rows inserted within one clock tick for the same item
 							// would produce the same key.
 							unitKey = Settings2.ActiveScope + StringTable.GetString2(-1716780676) + itemCode + StringTable.GetString2(-1716780676) + DateTime.Now.Ticks.ToString() + StringTable.GetString2(-1716603929);
-							this.database.aice(PostgresAccess.ConnectionPhase.Insert, StringTable.GetString2(-1716711200));
-							this.database.aicf(StringTable.GetString2(-1716732746), unitKey);
-							this.database.aicf(StringTable.GetString2(-1716729135), itemCode);
-							this.database.aicf(StringTable.GetString2(-1716729196), this.ShortenCode(unitCode));
-							this.database.aicf(StringTable.GetString2(-1716604477), 1);
+							this.database.Prepare(PostgresAccess.ConnectionPhase.Insert, StringTable.GetString2(-1716711200));
+							this.database.AddParameter(StringTable.GetString2(-1716732746), unitKey);
+							this.database.AddParameter(StringTable.GetString2(-1716729135), itemCode);
+							this.database.AddParameter(StringTable.GetString2(-1716729196), this.ShortenCode(unitCode));
+							this.database.AddParameter(StringTable.GetString2(-1716604477), 1);
 							if (!barcode.Trim().Equals(string.Empty))
 							{
-								this.database.aicf(StringTable.GetString2(-1716729163), barcode);
+								this.database.AddParameter(StringTable.GetString2(-1716729163), barcode);
 							}
-							this.database.aicf(StringTable.GetString2(-1716726311), purchasePrice);
-							this.database.aicf(StringTable.GetString2(-1716755260), StringTable.GetString2(-1716767675));
-							this.database.aicf(StringTable.GetString2(-1716612584), minQuantity);
-							this.database.aicf(StringTable.GetString2(-1716612595), maxQuantity);
-							this.database.aicf(StringTable.GetString2(-1716591486), DateTime.Now);
+							this.database.AddParameter(StringTable.GetString2(-1716726311), purchasePrice);
+							this.database.AddParameter(StringTable.GetString2(-1716755260), StringTable.GetString2(-1716767675));
+							this.database.AddParameter(StringTable.GetString2(-1716612584), minQuantity);
+							this.database.AddParameter(StringTable.GetString2(-1716612595), maxQuantity);
+							this.database.AddParameter(StringTable.GetString2(-1716591486), DateTime.Now);
 							try
 							{
-								this.database.aicg();
+								this.database.Execute();
 								saved = true;
 							}
 							catch (DataException ex3)
@@ -746,16 +746,16 @@ public sealed partial class ExcelImportForm : XtraForm
 						{
 							string priceKey = string.Empty;
 							priceKey = Settings2.ActiveScope + StringTable.GetString2(-1716780676) + itemCode + StringTable.GetString2(-1716780676) + DateTime.Now.Ticks.ToString() + StringTable.GetString2(-1716603929);
-							this.database.aice(PostgresAccess.ConnectionPhase.Insert, StringTable.GetString2(-1716711208));
-							this.database.aicf(StringTable.GetString2(-1716732746), priceKey);
-							this.database.aicf(StringTable.GetString2(-1716729135), itemCode);
-							this.database.aicf(StringTable.GetString2(-1716604273), StringTable.GetString2(-1716767611));
-							this.database.aicf(StringTable.GetString2(-1716729196), this.ShortenCode(unitCode));
-							this.database.aicf(StringTable.GetString2(-1716704870), salePrice);
-							this.database.aicf(StringTable.GetString2(-1716591486), DateTime.Now);
+							this.database.Prepare(PostgresAccess.ConnectionPhase.Insert, StringTable.GetString2(-1716711208));
+							this.database.AddParameter(StringTable.GetString2(-1716732746), priceKey);
+							this.database.AddParameter(StringTable.GetString2(-1716729135), itemCode);
+							this.database.AddParameter(StringTable.GetString2(-1716604273), StringTable.GetString2(-1716767611));
+							this.database.AddParameter(StringTable.GetString2(-1716729196), this.ShortenCode(unitCode));
+							this.database.AddParameter(StringTable.GetString2(-1716704870), salePrice);
+							this.database.AddParameter(StringTable.GetString2(-1716591486), DateTime.Now);
 							try
 							{
-								this.database.aicg();
+								this.database.Execute();
 							}
 							catch (DataException ex4)
 							{
@@ -818,25 +818,25 @@ public sealed partial class ExcelImportForm : XtraForm
 					// from RandomString(20) and the post number, so entries posted within one tick
 					// still differ.
 					recordKey = this.BuildRecordKey() + StringTable.GetString2(-1716780676) + Settings2.ActiveScope + StringTable.GetString2(-1716780676) + DateTime.Now.Ticks.ToString() + StringTable.GetString2(-1716780676) + BeepPlayer.RandomString(20) + StringTable.GetString2(-1716780676) + this.postedCount.ToString();
-					this.database.aice(PostgresAccess.ConnectionPhase.Insert, StringTable.GetString2(-1717022884));
-					this.database.aicf(StringTable.GetString2(-1716553858), recordKey);
-					this.database.aicf(StringTable.GetString2(-1716760493), this.postedCount);
-					this.database.aicf(StringTable.GetString2(-1716777434), voucherType);
-					this.database.aicf(StringTable.GetString2(-1716756087), voucherDate);
-					this.database.aicf(StringTable.GetString2(-1717022902), DateTime.Now);
-					this.database.aicf(StringTable.GetString2(-1716729436), itemCode);
-					this.database.aicf(StringTable.GetString2(-1716776633), StringTable.GetString2(-1716737817));
-					this.database.aicf(StringTable.GetString2(-1716708561), warehouseCode);
-					this.database.aicf(StringTable.GetString2(-1716760397), quantity);
-					this.database.aicf(StringTable.GetString2(-1716729448), unitCode);
-					this.database.aicf(StringTable.GetString2(-1716729579), unitPrice);
+					this.database.Prepare(PostgresAccess.ConnectionPhase.Insert, StringTable.GetString2(-1717022884));
+					this.database.AddParameter(StringTable.GetString2(-1716553858), recordKey);
+					this.database.AddParameter(StringTable.GetString2(-1716760493), this.postedCount);
+					this.database.AddParameter(StringTable.GetString2(-1716777434), voucherType);
+					this.database.AddParameter(StringTable.GetString2(-1716756087), voucherDate);
+					this.database.AddParameter(StringTable.GetString2(-1717022902), DateTime.Now);
+					this.database.AddParameter(StringTable.GetString2(-1716729436), itemCode);
+					this.database.AddParameter(StringTable.GetString2(-1716776633), StringTable.GetString2(-1716737817));
+					this.database.AddParameter(StringTable.GetString2(-1716708561), warehouseCode);
+					this.database.AddParameter(StringTable.GetString2(-1716760397), quantity);
+					this.database.AddParameter(StringTable.GetString2(-1716729448), unitCode);
+					this.database.AddParameter(StringTable.GetString2(-1716729579), unitPrice);
 					// The line amount is quantity times the rounded price. For example, 3 at 2.50
 					// gives 7.50.
-					this.database.aicf(StringTable.GetString2(-1716738430), quantity * unitPrice);
-					this.database.aicf(StringTable.GetString2(-1717022916), 1);
+					this.database.AddParameter(StringTable.GetString2(-1716738430), quantity * unitPrice);
+					this.database.AddParameter(StringTable.GetString2(-1717022916), 1);
 					try
 					{
-						this.database.aicg();
+						this.database.Execute();
 						decimal price = unitPrice;
 						decimal discountAmount = default(decimal);
 						decimal taxAmount = default(decimal);

@@ -128,12 +128,12 @@ public sealed class ExportForm : XtraForm
 		// A fresh access object is created so that parameters queued by an earlier call are not
 		// carried into this query.
 		postgres = new PostgresAccess(SharedState.ConnectionString);
-		postgres.Query(StringTable.GetString2(-1716705511));
-		postgres.Query(StringTable.GetString2(-1716706921), itemFilter);
+		postgres.Prepare(StringTable.GetString2(-1716705511));
+		postgres.AddParameter(StringTable.GetString2(-1716706921), itemFilter);
 		DataTable items = null;
-		// The final Query call with the table reference runs the statement built by the two calls
+		// The final Fill call with the table reference runs the statement built by the two calls
 		// before it and fills the table; the order of the three calls matters.
-		postgres.Query(StringTable.GetString2(-1716772986), ref items, true);
+		postgres.Fill(StringTable.GetString2(-1716772986), ref items, true);
 		string unit;
 		string itemCode;
 		decimal price = 0m;
@@ -412,14 +412,14 @@ public sealed class ExportForm : XtraForm
 			{
 				query = StringTable.GetString2(-1716703906) + BuildPriceColumns() + StringTable.GetString2(-1716725757);
 			}
-			postgres.Query(query);
-			postgres.Query(StringTable.GetString2(-1716724850), itemCode);
-			postgres.Query(StringTable.GetString2(-1716724866), barcode);
-			postgres.Query(StringTable.GetString2(-1716724898), unit);
+			postgres.Prepare(query);
+			postgres.AddParameter(StringTable.GetString2(-1716724850), itemCode);
+			postgres.AddParameter(StringTable.GetString2(-1716724866), barcode);
+			postgres.AddParameter(StringTable.GetString2(-1716724898), unit);
 			DataTable priceTable = null;
 			// The table reference receives the rows of the statement queued above for this item's
 			// code, barcode and unit.
-			postgres.Query(tableName, ref priceTable, true);
+			postgres.Fill(tableName, ref priceTable, true);
 			postgres = new PostgresAccess(SharedState.ConnectionString);
 
 			if (priceMode == StringTable.GetString2(-1716726319))
@@ -469,10 +469,10 @@ public sealed class ExportForm : XtraForm
 					query = StringTable.GetString2(-1716703566);
 					// This query is queued on the access object created after the price query, and
 					// the access object is reset after each price row.
-					postgres.Query(query);
-					postgres.Query(StringTable.GetString2(-1716724850), sourceItemCode);
+					postgres.Prepare(query);
+					postgres.AddParameter(StringTable.GetString2(-1716724850), sourceItemCode);
 					DataTable unitTable = null;
-					postgres.Query(tableName, ref unitTable, true);
+					postgres.Fill(tableName, ref unitTable, true);
 					postgres = new PostgresAccess(SharedState.ConnectionString);
 					itemCode = BeepPlayer.ToString2(priceRow[StringTable.GetString2(-1716729135)]);
 					itemName = BeepPlayer.ToString2(priceRow[StringTable.GetString2(-1716729181)]);

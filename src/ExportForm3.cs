@@ -304,7 +304,7 @@ public sealed class ExportForm3 : DevExpress.XtraEditors.XtraForm {
                 StringTable.GetString2(-1716996982) + extraColumns + fromClause + groupClause +
                 StringTable.GetString2(-1716997109) + branchJoin + StringTable.GetString2(-1716996202) + scopeFilter;
 
-        access.SetQuery(query);
+        access.Prepare(query);
         // The parameter is bound only when a branch is chosen, the same condition that picks the
         // branch join and filter above.
         if (!this.cboBranch.Text.Equals(string.Empty)) {
@@ -313,9 +313,9 @@ public sealed class ExportForm3 : DevExpress.XtraEditors.XtraForm {
 
         table = null;
 
-        // A nonzero result from FillDataTable is treated as failure. The failed callback resets
+        // A nonzero result from Fill is treated as failure. The failed callback resets
         // the buttons and drops the writer without saving.
-        if (access.FillDataTable(tableName, ref table, true) > 0) {
+        if (access.Fill(tableName, ref table, true) > 0) {
             if (this.InvokeRequired) {
                 this.Invoke(new ExportForm3.WorkerCallback(OnTextFailed));
             }
@@ -482,14 +482,14 @@ public sealed class ExportForm3 : DevExpress.XtraEditors.XtraForm {
                 StringTable.GetString2(-1716997357) + fromClause + groupClause + StringTable.GetString2(-1716997386) +
                 branchJoin + StringTable.GetString2(-1716997487) + scopeFilter + StringTable.GetString2(-1716994787);
 
-        access.SetQuery(query);
+        access.Prepare(query);
         if (!this.cboBranch.Text.Equals(string.Empty)) {
             access.AddParameter(StringTable.GetString2(-1717024364), this.cboBranch.EditValue);
         }
 
         table = null;
 
-        if (access.FillDataTable(tableName, ref table, true) > 0) {
+        if (access.Fill(tableName, ref table, true) > 0) {
             if (this.InvokeRequired) {
                 this.Invoke(new ExportForm3.WorkerCallback(OnCsvFailed));
             }
@@ -652,14 +652,14 @@ public sealed class ExportForm3 : DevExpress.XtraEditors.XtraForm {
                 StringTable.GetString2(-1716995290) + fromClause + groupClause + StringTable.GetString2(-1716997386) +
                 branchJoin + StringTable.GetString2(-1716995304) + scopeFilter + StringTable.GetString2(-1717009055);
 
-        access.SetQuery(query);
+        access.Prepare(query);
         if (!this.cboBranch.Text.Equals(string.Empty)) {
             access.AddParameter(StringTable.GetString2(-1717024364), this.cboBranch.EditValue);
         }
 
         table = null;
 
-        if (access.FillDataTable(tableName, ref table, true) > 0) {
+        if (access.Fill(tableName, ref table, true) > 0) {
             if (this.InvokeRequired) {
                 this.Invoke(new ExportForm3.WorkerCallback(OnXlsFailed));
             }
@@ -850,14 +850,14 @@ public sealed class ExportForm3 : DevExpress.XtraEditors.XtraForm {
                 StringTable.GetString2(-1717006903) + branchJoin + StringTable.GetString2(-1717006338) + scopeFilter +
                 StringTable.GetString2(-1717006730) + keyColumns + keyGroup + StringTable.GetString2(-1717007924);
 
-        access.SetQuery(query);
+        access.Prepare(query);
         if (!this.cboBranch.Text.Equals(string.Empty)) {
             access.AddParameter(StringTable.GetString2(-1717024364), this.cboBranch.EditValue);
         }
 
         table = null;
 
-        if (access.FillDataTable(tableName, ref table, true) > 0) {
+        if (access.Fill(tableName, ref table, true) > 0) {
             if (this.InvokeRequired) {
                 this.Invoke(new ExportForm3.WorkerCallback(OnXlsxFailed));
             }

@@ -240,10 +240,10 @@ public sealed partial class ExportForm4 : DevExpress.XtraEditors.XtraForm
         // The first statement prepares the data and its result is not checked. Only the following
         // select decides success: a result above 0 means failure, and the UI is reset through
         // OnQueryFailed.
-        access.aice(createSql);
+        access.Prepare(createSql);
         table = null;
 
-        if(access.aice(selectSql, ref table, true) > 0)
+        if(access.Fill(selectSql, ref table, true) > 0)
         {
             if(InvokeRequired)
             {

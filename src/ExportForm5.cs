@@ -290,11 +290,11 @@ public sealed class ExportForm5 : DevExpress.XtraEditors.XtraForm
             // The same connection object is reused for every step; the SQL is set first and then
             // run.
             sql = StringTable.GetString2(step[1]);
-            m_e_Db.ue_set_Sql(sql);
+            m_e_Db.Prepare(sql);
 
             try
             {
-                m_e_Db.ue_Executes();
+                m_e_Db.Execute();
                 // Success texts are appended in step order, so the log reads as one entry per
                 // step.
                 msg_res = msg_res + StringTable.GetString2(step[2]);

@@ -15,7 +15,7 @@ public sealed partial class FilterForm : XtraForm
         // Sets the user scope first, so every setting queued after it is stored for the current
         // user only. Moving this call below the other AddSetting calls would queue those settings
         // before the user is set.
-        this.database.AddSetting(PostgresAccess.ConnectionPhase.UserSettings, this.currentUserName);
+        this.database.Prepare(PostgresAccess.ConnectionPhase.UserSettings, this.currentUserName);
         // This fixed entry takes three constant strings rather than an editor value and the group
         // name. Keep it ahead of the editor entries so the order of the batch stays the same.
         this.database.AddSetting(StringTable.GetString2(-1716777794), StringTable.GetString2(-1716751970), StringTable.GetString2(-1716751987));

@@ -307,8 +307,8 @@ public sealed partial class FilterForm : DevExpress.XtraEditors.XtraForm
         // the query, so that call has to stay ahead of the query call.
         string query = StringTable.GetString2( -1716752654 );
         result = string.Empty;
-        database.aice( StringTable.GetString2( -1716752660 ) );
-        database.aice( StringTable.GetString2( -1716777611 ), key );
+        database.Prepare( StringTable.GetString2( -1716752660 ) );
+        database.AddParameter( StringTable.GetString2( -1716777611 ), key );
         // Filled by the call below through the ref argument. It is read only on the path where
         // that call returns zero or less.
         DataTable table=null;
@@ -316,7 +316,7 @@ public sealed partial class FilterForm : DevExpress.XtraEditors.XtraForm
         // cleared and before button3 is touched. The entries and button state from the previous
         // load then stay as they were, and the caller still receives string.Empty, the same as on
         // success.
-        if (database.aice(query, ref table, true) > 0)
+        if (database.Fill(query, ref table, true) > 0)
         {
             return result;
         }

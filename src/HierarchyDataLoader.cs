@@ -28,30 +28,30 @@ internal sealed class HierarchyDataLoader
         this.dataSet.Reset();
         System.Data.DataTable dataTable;
         string cmdText = StringTable.GetString2(-1716901545);
-        this.database.aice(cmdText);
-        this.database.aice(StringTable.GetString2(-1716706921), this.key);
+        this.database.Prepare(cmdText);
+        this.database.AddParameter(StringTable.GetString2(-1716706921), this.key);
         dataTable = null;
-        if (this.database.aice(StringTable.GetString2(-1716918340), ref dataTable, true) > 0)
+        if (this.database.Fill(StringTable.GetString2(-1716918340), ref dataTable, true) > 0)
         {
             return null;
         }
         this.dataSet.Tables.Add(dataTable);
         dataTable = null;
         cmdText = StringTable.GetString2(-1716900897);
-        this.database.aice(cmdText);
-        this.database.aice(StringTable.GetString2(-1716706921), this.key);
+        this.database.Prepare(cmdText);
+        this.database.AddParameter(StringTable.GetString2(-1716706921), this.key);
         dataTable = null;
-        if (this.database.aice(StringTable.GetString2(-1716918623), ref dataTable, true) > 0)
+        if (this.database.Fill(StringTable.GetString2(-1716918623), ref dataTable, true) > 0)
         {
             return null;
         }
         this.dataSet.Tables.Add(dataTable);
         dataTable = null;
         cmdText = StringTable.GetString2(-1716914979);
-        this.database.aice(cmdText);
-        this.database.aice(StringTable.GetString2(-1716706921), this.key);
+        this.database.Prepare(cmdText);
+        this.database.AddParameter(StringTable.GetString2(-1716706921), this.key);
         dataTable = null;
-        if (this.database.aice(StringTable.GetString2(-1716917261), ref dataTable, true) > 0)
+        if (this.database.Fill(StringTable.GetString2(-1716917261), ref dataTable, true) > 0)
         {
             return null;
         }

@@ -310,10 +310,10 @@ public sealed class ImportForm : DevExpress.XtraEditors.XtraForm
 		}
 		// The staging table is emptied before loading, so rows from a previous run never mix with
 		// this import.
-		if (this.db.aoxh(stagingTable) > 0)
+		if (this.db.CountTable(stagingTable) > 0)
 		{
-			this.db.aice(StringTable.GetString2(-1717014479) + stagingTable);
-			this.db.aoxi();
+			this.db.Prepare(StringTable.GetString2(-1717014479) + stagingTable);
+			this.db.Execute();
 		}
 		this.RunPreImportStatement();
 		// Cells are read by fixed position: key, code, name, date, rate, secondary amount, primary
@@ -353,19 +353,19 @@ public sealed class ImportForm : DevExpress.XtraEditors.XtraForm
 					cellKey = cellKey.Trim();
 					cellCode = cellCode.Trim();
 					cellName = cellName.Trim();
-					this.db.aice(PostgresAccess.ConnectionPhase.bdi, stagingTable);
-					this.db.aicf(StringTable.GetString2(-1716760423), cellKey);
-					this.db.aicf(StringTable.GetString2(-1716776758), cellCode);
-					this.db.aicf(StringTable.GetString2(-1717004135), cellName);
-					this.db.aicf(StringTable.GetString2(-1716756087), cellDate);
-					this.db.aicf(StringTable.GetString2(-1717004169), cellRate);
-					this.db.aicf(StringTable.GetString2(-1717004164), cellPrimary);
-					this.db.aicf(StringTable.GetString2(-1716684197), cellSecondary);
+					this.db.Prepare(PostgresAccess.ConnectionPhase.bdi, stagingTable);
+					this.db.AddParameter(StringTable.GetString2(-1716760423), cellKey);
+					this.db.AddParameter(StringTable.GetString2(-1716776758), cellCode);
+					this.db.AddParameter(StringTable.GetString2(-1717004135), cellName);
+					this.db.AddParameter(StringTable.GetString2(-1716756087), cellDate);
+					this.db.AddParameter(StringTable.GetString2(-1717004169), cellRate);
+					this.db.AddParameter(StringTable.GetString2(-1717004164), cellPrimary);
+					this.db.AddParameter(StringTable.GetString2(-1716684197), cellSecondary);
 					try
 					{
 						// An insert failure only logs that row and counts it. The rows that loaded
 						// earlier stay staged.
-						this.db.aicg();
+						this.db.Execute();
 					}
 					catch (DataException ex)
 					{
@@ -381,12 +381,12 @@ public sealed class ImportForm : DevExpress.XtraEditors.XtraForm
 			}
 		}
 		sql = StringTable.GetString2(-1717003288);
-		this.db.aice(sql);
-		this.db.aice(StringTable.GetString2(-1716536575), this.importType);
+		this.db.Prepare(sql);
+		this.db.AddParameter(StringTable.GetString2(-1716536575), this.importType);
 		DataTable groupKeys = null;
 		// A nonzero return from the query ends the worker through the abort path, so the
 		// posting builder is never flushed.
-		if (this.db.aice(StringTable.GetString2(-1717003354), ref groupKeys, true) > 0)
+		if (this.db.Fill(StringTable.GetString2(-1717003354), ref groupKeys, true) > 0)
 		{
 			if (base.InvokeRequired)
 			{
@@ -400,10 +400,10 @@ public sealed class ImportForm : DevExpress.XtraEditors.XtraForm
 			{
 				this.currentGroupKey = BeepPlayer.aoys(groupKeys.Rows[j][StringTable.GetString2(-1716708578)]);
 				sql = StringTable.GetString2(-1716767843) + stagingTable + StringTable.GetString2(-1717003351);
-				this.db.aice(sql);
-				this.db.aice(StringTable.GetString2(-1717003402), this.currentGroupKey);
+				this.db.Prepare(sql);
+				this.db.AddParameter(StringTable.GetString2(-1717003402), this.currentGroupKey);
 				this.groupRows = null;
-				this.db.aice(StringTable.GetString2(-1717003417), ref this.groupRows, true);
+				this.db.Fill(StringTable.GetString2(-1717003417), ref this.groupRows, true);
 				// This relies on the query to have filled groupRows; if it were left null, Rows
 				// would throw on the worker thread.
 				if (this.groupRows.Rows.Count > 0)
@@ -416,10 +416,10 @@ public sealed class ImportForm : DevExpress.XtraEditors.XtraForm
 					{
 						sql = StringTable.GetString2(-1716984473) + balanceColumns + StringTable.GetString2(-1716984445);
 					}
-					this.db.aice(sql);
-					this.db.aice(StringTable.GetString2(-1716738380), this.currentGroupKey);
+					this.db.Prepare(sql);
+					this.db.AddParameter(StringTable.GetString2(-1716738380), this.currentGroupKey);
 					DataTable headerCheck = null;
-					if (this.db.aice(StringTable.GetString2(-1716984699), ref headerCheck, true) > 0)
+					if (this.db.Fill(StringTable.GetString2(-1716984699), ref headerCheck, true) > 0)
 					{
 						this.errorLog = this.errorLog + StringTable.GetString2(-1716984715) + this.currentGroupKey + StringTable.GetString2(-1716765719);
 						errorCount += 1.0;
@@ -444,27 +444,27 @@ public sealed class ImportForm : DevExpress.XtraEditors.XtraForm
 							// same number again.
 							string voucherNumber = this.BuildVoucherNumber();
 							DateTime voucherDate = this.GetToday();
-							this.db.aice(PostgresAccess.ConnectionPhase.bdi, headerTable);
-							this.db.aicf(StringTable.GetString2(-1716773040), voucherNumber);
-							this.db.aicf(StringTable.GetString2(-1716760423), this.currentGroupKey);
-							this.db.aicf(StringTable.GetString2(-1716760337), Settings2.ActiveScope);
-							this.db.aicf(StringTable.GetString2(-1716755260), voucherType);
-							this.db.aicf(StringTable.GetString2(-1716777468), voucherDate);
-							this.db.aicf(StringTable.GetString2(-1716984757), StringTable.GetString2(-1716984773));
-							this.db.aicf(StringTable.GetString2(-1716984798), this.lookupEdit.EditValue);
-							this.db.aicf(StringTable.GetString2(-1716984814), accountCode);
-							this.db.aicf(StringTable.GetString2(-1716777607), Settings2.aigu);
+							this.db.Prepare(PostgresAccess.ConnectionPhase.bdi, headerTable);
+							this.db.AddParameter(StringTable.GetString2(-1716773040), voucherNumber);
+							this.db.AddParameter(StringTable.GetString2(-1716760423), this.currentGroupKey);
+							this.db.AddParameter(StringTable.GetString2(-1716760337), Settings2.ActiveScope);
+							this.db.AddParameter(StringTable.GetString2(-1716755260), voucherType);
+							this.db.AddParameter(StringTable.GetString2(-1716777468), voucherDate);
+							this.db.AddParameter(StringTable.GetString2(-1716984757), StringTable.GetString2(-1716984773));
+							this.db.AddParameter(StringTable.GetString2(-1716984798), this.lookupEdit.EditValue);
+							this.db.AddParameter(StringTable.GetString2(-1716984814), accountCode);
+							this.db.AddParameter(StringTable.GetString2(-1716777607), Settings2.aigu);
 							// Totals start at 0 and are overwritten after the lines are written,
 							// by the update that follows the line loop.
-							this.db.aicf(StringTable.GetString2(-1716778545), 1);
-							this.db.aicf(StringTable.GetString2(-1716984828), 0);
-							this.db.aicf(StringTable.GetString2(-1716983821), 0);
-							this.db.aicf(StringTable.GetString2(-1716776118), DateTime.Now);
-							this.db.aicf(StringTable.GetString2(-1716760410), Bootstrapper.CurrentUser);
-							this.db.aicf(StringTable.GetString2(-1716983825), true);
+							this.db.AddParameter(StringTable.GetString2(-1716778545), 1);
+							this.db.AddParameter(StringTable.GetString2(-1716984828), 0);
+							this.db.AddParameter(StringTable.GetString2(-1716983821), 0);
+							this.db.AddParameter(StringTable.GetString2(-1716776118), DateTime.Now);
+							this.db.AddParameter(StringTable.GetString2(-1716760410), Bootstrapper.CurrentUser);
+							this.db.AddParameter(StringTable.GetString2(-1716983825), true);
 							try
 							{
-								headerResult = this.db.aicg();
+								headerResult = this.db.Execute();
 							}
 							catch (DataException ex3)
 							{
@@ -554,11 +554,11 @@ public sealed class ImportForm : DevExpress.XtraEditors.XtraForm
 											{
 												sql = StringTable.GetString2(-1716985496) + balanceColumns + StringTable.GetString2(-1716984445);
 											}
-											this.db.aice(sql);
-											this.db.aice(StringTable.GetString2(-1716759929), itemCode);
-											this.db.aice(StringTable.GetString2(-1716738380), this.currentGroupKey);
+											this.db.Prepare(sql);
+											this.db.AddParameter(StringTable.GetString2(-1716759929), itemCode);
+											this.db.AddParameter(StringTable.GetString2(-1716738380), this.currentGroupKey);
 											DataTable balanceTable = null;
-											if (this.db.aice(StringTable.GetString2(-1716985767), ref balanceTable, true) > 0)
+											if (this.db.Fill(StringTable.GetString2(-1716985767), ref balanceTable, true) > 0)
 											{
 												this.errorLog = this.errorLog + StringTable.GetString2(-1716984715) + rowKey + StringTable.GetString2(-1716983891) + itemCode + StringTable.GetString2(-1716765719);
 												errorCount += 1.0;
@@ -647,27 +647,27 @@ public sealed class ImportForm : DevExpress.XtraEditors.XtraForm
 												// current ticks and a counter, so two lines written
 												// in the same tick still differ.
 												string lineId = voucherNumber + StringTable.GetString2(-1716780676) + Settings2.ActiveScope + StringTable.GetString2(-1716780676) + DateTime.Now.Ticks.ToString() + StringTable.GetString2(-1716780676) + this.lineCounter.ToString();
-												this.db.aice(PostgresAccess.ConnectionPhase.bdi, detailTable);
-												this.db.aicf(StringTable.GetString2(-1716777419), lineId);
-												this.db.aicf(StringTable.GetString2(-1716773040), voucherNumber);
-												this.db.aicf(StringTable.GetString2(-1716985202), itemCode);
-												this.db.aicf(StringTable.GetString2(-1716755260), detailType);
-												this.db.aicf(StringTable.GetString2(-1716777607), Settings2.aigu);
-												this.db.aicf(StringTable.GetString2(-1716985219), 1);
+												this.db.Prepare(PostgresAccess.ConnectionPhase.bdi, detailTable);
+												this.db.AddParameter(StringTable.GetString2(-1716777419), lineId);
+												this.db.AddParameter(StringTable.GetString2(-1716773040), voucherNumber);
+												this.db.AddParameter(StringTable.GetString2(-1716985202), itemCode);
+												this.db.AddParameter(StringTable.GetString2(-1716755260), detailType);
+												this.db.AddParameter(StringTable.GetString2(-1716777607), Settings2.aigu);
+												this.db.AddParameter(StringTable.GetString2(-1716985219), 1);
 												// Available is written into two columns next to the
 												// adjusted amounts; this is the balance before this
 												// line.
-												this.db.aicf(StringTable.GetString2(-1717011160), available);
-												this.db.aicf(StringTable.GetString2(-1717011124), secondaryAmount);
-												this.db.aicf(StringTable.GetString2(-1716985233), available);
-												this.db.aicf(StringTable.GetString2(-1717011142), primaryAmount);
-												this.db.aicf(StringTable.GetString2(-1716776118), DateTime.Now);
+												this.db.AddParameter(StringTable.GetString2(-1717011160), available);
+												this.db.AddParameter(StringTable.GetString2(-1717011124), secondaryAmount);
+												this.db.AddParameter(StringTable.GetString2(-1716985233), available);
+												this.db.AddParameter(StringTable.GetString2(-1717011142), primaryAmount);
+												this.db.AddParameter(StringTable.GetString2(-1716776118), DateTime.Now);
 												string description = StringTable.GetString2(-1716985249) + itemCode;
 												try
 												{
 													// The postings, the repository records and the voucher
 													// totals are only updated after the line insert succeeds.
-													this.db.aicg();
+													this.db.Execute();
 													if (this.importType.Equals(StringTable.GetString2(-1716759487)))
 													{
 														// This queues posting statements into postingBuilder
@@ -701,13 +701,13 @@ public sealed class ImportForm : DevExpress.XtraEditors.XtraForm
 								}
 								// Writes the summed totals back to the header row, matched by
 								// voucher number.
-								this.db.aice(PostgresAccess.ConnectionPhase.bdr, headerTable);
-								this.db.aicg(StringTable.GetString2(-1716984828), primaryTotal);
-								this.db.aicg(StringTable.GetString2(-1716983821), secondaryTotal);
-								this.db.aice(StringTable.GetString2(-1716773040), StringTable.GetString2(-1716768230), voucherNumber, string.Empty);
+								this.db.Prepare(PostgresAccess.ConnectionPhase.bdr, headerTable);
+								this.db.AddParameter(StringTable.GetString2(-1716984828), primaryTotal);
+								this.db.AddParameter(StringTable.GetString2(-1716983821), secondaryTotal);
+								this.db.AddCondition(StringTable.GetString2(-1716773040), StringTable.GetString2(-1716768230), voucherNumber, string.Empty);
 								try
 								{
-									this.db.aicg();
+									this.db.Execute();
 								}
 								catch (DataException ex5)
 								{
@@ -769,10 +769,10 @@ public sealed class ImportForm : DevExpress.XtraEditors.XtraForm
 	private int RunPreImportStatement()
 	{
 		int result = -1;
-		this.db.aice(StringTable.GetString2(-1716982432));
+		this.db.Prepare(StringTable.GetString2(-1716982432));
 		try
 		{
-			result = this.db.aoxi();
+			result = this.db.Execute();
 		}
 		catch (DataException ex)
 		{
@@ -784,10 +784,10 @@ public sealed class ImportForm : DevExpress.XtraEditors.XtraForm
 	private int RunPostImportStatement()
 	{
 		int result = -1;
-		this.db.aice(StringTable.GetString2(-1716982679));
+		this.db.Prepare(StringTable.GetString2(-1716982679));
 		try
 		{
-			result = this.db.aoxi();
+			result = this.db.Execute();
 		}
 		catch (DataException ex)
 		{

@@ -395,53 +395,53 @@ public sealed class ImportForm2 : XtraForm
                     // column added to one must be added to the other. The item code is written as
                     // a value and also used as the row condition.
                     this.db.Prepare(PostgresAccess.ConnectionPhase.Update, StringTable.GetString2(-1716714607));
-                    this.db.AddUpdateValue(StringTable.GetString2(-1716708578), itemCode);
-                    this.db.AddUpdateValue(StringTable.GetString2(-1716755260), StringTable.GetString2(-1716535514));
-                    this.db.AddUpdateValue(StringTable.GetString2(-1716733415), column1.Trim());
-                    this.db.AddUpdateValue(StringTable.GetString2(-1716607881), column2.Trim());
-                    this.db.AddUpdateValue(StringTable.GetString2(-1716607878), column3.Trim());
-                    this.db.AddUpdateValue(StringTable.GetString2(-1716548432), column4.Trim());
-                    this.db.AddUpdateValue(StringTable.GetString2(-1716548447), column6.Trim());
-                    this.db.AddUpdateValue(StringTable.GetString2(-1716540644), column5.Trim());
-                    this.db.AddUpdateValue(StringTable.GetString2(-1716607824), column7.Trim());
-                    this.db.AddUpdateValue(StringTable.GetString2(-1716542038), column8.Trim());
-                    this.db.AddUpdateValue(StringTable.GetString2(-1716607868), column12.Trim());
-                    this.db.AddUpdateValue(StringTable.GetString2(-1716777607), Settings2.UserCode);
-                    this.db.AddUpdateValue(StringTable.GetString2(-1716548581), column9.Trim());
-                    this.db.AddUpdateValue(StringTable.GetString2(-1716548536), column10.Trim());
-                    this.db.AddUpdateValue(StringTable.GetString2(-1716548566), column11.Trim());
-                    this.db.AddUpdateValue(StringTable.GetString2(-1716543353), column13.Trim());
-                    this.db.AddUpdateValue(StringTable.GetString2(-1716778506), column14.Trim());
-                    this.db.AddUpdateValue(StringTable.GetString2(-1716547433), column15);
-                    this.db.AddUpdateValue(StringTable.GetString2(-1716547449), column16);
-                    this.db.AddUpdateValue(StringTable.GetString2(-1716547468), amount17);
-                    this.db.AddUpdateValue(StringTable.GetString2(-1716547483), amount18);
+                    this.db.AddParameter(StringTable.GetString2(-1716708578), itemCode);
+                    this.db.AddParameter(StringTable.GetString2(-1716755260), StringTable.GetString2(-1716535514));
+                    this.db.AddParameter(StringTable.GetString2(-1716733415), column1.Trim());
+                    this.db.AddParameter(StringTable.GetString2(-1716607881), column2.Trim());
+                    this.db.AddParameter(StringTable.GetString2(-1716607878), column3.Trim());
+                    this.db.AddParameter(StringTable.GetString2(-1716548432), column4.Trim());
+                    this.db.AddParameter(StringTable.GetString2(-1716548447), column6.Trim());
+                    this.db.AddParameter(StringTable.GetString2(-1716540644), column5.Trim());
+                    this.db.AddParameter(StringTable.GetString2(-1716607824), column7.Trim());
+                    this.db.AddParameter(StringTable.GetString2(-1716542038), column8.Trim());
+                    this.db.AddParameter(StringTable.GetString2(-1716607868), column12.Trim());
+                    this.db.AddParameter(StringTable.GetString2(-1716777607), Settings2.UserCode);
+                    this.db.AddParameter(StringTable.GetString2(-1716548581), column9.Trim());
+                    this.db.AddParameter(StringTable.GetString2(-1716548536), column10.Trim());
+                    this.db.AddParameter(StringTable.GetString2(-1716548566), column11.Trim());
+                    this.db.AddParameter(StringTable.GetString2(-1716543353), column13.Trim());
+                    this.db.AddParameter(StringTable.GetString2(-1716778506), column14.Trim());
+                    this.db.AddParameter(StringTable.GetString2(-1716547433), column15);
+                    this.db.AddParameter(StringTable.GetString2(-1716547449), column16);
+                    this.db.AddParameter(StringTable.GetString2(-1716547468), amount17);
+                    this.db.AddParameter(StringTable.GetString2(-1716547483), amount18);
                     this.db.AddCondition(StringTable.GetString2(-1716708578), StringTable.GetString2(-1716768230), itemCode, string.Empty);
                 }
                 else
                 {
                     this.db.Prepare(PostgresAccess.ConnectionPhase.Insert, StringTable.GetString2(-1716714607));
-                    this.db.AddInsertValue(StringTable.GetString2(-1716708578), itemCode);
-                    this.db.AddInsertValue(StringTable.GetString2(-1716755260), StringTable.GetString2(-1716535514));
-                    this.db.AddInsertValue(StringTable.GetString2(-1716733415), column1.Trim());
-                    this.db.AddInsertValue(StringTable.GetString2(-1716607881), column2.Trim());
-                    this.db.AddInsertValue(StringTable.GetString2(-1716607878), column3.Trim());
-                    this.db.AddInsertValue(StringTable.GetString2(-1716548432), column4.Trim());
-                    this.db.AddInsertValue(StringTable.GetString2(-1716548447), column6.Trim());
-                    this.db.AddInsertValue(StringTable.GetString2(-1716540644), column5.Trim());
-                    this.db.AddInsertValue(StringTable.GetString2(-1716607824), column7.Trim());
-                    this.db.AddInsertValue(StringTable.GetString2(-1716542038), column8.Trim());
-                    this.db.AddInsertValue(StringTable.GetString2(-1716607868), column12.Trim());
-                    this.db.AddInsertValue(StringTable.GetString2(-1716777607), Settings2.UserCode);
-                    this.db.AddInsertValue(StringTable.GetString2(-1716548581), column9.Trim());
-                    this.db.AddInsertValue(StringTable.GetString2(-1716548536), column10.Trim());
-                    this.db.AddInsertValue(StringTable.GetString2(-1716548566), column11.Trim());
-                    this.db.AddInsertValue(StringTable.GetString2(-1716543353), column13.Trim());
-                    this.db.AddInsertValue(StringTable.GetString2(-1716778506), column14.Trim());
-                    this.db.AddInsertValue(StringTable.GetString2(-1716547433), column15);
-                    this.db.AddInsertValue(StringTable.GetString2(-1716547449), column16);
-                    this.db.AddInsertValue(StringTable.GetString2(-1716547468), amount17);
-                    this.db.AddInsertValue(StringTable.GetString2(-1716547483), amount18);
+                    this.db.AddParameter(StringTable.GetString2(-1716708578), itemCode);
+                    this.db.AddParameter(StringTable.GetString2(-1716755260), StringTable.GetString2(-1716535514));
+                    this.db.AddParameter(StringTable.GetString2(-1716733415), column1.Trim());
+                    this.db.AddParameter(StringTable.GetString2(-1716607881), column2.Trim());
+                    this.db.AddParameter(StringTable.GetString2(-1716607878), column3.Trim());
+                    this.db.AddParameter(StringTable.GetString2(-1716548432), column4.Trim());
+                    this.db.AddParameter(StringTable.GetString2(-1716548447), column6.Trim());
+                    this.db.AddParameter(StringTable.GetString2(-1716540644), column5.Trim());
+                    this.db.AddParameter(StringTable.GetString2(-1716607824), column7.Trim());
+                    this.db.AddParameter(StringTable.GetString2(-1716542038), column8.Trim());
+                    this.db.AddParameter(StringTable.GetString2(-1716607868), column12.Trim());
+                    this.db.AddParameter(StringTable.GetString2(-1716777607), Settings2.UserCode);
+                    this.db.AddParameter(StringTable.GetString2(-1716548581), column9.Trim());
+                    this.db.AddParameter(StringTable.GetString2(-1716548536), column10.Trim());
+                    this.db.AddParameter(StringTable.GetString2(-1716548566), column11.Trim());
+                    this.db.AddParameter(StringTable.GetString2(-1716543353), column13.Trim());
+                    this.db.AddParameter(StringTable.GetString2(-1716778506), column14.Trim());
+                    this.db.AddParameter(StringTable.GetString2(-1716547433), column15);
+                    this.db.AddParameter(StringTable.GetString2(-1716547449), column16);
+                    this.db.AddParameter(StringTable.GetString2(-1716547468), amount17);
+                    this.db.AddParameter(StringTable.GetString2(-1716547483), amount18);
                 }
                 try
                 {
@@ -482,16 +482,16 @@ public sealed class ImportForm2 : XtraForm
 
     /// <summary>
     /// Returns 1 when a row with this item code exists. Returns -1 when none exists, and also when
-    /// ExecuteQuery reports a nonzero status. In that second case the caller treats the item as new
+    /// Fill reports a nonzero status. In that second case the caller treats the item as new
     /// and inserts it.
     /// </summary>
     private int ProductExists(string itemCode)
     {
         int result = -1;
         DataTable dataTable = null;
-        this.db.SetCommandText(StringTable.GetString2(-1716965929));
+        this.db.Prepare(StringTable.GetString2(-1716965929));
         this.db.AddParameter(StringTable.GetString2(-1716708578), itemCode);
-        if (this.db.ExecuteQuery(StringTable.GetString2(-1716714607), ref dataTable, true) > 0)
+        if (this.db.Fill(StringTable.GetString2(-1716714607), ref dataTable, true) > 0)
         {
             return result;
         }

@@ -432,11 +432,11 @@ public sealed class ImportForm3 : DevExpress.XtraEditors.XtraForm
         string Resultado = string.Empty;
         PLU = string.Empty;
 
-        Objeto_Datos.aice(StringTable.GetString2(-1716988685));
-        Objeto_Datos.aice(StringTable.GetString2(-1716988867), pContenido.ToUpper());
+        Objeto_Datos.Prepare(StringTable.GetString2(-1716988685));
+        Objeto_Datos.AddParameter(StringTable.GetString2(-1716988867), pContenido.ToUpper());
 
         DataTable data = null;
-        if (Objeto_Datos.aice(StringTable.GetString2(-1716526519), ref data, true) != 0)
+        if (Objeto_Datos.Fill(StringTable.GetString2(-1716526519), ref data, true) != 0)
         {
             return false;
         }
@@ -768,13 +768,13 @@ public sealed class ImportForm3 : DevExpress.XtraEditors.XtraForm
         DateTime FechaInicio = new DateTime(Settings2.StartYear, Settings2.StartDay, 1);
         ExistTotal = decimal.Zero;
 
-        Objeto_Datos.aice(StringTable.GetString2(-1716989895));
-        Objeto_Datos.aice(StringTable.GetString2(-1716724850), Codigo);
-        Objeto_Datos.aice(StringTable.GetString2(-1717024364), Nombre);
-        Objeto_Datos.aice(StringTable.GetString2(-1716755217), FechaInicio);
+        Objeto_Datos.Prepare(StringTable.GetString2(-1716989895));
+        Objeto_Datos.AddParameter(StringTable.GetString2(-1716724850), Codigo);
+        Objeto_Datos.AddParameter(StringTable.GetString2(-1717024364), Nombre);
+        Objeto_Datos.AddParameter(StringTable.GetString2(-1716755217), FechaInicio);
 
         data = null;
-        if (Objeto_Datos.aice(StringTable.GetString2(-1716737228), ref data, true) > 0)
+        if (Objeto_Datos.Fill(StringTable.GetString2(-1716737228), ref data, true) > 0)
         {
             return decimal.Zero;
         }

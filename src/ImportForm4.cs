@@ -380,7 +380,7 @@ public sealed class ImportForm4 : DevExpress.XtraEditors.XtraForm {
 				#region Busqueda existencia
 				// Every row rebuilds the shared command from scratch, so parameters from the
 				// previous row never carry over.
-				pgAccess.PrepareCommand(PostgresAccess.ConnectionPhase.Upsert, StringTable.GetString2(-1716714607));
+				pgAccess.Prepare(PostgresAccess.ConnectionPhase.Upsert, StringTable.GetString2(-1716714607));
 				pgAccess.AddParameter(StringTable.GetString2(-1716708578), co);
 				pgAccess.AddParameter(StringTable.GetString2(-1716755260), StringTable.GetString2(-1716758612));
 				pgAccess.AddParameter(StringTable.GetString2(-1716733415), se);
@@ -514,7 +514,7 @@ public sealed class ImportForm4 : DevExpress.XtraEditors.XtraForm {
 			}
 			if (!co.Equals(string.Empty)) {
 				#region Busqueda existencia
-				pgAccess.PrepareCommand(PostgresAccess.ConnectionPhase.Upsert, StringTable.GetString2(-1716714607));
+				pgAccess.Prepare(PostgresAccess.ConnectionPhase.Upsert, StringTable.GetString2(-1716714607));
 				pgAccess.AddParameter(StringTable.GetString2(-1716708578), co);
 				pgAccess.AddParameter(StringTable.GetString2(-1716755260), StringTable.GetString2(-1716759487));
 				pgAccess.AddParameter(StringTable.GetString2(-1716733415), se);
@@ -640,7 +640,7 @@ public sealed class ImportForm4 : DevExpress.XtraEditors.XtraForm {
 			}
 			if (!co.Equals(string.Empty)) {
 				#region Busqueda existencia
-				pgAccess.PrepareCommand(PostgresAccess.ConnectionPhase.Upsert, StringTable.GetString2(-1716714607));
+				pgAccess.Prepare(PostgresAccess.ConnectionPhase.Upsert, StringTable.GetString2(-1716714607));
 				pgAccess.AddParameter(StringTable.GetString2(-1716708578), co);
 				pgAccess.AddParameter(StringTable.GetString2(-1716755260), StringTable.GetString2(-1716535514));
 				pgAccess.AddParameter(StringTable.GetString2(-1716733415), se);
@@ -803,7 +803,7 @@ public sealed class ImportForm4 : DevExpress.XtraEditors.XtraForm {
 			if (kind.Equals(StringTable.GetString2(-1716767675))) {
 				if (!fo.Equals(string.Empty)) {
 					#region Busqueda existencia
-					pgAccess.PrepareCommand(PostgresAccess.ConnectionPhase.Upsert, StringTable.GetString2(-1716726847));
+					pgAccess.Prepare(PostgresAccess.ConnectionPhase.Upsert, StringTable.GetString2(-1716726847));
 					pgAccess.AddParameter(StringTable.GetString2(-1716729135), fo);
 					pgAccess.AddParameter(StringTable.GetString2(-1716729181), nr);
 					// The Ensure helpers make sure the referenced model and item exist before the
@@ -863,7 +863,7 @@ public sealed class ImportForm4 : DevExpress.XtraEditors.XtraForm {
 						// The movement key is made of scope, sale code and the current tick count.
 						// Two rows with the same code in one tick would produce the same key.
 						tkt = Settings2.ActiveScope + StringTable.GetString2(-1716780676) + fo + StringTable.GetString2(-1716780676) + DateTime.Now.Ticks.ToString() + StringTable.GetString2(-1716603929);
-						pgAccess.PrepareCommand(PostgresAccess.ConnectionPhase.Upsert, StringTable.GetString2(-1716711200));
+						pgAccess.Prepare(PostgresAccess.ConnectionPhase.Upsert, StringTable.GetString2(-1716711200));
 						pgAccess.AddParameter(StringTable.GetString2(-1716732746), tkt);
 						pgAccess.AddParameter(StringTable.GetString2(-1716729135), fo);
 						pgAccess.AddParameter(StringTable.GetString2(-1716729196), EnsureItemCode(cl));
@@ -887,7 +887,7 @@ public sealed class ImportForm4 : DevExpress.XtraEditors.XtraForm {
 						// The exit movement is only written when doom holds the expected value.
 						if (doom.Equals(StringTable.GetString2(-1716767611))) {
 							tkt = Settings2.ActiveScope + StringTable.GetString2(-1716780676) + fo + StringTable.GetString2(-1716780676) + DateTime.Now.Ticks.ToString() + StringTable.GetString2(-1716603929);
-							pgAccess.PrepareCommand(PostgresAccess.ConnectionPhase.Upsert, StringTable.GetString2(-1716711208));
+							pgAccess.Prepare(PostgresAccess.ConnectionPhase.Upsert, StringTable.GetString2(-1716711208));
 							pgAccess.AddParameter(StringTable.GetString2(-1716732746), tkt);
 							pgAccess.AddParameter(StringTable.GetString2(-1716729135), fo);
 							pgAccess.AddParameter(StringTable.GetString2(-1716604273), StringTable.GetString2(-1716767611));
@@ -913,7 +913,7 @@ public sealed class ImportForm4 : DevExpress.XtraEditors.XtraForm {
 					// which keeps it apart from earlier movements of the same sale.
 					int vstOld = lookupService.ReadIntWithValue(StringTable.GetString2(-1716711200), StringTable.GetString2(-1716729135), fo);
 					string tkt = Settings2.ActiveScope + StringTable.GetString2(-1716780676) + fo + StringTable.GetString2(-1716780676) + DateTime.Now.Ticks.ToString() + StringTable.GetString2(-1716780676) + vstOld;
-					pgAccess.PrepareCommand(PostgresAccess.ConnectionPhase.Upsert, StringTable.GetString2(-1716711200));
+					pgAccess.Prepare(PostgresAccess.ConnectionPhase.Upsert, StringTable.GetString2(-1716711200));
 					pgAccess.AddParameter(StringTable.GetString2(-1716732746), tkt);
 					pgAccess.AddParameter(StringTable.GetString2(-1716729135), fo);
 					pgAccess.AddParameter(StringTable.GetString2(-1716729196), EnsureItemCode(cl));
@@ -934,7 +934,7 @@ public sealed class ImportForm4 : DevExpress.XtraEditors.XtraForm {
 					#region REGISTRO Historico salida
 					vstOld = lookupService.ReadIntWithValue(StringTable.GetString2(-1716711208), StringTable.GetString2(-1716729135), fo);
 					tkt = Settings2.ActiveScope + StringTable.GetString2(-1716780676) + fo + StringTable.GetString2(-1716780676) + DateTime.Now.Ticks.ToString() + StringTable.GetString2(-1716780676) + vstOld;
-					pgAccess.PrepareCommand(PostgresAccess.ConnectionPhase.Upsert, StringTable.GetString2(-1716711208));
+					pgAccess.Prepare(PostgresAccess.ConnectionPhase.Upsert, StringTable.GetString2(-1716711208));
 					pgAccess.AddParameter(StringTable.GetString2(-1716732746), tkt);
 					pgAccess.AddParameter(StringTable.GetString2(-1716729135), fo);
 					pgAccess.AddParameter(StringTable.GetString2(-1716604273), StringTable.GetString2(-1716767611));
@@ -965,7 +965,7 @@ public sealed class ImportForm4 : DevExpress.XtraEditors.XtraForm {
 				// The key combines location, scope, ticks, a 20-character random string and the
 				// sequence number, so keys stay distinct even within one tick.
 				p2 = GetStockLocation() + StringTable.GetString2(-1716780676) + Settings2.ActiveScope + StringTable.GetString2(-1716780676) + DateTime.Now.Ticks.ToString() + StringTable.GetString2(-1716780676) + BeepPlayer.RandomString(20) + StringTable.GetString2(-1716780676) + vtasCorrectas;
-				pgAccess.PrepareCommand(PostgresAccess.ConnectionPhase.Upsert, StringTable.GetString2(-1717022884));
+				pgAccess.Prepare(PostgresAccess.ConnectionPhase.Upsert, StringTable.GetString2(-1717022884));
 				pgAccess.AddParameter(StringTable.GetString2(-1716553858), p2);
 				pgAccess.AddParameter(StringTable.GetString2(-1716760493), vtasCorrectas);
 				pgAccess.AddParameter(StringTable.GetString2(-1716777434), ubicacion);
@@ -1107,7 +1107,7 @@ public sealed class ImportForm4 : DevExpress.XtraEditors.XtraForm {
 			result = code.Substring(0, 5);
 		}
 		PostgresAccess access = new PostgresAccess(dbHelper);
-		access.PrepareCommand(PostgresAccess.ConnectionPhase.Upsert, StringTable.GetString2(-1716708560));
+		access.Prepare(PostgresAccess.ConnectionPhase.Upsert, StringTable.GetString2(-1716708560));
 		access.AddParameter(StringTable.GetString2(-1716708561), result);
 		access.AddParameter(StringTable.GetString2(-1716629445), StringTable.GetString2(-1716629458));
 		try {
@@ -1126,7 +1126,7 @@ public sealed class ImportForm4 : DevExpress.XtraEditors.XtraForm {
 			result = code.Substring(0, 19);
 		}
 		PostgresAccess access = new PostgresAccess(dbHelper);
-		access.PrepareCommand(PostgresAccess.ConnectionPhase.Upsert, StringTable.GetString2(-1716710439));
+		access.Prepare(PostgresAccess.ConnectionPhase.Upsert, StringTable.GetString2(-1716710439));
 		access.AddParameter(StringTable.GetString2(-1716764765), result);
 		access.AddParameter(StringTable.GetString2(-1716561859), result);
 		try {
@@ -1145,7 +1145,7 @@ public sealed class ImportForm4 : DevExpress.XtraEditors.XtraForm {
 			result = code.Substring(0, 19);
 		}
 		PostgresAccess access = new PostgresAccess(dbHelper);
-		access.PrepareCommand(PostgresAccess.ConnectionPhase.Upsert, StringTable.GetString2(-1716710475));
+		access.Prepare(PostgresAccess.ConnectionPhase.Upsert, StringTable.GetString2(-1716710475));
 		access.AddParameter(StringTable.GetString2(-1716729196), result);
 		access.AddParameter(StringTable.GetString2(-1716543595), result);
 		try {
@@ -1164,7 +1164,7 @@ public sealed class ImportForm4 : DevExpress.XtraEditors.XtraForm {
 			result = code.Substring(0, 19);
 		}
 		PostgresAccess access = new PostgresAccess(dbHelper);
-		access.PrepareCommand(PostgresAccess.ConnectionPhase.Upsert, StringTable.GetString2(-1716714607));
+		access.Prepare(PostgresAccess.ConnectionPhase.Upsert, StringTable.GetString2(-1716714607));
 		access.AddParameter(StringTable.GetString2(-1716708578), result);
 		access.AddParameter(StringTable.GetString2(-1716755260), StringTable.GetString2(-1716758612));
 		access.AddParameter(StringTable.GetString2(-1716733415), code);

@@ -470,162 +470,162 @@ public sealed class ImportForm5 : DevExpress.XtraEditors.XtraForm
                 }
 
                 // Only an ID confirmed to exist by checkDataIsAlreadYet is updated; every other
-                // row is inserted. The update path uses SetField, while the insert path uses
-                // AddField and also writes one extra insert-only default field.
+                // row is inserted. Both paths set their fields with AddParameter, and the insert path
+                // also writes one extra insert-only default field.
                 if (iManagementMode > 0)
                 {
-                    sqlHelper.BeginCommand(PostgresAccess.ConnectionPhase.Update, StringTable.GetString2(-1716714607));
-                    sqlHelper.SetField(StringTable.GetString2(-1716708578), bCustomerID);
-                    sqlHelper.SetField(StringTable.GetString2(-1716755260), StringTable.GetString2(-1716759487));
-                    sqlHelper.SetField(StringTable.GetString2(-1716733415), bCol1.Trim());
-                    sqlHelper.SetField(StringTable.GetString2(-1716607881), bCol2.Trim());
-                    sqlHelper.SetField(StringTable.GetString2(-1716607878), bCol3.Trim());
-                    sqlHelper.SetField(StringTable.GetString2(-1716548432), bCol4.Trim());
-                    sqlHelper.SetField(StringTable.GetString2(-1716548447), bCol6.Trim());
-                    sqlHelper.SetField(StringTable.GetString2(-1716540644), bCol5.Trim());
-                    sqlHelper.SetField(StringTable.GetString2(-1716607824), bCol7.Trim());
-                    sqlHelper.SetField(StringTable.GetString2(-1716542038), bCol8.Trim());
-                    sqlHelper.SetField(StringTable.GetString2(-1716607868), bCol12.Trim());
-                    sqlHelper.SetField(StringTable.GetString2(-1716777607), Settings2.CompanyCode);
-                    sqlHelper.SetField(StringTable.GetString2(-1716548581), bCol9.Trim());
-                    sqlHelper.SetField(StringTable.GetString2(-1716548536), bCol10.Trim());
-                    sqlHelper.SetField(StringTable.GetString2(-1716548566), bCol11.Trim());
-                    sqlHelper.SetField(StringTable.GetString2(-1716543353), bCol13.Trim());
-                    sqlHelper.SetField(StringTable.GetString2(-1716778506), bCol14.Trim());
-                    sqlHelper.SetField(StringTable.GetString2(-1717005626), bCol20.Trim());
-                    sqlHelper.SetField(StringTable.GetString2(-1716535763), dCreditDay);
-                    sqlHelper.SetField(StringTable.GetString2(-1716536915), bIsCompany.Trim());
+                    sqlHelper.Prepare(PostgresAccess.ConnectionPhase.Update, StringTable.GetString2(-1716714607));
+                    sqlHelper.AddParameter(StringTable.GetString2(-1716708578), bCustomerID);
+                    sqlHelper.AddParameter(StringTable.GetString2(-1716755260), StringTable.GetString2(-1716759487));
+                    sqlHelper.AddParameter(StringTable.GetString2(-1716733415), bCol1.Trim());
+                    sqlHelper.AddParameter(StringTable.GetString2(-1716607881), bCol2.Trim());
+                    sqlHelper.AddParameter(StringTable.GetString2(-1716607878), bCol3.Trim());
+                    sqlHelper.AddParameter(StringTable.GetString2(-1716548432), bCol4.Trim());
+                    sqlHelper.AddParameter(StringTable.GetString2(-1716548447), bCol6.Trim());
+                    sqlHelper.AddParameter(StringTable.GetString2(-1716540644), bCol5.Trim());
+                    sqlHelper.AddParameter(StringTable.GetString2(-1716607824), bCol7.Trim());
+                    sqlHelper.AddParameter(StringTable.GetString2(-1716542038), bCol8.Trim());
+                    sqlHelper.AddParameter(StringTable.GetString2(-1716607868), bCol12.Trim());
+                    sqlHelper.AddParameter(StringTable.GetString2(-1716777607), Settings2.CompanyCode);
+                    sqlHelper.AddParameter(StringTable.GetString2(-1716548581), bCol9.Trim());
+                    sqlHelper.AddParameter(StringTable.GetString2(-1716548536), bCol10.Trim());
+                    sqlHelper.AddParameter(StringTable.GetString2(-1716548566), bCol11.Trim());
+                    sqlHelper.AddParameter(StringTable.GetString2(-1716543353), bCol13.Trim());
+                    sqlHelper.AddParameter(StringTable.GetString2(-1716778506), bCol14.Trim());
+                    sqlHelper.AddParameter(StringTable.GetString2(-1717005626), bCol20.Trim());
+                    sqlHelper.AddParameter(StringTable.GetString2(-1716535763), dCreditDay);
+                    sqlHelper.AddParameter(StringTable.GetString2(-1716536915), bIsCompany.Trim());
 
                     // A group code is created on demand through getGroupCode. A blank group gets
                     // the default group value instead.
                     if (!bGroupCode.Trim().Equals(string.Empty))
                     {
-                        sqlHelper.SetField(StringTable.GetString2(-1716708609), getGroupCode(bGroupCode));
+                        sqlHelper.AddParameter(StringTable.GetString2(-1716708609), getGroupCode(bGroupCode));
                     }
                     else
                     {
-                        sqlHelper.SetField(StringTable.GetString2(-1716708609), StringTable.GetString2(-1716980446));
+                        sqlHelper.AddParameter(StringTable.GetString2(-1716708609), StringTable.GetString2(-1716980446));
                     }
                     // District and province are written only when present. On update this leaves
                     // the stored value untouched for blank cells.
                     if (!bDistrictName.Trim().Equals(string.Empty))
                     {
-                        sqlHelper.SetField(StringTable.GetString2(-1716535732), validateDistrictName(bDistrictName));
+                        sqlHelper.AddParameter(StringTable.GetString2(-1716535732), validateDistrictName(bDistrictName));
                     }
                     if (!bProvinceName.Trim().Equals(string.Empty))
                     {
-                        sqlHelper.SetField(StringTable.GetString2(-1716535748), validateProvinceName(bProvinceName));
+                        sqlHelper.AddParameter(StringTable.GetString2(-1716535748), validateProvinceName(bProvinceName));
                     }
                     if (!bCtrlDate.Trim().Equals(string.Empty))
                     {
                         // Convert.ToDateTime uses the current culture, so the date text is parsed
                         // by the machine's regional settings. Unparseable text was already caught
                         // above and the row skipped.
-                        sqlHelper.SetField(StringTable.GetString2(-1716537022), Convert.ToDateTime(bCtrlDate.Trim()));
+                        sqlHelper.AddParameter(StringTable.GetString2(-1716537022), Convert.ToDateTime(bCtrlDate.Trim()));
                     }
                     else
                     {
-                        sqlHelper.SetField(StringTable.GetString2(-1716537022), DBNull.Value);
+                        sqlHelper.AddParameter(StringTable.GetString2(-1716537022), DBNull.Value);
                     }
                     if (!bParentCode.Trim().Equals(string.Empty))
                     {
                         // The parent customer row is inserted first, if needed, so the reference
                         // points at an existing key.
-                        sqlHelper.SetField(StringTable.GetString2(-1716536901), ensureParentCustomer(bParentCode.Trim()));
+                        sqlHelper.AddParameter(StringTable.GetString2(-1716536901), ensureParentCustomer(bParentCode.Trim()));
                     }
                     else
                     {
-                        sqlHelper.SetField(StringTable.GetString2(-1716536901), DBNull.Value);
+                        sqlHelper.AddParameter(StringTable.GetString2(-1716536901), DBNull.Value);
                     }
-                    sqlHelper.SetField(StringTable.GetString2(-1716536930), bTermType);
+                    sqlHelper.AddParameter(StringTable.GetString2(-1716536930), bTermType);
                     // Aging days are stored only for the aging term type; every other term stores
                     // zero.
-                    sqlHelper.SetField(StringTable.GetString2(-1716536947), bTermType == StringTable.GetString2(-1716766739) ? dAgingDay : Decimal.Zero);
-                    sqlHelper.SetField(StringTable.GetString2(-1716606390), bAgingDate);
-                    sqlHelper.SetField(StringTable.GetString2(-1716537055), bCustomerType);
+                    sqlHelper.AddParameter(StringTable.GetString2(-1716536947), bTermType == StringTable.GetString2(-1716766739) ? dAgingDay : Decimal.Zero);
+                    sqlHelper.AddParameter(StringTable.GetString2(-1716606390), bAgingDate);
+                    sqlHelper.AddParameter(StringTable.GetString2(-1716537055), bCustomerType);
                     // Empty optional columns are written as null, not as empty strings.
-                    sqlHelper.SetField(StringTable.GetString2(-1716535737), bCol27 == string.Empty ? null : bCol27);
-                    sqlHelper.SetField(StringTable.GetString2(-1716536962), bCol28 == string.Empty ? null : bCol28);
-                    sqlHelper.SetField(StringTable.GetString2(-1716537070), bCol29 == string.Empty ? null : bCol29);
-                    sqlHelper.SetField(StringTable.GetString2(-1716537083), bCol30 == string.Empty ? null : bCol30);
-                    sqlHelper.SetField(StringTable.GetString2(-1716537098), bCol31 == string.Empty ? null : bCol31);
-                    sqlHelper.SetField(StringTable.GetString2(-1716537116), bCol32 == string.Empty ? null : bCol32);
-                    sqlHelper.SetField(StringTable.GetString2(-1716536988), bCol33 == string.Empty ? null : bCol33);
-                    sqlHelper.SetField(StringTable.GetString2(-1716537004), bCol34 == string.Empty ? null : bCol34);
-                    sqlHelper.SetField(StringTable.GetString2(-1716537112), bShortCode == string.Empty ? null : bShortCode);
+                    sqlHelper.AddParameter(StringTable.GetString2(-1716535737), bCol27 == string.Empty ? null : bCol27);
+                    sqlHelper.AddParameter(StringTable.GetString2(-1716536962), bCol28 == string.Empty ? null : bCol28);
+                    sqlHelper.AddParameter(StringTable.GetString2(-1716537070), bCol29 == string.Empty ? null : bCol29);
+                    sqlHelper.AddParameter(StringTable.GetString2(-1716537083), bCol30 == string.Empty ? null : bCol30);
+                    sqlHelper.AddParameter(StringTable.GetString2(-1716537098), bCol31 == string.Empty ? null : bCol31);
+                    sqlHelper.AddParameter(StringTable.GetString2(-1716537116), bCol32 == string.Empty ? null : bCol32);
+                    sqlHelper.AddParameter(StringTable.GetString2(-1716536988), bCol33 == string.Empty ? null : bCol33);
+                    sqlHelper.AddParameter(StringTable.GetString2(-1716537004), bCol34 == string.Empty ? null : bCol34);
+                    sqlHelper.AddParameter(StringTable.GetString2(-1716537112), bShortCode == string.Empty ? null : bShortCode);
                     // The update is limited to the row whose key equals this customer ID.
                     sqlHelper.AddCondition(StringTable.GetString2(-1716708578), StringTable.GetString2(-1716768230), bCustomerID, string.Empty);
                 }
                 else
                 {
-                    sqlHelper.BeginCommand(PostgresAccess.ConnectionPhase.Insert, StringTable.GetString2(-1716714607));
-                    sqlHelper.AddField(StringTable.GetString2(-1716708578), bCustomerID);
-                    sqlHelper.AddField(StringTable.GetString2(-1716755260), StringTable.GetString2(-1716759487));
-                    sqlHelper.AddField(StringTable.GetString2(-1716733415), bCol1.Trim());
-                    sqlHelper.AddField(StringTable.GetString2(-1716607881), bCol2.Trim());
-                    sqlHelper.AddField(StringTable.GetString2(-1716607878), bCol3.Trim());
-                    sqlHelper.AddField(StringTable.GetString2(-1716548432), bCol4.Trim());
-                    sqlHelper.AddField(StringTable.GetString2(-1716548447), bCol6.Trim());
-                    sqlHelper.AddField(StringTable.GetString2(-1716540644), bCol5.Trim());
-                    sqlHelper.AddField(StringTable.GetString2(-1716607824), bCol7.Trim());
-                    sqlHelper.AddField(StringTable.GetString2(-1716542038), bCol8.Trim());
-                    sqlHelper.AddField(StringTable.GetString2(-1716607868), bCol12.Trim());
-                    sqlHelper.AddField(StringTable.GetString2(-1716777607), Settings2.CompanyCode);
-                    sqlHelper.AddField(StringTable.GetString2(-1716548581), bCol9.Trim());
-                    sqlHelper.AddField(StringTable.GetString2(-1716548536), bCol10.Trim());
-                    sqlHelper.AddField(StringTable.GetString2(-1716548566), bCol11.Trim());
-                    sqlHelper.AddField(StringTable.GetString2(-1716543353), bCol13.Trim());
-                    sqlHelper.AddField(StringTable.GetString2(-1716778506), bCol14.Trim());
-                    sqlHelper.AddField(StringTable.GetString2(-1717005626), bCol20.Trim());
-                    sqlHelper.AddField(StringTable.GetString2(-1716536915), bIsCompany);
-                    sqlHelper.AddField(StringTable.GetString2(-1716536874), StringTable.GetString2(-1716767659));
-                    sqlHelper.AddField(StringTable.GetString2(-1716535763), dCreditDay);
+                    sqlHelper.Prepare(PostgresAccess.ConnectionPhase.Insert, StringTable.GetString2(-1716714607));
+                    sqlHelper.AddParameter(StringTable.GetString2(-1716708578), bCustomerID);
+                    sqlHelper.AddParameter(StringTable.GetString2(-1716755260), StringTable.GetString2(-1716759487));
+                    sqlHelper.AddParameter(StringTable.GetString2(-1716733415), bCol1.Trim());
+                    sqlHelper.AddParameter(StringTable.GetString2(-1716607881), bCol2.Trim());
+                    sqlHelper.AddParameter(StringTable.GetString2(-1716607878), bCol3.Trim());
+                    sqlHelper.AddParameter(StringTable.GetString2(-1716548432), bCol4.Trim());
+                    sqlHelper.AddParameter(StringTable.GetString2(-1716548447), bCol6.Trim());
+                    sqlHelper.AddParameter(StringTable.GetString2(-1716540644), bCol5.Trim());
+                    sqlHelper.AddParameter(StringTable.GetString2(-1716607824), bCol7.Trim());
+                    sqlHelper.AddParameter(StringTable.GetString2(-1716542038), bCol8.Trim());
+                    sqlHelper.AddParameter(StringTable.GetString2(-1716607868), bCol12.Trim());
+                    sqlHelper.AddParameter(StringTable.GetString2(-1716777607), Settings2.CompanyCode);
+                    sqlHelper.AddParameter(StringTable.GetString2(-1716548581), bCol9.Trim());
+                    sqlHelper.AddParameter(StringTable.GetString2(-1716548536), bCol10.Trim());
+                    sqlHelper.AddParameter(StringTable.GetString2(-1716548566), bCol11.Trim());
+                    sqlHelper.AddParameter(StringTable.GetString2(-1716543353), bCol13.Trim());
+                    sqlHelper.AddParameter(StringTable.GetString2(-1716778506), bCol14.Trim());
+                    sqlHelper.AddParameter(StringTable.GetString2(-1717005626), bCol20.Trim());
+                    sqlHelper.AddParameter(StringTable.GetString2(-1716536915), bIsCompany);
+                    sqlHelper.AddParameter(StringTable.GetString2(-1716536874), StringTable.GetString2(-1716767659));
+                    sqlHelper.AddParameter(StringTable.GetString2(-1716535763), dCreditDay);
 
                     if (!bGroupCode.Trim().Equals(string.Empty))
                     {
-                        sqlHelper.AddField(StringTable.GetString2(-1716708609), getGroupCode(bGroupCode));
+                        sqlHelper.AddParameter(StringTable.GetString2(-1716708609), getGroupCode(bGroupCode));
                     }
                     else
                     {
-                        sqlHelper.AddField(StringTable.GetString2(-1716708609), StringTable.GetString2(-1716980446));
+                        sqlHelper.AddParameter(StringTable.GetString2(-1716708609), StringTable.GetString2(-1716980446));
                     }
                     if (!bDistrictName.Trim().Equals(string.Empty))
                     {
-                        sqlHelper.AddField(StringTable.GetString2(-1716535732), validateDistrictName(bDistrictName));
+                        sqlHelper.AddParameter(StringTable.GetString2(-1716535732), validateDistrictName(bDistrictName));
                     }
                     if (!bProvinceName.Trim().Equals(string.Empty))
                     {
-                        sqlHelper.AddField(StringTable.GetString2(-1716535748), validateProvinceName(bProvinceName));
+                        sqlHelper.AddParameter(StringTable.GetString2(-1716535748), validateProvinceName(bProvinceName));
                     }
                     if (!bCtrlDate.Trim().Equals(string.Empty))
                     {
-                        sqlHelper.AddField(StringTable.GetString2(-1716537022), Convert.ToDateTime(bCtrlDate.Trim()));
+                        sqlHelper.AddParameter(StringTable.GetString2(-1716537022), Convert.ToDateTime(bCtrlDate.Trim()));
                     }
                     else
                     {
-                        sqlHelper.AddField(StringTable.GetString2(-1716537022), DBNull.Value);
+                        sqlHelper.AddParameter(StringTable.GetString2(-1716537022), DBNull.Value);
                     }
                     if (!bParentCode.Trim().Equals(string.Empty))
                     {
-                        sqlHelper.AddField(StringTable.GetString2(-1716536901), ensureParentCustomer(bParentCode.Trim()));
+                        sqlHelper.AddParameter(StringTable.GetString2(-1716536901), ensureParentCustomer(bParentCode.Trim()));
                     }
                     else
                     {
-                        sqlHelper.AddField(StringTable.GetString2(-1716536901), DBNull.Value);
+                        sqlHelper.AddParameter(StringTable.GetString2(-1716536901), DBNull.Value);
                     }
-                    sqlHelper.AddField(StringTable.GetString2(-1716536930), bTermType);
-                    sqlHelper.AddField(StringTable.GetString2(-1716536947), bTermType == StringTable.GetString2(-1716766739) ? dAgingDay : Decimal.Zero);
-                    sqlHelper.AddField(StringTable.GetString2(-1716606390), bAgingDate);
-                    sqlHelper.AddField(StringTable.GetString2(-1716537055), bCustomerType);
-                    sqlHelper.AddField(StringTable.GetString2(-1716535737), bCol27 == string.Empty ? null : bCol27);
-                    sqlHelper.AddField(StringTable.GetString2(-1716536962), bCol28 == string.Empty ? null : bCol28);
-                    sqlHelper.AddField(StringTable.GetString2(-1716537070), bCol29 == string.Empty ? null : bCol29);
-                    sqlHelper.AddField(StringTable.GetString2(-1716537083), bCol30 == string.Empty ? null : bCol30);
-                    sqlHelper.AddField(StringTable.GetString2(-1716537098), bCol31 == string.Empty ? null : bCol31);
-                    sqlHelper.AddField(StringTable.GetString2(-1716537116), bCol32 == string.Empty ? null : bCol32);
-                    sqlHelper.AddField(StringTable.GetString2(-1716536988), bCol33 == string.Empty ? null : bCol33);
-                    sqlHelper.AddField(StringTable.GetString2(-1716537004), bCol34 == string.Empty ? null : bCol34);
-                    sqlHelper.AddField(StringTable.GetString2(-1716537112), bShortCode == string.Empty ? null : bShortCode);
+                    sqlHelper.AddParameter(StringTable.GetString2(-1716536930), bTermType);
+                    sqlHelper.AddParameter(StringTable.GetString2(-1716536947), bTermType == StringTable.GetString2(-1716766739) ? dAgingDay : Decimal.Zero);
+                    sqlHelper.AddParameter(StringTable.GetString2(-1716606390), bAgingDate);
+                    sqlHelper.AddParameter(StringTable.GetString2(-1716537055), bCustomerType);
+                    sqlHelper.AddParameter(StringTable.GetString2(-1716535737), bCol27 == string.Empty ? null : bCol27);
+                    sqlHelper.AddParameter(StringTable.GetString2(-1716536962), bCol28 == string.Empty ? null : bCol28);
+                    sqlHelper.AddParameter(StringTable.GetString2(-1716537070), bCol29 == string.Empty ? null : bCol29);
+                    sqlHelper.AddParameter(StringTable.GetString2(-1716537083), bCol30 == string.Empty ? null : bCol30);
+                    sqlHelper.AddParameter(StringTable.GetString2(-1716537098), bCol31 == string.Empty ? null : bCol31);
+                    sqlHelper.AddParameter(StringTable.GetString2(-1716537116), bCol32 == string.Empty ? null : bCol32);
+                    sqlHelper.AddParameter(StringTable.GetString2(-1716536988), bCol33 == string.Empty ? null : bCol33);
+                    sqlHelper.AddParameter(StringTable.GetString2(-1716537004), bCol34 == string.Empty ? null : bCol34);
+                    sqlHelper.AddParameter(StringTable.GetString2(-1716537112), bShortCode == string.Empty ? null : bShortCode);
                 }
 
                 // Only DataException is caught, so a failed row is recorded and the loop moves on
@@ -671,11 +671,11 @@ public sealed class ImportForm5 : DevExpress.XtraEditors.XtraForm
 
         DataTable tmpDT = null;
 
-        sqlHelper.SetQuery(StringTable.GetString2(-1716986561));
+        sqlHelper.Prepare(StringTable.GetString2(-1716986561));
         sqlHelper.AddParameter(StringTable.GetString2(-1716708578), keyValue);
 
-        // A non-zero result from FillTable is treated as a failed query.
-        if (sqlHelper.FillTable(StringTable.GetString2(-1716714607), ref tmpDT, true) > 0)
+        // A non-zero result from Fill is treated as a failed query.
+        if (sqlHelper.Fill(StringTable.GetString2(-1716714607), ref tmpDT, true) > 0)
         {
             return result;
         }
@@ -705,11 +705,11 @@ public sealed class ImportForm5 : DevExpress.XtraEditors.XtraForm
         }
 
         PostgresAccess ih = new PostgresAccess(SharedState.CurrentSession);
-        ih.BeginCommand(PostgresAccess.ConnectionPhase.Insert, StringTable.GetString2(-1716714607));
-        ih.AddField(StringTable.GetString2(-1716708578), result);
-        ih.AddField(StringTable.GetString2(-1716755260), StringTable.GetString2(-1716535514));
-        ih.AddField(StringTable.GetString2(-1717005533), 0);
-        ih.AddField(StringTable.GetString2(-1716733415), result);
+        ih.Prepare(PostgresAccess.ConnectionPhase.Insert, StringTable.GetString2(-1716714607));
+        ih.AddParameter(StringTable.GetString2(-1716708578), result);
+        ih.AddParameter(StringTable.GetString2(-1716755260), StringTable.GetString2(-1716535514));
+        ih.AddParameter(StringTable.GetString2(-1717005533), 0);
+        ih.AddParameter(StringTable.GetString2(-1716733415), result);
         try
         {
             ih.Execute();
@@ -736,9 +736,9 @@ public sealed class ImportForm5 : DevExpress.XtraEditors.XtraForm
         }
 
         PostgresAccess ih = new PostgresAccess(SharedState.CurrentSession);
-        ih.BeginCommand(PostgresAccess.ConnectionPhase.Insert, StringTable.GetString2(-1716708605));
-        ih.AddField(StringTable.GetString2(-1716708609), result);
-        ih.AddField(StringTable.GetString2(-1716550796), rCode);
+        ih.Prepare(PostgresAccess.ConnectionPhase.Insert, StringTable.GetString2(-1716708605));
+        ih.AddParameter(StringTable.GetString2(-1716708609), result);
+        ih.AddParameter(StringTable.GetString2(-1716550796), rCode);
         try
         {
             ih.Execute();
@@ -764,9 +764,9 @@ public sealed class ImportForm5 : DevExpress.XtraEditors.XtraForm
             result = keyCode.Substring(0, 39);
         }
         PostgresAccess ih = new PostgresAccess(SharedState.CurrentSession);
-        ih.BeginCommand(PostgresAccess.ConnectionPhase.Insert, StringTable.GetString2(-1716708637));
-        ih.AddField(StringTable.GetString2(-1716708578), result);
-        ih.AddField(StringTable.GetString2(-1716548490), result);
+        ih.Prepare(PostgresAccess.ConnectionPhase.Insert, StringTable.GetString2(-1716708637));
+        ih.AddParameter(StringTable.GetString2(-1716708578), result);
+        ih.AddParameter(StringTable.GetString2(-1716548490), result);
         try
         {
             ih.Execute();
@@ -791,9 +791,9 @@ public sealed class ImportForm5 : DevExpress.XtraEditors.XtraForm
         }
 
         PostgresAccess ih = new PostgresAccess(SharedState.CurrentSession);
-        ih.BeginCommand(PostgresAccess.ConnectionPhase.Insert, StringTable.GetString2(-1716708641));
-        ih.AddField(StringTable.GetString2(-1716708578), result);
-        ih.AddField(StringTable.GetString2(-1716548522), result);
+        ih.Prepare(PostgresAccess.ConnectionPhase.Insert, StringTable.GetString2(-1716708641));
+        ih.AddParameter(StringTable.GetString2(-1716708578), result);
+        ih.AddParameter(StringTable.GetString2(-1716548522), result);
 
         try
         {

@@ -247,14 +247,14 @@ public sealed partial class ImportForm6 : XtraForm
 
     /// <summary>
     /// Returns the number column of the last row the query gives back. It returns 0 when the query
-    /// returns no rows, or when Query returns a positive result, which is not treated as success.
+    /// returns no rows, or when Fill returns a positive result, which is not treated as success.
     /// </summary>
     private int GetLastNumber()
     {
         int result = 0;
-        this.database.BeginCommand(StringTable.GetString2(-1716987227));
+        this.database.Prepare(StringTable.GetString2(-1716987227));
         DataTable dataTable = null;
-        if (this.database.Query(StringTable.GetString2(-1717022884), ref dataTable, true) <= 0)
+        if (this.database.Fill(StringTable.GetString2(-1717022884), ref dataTable, true) <= 0)
         {
             foreach (DataRow dataRow in dataTable.Rows)
             {
@@ -359,20 +359,20 @@ public sealed partial class ImportForm6 : XtraForm
                         // number with the same separator. The ticks and number keep keys apart
                         // within one run.
                         string entryKey = keyPrefix + StringTable.GetString2(-1716780676) + Settings2.ActiveScope + StringTable.GetString2(-1716780676) + DateTime.Now.Ticks.ToString() + StringTable.GetString2(-1716780676) + BeepPlayer.GetStationId() + StringTable.GetString2(-1716780676) + entryNumber.ToString();
-                        this.database.BeginCommand(PostgresAccess.ConnectionPhase.Insert, tableName);
-                        this.database.SetParameter(StringTable.GetString2(-1716553858), entryKey);
-                        this.database.SetParameter(StringTable.GetString2(-1716760493), entryNumber);
-                        this.database.SetParameter(StringTable.GetString2(-1716776633), entryType);
-                        this.database.SetParameter(StringTable.GetString2(-1716777434), keyPrefix);
-                        this.database.SetParameter(StringTable.GetString2(-1716729436), itemCode);
-                        this.database.SetParameter(StringTable.GetString2(-1716708561), itemName);
-                        this.database.SetParameter(StringTable.GetString2(-1716760397), quantity);
-                        this.database.SetParameter(StringTable.GetString2(-1716729448), unit);
-                        this.database.SetParameter(StringTable.GetString2(-1716729579), price);
-                        this.database.SetParameter(StringTable.GetString2(-1716738430), quantity * price);
-                        this.database.SetParameter(StringTable.GetString2(-1716777468), periodStart);
-                        this.database.SetParameter(StringTable.GetString2(-1717022902), importTime);
-                        this.database.SetParameter(StringTable.GetString2(-1717022916), unitFactor);
+                        this.database.Prepare(PostgresAccess.ConnectionPhase.Insert, tableName);
+                        this.database.AddParameter(StringTable.GetString2(-1716553858), entryKey);
+                        this.database.AddParameter(StringTable.GetString2(-1716760493), entryNumber);
+                        this.database.AddParameter(StringTable.GetString2(-1716776633), entryType);
+                        this.database.AddParameter(StringTable.GetString2(-1716777434), keyPrefix);
+                        this.database.AddParameter(StringTable.GetString2(-1716729436), itemCode);
+                        this.database.AddParameter(StringTable.GetString2(-1716708561), itemName);
+                        this.database.AddParameter(StringTable.GetString2(-1716760397), quantity);
+                        this.database.AddParameter(StringTable.GetString2(-1716729448), unit);
+                        this.database.AddParameter(StringTable.GetString2(-1716729579), price);
+                        this.database.AddParameter(StringTable.GetString2(-1716738430), quantity * price);
+                        this.database.AddParameter(StringTable.GetString2(-1716777468), periodStart);
+                        this.database.AddParameter(StringTable.GetString2(-1717022902), importTime);
+                        this.database.AddParameter(StringTable.GetString2(-1717022916), unitFactor);
                         // The number advances before Execute, so a failed insert still uses up its
                         // number.
                         entryNumber++;
@@ -529,38 +529,38 @@ public sealed partial class ImportForm6 : XtraForm
                 // table.
                 if (kind.Equals(StringTable.GetString2(-1716780430)) || kind.Equals(StringTable.GetString2(-1716780451)))
                 {
-                    this.database.BeginCommand(PostgresAccess.ConnectionPhase.Insert, specialTable);
-                    this.database.SetParameter(StringTable.GetString2(-1716773040), name);
-                    this.database.SetParameter(StringTable.GetString2(-1716760423), code);
-                    this.database.SetParameter(StringTable.GetString2(-1716760337), Settings2.ActiveScope);
-                    this.database.SetParameter(StringTable.GetString2(-1716755260), specialCode);
-                    this.database.SetParameter(StringTable.GetString2(-1716777468), startDate);
-                    this.database.SetParameter(StringTable.GetString2(-1717011107), endDate);
-                    this.database.SetParameter(StringTable.GetString2(-1716722494), this.lookupEdit.EditValue);
-                    this.database.SetParameter(StringTable.GetString2(-1716777607), Settings2.ReferenceCode);
+                    this.database.Prepare(PostgresAccess.ConnectionPhase.Insert, specialTable);
+                    this.database.AddParameter(StringTable.GetString2(-1716773040), name);
+                    this.database.AddParameter(StringTable.GetString2(-1716760423), code);
+                    this.database.AddParameter(StringTable.GetString2(-1716760337), Settings2.ActiveScope);
+                    this.database.AddParameter(StringTable.GetString2(-1716755260), specialCode);
+                    this.database.AddParameter(StringTable.GetString2(-1716777468), startDate);
+                    this.database.AddParameter(StringTable.GetString2(-1717011107), endDate);
+                    this.database.AddParameter(StringTable.GetString2(-1716722494), this.lookupEdit.EditValue);
+                    this.database.AddParameter(StringTable.GetString2(-1716777607), Settings2.ReferenceCode);
                     // The two branches differ only in the target table and in the code parameter.
-                    this.database.SetParameter(StringTable.GetString2(-1716778545), 1);
-                    this.database.SetParameter(StringTable.GetString2(-1717011160), amount);
-                    this.database.SetParameter(StringTable.GetString2(-1716776118), DateTime.Now);
-                    this.database.SetParameter(StringTable.GetString2(-1717011176), periodStart);
-                    this.database.SetParameter(StringTable.GetString2(-1716760410), Bootstrapper.LookupKeyA);
+                    this.database.AddParameter(StringTable.GetString2(-1716778545), 1);
+                    this.database.AddParameter(StringTable.GetString2(-1717011160), amount);
+                    this.database.AddParameter(StringTable.GetString2(-1716776118), DateTime.Now);
+                    this.database.AddParameter(StringTable.GetString2(-1717011176), periodStart);
+                    this.database.AddParameter(StringTable.GetString2(-1716760410), Bootstrapper.LookupKeyA);
                 }
                 else
                 {
-                    this.database.BeginCommand(PostgresAccess.ConnectionPhase.Insert, defaultTable);
-                    this.database.SetParameter(StringTable.GetString2(-1716773040), name);
-                    this.database.SetParameter(StringTable.GetString2(-1716760423), code);
-                    this.database.SetParameter(StringTable.GetString2(-1716760337), Settings2.ActiveScope);
-                    this.database.SetParameter(StringTable.GetString2(-1716755260), defaultCode);
-                    this.database.SetParameter(StringTable.GetString2(-1716777468), startDate);
-                    this.database.SetParameter(StringTable.GetString2(-1717011107), endDate);
-                    this.database.SetParameter(StringTable.GetString2(-1716722494), this.lookupEdit.EditValue);
-                    this.database.SetParameter(StringTable.GetString2(-1716777607), Settings2.ReferenceCode);
-                    this.database.SetParameter(StringTable.GetString2(-1716778545), 1);
-                    this.database.SetParameter(StringTable.GetString2(-1717011160), amount);
-                    this.database.SetParameter(StringTable.GetString2(-1716776118), DateTime.Now);
-                    this.database.SetParameter(StringTable.GetString2(-1717011176), periodStart);
-                    this.database.SetParameter(StringTable.GetString2(-1716760410), Bootstrapper.LookupKeyA);
+                    this.database.Prepare(PostgresAccess.ConnectionPhase.Insert, defaultTable);
+                    this.database.AddParameter(StringTable.GetString2(-1716773040), name);
+                    this.database.AddParameter(StringTable.GetString2(-1716760423), code);
+                    this.database.AddParameter(StringTable.GetString2(-1716760337), Settings2.ActiveScope);
+                    this.database.AddParameter(StringTable.GetString2(-1716755260), defaultCode);
+                    this.database.AddParameter(StringTable.GetString2(-1716777468), startDate);
+                    this.database.AddParameter(StringTable.GetString2(-1717011107), endDate);
+                    this.database.AddParameter(StringTable.GetString2(-1716722494), this.lookupEdit.EditValue);
+                    this.database.AddParameter(StringTable.GetString2(-1716777607), Settings2.ReferenceCode);
+                    this.database.AddParameter(StringTable.GetString2(-1716778545), 1);
+                    this.database.AddParameter(StringTable.GetString2(-1717011160), amount);
+                    this.database.AddParameter(StringTable.GetString2(-1716776118), DateTime.Now);
+                    this.database.AddParameter(StringTable.GetString2(-1717011176), periodStart);
+                    this.database.AddParameter(StringTable.GetString2(-1716760410), Bootstrapper.LookupKeyA);
                 }
                 // A failing row is logged and counted, and the loop goes on to the next row.
                 try
@@ -609,10 +609,10 @@ public sealed partial class ImportForm6 : XtraForm
         string code;
         DataTable dataTable = null;
         sql = StringTable.GetString2(-1716968028);
-        this.database.BeginCommand(sql);
-        this.database.AddArgument(StringTable.GetString2(-1716741106), periodStart);
+        this.database.Prepare(sql);
+        this.database.AddParameter(StringTable.GetString2(-1716741106), periodStart);
         // A nonzero query result skips all follow-up updates without a log entry.
-        if (this.database.Query(StringTable.GetString2(-1716714607), ref dataTable, true) != 0)
+        if (this.database.Fill(StringTable.GetString2(-1716714607), ref dataTable, true) != 0)
         {
             return;
         }
@@ -620,23 +620,23 @@ public sealed partial class ImportForm6 : XtraForm
         {
             code = BeepPlayer.ToStringValue(dataRow[StringTable.GetString2(-1716708578)]);
             sql = StringTable.GetString2(-1716968261);
-            this.database.BeginCommand(sql);
-            this.database.AddArgument(StringTable.GetString2(-1716736315), code);
-            this.database.AddArgument(StringTable.GetString2(-1716741106), periodStart);
+            this.database.Prepare(sql);
+            this.database.AddParameter(StringTable.GetString2(-1716736315), code);
+            this.database.AddParameter(StringTable.GetString2(-1716741106), periodStart);
             try
             {
-                this.database.ExecuteNonQuery();
+                this.database.Execute();
             }
             catch (Exception)
             {
             }
             sql = StringTable.GetString2(-1716968364);
-            this.database.BeginCommand(sql);
-            this.database.AddArgument(StringTable.GetString2(-1716736315), code);
-            this.database.AddArgument(StringTable.GetString2(-1716741106), periodStart);
+            this.database.Prepare(sql);
+            this.database.AddParameter(StringTable.GetString2(-1716736315), code);
+            this.database.AddParameter(StringTable.GetString2(-1716741106), periodStart);
             try
             {
-                this.database.ExecuteNonQuery();
+                this.database.Execute();
             }
             catch (Exception ex)
             {
@@ -655,9 +655,9 @@ public sealed partial class ImportForm6 : XtraForm
         string code;
         DataTable dataTable = null;
         sql = StringTable.GetString2(-1716967727);
-        this.database.BeginCommand(sql);
-        this.database.AddArgument(StringTable.GetString2(-1716741106), periodStart);
-        if (this.database.Query(StringTable.GetString2(-1716714607), ref dataTable, true) != 0)
+        this.database.Prepare(sql);
+        this.database.AddParameter(StringTable.GetString2(-1716741106), periodStart);
+        if (this.database.Fill(StringTable.GetString2(-1716714607), ref dataTable, true) != 0)
         {
             return;
         }
@@ -665,23 +665,23 @@ public sealed partial class ImportForm6 : XtraForm
         {
             code = BeepPlayer.ToStringValue(dataRow[StringTable.GetString2(-1716708578)]);
             sql = StringTable.GetString2(-1716968261);
-            this.database.BeginCommand(sql);
-            this.database.AddArgument(StringTable.GetString2(-1716736315), code);
-            this.database.AddArgument(StringTable.GetString2(-1716741106), periodStart);
+            this.database.Prepare(sql);
+            this.database.AddParameter(StringTable.GetString2(-1716736315), code);
+            this.database.AddParameter(StringTable.GetString2(-1716741106), periodStart);
             try
             {
-                this.database.ExecuteNonQuery();
+                this.database.Execute();
             }
             catch (Exception)
             {
             }
             sql = StringTable.GetString2(-1716969023);
-            this.database.BeginCommand(sql);
-            this.database.AddArgument(StringTable.GetString2(-1716736315), code);
-            this.database.AddArgument(StringTable.GetString2(-1716741106), periodStart);
+            this.database.Prepare(sql);
+            this.database.AddParameter(StringTable.GetString2(-1716736315), code);
+            this.database.AddParameter(StringTable.GetString2(-1716741106), periodStart);
             try
             {
-                this.database.ExecuteNonQuery();
+                this.database.Execute();
             }
             catch (Exception ex)
             {

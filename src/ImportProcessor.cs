@@ -33,7 +33,7 @@ internal sealed partial class ImportProcessor
 		ErrorHolder holder = new ErrorHolder();
 		holder.Owner = this;
 		PostgresAccess database = new PostgresAccess(SharedState.ConnectionString);
-		database.PrepareCommand(StringTable.GetString2(-1717087194));
+		database.Prepare(StringTable.GetString2(-1717087194));
 		database.AddParameter(StringTable.GetString2(-1717024364), code);
 		DataTable table = null;
 		holder.ResultText = string.Empty;

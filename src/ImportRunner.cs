@@ -132,11 +132,11 @@ internal sealed partial class ImportRunner
         var lContext = new ExecutionContext();
         lContext.Importer = this;
         var lQuery = new PostgresAccess(SharedState.CurrentSession);
-        lQuery.aice(StringTable.GetString2(-1717087194));
-        lQuery.aice(StringTable.GetString2(-1717024364), (object) value);
+        lQuery.Prepare(StringTable.GetString2(-1717087194));
+        lQuery.AddParameter(StringTable.GetString2(-1717024364), (object) value);
         DataTable lRows = null;
         lContext.Feedback = string.Empty;
-        if (lQuery.aice(StringTable.GetString2(-1716779134), ref lRows, out lContext.Feedback, true) > 0)
+        if (lQuery.Fill(StringTable.GetString2(-1716779134), ref lRows, out lContext.Feedback, true) > 0)
         {
             form.Invoke(new ImportUpdate(lContext.ShowFeedback));
             return false;

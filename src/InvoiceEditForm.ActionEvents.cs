@@ -642,12 +642,12 @@ public sealed partial class InvoiceEditForm : XtraForm
 		}
 		else
 		{
-			dataAccess.aice(StringTable.GetString2(-1717050257));
-			dataAccess.aice(StringTable.GetString2(-1716572510), reference);
+			dataAccess.Prepare(StringTable.GetString2(-1717050257));
+			dataAccess.AddParameter(StringTable.GetString2(-1716572510), reference);
 			DataTable details = null;
 			// A result of 0 or less is treated as success here. Only the first returned row is
 			// copied.
-			if (dataAccess.aice(StringTable.GetString2(-1716779134), ref details, true) <= 0)
+			if (dataAccess.Fill(StringTable.GetString2(-1716779134), ref details, true) <= 0)
 			{
 				if (details != null)
 				{

@@ -559,7 +559,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
     private bool FindExistingAmount(string recordId, string itemKey, ref decimal amount)
     {
         bool found = false;
-        dataAccess.SetQuery(StringTable.GetString2(-1717068791));
+        dataAccess.Prepare(StringTable.GetString2(-1717068791));
         dataAccess.AddParameter(StringTable.GetString2(-1717071697), recordId);
         dataAccess.AddParameter(StringTable.GetString2(-1717067868), itemKey);
 
@@ -586,7 +586,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
     private bool FindPreviousAmount(string recordId, string itemKey, ref decimal amount)
     {
         bool found = false;
-        dataAccess.SetQuery(StringTable.GetString2(-1717067884));
+        dataAccess.Prepare(StringTable.GetString2(-1717067884));
         dataAccess.AddParameter(StringTable.GetString2(-1717071697), recordId);
         dataAccess.AddParameter(StringTable.GetString2(-1717067868), itemKey);
 
@@ -626,7 +626,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
     /// </summary>
     private void LoadRecord(string recordId)
     {
-        dataAccess.SetQuery(StringTable.GetString2(-1717060980));
+        dataAccess.Prepare(StringTable.GetString2(-1717060980));
         dataAccess.AddParameter(StringTable.GetString2(-1716759929), recordId);
 
         DataTable dt = null;
@@ -734,7 +734,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
     /// </summary>
     private void LoadFirstRowValues(string itemCode, ref decimal price, ref string unit, ref decimal factor)
     {
-        dataAccess.SetQuery(StringTable.GetString2(-1717068108));
+        dataAccess.Prepare(StringTable.GetString2(-1717068108));
         dataAccess.AddParameter(StringTable.GetString2(-1717148343), itemCode);
 
         DataTable dt = null;
@@ -755,7 +755,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
 
     private void LoadSecondaryRowValues(string itemCode, ref decimal price, ref string unit, ref decimal factor)
     {
-        dataAccess.SetQuery(StringTable.GetString2(-1717068218));
+        dataAccess.Prepare(StringTable.GetString2(-1717068218));
         dataAccess.AddParameter(StringTable.GetString2(-1717148343), itemCode);
 
         DataTable dt = null;
@@ -794,7 +794,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
         // Cleared first so that only a price mismatch found in this pass can set it.
         isSaving = false;
 
-        dataAccess.SetQuery(StringTable.GetString2(-1717069370));
+        dataAccess.Prepare(StringTable.GetString2(-1717069370));
         dataAccess.AddParameter(StringTable.GetString2(-1716759929), recordId);
 
         dt = null;
@@ -919,7 +919,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
     /// </summary>
     private void RebuildSourceRows(string recordId)
     {
-        dataAccess.SetQuery(StringTable.GetString2(-1717069598));
+        dataAccess.Prepare(StringTable.GetString2(-1717069598));
         dataAccess.AddParameter(StringTable.GetString2(-1716759929), recordId);
 
         DataTable dt = null;
@@ -954,7 +954,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
     /// </summary>
     private void RebuildAuxRows(string recordId)
     {
-        dataAccess.SetQuery(StringTable.GetString2(-1717069670));
+        dataAccess.Prepare(StringTable.GetString2(-1717069670));
         dataAccess.AddParameter(StringTable.GetString2(-1717024364), categoryComboBox.Text);
 
         DataTable dt = null;

@@ -18,11 +18,11 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
         DataRow newRow;
         DataTable table = null;
 
-        dataAccess.aice(StringTable.GetString2(-1717069752));
-        dataAccess.aice(StringTable.GetString2(-1717071697), code);
+        dataAccess.Prepare(StringTable.GetString2(-1717069752));
+        dataAccess.AddParameter(StringTable.GetString2(-1717071697), code);
         // A positive return means the query failed. The form then keeps its current adjustment
         // rows and pending amount untouched.
-        if (dataAccess.aice(StringTable.GetString2(-1716779134), ref table, true) > 0)
+        if (dataAccess.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0)
         {
             return;
         }

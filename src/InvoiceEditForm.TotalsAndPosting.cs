@@ -213,7 +213,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
         System.Data.DataTable bomTable = null;
         // A result above zero ends the method before any ledger entry or detail row is added, so
         // the BOM rows are only read when the query returns zero or less.
-        if (dataAccess.ExecuteQuery("lorreza", ref bomTable, true) > 0)
+        if (dataAccess.Fill("lorreza", ref bomTable, true) > 0)
         {
             return;
         }
@@ -245,7 +245,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
         System.Data.DataTable detailTable = null;
         // A result above zero ends the method before any reversal or delete is added to the
         // builder.
-        if (dataAccess.ExecuteQuery("lorreza", ref detailTable, true) > 0)
+        if (dataAccess.Fill("lorreza", ref detailTable, true) > 0)
         {
             return;
         }

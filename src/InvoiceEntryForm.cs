@@ -324,14 +324,14 @@ public sealed class InvoiceEntryForm : XtraForm
 		quantity = 0.0m;
 		// The period runs from the configured start to the entry date.
 		DateTime periodStart = new DateTime(Settings2.StartYear, Settings2.StartDay, 1);
-		_db.aice(StringTable.GetString2(-1717488595));
-		_db.aice(StringTable.GetString2(-1716724850), code);
-		_db.aice(StringTable.GetString2(-1717024364), cboCurrency.EditValue);
-		_db.aice(StringTable.GetString2(-1716755217), periodStart);
-		_db.aice(StringTable.GetString2(-1716774203), dateEntry.DateTime);
+		_db.Prepare(StringTable.GetString2(-1717488595));
+		_db.AddParameter(StringTable.GetString2(-1716724850), code);
+		_db.AddParameter(StringTable.GetString2(-1717024364), cboCurrency.EditValue);
+		_db.AddParameter(StringTable.GetString2(-1716755217), periodStart);
+		_db.AddParameter(StringTable.GetString2(-1716774203), dateEntry.DateTime);
 		DataTable rows = null;
 		// A failed query gives 0. When there are several rows, the last row wins.
-		if (_db.aice(_entryTable, ref rows, true) > 0)
+		if (_db.Fill(_entryTable, ref rows, true) > 0)
 		{
 			quantity = 0m;
 			return;
@@ -1047,10 +1047,10 @@ public sealed class InvoiceEntryForm : XtraForm
 	private void LoadCandidates(string filter)
 	{
 		
-		_db.aice(StringTable.GetString2(-1717069670));
-		_db.aice(StringTable.GetString2(-1717024364), cboCurrency.Text);
+		_db.Prepare(StringTable.GetString2(-1717069670));
+		_db.AddParameter(StringTable.GetString2(-1717024364), cboCurrency.Text);
 		DataTable rows = null;
-		if (_db.aice(StringTable.GetString2(-1716779134), ref rows, true) > 0)
+		if (_db.Fill(StringTable.GetString2(-1716779134), ref rows, true) > 0)
 		{
 			return;
 		}
@@ -1085,11 +1085,11 @@ public sealed class InvoiceEntryForm : XtraForm
 		if (sign.Equals(StringTable.GetString2(-1716736956)))
 		{
 			sql = StringTable.GetString2(-1717516321);
-			_db.aice(sql);
-			_db.aice(StringTable.GetString2(-1716572510), entryId);
-			_db.aice(StringTable.GetString2(-1717074708), _moduleCode);
+			_db.Prepare(sql);
+			_db.AddParameter(StringTable.GetString2(-1716572510), entryId);
+			_db.AddParameter(StringTable.GetString2(-1717074708), _moduleCode);
 			rows = null;
-			if (_db.aice(StringTable.GetString2(-1716596438), ref rows, true) > 0)
+			if (_db.Fill(StringTable.GetString2(-1716596438), ref rows, true) > 0)
 			{
 				return;
 			}
@@ -1112,11 +1112,11 @@ public sealed class InvoiceEntryForm : XtraForm
 			if (sign.Equals(StringTable.GetString2(-1716736228)))
 			{
 				sql = StringTable.GetString2(-1717516422);
-				_db.aice(sql);
-				_db.aice(StringTable.GetString2(-1716572510), entryId);
-				_db.aice(StringTable.GetString2(-1717074708), _moduleCode);
+				_db.Prepare(sql);
+				_db.AddParameter(StringTable.GetString2(-1716572510), entryId);
+				_db.AddParameter(StringTable.GetString2(-1717074708), _moduleCode);
 				rows = null;
-				if (_db.aice(StringTable.GetString2(-1716596438), ref rows, true) > 0)
+				if (_db.Fill(StringTable.GetString2(-1716596438), ref rows, true) > 0)
 				{
 					return;
 				}
@@ -1161,10 +1161,10 @@ public sealed class InvoiceEntryForm : XtraForm
 	{
 		
 		string detailCode = string.Empty;
-		_db.aice(StringTable.GetString2(-1717516639));
-		_db.aice(StringTable.GetString2(-1717541709), reference);
+		_db.Prepare(StringTable.GetString2(-1717516639));
+		_db.AddParameter(StringTable.GetString2(-1717541709), reference);
 		DataTable rows = null;
-		if (_db.aice(StringTable.GetString2(-1716779134), ref rows, true) > 0)
+		if (_db.Fill(StringTable.GetString2(-1716779134), ref rows, true) > 0)
 		{
 			return;
 		}
@@ -1715,10 +1715,10 @@ public sealed class InvoiceEntryForm : XtraForm
 	{
 		
 		_pendingEntries = null;
-		_db.aice(StringTable.GetString2(-1717488111));
-		_db.aice(StringTable.GetString2(-1717489306), filterValue);
-		_db.aice(StringTable.GetString2(-1716572510), entryKey);
-		if (_db.aice(_entryTable, ref _pendingEntries, true) > 0)
+		_db.Prepare(StringTable.GetString2(-1717488111));
+		_db.AddParameter(StringTable.GetString2(-1717489306), filterValue);
+		_db.AddParameter(StringTable.GetString2(-1716572510), entryKey);
+		if (_db.Fill(_entryTable, ref _pendingEntries, true) > 0)
 		{
 			return;
 		}

@@ -158,12 +158,12 @@ public sealed class ItemEditForm : XtraForm
 	{
 		DataTable result = new DataTable(StringTable.GetString2(-1716771368));
 		dataAccess = new PostgresAccess(SharedState.ConnectionString);
-		dataAccess.SetCommandText(StringTable.GetString2(-1716540386));
+		dataAccess.Prepare(StringTable.GetString2(-1716540386));
 		dataAccess.AddParameter(StringTable.GetString2(-1716577495), originalCode);
 		result = null;
-		// FillTable reports failure with a positive count; on failure or a null table the fields
+		// Fill reports failure with a positive count; on failure or a null table the fields
 		// keep the defaults set by ClearFields.
-		if (dataAccess.FillTable(StringTable.GetString2(-1716539439), ref result, true) > 0)
+		if (dataAccess.Fill(StringTable.GetString2(-1716539439), ref result, true) > 0)
 		{
 			return;
 		}
@@ -249,28 +249,28 @@ public sealed class ItemEditForm : XtraForm
 		}
 		if (editMode == BeepPlayer.EditMode.Add)
 		{
-			dataAccess.BeginCommand(PostgresAccess.ConnectionPhase.Insert, StringTable.GetString2(-1716710416));
-			dataAccess.AddInsertField(StringTable.GetString2(-1716777607), codeEdit.EditValue);
-			dataAccess.AddInsertField(StringTable.GetString2(-1716539432), nameEdit.EditValue);
+			dataAccess.Prepare(PostgresAccess.ConnectionPhase.Insert, StringTable.GetString2(-1716710416));
+			dataAccess.AddParameter(StringTable.GetString2(-1716777607), codeEdit.EditValue);
+			dataAccess.AddParameter(StringTable.GetString2(-1716539432), nameEdit.EditValue);
 			// The insert and the update write the flag to a column name that differs from the one
 			// LoadRecord reads it from.
-			dataAccess.AddInsertField(StringTable.GetString2(-1716629458), flagCheck.Checked);
-			dataAccess.AddInsertField(StringTable.GetString2(-1716760370), rateEdit.EditValue);
-			dataAccess.AddInsertField(StringTable.GetString2(-1716539466), account4Lookup.EditValue);
-			dataAccess.AddInsertField(StringTable.GetString2(-1716539484), account3Lookup.EditValue);
-			dataAccess.AddInsertField(StringTable.GetString2(-1716539503), account1Lookup.EditValue);
-			dataAccess.AddInsertField(StringTable.GetString2(-1716539520), account2Lookup.EditValue);
-			dataAccess.AddInsertField(StringTable.GetString2(-1716755260), rateTypeRadio.EditValue);
+			dataAccess.AddParameter(StringTable.GetString2(-1716629458), flagCheck.Checked);
+			dataAccess.AddParameter(StringTable.GetString2(-1716760370), rateEdit.EditValue);
+			dataAccess.AddParameter(StringTable.GetString2(-1716539466), account4Lookup.EditValue);
+			dataAccess.AddParameter(StringTable.GetString2(-1716539484), account3Lookup.EditValue);
+			dataAccess.AddParameter(StringTable.GetString2(-1716539503), account1Lookup.EditValue);
+			dataAccess.AddParameter(StringTable.GetString2(-1716539520), account2Lookup.EditValue);
+			dataAccess.AddParameter(StringTable.GetString2(-1716755260), rateTypeRadio.EditValue);
 			try
 			{
 				result = -1;
-				result = dataAccess.ExecuteCommand();
+				result = dataAccess.Execute();
 			}
 			catch (DataException ex)
 			{
 				errors = errors + ex.Message + StringTable.GetString2(-1716765719);
 			}
-			// ExecuteCommand signals success with 0; result stays -1 when a DataException is
+			// Execute signals success with 0; result stays -1 when a DataException is
 			// caught, so a failed command always reaches the error branch.
 			if (result == 0)
 			{
@@ -289,23 +289,23 @@ public sealed class ItemEditForm : XtraForm
 		}
 		else if (editMode == BeepPlayer.EditMode.Edit)
 		{
-			dataAccess.BeginCommand(PostgresAccess.ConnectionPhase.Update, StringTable.GetString2(-1716710416));
-			dataAccess.AddUpdateField(StringTable.GetString2(-1716777607), codeEdit.EditValue);
-			dataAccess.AddUpdateField(StringTable.GetString2(-1716539432), nameEdit.EditValue);
-			dataAccess.AddUpdateField(StringTable.GetString2(-1716629458), flagCheck.Checked);
-			dataAccess.AddUpdateField(StringTable.GetString2(-1716760370), rateEdit.EditValue);
-			dataAccess.AddUpdateField(StringTable.GetString2(-1716539466), account4Lookup.EditValue);
-			dataAccess.AddUpdateField(StringTable.GetString2(-1716539484), account3Lookup.EditValue);
-			dataAccess.AddUpdateField(StringTable.GetString2(-1716539503), account1Lookup.EditValue);
-			dataAccess.AddUpdateField(StringTable.GetString2(-1716539520), account2Lookup.EditValue);
-			dataAccess.AddUpdateField(StringTable.GetString2(-1716755260), rateTypeRadio.EditValue);
+			dataAccess.Prepare(PostgresAccess.ConnectionPhase.Update, StringTable.GetString2(-1716710416));
+			dataAccess.AddParameter(StringTable.GetString2(-1716777607), codeEdit.EditValue);
+			dataAccess.AddParameter(StringTable.GetString2(-1716539432), nameEdit.EditValue);
+			dataAccess.AddParameter(StringTable.GetString2(-1716629458), flagCheck.Checked);
+			dataAccess.AddParameter(StringTable.GetString2(-1716760370), rateEdit.EditValue);
+			dataAccess.AddParameter(StringTable.GetString2(-1716539466), account4Lookup.EditValue);
+			dataAccess.AddParameter(StringTable.GetString2(-1716539484), account3Lookup.EditValue);
+			dataAccess.AddParameter(StringTable.GetString2(-1716539503), account1Lookup.EditValue);
+			dataAccess.AddParameter(StringTable.GetString2(-1716539520), account2Lookup.EditValue);
+			dataAccess.AddParameter(StringTable.GetString2(-1716755260), rateTypeRadio.EditValue);
 			// The row is found by the code it had when loaded, so the code itself can be changed
 			// in the same update.
 			dataAccess.AddCondition(StringTable.GetString2(-1716777607), StringTable.GetString2(-1716768230), originalCode, string.Empty);
 			try
 			{
 				result = -1;
-				result = dataAccess.ExecuteCommand();
+				result = dataAccess.Execute();
 			}
 			catch (DataException ex)
 			{

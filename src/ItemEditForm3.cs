@@ -51,9 +51,9 @@ public sealed class ItemEditForm3 : XtraForm
 		{
 			return;
 		}
-		database.SetSearchPath(StringTable.GetString2(-1716541158));
+		database.Prepare(StringTable.GetString2(-1716541158));
 		DataTable table = null;
-		if (database.FillTable(tableName, ref table, true) > 0 || table == null)
+		if (database.Fill(tableName, ref table, true) > 0 || table == null)
 		{
 			return;
 		}
@@ -80,16 +80,16 @@ public sealed class ItemEditForm3 : XtraForm
 		string error;
 		if (editMode == BeepPlayer.EditMode.Edit)
 		{
-			database.BeginStatement(PostgresAccess.ConnectionPhase.Update, tableName);
-			database.AddUpdateValue(nameField, name);
-			database.AddUpdateValue(descriptionField, Convert.ToString(descriptionEdit.EditValue));
+			database.Prepare(PostgresAccess.ConnectionPhase.Update, tableName);
+			database.AddParameter(nameField, name);
+			database.AddParameter(descriptionField, Convert.ToString(descriptionEdit.EditValue));
 			database.AddCondition(nameField, StringTable.GetString2(-1716768230), originalName, string.Empty);
 		}
 		else
 		{
-			database.BeginStatement(PostgresAccess.ConnectionPhase.Insert, tableName);
-			database.AddInsertValue(nameField, name);
-			database.AddInsertValue(descriptionField, Convert.ToString(descriptionEdit.EditValue));
+			database.Prepare(PostgresAccess.ConnectionPhase.Insert, tableName);
+			database.AddParameter(nameField, name);
+			database.AddParameter(descriptionField, Convert.ToString(descriptionEdit.EditValue));
 		}
 		if (database.TryExecute(out error) != 0)
 		{

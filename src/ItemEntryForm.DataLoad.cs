@@ -96,13 +96,13 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
         // The table name comes from configKey and is joined into the query text. Only the record
         // code is passed as a bound parameter.
         string query = StringTable.GetString2(-1716767843) + configKey + StringTable.GetString2(-1716605987);
-        pricingService.aice(query);
-        pricingService.aice(StringTable.GetString2(-1716777611), code);
+        pricingService.Prepare(query);
+        pricingService.AddParameter(StringTable.GetString2(-1716777611), code);
 
         DataTable record = null;
         // A result greater than zero from this call is treated as failure throughout this form.
         // Each loader returns without touching its table, so the grid keeps its old rows.
-        if (pricingService.aice(configKey, ref record, true) > 0)
+        if (pricingService.Fill(configKey, ref record, true) > 0)
         {
             return;
         }
@@ -237,10 +237,10 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
         }
 
         pricingService = new PostgresAccess(SharedState.ConnectionString);
-        pricingService.aice(StringTable.GetString2(-1716603438));
-        pricingService.aice(StringTable.GetString2(-1716603502), currentCode);
+        pricingService.Prepare(StringTable.GetString2(-1716603438));
+        pricingService.AddParameter(StringTable.GetString2(-1716603502), currentCode);
         groupInfo = null;
-        if (pricingService.aice(StringTable.GetString2(-1716711177), ref groupInfo, true) > 0)
+        if (pricingService.Fill(StringTable.GetString2(-1716711177), ref groupInfo, true) > 0)
         {
             return;
         }
@@ -323,10 +323,10 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
 
         stt += StringTable.GetString2(-1716603578);
 
-        pricingService.aice(stt);
-        pricingService.aice(StringTable.GetString2(-1716603502), currentCode);
+        pricingService.Prepare(stt);
+        pricingService.AddParameter(StringTable.GetString2(-1716603502), currentCode);
         groupInfo = null;
-        if (pricingService.aice(StringTable.GetString2(-1716711208), ref groupInfo, true) > 0)
+        if (pricingService.Fill(StringTable.GetString2(-1716711208), ref groupInfo, true) > 0)
         {
             return;
         }
@@ -514,13 +514,13 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
             str = StringTable.GetString2(-1716734726);
         }
         pricingService = new PostgresAccess(SharedState.ConnectionString);
-        pricingService.aice(StringTable.GetString2(-1716603639));
-        pricingService.aice(StringTable.GetString2(-1716603502), currentCode);
-        pricingService.aice(StringTable.GetString2(-1716724885), kind);
+        pricingService.Prepare(StringTable.GetString2(-1716603639));
+        pricingService.AddParameter(StringTable.GetString2(-1716603502), currentCode);
+        pricingService.AddParameter(StringTable.GetString2(-1716724885), kind);
 
 
         dtSql = null;
-        if (pricingService.aice(StringTable.GetString2(-1716711241), ref dtSql, true) > 0)
+        if (pricingService.Fill(StringTable.GetString2(-1716711241), ref dtSql, true) > 0)
         {
             return;
         }
@@ -669,10 +669,10 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
             str = StringTable.GetString2(-1716734726);
         }
         pricingService = new PostgresAccess(SharedState.ConnectionString);
-        pricingService.aice(StringTable.GetString2(-1716603837));
-        pricingService.aice(StringTable.GetString2(-1716603502), currentCode);
+        pricingService.Prepare(StringTable.GetString2(-1716603837));
+        pricingService.AddParameter(StringTable.GetString2(-1716603502), currentCode);
         dtSql = null;
-        if (pricingService.aice(StringTable.GetString2(-1716711200), ref dtSql, true) > 0)
+        if (pricingService.Fill(StringTable.GetString2(-1716711200), ref dtSql, true) > 0)
         {
             return;
         }
@@ -765,9 +765,9 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
         DataTable dtSql;
         string str = StringTable.GetString2(-1716726847);
         pricingService = new PostgresAccess(SharedState.ConnectionString);
-        pricingService.aice(StringTable.GetString2(-1716602883));
+        pricingService.Prepare(StringTable.GetString2(-1716602883));
         dtSql = null;
-        if (pricingService.aice(str, ref dtSql, true) > 0)
+        if (pricingService.Fill(str, ref dtSql, true) > 0)
         {
             return;
         }
@@ -795,9 +795,9 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
         DataTable dtSql;
         string str = StringTable.GetString2(-1716708605);
         pricingService = new PostgresAccess(SharedState.ConnectionString);
-        pricingService.aice(StringTable.GetString2(-1716602951));
+        pricingService.Prepare(StringTable.GetString2(-1716602951));
         dtSql = null;
-        if (pricingService.aice(str, ref dtSql, true) > 0)
+        if (pricingService.Fill(str, ref dtSql, true) > 0)
         {
             return;
         }

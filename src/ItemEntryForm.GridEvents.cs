@@ -65,11 +65,11 @@ public sealed partial class ItemEntryForm : XtraForm
         {
             try
             {
-                pricingService.aice(PostgresAccess.ConnectionPhase.DELETE, StringTable.GetString2(-1716711177));
-                pricingService.aice(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), recordId, string.Empty);
+                pricingService.Prepare(PostgresAccess.ConnectionPhase.DELETE, StringTable.GetString2(-1716711177));
+                pricingService.AddCondition(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), recordId, string.Empty);
                 // The audit entry is written only when the delete call reports 0. The grid row is
                 // removed whatever result comes back, and is kept only if an exception is thrown.
-                if (pricingService.aicg() == 0)
+                if (pricingService.Execute() == 0)
                 {
                     EmptyMarker.wys(EmptyMarker.AuditAction2.VanInven, codeTextEdit.Text, StringTable.GetString2(-1716601710), EmptyMarker.AuditSeverity.Khac, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.aioy(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, Application.ProductVersion, StatusMessage);
                 }

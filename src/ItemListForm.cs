@@ -53,11 +53,11 @@ public sealed class ItemListForm : XtraForm
 		menuManager.BuildStandardMenu(true, true, true, false, false);
 		menuManager.AddActionHandler(OnMenuAction);
 		database = new PostgresAccess(SharedState.CurrentSession);
-		database.SetSearchPath(StringTable.GetString2(-1716541158));
+		database.Prepare(StringTable.GetString2(-1716541158));
 		System.Data.DataTable table = null;
-		// A nonzero result from FillTable counts as failure, and the grid is left without a data
+		// A nonzero result from Fill counts as failure, and the grid is left without a data
 		// source.
-		if (database.FillTable(tableName, ref table, true) > 0)
+		if (database.Fill(tableName, ref table, true) > 0)
 		{
 			return;
 		}
@@ -127,12 +127,12 @@ public sealed class ItemListForm : XtraForm
 				{
 					if (!newValue.ToString().Trim().Equals(string.Empty))
 					{
-						database.BeginStatement(PostgresAccess.ConnectionPhase.Insert, tableName);
-						database.AddInsertValue(nameField, newValue);
+						database.Prepare(PostgresAccess.ConnectionPhase.Insert, tableName);
+						database.AddParameter(nameField, newValue);
 						object description = gridView.GetRowCellValue(e.RowHandle, descriptionField);
 						if (description != null && !description.ToString().Trim().Equals(string.Empty))
-							database.AddInsertValue(descriptionField, description);
-						if (database.ExecuteStatement() == 0)
+							database.AddParameter(descriptionField, description);
+						if (database.Execute() == 0)
 						{
 							EmptyMarker.WriteAuditLog(EmptyMarker.AuditAction2.MasterData, newValue.ToString(), StringTable.GetString2(-1716541258), EmptyMarker.AuditSeverity.Insert, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetStationName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProductName, Application.ProductVersion);
 						}
@@ -140,10 +140,10 @@ public sealed class ItemListForm : XtraForm
 				}
 				else if (!newValue.ToString().Trim().Equals(string.Empty))
 				{
-					database.BeginStatement(PostgresAccess.ConnectionPhase.Update, tableName);
-					database.AddUpdateValue(nameField, newValue);
+					database.Prepare(PostgresAccess.ConnectionPhase.Update, tableName);
+					database.AddParameter(nameField, newValue);
 					database.AddCondition(nameField, StringTable.GetString2(-1716768230), originalName, string.Empty);
-					if (database.ExecuteStatement() == 0)
+					if (database.Execute() == 0)
 					{
 						EmptyMarker.WriteAuditLog(EmptyMarker.AuditAction2.MasterData, newValue.ToString(), StringTable.GetString2(-1716541266), EmptyMarker.AuditSeverity.Update, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetStationName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProductName, Application.ProductVersion);
 					}
@@ -158,12 +158,12 @@ public sealed class ItemListForm : XtraForm
 		}
 		else if (e.Column.FieldName.Equals(descriptionField) && !newValue.ToString().Trim().Equals(string.Empty))
 		{
-			database.BeginStatement(PostgresAccess.ConnectionPhase.Update, tableName);
-			database.AddUpdateValue(descriptionField, newValue);
+			database.Prepare(PostgresAccess.ConnectionPhase.Update, tableName);
+			database.AddParameter(descriptionField, newValue);
 			// A description row is found by its stored name, so this depends on the original-name
 			// cell kept current by the name branch.
 			database.AddCondition(nameField, StringTable.GetString2(-1716768230), originalName, string.Empty);
-			if (database.ExecuteStatement() == 0)
+			if (database.Execute() == 0)
 			{
 				EmptyMarker.WriteAuditLog(EmptyMarker.AuditAction2.MasterData, newValue.ToString(), StringTable.GetString2(-1716541266), EmptyMarker.AuditSeverity.Update, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetStationName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProductName, Application.ProductVersion);
 			}
@@ -295,9 +295,9 @@ public sealed class ItemListForm : XtraForm
 		bool result = false;
 		try
 		{
-			database.BeginStatement(PostgresAccess.ConnectionPhase.Delete, tableName);
+			database.Prepare(PostgresAccess.ConnectionPhase.Delete, tableName);
 			database.AddCondition(nameField, StringTable.GetString2(-1716768230), name, string.Empty);
-			if (database.ExecuteStatement() == 0)
+			if (database.Execute() == 0)
 			{
 				EmptyMarker.WriteAuditLog(EmptyMarker.AuditAction2.MasterData, name, StringTable.GetString2(-1716541288), EmptyMarker.AuditSeverity.Delete, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetStationName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProductName, Application.ProductVersion, remark);
 			}

@@ -260,11 +260,11 @@ public sealed class ItemListForm2 : DevExpress.XtraEditors.XtraForm
     public void ReloadData()
     {
         dataAccess = new PostgresAccess(SharedState.CurrentSession);
-        dataAccess.aice(StringTable.acho(-1716538743));
+        dataAccess.Prepare(StringTable.acho(-1716538743));
         DataTable table = null;
         // A result above 0 leaves the grid bound to whatever it showed before, with no message to
         // the user.
-        if (dataAccess.aice(tablename, ref table, true) > 0) { return; }
+        if (dataAccess.Fill(tablename, ref table, true) > 0) { return; }
         this.gridControl.DataSource = table;
         this.gridView.BestFitColumns();
         table = null;
@@ -296,9 +296,9 @@ public sealed class ItemListForm2 : DevExpress.XtraEditors.XtraForm
                     // when the call returns 0.
                     if (!newValue.ToString().Trim().Equals(string.Empty))
                     {
-                        dataAccess.aice(PostgresAccess.ConnectionPhase.insert, tablename);
-                        dataAccess.aicf(fld2, newValue);
-                        if (dataAccess.aicg() == 0)
+                        dataAccess.Prepare(PostgresAccess.ConnectionPhase.insert, tablename);
+                        dataAccess.AddParameter(fld2, newValue);
+                        if (dataAccess.Execute() == 0)
                         {
                             stored = true;
                             EmptyMarker.wys(EmptyMarker.AuditAction2.javaData, newValue.ToString(), StringTable.acho(-1716538822), EmptyMarker.AuditSeverity.insert, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.aioy(), Settings2.aigs, DateTime.Now, AppInfo.abnh, Application.ProductVersion);
@@ -311,10 +311,10 @@ public sealed class ItemListForm2 : DevExpress.XtraEditors.XtraForm
                     // updates the record whose code is "A1".
                     if (!newValue.ToString().Trim().Equals(string.Empty))
                     {
-                        dataAccess.aice(PostgresAccess.ConnectionPhase.update, tablename);
-                        dataAccess.aicg(fld2, newValue);
-                        dataAccess.aice(fld2 , StringTable.acho(-1716768230) , oldCode , string.Empty);
-                        if (dataAccess.aicg() == 0)
+                        dataAccess.Prepare(PostgresAccess.ConnectionPhase.update, tablename);
+                        dataAccess.AddParameter(fld2, newValue);
+                        dataAccess.AddCondition(fld2 , StringTable.acho(-1716768230) , oldCode , string.Empty);
+                        if (dataAccess.Execute() == 0)
                         {
                             stored = true;
                             EmptyMarker.wys(EmptyMarker.AuditAction2.javaData, newValue.ToString(), StringTable.acho(-1716538857), EmptyMarker.AuditSeverity.update, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.aioy(), Settings2.aigs, DateTime.Now, AppInfo.abnh, Application.ProductVersion);
@@ -332,11 +332,11 @@ public sealed class ItemListForm2 : DevExpress.XtraEditors.XtraForm
             // been stored matches no record.
             if (!newValue.ToString().Trim().Equals(string.Empty))
             {
-                dataAccess.aice(PostgresAccess.ConnectionPhase.update, tablename);
-                dataAccess.aicg(fld3, newValue);
-                dataAccess.aice(fld2, StringTable.acho(-1716768230), oldCode, string.Empty);
+                dataAccess.Prepare(PostgresAccess.ConnectionPhase.update, tablename);
+                dataAccess.AddParameter(fld3, newValue);
+                dataAccess.AddCondition(fld2, StringTable.acho(-1716768230), oldCode, string.Empty);
                 // As with code edits, the audit entry is written only when the call returns 0.
-                if (dataAccess.aicg() == 0)
+                if (dataAccess.Execute() == 0)
                 {
                     EmptyMarker.wys(EmptyMarker.AuditAction2.javaData, newValue.ToString(), StringTable.acho(-1716538857), EmptyMarker.AuditSeverity.update, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.aioy(), Settings2.aigs, DateTime.Now, AppInfo.abnh, Application.ProductVersion);
                 }
@@ -415,9 +415,9 @@ public sealed class ItemListForm2 : DevExpress.XtraEditors.XtraForm
             try
             {
                 // Deletes every record whose code matches the selected code.
-                dataAccess.aice(PostgresAccess.ConnectionPhase.delete, tablename);
-                dataAccess.aice(fld2, StringTable.acho(-1716768230), textCode, string.Empty);
-                if (dataAccess.aicg() == 0)
+                dataAccess.Prepare(PostgresAccess.ConnectionPhase.delete, tablename);
+                dataAccess.AddCondition(fld2, StringTable.acho(-1716768230), textCode, string.Empty);
+                if (dataAccess.Execute() == 0)
                 {
                     // The audit entry is written only when the call returns 0.
                     EmptyMarker.wys(EmptyMarker.AuditAction2.javaData, textCode, StringTable.acho(-1716535883), EmptyMarker.AuditSeverity.delete, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.aioy(), Settings2.aigs, DateTime.Now, AppInfo.abnh, Application.ProductVersion);

@@ -331,9 +331,9 @@ public sealed class ItemListForm3 : DevExpress.XtraEditors.XtraForm
         _d.Prepare(StringTable.GetString2(-1716629150));
 
         DataTable source = null;
-        // A nonzero result from Select is treated as failure. The grid then keeps its previous
+        // A nonzero result from Fill is treated as failure. The grid then keeps its previous
         // data source, and the columns below are never built.
-        if (_d.Select(TABEL_OTOMATIS, ref source, true) > 0)
+        if (_d.Fill(TABEL_OTOMATIS, ref source, true) > 0)
         {
             return;
         }
@@ -421,14 +421,14 @@ public sealed class ItemListForm3 : DevExpress.XtraEditors.XtraForm
                         // Only a blank row key takes the insert branch, and a blank new code is
                         // never written. The audit entry is written only when Execute returns 0,
                         // which this form treats as success throughout.
-                        _d.BeginCommand(PostgresAccess.ConnectionPhase.Insert, TABEL_OTOMATIS);
-                        _d.AddValue(_KODE_PERKIRAAN, newValue);
+                        _d.Prepare(PostgresAccess.ConnectionPhase.Insert, TABEL_OTOMATIS);
+                        _d.AddParameter(_KODE_PERKIRAAN, newValue);
                         object nama = tvPerkiraan.GetRowCellValue(e.RowHandle, _NAMA_PERKIRAAN);
                         if (nama != null && !nama.ToString().Trim().Equals(string.Empty))
-                            _d.AddValue(_NAMA_PERKIRAAN, nama);
+                            _d.AddParameter(_NAMA_PERKIRAAN, nama);
                         object kelompok = tvPerkiraan.GetRowCellValue(e.RowHandle, _NAMA_KELOMPOK);
                         if (kelompok != null && kelompok != DBNull.Value)
-                            _d.AddValue(_NAMA_KELOMPOK, kelompok);
+                            _d.AddParameter(_NAMA_KELOMPOK, kelompok);
                         if (_d.Execute() == 0)
                         {
                             EmptyMarker.mencatat(EmptyMarker.AuditAction2.Information, newValue.ToString(), "Data kode rekening otomatis berhasil ditambahkan ...", EmptyMarker.AuditSeverity.Insert, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.UserId, Application.ProductVersion);
@@ -437,8 +437,8 @@ public sealed class ItemListForm3 : DevExpress.XtraEditors.XtraForm
                 }
                 else if (!newValue.ToString().Trim().Equals(string.Empty))
                 {
-                    _d.BeginCommand(PostgresAccess.ConnectionPhase.Update, TABEL_OTOMATIS);
-                    _d.SetValue(_KODE_PERKIRAAN, newValue);
+                    _d.Prepare(PostgresAccess.ConnectionPhase.Update, TABEL_OTOMATIS);
+                    _d.AddParameter(_KODE_PERKIRAAN, newValue);
                     _d.AddCondition(_KODE_PERKIRAAN, StringTable.GetString2(-1716768230), oldValue, string.Empty);
                     if (_d.Execute() == 0)
                     {
@@ -458,8 +458,8 @@ public sealed class ItemListForm3 : DevExpress.XtraEditors.XtraForm
         {
             if (!newValue.ToString().Trim().Equals(string.Empty))
             {
-                _d.BeginCommand(PostgresAccess.ConnectionPhase.Update, TABEL_OTOMATIS);
-                _d.SetValue(_NAMA_PERKIRAAN, newValue);
+                _d.Prepare(PostgresAccess.ConnectionPhase.Update, TABEL_OTOMATIS);
+                _d.AddParameter(_NAMA_PERKIRAAN, newValue);
                 // Rows are matched by the code in the hidden ID column, not by the visible code
                 // cell.
                 _d.AddCondition(_KODE_PERKIRAAN, StringTable.GetString2(-1716768230), oldValue, string.Empty);
@@ -475,8 +475,8 @@ public sealed class ItemListForm3 : DevExpress.XtraEditors.XtraForm
             // Empty text is not.
             if (newValue != null)
             {
-                _d.BeginCommand(PostgresAccess.ConnectionPhase.Update, TABEL_OTOMATIS);
-                _d.SetValue(_NAMA_KELOMPOK, newValue);
+                _d.Prepare(PostgresAccess.ConnectionPhase.Update, TABEL_OTOMATIS);
+                _d.AddParameter(_NAMA_KELOMPOK, newValue);
                 _d.AddCondition(_KODE_PERKIRAAN, StringTable.GetString2(-1716768230), oldValue, string.Empty);
                 if (_d.Execute() == 0)
                 {
@@ -489,11 +489,11 @@ public sealed class ItemListForm3 : DevExpress.XtraEditors.XtraForm
             // First clears IS_MANUAL on every row, then sets it on the edited row, so at most one
             // mapping carries the manual flag. This command has no condition, so it touches the
             // whole table.
-            _d.BeginCommand(PostgresAccess.ConnectionPhase.Update, TABEL_OTOMATIS);
-            _d.SetValue(_FIELD_BD, false);
+            _d.Prepare(PostgresAccess.ConnectionPhase.Update, TABEL_OTOMATIS);
+            _d.AddParameter(_FIELD_BD, false);
             _d.Execute();
-            _d.BeginCommand(PostgresAccess.ConnectionPhase.Update, TABEL_OTOMATIS);
-            _d.SetValue(_FIELD_BD, newValue);
+            _d.Prepare(PostgresAccess.ConnectionPhase.Update, TABEL_OTOMATIS);
+            _d.AddParameter(_FIELD_BD, newValue);
             _d.AddCondition(_KODE_PERKIRAAN, StringTable.GetString2(-1716768230), oldValue, string.Empty);
             _d.Execute();
             if (_d.Execute() == 0)
@@ -579,7 +579,7 @@ public sealed class ItemListForm3 : DevExpress.XtraEditors.XtraForm
         {
             try
             {
-                _d.BeginCommand(PostgresAccess.ConnectionPhase.Delete, TABEL_OTOMATIS);
+                _d.Prepare(PostgresAccess.ConnectionPhase.Delete, TABEL_OTOMATIS);
                 _d.AddCondition(_KODE_PERKIRAAN, StringTable.GetString2(-1716768230), selectedKode, string.Empty);
 
                 if (_d.Execute() == 0)

@@ -274,7 +274,7 @@ public sealed class ItemMovementReportForm : DevExpress.XtraEditors.XtraForm {
 
         // Every filter parameter is always bound, even when BuildFilterClause left its condition
         // out of the SQL, so one parameter set fits every clause combination.
-        database.SetCommandText(query);
+        database.Prepare(query);
         database.AddParameter(StringTable.GetString2(-1716755217), dateFrom);
         database.AddParameter(StringTable.GetString2(-1716774203), dateTo);
         database.AddParameter(StringTable.GetString2(-1716880523), textCodeFrom.EditValue);
@@ -288,9 +288,9 @@ public sealed class ItemMovementReportForm : DevExpress.XtraEditors.XtraForm {
 
         sourceTable = null;
 
-        // A positive FillTable result ends the load before any table is added. PrepareReportData
+        // A positive Fill result ends the load before any table is added. PrepareReportData
         // then still adds the header, so the report opens with no data table.
-        if (database.FillTable(StringTable.GetString2(-1716706046), ref sourceTable, true) > 0) {
+        if (database.Fill(StringTable.GetString2(-1716706046), ref sourceTable, true) > 0) {
             return;
         }
 
@@ -334,12 +334,12 @@ public sealed class ItemMovementReportForm : DevExpress.XtraEditors.XtraForm {
             totalCost = 0;
             if (quantity > 0) {
                 query = StringTable.GetString2(-1717223254);
-                database.SetCommandText(query);
+                database.Prepare(query);
                 database.AddParameter(StringTable.GetString2(-1717223379), recordId);
                 lookupTable = null;
                 // A failed lookup abandons the whole load, including rows already built, because
                 // resultTable is not added.
-                if (database.FillTable(StringTable.GetString2(-1717223398), ref lookupTable, true) > 0) {
+                if (database.Fill(StringTable.GetString2(-1717223398), ref lookupTable, true) > 0) {
                     return;
                 }
                 if (lookupTable.Rows.Count > 0) {
@@ -347,10 +347,10 @@ public sealed class ItemMovementReportForm : DevExpress.XtraEditors.XtraForm {
                 }
             } else {
                 query = StringTable.GetString2(-1717223413);
-                database.SetCommandText(query);
+                database.Prepare(query);
                 database.AddParameter(StringTable.GetString2(-1717223379), recordId);
                 lookupTable = null;
-                if (database.FillTable(StringTable.GetString2(-1717222555), ref lookupTable, true) > 0) {
+                if (database.Fill(StringTable.GetString2(-1717222555), ref lookupTable, true) > 0) {
                     return;
                 }
                 if (lookupTable.Rows.Count > 0) {
@@ -401,7 +401,7 @@ public sealed class ItemMovementReportForm : DevExpress.XtraEditors.XtraForm {
         query += BuildFilterClause();
         query += StringTable.GetString2(-1717221526);
 
-        database.SetCommandText(query);
+        database.Prepare(query);
         database.AddParameter(StringTable.GetString2(-1716755217), dateFrom);
         database.AddParameter(StringTable.GetString2(-1716774203), dateTo);
         database.AddParameter(StringTable.GetString2(-1716880523), textCodeFrom.EditValue);
@@ -413,7 +413,7 @@ public sealed class ItemMovementReportForm : DevExpress.XtraEditors.XtraForm {
         database.AddParameter(StringTable.GetString2(-1716724928), comboFilterB.EditValue);
         database.AddParameter(StringTable.GetString2(-1716840418), comboFilterA.EditValue);
         sourceTable = null;
-        if (database.FillTable(StringTable.GetString2(-1716706046), ref sourceTable, true) > 0) {
+        if (database.Fill(StringTable.GetString2(-1716706046), ref sourceTable, true) > 0) {
             return;
         }
         resultTable = new System.Data.DataTable(StringTable.GetString2(-1716918340));
@@ -522,7 +522,7 @@ public sealed class ItemMovementReportForm : DevExpress.XtraEditors.XtraForm {
         query += BuildFilterClause();
         
 		query += StringTable.GetString2(-1717219512);
-        database.SetCommandText(query);
+        database.Prepare(query);
         database.AddParameter(StringTable.GetString2(-1716755217), dateFrom);
         database.AddParameter(StringTable.GetString2(-1716774203), dateTo);
         database.AddParameter(StringTable.GetString2(-1716880523), textCodeFrom.EditValue);
@@ -534,7 +534,7 @@ public sealed class ItemMovementReportForm : DevExpress.XtraEditors.XtraForm {
         database.AddParameter(StringTable.GetString2(-1716724928), comboFilterB.EditValue);
         database.AddParameter(StringTable.GetString2(-1716840418), comboFilterA.EditValue);
         sourceTable = null;
-        if (database.FillTable(StringTable.GetString2(-1716706046), ref sourceTable, true) > 0) {
+        if (database.Fill(StringTable.GetString2(-1716706046), ref sourceTable, true) > 0) {
             return;
         }
         resultTable = new System.Data.DataTable(StringTable.GetString2(-1716918340));
@@ -607,7 +607,7 @@ public sealed class ItemMovementReportForm : DevExpress.XtraEditors.XtraForm {
         
 		query += StringTable.GetString2(-1717221027);
 
-        database.SetCommandText(query);
+        database.Prepare(query);
         database.AddParameter(StringTable.GetString2(-1716755217), dateFrom);
         database.AddParameter(StringTable.GetString2(-1716774203), dateTo);
         database.AddParameter(StringTable.GetString2(-1716880523), textCodeFrom.EditValue);
@@ -619,7 +619,7 @@ public sealed class ItemMovementReportForm : DevExpress.XtraEditors.XtraForm {
         database.AddParameter(StringTable.GetString2(-1716724928), comboFilterB.EditValue);
         database.AddParameter(StringTable.GetString2(-1716840418), comboFilterA.EditValue);
         sourceTable = null;
-        if (database.FillTable(StringTable.GetString2(-1716706046), ref sourceTable, true) > 0) {
+        if (database.Fill(StringTable.GetString2(-1716706046), ref sourceTable, true) > 0) {
             return;
         }
         resultTable = new System.Data.DataTable(StringTable.GetString2(-1716918340));
@@ -750,7 +750,7 @@ public sealed class ItemMovementReportForm : DevExpress.XtraEditors.XtraForm {
         string query = string.Empty;
         reportData.Tables.Clear();
         query = sql;
-        database.SetCommandText(query);
+        database.Prepare(query);
         database.AddParameter(StringTable.GetString2(-1716755217), dateFrom);
         database.AddParameter(StringTable.GetString2(-1716774203), dateTo);
         database.AddParameter(StringTable.GetString2(-1716880523), textCodeFrom.EditValue);
@@ -762,8 +762,8 @@ public sealed class ItemMovementReportForm : DevExpress.XtraEditors.XtraForm {
         database.AddParameter(StringTable.GetString2(-1716840388), textAccountFrom.EditValue);
         database.AddParameter(StringTable.GetString2(-1716840403), textAccountTo.EditValue);
         resultTable = null;
-        // On a positive FillTable result, no table is added and only the header follows.
-        if (database.FillTable(StringTable.GetString2(-1716918340), ref resultTable, true) > 0) {
+        // On a positive Fill result, no table is added and only the header follows.
+        if (database.Fill(StringTable.GetString2(-1716918340), ref resultTable, true) > 0) {
             return;
         }
         reportData.Tables.Add(resultTable);

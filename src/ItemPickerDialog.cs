@@ -49,16 +49,16 @@ public sealed class ItemPickerDialog : DevExpress.XtraEditors.XtraForm {
             query = StringTable.GetString2(-1717548930);
         }
         database = new PostgresAccess(SharedState.CurrentSession);
-        database.aice(query);
+        database.Prepare(query);
         // The extra parameter is bound only when the settings value differs, matching the query
         // chosen above for that case.
         if (Settings2.ainb != StringTable.GetString2(-1716777903)) {
-            database.aice(StringTable.GetString2(-1717128833), (object)BeepPlayer.aioy());
+            database.AddParameter(StringTable.GetString2(-1717128833), (object)BeepPlayer.aioy());
         }
         table = null;
         // A positive return from the fetch is treated as failure: the grid keeps no data source
         // and rowCount keeps its previous value, 0 on first load.
-        if (database.aice(StringTable.GetString2(-1717549042), ref table, true) > 0) {
+        if (database.Fill(StringTable.GetString2(-1717549042), ref table, true) > 0) {
             return;
         }
         rowCount = table.Rows.Count;

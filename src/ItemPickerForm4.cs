@@ -340,13 +340,13 @@ public sealed class ItemPickerForm4 : DevExpress.XtraEditors.XtraForm
         sqlSelect += StringTable.GetString2(-1716547816);
         sqlCount += StringTable.GetString2(-1716547816);
 
-        objCon.SetQuery(sqlCount);
+        objCon.Prepare(sqlCount);
         isiParameter(objCon);
 
         System.Data.DataTable dTemp = null;
-        // A nonzero result from ExecuteQuery ends the refresh early. The grid, pager and labels
+        // A nonzero result from Fill ends the refresh early. The grid, pager and labels
         // then keep their previous state.
-        if (objCon.ExecuteQuery(StringTable.GetString2(-1716549138), ref dTemp, true) > 0)
+        if (objCon.Fill(StringTable.GetString2(-1716549138), ref dTemp, true) > 0)
         {
             return;
         }
@@ -428,11 +428,11 @@ public sealed class ItemPickerForm4 : DevExpress.XtraEditors.XtraForm
         // 2) at size 20 skips 40 rows.
         sqlSelect += StringTable.GetString2(-1716739585) + Settings2.PageSize.ToString() + StringTable.GetString2(-1716739614) + (hlmnAktif * Settings2.PageSize).ToString() + StringTable.GetString2(-1716768566);
         #endregion
-        _objCon.SetQuery(sqlSelect);
+        _objCon.Prepare(sqlSelect);
         isiParameter(_objCon);
 
         dTemp = null;
-        if (_objCon.ExecuteQuery(StringTable.GetString2(-1716549184), ref dTemp, true) > 0)
+        if (_objCon.Fill(StringTable.GetString2(-1716549184), ref dTemp, true) > 0)
         {
             return;
         }

@@ -121,12 +121,12 @@ public sealed partial class ItemPriceForm : XtraForm
             ba = StringTable.GetString2(-1716734726);
         }
         dataAccess = new PostgresAccess(SharedState.ConnectionString);
-        dataAccess.aice(StringTable.GetString2(-1716603438));
-        dataAccess.aice(StringTable.GetString2(-1716603502), currentKey);
+        dataAccess.Prepare(StringTable.GetString2(-1716603438));
+        dataAccess.AddParameter(StringTable.GetString2(-1716603502), currentKey);
         System.Data.DataTable dt = null;
         // A positive result from the query aborts the load before Clear, so the grid keeps its
         // previous rows rather than showing an empty table.
-        if (dataAccess.aice(StringTable.GetString2(-1716711177), ref dt, true) > 0) { return; }
+        if (dataAccess.Fill(StringTable.GetString2(-1716711177), ref dt, true) > 0) { return; }
         summaryTable.Rows.Clear();
         if (dt != null)
         {
@@ -172,13 +172,13 @@ public sealed partial class ItemPriceForm : XtraForm
             ba = StringTable.GetString2(-1716734726);
         }
         dataAccess = new PostgresAccess(SharedState.ConnectionString);
-        dataAccess.aice(StringTable.GetString2(-1716603639));
-        dataAccess.aice(StringTable.GetString2(-1716603502), currentKey);
-        dataAccess.aice(StringTable.GetString2(-1716724885), lca);
+        dataAccess.Prepare(StringTable.GetString2(-1716603639));
+        dataAccess.AddParameter(StringTable.GetString2(-1716603502), currentKey);
+        dataAccess.AddParameter(StringTable.GetString2(-1716724885), lca);
         System.Data.DataTable dt = null;
         // On failure the method returns before the per-mode table is cleared, so its old rows stay
         // visible.
-        if (dataAccess.aice(StringTable.GetString2(-1716711241), ref dt, true) > 0) { return; }
+        if (dataAccess.Fill(StringTable.GetString2(-1716711241), ref dt, true) > 0) { return; }
         // A mode value matching none of the three branches loads nothing and leaves every grid as
         // it was.
         if (lca.Equals(StringTable.GetString2(-1716773106)))
@@ -305,10 +305,10 @@ public sealed partial class ItemPriceForm : XtraForm
 
         int lb = 0;
         dataAccess = new PostgresAccess(SharedState.ConnectionString);
-        dataAccess.aice(lca);
-        dataAccess.aice(StringTable.GetString2(-1716603502), currentKey);
+        dataAccess.Prepare(lca);
+        dataAccess.AddParameter(StringTable.GetString2(-1716603502), currentKey);
         System.Data.DataTable dt = null;
-        if (dataAccess.aice(StringTable.GetString2(-1716711200), ref dt, true) > 0) { return; }
+        if (dataAccess.Fill(StringTable.GetString2(-1716711200), ref dt, true) > 0) { return; }
         detailTable.Clear();
         if (dt != null)
         {
@@ -418,9 +418,9 @@ public sealed partial class ItemPriceForm : XtraForm
         System.Data.DataTable dt;
         string mcommand = StringTable.GetString2(-1716726847);
         dataAccess = new PostgresAccess(SharedState.ConnectionString);
-        dataAccess.aice(StringTable.GetString2(-1716602883));
+        dataAccess.Prepare(StringTable.GetString2(-1716602883));
         dt = null;
-        if (dataAccess.aice(mcommand, ref dt, true) > 0) { return; }
+        if (dataAccess.Fill(mcommand, ref dt, true) > 0) { return; }
         DataRow dr = dt.NewRow();
         dr[StringTable.GetString2(-1716729436)] = string.Empty;
         dr[StringTable.GetString2(-1716748054)] = string.Empty;
@@ -435,11 +435,11 @@ public sealed partial class ItemPriceForm : XtraForm
         System.Data.DataTable dt;
         string mcommand = StringTable.GetString2(-1716708605);
         dataAccess = new PostgresAccess(SharedState.ConnectionString);
-        dataAccess.aice(StringTable.GetString2(-1716602951));
+        dataAccess.Prepare(StringTable.GetString2(-1716602951));
         dt = null;
         // The items are cleared only after the query succeeds, so a failed query leaves the old
         // list in place.
-        if (dataAccess.aice(mcommand, ref dt, true) > 0) { return; }
+        if (dataAccess.Fill(mcommand, ref dt, true) > 0) { return; }
         unitComboEditor.Items.Clear();
         foreach (System.Data.DataRow dtr in dt.Rows)
         {

@@ -544,14 +544,14 @@ public sealed partial class ItemPriceForm : DevExpress.XtraEditors.XtraForm
         // A fresh data-access object is built for each load, so no command text or parameters
         // carry over from an earlier query.
         this.dataAccess = new PostgresAccess(SharedState.ConnectionString);
-        this.dataAccess.SetCommandText(query);
+        this.dataAccess.Prepare(query);
         // Binds the order code to the (?) placeholder instead of putting it into the SQL text.
         this.dataAccess.AddParameter(StringTable.GetString2(-1716777611), recordId);
         DataTable table = null;
 
-        // A positive result from FillTable returns at once. In that case the fields keep their
+        // A positive result from Fill returns at once. In that case the fields keep their
         // ClearForm defaults, formMode is not changed to Edit, and EmptyHandler is not called.
-        if (this.dataAccess.FillTable(this.tableName, ref table, true) > 0)
+        if (this.dataAccess.Fill(this.tableName, ref table, true) > 0)
         {
             return;
         }

@@ -185,15 +185,15 @@ public sealed class JournalEntryForm : DevExpress.XtraEditors.XtraForm
             }
             left += "\r\n\t\torder by a.kmbm";
         }
-        this.db.aice(left);
-        this.db.aice("@KMBM", this.subjectSelectEdit.EditValue);
-        this.db.aice("@PZZY", "%" + this.summaryEdit.Text + "%");
+        this.db.Prepare(left);
+        this.db.AddParameter("@KMBM", this.subjectSelectEdit.EditValue);
+        this.db.AddParameter("@PZZY", "%" + this.summaryEdit.Text + "%");
         // resultTable is reset before the call, so if the query fails it stays null. The view and
         // print paths test for that null.
         this.resultTable = null;
         // A result greater than zero is treated as failure. The grid keeps its old source, and
         // queryStale stays true so printing remains blocked.
-        if (this.db.aice(StringTable.GetString2(-1717462183), ref this.resultTable, true) > 0)
+        if (this.db.Fill(StringTable.GetString2(-1717462183), ref this.resultTable, true) > 0)
         {
             return;
         }
@@ -296,11 +296,11 @@ public sealed class JournalEntryForm : DevExpress.XtraEditors.XtraForm
             if (this.JPZB.Equals("借方凭证") || this.JPZB.Equals("贷方凭证"))
             {
                 DataTable balanceRows = null;
-                this.db.aice(sql);
-                this.db.aice("@KMBM", (object)subjectCode);
+                this.db.Prepare(sql);
+                this.db.AddParameter("@KMBM", (object)subjectCode);
                 // A failed read abandons the whole save. Nothing queued in the builder is
                 // committed.
-                if (this.db.aice("@kmbm", ref balanceRows, true) > 0)
+                if (this.db.Fill("@kmbm", ref balanceRows, true) > 0)
                 {
                     return;
                 }

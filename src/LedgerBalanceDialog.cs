@@ -182,16 +182,16 @@ public sealed class LedgerBalanceDialog : XtraForm
                       this.AmountExpression(StringTable.GetString2(-1716736228)) + this.CustomerFilter() +
                       StringTable.GetString2(-1716736254);
 
-        clsConnection.PrepareCommand(Query);
-        clsConnection.AddParameter(StringTable.GetString2(-1716780076), kd_cust);
-        clsConnection.AddParameter(StringTable.GetString2(-1716736315), bayar_via);
-        clsConnection.AddParameter(StringTable.GetString2(-1716755217), NOW);
-        clsConnection.AddParameter(StringTable.GetString2(-1716774203), tgl_gabung);
-        clsConnection.AddParameter(StringTable.GetString2(-1716736332), cpb);
-        clsConnection.AddParameter(StringTable.GetString2(-1716736327), cbl);
+        clsConnection.Prepare(Query);
+        clsConnection.AddParameter(StringTable.GetString2(-1716780076), (object)kd_cust);
+        clsConnection.AddParameter(StringTable.GetString2(-1716736315), (object)bayar_via);
+        clsConnection.AddParameter(StringTable.GetString2(-1716755217), (object)NOW);
+        clsConnection.AddParameter(StringTable.GetString2(-1716774203), (object)tgl_gabung);
+        clsConnection.AddParameter(StringTable.GetString2(-1716736332), (object)cpb);
+        clsConnection.AddParameter(StringTable.GetString2(-1716736327), (object)cbl);
 
         DaFT = null;
-        if (clsConnection.FillTable(StringTable.GetString2(-1716736338), ref DaFT, true) > 0)
+        if (clsConnection.Fill(StringTable.GetString2(-1716736338), ref DaFT, true) > 0)
         {
             return;
         }
@@ -207,14 +207,14 @@ public sealed class LedgerBalanceDialog : XtraForm
                 StringTable.GetString2(-1716736949) +
                 this.AmountExpression(StringTable.GetString2(-1716736228)) + this.CustomerFilter() +
                 StringTable.GetString2(-1716737756);
-        clsConnection.PrepareCommand(Query);
-        clsConnection.AddParameter(StringTable.GetString2(-1716736315), bayar_via);
-        clsConnection.AddParameter(StringTable.GetString2(-1716755217), lALU);
-        clsConnection.AddParameter(StringTable.GetString2(-1716774203), end);
-        clsConnection.AddParameter(StringTable.GetString2(-1716780076), kd_cust);
+        clsConnection.Prepare(Query);
+        clsConnection.AddParameter(StringTable.GetString2(-1716736315), (object)bayar_via);
+        clsConnection.AddParameter(StringTable.GetString2(-1716755217), (object)lALU);
+        clsConnection.AddParameter(StringTable.GetString2(-1716774203), (object)end);
+        clsConnection.AddParameter(StringTable.GetString2(-1716780076), (object)kd_cust);
 
         dt = null;
-        if (clsConnection.FillTable(StringTable.GetString2(-1716737784), ref dt, true) > 0)
+        if (clsConnection.Fill(StringTable.GetString2(-1716737784), ref dt, true) > 0)
         {
             return;
         }

@@ -695,7 +695,7 @@ public sealed class LedgerEntryForm : XtraForm
 			}
 			// The number must be free in both the header table and the item table. A count of 1
 			// means it is already taken.
-			result = this.database.CountMatches(this.headerTable, StringTable.GetString2(-1716777434), number);
+			result = this.database.CheckExists(this.headerTable, StringTable.GetString2(-1716777434), number);
 			if (result == 1)
 			{
 				message = string.Format(StringTable.GetString2(-1716760264), number);
@@ -703,7 +703,7 @@ public sealed class LedgerEntryForm : XtraForm
 				this.txtNumber.Focus();
 				return;
 			}
-			result = this.database.CountMatches(this.itemTable, StringTable.GetString2(-1716777434), number);
+			result = this.database.CheckExists(this.itemTable, StringTable.GetString2(-1716777434), number);
 			if (result == 1)
 			{
 				message = string.Format(StringTable.GetString2(-1716760264), number);
@@ -879,7 +879,7 @@ public sealed class LedgerEntryForm : XtraForm
 				return;
 			}
 			// If the entry was deleted elsewhere, the form is cleared rather than re-creating it.
-			result = this.database.CountMatches(this.headerTable, StringTable.GetString2(-1716777434), this.currentNumber);
+			result = this.database.CheckExists(this.headerTable, StringTable.GetString2(-1716777434), this.currentNumber);
 			if (result == 0)
 			{
 				message = string.Format(StringTable.GetString2(-1716759656), this.currentNumber);
@@ -891,7 +891,7 @@ public sealed class LedgerEntryForm : XtraForm
 			// A renumbered entry must meet the same uniqueness rule as a new one.
 			if (!number.Equals(this.currentNumber))
 			{
-				result = this.database.CountMatches(this.headerTable, StringTable.GetString2(-1716777434), number);
+				result = this.database.CheckExists(this.headerTable, StringTable.GetString2(-1716777434), number);
 				if (result == 1)
 				{
 					message = string.Format(StringTable.GetString2(-1716760264), number);
@@ -899,7 +899,7 @@ public sealed class LedgerEntryForm : XtraForm
 					this.txtNumber.Focus();
 					return;
 				}
-				result = this.database.CountMatches(this.itemTable, StringTable.GetString2(-1716777434), number);
+				result = this.database.CheckExists(this.itemTable, StringTable.GetString2(-1716777434), number);
 				if (result == 1)
 				{
 					message = string.Format(StringTable.GetString2(-1716760264), number);
@@ -946,12 +946,12 @@ public sealed class LedgerEntryForm : XtraForm
 			// row. This is why even unchanged rows call PostJournalEntry.
 			this.lookupBinder.DeleteJournalEntries(this.currentNumber, ref query2);
 			BeepPlayer.SetProgress(20);
-			this.database.SetCommandText(StringTable.GetString2(-1717055457));
+			this.database.Prepare(StringTable.GetString2(-1717055457));
 			this.database.AddParameter(StringTable.GetString2(-1716759929), this.currentNumber);
 			DataTable storedRows = null;
-			// A positive return from FillTable is treated as a read failure. The method returns
+			// A positive return from Fill is treated as a read failure. The method returns
 			// and the built batch is discarded.
-			if (this.database.FillTable(this.detailTable, ref storedRows, true) > 0)
+			if (this.database.Fill(this.detailTable, ref storedRows, true) > 0)
 			{
 				return;
 			}
@@ -1170,10 +1170,10 @@ public sealed class LedgerEntryForm : XtraForm
 	/// </summary>
 	private void PostSettlementJournal(string number, string oldNumber, string notes, ref QueryBuilder2 query)
 	{
-		this.database.SetCommandText(StringTable.GetString2(-1717054655));
+		this.database.Prepare(StringTable.GetString2(-1717054655));
 		this.database.AddParameter(StringTable.GetString2(-1716706921), oldNumber);
 		DataTable dataTable = null;
-		if (this.database.FillTable(this.detailTable, ref dataTable, true) > 0)
+		if (this.database.Fill(this.detailTable, ref dataTable, true) > 0)
 		{
 			query = null;
 			return;
@@ -1218,10 +1218,10 @@ public sealed class LedgerEntryForm : XtraForm
 	/// </summary>
 	private void LoadEntry(string number)
 	{
-		this.database.SetCommandText(StringTable.GetString2(-1717051944));
+		this.database.Prepare(StringTable.GetString2(-1717051944));
 		this.database.AddParameter(StringTable.GetString2(-1716759929), number);
 		DataTable dataTable = null;
-		if (this.database.FillTable(this.detailTable, ref dataTable, true) > 0)
+		if (this.database.Fill(this.detailTable, ref dataTable, true) > 0)
 		{
 			return;
 		}
@@ -1268,10 +1268,10 @@ public sealed class LedgerEntryForm : XtraForm
 		cmdText += StringTable.GetString2(-1717052144);
 		cmdText += StringTable.GetString2(-1717051499);
 		cmdText += StringTable.GetString2(-1717052347);
-		this.database.SetCommandText(cmdText);
+		this.database.Prepare(cmdText);
 		this.database.AddParameter(StringTable.GetString2(-1716759929), number);
 		DataTable dataTable = null;
-		if (this.database.FillTable(this.detailTable, ref dataTable, true) > 0)
+		if (this.database.Fill(this.detailTable, ref dataTable, true) > 0)
 		{
 			return;
 		}
@@ -1341,10 +1341,10 @@ public sealed class LedgerEntryForm : XtraForm
 		string aliasPart = LocaleAliasTable.BuildAliasEntry(StringTable.GetString2(-1716778691)) + StringTable.GetString2(-1716766670) + LocaleAliasTable.BuildAliasEntry(StringTable.GetString2(-1716778644)) + StringTable.GetString2(-1717012080);
 		string secondAlias = LocaleAliasTable.BuildAliasEntry(StringTable.GetString2(-1716570596));
 		string cmdText = string.Empty + StringTable.GetString2(-1717051584) + aliasPart + StringTable.GetString2(-1717051838) + secondAlias + StringTable.GetString2(-1717053105);
-		this.database.SetCommandText(cmdText);
+		this.database.Prepare(cmdText);
 		this.database.AddParameter(StringTable.GetString2(-1716738380), partner);
 		DataTable dataTable = null;
-		if (this.database.FillTable(StringTable.GetString2(-1717003354), ref dataTable, true) > 0)
+		if (this.database.Fill(StringTable.GetString2(-1717003354), ref dataTable, true) > 0)
 		{
 			return;
 		}
@@ -1573,10 +1573,10 @@ public sealed class LedgerEntryForm : XtraForm
 	/// </summary>
 	private void ReverseDetails(string number, ref QueryBuilder2 query)
 	{
-		this.database.SetCommandText(StringTable.GetString2(-1717055457));
+		this.database.Prepare(StringTable.GetString2(-1717055457));
 		this.database.AddParameter(StringTable.GetString2(-1716759929), number);
 		DataTable dataTable = null;
-		if (this.database.FillTable(this.detailTable, ref dataTable, true) > 0)
+		if (this.database.Fill(this.detailTable, ref dataTable, true) > 0)
 		{
 			query = null;
 			return;

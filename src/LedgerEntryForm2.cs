@@ -710,7 +710,7 @@ public sealed class LedgerEntryForm2 : DevExpress.XtraEditors.XtraForm
 
             // A number is treated as taken if it exists either as a header or in the payment
             // table. Both are checked because the same number space is shared.
-            result = _obj.aice(_tblAR, StringTable.GetString2(-1716777434), noAR);
+            result = _obj.CheckExists(_tblAR, StringTable.GetString2(-1716777434), noAR);
             if (result == 1)
             {
                 apzs = string.Format(StringTable.GetString2(-1716760264), noAR);
@@ -718,7 +718,7 @@ public sealed class LedgerEntryForm2 : DevExpress.XtraEditors.XtraForm
                 txtNoAR.Focus();
                 return;
             }
-            result = _obj.aice(_tblARBayar, StringTable.GetString2(-1716777434), noAR);
+            result = _obj.CheckExists(_tblARBayar, StringTable.GetString2(-1716777434), noAR);
             if (result == 1)
             {
                 apzs = string.Format(StringTable.GetString2(-1716760264), noAR);
@@ -898,7 +898,7 @@ public sealed class LedgerEntryForm2 : DevExpress.XtraEditors.XtraForm
 
             // The entry may have been deleted elsewhere since it was opened. In that case the form
             // is emptied rather than recreating the entry with an update.
-            result = _obj.aice(_tblAR, StringTable.GetString2(-1716777434), _p);
+            result = _obj.CheckExists(_tblAR, StringTable.GetString2(-1716777434), _p);
             if (result == 0)
             {
                 apzs = string.Format(StringTable.GetString2(-1716759656), _p);
@@ -911,7 +911,7 @@ public sealed class LedgerEntryForm2 : DevExpress.XtraEditors.XtraForm
             // number skips these checks.
             if (!noAR.Equals(_p))
             {
-                result = _obj.aice(_tblAR, StringTable.GetString2(-1716777434), noAR);
+                result = _obj.CheckExists(_tblAR, StringTable.GetString2(-1716777434), noAR);
                 if (result == 1)
                 {
                     apzs = string.Format(StringTable.GetString2(-1716760264), noAR);
@@ -919,7 +919,7 @@ public sealed class LedgerEntryForm2 : DevExpress.XtraEditors.XtraForm
                     txtNoAR.Focus();
                     return;
                 }
-                result = _obj.aice(_tblARBayar, StringTable.GetString2(-1716777434), noAR);
+                result = _obj.CheckExists(_tblARBayar, StringTable.GetString2(-1716777434), noAR);
                 if (result == 1)
                 {
                     apzs = string.Format(StringTable.GetString2(-1716760264), noAR);
@@ -975,10 +975,10 @@ public sealed class LedgerEntryForm2 : DevExpress.XtraEditors.XtraForm
             // The stored detail lines are read before any change is queued. They are needed to
             // decide which lines were removed and to read the original document and type of each
             // updated line.
-            _obj.aice(StringTable.GetString2(-1716767843) + _tblARDetail + StringTable.GetString2(-1716734673));
-            _obj.aice(StringTable.GetString2(-1716759929), _p);
+            _obj.Prepare(StringTable.GetString2(-1716767843) + _tblARDetail + StringTable.GetString2(-1716734673));
+            _obj.AddParameter(StringTable.GetString2(-1716759929), _p);
             xcd = null;
-            if (_obj.aice(_tblARDetail, ref xcd, true) > 0)
+            if (_obj.Fill(_tblARDetail, ref xcd, true) > 0)
             {
                 return;
             }
@@ -1150,14 +1150,14 @@ public sealed class LedgerEntryForm2 : DevExpress.XtraEditors.XtraForm
     /// </summary>
     private void PostPaidEntries(string ks, string tns, ref QueryBuilder2 ar)
     {
-        _obj.aice(StringTable.GetString2(-1717058957));
-        _obj.aice(StringTable.GetString2(-1716706921), ks);
+        _obj.Prepare(StringTable.GetString2(-1717058957));
+        _obj.AddParameter(StringTable.GetString2(-1716706921), ks);
         System.DateTime adf;
         string apbd, eg;
         System.Data.DataTable tgr = null;
         // A positive return from the read means failure. In that case nothing is queued and the
         // save continues without these postings.
-        if (_obj.aice(_tblARDetail, ref tgr, true) > 0)
+        if (_obj.Fill(_tblARDetail, ref tgr, true) > 0)
         {
             return;
         }
@@ -1189,11 +1189,11 @@ public sealed class LedgerEntryForm2 : DevExpress.XtraEditors.XtraForm
     /// </summary>
     private void LoadData(string ks)
     {
-        _obj.aice(StringTable.GetString2(-1717056206));
-        _obj.aice(StringTable.GetString2(-1716759929), ks);
+        _obj.Prepare(StringTable.GetString2(-1717056206));
+        _obj.AddParameter(StringTable.GetString2(-1716759929), ks);
         System.Data.DataTable hg = null;
 
-        if (_obj.aice(_tblARDetail, ref hg, true) > 0)
+        if (_obj.Fill(_tblARDetail, ref hg, true) > 0)
         {
             return;
         }
@@ -1241,11 +1241,11 @@ public sealed class LedgerEntryForm2 : DevExpress.XtraEditors.XtraForm
         apgm += StringTable.GetString2(-1717056393);
         apgm += StringTable.GetString2(-1717055499);
 
-        _obj.aice(apgm);
-        _obj.aice(StringTable.GetString2(-1716759929), ks);
+        _obj.Prepare(apgm);
+        _obj.AddParameter(StringTable.GetString2(-1716759929), ks);
         ak = null;
 
-        if (_obj.aice(_tblARDetail, ref ak, true) > 0)
+        if (_obj.Fill(_tblARDetail, ref ak, true) > 0)
         {
             return;
         }
@@ -1303,13 +1303,13 @@ public sealed class LedgerEntryForm2 : DevExpress.XtraEditors.XtraForm
         _tgljthtmp = deJatuhTempo.DateTime;
 
         query += StringTable.GetString2(-1717055542);
-        _obj.aice(query);
-        _obj.aice(StringTable.GetString2(-1716738380), ks);
-        _obj.aice(StringTable.GetString2(-1716755217), _tgl);
-        _obj.aice(StringTable.GetString2(-1716774203), _tgljthtmp);
+        _obj.Prepare(query);
+        _obj.AddParameter(StringTable.GetString2(-1716738380), ks);
+        _obj.AddParameter(StringTable.GetString2(-1716755217), _tgl);
+        _obj.AddParameter(StringTable.GetString2(-1716774203), _tgljthtmp);
 
         hg = null;
-        if (_obj.aice(StringTable.GetString2(-1717003354), ref hg, true) > 0)
+        if (_obj.Fill(StringTable.GetString2(-1717003354), ref hg, true) > 0)
         {
             return;
         }
@@ -1502,11 +1502,11 @@ public sealed class LedgerEntryForm2 : DevExpress.XtraEditors.XtraForm
 
         cg = null;
         _zz = StringTable.GetString2(-1716767843) + _tblARDetail + StringTable.GetString2(-1716734673);
-        _obj.aice(_zz);
-        _obj.aice(StringTable.GetString2(-1716759929), ks);
+        _obj.Prepare(_zz);
+        _obj.AddParameter(StringTable.GetString2(-1716759929), ks);
 
         cg = null;
-        if (_obj.aice(_tblARDetail, ref cg, true) > 0)
+        if (_obj.Fill(_tblARDetail, ref cg, true) > 0)
         {
             return;
         }

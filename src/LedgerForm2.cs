@@ -430,14 +430,14 @@ public sealed class LedgerForm2 : DevExpress.XtraEditors.XtraForm
         // The balance is counted from the first day of the configured start period up to the
         // query's own limit.
         DateTime startDate = new DateTime(Settings2.StartYear, Settings2.StartDay, 1);
-        me.SetQuery(StringTable.GetString2(-1717517488));
+        me.Prepare(StringTable.GetString2(-1717517488));
         me.AddParameter(StringTable.GetString2(-1716724850), itemCode);
         me.AddParameter(StringTable.GetString2(-1717024364), cboStoreCode.EditValue);
         me.AddParameter(StringTable.GetString2(-1716755217), startDate);
         DataTable dtBalance = null;
-        // ExecuteQuery returns a nonzero count on failure. The outputs then keep their zero
+        // Fill returns a nonzero count on failure. The outputs then keep their zero
         // values.
-        if (me.ExecuteQuery(msTableName, ref dtBalance, true) > 0)
+        if (me.Fill(msTableName, ref dtBalance, true) > 0)
             return;
 
         if (dtBalance != null)
@@ -618,13 +618,13 @@ public sealed class LedgerForm2 : DevExpress.XtraEditors.XtraForm
         dt_Main.Rows.Clear();
         ArrangeColumns();
 
-        me.SetQuery(StringTable.GetString2(-1717514997));
+        me.Prepare(StringTable.GetString2(-1717514997));
         me.AddParameter(StringTable.GetString2(-1717515225), mBeginSessionDate);
         me.AddParameter(StringTable.GetString2(-1717515224), mEndSessionDate);
         DataTable dtSaved = null;
         // If the query fails, the grid has already been cleared and the entry tables keep their
         // old contents.
-        if (me.ExecuteQuery(msTableName, ref dtSaved, true) > 0)
+        if (me.Fill(msTableName, ref dtSaved, true) > 0)
             return;
 
         // The entry tables are reset before the rows are read, because LoadEntryDetails below
@@ -692,10 +692,10 @@ public sealed class LedgerForm2 : DevExpress.XtraEditors.XtraForm
     /// </summary>
     private void LoadStoreDetails(string sKey)
     {
-        me.SetQuery(StringTable.GetString2(-1717069670));
+        me.Prepare(StringTable.GetString2(-1717069670));
         me.AddParameter(StringTable.GetString2(-1717024364), cboStoreCode.Text);
         DataTable dtDetails = null;
-        if (me.ExecuteQuery(StringTable.GetString2(-1716779134), ref dtDetails, true) > 0)
+        if (me.Fill(StringTable.GetString2(-1716779134), ref dtDetails, true) > 0)
             return;
 
         InitializeService();
@@ -724,11 +724,11 @@ public sealed class LedgerForm2 : DevExpress.XtraEditors.XtraForm
         DataTable dtEntries;
         if (sEntryType.Equals(EntryDebit))
         {
-            me.SetQuery(StringTable.GetString2(-1717516321));
+            me.Prepare(StringTable.GetString2(-1717516321));
             me.AddParameter(StringTable.GetString2(-1716572510), sKey);
             me.AddParameter(StringTable.GetString2(-1717074708), msLedgerCode);
             dtEntries = null;
-            if (me.ExecuteQuery(StringTable.GetString2(-1716596438), ref dtEntries, true) > 0)
+            if (me.Fill(StringTable.GetString2(-1716596438), ref dtEntries, true) > 0)
                 return;
 
             if (dtEntries != null)
@@ -747,11 +747,11 @@ public sealed class LedgerForm2 : DevExpress.XtraEditors.XtraForm
         }
         else if (sEntryType.Equals(EntryCredit))
         {
-            me.SetQuery(StringTable.GetString2(-1717516422));
+            me.Prepare(StringTable.GetString2(-1717516422));
             me.AddParameter(StringTable.GetString2(-1716572510), sKey);
             me.AddParameter(StringTable.GetString2(-1717074708), msLedgerCode);
             dtEntries = null;
-            if (me.ExecuteQuery(StringTable.GetString2(-1716596438), ref dtEntries, true) > 0)
+            if (me.Fill(StringTable.GetString2(-1716596438), ref dtEntries, true) > 0)
                 return;
 
             if (dtEntries != null)

@@ -187,18 +187,18 @@ public sealed partial class LedgerReportForm2 : DevExpress.XtraEditors.XtraForm
 		// saldo dari awal sampai sebelum periode
 		query = StringTable.GetString2(-1716736575) + SaldoAnak("Debet") + Query_Laporan() + StringTable.GetString2(-1716736949) + SaldoAnak("Kredit") + Query_Laporan() + StringTable.GetString2(-1716736254);
 
-		XDAH.Config(query);
-		XDAH.SetParameter(StringTable.GetString2(-1716780076), cmbAccountNo.EditValue);
-		XDAH.SetParameter(StringTable.GetString2(-1716736315), cmbKodeSupplier.EditValue);
-		XDAH.SetParameter(StringTable.GetString2(-1716755217), MaxDateOpen);
-		XDAH.SetParameter(StringTable.GetString2(-1716774203), MaxDateBulan0);
-		XDAH.SetParameter(StringTable.GetString2(-1716736332), Ibulan0);
-		XDAH.SetParameter(StringTable.GetString2(-1716736327), Itahun0);
+		XDAH.Prepare(query);
+		XDAH.AddParameter(StringTable.GetString2(-1716780076), cmbAccountNo.EditValue);
+		XDAH.AddParameter(StringTable.GetString2(-1716736315), cmbKodeSupplier.EditValue);
+		XDAH.AddParameter(StringTable.GetString2(-1716755217), MaxDateOpen);
+		XDAH.AddParameter(StringTable.GetString2(-1716774203), MaxDateBulan0);
+		XDAH.AddParameter(StringTable.GetString2(-1716736332), Ibulan0);
+		XDAH.AddParameter(StringTable.GetString2(-1716736327), Itahun0);
 
 		dtSaldoAwal = null;
 		// tb was cleared before the queries. If a fill does not return zero, tb stays null, the
 		// grid keeps its old data, filterChanged stays set, and PrepareReport refuses to print.
-		if (XDAH.FillDataTable(StringTable.GetString2(-1716736338), ref dtSaldoAwal, true) > 0) {
+		if (XDAH.Fill(StringTable.GetString2(-1716736338), ref dtSaldoAwal, true) > 0) {
 			return;
 		}
 
@@ -211,14 +211,14 @@ public sealed partial class LedgerReportForm2 : DevExpress.XtraEditors.XtraForm
 		// transaksi dalam periode
 		query = StringTable.GetString2(-1716732190) + SaldoAnak("Debet") + Query_Laporan() + StringTable.GetString2(-1716733558) + SaldoAnak("Kredit") + Query_Laporan() + StringTable.GetString2(-1716737756);
 
-		XDAH.Config(query);
-		XDAH.SetParameter(StringTable.GetString2(-1716736315), cmbKodeSupplier.EditValue);
-		XDAH.SetParameter(StringTable.GetString2(-1716755217), dtperiodaw1);
-		XDAH.SetParameter(StringTable.GetString2(-1716774203), dtperiodaw2);
-		XDAH.SetParameter(StringTable.GetString2(-1716780076), cmbAccountNo.EditValue);
+		XDAH.Prepare(query);
+		XDAH.AddParameter(StringTable.GetString2(-1716736315), cmbKodeSupplier.EditValue);
+		XDAH.AddParameter(StringTable.GetString2(-1716755217), dtperiodaw1);
+		XDAH.AddParameter(StringTable.GetString2(-1716774203), dtperiodaw2);
+		XDAH.AddParameter(StringTable.GetString2(-1716780076), cmbAccountNo.EditValue);
 
 		tb = null;
-		if (XDAH.FillDataTable(StringTable.GetString2(-1716737784), ref tb, true) > 0) {
+		if (XDAH.Fill(StringTable.GetString2(-1716737784), ref tb, true) > 0) {
 			return;
 		}
 

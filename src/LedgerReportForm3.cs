@@ -149,9 +149,9 @@ public sealed class LedgerReportForm3 : DevExpress.XtraEditors.XtraForm
         db.AddParameter("@fd_no_end", txTo.EditValue);
         db.AddParameter("@fd_bum_code", lkSub.EditValue);
         table = null;
-        // A positive result from ExecuteProcedure returns early, so the grid keeps showing the
+        // A positive result from LoadTable returns early, so the grid keeps showing the
         // previous search's rows.
-        if (db.ExecuteProcedure("POS_SetRepStatementRecv", ref table, true) > 0) return;
+        if (db.LoadTable("POS_SetRepStatementRecv", ref table, true) > 0) return;
         
 
         gcView.DataSource = table;

@@ -225,7 +225,7 @@ internal sealed partial class LookupBinder
     }
 
     /// <summary>
-    /// Reads one value by code from the database. A positive ExecuteQuery result counts as failure
+    /// Reads one value by code from the database. A positive Fill result counts as failure
     /// and returns empty. Only the first row is read, and no rows also give empty.
     /// </summary>
     public string QueryNameByCode(string code)
@@ -234,11 +234,11 @@ internal sealed partial class LookupBinder
         string tableName = StringTable.GetString2(-1716777518);
         string result = string.Empty;
 
-        this.dataAccess.SetQuery(StringTable.GetString2(-1716777522));
+        this.dataAccess.Prepare(StringTable.GetString2(-1716777522));
         this.dataAccess.AddParameter(StringTable.GetString2(-1716777611), code);
 
         table = null;
-        if (this.dataAccess.ExecuteQuery(tableName, ref table, true) > 0)
+        if (this.dataAccess.Fill(tableName, ref table, true) > 0)
         {
             return result;
         }
@@ -267,11 +267,11 @@ internal sealed partial class LookupBinder
         string tableName = StringTable.GetString2(-1716777518);
         bool result = false;
 
-        this.dataAccess.SetQuery(StringTable.GetString2(-1716777622));
+        this.dataAccess.Prepare(StringTable.GetString2(-1716777622));
         this.dataAccess.AddParameter(StringTable.GetString2(-1716777687), code);
 
         table = null;
-        if (this.dataAccess.ExecuteQuery(tableName, ref table, true) > 0)
+        if (this.dataAccess.Fill(tableName, ref table, true) > 0)
         {
             return result;
         }
@@ -310,11 +310,11 @@ internal sealed partial class LookupBinder
         string tableName = StringTable.GetString2(-1716777518);
         string result = string.Empty;
 
-        this.dataAccess.SetQuery(StringTable.GetString2(-1716777716));
+        this.dataAccess.Prepare(StringTable.GetString2(-1716777716));
         this.dataAccess.AddParameter(StringTable.GetString2(-1716777780), code);
 
         table = null;
-        if (this.dataAccess.ExecuteQuery(tableName, ref table, true) > 0)
+        if (this.dataAccess.Fill(tableName, ref table, true) > 0)
         {
             return result;
         }
@@ -343,11 +343,11 @@ internal sealed partial class LookupBinder
         string tableName = StringTable.GetString2(-1716777518);
         string result = string.Empty;
 
-        this.dataAccess.SetQuery(StringTable.GetString2(-1716777824));
+        this.dataAccess.Prepare(StringTable.GetString2(-1716777824));
         this.dataAccess.AddParameter(StringTable.GetString2(-1716777611), code);
 
         table = null;
-        if (this.dataAccess.ExecuteQuery(tableName, ref table, true) > 0)
+        if (this.dataAccess.Fill(tableName, ref table, true) > 0)
         {
             return result;
         }
@@ -672,9 +672,9 @@ internal sealed partial class LookupBinder
         DataTable table;
         string tableName = StringTable.GetString2(-1716777518);
 
-        this.dataAccess.SetQuery(StringTable.GetString2(-1716776991));
+        this.dataAccess.Prepare(StringTable.GetString2(-1716776991));
         table = null;
-        if (this.dataAccess.ExecuteQuery(tableName, ref table, true) > 0)
+        if (this.dataAccess.Fill(tableName, ref table, true) > 0)
         {
             return;
         }
@@ -1277,9 +1277,9 @@ internal sealed partial class LookupBinder
         lookUp.Properties.DataSource = null;
         DataTable table;
 
-        this.dataAccess.SetQuery(StringTable.GetString2(-1716777293));
+        this.dataAccess.Prepare(StringTable.GetString2(-1716777293));
         table = null;
-        if (this.dataAccess.ExecuteQuery(StringTable.GetString2(-1716779134), ref table, true) > 0)
+        if (this.dataAccess.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0)
         {
             return;
         }
@@ -3992,7 +3992,7 @@ internal sealed partial class LookupBinder
         query += StringTable.GetString2(-1716775170);
         query += StringTable.GetString2(-1716775190);
 
-        this.dataAccess.SetQuery(query);
+        this.dataAccess.Prepare(query);
         this.dataAccess.AddParameter(StringTable.GetString2(-1716777687), accountCode);
         this.dataAccess.AddParameter(StringTable.GetString2(-1716775230), periodStart);
         this.dataAccess.AddParameter(StringTable.GetString2(-1716775244), previousDay);
@@ -4002,7 +4002,7 @@ internal sealed partial class LookupBinder
         table = null;
         // A positive return counts as failure, as in the other query helpers, and yields zero. A
         // caller cannot tell a failed query or a missing table from a true zero balance.
-        if (this.dataAccess.ExecuteQuery(StringTable.GetString2(-1716767829), ref table, true) > 0)
+        if (this.dataAccess.Fill(StringTable.GetString2(-1716767829), ref table, true) > 0)
         {
             return result;
         }

@@ -961,21 +961,21 @@ public sealed partial class LookupForm : DevExpress.XtraEditors.XtraForm
         countSql = string.Format(countSql, dataSql);
         selectSql = string.Format(selectSql, new object[] { setSql, typeText, typeFilter, dataSql });
 
-        countAccess.SetCommand(countSql);
-        countAccess.AddParameter(StringTable.GetString2(-1716724850), StringTable.GetString2(-1716738338) + nameText + StringTable.GetString2(-1716738338));
-        countAccess.AddParameter(StringTable.GetString2(-1716724866), StringTable.GetString2(-1716738338) + nameText + StringTable.GetString2(-1716738338));
-        countAccess.AddParameter(StringTable.GetString2(-1716585411), StringTable.GetString2(-1716738338) + nameText + StringTable.GetString2(-1716738338));
-        countAccess.AddParameter(StringTable.GetString2(-1716738362), StringTable.GetString2(-1716738338) + nameText + StringTable.GetString2(-1716738338));
-        countAccess.AddParameter(StringTable.GetString2(-1716724885), StringTable.GetString2(-1716738338) + detailText + StringTable.GetString2(-1716738338));
-        countAccess.AddParameter(StringTable.GetString2(-1716585427), StringTable.GetString2(-1716738338) + detailText + StringTable.GetString2(-1716738338));
-        countAccess.AddParameter(StringTable.GetString2(-1716724898), StringTable.GetString2(-1716738338) + detailText + StringTable.GetString2(-1716738338));
-        countAccess.AddParameter(StringTable.GetString2(-1716738380), StringTable.GetString2(-1716738338) + codeText + StringTable.GetString2(-1716738338));
-        countAccess.AddParameter(StringTable.GetString2(-1716780076), StringTable.GetString2(-1716738338) + typeText + StringTable.GetString2(-1716738338));
-        countAccess.AddParameter(StringTable.GetString2(-1716724928), attText);
+        countAccess.Prepare(countSql);
+        countAccess.AddParameter(StringTable.GetString2(-1716724850), (object)(StringTable.GetString2(-1716738338) + nameText + StringTable.GetString2(-1716738338)));
+        countAccess.AddParameter(StringTable.GetString2(-1716724866), (object)(StringTable.GetString2(-1716738338) + nameText + StringTable.GetString2(-1716738338)));
+        countAccess.AddParameter(StringTable.GetString2(-1716585411), (object)(StringTable.GetString2(-1716738338) + nameText + StringTable.GetString2(-1716738338)));
+        countAccess.AddParameter(StringTable.GetString2(-1716738362), (object)(StringTable.GetString2(-1716738338) + nameText + StringTable.GetString2(-1716738338)));
+        countAccess.AddParameter(StringTable.GetString2(-1716724885), (object)(StringTable.GetString2(-1716738338) + detailText + StringTable.GetString2(-1716738338)));
+        countAccess.AddParameter(StringTable.GetString2(-1716585427), (object)(StringTable.GetString2(-1716738338) + detailText + StringTable.GetString2(-1716738338)));
+        countAccess.AddParameter(StringTable.GetString2(-1716724898), (object)(StringTable.GetString2(-1716738338) + detailText + StringTable.GetString2(-1716738338)));
+        countAccess.AddParameter(StringTable.GetString2(-1716738380), (object)(StringTable.GetString2(-1716738338) + codeText + StringTable.GetString2(-1716738338)));
+        countAccess.AddParameter(StringTable.GetString2(-1716780076), (object)(StringTable.GetString2(-1716738338) + typeText + StringTable.GetString2(-1716738338)));
+        countAccess.AddParameter(StringTable.GetString2(-1716724928), (object)attText);
         context.ResultTable = null;
-        // FillTable returning a value above zero is treated as failure. The callback reports it,
+        // Fill returning a value above zero is treated as failure. The callback reports it,
         // and the method returns without computing pages or touching the grid.
-        if (countAccess.FillTable(queryTitle, ref context.ResultTable, true) > 0)
+        if (countAccess.Fill(queryTitle, ref context.ResultTable, true) > 0)
         {
             if (InvokeRequired)
             {
@@ -1026,19 +1026,19 @@ public sealed partial class LookupForm : DevExpress.XtraEditors.XtraForm
         // rows.
         selectSql = selectSql + StringTable.GetString2(-1716739585) + Settings2.PageSize.ToString() + StringTable.GetString2(-1716739614) + (page * Settings2.PageSize).ToString() + StringTable.GetString2(-1716768566);
 
-        dataAccess.SetCommand(selectSql);
-        dataAccess.AddParameter(StringTable.GetString2(-1716724850), StringTable.GetString2(-1716738338) + nameText + StringTable.GetString2(-1716738338));
-        dataAccess.AddParameter(StringTable.GetString2(-1716724866), StringTable.GetString2(-1716738338) + nameText + StringTable.GetString2(-1716738338));
-        dataAccess.AddParameter(StringTable.GetString2(-1716585411), StringTable.GetString2(-1716738338) + nameText + StringTable.GetString2(-1716738338));
-        dataAccess.AddParameter(StringTable.GetString2(-1716738362), StringTable.GetString2(-1716738338) + nameText + StringTable.GetString2(-1716738338));
-        dataAccess.AddParameter(StringTable.GetString2(-1716724885), StringTable.GetString2(-1716738338) + detailText + StringTable.GetString2(-1716738338));
-        dataAccess.AddParameter(StringTable.GetString2(-1716585427), StringTable.GetString2(-1716738338) + detailText + StringTable.GetString2(-1716738338));
-        dataAccess.AddParameter(StringTable.GetString2(-1716724898), StringTable.GetString2(-1716738338) + detailText + StringTable.GetString2(-1716738338));
-        dataAccess.AddParameter(StringTable.GetString2(-1716738380), StringTable.GetString2(-1716738338) + codeText + StringTable.GetString2(-1716738338));
-        dataAccess.AddParameter(StringTable.GetString2(-1716780076), StringTable.GetString2(-1716738338) + typeText + StringTable.GetString2(-1716738338));
-        dataAccess.AddParameter(StringTable.GetString2(-1716724928), attText);
+        dataAccess.Prepare(selectSql);
+        dataAccess.AddParameter(StringTable.GetString2(-1716724850), (object)(StringTable.GetString2(-1716738338) + nameText + StringTable.GetString2(-1716738338)));
+        dataAccess.AddParameter(StringTable.GetString2(-1716724866), (object)(StringTable.GetString2(-1716738338) + nameText + StringTable.GetString2(-1716738338)));
+        dataAccess.AddParameter(StringTable.GetString2(-1716585411), (object)(StringTable.GetString2(-1716738338) + nameText + StringTable.GetString2(-1716738338)));
+        dataAccess.AddParameter(StringTable.GetString2(-1716738362), (object)(StringTable.GetString2(-1716738338) + nameText + StringTable.GetString2(-1716738338)));
+        dataAccess.AddParameter(StringTable.GetString2(-1716724885), (object)(StringTable.GetString2(-1716738338) + detailText + StringTable.GetString2(-1716738338)));
+        dataAccess.AddParameter(StringTable.GetString2(-1716585427), (object)(StringTable.GetString2(-1716738338) + detailText + StringTable.GetString2(-1716738338)));
+        dataAccess.AddParameter(StringTable.GetString2(-1716724898), (object)(StringTable.GetString2(-1716738338) + detailText + StringTable.GetString2(-1716738338)));
+        dataAccess.AddParameter(StringTable.GetString2(-1716738380), (object)(StringTable.GetString2(-1716738338) + codeText + StringTable.GetString2(-1716738338)));
+        dataAccess.AddParameter(StringTable.GetString2(-1716780076), (object)(StringTable.GetString2(-1716738338) + typeText + StringTable.GetString2(-1716738338)));
+        dataAccess.AddParameter(StringTable.GetString2(-1716724928), (object)attText);
         context.ResultTable = null;
-        if (dataAccess.FillTable(queryTitle, ref context.ResultTable, true) > 0)
+        if (dataAccess.Fill(queryTitle, ref context.ResultTable, true) > 0)
         {
             if (InvokeRequired)
             {
@@ -1247,19 +1247,19 @@ public sealed partial class LookupForm : DevExpress.XtraEditors.XtraForm
             dataSql += StringTable.GetString2(-1716565490);
         }
 
-        SetData.SetCommand(countSql);
-        SetData.AddParameter(StringTable.GetString2(-1716724850), StringTable.GetString2(-1716738338) + txtName.Text + StringTable.GetString2(-1716738338));
-        SetData.AddParameter(StringTable.GetString2(-1716724866), StringTable.GetString2(-1716738338) + txtName.Text + StringTable.GetString2(-1716738338));
-        SetData.AddParameter(StringTable.GetString2(-1716585411), StringTable.GetString2(-1716738338) + txtName.Text + StringTable.GetString2(-1716738338));
-        SetData.AddParameter(StringTable.GetString2(-1716562736), StringTable.GetString2(-1716738338) + att.EditValue?.ToString() + StringTable.GetString2(-1716738338));
-        SetData.AddParameter(StringTable.GetString2(-1716562749), StringTable.GetString2(-1716738338) + txtDetail.Text + StringTable.GetString2(-1716738338));
-        SetData.AddParameter(StringTable.GetString2(-1716738380), strCode);
-        SetData.AddParameter(StringTable.GetString2(-1716562768), strOCreate);
-        SetData.AddParameter(StringTable.GetString2(-1716562779), strFilterValue);
-        SetData.AddParameter(StringTable.GetString2(-1716562776), var_CreateDate);
-        SetData.AddParameter(StringTable.GetString2(-1716780076), type_object.Text);
+        SetData.Prepare(countSql);
+        SetData.AddParameter(StringTable.GetString2(-1716724850), (object)(StringTable.GetString2(-1716738338) + txtName.Text + StringTable.GetString2(-1716738338)));
+        SetData.AddParameter(StringTable.GetString2(-1716724866), (object)(StringTable.GetString2(-1716738338) + txtName.Text + StringTable.GetString2(-1716738338)));
+        SetData.AddParameter(StringTable.GetString2(-1716585411), (object)(StringTable.GetString2(-1716738338) + txtName.Text + StringTable.GetString2(-1716738338)));
+        SetData.AddParameter(StringTable.GetString2(-1716562736), (object)(StringTable.GetString2(-1716738338) + att.EditValue?.ToString() + StringTable.GetString2(-1716738338)));
+        SetData.AddParameter(StringTable.GetString2(-1716562749), (object)(StringTable.GetString2(-1716738338) + txtDetail.Text + StringTable.GetString2(-1716738338)));
+        SetData.AddParameter(StringTable.GetString2(-1716738380), (object)strCode);
+        SetData.AddParameter(StringTable.GetString2(-1716562768), (object)strOCreate);
+        SetData.AddParameter(StringTable.GetString2(-1716562779), (object)strFilterValue);
+        SetData.AddParameter(StringTable.GetString2(-1716562776), (object)var_CreateDate);
+        SetData.AddParameter(StringTable.GetString2(-1716780076), (object)type_object.Text);
         table = null;
-        if (SetData.FillTable(queryTitle, ref table, true) > 0)
+        if (SetData.Fill(queryTitle, ref table, true) > 0)
         {
             return;
         }
@@ -1331,19 +1331,19 @@ public sealed partial class LookupForm : DevExpress.XtraEditors.XtraForm
         }
         dataSql = dataSql + StringTable.GetString2(-1716739585) + Settings2.PageSize.ToString() + StringTable.GetString2(-1716739614) + (intPage * Settings2.PageSize).ToString() + StringTable.GetString2(-1716768566);
 
-        GetData.SetCommand(dataSql);
-        GetData.AddParameter(StringTable.GetString2(-1716724850), StringTable.GetString2(-1716738338) + txtName.Text + StringTable.GetString2(-1716738338));
-        GetData.AddParameter(StringTable.GetString2(-1716724866), StringTable.GetString2(-1716738338) + txtName.Text + StringTable.GetString2(-1716738338));
-        GetData.AddParameter(StringTable.GetString2(-1716585411), StringTable.GetString2(-1716738338) + txtName.Text + StringTable.GetString2(-1716738338));
-        GetData.AddParameter(StringTable.GetString2(-1716562736), StringTable.GetString2(-1716738338) + att.EditValue?.ToString() + StringTable.GetString2(-1716738338));
-        GetData.AddParameter(StringTable.GetString2(-1716562749), StringTable.GetString2(-1716738338) + txtDetail.Text + StringTable.GetString2(-1716738338));
-        GetData.AddParameter(StringTable.GetString2(-1716738380), strCode);
-        GetData.AddParameter(StringTable.GetString2(-1716562768), strOCreate);
-        GetData.AddParameter(StringTable.GetString2(-1716562779), strFilterValue);
-        GetData.AddParameter(StringTable.GetString2(-1716562776), var_CreateDate);
-        GetData.AddParameter(StringTable.GetString2(-1716780076), type_object.Text);
+        GetData.Prepare(dataSql);
+        GetData.AddParameter(StringTable.GetString2(-1716724850), (object)(StringTable.GetString2(-1716738338) + txtName.Text + StringTable.GetString2(-1716738338)));
+        GetData.AddParameter(StringTable.GetString2(-1716724866), (object)(StringTable.GetString2(-1716738338) + txtName.Text + StringTable.GetString2(-1716738338)));
+        GetData.AddParameter(StringTable.GetString2(-1716585411), (object)(StringTable.GetString2(-1716738338) + txtName.Text + StringTable.GetString2(-1716738338)));
+        GetData.AddParameter(StringTable.GetString2(-1716562736), (object)(StringTable.GetString2(-1716738338) + att.EditValue?.ToString() + StringTable.GetString2(-1716738338)));
+        GetData.AddParameter(StringTable.GetString2(-1716562749), (object)(StringTable.GetString2(-1716738338) + txtDetail.Text + StringTable.GetString2(-1716738338)));
+        GetData.AddParameter(StringTable.GetString2(-1716738380), (object)strCode);
+        GetData.AddParameter(StringTable.GetString2(-1716562768), (object)strOCreate);
+        GetData.AddParameter(StringTable.GetString2(-1716562779), (object)strFilterValue);
+        GetData.AddParameter(StringTable.GetString2(-1716562776), (object)var_CreateDate);
+        GetData.AddParameter(StringTable.GetString2(-1716780076), (object)type_object.Text);
         table = null;
-        if (GetData.FillTable(queryTitle, ref table, true) > 0)
+        if (GetData.Fill(queryTitle, ref table, true) > 0)
         {
             return;
         }
@@ -1433,16 +1433,16 @@ public sealed partial class LookupForm : DevExpress.XtraEditors.XtraForm
         dataSql += filter;
         countSql += filter;
 
-        SetData.SetCommand(countSql);
-        SetData.AddParameter(StringTable.GetString2(-1716724850), StringTable.GetString2(-1716738338) + txtName.Text + StringTable.GetString2(-1716738338));
-        SetData.AddParameter(StringTable.GetString2(-1716724866), StringTable.GetString2(-1716738338) + txtName.Text + StringTable.GetString2(-1716738338));
-        SetData.AddParameter(StringTable.GetString2(-1716585411), StringTable.GetString2(-1716738338) + txtName.Text + StringTable.GetString2(-1716738338));
-        SetData.AddParameter(StringTable.GetString2(-1716562736), StringTable.GetString2(-1716738338) + att.EditValue?.ToString() + StringTable.GetString2(-1716738338));
-        SetData.AddParameter(StringTable.GetString2(-1716562749), StringTable.GetString2(-1716738338) + txtDetail.Text + StringTable.GetString2(-1716738338));
-        SetData.AddParameter(StringTable.GetString2(-1716562776), var_CreateDate);
-        SetData.AddParameter(StringTable.GetString2(-1716780076), type_object.Text);
+        SetData.Prepare(countSql);
+        SetData.AddParameter(StringTable.GetString2(-1716724850), (object)(StringTable.GetString2(-1716738338) + txtName.Text + StringTable.GetString2(-1716738338)));
+        SetData.AddParameter(StringTable.GetString2(-1716724866), (object)(StringTable.GetString2(-1716738338) + txtName.Text + StringTable.GetString2(-1716738338)));
+        SetData.AddParameter(StringTable.GetString2(-1716585411), (object)(StringTable.GetString2(-1716738338) + txtName.Text + StringTable.GetString2(-1716738338)));
+        SetData.AddParameter(StringTable.GetString2(-1716562736), (object)(StringTable.GetString2(-1716738338) + att.EditValue?.ToString() + StringTable.GetString2(-1716738338)));
+        SetData.AddParameter(StringTable.GetString2(-1716562749), (object)(StringTable.GetString2(-1716738338) + txtDetail.Text + StringTable.GetString2(-1716738338)));
+        SetData.AddParameter(StringTable.GetString2(-1716562776), (object)var_CreateDate);
+        SetData.AddParameter(StringTable.GetString2(-1716780076), (object)type_object.Text);
         table = null;
-        if (SetData.FillTable(queryTitle, ref table, true) > 0)
+        if (SetData.Fill(queryTitle, ref table, true) > 0)
         {
             return;
         }
@@ -1511,16 +1511,16 @@ public sealed partial class LookupForm : DevExpress.XtraEditors.XtraForm
         }
         dataSql = dataSql + StringTable.GetString2(-1716739585) + Settings2.PageSize.ToString() + StringTable.GetString2(-1716739614) + (intPage * Settings2.PageSize).ToString() + StringTable.GetString2(-1716768566);
 
-        GetData.SetCommand(dataSql);
-        GetData.AddParameter(StringTable.GetString2(-1716724850), StringTable.GetString2(-1716738338) + txtName.Text + StringTable.GetString2(-1716738338));
-        GetData.AddParameter(StringTable.GetString2(-1716724866), StringTable.GetString2(-1716738338) + txtName.Text + StringTable.GetString2(-1716738338));
-        GetData.AddParameter(StringTable.GetString2(-1716585411), StringTable.GetString2(-1716738338) + txtName.Text + StringTable.GetString2(-1716738338));
-        GetData.AddParameter(StringTable.GetString2(-1716562736), StringTable.GetString2(-1716738338) + att.EditValue?.ToString() + StringTable.GetString2(-1716738338));
-        GetData.AddParameter(StringTable.GetString2(-1716562749), StringTable.GetString2(-1716738338) + txtDetail.Text + StringTable.GetString2(-1716738338));
-        GetData.AddParameter(StringTable.GetString2(-1716562776), var_CreateDate);
-        GetData.AddParameter(StringTable.GetString2(-1716780076), type_object.Text);
+        GetData.Prepare(dataSql);
+        GetData.AddParameter(StringTable.GetString2(-1716724850), (object)(StringTable.GetString2(-1716738338) + txtName.Text + StringTable.GetString2(-1716738338)));
+        GetData.AddParameter(StringTable.GetString2(-1716724866), (object)(StringTable.GetString2(-1716738338) + txtName.Text + StringTable.GetString2(-1716738338)));
+        GetData.AddParameter(StringTable.GetString2(-1716585411), (object)(StringTable.GetString2(-1716738338) + txtName.Text + StringTable.GetString2(-1716738338)));
+        GetData.AddParameter(StringTable.GetString2(-1716562736), (object)(StringTable.GetString2(-1716738338) + att.EditValue?.ToString() + StringTable.GetString2(-1716738338)));
+        GetData.AddParameter(StringTable.GetString2(-1716562749), (object)(StringTable.GetString2(-1716738338) + txtDetail.Text + StringTable.GetString2(-1716738338)));
+        GetData.AddParameter(StringTable.GetString2(-1716562776), (object)var_CreateDate);
+        GetData.AddParameter(StringTable.GetString2(-1716780076), (object)type_object.Text);
         table = null;
-        if (GetData.FillTable(queryTitle, ref table, true) > 0)
+        if (GetData.Fill(queryTitle, ref table, true) > 0)
         {
             return;
         }

@@ -65,12 +65,12 @@ public sealed class LookupReportForm : XtraForm
             queEar += "where reacefid=@eanyStr ";
         }
         queEar += "order by reacefid ";
-        conn.SetCommand(queEar);
-        conn.AddParameter("@eanyStr", cobaAda.EditValue);
+        conn.Prepare(queEar);
+        conn.AddParameter("@eanyStr", (Object)cobaAda.EditValue);
         dataTable = null;
-        // A positive result from FillTable ends the method early, leaving the dataset empty and
+        // A positive result from Fill ends the method early, leaving the dataset empty and
         // skipping the header row.
-        if (conn.FillTable("rekap_tag", ref dataTable, true) > 0) { return; }
+        if (conn.Fill("rekap_tag", ref dataTable, true) > 0) { return; }
         m_dataset.Tables.Add(dataTable);
         dataTable = null;
         ReportRowTable report = new ReportRowTable();

@@ -37,11 +37,11 @@ sealed class LookupService
         // Each call makes a new PostgresAccess, so no command or parameter state carries over from
         // another method.
         dataAccess = new PostgresAccess(connectionHelper);
-        dataAccess.Execute(StringTable.GetString2(-1717153820));
+        dataAccess.Prepare(StringTable.GetString2(-1717153820));
         table = null;
-        // A result above zero from Execute is treated as failure, and the empty default is
+        // A result above zero from Fill is treated as failure, and the empty default is
         // returned.
-        if (dataAccess.Execute(StringTable.GetString2(-1716779134), ref table, true) > 0) { return result; }
+        if (dataAccess.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0) { return result; }
         if (table != null && table.Rows.Count > 0)
         {
             result = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1716777607)]);
@@ -55,10 +55,10 @@ sealed class LookupService
         DataTable table;
         string result = string.Empty;
         dataAccess = new PostgresAccess(connectionHelper);
-        dataAccess.Execute(StringTable.GetString2(-1717153887));
-        dataAccess.Execute(StringTable.GetString2(-1716724850), key);
+        dataAccess.Prepare(StringTable.GetString2(-1717153887));
+        dataAccess.AddParameter(StringTable.GetString2(-1716724850), key);
         table = null;
-        if (dataAccess.Execute(StringTable.GetString2(-1716779134), ref table, true) > 0) { return result; }
+        if (dataAccess.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0) { return result; }
         if (table != null && table.Rows.Count > 0)
         {
             result = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1716729181)]);
@@ -72,9 +72,9 @@ sealed class LookupService
         DataTable table;
         double result = 0d;
         dataAccess = new PostgresAccess(connectionHelper);
-        dataAccess.Execute(StringTable.GetString2(-1717153951));
+        dataAccess.Prepare(StringTable.GetString2(-1717153951));
         table = null;
-        if (dataAccess.Execute(StringTable.GetString2(-1716779134), ref table, true) > 0) { return result; }
+        if (dataAccess.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0) { return result; }
         if (table != null && table.Rows.Count > 0)
         {
             result = BeepPlayer.ToDouble(table.Rows[0][StringTable.GetString2(-1717176074)]);
@@ -91,10 +91,10 @@ sealed class LookupService
         DataTable table;
         bool result = false;
         dataAccess = new PostgresAccess(connectionHelper);
-        dataAccess.Execute(StringTable.GetString2(-1717153989));
-        dataAccess.Execute(StringTable.GetString2(-1716724850), key);
+        dataAccess.Prepare(StringTable.GetString2(-1717153989));
+        dataAccess.AddParameter(StringTable.GetString2(-1716724850), key);
         table = null;
-        if (dataAccess.Execute(StringTable.GetString2(-1716779134), ref table, true) > 0) { return result; }
+        if (dataAccess.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0) { return result; }
         if (table == null) { return result; }
         int count = 0;
         foreach (DataRow row in table.Rows)
@@ -117,10 +117,10 @@ sealed class LookupService
         dataAccess = new PostgresAccess(connectionHelper);
         // The statement is built from fixed parts around column and tableName. The column name
         // appears twice, once in the select and once in the filter.
-        dataAccess.Execute(StringTable.GetString2(-1716712910) + column + StringTable.GetString2(-1717154053) + tableName + StringTable.GetString2(-1716768687) + column + StringTable.GetString2(-1717154094));
-        dataAccess.Execute(StringTable.GetString2(-1717154110), value);
+        dataAccess.Prepare(StringTable.GetString2(-1716712910) + column + StringTable.GetString2(-1717154053) + tableName + StringTable.GetString2(-1716768687) + column + StringTable.GetString2(-1717154094));
+        dataAccess.AddParameter(StringTable.GetString2(-1717154110), value);
         table = null;
-        if (dataAccess.Execute(StringTable.GetString2(-1716779134), ref table, true) > 0) { return result; }
+        if (dataAccess.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0) { return result; }
         if (table != null && table.Rows.Count > 0)
         {
             result = BeepPlayer.ToInt(table.Rows[0][StringTable.GetString2(-1717154122)]);
@@ -134,9 +134,9 @@ sealed class LookupService
         DataTable table;
         int result = 0;
         dataAccess = new PostgresAccess(connectionHelper);
-        dataAccess.Execute(StringTable.GetString2(-1716712910) + column + StringTable.GetString2(-1717154053) + tableName);
+        dataAccess.Prepare(StringTable.GetString2(-1716712910) + column + StringTable.GetString2(-1717154053) + tableName);
         table = null;
-        if (dataAccess.Execute(StringTable.GetString2(-1716779134), ref table, true) > 0) { return result; }
+        if (dataAccess.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0) { return result; }
         if (table != null && table.Rows.Count > 0)
         {
             result = BeepPlayer.ToInt(table.Rows[0][StringTable.GetString2(-1717154122)]);
@@ -155,10 +155,10 @@ sealed class LookupService
         DataTable table;
         int number = 1;
         dataAccess = new PostgresAccess(connectionHelper);
-        dataAccess.Execute(StringTable.GetString2(-1717154120) + column + StringTable.GetString2(-1717154053) + tableName + StringTable.GetString2(-1717154154));
+        dataAccess.Prepare(StringTable.GetString2(-1717154120) + column + StringTable.GetString2(-1717154053) + tableName + StringTable.GetString2(-1717154154));
         table = null;
         // On a query failure the number 1 is returned formatted, the same as for an empty table.
-        if (dataAccess.Execute(StringTable.GetString2(-1716779134), ref table, true) > 0) { return number.ToString(StringTable.GetString2(-1717154147)); }
+        if (dataAccess.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0) { return number.ToString(StringTable.GetString2(-1717154147)); }
         if (table.Rows.Count > 0)
         {
             number = BeepPlayer.ToInt(table.Rows[0][StringTable.GetString2(-1717154122)]);
@@ -184,12 +184,12 @@ sealed class LookupService
         DataTable table;
         long number = 1;
         dataAccess = new PostgresAccess(connectionHelper);
-        dataAccess.Execute(StringTable.GetString2(-1717154120) + column + StringTable.GetString2(-1717154164) + tableName + StringTable.GetString2(-1717154217));
-        dataAccess.Execute(StringTable.GetString2(-1717024364), Settings2.ActiveScope);
+        dataAccess.Prepare(StringTable.GetString2(-1717154120) + column + StringTable.GetString2(-1717154164) + tableName + StringTable.GetString2(-1717154217));
+        dataAccess.AddParameter(StringTable.GetString2(-1717024364), Settings2.ActiveScope);
         table = null;
         // On a query failure this falls back to a sequence of 1 for today instead of reporting the
         // error. Two callers can then receive the same code.
-        if (dataAccess.Execute(StringTable.GetString2(-1716779134), ref table, true) > 0) { return Settings2.ActiveScope + DateTime.Now.ToString(StringTable.GetString2(-1716947057)) + number.ToString(StringTable.GetString2(-1717154261)); }
+        if (dataAccess.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0) { return Settings2.ActiveScope + DateTime.Now.ToString(StringTable.GetString2(-1716947057)) + number.ToString(StringTable.GetString2(-1717154261)); }
 
         foreach (DataRow row in table.Rows)
         {
@@ -233,10 +233,10 @@ sealed class LookupService
         DataTable table;
         long number = 1;
         dataAccess = new PostgresAccess(connectionHelper);
-        dataAccess.Execute(StringTable.GetString2(-1717154120) + column + StringTable.GetString2(-1717154053) + tableName + StringTable.GetString2(-1717154276));
-        dataAccess.Execute(StringTable.GetString2(-1716598674), (Settings2.ActiveScope + StringTable.GetString2(-1716738338)));
+        dataAccess.Prepare(StringTable.GetString2(-1717154120) + column + StringTable.GetString2(-1717154053) + tableName + StringTable.GetString2(-1717154276));
+        dataAccess.AddParameter(StringTable.GetString2(-1716598674), (Settings2.ActiveScope + StringTable.GetString2(-1716738338)));
         table = null;
-        if (dataAccess.Execute(StringTable.GetString2(-1716779134), ref table, true) > 0) { return Settings2.ActiveScope + DateTime.Now.ToString(StringTable.GetString2(-1716947057)) + number.ToString(StringTable.GetString2(-1717154261)); }
+        if (dataAccess.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0) { return Settings2.ActiveScope + DateTime.Now.ToString(StringTable.GetString2(-1716947057)) + number.ToString(StringTable.GetString2(-1717154261)); }
 
         foreach (DataRow row in table.Rows)
         {
@@ -296,11 +296,11 @@ sealed class LookupService
         sql = StringTable.GetString2(-1717155370);
         sql += StringTable.GetString2(-1717155708);
         dataAccess = new PostgresAccess(connectionHelper);
-        dataAccess.Execute(sql);
-        dataAccess.Execute(StringTable.GetString2(-1716724850), customerId);
-        dataAccess.Execute(StringTable.GetString2(-1716584852), classId);
+        dataAccess.Prepare(sql);
+        dataAccess.AddParameter(StringTable.GetString2(-1716724850), customerId);
+        dataAccess.AddParameter(StringTable.GetString2(-1716584852), classId);
         table = null;
-        if (dataAccess.Execute(StringTable.GetString2(-1716779134), ref table, true) > 0) { return result; }
+        if (dataAccess.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0) { return result; }
         if (table.Rows.Count <= 0) { return result; }
 
         rate1 = decimal.Zero;
@@ -446,11 +446,11 @@ sealed class LookupService
 
         sql = StringTable.GetString2(-1717155736);
         dataAccess = new PostgresAccess(connectionHelper);
-        dataAccess.Execute(sql);
-        dataAccess.Execute(StringTable.GetString2(-1716724850), goodsId);
-        dataAccess.Execute(StringTable.GetString2(-1716584852), customerId);
+        dataAccess.Prepare(sql);
+        dataAccess.AddParameter(StringTable.GetString2(-1716724850), goodsId);
+        dataAccess.AddParameter(StringTable.GetString2(-1716584852), customerId);
         table = null;
-        if (dataAccess.Execute(StringTable.GetString2(-1716779134), ref table, true) > 0) { return result; }
+        if (dataAccess.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0) { return result; }
         if (table.Rows.Count <= 0) { return result; }
 
         amount = decimal.Zero;
@@ -606,15 +606,15 @@ sealed class LookupService
             return result;
         }
         dataAccess = new PostgresAccess(connectionHelper);
-        dataAccess.Execute(StringTable.GetString2(-1717155048));
-        dataAccess.Execute(StringTable.GetString2(-1716724850), customerId);
-        dataAccess.Execute(StringTable.GetString2(-1717185644), code);
+        dataAccess.Prepare(StringTable.GetString2(-1717155048));
+        dataAccess.AddParameter(StringTable.GetString2(-1716724850), customerId);
+        dataAccess.AddParameter(StringTable.GetString2(-1717185644), code);
         table = null;
         amount1 = decimal.Zero;
         amount2 = decimal.Zero;
         amount3 = decimal.Zero;
         amount4 = decimal.Zero;
-        if (dataAccess.Execute(StringTable.GetString2(-1716779134), ref table, true) > 0) { return result; }
+        if (dataAccess.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0) { return result; }
         if (table != null && table.Rows.Count > 0)
         {
             result = 0;
@@ -637,12 +637,12 @@ sealed class LookupService
         totals = null;
         sql = StringTable.GetString2(-1717155200);
         dataAccess = new PostgresAccess(connectionHelper);
-        dataAccess.Execute(sql);
-        dataAccess.Execute(StringTable.GetString2(-1717152349), key1);
-        dataAccess.Execute(StringTable.GetString2(-1717152343), key2);
-        dataAccess.Execute(StringTable.GetString2(-1717152353), key3);
-        dataAccess.Execute(StringTable.GetString2(-1717152379), key4);
-        if (dataAccess.Execute(StringTable.GetString2(-1716779134), ref table, true) > 0) { return result; }
+        dataAccess.Prepare(sql);
+        dataAccess.AddParameter(StringTable.GetString2(-1717152349), key1);
+        dataAccess.AddParameter(StringTable.GetString2(-1717152343), key2);
+        dataAccess.AddParameter(StringTable.GetString2(-1717152353), key3);
+        dataAccess.AddParameter(StringTable.GetString2(-1717152379), key4);
+        if (dataAccess.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0) { return result; }
         totals = table;
         result = 0;
         return result;
@@ -715,9 +715,9 @@ sealed class LookupService
         DataTable table = null;
         sql = StringTable.GetString2(-1717152400);
         dataAccess = new PostgresAccess(connectionHelper);
-        dataAccess.Execute(sql);
-        dataAccess.Execute(StringTable.GetString2(-1717152349), code);
-        if (dataAccess.Execute(StringTable.GetString2(-1716779134), ref table, true) > 0) { return result; }
+        dataAccess.Prepare(sql);
+        dataAccess.AddParameter(StringTable.GetString2(-1717152349), code);
+        if (dataAccess.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0) { return result; }
         foreach (DataRow row in table.Rows)
         {
             value = BeepPlayer.ToInt(row[StringTable.GetString2(-1717005533)]);
@@ -1142,10 +1142,10 @@ sealed class LookupService
 
         combo.Properties.TextEditStyle = TextEditStyles.DisableTextEditor;
         combo.Properties.Items.Clear();
-        dataAccess.Execute(StringTable.GetString2(-1717152715));
-        dataAccess.Execute(StringTable.GetString2(-1716724850), key);
+        dataAccess.Prepare(StringTable.GetString2(-1717152715));
+        dataAccess.AddParameter(StringTable.GetString2(-1716724850), key);
         DataTable table = null;
-        if (dataAccess.Execute(StringTable.GetString2(-1716779134), ref table, true) > 0) { return; }
+        if (dataAccess.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0) { return; }
         foreach (DataRow row in table.Rows)
         {
             combo.Properties.Items.Add(BeepPlayer.ToText(row[StringTable.GetString2(-1716729196)]));
@@ -1191,10 +1191,10 @@ sealed class LookupService
         combo.EditValue = string.Empty;
         combo.Properties.TextEditStyle = TextEditStyles.DisableTextEditor;
         combo.Properties.Items.Clear();
-        dataAccess.Execute(StringTable.GetString2(-1717151768));
-        dataAccess.Execute(StringTable.GetString2(-1716724850), key);
+        dataAccess.Prepare(StringTable.GetString2(-1717151768));
+        dataAccess.AddParameter(StringTable.GetString2(-1716724850), key);
         DataTable table = null;
-        if (dataAccess.Execute(StringTable.GetString2(-1716779134), ref table, true) > 0) { return; }
+        if (dataAccess.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0) { return; }
         foreach (DataRow row in table.Rows)
         {
             combo.Properties.Items.Add(BeepPlayer.ToText(row[StringTable.GetString2(-1716729163)]));
@@ -1205,9 +1205,9 @@ sealed class LookupService
     public void FillComboFromDataWithBlank(ComboBoxEdit combo)
     {
         dataAccess = new PostgresAccess(connectionHelper);
-        dataAccess.Execute(StringTable.GetString2(-1717151882));
+        dataAccess.Prepare(StringTable.GetString2(-1717151882));
         DataTable table = null;
-        if (dataAccess.Execute(StringTable.GetString2(-1716779134), ref table, true) > 0) { return; }
+        if (dataAccess.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0) { return; }
         combo.Properties.Items.Clear();
         combo.Properties.Items.Add(string.Empty);
         foreach (DataRow row in table.Rows)
@@ -1220,9 +1220,9 @@ sealed class LookupService
     public void FillComboFromData(ComboBoxEdit combo)
     {
         dataAccess = new PostgresAccess(connectionHelper);
-        dataAccess.Execute(StringTable.GetString2(-1717151906));
+        dataAccess.Prepare(StringTable.GetString2(-1717151906));
         DataTable table = null;
-        if (dataAccess.Execute(StringTable.GetString2(-1716779134), ref table, true) > 0) { return; }
+        if (dataAccess.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0) { return; }
         combo.Properties.Items.Clear();
         foreach (DataRow row in table.Rows)
         {
@@ -1234,9 +1234,9 @@ sealed class LookupService
     public void FillComboFromDataPlain(ComboBoxEdit combo)
     {
         dataAccess = new PostgresAccess(connectionHelper);
-        dataAccess.Execute(StringTable.GetString2(-1717151977));
+        dataAccess.Prepare(StringTable.GetString2(-1717151977));
         DataTable table = null;
-        if (dataAccess.Execute(StringTable.GetString2(-1716779134), ref table, true) > 0) { return; }
+        if (dataAccess.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0) { return; }
         combo.Properties.Items.Clear();
         foreach (DataRow row in table.Rows)
         {
@@ -1248,10 +1248,10 @@ sealed class LookupService
     public void FillCheckListFromQuery(CheckedListBoxControl list, string key)
     {
         dataAccess = new PostgresAccess(connectionHelper);
-        dataAccess.Execute(StringTable.GetString2(-1717152031));
-        dataAccess.Execute(StringTable.GetString2(-1716577562), key);
+        dataAccess.Prepare(StringTable.GetString2(-1717152031));
+        dataAccess.AddParameter(StringTable.GetString2(-1716577562), key);
         DataTable table = null;
-        if (dataAccess.Execute(StringTable.GetString2(-1716779134), ref table, true) > 0) { return; }
+        if (dataAccess.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0) { return; }
         list.Items.Clear();
         foreach (DataRow row in table.Rows)
         {
@@ -1274,9 +1274,9 @@ sealed class LookupService
         // left with no columns and no source.
         edit.Properties.DataSource = null;
 
-        dataAccess.Execute(StringTable.GetString2(-1717152105));
+        dataAccess.Prepare(StringTable.GetString2(-1717152105));
         table = null;
-        if (dataAccess.Execute(mode, ref table, true) > 0) { return; }
+        if (dataAccess.Fill(mode, ref table, true) > 0) { return; }
         // A blank row is inserted at index 0 so an empty value can be selected and displayed.
         DataRow blank = table.NewRow();
         blank[StringTable.GetString2(-1716708578)] = string.Empty;
@@ -1305,9 +1305,9 @@ sealed class LookupService
         edit.Properties.Columns.Clear();
         edit.Properties.DataSource = null;
 
-        dataAccess.Execute(StringTable.GetString2(-1717152150));
+        dataAccess.Prepare(StringTable.GetString2(-1717152150));
         table = null;
-        if (dataAccess.Execute(mode, ref table, true) > 0) { return; }
+        if (dataAccess.Fill(mode, ref table, true) > 0) { return; }
         DataRow blank = table.NewRow();
         blank[StringTable.GetString2(-1716708578)] = string.Empty;
         blank[StringTable.GetString2(-1716548522)] = string.Empty;
@@ -1335,9 +1335,9 @@ sealed class LookupService
         edit.Properties.Columns.Clear();
         edit.Properties.DataSource = null;
 
-        dataAccess.Execute(StringTable.GetString2(-1717152233));
+        dataAccess.Prepare(StringTable.GetString2(-1717152233));
         table = null;
-        if (dataAccess.Execute(mode, ref table, true) > 0) { return; }
+        if (dataAccess.Fill(mode, ref table, true) > 0) { return; }
         DataRow blank = table.NewRow();
         blank[StringTable.GetString2(-1716729135)] = string.Empty;
         blank[StringTable.GetString2(-1716729181)] = string.Empty;
@@ -1401,10 +1401,10 @@ sealed class LookupService
 
         edit.EditValue = string.Empty;
         dataAccess = new PostgresAccess(connectionHelper);
-        dataAccess.Execute(StringTable.GetString2(-1717153344));
-        dataAccess.Execute(StringTable.GetString2(-1716577562), code);
+        dataAccess.Prepare(StringTable.GetString2(-1717153344));
+        dataAccess.AddParameter(StringTable.GetString2(-1716577562), code);
         DataTable table = null;
-        if (dataAccess.Execute(StringTable.GetString2(-1716779134), ref table, true) > 0) { return; }
+        if (dataAccess.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0) { return; }
         DataRow blank = table.NewRow();
         blank[codeField] = string.Empty;
         blank[nameField] = string.Empty;
@@ -1455,10 +1455,10 @@ sealed class LookupService
         first.EditValue = string.Empty;
         second.EditValue = string.Empty;
         dataAccess = new PostgresAccess(connectionHelper);
-        dataAccess.Execute(StringTable.GetString2(-1717153344));
-        dataAccess.Execute(StringTable.GetString2(-1716577562), code);
+        dataAccess.Prepare(StringTable.GetString2(-1717153344));
+        dataAccess.AddParameter(StringTable.GetString2(-1716577562), code);
         DataTable table = null;
-        if (dataAccess.Execute(StringTable.GetString2(-1716779134), ref table, true) > 0) { return; }
+        if (dataAccess.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0) { return; }
         DataRow blank = table.NewRow();
         blank[codeField] = string.Empty;
         blank[nameField] = string.Empty;
@@ -1505,10 +1505,10 @@ sealed class LookupService
         fourth.EditValue = string.Empty;
 
         dataAccess = new PostgresAccess(connectionHelper);
-        dataAccess.Execute(StringTable.GetString2(-1717153344));
-        dataAccess.Execute(StringTable.GetString2(-1716577562), code);
+        dataAccess.Prepare(StringTable.GetString2(-1717153344));
+        dataAccess.AddParameter(StringTable.GetString2(-1716577562), code);
         DataTable table = null;
-        if (dataAccess.Execute(StringTable.GetString2(-1716779134), ref table, true) > 0) { return; }
+        if (dataAccess.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0) { return; }
         DataRow blank = table.NewRow();
         blank[codeField] = string.Empty;
         blank[nameField] = string.Empty;
@@ -1576,10 +1576,10 @@ sealed class LookupService
         edit8.EditValue = string.Empty;
 
         dataAccess = new PostgresAccess(connectionHelper);
-        dataAccess.Execute(StringTable.GetString2(-1717153344));
-        dataAccess.Execute(StringTable.GetString2(-1716577562), code);
+        dataAccess.Prepare(StringTable.GetString2(-1717153344));
+        dataAccess.AddParameter(StringTable.GetString2(-1716577562), code);
         DataTable table = null;
-        if (dataAccess.Execute(StringTable.GetString2(-1716779134), ref table, true) > 0) { return; }
+        if (dataAccess.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0) { return; }
         DataRow blank = table.NewRow();
         blank[codeField] = string.Empty;
         blank[nameField] = string.Empty;
@@ -1671,9 +1671,9 @@ sealed class LookupService
     public void FillComboFromNames(ComboBoxEdit combo)
     {
         dataAccess = new PostgresAccess(connectionHelper);
-        dataAccess.Execute(StringTable.GetString2(-1717153417));
+        dataAccess.Prepare(StringTable.GetString2(-1717153417));
         DataTable table = null;
-        if (dataAccess.Execute(StringTable.GetString2(-1716779134), ref table, true) > 0) { return; }
+        if (dataAccess.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0) { return; }
 
         combo.Properties.Items.Clear();
         foreach (DataRow row in table.Rows)
@@ -1739,10 +1739,10 @@ sealed class LookupService
 
         item.TextEditStyle = TextEditStyles.DisableTextEditor;
         item.Items.Clear();
-        dataAccess.Execute(StringTable.GetString2(-1717152715));
-        dataAccess.Execute(StringTable.GetString2(-1716724850), key);
+        dataAccess.Prepare(StringTable.GetString2(-1717152715));
+        dataAccess.AddParameter(StringTable.GetString2(-1716724850), key);
         DataTable table = null;
-        if (dataAccess.Execute(StringTable.GetString2(-1716779134), ref table, true) > 0) { return; }
+        if (dataAccess.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0) { return; }
 
         foreach (DataRow row in table.Rows)
         {
@@ -1779,10 +1779,10 @@ sealed class LookupService
         table.Columns.Add(StringTable.GetString2(-1716777274));
 
         dataAccess = new PostgresAccess(connectionHelper);
-        dataAccess.Execute(StringTable.GetString2(-1717153456));
+        dataAccess.Prepare(StringTable.GetString2(-1717153456));
         table = null;
 
-        if (dataAccess.Execute(StringTable.GetString2(-1716779134), ref table, true) > 0) { return; }
+        if (dataAccess.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0) { return; }
 
         DataRow blank = table.NewRow();
         blank[StringTable.GetString2(-1716777239)] = string.Empty;
@@ -1865,10 +1865,10 @@ sealed class LookupService
         if (code.Equals(string.Empty)) { key = Settings2.DefaultCode; }
 
         dataAccess = new PostgresAccess(connectionHelper);
-        dataAccess.Execute(StringTable.GetString2(-1716540386));
-        dataAccess.Execute(StringTable.GetString2(-1716577495), key);
+        dataAccess.Prepare(StringTable.GetString2(-1716540386));
+        dataAccess.AddParameter(StringTable.GetString2(-1716577495), key);
         table = null;
-        result = dataAccess.Execute(StringTable.GetString2(-1716779134), ref table, true);
+        result = dataAccess.Fill(StringTable.GetString2(-1716779134), ref table, true);
         if (result > 0) { return 1; }
 
         if (table.Rows.Count > 0)
@@ -1895,11 +1895,11 @@ sealed class LookupService
         string result = string.Empty;
 
         dataAccess = new PostgresAccess(connectionHelper);
-        dataAccess.Execute(StringTable.GetString2(-1717153574));
-        dataAccess.Execute(StringTable.GetString2(-1716598674), code);
+        dataAccess.Prepare(StringTable.GetString2(-1717153574));
+        dataAccess.AddParameter(StringTable.GetString2(-1716598674), code);
 
         DataTable table = null;
-        if (dataAccess.Execute(StringTable.GetString2(-1716779134), ref table, true) > 0) { return result; }
+        if (dataAccess.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0) { return result; }
         if (table.Rows.Count > 0)
         {
             result = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1716777607)]);
@@ -1951,10 +1951,10 @@ sealed class LookupService
         if (code.Trim().Equals(string.Empty)) { return; }
 
         dataAccess = new PostgresAccess(connectionHelper);
-        dataAccess.Execute(StringTable.GetString2(-1717153647));
-        dataAccess.Execute(StringTable.GetString2(-1716598674), code);
+        dataAccess.Prepare(StringTable.GetString2(-1717153647));
+        dataAccess.AddParameter(StringTable.GetString2(-1716598674), code);
         table = null;
-        if (dataAccess.Execute(StringTable.GetString2(-1716779134), ref table, true) > 0) { return; }
+        if (dataAccess.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0) { return; }
         if (table.Rows.Count > 0)
         {
             DataRow row = table.Rows[0];
@@ -2017,10 +2017,10 @@ sealed class LookupService
         if (code.Trim().Equals(string.Empty)) { return; }
 
         dataAccess = new PostgresAccess(connectionHelper);
-        dataAccess.Execute(StringTable.GetString2(-1717153647));
-        dataAccess.Execute(StringTable.GetString2(-1716598674), code);
+        dataAccess.Prepare(StringTable.GetString2(-1717153647));
+        dataAccess.AddParameter(StringTable.GetString2(-1716598674), code);
         table = null;
-        if (dataAccess.Execute(StringTable.GetString2(-1716779134), ref table, true) > 0) { return; }
+        if (dataAccess.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0) { return; }
         if (table.Rows.Count > 0)
         {
             DataRow row = table.Rows[0];
@@ -2083,10 +2083,10 @@ sealed class LookupService
         if (code.Trim().Equals(string.Empty)) { return; }
 
         dataAccess = new PostgresAccess(connectionHelper);
-        dataAccess.Execute(StringTable.GetString2(-1717153647));
-        dataAccess.Execute(StringTable.GetString2(-1716598674), code);
+        dataAccess.Prepare(StringTable.GetString2(-1717153647));
+        dataAccess.AddParameter(StringTable.GetString2(-1716598674), code);
         table = null;
-        if (dataAccess.Execute(StringTable.GetString2(-1716779134), ref table, true) > 0) { return; }
+        if (dataAccess.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0) { return; }
         if (table.Rows.Count > 0)
         {
             DataRow row = table.Rows[0];
@@ -2153,10 +2153,10 @@ sealed class LookupService
         if (code.Trim().Equals(string.Empty)) { return; }
 
         dataAccess = new PostgresAccess(connectionHelper);
-        dataAccess.Execute(StringTable.GetString2(-1717153647));
-        dataAccess.Execute(StringTable.GetString2(-1716598674), code);
+        dataAccess.Prepare(StringTable.GetString2(-1717153647));
+        dataAccess.AddParameter(StringTable.GetString2(-1716598674), code);
         table = null;
-        if (dataAccess.Execute(StringTable.GetString2(-1716779134), ref table, true) > 0) { return; }
+        if (dataAccess.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0) { return; }
         if (table.Rows.Count > 0)
         {
             DataRow row = table.Rows[0];
@@ -2223,10 +2223,10 @@ sealed class LookupService
         if (code.Trim().Equals(string.Empty)) { return; }
 
         dataAccess = new PostgresAccess(connectionHelper);
-        dataAccess.Execute(StringTable.GetString2(-1717153647));
-        dataAccess.Execute(StringTable.GetString2(-1716598674), code);
+        dataAccess.Prepare(StringTable.GetString2(-1717153647));
+        dataAccess.AddParameter(StringTable.GetString2(-1716598674), code);
         table = null;
-        if (dataAccess.Execute(StringTable.GetString2(-1716779134), ref table, true) > 0) { return; }
+        if (dataAccess.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0) { return; }
         if (table.Rows.Count > 0)
         {
             DataRow row = table.Rows[0];
@@ -2271,12 +2271,12 @@ sealed class LookupService
     public int ReadIntField(string code)
     {
         int value = 0;
-        dataAccess.Execute(StringTable.GetString2(-1717152831));
-        dataAccess.Execute(StringTable.GetString2(-1716759929), code);
+        dataAccess.Prepare(StringTable.GetString2(-1717152831));
+        dataAccess.AddParameter(StringTable.GetString2(-1716759929), code);
 
         int result;
         DataTable table = null;
-        result = dataAccess.Execute(StringTable.GetString2(-1716779134), ref table, true);
+        result = dataAccess.Fill(StringTable.GetString2(-1716779134), ref table, true);
         if (result > 0) { return result; }
 
         foreach (DataRow row in table.Rows)
@@ -2292,11 +2292,11 @@ sealed class LookupService
     /// </summary>
     public void ExecuteSimpleProcedure(string code)
     {
-        dataAccess.Execute(StringTable.GetString2(-1717152924));
-        dataAccess.Execute(StringTable.GetString2(-1716759929), code);
+        dataAccess.Prepare(StringTable.GetString2(-1717152924));
+        dataAccess.AddParameter(StringTable.GetString2(-1716759929), code);
 
         DataTable table = null;
-        dataAccess.Execute(StringTable.GetString2(-1716779134), ref table, true);
+        dataAccess.Fill(StringTable.GetString2(-1716779134), ref table, true);
     }
 
     public string BuildAddressLine(string code)
@@ -2305,11 +2305,11 @@ sealed class LookupService
         string result = string.Empty;
 
         dataAccess = new PostgresAccess(connectionHelper);
-        dataAccess.Execute(StringTable.GetString2(-1717153000));
-        dataAccess.Execute(StringTable.GetString2(-1716598674), code);
+        dataAccess.Prepare(StringTable.GetString2(-1717153000));
+        dataAccess.AddParameter(StringTable.GetString2(-1716598674), code);
 
         table = null;
-        if (dataAccess.Execute(StringTable.GetString2(-1716779134), ref table, true) > 0) { return result; }
+        if (dataAccess.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0) { return result; }
         if (table.Rows.Count > 0)
         {
             result = BuildSummary(table.Rows[0]);
@@ -2322,10 +2322,10 @@ sealed class LookupService
         DataTable table;
         string result = string.Empty;
         dataAccess = new PostgresAccess(connectionHelper);
-        dataAccess.Execute(StringTable.GetString2(-1717153168));
-        dataAccess.Execute(StringTable.GetString2(-1716598674), code);
+        dataAccess.Prepare(StringTable.GetString2(-1717153168));
+        dataAccess.AddParameter(StringTable.GetString2(-1716598674), code);
         table = null;
-        if (dataAccess.Execute(StringTable.GetString2(-1716779134), ref table, true) > 0) { return result; }
+        if (dataAccess.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0) { return result; }
         if (table.Rows.Count > 0)
         {
             result = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1716733415)]);
@@ -2339,10 +2339,10 @@ sealed class LookupService
         DataTable table;
         string result = string.Empty;
         dataAccess = new PostgresAccess(connectionHelper);
-        dataAccess.Execute(StringTable.GetString2(-1717153234));
-        dataAccess.Execute(StringTable.GetString2(-1716598674), code);
+        dataAccess.Prepare(StringTable.GetString2(-1717153234));
+        dataAccess.AddParameter(StringTable.GetString2(-1716598674), code);
         table = null;
-        if (dataAccess.Execute(StringTable.GetString2(-1716779134), ref table, true) > 0) { return result; }
+        if (dataAccess.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0) { return result; }
         if (table.Rows.Count > 0)
         {
             result = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1716535737)]);
@@ -2358,12 +2358,12 @@ sealed class LookupService
     {
         DataTable table = null;
         dataAccess = new PostgresAccess(connectionHelper);
-        dataAccess.Execute(StringTable.GetString2(-1717150244));
-        dataAccess.Execute(StringTable.GetString2(-1717202880), vendorId);
-        dataAccess.Execute(StringTable.GetString2(-1717202882), goodsId);
-        dataAccess.Execute(StringTable.GetString2(-1717202897), number);
+        dataAccess.Prepare(StringTable.GetString2(-1717150244));
+        dataAccess.AddParameter(StringTable.GetString2(-1717202880), vendorId);
+        dataAccess.AddParameter(StringTable.GetString2(-1717202882), goodsId);
+        dataAccess.AddParameter(StringTable.GetString2(-1717202897), number);
         bool result = false;
-        if (dataAccess.Execute(StringTable.GetString2(-1716779134), ref table, true) > 0) { return result; }
+        if (dataAccess.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0) { return result; }
         foreach (DataRow row in table.Rows)
         {
             result = BeepPlayer.ToBool(row[StringTable.GetString2(-1717201121)]);
@@ -2376,12 +2376,12 @@ sealed class LookupService
     {
         DataTable table = null;
         dataAccess = new PostgresAccess(connectionHelper);
-        dataAccess.Execute(StringTable.GetString2(-1717150411));
-        dataAccess.Execute(StringTable.GetString2(-1717202880), vendorId);
-        dataAccess.Execute(StringTable.GetString2(-1717202882), goodsId);
-        dataAccess.Execute(StringTable.GetString2(-1717202897), number);
+        dataAccess.Prepare(StringTable.GetString2(-1717150411));
+        dataAccess.AddParameter(StringTable.GetString2(-1717202880), vendorId);
+        dataAccess.AddParameter(StringTable.GetString2(-1717202882), goodsId);
+        dataAccess.AddParameter(StringTable.GetString2(-1717202897), number);
         string result = string.Empty;
-        if (dataAccess.Execute(StringTable.GetString2(-1716779134), ref table, true) > 0) { return result; }
+        if (dataAccess.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0) { return result; }
         foreach (DataRow row in table.Rows)
         {
             result = BeepPlayer.ToText(row[StringTable.GetString2(-1716773040)]);
@@ -2397,11 +2397,11 @@ sealed class LookupService
 
         sql = StringTable.GetString2(-1717150586);
         dataAccess = new PostgresAccess(connectionHelper);
-        dataAccess.Execute(sql);
-        dataAccess.Execute(StringTable.GetString2(-1717148654), number);
+        dataAccess.Prepare(sql);
+        dataAccess.AddParameter(StringTable.GetString2(-1717148654), number);
 
         DataTable table = null;
-        if (dataAccess.Execute(StringTable.GetString2(-1716779134), ref table, true) > 0) { return result; }
+        if (dataAccess.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0) { return result; }
         foreach (DataRow row in table.Rows)
         {
             result = BeepPlayer.ToBool(row[StringTable.GetString2(-1717201121)]);
@@ -2420,10 +2420,10 @@ sealed class LookupService
 
         sql = StringTable.GetString2(-1717150631);
         dataAccess = new PostgresAccess(connectionHelper);
-        dataAccess.Execute(sql);
-        dataAccess.Execute(StringTable.GetString2(-1717149702), number);
+        dataAccess.Prepare(sql);
+        dataAccess.AddParameter(StringTable.GetString2(-1717149702), number);
         DataTable table = null;
-        if (dataAccess.Execute(StringTable.GetString2(-1716779134), ref table, true) > 0) { return result; }
+        if (dataAccess.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0) { return result; }
         foreach (DataRow row in table.Rows)
         {
             if (BeepPlayer.ToText(row[StringTable.GetString2(-1717149717)]) == StringTable.GetString2(-1716767659))
@@ -2442,10 +2442,10 @@ sealed class LookupService
 
         sql = StringTable.GetString2(-1717149732);
         dataAccess = new PostgresAccess(connectionHelper);
-        dataAccess.Execute(sql);
-        dataAccess.Execute(StringTable.GetString2(-1716541895), number);
+        dataAccess.Prepare(sql);
+        dataAccess.AddParameter(StringTable.GetString2(-1716541895), number);
         DataTable table = null;
-        if (dataAccess.Execute(StringTable.GetString2(-1716779134), ref table, true) > 0) { return result; }
+        if (dataAccess.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0) { return result; }
         foreach (DataRow row in table.Rows)
         {
             if (BeepPlayer.ToText(row[StringTable.GetString2(-1717149717)]) == StringTable.GetString2(-1716767659))
@@ -2464,11 +2464,11 @@ sealed class LookupService
 
         sql = StringTable.GetString2(-1717149838);
         dataAccess = new PostgresAccess(connectionHelper);
-        dataAccess.Execute(sql);
-        dataAccess.Execute(StringTable.GetString2(-1716541895), number);
+        dataAccess.Prepare(sql);
+        dataAccess.AddParameter(StringTable.GetString2(-1716541895), number);
 
         DataTable table = null;
-        if (dataAccess.Execute(StringTable.GetString2(-1716779134), ref table, true) > 0) { return result; }
+        if (dataAccess.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0) { return result; }
         if (table.Rows.Count > 0)
         {
             result = true;
@@ -2491,18 +2491,18 @@ sealed class LookupService
     public DataTable LoadDataTableA(string code, PostgresAccess access)
     {
         DataTable table = null;
-        access.Execute(StringTable.GetString2(-1717149895));
-        access.Execute(StringTable.GetString2(-1717167720), code);
-        access.Execute(StringTable.GetString2(-1716768056), ref table, true);
+        access.Prepare(StringTable.GetString2(-1717149895));
+        access.AddParameter(StringTable.GetString2(-1717167720), code);
+        access.Fill(StringTable.GetString2(-1716768056), ref table, true);
         return table;
     }
 
     public DataTable LoadDataTableB(string code, PostgresAccess access)
     {
         DataTable table = null;
-        access.Execute(StringTable.GetString2(-1717149983));
-        access.Execute(StringTable.GetString2(-1717167720), code);
-        access.Execute(StringTable.GetString2(-1716768056), ref table, true);
+        access.Prepare(StringTable.GetString2(-1717149983));
+        access.AddParameter(StringTable.GetString2(-1717167720), code);
+        access.Fill(StringTable.GetString2(-1716768056), ref table, true);
         return table;
     }
 
@@ -2518,12 +2518,12 @@ sealed class LookupService
             string goodsId = BeepPlayer.ToText(item[StringTable.GetString2(-1717147871)]);
             string lotId = BeepPlayer.ToText(item[StringTable.GetString2(-1717148736)]);
             BeepPlayer.ToText(item[StringTable.GetString2(-1716737392)]);
-            dataAccess.Execute(StringTable.GetString2(-1717150039));
-            dataAccess.Execute(StringTable.GetString2(-1717151338), goodsId);
-            dataAccess.Execute(StringTable.GetString2(-1717151354), lotId);
+            dataAccess.Prepare(StringTable.GetString2(-1717150039));
+            dataAccess.AddParameter(StringTable.GetString2(-1717151338), goodsId);
+            dataAccess.AddParameter(StringTable.GetString2(-1717151354), lotId);
             DataTable table = null;
             // A failed query returns the message built so far.
-            if (dataAccess.Execute(StringTable.GetString2(-1716779134), ref table, true) > 0) { return message; }
+            if (dataAccess.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0) { return message; }
             foreach (DataRow row in table.Rows)
             {
                 DateTime expireDate = BeepPlayer.ToDateTime(row[StringTable.GetString2(-1716777468)]);
@@ -2547,11 +2547,11 @@ sealed class LookupService
     {
         string message = string.Empty;
         dataAccess = new PostgresAccess(connectionHelper);
-        dataAccess.Execute(StringTable.GetString2(-1717151643));
-        dataAccess.Execute(StringTable.GetString2(-1716700654), goodsId);
-        dataAccess.Execute(StringTable.GetString2(-1717150885), lotId);
+        dataAccess.Prepare(StringTable.GetString2(-1717151643));
+        dataAccess.AddParameter(StringTable.GetString2(-1716700654), goodsId);
+        dataAccess.AddParameter(StringTable.GetString2(-1717150885), lotId);
         DataTable table = null;
-        if (dataAccess.Execute(StringTable.GetString2(-1716779134), ref table, true) > 0) { return message; }
+        if (dataAccess.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0) { return message; }
         foreach (DataRow row in table.Rows)
         {
             DateTime expireDate = BeepPlayer.ToDateTime(row[StringTable.GetString2(-1716777468)]);
@@ -2615,10 +2615,10 @@ sealed class LookupService
             if (kind == StringTable.GetString2(-1716778858)) { sql = StringTable.GetString2(-1717131949); }
             else if (kind == StringTable.GetString2(-1716778806)) { sql = StringTable.GetString2(-1717132141); }
 
-            dataAccess.Execute(sql);
-            dataAccess.Execute(StringTable.GetString2(-1717151354), goodsId);
+            dataAccess.Prepare(sql);
+            dataAccess.AddParameter(StringTable.GetString2(-1717151354), goodsId);
             DataTable table = null;
-            if (dataAccess.Execute(StringTable.GetString2(-1716779134), ref table, true) > 0) { return message; }
+            if (dataAccess.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0) { return message; }
 
             foreach (DataRow row in table.Rows)
             {
@@ -2663,12 +2663,12 @@ sealed class LookupService
             current = default(decimal);
 
             sql = StringTable.GetString2(-1717131727);
-            dataAccess.Execute(sql);
-            dataAccess.Execute(StringTable.GetString2(-1716724850), goodsId);
-            dataAccess.Execute(StringTable.GetString2(-1716741106), date);
-            dataAccess.Execute(StringTable.GetString2(-1716780076), period);
+            dataAccess.Prepare(sql);
+            dataAccess.AddParameter(StringTable.GetString2(-1716724850), goodsId);
+            dataAccess.AddParameter(StringTable.GetString2(-1716741106), date);
+            dataAccess.AddParameter(StringTable.GetString2(-1716780076), period);
             DataTable table = null;
-            if (dataAccess.Execute(StringTable.GetString2(-1716779134), ref table, true) > 0) { return message; }
+            if (dataAccess.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0) { return message; }
             foreach (DataRow row in table.Rows)
             {
                 limit = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716907288)]);
@@ -2676,12 +2676,12 @@ sealed class LookupService
             }
 
             sql = StringTable.GetString2(-1717132978);
-            dataAccess.Execute(sql);
-            dataAccess.Execute(StringTable.GetString2(-1716724850), goodsId);
-            dataAccess.Execute(StringTable.GetString2(-1716741106), date);
-            dataAccess.Execute(StringTable.GetString2(-1716780076), period);
+            dataAccess.Prepare(sql);
+            dataAccess.AddParameter(StringTable.GetString2(-1716724850), goodsId);
+            dataAccess.AddParameter(StringTable.GetString2(-1716741106), date);
+            dataAccess.AddParameter(StringTable.GetString2(-1716780076), period);
             DataTable totals = null;
-            if (dataAccess.Execute(StringTable.GetString2(-1716779134), ref totals, true) > 0) { return message; }
+            if (dataAccess.Fill(StringTable.GetString2(-1716779134), ref totals, true) > 0) { return message; }
             foreach (DataRow row in totals.Rows)
             {
                 current = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717133176)]);
@@ -2708,10 +2708,10 @@ sealed class LookupService
             string code = BeepPlayer.ToText(item[StringTable.GetString2(-1716732746)]);
             BeepPlayer.ToDecimal2(item[StringTable.GetString2(-1716778572)]);
             string name = BeepPlayer.ToText(item[StringTable.GetString2(-1716729135)]);
-            dataAccess.Execute(StringTable.GetString2(-1717132296));
-            dataAccess.Execute(StringTable.GetString2(-1716572510), code);
+            dataAccess.Prepare(StringTable.GetString2(-1717132296));
+            dataAccess.AddParameter(StringTable.GetString2(-1716572510), code);
             DataTable table = null;
-            if (dataAccess.Execute(StringTable.GetString2(-1716779134), ref table, true) > 0) { return message; }
+            if (dataAccess.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0) { return message; }
             foreach (DataRow row in table.Rows)
             {
                 if (BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716553761)]) > decimal.Zero)
@@ -2736,11 +2736,11 @@ sealed class LookupService
             string goodsId = BeepPlayer.ToText(item[StringTable.GetString2(-1717147871)]);
             BeepPlayer.ToText(item[StringTable.GetString2(-1716737392)]);
             string lotId = BeepPlayer.ToText(item[StringTable.GetString2(-1717148736)]);
-            dataAccess.Execute(StringTable.GetString2(-1717132407));
-            dataAccess.Execute(StringTable.GetString2(-1717151338), goodsId);
-            dataAccess.Execute(StringTable.GetString2(-1717151354), lotId);
+            dataAccess.Prepare(StringTable.GetString2(-1717132407));
+            dataAccess.AddParameter(StringTable.GetString2(-1717151338), goodsId);
+            dataAccess.AddParameter(StringTable.GetString2(-1717151354), lotId);
             DataTable table = null;
-            if (dataAccess.Execute(StringTable.GetString2(-1716779134), ref table, true) > 0) { return message; }
+            if (dataAccess.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0) { return message; }
             foreach (DataRow row in table.Rows)
             {
                 DateTime expireDate = BeepPlayer.ToDateTime(row[StringTable.GetString2(-1716777468)]);
@@ -2773,11 +2773,11 @@ sealed class LookupService
             BeepPlayer.ToText(item[StringTable.GetString2(-1716737392)]);
             sql = StringTable.GetString2(-1717129880) + alias + StringTable.GetString2(-1717130141) + alias + StringTable.GetString2(-1717129359) + alias + StringTable.GetString2(-1717129586) + alias + StringTable.GetString2(-1717130855);
             sql += StringTable.GetString2(-1717130891);
-            dataAccess.Execute(sql);
-            dataAccess.Execute(StringTable.GetString2(-1717151338), goodsId);
-            dataAccess.Execute(StringTable.GetString2(-1716572510), lotId);
+            dataAccess.Prepare(sql);
+            dataAccess.AddParameter(StringTable.GetString2(-1717151338), goodsId);
+            dataAccess.AddParameter(StringTable.GetString2(-1716572510), lotId);
             DataTable table = null;
-            if (dataAccess.Execute(StringTable.GetString2(-1716779134), ref table, true) > 0) { return message; }
+            if (dataAccess.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0) { return message; }
             foreach (DataRow row in table.Rows)
             {
                 DateTime expireDate = BeepPlayer.ToDateTime(row[StringTable.GetString2(-1716777468)]);
@@ -2816,11 +2816,11 @@ sealed class LookupService
             {
                 sql = StringTable.GetString2(-1717130555);
             }
-            dataAccess.Execute(sql);
-            dataAccess.Execute(StringTable.GetString2(-1717151338), goodsId);
-            dataAccess.Execute(StringTable.GetString2(-1716572510), lotId);
+            dataAccess.Prepare(sql);
+            dataAccess.AddParameter(StringTable.GetString2(-1717151338), goodsId);
+            dataAccess.AddParameter(StringTable.GetString2(-1716572510), lotId);
             DataTable table = null;
-            if (dataAccess.Execute(StringTable.GetString2(-1716779134), ref table, true) > 0) { return message; }
+            if (dataAccess.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0) { return message; }
             foreach (DataRow row in table.Rows)
             {
                 DateTime expireDate = BeepPlayer.ToDateTime(row[StringTable.GetString2(-1716777468)]);
@@ -2866,10 +2866,10 @@ sealed class LookupService
         if (Settings2.ScaleMode == StringTable.GetString2(-1716946402))
         {
             dataAccess = new PostgresAccess(connectionHelper);
-            dataAccess.Execute(StringTable.GetString2(-1717127170));
-            dataAccess.Execute(StringTable.GetString2(-1716724850), code);
+            dataAccess.Prepare(StringTable.GetString2(-1717127170));
+            dataAccess.AddParameter(StringTable.GetString2(-1716724850), code);
             table = null;
-            if (dataAccess.Execute(StringTable.GetString2(-1716779134), ref table, true) > 0) { return message; }
+            if (dataAccess.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0) { return message; }
             foreach (DataRow row in table.Rows)
             {
                 if (BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717005549)]) <= decimal.Zero) { message = StringTable.GetString2(-1717127394); break; }
@@ -2887,14 +2887,14 @@ sealed class LookupService
         // field is joined into the SQL text, so it must be a column name chosen in code. The other
         // values are bound as parameters.
         sql = StringTable.GetString2(-1716768629) + field + StringTable.GetString2(-1717128733);
-        dataAccess.Execute(sql);
-        dataAccess.Execute(StringTable.GetString2(-1716759929), code);
-        dataAccess.Execute(StringTable.GetString2(-1716586148), isLocked);
-        dataAccess.Execute(StringTable.GetString2(-1717128833), extra);
-        dataAccess.Execute(StringTable.GetString2(-1716709600), userId);
+        dataAccess.Prepare(sql);
+        dataAccess.AddParameter(StringTable.GetString2(-1716759929), code);
+        dataAccess.AddParameter(StringTable.GetString2(-1716586148), isLocked);
+        dataAccess.AddParameter(StringTable.GetString2(-1717128833), extra);
+        dataAccess.AddParameter(StringTable.GetString2(-1716709600), userId);
 
         DataTable table = null;
-        dataAccess.Execute(StringTable.GetString2(-1716779134), ref table, true);
+        dataAccess.Fill(StringTable.GetString2(-1716779134), ref table, true);
     }
 
     public void SaveAuditRecord(string code, string value1, string value2, string value3)
@@ -2905,12 +2905,12 @@ sealed class LookupService
         sql = StringTable.GetString2(-1717128861);
         sql += StringTable.GetString2(-1717128944);
         sql += StringTable.GetString2(-1717129011);
-        dataAccess.Execute(sql);
-        dataAccess.Execute(StringTable.GetString2(-1716586148), value1);
-        dataAccess.Execute(StringTable.GetString2(-1717128833), value2);
-        dataAccess.Execute(StringTable.GetString2(-1716709600), value3);
+        dataAccess.Prepare(sql);
+        dataAccess.AddParameter(StringTable.GetString2(-1716586148), value1);
+        dataAccess.AddParameter(StringTable.GetString2(-1717128833), value2);
+        dataAccess.AddParameter(StringTable.GetString2(-1716709600), value3);
         DataTable table = null;
-        dataAccess.Execute(StringTable.GetString2(-1716779134), ref table, true);
+        dataAccess.Fill(StringTable.GetString2(-1716779134), ref table, true);
     }
 
     public void SaveAuditLog(string code, string value1, string value2, string value3)
@@ -2921,12 +2921,12 @@ sealed class LookupService
         sql = StringTable.GetString2(-1717129090);
         sql += StringTable.GetString2(-1717129174);
         sql += StringTable.GetString2(-1717128250);
-        dataAccess.Execute(sql);
-        dataAccess.Execute(StringTable.GetString2(-1716586148), value1);
-        dataAccess.Execute(StringTable.GetString2(-1717128833), value2);
-        dataAccess.Execute(StringTable.GetString2(-1716709600), value3);
+        dataAccess.Prepare(sql);
+        dataAccess.AddParameter(StringTable.GetString2(-1716586148), value1);
+        dataAccess.AddParameter(StringTable.GetString2(-1717128833), value2);
+        dataAccess.AddParameter(StringTable.GetString2(-1716709600), value3);
         DataTable table = null;
-        dataAccess.Execute(StringTable.GetString2(-1716779134), ref table, true);
+        dataAccess.Fill(StringTable.GetString2(-1716779134), ref table, true);
     }
 
     /// <summary>
@@ -2944,10 +2944,10 @@ sealed class LookupService
         {
             // field is joined into the SQL text, as in SaveAuditEntry.
             string sql = StringTable.GetString2(-1717128439) + field + StringTable.GetString2(-1717128502);
-            dataAccess.Execute(sql);
-            dataAccess.Execute(StringTable.GetString2(-1716759929), code);
+            dataAccess.Prepare(sql);
+            dataAccess.AddParameter(StringTable.GetString2(-1716759929), code);
             DataTable table = null;
-            if (dataAccess.Execute(StringTable.GetString2(-1716779134), ref table, true) > 0) { return message; }
+            if (dataAccess.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0) { return message; }
 
             foreach (DataRow row in table.Rows)
             {
@@ -3011,9 +3011,9 @@ sealed class LookupService
     private bool IsServerModeActive()
     {
         dataAccess = new PostgresAccess(connectionHelper);
-        dataAccess.Execute(StringTable.GetString2(-1717125925));
+        dataAccess.Prepare(StringTable.GetString2(-1717125925));
         DataTable table = null;
-        if (dataAccess.Execute(StringTable.GetString2(-1716779134), ref table, true) > 0) { return false; }
+        if (dataAccess.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0) { return false; }
         foreach (DataRow row in table.Rows)
         {
             if (BeepPlayer.ToText(row[StringTable.GetString2(-1716700888)]) == StringTable.GetString2(-1716777903))
@@ -3028,9 +3028,9 @@ sealed class LookupService
     {
         string message = string.Empty;
         dataAccess = new PostgresAccess(connectionHelper);
-        dataAccess.Execute(StringTable.GetString2(-1717126015));
+        dataAccess.Prepare(StringTable.GetString2(-1717126015));
         DataTable table = null;
-        if (dataAccess.Execute(StringTable.GetString2(-1716870712), ref table, true) > 0) { return message; }
+        if (dataAccess.Fill(StringTable.GetString2(-1716870712), ref table, true) > 0) { return message; }
         foreach (DataRow row in table.Rows)
         {
             double value = BeepPlayer.ToDouble(row[StringTable.GetString2(-1717125219)]);
@@ -3048,10 +3048,10 @@ sealed class LookupService
         DataTable table;
         string result = string.Empty;
         dataAccess = new PostgresAccess(connectionHelper);
-        dataAccess.Execute(StringTable.GetString2(-1717125524));
-        dataAccess.Execute(StringTable.GetString2(-1716598674), code);
+        dataAccess.Prepare(StringTable.GetString2(-1717125524));
+        dataAccess.AddParameter(StringTable.GetString2(-1716598674), code);
         table = null;
-        if (dataAccess.Execute(StringTable.GetString2(-1716779134), ref table, true) > 0) { return result; }
+        if (dataAccess.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0) { return result; }
         if (table.Rows.Count > 0)
         {
             result = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1716777794)]);
@@ -3064,10 +3064,10 @@ sealed class LookupService
         DataTable table;
         string result = string.Empty;
         dataAccess = new PostgresAccess(connectionHelper);
-        dataAccess.Execute(StringTable.GetString2(-1717125586));
-        dataAccess.Execute(StringTable.GetString2(-1716598674), code);
+        dataAccess.Prepare(StringTable.GetString2(-1717125586));
+        dataAccess.AddParameter(StringTable.GetString2(-1716598674), code);
         table = null;
-        if (dataAccess.Execute(StringTable.GetString2(-1716779134), ref table, true) > 0) { return result; }
+        if (dataAccess.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0) { return result; }
         if (table.Rows.Count > 0)
         {
             result = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1716536901)]);
@@ -3082,11 +3082,11 @@ sealed class LookupService
         int result = 0;
 
         dataAccess = new PostgresAccess(connectionHelper);
-        dataAccess.Execute(StringTable.GetString2(-1717126695));
-        dataAccess.Execute(StringTable.GetString2(-1716598674), code);
+        dataAccess.Prepare(StringTable.GetString2(-1717126695));
+        dataAccess.AddParameter(StringTable.GetString2(-1716598674), code);
 
         table = null;
-        if (dataAccess.Execute(StringTable.GetString2(-1716779134), ref table, true) > 0) { return result; }
+        if (dataAccess.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0) { return result; }
 
         if (table.Rows.Count > 0)
         {
@@ -3120,11 +3120,11 @@ sealed class LookupService
         bool result = false;
 
         dataAccess = new PostgresAccess(connectionHelper);
-        dataAccess.Execute(StringTable.GetString2(-1717127036));
-        dataAccess.Execute(StringTable.GetString2(-1716700654), code);
+        dataAccess.Prepare(StringTable.GetString2(-1717127036));
+        dataAccess.AddParameter(StringTable.GetString2(-1716700654), code);
 
         table = null;
-        if (dataAccess.Execute(StringTable.GetString2(-1716779134), ref table, true) > 0) { return false; }
+        if (dataAccess.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0) { return false; }
 
         foreach (DataRow row in table.Rows)
         {
@@ -3140,11 +3140,11 @@ sealed class LookupService
         result = 0;
 
         dataAccess = new PostgresAccess(connectionHelper);
-        dataAccess.Execute(StringTable.GetString2(-1717127100));
-        dataAccess.Execute(StringTable.GetString2(-1716598674), code);
+        dataAccess.Prepare(StringTable.GetString2(-1717127100));
+        dataAccess.AddParameter(StringTable.GetString2(-1716598674), code);
 
         table = null;
-        if (dataAccess.Execute(StringTable.GetString2(-1716779134), ref table, true) > 0) { return result; }
+        if (dataAccess.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0) { return result; }
         if (table.Rows.Count > 0)
         {
             result = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717152812)]);
@@ -3164,11 +3164,11 @@ sealed class LookupService
         dataAccess = new PostgresAccess(connectionHelper);
         foreach (char character in text)
         {
-            dataAccess.Execute(StringTable.GetString2(-1717126150));
-            dataAccess.Execute(StringTable.GetString2(-1716598674), character);
+            dataAccess.Prepare(StringTable.GetString2(-1717126150));
+            dataAccess.AddParameter(StringTable.GetString2(-1716598674), character);
             DataTable table = null;
             // If any character's query fails, the text built so far is returned.
-            if (dataAccess.Execute(StringTable.GetString2(-1716779134), ref table, true) > 0) { return result; }
+            if (dataAccess.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0) { return result; }
             if (table.Rows.Count > 0)
             {
                 part = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1716544348)]);
@@ -3186,11 +3186,11 @@ sealed class LookupService
     {
         decimal result;
         result = default(decimal);
-        access.Execute(StringTable.GetString2(-1717126212));
-        access.Execute(StringTable.GetString2(-1717167720), goodsId);
+        access.Prepare(StringTable.GetString2(-1717126212));
+        access.AddParameter(StringTable.GetString2(-1717167720), goodsId);
 
         DataTable table = null;
-        if (access.Execute(StringTable.GetString2(-1716779134), ref table, true) > 0) { return result; }
+        if (access.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0) { return result; }
         if (table != null && table.Rows.Count > 0)
         {
             result = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1716553809)]);
@@ -3324,11 +3324,11 @@ sealed class LookupService
     {
         decimal result;
         result = default(decimal);
-        access.Execute(StringTable.GetString2(-1717126478));
-        access.Execute(StringTable.GetString2(-1717167720), goodsId);
+        access.Prepare(StringTable.GetString2(-1717126478));
+        access.AddParameter(StringTable.GetString2(-1717167720), goodsId);
 
         DataTable table = null;
-        if (access.Execute(StringTable.GetString2(-1716779134), ref table, true) > 0) { return result; }
+        if (access.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0) { return result; }
         if (table != null && table.Rows.Count > 0)
         {
             result = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1716553809)]);
@@ -3451,11 +3451,11 @@ sealed class LookupService
         string sql = string.Empty;
         dataAccess = new PostgresAccess(connectionHelper);
         sql = StringTable.GetString2(-1717126643) + field + StringTable.GetString2(-1717139985);
-        dataAccess.Execute(sql);
-        dataAccess.Execute(StringTable.GetString2(-1716700654), code);
+        dataAccess.Prepare(sql);
+        dataAccess.AddParameter(StringTable.GetString2(-1716700654), code);
 
         DataTable table = null;
-        if (dataAccess.Execute(StringTable.GetString2(-1716779134), ref table, true) > 0) { return result; }
+        if (dataAccess.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0) { return result; }
 
         foreach (DataRow row in table.Rows)
         {
@@ -3468,11 +3468,11 @@ sealed class LookupService
     {
         string result = string.Empty;
         dataAccess = new PostgresAccess(connectionHelper);
-        dataAccess.Execute(StringTable.GetString2(-1717140059));
-        dataAccess.Execute(StringTable.GetString2(-1716700654), code);
+        dataAccess.Prepare(StringTable.GetString2(-1717140059));
+        dataAccess.AddParameter(StringTable.GetString2(-1716700654), code);
 
         DataTable table = null;
-        if (dataAccess.Execute(StringTable.GetString2(-1716779134), ref table, true) > 0) { return result; }
+        if (dataAccess.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0) { return result; }
 
         foreach (DataRow row in table.Rows)
         {
@@ -3499,9 +3499,9 @@ sealed class LookupService
         if (date.Year >= now.Year) { return message; }
 
         dataAccess = new PostgresAccess(connectionHelper);
-        dataAccess.Execute(StringTable.GetString2(-1717140153));
+        dataAccess.Prepare(StringTable.GetString2(-1717140153));
         table = null;
-        if (dataAccess.Execute(StringTable.GetString2(-1716779134), ref table, true) > 0) { return message; }
+        if (dataAccess.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0) { return message; }
 
         count = 0;
         foreach (DataRow row in table.Rows)
@@ -3545,11 +3545,11 @@ sealed class LookupService
         string result = string.Empty;
 
         dataAccess = new PostgresAccess(connectionHelper);
-        dataAccess.Execute(StringTable.GetString2(-1717140407));
-        dataAccess.Execute(StringTable.GetString2(-1716598674), code);
+        dataAccess.Prepare(StringTable.GetString2(-1717140407));
+        dataAccess.AddParameter(StringTable.GetString2(-1716598674), code);
 
         DataTable table = null;
-        if (dataAccess.Execute(StringTable.GetString2(-1716779134), ref table, true) > 0) { return result; }
+        if (dataAccess.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0) { return result; }
         if (table.Rows.Count <= 0) { return result; }
 
         foreach (DataRow row in table.Rows)
@@ -3573,12 +3573,12 @@ sealed class LookupService
         string aliases = StringTable.GetString2(-1716770838) + LocaleAliasTable.AliasGroup21Secondary + StringTable.GetString2(-1717139460) + LocaleAliasTable.AliasGroup21Primary + StringTable.GetString2(-1716770838);
         dataAccess = new PostgresAccess(connectionHelper);
         sql = StringTable.GetString2(-1717139486) + aliases + StringTable.GetString2(-1717139598);
-        dataAccess.Execute(sql);
-        dataAccess.Execute(StringTable.GetString2(-1717151338), goodsId);
-        dataAccess.Execute(StringTable.GetString2(-1717151354), warehouseId);
+        dataAccess.Prepare(sql);
+        dataAccess.AddParameter(StringTable.GetString2(-1717151338), goodsId);
+        dataAccess.AddParameter(StringTable.GetString2(-1717151354), warehouseId);
 
         table = null;
-        if (dataAccess.Execute(StringTable.GetString2(-1716779134), ref table, true) > 0) { return result; }
+        if (dataAccess.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0) { return result; }
 
         if (table.Rows.Count <= 0) { return result; }
 

@@ -136,9 +136,9 @@ public sealed class MainForm : XtraForm
 	public string QueryValue(string key)
 	{
 		DataTable table = null;
-		this.database.aice(StringTable.GetString2(-1717061989));
-		this.database.aice(StringTable.GetString2(-1716780076), key);
-		this.database.aice(StringTable.GetString2(-1716779134), ref table, true);
+		this.database.Prepare(StringTable.GetString2(-1717061989));
+		this.database.AddParameter(StringTable.GetString2(-1716780076), key);
+		this.database.Fill(StringTable.GetString2(-1716779134), ref table, true);
 		string value = string.Empty;
 		if (table != null)
 		{

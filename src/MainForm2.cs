@@ -994,7 +994,7 @@ public sealed class MainForm2 : DevExpress.XtraEditors.XtraForm
 
         // All five parameters are always bound, including those whose condition was left out of
         // the clause.
-        postgres.SetCommandText(query);
+        postgres.Prepare(query);
         postgres.AddParameter(StringTable.GetString2(-1716724850), codeTextEdit.Text);
         postgres.AddParameter(StringTable.GetString2(-1716724866), codeTextEdit.Text);
         postgres.AddParameter(StringTable.GetString2(-1716724885), categoryCombo.Text);
@@ -1002,7 +1002,7 @@ public sealed class MainForm2 : DevExpress.XtraEditors.XtraForm
         postgres.AddParameter(StringTable.GetString2(-1716724928), groupCombo.Text);
 
         table = null;
-        postgres.FillTable(tableName, ref table, true);
+        postgres.Fill(tableName, ref table, true);
 
         priceMode = priceModeRadioGroup.EditValue.ToString();
 

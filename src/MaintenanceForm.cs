@@ -147,10 +147,10 @@ public sealed class MaintenanceForm : DevExpress.XtraEditors.XtraForm
         DataTable dtblDesc = new DataTable(StringTable.GetString2(-1716771368));
         this.iConn = new PostgresAccess(SharedState.CurrentSession);
 
-        this.iConn.SetQuery(StringTable.GetString2(-1716541832));
-        this.iConn.AddParameter(StringTable.GetString2(-1716541895), this.kodeAsal);
+        this.iConn.Prepare(StringTable.GetString2(-1716541832));
+        this.iConn.AddParameter(StringTable.GetString2(-1716541895), (object)this.kodeAsal);
         dtblDesc = null;			//Release dataTable
-        int intError = this.iConn.FillDataTable(StringTable.GetString2(-1716541929), ref dtblDesc, true);
+        int intError = this.iConn.Fill(StringTable.GetString2(-1716541929), ref dtblDesc, true);
         if (intError > 0)
             return;
 
@@ -246,33 +246,33 @@ public sealed class MaintenanceForm : DevExpress.XtraEditors.XtraForm
             }
 
             // Form status = ADD
-            iConn.SetCommand(PostgresAccess.ConnectionPhase.ob_function, StringTable.GetString2(-1716708560));
+            iConn.Prepare(PostgresAccess.ConnectionPhase.ob_function, StringTable.GetString2(-1716708560));
 
-            iConn.AddInsertField(StringTable.GetString2(-1716760337), this.txtkodepelanggan.EditValue);
-            iConn.AddInsertField(StringTable.GetString2(-1716541928), this.txtnamapelanggan.EditValue);
-            iConn.AddInsertField(StringTable.GetString2(-1716561358), this.cmbTipe.EditValue);
-            iConn.AddInsertField(StringTable.GetString2(-1716607669), this.txtEmail.EditValue);
-            iConn.AddInsertField(StringTable.GetString2(-1716542985), this.txtKtpSim.EditValue);
-            iConn.AddInsertField(StringTable.GetString2(-1716755366), this.txtAlamat.EditValue);
-            iConn.AddInsertField(StringTable.GetString2(-1716543027), this.txtpersen.EditValue);
-            iConn.AddInsertField(StringTable.GetString2(-1716543001), this.col_GenderType.EditValue);
-            iConn.AddInsertField(StringTable.GetString2(-1716543338), this.txtbirthday.EditValue);
-            iConn.AddInsertField(StringTable.GetString2(-1716543353), this.cmbalasan.EditValue);
+            iConn.AddParameter(StringTable.GetString2(-1716760337), this.txtkodepelanggan.EditValue);
+            iConn.AddParameter(StringTable.GetString2(-1716541928), this.txtnamapelanggan.EditValue);
+            iConn.AddParameter(StringTable.GetString2(-1716561358), this.cmbTipe.EditValue);
+            iConn.AddParameter(StringTable.GetString2(-1716607669), this.txtEmail.EditValue);
+            iConn.AddParameter(StringTable.GetString2(-1716542985), this.txtKtpSim.EditValue);
+            iConn.AddParameter(StringTable.GetString2(-1716755366), this.txtAlamat.EditValue);
+            iConn.AddParameter(StringTable.GetString2(-1716543027), this.txtpersen.EditValue);
+            iConn.AddParameter(StringTable.GetString2(-1716543001), this.col_GenderType.EditValue);
+            iConn.AddParameter(StringTable.GetString2(-1716543338), this.txtbirthday.EditValue);
+            iConn.AddParameter(StringTable.GetString2(-1716543353), this.cmbalasan.EditValue);
             string strFolio = DataValidationHelpers.MapStatusCode(this.cmbReeference.Text);
             if (!string.IsNullOrEmpty(strFolio))
             {
-                iConn.AddInsertField(StringTable.GetString2(-1716606390), strFolio);
+                iConn.AddParameter(StringTable.GetString2(-1716606390), strFolio);
             }
             else
             {
-                iConn.AddInsertField(StringTable.GetString2(-1716606390), System.DBNull.Value);
+                iConn.AddParameter(StringTable.GetString2(-1716606390), System.DBNull.Value);
             }
-            iConn.AddInsertField(StringTable.GetString2(-1716543042), this.lkKategori.EditValue);
+            iConn.AddParameter(StringTable.GetString2(-1716543042), this.lkKategori.EditValue);
 
             try
             {
                 intError = -1;
-                intError = iConn.ExecuteCommand();
+                intError = iConn.Execute();
             }
             catch (DataException e)
             {
@@ -306,34 +306,34 @@ public sealed class MaintenanceForm : DevExpress.XtraEditors.XtraForm
             string strKodePelanggan = this.txtkodepelanggan.EditValue.ToString().Trim();
 
             // Form Status = EDIT
-            iConn.SetCommand(PostgresAccess.ConnectionPhase.ob_update, StringTable.GetString2(-1716708560));
+            iConn.Prepare(PostgresAccess.ConnectionPhase.ob_update, StringTable.GetString2(-1716708560));
 
-            iConn.AddUpdateField(StringTable.GetString2(-1716760337), strKodePelanggan);
-            iConn.AddUpdateField(StringTable.GetString2(-1716541928), this.txtnamapelanggan.EditValue);
-            iConn.AddUpdateField(StringTable.GetString2(-1716561358), this.cmbTipe.EditValue);
-            iConn.AddUpdateField(StringTable.GetString2(-1716607669), this.txtEmail.EditValue);
-            iConn.AddUpdateField(StringTable.GetString2(-1716542985), this.txtKtpSim.EditValue);
-            iConn.AddUpdateField(StringTable.GetString2(-1716755366), this.txtAlamat.EditValue);
-            iConn.AddUpdateField(StringTable.GetString2(-1716543027), this.txtpersen.EditValue);
-            iConn.AddUpdateField(StringTable.GetString2(-1716543001), this.col_GenderType.EditValue);
-            iConn.AddUpdateField(StringTable.GetString2(-1716543338), this.txtbirthday.EditValue);
-            iConn.AddUpdateField(StringTable.GetString2(-1716543353), this.cmbalasan.EditValue);
+            iConn.AddParameter(StringTable.GetString2(-1716760337), strKodePelanggan);
+            iConn.AddParameter(StringTable.GetString2(-1716541928), this.txtnamapelanggan.EditValue);
+            iConn.AddParameter(StringTable.GetString2(-1716561358), this.cmbTipe.EditValue);
+            iConn.AddParameter(StringTable.GetString2(-1716607669), this.txtEmail.EditValue);
+            iConn.AddParameter(StringTable.GetString2(-1716542985), this.txtKtpSim.EditValue);
+            iConn.AddParameter(StringTable.GetString2(-1716755366), this.txtAlamat.EditValue);
+            iConn.AddParameter(StringTable.GetString2(-1716543027), this.txtpersen.EditValue);
+            iConn.AddParameter(StringTable.GetString2(-1716543001), this.col_GenderType.EditValue);
+            iConn.AddParameter(StringTable.GetString2(-1716543338), this.txtbirthday.EditValue);
+            iConn.AddParameter(StringTable.GetString2(-1716543353), this.cmbalasan.EditValue);
             string strFolio = DataValidationHelpers.MapStatusCode(this.cmbReeference.Text);
             if (!string.IsNullOrEmpty(strFolio))
             {
-                iConn.AddUpdateField(StringTable.GetString2(-1716606390), strFolio);
+                iConn.AddParameter(StringTable.GetString2(-1716606390), strFolio);
             }
             else
             {
-                iConn.AddUpdateField(StringTable.GetString2(-1716606390), System.DBNull.Value);
+                iConn.AddParameter(StringTable.GetString2(-1716606390), System.DBNull.Value);
             }
-            iConn.AddUpdateField(StringTable.GetString2(-1716543042), this.lkKategori.EditValue);
+            iConn.AddParameter(StringTable.GetString2(-1716543042), this.lkKategori.EditValue);
             iConn.AddCondition(StringTable.GetString2(-1716760337), StringTable.GetString2(-1716768230), this.kodeAsal, string.Empty);
 
             try
             {
                 intError = -1;
-                intError = iConn.ExecuteCommand();
+                intError = iConn.Execute();
             }
             catch (DataException e)
             {
@@ -396,12 +396,12 @@ public sealed class MaintenanceForm : DevExpress.XtraEditors.XtraForm
         string kode = this.txtkodepelanggan.Text.Trim();
 
         strSQL = StringTable.GetString2(-1716761718);
-        iConn.SetQuery(strSQL);
+        iConn.Prepare(strSQL);
         iConn.AddParameter(StringTable.GetString2(-1716780076), kode);
 
         try
         {
-            iConn.ExecuteNonQuery();
+            iConn.Execute();
         }
         catch (Exception e)
         {
@@ -409,12 +409,12 @@ public sealed class MaintenanceForm : DevExpress.XtraEditors.XtraForm
             return;
         }
         strSQL = StringTable.GetString2(-1716761837) + kode.Replace("'", "''") + StringTable.GetString2(-1716761931);
-        iConn.SetQuery(strSQL);
+        iConn.Prepare(strSQL);
         iConn.AddParameter(StringTable.GetString2(-1716780076), this.cmbFolio.Text);
 
         try
         {
-            iConn.ExecuteNonQuery();
+            iConn.Execute();
         }
         catch (Exception e)
         {
@@ -426,12 +426,12 @@ public sealed class MaintenanceForm : DevExpress.XtraEditors.XtraForm
     {
         string strSQL = string.Empty;
         strSQL = StringTable.GetString2(-1716761718);
-        iConn.SetQuery(strSQL);
+        iConn.Prepare(strSQL);
         iConn.AddParameter(StringTable.GetString2(-1716780076), this.txtkodepelanggan.EditValue);
 
         try
         {
-            iConn.ExecuteNonQuery();
+            iConn.Execute();
         }
         catch (Exception e)
         {
@@ -440,12 +440,12 @@ public sealed class MaintenanceForm : DevExpress.XtraEditors.XtraForm
         }
 
         strSQL = StringTable.GetString2(-1716761837) + this.txtkodepelanggan.Text.Trim().Replace("'", "''") + StringTable.GetString2(-1716542614);
-        iConn.SetQuery(strSQL);
+        iConn.Prepare(strSQL);
         iConn.AddParameter(StringTable.GetString2(-1716780076), this.txtkodepelanggan.EditValue);
 
         try
         {
-            iConn.ExecuteQuery();
+            iConn.Execute();
         }
         catch (Exception e)
         {
@@ -454,12 +454,12 @@ public sealed class MaintenanceForm : DevExpress.XtraEditors.XtraForm
         }
 
         strSQL = ResourceStrings.GetFooterText();
-        iConn.SetQuery(strSQL);
+        iConn.Prepare(strSQL);
         iConn.AddParameter(StringTable.GetString2(-1716780076), this.txtkodepelanggan.EditValue);
 
         try
         {
-            iConn.ExecuteQuery();
+            iConn.Execute();
         }
         catch (Exception e)
         {
@@ -524,8 +524,8 @@ public sealed class MaintenanceForm : DevExpress.XtraEditors.XtraForm
     private System.Collections.ArrayList GetFolioTypeList()
     {
         DataTable dtbl = null;
-        this.iConn.SetQuery(StringTable.GetString2(-1716542772));
-        this.iConn.FillDataTable(StringTable.GetString2(-1716779134), ref dtbl, true);
+        this.iConn.Prepare(StringTable.GetString2(-1716542772));
+        this.iConn.Fill(StringTable.GetString2(-1716779134), ref dtbl, true);
         System.Collections.ArrayList alt = new System.Collections.ArrayList();
 
         if (dtbl != null)
@@ -548,8 +548,8 @@ public sealed class MaintenanceForm : DevExpress.XtraEditors.XtraForm
     private System.Collections.ArrayList GetOtherTypeList()
     {
         DataTable dtbl = null;
-        this.iConn.SetQuery(StringTable.GetString2(-1716542855));
-        this.iConn.FillDataTable(StringTable.GetString2(-1716779134), ref dtbl, true);
+        this.iConn.Prepare(StringTable.GetString2(-1716542855));
+        this.iConn.Fill(StringTable.GetString2(-1716779134), ref dtbl, true);
         System.Collections.ArrayList alt = new System.Collections.ArrayList();
 
         if (dtbl != null)

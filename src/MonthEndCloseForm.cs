@@ -286,7 +286,7 @@ public sealed class MonthEndCloseForm : DevExpress.XtraEditors.XtraForm
 
     private void LoadCostTable()
     {
-        dataAccess.SetCommandText("CALL uspAddOnSCGERFACTTRDel");
+        dataAccess.Prepare("CALL uspAddOnSCGERFACTTRDel");
         dataAccess.AddParameter(StringTable.GetString2(-1716741106), billingMonth);
         costTable = null;
         dataAccess.Fill(StringTable.GetString2(-1716737228), ref costTable, true);
@@ -321,7 +321,7 @@ public sealed class MonthEndCloseForm : DevExpress.XtraEditors.XtraForm
         helperTable.Rows.Clear();
 
         sql = StringTable.GetString2(-1716723396) + period + StringTable.GetString2(-1716723564) + periodFilter + StringTable.GetString2(-1716723586);
-        dataAccess.SetCommandText(sql);
+        dataAccess.Prepare(sql);
 
         DataRow row;
         string laborType, laborMode;
@@ -355,7 +355,7 @@ public sealed class MonthEndCloseForm : DevExpress.XtraEditors.XtraForm
 
         periodFilter = StringTable.GetString2(-1716770838) + Settings2.PeriodYear + StringTable.GetString2(-1716723675) + Settings2.PeriodMonth + StringTable.GetString2(-1716770838);
         sql = StringTable.GetString2(-1716723670) + periodFilter + StringTable.GetString2(-1716722787) + bonusCodes + StringTable.GetString2(-1716740380);
-        dataAccess.SetCommandText(sql);
+        dataAccess.Prepare(sql);
 
         DataTable helpers = null;
         if (dataAccess.Fill(StringTable.GetString2(-1716737228), ref helpers, true) > 0)
@@ -435,9 +435,9 @@ public sealed class MonthEndCloseForm : DevExpress.XtraEditors.XtraForm
 
         // Removes the month's stored lines first. Each row below is then inserted fresh through
         // procedureName, so the month never holds old and new lines together.
-        dataAccess.SetCommandText("CALL uspAddOnSCGERFACTTRPerDel");
+        dataAccess.Prepare("CALL uspAddOnSCGERFACTTRPerDel");
         dataAccess.AddParameter(StringTable.GetString2(-1716741106), billingMonth);
-        dataAccess.ExecuteNonQuery();
+        dataAccess.Execute();
         BeepPlayer.SetProgress(30);
         // Staff rows report progress over the first half of the bar and helper rows over the
         // second half.
@@ -445,17 +445,17 @@ public sealed class MonthEndCloseForm : DevExpress.XtraEditors.XtraForm
         {
             count++;
             BeepPlayer.ReportProgress(personalTable.Rows.Count, count, 1, 50);
-            dataAccess.SetCommand(PostgresAccess.ConnectionPhase.StoredProcedure, procedureName);
-            dataAccess.AddCommandParameter("TipoLaboral", BeepPlayer.ToString2(row["TipoLaboral"]));
-            dataAccess.AddCommandParameter("pFeRSQL", billingMonth);
-            dataAccess.AddCommandParameter("ModoLaboral", BeepPlayer.ToString2(row["ModoLaboral"]));
-            dataAccess.AddCommandParameter("CostoHora", BeepPlayer.ToDecimal2(row["CostoHora"]));
-            dataAccess.AddCommandParameter("Valor", BeepPlayer.ToDecimal2(row["Valor"]));
-            dataAccess.AddCommandParameter("pUsuarioID", Bootstrapper.CurrentUser);
-            dataAccess.AddCommandParameter("pFechaSystem", DateTime.Now);
+            dataAccess.Prepare(PostgresAccess.ConnectionPhase.StoredProcedure, procedureName);
+            dataAccess.AddParameter("TipoLaboral", BeepPlayer.ToString2(row["TipoLaboral"]));
+            dataAccess.AddParameter("pFeRSQL", billingMonth);
+            dataAccess.AddParameter("ModoLaboral", BeepPlayer.ToString2(row["ModoLaboral"]));
+            dataAccess.AddParameter("CostoHora", BeepPlayer.ToDecimal2(row["CostoHora"]));
+            dataAccess.AddParameter("Valor", BeepPlayer.ToDecimal2(row["Valor"]));
+            dataAccess.AddParameter("pUsuarioID", Bootstrapper.CurrentUser);
+            dataAccess.AddParameter("pFechaSystem", DateTime.Now);
             try
             {
-                dataAccess.ExecuteCommand();
+                dataAccess.Execute();
             }
             catch (DataException ex)
             {
@@ -470,17 +470,17 @@ public sealed class MonthEndCloseForm : DevExpress.XtraEditors.XtraForm
         {
             count++;
             BeepPlayer.ReportProgress(helperTable.Rows.Count, count, 50, 50);
-            dataAccess.SetCommand(PostgresAccess.ConnectionPhase.StoredProcedure, procedureName);
-            dataAccess.AddCommandParameter("TipoLaboral", BeepPlayer.ToString2(row["TipoLaboral"]));
-            dataAccess.AddCommandParameter("pFeRSQL", billingMonth);
-            dataAccess.AddCommandParameter("ModoLaboral", BeepPlayer.ToString2(row["ModoLaboral"]));
-            dataAccess.AddCommandParameter("CostoHora", BeepPlayer.ToDecimal2(row["CostoHora"]));
-            dataAccess.AddCommandParameter("Valor", BeepPlayer.ToDecimal2(row["Valor"]));
-            dataAccess.AddCommandParameter("pUsuarioID", Bootstrapper.CurrentUser);
-            dataAccess.AddCommandParameter("pFechaSystem", DateTime.Now);
+            dataAccess.Prepare(PostgresAccess.ConnectionPhase.StoredProcedure, procedureName);
+            dataAccess.AddParameter("TipoLaboral", BeepPlayer.ToString2(row["TipoLaboral"]));
+            dataAccess.AddParameter("pFeRSQL", billingMonth);
+            dataAccess.AddParameter("ModoLaboral", BeepPlayer.ToString2(row["ModoLaboral"]));
+            dataAccess.AddParameter("CostoHora", BeepPlayer.ToDecimal2(row["CostoHora"]));
+            dataAccess.AddParameter("Valor", BeepPlayer.ToDecimal2(row["Valor"]));
+            dataAccess.AddParameter("pUsuarioID", Bootstrapper.CurrentUser);
+            dataAccess.AddParameter("pFechaSystem", DateTime.Now);
             try
             {
-                dataAccess.ExecuteCommand();
+                dataAccess.Execute();
             }
             catch (DataException ex)
             {
@@ -524,7 +524,7 @@ public sealed class MonthEndCloseForm : DevExpress.XtraEditors.XtraForm
             sql = "SELECT Codigo, Valor FROM addonscgerconslaborales WHERE IdPersonal = 'PruebaVenta'";
         else
             sql = "SELECT Codigo,Valor FROM addonscgerconslaborales WHERE Implementado != 'No'";
-        dataAccess.SetCommandText(sql);
+        dataAccess.Prepare(sql);
         dataAccess.AddParameter(StringTable.GetString2(-1716741313), billingMonth);
 
         // A Fill result above zero ends the method here, before the maps are cleared, so the
@@ -543,7 +543,7 @@ public sealed class MonthEndCloseForm : DevExpress.XtraEditors.XtraForm
         sql = "set group_concat_max_len=15000;";
         sql += StringTable.GetString2(-1716775712);
         sql += StringTable.GetString2(-1716722179);
-        dataAccess.SetCommandText(sql);
+        dataAccess.Prepare(sql);
         dataAccess.AddParameter(StringTable.GetString2(-1716741313), billingMonth);
 
         if (dataAccess.Fill(StringTable.GetString2(-1716737228), ref result, true) > 0)

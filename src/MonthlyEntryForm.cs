@@ -229,12 +229,12 @@ public sealed class MonthlyEntryForm : XtraForm
             strMsg = StringTable.GetString2(-1717454310);
         }
 
-        aheMain.SetCommand(strMsg);
-        aheMain.fnAddParameter(StringTable.GetString2(-1716738380), lookup1.EditValue);
-        aheMain.fnAddParameter(StringTable.GetString2(-1716741106), dtpPickdate);
+        aheMain.Prepare(strMsg);
+        aheMain.AddParameter(StringTable.GetString2(-1716738380), lookup1.EditValue);
+        aheMain.AddParameter(StringTable.GetString2(-1716741106), dtpPickdate);
 
         DataTable dtbMain = null;
-        if (aheMain.fnGet_DataTable(strSQLSelect, ref dtbMain, true) > 0)
+        if (aheMain.Fill(strSQLSelect, ref dtbMain, true) > 0)
             return;
 
         foreach (DataRow drMain in dtbMain.Rows)
@@ -345,16 +345,16 @@ public sealed class MonthlyEntryForm : XtraForm
             strSQLCmd = StringTable.GetString2(-1717468126);
         }
 
-        aheMain.SetCommand(strSQLCmd);
-        aheMain.fnAddParameter(StringTable.GetString2(-1716738380), lookup1.EditValue);
-        aheMain.fnAddParameter(StringTable.GetString2(-1716741106), dtpPickdate);
+        aheMain.Prepare(strSQLCmd);
+        aheMain.AddParameter(StringTable.GetString2(-1716738380), lookup1.EditValue);
+        aheMain.AddParameter(StringTable.GetString2(-1716741106), dtpPickdate);
 
         // Rows already stored for this account and month are loaded so that rows removed from the
-        // grid can be found. A nonzero return from fnGet_DataTable ends the save with nothing
+        // grid can be found. A nonzero return from Fill ends the save with nothing
         // written.
         string strKey;
         DataTable dtbSaved = null;
-        if (aheMain.fnGet_DataTable(strSQLSelect, ref dtbSaved, true) > 0)
+        if (aheMain.Fill(strSQLSelect, ref dtbSaved, true) > 0)
             return;
 
         //刪除已從 Grid 移除的資料
@@ -363,13 +363,13 @@ public sealed class MonthlyEntryForm : XtraForm
             strKey = BeepPlayer.fnc_CkFieldStr(drSaved[StringTable.GetString2(-1716773040)]);
             if (BeepPlayer.FindRowIndex(tabMain, StringTable.GetString2(-1716732746), strKey) == -1)
             {
-                aheMain.SetTable(PostgresAccess.ConnectionPhase.Delete, strSQLSelect);
-                aheMain.SetFilter(StringTable.GetString2(-1716773040), StringTable.GetString2(-1716768230), strKey,
+                aheMain.Prepare(PostgresAccess.ConnectionPhase.Delete, strSQLSelect);
+                aheMain.AddCondition(StringTable.GetString2(-1716773040), StringTable.GetString2(-1716768230), strKey,
                                   string.Empty);
 
                 try
                 {
-                    aheMain.Update();
+                    aheMain.Execute();
                 }
                 catch (DataException ex)
                 {
@@ -397,31 +397,31 @@ public sealed class MonthlyEntryForm : XtraForm
             if (BeepPlayer.fnc_CkFieldStr(DR[StringTable.GetString2(-1716740405)])
                           .Equals(StringTable.GetString2(-1716734730)))
             {
-                aheMain.SetTable(PostgresAccess.ConnectionPhase.Update, strSQLSelect);
-                aheMain.SetValue(StringTable.GetString2(-1716773040), strADD2);
-                aheMain.SetValue(StringTable.GetString2(-1716760423), lookup1.EditValue);
-                aheMain.SetValue(StringTable.GetString2(-1716755260), strSQLSearch);
-                aheMain.SetValue(StringTable.GetString2(-1716777468),
+                aheMain.Prepare(PostgresAccess.ConnectionPhase.Update, strSQLSelect);
+                aheMain.AddParameter(StringTable.GetString2(-1716773040), strADD2);
+                aheMain.AddParameter(StringTable.GetString2(-1716760423), lookup1.EditValue);
+                aheMain.AddParameter(StringTable.GetString2(-1716755260), strSQLSearch);
+                aheMain.AddParameter(StringTable.GetString2(-1716777468),
                                  BeepPlayer.fnc_CkDateNull(DR[StringTable.GetString2(-1716777468)]));
-                aheMain.SetValue(StringTable.GetString2(-1717011107),
+                aheMain.AddParameter(StringTable.GetString2(-1717011107),
                                  BeepPlayer.fnc_CkDateNull(DR[StringTable.GetString2(-1717011107)]));
-                aheMain.SetValue(StringTable.GetString2(-1716722494),
+                aheMain.AddParameter(StringTable.GetString2(-1716722494),
                                  BeepPlayer.fnc_CkFieldStr(DR[StringTable.GetString2(-1716722494)]));
-                aheMain.SetValue(StringTable.GetString2(-1716777607),
+                aheMain.AddParameter(StringTable.GetString2(-1716777607),
                                  BeepPlayer.fnc_CkFieldStr(DR[StringTable.GetString2(-1716777607)]));
-                aheMain.SetValue(StringTable.GetString2(-1716778545),
+                aheMain.AddParameter(StringTable.GetString2(-1716778545),
                                  BeepPlayer.ToDecimal2(DR[StringTable.GetString2(-1716778545)]));
-                aheMain.SetValue(StringTable.GetString2(-1717011160),
+                aheMain.AddParameter(StringTable.GetString2(-1717011160),
                                  BeepPlayer.ToDecimal2(DR[StringTable.GetString2(-1717011160)]));
-                aheMain.SetValue(StringTable.GetString2(-1716776118), DateTime.Now);
-                aheMain.SetValue(StringTable.GetString2(-1717011176), dtpPickdate);
-                aheMain.SetValue(StringTable.GetString2(-1716759777), Bootstrapper.LookupKeyA);
-                aheMain.SetFilter(StringTable.GetString2(-1716773040), StringTable.GetString2(-1716768230), strADD1,
+                aheMain.AddParameter(StringTable.GetString2(-1716776118), DateTime.Now);
+                aheMain.AddParameter(StringTable.GetString2(-1717011176), dtpPickdate);
+                aheMain.AddParameter(StringTable.GetString2(-1716759777), Bootstrapper.LookupKeyA);
+                aheMain.AddCondition(StringTable.GetString2(-1716773040), StringTable.GetString2(-1716768230), strADD1,
                                   string.Empty);
 
                 try
                 {
-                    aheMain.Update();
+                    aheMain.Execute();
                     // A row that was updated skips the insert check below, so no row is both
                     // updated and inserted.
                     continue;
@@ -441,31 +441,31 @@ public sealed class MonthlyEntryForm : XtraForm
             {
                 // An insert also stores Settings2.ActiveScope, which the update never sets, and it
                 // puts LookupKeyA in a different column than the update does.
-                aheMain.SetTable(PostgresAccess.ConnectionPhase.Insert, strSQLSelect);
-                aheMain.AddValue(StringTable.GetString2(-1716773040),
+                aheMain.Prepare(PostgresAccess.ConnectionPhase.Insert, strSQLSelect);
+                aheMain.AddParameter(StringTable.GetString2(-1716773040),
                                  BeepPlayer.fnc_CkFieldStr(DR[StringTable.GetString2(-1716773040)]));
-                aheMain.AddValue(StringTable.GetString2(-1716760423), lookup1.EditValue);
-                aheMain.AddValue(StringTable.GetString2(-1716760337), Settings2.ActiveScope);
-                aheMain.AddValue(StringTable.GetString2(-1716755260), strSQLSearch);
-                aheMain.AddValue(StringTable.GetString2(-1716777468),
+                aheMain.AddParameter(StringTable.GetString2(-1716760423), lookup1.EditValue);
+                aheMain.AddParameter(StringTable.GetString2(-1716760337), Settings2.ActiveScope);
+                aheMain.AddParameter(StringTable.GetString2(-1716755260), strSQLSearch);
+                aheMain.AddParameter(StringTable.GetString2(-1716777468),
                                  BeepPlayer.fnc_CkDateNull(DR[StringTable.GetString2(-1716777468)]));
-                aheMain.AddValue(StringTable.GetString2(-1717011107),
+                aheMain.AddParameter(StringTable.GetString2(-1717011107),
                                  BeepPlayer.fnc_CkDateNull(DR[StringTable.GetString2(-1717011107)]));
-                aheMain.AddValue(StringTable.GetString2(-1716722494),
+                aheMain.AddParameter(StringTable.GetString2(-1716722494),
                                  BeepPlayer.fnc_CkFieldStr(DR[StringTable.GetString2(-1716722494)]));
-                aheMain.AddValue(StringTable.GetString2(-1716777607),
+                aheMain.AddParameter(StringTable.GetString2(-1716777607),
                                  BeepPlayer.fnc_CkFieldStr(DR[StringTable.GetString2(-1716777607)]));
-                aheMain.AddValue(StringTable.GetString2(-1716778545),
+                aheMain.AddParameter(StringTable.GetString2(-1716778545),
                                  BeepPlayer.ToDecimal2(DR[StringTable.GetString2(-1716778545)]));
-                aheMain.AddValue(StringTable.GetString2(-1717011160),
+                aheMain.AddParameter(StringTable.GetString2(-1717011160),
                                  BeepPlayer.ToDecimal2(DR[StringTable.GetString2(-1717011160)]));
-                aheMain.AddValue(StringTable.GetString2(-1716776118), DateTime.Now);
-                aheMain.AddValue(StringTable.GetString2(-1717011176), dtpPickdate);
-                aheMain.AddValue(StringTable.GetString2(-1716760410), Bootstrapper.LookupKeyA);
+                aheMain.AddParameter(StringTable.GetString2(-1716776118), DateTime.Now);
+                aheMain.AddParameter(StringTable.GetString2(-1717011176), dtpPickdate);
+                aheMain.AddParameter(StringTable.GetString2(-1716760410), Bootstrapper.LookupKeyA);
 
                 try
                 {
-                    aheMain.Update();
+                    aheMain.Execute();
                 }
                 catch (DataException ex)
                 {
@@ -517,25 +517,25 @@ public sealed class MonthlyEntryForm : XtraForm
         // The two follow-up commands run after a successful save. Their exceptions are ignored, so
         // a failure here never undoes the save or hides the success message.
         strSQLCmd = StringTable.GetString2(-1716968261);
-        aheMain.SetCommand(strSQLCmd);
-        aheMain.fnAddParameter(StringTable.GetString2(-1716736315), lookup1.EditValue);
-        aheMain.fnAddParameter(StringTable.GetString2(-1716741106), dtpPickdate);
+        aheMain.Prepare(strSQLCmd);
+        aheMain.AddParameter(StringTable.GetString2(-1716736315), lookup1.EditValue);
+        aheMain.AddParameter(StringTable.GetString2(-1716741106), dtpPickdate);
         try
         {
-            aheMain.ExecCmd();
+            aheMain.Execute();
         }
         catch
         {
         }
 
         strSQLCmd = StringTable.GetString2(-1717467345);
-        aheMain.SetCommand(strSQLCmd);
-        aheMain.fnAddParameter(StringTable.GetString2(-1716736315), lookup1.EditValue);
-        aheMain.fnAddParameter(StringTable.GetString2(-1716741106), dtpPickdate);
+        aheMain.Prepare(strSQLCmd);
+        aheMain.AddParameter(StringTable.GetString2(-1716736315), lookup1.EditValue);
+        aheMain.AddParameter(StringTable.GetString2(-1716741106), dtpPickdate);
         try
         {
             // A log entry is written only when the second command affects no rows.
-            if (aheMain.ExecCmd() == 0)
+            if (aheMain.Execute() == 0)
             {
                 EmptyMarker.OperationLog(EmptyMarker.AuditAction.Save, string.Empty,
                                          StringTable.GetString2(-1717468711), string.Empty, string.Empty,
@@ -747,7 +747,7 @@ public sealed class MonthlyEntryForm : XtraForm
                 if (strEdit.Equals(StringTable.GetString2(-1716734090)))
                     return;
                 //檢查是否為唯一
-                if (aheMain.CountMatches(strSQLSelect, StringTable.GetString2(-1716773040), strADD3) == 1)
+                if (aheMain.CheckExists(strSQLSelect, StringTable.GetString2(-1716773040), strADD3) == 1)
                 {
                     e.ErrorText = DataValidationHelpers.StringText13;
                     e.Valid = false;

@@ -264,7 +264,7 @@ public sealed class MonthlyPostingForm : XtraForm {
     /// The balances are stored in _dtAcc, which loadData searches by code for each account row.
     /// </summary>
     private void loadBalanceTable() {
-        _dbAc.SetSql(StringTable.GetString2(-1716740950));
+        _dbAc.Prepare(StringTable.GetString2(-1716740950));
         _dbAc.AddParameter(StringTable.GetString2(-1716741106), dtAccDate);
         _dtAcc = null;
         _dbAc.Fill(StringTable.GetString2(-1716737228), ref _dtAcc, true);
@@ -289,7 +289,7 @@ public sealed class MonthlyPostingForm : XtraForm {
         _dtCredit.Rows.Clear();
 
         strSql = StringTable.GetString2(-1716740178) + strAccCodeFilter + StringTable.GetString2(-1716740380);
-        _dbAc.SetSql(strSql);
+        _dbAc.Prepare(strSql);
         System.Data.DataTable dtDebitAcc = null;
         // A nonzero result from Fill aborts the load. The grids are already cleared at that point
         // and stay empty.
@@ -321,7 +321,7 @@ public sealed class MonthlyPostingForm : XtraForm {
         // The credit accounts use the same code filter as the debit side, so the excluded sale,
         // cost and discount codes are hidden from both grids.
         strSql = StringTable.GetString2(-1716740418) + strAccCodeFilter + StringTable.GetString2(-1716740380);
-        _dbAc.SetSql(strSql);
+        _dbAc.Prepare(strSql);
         System.Data.DataTable dtCreditAcc = null;
         if (_dbAc.Fill(StringTable.GetString2(-1716737228), ref dtCreditAcc, true) > 0) {
             return;
@@ -370,25 +370,25 @@ public sealed class MonthlyPostingForm : XtraForm {
         // The stored rows for dtAccDate are removed before any insert, so a save replaces the
         // month instead of adding to it. This happens before the row loops run, so a failure part
         // way leaves the month with only the rows written so far.
-        _dbAc.SetSql(StringTable.GetString2(-1716741710));
+        _dbAc.Prepare(StringTable.GetString2(-1716741710));
         _dbAc.AddParameter(StringTable.GetString2(-1716741106), dtAccDate);
-        _dbAc.ExecuteSql();
+        _dbAc.Execute();
 
         //Save Debit
         BeepPlayer.SetProgress(30);
         foreach (DataRow dr in _dtDebit.Rows) {
             intRow++;
             BeepPlayer.UpdateProgress(_dtDebit.Rows.Count, intRow, 1, 50);
-            _dbAc.BeginTable(PostgresAccess.ConnectionPhase.Insert, strPrefix);
-            _dbAc.SetColumn(StringTable.GetString2(-1716777794), BeepPlayer.ToText(dr[StringTable.GetString2(-1716777794)]));
-            _dbAc.SetColumn(StringTable.GetString2(-1716756087), dtAccDate);
-            _dbAc.SetColumn(StringTable.GetString2(-1716777607), BeepPlayer.ToText(dr[StringTable.GetString2(-1716777607)]));
-            _dbAc.SetColumn(StringTable.GetString2(-1716778545), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716778545)]));
-            _dbAc.SetColumn(StringTable.GetString2(-1716778572), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716778572)]));
-            _dbAc.SetColumn(StringTable.GetString2(-1716757889), Bootstrapper.CurrentUser);
-            _dbAc.SetColumn(StringTable.GetString2(-1716776118), DateTime.Now);
+            _dbAc.Prepare(PostgresAccess.ConnectionPhase.Insert, strPrefix);
+            _dbAc.AddParameter(StringTable.GetString2(-1716777794), BeepPlayer.ToText(dr[StringTable.GetString2(-1716777794)]));
+            _dbAc.AddParameter(StringTable.GetString2(-1716756087), dtAccDate);
+            _dbAc.AddParameter(StringTable.GetString2(-1716777607), BeepPlayer.ToText(dr[StringTable.GetString2(-1716777607)]));
+            _dbAc.AddParameter(StringTable.GetString2(-1716778545), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716778545)]));
+            _dbAc.AddParameter(StringTable.GetString2(-1716778572), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716778572)]));
+            _dbAc.AddParameter(StringTable.GetString2(-1716757889), Bootstrapper.CurrentUser);
+            _dbAc.AddParameter(StringTable.GetString2(-1716776118), DateTime.Now);
             try {
-                _dbAc.Save();
+                _dbAc.Execute();
             } catch (DataException ex) {
                 strMsg = strMsg + ex.Message + StringTable.GetString2(-1716765719);
                 intError++;
@@ -402,16 +402,16 @@ public sealed class MonthlyPostingForm : XtraForm {
         foreach (DataRow dr in _dtCredit.Rows) {
             intRow++;
             BeepPlayer.UpdateProgress(_dtCredit.Rows.Count, intRow, 50, 50);
-            _dbAc.BeginTable(PostgresAccess.ConnectionPhase.Insert, strPrefix);
-            _dbAc.SetColumn(StringTable.GetString2(-1716777794), BeepPlayer.ToText(dr[StringTable.GetString2(-1716777794)]));
-            _dbAc.SetColumn(StringTable.GetString2(-1716756087), dtAccDate);
-            _dbAc.SetColumn(StringTable.GetString2(-1716777607), BeepPlayer.ToText(dr[StringTable.GetString2(-1716777607)]));
-            _dbAc.SetColumn(StringTable.GetString2(-1716778545), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716778545)]));
-            _dbAc.SetColumn(StringTable.GetString2(-1716778572), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716778572)]));
-            _dbAc.SetColumn(StringTable.GetString2(-1716757889), Bootstrapper.CurrentUser);
-            _dbAc.SetColumn(StringTable.GetString2(-1716776118), DateTime.Now);
+            _dbAc.Prepare(PostgresAccess.ConnectionPhase.Insert, strPrefix);
+            _dbAc.AddParameter(StringTable.GetString2(-1716777794), BeepPlayer.ToText(dr[StringTable.GetString2(-1716777794)]));
+            _dbAc.AddParameter(StringTable.GetString2(-1716756087), dtAccDate);
+            _dbAc.AddParameter(StringTable.GetString2(-1716777607), BeepPlayer.ToText(dr[StringTable.GetString2(-1716777607)]));
+            _dbAc.AddParameter(StringTable.GetString2(-1716778545), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716778545)]));
+            _dbAc.AddParameter(StringTable.GetString2(-1716778572), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716778572)]));
+            _dbAc.AddParameter(StringTable.GetString2(-1716757889), Bootstrapper.CurrentUser);
+            _dbAc.AddParameter(StringTable.GetString2(-1716776118), DateTime.Now);
             try {
-                _dbAc.Save();
+                _dbAc.Execute();
             } catch (DataException ex) {
                 strMsg = strMsg + ex.Message + StringTable.GetString2(-1716765719);
                 intError++;
@@ -457,7 +457,7 @@ public sealed class MonthlyPostingForm : XtraForm {
         } else {
             strSql = StringTable.GetString2(-1716742126);
         }
-        _dbAc.SetSql(strSql);
+        _dbAc.Prepare(strSql);
         _dbAc.AddParameter(StringTable.GetString2(-1716741313), dtAccDate);
         // A nonzero result from Fill ends the calculation before any dictionary is cleared. The
         // rows and totals keep their previous values.
@@ -475,7 +475,7 @@ public sealed class MonthlyPostingForm : XtraForm {
         strSql = StringTable.GetString2(-1716741373);
         strSql += StringTable.GetString2(-1716775712);
         strSql += StringTable.GetString2(-1716722179);
-        _dbAc.SetSql(strSql);
+        _dbAc.Prepare(strSql);
         _dbAc.AddParameter(StringTable.GetString2(-1716741313), dtAccDate);
         if (_dbAc.Fill(StringTable.GetString2(-1716737228), ref dtResult, true) > 0) {
             return;

@@ -220,7 +220,7 @@ public sealed class MonthlyReportForm2 : DevExpress.XtraEditors.XtraForm
             __checkDay();
 
             ls_name = StringTable.GetString2(-1716892685);
-            _db.SetCommand(ls_name);
+            _db.Prepare(ls_name);
             _db.AddParameter(StringTable.GetString2(-1716775230), _periodStart);
             _db.AddParameter(StringTable.GetString2(-1716774188), _beforeStart);
             _db.AddParameter(StringTable.GetString2(-1716775259), _startDate);
@@ -238,11 +238,11 @@ public sealed class MonthlyReportForm2 : DevExpress.XtraEditors.XtraForm
                 return;
 
             ls_name = StringTable.GetString2(-1716892775);
-            _db.SetCommand(ls_name);
+            _db.Prepare(ls_name);
 
             ldt_table = null;
             // Both modes read their result through the same query name after their own command.
-            if (_db.Query(StringTable.GetString2(-1716892843), ref ldt_table, true) > 0)
+            if (_db.Fill(StringTable.GetString2(-1716892843), ref ldt_table, true) > 0)
                 return;
             _reportData.Tables.Add(ldt_table);
         }
@@ -250,7 +250,7 @@ public sealed class MonthlyReportForm2 : DevExpress.XtraEditors.XtraForm
         {
             __checkMonth();
             ls_name = StringTable.GetString2(-1716892863);
-            _db.SetCommand(ls_name);
+            _db.Prepare(ls_name);
             // The previous-month set of parameters goes before the current set, and the parameter
             // names of the current set match the daily procedure's.
             _db.AddParameter(StringTable.GetString2(-1716892997), _prevPeriodStart);
@@ -271,10 +271,10 @@ public sealed class MonthlyReportForm2 : DevExpress.XtraEditors.XtraForm
                 return;
 
             ls_name = StringTable.GetString2(-1716893085);
-            _db.SetCommand(ls_name);
+            _db.Prepare(ls_name);
 
             ldt_table = null;
-            if (_db.Query(StringTable.GetString2(-1716892843), ref ldt_table, true) > 0)
+            if (_db.Fill(StringTable.GetString2(-1716892843), ref ldt_table, true) > 0)
                 return;
             _reportData.Tables.Add(ldt_table);
         }

@@ -97,7 +97,7 @@ public sealed class MonthlyReportForm4 : XtraForm
         #region report ke excel
                     //
                     _sql="SELECT * FROM insert_data_keuangan_pengeluaran(@date_from,@date_to,@date_cut_from,@date_cut_to,@user_id,@komputer_name,@unit_id,@tipe@kategori)";
-                    db.SetCommand(_sql);
+                    db.Prepare(_sql);
                     // date_from and date_to cover the time before the month. date_cut_from and
                     // date_cut_to cover the chosen month itself.
                     db.AddParameter("@date_from", dateFrom);
@@ -109,14 +109,14 @@ public sealed class MonthlyReportForm4 : XtraForm
                     db.AddParameter("@unit_id", 1);
                     db.AddParameter("@tipe", Settings2.DecimalPlaces);
 
-                    if (db.ExecuteCommand() > 0) return;
+                    if (db.Execute() > 0) return;
 
                     _sql="delete from tmp_data_keuangan_pengeluaran";
-                    db.SetCommand(_sql);
+                    db.Prepare(_sql);
                     //
                     _dt2 = null;
                     //
-                    if (db.FillTable("select * from tmp_data_keuangan_pengeluaran where 1=1 ORDER BY file_date, pvo_number", ref _dt2, true) > 0) return;
+                    if (db.Fill("select * from tmp_data_keuangan_pengeluaran where 1=1 ORDER BY file_date, pvo_number", ref _dt2, true) > 0) return;
                     //
                     reportData.Tables.Add(_dt2);
                     //

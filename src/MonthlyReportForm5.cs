@@ -289,7 +289,7 @@ public sealed partial class MonthlyReportForm5 : DevExpress.XtraEditors.XtraForm
       + StringTable.GetString2(-1717232833) + this.getSingkatanBulanBulan() + this.getFilterSuplierHarga()
       + StringTable.GetString2(-1717213709);
 
-    this.sqlCommand.SetCommand(sQuery);
+    this.sqlCommand.Prepare(sQuery);
     this.sqlCommand.AddParameter(StringTable.GetString2(-1716780076), this.cbCabang.EditValue);
     this.sqlCommand.AddParameter(StringTable.GetString2(-1716888434), tglSaldoAwal);
     this.sqlCommand.AddParameter(StringTable.GetString2(-1716888451), tglSebelum);
@@ -303,7 +303,7 @@ public sealed partial class MonthlyReportForm5 : DevExpress.XtraEditors.XtraForm
 
     // A positive return leaves the method here. In that case dt1 is never built and never added to
     // the data set. The filtered table is added only when this call returns zero or less.
-    if (this.sqlCommand.FillTable(StringTable.GetString2(-1716752118), ref this.dtHasilSales, true) > 0)
+    if (this.sqlCommand.Fill(StringTable.GetString2(-1716752118), ref this.dtHasilSales, true) > 0)
     {
       return;
     }

@@ -300,7 +300,7 @@ public sealed class MonthlyReportForm6 : DevExpress.XtraEditors.XtraForm
 
         s_SqlText = SqlText1;
 
-        sda.SetCommandText(s_SqlText);
+        sda.Prepare(s_SqlText);
 
         sda.AddParameter(StringTable.GetString2(-1716755217), vDateBegin);
         sda.AddParameter(StringTable.GetString2(-1716774203), vDateEnd);
@@ -313,9 +313,9 @@ public sealed class MonthlyReportForm6 : DevExpress.XtraEditors.XtraForm
 
         dgtable1 = null;
 
-        // A non-zero result from ExecuteQuery means no data table is added. The caller still adds
+        // A non-zero result from Fill means no data table is added. The caller still adds
         // the header table afterwards.
-        if (sda.ExecuteQuery(StringTable.GetString2(-1716870647), ref dgtable1, true) > 0)
+        if (sda.Fill(StringTable.GetString2(-1716870647), ref dgtable1, true) > 0)
         {
             return;
         }

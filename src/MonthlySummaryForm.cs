@@ -104,15 +104,15 @@ public sealed partial class MonthlySummaryForm : DevExpress.XtraEditors.XtraForm
             // so this call must come first.
             LoadDataReport(i);
             sqlQry = st1.qsSelOmSetB1;
-            st1.SetQuery(sqlQry);
-            st1.AddParam(":sqldate", tgl1);
-            st1.AddParam(":sqldate2", d2);
-            st1.AddParam(":sqldate3", d1);
-            st1.AddParam(":sqldate4", dTo);
-            st1.AddParam(":mod", Bootstrapper.CurrentUser);
-            st1.AddParam(":FlagDel", Settings2.SyncFlag);
-            st1.AddParam(":OJKpoint", 1);
-            st1.AddParam(":absensi", Settings2.DecimalPlaces);
+            st1.Prepare(sqlQry);
+            st1.AddParameter(":sqldate", tgl1);
+            st1.AddParameter(":sqldate2", d2);
+            st1.AddParameter(":sqldate3", d1);
+            st1.AddParameter(":sqldate4", dTo);
+            st1.AddParameter(":mod", Bootstrapper.CurrentUser);
+            st1.AddParameter(":FlagDel", Settings2.SyncFlag);
+            st1.AddParameter(":OJKpoint", 1);
+            st1.AddParameter(":absensi", Settings2.DecimalPlaces);
             // A nonzero result ends the whole load at once. This happens before dtL and dtR are
             // added, so ds5 is left with no tables.
             if (st1.Execute() > 0)
@@ -121,11 +121,11 @@ public sealed partial class MonthlySummaryForm : DevExpress.XtraEditors.XtraForm
             }
 
             sqlQry = st1.qsSelOmBalance;
-            st1.SetQuery(sqlQry);
+            st1.Prepare(sqlQry);
             DataTable dt = null;
             // The balance query takes no parameters of its own. It reads what the Execute above
             // has just prepared for this month.
-            if (st1.RunQry("HARTA", ref dt, true) > 0) { return; };
+            if (st1.Fill("HARTA", ref dt, true) > 0) { return; };
 
             String akuntipe = String.Empty;
             String akun77 = String.Empty;

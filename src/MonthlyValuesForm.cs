@@ -143,14 +143,14 @@ public sealed class MonthlyValuesForm : XtraForm
 	{
 		string finalSql = string.Empty;
 		finalSql = query;
-		this._postgres.aice(finalSql);
-		this._postgres.aice("@Ay", this._month);
-		this._postgres.aice("@Yil", this._year);
+		this._postgres.Prepare(finalSql);
+		this._postgres.AddParameter("@Ay", this._month);
+		this._postgres.AddParameter("@Yil", this._year);
 		DataTable dataTable = null;
 		DataRow dataRow;
 		// The daily table is built only when this call returns zero or less. Otherwise no daily
 		// table is added.
-		if (this._postgres.aice(StringTable.GetString2(-1716918340), ref dataTable, true) <= 0)
+		if (this._postgres.Fill(StringTable.GetString2(-1716918340), ref dataTable, true) <= 0)
 		{
 			DataTable dataTable2 = new DataTable("KATSAYILARTABLE");
 			dataTable2.Columns.Add("_Gunx", typeof(int));

@@ -133,22 +133,22 @@ public partial class PageListForm : DevExpress.XtraEditors.XtraForm {
 
         sql += StringTable.GetString2(-1716735486);
 
-        countQuery.aice(countSql);
+        countQuery.Prepare(countSql);
         // The same search text, wrapped in the same string on both sides, is bound to three
         // parameters. The count query and the list query must receive identical parameters, or the
         // page count will not match the rows listed.
-        countQuery.aice(StringTable.GetString2(-1716759929), (object)(StringTable.GetString2(-1716738338) + Text1.Text + StringTable.GetString2(-1716738338)));
-        countQuery.aice(StringTable.GetString2(-1716738362), (object)(StringTable.GetString2(-1716738338) + Text1.Text + StringTable.GetString2(-1716738338)));
-        countQuery.aice(StringTable.GetString2(-1716732506), (object)(StringTable.GetString2(-1716738338) + Text1.Text + StringTable.GetString2(-1716738338)));
-        countQuery.aice(StringTable.GetString2(-1716755217), (object)awak1.EditValue);
-        countQuery.aice(StringTable.GetString2(-1716774203), (object)endDate);
-        countQuery.aice(StringTable.GetString2(-1716732522), (object)category);
-        if (dateMode > 0) countQuery.aice(StringTable.GetString2(-1716738409), (object)now);
+        countQuery.AddParameter(StringTable.GetString2(-1716759929), (object)(StringTable.GetString2(-1716738338) + Text1.Text + StringTable.GetString2(-1716738338)));
+        countQuery.AddParameter(StringTable.GetString2(-1716738362), (object)(StringTable.GetString2(-1716738338) + Text1.Text + StringTable.GetString2(-1716738338)));
+        countQuery.AddParameter(StringTable.GetString2(-1716732506), (object)(StringTable.GetString2(-1716738338) + Text1.Text + StringTable.GetString2(-1716738338)));
+        countQuery.AddParameter(StringTable.GetString2(-1716755217), (object)awak1.EditValue);
+        countQuery.AddParameter(StringTable.GetString2(-1716774203), (object)endDate);
+        countQuery.AddParameter(StringTable.GetString2(-1716732522), (object)category);
+        if (dateMode > 0) countQuery.AddParameter(StringTable.GetString2(-1716738409), (object)now);
 
         table = null;
         // A non-zero result means the query failed. The grid and the page label then keep their
         // previous state.
-        if (countQuery.aice(StringTable.GetString2(-1716779134), ref table, true) > 0) { return; }
+        if (countQuery.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0) { return; }
 
         // With no result row, rowCount stays 0, which gives 0 pages and "0 / 0".
         if (table.Rows.Count > 0) rowCount = System.Convert.ToInt64(table.Rows[0]["jumlah"]);
@@ -197,17 +197,17 @@ public partial class PageListForm : DevExpress.XtraEditors.XtraForm {
         // takes the next 200.
         sql = sql + StringTable.GetString2(-1716739585) + pageSize.ToString() + StringTable.GetString2(-1716739614) + (pageIndex * pageSize).ToString() + StringTable.GetString2(-1716768566);
 
-        listQuery.aice(sql);
-        listQuery.aice(StringTable.GetString2(-1716759929), (object)(StringTable.GetString2(-1716738338) + Text1.Text + StringTable.GetString2(-1716738338)));
-        listQuery.aice(StringTable.GetString2(-1716738362), (object)(StringTable.GetString2(-1716738338) + Text1.Text + StringTable.GetString2(-1716738338)));
-        listQuery.aice(StringTable.GetString2(-1716732506), (object)(StringTable.GetString2(-1716738338) + Text1.Text + StringTable.GetString2(-1716738338)));
-        listQuery.aice(StringTable.GetString2(-1716755217), (object)awak1.EditValue);
-        listQuery.aice(StringTable.GetString2(-1716774203), (object)endDate);
-        listQuery.aice(StringTable.GetString2(-1716732522), (object)category);
-        if (dateMode > 0) listQuery.aice(StringTable.GetString2(-1716738409), (object)now);
+        listQuery.Prepare(sql);
+        listQuery.AddParameter(StringTable.GetString2(-1716759929), (object)(StringTable.GetString2(-1716738338) + Text1.Text + StringTable.GetString2(-1716738338)));
+        listQuery.AddParameter(StringTable.GetString2(-1716738362), (object)(StringTable.GetString2(-1716738338) + Text1.Text + StringTable.GetString2(-1716738338)));
+        listQuery.AddParameter(StringTable.GetString2(-1716732506), (object)(StringTable.GetString2(-1716738338) + Text1.Text + StringTable.GetString2(-1716738338)));
+        listQuery.AddParameter(StringTable.GetString2(-1716755217), (object)awak1.EditValue);
+        listQuery.AddParameter(StringTable.GetString2(-1716774203), (object)endDate);
+        listQuery.AddParameter(StringTable.GetString2(-1716732522), (object)category);
+        if (dateMode > 0) listQuery.AddParameter(StringTable.GetString2(-1716738409), (object)now);
 
         table = null;
-        if (listQuery.aice(StringTable.GetString2(-1716779134), ref table, true) > 0) { return; }
+        if (listQuery.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0) { return; }
 
         siapkanDataSiapPakai(table);
 

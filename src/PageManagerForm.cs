@@ -48,10 +48,10 @@ public sealed class PageManagerForm : DevExpress.XtraEditors.XtraForm
 
         dataAccess = new PostgresAccess(SharedState.CurrentSession);
 
-        dataAccess.aice(StringTable.GetString2(-1716543611));
+        dataAccess.Prepare(StringTable.GetString2(-1716543611));
         DataTable _Dt2s = null;
         // Any result above zero leaves the grid's current data source untouched.
-        if (dataAccess.aice(sqlUserlist, ref _Dt2s, true) > 0)
+        if (dataAccess.Fill(sqlUserlist, ref _Dt2s, true) > 0)
             return;
 
         grdList.DataSource = _Dt2s;
@@ -137,12 +137,12 @@ public sealed class PageManagerForm : DevExpress.XtraEditors.XtraForm
                     {
                         // An empty key cell means the row has no stored record yet, so the name is
                         // inserted rather than updated.
-                        dataAccess.aice(PostgresAccess.ConnectionPhase.Insert, sqlUserlist);
-                        dataAccess.aicf(UEmpName, NewValue);
+                        dataAccess.Prepare(PostgresAccess.ConnectionPhase.Insert, sqlUserlist);
+                        dataAccess.AddParameter(UEmpName, NewValue);
                         object password = grdView.GetRowCellValue(e.RowHandle, UPassword);
                         if (password != null && !password.ToString().Trim().Equals(string.Empty))
-                            dataAccess.aicf(UPassword, password);
-                        if (dataAccess.aicg() == 0)
+                            dataAccess.AddParameter(UPassword, password);
+                        if (dataAccess.Execute() == 0)
                         {
                             EmptyMarker.wys(EmptyMarker.AuditAction2.CMStaff, NewValue.ToString(), StringTable.GetString2(-1716543684), EmptyMarker.AuditSeverity.Add, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.aioy(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, Application.ProductVersion);
                         }
@@ -152,12 +152,12 @@ public sealed class PageManagerForm : DevExpress.XtraEditors.XtraForm
                 {
                     if (!NewValue.ToString().Trim().Equals(string.Empty))
                     {
-                        dataAccess.aice(PostgresAccess.ConnectionPhase.Update, sqlUserlist);
-                        dataAccess.aicg(UEmpName, NewValue);
+                        dataAccess.Prepare(PostgresAccess.ConnectionPhase.Update, sqlUserlist);
+                        dataAccess.AddParameter(UEmpName, NewValue);
                         // The update is matched on the key cell's value as it was before this
                         // edit, not on the new name.
-                        dataAccess.aice(UEmpName, StringTable.GetString2(-1716768230), OriEmpNo, string.Empty);
-                        if (dataAccess.aicg() == 0)
+                        dataAccess.AddCondition(UEmpName, StringTable.GetString2(-1716768230), OriEmpNo, string.Empty);
+                        if (dataAccess.Execute() == 0)
                         {
                             EmptyMarker.wys(EmptyMarker.AuditAction2.CMStaff, NewValue.ToString(), StringTable.GetString2(-1716543725), EmptyMarker.AuditSeverity.Alter, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.aioy(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, Application.ProductVersion);
                         }
@@ -176,10 +176,10 @@ public sealed class PageManagerForm : DevExpress.XtraEditors.XtraForm
             // row stays unchanged.
             if (!NewValue.ToString().Trim().Equals(string.Empty))
             {
-                dataAccess.aice(PostgresAccess.ConnectionPhase.Update, sqlUserlist);
-                dataAccess.aicg(UPassword, NewValue);
-                dataAccess.aice(UEmpName, StringTable.GetString2(-1716768230), OriEmpNo, string.Empty);
-                if (dataAccess.aicg() == 0)
+                dataAccess.Prepare(PostgresAccess.ConnectionPhase.Update, sqlUserlist);
+                dataAccess.AddParameter(UPassword, NewValue);
+                dataAccess.AddCondition(UEmpName, StringTable.GetString2(-1716768230), OriEmpNo, string.Empty);
+                if (dataAccess.Execute() == 0)
                 {
                     EmptyMarker.wys(EmptyMarker.AuditAction2.CMStaff, NewValue.ToString(), StringTable.GetString2(-1716543725), EmptyMarker.AuditSeverity.Alter, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.aioy(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, Application.ProductVersion);
                 }
@@ -307,15 +307,15 @@ public sealed class PageManagerForm : DevExpress.XtraEditors.XtraForm
         bool BoolRes = false;
         try
         {
-            dataAccess.aice(PostgresAccess.ConnectionPhase.Delete, sqlUserlist);
-            dataAccess.aice(UEmpName, StringTable.GetString2(-1716768230), RoleID, string.Empty);
+            dataAccess.Prepare(PostgresAccess.ConnectionPhase.Delete, sqlUserlist);
+            dataAccess.AddCondition(UEmpName, StringTable.GetString2(-1716768230), RoleID, string.Empty);
 
-            if (dataAccess.aicg() == 0)
+            if (dataAccess.Execute() == 0)
             {
                 EmptyMarker.wys(EmptyMarker.AuditAction2.CMStaff, RoleID, StringTable.GetString2(-1716543792), EmptyMarker.AuditSeverity.Delete, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.aioy(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, Application.ProductVersion, RoleName);
             }
             // This is reached whenever no DataException is thrown. The audit entry, however, is
-            // written only when aicg returns 0.
+            // written only when Execute returns 0.
             BoolRes = true;
         }
         catch (DataException ex)

@@ -494,11 +494,11 @@ sealed class PageMigrator
         // The table name is concatenated into the SQL text because an identifier cannot be passed
         // as a parameter. Key and reference are bound as parameters.
         string sql = StringTable.GetString2(-1716708904) + table + StringTable.GetString2(-1716708930);
-        access.SetSql(sql);
-        access.AddParameter(StringTable.GetString2(-1716700654), key);
-        access.AddParameter(StringTable.GetString2(-1716724850), reference);
+        access.Prepare(sql);
+        access.AddParameter(StringTable.GetString2(-1716700654), (object)key);
+        access.AddParameter(StringTable.GetString2(-1716724850), (object)reference);
         DataTable values = null;
-        access.FillTable(StringTable.GetString2(-1716779134), ref values, true);
+        access.Fill(StringTable.GetString2(-1716779134), ref values, true);
         value = 0d;
         // When several rows match, the last one read determines the value. For example, rows with
         // 5 and then 7 return 7.

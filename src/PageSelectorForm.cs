@@ -320,7 +320,7 @@ public sealed class PageSelectorForm : XtraForm
 
         // The count query gets the same filter and the same search parameters as the list query
         // below, so the total and the page count match the rows that can be paged through.
-        this.countQuery.SetQuery(countSql);
+        this.countQuery.Prepare(countSql);
         this.countQuery.AddParameter(StringTable.GetString2(-1716536575), this.fixedFilter);
         // Each search parameter wraps the typed text in the same prefix and suffix, so one search
         // text is matched against every searched field at once.
@@ -338,9 +338,9 @@ public sealed class PageSelectorForm : XtraForm
         this.countQuery.AddParameter(StringTable.GetString2(-1716577511), StringTable.GetString2(-1716738338) + this.searchText.Text + StringTable.GetString2(-1716738338));
         table = null;
 
-        // A result above zero from ExecuteQuery ends the refresh early, leaving the grid, labels
+        // A result above zero from Fill ends the refresh early, leaving the grid, labels
         // and pager as they were.
-        if (this.countQuery.ExecuteQuery(tableName, ref table, true) > 0)
+        if (this.countQuery.Fill(tableName, ref table, true) > 0)
         {
             return;
         }
@@ -429,7 +429,7 @@ public sealed class PageSelectorForm : XtraForm
         // (index 2) starts at row 40.
         sql = sql + StringTable.GetString2(-1716739585) + Settings2.PageSize.ToString() + StringTable.GetString2(-1716739614) + (this.pageIndex * Settings2.PageSize).ToString() + StringTable.GetString2(-1716768566);
 
-        this.listQuery.SetQuery(sql);
+        this.listQuery.Prepare(sql);
         this.listQuery.AddParameter(StringTable.GetString2(-1716536575), this.fixedFilter);
         this.listQuery.AddParameter(StringTable.GetString2(-1716598674), StringTable.GetString2(-1716738338) + this.searchText.Text + StringTable.GetString2(-1716738338));
         this.listQuery.AddParameter(StringTable.GetString2(-1716525679), StringTable.GetString2(-1716738338) + this.searchText.Text + StringTable.GetString2(-1716738338));
@@ -445,7 +445,7 @@ public sealed class PageSelectorForm : XtraForm
         this.listQuery.AddParameter(StringTable.GetString2(-1716577511), StringTable.GetString2(-1716738338) + this.searchText.Text + StringTable.GetString2(-1716738338));
         table = null;
 
-        if (this.listQuery.ExecuteQuery(tableName, ref table, true) > 0)
+        if (this.listQuery.Fill(tableName, ref table, true) > 0)
         {
             return;
         }
@@ -681,7 +681,7 @@ public sealed class PageSelectorForm : XtraForm
     }
 
     /// <summary>
-    /// Deletes one record by code. The audit entry is written only when ExecuteCommand returns 0. A
+    /// Deletes one record by code. The audit entry is written only when Execute returns 0. A
     /// DataException is logged and not rethrown.
     /// </summary>
     private void DeleteRecord(string code, string token)
@@ -690,9 +690,9 @@ public sealed class PageSelectorForm : XtraForm
         try
         {
             PostgresAccess db = new PostgresAccess(SharedState.CurrentSession);
-            db.BeginCommand(PostgresAccess.ConnectionPhase.Delete, StringTable.GetString2(-1716714607));
+            db.Prepare(PostgresAccess.ConnectionPhase.Delete, StringTable.GetString2(-1716714607));
             db.AddCondition(StringTable.GetString2(-1716708578), StringTable.GetString2(-1716768230), code, string.Empty);
-            if (db.ExecuteCommand() == 0)
+            if (db.Execute() == 0)
             {
                 EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.Delete, code, StringTable.GetString2(-1716526806), EmptyMarker.AuditSeverity.Warning, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetComputerName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ApplicationName, Application.ProductVersion, token);
             }

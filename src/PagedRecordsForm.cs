@@ -209,11 +209,11 @@ public sealed class PagedRecordsForm : XtraForm
     /// </summary>
     void FillUnitsOne(ComboBoxEdit comboEdit)
     {
-        lookupQuery.SetCommand(StringTable.GetString2(-1716971896));
+        lookupQuery.Prepare(StringTable.GetString2(-1716971896));
         System.Data.DataTable zResult = null;
         // A result greater than zero means failure. Returning here skips setting EditValue, which
         // is only assignment to the default anyway.
-        if (lookupQuery.ExecuteQuery(StringTable.GetString2(-1716768056), ref zResult, true) > 0) return;
+        if (lookupQuery.Fill(StringTable.GetString2(-1716768056), ref zResult, true) > 0) return;
 
         foreach (System.Data.DataRow dr in zResult.Rows)
         {
@@ -226,9 +226,9 @@ public sealed class PagedRecordsForm : XtraForm
 
     void FillUnitsTwo(ComboBoxEdit comboEdit)
     {
-        lookupQuery.SetCommand(StringTable.GetString2(-1716972013));
+        lookupQuery.Prepare(StringTable.GetString2(-1716972013));
         System.Data.DataTable zResult = null;
-        if (lookupQuery.ExecuteQuery(StringTable.GetString2(-1716768056), ref zResult, true) > 0) return;
+        if (lookupQuery.Fill(StringTable.GetString2(-1716768056), ref zResult, true) > 0) return;
 
         foreach (System.Data.DataRow dr in zResult.Rows)
         {
@@ -240,9 +240,9 @@ public sealed class PagedRecordsForm : XtraForm
 
     void FillUnitsThree(ComboBoxEdit comboEdit)
     {
-        lookupQuery.SetCommand(StringTable.GetString2(-1716973119));
+        lookupQuery.Prepare(StringTable.GetString2(-1716973119));
         System.Data.DataTable zResult = null;
-        if (lookupQuery.ExecuteQuery(StringTable.GetString2(-1716768056), ref zResult, true) > 0) return;
+        if (lookupQuery.Fill(StringTable.GetString2(-1716768056), ref zResult, true) > 0) return;
 
         foreach (System.Data.DataRow dr in zResult.Rows)
         {
@@ -254,9 +254,9 @@ public sealed class PagedRecordsForm : XtraForm
 
     void FillUnitsFive(ComboBoxEdit comboEdit)
     {
-        lookupQuery.SetCommand(StringTable.GetString2(-1716973191));
+        lookupQuery.Prepare(StringTable.GetString2(-1716973191));
         System.Data.DataTable zResult = null;
-        if (lookupQuery.ExecuteQuery(StringTable.GetString2(-1716768056), ref zResult, true) > 0) return;
+        if (lookupQuery.Fill(StringTable.GetString2(-1716768056), ref zResult, true) > 0) return;
 
         foreach (System.Data.DataRow dr in zResult.Rows)
         {
@@ -382,7 +382,7 @@ public sealed class PagedRecordsForm : XtraForm
         zFilterByBarang += zFilterBy;
         pageSql += zFilterBy;
 
-        countQuery.SetCommand(zFilterByBarang);
+        countQuery.Prepare(zFilterByBarang);
         if (useDateFilterOne)
         {
             if (dateFromOne.EditValue != null && dateToOne.EditValue != null)
@@ -402,10 +402,10 @@ public sealed class PagedRecordsForm : XtraForm
         countQuery.AddParameter(StringTable.GetString2(-1716972889), StringTable.GetString2(-1716738338) + searchTextOne.Text + StringTable.GetString2(-1716738338));
 
         zResult = null;
-        // A result greater than zero from ExecuteQuery means the query did not succeed. The method
+        // A result greater than zero from Fill means the query did not succeed. The method
         // then returns without touching the grid, pager buttons or label, so the previous page
         // stays on screen.
-        if (countQuery.ExecuteQuery(StringTable.GetString2(-1716973492), ref zResult, true) > 0)
+        if (countQuery.Fill(StringTable.GetString2(-1716973492), ref zResult, true) > 0)
             return;
 
         if (zResult.Rows.Count > 0)
@@ -457,7 +457,7 @@ public sealed class PagedRecordsForm : XtraForm
         // rows 41 to 60. The numbers are inserted as text, not as parameters.
         pageSql += StringTable.GetString2(-1716972916) + Settings2.PageSize.ToString() + StringTable.GetString2(-1716739614) + (tabOnePageIndex * Settings2.PageSize).ToString() + StringTable.GetString2(-1716768566);
 
-        pageQuery.SetCommand(pageSql);
+        pageQuery.Prepare(pageSql);
         if (useDateFilterOne)
         {
             if (dateFromOne.EditValue != null && dateToOne.EditValue != null)
@@ -473,7 +473,7 @@ public sealed class PagedRecordsForm : XtraForm
 
         zResult = null;
 
-        if (pageQuery.ExecuteQuery(StringTable.GetString2(-1716973492), ref zResult, true) > 0)
+        if (pageQuery.Fill(StringTable.GetString2(-1716973492), ref zResult, true) > 0)
             return;
 
         // The selected row handle is read before the data source is replaced, so the same position
@@ -540,7 +540,7 @@ public sealed class PagedRecordsForm : XtraForm
         zFilterByBarang += zFilterBy;
         pageSql += zFilterBy;
 
-        countQuery.SetCommand(zFilterByBarang);
+        countQuery.Prepare(zFilterByBarang);
         if (useDateFilterTwo)
         {
             if (dateFromTwo.EditValue != null && dateToTwo.EditValue != null)
@@ -554,7 +554,7 @@ public sealed class PagedRecordsForm : XtraForm
         countQuery.AddParameter(StringTable.GetString2(-1716972877), StringTable.GetString2(-1716738338) + searchTextTwo.Text + StringTable.GetString2(-1716738338));
 
         zResult = null;
-        if (countQuery.ExecuteQuery(StringTable.GetString2(-1716972930), ref zResult, true) > 0)
+        if (countQuery.Fill(StringTable.GetString2(-1716972930), ref zResult, true) > 0)
             return;
 
         if (zResult.Rows.Count > 0)
@@ -594,7 +594,7 @@ public sealed class PagedRecordsForm : XtraForm
         pageSql += StringTable.GetString2(-1716972886);
         pageSql += StringTable.GetString2(-1716972916) + Settings2.PageSize.ToString() + StringTable.GetString2(-1716739614) + (tabTwoPageIndex * Settings2.PageSize).ToString() + StringTable.GetString2(-1716768566);
 
-        pageQuery.SetCommand(pageSql);
+        pageQuery.Prepare(pageSql);
         if (useDateFilterTwo)
         {
             if (dateFromTwo.EditValue != null && dateToTwo.EditValue != null)
@@ -608,7 +608,7 @@ public sealed class PagedRecordsForm : XtraForm
         pageQuery.AddParameter(StringTable.GetString2(-1716972877), StringTable.GetString2(-1716738338) + searchTextTwo.Text + StringTable.GetString2(-1716738338));
 
         zResult = null;
-        if (pageQuery.ExecuteQuery(StringTable.GetString2(-1716972930), ref zResult, true) > 0)
+        if (pageQuery.Fill(StringTable.GetString2(-1716972930), ref zResult, true) > 0)
             return;
 
         int selectedRow = -1;
@@ -672,7 +672,7 @@ public sealed class PagedRecordsForm : XtraForm
         zFilterByBarang += zFilterBy;
         pageSql += zFilterBy;
 
-        countQuery.SetCommand(zFilterByBarang);
+        countQuery.Prepare(zFilterByBarang);
         if (useDateFilterThree)
         {
             if (dateFromThree.EditValue != null && dateToThree.EditValue != null)
@@ -685,7 +685,7 @@ public sealed class PagedRecordsForm : XtraForm
         countQuery.AddParameter(StringTable.GetString2(-1716972877), StringTable.GetString2(-1716738338) + searchTextThree.Text + StringTable.GetString2(-1716738338));
 
         zResult = null;
-        if (countQuery.ExecuteQuery(StringTable.GetString2(-1716970173), ref zResult, true) > 0)
+        if (countQuery.Fill(StringTable.GetString2(-1716970173), ref zResult, true) > 0)
             return;
 
         if (zResult.Rows.Count > 0)
@@ -725,7 +725,7 @@ public sealed class PagedRecordsForm : XtraForm
         pageSql += StringTable.GetString2(-1716972886);
         pageSql += StringTable.GetString2(-1716972916) + Settings2.PageSize.ToString() + StringTable.GetString2(-1716739614) + (tabThreePageIndex * Settings2.PageSize).ToString() + StringTable.GetString2(-1716768566);
 
-        pageQuery.SetCommand(pageSql);
+        pageQuery.Prepare(pageSql);
         if (useDateFilterThree)
         {
             if (dateFromThree.EditValue != null && dateToThree.EditValue != null)
@@ -738,7 +738,7 @@ public sealed class PagedRecordsForm : XtraForm
         pageQuery.AddParameter(StringTable.GetString2(-1716972877), StringTable.GetString2(-1716738338) + searchTextThree.Text + StringTable.GetString2(-1716738338));
 
         zResult = null;
-        if (pageQuery.ExecuteQuery(StringTable.GetString2(-1716970173), ref zResult, true) > 0)
+        if (pageQuery.Fill(StringTable.GetString2(-1716970173), ref zResult, true) > 0)
             return;
 
         int selectedRow = -1;
@@ -777,10 +777,10 @@ public sealed class PagedRecordsForm : XtraForm
         countQuery = new PostgresAccess(SharedState.ConnectionString);
         pageQuery = new PostgresAccess(SharedState.ConnectionString);
 
-        countQuery.SetCommand(StringTable.GetString2(-1716970462));
+        countQuery.Prepare(StringTable.GetString2(-1716970462));
 
         zResult = null;
-        if (countQuery.ExecuteQuery(StringTable.GetString2(-1716970417), ref zResult, true) > 0)
+        if (countQuery.Fill(StringTable.GetString2(-1716970417), ref zResult, true) > 0)
             return;
 
         if (zResult.Rows.Count > 0)
@@ -821,10 +821,10 @@ public sealed class PagedRecordsForm : XtraForm
         pageSql += StringTable.GetString2(-1716972886);
         pageSql += StringTable.GetString2(-1716972916) + Settings2.PageSize.ToString() + StringTable.GetString2(-1716739614) + (tabFourPageIndex * Settings2.PageSize).ToString() + StringTable.GetString2(-1716768566);
 
-        pageQuery.SetCommand(pageSql);
+        pageQuery.Prepare(pageSql);
 
         zResult = null;
-        if (pageQuery.ExecuteQuery(StringTable.GetString2(-1716970417), ref zResult, true) > 0)
+        if (pageQuery.Fill(StringTable.GetString2(-1716970417), ref zResult, true) > 0)
             return;
 
         int selectedRow = -1;
@@ -887,7 +887,7 @@ public sealed class PagedRecordsForm : XtraForm
         zFilterByBarang += zFilterBy;
         pageSql += zFilterBy;
 
-        countQuery.SetCommand(zFilterByBarang);
+        countQuery.Prepare(zFilterByBarang);
         if (useDateFilterFive)
         {
             if (dateFromFive.EditValue != null && dateToFive.EditValue != null)
@@ -900,7 +900,7 @@ public sealed class PagedRecordsForm : XtraForm
         countQuery.AddParameter(StringTable.GetString2(-1716972877), StringTable.GetString2(-1716738338) + searchTextFive.Text + StringTable.GetString2(-1716738338));
 
         zResult = null;
-        if (countQuery.ExecuteQuery(StringTable.GetString2(-1716969525), ref zResult, true) > 0)
+        if (countQuery.Fill(StringTable.GetString2(-1716969525), ref zResult, true) > 0)
             return;
 
         if (zResult.Rows.Count > 0)
@@ -940,7 +940,7 @@ public sealed class PagedRecordsForm : XtraForm
         pageSql += StringTable.GetString2(-1716972886);
         pageSql += StringTable.GetString2(-1716972916) + Settings2.PageSize.ToString() + StringTable.GetString2(-1716739614) + (tabFivePageIndex * Settings2.PageSize).ToString() + StringTable.GetString2(-1716768566);
 
-        pageQuery.SetCommand(pageSql);
+        pageQuery.Prepare(pageSql);
         if (useDateFilterFive)
         {
             if (dateFromFive.EditValue != null && dateToFive.EditValue != null)
@@ -953,7 +953,7 @@ public sealed class PagedRecordsForm : XtraForm
         pageQuery.AddParameter(StringTable.GetString2(-1716972877), StringTable.GetString2(-1716738338) + searchTextFive.Text + StringTable.GetString2(-1716738338));
 
         zResult = null;
-        if (pageQuery.ExecuteQuery(StringTable.GetString2(-1716969525), ref zResult, true) > 0)
+        if (pageQuery.Fill(StringTable.GetString2(-1716969525), ref zResult, true) > 0)
             return;
 
         int selectedRow = -1;
@@ -1008,7 +1008,7 @@ public sealed class PagedRecordsForm : XtraForm
 
         zFilterByBarang += zFilterBy;
 
-        countQuery.SetCommand(zFilterByBarang);
+        countQuery.Prepare(zFilterByBarang);
         if (useDateFilterSix)
         {
             if (dateFromSix.EditValue != null && dateToSix.EditValue != null)
@@ -1020,7 +1020,7 @@ public sealed class PagedRecordsForm : XtraForm
         countQuery.AddParameter(StringTable.GetString2(-1716972877), StringTable.GetString2(-1716738338) + searchTextSix.Text + StringTable.GetString2(-1716738338));
 
         zResult = null;
-        if (countQuery.ExecuteQuery(StringTable.GetString2(-1716969525), ref zResult, true) > 0)
+        if (countQuery.Fill(StringTable.GetString2(-1716969525), ref zResult, true) > 0)
             return;
 
         if (zResult.Rows.Count > 0)
@@ -1068,7 +1068,7 @@ public sealed class PagedRecordsForm : XtraForm
         pageSql += StringTable.GetString2(-1716972886);
         pageSql += StringTable.GetString2(-1716972916) + Settings2.PageSize.ToString() + StringTable.GetString2(-1716739614) + (tabSixPageIndex * Settings2.PageSize).ToString() + StringTable.GetString2(-1716768566);
 
-        pageQuery.SetCommand(pageSql);
+        pageQuery.Prepare(pageSql);
         if (useDateFilterSix)
         {
             if (dateFromSix.EditValue != null && dateToSix.EditValue != null)
@@ -1080,7 +1080,7 @@ public sealed class PagedRecordsForm : XtraForm
         pageQuery.AddParameter(StringTable.GetString2(-1716972877), StringTable.GetString2(-1716738338) + searchTextSix.Text + StringTable.GetString2(-1716738338));
 
         zResult = null;
-        if (pageQuery.ExecuteQuery(StringTable.GetString2(-1716969525), ref zResult, true) > 0)
+        if (pageQuery.Fill(StringTable.GetString2(-1716969525), ref zResult, true) > 0)
             return;
 
         int selectedRow = -1;

@@ -299,7 +299,7 @@ public sealed class PaymentDialog : XtraForm
 	{
 		string code = this.accountCode;
 		System.Data.DataTable table = null;
-		this.database.SetCommand(StringTable.GetString2(-1717439664));
+		this.database.Prepare(StringTable.GetString2(-1717439664));
 		this.database.AddParameter(StringTable.GetString2(-1716700654), code);
 		this.database.Fill(StringTable.GetString2(-1716779134), ref table, true);
 		decimal total = 0m;

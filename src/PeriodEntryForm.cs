@@ -272,7 +272,7 @@ public sealed class PeriodEntryForm : XtraForm
 			this.selectQuery = StringTable.GetString2(-1717025707);
 			query = StringTable.GetString2(-1717468225);
 		}
-		this.database.SetQuery(query);
+		this.database.Prepare(query);
 		this.database.AddParameter(StringTable.GetString2(-1716738380), this.txtBranch.EditValue);
 		this.database.AddParameter(StringTable.GetString2(-1716741106), this.periodDate);
 		DataTable result = null;
@@ -370,7 +370,7 @@ public sealed class PeriodEntryForm : XtraForm
 
 		// The current database rows are loaded first so that records whose code no longer appears
 		// in the grid's sequence column can be deleted.
-		this.database.SetQuery(existingQuery);
+		this.database.Prepare(existingQuery);
 		this.database.AddParameter(StringTable.GetString2(-1716738380), this.txtBranch.EditValue);
 		this.database.AddParameter(StringTable.GetString2(-1716741106), this.periodDate);
 		DataTable existing = null;
@@ -385,11 +385,11 @@ public sealed class PeriodEntryForm : XtraForm
 			string existingCode = BeepPlayer.ToText(existingRow[StringTable.GetString2(-1716773040)]);
 			if (BeepPlayer.FindRowIndex(this.itemTable, StringTable.GetString2(-1716732746), existingCode) == -1)
 			{
-				this.database.BeginCommand(PostgresAccess.ConnectionPhase.Delete, this.selectQuery);
+				this.database.Prepare(PostgresAccess.ConnectionPhase.Delete, this.selectQuery);
 				this.database.AddCondition(StringTable.GetString2(-1716773040), StringTable.GetString2(-1716768230), existingCode, string.Empty);
 				try
 				{
-					this.database.ExecuteCommand();
+					this.database.Execute();
 				}
 				catch (DataException ex)
 				{
@@ -410,25 +410,25 @@ public sealed class PeriodEntryForm : XtraForm
 			// never edited are skipped.
 			if (BeepPlayer.ToText(row[StringTable.GetString2(-1716740405)]).Equals(StringTable.GetString2(-1716734730)))
 			{
-				this.database.BeginCommand(PostgresAccess.ConnectionPhase.Update, this.selectQuery);
-				this.database.AddUpdateParameter(StringTable.GetString2(-1716773040), BeepPlayer.ToText(row[StringTable.GetString2(-1716773040)]));
-				this.database.AddUpdateParameter(StringTable.GetString2(-1716760423), this.txtBranch.EditValue);
-				this.database.AddUpdateParameter(StringTable.GetString2(-1716755260), this.insertQuery);
-				this.database.AddUpdateParameter(StringTable.GetString2(-1716777468), BeepPlayer.ToDateValue(row[StringTable.GetString2(-1716777468)]));
-				this.database.AddUpdateParameter(StringTable.GetString2(-1717011107), BeepPlayer.ToDateValue(row[StringTable.GetString2(-1717011107)]));
-				this.database.AddUpdateParameter(StringTable.GetString2(-1716722494), BeepPlayer.ToText(row[StringTable.GetString2(-1716722494)]));
-				this.database.AddUpdateParameter(StringTable.GetString2(-1716777607), BeepPlayer.ToText(row[StringTable.GetString2(-1716777607)]));
-				this.database.AddUpdateParameter(StringTable.GetString2(-1716778545), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778545)]));
-				this.database.AddUpdateParameter(StringTable.GetString2(-1717011160), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717011160)]));
-				this.database.AddUpdateParameter(StringTable.GetString2(-1716776118), DateTime.Now);
-				this.database.AddUpdateParameter(StringTable.GetString2(-1717011176), this.periodDate);
-				this.database.AddUpdateParameter(StringTable.GetString2(-1716759777), Bootstrapper.LookupKeyA);
+				this.database.Prepare(PostgresAccess.ConnectionPhase.Update, this.selectQuery);
+				this.database.AddParameter(StringTable.GetString2(-1716773040), BeepPlayer.ToText(row[StringTable.GetString2(-1716773040)]));
+				this.database.AddParameter(StringTable.GetString2(-1716760423), this.txtBranch.EditValue);
+				this.database.AddParameter(StringTable.GetString2(-1716755260), this.insertQuery);
+				this.database.AddParameter(StringTable.GetString2(-1716777468), BeepPlayer.ToDateValue(row[StringTable.GetString2(-1716777468)]));
+				this.database.AddParameter(StringTable.GetString2(-1717011107), BeepPlayer.ToDateValue(row[StringTable.GetString2(-1717011107)]));
+				this.database.AddParameter(StringTable.GetString2(-1716722494), BeepPlayer.ToText(row[StringTable.GetString2(-1716722494)]));
+				this.database.AddParameter(StringTable.GetString2(-1716777607), BeepPlayer.ToText(row[StringTable.GetString2(-1716777607)]));
+				this.database.AddParameter(StringTable.GetString2(-1716778545), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778545)]));
+				this.database.AddParameter(StringTable.GetString2(-1717011160), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717011160)]));
+				this.database.AddParameter(StringTable.GetString2(-1716776118), DateTime.Now);
+				this.database.AddParameter(StringTable.GetString2(-1717011176), this.periodDate);
+				this.database.AddParameter(StringTable.GetString2(-1716759777), Bootstrapper.LookupKeyA);
 				// The key is the sequence column, which holds the stock code as loaded, not the
 				// possibly edited stock code.
 				this.database.AddCondition(StringTable.GetString2(-1716773040), StringTable.GetString2(-1716768230), seqNo, string.Empty);
 				try
 				{
-					this.database.ExecuteCommand();
+					this.database.Execute();
 					// A successful update moves straight to the next row, so an updated row is
 					// never also inserted.
 					continue;
@@ -443,23 +443,23 @@ public sealed class PeriodEntryForm : XtraForm
 			}
 			if (BeepPlayer.ToText(row[StringTable.GetString2(-1716740405)]).Equals(StringTable.GetString2(-1716734726)))
 			{
-				this.database.BeginCommand(PostgresAccess.ConnectionPhase.Insert, this.selectQuery);
-				this.database.AddInsertParameter(StringTable.GetString2(-1716773040), BeepPlayer.ToText(row[StringTable.GetString2(-1716773040)]));
-				this.database.AddInsertParameter(StringTable.GetString2(-1716760423), this.txtBranch.EditValue);
-				this.database.AddInsertParameter(StringTable.GetString2(-1716760337), Settings2.ActiveScope);
-				this.database.AddInsertParameter(StringTable.GetString2(-1716755260), this.insertQuery);
-				this.database.AddInsertParameter(StringTable.GetString2(-1716777468), BeepPlayer.ToDateValue(row[StringTable.GetString2(-1716777468)]));
-				this.database.AddInsertParameter(StringTable.GetString2(-1717011107), BeepPlayer.ToDateValue(row[StringTable.GetString2(-1717011107)]));
-				this.database.AddInsertParameter(StringTable.GetString2(-1716722494), BeepPlayer.ToText(row[StringTable.GetString2(-1716722494)]));
-				this.database.AddInsertParameter(StringTable.GetString2(-1716777607), BeepPlayer.ToText(row[StringTable.GetString2(-1716777607)]));
-				this.database.AddInsertParameter(StringTable.GetString2(-1716778545), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778545)]));
-				this.database.AddInsertParameter(StringTable.GetString2(-1717011160), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717011160)]));
-				this.database.AddInsertParameter(StringTable.GetString2(-1716776118), DateTime.Now);
-				this.database.AddInsertParameter(StringTable.GetString2(-1717011176), this.periodDate);
-				this.database.AddInsertParameter(StringTable.GetString2(-1716760410), Bootstrapper.LookupKeyA);
+				this.database.Prepare(PostgresAccess.ConnectionPhase.Insert, this.selectQuery);
+				this.database.AddParameter(StringTable.GetString2(-1716773040), BeepPlayer.ToText(row[StringTable.GetString2(-1716773040)]));
+				this.database.AddParameter(StringTable.GetString2(-1716760423), this.txtBranch.EditValue);
+				this.database.AddParameter(StringTable.GetString2(-1716760337), Settings2.ActiveScope);
+				this.database.AddParameter(StringTable.GetString2(-1716755260), this.insertQuery);
+				this.database.AddParameter(StringTable.GetString2(-1716777468), BeepPlayer.ToDateValue(row[StringTable.GetString2(-1716777468)]));
+				this.database.AddParameter(StringTable.GetString2(-1717011107), BeepPlayer.ToDateValue(row[StringTable.GetString2(-1717011107)]));
+				this.database.AddParameter(StringTable.GetString2(-1716722494), BeepPlayer.ToText(row[StringTable.GetString2(-1716722494)]));
+				this.database.AddParameter(StringTable.GetString2(-1716777607), BeepPlayer.ToText(row[StringTable.GetString2(-1716777607)]));
+				this.database.AddParameter(StringTable.GetString2(-1716778545), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778545)]));
+				this.database.AddParameter(StringTable.GetString2(-1717011160), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717011160)]));
+				this.database.AddParameter(StringTable.GetString2(-1716776118), DateTime.Now);
+				this.database.AddParameter(StringTable.GetString2(-1717011176), this.periodDate);
+				this.database.AddParameter(StringTable.GetString2(-1716760410), Bootstrapper.LookupKeyA);
 				try
 				{
-					this.database.ExecuteCommand();
+					this.database.Execute();
 				}
 				catch (DataException ex)
 				{
@@ -510,13 +510,13 @@ public sealed class PeriodEntryForm : XtraForm
 		string query = string.Empty;
 
 		query = StringTable.GetString2(-1716968261);
-		this.database.SetQuery(query);
+		this.database.Prepare(query);
 		this.database.AddParameter(StringTable.GetString2(-1716736315), this.txtBranch.EditValue);
 		this.database.AddParameter(StringTable.GetString2(-1716741106), this.periodDate);
 		// A failure of the first query is ignored, and the second query still runs.
 		try
 		{
-			this.database.ExecuteQuery();
+			this.database.Execute();
 		}
 		catch (Exception ex)
 		{
@@ -524,7 +524,7 @@ public sealed class PeriodEntryForm : XtraForm
 		}
 
 		query = StringTable.GetString2(-1717465918);
-		this.database.SetQuery(query);
+		this.database.Prepare(query);
 		this.database.AddParameter(StringTable.GetString2(-1716736315), this.txtBranch.EditValue);
 		this.database.AddParameter(StringTable.GetString2(-1716741106), this.periodDate);
 
@@ -532,7 +532,7 @@ public sealed class PeriodEntryForm : XtraForm
 		{
 			// The Clear audit entry is written only when the second query reports zero affected
 			// rows.
-			if (this.database.ExecuteQuery() == 0)
+			if (this.database.Execute() == 0)
 			{
 				EmptyMarker.LogAudit(EmptyMarker.AuditAction.Clear, string.Empty, StringTable.GetString2(-1717465221), string.Empty, string.Empty, EmptyMarker.AuditSeverity.Normal, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.AppName, Application.ProductVersion, this.UserName);
 			}

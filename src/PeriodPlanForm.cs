@@ -232,11 +232,11 @@ public sealed class PeriodPlanForm : DevExpress.XtraEditors.XtraForm
 	{
 		string text = string.Empty;
 		this.database = new PostgresAccess(SharedState.CurrentSession);
-		this.database.SetCommandText("select idx, kode_kategori, nama_kategori, is_active, is_by_kelas from kategori_pilihan_help");
+		this.database.Prepare("select idx, kode_kategori, nama_kategori, is_active, is_by_kelas from kategori_pilihan_help");
 		DataTable dataTable = null;
-		// Any non-zero result from FillTable is treated as failure. The method then returns with
+		// Any non-zero result from Fill is treated as failure. The method then returns with
 		// the combo items left unchanged.
-		if (this.database.FillTable("dbo.kategori_pilihan_help", ref dataTable, true) > 0)
+		if (this.database.Fill("dbo.kategori_pilihan_help", ref dataTable, true) > 0)
 		{
             return;
 		}
@@ -261,9 +261,9 @@ public sealed class PeriodPlanForm : DevExpress.XtraEditors.XtraForm
 	public void LoadGridRows()
 	{
         this.database = new PostgresAccess(SharedState.CurrentSession);
-        this.database.SetCommandText("select Deskripsi,ID,kode_kategori,aktif from help_menu");
+        this.database.Prepare("select Deskripsi,ID,kode_kategori,aktif from help_menu");
         DataTable dataTable = null;
-        if (this.database.FillTable("dbo.kategori_pilihan_help", ref dataTable, true) > 0)
+        if (this.database.Fill("dbo.kategori_pilihan_help", ref dataTable, true) > 0)
         {
             return;
         }
@@ -451,21 +451,21 @@ public sealed class PeriodPlanForm : DevExpress.XtraEditors.XtraForm
         }
         // file_daftar is registered as edit-only in the upsert. The remaining values are written
         // as plain column values.
-        this.database.BeginCommand(PostgresAccess.ConnectionPhase.Upsert, "dbo.help_menu");
-        this.database.SetKeyMode("file_daftar", "edit_only");
-        this.database.AddValue("file_daftar", this.txtFileDaftar.Text);
-        this.database.AddValue("file_form_skl", this.txtFileFormSkl.Text);
-        this.database.AddValue("file_welcome", this.txtFileWelcome.Text);
-        this.database.AddValue("file_info_maintenance", this.txtFileInfoMaintenance.Text);
-        this.database.AddValue("file_info_tagihan", this.txtFileInfoTagihan.Text);
-        this.database.AddValue(StringTable.GetString2(-1716688031), (this.cmbBulanPilih.SelectedIndex + 1).ToString());
-        this.database.AddValue("tahun_skr", this.spnYear.EditValue.ToString());
-        this.database.AddValue("bulan_skr", (this.cmbCurrentMonth.SelectedIndex + 1).ToString());
-        this.database.AddValue("bulan_pilih", (this.cmbBulanPilih.SelectedIndex + 1).ToString());
-        this.database.AddValue("tahun_pilih", this.spnYear.EditValue.ToString());
-        this.database.AddValue("hari_promo", this.cmbHari.Text);
-        this.database.AddValue("for_sesi", 1);
-        this.database.AddValue("NIL_SERVER_LOC", 0);
+        this.database.Prepare(PostgresAccess.ConnectionPhase.Upsert, "dbo.help_menu");
+        this.database.AddParameter("file_daftar", "edit_only");
+        this.database.AddParameter("file_daftar", this.txtFileDaftar.Text);
+        this.database.AddParameter("file_form_skl", this.txtFileFormSkl.Text);
+        this.database.AddParameter("file_welcome", this.txtFileWelcome.Text);
+        this.database.AddParameter("file_info_maintenance", this.txtFileInfoMaintenance.Text);
+        this.database.AddParameter("file_info_tagihan", this.txtFileInfoTagihan.Text);
+        this.database.AddParameter(StringTable.GetString2(-1716688031), (this.cmbBulanPilih.SelectedIndex + 1).ToString());
+        this.database.AddParameter("tahun_skr", this.spnYear.EditValue.ToString());
+        this.database.AddParameter("bulan_skr", (this.cmbCurrentMonth.SelectedIndex + 1).ToString());
+        this.database.AddParameter("bulan_pilih", (this.cmbBulanPilih.SelectedIndex + 1).ToString());
+        this.database.AddParameter("tahun_pilih", this.spnYear.EditValue.ToString());
+        this.database.AddParameter("hari_promo", this.cmbHari.Text);
+        this.database.AddParameter("for_sesi", 1);
+        this.database.AddParameter("NIL_SERVER_LOC", 0);
         text4 = string.Empty;
         // Mapping for md_bagian: pendaftaran with SATUAN ANGKA gives "Angka" and pendaftaran with
         // RANGE SERI gives "Kartu/Serial". Any other module gives "Ujian" or "Promo/Candy".
@@ -489,7 +489,7 @@ public sealed class PeriodPlanForm : DevExpress.XtraEditors.XtraForm
         {
             text4 = "Promo/Candy";
         }
-        this.database.AddValue("md_bagian", text4);
+        this.database.AddParameter("md_bagian", text4);
         text2 = string.Empty;
         // "Pusat" is stored as "3" and "Semua Cabang" is stored as its own text. Any other text
         // leaves the value empty.
@@ -497,10 +497,10 @@ public sealed class PeriodPlanForm : DevExpress.XtraEditors.XtraForm
             text2 = "3";
         else if (this.cmbAppearance.Text.Equals("Semua Cabang"))
             text2 = "Semua Cabang";
-        this.database.AddValue("is_distribusi", text2);
+        this.database.AddParameter("is_distribusi", text2);
         try
         {
-            this.database.ExecuteCommand();
+            this.database.Execute();
             this.SavePromoDays();
             int num3 = 0;
             // A non-zero result from the local store counts as success. A zero result shows the
@@ -522,10 +522,10 @@ public sealed class PeriodPlanForm : DevExpress.XtraEditors.XtraForm
 
 	private void ExecuteCaptionCommand()
 	{
-		this.database.SetCommandText(ResourceStrings.GetCaptionText());
+		this.database.Prepare(ResourceStrings.GetCaptionText());
 		try
 		{
-			this.database.ExecuteNonQuery();
+			this.database.Execute();
 		}
 		catch (DataException ex)
 		{
@@ -534,11 +534,11 @@ public sealed class PeriodPlanForm : DevExpress.XtraEditors.XtraForm
 	}
 	private void ExecuteHeaderCommand(string categoryCode)
 	{
-		this.database.SetCommandText(ResourceStrings.GetHeaderText());
+		this.database.Prepare(ResourceStrings.GetHeaderText());
 		this.database.AddParameter("@KODE_KATEGORI", categoryCode);
 		try
 		{
-			this.database.ExecuteNonQuery();
+			this.database.Execute();
 		}
 		catch (DataException ex)
 		{
@@ -555,10 +555,10 @@ public sealed class PeriodPlanForm : DevExpress.XtraEditors.XtraForm
 		decimal num;
 		string text2 = this.cmbHari.Text.Trim();
 		text = "update help_menu set hari_promo=0";
-		this.database.SetCommandText(text);
+		this.database.Prepare(text);
 		try
 		{
-			this.database.ExecuteNonQuery();
+			this.database.Execute();
 		}
 		catch (DataException)
 		{
@@ -568,7 +568,7 @@ public sealed class PeriodPlanForm : DevExpress.XtraEditors.XtraForm
 			string text3 = BeepPlayer.ToText(dataRow["kode_kategori"]);
 			num = 1m;
 			text = "update kategori_pilihan_help set hari_promo=@harip where kode_kategori=@nama_kategori";
-			this.database.SetCommandText(text);
+			this.database.Prepare(text);
 			// The row matching the promo-day combo gets value 1 and is marked active. Every other
 			// row keeps its own is_active value, is marked inactive, and takes the radio group's
 			// holiday value.
@@ -589,7 +589,7 @@ public sealed class PeriodPlanForm : DevExpress.XtraEditors.XtraForm
 			this.database.AddParameter("@nama_kategori", text3);
 			try
 			{
-				this.database.ExecuteNonQuery();
+				this.database.Execute();
 			}
 			catch (DataException)
 			{
@@ -599,22 +599,22 @@ public sealed class PeriodPlanForm : DevExpress.XtraEditors.XtraForm
 			// GetMonthNumber must return 1 to 12, otherwise the DateTime constructor throws. For
 			// example, "maret" with 2024 gives 1 March 2024.
 			DateTime t = new DateTime(prome, month, 1);
-			this.database.BeginCommand(PostgresAccess.ConnectionPhase.Insert, "dbo.help_menu");
-			this.database.AddInsertValue("kode_kategori", text3);
-			this.database.AddInsertValue("tgl_promo", t);
-			this.database.AddInsertValue("is_active", num);
+			this.database.Prepare(PostgresAccess.ConnectionPhase.Insert, "dbo.help_menu");
+			this.database.AddParameter("kode_kategori", text3);
+			this.database.AddParameter("tgl_promo", t);
+			this.database.AddParameter("is_active", num);
 			try
 			{
-				this.database.ExecuteCommand();
+				this.database.Execute();
 			}
 			catch (DataException)
 			{
 			}
 		}
 		text = "update help_menu set hari_promo=@prome";
-		this.database.SetCommandText(text);
+		this.database.Prepare(text);
 		this.database.AddParameter("@prome", this.cmbHari.EditValue);
-		this.database.ExecuteNonQuery();
+		this.database.Execute();
 	}
 	/// <summary>
 	/// Steps one tab back and stops at index 0.
@@ -675,19 +675,19 @@ public sealed class PeriodPlanForm : DevExpress.XtraEditors.XtraForm
 				{
 					if (!value3.ToString().Trim().Equals(string.Empty))
 					{
-						this.database.BeginCommand(PostgresAccess.ConnectionPhase.Insert, this.categoryTableName);
-						this.database.AddInsertValue(this.codeField, value3);
-						this.database.ExecuteCommand();
+						this.database.Prepare(PostgresAccess.ConnectionPhase.Insert, this.categoryTableName);
+						this.database.AddParameter(this.codeField, value3);
+						this.database.Execute();
 					}
 				}
 				else
 				{
 					if (!value3.ToString().Trim().Equals(string.Empty))
 					{
-						this.database.BeginCommand(PostgresAccess.ConnectionPhase.Update, this.categoryTableName);
-						this.database.AddUpdateValue(this.codeField, value3);
-						this.database.AddWhere(this.codeField, "?", value, string.Empty);
-						this.database.ExecuteCommand();
+						this.database.Prepare(PostgresAccess.ConnectionPhase.Update, this.categoryTableName);
+						this.database.AddParameter(this.codeField, value3);
+						this.database.AddCondition(this.codeField, "?", value, string.Empty);
+						this.database.Execute();
 					}
 				}
 				// Records the new code in idx, so that later edits to the name or status target
@@ -702,10 +702,10 @@ public sealed class PeriodPlanForm : DevExpress.XtraEditors.XtraForm
 			{
 				if (!value3.ToString().Trim().Equals(string.Empty))
 				{
-					this.database.BeginCommand(PostgresAccess.ConnectionPhase.Update, this.categoryTableName);
-					this.database.AddUpdateValue(this.nameField, value3);
-					this.database.AddWhere(this.codeField, "?", value, string.Empty);
-					this.database.ExecuteCommand();
+					this.database.Prepare(PostgresAccess.ConnectionPhase.Update, this.categoryTableName);
+					this.database.AddParameter(this.nameField, value3);
+					this.database.AddCondition(this.codeField, "?", value, string.Empty);
+					this.database.Execute();
 					return;
 				}
 			}
@@ -713,10 +713,10 @@ public sealed class PeriodPlanForm : DevExpress.XtraEditors.XtraForm
 			{
 				if (e.Column.FieldName.Equals(this.activeField) && value3 != null)
 				{
-					this.database.BeginCommand(PostgresAccess.ConnectionPhase.Update, this.categoryTableName);
-                    this.database.AddUpdateValue(this.activeField, value3);
-                    this.database.AddWhere(this.codeField, "?", value, string.Empty);
-					this.database.ExecuteCommand();
+					this.database.Prepare(PostgresAccess.ConnectionPhase.Update, this.categoryTableName);
+                    this.database.AddParameter(this.activeField, value3);
+                    this.database.AddCondition(this.codeField, "?", value, string.Empty);
+					this.database.Execute();
 				}
 			}
 		}
@@ -771,9 +771,9 @@ public sealed class PeriodPlanForm : DevExpress.XtraEditors.XtraForm
 		{
 			try
 			{
-				this.database.BeginCommand(PostgresAccess.ConnectionPhase.Delete, this.categoryTableName);
-				this.database.AddWhere(this.codeField, "?", text, string.Empty);
-				this.database.ExecuteCommand();
+				this.database.Prepare(PostgresAccess.ConnectionPhase.Delete, this.categoryTableName);
+				this.database.AddCondition(this.codeField, "?", text, string.Empty);
+				this.database.Execute();
 				// The grid row is removed only after the database delete succeeds. The combo is
 				// then reloaded so the deleted code disappears from it.
 				this.gvKategori.DeleteRow(selectedRowHandle);

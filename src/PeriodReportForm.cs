@@ -286,21 +286,21 @@ public sealed class PeriodReportForm : DevExpress.XtraEditors.XtraForm
     {
         string commandText = string.Empty;
         commandText = query;
-        this.postgresAccess.aice(commandText);
+        this.postgresAccess.Prepare(commandText);
         // Every parameter is bound on every run, even when BuildFilterClause left out the
         // condition that uses it. Unused values such as empty code boxes are therefore still sent.
-        this.postgresAccess.aice(StringTable.GetString2(-1716755217), this.fromDate);
-        this.postgresAccess.aice(StringTable.GetString2(-1716774203), this.toDate);
-        this.postgresAccess.aice(StringTable.GetString2(-1716840388), this.fromCodeText.Text);
-        this.postgresAccess.aice(StringTable.GetString2(-1716840403), this.toCodeText.Text);
-        this.postgresAccess.aice(StringTable.GetString2(-1716880520), this.fromItemLookUp.EditValue);
-        this.postgresAccess.aice(StringTable.GetString2(-1716880534), this.toItemLookUp.EditValue);
-        this.postgresAccess.aice(StringTable.GetString2(-1716840418), this.groupCombo.EditValue);
-        this.postgresAccess.aice(StringTable.GetString2(-1716724928), this.categoryCombo.EditValue);
+        this.postgresAccess.AddParameter(StringTable.GetString2(-1716755217), this.fromDate);
+        this.postgresAccess.AddParameter(StringTable.GetString2(-1716774203), this.toDate);
+        this.postgresAccess.AddParameter(StringTable.GetString2(-1716840388), this.fromCodeText.Text);
+        this.postgresAccess.AddParameter(StringTable.GetString2(-1716840403), this.toCodeText.Text);
+        this.postgresAccess.AddParameter(StringTable.GetString2(-1716880520), this.fromItemLookUp.EditValue);
+        this.postgresAccess.AddParameter(StringTable.GetString2(-1716880534), this.toItemLookUp.EditValue);
+        this.postgresAccess.AddParameter(StringTable.GetString2(-1716840418), this.groupCombo.EditValue);
+        this.postgresAccess.AddParameter(StringTable.GetString2(-1716724928), this.categoryCombo.EditValue);
         DataTable dataTable = null;
         // A positive result from the query call returns before anything is added. The report then
         // receives only the header table.
-        if (this.postgresAccess.aice(StringTable.GetString2(-1716918340), ref dataTable, true) > 0)
+        if (this.postgresAccess.Fill(StringTable.GetString2(-1716918340), ref dataTable, true) > 0)
         {
             return;
         }

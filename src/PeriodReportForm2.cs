@@ -88,7 +88,7 @@ public sealed class PeriodReportForm2 : DevExpress.XtraEditors.XtraForm {
 
 
         sql = StringTable.GetString2(-1716885767);
-        database.SetCommand(sql);
+        database.Prepare(sql);
 
 
         // The first three parameters all take the month start. Only the fourth takes the picked
@@ -104,17 +104,17 @@ public sealed class PeriodReportForm2 : DevExpress.XtraEditors.XtraForm {
 
         // A positive result ends the load right here. The report is then opened with whatever
         // tables exist, which is none, because the tables were just cleared.
-        if (database.ExecuteCommand() > 0) return;
+        if (database.Execute() > 0) return;
 
 
         sql = StringTable.GetString2(-1716885863);
-        database.SetCommand(sql);
+        database.Prepare(sql);
 
 
-        // The table is passed by ref as null, so FillTable supplies the table it creates.
+        // The table is passed by ref as null, so Fill supplies the table it creates.
         table = null;
         // A positive fill result also returns early, before any table is added.
-        if (database.FillTable(StringTable.GetString2(-1716887068), ref table, true) > 0) {
+        if (database.Fill(StringTable.GetString2(-1716887068), ref table, true) > 0) {
             return;
         }
 

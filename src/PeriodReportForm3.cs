@@ -274,7 +274,7 @@ public sealed class PeriodReportForm3 : DevExpress.XtraEditors.XtraForm
             StringTable.GetString2(-1716774756) + GetWarehouseFilter() + 
             StringTable.GetString2(-1716774031);
         
-        dataAccess.SetQuery(query);
+        dataAccess.Prepare(query);
         dataAccess.AddParameter(StringTable.GetString2(-1716775230), openingStartDate);
         dataAccess.AddParameter(StringTable.GetString2(-1716774188), openingEndDate);
         dataAccess.AddParameter(StringTable.GetString2(-1716774203), endDate);
@@ -282,9 +282,9 @@ public sealed class PeriodReportForm3 : DevExpress.XtraEditors.XtraForm
 
         DataTable table = null;
 
-        // A positive return value from ExecuteQuery stops the build. In that case no stock card
+        // A positive return value from Fill stops the build. In that case no stock card
         // table is added to reportData.
-        if (dataAccess.ExecuteQuery(StringTable.GetString2(-1716773023), ref table, true) > 0)
+        if (dataAccess.Fill(StringTable.GetString2(-1716773023), ref table, true) > 0)
         {
             return;
         }
@@ -367,14 +367,14 @@ public sealed class PeriodReportForm3 : DevExpress.XtraEditors.XtraForm
               GetWarehouseFilter() + StringTable.GetString2(-1716755155);
         }
 
-        dataAccess.SetQuery(query);
+        dataAccess.Prepare(query);
         dataAccess.AddParameter(StringTable.GetString2(-1716755217), startDate);
         dataAccess.AddParameter(StringTable.GetString2(-1716774203), endDate);
         dataAccess.AddParameter(StringTable.GetString2(-1716777687), lueWarehouse.EditValue);
 
         table = null;
 
-        if (dataAccess.ExecuteQuery(StringTable.GetString2(-1716773023), ref table, true) > 0)
+        if (dataAccess.Fill(StringTable.GetString2(-1716773023), ref table, true) > 0)
         {
             return;
         }

@@ -327,7 +327,7 @@ public sealed class PeriodReportForm4 : XtraForm
             DataTable dtGbProfitLoss = null;
             // A result greater than zero makes the method return here, so the steps after it do
             // not run.
-            if (this.sqlOp.FillDataTable(StringTable.GetString2(-1717018655), ref dtGbProfitLoss, true) > 0)
+            if (this.sqlOp.Fill(StringTable.GetString2(-1717018655), ref dtGbProfitLoss, true) > 0)
             {
                 this.intFlagError = this.intFlagError + 1;
                 if (this.InvokeRequired)

@@ -124,19 +124,19 @@ public sealed class PeriodSettingsForm : DevExpress.XtraEditors.XtraForm
         Settings2.StartMonth = BeepPlayer.QueryInt_MonthList(quarterCombo.Text);
         Settings2.EndDay = BeepPlayer.QueryInt_MonthList(dayCombo.Text);
 
-        // The phase and table go in first, then the key pair, then the fields, and SaveChanges
+        // The phase and table go in first, then the key pair, then the fields, and Execute
         // sends them all together.
-        dbAccess.AddParameters(PostgresAccess.ConnectionPhase.Update, "LogInInfo");
-        dbAccess.AddParameters(StringTable.GetString2(-1716700888), StringTable.GetString2(-1716690926));
+        dbAccess.Prepare(PostgresAccess.ConnectionPhase.Update, "LogInInfo");
+        dbAccess.AddParameter(StringTable.GetString2(-1716700888), StringTable.GetString2(-1716690926));
         // The column names do not match the Settings2 property names; this is the mapping that
         // gets written.
-        dbAccess.SetField("FacInv_Day", Settings2.EndYear);
-        dbAccess.SetField("FacInv_YearMonth", Settings2.StartMonth);
-        dbAccess.SetField("FacInv_YearMonthQ", Settings2.EndDay);
+        dbAccess.AddParameter("FacInv_Day", Settings2.EndYear);
+        dbAccess.AddParameter("FacInv_YearMonth", Settings2.StartMonth);
+        dbAccess.AddParameter("FacInv_YearMonthQ", Settings2.EndDay);
 
         try
         {
-            dbAccess.SaveChanges();
+            dbAccess.Execute();
         }
         catch (Exception ex)
         {
@@ -187,13 +187,13 @@ public sealed class PeriodSettingsForm : DevExpress.XtraEditors.XtraForm
         Settings2.StartDay = BeepPlayer.QueryInt_MonthList(monthCombo.Text);
         Settings2.StartYear = Convert.ToInt32(yearSE.Value);
 
-        dbAccess.AddParameters(PostgresAccess.ConnectionPhase.Update, "LogInInfo");
-        dbAccess.AddParameters(StringTable.GetString2(-1716700888), StringTable.GetString2(-1716690926));
-        dbAccess.SetField("yMonth", Settings2.StartDay);
-        dbAccess.SetField("year", Settings2.StartYear);
+        dbAccess.Prepare(PostgresAccess.ConnectionPhase.Update, "LogInInfo");
+        dbAccess.AddParameter(StringTable.GetString2(-1716700888), StringTable.GetString2(-1716690926));
+        dbAccess.AddParameter("yMonth", Settings2.StartDay);
+        dbAccess.AddParameter("year", Settings2.StartYear);
         try
         {
-            dbAccess.SaveChanges();
+            dbAccess.Execute();
         }
         catch (Exception ex)
         {
@@ -207,12 +207,12 @@ public sealed class PeriodSettingsForm : DevExpress.XtraEditors.XtraForm
         storProcName = "sp_SalesInvoiceUpdate00";
         // Naming the procedure first starts a new parameter set; the parameters added after it
         // belong to that call.
-        dbAccess.AddParameters(storProcName);
-        dbAccess.AddParameters("d1", selectedDate);
-        dbAccess.AddParameters("d2", updatedDate);
+        dbAccess.SetProcedure(storProcName);
+        dbAccess.AddParameter("d1", selectedDate);
+        dbAccess.AddParameter("d2", updatedDate);
         try
         {
-            dbAccess.ExecuteProcedure();
+            dbAccess.Execute();
         }
         catch (Exception ex)
         {
@@ -228,13 +228,13 @@ public sealed class PeriodSettingsForm : DevExpress.XtraEditors.XtraForm
         // The procedures run in a fixed order, 00 to 04, and all of them receive the same d1/d2
         // pair.
         storProcName = "sp_SalesInvoiceUpdate01";
-        dbAccess.AddParameters(storProcName);
-        dbAccess.AddParameters("inputDate", calDate);
-        dbAccess.AddParameters("d1", selectedDate);
-        dbAccess.AddParameters("d2", updatedDate);
+        dbAccess.SetProcedure(storProcName);
+        dbAccess.AddParameter("inputDate", calDate);
+        dbAccess.AddParameter("d1", selectedDate);
+        dbAccess.AddParameter("d2", updatedDate);
         try
         {
-            dbAccess.ExecuteProcedure();
+            dbAccess.Execute();
         }
         catch (Exception ex)
         {
@@ -243,12 +243,12 @@ public sealed class PeriodSettingsForm : DevExpress.XtraEditors.XtraForm
         }
 
         storProcName = "sp_SalesInvoiceUpdate02";
-        dbAccess.AddParameters(storProcName);
-        dbAccess.AddParameters("d1", selectedDate);
-        dbAccess.AddParameters("d2", updatedDate);
+        dbAccess.SetProcedure(storProcName);
+        dbAccess.AddParameter("d1", selectedDate);
+        dbAccess.AddParameter("d2", updatedDate);
         try
         {
-            dbAccess.ExecuteProcedure();
+            dbAccess.Execute();
         }
         catch (Exception ex)
         {
@@ -257,12 +257,12 @@ public sealed class PeriodSettingsForm : DevExpress.XtraEditors.XtraForm
         }
 
         storProcName = "sp_SalesInvoiceUpdate03";
-        dbAccess.AddParameters(storProcName);
-        dbAccess.AddParameters("d1", selectedDate);
-        dbAccess.AddParameters("d2", updatedDate);
+        dbAccess.SetProcedure(storProcName);
+        dbAccess.AddParameter("d1", selectedDate);
+        dbAccess.AddParameter("d2", updatedDate);
         try
         {
-            dbAccess.ExecuteProcedure();
+            dbAccess.Execute();
         }
         catch (Exception ex)
         {
@@ -271,12 +271,12 @@ public sealed class PeriodSettingsForm : DevExpress.XtraEditors.XtraForm
         }
 
         storProcName = "sp_SalesInvoiceUpdate04";
-        dbAccess.AddParameters(storProcName);
-        dbAccess.AddParameters("d1", selectedDate);
-        dbAccess.AddParameters("d2", updatedDate);
+        dbAccess.SetProcedure(storProcName);
+        dbAccess.AddParameter("d1", selectedDate);
+        dbAccess.AddParameter("d2", updatedDate);
         try
         {
-            dbAccess.ExecuteProcedure();
+            dbAccess.Execute();
         }
         catch (Exception ex)
         {

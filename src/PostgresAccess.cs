@@ -140,14 +140,6 @@ public sealed partial class PostgresAccess
     }
 
     /// <summary>
-    /// Adds a parameter of the command, or a column value of a built insert or update.
-    /// </summary>
-    public void AddSetting(ConnectionPhase kind, string name)
-    {
-        Prepare(kind, name);
-    }
-
-    /// <summary>
     /// Appends a line of text to the prepared plain SQL command; it starts a new command when the
     /// prepared one has already run or is not plain SQL.
     /// </summary>

@@ -552,13 +552,13 @@ public sealed class PricingDialog : XtraForm
 		{
 			query = StringTable.GetString2(-1717459147);
 		}
-		this.db.aice(query);
-		this.db.aice(StringTable.GetString2(-1716724850), this.itemCode);
-		this.db.aice(StringTable.GetString2(-1716736315), this.productId);
+		this.db.Prepare(query);
+		this.db.AddParameter(StringTable.GetString2(-1716724850), this.itemCode);
+		this.db.AddParameter(StringTable.GetString2(-1716736315), this.productId);
 		DataTable dataTable = null;
 		// A result above zero leaves the grid bound to its previous data, so the old history stays
 		// on screen.
-		if (this.db.aice(StringTable.GetString2(-1716779134), ref dataTable, true) > 0)
+		if (this.db.Fill(StringTable.GetString2(-1716779134), ref dataTable, true) > 0)
 		{
 			return;
 		}

@@ -91,12 +91,12 @@ public sealed class ProductCodeEditForm : XtraForm
         DataTable dtl = new DataTable("pos_model");
         _dal = new PostgresAccess(SharedState.ConnectionString);
 
-        _dal.SetTable("pos_model");
-        _dal.AddCondition("modelID", _passModelID);
+        _dal.Prepare("pos_model");
+        _dal.AddParameter("modelID", _passModelID);
         dtl = null;
 
-        // A positive return from Select is an error; the form then keeps whatever the fields held.
-        if (_dal.Select(StringTable.GetString2(-1716745814), ref dtl, true) > 0)
+        // A positive return from Fill is an error; the form then keeps whatever the fields held.
+        if (_dal.Fill(StringTable.GetString2(-1716745814), ref dtl, true) > 0)
         {
             // 获取数据出错！
             return;
@@ -181,11 +181,11 @@ public sealed class ProductCodeEditForm : XtraForm
 
         if (_actionState == BeepPlayer.EditMode.Add)
         {
-            _dal.BeginCommand(PostgresAccess.ConnectionPhase.Add, "pos_model");
+            _dal.Prepare(PostgresAccess.ConnectionPhase.Add, "pos_model");
 
-            _dal.AddInsertField("modelID", txtModelID.EditValue);
-            _dal.AddInsertField("modelName", txtModelName.EditValue);
-            _dal.AddInsertField("modelType", cboModelType.EditValue);
+            _dal.AddParameter("modelID", txtModelID.EditValue);
+            _dal.AddParameter("modelName", txtModelName.EditValue);
+            _dal.AddParameter("modelType", cboModelType.EditValue);
            
             try
             {
@@ -225,11 +225,11 @@ public sealed class ProductCodeEditForm : XtraForm
         }
         else if (_actionState == BeepPlayer.EditMode.Edit)
         {
-            _dal.BeginCommand(PostgresAccess.ConnectionPhase.Edit, "pos_model");
+            _dal.Prepare(PostgresAccess.ConnectionPhase.Edit, "pos_model");
 
-            _dal.AddUpdateField("modelID", txtModelID.EditValue);
-            _dal.AddUpdateField("modelName", txtModelName.EditValue);
-            _dal.AddUpdateField("modelType", cboModelType.EditValue);
+            _dal.AddParameter("modelID", txtModelID.EditValue);
+            _dal.AddParameter("modelName", txtModelName.EditValue);
+            _dal.AddParameter("modelType", cboModelType.EditValue);
             // The condition matches the ID captured at load, so an update still finds the row
             // while the ID box holds the new value.
             _dal.AddCondition("modelID", 

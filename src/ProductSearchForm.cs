@@ -344,21 +344,21 @@ public sealed class ProductSearchForm : DevExpress.XtraEditors.XtraForm
 
 		// The count query is run first, with the same filter and search parameters as the page
 		// query, so that the page total matches what the grid can show.
-		_connectTest.Query(btName);
-		_connectTest.Query(StringTable.GetString2(-1716738380), _filterCode);
+		_connectTest.Prepare(btName);
+		_connectTest.AddParameter(StringTable.GetString2(-1716738380), _filterCode);
 		// The search text is wrapped on both sides with the same string before binding, once for
 		// each searchable parameter.
-		_connectTest.Query(StringTable.GetString2(-1716607401), StringTable.GetString2(-1716738338) + textEdit_bookname.Text + StringTable.GetString2(-1716738338));
-		_connectTest.Query(StringTable.GetString2(-1716607399), StringTable.GetString2(-1716738338) + textEdit_bookname.Text + StringTable.GetString2(-1716738338));
-		_connectTest.Query(StringTable.GetString2(-1716607413), StringTable.GetString2(-1716738338) + textEdit_bookname.Text + StringTable.GetString2(-1716738338));
-		_connectTest.Query(StringTable.GetString2(-1716607425), StringTable.GetString2(-1716738338) + textEdit_bookname.Text + StringTable.GetString2(-1716738338));
-		_connectTest.Query(StringTable.GetString2(-1716607456), StringTable.GetString2(-1716738338) + textEdit_bookname.Text + StringTable.GetString2(-1716738338));
-		_connectTest.Query(StringTable.GetString2(-1716607469), StringTable.GetString2(-1716738338) + textEdit_bookname.Text + StringTable.GetString2(-1716738338));
+		_connectTest.AddParameter(StringTable.GetString2(-1716607401), StringTable.GetString2(-1716738338) + textEdit_bookname.Text + StringTable.GetString2(-1716738338));
+		_connectTest.AddParameter(StringTable.GetString2(-1716607399), StringTable.GetString2(-1716738338) + textEdit_bookname.Text + StringTable.GetString2(-1716738338));
+		_connectTest.AddParameter(StringTable.GetString2(-1716607413), StringTable.GetString2(-1716738338) + textEdit_bookname.Text + StringTable.GetString2(-1716738338));
+		_connectTest.AddParameter(StringTable.GetString2(-1716607425), StringTable.GetString2(-1716738338) + textEdit_bookname.Text + StringTable.GetString2(-1716738338));
+		_connectTest.AddParameter(StringTable.GetString2(-1716607456), StringTable.GetString2(-1716738338) + textEdit_bookname.Text + StringTable.GetString2(-1716738338));
+		_connectTest.AddParameter(StringTable.GetString2(-1716607469), StringTable.GetString2(-1716738338) + textEdit_bookname.Text + StringTable.GetString2(-1716738338));
 
 		dt = null;
 		// A positive return is treated as a failure. The form keeps whatever grid and labels it
 		// already had.
-		if (_connectTest.Query(StringTable.GetString2(-1716607486), ref dt, true) > 0)
+		if (_connectTest.Fill(StringTable.GetString2(-1716607486), ref dt, true) > 0)
 		{
 			return;
 		}
@@ -449,17 +449,17 @@ public sealed class ProductSearchForm : DevExpress.XtraEditors.XtraForm
 		// rows.
 		sqlcmd = sqlcmd + StringTable.GetString2(-1716739585) + Settings2.PageSize.ToString() + StringTable.GetString2(-1716739614) + (_pageGrid * Settings2.PageSize).ToString() + StringTable.GetString2(-1716730725);
 
-		_connectGrid.Query(sqlcmd);
+		_connectGrid.Prepare(sqlcmd);
 
-		_connectGrid.Query(StringTable.GetString2(-1716738380), _filterCode);
-		_connectGrid.Query(StringTable.GetString2(-1716607401), StringTable.GetString2(-1716738338) + textEdit_bookname.Text + StringTable.GetString2(-1716738338));
-		_connectGrid.Query(StringTable.GetString2(-1716607399), StringTable.GetString2(-1716738338) + textEdit_bookname.Text + StringTable.GetString2(-1716738338));
-		_connectGrid.Query(StringTable.GetString2(-1716607413), StringTable.GetString2(-1716738338) + textEdit_bookname.Text + StringTable.GetString2(-1716738338));
-		_connectGrid.Query(StringTable.GetString2(-1716607425), StringTable.GetString2(-1716738338) + textEdit_bookname.Text + StringTable.GetString2(-1716738338));
-		_connectGrid.Query(StringTable.GetString2(-1716607456), StringTable.GetString2(-1716738338) + textEdit_bookname.Text + StringTable.GetString2(-1716738338));
-		_connectGrid.Query(StringTable.GetString2(-1716607469), StringTable.GetString2(-1716738338) + textEdit_bookname.Text + StringTable.GetString2(-1716738338));
+		_connectGrid.AddParameter(StringTable.GetString2(-1716738380), _filterCode);
+		_connectGrid.AddParameter(StringTable.GetString2(-1716607401), StringTable.GetString2(-1716738338) + textEdit_bookname.Text + StringTable.GetString2(-1716738338));
+		_connectGrid.AddParameter(StringTable.GetString2(-1716607399), StringTable.GetString2(-1716738338) + textEdit_bookname.Text + StringTable.GetString2(-1716738338));
+		_connectGrid.AddParameter(StringTable.GetString2(-1716607413), StringTable.GetString2(-1716738338) + textEdit_bookname.Text + StringTable.GetString2(-1716738338));
+		_connectGrid.AddParameter(StringTable.GetString2(-1716607425), StringTable.GetString2(-1716738338) + textEdit_bookname.Text + StringTable.GetString2(-1716738338));
+		_connectGrid.AddParameter(StringTable.GetString2(-1716607456), StringTable.GetString2(-1716738338) + textEdit_bookname.Text + StringTable.GetString2(-1716738338));
+		_connectGrid.AddParameter(StringTable.GetString2(-1716607469), StringTable.GetString2(-1716738338) + textEdit_bookname.Text + StringTable.GetString2(-1716738338));
 		dt = null;
-		if (_connectGrid.Query(StringTable.GetString2(-1716608516), ref dt, true) > 0)
+		if (_connectGrid.Fill(StringTable.GetString2(-1716608516), ref dt, true) > 0)
 		{
 			return;
 		}
@@ -844,10 +844,10 @@ public sealed class ProductSearchForm : DevExpress.XtraEditors.XtraForm
 			try
 			{
 				PostgresAccess _connect = new PostgresAccess(SharedState.CurrentSession);
-				_connect.Query(PostgresAccess.ConnectionPhase.Delete, StringTable.GetString2(-1716714664));
-				_connect.Query(StringTable.GetString2(-1716721456), StringTable.GetString2(-1716768230), qkey, string.Empty);
-				// The audit log entry is written only when ExecuteNonQuery returns 0.
-				int _result = _connect.ExecuteNonQuery();
+				_connect.Prepare(PostgresAccess.ConnectionPhase.Delete, StringTable.GetString2(-1716714664));
+				_connect.AddCondition(StringTable.GetString2(-1716721456), StringTable.GetString2(-1716768230), qkey, string.Empty);
+				// The audit log entry is written only when Execute returns 0.
+				int _result = _connect.Execute();
 				if (_result == 0)
 				{
 					//寫入系统日志

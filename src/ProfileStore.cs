@@ -24,14 +24,14 @@ internal sealed class ProfileStore
         string reference = string.Empty;
 
         _dalHelper = new PostgresAccess(SharedState.CurrentSession);
-        _dalHelper.aice(StringTable.GetString2(-1717139912));
-        _dalHelper.aice(StringTable.GetString2(-1717141008), _dbId);
-        _dalHelper.aice(StringTable.GetString2(-1716780076), Settings2.ActiveScope);
+        _dalHelper.Prepare(StringTable.GetString2(-1717139912));
+        _dalHelper.AddParameter(StringTable.GetString2(-1717141008), _dbId);
+        _dalHelper.AddParameter(StringTable.GetString2(-1716780076), Settings2.ActiveScope);
 
         System.Data.DataTable _dtblResult = null;
         // A positive return from the call counts as failure; the caller gets an empty string
         // rather than an exception.
-        if (_dalHelper.aice(StringTable.GetString2(-1716779134), ref _dtblResult, true) > 0)
+        if (_dalHelper.Fill(StringTable.GetString2(-1716779134), ref _dtblResult, true) > 0)
         {
             return string.Empty;
         }
@@ -65,14 +65,14 @@ internal sealed class ProfileStore
         _strProcName += StringTable.GetString2(-1717141033);
 
         _dalHelper = new PostgresAccess(SharedState.CurrentSession);
-        _dalHelper.aice(_strProcName);
-        _dalHelper.aice(StringTable.GetString2(-1717189680), newValue);
-        _dalHelper.aice(StringTable.GetString2(-1717139649), _dbId);
-        _dalHelper.aice(StringTable.GetString2(-1716780076), Settings2.ActiveScope);
+        _dalHelper.Prepare(_strProcName);
+        _dalHelper.AddParameter(StringTable.GetString2(-1717189680), newValue);
+        _dalHelper.AddParameter(StringTable.GetString2(-1717139649), _dbId);
+        _dalHelper.AddParameter(StringTable.GetString2(-1716780076), Settings2.ActiveScope);
 
         DataTable _dtblResult = null;
         // On failure or a null result nothing is queued and the method returns silently.
-        if (_dalHelper.aice(StringTable.GetString2(-1716779134), ref _dtblResult, true) > 0)
+        if (_dalHelper.Fill(StringTable.GetString2(-1716779134), ref _dtblResult, true) > 0)
         {
             return;
         }
@@ -109,14 +109,14 @@ internal sealed class ProfileStore
     public void SubmitRecord(string createdBy, string profileData)
     {
         _dalHelper = new PostgresAccess(SharedState.CurrentSession);
-        _dalHelper.aice(PostgresAccess.ConnectionPhase._1, StringTable.GetString2(-1716947251));
+        _dalHelper.Prepare(PostgresAccess.ConnectionPhase._1, StringTable.GetString2(-1716947251));
 
-        _dalHelper.aicg(StringTable.GetString2(-1716777434), profileData);
-        _dalHelper.aice(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), createdBy, StringTable.GetString2(-1716711917));
-        _dalHelper.aice(StringTable.GetString2(-1717139793), StringTable.GetString2(-1716768230), _dbId, StringTable.GetString2(-1716711917));
-        _dalHelper.aice(StringTable.GetString2(-1716778585), StringTable.GetString2(-1716768230), Settings2.ActiveScope, string.Empty);
+        _dalHelper.AddParameter(StringTable.GetString2(-1716777434), profileData);
+        _dalHelper.AddCondition(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), createdBy, StringTable.GetString2(-1716711917));
+        _dalHelper.AddCondition(StringTable.GetString2(-1717139793), StringTable.GetString2(-1716768230), _dbId, StringTable.GetString2(-1716711917));
+        _dalHelper.AddCondition(StringTable.GetString2(-1716778585), StringTable.GetString2(-1716768230), Settings2.ActiveScope, string.Empty);
 
-        _dalHelper.aicg();
+        _dalHelper.Execute();
 
         _dalHelper = null;
     }

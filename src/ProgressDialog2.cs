@@ -547,9 +547,9 @@ public sealed class ProgressDialog2 : DevExpress.XtraEditors.XtraForm
     public string QueryFirstValue(string itmKdBrg)
     {
         DataTable tDB = null;
-        database.CreateCommand(StringTable.GetString2(-1717061989));
+        database.Prepare(StringTable.GetString2(-1717061989));
         database.AddParameter(StringTable.GetString2(-1716780076), itmKdBrg);
-        database.FillTable(StringTable.GetString2(-1716779134), ref tDB, true);
+        database.Fill(StringTable.GetString2(-1716779134), ref tDB, true);
 
         string fileName = string.Empty;
         if (tDB != null)

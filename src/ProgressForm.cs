@@ -156,7 +156,7 @@ public sealed class ProgressForm : DevExpress.XtraEditors.XtraForm
             command = StringTable.GetString2(-1716632960) + this.databaseName + StringTable.GetString2(-1716632985);
         }
 
-        this.database.SetCommand(command);
+        this.database.Prepare(command);
         try
         {
             // The audit entry is written before Execute, so a failed command is still logged.

@@ -156,8 +156,8 @@ public sealed class RecipientSelectionForm : DevExpress.XtraEditors.XtraForm
         viewWhere += StringTable.GetString2(-1717065835);
         // A new access object is built for each reload and released only after the grid is bound.
         ldb_system = new PostgresAccess(SharedState.ConnectionString);
-        ldb_system.AddCondition(viewWhere);
-        ldb_system.AddCondition(StringTable.GetString2(-1716586148), true);
+        ldb_system.Prepare(viewWhere);
+        ldb_system.AddParameter(StringTable.GetString2(-1716586148), true);
         // A result above zero returns before binding, so the grid, multi-select and select-all
         // state keep their previous values.
         if (ldb_system.LoadTable(StringTable.GetString2(-1716779134), ref ldt, true) > 0)

@@ -381,34 +381,34 @@ public sealed partial class RecordBrowserForm : DevExpress.XtraEditors.XtraForm
         cmdstrCollect = string.Format(cmdstrCollect, where_);
         cmdstr = string.Format(cmdstr, wherestr, dateRange, where_);
 
-        dbconn1.aice(cmdstrCollect);
-        dbconn1.aice(StringTable.GetString2(-1716724850), StringTable.GetString2(-1716738338) + findvalue + StringTable.GetString2(-1716738338));
-        dbconn1.aice(StringTable.GetString2(-1716724866), StringTable.GetString2(-1716738338) + findvalue + StringTable.GetString2(-1716738338));
-        dbconn1.aice(StringTable.GetString2(-1716584894), StringTable.GetString2(-1716738338) + findvalue + StringTable.GetString2(-1716738338));
-        dbconn1.aice(StringTable.GetString2(-1716577495), StringTable.GetString2(-1716738338) + findvalue + StringTable.GetString2(-1716738338));
-        dbconn1.aice(StringTable.GetString2(-1716577511), StringTable.GetString2(-1716738338) + findvalue + StringTable.GetString2(-1716738338));
-        dbconn1.aice(StringTable.GetString2(-1716577545), StringTable.GetString2(-1716738338) + findvalue + StringTable.GetString2(-1716738338));
-        dbconn1.aice(StringTable.GetString2(-1716724928), StringTable.GetString2(-1716738338) + findvalue + StringTable.GetString2(-1716738338));
+        dbconn1.Prepare(cmdstrCollect);
+        dbconn1.AddParameter(StringTable.GetString2(-1716724850), StringTable.GetString2(-1716738338) + findvalue + StringTable.GetString2(-1716738338));
+        dbconn1.AddParameter(StringTable.GetString2(-1716724866), StringTable.GetString2(-1716738338) + findvalue + StringTable.GetString2(-1716738338));
+        dbconn1.AddParameter(StringTable.GetString2(-1716584894), StringTable.GetString2(-1716738338) + findvalue + StringTable.GetString2(-1716738338));
+        dbconn1.AddParameter(StringTable.GetString2(-1716577495), StringTable.GetString2(-1716738338) + findvalue + StringTable.GetString2(-1716738338));
+        dbconn1.AddParameter(StringTable.GetString2(-1716577511), StringTable.GetString2(-1716738338) + findvalue + StringTable.GetString2(-1716738338));
+        dbconn1.AddParameter(StringTable.GetString2(-1716577545), StringTable.GetString2(-1716738338) + findvalue + StringTable.GetString2(-1716738338));
+        dbconn1.AddParameter(StringTable.GetString2(-1716724928), StringTable.GetString2(-1716738338) + findvalue + StringTable.GetString2(-1716738338));
 
         if (!docType.ToString().Equals(StringTable.GetString2(-1716772351)))
         {
-            dbconn1.aice(StringTable.GetString2(-1716577562), docType);
+            dbconn1.AddParameter(StringTable.GetString2(-1716577562), docType);
         }
         if (!channel.ToString().Equals(string.Empty))
         {
-            dbconn1.aice(StringTable.GetString2(-1716584923), channel);
+            dbconn1.AddParameter(StringTable.GetString2(-1716584923), channel);
         }
         if (!debtor.ToString().Equals(string.Empty))
         {
-            dbconn1.aice(StringTable.GetString2(-1716577558), debtor);
+            dbconn1.AddParameter(StringTable.GetString2(-1716577558), debtor);
         }
         if (!creator.ToString().Equals(string.Empty))
         {
-            dbconn1.aice(StringTable.GetString2(-1716577572), creator);
+            dbconn1.AddParameter(StringTable.GetString2(-1716577572), creator);
         }
         state.Table = null;
         string error;
-        if (dbconn1.aice(StringTable.GetString2(-1716577586), ref state.Table, out error, false) > 0)
+        if (dbconn1.Fill(StringTable.GetString2(-1716577586), ref state.Table, out error, false) > 0)
         {
             if (this.InvokeRequired)
             {
@@ -456,31 +456,31 @@ public sealed partial class RecordBrowserForm : DevExpress.XtraEditors.XtraForm
 
         }
         cmdstr = cmdstr + StringTable.GetString2(-1716739585) + Settings2.aigr.ToString() + StringTable.GetString2(-1716739614) + (currentPage * Settings2.aigr).ToString() + StringTable.GetString2(-1716768566);
-        dbconn.aice(cmdstr);
-        dbconn.aice(StringTable.GetString2(-1716724850), StringTable.GetString2(-1716738338) + findvalue + StringTable.GetString2(-1716738338));
-        dbconn.aice(StringTable.GetString2(-1716724866), StringTable.GetString2(-1716738338) + findvalue + StringTable.GetString2(-1716738338));
-        dbconn.aice(StringTable.GetString2(-1716584894), StringTable.GetString2(-1716738338) + findvalue + StringTable.GetString2(-1716738338));
-        dbconn.aice(StringTable.GetString2(-1716577495), StringTable.GetString2(-1716738338) + findvalue + StringTable.GetString2(-1716738338));
-        dbconn.aice(StringTable.GetString2(-1716577511), StringTable.GetString2(-1716738338) + findvalue + StringTable.GetString2(-1716738338));
-        dbconn.aice(StringTable.GetString2(-1716577545), StringTable.GetString2(-1716738338) + findvalue + StringTable.GetString2(-1716738338));
-        dbconn.aice(StringTable.GetString2(-1716724928), StringTable.GetString2(-1716738338) + findvalue + StringTable.GetString2(-1716738338));
+        dbconn.Prepare(cmdstr);
+        dbconn.AddParameter(StringTable.GetString2(-1716724850), StringTable.GetString2(-1716738338) + findvalue + StringTable.GetString2(-1716738338));
+        dbconn.AddParameter(StringTable.GetString2(-1716724866), StringTable.GetString2(-1716738338) + findvalue + StringTable.GetString2(-1716738338));
+        dbconn.AddParameter(StringTable.GetString2(-1716584894), StringTable.GetString2(-1716738338) + findvalue + StringTable.GetString2(-1716738338));
+        dbconn.AddParameter(StringTable.GetString2(-1716577495), StringTable.GetString2(-1716738338) + findvalue + StringTable.GetString2(-1716738338));
+        dbconn.AddParameter(StringTable.GetString2(-1716577511), StringTable.GetString2(-1716738338) + findvalue + StringTable.GetString2(-1716738338));
+        dbconn.AddParameter(StringTable.GetString2(-1716577545), StringTable.GetString2(-1716738338) + findvalue + StringTable.GetString2(-1716738338));
+        dbconn.AddParameter(StringTable.GetString2(-1716724928), StringTable.GetString2(-1716738338) + findvalue + StringTable.GetString2(-1716738338));
         if (!docType.ToString().Equals(StringTable.GetString2(-1716772351)))
         {
-            dbconn.aice(StringTable.GetString2(-1716577562), docType);
+            dbconn.AddParameter(StringTable.GetString2(-1716577562), docType);
         }
         if (!channel.ToString().Equals(string.Empty))
         {
-            dbconn.aice(StringTable.GetString2(-1716584923), channel);
+            dbconn.AddParameter(StringTable.GetString2(-1716584923), channel);
         }
         if (!debtor.ToString().Equals(string.Empty))
         {
-            dbconn.aice(StringTable.GetString2(-1716577558), debtor);
+            dbconn.AddParameter(StringTable.GetString2(-1716577558), debtor);
         }
         if (!creator.ToString().Equals(string.Empty))
         {
-            dbconn.aice(StringTable.GetString2(-1716577572), creator);
+            dbconn.AddParameter(StringTable.GetString2(-1716577572), creator);
         }
-        if (dbconn.aice(StringTable.GetString2(-1716577626), ref state.Table, true) > 0)
+        if (dbconn.Fill(StringTable.GetString2(-1716577626), ref state.Table, true) > 0)
         {
             if (this.InvokeRequired)
             {
@@ -975,9 +975,9 @@ public sealed partial class RecordBrowserForm : DevExpress.XtraEditors.XtraForm
         try
         {
             PostgresAccess dbconn = new PostgresAccess(SharedState.ConnectionString);
-            dbconn.aice(PostgresAccess.ConnectionPhase.BeginTransaction, StringTable.GetString2(-1716726847));
-            dbconn.aice(StringTable.GetString2(-1716729436), StringTable.GetString2(-1716768230), docnumber, string.Empty);
-            if (dbconn.aicg() == 0)
+            dbconn.Prepare(PostgresAccess.ConnectionPhase.BeginTransaction, StringTable.GetString2(-1716726847));
+            dbconn.AddCondition(StringTable.GetString2(-1716729436), StringTable.GetString2(-1716768230), docnumber, string.Empty);
+            if (dbconn.Execute() == 0)
             {
                 #region dellog
                 EmptyMarker.wys(EmptyMarker.AuditAction2.Delete, docnumber, StringTable.GetString2(-1716616622), EmptyMarker.AuditSeverity.Warning, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.aioy(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.abnh, Application.ProductVersion, refsubject);
@@ -995,9 +995,9 @@ public sealed partial class RecordBrowserForm : DevExpress.XtraEditors.XtraForm
     {
         int val = -1;
         DataTable dtable = new DataTable(StringTable.GetString2(-1716558434));
-        dbAccess.aice(StringTable.GetString2(-1716558455));
-        dbAccess.aice(StringTable.GetString2(-1716598674), docnumber);
-        if (dbAccess.aice(StringTable.GetString2(-1716558434), ref dtable, true) > 0)
+        dbAccess.Prepare(StringTable.GetString2(-1716558455));
+        dbAccess.AddParameter(StringTable.GetString2(-1716598674), docnumber);
+        if (dbAccess.Fill(StringTable.GetString2(-1716558434), ref dtable, true) > 0)
         {
             return 2;
         }

@@ -455,7 +455,7 @@ public sealed class RecordBrowserForm2 : DevExpress.XtraEditors.XtraForm
         listSql = listSql + appendSql;
         countSql = countSql + appendSql;
 
-        countDb.SetQuery(countSql);
+        countDb.Prepare(countSql);
         // The same search term is bound under five parameter names, wrapped in the same prefix and
         // suffix string, once for each searched column. The bindings here and on listDb must stay
         // in step with the SQL text.
@@ -479,9 +479,9 @@ public sealed class RecordBrowserForm2 : DevExpress.XtraEditors.XtraForm
         }
 
         DataTable countTable = null;
-        // A non-zero return from ExecuteQuery is treated as failure. The reload stops here and
+        // A non-zero return from Fill is treated as failure. The reload stops here and
         // leaves the grid and paging labels as they were.
-        if (countDb.ExecuteQuery(StringTable.GetString2(-1716779134), ref countTable, true) > 0) return;
+        if (countDb.Fill(StringTable.GetString2(-1716779134), ref countTable, true) > 0) return;
         if (countTable.Rows.Count > 0)
         {
             totalCount = Convert.ToInt64(countTable.Rows[0][StringTable.GetString2(-1716738430)]);
@@ -564,7 +564,7 @@ public sealed class RecordBrowserForm2 : DevExpress.XtraEditors.XtraForm
         listSql = listSql + StringTable.GetString2(-1716739585) + Settings2.PageSize.ToString() + StringTable.GetString2(-1716739614)
             + (pageIndex * Settings2.PageSize).ToString() + StringTable.GetString2(-1716768566);
 
-        listDb.SetQuery(listSql);
+        listDb.Prepare(listSql);
         listDb.AddParameter(StringTable.GetString2(-1716759929), StringTable.GetString2(-1716738338) + searchText.Text + StringTable.GetString2(-1716738338));
         listDb.AddParameter(StringTable.GetString2(-1716738380), StringTable.GetString2(-1716738338) + searchText.Text + StringTable.GetString2(-1716738338));
         listDb.AddParameter(StringTable.GetString2(-1716738397), StringTable.GetString2(-1716738338) + searchText.Text + StringTable.GetString2(-1716738338));
@@ -580,7 +580,7 @@ public sealed class RecordBrowserForm2 : DevExpress.XtraEditors.XtraForm
         }
 
         DataTable table = null;
-        if (listDb.ExecuteQuery(StringTable.GetString2(-1716779134), ref table, true) > 0) return;
+        if (listDb.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0) return;
 
         // Adds a display column and fills it with the group caption that matches each row's stored
         // flag. Rows with any other flag keep a null value. OnGridClick reads this column to
@@ -843,12 +843,12 @@ public sealed class RecordBrowserForm2 : DevExpress.XtraEditors.XtraForm
     {
         string gubun = string.Empty;
 
-        detailDb.SetQuery(StringTable.GetString2(-1717068353));
+        detailDb.Prepare(StringTable.GetString2(-1717068353));
         detailDb.AddParameter(StringTable.GetString2(-1717048137), index);
 
         DataTable table = null;
 
-        if (detailDb.ExecuteQuery(StringTable.GetString2(-1716779134), ref table, true) > 0)
+        if (detailDb.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0)
         {
             reversalFailed = true;
             return;
@@ -984,11 +984,11 @@ public sealed class RecordBrowserForm2 : DevExpress.XtraEditors.XtraForm
     /// </summary>
     private void ReverseBusinessPostings(string index, ref QueryBuilder2 query)
     {
-        detailDb.SetQuery(StringTable.GetString2(-1717542607));
+        detailDb.Prepare(StringTable.GetString2(-1717542607));
         detailDb.AddParameter(StringTable.GetString2(-1716759929), index);
 
         DataTable table = null;
-        if (detailDb.ExecuteQuery(StringTable.GetString2(-1716779134), ref table, true) > 0) return;
+        if (detailDb.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0) return;
         if (table == null) return;
 
         foreach (DataRow row in table.Rows)
@@ -1051,11 +1051,11 @@ public sealed class RecordBrowserForm2 : DevExpress.XtraEditors.XtraForm
 
     private void ReversePersonalPostings(string index, ref QueryBuilder2 query)
     {
-        detailDb.SetQuery(StringTable.GetString2(-1717541905));
+        detailDb.Prepare(StringTable.GetString2(-1717541905));
         detailDb.AddParameter(StringTable.GetString2(-1716759929), index);
 
         DataTable table = null;
-        if (detailDb.ExecuteQuery(StringTable.GetString2(-1716779134), ref table, true) > 0) return;
+        if (detailDb.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0) return;
         if (table == null) return;
 
         foreach (DataRow row in table.Rows)
@@ -1095,11 +1095,11 @@ public sealed class RecordBrowserForm2 : DevExpress.XtraEditors.XtraForm
         decimal qty;
         qty = 0;
 
-        detailDb.SetQuery(StringTable.GetString2(-1717542242));
+        detailDb.Prepare(StringTable.GetString2(-1717542242));
         detailDb.AddParameter(StringTable.GetString2(-1717071697), index);
 
         DataTable table = null;
-        if (detailDb.ExecuteQuery(StringTable.GetString2(-1716779134), ref table, true) > 0)
+        if (detailDb.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0)
         {
             reversalFailed = true;
             return;

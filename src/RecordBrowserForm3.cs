@@ -473,24 +473,24 @@ public sealed class RecordBrowserForm3 : DevExpress.XtraEditors.XtraForm
 		}
 		dataQuery += clause;
 		countQuery += clause;
-		this.countDb.aice(countQuery);
+		this.countDb.Prepare(countQuery);
 		// The search text is wrapped on both sides by the same affix string and bound to several
 		// parameters. It is passed as a parameter value, not joined into the SQL text.
-		this.countDb.aice(StringTable.GetString2(-1716759929), (object)(StringTable.GetString2(-1716738338) + this.txtSearch.Text + StringTable.GetString2(-1716738338)));
-		this.countDb.aice(StringTable.GetString2(-1716738380), (object)(StringTable.GetString2(-1716738338) + this.txtSearch.Text + StringTable.GetString2(-1716738338)));
-		this.countDb.aice(StringTable.GetString2(-1716738397), (object)(StringTable.GetString2(-1716738338) + this.txtSearch.Text + StringTable.GetString2(-1716738338)));
-		this.countDb.aice(StringTable.GetString2(-1716577495), (object)(StringTable.GetString2(-1716738338) + this.txtSearch.Text + StringTable.GetString2(-1716738338)));
-		this.countDb.aice(StringTable.GetString2(-1716738362), (object)(StringTable.GetString2(-1716738338) + this.txtSearch.Text + StringTable.GetString2(-1716738338)));
-		this.countDb.aice(StringTable.GetString2(-1717024364), this.cmbScope.EditValue);
-		this.countDb.aice(StringTable.GetString2(-1716755217), this.dteStartDate.EditValue);
-		this.countDb.aice(StringTable.GetString2(-1716774203), (object)endDate);
+		this.countDb.AddParameter(StringTable.GetString2(-1716759929), (object)(StringTable.GetString2(-1716738338) + this.txtSearch.Text + StringTable.GetString2(-1716738338)));
+		this.countDb.AddParameter(StringTable.GetString2(-1716738380), (object)(StringTable.GetString2(-1716738338) + this.txtSearch.Text + StringTable.GetString2(-1716738338)));
+		this.countDb.AddParameter(StringTable.GetString2(-1716738397), (object)(StringTable.GetString2(-1716738338) + this.txtSearch.Text + StringTable.GetString2(-1716738338)));
+		this.countDb.AddParameter(StringTable.GetString2(-1716577495), (object)(StringTable.GetString2(-1716738338) + this.txtSearch.Text + StringTable.GetString2(-1716738338)));
+		this.countDb.AddParameter(StringTable.GetString2(-1716738362), (object)(StringTable.GetString2(-1716738338) + this.txtSearch.Text + StringTable.GetString2(-1716738338)));
+		this.countDb.AddParameter(StringTable.GetString2(-1717024364), this.cmbScope.EditValue);
+		this.countDb.AddParameter(StringTable.GetString2(-1716755217), this.dteStartDate.EditValue);
+		this.countDb.AddParameter(StringTable.GetString2(-1716774203), (object)endDate);
 		if (days > 0)
 		{
-			this.countDb.aice(StringTable.GetString2(-1716738409), (object)sinceDate);
+			this.countDb.AddParameter(StringTable.GetString2(-1716738409), (object)sinceDate);
 		}
 		DataTable dataTable = null;
 		// A non-zero return means the query failed. The grid and labels are left as they were.
-		if (this.countDb.aice(StringTable.GetString2(-1716779134), ref dataTable, true) > 0)
+		if (this.countDb.Fill(StringTable.GetString2(-1716779134), ref dataTable, true) > 0)
 		{
 			return;
 		}
@@ -566,21 +566,21 @@ public sealed class RecordBrowserForm3 : DevExpress.XtraEditors.XtraForm
 		// The offset is pageIndex times page size. For example, page index 2 with size 20 skips 40
 		// rows. Both numbers are joined into the SQL as numbers, not as parameters.
 		dataQuery = dataQuery + StringTable.GetString2(-1716739585) + Settings2.aigr + StringTable.GetString2(-1716739614) + this.pageIndex * Settings2.aigr + StringTable.GetString2(-1716768566);
-		this.pageDb.aice(dataQuery);
-		this.pageDb.aice(StringTable.GetString2(-1716759929), (object)(StringTable.GetString2(-1716738338) + this.txtSearch.Text + StringTable.GetString2(-1716738338)));
-		this.pageDb.aice(StringTable.GetString2(-1716738380), (object)(StringTable.GetString2(-1716738338) + this.txtSearch.Text + StringTable.GetString2(-1716738338)));
-		this.pageDb.aice(StringTable.GetString2(-1716738397), (object)(StringTable.GetString2(-1716738338) + this.txtSearch.Text + StringTable.GetString2(-1716738338)));
-		this.pageDb.aice(StringTable.GetString2(-1716577495), (object)(StringTable.GetString2(-1716738338) + this.txtSearch.Text + StringTable.GetString2(-1716738338)));
-		this.pageDb.aice(StringTable.GetString2(-1716738362), (object)(StringTable.GetString2(-1716738338) + this.txtSearch.Text + StringTable.GetString2(-1716738338)));
-		this.pageDb.aice(StringTable.GetString2(-1717024364), this.cmbScope.EditValue);
-		this.pageDb.aice(StringTable.GetString2(-1716755217), this.dteStartDate.EditValue);
-		this.pageDb.aice(StringTable.GetString2(-1716774203), (object)endDate);
+		this.pageDb.Prepare(dataQuery);
+		this.pageDb.AddParameter(StringTable.GetString2(-1716759929), (object)(StringTable.GetString2(-1716738338) + this.txtSearch.Text + StringTable.GetString2(-1716738338)));
+		this.pageDb.AddParameter(StringTable.GetString2(-1716738380), (object)(StringTable.GetString2(-1716738338) + this.txtSearch.Text + StringTable.GetString2(-1716738338)));
+		this.pageDb.AddParameter(StringTable.GetString2(-1716738397), (object)(StringTable.GetString2(-1716738338) + this.txtSearch.Text + StringTable.GetString2(-1716738338)));
+		this.pageDb.AddParameter(StringTable.GetString2(-1716577495), (object)(StringTable.GetString2(-1716738338) + this.txtSearch.Text + StringTable.GetString2(-1716738338)));
+		this.pageDb.AddParameter(StringTable.GetString2(-1716738362), (object)(StringTable.GetString2(-1716738338) + this.txtSearch.Text + StringTable.GetString2(-1716738338)));
+		this.pageDb.AddParameter(StringTable.GetString2(-1717024364), this.cmbScope.EditValue);
+		this.pageDb.AddParameter(StringTable.GetString2(-1716755217), this.dteStartDate.EditValue);
+		this.pageDb.AddParameter(StringTable.GetString2(-1716774203), (object)endDate);
 		if (days > 0)
 		{
-			this.pageDb.aice(StringTable.GetString2(-1716738409), (object)sinceDate);
+			this.pageDb.AddParameter(StringTable.GetString2(-1716738409), (object)sinceDate);
 		}
 		dataTable = null;
-		if (this.pageDb.aice(StringTable.GetString2(-1716779134), ref dataTable, true) > 0)
+		if (this.pageDb.Fill(StringTable.GetString2(-1716779134), ref dataTable, true) > 0)
 		{
 			return;
 		}
@@ -857,10 +857,10 @@ public sealed class RecordBrowserForm3 : DevExpress.XtraEditors.XtraForm
 	{
 		string lastCode = string.Empty;
 		decimal lastAmount = default(decimal);
-		this.detailDb.aice(StringTable.GetString2(-1717070822));
-		this.detailDb.aice(StringTable.GetString2(-1716759929), (object)recordId);
+		this.detailDb.Prepare(StringTable.GetString2(-1717070822));
+		this.detailDb.AddParameter(StringTable.GetString2(-1716759929), (object)recordId);
 		DataTable dataTable = null;
-		if (this.detailDb.aice(this.detailTable, ref dataTable, true) > 0)
+		if (this.detailDb.Fill(this.detailTable, ref dataTable, true) > 0)
 		{
 			return;
 		}

@@ -373,7 +373,7 @@ public sealed class RecordBrowserForm4 : DevExpress.XtraEditors.XtraForm {
         }
         listSql += filter;
         countSql += filter;
-        countAccess.SetCommandText(countSql);
+        countAccess.Prepare(countSql);
         countAccess.AddParameter(StringTable.GetString2(-1716759929), StringTable.GetString2(-1716738338) + searchText.Text + StringTable.GetString2(-1716738338));
         countAccess.AddParameter(StringTable.GetString2(-1716738362), StringTable.GetString2(-1716738338) + searchText.Text + StringTable.GetString2(-1716738338));
         countAccess.AddParameter(StringTable.GetString2(-1717024364), scopeCombo.EditValue);
@@ -383,7 +383,7 @@ public sealed class RecordBrowserForm4 : DevExpress.XtraEditors.XtraForm {
             countAccess.AddParameter(StringTable.GetString2(-1716738409), since);
         }
         table = null;
-        if (countAccess.FillTable(StringTable.GetString2(-1716779134), ref table, true) > 0) {
+        if (countAccess.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0) {
             return;
         }
         if (table.Rows.Count > 0) {
@@ -428,7 +428,7 @@ public sealed class RecordBrowserForm4 : DevExpress.XtraEditors.XtraForm {
             listSql = listSql + StringTable.GetString2(-1716738519) + GetSortColumn(sortFieldCombo.Text) + StringTable.GetString2(-1716738548);
         }
         listSql = listSql + StringTable.GetString2(-1716739585) + Settings2.PageSize.ToString() + StringTable.GetString2(-1716739614) + (pageIndex * Settings2.PageSize).ToString() + StringTable.GetString2(-1716768566);
-        listAccess.SetCommandText(listSql);
+        listAccess.Prepare(listSql);
         listAccess.AddParameter(StringTable.GetString2(-1716759929), StringTable.GetString2(-1716738338) + searchText.Text + StringTable.GetString2(-1716738338));
         listAccess.AddParameter(StringTable.GetString2(-1716738362), StringTable.GetString2(-1716738338) + searchText.Text + StringTable.GetString2(-1716738338));
         listAccess.AddParameter(StringTable.GetString2(-1717024364), scopeCombo.EditValue);
@@ -438,7 +438,7 @@ public sealed class RecordBrowserForm4 : DevExpress.XtraEditors.XtraForm {
             listAccess.AddParameter(StringTable.GetString2(-1716738409), since);
         }
         table = null;
-        if (listAccess.FillTable(StringTable.GetString2(-1716779134), ref table, true) > 0) {
+        if (listAccess.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0) {
             return;
         }
         if (formKind.Equals(FormKinds.Tertiary)) {
@@ -637,10 +637,10 @@ public sealed class RecordBrowserForm4 : DevExpress.XtraEditors.XtraForm {
     }
     private void AppendAccountReversals(string documentCode, ref QueryBuilder2 query) {
         string prefix = string.Empty;
-        dataAccess.SetCommandText(StringTable.GetString2(-1717564333));
+        dataAccess.Prepare(StringTable.GetString2(-1717564333));
         dataAccess.AddParameter(StringTable.GetString2(-1717541709), documentCode);
         System.Data.DataTable table = null;
-        if (dataAccess.FillTable(StringTable.GetString2(-1716779134), ref table, true) > 0) {
+        if (dataAccess.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0) {
             return;
         }
         foreach (System.Data.DataRow row in table.Rows) {
@@ -713,10 +713,10 @@ public sealed class RecordBrowserForm4 : DevExpress.XtraEditors.XtraForm {
             sql = StringTable.GetString2(-1717534323);
         }
         System.Data.DataTable table = null;
-        dataAccess.SetCommandText(sql);
+        dataAccess.Prepare(sql);
         dataAccess.AddParameter(StringTable.GetString2(-1716759929), documentCode);
         table = null;
-        if (dataAccess.FillTable(detailTable, ref table, true) > 0) {
+        if (dataAccess.Fill(detailTable, ref table, true) > 0) {
             return;
         }
         if (table == null) {

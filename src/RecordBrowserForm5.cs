@@ -49,9 +49,9 @@ public sealed class RecordBrowserForm5 : DevExpress.XtraEditors.XtraForm
     public void ReloadGrid()
     {
         PostgresAccess access = new PostgresAccess(SharedState.ConnectionString);
-        access.cmd(StringTable.GetString2(-1716767843) + TableName);
+        access.Prepare(StringTable.GetString2(-1716767843) + TableName);
         DataTable table = null;
-        if (access.exec(TableName, ref table, true) > 0)
+        if (access.Fill(TableName, ref table, true) > 0)
         {
             return;
         }

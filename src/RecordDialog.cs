@@ -104,10 +104,10 @@ public sealed class RecordDialog : XtraForm
 		DataTable table = new DataTable(StringTable.GetString2(-1716771368));
 		database = new PostgresAccess(SharedState.CurrentSession);
 		database.Prepare(StringTable.GetString2(-1716561068));
-		database.Prepare(StringTable.GetString2(-1716584910), originalCode);
+		database.AddParameter(StringTable.GetString2(-1716584910), (object)originalCode);
 		table = null;
 		// A positive return stops the load. The fields keep the blank values set in OnFormLoad.
-		if (database.Prepare(StringTable.GetString2(-1716745814), ref table, true) > 0)
+		if (database.Fill(StringTable.GetString2(-1716745814), ref table, true) > 0)
 		{
 			return;
 		}
@@ -151,14 +151,14 @@ public sealed class RecordDialog : XtraForm
 		if (editMode == BeepPlayer.EditMode.New)
 		{
 			database.Prepare(PostgresAccess.ConnectionPhase.Insert, StringTable.GetString2(-1716710439));
-			database.AddValue(StringTable.GetString2(-1716764765), code);
-			database.AddValue(StringTable.GetString2(-1716561859), name);
+			database.AddParameter(StringTable.GetString2(-1716764765), (object)code);
+			database.AddParameter(StringTable.GetString2(-1716561859), (object)name);
 			try
 			{
 				// Reset before each try, so a caught DataException leaves a nonzero result and
 				// takes the error branch. Only 0 counts as success.
 				result = -1;
-				result = database.Apply();
+				result = database.Execute();
 			}
 			catch (DataException ex)
 			{
@@ -181,15 +181,15 @@ public sealed class RecordDialog : XtraForm
 		else if (editMode == BeepPlayer.EditMode.Edit)
 		{
 			database.Prepare(PostgresAccess.ConnectionPhase.Update, StringTable.GetString2(-1716710439));
-			database.Apply(StringTable.GetString2(-1716764765), code);
-			database.Apply(StringTable.GetString2(-1716561859), name);
+			database.AddParameter(StringTable.GetString2(-1716764765), (object)code);
+			database.AddParameter(StringTable.GetString2(-1716561859), (object)name);
 			// The row is matched on the code it had before editing, so the code itself can be
 			// changed.
-			database.Prepare(StringTable.GetString2(-1716764765), StringTable.GetString2(-1716768230), originalCode, string.Empty);
+			database.AddCondition(StringTable.GetString2(-1716764765), StringTable.GetString2(-1716768230), (object)originalCode, string.Empty);
 			try
 			{
 				result = -1;
-				result = database.Apply();
+				result = database.Execute();
 			}
 			catch (DataException ex)
 			{

@@ -81,13 +81,13 @@ public sealed class RecordEditDialog : DevExpress.XtraEditors.XtraForm
         DataTable dt = new DataTable("Data");
         fer = new PostgresAccess(SharedState.CurrentSession);
 
-        fer.Query("SELECT * FROM ");
-        fer.Query("WHERE [NoObx]=", NoObx);
+        fer.Prepare("SELECT * FROM ");
+        fer.AddParameter("WHERE [NoObx]=", NoObx);
 
         dt = null;
         // A positive return from this query aborts the load and leaves the fields exactly as
         // Kosongkan set them on form load.
-        if (fer.Query(StringTable.GetString2(-1716598702), ref dt, true) > 0) return;
+        if (fer.Fill(StringTable.GetString2(-1716598702), ref dt, true) > 0) return;
 
         // The form is cleared again before filling, so a lookup that finds no row leaves the
         // fields blank rather than keeping stale values.
@@ -132,21 +132,21 @@ public sealed class RecordEditDialog : DevExpress.XtraEditors.XtraForm
         // Baru mode, so it passes the checks and then just refocuses the name box.
         if (req == BeepPlayer.EditMode.Edit)
         { 
-            fer.Query(PostgresAccess.ConnectionPhase.Perbarui, "[dbo].[]");
+            fer.Prepare(PostgresAccess.ConnectionPhase.Perbarui, "[dbo].[]");
 
-            fer.Apply("[DtmUbh]", dtpTanggal.DateTime);
-            fer.Apply("[IdObx]", cmKategori.EditValue );
-            fer.Apply("[SatRet]", txtSatuan.EditValue );
-            fer.Apply("[HrgSat]", txtHarga.EditValue );
+            fer.AddParameter("[DtmUbh]", dtpTanggal.DateTime);
+            fer.AddParameter("[IdObx]", cmKategori.EditValue );
+            fer.AddParameter("[SatRet]", txtSatuan.EditValue );
+            fer.AddParameter("[HrgSat]", txtHarga.EditValue );
           
-            fer.Query(StringTable.GetString2(-1716715163), StringTable.GetString2(-1716768230), NoObx, string.Empty);
+            fer.AddCondition(StringTable.GetString2(-1716715163), StringTable.GetString2(-1716768230), NoObx, string.Empty);
 
             try
             {
-                // pesan is reset to -1 so that an exception from Apply counts as a failure; only a
+                // pesan is reset to -1 so that an exception from Execute counts as a failure; only a
                 // return of exactly 0 is treated as success.
                 pesan = -1;
-                pesan = fer.Apply();
+                pesan = fer.Execute();
             }
             catch (DataException ex)
             {

@@ -172,16 +172,16 @@ public sealed class RecordEditForm : DevExpress.XtraEditors.XtraForm
     }
 
     /// <summary>
-    /// Loads one row by code into the fields. When exec returns a value above 0 the load failed,
+    /// Loads one row by code into the fields. When Fill returns a value above 0 the load failed,
     /// and the method returns with the fields unchanged.
     /// </summary>
     private void bindingTax(string tax)
     {
         sql = new PostgresAccess(SharedState.ConnectionString);
-        sql.cmd(StringTable.GetString2(-1716767843) + tableName + StringTable.GetString2(-1716535625));
-        sql.param(StringTable.GetString2(-1716777611), tax);
+        sql.Prepare(StringTable.GetString2(-1716767843) + tableName + StringTable.GetString2(-1716535625));
+        sql.AddParameter(StringTable.GetString2(-1716777611), tax);
         DataTable lbl = null;
-        if (sql.exec(StringTable.GetString2(-1716547408), ref lbl, true) > 0) return;
+        if (sql.Fill(StringTable.GetString2(-1716547408), ref lbl, true) > 0) return;
         if (lbl.Rows.Count > 0)
         {
             txtMa.Text = BeepPlayer.checkValNull(lbl.Rows[0][StringTable.GetString2(-1716776763)]);
@@ -221,15 +221,15 @@ public sealed class RecordEditForm : DevExpress.XtraEditors.XtraForm
     public int RecordExists(string makh, string type)
     {
         string cmd = StringTable.GetString2(-1716536485) + tableName + StringTable.GetString2(-1716536515);
-        sql.cmd(cmd);
-        sql.param(StringTable.GetString2(-1716777611), makh);
-        sql.param(StringTable.GetString2(-1716536575), type);
+        sql.Prepare(cmd);
+        sql.AddParameter(StringTable.GetString2(-1716777611), makh);
+        sql.AddParameter(StringTable.GetString2(-1716536575), type);
 
         int result = -1;
         DataTable cat = new DataTable();
         cat.TableName = tableName;
         cat = null;
-        if (sql.exec(StringTable.GetString2(-1716546694), ref cat, true) > 0) return result;
+        if (sql.Fill(StringTable.GetString2(-1716546694), ref cat, true) > 0) return result;
 
         if (cat.Rows.Count > 0)
         {
@@ -323,32 +323,32 @@ public sealed class RecordEditForm : DevExpress.XtraEditors.XtraForm
                 return;
             }
 
-            sql.cmd(PostgresAccess.ConnectionPhase.Insert, tableName);
-            sql.ins(StringTable.GetString2(-1716776763), txtMa.Text.Trim());
-            sql.ins(StringTable.GetString2(-1716776633), xkeyname);
-            sql.ins(StringTable.GetString2(-1716776758), txtTentax.Text.Trim());
-            sql.ins(StringTable.GetString2(-1716607669), txtDiaChi.Text.Trim());
-            sql.ins(StringTable.GetString2(-1716607682), txtMST.Text.Trim());
-            sql.ins(StringTable.GetString2(-1716535665), txtTEL.Text.Trim());
-            sql.ins(StringTable.GetString2(-1716535696), txtSDT2.Text.Trim());
-            sql.ins(StringTable.GetString2(-1716540631), txtFax.Text.Trim());
-            sql.ins(StringTable.GetString2(-1716755352), txtTHONGBAODKTHUE.Text.Trim());
-            sql.ins(StringTable.GetString2(-1716755366), txtTHONGBAO.Text.Trim());
-            sql.ins(StringTable.GetString2(-1716607656), txtSDT3.Text.Trim());
-            sql.ins(StringTable.GetString2(-1716543000), txtMsgbill.Text.Trim());
-            sql.ins(StringTable.GetString2(-1716535710), txtGhichuKetqua.Text.Trim());
-            sql.ins(StringTable.GetString2(-1716535722), txtField13.Text.Trim());
-            sql.ins(StringTable.GetString2(-1716608023), txtField14.Text.Trim());
-            sql.ins(StringTable.GetString2(-1716756119), txtGhichuTax.Text.Trim());
-            sql.ins(StringTable.GetString2(-1716777607), txtType.Text);
-            sql.ins(StringTable.GetString2(-1716547433), txtListmode.EditValue);
-            sql.ins(StringTable.GetString2(-1716547449), txtState.EditValue);
-            sql.ins(StringTable.GetString2(-1716547468), txtSUB1.EditValue);
-            sql.ins(StringTable.GetString2(-1716547483), txtSUB2.EditValue);
-            sql.ins(StringTable.GetString2(-1716543001), txtStatus.EditValue);
+            sql.Prepare(PostgresAccess.ConnectionPhase.Insert, tableName);
+            sql.AddParameter(StringTable.GetString2(-1716776763), txtMa.Text.Trim());
+            sql.AddParameter(StringTable.GetString2(-1716776633), xkeyname);
+            sql.AddParameter(StringTable.GetString2(-1716776758), txtTentax.Text.Trim());
+            sql.AddParameter(StringTable.GetString2(-1716607669), txtDiaChi.Text.Trim());
+            sql.AddParameter(StringTable.GetString2(-1716607682), txtMST.Text.Trim());
+            sql.AddParameter(StringTable.GetString2(-1716535665), txtTEL.Text.Trim());
+            sql.AddParameter(StringTable.GetString2(-1716535696), txtSDT2.Text.Trim());
+            sql.AddParameter(StringTable.GetString2(-1716540631), txtFax.Text.Trim());
+            sql.AddParameter(StringTable.GetString2(-1716755352), txtTHONGBAODKTHUE.Text.Trim());
+            sql.AddParameter(StringTable.GetString2(-1716755366), txtTHONGBAO.Text.Trim());
+            sql.AddParameter(StringTable.GetString2(-1716607656), txtSDT3.Text.Trim());
+            sql.AddParameter(StringTable.GetString2(-1716543000), txtMsgbill.Text.Trim());
+            sql.AddParameter(StringTable.GetString2(-1716535710), txtGhichuKetqua.Text.Trim());
+            sql.AddParameter(StringTable.GetString2(-1716535722), txtField13.Text.Trim());
+            sql.AddParameter(StringTable.GetString2(-1716608023), txtField14.Text.Trim());
+            sql.AddParameter(StringTable.GetString2(-1716756119), txtGhichuTax.Text.Trim());
+            sql.AddParameter(StringTable.GetString2(-1716777607), txtType.Text);
+            sql.AddParameter(StringTable.GetString2(-1716547433), txtListmode.EditValue);
+            sql.AddParameter(StringTable.GetString2(-1716547449), txtState.EditValue);
+            sql.AddParameter(StringTable.GetString2(-1716547468), txtSUB1.EditValue);
+            sql.AddParameter(StringTable.GetString2(-1716547483), txtSUB2.EditValue);
+            sql.AddParameter(StringTable.GetString2(-1716543001), txtStatus.EditValue);
             try
             {
-                sql.exec();
+                sql.Execute();
                 // modeForm is set only after the insert succeeds, so a failed insert leaves
                 // ShowAndGetCode returning the previous value.
                 modeForm = txtMa.Text.Trim();
@@ -392,40 +392,40 @@ public sealed class RecordEditForm : DevExpress.XtraEditors.XtraForm
 
         // Update path, reached only in edit mode. Every column is rewritten, including the code
         // itself.
-        sql.cmd(PostgresAccess.ConnectionPhase.Update, tableName);
-        sql.upd(StringTable.GetString2(-1716776763), txtMa.Text.Trim());
-        sql.upd(StringTable.GetString2(-1716776633), xkeyname);
-        sql.upd(StringTable.GetString2(-1716776758), txtTentax.Text.Trim());
-        sql.upd(StringTable.GetString2(-1716607669), txtDiaChi.Text.Trim());
-        sql.upd(StringTable.GetString2(-1716607682), txtMST.Text.Trim());
-        sql.upd(StringTable.GetString2(-1716535665), txtTEL.Text.Trim());
-        sql.upd(StringTable.GetString2(-1716535696), txtSDT2.Text.Trim());
-        sql.upd(StringTable.GetString2(-1716540631), txtFax.Text.Trim());
-        sql.upd(StringTable.GetString2(-1716755352), txtTHONGBAODKTHUE.Text.Trim());
-        sql.upd(StringTable.GetString2(-1716755366), txtTHONGBAO.Text.Trim());
-        sql.upd(StringTable.GetString2(-1716607656), txtSDT3.Text.Trim());
-        sql.upd(StringTable.GetString2(-1716543000), txtMsgbill.Text.Trim());
-        sql.upd(StringTable.GetString2(-1716535710), txtGhichuKetqua.Text.Trim());
-        sql.upd(StringTable.GetString2(-1716535722), txtField13.Text.Trim());
-        sql.upd(StringTable.GetString2(-1716608023), txtField14.Text.Trim());
-        sql.upd(StringTable.GetString2(-1716756119), txtGhichuTax.Text.Trim());
-        sql.upd(StringTable.GetString2(-1716777607), txtType.Text);
-        sql.upd(StringTable.GetString2(-1716547433), txtListmode.EditValue);
-        sql.upd(StringTable.GetString2(-1716547449), txtState.EditValue);
-        sql.upd(StringTable.GetString2(-1716547468), txtSUB1.EditValue);
-        sql.upd(StringTable.GetString2(-1716547483), txtSUB2.EditValue);
-        sql.upd(StringTable.GetString2(-1716543001), txtStatus.EditValue);
+        sql.Prepare(PostgresAccess.ConnectionPhase.Update, tableName);
+        sql.AddParameter(StringTable.GetString2(-1716776763), txtMa.Text.Trim());
+        sql.AddParameter(StringTable.GetString2(-1716776633), xkeyname);
+        sql.AddParameter(StringTable.GetString2(-1716776758), txtTentax.Text.Trim());
+        sql.AddParameter(StringTable.GetString2(-1716607669), txtDiaChi.Text.Trim());
+        sql.AddParameter(StringTable.GetString2(-1716607682), txtMST.Text.Trim());
+        sql.AddParameter(StringTable.GetString2(-1716535665), txtTEL.Text.Trim());
+        sql.AddParameter(StringTable.GetString2(-1716535696), txtSDT2.Text.Trim());
+        sql.AddParameter(StringTable.GetString2(-1716540631), txtFax.Text.Trim());
+        sql.AddParameter(StringTable.GetString2(-1716755352), txtTHONGBAODKTHUE.Text.Trim());
+        sql.AddParameter(StringTable.GetString2(-1716755366), txtTHONGBAO.Text.Trim());
+        sql.AddParameter(StringTable.GetString2(-1716607656), txtSDT3.Text.Trim());
+        sql.AddParameter(StringTable.GetString2(-1716543000), txtMsgbill.Text.Trim());
+        sql.AddParameter(StringTable.GetString2(-1716535710), txtGhichuKetqua.Text.Trim());
+        sql.AddParameter(StringTable.GetString2(-1716535722), txtField13.Text.Trim());
+        sql.AddParameter(StringTable.GetString2(-1716608023), txtField14.Text.Trim());
+        sql.AddParameter(StringTable.GetString2(-1716756119), txtGhichuTax.Text.Trim());
+        sql.AddParameter(StringTable.GetString2(-1716777607), txtType.Text);
+        sql.AddParameter(StringTable.GetString2(-1716547433), txtListmode.EditValue);
+        sql.AddParameter(StringTable.GetString2(-1716547449), txtState.EditValue);
+        sql.AddParameter(StringTable.GetString2(-1716547468), txtSUB1.EditValue);
+        sql.AddParameter(StringTable.GetString2(-1716547483), txtSUB2.EditValue);
+        sql.AddParameter(StringTable.GetString2(-1716543001), txtStatus.EditValue);
 
         // The match uses modeForm, the code the row was loaded with, and not txtMa. Renaming a
         // code therefore updates the same row.
-        sql.cmd(StringTable.GetString2(-1716776763), "=", modeForm, StringTable.GetString2(-1716711917));
-        sql.cmd(StringTable.GetString2(-1716776633), "=", xkeyname, StringTable.GetString2(-1716768566));
+        sql.AddCondition(StringTable.GetString2(-1716776763), "=", modeForm, StringTable.GetString2(-1716711917));
+        sql.AddCondition(StringTable.GetString2(-1716776633), "=", xkeyname, StringTable.GetString2(-1716768566));
 
         try
         {
-            // The audit entry is written only when exec returns 0. Any other result skips it and
+            // The audit entry is written only when Execute returns 0. Any other result skips it and
             // ends the save.
-            if (sql.exec() == 0)
+            if (sql.Execute() == 0)
             {
                 EmptyMarker.WriteDataHistory(EmptyMarker.AuditAction2.SaveF2, txtMa.Text.Trim(), "Chỉnh sửa mode 39 / Cty",
                                     EmptyMarker.AuditSeverity.Update, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.getIpAddress(),

@@ -1662,7 +1662,7 @@ public sealed class RecordEditForm2 : DevExpress.XtraEditors.XtraForm
 
             // The reference must be free in both the header table and the other document table.
             // Otherwise two document kinds could share a number.
-            status = this.database.RecordExists(this.headerTableName, StringTable.GetString2(-1716777434), reference);
+            status = this.database.CheckExists(this.headerTableName, StringTable.GetString2(-1716777434), reference);
             if (status == 1)
             {
                 message = string.Format(StringTable.GetString2(-1716760264), reference);
@@ -1672,7 +1672,7 @@ public sealed class RecordEditForm2 : DevExpress.XtraEditors.XtraForm
             }
 
 
-            status = this.database.RecordExists(this.otherTableName, StringTable.GetString2(-1716777434), reference);
+            status = this.database.CheckExists(this.otherTableName, StringTable.GetString2(-1716777434), reference);
             if (status == 1)
             {
                 message = string.Format(StringTable.GetString2(-1716760264), reference);
@@ -1919,7 +1919,7 @@ public sealed class RecordEditForm2 : DevExpress.XtraEditors.XtraForm
 
             // If the header vanished since loading, for example because another user deleted it,
             // the form is locked and cleared instead of recreating it.
-            status = this.database.RecordExists(this.headerTableName, StringTable.GetString2(-1716777434), this.documentNumber);
+            status = this.database.CheckExists(this.headerTableName, StringTable.GetString2(-1716777434), this.documentNumber);
             if (status == 0)
             {
                 message = string.Format(StringTable.GetString2(-1716759656), this.documentNumber);
@@ -1933,7 +1933,7 @@ public sealed class RecordEditForm2 : DevExpress.XtraEditors.XtraForm
             // when the lines carry dates, and the reference is reset to the stored number.
             if (!reference.Equals(this.documentNumber))
             {
-                status = this.database.RecordExists(this.headerTableName, StringTable.GetString2(-1716777434), reference);
+                status = this.database.CheckExists(this.headerTableName, StringTable.GetString2(-1716777434), reference);
                 if (status == 1)
                 {
                     message = string.Format(StringTable.GetString2(-1716760264), reference);
@@ -1942,7 +1942,7 @@ public sealed class RecordEditForm2 : DevExpress.XtraEditors.XtraForm
                     return result;
                 }
 
-                status = this.database.RecordExists(this.otherTableName, StringTable.GetString2(-1716777434), reference);
+                status = this.database.CheckExists(this.otherTableName, StringTable.GetString2(-1716777434), reference);
                 if (status == 1)
                 {
                     message = string.Format(StringTable.GetString2(-1716760264), reference);
@@ -2713,7 +2713,7 @@ public sealed class RecordEditForm2 : DevExpress.XtraEditors.XtraForm
     /// </summary>
     private void LoadDocument(string number)
     {
-        this.database.SetQuery(StringTable.GetString2(-1717565045));
+        this.database.Prepare(StringTable.GetString2(-1717565045));
 
         this.database.AddParameter(StringTable.GetString2(-1716759929), number);
         DataTable header = null;
@@ -2779,7 +2779,7 @@ public sealed class RecordEditForm2 : DevExpress.XtraEditors.XtraForm
             s = StringTable.GetString2(-1717540386);
         }
 
-        this.database.SetQuery(s);
+        this.database.Prepare(s);
 
         this.database.AddParameter(StringTable.GetString2(-1716759929), number);
         details = null;
@@ -2858,7 +2858,7 @@ public sealed class RecordEditForm2 : DevExpress.XtraEditors.XtraForm
     }
     private void LoadSerials(string number)
     {
-        this.database.SetQuery(StringTable.GetString2(-1717069598));
+        this.database.Prepare(StringTable.GetString2(-1717069598));
 
         this.database.AddParameter(StringTable.GetString2(-1716759929), number);
         DataTable serials = null;
@@ -2893,7 +2893,7 @@ public sealed class RecordEditForm2 : DevExpress.XtraEditors.XtraForm
     }
     private void LoadAvailableSerials(string number)
     {
-        this.database.SetQuery(StringTable.GetString2(-1717069670));
+        this.database.Prepare(StringTable.GetString2(-1717069670));
 
         // Available serials depend on the operation, which is why changing the operation reloads
         // them.

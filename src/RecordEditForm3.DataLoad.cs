@@ -20,12 +20,12 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
         string sqlDetail = StringTable.GetString2(-1716767843) + currentCode + StringTable.GetString2(-1716605987);
 
         dataService = new PostgresAccess(SharedState.ConnectionString);
-        dataService.AddParameter(sqlDetail);
+        dataService.Prepare(sqlDetail);
         dataService.AddParameter(StringTable.GetString2(-1716777611), key);
         detail = null;
         // A result above zero means the query failed. Returning here leaves the form and formMode
         // exactly as they were.
-        if (dataService.Execute(currentCode, ref detail, true) > 0)
+        if (dataService.Fill(currentCode, ref detail, true) > 0)
         {
             return;
         }
@@ -312,10 +312,10 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
             state = StringTable.GetString2(-1716734726);
         }
         dataService = new PostgresAccess(SharedState.ConnectionString);
-        dataService.AddParameter(StringTable.GetString2(-1716603438));
+        dataService.Prepare(StringTable.GetString2(-1716603438));
         dataService.AddParameter(StringTable.GetString2(-1716603502), currentKey);
         dt = null;
-        if (dataService.Execute(StringTable.GetString2(-1716711177), ref dt, true) > 0)
+        if (dataService.Fill(StringTable.GetString2(-1716711177), ref dt, true) > 0)
         {
             return;
         }
@@ -366,13 +366,13 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
             state = StringTable.GetString2(-1716734726);
         }
         dataService = new PostgresAccess(SharedState.ConnectionString);
-        dataService.AddParameter(StringTable.GetString2(-1716603639));
+        dataService.Prepare(StringTable.GetString2(-1716603639));
         dataService.AddParameter(StringTable.GetString2(-1716603502), currentKey);
         dataService.AddParameter(StringTable.GetString2(-1716724885), name);
         dt = null;
         // A failed query returns before any table is cleared, so the displayed rows survive an
         // error.
-        if (dataService.Execute(StringTable.GetString2(-1716711241), ref dt, true) > 0)
+        if (dataService.Fill(StringTable.GetString2(-1716711241), ref dt, true) > 0)
         {
             return;
         }
@@ -499,10 +499,10 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
             sqlRows = StringTable.GetString2(-1716611053);
         }
         dataService = new PostgresAccess(SharedState.ConnectionString);
-        dataService.AddParameter(sqlRows);
+        dataService.Prepare(sqlRows);
         dataService.AddParameter(StringTable.GetString2(-1716603502), currentKey);
         dt = null;
-        if (dataService.Execute(StringTable.GetString2(-1716711200), ref dt, true) > 0)
+        if (dataService.Fill(StringTable.GetString2(-1716711200), ref dt, true) > 0)
         {
             return;
         }
@@ -644,9 +644,9 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
         DataTable dt;
         string tableName = StringTable.GetString2(-1716726847);
         dataService = new PostgresAccess(SharedState.ConnectionString);
-        dataService.AddParameter(StringTable.GetString2(-1716602883));
+        dataService.Prepare(StringTable.GetString2(-1716602883));
         dt = null;
-        if (dataService.Execute(tableName, ref dt, true) > 0)
+        if (dataService.Fill(tableName, ref dt, true) > 0)
         {
             return;
         }
@@ -666,9 +666,9 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
         DataTable dt;
         string tableName = StringTable.GetString2(-1716708605);
         dataService = new PostgresAccess(SharedState.ConnectionString);
-        dataService.AddParameter(StringTable.GetString2(-1716602951));
+        dataService.Prepare(StringTable.GetString2(-1716602951));
         dt = null;
-        if (dataService.Execute(tableName, ref dt, true) > 0)
+        if (dataService.Fill(tableName, ref dt, true) > 0)
         {
             return;
         }

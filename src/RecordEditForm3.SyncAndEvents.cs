@@ -29,11 +29,11 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
             }
 
             dataService = new PostgresAccess(SharedState.ConnectionString);
-            dataService.aice(procName);
-            dataService.aice(StringTable.GetString2(-1716724850), currentKey);
-            dataService.aice(StringTable.GetString2(-1716604272), action);
+            dataService.Prepare(procName);
+            dataService.AddParameter(StringTable.GetString2(-1716724850), currentKey);
+            dataService.AddParameter(StringTable.GetString2(-1716604272), action);
             System.Data.DataTable rows = null;
-            if (dataService.aice(StringTable.GetString2(-1716711208), ref rows, true) > 0)
+            if (dataService.Fill(StringTable.GetString2(-1716711208), ref rows, true) > 0)
             {
                 // A positive return from the fetch is treated as failure, and -1 goes back to the
                 // caller before anything has been added to the query.
@@ -103,10 +103,10 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
         {
             procName = StringTable.GetString2(-1716591544);
             dataService = new PostgresAccess(SharedState.ConnectionString);
-            dataService.aice(procName);
-            dataService.aice(StringTable.GetString2(-1716603502), currentKey);
+            dataService.Prepare(procName);
+            dataService.AddParameter(StringTable.GetString2(-1716603502), currentKey);
             rows = null;
-            if (dataService.aice(StringTable.GetString2(-1716711200), ref rows, true) > 0)
+            if (dataService.Fill(StringTable.GetString2(-1716711200), ref rows, true) > 0)
             {
                 return result;
             }
@@ -155,13 +155,13 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
         string itemCode = string.Empty;
         // This reuses the dataService already on the form and does not create a new one, so that
         // field must be set before this is called.
-        dataService.aice(StringTable.GetString2(-1716590611));
-        dataService.aice(StringTable.GetString2(-1716603502), codeEdit2.Text.Trim());
-        dataService.aice(StringTable.GetString2(-1716724885), section);
+        dataService.Prepare(StringTable.GetString2(-1716590611));
+        dataService.AddParameter(StringTable.GetString2(-1716603502), codeEdit2.Text.Trim());
+        dataService.AddParameter(StringTable.GetString2(-1716724885), section);
         System.Data.DataTable registered = null;
         // If the fetch fails, the method returns 0 without queuing anything, so the caller cannot
         // tell this from a success.
-        if (dataService.aice(StringTable.GetString2(-1716711241), ref registered, true) > 0)
+        if (dataService.Fill(StringTable.GetString2(-1716711241), ref registered, true) > 0)
         {
             return 0;
         }
@@ -476,11 +476,11 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
             try
             {
                 // The delete runs against the database right away and is not queued. The grid row
-                // is removed afterwards even if aicg returns non-zero, and only a return of 0
+                // is removed afterwards even if Execute returns non-zero, and only a return of 0
                 // writes the audit entry.
-                dataService.aice(PostgresAccess.ConnectionPhase.Delete, StringTable.GetString2(-1716711177));
-                dataService.aice(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), s, string.Empty);
-                if (dataService.aicg() == 0)
+                dataService.Prepare(PostgresAccess.ConnectionPhase.Delete, StringTable.GetString2(-1716711177));
+                dataService.AddCondition(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), s, string.Empty);
+                if (dataService.Execute() == 0)
                 {
                     EmptyMarker.wys(EmptyMarker.AuditAction2.Delete, codeEdit2.Text, StringTable.GetString2(-1716601710), EmptyMarker.AuditSeverity.Information, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.aioy(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.abnh, System.Windows.Forms.Application.ProductVersion, SelectedKey);
                 }

@@ -132,9 +132,9 @@ public sealed class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
         this.access.AddParameter(StringTable.GetString2(-1716537519), this.tipdoc);
         table = null;
 
-        // A positive return from ExecuteQuery is treated as failure and leaves the form with the
+        // A positive return from Fill is treated as failure and leaves the form with the
         // values cleartxt set on Load.
-        if (this.access.ExecuteQuery(StringTable.GetString2(-1716745814), ref table, true) > 0)
+        if (this.access.Fill(StringTable.GetString2(-1716745814), ref table, true) > 0)
         {
             return;
         }
@@ -283,23 +283,23 @@ public sealed class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
             // reused by this form.
             string id = this.functions.NextDailyCode(StringTable.GetString2(-1716708812), StringTable.GetString2(-1716721456));
 
-            this.access.BeginCommand(PostgresAccess.ConnectionPhase.Insert, StringTable.GetString2(-1716708812));
-            this.access.AddField(StringTable.GetString2(-1716721456), id);
-            this.access.AddField(StringTable.GetString2(-1716540522), this.txtCodigo.EditValue);
-            this.access.AddField(StringTable.GetString2(-1716607878), this.txtTransp.EditValue);
-            this.access.AddField(StringTable.GetString2(-1716608558), this.txtConductor.EditValue);
-            this.access.AddField(StringTable.GetString2(-1716540644), this.txtPlaca.EditValue);
-            this.access.AddField(StringTable.GetString2(-1716540715), this.txtLargo.EditValue);
-            this.access.AddField(StringTable.GetString2(-1716540761), this.txtAncho.EditValue);
-            this.access.AddField(StringTable.GetString2(-1716540791), this.txtAlto.EditValue);
-            this.access.AddField(StringTable.GetString2(-1716778506), this.txtObservacion.EditValue);
-            this.access.AddField(StringTable.GetString2(-1716708561), Settings2.ActiveScope);
-            this.access.AddField(StringTable.GetString2(-1716608575), this.txtProv.EditValue);
-            this.access.AddField(StringTable.GetString2(-1716608579), this.txtCliente.EditValue);
-            this.access.AddField(StringTable.GetString2(-1716608641), this.vehiculoprovidx);
-            this.access.AddField(StringTable.GetString2(-1716608664), this.vehiculocliidx);
-            this.access.AddField(StringTable.GetString2(-1716608617), this.vehiculotransportistaidx);
-            this.access.AddField(StringTable.GetString2(-1716608636), this.vehiculoconductoridx);
+            this.access.Prepare(PostgresAccess.ConnectionPhase.Insert, StringTable.GetString2(-1716708812));
+            this.access.AddParameter(StringTable.GetString2(-1716721456), id);
+            this.access.AddParameter(StringTable.GetString2(-1716540522), this.txtCodigo.EditValue);
+            this.access.AddParameter(StringTable.GetString2(-1716607878), this.txtTransp.EditValue);
+            this.access.AddParameter(StringTable.GetString2(-1716608558), this.txtConductor.EditValue);
+            this.access.AddParameter(StringTable.GetString2(-1716540644), this.txtPlaca.EditValue);
+            this.access.AddParameter(StringTable.GetString2(-1716540715), this.txtLargo.EditValue);
+            this.access.AddParameter(StringTable.GetString2(-1716540761), this.txtAncho.EditValue);
+            this.access.AddParameter(StringTable.GetString2(-1716540791), this.txtAlto.EditValue);
+            this.access.AddParameter(StringTable.GetString2(-1716778506), this.txtObservacion.EditValue);
+            this.access.AddParameter(StringTable.GetString2(-1716708561), Settings2.ActiveScope);
+            this.access.AddParameter(StringTable.GetString2(-1716608575), this.txtProv.EditValue);
+            this.access.AddParameter(StringTable.GetString2(-1716608579), this.txtCliente.EditValue);
+            this.access.AddParameter(StringTable.GetString2(-1716608641), this.vehiculoprovidx);
+            this.access.AddParameter(StringTable.GetString2(-1716608664), this.vehiculocliidx);
+            this.access.AddParameter(StringTable.GetString2(-1716608617), this.vehiculotransportistaidx);
+            this.access.AddParameter(StringTable.GetString2(-1716608636), this.vehiculoconductoridx);
 
             try
             {
@@ -329,22 +329,22 @@ public sealed class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
         }
         else if (this.tip == BeepPlayer.EditMode.Edit)
         {
-            this.access.BeginCommand(PostgresAccess.ConnectionPhase.Update, StringTable.GetString2(-1716708812));
-            this.access.SetField(StringTable.GetString2(-1716540522), this.txtCodigo.EditValue);
-            this.access.SetField(StringTable.GetString2(-1716607878), this.txtTransp.EditValue);
-            this.access.SetField(StringTable.GetString2(-1716608558), this.txtConductor.EditValue);
-            this.access.SetField(StringTable.GetString2(-1716540644), this.txtPlaca.EditValue);
-            this.access.SetField(StringTable.GetString2(-1716540715), this.txtLargo.EditValue);
-            this.access.SetField(StringTable.GetString2(-1716540761), this.txtAncho.EditValue);
-            this.access.SetField(StringTable.GetString2(-1716540791), this.txtAlto.EditValue);
-            this.access.SetField(StringTable.GetString2(-1716778506), this.txtObservacion.EditValue);
-            this.access.SetField(StringTable.GetString2(-1716608575), this.txtProv.EditValue);
-            this.access.SetField(StringTable.GetString2(-1716608579), this.txtCliente.EditValue);
-            this.access.SetField(StringTable.GetString2(-1716608641), this.vehiculoprovidx);
-            this.access.SetField(StringTable.GetString2(-1716608664), this.vehiculocliidx);
-            this.access.SetField(StringTable.GetString2(-1716608617), this.vehiculotransportistaidx);
-            this.access.SetField(StringTable.GetString2(-1716608636), this.vehiculoconductoridx);
-            this.access.AddWhere(StringTable.GetString2(-1716721456), StringTable.GetString2(-1716768230), this.tipdoc, string.Empty);
+            this.access.Prepare(PostgresAccess.ConnectionPhase.Update, StringTable.GetString2(-1716708812));
+            this.access.AddParameter(StringTable.GetString2(-1716540522), this.txtCodigo.EditValue);
+            this.access.AddParameter(StringTable.GetString2(-1716607878), this.txtTransp.EditValue);
+            this.access.AddParameter(StringTable.GetString2(-1716608558), this.txtConductor.EditValue);
+            this.access.AddParameter(StringTable.GetString2(-1716540644), this.txtPlaca.EditValue);
+            this.access.AddParameter(StringTable.GetString2(-1716540715), this.txtLargo.EditValue);
+            this.access.AddParameter(StringTable.GetString2(-1716540761), this.txtAncho.EditValue);
+            this.access.AddParameter(StringTable.GetString2(-1716540791), this.txtAlto.EditValue);
+            this.access.AddParameter(StringTable.GetString2(-1716778506), this.txtObservacion.EditValue);
+            this.access.AddParameter(StringTable.GetString2(-1716608575), this.txtProv.EditValue);
+            this.access.AddParameter(StringTable.GetString2(-1716608579), this.txtCliente.EditValue);
+            this.access.AddParameter(StringTable.GetString2(-1716608641), this.vehiculoprovidx);
+            this.access.AddParameter(StringTable.GetString2(-1716608664), this.vehiculocliidx);
+            this.access.AddParameter(StringTable.GetString2(-1716608617), this.vehiculotransportistaidx);
+            this.access.AddParameter(StringTable.GetString2(-1716608636), this.vehiculoconductoridx);
+            this.access.AddCondition(StringTable.GetString2(-1716721456), StringTable.GetString2(-1716768230), this.tipdoc, string.Empty);
 
             try
             {

@@ -76,13 +76,13 @@ public sealed class RecordEditForm5 : XtraForm
 		DataTable tbl = new DataTable(StringTable.GetString2(-1716771368));
 
         sql = new PostgresAccess(SharedState.ConnectionString);
-        sql.aice(StringTable.GetString2(-1716535934));
-        sql.aice(StringTable.GetString2(-1716598674), currentKode);
+        sql.Prepare(StringTable.GetString2(-1716535934));
+        sql.AddParameter(StringTable.GetString2(-1716598674), currentKode);
 
 		tbl = null;
         // A positive return means the query failed; the method then leaves the fields exactly as
         // they were, without clearing them.
-        if (sql.aice(StringTable.GetString2(-1716541929), ref tbl, true) > 0)
+        if (sql.Fill(StringTable.GetString2(-1716541929), ref tbl, true) > 0)
 			return;
 
 		ClearBox();
@@ -131,15 +131,15 @@ public sealed class RecordEditForm5 : XtraForm
 
 		if (activeMode == BeepPlayer.EditMode.Tambah)
 		{
-            sql.aice(PostgresAccess.ConnectionPhase.Insert, StringTable.GetString2(-1716538663));
-            sql.aicf(StringTable.GetString2(-1716708578), textKode.EditValue);
-            sql.aicf(StringTable.GetString2(-1716576025), textNama.EditValue);
-            sql.aicf(StringTable.GetString2(-1716538679), textBapeda.EditValue);
+            sql.Prepare(PostgresAccess.ConnectionPhase.Insert, StringTable.GetString2(-1716538663));
+            sql.AddParameter(StringTable.GetString2(-1716708578), textKode.EditValue);
+            sql.AddParameter(StringTable.GetString2(-1716576025), textNama.EditValue);
+            sql.AddParameter(StringTable.GetString2(-1716538679), textBapeda.EditValue);
 
 			try
 			{
 				response = -1;
-                response = sql.aicg();
+                response = sql.Execute();
 			}
             catch (DataException eip)
             {
@@ -175,18 +175,18 @@ public sealed class RecordEditForm5 : XtraForm
 		}
 		else if (activeMode == BeepPlayer.EditMode.Ubah)
 		{
-            sql.aice(PostgresAccess.ConnectionPhase.Modify, StringTable.GetString2(-1716538663));
-            sql.aicg(StringTable.GetString2(-1716708578), textKode.EditValue);
-            sql.aicg(StringTable.GetString2(-1716576025), textNama.EditValue);
-            sql.aicg(StringTable.GetString2(-1716538679), textBapeda.EditValue);
+            sql.Prepare(PostgresAccess.ConnectionPhase.Modify, StringTable.GetString2(-1716538663));
+            sql.AddParameter(StringTable.GetString2(-1716708578), textKode.EditValue);
+            sql.AddParameter(StringTable.GetString2(-1716576025), textNama.EditValue);
+            sql.AddParameter(StringTable.GetString2(-1716538679), textBapeda.EditValue);
             // The WHERE value is currentKode, the code as loaded, not the edited text, so changing
             // the code field renames the record instead of inserting a new one.
-            sql.aice(StringTable.GetString2(-1716708578), StringTable.GetString2(-1716768230), currentKode, string.Empty);
+            sql.AddCondition(StringTable.GetString2(-1716708578), StringTable.GetString2(-1716768230), currentKode, string.Empty);
 
 			try
 			{
 				response = -1;
-                response = sql.aicg();
+                response = sql.Execute();
 			}
             catch (DataException eip)
             {

@@ -31,12 +31,12 @@ public sealed class RecordEditorForm : DevExpress.XtraEditors.XtraForm
 	{
 		DataTable dataTable = new DataTable(StringTable.GetString2(-1716771368));
 		this.dataAccess = new PostgresAccess(SharedState.ConnectionString);
-		this.dataAccess.SetCommandText(StringTable.GetString2(-1716524973));
+		this.dataAccess.Prepare(StringTable.GetString2(-1716524973));
 		this.dataAccess.AddParameter(StringTable.GetString2(-1716598674), this.recordKey);
 		dataTable = null;
-		// The fields are filled only when FillTable returns zero or less and hands back a table
+		// The fields are filled only when Fill returns zero or less and hands back a table
 		// with at least one row. Only the first row is read.
-		if (this.dataAccess.FillTable(StringTable.GetString2(-1716598702), ref dataTable, true) <= 0)
+		if (this.dataAccess.Fill(StringTable.GetString2(-1716598702), ref dataTable, true) <= 0)
 		{
 			this.ClearInputs();
 			if (dataTable != null)
@@ -70,16 +70,16 @@ public sealed class RecordEditorForm : DevExpress.XtraEditors.XtraForm
 		}
 		if (this.editMode == BeepPlayer.EditMode.NOT_EDIT)
 		{
-			this.dataAccess.BeginCommand(PostgresAccess.ConnectionPhase.COMMAND_INSERT, StringTable.GetString2(-1716708637));
-			this.dataAccess.AddInsertValue(StringTable.GetString2(-1716708578), this.codeTextEdit.EditValue);
-			this.dataAccess.AddInsertValue(StringTable.GetString2(-1716548490), this.descriptionTextEdit.EditValue);
+			this.dataAccess.Prepare(PostgresAccess.ConnectionPhase.COMMAND_INSERT, StringTable.GetString2(-1716708637));
+			this.dataAccess.AddParameter(StringTable.GetString2(-1716708578), this.codeTextEdit.EditValue);
+			this.dataAccess.AddParameter(StringTable.GetString2(-1716548490), this.descriptionTextEdit.EditValue);
 			try
 			{
 				// Resetting to -1 means a thrown DataException leaves num nonzero, so the error
 				// branch runs with the collected message. Other exception types are not caught
 				// here.
 				num = -1;
-				num = this.dataAccess.ExecuteNonQuery();
+				num = this.dataAccess.Execute();
 			}
 			catch (DataException ex)
 			{
@@ -102,16 +102,16 @@ public sealed class RecordEditorForm : DevExpress.XtraEditors.XtraForm
 		}
 		else if (this.editMode == BeepPlayer.EditMode.IS_EDIT)
 		{
-			this.dataAccess.BeginCommand(PostgresAccess.ConnectionPhase.COMMAND_UPDATE, StringTable.GetString2(-1716708637));
-			this.dataAccess.AddUpdateValue(StringTable.GetString2(-1716708578), this.codeTextEdit.EditValue);
-			this.dataAccess.AddUpdateValue(StringTable.GetString2(-1716548490), this.descriptionTextEdit.EditValue);
+			this.dataAccess.Prepare(PostgresAccess.ConnectionPhase.COMMAND_UPDATE, StringTable.GetString2(-1716708637));
+			this.dataAccess.AddParameter(StringTable.GetString2(-1716708578), this.codeTextEdit.EditValue);
+			this.dataAccess.AddParameter(StringTable.GetString2(-1716548490), this.descriptionTextEdit.EditValue);
 			// The WHERE clause matches the key the dialog was opened with, or the code from the
 			// last successful save.
-			this.dataAccess.AddWhere(StringTable.GetString2(-1716708578), StringTable.GetString2(-1716768230), this.recordKey, string.Empty);
+			this.dataAccess.AddCondition(StringTable.GetString2(-1716708578), StringTable.GetString2(-1716768230), this.recordKey, string.Empty);
 			try
 			{
 				num = -1;
-				num = this.dataAccess.ExecuteNonQuery();
+				num = this.dataAccess.Execute();
 			}
 			catch (DataException ex2)
 			{

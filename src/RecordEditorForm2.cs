@@ -97,13 +97,13 @@ public sealed class RecordEditorForm2 : DevExpress.XtraEditors.XtraForm
         // This replaces the connection object made in the constructor, and later saves use this
         // one.
         dbAccess = new PostgresAccess(SharedState.ConnectionString);
-        dbAccess.SetCommandText(StringTable.GetString2(-1716544628));
+        dbAccess.Prepare(StringTable.GetString2(-1716544628));
         dbAccess.AddParameter(StringTable.GetString2(-1716598674), centerCode);
 
         CenList = null;
         // A result above zero ends the load early and leaves the fields as cleared by the Load
         // handler.
-        if (dbAccess.ExecuteQuery(StringTable.GetString2(-1716598702), ref CenList, true) > 0)
+        if (dbAccess.Fill(StringTable.GetString2(-1716598702), ref CenList, true) > 0)
         {
             return;
         }
@@ -142,15 +142,15 @@ public sealed class RecordEditorForm2 : DevExpress.XtraEditors.XtraForm
         }
         if (editMode == BeepPlayer.EditMode.Add)
         {
-            dbAccess.BeginCommand(PostgresAccess.ConnectionPhase.Insert, StringTable.GetString2(-1716708641));
+            dbAccess.Prepare(PostgresAccess.ConnectionPhase.Insert, StringTable.GetString2(-1716708641));
 
-            dbAccess.AddInsertField(StringTable.GetString2(-1716708578), txtCenCode.EditValue);
-            dbAccess.AddInsertField(StringTable.GetString2(-1716548522), txtCenName.EditValue);
+            dbAccess.AddParameter(StringTable.GetString2(-1716708578), txtCenCode.EditValue);
+            dbAccess.AddParameter(StringTable.GetString2(-1716548522), txtCenName.EditValue);
 
             try
             {
                 liResult = -1;
-                liResult = dbAccess.ExecuteCommand();
+                liResult = dbAccess.Execute();
             }
             catch (DataException ex)
             {
@@ -182,10 +182,10 @@ public sealed class RecordEditorForm2 : DevExpress.XtraEditors.XtraForm
         }
         else if (editMode == BeepPlayer.EditMode.Edit)
         {
-            dbAccess.BeginCommand(PostgresAccess.ConnectionPhase.Update, StringTable.GetString2(-1716708641));
+            dbAccess.Prepare(PostgresAccess.ConnectionPhase.Update, StringTable.GetString2(-1716708641));
 
-            dbAccess.AddUpdateField(StringTable.GetString2(-1716708578), txtCenCode.EditValue);
-            dbAccess.AddUpdateField(StringTable.GetString2(-1716548522), txtCenName.EditValue);
+            dbAccess.AddParameter(StringTable.GetString2(-1716708578), txtCenCode.EditValue);
+            dbAccess.AddParameter(StringTable.GetString2(-1716548522), txtCenName.EditValue);
 
             // The WHERE clause matches on centerCode, the code the record had when it was loaded.
             // This lets the user change the code itself in the same save.
@@ -194,7 +194,7 @@ public sealed class RecordEditorForm2 : DevExpress.XtraEditors.XtraForm
             try
             {
                 liResult = -1;
-                liResult = dbAccess.ExecuteCommand();
+                liResult = dbAccess.Execute();
             }
             catch (DataException ex)
             {

@@ -749,12 +749,12 @@ public sealed class RecordEditorForm3 : DevExpress.XtraEditors.XtraForm
         System.Data.DataTable ItemTable = null;
 
 
-        oDb.SetCommandText(StringTable.GetString2(-1716947788));
+        oDb.Prepare(StringTable.GetString2(-1716947788));
         oDb.AddParameter(StringTable.GetString2(-1716777611), ConvertSymbol(cboItemName.Text));
         oDb.AddParameter(StringTable.GetString2(-1716780076), cboItemLocation.EditValue);
         ItemTable = null;
 
-        if (oDb.FillTable(StringTable.GetString2(-1716947868), ref ItemTable, true) > 0)
+        if (oDb.Fill(StringTable.GetString2(-1716947868), ref ItemTable, true) > 0)
         {
             return;
         }
@@ -779,11 +779,11 @@ public sealed class RecordEditorForm3 : DevExpress.XtraEditors.XtraForm
     }
     private void GetCurrentCost()
     {
-        oDb.SetCommandText(StringTable.GetString2(-1716946950));
+        oDb.Prepare(StringTable.GetString2(-1716946950));
         oDb.AddParameter(StringTable.GetString2(-1716780076), cboItemLocation.EditValue);
         System.Data.DataTable ItemTableCost = null;
 
-        if (oDb.FillTable(StringTable.GetString2(-1716947868), ref ItemTableCost, true) > 0)
+        if (oDb.Fill(StringTable.GetString2(-1716947868), ref ItemTableCost, true) > 0)
             return;
 
         int TranQty = -1;
@@ -883,16 +883,16 @@ public sealed class RecordEditorForm3 : DevExpress.XtraEditors.XtraForm
                 return;
             }
 
-        oDb.PrepareStatement(PostgresAccess.ConnectionPhase.Text, StringTable.GetString2(-1716947251));
-        oDb.AddField(StringTable.GetString2(-1716947882), cboUo2.EditValue);
-        oDb.AddField(StringTable.GetString2(-1716947878), cboUo4.EditValue);
-        oDb.AddField(StringTable.GetString2(-1716947890), cboUo1.EditValue);
-        oDb.AddField(StringTable.GetString2(-1716947918), cboUo7.EditValue);
-        oDb.AddField(StringTable.GetString2(-1716947930), cboUo3.EditValue);
-        oDb.AddField(StringTable.GetString2(-1716947925), cboUo6.EditValue);
-        oDb.AddField(StringTable.GetString2(-1716947952), cboUo5.EditValue);
-        oDb.AddField(StringTable.GetString2(-1716947963), spnItemLeadTime.Value);
-        oDb.AddField(StringTable.GetString2(-1716732520), txtItemMin.EditValue);
+        oDb.Prepare(PostgresAccess.ConnectionPhase.Text, StringTable.GetString2(-1716947251));
+        oDb.AddParameter(StringTable.GetString2(-1716947882), cboUo2.EditValue);
+        oDb.AddParameter(StringTable.GetString2(-1716947878), cboUo4.EditValue);
+        oDb.AddParameter(StringTable.GetString2(-1716947890), cboUo1.EditValue);
+        oDb.AddParameter(StringTable.GetString2(-1716947918), cboUo7.EditValue);
+        oDb.AddParameter(StringTable.GetString2(-1716947930), cboUo3.EditValue);
+        oDb.AddParameter(StringTable.GetString2(-1716947925), cboUo6.EditValue);
+        oDb.AddParameter(StringTable.GetString2(-1716947952), cboUo5.EditValue);
+        oDb.AddParameter(StringTable.GetString2(-1716947963), spnItemLeadTime.Value);
+        oDb.AddParameter(StringTable.GetString2(-1716732520), txtItemMin.EditValue);
 
         oDb.AddCondition(StringTable.GetString2(-1716947272), StringTable.GetString2(-1716768230), ConvertSymbol(cboItemName.Text)
 		    , StringTable.GetString2(-1716711917));
@@ -902,12 +902,12 @@ public sealed class RecordEditorForm3 : DevExpress.XtraEditors.XtraForm
 
         try
         {
-            oDb.ExecuteStatement();
-            oDb.PrepareStatement(PostgresAccess.ConnectionPhase.Text, StringTable.GetString2(-1716947251));
-            oDb.AddField(StringTable.GetString2(-1716947960), rgpItemType.EditValue);
+            oDb.Execute();
+            oDb.Prepare(PostgresAccess.ConnectionPhase.Text, StringTable.GetString2(-1716947251));
+            oDb.AddParameter(StringTable.GetString2(-1716947960), rgpItemType.EditValue);
             oDb.AddCondition(StringTable.GetString2(-1716947272), StringTable.GetString2(-1716768230), ConvertSymbol(cboItemName.Text), StringTable.GetString2(-1716711917));
             oDb.AddCondition(StringTable.GetString2(-1716778585), StringTable.GetString2(-1716768230), cboItemLocation.EditValue, string.Empty);
-            oDb.ExecuteStatement();
+            oDb.Execute();
 
             EmptyMarker.WriteLog(EmptyMarker.ReportKind.ItemUnitConvert, cboItemName.Text + StringTable.GetString2(-1716755293) + cboItemLocation.Text
                 , StringTable.GetString2(-1716947283), EmptyMarker.AuditSeverity.Warn, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now
@@ -1003,13 +1003,13 @@ public sealed class RecordEditorForm3 : DevExpress.XtraEditors.XtraForm
 			, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == System.Windows.Forms.DialogResult.No)
 		{ return; }
 
-        oDb.PrepareStatement(PostgresAccess.ConnectionPhase.Text, StringTable.GetString2(-1716947251));
-        oDb.AddField(StringTable.GetString2(-1716732520), 0);
+        oDb.Prepare(PostgresAccess.ConnectionPhase.Text, StringTable.GetString2(-1716947251));
+        oDb.AddParameter(StringTable.GetString2(-1716732520), 0);
         oDb.AddCondition(StringTable.GetString2(-1716778585), StringTable.GetString2(-1716768230), cboItemLocation.EditValue, string.Empty);
 
         try
         {
-            oDb.ExecuteStatement();
+            oDb.Execute();
             RefreshItem();
 
             MessageBox.Show(string.Format(StringTable.GetString2(-1716948593)), AppInfo.Title,MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -1031,11 +1031,11 @@ public sealed class RecordEditorForm3 : DevExpress.XtraEditors.XtraForm
 		
         SQL = StringTable.GetString2(-1716990546);
 		
-        oDb.SetCommandText(SQL);
+        oDb.Prepare(SQL);
         oDb.AddParameter(StringTable.GetString2(-1716780076), mCustomerID);
         try
         {
-            oDb.ExecuteNonQuery();
+            oDb.Execute();
         }
         catch (System.Exception ex)
         {
@@ -1045,11 +1045,11 @@ public sealed class RecordEditorForm3 : DevExpress.XtraEditors.XtraForm
        
         SQL = StringTable.GetString2(-1716990657);
         
-        oDb.SetCommandText(SQL);
+        oDb.Prepare(SQL);
         oDb.AddParameter(StringTable.GetString2(-1716780076), mCustomerID);
         try
         {
-            oDb.ExecuteCommand();
+            oDb.Execute();
             MessageBox.Show(StringTable.GetString2(-1716948797), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
             RefreshItem();
         }

@@ -77,7 +77,7 @@ public sealed class RecordEditorForm4 : DevExpress.XtraEditors.XtraForm
         System.Data.DataTable dt = null;
         // A result above zero means the select did not succeed. The grid then keeps its previous
         // data source and no column fitting is done.
-        if (dataAccess.Select(tableName, ref dt, true) > 0)
+        if (dataAccess.Fill(tableName, ref dt, true) > 0)
 		{
 			return;
 		}
@@ -168,8 +168,8 @@ public sealed class RecordEditorForm4 : DevExpress.XtraEditors.XtraForm
 					// Names that are blank or only whitespace are never written to the table.
 					if (!value.ToString().Trim().Equals(string.Empty))
 					{
-						dataAccess.Begin(PostgresAccess.ConnectionPhase.Insert, "StockTypeInfo");
-						dataAccess.AddValue("Name", value);
+						dataAccess.Prepare(PostgresAccess.ConnectionPhase.Insert, "StockTypeInfo");
+						dataAccess.AddParameter("Name", value);
 
 						if (dataAccess.Execute() == 0)
 						{
@@ -183,8 +183,8 @@ public sealed class RecordEditorForm4 : DevExpress.XtraEditors.XtraForm
 					//update
 					if (!value.ToString().Trim().Equals(string.Empty))
 					{
-						dataAccess.Begin(PostgresAccess.ConnectionPhase.Update, "StockTypeInfo");
-						dataAccess.SetValue("Name", value);
+						dataAccess.Prepare(PostgresAccess.ConnectionPhase.Update, "StockTypeInfo");
+						dataAccess.AddParameter("Name", value);
 						dataAccess.AddCondition("Name", "ID={0}", id, string.Empty);
 
 						if (dataAccess.Execute() == 0)
@@ -204,8 +204,8 @@ public sealed class RecordEditorForm4 : DevExpress.XtraEditors.XtraForm
 			// is matched by ID.
 			if (!value.ToString().Trim().Equals(string.Empty))
 			{
-				dataAccess.Begin(PostgresAccess.ConnectionPhase.Update, "StockTypeInfo");
-				dataAccess.SetValue("Seq", value);
+				dataAccess.Prepare(PostgresAccess.ConnectionPhase.Update, "StockTypeInfo");
+				dataAccess.AddParameter("Seq", value);
 				dataAccess.AddCondition("Name", "ID={0}", id, string.Empty);
 				if (dataAccess.Execute() == 0)
 				{
@@ -405,7 +405,7 @@ public sealed class RecordEditorForm4 : DevExpress.XtraEditors.XtraForm
 		try
 		{
 			// The delete is keyed on the value passed in as name, which is matched against ID.
-			dataAccess.Begin(PostgresAccess.ConnectionPhase.Delete, "StockTypeInfo");
+			dataAccess.Prepare(PostgresAccess.ConnectionPhase.Delete, "StockTypeInfo");
 			dataAccess.AddCondition("Name", "ID={0}", name, string.Empty);
 
 			// An Execute result of zero is taken as success. The audit entry is written only in

@@ -136,33 +136,33 @@ public sealed class RecordEditorForm5 : XtraForm
 	/// <summary>
 	/// Writes the edited values back in two separate updates: all text fields first, then the logo.
 	/// If the first update throws, the logo is not written, no audit entry is made and the worker
-	/// is not restarted. The AddField calls sit outside the try, so any exception they raise
+	/// is not restarted. The AddParameter calls sit outside the try, so any exception they raise
 	/// reaches the caller instead of the error dialog.
 	/// </summary>
 	private void SaveServerSettings()
 	{
 		this.database.Prepare(PostgresAccess.ConnectionPhase.Update, "tbServerLog");
-		this.database.Prepare("wh", "id_p");
-		this.database.AddField("s5_company", this.txtCompany.EditValue);
-		this.database.AddField("s5_description", this.txtDescription.EditValue);
-		this.database.AddField("s5_address", this.txtAddress.EditValue);
-		this.database.AddField("s5_website", this.txtWebsite.EditValue);
-		this.database.AddField("s5_softname", this.txtSoftwareName.EditValue);
-		this.database.AddField("s5_host", this.txtHost.EditValue);
-		this.database.AddField("s5_port", this.txtPort.EditValue);
-		this.database.AddField("s5_database", this.txtDatabase.EditValue);
-		this.database.AddField("s5_pgsql_user", this.txtPgUser.EditValue);
-		this.database.AddField("s5_agent_port", this.txtAgentPort.EditValue);
+		this.database.AddParameter("wh", "id_p");
+		this.database.AddParameter("s5_company", this.txtCompany.EditValue);
+		this.database.AddParameter("s5_description", this.txtDescription.EditValue);
+		this.database.AddParameter("s5_address", this.txtAddress.EditValue);
+		this.database.AddParameter("s5_website", this.txtWebsite.EditValue);
+		this.database.AddParameter("s5_softname", this.txtSoftwareName.EditValue);
+		this.database.AddParameter("s5_host", this.txtHost.EditValue);
+		this.database.AddParameter("s5_port", this.txtPort.EditValue);
+		this.database.AddParameter("s5_database", this.txtDatabase.EditValue);
+		this.database.AddParameter("s5_pgsql_user", this.txtPgUser.EditValue);
+		this.database.AddParameter("s5_agent_port", this.txtAgentPort.EditValue);
 		try
 		{
 			// Runs the text-field update. The logo update below is prepared only after this
 			// returns, so it never starts if this one fails.
 			this.database.Execute();
 			this.database.Prepare(PostgresAccess.ConnectionPhase.Update, "tbServerLog");
-			this.database.Prepare("`", "id_p");
+			this.database.AddParameter("`", "id_p");
 			// The logo is stored as bytes converted from whatever image the picture box holds at
 			// save time, including an image cleared with the clear button.
-			this.database.AddField("logo", BeepPlayer.ImageToBytes(this.picLogo.Image));
+			this.database.AddParameter("logo", BeepPlayer.ImageToBytes(this.picLogo.Image));
 			this.database.Execute();
 			// The audit entry is written only after both updates have run, so a failed save leaves
 			// no audit record. The last argument is the public Remarks field, which a caller can

@@ -322,9 +322,9 @@ public sealed class RecordEditorForm6 : DevExpress.XtraEditors.XtraForm
         frm.AddActionHandler(new MenuManager.MenuActionHandler(sb_Click));
 
         lib = new PostgresAccess(SharedState.CurrentSession);
-        lib.newReader(StringTable.GetString2(-1716548105));
+        lib.Prepare(StringTable.GetString2(-1716548105));
         DataTable dt = null;
-        if (lib.execReader(StringTable.GetString2(-1716779134), ref dt, true) > 0) { return; }
+        if (lib.Fill(StringTable.GetString2(-1716779134), ref dt, true) > 0) { return; }
         gridControl.DataSource = dt;
         BeepPlayer.Decimal_Repository(textTelephone);
         BeepPlayer.Integer_Repository(gridColumn1);
@@ -391,15 +391,15 @@ public sealed class RecordEditorForm6 : DevExpress.XtraEditors.XtraForm
                     if (obj_value.ToString().Trim().Equals(string.Empty) == false)
                     {
 
-                        lib.newWriter(PostgresAccess.ConnectionPhase.Insert, tName);
-                        lib.addNewWriter(columnCashier_Name, obj_value);
+                        lib.Prepare(PostgresAccess.ConnectionPhase.Insert, tName);
+                        lib.AddParameter(columnCashier_Name, obj_value);
                         object address_value = gridView.GetRowCellValue(e.RowHandle, columnAddress);
                         if (address_value != null && address_value.ToString().Trim().Equals(string.Empty) == false)
-                            lib.addNewWriter(columnAddress, address_value);
+                            lib.AddParameter(columnAddress, address_value);
                         object telephone_value = gridView.GetRowCellValue(e.RowHandle, columnTelephone);
                         if (telephone_value != null && telephone_value.ToString().Trim().Equals(string.Empty) == false)
-                            lib.addNewWriter(columnTelephone, telephone_value);
-                        if (lib.execWriter() == 0)
+                            lib.AddParameter(columnTelephone, telephone_value);
+                        if (lib.Execute() == 0)
                         {
                             EmptyMarker.WriteLog(EmptyMarker.AuditAction2.Salesperson, obj_value.ToString(), StringTable.GetString2(-1716548205), EmptyMarker.AuditSeverity.Add, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.AppName, Application.ProductVersion, operatorNote);
                             gridView.SetRowCellValue(e.RowHandle, columnCashier_Code, new_value);
@@ -411,10 +411,10 @@ public sealed class RecordEditorForm6 : DevExpress.XtraEditors.XtraForm
                 {
                     if (obj_value.ToString().Trim().Equals(string.Empty) == false)
                     {
-                        lib.newWriter(PostgresAccess.ConnectionPhase.Update, tName);
-                        lib.addUpdateWriter(columnCashier_Name, obj_value);
-                        lib.addWhereWriter(columnCashier_Name, StringTable.GetString2(-1716768230), old_value, string.Empty);
-                        if (lib.execWriter() == 0)
+                        lib.Prepare(PostgresAccess.ConnectionPhase.Update, tName);
+                        lib.AddParameter(columnCashier_Name, obj_value);
+                        lib.AddCondition(columnCashier_Name, StringTable.GetString2(-1716768230), old_value, string.Empty);
+                        if (lib.Execute() == 0)
                         {
                             EmptyMarker.WriteLog(EmptyMarker.AuditAction2.Salesperson, obj_value.ToString(), StringTable.GetString2(-1716548233), EmptyMarker.AuditSeverity.Edit, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.AppName, Application.ProductVersion, operatorNote);
                             gridView.SetRowCellValue(e.RowHandle, columnCashier_Code, new_value);
@@ -428,10 +428,10 @@ public sealed class RecordEditorForm6 : DevExpress.XtraEditors.XtraForm
 
             if (obj_value.ToString().Trim().Equals(string.Empty) == false)
             {
-                lib.newWriter(PostgresAccess.ConnectionPhase.Update, tName);
-                lib.addUpdateWriter(columnAddress, obj_value);
-                lib.addWhereWriter(columnCashier_Name, StringTable.GetString2(-1716768230), old_value, string.Empty);
-                if (lib.execWriter() == 0)
+                lib.Prepare(PostgresAccess.ConnectionPhase.Update, tName);
+                lib.AddParameter(columnAddress, obj_value);
+                lib.AddCondition(columnCashier_Name, StringTable.GetString2(-1716768230), old_value, string.Empty);
+                if (lib.Execute() == 0)
                 {
                     EmptyMarker.WriteLog(EmptyMarker.AuditAction2.Salesperson, old_value, StringTable.GetString2(-1716548233), EmptyMarker.AuditSeverity.Edit, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.AppName, Application.ProductVersion, operatorNote);
                 }
@@ -442,10 +442,10 @@ public sealed class RecordEditorForm6 : DevExpress.XtraEditors.XtraForm
         {
             if (obj_value.ToString().Trim().Equals(string.Empty) == false)
             {
-                lib.newWriter(PostgresAccess.ConnectionPhase.Update, tName);
-                lib.addUpdateWriter(columnTelephone, obj_value);
-                lib.addWhereWriter(columnCashier_Name, StringTable.GetString2(-1716768230), old_value, string.Empty);
-                if (lib.execWriter() == 0)
+                lib.Prepare(PostgresAccess.ConnectionPhase.Update, tName);
+                lib.AddParameter(columnTelephone, obj_value);
+                lib.AddCondition(columnCashier_Name, StringTable.GetString2(-1716768230), old_value, string.Empty);
+                if (lib.Execute() == 0)
                 {
                     EmptyMarker.WriteLog(EmptyMarker.AuditAction2.Salesperson, old_value, StringTable.GetString2(-1716548233), EmptyMarker.AuditSeverity.Edit, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.AppName, Application.ProductVersion, operatorNote);
                 }
@@ -456,10 +456,10 @@ public sealed class RecordEditorForm6 : DevExpress.XtraEditors.XtraForm
         {
             if (obj_value.ToString().Trim().Equals(string.Empty) == false)
             {
-                lib.newWriter(PostgresAccess.ConnectionPhase.Update, tName);
-                lib.addUpdateWriter(columnPassword, obj_value);
-                lib.addWhereWriter(columnCashier_Name, StringTable.GetString2(-1716768230), old_value, string.Empty);
-                if (lib.execWriter() == 0)
+                lib.Prepare(PostgresAccess.ConnectionPhase.Update, tName);
+                lib.AddParameter(columnPassword, obj_value);
+                lib.AddCondition(columnCashier_Name, StringTable.GetString2(-1716768230), old_value, string.Empty);
+                if (lib.Execute() == 0)
                 {
                     EmptyMarker.WriteLog(EmptyMarker.AuditAction2.Salesperson, old_value, StringTable.GetString2(-1716548233), EmptyMarker.AuditSeverity.Edit, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.AppName, Application.ProductVersion, operatorNote);
                 }
@@ -469,10 +469,10 @@ public sealed class RecordEditorForm6 : DevExpress.XtraEditors.XtraForm
         {
             if (obj_value.ToString().Trim().Equals(string.Empty) == false)
             {
-                lib.newWriter(PostgresAccess.ConnectionPhase.Update, tName);
-                lib.addUpdateWriter(columnCode, obj_value);
-                lib.addWhereWriter(columnCashier_Name, StringTable.GetString2(-1716768230), old_value, string.Empty);
-                if (lib.execWriter() == 0)
+                lib.Prepare(PostgresAccess.ConnectionPhase.Update, tName);
+                lib.AddParameter(columnCode, obj_value);
+                lib.AddCondition(columnCashier_Name, StringTable.GetString2(-1716768230), old_value, string.Empty);
+                if (lib.Execute() == 0)
                 {
                     EmptyMarker.WriteLog(EmptyMarker.AuditAction2.Salesperson, old_value, StringTable.GetString2(-1716548233), EmptyMarker.AuditSeverity.Edit, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.AppName, Application.ProductVersion, operatorNote);
                 }
@@ -578,9 +578,9 @@ public sealed class RecordEditorForm6 : DevExpress.XtraEditors.XtraForm
         try
         {
 
-            lib.newWriter(PostgresAccess.ConnectionPhase.Delete, tName);
-            lib.addWhereWriter(columnCashier_Name, StringTable.GetString2(-1716768230), cashier_code, string.Empty);
-            if (lib.execWriter() == 0)
+            lib.Prepare(PostgresAccess.ConnectionPhase.Delete, tName);
+            lib.AddCondition(columnCashier_Name, StringTable.GetString2(-1716768230), cashier_code, string.Empty);
+            if (lib.Execute() == 0)
             {
                 status = true;
                 EmptyMarker.WriteLog(EmptyMarker.AuditAction2.Salesperson, cashier_code, StringTable.GetString2(-1716548342), EmptyMarker.AuditSeverity.Delete, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.AppName, Application.ProductVersion, lastUserName);

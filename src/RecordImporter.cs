@@ -48,11 +48,11 @@ internal sealed partial class RecordImporter
         string sql = "SELECT aid FROM tblarcs where (sync = 'True') and isdeleted = 'False';";
 
         var access = new PostgresAccess(pl);
-        access.aice(sql);
+        access.Prepare(sql);
 
         dt = null;
 
-        if (access.aice(StringTable.GetString2(-1716779134), ref dt, true) > 0)
+        if (access.Fill(StringTable.GetString2(-1716779134), ref dt, true) > 0)
             return;
 
         if (dt == null)

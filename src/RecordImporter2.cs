@@ -30,10 +30,10 @@ sealed class RecordImporter2
             if (db.OpenConnection(true) == 0)
             {
                 PostgresAccess oDB = new PostgresAccess(db);
-                oDB.setTableName(StringTable.GetString2(-1716689917));
+                oDB.Prepare(StringTable.GetString2(-1716689917));
 
                 System.Data.DataTable dt = null;
-                if (oDB.Select(StringTable.GetString2(-1716712224), ref dt, out tmpMsg, true) == 0)
+                if (oDB.Fill(StringTable.GetString2(-1716712224), ref dt, out tmpMsg, true) == 0)
                 {
                     id = string.Empty;
                     code = string.Empty;

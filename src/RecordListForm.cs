@@ -49,10 +49,10 @@ public sealed class RecordListForm : DevExpress.XtraEditors.XtraForm {
         menuManager.AddActionHandler(new MenuManager.MenuActionHandler(OnMenuAction));
 
         db = new PostgresAccess(SharedState.CurrentSession);
-        db.aice(StringTable.GetString2(-1716605699));
+        db.Prepare(StringTable.GetString2(-1716605699));
 
         DataTable zDt = null;
-        int zRet = db.aice(zTABLE, ref zDt, true);
+        int zRet = db.Fill(zTABLE, ref zDt, true);
 
         // A positive return from the load leaves the grid without a data source.
         if (zRet > 0) return;
@@ -121,21 +121,21 @@ public sealed class RecordListForm : DevExpress.XtraEditors.XtraForm {
                 if (zOld.Equals(string.Empty)) {
                     // Blank or whitespace-only values are never sent to the database.
                     if (!zVod.ToString().Trim().Equals(string.Empty)) {
-                        db.aice(PostgresAccess.ConnectionPhase.Insert, zTABLE);
-                        db.aicf(this.zRATE_KEY, zVod);
-                        if (db.aicg() == 0) EmptyMarker.wys(EmptyMarker.AuditAction2.ProductCode, zVod.ToString(), StringTable.GetString2(-1716605804), EmptyMarker.AuditSeverity.Insert, Bootstrapper.LookupKeyA, Settings2.Remarks
+                        db.Prepare(PostgresAccess.ConnectionPhase.Insert, zTABLE);
+                        db.AddParameter(this.zRATE_KEY, zVod);
+                        if (db.Execute() == 0) EmptyMarker.wys(EmptyMarker.AuditAction2.ProductCode, zVod.ToString(), StringTable.GetString2(-1716605804), EmptyMarker.AuditSeverity.Insert, Bootstrapper.LookupKeyA, Settings2.Remarks
                             , BeepPlayer.aioy(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, Application.ProductVersion);
                     }
                 }
                 else {
                     if (!zVod.ToString().Trim().Equals(string.Empty)) {
-                        db.aice(PostgresAccess.ConnectionPhase.Update, zTABLE);
-                        db.aicg(this.zRATE_KEY, zVod);
+                        db.Prepare(PostgresAccess.ConnectionPhase.Update, zTABLE);
+                        db.AddParameter(this.zRATE_KEY, zVod);
                         // The update is keyed on the old code, so the row is found even after its
                         // key changes.
-                        db.aice(this.zRATE_KEY, StringTable.GetString2(-1716768230), zOld, String.Empty);
+                        db.AddCondition(this.zRATE_KEY, StringTable.GetString2(-1716768230), zOld, String.Empty);
 
-                        if (db.aicg() == 0) EmptyMarker.wys(EmptyMarker.AuditAction2.ProductCode, zVod.ToString(), StringTable.GetString2(-1716605814), EmptyMarker.AuditSeverity.Update, Bootstrapper.LookupKeyA, Settings2.Remarks
+                        if (db.Execute() == 0) EmptyMarker.wys(EmptyMarker.AuditAction2.ProductCode, zVod.ToString(), StringTable.GetString2(-1716605814), EmptyMarker.AuditSeverity.Update, Bootstrapper.LookupKeyA, Settings2.Remarks
                             , BeepPlayer.aioy(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, Application.ProductVersion);
                     }
                 }
@@ -147,13 +147,13 @@ public sealed class RecordListForm : DevExpress.XtraEditors.XtraForm {
         }
         else if (e.Column.FieldName.Equals(this.zRATE_MEMO)) {
             if (!zVod.ToString().Trim().Equals(string.Empty)) {
-                db.aice(PostgresAccess.ConnectionPhase.Update, zTABLE);
-                db.aicg(this.zRATE_MEMO, zVod);
+                db.Prepare(PostgresAccess.ConnectionPhase.Update, zTABLE);
+                db.AddParameter(this.zRATE_MEMO, zVod);
                 // Memo updates are also keyed on DOC_NO, so they reach the stored row even if
                 // RATE_KEY has been edited.
-                db.aice(this.zRATE_KEY, StringTable.GetString2(-1716768230), zOld, string.Empty);
+                db.AddCondition(this.zRATE_KEY, StringTable.GetString2(-1716768230), zOld, string.Empty);
 
-                if (db.aicg() == 0) EmptyMarker.wys(EmptyMarker.AuditAction2.ProductCode, zVod.ToString(), StringTable.GetString2(-1716605814), EmptyMarker.AuditSeverity.Update, Bootstrapper.LookupKeyA, Settings2.Remarks
+                if (db.Execute() == 0) EmptyMarker.wys(EmptyMarker.AuditAction2.ProductCode, zVod.ToString(), StringTable.GetString2(-1716605814), EmptyMarker.AuditSeverity.Update, Bootstrapper.LookupKeyA, Settings2.Remarks
                     , BeepPlayer.aioy(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, Application.ProductVersion);
             }
         }
@@ -278,16 +278,16 @@ public sealed class RecordListForm : DevExpress.XtraEditors.XtraForm {
     }
 
     /// <summary>
-    /// Returns false when aicg does not return 0, or when a DataException is caught, which is reported with the code. Any
-    /// other exception type is not caught here. The audit entry is written only when aicg returns
+    /// Returns false when Execute does not return 0, or when a DataException is caught, which is reported with the code. Any
+    /// other exception type is not caught here. The audit entry is written only when Execute returns
     /// 0.
     /// </summary>
     private bool DeleteRecord(string zCode, string zYmd) {
         bool zIsOk = false;
         try {
-            db.aice(PostgresAccess.ConnectionPhase.Delete, zTABLE);
-            db.aice(this.zRATE_KEY, StringTable.GetString2(-1716768230), zCode, string.Empty);
-            zIsOk = db.aicg() == 0;
+            db.Prepare(PostgresAccess.ConnectionPhase.Delete, zTABLE);
+            db.AddCondition(this.zRATE_KEY, StringTable.GetString2(-1716768230), zCode, string.Empty);
+            zIsOk = db.Execute() == 0;
             if (zIsOk) EmptyMarker.wys(EmptyMarker.AuditAction2.ProductCode, zCode, StringTable.GetString2(-1716605951), EmptyMarker.AuditSeverity.Delete, Bootstrapper.LookupKeyA, Settings2.Remarks
                                         , BeepPlayer.aioy(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, Application.ProductVersion, zYmd);
         }

@@ -387,25 +387,25 @@ public sealed class RecordListForm10 : DevExpress.XtraEditors.XtraForm
         SQLE += SQLC;
 
         // search
-        ketpk.aice(SQLE);
+        ketpk.Prepare(SQLE);
         // The same search text, wrapped on both sides by the same affix, is bound to four
         // parameters so that several columns can be matched.
-        ketpk.aice(StringTable.GetString2(-1716759929), StringTable.GetString2(-1716738338) + txtSearch.Text + StringTable.GetString2(-1716738338));
-        ketpk.aice(StringTable.GetString2(-1716738362), StringTable.GetString2(-1716738338) + txtSearch.Text + StringTable.GetString2(-1716738338));
-        ketpk.aice(StringTable.GetString2(-1716738380), StringTable.GetString2(-1716738338) + txtSearch.Text + StringTable.GetString2(-1716738338));           
-        ketpk.aice(StringTable.GetString2(-1716738397), StringTable.GetString2(-1716738338) + txtSearch.Text + StringTable.GetString2(-1716738338));           
-        ketpk.aice(StringTable.GetString2(-1716755217), dateEdit1.EditValue);
-        ketpk.aice(StringTable.GetString2(-1716774203), toDate);            
+        ketpk.AddParameter(StringTable.GetString2(-1716759929), StringTable.GetString2(-1716738338) + txtSearch.Text + StringTable.GetString2(-1716738338));
+        ketpk.AddParameter(StringTable.GetString2(-1716738362), StringTable.GetString2(-1716738338) + txtSearch.Text + StringTable.GetString2(-1716738338));
+        ketpk.AddParameter(StringTable.GetString2(-1716738380), StringTable.GetString2(-1716738338) + txtSearch.Text + StringTable.GetString2(-1716738338));           
+        ketpk.AddParameter(StringTable.GetString2(-1716738397), StringTable.GetString2(-1716738338) + txtSearch.Text + StringTable.GetString2(-1716738338));           
+        ketpk.AddParameter(StringTable.GetString2(-1716755217), dateEdit1.EditValue);
+        ketpk.AddParameter(StringTable.GetString2(-1716774203), toDate);            
                     
         if (day > 0)
         {
-            ketpk.aice(StringTable.GetString2(-1716738409), date);
+            ketpk.AddParameter(StringTable.GetString2(-1716738409), date);
         }
 
         dataTable = null;
         // A result greater than zero ends the reload early. The grid and the paging controls keep
         // their previous state.
-        if (ketpk.aice(StringTable.GetString2(-1716779134), ref dataTable, true) > 0)
+        if (ketpk.Fill(StringTable.GetString2(-1716779134), ref dataTable, true) > 0)
         {
             return;
         }
@@ -480,19 +480,19 @@ public sealed class RecordListForm10 : DevExpress.XtraEditors.XtraForm
         // size of 20 skips 40 rows.
         SQLD = SQLD + StringTable.GetString2(-1716739585) + Settings2.aigr.ToString() + StringTable.GetString2(-1716739614) + (sotrang * Settings2.aigr).ToString() + StringTable.GetString2(-1716768566);
 
-        dataServer.aice(SQLD);
-        dataServer.aice(StringTable.GetString2(-1716759929), StringTable.GetString2(-1716738338) + txtSearch.Text + StringTable.GetString2(-1716738338));
-        dataServer.aice(StringTable.GetString2(-1716738362), StringTable.GetString2(-1716738338) + txtSearch.Text + StringTable.GetString2(-1716738338));
-        dataServer.aice(StringTable.GetString2(-1716738380), StringTable.GetString2(-1716738338) + txtSearch.Text + StringTable.GetString2(-1716738338));            
-        dataServer.aice(StringTable.GetString2(-1716738397), StringTable.GetString2(-1716738338) + txtSearch.Text + StringTable.GetString2(-1716738338));           
-        dataServer.aice(StringTable.GetString2(-1716755217), dateEdit1.EditValue);
-        dataServer.aice(StringTable.GetString2(-1716774203), toDate);           
+        dataServer.Prepare(SQLD);
+        dataServer.AddParameter(StringTable.GetString2(-1716759929), StringTable.GetString2(-1716738338) + txtSearch.Text + StringTable.GetString2(-1716738338));
+        dataServer.AddParameter(StringTable.GetString2(-1716738362), StringTable.GetString2(-1716738338) + txtSearch.Text + StringTable.GetString2(-1716738338));
+        dataServer.AddParameter(StringTable.GetString2(-1716738380), StringTable.GetString2(-1716738338) + txtSearch.Text + StringTable.GetString2(-1716738338));            
+        dataServer.AddParameter(StringTable.GetString2(-1716738397), StringTable.GetString2(-1716738338) + txtSearch.Text + StringTable.GetString2(-1716738338));           
+        dataServer.AddParameter(StringTable.GetString2(-1716755217), dateEdit1.EditValue);
+        dataServer.AddParameter(StringTable.GetString2(-1716774203), toDate);           
         if (day > 0)
         {
-            dataServer.aice(StringTable.GetString2(-1716738409), date);
+            dataServer.AddParameter(StringTable.GetString2(-1716738409), date);
         }
         dataTable = null;
-        if (dataServer.aice(StringTable.GetString2(-1716779134), ref dataTable, true) > 0)
+        if (dataServer.Fill(StringTable.GetString2(-1716779134), ref dataTable, true) > 0)
         {
             return;
         }

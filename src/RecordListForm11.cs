@@ -363,7 +363,7 @@ public sealed class RecordListForm11 : XtraForm
         listSql += condition;
         countSql += condition;
         string searchPattern = StringTable.GetString2(-1716738338) + this.txtSearch.Text + StringTable.GetString2(-1716738338);
-        this.countAccess.SetCommandText(countSql);
+        this.countAccess.Prepare(countSql);
         // The same search pattern is bound to seven parameters. The count and list queries must
         // receive identical parameters and conditions, or the record total and page count will not
         // match the rows shown.
@@ -461,7 +461,7 @@ public sealed class RecordListForm11 : XtraForm
         // The offset is pageIndex times PageSize. For example, page index 2 with PageSize 20 skips
         // 40 rows.
         listSql = listSql + StringTable.GetString2(-1716739585) + Settings2.PageSize.ToString() + StringTable.GetString2(-1716739614) + (this.pageIndex * Settings2.PageSize).ToString() + StringTable.GetString2(-1716768566);
-        this.listAccess.SetCommandText(listSql);
+        this.listAccess.Prepare(listSql);
         this.listAccess.AddParameter(StringTable.GetString2(-1716759929), searchPattern);
         this.listAccess.AddParameter(StringTable.GetString2(-1716738380), searchPattern);
         this.listAccess.AddParameter(StringTable.GetString2(-1716738397), searchPattern);
@@ -718,7 +718,7 @@ public sealed class RecordListForm11 : XtraForm
         string siteId = string.Empty;
         table = null;
         sql = StringTable.GetString2(-1716767843) + this.sourceTable + StringTable.GetString2(-1716734673);
-        this.detailAccess.SetCommandText(sql);
+        this.detailAccess.Prepare(sql);
         this.detailAccess.AddParameter(StringTable.GetString2(-1716759929), recordId);
         table = null;
         // If the read fails or returns no table, no flag commands are added. The caller still

@@ -400,12 +400,12 @@ public sealed class RecordListForm12 : XtraForm
         }
         
         database = new PostgresAccess(SharedState.CurrentSession);
-        database.SetCommandText(query);
+        database.Prepare(query);
         table = null;
 
-        // A result above zero from FillTable returns early. The grid is not rebound and keeps its
+        // A result above zero from Fill returns early. The grid is not rebound and keeps its
         // previous data and selection.
-        if(database.FillTable(tableName, ref table, true) > 0) 
+        if(database.Fill(tableName, ref table, true) > 0) 
         { 
             return;
         }

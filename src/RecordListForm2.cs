@@ -131,7 +131,7 @@ public sealed class RecordListForm2 : DevExpress.XtraEditors.XtraForm
             query += StringTable.GetString2(-1717441380);
         }
 
-        database.SetQuery(query);
+        database.Prepare(query);
         // Both parameters are always bound, even when the lookup fragment is left out of the
         // query.
         database.AddParameter(StringTable.GetString2(-1716850944), lookupFilter.EditValue);
@@ -141,7 +141,7 @@ public sealed class RecordListForm2 : DevExpress.XtraEditors.XtraForm
         resultTable = null;
         // A nonzero result returns early, so the grid, the filter flag and the total keep their
         // previous values.
-        if (database.FillTable(StringTable.GetString2(-1717462183), ref resultTable, true) > 0)
+        if (database.Fill(StringTable.GetString2(-1717462183), ref resultTable, true) > 0)
         {
             return;
         }
@@ -223,11 +223,11 @@ public sealed class RecordListForm2 : DevExpress.XtraEditors.XtraForm
             }
 
             DataTable details = null;
-            database.SetQuery(detailQuery);
+            database.Prepare(detailQuery);
             database.AddParameter(StringTable.GetString2(-1716706921), documentNo);
             // A nonzero result ends the save before Execute runs, so nothing queued for earlier
             // rows is written and no message or audit entry appears.
-            if (database.FillTable(StringTable.GetString2(-1717442925), ref details, true) > 0)
+            if (database.Fill(StringTable.GetString2(-1717442925), ref details, true) > 0)
             {
                 return;
             }

@@ -123,13 +123,13 @@ public sealed class RecordListForm3 : DevExpress.XtraEditors.XtraForm
         this.listAccess = new PostgresAccess(SharedState.ConnectionString);
         if (this.useDateFilter && this.fromDateEdit.EditValue != null && this.toDateEdit.EditValue != null)
         {
-            this.countAccess.SetCommand("SELECT COUNT(*) AS " + StringTable.GetString2(-1716738430) + " FROM (" + StringTable.GetString2(-1717201204) + StringTable.GetString2(-1717201237) + StringTable.GetString2(-1717201324) + ") AS filtered_rows");
+            this.countAccess.Prepare("SELECT COUNT(*) AS " + StringTable.GetString2(-1716738430) + " FROM (" + StringTable.GetString2(-1717201204) + StringTable.GetString2(-1717201237) + StringTable.GetString2(-1717201324) + ") AS filtered_rows");
             this.countAccess.AddParameter(StringTable.GetString2(-1716972832), this.fromDateEdit.EditValue);
             this.countAccess.AddParameter(StringTable.GetString2(-1716972833), System.Convert.ToDateTime(this.toDateEdit.EditValue).AddDays(1.0));
         }
         else
-            this.countAccess.SetCommand(StringTable.GetString2(-1717201156));
-        table = null;
+            this.countAccess.Prepare(StringTable.GetString2(-1717201156));
+        table = (System.Data.DataTable)null;
         // A nonzero return from Fill ends the refresh at once. The grid, page label and buttons
         // then keep their previous state.
         if (this.countAccess.Fill(tableName, ref table, true) > 0)
@@ -182,7 +182,7 @@ public sealed class RecordListForm3 : DevExpress.XtraEditors.XtraForm
         // The offset is the page index times the page size. Page index 2 with a page size of 20
         // skips 40 rows and takes the next 20.
         sql = sql + StringTable.GetString2(-1716972916) + Settings2.PageSize.ToString() + StringTable.GetString2(-1716739614) + (this.pageIndex * Settings2.PageSize).ToString() + StringTable.GetString2(-1716768566);
-        this.listAccess.SetCommand(sql);
+        this.listAccess.Prepare(sql);
         // This test must stay identical to the one that adds the filter clause above. The
         // parameters are added only when that clause is in the SQL, so changing one without the
         // other leaves the two out of step.
@@ -321,9 +321,9 @@ public sealed class RecordListForm3 : DevExpress.XtraEditors.XtraForm
 
     private decimal[] GetDetailValues(string recordKey)
     {
-        System.Data.DataTable table = null;
-        this.dataAccess.SetCommand(StringTable.GetString2(-1717202433));
-        this.dataAccess.AddParameter(StringTable.GetString2(-1716700654), recordKey);
+        System.Data.DataTable table = (System.Data.DataTable)null;
+        this.dataAccess.Prepare(StringTable.GetString2(-1717202433));
+        this.dataAccess.AddParameter(StringTable.GetString2(-1716700654), (object)recordKey);
         this.dataAccess.Fill(StringTable.GetString2(-1716779134), ref table, true);
         // Each result array has one slot per detail row, in query order, so the three detail
         // arrays line up by index.
@@ -339,9 +339,9 @@ public sealed class RecordListForm3 : DevExpress.XtraEditors.XtraForm
 
     private string[] GetDetailTexts(string recordKey)
     {
-        System.Data.DataTable table = null;
-        this.dataAccess.SetCommand(StringTable.GetString2(-1717202526));
-        this.dataAccess.AddParameter(StringTable.GetString2(-1716700654), recordKey);
+        System.Data.DataTable table = (System.Data.DataTable)null;
+        this.dataAccess.Prepare(StringTable.GetString2(-1717202526));
+        this.dataAccess.AddParameter(StringTable.GetString2(-1716700654), (object)recordKey);
         this.dataAccess.Fill(StringTable.GetString2(-1716779134), ref table, true);
         string[] values = new string[table.Rows.Count];
         if (table != null)
@@ -355,9 +355,9 @@ public sealed class RecordListForm3 : DevExpress.XtraEditors.XtraForm
 
     private string[] GetDetailNotes(string recordKey)
     {
-        System.Data.DataTable table = null;
-        this.dataAccess.SetCommand(StringTable.GetString2(-1717202612));
-        this.dataAccess.AddParameter(StringTable.GetString2(-1716700654), recordKey);
+        System.Data.DataTable table = (System.Data.DataTable)null;
+        this.dataAccess.Prepare(StringTable.GetString2(-1717202612));
+        this.dataAccess.AddParameter(StringTable.GetString2(-1716700654), (object)recordKey);
         this.dataAccess.Fill(StringTable.GetString2(-1716779134), ref table, true);
         string[] values = new string[table.Rows.Count];
         if (table != null)
@@ -371,11 +371,11 @@ public sealed class RecordListForm3 : DevExpress.XtraEditors.XtraForm
 
     private object[] GetLastEntry()
     {
-        System.Data.DataTable table = null;
-        this.dataAccess.SetCommand(StringTable.GetString2(-1717202710));
-        this.dataAccess.AddParameter(StringTable.GetString2(-1717202880), BeepPlayer.GetComputerName());
-        this.dataAccess.AddParameter(StringTable.GetString2(-1717202882), Bootstrapper.CurrentUser);
-        this.dataAccess.AddParameter(StringTable.GetString2(-1717202897), Settings2.Remarks);
+        System.Data.DataTable table = (System.Data.DataTable)null;
+        this.dataAccess.Prepare(StringTable.GetString2(-1717202710));
+        this.dataAccess.AddParameter(StringTable.GetString2(-1717202880), (object)BeepPlayer.GetComputerName());
+        this.dataAccess.AddParameter(StringTable.GetString2(-1717202882), (object)Bootstrapper.CurrentUser);
+        this.dataAccess.AddParameter(StringTable.GetString2(-1717202897), (object)Settings2.Remarks);
         this.dataAccess.Fill(StringTable.GetString2(-1716779134), ref table, true);
         int i;
         object[] values;

@@ -311,11 +311,11 @@ public sealed class RecordListForm4 : DevExpress.XtraEditors.XtraForm{
           // Blank or whitespace-only names are neither inserted nor updated, and the code field
           // below then keeps its value.
           if (!newValue.ToString().Trim().Equals(string.Empty)) {
-            dataAccess.BeginCommand(PostgresAccess.ConnectionPhase.Insert, tableName);
-            dataAccess.AddValue(nameField, (newValue));
+            dataAccess.Prepare(PostgresAccess.ConnectionPhase.Insert, tableName);
+            dataAccess.AddParameter(nameField, (newValue));
             object description=gridView.GetRowCellValue(e.RowHandle, descriptionField);
             if (description!=null && !description.ToString().Trim().Equals(string.Empty)) {
-              dataAccess.AddValue(descriptionField, (description));
+              dataAccess.AddParameter(descriptionField, (description));
             }
             if (dataAccess.Execute()==0) {
               EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.MasterData, newValue.ToString(), 
@@ -323,9 +323,9 @@ public sealed class RecordListForm4 : DevExpress.XtraEditors.XtraForm{
             }
           }
         }else if (!newValue.ToString().Trim().Equals(string.Empty)) {
-          dataAccess.BeginCommand(PostgresAccess.ConnectionPhase.Update, tableName);
-          dataAccess.SetValue(nameField, (newValue));
-          dataAccess.AddWhere(nameField, 
+          dataAccess.Prepare(PostgresAccess.ConnectionPhase.Update, tableName);
+          dataAccess.AddParameter(nameField, (newValue));
+          dataAccess.AddCondition(nameField, 
           "Old_code=?", (oldCode), string.Empty);
           if (dataAccess.Execute()==0) {
             EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.MasterData, newValue.ToString(), 
@@ -343,9 +343,9 @@ public sealed class RecordListForm4 : DevExpress.XtraEditors.XtraForm{
       // Description edits also match the row by its old code, and a blank description is never
       // written.
       if (!newValue.ToString().Trim().Equals(string.Empty)) {
-        dataAccess.BeginCommand(PostgresAccess.ConnectionPhase.Update, tableName);
-        dataAccess.SetValue(descriptionField, (newValue));
-        dataAccess.AddWhere(nameField, 
+        dataAccess.Prepare(PostgresAccess.ConnectionPhase.Update, tableName);
+        dataAccess.AddParameter(descriptionField, (newValue));
+        dataAccess.AddCondition(nameField, 
         "Old_code=?", (oldCode), string.Empty);
         if (dataAccess.Execute()==0) {
           EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.MasterData, newValue.ToString(), 
@@ -434,8 +434,8 @@ public sealed class RecordListForm4 : DevExpress.XtraEditors.XtraForm{
   private bool DeleteRecord(string code, string reason){
     bool deleted=false;
     try {
-      dataAccess.BeginCommand(PostgresAccess.ConnectionPhase.Delete, tableName);
-      dataAccess.AddWhere(nameField, 
+      dataAccess.Prepare(PostgresAccess.ConnectionPhase.Delete, tableName);
+      dataAccess.AddCondition(nameField, 
       "Old_code=?", (code), string.Empty);
       if (dataAccess.Execute()==0) {
         EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.MasterData, code, 

@@ -376,7 +376,7 @@ public sealed class RecordListForm6 : DevExpress.XtraEditors.XtraForm
         strSQL += strFilter;
         strCountSQL += strFilter;
 
-        countQuery.SetQuery(strCountSQL);
+        countQuery.Prepare(strCountSQL);
         // The count and list queries carry the same filter text, so both must receive the same
         // parameters or the totals will not match the rows shown.
         AddFilterParameters(countQuery, vendpage, nDayDiv, vDateResult);
@@ -384,7 +384,7 @@ public sealed class RecordListForm6 : DevExpress.XtraEditors.XtraForm
         objTable = null;
         // A non-zero result is treated as a failed query; the grid, labels and page count then
         // keep their previous values.
-        if (countQuery.Query(StringTable.GetString2(-1716779134), ref objTable, true) > 0)
+        if (countQuery.Fill(StringTable.GetString2(-1716779134), ref objTable, true) > 0)
             return;
 
         if (objTable.Rows.Count > 0)
@@ -445,11 +445,11 @@ public sealed class RecordListForm6 : DevExpress.XtraEditors.XtraForm
         // size 20 starts at row 40.
         strSQL = strSQL + StringTable.GetString2(-1716739585) + Settings2.PageSize.ToString() + StringTable.GetString2(-1716739614) + (currentPage * Settings2.PageSize).ToString() + StringTable.GetString2(-1716768566);
 
-        listQuery.SetQuery(strSQL);
+        listQuery.Prepare(strSQL);
         AddFilterParameters(listQuery, vendpage, nDayDiv, vDateResult);
 
         objTable = null;
-        if (listQuery.Query(StringTable.GetString2(-1716779134), ref objTable, true) > 0)
+        if (listQuery.Fill(StringTable.GetString2(-1716779134), ref objTable, true) > 0)
             return;
 
         // Display-only column built from the raw status: the secondary alias maps to the second
@@ -496,14 +496,14 @@ public sealed class RecordListForm6 : DevExpress.XtraEditors.XtraForm
 
         foreach (int key in filterKeys)
         {
-            query.AddPara(StringTable.GetString2(key), strLike);
+            query.AddParameter(StringTable.GetString2(key), (object)strLike);
         }
-        query.AddPara(StringTable.GetString2(-1716755217), dtpBegindate.EditValue);
-        query.AddPara(StringTable.GetString2(-1716774203), vendpage);
+        query.AddParameter(StringTable.GetString2(-1716755217), dtpBegindate.EditValue);
+        query.AddParameter(StringTable.GetString2(-1716774203), (object)vendpage);
         // With no day count chosen the age clause was not added to the query, so its parameter
         // must be left out as well.
         if (nDayDiv > 0)
-            query.AddPara(StringTable.GetString2(-1716738409), vDateResult);
+            query.AddParameter(StringTable.GetString2(-1716738409), (object)vDateResult);
     }
 
     private void RecordListForm6_Resize(object sender, EventArgs e)
@@ -716,12 +716,12 @@ public sealed class RecordListForm6 : DevExpress.XtraEditors.XtraForm
         decimal vQuantity = default(decimal);
 
         strSQL = StringTable.GetString2(-1716767843) + detailTableName + StringTable.GetString2(-1716734673);
-        DBQ.SetQuery(strSQL);
-        DBQ.AddPara(StringTable.GetString2(-1716759929), code);
+        DBQ.Prepare(strSQL);
+        DBQ.AddParameter(StringTable.GetString2(-1716759929), (object)code);
 
         objTable = null;
         // On a failed or empty read, no detail reversal is added to the builder.
-        if (DBQ.Query(detailTableName, ref objTable, true) > 0)
+        if (DBQ.Fill(detailTableName, ref objTable, true) > 0)
             return;
         if (objTable == null)
             return;

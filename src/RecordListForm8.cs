@@ -431,7 +431,7 @@ public sealed class RecordListForm8 : XtraForm
 		// One search pattern, wrapped in the same text on both sides, is bound to every search
 		// parameter. The raw search text is never spliced into the SQL.
 		string pattern = StringTable.GetString2(-1716738338) + this.txtSearch.Text + StringTable.GetString2(-1716738338);
-		this.countQuery.SetCommand(countSql);
+		this.countQuery.Prepare(countSql);
 		// Both queries must receive the same parameters, added in the same order, because they
 		// share the same WHERE text.
 		this.countQuery.AddParameter(StringTable.GetString2(-1716759929), pattern);
@@ -450,9 +450,9 @@ public sealed class RecordListForm8 : XtraForm
 			this.countQuery.AddParameter(StringTable.GetString2(-1716738409), dayFrom);
 		}
 		table = null;
-		// A positive result from Execute means failure. The method then returns and leaves the
+		// A positive result from Fill means failure. The method then returns and leaves the
 		// pager, labels and grid unchanged.
-		if (this.countQuery.Execute(StringTable.GetString2(-1716779134), ref table, true) > 0)
+		if (this.countQuery.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0)
 		{
 			return;
 		}
@@ -527,7 +527,7 @@ public sealed class RecordListForm8 : XtraForm
 		// The offset is the page index times the page size. For example, index 2 with a size of 20
 		// skips 40 rows.
 		listSql = listSql + StringTable.GetString2(-1716739585) + Settings2.PageSize.ToString() + StringTable.GetString2(-1716739614) + (this.pageIndex * Settings2.PageSize).ToString() + StringTable.GetString2(-1716768566);
-		this.listQuery.SetCommand(listSql);
+		this.listQuery.Prepare(listSql);
 		this.listQuery.AddParameter(StringTable.GetString2(-1716759929), pattern);
 		this.listQuery.AddParameter(StringTable.GetString2(-1716738380), pattern);
 		this.listQuery.AddParameter(StringTable.GetString2(-1716738397), pattern);
@@ -542,7 +542,7 @@ public sealed class RecordListForm8 : XtraForm
 			this.listQuery.AddParameter(StringTable.GetString2(-1716738409), dayFrom);
 		}
 		table = null;
-		if (this.listQuery.Execute(StringTable.GetString2(-1716779134), ref table, true) > 0)
+		if (this.listQuery.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0)
 		{
 			return;
 		}
@@ -805,12 +805,12 @@ public sealed class RecordListForm8 : XtraForm
 		decimal amount = 0m;
 		decimal discount = 0m;
 		this.detailReadSucceeded = false;
-		this.detailAccess.SetCommand(StringTable.GetString2(-1717055457));
+		this.detailAccess.Prepare(StringTable.GetString2(-1717055457));
 		this.detailAccess.AddParameter(StringTable.GetString2(-1716759929), documentNo);
 		table = null;
 		// If the detail read fails or returns no table, nothing is appended, and the caller skips
 		// the deletes.
-		if (this.detailAccess.Execute(this.detailTable, ref table, true) > 0)
+		if (this.detailAccess.Fill(this.detailTable, ref table, true) > 0)
 		{
 			return;
 		}

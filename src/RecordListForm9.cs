@@ -211,12 +211,12 @@ public sealed class RecordListForm9 : DevExpress.XtraEditors.XtraForm
         // A new connection object is created on every refresh, and the handlers below reuse
         // whichever one was created last.
         database = new PostgresAccess(SharedState.CurrentSession);
-        database.SetCommandText("select recid, tag_code,tag_desc " +
+        database.Prepare("select recid, tag_code,tag_desc " +
         "from pos_pkg_tag order by tag_code");
 
         DataTable clDT = null;
         // A result above zero is treated as a failure, so the grid keeps its previous data source.
-        if (database.FillTable(tableName, ref clDT, true) > 0)
+        if (database.Fill(tableName, ref clDT, true) > 0)
         {
             return;
         }
@@ -276,11 +276,11 @@ public sealed class RecordListForm9 : DevExpress.XtraEditors.XtraForm
         {
             try
             {
-                database.BeginCommand(PostgresAccess.ConnectionPhase.Delete, tableName);
+                database.Prepare(PostgresAccess.ConnectionPhase.Delete, tableName);
                 database.AddCondition(fieldTagCode, UtpCommand.EqualTo, rowkeylive, "");
                 
-                // The audit entry is written only when ExecuteCommand returns 0.
-                if((database.ExecuteCommand()==0))                      
+                // The audit entry is written only when Execute returns 0.
+                if((database.Execute()==0))                      
                 {
                     EmptyMarker.WriteAuditTrail(EmptyMarker.AuditAction2.Maintain, rowkeylive, this.Text, EmptyMarker.AuditSeverity.Removed,
                     Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetTerminalName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ModuleName, Application.ProductVersion);
@@ -337,11 +337,11 @@ public sealed class RecordListForm9 : DevExpress.XtraEditors.XtraForm
                     // Blank or whitespace-only codes are never written.
                     if (!rowSel.ToString().Trim().Equals(string.Empty))
                     {
-                        database.BeginCommand(PostgresAccess.ConnectionPhase.Insert, tableName);
-                        database.AddInsertValue(fieldTagCode,rowSel);
-                        database.AddInsertValue(fieldTagDesc, gvPackTag.GetRowCellValue(e.RowHandle, fieldTagDesc));
+                        database.Prepare(PostgresAccess.ConnectionPhase.Insert, tableName);
+                        database.AddParameter(fieldTagCode,rowSel);
+                        database.AddParameter(fieldTagDesc, gvPackTag.GetRowCellValue(e.RowHandle, fieldTagDesc));
 
-                        if ((database.ExecuteCommand() == 0))
+                        if ((database.Execute() == 0))
                             EmptyMarker.WriteAuditTrail(EmptyMarker.AuditAction2.Maintain, rowSel.ToString() , tableName, EmptyMarker.AuditSeverity.Added,
                               Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetTerminalName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ModuleName, Application.ProductVersion);
                     }
@@ -350,13 +350,13 @@ public sealed class RecordListForm9 : DevExpress.XtraEditors.XtraForm
                 {
                     if (!rowSel.ToString().Trim().Equals(string.Empty))
                     {
-                        database.BeginCommand(PostgresAccess.ConnectionPhase.Update, tableName);
-                        database.AddUpdateValue(fieldTagCode,rowSel);  // bukan key
+                        database.Prepare(PostgresAccess.ConnectionPhase.Update, tableName);
+                        database.AddParameter(fieldTagCode,rowSel);  // bukan key
                         // Matches on the previous code held in the key column, since tag_code
                         // itself has just changed.
                         database.AddCondition(fieldTagCode, UtpCommand.EqualTo, clGridRowKey , "");
 
-                        if ((database.ExecuteCommand() == 0))
+                        if ((database.Execute() == 0))
                             EmptyMarker.WriteAuditTrail(EmptyMarker.AuditAction2.Modify, rowSel.ToString() , tableName, EmptyMarker.AuditSeverity.Changed,
                             Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetTerminalName(), Settings2.ActiveScope , DateTime.Now , AppInfo.ModuleName , Application.ProductVersion);
                     }
@@ -374,13 +374,13 @@ public sealed class RecordListForm9 : DevExpress.XtraEditors.XtraForm
             // A description cleared to blank is not saved.
             if (!rowSel.ToString().Trim().Equals(string.Empty))
             {
-                database.BeginCommand(PostgresAccess.ConnectionPhase.Update, tableName);
-                database.AddUpdateValue(fieldTagDesc,rowSel);  // bukan key
+                database.Prepare(PostgresAccess.ConnectionPhase.Update, tableName);
+                database.AddParameter(fieldTagDesc,rowSel);  // bukan key
                 // Keyed on the stored old code; a row whose code was just entered has that code
                 // copied into the key column.
                 database.AddCondition(fieldTagCode, UtpCommand.EqualTo, clGridRowKey , "");
 
-                if ((database.ExecuteCommand() == 0))
+                if ((database.Execute() == 0))
                     EmptyMarker.WriteAuditTrail(EmptyMarker.AuditAction2.Modify, rowSel.ToString() , tableName, EmptyMarker.AuditSeverity.Changed,
                           Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetTerminalName(), Settings2.ActiveScope , DateTime.Now , AppInfo.ModuleName ,Application.ProductVersion);
             }

@@ -59,12 +59,12 @@ internal sealed class RecordLookup {
         var result = -1;
         // The statement is set before the parameter is added. Adding a parameter first would
         // attach it to the previous statement.
-        _Dron.aice(StringTable.GetString2(-1717135719));
-        _Dron.aice(StringTable.GetString2(-1716603502), (object)pMaDichVu);
+        _Dron.Prepare(StringTable.GetString2(-1717135719));
+        _Dron.AddParameter(StringTable.GetString2(-1716603502), (object)pMaDichVu);
         System.Data.DataTable dt = null;
         // A positive value from the execute call means failure. Returning here leaves dt unset, so
         // the Rows access below is only reached after success.
-        if (_Dron.aice(StringTable.GetString2(-1716779134), ref dt, true) > 0) { return result; }
+        if (_Dron.Fill(StringTable.GetString2(-1716779134), ref dt, true) > 0) { return result; }
         if (dt.Rows.Count > 0) {
             result = 0;
         }
@@ -80,11 +80,11 @@ internal sealed class RecordLookup {
     /// </summary>
     public int RecordExistsByName(String pMaDichVu, String pDiaPhuongBan) {
         var result = -1;
-        _Dron.aice(StringTable.GetString2(-1717135843));
-        _Dron.aice(StringTable.GetString2(-1716777611), (object)pMaDichVu.ToUpper());
-        _Dron.aice(StringTable.GetString2(-1716536575), (object)pDiaPhuongBan);
+        _Dron.Prepare(StringTable.GetString2(-1717135843));
+        _Dron.AddParameter(StringTable.GetString2(-1716777611), (object)pMaDichVu.ToUpper());
+        _Dron.AddParameter(StringTable.GetString2(-1716536575), (object)pDiaPhuongBan);
         System.Data.DataTable dt = null;
-        if (_Dron.aice(StringTable.GetString2(-1716779134), ref dt, true) > 0) { return result; }
+        if (_Dron.Fill(StringTable.GetString2(-1716779134), ref dt, true) > 0) { return result; }
         if (dt.Rows.Count > 0) {
             result = 0;
         }
@@ -97,10 +97,10 @@ internal sealed class RecordLookup {
     /// must check for null before reading Rows.
     /// </summary>
     public System.Data.DataTable LoadRecordTable(String pMaGioHang) {
-        _Dron.aice(StringTable.GetString2(-1717136966));
-        _Dron.aice(StringTable.GetString2(-1716603502), (object)pMaGioHang);
+        _Dron.Prepare(StringTable.GetString2(-1717136966));
+        _Dron.AddParameter(StringTable.GetString2(-1716603502), (object)pMaGioHang);
         System.Data.DataTable dt = null;
-        if (_Dron.aice(StringTable.GetString2(-1716779134), ref dt, true) > 0) { return null; }
+        if (_Dron.Fill(StringTable.GetString2(-1716779134), ref dt, true) > 0) { return null; }
         return dt;
     }
 
@@ -119,10 +119,10 @@ internal sealed class RecordLookup {
         // becomes empty and the picture column is not selected, so the picture columns must only
         // be read when the flag is on.
         if (Settings2.ailm) { sWhereT = String.Format(sWhereT, sMaDvu); } else { sWhereT = String.Format(sWhereT, String.Empty); }
-        _Dron.aice(sWhereT);
-        _Dron.aice(StringTable.GetString2(-1716603502), (object)pMaDichVu);
+        _Dron.Prepare(sWhereT);
+        _Dron.AddParameter(StringTable.GetString2(-1716603502), (object)pMaDichVu);
         dt = null;
-        if (_Dron.aice(StringTable.GetString2(-1716779134), ref dt, true) > 0) return result;
+        if (_Dron.Fill(StringTable.GetString2(-1716779134), ref dt, true) > 0) return result;
         imgHinh.Image = null;
         lbTenDichVu.Text = String.Empty;
         if (dt.Rows.Count > 0) {
@@ -161,12 +161,12 @@ internal sealed class RecordLookup {
             sWhereT += StringTable.GetString2(-1717136596);
         }
         if (Settings2.ailm) { sWhereT = String.Format(sWhereT, sMaDvu); } else { sWhereT = String.Format(sWhereT, String.Empty); }
-        _Dron.aice(sWhereT);
+        _Dron.Prepare(sWhereT);
         // Codes are upper-cased before binding. This is the same rule as in the other single-match
         // methods and differs from the methods that bind the code unchanged.
-        _Dron.aice(StringTable.GetString2(-1716988867), (object)pMaDichVu.ToUpper());
+        _Dron.AddParameter(StringTable.GetString2(-1716988867), (object)pMaDichVu.ToUpper());
         System.Data.DataTable dt = null;
-        if (_Dron.aice(StringTable.GetString2(-1716779134), ref dt, true) > 0) { return result; }
+        if (_Dron.Fill(StringTable.GetString2(-1716779134), ref dt, true) > 0) { return result; }
         // Takes the database values only when exactly one row matches. Zero rows and several rows
         // both open the picker, and the entered code is prefilled there to narrow the list.
         if (dt.Rows.Count == 1) {
@@ -391,10 +391,10 @@ internal sealed class RecordLookup {
             sWhereT += StringTable.GetString2(-1717133898);
         }
         if (Settings2.ailm) { sWhereT = String.Format(sWhereT, sMaDvu); } else { sWhereT = String.Format(sWhereT, String.Empty); }
-        _Dron.aice(sWhereT);
-        _Dron.aice(StringTable.GetString2(-1716988867), (object)pMaDichVu.ToUpper());
+        _Dron.Prepare(sWhereT);
+        _Dron.AddParameter(StringTable.GetString2(-1716988867), (object)pMaDichVu.ToUpper());
         System.Data.DataTable dt = null;
-        if (_Dron.aice(StringTable.GetString2(-1716779134), ref dt, true) > 0) return result;
+        if (_Dron.Fill(StringTable.GetString2(-1716779134), ref dt, true) > 0) return result;
         if (dt.Rows.Count == 1) {
             if (Settings2.ailm) {
                 imgHinh.Image = BeepPlayer.aoza(dt.Rows[0][StringTable.GetString2(-1716633506)]);
@@ -457,10 +457,10 @@ internal sealed class RecordLookup {
             sWhereT += StringTable.GetString2(-1717133898);
         }
         if (Settings2.ailm) { sWhereT = String.Format(sWhereT, sMaDvu); } else { sWhereT = String.Format(sWhereT, String.Empty); }
-        _Dron.aice(sWhereT);
-        _Dron.aice(StringTable.GetString2(-1716988867), (object)pMaDichVu.ToUpper());
+        _Dron.Prepare(sWhereT);
+        _Dron.AddParameter(StringTable.GetString2(-1716988867), (object)pMaDichVu.ToUpper());
         System.Data.DataTable dt = null;
-        if (_Dron.aice(StringTable.GetString2(-1716779134), ref dt, true) > 0) return result;
+        if (_Dron.Fill(StringTable.GetString2(-1716779134), ref dt, true) > 0) return result;
         if (dt.Rows.Count == 1) {
             if (Settings2.ailm) {
                 imgHinh.Image = BeepPlayer.aoza(dt.Rows[0][StringTable.GetString2(-1716633506)]);
@@ -532,10 +532,10 @@ internal sealed class RecordLookup {
             sWhereT += StringTable.GetString2(-1717133898);
         }
         if (Settings2.ailm) { sWhereT = String.Format(sWhereT, sMaDvu); } else { sWhereT = String.Format(sWhereT, String.Empty); }
-        _Dron.aice(sWhereT);
-        _Dron.aice(StringTable.GetString2(-1716988867), (object)pMaDichVu.ToUpper());
+        _Dron.Prepare(sWhereT);
+        _Dron.AddParameter(StringTable.GetString2(-1716988867), (object)pMaDichVu.ToUpper());
         System.Data.DataTable dt = null;
-        if (_Dron.aice(StringTable.GetString2(-1716779134), ref dt, true) > 0) return result;
+        if (_Dron.Fill(StringTable.GetString2(-1716779134), ref dt, true) > 0) return result;
         if (dt.Rows.Count == 1) {
             if (Settings2.ailm) {
                 imgHinh.Image = BeepPlayer.aoza(dt.Rows[0][StringTable.GetString2(-1716633506)]);
@@ -608,10 +608,10 @@ internal sealed class RecordLookup {
             sWhereT += StringTable.GetString2(-1717133898);
         }
         if (Settings2.ailm) { sWhereT = String.Format(sWhereT, sMaDvu); } else { sWhereT = String.Format(sWhereT, String.Empty); }
-        _Dron.aice(sWhereT);
-        _Dron.aice(StringTable.GetString2(-1716988867), (object)pMaDichVu.ToUpper());
+        _Dron.Prepare(sWhereT);
+        _Dron.AddParameter(StringTable.GetString2(-1716988867), (object)pMaDichVu.ToUpper());
         System.Data.DataTable dt = null;
-        if (_Dron.aice(StringTable.GetString2(-1716779134), ref dt, true) > 0) return result;
+        if (_Dron.Fill(StringTable.GetString2(-1716779134), ref dt, true) > 0) return result;
         // A single database hit is handled the same way whatever pKind is. Only the picker branch
         // depends on the kind.
         if (dt.Rows.Count == 1) {
@@ -710,10 +710,10 @@ internal sealed class RecordLookup {
             sWhereT += StringTable.GetString2(-1717133898);
         }
         if (Settings2.ailm) { sWhereT = String.Format(sWhereT, sMaDvu); } else { sWhereT = String.Format(sWhereT, String.Empty); }
-        _Dron.aice(sWhereT);
-        _Dron.aice(StringTable.GetString2(-1716988867), (object)pMaDichVu.ToUpper());
+        _Dron.Prepare(sWhereT);
+        _Dron.AddParameter(StringTable.GetString2(-1716988867), (object)pMaDichVu.ToUpper());
         System.Data.DataTable dt = null;
-        if (_Dron.aice(StringTable.GetString2(-1716779134), ref dt, true) > 0) return result;
+        if (_Dron.Fill(StringTable.GetString2(-1716779134), ref dt, true) > 0) return result;
         if (dt.Rows.Count == 1) {
             if (Settings2.ailm) {
                 imgHinh.Image = BeepPlayer.aoza(dt.Rows[0][StringTable.GetString2(-1716633506)]);
@@ -802,10 +802,10 @@ internal sealed class RecordLookup {
             sWhereT += StringTable.GetString2(-1717133867);
         }
         sWhereT = String.Format(sWhereT, String.Empty);
-        _Dron.aice(sWhereT);
-        _Dron.aice(StringTable.GetString2(-1716988867), (object)pMaDichVu.ToUpper());
+        _Dron.Prepare(sWhereT);
+        _Dron.AddParameter(StringTable.GetString2(-1716988867), (object)pMaDichVu.ToUpper());
         System.Data.DataTable dt = null;
-        if (_Dron.aice(StringTable.GetString2(-1716779134), ref dt, true) > 0) return result;
+        if (_Dron.Fill(StringTable.GetString2(-1716779134), ref dt, true) > 0) return result;
         if (dt.Rows.Count == 1) {
             pID = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716729436)]);
             pMaHang = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716748054)]);
@@ -858,10 +858,10 @@ internal sealed class RecordLookup {
             sWhereT += StringTable.GetString2(-1717115846);
         }
         sWhereT = String.Format(sWhereT, String.Empty);
-        _Dron.aice(sWhereT);
-        _Dron.aice(StringTable.GetString2(-1716988867), (object)pMaDichVu.ToUpper());
+        _Dron.Prepare(sWhereT);
+        _Dron.AddParameter(StringTable.GetString2(-1716988867), (object)pMaDichVu.ToUpper());
         System.Data.DataTable dt = null;
-        if (_Dron.aice(StringTable.GetString2(-1716779134), ref dt, true) > 0) return result;
+        if (_Dron.Fill(StringTable.GetString2(-1716779134), ref dt, true) > 0) return result;
         if (dt.Rows.Count == 1) {
             pID = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716729436)]);
             pTen = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716729418)]);
@@ -904,10 +904,10 @@ internal sealed class RecordLookup {
     public int LoadLookupRow(String pMaDichVu, ref String pID, ref String pTen, ref String pMaHang, ref String pMaNhomHang, ref Decimal pGiaGoc,
                         ref String pMaHangNhom, ref String pDonViTinh, ref String pReference) {
         var result = -1;
-        _Dron.aice(StringTable.GetString2(-1717115873));
-        _Dron.aice(StringTable.GetString2(-1716988867), (object)pMaDichVu);
+        _Dron.Prepare(StringTable.GetString2(-1717115873));
+        _Dron.AddParameter(StringTable.GetString2(-1716988867), (object)pMaDichVu);
         System.Data.DataTable dt = null;
-        if (_Dron.aice(StringTable.GetString2(-1716779134), ref dt, true) > 0) return result;
+        if (_Dron.Fill(StringTable.GetString2(-1716779134), ref dt, true) > 0) return result;
         if (dt.Rows.Count > 0) {
             pID = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716729436)]);
             pTen = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716729418)]);
@@ -953,10 +953,10 @@ internal sealed class RecordLookup {
     public int LoadLookupRowAlt(String pMaDichVu, ref String pID, ref String pTen, ref String pMaHang, ref String pMaNhomHang, ref Decimal pGiaGoc,
                         ref String pMaHangNhom, ref String pDonViTinh, ref String pReference) {
         var result = -1;
-        _Dron.aice(StringTable.GetString2(-1717115063));
-        _Dron.aice(StringTable.GetString2(-1716988867), (object)pMaDichVu);
+        _Dron.Prepare(StringTable.GetString2(-1717115063));
+        _Dron.AddParameter(StringTable.GetString2(-1716988867), (object)pMaDichVu);
         System.Data.DataTable dt = null;
-        if (_Dron.aice(StringTable.GetString2(-1716779134), ref dt, true) > 0) return result;
+        if (_Dron.Fill(StringTable.GetString2(-1716779134), ref dt, true) > 0) return result;
         if (dt.Rows.Count > 0) {
             pID = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716729436)]);
             pTen = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716729418)]);
@@ -1020,10 +1020,10 @@ internal sealed class RecordLookup {
     public int LoadLookupByKey(String pMaDichVu, String pKind, ref String pID, ref String pTen, ref String pMaHang, ref String pMaNhomHang, ref Decimal pGiaGoc,
                         ref String pMaHangNhom, ref String pDonViTinh) {
         var result = -1;
-        _Dron.aice(StringTable.GetString2(-1717115303));
-        _Dron.aice(StringTable.GetString2(-1716988867), (object)pMaDichVu.ToUpper());
+        _Dron.Prepare(StringTable.GetString2(-1717115303));
+        _Dron.AddParameter(StringTable.GetString2(-1716988867), (object)pMaDichVu.ToUpper());
         System.Data.DataTable dt = null;
-        if (_Dron.aice(StringTable.GetString2(-1716779134), ref dt, true) > 0) return result;
+        if (_Dron.Fill(StringTable.GetString2(-1716779134), ref dt, true) > 0) return result;
         // Only an exact single match skips the window, and the code is upper-cased before binding.
         if (dt.Rows.Count == 1) {
             pID = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716729436)]);
@@ -1112,10 +1112,10 @@ internal sealed class RecordLookup {
         var sMaDvu = StringTable.GetString2(-1717137319);
         var sWhereT = StringTable.GetString2(-1717116582);
         if (Settings2.ailm) { sWhereT = String.Format(sWhereT, sMaDvu); } else { sWhereT = String.Format(sWhereT, String.Empty); }
-        _Dron.aice(sWhereT);
-        _Dron.aice(StringTable.GetString2(-1716988867), (object)pMaDichVu.ToUpper());
+        _Dron.Prepare(sWhereT);
+        _Dron.AddParameter(StringTable.GetString2(-1716988867), (object)pMaDichVu.ToUpper());
         System.Data.DataTable dt = null;
-        if (_Dron.aice(StringTable.GetString2(-1716779134), ref dt, true) > 0) return result;
+        if (_Dron.Fill(StringTable.GetString2(-1716779134), ref dt, true) > 0) return result;
         if (dt.Rows.Count == 1) {
             if (Settings2.ailm) {
                 imgHinh.Image = BeepPlayer.aoza(dt.Rows[0][StringTable.GetString2(-1716633506)]);
@@ -1170,10 +1170,10 @@ internal sealed class RecordLookup {
         var sMaDvu = StringTable.GetString2(-1717137319);
         var sWhereT = StringTable.GetString2(-1717116873);
         if (Settings2.ailm) { sWhereT = String.Format(sWhereT, sMaDvu); } else { sWhereT = String.Format(sWhereT, String.Empty); }
-        _Dron.aice(sWhereT);
-        _Dron.aice(StringTable.GetString2(-1716988867), (object)pMaDichVu.ToUpper());
+        _Dron.Prepare(sWhereT);
+        _Dron.AddParameter(StringTable.GetString2(-1716988867), (object)pMaDichVu.ToUpper());
         System.Data.DataTable dt = null;
-        if (_Dron.aice(StringTable.GetString2(-1716779134), ref dt, true) > 0) return result;
+        if (_Dron.Fill(StringTable.GetString2(-1716779134), ref dt, true) > 0) return result;
         if (dt.Rows.Count == 1) {
             if (Settings2.ailm) {
                 imgHinh.Image = BeepPlayer.aoza(dt.Rows[0][StringTable.GetString2(-1716633506)]);
@@ -1228,10 +1228,10 @@ internal sealed class RecordLookup {
         var sMaDvu = StringTable.GetString2(-1717137319);
         var sWhereT = StringTable.GetString2(-1717116121);
         if (Settings2.ailm) { sWhereT = String.Format(sWhereT, sMaDvu); } else { sWhereT = String.Format(sWhereT, String.Empty); }
-        _Dron.aice(sWhereT);
-        _Dron.aice(StringTable.GetString2(-1716988867), (object)pMaDichVu.ToUpper());
+        _Dron.Prepare(sWhereT);
+        _Dron.AddParameter(StringTable.GetString2(-1716988867), (object)pMaDichVu.ToUpper());
         System.Data.DataTable dt = null;
-        if (_Dron.aice(StringTable.GetString2(-1716779134), ref dt, true) > 0) return result;
+        if (_Dron.Fill(StringTable.GetString2(-1716779134), ref dt, true) > 0) return result;
         if (dt.Rows.Count == 1) {
             if (Settings2.ailm) {
                 imgHinh.Image = BeepPlayer.aoza(dt.Rows[0][StringTable.GetString2(-1716633506)]);
@@ -1295,10 +1295,10 @@ internal sealed class RecordLookup {
             sWhereT += StringTable.GetString2(-1717133898);
         }
         if (Settings2.ailm) { sWhereT = String.Format(sWhereT, sMaDvu); } else { sWhereT = String.Format(sWhereT, String.Empty); }
-        _Dron.aice(sWhereT);
-        _Dron.aice(StringTable.GetString2(-1716988867), (object)pMaDichVu.ToUpper());
+        _Dron.Prepare(sWhereT);
+        _Dron.AddParameter(StringTable.GetString2(-1716988867), (object)pMaDichVu.ToUpper());
         System.Data.DataTable dt = null;
-        if (_Dron.aice(StringTable.GetString2(-1716779134), ref dt, true) > 0) return result;
+        if (_Dron.Fill(StringTable.GetString2(-1716779134), ref dt, true) > 0) return result;
         if (dt.Rows.Count == 1) {
             if (Settings2.ailm) {
                 imgHinh.Image = BeepPlayer.aoza(dt.Rows[0][StringTable.GetString2(-1716633506)]);
@@ -1358,10 +1358,10 @@ internal sealed class RecordLookup {
             sWhereT = StringTable.GetString2(-1717113624);
         }
         if (Settings2.ailm) { sWhereT = String.Format(sWhereT, sMaDvu); } else { sWhereT = String.Format(sWhereT, String.Empty); }
-        _Dron.aice(sWhereT);
-        _Dron.aice(StringTable.GetString2(-1716988867), (object)pMaDichVu.ToUpper());
+        _Dron.Prepare(sWhereT);
+        _Dron.AddParameter(StringTable.GetString2(-1716988867), (object)pMaDichVu.ToUpper());
         System.Data.DataTable dt = null;
-        if (_Dron.aice(StringTable.GetString2(-1716779134), ref dt, true) > 0) return result;
+        if (_Dron.Fill(StringTable.GetString2(-1716779134), ref dt, true) > 0) return result;
         if (dt.Rows.Count == 1) {
             if (Settings2.ailm) {
                 imgHinh.Image = BeepPlayer.aoza(dt.Rows[0][StringTable.GetString2(-1716633506)]);
@@ -1446,10 +1446,10 @@ internal sealed class RecordLookup {
             sWhereT = StringTable.GetString2(-1717113230);
         }
         if (Settings2.ailm) { sWhereT = String.Format(sWhereT, sMaDvu); } else { sWhereT = String.Format(sWhereT, String.Empty); }
-        _Dron.aice(sWhereT);
-        _Dron.aice(StringTable.GetString2(-1716988867), (object)pMaDichVu.ToUpper());
+        _Dron.Prepare(sWhereT);
+        _Dron.AddParameter(StringTable.GetString2(-1716988867), (object)pMaDichVu.ToUpper());
         System.Data.DataTable dt = null;
-        if (_Dron.aice(StringTable.GetString2(-1716779134), ref dt, true) > 0) return result;
+        if (_Dron.Fill(StringTable.GetString2(-1716779134), ref dt, true) > 0) return result;
         if (dt.Rows.Count == 1) {
             if (Settings2.ailm) {
                 imgHinh.Image = BeepPlayer.aoza(dt.Rows[0][StringTable.GetString2(-1716633506)]);
@@ -1549,10 +1549,10 @@ internal sealed class RecordLookup {
         // that order. It does not pass through String.Format, so the fragments may hold braces as
         // plain text.
         sWhereT = StringTable.GetString2(-1717114552) + sColumns + StringTable.GetString2(-1716881181);
-        _Dron.aice(sWhereT);
-        _Dron.aice(StringTable.GetString2(-1716988867), (object)pMaDichVu.ToUpper());
+        _Dron.Prepare(sWhereT);
+        _Dron.AddParameter(StringTable.GetString2(-1716988867), (object)pMaDichVu.ToUpper());
         System.Data.DataTable dt = null;
-        if (_Dron.aice(StringTable.GetString2(-1716779134), ref dt, true) > 0) return result;
+        if (_Dron.Fill(StringTable.GetString2(-1716779134), ref dt, true) > 0) return result;
         if (dt.Rows.Count == 1) {
             pID = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716729436)]);
             pTen = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716729418)]);
@@ -1604,10 +1604,10 @@ internal sealed class RecordLookup {
             sWhereT += StringTable.GetString2(-1717133898);
         }
         if (Settings2.ailm) { sWhereT = String.Format(sWhereT, sMaDvu); } else { sWhereT = String.Format(sWhereT, String.Empty); }
-        _Dron.aice(sWhereT);
-        _Dron.aice(StringTable.GetString2(-1716988867), (object)pMaDichVu.ToUpper());
+        _Dron.Prepare(sWhereT);
+        _Dron.AddParameter(StringTable.GetString2(-1716988867), (object)pMaDichVu.ToUpper());
         System.Data.DataTable dt = null;
-        if (_Dron.aice(StringTable.GetString2(-1716779134), ref dt, true) > 0) return result;
+        if (_Dron.Fill(StringTable.GetString2(-1716779134), ref dt, true) > 0) return result;
         if (dt.Rows.Count == 1) {
             if (Settings2.ailm) {
                 imgHinh.Image = BeepPlayer.aoza(dt.Rows[0][StringTable.GetString2(-1716633506)]);
@@ -1672,10 +1672,10 @@ internal sealed class RecordLookup {
             sWhereT += StringTable.GetString2(-1717133898);
         }
         if (Settings2.ailm) { sWhereT = String.Format(sWhereT, sMaDvu); } else { sWhereT = String.Format(sWhereT, String.Empty); }
-        _Dron.aice(sWhereT);
-        _Dron.aice(StringTable.GetString2(-1716988867), (object)pMaDichVu.ToUpper());
+        _Dron.Prepare(sWhereT);
+        _Dron.AddParameter(StringTable.GetString2(-1716988867), (object)pMaDichVu.ToUpper());
         System.Data.DataTable dt = null;
-        if (_Dron.aice(StringTable.GetString2(-1716779134), ref dt, true) > 0) return result;
+        if (_Dron.Fill(StringTable.GetString2(-1716779134), ref dt, true) > 0) return result;
         if (dt.Rows.Count == 1) {
             if (Settings2.ailm) {
                 imgHinh.Image = BeepPlayer.aoza(dt.Rows[0][StringTable.GetString2(-1716633506)]);
@@ -1740,10 +1740,10 @@ internal sealed class RecordLookup {
             sWhereT = StringTable.GetString2(-1717114110);
         }
         if (Settings2.ailm) { sWhereT = String.Format(sWhereT, sMaDvu); } else { sWhereT = String.Format(sWhereT, String.Empty); }
-        _Dron.aice(sWhereT);
-        _Dron.aice(StringTable.GetString2(-1716988867), (object)pMaDichVu.ToUpper());
+        _Dron.Prepare(sWhereT);
+        _Dron.AddParameter(StringTable.GetString2(-1716988867), (object)pMaDichVu.ToUpper());
         System.Data.DataTable dt = null;
-        if (_Dron.aice(StringTable.GetString2(-1716779134), ref dt, true) > 0) return result;
+        if (_Dron.Fill(StringTable.GetString2(-1716779134), ref dt, true) > 0) return result;
         if (dt.Rows.Count == 1) {
             if (Settings2.ailm) {
                 imgHinh.Image = BeepPlayer.aoza(dt.Rows[0][StringTable.GetString2(-1716633506)]);
@@ -1839,10 +1839,10 @@ internal sealed class RecordLookup {
             sWhereT = StringTable.GetString2(-1717111677);
         }
         if (Settings2.ailm) { sWhereT = String.Format(sWhereT, sMaDvu); } else { sWhereT = String.Format(sWhereT, String.Empty); }
-        _Dron.aice(sWhereT);
-        _Dron.aice(StringTable.GetString2(-1716988867), (object)pMaDichVu.ToUpper());
+        _Dron.Prepare(sWhereT);
+        _Dron.AddParameter(StringTable.GetString2(-1716988867), (object)pMaDichVu.ToUpper());
         System.Data.DataTable dt = null;
-        if (_Dron.aice(StringTable.GetString2(-1716779134), ref dt, true) > 0) return result;
+        if (_Dron.Fill(StringTable.GetString2(-1716779134), ref dt, true) > 0) return result;
         if (dt.Rows.Count == 1) {
             if (Settings2.ailm) {
                 imgHinh.Image = BeepPlayer.aoza(dt.Rows[0][StringTable.GetString2(-1716633506)]);
@@ -1939,10 +1939,10 @@ internal sealed class RecordLookup {
             sWhereT = StringTable.GetString2(-1717112333);
         }
         if (Settings2.ailm) { sWhereT = String.Format(sWhereT, sMaDvu); } else { sWhereT = String.Format(sWhereT, String.Empty); }
-        _Dron.aice(sWhereT);
-        _Dron.aice(StringTable.GetString2(-1716988867), (object)pMaDichVu.ToUpper());
+        _Dron.Prepare(sWhereT);
+        _Dron.AddParameter(StringTable.GetString2(-1716988867), (object)pMaDichVu.ToUpper());
         System.Data.DataTable dt = null;
-        if (_Dron.aice(StringTable.GetString2(-1716779134), ref dt, true) > 0) return result;
+        if (_Dron.Fill(StringTable.GetString2(-1716779134), ref dt, true) > 0) return result;
         if (dt.Rows.Count == 1) {
             if (Settings2.ailm) {
                 imgHinh.Image = BeepPlayer.aoza(dt.Rows[0][StringTable.GetString2(-1716633506)]);
@@ -2037,11 +2037,11 @@ internal sealed class RecordLookup {
         sWhereT = String.Format(sWhereT, String.Empty);
         // result stays -1 until a row is read, so a failed query and an empty result both return -1.
         result = -1;
-        _Dron.aice(sWhereT);
-        _Dron.aice(StringTable.GetString2(-1716603502), (object)pMaDichVu);
+        _Dron.Prepare(sWhereT);
+        _Dron.AddParameter(StringTable.GetString2(-1716603502), (object)pMaDichVu);
         System.Data.DataTable dt;
         dt = null;
-        if (_Dron.aice(StringTable.GetString2(-1716779134), ref dt, true) > 0) return result;
+        if (_Dron.Fill(StringTable.GetString2(-1716779134), ref dt, true) > 0) return result;
         if (dt.Rows.Count > 0) {
             pTen = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716748054)]);
             pMaNhomHang = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716729448)]);
@@ -2064,12 +2064,12 @@ internal sealed class RecordLookup {
         var sWhereT = StringTable.GetString2(-1717112812);
         sWhereT = String.Format(sWhereT, String.Empty);
         result = -1;
-        _Dron.aice(sWhereT);
-        _Dron.aice(StringTable.GetString2(-1716603502), (object)pMaDichVu);
-        _Dron.aice(StringTable.GetString2(-1716724898), (object)pDiaPhuongBan);
+        _Dron.Prepare(sWhereT);
+        _Dron.AddParameter(StringTable.GetString2(-1716603502), (object)pMaDichVu);
+        _Dron.AddParameter(StringTable.GetString2(-1716724898), (object)pDiaPhuongBan);
         System.Data.DataTable dt;
         dt = null;
-        if (_Dron.aice(StringTable.GetString2(-1716779134), ref dt, true) > 0) return result;
+        if (_Dron.Fill(StringTable.GetString2(-1716779134), ref dt, true) > 0) return result;
         if (dt.Rows.Count > 0) {
             pTen = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716748054)]);
             pMaNhomHang = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716729448)]);
@@ -2090,10 +2090,10 @@ internal sealed class RecordLookup {
     public int LoadRowDetails(String pMaDichVu, ref String pID, ref String pTen, ref String pMaHang, ref String pMaNhomHang, ref Decimal pGiaGoc,
                         ref String pMaHangNhom, ref String pDonViTinh, ref String pReference, ref String pBarcode, ref String pMaDVT, ref String pCreator, ref String pKind) {
         var result = -1;
-        _Dron.aice(StringTable.GetString2(-1717112030));
-        _Dron.aice(StringTable.GetString2(-1716988867), (object)pMaDichVu);
+        _Dron.Prepare(StringTable.GetString2(-1717112030));
+        _Dron.AddParameter(StringTable.GetString2(-1716988867), (object)pMaDichVu);
         System.Data.DataTable dt = null;
-        if (_Dron.aice(StringTable.GetString2(-1716779134), ref dt, true) > 0) return result;
+        if (_Dron.Fill(StringTable.GetString2(-1716779134), ref dt, true) > 0) return result;
         if (dt.Rows.Count > 0) {
             pID = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716729436)]);
             pTen = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716729418)]);
@@ -2142,10 +2142,10 @@ internal sealed class RecordLookup {
     public int LoadRowDetailsAlt(String pMaDichVu, ref String pID, ref String pTen, ref String pMaHang, ref String pMaNhomHang, ref Decimal pGiaGoc,
                         ref String pMaHangNhom, ref String pDonViTinh, ref String pReference, ref String pBarcode, ref String pMaDVT, ref String pCreator, ref String pKind) {
         var result = -1;
-        _Dron.aice(StringTable.GetString2(-1717112290));
-        _Dron.aice(StringTable.GetString2(-1716988867), (object)pMaDichVu);
+        _Dron.Prepare(StringTable.GetString2(-1717112290));
+        _Dron.AddParameter(StringTable.GetString2(-1716988867), (object)pMaDichVu);
         System.Data.DataTable dt = null;
-        if (_Dron.aice(StringTable.GetString2(-1716779134), ref dt, true) > 0) return result;
+        if (_Dron.Fill(StringTable.GetString2(-1716779134), ref dt, true) > 0) return result;
         if (dt.Rows.Count > 0) {
             pID = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716729436)]);
             pTen = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716729418)]);

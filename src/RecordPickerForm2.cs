@@ -186,15 +186,15 @@ public sealed class RecordPickerForm2 : DevExpress.XtraEditors.XtraForm {
         sql = StringTable.GetString2(-1717543436);
 
         database = new PostgresAccess(SharedState.ConnectionString);
-        database.aice(sql);
+        database.Prepare(sql);
 
-        database.aice(StringTable.GetString2(-1716850944), (object)selectedKey);
+        database.AddParameter(StringTable.GetString2(-1716850944), (object)selectedKey);
 
         dataTable = null;
 
         // A positive return from the fetch is treated as failure: the grid keeps its previous data
         // source and rowCount keeps its previous value.
-        if ((database.aice(StringTable.GetString2(-1717549042), ref dataTable, true) > 0))
+        if ((database.Fill(StringTable.GetString2(-1717549042), ref dataTable, true) > 0))
             return;
 
         rowCount = dataTable.Rows.Count;

@@ -491,13 +491,13 @@ public sealed class RecordPickerForm3 : DevExpress.XtraEditors.XtraForm
         else if (_recordType.Equals(StringTable.GetString2(-1716780405)))
             _stQuery = StringTable.GetString2(-1717060980);
 
-        _db.aice(_stQuery);
-        _db.aice(StringTable.GetString2(-1716759929), rsvn_no);
+        _db.Prepare(_stQuery);
+        _db.AddParameter(StringTable.GetString2(-1716759929), rsvn_no);
 
         _dt = null;
         // A positive return from the query call ends loading before ResetForm, so the form keeps
         // whatever it showed before.
-        if (_db.aice(StringTable.GetString2(-1716779134), ref _dt, true) > 0) return;
+        if (_db.Fill(StringTable.GetString2(-1716779134), ref _dt, true) > 0) return;
 
         // Runs only after the header query has returned. It rebuilds the lookups and empty tables,
         // which LoadItems then refills.
@@ -557,12 +557,12 @@ public sealed class RecordPickerForm3 : DevExpress.XtraEditors.XtraForm
         else if (_recordType.Equals(StringTable.GetString2(-1716780405)))
             stq = StringTable.GetString2(-1717441701);
 
-        _db.aice(stq);
-        _db.aice(StringTable.GetString2(-1716759929), rsvn_no);
+        _db.Prepare(stq);
+        _db.AddParameter(StringTable.GetString2(-1716759929), rsvn_no);
 
         _dt = null;
         // As with the header, a positive return leaves the previous item table bound.
-        if (_db.aice(StringTable.GetString2(-1716779134), ref _dt, true) > 0) return;
+        if (_db.Fill(StringTable.GetString2(-1716779134), ref _dt, true) > 0) return;
 
         // Recreating the table also resets _maxLineNo to 0, so the maximum below covers only this
         // load.

@@ -168,15 +168,15 @@ public sealed class RecordPickerForm4 : DevExpress.XtraEditors.XtraForm
         sql_1 += StringTable.GetString2(-1716524531);
         sql_cnt += StringTable.GetString2(-1716524531);
 
-        rs_sqlite_pg.Command(sql_cnt);
+        rs_sqlite_pg.Prepare(sql_cnt);
         // The count query and the page query get the same two parameters, built the same way
         // around the search text. This keeps the page count in step with the rows shown.
         rs_sqlite_pg.AddParameter(StringTable.GetString2(-1716598674), StringTable.GetString2(-1716738338) + m_txtKeyPress.Text + StringTable.GetString2(-1716738338));
         rs_sqlite_pg.AddParameter(StringTable.GetString2(-1716525679), StringTable.GetString2(-1716738338) + m_txtKeyPress.Text + StringTable.GetString2(-1716738338));
         oQyTbl_cnt = null;
-        // A result above zero from Execute means the query failed. The method then returns,
+        // A result above zero from Fill means the query failed. The method then returns,
         // leaving the grid, labels and paging buttons as they were.
-        if (rs_sqlite_pg.Execute(m_pages, ref oQyTbl_cnt, true) > 0)
+        if (rs_sqlite_pg.Fill(m_pages, ref oQyTbl_cnt, true) > 0)
         {
             return;
         }
@@ -243,12 +243,12 @@ public sealed class RecordPickerForm4 : DevExpress.XtraEditors.XtraForm
                       +   " offset " + (rs_pages * Settings2.iRow).ToString()
                       +   ";" ;
 
-        rs_sqlite.Command(sql_1);
+        rs_sqlite.Prepare(sql_1);
         rs_sqlite.AddParameter(StringTable.GetString2(-1716598674), StringTable.GetString2(-1716738338) + m_txtKeyPress.Text + StringTable.GetString2(-1716738338));
         rs_sqlite.AddParameter(StringTable.GetString2(-1716525679), StringTable.GetString2(-1716738338) + m_txtKeyPress.Text + StringTable.GetString2(-1716738338));
 
         oQyTbl_cnt = null;
-        if (rs_sqlite.Execute(m_pages, ref oQyTbl_cnt, true) > 0)
+        if (rs_sqlite.Fill(m_pages, ref oQyTbl_cnt, true) > 0)
         {
             return;
         }
@@ -395,7 +395,7 @@ public sealed class RecordPickerForm4 : DevExpress.XtraEditors.XtraForm
         RefreshData();
     }
     /// <summary>
-    /// The audit entry is written only when the delete reports success, meaning qBuilder returns 0.
+    /// The audit entry is written only when the delete reports success, meaning Execute returns 0.
     /// A DataException is reported and swallowed, so the caller keeps going with the next code.
     /// </summary>
     private void proc_delete(string pm_code)
@@ -405,10 +405,10 @@ public sealed class RecordPickerForm4 : DevExpress.XtraEditors.XtraForm
         try
         {
             PostgresAccess m_sqlite = new PostgresAccess(SharedState.CurrentSession);
-            m_sqlite.Command(PostgresAccess.ConnectionPhase.sql_del, StringTable.GetString2(-1716708637) ) ;
-            m_sqlite.AddField("rpt_code" , StringTable.GetString2(-1716768230), pm_code, string.Empty);
+            m_sqlite.Prepare(PostgresAccess.ConnectionPhase.sql_del, StringTable.GetString2(-1716708637) ) ;
+            m_sqlite.AddCondition("rpt_code" , StringTable.GetString2(-1716768230), pm_code, string.Empty);
 
-            if ( m_sqlite.qBuilder() == 0)
+            if ( m_sqlite.Execute() == 0)
             {
                 EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.kf_rpt_sys_rpt, pm_code , "", EmptyMarker.AuditSeverity.delete_data, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetComputerName(), Settings2.ActiveScope, DateTime.Now, AppInfo.app_rgt, Application.ProductVersion, compo);
             }

@@ -232,14 +232,14 @@ public sealed class RecordPickerForm5 : DevExpress.XtraEditors.XtraForm
         logMsg += StringTable.GetString2(-1716525602);
 
         // 條件 - 帳號
-        countAccess.aice(logMsg);
-        countAccess.aice(StringTable.GetString2(-1716598674), StringTable.GetString2(-1716738338) + this.searchTextBox.Text + StringTable.GetString2(-1716738338));
-        countAccess.aice(StringTable.GetString2(-1716525679), StringTable.GetString2(-1716738338) + this.searchTextBox.Text + StringTable.GetString2(-1716738338));
+        countAccess.Prepare(logMsg);
+        countAccess.AddParameter(StringTable.GetString2(-1716598674), StringTable.GetString2(-1716738338) + this.searchTextBox.Text + StringTable.GetString2(-1716738338));
+        countAccess.AddParameter(StringTable.GetString2(-1716525679), StringTable.GetString2(-1716738338) + this.searchTextBox.Text + StringTable.GetString2(-1716738338));
 
         dataTable = null;
         // A non-zero result means the query failed. The method returns early, so the grid, labels
         // and page number keep their earlier values.
-        if (countAccess.aice(tableName, ref dataTable, true) > 0)
+        if (countAccess.Fill(tableName, ref dataTable, true) > 0)
         {
             return;
         }
@@ -326,12 +326,12 @@ public sealed class RecordPickerForm5 : DevExpress.XtraEditors.XtraForm
         sqlCmd += StringTable.GetString2(-1716739585) + Settings2.aigr.ToString() + StringTable.GetString2(-1716739614) + (this.currentPage * Settings2.aigr).ToString() + StringTable.GetString2(-1716768566);
         // The row offset is currentPage times the page size. For example, page index 2 with a page
         // size of 20 skips 40 rows.
-        queryAccess.aice(sqlCmd);
-        queryAccess.aice(StringTable.GetString2(-1716598674), StringTable.GetString2(-1716738338) + this.searchTextBox.Text + StringTable.GetString2(-1716738338));
-        queryAccess.aice(StringTable.GetString2(-1716525679), StringTable.GetString2(-1716738338) + this.searchTextBox.Text + StringTable.GetString2(-1716738338));
+        queryAccess.Prepare(sqlCmd);
+        queryAccess.AddParameter(StringTable.GetString2(-1716598674), StringTable.GetString2(-1716738338) + this.searchTextBox.Text + StringTable.GetString2(-1716738338));
+        queryAccess.AddParameter(StringTable.GetString2(-1716525679), StringTable.GetString2(-1716738338) + this.searchTextBox.Text + StringTable.GetString2(-1716738338));
 
         dataTable = null;
-        if (queryAccess.aice(tableName, ref dataTable, true) > 0)
+        if (queryAccess.Fill(tableName, ref dataTable, true) > 0)
         {
             return;
         }
@@ -510,7 +510,7 @@ public sealed class RecordPickerForm5 : DevExpress.XtraEditors.XtraForm
     }
 
     /// <summary>
-    /// Deletes one record by key. The audit entry is written only when aicg returns 0. A
+    /// Deletes one record by key. The audit entry is written only when Execute returns 0. A
     /// DataException is reported and not rethrown, so a multi-row delete goes on with the next key.
     /// </summary>
     private void DeleteRecord(string recordKey)
@@ -519,10 +519,10 @@ public sealed class RecordPickerForm5 : DevExpress.XtraEditors.XtraForm
         try
         {
             PostgresAccess access = new PostgresAccess(SharedState.CurrentSession);
-            access.aice(PostgresAccess.ConnectionPhase.Delete, StringTable.GetString2(-1716708641));
-            access.aice(StringTable.GetString2(-1716708578), StringTable.GetString2(-1716768230), recordKey, string.Empty);
+            access.Prepare(PostgresAccess.ConnectionPhase.Delete, StringTable.GetString2(-1716708641));
+            access.AddCondition(StringTable.GetString2(-1716708578), StringTable.GetString2(-1716768230), recordKey, string.Empty);
 
-            if (access.aicg() == 0)
+            if (access.Execute() == 0)
             {
                 EmptyMarker.wys(EmptyMarker.AuditAction2.Password, recordKey, StringTable.GetString2(-1716525733), EmptyMarker.AuditSeverity.Single, Bootstrapper.LookupKeyA,
                       Settings2.Remarks, BeepPlayer.aioy(), Settings2.ActiveScope, DateTime.Now,

@@ -689,7 +689,7 @@ public sealed partial class RecordSearchForm : DevExpress.XtraEditors.XtraForm
         sqlDataLoading = string.Format(sqlDataLoading, selectList, cmbActive.Text, sqlCondition);
 
         string wrap = StringTable.GetString2(-1716738338);
-        countAccess.SetCommandText(sqlTotal);
+        countAccess.Prepare(sqlTotal);
         // Every text filter is wrapped with the same string on both sides. The group value alone
         // is passed bare.
         countAccess.AddParameter(StringTable.GetString2(-1716724850), wrap + txtFind.Text + wrap);
@@ -704,9 +704,9 @@ public sealed partial class RecordSearchForm : DevExpress.XtraEditors.XtraForm
         countAccess.AddParameter(StringTable.GetString2(-1716780076), wrap + cmbActive.Text + wrap);
         countAccess.AddParameter(StringTable.GetString2(-1716724928), cmbGroup.Text);
         lData.result = null;
-        // A result above zero from ExecuteTable counts as failure. The failure callback runs and
+        // A result above zero from Fill counts as failure. The failure callback runs and
         // the page query is skipped.
-        if (countAccess.ExecuteTable(sqlFunction, ref lData.result, true) > 0) { if (base.InvokeRequired) base.Invoke(new RecordSearchForm.UiUpdate(lData.OnCountFailed)); return; }
+        if (countAccess.Fill(sqlFunction, ref lData.result, true) > 0) { if (base.InvokeRequired) base.Invoke(new RecordSearchForm.UiUpdate(lData.OnCountFailed)); return; }
 
         // An empty count result leaves rowsCount at 0, which gives zero pages.
         if (lData.result.Rows.Count > 0)
@@ -741,7 +741,7 @@ public sealed partial class RecordSearchForm : DevExpress.XtraEditors.XtraForm
         // skips 40 rows.
         sqlDataLoading = sqlDataLoading + StringTable.GetString2(-1716739585) + Settings2.RowsPerPage.ToString() + StringTable.GetString2(-1716739614) + (pageIndex * Settings2.RowsPerPage).ToString() + StringTable.GetString2(-1716768566);
 
-        pageAccess.SetCommandText(sqlDataLoading);
+        pageAccess.Prepare(sqlDataLoading);
         pageAccess.AddParameter(StringTable.GetString2(-1716724850), wrap + txtFind.Text + wrap);
         pageAccess.AddParameter(StringTable.GetString2(-1716724866), wrap + txtFind.Text + wrap);
         pageAccess.AddParameter(StringTable.GetString2(-1716585411), wrap + txtFind.Text + wrap);
@@ -755,7 +755,7 @@ public sealed partial class RecordSearchForm : DevExpress.XtraEditors.XtraForm
         pageAccess.AddParameter(StringTable.GetString2(-1716724928), cmbGroup.Text);
         lData.result = null;
         // On failure the grid keeps its previous page.
-        if (pageAccess.ExecuteTable(sqlFunction, ref lData.result, true) > 0) { if (base.InvokeRequired) base.Invoke(new RecordSearchForm.UiUpdate(lData.OnPageFailed)); return; }
+        if (pageAccess.Fill(sqlFunction, ref lData.result, true) > 0) { if (base.InvokeRequired) base.Invoke(new RecordSearchForm.UiUpdate(lData.OnPageFailed)); return; }
 
         // The selected row is read before the new table is bound, so the callback can restore the
         // selection. It stays -1 when nothing is selected.

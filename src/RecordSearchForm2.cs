@@ -415,7 +415,7 @@ public sealed class RecordSearchForm2 : DevExpress.XtraEditors.XtraForm
         pageQuery += filter;
         countQuery += filter;
 
-        countDb.SetQuery(countQuery);
+        countDb.Prepare(countQuery);
         // The same search text, wrapped in the same prefix and suffix, is bound under five
         // parameter names, one for each searched column. The page query below repeats this list
         // exactly.
@@ -433,9 +433,9 @@ public sealed class RecordSearchForm2 : DevExpress.XtraEditors.XtraForm
         }
 
         table = null;
-        // A non-zero result from FillTable means the query failed. The method then returns and
+        // A non-zero result from Fill means the query failed. The method then returns and
         // leaves the grid, labels and page buttons as they were.
-        if (countDb.FillTable(StringTable.GetString2(-1716779134), ref table, true) > 0) { return; }
+        if (countDb.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0) { return; }
 
         if (table.Rows.Count > 0) { recordCount = Convert.ToInt64(table.Rows[0][StringTable.GetString2(-1716738430)]); }
         countDb = null;
@@ -506,7 +506,7 @@ public sealed class RecordSearchForm2 : DevExpress.XtraEditors.XtraForm
         // page size of 20 skips 40 rows.
         pageQuery = pageQuery + StringTable.GetString2(-1716739585) + Settings2.PageSize.ToString() + StringTable.GetString2(-1716739614) + (currentPage * Settings2.PageSize).ToString() + StringTable.GetString2(-1716768566);
 
-        pageDb.SetQuery(pageQuery);
+        pageDb.Prepare(pageQuery);
         pageDb.AddParameter(StringTable.GetString2(-1716759929), StringTable.GetString2(-1716738338) + searchText.Text + StringTable.GetString2(-1716738338));
         pageDb.AddParameter(StringTable.GetString2(-1716738380), StringTable.GetString2(-1716738338) + searchText.Text + StringTable.GetString2(-1716738338));
         pageDb.AddParameter(StringTable.GetString2(-1716738397), StringTable.GetString2(-1716738338) + searchText.Text + StringTable.GetString2(-1716738338));
@@ -521,7 +521,7 @@ public sealed class RecordSearchForm2 : DevExpress.XtraEditors.XtraForm
         }
 
         table = null;
-        if (pageDb.FillTable(StringTable.GetString2(-1716779134), ref table, true) > 0) { return; }
+        if (pageDb.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0) { return; }
 
         // This display-only type column is derived from the document field. Rows matching the
         // secondary alias get one label, and every other row gets the other. OnGridClick reads
@@ -815,10 +815,10 @@ public sealed class RecordSearchForm2 : DevExpress.XtraEditors.XtraForm
     {
         string entryCode = string.Empty; DataTable table = null;
 
-        db.SetQuery(StringTable.GetString2(-1717068353));
+        db.Prepare(StringTable.GetString2(-1717068353));
         db.AddParameter(StringTable.GetString2(-1717048137), code);
 
-        if (db.FillTable(StringTable.GetString2(-1716779134), ref table, true) > 0) { reversalFailed = true; return; }
+        if (db.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0) { reversalFailed = true; return; }
         foreach (DataRow row in table.Rows)
         {
             entryCode = BeepPlayer.ToText(row[StringTable.GetString2(-1717147871)]);
@@ -835,10 +835,10 @@ public sealed class RecordSearchForm2 : DevExpress.XtraEditors.XtraForm
     {
         string entryCode = string.Empty; DataTable table = null;
 
-        db.SetQuery(StringTable.GetString2(-1717068353));
+        db.Prepare(StringTable.GetString2(-1717068353));
         db.AddParameter(StringTable.GetString2(-1717048137), code);
 
-        if (db.FillTable(StringTable.GetString2(-1716779134), ref table, true) > 0) { reversalFailed = true; return; }
+        if (db.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0) { reversalFailed = true; return; }
         foreach (DataRow row in table.Rows)
         {
             entryCode = BeepPlayer.ToText(row[StringTable.GetString2(-1717147871)]);
@@ -856,10 +856,10 @@ public sealed class RecordSearchForm2 : DevExpress.XtraEditors.XtraForm
     {
         string accountCode = string.Empty; decimal amount; DataTable table = null;
         amount = 0;
-        db.SetQuery(StringTable.GetString2(-1717071637));
+        db.Prepare(StringTable.GetString2(-1717071637));
         db.AddParameter(StringTable.GetString2(-1717071697), code);
 
-        if (db.FillTable(StringTable.GetString2(-1716779134), ref table, true) > 0) { return; }
+        if (db.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0) { return; }
         foreach (DataRow row in table.Rows)
         {
             accountCode = BeepPlayer.ToText(row[StringTable.GetString2(-1717164534)]);
@@ -879,10 +879,10 @@ public sealed class RecordSearchForm2 : DevExpress.XtraEditors.XtraForm
     /// </summary>
     private void ReverseInvoiceItems(string code, ref QueryBuilder2 query)
     {
-        db.SetQuery(StringTable.GetString2(-1717068822));
+        db.Prepare(StringTable.GetString2(-1717068822));
         db.AddParameter(StringTable.GetString2(-1716759929), code);
         DataTable table = null;
-        if (db.FillTable(itemTable, ref table, true) > 0) { return; }
+        if (db.Fill(itemTable, ref table, true) > 0) { return; }
         if (table == null) { return; }
 
         foreach (DataRow row in table.Rows)
@@ -910,10 +910,10 @@ public sealed class RecordSearchForm2 : DevExpress.XtraEditors.XtraForm
     /// </summary>
     private void ReverseRedeemItems(string code, ref QueryBuilder2 query)
     {
-        db.SetQuery(StringTable.GetString2(-1717068822));
+        db.Prepare(StringTable.GetString2(-1717068822));
         db.AddParameter(StringTable.GetString2(-1716759929), code);
         DataTable table = null;
-        if (db.FillTable(itemTable, ref table, true) > 0) { return; }
+        if (db.Fill(itemTable, ref table, true) > 0) { return; }
         if (table == null) { return; }
 
         foreach (DataRow row in table.Rows)
@@ -1120,11 +1120,11 @@ public sealed class RecordSearchForm2 : DevExpress.XtraEditors.XtraForm
     /// </summary>
     private string LookupRecordType(string code)
     {
-        db.SetQuery(StringTable.GetString2(-1717048135));
+        db.Prepare(StringTable.GetString2(-1717048135));
         db.AddParameter(StringTable.GetString2(-1716759929), code);
 
         DataTable table = null; string recordType = string.Empty;
-        db.FillTable(StringTable.GetString2(-1716779134), ref table, true);
+        db.Fill(StringTable.GetString2(-1716779134), ref table, true);
         foreach (DataRow row in table.Rows)
         {
             recordType = BeepPlayer.ToText(row[StringTable.GetString2(-1716755260)]);

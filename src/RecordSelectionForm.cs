@@ -115,16 +115,16 @@ public sealed class RecordSelectionForm : XtraForm
 		string query = string.Empty;
 		query = StringTable.GetString2(-1717067499);
 		this.postgres = new PostgresAccess(SharedState.ConnectionString);
-		this.postgres.aice(query);
+		this.postgres.Prepare(query);
 		// The grids are bound, and the connection is released, only when neither the first query
 		// nor the second returns a count above zero; otherwise both tables keep whatever the calls
 		// left in them.
-		bool flag = this.postgres.aice(StringTable.GetString2(-1716779134), ref this.firstTable, true) > 0;
+		bool flag = this.postgres.Fill(StringTable.GetString2(-1716779134), ref this.firstTable, true) > 0;
 		if (!flag)
 		{
 			query = StringTable.GetString2(-1717067541);
-			this.postgres.aice(query);
-			flag = (this.postgres.aice(StringTable.GetString2(-1716779134), ref this.secondTable, true) > 0);
+			this.postgres.Prepare(query);
+			flag = (this.postgres.Fill(StringTable.GetString2(-1716779134), ref this.secondTable, true) > 0);
 			if (!flag)
 			{
 				this.firstGridView.OptionsSelection.MultiSelect = true;

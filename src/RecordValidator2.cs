@@ -113,10 +113,10 @@ internal sealed class RecordValidator2 {
             DataTable remote = null;
             // There is one remote round trip per local row, so the cost grows with the local row
             // count.
-            this.postgres.aice(StringTable.GetString2(-1717088296));
-            this.postgres.aice(StringTable.GetString2(-1716584866), key);
+            this.postgres.Prepare(StringTable.GetString2(-1717088296));
+            this.postgres.AddParameter(StringTable.GetString2(-1716584866), key);
             string remoteError = string.Empty;
-            if (this.postgres.aice(StringTable.GetString2(-1716779134), ref remote, out remoteError, true) == 0 && remote != null && remote.Rows.Count != 0) {
+            if (this.postgres.Fill(StringTable.GetString2(-1716779134), ref remote, out remoteError, true) == 0 && remote != null && remote.Rows.Count != 0) {
                 matched++;
             }
         }
@@ -140,9 +140,9 @@ internal sealed class RecordValidator2 {
             }
             if (column.Equals(StringTable.GetString2(-1716907271)) || column.Equals(StringTable.GetString2(-1716840845))) {
                 DataTable remote = null;
-                this.postgres.aice(StringTable.GetString2(-1717083252));
-                this.postgres.aice(StringTable.GetString2(-1717083318), value);
-                this.postgres.aice(StringTable.GetString2(-1716779134), ref remote, true);
+                this.postgres.Prepare(StringTable.GetString2(-1717083252));
+                this.postgres.AddParameter(StringTable.GetString2(-1717083318), value);
+                this.postgres.Fill(StringTable.GetString2(-1716779134), ref remote, true);
                 // A null table means the remote query failed, and an empty table means it ran but
                 // found nothing. Each case gets its own message.
                 if (remote == null) {
@@ -194,9 +194,9 @@ internal sealed class RecordValidator2 {
         foreach (DataRow row in this.localSession.anpm(StringTable.GetString2(-1717080360)).Rows) {
             string key = BeepPlayer.aoys(row[StringTable.GetString2(-1716777794)]);
             DataTable remote = null;
-            this.postgres.aice(StringTable.GetString2(-1717080408));
-            this.postgres.aice(StringTable.GetString2(-1716777687), key);
-            this.postgres.aice(StringTable.GetString2(-1716636516), ref remote, true);
+            this.postgres.Prepare(StringTable.GetString2(-1717080408));
+            this.postgres.AddParameter(StringTable.GetString2(-1716777687), key);
+            this.postgres.Fill(StringTable.GetString2(-1716636516), ref remote, true);
             if (remote == null) {
                 status = 2;
                 return message = table + StringTable.GetString2(-1717080812);
@@ -258,9 +258,9 @@ internal sealed class RecordValidator2 {
         foreach (DataRow row in this.localSession.anpm(StringTable.GetString2(-1717080677)).Rows) {
             string key = BeepPlayer.aoys(row[StringTable.GetString2(-1716777607)]);
             DataTable remote = null;
-            this.postgres.aice(StringTable.GetString2(-1717080723));
-            this.postgres.aice(StringTable.GetString2(-1716577495), key);
-            this.postgres.aice(StringTable.GetString2(-1716636516), ref remote, true);
+            this.postgres.Prepare(StringTable.GetString2(-1717080723));
+            this.postgres.AddParameter(StringTable.GetString2(-1716577495), key);
+            this.postgres.Fill(StringTable.GetString2(-1716636516), ref remote, true);
             if (remote == null) {
                 status = 2;
                 return message = table + StringTable.GetString2(-1717080812);
@@ -291,9 +291,9 @@ internal sealed class RecordValidator2 {
         foreach (DataRow row in this.localSession.anpm(StringTable.GetString2(-1717080829)).Rows) {
             string key = BeepPlayer.aoys(row[StringTable.GetString2(-1716764765)]);
             DataTable remote = null;
-            this.postgres.aice(StringTable.GetString2(-1717080877));
-            this.postgres.aice(StringTable.GetString2(-1716584910), key);
-            this.postgres.aice(StringTable.GetString2(-1716636516), ref remote, true);
+            this.postgres.Prepare(StringTable.GetString2(-1717080877));
+            this.postgres.AddParameter(StringTable.GetString2(-1716584910), key);
+            this.postgres.Fill(StringTable.GetString2(-1716636516), ref remote, true);
             if (remote == null) {
                 status = 2;
                 return message = table + StringTable.GetString2(-1717080812);
@@ -326,9 +326,9 @@ internal sealed class RecordValidator2 {
         foreach (DataRow row in data.Rows) {
             string key = BeepPlayer.aoys(row[StringTable.GetString2(-1716729209)]);
             DataTable remote = null;
-            this.postgres.aice(StringTable.GetString2(-1717080978));
-            this.postgres.aice(StringTable.GetString2(-1716724928), key);
-            this.postgres.aice(StringTable.GetString2(-1716636516), ref remote, true);
+            this.postgres.Prepare(StringTable.GetString2(-1717080978));
+            this.postgres.AddParameter(StringTable.GetString2(-1716724928), key);
+            this.postgres.Fill(StringTable.GetString2(-1716636516), ref remote, true);
             if (remote == null) {
                 status = 2;
                 return message = table + StringTable.GetString2(-1717080812);
@@ -359,9 +359,9 @@ internal sealed class RecordValidator2 {
         foreach (DataRow row in this.localSession.anpm(StringTable.GetString2(-1717081047)).Rows) {
             string key = BeepPlayer.aoys(row[StringTable.GetString2(-1716729196)]);
             DataTable remote = null;
-            this.postgres.aice(StringTable.GetString2(-1717080089));
-            this.postgres.aice(StringTable.GetString2(-1716584852), key);
-            this.postgres.aice(StringTable.GetString2(-1716636516), ref remote, true);
+            this.postgres.Prepare(StringTable.GetString2(-1717080089));
+            this.postgres.AddParameter(StringTable.GetString2(-1716584852), key);
+            this.postgres.Fill(StringTable.GetString2(-1716636516), ref remote, true);
             if (remote == null) {
                 status = 2;
                 return message = table + StringTable.GetString2(-1717080812);
@@ -392,9 +392,9 @@ internal sealed class RecordValidator2 {
         foreach (DataRow row in this.localSession.anpm(StringTable.GetString2(-1717080481)).Rows) {
             string key = BeepPlayer.aoys(row[StringTable.GetString2(-1716708609)]);
             DataTable remote = null;
-            this.postgres.aice(StringTable.GetString2(-1717080529));
-            this.postgres.aice(StringTable.GetString2(-1717278553), key);
-            this.postgres.aice(StringTable.GetString2(-1716636516), ref remote, true);
+            this.postgres.Prepare(StringTable.GetString2(-1717080529));
+            this.postgres.AddParameter(StringTable.GetString2(-1717278553), key);
+            this.postgres.Fill(StringTable.GetString2(-1716636516), ref remote, true);
             if (remote == null) {
                 status = 2;
                 return message = table + StringTable.GetString2(-1717080812);
@@ -509,9 +509,9 @@ internal sealed class RecordValidator2 {
         foreach (DataRow row in data.Rows) {
             string key = BeepPlayer.aoys(row[StringTable.GetString2(-1716729135)]);
             query = StringTable.GetString2(-1717088530);
-            this.postgres.aice(query);
-            this.postgres.aice(StringTable.GetString2(-1716724850), key);
-            this.postgres.aoxi();
+            this.postgres.Prepare(query);
+            this.postgres.AddParameter(StringTable.GetString2(-1716724850), key);
+            this.postgres.Execute();
         }
         {
             QueryBuilder2 batch = new QueryBuilder2();
@@ -530,10 +530,10 @@ internal sealed class RecordValidator2 {
             }
             foreach (DataRow row in data.Rows) {
                 string key = BeepPlayer.aoys(row[StringTable.GetString2(-1716732746)]);
-                this.postgres.aice(StringTable.GetString2(-1717088682));
-                this.postgres.aice(StringTable.GetString2(-1716572510), key);
+                this.postgres.Prepare(StringTable.GetString2(-1717088682));
+                this.postgres.AddParameter(StringTable.GetString2(-1716572510), key);
                 DataTable remote = null;
-                this.postgres.aice(StringTable.GetString2(-1716636516), ref remote, true);
+                this.postgres.Fill(StringTable.GetString2(-1716636516), ref remote, true);
                 // A failed lookup partway through returns status 2. Statements from the first
                 // phase have already run by then, but nothing queued in this phase is sent.
                 if (remote == null) {
@@ -579,9 +579,9 @@ internal sealed class RecordValidator2 {
         foreach (DataRow row in data.Rows) {
             string key = BeepPlayer.aoys(row[StringTable.GetString2(-1716729135)]);
             query = StringTable.GetString2(-1717089842);
-            this.postgres.aice(query);
-            this.postgres.aice(StringTable.GetString2(-1716724850), key);
-            this.postgres.aoxi();
+            this.postgres.Prepare(query);
+            this.postgres.AddParameter(StringTable.GetString2(-1716724850), key);
+            this.postgres.Execute();
         }
         {
             QueryBuilder2 batch = new QueryBuilder2();
@@ -597,10 +597,10 @@ internal sealed class RecordValidator2 {
             }
             foreach (DataRow row in data.Rows) {
                 string key = BeepPlayer.aoys(row[StringTable.GetString2(-1716732746)]);
-                this.postgres.aice(StringTable.GetString2(-1717089905));
-                this.postgres.aice(StringTable.GetString2(-1716572510), key);
+                this.postgres.Prepare(StringTable.GetString2(-1717089905));
+                this.postgres.AddParameter(StringTable.GetString2(-1716572510), key);
                 DataTable remote = null;
-                this.postgres.aice(StringTable.GetString2(-1716636516), ref remote, true);
+                this.postgres.Fill(StringTable.GetString2(-1716636516), ref remote, true);
                 if (remote == null) {
                     status = 2;
                     return message = table + StringTable.GetString2(-1717080812);
@@ -644,9 +644,9 @@ internal sealed class RecordValidator2 {
         foreach (DataRow row in data.Rows) {
             string key = BeepPlayer.aoys(row[StringTable.GetString2(-1716729135)]);
             query = StringTable.GetString2(-1717090055);
-            this.postgres.aice(query);
-            this.postgres.aice(StringTable.GetString2(-1716724850), key);
-            this.postgres.aoxi();
+            this.postgres.Prepare(query);
+            this.postgres.AddParameter(StringTable.GetString2(-1716724850), key);
+            this.postgres.Execute();
         }
         {
             QueryBuilder2 batch = new QueryBuilder2();
@@ -662,10 +662,10 @@ internal sealed class RecordValidator2 {
             }
             foreach (DataRow row in data.Rows) {
                 string key = BeepPlayer.aoys(row[StringTable.GetString2(-1716732746)]);
-                this.postgres.aice(StringTable.GetString2(-1717090117));
-                this.postgres.aice(StringTable.GetString2(-1716572510), key);
+                this.postgres.Prepare(StringTable.GetString2(-1717090117));
+                this.postgres.AddParameter(StringTable.GetString2(-1716572510), key);
                 DataTable remote = null;
-                this.postgres.aice(StringTable.GetString2(-1716636516), ref remote, true);
+                this.postgres.Fill(StringTable.GetString2(-1716636516), ref remote, true);
                 if (remote == null) {
                     status = 2;
                     return message = table + StringTable.GetString2(-1717080812);
@@ -710,9 +710,9 @@ internal sealed class RecordValidator2 {
         foreach (DataRow row in data.Rows) {
             string key = BeepPlayer.aoys(row[StringTable.GetString2(-1716729135)]);
             query = StringTable.GetString2(-1717090261);
-            this.postgres.aice(query);
-            this.postgres.aice(StringTable.GetString2(-1716724850), key);
-            this.postgres.aoxi();
+            this.postgres.Prepare(query);
+            this.postgres.AddParameter(StringTable.GetString2(-1716724850), key);
+            this.postgres.Execute();
         }
         {
             QueryBuilder2 batch = new QueryBuilder2();
@@ -727,10 +727,10 @@ internal sealed class RecordValidator2 {
             }
             foreach (DataRow row in data.Rows) {
                 string key = BeepPlayer.aoys(row[StringTable.GetString2(-1716732746)]);
-                this.postgres.aice(StringTable.GetString2(-1717089353));
-                this.postgres.aice(StringTable.GetString2(-1716572510), key);
+                this.postgres.Prepare(StringTable.GetString2(-1717089353));
+                this.postgres.AddParameter(StringTable.GetString2(-1716572510), key);
                 DataTable remote = null;
-                this.postgres.aice(StringTable.GetString2(-1716636516), ref remote, true);
+                this.postgres.Fill(StringTable.GetString2(-1716636516), ref remote, true);
                 if (remote == null) {
                     status = 2;
                     return message = table + StringTable.GetString2(-1717080812);

@@ -104,14 +104,14 @@ public sealed class RecordsForm : DevExpress.XtraEditors.XtraForm
         database = new PostgresAccess(SharedState.CurrentSession);
         // The date text is joined into the SQL string, while the month start and today are passed
         // as parameters.
-        database.SetCommand(sql);
+        database.Prepare(sql);
         database.AddParameter(StringTable.GetString2(-1716939436), monthStart);
         database.AddParameter(StringTable.GetString2(-1716962787), today);
 
         firstTable = null;
         // A result above zero ends the load early: the first grid keeps its old data and the
         // second query is not run at all.
-        if (database.ExecuteQuery(StringTable.GetString2(-1716779134), ref firstTable, true) > 0)
+        if (database.Fill(StringTable.GetString2(-1716779134), ref firstTable, true) > 0)
         {
             // Leaving here also skips the second grid, so a failure in the first query leaves both
             // grids unchanged.
@@ -130,14 +130,14 @@ public sealed class RecordsForm : DevExpress.XtraEditors.XtraForm
 
         // Get the records from the database
         database = new PostgresAccess(SharedState.CurrentSession);
-        database.SetCommand(sql);
+        database.Prepare(sql);
         database.AddParameter(StringTable.GetString2(-1716939436), monthStart);
         database.AddParameter(StringTable.GetString2(-1716962787), today);
 
         secondTable = null;
         // A result above zero leaves the second grid with its previous data, while the first grid
         // has already been updated.
-        if (database.ExecuteQuery(StringTable.GetString2(-1716779134), ref secondTable, true) > 0)
+        if (database.Fill(StringTable.GetString2(-1716779134), ref secondTable, true) > 0)
         {
             return;
         }

@@ -29,10 +29,10 @@ sealed class RelatedDataLoader
         DataTable table;
         string query = StringTable.GetString2(-1716899026);
 
-        this.access.SetCommand(query);
+        this.access.Prepare(query);
         this.access.AddParameter(StringTable.GetString2(-1716706921), outletId);
         table = null;
-        if (this.access.FillTable(StringTable.GetString2(-1716918340), ref table, true) > 0)
+        if (this.access.Fill(StringTable.GetString2(-1716918340), ref table, true) > 0)
         {
             return null;
         }
@@ -42,10 +42,10 @@ sealed class RelatedDataLoader
 
         query = StringTable.GetString2(-1716896361);
 
-        this.access.SetCommand(query);
+        this.access.Prepare(query);
         this.access.AddParameter(StringTable.GetString2(-1716706921), outletId);
         table = null;
-        if (this.access.FillTable(StringTable.GetString2(-1716918623), ref table, true) > 0)
+        if (this.access.Fill(StringTable.GetString2(-1716918623), ref table, true) > 0)
         {
             return null;
         }
@@ -59,10 +59,10 @@ sealed class RelatedDataLoader
         else
             query = string.Empty;
 
-        this.access.SetCommand(query);
+        this.access.Prepare(query);
         this.access.AddParameter(StringTable.GetString2(-1716706921), outletId);
         table = null;
-        if (this.access.FillTable(StringTable.GetString2(-1716912327), ref table, true) > 0)
+        if (this.access.Fill(StringTable.GetString2(-1716912327), ref table, true) > 0)
         {
             return null;
         }

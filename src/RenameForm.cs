@@ -61,7 +61,7 @@ public sealed class RenameForm : DevExpress.XtraEditors.XtraForm
         string sqlString = string.Empty;
         sqlString = StringTable.GetString2(-1716761718);
         da_.Prepare(sqlString);
-        da_.Prepare(StringTable.GetString2(-1716780076), oldWH);
+        da_.AddParameter(StringTable.GetString2(-1716780076), oldWH);
         try
         {
             da_.Execute();
@@ -73,7 +73,7 @@ public sealed class RenameForm : DevExpress.XtraEditors.XtraForm
         }
         sqlString = StringTable.GetString2(-1716761837) + oldWH.Replace("'", "''") + StringTable.GetString2(-1716761931);
         da_.Prepare(sqlString);
-        da_.Prepare(StringTable.GetString2(-1716780076), cmbNewWH.Text);
+        da_.AddParameter(StringTable.GetString2(-1716780076), cmbNewWH.Text);
         try
         {
             if (da_.Execute() == 0)

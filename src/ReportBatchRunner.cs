@@ -68,12 +68,12 @@ sealed partial class ReportBatchRunner
         #endregion
 
         PostgresAccess clsSqlDB = new PostgresAccess(tran);
-        clsSqlDB.aice(sql);
+        clsSqlDB.Prepare(sql);
 
         DataTable dt = null;
         // A positive return here means the query failed, and the method returns leaving Ls_Jhd as
         // it was, so a timed run keeps the previous list.
-        if (clsSqlDB.aice(StringTable.GetString2(-1716779134), ref dt, true) > 0) return;
+        if (clsSqlDB.Fill(StringTable.GetString2(-1716779134), ref dt, true) > 0) return;
 
         if (dt == null)
             return;

@@ -77,14 +77,14 @@ internal sealed class ReportBuilder
         string sql = string.Empty;
 
         sql = StringTable.GetString2(-1716910290);
-        this.dataAccess.aice(sql);
-        this.dataAccess.aice("Parameters", (this.condition));
+        this.dataAccess.Prepare(sql);
+        this.dataAccess.AddParameter("Parameters", (this.condition));
 
 
         table = null;
         // A result greater than zero from this call is treated as failure, and the whole report
         // returns null.
-        if (this.dataAccess.aice(StringTable.GetString2(-1716918340), ref table, true) > 0)
+        if (this.dataAccess.Fill(StringTable.GetString2(-1716918340), ref table, true) > 0)
         {
             return null;
         }
@@ -97,11 +97,11 @@ internal sealed class ReportBuilder
 
         table = null;
         sql = StringTable.GetString2(-1716912066) + GetOptionalClause(useOptionalClause) + StringTable.GetString2(-1716911344);
-        this.dataAccess.aice(sql);
-        this.dataAccess.aice("Parameters", (this.condition));
+        this.dataAccess.Prepare(sql);
+        this.dataAccess.AddParameter("Parameters", (this.condition));
 
         table = null;
-        if (this.dataAccess.aice(StringTable.GetString2(-1716918623), ref table, true) > 0)
+        if (this.dataAccess.Fill(StringTable.GetString2(-1716918623), ref table, true) > 0)
         {
             return null;
         }
@@ -109,10 +109,10 @@ internal sealed class ReportBuilder
 
         table = null;
         sql = StringTable.GetString2(-1716911535);
-        this.dataAccess.aice(sql);
-        this.dataAccess.aice("Parameters", (this.condition));
+        this.dataAccess.Prepare(sql);
+        this.dataAccess.AddParameter("Parameters", (this.condition));
         table = null;
-        if (this.dataAccess.aice(StringTable.GetString2(-1716917261), ref table, true) > 0)
+        if (this.dataAccess.Fill(StringTable.GetString2(-1716917261), ref table, true) > 0)
         {
             return null;
         }

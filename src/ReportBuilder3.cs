@@ -62,12 +62,12 @@ internal sealed class ReportBuilder3
             cmdText += StringTable.GetString2(-1716927768);
         }
         cmdText += StringTable.GetString2(-1716927840);
-        this.database.aice(cmdText);
-        this.database.aice(StringTable.GetString2(-1716700654), this.code);
+        this.database.Prepare(cmdText);
+        this.database.AddParameter(StringTable.GetString2(-1716700654), this.code);
         dataTable = null;
         // A positive result from the fill call is treated as failure and the caller gets null
         // instead of a partial data set.
-        if (this.database.aice(StringTable.GetString2(-1716927857), ref dataTable, true) > 0)
+        if (this.database.Fill(StringTable.GetString2(-1716927857), ref dataTable, true) > 0)
         {
             return null;
         }
@@ -140,10 +140,10 @@ internal sealed class ReportBuilder3
             cmdText += StringTable.GetString2(-1716927768);
         }
         cmdText += StringTable.GetString2(-1716925385);
-        this.database.aice(cmdText);
-        this.database.aice(StringTable.GetString2(-1716736315), this.searchText);
+        this.database.Prepare(cmdText);
+        this.database.AddParameter(StringTable.GetString2(-1716736315), this.searchText);
         dataTable = null;
-        if (this.database.aice(StringTable.GetString2(-1716927857), ref dataTable, true) > 0)
+        if (this.database.Fill(StringTable.GetString2(-1716927857), ref dataTable, true) > 0)
         {
             return null;
         }

@@ -35,14 +35,14 @@ internal sealed class ReportBuilder4
     private bool LoadTable(string paths)
     {
         PostgresAccess rdr = new PostgresAccess(DataCtrlObj);
-        rdr.SetQuery(StringTable.GetString2(-1717087194));
+        rdr.Prepare(StringTable.GetString2(-1717087194));
         rdr.AddParameter(StringTable.GetString2(-1717024364), paths);
         System.Data.DataTable dt = null;
         string errorText = string.Empty;
 
         // A result above zero means the query failed. The error text is logged and the import
         // stops.
-        if (rdr.ExecuteQuery(StringTable.GetString2(-1716779134), ref dt, out errorText, true) > 0)
+        if (rdr.Fill(StringTable.GetString2(-1716779134), ref dt, out errorText, true) > 0)
         {
             adminScreen.Invoke(new BuildUiAction(delegate() { ((MainForm)adminScreen).AddLogEntry(errorText); }));
             return false;

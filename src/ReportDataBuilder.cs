@@ -52,14 +52,14 @@ internal sealed class ReportDataBuilder
             StringTable.GetString2(-1716928141) + Settings2.DecimalPlaces.ToString() +
             StringTable.GetString2(-1716924419);
 
-        database.aice(sql_select);
-        database.aice(StringTable.GetString2(-1716700654), (object)reportCode);
+        database.Prepare(sql_select);
+        database.AddParameter(StringTable.GetString2(-1716700654), (object)reportCode);
 
         table = null;
 
         // A positive result from the query call means failure, and the whole build returns null
         // rather than a partial data set.
-        if (database.aice(StringTable.GetString2(-1716927857), ref table, true) > 0)
+        if (database.Fill(StringTable.GetString2(-1716927857), ref table, true) > 0)
         {
             return null;
         }
@@ -90,14 +90,14 @@ internal sealed class ReportDataBuilder
             thisRow[StringTable.GetString2(-1716927889)] = (decPRICE - decDISCOUNT / 100 * decPRICE) * decQuantity;
 
             sql_select = StringTable.GetString2(-1716925966);
-            database.aice(sql_select);
-            database.aice(StringTable.GetString2(-1716572510), (object)sKey);
+            database.Prepare(sql_select);
+            database.AddParameter(StringTable.GetString2(-1716572510), (object)sKey);
 
             DataTable marks = null;
 
             // A failed marking lookup for any one row discards all rows already computed and
             // returns null.
-            if (database.aice(StringTable.GetString2(-1716917261), ref marks, true) > 0)
+            if (database.Fill(StringTable.GetString2(-1716917261), ref marks, true) > 0)
             {
                 return null;
             }
@@ -169,12 +169,12 @@ internal sealed class ReportDataBuilder
 
         sql_select += StringTable.GetString2(-1716925385);
 
-        database.aice(sql_select);
-        database.aice(StringTable.GetString2(-1716736315), (object)searchTerm);
+        database.Prepare(sql_select);
+        database.AddParameter(StringTable.GetString2(-1716736315), (object)searchTerm);
 
         DataTable table = null;
 
-        if (database.aice(StringTable.GetString2(-1716927857), ref table, true) > 0)
+        if (database.Fill(StringTable.GetString2(-1716927857), ref table, true) > 0)
         {
             return null;
         }
@@ -200,12 +200,12 @@ internal sealed class ReportDataBuilder
             thisRow[StringTable.GetString2(-1716927889)] = (decPRICE - decDISCOUNT / 100 * decPRICE) * decQuantity;
 
             sql_select = StringTable.GetString2(-1716925966);
-            database.aice(sql_select);
-            database.aice(StringTable.GetString2(-1716572510), (object)sKey);
+            database.Prepare(sql_select);
+            database.AddParameter(StringTable.GetString2(-1716572510), (object)sKey);
 
             DataTable marks = null;
 
-            if (database.aice(StringTable.GetString2(-1716917261), ref marks, true) > 0)
+            if (database.Fill(StringTable.GetString2(-1716917261), ref marks, true) > 0)
             {
                 return null;
             }

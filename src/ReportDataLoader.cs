@@ -24,12 +24,12 @@ internal sealed class ReportDataLoader
         dataSet.Relations.Clear();
         dataSet.Reset();
         string sqlSelect = StringTable.GetString2(-1716917296);
-        access.aice(sqlSelect);
-        access.aice(StringTable.GetString2(-1716706921), (object)documentId);
+        access.Prepare(sqlSelect);
+        access.AddParameter(StringTable.GetString2(-1716706921), (object)documentId);
         DataTable hashTable = null;
         // The name passed here must match the one used below to look the table up again, or the
         // column lookups return null.
-        if (access.aice(StringTable.GetString2(-1716918340), ref hashTable, true) > 0)
+        if (access.Fill(StringTable.GetString2(-1716918340), ref hashTable, true) > 0)
             return null;
         // The words column is added before the table joins the set, so it exists when the report
         // binds.
@@ -37,18 +37,18 @@ internal sealed class ReportDataLoader
         dataSet.Tables.Add(hashTable);
         hashTable = null;
         sqlSelect = StringTable.GetString2(-1716917751);
-        access.aice(sqlSelect);
-        access.aice(StringTable.GetString2(-1716706921), (object)documentId);
+        access.Prepare(sqlSelect);
+        access.AddParameter(StringTable.GetString2(-1716706921), (object)documentId);
         hashTable = null;
-        if (access.aice(StringTable.GetString2(-1716918623), ref hashTable, true) > 0)
+        if (access.Fill(StringTable.GetString2(-1716918623), ref hashTable, true) > 0)
             return null;
         dataSet.Tables.Add(hashTable);
         hashTable = null;
         sqlSelect = StringTable.GetString2(-1716914979);
-        access.aice(sqlSelect);
-        access.aice(StringTable.GetString2(-1716706921), (object)documentId);
+        access.Prepare(sqlSelect);
+        access.AddParameter(StringTable.GetString2(-1716706921), (object)documentId);
         hashTable = null;
-        if (access.aice(StringTable.GetString2(-1716917261), ref hashTable, true) > 0)
+        if (access.Fill(StringTable.GetString2(-1716917261), ref hashTable, true) > 0)
             return null;
         dataSet.Tables.Add(hashTable);
         hashTable = null;

@@ -27,13 +27,13 @@ internal sealed class ReportDataLoader2
 
         str = StringTable.GetString2(-1716913498);
 
-        dataAccess.aice(str);
-        dataAccess.aice(StringTable.GetString2(-1716706921), documentId);
+        dataAccess.Prepare(str);
+        dataAccess.AddParameter(StringTable.GetString2(-1716706921), documentId);
 
         dataTable = null;
         // A positive return from the query means failure, and the whole load returns null rather
         // than a partial DataSet. The same applies to each query below.
-        if (dataAccess.aice(StringTable.GetString2(-1716918340), ref dataTable, true) > 0)
+        if (dataAccess.Fill(StringTable.GetString2(-1716918340), ref dataTable, true) > 0)
         {
             return null;
         }
@@ -43,11 +43,11 @@ internal sealed class ReportDataLoader2
 
         str = StringTable.GetString2(-1716533600);
 
-        dataAccess.aice(str);
-        dataAccess.aice(StringTable.GetString2(-1716706921), documentId);
+        dataAccess.Prepare(str);
+        dataAccess.AddParameter(StringTable.GetString2(-1716706921), documentId);
 
         dataTable = null;
-        if (dataAccess.aice(StringTable.GetString2(-1716918623), ref dataTable, true) > 0)
+        if (dataAccess.Fill(StringTable.GetString2(-1716918623), ref dataTable, true) > 0)
         {
             return null;
         }
@@ -56,11 +56,11 @@ internal sealed class ReportDataLoader2
 
         str = StringTable.GetString2(-1716918138);
 
-        dataAccess.aice(str);
-        dataAccess.aice(StringTable.GetString2(-1716706921), documentId);
+        dataAccess.Prepare(str);
+        dataAccess.AddParameter(StringTable.GetString2(-1716706921), documentId);
 
         dataTable = null;
-        if (dataAccess.aice(StringTable.GetString2(-1716917261), ref dataTable, true) > 0)
+        if (dataAccess.Fill(StringTable.GetString2(-1716917261), ref dataTable, true) > 0)
         {
             return null;
         }
@@ -316,10 +316,10 @@ internal sealed class ReportBuilder5
 
         str = StringTable.GetString2(-1716921691) + posWP + StringTable.GetString2(-1716921746);
 
-        dataAccess.aice(str);
-        dataAccess.aice(StringTable.GetString2(-1716706921), documentId);
+        dataAccess.Prepare(str);
+        dataAccess.AddParameter(StringTable.GetString2(-1716706921), documentId);
         dataTable = null;
-        if (dataAccess.aice(StringTable.GetString2(-1716918340), ref dataTable, true) > 0)
+        if (dataAccess.Fill(StringTable.GetString2(-1716918340), ref dataTable, true) > 0)
         {
             return null;
         }
@@ -377,11 +377,11 @@ internal sealed class ReportBuilder5
         // runs without the optional fragment.
         str = StringTable.GetString2(-1716903443) + GetExtraSelect(blnLoadVehicles) + StringTable.GetString2(-1716903742);
 
-        dataAccess.aice(str);
-        dataAccess.aice(StringTable.GetString2(-1716706921), documentId);
+        dataAccess.Prepare(str);
+        dataAccess.AddParameter(StringTable.GetString2(-1716706921), documentId);
 
         dataTable = null;
-        if (dataAccess.aice(StringTable.GetString2(-1716918623), ref dataTable, true) > 0)
+        if (dataAccess.Fill(StringTable.GetString2(-1716918623), ref dataTable, true) > 0)
         {
             return null;
         }
@@ -426,11 +426,11 @@ internal sealed class ReportBuilder5
 
         dataTable = null;
         str = StringTable.GetString2(-1716918138);
-        dataAccess.aice(str);
-        dataAccess.aice(StringTable.GetString2(-1716706921), documentId);
+        dataAccess.Prepare(str);
+        dataAccess.AddParameter(StringTable.GetString2(-1716706921), documentId);
         dataTable = null;
 
-        if (dataAccess.aice(StringTable.GetString2(-1716917261), ref dataTable, true) > 0)
+        if (dataAccess.Fill(StringTable.GetString2(-1716917261), ref dataTable, true) > 0)
         {
             return null;
         }
@@ -438,11 +438,11 @@ internal sealed class ReportBuilder5
 
         dataTable = null;
         str = StringTable.GetString2(-1716913090);
-        dataAccess.aice(str);
-        dataAccess.aice(StringTable.GetString2(-1716706921), documentId);
+        dataAccess.Prepare(str);
+        dataAccess.AddParameter(StringTable.GetString2(-1716706921), documentId);
 
         dataTable = null;
-        if (dataAccess.aice(StringTable.GetString2(-1716912327), ref dataTable, true) > 0)
+        if (dataAccess.Fill(StringTable.GetString2(-1716912327), ref dataTable, true) > 0)
         {
             return null;
         }
@@ -478,11 +478,11 @@ internal sealed class ReportBuilder5
         dataSet.Tables.Add(dataTable);
 
         str = StringTable.GetString2(-1716903030);
-        dataAccess.aice(str);
-        dataAccess.aice(StringTable.GetString2(-1716706921), documentId);
+        dataAccess.Prepare(str);
+        dataAccess.AddParameter(StringTable.GetString2(-1716706921), documentId);
 
         dataTable = null;
-        if (dataAccess.aice(StringTable.GetString2(-1716921362), ref dataTable, true) > 0)
+        if (dataAccess.Fill(StringTable.GetString2(-1716921362), ref dataTable, true) > 0)
         {
             return null;
         }

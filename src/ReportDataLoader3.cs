@@ -32,12 +32,12 @@ internal sealed class ReportDataLoader3
         ReportRowTable rowTable;
         DataTable dataTable;
         string text = "select * from dt_kpspmx where fpzlmxbh=@fpzlmxbh";
-        dbAccess.SetSql(text);
+        dbAccess.Prepare(text);
         dbAccess.AddParameter("@fpzlmxbh", invoiceDetailId);
         dataTable = null;
-        // A positive return from FillTable aborts the whole build with null, so callers must
+        // A positive return from Fill aborts the whole build with null, so callers must
         // handle a null data set; the tables already added stay in the field until the next call.
-        if (dbAccess.FillTable("dt_kpspmx", ref dataTable, true) > 0)
+        if (dbAccess.Fill("dt_kpspmx", ref dataTable, true) > 0)
             return null;
         NumberToWords.AddWordsColumn(dataTable, StringTable.GetString2(-1716984828));
         dataSet.Tables.Add(dataTable);
@@ -46,10 +46,10 @@ internal sealed class ReportDataLoader3
         // The empty mcqtbh column is added so this table carries a column the rows in dt_fpkplsb
         // do not supply.
         text = "select *,'' mcqtbh from dt_fpkplsb where fpzlmxbh=@fpzlmxbh";
-        dbAccess.SetSql(text);
+        dbAccess.Prepare(text);
         dbAccess.AddParameter("@fpzlmxbh", invoiceDetailId);
         dataTable = null;
-        if (dbAccess.FillTable("dt_fpkplsb", ref dataTable, true) > 0)
+        if (dbAccess.Fill("dt_fpkplsb", ref dataTable, true) > 0)
             return null;
         dataSet.Tables.Add(dataTable);
         dataTable = null;

@@ -23,19 +23,19 @@ internal sealed class ReportDataLoader4
         string statement = string.Empty;
 
         statement = "select PEPDOWNID from PEPDOWN where PEPDOWNID in (select max(PEPDOWNID) from PEPDOWN where BILLNO = @BILLNO)  ";
-        _myPosOl.aice(statement);
-        _myPosOl.aice("@BILLNO", _billNo);
+        _myPosOl.Prepare(statement);
+        _myPosOl.AddParameter("@BILLNO", _billNo);
 
         DataTable dt = null;
 
-        // A positive result from aice makes the whole method return null. Tables added before that
+        // A positive result from Fill makes the whole method return null. Tables added before that
         // point stay in _ds.
-        if (_myPosOl.aice("MP05300_C50_LOAD_PEPDOWN", ref dt, true) > 0)
+        if (_myPosOl.Fill("MP05300_C50_LOAD_PEPDOWN", ref dt, true) > 0)
         {
             return null;
         }
 
-        // Lines 78-81 look tables up by the names passed to aice, so each name must match between
+        // Lines 78-81 look tables up by the names passed to Fill, so each name must match between
         // the load call and the lookup.
         _ds.Tables.Add(dt);
 
@@ -45,12 +45,12 @@ internal sealed class ReportDataLoader4
         statement = @"select * from PEPDOWNDETAIL where PEPDOWNID ";
         statement += "in ";
         statement += "(select max(PEPDOWNID) from PEPDOWN where BILLNO = @BILLNO)";
-        _myPosOl.aice(statement);
-        _myPosOl.aice("@BILLNO", _billNo);
+        _myPosOl.Prepare(statement);
+        _myPosOl.AddParameter("@BILLNO", _billNo);
 
         dt = null;
 
-        if (_myPosOl.aice("MP05650_C51_LOAD_PEPDOWNDETAIL", ref dt, true) > 0)
+        if (_myPosOl.Fill("MP05650_C51_LOAD_PEPDOWNDETAIL", ref dt, true) > 0)
         {
             return null;
         }
@@ -60,12 +60,12 @@ internal sealed class ReportDataLoader4
         dt = null;
 
         statement = StringTable.GetString2(-1716914979);
-        _myPosOl.aice(statement);
-        _myPosOl.aice("@BILLNO", _billNo);
+        _myPosOl.Prepare(statement);
+        _myPosOl.AddParameter("@BILLNO", _billNo);
 
         dt = null;
 
-        if (_myPosOl.aice(StringTable.GetString2(-1716917261), ref dt, true) > 0)
+        if (_myPosOl.Fill(StringTable.GetString2(-1716917261), ref dt, true) > 0)
         {
             return null;
         }

@@ -61,11 +61,11 @@ class ReportDataSet
 
         PostgresAccess lDt = new PostgresAccess(this.mChecker);
 
-        lDt.aice(argsFilter);
-        lDt.aice(argsFieldName, argsFieldValue);
-        int lResult = lDt.aice(argsTableName, ref lDtSaleOrgDetail, out lStrMessage, false);
+        lDt.Prepare(argsFilter);
+        lDt.AddParameter(argsFieldName, argsFieldValue);
+        int lResult = lDt.Fill(argsTableName, ref lDtSaleOrgDetail, out lStrMessage, false);
 
-        lDt.aicf(argsTableName + ".column", ref lDtColumnm, out lStrColumnMessage, true);
+        lDt.Fill(argsTableName + ".column", ref lDtColumnm, out lStrColumnMessage, true);
 
         DataTable dtMsSvOrgColumn = new DataTable(argsTableName + ".column");
         foreach (DataRow rBgBatchHeader in lDtColumnm.Rows)

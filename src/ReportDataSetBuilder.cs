@@ -20,42 +20,42 @@ internal sealed class ReportDataSetBuilder {
         string query = string.Empty;
 
         query = StringTable.GetString2(-1716915486);
-        database.PrepareQuery(query);
+        database.Prepare(query);
         database.AddParameter(StringTable.GetString2(-1716706921), this.documentId);
         table = null;
-        // FillTable returning above zero is treated as failure and null is returned, with any
+        // Fill returning above zero is treated as failure and null is returned, with any
         // earlier tables left in the dataset.
-        if(database.FillTable(StringTable.GetString2(-1716918340), ref table, true) > 0) {
+        if(database.Fill(StringTable.GetString2(-1716918340), ref table, true) > 0) {
             return null;
         }
         dataSet.Tables.Add(table);
 
         table = null;
         query = StringTable.GetString2(-1716915664);
-        database.PrepareQuery(query);
+        database.Prepare(query);
         database.AddParameter(StringTable.GetString2(-1716706921), this.documentId);
         table = null;
-        if(database.FillTable(StringTable.GetString2(-1716918623), ref table, true) > 0) {
+        if(database.Fill(StringTable.GetString2(-1716918623), ref table, true) > 0) {
             return null;
         }
         dataSet.Tables.Add(table);
 
         table = null;
         query = StringTable.GetString2(-1716918138);
-        database.PrepareQuery(query);
+        database.Prepare(query);
         database.AddParameter(StringTable.GetString2(-1716706921), this.documentId);
         table = null;
-        if(database.FillTable(StringTable.GetString2(-1716917261), ref table, true) > 0) {
+        if(database.Fill(StringTable.GetString2(-1716917261), ref table, true) > 0) {
             return null;
         }
         dataSet.Tables.Add(table);
 
         table = null;
         query = StringTable.GetString2(-1716913090);
-        database.PrepareQuery(query);
+        database.Prepare(query);
         database.AddParameter(StringTable.GetString2(-1716706921), this.documentId);
         table = null;
-        if(database.FillTable(StringTable.GetString2(-1716912327), ref table, true) > 0) {
+        if(database.Fill(StringTable.GetString2(-1716912327), ref table, true) > 0) {
             return null;
         }
         dataSet.Tables.Add(table);

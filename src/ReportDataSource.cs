@@ -31,13 +31,13 @@ internal sealed class ReportDataSource
 
         string sql = StringTable.GetString2(-1716897213);
 
-        db.SetCommandText(sql);
+        db.Prepare(sql);
         // The same document number parameter is added before each query, since every query is
         // filtered on it.
         db.AddParameter(StringTable.GetString2(-1716706921), this.documentNo);
 
         table = null;
-        if (db.FillTable(StringTable.GetString2(-1716918340), ref table, true) > 0)
+        if (db.Fill(StringTable.GetString2(-1716918340), ref table, true) > 0)
         {
             return null;
         }
@@ -47,11 +47,11 @@ internal sealed class ReportDataSource
 
         sql = StringTable.GetString2(-1716910970);
 
-        db.SetCommandText(sql);
+        db.Prepare(sql);
         db.AddParameter(StringTable.GetString2(-1716706921), this.documentNo);
 
         table = null;
-        if (db.FillTable(StringTable.GetString2(-1716918623), ref table, true) > 0)
+        if (db.Fill(StringTable.GetString2(-1716918623), ref table, true) > 0)
         {
             return null;
         }

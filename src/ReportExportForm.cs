@@ -201,14 +201,14 @@ public sealed class ReportExportForm : DevExpress.XtraEditors.XtraForm {
         /// </summary>
         void SetQueryParameters()
         {
-            _database.aice(StringTable.GetString2(-1716755217), this._fromDate);
-            _database.aice(StringTable.GetString2(-1716774203), this._toDate);
-            _database.aice(StringTable.GetString2(-1716880523), this.cteTadiMaDV.EditValue);
-            _database.aice(StringTable.GetString2(-1716706921), this.cteTadiSoHD.EditValue);
-            _database.aice(StringTable.GetString2(-1716880520), this.cbeTadiNpp.EditValue);
-            _database.aice(StringTable.GetString2(-1716880534), this.cbeTadiDonVi.EditValue);
-            _database.aice(StringTable.GetString2(-1716880609), this.cbeTadiNhom.EditValue);
-            _database.aice(StringTable.GetString2(-1716709600), this.cbeKihiNhomKho.EditValue);
+            _database.AddParameter(StringTable.GetString2(-1716755217), this._fromDate);
+            _database.AddParameter(StringTable.GetString2(-1716774203), this._toDate);
+            _database.AddParameter(StringTable.GetString2(-1716880523), this.cteTadiMaDV.EditValue);
+            _database.AddParameter(StringTable.GetString2(-1716706921), this.cteTadiSoHD.EditValue);
+            _database.AddParameter(StringTable.GetString2(-1716880520), this.cbeTadiNpp.EditValue);
+            _database.AddParameter(StringTable.GetString2(-1716880534), this.cbeTadiDonVi.EditValue);
+            _database.AddParameter(StringTable.GetString2(-1716880609), this.cbeTadiNhom.EditValue);
+            _database.AddParameter(StringTable.GetString2(-1716709600), this.cbeKihiNhomKho.EditValue);
         }
 
         /// <summary>
@@ -317,11 +317,11 @@ public sealed class ReportExportForm : DevExpress.XtraEditors.XtraForm {
                     query = invoiceQuery;
                     // The query text is set before the parameters are bound, the same order
                     // ValidateOrders uses.
-                    _database.aice(query);
+                    _database.Prepare(query);
                     SetQueryParameters();
                     invoices = null;
 
-                    if (_database.aice(StringTable.GetString2(-1716918340), ref invoices, true) > 0) return;
+                    if (_database.Fill(StringTable.GetString2(-1716918340), ref invoices, true) > 0) return;
 
                     if (invoices != null)
                     {
@@ -393,10 +393,10 @@ public sealed class ReportExportForm : DevExpress.XtraEditors.XtraForm {
                             // One detail query runs per invoice. The invoice key is bound as a
                             // string under the same parameter name the to-code filter uses.
                             query = BuildDetailQuery();
-                            _database.aice(query);
-                            _database.aice(StringTable.GetString2(-1716706921), (object)BeepPlayer.aoys(invoiceRow[StringTable.GetString2(-1716773040)]));
+                            _database.Prepare(query);
+                            _database.AddParameter(StringTable.GetString2(-1716706921), (object)BeepPlayer.aoys(invoiceRow[StringTable.GetString2(-1716773040)]));
                             details = null;
-                            if (_database.aice(StringTable.GetString2(-1716918623), ref details, true) > 0) return;
+                            if (_database.Fill(StringTable.GetString2(-1716918623), ref details, true) > 0) return;
                             if (details != null)
                             {
                                 foreach (DataRow detailRow in details.Rows)
@@ -575,10 +575,10 @@ public sealed class ReportExportForm : DevExpress.XtraEditors.XtraForm {
             query += this.BuildExtraCondition();
             query += StringTable.GetString2(-1716816147);
 
-            _database.aice(query);
+            _database.Prepare(query);
             SetQueryParameters();
             orders = null;
-            result = _database.aice(StringTable.GetString2(-1716918340), ref orders, true);
+            result = _database.Fill(StringTable.GetString2(-1716918340), ref orders, true);
 
             if (result > 0)
             {

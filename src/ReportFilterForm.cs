@@ -197,7 +197,7 @@ public sealed class ReportFilterForm : XtraForm
     {
         string sql = string.Empty;
         sql = query;
-        this.postgres.SetSql(sql);
+        this.postgres.Prepare(sql);
         // All four parameters are always bound, even when a filter is empty. The query text refers
         // to the customer and brand ones only when BuildSelectColumns appended their clauses.
         this.postgres.AddParameter("fl_sales_date_begin", this.dateBegin);

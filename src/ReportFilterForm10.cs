@@ -220,21 +220,21 @@ public sealed class ReportFilterForm10 : global::DevExpress.XtraEditors.XtraForm
 		// Earlier tables are dropped so repeated runs don't pile up in the same DataSet.
 		this.reportData.Tables.Clear();
 		string sql = query;
-		this.database.aice(sql);
+		this.database.Prepare(sql);
 		// Every parameter is bound every time, even when the clause for it was not added. The
 		// parameter names must match the placeholders used in the filter clauses.
-		this.database.aice(StringTable.GetString2(-1716755217), this.startDate);
-		this.database.aice(StringTable.GetString2(-1716774203), this.endDate);
-		this.database.aice(StringTable.GetString2(-1716880523), this.textCodeFrom.EditValue);
-		this.database.aice(StringTable.GetString2(-1716706921), this.textCodeTo.EditValue);
-		this.database.aice(StringTable.GetString2(-1716880520), this.lookupFrom.EditValue);
-		this.database.aice(StringTable.GetString2(-1716880534), this.lookupTo.EditValue);
-		this.database.aice(StringTable.GetString2(-1716880609), this.comboGroup.EditValue);
-		this.database.aice(StringTable.GetString2(-1716709600), this.comboBranch.EditValue);
+		this.database.AddParameter(StringTable.GetString2(-1716755217), this.startDate);
+		this.database.AddParameter(StringTable.GetString2(-1716774203), this.endDate);
+		this.database.AddParameter(StringTable.GetString2(-1716880523), this.textCodeFrom.EditValue);
+		this.database.AddParameter(StringTable.GetString2(-1716706921), this.textCodeTo.EditValue);
+		this.database.AddParameter(StringTable.GetString2(-1716880520), this.lookupFrom.EditValue);
+		this.database.AddParameter(StringTable.GetString2(-1716880534), this.lookupTo.EditValue);
+		this.database.AddParameter(StringTable.GetString2(-1716880609), this.comboGroup.EditValue);
+		this.database.AddParameter(StringTable.GetString2(-1716709600), this.comboBranch.EditValue);
 		DataTable result = null;
 		// If this call returns a positive value, no data table is added. The filter summary table
 		// is still appended afterwards by PrepareReport.
-		if (this.database.aice(StringTable.GetString2(-1716918340), ref result, true) > 0)
+		if (this.database.Fill(StringTable.GetString2(-1716918340), ref result, true) > 0)
 		{
 			return;
 		}

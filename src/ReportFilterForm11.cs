@@ -271,31 +271,31 @@ public sealed class ReportFilterForm11 : DevExpress.XtraEditors.XtraForm
 
         string strSQL = string.Empty;
         strSQL = query;
-        objSD.aice(strSQL);
+        objSD.Prepare(strSQL);
 
-        objSD.aice(StringTable.GetString2(-1716755217), this.startDate);
-        objSD.aice(StringTable.GetString2(-1716774203), this.endDate);
-        objSD.aice(StringTable.GetString2(-1716880523), txtDebtorNumberStart.EditValue);
-        objSD.aice(StringTable.GetString2(-1716706921), txtDebtorNumberEnd.EditValue);
-        objSD.aice(StringTable.GetString2(-1716880520), cboCustomerStart.EditValue);
-        objSD.aice(StringTable.GetString2(-1716880534), cboCustomerEnd.EditValue);
-        objSD.aice(StringTable.GetString2(-1716880548), cboCompanyStart.EditValue);
-        objSD.aice(StringTable.GetString2(-1716880562), cboCompanyEnd.EditValue);
-        objSD.aice(StringTable.GetString2(-1716724850), txtComment.EditValue);
+        objSD.AddParameter(StringTable.GetString2(-1716755217), this.startDate);
+        objSD.AddParameter(StringTable.GetString2(-1716774203), this.endDate);
+        objSD.AddParameter(StringTable.GetString2(-1716880523), txtDebtorNumberStart.EditValue);
+        objSD.AddParameter(StringTable.GetString2(-1716706921), txtDebtorNumberEnd.EditValue);
+        objSD.AddParameter(StringTable.GetString2(-1716880520), cboCustomerStart.EditValue);
+        objSD.AddParameter(StringTable.GetString2(-1716880534), cboCustomerEnd.EditValue);
+        objSD.AddParameter(StringTable.GetString2(-1716880548), cboCompanyStart.EditValue);
+        objSD.AddParameter(StringTable.GetString2(-1716880562), cboCompanyEnd.EditValue);
+        objSD.AddParameter(StringTable.GetString2(-1716724850), txtComment.EditValue);
         // The return dates are bound through DateTime rather than EditValue, so a cleared editor
         // still supplies a date value; the condition that uses it is only added when the start is
         // set.
-        objSD.aice(StringTable.GetString2(-1717289301), dtReturnDateStart.DateTime);
-        objSD.aice(StringTable.GetString2(-1717289318), dtReturnDateEnd.DateTime);
+        objSD.AddParameter(StringTable.GetString2(-1717289301), dtReturnDateStart.DateTime);
+        objSD.AddParameter(StringTable.GetString2(-1717289318), dtReturnDateEnd.DateTime);
         // The cashier text is wrapped on both sides with the same string before binding. EditValue
         // is set to an empty string on load, and ToString is called on it here.
-        objSD.aice(StringTable.GetString2(-1716630606), (StringTable.GetString2(-1716738338) + txtCashier.EditValue.ToString() + StringTable.GetString2(-1716738338)));
-        objSD.aice(StringTable.GetString2(-1716880609), cmbSalesRep.EditValue);
-        objSD.aice(StringTable.GetString2(-1716709600), cmbBranch.EditValue);
+        objSD.AddParameter(StringTable.GetString2(-1716630606), (StringTable.GetString2(-1716738338) + txtCashier.EditValue.ToString() + StringTable.GetString2(-1716738338)));
+        objSD.AddParameter(StringTable.GetString2(-1716880609), cmbSalesRep.EditValue);
+        objSD.AddParameter(StringTable.GetString2(-1716709600), cmbBranch.EditValue);
 
         DataTable dt = null;
 
-        int error = objSD.aice(StringTable.GetString2(-1716918340), ref dt, true);
+        int error = objSD.Fill(StringTable.GetString2(-1716918340), ref dt, true);
 
         if (error > 0)
         {

@@ -303,13 +303,13 @@ public sealed class ReportFilterForm12 : XtraForm
 		{
 			sql = sql + StringTable.GetString2(-1716738519) + GetSortColumn(cboSortBy.Text) + StringTable.GetString2(-1716738548);
 		}
-		dataAccess.SetQuery(sql);
-		dataAccess.AddParameter(StringTable.GetString2(-1716850890), txtFromCode.EditValue);
-		dataAccess.AddParameter(StringTable.GetString2(-1716850887), txtToCode.EditValue);
-		dataAccess.AddParameter(StringTable.GetString2(-1716523680), lookUpClient.EditValue);
-		dataAccess.AddParameter(StringTable.GetString2(-1716584910), cboGroup.EditValue);
+		dataAccess.Prepare(sql);
+		dataAccess.AddParameter(StringTable.GetString2(-1716850890), ((BaseEdit)txtFromCode).EditValue);
+		dataAccess.AddParameter(StringTable.GetString2(-1716850887), ((BaseEdit)txtToCode).EditValue);
+		dataAccess.AddParameter(StringTable.GetString2(-1716523680), ((BaseEdit)lookUpClient).EditValue);
+		dataAccess.AddParameter(StringTable.GetString2(-1716584910), ((BaseEdit)cboGroup).EditValue);
 		resultTable = null;
-		if (dataAccess.FillTable(StringTable.GetString2(-1716938220), ref resultTable, true) > 0)
+		if (dataAccess.Fill(StringTable.GetString2(-1716938220), ref resultTable, true) > 0)
 		{
 			return;
 		}

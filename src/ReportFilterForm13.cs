@@ -159,7 +159,7 @@ public sealed class ReportFilterForm13 : DevExpress.XtraEditors.XtraForm
         #region HEADER
 
         commandText = query;
-        database.SetCommand(commandText);
+        database.Prepare(commandText);
         database.AddParameter(StringTable.GetString2(-1716755217), startDate);
         database.AddParameter(StringTable.GetString2(-1716774203), endDate);
         // All eight parameters are bound on every run, even when BuildWhereClause left out the
@@ -173,10 +173,10 @@ public sealed class ReportFilterForm13 : DevExpress.XtraEditors.XtraForm
         database.AddParameter(StringTable.GetString2(-1716709600), cboOption2.EditValue);
 
         table = null;
-        // FillTable returning a value greater than zero makes this method return before the table
+        // Fill returning a value greater than zero makes this method return before the table
         // is added, so the data set then holds only the header table that PrepareReportData
         // appends afterwards.
-        if (database.FillTable(StringTable.GetString2(-1716918340), ref table, true) > 0)
+        if (database.Fill(StringTable.GetString2(-1716918340), ref table, true) > 0)
         {
             return;
         }

@@ -312,7 +312,7 @@ public sealed class ReportFilterForm14 : XtraForm
 
         // All nine parameters are always bound, even when getStringCondition left out the clause
         // that uses them, so the query text may hold fewer placeholders than are bound.
-        database.SetQuery(query);
+        database.Prepare(query);
         database.AddParameter(StringTable.GetString2(-1716755217), this.dStart);
         database.AddParameter(StringTable.GetString2(-1716774203), this.dEnd);
         database.AddParameter(StringTable.GetString2(-1716840388), txtSi.Text);
@@ -324,9 +324,9 @@ public sealed class ReportFilterForm14 : XtraForm
         database.AddParameter(StringTable.GetString2(-1716880609), cboGroup.EditValue);
 
         DataTable dtb = null;
-        // A positive return from FillTable leaves the method before the table is added, so the
+        // A positive return from Fill leaves the method before the table is added, so the
         // data set then holds only the header table built afterwards.
-        if (database.FillTable(StringTable.GetString2(-1716918340), ref dtb, true) > 0) { return; }
+        if (database.Fill(StringTable.GetString2(-1716918340), ref dtb, true) > 0) { return; }
 
         dsSumDetail.Tables.Add(dtb);
     }

@@ -174,7 +174,7 @@ public sealed partial class ReportFilterForm15 : XtraForm
         startDate = txtCoverageStartDate.DateTime;
         endDate = txtCoverageEndDate.DateTime.Date.AddDays(1).AddMilliseconds(-1);
         tempQuery = param;
-        postgres.SetCommandText(tempQuery);
+        postgres.Prepare(tempQuery);
         // These parameters are always bound, whether or not the filter text refers to them.
         postgres.AddParameter("?start", monthStart);
         postgres.AddParameter("?stdt", startDate);
@@ -186,7 +186,7 @@ public sealed partial class ReportFilterForm15 : XtraForm
         tempDataTable = null;
         // A positive result leaves the dataset without a stock table. The layout then receives
         // only the header rows.
-        if (postgres.ReadTable("item1", ref tempDataTable, true) > 0)
+        if (postgres.Fill("item1", ref tempDataTable, true) > 0)
         {
             return;
         }

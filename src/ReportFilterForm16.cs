@@ -229,7 +229,7 @@ public sealed class ReportFilterForm16 : DevExpress.XtraEditors.XtraForm
     void LoadData(string sql)
     {
         DataTable table;
-        zcon.SetCommandText(sql);
+        zcon.Prepare(sql);
         zcon.AddParameter(StringTable.GetString2(-1716755217), lastMonthFirstDate);
         zcon.AddParameter(StringTable.GetString2(-1716774203), lastMonthLastDate);
         zcon.AddParameter(StringTable.GetString2(-1716793823), txtMesfr.EditValue);
@@ -239,7 +239,7 @@ public sealed class ReportFilterForm16 : DevExpress.XtraEditors.XtraForm
         // A result greater than zero makes this return early, and the data table is then never
         // added to the set. The header table is still added afterwards, so the report is opened
         // with header data only.
-        if (zcon.FillTable(StringTable.GetString2(-1716918340), ref table, true) > 0)
+        if (zcon.Fill(StringTable.GetString2(-1716918340), ref table, true) > 0)
             return;
         ds.Tables.Add(table);
     }

@@ -244,7 +244,7 @@ public sealed class ReportFilterForm17 : DevExpress.XtraEditors.XtraForm
     {
         var sql = String.Empty;
         sql = query;
-        database.SetCommandText(sql);
+        database.Prepare(sql);
         database.AddParameter(StringTable.GetString2(-1716755217), startDate);
         database.AddParameter(StringTable.GetString2(-1716774203), endDate);
         database.AddParameter(StringTable.GetString2(-1716840388), responsibleFromEdit.Text);
@@ -253,9 +253,9 @@ public sealed class ReportFilterForm17 : DevExpress.XtraEditors.XtraForm
         database.AddParameter(StringTable.GetString2(-1716880534), terminalToLookUp.EditValue);
         database.AddParameter(StringTable.GetString2(-1716840418), logNameComboBox.EditValue);
         DataTable table = null;
-        // The table is added only when FillTable returns zero or less. Otherwise the data set
+        // The table is added only when Fill returns zero or less. Otherwise the data set
         // holds just the period table.
-        if (database.FillTable(StringTable.GetString2(-1716918340), ref table, true) > 0)
+        if (database.Fill(StringTable.GetString2(-1716918340), ref table, true) > 0)
         {
             return;
         }

@@ -193,7 +193,7 @@ public sealed class ReportFilterForm2 : DevExpress.XtraEditors.XtraForm
 	{
 		string data = string.Empty;
 		data = param;
-		this.database.SetCommandText(data);
+		this.database.Prepare(data);
 		this.database.AddParameter(StringTable.GetString2(-1716755217), this.startDate);
 		this.database.AddParameter(StringTable.GetString2(-1716774203), this.endDate);
 		this.database.AddParameter(StringTable.GetString2(-1716880520), this.codeFromLookUp.EditValue);
@@ -202,10 +202,10 @@ public sealed class ReportFilterForm2 : DevExpress.XtraEditors.XtraForm
 		this.database.AddParameter(StringTable.GetString2(-1716797250), this.typeLookUp.EditValue);
 		this.database.AddParameter(StringTable.GetString2(-1716797277), this.statusLookUp.EditValue);
 		DataTable dataTable = null;
-		// A result above zero from ExecuteQuery makes this method return before adding a table, so
+		// A result above zero from Fill makes this method return before adding a table, so
 		// the report then gets only the header table. A table reaches the DataSet only when the
 		// result is zero or less.
-		if (this.database.ExecuteQuery(StringTable.GetString2(-1716918340), ref dataTable, true) > 0)
+		if (this.database.Fill(StringTable.GetString2(-1716918340), ref dataTable, true) > 0)
 		{
 			return;
 		}

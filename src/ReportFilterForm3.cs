@@ -156,21 +156,21 @@ public sealed partial class ReportFilterForm3 : DevExpress.XtraEditors.XtraForm
         dstPriceListPromotion.Tables.Clear();
 
         strQuery = strsql;
-        clsPriceListPromotion.aice(strQuery);
+        clsPriceListPromotion.Prepare(strQuery);
         // Every parameter is bound on each run, even when BuildCondition left its clause out of
         // the query.
-        clsPriceListPromotion.aice(StringTable.GetString2(-1716755217), ldFrom);
-        clsPriceListPromotion.aice(StringTable.GetString2(-1716774203), ldTo);
-        clsPriceListPromotion.aice(StringTable.GetString2(-1716880523), txtPLCode.EditValue);
-        clsPriceListPromotion.aice(StringTable.GetString2(-1716706921), txtPLCodeTo.EditValue);
-        clsPriceListPromotion.aice(StringTable.GetString2(-1716880520), lkBranch.EditValue);
-        clsPriceListPromotion.aice(StringTable.GetString2(-1716880534), lkBranchTo.EditValue);
-        clsPriceListPromotion.aice(StringTable.GetString2(-1716880609), cbxType.EditValue);
-        clsPriceListPromotion.aice(StringTable.GetString2(-1716709600), cmbcode.EditValue);
+        clsPriceListPromotion.AddParameter(StringTable.GetString2(-1716755217), ldFrom);
+        clsPriceListPromotion.AddParameter(StringTable.GetString2(-1716774203), ldTo);
+        clsPriceListPromotion.AddParameter(StringTable.GetString2(-1716880523), txtPLCode.EditValue);
+        clsPriceListPromotion.AddParameter(StringTable.GetString2(-1716706921), txtPLCodeTo.EditValue);
+        clsPriceListPromotion.AddParameter(StringTable.GetString2(-1716880520), lkBranch.EditValue);
+        clsPriceListPromotion.AddParameter(StringTable.GetString2(-1716880534), lkBranchTo.EditValue);
+        clsPriceListPromotion.AddParameter(StringTable.GetString2(-1716880609), cbxType.EditValue);
+        clsPriceListPromotion.AddParameter(StringTable.GetString2(-1716709600), cmbcode.EditValue);
         dtbDB = null;
         // A result above zero leaves the data table out of the dataset. The header table is still
         // added afterwards, so the report receives only the header.
-        if (clsPriceListPromotion.aice(StringTable.GetString2(-1716918340), ref dtbDB, true) > 0)
+        if (clsPriceListPromotion.Fill(StringTable.GetString2(-1716918340), ref dtbDB, true) > 0)
         {
             return;
         }

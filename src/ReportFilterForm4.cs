@@ -200,7 +200,7 @@ public sealed class ReportFilterForm4 : XtraForm
         // runs.
         reportData.Tables.Clear();
         sql = query;
-        db.SetQuery(sql);
+        db.Prepare(sql);
         // Every parameter is bound even when BuildFilterClause left its condition out. The query
         // text decides which ones are used, and empty editors pass their EditValue unchanged.
         db.AddParameter(StringTable.GetString2(-1716755217), dateFrom);
@@ -222,7 +222,7 @@ public sealed class ReportFilterForm4 : XtraForm
         table = null;
         // A result greater than zero returns before the table is added. In that case reportData
         // holds no data table from this run, and PrepareReport still adds the header afterwards.
-        if (db.ExecuteQuery(StringTable.GetString2(-1716918340), ref table, true) > 0)
+        if (db.Fill(StringTable.GetString2(-1716918340), ref table, true) > 0)
         {
             return;
         }

@@ -213,7 +213,7 @@ public sealed class ReportFilterForm5 : DevExpress.XtraEditors.XtraForm
         getACHList = "和_ACH";
         getACHList += GetTCXL();
         getACHList += " ";
-        _sph.SetCommandText(getACHList);
+        _sph.Prepare(getACHList);
         // All eight parameters are always bound, even when GetTCXL leaves out the clause that uses
         // them.
         _sph.AddParameter("@" + ReportParameterNames.TMPBeginDate, dtBeginDate);
@@ -225,9 +225,9 @@ public sealed class ReportFilterForm5 : DevExpress.XtraEditors.XtraForm
         _sph.AddParameter("@" + ReportParameterNames.TMPSMoneyType, comboBoxControlSMoneyType.EditValue);
         _sph.AddParameter("@" + ReportParameterNames.TMPFStype, comboBoxControlFStype.EditValue);
         DTemp = null;
-        // A non-zero return from FillTable is treated as failure, and the method stops before any
+        // A non-zero return from Fill is treated as failure, and the method stops before any
         // table is added. Zero means DTemp was filled.
-        getReturnCount = _sph.FillTable("和_ACH" + "XML", ref DTemp, true);
+        getReturnCount = _sph.Fill("和_ACH" + "XML", ref DTemp, true);
         if (getReturnCount > 0)
         {
             return;
@@ -267,9 +267,9 @@ public sealed class ReportFilterForm5 : DevExpress.XtraEditors.XtraForm
             dr["SNO"] = BeepPlayer.ToText(row["SNO"]);
             sTemp = BeepPlayer.ToText(row["SNO"]);
             getACHList = StringTable.GetString2(-1716840883);
-            _sph.SetCommandText(getACHList);
+            _sph.Prepare(getACHList);
             _sph.AddParameter("@SNO", sTemp);
-            getReturnCount = _sph.FillTable(StringTable.GetString2(-1716752118), ref dtp, true);
+            getReturnCount = _sph.Fill(StringTable.GetString2(-1716752118), ref dtp, true);
             if (getReturnCount == 0)
             {
                 foreach (DataRow drp in dtp.Rows)
@@ -277,11 +277,11 @@ public sealed class ReportFilterForm5 : DevExpress.XtraEditors.XtraForm
                     PP1SNO = BeepPlayer.ToText(drp["PP1SNO"]);
                     SHXLSNO = BeepPlayer.ToText(drp["SHXLSNO"]);
                     getACHList = StringTable.GetString2(-1716842050);
-                    _sph.SetCommandText(getACHList);
+                    _sph.Prepare(getACHList);
                     _sph.AddParameter("@SNO", sTemp);
                     _sph.AddParameter("@PP1SNO", PP1SNO);
                     _sph.AddParameter("@SHXLSNO", SHXLSNO);
-                    getReturnCount = _sph.FillTable("和_PP1" + "XML", ref dtDC4, true);
+                    getReturnCount = _sph.Fill("和_PP1" + "XML", ref dtDC4, true);
                     if (getReturnCount == 0)
                     {
                         // With no detail rows TWAMT stays 0 and the joined name list is empty.
@@ -392,18 +392,18 @@ public sealed class ReportFilterForm5 : DevExpress.XtraEditors.XtraForm
 
         _ds.Tables.Clear();
         getACHList = strSql;
-        _sph.SetCommandText(getACHList);
-        _sph.AddParameter("@" + ReportParameterNames.TMPBeginDate, dtBeginDate);
-        _sph.AddParameter("@" + ReportParameterNames.TMPEndDate, dtEndDate);
-        _sph.AddParameter("@" + ReportParameterNames.TMPRMNAME, textEditBPCODE1.EditValue);
-        _sph.AddParameter("@" + ReportParameterNames.TMPRMCODE, textEditCNAME.EditValue);
-        _sph.AddParameter("@" + ReportParameterNames.TMPMBNAME, lookUpEdit2.EditValue);
-        _sph.AddParameter("@" + ReportParameterNames.TMPMBCODE, lookUpEdit1.EditValue);
-        _sph.AddParameter("@" + ReportParameterNames.TMPSMoneyType, comboBoxControlSMoneyType.EditValue);
-        _sph.AddParameter("@" + ReportParameterNames.TMPFStype, comboBoxControlFStype.EditValue);
+        _sph.Prepare(getACHList);
+        _sph.AddParameter("@" + iSystem.TMPBeginDate, dtBeginDate);
+        _sph.AddParameter("@" + iSystem.TMPEndDate, dtEndDate);
+        _sph.AddParameter("@" + iSystem.TMPRMNAME, ((BaseEdit)textEditBPCODE1).EditValue);
+        _sph.AddParameter("@" + iSystem.TMPRMCODE, ((BaseEdit)textEditCNAME).EditValue);
+        _sph.AddParameter("@" + iSystem.TMPMBNAME, ((BaseEdit)lookUpEdit2).EditValue);
+        _sph.AddParameter("@" + iSystem.TMPMBCODE, ((BaseEdit)lookUpEdit1).EditValue);
+        _sph.AddParameter("@" + iSystem.TMPSMoneyType, ((BaseEdit)comboBoxControlSMoneyType).EditValue);
+        _sph.AddParameter("@" + iSystem.TMPFStype, ((BaseEdit)comboBoxControlFStype).EditValue);
         DTemp = null;
         // On failure nothing is added, and the report then gets only the print header table.
-        if (_sph.FillTable("和_ACH" + "XML", ref DTemp, true) > 0)
+        if (_sph.Fill("和_ACH" + "XML", ref DTemp, true) > 0)
         {
             return;
         }

@@ -263,7 +263,7 @@ public sealed class ReportFilterForm6 : DevExpress.XtraEditors.XtraForm
         _toDate = dtpToDate.DateTime.AddDays(1d).AddMilliseconds(-1d);
 
         pSQL = str;
-        postgresAccess.SetCommandText(pSQL);
+        postgresAccess.Prepare(pSQL);
         // Every parameter is bound even when its filter clause was left out. The query text can
         // then name any subset of them. dStartDate comes from the last FillTextBox call, not from
         // the editor.
@@ -278,8 +278,8 @@ public sealed class ReportFilterForm6 : DevExpress.XtraEditors.XtraForm
 
         dtPlugin = null;
         // A result above zero ends the method without adding a table, and the report then gets
-        // only the header table. dtPlugin starts as null because GetTable fills it by reference.
-        if (postgresAccess.GetTable(StringTable.GetString2(-1716938551), ref dtPlugin, true) > 0)
+        // only the header table. dtPlugin starts as null because Fill fills it by reference.
+        if (postgresAccess.Fill(StringTable.GetString2(-1716938551), ref dtPlugin, true) > 0)
         {
             return;
         }

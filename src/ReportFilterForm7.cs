@@ -528,7 +528,7 @@ public sealed class ReportFilterForm7 : XtraForm
             // Every parameter below is bound whatever fragments were added above, so the query
             // text and the parameter list are kept apart. Parameters whose fragment was left out
             // are simply not referred to.
-            db.SetQuery(qtmpS);
+            db.Prepare(qtmpS);
             db.AddParameter(StringTable.GetString2(-1717204219), qunixD);
             db.AddParameter(StringTable.GetString2(-1717204236), qtmpD2);
             db.AddParameter(StringTable.GetString2(-1716755217), dateFrom);
@@ -546,9 +546,9 @@ public sealed class ReportFilterForm7 : XtraForm
 
             qdt = null;
 
-            // A non-zero return from FillTable is treated as failure. reportData has already been
+            // A non-zero return from Fill is treated as failure. reportData has already been
             // cleared at this point, so it stays empty and the report is still shown with no data.
-            if (db.FillTable(StringTable.GetString2(-1717204336), ref qdt, true) > 0)
+            if (db.Fill(StringTable.GetString2(-1717204336), ref qdt, true) > 0)
             {
                 return;
             }

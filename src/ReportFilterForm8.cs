@@ -339,7 +339,7 @@ public sealed partial class ReportFilterForm8 : XtraForm
 	private void ushowLoadTable(string sSql)
 	{
 		DataTable dataTable;
-		this.postgresAccess.SetSql(sSql);
+		this.postgresAccess.Prepare(sSql);
 		// Every filter parameter is bound on each call, whether or not ushowFiltering put its
 		// condition into the SQL. Values the user enters travel only as parameters and are never
 		// spliced into the query text.
@@ -357,10 +357,10 @@ public sealed partial class ReportFilterForm8 : XtraForm
 		this.postgresAccess.AddParameter(StringTable.GetString2(-1716797277), this.luSupplier.EditValue);
 		this.postgresAccess.AddParameter(StringTable.GetString2(-1716709600), this.cbAboutStockout.EditValue);
 		dataTable = null;
-		// A positive return from FillTable is taken as failure. The method then leaves before
+		// A positive return from Fill is taken as failure. The method then leaves before
 		// adding a table, so the data set ends up holding only the header table. On success the
 		// result table is added under the name given here.
-		if (this.postgresAccess.FillTable(StringTable.GetString2(-1716918340), ref dataTable, true) > 0)
+		if (this.postgresAccess.Fill(StringTable.GetString2(-1716918340), ref dataTable, true) > 0)
 		{
 			return;
 		}

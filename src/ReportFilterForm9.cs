@@ -241,20 +241,20 @@ public sealed class ReportFilterForm9 : DevExpress.XtraEditors.XtraForm
         this.dsResource.Tables.Clear();
 
         sCommand = sSql;
-        this.dataAccess.aice(sCommand);
-        this.dataAccess.aice(StringTable.GetString2(-1716755217), this.fromDate);
-        this.dataAccess.aice(StringTable.GetString2(-1716774203), this.tillDate);
-        this.dataAccess.aice(StringTable.GetString2(-1716880523), this.txtConfirmBillNo.EditValue);
-        this.dataAccess.aice(StringTable.GetString2(-1716706921), this.txtBillNo.EditValue);
-        this.dataAccess.aice(StringTable.GetString2(-1716880520), this.txtFromBillNo.EditValue);
-        this.dataAccess.aice(StringTable.GetString2(-1716880534), this.txtToBillNo.EditValue);
-        this.dataAccess.aice(StringTable.GetString2(-1716880609), this.txtPrinter.EditValue);
-        this.dataAccess.aice(StringTable.GetString2(-1716709600), this.txtLayoutType.EditValue);
+        this.dataAccess.Prepare(sCommand);
+        this.dataAccess.AddParameter(StringTable.GetString2(-1716755217), this.fromDate);
+        this.dataAccess.AddParameter(StringTable.GetString2(-1716774203), this.tillDate);
+        this.dataAccess.AddParameter(StringTable.GetString2(-1716880523), this.txtConfirmBillNo.EditValue);
+        this.dataAccess.AddParameter(StringTable.GetString2(-1716706921), this.txtBillNo.EditValue);
+        this.dataAccess.AddParameter(StringTable.GetString2(-1716880520), this.txtFromBillNo.EditValue);
+        this.dataAccess.AddParameter(StringTable.GetString2(-1716880534), this.txtToBillNo.EditValue);
+        this.dataAccess.AddParameter(StringTable.GetString2(-1716880609), this.txtPrinter.EditValue);
+        this.dataAccess.AddParameter(StringTable.GetString2(-1716709600), this.txtLayoutType.EditValue);
 
         // A positive return means the query failed or returned nothing usable. The data table is
         // then left out, but the header table from ConnectAllBill is still added, so the report
         // receives headers only.
-        if (this.dataAccess.aice(StringTable.GetString2(-1716918340), ref dt, true) > 0) return;
+        if (this.dataAccess.Fill(StringTable.GetString2(-1716918340), ref dt, true) > 0) return;
         this.dsResource.Tables.Add(dt);
     }
 

@@ -175,21 +175,21 @@ public sealed class ReportForm : XtraForm
             + StringTable.GetString2(-1716843300) + BuildItemFilter()
             + StringTable.GetString2(-1716842594) + BuildItemFilter();
         query += StringTable.GetString2(-1716842939);
-        db.aice(query);
+        db.Prepare(query);
 
         // Parameters are bound after the query text is set, and the start-of-period value comes
         // from periodStart, so UpdatePeriod must have run before this method.
-        db.aice(StringTable.GetString2(-1716775230), periodStart);
-        db.aice(StringTable.GetString2(-1716774188), dateFrom);
-        db.aice(StringTable.GetString2(-1716775259), dateFrom);
-        db.aice(StringTable.GetString2(-1716775256), dateTo.Date.AddDays(1).AddMilliseconds(-1));
-        db.aice(StringTable.GetString2(-1716880520), lookUpFrom.EditValue);
-        db.aice(StringTable.GetString2(-1716880534), lookUpTo.EditValue);
+        db.AddParameter(StringTable.GetString2(-1716775230), periodStart);
+        db.AddParameter(StringTable.GetString2(-1716774188), dateFrom);
+        db.AddParameter(StringTable.GetString2(-1716775259), dateFrom);
+        db.AddParameter(StringTable.GetString2(-1716775256), dateTo.Date.AddDays(1).AddMilliseconds(-1));
+        db.AddParameter(StringTable.GetString2(-1716880520), lookUpFrom.EditValue);
+        db.AddParameter(StringTable.GetString2(-1716880534), lookUpTo.EditValue);
 
         table = null;
         // A positive return ends the load without adding the item table, so the report then gets
         // the header table only.
-        if (db.aice(StringTable.GetString2(-1716938678), ref table, true) > 0) { return; }
+        if (db.Fill(StringTable.GetString2(-1716938678), ref table, true) > 0) { return; }
 
         table.Columns.Add(StringTable.GetString2(-1716844088), typeof(decimal));
         foreach (DataRow row in table.Rows)

@@ -229,22 +229,22 @@ public sealed class ReportForm10 : DevExpress.XtraEditors.XtraForm
         System.Data.DataTable dtResult;
 
         dstReport.Tables.Clear();
-        mngDb.aice(query);
+        mngDb.Prepare(query);
         // All parameters are bound every time, even when GetWhereClause left out the condition
         // that uses them.
-        mngDb.aice(StringTable.GetString2(-1716755217), dtStart);
-        mngDb.aice(StringTable.GetString2(-1716774203), dtFinish);
-        mngDb.aice(StringTable.GetString2(-1716880523), txtCodeFrom.EditValue);
-        mngDb.aice(StringTable.GetString2(-1716706921), txtCodeTo.EditValue);
-        mngDb.aice(StringTable.GetString2(-1716880520), lueLookupFrom.EditValue);
-        mngDb.aice(StringTable.GetString2(-1716880534), lueLookupTo.EditValue);
-        mngDb.aice(StringTable.GetString2(-1716880609), cmbType.EditValue);
-        mngDb.aice(StringTable.GetString2(-1716709600), cmbMode.EditValue);
+        mngDb.AddParameter(StringTable.GetString2(-1716755217), dtStart);
+        mngDb.AddParameter(StringTable.GetString2(-1716774203), dtFinish);
+        mngDb.AddParameter(StringTable.GetString2(-1716880523), txtCodeFrom.EditValue);
+        mngDb.AddParameter(StringTable.GetString2(-1716706921), txtCodeTo.EditValue);
+        mngDb.AddParameter(StringTable.GetString2(-1716880520), lueLookupFrom.EditValue);
+        mngDb.AddParameter(StringTable.GetString2(-1716880534), lueLookupTo.EditValue);
+        mngDb.AddParameter(StringTable.GetString2(-1716880609), cmbType.EditValue);
+        mngDb.AddParameter(StringTable.GetString2(-1716709600), cmbMode.EditValue);
 
         dtResult = null;
         // A result above zero returns before the data table is added. The caller still adds the
         // criteria table, so the report then opens with criteria only.
-        if (mngDb.aice(StringTable.GetString2(-1716918340), ref dtResult, true) > 0)
+        if (mngDb.Fill(StringTable.GetString2(-1716918340), ref dtResult, true) > 0)
         {
             return;
         }

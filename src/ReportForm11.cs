@@ -344,7 +344,7 @@ public sealed class ReportForm11 : DevExpress.XtraEditors.XtraForm
     private void getTableAndWrite(string SQLstr)
     {
         DataTable table;
-        sqlHelper.SetCommand(SQLstr);
+        sqlHelper.Prepare(SQLstr);
         // Every parameter is bound on every run, even when getConditions left out the clause that
         // uses it. The query text decides which parameters are read.
         sqlHelper.AddParameter(StringTable.GetString2(-1716755217), stDate);
@@ -358,9 +358,9 @@ public sealed class ReportForm11 : DevExpress.XtraEditors.XtraForm
         sqlHelper.AddParameter(StringTable.GetString2(-1716724928), cboOrderPOS.EditValue);
         sqlHelper.AddParameter(StringTable.GetString2(-1716880609), cboOtherOnlyDiscount.EditValue);
         table = null;
-        // A positive result from FillTable means the load failed. The method returns without
+        // A positive result from Fill means the load failed. The method returns without
         // adding a table, so the data set then holds only the header table.
-        if (sqlHelper.FillTable(StringTable.GetString2(-1716918340), ref table, true) > 0)
+        if (sqlHelper.Fill(StringTable.GetString2(-1716918340), ref table, true) > 0)
         {
             return;
         }

@@ -186,7 +186,7 @@ public sealed class ReportForm12 : XtraForm
         // This changes the field itself, so it must run only after UpdatePeriodLabel has reset
         // selectedDate; PrepareReport keeps that order.
         selectedDate = selectedDate.AddDays(1d).AddMilliseconds(-1d);
-        database.SetCommandText(sql);
+        database.Prepare(sql);
         database.AddParameter(StringTable.GetString2(-1716939436), fromDate);
         database.AddParameter(StringTable.GetString2(-1716962787), selectedDate);
         // Both range values are always sent, even when BuildFilter added no range condition.
@@ -194,9 +194,9 @@ public sealed class ReportForm12 : XtraForm
         database.AddParameter(StringTable.GetString2(-1717256657), toLookUp.EditValue);
         database.AddParameter(StringTable.GetString2(-1717278553), optionCombo.EditValue);
         table = null;
-        // A result above zero from FillTable returns early and the table is not added, so the
+        // A result above zero from Fill returns early and the table is not added, so the
         // report then gets only the header table.
-        if (database.FillTable(StringTable.GetString2(-1716938551), ref table, true) > 0)
+        if (database.Fill(StringTable.GetString2(-1716938551), ref table, true) > 0)
         {
             return;
         }

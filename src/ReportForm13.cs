@@ -683,7 +683,7 @@ public sealed class ReportForm13 : DevExpress.XtraEditors.XtraForm
         // as bytes.
         pgAccess.Prepare(PostgresAccess.ConnectionPhase.Statement, StringTable.GetString2(-1716700889));
         pgAccess.AddParameter(StringTable.GetString2(-1716700888), StringTable.GetString2(-1716690926));
-        pgAccess.SetParameterValue(StringTable.GetString2(-1716684849), logoWidthSpin.Value);
+        pgAccess.AddParameter(StringTable.GetString2(-1716684849), logoWidthSpin.Value);
 
         // The second statement and the worker restart run only if the first Execute succeeds. Any
         // exception is reported and not rethrown, so callers such as the test print carry on.
@@ -695,7 +695,7 @@ public sealed class ReportForm13 : DevExpress.XtraEditors.XtraForm
             pgAccess.AddParameter(StringTable.GetString2(-1716690863), StringTable.GetString2(-1716690926));
             // ImageToBytes receives the picture as it is now, which is null after Clear Logo was
             // pressed.
-            pgAccess.SetParameterValue(StringTable.GetString2(-1716688640), BeepPlayer.ImageToBytes(logoPicture.Image));
+            pgAccess.AddParameter(StringTable.GetString2(-1716688640), BeepPlayer.ImageToBytes(logoPicture.Image));
             pgAccess.Execute();
 
             // The worker is restarted only after both server writes succeed.

@@ -162,16 +162,16 @@ public sealed partial class ReportForm14 : XtraForm
         else if (reportTitle.Equals(StringTable.GetString2(-1717235758)))
             query = BuildSecondQuery();
 
-        postgresAccess.aice(query);
-        postgresAccess.aice(StringTable.GetString2(-1716850890), txtBeginID.EditValue);
-        postgresAccess.aice(StringTable.GetString2(-1716850887), txtEndID.EditValue);
-        postgresAccess.aice(StringTable.GetString2(-1716850944), lkupMemberRecord.EditValue);
+        postgresAccess.Prepare(query);
+        postgresAccess.AddParameter(StringTable.GetString2(-1716850890), txtBeginID.EditValue);
+        postgresAccess.AddParameter(StringTable.GetString2(-1716850887), txtEndID.EditValue);
+        postgresAccess.AddParameter(StringTable.GetString2(-1716850944), lkupMemberRecord.EditValue);
         if (!cbxMemberGroup.Text.Trim().Equals(string.Empty))
         {
-            postgresAccess.aice(StringTable.GetString2(-1716880609), (object)cbxMemberGroup.Text.Trim());
+            postgresAccess.AddParameter(StringTable.GetString2(-1716880609), (object)cbxMemberGroup.Text.Trim());
         }
         table = null;
-        if (postgresAccess.aice(StringTable.GetString2(-1716917261), ref table, true) > 0)
+        if (postgresAccess.Fill(StringTable.GetString2(-1716917261), ref table, true) > 0)
         {
             return;
         }

@@ -232,21 +232,21 @@ public sealed class ReportForm15 : DevExpress.XtraEditors.XtraForm
 		script = firstBinder.BuildTableScript(sourceTable, targetTable, true);
 		if (db.CountTable(targetTable) > 0)
 		{
-			db.SetCommand(StringTable.GetString2(-1717014479) + targetTable);
-			db.ExecuteScript();
+			db.Prepare(StringTable.GetString2(-1717014479) + targetTable);
+			db.Execute();
 		}
-		db.SetCommand(script);
-		db.ExecuteScript();
+		db.Prepare(script);
+		db.Execute();
 		string firstSource = LocaleAliasTable.BuildAliasEntry(StringTable.GetString2(-1716780412)) + StringTable.GetString2(-1717014481);
 		status = StringTable.GetString2(-1717014510);
 		this.SetStatus(status);
 		sql = StringTable.GetString2(-1717013519) + firstSource + StringTable.GetString2(-1717011038);
-		db.SetCommand(sql);
+		db.Prepare(sql);
 		db.AddParameter(StringTable.GetString2(-1717011032), now);
 		DataTable firstRows = null;
-		// FillTable returns a non-zero count when the query fails. The run stops at that point and
+		// Fill returns a non-zero count when the query fails. The run stops at that point and
 		// shows the log gathered so far; later steps do not run.
-		if (db.FillTable(StringTable.GetString2(-1717011065), ref firstRows, out lastError, true) > 0)
+		if (db.Fill(StringTable.GetString2(-1717011065), ref firstRows, out lastError, true) > 0)
 		{
 			errorCount++;
 			log = log + StringTable.GetString2(-1717011064) + lastError + StringTable.GetString2(-1716765719);
@@ -267,28 +267,28 @@ public sealed class ReportForm15 : DevExpress.XtraEditors.XtraForm
 		{
 			string documentNo = BeepPlayer.ToText(row[StringTable.GetString2(-1716773040)]);
 			db.Prepare(PostgresAccess.ConnectionPhase.Insert, targetTable);
-			db.SetValue(StringTable.GetString2(-1716773040), documentNo);
-			db.SetValue(StringTable.GetString2(-1716760423), BeepPlayer.ToText(row[StringTable.GetString2(-1716708578)]));
-			db.SetValue(StringTable.GetString2(-1716760337), Settings2.ActiveScope);
-			db.SetValue(StringTable.GetString2(-1716755260), StringTable.GetString2(-1716740930));
-			db.SetValue(StringTable.GetString2(-1716777468), BeepPlayer.ToDateValue(row[StringTable.GetString2(-1716777468)]));
-			db.SetValue(StringTable.GetString2(-1717011107), BeepPlayer.ToDateValue(row[StringTable.GetString2(-1717011107)]));
-			db.SetValue(StringTable.GetString2(-1716722494), BeepPlayer.ToText(row[StringTable.GetString2(-1716722494)]));
-			db.SetValue(StringTable.GetString2(-1716777607), BeepPlayer.ToText(row[StringTable.GetString2(-1716777607)]));
+			db.AddParameter(StringTable.GetString2(-1716773040), documentNo);
+			db.AddParameter(StringTable.GetString2(-1716760423), BeepPlayer.ToText(row[StringTable.GetString2(-1716708578)]));
+			db.AddParameter(StringTable.GetString2(-1716760337), Settings2.ActiveScope);
+			db.AddParameter(StringTable.GetString2(-1716755260), StringTable.GetString2(-1716740930));
+			db.AddParameter(StringTable.GetString2(-1716777468), BeepPlayer.ToDateValue(row[StringTable.GetString2(-1716777468)]));
+			db.AddParameter(StringTable.GetString2(-1717011107), BeepPlayer.ToDateValue(row[StringTable.GetString2(-1717011107)]));
+			db.AddParameter(StringTable.GetString2(-1716722494), BeepPlayer.ToText(row[StringTable.GetString2(-1716722494)]));
+			db.AddParameter(StringTable.GetString2(-1716777607), BeepPlayer.ToText(row[StringTable.GetString2(-1716777607)]));
 			// Every copied row is stored with the same fixed values: zero, zero and 1. The closing
 			// period stamps the rows so they can be told apart by month.
-			db.SetValue(StringTable.GetString2(-1717011124), 0);
-			db.SetValue(StringTable.GetString2(-1717011142), 0);
-			db.SetValue(StringTable.GetString2(-1716778545), 1);
+			db.AddParameter(StringTable.GetString2(-1717011124), 0);
+			db.AddParameter(StringTable.GetString2(-1717011142), 0);
+			db.AddParameter(StringTable.GetString2(-1716778545), 1);
 			// Rounding to Settings2.DecimalPlaces, for example 12.3456 with 2 places, stores
 			// 12.35.
-			db.SetValue(StringTable.GetString2(-1717011160), System.Math.Round(BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716553809)]), Settings2.DecimalPlaces));
-			db.SetValue(StringTable.GetString2(-1716776118), DateTime.Now);
-			db.SetValue(StringTable.GetString2(-1717011176), closingPeriod);
-			db.SetValue(StringTable.GetString2(-1716760410), Bootstrapper.LookupKeyA);
+			db.AddParameter(StringTable.GetString2(-1717011160), System.Math.Round(BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716553809)]), Settings2.DecimalPlaces));
+			db.AddParameter(StringTable.GetString2(-1716776118), DateTime.Now);
+			db.AddParameter(StringTable.GetString2(-1717011176), closingPeriod);
+			db.AddParameter(StringTable.GetString2(-1716760410), Bootstrapper.LookupKeyA);
 			try
 			{
-				db.InsertRecord();
+				db.Execute();
 			}
 			catch (global::DataException ex)
 			{
@@ -312,16 +312,16 @@ public sealed class ReportForm15 : DevExpress.XtraEditors.XtraForm
 		script = secondBinder.BuildTableScript(sourceTable, targetTable, true);
 		if (db.CountTable(targetTable) > 0)
 		{
-			db.SetCommand(StringTable.GetString2(-1717014479) + targetTable);
-			db.ExecuteScript();
+			db.Prepare(StringTable.GetString2(-1717014479) + targetTable);
+			db.Execute();
 		}
-		db.SetCommand(script);
-		db.ExecuteScript();
+		db.Prepare(script);
+		db.Execute();
 		sql = StringTable.GetString2(-1717011392) + secondSource + StringTable.GetString2(-1717010880);
-		db.SetCommand(sql);
+		db.Prepare(sql);
 		db.AddParameter(StringTable.GetString2(-1717011032), now);
 		DataTable secondRows = null;
-		if (db.FillTable(StringTable.GetString2(-1717011065), ref secondRows, out lastError, true) > 0)
+		if (db.Fill(StringTable.GetString2(-1717011065), ref secondRows, out lastError, true) > 0)
 		{
 			errorCount++;
 			log = log + StringTable.GetString2(-1717010891) + lastError + StringTable.GetString2(-1716765719);
@@ -340,24 +340,24 @@ public sealed class ReportForm15 : DevExpress.XtraEditors.XtraForm
 		{
 			string documentNo = BeepPlayer.ToText(row[StringTable.GetString2(-1716773040)]);
 			db.Prepare(PostgresAccess.ConnectionPhase.Insert, targetTable);
-			db.SetValue(StringTable.GetString2(-1716773040), documentNo);
-			db.SetValue(StringTable.GetString2(-1716760423), BeepPlayer.ToText(row[StringTable.GetString2(-1716708578)]));
-			db.SetValue(StringTable.GetString2(-1716760337), Settings2.ActiveScope);
-			db.SetValue(StringTable.GetString2(-1716755260), StringTable.GetString2(-1716722511));
-			db.SetValue(StringTable.GetString2(-1716777468), BeepPlayer.ToDateValue(row[StringTable.GetString2(-1716777468)]));
-			db.SetValue(StringTable.GetString2(-1717011107), BeepPlayer.ToDateValue(row[StringTable.GetString2(-1717011107)]));
-			db.SetValue(StringTable.GetString2(-1716722494), BeepPlayer.ToText(row[StringTable.GetString2(-1716722494)]));
-			db.SetValue(StringTable.GetString2(-1716777607), BeepPlayer.ToText(row[StringTable.GetString2(-1716777607)]));
-			db.SetValue(StringTable.GetString2(-1717011124), 0);
-			db.SetValue(StringTable.GetString2(-1717011142), 0);
-			db.SetValue(StringTable.GetString2(-1716778545), 1);
-			db.SetValue(StringTable.GetString2(-1717011160), System.Math.Round(BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716553809)]), Settings2.DecimalPlaces));
-			db.SetValue(StringTable.GetString2(-1716776118), DateTime.Now);
-			db.SetValue(StringTable.GetString2(-1717011176), closingPeriod);
-			db.SetValue(StringTable.GetString2(-1716760410), Bootstrapper.LookupKeyA);
+			db.AddParameter(StringTable.GetString2(-1716773040), documentNo);
+			db.AddParameter(StringTable.GetString2(-1716760423), BeepPlayer.ToText(row[StringTable.GetString2(-1716708578)]));
+			db.AddParameter(StringTable.GetString2(-1716760337), Settings2.ActiveScope);
+			db.AddParameter(StringTable.GetString2(-1716755260), StringTable.GetString2(-1716722511));
+			db.AddParameter(StringTable.GetString2(-1716777468), BeepPlayer.ToDateValue(row[StringTable.GetString2(-1716777468)]));
+			db.AddParameter(StringTable.GetString2(-1717011107), BeepPlayer.ToDateValue(row[StringTable.GetString2(-1717011107)]));
+			db.AddParameter(StringTable.GetString2(-1716722494), BeepPlayer.ToText(row[StringTable.GetString2(-1716722494)]));
+			db.AddParameter(StringTable.GetString2(-1716777607), BeepPlayer.ToText(row[StringTable.GetString2(-1716777607)]));
+			db.AddParameter(StringTable.GetString2(-1717011124), 0);
+			db.AddParameter(StringTable.GetString2(-1717011142), 0);
+			db.AddParameter(StringTable.GetString2(-1716778545), 1);
+			db.AddParameter(StringTable.GetString2(-1717011160), System.Math.Round(BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716553809)]), Settings2.DecimalPlaces));
+			db.AddParameter(StringTable.GetString2(-1716776118), DateTime.Now);
+			db.AddParameter(StringTable.GetString2(-1717011176), closingPeriod);
+			db.AddParameter(StringTable.GetString2(-1716760410), Bootstrapper.LookupKeyA);
 			try
 			{
-				db.InsertRecord();
+				db.Execute();
 			}
 			catch (global::DataException ex)
 			{
@@ -380,20 +380,20 @@ public sealed class ReportForm15 : DevExpress.XtraEditors.XtraForm
 		script = thirdBinder.BuildTableScript(sourceTable, targetTable, true);
 		if (db.CountTable(targetTable) > 0)
 		{
-			db.SetCommand(StringTable.GetString2(-1717014479) + targetTable);
-			db.ExecuteScript();
+			db.Prepare(StringTable.GetString2(-1717014479) + targetTable);
+			db.Execute();
 		}
-		db.SetCommand(script);
-		db.ExecuteScript();
+		db.Prepare(script);
+		db.Execute();
 		string thirdSource = LocaleAliasTable.BuildAliasEntry(StringTable.GetString2(-1716778691)) + StringTable.GetString2(-1716766670) + LocaleAliasTable.BuildAliasEntry(StringTable.GetString2(-1716778644)) + StringTable.GetString2(-1717012080);
 		string thirdJoin = LocaleAliasTable.BuildAliasEntry(StringTable.GetString2(-1716570596));
 		status = StringTable.GetString2(-1717012093);
 		this.SetStatus(status);
 		sql = StringTable.GetString2(-1717012127) + thirdSource + StringTable.GetString2(-1717011693) + thirdJoin + StringTable.GetString2(-1717010880);
-		db.SetCommand(sql);
+		db.Prepare(sql);
 		db.AddParameter(StringTable.GetString2(-1717011032), now);
 		DataTable thirdRows = null;
-		if (db.FillTable(StringTable.GetString2(-1717011065), ref thirdRows, out lastError, true) > 0)
+		if (db.Fill(StringTable.GetString2(-1717011065), ref thirdRows, out lastError, true) > 0)
 		{
 			errorCount++;
 			log = log + StringTable.GetString2(-1717025536) + lastError + StringTable.GetString2(-1716765719);
@@ -412,24 +412,24 @@ public sealed class ReportForm15 : DevExpress.XtraEditors.XtraForm
 		{
 			string documentNo = BeepPlayer.ToText(row[StringTable.GetString2(-1716773040)]);
 			db.Prepare(PostgresAccess.ConnectionPhase.Insert, targetTable);
-			db.SetValue(StringTable.GetString2(-1716773040), documentNo);
-			db.SetValue(StringTable.GetString2(-1716760423), BeepPlayer.ToText(row[StringTable.GetString2(-1716708578)]));
-			db.SetValue(StringTable.GetString2(-1716760337), Settings2.ActiveScope);
-			db.SetValue(StringTable.GetString2(-1716755260), StringTable.GetString2(-1716740956));
-			db.SetValue(StringTable.GetString2(-1716777468), BeepPlayer.ToDateValue(row[StringTable.GetString2(-1716777468)]));
-			db.SetValue(StringTable.GetString2(-1717011107), BeepPlayer.ToDateValue(row[StringTable.GetString2(-1717011107)]));
-			db.SetValue(StringTable.GetString2(-1716722494), BeepPlayer.ToText(row[StringTable.GetString2(-1716722494)]));
-			db.SetValue(StringTable.GetString2(-1716777607), BeepPlayer.ToText(row[StringTable.GetString2(-1716777607)]));
-			db.SetValue(StringTable.GetString2(-1717011124), 0);
-			db.SetValue(StringTable.GetString2(-1717011142), 0);
-			db.SetValue(StringTable.GetString2(-1716778545), 1);
-			db.SetValue(StringTable.GetString2(-1717011160), System.Math.Round(BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716553809)]), Settings2.DecimalPlaces));
-			db.SetValue(StringTable.GetString2(-1716776118), DateTime.Now);
-			db.SetValue(StringTable.GetString2(-1717011176), closingPeriod);
-			db.SetValue(StringTable.GetString2(-1716760410), Bootstrapper.LookupKeyA);
+			db.AddParameter(StringTable.GetString2(-1716773040), documentNo);
+			db.AddParameter(StringTable.GetString2(-1716760423), BeepPlayer.ToText(row[StringTable.GetString2(-1716708578)]));
+			db.AddParameter(StringTable.GetString2(-1716760337), Settings2.ActiveScope);
+			db.AddParameter(StringTable.GetString2(-1716755260), StringTable.GetString2(-1716740956));
+			db.AddParameter(StringTable.GetString2(-1716777468), BeepPlayer.ToDateValue(row[StringTable.GetString2(-1716777468)]));
+			db.AddParameter(StringTable.GetString2(-1717011107), BeepPlayer.ToDateValue(row[StringTable.GetString2(-1717011107)]));
+			db.AddParameter(StringTable.GetString2(-1716722494), BeepPlayer.ToText(row[StringTable.GetString2(-1716722494)]));
+			db.AddParameter(StringTable.GetString2(-1716777607), BeepPlayer.ToText(row[StringTable.GetString2(-1716777607)]));
+			db.AddParameter(StringTable.GetString2(-1717011124), 0);
+			db.AddParameter(StringTable.GetString2(-1717011142), 0);
+			db.AddParameter(StringTable.GetString2(-1716778545), 1);
+			db.AddParameter(StringTable.GetString2(-1717011160), System.Math.Round(BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716553809)]), Settings2.DecimalPlaces));
+			db.AddParameter(StringTable.GetString2(-1716776118), DateTime.Now);
+			db.AddParameter(StringTable.GetString2(-1717011176), closingPeriod);
+			db.AddParameter(StringTable.GetString2(-1716760410), Bootstrapper.LookupKeyA);
 			try
 			{
-				db.InsertRecord();
+				db.Execute();
 			}
 			catch (global::DataException ex)
 			{
@@ -451,19 +451,19 @@ public sealed class ReportForm15 : DevExpress.XtraEditors.XtraForm
 		script = fourthBinder.BuildTableScript(sourceTable, targetTable, true);
 		if (db.CountTable(targetTable) > 0)
 		{
-			db.SetCommand(StringTable.GetString2(-1717014479) + targetTable);
-			db.ExecuteScript();
+			db.Prepare(StringTable.GetString2(-1717014479) + targetTable);
+			db.Execute();
 		}
-		db.SetCommand(script);
-		db.ExecuteScript();
+		db.Prepare(script);
+		db.Execute();
 		string fourthSource = LocaleAliasTable.BuildAliasEntry(StringTable.GetString2(-1716778920)) + StringTable.GetString2(-1717025736);
 		status = StringTable.GetString2(-1717025751);
 		this.SetStatus(status);
 		sql = StringTable.GetString2(-1717024771) + fourthSource + StringTable.GetString2(-1717026310);
-		db.SetCommand(sql);
+		db.Prepare(sql);
 		db.AddParameter(StringTable.GetString2(-1717011032), now);
 		DataTable fourthRows = null;
-		if (db.FillTable(StringTable.GetString2(-1717011065), ref fourthRows, out lastError, true) > 0)
+		if (db.Fill(StringTable.GetString2(-1717011065), ref fourthRows, out lastError, true) > 0)
 		{
 			errorCount++;
 			log = log + StringTable.GetString2(-1717026322) + lastError + StringTable.GetString2(-1716765719);
@@ -482,24 +482,24 @@ public sealed class ReportForm15 : DevExpress.XtraEditors.XtraForm
 		{
 			string documentNo = BeepPlayer.ToText(row[StringTable.GetString2(-1716773040)]);
 			db.Prepare(PostgresAccess.ConnectionPhase.Insert, targetTable);
-			db.SetValue(StringTable.GetString2(-1716773040), documentNo);
-			db.SetValue(StringTable.GetString2(-1716760423), BeepPlayer.ToText(row[StringTable.GetString2(-1716708578)]));
-			db.SetValue(StringTable.GetString2(-1716760337), Settings2.ActiveScope);
-			db.SetValue(StringTable.GetString2(-1716755260), StringTable.GetString2(-1716722523));
-			db.SetValue(StringTable.GetString2(-1716777468), BeepPlayer.ToDateValue(row[StringTable.GetString2(-1716777468)]));
-			db.SetValue(StringTable.GetString2(-1717011107), BeepPlayer.ToDateValue(row[StringTable.GetString2(-1717011107)]));
-			db.SetValue(StringTable.GetString2(-1716722494), BeepPlayer.ToText(row[StringTable.GetString2(-1716722494)]));
-			db.SetValue(StringTable.GetString2(-1716777607), BeepPlayer.ToText(row[StringTable.GetString2(-1716777607)]));
-			db.SetValue(StringTable.GetString2(-1717011124), 0);
-			db.SetValue(StringTable.GetString2(-1717011142), 0);
-			db.SetValue(StringTable.GetString2(-1716778545), 1);
-			db.SetValue(StringTable.GetString2(-1717011160), System.Math.Round(BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716553809)]), Settings2.DecimalPlaces));
-			db.SetValue(StringTable.GetString2(-1716776118), DateTime.Now);
-			db.SetValue(StringTable.GetString2(-1717011176), closingPeriod);
-			db.SetValue(StringTable.GetString2(-1716760410), Bootstrapper.LookupKeyA);
+			db.AddParameter(StringTable.GetString2(-1716773040), documentNo);
+			db.AddParameter(StringTable.GetString2(-1716760423), BeepPlayer.ToText(row[StringTable.GetString2(-1716708578)]));
+			db.AddParameter(StringTable.GetString2(-1716760337), Settings2.ActiveScope);
+			db.AddParameter(StringTable.GetString2(-1716755260), StringTable.GetString2(-1716722523));
+			db.AddParameter(StringTable.GetString2(-1716777468), BeepPlayer.ToDateValue(row[StringTable.GetString2(-1716777468)]));
+			db.AddParameter(StringTable.GetString2(-1717011107), BeepPlayer.ToDateValue(row[StringTable.GetString2(-1717011107)]));
+			db.AddParameter(StringTable.GetString2(-1716722494), BeepPlayer.ToText(row[StringTable.GetString2(-1716722494)]));
+			db.AddParameter(StringTable.GetString2(-1716777607), BeepPlayer.ToText(row[StringTable.GetString2(-1716777607)]));
+			db.AddParameter(StringTable.GetString2(-1717011124), 0);
+			db.AddParameter(StringTable.GetString2(-1717011142), 0);
+			db.AddParameter(StringTable.GetString2(-1716778545), 1);
+			db.AddParameter(StringTable.GetString2(-1717011160), System.Math.Round(BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716553809)]), Settings2.DecimalPlaces));
+			db.AddParameter(StringTable.GetString2(-1716776118), DateTime.Now);
+			db.AddParameter(StringTable.GetString2(-1717011176), closingPeriod);
+			db.AddParameter(StringTable.GetString2(-1716760410), Bootstrapper.LookupKeyA);
 			try
 			{
-				db.InsertRecord();
+				db.Execute();
 			}
 			catch (global::DataException ex)
 			{
@@ -527,11 +527,11 @@ public sealed class ReportForm15 : DevExpress.XtraEditors.XtraForm
 				sql = this.GetStockQuerySecondary();
 			}
 		}
-		db.SetCommand(sql);
+		db.Prepare(sql);
 		// Stock is measured as of the start of the open period, not the selected closing month.
 		db.AddParameter(StringTable.GetString2(-1717026524), this.GetPeriodStart());
 		DataTable stockRows = null;
-		if (db.FillTable(StringTable.GetString2(-1717011065), ref stockRows, out lastError, true) > 0)
+		if (db.Fill(StringTable.GetString2(-1717011065), ref stockRows, out lastError, true) > 0)
 		{
 			errorCount++;
 			log = log + StringTable.GetString2(-1717026520) + lastError + StringTable.GetString2(-1716765719);
@@ -555,20 +555,20 @@ public sealed class ReportForm15 : DevExpress.XtraEditors.XtraForm
 		script = entryBinder.BuildTableScript(sourceTable, targetTable, true);
 		if (db.CountTable(targetTable) > 0)
 		{
-			db.SetCommand(StringTable.GetString2(-1717014479) + targetTable);
-			db.ExecuteScript();
+			db.Prepare(StringTable.GetString2(-1717014479) + targetTable);
+			db.Execute();
 		}
-		db.SetCommand(script);
-		db.ExecuteScript();
+		db.Prepare(script);
+		db.Execute();
 		// Every entry row is dated the first day of the selected closing month.
 		DateTime postingTime = this.GetSelectedPeriod();
 		status = StringTable.GetString2(-1717026644);
 		this.SetStatus(status);
 		sql = StringTable.GetString2(-1717026676);
-		db.SetCommand(sql);
+		db.Prepare(sql);
 		db.AddParameter(StringTable.GetString2(-1717011032), now);
 		DataTable entryRows = null;
-		if (db.FillTable(StringTable.GetString2(-1717011065), ref entryRows, out lastError, true) > 0)
+		if (db.Fill(StringTable.GetString2(-1717011065), ref entryRows, out lastError, true) > 0)
 		{
 			errorCount++;
 			log = log + StringTable.GetString2(-1717026072) + lastError + StringTable.GetString2(-1716765719);
@@ -590,15 +590,15 @@ public sealed class ReportForm15 : DevExpress.XtraEditors.XtraForm
 			sequence++;
 			string entryNo = StringTable.GetString2(-1717026114) + sequence.ToString();
 			db.Prepare(PostgresAccess.ConnectionPhase.Insert, targetTable);
-			db.SetValue(StringTable.GetString2(-1716760423), BeepPlayer.ToText(row[StringTable.GetString2(-1716707029)]));
-			db.SetValue(StringTable.GetString2(-1716760337), Settings2.ActiveScope);
-			db.SetValue(StringTable.GetString2(-1716773040), entryNo);
-			db.SetValue(StringTable.GetString2(-1716777468), postingTime);
-			db.SetValue(StringTable.GetString2(-1716755260), StringTable.GetString2(-1717026130));
-			db.SetValue(StringTable.GetString2(-1716533569), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717026145)]));
+			db.AddParameter(StringTable.GetString2(-1716760423), BeepPlayer.ToText(row[StringTable.GetString2(-1716707029)]));
+			db.AddParameter(StringTable.GetString2(-1716760337), Settings2.ActiveScope);
+			db.AddParameter(StringTable.GetString2(-1716773040), entryNo);
+			db.AddParameter(StringTable.GetString2(-1716777468), postingTime);
+			db.AddParameter(StringTable.GetString2(-1716755260), StringTable.GetString2(-1717026130));
+			db.AddParameter(StringTable.GetString2(-1716533569), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717026145)]));
 			try
 			{
-				db.InsertRecord();
+				db.Execute();
 			}
 			catch (global::DataException ex)
 			{
@@ -614,7 +614,7 @@ public sealed class ReportForm15 : DevExpress.XtraEditors.XtraForm
 		// From here on, most statements run under try/catch. A failure is logged and counted, and
 		// the run goes on. Only the TryExecute steps with an early return stop the run.
 		sql = StringTable.GetString2(-1717028023);
-		db.SetCommand(sql);
+		db.Prepare(sql);
 		try
 		{
 			db.Execute();
@@ -626,7 +626,7 @@ public sealed class ReportForm15 : DevExpress.XtraEditors.XtraForm
 			log = log + StringTable.GetString2(-1717026269) + ex.Message + StringTable.GetString2(-1716765719);
 		}
 		sql = StringTable.GetString2(-1717026301);
-		db.SetCommand(sql);
+		db.Prepare(sql);
 		try
 		{
 			db.Execute();
@@ -640,7 +640,7 @@ public sealed class ReportForm15 : DevExpress.XtraEditors.XtraForm
 		status = StringTable.GetString2(-1717028430);
 		this.SetStatus(status);
 		sql = StringTable.GetString2(-1717028461);
-		db.SetCommand(sql);
+		db.Prepare(sql);
 		try
 		{
 			db.Execute();
@@ -652,7 +652,7 @@ public sealed class ReportForm15 : DevExpress.XtraEditors.XtraForm
 			log = log + StringTable.GetString2(-1717023349) + ex.Message + StringTable.GetString2(-1716765719);
 		}
 		sql = StringTable.GetString2(-1717028588);
-		db.SetCommand(sql);
+		db.Prepare(sql);
 		try
 		{
 			db.Execute();
@@ -664,7 +664,7 @@ public sealed class ReportForm15 : DevExpress.XtraEditors.XtraForm
 			log = log + StringTable.GetString2(-1717023426) + ex.Message + StringTable.GetString2(-1716765719);
 		}
 		sql = StringTable.GetString2(-1717028714);
-		db.SetCommand(sql);
+		db.Prepare(sql);
 		try
 		{
 			db.Execute();
@@ -676,7 +676,7 @@ public sealed class ReportForm15 : DevExpress.XtraEditors.XtraForm
 			log = log + StringTable.GetString2(-1717023516) + ex.Message + StringTable.GetString2(-1716765719);
 		}
 		sql = StringTable.GetString2(-1717028832);
-		db.SetCommand(sql);
+		db.Prepare(sql);
 		try
 		{
 			db.Execute();
@@ -688,7 +688,7 @@ public sealed class ReportForm15 : DevExpress.XtraEditors.XtraForm
 			log = log + StringTable.GetString2(-1717023571) + ex.Message + StringTable.GetString2(-1716765719);
 		}
 		sql = StringTable.GetString2(-1717027909);
-		db.SetCommand(sql);
+		db.Prepare(sql);
 		try
 		{
 			db.Execute();
@@ -700,7 +700,7 @@ public sealed class ReportForm15 : DevExpress.XtraEditors.XtraForm
 			log = log + StringTable.GetString2(-1717023639) + ex.Message + StringTable.GetString2(-1716765719);
 		}
 		sql = StringTable.GetString2(-1717028144);
-		db.SetCommand(sql);
+		db.Prepare(sql);
 		try
 		{
 			db.Execute();
@@ -721,11 +721,11 @@ public sealed class ReportForm15 : DevExpress.XtraEditors.XtraForm
 		script = historyBinder.BuildTableScript(sourceTable, targetTable, true);
 		if (db.CountTable(targetTable) > 0)
 		{
-			db.SetCommand(StringTable.GetString2(-1717014479) + targetTable);
-			db.ExecuteScript();
+			db.Prepare(StringTable.GetString2(-1717014479) + targetTable);
+			db.Execute();
 		}
-		db.SetCommand(script);
-		db.ExecuteScript();
+		db.Prepare(script);
+		db.Execute();
 		status = StringTable.GetString2(-1717022843);
 		this.SetStatus(status);
 		failedRows = 0;
@@ -763,24 +763,24 @@ public sealed class ReportForm15 : DevExpress.XtraEditors.XtraForm
 					voucherCount.ToString()
 				});
 				db.Prepare(PostgresAccess.ConnectionPhase.Insert, StringTable.GetString2(-1717022884));
-				db.SetValue(StringTable.GetString2(-1716553858), voucherNo);
-				db.SetValue(StringTable.GetString2(-1716760493), voucherCount);
-				db.SetValue(StringTable.GetString2(-1716777434), StringTable.GetString2(-1717036050));
-				db.SetValue(StringTable.GetString2(-1716756087), this.GetSelectedPeriod());
-				db.SetValue(StringTable.GetString2(-1717022902), DateTime.Now);
-				db.SetValue(StringTable.GetString2(-1716729436), itemCode);
-				db.SetValue(StringTable.GetString2(-1716776633), movementType);
-				db.SetValue(StringTable.GetString2(-1716708561), warehouse);
-				db.SetValue(StringTable.GetString2(-1716760397), quantity);
-				db.SetValue(StringTable.GetString2(-1716729448), unit);
-				db.SetValue(StringTable.GetString2(-1716729579), cost);
+				db.AddParameter(StringTable.GetString2(-1716553858), voucherNo);
+				db.AddParameter(StringTable.GetString2(-1716760493), voucherCount);
+				db.AddParameter(StringTable.GetString2(-1716777434), StringTable.GetString2(-1717036050));
+				db.AddParameter(StringTable.GetString2(-1716756087), this.GetSelectedPeriod());
+				db.AddParameter(StringTable.GetString2(-1717022902), DateTime.Now);
+				db.AddParameter(StringTable.GetString2(-1716729436), itemCode);
+				db.AddParameter(StringTable.GetString2(-1716776633), movementType);
+				db.AddParameter(StringTable.GetString2(-1716708561), warehouse);
+				db.AddParameter(StringTable.GetString2(-1716760397), quantity);
+				db.AddParameter(StringTable.GetString2(-1716729448), unit);
+				db.AddParameter(StringTable.GetString2(-1716729579), cost);
 				// The line value uses the already rounded cost. For example, 3 × 12.35 gives
 				// 37.05.
-				db.SetValue(StringTable.GetString2(-1716738430), quantity * cost);
-				db.SetValue(StringTable.GetString2(-1717022916), 1);
+				db.AddParameter(StringTable.GetString2(-1716738430), quantity * cost);
+				db.AddParameter(StringTable.GetString2(-1717022916), 1);
 				try
 				{
-					db.InsertRecord();
+					db.Execute();
 					decimal unitCost = cost;
 					decimal valueBefore = default(decimal);
 					decimal valueMargin = default(decimal);
@@ -814,9 +814,9 @@ public sealed class ReportForm15 : DevExpress.XtraEditors.XtraForm
 			log += StringTable.GetString2(-1717022988);
 		}
 		sql = StringTable.GetString2(-1717023024);
-		db.SetCommand(sql);
+		db.Prepare(sql);
 		DataTable openingRows = null;
-		if (db.FillTable(StringTable.GetString2(-1717011065), ref openingRows, out lastError, true) > 0)
+		if (db.Fill(StringTable.GetString2(-1717011065), ref openingRows, out lastError, true) > 0)
 		{
 			errorCount++;
 			log = log + StringTable.GetString2(-1717026520) + lastError + StringTable.GetString2(-1716765719);
@@ -844,31 +844,31 @@ public sealed class ReportForm15 : DevExpress.XtraEditors.XtraForm
 			decimal openingValue = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729315)]);
 			openingValue = System.Math.Round(openingValue, Settings2.DecimalPlaces);
 			sql = StringTable.GetString2(-1717024265);
-			db.SetCommand(sql);
+			db.Prepare(sql);
 			db.AddParameter(StringTable.GetString2(-1716724850), openingItem);
 			db.AddParameter(StringTable.GetString2(-1717024364), openingWarehouse);
 			DataTable detailRows = null;
 			// A result of 0 means the lookup succeeded. A failed lookup skips that item silently,
 			// without adding to the error count.
-			if (db.FillTable(StringTable.GetString2(-1717011065), ref detailRows, out lastError, true) == 0)
+			if (db.Fill(StringTable.GetString2(-1717011065), ref detailRows, out lastError, true) == 0)
 			{
 				foreach (DataRow detailRow in detailRows.Rows)
 				{
 					string detailKey = BeepPlayer.ToText(detailRow[StringTable.GetString2(-1717024382)]);
 					db.Prepare(PostgresAccess.ConnectionPhase.Insert, StringTable.GetString2(-1717022801));
-					db.SetValue(StringTable.GetString2(-1717024382), detailKey);
-					db.SetValue(StringTable.GetString2(-1716729135), openingItem);
-					db.SetValue(StringTable.GetString2(-1716591486), DateTime.Now);
-					db.SetValue(StringTable.GetString2(-1716708561), openingWarehouse);
-					db.SetValue(StringTable.GetString2(-1716755260), openingType);
-					db.SetValue(StringTable.GetString2(-1716773040), openingDocument);
-					db.SetValue(StringTable.GetString2(-1716732746), openingVoucher);
-					db.SetValue(StringTable.GetString2(-1716729315), openingValue);
-					db.SetValue(StringTable.GetString2(-1717024397), openingType);
-					db.SetValue(StringTable.GetString2(-1717024415), openingVoucher);
+					db.AddParameter(StringTable.GetString2(-1717024382), detailKey);
+					db.AddParameter(StringTable.GetString2(-1716729135), openingItem);
+					db.AddParameter(StringTable.GetString2(-1716591486), DateTime.Now);
+					db.AddParameter(StringTable.GetString2(-1716708561), openingWarehouse);
+					db.AddParameter(StringTable.GetString2(-1716755260), openingType);
+					db.AddParameter(StringTable.GetString2(-1716773040), openingDocument);
+					db.AddParameter(StringTable.GetString2(-1716732746), openingVoucher);
+					db.AddParameter(StringTable.GetString2(-1716729315), openingValue);
+					db.AddParameter(StringTable.GetString2(-1717024397), openingType);
+					db.AddParameter(StringTable.GetString2(-1717024415), openingVoucher);
 					try
 					{
-						db.InsertRecord();
+						db.Execute();
 					}
 					catch (global::System.Exception ex)
 					{
@@ -881,7 +881,7 @@ public sealed class ReportForm15 : DevExpress.XtraEditors.XtraForm
 		status = StringTable.GetString2(-1717024465);
 		this.SetStatus(status);
 		sql = StringTable.GetString2(-1717024486);
-		db.SetCommand(sql);
+		db.Prepare(sql);
 		try
 		{
 			db.Execute();
@@ -895,7 +895,7 @@ public sealed class ReportForm15 : DevExpress.XtraEditors.XtraForm
 		status = StringTable.GetString2(-1717024657);
 		this.SetStatus(status);
 		sql = StringTable.GetString2(-1717024701);
-		db.SetCommand(sql);
+		db.Prepare(sql);
 		// A non-zero result from TryExecute is treated as failure and ends the run. The steps
 		// after it depend on this one.
 		if (db.TryExecute(out lastError) > 0)
@@ -913,7 +913,7 @@ public sealed class ReportForm15 : DevExpress.XtraEditors.XtraForm
 			return;
 		}
 		sql = StringTable.GetString2(-1717023924);
-		db.SetCommand(sql);
+		db.Prepare(sql);
 		try
 		{
 			db.Execute();
@@ -927,7 +927,7 @@ public sealed class ReportForm15 : DevExpress.XtraEditors.XtraForm
 		status = StringTable.GetString2(-1717041844);
 		this.SetStatus(status);
 		sql = StringTable.GetString2(-1717041887);
-		db.SetCommand(sql);
+		db.Prepare(sql);
 		try
 		{
 			db.Execute();
@@ -941,7 +941,7 @@ public sealed class ReportForm15 : DevExpress.XtraEditors.XtraForm
 		status = StringTable.GetString2(-1717041983);
 		this.SetStatus(status);
 		sql = StringTable.GetString2(-1717042016);
-		db.SetCommand(sql);
+		db.Prepare(sql);
 		try
 		{
 			db.Execute();
@@ -953,7 +953,7 @@ public sealed class ReportForm15 : DevExpress.XtraEditors.XtraForm
 			log = log + StringTable.GetString2(-1717042092) + ex.Message + StringTable.GetString2(-1716765719);
 		}
 		sql = StringTable.GetString2(-1717042137);
-		db.SetCommand(sql);
+		db.Prepare(sql);
 		try
 		{
 			db.Execute();
@@ -967,7 +967,7 @@ public sealed class ReportForm15 : DevExpress.XtraEditors.XtraForm
 		status = StringTable.GetString2(-1717041572);
 		this.SetStatus(status);
 		sql = StringTable.GetString2(-1717041614);
-		db.SetCommand(sql);
+		db.Prepare(sql);
 		try
 		{
 			db.Execute();
@@ -979,7 +979,7 @@ public sealed class ReportForm15 : DevExpress.XtraEditors.XtraForm
 			log = log + StringTable.GetString2(-1717042695) + ex.Message + StringTable.GetString2(-1716765719);
 		}
 		sql = StringTable.GetString2(-1717042750);
-		db.SetCommand(sql);
+		db.Prepare(sql);
 		try
 		{
 			db.Execute();
@@ -991,7 +991,7 @@ public sealed class ReportForm15 : DevExpress.XtraEditors.XtraForm
 			log = log + StringTable.GetString2(-1717042801) + ex.Message + StringTable.GetString2(-1716765719);
 		}
 		sql = StringTable.GetString2(-1717042839);
-		db.SetCommand(sql);
+		db.Prepare(sql);
 		try
 		{
 			db.Execute();
@@ -1005,7 +1005,7 @@ public sealed class ReportForm15 : DevExpress.XtraEditors.XtraForm
 		status = StringTable.GetString2(-1717041218);
 		this.SetStatus(status);
 		sql = StringTable.GetString2(-1717041261);
-		db.SetCommand(sql);
+		db.Prepare(sql);
 		try
 		{
 			db.Execute();
@@ -1017,7 +1017,7 @@ public sealed class ReportForm15 : DevExpress.XtraEditors.XtraForm
 			log = log + StringTable.GetString2(-1717041319) + ex.Message + StringTable.GetString2(-1716765719);
 		}
 		sql = StringTable.GetString2(-1717041375);
-		db.SetCommand(sql);
+		db.Prepare(sql);
 		try
 		{
 			db.Execute();
@@ -1029,7 +1029,7 @@ public sealed class ReportForm15 : DevExpress.XtraEditors.XtraForm
 			log = log + StringTable.GetString2(-1717041427) + ex.Message + StringTable.GetString2(-1716765719);
 		}
 		sql = StringTable.GetString2(-1717041482);
-		db.SetCommand(sql);
+		db.Prepare(sql);
 		try
 		{
 			db.Execute();
@@ -1043,7 +1043,7 @@ public sealed class ReportForm15 : DevExpress.XtraEditors.XtraForm
 		status = StringTable.GetString2(-1717026928);
 		this.SetStatus(status);
 		sql = StringTable.GetString2(-1717026957);
-		db.SetCommand(sql);
+		db.Prepare(sql);
 		try
 		{
 			db.Execute();
@@ -1055,7 +1055,7 @@ public sealed class ReportForm15 : DevExpress.XtraEditors.XtraForm
 			log = log + StringTable.GetString2(-1717027012) + ex.Message + StringTable.GetString2(-1716765719);
 		}
 		sql = StringTable.GetString2(-1717027069);
-		db.SetCommand(sql);
+		db.Prepare(sql);
 		try
 		{
 			db.Execute();
@@ -1069,7 +1069,7 @@ public sealed class ReportForm15 : DevExpress.XtraEditors.XtraForm
 		status = StringTable.GetString2(-1717027180);
 		this.SetStatus(status);
 		sql = StringTable.GetString2(-1717027187);
-		db.SetCommand(sql);
+		db.Prepare(sql);
 		try
 		{
 			db.Execute();
@@ -1081,7 +1081,7 @@ public sealed class ReportForm15 : DevExpress.XtraEditors.XtraForm
 			log = log + StringTable.GetString2(-1717027254) + ex.Message + StringTable.GetString2(-1716765719);
 		}
 		sql = StringTable.GetString2(-1717027305);
-		db.SetCommand(sql);
+		db.Prepare(sql);
 		try
 		{
 			db.Execute();
@@ -1095,7 +1095,7 @@ public sealed class ReportForm15 : DevExpress.XtraEditors.XtraForm
 		status = StringTable.GetString2(-1717029565);
 		this.SetStatus(status);
 		sql = StringTable.GetString2(-1717029599);
-		db.SetCommand(sql);
+		db.Prepare(sql);
 		try
 		{
 			db.Execute();
@@ -1107,7 +1107,7 @@ public sealed class ReportForm15 : DevExpress.XtraEditors.XtraForm
 			log = log + StringTable.GetString2(-1717029676) + ex.Message + StringTable.GetString2(-1716765719);
 		}
 		sql = StringTable.GetString2(-1717029704);
-		db.SetCommand(sql);
+		db.Prepare(sql);
 		try
 		{
 			db.Execute();
@@ -1119,7 +1119,7 @@ public sealed class ReportForm15 : DevExpress.XtraEditors.XtraForm
 			log = log + StringTable.GetString2(-1717029781) + ex.Message + StringTable.GetString2(-1716765719);
 		}
 		sql = StringTable.GetString2(-1717029825);
-		db.SetCommand(sql);
+		db.Prepare(sql);
 		try
 		{
 			db.Execute();
@@ -1131,7 +1131,7 @@ public sealed class ReportForm15 : DevExpress.XtraEditors.XtraForm
 			log = log + StringTable.GetString2(-1717028894) + ex.Message + StringTable.GetString2(-1716765719);
 		}
 		sql = StringTable.GetString2(-1717028938);
-		db.SetCommand(sql);
+		db.Prepare(sql);
 		try
 		{
 			db.Execute();
@@ -1145,7 +1145,7 @@ public sealed class ReportForm15 : DevExpress.XtraEditors.XtraForm
 		status = StringTable.GetString2(-1717029043);
 		this.SetStatus(status);
 		sql = StringTable.GetString2(-1717029086);
-		db.SetCommand(sql);
+		db.Prepare(sql);
 		try
 		{
 			db.Execute();
@@ -1157,7 +1157,7 @@ public sealed class ReportForm15 : DevExpress.XtraEditors.XtraForm
 			log = log + StringTable.GetString2(-1717029139) + ex.Message + StringTable.GetString2(-1716765719);
 		}
 		sql = StringTable.GetString2(-1717029173);
-		db.SetCommand(sql);
+		db.Prepare(sql);
 		try
 		{
 			db.Execute();
@@ -1169,7 +1169,7 @@ public sealed class ReportForm15 : DevExpress.XtraEditors.XtraForm
 			log = log + StringTable.GetString2(-1717029258) + ex.Message + StringTable.GetString2(-1716765719);
 		}
 		sql = StringTable.GetString2(-1717030578);
-		db.SetCommand(sql);
+		db.Prepare(sql);
 		try
 		{
 			db.Execute();
@@ -1181,7 +1181,7 @@ public sealed class ReportForm15 : DevExpress.XtraEditors.XtraForm
 			log = log + StringTable.GetString2(-1717030658) + ex.Message + StringTable.GetString2(-1716765719);
 		}
 		sql = StringTable.GetString2(-1717030714);
-		db.SetCommand(sql);
+		db.Prepare(sql);
 		try
 		{
 			db.Execute();
@@ -1195,7 +1195,7 @@ public sealed class ReportForm15 : DevExpress.XtraEditors.XtraForm
 		status = StringTable.GetString2(-1717029292);
 		this.SetStatus(status);
 		sql = StringTable.GetString2(-1717029304);
-		db.SetCommand(sql);
+		db.Prepare(sql);
 		try
 		{
 			db.Execute();
@@ -1207,7 +1207,7 @@ public sealed class ReportForm15 : DevExpress.XtraEditors.XtraForm
 			log = log + StringTable.GetString2(-1717030415) + ex.Message + StringTable.GetString2(-1716765719);
 		}
 		sql = StringTable.GetString2(-1717030434);
-		db.SetCommand(sql);
+		db.Prepare(sql);
 		try
 		{
 			db.Execute();
@@ -1219,7 +1219,7 @@ public sealed class ReportForm15 : DevExpress.XtraEditors.XtraForm
 			log = log + StringTable.GetString2(-1717030521) + ex.Message + StringTable.GetString2(-1716765719);
 		}
 		sql = StringTable.GetString2(-1717030873);
-		db.SetCommand(sql);
+		db.Prepare(sql);
 		try
 		{
 			db.Execute();
@@ -1231,7 +1231,7 @@ public sealed class ReportForm15 : DevExpress.XtraEditors.XtraForm
 			log = log + StringTable.GetString2(-1717029931) + ex.Message + StringTable.GetString2(-1716765719);
 		}
 		sql = StringTable.GetString2(-1717029956);
-		db.SetCommand(sql);
+		db.Prepare(sql);
 		try
 		{
 			db.Execute();
@@ -1245,7 +1245,7 @@ public sealed class ReportForm15 : DevExpress.XtraEditors.XtraForm
 		status = StringTable.GetString2(-1717028263);
 		this.SetStatus(status);
 		sql = StringTable.GetString2(-1717028318);
-		db.SetCommand(sql);
+		db.Prepare(sql);
 		try
 		{
 			db.Execute();
@@ -1257,7 +1257,7 @@ public sealed class ReportForm15 : DevExpress.XtraEditors.XtraForm
 			log = log + StringTable.GetString2(-1717041688) + ex.Message + StringTable.GetString2(-1716765719);
 		}
 		sql = StringTable.GetString2(-1717041744);
-		db.SetCommand(sql);
+		db.Prepare(sql);
 		try
 		{
 			db.Execute();
@@ -1271,7 +1271,7 @@ public sealed class ReportForm15 : DevExpress.XtraEditors.XtraForm
 		status = StringTable.GetString2(-1717032344);
 		this.SetStatus(status);
 		sql = StringTable.GetString2(-1717032375);
-		db.SetCommand(sql);
+		db.Prepare(sql);
 		try
 		{
 			db.Execute();
@@ -1285,7 +1285,7 @@ public sealed class ReportForm15 : DevExpress.XtraEditors.XtraForm
 		status = StringTable.GetString2(-1717024033);
 		this.SetStatus(status);
 		sql = StringTable.GetString2(-1717024054);
-		db.SetCommand(sql);
+		db.Prepare(sql);
 		try
 		{
 			db.Execute();
@@ -1299,7 +1299,7 @@ public sealed class ReportForm15 : DevExpress.XtraEditors.XtraForm
 		status = StringTable.GetString2(-1717030280);
 		this.SetStatus(status);
 		sql = StringTable.GetString2(-1717030329);
-		db.SetCommand(sql);
+		db.Prepare(sql);
 		try
 		{
 			db.Execute();
@@ -1311,7 +1311,7 @@ public sealed class ReportForm15 : DevExpress.XtraEditors.XtraForm
 			log = log + StringTable.GetString2(-1717030391) + ex.Message + StringTable.GetString2(-1716765719);
 		}
 		sql = StringTable.GetString2(-1717027375);
-		db.SetCommand(sql);
+		db.Prepare(sql);
 		try
 		{
 			db.Execute();
@@ -1325,7 +1325,7 @@ public sealed class ReportForm15 : DevExpress.XtraEditors.XtraForm
 		status = StringTable.GetString2(-1717042248);
 		this.SetStatus(status);
 		sql = StringTable.GetString2(-1717042287);
-		db.SetCommand(sql);
+		db.Prepare(sql);
 		try
 		{
 			db.Execute();
@@ -1337,7 +1337,7 @@ public sealed class ReportForm15 : DevExpress.XtraEditors.XtraForm
 			log = log + StringTable.GetString2(-1717042378) + ex.Message + StringTable.GetString2(-1716765719);
 		}
 		sql = StringTable.GetString2(-1717042406);
-		db.SetCommand(sql);
+		db.Prepare(sql);
 		try
 		{
 			db.Execute();
@@ -1349,7 +1349,7 @@ public sealed class ReportForm15 : DevExpress.XtraEditors.XtraForm
 			log = log + StringTable.GetString2(-1717042507) + ex.Message + StringTable.GetString2(-1716765719);
 		}
 		sql = StringTable.GetString2(-1717042532);
-		db.SetCommand(sql);
+		db.Prepare(sql);
 		try
 		{
 			db.Execute();
@@ -1361,7 +1361,7 @@ public sealed class ReportForm15 : DevExpress.XtraEditors.XtraForm
 			log = log + StringTable.GetString2(-1717042639) + ex.Message + StringTable.GetString2(-1716765719);
 		}
 		sql = StringTable.GetString2(-1717042683);
-		db.SetCommand(sql);
+		db.Prepare(sql);
 		try
 		{
 			db.Execute();
@@ -1375,7 +1375,7 @@ public sealed class ReportForm15 : DevExpress.XtraEditors.XtraForm
 		status = StringTable.GetString2(-1717039751);
 		this.SetStatus(status);
 		sql = StringTable.GetString2(-1717024147);
-		db.SetCommand(sql);
+		db.Prepare(sql);
 		try
 		{
 			db.Execute();
@@ -1389,7 +1389,7 @@ public sealed class ReportForm15 : DevExpress.XtraEditors.XtraForm
 		status = StringTable.GetString2(-1717039922);
 		this.SetStatus(status);
 		sql = StringTable.GetString2(-1717039943);
-		db.SetCommand(sql);
+		db.Prepare(sql);
 		try
 		{
 			db.Execute();
@@ -1404,7 +1404,7 @@ public sealed class ReportForm15 : DevExpress.XtraEditors.XtraForm
 		status = StringTable.GetString2(-1717024203);
 		this.SetStatus(status);
 		sql = StringTable.GetString2(-1717024226);
-		db.SetCommand(sql);
+		db.Prepare(sql);
 		// These closing-table steps abort the run on failure, unlike the try/catch steps around
 		// them, which only log.
 		if (db.TryExecute(out lastError) > 0)
@@ -1425,7 +1425,7 @@ public sealed class ReportForm15 : DevExpress.XtraEditors.XtraForm
 		status = StringTable.GetString2(-1717021225);
 		this.SetStatus(status);
 		sql = StringTable.GetString2(-1717021249);
-		db.SetCommand(sql);
+		db.Prepare(sql);
 		if (db.TryExecute(out lastError) > 0)
 		{
 			errorCount++;
@@ -1443,7 +1443,7 @@ public sealed class ReportForm15 : DevExpress.XtraEditors.XtraForm
 		status = StringTable.GetString2(-1717021304);
 		this.SetStatus(status);
 		sql = StringTable.GetString2(-1717021371);
-		db.SetCommand(sql);
+		db.Prepare(sql);
 		if (db.TryExecute(out lastError) > 0)
 		{
 			errorCount++;
@@ -1461,7 +1461,7 @@ public sealed class ReportForm15 : DevExpress.XtraEditors.XtraForm
 		status = StringTable.GetString2(-1717021484);
 		this.SetStatus(status);
 		sql = StringTable.GetString2(-1717021521);
-		db.SetCommand(sql);
+		db.Prepare(sql);
 		if (db.TryExecute(out lastError) > 0)
 		{
 			errorCount++;
@@ -1480,7 +1480,7 @@ public sealed class ReportForm15 : DevExpress.XtraEditors.XtraForm
 		status = StringTable.GetString2(-1717021659);
 		this.SetStatus(status);
 		sql = StringTable.GetString2(-1717021681);
-		db.SetCommand(sql);
+		db.Prepare(sql);
 		if (db.TryExecute(out lastError) > 0)
 		{
 			errorCount++;
@@ -1498,7 +1498,7 @@ public sealed class ReportForm15 : DevExpress.XtraEditors.XtraForm
 		status = StringTable.GetString2(-1717020736);
 		this.SetStatus(status);
 		sql = StringTable.GetString2(-1717032460);
-		db.SetCommand(sql);
+		db.Prepare(sql);
 		try
 		{
 			db.Execute();
@@ -1510,7 +1510,7 @@ public sealed class ReportForm15 : DevExpress.XtraEditors.XtraForm
 			log = log + StringTable.GetString2(-1717020803) + ex.Message + StringTable.GetString2(-1716765719);
 		}
 		sql = StringTable.GetString2(-1717020851);
-		db.SetCommand(sql);
+		db.Prepare(sql);
 		try
 		{
 			db.Execute();
@@ -1522,7 +1522,7 @@ public sealed class ReportForm15 : DevExpress.XtraEditors.XtraForm
 			log = log + StringTable.GetString2(-1717022238) + ex.Message + StringTable.GetString2(-1716765719);
 		}
 		sql = StringTable.GetString2(-1717022262);
-		db.SetCommand(sql);
+		db.Prepare(sql);
 		try
 		{
 			db.Execute();
@@ -1536,7 +1536,7 @@ public sealed class ReportForm15 : DevExpress.XtraEditors.XtraForm
 		status = StringTable.GetString2(-1717022668);
 		this.SetStatus(status);
 		sql = StringTable.GetString2(-1717022698);
-		db.SetCommand(sql);
+		db.Prepare(sql);
 		try
 		{
 			db.Execute();
@@ -1548,7 +1548,7 @@ public sealed class ReportForm15 : DevExpress.XtraEditors.XtraForm
 			log = log + StringTable.GetString2(-1717021743) + ex.Message + StringTable.GetString2(-1716765719);
 		}
 		sql = StringTable.GetString2(-1717021764);
-		db.SetCommand(sql);
+		db.Prepare(sql);
 		try
 		{
 			db.Execute();
@@ -1560,7 +1560,7 @@ public sealed class ReportForm15 : DevExpress.XtraEditors.XtraForm
 			log = log + StringTable.GetString2(-1717021871) + ex.Message + StringTable.GetString2(-1716765719);
 		}
 		sql = StringTable.GetString2(-1717021906);
-		db.SetCommand(sql);
+		db.Prepare(sql);
 		try
 		{
 			db.Execute();
@@ -1572,7 +1572,7 @@ public sealed class ReportForm15 : DevExpress.XtraEditors.XtraForm
 			log = log + StringTable.GetString2(-1717021976) + ex.Message + StringTable.GetString2(-1716765719);
 		}
 		sql = StringTable.GetString2(-1717022027);
-		db.SetCommand(sql);
+		db.Prepare(sql);
 		try
 		{
 			db.Execute();
@@ -1584,7 +1584,7 @@ public sealed class ReportForm15 : DevExpress.XtraEditors.XtraForm
 			log = log + StringTable.GetString2(-1717022104) + ex.Message + StringTable.GetString2(-1716765719);
 		}
 		sql = StringTable.GetString2(-1717022173);
-		db.SetCommand(sql);
+		db.Prepare(sql);
 		try
 		{
 			db.Execute();
@@ -1598,7 +1598,7 @@ public sealed class ReportForm15 : DevExpress.XtraEditors.XtraForm
 		status = StringTable.GetString2(-1717043088);
 		this.SetStatus(status);
 		sql = StringTable.GetString2(-1717043090);
-		db.SetCommand(sql);
+		db.Prepare(sql);
 		try
 		{
 			db.Execute();
@@ -1610,7 +1610,7 @@ public sealed class ReportForm15 : DevExpress.XtraEditors.XtraForm
 			log = log + StringTable.GetString2(-1717043153) + ex.Message + StringTable.GetString2(-1716765719);
 		}
 		sql = StringTable.GetString2(-1717043198);
-		db.SetCommand(sql);
+		db.Prepare(sql);
 		try
 		{
 			db.Execute();
@@ -1625,7 +1625,7 @@ public sealed class ReportForm15 : DevExpress.XtraEditors.XtraForm
 		this.SetStatus(status);
 		DateTime periodEnd = this.GetPeriodEnd();
 		sql = StringTable.GetString2(-1717019243);
-		db.SetCommand(sql);
+		db.Prepare(sql);
 		db.AddParameter(StringTable.GetString2(-1716775230), periodEnd);
 		db.AddParameter(StringTable.GetString2(-1716774188), now);
 		db.AddParameter(StringTable.GetString2(-1716775259), now);
@@ -1671,10 +1671,10 @@ public sealed class ReportForm15 : DevExpress.XtraEditors.XtraForm
 			Bootstrapper.LookupKeyA,
 			StringTable.GetString2(-1717019529)
 		});
-		db.SetCommand(sql);
+		db.Prepare(sql);
 		db.AddParameter(StringTable.GetString2(-1716709600), Bootstrapper.LookupKeyA);
 		DataTable balanceRows = null;
-		if (db.FillTable(StringTable.GetString2(-1717018655), ref balanceRows, out lastError, true) > 0)
+		if (db.Fill(StringTable.GetString2(-1717018655), ref balanceRows, out lastError, true) > 0)
 		{
 			errorCount++;
 			log = log + lastError + StringTable.GetString2(-1716765719);
@@ -1691,7 +1691,7 @@ public sealed class ReportForm15 : DevExpress.XtraEditors.XtraForm
 		status = StringTable.GetString2(-1717018657);
 		this.SetStatus(status);
 		sql = StringTable.GetString2(-1717018692);
-		db.SetCommand(sql);
+		db.Prepare(sql);
 		// Existing balance rows for the closing period are cleared before the new ones are
 		// written. Running the closing twice does not double the rows.
 		db.AddParameter(StringTable.GetString2(-1717018768), closingPeriod);
@@ -1771,7 +1771,7 @@ public sealed class ReportForm15 : DevExpress.XtraEditors.XtraForm
 					periodText,
 					StringTable.GetString2(-1717019029)
 				});
-				db.SetCommand(sql);
+				db.Prepare(sql);
 				db.AddParameter(StringTable.GetString2(-1716777687), accountCode);
 				db.AddParameter(StringTable.GetString2(-1716628805), Settings2.CompanyId);
 				db.AddParameter(StringTable.GetString2(-1716628771), 1);
@@ -1804,7 +1804,7 @@ public sealed class ReportForm15 : DevExpress.XtraEditors.XtraForm
 			periodText,
 			StringTable.GetString2(-1717019029)
 		});
-		db.SetCommand(sql);
+		db.Prepare(sql);
 		db.AddParameter(StringTable.GetString2(-1716777687), totalAccount);
 		db.AddParameter(StringTable.GetString2(-1716628805), Settings2.CompanyId);
 		db.AddParameter(StringTable.GetString2(-1716628771), 1);
@@ -1827,7 +1827,7 @@ public sealed class ReportForm15 : DevExpress.XtraEditors.XtraForm
 		status = StringTable.GetString2(-1717032549);
 		this.SetStatus(status);
 		sql = StringTable.GetString2(-1717032566);
-		db.SetCommand(sql);
+		db.Prepare(sql);
 		try
 		{
 			db.Execute();
@@ -1839,7 +1839,7 @@ public sealed class ReportForm15 : DevExpress.XtraEditors.XtraForm
 			log = log + StringTable.GetString2(-1717032629) + ex.Message + StringTable.GetString2(-1716765719);
 		}
 		sql = StringTable.GetString2(-1717020223);
-		db.SetCommand(sql);
+		db.Prepare(sql);
 		db.AddParameter(StringTable.GetString2(-1716628805), Settings2.CompanyId);
 		db.AddParameter(StringTable.GetString2(-1717020304), closingPeriod);
 		db.AddParameter(StringTable.GetString2(-1717020314), 1);
@@ -1856,7 +1856,7 @@ public sealed class ReportForm15 : DevExpress.XtraEditors.XtraForm
 		status = StringTable.GetString2(-1717032658);
 		this.SetStatus(status);
 		sql = StringTable.GetString2(-1717032701);
-		db.SetCommand(sql);
+		db.Prepare(sql);
 		try
 		{
 			db.Execute();
@@ -1870,7 +1870,7 @@ public sealed class ReportForm15 : DevExpress.XtraEditors.XtraForm
 		status = StringTable.GetString2(-1717032796);
 		this.SetStatus(status);
 		sql = StringTable.GetString2(-1717032804);
-		db.SetCommand(sql);
+		db.Prepare(sql);
 		try
 		{
 			db.Execute();
@@ -1882,7 +1882,7 @@ public sealed class ReportForm15 : DevExpress.XtraEditors.XtraForm
 			log = log + StringTable.GetString2(-1717032867) + ex.Message + StringTable.GetString2(-1716765719);
 		}
 		sql = StringTable.GetString2(-1717032898);
-		db.SetCommand(sql);
+		db.Prepare(sql);
 		try
 		{
 			db.Execute();
@@ -1896,7 +1896,7 @@ public sealed class ReportForm15 : DevExpress.XtraEditors.XtraForm
 		status = StringTable.GetString2(-1717031984);
 		this.SetStatus(status);
 		sql = StringTable.GetString2(-1717032012);
-		db.SetCommand(sql);
+		db.Prepare(sql);
 		try
 		{
 			db.Execute();
@@ -1908,7 +1908,7 @@ public sealed class ReportForm15 : DevExpress.XtraEditors.XtraForm
 			log = log + StringTable.GetString2(-1717032067) + ex.Message + StringTable.GetString2(-1716765719);
 		}
 		sql = StringTable.GetString2(-1717032102);
-		db.SetCommand(sql);
+		db.Prepare(sql);
 		try
 		{
 			db.Execute();
@@ -1922,7 +1922,7 @@ public sealed class ReportForm15 : DevExpress.XtraEditors.XtraForm
 		status = StringTable.GetString2(-1717020377);
 		this.SetStatus(status);
 		sql = StringTable.GetString2(-1717020391);
-		db.SetCommand(sql);
+		db.Prepare(sql);
 		try
 		{
 			db.Execute();
@@ -1936,7 +1936,7 @@ public sealed class ReportForm15 : DevExpress.XtraEditors.XtraForm
 		status = StringTable.GetString2(-1717032224);
 		this.SetStatus(status);
 		sql = StringTable.GetString2(-1717032256);
-		db.SetCommand(sql);
+		db.Prepare(sql);
 		try
 		{
 			db.Execute();
@@ -1962,7 +1962,7 @@ public sealed class ReportForm15 : DevExpress.XtraEditors.XtraForm
 			StringTable.GetString2(-1717020621)
 		});
 		sql = sql + StringTable.GetString2(-1716688385) + month.ToString() + StringTable.GetString2(-1717020666) + year.ToString() + StringTable.GetString2(-1717019704);
-		db.SetCommand(sql);
+		db.Prepare(sql);
 		try
 		{
 			db.Execute();
@@ -1983,7 +1983,7 @@ public sealed class ReportForm15 : DevExpress.XtraEditors.XtraForm
 		status = StringTable.GetString2(-1717040064);
 		this.SetStatus(status);
 		sql = StringTable.GetString2(-1717040092);
-		db.SetCommand(sql);
+		db.Prepare(sql);
 		try
 		{
 			db.Execute();

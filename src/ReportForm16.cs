@@ -244,7 +244,7 @@ public sealed class ReportForm16 : DevExpress.XtraEditors.XtraForm
         toDate = dtTo.DateTime;
         toDate = toDate.AddDays(1d).AddMilliseconds(-1d);
 
-        db.SetQuery(query);
+        db.Prepare(query);
         db.AddParameter(StringTable.GetString2(-1716850890), txtItemFrom.EditValue);
         db.AddParameter(StringTable.GetString2(-1716850887), txtItemTo.EditValue);
         db.AddParameter(StringTable.GetString2(-1716850900), cboCategoryFrom.EditValue);
@@ -254,7 +254,7 @@ public sealed class ReportForm16 : DevExpress.XtraEditors.XtraForm
         db.AddParameter(StringTable.GetString2(-1716848416), toDate);
         db.AddParameter(StringTable.GetString2(-1716584923), cboItemType.EditValue);
         table = null;
-        if (db.FillTable(StringTable.GetString2(-1716752118), ref table, true) > 0)
+        if (db.Fill(StringTable.GetString2(-1716752118), ref table, true) > 0)
         {
             return;
         }

@@ -127,12 +127,12 @@ public sealed class ReportForm17 : DevExpress.XtraEditors.XtraForm
         string Query = string.Empty;
 
         Query = sql;
-        postgresAccess.aice(Query);
-        postgresAccess.aice(StringTable.GetString2(-1716755217), periodStart);
-        postgresAccess.aice(StringTable.GetString2(-1716774203), periodEnd);
-        postgresAccess.aice(StringTable.GetString2(-1716880609), comboBoxEdit1.EditValue);
+        postgresAccess.Prepare(Query);
+        postgresAccess.AddParameter(StringTable.GetString2(-1716755217), periodStart);
+        postgresAccess.AddParameter(StringTable.GetString2(-1716774203), periodEnd);
+        postgresAccess.AddParameter(StringTable.GetString2(-1716880609), comboBoxEdit1.EditValue);
         dt = null;
-        if (postgresAccess.aice(StringTable.GetString2(-1716918340), ref dt, true) > 0)
+        if (postgresAccess.Fill(StringTable.GetString2(-1716918340), ref dt, true) > 0)
         {
             return;
         }

@@ -153,7 +153,7 @@ public sealed class ReportForm18 : DevExpress.XtraEditors.XtraForm
     {
         string str = string.Empty;
         str = text;
-        this.dataAccess.SetCommandText(str);
+        this.dataAccess.Prepare(str);
         this.dataAccess.AddParameter(StringTable.GetString2(-1716828966), this.selectedMonth);
         this.dataAccess.AddParameter(StringTable.GetString2(-1716828980), this.selectedYear);
         if (!this.dayComboBox.Text.Equals(StringTable.GetString2(-1716815117)))
@@ -161,9 +161,9 @@ public sealed class ReportForm18 : DevExpress.XtraEditors.XtraForm
             this.dataAccess.AddParameter(StringTable.GetString2(-1716828994), this.dayComboBox.Text);
         }
         DataTable result = null;
-        // The fixed table is built only when ExecuteQuery returns zero or less, and it always has
+        // The fixed table is built only when Fill returns zero or less, and it always has
         // exactly 24 rows.
-        if (this.dataAccess.ExecuteQuery(StringTable.GetString2(-1716918340), ref result, true) <= 0)
+        if (this.dataAccess.Fill(StringTable.GetString2(-1716918340), ref result, true) <= 0)
         {
             DataTable table = new DataTable(StringTable.GetString2(-1716829022));
             table.Columns.Add(StringTable.GetString2(-1716829028), typeof(int));

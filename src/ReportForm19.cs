@@ -232,7 +232,7 @@ public sealed class ReportForm19 : XtraForm
     {
         string str = string.Empty;
         str = sqlText;
-        this.database.SetCommandText(str);
+        this.database.Prepare(str);
         this.database.AddParameter(StringTable.GetString2(-1716755217), this.fromDate);
         this.database.AddParameter(StringTable.GetString2(-1716774203), this.toDate);
         this.database.AddParameter(StringTable.GetString2(-1716880523), this.txtDocumentNoFrom.EditValue);
@@ -242,10 +242,10 @@ public sealed class ReportForm19 : XtraForm
         this.database.AddParameter(StringTable.GetString2(-1716880609), this.cboWarehouse.EditValue);
         this.database.AddParameter(StringTable.GetString2(-1716709600), this.cboCounter.EditValue);
         DataTable table = null;
-        // The table is added only when ExecuteProcedure returns zero or less. On any other result,
+        // The table is added only when LoadTable returns zero or less. On any other result,
         // reportData holds only the header table, and the report is still produced with no detail
         // rows.
-        if (this.database.ExecuteProcedure(StringTable.GetString2(-1716918340), ref table, true) <= 0)
+        if (this.database.LoadTable(StringTable.GetString2(-1716918340), ref table, true) <= 0)
         {
             this.reportData.Tables.Add(table);
         }

@@ -186,7 +186,7 @@ public sealed class ReportForm2 : DevExpress.XtraEditors.XtraForm
         // LoadSiteData.
         reportDataSet.Tables.Clear();
         sql = query;
-        dbAccess.SetQuery(sql);
+        dbAccess.Prepare(sql);
         //addding filter params
         dbAccess.AddParameter(StringTable.GetString2(-1716755217), startDate);//startDate
         dbAccess.AddParameter(StringTable.GetString2(-1716774203), endDate);//endDate
@@ -203,7 +203,7 @@ public sealed class ReportForm2 : DevExpress.XtraEditors.XtraForm
         // A result above zero is treated as failure, so the method returns with no data table in
         // the dataset. The report is still filled with the site table alone, because ExecuteReport
         // goes on to LoadSiteData.
-        if (dbAccess.ExecuteQuery(StringTable.GetString2(-1716918340), ref table, true) > 0) //Error Occurred when retriving data
+        if (dbAccess.Fill(StringTable.GetString2(-1716918340), ref table, true) > 0) //Error Occurred when retriving data
         {
             return;
         }

@@ -185,7 +185,7 @@ public sealed partial class ReportForm20 : DevExpress.XtraEditors.XtraForm
         DataTable table;
         string command = string.Empty;
         command = Query;
-        dao.SetCommand(command);
+        dao.Prepare(command);
         // Every parameter is added whether or not the query uses it. The names here must match the
         // placeholders in sqlcmd_filter and the queries.
         dao.AddParameter("@t0", t0ed);

@@ -344,11 +344,11 @@ public sealed class ReportForm21 : XtraForm
         query += BuildStatusClause();
         query += StringTable.GetString2(-1716876243);
 
-        _database.SetCommandText(query);
+        _database.Prepare(query);
         AddFilterValues();
 
         DataTable documents = null;
-        if (_database.ExecuteQuery(StringTable.GetString2(-1716918340), ref documents, true) > 0)
+        if (_database.Fill(StringTable.GetString2(-1716918340), ref documents, true) > 0)
         {
             return;
         }
@@ -447,11 +447,11 @@ public sealed class ReportForm21 : XtraForm
                     ApplyMonthRange();
                 }
 
-                _database.SetCommandText(query);
+                _database.Prepare(query);
                 AddFilterValues();
 
                 DataTable documents = null;
-                if (_database.ExecuteQuery(StringTable.GetString2(-1716918340), ref documents, true) > 0)
+                if (_database.Fill(StringTable.GetString2(-1716918340), ref documents, true) > 0)
                 {
                     // A query error returns while still inside the using block, so the file keeps
                     // only the header records and no completion prompt is shown.
@@ -507,10 +507,10 @@ public sealed class ReportForm21 : XtraForm
 
                         // The shared command is set again here because SumDocumentAmounts replaced
                         // it with its own detail query.
-                        _database.SetCommandText(GetDetailQuery());
+                        _database.Prepare(GetDetailQuery());
                         _database.AddParameter(StringTable.GetString2(-1716706921), BeepPlayer.ToText(document[StringTable.GetString2(-1716773040)]));
                         DataTable lines = null;
-                        if (_database.ExecuteQuery(StringTable.GetString2(-1716918623), ref lines, true) > 0)
+                        if (_database.Fill(StringTable.GetString2(-1716918623), ref lines, true) > 0)
                         {
                             return;
                         }
@@ -606,11 +606,11 @@ public sealed class ReportForm21 : XtraForm
         decimal baseTotal = 0;
         decimal vatTotal = 0;
 
-        _database.SetCommandText(GetDetailQuery());
+        _database.Prepare(GetDetailQuery());
         _database.AddParameter(StringTable.GetString2(-1716706921), documentNumber);
 
         DataTable lines = null;
-        if (_database.ExecuteQuery(StringTable.GetString2(-1716918623), ref lines, true) > 0)
+        if (_database.Fill(StringTable.GetString2(-1716918623), ref lines, true) > 0)
         {
             return;
         }
@@ -735,11 +735,11 @@ public sealed class ReportForm21 : XtraForm
         query += BuildSelectedItemsClause();
         query += StringTable.GetString2(-1717554153);
 
-        _database.SetCommandText(query);
+        _database.Prepare(query);
         AddFilterValues();
 
         DataTable documents = null;
-        result = _database.ExecuteQuery(StringTable.GetString2(-1716918340), ref documents, true);
+        result = _database.Fill(StringTable.GetString2(-1716918340), ref documents, true);
         if (result > 0)
         {
             return result;
@@ -965,11 +965,11 @@ public sealed class ReportForm21 : XtraForm
             string idExtra = string.Empty;
             string companyCode = SettingsStore.GetSetting(StringTable.GetString2(-1716754458));
 
-            _database.SetCommandText(query);
+            _database.Prepare(query);
             AddFilterValues();
 
             DataTable documents = null;
-            if (_database.ExecuteQuery(StringTable.GetString2(-1716918340), ref documents, true) > 0)
+            if (_database.Fill(StringTable.GetString2(-1716918340), ref documents, true) > 0)
             {
                 return;
             }
@@ -1097,10 +1097,10 @@ public sealed class ReportForm21 : XtraForm
 
                     // The line query is run before any element for this document is written, so a
                     // query error returns without leaving a half-written document element.
-                    _database.SetCommandText(GetDetailQuery());
+                    _database.Prepare(GetDetailQuery());
                     _database.AddParameter(StringTable.GetString2(-1716706921), BeepPlayer.ToText(document[StringTable.GetString2(-1716773040)]));
                     DataTable lines = null;
-                    if (_database.ExecuteQuery(StringTable.GetString2(-1716918623), ref lines, true) > 0)
+                    if (_database.Fill(StringTable.GetString2(-1716918623), ref lines, true) > 0)
                     {
                         return;
                     }
@@ -1374,11 +1374,11 @@ public sealed class ReportForm21 : XtraForm
             string periodText1 = _dateTo.ToString(StringTable.GetString2(-1716947048));
             string periodText2 = _dateTo.ToString(StringTable.GetString2(-1716947082));
 
-            _database.SetCommandText(query);
+            _database.Prepare(query);
             AddFilterValues();
 
             DataTable documents = null;
-            if (_database.ExecuteQuery(StringTable.GetString2(-1716918340), ref documents, true) > 0)
+            if (_database.Fill(StringTable.GetString2(-1716918340), ref documents, true) > 0)
             {
                 return;
             }
@@ -1440,10 +1440,10 @@ public sealed class ReportForm21 : XtraForm
                     DateTime docDay = new DateTime(docDate.Year, docDate.Month, docDate.Day);
                     string documentDate = Convert.ToString(docDay.ToString(StringTable.GetString2(-1716778134)));
 
-                    _database.SetCommandText(GetDetailQuery());
+                    _database.Prepare(GetDetailQuery());
                     _database.AddParameter(StringTable.GetString2(-1716706921), BeepPlayer.ToText(document[StringTable.GetString2(-1716773040)]));
                     DataTable lines = null;
-                    if (_database.ExecuteQuery(StringTable.GetString2(-1716918623), ref lines, true) > 0)
+                    if (_database.Fill(StringTable.GetString2(-1716918623), ref lines, true) > 0)
                     {
                         return;
                     }
@@ -1605,11 +1605,11 @@ public sealed class ReportForm21 : XtraForm
         query += BuildSelectedItemsClause();
         query += StringTable.GetString2(-1717551891);
 
-        _database.SetCommandText(query);
+        _database.Prepare(query);
         AddFilterValues();
 
         DataTable documents = null;
-        result = _database.ExecuteQuery(StringTable.GetString2(-1716918340), ref documents, true);
+        result = _database.Fill(StringTable.GetString2(-1716918340), ref documents, true);
         if (result > 0)
         {
             return result;

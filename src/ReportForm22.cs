@@ -177,7 +177,8 @@ public sealed class ReportForm22 : DevExpress.XtraEditors.XtraForm
 	private void LoadReportData(string query)
 	{
 		this.reportData.Tables.Clear();
-		this.database.SetCommandText(query);
+		string commandText = query;
+		this.database.Prepare(commandText);
 		// Every parameter is bound on every run, whichever conditions BuildWhereClause appended,
 		// so the query text and this list can change independently.
 		this.database.AddParameter(StringTable.GetString2(-1716755217), this.fromDate);
@@ -189,9 +190,9 @@ public sealed class ReportForm22 : DevExpress.XtraEditors.XtraForm
 		this.database.AddParameter(StringTable.GetString2(-1716880609), this.groupCombo.EditValue);
 		this.database.AddParameter(StringTable.GetString2(-1716709600), this.optionCombo.EditValue);
 		DataTable tableData = null;
-		// The data table is added only when ExecuteQuery returns zero or less. Otherwise
+		// The data table is added only when Fill returns zero or less. Otherwise
 		// reportData ends up holding just the header table.
-		if(this.database.ExecuteQuery(StringTable.GetString2(-1716918340), ref tableData, true) > 0)
+		if(this.database.Fill(StringTable.GetString2(-1716918340), ref tableData, true) > 0)
 		{
 			return;
 		}

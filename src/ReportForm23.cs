@@ -131,7 +131,7 @@ public sealed partial class ReportForm23 : DevExpress.XtraEditors.XtraForm
     {
         DataTable table = null;
         dataSet.Tables.Clear();
-        database.PrepareCommand(query);
+        database.Prepare(query);
         // Every parameter is bound whether or not its filter fragment was appended, so the query
         // text can reference any subset of them. Fragments from BuildFilter must use only these
         // parameter names.
@@ -143,9 +143,9 @@ public sealed partial class ReportForm23 : DevExpress.XtraEditors.XtraForm
         database.AddParameter(StringTable.GetString2(-1716880534), lkpTo.EditValue);
         database.AddParameter(StringTable.GetString2(-1716880609), cboFilter.EditValue);
         database.AddParameter(StringTable.GetString2(-1716709600), cboType.EditValue);
-        // The table is added only when FillTable returns zero or less. On a positive return the
+        // The table is added only when Fill returns zero or less. On a positive return the
         // data set holds no data table, and the header table is still added by PrepareReport.
-        if (database.FillTable(StringTable.GetString2(-1716918340), ref table, true) > 0)
+        if (database.Fill(StringTable.GetString2(-1716918340), ref table, true) > 0)
         {
             return;
         }

@@ -194,15 +194,15 @@ public sealed class ReportForm24 : DevExpress.XtraEditors.XtraForm
 
         // The filter statement has to run before the two date parameters and the main select,
         // because the select reads the state these calls set up.
-        postgres.Execute(v_where);
+        postgres.Prepare(v_where);
 
-        postgres.Execute(StringTable.GetString2(-1716755217), dateFrom);
-        postgres.Execute(StringTable.GetString2(-1716774203), dateTo);
+        postgres.AddParameter(StringTable.GetString2(-1716755217), dateFrom);
+        postgres.AddParameter(StringTable.GetString2(-1716774203), dateTo);
 
         DataTable dt_ttt = null;
 
         //SELECT ข้อมูลจาก database เข้าสู่ DataTable 
-        if (postgres.Execute(v_table, ref dt_ttt, true) > 0)
+        if (postgres.Fill(v_table, ref dt_ttt, true) > 0)
         {
             //หากมี Error ให้ exit sub
             return;
@@ -244,13 +244,13 @@ public sealed class ReportForm24 : DevExpress.XtraEditors.XtraForm
 
             // These statements run once per issue line, before the ratio query, so each lookup is
             // scoped to this line's is_det value.
-            postgres.Execute(StringTable.GetString2(-1716825737));
+            postgres.Prepare(StringTable.GetString2(-1716825737));
 
-            postgres.Execute(StringTable.GetString2(-1716700654), is_det);
+            postgres.AddParameter(StringTable.GetString2(-1716700654), is_det);
 
             DataTable dt_test = null;
             re_percent = 0;
-            postgres.Execute(StringTable.GetString2(-1716752118), ref dt_test, true);
+            postgres.Fill(StringTable.GetString2(-1716752118), ref dt_test, true);
 
             //SELECT ข้อมูลจาก database เข้าสู่ DataTable 
             foreach (DataRow ASHS in dt_test.Rows)

@@ -164,21 +164,21 @@ public sealed class ReportForm25 : XtraForm
         string sql = string.Empty;
         reportData.Tables.Clear();
         sql = query;
-        dataAccess.aice(sql);
-        dataAccess.aice(StringTable.GetString2(-1716755217), startDate);
-        dataAccess.aice(StringTable.GetString2(-1716774203), endDate);
+        dataAccess.Prepare(sql);
+        dataAccess.AddParameter(StringTable.GetString2(-1716755217), startDate);
+        dataAccess.AddParameter(StringTable.GetString2(-1716774203), endDate);
         // All eight values are bound every time, whether or not BuildFilter added the matching
         // condition.
-        dataAccess.aice(StringTable.GetString2(-1716880523), documentFromEdit.EditValue);
-        dataAccess.aice(StringTable.GetString2(-1716706921), documentToEdit.EditValue);
-        dataAccess.aice(StringTable.GetString2(-1716880520), shipperFromLookUp.EditValue);
-        dataAccess.aice(StringTable.GetString2(-1716880534), shipperToLookUp.EditValue);
-        dataAccess.aice(StringTable.GetString2(-1716880609), shipComboBox.EditValue);
-        dataAccess.aice(StringTable.GetString2(-1716709600), activityComboBox.EditValue);
+        dataAccess.AddParameter(StringTable.GetString2(-1716880523), documentFromEdit.EditValue);
+        dataAccess.AddParameter(StringTable.GetString2(-1716706921), documentToEdit.EditValue);
+        dataAccess.AddParameter(StringTable.GetString2(-1716880520), shipperFromLookUp.EditValue);
+        dataAccess.AddParameter(StringTable.GetString2(-1716880534), shipperToLookUp.EditValue);
+        dataAccess.AddParameter(StringTable.GetString2(-1716880609), shipComboBox.EditValue);
+        dataAccess.AddParameter(StringTable.GetString2(-1716709600), activityComboBox.EditValue);
         table = null;
         // A positive result leaves the data table out, so the report then gets only the parameter
         // table.
-        if (dataAccess.aice(StringTable.GetString2(-1716918340), ref table, true) > 0)
+        if (dataAccess.Fill(StringTable.GetString2(-1716918340), ref table, true) > 0)
         {
             return;
         }

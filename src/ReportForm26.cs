@@ -397,16 +397,16 @@ public sealed partial class ReportForm26 : DevExpress.XtraEditors.XtraForm
         // the whole day: 2024-05-10 00:00 becomes 2024-05-10 23:59:59.999. This runs on a copy
         // refreshed by clnClcDt, so it is not applied twice.
         dte = dte.AddDays(1d).AddMilliseconds(-1d);
-        NetDB.SetCommand(command);
+        NetDB.Prepare(command);
         NetDB.AddParameter(StringTable.GetString2(-1716939436), clcDt);
         NetDB.AddParameter(StringTable.GetString2(-1716962787), dte);
         NetDB.AddParameter(StringTable.GetString2(-1716880520), fromLme.EditValue);
         NetDB.AddParameter(StringTable.GetString2(-1716880534), toLme.EditValue);
         NetDB.AddParameter(StringTable.GetString2(-1717278553), pos_StationEdit.EditValue);
         dataTable = null;
-        // A positive result from FillTable makes this return with no table added, leaving the
+        // A positive result from Fill makes this return with no table added, leaving the
         // report with only the header table.
-        if (NetDB.FillTable(StringTable.GetString2(-1716938551), ref dataTable, true) > 0)
+        if (NetDB.Fill(StringTable.GetString2(-1716938551), ref dataTable, true) > 0)
         {
             return;
         }
@@ -500,14 +500,14 @@ public sealed partial class ReportForm26 : DevExpress.XtraEditors.XtraForm
         // The export always uses sqlOnh. The button is enabled only for the first product option
         // (index 0), so only the first two query parts are built. The station parameter is bound
         // here as in freedataSourceExportImport.
-        NetDB.SetCommand(sqlOnh());
+        NetDB.Prepare(sqlOnh());
         NetDB.AddParameter(StringTable.GetString2(-1716939436), clcDt);
         NetDB.AddParameter(StringTable.GetString2(-1716962787), dte);
         NetDB.AddParameter(StringTable.GetString2(-1716880520), fromLme.EditValue);
         NetDB.AddParameter(StringTable.GetString2(-1716880534), toLme.EditValue);
         NetDB.AddParameter(StringTable.GetString2(-1717278553), pos_StationEdit.EditValue);
         DataTable dataTable = null;
-        if (NetDB.FillTable(StringTable.GetString2(-1716779134), ref dataTable, true) > 0)
+        if (NetDB.Fill(StringTable.GetString2(-1716779134), ref dataTable, true) > 0)
         {
             return;
         }

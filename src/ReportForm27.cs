@@ -370,7 +370,7 @@ public sealed class ReportForm27 : DevExpress.XtraEditors.XtraForm
 		// PrepareReportData does. If LoadQueryData runs again without that, the bound creeps
 		// forward a day each time.
 		this.selectedDate = this.selectedDate.AddDays(1.0).AddMilliseconds(-1.0);
-		this.dataAccess.SetQuery(query);
+		this.dataAccess.Prepare(query);
 		// All seven parameters are bound every time, even when the filter builders left out the
 		// clause that uses them. The query text alone decides which ones take effect.
 		this.dataAccess.AddParameter(StringTable.GetString2(-1716939436), this.startDate);
@@ -383,7 +383,7 @@ public sealed class ReportForm27 : DevExpress.XtraEditors.XtraForm
 		DataTable table = null;
 		// A nonzero result returns before the table is added. The data set then holds only the
 		// header table that PrepareReportData adds afterwards.
-		int num = this.dataAccess.FillTable(StringTable.GetString2(-1716938551), ref table, true);
+		int num = this.dataAccess.Fill(StringTable.GetString2(-1716938551), ref table, true);
 		if (num > 0)
 		{
 			return;

@@ -142,7 +142,7 @@ public sealed class ReportForm28 : XtraForm
             // shared data set.
             this.myDataSet1.Tables.Clear();
             cmdText = this.getQuery();
-            this.dbManager.SetCommandText(cmdText);
+            this.dbManager.Prepare(cmdText);
             this.dbManager.AddParameter("@CARDNO1", this.txtEmpCode2.EditValue);
             this.dbManager.AddParameter("@EMN", this.txtEmpName2.EditValue);
             this.dbManager.AddParameter("@PRJCODE", this.txtCcCode.EditValue);
@@ -158,7 +158,7 @@ public sealed class ReportForm28 : XtraForm
             table2 = null;
             // A positive return aborts without filling the data set. Tables were already cleared,
             // so the report then runs on an empty data set.
-            if (this.dbManager.ReadDataTable("report", ref table2, true) > 0)
+            if (this.dbManager.Fill("report", ref table2, true) > 0)
             {
                 return;
             }

@@ -203,20 +203,20 @@ public sealed class ReportForm29 : DevExpress.XtraEditors.XtraForm
 
             sql = query;
 
-            db.aice(sql);
-            db.aice(StringTable.GetString2(-1716755217), dateFrom);
-            db.aice(StringTable.GetString2(-1716774203), dateTo);
-            db.aice(StringTable.GetString2(-1716880523), txtNamaTemp.EditValue);
-            db.aice(StringTable.GetString2(-1716706921), txtNameTemp.EditValue);
-            db.aice(StringTable.GetString2(-1716880520), cboKategori1.EditValue);
-            db.aice(StringTable.GetString2(-1716880534), cboKategori2.EditValue);
-            db.aice(StringTable.GetString2(-1716880609), txtLokasiKomisi.EditValue);
-            db.aice(StringTable.GetString2(-1716709600), cboKategori.EditValue);
+            db.Prepare(sql);
+            db.AddParameter(StringTable.GetString2(-1716755217), dateFrom);
+            db.AddParameter(StringTable.GetString2(-1716774203), dateTo);
+            db.AddParameter(StringTable.GetString2(-1716880523), txtNamaTemp.EditValue);
+            db.AddParameter(StringTable.GetString2(-1716706921), txtNameTemp.EditValue);
+            db.AddParameter(StringTable.GetString2(-1716880520), cboKategori1.EditValue);
+            db.AddParameter(StringTable.GetString2(-1716880534), cboKategori2.EditValue);
+            db.AddParameter(StringTable.GetString2(-1716880609), txtLokasiKomisi.EditValue);
+            db.AddParameter(StringTable.GetString2(-1716709600), cboKategori.EditValue);
             
             dt1 = null;
             // A positive result skips adding the table, so the report then gets only the header
             // table.
-            if (db.aice(StringTable.GetString2(-1716918340), ref dt1, true) > 0)
+            if (db.Fill(StringTable.GetString2(-1716918340), ref dt1, true) > 0)
             {
                 return;
             }

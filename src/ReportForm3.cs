@@ -221,15 +221,15 @@ public sealed class ReportForm3 : DevExpress.XtraEditors.XtraForm
 
         query = value;
 
-        dbAccess.SetQuery(query);
+        dbAccess.Prepare(query);
         // The date range is bound as parameters rather than concatenated, using the values
         // captured by ReadDates.
         dbAccess.AddParameter(StringTable.GetString2(-1716755217), startDate);
         dbAccess.AddParameter(StringTable.GetString2(-1716774203), endDate);
         table = null;
-        // A nonzero result from FillTable returns without adding a table. The report then receives
+        // A nonzero result from Fill returns without adding a table. The report then receives
         // only the header table that PrepareData adds afterwards.
-        if (dbAccess.FillTable(StringTable.GetString2(-1716918340), ref table, true) > 0)
+        if (dbAccess.Fill(StringTable.GetString2(-1716918340), ref table, true) > 0)
         {
             return;
         }

@@ -367,14 +367,14 @@ public sealed class ReportForm30 : XtraForm
         // that day fall inside the upper bound. Each call shifts it again, so the date must be
         // reloaded from the editor before every call.
         _reportDate = _reportDate.AddDays(1).AddMilliseconds(-1);
-        _database.SetCommandText(query);
+        _database.Prepare(query);
         _database.AddParameter(StringTable.GetString2(-1716939436), _periodStart);
         _database.AddParameter(StringTable.GetString2(-1716962787), _reportDate);
         _database.AddParameter(StringTable.GetString2(-1716880520), lookUpFrom.EditValue);
         _database.AddParameter(StringTable.GetString2(-1716880534), lookUpTo.EditValue);
         DataTable table = null;
-        // Parameters are bound after SetCommandText and in this order, for every report type.
-        if (_database.FillTable(StringTable.GetString2(-1716938678), ref table, true) > 0)
+        // Parameters are bound after Prepare and in this order, for every report type.
+        if (_database.Fill(StringTable.GetString2(-1716938678), ref table, true) > 0)
             return;
         _reportData.Tables.Add(table);
     }
@@ -493,14 +493,14 @@ public sealed class ReportForm30 : XtraForm
         // editor first, so the shift is applied once per export.
         UpdatePeriod();
         _reportDate = _reportDate.AddDays(1).AddMilliseconds(-1);
-        _database.SetCommandText(BuildSummaryQuery());
+        _database.Prepare(BuildSummaryQuery());
         _database.AddParameter(StringTable.GetString2(-1716939436), _periodStart);
         _database.AddParameter(StringTable.GetString2(-1716962787), _reportDate);
         _database.AddParameter(StringTable.GetString2(-1716880520), lookUpFrom.EditValue);
         _database.AddParameter(StringTable.GetString2(-1716880534), lookUpTo.EditValue);
         DataTable source = null;
         // On a nonzero result the old export table and grid binding stay as they were.
-        if (_database.FillTable(StringTable.GetString2(-1716779134), ref source, true) > 0)
+        if (_database.Fill(StringTable.GetString2(-1716779134), ref source, true) > 0)
             return;
         CreateExportTable();
         if (source != null)

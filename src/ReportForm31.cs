@@ -437,7 +437,7 @@ public sealed class ReportForm31 : DevExpress.XtraEditors.XtraForm
         DataTable result;
         string sql = string.Empty;
         sql = query;
-        cSql.SetCommandText(sql);
+        cSql.Prepare(sql);
         // Every filter value is bound on every run, even when getWhereFilter left its condition
         // out, so unused parameters are always present.
         cSql.AddParameter(StringTable.GetString2(-1716755217), fd);
@@ -453,9 +453,9 @@ public sealed class ReportForm31 : DevExpress.XtraEditors.XtraForm
         cSql.AddParameter(StringTable.GetString2(-1716709600), comboBoxOption.EditValue);
 
         result = null;
-        // When ExecuteToTable returns a positive value, no result table is added. The report then
+        // When Fill returns a positive value, no result table is added. The report then
         // receives only the header table added later by loadReport.
-        if (cSql.ExecuteToTable(StringTable.GetString2(-1716918340), ref result, true) > 0)
+        if (cSql.Fill(StringTable.GetString2(-1716918340), ref result, true) > 0)
         {
             return;
         }

@@ -70,11 +70,11 @@ public sealed class ReportForm32 : XtraForm
 	public void RefreshGrid()
 	{
 		dataAccess = new PostgresAccess(SharedState.CurrentSession);
-		dataAccess.Execute("SELECT P_ID,P_Name,TName,PCost,Unit,Price,Stock,SavePrice,PDis,PStockRec,PicPath,PID FROM X_Item WHERE PActive=true order by PID");
+		dataAccess.Prepare("SELECT P_ID,P_Name,TName,PCost,Unit,Price,Stock,SavePrice,PDis,PStockRec,PicPath,PID FROM X_Item WHERE PActive=true order by PID");
 		DataTable table = null;
 		// The grid is rebound only when this call returns zero or less. A positive result returns
 		// early and leaves the previous data source in place.
-		if (dataAccess.Execute("SELECT count(P_ID) FROM X_Item where PActive=true", ref table, true) > 0)
+		if (dataAccess.Fill("SELECT count(P_ID) FROM X_Item where PActive=true", ref table, true) > 0)
 		{
 			return;
 		}
@@ -130,8 +130,8 @@ public sealed class ReportForm32 : XtraForm
 			try
 			{
 				PostgresAccess access = new PostgresAccess(SharedState.CurrentSession);
-				access.Execute(PostgresAccess.ConnectionPhase.Delete, "B_Parcel");
-				access.Execute("P_ID", "PProductCode = {0}", productCode, string.Empty);
+				access.Prepare(PostgresAccess.ConnectionPhase.Delete, "B_Parcel");
+				access.AddCondition("P_ID", "PProductCode = {0}", productCode, string.Empty);
 				// The audit entry is written only when Commit returns 0. Any other result skips
 				// the audit silently.
 				if (access.Commit() == 0)

@@ -269,7 +269,7 @@ public sealed class ReportForm34 : XtraForm
 
         sqst = strsql;
 
-        this.clsRegDBClass.SetCommandText(sqst);
+        this.clsRegDBClass.Prepare(sqst);
 
         this.clsRegDBClass.AddParameter( StringTable.GetString2(-1716755217), this.dtPrdFromM );
         this.clsRegDBClass.AddParameter( StringTable.GetString2(-1716774203), this.dtPrdToM );
@@ -292,7 +292,7 @@ public sealed class ReportForm34 : XtraForm
 
         // A result greater than zero skips the Add, so no data table is added and the report then
         // gets only the header table.
-        if ( this.clsRegDBClass.ExecuteQuery( StringTable.GetString2(-1716918340), ref dt, true ) > 0 )
+        if ( this.clsRegDBClass.Fill( StringTable.GetString2(-1716918340), ref dt, true ) > 0 )
         {
             return;
         }

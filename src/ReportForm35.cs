@@ -182,16 +182,16 @@ public sealed class ReportForm35 : XtraForm
     {
         DataTable dt = null;
 
-        this.postgresAccess.aice(StringTable.GetString2(-1717436581));
+        this.postgresAccess.Prepare(StringTable.GetString2(-1717436581));
 
-        this.postgresAccess.aice("@param_tanggal", pv_tanggal);
-        this.postgresAccess.aice("@param_tanggaljam", DateTime.Now);
+        this.postgresAccess.AddParameter("@param_tanggal", pv_tanggal);
+        this.postgresAccess.AddParameter("@param_tanggaljam", DateTime.Now);
 
-        this.postgresAccess.aice("@param_nmdc", Bootstrapper.CurrentUser);
-        this.postgresAccess.aice("@param_nmuserlevel", Settings2.Remarks);
-        this.postgresAccess.aice("@txt_nota", BeepPlayer.aioy());
+        this.postgresAccess.AddParameter("@param_nmdc", Bootstrapper.CurrentUser);
+        this.postgresAccess.AddParameter("@param_nmuserlevel", Settings2.Remarks);
+        this.postgresAccess.AddParameter("@txt_nota", BeepPlayer.aioy());
 
-        this.postgresAccess.aice("select", ref dt, true);
+        this.postgresAccess.Fill("select", ref dt, true);
 
         decimal returnValue = 0;
         if (dt != null)
@@ -231,10 +231,10 @@ public sealed class ReportForm35 : XtraForm
         pv_kurang = 0;
         pv_tanggal = new DateTime();
 
-        this.postgresAccess.aice(StringTable.GetString2(-1717150586));
-        this.postgresAccess.aice("@txt_nota", pv_nota);
+        this.postgresAccess.Prepare(StringTable.GetString2(-1717150586));
+        this.postgresAccess.AddParameter("@txt_nota", pv_nota);
 
-        int result = this.postgresAccess.aice("select", ref dt, true);
+        int result = this.postgresAccess.Fill("select", ref dt, true);
         // A positive result is treated as a failed query; the outputs keep their zero and
         // default-date values.
         if (result > 0)
@@ -360,13 +360,13 @@ public sealed class ReportForm35 : XtraForm
     private decimal GetLastPayment(DateTime pv_waktu)
     {
         DataTable dt = null;
-        this.postgresAccess.aice(StringTable.GetString2(-1717438011));
+        this.postgresAccess.Prepare(StringTable.GetString2(-1717438011));
 
-        this.postgresAccess.aice("@txt_nota", BeepPlayer.aioy());
-        this.postgresAccess.aice("@param_nmdc", Bootstrapper.CurrentUser);
-        this.postgresAccess.aice("@param_nmuserlevel", Settings2.Remarks);
-        this.postgresAccess.aice("@param_tanggal", pv_waktu);
-        this.postgresAccess.aice("select", ref dt, true);
+        this.postgresAccess.AddParameter("@txt_nota", BeepPlayer.aioy());
+        this.postgresAccess.AddParameter("@param_nmdc", Bootstrapper.CurrentUser);
+        this.postgresAccess.AddParameter("@param_nmuserlevel", Settings2.Remarks);
+        this.postgresAccess.AddParameter("@param_tanggal", pv_waktu);
+        this.postgresAccess.Fill("select", ref dt, true);
 
         decimal returnValue = 0;
         if (dt != null)
@@ -481,9 +481,9 @@ public sealed class ReportForm35 : XtraForm
     private decimal[] GetBills(string pv_paramNota)
     {
         DataTable dt = null;
-        this.postgresAccess.aice(StringTable.GetString2(-1717202433));
-        this.postgresAccess.aice("@param_nota", pv_paramNota);
-        this.postgresAccess.aice("select", ref dt, true);
+        this.postgresAccess.Prepare(StringTable.GetString2(-1717202433));
+        this.postgresAccess.AddParameter("@param_nota", pv_paramNota);
+        this.postgresAccess.Fill("select", ref dt, true);
 
         // The array is sized from dt.Rows before the null check below, so dt is assumed to be
         // non-null here.
@@ -503,10 +503,10 @@ public sealed class ReportForm35 : XtraForm
     private string[] GetPayVia(string pv_paramNota)
     {
         DataTable dt = null;
-        this.postgresAccess.aice(StringTable.GetString2(-1717202526));
-        this.postgresAccess.aice("@param_nota", pv_paramNota);
+        this.postgresAccess.Prepare(StringTable.GetString2(-1717202526));
+        this.postgresAccess.AddParameter("@param_nota", pv_paramNota);
 
-        this.postgresAccess.aice("select", ref dt, true);
+        this.postgresAccess.Fill("select", ref dt, true);
 
         // Sized from the row count before the null check, as in GetBills.
         string[] arrBayar = new string[dt.Rows.Count];
@@ -525,9 +525,9 @@ public sealed class ReportForm35 : XtraForm
     private string[] GetNotes(string pv_paramNota)
     {
         DataTable dt = null;
-        this.postgresAccess.aice(StringTable.GetString2(-1717202612));
-        this.postgresAccess.aice("@param_nota", pv_paramNota);
-        this.postgresAccess.aice("select", ref dt, true);
+        this.postgresAccess.Prepare(StringTable.GetString2(-1717202612));
+        this.postgresAccess.AddParameter("@param_nota", pv_paramNota);
+        this.postgresAccess.Fill("select", ref dt, true);
 
         // Sized from the row count before the null check, as in GetBills.
         string[] arrBayar = new string[dt.Rows.Count];

@@ -128,7 +128,7 @@ public sealed class ReportForm36 : DevExpress.XtraEditors.XtraForm
 
         // Cleared before the procedure and its parameters are set, so each run starts from an
         // empty parameter list.
-        veriTabaniBaglanti.Reset(0);
+        veriTabaniBaglanti.SetTimeout(0);
         string durum = string.Empty;
         durum = StringTable.GetString2(-1716928912);
         myLFonk(durum);
@@ -139,7 +139,7 @@ public sealed class ReportForm36 : DevExpress.XtraEditors.XtraForm
 
         try
         {
-            veriTabaniBaglanti.ExecuteNonQuery();
+            veriTabaniBaglanti.Execute();
         }
         catch (Exception ex)
         {

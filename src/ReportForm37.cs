@@ -170,16 +170,16 @@ public sealed class ReportForm37 : XtraForm
         condition = statement;
         // The statement is set before its parameters. The parameter names here must match the
         // placeholders used in the statement and the conditions.
-        dbEx.aice(condition);
-        dbEx.aice("startDate", startDateEx);
-        dbEx.aice("endDate", endDateEx);
-        dbEx.aice("nhacungcap_ten", cboTenNhaCungCapEx.EditValue);
-        dbEx.aice("nhacungcap_phone", cboNhaCungCapEx.EditValue);
-        dbEx.aice("SO_THE", cboSoTheEx.EditValue);
+        dbEx.Prepare(condition);
+        dbEx.AddParameter("startDate", startDateEx);
+        dbEx.AddParameter("endDate", endDateEx);
+        dbEx.AddParameter("nhacungcap_ten", cboTenNhaCungCapEx.EditValue);
+        dbEx.AddParameter("nhacungcap_phone", cboNhaCungCapEx.EditValue);
+        dbEx.AddParameter("SO_THE", cboSoTheEx.EditValue);
         dtCongNoNCC = null;
         // A result above zero leaves the function without adding a table. The report then gets
         // only the header table added by FillBangHang.
-        if (dbEx.aice("xt_reports_baocaothuno", ref dtCongNoNCC, true) > 0)
+        if (dbEx.Fill("xt_reports_baocaothuno", ref dtCongNoNCC, true) > 0)
             return;
         dsEx.Tables.Add(dtCongNoNCC);
     }

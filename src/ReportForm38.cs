@@ -228,7 +228,7 @@ public sealed class ReportForm38 : XtraForm
         this.asOfDate = this.asOfDate.AddDays(1.0).AddMilliseconds(-1.0);
         // Every parameter is always added, even when its filter text was left out of the query.
         // Blank lookups pass their EditValue as it stands, which may be null.
-        this.dataAccess.SetCommandText(commandText);
+        this.dataAccess.Prepare(commandText);
         this.dataAccess.AddParameter(StringTable.GetString2(-1716962787), this.asOfDate);
         this.dataAccess.AddParameter(StringTable.GetString2(-1716755217), this.dateFrom);
         this.dataAccess.AddParameter(StringTable.GetString2(-1716774203), this.dateTo);
@@ -236,9 +236,9 @@ public sealed class ReportForm38 : XtraForm
         this.dataAccess.AddParameter(StringTable.GetString2(-1716880534), this.codeToLookUp.EditValue);
         this.dataAccess.AddParameter(StringTable.GetString2(-1717278553), this.categoryComboBox.EditValue);
         DataTable dataTable = null;
-        // If FillDataTable returns a positive value, no result table is added. The report then
+        // If Fill returns a positive value, no result table is added. The report then
         // gets only the header table.
-        if (this.dataAccess.FillDataTable(StringTable.GetString2(-1716938551), ref dataTable, true) > 0)
+        if (this.dataAccess.Fill(StringTable.GetString2(-1716938551), ref dataTable, true) > 0)
         {
             return;
         }

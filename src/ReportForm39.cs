@@ -179,7 +179,7 @@ public sealed class ReportForm39 : DevExpress.XtraEditors.XtraForm
 		@string += StringTable.GetString2(-1716907776);
 	    }
 	    @string += StringTable.GetString2(-1716907249);
-	    this.database.SetCommand(@string);
+	    this.database.Prepare(@string);
 	    // All five parameters are always bound, even when their clause was left out of the
 	    // statement.
 	    this.database.AddParameter(StringTable.GetString2(-1716755217), this.startTime);
@@ -188,7 +188,7 @@ public sealed class ReportForm39 : DevExpress.XtraEditors.XtraForm
 	    this.database.AddParameter(StringTable.GetString2(-1717178080), this.businessModeCombo.EditValue);
 	    this.database.AddParameter(StringTable.GetString2(-1717178093), this.workModeCombo.Text);
 	    dataTable = null;
-	    if (this.database.FillTable(StringTable.GetString2(-1716918340), ref dataTable, true) > 0)
+	    if (this.database.Fill(StringTable.GetString2(-1716918340), ref dataTable, true) > 0)
 	    {
 		return dataTable;
 	    }

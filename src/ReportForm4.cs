@@ -202,7 +202,7 @@ public sealed class ReportForm4 : DevExpress.XtraEditors.XtraForm
         // always added whether the filter is used or not.
         sql = StringTable.GetString2(-1717272689) + GetCodeFilter() + StringTable.GetString2(-1717272974) + firstField + StringTable.GetString2(-1716881181) + GetCodeFilter() + StringTable.GetString2(-1717274237) + secondField + StringTable.GetString2(-1716881181) + GetCodeFilter() + StringTable.GetString2(-1717274458) + thirdField + StringTable.GetString2(-1716881181) + GetCodeFilter() + StringTable.GetString2(-1717273663) + LocaleAliasTable.BuildAliasEntry(StringTable.GetString2(-1716777999)) + StringTable.GetString2(-1716881181) + GetCodeFilter() + StringTable.GetString2(-1717273869) + GetCodeFilter() + StringTable.GetString2(-1717287461) + GetCodeFilter() + StringTable.GetString2(-1717287768) + GetTypeFilter() + StringTable.GetString2(-1717287892);
 
-        database.SetCommandText(sql);
+        database.Prepare(sql);
         database.AddParameter(StringTable.GetString2(-1716939436), periodStart);
         // The first query covers periodStart up to startDate, so it gathers everything before the
         // chosen range, which becomes the opening balance.
@@ -213,9 +213,9 @@ public sealed class ReportForm4 : DevExpress.XtraEditors.XtraForm
 
         table = null;
 
-        // A nonzero return from FillDataTable ends the whole ledger load, so no result table is
+        // A nonzero return from Fill ends the whole ledger load, so no result table is
         // added and the report then gets only the header.
-        if (database.FillDataTable(StringTable.GetString2(-1716773023), ref table, true) > 0) { return; }
+        if (database.Fill(StringTable.GetString2(-1716773023), ref table, true) > 0) { return; }
 
         openingBalance = 0; debit = 0; credit = 0; balance = 0; code = string.Empty; name = string.Empty;
 
@@ -230,7 +230,7 @@ public sealed class ReportForm4 : DevExpress.XtraEditors.XtraForm
 
         sql = StringTable.GetString2(-1717286918) + firstField + StringTable.GetString2(-1716881181) + GetCodeFilter() + StringTable.GetString2(-1717287247) + secondField + StringTable.GetString2(-1716881181) + GetCodeFilter() + StringTable.GetString2(-1717288559) + thirdField + StringTable.GetString2(-1716881181) + GetCodeFilter() + StringTable.GetString2(-1717288845) + LocaleAliasTable.BuildAliasEntry(StringTable.GetString2(-1716777999)) + StringTable.GetString2(-1716881181) + GetCodeFilter() + StringTable.GetString2(-1717288072) + GetCodeFilter() + StringTable.GetString2(-1717288446) + GetCodeFilter() + StringTable.GetString2(-1717285708) + GetCodeFilter() + StringTable.GetString2(-1717285056) + GetCodeFilter() + StringTable.GetString2(-1717286418) + GetTypeFilter() + StringTable.GetString2(-1717286559);
 
-        database.SetCommandText(sql);
+        database.Prepare(sql);
         // The second query uses startDate and endDate, the chosen range itself; endDate was pushed
         // to the last millisecond of its day by PrepareData.
         database.AddParameter(StringTable.GetString2(-1716775259), startDate);
@@ -243,7 +243,7 @@ public sealed class ReportForm4 : DevExpress.XtraEditors.XtraForm
 
         // A failure here returns after the opening rows were built but before any result row
         // exists, so the report again gets only the header.
-        if (database.FillDataTable(StringTable.GetString2(-1716773023), ref table, true) > 0) { return; }
+        if (database.Fill(StringTable.GetString2(-1716773023), ref table, true) > 0) { return; }
         foreach (System.Data.DataRow sourceRow in table.Rows)
         {
             code = BeepPlayer.ToText(sourceRow[StringTable.GetString2(-1716707029)]); debit = BeepPlayer.ToDecimal2(sourceRow[StringTable.GetString2(-1716778523)]); credit = BeepPlayer.ToDecimal2(sourceRow[StringTable.GetString2(-1716778519)]);

@@ -214,21 +214,21 @@ public sealed class ReportForm41 : DevExpress.XtraEditors.XtraForm
         DataTable dt = null;
         string strSQL1 = string.Empty;
         strSQL1 = strSQL;
-        db2.ExecuteQuery(strSQL1);
+        db2.Prepare(strSQL1);
         // Parameters are bound after the query text is set and before execution. Their names must
         // match the placeholders in the query text, and all five are sent whether or not the text
         // uses them.
-        db2.AddWithValue("@PRO_START_DTM", fromDtm);
-        db2.AddWithValue("@PRO_END_DTM", toDtm);
-        db2.AddWithValue("@PRO_ORIGIN_START_DTM", prevDtm);
-        db2.AddWithValue("@PRO_END_LAST_DTM", endDtm);
+        db2.AddParameter("@PRO_START_DTM", fromDtm);
+        db2.AddParameter("@PRO_END_DTM", toDtm);
+        db2.AddParameter("@PRO_ORIGIN_START_DTM", prevDtm);
+        db2.AddParameter("@PRO_END_LAST_DTM", endDtm);
         // The agency combo value goes in as-is. When "全部" is chosen, getIsEndVendingStr leaves out
         // the agency condition, so this value is then not used for filtering.
-        db2.AddWithValue("@PRO_ENTERPRISE_NO", lookUpEdit.EditValue);
+        db2.AddParameter("@PRO_ENTERPRISE_NO", lookUpEdit.EditValue);
         dt = null;
-        // A positive return from DBExecSQL ends the method without adding a table, so the report
+        // A positive return from Fill ends the method without adding a table, so the report
         // then gets only the header table from getHeaderData.
-        if (db2.DBExecSQL(StringTable.GetString2(-1716888469), ref dt, true) > 0)
+        if (db2.Fill(StringTable.GetString2(-1716888469), ref dt, true) > 0)
         {
             return;
         }

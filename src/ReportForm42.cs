@@ -137,21 +137,21 @@ public sealed partial class ReportForm42 : DevExpress.XtraEditors.XtraForm
         string sql = string.Empty;
         dsLaporanPenjualan.Tables.Clear();
         sql = query;
-        oConnection.aice(sql);
+        oConnection.Prepare(sql);
         // Every parameter is bound on each run, even when Where_Param left its condition out of
         // the SQL.
-        oConnection.aice(StringTable.GetString2(-1716755217), dSTART_DATE);
-        oConnection.aice(StringTable.GetString2(-1716774203), dEND_DATE);
-        oConnection.aice(StringTable.GetString2(-1716880523), txtEndUser.EditValue);
-        oConnection.aice(StringTable.GetString2(-1716706921), txtPelanggan.EditValue);
-        oConnection.aice(StringTable.GetString2(-1716880520), cmbEndUser.EditValue);
-        oConnection.aice(StringTable.GetString2(-1716880534), cmbNamaPelanggan.EditValue);
-        oConnection.aice(StringTable.GetString2(-1716880609), cmbPembayaran.EditValue);
-        oConnection.aice(StringTable.GetString2(-1716709600), cmbPelanggan.EditValue);
+        oConnection.AddParameter(StringTable.GetString2(-1716755217), dSTART_DATE);
+        oConnection.AddParameter(StringTable.GetString2(-1716774203), dEND_DATE);
+        oConnection.AddParameter(StringTable.GetString2(-1716880523), txtEndUser.EditValue);
+        oConnection.AddParameter(StringTable.GetString2(-1716706921), txtPelanggan.EditValue);
+        oConnection.AddParameter(StringTable.GetString2(-1716880520), cmbEndUser.EditValue);
+        oConnection.AddParameter(StringTable.GetString2(-1716880534), cmbNamaPelanggan.EditValue);
+        oConnection.AddParameter(StringTable.GetString2(-1716880609), cmbPembayaran.EditValue);
+        oConnection.AddParameter(StringTable.GetString2(-1716709600), cmbPelanggan.EditValue);
         result = null;
         // When this call returns a value above zero, no result table is added. The dataset then
         // holds only the header table that porcupine1 adds afterwards.
-        if (oConnection.aice(StringTable.GetString2(-1716918340), ref result, true) > 0)
+        if (oConnection.Fill(StringTable.GetString2(-1716918340), ref result, true) > 0)
         {
             return;
         }

@@ -298,12 +298,12 @@ public sealed partial class ReportForm43
     }
     private void LoadTable(string query)
     {
-        clsbccmd.SetQuery(query);
+        clsbccmd.Prepare(query);
         AddFilterParameters();
         DataTable table = null;
-        // A positive return from FillTable is treated as failure. The method returns without
+        // A positive return from Fill is treated as failure. The method returns without
         // adding a table, so the dataset may lack the main table the report expects.
-        if (clsbccmd.FillTable(Str(-1716918340), ref table, true) > 0)
+        if (clsbccmd.Fill(Str(-1716918340), ref table, true) > 0)
         {
             return;
         }
@@ -314,12 +314,12 @@ public sealed partial class ReportForm43
         string sql = Str(-1716805075);
         sql += BuildFilter();
         sql += Str(-1716876243);
-        clsbccmd.SetQuery(sql);
+        clsbccmd.Prepare(sql);
         AddFilterParameters();
         DataTable invoices = null;
         // On failure, the payment query and the result table are skipped entirely. Only the header
         // table from AddHeaderTable ends up in the dataset.
-        if (clsbccmd.FillTable(Str(-1716918340), ref invoices, true) > 0)
+        if (clsbccmd.Fill(Str(-1716918340), ref invoices, true) > 0)
         {
             return;
         }
@@ -334,12 +334,12 @@ public sealed partial class ReportForm43
         sql = sql + Str(-1716881150) + LocaleAliasTable.BuildAliasEntry(Str(-1716777999)) + Str(-1716881181);
         sql += BuildDetailFilter();
         sql += Str(-1716876243);
-        clsbccmd.SetQuery(sql);
+        clsbccmd.Prepare(sql);
         AddFilterParameters();
         DataTable payments = null;
         // If the payment query fails, the invoice rows already read are discarded and no result
         // table is added.
-        if (clsbccmd.FillTable(Str(-1716801643), ref payments, true) > 0)
+        if (clsbccmd.Fill(Str(-1716801643), ref payments, true) > 0)
         {
             return;
         }
@@ -428,10 +428,10 @@ public sealed partial class ReportForm43
         string sql = Str(-1716801770);
         sql += BuildFilter();
         sql += Str(-1716876243);
-        clsbccmd.SetQuery(sql);
+        clsbccmd.Prepare(sql);
         AddFilterParameters();
         DataTable invoices = null;
-        int status = clsbccmd.FillTable(Str(-1716918340), ref invoices, true);
+        int status = clsbccmd.Fill(Str(-1716918340), ref invoices, true);
         if (status > 0)
         {
             return;
@@ -476,24 +476,24 @@ public sealed partial class ReportForm43
             CopyText(target, source, -1716773040);
             string invoiceNo = BeepPlayer.ToStringValue(source[Str(-1716773040)]);
             // The same command object is reused for each invoice and each group. Parameters are
-            // added again after every SetQuery, so the parameter list depends on SetQuery
+            // added again after every Prepare, so the parameter list depends on Prepare
             // resetting it.
-            clsbccmd.SetQuery(Str(-1716840883));
+            clsbccmd.Prepare(Str(-1716840883));
             clsbccmd.AddParameter(Str(-1716706921), invoiceNo);
             // groups and lines are passed by reference and refilled on every pass. A failing inner
             // query skips only that invoice's or group's detail row.
-            status = clsbccmd.FillTable(Str(-1716752118), ref groups, true);
+            status = clsbccmd.Fill(Str(-1716752118), ref groups, true);
             if (status.Equals(0))
             {
                 foreach (DataRow group in groups.Rows)
                 {
                     groupKey = BeepPlayer.ToStringValue(group[Str(-1716729135)]);
                     groupKind = BeepPlayer.ToStringValue(group[Str(-1716732746)]);
-                    clsbccmd.SetQuery(Str(-1716803186));
+                    clsbccmd.Prepare(Str(-1716803186));
                     clsbccmd.AddParameter(Str(-1716706921), invoiceNo);
                     clsbccmd.AddParameter(Str(-1716724850), groupKey);
                     clsbccmd.AddParameter(Str(-1716572510), groupKind);
-                    status = clsbccmd.FillTable(Str(-1716917261), ref lines, true);
+                    status = clsbccmd.Fill(Str(-1716917261), ref lines, true);
                     if (status.Equals(0))
                     {
                         amount = 0;

@@ -158,7 +158,7 @@ public sealed class ReportForm44 : DevExpress.XtraEditors.XtraForm
         string commandText = query;
         // All eight parameters are always added, even for filters left out of the query text;
         // empty editors pass their current EditValue, which may be null.
-        this.database.SetCommandText(commandText);
+        this.database.Prepare(commandText);
         this.database.AddParameter(StringTable.GetString2(-1716755217), this.startDate);
         this.database.AddParameter(StringTable.GetString2(-1716774203), this.endDate);
         this.database.AddParameter(StringTable.GetString2(-1716880523), this.employeeFromTextEdit.EditValue);
@@ -168,9 +168,9 @@ public sealed class ReportForm44 : DevExpress.XtraEditors.XtraForm
         this.database.AddParameter(StringTable.GetString2(-1716880609), this.statusComboBox.EditValue);
         this.database.AddParameter(StringTable.GetString2(-1716709600), this.categoryComboBox.EditValue);
         DataTable resultTable = null;
-        // A positive return from FillDataTable means the load failed: the method returns without
+        // A positive return from Fill means the load failed: the method returns without
         // adding a table, so the data set holds no result table for the report.
-        if (this.database.FillDataTable(StringTable.GetString2(-1716918340), ref resultTable, true) > 0)
+        if (this.database.Fill(StringTable.GetString2(-1716918340), ref resultTable, true) > 0)
         {
             return;
         }

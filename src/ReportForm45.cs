@@ -272,7 +272,7 @@ public sealed class ReportForm45 : XtraForm
         toDate = dh_ThoiGianC.DateTime;
         var stringBuilder = new StringBuilder();
         stringBuilder.Append(condition);
-        dataAccess.SetCommandText(stringBuilder.ToString());
+        dataAccess.Prepare(stringBuilder.ToString());
         // Every parameter is added regardless of which fragments the condition contains. Blank
         // editors pass their current EditValue as the value.
         dataAccess.AddParameter(StringTable.GetString2(-1716755217), fromDate);
@@ -289,9 +289,9 @@ public sealed class ReportForm45 : XtraForm
         dataAccess.AddParameter(StringTable.GetString2(-1716880607), txt_Search_GoodsName.EditValue);
         dataAccess.AddParameter(StringTable.GetString2(-1717278553), tk_Lọc.EditValue);
         DataTable dataTable = null;
-        // A non-zero return from FillDataTable leaves the method before the table is added. The
+        // A non-zero return from Fill leaves the method before the table is added. The
         // report then gets only the header table from LoadReportHeader.
-        if (dataAccess.FillDataTable(StringTable.GetString2(-1716938551), ref dataTable, true) > 0)
+        if (dataAccess.Fill(StringTable.GetString2(-1716938551), ref dataTable, true) > 0)
             return;
         reportData.Tables.Add(dataTable);
     }

@@ -245,18 +245,18 @@ public sealed class ReportForm46 : XtraForm
         // becomes 15 Mar 23:59:59.999) so rows stamped any time that day fall inside the range.
         // Each run re-reads the date in LoginDateLoc first, so the shift is never applied twice.
         FTodayDateTime = FTodayDateTime.AddDays(1d).AddMilliseconds(-1d);
-        FDatabase.BillingCommandText(s);
-        FDatabase.SetParameterValue(StringTable.GetString2(-1716939436), FLoginDateTime);
-        FDatabase.SetParameterValue(StringTable.GetString2(-1716962787), FTodayDateTime);
-        FDatabase.SetParameterValue(StringTable.GetString2(-1716880520), FromCode.EditValue);
-        FDatabase.SetParameterValue(StringTable.GetString2(-1716880534), ToCode.EditValue);
-        FDatabase.SetParameterValue(StringTable.GetString2(-1716797250), FilterOne.EditValue);
-        FDatabase.SetParameterValue(StringTable.GetString2(-1716797277), FilterTwo.EditValue);
-        FDatabase.SetParameterValue(StringTable.GetString2(-1717278553), ExtraBy.EditValue);
+        FDatabase.Prepare(s);
+        FDatabase.AddParameter(StringTable.GetString2(-1716939436), FLoginDateTime);
+        FDatabase.AddParameter(StringTable.GetString2(-1716962787), FTodayDateTime);
+        FDatabase.AddParameter(StringTable.GetString2(-1716880520), FromCode.EditValue);
+        FDatabase.AddParameter(StringTable.GetString2(-1716880534), ToCode.EditValue);
+        FDatabase.AddParameter(StringTable.GetString2(-1716797250), FilterOne.EditValue);
+        FDatabase.AddParameter(StringTable.GetString2(-1716797277), FilterTwo.EditValue);
+        FDatabase.AddParameter(StringTable.GetString2(-1717278553), ExtraBy.EditValue);
         dt = null;
         // A positive return makes the method leave without adding a table, so the report then gets
         // only the header. The result table is added only when the call returns zero or less.
-        if (FDatabase.AdapterFillFromCommand(StringTable.GetString2(-1716938551), ref dt, true) > 0) return;
+        if (FDatabase.Fill(StringTable.GetString2(-1716938551), ref dt, true) > 0) return;
         FDsReport.Tables.Add(dt);
     }
 

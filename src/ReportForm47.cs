@@ -69,10 +69,10 @@ public sealed class ReportForm47 : XtraForm
         sqlComm = "select  size_desc, premix_id, premix_pack_id, panel_type from xpos";
 
         dbAccess = new PostgresAccess(SharedState.CurrentSession);
-        dbAccess.SetQuery(sqlComm);
+        dbAccess.Prepare(sqlComm);
         sqlResult = null;
 
-        if (dbAccess.FillTable("xposTable", ref sqlResult, true) > 0)
+        if (dbAccess.Fill("xposTable", ref sqlResult, true) > 0)
         {
             return;
         }           

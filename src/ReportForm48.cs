@@ -191,7 +191,7 @@ public sealed class ReportForm48 : XtraForm {
         else {
             str = str + StringTable.GetString2(-1716771662) + this.GetSortColumn(this.cboSort3.Text) + StringTable.GetString2(-1716738548);
         }
-        this.db.SetCommandText(str);
+        this.db.Prepare(str);
         // All six parameters are always added, even when their clause was left out of the command
         // text above.
         this.db.AddParameter(StringTable.GetString2(-1717026524), this.fromDate);
@@ -201,9 +201,9 @@ public sealed class ReportForm48 : XtraForm {
         this.db.AddParameter(StringTable.GetString2(-1716523680), this.lookUp1.EditValue);
         this.db.AddParameter(StringTable.GetString2(-1717565641), this.lookUp2.EditValue);
         table = null;
-        // The grid is rebound only when ExecuteQuery returns zero or less. Any other result leaves
+        // The grid is rebound only when Fill returns zero or less. Any other result leaves
         // the rows from the previous search on screen.
-        if (this.db.ExecuteQuery(StringTable.GetString2(-1716569573), ref table, true) <= 0) {
+        if (this.db.Fill(StringTable.GetString2(-1716569573), ref table, true) <= 0) {
             this.gridControl.DataSource = table;
         }
     }

@@ -885,7 +885,7 @@ public sealed partial class ReportForm5 : XtraForm
             strQuery = strQuery + StringTable.GetString2(-1716738519) + GetSortColumn(BeepPlayer.ReadOnUi(this, () => cboSortBy.Text)) + StringTable.GetString2(-1716738548) + strSuffix;
         }
 
-        dataAccess.SetCommand(strQuery);
+        dataAccess.Prepare(strQuery);
         // The name filter is bound to three parameters and the code filter to three more, each
         // wrapped on both sides by the same string. The query body can therefore test each filter
         // against several columns.
@@ -900,10 +900,10 @@ public sealed partial class ReportForm5 : XtraForm
         dataAccess.AddParameter(StringTable.GetString2(-1716724928), BeepPlayer.ReadOnUi(this, () => cboGroup.Text));
 
         state.table = null;
-        // A positive return from FillTable is treated as failure. The failure callback runs and
+        // A positive return from Fill is treated as failure. The failure callback runs and
         // the method returns before binding or completion run.
         string error;
-        if (dataAccess.FillTable(strTableName, ref state.table, out error, false) > 0)
+        if (dataAccess.Fill(strTableName, ref state.table, out error, false) > 0)
         {
             if (InvokeRequired)
             {
@@ -1336,7 +1336,7 @@ public sealed partial class ReportForm5 : XtraForm
                     decimal dclUpperLimit = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716612595)]);
 
                     strSql = StringTable.GetString2(-1716584583);
-                    dataAccess.SetCommand(strSql);
+                    dataAccess.Prepare(strSql);
                     dataAccess.AddParameter(StringTable.GetString2(-1716724850), strCode);
                     dataAccess.AddParameter(StringTable.GetString2(-1716584837), strName);
                     dataAccess.AddParameter(StringTable.GetString2(-1716584852), strSubCategory);
@@ -1367,7 +1367,7 @@ public sealed partial class ReportForm5 : XtraForm
                     dataAccess.AddParameter(StringTable.GetString2(-1716586162), Settings2.CurrentUserName);
                     try
                     {
-                        dataAccess.ExecuteNonQuery();
+                        dataAccess.Execute();
                     }
                     catch (Exception errMsg)
                     {
@@ -1396,7 +1396,7 @@ public sealed partial class ReportForm5 : XtraForm
                     decimal dclUpperLimit = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716612595)]);
 
                     strSql = StringTable.GetString2(-1716586234);
-                    dataAccess.SetCommand(strSql);
+                    dataAccess.Prepare(strSql);
                     dataAccess.AddParameter(StringTable.GetString2(-1716724850), strCode);
                     dataAccess.AddParameter(StringTable.GetString2(-1716584837), strName);
                     dataAccess.AddParameter(StringTable.GetString2(-1716584852), strSubCategory);
@@ -1427,7 +1427,7 @@ public sealed partial class ReportForm5 : XtraForm
                     dataAccess.AddParameter(StringTable.GetString2(-1716586162), Settings2.CurrentUserName);
                     try
                     {
-                        dataAccess.ExecuteNonQuery();
+                        dataAccess.Execute();
                     }
                     catch (Exception errMsg)
                     {
@@ -1446,7 +1446,7 @@ public sealed partial class ReportForm5 : XtraForm
                     decimal dclUpperLimit = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716612595)]);
 
                     strSql = StringTable.GetString2(-1716585547);
-                    dataAccess.SetCommand(strSql);
+                    dataAccess.Prepare(strSql);
                     dataAccess.AddParameter(StringTable.GetString2(-1716724850), strCode);
                     dataAccess.AddParameter(StringTable.GetString2(-1716584837), strName);
                     dataAccess.AddParameter(StringTable.GetString2(-1716584852), strSubCategory);
@@ -1467,7 +1467,7 @@ public sealed partial class ReportForm5 : XtraForm
                     dataAccess.AddParameter(StringTable.GetString2(-1716586162), Settings2.CurrentUserName);
                     try
                     {
-                        dataAccess.ExecuteNonQuery();
+                        dataAccess.Execute();
                     }
                     catch (Exception errMsg)
                     {
@@ -1484,7 +1484,7 @@ public sealed partial class ReportForm5 : XtraForm
                     decimal dclUpperLimit = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716612595)]);
 
                     strSql = StringTable.GetString2(-1716585772);
-                    dataAccess.SetCommand(strSql);
+                    dataAccess.Prepare(strSql);
                     dataAccess.AddParameter(StringTable.GetString2(-1716724850), strCode);
                     dataAccess.AddParameter(StringTable.GetString2(-1716584837), strName);
                     dataAccess.AddParameter(StringTable.GetString2(-1716584852), strSubCategory);
@@ -1506,7 +1506,7 @@ public sealed partial class ReportForm5 : XtraForm
                     dataAccess.AddParameter(StringTable.GetString2(-1716586162), Settings2.CurrentUserName);
                     try
                     {
-                        dataAccess.ExecuteNonQuery();
+                        dataAccess.Execute();
                     }
                     catch (Exception errMsg)
                     {
@@ -1536,7 +1536,7 @@ public sealed partial class ReportForm5 : XtraForm
                     }
 
                     strSql = StringTable.GetString2(-1716585974);
-                    dataAccess.SetCommand(strSql);
+                    dataAccess.Prepare(strSql);
                     dataAccess.AddParameter(StringTable.GetString2(-1716724850), strCode);
                     // This category hides the name column, so an empty name is sent.
                     dataAccess.AddParameter(StringTable.GetString2(-1716584837), string.Empty);
@@ -1558,7 +1558,7 @@ public sealed partial class ReportForm5 : XtraForm
                     dataAccess.AddParameter(StringTable.GetString2(-1716599595), strOption);
                     try
                     {
-                        dataAccess.ExecuteNonQuery();
+                        dataAccess.Execute();
                     }
                     catch (Exception errMsg)
                     {
@@ -1939,11 +1939,11 @@ public sealed partial class ReportForm5 : XtraForm
         // Uses its own access object built from the session, separate from the connection held
         // open by SaveRecords.
         PostgresAccess dataAccess = new PostgresAccess(SharedState.CurrentSession);
-        dataAccess.SetCommand(PostgresAccess.ConnectionPhase.Prepare, StringTable.GetString2(-1716714607));
-        dataAccess.AddParameterValue(StringTable.GetString2(-1716708578), strShortReference);
-        dataAccess.AddParameterValue(StringTable.GetString2(-1716755260), StringTable.GetString2(-1716758612));
-        dataAccess.AddParameterValue(StringTable.GetString2(-1716733415), strReference);
-        dataAccess.AddParameterValue(StringTable.GetString2(-1716777607), Settings2.CurrentUserName);
+        dataAccess.Prepare(PostgresAccess.ConnectionPhase.Prepare, StringTable.GetString2(-1716714607));
+        dataAccess.AddParameter(StringTable.GetString2(-1716708578), strShortReference);
+        dataAccess.AddParameter(StringTable.GetString2(-1716755260), StringTable.GetString2(-1716758612));
+        dataAccess.AddParameter(StringTable.GetString2(-1716733415), strReference);
+        dataAccess.AddParameter(StringTable.GetString2(-1716777607), Settings2.CurrentUserName);
         try
         {
             dataAccess.Execute();

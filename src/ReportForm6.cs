@@ -212,19 +212,19 @@ public sealed class ReportForm6 : DevExpress.XtraEditors.XtraForm
         toDate = dteTo.DateTime;
 
         sql = query;
-        dataAccess.aice(sql);
-        dataAccess.aice(StringTable.GetString2(-1716755217), fromDate);
-        dataAccess.aice(StringTable.GetString2(-1716774203), toDate);
+        dataAccess.Prepare(sql);
+        dataAccess.AddParameter(StringTable.GetString2(-1716755217), fromDate);
+        dataAccess.AddParameter(StringTable.GetString2(-1716774203), toDate);
 
-        dataAccess.aice(StringTable.GetString2(-1716880523), txtFirstFrom.EditValue);
-        dataAccess.aice(StringTable.GetString2(-1716706921), txtFirstTo.EditValue);
-        dataAccess.aice(StringTable.GetString2(-1716880520), lkpSecondFrom.EditValue);
-        dataAccess.aice(StringTable.GetString2(-1716880534), lkpSecondTo.EditValue);
+        dataAccess.AddParameter(StringTable.GetString2(-1716880523), txtFirstFrom.EditValue);
+        dataAccess.AddParameter(StringTable.GetString2(-1716706921), txtFirstTo.EditValue);
+        dataAccess.AddParameter(StringTable.GetString2(-1716880520), lkpSecondFrom.EditValue);
+        dataAccess.AddParameter(StringTable.GetString2(-1716880534), lkpSecondTo.EditValue);
 
         table = null;
         // A nonzero result from the call means no row table is added. The report then gets only
         // the header table that PrepareData adds next.
-        if (dataAccess.aice(StringTable.GetString2(-1716938678), ref table, true) > 0) return;
+        if (dataAccess.Fill(StringTable.GetString2(-1716938678), ref table, true) > 0) return;
         reportData.Tables.Add(table);
     }
     private void LoadHeaderTable()

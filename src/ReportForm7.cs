@@ -299,29 +299,29 @@ public sealed class ReportForm7 : DevExpress.XtraEditors.XtraForm
 		// isi kondisi laporan
 		String jnn = String.Empty;
 		jnn = query;
-		postgres.aice(jnn);
+		postgres.Prepare(jnn);
 		// Every parameter is bound on every run, even when BuildColumnFilter left out the matching
 		// condition because a field was empty. The query text only refers to the parameters whose
 		// condition was included.
-		postgres.aice(StringTable.GetString2(-1716755217), startDate);
-		postgres.aice(StringTable.GetString2(-1716774203), endDate);
-		postgres.aice(StringTable.GetString2(-1716840388), textEdit1.Text);
-		postgres.aice(StringTable.GetString2(-1716840403), textEdit2.Text);
-		postgres.aice(StringTable.GetString2(-1716880520), lookUpEdit5.EditValue);
-		postgres.aice(StringTable.GetString2(-1716880534), lookUpEdit3.EditValue);
-		postgres.aice(StringTable.GetString2(-1716785166), lookUpEdit2.EditValue);
-		postgres.aice(StringTable.GetString2(-1716840418), comboBoxEdit3.EditValue);
-		postgres.aice(StringTable.GetString2(-1716724928), comboBoxEdit4.EditValue);
-		postgres.aice(StringTable.GetString2(-1716880609), comboBoxEdit1.EditValue);
-		postgres.aice(StringTable.GetString2(-1716880523), textEdit10.EditValue);
-		postgres.aice(StringTable.GetString2(-1716706921), textEdit8.EditValue);
-		postgres.aice(StringTable.GetString2(-1716709600), comboBoxEdit5.EditValue);
+		postgres.AddParameter(StringTable.GetString2(-1716755217), startDate);
+		postgres.AddParameter(StringTable.GetString2(-1716774203), endDate);
+		postgres.AddParameter(StringTable.GetString2(-1716840388), textEdit1.Text);
+		postgres.AddParameter(StringTable.GetString2(-1716840403), textEdit2.Text);
+		postgres.AddParameter(StringTable.GetString2(-1716880520), lookUpEdit5.EditValue);
+		postgres.AddParameter(StringTable.GetString2(-1716880534), lookUpEdit3.EditValue);
+		postgres.AddParameter(StringTable.GetString2(-1716785166), lookUpEdit2.EditValue);
+		postgres.AddParameter(StringTable.GetString2(-1716840418), comboBoxEdit3.EditValue);
+		postgres.AddParameter(StringTable.GetString2(-1716724928), comboBoxEdit4.EditValue);
+		postgres.AddParameter(StringTable.GetString2(-1716880609), comboBoxEdit1.EditValue);
+		postgres.AddParameter(StringTable.GetString2(-1716880523), textEdit10.EditValue);
+		postgres.AddParameter(StringTable.GetString2(-1716706921), textEdit8.EditValue);
+		postgres.AddParameter(StringTable.GetString2(-1716709600), comboBoxEdit5.EditValue);
 
 		// jalankan query database
 		jeh = null;
 		// When the call returns a value above zero, no data table is added and the method returns
 		// early. The header table is still added afterwards by GenerateReport.
-		if (postgres.aice(StringTable.GetString2(-1716918340), ref jeh, true) > 0)
+		if (postgres.Fill(StringTable.GetString2(-1716918340), ref jeh, true) > 0)
 			return;
 
 		ds.Tables.Add(jeh);

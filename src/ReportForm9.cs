@@ -159,14 +159,14 @@ public sealed class ReportForm9 : DevExpress.XtraEditors.XtraForm
 
     private void runQuery(string query)
     {
-        database.SetCommand(query);
+        database.Prepare(query);
         // The parameters are bound from the date fields, so unInitEdit must run before the query.
         database.AddParameter(StringTable.GetString2(-1716755217), dtpDateStart);
         database.AddParameter(StringTable.GetString2(-1716774203), dtpDateEnd);
         DataTable DT = null;
-        // When GetData returns a positive value, no data table is added, and the report receives
+        // When Fill returns a positive value, no data table is added, and the report receives
         // only the header.
-        if (database.GetData(StringTable.GetString2(-1716824845), ref DT, true) > 0) return;
+        if (database.Fill(StringTable.GetString2(-1716824845), ref DT, true) > 0) return;
         DsReport.Tables.Add(DT);
     }
 

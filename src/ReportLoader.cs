@@ -88,13 +88,13 @@ sealed class ReportLoader
 
         query = query + condition;
 
-        this.access.SetCommand(query);
+        this.access.Prepare(query);
         this.access.AddParameter(StringTable.GetString2(-1716738380), searchValue);
 
         table = null;
-        // FillTable returns a non-zero code on failure. The caller then gets null, not a partly
+        // Fill returns a non-zero code on failure. The caller then gets null, not a partly
         // filled set.
-        if (this.access.FillTable(StringTable.GetString2(-1716927857), ref table, true) > 0)
+        if (this.access.Fill(StringTable.GetString2(-1716927857), ref table, true) > 0)
         {
             return null;
         }
@@ -145,11 +145,11 @@ sealed class ReportLoader
 
         query = query + condition;
 
-        this.access.SetCommand(query);
+        this.access.Prepare(query);
         this.access.AddParameter(StringTable.GetString2(-1716738380), searchValue);
 
         table = null;
-        if (this.access.FillTable(StringTable.GetString2(-1716927857), ref table, true) > 0)
+        if (this.access.Fill(StringTable.GetString2(-1716927857), ref table, true) > 0)
         {
             return null;
         }
@@ -190,11 +190,11 @@ sealed class ReportLoader
 
         query = query + condition;
 
-        this.access.SetCommand(query);
+        this.access.Prepare(query);
         this.access.AddParameter(StringTable.GetString2(-1716700654), searchValue);
 
         table = null;
-        if (this.access.FillTable(StringTable.GetString2(-1716927857), ref table, true) > 0)
+        if (this.access.Fill(StringTable.GetString2(-1716927857), ref table, true) > 0)
         {
             return null;
         }

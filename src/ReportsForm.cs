@@ -93,12 +93,12 @@ internal sealed class DataSetBuilder2
         DataTable table;
         string sql = string.Empty;
         sql = StringTable.GetString2(-1716908622);
-        dbAccess.aice(sql);
-        dbAccess.aice(StringTable.GetString2(-1716706921), keyValue);
+        dbAccess.Prepare(sql);
+        dbAccess.AddParameter(StringTable.GetString2(-1716706921), keyValue);
         table = null;
         // A positive result from this call is treated as failure, and the whole build returns null
         // rather than a partial data set; callers must check for null before printing.
-        if (dbAccess.aice(StringTable.GetString2(-1716918340), ref table, true) > 0)
+        if (dbAccess.Fill(StringTable.GetString2(-1716918340), ref table, true) > 0)
         {
             return null;
         }
@@ -110,20 +110,20 @@ internal sealed class DataSetBuilder2
         // fills it.
         table = null;
         sql = StringTable.GetString2(-1716908382);
-        dbAccess.aice(sql);
-        dbAccess.aice(StringTable.GetString2(-1716706921), keyValue);
+        dbAccess.Prepare(sql);
+        dbAccess.AddParameter(StringTable.GetString2(-1716706921), keyValue);
         table = null;
-        if (dbAccess.aice(StringTable.GetString2(-1716918623), ref table, true) > 0)
+        if (dbAccess.Fill(StringTable.GetString2(-1716918623), ref table, true) > 0)
         {
             return null;
         }
         dataSet.Tables.Add(table);
         table = null;
         sql = StringTable.GetString2(-1716914979);
-        dbAccess.aice(sql);
-        dbAccess.aice(StringTable.GetString2(-1716706921), keyValue);
+        dbAccess.Prepare(sql);
+        dbAccess.AddParameter(StringTable.GetString2(-1716706921), keyValue);
         table = null;
-        if (dbAccess.aice(StringTable.GetString2(-1716917261), ref table, true) > 0)
+        if (dbAccess.Fill(StringTable.GetString2(-1716917261), ref table, true) > 0)
         {
             return null;
         }

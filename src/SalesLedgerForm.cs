@@ -126,14 +126,14 @@ public sealed class SalesLedgerForm : XtraForm
         // must be 1 to 12 or the constructor throws ArgumentOutOfRangeException.
         DateTime yearStart = new DateTime(Settings2.StartYear, Settings2.StartDay, 1);
         query = StringTable.GetString2(-1716526530);
-        this.database.SetQuery(query);
+        this.database.Prepare(query);
         this.database.AddParameter(StringTable.GetString2(-1716523680), this.customerLookup.EditValue);
         this.database.AddParameter(StringTable.GetString2(-1716523691), yearStart);
         table = null;
-        // A positive result from FillTable stops the load here. ledgerTable has already been
+        // A positive result from Fill stops the load here. ledgerTable has already been
         // rebuilt, but it is not yet bound, so the grid and the total keep what they showed
         // before.
-        if (this.database.FillTable(StringTable.GetString2(-1716523705), ref table, true) > 0)
+        if (this.database.Fill(StringTable.GetString2(-1716523705), ref table, true) > 0)
         {
             return;
         }
@@ -143,11 +143,11 @@ public sealed class SalesLedgerForm : XtraForm
             openingBalance += amount;
         }
         query = StringTable.GetString2(-1717543768);
-        this.database.SetQuery(query);
+        this.database.Prepare(query);
         this.database.AddParameter(StringTable.GetString2(-1716523680), this.customerLookup.EditValue);
         this.database.AddParameter(StringTable.GetString2(-1716523691), startDate);
         table = null;
-        if (this.database.FillTable(StringTable.GetString2(-1716523705), ref table, true) > 0)
+        if (this.database.Fill(StringTable.GetString2(-1716523705), ref table, true) > 0)
         {
             return;
         }
@@ -167,13 +167,13 @@ public sealed class SalesLedgerForm : XtraForm
         }
         query = StringTable.GetString2(-1717543076);
         query = StringTable.GetString2(-1717190312) + query + StringTable.GetString2(-1717544491);
-        this.database.SetQuery(query);
+        this.database.Prepare(query);
         this.database.AddParameter(StringTable.GetString2(-1717026524), startDate);
         this.database.AddParameter(StringTable.GetString2(-1716870112), endDate);
         this.database.AddParameter(StringTable.GetString2(-1716523680), this.customerLookup.EditValue);
         this.database.AddParameter(StringTable.GetString2(-1717558111), this.selectedCode);
         table = null;
-        if (this.database.FillTable(StringTable.GetString2(-1716569573), ref table, true) > 0)
+        if (this.database.Fill(StringTable.GetString2(-1716569573), ref table, true) > 0)
         {
             return;
         }
@@ -404,7 +404,7 @@ public sealed class SalesLedgerForm : XtraForm
         {
             try
             {
-                this.database.BeginCommand(PostgresAccess.ConnectionPhase.Delete, StringTable.GetString2(-1716689084));
+                this.database.Prepare(PostgresAccess.ConnectionPhase.Delete, StringTable.GetString2(-1716689084));
                 this.database.AddCondition(StringTable.GetString2(-1716773040), StringTable.GetString2(-1716768230), code, string.Empty);
                 // A result of 0 is treated as success. The audit entry and the lock release happen
                 // only then.

@@ -231,7 +231,7 @@ public sealed class SalesReportForm : XtraForm
 	{
 		string query = string.Empty;
 		query = sqlText;
-		database.SetQuery(query);
+		database.Prepare(query);
 		database.AddParameter(StringTable.GetString2(-1716755217), dateFrom);
 		database.AddParameter(StringTable.GetString2(-1716774203), dateTo);
 		database.AddParameter(StringTable.GetString2(-1716880523), codeFromEdit.EditValue);
@@ -247,7 +247,7 @@ public sealed class SalesReportForm : XtraForm
 		DataTable table = null;
 		// A non-zero result returns before the computed columns are added. No data table goes into
 		// reportData in that case, though PrepareReport still adds the header.
-		if (database.ExecuteQuery(StringTable.GetString2(-1716918340), ref table, true) > 0)
+		if (database.Fill(StringTable.GetString2(-1716918340), ref table, true) > 0)
 		{
 			return;
 		}

@@ -361,7 +361,7 @@ public sealed class SalesReportForm2 : XtraForm
         commandText = query;
 
         // Gan cau lenh truy van
-        dataAccess.SetCommand(commandText);
+        dataAccess.Prepare(commandText);
 
         // Gan tham so vao cau lenh select
         dataAccess.AddParameter(StringTable.GetString2(-1716755217), fromDate);
@@ -379,7 +379,7 @@ public sealed class SalesReportForm2 : XtraForm
         table = null;
 
         // Thuc hien lenh select
-        if (dataAccess.ExecuteQuery(StringTable.GetString2(-1716918340), ref table, true) > 0) { return; }
+        if (dataAccess.Fill(StringTable.GetString2(-1716918340), ref table, true) > 0) { return; }
 
         // Chen nguon du lieu len DataSet
         reportDataSet.Tables.Add(table);

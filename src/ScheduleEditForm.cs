@@ -193,12 +193,12 @@ public sealed class ScheduleEditForm : DevExpress.XtraEditors.XtraForm
         System.Data.DataTable dt = new System.Data.DataTable(StringTable.GetString2(-1716771368));
         string cmdtext;
         database = new PostgresAccess(SharedState.CurrentSession);
-        database.SetCommandText(StringTable.GetString2(-1716558981));
+        database.Prepare(StringTable.GetString2(-1716558981));
         database.AddParameter(StringTable.GetString2(-1716598674), scheduleCode);
         dt = null;
-        // A non-zero result from FillTable is treated as a failed read, and the form is left as it
+        // A non-zero result from Fill is treated as a failed read, and the form is left as it
         // is.
-        if (database.FillTable(StringTable.GetString2(-1716598702), ref dt, true) > 0)
+        if (database.Fill(StringTable.GetString2(-1716598702), ref dt, true) > 0)
         {
             return;
         }
@@ -227,12 +227,12 @@ public sealed class ScheduleEditForm : DevExpress.XtraEditors.XtraForm
         }
         cmdtext = StringTable.GetString2(-1716559058);
         database = new PostgresAccess(SharedState.CurrentSession);
-        database.SetCommandText(cmdtext);
+        database.Prepare(cmdtext);
         database.AddParameter(StringTable.GetString2(-1716598674), scheduleCode);
         dt = null;
         // The item query reuses the same parameter and the same failure rule as the header query.
         // A failed read leaves the header loaded and the grid empty.
-        if (database.FillTable(StringTable.GetString2(-1716598702), ref dt, true) > 0)
+        if (database.Fill(StringTable.GetString2(-1716598702), ref dt, true) > 0)
         {
             return;
         }

@@ -217,14 +217,14 @@ public sealed class ScheduleEditForm2 : DevExpress.XtraEditors.XtraForm
         System.Data.DataTable result = new System.Data.DataTable(StringTable.GetString2(-1716771368));
 
         this.postgresAccess = new PostgresAccess(SharedState.ConnectionString);
-        this.postgresAccess.aice(StringTable.GetString2(-1716598597));
-        this.postgresAccess.aice(StringTable.GetString2(-1716598674), this.scheduleCode);
+        this.postgresAccess.Prepare(StringTable.GetString2(-1716598597));
+        this.postgresAccess.AddParameter(StringTable.GetString2(-1716598674), this.scheduleCode);
         // result is cleared so the query call fills it through the ref parameter.
         result = null;
 
         // A positive return from the query aborts the load before any control is reset. The form
         // keeps whatever it showed before.
-        if (this.postgresAccess.aice(StringTable.GetString2(-1716598702), ref result, true) > 0)
+        if (this.postgresAccess.Fill(StringTable.GetString2(-1716598702), ref result, true) > 0)
             return;
 
         // InitControls rebuilds the item table, clearing the grid before detail rows are added. A
@@ -264,11 +264,11 @@ public sealed class ScheduleEditForm2 : DevExpress.XtraEditors.XtraForm
             // A fresh access object is used for the detail query, the same way as for the header
             // query.
             this.postgresAccess = new PostgresAccess(SharedState.ConnectionString);
-            this.postgresAccess.aice(StringTable.GetString2(-1716597838));
-            this.postgresAccess.aice(StringTable.GetString2(-1716598674), this.scheduleCode);
+            this.postgresAccess.Prepare(StringTable.GetString2(-1716597838));
+            this.postgresAccess.AddParameter(StringTable.GetString2(-1716598674), this.scheduleCode);
             result = null;
             // If the detail query fails, the header fields stay loaded but the grid stays empty.
-            if (this.postgresAccess.aice(StringTable.GetString2(-1716598702), ref result, true) > 0)
+            if (this.postgresAccess.Fill(StringTable.GetString2(-1716598702), ref result, true) > 0)
                     return;
 
             foreach (System.Data.DataRow detail in result.Rows)

@@ -35,9 +35,9 @@ internal sealed partial class SchemaPatcher
         int failed = -1;
 
         version = string.Empty;
-        db.aice("begin");
+        db.Prepare("begin");
         DataTable table = null;
-        if (db.aice("select * from tbl_versiDB", ref table, true) > 0)
+        if (db.Fill("select * from tbl_versiDB", ref table, true) > 0)
         {
             return failed;
         }
@@ -54,10 +54,10 @@ internal sealed partial class SchemaPatcher
     {
         string ls = string.Empty;
         ls = "update tbl_versiDB set versi = " + vsiUpdate.ToString() + ",[update] = datetime('now')";
-        db.aice(ls);
+        db.Prepare(ls);
         try
         {
-            db.aoxi();
+            db.Execute();
         }
         catch (Exception) { }
     }
@@ -255,11 +255,11 @@ internal sealed partial class SchemaPatcher
         int version = 2;
         string message = "Eendrpm";
 
-        db.aice("delete from mstvtipe");
+        db.Prepare("delete from mstvtipe");
 
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -293,10 +293,10 @@ internal sealed partial class SchemaPatcher
             return result;
         }
 
-        db.aice(sql);
+        db.Prepare(sql);
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -327,10 +327,10 @@ internal sealed partial class SchemaPatcher
         SchemaValues.PREFIX + ");";
         sql += "UPDATE userpass SET groupid = (SELECT rowid FROM usrgroup) WHERE usrname = " + AutoCashier._autoCashierId + ";";
 
-        db.aice(sql);
+        db.Prepare(sql);
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -355,10 +355,10 @@ internal sealed partial class SchemaPatcher
         string message = "Eendrpm";
 
         result = 0;
-        db.aice("alter table userpass add userfullname text; update userpass set userfullname = usrname /*where usrname is null*/");
+        db.Prepare("alter table userpass add userfullname text; update userpass set userfullname = usrname /*where usrname is null*/");
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -392,10 +392,10 @@ internal sealed partial class SchemaPatcher
             return result;
         }
 
-        db.aice(sql);
+        db.Prepare(sql);
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -429,10 +429,10 @@ internal sealed partial class SchemaPatcher
             return result;
         }
 
-        db.aice(sql);
+        db.Prepare(sql);
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -462,10 +462,10 @@ internal sealed partial class SchemaPatcher
         sql += StringTable.GetString2(-1716695101);
         sql += StringTable.GetString2(-1716695173);
 
-        db.aice(sql);
+        db.Prepare(sql);
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -529,10 +529,10 @@ internal sealed partial class SchemaPatcher
         sql += StringTable.GetString2(-1716696322);
         sql += StringTable.GetString2(-1716696191);
 
-        db.aice(sql);
+        db.Prepare(sql);
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -556,11 +556,11 @@ internal sealed partial class SchemaPatcher
         int version = 10;
         string message = "Eendrpm";
 
-        db.aice("alter table mstrepmenu add helpname text");
+        db.Prepare("alter table mstrepmenu add helpname text");
 
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -588,10 +588,10 @@ internal sealed partial class SchemaPatcher
         sql = StringTable.GetString2(-1716696448);
         sql += StringTable.GetString2(-1716696490);
 
-        db.aice(sql);
+        db.Prepare(sql);
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -615,11 +615,11 @@ internal sealed partial class SchemaPatcher
         int version = 12;
         string message = "Eendrpm";
 
-        db.aice("drop table mstrepmhelp");
+        db.Prepare("drop table mstrepmhelp");
 
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -652,11 +652,11 @@ internal sealed partial class SchemaPatcher
         sql += "insert into mstrepmhelp(helpmenu, angka, dbdesc, combined, visiable) " +
                 "Values('ag_net_sell_sum', 120,'t,Transaction_Date,Transaction_Month,Transaction_Year','General_Filter',1)";
 
-        db.aice(sql);
+        db.Prepare(sql);
 
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -680,11 +680,11 @@ internal sealed partial class SchemaPatcher
         int version = 14;
         string message = "Eendrpm";
 
-        db.aice("delete from marhd where row_enddate IS NOT NULL and marbranch is null");
+        db.Prepare("delete from marhd where row_enddate IS NOT NULL and marbranch is null");
 
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -708,11 +708,11 @@ internal sealed partial class SchemaPatcher
         int version = 15;
         string message = "Eendrpm";
 
-        db.aice("alter table userpass add rstat integer default 0 not null");
+        db.Prepare("alter table userpass add rstat integer default 0 not null");
 
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -736,11 +736,11 @@ internal sealed partial class SchemaPatcher
         int version = 16;
         string message = "Eendrpm";
 
-        db.aice("alter table userpass add mid integer default " + SchemaValues.PREFIX + " not null");
+        db.Prepare("alter table userpass add mid integer default " + aku.PREFIX + " not null");
 
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -764,11 +764,11 @@ internal sealed partial class SchemaPatcher
         int version = 17;
         string message = "Eendrpm";
 
-        db.aice("alter table userpass add rdate numeric");
+        db.Prepare("alter table userpass add rdate numeric");
 
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -792,11 +792,11 @@ internal sealed partial class SchemaPatcher
         int version = 18;
         string message = "Eendrpm";
 
-        db.aice("alter table userpass add rcnt integer default (1) not null");
+        db.Prepare("alter table userpass add rcnt integer default (1) not null");
 
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -820,11 +820,11 @@ internal sealed partial class SchemaPatcher
         int version = 19;
         string message = "Eendrpm";
 
-        db.aice("INSERT INTO mstmstdetail(mstsupcode,itemno)select supcode, itemno from stockbuy where trantype='TW'");
+        db.Prepare("INSERT INTO mstmstdetail(mstsupcode,itemno)select supcode, itemno from stockbuy where trantype='TW'");
 
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -852,11 +852,11 @@ internal sealed partial class SchemaPatcher
         sql = StringTable.GetString2(-1716694798);
         sql += StringTable.GetString2(-1716694862);
 
-        db.aice(sql);
+        db.Prepare(sql);
 
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -880,11 +880,11 @@ internal sealed partial class SchemaPatcher
         int version = 21;
         string message = "Eendrpm";
 
-        db.aice(StringTable.GetString2(-1716694940));
+        db.Prepare(StringTable.GetString2(-1716694940));
 
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -911,11 +911,11 @@ internal sealed partial class SchemaPatcher
 
         sql = StringTable.GetString2(-1716694222);
         sql += StringTable.GetString2(-1716694279);
-        db.aice(sql);
+        db.Prepare(sql);
 
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -940,10 +940,10 @@ internal sealed partial class SchemaPatcher
         string message = "Eendrpm";
 
         result = 0;
-        db.aice(StringTable.GetString2(-1716694355));
+        db.Prepare(StringTable.GetString2(-1716694355));
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -967,11 +967,11 @@ internal sealed partial class SchemaPatcher
         int version = 24;
         string message = "Eendrpm";
 
-        db.aice("create index if not exists idx_stockmove_trandate on stockmove(trandate asc)");
+        db.Prepare("create index if not exists idx_stockmove_trandate on stockmove(trandate asc)");
 
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -995,11 +995,11 @@ internal sealed partial class SchemaPatcher
         int version = 25;
         string message = "Eendrpm";
 
-        db.aice("alter table stockbuy add bank integer default 0");
+        db.Prepare("alter table stockbuy add bank integer default 0");
 
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -1023,10 +1023,10 @@ internal sealed partial class SchemaPatcher
         int version = 26;
         string message = "Eendrpm";
 
-        db.aice(StringTable.GetString2(-1716691767));
+        db.Prepare(StringTable.GetString2(-1716691767));
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -1060,11 +1060,11 @@ internal sealed partial class SchemaPatcher
             return result;
         }
 
-        db.aice(sql);
+        db.Prepare(sql);
 
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -1098,10 +1098,10 @@ internal sealed partial class SchemaPatcher
             return result;
         }
 
-        db.aice(sql);
+        db.Prepare(sql);
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -1131,10 +1131,10 @@ internal sealed partial class SchemaPatcher
             sql = "alter table userpass add userfingerprint text";
         }
 
-        db.aice(sql);
+        db.Prepare(sql);
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -1168,10 +1168,10 @@ internal sealed partial class SchemaPatcher
             return result;
         }
 
-        db.aice(sql);
+        db.Prepare(sql);
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -1205,10 +1205,10 @@ internal sealed partial class SchemaPatcher
             return result;
         }
 
-        db.aice(sql);
+        db.Prepare(sql);
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -1232,11 +1232,11 @@ internal sealed partial class SchemaPatcher
         int version = 32;
         string message = "Eendrpm";
 
-        db.aice("update prtcontrols set rptpath = replace(rptpath,'\\my2','');update prtcontrols set rptpath = replace(rptpath,'my2','');update prtcontrols set rptpath = replace(rptpath,'\\my','');update prtcontrols set rptpath = replace(rptpath,'my','');");
+        db.Prepare("update prtcontrols set rptpath = replace(rptpath,'\\my2','');update prtcontrols set rptpath = replace(rptpath,'my2','');update prtcontrols set rptpath = replace(rptpath,'\\my','');update prtcontrols set rptpath = replace(rptpath,'my','');");
 
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -1260,11 +1260,11 @@ internal sealed partial class SchemaPatcher
         int version = 33;
         string message = "Eendrpm";
 
-        db.aice("create index if not exists idx_transsl_date on transsl(trndate)");
+        db.Prepare("create index if not exists idx_transsl_date on transsl(trndate)");
 
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -1298,10 +1298,10 @@ internal sealed partial class SchemaPatcher
             return result;
         }
 
-        db.aice(sql);
+        db.Prepare(sql);
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -1335,10 +1335,10 @@ internal sealed partial class SchemaPatcher
             return result;
         }
 
-        db.aice(sql);
+        db.Prepare(sql);
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -1372,10 +1372,10 @@ internal sealed partial class SchemaPatcher
             return result;
         }
 
-        db.aice(sql);
+        db.Prepare(sql);
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -1400,10 +1400,10 @@ internal sealed partial class SchemaPatcher
         string message = "Eendrpm";
 
         result = 0;
-        db.aice("delete from prtcontrols where macno in(select macno from mstcomputer where pck = 'N')");
+        db.Prepare("delete from prtcontrols where macno in(select macno from mstcomputer where pck = 'N')");
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -1428,10 +1428,10 @@ internal sealed partial class SchemaPatcher
         string message = "Eendrpm";
 
         result = 0;
-        db.aice("update prtcontrols set noofcopy=1,printwhen='C' where  prtid='PRN_GST_SALE'");
+        db.Prepare("update prtcontrols set noofcopy=1,printwhen='C' where  prtid='PRN_GST_SALE'");
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -1465,10 +1465,10 @@ internal sealed partial class SchemaPatcher
             return result;
         }
 
-        db.aice(sql);
+        db.Prepare(sql);
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -1492,11 +1492,11 @@ internal sealed partial class SchemaPatcher
         int version = 40;
         string message = "Eendrpm";
 
-        db.aice("alter table mstbranch add brvat integer default 0");
+        db.Prepare("alter table mstbranch add brvat integer default 0");
 
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -1520,10 +1520,10 @@ internal sealed partial class SchemaPatcher
         int version = 41;
         string message = "Eendrpm";
 
-        db.aice("update prtcontrols set rptpath = replace(rptpath,'Pos_','bravaDor_')");
+        db.Prepare("update prtcontrols set rptpath = replace(rptpath,'Pos_','bravaDor_')");
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -1557,10 +1557,10 @@ internal sealed partial class SchemaPatcher
             return result;
         }
 
-        db.aice(sql);
+        db.Prepare(sql);
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -1585,10 +1585,10 @@ internal sealed partial class SchemaPatcher
         string message = "Eendrpm";
 
         result = 0;
-        db.aice("update prtcontrols set layout = 1 where prtid = 'PRN_NET_SALE'");
+        db.Prepare("update prtcontrols set layout = 1 where prtid = 'PRN_NET_SALE'");
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -1622,10 +1622,10 @@ internal sealed partial class SchemaPatcher
             return result;
         }
 
-        db.aice(sql);
+        db.Prepare(sql);
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -1659,10 +1659,10 @@ internal sealed partial class SchemaPatcher
             return result;
         }
 
-        db.aice(sql);
+        db.Prepare(sql);
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -1687,10 +1687,10 @@ internal sealed partial class SchemaPatcher
         string message = "Eendrpm";
 
         result = 0;
-        db.aice("insert  into mstsupplier (supcode,supname,term,compcode,compname) values ('NA','GENERAL','NA','" + SchemaValues.abnj + "','" + SchemaValues.bct + "');");
+        db.Prepare("insert  into mstsupplier (supcode,supname,term,compcode,compname) values ('NA','GENERAL','NA','" + aku.abnj + "','" + aku.bct + "');");
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -1715,12 +1715,12 @@ internal sealed partial class SchemaPatcher
         string message = "Eendrpm";
 
         result = 0;
-        db.aice("INSERT INTO mstsalestype(typename) select 'redeems' where(select typename from mstsalestype where typename = 'redeems') is null;"
+        db.Prepare("INSERT INTO mstsalestype(typename) select 'redeems' where(select typename from mstsalestype where typename = 'redeems') is null;"
         + " INSERT INTO mstsalestype(typename) select 'tf' where(select typename from mstsalestype where typename = 'tf') is null;"
         + " INSERT INTO mstsalestype(typename) select 'trcsh' where(select typename from mstsalestype where typename = 'trcsh') is null;");
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -1752,10 +1752,10 @@ internal sealed partial class SchemaPatcher
         sql += StringTable.GetString2(-1716673247);
         sql += StringTable.GetString2(-1716673351);
 
-        db.aice(sql);
+        db.Prepare(sql);
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -1789,10 +1789,10 @@ internal sealed partial class SchemaPatcher
             return result;
         }
 
-        db.aice(sql);
+        db.Prepare(sql);
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -1817,10 +1817,10 @@ internal sealed partial class SchemaPatcher
         string message = "Eendrpm";
 
         result = 0;
-        db.aice(StringTable.GetString2(-1716672632));
+        db.Prepare(StringTable.GetString2(-1716672632));
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -1850,10 +1850,10 @@ internal sealed partial class SchemaPatcher
         sql = StringTable.GetString2(-1716672931);
         sql += StringTable.GetString2(-1716673023);
 
-        db.aice(sql);
+        db.Prepare(sql);
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -1885,10 +1885,10 @@ internal sealed partial class SchemaPatcher
         sql += StringTable.GetString2(-1716673693);
         sql += StringTable.GetString2(-1716673824);
 
-        db.aice(sql);
+        db.Prepare(sql);
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -1916,10 +1916,10 @@ internal sealed partial class SchemaPatcher
         sql = StringTable.GetString2(-1716673924);
         sql += StringTable.GetString2(-1716674028);
 
-        db.aice(sql);
+        db.Prepare(sql);
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -1953,10 +1953,10 @@ internal sealed partial class SchemaPatcher
             return result;
         }
 
-        db.aice(sql);
+        db.Prepare(sql);
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -1986,10 +1986,10 @@ internal sealed partial class SchemaPatcher
         sql = "alter table marhtrans add sertaxamt numeric default 0.00 ;";
         sql += "alter table marhtrans add othtaxamt numeric default 0.00;";
 
-        db.aice(sql);
+        db.Prepare(sql);
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -2017,10 +2017,10 @@ internal sealed partial class SchemaPatcher
         sql = "alter table mstbranch add marketcode text not null default (marketid);";
         sql += "update mstbranch set marketcode = marketid";
 
-        db.aice(sql);
+        db.Prepare(sql);
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -2050,10 +2050,10 @@ internal sealed partial class SchemaPatcher
         sql = StringTable.GetString2(-1716672004);
         sql += StringTable.GetString2(-1716672317);
 
-        db.aice(sql);
+        db.Prepare(sql);
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -2078,10 +2078,10 @@ internal sealed partial class SchemaPatcher
         string message = "Eendrpm";
 
         result = 0;
-        db.aice(StringTable.GetString2(-1716671576));
+        db.Prepare(StringTable.GetString2(-1716671576));
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -2106,10 +2106,10 @@ internal sealed partial class SchemaPatcher
         string message = "Eendrpm";
 
         result = 0;
-        db.aice(StringTable.GetString2(-1716671885));
+        db.Prepare(StringTable.GetString2(-1716671885));
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -2133,10 +2133,10 @@ internal sealed partial class SchemaPatcher
         int version = 60;
         string message = "Eendrpm";
 
-        db.aice(StringTable.GetString2(-1716669119));
+        db.Prepare(StringTable.GetString2(-1716669119));
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -2170,10 +2170,10 @@ internal sealed partial class SchemaPatcher
             return result;
         }
 
-        db.aice(sql);
+        db.Prepare(sql);
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -2207,10 +2207,10 @@ internal sealed partial class SchemaPatcher
             return result;
         }
 
-        db.aice(sql);
+        db.Prepare(sql);
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -2244,10 +2244,10 @@ internal sealed partial class SchemaPatcher
             return result;
         }
 
-        db.aice(sql);
+        db.Prepare(sql);
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -2271,10 +2271,10 @@ internal sealed partial class SchemaPatcher
         int version = 64;
         string message = "Eendrpm";
 
-        db.aice(StringTable.GetString2(-1716669250));
+        db.Prepare(StringTable.GetString2(-1716669250));
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -2299,10 +2299,10 @@ internal sealed partial class SchemaPatcher
         string message = "Eendrpm";
 
         result = 0;
-        db.aice(StringTable.GetString2(-1716669337));
+        db.Prepare(StringTable.GetString2(-1716669337));
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -2336,10 +2336,10 @@ internal sealed partial class SchemaPatcher
             return result;
         }
 
-        db.aice(sql);
+        db.Prepare(sql);
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -2373,10 +2373,10 @@ internal sealed partial class SchemaPatcher
             return result;
         }
 
-        db.aice(sql);
+        db.Prepare(sql);
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -2405,10 +2405,10 @@ internal sealed partial class SchemaPatcher
         sql += StringTable.GetString2(-1716668734);
         sql += StringTable.GetString2(-1716668786);
 
-        db.aice(sql);
+        db.Prepare(sql);
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -2442,10 +2442,10 @@ internal sealed partial class SchemaPatcher
             return result;
         }
 
-        db.aice(sql);
+        db.Prepare(sql);
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -2470,12 +2470,12 @@ internal sealed partial class SchemaPatcher
         string message = "Eendrpm";
 
         result = 0;
-        db.aice("create table if not exists mstexpnameset "
+        db.Prepare("create table if not exists mstexpnameset "
                + "(uid integer primary key autoincrement, "
                 + "expname text,  vindex integer default 0 not null);");
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -2509,10 +2509,10 @@ internal sealed partial class SchemaPatcher
             return result;
         }
 
-        db.aice(sql);
+        db.Prepare(sql);
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -2546,10 +2546,10 @@ internal sealed partial class SchemaPatcher
             return result;
         }
 
-        db.aice(sql);
+        db.Prepare(sql);
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -2583,10 +2583,10 @@ internal sealed partial class SchemaPatcher
             return result;
         }
 
-        db.aice(sql);
+        db.Prepare(sql);
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -2620,10 +2620,10 @@ internal sealed partial class SchemaPatcher
             return result;
         }
 
-        db.aice(sql);
+        db.Prepare(sql);
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -2647,11 +2647,11 @@ internal sealed partial class SchemaPatcher
         int version = 75;
         string message = "Eendrpm";
 
-        db.aice("alter table datawins add powHour integer;");
+        db.Prepare("alter table datawins add powHour integer;");
 
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -2678,9 +2678,9 @@ internal sealed partial class SchemaPatcher
         message = "Eendrpm";
 
         sql = StringTable.GetString2(-1716670298);
-        db.aice(sql);
+        db.Prepare(sql);
         DataTable table = null;
-        if (db.aice(StringTable.GetString2(-1716670337), ref table, true) > 0)
+        if (db.Fill(StringTable.GetString2(-1716670337), ref table, true) > 0)
         {
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -2697,11 +2697,11 @@ internal sealed partial class SchemaPatcher
         sql += StringTable.GetString2(-1716669560);
         sql += StringTable.GetString2(-1716666979);
 
-        db.aice(sql);
+        db.Prepare(sql);
 
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -2725,12 +2725,12 @@ internal sealed partial class SchemaPatcher
         int version = 77;
         string message = "Eendrpm";
 
-        db.aice("create table if not exists mstgst(uid integer primary key autoincrement, "
+        db.Prepare("create table if not exists mstgst(uid integer primary key autoincrement, "
             + "gstyear integer unique, gstmonth integer, gstmonth2 integer, gstrate numeric, gstcode text);");
 
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -2764,10 +2764,10 @@ internal sealed partial class SchemaPatcher
             return result;
         }
 
-        db.aice(sql);
+        db.Prepare(sql);
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -2801,10 +2801,10 @@ internal sealed partial class SchemaPatcher
             return result;
         }
 
-        db.aice(sql);
+        db.Prepare(sql);
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -2828,13 +2828,13 @@ internal sealed partial class SchemaPatcher
         int version = 80;
         string message = "Eendrpm";
 
-        db.aice("create table if not exists mst_group_top(recId integer primary key autoincrement, "
+        db.Prepare("create table if not exists mst_group_top(recId integer primary key autoincrement, "
             + "topPerc integer not null, validFrom date not null, validTo date, loginName text, "
             + "logDate date not null, GroupStatus integer not null);");
 
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -2858,12 +2858,12 @@ internal sealed partial class SchemaPatcher
         int version = 81;
         string message = "Eendrpm";
 
-        db.aice("create table if not exists mstdbuserloc(uid integer primary key autoincrement, "
+        db.Prepare("create table if not exists mstdbuserloc(uid integer primary key autoincrement, "
             + "locid text not null unique, loccode text not null, locname text not null);");
 
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -2897,10 +2897,10 @@ internal sealed partial class SchemaPatcher
             return result;
         }
 
-        db.aice(sql);
+        db.Prepare(sql);
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -2925,10 +2925,10 @@ internal sealed partial class SchemaPatcher
         string message = "Eendrpm";
 
         result = 0;
-        db.aice(StringTable.GetString2(-1716668052));
+        db.Prepare(StringTable.GetString2(-1716668052));
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -2953,10 +2953,10 @@ internal sealed partial class SchemaPatcher
         string message = "Eendrpm";
 
         result = 0;
-        db.aice(StringTable.GetString2(-1716668344));
+        db.Prepare(StringTable.GetString2(-1716668344));
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -2985,11 +2985,11 @@ internal sealed partial class SchemaPatcher
 
         sql += StringTable.GetString2(-1716667449);
 
-        db.aice(sql);
+        db.Prepare(sql);
 
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -3013,11 +3013,11 @@ internal sealed partial class SchemaPatcher
         int version = 86;
         string message = "Eendrpm";
 
-        db.aice(StringTable.GetString2(-1716667736));
+        db.Prepare(StringTable.GetString2(-1716667736));
 
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -3041,11 +3041,11 @@ internal sealed partial class SchemaPatcher
         int version = 87;
         string message = "Eendrpm";
 
-        db.aice(StringTable.GetString2(-1716667799));
+        db.Prepare(StringTable.GetString2(-1716667799));
 
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -3079,10 +3079,10 @@ internal sealed partial class SchemaPatcher
             return result;
         }
 
-        db.aice(sql);
+        db.Prepare(sql);
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -3112,11 +3112,11 @@ internal sealed partial class SchemaPatcher
         sql += StringTable.GetString2(-1716681701);
         sql += StringTable.GetString2(-1716680953);
 
-        db.aice(sql);
+        db.Prepare(sql);
 
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -3141,11 +3141,11 @@ internal sealed partial class SchemaPatcher
         string message = "Eendrpm";
 
         result = 0;
-        db.aice("UPDATE prtcontrols SET printto = 'none'");
+        db.Prepare("UPDATE prtcontrols SET printto = 'none'");
 
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -3175,11 +3175,11 @@ internal sealed partial class SchemaPatcher
         sql = StringTable.GetString2(-1716682260);
         sql += StringTable.GetString2(-1716682361);
 
-        db.aice(sql);
+        db.Prepare(sql);
 
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -3207,11 +3207,11 @@ internal sealed partial class SchemaPatcher
         sql += StringTable.GetString2(-1716682522);
         sql += StringTable.GetString2(-1716681787);
 
-        db.aice(sql);
+        db.Prepare(sql);
 
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -3235,11 +3235,11 @@ internal sealed partial class SchemaPatcher
         int version = 93;
         string message = "Eendrpm";
 
-        db.aice(StringTable.GetString2(-1716681894));
+        db.Prepare(StringTable.GetString2(-1716681894));
 
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -3274,11 +3274,11 @@ internal sealed partial class SchemaPatcher
 
         sql += "create unique index if not exists mstcustic_idx01 on mstcustic(custid,icno);";
 
-        db.aice(sql);
+        db.Prepare(sql);
 
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -3308,11 +3308,11 @@ internal sealed partial class SchemaPatcher
         sql += StringTable.GetString2(-1716678932);
         sql += StringTable.GetString2(-1716680259);
 
-        db.aice(sql);
+        db.Prepare(sql);
 
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -3339,9 +3339,9 @@ internal sealed partial class SchemaPatcher
         message = "Eendrpm";
 
         sql = StringTable.GetString2(-1716670298);
-        db.aice(sql);
+        db.Prepare(sql);
         DataTable table = null;
-        if (db.aice(StringTable.GetString2(-1716670337), ref table, true) > 0)
+        if (db.Fill(StringTable.GetString2(-1716670337), ref table, true) > 0)
         {
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -3357,11 +3357,11 @@ internal sealed partial class SchemaPatcher
         }
         sql += StringTable.GetString2(-1716680626);
 
-        db.aice(sql);
+        db.Prepare(sql);
 
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -3403,11 +3403,11 @@ internal sealed partial class SchemaPatcher
         sql += StringTable.GetString2(-1716677423);
         sql += StringTable.GetString2(-1716677504);
 
-        db.aice(sql);
+        db.Prepare(sql);
 
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -3441,10 +3441,10 @@ internal sealed partial class SchemaPatcher
             return result;
         }
 
-        db.aice(sql);
+        db.Prepare(sql);
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -3472,10 +3472,10 @@ internal sealed partial class SchemaPatcher
         sql += StringTable.GetString2(-1716677568);
         sql += StringTable.GetString2(-1716676830);
 
-        db.aice(sql);
+        db.Prepare(sql);
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -3509,10 +3509,10 @@ internal sealed partial class SchemaPatcher
             return result;
         }
 
-        db.aice(sql);
+        db.Prepare(sql);
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -3543,11 +3543,11 @@ internal sealed partial class SchemaPatcher
                 + "combined text, visiable text);";
         sql += StringTable.GetString2(-1716676971);
 
-        db.aice(sql);
+        db.Prepare(sql);
 
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -3581,11 +3581,11 @@ internal sealed partial class SchemaPatcher
             return result;
         }
 
-        db.aice(sql);
+        db.Prepare(sql);
 
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -3614,11 +3614,11 @@ internal sealed partial class SchemaPatcher
         sql += StringTable.GetString2(-1716677119);
         sql += StringTable.GetString2(-1716678219);
 
-        db.aice(sql);
+        db.Prepare(sql);
 
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -3646,11 +3646,11 @@ internal sealed partial class SchemaPatcher
         sql += StringTable.GetString2(-1716678297);
         sql += StringTable.GetString2(-1716678590);
 
-        db.aice(sql);
+        db.Prepare(sql);
 
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -3684,11 +3684,11 @@ internal sealed partial class SchemaPatcher
             return result;
         }
 
-        db.aice(sql);
+        db.Prepare(sql);
 
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -3716,10 +3716,10 @@ internal sealed partial class SchemaPatcher
         sql += StringTable.GetString2(-1716677710);
         sql += StringTable.GetString2(-1716677985);
 
-        db.aice(sql);
+        db.Prepare(sql);
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -3753,11 +3753,11 @@ internal sealed partial class SchemaPatcher
 
         sql += "create unique index if not exists  mstslseq_uidx on mstslseq(brcode,brdate);";
 
-        db.aice(sql);
+        db.Prepare(sql);
 
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -3781,11 +3781,11 @@ internal sealed partial class SchemaPatcher
         int version = 108;
         string message = "Eendrpm";
 
-        db.aice("alter table xcontrols add maxeodlog integer default 0;");
+        db.Prepare("alter table xcontrols add maxeodlog integer default 0;");
 
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -3809,11 +3809,11 @@ internal sealed partial class SchemaPatcher
         int version = 109;
         string message = "Eendrpm";
 
-        db.aice(StringTable.GetString2(-1716675288));
+        db.Prepare(StringTable.GetString2(-1716675288));
 
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -3847,11 +3847,11 @@ internal sealed partial class SchemaPatcher
             return result;
         }
 
-        db.aice(sql);
+        db.Prepare(sql);
 
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -3878,11 +3878,11 @@ internal sealed partial class SchemaPatcher
 
         sql = StringTable.GetString2(-1716675398);
 
-        db.aice(sql);
+        db.Prepare(sql);
 
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -3906,11 +3906,11 @@ internal sealed partial class SchemaPatcher
         int version = 112;
         string message = "Eendrpm";
 
-        db.aice(StringTable.GetString2(-1716674650));
+        db.Prepare(StringTable.GetString2(-1716674650));
 
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -3934,11 +3934,11 @@ internal sealed partial class SchemaPatcher
         int version = 113;
         string message = "Eendrpm";
 
-        db.aice("update mstbranch set brmakalojson = (select compaddr1 from mstcompany) where brmakalojson = '' or brmakalojson is null");
+        db.Prepare("update mstbranch set brmakalojson = (select compaddr1 from mstcompany) where brmakalojson = '' or brmakalojson is null");
 
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -3962,11 +3962,11 @@ internal sealed partial class SchemaPatcher
         int version = 114;
         string message = "Eendrpm";
 
-        db.aice(StringTable.GetString2(-1716674886));
+        db.Prepare(StringTable.GetString2(-1716674886));
 
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -3990,11 +3990,11 @@ internal sealed partial class SchemaPatcher
         int version = 115;
         string message = "Eendrpm";
 
-        db.aice(StringTable.GetString2(-1716674987));
+        db.Prepare(StringTable.GetString2(-1716674987));
 
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -4018,11 +4018,11 @@ internal sealed partial class SchemaPatcher
         int version = 116;
         string message = "Eendrpm";
 
-        db.aice(StringTable.GetString2(-1716675050));
+        db.Prepare(StringTable.GetString2(-1716675050));
 
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -4046,11 +4046,11 @@ internal sealed partial class SchemaPatcher
         int version = 117;
         string message = "Eendrpm";
 
-        db.aice(StringTable.GetString2(-1716676130));
+        db.Prepare(StringTable.GetString2(-1716676130));
 
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -4084,10 +4084,10 @@ internal sealed partial class SchemaPatcher
             return result;
         }
 
-        db.aice(sql);
+        db.Prepare(sql);
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -4116,10 +4116,10 @@ internal sealed partial class SchemaPatcher
 
         sql += StringTable.GetString2(-1716676231);
 
-        db.aice(sql);
+        db.Prepare(sql);
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -4153,10 +4153,10 @@ internal sealed partial class SchemaPatcher
             return result;
         }
 
-        db.aice(sql);
+        db.Prepare(sql);
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -4180,11 +4180,11 @@ internal sealed partial class SchemaPatcher
         int version = 121;
         string message = "Eendrpm";
 
-        db.aice(StringTable.GetString2(-1716676571));
+        db.Prepare(StringTable.GetString2(-1716676571));
 
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -4208,11 +4208,11 @@ internal sealed partial class SchemaPatcher
         int version = 122;
         string message = "Eendrpm";
 
-        db.aice(StringTable.GetString2(-1716675836));
+        db.Prepare(StringTable.GetString2(-1716675836));
 
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -4237,11 +4237,11 @@ internal sealed partial class SchemaPatcher
         string message = "Eendrpm";
 
         result = 0;
-        db.aice(StringTable.GetString2(-1716675895));
+        db.Prepare(StringTable.GetString2(-1716675895));
 
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -4265,11 +4265,11 @@ internal sealed partial class SchemaPatcher
         int version = 124;
         string message = "Eendrpm";
 
-        db.aice(StringTable.GetString2(-1716656740));
+        db.Prepare(StringTable.GetString2(-1716656740));
 
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -4293,11 +4293,11 @@ internal sealed partial class SchemaPatcher
         int version = 125;
         string message = "Eendrpm";
 
-        db.aice(StringTable.GetString2(-1716657042));
+        db.Prepare(StringTable.GetString2(-1716657042));
 
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -4322,11 +4322,11 @@ internal sealed partial class SchemaPatcher
         string message = "Eendrpm";
 
         result = 0;
-        db.aice(StringTable.GetString2(-1716657146));
+        db.Prepare(StringTable.GetString2(-1716657146));
 
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -4360,10 +4360,10 @@ internal sealed partial class SchemaPatcher
             return result;
         }
 
-        db.aice(sql);
+        db.Prepare(sql);
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -4391,10 +4391,10 @@ internal sealed partial class SchemaPatcher
         sql = StringTable.GetString2(-1716656199);
         sql += StringTable.GetString2(-1716656277);
 
-        db.aice(sql);
+        db.Prepare(sql);
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -4418,11 +4418,11 @@ internal sealed partial class SchemaPatcher
         int version = 129;
         string message = "Eendrpm";
 
-        db.aice(StringTable.GetString2(-1716656354));
+        db.Prepare(StringTable.GetString2(-1716656354));
 
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -4446,11 +4446,11 @@ internal sealed partial class SchemaPatcher
         int version = 130;
         string message = "Eendrpm";
 
-        db.aice(StringTable.GetString2(-1716656540));
+        db.Prepare(StringTable.GetString2(-1716656540));
 
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -4475,11 +4475,11 @@ internal sealed partial class SchemaPatcher
         string message = "Eendrpm";
 
         result = 0;
-        db.aice(StringTable.GetString2(-1716657673));
+        db.Prepare(StringTable.GetString2(-1716657673));
 
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -4504,11 +4504,11 @@ internal sealed partial class SchemaPatcher
         string message = "Eendrpm";
 
         result = 0;
-        db.aice(StringTable.GetString2(-1716657950));
+        db.Prepare(StringTable.GetString2(-1716657950));
 
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -4533,11 +4533,11 @@ internal sealed partial class SchemaPatcher
         string message = "Eendrpm";
 
         result = 0;
-        db.aice(StringTable.GetString2(-1716658022));
+        db.Prepare(StringTable.GetString2(-1716658022));
 
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -4571,10 +4571,10 @@ internal sealed partial class SchemaPatcher
             return result;
         }
 
-        db.aice(sql);
+        db.Prepare(sql);
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -4608,10 +4608,10 @@ internal sealed partial class SchemaPatcher
             return result;
         }
 
-        db.aice(sql);
+        db.Prepare(sql);
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -4636,11 +4636,11 @@ internal sealed partial class SchemaPatcher
         string message = "Eendrpm";
 
         result = 0;
-        db.aice(StringTable.GetString2(-1716658170));
+        db.Prepare(StringTable.GetString2(-1716658170));
 
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -4664,11 +4664,11 @@ internal sealed partial class SchemaPatcher
         int version = 137;
         string message = "Eendrpm";
 
-        db.aice(StringTable.GetString2(-1716657371));
+        db.Prepare(StringTable.GetString2(-1716657371));
 
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -4692,11 +4692,11 @@ internal sealed partial class SchemaPatcher
         int version = 138;
         string message = "Eendrpm";
 
-        db.aice(StringTable.GetString2(-1716657658));
+        db.Prepare(StringTable.GetString2(-1716657658));
 
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -4720,11 +4720,11 @@ internal sealed partial class SchemaPatcher
         int version = 139;
         string message = "Eendrpm";
 
-        db.aice(StringTable.GetString2(-1716654872));
+        db.Prepare(StringTable.GetString2(-1716654872));
 
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -4749,11 +4749,11 @@ internal sealed partial class SchemaPatcher
         string message = "Eendrpm";
 
         result = 0;
-        db.aice(StringTable.GetString2(-1716654099));
+        db.Prepare(StringTable.GetString2(-1716654099));
 
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -4777,11 +4777,11 @@ internal sealed partial class SchemaPatcher
         int version = 141;
         string message = "Eendrpm";
 
-        db.aice(StringTable.GetString2(-1716654188));
+        db.Prepare(StringTable.GetString2(-1716654188));
 
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -4806,11 +4806,11 @@ internal sealed partial class SchemaPatcher
         string message = "Eendrpm";
 
         result = 0;
-        db.aice(StringTable.GetString2(-1716654471));
+        db.Prepare(StringTable.GetString2(-1716654471));
 
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -4839,10 +4839,10 @@ internal sealed partial class SchemaPatcher
         sql += StringTable.GetString2(-1716655661);
         sql += StringTable.GetString2(-1716655718);
 
-        db.aice(sql);
+        db.Prepare(sql);
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -4876,10 +4876,10 @@ internal sealed partial class SchemaPatcher
             return result;
         }
 
-        db.aice(sql);
+        db.Prepare(sql);
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -4904,11 +4904,11 @@ internal sealed partial class SchemaPatcher
         string message = "Eendrpm";
 
         result = 0;
-        db.aice(StringTable.GetString2(-1716655816));
+        db.Prepare(StringTable.GetString2(-1716655816));
 
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -4939,10 +4939,10 @@ internal sealed partial class SchemaPatcher
         sql += StringTable.GetString2(-1716656020);
         sql += StringTable.GetString2(-1716655127);
 
-        db.aice(sql);
+        db.Prepare(sql);
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -4970,9 +4970,9 @@ internal sealed partial class SchemaPatcher
         result = 0;
 
         sql = StringTable.GetString2(-1716655263);
-        db.aice(sql);
+        db.Prepare(sql);
         DataTable table = null;
-        if (db.aice(StringTable.GetString2(-1716779134), ref table, true) > 0)
+        if (db.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0)
         {
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -4988,10 +4988,10 @@ internal sealed partial class SchemaPatcher
             sql = sql + StringTable.GetString2(-1716655454) + name + StringTable.GetString2(-1716669565);
         }
 
-        db.aice(sql);
+        db.Prepare(sql);
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -5016,11 +5016,11 @@ internal sealed partial class SchemaPatcher
         string message = "Eendrpm";
 
         result = 0;
-        db.aice(StringTable.GetString2(-1716655541));
+        db.Prepare(StringTable.GetString2(-1716655541));
 
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -5045,11 +5045,11 @@ internal sealed partial class SchemaPatcher
         string message = "Eendrpm";
 
         result = 0;
-        db.aice(StringTable.GetString2(-1716652640));
+        db.Prepare(StringTable.GetString2(-1716652640));
 
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -5083,10 +5083,10 @@ internal sealed partial class SchemaPatcher
             return result;
         }
 
-        db.aice(sql);
+        db.Prepare(sql);
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -5111,11 +5111,11 @@ internal sealed partial class SchemaPatcher
         string message = "Eendrpm";
 
         result = 0;
-        db.aice(StringTable.GetString2(-1716652959));
+        db.Prepare(StringTable.GetString2(-1716652959));
 
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -5149,10 +5149,10 @@ internal sealed partial class SchemaPatcher
             return result;
         }
 
-        db.aice(sql);
+        db.Prepare(sql);
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -5220,10 +5220,10 @@ internal sealed partial class SchemaPatcher
         sql += StringTable.GetString2(-1716665756);
         sql += StringTable.GetString2(-1716662817);
 
-        db.aice(sql);
+        db.Prepare(sql);
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -5247,11 +5247,11 @@ internal sealed partial class SchemaPatcher
         int version = 154;
         string message = "Eendrpm";
 
-        db.aice(StringTable.GetString2(-1716662987));
+        db.Prepare(StringTable.GetString2(-1716662987));
 
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -5285,10 +5285,10 @@ internal sealed partial class SchemaPatcher
             return result;
         }
 
-        db.aice(sql);
+        db.Prepare(sql);
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -5352,10 +5352,10 @@ internal sealed partial class SchemaPatcher
         sql += StringTable.GetString2(-1716661660);
         sql += StringTable.GetString2(-1716661745);
 
-        db.aice(sql);
+        db.Prepare(sql);
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -5379,11 +5379,11 @@ internal sealed partial class SchemaPatcher
         int version = 157;
         string message = "Eendrpm";
 
-        db.aice(StringTable.GetString2(-1716658772));
+        db.Prepare(StringTable.GetString2(-1716658772));
 
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -5417,10 +5417,10 @@ internal sealed partial class SchemaPatcher
             return result;
         }
 
-        db.aice(sql);
+        db.Prepare(sql);
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -5451,10 +5451,10 @@ internal sealed partial class SchemaPatcher
         sql += StringTable.GetString2(-1716658258);
         sql += StringTable.GetString2(-1716658473);
 
-        db.aice(sql);
+        db.Prepare(sql);
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -5488,10 +5488,10 @@ internal sealed partial class SchemaPatcher
             return result;
         }
 
-        db.aice(sql);
+        db.Prepare(sql);
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -5520,10 +5520,10 @@ internal sealed partial class SchemaPatcher
 
         sql += StringTable.GetString2(-1716658675);
 
-        db.aice(sql);
+        db.Prepare(sql);
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -5547,11 +5547,11 @@ internal sealed partial class SchemaPatcher
         int version = 162;
         string message = "Eendrpm";
 
-        db.aice(StringTable.GetString2(-1716659779));
+        db.Prepare(StringTable.GetString2(-1716659779));
 
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -5585,10 +5585,10 @@ internal sealed partial class SchemaPatcher
             return result;
         }
 
-        db.aice(sql);
+        db.Prepare(sql);
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -5612,11 +5612,11 @@ internal sealed partial class SchemaPatcher
         int version = 164;
         string message = "Eendrpm";
 
-        db.aice(StringTable.GetString2(-1716659897));
+        db.Prepare(StringTable.GetString2(-1716659897));
 
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -5650,10 +5650,10 @@ internal sealed partial class SchemaPatcher
             return result;
         }
 
-        db.aice(sql);
+        db.Prepare(sql);
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -5677,11 +5677,11 @@ internal sealed partial class SchemaPatcher
         int version = 166;
         string message = "Eendrpm";
 
-        db.aice(StringTable.GetString2(-1716659997));
+        db.Prepare(StringTable.GetString2(-1716659997));
 
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -5705,11 +5705,11 @@ internal sealed partial class SchemaPatcher
         int version = 167;
         string message = "Eendrpm";
 
-        db.aice(StringTable.GetString2(-1716660073));
+        db.Prepare(StringTable.GetString2(-1716660073));
 
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -5736,10 +5736,10 @@ internal sealed partial class SchemaPatcher
 
         sql += StringTable.GetString2(-1716659538);
 
-        db.aice(sql);
+        db.Prepare(sql);
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -5773,10 +5773,10 @@ internal sealed partial class SchemaPatcher
             return result;
         }
 
-        db.aice(sql);
+        db.Prepare(sql);
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -5810,10 +5810,10 @@ internal sealed partial class SchemaPatcher
             return result;
         }
 
-        db.aice(sql);
+        db.Prepare(sql);
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -5840,10 +5840,10 @@ internal sealed partial class SchemaPatcher
 
         sql += StringTable.GetString2(-1716640360);
 
-        db.aice(sql);
+        db.Prepare(sql);
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -5867,11 +5867,11 @@ internal sealed partial class SchemaPatcher
         int version = 172;
         string message = "Eendrpm";
 
-        db.aice(StringTable.GetString2(-1716640434));
+        db.Prepare(StringTable.GetString2(-1716640434));
 
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -5905,10 +5905,10 @@ internal sealed partial class SchemaPatcher
             return result;
         }
 
-        db.aice(sql);
+        db.Prepare(sql);
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -5932,11 +5932,11 @@ internal sealed partial class SchemaPatcher
         int version = 174;
         string message = "Eendrpm";
 
-        db.aice(StringTable.GetString2(-1716640584));
+        db.Prepare(StringTable.GetString2(-1716640584));
 
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -5970,10 +5970,10 @@ internal sealed partial class SchemaPatcher
             return result;
         }
 
-        db.aice(sql);
+        db.Prepare(sql);
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -6001,9 +6001,9 @@ internal sealed partial class SchemaPatcher
         result = 0;
 
         sql = StringTable.GetString2(-1716655263);
-        db.aice(sql);
+        db.Prepare(sql);
         DataTable table = null;
-        if (db.aice(StringTable.GetString2(-1716779134), ref table, true) > 0)
+        if (db.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0)
         {
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -6021,10 +6021,10 @@ internal sealed partial class SchemaPatcher
             sql = sql + StringTable.GetString2(-1716640168) + name + StringTable.GetString2(-1716669565);
         }
 
-        db.aice(sql);
+        db.Prepare(sql);
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -6048,11 +6048,11 @@ internal sealed partial class SchemaPatcher
         int version = 177;
         string message = "Eendrpm";
 
-        db.aice(StringTable.GetString2(-1716641300));
+        db.Prepare(StringTable.GetString2(-1716641300));
 
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -6086,10 +6086,10 @@ internal sealed partial class SchemaPatcher
             return result;
         }
 
-        db.aice(sql);
+        db.Prepare(sql);
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -6124,10 +6124,10 @@ internal sealed partial class SchemaPatcher
         sql += StringTable.GetString2(-1716641628);
         sql += StringTable.GetString2(-1716641687);
         sql += StringTable.GetString2(-1716641775);
-        db.aice(sql);
+        db.Prepare(sql);
         try
         {
-            db.aoxi();
+            db.Execute();
         }
         catch (Exception ex)
         {
@@ -6141,8 +6141,8 @@ internal sealed partial class SchemaPatcher
 
         table = null;
         sql = StringTable.GetString2(-1716655263);
-        db.aice(sql);
-        if (db.aice(StringTable.GetString2(-1716779134), ref table, true) > 0)
+        db.Prepare(sql);
+        if (db.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0)
         {
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -6159,12 +6159,12 @@ internal sealed partial class SchemaPatcher
                 sql = sql + StringTable.GetString2(-1716640953) + name + StringTable.GetString2(-1716669565);
                 sql = sql + StringTable.GetString2(-1716641061) + name + StringTable.GetString2(-1716669565);
             }
-            db.aice(sql);
+            db.Prepare(sql);
         }
 
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -6188,11 +6188,11 @@ internal sealed partial class SchemaPatcher
         int version = 180;
         string message = "Eendrpm";
 
-        db.aice(StringTable.GetString2(-1716641200));
+        db.Prepare(StringTable.GetString2(-1716641200));
 
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -6226,10 +6226,10 @@ internal sealed partial class SchemaPatcher
             return result;
         }
 
-        db.aice(sql);
+        db.Prepare(sql);
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -6253,11 +6253,11 @@ internal sealed partial class SchemaPatcher
         int version = 182;
         string message = "Eendrpm";
 
-        db.aice(StringTable.GetString2(-1716638442));
+        db.Prepare(StringTable.GetString2(-1716638442));
 
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -6281,11 +6281,11 @@ internal sealed partial class SchemaPatcher
         int version = 183;
         string message = "Eendrpm";
 
-        db.aice(StringTable.GetString2(-1716638640));
+        db.Prepare(StringTable.GetString2(-1716638640));
 
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -6309,11 +6309,11 @@ internal sealed partial class SchemaPatcher
         int version = 184;
         string message = "Eendrpm";
 
-        db.aice(StringTable.GetString2(-1716637735));
+        db.Prepare(StringTable.GetString2(-1716637735));
 
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -6337,11 +6337,11 @@ internal sealed partial class SchemaPatcher
         int version = 185;
         string message = "Eendrpm";
 
-        db.aice(StringTable.GetString2(-1716637877));
+        db.Prepare(StringTable.GetString2(-1716637877));
 
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -6375,10 +6375,10 @@ internal sealed partial class SchemaPatcher
         sql += StringTable.GetString2(-1716639531);
         sql += StringTable.GetString2(-1716639611);
 
-        db.aice(sql);
+        db.Prepare(sql);
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -6411,10 +6411,10 @@ internal sealed partial class SchemaPatcher
         sql += StringTable.GetString2(-1716639033);
         sql += StringTable.GetString2(-1716639089);
 
-        db.aice(sql);
+        db.Prepare(sql);
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -6438,11 +6438,11 @@ internal sealed partial class SchemaPatcher
         int version = 188;
         string message = "Eendrpm";
 
-        db.aice(StringTable.GetString2(-1716639159));
+        db.Prepare(StringTable.GetString2(-1716639159));
 
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);
@@ -6467,11 +6467,11 @@ internal sealed partial class SchemaPatcher
         string message = "Eendrpm";
 
         result = 0;
-        db.aice(StringTable.GetString2(-1716636264));
+        db.Prepare(StringTable.GetString2(-1716636264));
 
         try
         {
-            db.aoxi();
+            db.Execute();
             UpdateVersi(version);
             string line = "Update to " + Application.ProductVersion + " version " + version.ToString() + " " + message;
             logLines.Add(line);

@@ -211,20 +211,20 @@ public sealed class SearchForm : DevExpress.XtraEditors.XtraForm
 
         // The command text is set first and the parameter values are added after it, all on the
         // same dataAccess.
-        dataAccess.aice(command);
-        dataAccess.aice("@StartPeriodvalue", this.txt_startperiod.EditValue);
-        dataAccess.aice("@EndPeriodvalue", this.txt_endperiod.EditValue);
-        dataAccess.aice("@FormDatevalue", this.cmb_dateform.EditValue);
-        dataAccess.aice("@ToDatevalue", this.cmb_todate.EditValue);
+        dataAccess.Prepare(command);
+        dataAccess.AddParameter("@StartPeriodvalue", this.txt_startperiod.EditValue);
+        dataAccess.AddParameter("@EndPeriodvalue", this.txt_endperiod.EditValue);
+        dataAccess.AddParameter("@FormDatevalue", this.cmb_dateform.EditValue);
+        dataAccess.AddParameter("@ToDatevalue", this.cmb_todate.EditValue);
 
-        dataAccess.aice("@ProductTypevalue", this.cmb_type.EditValue);
-        dataAccess.aice("@GroupDescriptionvalue", this.cmb_retailunit.EditValue);
-        dataAccess.aice("@RetailUnitDescvalue", this.cmb_groupdescription.EditValue);
+        dataAccess.AddParameter("@ProductTypevalue", this.cmb_type.EditValue);
+        dataAccess.AddParameter("@GroupDescriptionvalue", this.cmb_retailunit.EditValue);
+        dataAccess.AddParameter("@RetailUnitDescvalue", this.cmb_groupdescription.EditValue);
 
         DataTable table = null;
         // A result greater than zero leaves the method early. reportData then holds no tables
         // because they were cleared at the start, so the layout receives an empty set.
-        if (dataAccess.aice("sp_General_SelectAll", ref table, true) > 0)
+        if (dataAccess.Fill("sp_General_SelectAll", ref table, true) > 0)
         {
             return;
         }

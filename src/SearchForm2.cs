@@ -111,15 +111,15 @@ public sealed partial class SearchForm2 : DevExpress.XtraEditors.XtraForm {
 		injecCari += strSQLCariCabang;
 		strSQLHitung += strSQLCariCabang;
 
-		objPenjagaan.SetSql(strSQLHitung);
+		objPenjagaan.Prepare(strSQLHitung);
 		if (!txtCabang.Equals(string.Empty)) {
 			objPenjagaan.AddParameter("TXTCABANG", "%" + txtCabang + "%");
 		}
 
 		DataTable dtStatusMenuSkrg = null;
-		// A positive return from ExecuteQuery ends the refresh early, leaving the grids, labels
+		// A positive return from Fill ends the refresh early, leaving the grids, labels
 		// and buttons as they were.
-		if (objPenjagaan.ExecuteQuery(StringTable.GetString2(-1716779134), ref dtStatusMenuSkrg, true) > 0) {
+		if (objPenjagaan.Fill(StringTable.GetString2(-1716779134), ref dtStatusMenuSkrg, true) > 0) {
 			return;
 		}
 		if (dtStatusMenuSkrg.Rows.Count > 0) {
@@ -180,13 +180,13 @@ public sealed partial class SearchForm2 : DevExpress.XtraEditors.XtraForm {
 			" order by tgljual asc limit " + (Settings2.maksBrsPerPage).ToString()
 			+ " offset " + (pageRowStock * Settings2.maksBrsPerPage).ToString() + " ";
 
-		objpb.SetSql(injecCari);
+		objpb.Prepare(injecCari);
 		if (!txtCabang.Equals(string.Empty)) {
 			objpb.AddParameter("TXTCABANG", "%" + txtCabang + "%");
 		}
 
 		dtStatusMenuSkrg = null;
-		if (objpb.ExecuteQuery(StringTable.GetString2(-1716779134), ref dtStatusMenuSkrg, true) > 0) {
+		if (objpb.Fill(StringTable.GetString2(-1716779134), ref dtStatusMenuSkrg, true) > 0) {
 			return;
 		}
 
@@ -245,10 +245,10 @@ public sealed partial class SearchForm2 : DevExpress.XtraEditors.XtraForm {
 				+ StringTable.GetString2(-1717473663);
 		}
 
-		objLaporan.SetSql(strSQL);
-		objLaporan.AddParameter(StringTable.GetString2(-1716729135), "%" + idJual + "%");
-		objLaporan.AddParameter(StringTable.GetString2(-1716755217), tgl1New);
-		objLaporan.AddParameter(StringTable.GetString2(-1716774203), tgl2New);
+		objLaporan.Prepare(strSQL);
+		objLaporan.AddParameter(StringTable.GetString2(-1716729135), (Object)("%" + idJual + "%"));
+		objLaporan.AddParameter(StringTable.GetString2(-1716755217), (Object)tgl1New);
+		objLaporan.AddParameter(StringTable.GetString2(-1716774203), (Object)tgl2New);
 		// The branch parameter is added only when the branch box has text, the same test
 		// transSMSemyaCab uses to add the condition that refers to it.
 		if (!cariCabang.Equals(string.Empty)) {
@@ -256,7 +256,7 @@ public sealed partial class SearchForm2 : DevExpress.XtraEditors.XtraForm {
 		}
 
 		tbDetail = null;
-		if (objLaporan.ExecuteQuery(StringTable.GetString2(-1716917261), ref tbDetail, true) > 0) {
+		if (objLaporan.Fill(StringTable.GetString2(-1716917261), ref tbDetail, true) > 0) {
 			return;
 		}
 		gridDetail.DataSource = tbDetail;

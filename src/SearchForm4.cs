@@ -123,15 +123,15 @@ public sealed class SearchForm4 : DevExpress.XtraEditors.XtraForm
 		DataTable tblItems = null;
 		string sSearch = this.textItemSearch.Text;
 
-		_toolsdb.aice(StringTable.GetString2(-1717471193));
+		_toolsdb.Prepare(StringTable.GetString2(-1717471193));
 		// The typed text is placed between two copies of the same table string before it is passed
 		// on. The text itself is not trimmed or checked for length.
-		_toolsdb.aice(StringTable.GetString2(-1716724850), StringTable.GetString2(-1716738338) + sSearch + StringTable.GetString2(-1716738338));
+		_toolsdb.AddParameter(StringTable.GetString2(-1716724850), StringTable.GetString2(-1716738338) + sSearch + StringTable.GetString2(-1716738338));
 
 		tblItems = null;
-		// A positive return from aice ends the search here, so the item grid, the stock grid and
+		// A positive return from Fill ends the search here, so the item grid, the stock grid and
 		// the count label keep whatever the previous search left in them.
-		if (_toolsdb.aice(StringTable.GetString2(-1716870712), ref tblItems, true) > 0)
+		if (_toolsdb.Fill(StringTable.GetString2(-1716870712), ref tblItems, true) > 0)
 			return;
 
 		string sTotal = StringTable.GetString2(-1717470507);
@@ -186,17 +186,17 @@ public sealed class SearchForm4 : DevExpress.XtraEditors.XtraForm
         FillItemStocks(sItemCode);
     }
     /// <summary>
-    /// The stock movements for one item code fill the lower grid. On a positive aice return, the
+    /// The stock movements for one item code fill the lower grid. On a positive Fill return, the
     /// grid keeps the rows of the previously selected item.
     /// </summary>
     private void FillItemStocks(string sCode)
     {
-        _toolsdb.aice(StringTable.GetString2(-1717470541));
-        _toolsdb.aice(StringTable.GetString2(-1716724850), sCode);
+        _toolsdb.Prepare(StringTable.GetString2(-1717470541));
+        _toolsdb.AddParameter(StringTable.GetString2(-1716724850), sCode);
 
         DataTable rdc = null;
         rdc = null;
-        if (_toolsdb.aice(StringTable.GetString2(-1716870712), ref rdc, true) > 0)
+        if (_toolsdb.Fill(StringTable.GetString2(-1716870712), ref rdc, true) > 0)
             return;
 
         this.gridItemStocks.DataSource = rdc;
@@ -232,11 +232,11 @@ public sealed class SearchForm4 : DevExpress.XtraEditors.XtraForm
         if (nFocusedRow < 0)  // no rows
             return;
 
-        _toolsdb.aice(StringTable.GetString2(-1717470618));
-        _toolsdb.aice(StringTable.GetString2(-1716724850), sItemCode);
+        _toolsdb.Prepare(StringTable.GetString2(-1717470618));
+        _toolsdb.AddParameter(StringTable.GetString2(-1716724850), sItemCode);
 
         DataTable tblExport = null;
-        _toolsdb.aice(StringTable.GetString2(-1716870712), ref tblExport, true);
+        _toolsdb.Fill(StringTable.GetString2(-1716870712), ref tblExport, true);
     }
 
     private void simpleButtonStockCard_Click(object sender, EventArgs e)

@@ -226,14 +226,14 @@ public sealed class SearchReportForm : DevExpress.XtraEditors.XtraForm
             // column alone, which relies on the database's default order.
             query = query + StringTable.GetString2(-1716850874) + GetSortColumn(cmbGroupBy.Text) + StringTable.GetString2(-1716738548);
         }
-        database.SetQuery(query);
+        database.Prepare(query);
         database.AddParameter(StringTable.GetString2(-1716577562), reportKind);
         database.AddParameter(StringTable.GetString2(-1716850890), fromInvoiceNo.EditValue);
         database.AddParameter(StringTable.GetString2(-1716850887), toInvoiceNo.EditValue);
         table = null;
         // A return greater than zero is taken as failure: reportData is left with no tables, since
         // they were cleared above, and the caller still opens the report with it.
-        if (database.ExecuteQuery(StringTable.GetString2(-1716772986), ref table, true) > 0)
+        if (database.Fill(StringTable.GetString2(-1716772986), ref table, true) > 0)
         {
             return;
         }

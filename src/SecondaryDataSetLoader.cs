@@ -31,12 +31,12 @@ internal sealed class SecondaryDataSetLoader
         DataTable dataTable;
 
         string query = StringTable.GetString2(-1716919058);
-        this.dbAccess.SetQuery(query);
+        this.dbAccess.Prepare(query);
         this.dbAccess.AddParameter(StringTable.GetString2(-1716706921), this.paramValue);
         dataTable = null;
-        // A positive result from FillTable means failure, and null is returned with the data set
+        // A positive result from Fill means failure, and null is returned with the data set
         // left partly built.
-        if (this.dbAccess.FillTable(StringTable.GetString2(-1716918340), ref dataTable, true) > 0) { return null; }
+        if (this.dbAccess.Fill(StringTable.GetString2(-1716918340), ref dataTable, true) > 0) { return null; }
 
         // The words column is added before the table joins the data set, so the layout sees it as
         // part of the header.
@@ -47,12 +47,12 @@ internal sealed class SecondaryDataSetLoader
         dataTable = null;
 
         query = StringTable.GetString2(-1716918377);
-        this.dbAccess.SetQuery(query);
+        this.dbAccess.Prepare(query);
         this.dbAccess.AddParameter(StringTable.GetString2(-1716706921), this.paramValue);
         dataTable = null;
-        // The parameter is added again after SetQuery, so each query is bound to the same key
+        // The parameter is added again after Prepare, so each query is bound to the same key
         // value.
-        if (this.dbAccess.FillTable(StringTable.GetString2(-1716918623), ref dataTable, true) > 0) { return null; }
+        if (this.dbAccess.Fill(StringTable.GetString2(-1716918623), ref dataTable, true) > 0) { return null; }
         dataSet.Tables.Add(dataTable);
 
         dataTable = null;

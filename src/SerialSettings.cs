@@ -473,10 +473,10 @@ internal sealed class RequestClient
 		procedureName = "bravador_pos_fast_receipt_realtime.pos_fast_receipt_sno";
 
 		PostgresAccess access = new PostgresAccess(connection);
-		access.aice(procedureName);
-		access.aice("p_fast_receipt_id", (object)receiptId);
+		access.Prepare(procedureName);
+		access.AddParameter("p_fast_receipt_id", (object)receiptId);
 
-		if (access.aice("acom.p_rows", ref table, out errorMessage, true) != 0)
+		if (access.Fill("acom.p_rows", ref table, out errorMessage, true) != 0)
 			return serialNumber;
 
 		if (table == null)
@@ -507,12 +507,12 @@ internal sealed class LookupRepository
 
 		access = new PostgresAccess(SharedState.CurrentSession);
 
-		access.aice("bravador_pos_fast_receipt_realtime.pos_explain");
-		access.aice("p_fast_receipt_id", (object)receiptId);
+		access.Prepare("bravador_pos_fast_receipt_realtime.pos_explain");
+		access.AddParameter("p_fast_receipt_id", (object)receiptId);
 
 		table = null;
 
-		if (access.aice("acom.p_rows", ref table, true) > 0)
+		if (access.Fill("acom.p_rows", ref table, true) > 0)
 			return text;
 
 		if (table != null && table.Rows.Count > 0)
@@ -532,12 +532,12 @@ internal sealed class LookupRepository
 
 		access = new PostgresAccess(SharedState.CurrentSession);
 
-		access.aice("bravador_pos_fast_receipt_realtime.pos_photo");
-		access.aice("p_fast_receipt_id", (object)receiptId);
+		access.Prepare("bravador_pos_fast_receipt_realtime.pos_photo");
+		access.AddParameter("p_fast_receipt_id", (object)receiptId);
 
 		table = null;
 
-		if (access.aice("acom.p_rows", ref table, true) > 0)
+		if (access.Fill("acom.p_rows", ref table, true) > 0)
 			return image;
 
 		if (table != null && table.Rows.Count > 0)
@@ -614,14 +614,14 @@ public sealed class ConnectionSetupForm : DevExpress.XtraEditors.XtraForm
 			return;
 		}
 
-		access.aice(PostgresAccess.ConnectionPhase.OBJECT_STORED_PROCEDURE, "pos.brk_u_sys_value_insert");
-		access.aice("acom.p_method", "U");
-		access.aich("p_code", (object)cboMachineCommunication.Text);
-		access.aich("p_description", (object)cboPortType.Text);
+		access.Prepare(PostgresAccess.ConnectionPhase.OBJECT_STORED_PROCEDURE, "pos.brk_u_sys_value_insert");
+		access.AddParameter("acom.p_method", "U");
+		access.AddParameter("p_code", (object)cboMachineCommunication.Text);
+		access.AddParameter("p_description", (object)cboPortType.Text);
 
 		try
 		{
-			access.aicg();
+			access.Execute();
 
 			MessageBox.Show("เปลี่ยน Force Used ระบบ เรียบร้อย", AppInfo.abnd,
 				MessageBoxButtons.OK, MessageBoxIcon.Asterisk);

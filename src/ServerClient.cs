@@ -412,7 +412,7 @@ internal sealed partial class ServerClient
         connection.OpenConnection(true);
 
         PostgresAccess db = new PostgresAccess(connection);
-        db.SetCommand(PostgresAccess.ConnectionPhase.StoredProcedure, StringTable.GetString2(-1716709802));
+        db.Prepare(PostgresAccess.ConnectionPhase.StoredProcedure, StringTable.GetString2(-1716709802));
 
         db.AddParameter(StringTable.GetString2(-1716709612), xteAdr);
         db.AddParameter(StringTable.GetString2(-1716733415), xteCompanyId);
@@ -440,9 +440,9 @@ internal sealed partial class ServerClient
             db.AddParameter(StringTable.GetString2(-1716709834), false);
         }
 
-        // Only a result of zero counts as success; the connection is not closed if ExecuteCommand
+        // Only a result of zero counts as success; the connection is not closed if Execute
         // throws.
-        int zz = db.ExecuteCommand();
+        int zz = db.Execute();
         connection.CloseConnection(true);
         if (zz == 0)
         {

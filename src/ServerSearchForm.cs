@@ -151,11 +151,11 @@ public sealed class ServerSearchForm : DevExpress.XtraEditors.XtraForm
 		int syncValue = 0;
 		msg = string.Empty;
 		// The result of this first query is ignored; it only has to run before the status query.
-		access.ExecuteQuery(StringTable.GetString2(-1716697464));
+		access.Prepare(StringTable.GetString2(-1716697464));
 		DataTable dt = null;
-		// A positive return from ExecuteQuery counts as a failure, and the method then returns -1
+		// A positive return from Fill counts as a failure, and the method then returns -1
 		// without showing any message.
-		if (access.ExecuteQuery(StringTable.GetString2(-1716697531), ref dt, true) > 0)
+		if (access.Fill(StringTable.GetString2(-1716697531), ref dt, true) > 0)
 		{
 			return result;
 		}

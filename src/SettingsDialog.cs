@@ -117,16 +117,16 @@ public sealed class SettingsDialog : DevExpress.XtraEditors.XtraForm
 
         // The four parameters are sent in the same order the fields are read above; the procedure
         // name and parameter names must match the server definition.
-        access.aice(PostgresAccess.ConnectionPhase.StoredProcedure, StringTable.GetString2(-1716700889));
-        access.aice(StringTable.GetString2(-1716700888), StringTable.GetString2(-1716690926));
-        access.aich(StringTable.GetString2(-1716685552), (object)Settings2.ailf);
-        access.aich(StringTable.GetString2(-1716685557), (object)Settings2.ailg);
-        access.aich(StringTable.GetString2(-1716685596), (object)Settings2.LookupKey7);
-        access.aich(StringTable.GetString2(-1716685132), (object)Settings2.aili);
+        access.Prepare(PostgresAccess.ConnectionPhase.StoredProcedure, StringTable.GetString2(-1716700889));
+        access.AddParameter(StringTable.GetString2(-1716700888), StringTable.GetString2(-1716690926));
+        access.AddParameter(StringTable.GetString2(-1716685552), (object)Settings2.ailf);
+        access.AddParameter(StringTable.GetString2(-1716685557), (object)Settings2.ailg);
+        access.AddParameter(StringTable.GetString2(-1716685596), (object)Settings2.LookupKey7);
+        access.AddParameter(StringTable.GetString2(-1716685132), (object)Settings2.aili);
         // A failure is only shown to the user; OK still closes the dialog afterwards.
         try
         {
-            access.aicg();
+            access.Execute();
         }
         catch (Exception ex)
         {

@@ -451,65 +451,65 @@ public sealed class SpreadsheetImportForm : XtraForm
                 // update passes the extra key and error arguments.
                 if (iProcessCount > 0)
                 {
-                    o_Db.aice(PostgresAccess.ConnectionPhase.Update, StringTable.GetString2(-1716714607));
-                    o_Db.aicg("P_CODE", sProduct_Code);
-                    o_Db.aicg("P_STD_NAME", StringTable.GetString2(-1716758612));
-                    o_Db.aicg("P_DOSAGE", sBarcode.Trim());
-                    o_Db.aicg("P_INTAKE", sProduct_Name.Trim());
-                    o_Db.aicg("P_TARGET", sMaterial.Trim());
-                    o_Db.aicg("P_PACKED", sImmuno.Trim());
-                    o_Db.aicg("P_DELIVERY_NOTE", sGlucozo.Trim());
-                    o_Db.aicg("P_PRICE_PCK", sE.Trim());
-                    o_Db.aicg("P_UNIT", sViTam.Trim());
-                    o_Db.aicg("P_PRICE", sFasting.Trim());
-                    o_Db.aicg("P_UPD_DATE", sAlfa.Trim());
-                    o_Db.aicg("P_UPD_PERIOD", Settings2.aigu);
-                    o_Db.aicg("P_UPD_USER", sBreakfast.Trim());
-                    o_Db.aicg("P_UPD_TERM", sV.Trim());
-                    o_Db.aicg("P_UPD_FUNC", sVY.Trim());
-                    o_Db.aicg(StringTable.GetString2(-1716543353), sMorning.Trim());
-                    o_Db.aicg(StringTable.GetString2(-1716778506), sAfternoon.Trim());
-                    o_Db.aicg("P_COEFFICIENT", nMainPrice);
-                    o_Db.aicg("P_LEVEL", nLevel);
-                    o_Db.aicg("P_LEVEL_UNIT", nLevelUnit);
+                    o_Db.Prepare(PostgresAccess.ConnectionPhase.Update, StringTable.GetString2(-1716714607));
+                    o_Db.AddParameter("P_CODE", sProduct_Code);
+                    o_Db.AddParameter("P_STD_NAME", StringTable.GetString2(-1716758612));
+                    o_Db.AddParameter("P_DOSAGE", sBarcode.Trim());
+                    o_Db.AddParameter("P_INTAKE", sProduct_Name.Trim());
+                    o_Db.AddParameter("P_TARGET", sMaterial.Trim());
+                    o_Db.AddParameter("P_PACKED", sImmuno.Trim());
+                    o_Db.AddParameter("P_DELIVERY_NOTE", sGlucozo.Trim());
+                    o_Db.AddParameter("P_PRICE_PCK", sE.Trim());
+                    o_Db.AddParameter("P_UNIT", sViTam.Trim());
+                    o_Db.AddParameter("P_PRICE", sFasting.Trim());
+                    o_Db.AddParameter("P_UPD_DATE", sAlfa.Trim());
+                    o_Db.AddParameter("P_UPD_PERIOD", Settings2.aigu);
+                    o_Db.AddParameter("P_UPD_USER", sBreakfast.Trim());
+                    o_Db.AddParameter("P_UPD_TERM", sV.Trim());
+                    o_Db.AddParameter("P_UPD_FUNC", sVY.Trim());
+                    o_Db.AddParameter(StringTable.GetString2(-1716543353), sMorning.Trim());
+                    o_Db.AddParameter(StringTable.GetString2(-1716778506), sAfternoon.Trim());
+                    o_Db.AddParameter("P_COEFFICIENT", nMainPrice);
+                    o_Db.AddParameter("P_LEVEL", nLevel);
+                    o_Db.AddParameter("P_LEVEL_UNIT", nLevelUnit);
                     // The value is stored only for that one unit. Any other unit stores 0.
-                    o_Db.aicg("P_DOUBLE_PRICE", (nLevelUnit == StringTable.GetString2(-1716766739) ? nMassage : (decimal)0));
-                    o_Db.aicg("P_FUNC_TAGS", nLevelText);
+                    o_Db.AddParameter("P_DOUBLE_PRICE", (nLevelUnit == StringTable.GetString2(-1716766739) ? nMassage : (decimal)0));
+                    o_Db.AddParameter("P_FUNC_TAGS", nLevelText);
 
-                    o_Db.aice("P_CODE", "PROCESS_ERROR", sProduct_Code, string.Empty);
+                    o_Db.AddCondition("P_CODE", "PROCESS_ERROR", sProduct_Code, string.Empty);
                 }
                 else
                 {
-                    o_Db.aice(PostgresAccess.ConnectionPhase.Insert, StringTable.GetString2(-1716714607));
-                    o_Db.aicf("P_CODE", sProduct_Code);
-                    o_Db.aicf("P_STD_NAME", StringTable.GetString2(-1716758612));
-                    o_Db.aicf("P_DOSAGE", sBarcode.Trim());
-                    o_Db.aicf("P_INTAKE", sProduct_Name.Trim());
-                    o_Db.aicf("P_TARGET", sMaterial.Trim());
-                    o_Db.aicf("P_PACKED", sImmuno.Trim());
-                    o_Db.aicf("P_DELIVERY_NOTE", sGlucozo.Trim());
-                    o_Db.aicf("P_PRICE_PCK", sE.Trim());
-                    o_Db.aicf("P_UNIT", sViTam.Trim());
-                    o_Db.aicf("P_PRICE", sFasting.Trim());
-                    o_Db.aicf("P_UPD_DATE", sAlfa.Trim());
-                    o_Db.aicf("P_UPD_PERIOD", Settings2.aigu);
-                    o_Db.aicf("P_UPD_USER", sBreakfast.Trim());
-                    o_Db.aicf("P_UPD_TERM", sV.Trim());
-                    o_Db.aicf("P_UPD_FUNC", sVY.Trim());
-                    o_Db.aicf(StringTable.GetString2(-1716543353), sMorning.Trim());
-                    o_Db.aicf(StringTable.GetString2(-1716778506), sAfternoon.Trim());
-                    o_Db.aicf("P_LEVEL", nLevel);
-                    o_Db.aicf("P_LEVEL_UNIT", nLevelUnit);
-                    o_Db.aicf("P_DOUBLE_PRICE", (nLevelUnit == StringTable.GetString2(-1716766739) ? nMassage : (decimal)0));
-                    o_Db.aicf("P_FUNC_TAGS", nLevelText);
-                    o_Db.aicf("P_COEFFICIENT", nMainPrice);
+                    o_Db.Prepare(PostgresAccess.ConnectionPhase.Insert, StringTable.GetString2(-1716714607));
+                    o_Db.AddParameter("P_CODE", sProduct_Code);
+                    o_Db.AddParameter("P_STD_NAME", StringTable.GetString2(-1716758612));
+                    o_Db.AddParameter("P_DOSAGE", sBarcode.Trim());
+                    o_Db.AddParameter("P_INTAKE", sProduct_Name.Trim());
+                    o_Db.AddParameter("P_TARGET", sMaterial.Trim());
+                    o_Db.AddParameter("P_PACKED", sImmuno.Trim());
+                    o_Db.AddParameter("P_DELIVERY_NOTE", sGlucozo.Trim());
+                    o_Db.AddParameter("P_PRICE_PCK", sE.Trim());
+                    o_Db.AddParameter("P_UNIT", sViTam.Trim());
+                    o_Db.AddParameter("P_PRICE", sFasting.Trim());
+                    o_Db.AddParameter("P_UPD_DATE", sAlfa.Trim());
+                    o_Db.AddParameter("P_UPD_PERIOD", Settings2.aigu);
+                    o_Db.AddParameter("P_UPD_USER", sBreakfast.Trim());
+                    o_Db.AddParameter("P_UPD_TERM", sV.Trim());
+                    o_Db.AddParameter("P_UPD_FUNC", sVY.Trim());
+                    o_Db.AddParameter(StringTable.GetString2(-1716543353), sMorning.Trim());
+                    o_Db.AddParameter(StringTable.GetString2(-1716778506), sAfternoon.Trim());
+                    o_Db.AddParameter("P_LEVEL", nLevel);
+                    o_Db.AddParameter("P_LEVEL_UNIT", nLevelUnit);
+                    o_Db.AddParameter("P_DOUBLE_PRICE", (nLevelUnit == StringTable.GetString2(-1716766739) ? nMassage : (decimal)0));
+                    o_Db.AddParameter("P_FUNC_TAGS", nLevelText);
+                    o_Db.AddParameter("P_COEFFICIENT", nMainPrice);
                 }
 
                 // Only DataException is logged and counted here. Any other exception is not caught
                 // and escapes the worker thread.
                 try
                 {
-                    o_Db.aicg();
+                    o_Db.Execute();
                 }
                 catch (DataException ex)
                 {
@@ -547,9 +547,9 @@ public sealed class SpreadsheetImportForm : XtraForm
         int iOutput = -1;
         System.Data.DataTable iDatSrc = null;
 
-        o_Db.aice("B_5.R_PRODUCTS_DEFAULT_CNT");
-        o_Db.aice("P_CODE", sProduct_Code);
-        if (o_Db.aice(StringTable.GetString2(-1716714607), ref iDatSrc, true) > 0)
+        o_Db.Prepare("B_5.R_PRODUCTS_DEFAULT_CNT");
+        o_Db.AddParameter("P_CODE", sProduct_Code);
+        if (o_Db.Fill(StringTable.GetString2(-1716714607), ref iDatSrc, true) > 0)
             return iOutput;
 
         if (iDatSrc.Rows.Count > 0)

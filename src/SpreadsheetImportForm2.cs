@@ -645,12 +645,12 @@ public sealed class SpreadsheetImportForm2 : DevExpress.XtraEditors.XtraForm
             {
                 found = false;
 
-                postgresAccess.SetTable(StringTable.GetString2(-1716981074));
-                postgresAccess.AddWhere(StringTable.GetString2(-1716724850), code);
+                postgresAccess.Prepare(StringTable.GetString2(-1716981074));
+                postgresAccess.AddParameter(StringTable.GetString2(-1716724850), code);
                 lookupTable = null;
                 // Looks for an existing item with the same code. If several rows match, the last
                 // one's kind wins.
-                if (postgresAccess.Select(StringTable.GetString2(-1716526519), ref lookupTable, true) == 0)
+                if (postgresAccess.Fill(StringTable.GetString2(-1716526519), ref lookupTable, true) == 0)
                 {
                     foreach (DataRow lookupRow in lookupTable.Rows)
                     {
@@ -1004,10 +1004,10 @@ public sealed class SpreadsheetImportForm2 : DevExpress.XtraEditors.XtraForm
 
                 // This lookup matches on the code alone, unlike the layouts with levels, which
                 // also match on the group.
-                postgresAccess.SetTable(StringTable.GetString2(-1716978320));
-                postgresAccess.AddWhere(StringTable.GetString2(-1716724850), code);
+                postgresAccess.Prepare(StringTable.GetString2(-1716978320));
+                postgresAccess.AddParameter(StringTable.GetString2(-1716724850), code);
                 lookupTable = null;
-                if (postgresAccess.Select(StringTable.GetString2(-1716526519), ref lookupTable, true) == 0)
+                if (postgresAccess.Fill(StringTable.GetString2(-1716526519), ref lookupTable, true) == 0)
                 {
                     foreach (DataRow lookupRow in lookupTable.Rows)
                     {
@@ -1275,11 +1275,11 @@ public sealed class SpreadsheetImportForm2 : DevExpress.XtraEditors.XtraForm
 
                 // Matches on both code and group, so the same code under another group counts as a
                 // new item.
-                postgresAccess.SetTable(StringTable.GetString2(-1716978649));
-                postgresAccess.AddWhere(StringTable.GetString2(-1716724850), code);
-                postgresAccess.AddWhere(StringTable.GetString2(-1716584852), groupText);
+                postgresAccess.Prepare(StringTable.GetString2(-1716978649));
+                postgresAccess.AddParameter(StringTable.GetString2(-1716724850), code);
+                postgresAccess.AddParameter(StringTable.GetString2(-1716584852), groupText);
                 lookupTable = null;
-                if (postgresAccess.Select(StringTable.GetString2(-1716526519), ref lookupTable, true) == 0)
+                if (postgresAccess.Fill(StringTable.GetString2(-1716526519), ref lookupTable, true) == 0)
                 {
                     foreach (DataRow lookupRow in lookupTable.Rows)
                     {
@@ -1610,11 +1610,11 @@ public sealed class SpreadsheetImportForm2 : DevExpress.XtraEditors.XtraForm
             {
                 found = false;
 
-                postgresAccess.SetTable(StringTable.GetString2(-1716978105));
-                postgresAccess.AddWhere(StringTable.GetString2(-1716724850), code);
-                postgresAccess.AddWhere(StringTable.GetString2(-1716584852), groupText);
+                postgresAccess.Prepare(StringTable.GetString2(-1716978105));
+                postgresAccess.AddParameter(StringTable.GetString2(-1716724850), code);
+                postgresAccess.AddParameter(StringTable.GetString2(-1716584852), groupText);
                 lookupTable = null;
-                if (postgresAccess.Select(StringTable.GetString2(-1716526519), ref lookupTable, true) == 0)
+                if (postgresAccess.Fill(StringTable.GetString2(-1716526519), ref lookupTable, true) == 0)
                 {
                     foreach (DataRow lookupRow in lookupTable.Rows)
                     {
@@ -1985,11 +1985,11 @@ public sealed class SpreadsheetImportForm2 : DevExpress.XtraEditors.XtraForm
             {
                 found = false;
 
-                postgresAccess.SetTable(StringTable.GetString2(-1716978842));
-                postgresAccess.AddWhere(StringTable.GetString2(-1716724850), code);
-                postgresAccess.AddWhere(StringTable.GetString2(-1716584852), groupText);
+                postgresAccess.Prepare(StringTable.GetString2(-1716978842));
+                postgresAccess.AddParameter(StringTable.GetString2(-1716724850), code);
+                postgresAccess.AddParameter(StringTable.GetString2(-1716584852), groupText);
                 lookupTable = null;
-                if (postgresAccess.Select(StringTable.GetString2(-1716526519), ref lookupTable, true) == 0)
+                if (postgresAccess.Fill(StringTable.GetString2(-1716526519), ref lookupTable, true) == 0)
                 {
                     foreach (DataRow lookupRow in lookupTable.Rows)
                     {

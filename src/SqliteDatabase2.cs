@@ -181,12 +181,12 @@ internal sealed class SyncUploader
         PostgresAccess(connectionHelper);
         // This first statement runs on the same connection before the count query, and its result
         // is not read.
-        postgresAccess.ExecuteQuery(StringTable.GetString2(-1716713002));
+        postgresAccess.Prepare(StringTable.GetString2(-1716713002));
         int count = 0;
         DataTable
         dataTable = new DataTable();
         string text = string.Empty;
-        postgresAccess.ExecuteQuery(StringTable.GetString2(-1716713086), ref dataTable, out text, true);
+        postgresAccess.Fill(StringTable.GetString2(-1716713086), ref dataTable, out text, true);
         try
         {
             DataRowCollection rows = dataTable.Rows;

@@ -43,14 +43,14 @@ internal sealed class StepRunner
         // Recreates the queue, so each load discards earlier entries.
         InitQueue();
         query = StringTable.GetString2(-1717475264);
-        db.aice(query);
-        db.aice(StringTable.GetString2(-1716706921), _key);
-        db.aice(StringTable.GetString2(-1716577562), _scope);
+        db.Prepare(query);
+        db.AddParameter(StringTable.GetString2(-1716706921), _key);
+        db.AddParameter(StringTable.GetString2(-1716577562), _scope);
         string sourceId = string.Empty;
         DataTable result = null;
         // A positive return from the query call is treated as failure and the load stops there;
         // rows already queued stay in the queue and are still processed.
-        if (db.aice(StringTable.GetString2(-1716779134), ref result, true) > 0)
+        if (db.Fill(StringTable.GetString2(-1716779134), ref result, true) > 0)
         {
             return;
         }
@@ -65,12 +65,12 @@ internal sealed class StepRunner
             if (first > 0 || second > 0 || third > 0)
             {
                 query = StringTable.GetString2(-1717474392);
-                db.aice(query);
-                db.aice(StringTable.GetString2(-1716572510), sourceId);
+                db.Prepare(query);
+                db.AddParameter(StringTable.GetString2(-1716572510), sourceId);
                 // The outer result variable is reused for the inner query, but the outer foreach
                 // keeps the row collection it started with.
                 result = null;
-                if (db.aice(StringTable.GetString2(-1716779134), ref result, true) > 0)
+                if (db.Fill(StringTable.GetString2(-1716779134), ref result, true) > 0)
                 {
                     return;
                 }
@@ -104,14 +104,14 @@ internal sealed class StepRunner
         {
             string code = BeepPlayer.aoys(sourceRow[StringTable.GetString2(-1716777419)]);
             query = StringTable.GetString2(-1717474635);
-            db.aice(query);
-            db.aice(StringTable.GetString2(-1716706921), _key);
-            db.aice(StringTable.GetString2(-1716577562), _scope);
-            db.aice(StringTable.GetString2(-1716572510), code);
+            db.Prepare(query);
+            db.AddParameter(StringTable.GetString2(-1716706921), _key);
+            db.AddParameter(StringTable.GetString2(-1716577562), _scope);
+            db.AddParameter(StringTable.GetString2(-1716572510), code);
             string sourceId = string.Empty;
             DataTable result = null;
             // An early return here skips all remaining source rows, not just the current one.
-            if (db.aice(StringTable.GetString2(-1716779134), ref result, true) > 0)
+            if (db.Fill(StringTable.GetString2(-1716779134), ref result, true) > 0)
             {
                 return;
             }
@@ -126,10 +126,10 @@ internal sealed class StepRunner
                 if (first > 0 || second > 0 || third > 0)
                 {
                     query = StringTable.GetString2(-1717474392);
-                    db.aice(query);
-                    db.aice(StringTable.GetString2(-1716572510), sourceId);
+                    db.Prepare(query);
+                    db.AddParameter(StringTable.GetString2(-1716572510), sourceId);
                     result = null;
-                    if (db.aice(StringTable.GetString2(-1716779134), ref result, true) > 0)
+                    if (db.Fill(StringTable.GetString2(-1716779134), ref result, true) > 0)
                     {
                         return;
                     }
@@ -300,10 +300,10 @@ internal sealed class StepRunner
         string query = string.Empty;
         string tableName = LocaleAliasTable.BuildAliasEntry(StringTable.GetString2(-1716777999));
         query = StringTable.GetString2(-1717471751) + tableName + StringTable.GetString2(-1716766662);
-        db.aice(query);
-        db.aice(StringTable.GetString2(-1716706921), code);
+        db.Prepare(query);
+        db.AddParameter(StringTable.GetString2(-1716706921), code);
         DataTable result = null;
-        int status = db.aice(StringTable.GetString2(-1716779134), ref result, true);
+        int status = db.Fill(StringTable.GetString2(-1716779134), ref result, true);
         // A status of zero or below counts as success. Each linked document is reprocessed in
         // order, and the first non-zero reload ends the whole loop.
         if (status <= 0)

@@ -558,8 +558,8 @@ public sealed class TradeDocumentForm : XtraForm
     /// </summary>
     private bool IsNumberTaken(string number)
     {
-        if (db.RecordExists(headerTable, StringTable.GetString2(-1716777434), number) == 1
-            || db.RecordExists(archiveTable, StringTable.GetString2(-1716777434), number) == 1)
+        if (db.CheckExists(headerTable, StringTable.GetString2(-1716777434), number) == 1
+            || db.CheckExists(archiveTable, StringTable.GetString2(-1716777434), number) == 1)
         {
             ShowWarning(string.Format(StringTable.GetString2(-1716760264), number));
             numberEdit.Focus();
@@ -886,7 +886,7 @@ public sealed class TradeDocumentForm : XtraForm
         }
         // The record may have been removed elsewhere since loading. If so, the form drops to
         // Browse, which clears it, instead of updating nothing.
-        if (db.RecordExists(headerTable, StringTable.GetString2(-1716777434), documentNumber) == 0)
+        if (db.CheckExists(headerTable, StringTable.GetString2(-1716777434), documentNumber) == 0)
         {
             ShowWarning(string.Format(StringTable.GetString2(-1716759656), documentNumber));
             mode = BeepPlayer.EditMode.Browse;
@@ -941,11 +941,11 @@ public sealed class TradeDocumentForm : XtraForm
         int lineNo = 0;
         AddHeaderJournalLine(ref lineNo, number, postingDate, costCenter, ref query);
         BeepPlayer.SetProgress(20);
-        db.SetCommand(StringTable.GetString2(-1716746623) + detailTable + StringTable.GetString2(-1716734673));
+        db.Prepare(StringTable.GetString2(-1716746623) + detailTable + StringTable.GetString2(-1716734673));
         db.AddParameter(StringTable.GetString2(-1716759929), documentNumber);
         DataTable stored = null;
         // A positive result here aborts the save before anything in the batch is executed.
-        if (db.ExecuteQuery(StringTable.GetString2(-1716779134), ref stored, true) > 0)
+        if (db.Fill(StringTable.GetString2(-1716779134), ref stored, true) > 0)
         {
             return;
         }
@@ -1058,10 +1058,10 @@ public sealed class TradeDocumentForm : XtraForm
     private void LoadDocument(string number)
     {
         ClearForm();
-        db.SetCommand(StringTable.GetString2(-1716746708));
+        db.Prepare(StringTable.GetString2(-1716746708));
         db.AddParameter(StringTable.GetString2(-1716759929), number);
         DataTable dt = null;
-        if (db.ExecuteQuery(StringTable.GetString2(-1716779134), ref dt, true) > 0)
+        if (db.Fill(StringTable.GetString2(-1716779134), ref dt, true) > 0)
         {
             return;
         }
@@ -1098,10 +1098,10 @@ public sealed class TradeDocumentForm : XtraForm
     {
         DataTable dt;
         int id = 0;
-        db.SetCommand(StringTable.GetString2(-1716747826));
+        db.Prepare(StringTable.GetString2(-1716747826));
         db.AddParameter(StringTable.GetString2(-1716759929), number);
         dt = null;
-        if (db.ExecuteQuery(StringTable.GetString2(-1716779134), ref dt, true) > 0)
+        if (db.Fill(StringTable.GetString2(-1716779134), ref dt, true) > 0)
         {
             return;
         }

@@ -536,12 +536,12 @@ public sealed class TransactionEditForm : DevExpress.XtraEditors.XtraForm
     private void LoadRecord(string code)
     {
         ClearFields();
-        database.SetQuery(StringTable.GetString2(-1716744252));
+        database.Prepare(StringTable.GetString2(-1716744252));
         database.AddParameter(StringTable.GetString2(-1716759929), code);
         DataTable table = null;
-        // A non-zero return from FillTable stops the load, leaving the cleared fields and the
+        // A non-zero return from Fill stops the load, leaving the cleared fields and the
         // current mode as they were.
-        if (database.FillTable(StringTable.GetString2(-1716779134), ref table, true) > 0)
+        if (database.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0)
         {
             return;
         }
@@ -569,11 +569,11 @@ public sealed class TransactionEditForm : DevExpress.XtraEditors.XtraForm
 
     private void LoadTaxRecord(string code)
     {
-        database.SetQuery(StringTable.GetString2(-1716747826));
+        database.Prepare(StringTable.GetString2(-1716747826));
         database.AddParameter(StringTable.GetString2(-1716759929), code);
         DataTable table = null;
         // If the tax row fails to load, the related fields keep their cleared values.
-        if (database.FillTable(StringTable.GetString2(-1716779134), ref table, true) > 0)
+        if (database.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0)
         {
             return;
         }
@@ -722,7 +722,7 @@ public sealed class TransactionEditForm : DevExpress.XtraEditors.XtraForm
 
             // The code must be free in both mainTable and checkTable. Only a count of exactly 1 is
             // treated as taken.
-            result = database.CountRows(mainTable, "KD_MS_TR", code);
+            result = database.CheckExists(mainTable, "KD_MS_TR", code);
 
             if (result == 1)
             {
@@ -732,7 +732,7 @@ public sealed class TransactionEditForm : DevExpress.XtraEditors.XtraForm
                 return;
             }
 
-            result = database.CountRows(checkTable, "KD_MS_TR", code);
+            result = database.CheckExists(checkTable, "KD_MS_TR", code);
 
             if (result == 1)
             {
@@ -962,7 +962,7 @@ public sealed class TransactionEditForm : DevExpress.XtraEditors.XtraForm
 
             // If the loaded record has vanished from mainTable, the form drops to Deleted mode
             // instead of updating nothing.
-            result = database.CountRows(mainTable, "KD_MS_TR", currentCode);
+            result = database.CheckExists(mainTable, "KD_MS_TR", currentCode);
 
             if (result == 0)
             {
@@ -977,7 +977,7 @@ public sealed class TransactionEditForm : DevExpress.XtraEditors.XtraForm
 
             if (code.Equals(currentCode) == false)
             {
-                result = database.CountRows(mainTable, "KD_MS_TR", code);
+                result = database.CheckExists(mainTable, "KD_MS_TR", code);
 
                 if (result == 1)
                 {
@@ -987,7 +987,7 @@ public sealed class TransactionEditForm : DevExpress.XtraEditors.XtraForm
                     return;
                 }
 
-                result = database.CountRows(checkTable, "KD_MS_TR", code);
+                result = database.CheckExists(checkTable, "KD_MS_TR", code);
 
                 if (result == 1)
                 {

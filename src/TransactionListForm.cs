@@ -230,16 +230,16 @@ public sealed class TransactionListForm : DevExpress.XtraEditors.XtraForm
             query += StringTable.GetString2(-1717488889);
         }
         query += StringTable.GetString2(-1717489039);
-        dataAccess.aice(query);
-        dataAccess.aice(StringTable.GetString2(-1716724850), StringTable.GetString2(-1716738338) + textSearch.Text + StringTable.GetString2(-1716738338));
-        dataAccess.aice(StringTable.GetString2(-1716724866), StringTable.GetString2(-1716738338) + textSearch.Text + StringTable.GetString2(-1716738338));
-        dataAccess.aice(StringTable.GetString2(-1716584894), StringTable.GetString2(-1716738338) + textSearch.Text + StringTable.GetString2(-1716738338));
-        dataAccess.aice(StringTable.GetString2(-1717489062), dateFrom.DateTime);
-        dataAccess.aice(StringTable.GetString2(-1717489074), dateTo.DateTime);
+        dataAccess.Prepare(query);
+        dataAccess.AddParameter(StringTable.GetString2(-1716724850), StringTable.GetString2(-1716738338) + textSearch.Text + StringTable.GetString2(-1716738338));
+        dataAccess.AddParameter(StringTable.GetString2(-1716724866), StringTable.GetString2(-1716738338) + textSearch.Text + StringTable.GetString2(-1716738338));
+        dataAccess.AddParameter(StringTable.GetString2(-1716584894), StringTable.GetString2(-1716738338) + textSearch.Text + StringTable.GetString2(-1716738338));
+        dataAccess.AddParameter(StringTable.GetString2(-1717489062), dateFrom.DateTime);
+        dataAccess.AddParameter(StringTable.GetString2(-1717489074), dateTo.DateTime);
         System.Data.DataTable dt = null;
         // A non-zero result means the load failed. The rows were already cleared above and the
         // grid still holds that same table object, so the grid shows empty rather than stale rows.
-        if (dataAccess.aice(procedureName, ref dt, true) > 0)
+        if (dataAccess.Fill(procedureName, ref dt, true) > 0)
         {
             return;
         }
@@ -298,12 +298,12 @@ public sealed class TransactionListForm : DevExpress.XtraEditors.XtraForm
     private void ReverseLinkedEntries(string transactionId, ref QueryBuilder2 query)
     {
         string prefix = string.Empty;
-        dataAccess.aice(StringTable.GetString2(-1717516639));
-        dataAccess.aice(StringTable.GetString2(-1717541709), transactionId);
+        dataAccess.Prepare(StringTable.GetString2(-1717516639));
+        dataAccess.AddParameter(StringTable.GetString2(-1717541709), transactionId);
         System.Data.DataTable entries = null;
         // If the lookup fails, nothing is added to the query and the caller continues with its own
         // reversal.
-        if (dataAccess.aice(StringTable.GetString2(-1716779134), ref entries, true) > 0)
+        if (dataAccess.Fill(StringTable.GetString2(-1716779134), ref entries, true) > 0)
         {
             return;
         }

@@ -20,12 +20,12 @@ sealed internal class TransactionRepository
 		sql = sql + " SET IfsCode = @pIfsCode ";
 		sql = sql + " WHERE (BankName = @pBankName) AND (BranchName = @pBranchName) ";
 		
-		this.db.SetQuery(sql);
+		this.db.Prepare(sql);
 		this.db.AddParameter("@pIfsCode", ifsCode);
 		this.db.AddParameter("@pCheckDit", checkDigit);
 		this.db.AddParameter("@pBankName", bankName);
 		this.db.AddParameter("@pBranchName", branchName);
-		return this.db.ExecuteNonQuery();
+		return this.db.Execute();
 	}
 	
 	public int BuildInsertCommand(string bankName, string branchName, decimal ifsCode, decimal checkDigit, ref QueryBuilder2 builder)
@@ -173,12 +173,12 @@ sealed internal class TransactionRepository
 			sql += " WHERE (TransactionNumber = @pTransactionNumber) AND (CardNumber = @pCardNumber) ";
 		}
 		
-		this.db.SetQuery(sql);
+		this.db.Prepare(sql);
 		this.db.AddParameter("@pTransactionNumber", transactionNumber);
 		this.db.AddParameter("@pCardNumber", cardNumber);
 		this.db.AddParameter("@pBarcodeManual", barcode);
 		this.db.AddParameter("@pCardType", cardType);
-		return this.db.ExecuteNonQuery();
+		return this.db.Execute();
 	}
 	
 	public int InsertTypedRecordAlt(string barcode, string cardType, decimal transactionNumber, decimal cardNumber)
@@ -197,12 +197,12 @@ sealed internal class TransactionRepository
 			sql += " WHERE (TransactionNumber = @pExpTransactionNumber) AND (CardNumber = @pExpCardNumber) ";
 		}
 
-		this.db.SetQuery(sql);
+		this.db.Prepare(sql);
 		this.db.AddParameter("@pExpTransactionNumber", transactionNumber);
 		this.db.AddParameter("@pExpCardNumber", cardNumber);
 		this.db.AddParameter("@pBarcodeManual", barcode);
 		this.db.AddParameter("@pCardType", cardType);
-		return this.db.ExecuteNonQuery();
+		return this.db.Execute();
 	}
 	
 	public int InsertSimpleRecord(string barcode, string cardType, decimal transactionNumber, decimal cardNumber)
@@ -212,12 +212,12 @@ sealed internal class TransactionRepository
 		sql += " SET ErrCode = ' ', ErrDesc = ' ' ";
 		sql += " WHERE (TransactionNumber = @pTransactionNumber) AND (CardNo = @pCardNumber) ";
 		
-		this.db.SetQuery(sql);
+		this.db.Prepare(sql);
 		this.db.AddParameter("@pTransactionNumber", transactionNumber);
 		this.db.AddParameter("@pCardNumber", cardNumber);
 		this.db.AddParameter("@pBarcodeManual", barcode);
 		this.db.AddParameter("@pCardType", cardType);
-		return this.db.ExecuteNonQuery();
+		return this.db.Execute();
 	}
 	
 	public int LoadAndShowList(string categoryCode, bool showDialog)
@@ -232,10 +232,10 @@ sealed internal class TransactionRepository
 		sql += " FROM ItemCategory ";
 		sql += " WHERE (CategoryCode = @pCategoryCode) ";
 		this.db = new PostgresAccess(SharedState.ConnectionString);
-		this.db.SetQuery(sql);
+		this.db.Prepare(sql);
 		this.db.AddParameter("@pCategoryCode", categoryCode);
 		table = null;
-		if (this.db.FillTable(StringTable.GetString2(-1716779134), ref table, true) > 0)
+		if (this.db.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0)
 		{
 			return result;
 		}
@@ -275,10 +275,10 @@ sealed internal class TransactionRepository
 		sql += " WHERE (BankName +' '+ BranchName = @pBankName) ";
 		sql += StringTable.GetString2(-1717190646);
 		this.db = new PostgresAccess(SharedState.ConnectionString);
-		this.db.SetQuery(sql);
+		this.db.Prepare(sql);
 		this.db.AddParameter("@pBankName", bankBranch);
 		table = null;
-		if (this.db.FillTable(StringTable.GetString2(-1716779134), ref table, true) > 0)
+		if (this.db.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0)
 		{
 			return result;
 		}
@@ -324,10 +324,10 @@ sealed internal class TransactionRepository
 		sql += " FROM MasterCard_Personalize ";
 		sql += " WHERE (CardNumber = @pCardNumber) ";
 		this.db = new PostgresAccess(SharedState.ConnectionString);
-		this.db.SetQuery(sql);
+		this.db.Prepare(sql);
 		this.db.AddParameter("@pCardNumber", cardNumber);
 		table = null;
-		if (this.db.FillTable(StringTable.GetString2(-1716779134), ref table, true) > 0)
+		if (this.db.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0)
 		{
 			return result;
 		}
@@ -362,10 +362,10 @@ sealed internal class TransactionRepository
 		int result = -1;
 		sql = " SELECT * FROM VisaCard_Personalize  WHERE (CardNumber = @pCardNumber) ";
 		this.db = new PostgresAccess(SharedState.ConnectionString);
-		this.db.SetQuery(sql);
+		this.db.Prepare(sql);
 		this.db.AddParameter("@pCardNumber", cardNumber);
 		table = null;
-		if (this.db.FillTable(StringTable.GetString2(-1716779134), ref table, true) > 0)
+		if (this.db.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0)
 		{
 			return result;
 		}
@@ -411,10 +411,10 @@ sealed internal class TransactionRepository
 		sql = sql + " '" + luckyDraw + "' AS Luckydraw ";
 		sql += " FROM UploadCardMembership  WHERE (CardNo = @pCardNumber) ";
 		this.db = new PostgresAccess(SharedState.ConnectionString);
-		this.db.SetQuery(sql);
+		this.db.Prepare(sql);
 		this.db.AddParameter("@pCardNumber", cardNumber);
 		table = null;
-		if (this.db.FillTable(StringTable.GetString2(-1716779134), ref table, true) > 0)
+		if (this.db.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0)
 		{
 			return result;
 		}
@@ -458,10 +458,10 @@ sealed internal class TransactionRepository
 		string accessLevelText = LocaleAliasTable.BuildAliasEntry("Apple iPad");
 		sql = sql + " Select Username, PasswordCode,  CASE WHEN AccessLevel = 0 THEN '" + accessLevelText + "' ELSE '' END AS AccessLevel  From Users WHERE (Username = @pUsername) ";
 		this.db = new PostgresAccess(SharedState.ConnectionString);
-		this.db.SetQuery(sql);
+		this.db.Prepare(sql);
 		this.db.AddParameter("@pUsername", username);
 		table = null;
-		if (this.db.FillTable(StringTable.GetString2(-1716779134), ref table, true) > 0)
+		if (this.db.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0)
 		{
 			return result;
 		}
@@ -502,10 +502,10 @@ sealed internal class TransactionRepository
 		sql += StringTable.GetString2(-1717187779);
 		sql += " WHERE (CreditNoteCN = @pCreditNoteCN) ";
 		this.db = new PostgresAccess(SharedState.ConnectionString);
-		this.db.SetQuery(sql);
+		this.db.Prepare(sql);
 		this.db.AddParameter("@pCreditNoteCN", creditNote);
 		table = null;
-		if (this.db.FillTable(StringTable.GetString2(-1716779134), ref table, true) > 0)
+		if (this.db.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0)
 		{
 			return result;
 		}
@@ -543,10 +543,10 @@ sealed internal class TransactionRepository
 		sql += " FROM Settings_Itmes_Limit ";
 		sql += " WHERE (RowIndex = @pRowIndex) ";
 		this.db = new PostgresAccess(SharedState.ConnectionString);
-		this.db.SetQuery(sql);
+		this.db.Prepare(sql);
 		this.db.AddParameter("@pRowIndex", rowIndex);
 		table = null;
-		if (this.db.FillTable(StringTable.GetString2(-1716779134), ref table, true) > 0)
+		if (this.db.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0)
 		{
 			return value;
 		}
@@ -572,10 +572,10 @@ sealed internal class TransactionRepository
 		sql += " FROM Settings_Itmes_Limit ";
 		sql += " WHERE (RowIndex = @pRowIndex) ";
 		this.db = new PostgresAccess(SharedState.ConnectionString);
-		this.db.SetQuery(sql);
+		this.db.Prepare(sql);
 		this.db.AddParameter("@pRowIndex", rowIndex);
 		table = null;
-		if (this.db.FillTable(StringTable.GetString2(-1716779134), ref table, true) > 0)
+		if (this.db.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0)
 		{
 			return value;
 		}
@@ -601,10 +601,10 @@ sealed internal class TransactionRepository
             sql += " FROM Settings_Itmes_Limit ";
             sql += " WHERE (RowIndex = @pRowIndex) ";
             this.db = new PostgresAccess(SharedState.ConnectionString);
-            this.db.SetQuery(sql);
+            this.db.Prepare(sql);
             this.db.AddParameter("@pRowIndex", rowIndex);
             table = null;
-            if (this.db.FillTable(StringTable.GetString2(-1716779134), ref table, true) > 0)
+            if (this.db.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0)
             {
                 return value;
             }
@@ -630,10 +630,10 @@ sealed internal class TransactionRepository
             sql += " FROM Settings_Itmes_Limit ";
             sql += " WHERE (RowIndex = @pRowIndex) ";
             this.db = new PostgresAccess(SharedState.ConnectionString);
-            this.db.SetQuery(sql);
+            this.db.Prepare(sql);
             this.db.AddParameter("@pRowIndex", rowIndex);
             table = null;
-            if (this.db.FillTable(StringTable.GetString2(-1716779134), ref table, true) > 0)
+            if (this.db.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0)
             {
                 return value;
             }
@@ -659,10 +659,10 @@ sealed internal class TransactionRepository
             sql += " FROM Settings_Itmes_Limit ";
             sql += " WHERE (RowIndex = @pRowIndex) ";
             this.db = new PostgresAccess(SharedState.ConnectionString);
-            this.db.SetQuery(sql);
+            this.db.Prepare(sql);
             this.db.AddParameter("@pRowIndex", rowIndex);
             table = null;
-            if (this.db.FillTable(StringTable.GetString2(-1716779134), ref table, true) > 0)
+            if (this.db.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0)
             {
                 return value;
             }
@@ -702,10 +702,10 @@ sealed internal class TransactionRepository
             checkCustomerOrders = false;
             sql = " Select MaximumItems, CreditBalance, MaximumCustomerOrder From Settings_Itmes_Limit Where RowIndex = @pRowIndex ";
             this.db = new PostgresAccess(SharedState.ConnectionString);
-            this.db.SetQuery(sql);
+            this.db.Prepare(sql);
             this.db.AddParameter("@pRowIndex", rowIndex);
             table = null;
-            if (this.db.FillTable(StringTable.GetString2(-1716779134), ref table, true) > 0)
+            if (this.db.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0)
             {
                 return result;
             }
@@ -721,10 +721,10 @@ sealed internal class TransactionRepository
             }
             sql = " Select CreditAmt1 + CreditAmt2 +  CreditAmt3 + HCreditAmt4 + UCreditAmt4 A FROM Invoice Where Credit = 1 AND InvDate = '" + today + "' ";
             this.db = new PostgresAccess(SharedState.ConnectionString);
-            this.db.SetQuery(sql);
+            this.db.Prepare(sql);
             this.db.AddParameter("@pRowIndex", rowIndex);
             table = null;
-            if (this.db.FillTable(StringTable.GetString2(-1716779134), ref table, true) > 0)
+            if (this.db.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0)
             {
                 return result;
             }
@@ -735,10 +735,10 @@ sealed internal class TransactionRepository
             }
             sql = " Select CreditAmt1 + CreditAmt2 +  CreditAmt3 + HCreditAmt4 + UCreditAmt4 A From Invoice Where Credit = 1 AND InvDate <= '" + today + "'  ";
             this.db = new PostgresAccess(SharedState.ConnectionString);
-            this.db.SetQuery(sql);
+            this.db.Prepare(sql);
             this.db.AddParameter("@pRowIndex", rowIndex);
             table = null;
-            if (this.db.FillTable(StringTable.GetString2(-1716779134), ref table, true) > 0)
+            if (this.db.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0)
             {
                 return result;
             }
@@ -751,11 +751,11 @@ sealed internal class TransactionRepository
             {
                 sql = " Select Count (*) A From OrderMaster Where CustomerOrder = 1 AND OrderDate = @pOrderDate ";
                 this.db = new PostgresAccess(SharedState.ConnectionString);
-                this.db.SetQuery(sql);
+                this.db.Prepare(sql);
                 this.db.AddParameter("@pOrderDate", System.DateTime.Today);
                 this.db.AddParameter("@pRowIndex", rowIndex);
                 table = null;
-                if (this.db.FillTable(StringTable.GetString2(-1716779134), ref table, true) > 0)
+                if (this.db.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0)
                 {
                     return result;
                 }
@@ -793,10 +793,10 @@ sealed internal class TransactionRepository
 		SettingsStore.GetMonthBounds(today, out monthStart, out monthEnd);
 		sql = " SELECT MaximumItems FROM Settings_Itmes_Limit WHERE RowIndex = " + Settings2.DecimalPlaces.ToString() + " AND InvDate = @pInvDate AND Terminal != @pTerminal";
 		this.db = new PostgresAccess(SharedState.ConnectionString);
-		this.db.SetQuery(sql);
+		this.db.Prepare(sql);
 		this.db.AddParameter("@pInvDate", today);
 		table = null;
-		if (this.db.FillTable(StringTable.GetString2(-1716779134), ref table, true) > 0)
+		if (this.db.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0)
 		{
 			return total;
 		}
@@ -938,10 +938,10 @@ sealed internal class TransactionRepository
 		decimal available;
 		System.Data.DataTable table = null;
 		this.db = new PostgresAccess(SharedState.ConnectionString);
-		this.db.SetQuery(sql);
+		this.db.Prepare(sql);
 		this.db.AddParameter("@pIfsCode", bankName);
 		table = null;
-		if (this.db.FillTable(StringTable.GetString2(-1716779134), ref table, true) > 0)
+		if (this.db.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0)
 		{
 			return true;
 		}

@@ -141,15 +141,15 @@ public sealed partial class TransferForm : XtraForm
 
         sqlbind = StringTable.GetString2(-1717064614) + LocaleAliasTable.AliasGroup01Tertiary + StringTable.GetString2(-1716770838);
 
-        db.setsql(sqlbind);
-        db.setparam("kode_toko", sourceCombo.EditValue);
-        db.setparam("IS_LOCK", false);
+        db.Prepare(sqlbind);
+        db.AddParameter("kode_toko", sourceCombo.EditValue);
+        db.AddParameter("IS_LOCK", false);
 
         DataTable dt = null;
 
-        // Any positive return from reader is treated as failure: the grid keeps its previous rows
+        // Any positive return from Fill is treated as failure: the grid keeps its previous rows
         // and db is not cleared.
-        int ret = db.reader(StringTable.GetString2(-1716779134), ref dt, true);
+        int ret = db.Fill(StringTable.GetString2(-1716779134), ref dt, true);
 
         if (ret > 0)
         {

@@ -196,8 +196,8 @@ public sealed class TransferForm2 : XtraForm
         sql = StringTable.GetString2(-1717064021) + LocaleAliasTable.AliasGroup23Primary + StringTable.GetString2(-1716739072) + LocaleAliasTable.AliasGroup24Primary + StringTable.GetString2(-1717064083);
         // The first two statements run before the query whose result is bound, so their order is
         // kept; the grid reads only what the third statement returns.
-        database.Execute(sql);
-        database.Execute(StringTable.GetString2(-1717063743), false);
+        database.Prepare(sql);
+        database.AddParameter(StringTable.GetString2(-1717063743), false);
 
         // Get data table.
         System.Data.DataTable dataTable = null;
@@ -205,7 +205,7 @@ public sealed class TransferForm2 : XtraForm
         // A positive count from this call ends the load early, so the grid keeps showing its
         // previous rows and MultiSelect stays as it was; only a zero or negative count binds the
         // new table.
-        if (database.Execute(StringTable.GetString2(-1716779134), ref dataTable, true) > 0)
+        if (database.Fill(StringTable.GetString2(-1716779134), ref dataTable, true) > 0)
         {
             return;
         }

@@ -195,12 +195,12 @@ public sealed class TreeBrowserForm : DevExpress.XtraEditors.XtraForm
     {
         treeList.Nodes.Clear();
         treeList.BeginUnboundLoad();
-        db.aice("user");
-        db.aice("sql1", (object)filter);
+        db.Prepare("user");
+        db.AddParameter("sql1", (object)filter);
 
         string queryName = "sql1";
         System.Data.DataTable dtLocal = null;
-        if (db.aice(queryName, ref dtLocal, true) > 0)
+        if (db.Fill(queryName, ref dtLocal, true) > 0)
         {
             return;
         }
@@ -238,11 +238,11 @@ public sealed class TreeBrowserForm : DevExpress.XtraEditors.XtraForm
         string position = string.Empty;
         string description = string.Empty;
         string type = string.Empty;
-        db.aice("user1");
-        db.aice("filter", parentId);
+        db.Prepare("user1");
+        db.AddParameter("filter", parentId);
         string queryName = "sql1";
         System.Data.DataTable dtLocal = null;
-        if (db.aice(queryName, ref dtLocal, true) > 0)
+        if (db.Fill(queryName, ref dtLocal, true) > 0)
         {
             return;
         }
@@ -271,11 +271,11 @@ public sealed class TreeBrowserForm : DevExpress.XtraEditors.XtraForm
         treeList.BeginUnboundLoad();
         TreeListNode parentNode = null;
 
-        db.aice("sql2");
+        db.Prepare("sql2");
 
         string queryName = "sql1";
         System.Data.DataTable dtLocal = null;
-        if (db.aice(queryName, ref dtLocal, true) > 0)
+        if (db.Fill(queryName, ref dtLocal, true) > 0)
         {
             return;
         }
@@ -312,12 +312,12 @@ public sealed class TreeBrowserForm : DevExpress.XtraEditors.XtraForm
             queryKey = "filter2";
         }
 
-        db.aice(queryKey);
-        db.aice("searching", (object)filter);
+        db.Prepare(queryKey);
+        db.AddParameter("searching", (object)filter);
 
         string queryName = "sql1";
         System.Data.DataTable dtLocal = null;
-        if (db.aice(queryName, ref dtLocal, true) > 0)
+        if (db.Fill(queryName, ref dtLocal, true) > 0)
         {
             return;
         }

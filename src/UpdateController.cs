@@ -466,15 +466,15 @@ internal sealed partial class UpdateController
     }
 
     /// <summary>
-    /// Returns the status from Execute, where zero means success; the error text comes back through
+    /// Returns the status from TryExecute, where zero means success; the error text comes back through
     /// the out parameter.
     /// </summary>
     private int ExecutePrepareScript(out string error)
     {
         string sql = StringTable.GetString2(-1717472983);
         PostgresAccess access = new PostgresAccess(SharedState.ConnectionString);
-        access.SetSql(sql);
-        return access.Execute(out error);
+        access.Prepare(sql);
+        return access.TryExecute(out error);
     }
 
     private int ExecuteUpdateScript(out string error)
@@ -485,8 +485,8 @@ internal sealed partial class UpdateController
         sql += StringTable.GetString2(-1717472511);
         sql += StringTable.GetString2(-1717472686);
         PostgresAccess access = new PostgresAccess(SharedState.ConnectionString);
-        access.SetSql(sql);
-        return access.Execute(out error);
+        access.Prepare(sql);
+        return access.TryExecute(out error);
     }
 
     /// <summary>
@@ -509,26 +509,26 @@ internal sealed partial class UpdateController
         DateTime periodStart = new System.DateTime(Settings2.StartYear, Settings2.StartDay, 1);
         sql = StringTable.GetString2(-1717469794);
         access = new PostgresAccess(SharedState.ConnectionString);
-        access.SetSql(sql);
+        access.Prepare(sql);
         table = null;
-        status = access.FillTable(StringTable.GetString2(-1716708560), ref table, true);
+        status = access.Fill(StringTable.GetString2(-1716708560), ref table, true);
         if (status != 0)
         {
             return status;
         }
         // The option is set once before the loop. The SQL and parameters are then set again for
         // each key.
-        access.SetOption(0);
+        access.SetTimeout(0);
         foreach (DataRow row in table.Rows)
         {
             string key = BeepPlayer.ToText(row[StringTable.GetString2(-1716708561)]);
             sql = StringTable.GetString2(-1716928941);
-            access.SetSql(sql);
-            access.AddParameter(StringTable.GetString2(-1716780076), key);
-            access.AddParameter(StringTable.GetString2(-1716755217), periodStart);
+            access.Prepare(sql);
+            access.AddParameter(StringTable.GetString2(-1716780076), (object)key);
+            access.AddParameter(StringTable.GetString2(-1716755217), (object)periodStart);
             try
             {
-                result = access.ExecuteNonQuery();
+                result = access.Execute();
             }
             catch (Exception ex)
             {
@@ -555,9 +555,9 @@ internal sealed partial class UpdateController
         new PostgresAccess(SharedState.ConnectionString);
         sql = StringTable.GetString2(-1717469825);
         PostgresAccess reader = new PostgresAccess(SharedState.ConnectionString);
-        reader.SetSql(sql);
+        reader.Prepare(sql);
         DataTable table = null;
-        result = reader.FillTable(StringTable.GetString2(-1716578428), ref table, true);
+        result = reader.Fill(StringTable.GetString2(-1716578428), ref table, true);
         if (result != 0)
         {
             return result;
@@ -578,14 +578,14 @@ internal sealed partial class UpdateController
         }
         sql = StringTable.GetString2(-1717469905);
         PostgresAccess writer = new PostgresAccess(SharedState.ConnectionString);
-        writer.SetSql(sql);
-        result = writer.Execute(out error);
+        writer.Prepare(sql);
+        result = writer.TryExecute(out error);
         return result;
     }
 
     /// <summary>
     /// The table is cleared before the fill, so a failed fill leaves rowsTable as whatever
-    /// FillTable gives back. The caller reads Rows only after a zero result.
+    /// Fill gives back. The caller reads Rows only after a zero result.
     /// </summary>
     private int LoadRows()
     {
@@ -596,8 +596,8 @@ internal sealed partial class UpdateController
         new PostgresAccess(SharedState.ConnectionString);
         sql = StringTable.GetString2(-1717470036);
         PostgresAccess access = new PostgresAccess(SharedState.ConnectionString);
-        access.SetSql(sql);
-        result = access.FillTable(StringTable.GetString2(-1716578428), ref this.rowsTable, true);
+        access.Prepare(sql);
+        result = access.Fill(StringTable.GetString2(-1716578428), ref this.rowsTable, true);
         return result;
     }
 

@@ -110,9 +110,9 @@ public sealed class UploadProgressForm : XtraForm {
             eu2 += "order by c.nama,b.kode";
 
             var fj = new PostgresAccess(SharedState.CurrentSession);
-            fj.aice(eu2);
+            fj.Prepare(eu2);
             et = null;
-            fj.aice(eu2, ref et, true);
+            fj.Fill(eu2, ref et, true);
             if (et == null) {
                 return;
             }
@@ -170,9 +170,9 @@ public sealed class UploadProgressForm : XtraForm {
                                " from m_area a ";
             eu2 += "order by a.kode";
             var fj = new PostgresAccess(SharedState.CurrentSession);
-            fj.aice(eu2);
+            fj.Prepare(eu2);
             et = null;
-            fj.aice(eu2, ref et, true);
+            fj.Fill(eu2, ref et, true);
             et.Columns.Remove("png");
             et.Columns.Add("png", typeof (Image));
             foreach (DataRow dr in et.Rows) {

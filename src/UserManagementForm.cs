@@ -48,12 +48,12 @@ public sealed class UserManagementForm : XtraForm
 
         objUPGSQL = new PostgresAccess(SharedState.ConnectionString);
 
-        objUPGSQL.Connect("select * from s_role_access_list(0)");
+        objUPGSQL.Prepare("select * from s_role_access_list(0)");
 
         DataTable loSrc = null;
         // A result above zero ends the method before the grid is rebound, so the grid keeps
         // whatever it last showed.
-        if (objUPGSQL.Execute_Reader("failed to loading data", ref loSrc, true) > 0)
+        if (objUPGSQL.Fill("failed to loading data", ref loSrc, true) > 0)
         {
             return;
         }
@@ -186,7 +186,7 @@ public sealed class UserManagementForm : XtraForm
 
         // The delete reuses the connection object that RefreshGrid last created, so RefreshGrid
         // must have run, as it does on Load, before any delete.
-        objUPGSQL.CommandText(PostgresAccess.ConnectionPhase.CommandType_Select, "delete from s_role_access_a where user_name = $1");
+        objUPGSQL.Prepare(PostgresAccess.ConnectionPhase.CommandType_Select, "delete from s_role_access_a where user_name = $1");
         objUPGSQL.AppendParam("UserName", "#user_name", lsUserName, "$1");
 
         // Only DataException is counted as a failure; any other exception type leaves this handler

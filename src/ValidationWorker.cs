@@ -23,7 +23,7 @@ internal sealed partial class ValidationWorker
         lookupService = new LookupService(connection);
     }
     /// <summary>
-    /// Returns false after showing the error on the UI thread when ExecuteQuery returns a positive
+    /// Returns false after showing the error on the UI thread when Fill returns a positive
     /// code; otherwise each row's column value is registered.
     /// </summary>
     private bool LoadCodes(string key)
@@ -32,13 +32,13 @@ internal sealed partial class ValidationWorker
         context.owner = this;
         PostgresAccess access = new PostgresAccess(SharedState.CurrentSession);
         var text = StringTable.GetString2(-1717087194);
-        access.SetCommandText(text);
+        access.Prepare(text);
         text = StringTable.GetString2(-1717024364);
         access.AddParameter(text, key);
         DataTable dataTable = null;
         context.resultText = string.Empty;
         text = StringTable.GetString2(-1716779134);
-        if (access.ExecuteQuery(text, ref dataTable, out context.resultText, true) > 0)
+        if (access.Fill(text, ref dataTable, out context.resultText, true) > 0)
         {
             form.Invoke(new UiCallback(context.ShowError));
             return false;

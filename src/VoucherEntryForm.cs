@@ -457,19 +457,19 @@ public sealed class VoucherEntryForm : XtraForm
         }
 
         query = BuildBalanceQuery();
-        database.aice(query);
+        database.Prepare(query);
 
-        database.aice(StringTable.GetString2(-1717204219), periodStart);
-        database.aice(StringTable.GetString2(-1717204236), periodEnd);
-        database.aice(StringTable.GetString2(-1716755217), monthStart);
-        database.aice(StringTable.GetString2(-1716774203), documentDate);
-        database.aice(StringTable.GetString2(-1717517300), dayStart);
-        database.aice(StringTable.GetString2(-1717516293), previousMonth);
-        database.aice(StringTable.GetString2(-1717516307), previousYear);
-        database.aice(StringTable.GetString2(-1716780076), cboIslemTuru.Text);
-        database.aice(StringTable.GetString2(-1716724850), itemCode);
+        database.AddParameter(StringTable.GetString2(-1717204219), periodStart);
+        database.AddParameter(StringTable.GetString2(-1717204236), periodEnd);
+        database.AddParameter(StringTable.GetString2(-1716755217), monthStart);
+        database.AddParameter(StringTable.GetString2(-1716774203), documentDate);
+        database.AddParameter(StringTable.GetString2(-1717517300), dayStart);
+        database.AddParameter(StringTable.GetString2(-1717516293), previousMonth);
+        database.AddParameter(StringTable.GetString2(-1717516307), previousYear);
+        database.AddParameter(StringTable.GetString2(-1716780076), cboIslemTuru.Text);
+        database.AddParameter(StringTable.GetString2(-1716724850), itemCode);
         DataTable result = null;
-        if (database.aice(movementTableName, ref result, true) > 0)
+        if (database.Fill(movementTableName, ref result, true) > 0)
         {
             debit = (decimal)0.00;
             credit = (decimal)0.00;
@@ -775,13 +775,13 @@ public sealed class VoucherEntryForm : XtraForm
         sql = StringTable.GetString2(-1716989549) + tableName + StringTable.GetString2(-1717529252) + keyColumn + StringTable.GetString2(-1716989802) + directionFilter
             + StringTable.GetString2(-1716989826) + tableName;
 
-        database.aice(sql);
-        database.aice(StringTable.GetString2(-1716759929), documentNumber);
+        database.Prepare(sql);
+        database.AddParameter(StringTable.GetString2(-1716759929), documentNumber);
 
         DataTable rows = null;
         // A nonzero return means the query failed. The method then queues nothing, and the caller
         // still runs its batch with only the removal step queued.
-        if (database.aice(StringTable.GetString2(-1716779134), ref rows, true) > 0)
+        if (database.Fill(StringTable.GetString2(-1716779134), ref rows, true) > 0)
         {
             return;
         }
@@ -1070,14 +1070,14 @@ public sealed class VoucherEntryForm : XtraForm
 
         difference = (decimal)0.00;
 
-        database.aice(StringTable.GetString2(-1717490500));
-        database.aice(StringTable.GetString2(-1716736327), dtpBelgeTarihi.DateTime.Year);
-        database.aice(StringTable.GetString2(-1716736332), dtpBelgeTarihi.DateTime.Month);
+        database.Prepare(StringTable.GetString2(-1717490500));
+        database.AddParameter(StringTable.GetString2(-1716736327), dtpBelgeTarihi.DateTime.Year);
+        database.AddParameter(StringTable.GetString2(-1716736332), dtpBelgeTarihi.DateTime.Month);
 
         rows = null;
         // On a failed query the method returns with the grid already cleared and the detail tables
         // not rebuilt.
-        if (database.aice(movementTableName, ref rows, true) > 0)
+        if (database.Fill(movementTableName, ref rows, true) > 0)
         {
             return;
         }
@@ -1156,12 +1156,12 @@ public sealed class VoucherEntryForm : XtraForm
     /// </summary>
     private void LoadAccounts(string movementNumber)
     {
-        database.aice(StringTable.GetString2(-1717069670));
+        database.Prepare(StringTable.GetString2(-1717069670));
 
-        database.aice(StringTable.GetString2(-1717024364), cboIslemTuru.Text);
+        database.AddParameter(StringTable.GetString2(-1717024364), cboIslemTuru.Text);
 
         DataTable rows = null;
-        if (database.aice(StringTable.GetString2(-1716779134), ref rows, true) > 0)
+        if (database.Fill(StringTable.GetString2(-1716779134), ref rows, true) > 0)
         {
             return;
         }
@@ -1205,13 +1205,13 @@ public sealed class VoucherEntryForm : XtraForm
         {
             sql = StringTable.GetString2(-1717516321);
 
-            database.aice(sql);
+            database.Prepare(sql);
 
-            database.aice(StringTable.GetString2(-1716572510), movementNumber);
-            database.aice(StringTable.GetString2(-1717074708), moduleCode);
+            database.AddParameter(StringTable.GetString2(-1716572510), movementNumber);
+            database.AddParameter(StringTable.GetString2(-1717074708), moduleCode);
 
             rows = null;
-            if (database.aice(StringTable.GetString2(-1716596438), ref rows, true) > 0)
+            if (database.Fill(StringTable.GetString2(-1716596438), ref rows, true) > 0)
             {
                 return;
             }
@@ -1235,13 +1235,13 @@ public sealed class VoucherEntryForm : XtraForm
         else if (direction.Equals(StringTable.GetString2(-1716736228)) == true)
         {
             sql = StringTable.GetString2(-1717516422);
-            database.aice(sql);
+            database.Prepare(sql);
 
-            database.aice(StringTable.GetString2(-1716572510), movementNumber);
-            database.aice(StringTable.GetString2(-1717074708), moduleCode);
+            database.AddParameter(StringTable.GetString2(-1716572510), movementNumber);
+            database.AddParameter(StringTable.GetString2(-1717074708), moduleCode);
 
             rows = null;
-            if (database.aice(StringTable.GetString2(-1716596438), ref rows, true) > 0)
+            if (database.Fill(StringTable.GetString2(-1716596438), ref rows, true) > 0)
             {
                 return;
             }
@@ -1337,12 +1337,12 @@ public sealed class VoucherEntryForm : XtraForm
     {
         string detailCode = string.Empty;
 
-        database.aice(StringTable.GetString2(-1717516639));
+        database.Prepare(StringTable.GetString2(-1717516639));
 
-        database.aice(StringTable.GetString2(-1717541709), movementNumber);
+        database.AddParameter(StringTable.GetString2(-1717541709), movementNumber);
 
         DataTable rows = null;
-        if (database.aice(StringTable.GetString2(-1716779134), ref rows, true) > 0)
+        if (database.Fill(StringTable.GetString2(-1716779134), ref rows, true) > 0)
         {
             return;
         }

@@ -31,10 +31,10 @@ internal sealed  class XmlRecordGateway
         bool _isMatch = false;
         int rowCount;
         string sqlStr = "select count(" + KeyField + ") as Qty from " + TableName + " Where " + KeyField + " = @DocID group by " + KeyField;
-        ModMgr.ExecSql(sqlStr);
-        ModMgr.SetPar("DocID", DocID);
+        ModMgr.Prepare(sqlStr);
+        ModMgr.AddParameter("DocID", DocID);
         DataTable dtGroups = null;
-        ModMgr.ExecAndReturn("Result", ref dtGroups, true);
+        ModMgr.Fill("Result", ref dtGroups, true);
         rowCount = 0;
         foreach (DataRow dr in dtGroups.Rows)
         {
@@ -59,11 +59,11 @@ internal sealed  class XmlRecordGateway
     {
         PostgresAccess ModMgr = new PostgresAccess(SharedState.ConnectionString);
         string sqlStr = "select Descrip from Prdt Where Prdtcode = @PrdtCode";
-        ModMgr.ExecSql(sqlStr);
-        ModMgr.SetPar("PrdtCode", PrdtCode);
+        ModMgr.Prepare(sqlStr);
+        ModMgr.AddParameter("PrdtCode", PrdtCode);
         DataTable dtState = null;
         string state = string.Empty;
-        ModMgr.ExecAndReturn("Result", ref dtState, true);
+        ModMgr.Fill("Result", ref dtState, true);
         foreach (DataRow dr in dtState.Rows)
         {
             state = BeepPlayer.ToString(dr["Descrip"]);
@@ -81,11 +81,11 @@ internal sealed  class XmlRecordGateway
     {
         PostgresAccess ModMgr = new PostgresAccess(SharedState.ConnectionString);
         string sqlStr = "select MyDesk from Prdt Where Prdtcode = @PrdtCode";
-        ModMgr.ExecSql(sqlStr);
-        ModMgr.SetPar("PrdtCode", PrdtCode);
+        ModMgr.Prepare(sqlStr);
+        ModMgr.AddParameter("PrdtCode", PrdtCode);
         DataTable dtState = null;
         string state = string.Empty;
-        ModMgr.ExecAndReturn("Result", ref dtState, true);
+        ModMgr.Fill("Result", ref dtState, true);
         foreach (DataRow dr in dtState.Rows)
         {
             state = BeepPlayer.ToString(dr["MyDesk"]);
@@ -103,11 +103,11 @@ internal sealed  class XmlRecordGateway
     {
         PostgresAccess ModMgr = new PostgresAccess(SharedState.ConnectionString);
         string sqlStr = "select FacRate from Prdt Where Prdtcode = @PrdtCode";
-        ModMgr.ExecSql(sqlStr);
-        ModMgr.SetPar("PrdtCode", PrdtCode);
+        ModMgr.Prepare(sqlStr);
+        ModMgr.AddParameter("PrdtCode", PrdtCode);
         DataTable dtState = null;
         decimal state=0;
-        ModMgr.ExecAndReturn("Result", ref dtState, true);
+        ModMgr.Fill("Result", ref dtState, true);
         foreach (DataRow dr in dtState.Rows)
         {
             state = BeepPlayer.ToDecimal2(dr["FacRate"]);
@@ -125,11 +125,11 @@ internal sealed  class XmlRecordGateway
     {
         PostgresAccess ModMgr = new PostgresAccess(SharedState.ConnectionString);
         string sqlStr = "select VchType from Prdt Where Prdtcode = @PrdtCode";
-        ModMgr.ExecSql(sqlStr);
-        ModMgr.SetPar("PrdtCode", PrdtCode);
+        ModMgr.Prepare(sqlStr);
+        ModMgr.AddParameter("PrdtCode", PrdtCode);
         DataTable dtState = null;
         string state = string.Empty;
-        ModMgr.ExecAndReturn("Result", ref dtState, true);
+        ModMgr.Fill("Result", ref dtState, true);
         foreach (DataRow dr in dtState.Rows)
         {
             state = BeepPlayer.ToString(dr["VchType"]);
@@ -150,12 +150,12 @@ internal sealed  class XmlRecordGateway
     {
         PostgresAccess ModMgr = new PostgresAccess(SharedState.ConnectionString);
         string sqlStr = "select MyGroup from Prdt_M Where Code = @Code and Ccode = @DocID";
-        ModMgr.ExecSql(sqlStr);
-        ModMgr.SetPar("Code", Code);
-        ModMgr.SetPar("DocID", DocID);
+        ModMgr.Prepare(sqlStr);
+        ModMgr.AddParameter("Code", Code);
+        ModMgr.AddParameter("DocID", DocID);
         DataTable dtState = null;
         string state = string.Empty;
-        ModMgr.ExecAndReturn("Result", ref dtState, true);
+        ModMgr.Fill("Result", ref dtState, true);
         foreach (DataRow dr in dtState.Rows)
         {
             state = BeepPlayer.ToString(dr["MyGroup"]);
@@ -476,8 +476,8 @@ internal sealed  class XmlRecordGateway
         string docType = root.Attributes["Type"].Value;
         sqlStr = root.FirstChild.InnerText;
         PostgresAccess ModMgr = new PostgresAccess(SharedState.ConnectionString);
-        ModMgr.ExecSql(sqlStr);
-        if (ModMgr.ExecAndReturn("Result", ref dtResult, true) == 0 && dtResult.Rows.Count != 0)
+        ModMgr.Prepare(sqlStr);
+        if (ModMgr.Fill("Result", ref dtResult, true) == 0 && dtResult.Rows.Count != 0)
         {
             foreach (DataRow dr in dtResult.Rows)
             {
@@ -522,8 +522,8 @@ internal sealed  class XmlRecordGateway
         string version = root.Attributes["Version"].Value;
         sqlStr = root.FirstChild.InnerText;
         PostgresAccess ModMgr = new PostgresAccess(SharedState.ConnectionString);
-        ModMgr.ExecSql(sqlStr);
-        if (ModMgr.ExecAndReturn("Result", ref dtResult, true) == 0)
+        ModMgr.Prepare(sqlStr);
+        if (ModMgr.Fill("Result", ref dtResult, true) == 0)
         {
             string cmdText = string.Empty;
             foreach (DataRow dr in dtResult.Rows)
@@ -586,8 +586,8 @@ internal sealed  class XmlRecordGateway
         string docType = root.Attributes["Type"].Value;
         sqlStr = root.FirstChild.InnerText;
         PostgresAccess ModMgr = new PostgresAccess(SharedState.ConnectionString);
-        ModMgr.ExecSql(sqlStr);
-        if (ModMgr.ExecAndReturn("Result", ref dtResult, true) == 0)
+        ModMgr.Prepare(sqlStr);
+        if (ModMgr.Fill("Result", ref dtResult, true) == 0)
         {
             if (dtResult.Rows.Count != 0)
             {
@@ -652,8 +652,8 @@ internal sealed  class XmlRecordGateway
         string docType = root.Attributes["Type"].Value;
         sqlStr = root.FirstChild.InnerText;
         PostgresAccess ModMgr = new PostgresAccess(SharedState.ConnectionString);
-        ModMgr.ExecSql(sqlStr);
-        if (ModMgr.ExecAndReturn("Result", ref dtResult, true) == 0)
+        ModMgr.Prepare(sqlStr);
+        if (ModMgr.Fill("Result", ref dtResult, true) == 0)
         {
             XmlTableWriter writer = new XmlTableWriter("DataTable", string.Empty);
             int colCount = dtResult.Columns.Count;
@@ -706,12 +706,12 @@ internal sealed  class XmlRecordGateway
         string status;
         bool isValid = SiteUserAttempt.ValidateUser(userCode.Trim(), password.Trim());
         PostgresAccess ModMgr = new PostgresAccess(SharedState.ConnectionString);
-        ModMgr.ExecSql("select Locked, Status from SysUser Where UserCode = @UserCode");
-        ModMgr.SetPar("UserCode", userCode);
+        ModMgr.Prepare("select Locked, Status from SysUser Where UserCode = @UserCode");
+        ModMgr.AddParameter("UserCode", userCode);
         DataTable dtUser = null;
         isLocked = true;
         status = string.Empty;
-        ModMgr.ExecAndReturn("Result", ref dtUser, true);
+        ModMgr.Fill("Result", ref dtUser, true);
         foreach (DataRow dr in dtUser.Rows)
         {
             isLocked = BeepPlayer.ToBool(dr["Locked"]);

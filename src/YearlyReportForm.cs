@@ -130,7 +130,7 @@ public sealed class YearlyReportForm : DevExpress.XtraEditors.XtraForm
 		{
 			this.SetPeriod(i);
 			string text = StringTable.GetString2(-1716885767);
-			this.database.SetCommandText(text);
+			this.database.Prepare(text);
 			this.database.AddParameter(StringTable.GetString2(-1716775230), this.periodStart);
 			this.database.AddParameter(StringTable.GetString2(-1716774188), this.previousPeriodEnd);
 			this.database.AddParameter(StringTable.GetString2(-1716775259), this.monthStart);
@@ -142,16 +142,16 @@ public sealed class YearlyReportForm : DevExpress.XtraEditors.XtraForm
 			// A positive affected-row count from the per-month command ends the whole load early:
 			// the data set is then left without the detail, summary and header tables, and the
 			// report is opened with it anyway.
-			if (this.database.ExecuteNonQuery() > 0)
+			if (this.database.Execute() > 0)
 			{
 				return;
 			}
 			text = StringTable.GetString2(-1716881631);
-			this.database.SetCommandText(text);
+			this.database.Prepare(text);
 			dataTable = null;
 			// As with the command above, any positive value returned here aborts the load for
 			// every remaining month, not just this one.
-			if (this.database.FillTable(StringTable.GetString2(-1716882061), ref dataTable, true) > 0)
+			if (this.database.Fill(StringTable.GetString2(-1716882061), ref dataTable, true) > 0)
 			{
 				return;
 			}

@@ -212,7 +212,7 @@ public sealed class YearlyReportForm2 : DevExpress.XtraEditors.XtraForm
 
         s_SqlText = SqlText1;
 
-        sda.SetCommandText(s_SqlText);
+        sda.Prepare(s_SqlText);
 
         // The query is filtered by year alone, with no department or date parameters.
         sda.AddParameter(StringTable.GetString2(-1716828980), vPeriodYear);
@@ -220,9 +220,9 @@ public sealed class YearlyReportForm2 : DevExpress.XtraEditors.XtraForm
         DataRow foundRow;
         DataTable dgtable1 = null;
 
-        // A non-zero result from ExecuteQuery means no month table is added. The header is still
+        // A non-zero result from Fill means no month table is added. The header is still
         // added by the caller.
-        if (sda.ExecuteQuery(StringTable.GetString2(-1716918340), ref dgtable1, true) > 0)
+        if (sda.Fill(StringTable.GetString2(-1716918340), ref dgtable1, true) > 0)
         {
             return;
         }

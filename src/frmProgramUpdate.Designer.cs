@@ -221,10 +221,10 @@ public sealed partial class frmProgramUpdate : DevExpress.XtraEditors.XtraForm
     private void executeUpdateStep(ExportState state, ref string updateLog, int commandId, int successId, int failureId)
     {
         string sqlCommand = StringTable.GetString2(commandId);
-        dbAccess.SetCommandText(sqlCommand);
+        dbAccess.Prepare(sqlCommand);
         try
         {
-            dbAccess.ExecuteNonQuery();
+            dbAccess.Execute();
             updateLog += StringTable.GetString2(successId);
         }
         catch (Exception ex)

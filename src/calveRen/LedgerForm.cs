@@ -806,13 +806,13 @@ namespace calveRen
                 + filterColumn + StringTable.GetString2(-1716989826)
                 + sourceTable;
 
-            dataAccess.SetCommandText(sql);
+            dataAccess.Prepare(sql);
             dataAccess.AddParameter(StringTable.GetString2(-1716759929), documentNo);
 
             DataTable dt = null;
-            // FillTable returning more than 0 is treated as failure, and the method then adds no
+            // Fill returning more than 0 is treated as failure, and the method then adds no
             // journal lines for this direction.
-            if (dataAccess.FillTable(StringTable.GetString2(-1716779134), ref dt, true) > 0)
+            if (dataAccess.Fill(StringTable.GetString2(-1716779134), ref dt, true) > 0)
             {
                 return;
             }
@@ -1258,7 +1258,7 @@ namespace calveRen
 
             sql = BuildLedgerQuery();
 
-            dataAccess.SetCommandText(sql);
+            dataAccess.Prepare(sql);
             dataAccess.AddParameter(StringTable.GetString2(-1717204219), periodStart);
             dataAccess.AddParameter(StringTable.GetString2(-1717204236), periodEnd);
             dataAccess.AddParameter(StringTable.GetString2(-1716755217), monthStart);
@@ -1271,7 +1271,7 @@ namespace calveRen
             dataAccess.AddParameter(StringTable.GetString2(-1716780076), warehouseCombo.Text);
 
             data = null;
-            if (dataAccess.FillTable(tableName, ref data, true) > 0)
+            if (dataAccess.Fill(tableName, ref data, true) > 0)
             {
                 return;
             }
@@ -1409,12 +1409,12 @@ namespace calveRen
         /// </summary>
         private void LoadPendingLots(string key)
         {
-            dataAccess.SetCommandText(StringTable.GetString2(-1717069670));
+            dataAccess.Prepare(StringTable.GetString2(-1717069670));
 
             dataAccess.AddParameter(StringTable.GetString2(-1717024364), warehouseCombo.Text);
 
             DataTable table = null;
-            if (dataAccess.FillTable(StringTable.GetString2(-1716779134), ref table, true) > 0)
+            if (dataAccess.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0)
             {
                 return;
             }
@@ -1452,13 +1452,13 @@ namespace calveRen
             {
                 sql = StringTable.GetString2(-1717516321);
 
-                dataAccess.SetCommandText(sql);
+                dataAccess.Prepare(sql);
 
                 dataAccess.AddParameter(StringTable.GetString2(-1716572510), key);
                 dataAccess.AddParameter(StringTable.GetString2(-1717074708), documentType);
 
                 DataTable dt = null;
-                if (dataAccess.FillTable(StringTable.GetString2(-1716596438), ref dt, true) > 0)
+                if (dataAccess.Fill(StringTable.GetString2(-1716596438), ref dt, true) > 0)
                 {
                     return;
                 }
@@ -1483,13 +1483,13 @@ namespace calveRen
             {
                 sql = StringTable.GetString2(-1717516422);
 
-                dataAccess.SetCommandText(sql);
+                dataAccess.Prepare(sql);
 
                 dataAccess.AddParameter(StringTable.GetString2(-1716572510), key);
                 dataAccess.AddParameter(StringTable.GetString2(-1717074708), documentType);
 
                 DataTable dt = null;
-                if (dataAccess.FillTable(StringTable.GetString2(-1716596438), ref dt, true) > 0)
+                if (dataAccess.Fill(StringTable.GetString2(-1716596438), ref dt, true) > 0)
                 {
                     return;
                 }
@@ -1584,12 +1584,12 @@ namespace calveRen
         {
             string lot = string.Empty;
 
-            dataAccess.SetCommandText(StringTable.GetString2(-1717516639));
+            dataAccess.Prepare(StringTable.GetString2(-1717516639));
 
             dataAccess.AddParameter(StringTable.GetString2(-1717541709), key);
 
             DataTable table = null;
-            if (dataAccess.FillTable(StringTable.GetString2(-1716779134), ref table, true) > 0)
+            if (dataAccess.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0)
             {
                 return;
             }

@@ -65,15 +65,15 @@ namespace calveRen
                     " FROM (SELECT SALE_DT, SALE_EMP_CD, COUNT(*) AS REAL_BILL_CNT, SUM(TOT_CST_Q) AS TOT_CST_Q, SUM(TOT_SALE_AMT) AS TOT_SALE_AMT,SUM(C_AMT) AS C_AMT,SUM(CAED_ALW_AMT) AS CAED_ALW_AMT,SUM(RWD_USE_AMT) AS RWD_USE_AMT,SUM(COUPON_USE_AMT) AS COUPON_USE_AMT,SUM(DC_AMT) AS DC_AMT" +
                     " FROM ST_SALE_REPORT WITH(NOLOCK) WHERE SALE_DT BETWEEN @SALE_DT1 AND @SALE_DT2 AND SALE_EMP_CD = @EMP_CD GROUP BY SALE_DT, SALE_EMP_CD) ST_SALE_REPORT" +
                     " INNER JOIN ST_EMP_INFO  WITH(NOLOCK) ON ST_SALE_REPORT.SALE_EMP_CD = ST_EMP_INFO.EMP_CD";
-            this.dbAccess.Query(sql);
-            this.dbAccess.Query("@SALE_DT1", dateFrom);
-            this.dbAccess.Query("@SALE_DT2", dateTo);
-            this.dbAccess.Query("@EMP_CD", this.textEditEmpCd.Text);
-            this.dbAccess.Query("@SALE_YM", "'" + this.textEditSaleRepEmpCd.Text + "'");
+            this.dbAccess.Prepare(sql);
+            this.dbAccess.AddParameter("@SALE_DT1", dateFrom);
+            this.dbAccess.AddParameter("@SALE_DT2", dateTo);
+            this.dbAccess.AddParameter("@EMP_CD", this.textEditEmpCd.Text);
+            this.dbAccess.AddParameter("@SALE_YM", "'" + this.textEditSaleRepEmpCd.Text + "'");
             table = null;
             // A failed query returns a positive status, and the method exits before binding, so
             // the grid keeps whatever it showed before.
-            if (this.dbAccess.Query("SELECT * FROM ST_BRANCH_EMP_INFO  WITH(NOLOCK)  WHERE  BIZ_NO =  @BIZ_NO  AND EMP_CD = @EMP_CD", ref table, true) > 0)
+            if (this.dbAccess.Fill("SELECT * FROM ST_BRANCH_EMP_INFO  WITH(NOLOCK)  WHERE  BIZ_NO =  @BIZ_NO  AND EMP_CD = @EMP_CD", ref table, true) > 0)
             {
                 return;
             }

@@ -439,7 +439,7 @@ namespace welsaLio
 			// when a specific branch is selected, and the branch parameter below is added either
 			// way.
 			string text = StringTable.GetString2(-1716574131) + this.GetBranchFilter7() + StringTable.GetString2(-1716573491) + LocaleAliasTable.BuildAliasEntry(StringTable.GetString2(-1716780405)) + StringTable.GetString2(-1716766670) + LocaleAliasTable.BuildAliasEntry(StringTable.GetString2(-1716780423)) + StringTable.GetString2(-1716570831) + this.GetBranchFilter1() + StringTable.GetString2(-1716570842) + LocaleAliasTable.BuildAliasEntry(StringTable.GetString2(-1716777999)) + StringTable.GetString2(-1716766670) + LocaleAliasTable.BuildAliasEntry(StringTable.GetString2(-1716570208)) + StringTable.GetString2(-1716570831) + this.GetBranchFilter2() + StringTable.GetString2(-1716570218) + LocaleAliasTable.BuildAliasEntry(StringTable.GetString2(-1716570596)) + StringTable.GetString2(-1716570622) + this.GetBranchFilter3() + StringTable.GetString2(-1716571671) + LocaleAliasTable.BuildAliasEntry(StringTable.GetString2(-1716570596)) + StringTable.GetString2(-1716572065) + this.GetBranchFilter3() + StringTable.GetString2(-1716572122) + LocaleAliasTable.BuildAliasEntry(StringTable.GetString2(-1716777999)) + StringTable.GetString2(-1716766670) + LocaleAliasTable.BuildAliasEntry(StringTable.GetString2(-1716570208)) + StringTable.GetString2(-1716766670) + LocaleAliasTable.BuildAliasEntry(StringTable.GetString2(-1716780433)) + StringTable.GetString2(-1716570831) + this.GetBranchFilter2() + StringTable.GetString2(-1716571475) + LocaleAliasTable.BuildAliasEntry(StringTable.GetString2(-1716780405)) + StringTable.GetString2(-1716766670) + LocaleAliasTable.BuildAliasEntry(StringTable.GetString2(-1716780423)) + StringTable.GetString2(-1716570831) + this.GetBranchFilter1() + StringTable.GetString2(-1716568791) + LocaleAliasTable.BuildAliasEntry(StringTable.GetString2(-1716780433)) + StringTable.GetString2(-1716570831) + this.GetBranchFilter2() + StringTable.GetString2(-1716568215) + this.GetBranchFilter4() + StringTable.GetString2(-1716568576) + this.GetBranchFilter5() + StringTable.GetString2(-1716569924) + this.GetBranchFilter6() + StringTable.GetString2(-1716569247) + this.GetBranchFilter6() + StringTable.GetString2(-1716736254);
-			this.database.SetCommandText(text);
+			this.database.Prepare(text);
 			this.database.AddParameter(StringTable.GetString2(-1716780076), this.branchCombo.EditValue);
 			this.database.AddParameter(StringTable.GetString2(-1716724850), this.accountCodeEdit.EditValue);
 			this.database.AddParameter(StringTable.GetString2(-1716755217), openingDate);
@@ -447,9 +447,9 @@ namespace welsaLio
 			this.database.AddParameter(StringTable.GetString2(-1716736332), previousMonth);
 			this.database.AddParameter(StringTable.GetString2(-1716736327), previousYear);
 			DataTable openingTable = null;
-			// A nonzero result from FillTable means the load failed. The method then returns with
+			// A nonzero result from Fill means the load failed. The method then returns with
 			// ledgerTable still null, so printing reports that there is no data.
-			if (this.database.FillTable(StringTable.GetString2(-1716569573), ref openingTable, true) > 0)
+			if (this.database.Fill(StringTable.GetString2(-1716569573), ref openingTable, true) > 0)
 			{
 				return;
 			}
@@ -462,14 +462,14 @@ namespace welsaLio
 			// Copied here because balance keeps changing as the running total below.
 			decimal openingBalance = balance;
 			text = StringTable.GetString2(-1716569591) + LocaleAliasTable.BuildAliasEntry(StringTable.GetString2(-1716780405)) + StringTable.GetString2(-1716766670) + LocaleAliasTable.BuildAliasEntry(StringTable.GetString2(-1716780423)) + StringTable.GetString2(-1716570831) + this.GetBranchFilter1() + StringTable.GetString2(-1716583412) + LocaleAliasTable.BuildAliasEntry(StringTable.GetString2(-1716777999)) + StringTable.GetString2(-1716766670) + LocaleAliasTable.BuildAliasEntry(StringTable.GetString2(-1716570208)) + StringTable.GetString2(-1716570831) + this.GetBranchFilter2() + StringTable.GetString2(-1716582832) + LocaleAliasTable.BuildAliasEntry(StringTable.GetString2(-1716570596)) + StringTable.GetString2(-1716570622) + this.GetBranchFilter3() + StringTable.GetString2(-1716584288) + LocaleAliasTable.BuildAliasEntry(StringTable.GetString2(-1716570596)) + StringTable.GetString2(-1716583696) + this.GetBranchFilter3() + StringTable.GetString2(-1716583738) + LocaleAliasTable.BuildAliasEntry(StringTable.GetString2(-1716777999)) + StringTable.GetString2(-1716766670) + LocaleAliasTable.BuildAliasEntry(StringTable.GetString2(-1716570208)) + StringTable.GetString2(-1716766670) + LocaleAliasTable.BuildAliasEntry(StringTable.GetString2(-1716780433)) + StringTable.GetString2(-1716570831) + this.GetBranchFilter2() + StringTable.GetString2(-1716581080) + LocaleAliasTable.BuildAliasEntry(StringTable.GetString2(-1716780405)) + StringTable.GetString2(-1716766670) + LocaleAliasTable.BuildAliasEntry(StringTable.GetString2(-1716780423)) + StringTable.GetString2(-1716570831) + this.GetBranchFilter1() + StringTable.GetString2(-1716580485) + LocaleAliasTable.BuildAliasEntry(StringTable.GetString2(-1716780433)) + StringTable.GetString2(-1716570831) + this.GetBranchFilter2() + StringTable.GetString2(-1716581988) + this.GetBranchFilter4() + StringTable.GetString2(-1716581385) + this.GetBranchFilter5() + StringTable.GetString2(-1716581786) + this.GetBranchFilter6() + StringTable.GetString2(-1716579061) + this.GetBranchFilter6() + StringTable.GetString2(-1716737756);
-			this.database.SetCommandText(text);
+			this.database.Prepare(text);
 			this.database.AddParameter(StringTable.GetString2(-1716724850), this.accountCodeEdit.EditValue);
 			this.database.AddParameter(StringTable.GetString2(-1716755217), periodStart);
 			this.database.AddParameter(StringTable.GetString2(-1716774203), periodEnd);
 			this.database.AddParameter(StringTable.GetString2(-1716780076), this.branchCombo.EditValue);
 			// Cleared again so a failed second load cannot leave the previous result in place.
 			this.ledgerTable = null;
-			if (this.database.FillTable(StringTable.GetString2(-1716578428), ref this.ledgerTable, true) > 0)
+			if (this.database.Fill(StringTable.GetString2(-1716578428), ref this.ledgerTable, true) > 0)
 			{
 				return;
 			}
