@@ -459,7 +459,7 @@ public sealed class AccountingJournalForm : XtraForm
                 // detail are written for it.
                 if (difference != decimal.Zero)
                 {
-                    query.Begin(QueryBuilder2.QueryMode.Insert, journalTableName);
+                    query.BeginStatement(QueryBuilder2.QueryMode.Insert, journalTableName);
 
                     query.AddValue(StringTable.GetString2(-1716777419), rowKey);
                     query.AddValue(StringTable.GetString2(-1716988063), documentNumber);
@@ -515,7 +515,7 @@ public sealed class AccountingJournalForm : XtraForm
                     query.AddValue(StringTable.GetString2(-1716988094), insertCount);
                     // The journal statement has to be closed before PostStockRows appends its own
                     // statements to the same builder.
-                    query.EndStatement();
+                    query.AddToBatch();
 
                     // The sign of the difference picks the direction. Positive posts the incoming
                     // detail rows for this key and negative posts the outgoing ones.
@@ -552,7 +552,7 @@ public sealed class AccountingJournalForm : XtraForm
                     }
                 }
 
-                query.Begin(QueryBuilder2.QueryMode.Update, journalTableName);
+                query.BeginStatement(QueryBuilder2.QueryMode.Update, journalTableName);
 
                 query.AddValue(StringTable.GetString2(-1716756087), transDate);
                 query.AddValue(StringTable.GetString2(-1716708561), BeepPlayer.ToString2(row[StringTable.GetString2(-1716708561)]));
@@ -605,7 +605,7 @@ public sealed class AccountingJournalForm : XtraForm
                 }
 
                 query.AddValue(StringTable.GetString2(-1716988094), updateCount);
-                query.EndStatement();
+                query.AddToBatch();
 
                 if (difference > decimal.Zero)
                 {
@@ -629,7 +629,7 @@ public sealed class AccountingJournalForm : XtraForm
 
         // Nothing reaches the database before this point. All inserts, updates and stock postings
         // run together, and 0 means success.
-        int result = query.Execute(out errorMessage);
+        int result = query.ExecuteBatch(out errorMessage);
         query = null;
 
         if (result == 0)
@@ -1424,13 +1424,13 @@ public sealed class AccountingJournalForm : XtraForm
                 }
             }
 
-            query.Begin(QueryBuilder2.QueryMode.Delete, journalTableName);
+            query.BeginStatement(QueryBuilder2.QueryMode.Delete, journalTableName);
 
             query.AddCondition(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), rowKey, string.Empty);
 
-            query.EndStatement();
+            query.AddToBatch();
 
-            int result = query.Execute(out errorMessage);
+            int result = query.ExecuteBatch(out errorMessage);
 
             query = null;
 

@@ -495,15 +495,15 @@ public sealed class ApplicationTreeForm : DevExpress.XtraEditors.XtraForm
             // use the same code value.
             QueryBuilder2 query = new QueryBuilder2();
             string err = string.Empty;
-            query.luy(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1716777518));
-            query.luy(StringTable.GetString2(-1716755536), StringTable.GetString2(-1716768230), text2, string.Empty);
-            query.lvb();
-            query.luy(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1716777518));
-            query.luy(StringTable.GetString2(-1716777794), StringTable.GetString2(-1716768230), text2, string.Empty);
-            query.lvb();
+            query.BeginStatement(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1716777518));
+            query.AddCondition(StringTable.GetString2(-1716755536), StringTable.GetString2(-1716768230), text2, string.Empty);
+            query.AddToBatch();
+            query.BeginStatement(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1716777518));
+            query.AddCondition(StringTable.GetString2(-1716777794), StringTable.GetString2(-1716768230), text2, string.Empty);
+            query.AddToBatch();
             // Zero means success. Any other result leaves the tree and cache untouched and shows
             // the error text instead.
-            if (query.luy(out err) == 0)
+            if (query.ExecuteBatch(out err) == 0)
             {
                 // The audit record is written only after a successful delete, before the tree is
                 // rebuilt.

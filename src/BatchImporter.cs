@@ -157,7 +157,7 @@ internal sealed class BatchImporter//T10_I0
 		dataTable.Columns.Add(StringTable.GetString2(-1716973360));//T188_I0
 		int rowCount = 0;//T189_I0
 		QueryBuilder2 queries = new QueryBuilder2();//T190_I0
-		queries.Begin();//T191_I0
+		queries.BeginBatch();//T191_I0
 		// The same alias group is passed to both the item import and the optional batch.
 		string aliasGroup = LocaleAliasTable.AliasGroup01Secondary;//T192_I0
 		// Each step adds to the same QueryBuilder2 through ref and returns a status text that is
@@ -252,7 +252,7 @@ internal sealed class BatchImporter//T10_I0
 			NotificationCenter.Default.Show(stepResult, StringTable.GetString2(-1717085238), false, DbConnectionHelper.MessageKind.Information);//T306_I19
 		});
 		// When the item import reports any counted rows, a notice is shown and every queued change
-		// is cleared, so the Execute call below runs an empty batch and the saves in its success
+		// is cleared, so the ExecuteBatch call below runs an empty batch and the saves in its success
 		// branch still happen.
 		if (rowCount > 0)//T310_I0
 		{
@@ -260,12 +260,12 @@ internal sealed class BatchImporter//T10_I0
 			{
 				NotificationCenter.Default.Show(StringTable.GetString2(-1717086680), StringTable.GetString2(-1717086594), false, DbConnectionHelper.MessageKind.Information);//T315_I23
 			});
-			queries.Clear();//T316_I0
+			queries.BeginBatch();//T316_I0
 		}
 		// Queued changes run only here, in one call; a nonzero result counts as one error and
 		// skips saving settings and the log, so a failed run leaves the saved settings as they
 		// were.
-		if (queries.Execute(out state) != 0)//T327_I0
+		if (queries.ExecuteBatch(out state) != 0)//T327_I0
 		{
 			stepResult = StringTable.GetString2(-1717086605);//T330_I0
 			errorCount++;//T331_I0

@@ -188,12 +188,12 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
         // to the same precision used for rounding below.
         sql = StringTable.GetString2(-1717061385) + itemTable + StringTable.GetString2(-1717061506) + Settings2.DecimalPlaces.ToString() + StringTable.GetString2(-1717060701) + headerTable + StringTable.GetString2(-1717060892) + itemTable;
         System.Data.DataTable table = null;
-        query.SetMode(QueryBuilder2.QueryMode.SelectTable);
+        query.BeginStatement(QueryBuilder2.QueryMode.SelectTable);
         query.SetSql(sql);
-        query.AddParameter(StringTable.GetString2(-1716777434), billNo);
-        // A non-zero result from Execute means failure. Nothing is posted, and the caller is not
+        query.AddValue(StringTable.GetString2(-1716777434), (object)(billNo));
+        // A non-zero result from Fill means failure. Nothing is posted, and the caller is not
         // told.
-        if (query.Execute(ref table) > 0)
+        if (query.Fill(ref table) > 0)
         {
             return;
         }
@@ -260,12 +260,12 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
             key = accountCode.Trim();
             sql = StringTable.GetString2(-1717060917);
             System.Data.DataTable table = null;
-            query.SetMode(QueryBuilder2.QueryMode.SelectTable);
+            query.BeginStatement(QueryBuilder2.QueryMode.SelectTable);
             query.SetSql(sql);
-            query.AddParameter(StringTable.GetString2(-1717149177), key);
+            query.AddValue(StringTable.GetString2(-1717149177), (object)key);
             // A non-zero result means the query failed. The whole save of serial rows is then
             // skipped, including the status loop below.
-            if (query.Execute(ref table) > 0)
+            if (query.Fill(ref table) > 0)
             {
                 return;
             }
@@ -310,14 +310,14 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
                     if (isClosing)
                     {
                         itemId = BeepPlayer.ToSafeString(detailRow[StringTable.GetString2(-1717147871)]);
-                        query.BeginCommand(QueryBuilder2.QueryMode.Execute, StringTable.GetString2(-1717022796));
-                        query.AddClause(StringTable.GetString2(-1717024382), StringTable.GetString2(-1716768230), itemId, StringTable.GetString2(-1716768566));
-                        query.EndCommand();
+                        query.BeginStatement(QueryBuilder2.QueryMode.Execute, StringTable.GetString2(-1717022796));
+                        query.AddCondition(StringTable.GetString2(-1717024382), StringTable.GetString2(-1716768230), (object)itemId, StringTable.GetString2(-1716768566));
+                        query.AddToBatch();
 
-                        query.BeginCommand(QueryBuilder2.QueryMode.Execute, StringTable.GetString2(-1716974928));
-                        query.AddClause(StringTable.GetString2(-1717024382), StringTable.GetString2(-1716768230), itemId, StringTable.GetString2(-1716711917));
-                        query.AddClause(StringTable.GetString2(-1716732746), StringTable.GetString2(-1716768230), serial, StringTable.GetString2(-1716768566));
-                        query.EndCommand();
+                        query.BeginStatement(QueryBuilder2.QueryMode.Execute, StringTable.GetString2(-1716974928));
+                        query.AddCondition(StringTable.GetString2(-1717024382), StringTable.GetString2(-1716768230), (object)itemId, StringTable.GetString2(-1716711917));
+                        query.AddCondition(StringTable.GetString2(-1716732746), StringTable.GetString2(-1716768230), (object)serial, StringTable.GetString2(-1716768566));
+                        query.AddToBatch();
                     }
                     // The update runs before the delete. Swapping the two would update a record
                     // that has already been removed.

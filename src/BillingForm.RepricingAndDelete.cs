@@ -283,14 +283,14 @@ public sealed partial class BillingForm : XtraForm
             // The detail rows are deleted after the reversals have been queued.
             // ReverseDetailPostings reads those same detail rows before this point, while building
             // the list.
-            tablelist.BeginCommand(QueryBuilder2.QueryMode.Delete, this.detailQuery);
+            tablelist.BeginStatement(QueryBuilder2.QueryMode.Delete, this.detailQuery);
             tablelist.AddCondition(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), proid, string.Empty);
-            tablelist.EndCommand();
+            tablelist.AddToBatch();
             BeepPlayer.SetProgress(80);
-            tablelist.BeginCommand(QueryBuilder2.QueryMode.Delete, this.masterTable);
+            tablelist.BeginStatement(QueryBuilder2.QueryMode.Delete, this.masterTable);
             tablelist.AddCondition(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), proid, string.Empty);
-            tablelist.EndCommand();
-            int result = tablelist.Execute(out errorText);
+            tablelist.AddToBatch();
+            int result = tablelist.ExecuteBatch(out errorText);
             tablelist = null;
             if (result == 0)
             {

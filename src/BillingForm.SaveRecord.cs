@@ -313,8 +313,8 @@ using System.Windows.Forms;
 				// Every statement from here to Execute is queued on this one builder and runs as a
 				// single batch. A failure therefore writes no header, lines or postings.
 				insertQuery = new QueryBuilder2();
-				insertQuery.Reset();
-				insertQuery.Prepare(QueryBuilder2.QueryMode.Insert, masterTable);
+				insertQuery.BeginBatch();
+				insertQuery.BeginStatement(QueryBuilder2.QueryMode.Insert, masterTable);
 				insertQuery.AddValue(StringTable.GetString2(-1716777434), code);
 				insertQuery.AddValue(StringTable.GetString2(-1716760337), infoEdit.EditValue);
 				insertQuery.AddValue(StringTable.GetString2(-1717064595), categoryCombo.EditValue);
@@ -382,7 +382,7 @@ using System.Windows.Forms;
 				{
 					insertQuery.AddValue(StringTable.GetString2(-1716760453), authorizedBy);
 				}
-				insertQuery.AddStatement();
+				insertQuery.AddToBatch();
 				if (!skipRefresh)
 				{
 					// Progress bars are driven only for an interactive save. The lines fill the
@@ -400,7 +400,7 @@ using System.Windows.Forms;
 					string rowFlag = BeepPlayer.ToText(row[StringTable.GetString2(-1717063465)]);
 					detailKey = code + BeepPlayer.ToText(row[StringTable.GetString2(-1716777419)]);
 					unitCost = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717063462)]);
-					insertQuery.Prepare(QueryBuilder2.QueryMode.Insert, detailQuery);
+					insertQuery.BeginStatement(QueryBuilder2.QueryMode.Insert, detailQuery);
 					insertQuery.AddValue(StringTable.GetString2(-1716777419), detailKey);
 					insertQuery.AddValue(StringTable.GetString2(-1716760493), BeepPlayer.ToInt(row[StringTable.GetString2(-1716760493)]));
 					insertQuery.AddValue(StringTable.GetString2(-1716777434), code);
@@ -429,7 +429,7 @@ using System.Windows.Forms;
 					{
 						insertQuery.AddValue(StringTable.GetString2(-1716606390), null);
 					}
-					insertQuery.AddStatement();
+					insertQuery.AddToBatch();
 					// The net unit price is the list price less the discount worked out from the
 					// price, the line amount and the discount code. For example, a price of 100
 					// with a discount of 15 gives a net of 85.
@@ -544,10 +544,10 @@ using System.Windows.Forms;
 				}
 				AddPostingEntries(ref insertQuery, lotNumber, StringTable.GetString2(-1716989468), StringTable.GetString2(-1716767675), postingDate);
 				lookupBinder.PostTransactionEntries(taxNumber, adjustment, StringTable.GetString2(-1716767723), ref selectedIndex, addressLine2, totalAmount, StringTable.GetString2(-1716767675), 0, postalCode, shippingAmount, StringTable.GetString2(-1716767675), 0, calculationMode, email, StringTable.GetString2(-1716767723), 0, addressLine1, advanceAmount, StringTable.GetString2(-1716767723), 0, city, rounding, StringTable.GetString2(-1716767723), 0, phone, paidAmount, StringTable.GetString2(-1716767723), 0, country, balance, StringTable.GetString2(-1716767723), 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, code, StringTable.GetString2(-1716767587), postingDate, StringTable.GetString2(-1716778092), lotNumber, Convert.ToString(infoEdit.EditValue), Convert.ToString(paymentTerms.EditValue), Convert.ToDecimal(rateEdit.EditValue), LookupBinder.CurrentSource, defaultGroup, ref insertQuery);
-				// Execute runs the whole queued batch. A status of -2 sends the form back to edit
+				// ExecuteBatch runs the whole queued batch. A status of -2 sends the form back to edit
 				// mode so the user can retry. Any other failure leaves the mode as it is and
 				// returns 1.
-				status = insertQuery.Execute(out errorText);
+				status = insertQuery.ExecuteBatch(out errorText);
 				insertQuery = null;
 				if (status == 0)
 				{
@@ -705,8 +705,8 @@ using System.Windows.Forms;
 				// The header update is matched on the old code so that a rename rewrites the key.
 				// Status and timestamp are left unchanged when skipRefresh is set.
 				updateQuery = new QueryBuilder2();
-				updateQuery.Reset();
-				updateQuery.Prepare(QueryBuilder2.QueryMode.Update, masterTable);
+				updateQuery.BeginBatch();
+				updateQuery.BeginStatement(QueryBuilder2.QueryMode.Update, masterTable);
 				updateQuery.AddValue(StringTable.GetString2(-1716777434), code);
 				updateQuery.AddValue(StringTable.GetString2(-1716756087), postingDate);
 				updateQuery.AddValue(StringTable.GetString2(-1716776633), defaultGroup);
@@ -770,8 +770,8 @@ using System.Windows.Forms;
 				{
 					updateQuery.AddValue(StringTable.GetString2(-1716760453), authorizedBy);
 				}
-				updateQuery.AddWhere(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), accountCode, string.Empty);
-				updateQuery.AddStatement();
+				updateQuery.AddCondition(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), accountCode, string.Empty);
+				updateQuery.AddToBatch();
 				status = 0;
 				if (!skipRefresh)
 				{
@@ -782,8 +782,8 @@ using System.Windows.Forms;
 				// value above zero, the save stops before any change runs.
 				string procedureName = StringTable.GetString2(-1717059870);
 				existingRows = null;
-				updateQuery.SetMode(QueryBuilder2.QueryMode.Procedure);
-				updateQuery.SetProcedure(procedureName);
+				updateQuery.BeginStatement(QueryBuilder2.QueryMode.Procedure);
+				updateQuery.SetSql(procedureName);
 				updateQuery.AddValue(StringTable.GetString2(-1716777434), code);
 				if (updateQuery.Fill(ref existingRows) > 0)
 				{
@@ -830,9 +830,9 @@ using System.Windows.Forms;
 								decimal removedValue = BeepPlayer.ToDecimal2(storedRow[StringTable.GetString2(-1716778572)]);
 								calculator.ReverseItemCost(removedKey, code, ledgerAccount, removedGroup, removedValue, removedAccount, removedNet, removedCharge1, removedCharge2, removedCharge3, removedCharge4, ref updateQuery);
 							}
-							updateQuery.Prepare(QueryBuilder2.QueryMode.Delete, detailQuery);
-							updateQuery.AddWhere(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), removedKey, string.Empty);
-							updateQuery.AddStatement();
+							updateQuery.BeginStatement(QueryBuilder2.QueryMode.Delete, detailQuery);
+							updateQuery.AddCondition(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), removedKey, string.Empty);
+							updateQuery.AddToBatch();
 							if (!skipRefresh)
 							{
 								BeepPlayer.StepProgress(rows.Rows.Count, processed, 20, 20);
@@ -864,7 +864,7 @@ using System.Windows.Forms;
 							string changedFlag = BeepPlayer.ToText(gridRow[StringTable.GetString2(-1717063465)]);
 							decimal oldCost = BeepPlayer.ToDecimal2(oldRow[StringTable.GetString2(-1717022916)]);
 							rowCost = BeepPlayer.ToDecimal2(gridRow[StringTable.GetString2(-1717022916)]);
-							updateQuery.Prepare(QueryBuilder2.QueryMode.Update, detailQuery);
+							updateQuery.BeginStatement(QueryBuilder2.QueryMode.Update, detailQuery);
 							updateQuery.AddValue(StringTable.GetString2(-1716777419), rowKey);
 							updateQuery.AddValue(StringTable.GetString2(-1716777434), code);
 							updateQuery.AddValue(StringTable.GetString2(-1716760493), BeepPlayer.ToInt(gridRow[StringTable.GetString2(-1716760493)]));
@@ -893,8 +893,8 @@ using System.Windows.Forms;
 							{
 								updateQuery.AddValue(StringTable.GetString2(-1716606390), null);
 							}
-							updateQuery.AddWhere(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), rowKey, string.Empty);
-							updateQuery.AddStatement();
+							updateQuery.AddCondition(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), rowKey, string.Empty);
+							updateQuery.AddToBatch();
 							decimal changedNet = BeepPlayer.ToDecimal2(gridRow[StringTable.GetString2(-1716729579)]) - calculator.GetDiscount(BeepPlayer.ToDecimal2(gridRow[StringTable.GetString2(-1716729579)]), BeepPlayer.ToDecimal2(gridRow[StringTable.GetString2(-1716697616)]), BeepPlayer.ToText(gridRow[StringTable.GetString2(-1716554711)]));
 							decimal changedCharge1 = BeepPlayer.ToDecimal2(gridRow[StringTable.GetString2(-1716553792)]);
 							decimal changedCharge2 = BeepPlayer.ToDecimal2(gridRow[StringTable.GetString2(-1716904632)]);
@@ -955,7 +955,7 @@ using System.Windows.Forms;
 							string addedFlag = BeepPlayer.ToText(gridRow[StringTable.GetString2(-1717063465)]);
 							addedKey = code + BeepPlayer.ToText(gridRow[StringTable.GetString2(-1716777419)]);
 							newRowCost = BeepPlayer.ToDecimal2(gridRow[StringTable.GetString2(-1717063462)]);
-							updateQuery.Prepare(QueryBuilder2.QueryMode.Insert, detailQuery);
+							updateQuery.BeginStatement(QueryBuilder2.QueryMode.Insert, detailQuery);
 							updateQuery.AddValue(StringTable.GetString2(-1716777419), addedKey);
 							updateQuery.AddValue(StringTable.GetString2(-1716760493), BeepPlayer.ToInt(gridRow[StringTable.GetString2(-1716760493)]));
 							updateQuery.AddValue(StringTable.GetString2(-1716777434), code);
@@ -984,7 +984,7 @@ using System.Windows.Forms;
 							{
 								updateQuery.AddValue(StringTable.GetString2(-1716606390), null);
 							}
-							updateQuery.AddStatement();
+							updateQuery.AddToBatch();
 							addedNetPrice = BeepPlayer.ToDecimal2(gridRow[StringTable.GetString2(-1716729579)]) - calculator.GetDiscount(BeepPlayer.ToDecimal2(gridRow[StringTable.GetString2(-1716729579)]), BeepPlayer.ToDecimal2(gridRow[StringTable.GetString2(-1716697616)]), BeepPlayer.ToText(gridRow[StringTable.GetString2(-1716554711)]));
 							addedCharge1 = BeepPlayer.ToDecimal2(gridRow[StringTable.GetString2(-1716553792)]);
 							addedCharge2 = BeepPlayer.ToDecimal2(gridRow[StringTable.GetString2(-1716904632)]);
@@ -1023,10 +1023,10 @@ using System.Windows.Forms;
 							// already set is never overwritten here.
 							if (BeepPlayer.ToDecimal2(keptRow[StringTable.GetString2(-1717022916)]) <= decimal.Zero)
 							{
-								updateQuery.Prepare(QueryBuilder2.QueryMode.Update, detailQuery);
+								updateQuery.BeginStatement(QueryBuilder2.QueryMode.Update, detailQuery);
 								updateQuery.AddValue(StringTable.GetString2(-1717022916), keptCost);
-								updateQuery.AddWhere(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), rowKey, string.Empty);
-								updateQuery.AddStatement();
+								updateQuery.AddCondition(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), rowKey, string.Empty);
+								updateQuery.AddToBatch();
 							}
 							decimal keptNet = BeepPlayer.ToDecimal2(gridRow[StringTable.GetString2(-1716729579)]) - calculator.GetDiscount(BeepPlayer.ToDecimal2(gridRow[StringTable.GetString2(-1716729579)]), BeepPlayer.ToDecimal2(gridRow[StringTable.GetString2(-1716697616)]), BeepPlayer.ToText(gridRow[StringTable.GetString2(-1716554711)]));
 							decimal keptCharge1 = BeepPlayer.ToDecimal2(gridRow[StringTable.GetString2(-1716553792)]);
@@ -1038,11 +1038,11 @@ using System.Windows.Forms;
 						}
 						else
 						{
-							updateQuery.Prepare(QueryBuilder2.QueryMode.Update, detailQuery);
+							updateQuery.BeginStatement(QueryBuilder2.QueryMode.Update, detailQuery);
 							updateQuery.AddValue(StringTable.GetString2(-1716777419), rowKey);
 							updateQuery.AddValue(StringTable.GetString2(-1716760493), BeepPlayer.ToInt(gridRow[StringTable.GetString2(-1716760493)]));
-							updateQuery.AddWhere(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), rowKey, string.Empty);
-							updateQuery.AddStatement();
+							updateQuery.AddCondition(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), rowKey, string.Empty);
+							updateQuery.AddToBatch();
 							if (!initialDate.Equals(documentDate.DateTime) || !accountCode.Equals(code))
 							{
 								calculator.UpdatePostingDate(postingDate, rowKey, code, ref updateQuery);
@@ -1115,7 +1115,7 @@ using System.Windows.Forms;
 				}
 				AddPostingEntries(ref updateQuery, editLotNumber, StringTable.GetString2(-1716989468), StringTable.GetString2(-1716767675), postingDate);
 				lookupBinder.PostTransactionEntries(taxNumber, adjustment, StringTable.GetString2(-1716767723), ref selectedIndex, addressLine2, totalAmount, StringTable.GetString2(-1716767675), 0, postalCode, shippingAmount, StringTable.GetString2(-1716767675), 0, calculationMode, email, StringTable.GetString2(-1716767723), 0, addressLine1, advanceAmount, StringTable.GetString2(-1716767723), 0, city, rounding, StringTable.GetString2(-1716767723), 0, phone, paidAmount, StringTable.GetString2(-1716767723), 0, country, balance, StringTable.GetString2(-1716767723), 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, code, StringTable.GetString2(-1716767587), postingDate, StringTable.GetString2(-1716778092), editLotNumber, Convert.ToString(infoEdit.EditValue), Convert.ToString(paymentTerms.EditValue), Convert.ToDecimal(rateEdit.EditValue), LookupBinder.CurrentSource, defaultGroup, ref updateQuery);
-				status = updateQuery.Execute(out errorText);
+				status = updateQuery.ExecuteBatch(out errorText);
 				updateQuery = null;
 				if (status == 0)
 				{

@@ -239,74 +239,74 @@ public sealed partial class BillingForm2 : XtraForm {
 				return result;
 			}
 			QueryBuilder2 insertQuery = new QueryBuilder2();
-			insertQuery.Reset();
-			insertQuery.Begin(QueryBuilder2.QueryMode.Insert, commitSql);
-			insertQuery.AddParam(StringTable.GetString2(-1716777434), code);
-			insertQuery.AddParam(StringTable.GetString2(-1716760337), currencyDisplayEdit.EditValue);
-			insertQuery.AddParam(StringTable.GetString2(-1717064565), paymentComboBox.EditValue);
-			insertQuery.AddParam(StringTable.GetString2(-1716756087), docDate);
-			insertQuery.AddParam(StringTable.GetString2(-1716776633), currentCode);
-			insertQuery.AddParam(StringTable.GetString2(-1716760423), customerLookUp.EditValue);
+			insertQuery.BeginBatch();
+			insertQuery.BeginStatement(QueryBuilder2.QueryMode.Insert, commitSql);
+			insertQuery.AddValue(StringTable.GetString2(-1716777434), code);
+			insertQuery.AddValue(StringTable.GetString2(-1716760337), currencyDisplayEdit.EditValue);
+			insertQuery.AddValue(StringTable.GetString2(-1717064565), paymentComboBox.EditValue);
+			insertQuery.AddValue(StringTable.GetString2(-1716756087), docDate);
+			insertQuery.AddValue(StringTable.GetString2(-1716776633), currentCode);
+			insertQuery.AddValue(StringTable.GetString2(-1716760423), customerLookUp.EditValue);
 			if (!Convert.ToString(contactLookUp.EditValue).Trim().Equals(string.Empty)) {
-				insertQuery.AddParam(StringTable.GetString2(-1717054115), contactLookUp.EditValue);
+				insertQuery.AddValue(StringTable.GetString2(-1717054115), contactLookUp.EditValue);
 			}
 			if (!secondLabel.Trim().Equals(string.Empty)) {
-				insertQuery.AddParam(StringTable.GetString2(-1717567434), secondLabel);
+				insertQuery.AddValue(StringTable.GetString2(-1717567434), secondLabel);
 			}
 			if (!thirdLabel.Trim().Equals(string.Empty)) {
-				insertQuery.AddParam(StringTable.GetString2(-1717567451), thirdLabel);
+				insertQuery.AddValue(StringTable.GetString2(-1717567451), thirdLabel);
 			}
 			if (!fourthLabel.Trim().Equals(string.Empty)) {
-				insertQuery.AddParam(StringTable.GetString2(-1717567468), fourthLabel);
+				insertQuery.AddValue(StringTable.GetString2(-1717567468), fourthLabel);
 			}
-			insertQuery.AddParam(StringTable.GetString2(-1716777607), statusComboBox.EditValue);
-			insertQuery.AddParam(StringTable.GetString2(-1716760370), amountEdit.EditValue);
-			insertQuery.AddParam(StringTable.GetString2(-1716756119), quantityEdit.EditValue.ToString());
-			insertQuery.AddParam(StringTable.GetString2(-1717060414), creditLimit);
-			insertQuery.AddParam(StringTable.GetString2(-1717060430), availableCredit);
-			insertQuery.AddParam(StringTable.GetString2(-1716746545), balanceEdit.EditValue);
-			insertQuery.AddParam(StringTable.GetString2(-1717077305), baseEdit.EditValue);
-			insertQuery.AddParam(StringTable.GetString2(-1716904767), deductionEdit.EditValue);
-			insertQuery.AddParam(StringTable.GetString2(-1716697616), extraEdit.EditValue);
-			insertQuery.AddParam(StringTable.GetString2(-1717060453), adjustmentEdit.EditValue);
-			insertQuery.AddParam(StringTable.GetString2(-1717060469), grossEdit.EditValue);
-			insertQuery.AddParam(StringTable.GetString2(-1716760410), currencyEdit.EditValue);
-			insertQuery.AddParam(StringTable.GetString2(-1716776118), DateTime.Now);
-			insertQuery.AddParam(StringTable.GetString2(-1717060486), deductionAccount);
-			insertQuery.AddParam(StringTable.GetString2(-1717060521), extraAccount);
-			insertQuery.AddParam(StringTable.GetString2(-1717060537), adjustmentAccount);
-			insertQuery.AddParam(StringTable.GetString2(-1717060557), changeAccount);
-			insertQuery.AddParam(StringTable.GetString2(-1717060573), currentCode2);
-			insertQuery.AddParam(StringTable.GetString2(-1716985832), resolvedName);
-			insertQuery.AddParam(StringTable.GetString2(-1717567485), debitAccount);
-			insertQuery.AddParam(StringTable.GetString2(-1717566477), creditAccount);
-			insertQuery.AddParam(StringTable.GetString2(-1717060591), otherAmount);
-			insertQuery.AddParam(StringTable.GetString2(-1717090903), changeEdit.EditValue);
-			insertQuery.AddParam(StringTable.GetString2(-1717060595), barcodeEdit.EditValue);
-			insertQuery.AddParam(StringTable.GetString2(-1716985780), paidEdit.EditValue);
-			insertQuery.AddParam(StringTable.GetString2(-1717566712), firstAmount);
-			insertQuery.AddParam(StringTable.GetString2(-1717566726), secondAmount);
-			insertQuery.AddParam(StringTable.GetString2(-1717566740), discountAmount);
-			insertQuery.AddParam(StringTable.GetString2(-1717566754), fourthAmount);
-			insertQuery.AddParam(StringTable.GetString2(-1717090896), lastMessage);
-			insertQuery.AddParam(StringTable.GetString2(-1716760406), Settings2.Remarks);
-			insertQuery.AddParam(StringTable.GetString2(-1716988126), BeepPlayer.GetMachineName());
-			insertQuery.AddParam(StringTable.GetString2(-1716533569), printHelper.CalculateFee(docDate, customerLookUp.EditValue.ToString(), Convert.ToDecimal(grossEdit.EditValue), rateEntries) * decimal.MinusOne);
-			insertQuery.AddParam(StringTable.GetString2(-1716816828), discountEdit.EditValue);
-			insertQuery.AddParam(StringTable.GetString2(-1716553848), modeCombo.EditValue);
+			insertQuery.AddValue(StringTable.GetString2(-1716777607), statusComboBox.EditValue);
+			insertQuery.AddValue(StringTable.GetString2(-1716760370), amountEdit.EditValue);
+			insertQuery.AddValue(StringTable.GetString2(-1716756119), quantityEdit.EditValue.ToString());
+			insertQuery.AddValue(StringTable.GetString2(-1717060414), creditLimit);
+			insertQuery.AddValue(StringTable.GetString2(-1717060430), availableCredit);
+			insertQuery.AddValue(StringTable.GetString2(-1716746545), balanceEdit.EditValue);
+			insertQuery.AddValue(StringTable.GetString2(-1717077305), baseEdit.EditValue);
+			insertQuery.AddValue(StringTable.GetString2(-1716904767), deductionEdit.EditValue);
+			insertQuery.AddValue(StringTable.GetString2(-1716697616), extraEdit.EditValue);
+			insertQuery.AddValue(StringTable.GetString2(-1717060453), adjustmentEdit.EditValue);
+			insertQuery.AddValue(StringTable.GetString2(-1717060469), grossEdit.EditValue);
+			insertQuery.AddValue(StringTable.GetString2(-1716760410), currencyEdit.EditValue);
+			insertQuery.AddValue(StringTable.GetString2(-1716776118), DateTime.Now);
+			insertQuery.AddValue(StringTable.GetString2(-1717060486), deductionAccount);
+			insertQuery.AddValue(StringTable.GetString2(-1717060521), extraAccount);
+			insertQuery.AddValue(StringTable.GetString2(-1717060537), adjustmentAccount);
+			insertQuery.AddValue(StringTable.GetString2(-1717060557), changeAccount);
+			insertQuery.AddValue(StringTable.GetString2(-1717060573), currentCode2);
+			insertQuery.AddValue(StringTable.GetString2(-1716985832), resolvedName);
+			insertQuery.AddValue(StringTable.GetString2(-1717567485), debitAccount);
+			insertQuery.AddValue(StringTable.GetString2(-1717566477), creditAccount);
+			insertQuery.AddValue(StringTable.GetString2(-1717060591), otherAmount);
+			insertQuery.AddValue(StringTable.GetString2(-1717090903), changeEdit.EditValue);
+			insertQuery.AddValue(StringTable.GetString2(-1717060595), barcodeEdit.EditValue);
+			insertQuery.AddValue(StringTable.GetString2(-1716985780), paidEdit.EditValue);
+			insertQuery.AddValue(StringTable.GetString2(-1717566712), firstAmount);
+			insertQuery.AddValue(StringTable.GetString2(-1717566726), secondAmount);
+			insertQuery.AddValue(StringTable.GetString2(-1717566740), discountAmount);
+			insertQuery.AddValue(StringTable.GetString2(-1717566754), fourthAmount);
+			insertQuery.AddValue(StringTable.GetString2(-1717090896), lastMessage);
+			insertQuery.AddValue(StringTable.GetString2(-1716760406), Settings2.Remarks);
+			insertQuery.AddValue(StringTable.GetString2(-1716988126), BeepPlayer.GetMachineName());
+			insertQuery.AddValue(StringTable.GetString2(-1716533569), printHelper.CalculateFee(docDate, customerLookUp.EditValue.ToString(), Convert.ToDecimal(grossEdit.EditValue), rateEntries) * decimal.MinusOne);
+			insertQuery.AddValue(StringTable.GetString2(-1716816828), discountEdit.EditValue);
+			insertQuery.AddValue(StringTable.GetString2(-1716553848), modeCombo.EditValue);
 			if (!balanceEdit2.Text.Trim().Equals(string.Empty)) {
-				insertQuery.AddParam(StringTable.GetString2(-1717071077), balanceEdit2.Text);
+				insertQuery.AddValue(StringTable.GetString2(-1717071077), balanceEdit2.Text);
 			}
-			insertQuery.AddParam(StringTable.GetString2(-1717140042), newRecordTitle);
+			insertQuery.AddValue(StringTable.GetString2(-1717140042), newRecordTitle);
 			if (!string.IsNullOrEmpty(fixedPrice)) {
-				insertQuery.AddParam(StringTable.GetString2(-1716606390), fixedPrice);
+				insertQuery.AddValue(StringTable.GetString2(-1716606390), fixedPrice);
 			} else {
-				insertQuery.AddParam(StringTable.GetString2(-1716606390), null);
+				insertQuery.AddValue(StringTable.GetString2(-1716606390), null);
 			}
 			if (!string.IsNullOrEmpty(Notes)) {
-				insertQuery.AddParam(StringTable.GetString2(-1716760453), Notes);
+				insertQuery.AddValue(StringTable.GetString2(-1716760453), Notes);
 			}
-			insertQuery.Queue();
+			insertQuery.AddToBatch();
 			if (!isReadOnly) {
 				BeepPlayer.SetProgress(20);
 			}
@@ -318,33 +318,33 @@ public sealed partial class BillingForm2 : XtraForm {
 				string lineType = BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1716606064)]);
 				decimal lineRate = BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1717022916)]);
 				string lineKey = code + BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1716777419)]);
-				insertQuery.Begin(QueryBuilder2.QueryMode.Insert, pendingTitle);
-				insertQuery.AddParam(StringTable.GetString2(-1716777419), lineKey);
-				insertQuery.AddParam(StringTable.GetString2(-1716760493), BeepPlayer.ToInt2(lineRow[StringTable.GetString2(-1716760493)]));
-				insertQuery.AddParam(StringTable.GetString2(-1716777434), code);
-				insertQuery.AddParam(StringTable.GetString2(-1716729436), BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1716729436)]));
-				insertQuery.AddParam(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716760397)]));
-				insertQuery.AddParam(StringTable.GetString2(-1717063421), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1717063421)]));
-				insertQuery.AddParam(StringTable.GetString2(-1716729448), BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1716729448)]));
-				insertQuery.AddParam(StringTable.GetString2(-1716729579), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716729579)]));
-				insertQuery.AddParam(StringTable.GetString2(-1716684197), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716684197)]));
-				insertQuery.AddParam(StringTable.GetString2(-1716738430), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716738430)]));
-				insertQuery.AddParam(StringTable.GetString2(-1716697616), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716697616)]));
-				insertQuery.AddParam(StringTable.GetString2(-1716776118), DateTime.Now);
-				insertQuery.AddParam(StringTable.GetString2(-1717063451), BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1717063451)]));
-				insertQuery.AddParam(StringTable.GetString2(-1717148736), BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1717148736)]));
-				insertQuery.AddParam(StringTable.GetString2(-1717079434), BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1717079434)]));
-				insertQuery.AddParam(StringTable.GetString2(-1717022916), lineRate);
-				insertQuery.AddParam(StringTable.GetString2(-1717126374), BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1717126374)]));
-				insertQuery.AddParam(StringTable.GetString2(-1717126622), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1717126622)]));
-				insertQuery.AddParam(StringTable.GetString2(-1716553971), BeepPlayer.ToDbBool(lineRow[StringTable.GetString2(-1716553971)]));
-				insertQuery.AddParam(StringTable.GetString2(-1716605652), BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1716605652)]));
+				insertQuery.BeginStatement(QueryBuilder2.QueryMode.Insert, pendingTitle);
+				insertQuery.AddValue(StringTable.GetString2(-1716777419), lineKey);
+				insertQuery.AddValue(StringTable.GetString2(-1716760493), BeepPlayer.ToInt2(lineRow[StringTable.GetString2(-1716760493)]));
+				insertQuery.AddValue(StringTable.GetString2(-1716777434), code);
+				insertQuery.AddValue(StringTable.GetString2(-1716729436), BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1716729436)]));
+				insertQuery.AddValue(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716760397)]));
+				insertQuery.AddValue(StringTable.GetString2(-1717063421), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1717063421)]));
+				insertQuery.AddValue(StringTable.GetString2(-1716729448), BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1716729448)]));
+				insertQuery.AddValue(StringTable.GetString2(-1716729579), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716729579)]));
+				insertQuery.AddValue(StringTable.GetString2(-1716684197), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716684197)]));
+				insertQuery.AddValue(StringTable.GetString2(-1716738430), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716738430)]));
+				insertQuery.AddValue(StringTable.GetString2(-1716697616), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716697616)]));
+				insertQuery.AddValue(StringTable.GetString2(-1716776118), DateTime.Now);
+				insertQuery.AddValue(StringTable.GetString2(-1717063451), BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1717063451)]));
+				insertQuery.AddValue(StringTable.GetString2(-1717148736), BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1717148736)]));
+				insertQuery.AddValue(StringTable.GetString2(-1717079434), BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1717079434)]));
+				insertQuery.AddValue(StringTable.GetString2(-1717022916), lineRate);
+				insertQuery.AddValue(StringTable.GetString2(-1717126374), BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1717126374)]));
+				insertQuery.AddValue(StringTable.GetString2(-1717126622), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1717126622)]));
+				insertQuery.AddValue(StringTable.GetString2(-1716553971), BeepPlayer.ToDbBool(lineRow[StringTable.GetString2(-1716553971)]));
+				insertQuery.AddValue(StringTable.GetString2(-1716605652), BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1716605652)]));
 				if (!string.IsNullOrEmpty(BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1716554711)]))) {
-					insertQuery.AddParam(StringTable.GetString2(-1716606390), BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1716554711)]));
+					insertQuery.AddValue(StringTable.GetString2(-1716606390), BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1716554711)]));
 				} else {
-					insertQuery.AddParam(StringTable.GetString2(-1716606390), null);
+					insertQuery.AddValue(StringTable.GetString2(-1716606390), null);
 				}
-				insertQuery.Queue();
+				insertQuery.AddToBatch();
 				decimal netCost = BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716729579)]) - calculator.CalculateTax(BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716729579)]), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716697616)]), BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1716554711)]));
 				decimal lineCost = BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716553792)]);
 				decimal baseValue = Convert.ToDecimal(baseEdit.EditValue);
@@ -390,7 +390,7 @@ public sealed partial class BillingForm2 : XtraForm {
 			lineRowIndex++;
 			reportLoader.PostLedger(creditAccount, firstAmount + secondAmount + discountAmount + fourthAmount, StringTable.GetString2(-1716767675), lineRowIndex, code, StringTable.GetString2(-1716767587), docDate, StringTable.GetString2(-1716778092), quantityText, Convert.ToString(currencyDisplayEdit.EditValue), Convert.ToString(statusComboBox.EditValue), Convert.ToDecimal(amountEdit.EditValue), LookupBinder.DefaultReportOptions, string.Empty, ref insertQuery);
 			lineRowIndex = 0;
-			status = insertQuery.Commit(out errorText);
+			status = insertQuery.ExecuteBatch(out errorText);
 			if (status == 0) {
 				if (!isReadOnly) {
 					EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Save, currentCode, StringTable.GetString2(-1717539657), string.Empty, code, EmptyMarker.AuditSeverity.Added, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.AppName, Application.ProductVersion, Notes);
@@ -499,86 +499,86 @@ public sealed partial class BillingForm2 : XtraForm {
 				return result;
 			}
 			QueryBuilder2 updateQuery = new QueryBuilder2();
-			updateQuery.Reset();
-			updateQuery.Begin(QueryBuilder2.QueryMode.Update, commitSql);
-			updateQuery.AddParam(StringTable.GetString2(-1716777434), code);
-			updateQuery.AddParam(StringTable.GetString2(-1716756087), docDate);
-			updateQuery.AddParam(StringTable.GetString2(-1716776633), currentCode);
-			updateQuery.AddParam(StringTable.GetString2(-1716760423), customerLookUp.EditValue);
+			updateQuery.BeginBatch();
+			updateQuery.BeginStatement(QueryBuilder2.QueryMode.Update, commitSql);
+			updateQuery.AddValue(StringTable.GetString2(-1716777434), code);
+			updateQuery.AddValue(StringTable.GetString2(-1716756087), docDate);
+			updateQuery.AddValue(StringTable.GetString2(-1716776633), currentCode);
+			updateQuery.AddValue(StringTable.GetString2(-1716760423), customerLookUp.EditValue);
 			if (!Convert.ToString(contactLookUp.EditValue).Trim().Equals(string.Empty)) {
-				updateQuery.AddParam(StringTable.GetString2(-1717054115), contactLookUp.EditValue);
+				updateQuery.AddValue(StringTable.GetString2(-1717054115), contactLookUp.EditValue);
 			} else {
-				updateQuery.AddParam(StringTable.GetString2(-1717054115), null);
+				updateQuery.AddValue(StringTable.GetString2(-1717054115), null);
 			}
 			if (!secondLabel.Trim().Equals(string.Empty)) {
-				updateQuery.AddParam(StringTable.GetString2(-1717567434), secondLabel);
+				updateQuery.AddValue(StringTable.GetString2(-1717567434), secondLabel);
 			}
 			if (!thirdLabel.Trim().Equals(string.Empty)) {
-				updateQuery.AddParam(StringTable.GetString2(-1717567451), thirdLabel);
+				updateQuery.AddValue(StringTable.GetString2(-1717567451), thirdLabel);
 			}
 			if (!fourthLabel.Trim().Equals(string.Empty)) {
-				updateQuery.AddParam(StringTable.GetString2(-1717567468), fourthLabel);
+				updateQuery.AddValue(StringTable.GetString2(-1717567468), fourthLabel);
 			}
-			updateQuery.AddParam(StringTable.GetString2(-1716777607), statusComboBox.EditValue);
-			updateQuery.AddParam(StringTable.GetString2(-1716760370), amountEdit.EditValue);
-			updateQuery.AddParam(StringTable.GetString2(-1717064565), paymentComboBox.EditValue);
-			updateQuery.AddParam(StringTable.GetString2(-1716756119), quantityEdit.EditValue.ToString());
-			updateQuery.AddParam(StringTable.GetString2(-1717060414), creditLimit);
-			updateQuery.AddParam(StringTable.GetString2(-1717060430), availableCredit);
-			updateQuery.AddParam(StringTable.GetString2(-1716746545), balanceEdit.EditValue);
-			updateQuery.AddParam(StringTable.GetString2(-1717077305), baseEdit.EditValue);
-			updateQuery.AddParam(StringTable.GetString2(-1716904767), deductionEdit.EditValue);
-			updateQuery.AddParam(StringTable.GetString2(-1716697616), extraEdit.EditValue);
-			updateQuery.AddParam(StringTable.GetString2(-1717060453), adjustmentEdit.EditValue);
-			updateQuery.AddParam(StringTable.GetString2(-1717060469), grossEdit.EditValue);
+			updateQuery.AddValue(StringTable.GetString2(-1716777607), statusComboBox.EditValue);
+			updateQuery.AddValue(StringTable.GetString2(-1716760370), amountEdit.EditValue);
+			updateQuery.AddValue(StringTable.GetString2(-1717064565), paymentComboBox.EditValue);
+			updateQuery.AddValue(StringTable.GetString2(-1716756119), quantityEdit.EditValue.ToString());
+			updateQuery.AddValue(StringTable.GetString2(-1717060414), creditLimit);
+			updateQuery.AddValue(StringTable.GetString2(-1717060430), availableCredit);
+			updateQuery.AddValue(StringTable.GetString2(-1716746545), balanceEdit.EditValue);
+			updateQuery.AddValue(StringTable.GetString2(-1717077305), baseEdit.EditValue);
+			updateQuery.AddValue(StringTable.GetString2(-1716904767), deductionEdit.EditValue);
+			updateQuery.AddValue(StringTable.GetString2(-1716697616), extraEdit.EditValue);
+			updateQuery.AddValue(StringTable.GetString2(-1717060453), adjustmentEdit.EditValue);
+			updateQuery.AddValue(StringTable.GetString2(-1717060469), grossEdit.EditValue);
 			if (!isReadOnly) {
-				updateQuery.AddParam(StringTable.GetString2(-1716759777), currencyEdit.EditValue);
-				updateQuery.AddParam(StringTable.GetString2(-1716776118), DateTime.Now);
+				updateQuery.AddValue(StringTable.GetString2(-1716759777), currencyEdit.EditValue);
+				updateQuery.AddValue(StringTable.GetString2(-1716776118), DateTime.Now);
 			}
-			updateQuery.AddParam(StringTable.GetString2(-1717060486), deductionAccount);
-			updateQuery.AddParam(StringTable.GetString2(-1717060521), extraAccount);
-			updateQuery.AddParam(StringTable.GetString2(-1717060537), adjustmentAccount);
-			updateQuery.AddParam(StringTable.GetString2(-1717060557), changeAccount);
-			updateQuery.AddParam(StringTable.GetString2(-1717060573), currentCode2);
-			updateQuery.AddParam(StringTable.GetString2(-1716985832), resolvedName);
-			updateQuery.AddParam(StringTable.GetString2(-1717567485), debitAccount);
-			updateQuery.AddParam(StringTable.GetString2(-1717566477), creditAccount);
-			updateQuery.AddParam(StringTable.GetString2(-1717060591), otherAmount);
-			updateQuery.AddParam(StringTable.GetString2(-1717090903), changeEdit.EditValue);
-			updateQuery.AddParam(StringTable.GetString2(-1717060595), barcodeEdit.EditValue);
-			updateQuery.AddParam(StringTable.GetString2(-1716985780), paidEdit.EditValue);
-			updateQuery.AddParam(StringTable.GetString2(-1717566712), firstAmount);
-			updateQuery.AddParam(StringTable.GetString2(-1717566726), secondAmount);
-			updateQuery.AddParam(StringTable.GetString2(-1717566740), discountAmount);
-			updateQuery.AddParam(StringTable.GetString2(-1717566754), fourthAmount);
-			updateQuery.AddParam(StringTable.GetString2(-1717090896), lastMessage);
+			updateQuery.AddValue(StringTable.GetString2(-1717060486), deductionAccount);
+			updateQuery.AddValue(StringTable.GetString2(-1717060521), extraAccount);
+			updateQuery.AddValue(StringTable.GetString2(-1717060537), adjustmentAccount);
+			updateQuery.AddValue(StringTable.GetString2(-1717060557), changeAccount);
+			updateQuery.AddValue(StringTable.GetString2(-1717060573), currentCode2);
+			updateQuery.AddValue(StringTable.GetString2(-1716985832), resolvedName);
+			updateQuery.AddValue(StringTable.GetString2(-1717567485), debitAccount);
+			updateQuery.AddValue(StringTable.GetString2(-1717566477), creditAccount);
+			updateQuery.AddValue(StringTable.GetString2(-1717060591), otherAmount);
+			updateQuery.AddValue(StringTable.GetString2(-1717090903), changeEdit.EditValue);
+			updateQuery.AddValue(StringTable.GetString2(-1717060595), barcodeEdit.EditValue);
+			updateQuery.AddValue(StringTable.GetString2(-1716985780), paidEdit.EditValue);
+			updateQuery.AddValue(StringTable.GetString2(-1717566712), firstAmount);
+			updateQuery.AddValue(StringTable.GetString2(-1717566726), secondAmount);
+			updateQuery.AddValue(StringTable.GetString2(-1717566740), discountAmount);
+			updateQuery.AddValue(StringTable.GetString2(-1717566754), fourthAmount);
+			updateQuery.AddValue(StringTable.GetString2(-1717090896), lastMessage);
 			if (!isNewRecord && !isReadOnly) {
-				updateQuery.AddParam(StringTable.GetString2(-1716533569), printHelper.CalculateFee(docDate, customerLookUp.EditValue.ToString(), Convert.ToDecimal(grossEdit.EditValue), rateEntries) * decimal.MinusOne);
+				updateQuery.AddValue(StringTable.GetString2(-1716533569), printHelper.CalculateFee(docDate, customerLookUp.EditValue.ToString(), Convert.ToDecimal(grossEdit.EditValue), rateEntries) * decimal.MinusOne);
 			}
-			updateQuery.AddParam(StringTable.GetString2(-1716816828), discountEdit.EditValue);
-			updateQuery.AddParam(StringTable.GetString2(-1716553848), modeCombo.EditValue);
+			updateQuery.AddValue(StringTable.GetString2(-1716816828), discountEdit.EditValue);
+			updateQuery.AddValue(StringTable.GetString2(-1716553848), modeCombo.EditValue);
 			if (!balanceEdit2.Text.Trim().Equals(string.Empty)) {
-				updateQuery.AddParam(StringTable.GetString2(-1717071077), balanceEdit2.Text);
+				updateQuery.AddValue(StringTable.GetString2(-1717071077), balanceEdit2.Text);
 			}
-			updateQuery.AddParam(StringTable.GetString2(-1717140042), newRecordTitle);
+			updateQuery.AddValue(StringTable.GetString2(-1717140042), newRecordTitle);
 			if (!string.IsNullOrEmpty(fixedPrice)) {
-				updateQuery.AddParam(StringTable.GetString2(-1716606390), fixedPrice);
+				updateQuery.AddValue(StringTable.GetString2(-1716606390), fixedPrice);
 			} else {
-				updateQuery.AddParam(StringTable.GetString2(-1716606390), null);
+				updateQuery.AddValue(StringTable.GetString2(-1716606390), null);
 			}
 			if (!string.IsNullOrEmpty(Notes)) {
-				updateQuery.AddParam(StringTable.GetString2(-1716760453), Notes);
+				updateQuery.AddValue(StringTable.GetString2(-1716760453), Notes);
 			}
-			updateQuery.AddWhere(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), currentGroup, string.Empty);
-			updateQuery.Queue();
+			updateQuery.AddCondition(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), currentGroup, string.Empty);
+			updateQuery.AddToBatch();
 			if (!isReadOnly) {
 				BeepPlayer.SetProgress(20);
 			}
 			string selectSql = StringTable.GetString2(-1717539691);
 			DataTable savedLines = null;
-			updateQuery.Begin(QueryBuilder2.QueryMode.Select);
-			updateQuery.SetCommandText(selectSql);
-			updateQuery.AddParam(StringTable.GetString2(-1716777434), code);
+			updateQuery.BeginStatement(QueryBuilder2.QueryMode.Select);
+			updateQuery.SetSql(selectSql);
+			updateQuery.AddValue(StringTable.GetString2(-1716777434), code);
 			if (updateQuery.Fill(ref savedLines) > 0) {
 				return result;
 			}
@@ -602,9 +602,9 @@ public sealed partial class BillingForm2 : XtraForm {
 							string savedAccount = BeepPlayer.ToString2(savedRow[StringTable.GetString2(-1717071077)]);
 							calculator.PostEntry(savedAccount, savedKey, code, baseCurrency, savedUnit, savedPrice, savedGroup, savedNetCost, savedCost, ref updateQuery);
 						}
-						updateQuery.Begin(QueryBuilder2.QueryMode.Delete, pendingTitle);
-						updateQuery.AddWhere(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), savedKey, string.Empty);
-						updateQuery.Queue();
+						updateQuery.BeginStatement(QueryBuilder2.QueryMode.Delete, pendingTitle);
+						updateQuery.AddCondition(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), savedKey, string.Empty);
+						updateQuery.AddToBatch();
 					}
 				}
 			}
@@ -624,34 +624,34 @@ public sealed partial class BillingForm2 : XtraForm {
 						string lineType = BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1716606064)]);
 						decimal oldRate = BeepPlayer.ToDecimal2(oldRow[StringTable.GetString2(-1717022916)]);
 						decimal newRate = BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1717022916)]);
-						updateQuery.Begin(QueryBuilder2.QueryMode.Update, pendingTitle);
-						updateQuery.AddParam(StringTable.GetString2(-1716777419), lineKey);
-						updateQuery.AddParam(StringTable.GetString2(-1716777434), code);
-						updateQuery.AddParam(StringTable.GetString2(-1716760493), BeepPlayer.ToInt2(lineRow[StringTable.GetString2(-1716760493)]));
-						updateQuery.AddParam(StringTable.GetString2(-1716729436), BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1716729436)]));
-						updateQuery.AddParam(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716760397)]));
-						updateQuery.AddParam(StringTable.GetString2(-1717063421), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1717063421)]));
-						updateQuery.AddParam(StringTable.GetString2(-1716729448), BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1716729448)]));
-						updateQuery.AddParam(StringTable.GetString2(-1716729579), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716729579)]));
-						updateQuery.AddParam(StringTable.GetString2(-1716684197), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716684197)]));
-						updateQuery.AddParam(StringTable.GetString2(-1716738430), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716738430)]));
-						updateQuery.AddParam(StringTable.GetString2(-1716697616), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716697616)]));
-						updateQuery.AddParam(StringTable.GetString2(-1716776118), DateTime.Now);
-						updateQuery.AddParam(StringTable.GetString2(-1717063451), BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1717063451)]));
-						updateQuery.AddParam(StringTable.GetString2(-1717148736), BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1717148736)]));
-						updateQuery.AddParam(StringTable.GetString2(-1717079434), BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1717079434)]));
-						updateQuery.AddParam(StringTable.GetString2(-1717022916), newRate);
-						updateQuery.AddParam(StringTable.GetString2(-1717126374), BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1717126374)]));
-						updateQuery.AddParam(StringTable.GetString2(-1717126622), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1717126622)]));
-						updateQuery.AddParam(StringTable.GetString2(-1716553971), BeepPlayer.ToDbBool(lineRow[StringTable.GetString2(-1716553971)]));
-						updateQuery.AddParam(StringTable.GetString2(-1716605652), BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1716605652)]));
+						updateQuery.BeginStatement(QueryBuilder2.QueryMode.Update, pendingTitle);
+						updateQuery.AddValue(StringTable.GetString2(-1716777419), lineKey);
+						updateQuery.AddValue(StringTable.GetString2(-1716777434), code);
+						updateQuery.AddValue(StringTable.GetString2(-1716760493), BeepPlayer.ToInt2(lineRow[StringTable.GetString2(-1716760493)]));
+						updateQuery.AddValue(StringTable.GetString2(-1716729436), BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1716729436)]));
+						updateQuery.AddValue(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716760397)]));
+						updateQuery.AddValue(StringTable.GetString2(-1717063421), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1717063421)]));
+						updateQuery.AddValue(StringTable.GetString2(-1716729448), BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1716729448)]));
+						updateQuery.AddValue(StringTable.GetString2(-1716729579), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716729579)]));
+						updateQuery.AddValue(StringTable.GetString2(-1716684197), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716684197)]));
+						updateQuery.AddValue(StringTable.GetString2(-1716738430), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716738430)]));
+						updateQuery.AddValue(StringTable.GetString2(-1716697616), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716697616)]));
+						updateQuery.AddValue(StringTable.GetString2(-1716776118), DateTime.Now);
+						updateQuery.AddValue(StringTable.GetString2(-1717063451), BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1717063451)]));
+						updateQuery.AddValue(StringTable.GetString2(-1717148736), BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1717148736)]));
+						updateQuery.AddValue(StringTable.GetString2(-1717079434), BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1717079434)]));
+						updateQuery.AddValue(StringTable.GetString2(-1717022916), newRate);
+						updateQuery.AddValue(StringTable.GetString2(-1717126374), BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1717126374)]));
+						updateQuery.AddValue(StringTable.GetString2(-1717126622), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1717126622)]));
+						updateQuery.AddValue(StringTable.GetString2(-1716553971), BeepPlayer.ToDbBool(lineRow[StringTable.GetString2(-1716553971)]));
+						updateQuery.AddValue(StringTable.GetString2(-1716605652), BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1716605652)]));
 						if (!string.IsNullOrEmpty(BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1716554711)]))) {
-							updateQuery.AddParam(StringTable.GetString2(-1716606390), BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1716554711)]));
+							updateQuery.AddValue(StringTable.GetString2(-1716606390), BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1716554711)]));
 						} else {
-							updateQuery.AddParam(StringTable.GetString2(-1716606390), null);
+							updateQuery.AddValue(StringTable.GetString2(-1716606390), null);
 						}
-						updateQuery.AddWhere(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), lineKey, string.Empty);
-						updateQuery.Queue();
+						updateQuery.AddCondition(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), lineKey, string.Empty);
+						updateQuery.AddToBatch();
 						if (Settings2.PostingMode == Settings2.ConfigMode.Perpetual) {
 							if (lineType.Equals(StringTable.GetString2(-1716767579))) {
 								calculator.PostEntry(lineKey, code, BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1717148736)]), currentCode, lineBranch, paymentComboBox.EditValue.ToString(), BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716760397)]), BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1716729448)]), newRate, ref updateQuery);
@@ -675,33 +675,33 @@ public sealed partial class BillingForm2 : XtraForm {
 						string addedType = BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1716606064)]);
 						decimal addedRate = BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1717022916)]);
 						string addedKey = code + BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1716777419)]);
-						updateQuery.Begin(QueryBuilder2.QueryMode.Insert, pendingTitle);
-						updateQuery.AddParam(StringTable.GetString2(-1716777419), addedKey);
-						updateQuery.AddParam(StringTable.GetString2(-1716760493), BeepPlayer.ToInt2(lineRow[StringTable.GetString2(-1716760493)]));
-						updateQuery.AddParam(StringTable.GetString2(-1716777434), code);
-						updateQuery.AddParam(StringTable.GetString2(-1716729436), BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1716729436)]));
-						updateQuery.AddParam(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716760397)]));
-						updateQuery.AddParam(StringTable.GetString2(-1717063421), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1717063421)]));
-						updateQuery.AddParam(StringTable.GetString2(-1716729448), BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1716729448)]));
-						updateQuery.AddParam(StringTable.GetString2(-1716729579), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716729579)]));
-						updateQuery.AddParam(StringTable.GetString2(-1716684197), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716684197)]));
-						updateQuery.AddParam(StringTable.GetString2(-1716738430), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716738430)]));
-						updateQuery.AddParam(StringTable.GetString2(-1716697616), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716697616)]));
-						updateQuery.AddParam(StringTable.GetString2(-1716776118), DateTime.Now);
-						updateQuery.AddParam(StringTable.GetString2(-1717063451), BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1717063451)]));
-						updateQuery.AddParam(StringTable.GetString2(-1717148736), BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1717148736)]));
-						updateQuery.AddParam(StringTable.GetString2(-1717079434), BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1717079434)]));
-						updateQuery.AddParam(StringTable.GetString2(-1717022916), addedRate);
-						updateQuery.AddParam(StringTable.GetString2(-1717126374), BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1717126374)]));
-						updateQuery.AddParam(StringTable.GetString2(-1717126622), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1717126622)]));
-						updateQuery.AddParam(StringTable.GetString2(-1716553971), BeepPlayer.ToDbBool(lineRow[StringTable.GetString2(-1716553971)]));
-						updateQuery.AddParam(StringTable.GetString2(-1716605652), BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1716605652)]));
+						updateQuery.BeginStatement(QueryBuilder2.QueryMode.Insert, pendingTitle);
+						updateQuery.AddValue(StringTable.GetString2(-1716777419), addedKey);
+						updateQuery.AddValue(StringTable.GetString2(-1716760493), BeepPlayer.ToInt2(lineRow[StringTable.GetString2(-1716760493)]));
+						updateQuery.AddValue(StringTable.GetString2(-1716777434), code);
+						updateQuery.AddValue(StringTable.GetString2(-1716729436), BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1716729436)]));
+						updateQuery.AddValue(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716760397)]));
+						updateQuery.AddValue(StringTable.GetString2(-1717063421), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1717063421)]));
+						updateQuery.AddValue(StringTable.GetString2(-1716729448), BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1716729448)]));
+						updateQuery.AddValue(StringTable.GetString2(-1716729579), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716729579)]));
+						updateQuery.AddValue(StringTable.GetString2(-1716684197), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716684197)]));
+						updateQuery.AddValue(StringTable.GetString2(-1716738430), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716738430)]));
+						updateQuery.AddValue(StringTable.GetString2(-1716697616), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716697616)]));
+						updateQuery.AddValue(StringTable.GetString2(-1716776118), DateTime.Now);
+						updateQuery.AddValue(StringTable.GetString2(-1717063451), BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1717063451)]));
+						updateQuery.AddValue(StringTable.GetString2(-1717148736), BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1717148736)]));
+						updateQuery.AddValue(StringTable.GetString2(-1717079434), BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1717079434)]));
+						updateQuery.AddValue(StringTable.GetString2(-1717022916), addedRate);
+						updateQuery.AddValue(StringTable.GetString2(-1717126374), BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1717126374)]));
+						updateQuery.AddValue(StringTable.GetString2(-1717126622), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1717126622)]));
+						updateQuery.AddValue(StringTable.GetString2(-1716553971), BeepPlayer.ToDbBool(lineRow[StringTable.GetString2(-1716553971)]));
+						updateQuery.AddValue(StringTable.GetString2(-1716605652), BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1716605652)]));
 						if (!string.IsNullOrEmpty(BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1716554711)]))) {
-							updateQuery.AddParam(StringTable.GetString2(-1716606390), BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1716554711)]));
+							updateQuery.AddValue(StringTable.GetString2(-1716606390), BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1716554711)]));
 						} else {
-							updateQuery.AddParam(StringTable.GetString2(-1716606390), null);
+							updateQuery.AddValue(StringTable.GetString2(-1716606390), null);
 						}
-						updateQuery.Queue();
+						updateQuery.AddToBatch();
 						if (Settings2.PostingMode == Settings2.ConfigMode.Perpetual) {
 							if (addedType.Equals(StringTable.GetString2(-1716767579))) {
 								calculator.PostEntry(addedKey, code, BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1717148736)]), currentCode, addedBranch, paymentComboBox.EditValue.ToString(), BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716760397)]), BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1716729448)]), addedRate, ref updateQuery);
@@ -741,11 +741,11 @@ public sealed partial class BillingForm2 : XtraForm {
 						string keptBranch = BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1716776633)]);
 						decimal keptOldRate = BeepPlayer.ToDecimal2(keptRow[StringTable.GetString2(-1717022916)]);
 						decimal keptRate = BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1717022916)]);
-						updateQuery.Begin(QueryBuilder2.QueryMode.Update, pendingTitle);
-						updateQuery.AddParam(StringTable.GetString2(-1716777419), lineKey);
-						updateQuery.AddParam(StringTable.GetString2(-1716760493), BeepPlayer.ToInt2(lineRow[StringTable.GetString2(-1716760493)]));
-						updateQuery.AddWhere(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), lineKey, string.Empty);
-						updateQuery.Queue();
+						updateQuery.BeginStatement(QueryBuilder2.QueryMode.Update, pendingTitle);
+						updateQuery.AddValue(StringTable.GetString2(-1716777419), lineKey);
+						updateQuery.AddValue(StringTable.GetString2(-1716760493), BeepPlayer.ToInt2(lineRow[StringTable.GetString2(-1716760493)]));
+						updateQuery.AddCondition(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), lineKey, string.Empty);
+						updateQuery.AddToBatch();
 						if (!baseCurrency.Equals(paymentComboBox.Text)) {
 							calculator.PostEntry(keptOldItem, baseCurrency, keptOldUnit, decimal.MinusOne * keptOldQuantity, keptOldRate, paymentComboBox.Text, keptNewUnit, keptNewQuantity, keptRate, keptBranch, false, ref updateQuery);
 						}
@@ -793,7 +793,7 @@ public sealed partial class BillingForm2 : XtraForm {
 			lineRowIndex++;
 			reportLoader.PostLedger(creditAccount, firstAmount + secondAmount + discountAmount + fourthAmount, StringTable.GetString2(-1716767675), lineRowIndex, code, StringTable.GetString2(-1716767587), docDate, StringTable.GetString2(-1716778092), quantityText, Convert.ToString(currencyDisplayEdit.EditValue), Convert.ToString(statusComboBox.EditValue), Convert.ToDecimal(amountEdit.EditValue), LookupBinder.DefaultReportOptions, string.Empty, ref updateQuery);
 			lineRowIndex = 0;
-			status = updateQuery.Commit(out errorText);
+			status = updateQuery.ExecuteBatch(out errorText);
 			if (status == 0) {
 				if (!isReadOnly) {
 					EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Save, currentCode, StringTable.GetString2(-1717538950), string.Empty, code, EmptyMarker.AuditSeverity.Modified, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.AppName, Application.ProductVersion, Notes);

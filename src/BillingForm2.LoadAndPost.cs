@@ -48,9 +48,9 @@ public sealed partial class BillingForm2 : XtraForm
             commandText = StringTable.GetString2(-1717091655) + amountColumn + StringTable.GetString2(-1717091768) + accountColumn + StringTable.GetString2(-1717539064) + amountColumn;
         }
         DataTable rows = null;
-        query.SetMode(QueryBuilder2.QueryMode.Select);
-        query.SetCommandText(commandText);
-        query.AddParameter(StringTable.GetString2(-1716777434), code);
+        query.BeginStatement(QueryBuilder2.QueryMode.Select);
+        query.SetSql(commandText);
+        query.AddValue(StringTable.GetString2(-1716777434), code);
         // A positive return from Fill is treated as a failure and ends posting with nothing
         // written; only a zero return reaches the loop.
         if (query.Fill(ref rows) > 0) {
@@ -163,13 +163,13 @@ public sealed partial class BillingForm2 : XtraForm
         string code = searchEdit.Text.Trim();
         // Slots whose type is not 5 keep the values loaded with the record, so the update rewrites
         // them unchanged.
-        query.Begin(QueryBuilder2.QueryMode.Update, StringTable.GetString2(-1716715332));
-        query.AddParameter(StringTable.GetString2(-1717090918), firstAmount);
-        query.AddParameter(StringTable.GetString2(-1717090932), secondAmount);
-        query.AddParameter(StringTable.GetString2(-1717090946), discountAmount);
-        query.AddParameter(StringTable.GetString2(-1717090976), fourthAmount);
+        query.BeginStatement(QueryBuilder2.QueryMode.Update, StringTable.GetString2(-1716715332));
+        query.AddValue(StringTable.GetString2(-1717090918), firstAmount);
+        query.AddValue(StringTable.GetString2(-1717090932), secondAmount);
+        query.AddValue(StringTable.GetString2(-1717090946), discountAmount);
+        query.AddValue(StringTable.GetString2(-1717090976), fourthAmount);
         query.AddCondition(StringTable.GetString2(-1716773040), StringTable.GetString2(-1716768230), code, string.Empty);
-        query.Append();
+        query.AddToBatch();
     }
 
     /// <summary>
@@ -194,12 +194,12 @@ public sealed partial class BillingForm2 : XtraForm
         // Only the account and amount of the last row reach this command. With no rows they stay
         // empty and zero.
         string commandText = StringTable.GetString2(-1717539180);
-        query.Begin(QueryBuilder2.QueryMode.Execute, StringTable.GetString2(-1716776378));
-        query.SetCommandText(commandText);
-        query.AddParameter(StringTable.GetString2(-1717071626), searchEdit.EditValue.ToString());
-        query.AddParameter(StringTable.GetString2(-1717164534), account);
-        query.AddParameter(StringTable.GetString2(-1717071624), amount);
-        query.Append();
+        query.BeginStatement(QueryBuilder2.QueryMode.Execute, StringTable.GetString2(-1716776378));
+        query.SetSql(commandText);
+        query.AddValue(StringTable.GetString2(-1717071626), searchEdit.EditValue.ToString());
+        query.AddValue(StringTable.GetString2(-1717164534), account);
+        query.AddValue(StringTable.GetString2(-1717071624), amount);
+        query.AddToBatch();
     }
 
     /// <summary>
@@ -211,9 +211,9 @@ public sealed partial class BillingForm2 : XtraForm
         decimal amount = 0;
         decimal existing = 0;
         DataTable rows = null;
-        query.SetMode(QueryBuilder2.QueryMode.Select);
-        query.SetCommandText(StringTable.GetString2(-1717542242));
-        query.AddParameter(StringTable.GetString2(-1717071626), documentNo);
+        query.BeginStatement(QueryBuilder2.QueryMode.Select);
+        query.SetSql(StringTable.GetString2(-1717542242));
+        query.AddValue(StringTable.GetString2(-1717071626), documentNo);
         if (query.Fill(ref rows) > 0) {
             return;
         }
@@ -233,23 +233,23 @@ public sealed partial class BillingForm2 : XtraForm
             balanceService.UpdateBalance(account, closedTitle, amount, decimal.Zero, ref query);
             balanceService.UpdatePeriodBalance(account, closedTitle, amount, decimal.Zero, ref query);
             if (!exists) {
-                query.Begin(QueryBuilder2.QueryMode.Insert, StringTable.GetString2(-1717107293));
-                query.AddParameter(StringTable.GetString2(-1717071626), documentNo);
-                query.AddParameter(StringTable.GetString2(-1717164534), account);
-                query.AddParameter(StringTable.GetString2(-1717071624), amount);
-                query.Append();
+                query.BeginStatement(QueryBuilder2.QueryMode.Insert, StringTable.GetString2(-1717107293));
+                query.AddValue(StringTable.GetString2(-1717071626), documentNo);
+                query.AddValue(StringTable.GetString2(-1717164534), account);
+                query.AddValue(StringTable.GetString2(-1717071624), amount);
+                query.AddToBatch();
             } else {
-                query.Begin(QueryBuilder2.QueryMode.Update, StringTable.GetString2(-1717107293));
-                query.AddParameter(StringTable.GetString2(-1717071624), existing + amount);
+                query.BeginStatement(QueryBuilder2.QueryMode.Update, StringTable.GetString2(-1717107293));
+                query.AddValue(StringTable.GetString2(-1717071624), existing + amount);
                 query.AddCondition(StringTable.GetString2(-1717071626), StringTable.GetString2(-1716768230), documentNo, StringTable.GetString2(-1716711917));
                 query.AddCondition(StringTable.GetString2(-1717164534), StringTable.GetString2(-1716768230), account, string.Empty);
-                query.Append();
+                query.AddToBatch();
             }
         }
         // Rows whose amount ends at exactly zero are removed after all inserts and updates.
-        query.Begin(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1717107293));
+        query.BeginStatement(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1717107293));
         query.AddCondition(StringTable.GetString2(-1717071624), StringTable.GetString2(-1716768230), 0, string.Empty);
-        query.Append();
+        query.AddToBatch();
     }
 
     /// <summary>
@@ -329,9 +329,9 @@ public sealed partial class BillingForm2 : XtraForm
 
     private void PostCodeEntries(string code, ref QueryBuilder2 query) {
         DataTable rows = null;
-        query.SetMode(QueryBuilder2.QueryMode.Select);
-        query.SetCommandText(StringTable.GetString2(-1717068353));
-        query.AddParameter(StringTable.GetString2(-1717068420), code);
+        query.BeginStatement(QueryBuilder2.QueryMode.Select);
+        query.SetSql(StringTable.GetString2(-1717068353));
+        query.AddValue(StringTable.GetString2(-1717068420), code);
         if (query.Fill(ref rows) > 0) {
             return;
         }
@@ -381,13 +381,13 @@ public sealed partial class BillingForm2 : XtraForm
                 if (state.Equals(StringTable.GetString2(-1717131138)) && isNewRecord) {
                     // Existing rows for the line key are cleared before PostLine writes them
                     // again, so no old rows are left behind.
-                    query.Begin(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1717022796));
+                    query.BeginStatement(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1717022796));
                     query.AddCondition(StringTable.GetString2(-1717024382), StringTable.GetString2(-1716768230), lineKey, StringTable.GetString2(-1716768566));
-                    query.Append();
-                    query.Begin(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1716974928));
+                    query.AddToBatch();
+                    query.BeginStatement(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1716974928));
                     query.AddCondition(StringTable.GetString2(-1717024382), StringTable.GetString2(-1716768230), lineKey, StringTable.GetString2(-1716711917));
                     query.AddCondition(StringTable.GetString2(-1716732746), StringTable.GetString2(-1716768230), lineCode, StringTable.GetString2(-1716768566));
-                    query.Append();
+                    query.AddToBatch();
                 }
             }
             calculator.PostLine(BeepPlayer.ToString2(row[StringTable.GetString2(-1717147871)]), BeepPlayer.ToString2(row[StringTable.GetString2(-1716729436)]), lineCode, BeepPlayer.ToString2(row[StringTable.GetString2(-1717148736)]), code, currentCode, Convert.ToString(paymentComboBox.EditValue), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]), ref query);

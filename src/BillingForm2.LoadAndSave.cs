@@ -275,12 +275,12 @@ public sealed partial class BillingForm2 : DevExpress.XtraEditors.XtraForm {
         }
         if (editMode == BeepPlayer.EditMode.Edit || editMode == BeepPlayer.EditMode.Amend) {
             // Every reversal below is appended to this one builder and nothing touches the
-            // database until query.luy(out error) runs. Keep new steps before that call, or they
+            // database until query.ExecuteBatch(out error) runs. Keep new steps before that call, or they
             // will run outside the batch.
             QueryBuilder2 query = new QueryBuilder2();
             string error = string.Empty;
             reversalFailed = false;
-            query.luz();
+            query.BeginBatch();
             BeepPlayer.aoye(30);
             // The order matters: the report rows, code entries, calculator reversals, payments and
             // items are queued before the two table deletions. The deletions key on the same
@@ -295,18 +295,18 @@ public sealed partial class BillingForm2 : DevExpress.XtraEditors.XtraForm {
             BeepPlayer.aoye(50);
             PostItems(documentCode, ref query);
             BeepPlayer.aoye(60);
-            query.luy(QueryBuilder2.QueryMode.Delete, pendingTitle);
-            query.luy(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), (object)documentCode, string.Empty);
-            query.lvb();
+            query.BeginStatement(QueryBuilder2.QueryMode.Delete, pendingTitle);
+            query.AddCondition(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), (object)documentCode, string.Empty);
+            query.AddToBatch();
             BeepPlayer.aoye(80);
-            query.luy(QueryBuilder2.QueryMode.Delete, commitSql);
-            query.luy(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), (object)documentCode, string.Empty);
-            query.lvb();
+            query.BeginStatement(QueryBuilder2.QueryMode.Delete, commitSql);
+            query.AddCondition(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), (object)documentCode, string.Empty);
+            query.AddToBatch();
             if (reversalFailed) {
                 ErrorReporter2.nkj(string.Format(StringTable.GetString2(-1717201973), displayCode), error);
                 return;
             }
-            int result = query.luy(out error);
+            int result = query.ExecuteBatch(out error);
             // Zero means the whole batch succeeded. Any other value leaves the form in edit mode
             // and reports the error text returned by the builder.
             if (result == 0) {
@@ -351,9 +351,9 @@ public sealed partial class BillingForm2 : DevExpress.XtraEditors.XtraForm {
             balanceService.BuildTypedDetailCommand(accountCode, closedTitle, amount * decimal.MinusOne, decimal.Zero, ref query);
         }
         // The payment rows are deleted only after every balance reversal for them has been queued.
-        query.luy(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1717107293));
-        query.luy(StringTable.GetString2(-1717071626), StringTable.GetString2(-1716768230), (object)documentCode, string.Empty);
-        query.lvb();
+        query.BeginStatement(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1717107293));
+        query.AddCondition(StringTable.GetString2(-1717071626), StringTable.GetString2(-1716768230), (object)documentCode, string.Empty);
+        query.AddToBatch();
     }
 
     private void PostItems(string documentCode, ref QueryBuilder2 query) {
@@ -363,10 +363,10 @@ public sealed partial class BillingForm2 : DevExpress.XtraEditors.XtraForm {
         lines = null;
         // This reads the document's lines through the builder itself rather than through the
         // database helper. A nonzero return or a null table queues nothing.
-        query.luy(QueryBuilder2.QueryMode.Custom);
-        query.luy(sql);
-        query.luz(StringTable.GetString2(-1716777434), (object)documentCode);
-        if (query.luy(ref lines) > 0) {
+        query.BeginStatement(QueryBuilder2.QueryMode.Custom);
+        query.SetSql(sql);
+        query.AddValue(StringTable.GetString2(-1716777434), (object)documentCode);
+        if (query.Fill(ref lines) > 0) {
             return;
         }
         if (lines == null) {

@@ -874,11 +874,11 @@ public sealed partial class CellRulesGridForm : XtraForm
 		}
 		string documentCode = codeEdit.Text.Trim();
 		string sql = StringTable.GetString2(-1717519652) + tableName + StringTable.GetString2(-1717519738) + joinKey + StringTable.GetString2(-1717533220) + tableName;
-		query.luy(QueryBuilder2.QueryMode.Query);
-		query.luy(sql);
-		query.luz(StringTable.GetString2(-1716777434), documentCode);
+		query.BeginStatement(QueryBuilder2.QueryMode.Query);
+		query.SetSql(sql);
+		query.AddValue(StringTable.GetString2(-1716777434), documentCode);
 		DataTable dataTable = null;
-		query.luy(ref dataTable);
+		query.Fill(ref dataTable);
 		// A null result posts nothing.
 		if (dataTable == null)
 		{

@@ -198,10 +198,10 @@ public sealed partial class CellRulesGridForm : XtraForm
         DataTable table = null;
         // The query is switched to read mode before the lookup. The write calls that follow are
         // queued on the same builder.
-        query.luy(QueryBuilder2.QueryMode.hqn);
-        query.luy(sql);
-        query.luz(StringTable.GetString2(-1717171217), documentNo);
-        if (query.luy(ref table) != 0)
+        query.BeginStatement(QueryBuilder2.QueryMode.hqn);
+        query.SetSql(sql);
+        query.AddValue(StringTable.GetString2(-1717171217), documentNo);
+        if (query.Fill(ref table) != 0)
         {
             return;
         }
@@ -298,10 +298,10 @@ public sealed partial class CellRulesGridForm : XtraForm
         groupCode = string.Empty;
         sql = StringTable.GetString2(-1717519145);
         DataTable table = null;
-        query.luy(QueryBuilder2.QueryMode.hqn);
-        query.luy(sql);
-        query.luz(StringTable.GetString2(-1717171217), documentNo);
-        if (query.luy(ref table) != 0)
+        query.BeginStatement(QueryBuilder2.QueryMode.hqn);
+        query.SetSql(sql);
+        query.AddValue(StringTable.GetString2(-1717171217), documentNo);
+        if (query.Fill(ref table) != 0)
         {
             return;
         }
@@ -343,10 +343,10 @@ public sealed partial class CellRulesGridForm : XtraForm
         DataTable table;
         string sql = StringTable.GetString2(-1717519213);
         table = null;
-        query.luy(QueryBuilder2.QueryMode.hqn);
-        query.luy(sql);
-        query.luz(StringTable.GetString2(-1716777434), documentNo);
-        if (query.luy(ref table) != 0)
+        query.BeginStatement(QueryBuilder2.QueryMode.hqn);
+        query.SetSql(sql);
+        query.AddValue(StringTable.GetString2(-1716777434), documentNo);
+        if (query.Fill(ref table) != 0)
         {
             return;
         }
@@ -364,11 +364,11 @@ public sealed partial class CellRulesGridForm : XtraForm
             // along with their dependent postings.
             if (BeepPlayer.aioy(pendingTable, StringTable.GetString2(-1717147871), groupCode) == -1)
             {
-                query.luy(QueryBuilder2.QueryMode.hrz, StringTable.GetString2(-1717022796));
-                query.luy(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), documentNo, StringTable.GetString2(-1716711917));
-                query.luy(StringTable.GetString2(-1717147871), StringTable.GetString2(-1716768230), groupCode, StringTable.GetString2(-1716711917));
-                query.luy(StringTable.GetString2(-1716776633), StringTable.GetString2(-1716768230), formId, string.Empty);
-                query.lvb();
+                query.BeginStatement(QueryBuilder2.QueryMode.hrz, StringTable.GetString2(-1717022796));
+                query.AddCondition(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), documentNo, StringTable.GetString2(-1716711917));
+                query.AddCondition(StringTable.GetString2(-1717147871), StringTable.GetString2(-1716768230), groupCode, StringTable.GetString2(-1716711917));
+                query.AddCondition(StringTable.GetString2(-1716776633), StringTable.GetString2(-1716768230), formId, string.Empty);
+                query.AddToBatch();
                 if (Settings2.aiok == Settings2.ConfigMode.asd)
                 {
                     amountCalculator.RemovePosting(groupCode + StringTable.GetString2(-1716780676) + lineCode, accountCode, itemCode, ref query);
@@ -411,9 +411,9 @@ public sealed partial class CellRulesGridForm : XtraForm
                 if (isForced)
                 {
                     groupCode = BeepPlayer.aoys(row[StringTable.GetString2(-1717147871)]);
-                    query.luy(QueryBuilder2.QueryMode.hrz, StringTable.GetString2(-1717022796));
-                    query.luy(StringTable.GetString2(-1717024382), StringTable.GetString2(-1716768230), groupCode, StringTable.GetString2(-1716768566));
-                    query.lvb();
+                    query.BeginStatement(QueryBuilder2.QueryMode.hrz, StringTable.GetString2(-1717022796));
+                    query.AddCondition(StringTable.GetString2(-1717024382), StringTable.GetString2(-1716768230), groupCode, StringTable.GetString2(-1716768566));
+                    query.AddToBatch();
                 }
                 amountCalculator.QueueItemLink(groupCode, BeepPlayer.aoys(row[StringTable.GetString2(-1716729436)]), targetCode, null, null, documentNo, formId, StringTable.GetString2(-1716767603), ref query);
                 amountCalculator.QueueSerialPrice(BeepPlayer.aoys(row[StringTable.GetString2(-1717147871)]), BeepPlayer.aoys(row[StringTable.GetString2(-1716729436)]), targetCode, documentNo, formId, Convert.ToString(categoryCombo.EditValue), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]), ref query);
@@ -677,7 +677,7 @@ public sealed partial class CellRulesGridForm : XtraForm
             string error = string.Empty;
             // Every call below appends to this one builder, so the deletes and re-posts commit or
             // fail together.
-            query.luz();
+            query.BeginBatch();
             if (formId.Equals(LocaleAliasTable.AliasGroup01Tertiary) || formId.Equals(LocaleAliasTable.ExtraAliasFallback) || formId.Equals(LocaleAliasTable.AliasGroup01Secondary))
             {
                 lookupBinder.aduq(originalNo, ref query);
@@ -696,16 +696,16 @@ public sealed partial class CellRulesGridForm : XtraForm
             BeepPlayer.aoye(60);
             // The delete statements are queued last, after the reposting steps that still read by
             // the original number.
-            query.luy(QueryBuilder2.QueryMode.hrz, detailTable);
-            query.luy(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), originalNo, string.Empty);
-            query.lvb();
+            query.BeginStatement(QueryBuilder2.QueryMode.hrz, detailTable);
+            query.AddCondition(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), originalNo, string.Empty);
+            query.AddToBatch();
             BeepPlayer.aoye(80);
-            query.luy(QueryBuilder2.QueryMode.hrz, auditModule);
-            query.luy(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), originalNo, string.Empty);
-            query.lvb();
+            query.BeginStatement(QueryBuilder2.QueryMode.hrz, auditModule);
+            query.AddCondition(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), originalNo, string.Empty);
+            query.AddToBatch();
             // The batch runs only here. A nonzero result means the whole transaction was not
             // applied.
-            int result = query.luy(out error);
+            int result = query.ExecuteBatch(out error);
             query = null;
             if (result == 0)
             {
@@ -757,10 +757,10 @@ public sealed partial class CellRulesGridForm : XtraForm
             sql = StringTable.GetString2(-1717520279);
         }
         DataTable table = null;
-        query.luy(QueryBuilder2.QueryMode.hqn);
-        query.luy(sql);
-        query.luz(StringTable.GetString2(-1716777434), documentNo);
-        if (query.luy(ref table) != 0)
+        query.BeginStatement(QueryBuilder2.QueryMode.hqn);
+        query.SetSql(sql);
+        query.AddValue(StringTable.GetString2(-1716777434), documentNo);
+        if (query.Fill(ref table) != 0)
         {
             return;
         }
@@ -840,9 +840,9 @@ public sealed partial class CellRulesGridForm : XtraForm
 
     private void WriteAccountFooter(string documentNo, ref QueryBuilder2 query)
     {
-        query.luy(QueryBuilder2.QueryMode.hrz, StringTable.GetString2(-1717519551));
-        query.luy(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), documentNo, string.Empty);
-        query.lvb();
+        query.BeginStatement(QueryBuilder2.QueryMode.hrz, StringTable.GetString2(-1717519551));
+        query.AddCondition(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), documentNo, string.Empty);
+        query.AddToBatch();
     }
 
     /// <summary>

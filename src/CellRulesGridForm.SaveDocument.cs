@@ -308,56 +308,56 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
                 }
             }
 
-            // Begin opens one batch. The header, lines, postings, reference renames, ledger lines
+            // BeginBatch opens one batch. The header, lines, postings, reference renames, ledger lines
             // and balance entry are all queued on this builder, and nothing is reported as saved
             // until the single Commit below returns 0.
             insertQuery = new QueryBuilder2();
-            insertQuery.Begin();
-            insertQuery.SetTable(QueryBuilder2.QueryMode.Insert, auditModule);
-            insertQuery.AddField(StringTable.GetString2(-1716777434), TEME);
-            insertQuery.AddField(StringTable.GetString2(-1716760337), referenceEdit.EditValue);
-            insertQuery.AddField(StringTable.GetString2(-1717064565), typeComboBox.EditValue);
-            insertQuery.AddField(StringTable.GetString2(-1717064595), categoryCombo.EditValue);
-            insertQuery.AddField(StringTable.GetString2(-1716756087), docDate);
-            insertQuery.AddField(StringTable.GetString2(-1716776633), formId);
-            insertQuery.AddField(StringTable.GetString2(-1716756119), descriptionEdit.EditValue.ToString());
-            insertQuery.AddField(StringTable.GetString2(-1717060414), totalAmount);
-            insertQuery.AddField(StringTable.GetString2(-1716760410), statusEdit.EditValue);
-            insertQuery.AddField(StringTable.GetString2(-1716776118), DateTime.Now);
-            insertQuery.AddField(StringTable.GetString2(-1716760406), Settings2.Remarks);
-            insertQuery.AddField(StringTable.GetString2(-1717521411), statusComboBox.EditValue);
+            insertQuery.BeginBatch();
+            insertQuery.BeginStatement(QueryBuilder2.QueryMode.Insert, auditModule);
+            insertQuery.AddValue(StringTable.GetString2(-1716777434), (object)TEME);
+            insertQuery.AddValue(StringTable.GetString2(-1716760337), (object)referenceEdit.EditValue);
+            insertQuery.AddValue(StringTable.GetString2(-1717064565), (object)typeComboBox.EditValue);
+            insertQuery.AddValue(StringTable.GetString2(-1717064595), (object)categoryCombo.EditValue);
+            insertQuery.AddValue(StringTable.GetString2(-1716756087), (object)docDate);
+            insertQuery.AddValue(StringTable.GetString2(-1716776633), (object)formId);
+            insertQuery.AddValue(StringTable.GetString2(-1716756119), (object)descriptionEdit.EditValue.ToString());
+            insertQuery.AddValue(StringTable.GetString2(-1717060414), (object)totalAmount);
+            insertQuery.AddValue(StringTable.GetString2(-1716760410), (object)statusEdit.EditValue);
+            insertQuery.AddValue(StringTable.GetString2(-1716776118), (object)DateTime.Now);
+            insertQuery.AddValue(StringTable.GetString2(-1716760406), (object)Settings2.Remarks);
+            insertQuery.AddValue(StringTable.GetString2(-1717521411), (object)statusComboBox.EditValue);
             // New documents always start with this flag false.
-            insertQuery.AddField(StringTable.GetString2(-1716757742), false);
+            insertQuery.AddValue(StringTable.GetString2(-1716757742), (object)false);
             // This field is false only for this section and null for all others, so reports can
             // tell the sections apart by null versus false.
             if (formId.Equals(LocaleAliasTable.ExtraAliasFallback))
             {
-                insertQuery.AddField(StringTable.GetString2(-1717521430), false);
+                insertQuery.AddValue(StringTable.GetString2(-1717521430), (object)false);
             }
             else
             {
-                insertQuery.AddField(StringTable.GetString2(-1717521430), null);
+                insertQuery.AddValue(StringTable.GetString2(-1717521430), (object)null);
             }
             // The party column holds the chosen party for two sections. For the Primary section
             // with linked accounts it holds the mapped category account instead; otherwise it is
             // not written.
             if (formId.Equals(LocaleAliasTable.AliasGroup01Tertiary))
             {
-                insertQuery.AddField(StringTable.GetString2(-1716741342), typeLookUp.EditValue);
+                insertQuery.AddValue(StringTable.GetString2(-1716741342), (object)typeLookUp.EditValue);
             }
             else if (formId.Equals(LocaleAliasTable.ExtraAliasFallback))
             {
-                insertQuery.AddField(StringTable.GetString2(-1716741342), typeLookUp.EditValue);
+                insertQuery.AddValue(StringTable.GetString2(-1716741342), (object)typeLookUp.EditValue);
             }
             else if (formId.Equals(LocaleAliasTable.AliasGroup01Primary) && Settings2.LinkAccounts)
             {
-                insertQuery.AddField(StringTable.GetString2(-1716741342), mappedAccount);
+                insertQuery.AddValue(StringTable.GetString2(-1716741342), (object)mappedAccount);
             }
             if (!string.IsNullOrEmpty(ExternalKey))
             {
-                insertQuery.AddField(StringTable.GetString2(-1716760453), ExternalKey);
+                insertQuery.AddValue(StringTable.GetString2(-1716760453), (object)ExternalKey);
             }
-            insertQuery.Execute();
+            insertQuery.AddToBatch();
             if (!isBatchMode) BeepPlayer.SetProgress(20);
 
             // checkResult here is the archive-table lookup, which reached this point only as
@@ -379,19 +379,19 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
 
                     // The same builder is re-targeted for each line, so every line insert stays
                     // inside the batch begun above.
-                    insertQuery.SetTable(QueryBuilder2.QueryMode.Insert, detailTable);
-                    insertQuery.AddField(StringTable.GetString2(-1716777419), lineKey);
-                    insertQuery.AddField(StringTable.GetString2(-1716760493), BeepPlayer.ToNumber(row[StringTable.GetString2(-1716760493)]));
-                    insertQuery.AddField(StringTable.GetString2(-1716777434), TEME);
-                    insertQuery.AddField(StringTable.GetString2(-1716729436), BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]));
-                    insertQuery.AddField(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]));
-                    insertQuery.AddField(StringTable.GetString2(-1716729448), BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]));
-                    insertQuery.AddField(StringTable.GetString2(-1716776118), DateTime.Now);
-                    insertQuery.AddField(StringTable.GetString2(-1717022916), rate);
-                    insertQuery.AddField(StringTable.GetString2(-1717079434), BeepPlayer.ToText(row[StringTable.GetString2(-1717079434)]));
-                    insertQuery.AddField(StringTable.GetString2(-1716553971), BeepPlayer.ToDbValue(row[StringTable.GetString2(-1716553971)]));
-                    insertQuery.AddField(StringTable.GetString2(-1716605652), BeepPlayer.ToText(row[StringTable.GetString2(-1716605652)]));
-                    insertQuery.Execute();
+                    insertQuery.BeginStatement(QueryBuilder2.QueryMode.Insert, detailTable);
+                    insertQuery.AddValue(StringTable.GetString2(-1716777419), (object)lineKey);
+                    insertQuery.AddValue(StringTable.GetString2(-1716760493), (object)BeepPlayer.ToNumber(row[StringTable.GetString2(-1716760493)]));
+                    insertQuery.AddValue(StringTable.GetString2(-1716777434), (object)TEME);
+                    insertQuery.AddValue(StringTable.GetString2(-1716729436), (object)BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]));
+                    insertQuery.AddValue(StringTable.GetString2(-1716760397), (object)BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]));
+                    insertQuery.AddValue(StringTable.GetString2(-1716729448), (object)BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]));
+                    insertQuery.AddValue(StringTable.GetString2(-1716776118), (object)DateTime.Now);
+                    insertQuery.AddValue(StringTable.GetString2(-1717022916), (object)rate);
+                    insertQuery.AddValue(StringTable.GetString2(-1717079434), (object)BeepPlayer.ToText(row[StringTable.GetString2(-1717079434)]));
+                    insertQuery.AddValue(StringTable.GetString2(-1716553971), BeepPlayer.ToDbValue(row[StringTable.GetString2(-1716553971)]));
+                    insertQuery.AddValue(StringTable.GetString2(-1716605652), (object)BeepPlayer.ToText(row[StringTable.GetString2(-1716605652)]));
+                    insertQuery.AddToBatch();
 
                     // Postings depend on the section. The Secondary section and any unlisted key
                     // get no postings on insert.
@@ -535,8 +535,8 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
 
             // All queued statements are committed here. A non-zero result leaves RUME holding the
             // error text, which is passed on to the user and the caller.
-            checkResult = insertQuery.Commit(out RUME);
-            // The builder is dropped after Commit and is not used again in this call.
+            checkResult = insertQuery.ExecuteBatch(out RUME);
+            // The builder is dropped after ExecuteBatch and is not used again in this call.
             insertQuery = null;
             if (checkResult == 0)
             {
@@ -724,64 +724,64 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
             }
 
             updateQuery = new QueryBuilder2();
-            updateQuery.Begin();
-            updateQuery.SetTable(QueryBuilder2.QueryMode.Update, auditModule);
-            updateQuery.AddField(StringTable.GetString2(-1716777434), TEME);
-            updateQuery.AddField(StringTable.GetString2(-1716756087), docDate);
-            updateQuery.AddField(StringTable.GetString2(-1716776633), formId);
-            updateQuery.AddField(StringTable.GetString2(-1717064565), typeComboBox.EditValue);
-            updateQuery.AddField(StringTable.GetString2(-1717064595), categoryCombo.EditValue);
-            updateQuery.AddField(StringTable.GetString2(-1716756119), descriptionEdit.EditValue.ToString());
-            updateQuery.AddField(StringTable.GetString2(-1717060414), totalAmount);
+            updateQuery.BeginBatch();
+            updateQuery.BeginStatement(QueryBuilder2.QueryMode.Update, auditModule);
+            updateQuery.AddValue(StringTable.GetString2(-1716777434), (object)TEME);
+            updateQuery.AddValue(StringTable.GetString2(-1716756087), (object)docDate);
+            updateQuery.AddValue(StringTable.GetString2(-1716776633), (object)formId);
+            updateQuery.AddValue(StringTable.GetString2(-1717064565), (object)typeComboBox.EditValue);
+            updateQuery.AddValue(StringTable.GetString2(-1717064595), (object)categoryCombo.EditValue);
+            updateQuery.AddValue(StringTable.GetString2(-1716756119), (object)descriptionEdit.EditValue.ToString());
+            updateQuery.AddValue(StringTable.GetString2(-1717060414), (object)totalAmount);
             // Batch updates leave these two columns unchanged. Interactive saves overwrite them
             // with the status and the current time.
             if (!isBatchMode)
             {
-                updateQuery.AddField(StringTable.GetString2(-1716759777), statusEdit.EditValue);
-                updateQuery.AddField(StringTable.GetString2(-1716776118), DateTime.Now);
+                updateQuery.AddValue(StringTable.GetString2(-1716759777), (object)statusEdit.EditValue);
+                updateQuery.AddValue(StringTable.GetString2(-1716776118), (object)DateTime.Now);
             }
-            updateQuery.AddField(StringTable.GetString2(-1716760406), Settings2.Remarks);
+            updateQuery.AddValue(StringTable.GetString2(-1716760406), (object)Settings2.Remarks);
             // Outside this section the update clears both status columns to null. The insert, by
             // contrast, keeps the status combo value.
             if (formId.Equals(LocaleAliasTable.ExtraAliasFallback))
             {
-                updateQuery.AddField(StringTable.GetString2(-1717521411), statusComboBox.EditValue);
-                updateQuery.AddField(StringTable.GetString2(-1717521430), false);
+                updateQuery.AddValue(StringTable.GetString2(-1717521411), (object)statusComboBox.EditValue);
+                updateQuery.AddValue(StringTable.GetString2(-1717521430), (object)false);
             }
             else
             {
-                updateQuery.AddField(StringTable.GetString2(-1717521411), null);
-                updateQuery.AddField(StringTable.GetString2(-1717521430), null);
+                updateQuery.AddValue(StringTable.GetString2(-1717521411), (object)null);
+                updateQuery.AddValue(StringTable.GetString2(-1717521430), (object)null);
             }
             if (formId.Equals(LocaleAliasTable.AliasGroup01Tertiary))
             {
-                updateQuery.AddField(StringTable.GetString2(-1716741342), typeLookUp.EditValue);
+                updateQuery.AddValue(StringTable.GetString2(-1716741342), (object)typeLookUp.EditValue);
             }
             else if (formId.Equals(LocaleAliasTable.ExtraAliasFallback))
             {
-                updateQuery.AddField(StringTable.GetString2(-1716741342), typeLookUp.EditValue);
+                updateQuery.AddValue(StringTable.GetString2(-1716741342), (object)typeLookUp.EditValue);
             }
             else if (formId.Equals(LocaleAliasTable.AliasGroup01Primary) && Settings2.LinkAccounts)
             {
-                updateQuery.AddField(StringTable.GetString2(-1716741342), mappedAccount);
+                updateQuery.AddValue(StringTable.GetString2(-1716741342), (object)mappedAccount);
             }
             if (!string.IsNullOrEmpty(ExternalKey))
             {
-                updateQuery.AddField(StringTable.GetString2(-1716760453), ExternalKey);
+                updateQuery.AddValue(StringTable.GetString2(-1716760453), (object)ExternalKey);
             }
             // The header row is matched by its old code, so a rename updates the existing row
             // instead of inserting a new one.
-            updateQuery.AddCondition(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), refNo, string.Empty);
-            updateQuery.Execute();
+            updateQuery.AddCondition(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), (object)refNo, string.Empty);
+            updateQuery.AddToBatch();
             if (!isBatchMode) BeepPlayer.SetProgress(20);
 
             // The saved lines are read back on the same builder under the saved code, before the
             // header update queued above runs.
             string selectSql = StringTable.GetString2(-1717521558);
             savedLines = null;
-            updateQuery.SetMode(QueryBuilder2.QueryMode.Select);
-            updateQuery.SetCommandText(selectSql);
-            updateQuery.AddField(StringTable.GetString2(-1716777434), refNo);
+            updateQuery.BeginStatement(QueryBuilder2.QueryMode.Select);
+            updateQuery.SetSql(selectSql);
+            updateQuery.AddValue(StringTable.GetString2(-1716777434), (object)refNo);
             // A positive Fill result ends the save with -1 before Commit is reached.
             if (updateQuery.Fill(ref savedLines) > 0)
             {
@@ -858,9 +858,9 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
                                 amountCalculator.PostEntry(removedKey, TEME, typeComboBox.EditValue.ToString(), categoryCombo.EditValue.ToString(), oldAccount, oldAmount * decimal.MinusOne, oldItem, ref updateQuery);
                             }
                         }
-                        updateQuery.SetTable(QueryBuilder2.QueryMode.Delete, detailTable);
-                        updateQuery.AddCondition(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), removedKey, string.Empty);
-                        updateQuery.Execute();
+                        updateQuery.BeginStatement(QueryBuilder2.QueryMode.Delete, detailTable);
+                        updateQuery.AddCondition(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), (object)removedKey, string.Empty);
+                        updateQuery.AddToBatch();
                         i++;
                         // This pass advances progress with a start and end of 20, the same on both
                         // sides.
@@ -893,20 +893,20 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
                         decimal oldRate = BeepPlayer.ToDecimal2(savedRow[StringTable.GetString2(-1717022916)]);
                         decimal newRate = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717022916)]);
 
-                        updateQuery.SetTable(QueryBuilder2.QueryMode.Update, detailTable);
-                        updateQuery.AddField(StringTable.GetString2(-1716777419), lineKey);
-                        updateQuery.AddField(StringTable.GetString2(-1716777434), TEME);
-                        updateQuery.AddField(StringTable.GetString2(-1716760493), BeepPlayer.ToNumber(row[StringTable.GetString2(-1716760493)]));
-                        updateQuery.AddField(StringTable.GetString2(-1716729436), BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]));
-                        updateQuery.AddField(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]));
-                        updateQuery.AddField(StringTable.GetString2(-1716729448), BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]));
-                        updateQuery.AddField(StringTable.GetString2(-1716776118), DateTime.Now);
-                        updateQuery.AddField(StringTable.GetString2(-1717022916), newRate);
-                        updateQuery.AddField(StringTable.GetString2(-1717079434), BeepPlayer.ToText(row[StringTable.GetString2(-1717079434)]));
-                        updateQuery.AddField(StringTable.GetString2(-1716553971), BeepPlayer.ToDbValue(row[StringTable.GetString2(-1716553971)]));
-                        updateQuery.AddField(StringTable.GetString2(-1716605652), BeepPlayer.ToText(row[StringTable.GetString2(-1716605652)]));
-                        updateQuery.AddCondition(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), lineKey, string.Empty);
-                        updateQuery.Execute();
+                        updateQuery.BeginStatement(QueryBuilder2.QueryMode.Update, detailTable);
+                        updateQuery.AddValue(StringTable.GetString2(-1716777419), (object)lineKey);
+                        updateQuery.AddValue(StringTable.GetString2(-1716777434), (object)TEME);
+                        updateQuery.AddValue(StringTable.GetString2(-1716760493), (object)BeepPlayer.ToNumber(row[StringTable.GetString2(-1716760493)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1716729436), (object)BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1716760397), (object)BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1716729448), (object)BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1716776118), (object)DateTime.Now);
+                        updateQuery.AddValue(StringTable.GetString2(-1717022916), (object)newRate);
+                        updateQuery.AddValue(StringTable.GetString2(-1717079434), (object)BeepPlayer.ToText(row[StringTable.GetString2(-1717079434)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1716553971), BeepPlayer.ToDbValue(row[StringTable.GetString2(-1716553971)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1716605652), (object)BeepPlayer.ToText(row[StringTable.GetString2(-1716605652)]));
+                        updateQuery.AddCondition(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), (object)lineKey, string.Empty);
+                        updateQuery.AddToBatch();
 
                         if (formId.Equals(LocaleAliasTable.AliasGroup01Primary))
                         {
@@ -977,19 +977,19 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
                         decimal rate = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717022916)]);
                         string newLineKey = TEME + BeepPlayer.ToText(row[StringTable.GetString2(-1716777419)]);
 
-                        updateQuery.SetTable(QueryBuilder2.QueryMode.Insert, detailTable);
-                        updateQuery.AddField(StringTable.GetString2(-1716777419), newLineKey);
-                        updateQuery.AddField(StringTable.GetString2(-1716760493), BeepPlayer.ToNumber(row[StringTable.GetString2(-1716760493)]));
-                        updateQuery.AddField(StringTable.GetString2(-1716777434), TEME);
-                        updateQuery.AddField(StringTable.GetString2(-1716729436), BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]));
-                        updateQuery.AddField(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]));
-                        updateQuery.AddField(StringTable.GetString2(-1716729448), BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]));
-                        updateQuery.AddField(StringTable.GetString2(-1716776118), DateTime.Now);
-                        updateQuery.AddField(StringTable.GetString2(-1717022916), rate);
-                        updateQuery.AddField(StringTable.GetString2(-1717079434), BeepPlayer.ToText(row[StringTable.GetString2(-1717079434)]));
-                        updateQuery.AddField(StringTable.GetString2(-1716553971), BeepPlayer.ToDbValue(row[StringTable.GetString2(-1716553971)]));
-                        updateQuery.AddField(StringTable.GetString2(-1716605652), BeepPlayer.ToText(row[StringTable.GetString2(-1716605652)]));
-                        updateQuery.Execute();
+                        updateQuery.BeginStatement(QueryBuilder2.QueryMode.Insert, detailTable);
+                        updateQuery.AddValue(StringTable.GetString2(-1716777419), (object)newLineKey);
+                        updateQuery.AddValue(StringTable.GetString2(-1716760493), (object)BeepPlayer.ToNumber(row[StringTable.GetString2(-1716760493)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1716777434), (object)TEME);
+                        updateQuery.AddValue(StringTable.GetString2(-1716729436), (object)BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1716760397), (object)BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1716729448), (object)BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1716776118), (object)DateTime.Now);
+                        updateQuery.AddValue(StringTable.GetString2(-1717022916), (object)rate);
+                        updateQuery.AddValue(StringTable.GetString2(-1717079434), (object)BeepPlayer.ToText(row[StringTable.GetString2(-1717079434)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1716553971), BeepPlayer.ToDbValue(row[StringTable.GetString2(-1716553971)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1716605652), (object)BeepPlayer.ToText(row[StringTable.GetString2(-1716605652)]));
+                        updateQuery.AddToBatch();
 
                         if (formId.Equals(LocaleAliasTable.AliasGroup01Primary))
                         {
@@ -1074,11 +1074,11 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
                         string postFlag = BeepPlayer.ToText(row[StringTable.GetString2(-1716606064)]);
                         decimal rate = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717022916)]);
 
-                        updateQuery.SetTable(QueryBuilder2.QueryMode.Update, detailTable);
-                        updateQuery.AddField(StringTable.GetString2(-1716777419), lineKey);
-                        updateQuery.AddField(StringTable.GetString2(-1716760493), BeepPlayer.ToNumber(row[StringTable.GetString2(-1716760493)]));
-                        updateQuery.AddCondition(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), lineKey, string.Empty);
-                        updateQuery.Execute();
+                        updateQuery.BeginStatement(QueryBuilder2.QueryMode.Update, detailTable);
+                        updateQuery.AddValue(StringTable.GetString2(-1716777419), (object)lineKey);
+                        updateQuery.AddValue(StringTable.GetString2(-1716760493), (object)BeepPlayer.ToNumber(row[StringTable.GetString2(-1716760493)]));
+                        updateQuery.AddCondition(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), (object)lineKey, string.Empty);
+                        updateQuery.AddToBatch();
                         // initialDate and refNo still hold the values from before this save
                         // here. The entry is reposted only when the date or the code changed, so
                         // an untouched line is not posted again.
@@ -1189,7 +1189,7 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
 
             // All update statements are committed here. Unlike the insert path, a failed commit
             // here does not change formMode.
-            checkResult = updateQuery.Commit(out RUME);
+            checkResult = updateQuery.ExecuteBatch(out RUME);
             updateQuery = null;
             if (checkResult == 0)
             {

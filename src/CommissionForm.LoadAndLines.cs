@@ -25,9 +25,9 @@ public sealed partial class CommissionForm : XtraForm
         foreach (DataRow row in dataTable.Rows)
         {
             str = BeepPlayer.ToText(row[StringTable.GetString2(-1716777419)]);
-            query.SetCommand(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1717545832));
+            query.BeginStatement(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1717545832));
             query.AddCondition(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), str, string.Empty);
-            query.AddStatement();
+            query.AddToBatch();
         }
     }
 
@@ -58,9 +58,9 @@ public sealed partial class CommissionForm : XtraForm
             // it.
             if (BeepPlayer.FindRowIndex(this.dataTable, StringTable.GetString2(-1716777419), str2) == -1)
             {
-                query.SetCommand(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1717545832));
+                query.BeginStatement(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1717545832));
                 query.AddCondition(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), str2, string.Empty);
-                query.AddStatement();
+                query.AddToBatch();
             }
         }
         documentNo = this.documentNoEdit.Text.Trim();
@@ -73,7 +73,7 @@ public sealed partial class CommissionForm : XtraForm
             DataValidationHelpers.ReadRowValues(this.itemsTable, get_shbh, ref num, ref filesname);
             if (BeepPlayer.ToText(row2[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1716734730)))
             {
-                query.SetCommand(QueryBuilder2.QueryMode.Update, StringTable.GetString2(-1717545832));
+                query.BeginStatement(QueryBuilder2.QueryMode.Update, StringTable.GetString2(-1717545832));
                 query.AddValue(StringTable.GetString2(-1716777419), BeepPlayer.ToText(row2[StringTable.GetString2(-1716777419)]));
                 query.AddValue(StringTable.GetString2(-1717117305), BeepPlayer.ToText(row2[StringTable.GetString2(-1717117305)]));
                 query.AddValue(StringTable.GetString2(-1716777434), documentNo);
@@ -91,7 +91,7 @@ public sealed partial class CommissionForm : XtraForm
                 // it back in the opposite direction.
                 query.AddValue(StringTable.GetString2(-1717561969), BeepPlayer.ToText(row2[StringTable.GetString2(-1716757834)]));
                 query.AddCondition(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), get_text, string.Empty);
-                query.AddStatement();
+                query.AddToBatch();
             }
             else if (BeepPlayer.ToText(row2[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1716734726)))
             {
@@ -99,7 +99,7 @@ public sealed partial class CommissionForm : XtraForm
                 // link key, which makes them unique per document.
                 string str7 = documentNo + BeepPlayer.ToText(row2[StringTable.GetString2(-1716777419)]);
                 string str8 = documentNo + BeepPlayer.ToText(row2[StringTable.GetString2(-1717117305)]);
-                query.SetCommand(QueryBuilder2.QueryMode.Insert, StringTable.GetString2(-1717545832));
+                query.BeginStatement(QueryBuilder2.QueryMode.Insert, StringTable.GetString2(-1717545832));
                 query.AddValue(StringTable.GetString2(-1716777419), str7);
                 query.AddValue(StringTable.GetString2(-1717117305), str8);
                 query.AddValue(StringTable.GetString2(-1716777434), documentNo);
@@ -114,7 +114,7 @@ public sealed partial class CommissionForm : XtraForm
                 query.AddValue(StringTable.GetString2(-1716738430), BeepPlayer.ToDecimal2(row2[StringTable.GetString2(-1716738430)]));
                 query.AddValue(StringTable.GetString2(-1716776118), DateTime.Now);
                 query.AddValue(StringTable.GetString2(-1717561969), BeepPlayer.ToText(row2[StringTable.GetString2(-1716757834)]));
-                query.AddStatement();
+                query.AddToBatch();
             }
         }
     }
@@ -623,17 +623,17 @@ public sealed partial class CommissionForm : XtraForm
                 this.WriteHeaderRecord(transactionId, ref query);
             }
             BeepPlayer.SetProgress(30);
-            query.SetCommand(QueryBuilder2.QueryMode.Delete, this.auditMessageKey);
+            query.BeginStatement(QueryBuilder2.QueryMode.Delete, this.auditMessageKey);
             query.AddCondition(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), transactionId, string.Empty);
-            query.AddStatement();
+            query.AddToBatch();
             BeepPlayer.SetProgress(50);
-            query.SetCommand(QueryBuilder2.QueryMode.Delete, this.archiveName);
+            query.BeginStatement(QueryBuilder2.QueryMode.Delete, this.archiveName);
             query.AddCondition(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), transactionId, string.Empty);
-            query.AddStatement();
+            query.AddToBatch();
             BeepPlayer.SetProgress(80);
             // A return of zero means success; the audit entry, session publish, form refresh and
             // mode change happen only on that path.
-            int num4 = query.Execute(out errorText);
+            int num4 = query.ExecuteBatch(out errorText);
             query = null;
             if (num4 == 0)
             {
@@ -665,9 +665,9 @@ public sealed partial class CommissionForm : XtraForm
 
     private void WriteHeaderRecord(string transactionId, ref QueryBuilder2 query)
     {
-        query.SetCommand(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1717545832));
+        query.BeginStatement(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1717545832));
         query.AddCondition(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), transactionId, string.Empty);
-        query.AddStatement();
+        query.AddToBatch();
     }
 
     /// <summary>

@@ -19,104 +19,104 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
             // The new code must be assigned before the detail block below, because the line record
             // stores lineCode as its link to the order.
             lineCode = accountManager.NextDailyCode(StringTable.GetString2(-1716714664), StringTable.GetString2(-1716721456));
-            query.luy(QueryBuilder2.QueryMode.Insert, StringTable.GetString2(-1716714664));
-            query.luz(StringTable.GetString2(-1716721456), lineCode);
-            query.luz(StringTable.GetString2(-1717563594), ((DevExpress.XtraEditors.BaseEdit)customerLookUp).EditValue);
-            query.luz(StringTable.GetString2(-1716607868), currency);
-            query.luz(StringTable.GetString2(-1716607881), lineLot);
-            query.luz(StringTable.GetString2(-1716607878), channel);
-            query.luz(StringTable.GetString2(-1716608558), lineSerial);
-            query.luz(StringTable.GetString2(-1716608689), category);
-            query.luz(StringTable.GetString2(-1716608706), brand);
-            query.luz(StringTable.GetString2(-1716607824), family);
-            query.luz(StringTable.GetString2(-1716708561), Settings2.ActiveScope);
+            query.BeginStatement(QueryBuilder2.QueryMode.Insert, StringTable.GetString2(-1716714664));
+            query.AddValue(StringTable.GetString2(-1716721456), lineCode);
+            query.AddValue(StringTable.GetString2(-1717563594), ((DevExpress.XtraEditors.BaseEdit)customerLookUp).EditValue);
+            query.AddValue(StringTable.GetString2(-1716607868), currency);
+            query.AddValue(StringTable.GetString2(-1716607881), lineLot);
+            query.AddValue(StringTable.GetString2(-1716607878), channel);
+            query.AddValue(StringTable.GetString2(-1716608558), lineSerial);
+            query.AddValue(StringTable.GetString2(-1716608689), category);
+            query.AddValue(StringTable.GetString2(-1716608706), brand);
+            query.AddValue(StringTable.GetString2(-1716607824), family);
+            query.AddValue(StringTable.GetString2(-1716708561), Settings2.ActiveScope);
 
             // Optional fields are only written when they hold text, so an empty value on update
             // leaves the stored value unchanged instead of clearing it.
-            if (!string.IsNullOrEmpty(editCustomer)) query.luz(StringTable.GetString2(-1716608575), editCustomer);
-            if (!string.IsNullOrEmpty(editSalesman)) query.luz(StringTable.GetString2(-1716608579), editSalesman);
-            if (!string.IsNullOrEmpty(editCurrency)) query.luz(StringTable.GetString2(-1716608641), editCurrency);
-            if (!string.IsNullOrEmpty(editReference)) query.luz(StringTable.GetString2(-1716608664), editReference);
-            if (!string.IsNullOrEmpty(editRemark)) query.luz(StringTable.GetString2(-1716608617), editRemark);
-            if (!string.IsNullOrEmpty(editBarcode)) query.luz(StringTable.GetString2(-1716608636), editBarcode);
-            if (!string.IsNullOrEmpty(editBatch)) query.luz(StringTable.GetString2(-1716608725), editBatch);
-            if (!string.IsNullOrEmpty(editStatus)) query.luz(StringTable.GetString2(-1716608765), editStatus);
+            if (!string.IsNullOrEmpty(editCustomer)) query.AddValue(StringTable.GetString2(-1716608575), editCustomer);
+            if (!string.IsNullOrEmpty(editSalesman)) query.AddValue(StringTable.GetString2(-1716608579), editSalesman);
+            if (!string.IsNullOrEmpty(editCurrency)) query.AddValue(StringTable.GetString2(-1716608641), editCurrency);
+            if (!string.IsNullOrEmpty(editReference)) query.AddValue(StringTable.GetString2(-1716608664), editReference);
+            if (!string.IsNullOrEmpty(editRemark)) query.AddValue(StringTable.GetString2(-1716608617), editRemark);
+            if (!string.IsNullOrEmpty(editBarcode)) query.AddValue(StringTable.GetString2(-1716608636), editBarcode);
+            if (!string.IsNullOrEmpty(editBatch)) query.AddValue(StringTable.GetString2(-1716608725), editBatch);
+            if (!string.IsNullOrEmpty(editStatus)) query.AddValue(StringTable.GetString2(-1716608765), editStatus);
 
-            query.lvb();
+            query.AddToBatch();
         }
         else
         {
-            query.luy(QueryBuilder2.QueryMode.Update, StringTable.GetString2(-1716714664));
-            query.luz(StringTable.GetString2(-1717563594), ((DevExpress.XtraEditors.BaseEdit)customerLookUp).EditValue);
-            query.luz(StringTable.GetString2(-1716607868), currency);
-            query.luz(StringTable.GetString2(-1716607881), lineLot);
-            query.luz(StringTable.GetString2(-1716607878), channel);
-            query.luz(StringTable.GetString2(-1716608558), lineSerial);
-            query.luz(StringTable.GetString2(-1716608689), category);
-            query.luz(StringTable.GetString2(-1716608706), brand);
-            query.luz(StringTable.GetString2(-1716607824), family);
+            query.BeginStatement(QueryBuilder2.QueryMode.Update, StringTable.GetString2(-1716714664));
+            query.AddValue(StringTable.GetString2(-1717563594), ((DevExpress.XtraEditors.BaseEdit)customerLookUp).EditValue);
+            query.AddValue(StringTable.GetString2(-1716607868), currency);
+            query.AddValue(StringTable.GetString2(-1716607881), lineLot);
+            query.AddValue(StringTable.GetString2(-1716607878), channel);
+            query.AddValue(StringTable.GetString2(-1716608558), lineSerial);
+            query.AddValue(StringTable.GetString2(-1716608689), category);
+            query.AddValue(StringTable.GetString2(-1716608706), brand);
+            query.AddValue(StringTable.GetString2(-1716607824), family);
 
-            if (!string.IsNullOrEmpty(editCustomer)) query.luz(StringTable.GetString2(-1716608575), editCustomer);
-            if (!string.IsNullOrEmpty(editSalesman)) query.luz(StringTable.GetString2(-1716608579), editSalesman);
-            if (!string.IsNullOrEmpty(editCurrency)) query.luz(StringTable.GetString2(-1716608641), editCurrency);
-            if (!string.IsNullOrEmpty(editReference)) query.luz(StringTable.GetString2(-1716608664), editReference);
-            if (!string.IsNullOrEmpty(editRemark)) query.luz(StringTable.GetString2(-1716608617), editRemark);
-            if (!string.IsNullOrEmpty(editBarcode)) query.luz(StringTable.GetString2(-1716608636), editBarcode);
-            if (!string.IsNullOrEmpty(editBatch)) query.luz(StringTable.GetString2(-1716608725), editBatch);
-            if (!string.IsNullOrEmpty(editStatus)) query.luz(StringTable.GetString2(-1716608765), editStatus);
+            if (!string.IsNullOrEmpty(editCustomer)) query.AddValue(StringTable.GetString2(-1716608575), editCustomer);
+            if (!string.IsNullOrEmpty(editSalesman)) query.AddValue(StringTable.GetString2(-1716608579), editSalesman);
+            if (!string.IsNullOrEmpty(editCurrency)) query.AddValue(StringTable.GetString2(-1716608641), editCurrency);
+            if (!string.IsNullOrEmpty(editReference)) query.AddValue(StringTable.GetString2(-1716608664), editReference);
+            if (!string.IsNullOrEmpty(editRemark)) query.AddValue(StringTable.GetString2(-1716608617), editRemark);
+            if (!string.IsNullOrEmpty(editBarcode)) query.AddValue(StringTable.GetString2(-1716608636), editBarcode);
+            if (!string.IsNullOrEmpty(editBatch)) query.AddValue(StringTable.GetString2(-1716608725), editBatch);
+            if (!string.IsNullOrEmpty(editStatus)) query.AddValue(StringTable.GetString2(-1716608765), editStatus);
 
             // The update is restricted to the row whose code equals lineCode; this filter is added
             // after all column values.
-            query.luy(StringTable.GetString2(-1716721456), StringTable.GetString2(-1716768230), lineCode, StringTable.GetString2(-1716768566));
-            query.lvb();
+            query.AddCondition(StringTable.GetString2(-1716721456), StringTable.GetString2(-1716768230), lineCode, StringTable.GetString2(-1716768566));
+            query.AddToBatch();
         }
 
         // The line is inserted when no rows exist for this detail code or the form is in Add mode;
         // otherwise it is updated, so an existing line is rewritten rather than duplicated.
         if (!accountManager.HasRowsFor(detailCode) || currentMode == BeepPlayer.EditMode.Add)
         {
-            query.luy(QueryBuilder2.QueryMode.Insert, StringTable.GetString2(-1716715159));
-            query.luz(StringTable.GetString2(-1716715163), detailCode);
-            query.luz(StringTable.GetString2(-1716714811), lineCode);
-            query.luz(StringTable.GetString2(-1716903418), contractNumber);
-            query.luz(StringTable.GetString2(-1716903347), editRowHandle);
-            query.luz(StringTable.GetString2(-1716903386), editLabel);
-            query.luz(StringTable.GetString2(-1716903374), editQuantity);
-            query.luz(StringTable.GetString2(-1717563611), editPrice);
-            query.luz(StringTable.GetString2(-1716713094), editDiscount);
-            query.luz(StringTable.GetString2(-1716903384), isActive);
+            query.BeginStatement(QueryBuilder2.QueryMode.Insert, StringTable.GetString2(-1716715159));
+            query.AddValue(StringTable.GetString2(-1716715163), detailCode);
+            query.AddValue(StringTable.GetString2(-1716714811), lineCode);
+            query.AddValue(StringTable.GetString2(-1716903418), contractNumber);
+            query.AddValue(StringTable.GetString2(-1716903347), editRowHandle);
+            query.AddValue(StringTable.GetString2(-1716903386), editLabel);
+            query.AddValue(StringTable.GetString2(-1716903374), editQuantity);
+            query.AddValue(StringTable.GetString2(-1717563611), editPrice);
+            query.AddValue(StringTable.GetString2(-1716713094), editDiscount);
+            query.AddValue(StringTable.GetString2(-1716903384), isActive);
 
             // New lines always start with this fixed value and two empty fields; the update branch
             // leaves these three columns alone.
-            query.luz(StringTable.GetString2(-1717558123), StringTable.GetString2(-1716833948));
-            query.luz(StringTable.GetString2(-1717558141), string.Empty);
-            query.luz(StringTable.GetString2(-1717558154), string.Empty);
+            query.AddValue(StringTable.GetString2(-1717558123), StringTable.GetString2(-1716833948));
+            query.AddValue(StringTable.GetString2(-1717558141), string.Empty);
+            query.AddValue(StringTable.GetString2(-1717558154), string.Empty);
 
-            query.luz(StringTable.GetString2(-1717557611), editNote);
-            query.lvb();
+            query.AddValue(StringTable.GetString2(-1717557611), editNote);
+            query.AddToBatch();
         }
         else
         {
-            query.luy(QueryBuilder2.QueryMode.Update, StringTable.GetString2(-1716715159));
-            query.luz(StringTable.GetString2(-1716715163), detailCode);
-            query.luz(StringTable.GetString2(-1716714811), lineCode);
-            query.luz(StringTable.GetString2(-1716903418), contractNumber);
+            query.BeginStatement(QueryBuilder2.QueryMode.Update, StringTable.GetString2(-1716715159));
+            query.AddValue(StringTable.GetString2(-1716715163), detailCode);
+            query.AddValue(StringTable.GetString2(-1716714811), lineCode);
+            query.AddValue(StringTable.GetString2(-1716903418), contractNumber);
             // In Edit mode a negative row handle falls back to the column handle loaded from the
             // same stored field, so the saved value is never the negative handle in that case.
             if (currentMode == BeepPlayer.EditMode.Edit && editRowHandle < 0)
-                query.luz(StringTable.GetString2(-1716903347), editColumnHandle);
+                query.AddValue(StringTable.GetString2(-1716903347), editColumnHandle);
             else
-                query.luz(StringTable.GetString2(-1716903347), editRowHandle);
+                query.AddValue(StringTable.GetString2(-1716903347), editRowHandle);
 
-            query.luz(StringTable.GetString2(-1716903386), editLabel);
-            query.luz(StringTable.GetString2(-1716903374), editQuantity);
-            query.luz(StringTable.GetString2(-1717563611), editPrice);
-            query.luz(StringTable.GetString2(-1716713094), editDiscount);
-            query.luz(StringTable.GetString2(-1716903384), isActive);
+            query.AddValue(StringTable.GetString2(-1716903386), editLabel);
+            query.AddValue(StringTable.GetString2(-1716903374), editQuantity);
+            query.AddValue(StringTable.GetString2(-1717563611), editPrice);
+            query.AddValue(StringTable.GetString2(-1716713094), editDiscount);
+            query.AddValue(StringTable.GetString2(-1716903384), isActive);
 
-            query.luz(StringTable.GetString2(-1717557611), editNote);
-            query.luy(StringTable.GetString2(-1716715163), StringTable.GetString2(-1716768230), detailCode, string.Empty);
-            query.lvb();
+            query.AddValue(StringTable.GetString2(-1717557611), editNote);
+            query.AddCondition(StringTable.GetString2(-1716715163), StringTable.GetString2(-1716768230), detailCode, string.Empty);
+            query.AddToBatch();
         }
     }
 

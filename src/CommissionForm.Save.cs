@@ -224,67 +224,67 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
             }
 
             objDataInsert = new QueryBuilder2();
-            objDataInsert.Clear();
-            objDataInsert.Begin(QueryBuilder2.QueryMode.Insert, archiveName);
-            objDataInsert.Set(documentKey, inputCode);
-            objDataInsert.Set(StringTable.GetString2(-1716760337), codeEdit.EditValue);
-            objDataInsert.Set(StringTable.GetString2(-1717064595), customerTypeCombo.EditValue);
-            objDataInsert.Set(StringTable.GetString2(-1716756087), docDate);
-            objDataInsert.Set(StringTable.GetString2(-1716776633), documentType);
-            objDataInsert.Set(StringTable.GetString2(-1717073225), dateBox.EditValue);
-            objDataInsert.Set(StringTable.GetString2(-1716757834), DataValidationHelpers.MapTypeToCode(periodEditor.Text));
-            objDataInsert.Set(StringTable.GetString2(-1716760423), customerLookUp.EditValue);
+            objDataInsert.BeginBatch();
+            objDataInsert.BeginStatement(QueryBuilder2.QueryMode.Insert, archiveName);
+            objDataInsert.AddValue(documentKey, inputCode);
+            objDataInsert.AddValue(StringTable.GetString2(-1716760337), codeEdit.EditValue);
+            objDataInsert.AddValue(StringTable.GetString2(-1717064595), customerTypeCombo.EditValue);
+            objDataInsert.AddValue(StringTable.GetString2(-1716756087), docDate);
+            objDataInsert.AddValue(StringTable.GetString2(-1716776633), documentType);
+            objDataInsert.AddValue(StringTable.GetString2(-1717073225), dateBox.EditValue);
+            objDataInsert.AddValue(StringTable.GetString2(-1716757834), DataValidationHelpers.MapTypeToCode(periodEditor.Text));
+            objDataInsert.AddValue(StringTable.GetString2(-1716760423), customerLookUp.EditValue);
             // On insert, blank optional codes are left out of the column list. The update branch
             // writes null for them instead, so that clearing a code removes its stored value.
             if (!customerLookup.Text.Trim().Equals(string.Empty))
             {
-                objDataInsert.Set(StringTable.GetString2(-1717054115), customerLookup.EditValue);
+                objDataInsert.AddValue(StringTable.GetString2(-1717054115), customerLookup.EditValue);
             }
             if (!docNote.Trim().Equals(string.Empty))
             {
-                objDataInsert.Set(StringTable.GetString2(-1717567434), docNote);
+                objDataInsert.AddValue(StringTable.GetString2(-1717567434), docNote);
             }
             if (!docTerms.Trim().Equals(string.Empty))
             {
-                objDataInsert.Set(StringTable.GetString2(-1717567451), docTerms);
+                objDataInsert.AddValue(StringTable.GetString2(-1717567451), docTerms);
             }
             if (!docContact.Trim().Equals(string.Empty))
             {
-                objDataInsert.Set(StringTable.GetString2(-1717567468), docContact);
+                objDataInsert.AddValue(StringTable.GetString2(-1717567468), docContact);
             }
-            objDataInsert.Set(StringTable.GetString2(-1716777607), unitCombo.EditValue);
-            objDataInsert.Set(StringTable.GetString2(-1716760370), quantityEdit.EditValue);
-            objDataInsert.Set(StringTable.GetString2(-1716756119), notesEditor.EditValue.ToString());
-            objDataInsert.Set(StringTable.GetString2(-1717060414), headerTotal);
-            objDataInsert.Set(StringTable.GetString2(-1717045020), footerTotal);
-            objDataInsert.Set(StringTable.GetString2(-1716746545), discountEdit2.EditValue);
-            objDataInsert.Set(StringTable.GetString2(-1717077305), discountEditor.EditValue);
-            objDataInsert.Set(StringTable.GetString2(-1716904767), discountEdit.EditValue);
-            objDataInsert.Set(StringTable.GetString2(-1716697616), commissionEdit.EditValue);
-            objDataInsert.Set(StringTable.GetString2(-1717060453), commissionEditor.EditValue);
-            objDataInsert.Set(StringTable.GetString2(-1717143864), otherEdit.EditValue);
-            objDataInsert.Set(StringTable.GetString2(-1717060469), grossEdit.EditValue);
-            objDataInsert.Set(StringTable.GetString2(-1716760410), statusEdit.EditValue);
-            objDataInsert.Set(StringTable.GetString2(-1717090896), displayMode);
-            objDataInsert.Set(StringTable.GetString2(-1717566712), firstTotal);
-            objDataInsert.Set(StringTable.GetString2(-1717566726), discountAmount);
-            objDataInsert.Set(StringTable.GetString2(-1717566740), minimumQuantity);
-            objDataInsert.Set(StringTable.GetString2(-1717566754), fourthTotal);
-            objDataInsert.Set(StringTable.GetString2(-1716776118), DateTime.Now);
-            objDataInsert.Set(StringTable.GetString2(-1716816828), amountBox.EditValue);
-            objDataInsert.Set(StringTable.GetString2(-1717077321), codePrefix);
-            objDataInsert.Set(StringTable.GetString2(-1717091143), codeSuffix);
-            objDataInsert.Set(StringTable.GetString2(-1716553848), methodCombo.EditValue);
-            objDataInsert.Set(StringTable.GetString2(-1717060591), codeFormat);
-            objDataInsert.Set(StringTable.GetString2(-1716902398), lineName);
-            objDataInsert.Set(unitKey, string.IsNullOrEmpty(defaultUnit) ? null : defaultUnit);
+            objDataInsert.AddValue(StringTable.GetString2(-1716777607), unitCombo.EditValue);
+            objDataInsert.AddValue(StringTable.GetString2(-1716760370), quantityEdit.EditValue);
+            objDataInsert.AddValue(StringTable.GetString2(-1716756119), notesEditor.EditValue.ToString());
+            objDataInsert.AddValue(StringTable.GetString2(-1717060414), headerTotal);
+            objDataInsert.AddValue(StringTable.GetString2(-1717045020), footerTotal);
+            objDataInsert.AddValue(StringTable.GetString2(-1716746545), discountEdit2.EditValue);
+            objDataInsert.AddValue(StringTable.GetString2(-1717077305), discountEditor.EditValue);
+            objDataInsert.AddValue(StringTable.GetString2(-1716904767), discountEdit.EditValue);
+            objDataInsert.AddValue(StringTable.GetString2(-1716697616), commissionEdit.EditValue);
+            objDataInsert.AddValue(StringTable.GetString2(-1717060453), commissionEditor.EditValue);
+            objDataInsert.AddValue(StringTable.GetString2(-1717143864), otherEdit.EditValue);
+            objDataInsert.AddValue(StringTable.GetString2(-1717060469), grossEdit.EditValue);
+            objDataInsert.AddValue(StringTable.GetString2(-1716760410), statusEdit.EditValue);
+            objDataInsert.AddValue(StringTable.GetString2(-1717090896), displayMode);
+            objDataInsert.AddValue(StringTable.GetString2(-1717566712), firstTotal);
+            objDataInsert.AddValue(StringTable.GetString2(-1717566726), discountAmount);
+            objDataInsert.AddValue(StringTable.GetString2(-1717566740), minimumQuantity);
+            objDataInsert.AddValue(StringTable.GetString2(-1717566754), fourthTotal);
+            objDataInsert.AddValue(StringTable.GetString2(-1716776118), DateTime.Now);
+            objDataInsert.AddValue(StringTable.GetString2(-1716816828), amountBox.EditValue);
+            objDataInsert.AddValue(StringTable.GetString2(-1717077321), codePrefix);
+            objDataInsert.AddValue(StringTable.GetString2(-1717091143), codeSuffix);
+            objDataInsert.AddValue(StringTable.GetString2(-1716553848), methodCombo.EditValue);
+            objDataInsert.AddValue(StringTable.GetString2(-1717060591), codeFormat);
+            objDataInsert.AddValue(StringTable.GetString2(-1716902398), lineName);
+            objDataInsert.AddValue(unitKey, string.IsNullOrEmpty(defaultUnit) ? null : defaultUnit);
             if (!string.IsNullOrEmpty(ReferenceCode))
             {
-                objDataInsert.Set(StringTable.GetString2(-1716760453), ReferenceCode);
+                objDataInsert.AddValue(StringTable.GetString2(-1716760453), ReferenceCode);
             }
             // Queues the header. Its insert must come before the line inserts that reference its
             // number.
-            objDataInsert.AddBatch();
+            objDataInsert.AddToBatch();
             if (isPosted)
             {
                 FillRequestParameters(customerLookUp.EditValue.ToString(), inputCode, ref objDataInsert);
@@ -298,12 +298,12 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
             {
                 decimal lineValue = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717063462)]);
                 string newLineCode = inputCode + BeepPlayer.ToText(row[lineKey]);
-                objDataInsert.Begin(QueryBuilder2.QueryMode.Insert, auditMessageKey);
-                objDataInsert.Set(lineKey, newLineCode);
-                objDataInsert.Set(StringTable.GetString2(-1716760493), BeepPlayer.ToInt(row[StringTable.GetString2(-1716760493)]));
-                objDataInsert.Set(documentKey, inputCode);
+                objDataInsert.BeginStatement(QueryBuilder2.QueryMode.Insert, auditMessageKey);
+                objDataInsert.AddValue(lineKey, newLineCode);
+                objDataInsert.AddValue(StringTable.GetString2(-1716760493), BeepPlayer.ToInt(row[StringTable.GetString2(-1716760493)]));
+                objDataInsert.AddValue(documentKey, inputCode);
                 SetLineValues(objDataInsert, row, lineValue);
-                objDataInsert.AddBatch();
+                objDataInsert.AddToBatch();
                 rowIndex++;
                 BeepPlayer.UpdateProgress(dtDetail.Rows.Count, rowIndex, 20, 80);
             }
@@ -323,7 +323,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
 
             // A result of 0 means the whole batch was written. Any other value leaves the user on
             // the form with the error code shown.
-            intUpdateResult = objDataInsert.Execute(out strErrorCode);
+            intUpdateResult = objDataInsert.ExecuteBatch(out strErrorCode);
             objDataInsert = null;
             if (intUpdateResult == 0)
             {
@@ -405,52 +405,52 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
 
             string equalsOperator = StringTable.GetString2(-1716768230);
             objDataUpdate = new QueryBuilder2();
-            objDataUpdate.Clear();
-            objDataUpdate.Begin(QueryBuilder2.QueryMode.Update, archiveName);
-            objDataUpdate.Set(documentKey, inputCode);
-            objDataUpdate.Set(StringTable.GetString2(-1716756087), docDate);
-            objDataUpdate.Set(StringTable.GetString2(-1716776633), documentType);
-            objDataUpdate.Set(StringTable.GetString2(-1717073225), dateBox.EditValue);
-            objDataUpdate.Set(StringTable.GetString2(-1717064595), customerTypeCombo.EditValue);
-            objDataUpdate.Set(StringTable.GetString2(-1716757834), DataValidationHelpers.MapTypeToCode(periodEditor.Text));
-            objDataUpdate.Set(StringTable.GetString2(-1716760423), customerLookUp.EditValue);
-            objDataUpdate.Set(StringTable.GetString2(-1717054115), customerLookup.Text.Trim().Equals(string.Empty) ? null : customerLookup.EditValue);
-            objDataUpdate.Set(StringTable.GetString2(-1717567434), docNote.Trim().Equals(string.Empty) ? null : docNote);
-            objDataUpdate.Set(StringTable.GetString2(-1717567451), docTerms.Trim().Equals(string.Empty) ? null : docTerms);
-            objDataUpdate.Set(StringTable.GetString2(-1717567468), docContact.Trim().Equals(string.Empty) ? null : docContact);
-            objDataUpdate.Set(StringTable.GetString2(-1716777607), unitCombo.EditValue);
-            objDataUpdate.Set(StringTable.GetString2(-1716760370), quantityEdit.EditValue);
-            objDataUpdate.Set(StringTable.GetString2(-1716756119), notesEditor.EditValue.ToString());
-            objDataUpdate.Set(StringTable.GetString2(-1717060414), headerTotal);
-            objDataUpdate.Set(StringTable.GetString2(-1717045020), footerTotal);
-            objDataUpdate.Set(StringTable.GetString2(-1716746545), discountEdit2.EditValue);
-            objDataUpdate.Set(StringTable.GetString2(-1717077305), discountEditor.EditValue);
-            objDataUpdate.Set(StringTable.GetString2(-1716904767), discountEdit.EditValue);
-            objDataUpdate.Set(StringTable.GetString2(-1716697616), commissionEdit.EditValue);
-            objDataUpdate.Set(StringTable.GetString2(-1717060453), commissionEditor.EditValue);
-            objDataUpdate.Set(StringTable.GetString2(-1717143864), otherEdit.EditValue);
-            objDataUpdate.Set(StringTable.GetString2(-1717060469), grossEdit.EditValue);
-            objDataUpdate.Set(StringTable.GetString2(-1716759777), statusEdit.EditValue);
-            objDataUpdate.Set(StringTable.GetString2(-1716776118), DateTime.Now);
-            objDataUpdate.Set(StringTable.GetString2(-1717090896), displayMode);
-            objDataUpdate.Set(StringTable.GetString2(-1717566712), firstTotal);
-            objDataUpdate.Set(StringTable.GetString2(-1717566726), discountAmount);
-            objDataUpdate.Set(StringTable.GetString2(-1717566740), minimumQuantity);
-            objDataUpdate.Set(StringTable.GetString2(-1717566754), fourthTotal);
-            objDataUpdate.Set(StringTable.GetString2(-1716816828), amountBox.EditValue);
-            objDataUpdate.Set(StringTable.GetString2(-1717077321), codePrefix);
-            objDataUpdate.Set(StringTable.GetString2(-1717091143), codeSuffix);
-            objDataUpdate.Set(StringTable.GetString2(-1716553848), methodCombo.EditValue);
-            objDataUpdate.Set(StringTable.GetString2(-1717060591), codeFormat);
-            objDataUpdate.Set(unitKey, string.IsNullOrEmpty(defaultUnit) ? null : defaultUnit);
+            objDataUpdate.BeginBatch();
+            objDataUpdate.BeginStatement(QueryBuilder2.QueryMode.Update, archiveName);
+            objDataUpdate.AddValue(documentKey, inputCode);
+            objDataUpdate.AddValue(StringTable.GetString2(-1716756087), docDate);
+            objDataUpdate.AddValue(StringTable.GetString2(-1716776633), documentType);
+            objDataUpdate.AddValue(StringTable.GetString2(-1717073225), dateBox.EditValue);
+            objDataUpdate.AddValue(StringTable.GetString2(-1717064595), customerTypeCombo.EditValue);
+            objDataUpdate.AddValue(StringTable.GetString2(-1716757834), DataValidationHelpers.MapTypeToCode(periodEditor.Text));
+            objDataUpdate.AddValue(StringTable.GetString2(-1716760423), customerLookUp.EditValue);
+            objDataUpdate.AddValue(StringTable.GetString2(-1717054115), customerLookup.Text.Trim().Equals(string.Empty) ? null : customerLookup.EditValue);
+            objDataUpdate.AddValue(StringTable.GetString2(-1717567434), docNote.Trim().Equals(string.Empty) ? null : docNote);
+            objDataUpdate.AddValue(StringTable.GetString2(-1717567451), docTerms.Trim().Equals(string.Empty) ? null : docTerms);
+            objDataUpdate.AddValue(StringTable.GetString2(-1717567468), docContact.Trim().Equals(string.Empty) ? null : docContact);
+            objDataUpdate.AddValue(StringTable.GetString2(-1716777607), unitCombo.EditValue);
+            objDataUpdate.AddValue(StringTable.GetString2(-1716760370), quantityEdit.EditValue);
+            objDataUpdate.AddValue(StringTable.GetString2(-1716756119), notesEditor.EditValue.ToString());
+            objDataUpdate.AddValue(StringTable.GetString2(-1717060414), headerTotal);
+            objDataUpdate.AddValue(StringTable.GetString2(-1717045020), footerTotal);
+            objDataUpdate.AddValue(StringTable.GetString2(-1716746545), discountEdit2.EditValue);
+            objDataUpdate.AddValue(StringTable.GetString2(-1717077305), discountEditor.EditValue);
+            objDataUpdate.AddValue(StringTable.GetString2(-1716904767), discountEdit.EditValue);
+            objDataUpdate.AddValue(StringTable.GetString2(-1716697616), commissionEdit.EditValue);
+            objDataUpdate.AddValue(StringTable.GetString2(-1717060453), commissionEditor.EditValue);
+            objDataUpdate.AddValue(StringTable.GetString2(-1717143864), otherEdit.EditValue);
+            objDataUpdate.AddValue(StringTable.GetString2(-1717060469), grossEdit.EditValue);
+            objDataUpdate.AddValue(StringTable.GetString2(-1716759777), statusEdit.EditValue);
+            objDataUpdate.AddValue(StringTable.GetString2(-1716776118), DateTime.Now);
+            objDataUpdate.AddValue(StringTable.GetString2(-1717090896), displayMode);
+            objDataUpdate.AddValue(StringTable.GetString2(-1717566712), firstTotal);
+            objDataUpdate.AddValue(StringTable.GetString2(-1717566726), discountAmount);
+            objDataUpdate.AddValue(StringTable.GetString2(-1717566740), minimumQuantity);
+            objDataUpdate.AddValue(StringTable.GetString2(-1717566754), fourthTotal);
+            objDataUpdate.AddValue(StringTable.GetString2(-1716816828), amountBox.EditValue);
+            objDataUpdate.AddValue(StringTable.GetString2(-1717077321), codePrefix);
+            objDataUpdate.AddValue(StringTable.GetString2(-1717091143), codeSuffix);
+            objDataUpdate.AddValue(StringTable.GetString2(-1716553848), methodCombo.EditValue);
+            objDataUpdate.AddValue(StringTable.GetString2(-1717060591), codeFormat);
+            objDataUpdate.AddValue(unitKey, string.IsNullOrEmpty(defaultUnit) ? null : defaultUnit);
             if (!string.IsNullOrEmpty(ReferenceCode))
             {
-                objDataUpdate.Set(StringTable.GetString2(-1716760453), ReferenceCode);
+                objDataUpdate.AddValue(StringTable.GetString2(-1716760453), ReferenceCode);
             }
             // The header is matched by its old number, so a changed number is written through this
             // same update.
             objDataUpdate.AddCondition(documentKey, equalsOperator, customerName, string.Empty);
-            objDataUpdate.AddBatch();
+            objDataUpdate.AddToBatch();
             if (isPosted)
             {
                 FillRequestParameters(customerLookUp.EditValue.ToString(), inputCode, ref objDataUpdate);
@@ -463,10 +463,10 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
             // executed.
             string existingLinesQuery = StringTable.GetString2(-1717545484);
             DataTable dtExisting = null;
-            objDataUpdate.SetMode(QueryBuilder2.QueryMode.Select);
-            objDataUpdate.SetText(existingLinesQuery);
-            objDataUpdate.Set(documentKey, customerName);
-            if (objDataUpdate.Query(ref dtExisting) > 0)
+            objDataUpdate.BeginStatement(QueryBuilder2.QueryMode.Select);
+            objDataUpdate.SetSql(existingLinesQuery);
+            objDataUpdate.AddValue(documentKey, customerName);
+            if (objDataUpdate.Fill(ref dtExisting) > 0)
             {
                 return;
             }
@@ -491,9 +491,9 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
                                 WriteItemRecords(BeepPlayer.ToText(existingRow[documentKey]), BeepPlayer.ToText(existingRow[lineKey]), ref objDataUpdate);
                             }
                         }
-                        objDataUpdate.Begin(QueryBuilder2.QueryMode.Delete, auditMessageKey);
+                        objDataUpdate.BeginStatement(QueryBuilder2.QueryMode.Delete, auditMessageKey);
                         objDataUpdate.AddCondition(lineKey, equalsOperator, existingLineCode, string.Empty);
-                        objDataUpdate.AddBatch();
+                        objDataUpdate.AddToBatch();
                         // Both bounds are 20 here, so deletes never advance the progress bar.
                         BeepPlayer.UpdateProgress(dtDetail.Rows.Count, rowIndex, 20, 20);
                     }
@@ -512,32 +512,32 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
                         // In edit mode the line value comes from this column. The add branch reads
                         // it from a different column.
                         decimal lineValue = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717022916)]);
-                        objDataUpdate.Begin(QueryBuilder2.QueryMode.Update, auditMessageKey);
-                        objDataUpdate.Set(lineKey, lineCode);
-                        objDataUpdate.Set(documentKey, inputCode);
-                        objDataUpdate.Set(StringTable.GetString2(-1716760493), BeepPlayer.ToInt(row[StringTable.GetString2(-1716760493)]));
+                        objDataUpdate.BeginStatement(QueryBuilder2.QueryMode.Update, auditMessageKey);
+                        objDataUpdate.AddValue(lineKey, lineCode);
+                        objDataUpdate.AddValue(documentKey, inputCode);
+                        objDataUpdate.AddValue(StringTable.GetString2(-1716760493), BeepPlayer.ToInt(row[StringTable.GetString2(-1716760493)]));
                         SetLineValues(objDataUpdate, row, lineValue);
                         objDataUpdate.AddCondition(lineKey, equalsOperator, lineCode, string.Empty);
-                        objDataUpdate.AddBatch();
+                        objDataUpdate.AddToBatch();
                     }
                     else if (rowState.Equals(StringTable.GetString2(-1716734726)))
                     {
                         decimal lineValue = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717022916)]);
                         string newLineCode = inputCode + BeepPlayer.ToText(row[lineKey]);
-                        objDataUpdate.Begin(QueryBuilder2.QueryMode.Insert, auditMessageKey);
-                        objDataUpdate.Set(lineKey, newLineCode);
-                        objDataUpdate.Set(StringTable.GetString2(-1716760493), BeepPlayer.ToInt(row[StringTable.GetString2(-1716760493)]));
-                        objDataUpdate.Set(documentKey, inputCode);
+                        objDataUpdate.BeginStatement(QueryBuilder2.QueryMode.Insert, auditMessageKey);
+                        objDataUpdate.AddValue(lineKey, newLineCode);
+                        objDataUpdate.AddValue(StringTable.GetString2(-1716760493), BeepPlayer.ToInt(row[StringTable.GetString2(-1716760493)]));
+                        objDataUpdate.AddValue(documentKey, inputCode);
                         SetLineValues(objDataUpdate, row, lineValue);
-                        objDataUpdate.AddBatch();
+                        objDataUpdate.AddToBatch();
                     }
                     else
                     {
-                        objDataUpdate.Begin(QueryBuilder2.QueryMode.Update, auditMessageKey);
-                        objDataUpdate.Set(lineKey, lineCode);
-                        objDataUpdate.Set(StringTable.GetString2(-1716760493), BeepPlayer.ToInt(row[StringTable.GetString2(-1716760493)]));
+                        objDataUpdate.BeginStatement(QueryBuilder2.QueryMode.Update, auditMessageKey);
+                        objDataUpdate.AddValue(lineKey, lineCode);
+                        objDataUpdate.AddValue(StringTable.GetString2(-1716760493), BeepPlayer.ToInt(row[StringTable.GetString2(-1716760493)]));
                         objDataUpdate.AddCondition(lineKey, equalsOperator, lineCode, string.Empty);
-                        objDataUpdate.AddBatch();
+                        objDataUpdate.AddToBatch();
                     }
                     rowIndex++;
                     BeepPlayer.UpdateProgress(dtDetail.Rows.Count, rowIndex, 20, 80);
@@ -557,7 +557,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
                 PostOtherAmount(otherAmount, inputCode, docDate, ref objDataUpdate);
             }
 
-            intUpdateResult = objDataUpdate.Execute(out strErrorCode);
+            intUpdateResult = objDataUpdate.ExecuteBatch(out strErrorCode);
             objDataUpdate = null;
             if (intUpdateResult == 0)
             {
@@ -597,22 +597,22 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
     /// </summary>
     private void SetLineValues(QueryBuilder2 query, DataRow row, decimal lineValue)
     {
-        query.Set(StringTable.GetString2(-1716729436), BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]));
-        query.Set(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]));
-        query.Set(StringTable.GetString2(-1717043663), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717043663)]));
-        query.Set(StringTable.GetString2(-1716729448), BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]));
-        query.Set(StringTable.GetString2(-1716729579), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]));
-        query.Set(StringTable.GetString2(-1716684197), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716684197)]));
-        query.Set(StringTable.GetString2(-1716738430), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716738430)]));
-        query.Set(StringTable.GetString2(-1716697616), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716697616)]));
-        query.Set(StringTable.GetString2(-1716776118), DateTime.Now);
-        query.Set(StringTable.GetString2(-1717079434), BeepPlayer.ToText(row[StringTable.GetString2(-1717079434)]));
-        query.Set(StringTable.GetString2(-1716606088), BeepPlayer.ToText(row[StringTable.GetString2(-1716606088)]));
-        query.Set(StringTable.GetString2(-1717022916), lineValue);
-        query.Set(StringTable.GetString2(-1716553971), BeepPlayer.ToDbValue(row[StringTable.GetString2(-1716553971)]));
-        query.Set(StringTable.GetString2(-1716605652), BeepPlayer.ToText(row[StringTable.GetString2(-1716605652)]));
+        query.AddValue(StringTable.GetString2(-1716729436), BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]));
+        query.AddValue(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]));
+        query.AddValue(StringTable.GetString2(-1717043663), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717043663)]));
+        query.AddValue(StringTable.GetString2(-1716729448), BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]));
+        query.AddValue(StringTable.GetString2(-1716729579), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]));
+        query.AddValue(StringTable.GetString2(-1716684197), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716684197)]));
+        query.AddValue(StringTable.GetString2(-1716738430), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716738430)]));
+        query.AddValue(StringTable.GetString2(-1716697616), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716697616)]));
+        query.AddValue(StringTable.GetString2(-1716776118), DateTime.Now);
+        query.AddValue(StringTable.GetString2(-1717079434), BeepPlayer.ToText(row[StringTable.GetString2(-1717079434)]));
+        query.AddValue(StringTable.GetString2(-1716606088), BeepPlayer.ToText(row[StringTable.GetString2(-1716606088)]));
+        query.AddValue(StringTable.GetString2(-1717022916), lineValue);
+        query.AddValue(StringTable.GetString2(-1716553971), BeepPlayer.ToDbValue(row[StringTable.GetString2(-1716553971)]));
+        query.AddValue(StringTable.GetString2(-1716605652), BeepPlayer.ToText(row[StringTable.GetString2(-1716605652)]));
         string lineUnit = BeepPlayer.ToText(row[StringTable.GetString2(-1716554711)]);
-        query.Set(StringTable.GetString2(-1716606390), string.IsNullOrEmpty(lineUnit) ? null : lineUnit);
+        query.AddValue(StringTable.GetString2(-1716606390), string.IsNullOrEmpty(lineUnit) ? null : lineUnit);
     }
 
     /// <summary>

@@ -171,13 +171,13 @@ internal sealed class ConfigReader {
             string key = BeepPlayer.aoys(row[StringTable.GetString2(-1716777607)]);
             string sql = StringTable.GetString2(-1717080723);
             System.Data.DataTable existing = null;
-            builder.luy(QueryBuilder2.QueryMode.Select);
-            builder.luy(sql);
-            builder.luz(StringTable.GetString2(-1716777607), (object)key);
+            builder.BeginStatement(QueryBuilder2.QueryMode.Select);
+            builder.SetSql(sql);
+            builder.AddValue(StringTable.GetString2(-1716777607), (object)key);
             // A positive status means the lookup failed. The whole batch then stops and returns
             // the table name with the failure suffix. Rows queued before the failure stay in the
             // builder.
-            if (builder.luy(ref existing) > 0) {
+            if (builder.Fill(ref existing) > 0) {
                 return result = tableName + StringTable.GetString2(-1717080812);
             }
             // Rows with an empty key are never inserted, and rows already in the target are left
@@ -196,10 +196,10 @@ internal sealed class ConfigReader {
             string key = BeepPlayer.aoys(row[StringTable.GetString2(-1716764765)]);
             string sql = StringTable.GetString2(-1717080877);
             System.Data.DataTable existing = null;
-            builder.luy(QueryBuilder2.QueryMode.Select);
-            builder.luy(sql);
-            builder.luz(StringTable.GetString2(-1716764765), (object)key);
-            if (builder.luy(ref existing) > 0) {
+            builder.BeginStatement(QueryBuilder2.QueryMode.Select);
+            builder.SetSql(sql);
+            builder.AddValue(StringTable.GetString2(-1716764765), (object)key);
+            if (builder.Fill(ref existing) > 0) {
                 return result = tableName + StringTable.GetString2(-1717080812);
             }
             if (existing.Rows.Count == 0 && !key.Equals(string.Empty)) {
@@ -216,10 +216,10 @@ internal sealed class ConfigReader {
             string key = BeepPlayer.aoys(row[StringTable.GetString2(-1716729209)]);
             string sql = StringTable.GetString2(-1717080978);
             System.Data.DataTable existing = null;
-            builder.luy(QueryBuilder2.QueryMode.Select);
-            builder.luy(sql);
-            builder.luz(StringTable.GetString2(-1716729209), (object)key);
-            if (builder.luy(ref existing) > 0) {
+            builder.BeginStatement(QueryBuilder2.QueryMode.Select);
+            builder.SetSql(sql);
+            builder.AddValue(StringTable.GetString2(-1716729209), (object)key);
+            if (builder.Fill(ref existing) > 0) {
                 return result = tableName + StringTable.GetString2(-1717080812);
             }
             if (existing.Rows.Count == 0 && !key.Equals(string.Empty)) {
@@ -236,10 +236,10 @@ internal sealed class ConfigReader {
             string key = BeepPlayer.aoys(row[StringTable.GetString2(-1716729196)]);
             string sql = StringTable.GetString2(-1717080089);
             System.Data.DataTable existing = null;
-            builder.luy(QueryBuilder2.QueryMode.Select);
-            builder.luy(sql);
-            builder.luz(StringTable.GetString2(-1716729196), (object)key);
-            if (builder.luy(ref existing) > 0) {
+            builder.BeginStatement(QueryBuilder2.QueryMode.Select);
+            builder.SetSql(sql);
+            builder.AddValue(StringTable.GetString2(-1716729196), (object)key);
+            if (builder.Fill(ref existing) > 0) {
                 return result = tableName + StringTable.GetString2(-1717080812);
             }
             if (existing.Rows.Count == 0 && !key.Equals(string.Empty)) {
@@ -259,10 +259,10 @@ internal sealed class ConfigReader {
             System.Collections.Generic.Dictionary<string, string> keyFields;
             string sql = StringTable.GetString2(-1717080204);
             System.Data.DataTable existing = null;
-            builder.luy(QueryBuilder2.QueryMode.Select);
-            builder.luy(sql);
-            builder.luz(StringTable.GetString2(-1716605652), (object)key);
-            if (builder.luy(ref existing) > 0) {
+            builder.BeginStatement(QueryBuilder2.QueryMode.Select);
+            builder.SetSql(sql);
+            builder.AddValue(StringTable.GetString2(-1716605652), (object)key);
+            if (builder.Fill(ref existing) > 0) {
                 return result = tableName + StringTable.GetString2(-1717080812);
             }
             count = existing.Rows.Count;
@@ -291,10 +291,10 @@ internal sealed class ConfigReader {
             System.Collections.Generic.Dictionary<string, string> keyFields;
             string sql = StringTable.GetString2(-1717080295);
             System.Data.DataTable existing = null;
-            builder.luy(QueryBuilder2.QueryMode.Select);
-            builder.luy(sql);
-            builder.luz(StringTable.GetString2(-1716708529), (object)key);
-            if (builder.luy(ref existing) > 0) {
+            builder.BeginStatement(QueryBuilder2.QueryMode.Select);
+            builder.SetSql(sql);
+            builder.AddValue(StringTable.GetString2(-1716708529), (object)key);
+            if (builder.Fill(ref existing) > 0) {
                 return result = tableName + StringTable.GetString2(-1717080812);
             }
             count = existing.Rows.Count;
@@ -318,10 +318,10 @@ internal sealed class ConfigReader {
             string key = BeepPlayer.aoys(row[StringTable.GetString2(-1716777794)]);
             string sql = StringTable.GetString2(-1717080408);
             System.Data.DataTable existing = null;
-            builder.luy(QueryBuilder2.QueryMode.Select);
-            builder.luy(sql);
-            builder.luz(StringTable.GetString2(-1716777794), (object)key);
-            if (builder.luy(ref existing) > 0) {
+            builder.BeginStatement(QueryBuilder2.QueryMode.Select);
+            builder.SetSql(sql);
+            builder.AddValue(StringTable.GetString2(-1716777794), (object)key);
+            if (builder.Fill(ref existing) > 0) {
                 return result = tableName + StringTable.GetString2(-1717080812);
             }
             if (existing.Rows.Count == 0 && !key.Equals(string.Empty)) {
@@ -338,10 +338,10 @@ internal sealed class ConfigReader {
             string key = BeepPlayer.aoys(row[StringTable.GetString2(-1716708609)]);
             string sql = StringTable.GetString2(-1717080529);
             System.Data.DataTable existing = null;
-            builder.luy(QueryBuilder2.QueryMode.Select);
-            builder.luy(sql);
-            builder.luz(StringTable.GetString2(-1716708609), (object)key);
-            if (builder.luy(ref existing) > 0) {
+            builder.BeginStatement(QueryBuilder2.QueryMode.Select);
+            builder.SetSql(sql);
+            builder.AddValue(StringTable.GetString2(-1716708609), (object)key);
+            if (builder.Fill(ref existing) > 0) {
                 return result = tableName + StringTable.GetString2(-1717080812);
             }
             if (existing.Rows.Count == 0 && !key.Equals(string.Empty)) {
@@ -358,10 +358,10 @@ internal sealed class ConfigReader {
             string key = BeepPlayer.aoys(row[StringTable.GetString2(-1716708578)]);
             string sql = StringTable.GetString2(-1717081670);
             System.Data.DataTable existing = null;
-            builder.luy(QueryBuilder2.QueryMode.Select);
-            builder.luy(sql);
-            builder.luz(StringTable.GetString2(-1716708578), (object)key);
-            if (builder.luy(ref existing) > 0) {
+            builder.BeginStatement(QueryBuilder2.QueryMode.Select);
+            builder.SetSql(sql);
+            builder.AddValue(StringTable.GetString2(-1716708578), (object)key);
+            if (builder.Fill(ref existing) > 0) {
                 return result = tableName + StringTable.GetString2(-1717080812);
             }
             if (existing.Rows.Count == 0 && !key.Equals(string.Empty)) {
@@ -378,10 +378,10 @@ internal sealed class ConfigReader {
             string key = BeepPlayer.aoys(row[StringTable.GetString2(-1716708578)]);
             string sql = StringTable.GetString2(-1717081807);
             System.Data.DataTable existing = null;
-            builder.luy(QueryBuilder2.QueryMode.Select);
-            builder.luy(sql);
-            builder.luz(StringTable.GetString2(-1716708578), (object)key);
-            if (builder.luy(ref existing) > 0) {
+            builder.BeginStatement(QueryBuilder2.QueryMode.Select);
+            builder.SetSql(sql);
+            builder.AddValue(StringTable.GetString2(-1716708578), (object)key);
+            if (builder.Fill(ref existing) > 0) {
                 return result = tableName + StringTable.GetString2(-1717080812);
             }
             if (existing.Rows.Count == 0 && !key.Equals(string.Empty)) {
@@ -481,9 +481,9 @@ internal sealed class ConfigReader {
             sql = StringTable.GetString2(-1717081942);
             foreach (System.Data.DataRow source in sourceSession.anpm(sql).Rows) {
                 string key = BeepPlayer.aoys(source[StringTable.GetString2(-1716729135)]);
-                builder.luy(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1716711200));
-                builder.luy(StringTable.GetString2(-1716729135), StringTable.GetString2(-1716768230), (object)key, string.Empty);
-                builder.lvb();
+                builder.BeginStatement(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1716711200));
+                builder.AddCondition(StringTable.GetString2(-1716729135), StringTable.GetString2(-1716768230), (object)key, string.Empty);
+                builder.AddToBatch();
             }
         }
         tableName = StringTable.GetString2(-1716711200);
@@ -494,12 +494,12 @@ internal sealed class ConfigReader {
             string detail = BeepPlayer.aoys(row[StringTable.GetString2(-1716729196)]);
             string query = StringTable.GetString2(-1717082053);
             System.Data.DataTable existing = null;
-            builder.luy(QueryBuilder2.QueryMode.Select);
-            builder.luy(query);
-            builder.luz(StringTable.GetString2(-1716729135), (object)itemCode);
-            builder.luz(StringTable.GetString2(-1716729196), (object)detail);
+            builder.BeginStatement(QueryBuilder2.QueryMode.Select);
+            builder.SetSql(query);
+            builder.AddValue(StringTable.GetString2(-1716729135), (object)itemCode);
+            builder.AddValue(StringTable.GetString2(-1716729196), (object)detail);
             // Any failed lookup aborts the remaining rows in this batch.
-            if (builder.luy(ref existing) > 0) {
+            if (builder.Fill(ref existing) > 0) {
                 return result = tableName + StringTable.GetString2(-1717080812);
             }
             if (existing.Rows.Count == 0) {
@@ -518,9 +518,9 @@ internal sealed class ConfigReader {
             sql = StringTable.GetString2(-1717081157);
             foreach (System.Data.DataRow source in sourceSession.anpm(sql).Rows) {
                 string key = BeepPlayer.aoys(source[StringTable.GetString2(-1716729135)]);
-                builder.luy(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1716711177));
-                builder.luy(StringTable.GetString2(-1716729135), StringTable.GetString2(-1716768230), (object)key, string.Empty);
-                builder.lvb();
+                builder.BeginStatement(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1716711177));
+                builder.AddCondition(StringTable.GetString2(-1716729135), StringTable.GetString2(-1716768230), (object)key, string.Empty);
+                builder.AddToBatch();
             }
         }
         tableName = StringTable.GetString2(-1716711177);
@@ -531,11 +531,11 @@ internal sealed class ConfigReader {
             string detail = BeepPlayer.aoys(row[StringTable.GetString2(-1716962874)]);
             string query = StringTable.GetString2(-1717081265);
             System.Data.DataTable existing = null;
-            builder.luy(QueryBuilder2.QueryMode.Select);
-            builder.luy(query);
-            builder.luz(StringTable.GetString2(-1716729135), (object)itemCode);
-            builder.luz(StringTable.GetString2(-1716962874), (object)detail);
-            if (builder.luy(ref existing) > 0) {
+            builder.BeginStatement(QueryBuilder2.QueryMode.Select);
+            builder.SetSql(query);
+            builder.AddValue(StringTable.GetString2(-1716729135), (object)itemCode);
+            builder.AddValue(StringTable.GetString2(-1716962874), (object)detail);
+            if (builder.Fill(ref existing) > 0) {
                 return result = tableName + StringTable.GetString2(-1717080812);
             }
             if (existing.Rows.Count == 0) {
@@ -554,9 +554,9 @@ internal sealed class ConfigReader {
             sql = StringTable.GetString2(-1717081396);
             foreach (System.Data.DataRow source in sourceSession.anpm(sql).Rows) {
                 string key = BeepPlayer.aoys(source[StringTable.GetString2(-1716729135)]);
-                builder.luy(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1716711241));
-                builder.luy(StringTable.GetString2(-1716729135), StringTable.GetString2(-1716768230), (object)key, string.Empty);
-                builder.lvb();
+                builder.BeginStatement(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1716711241));
+                builder.AddCondition(StringTable.GetString2(-1716729135), StringTable.GetString2(-1716768230), (object)key, string.Empty);
+                builder.AddToBatch();
             }
         }
         tableName = StringTable.GetString2(-1716711241);
@@ -567,12 +567,12 @@ internal sealed class ConfigReader {
             string detail = BeepPlayer.aoys(row[StringTable.GetString2(-1716963310)]);
             string query = StringTable.GetString2(-1717081517);
             System.Data.DataTable existing = null;
-            builder.luy(QueryBuilder2.QueryMode.Select);
-            builder.luy(query);
-            builder.luz(StringTable.GetString2(-1716729135), (object)itemCode);
+            builder.BeginStatement(QueryBuilder2.QueryMode.Select);
+            builder.SetSql(query);
+            builder.AddValue(StringTable.GetString2(-1716729135), (object)itemCode);
             // The filter uses a different column name from the one the detail value was read from.
-            builder.luz(StringTable.GetString2(-1717078565), (object)detail);
-            if (builder.luy(ref existing) > 0) {
+            builder.AddValue(StringTable.GetString2(-1717078565), (object)detail);
+            if (builder.Fill(ref existing) > 0) {
                 return result = tableName + StringTable.GetString2(-1717080812);
             }
             if (existing.Rows.Count == 0) {
@@ -591,9 +591,9 @@ internal sealed class ConfigReader {
             sql = StringTable.GetString2(-1717078579);
             foreach (System.Data.DataRow source in sourceSession.anpm(sql).Rows) {
                 string key = BeepPlayer.aoys(source[StringTable.GetString2(-1716729135)]);
-                builder.luy(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1716711208));
-                builder.luy(StringTable.GetString2(-1716729135), StringTable.GetString2(-1716768230), (object)key, string.Empty);
-                builder.lvb();
+                builder.BeginStatement(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1716711208));
+                builder.AddCondition(StringTable.GetString2(-1716729135), StringTable.GetString2(-1716768230), (object)key, string.Empty);
+                builder.AddToBatch();
             }
         }
         tableName = StringTable.GetString2(-1716711208);
@@ -607,14 +607,14 @@ internal sealed class ConfigReader {
             string unit = BeepPlayer.aoys(row[StringTable.GetString2(-1716729196)]);
             string query = StringTable.GetString2(-1717078685);
             System.Data.DataTable existing = null;
-            builder.luy(QueryBuilder2.QueryMode.Select);
-            builder.luy(query);
-            builder.luz(StringTable.GetString2(-1716729135), (object)itemCode);
-            builder.luz(StringTable.GetString2(-1716604273), (object)group);
-            builder.luz(StringTable.GetString2(-1716604314), (object)lowerBound);
-            builder.luz(StringTable.GetString2(-1716604302), (object)upperBound);
-            builder.luz(StringTable.GetString2(-1716729196), (object)unit);
-            if (builder.luy(ref existing) > 0) {
+            builder.BeginStatement(QueryBuilder2.QueryMode.Select);
+            builder.SetSql(query);
+            builder.AddValue(StringTable.GetString2(-1716729135), (object)itemCode);
+            builder.AddValue(StringTable.GetString2(-1716604273), (object)group);
+            builder.AddValue(StringTable.GetString2(-1716604314), (object)lowerBound);
+            builder.AddValue(StringTable.GetString2(-1716604302), (object)upperBound);
+            builder.AddValue(StringTable.GetString2(-1716729196), (object)unit);
+            if (builder.Fill(ref existing) > 0) {
                 return result = tableName + StringTable.GetString2(-1717080812);
             }
             if (existing.Rows.Count == 0) {
@@ -630,14 +630,14 @@ internal sealed class ConfigReader {
     /// </summary>
     public string WriteHeaderRows(ref QueryBuilder2 builder) {
         string result = StringTable.GetString2(-1717078873);
-        builder.luy(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1716708714));
-        builder.lvb();
-        builder.luy(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1716708664));
-        builder.lvb();
-        builder.luy(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1716708753));
-        builder.lvb();
-        builder.luy(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1716708735));
-        builder.lvb();
+        builder.BeginStatement(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1716708714));
+        builder.AddToBatch();
+        builder.BeginStatement(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1716708664));
+        builder.AddToBatch();
+        builder.BeginStatement(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1716708753));
+        builder.AddToBatch();
+        builder.BeginStatement(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1716708735));
+        builder.AddToBatch();
         return result;
     }
     /// <summary>
@@ -1099,12 +1099,12 @@ internal sealed class ConfigReader {
         string message = string.Empty;
         string sql = StringTable.GetString2(-1717079097);
         System.Data.DataTable found = null;
-        builder.luy(QueryBuilder2.QueryMode.Select);
-        builder.luy(sql);
-        builder.luz(StringTable.GetString2(-1716773040), (object)code);
+        builder.BeginStatement(QueryBuilder2.QueryMode.Select);
+        builder.SetSql(sql);
+        builder.AddValue(StringTable.GetString2(-1716773040), (object)code);
         // A non-zero status from the query means the query failed. In that case an empty message
         // is returned, which callers read as "not blocked".
-        if (builder.luy(ref found) > 0) {
+        if (builder.Fill(ref found) > 0) {
             return message;
         }
         foreach (System.Data.DataRow row in found.Rows) {
@@ -1257,10 +1257,10 @@ internal sealed class ConfigReader {
         System.Data.DataTable existing = null;
         string itemCode, unit;
         string sql = StringTable.GetString2(-1717079432);
-        builder.luy(QueryBuilder2.QueryMode.Select);
-        builder.luy(sql);
-        builder.luz(StringTable.GetString2(-1716773040), (object)code);
-        builder.luy(ref existing);
+        builder.BeginStatement(QueryBuilder2.QueryMode.Select);
+        builder.SetSql(sql);
+        builder.AddValue(StringTable.GetString2(-1716773040), (object)code);
+        builder.Fill(ref existing);
         foreach (System.Data.DataRow row in existing.Rows) {
             documentNo = BeepPlayer.aoys(row[StringTable.GetString2(-1716732746)]);
             // A row whose document number is not found in the source lines is treated as removed.
@@ -1272,11 +1272,11 @@ internal sealed class ConfigReader {
                 itemCode = BeepPlayer.aoys(row[StringTable.GetString2(-1716729436)]);
                 unit = BeepPlayer.aoys(row[StringTable.GetString2(-1716729448)]);
                 decimal quantity = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]);
-                decimal conversion = priceCalculator.ConvertToBaseUnits(itemCode, unit, decimal.One, ref builder);
-                builder.luy(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1716711309));
-                builder.luy(StringTable.GetString2(-1716732746), StringTable.GetString2(-1716768230), (object)documentNo, StringTable.GetString2(-1716711917));
-                builder.luy(StringTable.GetString2(-1716773040), StringTable.GetString2(-1716768230), (object)code, string.Empty);
-                builder.lvb();
+                decimal conversion = priceCalculator.rni(itemCode, unit, decimal.One, ref builder);
+                builder.BeginStatement(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1716711309));
+                builder.AddCondition(StringTable.GetString2(-1716732746), StringTable.GetString2(-1716768230), (object)documentNo, StringTable.GetString2(-1716711917));
+                builder.AddCondition(StringTable.GetString2(-1716773040), StringTable.GetString2(-1716768230), (object)code, string.Empty);
+                builder.AddToBatch();
                 // The reversal posts the negated stored quantity with the item's default unit
                 // factor at the stored location and type. This undoes that line's stock effect.
                 priceCalculator.QueueStockMovement(itemCode, matchLocation, unit, decimal.MinusOne * quantity, conversion, matchType, false, ref builder);
@@ -1392,25 +1392,25 @@ internal sealed class ConfigReader {
             if (Settings2.aiok == Settings2.ConfigMode.Standard) {
                 sql = StringTable.GetString2(-1717076078);
                 partnerSql = StringTable.GetString2(-1717076333);
-                builder.luy(QueryBuilder2.QueryMode.Select);
-                builder.luy(sql);
-                builder.luz(StringTable.GetString2(-1716773040), (object)code);
-                headerStatus = builder.luy(ref headers);
-                builder.luy(QueryBuilder2.QueryMode.Select);
-                builder.luy(partnerSql);
-                builder.luz(StringTable.GetString2(-1716907271), (object)partnerCode);
-                partnerStatus = builder.luy(ref partners);
+                builder.BeginStatement(QueryBuilder2.QueryMode.Select);
+                builder.SetSql(sql);
+                builder.AddValue(StringTable.GetString2(-1716773040), (object)code);
+                headerStatus = builder.Fill(ref headers);
+                builder.BeginStatement(QueryBuilder2.QueryMode.Select);
+                builder.SetSql(partnerSql);
+                builder.AddValue(StringTable.GetString2(-1716907271), (object)partnerCode);
+                partnerStatus = builder.Fill(ref partners);
             } else if (Settings2.aiok == Settings2.ConfigMode.Alternate) {
                 sql = StringTable.GetString2(-1717076413);
                 partnerSql = StringTable.GetString2(-1717076333);
-                builder.luy(QueryBuilder2.QueryMode.Select);
-                builder.luy(sql);
-                builder.luz(StringTable.GetString2(-1716773040), (object)code);
-                headerStatus = builder.luy(ref headers);
-                builder.luy(QueryBuilder2.QueryMode.Select);
-                builder.luy(partnerSql);
-                builder.luz(StringTable.GetString2(-1716907271), (object)partnerCode);
-                partnerStatus = builder.luy(ref partners);
+                builder.BeginStatement(QueryBuilder2.QueryMode.Select);
+                builder.SetSql(sql);
+                builder.AddValue(StringTable.GetString2(-1716773040), (object)code);
+                headerStatus = builder.Fill(ref headers);
+                builder.BeginStatement(QueryBuilder2.QueryMode.Select);
+                builder.SetSql(partnerSql);
+                builder.AddValue(StringTable.GetString2(-1716907271), (object)partnerCode);
+                partnerStatus = builder.Fill(ref partners);
             }
             // Only a successful partner query overrides the counter account. With several rows,
             // the last row's account wins.
@@ -1480,14 +1480,14 @@ internal sealed class ConfigReader {
             recordType = BeepPlayer.aoys(record[StringTable.GetString2(-1716755260)]);
             sql = StringTable.GetString2(-1717077885);
             existing = null;
-            builder.luy(QueryBuilder2.QueryMode.Select);
-            builder.luy(sql);
-            builder.luz(StringTable.GetString2(-1716773040), (object)code);
+            builder.BeginStatement(QueryBuilder2.QueryMode.Select);
+            builder.SetSql(sql);
+            builder.AddValue(StringTable.GetString2(-1716773040), (object)code);
             string defaultAccount, account1, account8, account9, account11;
             decimal excess, amount7, amount8, amount11, amount12;
             // Stock lines are only posted when the lookup succeeds. The journal lines below are
             // written even when it fails.
-            if (builder.luy(ref existing) == 0 && existing != null) {
+            if (builder.Fill(ref existing) == 0 && existing != null) {
                 foreach (System.Data.DataRow line in existing.Rows) {
                     lineDocument = BeepPlayer.aoys(line[StringTable.GetString2(-1716732746)]);
                     lineDate = BeepPlayer.aoyr(line[StringTable.GetString2(-1716777468)]);
@@ -1781,14 +1781,14 @@ internal sealed class ConfigReader {
             string recordType = BeepPlayer.aoys(record[StringTable.GetString2(-1716755260)]);
             sql = StringTable.GetString2(-1717091231);
             existing = null;
-            builder.luy(QueryBuilder2.QueryMode.Select);
-            builder.luy(sql);
-            builder.luz(StringTable.GetString2(-1716773040), (object)code);
+            builder.BeginStatement(QueryBuilder2.QueryMode.Select);
+            builder.SetSql(sql);
+            builder.AddValue(StringTable.GetString2(-1716773040), (object)code);
             string account1, account2, account3, account4, account5, account6, account7, account8, account9, account10;
             decimal amount2, amount3, amount4, excess, amount6, amount7, amount8;
             // Stock for purchases is posted the same way as sales, without the linked-document
             // handling.
-            if (builder.luy(ref existing) == 0 && existing != null) {
+            if (builder.Fill(ref existing) == 0 && existing != null) {
                 foreach (System.Data.DataRow line in existing.Rows) {
                     lineDocument = BeepPlayer.aoys(line[StringTable.GetString2(-1716732746)]);
                     System.DateTime lineDate = BeepPlayer.aoyr(line[StringTable.GetString2(-1716777468)]);
@@ -1875,11 +1875,11 @@ internal sealed class ConfigReader {
             kind = StringTable.GetString2(-1716991272);
             sql = StringTable.GetString2(-1717090594);
             lines = null;
-            builder.luy(QueryBuilder2.QueryMode.Select);
-            builder.luy(sql);
-            builder.luz(StringTable.GetString2(-1716773040), (object)code);
-            builder.luz(StringTable.GetString2(-1716732746), (object)documentNo);
-            if (builder.luy(ref lines) == 0 && lines != null) {
+            builder.BeginStatement(QueryBuilder2.QueryMode.Select);
+            builder.SetSql(sql);
+            builder.AddValue(StringTable.GetString2(-1716773040), (object)code);
+            builder.AddValue(StringTable.GetString2(-1716732746), (object)documentNo);
+            if (builder.Fill(ref lines) == 0 && lines != null) {
                 foreach (System.Data.DataRow line in lines.Rows) {
                     decimal oldQuantity, newQuantity, price;
                     // Each adjustment line starts its journal numbering at zero.
@@ -1972,13 +1972,13 @@ internal sealed class ConfigReader {
             string recordType = BeepPlayer.aoys(record[StringTable.GetString2(-1716755260)]);
             sql = StringTable.GetString2(-1717091887);
             existing = null;
-            builder.luy(QueryBuilder2.QueryMode.Select);
-            builder.luy(sql);
-            builder.luz(StringTable.GetString2(-1716773040), (object)code);
+            builder.BeginStatement(QueryBuilder2.QueryMode.Select);
+            builder.SetSql(sql);
+            builder.AddValue(StringTable.GetString2(-1716773040), (object)code);
             string account2, account3, account4, account5, account6, account7, account10;
             decimal amount2, amount3, amount4, amount5, amount6, amount9;
             // Returns always post against the linked document in the standard configuration.
-            if (builder.luy(ref existing) == 0 && existing != null) {
+            if (builder.Fill(ref existing) == 0 && existing != null) {
                 foreach (System.Data.DataRow line in existing.Rows) {
                     lineDocument = BeepPlayer.aoys(line[StringTable.GetString2(-1716732746)]);
                     linkedDocument = BeepPlayer.aoys(line[StringTable.GetString2(-1717131932)]);
@@ -2091,10 +2091,10 @@ internal sealed class ConfigReader {
         }
         computed = default(decimal);
         System.Data.DataTable rows = null;
-        builder.luy(QueryBuilder2.QueryMode.Select);
-        builder.luy(sql);
-        builder.luz(StringTable.GetString2(-1716777434), (object)recordCode);
-        if (builder.luy(ref rows) > 0) {
+        builder.BeginStatement(QueryBuilder2.QueryMode.Select);
+        builder.SetSql(sql);
+        builder.AddValue(StringTable.GetString2(-1716777434), (object)recordCode);
+        if (builder.Fill(ref rows) > 0) {
             return;
         }
         foreach (System.Data.DataRow row in rows.Rows) {
@@ -2180,10 +2180,10 @@ internal sealed class ConfigReader {
         recordCode = documentNo;
         sql = StringTable.GetString2(-1717088935) + tableName + StringTable.GetString2(-1716989626) + keyColumn + StringTable.GetString2(-1716989802) + directionFilter + StringTable.GetString2(-1717089055) + tableName;
         System.Data.DataTable rows = null;
-        builder.luy(QueryBuilder2.QueryMode.Select);
-        builder.luy(sql);
-        builder.luz(StringTable.GetString2(-1716777434), (object)recordCode);
-        if (builder.luy(ref rows) > 0) {
+        builder.BeginStatement(QueryBuilder2.QueryMode.Select);
+        builder.SetSql(sql);
+        builder.AddValue(StringTable.GetString2(-1716777434), (object)recordCode);
+        if (builder.Fill(ref rows) > 0) {
             return;
         }
         foreach (System.Data.DataRow row in rows.Rows) {
@@ -2261,10 +2261,10 @@ internal sealed class ConfigReader {
         }
         computed = default(decimal);
         System.Data.DataTable rows = null;
-        builder.luy(QueryBuilder2.QueryMode.Select);
-        builder.luy(sql);
-        builder.luz(StringTable.GetString2(-1716777434), (object)recordCode);
-        if (builder.luy(ref rows) > 0) {
+        builder.BeginStatement(QueryBuilder2.QueryMode.Select);
+        builder.SetSql(sql);
+        builder.AddValue(StringTable.GetString2(-1716777434), (object)recordCode);
+        if (builder.Fill(ref rows) > 0) {
             return;
         }
         foreach (System.Data.DataRow row in rows.Rows) {

@@ -43,14 +43,14 @@ internal sealed partial class ConfigUpdater
 		}
 		((Control)this.form).Invoke(new ConfigUpdater.UiStep(state.alhh));
 		QueryBuilder2 builder = new QueryBuilder2();
-		builder.luz();
+		builder.BeginBatch();
 		state.stepResult = reader.ApplyFifthBatch(ref builder);
 		((Control)this.form).Invoke(new ConfigUpdater.UiStep(state.alhi));
 		state.stepResult = reader.ApplyDictionaryBatch(ref builder);
 		((Control)this.form).Invoke(new ConfigUpdater.UiStep(state.alhj));
 		state.stepResult = reader.ApplyDictionaryBatchAlt(ref builder);
 		((Control)this.form).Invoke(new ConfigUpdater.UiStep(state.alhk));
-		if (builder.luy(out state.stepStatus) != 0)
+		if (builder.ExecuteBatch(out state.stepStatus) != 0)
 		{
 			state.stepResult = StringTable.GetString2(-1717086605);
 			errorCount++;

@@ -276,9 +276,9 @@ internal sealed class DataSetBuilder3
         if (replaceAll)
         {
             QueryBuilder2 qdel = new QueryBuilder2(hbk);
-            qdel.Begin(QueryBuilder2.QueryMode.Delete, tableName);
-            qdel.EndStatement();
-            int rcdel = qdel.Execute(out mess);
+            qdel.BeginStatement(QueryBuilder2.QueryMode.Delete, tableName);
+            qdel.AddToBatch();
+            int rcdel = qdel.ExecuteBatch(out mess);
             if (rcdel != 0)
             {
                 smessage = mess;
@@ -320,7 +320,7 @@ internal sealed class DataSetBuilder3
             if (exists)
             {
                 r[StringTable.GetString2(-1716712819)] = StringTable.GetString2(-1716734090);
-                qb.Begin(QueryBuilder2.QueryMode.Update, tableName);
+                qb.BeginStatement(QueryBuilder2.QueryMode.Update, tableName);
 
                 foreach (DataColumn c in dt.Columns)
                 {
@@ -332,7 +332,7 @@ internal sealed class DataSetBuilder3
                         string typeName = GetColumnValue(dx, colName);
                         string sval = BeepPlayer.AsString(r[colName]);
                         object val = ConvertValue(typeName, sval);
-                        qb.AddField(colName, val);
+                        qb.AddValue(colName, val);
                     }
                 }
 
@@ -346,12 +346,12 @@ internal sealed class DataSetBuilder3
                     qb.AddCondition(secondKey, StringTable.GetString2(-1716768230), secondValue, string.Empty);
                 }
 
-                qb.EndStatement();
+                qb.AddToBatch();
             }
             else
             {
                 r[StringTable.GetString2(-1716712819)] = StringTable.GetString2(-1716734726);
-                qb.Begin(QueryBuilder2.QueryMode.Insert, tableName);
+                qb.BeginStatement(QueryBuilder2.QueryMode.Insert, tableName);
 
                 foreach (DataColumn c in dt.Columns)
                 {
@@ -361,17 +361,17 @@ internal sealed class DataSetBuilder3
                         string typeName = GetColumnValue(dx, colName);
                         string sval = BeepPlayer.AsString(r[colName]);
                         object val = ConvertValue(typeName, sval);
-                        qb.AddField(colName, val);
+                        qb.AddValue(colName, val);
                     }
                 }
 
-                qb.EndStatement();
+                qb.AddToBatch();
             }
         }
 
-        // All statements are sent in one Execute after the loop, so nothing is written while rows
+        // All statements are sent in one ExecuteBatch after the loop, so nothing is written while rows
         // are still being examined.
-        int rcw = qb.Execute(out mess);
+        int rcw = qb.ExecuteBatch(out mess);
         qb = null;
 
         hbk.CloseConnection(true);
@@ -428,8 +428,8 @@ internal sealed class DataSetBuilder3
 
         if (replaceAll)
         {
-            qb.Begin(QueryBuilder2.QueryMode.Delete, tableName);
-            qb.EndStatement();
+            qb.BeginStatement(QueryBuilder2.QueryMode.Delete, tableName);
+            qb.AddToBatch();
         }
 
         dt.Columns.Add(StringTable.GetString2(-1716712819), typeof(string));
@@ -450,7 +450,7 @@ internal sealed class DataSetBuilder3
             if (exists)
             {
                 r[StringTable.GetString2(-1716712819)] = StringTable.GetString2(-1716734090);
-                qb.Begin(QueryBuilder2.QueryMode.Update, tableName);
+                qb.BeginStatement(QueryBuilder2.QueryMode.Update, tableName);
 
                 foreach (DataColumn c in dt.Columns)
                 {
@@ -460,17 +460,17 @@ internal sealed class DataSetBuilder3
                         string typeName = GetColumnValue(dx, colName);
                         string sval = BeepPlayer.AsString(r[colName]);
                         object val = ConvertValue(typeName, sval);
-                        qb.AddField(colName, val);
+                        qb.AddValue(colName, val);
                     }
                 }
 
                 qb.AddCondition(keyColumn, StringTable.GetString2(-1716768230), keyValue, string.Empty);
-                qb.EndStatement();
+                qb.AddToBatch();
             }
             else
             {
                 r[StringTable.GetString2(-1716712819)] = StringTable.GetString2(-1716734726);
-                qb.Begin(QueryBuilder2.QueryMode.Insert, tableName);
+                qb.BeginStatement(QueryBuilder2.QueryMode.Insert, tableName);
 
                 foreach (DataColumn c in dt.Columns)
                 {
@@ -480,11 +480,11 @@ internal sealed class DataSetBuilder3
                         string typeName = GetColumnValue(dx, colName);
                         string sval = BeepPlayer.AsString(r[colName]);
                         object val = ConvertValue(typeName, sval);
-                        qb.AddField(colName, val);
+                        qb.AddValue(colName, val);
                     }
                 }
 
-                qb.EndStatement();
+                qb.AddToBatch();
             }
         }
 

@@ -208,21 +208,21 @@ public sealed class DocumentBrowserForm : DevExpress.XtraEditors.XtraForm
 
       QueryBuilder2 l = new QueryBuilder2();
 
-      l.Begin(QueryBuilder2.QueryMode.Update, headerTable);
+      l.BeginStatement(QueryBuilder2.QueryMode.Update, headerTable);
 
       if (e.Item.Hint == "Aktifkan")
       {
-        l.SetValue("Active", true);
+        l.AddValue("Active", true);
       }
       else if (e.Item.Hint == "Non-Aktifkan")
       {
-        l.SetValue("Active", false);
+        l.AddValue("Active", false);
       }
 
       // The update is keyed on the OrderNbr read from the grid row.
-      l.AddCondition("OrderNbr", "OrderNbr", isa[il], string.Empty);
-      l.EndStatement();
-      int ins = l.Execute(out sOrderNbr);
+      l.AddCondition("OrderNbr", "OrderNbr", (object)isa[il], string.Empty);
+      l.AddToBatch();
+      int ins = l.ExecuteBatch(out sOrderNbr);
 
       l = null;
       if (ins == 0)
@@ -1045,20 +1045,20 @@ public sealed class DocumentBrowserForm : DevExpress.XtraEditors.XtraForm
 
     BeepPlayer.SetProgress(50);
     // Detail rows are deleted before the header, within the same batch.
-    gcha.Begin(QueryBuilder2.QueryMode.Delete, detailTable);
-    gcha.AddCondition(StringTable.GetString2(-1716777434), "OrderNbr", orderNbr, string.Empty);
-    gcha.EndStatement();
+    gcha.BeginStatement(QueryBuilder2.QueryMode.Delete, detailTable);
+    gcha.AddCondition(StringTable.GetString2(-1716777434), "OrderNbr", (object)orderNbr, string.Empty);
+    gcha.AddToBatch();
 
     BeepPlayer.SetProgress(80);
-    gcha.Begin(QueryBuilder2.QueryMode.Delete, headerTable);
-    gcha.AddCondition(StringTable.GetString2(-1716777434), "OrderNbr", orderNbr, string.Empty);
-    gcha.EndStatement();
+    gcha.BeginStatement(QueryBuilder2.QueryMode.Delete, headerTable);
+    gcha.AddCondition(StringTable.GetString2(-1716777434), "OrderNbr", (object)orderNbr, string.Empty);
+    gcha.AddToBatch();
 
     BeepPlayer.SetProgress(100);
 
     // A result of 0 is the success path. Only then is the audit entry written. Any other result
     // shows the posting message with the returned text.
-    int num = gcha.Execute(out sResult);
+    int num = gcha.ExecuteBatch(out sResult);
 
     gcha = null;
 

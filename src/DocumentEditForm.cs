@@ -358,7 +358,7 @@ public sealed class DocumentEditForm : XtraForm
 		QueryBuilder2 query = new QueryBuilder2();
 		// Removed lines are queued before the current lines so their stock and entries are
 		// reversed before the remaining lines are posted.
-		query.Begin();
+		query.BeginBatch();
 		System.Data.DataRowCollection rows = this.removedLinesTable.Rows;
 		for (int i = 0; i < rows.Count; i++)
 		{
@@ -373,7 +373,7 @@ public sealed class DocumentEditForm : XtraForm
 			string unit = BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716729448)]);
 			decimal conversion = BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1717022916)]);
 			this.priceCalculator.RevertLine(documentCode, itemCode, lineCode, this.documentType, ref query);
-			query.SetCommand(QueryBuilder2.QueryMode.Delete, this.lineTable);
+			query.BeginStatement(QueryBuilder2.QueryMode.Delete, this.lineTable);
 			query.AddCondition(StringTable.GetString2(-1716553858), StringTable.GetString2(-1716768230), lineCode, string.Empty);
 			query.AddToBatch();
 			if (Settings2.PostingMethod == Settings2.ConfigMode.Fifo)
@@ -415,7 +415,7 @@ public sealed class DocumentEditForm : XtraForm
 				string category = BeepPlayer.ToText(dataRow2[StringTable.GetString2(-1716776633)]);
 				decimal oldConversion = BeepPlayer.ToDecimal2(dataRow2[StringTable.GetString2(-1717493934)]);
 				decimal conversion = BeepPlayer.ToDecimal2(dataRow2[StringTable.GetString2(-1717022916)]);
-				query.SetCommand(QueryBuilder2.QueryMode.Update, this.lineTable);
+				query.BeginStatement(QueryBuilder2.QueryMode.Update, this.lineTable);
 				query.AddValue(StringTable.GetString2(-1716777434), documentCode);
 				query.AddValue(StringTable.GetString2(-1716776633), this.documentType);
 				query.AddValue(StringTable.GetString2(-1716756087), periodStart);
@@ -461,7 +461,7 @@ public sealed class DocumentEditForm : XtraForm
 				string category = BeepPlayer.ToText(dataRow2[StringTable.GetString2(-1716776633)]);
 				string warehouse = BeepPlayer.ToText(dataRow2[StringTable.GetString2(-1716708561)]);
 				decimal conversion = BeepPlayer.ToDecimal2(dataRow2[StringTable.GetString2(-1717022916)]);
-				query.SetCommand(QueryBuilder2.QueryMode.Insert, this.lineTable);
+				query.BeginStatement(QueryBuilder2.QueryMode.Insert, this.lineTable);
 				query.AddValue(StringTable.GetString2(-1716553858), lineCode);
 				query.AddValue(StringTable.GetString2(-1716760493), BeepPlayer.ToInt(dataRow2[StringTable.GetString2(-1716760493)]));
 				query.AddValue(StringTable.GetString2(-1716777434), documentCode);
@@ -495,7 +495,7 @@ public sealed class DocumentEditForm : XtraForm
 				decimal conversion = BeepPlayer.ToDecimal2(dataRow2[StringTable.GetString2(-1717063462)]);
 				if (BeepPlayer.ToDecimal2(dataRow2[StringTable.GetString2(-1717493824)]) <= decimal.Zero)
 				{
-					query.SetCommand(QueryBuilder2.QueryMode.Update, this.lineTable);
+					query.BeginStatement(QueryBuilder2.QueryMode.Update, this.lineTable);
 					query.AddValue(StringTable.GetString2(-1717022916), conversion);
 					query.AddCondition(StringTable.GetString2(-1716553858), StringTable.GetString2(-1716768230), lineCode, string.Empty);
 					query.AddToBatch();
@@ -512,7 +512,7 @@ public sealed class DocumentEditForm : XtraForm
 		// Serial changes are queued into the same batch so they commit or fail together with the
 		// lines.
 		this.SaveSerials(ref query);
-		int status = query.Commit(out commitError);
+		int status = query.ExecuteBatch(out commitError);
 		query = null;
 		if (!this.silentMode)
 		{
@@ -772,12 +772,12 @@ public sealed class DocumentEditForm : XtraForm
 		documentCode = this.GetDocumentCode();
 		sql = StringTable.GetString2(-1717060917);
 		System.Data.DataTable dataTable = null;
-		query.SetMode(QueryBuilder2.QueryMode.Select);
+		query.BeginStatement(QueryBuilder2.QueryMode.Select);
 		query.SetSql(sql);
 		query.AddValue(StringTable.GetString2(-1717149177), documentCode);
 		// If the lookup of stored serials fails, the method returns without queuing any serial
 		// change, but the caller still commits the line changes.
-		if (query.Query(ref dataTable) != 0)
+		if (query.Fill(ref dataTable) != 0)
 		{
 			return;
 		}
@@ -797,7 +797,7 @@ public sealed class DocumentEditForm : XtraForm
 		// imported serials are re-added below.
 		if (this.importMode)
 		{
-			query.SetCommand(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1717022796));
+			query.BeginStatement(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1717022796));
 			query.AddCondition(StringTable.GetString2(-1716773040), StringTable.GetString2(-1716768230), documentCode, string.Empty);
 			query.AddToBatch();
 		}
@@ -821,7 +821,7 @@ public sealed class DocumentEditForm : XtraForm
 			{
 				if (this.importMode)
 				{
-					query.SetCommand(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1716974928));
+					query.BeginStatement(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1716974928));
 					query.AddCondition(StringTable.GetString2(-1717024382), StringTable.GetString2(-1716768230), serialNumber, StringTable.GetString2(-1716711917));
 					query.AddCondition(StringTable.GetString2(-1716773040), StringTable.GetString2(-1716768230), documentCode, StringTable.GetString2(-1716768566));
 					query.AddToBatch();
@@ -830,7 +830,7 @@ public sealed class DocumentEditForm : XtraForm
 			}
 			else if (state.Equals(StringTable.GetString2(-1716734090)) && lineState.Equals(StringTable.GetString2(-1716734730)))
 			{
-				query.SetCommand(QueryBuilder2.QueryMode.Update, StringTable.GetString2(-1717022796));
+				query.BeginStatement(QueryBuilder2.QueryMode.Update, StringTable.GetString2(-1717022796));
 				query.AddValue(StringTable.GetString2(-1716591486), System.DateTime.Now);
 				query.AddValue(StringTable.GetString2(-1716708561), warehouse);
 				query.AddValue(StringTable.GetString2(-1716755260), this.documentType);
@@ -841,7 +841,7 @@ public sealed class DocumentEditForm : XtraForm
 				query.AddCondition(StringTable.GetString2(-1717024382), StringTable.GetString2(-1716768230), serialNumber, StringTable.GetString2(-1716711917));
 				query.AddCondition(StringTable.GetString2(-1716732746), StringTable.GetString2(-1716768230), lineCode, StringTable.GetString2(-1716768566));
 				query.AddToBatch();
-				query.SetCommand(QueryBuilder2.QueryMode.Update, StringTable.GetString2(-1716974928));
+				query.BeginStatement(QueryBuilder2.QueryMode.Update, StringTable.GetString2(-1716974928));
 				query.AddValue(StringTable.GetString2(-1716591486), System.DateTime.Now);
 				query.AddValue(StringTable.GetString2(-1716708561), warehouse);
 				query.AddValue(StringTable.GetString2(-1716755260), this.documentType);
@@ -1045,14 +1045,14 @@ public sealed class DocumentEditForm : XtraForm
 			BeepPlayer.SetProgress(30);
 			this.ReverseDocumentStock(documentCode, ref query);
 			BeepPlayer.SetProgress(50);
-			query.SetCommand(QueryBuilder2.QueryMode.Delete, this.lineTable);
+			query.BeginStatement(QueryBuilder2.QueryMode.Delete, this.lineTable);
 			query.AddCondition(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), documentCode, string.Empty);
 			query.AddToBatch();
 			BeepPlayer.SetProgress(80);
-			query.SetCommand(QueryBuilder2.QueryMode.Delete, this.headerTable);
+			query.BeginStatement(QueryBuilder2.QueryMode.Delete, this.headerTable);
 			query.AddCondition(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), documentCode, string.Empty);
 			query.AddToBatch();
-			int status = query.Commit(out commitError);
+			int status = query.ExecuteBatch(out commitError);
 			query = null;
 			if (status == 0)
 			{

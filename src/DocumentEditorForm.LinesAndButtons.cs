@@ -315,7 +315,7 @@ public sealed partial class DocumentEditorForm : XtraForm
             string error = string.Empty;
             // All commands below are queued on one builder and run together by Execute, so a
             // failure leaves no partial postings.
-            query.Begin();
+            query.BeginBatch();
             BeepPlayer.ReportProgress(30);
 
             // Average-cost mode first queues a reversal of the existing postings, so the new
@@ -336,17 +336,17 @@ public sealed partial class DocumentEditorForm : XtraForm
             BeepPlayer.ReportProgress(50);
             WriteDetailPostings(documentKey, ref query);
             BeepPlayer.ReportProgress(60);
-            query.SetCommand(QueryBuilder2.QueryMode.StoredProcedure, primaryLedgerCode);
-            query.AddParameter(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), documentKey, string.Empty);
-            query.Enqueue();
+            query.BeginStatement(QueryBuilder2.QueryMode.StoredProcedure, primaryLedgerCode);
+            query.AddCondition(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), documentKey, string.Empty);
+            query.AddToBatch();
             BeepPlayer.ReportProgress(80);
-            query.SetCommand(QueryBuilder2.QueryMode.StoredProcedure, accountCode);
-            query.AddParameter(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), documentKey, string.Empty);
-            query.Enqueue();
+            query.BeginStatement(QueryBuilder2.QueryMode.StoredProcedure, accountCode);
+            query.AddCondition(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), documentKey, string.Empty);
+            query.AddToBatch();
 
             // A result of 0 means success; anything else keeps the form in its current mode so the
             // user can retry.
-            int result = query.Execute(out error);
+            int result = query.ExecuteBatch(out error);
             query = null;
 
             if (result == 0)
@@ -399,18 +399,18 @@ public sealed partial class DocumentEditorForm : XtraForm
             balanceUpdater.BuildTypedCommand(itemCode, costCenterCode, quantity * decimal.MinusOne, decimal.Zero, ref query);
             balanceUpdater.BuildTypedDetailCommand(itemCode, costCenterCode, quantity * decimal.MinusOne, decimal.Zero, ref query);
         }
-        query.SetCommand(QueryBuilder2.QueryMode.StoredProcedure, StringTable.GetString2(-1717107293));
-        query.AddParameter(StringTable.GetString2(-1717071626), StringTable.GetString2(-1716768230), documentNo, string.Empty);
-        query.Enqueue();
+        query.BeginStatement(QueryBuilder2.QueryMode.StoredProcedure, StringTable.GetString2(-1717107293));
+        query.AddCondition(StringTable.GetString2(-1717071626), StringTable.GetString2(-1716768230), documentNo, string.Empty);
+        query.AddToBatch();
     }
     private void WriteDetailPostings(string documentNo, ref QueryBuilder2 query)
     {
         DataTable lines;
         string commandText = StringTable.GetString2(-1717538704);
         lines = null;
-        query.SetMode(QueryBuilder2.QueryMode.Select);
-        query.SetCommandText(commandText);
-        query.AddFilter(StringTable.GetString2(-1716777434), documentNo);
+        query.BeginStatement(QueryBuilder2.QueryMode.Select);
+        query.SetSql(commandText);
+        query.AddValue(StringTable.GetString2(-1716777434), documentNo);
         // A failed fill or an empty result queues no stock movements at all.
         if (query.Fill(ref lines) > 0)
             return;

@@ -69,9 +69,9 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
         }
         // A zero from Fill with no table would leave table null, and the loop would then throw.
         amount = 0; System.Data.DataTable table = null;
-        query.Begin(QueryBuilder2.QueryMode.Select);
+        query.BeginStatement(QueryBuilder2.QueryMode.Select);
         query.SetSql(sql);
-        query.AddParameter(StringTable.GetString2(-1716777434), documentNo);
+        query.AddValue(StringTable.GetString2(-1716777434), documentNo);
         // A positive return from Fill is treated as failure and the method returns without posting
         // anything; only a zero return goes on to read the rows.
         if (query.Fill(ref table) > 0) { return; }
@@ -188,13 +188,13 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
             }
         }
         string documentNo = this.documentNumber.Text.Trim();
-        query.Begin(QueryBuilder2.QueryMode.Update, StringTable.GetString2(-1716715332));
-        query.AddParameter(StringTable.GetString2(-1717090918), this.chargeOne);
-        query.AddParameter(StringTable.GetString2(-1717090932), this.chargeTwo);
-        query.AddParameter(StringTable.GetString2(-1717090946), this.chargeThree);
-        query.AddParameter(StringTable.GetString2(-1717090976), this.balanceAmount);
+        query.BeginStatement(QueryBuilder2.QueryMode.Update, StringTable.GetString2(-1716715332));
+        query.AddValue(StringTable.GetString2(-1717090918), this.chargeOne);
+        query.AddValue(StringTable.GetString2(-1717090932), this.chargeTwo);
+        query.AddValue(StringTable.GetString2(-1717090946), this.chargeThree);
+        query.AddValue(StringTable.GetString2(-1717090976), this.balanceAmount);
         query.AddCondition(StringTable.GetString2(-1716773040), StringTable.GetString2(-1716768230), documentNo, string.Empty);
-        query.Execute();
+        query.AddToBatch();
     }
     void PostSupplierBalances(string documentNo, ref QueryBuilder2 query)
     {
@@ -217,12 +217,12 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
         // only, or the empty and zero initial values when the table has no rows.
         string sql = string.Empty;
         sql = StringTable.GetString2(-1717539180);
-        query.Begin(QueryBuilder2.QueryMode.Statement, StringTable.GetString2(-1716776378));
+        query.BeginStatement(QueryBuilder2.QueryMode.Statement, StringTable.GetString2(-1716776378));
         query.SetSql(sql);
-        query.AddParameter(StringTable.GetString2(-1717071626), this.documentNumber.EditValue.ToString());
-        query.AddParameter(StringTable.GetString2(-1717164534), itemCode);
-        query.AddParameter(StringTable.GetString2(-1717071624), amount);
-        query.Execute();
+        query.AddValue(StringTable.GetString2(-1717071626), this.documentNumber.EditValue.ToString());
+        query.AddValue(StringTable.GetString2(-1717164534), itemCode);
+        query.AddValue(StringTable.GetString2(-1717071624), amount);
+        query.AddToBatch();
     }
     void PostOpeningBalances(ref QueryBuilder2 query, string documentNo)
     {
@@ -237,9 +237,9 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
         documentKey = documentNo;
         sql = StringTable.GetString2(-1717542242);
         System.Data.DataTable table = null;
-        query.Begin(QueryBuilder2.QueryMode.Select);
+        query.BeginStatement(QueryBuilder2.QueryMode.Select);
         query.SetSql(sql);
-        query.AddParameter(StringTable.GetString2(-1717071626), documentKey);
+        query.AddValue(StringTable.GetString2(-1717071626), documentKey);
         if (query.Fill(ref table) > 0) { return; }
         foreach (System.Data.DataRow row in table.Rows)
         {
@@ -252,10 +252,10 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
             {
                 this.balanceUpdater.BuildTypedCommand(itemCode, this.costCenterCode, amount * Decimal.MinusOne, 0, ref query);
                 this.balanceUpdater.BuildTypedDetailCommand(itemCode, this.costCenterCode, amount * Decimal.MinusOne, 0, ref query);
-                query.Begin(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1717107293));
+                query.BeginStatement(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1717107293));
                 query.AddCondition(StringTable.GetString2(-1717071626), StringTable.GetString2(-1716768230), rowDocument, StringTable.GetString2(-1716711917));
                 query.AddCondition(StringTable.GetString2(-1717164534), StringTable.GetString2(-1716768230), itemCode, string.Empty);
-                query.Execute();
+                query.AddToBatch();
             }
         }
         foreach (System.Data.DataRow row in this.summaryTable.Rows)
@@ -270,29 +270,29 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
             {
                 this.balanceUpdater.BuildTypedCommand(itemCode, this.costCenterCode, amount, 0, ref query);
                 this.balanceUpdater.BuildTypedDetailCommand(itemCode, this.costCenterCode, amount, 0, ref query);
-                query.Begin(QueryBuilder2.QueryMode.Insert, StringTable.GetString2(-1717107293));
-                query.AddParameter(StringTable.GetString2(-1717071626), rowDocument);
-                query.AddParameter(StringTable.GetString2(-1717164534), itemCode);
-                query.AddParameter(StringTable.GetString2(-1717071624), amount);
-                query.Execute();
+                query.BeginStatement(QueryBuilder2.QueryMode.Insert, StringTable.GetString2(-1717107293));
+                query.AddValue(StringTable.GetString2(-1717071626), rowDocument);
+                query.AddValue(StringTable.GetString2(-1717164534), itemCode);
+                query.AddValue(StringTable.GetString2(-1717071624), amount);
+                query.AddToBatch();
             }
             else
             {
                 difference = amount - previousAmount;
                 this.balanceUpdater.BuildTypedCommand(itemCode, this.costCenterCode, difference, 0, ref query);
                 this.balanceUpdater.BuildTypedDetailCommand(itemCode, this.costCenterCode, difference, 0, ref query);
-                query.Begin(QueryBuilder2.QueryMode.Update, StringTable.GetString2(-1717107293));
-                query.AddParameter(StringTable.GetString2(-1717071624), amount);
+                query.BeginStatement(QueryBuilder2.QueryMode.Update, StringTable.GetString2(-1717107293));
+                query.AddValue(StringTable.GetString2(-1717071624), amount);
                 query.AddCondition(StringTable.GetString2(-1717071626), StringTable.GetString2(-1716768230), rowDocument, StringTable.GetString2(-1716711917));
                 query.AddCondition(StringTable.GetString2(-1717164534), StringTable.GetString2(-1716768230), itemCode, string.Empty);
-                query.Execute();
+                query.AddToBatch();
             }
         }
         // The final delete removes every stored row with a zero amount, whatever its document, so
         // zero lines are never kept.
-        query.Begin(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1717107293));
+        query.BeginStatement(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1717107293));
         query.AddCondition(StringTable.GetString2(-1717071624), StringTable.GetString2(-1716768230), 0, string.Empty);
-        query.Execute();
+        query.AddToBatch();
     }
     private int ValidateLines(bool askUser)
     {
@@ -396,9 +396,9 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
         string sql = string.Empty;
         sql = StringTable.GetString2(-1717068353);
         System.Data.DataTable table = null;
-        query.Begin(QueryBuilder2.QueryMode.Select);
+        query.BeginStatement(QueryBuilder2.QueryMode.Select);
         query.SetSql(sql);
-        query.AddParameter(StringTable.GetString2(-1717068420), groupCode);
+        query.AddValue(StringTable.GetString2(-1717068420), groupCode);
         if (query.Fill(ref table) > 0) { return; }
         foreach (System.Data.DataRow row in table.Rows)
         {
@@ -420,9 +420,9 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
             documentNo = this.searchText.Trim();
             sql = StringTable.GetString2(-1717060917);
             System.Data.DataTable table = null;
-            query.Begin(QueryBuilder2.QueryMode.Select);
+            query.BeginStatement(QueryBuilder2.QueryMode.Select);
             query.SetSql(sql);
-            query.AddParameter(StringTable.GetString2(-1717149177), documentNo);
+            query.AddValue(StringTable.GetString2(-1717149177), documentNo);
             // The lookup uses searchText, the key the document was opened with, while the loop
             // below uses the current document number.
             if (query.Fill(ref table) > 0) { return; }
@@ -464,13 +464,13 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
                 if (isPrinting)
                 {
                     serialNo = BeepPlayer.ToString2(row[StringTable.GetString2(-1717147871)]);
-                    query.Begin(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1717022796));
+                    query.BeginStatement(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1717022796));
                     query.AddCondition(StringTable.GetString2(-1717024382), StringTable.GetString2(-1716768230), serialNo, StringTable.GetString2(-1716768566));
-                    query.Execute();
-                    query.Begin(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1716974928));
+                    query.AddToBatch();
+                    query.BeginStatement(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1716974928));
                     query.AddCondition(StringTable.GetString2(-1717024382), StringTable.GetString2(-1716768230), serialNo, StringTable.GetString2(-1716711917));
                     query.AddCondition(StringTable.GetString2(-1716732746), StringTable.GetString2(-1716768230), lineKey, StringTable.GetString2(-1716768566));
-                    query.Execute();
+                    query.AddToBatch();
                 }
                 this.calculator.UpdateLineStatus(BeepPlayer.ToString2(row[StringTable.GetString2(-1717147871)]), BeepPlayer.ToString2(row[StringTable.GetString2(-1716729436)]), lineKey, documentNo, this.amountKey, Convert.ToString(this.typeComboBox.EditValue), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]), ref query);
                 this.calculator.RemoveLineStatus(lineKey, BeepPlayer.ToString2(row[StringTable.GetString2(-1717147871)]), BeepPlayer.ToString2(row[StringTable.GetString2(-1716729436)]), documentNo, ref query);

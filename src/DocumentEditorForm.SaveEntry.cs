@@ -409,91 +409,91 @@ public sealed partial class DocumentEditorForm : XtraForm
             // Execute call near the end. A return before that call leaves nothing written by this
             // method.
             var query = new QueryBuilder2();
-            query.Begin();
-            query.SetTable(QueryBuilder2.QueryMode.Insert, this.accountCode);
-            query.Set(StringTable.GetString2(-1716777434), number);
-            query.Set(StringTable.GetString2(-1716760337), this.referenceEdit.EditValue);
-            query.Set(StringTable.GetString2(-1717064565), this.typeComboBox.EditValue);
-            query.Set(StringTable.GetString2(-1716756087), entryTime);
-            query.Set(StringTable.GetString2(-1716776633), this.fiscalYear);
-            query.Set(StringTable.GetString2(-1716760423), this.customerLookup.EditValue);
+            query.BeginBatch();
+            query.BeginStatement(QueryBuilder2.QueryMode.Insert, this.accountCode);
+            query.AddValue(StringTable.GetString2(-1716777434), number);
+            query.AddValue(StringTable.GetString2(-1716760337), this.referenceEdit.EditValue);
+            query.AddValue(StringTable.GetString2(-1717064565), this.typeComboBox.EditValue);
+            query.AddValue(StringTable.GetString2(-1716756087), entryTime);
+            query.AddValue(StringTable.GetString2(-1716776633), this.fiscalYear);
+            query.AddValue(StringTable.GetString2(-1716760423), this.customerLookup.EditValue);
             // Optional header columns are only set when they have a value, so an insert leaves
             // them at the table default rather than an empty string.
             if (!Convert.ToString(this.currencyLookup.EditValue).Trim().Equals(string.Empty))
             {
-                query.Set(StringTable.GetString2(-1717054115), this.currencyLookup.EditValue);
+                query.AddValue(StringTable.GetString2(-1717054115), this.currencyLookup.EditValue);
             }
             if (!this.secondFormula.Trim().Equals(string.Empty))
             {
-                query.Set(StringTable.GetString2(-1717567434), this.secondFormula);
+                query.AddValue(StringTable.GetString2(-1717567434), this.secondFormula);
             }
             if (!this.selectedUnit.Trim().Equals(string.Empty))
             {
-                query.Set(StringTable.GetString2(-1717567451), this.selectedUnit);
+                query.AddValue(StringTable.GetString2(-1717567451), this.selectedUnit);
             }
             if (!this.fourthFormula.Trim().Equals(string.Empty))
             {
-                query.Set(StringTable.GetString2(-1717567468), this.fourthFormula);
+                query.AddValue(StringTable.GetString2(-1717567468), this.fourthFormula);
             }
-            query.Set(StringTable.GetString2(-1716777607), this.currencyBox.EditValue);
-            query.Set(StringTable.GetString2(-1716760370), this.openingEdit.EditValue);
+            query.AddValue(StringTable.GetString2(-1716777607), this.currencyBox.EditValue);
+            query.AddValue(StringTable.GetString2(-1716760370), this.openingEdit.EditValue);
             // noteEdit.EditValue is dereferenced with ToString, so the note editor must hold a
             // value, even if only an empty one.
-            query.Set(StringTable.GetString2(-1716756119), this.noteEdit.EditValue.ToString());
-            query.Set(StringTable.GetString2(-1717060414), this.openingBalance);
-            query.Set(StringTable.GetString2(-1717060430), this.closingBalance);
-            query.Set(StringTable.GetString2(-1716746545), this.grossAmountEdit.EditValue);
-            query.Set(StringTable.GetString2(-1717077305), this.baseEdit.EditValue);
-            query.Set(StringTable.GetString2(-1716904767), this.deductionEdit.EditValue);
-            query.Set(StringTable.GetString2(-1716697616), this.bonusEdit.EditValue);
-            query.Set(StringTable.GetString2(-1717060453), this.adjustmentEdit.EditValue);
-            query.Set(StringTable.GetString2(-1717060469), this.grossEdit.EditValue);
-            query.Set(StringTable.GetString2(-1716760410), this.currencyEdit.EditValue);
-            query.Set(StringTable.GetString2(-1716776118), DateTime.Now);
-            query.Set(StringTable.GetString2(-1717060486), this.customerCode);
-            query.Set(StringTable.GetString2(-1717060521), this.customerName);
-            query.Set(StringTable.GetString2(-1717060537), this.addressLine);
-            query.Set(StringTable.GetString2(-1717060557), this.cityName);
-            query.Set(StringTable.GetString2(-1717060573), this.postCode);
-            query.Set(StringTable.GetString2(-1716985832), this.countryName);
-            query.Set(StringTable.GetString2(-1717567485), this.phoneNumber);
-            query.Set(StringTable.GetString2(-1717566477), this.emailAddress);
-            query.Set(StringTable.GetString2(-1717060591), this.taxNumber);
-            query.Set(StringTable.GetString2(-1717090903), this.paidEdit.EditValue);
-            query.Set(StringTable.GetString2(-1717060595), this.creditEdit.EditValue);
-            query.Set(StringTable.GetString2(-1716985780), this.balanceEdit.EditValue);
-            query.Set(StringTable.GetString2(-1717566712), this.chargeOne);
-            query.Set(StringTable.GetString2(-1717566726), this.chargeTwo);
-            query.Set(StringTable.GetString2(-1717566740), this.chargeThree);
-            query.Set(StringTable.GetString2(-1717566754), this.balanceAmount);
-            query.Set(StringTable.GetString2(-1717090896), this.calculationMethod);
-            query.Set(StringTable.GetString2(-1716760406), Settings2.Remarks);
-            query.Set(StringTable.GetString2(-1716988126), BeepPlayer.GetClientName());
+            query.AddValue(StringTable.GetString2(-1716756119), this.noteEdit.EditValue.ToString());
+            query.AddValue(StringTable.GetString2(-1717060414), this.openingBalance);
+            query.AddValue(StringTable.GetString2(-1717060430), this.closingBalance);
+            query.AddValue(StringTable.GetString2(-1716746545), this.grossAmountEdit.EditValue);
+            query.AddValue(StringTable.GetString2(-1717077305), this.baseEdit.EditValue);
+            query.AddValue(StringTable.GetString2(-1716904767), this.deductionEdit.EditValue);
+            query.AddValue(StringTable.GetString2(-1716697616), this.bonusEdit.EditValue);
+            query.AddValue(StringTable.GetString2(-1717060453), this.adjustmentEdit.EditValue);
+            query.AddValue(StringTable.GetString2(-1717060469), this.grossEdit.EditValue);
+            query.AddValue(StringTable.GetString2(-1716760410), this.currencyEdit.EditValue);
+            query.AddValue(StringTable.GetString2(-1716776118), DateTime.Now);
+            query.AddValue(StringTable.GetString2(-1717060486), this.customerCode);
+            query.AddValue(StringTable.GetString2(-1717060521), this.customerName);
+            query.AddValue(StringTable.GetString2(-1717060537), this.addressLine);
+            query.AddValue(StringTable.GetString2(-1717060557), this.cityName);
+            query.AddValue(StringTable.GetString2(-1717060573), this.postCode);
+            query.AddValue(StringTable.GetString2(-1716985832), this.countryName);
+            query.AddValue(StringTable.GetString2(-1717567485), this.phoneNumber);
+            query.AddValue(StringTable.GetString2(-1717566477), this.emailAddress);
+            query.AddValue(StringTable.GetString2(-1717060591), this.taxNumber);
+            query.AddValue(StringTable.GetString2(-1717090903), this.paidEdit.EditValue);
+            query.AddValue(StringTable.GetString2(-1717060595), this.creditEdit.EditValue);
+            query.AddValue(StringTable.GetString2(-1716985780), this.balanceEdit.EditValue);
+            query.AddValue(StringTable.GetString2(-1717566712), this.chargeOne);
+            query.AddValue(StringTable.GetString2(-1717566726), this.chargeTwo);
+            query.AddValue(StringTable.GetString2(-1717566740), this.chargeThree);
+            query.AddValue(StringTable.GetString2(-1717566754), this.balanceAmount);
+            query.AddValue(StringTable.GetString2(-1717090896), this.calculationMethod);
+            query.AddValue(StringTable.GetString2(-1716760406), Settings2.Remarks);
+            query.AddValue(StringTable.GetString2(-1716988126), BeepPlayer.GetClientName());
             // The fee is stored negated, so a calculated fee of 12.50 is written as -12.50.
-            query.Set(StringTable.GetString2(-1716533569), this.exportHelper.CalculateFee(entryTime, this.customerLookup.EditValue.ToString(), Convert.ToDecimal(this.grossEdit.EditValue), rateEntries) * -1m);
-            query.Set(StringTable.GetString2(-1716816828), this.amountEdit.EditValue);
-            query.Set(StringTable.GetString2(-1716553848), this.modeCombo.EditValue);
+            query.AddValue(StringTable.GetString2(-1716533569), this.exportHelper.CalculateFee(entryTime, this.customerLookup.EditValue.ToString(), Convert.ToDecimal(this.grossEdit.EditValue), rateEntries) * -1m);
+            query.AddValue(StringTable.GetString2(-1716816828), this.amountEdit.EditValue);
+            query.AddValue(StringTable.GetString2(-1716553848), this.modeCombo.EditValue);
             if (!this.codeEdit.Text.Trim().Equals(string.Empty))
             {
-                query.Set(StringTable.GetString2(-1717071077), this.codeEdit.Text);
+                query.AddValue(StringTable.GetString2(-1717071077), this.codeEdit.Text);
             }
-            query.Set(StringTable.GetString2(-1717140042), this.vendorKey);
+            query.AddValue(StringTable.GetString2(-1717140042), this.vendorKey);
             // An empty fixed-price text is written as an explicit null, not an empty string.
             if (!string.IsNullOrEmpty(this.fixedPriceText))
             {
-                query.Set(StringTable.GetString2(-1716606390), this.fixedPriceText);
+                query.AddValue(StringTable.GetString2(-1716606390), this.fixedPriceText);
             }
             else
             {
-                query.Set(StringTable.GetString2(-1716606390), null);
+                query.AddValue(StringTable.GetString2(-1716606390), null);
             }
             // The approving user is only written when an authorization supplied one; otherwise the
             // column is left untouched.
             if (!string.IsNullOrEmpty(this.authorizedUser))
             {
-                query.Set(StringTable.GetString2(-1716760453), this.authorizedUser);
+                query.AddValue(StringTable.GetString2(-1716760453), this.authorizedUser);
             }
-            query.AddStatement();
+            query.AddToBatch();
             if (!this.isClosing)
             {
                 BeepPlayer.SetProgress(20);
@@ -509,36 +509,36 @@ public sealed partial class DocumentEditorForm : XtraForm
                 // example, number "V10" and row key "3" give "V103", which keeps line keys unique
                 // across vouchers.
                 string lineKey = number + BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716777419)]);
-                query.SetTable(QueryBuilder2.QueryMode.Insert, this.primaryLedgerCode);
-                query.Set(StringTable.GetString2(-1716777419), lineKey);
-                query.Set(StringTable.GetString2(-1716760493), BeepPlayer.ToDateValue(lineRow[StringTable.GetString2(-1716760493)]));
-                query.Set(StringTable.GetString2(-1716777434), number);
-                query.Set(StringTable.GetString2(-1716729436), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716729436)]));
-                query.Set(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716760397)]));
-                query.Set(StringTable.GetString2(-1717063421), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1717063421)]));
-                query.Set(StringTable.GetString2(-1716729448), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716729448)]));
-                query.Set(StringTable.GetString2(-1716729579), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716729579)]));
-                query.Set(StringTable.GetString2(-1716684197), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716684197)]));
-                query.Set(StringTable.GetString2(-1716738430), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716738430)]));
-                query.Set(StringTable.GetString2(-1716697616), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716697616)]));
-                query.Set(StringTable.GetString2(-1716776118), DateTime.Now);
-                query.Set(StringTable.GetString2(-1717063451), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1717063451)]));
-                query.Set(StringTable.GetString2(-1717148736), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1717148736)]));
-                query.Set(StringTable.GetString2(-1717079434), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1717079434)]));
-                query.Set(StringTable.GetString2(-1717022916), lineAmount);
-                query.Set(StringTable.GetString2(-1717126374), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1717126374)]));
-                query.Set(StringTable.GetString2(-1717126622), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1717126622)]));
-                query.Set(StringTable.GetString2(-1716553971), BeepPlayer.ToFlag(lineRow[StringTable.GetString2(-1716553971)]));
-                query.Set(StringTable.GetString2(-1716605652), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716605652)]));
+                query.BeginStatement(QueryBuilder2.QueryMode.Insert, this.primaryLedgerCode);
+                query.AddValue(StringTable.GetString2(-1716777419), lineKey);
+                query.AddValue(StringTable.GetString2(-1716760493), BeepPlayer.ToDateValue(lineRow[StringTable.GetString2(-1716760493)]));
+                query.AddValue(StringTable.GetString2(-1716777434), number);
+                query.AddValue(StringTable.GetString2(-1716729436), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716729436)]));
+                query.AddValue(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716760397)]));
+                query.AddValue(StringTable.GetString2(-1717063421), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1717063421)]));
+                query.AddValue(StringTable.GetString2(-1716729448), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716729448)]));
+                query.AddValue(StringTable.GetString2(-1716729579), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716729579)]));
+                query.AddValue(StringTable.GetString2(-1716684197), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716684197)]));
+                query.AddValue(StringTable.GetString2(-1716738430), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716738430)]));
+                query.AddValue(StringTable.GetString2(-1716697616), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716697616)]));
+                query.AddValue(StringTable.GetString2(-1716776118), DateTime.Now);
+                query.AddValue(StringTable.GetString2(-1717063451), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1717063451)]));
+                query.AddValue(StringTable.GetString2(-1717148736), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1717148736)]));
+                query.AddValue(StringTable.GetString2(-1717079434), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1717079434)]));
+                query.AddValue(StringTable.GetString2(-1717022916), lineAmount);
+                query.AddValue(StringTable.GetString2(-1717126374), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1717126374)]));
+                query.AddValue(StringTable.GetString2(-1717126622), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1717126622)]));
+                query.AddValue(StringTable.GetString2(-1716553971), BeepPlayer.ToFlag(lineRow[StringTable.GetString2(-1716553971)]));
+                query.AddValue(StringTable.GetString2(-1716605652), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716605652)]));
                 if (!string.IsNullOrEmpty(BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716554711)])))
                 {
-                    query.Set(StringTable.GetString2(-1716606390), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716554711)]));
+                    query.AddValue(StringTable.GetString2(-1716606390), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716554711)]));
                 }
                 else
                 {
-                    query.Set(StringTable.GetString2(-1716606390), null);
+                    query.AddValue(StringTable.GetString2(-1716606390), null);
                 }
-                query.AddStatement();
+                query.AddToBatch();
                 // Net quantity is the line's quantity column minus what the calculator reports as
                 // reserved for that quantity, bonus and reference. For example, 10 with 2 reserved
                 // gives 8.
@@ -613,7 +613,7 @@ public sealed partial class DocumentEditorForm : XtraForm
             this.lineCounter2 = 0;
             // Runs every queued statement. A status of 0 means success; any other value leads to
             // the failure branch below.
-            status = query.Execute(out errorText);
+            status = query.ExecuteBatch(out errorText);
             query = null;
             if (status == 0)
             {
@@ -764,113 +764,113 @@ public sealed partial class DocumentEditorForm : XtraForm
             }
 
             var query = new QueryBuilder2();
-            query.Begin();
+            query.BeginBatch();
             // Updates the header row found by the previously loaded number (searchText), which
             // also allows the number itself to change.
-            query.SetTable(QueryBuilder2.QueryMode.Update, this.accountCode);
-            query.Set(StringTable.GetString2(-1716777434), number);
-            query.Set(StringTable.GetString2(-1716756087), entryTime);
-            query.Set(StringTable.GetString2(-1716776633), this.fiscalYear);
-            query.Set(StringTable.GetString2(-1716760423), this.customerLookup.EditValue);
+            query.BeginStatement(QueryBuilder2.QueryMode.Update, this.accountCode);
+            query.AddValue(StringTable.GetString2(-1716777434), number);
+            query.AddValue(StringTable.GetString2(-1716756087), entryTime);
+            query.AddValue(StringTable.GetString2(-1716776633), this.fiscalYear);
+            query.AddValue(StringTable.GetString2(-1716760423), this.customerLookup.EditValue);
             // On update an emptied lookup is written as null so that the stored value is cleared.
             // The three code columns below are left unchanged when empty.
             if (!Convert.ToString(this.currencyLookup.EditValue).Trim().Equals(string.Empty))
             {
-                query.Set(StringTable.GetString2(-1717054115), this.currencyLookup.EditValue);
+                query.AddValue(StringTable.GetString2(-1717054115), this.currencyLookup.EditValue);
             }
             else
             {
-                query.Set(StringTable.GetString2(-1717054115), null);
+                query.AddValue(StringTable.GetString2(-1717054115), null);
             }
             if (!this.secondFormula.Trim().Equals(string.Empty))
             {
-                query.Set(StringTable.GetString2(-1717567434), this.secondFormula);
+                query.AddValue(StringTable.GetString2(-1717567434), this.secondFormula);
             }
             if (!this.selectedUnit.Trim().Equals(string.Empty))
             {
-                query.Set(StringTable.GetString2(-1717567451), this.selectedUnit);
+                query.AddValue(StringTable.GetString2(-1717567451), this.selectedUnit);
             }
             if (!this.fourthFormula.Trim().Equals(string.Empty))
             {
-                query.Set(StringTable.GetString2(-1717567468), this.fourthFormula);
+                query.AddValue(StringTable.GetString2(-1717567468), this.fourthFormula);
             }
-            query.Set(StringTable.GetString2(-1716777607), this.currencyBox.EditValue);
-            query.Set(StringTable.GetString2(-1716760370), this.openingEdit.EditValue);
-            query.Set(StringTable.GetString2(-1717064565), this.typeComboBox.EditValue);
-            query.Set(StringTable.GetString2(-1716756119), this.noteEdit.EditValue.ToString());
-            query.Set(StringTable.GetString2(-1717060414), this.openingBalance);
-            query.Set(StringTable.GetString2(-1717060430), this.closingBalance);
-            query.Set(StringTable.GetString2(-1716746545), this.grossAmountEdit.EditValue);
-            query.Set(StringTable.GetString2(-1717077305), this.baseEdit.EditValue);
-            query.Set(StringTable.GetString2(-1716904767), this.deductionEdit.EditValue);
-            query.Set(StringTable.GetString2(-1716697616), this.bonusEdit.EditValue);
-            query.Set(StringTable.GetString2(-1717060453), this.adjustmentEdit.EditValue);
-            query.Set(StringTable.GetString2(-1717060469), this.grossEdit.EditValue);
+            query.AddValue(StringTable.GetString2(-1716777607), this.currencyBox.EditValue);
+            query.AddValue(StringTable.GetString2(-1716760370), this.openingEdit.EditValue);
+            query.AddValue(StringTable.GetString2(-1717064565), this.typeComboBox.EditValue);
+            query.AddValue(StringTable.GetString2(-1716756119), this.noteEdit.EditValue.ToString());
+            query.AddValue(StringTable.GetString2(-1717060414), this.openingBalance);
+            query.AddValue(StringTable.GetString2(-1717060430), this.closingBalance);
+            query.AddValue(StringTable.GetString2(-1716746545), this.grossAmountEdit.EditValue);
+            query.AddValue(StringTable.GetString2(-1717077305), this.baseEdit.EditValue);
+            query.AddValue(StringTable.GetString2(-1716904767), this.deductionEdit.EditValue);
+            query.AddValue(StringTable.GetString2(-1716697616), this.bonusEdit.EditValue);
+            query.AddValue(StringTable.GetString2(-1717060453), this.adjustmentEdit.EditValue);
+            query.AddValue(StringTable.GetString2(-1717060469), this.grossEdit.EditValue);
             // During a save triggered by closing, the currency field and the modification
             // timestamp are not written.
             if (!this.isClosing)
             {
-                query.Set(StringTable.GetString2(-1716759777), this.currencyEdit.EditValue);
-                query.Set(StringTable.GetString2(-1716776118), DateTime.Now);
+                query.AddValue(StringTable.GetString2(-1716759777), this.currencyEdit.EditValue);
+                query.AddValue(StringTable.GetString2(-1716776118), DateTime.Now);
             }
-            query.Set(StringTable.GetString2(-1717060486), this.customerCode);
-            query.Set(StringTable.GetString2(-1717060521), this.customerName);
-            query.Set(StringTable.GetString2(-1717060537), this.addressLine);
-            query.Set(StringTable.GetString2(-1717060557), this.cityName);
-            query.Set(StringTable.GetString2(-1717060573), this.postCode);
-            query.Set(StringTable.GetString2(-1716985832), this.countryName);
-            query.Set(StringTable.GetString2(-1717567485), this.phoneNumber);
-            query.Set(StringTable.GetString2(-1717566477), this.emailAddress);
-            query.Set(StringTable.GetString2(-1717060591), this.taxNumber);
-            query.Set(StringTable.GetString2(-1717090903), this.paidEdit.EditValue);
-            query.Set(StringTable.GetString2(-1717060595), this.creditEdit.EditValue);
-            query.Set(StringTable.GetString2(-1716985780), this.balanceEdit.EditValue);
-            query.Set(StringTable.GetString2(-1717566712), this.chargeOne);
-            query.Set(StringTable.GetString2(-1717566726), this.chargeTwo);
-            query.Set(StringTable.GetString2(-1717566740), this.chargeThree);
-            query.Set(StringTable.GetString2(-1717566754), this.balanceAmount);
-            query.Set(StringTable.GetString2(-1717090896), this.calculationMethod);
+            query.AddValue(StringTable.GetString2(-1717060486), this.customerCode);
+            query.AddValue(StringTable.GetString2(-1717060521), this.customerName);
+            query.AddValue(StringTable.GetString2(-1717060537), this.addressLine);
+            query.AddValue(StringTable.GetString2(-1717060557), this.cityName);
+            query.AddValue(StringTable.GetString2(-1717060573), this.postCode);
+            query.AddValue(StringTable.GetString2(-1716985832), this.countryName);
+            query.AddValue(StringTable.GetString2(-1717567485), this.phoneNumber);
+            query.AddValue(StringTable.GetString2(-1717566477), this.emailAddress);
+            query.AddValue(StringTable.GetString2(-1717060591), this.taxNumber);
+            query.AddValue(StringTable.GetString2(-1717090903), this.paidEdit.EditValue);
+            query.AddValue(StringTable.GetString2(-1717060595), this.creditEdit.EditValue);
+            query.AddValue(StringTable.GetString2(-1716985780), this.balanceEdit.EditValue);
+            query.AddValue(StringTable.GetString2(-1717566712), this.chargeOne);
+            query.AddValue(StringTable.GetString2(-1717566726), this.chargeTwo);
+            query.AddValue(StringTable.GetString2(-1717566740), this.chargeThree);
+            query.AddValue(StringTable.GetString2(-1717566754), this.balanceAmount);
+            query.AddValue(StringTable.GetString2(-1717090896), this.calculationMethod);
             // The fee is only recalculated on a normal save. When printing or closing, the stored
             // fee stays as it is.
             if (!this.isPrinting && !this.isClosing)
             {
-                query.Set(StringTable.GetString2(-1716533569), this.exportHelper.CalculateFee(entryTime, this.customerLookup.EditValue.ToString(), Convert.ToDecimal(this.grossEdit.EditValue), rateEntries) * -1m);
+                query.AddValue(StringTable.GetString2(-1716533569), this.exportHelper.CalculateFee(entryTime, this.customerLookup.EditValue.ToString(), Convert.ToDecimal(this.grossEdit.EditValue), rateEntries) * -1m);
             }
-            query.Set(StringTable.GetString2(-1716816828), this.amountEdit.EditValue);
-            query.Set(StringTable.GetString2(-1716553848), this.modeCombo.EditValue);
+            query.AddValue(StringTable.GetString2(-1716816828), this.amountEdit.EditValue);
+            query.AddValue(StringTable.GetString2(-1716553848), this.modeCombo.EditValue);
             if (!this.codeEdit.Text.Trim().Equals(string.Empty))
             {
-                query.Set(StringTable.GetString2(-1717071077), this.codeEdit.Text);
+                query.AddValue(StringTable.GetString2(-1717071077), this.codeEdit.Text);
             }
-            query.Set(StringTable.GetString2(-1717140042), this.vendorKey);
+            query.AddValue(StringTable.GetString2(-1717140042), this.vendorKey);
             if (!string.IsNullOrEmpty(this.fixedPriceText))
             {
-                query.Set(StringTable.GetString2(-1716606390), this.fixedPriceText);
+                query.AddValue(StringTable.GetString2(-1716606390), this.fixedPriceText);
             }
             else
             {
-                query.Set(StringTable.GetString2(-1716606390), null);
+                query.AddValue(StringTable.GetString2(-1716606390), null);
             }
             if (!string.IsNullOrEmpty(this.authorizedUser))
             {
-                query.Set(StringTable.GetString2(-1716760453), this.authorizedUser);
+                query.AddValue(StringTable.GetString2(-1716760453), this.authorizedUser);
             }
             // The WHERE clause uses the old number while the SET uses the new one. That is how a
             // rename is applied to the header row.
-            query.Where(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), this.searchText, string.Empty);
-            query.AddStatement();
+            query.AddCondition(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), this.searchText, string.Empty);
+            query.AddToBatch();
             if (!this.isClosing)
             {
                 BeepPlayer.SetProgress(20);
             }
-            // Loads the stored lines for the number. Any non-zero result from Query aborts the
-            // edit before Execute runs, so the update queued above is never executed.
+            // Loads the stored lines for the number. Any non-zero result from Fill aborts the
+            // edit before ExecuteBatch runs, so the update queued above is never executed.
             string savedLinesSql = StringTable.GetString2(-1717538391);
             DataTable savedLines = null;
-            query.SetMode(QueryBuilder2.QueryMode.Select);
+            query.BeginStatement(QueryBuilder2.QueryMode.Select);
             query.SetSql(savedLinesSql);
-            query.Set(StringTable.GetString2(-1716777434), this.searchText);
-            if (query.Query(ref savedLines) > 0)
+            query.AddValue(StringTable.GetString2(-1716777434), this.searchText);
+            if (query.Fill(ref savedLines) > 0)
             {
                 return result;
             }
@@ -906,9 +906,9 @@ public sealed partial class DocumentEditorForm : XtraForm
                             string removedCode = BeepPlayer.ToText(savedRow[StringTable.GetString2(-1717071077)]);
                             this.calculator.RemoveBatchLine(removedCode, savedKey, number, this.currencyCode, removedItem, removedAmount, removedUnit, removedQuantity, removedEntered, ref query);
                         }
-                        query.SetTable(QueryBuilder2.QueryMode.Delete, this.primaryLedgerCode);
-                        query.Where(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), savedKey, string.Empty);
-                        query.AddStatement();
+                        query.BeginStatement(QueryBuilder2.QueryMode.Delete, this.primaryLedgerCode);
+                        query.AddCondition(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), savedKey, string.Empty);
+                        query.AddToBatch();
                     }
                 }
             }
@@ -935,37 +935,37 @@ public sealed partial class DocumentEditorForm : XtraForm
                         string lineYear = BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716776633)]);
                         decimal newAmount = BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1717022916)]);
                         decimal oldAmount = BeepPlayer.ToDecimal2(savedRow[StringTable.GetString2(-1717022916)]);
-                        query.SetTable(QueryBuilder2.QueryMode.Update, this.primaryLedgerCode);
-                        query.Set(StringTable.GetString2(-1716777419), lineKey);
-                        query.Set(StringTable.GetString2(-1716777434), number);
-                        query.Set(StringTable.GetString2(-1716760493), BeepPlayer.ToDateValue(lineRow[StringTable.GetString2(-1716760493)]));
-                        query.Set(StringTable.GetString2(-1716729436), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716729436)]));
-                        query.Set(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716760397)]));
-                        query.Set(StringTable.GetString2(-1717063421), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1717063421)]));
-                        query.Set(StringTable.GetString2(-1716729448), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716729448)]));
-                        query.Set(StringTable.GetString2(-1716729579), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716729579)]));
-                        query.Set(StringTable.GetString2(-1716684197), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716684197)]));
-                        query.Set(StringTable.GetString2(-1716738430), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716738430)]));
-                        query.Set(StringTable.GetString2(-1716697616), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716697616)]));
-                        query.Set(StringTable.GetString2(-1716776118), DateTime.Now);
-                        query.Set(StringTable.GetString2(-1717063451), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1717063451)]));
-                        query.Set(StringTable.GetString2(-1717148736), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1717148736)]));
-                        query.Set(StringTable.GetString2(-1717079434), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1717079434)]));
-                        query.Set(StringTable.GetString2(-1717022916), newAmount);
-                        query.Set(StringTable.GetString2(-1717126374), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1717126374)]));
-                        query.Set(StringTable.GetString2(-1717126622), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1717126622)]));
-                        query.Set(StringTable.GetString2(-1716553971), BeepPlayer.ToFlag(lineRow[StringTable.GetString2(-1716553971)]));
-                        query.Set(StringTable.GetString2(-1716605652), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716605652)]));
+                        query.BeginStatement(QueryBuilder2.QueryMode.Update, this.primaryLedgerCode);
+                        query.AddValue(StringTable.GetString2(-1716777419), lineKey);
+                        query.AddValue(StringTable.GetString2(-1716777434), number);
+                        query.AddValue(StringTable.GetString2(-1716760493), BeepPlayer.ToDateValue(lineRow[StringTable.GetString2(-1716760493)]));
+                        query.AddValue(StringTable.GetString2(-1716729436), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716729436)]));
+                        query.AddValue(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716760397)]));
+                        query.AddValue(StringTable.GetString2(-1717063421), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1717063421)]));
+                        query.AddValue(StringTable.GetString2(-1716729448), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716729448)]));
+                        query.AddValue(StringTable.GetString2(-1716729579), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716729579)]));
+                        query.AddValue(StringTable.GetString2(-1716684197), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716684197)]));
+                        query.AddValue(StringTable.GetString2(-1716738430), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716738430)]));
+                        query.AddValue(StringTable.GetString2(-1716697616), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716697616)]));
+                        query.AddValue(StringTable.GetString2(-1716776118), DateTime.Now);
+                        query.AddValue(StringTable.GetString2(-1717063451), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1717063451)]));
+                        query.AddValue(StringTable.GetString2(-1717148736), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1717148736)]));
+                        query.AddValue(StringTable.GetString2(-1717079434), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1717079434)]));
+                        query.AddValue(StringTable.GetString2(-1717022916), newAmount);
+                        query.AddValue(StringTable.GetString2(-1717126374), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1717126374)]));
+                        query.AddValue(StringTable.GetString2(-1717126622), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1717126622)]));
+                        query.AddValue(StringTable.GetString2(-1716553971), BeepPlayer.ToFlag(lineRow[StringTable.GetString2(-1716553971)]));
+                        query.AddValue(StringTable.GetString2(-1716605652), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716605652)]));
                         if (!string.IsNullOrEmpty(BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716554711)])))
                         {
-                            query.Set(StringTable.GetString2(-1716606390), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716554711)]));
+                            query.AddValue(StringTable.GetString2(-1716606390), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716554711)]));
                         }
                         else
                         {
-                            query.Set(StringTable.GetString2(-1716606390), null);
+                            query.AddValue(StringTable.GetString2(-1716606390), null);
                         }
-                        query.Where(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), lineKey, string.Empty);
-                        query.AddStatement();
+                        query.AddCondition(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), lineKey, string.Empty);
+                        query.AddToBatch();
                         decimal netQuantity = BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716729579)]) - this.calculator.GetReservedQuantity(BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716729579)]), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716697616)]), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716554711)]));
                         decimal enteredAmount = BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716553792)]);
                         decimal baseAmount = Convert.ToDecimal(this.baseEdit.EditValue);
@@ -1002,36 +1002,36 @@ public sealed partial class DocumentEditorForm : XtraForm
                         // New rows added during an edit get the same key form as on a new voucher:
                         // the number followed by the row key.
                         string newLineKey = number + BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716777419)]);
-                        query.SetTable(QueryBuilder2.QueryMode.Insert, this.primaryLedgerCode);
-                        query.Set(StringTable.GetString2(-1716777419), newLineKey);
-                        query.Set(StringTable.GetString2(-1716760493), BeepPlayer.ToDateValue(lineRow[StringTable.GetString2(-1716760493)]));
-                        query.Set(StringTable.GetString2(-1716777434), number);
-                        query.Set(StringTable.GetString2(-1716729436), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716729436)]));
-                        query.Set(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716760397)]));
-                        query.Set(StringTable.GetString2(-1717063421), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1717063421)]));
-                        query.Set(StringTable.GetString2(-1716729448), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716729448)]));
-                        query.Set(StringTable.GetString2(-1716729579), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716729579)]));
-                        query.Set(StringTable.GetString2(-1716684197), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716684197)]));
-                        query.Set(StringTable.GetString2(-1716738430), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716738430)]));
-                        query.Set(StringTable.GetString2(-1716697616), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716697616)]));
-                        query.Set(StringTable.GetString2(-1716776118), DateTime.Now);
-                        query.Set(StringTable.GetString2(-1717063451), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1717063451)]));
-                        query.Set(StringTable.GetString2(-1717148736), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1717148736)]));
-                        query.Set(StringTable.GetString2(-1717079434), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1717079434)]));
-                        query.Set(StringTable.GetString2(-1717022916), lineAmount);
-                        query.Set(StringTable.GetString2(-1717126374), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1717126374)]));
-                        query.Set(StringTable.GetString2(-1717126622), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1717126622)]));
-                        query.Set(StringTable.GetString2(-1716553971), BeepPlayer.ToFlag(lineRow[StringTable.GetString2(-1716553971)]));
-                        query.Set(StringTable.GetString2(-1716605652), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716605652)]));
+                        query.BeginStatement(QueryBuilder2.QueryMode.Insert, this.primaryLedgerCode);
+                        query.AddValue(StringTable.GetString2(-1716777419), newLineKey);
+                        query.AddValue(StringTable.GetString2(-1716760493), BeepPlayer.ToDateValue(lineRow[StringTable.GetString2(-1716760493)]));
+                        query.AddValue(StringTable.GetString2(-1716777434), number);
+                        query.AddValue(StringTable.GetString2(-1716729436), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716729436)]));
+                        query.AddValue(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716760397)]));
+                        query.AddValue(StringTable.GetString2(-1717063421), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1717063421)]));
+                        query.AddValue(StringTable.GetString2(-1716729448), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716729448)]));
+                        query.AddValue(StringTable.GetString2(-1716729579), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716729579)]));
+                        query.AddValue(StringTable.GetString2(-1716684197), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716684197)]));
+                        query.AddValue(StringTable.GetString2(-1716738430), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716738430)]));
+                        query.AddValue(StringTable.GetString2(-1716697616), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716697616)]));
+                        query.AddValue(StringTable.GetString2(-1716776118), DateTime.Now);
+                        query.AddValue(StringTable.GetString2(-1717063451), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1717063451)]));
+                        query.AddValue(StringTable.GetString2(-1717148736), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1717148736)]));
+                        query.AddValue(StringTable.GetString2(-1717079434), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1717079434)]));
+                        query.AddValue(StringTable.GetString2(-1717022916), lineAmount);
+                        query.AddValue(StringTable.GetString2(-1717126374), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1717126374)]));
+                        query.AddValue(StringTable.GetString2(-1717126622), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1717126622)]));
+                        query.AddValue(StringTable.GetString2(-1716553971), BeepPlayer.ToFlag(lineRow[StringTable.GetString2(-1716553971)]));
+                        query.AddValue(StringTable.GetString2(-1716605652), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716605652)]));
                         if (!string.IsNullOrEmpty(BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716554711)])))
                         {
-                            query.Set(StringTable.GetString2(-1716606390), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716554711)]));
+                            query.AddValue(StringTable.GetString2(-1716606390), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716554711)]));
                         }
                         else
                         {
-                            query.Set(StringTable.GetString2(-1716606390), null);
+                            query.AddValue(StringTable.GetString2(-1716606390), null);
                         }
-                        query.AddStatement();
+                        query.AddToBatch();
                         decimal netQuantity = BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716729579)]) - this.calculator.GetReservedQuantity(BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716729579)]), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716697616)]), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716554711)]));
                         decimal enteredAmount = BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716553792)]);
                         decimal baseAmount = Convert.ToDecimal(this.baseEdit.EditValue);
@@ -1085,11 +1085,11 @@ public sealed partial class DocumentEditorForm : XtraForm
                         string lineYear = BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716776633)]);
                         decimal newAmount = BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1717022916)]);
                         decimal oldAmount = BeepPlayer.ToDecimal2(savedRow[StringTable.GetString2(-1717022916)]);
-                        query.SetTable(QueryBuilder2.QueryMode.Update, this.primaryLedgerCode);
-                        query.Set(StringTable.GetString2(-1716777419), lineKey);
-                        query.Set(StringTable.GetString2(-1716760493), BeepPlayer.ToDateValue(lineRow[StringTable.GetString2(-1716760493)]));
-                        query.Where(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), lineKey, string.Empty);
-                        query.AddStatement();
+                        query.BeginStatement(QueryBuilder2.QueryMode.Update, this.primaryLedgerCode);
+                        query.AddValue(StringTable.GetString2(-1716777419), lineKey);
+                        query.AddValue(StringTable.GetString2(-1716760493), BeepPlayer.ToDateValue(lineRow[StringTable.GetString2(-1716760493)]));
+                        query.AddCondition(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), lineKey, string.Empty);
+                        query.AddToBatch();
                         if (!this.currencyCode.Equals(this.typeComboBox.Text))
                         {
                             this.calculator.MoveStock(oldItemName, this.currencyCode, oldCategory, -1m * oldQuantity, oldAmount, this.typeComboBox.Text, newCategory, newQuantity, newAmount, lineYear, false, ref query);
@@ -1155,7 +1155,7 @@ public sealed partial class DocumentEditorForm : XtraForm
             this.lineCounter2++;
             this.configReader.WriteEntry(this.emailAddress, this.chargeOne + this.chargeTwo + this.chargeThree + this.balanceAmount, StringTable.GetString2(-1716767675), this.lineCounter2, number, StringTable.GetString2(-1716767587), entryTime, StringTable.GetString2(-1716778092), noteText, Convert.ToString(this.referenceEdit.EditValue), Convert.ToString(this.currencyBox.EditValue), Convert.ToDecimal(this.openingEdit.EditValue), LookupBinder.DefaultReportOptions, string.Empty, ref query);
             this.lineCounter2 = 0;
-            status = query.Execute(out errorText);
+            status = query.ExecuteBatch(out errorText);
             query = null;
             if (status == 0)
             {

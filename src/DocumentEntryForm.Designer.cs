@@ -621,7 +621,7 @@ public sealed class DocumentEntryForm : DevExpress.XtraEditors.XtraForm
             DateTime entryDate = new DateTime(dtDate.DateTime.Year, dtDate.DateTime.Month, dtDate.DateTime.Day, DateTime.Now.Hour, DateTime.Now.Minute, DateTime.Now.Second);
 
             QueryBuilder2 query = new QueryBuilder2();
-            query.SetTable(QueryBuilder2.QueryMode.Insert, _headerTable);
+            query.BeginStatement(QueryBuilder2.QueryMode.Insert, _headerTable);
             query.AddValue(StringTable.GetString2(-1716777434), number);
             query.AddValue(StringTable.GetString2(-1716760337), txtBranch.EditValue);
             query.AddValue(StringTable.GetString2(-1716777794), slkSourceAccount.EditValue);
@@ -641,11 +641,11 @@ public sealed class DocumentEntryForm : DevExpress.XtraEditors.XtraForm
             {
                 query.AddValue(StringTable.GetString2(-1716760453), ApprovalReason);
             }
-            query.EndCommand();
+            query.AddToBatch();
 
             string detailNumber = number + StringTable.GetString2(-1716780676) + txtBranch.Text + StringTable.GetString2(-1716780676) + DateTime.Now.Ticks.ToString() + StringTable.GetString2(-1716760468);
             decimal targetAmount = Math.Round(ComputeTargetAmount(sourceSymbol, targetSymbol), Settings2.DecimalPlaces);
-            query.SetTable(QueryBuilder2.QueryMode.Insert, _detailTable);
+            query.BeginStatement(QueryBuilder2.QueryMode.Insert, _detailTable);
             query.AddValue(StringTable.GetString2(-1716777419), detailNumber);
             query.AddValue(StringTable.GetString2(-1716760493), 1);
             query.AddValue(StringTable.GetString2(-1716777434), number);
@@ -654,7 +654,7 @@ public sealed class DocumentEntryForm : DevExpress.XtraEditors.XtraForm
             query.AddValue(StringTable.GetString2(-1716760370), txtTargetRate.EditValue);
             query.AddValue(StringTable.GetString2(-1716760397), targetAmount);
             query.AddValue(StringTable.GetString2(-1716776118), DateTime.Now);
-            query.EndCommand();
+            query.AddToBatch();
 
             AppendJournalLines(number, entryDate, ref query);
             BeepPlayer.SetProgress(20);
@@ -662,7 +662,7 @@ public sealed class DocumentEntryForm : DevExpress.XtraEditors.XtraForm
             {
                 _profileStore.AppendRecordParams(_originalNumber, number, ref query);
             }
-            result = query.Execute(out errorText);
+            result = query.ExecuteBatch(out errorText);
             if (result == 0)
             {
                 EmptyMarker.WriteAudit(EmptyMarker.AuditAction3.Transaction, string.Empty, StringTable.GetString2(-1716760507), string.Empty, number, slkSourceAccount.EditValue.ToString(), EmptyMarker.AuditSeverity.Insert, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ModuleName, Application.ProductVersion, ApprovalReason);
@@ -725,7 +725,7 @@ public sealed class DocumentEntryForm : DevExpress.XtraEditors.XtraForm
             DateTime entryDate = new DateTime(dtDate.DateTime.Year, dtDate.DateTime.Month, dtDate.DateTime.Day, dtDate.DateTime.Hour, dtDate.DateTime.Minute, dtDate.DateTime.Second);
 
             QueryBuilder2 query = new QueryBuilder2();
-            query.SetTable(QueryBuilder2.QueryMode.Update, _headerTable);
+            query.BeginStatement(QueryBuilder2.QueryMode.Update, _headerTable);
             query.AddValue(StringTable.GetString2(-1716777434), number);
             query.AddValue(StringTable.GetString2(-1716760337), txtBranch.EditValue);
             query.AddValue(StringTable.GetString2(-1716777794), slkSourceAccount.EditValue);
@@ -745,11 +745,11 @@ public sealed class DocumentEntryForm : DevExpress.XtraEditors.XtraForm
                 query.AddValue(StringTable.GetString2(-1716760453), ApprovalReason);
             }
             query.AddCondition(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), _originalNumber, string.Empty);
-            query.EndCommand();
+            query.AddToBatch();
 
             string detailNumber = txtTargetNumber.EditValue.ToString();
             decimal targetAmount = Math.Round(ComputeTargetAmount(sourceSymbol, targetSymbol), Settings2.DecimalPlaces);
-            query.SetTable(QueryBuilder2.QueryMode.Update, _detailTable);
+            query.BeginStatement(QueryBuilder2.QueryMode.Update, _detailTable);
             query.AddValue(StringTable.GetString2(-1716777434), number);
             query.AddValue(StringTable.GetString2(-1716760493), 1);
             query.AddValue(StringTable.GetString2(-1716777794), slkTargetAccount.EditValue);
@@ -758,7 +758,7 @@ public sealed class DocumentEntryForm : DevExpress.XtraEditors.XtraForm
             query.AddValue(StringTable.GetString2(-1716760397), targetAmount);
             query.AddValue(StringTable.GetString2(-1716776118), DateTime.Now);
             query.AddCondition(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), detailNumber, string.Empty);
-            query.EndCommand();
+            query.AddToBatch();
 
             _lookupBinder.AppendJournalDelete(_originalNumber, ref query);
             AppendJournalLines(number, entryDate, ref query);
@@ -767,7 +767,7 @@ public sealed class DocumentEntryForm : DevExpress.XtraEditors.XtraForm
             {
                 _profileStore.AppendRecordParams(_originalNumber, number, ref query);
             }
-            result = query.Execute(out errorText);
+            result = query.ExecuteBatch(out errorText);
             if (result == 0)
             {
                 EmptyMarker.WriteAudit(EmptyMarker.AuditAction3.Transaction, string.Empty, StringTable.GetString2(-1716759805), string.Empty, number, slkSourceAccount.EditValue.ToString(), EmptyMarker.AuditSeverity.Update, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ModuleName, Application.ProductVersion, ApprovalReason);
@@ -888,13 +888,13 @@ public sealed class DocumentEntryForm : DevExpress.XtraEditors.XtraForm
             number = _originalNumber;
             _lookupBinder.AppendJournalDelete(number, ref query);
             BeepPlayer.SetProgress(60);
-            query.SetTable(QueryBuilder2.QueryMode.Delete, _detailTable);
+            query.BeginStatement(QueryBuilder2.QueryMode.Delete, _detailTable);
             query.AddCondition(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), number, string.Empty);
-            query.EndCommand();
-            query.SetTable(QueryBuilder2.QueryMode.Delete, _headerTable);
+            query.AddToBatch();
+            query.BeginStatement(QueryBuilder2.QueryMode.Delete, _headerTable);
             query.AddCondition(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), number, string.Empty);
-            query.EndCommand();
-            int result = query.Execute(out errorText);
+            query.AddToBatch();
+            int result = query.ExecuteBatch(out errorText);
             if (result == 0)
             {
                 EmptyMarker.WriteAudit(EmptyMarker.AuditAction3.Transaction, string.Empty, StringTable.GetString2(-1716757158), string.Empty, number, string.Empty, EmptyMarker.AuditSeverity.Delete, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ModuleName, Application.ProductVersion, ApprovalReason);

@@ -151,12 +151,12 @@ internal sealed class DocumentNumberGenerator
         string sSql = StringTable.GetString2(-1717139834);
 
         QueryBuilder2 aQuery = new QueryBuilder2();
-        aQuery.Prepare(QueryBuilder2.QueryMode.Custom, StringTable.GetString2(-1716776378));
-        aQuery.Prepare(sSql);
-        aQuery.AddParameter(StringTable.GetString2(-1716947272), sDocumentType);
-        aQuery.AddParameter(StringTable.GetString2(-1716732520), nLastNumber);
-        aQuery.Execute();
-        aQuery.Prepare(out sResult);
+        aQuery.BeginStatement(QueryBuilder2.QueryMode.Custom, StringTable.GetString2(-1716776378));
+        aQuery.SetSql(sSql);
+        aQuery.AddValue(StringTable.GetString2(-1716947272), sDocumentType);
+        aQuery.AddValue(StringTable.GetString2(-1716732520), nLastNumber);
+        aQuery.AddToBatch();
+        aQuery.ExecuteBatch(out sResult);
 
         nLastNumber = 0L;
     }

@@ -360,12 +360,12 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
 				}
 			}
 
-			// All steps from here to the final luy call are queued on one QueryBuilder2, and
-			// luy(out ls_msg) runs them together. The audit entry, unlock and code saves follow
+			// All steps from here to the final ExecuteBatch call are queued on one QueryBuilder2, and
+			// ExecuteBatch(out ls_msg) runs them together. The audit entry, unlock and code saves follow
 			// only when it returns 0.
 			uf_assister = new QueryBuilder2();
 
-			uf_assister.luz();
+			uf_assister.BeginBatch();
 			BeepPlayer.aoye(30);
 			journal.aduq(ls_book_id, ref uf_assister);
 			// Line posting is queued only in the Standard configuration, after the journal step
@@ -412,17 +412,17 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
 
 			BeepPlayer.aoye(60);
 			// Both delete steps are keyed on the book id with an empty branch code.
-			uf_assister.luy(QueryBuilder2.QueryMode.Delete, defaultTitle);
-			uf_assister.luy("p_book_id", "p_bcode", ls_book_id, string.Empty);
-			uf_assister.lvb();
+			uf_assister.BeginStatement(QueryBuilder2.QueryMode.Delete, defaultTitle);
+			uf_assister.AddCondition("p_book_id", "p_bcode", ls_book_id, string.Empty);
+			uf_assister.AddToBatch();
 
 			BeepPlayer.aoye(80);
-			uf_assister.luy(QueryBuilder2.QueryMode.Delete, defaultCaption);
-			uf_assister.luy("p_book_id", "p_bcode", ls_book_id, string.Empty);
-			uf_assister.lvb();
+			uf_assister.BeginStatement(QueryBuilder2.QueryMode.Delete, defaultCaption);
+			uf_assister.AddCondition("p_book_id", "p_bcode", ls_book_id, string.Empty);
+			uf_assister.AddToBatch();
 
 			string ls_msg;
-			li_rtn_code = uf_assister.luy(out ls_msg);
+			li_rtn_code = uf_assister.ExecuteBatch(out ls_msg);
 			uf_assister = null;
 			if (li_rtn_code == 0)
 			{
@@ -473,11 +473,11 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
 		ls_coder = "getlist.sys.sp_producttingjia_cost";
 		ldt_getlist = null;
 
-		auf_assister.luy((QueryBuilder2.QueryMode.Procedure));
-		auf_assister.luy(ls_coder);
-		auf_assister.luz("p_book_id", as_book_id);
+		auf_assister.BeginStatement((QueryBuilder2.QueryMode.Procedure));
+		auf_assister.SetSql(ls_coder);
+		auf_assister.AddValue("p_book_id", as_book_id);
 		// A positive result from the query ends the method, and no ledger rows are queued.
-		if (auf_assister.luy(ref ldt_getlist) > 0)
+		if (auf_assister.Fill(ref ldt_getlist) > 0)
 		{
 			return;
 		}

@@ -323,95 +323,95 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
             }
 
             QueryBuilder2 insertQuery = new QueryBuilder2();
-            insertQuery.Clear();
-            insertQuery.Begin(QueryBuilder2.QueryMode.Insert, defaultCaption);
-            insertQuery.Add(codeColumn, voucherCode);
-            insertQuery.Add(StringTable.GetString2(-1716524861), codeEdit2.EditValue);
-            insertQuery.Add(StringTable.GetString2(-1716760337), referenceEdit.EditValue);
-            insertQuery.Add(StringTable.GetString2(-1717064565), currencyCombo.EditValue);
-            insertQuery.Add(StringTable.GetString2(-1716756087), entryTime);
-            insertQuery.Add(branchColumn, branchCode2);
-            insertQuery.Add(StringTable.GetString2(-1716760423), accountLookUp.EditValue);
+            insertQuery.BeginBatch();
+            insertQuery.BeginStatement(QueryBuilder2.QueryMode.Insert, defaultCaption);
+            insertQuery.AddValue(codeColumn, voucherCode);
+            insertQuery.AddValue(StringTable.GetString2(-1716524861), codeEdit2.EditValue);
+            insertQuery.AddValue(StringTable.GetString2(-1716760337), referenceEdit.EditValue);
+            insertQuery.AddValue(StringTable.GetString2(-1717064565), currencyCombo.EditValue);
+            insertQuery.AddValue(StringTable.GetString2(-1716756087), entryTime);
+            insertQuery.AddValue(branchColumn, branchCode2);
+            insertQuery.AddValue(StringTable.GetString2(-1716760423), accountLookUp.EditValue);
             if (!Convert.ToString(customerLookup.EditValue).Trim().Equals(string.Empty))
-                insertQuery.Add(StringTable.GetString2(-1717054115), customerLookup.EditValue);
+                insertQuery.AddValue(StringTable.GetString2(-1717054115), customerLookup.EditValue);
             if (!phoneText.Trim().Equals(string.Empty))
-                insertQuery.Add(StringTable.GetString2(-1717567434), phoneText);
+                insertQuery.AddValue(StringTable.GetString2(-1717567434), phoneText);
             if (!emailText.Trim().Equals(string.Empty))
-                insertQuery.Add(StringTable.GetString2(-1717567451), emailText);
+                insertQuery.AddValue(StringTable.GetString2(-1717567451), emailText);
             if (!shipCountry.Trim().Equals(string.Empty))
-                insertQuery.Add(StringTable.GetString2(-1717567468), shipCountry);
-            insertQuery.Add(StringTable.GetString2(-1717060397), batchEdit.EditValue);
-            insertQuery.Add(StringTable.GetString2(-1716777607), paymentTypeEdit.EditValue);
-            insertQuery.Add(StringTable.GetString2(-1716760370), quantityEdit.EditValue);
-            insertQuery.Add(StringTable.GetString2(-1716756119), commentMemo2.EditValue.ToString());
-            insertQuery.Add(StringTable.GetString2(-1717060414), averageAmount);
-            insertQuery.Add(StringTable.GetString2(-1717060430), previousAmount);
-            insertQuery.Add(StringTable.GetString2(-1716746545), baseEdit.EditValue);
-            insertQuery.Add(StringTable.GetString2(-1717077305), discountPercent.EditValue);
-            insertQuery.Add(StringTable.GetString2(-1716904767), amountBox.EditValue);
-            insertQuery.Add(StringTable.GetString2(-1716697616), balanceEdit.EditValue);
-            insertQuery.Add(StringTable.GetString2(-1717060453), extraFee.EditValue);
-            insertQuery.Add(StringTable.GetString2(-1717060469), grandTotal.EditValue);
-            insertQuery.Add(StringTable.GetString2(-1716760410), addressEdit.EditValue);
-            insertQuery.Add(StringTable.GetString2(-1716776118), DateTime.Now);
-            insertQuery.Add(StringTable.GetString2(-1717060486), customField1);
-            insertQuery.Add(StringTable.GetString2(-1717060521), customField2);
-            insertQuery.Add(StringTable.GetString2(-1717060537), customField3);
-            insertQuery.Add(StringTable.GetString2(-1717060557), customField4);
-            insertQuery.Add(StringTable.GetString2(-1717060573), filterText);
-            insertQuery.Add(StringTable.GetString2(-1716985832), currencyCode);
-            insertQuery.Add(StringTable.GetString2(-1717567485), noteText);
-            insertQuery.Add(StringTable.GetString2(-1717566477), termsText);
-            insertQuery.Add(StringTable.GetString2(-1717060591), filterLabel);
-            insertQuery.Add(StringTable.GetString2(-1717566481), costCenter);
-            insertQuery.Add(StringTable.GetString2(-1717566497), projectCode);
-            insertQuery.Add(StringTable.GetString2(-1717566526), departmentCode);
-            insertQuery.Add(StringTable.GetString2(-1717566543), nameText);
-            insertQuery.Add(StringTable.GetString2(-1717090903), cashReceived.EditValue);
-            insertQuery.Add(StringTable.GetString2(-1717060595), cardReceived.EditValue);
-            insertQuery.Add(StringTable.GetString2(-1716985780), balanceEdit2.EditValue);
-            insertQuery.Add(StringTable.GetString2(-1717059588), contactEdit.EditValue);
-            insertQuery.Add(StringTable.GetString2(-1717077321), contactText);
-            insertQuery.Add(StringTable.GetString2(-1717143864), creditEdit.EditValue);
+                insertQuery.AddValue(StringTable.GetString2(-1717567468), shipCountry);
+            insertQuery.AddValue(StringTable.GetString2(-1717060397), batchEdit.EditValue);
+            insertQuery.AddValue(StringTable.GetString2(-1716777607), paymentTypeEdit.EditValue);
+            insertQuery.AddValue(StringTable.GetString2(-1716760370), quantityEdit.EditValue);
+            insertQuery.AddValue(StringTable.GetString2(-1716756119), commentMemo2.EditValue.ToString());
+            insertQuery.AddValue(StringTable.GetString2(-1717060414), averageAmount);
+            insertQuery.AddValue(StringTable.GetString2(-1717060430), previousAmount);
+            insertQuery.AddValue(StringTable.GetString2(-1716746545), baseEdit.EditValue);
+            insertQuery.AddValue(StringTable.GetString2(-1717077305), discountPercent.EditValue);
+            insertQuery.AddValue(StringTable.GetString2(-1716904767), amountBox.EditValue);
+            insertQuery.AddValue(StringTable.GetString2(-1716697616), balanceEdit.EditValue);
+            insertQuery.AddValue(StringTable.GetString2(-1717060453), extraFee.EditValue);
+            insertQuery.AddValue(StringTable.GetString2(-1717060469), grandTotal.EditValue);
+            insertQuery.AddValue(StringTable.GetString2(-1716760410), addressEdit.EditValue);
+            insertQuery.AddValue(StringTable.GetString2(-1716776118), DateTime.Now);
+            insertQuery.AddValue(StringTable.GetString2(-1717060486), customField1);
+            insertQuery.AddValue(StringTable.GetString2(-1717060521), customField2);
+            insertQuery.AddValue(StringTable.GetString2(-1717060537), customField3);
+            insertQuery.AddValue(StringTable.GetString2(-1717060557), customField4);
+            insertQuery.AddValue(StringTable.GetString2(-1717060573), filterText);
+            insertQuery.AddValue(StringTable.GetString2(-1716985832), currencyCode);
+            insertQuery.AddValue(StringTable.GetString2(-1717567485), noteText);
+            insertQuery.AddValue(StringTable.GetString2(-1717566477), termsText);
+            insertQuery.AddValue(StringTable.GetString2(-1717060591), filterLabel);
+            insertQuery.AddValue(StringTable.GetString2(-1717566481), costCenter);
+            insertQuery.AddValue(StringTable.GetString2(-1717566497), projectCode);
+            insertQuery.AddValue(StringTable.GetString2(-1717566526), departmentCode);
+            insertQuery.AddValue(StringTable.GetString2(-1717566543), nameText);
+            insertQuery.AddValue(StringTable.GetString2(-1717090903), cashReceived.EditValue);
+            insertQuery.AddValue(StringTable.GetString2(-1717060595), cardReceived.EditValue);
+            insertQuery.AddValue(StringTable.GetString2(-1716985780), balanceEdit2.EditValue);
+            insertQuery.AddValue(StringTable.GetString2(-1717059588), contactEdit.EditValue);
+            insertQuery.AddValue(StringTable.GetString2(-1717077321), contactText);
+            insertQuery.AddValue(StringTable.GetString2(-1717143864), creditEdit.EditValue);
             // An empty due date is stored as today.
-            insertQuery.Add(StringTable.GetString2(-1717059605), dueDateEdit.EditValue == null ? DateTime.Today : dueDateEdit.DateTime.Date);
-            insertQuery.Add(StringTable.GetString2(-1717566569), extraAmountOne);
-            insertQuery.Add(StringTable.GetString2(-1717566568), discountAmount);
-            insertQuery.Add(StringTable.GetString2(-1717566580), adjustmentAmount);
-            insertQuery.Add(StringTable.GetString2(-1717566596), dueText.Trim().Equals(string.Empty) ? null : dueText);
-            insertQuery.Add(StringTable.GetString2(-1717566633), historyText.Trim().Equals(string.Empty) ? null : historyText);
-            insertQuery.Add(StringTable.GetString2(-1717566651), attachmentText.Trim().Equals(string.Empty) ? null : attachmentText);
-            insertQuery.Add(StringTable.GetString2(-1717566657), categoryCode);
-            insertQuery.Add(StringTable.GetString2(-1717566676), categoryName);
-            insertQuery.Add(StringTable.GetString2(-1717566692), categoryGroup);
-            insertQuery.Add(StringTable.GetString2(-1717566712), chargeOneAmount);
-            insertQuery.Add(StringTable.GetString2(-1717566726), chargeTwoAmount);
-            insertQuery.Add(StringTable.GetString2(-1717566740), chargeThreeAmount);
-            insertQuery.Add(StringTable.GetString2(-1717566754), balanceAmount);
-            insertQuery.Add(StringTable.GetString2(-1717090896), filterExpression);
-            insertQuery.Add(StringTable.GetString2(-1716760406), Settings2.Remarks);
-            insertQuery.Add(StringTable.GetString2(-1716988126), BeepPlayer.GetMachineName());
-            insertQuery.Add(StringTable.GetString2(-1716533569), accessControl.CalculateFee(entryTime, accountLookUp.EditValue.ToString(), Convert.ToDecimal(grandTotal.EditValue), rateEntries));
-            insertQuery.Add(StringTable.GetString2(-1716816828), paidAmountEdit.EditValue);
-            insertQuery.Add(StringTable.GetString2(-1716816801), noteEdit.EditValue);
-            insertQuery.Add(StringTable.GetString2(-1716553848), actionCombo.EditValue);
-            insertQuery.Add(StringTable.GetString2(-1716902398), savedSubcategory);
-            insertQuery.Add(StringTable.GetString2(-1717566784), batchId);
-            insertQuery.Add(StringTable.GetString2(-1716757742), false);
-            insertQuery.Add(StringTable.GetString2(-1716904786), computedPriceEdit.EditValue);
-            insertQuery.Add(StringTable.GetString2(-1716903977), description);
-            insertQuery.Add(StringTable.GetString2(-1716903942), lastAmount);
-            insertQuery.Add(StringTable.GetString2(-1717077493), fileName);
-            insertQuery.Add(StringTable.GetString2(-1716606390), string.IsNullOrEmpty(calcBasis) ? null : calcBasis);
-            insertQuery.Add(StringTable.GetString2(-1717554691), string.IsNullOrEmpty(noteTypeCombo.Text) ? null : noteTypeCombo.Text);
-            insertQuery.Add(StringTable.GetString2(-1717554705), string.IsNullOrEmpty(filterCode) ? null : filterCode);
-            insertQuery.Add(StringTable.GetString2(-1717554735), string.IsNullOrEmpty(exportFormat) ? null : exportFormat);
-            insertQuery.Add(StringTable.GetString2(-1717554751), string.IsNullOrEmpty(filterGroup) ? null : filterGroup);
-            insertQuery.Add(StringTable.GetString2(-1717554765), string.IsNullOrEmpty(copiesText) ? null : copiesText);
-            insertQuery.Add(StringTable.GetString2(-1717554769), string.IsNullOrEmpty(filterStatus) ? null : filterStatus);
+            insertQuery.AddValue(StringTable.GetString2(-1717059605), dueDateEdit.EditValue == null ? DateTime.Today : dueDateEdit.DateTime.Date);
+            insertQuery.AddValue(StringTable.GetString2(-1717566569), extraAmountOne);
+            insertQuery.AddValue(StringTable.GetString2(-1717566568), discountAmount);
+            insertQuery.AddValue(StringTable.GetString2(-1717566580), adjustmentAmount);
+            insertQuery.AddValue(StringTable.GetString2(-1717566596), dueText.Trim().Equals(string.Empty) ? null : dueText);
+            insertQuery.AddValue(StringTable.GetString2(-1717566633), historyText.Trim().Equals(string.Empty) ? null : historyText);
+            insertQuery.AddValue(StringTable.GetString2(-1717566651), attachmentText.Trim().Equals(string.Empty) ? null : attachmentText);
+            insertQuery.AddValue(StringTable.GetString2(-1717566657), categoryCode);
+            insertQuery.AddValue(StringTable.GetString2(-1717566676), categoryName);
+            insertQuery.AddValue(StringTable.GetString2(-1717566692), categoryGroup);
+            insertQuery.AddValue(StringTable.GetString2(-1717566712), chargeOneAmount);
+            insertQuery.AddValue(StringTable.GetString2(-1717566726), chargeTwoAmount);
+            insertQuery.AddValue(StringTable.GetString2(-1717566740), chargeThreeAmount);
+            insertQuery.AddValue(StringTable.GetString2(-1717566754), balanceAmount);
+            insertQuery.AddValue(StringTable.GetString2(-1717090896), filterExpression);
+            insertQuery.AddValue(StringTable.GetString2(-1716760406), Settings2.Remarks);
+            insertQuery.AddValue(StringTable.GetString2(-1716988126), BeepPlayer.GetMachineName());
+            insertQuery.AddValue(StringTable.GetString2(-1716533569), accessControl.CalculateFee(entryTime, accountLookUp.EditValue.ToString(), Convert.ToDecimal(grandTotal.EditValue), rateEntries));
+            insertQuery.AddValue(StringTable.GetString2(-1716816828), paidAmountEdit.EditValue);
+            insertQuery.AddValue(StringTable.GetString2(-1716816801), noteEdit.EditValue);
+            insertQuery.AddValue(StringTable.GetString2(-1716553848), actionCombo.EditValue);
+            insertQuery.AddValue(StringTable.GetString2(-1716902398), savedSubcategory);
+            insertQuery.AddValue(StringTable.GetString2(-1717566784), batchId);
+            insertQuery.AddValue(StringTable.GetString2(-1716757742), false);
+            insertQuery.AddValue(StringTable.GetString2(-1716904786), computedPriceEdit.EditValue);
+            insertQuery.AddValue(StringTable.GetString2(-1716903977), description);
+            insertQuery.AddValue(StringTable.GetString2(-1716903942), lastAmount);
+            insertQuery.AddValue(StringTable.GetString2(-1717077493), fileName);
+            insertQuery.AddValue(StringTable.GetString2(-1716606390), string.IsNullOrEmpty(calcBasis) ? null : calcBasis);
+            insertQuery.AddValue(StringTable.GetString2(-1717554691), string.IsNullOrEmpty(noteTypeCombo.Text) ? null : noteTypeCombo.Text);
+            insertQuery.AddValue(StringTable.GetString2(-1717554705), string.IsNullOrEmpty(filterCode) ? null : filterCode);
+            insertQuery.AddValue(StringTable.GetString2(-1717554735), string.IsNullOrEmpty(exportFormat) ? null : exportFormat);
+            insertQuery.AddValue(StringTable.GetString2(-1717554751), string.IsNullOrEmpty(filterGroup) ? null : filterGroup);
+            insertQuery.AddValue(StringTable.GetString2(-1717554765), string.IsNullOrEmpty(copiesText) ? null : copiesText);
+            insertQuery.AddValue(StringTable.GetString2(-1717554769), string.IsNullOrEmpty(filterStatus) ? null : filterStatus);
             if (!string.IsNullOrEmpty(PublicNote))
-                insertQuery.Add(StringTable.GetString2(-1716760453), PublicNote);
-            insertQuery.AddCommand();
+                insertQuery.AddValue(StringTable.GetString2(-1716760453), PublicNote);
+            insertQuery.AddToBatch();
 
             if (!isEditing)
                 BeepPlayer.SetProgress(20);
@@ -438,32 +438,32 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
                 decimal cost = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717063462)]);
                 string basis = BeepPlayer.ToText(row[StringTable.GetString2(-1716554711)]);
 
-                insertQuery.Begin(QueryBuilder2.QueryMode.Insert, defaultTitle);
-                insertQuery.Add(detailColumn, detailId);
-                insertQuery.Add(rowNoColumn, BeepPlayer.ToNumber(row[rowNoColumn]));
-                insertQuery.Add(codeColumn, voucherCode);
-                insertQuery.Add(itemColumn, itemCode);
-                insertQuery.Add(quantityColumn, quantity);
-                insertQuery.Add(StringTable.GetString2(-1717063421), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717063421)]));
-                insertQuery.Add(StringTable.GetString2(-1717565867), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717565867)]));
-                insertQuery.Add(storeColumn, storeCode);
-                insertQuery.Add(StringTable.GetString2(-1716729579), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]));
-                insertQuery.Add(StringTable.GetString2(-1716684197), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716684197)]));
-                insertQuery.Add(StringTable.GetString2(-1716697675), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716697675)]));
-                insertQuery.Add(StringTable.GetString2(-1716697740), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716697740)]));
-                insertQuery.Add(StringTable.GetString2(-1716697805), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716697805)]));
-                insertQuery.Add(StringTable.GetString2(-1716738430), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716738430)]));
-                insertQuery.Add(StringTable.GetString2(-1716697616), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716697616)]));
-                insertQuery.Add(StringTable.GetString2(-1716776118), DateTime.Now);
-                insertQuery.Add(StringTable.GetString2(-1717063451), BeepPlayer.ToText(row[StringTable.GetString2(-1717063451)]));
-                insertQuery.Add(StringTable.GetString2(-1717079434), BeepPlayer.ToText(row[StringTable.GetString2(-1717079434)]));
-                insertQuery.Add(StringTable.GetString2(-1716606088), BeepPlayer.ToText(row[StringTable.GetString2(-1716606088)]));
-                insertQuery.Add(valueColumn, cost);
-                insertQuery.Add(StringTable.GetString2(-1716553971), BeepPlayer.ToFlag(row[StringTable.GetString2(-1716553971)]));
-                insertQuery.Add(StringTable.GetString2(-1716605652), BeepPlayer.ToText(row[StringTable.GetString2(-1716605652)]));
-                insertQuery.Add(StringTable.GetString2(-1716606390), string.IsNullOrEmpty(basis) ? null : basis);
-                insertQuery.Add(StringTable.GetString2(-1717565903), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717565903)]));
-                insertQuery.AddCommand();
+                insertQuery.BeginStatement(QueryBuilder2.QueryMode.Insert, defaultTitle);
+                insertQuery.AddValue(detailColumn, detailId);
+                insertQuery.AddValue(rowNoColumn, BeepPlayer.ToNumber(row[rowNoColumn]));
+                insertQuery.AddValue(codeColumn, voucherCode);
+                insertQuery.AddValue(itemColumn, itemCode);
+                insertQuery.AddValue(quantityColumn, quantity);
+                insertQuery.AddValue(StringTable.GetString2(-1717063421), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717063421)]));
+                insertQuery.AddValue(StringTable.GetString2(-1717565867), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717565867)]));
+                insertQuery.AddValue(storeColumn, storeCode);
+                insertQuery.AddValue(StringTable.GetString2(-1716729579), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]));
+                insertQuery.AddValue(StringTable.GetString2(-1716684197), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716684197)]));
+                insertQuery.AddValue(StringTable.GetString2(-1716697675), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716697675)]));
+                insertQuery.AddValue(StringTable.GetString2(-1716697740), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716697740)]));
+                insertQuery.AddValue(StringTable.GetString2(-1716697805), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716697805)]));
+                insertQuery.AddValue(StringTable.GetString2(-1716738430), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716738430)]));
+                insertQuery.AddValue(StringTable.GetString2(-1716697616), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716697616)]));
+                insertQuery.AddValue(StringTable.GetString2(-1716776118), DateTime.Now);
+                insertQuery.AddValue(StringTable.GetString2(-1717063451), BeepPlayer.ToText(row[StringTable.GetString2(-1717063451)]));
+                insertQuery.AddValue(StringTable.GetString2(-1717079434), BeepPlayer.ToText(row[StringTable.GetString2(-1717079434)]));
+                insertQuery.AddValue(StringTable.GetString2(-1716606088), BeepPlayer.ToText(row[StringTable.GetString2(-1716606088)]));
+                insertQuery.AddValue(valueColumn, cost);
+                insertQuery.AddValue(StringTable.GetString2(-1716553971), BeepPlayer.ToFlag(row[StringTable.GetString2(-1716553971)]));
+                insertQuery.AddValue(StringTable.GetString2(-1716605652), BeepPlayer.ToText(row[StringTable.GetString2(-1716605652)]));
+                insertQuery.AddValue(StringTable.GetString2(-1716606390), string.IsNullOrEmpty(basis) ? null : basis);
+                insertQuery.AddValue(StringTable.GetString2(-1717565903), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717565903)]));
+                insertQuery.AddToBatch();
 
                 rateCalculator.UpdateStock(BeepPlayer.ToText(row[StringTable.GetString2(-1717063451)]), batchEdit.Text, itemCode,
                     BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717063421)]), decimal.Zero, quantity, ref insertQuery);
@@ -615,7 +615,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
 
             // All header, detail, stock, payment and journal commands queued on insertQuery are
             // sent together here. Before this point nothing from this builder has been written.
-            xResult = insertQuery.Execute(out errorText);
+            xResult = insertQuery.ExecuteBatch(out errorText);
             // Journal numbering restarts at zero for the next save, whatever the outcome.
             itemRowCount = 0;
 
@@ -765,98 +765,98 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
             #region Update Master
 
             QueryBuilder2 updateQuery = new QueryBuilder2();
-            updateQuery.Clear();
-            updateQuery.Begin(QueryBuilder2.QueryMode.Update, defaultCaption);
-            updateQuery.Add(codeColumn, voucherCode);
-            updateQuery.Add(StringTable.GetString2(-1716756087), entryTime);
-            updateQuery.Add(StringTable.GetString2(-1716524861), codeEdit2.EditValue);
-            updateQuery.Add(branchColumn, branchCode2);
-            updateQuery.Add(StringTable.GetString2(-1716760423), accountLookUp.EditValue);
-            updateQuery.Add(StringTable.GetString2(-1717054115), Convert.ToString(customerLookup.EditValue).Trim().Equals(string.Empty) ? null : customerLookup.EditValue);
-            updateQuery.Add(StringTable.GetString2(-1717567434), phoneText.Trim().Equals(string.Empty) ? null : phoneText);
-            updateQuery.Add(StringTable.GetString2(-1717567451), emailText.Trim().Equals(string.Empty) ? null : emailText);
-            updateQuery.Add(StringTable.GetString2(-1717567468), shipCountry.Trim().Equals(string.Empty) ? null : shipCountry);
-            updateQuery.Add(StringTable.GetString2(-1717060397), batchEdit.EditValue);
-            updateQuery.Add(StringTable.GetString2(-1716777607), paymentTypeEdit.EditValue);
-            updateQuery.Add(StringTable.GetString2(-1716760370), quantityEdit.EditValue);
-            updateQuery.Add(StringTable.GetString2(-1717064565), currencyCombo.EditValue);
-            updateQuery.Add(StringTable.GetString2(-1716756119), commentMemo2.EditValue.ToString());
-            updateQuery.Add(StringTable.GetString2(-1717060414), averageAmount);
-            updateQuery.Add(StringTable.GetString2(-1717060430), previousAmount);
-            updateQuery.Add(StringTable.GetString2(-1716746545), baseEdit.EditValue);
-            updateQuery.Add(StringTable.GetString2(-1717077305), discountPercent.EditValue);
-            updateQuery.Add(StringTable.GetString2(-1716904767), amountBox.EditValue);
-            updateQuery.Add(StringTable.GetString2(-1716697616), balanceEdit.EditValue);
-            updateQuery.Add(StringTable.GetString2(-1717060453), extraFee.EditValue);
-            updateQuery.Add(StringTable.GetString2(-1717060469), grandTotal.EditValue);
+            updateQuery.BeginBatch();
+            updateQuery.BeginStatement(QueryBuilder2.QueryMode.Update, defaultCaption);
+            updateQuery.AddValue(codeColumn, voucherCode);
+            updateQuery.AddValue(StringTable.GetString2(-1716756087), entryTime);
+            updateQuery.AddValue(StringTable.GetString2(-1716524861), codeEdit2.EditValue);
+            updateQuery.AddValue(branchColumn, branchCode2);
+            updateQuery.AddValue(StringTable.GetString2(-1716760423), accountLookUp.EditValue);
+            updateQuery.AddValue(StringTable.GetString2(-1717054115), Convert.ToString(customerLookup.EditValue).Trim().Equals(string.Empty) ? null : customerLookup.EditValue);
+            updateQuery.AddValue(StringTable.GetString2(-1717567434), phoneText.Trim().Equals(string.Empty) ? null : phoneText);
+            updateQuery.AddValue(StringTable.GetString2(-1717567451), emailText.Trim().Equals(string.Empty) ? null : emailText);
+            updateQuery.AddValue(StringTable.GetString2(-1717567468), shipCountry.Trim().Equals(string.Empty) ? null : shipCountry);
+            updateQuery.AddValue(StringTable.GetString2(-1717060397), batchEdit.EditValue);
+            updateQuery.AddValue(StringTable.GetString2(-1716777607), paymentTypeEdit.EditValue);
+            updateQuery.AddValue(StringTable.GetString2(-1716760370), quantityEdit.EditValue);
+            updateQuery.AddValue(StringTable.GetString2(-1717064565), currencyCombo.EditValue);
+            updateQuery.AddValue(StringTable.GetString2(-1716756119), commentMemo2.EditValue.ToString());
+            updateQuery.AddValue(StringTable.GetString2(-1717060414), averageAmount);
+            updateQuery.AddValue(StringTable.GetString2(-1717060430), previousAmount);
+            updateQuery.AddValue(StringTable.GetString2(-1716746545), baseEdit.EditValue);
+            updateQuery.AddValue(StringTable.GetString2(-1717077305), discountPercent.EditValue);
+            updateQuery.AddValue(StringTable.GetString2(-1716904767), amountBox.EditValue);
+            updateQuery.AddValue(StringTable.GetString2(-1716697616), balanceEdit.EditValue);
+            updateQuery.AddValue(StringTable.GetString2(-1717060453), extraFee.EditValue);
+            updateQuery.AddValue(StringTable.GetString2(-1717060469), grandTotal.EditValue);
             // Address and save timestamp are written only on a normal edit, not when isEditing is
             // set.
             if (!isEditing)
             {
-                updateQuery.Add(StringTable.GetString2(-1716759777), addressEdit.EditValue);
-                updateQuery.Add(StringTable.GetString2(-1716776118), DateTime.Now);
+                updateQuery.AddValue(StringTable.GetString2(-1716759777), addressEdit.EditValue);
+                updateQuery.AddValue(StringTable.GetString2(-1716776118), DateTime.Now);
             }
-            updateQuery.Add(StringTable.GetString2(-1717060486), customField1);
-            updateQuery.Add(StringTable.GetString2(-1717060521), customField2);
-            updateQuery.Add(StringTable.GetString2(-1717060537), customField3);
-            updateQuery.Add(StringTable.GetString2(-1717060557), customField4);
-            updateQuery.Add(StringTable.GetString2(-1717060573), filterText);
-            updateQuery.Add(StringTable.GetString2(-1716985832), currencyCode);
-            updateQuery.Add(StringTable.GetString2(-1717567485), noteText);
-            updateQuery.Add(StringTable.GetString2(-1717566477), termsText);
-            updateQuery.Add(StringTable.GetString2(-1717060591), filterLabel);
-            updateQuery.Add(StringTable.GetString2(-1717566481), costCenter);
-            updateQuery.Add(StringTable.GetString2(-1717566497), projectCode);
-            updateQuery.Add(StringTable.GetString2(-1717566526), departmentCode.Trim().Equals(string.Empty) ? null : departmentCode);
-            updateQuery.Add(StringTable.GetString2(-1717566543), nameText.Trim().Equals(string.Empty) ? null : nameText);
-            updateQuery.Add(StringTable.GetString2(-1717090903), cashReceived.EditValue);
-            updateQuery.Add(StringTable.GetString2(-1717060595), cardReceived.EditValue);
-            updateQuery.Add(StringTable.GetString2(-1716985780), balanceEdit2.EditValue);
-            updateQuery.Add(StringTable.GetString2(-1717059588), contactEdit.EditValue);
-            updateQuery.Add(StringTable.GetString2(-1717059605), dueDateEdit.EditValue == null ? DateTime.Today : dueDateEdit.DateTime.Date);
-            updateQuery.Add(StringTable.GetString2(-1717566569), extraAmountOne);
-            updateQuery.Add(StringTable.GetString2(-1717566568), discountAmount);
-            updateQuery.Add(StringTable.GetString2(-1717566580), adjustmentAmount);
-            updateQuery.Add(StringTable.GetString2(-1717566596), dueText.Trim().Equals(string.Empty) ? null : dueText);
-            updateQuery.Add(StringTable.GetString2(-1717566633), historyText.Trim().Equals(string.Empty) ? null : historyText);
-            updateQuery.Add(StringTable.GetString2(-1717566651), attachmentText.Trim().Equals(string.Empty) ? null : attachmentText);
-            updateQuery.Add(StringTable.GetString2(-1717566657), categoryCode);
-            updateQuery.Add(StringTable.GetString2(-1717566676), categoryName);
-            updateQuery.Add(StringTable.GetString2(-1717566692), categoryGroup);
-            updateQuery.Add(StringTable.GetString2(-1717566712), chargeOneAmount);
-            updateQuery.Add(StringTable.GetString2(-1717566726), chargeTwoAmount);
-            updateQuery.Add(StringTable.GetString2(-1717566740), chargeThreeAmount);
-            updateQuery.Add(StringTable.GetString2(-1717566754), balanceAmount);
-            updateQuery.Add(StringTable.GetString2(-1717090896), filterExpression);
+            updateQuery.AddValue(StringTable.GetString2(-1717060486), customField1);
+            updateQuery.AddValue(StringTable.GetString2(-1717060521), customField2);
+            updateQuery.AddValue(StringTable.GetString2(-1717060537), customField3);
+            updateQuery.AddValue(StringTable.GetString2(-1717060557), customField4);
+            updateQuery.AddValue(StringTable.GetString2(-1717060573), filterText);
+            updateQuery.AddValue(StringTable.GetString2(-1716985832), currencyCode);
+            updateQuery.AddValue(StringTable.GetString2(-1717567485), noteText);
+            updateQuery.AddValue(StringTable.GetString2(-1717566477), termsText);
+            updateQuery.AddValue(StringTable.GetString2(-1717060591), filterLabel);
+            updateQuery.AddValue(StringTable.GetString2(-1717566481), costCenter);
+            updateQuery.AddValue(StringTable.GetString2(-1717566497), projectCode);
+            updateQuery.AddValue(StringTable.GetString2(-1717566526), departmentCode.Trim().Equals(string.Empty) ? null : departmentCode);
+            updateQuery.AddValue(StringTable.GetString2(-1717566543), nameText.Trim().Equals(string.Empty) ? null : nameText);
+            updateQuery.AddValue(StringTable.GetString2(-1717090903), cashReceived.EditValue);
+            updateQuery.AddValue(StringTable.GetString2(-1717060595), cardReceived.EditValue);
+            updateQuery.AddValue(StringTable.GetString2(-1716985780), balanceEdit2.EditValue);
+            updateQuery.AddValue(StringTable.GetString2(-1717059588), contactEdit.EditValue);
+            updateQuery.AddValue(StringTable.GetString2(-1717059605), dueDateEdit.EditValue == null ? DateTime.Today : dueDateEdit.DateTime.Date);
+            updateQuery.AddValue(StringTable.GetString2(-1717566569), extraAmountOne);
+            updateQuery.AddValue(StringTable.GetString2(-1717566568), discountAmount);
+            updateQuery.AddValue(StringTable.GetString2(-1717566580), adjustmentAmount);
+            updateQuery.AddValue(StringTable.GetString2(-1717566596), dueText.Trim().Equals(string.Empty) ? null : dueText);
+            updateQuery.AddValue(StringTable.GetString2(-1717566633), historyText.Trim().Equals(string.Empty) ? null : historyText);
+            updateQuery.AddValue(StringTable.GetString2(-1717566651), attachmentText.Trim().Equals(string.Empty) ? null : attachmentText);
+            updateQuery.AddValue(StringTable.GetString2(-1717566657), categoryCode);
+            updateQuery.AddValue(StringTable.GetString2(-1717566676), categoryName);
+            updateQuery.AddValue(StringTable.GetString2(-1717566692), categoryGroup);
+            updateQuery.AddValue(StringTable.GetString2(-1717566712), chargeOneAmount);
+            updateQuery.AddValue(StringTable.GetString2(-1717566726), chargeTwoAmount);
+            updateQuery.AddValue(StringTable.GetString2(-1717566740), chargeThreeAmount);
+            updateQuery.AddValue(StringTable.GetString2(-1717566754), balanceAmount);
+            updateQuery.AddValue(StringTable.GetString2(-1717090896), filterExpression);
             // The fee is recalculated only when the voucher is neither cancelled nor in isEditing.
             // Otherwise the stored fee is kept.
             if (!isCancelled && !isEditing)
             {
-                updateQuery.Add(StringTable.GetString2(-1716533569), accessControl.CalculateFee(entryTime, accountLookUp.EditValue.ToString(), Convert.ToDecimal(grandTotal.EditValue), rateEntries));
+                updateQuery.AddValue(StringTable.GetString2(-1716533569), accessControl.CalculateFee(entryTime, accountLookUp.EditValue.ToString(), Convert.ToDecimal(grandTotal.EditValue), rateEntries));
             }
-            updateQuery.Add(StringTable.GetString2(-1716816828), paidAmountEdit.EditValue);
-            updateQuery.Add(StringTable.GetString2(-1716816801), noteEdit.EditValue);
-            updateQuery.Add(StringTable.GetString2(-1716553848), actionCombo.EditValue);
-            updateQuery.Add(StringTable.GetString2(-1717077321), contactText);
-            updateQuery.Add(StringTable.GetString2(-1717143864), creditEdit.EditValue);
-            updateQuery.Add(StringTable.GetString2(-1716902398), savedSubcategory);
-            updateQuery.Add(StringTable.GetString2(-1717566784), batchId);
-            updateQuery.Add(StringTable.GetString2(-1716904786), computedPriceEdit.EditValue);
-            updateQuery.Add(StringTable.GetString2(-1716903977), description);
-            updateQuery.Add(StringTable.GetString2(-1716903942), lastAmount);
-            updateQuery.Add(StringTable.GetString2(-1717077493), fileName);
-            updateQuery.Add(StringTable.GetString2(-1716606390), string.IsNullOrEmpty(calcBasis) ? null : calcBasis);
-            updateQuery.Add(StringTable.GetString2(-1717554691), string.IsNullOrEmpty(noteTypeCombo.Text) ? null : noteTypeCombo.Text);
-            updateQuery.Add(StringTable.GetString2(-1717554705), string.IsNullOrEmpty(filterCode) ? null : filterCode);
-            updateQuery.Add(StringTable.GetString2(-1717554735), string.IsNullOrEmpty(exportFormat) ? null : exportFormat);
-            updateQuery.Add(StringTable.GetString2(-1717554751), string.IsNullOrEmpty(filterGroup) ? null : filterGroup);
-            updateQuery.Add(StringTable.GetString2(-1717554765), string.IsNullOrEmpty(copiesText) ? null : copiesText);
-            updateQuery.Add(StringTable.GetString2(-1717554769), string.IsNullOrEmpty(filterStatus) ? null : filterStatus);
+            updateQuery.AddValue(StringTable.GetString2(-1716816828), paidAmountEdit.EditValue);
+            updateQuery.AddValue(StringTable.GetString2(-1716816801), noteEdit.EditValue);
+            updateQuery.AddValue(StringTable.GetString2(-1716553848), actionCombo.EditValue);
+            updateQuery.AddValue(StringTable.GetString2(-1717077321), contactText);
+            updateQuery.AddValue(StringTable.GetString2(-1717143864), creditEdit.EditValue);
+            updateQuery.AddValue(StringTable.GetString2(-1716902398), savedSubcategory);
+            updateQuery.AddValue(StringTable.GetString2(-1717566784), batchId);
+            updateQuery.AddValue(StringTable.GetString2(-1716904786), computedPriceEdit.EditValue);
+            updateQuery.AddValue(StringTable.GetString2(-1716903977), description);
+            updateQuery.AddValue(StringTable.GetString2(-1716903942), lastAmount);
+            updateQuery.AddValue(StringTable.GetString2(-1717077493), fileName);
+            updateQuery.AddValue(StringTable.GetString2(-1716606390), string.IsNullOrEmpty(calcBasis) ? null : calcBasis);
+            updateQuery.AddValue(StringTable.GetString2(-1717554691), string.IsNullOrEmpty(noteTypeCombo.Text) ? null : noteTypeCombo.Text);
+            updateQuery.AddValue(StringTable.GetString2(-1717554705), string.IsNullOrEmpty(filterCode) ? null : filterCode);
+            updateQuery.AddValue(StringTable.GetString2(-1717554735), string.IsNullOrEmpty(exportFormat) ? null : exportFormat);
+            updateQuery.AddValue(StringTable.GetString2(-1717554751), string.IsNullOrEmpty(filterGroup) ? null : filterGroup);
+            updateQuery.AddValue(StringTable.GetString2(-1717554765), string.IsNullOrEmpty(copiesText) ? null : copiesText);
+            updateQuery.AddValue(StringTable.GetString2(-1717554769), string.IsNullOrEmpty(filterStatus) ? null : filterStatus);
             if (!string.IsNullOrEmpty(PublicNote))
-                updateQuery.Add(StringTable.GetString2(-1716760453), PublicNote);
+                updateQuery.AddValue(StringTable.GetString2(-1716760453), PublicNote);
             // The row is matched by the old code, which lets a rename update the same header row.
-            updateQuery.Where(codeColumn, equalsOperator, defaultName, string.Empty);
-            updateQuery.AddCommand();
+            updateQuery.AddCondition(codeColumn, equalsOperator, defaultName, string.Empty);
+            updateQuery.AddToBatch();
 
             if (!isEditing)
                 BeepPlayer.SetProgress(20);
@@ -867,9 +867,9 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
             #endregion
 
             DataTable savedDetails = null;
-            updateQuery.SetMode(QueryBuilder2.QueryMode.Select);
+            updateQuery.BeginStatement(QueryBuilder2.QueryMode.Select);
             updateQuery.SetSql(StringTable.GetString2(-1717566863));
-            updateQuery.Add(codeColumn, voucherCode);
+            updateQuery.AddValue(codeColumn, voucherCode);
             // A positive result from Fill stops the save before any stored row is compared.
             if (updateQuery.Fill(ref savedDetails) > 0)
                 return rs;
@@ -913,9 +913,9 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
 
                     // The row is deleted only after its stock and serial effects have been queued
                     // for reversal.
-                    updateQuery.Begin(QueryBuilder2.QueryMode.Delete, defaultTitle);
-                    updateQuery.Where(detailColumn, equalsOperator, savedKey, string.Empty);
-                    updateQuery.AddCommand();
+                    updateQuery.BeginStatement(QueryBuilder2.QueryMode.Delete, defaultTitle);
+                    updateQuery.AddCondition(detailColumn, equalsOperator, savedKey, string.Empty);
+                    updateQuery.AddToBatch();
 
                     rowsDeleted = true;
                     processed++;
@@ -954,33 +954,33 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
                         decimal newCost = BeepPlayer.ToDecimal2(row[valueColumn]);
                         string basis = BeepPlayer.ToText(row[StringTable.GetString2(-1716554711)]);
 
-                        updateQuery.Begin(QueryBuilder2.QueryMode.Update, defaultTitle);
-                        updateQuery.Add(detailColumn, detailKey);
-                        updateQuery.Add(codeColumn, voucherCode);
-                        updateQuery.Add(rowNoColumn, BeepPlayer.ToNumber(row[rowNoColumn]));
-                        updateQuery.Add(itemColumn, newItem);
-                        updateQuery.Add(quantityColumn, newQuantity);
-                        updateQuery.Add(StringTable.GetString2(-1717063421), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717063421)]));
-                        updateQuery.Add(StringTable.GetString2(-1717565867), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717565867)]));
-                        updateQuery.Add(storeColumn, newStore);
-                        updateQuery.Add(StringTable.GetString2(-1716729579), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]));
-                        updateQuery.Add(StringTable.GetString2(-1716684197), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716684197)]));
-                        updateQuery.Add(StringTable.GetString2(-1716697675), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716697675)]));
-                        updateQuery.Add(StringTable.GetString2(-1716697740), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716697740)]));
-                        updateQuery.Add(StringTable.GetString2(-1716697805), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716697805)]));
-                        updateQuery.Add(StringTable.GetString2(-1716738430), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716738430)]));
-                        updateQuery.Add(StringTable.GetString2(-1716697616), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716697616)]));
-                        updateQuery.Add(StringTable.GetString2(-1716776118), DateTime.Now);
-                        updateQuery.Add(StringTable.GetString2(-1717063451), BeepPlayer.ToText(row[StringTable.GetString2(-1717063451)]));
-                        updateQuery.Add(StringTable.GetString2(-1717079434), BeepPlayer.ToText(row[StringTable.GetString2(-1717079434)]));
-                        updateQuery.Add(StringTable.GetString2(-1716606088), BeepPlayer.ToText(row[StringTable.GetString2(-1716606088)]));
-                        updateQuery.Add(valueColumn, newCost);
-                        updateQuery.Add(StringTable.GetString2(-1716553971), BeepPlayer.ToFlag(row[StringTable.GetString2(-1716553971)]));
-                        updateQuery.Add(StringTable.GetString2(-1716605652), BeepPlayer.ToText(row[StringTable.GetString2(-1716605652)]));
-                        updateQuery.Add(StringTable.GetString2(-1716606390), string.IsNullOrEmpty(basis) ? null : basis);
-                        updateQuery.Add(StringTable.GetString2(-1717565903), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717565903)]));
-                        updateQuery.Where(detailColumn, equalsOperator, detailKey, string.Empty);
-                        updateQuery.AddCommand();
+                        updateQuery.BeginStatement(QueryBuilder2.QueryMode.Update, defaultTitle);
+                        updateQuery.AddValue(detailColumn, detailKey);
+                        updateQuery.AddValue(codeColumn, voucherCode);
+                        updateQuery.AddValue(rowNoColumn, BeepPlayer.ToNumber(row[rowNoColumn]));
+                        updateQuery.AddValue(itemColumn, newItem);
+                        updateQuery.AddValue(quantityColumn, newQuantity);
+                        updateQuery.AddValue(StringTable.GetString2(-1717063421), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717063421)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1717565867), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717565867)]));
+                        updateQuery.AddValue(storeColumn, newStore);
+                        updateQuery.AddValue(StringTable.GetString2(-1716729579), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1716684197), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716684197)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1716697675), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716697675)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1716697740), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716697740)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1716697805), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716697805)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1716738430), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716738430)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1716697616), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716697616)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1716776118), DateTime.Now);
+                        updateQuery.AddValue(StringTable.GetString2(-1717063451), BeepPlayer.ToText(row[StringTable.GetString2(-1717063451)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1717079434), BeepPlayer.ToText(row[StringTable.GetString2(-1717079434)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1716606088), BeepPlayer.ToText(row[StringTable.GetString2(-1716606088)]));
+                        updateQuery.AddValue(valueColumn, newCost);
+                        updateQuery.AddValue(StringTable.GetString2(-1716553971), BeepPlayer.ToFlag(row[StringTable.GetString2(-1716553971)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1716605652), BeepPlayer.ToText(row[StringTable.GetString2(-1716605652)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1716606390), string.IsNullOrEmpty(basis) ? null : basis);
+                        updateQuery.AddValue(StringTable.GetString2(-1717565903), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717565903)]));
+                        updateQuery.AddCondition(detailColumn, equalsOperator, detailKey, string.Empty);
+                        updateQuery.AddToBatch();
 
                         // Batch stock is updated from the old quantity to the new one, keyed on
                         // the old item.
@@ -1032,32 +1032,32 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
                         decimal cost = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717063462)]);
                         string basis = BeepPlayer.ToText(row[StringTable.GetString2(-1716554711)]);
 
-                        updateQuery.Begin(QueryBuilder2.QueryMode.Insert, defaultTitle);
-                        updateQuery.Add(detailColumn, detailId);
-                        updateQuery.Add(rowNoColumn, BeepPlayer.ToNumber(row[rowNoColumn]));
-                        updateQuery.Add(codeColumn, voucherCode);
-                        updateQuery.Add(itemColumn, itemCode);
-                        updateQuery.Add(quantityColumn, quantity);
-                        updateQuery.Add(StringTable.GetString2(-1717063421), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717063421)]));
-                        updateQuery.Add(StringTable.GetString2(-1717565867), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717565867)]));
-                        updateQuery.Add(storeColumn, storeCode);
-                        updateQuery.Add(StringTable.GetString2(-1716729579), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]));
-                        updateQuery.Add(StringTable.GetString2(-1716684197), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716684197)]));
-                        updateQuery.Add(StringTable.GetString2(-1716697675), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716697675)]));
-                        updateQuery.Add(StringTable.GetString2(-1716697740), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716697740)]));
-                        updateQuery.Add(StringTable.GetString2(-1716697805), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716697805)]));
-                        updateQuery.Add(StringTable.GetString2(-1716738430), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716738430)]));
-                        updateQuery.Add(StringTable.GetString2(-1716697616), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716697616)]));
-                        updateQuery.Add(StringTable.GetString2(-1716776118), DateTime.Now);
-                        updateQuery.Add(StringTable.GetString2(-1717079434), BeepPlayer.ToText(row[StringTable.GetString2(-1717079434)]));
-                        updateQuery.Add(StringTable.GetString2(-1716606088), BeepPlayer.ToText(row[StringTable.GetString2(-1716606088)]));
-                        updateQuery.Add(StringTable.GetString2(-1717063451), BeepPlayer.ToText(row[StringTable.GetString2(-1717063451)]));
-                        updateQuery.Add(valueColumn, cost);
-                        updateQuery.Add(StringTable.GetString2(-1716553971), BeepPlayer.ToFlag(row[StringTable.GetString2(-1716553971)]));
-                        updateQuery.Add(StringTable.GetString2(-1716605652), BeepPlayer.ToText(row[StringTable.GetString2(-1716605652)]));
-                        updateQuery.Add(StringTable.GetString2(-1716606390), string.IsNullOrEmpty(basis) ? null : basis);
-                        updateQuery.Add(StringTable.GetString2(-1717565903), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717565903)]));
-                        updateQuery.AddCommand();
+                        updateQuery.BeginStatement(QueryBuilder2.QueryMode.Insert, defaultTitle);
+                        updateQuery.AddValue(detailColumn, detailId);
+                        updateQuery.AddValue(rowNoColumn, BeepPlayer.ToNumber(row[rowNoColumn]));
+                        updateQuery.AddValue(codeColumn, voucherCode);
+                        updateQuery.AddValue(itemColumn, itemCode);
+                        updateQuery.AddValue(quantityColumn, quantity);
+                        updateQuery.AddValue(StringTable.GetString2(-1717063421), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717063421)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1717565867), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717565867)]));
+                        updateQuery.AddValue(storeColumn, storeCode);
+                        updateQuery.AddValue(StringTable.GetString2(-1716729579), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1716684197), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716684197)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1716697675), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716697675)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1716697740), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716697740)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1716697805), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716697805)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1716738430), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716738430)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1716697616), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716697616)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1716776118), DateTime.Now);
+                        updateQuery.AddValue(StringTable.GetString2(-1717079434), BeepPlayer.ToText(row[StringTable.GetString2(-1717079434)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1716606088), BeepPlayer.ToText(row[StringTable.GetString2(-1716606088)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1717063451), BeepPlayer.ToText(row[StringTable.GetString2(-1717063451)]));
+                        updateQuery.AddValue(valueColumn, cost);
+                        updateQuery.AddValue(StringTable.GetString2(-1716553971), BeepPlayer.ToFlag(row[StringTable.GetString2(-1716553971)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1716605652), BeepPlayer.ToText(row[StringTable.GetString2(-1716605652)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1716606390), string.IsNullOrEmpty(basis) ? null : basis);
+                        updateQuery.AddValue(StringTable.GetString2(-1717565903), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717565903)]));
+                        updateQuery.AddToBatch();
 
                         if (aliasBranch)
                         {
@@ -1104,11 +1104,11 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
 
                         // An unchanged row only has its row number rewritten, so renumbering after
                         // deletions is kept.
-                        updateQuery.Begin(QueryBuilder2.QueryMode.Update, defaultTitle);
-                        updateQuery.Add(detailColumn, detailKey);
-                        updateQuery.Add(rowNoColumn, BeepPlayer.ToNumber(row[rowNoColumn]));
-                        updateQuery.Where(detailColumn, equalsOperator, detailKey, string.Empty);
-                        updateQuery.AddCommand();
+                        updateQuery.BeginStatement(QueryBuilder2.QueryMode.Update, defaultTitle);
+                        updateQuery.AddValue(detailColumn, detailKey);
+                        updateQuery.AddValue(rowNoColumn, BeepPlayer.ToNumber(row[rowNoColumn]));
+                        updateQuery.AddCondition(detailColumn, equalsOperator, detailKey, string.Empty);
+                        updateQuery.AddToBatch();
 
                         // An unchanged row turns posting off only when no row was deleted or
                         // modified and hasChanges2 is false. Rows handled later may set it back
@@ -1283,7 +1283,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
             // Numbering is reset before execution. It is not used again in this path, so the
             // effect matches the new-voucher path.
             itemRowCount = 0;
-            xResult = updateQuery.Execute(out errorText);
+            xResult = updateQuery.ExecuteBatch(out errorText);
 
             if (xResult == 0)
             {

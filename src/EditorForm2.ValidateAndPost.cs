@@ -153,9 +153,9 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
             foreach (DataRow dataRow in detailRows.Rows)
             {
                 lastIdFaktur = BeepPlayer.aoys(dataRow[StringTable.GetString2(-1717147871)]);
-                query.luy(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1717022796));
-                query.luy(StringTable.GetString2(-1717024382), StringTable.GetString2(-1716768230), lastIdFaktur, StringTable.GetString2(-1716768566));
-                query.lvb();
+                query.BeginStatement(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1717022796));
+                query.AddCondition(StringTable.GetString2(-1717024382), StringTable.GetString2(-1716768230), lastIdFaktur, StringTable.GetString2(-1716768566));
+                query.AddToBatch();
             }
         }
 
@@ -231,10 +231,10 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
         string sMsg = string.Empty;
         sMsg = StringTable.GetString2(-1717564242);
         DataTable dtb = null;
-        query.luy(QueryBuilder2.QueryMode.Select);
-        query.luy(sMsg);
-        query.luz(StringTable.GetString2(-1717564320), code);
-        if (query.luy(ref dtb) > 0)
+        query.BeginStatement(QueryBuilder2.QueryMode.Select);
+        query.SetSql(sMsg);
+        query.AddValue(StringTable.GetString2(-1717564320), code);
+        if (query.Fill(ref dtb) > 0)
         {
             return;
         }
@@ -257,10 +257,10 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
         sGudang = string.Empty;
         kode = StringTable.GetString2(-1717564333);
         DataTable dtb = null;
-        query.luy(QueryBuilder2.QueryMode.Select);
-        query.luy(kode);
-        query.luz(StringTable.GetString2(-1717564320), code);
-        if (query.luy(ref dtb) > 0)
+        query.BeginStatement(QueryBuilder2.QueryMode.Select);
+        query.SetSql(kode);
+        query.AddValue(StringTable.GetString2(-1717564320), code);
+        if (query.Fill(ref dtb) > 0)
         {
             return;
         }
@@ -333,10 +333,10 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
         }
         Disc_4Temp = 0M;
         DataTable table = null;
-        query.luy(QueryBuilder2.QueryMode.Select);
-        query.luy(str10);
-        query.luz(StringTable.GetString2(-1716777434), str);
-        if (query.luy(ref table) > 0)
+        query.BeginStatement(QueryBuilder2.QueryMode.Select);
+        query.SetSql(str10);
+        query.AddValue(StringTable.GetString2(-1716777434), str);
+        if (query.Fill(ref table) > 0)
         {
             return;
         }
@@ -493,13 +493,13 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
             }
         }
         string NoFaktur = codeEdit.Text.Trim();
-        query.luy(QueryBuilder2.QueryMode.Update, StringTable.GetString2(-1716715332));
-        query.luz(StringTable.GetString2(-1717090918), chargeOneAmount);
-        query.luz(StringTable.GetString2(-1717090932), chargeTwoAmount);
-        query.luz(StringTable.GetString2(-1717090946), chargeThreeAmount);
-        query.luz(StringTable.GetString2(-1717090976), balanceAmount);
-        query.luy(StringTable.GetString2(-1716773040), StringTable.GetString2(-1716768230), NoFaktur, string.Empty);
-        query.lvb();
+        query.BeginStatement(QueryBuilder2.QueryMode.Update, StringTable.GetString2(-1716715332));
+        query.AddValue(StringTable.GetString2(-1717090918), chargeOneAmount);
+        query.AddValue(StringTable.GetString2(-1717090932), chargeTwoAmount);
+        query.AddValue(StringTable.GetString2(-1717090946), chargeThreeAmount);
+        query.AddValue(StringTable.GetString2(-1717090976), balanceAmount);
+        query.AddCondition(StringTable.GetString2(-1716773040), StringTable.GetString2(-1716768230), NoFaktur, string.Empty);
+        query.AddToBatch();
     }
 
     private void WriteHeader(string name, string key, ref QueryBuilder2 query)
@@ -509,92 +509,92 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
         if (headerNumber.Trim().Equals(string.Empty))
         {
             headerNumber = calculator.NextDailyCode(StringTable.GetString2(-1716714664), StringTable.GetString2(-1716721456));
-            query.luy(QueryBuilder2.QueryMode.Insert, StringTable.GetString2(-1716714664));
-            query.luz(StringTable.GetString2(-1716721456), headerNumber);
-            query.luz(StringTable.GetString2(-1717563594), accountLookUp.EditValue);
-            query.luz(StringTable.GetString2(-1716607868), descriptionText);
-            query.luz(StringTable.GetString2(-1716607881), ownerCode);
-            query.luz(StringTable.GetString2(-1716607878), ownerAddress);
-            query.luz(StringTable.GetString2(-1716608558), ownerPhone);
-            query.luz(StringTable.GetString2(-1716608689), ownerEmail);
-            query.luz(StringTable.GetString2(-1716608706), balanceText);
-            query.luz(StringTable.GetString2(-1716607824), creditText);
-            query.luz(StringTable.GetString2(-1716708561), Settings2.ActiveScope);
+            query.BeginStatement(QueryBuilder2.QueryMode.Insert, StringTable.GetString2(-1716714664));
+            query.AddValue(StringTable.GetString2(-1716721456), headerNumber);
+            query.AddValue(StringTable.GetString2(-1717563594), accountLookUp.EditValue);
+            query.AddValue(StringTable.GetString2(-1716607868), descriptionText);
+            query.AddValue(StringTable.GetString2(-1716607881), ownerCode);
+            query.AddValue(StringTable.GetString2(-1716607878), ownerAddress);
+            query.AddValue(StringTable.GetString2(-1716608558), ownerPhone);
+            query.AddValue(StringTable.GetString2(-1716608689), ownerEmail);
+            query.AddValue(StringTable.GetString2(-1716608706), balanceText);
+            query.AddValue(StringTable.GetString2(-1716607824), creditText);
+            query.AddValue(StringTable.GetString2(-1716708561), Settings2.ActiveScope);
             // Customer fields are written only when non-empty, so clearing one on screen leaves
             // the stored value in place on update.
-            if (!string.IsNullOrEmpty(customerName)) query.luz(StringTable.GetString2(-1716608575), customerName);
-            if (!string.IsNullOrEmpty(customerPhone)) query.luz(StringTable.GetString2(-1716608579), customerPhone);
-            if (!string.IsNullOrEmpty(customerEmail)) query.luz(StringTable.GetString2(-1716608641), customerEmail);
-            if (!string.IsNullOrEmpty(customerAddress)) query.luz(StringTable.GetString2(-1716608664), customerAddress);
-            if (!string.IsNullOrEmpty(customerNote)) query.luz(StringTable.GetString2(-1716608617), customerNote);
-            if (!string.IsNullOrEmpty(customerTaxId)) query.luz(StringTable.GetString2(-1716608636), customerTaxId);
-            if (!string.IsNullOrEmpty(customerTerms)) query.luz(StringTable.GetString2(-1716608725), customerTerms);
-            if (!string.IsNullOrEmpty(customerStatus)) query.luz(StringTable.GetString2(-1716608765), customerStatus);
-            query.lvb();
+            if (!string.IsNullOrEmpty(customerName)) query.AddValue(StringTable.GetString2(-1716608575), customerName);
+            if (!string.IsNullOrEmpty(customerPhone)) query.AddValue(StringTable.GetString2(-1716608579), customerPhone);
+            if (!string.IsNullOrEmpty(customerEmail)) query.AddValue(StringTable.GetString2(-1716608641), customerEmail);
+            if (!string.IsNullOrEmpty(customerAddress)) query.AddValue(StringTable.GetString2(-1716608664), customerAddress);
+            if (!string.IsNullOrEmpty(customerNote)) query.AddValue(StringTable.GetString2(-1716608617), customerNote);
+            if (!string.IsNullOrEmpty(customerTaxId)) query.AddValue(StringTable.GetString2(-1716608636), customerTaxId);
+            if (!string.IsNullOrEmpty(customerTerms)) query.AddValue(StringTable.GetString2(-1716608725), customerTerms);
+            if (!string.IsNullOrEmpty(customerStatus)) query.AddValue(StringTable.GetString2(-1716608765), customerStatus);
+            query.AddToBatch();
         }
         else
         {
-            query.luy(QueryBuilder2.QueryMode.Update, StringTable.GetString2(-1716714664));
-            query.luz(StringTable.GetString2(-1717563594), accountLookUp.EditValue);
-            query.luz(StringTable.GetString2(-1716607868), descriptionText);
-            query.luz(StringTable.GetString2(-1716607881), ownerCode);
-            query.luz(StringTable.GetString2(-1716607878), ownerAddress);
-            query.luz(StringTable.GetString2(-1716608558), ownerPhone);
-            query.luz(StringTable.GetString2(-1716608689), ownerEmail);
-            query.luz(StringTable.GetString2(-1716608706), balanceText);
-            query.luz(StringTable.GetString2(-1716607824), creditText);
-            if (!string.IsNullOrEmpty(customerName)) query.luz(StringTable.GetString2(-1716608575), customerName);
-            if (!string.IsNullOrEmpty(customerPhone)) query.luz(StringTable.GetString2(-1716608579), customerPhone);
-            if (!string.IsNullOrEmpty(customerEmail)) query.luz(StringTable.GetString2(-1716608641), customerEmail);
-            if (!string.IsNullOrEmpty(customerAddress)) query.luz(StringTable.GetString2(-1716608664), customerAddress);
-            if (!string.IsNullOrEmpty(customerNote)) query.luz(StringTable.GetString2(-1716608617), customerNote);
-            if (!string.IsNullOrEmpty(customerTaxId)) query.luz(StringTable.GetString2(-1716608636), customerTaxId);
-            if (!string.IsNullOrEmpty(customerTerms)) query.luz(StringTable.GetString2(-1716608725), customerTerms);
-            if (!string.IsNullOrEmpty(customerStatus)) query.luz(StringTable.GetString2(-1716608765), customerStatus);
-            query.luy(StringTable.GetString2(-1716721456), StringTable.GetString2(-1716768230), headerNumber, StringTable.GetString2(-1716768566));
-            query.lvb();
+            query.BeginStatement(QueryBuilder2.QueryMode.Update, StringTable.GetString2(-1716714664));
+            query.AddValue(StringTable.GetString2(-1717563594), accountLookUp.EditValue);
+            query.AddValue(StringTable.GetString2(-1716607868), descriptionText);
+            query.AddValue(StringTable.GetString2(-1716607881), ownerCode);
+            query.AddValue(StringTable.GetString2(-1716607878), ownerAddress);
+            query.AddValue(StringTable.GetString2(-1716608558), ownerPhone);
+            query.AddValue(StringTable.GetString2(-1716608689), ownerEmail);
+            query.AddValue(StringTable.GetString2(-1716608706), balanceText);
+            query.AddValue(StringTable.GetString2(-1716607824), creditText);
+            if (!string.IsNullOrEmpty(customerName)) query.AddValue(StringTable.GetString2(-1716608575), customerName);
+            if (!string.IsNullOrEmpty(customerPhone)) query.AddValue(StringTable.GetString2(-1716608579), customerPhone);
+            if (!string.IsNullOrEmpty(customerEmail)) query.AddValue(StringTable.GetString2(-1716608641), customerEmail);
+            if (!string.IsNullOrEmpty(customerAddress)) query.AddValue(StringTable.GetString2(-1716608664), customerAddress);
+            if (!string.IsNullOrEmpty(customerNote)) query.AddValue(StringTable.GetString2(-1716608617), customerNote);
+            if (!string.IsNullOrEmpty(customerTaxId)) query.AddValue(StringTable.GetString2(-1716608636), customerTaxId);
+            if (!string.IsNullOrEmpty(customerTerms)) query.AddValue(StringTable.GetString2(-1716608725), customerTerms);
+            if (!string.IsNullOrEmpty(customerStatus)) query.AddValue(StringTable.GetString2(-1716608765), customerStatus);
+            query.AddCondition(StringTable.GetString2(-1716721456), StringTable.GetString2(-1716768230), headerNumber, StringTable.GetString2(-1716768566));
+            query.AddToBatch();
         }
         // In add mode an insert is queued even if rows already exist for the key.
         if (!calculator.HasRowsFor(key) || editMode == BeepPlayer.EditMode.add)
         {
-            query.luy(QueryBuilder2.QueryMode.Insert, StringTable.GetString2(-1716715159));
-            query.luz(StringTable.GetString2(-1716715163), key);
-            query.luz(StringTable.GetString2(-1716714811), headerNumber);
-            query.luz(StringTable.GetString2(-1716903418), currencyCode2);
-            query.luz(StringTable.GetString2(-1716903347), savedPriority);
-            query.luz(StringTable.GetString2(-1716903386), lastError);
-            query.luz(StringTable.GetString2(-1716903374), baseAmount);
-            query.luz(StringTable.GetString2(-1717563611), maximumAmount);
-            query.luz(StringTable.GetString2(-1716713094), savedNetPrice);
-            query.luz(StringTable.GetString2(-1716903384), isClosed);
-            query.luz(StringTable.GetString2(-1717558123), StringTable.GetString2(-1716833948));
-            query.luz(StringTable.GetString2(-1717558141), string.Empty);
-            query.luz(StringTable.GetString2(-1717558154), string.Empty);
-            query.luz(StringTable.GetString2(-1717557611), customerCurrency);
-            query.lvb();
+            query.BeginStatement(QueryBuilder2.QueryMode.Insert, StringTable.GetString2(-1716715159));
+            query.AddValue(StringTable.GetString2(-1716715163), key);
+            query.AddValue(StringTable.GetString2(-1716714811), headerNumber);
+            query.AddValue(StringTable.GetString2(-1716903418), currencyCode2);
+            query.AddValue(StringTable.GetString2(-1716903347), savedPriority);
+            query.AddValue(StringTable.GetString2(-1716903386), lastError);
+            query.AddValue(StringTable.GetString2(-1716903374), baseAmount);
+            query.AddValue(StringTable.GetString2(-1717563611), maximumAmount);
+            query.AddValue(StringTable.GetString2(-1716713094), savedNetPrice);
+            query.AddValue(StringTable.GetString2(-1716903384), isClosed);
+            query.AddValue(StringTable.GetString2(-1717558123), StringTable.GetString2(-1716833948));
+            query.AddValue(StringTable.GetString2(-1717558141), string.Empty);
+            query.AddValue(StringTable.GetString2(-1717558154), string.Empty);
+            query.AddValue(StringTable.GetString2(-1717557611), customerCurrency);
+            query.AddToBatch();
         }
         else
         {
-            query.luy(QueryBuilder2.QueryMode.Update, StringTable.GetString2(-1716715159));
-            query.luz(StringTable.GetString2(-1716715163), key);
-            query.luz(StringTable.GetString2(-1716714811), headerNumber);
-            query.luz(StringTable.GetString2(-1716903418), currencyCode2);
+            query.BeginStatement(QueryBuilder2.QueryMode.Update, StringTable.GetString2(-1716715159));
+            query.AddValue(StringTable.GetString2(-1716715163), key);
+            query.AddValue(StringTable.GetString2(-1716714811), headerNumber);
+            query.AddValue(StringTable.GetString2(-1716903418), currencyCode2);
             // A negative savedPriority in edit mode is replaced by selectedColumn, which
             // LoadSettings reads from the same column.
             if (editMode == BeepPlayer.EditMode.edit && savedPriority < 0)
-                query.luz(StringTable.GetString2(-1716903347), selectedColumn);
+                query.AddValue(StringTable.GetString2(-1716903347), selectedColumn);
             else
-                query.luz(StringTable.GetString2(-1716903347), savedPriority);
-            query.luz(StringTable.GetString2(-1716903386), lastError);
-            query.luz(StringTable.GetString2(-1716903374), baseAmount);
-            query.luz(StringTable.GetString2(-1717563611), maximumAmount);
-            query.luz(StringTable.GetString2(-1716713094), savedNetPrice);
-            query.luz(StringTable.GetString2(-1716903384), isClosed);
-            query.luz(StringTable.GetString2(-1717557611), customerCurrency);
+                query.AddValue(StringTable.GetString2(-1716903347), savedPriority);
+            query.AddValue(StringTable.GetString2(-1716903386), lastError);
+            query.AddValue(StringTable.GetString2(-1716903374), baseAmount);
+            query.AddValue(StringTable.GetString2(-1717563611), maximumAmount);
+            query.AddValue(StringTable.GetString2(-1716713094), savedNetPrice);
+            query.AddValue(StringTable.GetString2(-1716903384), isClosed);
+            query.AddValue(StringTable.GetString2(-1717557611), customerCurrency);
             // The update is matched on defaultName rather than on key, even though key is also
             // written into the same column.
-            query.luy(StringTable.GetString2(-1716715163), StringTable.GetString2(-1716768230), defaultName, string.Empty);
-            query.lvb();
+            query.AddCondition(StringTable.GetString2(-1716715163), StringTable.GetString2(-1716768230), defaultName, string.Empty);
+            query.AddToBatch();
         }
     }
 

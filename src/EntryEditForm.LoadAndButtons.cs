@@ -432,18 +432,18 @@ public sealed partial class EntryEditForm : XtraForm
             string errorText = string.Empty;
             query = new QueryBuilder2();
             // The detail statements come first, then the deletes on defaultName and auditAction
-            // keyed by the entry code. They all run as one batch in a single Execute.
+            // keyed by the entry code. They all run as one batch in a single ExecuteBatch.
             entryRepository.AppendDetailQueries(entryCode, ref query);
-            query.SetTable(QueryBuilder2.QueryMode.Delete, defaultName);
-            query.AddWhere(StringTable.GetString2(-1716777434), "=", entryCode, string.Empty);
+            query.BeginStatement(QueryBuilder2.QueryMode.Delete, defaultName);
+            query.AddCondition(StringTable.GetString2(-1716777434), "=", entryCode, string.Empty);
 
-            query.EndStatement();
+            query.AddToBatch();
             BeepPlayer.SetProgress(60);
-            query.SetTable(QueryBuilder2.QueryMode.Delete, auditAction);
-            query.AddWhere(StringTable.GetString2(-1716777434), "=", entryCode, string.Empty);
+            query.BeginStatement(QueryBuilder2.QueryMode.Delete, auditAction);
+            query.AddCondition(StringTable.GetString2(-1716777434), "=", entryCode, string.Empty);
 
-            query.EndStatement();
-            int result = query.Execute(out errorText);
+            query.AddToBatch();
+            int result = query.ExecuteBatch(out errorText);
             query = null;
 
             // A result of 0 counts as success. Anything else shows errorText and leaves the mode

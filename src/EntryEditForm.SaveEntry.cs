@@ -235,58 +235,58 @@ public sealed partial class EntryEditForm : XtraForm
             }
 
             insertBuilder = new QueryBuilder2();
-            // Begin opens the unit of work. Every Execute until Commit belongs to it, including
+            // BeginBatch opens the unit of work. Every AddToBatch until ExecuteBatch belongs to it, including
             // the ledger posting and the renames passed in by ref.
-            insertBuilder.Begin();
-            insertBuilder.SetCommand(QueryBuilder2.QueryMode.Insert, auditAction);
-            insertBuilder.AddParameter(StringTable.GetString2(-1716777434), document);
-            insertBuilder.AddParameter(StringTable.GetString2(-1716760337), nameEdit.EditValue);
-            insertBuilder.AddParameter(StringTable.GetString2(-1717064595), categoryCombo.EditValue);
-            insertBuilder.AddParameter(StringTable.GetString2(-1716756087), moment);
-            insertBuilder.AddParameter(StringTable.GetString2(-1716776633), currentCode);
-            insertBuilder.AddParameter(StringTable.GetString2(-1717073225), dateBox.EditValue);
-            insertBuilder.AddParameter(StringTable.GetString2(-1716757834), DataValidationHelpers.MapTypeToCode(stateComboBox.Text));
-            insertBuilder.AddParameter(StringTable.GetString2(-1716760423), categoryLookUp.EditValue);
-            insertBuilder.AddParameter(StringTable.GetString2(-1716777607), categoryBox.EditValue);
-            insertBuilder.AddParameter(StringTable.GetString2(-1716760370), rateEdit.EditValue);
-            insertBuilder.AddParameter(StringTable.GetString2(-1716756119), descriptionMemo.EditValue.ToString());
-            insertBuilder.AddParameter(StringTable.GetString2(-1717060414), subtotal);
-            insertBuilder.AddParameter(StringTable.GetString2(-1717045020), total);
-            insertBuilder.AddParameter(StringTable.GetString2(-1716746545), baseEdit.EditValue);
-            insertBuilder.AddParameter(StringTable.GetString2(-1717077305), adjustmentEdit.EditValue);
-            insertBuilder.AddParameter(StringTable.GetString2(-1717060435), baseAmountInput.EditValue);
-            insertBuilder.AddParameter(StringTable.GetString2(-1716904767), amountEdit.EditValue);
-            insertBuilder.AddParameter(StringTable.GetString2(-1717143864), insuranceEdit.EditValue);
-            insertBuilder.AddParameter(StringTable.GetString2(-1716697616), discountAmount.EditValue);
-            insertBuilder.AddParameter(StringTable.GetString2(-1717060469), amountDue.EditValue);
-            insertBuilder.AddParameter(StringTable.GetString2(-1716760410), statusEdit.EditValue);
-            insertBuilder.AddParameter(StringTable.GetString2(-1716776118), System.DateTime.Now);
-            insertBuilder.AddParameter(StringTable.GetString2(-1716816828), balanceEdit.EditValue);
-            insertBuilder.AddParameter(StringTable.GetString2(-1717077321), defaultTax);
-            insertBuilder.AddParameter(StringTable.GetString2(-1717091143), defaultRate);
-            insertBuilder.AddParameter(StringTable.GetString2(-1716553848), actionComboBox.EditValue);
-            insertBuilder.AddParameter(StringTable.GetString2(-1717060453), amountBox.EditValue);
-            insertBuilder.AddParameter(StringTable.GetString2(-1717090896), priceMode);
-            insertBuilder.AddParameter(StringTable.GetString2(-1717060591), defaultShipping);
+            insertBuilder.BeginBatch();
+            insertBuilder.BeginStatement(QueryBuilder2.QueryMode.Insert, auditAction);
+            insertBuilder.AddValue(StringTable.GetString2(-1716777434), document);
+            insertBuilder.AddValue(StringTable.GetString2(-1716760337), nameEdit.EditValue);
+            insertBuilder.AddValue(StringTable.GetString2(-1717064595), categoryCombo.EditValue);
+            insertBuilder.AddValue(StringTable.GetString2(-1716756087), moment);
+            insertBuilder.AddValue(StringTable.GetString2(-1716776633), currentCode);
+            insertBuilder.AddValue(StringTable.GetString2(-1717073225), dateBox.EditValue);
+            insertBuilder.AddValue(StringTable.GetString2(-1716757834), DataValidationHelpers.MapTypeToCode(stateComboBox.Text));
+            insertBuilder.AddValue(StringTable.GetString2(-1716760423), categoryLookUp.EditValue);
+            insertBuilder.AddValue(StringTable.GetString2(-1716777607), categoryBox.EditValue);
+            insertBuilder.AddValue(StringTable.GetString2(-1716760370), rateEdit.EditValue);
+            insertBuilder.AddValue(StringTable.GetString2(-1716756119), descriptionMemo.EditValue.ToString());
+            insertBuilder.AddValue(StringTable.GetString2(-1717060414), subtotal);
+            insertBuilder.AddValue(StringTable.GetString2(-1717045020), total);
+            insertBuilder.AddValue(StringTable.GetString2(-1716746545), baseEdit.EditValue);
+            insertBuilder.AddValue(StringTable.GetString2(-1717077305), adjustmentEdit.EditValue);
+            insertBuilder.AddValue(StringTable.GetString2(-1717060435), baseAmountInput.EditValue);
+            insertBuilder.AddValue(StringTable.GetString2(-1716904767), amountEdit.EditValue);
+            insertBuilder.AddValue(StringTable.GetString2(-1717143864), insuranceEdit.EditValue);
+            insertBuilder.AddValue(StringTable.GetString2(-1716697616), discountAmount.EditValue);
+            insertBuilder.AddValue(StringTable.GetString2(-1717060469), amountDue.EditValue);
+            insertBuilder.AddValue(StringTable.GetString2(-1716760410), statusEdit.EditValue);
+            insertBuilder.AddValue(StringTable.GetString2(-1716776118), System.DateTime.Now);
+            insertBuilder.AddValue(StringTable.GetString2(-1716816828), balanceEdit.EditValue);
+            insertBuilder.AddValue(StringTable.GetString2(-1717077321), defaultTax);
+            insertBuilder.AddValue(StringTable.GetString2(-1717091143), defaultRate);
+            insertBuilder.AddValue(StringTable.GetString2(-1716553848), actionComboBox.EditValue);
+            insertBuilder.AddValue(StringTable.GetString2(-1717060453), amountBox.EditValue);
+            insertBuilder.AddValue(StringTable.GetString2(-1717090896), priceMode);
+            insertBuilder.AddValue(StringTable.GetString2(-1717060591), defaultShipping);
 
             // An empty currency is sent as an explicit null, so the column is always part of the
             // insert.
             if (!string.IsNullOrEmpty(defaultCurrency))
             {
-                insertBuilder.AddParameter(StringTable.GetString2(-1716606390), defaultCurrency);
+                insertBuilder.AddValue(StringTable.GetString2(-1716606390), defaultCurrency);
             }
             else
             {
-                insertBuilder.AddParameter(StringTable.GetString2(-1716606390), null);
+                insertBuilder.AddValue(StringTable.GetString2(-1716606390), null);
             }
             // The approver column is only added when an approval produced a name. New entries
             // never prompt for one in this method, so it is filled only if a value was left over.
             if (!string.IsNullOrEmpty(authorizedBy))
             {
-                insertBuilder.AddParameter(StringTable.GetString2(-1716760453), authorizedBy);
+                insertBuilder.AddValue(StringTable.GetString2(-1716760453), authorizedBy);
             }
 
-            insertBuilder.Execute();
+            insertBuilder.AddToBatch();
             BeepPlayer.SetProgress(20);
             foreach (DataRow dr in lines.Rows)
             {
@@ -295,36 +295,36 @@ public sealed partial class EntryEditForm : XtraForm
                 // header code.
                 lineRef = document + BeepPlayer.ToText(dr[StringTable.GetString2(-1716777419)]);
                 lineAmount = BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1717063462)]);
-                insertBuilder.SetCommand(QueryBuilder2.QueryMode.Insert, defaultName);
-                insertBuilder.AddParameter(StringTable.GetString2(-1716777419), lineRef);
-                // The builder is reused for each line. SetCommand starts a new statement, so
+                insertBuilder.BeginStatement(QueryBuilder2.QueryMode.Insert, defaultName);
+                insertBuilder.AddValue(StringTable.GetString2(-1716777419), lineRef);
+                // The builder is reused for each line. BeginStatement starts a new statement, so
                 // parameters from the header do not carry over.
-                insertBuilder.AddParameter(StringTable.GetString2(-1716760493), BeepPlayer.ToInt(dr[StringTable.GetString2(-1716760493)]));
-                insertBuilder.AddParameter(StringTable.GetString2(-1716777434), document);
-                insertBuilder.AddParameter(StringTable.GetString2(-1716729436), BeepPlayer.ToText(dr[StringTable.GetString2(-1716729436)]));
-                insertBuilder.AddParameter(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716760397)]));
-                insertBuilder.AddParameter(StringTable.GetString2(-1717043663), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1717043663)]));
-                insertBuilder.AddParameter(StringTable.GetString2(-1716729448), BeepPlayer.ToText(dr[StringTable.GetString2(-1716729448)]));
-                insertBuilder.AddParameter(StringTable.GetString2(-1716729579), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716729579)]));
-                insertBuilder.AddParameter(StringTable.GetString2(-1716684197), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716684197)]));
-                insertBuilder.AddParameter(StringTable.GetString2(-1716738430), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716738430)]));
-                insertBuilder.AddParameter(StringTable.GetString2(-1716697616), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716697616)]));
-                insertBuilder.AddParameter(StringTable.GetString2(-1717079434), BeepPlayer.ToText(dr[StringTable.GetString2(-1717079434)]));
-                insertBuilder.AddParameter(StringTable.GetString2(-1716776118), System.DateTime.Now);
-                insertBuilder.AddParameter(StringTable.GetString2(-1717022916), lineAmount);
-                insertBuilder.AddParameter(StringTable.GetString2(-1716553971), BeepPlayer.ToDbValue(dr[StringTable.GetString2(-1716553971)]));
-                insertBuilder.AddParameter(StringTable.GetString2(-1716605652), BeepPlayer.ToText(dr[StringTable.GetString2(-1716605652)]));
+                insertBuilder.AddValue(StringTable.GetString2(-1716760493), BeepPlayer.ToInt(dr[StringTable.GetString2(-1716760493)]));
+                insertBuilder.AddValue(StringTable.GetString2(-1716777434), document);
+                insertBuilder.AddValue(StringTable.GetString2(-1716729436), BeepPlayer.ToText(dr[StringTable.GetString2(-1716729436)]));
+                insertBuilder.AddValue(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716760397)]));
+                insertBuilder.AddValue(StringTable.GetString2(-1717043663), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1717043663)]));
+                insertBuilder.AddValue(StringTable.GetString2(-1716729448), BeepPlayer.ToText(dr[StringTable.GetString2(-1716729448)]));
+                insertBuilder.AddValue(StringTable.GetString2(-1716729579), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716729579)]));
+                insertBuilder.AddValue(StringTable.GetString2(-1716684197), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716684197)]));
+                insertBuilder.AddValue(StringTable.GetString2(-1716738430), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716738430)]));
+                insertBuilder.AddValue(StringTable.GetString2(-1716697616), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716697616)]));
+                insertBuilder.AddValue(StringTable.GetString2(-1717079434), BeepPlayer.ToText(dr[StringTable.GetString2(-1717079434)]));
+                insertBuilder.AddValue(StringTable.GetString2(-1716776118), System.DateTime.Now);
+                insertBuilder.AddValue(StringTable.GetString2(-1717022916), lineAmount);
+                insertBuilder.AddValue(StringTable.GetString2(-1716553971), BeepPlayer.ToDbValue(dr[StringTable.GetString2(-1716553971)]));
+                insertBuilder.AddValue(StringTable.GetString2(-1716605652), BeepPlayer.ToText(dr[StringTable.GetString2(-1716605652)]));
 
                 // A line without its own currency stores null rather than an empty string.
                 if (!string.IsNullOrEmpty(BeepPlayer.ToText(dr[StringTable.GetString2(-1716554711)])))
                 {
-                    insertBuilder.AddParameter(StringTable.GetString2(-1716606390), BeepPlayer.ToText(dr[StringTable.GetString2(-1716554711)]));
+                    insertBuilder.AddValue(StringTable.GetString2(-1716606390), BeepPlayer.ToText(dr[StringTable.GetString2(-1716554711)]));
                 }
                 else
                 {
-                    insertBuilder.AddParameter(StringTable.GetString2(-1716606390), null);
+                    insertBuilder.AddValue(StringTable.GetString2(-1716606390), null);
                 }
-                insertBuilder.Execute();
+                insertBuilder.AddToBatch();
                 lineCounter++;
                 // Maps line progress onto the 20–80 band. With 4 lines, after the 2nd line the bar
                 // is halfway through that band.
@@ -346,9 +346,9 @@ public sealed partial class EntryEditForm : XtraForm
                 reportPrinter.RenameReferences(currentCode2, document, ref insertBuilder);
             }
 
-            // Commit returns 0 on success. The builder is dropped afterwards in either case; a
+            // ExecuteBatch returns 0 on success. The builder is dropped afterwards in either case; a
             // later save creates a new one.
-            result = insertBuilder.Commit(out error);
+            result = insertBuilder.ExecuteBatch(out error);
             insertBuilder = null;
 
             if (result == 0)
@@ -440,62 +440,62 @@ public sealed partial class EntryEditForm : XtraForm
             moment = new DateTime(dateEdit.DateTime.Year, dateEdit.DateTime.Month, dateEdit.DateTime.Day, dateEdit.DateTime.Hour, dateEdit.DateTime.Minute, dateEdit.DateTime.Second);
 
             updateBuilder = new QueryBuilder2();
-            updateBuilder.Begin();
-            updateBuilder.SetCommand(QueryBuilder2.QueryMode.Update, auditAction);
-            updateBuilder.AddParameter(StringTable.GetString2(-1716777434), document);
-            updateBuilder.AddParameter(StringTable.GetString2(-1716756087), moment);
-            updateBuilder.AddParameter(StringTable.GetString2(-1716776633), currentCode);
-            updateBuilder.AddParameter(StringTable.GetString2(-1717073225), dateBox.EditValue);
-            updateBuilder.AddParameter(StringTable.GetString2(-1717064595), categoryCombo.EditValue);
-            updateBuilder.AddParameter(StringTable.GetString2(-1716757834), DataValidationHelpers.MapTypeToCode(stateComboBox.Text));
-            updateBuilder.AddParameter(StringTable.GetString2(-1716760423), categoryLookUp.EditValue);
-            updateBuilder.AddParameter(StringTable.GetString2(-1716777607), categoryBox.EditValue);
-            updateBuilder.AddParameter(StringTable.GetString2(-1716760370), rateEdit.EditValue);
-            updateBuilder.AddParameter(StringTable.GetString2(-1716756119), descriptionMemo.EditValue.ToString());
-            updateBuilder.AddParameter(StringTable.GetString2(-1717060414), subtotal);
-            updateBuilder.AddParameter(StringTable.GetString2(-1717045020), total);
-            updateBuilder.AddParameter(StringTable.GetString2(-1716746545), baseEdit.EditValue);
-            updateBuilder.AddParameter(StringTable.GetString2(-1717077305), adjustmentEdit.EditValue);
-            updateBuilder.AddParameter(StringTable.GetString2(-1717060435), baseAmountInput.EditValue);
-            updateBuilder.AddParameter(StringTable.GetString2(-1716904767), amountEdit.EditValue);
-            updateBuilder.AddParameter(StringTable.GetString2(-1717143864), insuranceEdit.EditValue);
-            updateBuilder.AddParameter(StringTable.GetString2(-1716697616), discountAmount.EditValue);
-            updateBuilder.AddParameter(StringTable.GetString2(-1717060469), amountDue.EditValue);
-            updateBuilder.AddParameter(StringTable.GetString2(-1716759777), statusEdit.EditValue);
-            updateBuilder.AddParameter(StringTable.GetString2(-1716776118), System.DateTime.Now);
-            updateBuilder.AddParameter(StringTable.GetString2(-1716816828), balanceEdit.EditValue);
-            updateBuilder.AddParameter(StringTable.GetString2(-1717077321), defaultTax);
-            updateBuilder.AddParameter(StringTable.GetString2(-1717091143), defaultRate);
-            updateBuilder.AddParameter(StringTable.GetString2(-1716553848), actionComboBox.EditValue);
-            updateBuilder.AddParameter(StringTable.GetString2(-1717060453), amountBox.EditValue);
-            updateBuilder.AddParameter(StringTable.GetString2(-1717090896), priceMode);
-            updateBuilder.AddParameter(StringTable.GetString2(-1717060591), defaultShipping);
+            updateBuilder.BeginBatch();
+            updateBuilder.BeginStatement(QueryBuilder2.QueryMode.Update, auditAction);
+            updateBuilder.AddValue(StringTable.GetString2(-1716777434), document);
+            updateBuilder.AddValue(StringTable.GetString2(-1716756087), moment);
+            updateBuilder.AddValue(StringTable.GetString2(-1716776633), currentCode);
+            updateBuilder.AddValue(StringTable.GetString2(-1717073225), dateBox.EditValue);
+            updateBuilder.AddValue(StringTable.GetString2(-1717064595), categoryCombo.EditValue);
+            updateBuilder.AddValue(StringTable.GetString2(-1716757834), DataValidationHelpers.MapTypeToCode(stateComboBox.Text));
+            updateBuilder.AddValue(StringTable.GetString2(-1716760423), categoryLookUp.EditValue);
+            updateBuilder.AddValue(StringTable.GetString2(-1716777607), categoryBox.EditValue);
+            updateBuilder.AddValue(StringTable.GetString2(-1716760370), rateEdit.EditValue);
+            updateBuilder.AddValue(StringTable.GetString2(-1716756119), descriptionMemo.EditValue.ToString());
+            updateBuilder.AddValue(StringTable.GetString2(-1717060414), subtotal);
+            updateBuilder.AddValue(StringTable.GetString2(-1717045020), total);
+            updateBuilder.AddValue(StringTable.GetString2(-1716746545), baseEdit.EditValue);
+            updateBuilder.AddValue(StringTable.GetString2(-1717077305), adjustmentEdit.EditValue);
+            updateBuilder.AddValue(StringTable.GetString2(-1717060435), baseAmountInput.EditValue);
+            updateBuilder.AddValue(StringTable.GetString2(-1716904767), amountEdit.EditValue);
+            updateBuilder.AddValue(StringTable.GetString2(-1717143864), insuranceEdit.EditValue);
+            updateBuilder.AddValue(StringTable.GetString2(-1716697616), discountAmount.EditValue);
+            updateBuilder.AddValue(StringTable.GetString2(-1717060469), amountDue.EditValue);
+            updateBuilder.AddValue(StringTable.GetString2(-1716759777), statusEdit.EditValue);
+            updateBuilder.AddValue(StringTable.GetString2(-1716776118), System.DateTime.Now);
+            updateBuilder.AddValue(StringTable.GetString2(-1716816828), balanceEdit.EditValue);
+            updateBuilder.AddValue(StringTable.GetString2(-1717077321), defaultTax);
+            updateBuilder.AddValue(StringTable.GetString2(-1717091143), defaultRate);
+            updateBuilder.AddValue(StringTable.GetString2(-1716553848), actionComboBox.EditValue);
+            updateBuilder.AddValue(StringTable.GetString2(-1717060453), amountBox.EditValue);
+            updateBuilder.AddValue(StringTable.GetString2(-1717090896), priceMode);
+            updateBuilder.AddValue(StringTable.GetString2(-1717060591), defaultShipping);
 
             if (!string.IsNullOrEmpty(defaultCurrency))
             {
-                updateBuilder.AddParameter(StringTable.GetString2(-1716606390), defaultCurrency);
+                updateBuilder.AddValue(StringTable.GetString2(-1716606390), defaultCurrency);
             }
             else
             {
-                updateBuilder.AddParameter(StringTable.GetString2(-1716606390), null);
+                updateBuilder.AddValue(StringTable.GetString2(-1716606390), null);
             }
             if (!string.IsNullOrEmpty(authorizedBy))
             {
-                updateBuilder.AddParameter(StringTable.GetString2(-1716760453), authorizedBy);
+                updateBuilder.AddValue(StringTable.GetString2(-1716760453), authorizedBy);
             }
             // The WHERE clause uses the loaded code, so a renamed entry is updated in place
             // instead of inserting a new header.
-            updateBuilder.AddWhere(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), currentCode2, string.Empty);
-            updateBuilder.Execute();
+            updateBuilder.AddCondition(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), currentCode2, string.Empty);
+            updateBuilder.AddToBatch();
             BeepPlayer.SetProgress(20);
 
             // The stored lines are read back under the loaded code, before the queued header
             // update runs.
             sql = StringTable.GetString2(-1717045072) + defaultName + StringTable.GetString2(-1716734673);
             existingLines = null;
-            updateBuilder.SetMode(QueryBuilder2.QueryMode.Select);
+            updateBuilder.BeginStatement(QueryBuilder2.QueryMode.Select);
             updateBuilder.SetSql(sql);
-            updateBuilder.AddParameter(StringTable.GetString2(-1716777434), currentCode2);
+            updateBuilder.AddValue(StringTable.GetString2(-1716777434), currentCode2);
             if (updateBuilder.Fill(ref existingLines) > 0)
             {
                 return;
@@ -511,9 +511,9 @@ public sealed partial class EntryEditForm : XtraForm
                     existingKey = BeepPlayer.ToText(existingRow[StringTable.GetString2(-1716777419)]);
                     if (BeepPlayer.FindRowIndex(lines, StringTable.GetString2(-1716777419), existingKey) == -1)
                     {
-                        updateBuilder.SetCommand(QueryBuilder2.QueryMode.Delete, defaultName);
-                        updateBuilder.AddWhere(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), existingKey, string.Empty);
-                        updateBuilder.Execute();
+                        updateBuilder.BeginStatement(QueryBuilder2.QueryMode.Delete, defaultName);
+                        updateBuilder.AddCondition(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), existingKey, string.Empty);
+                        updateBuilder.AddToBatch();
                         lineCounter++;
                         // Deletions report into the 20–20 band, so the bar stays at 20 while they
                         // run.
@@ -537,36 +537,36 @@ public sealed partial class EntryEditForm : XtraForm
                     if (BeepPlayer.ToText(dr[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1716734730)))
                     {
                         lineAmount = BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1717063462)]);
-                        updateBuilder.SetCommand(QueryBuilder2.QueryMode.Update, defaultName);
-                        updateBuilder.AddParameter(StringTable.GetString2(-1716777419), lineKey);
-                        updateBuilder.AddParameter(StringTable.GetString2(-1716777434), document);
-                        updateBuilder.AddParameter(StringTable.GetString2(-1716760493), BeepPlayer.ToInt(dr[StringTable.GetString2(-1716760493)]));
-                        updateBuilder.AddParameter(StringTable.GetString2(-1716729436), BeepPlayer.ToText(dr[StringTable.GetString2(-1716729436)]));
-                        updateBuilder.AddParameter(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716760397)]));
-                        updateBuilder.AddParameter(StringTable.GetString2(-1717043663), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1717043663)]));
-                        updateBuilder.AddParameter(StringTable.GetString2(-1716729448), BeepPlayer.ToText(dr[StringTable.GetString2(-1716729448)]));
-                        updateBuilder.AddParameter(StringTable.GetString2(-1716729579), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716729579)]));
-                        updateBuilder.AddParameter(StringTable.GetString2(-1716684197), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716684197)]));
-                        updateBuilder.AddParameter(StringTable.GetString2(-1716738430), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716738430)]));
-                        updateBuilder.AddParameter(StringTable.GetString2(-1716697616), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716697616)]));
-                        updateBuilder.AddParameter(StringTable.GetString2(-1716776118), System.DateTime.Now);
-                        updateBuilder.AddParameter(StringTable.GetString2(-1717079434), BeepPlayer.ToText(dr[StringTable.GetString2(-1717079434)]));
-                        updateBuilder.AddParameter(StringTable.GetString2(-1717022916), lineAmount);
-                        updateBuilder.AddParameter(StringTable.GetString2(-1716553971), BeepPlayer.ToDbValue(dr[StringTable.GetString2(-1716553971)]));
-                        updateBuilder.AddParameter(StringTable.GetString2(-1716605652), BeepPlayer.ToText(dr[StringTable.GetString2(-1716605652)]));
+                        updateBuilder.BeginStatement(QueryBuilder2.QueryMode.Update, defaultName);
+                        updateBuilder.AddValue(StringTable.GetString2(-1716777419), lineKey);
+                        updateBuilder.AddValue(StringTable.GetString2(-1716777434), document);
+                        updateBuilder.AddValue(StringTable.GetString2(-1716760493), BeepPlayer.ToInt(dr[StringTable.GetString2(-1716760493)]));
+                        updateBuilder.AddValue(StringTable.GetString2(-1716729436), BeepPlayer.ToText(dr[StringTable.GetString2(-1716729436)]));
+                        updateBuilder.AddValue(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716760397)]));
+                        updateBuilder.AddValue(StringTable.GetString2(-1717043663), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1717043663)]));
+                        updateBuilder.AddValue(StringTable.GetString2(-1716729448), BeepPlayer.ToText(dr[StringTable.GetString2(-1716729448)]));
+                        updateBuilder.AddValue(StringTable.GetString2(-1716729579), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716729579)]));
+                        updateBuilder.AddValue(StringTable.GetString2(-1716684197), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716684197)]));
+                        updateBuilder.AddValue(StringTable.GetString2(-1716738430), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716738430)]));
+                        updateBuilder.AddValue(StringTable.GetString2(-1716697616), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716697616)]));
+                        updateBuilder.AddValue(StringTable.GetString2(-1716776118), System.DateTime.Now);
+                        updateBuilder.AddValue(StringTable.GetString2(-1717079434), BeepPlayer.ToText(dr[StringTable.GetString2(-1717079434)]));
+                        updateBuilder.AddValue(StringTable.GetString2(-1717022916), lineAmount);
+                        updateBuilder.AddValue(StringTable.GetString2(-1716553971), BeepPlayer.ToDbValue(dr[StringTable.GetString2(-1716553971)]));
+                        updateBuilder.AddValue(StringTable.GetString2(-1716605652), BeepPlayer.ToText(dr[StringTable.GetString2(-1716605652)]));
 
                         if (!string.IsNullOrEmpty(BeepPlayer.ToText(dr[StringTable.GetString2(-1716554711)])))
                         {
-                            updateBuilder.AddParameter(StringTable.GetString2(-1716606390), BeepPlayer.ToText(dr[StringTable.GetString2(-1716554711)]));
+                            updateBuilder.AddValue(StringTable.GetString2(-1716606390), BeepPlayer.ToText(dr[StringTable.GetString2(-1716554711)]));
                         }
                         else
                         {
-                            updateBuilder.AddParameter(StringTable.GetString2(-1716606390), null);
+                            updateBuilder.AddValue(StringTable.GetString2(-1716606390), null);
                         }
                         // Existing lines are matched by their stored key as it stands. Unlike
                         // inserted lines, they are not re-prefixed with a changed document code.
-                        updateBuilder.AddWhere(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), lineKey, string.Empty);
-                        updateBuilder.Execute();
+                        updateBuilder.AddCondition(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), lineKey, string.Empty);
+                        updateBuilder.AddToBatch();
                     }
                     else if (BeepPlayer.ToText(dr[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1716734726)))
                     {
@@ -574,43 +574,43 @@ public sealed partial class EntryEditForm : XtraForm
                         // New lines added while editing follow the same key rule as on insert:
                         // document code plus grid key.
                         lineRef = document + BeepPlayer.ToText(dr[StringTable.GetString2(-1716777419)]);
-                        updateBuilder.SetCommand(QueryBuilder2.QueryMode.Insert, defaultName);
-                        updateBuilder.AddParameter(StringTable.GetString2(-1716777419), lineRef);
-                        updateBuilder.AddParameter(StringTable.GetString2(-1716760493), BeepPlayer.ToInt(dr[StringTable.GetString2(-1716760493)]));
-                        updateBuilder.AddParameter(StringTable.GetString2(-1716777434), document);
-                        updateBuilder.AddParameter(StringTable.GetString2(-1716729436), BeepPlayer.ToText(dr[StringTable.GetString2(-1716729436)]));
-                        updateBuilder.AddParameter(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716760397)]));
-                        updateBuilder.AddParameter(StringTable.GetString2(-1717043663), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1717043663)]));
-                        updateBuilder.AddParameter(StringTable.GetString2(-1716729448), BeepPlayer.ToText(dr[StringTable.GetString2(-1716729448)]));
-                        updateBuilder.AddParameter(StringTable.GetString2(-1716729579), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716729579)]));
-                        updateBuilder.AddParameter(StringTable.GetString2(-1716684197), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716684197)]));
-                        updateBuilder.AddParameter(StringTable.GetString2(-1716738430), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716738430)]));
-                        updateBuilder.AddParameter(StringTable.GetString2(-1716697616), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716697616)]));
-                        updateBuilder.AddParameter(StringTable.GetString2(-1717079434), BeepPlayer.ToText(dr[StringTable.GetString2(-1717079434)]));
-                        updateBuilder.AddParameter(StringTable.GetString2(-1716776118), System.DateTime.Now);
-                        updateBuilder.AddParameter(StringTable.GetString2(-1717022916), lineAmount);
-                        updateBuilder.AddParameter(StringTable.GetString2(-1716553971), BeepPlayer.ToDbValue(dr[StringTable.GetString2(-1716553971)]));
-                        updateBuilder.AddParameter(StringTable.GetString2(-1716605652), BeepPlayer.ToText(dr[StringTable.GetString2(-1716605652)]));
+                        updateBuilder.BeginStatement(QueryBuilder2.QueryMode.Insert, defaultName);
+                        updateBuilder.AddValue(StringTable.GetString2(-1716777419), lineRef);
+                        updateBuilder.AddValue(StringTable.GetString2(-1716760493), BeepPlayer.ToInt(dr[StringTable.GetString2(-1716760493)]));
+                        updateBuilder.AddValue(StringTable.GetString2(-1716777434), document);
+                        updateBuilder.AddValue(StringTable.GetString2(-1716729436), BeepPlayer.ToText(dr[StringTable.GetString2(-1716729436)]));
+                        updateBuilder.AddValue(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716760397)]));
+                        updateBuilder.AddValue(StringTable.GetString2(-1717043663), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1717043663)]));
+                        updateBuilder.AddValue(StringTable.GetString2(-1716729448), BeepPlayer.ToText(dr[StringTable.GetString2(-1716729448)]));
+                        updateBuilder.AddValue(StringTable.GetString2(-1716729579), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716729579)]));
+                        updateBuilder.AddValue(StringTable.GetString2(-1716684197), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716684197)]));
+                        updateBuilder.AddValue(StringTable.GetString2(-1716738430), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716738430)]));
+                        updateBuilder.AddValue(StringTable.GetString2(-1716697616), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716697616)]));
+                        updateBuilder.AddValue(StringTable.GetString2(-1717079434), BeepPlayer.ToText(dr[StringTable.GetString2(-1717079434)]));
+                        updateBuilder.AddValue(StringTable.GetString2(-1716776118), System.DateTime.Now);
+                        updateBuilder.AddValue(StringTable.GetString2(-1717022916), lineAmount);
+                        updateBuilder.AddValue(StringTable.GetString2(-1716553971), BeepPlayer.ToDbValue(dr[StringTable.GetString2(-1716553971)]));
+                        updateBuilder.AddValue(StringTable.GetString2(-1716605652), BeepPlayer.ToText(dr[StringTable.GetString2(-1716605652)]));
 
                         if (!string.IsNullOrEmpty(BeepPlayer.ToText(dr[StringTable.GetString2(-1716554711)])))
                         {
-                            updateBuilder.AddParameter(StringTable.GetString2(-1716606390), BeepPlayer.ToText(dr[StringTable.GetString2(-1716554711)]));
+                            updateBuilder.AddValue(StringTable.GetString2(-1716606390), BeepPlayer.ToText(dr[StringTable.GetString2(-1716554711)]));
                         }
                         else
                         {
-                            updateBuilder.AddParameter(StringTable.GetString2(-1716606390), null);
+                            updateBuilder.AddValue(StringTable.GetString2(-1716606390), null);
                         }
-                        updateBuilder.Execute();
+                        updateBuilder.AddToBatch();
                     }
                     else
                     {
                         // Unchanged rows still rewrite the ordering field, so reordering in the
                         // grid is saved without marking the row as changed.
-                        updateBuilder.SetCommand(QueryBuilder2.QueryMode.Update, defaultName);
-                        updateBuilder.AddParameter(StringTable.GetString2(-1716777419), lineKey);
-                        updateBuilder.AddParameter(StringTable.GetString2(-1716760493), BeepPlayer.ToInt(dr[StringTable.GetString2(-1716760493)]));
-                        updateBuilder.AddWhere(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), lineKey, string.Empty);
-                        updateBuilder.Execute();
+                        updateBuilder.BeginStatement(QueryBuilder2.QueryMode.Update, defaultName);
+                        updateBuilder.AddValue(StringTable.GetString2(-1716777419), lineKey);
+                        updateBuilder.AddValue(StringTable.GetString2(-1716760493), BeepPlayer.ToInt(dr[StringTable.GetString2(-1716760493)]));
+                        updateBuilder.AddCondition(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), lineKey, string.Empty);
+                        updateBuilder.AddToBatch();
                     }
                     lineCounter++;
                     BeepPlayer.ReportProgress(lines.Rows.Count, lineCounter, 20, 80);
@@ -634,7 +634,7 @@ public sealed partial class EntryEditForm : XtraForm
                 reportPrinter.RenameReferences(currentCode2, document, ref updateBuilder);
             }
 
-            result = updateBuilder.Commit(out error);
+            result = updateBuilder.ExecuteBatch(out error);
             updateBuilder = null;
 
             if (result == 0)

@@ -1692,39 +1692,39 @@ public sealed class EntryEditForm3 : DevExpress.XtraEditors.XtraForm
             }
 
             objstep = new QueryBuilder2();
-            objstep.BeginCommand(QueryBuilder2.QueryMode.Insert, masterTable);
-            objstep.SetValue(StringTable.GetString2(-1716777434), trandesc);
-            objstep.SetValue(StringTable.GetString2(-1716760337), teBranch.EditValue);
-            objstep.SetValue(StringTable.GetString2(-1716756087), tmpdate);
-            objstep.SetValue(StringTable.GetString2(-1716776633), ownerCode);
-            objstep.SetValue(StringTable.GetString2(-1716760423), lueCustomer.EditValue);
-            objstep.SetValue(StringTable.GetString2(-1716777607), teCurrency.EditValue);
-            objstep.SetValue(StringTable.GetString2(-1716760370), teExchangeRate.EditValue);
-            objstep.SetValue(StringTable.GetString2(-1717047555), teTotalSum.EditValue);
-            objstep.SetValue(StringTable.GetString2(-1717047572), lueAccount.EditValue);
-            objstep.SetValue(StringTable.GetString2(-1716983821), teDiscountSum.EditValue);
-            objstep.SetValue(StringTable.GetString2(-1716984814), classCode);
-            objstep.SetValue(StringTable.GetString2(-1717047588), DataValidationHelpers.MapDisplayToCode(cbxTranMode.EditValue.ToString()));
-            objstep.SetValue(StringTable.GetString2(-1716689427), teChequeNo.Text);
-            objstep.SetValue(StringTable.GetString2(-1716756119), teDescription.EditValue.ToString());
-            objstep.SetValue(StringTable.GetString2(-1716760410), teOperator.EditValue);
-            objstep.SetValue(StringTable.GetString2(-1716776118), System.DateTime.Now);
-            objstep.SetValue(StringTable.GetString2(-1716760406), Settings2.Remarks);
-            objstep.SetValue(StringTable.GetString2(-1716983825), ceHasSign.Checked);
+            objstep.BeginStatement(QueryBuilder2.QueryMode.Insert, masterTable);
+            objstep.AddValue(StringTable.GetString2(-1716777434), trandesc);
+            objstep.AddValue(StringTable.GetString2(-1716760337), teBranch.EditValue);
+            objstep.AddValue(StringTable.GetString2(-1716756087), tmpdate);
+            objstep.AddValue(StringTable.GetString2(-1716776633), ownerCode);
+            objstep.AddValue(StringTable.GetString2(-1716760423), lueCustomer.EditValue);
+            objstep.AddValue(StringTable.GetString2(-1716777607), teCurrency.EditValue);
+            objstep.AddValue(StringTable.GetString2(-1716760370), teExchangeRate.EditValue);
+            objstep.AddValue(StringTable.GetString2(-1717047555), teTotalSum.EditValue);
+            objstep.AddValue(StringTable.GetString2(-1717047572), lueAccount.EditValue);
+            objstep.AddValue(StringTable.GetString2(-1716983821), teDiscountSum.EditValue);
+            objstep.AddValue(StringTable.GetString2(-1716984814), classCode);
+            objstep.AddValue(StringTable.GetString2(-1717047588), DataValidationHelpers.MapDisplayToCode(cbxTranMode.EditValue.ToString()));
+            objstep.AddValue(StringTable.GetString2(-1716689427), teChequeNo.Text);
+            objstep.AddValue(StringTable.GetString2(-1716756119), teDescription.EditValue.ToString());
+            objstep.AddValue(StringTable.GetString2(-1716760410), teOperator.EditValue);
+            objstep.AddValue(StringTable.GetString2(-1716776118), System.DateTime.Now);
+            objstep.AddValue(StringTable.GetString2(-1716760406), Settings2.Remarks);
+            objstep.AddValue(StringTable.GetString2(-1716983825), ceHasSign.Checked);
 
             // The clearing date is written only when the box is checked. Otherwise that column is
             // left out of the insert.
             if (ceHasSign.Checked == true)
             {
-                objstep.SetValue(StringTable.GetString2(-1717047604), teTransactionDate.DateTime);
+                objstep.AddValue(StringTable.GetString2(-1717047604), teTransactionDate.DateTime);
             }
 
             if (!string.IsNullOrEmpty(ApprovalNote))
             {
-                objstep.SetValue(StringTable.GetString2(-1716760453), ApprovalNote);
+                objstep.AddValue(StringTable.GetString2(-1716760453), ApprovalNote);
             }
 
-            objstep.EndCommand();
+            objstep.AddToBatch();
 
             BeepPlayer.SetProgress(20);
             int dttrancount = 0;
@@ -1743,19 +1743,19 @@ public sealed class EntryEditForm3 : DevExpress.XtraEditors.XtraForm
                 // ledger line and no balance posting.
                 if (payment > 0 || discount > 0)
                 {
-                    objstep.BeginCommand(QueryBuilder2.QueryMode.Insert, detailTableName);
-                    objstep.SetValue(StringTable.GetString2(-1716777419), entryId);
-                    objstep.SetValue(StringTable.GetString2(-1716777434), trandesc);
-                    objstep.SetValue(StringTable.GetString2(-1717164493), docRef);
-                    objstep.SetValue(StringTable.GetString2(-1716776633), owner);
-                    objstep.SetValue(StringTable.GetString2(-1716777607), BeepPlayer.ToString2(dr1[StringTable.GetString2(-1716777607)]));
-                    objstep.SetValue(StringTable.GetString2(-1717047304), BeepPlayer.ToDecimal2(dr1[StringTable.GetString2(-1717047304)]));
-                    objstep.SetValue(StringTable.GetString2(-1716985780), BeepPlayer.ToDecimal2(dr1[StringTable.GetString2(-1716985780)]));
-                    objstep.SetValue(StringTable.GetString2(-1716985796), discount);
-                    objstep.SetValue(StringTable.GetString2(-1717047318), BeepPlayer.ToDecimal2(dr1[StringTable.GetString2(-1717047318)]));
-                    objstep.SetValue(StringTable.GetString2(-1716985814), payment);
-                    objstep.SetValue(StringTable.GetString2(-1716776118), System.DateTime.Now);
-                    objstep.EndCommand();
+                    objstep.BeginStatement(QueryBuilder2.QueryMode.Insert, detailTableName);
+                    objstep.AddValue(StringTable.GetString2(-1716777419), entryId);
+                    objstep.AddValue(StringTable.GetString2(-1716777434), trandesc);
+                    objstep.AddValue(StringTable.GetString2(-1717164493), docRef);
+                    objstep.AddValue(StringTable.GetString2(-1716776633), owner);
+                    objstep.AddValue(StringTable.GetString2(-1716777607), BeepPlayer.ToString2(dr1[StringTable.GetString2(-1716777607)]));
+                    objstep.AddValue(StringTable.GetString2(-1717047304), BeepPlayer.ToDecimal2(dr1[StringTable.GetString2(-1717047304)]));
+                    objstep.AddValue(StringTable.GetString2(-1716985780), BeepPlayer.ToDecimal2(dr1[StringTable.GetString2(-1716985780)]));
+                    objstep.AddValue(StringTable.GetString2(-1716985796), discount);
+                    objstep.AddValue(StringTable.GetString2(-1717047318), BeepPlayer.ToDecimal2(dr1[StringTable.GetString2(-1717047318)]));
+                    objstep.AddValue(StringTable.GetString2(-1716985814), payment);
+                    objstep.AddValue(StringTable.GetString2(-1716776118), System.DateTime.Now);
+                    objstep.AddToBatch();
 
                     string reference = BeepPlayer.ToString2(dr1[StringTable.GetString2(-1716722494)]);
                     string remark = StringTable.GetString2(-1716985249) + docRef + StringTable.GetString2(-1716771662) + teDescription.Text;
@@ -1793,9 +1793,9 @@ public sealed class EntryEditForm3 : DevExpress.XtraEditors.XtraForm
             }
 
             // Every insert, ledger line, balance posting and credit entry above was added to this
-            // one builder and is run by this single Execute. A non-zero result means the save
+            // one builder and is run by this single ExecuteBatch. A non-zero result means the save
             // failed.
-            returnValue = objstep.Execute(out errStep);
+            returnValue = objstep.ExecuteBatch(out errStep);
             objstep = null;
 
             if (returnValue == 0)
@@ -1914,34 +1914,34 @@ public sealed class EntryEditForm3 : DevExpress.XtraEditors.XtraForm
             }
 
             updateStep = new QueryBuilder2();
-            updateStep.BeginCommand(QueryBuilder2.QueryMode.Update, masterTable);
-            updateStep.SetValue(StringTable.GetString2(-1716777434), trandesc);
-            updateStep.SetValue(StringTable.GetString2(-1716760337), teBranch.EditValue);
-            updateStep.SetValue(StringTable.GetString2(-1716756087), tmpdate);
-            updateStep.SetValue(StringTable.GetString2(-1716776633), ownerCode);
-            updateStep.SetValue(StringTable.GetString2(-1716760423), lueCustomer.EditValue);
-            updateStep.SetValue(StringTable.GetString2(-1716777607), teCurrency.EditValue);
-            updateStep.SetValue(StringTable.GetString2(-1716760370), teExchangeRate.EditValue);
-            updateStep.SetValue(StringTable.GetString2(-1717047555), teTotalSum.EditValue);
-            updateStep.SetValue(StringTable.GetString2(-1717047572), lueAccount.EditValue);
-            updateStep.SetValue(StringTable.GetString2(-1716983821), teDiscountSum.EditValue);
-            updateStep.SetValue(StringTable.GetString2(-1716984814), classCode);
-            updateStep.SetValue(StringTable.GetString2(-1717047588), DataValidationHelpers.MapDisplayToCode(cbxTranMode.EditValue.ToString()));
-            updateStep.SetValue(StringTable.GetString2(-1716689427), teChequeNo.Text);
-            updateStep.SetValue(StringTable.GetString2(-1716756119), teDescription.EditValue.ToString());
-            updateStep.SetValue(StringTable.GetString2(-1716759777), teOperator.EditValue);
-            updateStep.SetValue(StringTable.GetString2(-1716776118), System.DateTime.Now);
-            updateStep.SetValue(StringTable.GetString2(-1716983825), ceHasSign.Checked);
+            updateStep.BeginStatement(QueryBuilder2.QueryMode.Update, masterTable);
+            updateStep.AddValue(StringTable.GetString2(-1716777434), trandesc);
+            updateStep.AddValue(StringTable.GetString2(-1716760337), teBranch.EditValue);
+            updateStep.AddValue(StringTable.GetString2(-1716756087), tmpdate);
+            updateStep.AddValue(StringTable.GetString2(-1716776633), ownerCode);
+            updateStep.AddValue(StringTable.GetString2(-1716760423), lueCustomer.EditValue);
+            updateStep.AddValue(StringTable.GetString2(-1716777607), teCurrency.EditValue);
+            updateStep.AddValue(StringTable.GetString2(-1716760370), teExchangeRate.EditValue);
+            updateStep.AddValue(StringTable.GetString2(-1717047555), teTotalSum.EditValue);
+            updateStep.AddValue(StringTable.GetString2(-1717047572), lueAccount.EditValue);
+            updateStep.AddValue(StringTable.GetString2(-1716983821), teDiscountSum.EditValue);
+            updateStep.AddValue(StringTable.GetString2(-1716984814), classCode);
+            updateStep.AddValue(StringTable.GetString2(-1717047588), DataValidationHelpers.MapDisplayToCode(cbxTranMode.EditValue.ToString()));
+            updateStep.AddValue(StringTable.GetString2(-1716689427), teChequeNo.Text);
+            updateStep.AddValue(StringTable.GetString2(-1716756119), teDescription.EditValue.ToString());
+            updateStep.AddValue(StringTable.GetString2(-1716759777), teOperator.EditValue);
+            updateStep.AddValue(StringTable.GetString2(-1716776118), System.DateTime.Now);
+            updateStep.AddValue(StringTable.GetString2(-1716983825), ceHasSign.Checked);
 
             if (!string.IsNullOrEmpty(ApprovalNote))
             {
-                updateStep.SetValue(StringTable.GetString2(-1716760453), ApprovalNote);
+                updateStep.AddValue(StringTable.GetString2(-1716760453), ApprovalNote);
             }
 
             // The WHERE uses currentDocNo, the number as loaded, while the SET uses trandesc. This
             // lets the same update rename the entry.
-            updateStep.AddWhere(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), currentDocNo, string.Empty);
-            updateStep.EndCommand();
+            updateStep.AddCondition(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), currentDocNo, string.Empty);
+            updateStep.AddToBatch();
 
             // All ledger lines of the old number are removed here, and every row is posted again
             // below. Skipping a row in the loop would lose its ledger line.
@@ -1983,9 +1983,9 @@ public sealed class EntryEditForm3 : DevExpress.XtraEditors.XtraForm
                         // of 100 is posted as -100.
                         transactionRepository.BuildInsertCommand(docRef, owner, discount * decimal.MinusOne, payment * decimal.MinusOne, ref updateStep);
 
-                        updateStep.BeginCommand(QueryBuilder2.QueryMode.Delete, detailTableName);
-                        updateStep.AddWhere(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), entryId, string.Empty);
-                        updateStep.EndCommand();
+                        updateStep.BeginStatement(QueryBuilder2.QueryMode.Delete, detailTableName);
+                        updateStep.AddCondition(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), entryId, string.Empty);
+                        updateStep.AddToBatch();
 
                         count = count + 1;
 
@@ -2006,20 +2006,20 @@ public sealed class EntryEditForm3 : DevExpress.XtraEditors.XtraForm
 
                     if (BeepPlayer.ToString2(dr[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1716734730)))
                     {
-                        updateStep.BeginCommand(QueryBuilder2.QueryMode.Update, detailTableName);
-                        updateStep.SetValue(StringTable.GetString2(-1716777419), BeepPlayer.ToString2(dr[StringTable.GetString2(-1716777419)]));
-                        updateStep.SetValue(StringTable.GetString2(-1716777434), trandesc);
-                        updateStep.SetValue(StringTable.GetString2(-1717164493), BeepPlayer.ToString2(dr[StringTable.GetString2(-1717164493)]));
-                        updateStep.SetValue(StringTable.GetString2(-1716776633), BeepPlayer.ToString2(dr[StringTable.GetString2(-1716776633)]));
-                        updateStep.SetValue(StringTable.GetString2(-1716777607), BeepPlayer.ToString2(dr[StringTable.GetString2(-1716777607)]));
-                        updateStep.SetValue(StringTable.GetString2(-1717047304), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1717047304)]));
-                        updateStep.SetValue(StringTable.GetString2(-1716985780), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716985780)]));
-                        updateStep.SetValue(StringTable.GetString2(-1716985796), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716985796)]));
-                        updateStep.SetValue(StringTable.GetString2(-1717047318), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1717047318)]));
-                        updateStep.SetValue(StringTable.GetString2(-1716985814), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716985814)]));
-                        updateStep.SetValue(StringTable.GetString2(-1716776118), System.DateTime.Now);
-                        updateStep.AddWhere(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), entryId, string.Empty);
-                        updateStep.EndCommand();
+                        updateStep.BeginStatement(QueryBuilder2.QueryMode.Update, detailTableName);
+                        updateStep.AddValue(StringTable.GetString2(-1716777419), BeepPlayer.ToString2(dr[StringTable.GetString2(-1716777419)]));
+                        updateStep.AddValue(StringTable.GetString2(-1716777434), trandesc);
+                        updateStep.AddValue(StringTable.GetString2(-1717164493), BeepPlayer.ToString2(dr[StringTable.GetString2(-1717164493)]));
+                        updateStep.AddValue(StringTable.GetString2(-1716776633), BeepPlayer.ToString2(dr[StringTable.GetString2(-1716776633)]));
+                        updateStep.AddValue(StringTable.GetString2(-1716777607), BeepPlayer.ToString2(dr[StringTable.GetString2(-1716777607)]));
+                        updateStep.AddValue(StringTable.GetString2(-1717047304), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1717047304)]));
+                        updateStep.AddValue(StringTable.GetString2(-1716985780), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716985780)]));
+                        updateStep.AddValue(StringTable.GetString2(-1716985796), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716985796)]));
+                        updateStep.AddValue(StringTable.GetString2(-1717047318), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1717047318)]));
+                        updateStep.AddValue(StringTable.GetString2(-1716985814), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716985814)]));
+                        updateStep.AddValue(StringTable.GetString2(-1716776118), System.DateTime.Now);
+                        updateStep.AddCondition(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), entryId, string.Empty);
+                        updateStep.AddToBatch();
 
                         DataRow oldRow;
                         oldRow = BeepPlayer.FindRow(oldRows, StringTable.GetString2(-1716777419), entryId);
@@ -2054,19 +2054,19 @@ public sealed class EntryEditForm3 : DevExpress.XtraEditors.XtraForm
 
                         if (payment > 0 || discount > 0)
                         {
-                            updateStep.BeginCommand(QueryBuilder2.QueryMode.Insert, detailTableName);
-                            updateStep.SetValue(StringTable.GetString2(-1716777419), newEntryId);
-                            updateStep.SetValue(StringTable.GetString2(-1716777434), trandesc);
-                            updateStep.SetValue(StringTable.GetString2(-1717164493), BeepPlayer.ToString2(dr[StringTable.GetString2(-1717164493)]));
-                            updateStep.SetValue(StringTable.GetString2(-1716776633), BeepPlayer.ToString2(dr[StringTable.GetString2(-1716776633)]));
-                            updateStep.SetValue(StringTable.GetString2(-1716777607), BeepPlayer.ToString2(dr[StringTable.GetString2(-1716777607)]));
-                            updateStep.SetValue(StringTable.GetString2(-1717047304), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1717047304)]));
-                            updateStep.SetValue(StringTable.GetString2(-1716985780), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716985780)]));
-                            updateStep.SetValue(StringTable.GetString2(-1716985796), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716985796)]));
-                            updateStep.SetValue(StringTable.GetString2(-1717047318), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1717047318)]));
-                            updateStep.SetValue(StringTable.GetString2(-1716985814), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716985814)]));
-                            updateStep.SetValue(StringTable.GetString2(-1716776118), System.DateTime.Now);
-                            updateStep.EndCommand();
+                            updateStep.BeginStatement(QueryBuilder2.QueryMode.Insert, detailTableName);
+                            updateStep.AddValue(StringTable.GetString2(-1716777419), newEntryId);
+                            updateStep.AddValue(StringTable.GetString2(-1716777434), trandesc);
+                            updateStep.AddValue(StringTable.GetString2(-1717164493), BeepPlayer.ToString2(dr[StringTable.GetString2(-1717164493)]));
+                            updateStep.AddValue(StringTable.GetString2(-1716776633), BeepPlayer.ToString2(dr[StringTable.GetString2(-1716776633)]));
+                            updateStep.AddValue(StringTable.GetString2(-1716777607), BeepPlayer.ToString2(dr[StringTable.GetString2(-1716777607)]));
+                            updateStep.AddValue(StringTable.GetString2(-1717047304), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1717047304)]));
+                            updateStep.AddValue(StringTable.GetString2(-1716985780), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716985780)]));
+                            updateStep.AddValue(StringTable.GetString2(-1716985796), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716985796)]));
+                            updateStep.AddValue(StringTable.GetString2(-1717047318), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1717047318)]));
+                            updateStep.AddValue(StringTable.GetString2(-1716985814), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716985814)]));
+                            updateStep.AddValue(StringTable.GetString2(-1716776118), System.DateTime.Now);
+                            updateStep.AddToBatch();
 
                             transactionRepository.BuildInsertCommand(docRef, owner, discount, payment, ref updateStep);
 
@@ -2083,10 +2083,10 @@ public sealed class EntryEditForm3 : DevExpress.XtraEditors.XtraForm
                         docRef = BeepPlayer.ToString2(dr[StringTable.GetString2(-1717164493)]);
                         if (currentDocNo.Equals(trandesc) == false)
                         {
-                            updateStep.BeginCommand(QueryBuilder2.QueryMode.Update, detailTableName);
-                            updateStep.SetValue(StringTable.GetString2(-1716777434), trandesc);
-                            updateStep.AddWhere(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), entryId, string.Empty);
-                            updateStep.EndCommand();
+                            updateStep.BeginStatement(QueryBuilder2.QueryMode.Update, detailTableName);
+                            updateStep.AddValue(StringTable.GetString2(-1716777434), trandesc);
+                            updateStep.AddCondition(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), entryId, string.Empty);
+                            updateStep.AddToBatch();
                         }
                         string reference = BeepPlayer.ToString2(dr[StringTable.GetString2(-1716722494)]);
                         string remark = StringTable.GetString2(-1716985249) + docRef + StringTable.GetString2(-1716771662) + teDescription.Text;
@@ -2127,7 +2127,7 @@ public sealed class EntryEditForm3 : DevExpress.XtraEditors.XtraForm
                 }
 
             }
-            returnValue = updateStep.Execute(out errStep);
+            returnValue = updateStep.ExecuteBatch(out errStep);
             updateStep = null;
 
             if (returnValue == 0)
@@ -2552,19 +2552,19 @@ public sealed class EntryEditForm3 : DevExpress.XtraEditors.XtraForm
 
             BeepPlayer.SetProgress(30);
 
-            objstep.BeginCommand(QueryBuilder2.QueryMode.Delete, detailTableName);
-            objstep.AddWhere(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), docNo, string.Empty);
-            objstep.EndCommand();
+            objstep.BeginStatement(QueryBuilder2.QueryMode.Delete, detailTableName);
+            objstep.AddCondition(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), docNo, string.Empty);
+            objstep.AddToBatch();
 
             BeepPlayer.SetProgress(60);
 
-            objstep.BeginCommand(QueryBuilder2.QueryMode.Delete, masterTable);
-            objstep.AddWhere(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), docNo, string.Empty);
-            objstep.EndCommand();
+            objstep.BeginStatement(QueryBuilder2.QueryMode.Delete, masterTable);
+            objstep.AddCondition(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), docNo, string.Empty);
+            objstep.AddToBatch();
 
             BeepPlayer.SetProgress(100);
 
-            int returnValue = objstep.Execute(out errStep);
+            int returnValue = objstep.ExecuteBatch(out errStep);
             objstep = null;
 
             if (returnValue == 0)

@@ -195,7 +195,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
             // All posting, balance, detail and log statements are queued into one batch and
             // executed together further down, so the order in which they are appended is the order
             // in which they run.
-            lq.luz();
+            lq.BeginBatch();
             ResourceText.aduq(nksh, ref lq);
 
             SyncBalancesWithoutAllocation(ref lq, nksh);
@@ -212,17 +212,17 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 
             // The key row and the log row are each queued with the same field and record code,
             // after the posting statements.
-            lq.luy(QueryBuilder2.QueryMode.  Kh , lookupKey);
-            lq.luy(StringTable.GetString2(-1716777434), StringTable.GetString2( -1716768230), nksh, string.Empty);
-            lq.lvb();
+            lq.BeginStatement(QueryBuilder2.QueryMode.  Kh , lookupKey);
+            lq.AddCondition(StringTable.GetString2(-1716777434), StringTable.GetString2( -1716768230), nksh, string.Empty);
+            lq.AddToBatch();
 
             BeepPlayer.aoye(80);
-            lq.luy(QueryBuilder2.QueryMode.  Kh , logSource);
-            lq.luy(StringTable.GetString2( -1716777434), StringTable.GetString2(-1716768230), nksh, string.Empty);
-            lq.lvb();
+            lq.BeginStatement(QueryBuilder2.QueryMode.  Kh , logSource);
+            lq.AddCondition(StringTable.GetString2( -1716777434), StringTable.GetString2(-1716768230), nksh, string.Empty);
+            lq.AddToBatch();
             // A result of 0 means the batch succeeded. Any other value leaves the form in its
             // current mode and reports the error text.
-            int sqp = lq.luy(out errStr);
+            int sqp = lq.ExecuteBatch(out errStr);
             lq = null;
             if (sqp == 0)
             {
@@ -247,12 +247,12 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
         DataTable xx;
         string pxn = StringTable.GetString2(-1717068822);
         xx = null;
-        by.luy(QueryBuilder2.QueryMode.  Ki );
-        by.luy( pxn);
-        by.luz(StringTable.GetString2( -1716777434), yzc);
+        by.BeginStatement(QueryBuilder2.QueryMode.  Ki );
+        by.SetSql( pxn);
+        by.AddValue(StringTable.GetString2( -1716777434), yzc);
         // A non-zero result from the query, or a null table, stops processing here, so no reversal
         // statements are queued for the lines.
-        if(by.luy(ref xx) > 0) return;
+        if(by.Fill(ref xx) > 0) return;
         if (xx == null ) return;
         foreach (DataRow pxi in xx.Rows)
         {

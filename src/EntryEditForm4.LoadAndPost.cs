@@ -125,10 +125,10 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
         string lineKey = string.Empty;
         sql = StringTable.GetString2(-1717068353);
         DataTable table = null;
-        query.Build(QueryBuilder2.QueryMode.Select);
-        query.Build(sql);
+        query.BeginStatement(QueryBuilder2.QueryMode.Select);
+        query.SetSql(sql);
         query.AddValue(StringTable.GetString2(-1717068420), documentCode);
-        if (query.Build(ref table) > 0)
+        if (query.Fill(ref table) > 0)
         {
             return;
         }
@@ -162,9 +162,9 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
             foreach (object line in LinesTable.Rows)
             {
                 lineKey = BeepPlayer.ToStr(((DataRow)line)[StringTable.GetString2(-1717147871)]);
-                query.Build(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1717022796));
-                query.Build(StringTable.GetString2(-1717024382), StringTable.GetString2(-1716768230), lineKey, StringTable.GetString2(-1716768566));
-                query.Execute();
+                query.BeginStatement(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1717022796));
+                query.AddCondition(StringTable.GetString2(-1717024382), StringTable.GetString2(-1716768230), lineKey, StringTable.GetString2(-1716768566));
+                query.AddToBatch();
             }
         }
         // In Edit mode the postings under the previous code (held in currency) are removed before
@@ -286,10 +286,10 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
                   StringTable.GetString2(-1717060701) + accountField + StringTable.GetString2(-1717060892) + valueField;
         }
         DataTable table = null;
-        query.Build(QueryBuilder2.QueryMode.Select);
-        query.Build(sql);
+        query.BeginStatement(QueryBuilder2.QueryMode.Select);
+        query.SetSql(sql);
         query.AddValue(StringTable.GetString2(-1716777434), documentCode);
-        if (query.Build(ref table) > 0)
+        if (query.Fill(ref table) > 0)
         {
             return;
         }
@@ -352,10 +352,10 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
         code = documentCode;
         sql = StringTable.GetString2(-1717071637);
         existing = null;
-        query.Build(QueryBuilder2.QueryMode.Select);
-        query.Build(sql);
+        query.BeginStatement(QueryBuilder2.QueryMode.Select);
+        query.SetSql(sql);
         query.AddValue(StringTable.GetString2(-1717071626), code);
-        if (query.Build(ref existing) > 0)
+        if (query.Fill(ref existing) > 0)
         {
             return;
         }
@@ -369,11 +369,11 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
             // recorded.
             if (BeepPlayer.FindRowIndex(SummaryTable, StringTable.GetString2(-1717164534), partnerCode) == -1)
             {
-                ReportBuilder.UpdateBalance(partnerCode, accountCode, amount * (-1.0m), 0, ref query);
-                query.Build(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1717071728));
-                query.Build(StringTable.GetString2(-1717071626), StringTable.GetString2(-1716768230), key, StringTable.GetString2(-1716711917));
-                query.Build(StringTable.GetString2(-1717164534), StringTable.GetString2(-1716768230), partnerCode, string.Empty);
-                query.Execute();
+                ReportBuilder.UpdateBalance(partnerCode, accountCode, amount * (-1.0m), (decimal)0, ref query);
+                query.BeginStatement(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1717071728));
+                query.AddCondition(StringTable.GetString2(-1717071626), StringTable.GetString2(-1716768230), key, StringTable.GetString2(-1716711917));
+                query.AddCondition(StringTable.GetString2(-1717164534), StringTable.GetString2(-1716768230), partnerCode, string.Empty);
+                query.AddToBatch();
             }
         }
         foreach (DataRow summary in SummaryTable.Rows)
@@ -385,31 +385,31 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
             // not read previous, so the stale value from an earlier partner causes no harm there.
             if (!TryGetBalance(key, partnerCode, ref previous))
             {
-                ReportBuilder.UpdateBalance(partnerCode, accountCode, amount, 0, ref query);
-                query.Build(QueryBuilder2.QueryMode.Insert, StringTable.GetString2(-1717071728));
+                ReportBuilder.UpdateBalance(partnerCode, accountCode, amount, (decimal)0, ref query);
+                query.BeginStatement(QueryBuilder2.QueryMode.Insert, StringTable.GetString2(-1717071728));
                 query.AddValue(StringTable.GetString2(-1717071626), key);
                 query.AddValue(StringTable.GetString2(-1717164534), partnerCode);
                 query.AddValue(StringTable.GetString2(-1717071624), amount);
-                query.Execute();
+                query.AddToBatch();
             }
             else
             {
                 // Only the change is applied to the balance. For example, a stored 100 and a
                 // summary 80 move the balance by -20.
                 difference = amount - previous;
-                ReportBuilder.UpdateBalance(partnerCode, accountCode, difference, 0, ref query);
-                query.Build(QueryBuilder2.QueryMode.Update, StringTable.GetString2(-1717071728));
+                ReportBuilder.UpdateBalance(partnerCode, accountCode, difference, (decimal)0, ref query);
+                query.BeginStatement(QueryBuilder2.QueryMode.Update, StringTable.GetString2(-1717071728));
                 query.AddValue(StringTable.GetString2(-1717071624), amount);
-                query.Build(StringTable.GetString2(-1717071626), StringTable.GetString2(-1716768230), key, StringTable.GetString2(-1716711917));
-                query.Build(StringTable.GetString2(-1717164534), StringTable.GetString2(-1716768230), partnerCode, string.Empty);
-                query.Execute();
+                query.AddCondition(StringTable.GetString2(-1717071626), StringTable.GetString2(-1716768230), key, StringTable.GetString2(-1716711917));
+                query.AddCondition(StringTable.GetString2(-1717164534), StringTable.GetString2(-1716768230), partnerCode, string.Empty);
+                query.AddToBatch();
             }
         }
         // After syncing, rows stored with a zero amount are deleted, so a partner whose amount
         // fell to 0 keeps no zero row.
-        query.Build(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1717071728));
-        query.Build(StringTable.GetString2(-1717071624), StringTable.GetString2(-1716768230), 0, string.Empty);
-        query.Execute();
+        query.BeginStatement(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1717071728));
+        query.AddCondition(StringTable.GetString2(-1717071624), StringTable.GetString2(-1716768230), 0, string.Empty);
+        query.AddToBatch();
     }
 
     /// <summary>
@@ -431,10 +431,10 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
         code = documentCode;
         sql = StringTable.GetString2(-1717071637);
         existing = null;
-        query.Build(QueryBuilder2.QueryMode.Select);
-        query.Build(sql);
+        query.BeginStatement(QueryBuilder2.QueryMode.Select);
+        query.SetSql(sql);
         query.AddValue(StringTable.GetString2(-1717071626), code);
-        if (query.Build(ref existing) > 0)
+        if (query.Fill(ref existing) > 0)
         {
             return;
         }
@@ -445,11 +445,11 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
             key = code;
             if (BeepPlayer.FindRowIndex(SummaryTable, StringTable.GetString2(-1717164534), partnerCode) == -1)
             {
-                ReportBuilder.UpdateBalance(partnerCode, accountCode, amount * (-1.0m), 0, ref query);
-                query.Build(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1717071728));
-                query.Build(StringTable.GetString2(-1717071626), StringTable.GetString2(-1716768230), key, StringTable.GetString2(-1716711917));
-                query.Build(StringTable.GetString2(-1717164534), StringTable.GetString2(-1716768230), partnerCode, string.Empty);
-                query.Execute();
+                ReportBuilder.UpdateBalance(partnerCode, accountCode, amount * (-1.0m), (decimal)0, ref query);
+                query.BeginStatement(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1717071728));
+                query.AddCondition(StringTable.GetString2(-1717071626), StringTable.GetString2(-1716768230), key, StringTable.GetString2(-1716711917));
+                query.AddCondition(StringTable.GetString2(-1717164534), StringTable.GetString2(-1716768230), partnerCode, string.Empty);
+                query.AddToBatch();
             }
         }
         foreach (DataRow summary in SummaryTable.Rows)
@@ -459,22 +459,22 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
             key = code;
             if (!TryGetBalance(key, partnerCode, ref previous))
             {
-                ReportBuilder.UpdateBalance(partnerCode, accountCode, amount, 0, ref query);
-                query.Build(QueryBuilder2.QueryMode.Insert, StringTable.GetString2(-1717071728));
+                ReportBuilder.UpdateBalance(partnerCode, accountCode, amount, (decimal)0, ref query);
+                query.BeginStatement(QueryBuilder2.QueryMode.Insert, StringTable.GetString2(-1717071728));
                 query.AddValue(StringTable.GetString2(-1717071626), key);
                 query.AddValue(StringTable.GetString2(-1717164534), partnerCode);
                 query.AddValue(StringTable.GetString2(-1717071624), amount);
-                query.Execute();
+                query.AddToBatch();
             }
             else
             {
                 difference = amount - previous;
-                ReportBuilder.UpdateBalance(partnerCode, accountCode, difference, 0, ref query);
-                query.Build(QueryBuilder2.QueryMode.Update, StringTable.GetString2(-1717071728));
+                ReportBuilder.UpdateBalance(partnerCode, accountCode, difference, (decimal)0, ref query);
+                query.BeginStatement(QueryBuilder2.QueryMode.Update, StringTable.GetString2(-1717071728));
                 query.AddValue(StringTable.GetString2(-1717071624), amount);
-                query.Build(StringTable.GetString2(-1717071626), StringTable.GetString2(-1716768230), key, StringTable.GetString2(-1716711917));
-                query.Build(StringTable.GetString2(-1717164534), StringTable.GetString2(-1716768230), partnerCode, string.Empty);
-                query.Execute();
+                query.AddCondition(StringTable.GetString2(-1717071626), StringTable.GetString2(-1716768230), key, StringTable.GetString2(-1716711917));
+                query.AddCondition(StringTable.GetString2(-1717164534), StringTable.GetString2(-1716768230), partnerCode, string.Empty);
+                query.AddToBatch();
             }
         }
     }

@@ -281,62 +281,62 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 			// before that point leaves the database untouched, so new checks belong above this
 			// line.
 			insertQuery = new QueryBuilder2();
-			insertQuery.Clear();
-			insertQuery.Begin(QueryBuilder2.QueryMode.Insert, this.logSource);
-			insertQuery.AddParameter(StringTable.GetString2(-1716777434), documentNo);
-			insertQuery.AddParameter(StringTable.GetString2(-1716760337), this.CurrencyEdit.EditValue);
-			insertQuery.AddParameter(StringTable.GetString2(-1717064595), this.StatusCombo.EditValue);
-			insertQuery.AddParameter(StringTable.GetString2(-1716756087), documentTime);
-			insertQuery.AddParameter(StringTable.GetString2(-1716776633), this.currentUser);
-			insertQuery.AddParameter(StringTable.GetString2(-1716760423), this.CustomerLookUp.EditValue);
-			insertQuery.AddParameter(StringTable.GetString2(-1716777607), this.TypeCombo.EditValue);
-			insertQuery.AddParameter(StringTable.GetString2(-1716760370), this.TaxRateEdit.EditValue);
+			insertQuery.BeginBatch();
+			insertQuery.BeginStatement(QueryBuilder2.QueryMode.Insert, this.logSource);
+			insertQuery.AddValue(StringTable.GetString2(-1716777434), documentNo);
+			insertQuery.AddValue(StringTable.GetString2(-1716760337), this.CurrencyEdit.EditValue);
+			insertQuery.AddValue(StringTable.GetString2(-1717064595), this.StatusCombo.EditValue);
+			insertQuery.AddValue(StringTable.GetString2(-1716756087), documentTime);
+			insertQuery.AddValue(StringTable.GetString2(-1716776633), this.currentUser);
+			insertQuery.AddValue(StringTable.GetString2(-1716760423), this.CustomerLookUp.EditValue);
+			insertQuery.AddValue(StringTable.GetString2(-1716777607), this.TypeCombo.EditValue);
+			insertQuery.AddValue(StringTable.GetString2(-1716760370), this.TaxRateEdit.EditValue);
 			// The flag is always stored as false for this save.
-			insertQuery.AddParameter(StringTable.GetString2(-1717071060), false);
-			insertQuery.AddParameter(StringTable.GetString2(-1716756119), this.CustomerNameEdit.EditValue.ToString());
-			insertQuery.AddParameter(StringTable.GetString2(-1717060414), this.totalAmount);
-			insertQuery.AddParameter(StringTable.GetString2(-1717060430), this.discount);
-			insertQuery.AddParameter(StringTable.GetString2(-1716746545), this.UnitCostEdit.EditValue);
-			insertQuery.AddParameter(StringTable.GetString2(-1717077305), this.DiscountEdit.EditValue);
-			insertQuery.AddParameter(StringTable.GetString2(-1716904767), this.RateEdit.EditValue);
-			insertQuery.AddParameter(StringTable.GetString2(-1716697616), this.AmountEdit.EditValue);
-			insertQuery.AddParameter(StringTable.GetString2(-1717060453), this.TotalEdit.EditValue);
-			insertQuery.AddParameter(StringTable.GetString2(-1717060469), this.QuantityEdit.EditValue);
-			insertQuery.AddParameter(StringTable.GetString2(-1716760410), this.StatusEdit.EditValue);
-			insertQuery.AddParameter(StringTable.GetString2(-1716776118), System.DateTime.Now);
-			insertQuery.AddParameter(StringTable.GetString2(-1717060486), this.customerFilter);
-			insertQuery.AddParameter(StringTable.GetString2(-1717060521), this.labelNumber);
-			insertQuery.AddParameter(StringTable.GetString2(-1717060537), this.labelCustomer);
-			insertQuery.AddParameter(StringTable.GetString2(-1717060557), this.dateFilter);
-			insertQuery.AddParameter(StringTable.GetString2(-1717060573), this.contactName);
-			insertQuery.AddParameter(StringTable.GetString2(-1716985832), this.labelDiscount);
-			insertQuery.AddParameter(StringTable.GetString2(-1717060591), this.labelTotal);
-			insertQuery.AddParameter(StringTable.GetString2(-1717090903), this.BalanceEdit.EditValue);
-			insertQuery.AddParameter(StringTable.GetString2(-1717060595), this.SerialEdit.EditValue);
-			insertQuery.AddParameter(StringTable.GetString2(-1716985780), this.GrandTotalEdit.EditValue);
-			insertQuery.AddParameter(StringTable.GetString2(-1717090896), this.calcMode);
-			insertQuery.AddParameter(StringTable.GetString2(-1716760406), Settings2.Remarks);
-			insertQuery.AddParameter(StringTable.GetString2(-1716816828), this.TaxEdit.EditValue);
-			insertQuery.AddParameter(StringTable.GetString2(-1716553848), this.actionCombo.EditValue);
+			insertQuery.AddValue(StringTable.GetString2(-1717071060), false);
+			insertQuery.AddValue(StringTable.GetString2(-1716756119), this.CustomerNameEdit.EditValue.ToString());
+			insertQuery.AddValue(StringTable.GetString2(-1717060414), this.totalAmount);
+			insertQuery.AddValue(StringTable.GetString2(-1717060430), this.discount);
+			insertQuery.AddValue(StringTable.GetString2(-1716746545), this.UnitCostEdit.EditValue);
+			insertQuery.AddValue(StringTable.GetString2(-1717077305), this.DiscountEdit.EditValue);
+			insertQuery.AddValue(StringTable.GetString2(-1716904767), this.RateEdit.EditValue);
+			insertQuery.AddValue(StringTable.GetString2(-1716697616), this.AmountEdit.EditValue);
+			insertQuery.AddValue(StringTable.GetString2(-1717060453), this.TotalEdit.EditValue);
+			insertQuery.AddValue(StringTable.GetString2(-1717060469), this.QuantityEdit.EditValue);
+			insertQuery.AddValue(StringTable.GetString2(-1716760410), this.StatusEdit.EditValue);
+			insertQuery.AddValue(StringTable.GetString2(-1716776118), System.DateTime.Now);
+			insertQuery.AddValue(StringTable.GetString2(-1717060486), this.customerFilter);
+			insertQuery.AddValue(StringTable.GetString2(-1717060521), this.labelNumber);
+			insertQuery.AddValue(StringTable.GetString2(-1717060537), this.labelCustomer);
+			insertQuery.AddValue(StringTable.GetString2(-1717060557), this.dateFilter);
+			insertQuery.AddValue(StringTable.GetString2(-1717060573), this.contactName);
+			insertQuery.AddValue(StringTable.GetString2(-1716985832), this.labelDiscount);
+			insertQuery.AddValue(StringTable.GetString2(-1717060591), this.labelTotal);
+			insertQuery.AddValue(StringTable.GetString2(-1717090903), this.BalanceEdit.EditValue);
+			insertQuery.AddValue(StringTable.GetString2(-1717060595), this.SerialEdit.EditValue);
+			insertQuery.AddValue(StringTable.GetString2(-1716985780), this.GrandTotalEdit.EditValue);
+			insertQuery.AddValue(StringTable.GetString2(-1717090896), this.calcMode);
+			insertQuery.AddValue(StringTable.GetString2(-1716760406), Settings2.Remarks);
+			insertQuery.AddValue(StringTable.GetString2(-1716816828), this.TaxEdit.EditValue);
+			insertQuery.AddValue(StringTable.GetString2(-1716553848), this.actionCombo.EditValue);
 			if (!this.SearchTextEdit.Text.Trim().Equals(string.Empty))
 			{
-				insertQuery.AddParameter(StringTable.GetString2(-1717071077), this.SearchTextEdit.Text);
+				insertQuery.AddValue(StringTable.GetString2(-1717071077), this.SearchTextEdit.Text);
 			}
-			insertQuery.AddParameter(StringTable.GetString2(-1717140042), this.branchCode);
+			insertQuery.AddValue(StringTable.GetString2(-1717140042), this.branchCode);
 			// An empty errorMessage is stored as null, not as an empty string.
 			if (string.IsNullOrEmpty(this.errorMessage) == false)
 			{
-				insertQuery.AddParameter(StringTable.GetString2(-1716606390), this.errorMessage);
+				insertQuery.AddValue(StringTable.GetString2(-1716606390), this.errorMessage);
 			}
 			else
 			{
-				insertQuery.AddParameter(StringTable.GetString2(-1716606390), null);
+				insertQuery.AddValue(StringTable.GetString2(-1716606390), null);
 			}
 			if (!string.IsNullOrEmpty(this.Reference))
 			{
-				insertQuery.AddParameter(StringTable.GetString2(-1716760453), this.Reference);
+				insertQuery.AddValue(StringTable.GetString2(-1716760453), this.Reference);
 			}
-			insertQuery.EndCommand();
+			insertQuery.AddToBatch();
 			if (this.isClosing == false)
 			{
 				BeepPlayer.SetProgress(20);
@@ -355,36 +355,36 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 				// "A100" and "3" give "A1003".
 				lineCode = documentNo + BeepPlayer.ToText(line[StringTable.GetString2(-1716777419)]);
 				string warehouse = BeepPlayer.ToText(line[StringTable.GetString2(-1717126374)]);
-				insertQuery.Begin(QueryBuilder2.QueryMode.Insert, this.lookupKey);
-				insertQuery.AddParameter(StringTable.GetString2(-1716777419), lineCode);
-				insertQuery.AddParameter(StringTable.GetString2(-1716760493), BeepPlayer.ToInt(line[StringTable.GetString2(-1716760493)]));
-				insertQuery.AddParameter(StringTable.GetString2(-1716777434), documentNo);
-				insertQuery.AddParameter(StringTable.GetString2(-1716729436), BeepPlayer.ToText(line[StringTable.GetString2(-1716729436)]));
-				insertQuery.AddParameter(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716760397)]));
-				insertQuery.AddParameter(StringTable.GetString2(-1717063421), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1717063421)]));
-				insertQuery.AddParameter(StringTable.GetString2(-1716729448), BeepPlayer.ToText(line[StringTable.GetString2(-1716729448)]));
-				insertQuery.AddParameter(StringTable.GetString2(-1716729579), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716729579)]));
-				insertQuery.AddParameter(StringTable.GetString2(-1716684197), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716684197)]));
-				insertQuery.AddParameter(StringTable.GetString2(-1716738430), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716738430)]));
-				insertQuery.AddParameter(StringTable.GetString2(-1716697616), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716697616)]));
-				insertQuery.AddParameter(StringTable.GetString2(-1716776118), System.DateTime.Now);
-				insertQuery.AddParameter(StringTable.GetString2(-1717063451), BeepPlayer.ToText(line[StringTable.GetString2(-1717063451)]));
-				insertQuery.AddParameter(StringTable.GetString2(-1717148736), BeepPlayer.ToText(line[StringTable.GetString2(-1717148736)]));
-				insertQuery.AddParameter(StringTable.GetString2(-1717079434), BeepPlayer.ToText(line[StringTable.GetString2(-1717079434)]));
-				insertQuery.AddParameter(StringTable.GetString2(-1717126374), BeepPlayer.ToText(line[StringTable.GetString2(-1717126374)]));
-				insertQuery.AddParameter(StringTable.GetString2(-1717022916), quantity);
-				insertQuery.AddParameter(StringTable.GetString2(-1717126443), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1717126443)]));
-				insertQuery.AddParameter(StringTable.GetString2(-1716553971), BeepPlayer.ToBool(line[StringTable.GetString2(-1716553971)]));
-				insertQuery.AddParameter(StringTable.GetString2(-1716605652), BeepPlayer.ToText(line[StringTable.GetString2(-1716605652)]));
+				insertQuery.BeginStatement(QueryBuilder2.QueryMode.Insert, this.lookupKey);
+				insertQuery.AddValue(StringTable.GetString2(-1716777419), lineCode);
+				insertQuery.AddValue(StringTable.GetString2(-1716760493), BeepPlayer.ToInt(line[StringTable.GetString2(-1716760493)]));
+				insertQuery.AddValue(StringTable.GetString2(-1716777434), documentNo);
+				insertQuery.AddValue(StringTable.GetString2(-1716729436), BeepPlayer.ToText(line[StringTable.GetString2(-1716729436)]));
+				insertQuery.AddValue(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716760397)]));
+				insertQuery.AddValue(StringTable.GetString2(-1717063421), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1717063421)]));
+				insertQuery.AddValue(StringTable.GetString2(-1716729448), BeepPlayer.ToText(line[StringTable.GetString2(-1716729448)]));
+				insertQuery.AddValue(StringTable.GetString2(-1716729579), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716729579)]));
+				insertQuery.AddValue(StringTable.GetString2(-1716684197), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716684197)]));
+				insertQuery.AddValue(StringTable.GetString2(-1716738430), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716738430)]));
+				insertQuery.AddValue(StringTable.GetString2(-1716697616), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716697616)]));
+				insertQuery.AddValue(StringTable.GetString2(-1716776118), System.DateTime.Now);
+				insertQuery.AddValue(StringTable.GetString2(-1717063451), BeepPlayer.ToText(line[StringTable.GetString2(-1717063451)]));
+				insertQuery.AddValue(StringTable.GetString2(-1717148736), BeepPlayer.ToText(line[StringTable.GetString2(-1717148736)]));
+				insertQuery.AddValue(StringTable.GetString2(-1717079434), BeepPlayer.ToText(line[StringTable.GetString2(-1717079434)]));
+				insertQuery.AddValue(StringTable.GetString2(-1717126374), BeepPlayer.ToText(line[StringTable.GetString2(-1717126374)]));
+				insertQuery.AddValue(StringTable.GetString2(-1717022916), quantity);
+				insertQuery.AddValue(StringTable.GetString2(-1717126443), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1717126443)]));
+				insertQuery.AddValue(StringTable.GetString2(-1716553971), BeepPlayer.ToBool(line[StringTable.GetString2(-1716553971)]));
+				insertQuery.AddValue(StringTable.GetString2(-1716605652), BeepPlayer.ToText(line[StringTable.GetString2(-1716605652)]));
 				if (!string.IsNullOrEmpty(BeepPlayer.ToText(line[StringTable.GetString2(-1716554711)])))
 				{
-					insertQuery.AddParameter(StringTable.GetString2(-1716606390), BeepPlayer.ToText(line[StringTable.GetString2(-1716554711)]));
+					insertQuery.AddValue(StringTable.GetString2(-1716606390), BeepPlayer.ToText(line[StringTable.GetString2(-1716554711)]));
 				}
 				else
 				{
-					insertQuery.AddParameter(StringTable.GetString2(-1716606390), null);
+					insertQuery.AddValue(StringTable.GetString2(-1716606390), null);
 				}
-				insertQuery.EndCommand();
+				insertQuery.AddToBatch();
 				// A zero previous value marks this as a new line, so the stock change covers the
 				// whole new amount.
 				this.UpdateLineStock(BeepPlayer.ToText(line[StringTable.GetString2(-1717126374)]), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1717126443)]), decimal.Zero);
@@ -459,7 +459,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 			// lineIndex is reset so the next save numbers its summary lines from zero.
 			this.lineIndex = 0;
 			// This single call runs every command built above. Status 0 means success.
-			status = insertQuery.Execute(out errorText);
+			status = insertQuery.ExecuteBatch(out errorText);
 			insertQuery = null;
 			if (status == 0)
 			{
@@ -605,65 +605,65 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 				}
 			}
 			updateQuery = new QueryBuilder2();
-			updateQuery.Clear();
-			updateQuery.Begin(QueryBuilder2.QueryMode.Update, this.logSource);
-			updateQuery.AddParameter(StringTable.GetString2(-1716777434), documentNo);
-			updateQuery.AddParameter(StringTable.GetString2(-1716756087), documentTime);
-			updateQuery.AddParameter(StringTable.GetString2(-1716776633), this.currentUser);
-			updateQuery.AddParameter(StringTable.GetString2(-1717064595), this.StatusCombo.EditValue);
-			updateQuery.AddParameter(StringTable.GetString2(-1716760423), this.CustomerLookUp.EditValue);
-			updateQuery.AddParameter(StringTable.GetString2(-1716777607), this.TypeCombo.EditValue);
-			updateQuery.AddParameter(StringTable.GetString2(-1716760370), this.TaxRateEdit.EditValue);
-			updateQuery.AddParameter(StringTable.GetString2(-1717071060), false);
-			updateQuery.AddParameter(StringTable.GetString2(-1716756119), this.CustomerNameEdit.EditValue.ToString());
-			updateQuery.AddParameter(StringTable.GetString2(-1717060414), this.totalAmount);
-			updateQuery.AddParameter(StringTable.GetString2(-1717060430), this.discount);
-			updateQuery.AddParameter(StringTable.GetString2(-1716746545), this.UnitCostEdit.EditValue);
-			updateQuery.AddParameter(StringTable.GetString2(-1717077305), this.DiscountEdit.EditValue);
-			updateQuery.AddParameter(StringTable.GetString2(-1716904767), this.RateEdit.EditValue);
-			updateQuery.AddParameter(StringTable.GetString2(-1716697616), this.AmountEdit.EditValue);
-			updateQuery.AddParameter(StringTable.GetString2(-1717060453), this.TotalEdit.EditValue);
-			updateQuery.AddParameter(StringTable.GetString2(-1717060469), this.QuantityEdit.EditValue);
+			updateQuery.BeginBatch();
+			updateQuery.BeginStatement(QueryBuilder2.QueryMode.Update, this.logSource);
+			updateQuery.AddValue(StringTable.GetString2(-1716777434), documentNo);
+			updateQuery.AddValue(StringTable.GetString2(-1716756087), documentTime);
+			updateQuery.AddValue(StringTable.GetString2(-1716776633), this.currentUser);
+			updateQuery.AddValue(StringTable.GetString2(-1717064595), this.StatusCombo.EditValue);
+			updateQuery.AddValue(StringTable.GetString2(-1716760423), this.CustomerLookUp.EditValue);
+			updateQuery.AddValue(StringTable.GetString2(-1716777607), this.TypeCombo.EditValue);
+			updateQuery.AddValue(StringTable.GetString2(-1716760370), this.TaxRateEdit.EditValue);
+			updateQuery.AddValue(StringTable.GetString2(-1717071060), false);
+			updateQuery.AddValue(StringTable.GetString2(-1716756119), this.CustomerNameEdit.EditValue.ToString());
+			updateQuery.AddValue(StringTable.GetString2(-1717060414), this.totalAmount);
+			updateQuery.AddValue(StringTable.GetString2(-1717060430), this.discount);
+			updateQuery.AddValue(StringTable.GetString2(-1716746545), this.UnitCostEdit.EditValue);
+			updateQuery.AddValue(StringTable.GetString2(-1717077305), this.DiscountEdit.EditValue);
+			updateQuery.AddValue(StringTable.GetString2(-1716904767), this.RateEdit.EditValue);
+			updateQuery.AddValue(StringTable.GetString2(-1716697616), this.AmountEdit.EditValue);
+			updateQuery.AddValue(StringTable.GetString2(-1717060453), this.TotalEdit.EditValue);
+			updateQuery.AddValue(StringTable.GetString2(-1717060469), this.QuantityEdit.EditValue);
 			// While closing, the status field and the modification time are not updated.
 			if (this.isClosing == false)
 			{
-				updateQuery.AddParameter(StringTable.GetString2(-1716759777), this.StatusEdit.EditValue);
-				updateQuery.AddParameter(StringTable.GetString2(-1716776118), System.DateTime.Now);
+				updateQuery.AddValue(StringTable.GetString2(-1716759777), this.StatusEdit.EditValue);
+				updateQuery.AddValue(StringTable.GetString2(-1716776118), System.DateTime.Now);
 			}
-			updateQuery.AddParameter(StringTable.GetString2(-1717060486), this.customerFilter);
-			updateQuery.AddParameter(StringTable.GetString2(-1717060521), this.labelNumber);
-			updateQuery.AddParameter(StringTable.GetString2(-1717060537), this.labelCustomer);
-			updateQuery.AddParameter(StringTable.GetString2(-1717060557), this.dateFilter);
-			updateQuery.AddParameter(StringTable.GetString2(-1717060573), this.contactName);
-			updateQuery.AddParameter(StringTable.GetString2(-1716985832), this.labelDiscount);
-			updateQuery.AddParameter(StringTable.GetString2(-1717060591), this.labelTotal);
-			updateQuery.AddParameter(StringTable.GetString2(-1717090903), this.BalanceEdit.EditValue);
-			updateQuery.AddParameter(StringTable.GetString2(-1717060595), this.SerialEdit.EditValue);
-			updateQuery.AddParameter(StringTable.GetString2(-1716985780), this.GrandTotalEdit.EditValue);
-			updateQuery.AddParameter(StringTable.GetString2(-1716816828), this.TaxEdit.EditValue);
-			updateQuery.AddParameter(StringTable.GetString2(-1716553848), this.actionCombo.EditValue);
-			updateQuery.AddParameter(StringTable.GetString2(-1717090896), this.calcMode);
+			updateQuery.AddValue(StringTable.GetString2(-1717060486), this.customerFilter);
+			updateQuery.AddValue(StringTable.GetString2(-1717060521), this.labelNumber);
+			updateQuery.AddValue(StringTable.GetString2(-1717060537), this.labelCustomer);
+			updateQuery.AddValue(StringTable.GetString2(-1717060557), this.dateFilter);
+			updateQuery.AddValue(StringTable.GetString2(-1717060573), this.contactName);
+			updateQuery.AddValue(StringTable.GetString2(-1716985832), this.labelDiscount);
+			updateQuery.AddValue(StringTable.GetString2(-1717060591), this.labelTotal);
+			updateQuery.AddValue(StringTable.GetString2(-1717090903), this.BalanceEdit.EditValue);
+			updateQuery.AddValue(StringTable.GetString2(-1717060595), this.SerialEdit.EditValue);
+			updateQuery.AddValue(StringTable.GetString2(-1716985780), this.GrandTotalEdit.EditValue);
+			updateQuery.AddValue(StringTable.GetString2(-1716816828), this.TaxEdit.EditValue);
+			updateQuery.AddValue(StringTable.GetString2(-1716553848), this.actionCombo.EditValue);
+			updateQuery.AddValue(StringTable.GetString2(-1717090896), this.calcMode);
 			if (!this.SearchTextEdit.Text.Trim().Equals(string.Empty))
 			{
-				updateQuery.AddParameter(StringTable.GetString2(-1717071077), this.SearchTextEdit.Text);
+				updateQuery.AddValue(StringTable.GetString2(-1717071077), this.SearchTextEdit.Text);
 			}
-			updateQuery.AddParameter(StringTable.GetString2(-1717140042), this.branchCode);
+			updateQuery.AddValue(StringTable.GetString2(-1717140042), this.branchCode);
 			if (string.IsNullOrEmpty(this.errorMessage) == false)
 			{
-				updateQuery.AddParameter(StringTable.GetString2(-1716606390), this.errorMessage);
+				updateQuery.AddValue(StringTable.GetString2(-1716606390), this.errorMessage);
 			}
 			else
 			{
-				updateQuery.AddParameter(StringTable.GetString2(-1716606390), null);
+				updateQuery.AddValue(StringTable.GetString2(-1716606390), null);
 			}
 			if (!string.IsNullOrEmpty(this.Reference))
 			{
-				updateQuery.AddParameter(StringTable.GetString2(-1716760453), this.Reference);
+				updateQuery.AddValue(StringTable.GetString2(-1716760453), this.Reference);
 			}
 			// The update matches the row by the last saved number, so a renamed document updates
 			// its existing row instead of inserting a new one.
 			updateQuery.AddCondition(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), this.currency, string.Empty);
-			updateQuery.EndCommand();
+			updateQuery.AddToBatch();
 			if (this.isClosing == false)
 			{
 				BeepPlayer.SetProgress(20);
@@ -672,9 +672,9 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 			savedLines = null;
 			// The same builder switches to a select to read the stored lines before the line
 			// commands are added.
-			updateQuery.SetMode(QueryBuilder2.QueryMode.Select);
-			updateQuery.SetQuery(linesSql);
-			updateQuery.AddParameter(StringTable.GetString2(-1716777434), documentNo);
+			updateQuery.BeginStatement(QueryBuilder2.QueryMode.Select);
+			updateQuery.SetSql(linesSql);
+			updateQuery.AddValue(StringTable.GetString2(-1716777434), documentNo);
 			if (updateQuery.Fill(ref savedLines) > 0)
 			{
 				return result;
@@ -710,9 +710,9 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 							// reversal matches what was posted.
 							this.priceCalculator.RemoveAverageCost(savedId, documentNo, removedWarehouse, this.branch, removedItem, removedValue, removedAccount, ref updateQuery);
 						}
-						updateQuery.Begin(QueryBuilder2.QueryMode.Delete, this.lookupKey);
+						updateQuery.BeginStatement(QueryBuilder2.QueryMode.Delete, this.lookupKey);
 						updateQuery.AddCondition(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), savedId, string.Empty);
-						updateQuery.EndCommand();
+						updateQuery.AddToBatch();
 						processed++;
 						if (this.isClosing == false)
 						{
@@ -746,37 +746,37 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 						string newGroup = BeepPlayer.ToText(line[StringTable.GetString2(-1716606064)]);
 						newQuantity = BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1717022916)]);
 						decimal oldQuantity = BeepPlayer.ToDecimal2(oldRow[StringTable.GetString2(-1717022916)]);
-						updateQuery.Begin(QueryBuilder2.QueryMode.Update, this.lookupKey);
-						updateQuery.AddParameter(StringTable.GetString2(-1716777419), lineId);
-						updateQuery.AddParameter(StringTable.GetString2(-1716777434), documentNo);
-						updateQuery.AddParameter(StringTable.GetString2(-1716760493), BeepPlayer.ToInt(line[StringTable.GetString2(-1716760493)]));
-						updateQuery.AddParameter(StringTable.GetString2(-1716729436), BeepPlayer.ToText(line[StringTable.GetString2(-1716729436)]));
-						updateQuery.AddParameter(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716760397)]));
-						updateQuery.AddParameter(StringTable.GetString2(-1717063421), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1717063421)]));
-						updateQuery.AddParameter(StringTable.GetString2(-1716729448), BeepPlayer.ToText(line[StringTable.GetString2(-1716729448)]));
-						updateQuery.AddParameter(StringTable.GetString2(-1716729579), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716729579)]));
-						updateQuery.AddParameter(StringTable.GetString2(-1716684197), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716684197)]));
-						updateQuery.AddParameter(StringTable.GetString2(-1716738430), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716738430)]));
-						updateQuery.AddParameter(StringTable.GetString2(-1716697616), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716697616)]));
-						updateQuery.AddParameter(StringTable.GetString2(-1716776118), System.DateTime.Now);
-						updateQuery.AddParameter(StringTable.GetString2(-1717063451), BeepPlayer.ToText(line[StringTable.GetString2(-1717063451)]));
-						updateQuery.AddParameter(StringTable.GetString2(-1717148736), BeepPlayer.ToText(line[StringTable.GetString2(-1717148736)]));
-						updateQuery.AddParameter(StringTable.GetString2(-1717079434), BeepPlayer.ToText(line[StringTable.GetString2(-1717079434)]));
-						updateQuery.AddParameter(StringTable.GetString2(-1717126374), BeepPlayer.ToText(line[StringTable.GetString2(-1717126374)]));
-						updateQuery.AddParameter(StringTable.GetString2(-1717022916), newQuantity);
-						updateQuery.AddParameter(StringTable.GetString2(-1717126443), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1717126443)]));
-						updateQuery.AddParameter(StringTable.GetString2(-1716553971), BeepPlayer.ToBool(line[StringTable.GetString2(-1716553971)]));
-						updateQuery.AddParameter(StringTable.GetString2(-1716605652), BeepPlayer.ToText(line[StringTable.GetString2(-1716605652)]));
+						updateQuery.BeginStatement(QueryBuilder2.QueryMode.Update, this.lookupKey);
+						updateQuery.AddValue(StringTable.GetString2(-1716777419), lineId);
+						updateQuery.AddValue(StringTable.GetString2(-1716777434), documentNo);
+						updateQuery.AddValue(StringTable.GetString2(-1716760493), BeepPlayer.ToInt(line[StringTable.GetString2(-1716760493)]));
+						updateQuery.AddValue(StringTable.GetString2(-1716729436), BeepPlayer.ToText(line[StringTable.GetString2(-1716729436)]));
+						updateQuery.AddValue(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716760397)]));
+						updateQuery.AddValue(StringTable.GetString2(-1717063421), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1717063421)]));
+						updateQuery.AddValue(StringTable.GetString2(-1716729448), BeepPlayer.ToText(line[StringTable.GetString2(-1716729448)]));
+						updateQuery.AddValue(StringTable.GetString2(-1716729579), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716729579)]));
+						updateQuery.AddValue(StringTable.GetString2(-1716684197), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716684197)]));
+						updateQuery.AddValue(StringTable.GetString2(-1716738430), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716738430)]));
+						updateQuery.AddValue(StringTable.GetString2(-1716697616), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716697616)]));
+						updateQuery.AddValue(StringTable.GetString2(-1716776118), System.DateTime.Now);
+						updateQuery.AddValue(StringTable.GetString2(-1717063451), BeepPlayer.ToText(line[StringTable.GetString2(-1717063451)]));
+						updateQuery.AddValue(StringTable.GetString2(-1717148736), BeepPlayer.ToText(line[StringTable.GetString2(-1717148736)]));
+						updateQuery.AddValue(StringTable.GetString2(-1717079434), BeepPlayer.ToText(line[StringTable.GetString2(-1717079434)]));
+						updateQuery.AddValue(StringTable.GetString2(-1717126374), BeepPlayer.ToText(line[StringTable.GetString2(-1717126374)]));
+						updateQuery.AddValue(StringTable.GetString2(-1717022916), newQuantity);
+						updateQuery.AddValue(StringTable.GetString2(-1717126443), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1717126443)]));
+						updateQuery.AddValue(StringTable.GetString2(-1716553971), BeepPlayer.ToBool(line[StringTable.GetString2(-1716553971)]));
+						updateQuery.AddValue(StringTable.GetString2(-1716605652), BeepPlayer.ToText(line[StringTable.GetString2(-1716605652)]));
 						if (!string.IsNullOrEmpty(BeepPlayer.ToText(line[StringTable.GetString2(-1716554711)])))
 						{
-							updateQuery.AddParameter(StringTable.GetString2(-1716606390), BeepPlayer.ToText(line[StringTable.GetString2(-1716554711)]));
+							updateQuery.AddValue(StringTable.GetString2(-1716606390), BeepPlayer.ToText(line[StringTable.GetString2(-1716554711)]));
 						}
 						else
 						{
-							updateQuery.AddParameter(StringTable.GetString2(-1716606390), null);
+							updateQuery.AddValue(StringTable.GetString2(-1716606390), null);
 						}
 						updateQuery.AddCondition(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), lineId, string.Empty);
-						updateQuery.EndCommand();
+						updateQuery.AddToBatch();
 						// Unlike new lines, a changed line passes its previous value so that only
 						// the difference affects stock.
 						this.UpdateLineStock(BeepPlayer.ToText(line[StringTable.GetString2(-1717126374)]), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1717126443)]), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1717126459)]));
@@ -808,36 +808,36 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 						// An added line receives the document number prefix, while changed lines
 						// keep their stored id unchanged.
 						addedLineCode = documentNo + BeepPlayer.ToText(line[StringTable.GetString2(-1716777419)]);
-						updateQuery.Begin(QueryBuilder2.QueryMode.Insert, this.lookupKey);
-						updateQuery.AddParameter(StringTable.GetString2(-1716777419), addedLineCode);
-						updateQuery.AddParameter(StringTable.GetString2(-1716760493), BeepPlayer.ToInt(line[StringTable.GetString2(-1716760493)]));
-						updateQuery.AddParameter(StringTable.GetString2(-1716777434), documentNo);
-						updateQuery.AddParameter(StringTable.GetString2(-1716729436), BeepPlayer.ToText(line[StringTable.GetString2(-1716729436)]));
-						updateQuery.AddParameter(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716760397)]));
-						updateQuery.AddParameter(StringTable.GetString2(-1717063421), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1717063421)]));
-						updateQuery.AddParameter(StringTable.GetString2(-1716729448), BeepPlayer.ToText(line[StringTable.GetString2(-1716729448)]));
-						updateQuery.AddParameter(StringTable.GetString2(-1716729579), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716729579)]));
-						updateQuery.AddParameter(StringTable.GetString2(-1716684197), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716684197)]));
-						updateQuery.AddParameter(StringTable.GetString2(-1716738430), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716738430)]));
-						updateQuery.AddParameter(StringTable.GetString2(-1716697616), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716697616)]));
-						updateQuery.AddParameter(StringTable.GetString2(-1716776118), System.DateTime.Now);
-						updateQuery.AddParameter(StringTable.GetString2(-1717063451), BeepPlayer.ToText(line[StringTable.GetString2(-1717063451)]));
-						updateQuery.AddParameter(StringTable.GetString2(-1717148736), BeepPlayer.ToText(line[StringTable.GetString2(-1717148736)]));
-						updateQuery.AddParameter(StringTable.GetString2(-1717079434), BeepPlayer.ToText(line[StringTable.GetString2(-1717079434)]));
-						updateQuery.AddParameter(StringTable.GetString2(-1717126374), BeepPlayer.ToText(line[StringTable.GetString2(-1717126374)]));
-						updateQuery.AddParameter(StringTable.GetString2(-1717022916), addedQuantity);
-						updateQuery.AddParameter(StringTable.GetString2(-1717126443), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1717126443)]));
-						updateQuery.AddParameter(StringTable.GetString2(-1716553971), BeepPlayer.ToBool(line[StringTable.GetString2(-1716553971)]));
-						updateQuery.AddParameter(StringTable.GetString2(-1716605652), BeepPlayer.ToText(line[StringTable.GetString2(-1716605652)]));
+						updateQuery.BeginStatement(QueryBuilder2.QueryMode.Insert, this.lookupKey);
+						updateQuery.AddValue(StringTable.GetString2(-1716777419), addedLineCode);
+						updateQuery.AddValue(StringTable.GetString2(-1716760493), BeepPlayer.ToInt(line[StringTable.GetString2(-1716760493)]));
+						updateQuery.AddValue(StringTable.GetString2(-1716777434), documentNo);
+						updateQuery.AddValue(StringTable.GetString2(-1716729436), BeepPlayer.ToText(line[StringTable.GetString2(-1716729436)]));
+						updateQuery.AddValue(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716760397)]));
+						updateQuery.AddValue(StringTable.GetString2(-1717063421), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1717063421)]));
+						updateQuery.AddValue(StringTable.GetString2(-1716729448), BeepPlayer.ToText(line[StringTable.GetString2(-1716729448)]));
+						updateQuery.AddValue(StringTable.GetString2(-1716729579), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716729579)]));
+						updateQuery.AddValue(StringTable.GetString2(-1716684197), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716684197)]));
+						updateQuery.AddValue(StringTable.GetString2(-1716738430), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716738430)]));
+						updateQuery.AddValue(StringTable.GetString2(-1716697616), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716697616)]));
+						updateQuery.AddValue(StringTable.GetString2(-1716776118), System.DateTime.Now);
+						updateQuery.AddValue(StringTable.GetString2(-1717063451), BeepPlayer.ToText(line[StringTable.GetString2(-1717063451)]));
+						updateQuery.AddValue(StringTable.GetString2(-1717148736), BeepPlayer.ToText(line[StringTable.GetString2(-1717148736)]));
+						updateQuery.AddValue(StringTable.GetString2(-1717079434), BeepPlayer.ToText(line[StringTable.GetString2(-1717079434)]));
+						updateQuery.AddValue(StringTable.GetString2(-1717126374), BeepPlayer.ToText(line[StringTable.GetString2(-1717126374)]));
+						updateQuery.AddValue(StringTable.GetString2(-1717022916), addedQuantity);
+						updateQuery.AddValue(StringTable.GetString2(-1717126443), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1717126443)]));
+						updateQuery.AddValue(StringTable.GetString2(-1716553971), BeepPlayer.ToBool(line[StringTable.GetString2(-1716553971)]));
+						updateQuery.AddValue(StringTable.GetString2(-1716605652), BeepPlayer.ToText(line[StringTable.GetString2(-1716605652)]));
 						if (!string.IsNullOrEmpty(BeepPlayer.ToText(line[StringTable.GetString2(-1716554711)])))
 						{
-							updateQuery.AddParameter(StringTable.GetString2(-1716606390), BeepPlayer.ToText(line[StringTable.GetString2(-1716554711)]));
+							updateQuery.AddValue(StringTable.GetString2(-1716606390), BeepPlayer.ToText(line[StringTable.GetString2(-1716554711)]));
 						}
 						else
 						{
-							updateQuery.AddParameter(StringTable.GetString2(-1716606390), null);
+							updateQuery.AddValue(StringTable.GetString2(-1716606390), null);
 						}
-						updateQuery.EndCommand();
+						updateQuery.AddToBatch();
 						addedLot = BeepPlayer.ToText(line[StringTable.GetString2(-1716776633)]);
 						string addedGroup = BeepPlayer.ToText(line[StringTable.GetString2(-1716606064)]);
 						this.UpdateLineStock(BeepPlayer.ToText(line[StringTable.GetString2(-1717126374)]), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1717126443)]), decimal.Zero);
@@ -896,11 +896,11 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 						{
 							this.priceCalculator.PostStockMovement(previousItem, this.branch, previousAccount, previousValue, previousQuantity, this.StatusCombo.Text, currentAccount, decimal.MinusOne * currentValue, currentQuantity, currentLot, true, ref updateQuery);
 						}
-						updateQuery.Begin(QueryBuilder2.QueryMode.Update, this.lookupKey);
-						updateQuery.AddParameter(StringTable.GetString2(-1716777419), lineId);
-						updateQuery.AddParameter(StringTable.GetString2(-1716760493), BeepPlayer.ToInt(line[StringTable.GetString2(-1716760493)]));
+						updateQuery.BeginStatement(QueryBuilder2.QueryMode.Update, this.lookupKey);
+						updateQuery.AddValue(StringTable.GetString2(-1716777419), lineId);
+						updateQuery.AddValue(StringTable.GetString2(-1716760493), BeepPlayer.ToInt(line[StringTable.GetString2(-1716760493)]));
 						updateQuery.AddCondition(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), lineId, string.Empty);
-						updateQuery.EndCommand();
+						updateQuery.AddToBatch();
 						currentNetPrice = BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716729579)]) - this.priceCalculator.GetLineDiscount(BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716729579)]), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716697616)]), BeepPlayer.ToText(line[StringTable.GetString2(-1716554711)]));
 						decimal currentUnitQuantity = BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716684197)]);
 						currentNetPrice = System.Math.Round(DataValidationHelpers.CalculateNetAmount(decimal.One, currentNetPrice, currentUnitQuantity, decimal.Zero, decimal.Zero, decimal.Zero), Settings2.DecimalPlaces);
@@ -962,7 +962,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 			this.lineIndex = 0;
 			// The deletes, updates, inserts and postings built above all run in this one call.
 			// Status 0 means success.
-			status = updateQuery.Execute(out errorText);
+			status = updateQuery.ExecuteBatch(out errorText);
 			updateQuery = null;
 			if (status == 0)
 			{

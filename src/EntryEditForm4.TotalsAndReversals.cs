@@ -214,14 +214,14 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 
             // The update is built from the key and quantity of the last row read in the loop; with
             // no rows they stay empty and zero.
-            rst.luy(QueryBuilder2.QueryMode.Update, StringTable.GetString2(-1716776378));
-            rst.luy(qut_ITM_NME);
+            rst.BeginStatement(QueryBuilder2.QueryMode.Update, StringTable.GetString2(-1716776378));
+            rst.SetSql(qut_ITM_NME);
 
-            rst.luz(StringTable.GetString2(-1717071626), codeEdit.EditValue.ToString());
-            rst.luz(StringTable.GetString2(-1717164534), qut_ITM_KEY);
-            rst.luz(StringTable.GetString2(-1717071624), qut_ITM_Q1);
+            rst.AddValue(StringTable.GetString2(-1717071626), codeEdit.EditValue.ToString());
+            rst.AddValue(StringTable.GetString2(-1717164534), qut_ITM_KEY);
+            rst.AddValue(StringTable.GetString2(-1717071624), qut_ITM_Q1);
 
-            rst.lvb();
+            rst.AddToBatch();
         }
 
         private void ReverseDocumentLines(string qut_STK, ref QueryBuilder2 rst)
@@ -248,10 +248,10 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
                 ReportBuilder.BuildInsertCommand(qut_DOC_NME, accountCode, qut_DOC_Q1 * (-1), 0, ref rst);
             }
 
-            rst.luy(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1717071728));
+            rst.BeginStatement(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1717071728));
 
-            rst.luy(StringTable.GetString2(-1717071626), StringTable.GetString2(-1716768230), qut_STK, string.Empty);
-            rst.lvb();
+            rst.AddCondition(StringTable.GetString2(-1717071626), StringTable.GetString2(-1716768230), qut_STK, string.Empty);
+            rst.AddToBatch();
         }
 
         #endregion

@@ -629,8 +629,8 @@ public sealed class EntryEditorForm2 : XtraForm
 				entryDate = priceCalculator.GetServerTime();
 			}
 			QueryBuilder2 query = new QueryBuilder2();
-			query.Begin();
-			query.SetCommand(QueryBuilder2.QueryMode.Insert, headerTableName);
+			query.BeginBatch();
+			query.BeginStatement(QueryBuilder2.QueryMode.Insert, headerTableName);
 			query.AddValue(StringTable.GetString2(-1716777434), code);
 			query.AddValue(StringTable.GetString2(-1716760337), scopeEdit.EditValue);
 			query.AddValue(StringTable.GetString2(-1717064595), warehouseCombo.EditValue);
@@ -669,7 +669,7 @@ public sealed class EntryEditorForm2 : XtraForm
 					// The stored detail id prefixes the grid id with the document code.
 					string detailId = code + BeepPlayer.ToString2(row[StringTable.GetString2(-1716777419)]);
 					decimal ratio = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717022916)]);
-					query.SetCommand(QueryBuilder2.QueryMode.Insert, detailTableName);
+					query.BeginStatement(QueryBuilder2.QueryMode.Insert, detailTableName);
 					query.AddValue(StringTable.GetString2(-1716777419), detailId);
 					query.AddValue(StringTable.GetString2(-1716760493), BeepPlayer.ToInt2(row[StringTable.GetString2(-1716760493)]));
 					query.AddValue(StringTable.GetString2(-1716777434), code);
@@ -760,7 +760,7 @@ public sealed class EntryEditorForm2 : XtraForm
 			// Nothing above reaches the database until this call. Every CheckExists and Fill
 			// before it is a separate read, so a code can still be taken by another session
 			// between the check and this insert.
-			status = query.Execute(out error);
+			status = query.ExecuteBatch(out error);
 			if (status == 0)
 			{
 				if (!silentMode)
@@ -895,8 +895,8 @@ public sealed class EntryEditorForm2 : XtraForm
 				return result;
 			}
 			QueryBuilder2 query = new QueryBuilder2();
-			query.Begin();
-			query.SetCommand(QueryBuilder2.QueryMode.Update, headerTableName);
+			query.BeginBatch();
+			query.BeginStatement(QueryBuilder2.QueryMode.Update, headerTableName);
 			query.AddValue(StringTable.GetString2(-1716777434), code);
 			query.AddValue(StringTable.GetString2(-1716756087), entryDate);
 			query.AddValue(StringTable.GetString2(-1716776633), transactionType);
@@ -918,7 +918,7 @@ public sealed class EntryEditorForm2 : XtraForm
 			{
 				query.AddValue(StringTable.GetString2(-1716760453), sessionNote);
 			}
-			query.AddWhere(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), currentCode, string.Empty);
+			query.AddCondition(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), currentCode, string.Empty);
 			query.AddToBatch();
 			if (!silentMode)
 			{
@@ -926,7 +926,7 @@ public sealed class EntryEditorForm2 : XtraForm
 			}
 			string sql = StringTable.GetString2(-1717533942);
 			DataTable oldRows = null;
-			query.SetMode(QueryBuilder2.QueryMode.Select);
+			query.BeginStatement(QueryBuilder2.QueryMode.Select);
 			query.SetSql(sql);
 			// The old detail rows are read with `currentCode`, like the header update above.
 			// When the code is being renamed in the same save, this read runs before the batch
@@ -965,8 +965,8 @@ public sealed class EntryEditorForm2 : XtraForm
 							decimal batchQuantity = BeepPlayer.ToDecimal2(oldRow[StringTable.GetString2(-1716778572)]);
 							priceCalculator.RevertBatchLine(detailId, code, currentWarehouse, batchItem, batchQuantity, batchUnit, cost, extra, ref query);
 						}
-						query.SetCommand(QueryBuilder2.QueryMode.Delete, detailTableName);
-						query.AddWhere(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), detailId, string.Empty);
+						query.BeginStatement(QueryBuilder2.QueryMode.Delete, detailTableName);
+						query.AddCondition(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), detailId, string.Empty);
 						query.AddToBatch();
 						if (!silentMode)
 						{
@@ -1000,7 +1000,7 @@ public sealed class EntryEditorForm2 : XtraForm
 						string sourceType = BeepPlayer.ToString2(row[StringTable.GetString2(-1716776633)]);
 						decimal oldRatio = BeepPlayer.ToDecimal2(oldRow[StringTable.GetString2(-1717022916)]);
 						decimal newRatio = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717022916)]);
-						query.SetCommand(QueryBuilder2.QueryMode.Update, detailTableName);
+						query.BeginStatement(QueryBuilder2.QueryMode.Update, detailTableName);
 						query.AddValue(StringTable.GetString2(-1716777419), detailId);
 						query.AddValue(StringTable.GetString2(-1716777434), code);
 						query.AddValue(StringTable.GetString2(-1716760493), BeepPlayer.ToInt2(row[StringTable.GetString2(-1716760493)]));
@@ -1014,7 +1014,7 @@ public sealed class EntryEditorForm2 : XtraForm
 						query.AddValue(StringTable.GetString2(-1717022916), newRatio);
 						query.AddValue(StringTable.GetString2(-1716553971), BeepPlayer.ToDateValue(row[StringTable.GetString2(-1716553971)]));
 						query.AddValue(StringTable.GetString2(-1716605652), BeepPlayer.ToString2(row[StringTable.GetString2(-1716605652)]));
-						query.AddWhere(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), detailId, string.Empty);
+						query.AddCondition(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), detailId, string.Empty);
 						query.AddToBatch();
 						decimal price = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]);
 						decimal discount = 0m;
@@ -1049,7 +1049,7 @@ public sealed class EntryEditorForm2 : XtraForm
 						// linked to the stored line id.
 						string newDetailId = code + BeepPlayer.ToString2(row[StringTable.GetString2(-1716777419)]);
 						decimal ratio = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717022916)]);
-						query.SetCommand(QueryBuilder2.QueryMode.Insert, detailTableName);
+						query.BeginStatement(QueryBuilder2.QueryMode.Insert, detailTableName);
 						query.AddValue(StringTable.GetString2(-1716777419), newDetailId);
 						query.AddValue(StringTable.GetString2(-1716760493), BeepPlayer.ToInt2(row[StringTable.GetString2(-1716760493)]));
 						query.AddValue(StringTable.GetString2(-1716777434), code);
@@ -1100,10 +1100,10 @@ public sealed class EntryEditorForm2 : XtraForm
 						string sourceType = BeepPlayer.ToString2(row[StringTable.GetString2(-1716776633)]);
 						decimal oldRatio = BeepPlayer.ToDecimal2(oldRow[StringTable.GetString2(-1717022916)]);
 						decimal newRatio = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717022916)]);
-						query.SetCommand(QueryBuilder2.QueryMode.Update, detailTableName);
+						query.BeginStatement(QueryBuilder2.QueryMode.Update, detailTableName);
 						query.AddValue(StringTable.GetString2(-1716777419), detailId);
 						query.AddValue(StringTable.GetString2(-1716760493), BeepPlayer.ToInt2(row[StringTable.GetString2(-1716760493)]));
-						query.AddWhere(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), detailId, string.Empty);
+						query.AddCondition(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), detailId, string.Empty);
 						query.AddToBatch();
 						if (Settings2.CurrentConfigMode == Settings2.ConfigMode.Standard)
 						{
@@ -1166,7 +1166,7 @@ public sealed class EntryEditorForm2 : XtraForm
 					code, StringTable.GetString2(-1716767587), entryDate, StringTable.GetString2(-1716778092), notes,
 					Convert.ToString(scopeEdit.EditValue), StringTable.GetString2(-1716778105), decimal.One, LookupBinder.DefaultCurrency, transactionType, ref query);
 			}
-			// The counter is reset before Execute, although the journal lines have already been
+			// The counter is reset before ExecuteBatch, although the journal lines have already been
 			// queued with their numbers.
 			journalLineCount = 0;
 			if (journalReadFailed)
@@ -1181,7 +1181,7 @@ public sealed class EntryEditorForm2 : XtraForm
 			}
 			// The update path runs as one batch too. The deletions of dropped lines, the line
 			// updates, the serial changes and the journal rebuild commit or fail together.
-			status = query.Execute(out error);
+			status = query.ExecuteBatch(out error);
 			if (status == 0)
 			{
 				if (!silentMode)
@@ -1367,7 +1367,7 @@ public sealed class EntryEditorForm2 : XtraForm
 		// ever come from the fixed strings selected above.
 		string sql = StringTable.GetString2(-1717531144) + amountColumn + StringTable.GetString2(-1717531261) + accountColumn + StringTable.GetString2(-1717060892) + amountColumn;
 		DataTable table = null;
-		query.SetMode(QueryBuilder2.QueryMode.Select);
+		query.BeginStatement(QueryBuilder2.QueryMode.Select);
 		query.SetSql(sql);
 		query.AddValue(StringTable.GetString2(-1716777434), code);
 		// A failed read skips the journal group and flags it, so the caller stops the save
@@ -1415,7 +1415,7 @@ public sealed class EntryEditorForm2 : XtraForm
 			code = currentCode.Trim();
 			sql = StringTable.GetString2(-1717060917);
 			DataTable oldSerials = null;
-			query.SetMode(QueryBuilder2.QueryMode.Select);
+			query.BeginStatement(QueryBuilder2.QueryMode.Select);
 			query.SetSql(sql);
 			query.AddValue(StringTable.GetString2(-1717149177), code);
 			// A failed read returns before any serial is added or updated. The rest of the batch
@@ -1458,12 +1458,12 @@ public sealed class EntryEditorForm2 : XtraForm
 				if (rebuildMode)
 				{
 					serial = BeepPlayer.ToString2(row[StringTable.GetString2(-1717147871)]);
-					query.SetCommand(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1717022796));
-					query.AddWhere(StringTable.GetString2(-1717024382), StringTable.GetString2(-1716768230), serial, StringTable.GetString2(-1716768566));
+					query.BeginStatement(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1717022796));
+					query.AddCondition(StringTable.GetString2(-1717024382), StringTable.GetString2(-1716768230), serial, StringTable.GetString2(-1716768566));
 					query.AddToBatch();
-					query.SetCommand(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1716974928));
-					query.AddWhere(StringTable.GetString2(-1717024382), StringTable.GetString2(-1716768230), serial, StringTable.GetString2(-1716711917));
-					query.AddWhere(StringTable.GetString2(-1716732746), StringTable.GetString2(-1716768230), detailId, StringTable.GetString2(-1716768566));
+					query.BeginStatement(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1716974928));
+					query.AddCondition(StringTable.GetString2(-1717024382), StringTable.GetString2(-1716768230), serial, StringTable.GetString2(-1716711917));
+					query.AddCondition(StringTable.GetString2(-1716732746), StringTable.GetString2(-1716768230), detailId, StringTable.GetString2(-1716768566));
 					query.AddToBatch();
 				}
 				priceCalculator.AddSerialEntry(BeepPlayer.ToString2(row[StringTable.GetString2(-1717147871)]), BeepPlayer.ToString2(row[StringTable.GetString2(-1716729436)]), detailId, code, transactionType, Convert.ToString(warehouseCombo.EditValue), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]), ref query);
@@ -1691,14 +1691,14 @@ public sealed class EntryEditorForm2 : XtraForm
 			{
 				priceCalculator.RemovePosting(string.Empty, oldCode, transactionType, PriceCalculator2.PostingKind.Document, ref query);
 			}
-			query.SetCommand(QueryBuilder2.QueryMode.Delete, detailTableName);
-			query.AddWhere(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), oldCode, string.Empty);
+			query.BeginStatement(QueryBuilder2.QueryMode.Delete, detailTableName);
+			query.AddCondition(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), oldCode, string.Empty);
 			query.AddToBatch();
 			BeepPlayer.SetProgress(80);
-			query.SetCommand(QueryBuilder2.QueryMode.Delete, headerTableName);
-			query.AddWhere(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), oldCode, string.Empty);
+			query.BeginStatement(QueryBuilder2.QueryMode.Delete, headerTableName);
+			query.AddCondition(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), oldCode, string.Empty);
 			query.AddToBatch();
-			int status = query.Execute(out error);
+			int status = query.ExecuteBatch(out error);
 			if (status == 0)
 			{
 				if (!silentMode)

@@ -61,9 +61,9 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
                     string iid = BeepPlayer.aoys(rr[idField]);
                     if (BeepPlayer.aioy(dt, idField, iid) == -1)
                     {
-                        query.luy(QueryBuilder2.QueryMode.Delete, tableName);
-                        query.luy(idField, whereOperator, iid, string.Empty);
-                        query.lvb();
+                        query.BeginStatement(QueryBuilder2.QueryMode.Delete, tableName);
+                        query.AddCondition(idField, whereOperator, iid, string.Empty);
+                        query.AddToBatch();
                     }
                 }
             }
@@ -88,17 +88,17 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
                     // running sequence with the separator, so two rows with the same item code in
                     // one pass still get distinct ids through the sequence number.
                     rowId = Settings2.ActiveScope + separator + nameEdit.Text.Trim() + separator + type + separator + itemCode + separator + DateTime.Now.Ticks.ToString() + separator + maxItemSequence.ToString();
-                    query.luy(QueryBuilder2.QueryMode.Insert, tableName);
-                    query.luz(idField, rowId);
-                    query.luz(headerField, nameEdit.Text.Trim());
-                    query.luz(itemCodeField, BeepPlayer.aoys(r[itemCodeField]));
-                    query.luz(quantityField, BeepPlayer.ToDecimal2(r[quantityField]));
-                    query.luz(unitField, BeepPlayer.aoys(r[unitField]));
-                    query.luz(priceField, BeepPlayer.ToDecimal2(r[priceField]));
-                    query.luz(totalField, BeepPlayer.ToDecimal2(r[totalField]));
-                    query.luz(StringTable.GetString2(-1716776118), DateTime.Now);
-                    query.luz(StringTable.GetString2(-1716757834), type);
-                    query.lvb();
+                    query.BeginStatement(QueryBuilder2.QueryMode.Insert, tableName);
+                    query.AddValue(idField, rowId);
+                    query.AddValue(headerField, nameEdit.Text.Trim());
+                    query.AddValue(itemCodeField, BeepPlayer.aoys(r[itemCodeField]));
+                    query.AddValue(quantityField, BeepPlayer.ToDecimal2(r[quantityField]));
+                    query.AddValue(unitField, BeepPlayer.aoys(r[unitField]));
+                    query.AddValue(priceField, BeepPlayer.ToDecimal2(r[priceField]));
+                    query.AddValue(totalField, BeepPlayer.ToDecimal2(r[totalField]));
+                    query.AddValue(StringTable.GetString2(-1716776118), DateTime.Now);
+                    query.AddValue(StringTable.GetString2(-1716757834), type);
+                    query.AddToBatch();
                 }
                 else if (status.Equals(StringTable.GetString2(-1716734730)))
                 {
@@ -107,18 +107,18 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
                     // WHERE clause below still matches on the old id read from the row, so the
                     // stored id changes with every save.
                     string newId = Settings2.ActiveScope + separator + nameEdit.Text.Trim() + separator + type + separator + itemCode + separator + DateTime.Now.Ticks.ToString() + separator + maxItemSequence.ToString();
-                    query.luy(QueryBuilder2.QueryMode.Update, tableName);
-                    query.luz(headerField, nameEdit.Text.Trim());
-                    query.luz(idField, newId);
-                    query.luz(itemCodeField, BeepPlayer.aoys(r[itemCodeField]));
-                    query.luz(quantityField, BeepPlayer.ToDecimal2(r[quantityField]));
-                    query.luz(unitField, BeepPlayer.aoys(r[unitField]));
-                    query.luz(priceField, BeepPlayer.ToDecimal2(r[priceField]));
-                    query.luz(totalField, BeepPlayer.ToDecimal2(r[totalField]));
-                    query.luz(StringTable.GetString2(-1716776118), DateTime.Now);
-                    query.luz(StringTable.GetString2(-1716757834), type);
-                    query.luy(idField, whereOperator, rowId, string.Empty);
-                    query.lvb();
+                    query.BeginStatement(QueryBuilder2.QueryMode.Update, tableName);
+                    query.AddValue(headerField, nameEdit.Text.Trim());
+                    query.AddValue(idField, newId);
+                    query.AddValue(itemCodeField, BeepPlayer.aoys(r[itemCodeField]));
+                    query.AddValue(quantityField, BeepPlayer.ToDecimal2(r[quantityField]));
+                    query.AddValue(unitField, BeepPlayer.aoys(r[unitField]));
+                    query.AddValue(priceField, BeepPlayer.ToDecimal2(r[priceField]));
+                    query.AddValue(totalField, BeepPlayer.ToDecimal2(r[totalField]));
+                    query.AddValue(StringTable.GetString2(-1716776118), DateTime.Now);
+                    query.AddValue(StringTable.GetString2(-1716757834), type);
+                    query.AddCondition(idField, whereOperator, rowId, string.Empty);
+                    query.AddToBatch();
                 }
                 else if (status.Equals(StringTable.GetString2(-1716734090)))
                 {
@@ -126,10 +126,10 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
                     // This status branch rewrites only the id, leaving every other column of the
                     // stored row untouched.
                     string newId = Settings2.ActiveScope + separator + nameEdit.Text.Trim() + separator + type + separator + itemCode + separator + DateTime.Now.Ticks.ToString() + separator + maxItemSequence.ToString();
-                    query.luy(QueryBuilder2.QueryMode.Update, tableName);
-                    query.luz(idField, newId);
-                    query.luy(idField, whereOperator, rowId, string.Empty);
-                    query.lvb();
+                    query.BeginStatement(QueryBuilder2.QueryMode.Update, tableName);
+                    query.AddValue(idField, newId);
+                    query.AddCondition(idField, whereOperator, rowId, string.Empty);
+                    query.AddToBatch();
                 }
             }
             // Every path returns zero, so callers cannot tell from the result whether anything was

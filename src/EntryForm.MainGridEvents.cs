@@ -362,11 +362,11 @@ public sealed partial class EntryForm : XtraForm
 
                 // newNumber is not reset between rows. A row whose type matches no branch reuses
                 // the previous row's number, or an empty one if it is the first.
-                query.luy(QueryBuilder2.QueryMode.Update, StringTable.GetString2(-1716711208));
-                query.luz(StringTable.GetString2(-1716732746), newNumber);
+                query.BeginStatement(QueryBuilder2.QueryMode.Update, StringTable.GetString2(-1716711208));
+                query.AddValue(StringTable.GetString2(-1716732746), newNumber);
                 // The update is limited to rows that still carry the old number.
-                query.luy(StringTable.GetString2(-1716732746), StringTable.GetString2(-1716768230), oldNumber, string.Empty);
-                query.lvb();
+                query.AddCondition(StringTable.GetString2(-1716732746), StringTable.GetString2(-1716768230), oldNumber, string.Empty);
+                query.AddToBatch();
             }
         }
 

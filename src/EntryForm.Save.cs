@@ -171,96 +171,96 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
             // The main insert is queued first, so it comes before every detail and linked
             // statement that refers to the same name.
             addQuery = new QueryBuilder2();
-            addQuery.Begin(QueryBuilder2.QueryMode.AddToTable, tableName);
-            addQuery.Set(StringTable.GetString2(-1716776633), modeRadioGroup.EditValue.ToString());
-            addQuery.Set(StringTable.GetString2(-1716729436), nameEdit.Text.Trim());
-            addQuery.Set(StringTable.GetString2(-1716748054), descriptionEdit.Text.Trim());
-            addQuery.Set(StringTable.GetString2(-1716757834), categoryComboBox.Text);
-            addQuery.Set(StringTable.GetString2(-1716729473), secondaryCodeEdit.Text);
-            addQuery.Set(StringTable.GetString2(-1716606093), extraComboBox.Text);
-            addQuery.Set(StringTable.GetString2(-1716777607), filterComboBox.Text);
-            addQuery.Set(StringTable.GetString2(-1716606018), priceModeRadioGroup.EditValue.ToString());
-            addQuery.Set(StringTable.GetString2(-1716606035), DataValidationHelpers.MapLabelToCodeB(typeComboBox.Text));
+            addQuery.BeginStatement(QueryBuilder2.QueryMode.AddToTable, tableName);
+            addQuery.AddValue(StringTable.GetString2(-1716776633), modeRadioGroup.EditValue.ToString());
+            addQuery.AddValue(StringTable.GetString2(-1716729436), nameEdit.Text.Trim());
+            addQuery.AddValue(StringTable.GetString2(-1716748054), descriptionEdit.Text.Trim());
+            addQuery.AddValue(StringTable.GetString2(-1716757834), categoryComboBox.Text);
+            addQuery.AddValue(StringTable.GetString2(-1716729473), secondaryCodeEdit.Text);
+            addQuery.AddValue(StringTable.GetString2(-1716606093), extraComboBox.Text);
+            addQuery.AddValue(StringTable.GetString2(-1716777607), filterComboBox.Text);
+            addQuery.AddValue(StringTable.GetString2(-1716606018), priceModeRadioGroup.EditValue.ToString());
+            addQuery.AddValue(StringTable.GetString2(-1716606035), DataValidationHelpers.MapLabelToCodeB(typeComboBox.Text));
             // An empty remark is stored as DBNull rather than as an empty string. The same rule
             // applies below to group, status, owner and store.
             if (!groupComboBox.Text.Trim().Equals(string.Empty))
             {
-                addQuery.Set(StringTable.GetString2(-1716729461), groupComboBox.Text);
+                addQuery.AddValue(StringTable.GetString2(-1716729461), groupComboBox.Text);
             }
             else
             {
-                addQuery.Set(StringTable.GetString2(-1716729461), DBNull.Value);
+                addQuery.AddValue(StringTable.GetString2(-1716729461), DBNull.Value);
             }
             // The three check boxes are stored as one of two fixed strings, not as booleans. The
             // default and sync flags below are stored as booleans.
             if (activeCheck.Checked)
             {
-                addQuery.Set(StringTable.GetString2(-1716606064), StringTable.GetString2(-1716767659));
+                addQuery.AddValue(StringTable.GetString2(-1716606064), StringTable.GetString2(-1716767659));
             }
             else
             {
-                addQuery.Set(StringTable.GetString2(-1716606064), StringTable.GetString2(-1716767579));
+                addQuery.AddValue(StringTable.GetString2(-1716606064), StringTable.GetString2(-1716767579));
             }
             if (imageModeCheck.Checked)
             {
-                addQuery.Set(StringTable.GetString2(-1716764535), StringTable.GetString2(-1716767659));
+                addQuery.AddValue(StringTable.GetString2(-1716764535), StringTable.GetString2(-1716767659));
             }
             else
             {
-                addQuery.Set(StringTable.GetString2(-1716764535), StringTable.GetString2(-1716767579));
+                addQuery.AddValue(StringTable.GetString2(-1716764535), StringTable.GetString2(-1716767579));
             }
             if (optionCheck.Checked)
             {
-                addQuery.Set(StringTable.GetString2(-1716606077), StringTable.GetString2(-1716767659));
+                addQuery.AddValue(StringTable.GetString2(-1716606077), StringTable.GetString2(-1716767659));
             }
             else
             {
-                addQuery.Set(StringTable.GetString2(-1716606077), StringTable.GetString2(-1716767579));
+                addQuery.AddValue(StringTable.GetString2(-1716606077), StringTable.GetString2(-1716767579));
             }
-            addQuery.Set(StringTable.GetString2(-1716729448), codeEdit.EditValue);
-            addQuery.Set(StringTable.GetString2(-1716604609), noteEdit.EditValue);
+            addQuery.AddValue(StringTable.GetString2(-1716729448), codeEdit.EditValue);
+            addQuery.AddValue(StringTable.GetString2(-1716604609), noteEdit.EditValue);
 
-            addQuery.Set(StringTable.GetString2(-1716756119), memoEdit.Text);
-            addQuery.Set(StringTable.GetString2(-1716633506), BeepPlayer.ImageToBytes(pictureEdit.Image));
+            addQuery.AddValue(StringTable.GetString2(-1716756119), memoEdit.Text);
+            addQuery.AddValue(StringTable.GetString2(-1716633506), BeepPlayer.ImageToBytes(pictureEdit.Image));
 
-            addQuery.Set(StringTable.GetString2(-1716606806), discountPercentEdit.EditValue);
-            addQuery.Set(StringTable.GetString2(-1716606126), false);
-            addQuery.Set(StringTable.GetString2(-1716606174), totalsOptionCheck.Checked);
-            addQuery.Set(StringTable.GetString2(-1716604656), extraOptionCheck.Checked);
-            addQuery.Set(StringTable.GetString2(-1716606088), StringTable.GetString2(-1716726319));
+            addQuery.AddValue(StringTable.GetString2(-1716606806), discountPercentEdit.EditValue);
+            addQuery.AddValue(StringTable.GetString2(-1716606126), false);
+            addQuery.AddValue(StringTable.GetString2(-1716606174), totalsOptionCheck.Checked);
+            addQuery.AddValue(StringTable.GetString2(-1716604656), extraOptionCheck.Checked);
+            addQuery.AddValue(StringTable.GetString2(-1716606088), StringTable.GetString2(-1716726319));
 
             // A null amount or node becomes 0m, and the control is updated too, so the form shows
             // the stored value.
             if (amountEdit.EditValue == null) amountEdit.EditValue = 0m;
             if (quantityEdit.EditValue == null) quantityEdit.EditValue = 0m;
-            addQuery.Set(StringTable.GetString2(-1716603421), quantityEdit.EditValue);
-            addQuery.Set(StringTable.GetString2(-1716603402), amountEdit.EditValue);
+            addQuery.AddValue(StringTable.GetString2(-1716603421), quantityEdit.EditValue);
+            addQuery.AddValue(StringTable.GetString2(-1716603402), amountEdit.EditValue);
 
-            addQuery.Set(StringTable.GetString2(-1716606198), categoryLookup.EditValue);
-            addQuery.Set(StringTable.GetString2(-1716606212), regionLookup.EditValue);
-            addQuery.Set(StringTable.GetString2(-1716606249), categoryLookUp.EditValue);
-            addQuery.Set(StringTable.GetString2(-1716606270), branchLookUp.EditValue);
-            addQuery.Set(StringTable.GetString2(-1716606285), statusLookup.EditValue);
-            addQuery.Set(StringTable.GetString2(-1716606292), customerLookUp.EditValue);
-            addQuery.Set(StringTable.GetString2(-1716606352), branchLinkLookUp.EditValue);
-            addQuery.Set(StringTable.GetString2(-1716606331), supplierLinkLookUp.EditValue);
+            addQuery.AddValue(StringTable.GetString2(-1716606198), categoryLookup.EditValue);
+            addQuery.AddValue(StringTable.GetString2(-1716606212), regionLookup.EditValue);
+            addQuery.AddValue(StringTable.GetString2(-1716606249), categoryLookUp.EditValue);
+            addQuery.AddValue(StringTable.GetString2(-1716606270), branchLookUp.EditValue);
+            addQuery.AddValue(StringTable.GetString2(-1716606285), statusLookup.EditValue);
+            addQuery.AddValue(StringTable.GetString2(-1716606292), customerLookUp.EditValue);
+            addQuery.AddValue(StringTable.GetString2(-1716606352), branchLinkLookUp.EditValue);
+            addQuery.AddValue(StringTable.GetString2(-1716606331), supplierLinkLookUp.EditValue);
 
             if (!groupLookUp.EditValue.ToString().Equals(string.Empty))
             {
-                addQuery.Set(StringTable.GetString2(-1716606374), groupLookUp.EditValue);
+                addQuery.AddValue(StringTable.GetString2(-1716606374), groupLookUp.EditValue);
             }
             else
             {
-                addQuery.Set(StringTable.GetString2(-1716606374), System.DBNull.Value);
+                addQuery.AddValue(StringTable.GetString2(-1716606374), System.DBNull.Value);
             }
             // A null sort value defaults to 0m in the same way.
             if (ratioEdit.EditValue == null) ratioEdit.EditValue = 0m;
-            addQuery.Set(StringTable.GetString2(-1716606408), ratioEdit.EditValue);
+            addQuery.AddValue(StringTable.GetString2(-1716606408), ratioEdit.EditValue);
 
 
             // Both timestamp columns receive the same save-time value.
-            addQuery.Set(StringTable.GetString2(-1716776118), System.DateTime.Now);
-            addQuery.Set(StringTable.GetString2(-1716604657), System.DateTime.Now);
+            addQuery.AddValue(StringTable.GetString2(-1716776118), System.DateTime.Now);
+            addQuery.AddValue(StringTable.GetString2(-1716604657), System.DateTime.Now);
 
 
             // MapStatusCode may return null or empty for an unknown label. Both cases store
@@ -268,33 +268,33 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
             string statusCode = DataValidationHelpers.MapStatusCode(unitComboBox.Text);
             if (!string.IsNullOrEmpty(statusCode))
             {
-                addQuery.Set(StringTable.GetString2(-1716606390), statusCode);
+                addQuery.AddValue(StringTable.GetString2(-1716606390), statusCode);
             }
             else
             {
-                addQuery.Set(StringTable.GetString2(-1716606390), System.DBNull.Value);
+                addQuery.AddValue(StringTable.GetString2(-1716606390), System.DBNull.Value);
             }
 
             if (!shortCodeEdit.Text.Trim().Equals(string.Empty))
             {
-                addQuery.Set(StringTable.GetString2(-1716606442), shortCodeEdit.Text.Trim());
+                addQuery.AddValue(StringTable.GetString2(-1716606442), shortCodeEdit.Text.Trim());
             }
             else
             {
-                addQuery.Set(StringTable.GetString2(-1716606442), System.DBNull.Value);
+                addQuery.AddValue(StringTable.GetString2(-1716606442), System.DBNull.Value);
             }
             if (!statusComboBox.EditValue.Equals(string.Empty))
             {
-                addQuery.Set(StringTable.GetString2(-1716606464), statusComboBox.EditValue);
+                addQuery.AddValue(StringTable.GetString2(-1716606464), statusComboBox.EditValue);
             }
             else
             {
-                addQuery.Set(StringTable.GetString2(-1716606464), System.DBNull.Value);
+                addQuery.AddValue(StringTable.GetString2(-1716606464), System.DBNull.Value);
             }
 
             // The order of what follows is the order the statements run in: main row, grid rows,
             // three upload batches, item query, linked register rows.
-            addQuery.End();
+            addQuery.AddToBatch();
 
             SaveGridRows(ref addQuery);
             BuildUploadBatch(ref addQuery, StringTable.GetString2(-1716773106));
@@ -305,7 +305,7 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
 
             // Nothing reaches the database before this call. A result of 0 means success. Any
             // other result keeps the form's values as they are and reports errorText.
-            int result = addQuery.Execute(out errorText);
+            int result = addQuery.ExecuteBatch(out errorText);
             addQuery = null;
 
             if (result == 0)
@@ -360,114 +360,114 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
             }
             #region 修改
             editQuery = new QueryBuilder2();
-            editQuery.Begin(QueryBuilder2.QueryMode.EditTable, tableName);
-            editQuery.Set(StringTable.GetString2(-1716776633), modeRadioGroup.EditValue.ToString());
-            editQuery.Set(StringTable.GetString2(-1716729436), nameEdit.Text.Trim());
-            editQuery.Set(StringTable.GetString2(-1716748054), descriptionEdit.Text.Trim());
-            editQuery.Set(StringTable.GetString2(-1716757834), categoryComboBox.Text);
-            editQuery.Set(StringTable.GetString2(-1716777607), filterComboBox.Text);
-            editQuery.Set(StringTable.GetString2(-1716729473), secondaryCodeEdit.Text);
-            editQuery.Set(StringTable.GetString2(-1716606093), extraComboBox.Text);
-            editQuery.Set(StringTable.GetString2(-1716606018), priceModeRadioGroup.EditValue.ToString());
-            editQuery.Set(StringTable.GetString2(-1716606035), DataValidationHelpers.MapLabelToCodeB(typeComboBox.Text));
+            editQuery.BeginStatement(QueryBuilder2.QueryMode.EditTable, tableName);
+            editQuery.AddValue(StringTable.GetString2(-1716776633), modeRadioGroup.EditValue.ToString());
+            editQuery.AddValue(StringTable.GetString2(-1716729436), nameEdit.Text.Trim());
+            editQuery.AddValue(StringTable.GetString2(-1716748054), descriptionEdit.Text.Trim());
+            editQuery.AddValue(StringTable.GetString2(-1716757834), categoryComboBox.Text);
+            editQuery.AddValue(StringTable.GetString2(-1716777607), filterComboBox.Text);
+            editQuery.AddValue(StringTable.GetString2(-1716729473), secondaryCodeEdit.Text);
+            editQuery.AddValue(StringTable.GetString2(-1716606093), extraComboBox.Text);
+            editQuery.AddValue(StringTable.GetString2(-1716606018), priceModeRadioGroup.EditValue.ToString());
+            editQuery.AddValue(StringTable.GetString2(-1716606035), DataValidationHelpers.MapLabelToCodeB(typeComboBox.Text));
             if (!groupComboBox.Text.Trim().Equals(string.Empty))
             {
-                editQuery.Set(StringTable.GetString2(-1716729461), groupComboBox.Text);
+                editQuery.AddValue(StringTable.GetString2(-1716729461), groupComboBox.Text);
             }
             else
             {
-                editQuery.Set(StringTable.GetString2(-1716729461), DBNull.Value);
+                editQuery.AddValue(StringTable.GetString2(-1716729461), DBNull.Value);
             }
             if (activeCheck.Checked)
             {
-                editQuery.Set(StringTable.GetString2(-1716606064), StringTable.GetString2(-1716767659));
+                editQuery.AddValue(StringTable.GetString2(-1716606064), StringTable.GetString2(-1716767659));
             }
             else
             {
-                editQuery.Set(StringTable.GetString2(-1716606064), StringTable.GetString2(-1716767579));
+                editQuery.AddValue(StringTable.GetString2(-1716606064), StringTable.GetString2(-1716767579));
             }
             if (imageModeCheck.Checked)
             {
-                editQuery.Set(StringTable.GetString2(-1716764535), StringTable.GetString2(-1716767659));
+                editQuery.AddValue(StringTable.GetString2(-1716764535), StringTable.GetString2(-1716767659));
             }
             else
             {
-                editQuery.Set(StringTable.GetString2(-1716764535), StringTable.GetString2(-1716767579));
+                editQuery.AddValue(StringTable.GetString2(-1716764535), StringTable.GetString2(-1716767579));
             }
             if (optionCheck.Checked)
             {
-                editQuery.Set(StringTable.GetString2(-1716606077), StringTable.GetString2(-1716767659));
+                editQuery.AddValue(StringTable.GetString2(-1716606077), StringTable.GetString2(-1716767659));
             }
             else
             {
-                editQuery.Set(StringTable.GetString2(-1716606077), StringTable.GetString2(-1716767579));
+                editQuery.AddValue(StringTable.GetString2(-1716606077), StringTable.GetString2(-1716767579));
             }
-            editQuery.Set(StringTable.GetString2(-1716729448), codeEdit.EditValue);
-            editQuery.Set(StringTable.GetString2(-1716604609), noteEdit.EditValue);
+            editQuery.AddValue(StringTable.GetString2(-1716729448), codeEdit.EditValue);
+            editQuery.AddValue(StringTable.GetString2(-1716604609), noteEdit.EditValue);
 
-            editQuery.Set(StringTable.GetString2(-1716756119), memoEdit.Text);
-            editQuery.Set(StringTable.GetString2(-1716633506), BeepPlayer.ImageToBytes(pictureEdit.Image));
+            editQuery.AddValue(StringTable.GetString2(-1716756119), memoEdit.Text);
+            editQuery.AddValue(StringTable.GetString2(-1716633506), BeepPlayer.ImageToBytes(pictureEdit.Image));
 
-            editQuery.Set(StringTable.GetString2(-1716606806), discountPercentEdit.EditValue);
-            editQuery.Set(StringTable.GetString2(-1716606126), false);
-            editQuery.Set(StringTable.GetString2(-1716606174), totalsOptionCheck.Checked);
-            editQuery.Set(StringTable.GetString2(-1716604656), extraOptionCheck.Checked);
-            editQuery.Set(StringTable.GetString2(-1716603421), quantityEdit.EditValue);
-            editQuery.Set(StringTable.GetString2(-1716603402), amountEdit.EditValue);
-            editQuery.Set(StringTable.GetString2(-1716606088), StringTable.GetString2(-1716726319));
+            editQuery.AddValue(StringTable.GetString2(-1716606806), discountPercentEdit.EditValue);
+            editQuery.AddValue(StringTable.GetString2(-1716606126), false);
+            editQuery.AddValue(StringTable.GetString2(-1716606174), totalsOptionCheck.Checked);
+            editQuery.AddValue(StringTable.GetString2(-1716604656), extraOptionCheck.Checked);
+            editQuery.AddValue(StringTable.GetString2(-1716603421), quantityEdit.EditValue);
+            editQuery.AddValue(StringTable.GetString2(-1716603402), amountEdit.EditValue);
+            editQuery.AddValue(StringTable.GetString2(-1716606088), StringTable.GetString2(-1716726319));
 
-            editQuery.Set(StringTable.GetString2(-1716606198), categoryLookup.EditValue);
-            editQuery.Set(StringTable.GetString2(-1716606212), regionLookup.EditValue);
-            editQuery.Set(StringTable.GetString2(-1716606249), categoryLookUp.EditValue);
-            editQuery.Set(StringTable.GetString2(-1716606270), branchLookUp.EditValue);
-            editQuery.Set(StringTable.GetString2(-1716606285), statusLookup.EditValue);
-            editQuery.Set(StringTable.GetString2(-1716606292), customerLookUp.EditValue);
-            editQuery.Set(StringTable.GetString2(-1716606352), branchLinkLookUp.EditValue);
-            editQuery.Set(StringTable.GetString2(-1716606331), supplierLinkLookUp.EditValue);
+            editQuery.AddValue(StringTable.GetString2(-1716606198), categoryLookup.EditValue);
+            editQuery.AddValue(StringTable.GetString2(-1716606212), regionLookup.EditValue);
+            editQuery.AddValue(StringTable.GetString2(-1716606249), categoryLookUp.EditValue);
+            editQuery.AddValue(StringTable.GetString2(-1716606270), branchLookUp.EditValue);
+            editQuery.AddValue(StringTable.GetString2(-1716606285), statusLookup.EditValue);
+            editQuery.AddValue(StringTable.GetString2(-1716606292), customerLookUp.EditValue);
+            editQuery.AddValue(StringTable.GetString2(-1716606352), branchLinkLookUp.EditValue);
+            editQuery.AddValue(StringTable.GetString2(-1716606331), supplierLinkLookUp.EditValue);
 
 
             if (!groupLookUp.EditValue.ToString().Equals(string.Empty))
             {
-                editQuery.Set(StringTable.GetString2(-1716606374), groupLookUp.EditValue);
+                editQuery.AddValue(StringTable.GetString2(-1716606374), groupLookUp.EditValue);
             }
             else
             {
-                editQuery.Set(StringTable.GetString2(-1716606374), System.DBNull.Value);
+                editQuery.AddValue(StringTable.GetString2(-1716606374), System.DBNull.Value);
             }
-            editQuery.Set(StringTable.GetString2(-1716606408), ratioEdit.EditValue);
+            editQuery.AddValue(StringTable.GetString2(-1716606408), ratioEdit.EditValue);
 
-            editQuery.Set(StringTable.GetString2(-1716776118), System.DateTime.Now);
+            editQuery.AddValue(StringTable.GetString2(-1716776118), System.DateTime.Now);
             string statusCode = DataValidationHelpers.MapStatusCode(unitComboBox.Text);
             if (!string.IsNullOrEmpty(statusCode))
             {
-                editQuery.Set(StringTable.GetString2(-1716606390), statusCode);
+                editQuery.AddValue(StringTable.GetString2(-1716606390), statusCode);
             }
             else
             {
-                editQuery.Set(StringTable.GetString2(-1716606390), System.DBNull.Value);
+                editQuery.AddValue(StringTable.GetString2(-1716606390), System.DBNull.Value);
             }
             if (!shortCodeEdit.Text.Trim().Equals(string.Empty))
             {
-                editQuery.Set(StringTable.GetString2(-1716606442), shortCodeEdit.Text.Trim());
+                editQuery.AddValue(StringTable.GetString2(-1716606442), shortCodeEdit.Text.Trim());
             }
             else
             {
-                editQuery.Set(StringTable.GetString2(-1716606442), System.DBNull.Value);
+                editQuery.AddValue(StringTable.GetString2(-1716606442), System.DBNull.Value);
             }
             if (!statusComboBox.EditValue.Equals(string.Empty))
             {
-                editQuery.Set(StringTable.GetString2(-1716606464), statusComboBox.EditValue);
+                editQuery.AddValue(StringTable.GetString2(-1716606464), statusComboBox.EditValue);
             }
             else
             {
-                editQuery.Set(StringTable.GetString2(-1716606464), System.DBNull.Value);
+                editQuery.AddValue(StringTable.GetString2(-1716606464), System.DBNull.Value);
             }
 
             // The row is matched by the name it had when loaded, currentUserId, so a rename
-            // updates the same row. currentUserId is only updated after a successful Execute.
-            editQuery.Where(StringTable.GetString2(-1716729436), StringTable.GetString2(-1716768230), currentUserId, string.Empty);
+            // updates the same row. currentUserId is only updated after a successful ExecuteBatch.
+            editQuery.AddCondition(StringTable.GetString2(-1716729436), StringTable.GetString2(-1716768230), currentUserId, string.Empty);
 
-            editQuery.End();
+            editQuery.AddToBatch();
 
             SaveGridRows(ref editQuery);
             BuildUploadBatch(ref editQuery, StringTable.GetString2(-1716773106));
@@ -477,7 +477,7 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
             SaveLinkedRecords(ref editQuery);
 
 
-            int result = editQuery.Execute(out errorText);
+            int result = editQuery.ExecuteBatch(out errorText);
             editQuery = null;
 
             if (result == 0)
@@ -546,19 +546,19 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
                 // The key is scope, name, tick count and sequence joined by one separator. For
                 // example, with sequence 3 the key ends in the tick count, the separator, then 3.
                 oldKey = Settings2.ActiveScope + StringTable.GetString2(-1716780676) + nameEdit.Text.Trim() + StringTable.GetString2(-1716780676) + DateTime.Now.Ticks.ToString() + StringTable.GetString2(-1716780676) + maxRowSequence.ToString();
-                query.Begin(QueryBuilder2.QueryMode.AddToTable, StringTable.GetString2(-1716711177));
-                query.Set(StringTable.GetString2(-1716777419), oldKey);
-                query.Set(StringTable.GetString2(-1716729436), nameEdit.Text.Trim());
-                query.Set(StringTable.GetString2(-1716606720), BeepPlayer.ToSafeString(row[StringTable.GetString2(-1716606720)]));
-                query.Set(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]));
-                query.Set(StringTable.GetString2(-1716606735), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716606735)]));
-                query.Set(StringTable.GetString2(-1716606746), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716606746)]));
-                query.Set(StringTable.GetString2(-1716606741), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716606741)]));
-                query.Set(StringTable.GetString2(-1716606768), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716606768)]));
+                query.BeginStatement(QueryBuilder2.QueryMode.AddToTable, StringTable.GetString2(-1716711177));
+                query.AddValue(StringTable.GetString2(-1716777419), oldKey);
+                query.AddValue(StringTable.GetString2(-1716729436), nameEdit.Text.Trim());
+                query.AddValue(StringTable.GetString2(-1716606720), BeepPlayer.ToSafeString(row[StringTable.GetString2(-1716606720)]));
+                query.AddValue(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]));
+                query.AddValue(StringTable.GetString2(-1716606735), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716606735)]));
+                query.AddValue(StringTable.GetString2(-1716606746), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716606746)]));
+                query.AddValue(StringTable.GetString2(-1716606741), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716606741)]));
+                query.AddValue(StringTable.GetString2(-1716606768), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716606768)]));
 
-                query.Set(StringTable.GetString2(-1716776118), DateTime.Now);
+                query.AddValue(StringTable.GetString2(-1716776118), DateTime.Now);
 
-                query.End();
+                query.AddToBatch();
                 #endregion
             }
             else if (rowStatus.Equals(StringTable.GetString2(-1716734730)))
@@ -569,21 +569,21 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
                 string newKey = Settings2.ActiveScope + StringTable.GetString2(-1716780676) + nameEdit.Text.Trim() + StringTable.GetString2(-1716780676) + DateTime.Now.Ticks.ToString() + StringTable.GetString2(-1716780676) + maxRowSequence.ToString();
                 oldKey = BeepPlayer.ToSafeString(row[StringTable.GetString2(-1716777419)]);
 
-                query.Begin(QueryBuilder2.QueryMode.EditTable, StringTable.GetString2(-1716711177));
-                query.Set(StringTable.GetString2(-1716777419), newKey);
-                query.Set(StringTable.GetString2(-1716729436), nameEdit.Text.Trim());
+                query.BeginStatement(QueryBuilder2.QueryMode.EditTable, StringTable.GetString2(-1716711177));
+                query.AddValue(StringTable.GetString2(-1716777419), newKey);
+                query.AddValue(StringTable.GetString2(-1716729436), nameEdit.Text.Trim());
 
-                query.Set(StringTable.GetString2(-1716606720), BeepPlayer.ToSafeString(row[StringTable.GetString2(-1716606720)]));
-                query.Set(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]));
-                query.Set(StringTable.GetString2(-1716606735), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716606735)]));
-                query.Set(StringTable.GetString2(-1716606746), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716606746)]));
-                query.Set(StringTable.GetString2(-1716606741), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716606741)]));
-                query.Set(StringTable.GetString2(-1716606768), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716606768)]));
-                query.Set(StringTable.GetString2(-1716776118), DateTime.Now);
+                query.AddValue(StringTable.GetString2(-1716606720), BeepPlayer.ToSafeString(row[StringTable.GetString2(-1716606720)]));
+                query.AddValue(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]));
+                query.AddValue(StringTable.GetString2(-1716606735), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716606735)]));
+                query.AddValue(StringTable.GetString2(-1716606746), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716606746)]));
+                query.AddValue(StringTable.GetString2(-1716606741), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716606741)]));
+                query.AddValue(StringTable.GetString2(-1716606768), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716606768)]));
+                query.AddValue(StringTable.GetString2(-1716776118), DateTime.Now);
 
-                query.Where(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), oldKey, string.Empty);
+                query.AddCondition(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), oldKey, string.Empty);
 
-                query.End();
+                query.AddToBatch();
                 #endregion
             }
             else if (rowStatus.Equals(StringTable.GetString2(-1716734090)))
@@ -594,11 +594,11 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
                 string newKey = Settings2.ActiveScope + StringTable.GetString2(-1716780676) + nameEdit.Text.Trim() + StringTable.GetString2(-1716780676) + DateTime.Now.Ticks.ToString() + StringTable.GetString2(-1716780676) + maxRowSequence.ToString();
 
                 oldKey = BeepPlayer.ToSafeString(row[StringTable.GetString2(-1716777419)]);
-                query.Begin(QueryBuilder2.QueryMode.EditTable, StringTable.GetString2(-1716711177));
-                query.Set(StringTable.GetString2(-1716777419), newKey);
+                query.BeginStatement(QueryBuilder2.QueryMode.EditTable, StringTable.GetString2(-1716711177));
+                query.AddValue(StringTable.GetString2(-1716777419), newKey);
 
-                query.Where(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), oldKey, string.Empty);
-                query.End();
+                query.AddCondition(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), oldKey, string.Empty);
+                query.AddToBatch();
                 #endregion
             }
         }
@@ -632,56 +632,56 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
             // This key has no sequence number, only scope, name, tick count and a fixed suffix.
             newKey = Settings2.ActiveScope + StringTable.GetString2(-1716780676) + nameEdit.Text.Trim() + StringTable.GetString2(-1716780676) + DateTime.Now.Ticks.ToString() + StringTable.GetString2(-1716603929);
 
-            query.Begin(QueryBuilder2.QueryMode.AddToTable, StringTable.GetString2(-1716711200));
-            query.Set(StringTable.GetString2(-1716777419), newKey);
-            query.Set(StringTable.GetString2(-1716729436), nameEdit.Text.Trim());
-            query.Set(StringTable.GetString2(-1716729448), codeEdit.EditValue.ToString());
-            query.Set(StringTable.GetString2(-1716606794), discountEdit.EditValue);
-            query.Set(StringTable.GetString2(-1716606789), 1);
+            query.BeginStatement(QueryBuilder2.QueryMode.AddToTable, StringTable.GetString2(-1716711200));
+            query.AddValue(StringTable.GetString2(-1716777419), newKey);
+            query.AddValue(StringTable.GetString2(-1716729436), nameEdit.Text.Trim());
+            query.AddValue(StringTable.GetString2(-1716729448), codeEdit.EditValue.ToString());
+            query.AddValue(StringTable.GetString2(-1716606794), discountEdit.EditValue);
+            query.AddValue(StringTable.GetString2(-1716606789), 1);
             if (!referenceEdit.Text.Trim().Equals(string.Empty))
             {
-                query.Set(StringTable.GetString2(-1716729418), referenceEdit.Text);
+                query.AddValue(StringTable.GetString2(-1716729418), referenceEdit.Text);
             }
             else
             {
-                query.Set(StringTable.GetString2(-1716729418), System.DBNull.Value);
+                query.AddValue(StringTable.GetString2(-1716729418), System.DBNull.Value);
             }
-            query.Set(StringTable.GetString2(-1716606806), discountPercentEdit.EditValue);
-            query.Set(StringTable.GetString2(-1716606823), taxEdit.EditValue);
-            query.Set(StringTable.GetString2(-1716776633), StringTable.GetString2(-1716767675));
-            query.Set(StringTable.GetString2(-1716776118), DateTime.Now);
+            query.AddValue(StringTable.GetString2(-1716606806), discountPercentEdit.EditValue);
+            query.AddValue(StringTable.GetString2(-1716606823), taxEdit.EditValue);
+            query.AddValue(StringTable.GetString2(-1716776633), StringTable.GetString2(-1716767675));
+            query.AddValue(StringTable.GetString2(-1716776118), DateTime.Now);
 
-            query.End();
+            query.AddToBatch();
         }
         else//修改收银机对应记录
         {
             string key = Settings2.ActiveScope + StringTable.GetString2(-1716780676) + nameEdit.Text.Trim() + StringTable.GetString2(-1716780676) + DateTime.Now.Ticks.ToString() + StringTable.GetString2(-1716603929);
 
-            query.Begin(QueryBuilder2.QueryMode.EditTable, StringTable.GetString2(-1716711200));
-            query.Set(StringTable.GetString2(-1716729436), nameEdit.Text.Trim());
-            query.Set(StringTable.GetString2(-1716777419), key);
+            query.BeginStatement(QueryBuilder2.QueryMode.EditTable, StringTable.GetString2(-1716711200));
+            query.AddValue(StringTable.GetString2(-1716729436), nameEdit.Text.Trim());
+            query.AddValue(StringTable.GetString2(-1716777419), key);
 
-            query.Set(StringTable.GetString2(-1716729448), codeEdit.EditValue.ToString());
-            query.Set(StringTable.GetString2(-1716606794), discountEdit.EditValue);
-            query.Set(StringTable.GetString2(-1716606789), 1);
+            query.AddValue(StringTable.GetString2(-1716729448), codeEdit.EditValue.ToString());
+            query.AddValue(StringTable.GetString2(-1716606794), discountEdit.EditValue);
+            query.AddValue(StringTable.GetString2(-1716606789), 1);
             if (!referenceEdit.Text.Trim().Equals(string.Empty))
             {
-                query.Set(StringTable.GetString2(-1716729418), referenceEdit.Text);
+                query.AddValue(StringTable.GetString2(-1716729418), referenceEdit.Text);
             }
             else
             {
-                query.Set(StringTable.GetString2(-1716729418), System.DBNull.Value);
+                query.AddValue(StringTable.GetString2(-1716729418), System.DBNull.Value);
             }
-            query.Set(StringTable.GetString2(-1716606806), discountPercentEdit.EditValue);
-            query.Set(StringTable.GetString2(-1716606823), taxEdit.EditValue);
-            query.Set(StringTable.GetString2(-1716776633), StringTable.GetString2(-1716767675));
-            query.Set(StringTable.GetString2(-1716776118), DateTime.Now);
+            query.AddValue(StringTable.GetString2(-1716606806), discountPercentEdit.EditValue);
+            query.AddValue(StringTable.GetString2(-1716606823), taxEdit.EditValue);
+            query.AddValue(StringTable.GetString2(-1716776633), StringTable.GetString2(-1716767675));
+            query.AddValue(StringTable.GetString2(-1716776118), DateTime.Now);
 
             // Both conditions must match: the key from optionTextEdit2 and the fixed mode value that
             // is also written below.
-            query.Where(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), optionTextEdit2.Text, StringTable.GetString2(-1716711917));
-            query.Where(StringTable.GetString2(-1716776633), StringTable.GetString2(-1716768230), StringTable.GetString2(-1716767675), string.Empty);
-            query.End();
+            query.AddCondition(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), optionTextEdit2.Text, StringTable.GetString2(-1716711917));
+            query.AddCondition(StringTable.GetString2(-1716776633), StringTable.GetString2(-1716768230), StringTable.GetString2(-1716767675), string.Empty);
+            query.AddToBatch();
         }
         #endregion
         #region  修改来源，修改来源下的收银机备份数据
@@ -712,11 +712,11 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
                 rowCount++;
 
                 string newRowKey = Settings2.ActiveScope + StringTable.GetString2(-1716780676) + nameEdit.Text.Trim() + StringTable.GetString2(-1716780676) + DateTime.Now.Ticks.ToString() + StringTable.GetString2(-1716780676) + rowCount.ToString();
-                query.Begin(QueryBuilder2.QueryMode.EditTable, StringTable.GetString2(-1716711200));
+                query.BeginStatement(QueryBuilder2.QueryMode.EditTable, StringTable.GetString2(-1716711200));
                 // Only the key column is replaced. Each row is matched by its current key value.
-                query.Set(StringTable.GetString2(-1716732746), newRowKey);
-                query.Where(StringTable.GetString2(-1716732746), StringTable.GetString2(-1716768230), BeepPlayer.ToSafeString(row[StringTable.GetString2(-1716732746)]), string.Empty);
-                query.End();
+                query.AddValue(StringTable.GetString2(-1716732746), newRowKey);
+                query.AddCondition(StringTable.GetString2(-1716732746), StringTable.GetString2(-1716768230), BeepPlayer.ToSafeString(row[StringTable.GetString2(-1716732746)]), string.Empty);
+                query.AddToBatch();
             }
 
         }

@@ -639,46 +639,46 @@ public sealed class EntryForm2 : XtraForm
                 // "-123-4" gives "J1-123-4", so lines of different entries do not collide.
                 string rowKey = number + BeepPlayer.aoys(row[StringTable.GetString2(-1716777419)]);
 
-                query.luy(QueryBuilder2.QueryMode.New, tableName);
+                query.BeginStatement(QueryBuilder2.QueryMode.New, tableName);
 
-                query.luz(StringTable.GetString2(-1716777419), rowKey);
-                query.luz(StringTable.GetString2(-1716764777), BeepPlayer.aoyv(row[StringTable.GetString2(-1716760493)]));
-                query.luz(StringTable.GetString2(-1716777434), number);
-                query.luz(StringTable.GetString2(-1716777452), entryType);
-                query.luz(StringTable.GetString2(-1716777468), dateEdit.EditValue);
-                query.luz(StringTable.GetString2(-1716764765), typeCombo.Text);
-                query.luz(StringTable.GetString2(-1716778506), BeepPlayer.aoys(row[StringTable.GetString2(-1716778506)]));
-                query.luz(StringTable.GetString2(-1716777794), BeepPlayer.aoys(row[StringTable.GetString2(-1716777794)]));
-                query.luz(StringTable.GetString2(-1716777607), BeepPlayer.aoys(row[StringTable.GetString2(-1716777607)]));
-                query.luz(StringTable.GetString2(-1716778523), debit);
-                query.luz(StringTable.GetString2(-1716778519), credit);
-                query.luz(StringTable.GetString2(-1716778532), flag);
-                query.luz(StringTable.GetString2(-1716778545), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778545)]));
-                query.luz(StringTable.GetString2(-1716778572), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778572)]));
-                query.luz(StringTable.GetString2(-1716777702), BeepPlayer.aoyy(row[StringTable.GetString2(-1716737405)]));
+                query.AddValue(StringTable.GetString2(-1716777419), rowKey);
+                query.AddValue(StringTable.GetString2(-1716764777), BeepPlayer.aoyv(row[StringTable.GetString2(-1716760493)]));
+                query.AddValue(StringTable.GetString2(-1716777434), number);
+                query.AddValue(StringTable.GetString2(-1716777452), entryType);
+                query.AddValue(StringTable.GetString2(-1716777468), dateEdit.EditValue);
+                query.AddValue(StringTable.GetString2(-1716764765), typeCombo.Text);
+                query.AddValue(StringTable.GetString2(-1716778506), BeepPlayer.aoys(row[StringTable.GetString2(-1716778506)]));
+                query.AddValue(StringTable.GetString2(-1716777794), BeepPlayer.aoys(row[StringTable.GetString2(-1716777794)]));
+                query.AddValue(StringTable.GetString2(-1716777607), BeepPlayer.aoys(row[StringTable.GetString2(-1716777607)]));
+                query.AddValue(StringTable.GetString2(-1716778523), debit);
+                query.AddValue(StringTable.GetString2(-1716778519), credit);
+                query.AddValue(StringTable.GetString2(-1716778532), flag);
+                query.AddValue(StringTable.GetString2(-1716778545), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778545)]));
+                query.AddValue(StringTable.GetString2(-1716778572), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778572)]));
+                query.AddValue(StringTable.GetString2(-1716777702), BeepPlayer.aoyy(row[StringTable.GetString2(-1716737405)]));
 
                 string remark = BeepPlayer.aoys(row[StringTable.GetString2(-1716737419)]);
                 if (!remark.Equals(string.Empty))
                 {
-                    query.luz(StringTable.GetString2(-1716778594), remark);
+                    query.AddValue(StringTable.GetString2(-1716778594), remark);
                 }
                 else
                 {
                     // An empty remark is stored as null rather than as an empty string.
-                    query.luz(StringTable.GetString2(-1716778594), null);
+                    query.AddValue(StringTable.GetString2(-1716778594), null);
                 }
 
-                query.luz(StringTable.GetString2(-1716778585), scopeEdit.EditValue);
-                query.luz(StringTable.GetString2(-1716778582), LookupBinder.aduo);
+                query.AddValue(StringTable.GetString2(-1716778585), scopeEdit.EditValue);
+                query.AddValue(StringTable.GetString2(-1716778582), LookupBinder.aduo);
 
-                query.lvb();
+                query.AddToBatch();
 
                 progress++;
                 BeepPlayer.aiox((decimal)rows.Rows.Count, progress, 20, 80);
             }
             // The whole batch runs in one call. Per the checks below, 0 is success and -2 is a
             // distinct failure.
-            result = query.luy(out error);
+            result = query.ExecuteBatch(out error);
             query = null;
 
             if (result == 0)
@@ -794,9 +794,9 @@ public sealed class EntryForm2 : XtraForm
                     // inserts.
                     if (BeepPlayer.aioy(rows, StringTable.GetString2(-1716777419), savedKey) == -1)
                     {
-                        query.luy(QueryBuilder2.QueryMode.Del, tableName);
-                        query.luy(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), savedKey, string.Empty);
-                        query.lvb();
+                        query.BeginStatement(QueryBuilder2.QueryMode.Del, tableName);
+                        query.AddCondition(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), savedKey, string.Empty);
+                        query.AddToBatch();
 
                         progress++;
                         BeepPlayer.aiox((decimal)rows.Rows.Count, progress, 20, 20);
@@ -830,39 +830,39 @@ public sealed class EntryForm2 : XtraForm
                     // unchanged loaded rows, are skipped.
                     if (BeepPlayer.aoys(row[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1716734730)))
                     {
-                        query.luy(QueryBuilder2.QueryMode.Update, tableName);
+                        query.BeginStatement(QueryBuilder2.QueryMode.Update, tableName);
 
-                        query.luz(StringTable.GetString2(-1716777419), BeepPlayer.aoys(row[StringTable.GetString2(-1716777419)]));
-                        query.luz(StringTable.GetString2(-1716764777), BeepPlayer.aoyv(row[StringTable.GetString2(-1716760493)]));
-                        query.luz(StringTable.GetString2(-1716777434), number);
-                        query.luz(StringTable.GetString2(-1716777452), entryType);
-                        query.luz(StringTable.GetString2(-1716777468), dateEdit.EditValue);
-                        query.luz(StringTable.GetString2(-1716764765), typeCombo.Text);
-                        query.luz(StringTable.GetString2(-1716778506), BeepPlayer.aoys(row[StringTable.GetString2(-1716778506)]));
-                        query.luz(StringTable.GetString2(-1716777794), BeepPlayer.aoys(row[StringTable.GetString2(-1716777794)]));
-                        query.luz(StringTable.GetString2(-1716777607), BeepPlayer.aoys(row[StringTable.GetString2(-1716777607)]));
-                        query.luz(StringTable.GetString2(-1716778523), debit);
-                        query.luz(StringTable.GetString2(-1716778519), credit);
-                        query.luz(StringTable.GetString2(-1716778532), flag);
-                        query.luz(StringTable.GetString2(-1716778545), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778545)]));
-                        query.luz(StringTable.GetString2(-1716778572), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778572)]));
-                        query.luz(StringTable.GetString2(-1716778585), scopeEdit.EditValue);
-                        query.luz(StringTable.GetString2(-1716777702), BeepPlayer.aoyy(row[StringTable.GetString2(-1716737405)]));
+                        query.AddValue(StringTable.GetString2(-1716777419), BeepPlayer.aoys(row[StringTable.GetString2(-1716777419)]));
+                        query.AddValue(StringTable.GetString2(-1716764777), BeepPlayer.aoyv(row[StringTable.GetString2(-1716760493)]));
+                        query.AddValue(StringTable.GetString2(-1716777434), number);
+                        query.AddValue(StringTable.GetString2(-1716777452), entryType);
+                        query.AddValue(StringTable.GetString2(-1716777468), dateEdit.EditValue);
+                        query.AddValue(StringTable.GetString2(-1716764765), typeCombo.Text);
+                        query.AddValue(StringTable.GetString2(-1716778506), BeepPlayer.aoys(row[StringTable.GetString2(-1716778506)]));
+                        query.AddValue(StringTable.GetString2(-1716777794), BeepPlayer.aoys(row[StringTable.GetString2(-1716777794)]));
+                        query.AddValue(StringTable.GetString2(-1716777607), BeepPlayer.aoys(row[StringTable.GetString2(-1716777607)]));
+                        query.AddValue(StringTable.GetString2(-1716778523), debit);
+                        query.AddValue(StringTable.GetString2(-1716778519), credit);
+                        query.AddValue(StringTable.GetString2(-1716778532), flag);
+                        query.AddValue(StringTable.GetString2(-1716778545), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778545)]));
+                        query.AddValue(StringTable.GetString2(-1716778572), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778572)]));
+                        query.AddValue(StringTable.GetString2(-1716778585), scopeEdit.EditValue);
+                        query.AddValue(StringTable.GetString2(-1716777702), BeepPlayer.aoyy(row[StringTable.GetString2(-1716737405)]));
 
                         string remark = BeepPlayer.aoys(row[StringTable.GetString2(-1716737419)]);
                         if (!remark.Equals(string.Empty))
                         {
-                            query.luz(StringTable.GetString2(-1716778594), remark);
+                            query.AddValue(StringTable.GetString2(-1716778594), remark);
                         }
                         else
                         {
-                            query.luz(StringTable.GetString2(-1716778594), null);
+                            query.AddValue(StringTable.GetString2(-1716778594), null);
                         }
 
-                        query.luz(StringTable.GetString2(-1716778582), LookupBinder.aduo);
+                        query.AddValue(StringTable.GetString2(-1716778582), LookupBinder.aduo);
 
-                        query.luy(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), rowKey, string.Empty);
-                        query.lvb();
+                        query.AddCondition(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), rowKey, string.Empty);
+                        query.AddToBatch();
                     }
                     else if (BeepPlayer.aoys(row[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1716734726)))
                     {
@@ -870,38 +870,38 @@ public sealed class EntryForm2 : XtraForm
                         // Updated rows keep the key they were loaded with.
                         string newKey = number + BeepPlayer.aoys(row[StringTable.GetString2(-1716777419)]);
 
-                        query.luy(QueryBuilder2.QueryMode.New, tableName);
+                        query.BeginStatement(QueryBuilder2.QueryMode.New, tableName);
 
-                        query.luz(StringTable.GetString2(-1716777419), newKey);
-                        query.luz(StringTable.GetString2(-1716764777), BeepPlayer.aoyv(row[StringTable.GetString2(-1716760493)]));
-                        query.luz(StringTable.GetString2(-1716777434), number);
-                        query.luz(StringTable.GetString2(-1716777452), entryType);
-                        query.luz(StringTable.GetString2(-1716777468), dateEdit.EditValue);
-                        query.luz(StringTable.GetString2(-1716764765), typeCombo.Text);
-                        query.luz(StringTable.GetString2(-1716778506), BeepPlayer.aoys(row[StringTable.GetString2(-1716778506)]));
-                        query.luz(StringTable.GetString2(-1716777794), BeepPlayer.aoys(row[StringTable.GetString2(-1716777794)]));
-                        query.luz(StringTable.GetString2(-1716777607), BeepPlayer.aoys(row[StringTable.GetString2(-1716777607)]));
-                        query.luz(StringTable.GetString2(-1716778523), debit);
-                        query.luz(StringTable.GetString2(-1716778519), credit);
-                        query.luz(StringTable.GetString2(-1716778532), flag);
-                        query.luz(StringTable.GetString2(-1716778545), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778545)]));
-                        query.luz(StringTable.GetString2(-1716778572), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778572)]));
-                        query.luz(StringTable.GetString2(-1716777702), BeepPlayer.aoyy(row[StringTable.GetString2(-1716737405)]));
+                        query.AddValue(StringTable.GetString2(-1716777419), newKey);
+                        query.AddValue(StringTable.GetString2(-1716764777), BeepPlayer.aoyv(row[StringTable.GetString2(-1716760493)]));
+                        query.AddValue(StringTable.GetString2(-1716777434), number);
+                        query.AddValue(StringTable.GetString2(-1716777452), entryType);
+                        query.AddValue(StringTable.GetString2(-1716777468), dateEdit.EditValue);
+                        query.AddValue(StringTable.GetString2(-1716764765), typeCombo.Text);
+                        query.AddValue(StringTable.GetString2(-1716778506), BeepPlayer.aoys(row[StringTable.GetString2(-1716778506)]));
+                        query.AddValue(StringTable.GetString2(-1716777794), BeepPlayer.aoys(row[StringTable.GetString2(-1716777794)]));
+                        query.AddValue(StringTable.GetString2(-1716777607), BeepPlayer.aoys(row[StringTable.GetString2(-1716777607)]));
+                        query.AddValue(StringTable.GetString2(-1716778523), debit);
+                        query.AddValue(StringTable.GetString2(-1716778519), credit);
+                        query.AddValue(StringTable.GetString2(-1716778532), flag);
+                        query.AddValue(StringTable.GetString2(-1716778545), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778545)]));
+                        query.AddValue(StringTable.GetString2(-1716778572), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778572)]));
+                        query.AddValue(StringTable.GetString2(-1716777702), BeepPlayer.aoyy(row[StringTable.GetString2(-1716737405)]));
 
                         string remark = BeepPlayer.aoys(row[StringTable.GetString2(-1716737419)]);
                         if (!remark.Equals(string.Empty))
                         {
-                            query.luz(StringTable.GetString2(-1716778594), remark);
+                            query.AddValue(StringTable.GetString2(-1716778594), remark);
                         }
                         else
                         {
-                            query.luz(StringTable.GetString2(-1716778594), null);
+                            query.AddValue(StringTable.GetString2(-1716778594), null);
                         }
 
-                        query.luz(StringTable.GetString2(-1716778585), scopeEdit.EditValue);
-                        query.luz(StringTable.GetString2(-1716778582), LookupBinder.aduo);
+                        query.AddValue(StringTable.GetString2(-1716778585), scopeEdit.EditValue);
+                        query.AddValue(StringTable.GetString2(-1716778582), LookupBinder.aduo);
 
-                        query.lvb();
+                        query.AddToBatch();
                     }
 
                     progress++;
@@ -911,7 +911,7 @@ public sealed class EntryForm2 : XtraForm
                 savedRows = null;
             }
 
-            result = query.luy(out error);
+            result = query.ExecuteBatch(out error);
             query = null;
 
             if (result == 0)
@@ -1202,15 +1202,15 @@ public sealed class EntryForm2 : XtraForm
             QueryBuilder2 query = new QueryBuilder2();
             string error = string.Empty;
 
-            query.luy(QueryBuilder2.QueryMode.Del, tableName);
+            query.BeginStatement(QueryBuilder2.QueryMode.Del, tableName);
             // The delete is keyed on the entry number, so all lines of the entry go in one
             // statement.
-            query.luy(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), number, string.Empty);
-            query.lvb();
+            query.AddCondition(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), number, string.Empty);
+            query.AddToBatch();
 
             BeepPlayer.aoye(60);
 
-            if (query.luy(out error) == 0)
+            if (query.ExecuteBatch(out error) == 0)
             {
                 EmptyMarker.wys(EmptyMarker.AuditAction3.Entry,
                     LookupBinder.aduo,

@@ -509,7 +509,7 @@ public sealed partial class EntryForm3 : XtraForm
             string sError = string.Empty;
             // All statements queue in one builder and run only at the final call below, so they
             // succeed or fail together as one batch.
-            sqlInsert.luz();
+            sqlInsert.BeginBatch();
             BeepPlayer.aoye(30);
             documentLoader.aduq(spnhap, ref sqlInsert);
             if (Settings2.aiok == Settings2.ConfigMode.Local)
@@ -532,14 +532,14 @@ public sealed partial class EntryForm3 : XtraForm
             BeepPlayer.aoye(60);
             // Two UPDATE statements keyed by the document id are queued one after the other, using
             // cancelText and then confirmText.
-            sqlInsert.luy(QueryBuilder2.QueryMode.UPDATE, cancelText);
-            sqlInsert.luy(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), (object)spnhap, string.Empty);
-            sqlInsert.lvb();
+            sqlInsert.BeginStatement(QueryBuilder2.QueryMode.UPDATE, cancelText);
+            sqlInsert.AddCondition(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), (object)spnhap, string.Empty);
+            sqlInsert.AddToBatch();
             BeepPlayer.aoye(80);
-            sqlInsert.luy(QueryBuilder2.QueryMode.UPDATE, confirmText);
-            sqlInsert.luy(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), (object)spnhap, string.Empty);
-            sqlInsert.lvb();
-            int ret = sqlInsert.luy(out sError);
+            sqlInsert.BeginStatement(QueryBuilder2.QueryMode.UPDATE, confirmText);
+            sqlInsert.AddCondition(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), (object)spnhap, string.Empty);
+            sqlInsert.AddToBatch();
+            int ret = sqlInsert.ExecuteBatch(out sError);
             sqlInsert = null;
             // A return of 0 means the batch succeeded. Pending state, the audit entry and the
             // stored reference are all handled only after that.
@@ -633,11 +633,11 @@ public sealed partial class EntryForm3 : XtraForm
         string sql = StringTable.GetString2(-1717536699);
         dt = null;
 
-        objSQLSelect.luy(QueryBuilder2.QueryMode.SELECT);
-        objSQLSelect.luy(sql);
-        objSQLSelect.luz(StringTable.GetString2(-1716777434), (object)param);
+        objSQLSelect.BeginStatement(QueryBuilder2.QueryMode.SELECT);
+        objSQLSelect.SetSql(sql);
+        objSQLSelect.AddValue(StringTable.GetString2(-1716777434), (object)param);
         // A positive return means the query failed, and no ledger entries are queued.
-        if (objSQLSelect.luy(ref dt) > 0)
+        if (objSQLSelect.Fill(ref dt) > 0)
         {
             return;
         }

@@ -139,9 +139,9 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
         string lineId = string.Empty;
         sql = StringTable.GetString2(-1717564333);
         DataTable table = null;
-        query.Start(QueryBuilder2.QueryMode.Select);
+        query.BeginStatement(QueryBuilder2.QueryMode.Select);
         query.SetSql(sql);
-        query.SetField(StringTable.GetString2(-1717564320), documentNumber);
+        query.AddValue(StringTable.GetString2(-1717564320), documentNumber);
         // A positive return from Fill is treated as failure, so the method returns silently and no
         // links are removed. When Fill succeeds, table is expected to be non-null for the loop
         // below.
@@ -178,9 +178,9 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
             foreach (object item in componentTable.Rows)
             {
                 lineId = BeepPlayer.ToText(((DataRow)item)[StringTable.GetString2(-1717147871)]);
-                query.Start(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1717022796));
+                query.BeginStatement(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1717022796));
                 query.AddCondition(StringTable.GetString2(-1717024382), StringTable.GetString2(-1716768230), lineId, StringTable.GetString2(-1716768566));
-                query.Execute();
+                query.AddToBatch();
             }
         }
         // When editing, the document's earlier entries are removed before reposting. The order
@@ -296,9 +296,9 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
         }
         cost = default(decimal);
         DataTable table = null;
-        query.Start(QueryBuilder2.QueryMode.Select);
+        query.BeginStatement(QueryBuilder2.QueryMode.Select);
         query.SetSql(sql);
-        query.SetField(StringTable.GetString2(-1716777434), documentNumber);
+        query.AddValue(StringTable.GetString2(-1716777434), documentNumber);
         // Fill returning a positive value is taken as failure, and nothing is posted.
         if (query.Fill(ref table) > 0)
         {
@@ -441,14 +441,14 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
                 balanceDue = adjustmentAmount;
             }
         }
-        string documentNumber = referenceEdit.Text.Trim();
-        query.Start(QueryBuilder2.QueryMode.Update, StringTable.GetString2(-1716715332));
-        query.SetField(StringTable.GetString2(-1717090918), baseAmountOne);
-        query.SetField(StringTable.GetString2(-1717090932), baseAmountTwo);
-        query.SetField(StringTable.GetString2(-1717090946), baseAmountThree);
-        query.SetField(StringTable.GetString2(-1717090976), balanceDue);
+        string documentNumber = ((Control)referenceEdit).Text.Trim();
+        query.BeginStatement(QueryBuilder2.QueryMode.Update, StringTable.GetString2(-1716715332));
+        query.AddValue(StringTable.GetString2(-1717090918), baseAmountOne);
+        query.AddValue(StringTable.GetString2(-1717090932), baseAmountTwo);
+        query.AddValue(StringTable.GetString2(-1717090946), baseAmountThree);
+        query.AddValue(StringTable.GetString2(-1717090976), balanceDue);
         query.AddCondition(StringTable.GetString2(-1716773040), StringTable.GetString2(-1716768230), documentNumber, string.Empty);
-        query.Execute();
+        query.AddToBatch();
     }
     /// <summary>
     /// Inserts or updates the contact record, then the shipping record that links the document to
@@ -460,145 +460,145 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
         if (pendingSearch.Trim().Equals(string.Empty))
         {
             pendingSearch = accountService.NextId(StringTable.GetString2(-1716714664), StringTable.GetString2(-1716721456));
-            query.Start(QueryBuilder2.QueryMode.Insert, StringTable.GetString2(-1716714664));
-            query.SetField(StringTable.GetString2(-1716721456), pendingSearch);
-            query.SetField(StringTable.GetString2(-1717563594), customerLookUp.EditValue);
-            query.SetField(StringTable.GetString2(-1716607868), pendingFrom);
-            query.SetField(StringTable.GetString2(-1716607881), pendingTo);
-            query.SetField(StringTable.GetString2(-1716607878), pendingPeriod);
-            query.SetField(StringTable.GetString2(-1716608558), pendingGroup);
-            query.SetField(StringTable.GetString2(-1716608689), pendingSort);
-            query.SetField(StringTable.GetString2(-1716608706), pendingRank);
-            query.SetField(StringTable.GetString2(-1716607824), pendingScore);
-            query.SetField(StringTable.GetString2(-1716708561), Settings2.ActiveScope);
+            query.BeginStatement(QueryBuilder2.QueryMode.Insert, StringTable.GetString2(-1716714664));
+            query.AddValue(StringTable.GetString2(-1716721456), pendingSearch);
+            query.AddValue(StringTable.GetString2(-1717563594), ((BaseEdit)customerLookUp).EditValue);
+            query.AddValue(StringTable.GetString2(-1716607868), pendingFrom);
+            query.AddValue(StringTable.GetString2(-1716607881), pendingTo);
+            query.AddValue(StringTable.GetString2(-1716607878), pendingPeriod);
+            query.AddValue(StringTable.GetString2(-1716608558), pendingGroup);
+            query.AddValue(StringTable.GetString2(-1716608689), pendingSort);
+            query.AddValue(StringTable.GetString2(-1716608706), pendingRank);
+            query.AddValue(StringTable.GetString2(-1716607824), pendingScore);
+            query.AddValue(StringTable.GetString2(-1716708561), Settings2.ActiveScope);
             // Optional text fields are written only when non-empty. On update, an empty value
             // therefore leaves the stored value as it was, and a field cannot be cleared from
             // here.
             if (string.IsNullOrEmpty(pendingTitle) == false)
             {
-                query.SetField(StringTable.GetString2(-1716608575), pendingTitle);
+                query.AddValue(StringTable.GetString2(-1716608575), pendingTitle);
             }
             if (string.IsNullOrEmpty(pendingDetail) == false)
             {
-                query.SetField(StringTable.GetString2(-1716608579), pendingDetail);
+                query.AddValue(StringTable.GetString2(-1716608579), pendingDetail);
             }
             if (string.IsNullOrEmpty(pendingSummary) == false)
             {
-                query.SetField(StringTable.GetString2(-1716608641), pendingSummary);
+                query.AddValue(StringTable.GetString2(-1716608641), pendingSummary);
             }
             if (string.IsNullOrEmpty(pendingCaption) == false)
             {
-                query.SetField(StringTable.GetString2(-1716608664), pendingCaption);
+                query.AddValue(StringTable.GetString2(-1716608664), pendingCaption);
             }
             if (string.IsNullOrEmpty(pendingFootnote) == false)
             {
-                query.SetField(StringTable.GetString2(-1716608617), pendingFootnote);
+                query.AddValue(StringTable.GetString2(-1716608617), pendingFootnote);
             }
             if (string.IsNullOrEmpty(pendingSignature) == false)
             {
-                query.SetField(StringTable.GetString2(-1716608636), pendingSignature);
+                query.AddValue(StringTable.GetString2(-1716608636), pendingSignature);
             }
             if (string.IsNullOrEmpty(pendingStamp) == false)
             {
-                query.SetField(StringTable.GetString2(-1716608725), pendingStamp);
+                query.AddValue(StringTable.GetString2(-1716608725), pendingStamp);
             }
             if (string.IsNullOrEmpty(pendingToken) == false)
             {
-                query.SetField(StringTable.GetString2(-1716608765), pendingToken);
+                query.AddValue(StringTable.GetString2(-1716608765), pendingToken);
             }
-            query.Execute();
+            query.AddToBatch();
         }
         else
         {
-            query.Start(QueryBuilder2.QueryMode.Update, StringTable.GetString2(-1716714664));
-            query.SetField(StringTable.GetString2(-1717563594), customerLookUp.EditValue);
-            query.SetField(StringTable.GetString2(-1716607868), pendingFrom);
-            query.SetField(StringTable.GetString2(-1716607881), pendingTo);
-            query.SetField(StringTable.GetString2(-1716607878), pendingPeriod);
-            query.SetField(StringTable.GetString2(-1716608558), pendingGroup);
-            query.SetField(StringTable.GetString2(-1716608689), pendingSort);
-            query.SetField(StringTable.GetString2(-1716608706), pendingRank);
-            query.SetField(StringTable.GetString2(-1716607824), pendingScore);
+            query.BeginStatement(QueryBuilder2.QueryMode.Update, StringTable.GetString2(-1716714664));
+            query.AddValue(StringTable.GetString2(-1717563594), ((BaseEdit)customerLookUp).EditValue);
+            query.AddValue(StringTable.GetString2(-1716607868), pendingFrom);
+            query.AddValue(StringTable.GetString2(-1716607881), pendingTo);
+            query.AddValue(StringTable.GetString2(-1716607878), pendingPeriod);
+            query.AddValue(StringTable.GetString2(-1716608558), pendingGroup);
+            query.AddValue(StringTable.GetString2(-1716608689), pendingSort);
+            query.AddValue(StringTable.GetString2(-1716608706), pendingRank);
+            query.AddValue(StringTable.GetString2(-1716607824), pendingScore);
             if (string.IsNullOrEmpty(pendingTitle) == false)
             {
-                query.SetField(StringTable.GetString2(-1716608575), pendingTitle);
+                query.AddValue(StringTable.GetString2(-1716608575), pendingTitle);
             }
             if (string.IsNullOrEmpty(pendingDetail) == false)
             {
-                query.SetField(StringTable.GetString2(-1716608579), pendingDetail);
+                query.AddValue(StringTable.GetString2(-1716608579), pendingDetail);
             }
             if (string.IsNullOrEmpty(pendingSummary) == false)
             {
-                query.SetField(StringTable.GetString2(-1716608641), pendingSummary);
+                query.AddValue(StringTable.GetString2(-1716608641), pendingSummary);
             }
             if (string.IsNullOrEmpty(pendingCaption) == false)
             {
-                query.SetField(StringTable.GetString2(-1716608664), pendingCaption);
+                query.AddValue(StringTable.GetString2(-1716608664), pendingCaption);
             }
             if (string.IsNullOrEmpty(pendingFootnote) == false)
             {
-                query.SetField(StringTable.GetString2(-1716608617), pendingFootnote);
+                query.AddValue(StringTable.GetString2(-1716608617), pendingFootnote);
             }
             if (string.IsNullOrEmpty(pendingSignature) == false)
             {
-                query.SetField(StringTable.GetString2(-1716608636), pendingSignature);
+                query.AddValue(StringTable.GetString2(-1716608636), pendingSignature);
             }
             if (string.IsNullOrEmpty(pendingStamp) == false)
             {
-                query.SetField(StringTable.GetString2(-1716608725), pendingStamp);
+                query.AddValue(StringTable.GetString2(-1716608725), pendingStamp);
             }
             if (string.IsNullOrEmpty(pendingToken) == false)
             {
-                query.SetField(StringTable.GetString2(-1716608765), pendingToken);
+                query.AddValue(StringTable.GetString2(-1716608765), pendingToken);
             }
             query.AddCondition(StringTable.GetString2(-1716721456), StringTable.GetString2(-1716768230), pendingSearch, StringTable.GetString2(-1716768566));
-            query.Execute();
+            query.AddToBatch();
         }
         // A new document always inserts its shipping row, even if accountService reports one.
         // Otherwise an existing row is updated, matched on currentFile, while the document number
         // column is set to the current reference, so a changed reference is carried over.
         if (accountService.Exists(documentNumber) == false || formMode == BeepPlayer.EditMode.New)
         {
-            query.Start(QueryBuilder2.QueryMode.Insert, StringTable.GetString2(-1716715159));
-            query.SetField(StringTable.GetString2(-1716715163), documentNumber);
-            query.SetField(StringTable.GetString2(-1716714811), pendingSearch);
-            query.SetField(StringTable.GetString2(-1716903418), pendingLabel);
-            query.SetField(StringTable.GetString2(-1716903347), lastRowIndex);
-            query.SetField(StringTable.GetString2(-1716903386), pendingMessage);
-            query.SetField(StringTable.GetString2(-1716903374), savedBaseAmount);
-            query.SetField(StringTable.GetString2(-1717563611), creditLimit);
-            query.SetField(StringTable.GetString2(-1716713094), minimumCharge);
-            query.SetField(StringTable.GetString2(-1716903384), isReadOnly);
-            query.SetField(StringTable.GetString2(-1717558123), StringTable.GetString2(-1716833948));
-            query.SetField(StringTable.GetString2(-1717558141), string.Empty);
-            query.SetField(StringTable.GetString2(-1717558154), string.Empty);
-            query.SetField(StringTable.GetString2(-1717557611), pendingSeal);
-            query.Execute();
+            query.BeginStatement(QueryBuilder2.QueryMode.Insert, StringTable.GetString2(-1716715159));
+            query.AddValue(StringTable.GetString2(-1716715163), documentNumber);
+            query.AddValue(StringTable.GetString2(-1716714811), pendingSearch);
+            query.AddValue(StringTable.GetString2(-1716903418), pendingLabel);
+            query.AddValue(StringTable.GetString2(-1716903347), lastRowIndex);
+            query.AddValue(StringTable.GetString2(-1716903386), pendingMessage);
+            query.AddValue(StringTable.GetString2(-1716903374), savedBaseAmount);
+            query.AddValue(StringTable.GetString2(-1717563611), creditLimit);
+            query.AddValue(StringTable.GetString2(-1716713094), minimumCharge);
+            query.AddValue(StringTable.GetString2(-1716903384), isReadOnly);
+            query.AddValue(StringTable.GetString2(-1717558123), StringTable.GetString2(-1716833948));
+            query.AddValue(StringTable.GetString2(-1717558141), string.Empty);
+            query.AddValue(StringTable.GetString2(-1717558154), string.Empty);
+            query.AddValue(StringTable.GetString2(-1717557611), pendingSeal);
+            query.AddToBatch();
         }
         else
         {
-            query.Start(QueryBuilder2.QueryMode.Update, StringTable.GetString2(-1716715159));
-            query.SetField(StringTable.GetString2(-1716715163), documentNumber);
-            query.SetField(StringTable.GetString2(-1716714811), pendingSearch);
-            query.SetField(StringTable.GetString2(-1716903418), pendingLabel);
+            query.BeginStatement(QueryBuilder2.QueryMode.Update, StringTable.GetString2(-1716715159));
+            query.AddValue(StringTable.GetString2(-1716715163), documentNumber);
+            query.AddValue(StringTable.GetString2(-1716714811), pendingSearch);
+            query.AddValue(StringTable.GetString2(-1716903418), pendingLabel);
             // When editing, a negative lastRowIndex falls back to lastColumnIndex. LoadContactInfo
             // reads both from the same column, so this restores the loaded value.
             if (formMode == BeepPlayer.EditMode.Edit && lastRowIndex < 0)
             {
-                query.SetField(StringTable.GetString2(-1716903347), lastColumnIndex);
+                query.AddValue(StringTable.GetString2(-1716903347), lastColumnIndex);
             }
             else
             {
-                query.SetField(StringTable.GetString2(-1716903347), lastRowIndex);
+                query.AddValue(StringTable.GetString2(-1716903347), lastRowIndex);
             }
-            query.SetField(StringTable.GetString2(-1716903386), pendingMessage);
-            query.SetField(StringTable.GetString2(-1716903374), savedBaseAmount);
-            query.SetField(StringTable.GetString2(-1717563611), creditLimit);
-            query.SetField(StringTable.GetString2(-1716713094), minimumCharge);
-            query.SetField(StringTable.GetString2(-1716903384), isReadOnly);
-            query.SetField(StringTable.GetString2(-1717557611), pendingSeal);
+            query.AddValue(StringTable.GetString2(-1716903386), pendingMessage);
+            query.AddValue(StringTable.GetString2(-1716903374), savedBaseAmount);
+            query.AddValue(StringTable.GetString2(-1717563611), creditLimit);
+            query.AddValue(StringTable.GetString2(-1716713094), minimumCharge);
+            query.AddValue(StringTable.GetString2(-1716903384), isReadOnly);
+            query.AddValue(StringTable.GetString2(-1717557611), pendingSeal);
             query.AddCondition(StringTable.GetString2(-1716715163), StringTable.GetString2(-1716768230), currentFile, string.Empty);
-            query.Execute();
+            query.AddToBatch();
         }
     }
     /// <summary>

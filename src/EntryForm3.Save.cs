@@ -205,141 +205,141 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
             // builder and sent in the single Commit call. A return before Commit therefore writes
             // nothing.
             insertQuery = new QueryBuilder2();
-            insertQuery.Clear();
-            insertQuery.SetTable(QueryBuilder2.QueryMode.Insert, confirmText);
-            insertQuery.AddField(StringTable.GetString2(-1716777434), documentNumber);
-            insertQuery.AddField(StringTable.GetString2(-1716760337), codeEdit2.EditValue);
-            insertQuery.AddField(StringTable.GetString2(-1717064565), statusCombo.EditValue);
-            insertQuery.AddField(StringTable.GetString2(-1716756087), documentTime);
-            insertQuery.AddField(StringTable.GetString2(-1716776633), emptyMarker);
+            insertQuery.BeginBatch();
+            insertQuery.BeginStatement(QueryBuilder2.QueryMode.Insert, confirmText);
+            insertQuery.AddValue(StringTable.GetString2(-1716777434), documentNumber);
+            insertQuery.AddValue(StringTable.GetString2(-1716760337), codeEdit2.EditValue);
+            insertQuery.AddValue(StringTable.GetString2(-1717064565), statusCombo.EditValue);
+            insertQuery.AddValue(StringTable.GetString2(-1716756087), documentTime);
+            insertQuery.AddValue(StringTable.GetString2(-1716776633), emptyMarker);
             // Optional header columns are only added when they have a value, so on insert their
             // database default applies. The update branch instead writes explicit nulls so that
             // cleared values are removed.
             if (!Convert.ToString(customerLookUp.EditValue).Trim().Equals(string.Empty))
             {
-                insertQuery.AddField(StringTable.GetString2(-1716760423), customerLookUp.EditValue);
+                insertQuery.AddValue(StringTable.GetString2(-1716760423), customerLookUp.EditValue);
             }
             if (!locationLookup.Text.Trim().Equals(string.Empty))
             {
-                insertQuery.AddField(StringTable.GetString2(-1717054115), locationLookup.EditValue);
+                insertQuery.AddValue(StringTable.GetString2(-1717054115), locationLookup.EditValue);
             }
             if (!detailGroup.Trim().Equals(string.Empty))
             {
-                insertQuery.AddField(StringTable.GetString2(-1717567434), detailGroup);
+                insertQuery.AddValue(StringTable.GetString2(-1717567434), detailGroup);
             }
             if (!detailRegion.Trim().Equals(string.Empty))
             {
-                insertQuery.AddField(StringTable.GetString2(-1717567451), detailRegion);
+                insertQuery.AddValue(StringTable.GetString2(-1717567451), detailRegion);
             }
             if (!detailZone.Trim().Equals(string.Empty))
             {
-                insertQuery.AddField(StringTable.GetString2(-1717567468), detailZone);
+                insertQuery.AddValue(StringTable.GetString2(-1717567468), detailZone);
             }
 
-            insertQuery.AddField(StringTable.GetString2(-1716777607), categoryCombo.EditValue);
-            insertQuery.AddField(StringTable.GetString2(-1716760370), rateEdit.EditValue);
+            insertQuery.AddValue(StringTable.GetString2(-1716777607), categoryCombo.EditValue);
+            insertQuery.AddValue(StringTable.GetString2(-1716760370), rateEdit.EditValue);
             // ToString is called on the description's EditValue directly, so that value must not
             // be null at this point.
-            insertQuery.AddField(StringTable.GetString2(-1716756119), descriptionEdit2.EditValue.ToString());
-            insertQuery.AddField(StringTable.GetString2(-1717060414), marginAmount);
-            insertQuery.AddField(StringTable.GetString2(-1717060430), profitAmount);
-            insertQuery.AddField(StringTable.GetString2(-1716746545), baseEdit.EditValue);
-            insertQuery.AddField(StringTable.GetString2(-1717077305), percentEdit.EditValue);
-            insertQuery.AddField(StringTable.GetString2(-1716904767), amountEdit3.EditValue);
-            insertQuery.AddField(StringTable.GetString2(-1716697616), notesField.EditValue);
-            insertQuery.AddField(StringTable.GetString2(-1717060453), extraEdit.EditValue);
-            insertQuery.AddField(StringTable.GetString2(-1717060469), amountEdit2.EditValue);
+            insertQuery.AddValue(StringTable.GetString2(-1716756119), descriptionEdit2.EditValue.ToString());
+            insertQuery.AddValue(StringTable.GetString2(-1717060414), marginAmount);
+            insertQuery.AddValue(StringTable.GetString2(-1717060430), profitAmount);
+            insertQuery.AddValue(StringTable.GetString2(-1716746545), baseEdit.EditValue);
+            insertQuery.AddValue(StringTable.GetString2(-1717077305), percentEdit.EditValue);
+            insertQuery.AddValue(StringTable.GetString2(-1716904767), amountEdit3.EditValue);
+            insertQuery.AddValue(StringTable.GetString2(-1716697616), notesField.EditValue);
+            insertQuery.AddValue(StringTable.GetString2(-1717060453), extraEdit.EditValue);
+            insertQuery.AddValue(StringTable.GetString2(-1717060469), amountEdit2.EditValue);
 
-            insertQuery.AddField(StringTable.GetString2(-1716760410), addressField.EditValue);
-            insertQuery.AddField(StringTable.GetString2(-1716776118), DateTime.Now);
-            insertQuery.AddField(StringTable.GetString2(-1717060486), groupFilter);
-            insertQuery.AddField(StringTable.GetString2(-1717060521), pendingReference);
-            insertQuery.AddField(StringTable.GetString2(-1717060537), pendingTaxNumber);
-            insertQuery.AddField(StringTable.GetString2(-1717060557), currencyRate);
-            insertQuery.AddField(StringTable.GetString2(-1717060573), invoiceGroup);
-            insertQuery.AddField(StringTable.GetString2(-1716985832), pendingStatus);
-            insertQuery.AddField(StringTable.GetString2(-1717567485), detailKind);
-            insertQuery.AddField(StringTable.GetString2(-1717566477), pendingLocation);
-            insertQuery.AddField(StringTable.GetString2(-1717566481), pendingOwner);
-            insertQuery.AddField(StringTable.GetString2(-1717566497), ledgerCode);
-            insertQuery.AddField(StringTable.GetString2(-1717566526), accountCode);
-            insertQuery.AddField(StringTable.GetString2(-1717060591), paymentTerms);
-            insertQuery.AddField(StringTable.GetString2(-1717566543), exportFolder);
-            insertQuery.AddField(StringTable.GetString2(-1717090903), componentAmount1);
-            insertQuery.AddField(StringTable.GetString2(-1717060595), componentAmount2);
-            insertQuery.AddField(StringTable.GetString2(-1716985780), componentAmount3);
-            insertQuery.AddField(StringTable.GetString2(-1717566569), componentAmount4);
-            insertQuery.AddField(StringTable.GetString2(-1717566568), componentAmount5);
-            insertQuery.AddField(StringTable.GetString2(-1717566580), componentAmount6);
-            insertQuery.AddField(StringTable.GetString2(-1717059605), documentDate.Date);
+            insertQuery.AddValue(StringTable.GetString2(-1716760410), addressField.EditValue);
+            insertQuery.AddValue(StringTable.GetString2(-1716776118), DateTime.Now);
+            insertQuery.AddValue(StringTable.GetString2(-1717060486), groupFilter);
+            insertQuery.AddValue(StringTable.GetString2(-1717060521), pendingReference);
+            insertQuery.AddValue(StringTable.GetString2(-1717060537), pendingTaxNumber);
+            insertQuery.AddValue(StringTable.GetString2(-1717060557), currencyRate);
+            insertQuery.AddValue(StringTable.GetString2(-1717060573), invoiceGroup);
+            insertQuery.AddValue(StringTable.GetString2(-1716985832), pendingStatus);
+            insertQuery.AddValue(StringTable.GetString2(-1717567485), detailKind);
+            insertQuery.AddValue(StringTable.GetString2(-1717566477), pendingLocation);
+            insertQuery.AddValue(StringTable.GetString2(-1717566481), pendingOwner);
+            insertQuery.AddValue(StringTable.GetString2(-1717566497), ledgerCode);
+            insertQuery.AddValue(StringTable.GetString2(-1717566526), accountCode);
+            insertQuery.AddValue(StringTable.GetString2(-1717060591), paymentTerms);
+            insertQuery.AddValue(StringTable.GetString2(-1717566543), exportFolder);
+            insertQuery.AddValue(StringTable.GetString2(-1717090903), componentAmount1);
+            insertQuery.AddValue(StringTable.GetString2(-1717060595), componentAmount2);
+            insertQuery.AddValue(StringTable.GetString2(-1716985780), componentAmount3);
+            insertQuery.AddValue(StringTable.GetString2(-1717566569), componentAmount4);
+            insertQuery.AddValue(StringTable.GetString2(-1717566568), componentAmount5);
+            insertQuery.AddValue(StringTable.GetString2(-1717566580), componentAmount6);
+            insertQuery.AddValue(StringTable.GetString2(-1717059605), documentDate.Date);
             // An empty code is stored as NULL rather than an empty string, so lookups that test
             // for NULL still match.
             if (!partCode.Trim().Equals(string.Empty))
             {
-                insertQuery.AddField(StringTable.GetString2(-1717566596), partCode);
+                insertQuery.AddValue(StringTable.GetString2(-1717566596), partCode);
             }
             else
             {
-                insertQuery.AddField(StringTable.GetString2(-1717566596), null);
+                insertQuery.AddValue(StringTable.GetString2(-1717566596), null);
             }
 
             if (!partGroup.Trim().Equals(string.Empty))
             {
-                insertQuery.AddField(StringTable.GetString2(-1717566633), partGroup);
+                insertQuery.AddValue(StringTable.GetString2(-1717566633), partGroup);
             }
             else
             {
-                insertQuery.AddField(StringTable.GetString2(-1717566633), null);
+                insertQuery.AddValue(StringTable.GetString2(-1717566633), null);
             }
             if (!partUnit.Trim().Equals(string.Empty))
             {
-                insertQuery.AddField(StringTable.GetString2(-1717566651), partUnit);
+                insertQuery.AddValue(StringTable.GetString2(-1717566651), partUnit);
             }
             else
             {
-                insertQuery.AddField(StringTable.GetString2(-1717566651), null);
+                insertQuery.AddValue(StringTable.GetString2(-1717566651), null);
             }
-            insertQuery.AddField(StringTable.GetString2(-1717566657), partName);
-            insertQuery.AddField(StringTable.GetString2(-1717566676), partDescription);
-            insertQuery.AddField(StringTable.GetString2(-1717566692), partSource);
-            insertQuery.AddField(StringTable.GetString2(-1717566712), baseAmountOne);
-            insertQuery.AddField(StringTable.GetString2(-1717566726), baseAmountTwo);
-            insertQuery.AddField(StringTable.GetString2(-1717566740), baseAmountThree);
-            insertQuery.AddField(StringTable.GetString2(-1717566754), balanceDue);
-            insertQuery.AddField(StringTable.GetString2(-1717090896), cancelPrompt);
-            insertQuery.AddField(StringTable.GetString2(-1716760406), Settings2.Remarks);
-            insertQuery.AddField(StringTable.GetString2(-1716988126), BeepPlayer.GetMachineName());
-            insertQuery.AddField(StringTable.GetString2(-1716816828), amountEdit.EditValue);
-            insertQuery.AddField(StringTable.GetString2(-1716553848), modeCombo.EditValue);
-            insertQuery.AddField(StringTable.GetString2(-1716902398), pendingFilter);
-            insertQuery.AddField(StringTable.GetString2(-1716904786), memoField.EditValue);
-            insertQuery.AddField(StringTable.GetString2(-1716903977), memo);
-            insertQuery.AddField(StringTable.GetString2(-1716903942), standardCost);
-            insertQuery.AddField(StringTable.GetString2(-1717077493), remarkText);
+            insertQuery.AddValue(StringTable.GetString2(-1717566657), partName);
+            insertQuery.AddValue(StringTable.GetString2(-1717566676), partDescription);
+            insertQuery.AddValue(StringTable.GetString2(-1717566692), partSource);
+            insertQuery.AddValue(StringTable.GetString2(-1717566712), baseAmountOne);
+            insertQuery.AddValue(StringTable.GetString2(-1717566726), baseAmountTwo);
+            insertQuery.AddValue(StringTable.GetString2(-1717566740), baseAmountThree);
+            insertQuery.AddValue(StringTable.GetString2(-1717566754), balanceDue);
+            insertQuery.AddValue(StringTable.GetString2(-1717090896), cancelPrompt);
+            insertQuery.AddValue(StringTable.GetString2(-1716760406), Settings2.Remarks);
+            insertQuery.AddValue(StringTable.GetString2(-1716988126), BeepPlayer.GetMachineName());
+            insertQuery.AddValue(StringTable.GetString2(-1716816828), amountEdit.EditValue);
+            insertQuery.AddValue(StringTable.GetString2(-1716553848), modeCombo.EditValue);
+            insertQuery.AddValue(StringTable.GetString2(-1716902398), pendingFilter);
+            insertQuery.AddValue(StringTable.GetString2(-1716904786), memoField.EditValue);
+            insertQuery.AddValue(StringTable.GetString2(-1716903977), memo);
+            insertQuery.AddValue(StringTable.GetString2(-1716903942), standardCost);
+            insertQuery.AddValue(StringTable.GetString2(-1717077493), remarkText);
 
             // IsNullOrEmpty does not trim, so a value made only of spaces is stored as it is,
             // unlike the trimmed checks above.
             if (!string.IsNullOrEmpty(fallbackText))
             {
-                insertQuery.AddField(StringTable.GetString2(-1716606390), fallbackText);
+                insertQuery.AddValue(StringTable.GetString2(-1716606390), fallbackText);
             }
             else
             {
-                insertQuery.AddField(StringTable.GetString2(-1716606390), null);
+                insertQuery.AddValue(StringTable.GetString2(-1716606390), null);
             }
 
             if (!string.IsNullOrEmpty(noteCombo.Text))
             {
-                insertQuery.AddField(StringTable.GetString2(-1717554691), noteCombo.Text);
+                insertQuery.AddValue(StringTable.GetString2(-1717554691), noteCombo.Text);
             }
             else
             {
-                insertQuery.AddField(StringTable.GetString2(-1717554691), null);
+                insertQuery.AddValue(StringTable.GetString2(-1717554691), null);
             }
 
-            // AddCommand closes the header insert. The same builder is then reused for each line
-            // with SetTable.
-            insertQuery.AddCommand();
+            // AddToBatch closes the header insert. The same builder is then reused for each line
+            // with BeginStatement.
+            insertQuery.AddToBatch();
 
             if (isCopy == false)
             {
@@ -361,44 +361,44 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
                 lineNumber = documentNumber + BeepPlayer.ToText(line[StringTable.GetString2(-1716777419)]);
                 unitCost = BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1717022916)]);
 
-                insertQuery.SetTable(QueryBuilder2.QueryMode.Insert, cancelText);
-                insertQuery.AddField(StringTable.GetString2(-1716777419), lineNumber);
-                insertQuery.AddField(StringTable.GetString2(-1716760493), BeepPlayer.ToInteger(line[StringTable.GetString2(-1716760493)]));
-                insertQuery.AddField(StringTable.GetString2(-1716777434), documentNumber);
-                insertQuery.AddField(StringTable.GetString2(-1716729436), BeepPlayer.ToText(line[StringTable.GetString2(-1716729436)]));
-                insertQuery.AddField(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716760397)]));
-                insertQuery.AddField(StringTable.GetString2(-1717063421), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1717063421)]));
-                insertQuery.AddField(StringTable.GetString2(-1716729448), BeepPlayer.ToText(line[StringTable.GetString2(-1716729448)]));
-                insertQuery.AddField(StringTable.GetString2(-1716729579), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716729579)]));
-                insertQuery.AddField(StringTable.GetString2(-1716684197), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716684197)]));
-                insertQuery.AddField(StringTable.GetString2(-1716697675), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716697675)]));
-                insertQuery.AddField(StringTable.GetString2(-1716697740), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716697740)]));
-                insertQuery.AddField(StringTable.GetString2(-1716697805), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716697805)]));
-                insertQuery.AddField(StringTable.GetString2(-1716738430), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716738430)]));
-                insertQuery.AddField(StringTable.GetString2(-1716697616), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716697616)]));
-                insertQuery.AddField(StringTable.GetString2(-1716776118), DateTime.Now);
+                insertQuery.BeginStatement(QueryBuilder2.QueryMode.Insert, cancelText);
+                insertQuery.AddValue(StringTable.GetString2(-1716777419), lineNumber);
+                insertQuery.AddValue(StringTable.GetString2(-1716760493), BeepPlayer.ToInteger(line[StringTable.GetString2(-1716760493)]));
+                insertQuery.AddValue(StringTable.GetString2(-1716777434), documentNumber);
+                insertQuery.AddValue(StringTable.GetString2(-1716729436), BeepPlayer.ToText(line[StringTable.GetString2(-1716729436)]));
+                insertQuery.AddValue(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716760397)]));
+                insertQuery.AddValue(StringTable.GetString2(-1717063421), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1717063421)]));
+                insertQuery.AddValue(StringTable.GetString2(-1716729448), BeepPlayer.ToText(line[StringTable.GetString2(-1716729448)]));
+                insertQuery.AddValue(StringTable.GetString2(-1716729579), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716729579)]));
+                insertQuery.AddValue(StringTable.GetString2(-1716684197), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716684197)]));
+                insertQuery.AddValue(StringTable.GetString2(-1716697675), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716697675)]));
+                insertQuery.AddValue(StringTable.GetString2(-1716697740), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716697740)]));
+                insertQuery.AddValue(StringTable.GetString2(-1716697805), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716697805)]));
+                insertQuery.AddValue(StringTable.GetString2(-1716738430), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716738430)]));
+                insertQuery.AddValue(StringTable.GetString2(-1716697616), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716697616)]));
+                insertQuery.AddValue(StringTable.GetString2(-1716776118), DateTime.Now);
 
-                insertQuery.AddField(StringTable.GetString2(-1717063451), BeepPlayer.ToText(line[StringTable.GetString2(-1717063451)]));
-                insertQuery.AddField(StringTable.GetString2(-1717079434), BeepPlayer.ToText(line[StringTable.GetString2(-1717079434)]));
-                insertQuery.AddField(StringTable.GetString2(-1716606088), BeepPlayer.ToText(line[StringTable.GetString2(-1716606088)]));
-                insertQuery.AddField(StringTable.GetString2(-1717538288), BeepPlayer.ToText(line[StringTable.GetString2(-1717538288)]));
-                insertQuery.AddField(StringTable.GetString2(-1717538304), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1717538304)]));
-                insertQuery.AddField(StringTable.GetString2(-1717535248), BeepPlayer.ToText(line[StringTable.GetString2(-1717535248)]));
-                insertQuery.AddField(StringTable.GetString2(-1716558952), BeepPlayer.ToDateValue(line[StringTable.GetString2(-1716558952)]));
-                insertQuery.AddField(StringTable.GetString2(-1717535264), BeepPlayer.ToText(line[StringTable.GetString2(-1717535264)]));
-                insertQuery.AddField(StringTable.GetString2(-1717022916), unitCost);
-                insertQuery.AddField(StringTable.GetString2(-1716553971), BeepPlayer.ToDbValue(line[StringTable.GetString2(-1716553971)]));
-                insertQuery.AddField(StringTable.GetString2(-1716605652), BeepPlayer.ToText(line[StringTable.GetString2(-1716605652)]));
+                insertQuery.AddValue(StringTable.GetString2(-1717063451), BeepPlayer.ToText(line[StringTable.GetString2(-1717063451)]));
+                insertQuery.AddValue(StringTable.GetString2(-1717079434), BeepPlayer.ToText(line[StringTable.GetString2(-1717079434)]));
+                insertQuery.AddValue(StringTable.GetString2(-1716606088), BeepPlayer.ToText(line[StringTable.GetString2(-1716606088)]));
+                insertQuery.AddValue(StringTable.GetString2(-1717538288), BeepPlayer.ToText(line[StringTable.GetString2(-1717538288)]));
+                insertQuery.AddValue(StringTable.GetString2(-1717538304), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1717538304)]));
+                insertQuery.AddValue(StringTable.GetString2(-1717535248), BeepPlayer.ToText(line[StringTable.GetString2(-1717535248)]));
+                insertQuery.AddValue(StringTable.GetString2(-1716558952), BeepPlayer.ToDateValue(line[StringTable.GetString2(-1716558952)]));
+                insertQuery.AddValue(StringTable.GetString2(-1717535264), BeepPlayer.ToText(line[StringTable.GetString2(-1717535264)]));
+                insertQuery.AddValue(StringTable.GetString2(-1717022916), unitCost);
+                insertQuery.AddValue(StringTable.GetString2(-1716553971), BeepPlayer.ToDbValue(line[StringTable.GetString2(-1716553971)]));
+                insertQuery.AddValue(StringTable.GetString2(-1716605652), BeepPlayer.ToText(line[StringTable.GetString2(-1716605652)]));
                 if (!string.IsNullOrEmpty(BeepPlayer.ToText(line[StringTable.GetString2(-1716554711)])))
                 {
-                    insertQuery.AddField(StringTable.GetString2(-1716606390), BeepPlayer.ToText(line[StringTable.GetString2(-1716554711)]));
+                    insertQuery.AddValue(StringTable.GetString2(-1716606390), BeepPlayer.ToText(line[StringTable.GetString2(-1716554711)]));
                 }
                 else
                 {
-                    insertQuery.AddField(StringTable.GetString2(-1716606390), null);
+                    insertQuery.AddValue(StringTable.GetString2(-1716606390), null);
                 }
 
-                insertQuery.AddCommand();
+                insertQuery.AddToBatch();
 
                 // Which stock posting runs depends on the global inventory mode. In Primary mode
                 // the quantity is posted negated, so a quantity of 5 moves stock by -5. When the
@@ -575,7 +575,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
 
             // Everything queued since the builder was created is sent here. A status of 0 means
             // success; any other value goes to the failure branch.
-            status = insertQuery.Commit(out errorText);
+            status = insertQuery.ExecuteBatch(out errorText);
 
             // The builder is released after commit; later steps here do not use it.
             insertQuery = null;
@@ -689,172 +689,172 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
             documentTime = new DateTime(dateEdit.DateTime.Year, dateEdit.DateTime.Month, dateEdit.DateTime.Day, dateEdit.DateTime.Hour, dateEdit.DateTime.Minute, dateEdit.DateTime.Second);
 
             updateQuery = new QueryBuilder2();
-            updateQuery.Clear();
+            updateQuery.BeginBatch();
             // The update includes the number column and uses the previously saved number as its
             // condition, so renaming the document is part of this same statement.
-            updateQuery.SetTable(QueryBuilder2.QueryMode.Update, confirmText);
-            updateQuery.AddField(StringTable.GetString2(-1716777434), documentNumber);
-            updateQuery.AddField(StringTable.GetString2(-1716756087), documentTime);
-            updateQuery.AddField(StringTable.GetString2(-1716776633), emptyMarker);
+            updateQuery.BeginStatement(QueryBuilder2.QueryMode.Update, confirmText);
+            updateQuery.AddValue(StringTable.GetString2(-1716777434), documentNumber);
+            updateQuery.AddValue(StringTable.GetString2(-1716756087), documentTime);
+            updateQuery.AddValue(StringTable.GetString2(-1716776633), emptyMarker);
             if (!Convert.ToString(customerLookUp.EditValue).Trim().Equals(string.Empty))
             {
-                updateQuery.AddField(StringTable.GetString2(-1716760423), customerLookUp.EditValue);
+                updateQuery.AddValue(StringTable.GetString2(-1716760423), customerLookUp.EditValue);
             }
             else
             {
-                updateQuery.AddField(StringTable.GetString2(-1716760423), null);
+                updateQuery.AddValue(StringTable.GetString2(-1716760423), null);
             }
             if (!locationLookup.Text.Trim().Equals(string.Empty))
             {
-                updateQuery.AddField(StringTable.GetString2(-1717054115), locationLookup.EditValue);
+                updateQuery.AddValue(StringTable.GetString2(-1717054115), locationLookup.EditValue);
             }
             else
             {
-                updateQuery.AddField(StringTable.GetString2(-1717054115), null);
+                updateQuery.AddValue(StringTable.GetString2(-1717054115), null);
             }
             if (!detailGroup.Trim().Equals(string.Empty))
             {
-                updateQuery.AddField(StringTable.GetString2(-1717567434), detailGroup);
+                updateQuery.AddValue(StringTable.GetString2(-1717567434), detailGroup);
             }
             else
             {
-                updateQuery.AddField(StringTable.GetString2(-1717567434), null);
+                updateQuery.AddValue(StringTable.GetString2(-1717567434), null);
             }
             if (!detailRegion.Trim().Equals(string.Empty))
             {
-                updateQuery.AddField(StringTable.GetString2(-1717567451), detailRegion);
+                updateQuery.AddValue(StringTable.GetString2(-1717567451), detailRegion);
             }
             else
             {
-                updateQuery.AddField(StringTable.GetString2(-1717567451), null);
+                updateQuery.AddValue(StringTable.GetString2(-1717567451), null);
             }
             if (!detailZone.Trim().Equals(string.Empty))
             {
-                updateQuery.AddField(StringTable.GetString2(-1717567468), detailZone);
+                updateQuery.AddValue(StringTable.GetString2(-1717567468), detailZone);
             }
             else
             {
-                updateQuery.AddField(StringTable.GetString2(-1717567468), null);
+                updateQuery.AddValue(StringTable.GetString2(-1717567468), null);
             }
 
-            updateQuery.AddField(StringTable.GetString2(-1716777607), categoryCombo.EditValue);
-            updateQuery.AddField(StringTable.GetString2(-1716760370), rateEdit.EditValue);
-            updateQuery.AddField(StringTable.GetString2(-1717064565), statusCombo.EditValue);
-            updateQuery.AddField(StringTable.GetString2(-1716756119), descriptionEdit2.EditValue.ToString());
-            updateQuery.AddField(StringTable.GetString2(-1717060414), marginAmount);
-            updateQuery.AddField(StringTable.GetString2(-1717060430), profitAmount);
-            updateQuery.AddField(StringTable.GetString2(-1716746545), baseEdit.EditValue);
-            updateQuery.AddField(StringTable.GetString2(-1717077305), percentEdit.EditValue);
-            updateQuery.AddField(StringTable.GetString2(-1716904767), amountEdit3.EditValue);
-            updateQuery.AddField(StringTable.GetString2(-1716697616), notesField.EditValue);
-            updateQuery.AddField(StringTable.GetString2(-1717060453), extraEdit.EditValue);
-            updateQuery.AddField(StringTable.GetString2(-1717060469), amountEdit2.EditValue);
+            updateQuery.AddValue(StringTable.GetString2(-1716777607), categoryCombo.EditValue);
+            updateQuery.AddValue(StringTable.GetString2(-1716760370), rateEdit.EditValue);
+            updateQuery.AddValue(StringTable.GetString2(-1717064565), statusCombo.EditValue);
+            updateQuery.AddValue(StringTable.GetString2(-1716756119), descriptionEdit2.EditValue.ToString());
+            updateQuery.AddValue(StringTable.GetString2(-1717060414), marginAmount);
+            updateQuery.AddValue(StringTable.GetString2(-1717060430), profitAmount);
+            updateQuery.AddValue(StringTable.GetString2(-1716746545), baseEdit.EditValue);
+            updateQuery.AddValue(StringTable.GetString2(-1717077305), percentEdit.EditValue);
+            updateQuery.AddValue(StringTable.GetString2(-1716904767), amountEdit3.EditValue);
+            updateQuery.AddValue(StringTable.GetString2(-1716697616), notesField.EditValue);
+            updateQuery.AddValue(StringTable.GetString2(-1717060453), extraEdit.EditValue);
+            updateQuery.AddValue(StringTable.GetString2(-1717060469), amountEdit2.EditValue);
 
             // Copies leave these two columns as they were, so the values written by an interactive
             // save are kept.
             if (!isCopy)
             {
-                updateQuery.AddField(StringTable.GetString2(-1716759777), addressField.EditValue);
-                updateQuery.AddField(StringTable.GetString2(-1716776118), DateTime.Now);
+                updateQuery.AddValue(StringTable.GetString2(-1716759777), addressField.EditValue);
+                updateQuery.AddValue(StringTable.GetString2(-1716776118), DateTime.Now);
             }
 
-            updateQuery.AddField(StringTable.GetString2(-1717060486), groupFilter);
-            updateQuery.AddField(StringTable.GetString2(-1717060521), pendingReference);
-            updateQuery.AddField(StringTable.GetString2(-1717060537), pendingTaxNumber);
-            updateQuery.AddField(StringTable.GetString2(-1717060557), currencyRate);
-            updateQuery.AddField(StringTable.GetString2(-1717060573), invoiceGroup);
-            updateQuery.AddField(StringTable.GetString2(-1716985832), pendingStatus);
-            updateQuery.AddField(StringTable.GetString2(-1717567485), detailKind);
-            updateQuery.AddField(StringTable.GetString2(-1717566477), pendingLocation);
-            updateQuery.AddField(StringTable.GetString2(-1717566481), pendingOwner);
-            updateQuery.AddField(StringTable.GetString2(-1717566497), ledgerCode);
+            updateQuery.AddValue(StringTable.GetString2(-1717060486), groupFilter);
+            updateQuery.AddValue(StringTable.GetString2(-1717060521), pendingReference);
+            updateQuery.AddValue(StringTable.GetString2(-1717060537), pendingTaxNumber);
+            updateQuery.AddValue(StringTable.GetString2(-1717060557), currencyRate);
+            updateQuery.AddValue(StringTable.GetString2(-1717060573), invoiceGroup);
+            updateQuery.AddValue(StringTable.GetString2(-1716985832), pendingStatus);
+            updateQuery.AddValue(StringTable.GetString2(-1717567485), detailKind);
+            updateQuery.AddValue(StringTable.GetString2(-1717566477), pendingLocation);
+            updateQuery.AddValue(StringTable.GetString2(-1717566481), pendingOwner);
+            updateQuery.AddValue(StringTable.GetString2(-1717566497), ledgerCode);
             if (!accountCode.Trim().Equals(string.Empty))
             {
-                updateQuery.AddField(StringTable.GetString2(-1717566526), accountCode);
+                updateQuery.AddValue(StringTable.GetString2(-1717566526), accountCode);
             }
             else
             {
-                updateQuery.AddField(StringTable.GetString2(-1717566526), null);
+                updateQuery.AddValue(StringTable.GetString2(-1717566526), null);
             }
-            updateQuery.AddField(StringTable.GetString2(-1717060591), paymentTerms);
-            updateQuery.AddField(StringTable.GetString2(-1717090903), componentAmount1);
-            updateQuery.AddField(StringTable.GetString2(-1717060595), componentAmount2);
-            updateQuery.AddField(StringTable.GetString2(-1716985780), componentAmount3);
-            updateQuery.AddField(StringTable.GetString2(-1717566569), componentAmount4);
-            updateQuery.AddField(StringTable.GetString2(-1717566568), componentAmount5);
-            updateQuery.AddField(StringTable.GetString2(-1717566580), componentAmount6);
-            updateQuery.AddField(StringTable.GetString2(-1717059605), documentDate.Date);
+            updateQuery.AddValue(StringTable.GetString2(-1717060591), paymentTerms);
+            updateQuery.AddValue(StringTable.GetString2(-1717090903), componentAmount1);
+            updateQuery.AddValue(StringTable.GetString2(-1717060595), componentAmount2);
+            updateQuery.AddValue(StringTable.GetString2(-1716985780), componentAmount3);
+            updateQuery.AddValue(StringTable.GetString2(-1717566569), componentAmount4);
+            updateQuery.AddValue(StringTable.GetString2(-1717566568), componentAmount5);
+            updateQuery.AddValue(StringTable.GetString2(-1717566580), componentAmount6);
+            updateQuery.AddValue(StringTable.GetString2(-1717059605), documentDate.Date);
             if (!partCode.Trim().Equals(string.Empty))
             {
-                updateQuery.AddField(StringTable.GetString2(-1717566596), partCode);
+                updateQuery.AddValue(StringTable.GetString2(-1717566596), partCode);
             }
             else
             {
-                updateQuery.AddField(StringTable.GetString2(-1717566596), null);
+                updateQuery.AddValue(StringTable.GetString2(-1717566596), null);
             }
 
             if (!partGroup.Trim().Equals(string.Empty))
             {
-                updateQuery.AddField(StringTable.GetString2(-1717566633), partGroup);
+                updateQuery.AddValue(StringTable.GetString2(-1717566633), partGroup);
             }
             else
             {
-                updateQuery.AddField(StringTable.GetString2(-1717566633), null);
+                updateQuery.AddValue(StringTable.GetString2(-1717566633), null);
             }
             if (!partUnit.Trim().Equals(string.Empty))
             {
-                updateQuery.AddField(StringTable.GetString2(-1717566651), partUnit);
+                updateQuery.AddValue(StringTable.GetString2(-1717566651), partUnit);
             }
             else
             {
-                updateQuery.AddField(StringTable.GetString2(-1717566651), null);
+                updateQuery.AddValue(StringTable.GetString2(-1717566651), null);
             }
             if (!exportFolder.Trim().Equals(string.Empty))
             {
-                updateQuery.AddField(StringTable.GetString2(-1717566543), exportFolder);
+                updateQuery.AddValue(StringTable.GetString2(-1717566543), exportFolder);
             }
             else
             {
-                updateQuery.AddField(StringTable.GetString2(-1717566543), null);
+                updateQuery.AddValue(StringTable.GetString2(-1717566543), null);
             }
-            updateQuery.AddField(StringTable.GetString2(-1717566657), partName);
-            updateQuery.AddField(StringTable.GetString2(-1717566676), partDescription);
-            updateQuery.AddField(StringTable.GetString2(-1717566692), partSource);
-            updateQuery.AddField(StringTable.GetString2(-1717566712), baseAmountOne);
-            updateQuery.AddField(StringTable.GetString2(-1717566726), baseAmountTwo);
-            updateQuery.AddField(StringTable.GetString2(-1717566740), baseAmountThree);
-            updateQuery.AddField(StringTable.GetString2(-1717566754), balanceDue);
-            updateQuery.AddField(StringTable.GetString2(-1717090896), cancelPrompt);
-            updateQuery.AddField(StringTable.GetString2(-1716816828), amountEdit.EditValue);
-            updateQuery.AddField(StringTable.GetString2(-1716553848), modeCombo.EditValue);
-            updateQuery.AddField(StringTable.GetString2(-1716902398), pendingFilter);
-            updateQuery.AddField(StringTable.GetString2(-1716904786), memoField.EditValue);
-            updateQuery.AddField(StringTable.GetString2(-1716903977), memo);
-            updateQuery.AddField(StringTable.GetString2(-1716903942), standardCost);
-            updateQuery.AddField(StringTable.GetString2(-1717077493), remarkText);
+            updateQuery.AddValue(StringTable.GetString2(-1717566657), partName);
+            updateQuery.AddValue(StringTable.GetString2(-1717566676), partDescription);
+            updateQuery.AddValue(StringTable.GetString2(-1717566692), partSource);
+            updateQuery.AddValue(StringTable.GetString2(-1717566712), baseAmountOne);
+            updateQuery.AddValue(StringTable.GetString2(-1717566726), baseAmountTwo);
+            updateQuery.AddValue(StringTable.GetString2(-1717566740), baseAmountThree);
+            updateQuery.AddValue(StringTable.GetString2(-1717566754), balanceDue);
+            updateQuery.AddValue(StringTable.GetString2(-1717090896), cancelPrompt);
+            updateQuery.AddValue(StringTable.GetString2(-1716816828), amountEdit.EditValue);
+            updateQuery.AddValue(StringTable.GetString2(-1716553848), modeCombo.EditValue);
+            updateQuery.AddValue(StringTable.GetString2(-1716902398), pendingFilter);
+            updateQuery.AddValue(StringTable.GetString2(-1716904786), memoField.EditValue);
+            updateQuery.AddValue(StringTable.GetString2(-1716903977), memo);
+            updateQuery.AddValue(StringTable.GetString2(-1716903942), standardCost);
+            updateQuery.AddValue(StringTable.GetString2(-1717077493), remarkText);
 
             if (!string.IsNullOrEmpty(fallbackText))
             {
-                updateQuery.AddField(StringTable.GetString2(-1716606390), fallbackText);
+                updateQuery.AddValue(StringTable.GetString2(-1716606390), fallbackText);
             }
             else
             {
-                updateQuery.AddField(StringTable.GetString2(-1716606390), null);
+                updateQuery.AddValue(StringTable.GetString2(-1716606390), null);
             }
 
             if (!string.IsNullOrEmpty(noteCombo.Text))
             {
-                updateQuery.AddField(StringTable.GetString2(-1717554691), noteCombo.Text);
+                updateQuery.AddValue(StringTable.GetString2(-1717554691), noteCombo.Text);
             }
             else
             {
-                updateQuery.AddField(StringTable.GetString2(-1717554691), null);
+                updateQuery.AddValue(StringTable.GetString2(-1717554691), null);
             }
 
             // The condition uses currentFile, the number before any rename, to find the row to
             // change.
             updateQuery.AddCondition(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), currentFile, string.Empty);
-            updateQuery.AddCommand();
+            updateQuery.AddToBatch();
 
             if (isCopy == false)
             {
@@ -866,9 +866,9 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
             // are the lines as they stood before this save.
             string selectSql = StringTable.GetString2(-1717549981);
             savedLines = null;
-            updateQuery.SetMode(QueryBuilder2.QueryMode.Select);
+            updateQuery.BeginStatement(QueryBuilder2.QueryMode.Select);
             updateQuery.SetSql(selectSql);
-            updateQuery.AddField(StringTable.GetString2(-1716777434), currentFile);
+            updateQuery.AddValue(StringTable.GetString2(-1716777434), currentFile);
 
             // A Fill result above zero is taken as failure and stops the save before commit; zero
             // means the read succeeded.
@@ -909,9 +909,9 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
                             priceCalculator.PostMovement(lineNumber, documentNumber, lineReference, oldCode, quantity, oldName, savedCost, ref updateQuery);
                         }
 
-                        updateQuery.SetTable(QueryBuilder2.QueryMode.Delete, cancelText);
+                        updateQuery.BeginStatement(QueryBuilder2.QueryMode.Delete, cancelText);
                         updateQuery.AddCondition(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), lineNumber, string.Empty);
-                        updateQuery.AddCommand();
+                        updateQuery.AddToBatch();
 
                         processed++;
                         if (isCopy == false)
@@ -951,43 +951,43 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
                         oldCost = BeepPlayer.ToDecimal2(savedRow[StringTable.GetString2(-1717022916)]);
                         newCost = BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1717022916)]);
 
-                        updateQuery.SetTable(QueryBuilder2.QueryMode.Update, cancelText);
-                        updateQuery.AddField(StringTable.GetString2(-1716777419), lineKey);
-                        updateQuery.AddField(StringTable.GetString2(-1716777434), documentNumber);
-                        updateQuery.AddField(StringTable.GetString2(-1716760493), BeepPlayer.ToInteger(line[StringTable.GetString2(-1716760493)]));
-                        updateQuery.AddField(StringTable.GetString2(-1716729436), BeepPlayer.ToText(line[StringTable.GetString2(-1716729436)]));
-                        updateQuery.AddField(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716760397)]));
-                        updateQuery.AddField(StringTable.GetString2(-1717063421), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1717063421)]));
-                        updateQuery.AddField(StringTable.GetString2(-1716729448), BeepPlayer.ToText(line[StringTable.GetString2(-1716729448)]));
-                        updateQuery.AddField(StringTable.GetString2(-1716729579), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716729579)]));
-                        updateQuery.AddField(StringTable.GetString2(-1716684197), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716684197)]));
-                        updateQuery.AddField(StringTable.GetString2(-1716697675), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716697675)]));
-                        updateQuery.AddField(StringTable.GetString2(-1716697740), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716697740)]));
-                        updateQuery.AddField(StringTable.GetString2(-1716697805), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716697805)]));
-                        updateQuery.AddField(StringTable.GetString2(-1716738430), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716738430)]));
-                        updateQuery.AddField(StringTable.GetString2(-1716697616), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716697616)]));
-                        updateQuery.AddField(StringTable.GetString2(-1716776118), DateTime.Now);
-                        updateQuery.AddField(StringTable.GetString2(-1717063451), BeepPlayer.ToText(line[StringTable.GetString2(-1717063451)]));
-                        updateQuery.AddField(StringTable.GetString2(-1717079434), BeepPlayer.ToText(line[StringTable.GetString2(-1717079434)]));
-                        updateQuery.AddField(StringTable.GetString2(-1716606088), BeepPlayer.ToText(line[StringTable.GetString2(-1716606088)]));
-                        updateQuery.AddField(StringTable.GetString2(-1717538288), BeepPlayer.ToText(line[StringTable.GetString2(-1717538288)]));
-                        updateQuery.AddField(StringTable.GetString2(-1717538304), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1717538304)]));
-                        updateQuery.AddField(StringTable.GetString2(-1717535248), BeepPlayer.ToText(line[StringTable.GetString2(-1717535248)]));
-                        updateQuery.AddField(StringTable.GetString2(-1716558952), BeepPlayer.ToDateValue(line[StringTable.GetString2(-1716558952)]));
-                        updateQuery.AddField(StringTable.GetString2(-1717535264), BeepPlayer.ToText(line[StringTable.GetString2(-1717535264)]));
-                        updateQuery.AddField(StringTable.GetString2(-1717022916), newCost);
-                        updateQuery.AddField(StringTable.GetString2(-1716553971), BeepPlayer.ToDbValue(line[StringTable.GetString2(-1716553971)]));
-                        updateQuery.AddField(StringTable.GetString2(-1716605652), BeepPlayer.ToText(line[StringTable.GetString2(-1716605652)]));
+                        updateQuery.BeginStatement(QueryBuilder2.QueryMode.Update, cancelText);
+                        updateQuery.AddValue(StringTable.GetString2(-1716777419), lineKey);
+                        updateQuery.AddValue(StringTable.GetString2(-1716777434), documentNumber);
+                        updateQuery.AddValue(StringTable.GetString2(-1716760493), BeepPlayer.ToInteger(line[StringTable.GetString2(-1716760493)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1716729436), BeepPlayer.ToText(line[StringTable.GetString2(-1716729436)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716760397)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1717063421), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1717063421)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1716729448), BeepPlayer.ToText(line[StringTable.GetString2(-1716729448)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1716729579), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716729579)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1716684197), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716684197)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1716697675), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716697675)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1716697740), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716697740)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1716697805), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716697805)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1716738430), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716738430)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1716697616), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716697616)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1716776118), DateTime.Now);
+                        updateQuery.AddValue(StringTable.GetString2(-1717063451), BeepPlayer.ToText(line[StringTable.GetString2(-1717063451)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1717079434), BeepPlayer.ToText(line[StringTable.GetString2(-1717079434)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1716606088), BeepPlayer.ToText(line[StringTable.GetString2(-1716606088)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1717538288), BeepPlayer.ToText(line[StringTable.GetString2(-1717538288)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1717538304), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1717538304)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1717535248), BeepPlayer.ToText(line[StringTable.GetString2(-1717535248)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1716558952), BeepPlayer.ToDateValue(line[StringTable.GetString2(-1716558952)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1717535264), BeepPlayer.ToText(line[StringTable.GetString2(-1717535264)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1717022916), newCost);
+                        updateQuery.AddValue(StringTable.GetString2(-1716553971), BeepPlayer.ToDbValue(line[StringTable.GetString2(-1716553971)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1716605652), BeepPlayer.ToText(line[StringTable.GetString2(-1716605652)]));
                         if (!string.IsNullOrEmpty(BeepPlayer.ToText(line[StringTable.GetString2(-1716554711)])))
                         {
-                            updateQuery.AddField(StringTable.GetString2(-1716606390), BeepPlayer.ToText(line[StringTable.GetString2(-1716554711)]));
+                            updateQuery.AddValue(StringTable.GetString2(-1716606390), BeepPlayer.ToText(line[StringTable.GetString2(-1716554711)]));
                         }
                         else
                         {
-                            updateQuery.AddField(StringTable.GetString2(-1716606390), null);
+                            updateQuery.AddValue(StringTable.GetString2(-1716606390), null);
                         }
                         updateQuery.AddCondition(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), lineKey, string.Empty);
-                        updateQuery.AddCommand();
+                        updateQuery.AddToBatch();
 
                         if (Settings2.InventoryMode == Settings2.ConfigMode.Primary)
                         {
@@ -1017,42 +1017,42 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
                         lineNumber = documentNumber + BeepPlayer.ToText(line[StringTable.GetString2(-1716777419)]);
                         unitCost = BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1717022916)]);
 
-                        updateQuery.SetTable(QueryBuilder2.QueryMode.Insert, cancelText);
-                        updateQuery.AddField(StringTable.GetString2(-1716777419), lineNumber);
-                        updateQuery.AddField(StringTable.GetString2(-1716760493), BeepPlayer.ToInteger(line[StringTable.GetString2(-1716760493)]));
-                        updateQuery.AddField(StringTable.GetString2(-1716777434), documentNumber);
-                        updateQuery.AddField(StringTable.GetString2(-1716729436), BeepPlayer.ToText(line[StringTable.GetString2(-1716729436)]));
-                        updateQuery.AddField(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716760397)]));
-                        updateQuery.AddField(StringTable.GetString2(-1717063421), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1717063421)]));
-                        updateQuery.AddField(StringTable.GetString2(-1716729448), BeepPlayer.ToText(line[StringTable.GetString2(-1716729448)]));
-                        updateQuery.AddField(StringTable.GetString2(-1716729579), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716729579)]));
-                        updateQuery.AddField(StringTable.GetString2(-1716684197), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716684197)]));
-                        updateQuery.AddField(StringTable.GetString2(-1716697675), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716697675)]));
-                        updateQuery.AddField(StringTable.GetString2(-1716697740), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716697740)]));
-                        updateQuery.AddField(StringTable.GetString2(-1716697805), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716697805)]));
-                        updateQuery.AddField(StringTable.GetString2(-1716738430), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716738430)]));
-                        updateQuery.AddField(StringTable.GetString2(-1716697616), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716697616)]));
-                        updateQuery.AddField(StringTable.GetString2(-1716776118), DateTime.Now);
-                        updateQuery.AddField(StringTable.GetString2(-1717063451), BeepPlayer.ToText(line[StringTable.GetString2(-1717063451)]));
-                        updateQuery.AddField(StringTable.GetString2(-1717079434), BeepPlayer.ToText(line[StringTable.GetString2(-1717079434)]));
-                        updateQuery.AddField(StringTable.GetString2(-1716606088), BeepPlayer.ToText(line[StringTable.GetString2(-1716606088)]));
-                        updateQuery.AddField(StringTable.GetString2(-1717538288), BeepPlayer.ToText(line[StringTable.GetString2(-1717538288)]));
-                        updateQuery.AddField(StringTable.GetString2(-1717538304), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1717538304)]));
-                        updateQuery.AddField(StringTable.GetString2(-1717535248), BeepPlayer.ToText(line[StringTable.GetString2(-1717535248)]));
-                        updateQuery.AddField(StringTable.GetString2(-1716558952), BeepPlayer.ToDateValue(line[StringTable.GetString2(-1716558952)]));
-                        updateQuery.AddField(StringTable.GetString2(-1717535264), BeepPlayer.ToText(line[StringTable.GetString2(-1717535264)]));
-                        updateQuery.AddField(StringTable.GetString2(-1717022916), unitCost);
-                        updateQuery.AddField(StringTable.GetString2(-1716553971), BeepPlayer.ToDbValue(line[StringTable.GetString2(-1716553971)]));
-                        updateQuery.AddField(StringTable.GetString2(-1716605652), BeepPlayer.ToText(line[StringTable.GetString2(-1716605652)]));
+                        updateQuery.BeginStatement(QueryBuilder2.QueryMode.Insert, cancelText);
+                        updateQuery.AddValue(StringTable.GetString2(-1716777419), lineNumber);
+                        updateQuery.AddValue(StringTable.GetString2(-1716760493), BeepPlayer.ToInteger(line[StringTable.GetString2(-1716760493)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1716777434), documentNumber);
+                        updateQuery.AddValue(StringTable.GetString2(-1716729436), BeepPlayer.ToText(line[StringTable.GetString2(-1716729436)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716760397)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1717063421), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1717063421)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1716729448), BeepPlayer.ToText(line[StringTable.GetString2(-1716729448)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1716729579), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716729579)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1716684197), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716684197)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1716697675), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716697675)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1716697740), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716697740)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1716697805), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716697805)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1716738430), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716738430)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1716697616), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716697616)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1716776118), DateTime.Now);
+                        updateQuery.AddValue(StringTable.GetString2(-1717063451), BeepPlayer.ToText(line[StringTable.GetString2(-1717063451)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1717079434), BeepPlayer.ToText(line[StringTable.GetString2(-1717079434)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1716606088), BeepPlayer.ToText(line[StringTable.GetString2(-1716606088)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1717538288), BeepPlayer.ToText(line[StringTable.GetString2(-1717538288)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1717538304), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1717538304)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1717535248), BeepPlayer.ToText(line[StringTable.GetString2(-1717535248)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1716558952), BeepPlayer.ToDateValue(line[StringTable.GetString2(-1716558952)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1717535264), BeepPlayer.ToText(line[StringTable.GetString2(-1717535264)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1717022916), unitCost);
+                        updateQuery.AddValue(StringTable.GetString2(-1716553971), BeepPlayer.ToDbValue(line[StringTable.GetString2(-1716553971)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1716605652), BeepPlayer.ToText(line[StringTable.GetString2(-1716605652)]));
                         if (!string.IsNullOrEmpty(BeepPlayer.ToText(line[StringTable.GetString2(-1716554711)])))
                         {
-                            updateQuery.AddField(StringTable.GetString2(-1716606390), BeepPlayer.ToText(line[StringTable.GetString2(-1716554711)]));
+                            updateQuery.AddValue(StringTable.GetString2(-1716606390), BeepPlayer.ToText(line[StringTable.GetString2(-1716554711)]));
                         }
                         else
                         {
-                            updateQuery.AddField(StringTable.GetString2(-1716606390), null);
+                            updateQuery.AddValue(StringTable.GetString2(-1716606390), null);
                         }
-                        updateQuery.AddCommand();
+                        updateQuery.AddToBatch();
 
                         if (Settings2.InventoryMode == Settings2.ConfigMode.Primary)
                         {
@@ -1100,11 +1100,11 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
                         oldCost = BeepPlayer.ToDecimal2(savedRow[StringTable.GetString2(-1717022916)]);
                         newCost = BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1717022916)]);
 
-                        updateQuery.SetTable(QueryBuilder2.QueryMode.Update, cancelText);
-                        updateQuery.AddField(StringTable.GetString2(-1716777419), lineKey);
-                        updateQuery.AddField(StringTable.GetString2(-1716760493), BeepPlayer.ToInteger(line[StringTable.GetString2(-1716760493)]));
+                        updateQuery.BeginStatement(QueryBuilder2.QueryMode.Update, cancelText);
+                        updateQuery.AddValue(StringTable.GetString2(-1716777419), lineKey);
+                        updateQuery.AddValue(StringTable.GetString2(-1716760493), BeepPlayer.ToInteger(line[StringTable.GetString2(-1716760493)]));
                         updateQuery.AddCondition(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), lineKey, string.Empty);
-                        updateQuery.AddCommand();
+                        updateQuery.AddToBatch();
 
                         if (!lineReference.Equals(statusCombo.Text) && Settings2.InventoryMode == Settings2.ConfigMode.Primary)
                         {
@@ -1258,7 +1258,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
                 }
             }
 
-            status = updateQuery.Commit(out errorText);
+            status = updateQuery.ExecuteBatch(out errorText);
 
             updateQuery = null;
 

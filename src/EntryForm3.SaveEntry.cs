@@ -393,136 +393,136 @@ using System.Windows.Forms;
                 // early return before ExecuteBatch discards the whole batch and writes nothing.
                 insertQuery = new QueryBuilder2();
                 insertQuery.BeginBatch();
-                insertQuery.SetCommand(QueryBuilder2.QueryMode.Insert, confirmText);
-                insertQuery.AddParameter(StringTable.GetString2(-1716777434), documentNo);
-                insertQuery.AddParameter(StringTable.GetString2(-1716760337), codeEdit2.EditValue);
-                insertQuery.AddParameter(StringTable.GetString2(-1717064565), statusCombo.EditValue);
-                insertQuery.AddParameter(StringTable.GetString2(-1716756087), documentTime);
-                insertQuery.AddParameter(StringTable.GetString2(-1716776633), defaultOwner);
+                insertQuery.BeginStatement(QueryBuilder2.QueryMode.Insert, confirmText);
+                insertQuery.AddValue(StringTable.GetString2(-1716777434), documentNo);
+                insertQuery.AddValue(StringTable.GetString2(-1716760337), codeEdit2.EditValue);
+                insertQuery.AddValue(StringTable.GetString2(-1717064565), statusCombo.EditValue);
+                insertQuery.AddValue(StringTable.GetString2(-1716756087), documentTime);
+                insertQuery.AddValue(StringTable.GetString2(-1716776633), defaultOwner);
                 // Optional header keys are left out of the insert when blank. The edit path writes
                 // null for them instead, so that a value can be cleared.
                 if (!Convert.ToString(customerLookUp.EditValue).Trim().Equals(string.Empty))
                 {
-                    insertQuery.AddParameter(StringTable.GetString2(-1716760423), customerLookUp.EditValue);
+                    insertQuery.AddValue(StringTable.GetString2(-1716760423), customerLookUp.EditValue);
                 }
                 if (!Convert.ToString(locationLookup.EditValue).Trim().Equals(string.Empty))
                 {
-                    insertQuery.AddParameter(StringTable.GetString2(-1717054115), locationLookup.EditValue);
+                    insertQuery.AddValue(StringTable.GetString2(-1717054115), locationLookup.EditValue);
                 }
                 if (!detailGroup.Trim().Equals(string.Empty))
                 {
-                    insertQuery.AddParameter(StringTable.GetString2(-1717567434), detailGroup);
+                    insertQuery.AddValue(StringTable.GetString2(-1717567434), detailGroup);
                 }
                 if (!detailRegion.Trim().Equals(string.Empty))
                 {
-                    insertQuery.AddParameter(StringTable.GetString2(-1717567451), detailRegion);
+                    insertQuery.AddValue(StringTable.GetString2(-1717567451), detailRegion);
                 }
                 if (!detailZone.Trim().Equals(string.Empty))
                 {
-                    insertQuery.AddParameter(StringTable.GetString2(-1717567468), detailZone);
+                    insertQuery.AddValue(StringTable.GetString2(-1717567468), detailZone);
                 }
-                insertQuery.AddParameter(StringTable.GetString2(-1716777607), categoryCombo.EditValue);
-                insertQuery.AddParameter(StringTable.GetString2(-1716760370), rateEdit.EditValue);
-                insertQuery.AddParameter(StringTable.GetString2(-1716756119), descriptionEdit2.EditValue.ToString());
-                insertQuery.AddParameter(StringTable.GetString2(-1717060414), marginAmount);
-                insertQuery.AddParameter(StringTable.GetString2(-1717060430), profitAmount);
-                insertQuery.AddParameter(StringTable.GetString2(-1716746545), baseEdit.EditValue);
-                insertQuery.AddParameter(StringTable.GetString2(-1717077305), percentEdit.EditValue);
-                insertQuery.AddParameter(StringTable.GetString2(-1716904767), amountEdit3.EditValue);
-                insertQuery.AddParameter(StringTable.GetString2(-1716697616), notesField.EditValue);
-                insertQuery.AddParameter(StringTable.GetString2(-1717060453), extraEdit.EditValue);
-                insertQuery.AddParameter(StringTable.GetString2(-1717060469), amountEdit2.EditValue);
-                insertQuery.AddParameter(StringTable.GetString2(-1716760410), addressField.EditValue);
-                insertQuery.AddParameter(StringTable.GetString2(-1716776118), DateTime.Now);
-                insertQuery.AddParameter(StringTable.GetString2(-1717060486), groupFilter);
-                insertQuery.AddParameter(StringTable.GetString2(-1717060521), pendingReference);
-                insertQuery.AddParameter(StringTable.GetString2(-1717060537), pendingTaxNumber);
-                insertQuery.AddParameter(StringTable.GetString2(-1717060557), currencyRate);
-                insertQuery.AddParameter(StringTable.GetString2(-1717060573), invoiceGroup);
-                insertQuery.AddParameter(StringTable.GetString2(-1716985832), pendingStatus);
-                insertQuery.AddParameter(StringTable.GetString2(-1717567485), detailKind);
-                insertQuery.AddParameter(StringTable.GetString2(-1717566477), pendingLocation);
-                insertQuery.AddParameter(StringTable.GetString2(-1717566481), pendingOwner);
-                insertQuery.AddParameter(StringTable.GetString2(-1717566497), ledgerCode);
-                insertQuery.AddParameter(StringTable.GetString2(-1717566526), accountCode);
-                insertQuery.AddParameter(StringTable.GetString2(-1717060591), paymentTerms);
-                insertQuery.AddParameter(StringTable.GetString2(-1717566543), exportFolder);
-                insertQuery.AddParameter(StringTable.GetString2(-1717090903), componentAmount1);
-                insertQuery.AddParameter(StringTable.GetString2(-1717060595), componentAmount2);
-                insertQuery.AddParameter(StringTable.GetString2(-1716985780), componentAmount3);
-                insertQuery.AddParameter(StringTable.GetString2(-1717566569), componentAmount4);
-                insertQuery.AddParameter(StringTable.GetString2(-1717566568), componentAmount5);
-                insertQuery.AddParameter(StringTable.GetString2(-1717566580), componentAmount6);
-                insertQuery.AddParameter(StringTable.GetString2(-1717059605), documentDate.Date);
+                insertQuery.AddValue(StringTable.GetString2(-1716777607), categoryCombo.EditValue);
+                insertQuery.AddValue(StringTable.GetString2(-1716760370), rateEdit.EditValue);
+                insertQuery.AddValue(StringTable.GetString2(-1716756119), descriptionEdit2.EditValue.ToString());
+                insertQuery.AddValue(StringTable.GetString2(-1717060414), marginAmount);
+                insertQuery.AddValue(StringTable.GetString2(-1717060430), profitAmount);
+                insertQuery.AddValue(StringTable.GetString2(-1716746545), baseEdit.EditValue);
+                insertQuery.AddValue(StringTable.GetString2(-1717077305), percentEdit.EditValue);
+                insertQuery.AddValue(StringTable.GetString2(-1716904767), amountEdit3.EditValue);
+                insertQuery.AddValue(StringTable.GetString2(-1716697616), notesField.EditValue);
+                insertQuery.AddValue(StringTable.GetString2(-1717060453), extraEdit.EditValue);
+                insertQuery.AddValue(StringTable.GetString2(-1717060469), amountEdit2.EditValue);
+                insertQuery.AddValue(StringTable.GetString2(-1716760410), addressField.EditValue);
+                insertQuery.AddValue(StringTable.GetString2(-1716776118), DateTime.Now);
+                insertQuery.AddValue(StringTable.GetString2(-1717060486), groupFilter);
+                insertQuery.AddValue(StringTable.GetString2(-1717060521), pendingReference);
+                insertQuery.AddValue(StringTable.GetString2(-1717060537), pendingTaxNumber);
+                insertQuery.AddValue(StringTable.GetString2(-1717060557), currencyRate);
+                insertQuery.AddValue(StringTable.GetString2(-1717060573), invoiceGroup);
+                insertQuery.AddValue(StringTable.GetString2(-1716985832), pendingStatus);
+                insertQuery.AddValue(StringTable.GetString2(-1717567485), detailKind);
+                insertQuery.AddValue(StringTable.GetString2(-1717566477), pendingLocation);
+                insertQuery.AddValue(StringTable.GetString2(-1717566481), pendingOwner);
+                insertQuery.AddValue(StringTable.GetString2(-1717566497), ledgerCode);
+                insertQuery.AddValue(StringTable.GetString2(-1717566526), accountCode);
+                insertQuery.AddValue(StringTable.GetString2(-1717060591), paymentTerms);
+                insertQuery.AddValue(StringTable.GetString2(-1717566543), exportFolder);
+                insertQuery.AddValue(StringTable.GetString2(-1717090903), componentAmount1);
+                insertQuery.AddValue(StringTable.GetString2(-1717060595), componentAmount2);
+                insertQuery.AddValue(StringTable.GetString2(-1716985780), componentAmount3);
+                insertQuery.AddValue(StringTable.GetString2(-1717566569), componentAmount4);
+                insertQuery.AddValue(StringTable.GetString2(-1717566568), componentAmount5);
+                insertQuery.AddValue(StringTable.GetString2(-1717566580), componentAmount6);
+                insertQuery.AddValue(StringTable.GetString2(-1717059605), documentDate.Date);
                 if (!partCode.Trim().Equals(string.Empty))
                 {
-                    insertQuery.AddParameter(StringTable.GetString2(-1717566596), partCode);
+                    insertQuery.AddValue(StringTable.GetString2(-1717566596), partCode);
                 }
                 else
                 {
-                    insertQuery.AddParameter(StringTable.GetString2(-1717566596), null);
+                    insertQuery.AddValue(StringTable.GetString2(-1717566596), null);
                 }
                 if (!partGroup.Trim().Equals(string.Empty))
                 {
-                    insertQuery.AddParameter(StringTable.GetString2(-1717566633), partGroup);
+                    insertQuery.AddValue(StringTable.GetString2(-1717566633), partGroup);
                 }
                 else
                 {
-                    insertQuery.AddParameter(StringTable.GetString2(-1717566633), null);
+                    insertQuery.AddValue(StringTable.GetString2(-1717566633), null);
                 }
                 if (!partUnit.Trim().Equals(string.Empty))
                 {
-                    insertQuery.AddParameter(StringTable.GetString2(-1717566651), partUnit);
+                    insertQuery.AddValue(StringTable.GetString2(-1717566651), partUnit);
                 }
                 else
                 {
-                    insertQuery.AddParameter(StringTable.GetString2(-1717566651), null);
+                    insertQuery.AddValue(StringTable.GetString2(-1717566651), null);
                 }
-                insertQuery.AddParameter(StringTable.GetString2(-1717566657), partName);
-                insertQuery.AddParameter(StringTable.GetString2(-1717566676), partDescription);
-                insertQuery.AddParameter(StringTable.GetString2(-1717566692), partSource);
-                insertQuery.AddParameter(StringTable.GetString2(-1717566712), baseAmountOne);
-                insertQuery.AddParameter(StringTable.GetString2(-1717566726), baseAmountTwo);
-                insertQuery.AddParameter(StringTable.GetString2(-1717566740), baseAmountThree);
-                insertQuery.AddParameter(StringTable.GetString2(-1717566754), balanceDue);
-                insertQuery.AddParameter(StringTable.GetString2(-1717090896), cancelPrompt);
-                insertQuery.AddParameter(StringTable.GetString2(-1716760406), Settings2.Remarks);
-                insertQuery.AddParameter(StringTable.GetString2(-1716988126), BeepPlayer.GetMachineName());
+                insertQuery.AddValue(StringTable.GetString2(-1717566657), partName);
+                insertQuery.AddValue(StringTable.GetString2(-1717566676), partDescription);
+                insertQuery.AddValue(StringTable.GetString2(-1717566692), partSource);
+                insertQuery.AddValue(StringTable.GetString2(-1717566712), baseAmountOne);
+                insertQuery.AddValue(StringTable.GetString2(-1717566726), baseAmountTwo);
+                insertQuery.AddValue(StringTable.GetString2(-1717566740), baseAmountThree);
+                insertQuery.AddValue(StringTable.GetString2(-1717566754), balanceDue);
+                insertQuery.AddValue(StringTable.GetString2(-1717090896), cancelPrompt);
+                insertQuery.AddValue(StringTable.GetString2(-1716760406), Settings2.Remarks);
+                insertQuery.AddValue(StringTable.GetString2(-1716988126), BeepPlayer.GetMachineName());
                 // The fee is computed from the document time, the customer, the total and the
                 // per-line rate entries collected above.
-                insertQuery.AddParameter(StringTable.GetString2(-1716533569), permissions.CalculateFee(documentTime, customerLookUp.EditValue.ToString(), Convert.ToDecimal(amountEdit2.EditValue), rateEntries));
-                insertQuery.AddParameter(StringTable.GetString2(-1716816828), amountEdit.EditValue);
-                insertQuery.AddParameter(StringTable.GetString2(-1716553848), modeCombo.EditValue);
-                insertQuery.AddParameter(StringTable.GetString2(-1716902398), pendingFilter);
-                insertQuery.AddParameter(StringTable.GetString2(-1717566784), pendingReference2);
-                insertQuery.AddParameter(StringTable.GetString2(-1716904786), memoField.EditValue);
-                insertQuery.AddParameter(StringTable.GetString2(-1716524861), codeEdit5.EditValue);
-                insertQuery.AddParameter(StringTable.GetString2(-1716903977), memo);
-                insertQuery.AddParameter(StringTable.GetString2(-1716903942), standardCost);
-                insertQuery.AddParameter(StringTable.GetString2(-1717077493), remarkText);
+                insertQuery.AddValue(StringTable.GetString2(-1716533569), permissions.CalculateFee(documentTime, customerLookUp.EditValue.ToString(), Convert.ToDecimal(amountEdit2.EditValue), rateEntries));
+                insertQuery.AddValue(StringTable.GetString2(-1716816828), amountEdit.EditValue);
+                insertQuery.AddValue(StringTable.GetString2(-1716553848), modeCombo.EditValue);
+                insertQuery.AddValue(StringTable.GetString2(-1716902398), pendingFilter);
+                insertQuery.AddValue(StringTable.GetString2(-1717566784), pendingReference2);
+                insertQuery.AddValue(StringTable.GetString2(-1716904786), memoField.EditValue);
+                insertQuery.AddValue(StringTable.GetString2(-1716524861), codeEdit5.EditValue);
+                insertQuery.AddValue(StringTable.GetString2(-1716903977), memo);
+                insertQuery.AddValue(StringTable.GetString2(-1716903942), standardCost);
+                insertQuery.AddValue(StringTable.GetString2(-1717077493), remarkText);
                 if (!string.IsNullOrEmpty(fallbackText))
                 {
-                    insertQuery.AddParameter(StringTable.GetString2(-1716606390), fallbackText);
+                    insertQuery.AddValue(StringTable.GetString2(-1716606390), fallbackText);
                 }
                 else
                 {
-                    insertQuery.AddParameter(StringTable.GetString2(-1716606390), null);
+                    insertQuery.AddValue(StringTable.GetString2(-1716606390), null);
                 }
                 if (!string.IsNullOrEmpty(noteCombo.Text))
                 {
-                    insertQuery.AddParameter(StringTable.GetString2(-1717554691), noteCombo.Text);
+                    insertQuery.AddValue(StringTable.GetString2(-1717554691), noteCombo.Text);
                 }
                 else
                 {
-                    insertQuery.AddParameter(StringTable.GetString2(-1717554691), null);
+                    insertQuery.AddValue(StringTable.GetString2(-1717554691), null);
                 }
                 // caption is the output of the permission check and is only stored when that check
                 // produced one.
                 if (!string.IsNullOrEmpty(caption))
                 {
-                    insertQuery.AddParameter(StringTable.GetString2(-1716760453), caption);
+                    insertQuery.AddValue(StringTable.GetString2(-1716760453), caption);
                 }
-                insertQuery.EndCommand();
+                insertQuery.AddToBatch();
                 // The customer balance update is queued inside the same batch, so it commits or
                 // fails together with the document.
                 if (isSaved.Equals(true))
@@ -544,43 +544,43 @@ using System.Windows.Forms;
                     // form is used again when a new line is added during an edit.
                     string lineId = documentNo + BeepPlayer.ToText(row[StringTable.GetString2(-1716777419)]);
                     decimal unitCost = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717022916)]);
-                    insertQuery.SetCommand(QueryBuilder2.QueryMode.Insert, cancelText);
-                    insertQuery.AddParameter(StringTable.GetString2(-1716777419), lineId);
-                    insertQuery.AddParameter(StringTable.GetString2(-1716760493), BeepPlayer.ToInteger(row[StringTable.GetString2(-1716760493)]));
-                    insertQuery.AddParameter(StringTable.GetString2(-1716777434), documentNo);
-                    insertQuery.AddParameter(StringTable.GetString2(-1716729436), BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]));
-                    insertQuery.AddParameter(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]));
-                    insertQuery.AddParameter(StringTable.GetString2(-1717063421), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717063421)]));
-                    insertQuery.AddParameter(StringTable.GetString2(-1716729448), BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]));
-                    insertQuery.AddParameter(StringTable.GetString2(-1716729579), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]));
-                    insertQuery.AddParameter(StringTable.GetString2(-1716684197), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716684197)]));
-                    insertQuery.AddParameter(StringTable.GetString2(-1716697675), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716697675)]));
-                    insertQuery.AddParameter(StringTable.GetString2(-1716697740), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716697740)]));
-                    insertQuery.AddParameter(StringTable.GetString2(-1716697805), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716697805)]));
-                    insertQuery.AddParameter(StringTable.GetString2(-1716738430), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716738430)]));
-                    insertQuery.AddParameter(StringTable.GetString2(-1716697616), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716697616)]));
-                    insertQuery.AddParameter(StringTable.GetString2(-1716776118), DateTime.Now);
-                    insertQuery.AddParameter(StringTable.GetString2(-1717063451), BeepPlayer.ToText(row[StringTable.GetString2(-1717063451)]));
-                    insertQuery.AddParameter(StringTable.GetString2(-1717079434), BeepPlayer.ToText(row[StringTable.GetString2(-1717079434)]));
-                    insertQuery.AddParameter(StringTable.GetString2(-1716606088), BeepPlayer.ToText(row[StringTable.GetString2(-1716606088)]));
-                    insertQuery.AddParameter(StringTable.GetString2(-1717538288), BeepPlayer.ToText(row[StringTable.GetString2(-1717538288)]));
-                    insertQuery.AddParameter(StringTable.GetString2(-1717538304), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717538304)]));
-                    insertQuery.AddParameter(StringTable.GetString2(-1717535248), BeepPlayer.ToText(row[StringTable.GetString2(-1717535248)]));
-                    insertQuery.AddParameter(StringTable.GetString2(-1716558952), BeepPlayer.ToDateValue(row[StringTable.GetString2(-1716558952)]));
-                    insertQuery.AddParameter(StringTable.GetString2(-1717535264), BeepPlayer.ToText(row[StringTable.GetString2(-1717535264)]));
-                    insertQuery.AddParameter(StringTable.GetString2(-1717022916), unitCost);
-                    insertQuery.AddParameter(StringTable.GetString2(-1716553971), BeepPlayer.ToDbValue(row[StringTable.GetString2(-1716553971)]));
-                    insertQuery.AddParameter(StringTable.GetString2(-1716605652), BeepPlayer.ToText(row[StringTable.GetString2(-1716605652)]));
+                    insertQuery.BeginStatement(QueryBuilder2.QueryMode.Insert, cancelText);
+                    insertQuery.AddValue(StringTable.GetString2(-1716777419), lineId);
+                    insertQuery.AddValue(StringTable.GetString2(-1716760493), BeepPlayer.ToInteger(row[StringTable.GetString2(-1716760493)]));
+                    insertQuery.AddValue(StringTable.GetString2(-1716777434), documentNo);
+                    insertQuery.AddValue(StringTable.GetString2(-1716729436), BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]));
+                    insertQuery.AddValue(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]));
+                    insertQuery.AddValue(StringTable.GetString2(-1717063421), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717063421)]));
+                    insertQuery.AddValue(StringTable.GetString2(-1716729448), BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]));
+                    insertQuery.AddValue(StringTable.GetString2(-1716729579), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]));
+                    insertQuery.AddValue(StringTable.GetString2(-1716684197), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716684197)]));
+                    insertQuery.AddValue(StringTable.GetString2(-1716697675), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716697675)]));
+                    insertQuery.AddValue(StringTable.GetString2(-1716697740), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716697740)]));
+                    insertQuery.AddValue(StringTable.GetString2(-1716697805), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716697805)]));
+                    insertQuery.AddValue(StringTable.GetString2(-1716738430), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716738430)]));
+                    insertQuery.AddValue(StringTable.GetString2(-1716697616), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716697616)]));
+                    insertQuery.AddValue(StringTable.GetString2(-1716776118), DateTime.Now);
+                    insertQuery.AddValue(StringTable.GetString2(-1717063451), BeepPlayer.ToText(row[StringTable.GetString2(-1717063451)]));
+                    insertQuery.AddValue(StringTable.GetString2(-1717079434), BeepPlayer.ToText(row[StringTable.GetString2(-1717079434)]));
+                    insertQuery.AddValue(StringTable.GetString2(-1716606088), BeepPlayer.ToText(row[StringTable.GetString2(-1716606088)]));
+                    insertQuery.AddValue(StringTable.GetString2(-1717538288), BeepPlayer.ToText(row[StringTable.GetString2(-1717538288)]));
+                    insertQuery.AddValue(StringTable.GetString2(-1717538304), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717538304)]));
+                    insertQuery.AddValue(StringTable.GetString2(-1717535248), BeepPlayer.ToText(row[StringTable.GetString2(-1717535248)]));
+                    insertQuery.AddValue(StringTable.GetString2(-1716558952), BeepPlayer.ToDateValue(row[StringTable.GetString2(-1716558952)]));
+                    insertQuery.AddValue(StringTable.GetString2(-1717535264), BeepPlayer.ToText(row[StringTable.GetString2(-1717535264)]));
+                    insertQuery.AddValue(StringTable.GetString2(-1717022916), unitCost);
+                    insertQuery.AddValue(StringTable.GetString2(-1716553971), BeepPlayer.ToDbValue(row[StringTable.GetString2(-1716553971)]));
+                    insertQuery.AddValue(StringTable.GetString2(-1716605652), BeepPlayer.ToText(row[StringTable.GetString2(-1716605652)]));
                     if (!string.IsNullOrEmpty(BeepPlayer.ToText(row[StringTable.GetString2(-1716554711)])))
                     {
-                        insertQuery.AddParameter(StringTable.GetString2(-1716606390), BeepPlayer.ToText(row[StringTable.GetString2(-1716554711)]));
+                        insertQuery.AddValue(StringTable.GetString2(-1716606390), BeepPlayer.ToText(row[StringTable.GetString2(-1716554711)]));
                     }
                     else
                     {
-                        insertQuery.AddParameter(StringTable.GetString2(-1716606390), null);
+                        insertQuery.AddValue(StringTable.GetString2(-1716606390), null);
                     }
-                    insertQuery.AddParameter(StringTable.GetString2(-1717565903), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717565903)]));
-                    insertQuery.EndCommand();
+                    insertQuery.AddValue(StringTable.GetString2(-1717565903), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717565903)]));
+                    insertQuery.AddToBatch();
                     // In the default stock mode, each line moves stock out, with a negative
                     // quantity, and writes a serial entry when its tracking type matches. In
                     // costing mode, a cost entry is written instead. Any other mode writes
@@ -886,170 +886,170 @@ using System.Windows.Forms;
                 // may already carry the new number being written.
                 updateQuery = new QueryBuilder2();
                 updateQuery.BeginBatch();
-                updateQuery.SetCommand(QueryBuilder2.QueryMode.Update, confirmText);
-                updateQuery.AddParameter(StringTable.GetString2(-1716777434), documentNo);
-                updateQuery.AddParameter(StringTable.GetString2(-1716756087), documentTime);
-                updateQuery.AddParameter(StringTable.GetString2(-1716776633), defaultOwner);
+                updateQuery.BeginStatement(QueryBuilder2.QueryMode.Update, confirmText);
+                updateQuery.AddValue(StringTable.GetString2(-1716777434), documentNo);
+                updateQuery.AddValue(StringTable.GetString2(-1716756087), documentTime);
+                updateQuery.AddValue(StringTable.GetString2(-1716776633), defaultOwner);
                 if (!Convert.ToString(customerLookUp.EditValue).Trim().Equals(string.Empty))
                 {
-                    updateQuery.AddParameter(StringTable.GetString2(-1716760423), customerLookUp.EditValue);
+                    updateQuery.AddValue(StringTable.GetString2(-1716760423), customerLookUp.EditValue);
                 }
                 else
                 {
-                    updateQuery.AddParameter(StringTable.GetString2(-1716760423), null);
+                    updateQuery.AddValue(StringTable.GetString2(-1716760423), null);
                 }
                 if (!Convert.ToString(locationLookup.EditValue).Trim().Equals(string.Empty))
                 {
-                    updateQuery.AddParameter(StringTable.GetString2(-1717054115), locationLookup.EditValue);
+                    updateQuery.AddValue(StringTable.GetString2(-1717054115), locationLookup.EditValue);
                 }
                 else
                 {
-                    updateQuery.AddParameter(StringTable.GetString2(-1717054115), null);
+                    updateQuery.AddValue(StringTable.GetString2(-1717054115), null);
                 }
                 if (!detailGroup.Trim().Equals(string.Empty))
                 {
-                    updateQuery.AddParameter(StringTable.GetString2(-1717567434), detailGroup);
+                    updateQuery.AddValue(StringTable.GetString2(-1717567434), detailGroup);
                 }
                 else
                 {
-                    updateQuery.AddParameter(StringTable.GetString2(-1717567434), null);
+                    updateQuery.AddValue(StringTable.GetString2(-1717567434), null);
                 }
                 if (!detailRegion.Trim().Equals(string.Empty))
                 {
-                    updateQuery.AddParameter(StringTable.GetString2(-1717567451), detailRegion);
+                    updateQuery.AddValue(StringTable.GetString2(-1717567451), detailRegion);
                 }
                 else
                 {
-                    updateQuery.AddParameter(StringTable.GetString2(-1717567451), null);
+                    updateQuery.AddValue(StringTable.GetString2(-1717567451), null);
                 }
                 if (!detailZone.Trim().Equals(string.Empty))
                 {
-                    updateQuery.AddParameter(StringTable.GetString2(-1717567468), detailZone);
+                    updateQuery.AddValue(StringTable.GetString2(-1717567468), detailZone);
                 }
                 else
                 {
-                    updateQuery.AddParameter(StringTable.GetString2(-1717567468), null);
+                    updateQuery.AddValue(StringTable.GetString2(-1717567468), null);
                 }
-                updateQuery.AddParameter(StringTable.GetString2(-1716777607), categoryCombo.EditValue);
-                updateQuery.AddParameter(StringTable.GetString2(-1716760370), rateEdit.EditValue);
-                updateQuery.AddParameter(StringTable.GetString2(-1717064565), statusCombo.EditValue);
-                updateQuery.AddParameter(StringTable.GetString2(-1716756119), descriptionEdit2.EditValue.ToString());
-                updateQuery.AddParameter(StringTable.GetString2(-1717060414), marginAmount);
-                updateQuery.AddParameter(StringTable.GetString2(-1717060430), profitAmount);
-                updateQuery.AddParameter(StringTable.GetString2(-1716746545), baseEdit.EditValue);
-                updateQuery.AddParameter(StringTable.GetString2(-1717077305), percentEdit.EditValue);
-                updateQuery.AddParameter(StringTable.GetString2(-1716904767), amountEdit3.EditValue);
-                updateQuery.AddParameter(StringTable.GetString2(-1716697616), notesField.EditValue);
-                updateQuery.AddParameter(StringTable.GetString2(-1717060453), extraEdit.EditValue);
-                updateQuery.AddParameter(StringTable.GetString2(-1717060469), amountEdit2.EditValue);
+                updateQuery.AddValue(StringTable.GetString2(-1716777607), categoryCombo.EditValue);
+                updateQuery.AddValue(StringTable.GetString2(-1716760370), rateEdit.EditValue);
+                updateQuery.AddValue(StringTable.GetString2(-1717064565), statusCombo.EditValue);
+                updateQuery.AddValue(StringTable.GetString2(-1716756119), descriptionEdit2.EditValue.ToString());
+                updateQuery.AddValue(StringTable.GetString2(-1717060414), marginAmount);
+                updateQuery.AddValue(StringTable.GetString2(-1717060430), profitAmount);
+                updateQuery.AddValue(StringTable.GetString2(-1716746545), baseEdit.EditValue);
+                updateQuery.AddValue(StringTable.GetString2(-1717077305), percentEdit.EditValue);
+                updateQuery.AddValue(StringTable.GetString2(-1716904767), amountEdit3.EditValue);
+                updateQuery.AddValue(StringTable.GetString2(-1716697616), notesField.EditValue);
+                updateQuery.AddValue(StringTable.GetString2(-1717060453), extraEdit.EditValue);
+                updateQuery.AddValue(StringTable.GetString2(-1717060469), amountEdit2.EditValue);
                 // Copy runs leave these two fields as they were. CalculateFee below is likewise
                 // skipped for any copy.
                 if (!isCopy)
                 {
-                    updateQuery.AddParameter(StringTable.GetString2(-1716759777), addressField.EditValue);
-                    updateQuery.AddParameter(StringTable.GetString2(-1716776118), DateTime.Now);
+                    updateQuery.AddValue(StringTable.GetString2(-1716759777), addressField.EditValue);
+                    updateQuery.AddValue(StringTable.GetString2(-1716776118), DateTime.Now);
                 }
-                updateQuery.AddParameter(StringTable.GetString2(-1717060486), groupFilter);
-                updateQuery.AddParameter(StringTable.GetString2(-1717060521), pendingReference);
-                updateQuery.AddParameter(StringTable.GetString2(-1717060537), pendingTaxNumber);
-                updateQuery.AddParameter(StringTable.GetString2(-1717060557), currencyRate);
-                updateQuery.AddParameter(StringTable.GetString2(-1717060573), invoiceGroup);
-                updateQuery.AddParameter(StringTable.GetString2(-1716985832), pendingStatus);
-                updateQuery.AddParameter(StringTable.GetString2(-1717567485), detailKind);
-                updateQuery.AddParameter(StringTable.GetString2(-1717566477), pendingLocation);
-                updateQuery.AddParameter(StringTable.GetString2(-1717566481), pendingOwner);
-                updateQuery.AddParameter(StringTable.GetString2(-1717566497), ledgerCode);
+                updateQuery.AddValue(StringTable.GetString2(-1717060486), groupFilter);
+                updateQuery.AddValue(StringTable.GetString2(-1717060521), pendingReference);
+                updateQuery.AddValue(StringTable.GetString2(-1717060537), pendingTaxNumber);
+                updateQuery.AddValue(StringTable.GetString2(-1717060557), currencyRate);
+                updateQuery.AddValue(StringTable.GetString2(-1717060573), invoiceGroup);
+                updateQuery.AddValue(StringTable.GetString2(-1716985832), pendingStatus);
+                updateQuery.AddValue(StringTable.GetString2(-1717567485), detailKind);
+                updateQuery.AddValue(StringTable.GetString2(-1717566477), pendingLocation);
+                updateQuery.AddValue(StringTable.GetString2(-1717566481), pendingOwner);
+                updateQuery.AddValue(StringTable.GetString2(-1717566497), ledgerCode);
                 if (!accountCode.Trim().Equals(string.Empty))
                 {
-                    updateQuery.AddParameter(StringTable.GetString2(-1717566526), accountCode);
+                    updateQuery.AddValue(StringTable.GetString2(-1717566526), accountCode);
                 }
                 else
                 {
-                    updateQuery.AddParameter(StringTable.GetString2(-1717566526), null);
+                    updateQuery.AddValue(StringTable.GetString2(-1717566526), null);
                 }
                 if (!exportFolder.Trim().Equals(string.Empty))
                 {
-                    updateQuery.AddParameter(StringTable.GetString2(-1717566543), exportFolder);
+                    updateQuery.AddValue(StringTable.GetString2(-1717566543), exportFolder);
                 }
                 else
                 {
-                    updateQuery.AddParameter(StringTable.GetString2(-1717566543), null);
+                    updateQuery.AddValue(StringTable.GetString2(-1717566543), null);
                 }
-                updateQuery.AddParameter(StringTable.GetString2(-1717060591), paymentTerms);
-                updateQuery.AddParameter(StringTable.GetString2(-1717090903), componentAmount1);
-                updateQuery.AddParameter(StringTable.GetString2(-1717060595), componentAmount2);
-                updateQuery.AddParameter(StringTable.GetString2(-1716985780), componentAmount3);
-                updateQuery.AddParameter(StringTable.GetString2(-1717566569), componentAmount4);
-                updateQuery.AddParameter(StringTable.GetString2(-1717566568), componentAmount5);
-                updateQuery.AddParameter(StringTable.GetString2(-1717566580), componentAmount6);
-                updateQuery.AddParameter(StringTable.GetString2(-1717059605), documentDate.Date);
+                updateQuery.AddValue(StringTable.GetString2(-1717060591), paymentTerms);
+                updateQuery.AddValue(StringTable.GetString2(-1717090903), componentAmount1);
+                updateQuery.AddValue(StringTable.GetString2(-1717060595), componentAmount2);
+                updateQuery.AddValue(StringTable.GetString2(-1716985780), componentAmount3);
+                updateQuery.AddValue(StringTable.GetString2(-1717566569), componentAmount4);
+                updateQuery.AddValue(StringTable.GetString2(-1717566568), componentAmount5);
+                updateQuery.AddValue(StringTable.GetString2(-1717566580), componentAmount6);
+                updateQuery.AddValue(StringTable.GetString2(-1717059605), documentDate.Date);
                 if (!partCode.Trim().Equals(string.Empty))
                 {
-                    updateQuery.AddParameter(StringTable.GetString2(-1717566596), partCode);
+                    updateQuery.AddValue(StringTable.GetString2(-1717566596), partCode);
                 }
                 else
                 {
-                    updateQuery.AddParameter(StringTable.GetString2(-1717566596), null);
+                    updateQuery.AddValue(StringTable.GetString2(-1717566596), null);
                 }
                 if (!partGroup.Trim().Equals(string.Empty))
                 {
-                    updateQuery.AddParameter(StringTable.GetString2(-1717566633), partGroup);
+                    updateQuery.AddValue(StringTable.GetString2(-1717566633), partGroup);
                 }
                 else
                 {
-                    updateQuery.AddParameter(StringTable.GetString2(-1717566633), null);
+                    updateQuery.AddValue(StringTable.GetString2(-1717566633), null);
                 }
                 if (!partUnit.Trim().Equals(string.Empty))
                 {
-                    updateQuery.AddParameter(StringTable.GetString2(-1717566651), partUnit);
+                    updateQuery.AddValue(StringTable.GetString2(-1717566651), partUnit);
                 }
                 else
                 {
-                    updateQuery.AddParameter(StringTable.GetString2(-1717566651), null);
+                    updateQuery.AddValue(StringTable.GetString2(-1717566651), null);
                 }
-                updateQuery.AddParameter(StringTable.GetString2(-1717566657), partName);
-                updateQuery.AddParameter(StringTable.GetString2(-1717566676), partDescription);
-                updateQuery.AddParameter(StringTable.GetString2(-1717566692), partSource);
-                updateQuery.AddParameter(StringTable.GetString2(-1717566712), baseAmountOne);
-                updateQuery.AddParameter(StringTable.GetString2(-1717566726), baseAmountTwo);
-                updateQuery.AddParameter(StringTable.GetString2(-1717566740), baseAmountThree);
-                updateQuery.AddParameter(StringTable.GetString2(-1717566754), balanceDue);
-                updateQuery.AddParameter(StringTable.GetString2(-1717090896), cancelPrompt);
+                updateQuery.AddValue(StringTable.GetString2(-1717566657), partName);
+                updateQuery.AddValue(StringTable.GetString2(-1717566676), partDescription);
+                updateQuery.AddValue(StringTable.GetString2(-1717566692), partSource);
+                updateQuery.AddValue(StringTable.GetString2(-1717566712), baseAmountOne);
+                updateQuery.AddValue(StringTable.GetString2(-1717566726), baseAmountTwo);
+                updateQuery.AddValue(StringTable.GetString2(-1717566740), baseAmountThree);
+                updateQuery.AddValue(StringTable.GetString2(-1717566754), balanceDue);
+                updateQuery.AddValue(StringTable.GetString2(-1717090896), cancelPrompt);
                 if (!isCopyMode && !isCopy)
                 {
-                    updateQuery.AddParameter(StringTable.GetString2(-1716533569), permissions.CalculateFee(documentTime, customerLookUp.EditValue.ToString(), Convert.ToDecimal(amountEdit2.EditValue), rateEntries));
+                    updateQuery.AddValue(StringTable.GetString2(-1716533569), permissions.CalculateFee(documentTime, customerLookUp.EditValue.ToString(), Convert.ToDecimal(amountEdit2.EditValue), rateEntries));
                 }
-                updateQuery.AddParameter(StringTable.GetString2(-1716816828), amountEdit.EditValue);
-                updateQuery.AddParameter(StringTable.GetString2(-1716553848), modeCombo.EditValue);
-                updateQuery.AddParameter(StringTable.GetString2(-1716902398), pendingFilter);
-                updateQuery.AddParameter(StringTable.GetString2(-1717566784), pendingReference2);
-                updateQuery.AddParameter(StringTable.GetString2(-1716904786), memoField.EditValue);
-                updateQuery.AddParameter(StringTable.GetString2(-1716524861), codeEdit5.EditValue);
-                updateQuery.AddParameter(StringTable.GetString2(-1716903977), memo);
-                updateQuery.AddParameter(StringTable.GetString2(-1716903942), standardCost);
-                updateQuery.AddParameter(StringTable.GetString2(-1717077493), remarkText);
+                updateQuery.AddValue(StringTable.GetString2(-1716816828), amountEdit.EditValue);
+                updateQuery.AddValue(StringTable.GetString2(-1716553848), modeCombo.EditValue);
+                updateQuery.AddValue(StringTable.GetString2(-1716902398), pendingFilter);
+                updateQuery.AddValue(StringTable.GetString2(-1717566784), pendingReference2);
+                updateQuery.AddValue(StringTable.GetString2(-1716904786), memoField.EditValue);
+                updateQuery.AddValue(StringTable.GetString2(-1716524861), codeEdit5.EditValue);
+                updateQuery.AddValue(StringTable.GetString2(-1716903977), memo);
+                updateQuery.AddValue(StringTable.GetString2(-1716903942), standardCost);
+                updateQuery.AddValue(StringTable.GetString2(-1717077493), remarkText);
                 if (!string.IsNullOrEmpty(fallbackText))
                 {
-                    updateQuery.AddParameter(StringTable.GetString2(-1716606390), fallbackText);
+                    updateQuery.AddValue(StringTable.GetString2(-1716606390), fallbackText);
                 }
                 else
                 {
-                    updateQuery.AddParameter(StringTable.GetString2(-1716606390), null);
+                    updateQuery.AddValue(StringTable.GetString2(-1716606390), null);
                 }
                 if (!string.IsNullOrEmpty(noteCombo.Text))
                 {
-                    updateQuery.AddParameter(StringTable.GetString2(-1717554691), noteCombo.Text);
+                    updateQuery.AddValue(StringTable.GetString2(-1717554691), noteCombo.Text);
                 }
                 else
                 {
-                    updateQuery.AddParameter(StringTable.GetString2(-1717554691), null);
+                    updateQuery.AddValue(StringTable.GetString2(-1717554691), null);
                 }
                 if (!string.IsNullOrEmpty(caption))
                 {
-                    updateQuery.AddParameter(StringTable.GetString2(-1716760453), caption);
+                    updateQuery.AddValue(StringTable.GetString2(-1716760453), caption);
                 }
                 updateQuery.AddCondition(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), currentFile, string.Empty);
-                updateQuery.EndCommand();
+                updateQuery.AddToBatch();
                 if (isSaved.Equals(true))
                 {
                     SaveContactInfo(customerLookUp.EditValue.ToString(), documentNo, ref updateQuery);
@@ -1062,9 +1062,9 @@ using System.Windows.Forms;
                 // are needed to reverse stock for changed or removed rows.
                 string selectSql = StringTable.GetString2(-1717535540);
                 DataTable savedLines = null;
-                updateQuery.SetMode(QueryBuilder2.QueryMode.Select);
-                updateQuery.SetCommandText(selectSql);
-                updateQuery.AddParameter(StringTable.GetString2(-1716777434), currentFile);
+                updateQuery.BeginStatement(QueryBuilder2.QueryMode.Select);
+                updateQuery.SetSql(selectSql);
+                updateQuery.AddValue(StringTable.GetString2(-1716777434), currentFile);
                 if (updateQuery.Fill(ref savedLines) > 0)
                 {
                     return result;
@@ -1097,9 +1097,9 @@ using System.Windows.Forms;
                             decimal savedCost = BeepPlayer.ToDecimal2(savedRow[StringTable.GetString2(-1717219901)]);
                             priceCalculator.AppendCostEntry(lineId, documentNo, lineReference, savedCode, savedQuantity, savedUnit, savedCost, ref updateQuery);
                         }
-                        updateQuery.SetCommand(QueryBuilder2.QueryMode.Delete, cancelText);
+                        updateQuery.BeginStatement(QueryBuilder2.QueryMode.Delete, cancelText);
                         updateQuery.AddCondition(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), lineId, string.Empty);
-                        updateQuery.EndCommand();
+                        updateQuery.AddToBatch();
                         rowIndex++;
                         if (!isCopy)
                         {
@@ -1132,46 +1132,46 @@ using System.Windows.Forms;
                             string ownerCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716776633)]);
                             string trackingType = BeepPlayer.ToText(row[StringTable.GetString2(-1716606064)]);
                             decimal newCost = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717022916)]);
-                            updateQuery.SetCommand(QueryBuilder2.QueryMode.Update, cancelText);
-                            updateQuery.AddParameter(StringTable.GetString2(-1716777419), lineId);
-                            updateQuery.AddParameter(StringTable.GetString2(-1716777434), documentNo);
-                            updateQuery.AddParameter(StringTable.GetString2(-1716760493), BeepPlayer.ToInteger(row[StringTable.GetString2(-1716760493)]));
-                            updateQuery.AddParameter(StringTable.GetString2(-1716729436), BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]));
-                            updateQuery.AddParameter(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]));
-                            updateQuery.AddParameter(StringTable.GetString2(-1717063421), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717063421)]));
-                            updateQuery.AddParameter(StringTable.GetString2(-1716729448), BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]));
-                            updateQuery.AddParameter(StringTable.GetString2(-1716729579), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]));
-                            updateQuery.AddParameter(StringTable.GetString2(-1716684197), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716684197)]));
-                            updateQuery.AddParameter(StringTable.GetString2(-1716697675), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716697675)]));
-                            updateQuery.AddParameter(StringTable.GetString2(-1716697740), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716697740)]));
-                            updateQuery.AddParameter(StringTable.GetString2(-1716697805), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716697805)]));
-                            updateQuery.AddParameter(StringTable.GetString2(-1716738430), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716738430)]));
-                            updateQuery.AddParameter(StringTable.GetString2(-1716697616), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716697616)]));
-                            updateQuery.AddParameter(StringTable.GetString2(-1716776118), DateTime.Now);
-                            updateQuery.AddParameter(StringTable.GetString2(-1717063451), BeepPlayer.ToText(row[StringTable.GetString2(-1717063451)]));
-                            updateQuery.AddParameter(StringTable.GetString2(-1717079434), BeepPlayer.ToText(row[StringTable.GetString2(-1717079434)]));
-                            updateQuery.AddParameter(StringTable.GetString2(-1716606088), BeepPlayer.ToText(row[StringTable.GetString2(-1716606088)]));
-                            updateQuery.AddParameter(StringTable.GetString2(-1717538288), BeepPlayer.ToText(row[StringTable.GetString2(-1717538288)]));
-                            updateQuery.AddParameter(StringTable.GetString2(-1717538304), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717538304)]));
-                            updateQuery.AddParameter(StringTable.GetString2(-1717535248), BeepPlayer.ToText(row[StringTable.GetString2(-1717535248)]));
-                            updateQuery.AddParameter(StringTable.GetString2(-1716558952), BeepPlayer.ToDateValue(row[StringTable.GetString2(-1716558952)]));
-                            updateQuery.AddParameter(StringTable.GetString2(-1717535264), BeepPlayer.ToText(row[StringTable.GetString2(-1717535264)]));
-                            updateQuery.AddParameter(StringTable.GetString2(-1717022916), newCost);
-                            updateQuery.AddParameter(StringTable.GetString2(-1716553971), BeepPlayer.ToDbValue(row[StringTable.GetString2(-1716553971)]));
-                            updateQuery.AddParameter(StringTable.GetString2(-1716605652), BeepPlayer.ToText(row[StringTable.GetString2(-1716605652)]));
+                            updateQuery.BeginStatement(QueryBuilder2.QueryMode.Update, cancelText);
+                            updateQuery.AddValue(StringTable.GetString2(-1716777419), lineId);
+                            updateQuery.AddValue(StringTable.GetString2(-1716777434), documentNo);
+                            updateQuery.AddValue(StringTable.GetString2(-1716760493), BeepPlayer.ToInteger(row[StringTable.GetString2(-1716760493)]));
+                            updateQuery.AddValue(StringTable.GetString2(-1716729436), BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]));
+                            updateQuery.AddValue(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]));
+                            updateQuery.AddValue(StringTable.GetString2(-1717063421), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717063421)]));
+                            updateQuery.AddValue(StringTable.GetString2(-1716729448), BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]));
+                            updateQuery.AddValue(StringTable.GetString2(-1716729579), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]));
+                            updateQuery.AddValue(StringTable.GetString2(-1716684197), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716684197)]));
+                            updateQuery.AddValue(StringTable.GetString2(-1716697675), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716697675)]));
+                            updateQuery.AddValue(StringTable.GetString2(-1716697740), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716697740)]));
+                            updateQuery.AddValue(StringTable.GetString2(-1716697805), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716697805)]));
+                            updateQuery.AddValue(StringTable.GetString2(-1716738430), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716738430)]));
+                            updateQuery.AddValue(StringTable.GetString2(-1716697616), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716697616)]));
+                            updateQuery.AddValue(StringTable.GetString2(-1716776118), DateTime.Now);
+                            updateQuery.AddValue(StringTable.GetString2(-1717063451), BeepPlayer.ToText(row[StringTable.GetString2(-1717063451)]));
+                            updateQuery.AddValue(StringTable.GetString2(-1717079434), BeepPlayer.ToText(row[StringTable.GetString2(-1717079434)]));
+                            updateQuery.AddValue(StringTable.GetString2(-1716606088), BeepPlayer.ToText(row[StringTable.GetString2(-1716606088)]));
+                            updateQuery.AddValue(StringTable.GetString2(-1717538288), BeepPlayer.ToText(row[StringTable.GetString2(-1717538288)]));
+                            updateQuery.AddValue(StringTable.GetString2(-1717538304), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717538304)]));
+                            updateQuery.AddValue(StringTable.GetString2(-1717535248), BeepPlayer.ToText(row[StringTable.GetString2(-1717535248)]));
+                            updateQuery.AddValue(StringTable.GetString2(-1716558952), BeepPlayer.ToDateValue(row[StringTable.GetString2(-1716558952)]));
+                            updateQuery.AddValue(StringTable.GetString2(-1717535264), BeepPlayer.ToText(row[StringTable.GetString2(-1717535264)]));
+                            updateQuery.AddValue(StringTable.GetString2(-1717022916), newCost);
+                            updateQuery.AddValue(StringTable.GetString2(-1716553971), BeepPlayer.ToDbValue(row[StringTable.GetString2(-1716553971)]));
+                            updateQuery.AddValue(StringTable.GetString2(-1716605652), BeepPlayer.ToText(row[StringTable.GetString2(-1716605652)]));
                             if (!string.IsNullOrEmpty(BeepPlayer.ToText(row[StringTable.GetString2(-1716554711)])))
                             {
-                                updateQuery.AddParameter(StringTable.GetString2(-1716606390), BeepPlayer.ToText(row[StringTable.GetString2(-1716554711)]));
+                                updateQuery.AddValue(StringTable.GetString2(-1716606390), BeepPlayer.ToText(row[StringTable.GetString2(-1716554711)]));
                             }
                             else
                             {
-                                updateQuery.AddParameter(StringTable.GetString2(-1716606390), null);
+                                updateQuery.AddValue(StringTable.GetString2(-1716606390), null);
                             }
-                            updateQuery.AddParameter(StringTable.GetString2(-1717565903), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717565903)]));
+                            updateQuery.AddValue(StringTable.GetString2(-1717565903), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717565903)]));
 
                             updateQuery.AddCondition(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), lineId, string.Empty);
 
-                            updateQuery.EndCommand();
+                            updateQuery.AddToBatch();
 
                             // Stock is only touched when quantity, unit, cost or status changed.
                             // The update itself always runs.
@@ -1203,45 +1203,45 @@ using System.Windows.Forms;
                             string trackingType = BeepPlayer.ToText(row[StringTable.GetString2(-1716606064)]);
                             string newLineId = documentNo + BeepPlayer.ToText(row[StringTable.GetString2(-1716777419)]);
                             decimal unitCost = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717022916)]);
-                            updateQuery.SetCommand(QueryBuilder2.QueryMode.Insert, cancelText);
-                            updateQuery.AddParameter(StringTable.GetString2(-1716777419), newLineId);
-                            updateQuery.AddParameter(StringTable.GetString2(-1716760493), BeepPlayer.ToInteger(row[StringTable.GetString2(-1716760493)]));
-                            updateQuery.AddParameter(StringTable.GetString2(-1716777434), documentNo);
-                            updateQuery.AddParameter(StringTable.GetString2(-1716729436), BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]));
-                            updateQuery.AddParameter(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]));
-                            updateQuery.AddParameter(StringTable.GetString2(-1717063421), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717063421)]));
-                            updateQuery.AddParameter(StringTable.GetString2(-1716729448), BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]));
-                            updateQuery.AddParameter(StringTable.GetString2(-1716729579), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]));
-                            updateQuery.AddParameter(StringTable.GetString2(-1716684197), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716684197)]));
-                            updateQuery.AddParameter(StringTable.GetString2(-1716697675), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716697675)]));
-                            updateQuery.AddParameter(StringTable.GetString2(-1716697740), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716697740)]));
-                            updateQuery.AddParameter(StringTable.GetString2(-1716697805), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716697805)]));
-                            updateQuery.AddParameter(StringTable.GetString2(-1716738430), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716738430)]));
-                            updateQuery.AddParameter(StringTable.GetString2(-1716697616), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716697616)]));
-                            updateQuery.AddParameter(StringTable.GetString2(-1716776118), DateTime.Now);
-                            updateQuery.AddParameter(StringTable.GetString2(-1717063451), BeepPlayer.ToText(row[StringTable.GetString2(-1717063451)]));
-                            updateQuery.AddParameter(StringTable.GetString2(-1717079434), BeepPlayer.ToText(row[StringTable.GetString2(-1717079434)]));
-                            updateQuery.AddParameter(StringTable.GetString2(-1716606088), BeepPlayer.ToText(row[StringTable.GetString2(-1716606088)]));
-                            updateQuery.AddParameter(StringTable.GetString2(-1717538288), BeepPlayer.ToText(row[StringTable.GetString2(-1717538288)]));
-                            updateQuery.AddParameter(StringTable.GetString2(-1717538304), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717538304)]));
-                            updateQuery.AddParameter(StringTable.GetString2(-1717535248), BeepPlayer.ToText(row[StringTable.GetString2(-1717535248)]));
-                            updateQuery.AddParameter(StringTable.GetString2(-1716558952), BeepPlayer.ToDateValue(row[StringTable.GetString2(-1716558952)]));
-                            updateQuery.AddParameter(StringTable.GetString2(-1717535264), BeepPlayer.ToText(row[StringTable.GetString2(-1717535264)]));
-                            updateQuery.AddParameter(StringTable.GetString2(-1717022916), unitCost);
-                            updateQuery.AddParameter(StringTable.GetString2(-1716553971), BeepPlayer.ToDbValue(row[StringTable.GetString2(-1716553971)]));
-                            updateQuery.AddParameter(StringTable.GetString2(-1716605652), BeepPlayer.ToText(row[StringTable.GetString2(-1716605652)]));
+                            updateQuery.BeginStatement(QueryBuilder2.QueryMode.Insert, cancelText);
+                            updateQuery.AddValue(StringTable.GetString2(-1716777419), newLineId);
+                            updateQuery.AddValue(StringTable.GetString2(-1716760493), BeepPlayer.ToInteger(row[StringTable.GetString2(-1716760493)]));
+                            updateQuery.AddValue(StringTable.GetString2(-1716777434), documentNo);
+                            updateQuery.AddValue(StringTable.GetString2(-1716729436), BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]));
+                            updateQuery.AddValue(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]));
+                            updateQuery.AddValue(StringTable.GetString2(-1717063421), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717063421)]));
+                            updateQuery.AddValue(StringTable.GetString2(-1716729448), BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]));
+                            updateQuery.AddValue(StringTable.GetString2(-1716729579), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]));
+                            updateQuery.AddValue(StringTable.GetString2(-1716684197), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716684197)]));
+                            updateQuery.AddValue(StringTable.GetString2(-1716697675), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716697675)]));
+                            updateQuery.AddValue(StringTable.GetString2(-1716697740), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716697740)]));
+                            updateQuery.AddValue(StringTable.GetString2(-1716697805), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716697805)]));
+                            updateQuery.AddValue(StringTable.GetString2(-1716738430), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716738430)]));
+                            updateQuery.AddValue(StringTable.GetString2(-1716697616), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716697616)]));
+                            updateQuery.AddValue(StringTable.GetString2(-1716776118), DateTime.Now);
+                            updateQuery.AddValue(StringTable.GetString2(-1717063451), BeepPlayer.ToText(row[StringTable.GetString2(-1717063451)]));
+                            updateQuery.AddValue(StringTable.GetString2(-1717079434), BeepPlayer.ToText(row[StringTable.GetString2(-1717079434)]));
+                            updateQuery.AddValue(StringTable.GetString2(-1716606088), BeepPlayer.ToText(row[StringTable.GetString2(-1716606088)]));
+                            updateQuery.AddValue(StringTable.GetString2(-1717538288), BeepPlayer.ToText(row[StringTable.GetString2(-1717538288)]));
+                            updateQuery.AddValue(StringTable.GetString2(-1717538304), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717538304)]));
+                            updateQuery.AddValue(StringTable.GetString2(-1717535248), BeepPlayer.ToText(row[StringTable.GetString2(-1717535248)]));
+                            updateQuery.AddValue(StringTable.GetString2(-1716558952), BeepPlayer.ToDateValue(row[StringTable.GetString2(-1716558952)]));
+                            updateQuery.AddValue(StringTable.GetString2(-1717535264), BeepPlayer.ToText(row[StringTable.GetString2(-1717535264)]));
+                            updateQuery.AddValue(StringTable.GetString2(-1717022916), unitCost);
+                            updateQuery.AddValue(StringTable.GetString2(-1716553971), BeepPlayer.ToDbValue(row[StringTable.GetString2(-1716553971)]));
+                            updateQuery.AddValue(StringTable.GetString2(-1716605652), BeepPlayer.ToText(row[StringTable.GetString2(-1716605652)]));
 
                             if (!string.IsNullOrEmpty(BeepPlayer.ToText(row[StringTable.GetString2(-1716554711)])))
                             {
-                                updateQuery.AddParameter(StringTable.GetString2(-1716606390), BeepPlayer.ToText(row[StringTable.GetString2(-1716554711)]));
+                                updateQuery.AddValue(StringTable.GetString2(-1716606390), BeepPlayer.ToText(row[StringTable.GetString2(-1716554711)]));
                             }
                             else
                             {
-                                updateQuery.AddParameter(StringTable.GetString2(-1716606390), null);
+                                updateQuery.AddValue(StringTable.GetString2(-1716606390), null);
                             }
-                            updateQuery.AddParameter(StringTable.GetString2(-1717565903), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717565903)]));
+                            updateQuery.AddValue(StringTable.GetString2(-1717565903), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717565903)]));
 
-                            updateQuery.EndCommand();
+                            updateQuery.AddToBatch();
                             if (Settings2.StockMode == Settings2.ConfigMode.Default)
                             {
                                 priceCalculator.AppendStockMovement(itemCode, statusCombo.Text, unitCode, -quantity, unitCost, ownerCode, true, ref updateQuery);
@@ -1284,11 +1284,11 @@ using System.Windows.Forms;
                             string trackingType = BeepPlayer.ToText(row[StringTable.GetString2(-1716606064)]);
                             decimal oldCost = BeepPlayer.ToDecimal2(savedRow[StringTable.GetString2(-1717022916)]);
                             decimal newCost = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717022916)]);
-                            updateQuery.SetCommand(QueryBuilder2.QueryMode.Update, cancelText);
-                            updateQuery.AddParameter(StringTable.GetString2(-1716777419), lineId);
-                            updateQuery.AddParameter(StringTable.GetString2(-1716760493), BeepPlayer.ToInteger(row[StringTable.GetString2(-1716760493)]));
+                            updateQuery.BeginStatement(QueryBuilder2.QueryMode.Update, cancelText);
+                            updateQuery.AddValue(StringTable.GetString2(-1716777419), lineId);
+                            updateQuery.AddValue(StringTable.GetString2(-1716760493), BeepPlayer.ToInteger(row[StringTable.GetString2(-1716760493)]));
                             updateQuery.AddCondition(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), lineId, string.Empty);
-                            updateQuery.EndCommand();
+                            updateQuery.AddToBatch();
                             // needsStockCheck is cleared only when nothing was removed, modified
                             // or added earlier in this loop and hasChanges2 is false. Later rows
                             // in the loop can set it again.

@@ -125,16 +125,16 @@ public sealed partial class EntryForm5
                                PriceCalculator2.PostingKind.Posted, ref query);
             }
 
-            query.luy(QueryBuilder2.QueryMode.Update, this.statusSuffix);
-            query.luy(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), number, string.Empty);
-            query.lvb();
+            query.BeginStatement(QueryBuilder2.QueryMode.Update, this.statusSuffix);
+            query.AddCondition(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), number, string.Empty);
+            query.AddToBatch();
             BeepPlayer.aoye(80);
-            query.luy(QueryBuilder2.QueryMode.Update, this.documentCode);
-            query.luy(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), number, string.Empty);
-            query.lvb();
+            query.BeginStatement(QueryBuilder2.QueryMode.Update, this.documentCode);
+            query.AddCondition(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), number, string.Empty);
+            query.AddToBatch();
             // Executes the whole batch. A non-zero result skips the audit, refresh and mode change
             // and reports the error text.
-            int result = query.luy(out error);
+            int result = query.ExecuteBatch(out error);
             query = null;
 
             if (result == 0)

@@ -266,13 +266,13 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
 				string code = string.Empty;
 				sql = StringTable.GetString2(-1717524558);
 				DataTable table = null;
-				query.luy(QueryBuilder2.QueryMode.Select);
-				query.luy(sql);
-				query.luz(StringTable.GetString2(-1717564320), documentNo);
-				query.luz(StringTable.GetString2(-1717524631), BeepPlayer.aoys(gridRow[StringTable.GetString2(-1716777419)]));
+				query.BeginStatement(QueryBuilder2.QueryMode.Select);
+				query.SetSql(sql);
+				query.AddValue(StringTable.GetString2(-1717564320), documentNo);
+				query.AddValue(StringTable.GetString2(-1717524631), BeepPlayer.aoys(gridRow[StringTable.GetString2(-1716777419)]));
 				// A failed lookup returns from the whole method, so the remaining grid rows are
 				// left unposted as well.
-				if (query.luy(ref table) > 0)
+				if (query.Fill(ref table) > 0)
 				{
 					return;
 				}
@@ -309,9 +309,9 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
 			foreach (DataRow row in detailRows.Rows)
 			{
 				code = BeepPlayer.aoys(row[StringTable.GetString2(-1717147871)]);
-				query.luy(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1717022796));
-				query.luy(StringTable.GetString2(-1717024382), StringTable.GetString2(-1716768230), code, StringTable.GetString2(-1716768566));
-				query.lvb();
+				query.BeginStatement(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1717022796));
+				query.AddCondition(StringTable.GetString2(-1717024382), StringTable.GetString2(-1716768230), code, StringTable.GetString2(-1716768566));
+				query.AddToBatch();
 			}
 		}
 
@@ -385,13 +385,13 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
 			{
 				sql = StringTable.GetString2(-1717524643);
 				DataTable table = null;
-				query.luy(QueryBuilder2.QueryMode.Select);
-				query.luy(sql);
-				query.luz(StringTable.GetString2(-1717149177), docNo);
-				query.luz(StringTable.GetString2(-1717524631), BeepPlayer.aoys(gridRow[StringTable.GetString2(-1716777419)]));
+				query.BeginStatement(QueryBuilder2.QueryMode.Select);
+				query.SetSql(sql);
+				query.AddValue(StringTable.GetString2(-1717149177), docNo);
+				query.AddValue(StringTable.GetString2(-1717524631), BeepPlayer.aoys(gridRow[StringTable.GetString2(-1716777419)]));
 				// A failed lookup abandons all of the remaining work in this method, including the
 				// reposting below.
-				if (query.luy(ref table)>0)
+				if (query.Fill(ref table)>0)
 				{
 					return;
 				}
@@ -433,13 +433,13 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
 				if (includeReversals)
 				{
 					code = BeepPlayer.aoys(row[StringTable.GetString2(-1717147871)]);
-					query.luy(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1717022796));
-					query.luy(StringTable.GetString2(-1717024382), StringTable.GetString2(-1716768230), code, StringTable.GetString2(-1716768566));
-					query.lvb();
-					query.luy(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1716974928));
-					query.luy(StringTable.GetString2(-1717024382), StringTable.GetString2(-1716768230), code, StringTable.GetString2(-1716711917));
-					query.luy(StringTable.GetString2(-1716732746), StringTable.GetString2(-1716768230), lineKey, StringTable.GetString2(-1716768566));
-					query.lvb();
+					query.BeginStatement(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1717022796));
+					query.AddCondition(StringTable.GetString2(-1717024382), StringTable.GetString2(-1716768230), code, StringTable.GetString2(-1716768566));
+					query.AddToBatch();
+					query.BeginStatement(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1716974928));
+					query.AddCondition(StringTable.GetString2(-1717024382), StringTable.GetString2(-1716768230), code, StringTable.GetString2(-1716711917));
+					query.AddCondition(StringTable.GetString2(-1716732746), StringTable.GetString2(-1716768230), lineKey, StringTable.GetString2(-1716768566));
+					query.AddToBatch();
 				}
 				lineKey = BeepPlayer.aoys(row[StringTable.GetString2(-1716777419)]);
 				calculator.QueueEntryQuantity(BeepPlayer.aoys(row[StringTable.GetString2(-1717147871)]), BeepPlayer.aoys(row[StringTable.GetString2(-1716729436)]), lineKey, docNo, currencyCode, System.Convert.ToString(paymentTypeCombo.EditValue), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]), ref query);
@@ -474,10 +474,10 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
 		docNo = documentNumberEdit.Text.Trim();
 		sql = StringTable.GetString2(-1717524776) + column + StringTable.GetString2(-1717524883) + joinColumn + StringTable.GetString2(-1717526123) + column;
 		DataTable table = null;
-		query.luy(QueryBuilder2.QueryMode.Select);
-		query.luy(sql);
-		query.luz(StringTable.GetString2(-1716777434), docNo);
-		if (query.luy(ref table)>0)
+		query.BeginStatement(QueryBuilder2.QueryMode.Select);
+		query.SetSql(sql);
+		query.AddValue(StringTable.GetString2(-1716777434), docNo);
+		if (query.Fill(ref table)>0)
 		{
 			return;
 		}
@@ -567,10 +567,10 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
 		sql = StringTable.GetString2(-1717524776) + column + StringTable.GetString2(-1717526150) + joinColumn + StringTable.GetString2(-1717526380) + column;
 		computed = default(decimal);
 		DataTable table = null;
-		query.luy(QueryBuilder2.QueryMode.Select);
-		query.luy(sql);
-		query.luz(StringTable.GetString2(-1716777434), docNo);
-		if (query.luy(ref table)>0)
+		query.BeginStatement(QueryBuilder2.QueryMode.Select);
+		query.SetSql(sql);
+		query.AddValue(StringTable.GetString2(-1716777434), docNo);
+		if (query.Fill(ref table)>0)
 		{
 			return;
 		}
@@ -710,12 +710,12 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
 
 		// All four amounts are written in a single update keyed on the trimmed document number.
 		string docNo = documentNumberEdit.Text.Trim();
-		query.luy(QueryBuilder2.QueryMode.Update, StringTable.GetString2(-1716828888));
-		query.luz(StringTable.GetString2(-1717090918), amountFirst);
-		query.luz(StringTable.GetString2(-1717090932), amountSecond);
-		query.luz(StringTable.GetString2(-1717090946), amountThird);
-		query.luz(StringTable.GetString2(-1717090976), amountFourth);
-		query.luy(StringTable.GetString2(-1716773040), StringTable.GetString2(-1716768230), docNo, string.Empty);
-		query.lvb();
+		query.BeginStatement(QueryBuilder2.QueryMode.Update, StringTable.GetString2(-1716828888));
+		query.AddValue(StringTable.GetString2(-1717090918), amountFirst);
+		query.AddValue(StringTable.GetString2(-1717090932), amountSecond);
+		query.AddValue(StringTable.GetString2(-1717090946), amountThird);
+		query.AddValue(StringTable.GetString2(-1717090976), amountFourth);
+		query.AddCondition(StringTable.GetString2(-1716773040), StringTable.GetString2(-1716768230), docNo, string.Empty);
+		query.AddToBatch();
 	}
 }

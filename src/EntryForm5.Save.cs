@@ -328,100 +328,100 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
             }
 
             _insert = new QueryBuilder2();
-            _insert.Reset();
-            _insert.Begin(QueryBuilder2.QueryMode.Insert, documentCode);
-            _insert.Add(keyDocNo, _docNo);
-            _insert.Add(StringTable.GetString2(-1716760337), descriptionEdit.EditValue);
-            _insert.Add(StringTable.GetString2(-1717064565), paymentTypeCombo.EditValue);
-            _insert.Add(StringTable.GetString2(-1716756087), _postDate);
-            _insert.Add(keyBranch, currencyCode);
+            _insert.BeginBatch();
+            _insert.BeginStatement(QueryBuilder2.QueryMode.Insert, documentCode);
+            _insert.AddValue(keyDocNo, _docNo);
+            _insert.AddValue(StringTable.GetString2(-1716760337), descriptionEdit.EditValue);
+            _insert.AddValue(StringTable.GetString2(-1717064565), paymentTypeCombo.EditValue);
+            _insert.AddValue(StringTable.GetString2(-1716756087), _postDate);
+            _insert.AddValue(keyBranch, currencyCode);
             // Optional header columns are added only when they have a value, so on insert they are
             // left out instead of written as empty. The update path writes null instead.
             if (!Convert.ToString(customerLookUp.EditValue).Trim().Equals(string.Empty))
             {
-                _insert.Add(StringTable.GetString2(-1716760423), customerLookUp.EditValue);
+                _insert.AddValue(StringTable.GetString2(-1716760423), customerLookUp.EditValue);
             }
             if (!Convert.ToString(currencyLookUp.EditValue).Trim().Equals(string.Empty))
             {
-                _insert.Add(StringTable.GetString2(-1717054115), currencyLookUp.EditValue);
+                _insert.AddValue(StringTable.GetString2(-1717054115), currencyLookUp.EditValue);
             }
             if (!approvalNote.Trim().Equals(string.Empty))
             {
-                _insert.Add(StringTable.GetString2(-1717567434), approvalNote);
+                _insert.AddValue(StringTable.GetString2(-1717567434), approvalNote);
             }
             if (!billingAddress.Trim().Equals(string.Empty))
             {
-                _insert.Add(StringTable.GetString2(-1717567451), billingAddress);
+                _insert.AddValue(StringTable.GetString2(-1717567451), billingAddress);
             }
             if (!shipAddress.Trim().Equals(string.Empty))
             {
-                _insert.Add(StringTable.GetString2(-1717567468), shipAddress);
+                _insert.AddValue(StringTable.GetString2(-1717567468), shipAddress);
             }
-            _insert.Add(StringTable.GetString2(-1716777607), typeComboBox.EditValue);
-            _insert.Add(StringTable.GetString2(-1716760370), rateEdit.EditValue);
-            _insert.Add(StringTable.GetString2(-1716756119), shippingTextEdit.EditValue.ToString());
-            _insert.Add(StringTable.GetString2(-1717524995), grossProfit);
-            _insert.Add(StringTable.GetString2(-1717525013), marginPercent);
-            _insert.Add(StringTable.GetString2(-1717060430), costBasis);
-            _insert.Add(StringTable.GetString2(-1716746545), totalEdit.EditValue);
-            _insert.Add(StringTable.GetString2(-1716904258), reasonTextEdit.EditValue);
-            _insert.Add(StringTable.GetString2(-1716904303), grossAmountEdit.EditValue);
-            _insert.Add(StringTable.GetString2(-1717077305), netAmountEdit.EditValue);
-            _insert.Add(StringTable.GetString2(-1716904767), amountEdit.EditValue);
-            _insert.Add(StringTable.GetString2(-1717525032), discountEdit.EditValue);
-            _insert.Add(StringTable.GetString2(-1717525046), deductionEdit.EditValue);
-            _insert.Add(StringTable.GetString2(-1717525061), addressTextEdit.EditValue);
-            _insert.Add(StringTable.GetString2(-1717525077), markupEdit.EditValue);
-            _insert.Add(StringTable.GetString2(-1717060453), barcodeTextEdit.EditValue);
-            _insert.Add(StringTable.GetString2(-1717060469), emailTextEdit.EditValue);
-            _insert.Add(StringTable.GetString2(-1716760410), codeTextEdit.EditValue);
-            _insert.Add(StringTable.GetString2(-1716776118), DateTime.Now);
-            _insert.Add(StringTable.GetString2(-1717060486), customerName);
-            _insert.Add(StringTable.GetString2(-1717525094), customerCode);
-            _insert.Add(StringTable.GetString2(-1717060521), customerPhone);
-            _insert.Add(StringTable.GetString2(-1717060537), customerEmail);
-            _insert.Add(StringTable.GetString2(-1717060557), customerAddress);
-            _insert.Add(StringTable.GetString2(-1717060573), groupCode);
-            _insert.Add(StringTable.GetString2(-1716985832), categoryName);
-            _insert.Add(StringTable.GetString2(-1717567485), currencyCode2);
-            _insert.Add(StringTable.GetString2(-1717566481), paymentTerms);
-            _insert.Add(StringTable.GetString2(-1717566497), costCentre);
-            _insert.Add(StringTable.GetString2(-1717566526), projectCode);
-            _insert.Add(StringTable.GetString2(-1717060591), branchName);
-            _insert.Add(StringTable.GetString2(-1717566477), departmentName);
-            _insert.Add(StringTable.GetString2(-1717090903), materialCost);
-            _insert.Add(StringTable.GetString2(-1717060595), laborCost);
-            _insert.Add(StringTable.GetString2(-1716985780), overheadCost);
-            _insert.Add(StringTable.GetString2(-1717566569), discountRate);
-            _insert.Add(StringTable.GetString2(-1717566568), exchangeRate);
-            _insert.Add(StringTable.GetString2(-1717566580), profitAmount);
-            _insert.Add(StringTable.GetString2(-1717059605), entryTime.Date);
+            _insert.AddValue(StringTable.GetString2(-1716777607), typeComboBox.EditValue);
+            _insert.AddValue(StringTable.GetString2(-1716760370), rateEdit.EditValue);
+            _insert.AddValue(StringTable.GetString2(-1716756119), shippingTextEdit.EditValue.ToString());
+            _insert.AddValue(StringTable.GetString2(-1717524995), grossProfit);
+            _insert.AddValue(StringTable.GetString2(-1717525013), marginPercent);
+            _insert.AddValue(StringTable.GetString2(-1717060430), costBasis);
+            _insert.AddValue(StringTable.GetString2(-1716746545), totalEdit.EditValue);
+            _insert.AddValue(StringTable.GetString2(-1716904258), reasonTextEdit.EditValue);
+            _insert.AddValue(StringTable.GetString2(-1716904303), grossAmountEdit.EditValue);
+            _insert.AddValue(StringTable.GetString2(-1717077305), netAmountEdit.EditValue);
+            _insert.AddValue(StringTable.GetString2(-1716904767), amountEdit.EditValue);
+            _insert.AddValue(StringTable.GetString2(-1717525032), discountEdit.EditValue);
+            _insert.AddValue(StringTable.GetString2(-1717525046), deductionEdit.EditValue);
+            _insert.AddValue(StringTable.GetString2(-1717525061), addressTextEdit.EditValue);
+            _insert.AddValue(StringTable.GetString2(-1717525077), markupEdit.EditValue);
+            _insert.AddValue(StringTable.GetString2(-1717060453), barcodeTextEdit.EditValue);
+            _insert.AddValue(StringTable.GetString2(-1717060469), emailTextEdit.EditValue);
+            _insert.AddValue(StringTable.GetString2(-1716760410), codeTextEdit.EditValue);
+            _insert.AddValue(StringTable.GetString2(-1716776118), DateTime.Now);
+            _insert.AddValue(StringTable.GetString2(-1717060486), customerName);
+            _insert.AddValue(StringTable.GetString2(-1717525094), customerCode);
+            _insert.AddValue(StringTable.GetString2(-1717060521), customerPhone);
+            _insert.AddValue(StringTable.GetString2(-1717060537), customerEmail);
+            _insert.AddValue(StringTable.GetString2(-1717060557), customerAddress);
+            _insert.AddValue(StringTable.GetString2(-1717060573), groupCode);
+            _insert.AddValue(StringTable.GetString2(-1716985832), categoryName);
+            _insert.AddValue(StringTable.GetString2(-1717567485), currencyCode2);
+            _insert.AddValue(StringTable.GetString2(-1717566481), paymentTerms);
+            _insert.AddValue(StringTable.GetString2(-1717566497), costCentre);
+            _insert.AddValue(StringTable.GetString2(-1717566526), projectCode);
+            _insert.AddValue(StringTable.GetString2(-1717060591), branchName);
+            _insert.AddValue(StringTable.GetString2(-1717566477), departmentName);
+            _insert.AddValue(StringTable.GetString2(-1717090903), materialCost);
+            _insert.AddValue(StringTable.GetString2(-1717060595), laborCost);
+            _insert.AddValue(StringTable.GetString2(-1716985780), overheadCost);
+            _insert.AddValue(StringTable.GetString2(-1717566569), discountRate);
+            _insert.AddValue(StringTable.GetString2(-1717566568), exchangeRate);
+            _insert.AddValue(StringTable.GetString2(-1717566580), profitAmount);
+            _insert.AddValue(StringTable.GetString2(-1717059605), entryTime.Date);
             // Blank texts are stored as null rather than as empty strings.
-            _insert.Add(StringTable.GetString2(-1717566596), createdBy.Trim().Equals(string.Empty) ? null : createdBy);
-            _insert.Add(StringTable.GetString2(-1717566633), approvedBy.Trim().Equals(string.Empty) ? null : approvedBy);
-            _insert.Add(StringTable.GetString2(-1717566651), exportPath.Trim().Equals(string.Empty) ? null : exportPath);
-            _insert.Add(StringTable.GetString2(-1717566657), lotNumber);
-            _insert.Add(StringTable.GetString2(-1717566676), serialNumber2);
-            _insert.Add(StringTable.GetString2(-1717566692), colourName);
-            _insert.Add(StringTable.GetString2(-1717566712), amountFirst);
-            _insert.Add(StringTable.GetString2(-1717566726), amountSecond);
-            _insert.Add(StringTable.GetString2(-1717566740), amountThird);
-            _insert.Add(StringTable.GetString2(-1717566754), amountFourth);
-            _insert.Add(StringTable.GetString2(-1717090896), calculationMode);
-            _insert.Add(StringTable.GetString2(-1716760406), Settings2.Remarks);
-            _insert.Add(StringTable.GetString2(-1716988126), BeepPlayer.GetMachineName());
-            _insert.Add(StringTable.GetString2(-1716903977), noteText);
-            _insert.Add(StringTable.GetString2(-1716903942), expenseAmount);
-            _insert.Add(StringTable.GetString2(-1717077493), batchNo);
-            _insert.Add(StringTable.GetString2(-1716553848), modeComboBox.EditValue);
-            _insert.Add(StringTable.GetString2(-1717525129), string.IsNullOrEmpty(discountCode) ? null : discountCode);
-            _insert.Add(StringTable.GetString2(-1717525150), string.IsNullOrEmpty(groupKey) ? null : groupKey);
+            _insert.AddValue(StringTable.GetString2(-1717566596), createdBy.Trim().Equals(string.Empty) ? null : createdBy);
+            _insert.AddValue(StringTable.GetString2(-1717566633), approvedBy.Trim().Equals(string.Empty) ? null : approvedBy);
+            _insert.AddValue(StringTable.GetString2(-1717566651), exportPath.Trim().Equals(string.Empty) ? null : exportPath);
+            _insert.AddValue(StringTable.GetString2(-1717566657), lotNumber);
+            _insert.AddValue(StringTable.GetString2(-1717566676), serialNumber2);
+            _insert.AddValue(StringTable.GetString2(-1717566692), colourName);
+            _insert.AddValue(StringTable.GetString2(-1717566712), amountFirst);
+            _insert.AddValue(StringTable.GetString2(-1717566726), amountSecond);
+            _insert.AddValue(StringTable.GetString2(-1717566740), amountThird);
+            _insert.AddValue(StringTable.GetString2(-1717566754), amountFourth);
+            _insert.AddValue(StringTable.GetString2(-1717090896), calculationMode);
+            _insert.AddValue(StringTable.GetString2(-1716760406), Settings2.Remarks);
+            _insert.AddValue(StringTable.GetString2(-1716988126), BeepPlayer.GetMachineName());
+            _insert.AddValue(StringTable.GetString2(-1716903977), noteText);
+            _insert.AddValue(StringTable.GetString2(-1716903942), expenseAmount);
+            _insert.AddValue(StringTable.GetString2(-1717077493), batchNo);
+            _insert.AddValue(StringTable.GetString2(-1716553848), modeComboBox.EditValue);
+            _insert.AddValue(StringTable.GetString2(-1717525129), string.IsNullOrEmpty(discountCode) ? null : discountCode);
+            _insert.AddValue(StringTable.GetString2(-1717525150), string.IsNullOrEmpty(groupKey) ? null : groupKey);
             // The note column is added only when a note exists, on both paths.
             if (!string.IsNullOrEmpty(ExtraNote))
             {
-                _insert.Add(StringTable.GetString2(-1716760453), ExtraNote);
+                _insert.AddValue(StringTable.GetString2(-1716760453), ExtraNote);
             }
-            _insert.Append();
+            _insert.AddToBatch();
             if (!isNewRecord)
             {
                 BeepPlayer.SetProgress(20);
@@ -440,32 +440,32 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
                 string _lineId = _docNo + BeepPlayer.ToText(_dRow[keyLineId]);
                 decimal _cost = BeepPlayer.ToDecimal2(_dRow[keyCost]);
 
-                _insert.Begin(QueryBuilder2.QueryMode.Insert, statusSuffix);
-                _insert.Add(keyLineId, _lineId);
-                _insert.Add(StringTable.GetString2(-1716760493), BeepPlayer.ToInteger(_dRow[StringTable.GetString2(-1716760493)]));
-                _insert.Add(keyDocNo, _docNo);
-                _insert.Add(keyItem, _item);
-                _insert.Add(keyQty, _qty);
-                _insert.Add(StringTable.GetString2(-1717063421), BeepPlayer.ToDecimal2(_dRow[StringTable.GetString2(-1717063421)]));
-                _insert.Add(keyUnit, _unit);
-                _insert.Add(StringTable.GetString2(-1716729579), BeepPlayer.ToDecimal2(_dRow[StringTable.GetString2(-1716729579)]));
-                _insert.Add(StringTable.GetString2(-1716684197), BeepPlayer.ToDecimal2(_dRow[StringTable.GetString2(-1716684197)]));
-                _insert.Add(StringTable.GetString2(-1716697675), BeepPlayer.ToDecimal2(_dRow[StringTable.GetString2(-1716697675)]));
-                _insert.Add(StringTable.GetString2(-1716697740), BeepPlayer.ToDecimal2(_dRow[StringTable.GetString2(-1716697740)]));
-                _insert.Add(StringTable.GetString2(-1716697805), BeepPlayer.ToDecimal2(_dRow[StringTable.GetString2(-1716697805)]));
-                _insert.Add(StringTable.GetString2(-1716738430), BeepPlayer.ToDecimal2(_dRow[StringTable.GetString2(-1716738430)]));
-                _insert.Add(StringTable.GetString2(-1716697616), BeepPlayer.ToDecimal2(_dRow[StringTable.GetString2(-1716697616)]));
-                _insert.Add(StringTable.GetString2(-1716776118), DateTime.Now);
-                _insert.Add(StringTable.GetString2(-1717063451), BeepPlayer.ToText(_dRow[StringTable.GetString2(-1717063451)]));
-                _insert.Add(StringTable.GetString2(-1717079434), BeepPlayer.ToText(_dRow[StringTable.GetString2(-1717079434)]));
-                _insert.Add(StringTable.GetString2(-1716764765), BeepPlayer.ToText(_dRow[StringTable.GetString2(-1716764765)]));
-                _insert.Add(StringTable.GetString2(-1716606088), BeepPlayer.ToText(_dRow[StringTable.GetString2(-1716606088)]));
-                _insert.Add(keyCost, _cost);
-                _insert.Add(StringTable.GetString2(-1716553971), BeepPlayer.ToFlag(_dRow[StringTable.GetString2(-1716553971)]));
-                _insert.Add(StringTable.GetString2(-1716605652), BeepPlayer.ToText(_dRow[StringTable.GetString2(-1716605652)]));
+                _insert.BeginStatement(QueryBuilder2.QueryMode.Insert, statusSuffix);
+                _insert.AddValue(keyLineId, _lineId);
+                _insert.AddValue(StringTable.GetString2(-1716760493), BeepPlayer.ToInteger(_dRow[StringTable.GetString2(-1716760493)]));
+                _insert.AddValue(keyDocNo, _docNo);
+                _insert.AddValue(keyItem, _item);
+                _insert.AddValue(keyQty, _qty);
+                _insert.AddValue(StringTable.GetString2(-1717063421), BeepPlayer.ToDecimal2(_dRow[StringTable.GetString2(-1717063421)]));
+                _insert.AddValue(keyUnit, _unit);
+                _insert.AddValue(StringTable.GetString2(-1716729579), BeepPlayer.ToDecimal2(_dRow[StringTable.GetString2(-1716729579)]));
+                _insert.AddValue(StringTable.GetString2(-1716684197), BeepPlayer.ToDecimal2(_dRow[StringTable.GetString2(-1716684197)]));
+                _insert.AddValue(StringTable.GetString2(-1716697675), BeepPlayer.ToDecimal2(_dRow[StringTable.GetString2(-1716697675)]));
+                _insert.AddValue(StringTable.GetString2(-1716697740), BeepPlayer.ToDecimal2(_dRow[StringTable.GetString2(-1716697740)]));
+                _insert.AddValue(StringTable.GetString2(-1716697805), BeepPlayer.ToDecimal2(_dRow[StringTable.GetString2(-1716697805)]));
+                _insert.AddValue(StringTable.GetString2(-1716738430), BeepPlayer.ToDecimal2(_dRow[StringTable.GetString2(-1716738430)]));
+                _insert.AddValue(StringTable.GetString2(-1716697616), BeepPlayer.ToDecimal2(_dRow[StringTable.GetString2(-1716697616)]));
+                _insert.AddValue(StringTable.GetString2(-1716776118), DateTime.Now);
+                _insert.AddValue(StringTable.GetString2(-1717063451), BeepPlayer.ToText(_dRow[StringTable.GetString2(-1717063451)]));
+                _insert.AddValue(StringTable.GetString2(-1717079434), BeepPlayer.ToText(_dRow[StringTable.GetString2(-1717079434)]));
+                _insert.AddValue(StringTable.GetString2(-1716764765), BeepPlayer.ToText(_dRow[StringTable.GetString2(-1716764765)]));
+                _insert.AddValue(StringTable.GetString2(-1716606088), BeepPlayer.ToText(_dRow[StringTable.GetString2(-1716606088)]));
+                _insert.AddValue(keyCost, _cost);
+                _insert.AddValue(StringTable.GetString2(-1716553971), BeepPlayer.ToFlag(_dRow[StringTable.GetString2(-1716553971)]));
+                _insert.AddValue(StringTable.GetString2(-1716605652), BeepPlayer.ToText(_dRow[StringTable.GetString2(-1716605652)]));
                 string _discCode = BeepPlayer.ToText(_dRow[StringTable.GetString2(-1716554711)]);
-                _insert.Add(StringTable.GetString2(-1716606390), string.IsNullOrEmpty(_discCode) ? null : _discCode);
-                _insert.Append();
+                _insert.AddValue(StringTable.GetString2(-1716606390), string.IsNullOrEmpty(_discCode) ? null : _discCode);
+                _insert.AddToBatch();
 
                 string _type = BeepPlayer.ToText(_dRow[StringTable.GetString2(-1716764765)]);
                 // Stock posting depends on the row type and on the costing mode. A row whose type
@@ -631,13 +631,13 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
                     ledgerWriter.PostLedger(entryCounter, _docNo, ledgerType, _postDate, ledgerSource, _shipping, batchNo, sideCredit, decimal.Zero, expenseAmount, Convert.ToString(descriptionEdit.EditValue), StringTable.GetString2(-1716778105), decimal.One, LookupBinder.DefaultReportOptions, string.Empty, ref _insert);
                 }
             }
-            // The counter is reset before Execute so that the next save starts numbering from zero
+            // The counter is reset before ExecuteBatch so that the next save starts numbering from zero
             // again, whether the batch succeeds or fails.
             entryCounter = 0;
             // This is the only place the insert path touches the database. Everything queued above
-            // is sent in this one Execute call, so any return before this line leaves the stored
+            // is sent in this one ExecuteBatch call, so any return before this line leaves the stored
             // document unchanged.
-            int _exec = _insert.Execute(out _errMsg);
+            int _exec = _insert.ExecuteBatch(out _errMsg);
             if (_exec == 0)
             {
                 if (!isNewRecord)
@@ -645,7 +645,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
                     EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Document, currencyCode, StringTable.GetString2(-1717525198), string.Empty, _docNo, EmptyMarker.AuditSeverity.Create, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ModuleName, Application.ProductVersion, ExtraNote);
                 }
                 // The saved number, warehouse and date are copied back into form state only after
-                // a successful Execute. Later saves compare against these values (previousKey,
+                // a successful ExecuteBatch. Later saves compare against these values (previousKey,
                 // lastSavedAt, documentNumber) to detect a rename, a warehouse change or a date
                 // change. Setting them earlier would hide those changes from the next save.
                 documentNumber = _docNo;
@@ -782,85 +782,85 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
             }
 
             _update = new QueryBuilder2();
-            _update.Reset();
-            _update.Begin(QueryBuilder2.QueryMode.Update, documentCode);
-            _update.Add(keyDocNo, _docNo);
-            _update.Add(StringTable.GetString2(-1716756087), _postDate);
-            _update.Add(keyBranch, currencyCode);
-            _update.Add(StringTable.GetString2(-1716760423), Convert.ToString(customerLookUp.EditValue).Trim().Equals(string.Empty) ? null : customerLookUp.EditValue);
-            _update.Add(StringTable.GetString2(-1717054115), Convert.ToString(currencyLookUp.EditValue).Trim().Equals(string.Empty) ? null : currencyLookUp.EditValue);
-            _update.Add(StringTable.GetString2(-1717567434), approvalNote.Trim().Equals(string.Empty) ? null : approvalNote);
-            _update.Add(StringTable.GetString2(-1717567451), billingAddress.Trim().Equals(string.Empty) ? null : billingAddress);
-            _update.Add(StringTable.GetString2(-1717567468), shipAddress.Trim().Equals(string.Empty) ? null : shipAddress);
-            _update.Add(StringTable.GetString2(-1716777607), typeComboBox.EditValue);
-            _update.Add(StringTable.GetString2(-1716760370), rateEdit.EditValue);
-            _update.Add(StringTable.GetString2(-1717064565), paymentTypeCombo.EditValue);
-            _update.Add(StringTable.GetString2(-1716756119), shippingTextEdit.EditValue.ToString());
-            _update.Add(StringTable.GetString2(-1717524995), grossProfit);
-            _update.Add(StringTable.GetString2(-1717525013), marginPercent);
-            _update.Add(StringTable.GetString2(-1717060430), costBasis);
-            _update.Add(StringTable.GetString2(-1716746545), totalEdit.EditValue);
-            _update.Add(StringTable.GetString2(-1716904258), reasonTextEdit.EditValue);
-            _update.Add(StringTable.GetString2(-1716904303), grossAmountEdit.EditValue);
-            _update.Add(StringTable.GetString2(-1717077305), netAmountEdit.EditValue);
-            _update.Add(StringTable.GetString2(-1716904767), amountEdit.EditValue);
-            _update.Add(StringTable.GetString2(-1717525032), discountEdit.EditValue);
-            _update.Add(StringTable.GetString2(-1717525046), deductionEdit.EditValue);
-            _update.Add(StringTable.GetString2(-1717525061), addressTextEdit.EditValue);
-            _update.Add(StringTable.GetString2(-1717525077), markupEdit.EditValue);
-            _update.Add(StringTable.GetString2(-1717060453), barcodeTextEdit.EditValue);
-            _update.Add(StringTable.GetString2(-1717060469), emailTextEdit.EditValue);
+            _update.BeginBatch();
+            _update.BeginStatement(QueryBuilder2.QueryMode.Update, documentCode);
+            _update.AddValue(keyDocNo, _docNo);
+            _update.AddValue(StringTable.GetString2(-1716756087), _postDate);
+            _update.AddValue(keyBranch, currencyCode);
+            _update.AddValue(StringTable.GetString2(-1716760423), Convert.ToString(customerLookUp.EditValue).Trim().Equals(string.Empty) ? null : customerLookUp.EditValue);
+            _update.AddValue(StringTable.GetString2(-1717054115), Convert.ToString(currencyLookUp.EditValue).Trim().Equals(string.Empty) ? null : currencyLookUp.EditValue);
+            _update.AddValue(StringTable.GetString2(-1717567434), approvalNote.Trim().Equals(string.Empty) ? null : approvalNote);
+            _update.AddValue(StringTable.GetString2(-1717567451), billingAddress.Trim().Equals(string.Empty) ? null : billingAddress);
+            _update.AddValue(StringTable.GetString2(-1717567468), shipAddress.Trim().Equals(string.Empty) ? null : shipAddress);
+            _update.AddValue(StringTable.GetString2(-1716777607), typeComboBox.EditValue);
+            _update.AddValue(StringTable.GetString2(-1716760370), rateEdit.EditValue);
+            _update.AddValue(StringTable.GetString2(-1717064565), paymentTypeCombo.EditValue);
+            _update.AddValue(StringTable.GetString2(-1716756119), shippingTextEdit.EditValue.ToString());
+            _update.AddValue(StringTable.GetString2(-1717524995), grossProfit);
+            _update.AddValue(StringTable.GetString2(-1717525013), marginPercent);
+            _update.AddValue(StringTable.GetString2(-1717060430), costBasis);
+            _update.AddValue(StringTable.GetString2(-1716746545), totalEdit.EditValue);
+            _update.AddValue(StringTable.GetString2(-1716904258), reasonTextEdit.EditValue);
+            _update.AddValue(StringTable.GetString2(-1716904303), grossAmountEdit.EditValue);
+            _update.AddValue(StringTable.GetString2(-1717077305), netAmountEdit.EditValue);
+            _update.AddValue(StringTable.GetString2(-1716904767), amountEdit.EditValue);
+            _update.AddValue(StringTable.GetString2(-1717525032), discountEdit.EditValue);
+            _update.AddValue(StringTable.GetString2(-1717525046), deductionEdit.EditValue);
+            _update.AddValue(StringTable.GetString2(-1717525061), addressTextEdit.EditValue);
+            _update.AddValue(StringTable.GetString2(-1717525077), markupEdit.EditValue);
+            _update.AddValue(StringTable.GetString2(-1717060453), barcodeTextEdit.EditValue);
+            _update.AddValue(StringTable.GetString2(-1717060469), emailTextEdit.EditValue);
             if (!isNewRecord)
             {
-                _update.Add(StringTable.GetString2(-1716759777), codeTextEdit.EditValue);
-                _update.Add(StringTable.GetString2(-1716776118), DateTime.Now);
+                _update.AddValue(StringTable.GetString2(-1716759777), codeTextEdit.EditValue);
+                _update.AddValue(StringTable.GetString2(-1716776118), DateTime.Now);
             }
-            _update.Add(StringTable.GetString2(-1717060486), customerName);
-            _update.Add(StringTable.GetString2(-1717525094), customerCode);
-            _update.Add(StringTable.GetString2(-1717060521), customerPhone);
-            _update.Add(StringTable.GetString2(-1717060537), customerEmail);
-            _update.Add(StringTable.GetString2(-1717060557), customerAddress);
-            _update.Add(StringTable.GetString2(-1717060573), groupCode);
-            _update.Add(StringTable.GetString2(-1716985832), categoryName);
-            _update.Add(StringTable.GetString2(-1717567485), currencyCode2);
-            _update.Add(StringTable.GetString2(-1717566481), paymentTerms);
-            _update.Add(StringTable.GetString2(-1717566497), costCentre);
-            _update.Add(StringTable.GetString2(-1717566526), projectCode.Trim().Equals(string.Empty) ? null : projectCode);
-            _update.Add(StringTable.GetString2(-1717060591), branchName);
-            _update.Add(StringTable.GetString2(-1717566477), departmentName);
-            _update.Add(StringTable.GetString2(-1717090903), materialCost);
-            _update.Add(StringTable.GetString2(-1717060595), laborCost);
-            _update.Add(StringTable.GetString2(-1716985780), overheadCost);
-            _update.Add(StringTable.GetString2(-1717566569), discountRate);
-            _update.Add(StringTable.GetString2(-1717566568), exchangeRate);
-            _update.Add(StringTable.GetString2(-1717566580), profitAmount);
-            _update.Add(StringTable.GetString2(-1717059605), entryTime.Date);
-            _update.Add(StringTable.GetString2(-1717566596), createdBy.Trim().Equals(string.Empty) ? null : createdBy);
-            _update.Add(StringTable.GetString2(-1717566633), approvedBy.Trim().Equals(string.Empty) ? null : approvedBy);
-            _update.Add(StringTable.GetString2(-1717566651), exportPath.Trim().Equals(string.Empty) ? null : exportPath);
-            _update.Add(StringTable.GetString2(-1717566657), lotNumber);
-            _update.Add(StringTable.GetString2(-1717566676), serialNumber2);
-            _update.Add(StringTable.GetString2(-1717566692), colourName);
-            _update.Add(StringTable.GetString2(-1717566712), amountFirst);
-            _update.Add(StringTable.GetString2(-1717566726), amountSecond);
-            _update.Add(StringTable.GetString2(-1717566740), amountThird);
-            _update.Add(StringTable.GetString2(-1717566754), amountFourth);
-            _update.Add(StringTable.GetString2(-1717090896), calculationMode);
-            _update.Add(StringTable.GetString2(-1716903977), noteText);
-            _update.Add(StringTable.GetString2(-1716903942), expenseAmount);
-            _update.Add(StringTable.GetString2(-1717077493), batchNo);
-            _update.Add(StringTable.GetString2(-1716553848), modeComboBox.EditValue);
-            _update.Add(StringTable.GetString2(-1717525129), string.IsNullOrEmpty(discountCode) ? null : discountCode);
-            _update.Add(StringTable.GetString2(-1717525150), string.IsNullOrEmpty(groupKey) ? null : groupKey);
+            _update.AddValue(StringTable.GetString2(-1717060486), customerName);
+            _update.AddValue(StringTable.GetString2(-1717525094), customerCode);
+            _update.AddValue(StringTable.GetString2(-1717060521), customerPhone);
+            _update.AddValue(StringTable.GetString2(-1717060537), customerEmail);
+            _update.AddValue(StringTable.GetString2(-1717060557), customerAddress);
+            _update.AddValue(StringTable.GetString2(-1717060573), groupCode);
+            _update.AddValue(StringTable.GetString2(-1716985832), categoryName);
+            _update.AddValue(StringTable.GetString2(-1717567485), currencyCode2);
+            _update.AddValue(StringTable.GetString2(-1717566481), paymentTerms);
+            _update.AddValue(StringTable.GetString2(-1717566497), costCentre);
+            _update.AddValue(StringTable.GetString2(-1717566526), projectCode.Trim().Equals(string.Empty) ? null : projectCode);
+            _update.AddValue(StringTable.GetString2(-1717060591), branchName);
+            _update.AddValue(StringTable.GetString2(-1717566477), departmentName);
+            _update.AddValue(StringTable.GetString2(-1717090903), materialCost);
+            _update.AddValue(StringTable.GetString2(-1717060595), laborCost);
+            _update.AddValue(StringTable.GetString2(-1716985780), overheadCost);
+            _update.AddValue(StringTable.GetString2(-1717566569), discountRate);
+            _update.AddValue(StringTable.GetString2(-1717566568), exchangeRate);
+            _update.AddValue(StringTable.GetString2(-1717566580), profitAmount);
+            _update.AddValue(StringTable.GetString2(-1717059605), entryTime.Date);
+            _update.AddValue(StringTable.GetString2(-1717566596), createdBy.Trim().Equals(string.Empty) ? null : createdBy);
+            _update.AddValue(StringTable.GetString2(-1717566633), approvedBy.Trim().Equals(string.Empty) ? null : approvedBy);
+            _update.AddValue(StringTable.GetString2(-1717566651), exportPath.Trim().Equals(string.Empty) ? null : exportPath);
+            _update.AddValue(StringTable.GetString2(-1717566657), lotNumber);
+            _update.AddValue(StringTable.GetString2(-1717566676), serialNumber2);
+            _update.AddValue(StringTable.GetString2(-1717566692), colourName);
+            _update.AddValue(StringTable.GetString2(-1717566712), amountFirst);
+            _update.AddValue(StringTable.GetString2(-1717566726), amountSecond);
+            _update.AddValue(StringTable.GetString2(-1717566740), amountThird);
+            _update.AddValue(StringTable.GetString2(-1717566754), amountFourth);
+            _update.AddValue(StringTable.GetString2(-1717090896), calculationMode);
+            _update.AddValue(StringTable.GetString2(-1716903977), noteText);
+            _update.AddValue(StringTable.GetString2(-1716903942), expenseAmount);
+            _update.AddValue(StringTable.GetString2(-1717077493), batchNo);
+            _update.AddValue(StringTable.GetString2(-1716553848), modeComboBox.EditValue);
+            _update.AddValue(StringTable.GetString2(-1717525129), string.IsNullOrEmpty(discountCode) ? null : discountCode);
+            _update.AddValue(StringTable.GetString2(-1717525150), string.IsNullOrEmpty(groupKey) ? null : groupKey);
             if (!string.IsNullOrEmpty(ExtraNote))
             {
-                _update.Add(StringTable.GetString2(-1716760453), ExtraNote);
+                _update.AddValue(StringTable.GetString2(-1716760453), ExtraNote);
             }
             // The row is matched on documentNumber, the number the document was loaded with, not
             // on _docNo. This lets the same statement rename the header, because keyDocNo is set
             // to the new number above.
-            _update.Where(keyDocNo, opEqual, documentNumber, string.Empty);
-            _update.Append();
+            _update.AddCondition(keyDocNo, opEqual, documentNumber, string.Empty);
+            _update.AddToBatch();
             if (!isNewRecord)
             {
                 BeepPlayer.SetProgress(20);
@@ -868,9 +868,9 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
 
             string _sql = StringTable.GetString2(-1717525229);
             DataTable _oldRows = null;
-            _update.SetMode(QueryBuilder2.QueryMode.Select);
-            _update.SetCommandText(_sql);
-            _update.Add(keyDocNo, documentNumber);
+            _update.BeginStatement(QueryBuilder2.QueryMode.Select);
+            _update.SetSql(_sql);
+            _update.AddValue(keyDocNo, documentNumber);
             // A positive return from Fill stops the save and returns -1 before anything executes.
             // The header update queued above is therefore discarded as well.
             if (_update.Fill(ref _oldRows) > 0)
@@ -939,9 +939,9 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
                         // queued. The reversals read values from _oldRow, not from the database,
                         // so this order is not strictly needed for correctness, but it keeps each
                         // line's statements grouped together.
-                        _update.Begin(QueryBuilder2.QueryMode.Delete, statusSuffix);
-                        _update.Where(keyLineId, opEqual, _lineId, string.Empty);
-                        _update.Append();
+                        _update.BeginStatement(QueryBuilder2.QueryMode.Delete, statusSuffix);
+                        _update.AddCondition(keyLineId, opEqual, _lineId, string.Empty);
+                        _update.AddToBatch();
                         _count++;
                         if (!isNewRecord)
                         {
@@ -978,33 +978,33 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
                         decimal _newCost = BeepPlayer.ToDecimal2(_dRow[keyCost]);
                         decimal _oldCost = BeepPlayer.ToDecimal2(_oldRow[keyCost]);
 
-                        _update.Begin(QueryBuilder2.QueryMode.Update, statusSuffix);
-                        _update.Add(keyLineId, _lineId);
-                        _update.Add(keyDocNo, _docNo);
-                        _update.Add(StringTable.GetString2(-1716760493), BeepPlayer.ToInteger(_dRow[StringTable.GetString2(-1716760493)]));
-                        _update.Add(keyItem, _newItem);
-                        _update.Add(keyQty, _newQty);
-                        _update.Add(StringTable.GetString2(-1717063421), BeepPlayer.ToDecimal2(_dRow[StringTable.GetString2(-1717063421)]));
-                        _update.Add(keyUnit, _newUnit);
-                        _update.Add(StringTable.GetString2(-1716729579), BeepPlayer.ToDecimal2(_dRow[StringTable.GetString2(-1716729579)]));
-                        _update.Add(StringTable.GetString2(-1716684197), BeepPlayer.ToDecimal2(_dRow[StringTable.GetString2(-1716684197)]));
-                        _update.Add(StringTable.GetString2(-1716697675), BeepPlayer.ToDecimal2(_dRow[StringTable.GetString2(-1716697675)]));
-                        _update.Add(StringTable.GetString2(-1716697740), BeepPlayer.ToDecimal2(_dRow[StringTable.GetString2(-1716697740)]));
-                        _update.Add(StringTable.GetString2(-1716697805), BeepPlayer.ToDecimal2(_dRow[StringTable.GetString2(-1716697805)]));
-                        _update.Add(StringTable.GetString2(-1716738430), BeepPlayer.ToDecimal2(_dRow[StringTable.GetString2(-1716738430)]));
-                        _update.Add(StringTable.GetString2(-1716697616), BeepPlayer.ToDecimal2(_dRow[StringTable.GetString2(-1716697616)]));
-                        _update.Add(StringTable.GetString2(-1716776118), DateTime.Now);
-                        _update.Add(StringTable.GetString2(-1717063451), BeepPlayer.ToText(_dRow[StringTable.GetString2(-1717063451)]));
-                        _update.Add(StringTable.GetString2(-1717079434), BeepPlayer.ToText(_dRow[StringTable.GetString2(-1717079434)]));
-                        _update.Add(StringTable.GetString2(-1716764765), BeepPlayer.ToText(_dRow[StringTable.GetString2(-1716764765)]));
-                        _update.Add(StringTable.GetString2(-1716606088), BeepPlayer.ToText(_dRow[StringTable.GetString2(-1716606088)]));
-                        _update.Add(keyCost, _newCost);
-                        _update.Add(StringTable.GetString2(-1716553971), BeepPlayer.ToFlag(_dRow[StringTable.GetString2(-1716553971)]));
-                        _update.Add(StringTable.GetString2(-1716605652), BeepPlayer.ToText(_dRow[StringTable.GetString2(-1716605652)]));
+                        _update.BeginStatement(QueryBuilder2.QueryMode.Update, statusSuffix);
+                        _update.AddValue(keyLineId, _lineId);
+                        _update.AddValue(keyDocNo, _docNo);
+                        _update.AddValue(StringTable.GetString2(-1716760493), BeepPlayer.ToInteger(_dRow[StringTable.GetString2(-1716760493)]));
+                        _update.AddValue(keyItem, _newItem);
+                        _update.AddValue(keyQty, _newQty);
+                        _update.AddValue(StringTable.GetString2(-1717063421), BeepPlayer.ToDecimal2(_dRow[StringTable.GetString2(-1717063421)]));
+                        _update.AddValue(keyUnit, _newUnit);
+                        _update.AddValue(StringTable.GetString2(-1716729579), BeepPlayer.ToDecimal2(_dRow[StringTable.GetString2(-1716729579)]));
+                        _update.AddValue(StringTable.GetString2(-1716684197), BeepPlayer.ToDecimal2(_dRow[StringTable.GetString2(-1716684197)]));
+                        _update.AddValue(StringTable.GetString2(-1716697675), BeepPlayer.ToDecimal2(_dRow[StringTable.GetString2(-1716697675)]));
+                        _update.AddValue(StringTable.GetString2(-1716697740), BeepPlayer.ToDecimal2(_dRow[StringTable.GetString2(-1716697740)]));
+                        _update.AddValue(StringTable.GetString2(-1716697805), BeepPlayer.ToDecimal2(_dRow[StringTable.GetString2(-1716697805)]));
+                        _update.AddValue(StringTable.GetString2(-1716738430), BeepPlayer.ToDecimal2(_dRow[StringTable.GetString2(-1716738430)]));
+                        _update.AddValue(StringTable.GetString2(-1716697616), BeepPlayer.ToDecimal2(_dRow[StringTable.GetString2(-1716697616)]));
+                        _update.AddValue(StringTable.GetString2(-1716776118), DateTime.Now);
+                        _update.AddValue(StringTable.GetString2(-1717063451), BeepPlayer.ToText(_dRow[StringTable.GetString2(-1717063451)]));
+                        _update.AddValue(StringTable.GetString2(-1717079434), BeepPlayer.ToText(_dRow[StringTable.GetString2(-1717079434)]));
+                        _update.AddValue(StringTable.GetString2(-1716764765), BeepPlayer.ToText(_dRow[StringTable.GetString2(-1716764765)]));
+                        _update.AddValue(StringTable.GetString2(-1716606088), BeepPlayer.ToText(_dRow[StringTable.GetString2(-1716606088)]));
+                        _update.AddValue(keyCost, _newCost);
+                        _update.AddValue(StringTable.GetString2(-1716553971), BeepPlayer.ToFlag(_dRow[StringTable.GetString2(-1716553971)]));
+                        _update.AddValue(StringTable.GetString2(-1716605652), BeepPlayer.ToText(_dRow[StringTable.GetString2(-1716605652)]));
                         string _discCode = BeepPlayer.ToText(_dRow[StringTable.GetString2(-1716554711)]);
-                        _update.Add(StringTable.GetString2(-1716606390), string.IsNullOrEmpty(_discCode) ? null : _discCode);
-                        _update.Where(keyLineId, opEqual, _lineId, string.Empty);
-                        _update.Append();
+                        _update.AddValue(StringTable.GetString2(-1716606390), string.IsNullOrEmpty(_discCode) ? null : _discCode);
+                        _update.AddCondition(keyLineId, opEqual, _lineId, string.Empty);
+                        _update.AddToBatch();
 
                         string _type = BeepPlayer.ToText(_dRow[StringTable.GetString2(-1716757834)]);
                         if (_type.Equals(StringTable.GetString2(-1716736956)))
@@ -1065,31 +1065,31 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
                         string _newLineId = _docNo + _lineId;
                         decimal _cost = BeepPlayer.ToDecimal2(_dRow[keyCost]);
 
-                        _update.Begin(QueryBuilder2.QueryMode.Insert, statusSuffix);
-                        _update.Add(keyLineId, _newLineId);
-                        _update.Add(StringTable.GetString2(-1716760493), BeepPlayer.ToInteger(_dRow[StringTable.GetString2(-1716760493)]));
-                        _update.Add(keyDocNo, _docNo);
-                        _update.Add(keyItem, _item);
-                        _update.Add(keyQty, _qty);
-                        _update.Add(StringTable.GetString2(-1717063421), BeepPlayer.ToDecimal2(_dRow[StringTable.GetString2(-1717063421)]));
-                        _update.Add(keyUnit, _unit);
-                        _update.Add(StringTable.GetString2(-1716729579), BeepPlayer.ToDecimal2(_dRow[StringTable.GetString2(-1716729579)]));
-                        _update.Add(StringTable.GetString2(-1716684197), BeepPlayer.ToDecimal2(_dRow[StringTable.GetString2(-1716684197)]));
-                        _update.Add(StringTable.GetString2(-1716697675), BeepPlayer.ToDecimal2(_dRow[StringTable.GetString2(-1716697675)]));
-                        _update.Add(StringTable.GetString2(-1716697740), BeepPlayer.ToDecimal2(_dRow[StringTable.GetString2(-1716697740)]));
-                        _update.Add(StringTable.GetString2(-1716697805), BeepPlayer.ToDecimal2(_dRow[StringTable.GetString2(-1716697805)]));
-                        _update.Add(StringTable.GetString2(-1716738430), BeepPlayer.ToDecimal2(_dRow[StringTable.GetString2(-1716738430)]));
-                        _update.Add(StringTable.GetString2(-1716697616), BeepPlayer.ToDecimal2(_dRow[StringTable.GetString2(-1716697616)]));
-                        _update.Add(StringTable.GetString2(-1716776118), DateTime.Now);
-                        _update.Add(StringTable.GetString2(-1717063451), BeepPlayer.ToText(_dRow[StringTable.GetString2(-1717063451)]));
-                        _update.Add(StringTable.GetString2(-1717079434), BeepPlayer.ToText(_dRow[StringTable.GetString2(-1717079434)]));
-                        _update.Add(StringTable.GetString2(-1716764765), BeepPlayer.ToText(_dRow[StringTable.GetString2(-1716764765)]));
-                        _update.Add(keyCost, _cost);
-                        _update.Add(StringTable.GetString2(-1716553971), BeepPlayer.ToFlag(_dRow[StringTable.GetString2(-1716553971)]));
-                        _update.Add(StringTable.GetString2(-1716605652), BeepPlayer.ToText(_dRow[StringTable.GetString2(-1716605652)]));
+                        _update.BeginStatement(QueryBuilder2.QueryMode.Insert, statusSuffix);
+                        _update.AddValue(keyLineId, _newLineId);
+                        _update.AddValue(StringTable.GetString2(-1716760493), BeepPlayer.ToInteger(_dRow[StringTable.GetString2(-1716760493)]));
+                        _update.AddValue(keyDocNo, _docNo);
+                        _update.AddValue(keyItem, _item);
+                        _update.AddValue(keyQty, _qty);
+                        _update.AddValue(StringTable.GetString2(-1717063421), BeepPlayer.ToDecimal2(_dRow[StringTable.GetString2(-1717063421)]));
+                        _update.AddValue(keyUnit, _unit);
+                        _update.AddValue(StringTable.GetString2(-1716729579), BeepPlayer.ToDecimal2(_dRow[StringTable.GetString2(-1716729579)]));
+                        _update.AddValue(StringTable.GetString2(-1716684197), BeepPlayer.ToDecimal2(_dRow[StringTable.GetString2(-1716684197)]));
+                        _update.AddValue(StringTable.GetString2(-1716697675), BeepPlayer.ToDecimal2(_dRow[StringTable.GetString2(-1716697675)]));
+                        _update.AddValue(StringTable.GetString2(-1716697740), BeepPlayer.ToDecimal2(_dRow[StringTable.GetString2(-1716697740)]));
+                        _update.AddValue(StringTable.GetString2(-1716697805), BeepPlayer.ToDecimal2(_dRow[StringTable.GetString2(-1716697805)]));
+                        _update.AddValue(StringTable.GetString2(-1716738430), BeepPlayer.ToDecimal2(_dRow[StringTable.GetString2(-1716738430)]));
+                        _update.AddValue(StringTable.GetString2(-1716697616), BeepPlayer.ToDecimal2(_dRow[StringTable.GetString2(-1716697616)]));
+                        _update.AddValue(StringTable.GetString2(-1716776118), DateTime.Now);
+                        _update.AddValue(StringTable.GetString2(-1717063451), BeepPlayer.ToText(_dRow[StringTable.GetString2(-1717063451)]));
+                        _update.AddValue(StringTable.GetString2(-1717079434), BeepPlayer.ToText(_dRow[StringTable.GetString2(-1717079434)]));
+                        _update.AddValue(StringTable.GetString2(-1716764765), BeepPlayer.ToText(_dRow[StringTable.GetString2(-1716764765)]));
+                        _update.AddValue(keyCost, _cost);
+                        _update.AddValue(StringTable.GetString2(-1716553971), BeepPlayer.ToFlag(_dRow[StringTable.GetString2(-1716553971)]));
+                        _update.AddValue(StringTable.GetString2(-1716605652), BeepPlayer.ToText(_dRow[StringTable.GetString2(-1716605652)]));
                         string _discCode = BeepPlayer.ToText(_dRow[StringTable.GetString2(-1716554711)]);
-                        _update.Add(StringTable.GetString2(-1716606390), string.IsNullOrEmpty(_discCode) ? null : _discCode);
-                        _update.Append();
+                        _update.AddValue(StringTable.GetString2(-1716606390), string.IsNullOrEmpty(_discCode) ? null : _discCode);
+                        _update.AddToBatch();
 
                         string _type = BeepPlayer.ToText(_dRow[StringTable.GetString2(-1716757834)]);
                         if (_type.Equals(StringTable.GetString2(-1716736956)))
@@ -1160,11 +1160,11 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
                         decimal _oldCost = BeepPlayer.ToDecimal2(_oldRow[keyCost]);
                         decimal _newCost = BeepPlayer.ToDecimal2(_dRow[keyCost]);
 
-                        _update.Begin(QueryBuilder2.QueryMode.Update, statusSuffix);
-                        _update.Add(keyLineId, _lineId);
-                        _update.Add(StringTable.GetString2(-1716760493), BeepPlayer.ToInteger(_dRow[StringTable.GetString2(-1716760493)]));
-                        _update.Where(keyLineId, opEqual, _lineId, string.Empty);
-                        _update.Append();
+                        _update.BeginStatement(QueryBuilder2.QueryMode.Update, statusSuffix);
+                        _update.AddValue(keyLineId, _lineId);
+                        _update.AddValue(StringTable.GetString2(-1716760493), BeepPlayer.ToInteger(_dRow[StringTable.GetString2(-1716760493)]));
+                        _update.AddCondition(keyLineId, opEqual, _lineId, string.Empty);
+                        _update.AddToBatch();
 
                         string _type = BeepPlayer.ToText(_dRow[StringTable.GetString2(-1716757834)]);
                         if (_type.Equals(StringTable.GetString2(-1716736956)))
@@ -1331,7 +1331,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
             entryCounter = 0;
             // This is the only write on the edit path. The deletes, reversals, reposts and ledger
             // rebuild queued above all go in this one batch, so they succeed or fail together.
-            int _exec = _update.Execute(out _errMsg);
+            int _exec = _update.ExecuteBatch(out _errMsg);
             if (_exec == 0)
             {
                 if (!isNewRecord)

@@ -285,8 +285,8 @@ internal sealed class ExportRunner2
         {
             statusText = StringTable.GetString2(-1717082380);
             QueryBuilder2 spp = new QueryBuilder2();
-            spp.SetTarget(QueryBuilder2.QueryMode.Update, StringTable.GetString2(-1716711293));
-            spp.AddField(StringTable.GetString2(-1716757742), true);
+            spp.BeginStatement(QueryBuilder2.QueryMode.Update, StringTable.GetString2(-1716711293));
+            spp.AddValue(StringTable.GetString2(-1716757742), true);
             int tot = 0;
             // Every condition except the last gets a joining string, and the last gets none. With
             // three keys, the first two carry the joiner and the third ends the clause. Duplicate
@@ -303,10 +303,10 @@ internal sealed class ExportRunner2
                     spp.AddCondition(StringTable.GetString2(-1716773040), StringTable.GetString2(-1716768230), zx, string.Empty);
                 }
             }
-            spp.Complete();
+            spp.AddToBatch();
             string x = string.Empty;
 
-            spp.Execute(out x);
+            spp.ExecuteBatch(out x);
             spp = null;
 
             // The warehouse code is written to the local SQLite store only after the update

@@ -62,24 +62,24 @@ internal sealed partial class FileExporter
 		{
 			state.resultText = StringTable.GetString2(-1717082831);
 			QueryBuilder2 builder = new QueryBuilder2();
-			builder.luy(QueryBuilder2.QueryMode.Update, StringTable.GetString2(-1716746803));
-			builder.luz(StringTable.GetString2(-1716757742), true);
+			builder.BeginStatement(QueryBuilder2.QueryMode.Update, StringTable.GetString2(-1716746803));
+			builder.AddValue(StringTable.GetString2(-1716757742), true);
 			int index = 0;
 			foreach (string file2 in state.files)
 			{
 				if (index < state.files.Count - 1)
 				{
-					builder.luy(StringTable.GetString2(-1716773040), StringTable.GetString2(-1716768230), file2, StringTable.GetString2(-1717082853));
+					builder.AddCondition(StringTable.GetString2(-1716773040), StringTable.GetString2(-1716768230), file2, StringTable.GetString2(-1717082853));
 					index++;
 				}
 				else if (index == state.files.Count - 1)
 				{
-					builder.luy(StringTable.GetString2(-1716773040), StringTable.GetString2(-1716768230), file2, string.Empty);
+					builder.AddCondition(StringTable.GetString2(-1716773040), StringTable.GetString2(-1716768230), file2, string.Empty);
 				}
 			}
-			builder.lvb();
+			builder.AddToBatch();
 			string sql;
-			builder.luy(out sql);
+			builder.ExecuteBatch(out sql);
 			builder = null;
 			this.filePath.Substring(0, this.filePath.LastIndexOf(StringTable.GetString2(-1716767837)));
 			SqliteDatabase2 database = new SqliteDatabase2();
@@ -142,12 +142,12 @@ internal sealed partial class FileExporter
 		{
 			state.resultText = StringTable.GetString2(-1717082919);
 			QueryBuilder2 builder = new QueryBuilder2();
-			builder.luy(QueryBuilder2.QueryMode.Update, StringTable.GetString2(-1716746803));
-			builder.luz(StringTable.GetString2(-1716757742), true);
-			builder.luy(StringTable.GetString2(-1716773040), StringTable.GetString2(-1716768230), fileName, string.Empty);
-			builder.lvb();
+			builder.BeginStatement(QueryBuilder2.QueryMode.Update, StringTable.GetString2(-1716746803));
+			builder.AddValue(StringTable.GetString2(-1716757742), true);
+			builder.AddCondition(StringTable.GetString2(-1716773040), StringTable.GetString2(-1716768230), fileName, string.Empty);
+			builder.AddToBatch();
 			string sql;
-			builder.luy(out sql);
+			builder.ExecuteBatch(out sql);
 			this.filePath.Substring(0, this.filePath.LastIndexOf(StringTable.GetString2(-1716767837)));
 			SqliteDatabase2 database = new SqliteDatabase2();
 			database.OpenConnection();

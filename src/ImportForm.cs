@@ -734,7 +734,7 @@ public sealed class ImportForm : DevExpress.XtraEditors.XtraForm
 		this.RunPostImportStatement();
 		// Everything queued for all vouchers is executed in this one call. Its failure message is
 		// appended to the log, but the vouchers already written stay in place.
-		int builderResult = postingBuilder.luy(out postingMessage);
+		int builderResult = postingBuilder.ExecuteBatch(out postingMessage);
 		postingBuilder = null;
 		if (builderResult != 0)
 		{

@@ -534,28 +534,28 @@ public sealed class ImportForm3 : DevExpress.XtraEditors.XtraForm
 
             Objeto_Registro = new QueryBuilder2();
 
-            Objeto_Registro.luz();
-            Objeto_Registro.luy(QueryBuilder2.QueryMode.Insert, "MOVIMIENTOMAESTRO");
-            Objeto_Registro.luz("MM_NUMERO", sMM_Numero);
-            Objeto_Registro.luz("MM_FECHA", sFecha);
-            Objeto_Registro.luz("MM_HORA", sDateTime);
-            Objeto_Registro.luz(StringTable.GetString2(-1716729436), pCodigo);
-            Objeto_Registro.luz("NOMBRE", pNombre);
-            Objeto_Registro.luz(StringTable.GetString2(-1716729196), MM_Numero);
-            Objeto_Registro.luz("INVENTARIOORIGINAL", iExistencias);
-            Objeto_Registro.luz("INVENTARIOTOTOMADO", iTotInv);
-            Objeto_Registro.luz("DIFERENCIA", iDiferencia);
-            Objeto_Registro.luz("COSTO", Inv_Costo);
+            Objeto_Registro.BeginBatch();
+            Objeto_Registro.BeginStatement(QueryBuilder2.QueryMode.Insert, "MOVIMIENTOMAESTRO");
+            Objeto_Registro.AddValue("MM_NUMERO", sMM_Numero);
+            Objeto_Registro.AddValue("MM_FECHA", sFecha);
+            Objeto_Registro.AddValue("MM_HORA", sDateTime);
+            Objeto_Registro.AddValue(StringTable.GetString2(-1716729436), pCodigo);
+            Objeto_Registro.AddValue("NOMBRE", pNombre);
+            Objeto_Registro.AddValue(StringTable.GetString2(-1716729196), MM_Numero);
+            Objeto_Registro.AddValue("INVENTARIOORIGINAL", iExistencias);
+            Objeto_Registro.AddValue("INVENTARIOTOTOMADO", iTotInv);
+            Objeto_Registro.AddValue("DIFERENCIA", iDiferencia);
+            Objeto_Registro.AddValue("COSTO", Inv_Costo);
             // The total cost uses the absolute difference, so a unit cost of 2.50 with a
             // difference of -3 gives 7.50.
-            Objeto_Registro.luz("COSTOTOTAL", Inv_Costo * Math.Abs(iDiferencia));
-            Objeto_Registro.luz("ALMACEN", MM_Alias);
-            Objeto_Registro.luz("LOCALUID", BeepPlayer.aioy());
-            Objeto_Registro.luz(StringTable.GetString2(-1716760410), Bootstrapper.LookupKeyA);
-            Objeto_Registro.luz(StringTable.GetString2(-1716778506), pVariante);
-            Objeto_Registro.luz("CONCEPTO", 1);
-            Objeto_Registro.luz("FECHAENVIO", DateTime.Now);
-            Objeto_Registro.lvb();
+            Objeto_Registro.AddValue("COSTOTOTAL", Inv_Costo * Math.Abs(iDiferencia));
+            Objeto_Registro.AddValue("ALMACEN", MM_Alias);
+            Objeto_Registro.AddValue("LOCALUID", BeepPlayer.aioy());
+            Objeto_Registro.AddValue(StringTable.GetString2(-1716760410), Bootstrapper.LookupKeyA);
+            Objeto_Registro.AddValue(StringTable.GetString2(-1716778506), pVariante);
+            Objeto_Registro.AddValue("CONCEPTO", 1);
+            Objeto_Registro.AddValue("FECHAENVIO", DateTime.Now);
+            Objeto_Registro.AddToBatch();
 
             Registro = "Importación de Inventario del código " + pCodigo + " Fecha importación: " + sFecha;
             if (!pVariante.Equals(string.Empty))
@@ -599,7 +599,7 @@ public sealed class ImportForm3 : DevExpress.XtraEditors.XtraForm
 
             // Executes everything queued on Objeto_Registro. A non-zero result logs the product
             // with the returned error text.
-            int iReturn = Objeto_Registro.luy(out Error);
+            int iReturn = Objeto_Registro.ExecuteBatch(out Error);
             Objeto_Registro = null;
             if (iReturn != 0)
             {
@@ -671,12 +671,12 @@ public sealed class ImportForm3 : DevExpress.XtraEditors.XtraForm
         Consulta = StringTable.GetString2(-1716989549) + Tabla + StringTable.GetString2(-1716989626) + Campo + StringTable.GetString2(-1716989802) + Tipo + StringTable.GetString2(-1716989826) + Tabla;
 
         DataTable data = null;
-        pRegistro.luy(QueryBuilder2.QueryMode.Select);
-        pRegistro.luy(Consulta);
-        pRegistro.luz(StringTable.GetString2(-1716777434), Primary);
+        pRegistro.BeginStatement(QueryBuilder2.QueryMode.Select);
+        pRegistro.SetSql(Consulta);
+        pRegistro.AddValue(StringTable.GetString2(-1716777434), Primary);
         // A positive result from the select means failure. In that case nothing is queued for this
         // movement.
-        if (pRegistro.luy(ref data) > 0)
+        if (pRegistro.Fill(ref data) > 0)
         {
             return;
         }

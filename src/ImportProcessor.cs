@@ -90,7 +90,7 @@ internal sealed partial class ImportProcessor
 		// The step calls run in this order, not in the order of their names. Each step's result is
 		// shown before the next one starts.
 		QueryBuilder2 batch = new QueryBuilder2();
-		batch.Begin();
+		batch.BeginBatch();
 		state.CurrentStep = reader.ApplyFifthBatch(ref batch);
 		ownerForm.Invoke(new UiAction(state.ShowStep));
 		state.CurrentStep = reader.ApplyFirstBatch(ref batch);
@@ -126,7 +126,7 @@ internal sealed partial class ImportProcessor
 
 		// A non-zero return marks a failure. Because failures is only incremented here, the final
 		// message reflects only the commit result.
-		if (batch.Execute(out state.ErrorMessage) != 0)
+		if (batch.ExecuteBatch(out state.ErrorMessage) != 0)
 		{
 			state.CurrentStep = StringTable.GetString2(-1717086605);
 			failures++;

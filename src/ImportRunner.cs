@@ -110,7 +110,7 @@ internal sealed partial class ImportRunner
 
         // A zero result counts as success; otherwise the failure update is invoked before the
         // status text is set.
-        if (lKey.luy(out lState.ErrorCode) == 0)
+        if (lKey.ExecuteBatch(out lState.ErrorCode) == 0)
         {
             lState.StatusMessage = StringTable.GetString2(-1717087268);
         }

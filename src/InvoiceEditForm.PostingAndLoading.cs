@@ -142,9 +142,9 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
         strSQL = StringTable.GetString2(-1717068353);
 
         DataTable dtLine = null;
-        ep.SetMode(QueryBuilder2.QueryMode.Select);
+        ep.BeginStatement(QueryBuilder2.QueryMode.Select);
         ep.SetSql(strSQL);
-        ep.AddParameter(StringTable.GetString2(-1717068420), p_request_Id);
+        ep.AddValue(StringTable.GetString2(-1717068420), p_request_Id);
         // Fill returns a nonzero value on failure, so no rows are queued in that case. dtLine is
         // used only after Fill returns zero.
         if (ep.Fill(ref dtLine) > 0)
@@ -184,9 +184,9 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
             {
                 prdCode = BeepPlayer.ToText(dr[StringTable.GetString2(-1717147871)]);
 
-                dbParam.Begin(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1717022796));
+                dbParam.BeginStatement(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1717022796));
                 dbParam.AddCondition(StringTable.GetString2(-1717024382), StringTable.GetString2(-1716768230), prdCode, StringTable.GetString2(-1716768566));
-                dbParam.Execute();
+                dbParam.AddToBatch();
             }
         }
         // An edited record first has the postings under its last saved code (recordCode) removed,
@@ -334,9 +334,9 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
         }
 
         DataTable tmpDT = null;
-        ep.SetMode(QueryBuilder2.QueryMode.Select);
+        ep.BeginStatement(QueryBuilder2.QueryMode.Select);
         ep.SetSql(strSQL);
-        ep.AddParameter(StringTable.GetString2(-1716777434), code);
+        ep.AddValue(StringTable.GetString2(-1716777434), code);
         if (ep.Fill(ref tmpDT) > 0)
         {
             return;
@@ -416,9 +416,9 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
         strSQL = StringTable.GetString2(-1717071637);
 
         DataTable dtStored = null;
-        ep.SetMode(QueryBuilder2.QueryMode.Select);
+        ep.BeginStatement(QueryBuilder2.QueryMode.Select);
         ep.SetSql(strSQL);
-        ep.AddParameter(StringTable.GetString2(-1717071626), key);
+        ep.AddValue(StringTable.GetString2(-1717071626), key);
         // The stored rows read here are not used afterwards. A failed Fill still stops the method
         // before any posting is done.
         if (ep.Fill(ref dtStored) > 0)
@@ -447,30 +447,30 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
             if (!exists)
             {
                 ledgerPoster.UpdateBalance(itemKey, ledgerCode, amount, decimal.Zero, ref ep);
-                ep.Begin(QueryBuilder2.QueryMode.Insert, StringTable.GetString2(-1717071728));
-                ep.AddParameter(StringTable.GetString2(-1717071626), recordId);
-                ep.AddParameter(StringTable.GetString2(-1717164534), itemKey);
-                ep.AddParameter(StringTable.GetString2(-1717071624), amount);
-                ep.Execute();
+                ep.BeginStatement(QueryBuilder2.QueryMode.Insert, StringTable.GetString2(-1717071728));
+                ep.AddValue(StringTable.GetString2(-1717071626), recordId);
+                ep.AddValue(StringTable.GetString2(-1717164534), itemKey);
+                ep.AddValue(StringTable.GetString2(-1717071624), amount);
+                ep.AddToBatch();
             }
             else
             {
                 // The balance moves by the new amount in both branches, because the stored amount
                 // is increased by that amount rather than replaced with it.
                 ledgerPoster.UpdateBalance(itemKey, ledgerCode, amount, decimal.Zero, ref ep);
-                ep.Begin(QueryBuilder2.QueryMode.Update, StringTable.GetString2(-1717071728));
-                ep.AddParameter(StringTable.GetString2(-1717071624), existingAmount + amount);
+                ep.BeginStatement(QueryBuilder2.QueryMode.Update, StringTable.GetString2(-1717071728));
+                ep.AddValue(StringTable.GetString2(-1717071624), existingAmount + amount);
                 ep.AddCondition(StringTable.GetString2(-1717071626), StringTable.GetString2(-1716768230), recordId, StringTable.GetString2(-1716711917));
                 ep.AddCondition(StringTable.GetString2(-1717164534), StringTable.GetString2(-1716768230), itemKey, string.Empty);
-                ep.Execute();
+                ep.AddToBatch();
             }
         }
 
         // The delete condition matches only the amount column, with no record key, so every
         // zero-amount row in the table is removed.
-        ep.Begin(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1717071728));
+        ep.BeginStatement(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1717071728));
         ep.AddCondition(StringTable.GetString2(-1717071624), StringTable.GetString2(-1716768230), 0, string.Empty);
-        ep.Execute();
+        ep.AddToBatch();
     }
 
     /// <summary>
@@ -495,9 +495,9 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
         key = p_key;
         strSQL = StringTable.GetString2(-1717071637);
         dtStored = null;
-        ep.SetMode(QueryBuilder2.QueryMode.Select);
+        ep.BeginStatement(QueryBuilder2.QueryMode.Select);
         ep.SetSql(strSQL);
-        ep.AddParameter(StringTable.GetString2(-1717071626), key);
+        ep.AddValue(StringTable.GetString2(-1717071626), key);
         if (ep.Fill(ref dtStored) > 0)
         {
             return;
@@ -514,10 +514,10 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
             if (BeepPlayer.FindRowIndex(adjustedRows, StringTable.GetString2(-1717164534), itemKey) == -1)
             {
                 ledgerPoster.UpdateBalance(itemKey, ledgerCode, amount * decimal.MinusOne, decimal.Zero, ref ep);
-                ep.Begin(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1717071728));
+                ep.BeginStatement(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1717071728));
                 ep.AddCondition(StringTable.GetString2(-1717071626), StringTable.GetString2(-1716768230), recordId, StringTable.GetString2(-1716711917));
                 ep.AddCondition(StringTable.GetString2(-1717164534), StringTable.GetString2(-1716768230), itemKey, string.Empty);
-                ep.Execute();
+                ep.AddToBatch();
             }
         }
 
@@ -532,21 +532,21 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
             if (!FindExistingAmount(recordId, itemKey, ref existingAmount))
             {
                 ledgerPoster.UpdateBalance(itemKey, ledgerCode, amount, decimal.Zero, ref ep);
-                ep.Begin(QueryBuilder2.QueryMode.Insert, StringTable.GetString2(-1717071728));
-                ep.AddParameter(StringTable.GetString2(-1717071626), recordId);
-                ep.AddParameter(StringTable.GetString2(-1717164534), itemKey);
-                ep.AddParameter(StringTable.GetString2(-1717071624), amount);
-                ep.Execute();
+                ep.BeginStatement(QueryBuilder2.QueryMode.Insert, StringTable.GetString2(-1717071728));
+                ep.AddValue(StringTable.GetString2(-1717071626), recordId);
+                ep.AddValue(StringTable.GetString2(-1717164534), itemKey);
+                ep.AddValue(StringTable.GetString2(-1717071624), amount);
+                ep.AddToBatch();
             }
             else
             {
                 difference = amount - existingAmount;
                 ledgerPoster.UpdateBalance(itemKey, ledgerCode, difference, decimal.Zero, ref ep);
-                ep.Begin(QueryBuilder2.QueryMode.Update, StringTable.GetString2(-1717071728));
-                ep.AddParameter(StringTable.GetString2(-1717071624), amount);
+                ep.BeginStatement(QueryBuilder2.QueryMode.Update, StringTable.GetString2(-1717071728));
+                ep.AddValue(StringTable.GetString2(-1717071624), amount);
                 ep.AddCondition(StringTable.GetString2(-1717071626), StringTable.GetString2(-1716768230), recordId, StringTable.GetString2(-1716711917));
                 ep.AddCondition(StringTable.GetString2(-1717164534), StringTable.GetString2(-1716768230), itemKey, string.Empty);
-                ep.Execute();
+                ep.AddToBatch();
             }
         }
     }

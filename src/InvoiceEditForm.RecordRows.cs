@@ -280,7 +280,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
             // executed once below. A failure at any step reports the error and leaves the form in
             // edit mode with no audit entry.
             QueryBuilder2 batch = new QueryBuilder2();
-            batch.luz();
+            batch.BeginBatch();
 
             recordStore.aduq(recordKey, ref batch);
             // Reversal postings are queued before the new stock and ledger postings, so the
@@ -301,16 +301,16 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
             BeepPlayer.aoye(60);
             // Each delete is closed with the call that follows it before the next statement is
             // started, so the two deletes go out as separate statements keyed on the same record.
-            batch.luy(QueryBuilder2.QueryMode.Delete, captionKey);
-            batch.luy(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), recordKey, String.Empty);
-            batch.lvb();
+            batch.BeginStatement(QueryBuilder2.QueryMode.Delete, captionKey);
+            batch.AddCondition(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), recordKey, String.Empty);
+            batch.AddToBatch();
 
             BeepPlayer.aoye(80);
-            batch.luy(QueryBuilder2.QueryMode.Delete, lookupKey);
-            batch.luy(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), recordKey, String.Empty);
-            batch.lvb();
+            batch.BeginStatement(QueryBuilder2.QueryMode.Delete, lookupKey);
+            batch.AddCondition(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), recordKey, String.Empty);
+            batch.AddToBatch();
 
-            int result = batch.luy(out errorText);
+            int result = batch.ExecuteBatch(out errorText);
             batch = null;
 
             if (result != 0)
@@ -352,10 +352,10 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
 
         // This select runs while the save batch is still being built, and its rows add further
         // per-line postings to the same batch. A failed query silently adds nothing.
-        batch.luy( QueryBuilder2.QueryMode.Select );
-        batch.luy( sql );
-        batch.luz( StringTable.GetString2( -1716777434 ), recordKey );
-        if( batch.luy( ref table ) > 0 )
+        batch.BeginStatement( QueryBuilder2.QueryMode.Select );
+        batch.SetSql( sql );
+        batch.AddValue( StringTable.GetString2( -1716777434 ), recordKey );
+        if( batch.Fill( ref table ) > 0 )
         {
             return;
         }

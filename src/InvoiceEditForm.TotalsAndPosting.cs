@@ -226,12 +226,12 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
             ledgerPoster.BuildInsertCommand(rawItemId, ledgerCode, quantity * decimal.MinusOne, new decimal(0), ref builder);
             // Each BOM row gets its own detail line with its raw item id and quantity.
             action = "ADD";
-            builder.SetTable(QueryBuilder2.QueryMode.Insert, "invoice_details");
-            builder.SetAction(action);
+            builder.BeginStatement(QueryBuilder2.QueryMode.Insert, "invoice_details");
+            builder.SetSql(action);
             builder.AddValue("people_type_id", codeEdit.EditValue.ToString());
             builder.AddValue("invoice_details_item_id", rawItemId);
             builder.AddValue("invoice_details_qty", quantity);
-            builder.Complete();
+            builder.AddToBatch();
         }
     }
 
@@ -259,8 +259,8 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
         }
         // The delete is queued after the reversals so every saved line is read and reversed before
         // its row goes.
-        builder.SetTable(QueryBuilder2.QueryMode.Delete, "invoice_details");
-        builder.SetKey("people_type_id", "invoice_details_number", invoiceNumber, string.Empty);
-        builder.Complete();
+        builder.BeginStatement(QueryBuilder2.QueryMode.Delete, "invoice_details");
+        builder.AddCondition("people_type_id", "invoice_details_number", invoiceNumber, string.Empty);
+        builder.AddToBatch();
     }
 }

@@ -304,11 +304,11 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
                 return result;
             }
 
-            // Begin starts the batch. Every SetTable/AddValue/AddStatement group below adds one
-            // statement to it, and nothing reaches the database until Execute.
+            // BeginBatch starts the batch. Every BeginStatement/AddValue/AddToBatch group below adds one
+            // statement to it, and nothing reaches the database until ExecuteBatch.
             QueryBuilder2 insertQuery = new QueryBuilder2();
-            insertQuery.Begin();
-            insertQuery.SetTable(QueryBuilder2.QueryMode.Insert, lookupKey);
+            insertQuery.BeginBatch();
+            insertQuery.BeginStatement(QueryBuilder2.QueryMode.Insert, lookupKey);
             insertQuery.AddValue(StringTable.GetString2(-1716777434), code);
             insertQuery.AddValue(StringTable.GetString2(-1716760337), nameEdit.EditValue);
             insertQuery.AddValue(StringTable.GetString2(-1717064595), categoryComboBox.EditValue);
@@ -368,7 +368,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
                 insertQuery.AddValue(StringTable.GetString2(-1716760453), SelectedCode);
             }
 
-            insertQuery.AddStatement();
+            insertQuery.AddToBatch();
 
             if (isLoading == false)
             {
@@ -390,7 +390,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
                 string lineCode = code + BeepPlayer.ToText(row[StringTable.GetString2(-1716777419)]);
                 string lineType = BeepPlayer.ToText(row[StringTable.GetString2(-1717126374)]);
 
-                insertQuery.SetTable(QueryBuilder2.QueryMode.Insert, captionKey);
+                insertQuery.BeginStatement(QueryBuilder2.QueryMode.Insert, captionKey);
                 insertQuery.AddValue(StringTable.GetString2(-1716777419), lineCode);
                 insertQuery.AddValue(StringTable.GetString2(-1716760493), BeepPlayer.ToInt(row[StringTable.GetString2(-1716760493)]));
                 insertQuery.AddValue(StringTable.GetString2(-1716777434), code);
@@ -419,7 +419,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
                 {
                     insertQuery.AddValue(StringTable.GetString2(-1716606390), null);
                 }
-                insertQuery.AddStatement();
+                insertQuery.AddToBatch();
 
                 if (exactAmountCheck.Checked == false)
                 {
@@ -541,7 +541,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
 
             // The whole batch succeeds or fails as one. Only status 0 counts as success, and the
             // builder is dropped afterwards whatever the outcome.
-            status = insertQuery.Execute(out errorText);
+            status = insertQuery.ExecuteBatch(out errorText);
             insertQuery = null;
             if (status == 0)
             {
@@ -712,8 +712,8 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
             // changes per line state, postings, balances and the renaming, all run in one Execute
             // call.
             QueryBuilder2 updateQuery = new QueryBuilder2();
-            updateQuery.Begin();
-            updateQuery.SetTable(QueryBuilder2.QueryMode.Update, lookupKey);
+            updateQuery.BeginBatch();
+            updateQuery.BeginStatement(QueryBuilder2.QueryMode.Update, lookupKey);
             updateQuery.AddValue(StringTable.GetString2(-1716777434), code);
             updateQuery.AddValue(StringTable.GetString2(-1716756087), voucherDate);
             updateQuery.AddValue(StringTable.GetString2(-1716776633), companyCode);
@@ -771,9 +771,9 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
             }
             // The WHERE clause uses the last saved code, while the SET list carries the new code.
             // This is how renaming the header works.
-            updateQuery.AddWhere(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), recordCode, string.Empty);
+            updateQuery.AddCondition(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), currencyCode, string.Empty);
 
-            updateQuery.AddStatement();
+            updateQuery.AddToBatch();
 
             if (isLoading == false)
             {
@@ -786,9 +786,9 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
             // The same builder is switched to select mode to read the currently saved lines for
             // the last saved code before queued statements run. A non-zero result from Fill is treated as
             // a failure and stops with -1, and the queued statements are never executed.
-            updateQuery.SetMode(QueryBuilder2.QueryMode.Select);
-            updateQuery.SetCommandText(selectText);
-            updateQuery.AddValue(StringTable.GetString2(-1716777434), recordCode);
+            updateQuery.BeginStatement(QueryBuilder2.QueryMode.Select);
+            updateQuery.SetSql(selectText);
+            updateQuery.AddValue(StringTable.GetString2(-1716777434), currencyCode);
 
             if (updateQuery.Fill(ref savedRows) > 0)
             {
@@ -838,9 +838,9 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
                             calculator.RemoveAverageCost(lineCode, code, lineType, typeText, oldItemCode, oldQuantity, oldUnit, ref updateQuery);
                         }
 
-                        updateQuery.SetTable(QueryBuilder2.QueryMode.Delete, captionKey);
-                        updateQuery.AddWhere(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), lineCode, string.Empty);
-                        updateQuery.AddStatement();
+                        updateQuery.BeginStatement(QueryBuilder2.QueryMode.Delete, captionKey);
+                        updateQuery.AddCondition(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), lineCode, string.Empty);
+                        updateQuery.AddToBatch();
 
                         processed++;
 
@@ -878,7 +878,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
                         decimal oldPrice = BeepPlayer.ToDecimal2(oldRow[StringTable.GetString2(-1717022916)]);
                         decimal price = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717022916)]);
 
-                        updateQuery.SetTable(QueryBuilder2.QueryMode.Update, captionKey);
+                        updateQuery.BeginStatement(QueryBuilder2.QueryMode.Update, captionKey);
                         updateQuery.AddValue(StringTable.GetString2(-1716777419), lineCode);
                         updateQuery.AddValue(StringTable.GetString2(-1716777434), code);
                         updateQuery.AddValue(StringTable.GetString2(-1716760493), BeepPlayer.ToInt(row[StringTable.GetString2(-1716760493)]));
@@ -908,8 +908,8 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
                         {
                             updateQuery.AddValue(StringTable.GetString2(-1716606390), null);
                         }
-                        updateQuery.AddWhere(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), lineCode, string.Empty);
-                        updateQuery.AddStatement();
+                        updateQuery.AddCondition(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), lineCode, string.Empty);
+                        updateQuery.AddToBatch();
 
                         if (exactAmountCheck.Checked == false)
                         {
@@ -955,7 +955,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
                         // add. Rows that already exist keep their stored key.
                         string newLineCode = code + BeepPlayer.ToText(row[StringTable.GetString2(-1716777419)]);
 
-                        updateQuery.SetTable(QueryBuilder2.QueryMode.Insert, captionKey);
+                        updateQuery.BeginStatement(QueryBuilder2.QueryMode.Insert, captionKey);
                         updateQuery.AddValue(StringTable.GetString2(-1716777419), newLineCode);
                         updateQuery.AddValue(StringTable.GetString2(-1716760493), BeepPlayer.ToInt(row[StringTable.GetString2(-1716760493)]));
                         updateQuery.AddValue(StringTable.GetString2(-1716777434), code);
@@ -984,7 +984,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
                         {
                             updateQuery.AddValue(StringTable.GetString2(-1716606390), null);
                         }
-                        updateQuery.AddStatement();
+                        updateQuery.AddToBatch();
 
                         string warehouse = BeepPlayer.ToText(row[StringTable.GetString2(-1716776633)]);
                         string itemKind = BeepPlayer.ToText(row[StringTable.GetString2(-1716606064)]);
@@ -1061,11 +1061,11 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
 
                         // For unchanged rows only the line key and position are rewritten, which
                         // keeps the ordering after rows are deleted or inserted.
-                        updateQuery.SetTable(QueryBuilder2.QueryMode.Update, captionKey);
+                        updateQuery.BeginStatement(QueryBuilder2.QueryMode.Update, captionKey);
                         updateQuery.AddValue(StringTable.GetString2(-1716777419), lineCode);
                         updateQuery.AddValue(StringTable.GetString2(-1716760493), BeepPlayer.ToInt(row[StringTable.GetString2(-1716760493)]));
-                        updateQuery.AddWhere(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), lineCode, string.Empty);
-                        updateQuery.AddStatement();
+                        updateQuery.AddCondition(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), lineCode, string.Empty);
+                        updateQuery.AddToBatch();
 
                         // Items of this kind are posted again when the voucher date or code
                         // differs from the saved baseline, because their entries carry those
@@ -1168,7 +1168,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
                 LookupBinder.DefaultBinding, companyCode, ref updateQuery);
             lineIndex = 0;
 
-            status = updateQuery.Execute(out errorText);
+            status = updateQuery.ExecuteBatch(out errorText);
             updateQuery = null;
             if (status == 0)
             {

@@ -419,32 +419,32 @@ public sealed class InvoiceEntryForm : XtraForm
 				// The ticks make the id differ between two saves of the same code and currency.
 				entryId = code + StringTable.GetString2(-1716780676) + DateTime.Now.Ticks.ToString() + StringTable.GetString2(-1716780676) + cboCurrency.Text + StringTable.GetString2(-1716780676) + BeepPlayer.aioy();
 				query = new QueryBuilder2();
-				query.luz();
-				query.luy(QueryBuilder2.QueryMode.Insert, StringTable.GetString2(-1716988042));
-				query.luz(StringTable.GetString2(-1716777419), entryId);
-				query.luz(StringTable.GetString2(-1716988063), reference);
-				query.luz(StringTable.GetString2(-1716756087), date);
-				query.luz(StringTable.GetString2(-1716729436), code);
-				query.luz(StringTable.GetString2(-1716708561), cboCurrency.Text);
-				query.luz(StringTable.GetString2(-1716729196), txtUnit.Text);
-				query.luz(StringTable.GetString2(-1716988077), systemValue);
-				query.luz(StringTable.GetString2(-1716988094), actualValue);
-				query.luz(StringTable.GetString2(-1716988109), difference);
-				query.luz(StringTable.GetString2(-1716729315), System.Convert.ToDecimal(txtUnitCost.EditValue));
-				query.luz(StringTable.GetString2(-1716713094), System.Convert.ToDecimal(txtTotalCost.EditValue));
-				query.luz(StringTable.GetString2(-1716777794), lookupCustomer.EditValue);
-				query.luz(StringTable.GetString2(-1716988126), BeepPlayer.aioy());
-				query.luz(StringTable.GetString2(-1716760410), txtUser.EditValue);
-				query.luz(StringTable.GetString2(-1716778506), note);
+				query.BeginBatch();
+				query.BeginStatement(QueryBuilder2.QueryMode.Insert, StringTable.GetString2(-1716988042));
+				query.AddValue(StringTable.GetString2(-1716777419), entryId);
+				query.AddValue(StringTable.GetString2(-1716988063), reference);
+				query.AddValue(StringTable.GetString2(-1716756087), date);
+				query.AddValue(StringTable.GetString2(-1716729436), code);
+				query.AddValue(StringTable.GetString2(-1716708561), cboCurrency.Text);
+				query.AddValue(StringTable.GetString2(-1716729196), txtUnit.Text);
+				query.AddValue(StringTable.GetString2(-1716988077), systemValue);
+				query.AddValue(StringTable.GetString2(-1716988094), actualValue);
+				query.AddValue(StringTable.GetString2(-1716988109), difference);
+				query.AddValue(StringTable.GetString2(-1716729315), System.Convert.ToDecimal(txtUnitCost.EditValue));
+				query.AddValue(StringTable.GetString2(-1716713094), System.Convert.ToDecimal(txtTotalCost.EditValue));
+				query.AddValue(StringTable.GetString2(-1716777794), lookupCustomer.EditValue);
+				query.AddValue(StringTable.GetString2(-1716988126), BeepPlayer.aioy());
+				query.AddValue(StringTable.GetString2(-1716760410), txtUser.EditValue);
+				query.AddValue(StringTable.GetString2(-1716778506), note);
 				// The flag is stored as 1 for entries posted directly. SavePendingEntries sets it
 				// to 1 for rows still at zero or below.
-				query.luz(StringTable.GetString2(-1717022916), 1);
-				query.luz(StringTable.GetString2(-1716776118), DateTime.Now);
+				query.AddValue(StringTable.GetString2(-1717022916), 1);
+				query.AddValue(StringTable.GetString2(-1716776118), DateTime.Now);
 				if (!string.IsNullOrEmpty(off))
 				{
-					query.luz(StringTable.GetString2(-1716760453), off);
+					query.AddValue(StringTable.GetString2(-1716760453), off);
 				}
-				query.lvb();
+				query.AddToBatch();
 				string description = StringTable.GetString2(-1716988141) + code + StringTable.GetString2(-1716988156) + reference;
 				if (!note.Equals(string.Empty))
 				{
@@ -494,7 +494,7 @@ public sealed class InvoiceEntryForm : XtraForm
 				}
 				// Everything queued above runs here. A result of 0 means success, and anything
 				// else shows the error in a log viewer with the form left as it is.
-				int saveResult = query.luy(out error);
+				int saveResult = query.ExecuteBatch(out error);
 				query = null;
 				// Journal line numbers start again at zero for the next posting.
 				_lineNumber = 0;
@@ -606,12 +606,12 @@ public sealed class InvoiceEntryForm : XtraForm
 		linkId = entryId;
 		string sql = StringTable.GetString2(-1716989549) + headerTable + StringTable.GetString2(-1716989626) + detailTable + StringTable.GetString2(-1716989802) + keyColumn + StringTable.GetString2(-1716989826) + headerTable;
 		DataTable rows = null;
-		query.luy(QueryBuilder2.QueryMode.Command);
-		query.luy(sql);
-		query.luz(StringTable.GetString2(-1716777434), linkId);
+		query.BeginStatement(QueryBuilder2.QueryMode.Command);
+		query.SetSql(sql);
+		query.AddValue(StringTable.GetString2(-1716777434), linkId);
 		// A result above zero means the query failed, and no journal lines are written for this
 		// entry.
-		if (query.luy(ref rows) > 0)
+		if (query.Fill(ref rows) > 0)
 		{
 			return;
 		}
@@ -767,10 +767,10 @@ public sealed class InvoiceEntryForm : XtraForm
 		linkId = entryId;
 		string sql = StringTable.GetString2(-1717487719) + headerTable + StringTable.GetString2(-1717487816) + detailTable + StringTable.GetString2(-1716989802) + keyColumn + StringTable.GetString2(-1717488016) + headerTable;
 		DataTable rows = null;
-		query.luy(QueryBuilder2.QueryMode.Command);
-		query.luy(sql);
-		query.luz(StringTable.GetString2(-1716777434), linkId);
-		if (query.luy(ref rows) > 0)
+		query.BeginStatement(QueryBuilder2.QueryMode.Command);
+		query.SetSql(sql);
+		query.AddValue(StringTable.GetString2(-1716777434), linkId);
+		if (query.Fill(ref rows) > 0)
 		{
 			return;
 		}
@@ -974,13 +974,13 @@ public sealed class InvoiceEntryForm : XtraForm
 					if (_fromPending)
 					{
 						detailCode = BeepPlayer.aoys(row[StringTable.GetString2(-1717147871)]);
-						query.luy(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1717022796));
-						query.luy(StringTable.GetString2(-1717024382), StringTable.GetString2(-1716768230), entryId, StringTable.GetString2(-1716768566));
-						query.lvb();
-						query.luy(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1716974928));
-						query.luy(StringTable.GetString2(-1717024382), StringTable.GetString2(-1716768230), detailCode, StringTable.GetString2(-1716711917));
-						query.luy(StringTable.GetString2(-1716732746), StringTable.GetString2(-1716768230), entryId, StringTable.GetString2(-1716768566));
-						query.lvb();
+						query.BeginStatement(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1717022796));
+						query.AddCondition(StringTable.GetString2(-1717024382), StringTable.GetString2(-1716768230), entryId, StringTable.GetString2(-1716768566));
+						query.AddToBatch();
+						query.BeginStatement(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1716974928));
+						query.AddCondition(StringTable.GetString2(-1717024382), StringTable.GetString2(-1716768230), detailCode, StringTable.GetString2(-1716711917));
+						query.AddCondition(StringTable.GetString2(-1716732746), StringTable.GetString2(-1716768230), entryId, StringTable.GetString2(-1716768566));
+						query.AddToBatch();
 					}
 					_priceCalculator.QueueEntryQuantity(detailCode, itemCode, entryId, reference, _moduleCode, currency, quantity, ref query);
 				}
@@ -1003,9 +1003,9 @@ public sealed class InvoiceEntryForm : XtraForm
 					{
 						rowStatus = BeepPlayer.aoys(row[StringTable.GetString2(-1716737392)]);
 						detailCode = BeepPlayer.aoys(row[StringTable.GetString2(-1717147871)]);
-						query.luy(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1717022796));
-						query.luy(StringTable.GetString2(-1717024382), StringTable.GetString2(-1716768230), detailCode, StringTable.GetString2(-1716768566));
-						query.lvb();
+						query.BeginStatement(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1717022796));
+						query.AddCondition(StringTable.GetString2(-1717024382), StringTable.GetString2(-1716768230), detailCode, StringTable.GetString2(-1716768566));
+						query.AddToBatch();
 					}
 					// On the minus pending path, the order matters: the old rows are removed
 					// first, then the shared step and the candidate links, and only then are the
@@ -1789,7 +1789,7 @@ public sealed class InvoiceEntryForm : XtraForm
 			return result;
 		}
 		QueryBuilder2 query = new QueryBuilder2();
-		query.luz();
+		query.BeginBatch();
 		foreach (DataRow row in _pendingEntries.Rows)
 		{
 			entryId = BeepPlayer.aoys(row[StringTable.GetString2(-1716732746)]);
@@ -1815,10 +1815,10 @@ public sealed class InvoiceEntryForm : XtraForm
 				// A row whose flag is still zero or below is marked posted within the same batch.
 				if (flag <= 0m)
 				{
-					query.luy(QueryBuilder2.QueryMode.Update, StringTable.GetString2(-1716988042));
-					query.luz(StringTable.GetString2(-1717022916), 1);
-					query.luy(StringTable.GetString2(-1716732746), StringTable.GetString2(-1716768230), entryId, string.Empty);
-					query.lvb();
+					query.BeginStatement(QueryBuilder2.QueryMode.Update, StringTable.GetString2(-1716988042));
+					query.AddValue(StringTable.GetString2(-1717022916), 1);
+					query.AddCondition(StringTable.GetString2(-1716732746), StringTable.GetString2(-1716768230), entryId, string.Empty);
+					query.AddToBatch();
 				}
 				description = StringTable.GetString2(-1716988141) + code + StringTable.GetString2(-1716988156) + reference;
 				if (!note.Equals(string.Empty))
@@ -1865,7 +1865,7 @@ public sealed class InvoiceEntryForm : XtraForm
 				}
 			}
 		}
-		int saveResult = query.luy(out error);
+		int saveResult = query.ExecuteBatch(out error);
 		query = null;
 		if (saveResult == 0)
 		{

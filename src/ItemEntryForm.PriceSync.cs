@@ -41,59 +41,59 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
             code = Settings2.ActiveScope + "S" + this.codeTextEdit.Text.Trim() + "S" + DateTime.Now.Ticks.ToString() + StringTable.GetString2(-1716603929);
             // An empty id field is the only test for a new record. Whitespace in idEdit counts as
             // an existing record.
-            query.luy(QueryBuilder2.QueryMode.newItem, StringTable.GetString2(-1716711200));
-            query.luz(StringTable.GetString2(-1716777419), code);
-            query.luz(StringTable.GetString2(-1716729436), this.codeTextEdit.Text.Trim());
-            query.luz(StringTable.GetString2(-1716729448), this.statusCombo.EditValue.ToString());
-            query.luz(StringTable.GetString2(-1716606794), this.amountEdit.EditValue);
+            query.BeginStatement(QueryBuilder2.QueryMode.newItem, StringTable.GetString2(-1716711200));
+            query.AddValue(StringTable.GetString2(-1716777419), code);
+            query.AddValue(StringTable.GetString2(-1716729436), this.codeTextEdit.Text.Trim());
+            query.AddValue(StringTable.GetString2(-1716729448), this.statusCombo.EditValue.ToString());
+            query.AddValue(StringTable.GetString2(-1716606794), this.amountEdit.EditValue);
             // The insert writes a fixed 1 into this field, whatever the grid holds.
-            query.luz(StringTable.GetString2(-1716606789), 1);
+            query.AddValue(StringTable.GetString2(-1716606789), 1);
 
             if (this.referenceEdit.Text.Trim().Equals(String.Empty) == false)
             {
-                query.luz(StringTable.GetString2(-1716729418), this.referenceEdit.Text);
+                query.AddValue(StringTable.GetString2(-1716729418), this.referenceEdit.Text);
             }
             else
             {
                 // A blank reference is stored as DBNull rather than an empty string, so the column
                 // reads as null.
-                query.luz(StringTable.GetString2(-1716729418), DBNull.Value);
+                query.AddValue(StringTable.GetString2(-1716729418), DBNull.Value);
             }
 
-            query.luz(StringTable.GetString2(-1716606806), this.ReferenceText.EditValue);
-            query.luz(StringTable.GetString2(-1716606823), this.freightEdit.EditValue);
-            query.luz("DispMemberLevel", "A");
-            query.luz("UpdTime", DateTime.Now);
-            query.lvb();
+            query.AddValue(StringTable.GetString2(-1716606806), this.ReferenceText.EditValue);
+            query.AddValue(StringTable.GetString2(-1716606823), this.freightEdit.EditValue);
+            query.AddValue("DispMemberLevel", "A");
+            query.AddValue("UpdTime", DateTime.Now);
+            query.AddToBatch();
         }
         else
         {
             // The edit branch builds a fresh key in the same way, so the update rewrites the key
             // column as well as the other fields.
             code = Settings2.ActiveScope + "S" + this.codeTextEdit.Text.Trim() + "S" + DateTime.Now.Ticks.ToString() + StringTable.GetString2(-1716603929);
-            query.luy(QueryBuilder2.QueryMode.editItem, StringTable.GetString2(-1716711200));
-            query.luz(StringTable.GetString2(-1716729436), this.codeTextEdit.Text.Trim());
-            query.luz(StringTable.GetString2(-1716777419), code);
-            query.luz(StringTable.GetString2(-1716729448), this.statusCombo.EditValue.ToString());
-            query.luz(StringTable.GetString2(-1716606794), this.amountEdit.EditValue);
-            query.luz(StringTable.GetString2(-1716606789), 1);
+            query.BeginStatement(QueryBuilder2.QueryMode.editItem, StringTable.GetString2(-1716711200));
+            query.AddValue(StringTable.GetString2(-1716729436), this.codeTextEdit.Text.Trim());
+            query.AddValue(StringTable.GetString2(-1716777419), code);
+            query.AddValue(StringTable.GetString2(-1716729448), this.statusCombo.EditValue.ToString());
+            query.AddValue(StringTable.GetString2(-1716606794), this.amountEdit.EditValue);
+            query.AddValue(StringTable.GetString2(-1716606789), 1);
 
             if (this.referenceEdit.Text.Trim().Equals(String.Empty) == false)
             {
-                query.luz(StringTable.GetString2(-1716729418), this.referenceEdit.Text);
+                query.AddValue(StringTable.GetString2(-1716729418), this.referenceEdit.Text);
             }
             else
             {
-                query.luz(StringTable.GetString2(-1716729418), DBNull.Value);
+                query.AddValue(StringTable.GetString2(-1716729418), DBNull.Value);
             }
 
-            query.luz(StringTable.GetString2(-1716606806), this.ReferenceText.EditValue);
-            query.luz(StringTable.GetString2(-1716606823), this.freightEdit.EditValue);
-            query.luz("DispMemberLevel", "A");
-            query.luz("UpdTime", DateTime.Now);
+            query.AddValue(StringTable.GetString2(-1716606806), this.ReferenceText.EditValue);
+            query.AddValue(StringTable.GetString2(-1716606823), this.freightEdit.EditValue);
+            query.AddValue("DispMemberLevel", "A");
+            query.AddValue("UpdTime", DateTime.Now);
             // The update is matched on descriptionEdit's text, not on the key built above.
-            query.luy(StringTable.GetString2(-1716777419), "=", this.descriptionEdit.Text, String.Empty);
-            query.lvb();
+            query.AddCondition(StringTable.GetString2(-1716777419), "=", this.descriptionEdit.Text, String.Empty);
+            query.AddToBatch();
         }
 
         this.pricingService.Prepare("SelectStockItem");
@@ -116,9 +116,9 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
                 string strItemCode = BeepPlayer.aoys(dr[StringTable.GetString2(-1716777419)]);
                 if (BeepPlayer.aioy(stockTable, StringTable.GetString2(-1716777419), strItemCode) == -1)
                 {
-                    query.luy(QueryBuilder2.QueryMode.deleteItem, StringTable.GetString2(-1716711200));
-                    query.luy(StringTable.GetString2(-1716777419), "=", strItemCode, String.Empty);
-                    query.lvb();
+                    query.BeginStatement(QueryBuilder2.QueryMode.deleteItem, StringTable.GetString2(-1716711200));
+                    query.AddCondition(StringTable.GetString2(-1716777419), "=", strItemCode, String.Empty);
+                    query.AddToBatch();
                 }
             }
         }
@@ -146,25 +146,25 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
                 // row.
                 code = Settings2.ActiveScope + "S" + this.codeTextEdit.Text.Trim() + "S" + DateTime.Now.Ticks.ToString() + "S" + this.currentRowNumber.ToString();
 
-                query.luy(QueryBuilder2.QueryMode.newItem, StringTable.GetString2(-1716711200));
-                query.luz(StringTable.GetString2(-1716777419), code);
-                query.luz(StringTable.GetString2(-1716729436), this.codeTextEdit.Text.Trim());
-                query.luz(StringTable.GetString2(-1716729448), BeepPlayer.aoys(adr[StringTable.GetString2(-1716729448)]));
-                query.luz(StringTable.GetString2(-1716606794), BeepPlayer.aoyv(adr[StringTable.GetString2(-1716606794)]));
+                query.BeginStatement(QueryBuilder2.QueryMode.newItem, StringTable.GetString2(-1716711200));
+                query.AddValue(StringTable.GetString2(-1716777419), code);
+                query.AddValue(StringTable.GetString2(-1716729436), this.codeTextEdit.Text.Trim());
+                query.AddValue(StringTable.GetString2(-1716729448), BeepPlayer.aoys(adr[StringTable.GetString2(-1716729448)]));
+                query.AddValue(StringTable.GetString2(-1716606794), BeepPlayer.aoyv(adr[StringTable.GetString2(-1716606794)]));
                 // Unlike the main record, an inserted row with a blank reference leaves the column
                 // out, rather than writing DBNull.
                 if (!BeepPlayer.aoys(adr[StringTable.GetString2(-1716729418)]).Trim().Equals(String.Empty))
                 {
-                    query.luz(StringTable.GetString2(-1716729418), BeepPlayer.aoys(adr[StringTable.GetString2(-1716729418)]));
+                    query.AddValue(StringTable.GetString2(-1716729418), BeepPlayer.aoys(adr[StringTable.GetString2(-1716729418)]));
                 }
-                query.luz(StringTable.GetString2(-1716606789), BeepPlayer.ToDecimal2(adr[StringTable.GetString2(-1716606789)]));
-                query.luz(StringTable.GetString2(-1716606806), BeepPlayer.ToDecimal2(adr[StringTable.GetString2(-1716606806)]));
-                query.luz(StringTable.GetString2(-1716606823), BeepPlayer.ToDecimal2(adr[StringTable.GetString2(-1716606823)]));
+                query.AddValue(StringTable.GetString2(-1716606789), BeepPlayer.ToDecimal2(adr[StringTable.GetString2(-1716606789)]));
+                query.AddValue(StringTable.GetString2(-1716606806), BeepPlayer.ToDecimal2(adr[StringTable.GetString2(-1716606806)]));
+                query.AddValue(StringTable.GetString2(-1716606823), BeepPlayer.ToDecimal2(adr[StringTable.GetString2(-1716606823)]));
                 // Grid rows take this level from the string table, while the main record is always
                 // written with "A".
-                query.luz("DispMemberLevel", StringTable.GetString2(-1716767723));
-                query.luz("UpdTime", DateTime.Now);
-                query.lvb();
+                query.AddValue("DispMemberLevel", StringTable.GetString2(-1716767723));
+                query.AddValue("UpdTime", DateTime.Now);
+                query.AddToBatch();
             }
             else if (rowFlag.Equals("E"))
             {
@@ -172,26 +172,26 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
                 // old key.
                 code = Settings2.ActiveScope + "S" + this.codeTextEdit.Text.Trim() + "S" + DateTime.Now.Ticks.ToString() + "S" + this.currentRowNumber.ToString();
 
-                query.luy(QueryBuilder2.QueryMode.editItem, StringTable.GetString2(-1716711200));
-                query.luz(StringTable.GetString2(-1716777419), code);
-                query.luz(StringTable.GetString2(-1716729436), this.codeTextEdit.Text.Trim());
-                query.luz(StringTable.GetString2(-1716729448), BeepPlayer.aoys(adr[StringTable.GetString2(-1716729448)]));
-                query.luz(StringTable.GetString2(-1716606794), BeepPlayer.aoyv(adr[StringTable.GetString2(-1716606794)]));
-                query.luz(StringTable.GetString2(-1716606789), BeepPlayer.ToDecimal2(adr[StringTable.GetString2(-1716606789)]));
+                query.BeginStatement(QueryBuilder2.QueryMode.editItem, StringTable.GetString2(-1716711200));
+                query.AddValue(StringTable.GetString2(-1716777419), code);
+                query.AddValue(StringTable.GetString2(-1716729436), this.codeTextEdit.Text.Trim());
+                query.AddValue(StringTable.GetString2(-1716729448), BeepPlayer.aoys(adr[StringTable.GetString2(-1716729448)]));
+                query.AddValue(StringTable.GetString2(-1716606794), BeepPlayer.aoyv(adr[StringTable.GetString2(-1716606794)]));
+                query.AddValue(StringTable.GetString2(-1716606789), BeepPlayer.ToDecimal2(adr[StringTable.GetString2(-1716606789)]));
                 if (!BeepPlayer.aoys(adr[StringTable.GetString2(-1716729418)]).Trim().Equals(String.Empty))
                 {
-                    query.luz(StringTable.GetString2(-1716729418), BeepPlayer.aoys(adr[StringTable.GetString2(-1716729418)]));
+                    query.AddValue(StringTable.GetString2(-1716729418), BeepPlayer.aoys(adr[StringTable.GetString2(-1716729418)]));
                 }
                 else
                 {
-                    query.luz(StringTable.GetString2(-1716729418), DBNull.Value);
+                    query.AddValue(StringTable.GetString2(-1716729418), DBNull.Value);
                 }
-                query.luz(StringTable.GetString2(-1716606806), BeepPlayer.ToDecimal2(adr[StringTable.GetString2(-1716606806)]));
-                query.luz(StringTable.GetString2(-1716606823), BeepPlayer.ToDecimal2(adr[StringTable.GetString2(-1716606823)]));
-                query.luz("DispMemberLevel", StringTable.GetString2(-1716767723));
-                query.luz("UpdTime", DateTime.Now);
-                query.luy(StringTable.GetString2(-1716777419), "=", BeepPlayer.aoys(adr[StringTable.GetString2(-1716777419)]), String.Empty);
-                query.lvb();
+                query.AddValue(StringTable.GetString2(-1716606806), BeepPlayer.ToDecimal2(adr[StringTable.GetString2(-1716606806)]));
+                query.AddValue(StringTable.GetString2(-1716606823), BeepPlayer.ToDecimal2(adr[StringTable.GetString2(-1716606823)]));
+                query.AddValue("DispMemberLevel", StringTable.GetString2(-1716767723));
+                query.AddValue("UpdTime", DateTime.Now);
+                query.AddCondition(StringTable.GetString2(-1716777419), "=", BeepPlayer.aoys(adr[StringTable.GetString2(-1716777419)]), String.Empty);
+                query.AddToBatch();
 
             }
             else if (rowFlag.Equals("D"))
@@ -200,10 +200,10 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
                 // flag, including an empty one, get no statement.
                 code = Settings2.ActiveScope + "S" + this.codeTextEdit.Text.Trim() + "S" + DateTime.Now.Ticks.ToString() + "S" + this.currentRowNumber.ToString();
 
-                query.luy(QueryBuilder2.QueryMode.editItem, StringTable.GetString2(-1716711200));
-                query.luz(StringTable.GetString2(-1716777419), code);
-                query.luy(StringTable.GetString2(-1716777419), "=", BeepPlayer.aoys(adr[StringTable.GetString2(-1716777419)]), String.Empty);
-                query.lvb();
+                query.BeginStatement(QueryBuilder2.QueryMode.editItem, StringTable.GetString2(-1716711200));
+                query.AddValue(StringTable.GetString2(-1716777419), code);
+                query.AddCondition(StringTable.GetString2(-1716777419), "=", BeepPlayer.aoys(adr[StringTable.GetString2(-1716777419)]), String.Empty);
+                query.AddToBatch();
             }
         }
         return 0;
@@ -287,10 +287,10 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
 
                 // The statement is queued even when the flag matched no branch, and newCode then
                 // still holds the previous row's key or an empty string.
-                query.luy(QueryBuilder2.QueryMode.editItem, StringTable.GetString2(-1716711208));
-                query.luz(StringTable.GetString2(-1716732746), newCode);
-                query.luy(StringTable.GetString2(-1716732746), "=", oldCode, String.Empty);
-                query.lvb();
+                query.BeginStatement(QueryBuilder2.QueryMode.editItem, StringTable.GetString2(-1716711208));
+                query.AddValue(StringTable.GetString2(-1716732746), newCode);
+                query.AddCondition(StringTable.GetString2(-1716732746), "=", oldCode, String.Empty);
+                query.AddToBatch();
             }
         }
         number = 0;
@@ -341,9 +341,9 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
                 // deleted.
                 if (BeepPlayer.aioy(sourceTable, StringTable.GetString2(-1716777419), strItemCode) == -1)
                 {
-                    query.luy(QueryBuilder2.QueryMode.deleteItem, StringTable.GetString2(-1716711241));
-                    query.luy(StringTable.GetString2(-1716777419), "=", strItemCode, String.Empty);
-                    query.lvb();
+                    query.BeginStatement(QueryBuilder2.QueryMode.deleteItem, StringTable.GetString2(-1716711241));
+                    query.AddCondition(StringTable.GetString2(-1716777419), "=", strItemCode, String.Empty);
+                    query.AddToBatch();
                 }
             }
         }
@@ -369,17 +369,17 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
                 // The key layout is scope, code, kind, linked code, ticks and row number, all
                 // joined by "S". For example: "01S123SPS77S638000000000000000S1".
                 itemCode = Settings2.ActiveScope + "S" + this.codeTextEdit.Text.Trim() + "S" + priceKind + "S" + linkedCode + "S" + DateTime.Now.Ticks.ToString() + "S" + this.loadedPages.ToString();
-                query.luy(QueryBuilder2.QueryMode.newItem, StringTable.GetString2(-1716711241));
-                query.luz(StringTable.GetString2(-1716777419), itemCode);
-                query.luz(StringTable.GetString2(-1716729436), this.codeTextEdit.Text.Trim());
-                query.luz(StringTable.GetString2(-1716603617), BeepPlayer.aoys(dr[StringTable.GetString2(-1716603617)]));
-                query.luz(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716760397)]));
-                query.luz(StringTable.GetString2(-1716729448), BeepPlayer.aoys(dr[StringTable.GetString2(-1716729448)]));
-                query.luz(StringTable.GetString2(-1716729579), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716729579)]));
-                query.luz(StringTable.GetString2(-1716738430), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716738430)]));
-                query.luz("UpdTime", DateTime.Now);
-                query.luz(StringTable.GetString2(-1716757834), priceKind);
-                query.lvb();
+                query.BeginStatement(QueryBuilder2.QueryMode.newItem, StringTable.GetString2(-1716711241));
+                query.AddValue(StringTable.GetString2(-1716777419), itemCode);
+                query.AddValue(StringTable.GetString2(-1716729436), this.codeTextEdit.Text.Trim());
+                query.AddValue(StringTable.GetString2(-1716603617), BeepPlayer.aoys(dr[StringTable.GetString2(-1716603617)]));
+                query.AddValue(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716760397)]));
+                query.AddValue(StringTable.GetString2(-1716729448), BeepPlayer.aoys(dr[StringTable.GetString2(-1716729448)]));
+                query.AddValue(StringTable.GetString2(-1716729579), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716729579)]));
+                query.AddValue(StringTable.GetString2(-1716738430), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716738430)]));
+                query.AddValue("UpdTime", DateTime.Now);
+                query.AddValue(StringTable.GetString2(-1716757834), priceKind);
+                query.AddToBatch();
             }
             else if (rowFlag.Equals("E"))
             {
@@ -388,18 +388,18 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
                 string newCode = Settings2.ActiveScope + "S" + this.codeTextEdit.Text.Trim() + "S" + priceKind + "S" + linkedCode + "S" + DateTime.Now.Ticks.ToString() + "S" + this.loadedPages.ToString();
 
                 itemCode = BeepPlayer.aoys(dr[StringTable.GetString2(-1716777419)]);
-                query.luy(QueryBuilder2.QueryMode.editItem, StringTable.GetString2(-1716711241));
-                query.luz(StringTable.GetString2(-1716777419), newCode);
-                query.luz(StringTable.GetString2(-1716729436), this.codeTextEdit.Text.Trim());
-                query.luz(StringTable.GetString2(-1716603617), BeepPlayer.aoys(dr[StringTable.GetString2(-1716603617)]));
-                query.luz(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716760397)]));
-                query.luz(StringTable.GetString2(-1716729448), BeepPlayer.aoys(dr[StringTable.GetString2(-1716729448)]));
-                query.luz(StringTable.GetString2(-1716729579), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716729579)]));
-                query.luz(StringTable.GetString2(-1716738430), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716738430)]));
-                query.luz("UpdTime", DateTime.Now);
-                query.luz(StringTable.GetString2(-1716757834), priceKind);
-                query.luy(StringTable.GetString2(-1716777419), "=", itemCode, String.Empty);
-                query.lvb();
+                query.BeginStatement(QueryBuilder2.QueryMode.editItem, StringTable.GetString2(-1716711241));
+                query.AddValue(StringTable.GetString2(-1716777419), newCode);
+                query.AddValue(StringTable.GetString2(-1716729436), this.codeTextEdit.Text.Trim());
+                query.AddValue(StringTable.GetString2(-1716603617), BeepPlayer.aoys(dr[StringTable.GetString2(-1716603617)]));
+                query.AddValue(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716760397)]));
+                query.AddValue(StringTable.GetString2(-1716729448), BeepPlayer.aoys(dr[StringTable.GetString2(-1716729448)]));
+                query.AddValue(StringTable.GetString2(-1716729579), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716729579)]));
+                query.AddValue(StringTable.GetString2(-1716738430), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716738430)]));
+                query.AddValue("UpdTime", DateTime.Now);
+                query.AddValue(StringTable.GetString2(-1716757834), priceKind);
+                query.AddCondition(StringTable.GetString2(-1716777419), "=", itemCode, String.Empty);
+                query.AddToBatch();
             }
             else
             {
@@ -408,10 +408,10 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
                 string newCode = Settings2.ActiveScope + "S" + this.codeTextEdit.Text.Trim() + "S" + priceKind + "S" + linkedCode + "S" + DateTime.Now.Ticks.ToString() + "S" + this.loadedPages.ToString();
 
                 itemCode = BeepPlayer.aoys(dr[StringTable.GetString2(-1716777419)]);
-                query.luy(QueryBuilder2.QueryMode.editItem, StringTable.GetString2(-1716711241));
-                query.luz(StringTable.GetString2(-1716777419), newCode);
-                query.luy(StringTable.GetString2(-1716777419), "=", itemCode, String.Empty);
-                query.lvb();
+                query.BeginStatement(QueryBuilder2.QueryMode.editItem, StringTable.GetString2(-1716711241));
+                query.AddValue(StringTable.GetString2(-1716777419), newCode);
+                query.AddCondition(StringTable.GetString2(-1716777419), "=", itemCode, String.Empty);
+                query.AddToBatch();
             }
         }
         return 0;
@@ -451,27 +451,27 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
                {
                    if(BeepPlayer.aioy(this.pageTable, StringTable.GetString2(-1716777419), existingCode) == -1)
                    {
-                       query.luy(QueryBuilder2.QueryMode.deleteItem, StringTable.GetString2(-1716711208));
-                       query.luy(StringTable.GetString2(-1716777419), "=", existingCode, String.Empty);
-                       query.lvb();
+                       query.BeginStatement(QueryBuilder2.QueryMode.deleteItem, StringTable.GetString2(-1716711208));
+                       query.AddCondition(StringTable.GetString2(-1716777419), "=", existingCode, String.Empty);
+                       query.AddToBatch();
                    }
                }
                else if (kind.Equals(StringTable.GetString2(-1716767699)))
                {
                   if(BeepPlayer.aioy(this.entryTable, StringTable.GetString2(-1716777419), existingCode) == -1)
                   {
-                     query.luy(QueryBuilder2.QueryMode.deleteItem, StringTable.GetString2(-1716711208));
-                     query.luy(StringTable.GetString2(-1716777419), "=", existingCode, String.Empty);
-                     query.lvb();
+                     query.BeginStatement(QueryBuilder2.QueryMode.deleteItem, StringTable.GetString2(-1716711208));
+                     query.AddCondition(StringTable.GetString2(-1716777419), "=", existingCode, String.Empty);
+                     query.AddToBatch();
                   }
                }
                else if (kind.Equals(StringTable.GetString2(-1716767611)))
                {
                   if(BeepPlayer.aioy(this.bundleTable, StringTable.GetString2(-1716777419), existingCode) == -1)
                   {
-                     query.luy(QueryBuilder2.QueryMode.deleteItem, StringTable.GetString2(-1716711208));
-                     query.luy(StringTable.GetString2(-1716777419), "=", existingCode, String.Empty);
-                     query.lvb();
+                     query.BeginStatement(QueryBuilder2.QueryMode.deleteItem, StringTable.GetString2(-1716711208));
+                     query.AddCondition(StringTable.GetString2(-1716777419), "=", existingCode, String.Empty);
+                     query.AddToBatch();
                   }
                }
             }
@@ -490,16 +490,16 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
                 // group get the same key.
                 itemCode = Settings2.ActiveScope + "S" + this.codeTextEdit.Text.Trim() + StringTable.GetString2(-1716604324) + BeepPlayer.aoyv(dr[StringTable.GetString2(-1716606599)]).ToString() + "S" + BeepPlayer.aoys(dr[StringTable.GetString2(-1716729448)]);
 
-                query.luy(QueryBuilder2.QueryMode.newItem, StringTable.GetString2(-1716711208));
-                query.luz(StringTable.GetString2(-1716777419), itemCode);
-                query.luz(StringTable.GetString2(-1716729436), this.codeTextEdit.Text.Trim());
-                query.luz(StringTable.GetString2(-1716729448), BeepPlayer.aoys(dr[StringTable.GetString2(-1716729448)]));
-                query.luz(StringTable.GetString2(-1716606599), BeepPlayer.aoyv(dr[StringTable.GetString2(-1716606599)]));
-                query.luz(StringTable.GetString2(-1716603604), StringTable.GetString2(-1716767715));
-                query.luz(StringTable.GetString2(-1716606611), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716606611)]));
-                query.luz(StringTable.GetString2(-1716606628), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716606628)]));
-                query.luz("UpdTime", DateTime.Now);
-                query.lvb();
+                query.BeginStatement(QueryBuilder2.QueryMode.newItem, StringTable.GetString2(-1716711208));
+                query.AddValue(StringTable.GetString2(-1716777419), itemCode);
+                query.AddValue(StringTable.GetString2(-1716729436), this.codeTextEdit.Text.Trim());
+                query.AddValue(StringTable.GetString2(-1716729448), BeepPlayer.aoys(dr[StringTable.GetString2(-1716729448)]));
+                query.AddValue(StringTable.GetString2(-1716606599), BeepPlayer.aoyv(dr[StringTable.GetString2(-1716606599)]));
+                query.AddValue(StringTable.GetString2(-1716603604), StringTable.GetString2(-1716767715));
+                query.AddValue(StringTable.GetString2(-1716606611), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716606611)]));
+                query.AddValue(StringTable.GetString2(-1716606628), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716606628)]));
+                query.AddValue("UpdTime", DateTime.Now);
+                query.AddToBatch();
 
             }
             else if (rowFlag.Equals("E"))
@@ -507,17 +507,17 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
                 newCode = Settings2.ActiveScope + "S" + this.codeTextEdit.Text.Trim() + StringTable.GetString2(-1716604324) + BeepPlayer.aoyv(dr[StringTable.GetString2(-1716606599)]).ToString() + "S" + BeepPlayer.aoys(dr[StringTable.GetString2(-1716729448)]);
                 itemCode = BeepPlayer.aoys(dr[StringTable.GetString2(-1716777419)]);
 
-                query.luy(QueryBuilder2.QueryMode.editItem, StringTable.GetString2(-1716711208));
-                query.luz(StringTable.GetString2(-1716777419), newCode);
-                query.luz(StringTable.GetString2(-1716729436), this.codeTextEdit.Text.Trim());
-                query.luz(StringTable.GetString2(-1716729448), BeepPlayer.aoys(dr[StringTable.GetString2(-1716729448)]));
-                query.luz(StringTable.GetString2(-1716606599), BeepPlayer.aoyv(dr[StringTable.GetString2(-1716606599)]));
-                query.luz(StringTable.GetString2(-1716603604), StringTable.GetString2(-1716767715));
-                query.luz(StringTable.GetString2(-1716606611), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716606611)]));
-                query.luz(StringTable.GetString2(-1716606628), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716606628)]));
-                query.luz("UpdTime", DateTime.Now);
-                query.luy(StringTable.GetString2(-1716777419), "=", itemCode, String.Empty);
-                query.lvb();
+                query.BeginStatement(QueryBuilder2.QueryMode.editItem, StringTable.GetString2(-1716711208));
+                query.AddValue(StringTable.GetString2(-1716777419), newCode);
+                query.AddValue(StringTable.GetString2(-1716729436), this.codeTextEdit.Text.Trim());
+                query.AddValue(StringTable.GetString2(-1716729448), BeepPlayer.aoys(dr[StringTable.GetString2(-1716729448)]));
+                query.AddValue(StringTable.GetString2(-1716606599), BeepPlayer.aoyv(dr[StringTable.GetString2(-1716606599)]));
+                query.AddValue(StringTable.GetString2(-1716603604), StringTable.GetString2(-1716767715));
+                query.AddValue(StringTable.GetString2(-1716606611), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716606611)]));
+                query.AddValue(StringTable.GetString2(-1716606628), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716606628)]));
+                query.AddValue("UpdTime", DateTime.Now);
+                query.AddCondition(StringTable.GetString2(-1716777419), "=", itemCode, String.Empty);
+                query.AddToBatch();
 
             }
         }
@@ -532,16 +532,16 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
                 // changes on every save.
                 itemCode = Settings2.ActiveScope + "S" + this.codeTextEdit.Text.Trim() + StringTable.GetString2(-1716604350) + BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716606682)]).ToString("0.0000") + "S" + BeepPlayer.aoys(dr[StringTable.GetString2(-1716729448)]) + "S" + DateTime.Now.Ticks.ToString();
 
-                query.luy(QueryBuilder2.QueryMode.newItem, StringTable.GetString2(-1716711208));
-                query.luz(StringTable.GetString2(-1716777419), itemCode);
-                query.luz(StringTable.GetString2(-1716729436), this.codeTextEdit.Text.Trim());
-                query.luz(StringTable.GetString2(-1716729448), BeepPlayer.aoys(dr[StringTable.GetString2(-1716729448)]));
-                query.luz(StringTable.GetString2(-1716606682), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716606682)]));
-                query.luz(StringTable.GetString2(-1716603604), StringTable.GetString2(-1716767699));
-                query.luz(StringTable.GetString2(-1716606611), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716606611)]));
-                query.luz(StringTable.GetString2(-1716606628), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716606628)]));
-                query.luz("UpdTime", DateTime.Now);
-                query.lvb();
+                query.BeginStatement(QueryBuilder2.QueryMode.newItem, StringTable.GetString2(-1716711208));
+                query.AddValue(StringTable.GetString2(-1716777419), itemCode);
+                query.AddValue(StringTable.GetString2(-1716729436), this.codeTextEdit.Text.Trim());
+                query.AddValue(StringTable.GetString2(-1716729448), BeepPlayer.aoys(dr[StringTable.GetString2(-1716729448)]));
+                query.AddValue(StringTable.GetString2(-1716606682), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716606682)]));
+                query.AddValue(StringTable.GetString2(-1716603604), StringTable.GetString2(-1716767699));
+                query.AddValue(StringTable.GetString2(-1716606611), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716606611)]));
+                query.AddValue(StringTable.GetString2(-1716606628), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716606628)]));
+                query.AddValue("UpdTime", DateTime.Now);
+                query.AddToBatch();
 
             }
             else if (rowFlag.Equals("E"))
@@ -549,17 +549,17 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
                 newCode = Settings2.ActiveScope + "S" + this.codeTextEdit.Text.Trim() + StringTable.GetString2(-1716604350) + BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716606682)]).ToString("0.0000") + "S" + BeepPlayer.aoys(dr[StringTable.GetString2(-1716729448)]) + "S" + DateTime.Now.Ticks.ToString();
                 itemCode = BeepPlayer.aoys(dr[StringTable.GetString2(-1716777419)]);
 
-                query.luy(QueryBuilder2.QueryMode.editItem, StringTable.GetString2(-1716711208));
-                query.luz(StringTable.GetString2(-1716777419), newCode);
-                query.luz(StringTable.GetString2(-1716729436), this.codeTextEdit.Text.Trim());
-                query.luz(StringTable.GetString2(-1716729448), BeepPlayer.aoys(dr[StringTable.GetString2(-1716729448)]));
-                query.luz(StringTable.GetString2(-1716606682), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716606682)]));
-                query.luz(StringTable.GetString2(-1716603604), StringTable.GetString2(-1716767699));
-                query.luz(StringTable.GetString2(-1716606611), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716606611)]));
-                query.luz(StringTable.GetString2(-1716606628), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716606628)]));
-                query.luz("UpdTime", DateTime.Now);
-                query.luy(StringTable.GetString2(-1716777419), "=", itemCode, String.Empty);
-                query.lvb();
+                query.BeginStatement(QueryBuilder2.QueryMode.editItem, StringTable.GetString2(-1716711208));
+                query.AddValue(StringTable.GetString2(-1716777419), newCode);
+                query.AddValue(StringTable.GetString2(-1716729436), this.codeTextEdit.Text.Trim());
+                query.AddValue(StringTable.GetString2(-1716729448), BeepPlayer.aoys(dr[StringTable.GetString2(-1716729448)]));
+                query.AddValue(StringTable.GetString2(-1716606682), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716606682)]));
+                query.AddValue(StringTable.GetString2(-1716603604), StringTable.GetString2(-1716767699));
+                query.AddValue(StringTable.GetString2(-1716606611), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716606611)]));
+                query.AddValue(StringTable.GetString2(-1716606628), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716606628)]));
+                query.AddValue("UpdTime", DateTime.Now);
+                query.AddCondition(StringTable.GetString2(-1716777419), "=", itemCode, String.Empty);
+                query.AddToBatch();
             }
         }
         foreach (DataRow dr in this.bundleTable.Rows)
@@ -572,15 +572,15 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
                 // The key uses the group only, so one group per code gives one row.
                 itemCode = Settings2.ActiveScope + "S" + this.codeTextEdit.Text.Trim() + StringTable.GetString2(-1716604330) + BeepPlayer.aoys(dr[StringTable.GetString2(-1716729448)]);
 
-                query.luy(QueryBuilder2.QueryMode.newItem, StringTable.GetString2(-1716711208));
-                query.luz(StringTable.GetString2(-1716777419), itemCode);
-                query.luz(StringTable.GetString2(-1716729436), this.codeTextEdit.Text.Trim());
-                query.luz(StringTable.GetString2(-1716729448), BeepPlayer.aoys(dr[StringTable.GetString2(-1716729448)]));
-                query.luz(StringTable.GetString2(-1716603604), StringTable.GetString2(-1716767611));
-                query.luz(StringTable.GetString2(-1716606611), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716606611)]));
-                query.luz(StringTable.GetString2(-1716606628), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716606628)]));
-                query.luz("UpdTime", DateTime.Now);
-                query.lvb();
+                query.BeginStatement(QueryBuilder2.QueryMode.newItem, StringTable.GetString2(-1716711208));
+                query.AddValue(StringTable.GetString2(-1716777419), itemCode);
+                query.AddValue(StringTable.GetString2(-1716729436), this.codeTextEdit.Text.Trim());
+                query.AddValue(StringTable.GetString2(-1716729448), BeepPlayer.aoys(dr[StringTable.GetString2(-1716729448)]));
+                query.AddValue(StringTable.GetString2(-1716603604), StringTable.GetString2(-1716767611));
+                query.AddValue(StringTable.GetString2(-1716606611), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716606611)]));
+                query.AddValue(StringTable.GetString2(-1716606628), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716606628)]));
+                query.AddValue("UpdTime", DateTime.Now);
+                query.AddToBatch();
 
             }
             else if (rowFlag.Equals("E"))
@@ -588,16 +588,16 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
                 newCode = Settings2.ActiveScope + "S" + this.codeTextEdit.Text.Trim() + StringTable.GetString2(-1716604330) + BeepPlayer.aoys(dr[StringTable.GetString2(-1716729448)]);
                 itemCode = BeepPlayer.aoys(dr[StringTable.GetString2(-1716777419)]);
 
-                query.luy(QueryBuilder2.QueryMode.editItem, StringTable.GetString2(-1716711208));
-                query.luz(StringTable.GetString2(-1716777419), newCode);
-                query.luz(StringTable.GetString2(-1716729436), this.codeTextEdit.Text.Trim());
-                query.luz(StringTable.GetString2(-1716729448), BeepPlayer.aoys(dr[StringTable.GetString2(-1716729448)]));
-                query.luz(StringTable.GetString2(-1716603604), StringTable.GetString2(-1716767611));
-                query.luz(StringTable.GetString2(-1716606611), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716606611)]));
-                query.luz(StringTable.GetString2(-1716606628), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716606628)]));
-                query.luz("UpdTime", DateTime.Now);
-                query.luy(StringTable.GetString2(-1716777419), "=", itemCode, String.Empty);
-                query.lvb();
+                query.BeginStatement(QueryBuilder2.QueryMode.editItem, StringTable.GetString2(-1716711208));
+                query.AddValue(StringTable.GetString2(-1716777419), newCode);
+                query.AddValue(StringTable.GetString2(-1716729436), this.codeTextEdit.Text.Trim());
+                query.AddValue(StringTable.GetString2(-1716729448), BeepPlayer.aoys(dr[StringTable.GetString2(-1716729448)]));
+                query.AddValue(StringTable.GetString2(-1716603604), StringTable.GetString2(-1716767611));
+                query.AddValue(StringTable.GetString2(-1716606611), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716606611)]));
+                query.AddValue(StringTable.GetString2(-1716606628), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716606628)]));
+                query.AddValue("UpdTime", DateTime.Now);
+                query.AddCondition(StringTable.GetString2(-1716777419), "=", itemCode, String.Empty);
+                query.AddToBatch();
             }
         }
         int number = 0;

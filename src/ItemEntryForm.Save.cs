@@ -252,7 +252,7 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
             #endregion
 
             query = new QueryBuilder2();
-            query.Begin(QueryBuilder2.QueryMode.Insert, configKey);
+            query.BeginStatement(QueryBuilder2.QueryMode.Insert, configKey);
             query.AddValue(StringTable.GetString2(-1716776633), ModeGroup.EditValue.ToString());
             query.AddValue(StringTable.GetString2(-1716729436), codeTextEdit.Text.Trim());
             query.AddValue(StringTable.GetString2(-1716748054), nameTextEdit.Text.Trim());
@@ -364,9 +364,9 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
             }
                 // The main record statement is closed here. The detail rows, the three SyncRecords
                 // groups, SyncAllTables and SaveMainRecord then append their statements to the
-                // same builder. Nothing reaches the database until Execute runs once below, so
+                // same builder. Nothing reaches the database until ExecuteBatch runs once below, so
                 // this order decides the order of the statements in the batch.
-                query.EndStatement();
+                query.AddToBatch();
                 SaveDetailRows(ref query);
                 SyncRecords(ref query, StringTable.GetString2(-1716773106));    
                 SyncRecords(ref query, StringTable.GetString2(-1716606574));
@@ -376,7 +376,7 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
             
             // A return value of 0 means success. Any other value leads to the error report with
             // errorText, and no audit entry or prompt follows.
-            int result = query.Execute(out errorText);
+            int result = query.ExecuteBatch(out errorText);
             query = null;
 
             if (result == 0)
@@ -445,7 +445,7 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
             }
 
                 query = new QueryBuilder2();
-                query.Begin(QueryBuilder2.QueryMode.Update, configKey);
+                query.BeginStatement(QueryBuilder2.QueryMode.Update, configKey);
                 query.AddValue(StringTable.GetString2(-1716776633), ModeGroup.EditValue.ToString());
                 query.AddValue(StringTable.GetString2(-1716729436), codeTextEdit.Text.Trim());
                 query.AddValue(StringTable.GetString2(-1716748054), nameTextEdit.Text.Trim());
@@ -540,14 +540,14 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
                 // not on the text box. This lets a save rename the record: the row found by its
                 // old code receives the new code from the text box.
                 query.AddCondition(StringTable.GetString2(-1716729436), StringTable.GetString2(-1716768230), currentCode, string.Empty);
-                query.EndStatement();
+                query.AddToBatch();
                 SaveDetailRows(ref query);
                 SyncRecords(ref query, StringTable.GetString2(-1716773106));
                 SyncRecords(ref query, StringTable.GetString2(-1716606574));
                 SyncRecords(ref query, StringTable.GetString2(-1716606568));
                 SyncAllTables(ref query);
                 SaveMainRecord(ref query);
-                int result = query.Execute(out errorText);
+                int result = query.ExecuteBatch(out errorText);
                 query = null;
 
                 if (result == 0)
@@ -659,7 +659,7 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
             {
                 // Insert
                 rowKey = Settings2.ActiveScope + StringTable.GetString2(-1716780676) + codeTextEdit.Text.Trim() + StringTable.GetString2(-1716780676) + DateTime.Now.Ticks.ToString() + StringTable.GetString2(-1716780676) + warningCount.ToString();
-                query.Begin(QueryBuilder2.QueryMode.Insert, StringTable.GetString2(-1716711177));
+                query.BeginStatement(QueryBuilder2.QueryMode.Insert, StringTable.GetString2(-1716711177));
                 query.AddValue(StringTable.GetString2(-1716777419), rowKey);
                 // Detail rows are linked to the record through the code in the text box. After a
                 // rename, new rows follow the new code.
@@ -671,14 +671,14 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
                 query.AddValue(StringTable.GetString2(-1716606741), BeepPlayer.ToDecimal2(detailRow[StringTable.GetString2(-1716606741)]));
                 query.AddValue(StringTable.GetString2(-1716606768), BeepPlayer.ToDecimal2(detailRow[StringTable.GetString2(-1716606768)]));
                 query.AddValue(StringTable.GetString2(-1716776118), DateTime.Now);
-                query.EndStatement();
+                query.AddToBatch();
             }
             else if (status.Equals(StringTable.GetString2(-1716734730)))
             {
                 // Update
                 string oldKey = BeepPlayer.ToText(detailRow[StringTable.GetString2(-1716777419)]);
                 rowKey = Settings2.ActiveScope + StringTable.GetString2(-1716780676) + codeTextEdit.Text.Trim() + StringTable.GetString2(-1716780676) + DateTime.Now.Ticks.ToString() + StringTable.GetString2(-1716780676) + warningCount.ToString();
-                query.Begin(QueryBuilder2.QueryMode.Update, StringTable.GetString2(-1716711177));
+                query.BeginStatement(QueryBuilder2.QueryMode.Update, StringTable.GetString2(-1716711177));
                 query.AddValue(StringTable.GetString2(-1716729436), codeTextEdit.Text.Trim());
                 query.AddValue(StringTable.GetString2(-1716777419), rowKey);
                 query.AddValue(StringTable.GetString2(-1716606720), BeepPlayer.ToText(detailRow[StringTable.GetString2(-1716606720)]));
@@ -691,17 +691,17 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
                 // The condition uses the old key while the values replace the key. Every updated
                 // row therefore gets a new key and the new record code.
                 query.AddCondition(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), oldKey, string.Empty);
-                query.EndStatement();
+                query.AddToBatch();
             }
             else if (status.Equals(StringTable.GetString2(-1716734090)))
             {
                 // This status rewrites only the row's key and changes none of its values.
                 string oldKey = BeepPlayer.ToText(detailRow[StringTable.GetString2(-1716777419)]);
                 rowKey = Settings2.ActiveScope + StringTable.GetString2(-1716780676) + codeTextEdit.Text.Trim() + StringTable.GetString2(-1716780676) + DateTime.Now.Ticks.ToString() + StringTable.GetString2(-1716780676) + warningCount.ToString();
-                query.Begin(QueryBuilder2.QueryMode.Update, StringTable.GetString2(-1716711177));
+                query.BeginStatement(QueryBuilder2.QueryMode.Update, StringTable.GetString2(-1716711177));
                 query.AddValue(StringTable.GetString2(-1716777419), rowKey);
                 query.AddCondition(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), oldKey, string.Empty);
-                query.EndStatement();
+                query.AddToBatch();
             }
         }
 

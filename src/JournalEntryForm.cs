@@ -331,17 +331,17 @@ public sealed class JournalEntryForm : DevExpress.XtraEditors.XtraForm
                 }
             }
             // These calls set YESL, plus YEFX and YEDATE when the row is a balance line, on the
-            // initvoucher row matched by KMBM and PZATTR. lvb ends that statement before the
+            // initvoucher row matched by KMBM and PZATTR. AddToBatch ends that statement before the
             // voucher lines for the row are queued.
-            builder.luy(QueryBuilder2.QueryMode.生成凭证, this.JB);
-            builder.luz("YESL", isBalance);
+            builder.BeginStatement(QueryBuilder2.QueryMode.生成凭证, this.JB);
+            builder.AddValue("YESL", isBalance);
             if (isBalance)
             {
-                builder.luz("YEFX", false);
-                builder.luz("YEDATE", voucherDate);
+                builder.AddValue("YEFX", false);
+                builder.AddValue("YEDATE", voucherDate);
             }
-            builder.luy("KMBM", "PZATTR", subjectCode, string.Empty);
-            builder.lvb();
+            builder.AddCondition("KMBM", "PZATTR", subjectCode, string.Empty);
+            builder.AddToBatch();
             if (isBalance)
             {
                 if (this.JPZB.Equals("借方凭证"))
@@ -363,7 +363,7 @@ public sealed class JournalEntryForm : DevExpress.XtraEditors.XtraForm
         int result = 0;
         // Zero means the batch succeeded. Any other value reports errorText and leaves the form in
         // its edited state.
-        result = builder.luy(out errorText);
+        result = builder.ExecuteBatch(out errorText);
         builder = null;
         {
             if (result == 0)

@@ -547,7 +547,7 @@ public sealed class LedgerEntryForm : XtraForm
 	}
 	/// <summary>
 	/// Validates the form and then builds every database change for a new or edited entry into one
-	/// QueryBuilder2 batch, run by a single ExecuteAll. If a check fails, nothing is written.
+	/// QueryBuilder2 batch, run by a single ExecuteBatch. If a check fails, nothing is written.
 	/// </summary>
 	private void SaveEntry()
 	{
@@ -712,9 +712,9 @@ public sealed class LedgerEntryForm : XtraForm
 				return;
 			}
 			// Header insert. Every later command is appended to the same builder and runs in the
-			// same ExecuteAll.
+			// same ExecuteBatch.
 			QueryBuilder2 query = new QueryBuilder2();
-			query.BeginCommand(QueryBuilder2.QueryMode.Insert, this.headerTable);
+			query.BeginStatement(QueryBuilder2.QueryMode.Insert, this.headerTable);
 			query.AddValue(StringTable.GetString2(-1716777434), number);
 			query.AddValue(StringTable.GetString2(-1716760337), this.txtBranch.EditValue);
 			query.AddValue(StringTable.GetString2(-1716756087), entryDate);
@@ -738,7 +738,7 @@ public sealed class LedgerEntryForm : XtraForm
 			{
 				query.AddValue(StringTable.GetString2(-1716760453), this.authorizationCode);
 			}
-			query.EndCommand();
+			query.AddToBatch();
 			BeepPlayer.SetProgress(20);
 			// A shared line counter, passed by ref, keeps the journal line numbers sequential
 			// across the per-row lines and the closing header line.
@@ -755,7 +755,7 @@ public sealed class LedgerEntryForm : XtraForm
 				// Rows with neither payment nor discount are not stored and post nothing.
 				if (payment > 0m || discount > 0m)
 				{
-					query.BeginCommand(QueryBuilder2.QueryMode.Insert, this.detailTable);
+					query.BeginStatement(QueryBuilder2.QueryMode.Insert, this.detailTable);
 					query.AddValue(StringTable.GetString2(-1716777419), detailId);
 					query.AddValue(StringTable.GetString2(-1716777434), number);
 					query.AddValue(StringTable.GetString2(-1717164493), document);
@@ -767,7 +767,7 @@ public sealed class LedgerEntryForm : XtraForm
 					query.AddValue(StringTable.GetString2(-1717047318), BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1717047318)]));
 					query.AddValue(StringTable.GetString2(-1716985814), payment);
 					query.AddValue(StringTable.GetString2(-1716776118), DateTime.Now);
-					query.EndCommand();
+					query.AddToBatch();
 					string account = BeepPlayer.ToStr(dataRow[StringTable.GetString2(-1716722494)]);
 					string description = StringTable.GetString2(-1716985249) + document + StringTable.GetString2(-1716771662) + this.memoNotes.Text;
 					this.lookupBinder.PostJournalEntry(number, entryDate, account, discount, payment, description, Convert.ToString(this.txtBranch.EditValue), LookupBinder.DefaultReportOptions, StringTable.GetString2(-1716767571), paymentType, ref query, ref journalLine);
@@ -804,7 +804,7 @@ public sealed class LedgerEntryForm : XtraForm
 			}
 			// A result of 0 means the whole batch succeeded. Any other result leaves the form as
 			// it was, apart from the -2 case below.
-			result = query.ExecuteAll(out error);
+			result = query.ExecuteBatch(out error);
 			query = null;
 			if (result == 0)
 			{
@@ -916,7 +916,7 @@ public sealed class LedgerEntryForm : XtraForm
 				return;
 			}
 			QueryBuilder2 query2 = new QueryBuilder2();
-			query2.BeginCommand(QueryBuilder2.QueryMode.Update, this.headerTable);
+			query2.BeginStatement(QueryBuilder2.QueryMode.Update, this.headerTable);
 			query2.AddValue(StringTable.GetString2(-1716777434), number);
 			query2.AddValue(StringTable.GetString2(-1716760337), this.txtBranch.EditValue);
 			query2.AddValue(StringTable.GetString2(-1716756087), entryDate);
@@ -940,8 +940,8 @@ public sealed class LedgerEntryForm : XtraForm
 			}
 			// The filter uses the old number, so renaming works: the row found by the old key
 			// receives the new number.
-			query2.AddFilter(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), this.currentNumber, string.Empty);
-			query2.EndCommand();
+			query2.AddCondition(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), this.currentNumber, string.Empty);
+			query2.AddToBatch();
 			// All journal lines of the entry are dropped and re-posted below from every current
 			// row. This is why even unchanged rows call PostJournalEntry.
 			this.lookupBinder.DeleteJournalEntries(this.currentNumber, ref query2);
@@ -976,9 +976,9 @@ public sealed class LedgerEntryForm : XtraForm
 						{
 							this.transactionRepository.BuildTypedDetailCommand(document, kind, discount * -1m, payment * -1m, ref query2);
 						}
-						query2.BeginCommand(QueryBuilder2.QueryMode.Delete, this.detailTable);
-						query2.AddFilter(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), storedId, string.Empty);
-						query2.EndCommand();
+						query2.BeginStatement(QueryBuilder2.QueryMode.Delete, this.detailTable);
+						query2.AddCondition(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), storedId, string.Empty);
+						query2.AddToBatch();
 						progress++;
 						BeepPlayer.ReportProgress(dataTable.Rows.Count, progress, 20, 20);
 					}
@@ -998,7 +998,7 @@ public sealed class LedgerEntryForm : XtraForm
 					// from the stored values. Example: stored payment 400 and now 250 posts -150.
 					if (BeepPlayer.ToStr(row[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1716734730)))
 					{
-						query2.BeginCommand(QueryBuilder2.QueryMode.Update, this.detailTable);
+						query2.BeginStatement(QueryBuilder2.QueryMode.Update, this.detailTable);
 						query2.AddValue(StringTable.GetString2(-1716777419), BeepPlayer.ToStr(row[StringTable.GetString2(-1716777419)]));
 						query2.AddValue(StringTable.GetString2(-1716777434), number);
 						query2.AddValue(StringTable.GetString2(-1717164493), BeepPlayer.ToStr(row[StringTable.GetString2(-1717164493)]));
@@ -1010,8 +1010,8 @@ public sealed class LedgerEntryForm : XtraForm
 						query2.AddValue(StringTable.GetString2(-1717047318), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717047318)]));
 						query2.AddValue(StringTable.GetString2(-1716985814), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716985814)]));
 						query2.AddValue(StringTable.GetString2(-1716776118), DateTime.Now);
-						query2.AddFilter(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), rowId, string.Empty);
-						query2.EndCommand();
+						query2.AddCondition(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), rowId, string.Empty);
+						query2.AddToBatch();
 						DataRow oldRow = BeepPlayer.FindRow(storedRows, StringTable.GetString2(-1716777419), rowId);
 						payment = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716985814)]);
 						discount = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716985796)]);
@@ -1051,7 +1051,7 @@ public sealed class LedgerEntryForm : XtraForm
 						string newId = number + BeepPlayer.ToStr(row[StringTable.GetString2(-1716777419)]);
 						if (payment > 0m || discount > 0m)
 						{
-							query2.BeginCommand(QueryBuilder2.QueryMode.Insert, this.detailTable);
+							query2.BeginStatement(QueryBuilder2.QueryMode.Insert, this.detailTable);
 							query2.AddValue(StringTable.GetString2(-1716777419), newId);
 							query2.AddValue(StringTable.GetString2(-1716777434), number);
 							query2.AddValue(StringTable.GetString2(-1717164493), BeepPlayer.ToStr(row[StringTable.GetString2(-1717164493)]));
@@ -1063,7 +1063,7 @@ public sealed class LedgerEntryForm : XtraForm
 							query2.AddValue(StringTable.GetString2(-1717047318), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717047318)]));
 							query2.AddValue(StringTable.GetString2(-1716985814), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716985814)]));
 							query2.AddValue(StringTable.GetString2(-1716776118), DateTime.Now);
-							query2.EndCommand();
+							query2.AddToBatch();
 							this.transactionRepository.BuildTypedCommand(document, kind, discount, payment, ref query2);
 							if (this.chkPosted.Checked)
 							{
@@ -1133,7 +1133,7 @@ public sealed class LedgerEntryForm : XtraForm
 				}
 				this.payableChanged = false;
 			}
-			result = query2.ExecuteAll(out error);
+			result = query2.ExecuteBatch(out error);
 			query2 = null;
 			if (result == 0)
 			{
@@ -1537,15 +1537,15 @@ public sealed class LedgerEntryForm : XtraForm
 				return;
 			}
 			BeepPlayer.SetProgress(30);
-			query.BeginCommand(QueryBuilder2.QueryMode.Delete, this.detailTable);
-			query.AddFilter(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), number, string.Empty);
-			query.EndCommand();
+			query.BeginStatement(QueryBuilder2.QueryMode.Delete, this.detailTable);
+			query.AddCondition(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), number, string.Empty);
+			query.AddToBatch();
 			BeepPlayer.SetProgress(60);
-			query.BeginCommand(QueryBuilder2.QueryMode.Delete, this.headerTable);
-			query.AddFilter(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), number, string.Empty);
-			query.EndCommand();
+			query.BeginStatement(QueryBuilder2.QueryMode.Delete, this.headerTable);
+			query.AddCondition(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), number, string.Empty);
+			query.AddToBatch();
 			BeepPlayer.SetProgress(100);
-			int result = query.ExecuteAll(out error);
+			int result = query.ExecuteBatch(out error);
 			query = null;
 			if (result == 0)
 			{

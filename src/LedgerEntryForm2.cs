@@ -549,7 +549,7 @@ public sealed class LedgerEntryForm2 : DevExpress.XtraEditors.XtraForm
 
     /// <summary>
     /// Validates the form and writes the entry. All statements are collected in one QueryBuilder2
-    /// and executed by a single luy(out errMsg) call, where 0 means success. Add inserts new rows.
+    /// and executed by a single ExecuteBatch(out errMsg) call, where 0 means success. Add inserts new rows.
     /// Edit updates the header keyed by the old number _p and reconciles the detail lines.
     /// </summary>
     private void SaveData()
@@ -746,33 +746,33 @@ public sealed class LedgerEntryForm2 : DevExpress.XtraEditors.XtraForm
             tglAkhir = new System.DateTime(qwe4.Year, qwe4.Month, qwe4.Day, qwe4.Hour, qwe4.Minute, qwe4.Second);
 
             ngb = new QueryBuilder2();
-            ngb.luy(QueryBuilder2.QueryMode.Insert, _tblAR);
-            ngb.luz(StringTable.GetString2(-1716777434), noAR);
-            ngb.luz(StringTable.GetString2(-1716760337), txtArea.EditValue);
-            ngb.luz(StringTable.GetString2(-1716756087), tglAR);
-            ngb.luz(StringTable.GetString2(-1716776633), _kp);
-            ngb.luz(StringTable.GetString2(-1716760423), lkKontrak.EditValue);
-            ngb.luz(StringTable.GetString2(-1716777607), txtMataUang.EditValue);
-            ngb.luz(StringTable.GetString2(-1716760370), txtKurs.EditValue);
-            ngb.luz(StringTable.GetString2(-1717047555), txtJumlah.EditValue);
-            ngb.luz(StringTable.GetString2(-1717047572), lkKonsumen.EditValue);
-            ngb.luz(StringTable.GetString2(-1717047588), DataValidationHelpers.MapDisplayToCode(cbTermin.EditValue.ToString()));
-            ngb.luz(StringTable.GetString2(-1716689427), txtReferensi.Text);
-            ngb.luz(StringTable.GetString2(-1716756119), txtKeterangan.EditValue.ToString());
-            ngb.luz(StringTable.GetString2(-1716760410), txtUser.EditValue);
-            ngb.luz(StringTable.GetString2(-1716776118), System.DateTime.Now);
-            ngb.luz(StringTable.GetString2(-1716760406), Settings2.Remarks);
-            ngb.luz(StringTable.GetString2(-1716983825), chkLunas.Checked);
-            ngb.luz(StringTable.GetString2(-1717058826), tglAwal);
-            ngb.luz(StringTable.GetString2(-1717058844), tglAkhir);
-            ngb.luz(StringTable.GetString2(-1717058862), _ptg);
+            ngb.BeginStatement(QueryBuilder2.QueryMode.Insert, _tblAR);
+            ngb.AddValue(StringTable.GetString2(-1716777434), noAR);
+            ngb.AddValue(StringTable.GetString2(-1716760337), txtArea.EditValue);
+            ngb.AddValue(StringTable.GetString2(-1716756087), tglAR);
+            ngb.AddValue(StringTable.GetString2(-1716776633), _kp);
+            ngb.AddValue(StringTable.GetString2(-1716760423), lkKontrak.EditValue);
+            ngb.AddValue(StringTable.GetString2(-1716777607), txtMataUang.EditValue);
+            ngb.AddValue(StringTable.GetString2(-1716760370), txtKurs.EditValue);
+            ngb.AddValue(StringTable.GetString2(-1717047555), txtJumlah.EditValue);
+            ngb.AddValue(StringTable.GetString2(-1717047572), lkKonsumen.EditValue);
+            ngb.AddValue(StringTable.GetString2(-1717047588), DataValidationHelpers.MapDisplayToCode(cbTermin.EditValue.ToString()));
+            ngb.AddValue(StringTable.GetString2(-1716689427), txtReferensi.Text);
+            ngb.AddValue(StringTable.GetString2(-1716756119), txtKeterangan.EditValue.ToString());
+            ngb.AddValue(StringTable.GetString2(-1716760410), txtUser.EditValue);
+            ngb.AddValue(StringTable.GetString2(-1716776118), System.DateTime.Now);
+            ngb.AddValue(StringTable.GetString2(-1716760406), Settings2.Remarks);
+            ngb.AddValue(StringTable.GetString2(-1716983825), chkLunas.Checked);
+            ngb.AddValue(StringTable.GetString2(-1717058826), tglAwal);
+            ngb.AddValue(StringTable.GetString2(-1717058844), tglAkhir);
+            ngb.AddValue(StringTable.GetString2(-1717058862), _ptg);
             if (!string.IsNullOrEmpty(ApprovalReason))
             {
-                ngb.luz(StringTable.GetString2(-1716760453), ApprovalReason);
+                ngb.AddValue(StringTable.GetString2(-1716760453), ApprovalReason);
             }
-            // lvb() appears to close each statement. The header is queued first and the detail
+            // AddToBatch() appears to close each statement. The header is queued first and the detail
             // lines after it, all in the same builder.
-            ngb.lvb();
+            ngb.AddToBatch();
 
             BeepPlayer.aoye(20);
             foreach (System.Data.DataRow dr in apzr.Rows)
@@ -788,17 +788,17 @@ public sealed class LedgerEntryForm2 : DevExpress.XtraEditors.XtraForm
                 // inserted or none is.
                 if (System.Convert.ToDecimal(txtJumlah.EditValue) >= decimal.Zero)
                 {
-                    ngb.luy(QueryBuilder2.QueryMode.Insert, _tblARDetail);
-                    ngb.luz(StringTable.GetString2(-1716777419), apzt);
-                    ngb.luz(StringTable.GetString2(-1716777434), noAR);
-                    ngb.luz(StringTable.GetString2(-1717164493), noBukti);
-                    ngb.luz(StringTable.GetString2(-1716776633), tipe);
-                    ngb.luz(StringTable.GetString2(-1716777607), BeepPlayer.aoys(dr[StringTable.GetString2(-1716777607)]));
-                    ngb.luz(StringTable.GetString2(-1717047304), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1717047304)]));
-                    ngb.luz(StringTable.GetString2(-1717047318), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1717047318)]));
-                    ngb.luz(StringTable.GetString2(-1716776118), System.DateTime.Now);
-                    ngb.luz(StringTable.GetString2(-1716760423), kontrak);
-                    ngb.lvb();
+                    ngb.BeginStatement(QueryBuilder2.QueryMode.Insert, _tblARDetail);
+                    ngb.AddValue(StringTable.GetString2(-1716777419), apzt);
+                    ngb.AddValue(StringTable.GetString2(-1716777434), noAR);
+                    ngb.AddValue(StringTable.GetString2(-1717164493), noBukti);
+                    ngb.AddValue(StringTable.GetString2(-1716776633), tipe);
+                    ngb.AddValue(StringTable.GetString2(-1716777607), BeepPlayer.aoys(dr[StringTable.GetString2(-1716777607)]));
+                    ngb.AddValue(StringTable.GetString2(-1717047304), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1717047304)]));
+                    ngb.AddValue(StringTable.GetString2(-1717047318), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1717047318)]));
+                    ngb.AddValue(StringTable.GetString2(-1716776118), System.DateTime.Now);
+                    ngb.AddValue(StringTable.GetString2(-1716760423), kontrak);
+                    ngb.AddToBatch();
                     // Each inserted line also queues a flag update on its source document, with
                     // true for inclusion. ReverseDetails and the delete path queue the same call
                     // with false.
@@ -825,7 +825,7 @@ public sealed class LedgerEntryForm2 : DevExpress.XtraEditors.XtraForm
                 _dok.AppendRecordParams(_p, noAR, ref ngb);
             }
 
-            result = ngb.luy(out errMsg);
+            result = ngb.ExecuteBatch(out errMsg);
             ngb = null;
 
             if (result == 0)
@@ -942,33 +942,33 @@ public sealed class LedgerEntryForm2 : DevExpress.XtraEditors.XtraForm
 
             QueryBuilder2 zst;
             zst = new QueryBuilder2();
-            zst.luy(QueryBuilder2.QueryMode.Update, _tblAR);
-            zst.luz(StringTable.GetString2(-1716777434), noAR);
-            zst.luz(StringTable.GetString2(-1716760337), txtArea.EditValue);
-            zst.luz(StringTable.GetString2(-1716756087), tglAR);
-            zst.luz(StringTable.GetString2(-1716776633), _kp);
-            zst.luz(StringTable.GetString2(-1716760423), lkKontrak.EditValue);
-            zst.luz(StringTable.GetString2(-1716777607), txtMataUang.EditValue);
-            zst.luz(StringTable.GetString2(-1716760370), txtKurs.EditValue);
-            zst.luz(StringTable.GetString2(-1717047555), txtJumlah.EditValue);
-            zst.luz(StringTable.GetString2(-1717047572), lkKonsumen.EditValue);
-            zst.luz(StringTable.GetString2(-1717047588), DataValidationHelpers.MapDisplayToCode(cbTermin.EditValue.ToString()));
-            zst.luz(StringTable.GetString2(-1716689427), txtReferensi.Text);
-            zst.luz(StringTable.GetString2(-1716756119), txtKeterangan.EditValue.ToString());
-            zst.luz(StringTable.GetString2(-1716759777), txtUser.EditValue);
-            zst.luz(StringTable.GetString2(-1716776118), System.DateTime.Now);
-            zst.luz(StringTable.GetString2(-1716983825), chkLunas.Checked);
-            zst.luz(StringTable.GetString2(-1717058826), tglAwal);
-            zst.luz(StringTable.GetString2(-1717058844), tglAkhir);
-            zst.luz(StringTable.GetString2(-1717058862), _ptg);
+            zst.BeginStatement(QueryBuilder2.QueryMode.Update, _tblAR);
+            zst.AddValue(StringTable.GetString2(-1716777434), noAR);
+            zst.AddValue(StringTable.GetString2(-1716760337), txtArea.EditValue);
+            zst.AddValue(StringTable.GetString2(-1716756087), tglAR);
+            zst.AddValue(StringTable.GetString2(-1716776633), _kp);
+            zst.AddValue(StringTable.GetString2(-1716760423), lkKontrak.EditValue);
+            zst.AddValue(StringTable.GetString2(-1716777607), txtMataUang.EditValue);
+            zst.AddValue(StringTable.GetString2(-1716760370), txtKurs.EditValue);
+            zst.AddValue(StringTable.GetString2(-1717047555), txtJumlah.EditValue);
+            zst.AddValue(StringTable.GetString2(-1717047572), lkKonsumen.EditValue);
+            zst.AddValue(StringTable.GetString2(-1717047588), DataValidationHelpers.MapDisplayToCode(cbTermin.EditValue.ToString()));
+            zst.AddValue(StringTable.GetString2(-1716689427), txtReferensi.Text);
+            zst.AddValue(StringTable.GetString2(-1716756119), txtKeterangan.EditValue.ToString());
+            zst.AddValue(StringTable.GetString2(-1716759777), txtUser.EditValue);
+            zst.AddValue(StringTable.GetString2(-1716776118), System.DateTime.Now);
+            zst.AddValue(StringTable.GetString2(-1716983825), chkLunas.Checked);
+            zst.AddValue(StringTable.GetString2(-1717058826), tglAwal);
+            zst.AddValue(StringTable.GetString2(-1717058844), tglAkhir);
+            zst.AddValue(StringTable.GetString2(-1717058862), _ptg);
             if (!string.IsNullOrEmpty(ApprovalReason))
             {
-                zst.luz(StringTable.GetString2(-1716760453), ApprovalReason);
+                zst.AddValue(StringTable.GetString2(-1716760453), ApprovalReason);
             }
             // The WHERE clause uses the old number _p while the SET clause writes noAR, so this
             // single update also renames the header.
-            zst.luy(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), _p, string.Empty);
-            zst.lvb();
+            zst.AddCondition(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), _p, string.Empty);
+            zst.AddToBatch();
 
             BeepPlayer.aoye(20);
 
@@ -1003,9 +1003,9 @@ public sealed class LedgerEntryForm2 : DevExpress.XtraEditors.XtraForm
 
                         _lab.BuildFlagCommand(noBukti, tipe, kontrak, false, ref zst);
 
-                        zst.luy(QueryBuilder2.QueryMode.Delete, _tblARDetail);
-                        zst.luy(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), detailId, string.Empty);
-                        zst.lvb();
+                        zst.BeginStatement(QueryBuilder2.QueryMode.Delete, _tblARDetail);
+                        zst.AddCondition(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), detailId, string.Empty);
+                        zst.AddToBatch();
 
                         apza++;
                         BeepPlayer.aiox(apzr.Rows.Count, apza, 20, 20);
@@ -1024,19 +1024,19 @@ public sealed class LedgerEntryForm2 : DevExpress.XtraEditors.XtraForm
                 // database.
                 if (BeepPlayer.aoys(dr[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1716734730)))
                 {
-                    zst.luy(QueryBuilder2.QueryMode.Update, _tblARDetail);
+                    zst.BeginStatement(QueryBuilder2.QueryMode.Update, _tblARDetail);
                     tipe = BeepPlayer.aoys(dr[StringTable.GetString2(-1717059584)]);
-                    zst.luz(StringTable.GetString2(-1716777419), BeepPlayer.aoys(dr[StringTable.GetString2(-1716777419)]));
-                    zst.luz(StringTable.GetString2(-1716777434), noAR);
-                    zst.luz(StringTable.GetString2(-1717164493), BeepPlayer.aoys(dr[StringTable.GetString2(-1717164493)]));
-                    zst.luz(StringTable.GetString2(-1716776633), tipe);
-                    zst.luz(StringTable.GetString2(-1716777607), BeepPlayer.aoys(dr[StringTable.GetString2(-1716777607)]));
-                    zst.luz(StringTable.GetString2(-1717047304), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1717047304)]));
-                    zst.luz(StringTable.GetString2(-1717047318), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1717047318)]));
-                    zst.luz(StringTable.GetString2(-1716776118), System.DateTime.Now);
-                    zst.luz(StringTable.GetString2(-1716760423), BeepPlayer.aoys(dr[StringTable.GetString2(-1716760423)]));
-                    zst.luy(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), apzt, string.Empty);
-                    zst.lvb();
+                    zst.AddValue(StringTable.GetString2(-1716777419), BeepPlayer.aoys(dr[StringTable.GetString2(-1716777419)]));
+                    zst.AddValue(StringTable.GetString2(-1716777434), noAR);
+                    zst.AddValue(StringTable.GetString2(-1717164493), BeepPlayer.aoys(dr[StringTable.GetString2(-1717164493)]));
+                    zst.AddValue(StringTable.GetString2(-1716776633), tipe);
+                    zst.AddValue(StringTable.GetString2(-1716777607), BeepPlayer.aoys(dr[StringTable.GetString2(-1716777607)]));
+                    zst.AddValue(StringTable.GetString2(-1717047304), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1717047304)]));
+                    zst.AddValue(StringTable.GetString2(-1717047318), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1717047318)]));
+                    zst.AddValue(StringTable.GetString2(-1716776118), System.DateTime.Now);
+                    zst.AddValue(StringTable.GetString2(-1716760423), BeepPlayer.aoys(dr[StringTable.GetString2(-1716760423)]));
+                    zst.AddCondition(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), apzt, string.Empty);
+                    zst.AddToBatch();
 
                     // Looks up the stored copy of the edited line so the flag is set on the
                     // document it was originally saved against.
@@ -1057,17 +1057,17 @@ public sealed class LedgerEntryForm2 : DevExpress.XtraEditors.XtraForm
 
                     if (System.Convert.ToDecimal(txtJumlah.EditValue) >= decimal.Zero)
                     {
-                        zst.luy(QueryBuilder2.QueryMode.Insert, _tblARDetail);
-                        zst.luz(StringTable.GetString2(-1716777419), newKey);
-                        zst.luz(StringTable.GetString2(-1716777434), noAR);
-                        zst.luz(StringTable.GetString2(-1717164493), BeepPlayer.aoys(dr[StringTable.GetString2(-1717164493)]));
-                        zst.luz(StringTable.GetString2(-1716776633), tipe);
-                        zst.luz(StringTable.GetString2(-1716777607), BeepPlayer.aoys(dr[StringTable.GetString2(-1716777607)]));
-                        zst.luz(StringTable.GetString2(-1717047304), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1717047304)]));
-                        zst.luz(StringTable.GetString2(-1717047318), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1717047318)]));
-                        zst.luz(StringTable.GetString2(-1716776118), System.DateTime.Now);
-                        zst.luz(StringTable.GetString2(-1716760423), BeepPlayer.aoys(dr[StringTable.GetString2(-1716760423)]));
-                        zst.lvb();
+                        zst.BeginStatement(QueryBuilder2.QueryMode.Insert, _tblARDetail);
+                        zst.AddValue(StringTable.GetString2(-1716777419), newKey);
+                        zst.AddValue(StringTable.GetString2(-1716777434), noAR);
+                        zst.AddValue(StringTable.GetString2(-1717164493), BeepPlayer.aoys(dr[StringTable.GetString2(-1717164493)]));
+                        zst.AddValue(StringTable.GetString2(-1716776633), tipe);
+                        zst.AddValue(StringTable.GetString2(-1716777607), BeepPlayer.aoys(dr[StringTable.GetString2(-1716777607)]));
+                        zst.AddValue(StringTable.GetString2(-1717047304), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1717047304)]));
+                        zst.AddValue(StringTable.GetString2(-1717047318), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1717047318)]));
+                        zst.AddValue(StringTable.GetString2(-1716776118), System.DateTime.Now);
+                        zst.AddValue(StringTable.GetString2(-1716760423), BeepPlayer.aoys(dr[StringTable.GetString2(-1716760423)]));
+                        zst.AddToBatch();
                         _lab.BuildFlagCommand(noBukti, tipe, kontrak, true, ref zst);
                     }
                 }
@@ -1101,7 +1101,7 @@ public sealed class LedgerEntryForm2 : DevExpress.XtraEditors.XtraForm
                 _dok.AppendRecordParams(_p, noAR, ref zst);
             }
 
-            result = zst.luy(out errMsg);
+            result = zst.ExecuteBatch(out errMsg);
             zst = null;
 
             if (result == 0)
@@ -1440,24 +1440,24 @@ public sealed class LedgerEntryForm2 : DevExpress.XtraEditors.XtraForm
 
             apbf = new QueryBuilder2();
             // Order within the batch: reverse the postings, clear the source flags, delete the
-            // lines, then delete the header, all executed together by luy.
+            // lines, then delete the header, all executed together by ExecuteBatch.
             _umum.aduq(apzr, ref apbf);
 
             ReverseDetails(apzr, ref apbf);
 
             BeepPlayer.aoye(30);
-            apbf.luy(QueryBuilder2.QueryMode.Delete, _tblARDetail);
-            apbf.luy(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), apzr, string.Empty);
-            apbf.lvb();
+            apbf.BeginStatement(QueryBuilder2.QueryMode.Delete, _tblARDetail);
+            apbf.AddCondition(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), apzr, string.Empty);
+            apbf.AddToBatch();
 
             BeepPlayer.aoye(60);
 
-            apbf.luy(QueryBuilder2.QueryMode.Delete, _tblAR);
-            apbf.luy(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), apzr, string.Empty);
-            apbf.lvb();
+            apbf.BeginStatement(QueryBuilder2.QueryMode.Delete, _tblAR);
+            apbf.AddCondition(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), apzr, string.Empty);
+            apbf.AddToBatch();
             BeepPlayer.aoye(100);
 
-            int zaj = apbf.luy(out app);
+            int zaj = apbf.ExecuteBatch(out app);
             apbf = null;
             if (zaj == 0)
             {

@@ -547,7 +547,7 @@ public sealed class LedgerForm2 : DevExpress.XtraEditors.XtraForm
     /// <summary>
     /// Appends insert statements for the entries still marked New on the matching side. Entries
     /// loaded as Saved are skipped so they are not written twice. Everything goes into the caller's
-    /// query, so it runs in the same ExecuteAll call as the row insert.
+    /// query, so it runs in the same ExecuteBatch call as the row insert.
     /// </summary>
     private void AddEntryStatements(string sKey, string sEntryType, ref QueryBuilder2 query)
     {
@@ -854,22 +854,22 @@ public sealed class LedgerForm2 : DevExpress.XtraEditors.XtraForm
             if (sState.Equals(StateNew) && sDescription.Equals(StringTable.GetString2(-1716777903)) && dCounted != dSystemQty)
             {
                 iChanged++;
-                query.StartStatement(QueryBuilder2.QueryMode.Insert, msTableName);
-                query.AddField(FieldKey, sKey);
-                query.AddField(StringTable.GetString2(-1716988063), sDocumentNumber);
-                query.AddField(StringTable.GetString2(-1716756087), dDate);
-                query.AddField(FieldItemCode, sItemCode);
-                query.AddField(FieldStore, BeepPlayer.ToString2(row[FieldStore]));
-                query.AddField(FieldUnit, BeepPlayer.ToString2(row[FieldUnit]));
-                query.AddField(FieldSystemQty, dSystemQty);
-                query.AddField(FieldCountedQty, dCounted);
-                query.AddField(FieldDifference, dDifference);
-                query.AddField(FieldUnitCost, BeepPlayer.ToDecimal2(row[FieldUnitCost]));
-                query.AddField(FieldDiffCost, BeepPlayer.ToDecimal2(row[FieldDiffCost]));
-                query.AddField(StringTable.GetString2(-1716988126), BeepPlayer.CurrentUserName());
-                query.AddField(StringTable.GetString2(-1716760410), txtUser.EditValue);
-                query.AddField(StringTable.GetString2(-1716776118), DateTime.Now);
-                query.EndStatement();
+                query.BeginStatement(QueryBuilder2.QueryMode.Insert, msTableName);
+                query.AddValue(FieldKey, sKey);
+                query.AddValue(StringTable.GetString2(-1716988063), sDocumentNumber);
+                query.AddValue(StringTable.GetString2(-1716756087), dDate);
+                query.AddValue(FieldItemCode, sItemCode);
+                query.AddValue(FieldStore, BeepPlayer.ToString2(row[FieldStore]));
+                query.AddValue(FieldUnit, BeepPlayer.ToString2(row[FieldUnit]));
+                query.AddValue(FieldSystemQty, dSystemQty);
+                query.AddValue(FieldCountedQty, dCounted);
+                query.AddValue(FieldDifference, dDifference);
+                query.AddValue(FieldUnitCost, BeepPlayer.ToDecimal2(row[FieldUnitCost]));
+                query.AddValue(FieldDiffCost, BeepPlayer.ToDecimal2(row[FieldDiffCost]));
+                query.AddValue(StringTable.GetString2(-1716988126), BeepPlayer.CurrentUserName());
+                query.AddValue(StringTable.GetString2(-1716760410), txtUser.EditValue);
+                query.AddValue(StringTable.GetString2(-1716776118), DateTime.Now);
+                query.AddToBatch();
 
                 // The entry statements follow the row insert in the same batch. The sign of the
                 // difference picks the table.
@@ -888,8 +888,8 @@ public sealed class LedgerForm2 : DevExpress.XtraEditors.XtraForm
             return;
         }
 
-        // ExecuteAll returns 0 on success. sError holds the message otherwise.
-        int iResult = query.ExecuteAll(out sError);
+        // ExecuteBatch returns 0 on success. sError holds the message otherwise.
+        int iResult = query.ExecuteBatch(out sError);
         if (iResult == 0)
         {
             PageState = BeepPlayer.EditMode.Saved;
@@ -1003,13 +1003,13 @@ public sealed class LedgerForm2 : DevExpress.XtraEditors.XtraForm
             // only.
             if (CheckButton_OpenSession.Checked)
             {
-                query.StartStatement(QueryBuilder2.QueryMode.Delete, msTableName);
+                query.BeginStatement(QueryBuilder2.QueryMode.Delete, msTableName);
                 query.AddCondition(FieldKey, StringTable.GetString2(-1716768230), sKey, string.Empty);
-                query.EndStatement();
+                query.AddToBatch();
             }
 
-            // With no open session the batch is empty and ExecuteAll runs with no statements.
-            int iResult = query.ExecuteAll(out sError);
+            // With no open session the batch is empty and ExecuteBatch runs with no statements.
+            int iResult = query.ExecuteBatch(out sError);
             if (iResult != 0)
                 ErrorReporter2.ShowError(string.Format(StringTable.GetString2(-1717514382)), sError);
         }

@@ -1636,7 +1636,7 @@ internal sealed partial class LookupBinder
         // that keeps the ids of consecutive rows apart.
         string recordId = key + StringTable.GetString2(-1716780676) + DateTime.Now.Ticks.ToString() + account + StringTable.GetString2(-1716780676) + number.ToString();
 
-        builder.Begin(QueryBuilder2.QueryMode.Insert, StringTable.GetString2(-1716777383));
+        builder.BeginStatement(QueryBuilder2.QueryMode.Insert, StringTable.GetString2(-1716777383));
         builder.AddValue(StringTable.GetString2(-1716777419), recordId);
         builder.AddValue(StringTable.GetString2(-1716764777), number);
         builder.AddValue(StringTable.GetString2(-1716777434), key);
@@ -1668,7 +1668,7 @@ internal sealed partial class LookupBinder
             builder.AddValue(StringTable.GetString2(-1716778594), null);
         }
 
-        builder.Complete();
+        builder.AddToBatch();
     }
 
     /// <summary>
@@ -1677,9 +1677,9 @@ internal sealed partial class LookupBinder
     /// </summary>
     public void WriteSimpleAuditRecord(string key, ref QueryBuilder2 builder)
     {
-        builder.Begin(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1716777383));
+        builder.BeginStatement(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1716777383));
         builder.AddCondition(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), key, string.Empty);
-        builder.Complete();
+        builder.AddToBatch();
     }
 
     /// <summary>

@@ -364,14 +364,14 @@ public partial class PageListForm : DevExpress.XtraEditors.XtraForm {
         if (System.Windows.Forms.MessageBox.Show(string.Format("Hapus data pembelian {0} ?", faktur), AppInfo.abnd, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes) {
             QueryBuilder2 query = new QueryBuilder2();
             errorText = string.Empty;
-            query.luy(QueryBuilder2.QueryMode.NonQuery, deleteStatement);
-            query.luy("faktur", StringTable.GetString2(-1716768230), (object)faktur, string.Empty);
-            query.lvb();
+            query.BeginStatement(QueryBuilder2.QueryMode.NonQuery, deleteStatement);
+            query.AddCondition("faktur", StringTable.GetString2(-1716768230), (object)faktur, string.Empty);
+            query.AddToBatch();
 
             // A zero result means the delete succeeded. Only then is the delete audited with the
             // approval code and the list reloaded. On failure the error text is shown and the list
             // is left as it is.
-            if (query.luy(out errorText) == 0) {
+            if (query.ExecuteBatch(out errorText) == 0) {
                 EmptyMarker.wys(EmptyMarker.AuditAction3.Delete, LookupBinder.aduo, "pembelian", string.Empty, faktur, string.Empty, EmptyMarker.AuditSeverity.Warning, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.aioy(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.abnh, System.Windows.Forms.Application.ProductVersion, approvalCode);
                 ReloadData();
                 return;

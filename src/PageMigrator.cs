@@ -178,7 +178,7 @@ sealed class PageMigrator
         }
         query = new QueryBuilder2(connectionHelper);
         // Steps 7 to 9 only queue commands into this batch. Nothing they write is applied until
-        // CommitBatch runs, so their order here is the order in which the commands are queued.
+        // ExecuteBatch runs, so their order here is the order in which the commands are queued.
         query.BeginBatch();
         int step7Result = MigrateRecords(ref query, out stepMessage);
         stepName = StringTable.GetString2(-1716711293);
@@ -216,7 +216,7 @@ sealed class PageMigrator
         commitMessage = string.Empty;
         // One commit covers steps 7 to 9 together. The open records are exported only when this
         // returns 0, so a failed commit leaves no report entries.
-        int commitResult = query.CommitBatch(out commitMessage);
+        int commitResult = query.ExecuteBatch(out commitMessage);
         message += commitMessage;
         if (commitResult == 0)
         {
@@ -353,10 +353,10 @@ sealed class PageMigrator
         foreach (DataRow row in records.Rows)
         {
             key = BeepPlayer.ToText(row[StringTable.GetString2(-1716773040)]);
-            query.StartCommand(QueryBuilder2.QueryMode.Update, StringTable.GetString2(-1716711293));
-            query.SetValue(StringTable.GetString2(-1716755260), LocaleAliasTable.AliasGroup01Secondary);
-            query.AddWhere(StringTable.GetString2(-1716773040), StringTable.GetString2(-1716768230), key, string.Empty);
-            query.AddCommand();
+            query.BeginStatement(QueryBuilder2.QueryMode.Update, StringTable.GetString2(-1716711293));
+            query.AddValue(StringTable.GetString2(-1716755260), (object)LocaleAliasTable.AliasGroup01Secondary);
+            query.AddCondition(StringTable.GetString2(-1716773040), StringTable.GetString2(-1716768230), (object)key, string.Empty);
+            query.AddToBatch();
             // Sub-records are queued into the same batch only in posting mode 0. Their result code
             // is not checked, so a failure there does not change this step's outcome.
             if (Settings2.PostingMode == 0)

@@ -1457,13 +1457,13 @@ public sealed class PagedRecordsForm : XtraForm
 
         // The table name is the same string passed to ExecuteQuery in RefreshTabOne, so the delete
         // works on the table this tab shows.
-        builder.SetTable(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1716973492));
+        builder.BeginStatement(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1716973492));
         builder.AddCondition(StringTable.GetString2(-1716721456), StringTable.GetString2(-1716768230), recordId, String.Empty);
 
-        builder.Prepare();
-        // A non-zero result from Execute means failure. The id and the returned message are passed
+        builder.AddToBatch();
+        // A non-zero result from ExecuteBatch means failure. The id and the returned message are passed
         // to ErrorReporter2, and nothing is thrown to the caller.
-        if (builder.Execute(out msgs) != 0)
+        if (builder.ExecuteBatch(out msgs) != 0)
         {
             ErrorReporter2.Report(string.Format(StringTable.GetString2(-1716969965), recordId), msgs);
         }
@@ -1481,11 +1481,11 @@ public sealed class PagedRecordsForm : XtraForm
         QueryBuilder2 builder = new QueryBuilder2();
         String msgs = String.Empty;
 
-        builder.SetTable(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1716972930));
+        builder.BeginStatement(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1716972930));
         builder.AddCondition(StringTable.GetString2(-1716721456), StringTable.GetString2(-1716768230), recordId, String.Empty);
 
-        builder.Prepare();
-        if (builder.Execute(out msgs) != 0)
+        builder.AddToBatch();
+        if (builder.ExecuteBatch(out msgs) != 0)
         {
             ErrorReporter2.Report(string.Format(StringTable.GetString2(-1716969965), recordId), msgs);
         }
@@ -1503,11 +1503,11 @@ public sealed class PagedRecordsForm : XtraForm
         QueryBuilder2 builder = new QueryBuilder2();
         String msgs = String.Empty;
 
-        builder.SetTable(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1716970173));
+        builder.BeginStatement(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1716970173));
         builder.AddCondition(StringTable.GetString2(-1716721456), StringTable.GetString2(-1716768230), recordId, String.Empty);
 
-        builder.Prepare();
-        if (builder.Execute(out msgs) != 0)
+        builder.AddToBatch();
+        if (builder.ExecuteBatch(out msgs) != 0)
         {
             ErrorReporter2.Report(string.Format(StringTable.GetString2(-1716969965), recordId), msgs);
         }
@@ -1525,11 +1525,11 @@ public sealed class PagedRecordsForm : XtraForm
         QueryBuilder2 builder = new QueryBuilder2();
         String msgs = String.Empty;
 
-        builder.SetTable(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1716970417));
+        builder.BeginStatement(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1716970417));
         builder.AddCondition(StringTable.GetString2(-1716721456), StringTable.GetString2(-1716768230), recordId, String.Empty);
 
-        builder.Prepare();
-        if (builder.Execute(out msgs) != 0)
+        builder.AddToBatch();
+        if (builder.ExecuteBatch(out msgs) != 0)
         {
             ErrorReporter2.Report(string.Format(StringTable.GetString2(-1716969965), recordId), msgs);
         }
@@ -1547,11 +1547,11 @@ public sealed class PagedRecordsForm : XtraForm
         QueryBuilder2 builder = new QueryBuilder2();
         String msgs = String.Empty;
 
-        builder.SetTable(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1716969525));
+        builder.BeginStatement(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1716969525));
         builder.AddCondition(StringTable.GetString2(-1716721456), StringTable.GetString2(-1716768230), recordId, String.Empty);
 
-        builder.Prepare();
-        if (builder.Execute(out msgs) != 0)
+        builder.AddToBatch();
+        if (builder.ExecuteBatch(out msgs) != 0)
         {
             ErrorReporter2.Report(string.Format(StringTable.GetString2(-1716969965), recordId), msgs);
         }

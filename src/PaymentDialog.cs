@@ -273,21 +273,21 @@ public sealed class PaymentDialog : XtraForm
 		// than an increment.
 		decimal newTotal = this.GetSavedTotal() + Convert.ToDecimal(this.amountEdit.EditValue);
 		QueryBuilder2 query = new QueryBuilder2();
-		query.Begin(QueryBuilder2.QueryMode.Insert, StringTable.GetString2(-1717439560));
+		query.BeginStatement(QueryBuilder2.QueryMode.Insert, StringTable.GetString2(-1717439560));
 		query.AddValue(StringTable.GetString2(-1716732746), recordId);
 		query.AddValue(StringTable.GetString2(-1716773040), code);
 		query.AddValue(StringTable.GetString2(-1717201015), Convert.ToDecimal(this.amountEdit.EditValue));
 		query.AddValue(StringTable.GetString2(-1717202607), this.referenceEdit.EditValue);
 		query.AddValue(StringTable.GetString2(-1717202691), this.remarksEdit.EditValue);
-		// The insert and the update are queued in one batch and run together by Execute.
+		// The insert and the update are queued in one batch and run together by ExecuteBatch.
 		query.AddToBatch();
-		query.Begin(QueryBuilder2.QueryMode.Update, StringTable.GetString2(-1717201138));
+		query.BeginStatement(QueryBuilder2.QueryMode.Update, StringTable.GetString2(-1717201138));
 		query.AddValue(StringTable.GetString2(-1717201015), newTotal);
-		query.Where(StringTable.GetString2(-1716773040), StringTable.GetString2(-1716768230), code, string.Empty);
+		query.AddCondition(StringTable.GetString2(-1716773040), StringTable.GetString2(-1716768230), code, string.Empty);
 		query.AddToBatch();
 		// A return value of zero is treated as success. The audit entry is written only then; any
 		// other value shows the error text instead.
-		if (query.Execute(out errorMessage) == 0)
+		if (query.ExecuteBatch(out errorMessage) == 0)
 		{
 			EmptyMarker.WriteLog(EmptyMarker.AuditAction.Insert, string.Empty, StringTable.GetString2(-1717439596), recordId, code, EmptyMarker.AuditSeverity.Info, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetWorkstation(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.ModuleName, System.Windows.Forms.Application.ProductVersion);
 			return;

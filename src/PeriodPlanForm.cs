@@ -361,62 +361,62 @@ public sealed class PeriodPlanForm : DevExpress.XtraEditors.XtraForm
             text3 = this.txtAwal.Text.Trim();
             if (!text3.Equals("-"))
             {
-                query.Begin(QueryBuilder2.QueryMode.Update, "select");
-                query.SetValue("kode_kategori", text3);
-                query.SetValue("nama_kategori", "Angka");
-                query.SetValue("is_by_kelas", this.txtBerlaku.EditValue);
-                query.Where("kode_kategori", "?", "-", string.Empty);
-                query.AddStatement();
+                query.BeginStatement(QueryBuilder2.QueryMode.Update, "select");
+                query.AddValue("kode_kategori", text3);
+                query.AddValue("nama_kategori", "Angka");
+                query.AddValue("is_by_kelas", this.txtBerlaku.EditValue);
+                query.AddCondition("kode_kategori", "?", "-", string.Empty);
+                query.AddToBatch();
                 Settings2.ActiveScope = text3;
                 Settings2.ActiveId = text3;
             }
             else
             {
-                query.Begin(QueryBuilder2.QueryMode.Update, "select");
-                query.SetValue("is_by_kelas", this.txtBerlaku.EditValue);
-                query.Where("kode_kategori", "?", text3, string.Empty);
-                query.AddStatement();
+                query.BeginStatement(QueryBuilder2.QueryMode.Update, "select");
+                query.AddValue("is_by_kelas", this.txtBerlaku.EditValue);
+                query.AddCondition("kode_kategori", "?", text3, string.Empty);
+                query.AddToBatch();
             }
         }
         else
         {
             // Range mode first deletes the two fixed codes from StringTable. It then adds rows for
             // the start value and the end value, and each one is skipped when its value is "-".
-            query.Begin(QueryBuilder2.QueryMode.Delete, "select");
-            query.Where("kode_kategori", "?", StringTable.GetString2(-1716629503), string.Empty);
-            query.AddStatement();
-            query.Begin(QueryBuilder2.QueryMode.Delete, "select");
-            query.Where("kode_kategori", "?", StringTable.GetString2(-1716628489), string.Empty);
-            query.AddStatement();
+            query.BeginStatement(QueryBuilder2.QueryMode.Delete, "select");
+            query.AddCondition("kode_kategori", "?", StringTable.GetString2(-1716629503), string.Empty);
+            query.AddToBatch();
+            query.BeginStatement(QueryBuilder2.QueryMode.Delete, "select");
+            query.AddCondition("kode_kategori", "?", StringTable.GetString2(-1716628489), string.Empty);
+            query.AddToBatch();
             text3 = this.txtAwal.Text.Trim();
             if (!text3.Equals("-"))
             {
-                query.Begin(QueryBuilder2.QueryMode.Insert, "select");
-                query.SetValue("kode_kategori", text3);
-                query.SetValue("nama_kategori", "Angka");
-                query.SetValue("is_by_kelas", this.txtBerlaku.EditValue);
-                query.AddStatement();
-                query.Begin(QueryBuilder2.QueryMode.Update, "select");
-                query.SetValue("kode_kategori", text3);
-                query.AddStatement();
+                query.BeginStatement(QueryBuilder2.QueryMode.Insert, "select");
+                query.AddValue("kode_kategori", text3);
+                query.AddValue("nama_kategori", "Angka");
+                query.AddValue("is_by_kelas", this.txtBerlaku.EditValue);
+                query.AddToBatch();
+                query.BeginStatement(QueryBuilder2.QueryMode.Update, "select");
+                query.AddValue("kode_kategori", text3);
+                query.AddToBatch();
                 Settings2.ActiveScope = text3;
                 Settings2.ActiveId = text3;
             }
             text3 = this.txtAkhir.Text.Trim();
             if (!text3.Equals("-"))
             {
-                query.Begin(QueryBuilder2.QueryMode.Update, "select");
-                query.SetValue("kode_kategori", text3);
-                query.SetValue("nama_kategori", "Angka");
-                query.SetValue("is_by_kelas", text3);
-                query.Where("kode_kategori", "?", "-", string.Empty);
-                query.AddStatement();
+                query.BeginStatement(QueryBuilder2.QueryMode.Update, "select");
+                query.AddValue("kode_kategori", text3);
+                query.AddValue("nama_kategori", "Angka");
+                query.AddValue("is_by_kelas", text3);
+                query.AddCondition("kode_kategori", "?", "-", string.Empty);
+                query.AddToBatch();
             }
         }
         string empty = string.Empty;
         // The whole batch is executed together. A non-zero result shows the returned message and
         // stops before any of the later steps.
-        if (query.Execute(out empty) != 0)
+        if (query.ExecuteBatch(out empty) != 0)
         {
             MessageBox.Show("Tidak Dapat Menyimpan..\n\r" + empty, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;

@@ -72,20 +72,20 @@ internal sealed partial class PriceCalculator2
     {
         if (batch == null)
             batch = new QueryBuilder2();
-        batch.luy(QueryBuilder2.QueryMode.Insert, LedgerTable);
-        batch.luz("entry_kind", entry.Kind);
-        batch.luz("document_no", Db(entry.Document));
-        batch.luz("line_key", Db(entry.Line));
-        batch.luz("entry_date", entry.Date.HasValue ? (object)entry.Date.Value : DateTime.Now);
-        batch.luz("account_code", Db(entry.Account));
-        batch.luz("item_code", Db(entry.Item));
-        batch.luz("warehouse", Db(entry.Warehouse));
-        batch.luz("unit_code", Db(entry.Unit));
-        batch.luz("quantity", entry.Quantity);
-        batch.luz("price", entry.Price);
-        batch.luz("amount", entry.Amount);
-        batch.luz("detail", Db(entry.Detail));
-        batch.lvb();
+        batch.BeginStatement(QueryBuilder2.QueryMode.Insert, LedgerTable);
+        batch.AddValue("entry_kind", entry.Kind);
+        batch.AddValue("document_no", Db(entry.Document));
+        batch.AddValue("line_key", Db(entry.Line));
+        batch.AddValue("entry_date", entry.Date.HasValue ? (object)entry.Date.Value : DateTime.Now);
+        batch.AddValue("account_code", Db(entry.Account));
+        batch.AddValue("item_code", Db(entry.Item));
+        batch.AddValue("warehouse", Db(entry.Warehouse));
+        batch.AddValue("unit_code", Db(entry.Unit));
+        batch.AddValue("quantity", entry.Quantity);
+        batch.AddValue("price", entry.Price);
+        batch.AddValue("amount", entry.Amount);
+        batch.AddValue("detail", Db(entry.Detail));
+        batch.AddToBatch();
     }
 
     /// <summary>Queues the removal of a document's ledger rows, narrowed to one line and one item
@@ -94,15 +94,15 @@ internal sealed partial class PriceCalculator2
     {
         if (batch == null)
             batch = new QueryBuilder2();
-        batch.luy(QueryBuilder2.QueryMode.Delete, LedgerTable);
+        batch.BeginStatement(QueryBuilder2.QueryMode.Delete, LedgerTable);
         bool byLine = !string.IsNullOrEmpty(line);
         bool byItem = !string.IsNullOrEmpty(item);
-        batch.luy("document_no", "=", document ?? string.Empty, byLine || byItem ? "AND" : string.Empty);
+        batch.AddCondition("document_no", "=", document ?? string.Empty, byLine || byItem ? "AND" : string.Empty);
         if (byLine)
-            batch.luy("line_key", "=", line, byItem ? "AND" : string.Empty);
+            batch.AddCondition("line_key", "=", line, byItem ? "AND" : string.Empty);
         if (byItem)
-            batch.luy("item_code", "=", item, string.Empty);
-        batch.lvb();
+            batch.AddCondition("item_code", "=", item, string.Empty);
+        batch.AddToBatch();
     }
 
     /// <summary>Writes a ledger row at once.</summary>

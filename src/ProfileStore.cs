@@ -88,16 +88,16 @@ internal sealed class ProfileStore
             _strProcName = StringTable.GetString2(-1717141166);
 
             QueryBuilder2 kpr = new QueryBuilder2();
-            kpr.luy(QueryBuilder2.QueryMode._3, StringTable.GetString2(-1716776378));
-            kpr.luy(
+            kpr.BeginStatement(QueryBuilder2.QueryMode._3, StringTable.GetString2(-1716776378));
+            kpr.SetSql(
                 _strProcName);
-            kpr.luz(StringTable.GetString2(-1716947272), 
+            kpr.AddValue(StringTable.GetString2(-1716947272), 
                 _dbId);
-            kpr.luz(StringTable.GetString2(-1716778585), 
+            kpr.AddValue(StringTable.GetString2(-1716778585), 
                 Settings2.ActiveScope);
-            kpr.lvb();
+            kpr.AddToBatch();
             // The finished query text goes to a local that is then discarded.
-            kpr.luy(out _strResult);
+            kpr.ExecuteBatch(out _strResult);
         }
     }
 
@@ -128,12 +128,12 @@ internal sealed class ProfileStore
     /// </summary>
     public void AppendRecordParams(string createdBy, string profileData, ref QueryBuilder2 dataMgr)
     {
-        dataMgr.luy(QueryBuilder2.QueryMode._1, StringTable.GetString2(-1716947251));
-        dataMgr.luz(StringTable.GetString2(-1716777434), profileData);
-        dataMgr.luy(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), createdBy, StringTable.GetString2(-1716711917));
-        dataMgr.luy(StringTable.GetString2(-1717139793), StringTable.GetString2(-1716768230), _dbId, StringTable.GetString2(-1716711917));
-        dataMgr.luy(StringTable.GetString2(-1716778585), StringTable.GetString2(-1716768230), Settings2.ActiveScope, string.Empty);
-        dataMgr.lvb();
+        dataMgr.BeginStatement(QueryBuilder2.QueryMode._1, StringTable.GetString2(-1716947251));
+        dataMgr.AddValue(StringTable.GetString2(-1716777434), profileData);
+        dataMgr.AddCondition(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), createdBy, StringTable.GetString2(-1716711917));
+        dataMgr.AddCondition(StringTable.GetString2(-1717139793), StringTable.GetString2(-1716768230), _dbId, StringTable.GetString2(-1716711917));
+        dataMgr.AddCondition(StringTable.GetString2(-1716778585), StringTable.GetString2(-1716768230), Settings2.ActiveScope, string.Empty);
+        dataMgr.AddToBatch();
     }
 
 

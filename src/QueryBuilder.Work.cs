@@ -155,24 +155,24 @@ internal sealed partial class QueryBuilder
     /// </summary>
     public void fvw(ref QueryBuilder2 batch, DataRow row)
     {
-        batch.luy(columnMap.Count == 0 ? QueryBuilder2.QueryMode.Insert : QueryBuilder2.QueryMode.Update, tableName);
+        batch.BeginStatement(columnMap.Count == 0 ? QueryBuilder2.QueryMode.Insert : QueryBuilder2.QueryMode.Update, tableName);
         foreach (DataColumn column in row.Table.Columns)
         {
             if (!parameterValues.ContainsKey(column.ColumnName))
-                batch.luz(column.ColumnName, row[column]);
+                batch.AddValue(column.ColumnName, row[column]);
         }
         foreach (KeyValuePair<string, object> value in parameterValues)
-            batch.luz(value.Key, value.Value);
+            batch.AddValue(value.Key, value.Value);
         int index = 0;
         foreach (KeyValuePair<string, string> key in columnMap)
         {
             string joinWord = index == columnMap.Count - 1 ? string.Empty : "and";
             if (columns != null && index < columns.Length && columns[index] != string.Empty)
                 joinWord = columns[index];
-            batch.luy(key.Key, "=", key.Value, joinWord);
+            batch.AddCondition(key.Key, "=", key.Value, joinWord);
             index++;
         }
-        batch.lvb();
+        batch.AddToBatch();
     }
     #endregion
 

@@ -6,16 +6,16 @@ using Npgsql;
 using NpgsqlTypes;
 
 /// <summary>
-/// The work of the builder. A batch is started with luz(); each statement is started with
-/// luy(mode, table) (a table's insert, update or delete built from the values and conditions
-/// given, or a function's name in the procedure modes) or luy(mode) and luy(sql) (SQL text, or a
-/// function name in the procedure modes), takes its values with luz(name, value) and its
-/// conditions with luy(column, op, value, joinWord), and is queued by lvb(). luy(out message) runs the queued statements in one transaction;
-/// luy(ref table) runs the current query into a table. Both return 0 on success.
+/// The work of the builder. A batch is started with BeginBatch(); each statement is started with
+/// BeginStatement(mode, table) (a table's insert, update or delete built from the values and conditions
+/// given, or a function's name in the procedure modes) or BeginStatement(mode) and SetSql(sql) (SQL text, or a
+/// function name in the procedure modes), takes its values with AddValue(name, value) and its
+/// conditions with AddCondition(column, op, value, joinWord), and is queued by AddToBatch(). ExecuteBatch(out message) runs the queued statements in one transaction;
+/// Fill(ref table) runs the current query into a table. Both return 0 on success.
 /// </summary>
 internal sealed partial class QueryBuilder2
 {
-    // The statements queued by lvb(): their SQL text and their parameters.
+    // The statements queued by AddToBatch(): their SQL text and their parameters.
     private ArrayList _queuedSql;
     private ArrayList _queuedParameters;
 
@@ -23,24 +23,24 @@ internal sealed partial class QueryBuilder2
     /// <summary>
     /// Starts a new batch: statements queued before are dropped.
     /// </summary>
-    public void luz()
+    public void BeginBatch()
     {
         ClearBatch();
-        luy(QueryMode.Select);
+        BeginStatement(QueryMode.Select);
     }
 
     /// <summary>
-    /// Starts a statement of the given kind without a table; luy(sql) gives its text.
+    /// Starts a statement of the given kind without a table; SetSql(sql) gives its text.
     /// </summary>
-    public void luy(QueryMode mode)
+    public void BeginStatement(QueryMode mode)
     {
-        luy(mode, string.Empty);
+        BeginStatement(mode, string.Empty);
     }
 
     /// <summary>
     /// Starts a statement of the given kind on a table.
     /// </summary>
-    public void luy(QueryMode mode, string tableName)
+    public void BeginStatement(QueryMode mode, string tableName)
     {
         _mode = mode;
         _tableName = tableName;
@@ -57,20 +57,20 @@ internal sealed partial class QueryBuilder2
     /// <summary>
     /// Sets the SQL text of the statement (the function name in the procedure modes).
     /// </summary>
-    public void luy(string sql)
+    public void SetSql(string sql)
     {
         if (_Field == null)
-            luy(_mode);
+            BeginStatement(_mode);
         _mySQL = new StringBuilder(sql);
     }
 
     /// <summary>
     /// Adds a column value of the built statement, or a parameter of the SQL text.
     /// </summary>
-    public void luz(string name, object value)
+    public void AddValue(string name, object value)
     {
         if (_Field == null)
-            luy(_mode);
+            BeginStatement(_mode);
         _Field.Add(name);
         _NewValue.Add(value);
         _jlhField++;
@@ -80,10 +80,10 @@ internal sealed partial class QueryBuilder2
     /// Adds "column op value" to the WHERE part, followed by the joining word the caller gives
     /// (e.g. AND), empty for the last condition.
     /// </summary>
-    public void luy(string column, string op, object value, string joinWord)
+    public void AddCondition(string column, string op, object value, string joinWord)
     {
         if (_Field == null)
-            luy(_mode);
+            BeginStatement(_mode);
         _keyFields.Add(column + " " + op);
         _keyValues.Add(value);
         _extraFields.Add(joinWord);
@@ -92,7 +92,7 @@ internal sealed partial class QueryBuilder2
     /// <summary>
     /// Builds the current statement and queues it in the batch.
     /// </summary>
-    public void lvb()
+    public void AddToBatch()
     {
         if (_queuedSql == null)
             ClearBatch();
@@ -118,7 +118,7 @@ internal sealed partial class QueryBuilder2
     /// Runs the queued statements in order in one transaction. Returns 0 when all succeed;
     /// otherwise rolls all back and returns 1 with the error text in message.
     /// </summary>
-    public int luy(out string message)
+    public int ExecuteBatch(out string message)
     {
         message = string.Empty;
         if (_queuedSql == null || _queuedSql.Count == 0)
@@ -154,7 +154,7 @@ internal sealed partial class QueryBuilder2
     /// Runs the current query and puts its rows into a new table. Returns 0 on success, 1 on
     /// failure (the error text is kept in the builder).
     /// </summary>
-    public int luy(ref DataTable table)
+    public int Fill(ref DataTable table)
     {
         try
         {
@@ -240,7 +240,7 @@ internal sealed partial class QueryBuilder2
     private string BuildStatement(ArrayList parameters)
     {
         if (_Field == null)
-            luy(_mode);
+            BeginStatement(_mode);
         StatementKind kind = KindOfStatement();
         StringBuilder columns = new StringBuilder();
         StringBuilder values = new StringBuilder();
@@ -268,7 +268,7 @@ internal sealed partial class QueryBuilder2
         switch (kind)
         {
             case StatementKind.Procedure:
-                // The function is named by luy(sql), or else in the table's place; its arguments
+                // The function is named by SetSql(sql), or else in the table's place; its arguments
                 // are the values followed by the condition values.
                 string function = _mySQL.Length > 0 ? _mySQL.ToString() : _tableName;
                 for (int i = 0; i < _keyFields.Count; i++)

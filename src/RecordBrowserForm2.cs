@@ -186,18 +186,18 @@ public sealed class RecordBrowserForm2 : DevExpress.XtraEditors.XtraForm
         {
             indexes[i] = gridView.GetRowCellValue(rows[i], StringTable.GetString2(-1716773040)).ToString();
             query = new QueryBuilder2();
-            query.Begin(QueryBuilder2.QueryMode.Update, mainTable);
+            query.BeginStatement(QueryBuilder2.QueryMode.Update, mainTable);
             if (e.Item.Hint == StringTable.GetString2(-1716777903))
             {
-                query.SetValue(StringTable.GetString2(-1716757742), true);
+                query.AddValue(StringTable.GetString2(-1716757742), true);
             }
             else if (e.Item.Hint == StringTable.GetString2(-1716766739))
             {
-                query.SetValue(StringTable.GetString2(-1716757742), false);
+                query.AddValue(StringTable.GetString2(-1716757742), false);
             }
             query.AddCondition(StringTable.GetString2(-1716773040), StringTable.GetString2(-1716768230), indexes[i], string.Empty);
-            query.EndStatement();
-            if (query.Execute(out error) == 0)
+            query.AddToBatch();
+            if (query.ExecuteBatch(out error) == 0)
                 ReloadData();
             else
                 MessageBox.Show(indexes[i] + Environment.NewLine + error, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -937,15 +937,15 @@ public sealed class RecordBrowserForm2 : DevExpress.XtraEditors.XtraForm
         BeepPlayer.SetProgress(60);
         // Detail rows are deleted before the header row, so the header row is deleted last in the
         // queued batch.
-        query.Begin(QueryBuilder2.QueryMode.Delete, detailTable);
+        query.BeginStatement(QueryBuilder2.QueryMode.Delete, detailTable);
         query.AddCondition(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), index, string.Empty);
-        query.EndStatement();
+        query.AddToBatch();
 
         BeepPlayer.SetProgress(80);
 
-        query.Begin(QueryBuilder2.QueryMode.Delete, mainTable);
+        query.BeginStatement(QueryBuilder2.QueryMode.Delete, mainTable);
         query.AddCondition(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), index, string.Empty);
-        query.EndStatement();
+        query.AddToBatch();
 
         if (reversalFailed)
         {
@@ -953,7 +953,7 @@ public sealed class RecordBrowserForm2 : DevExpress.XtraEditors.XtraForm
             return;
         }
 
-        int executeResult = query.Execute(out error);
+        int executeResult = query.ExecuteBatch(out error);
 
         query = null;
 
@@ -1114,9 +1114,9 @@ public sealed class RecordBrowserForm2 : DevExpress.XtraEditors.XtraForm
             transactionRepository.BuildTypedDetailCommand(code, stockTable, qty * -1, 0, ref query);
         }
 
-        query.Begin(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1717107293));
+        query.BeginStatement(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1717107293));
         query.AddCondition(StringTable.GetString2(-1717071626), StringTable.GetString2(-1716768230), index, string.Empty);
-        query.EndStatement();
+        query.AddToBatch();
     }
 
     /// <summary>

@@ -140,20 +140,20 @@ public sealed class RecordBrowserForm3 : DevExpress.XtraEditors.XtraForm
 		{
 			ids[i] = this.gridView.GetRowCellValue(selectedRows[i], StringTable.GetString2(-1716773040)).ToString();
 			QueryBuilder2 query = new QueryBuilder2();
-			query.luy(QueryBuilder2.QueryMode.UPDATE, this.mainTable);
+			query.BeginStatement(QueryBuilder2.QueryMode.UPDATE, this.mainTable);
 			// A Hint that matches neither string adds no SET column. The UPDATE is still built,
 			// with only the id condition.
 			if (e.Item.Hint == StringTable.GetString2(-1716777903))
 			{
-				query.luz(StringTable.GetString2(-1716757742), (object)true);
+				query.AddValue(StringTable.GetString2(-1716757742), (object)true);
 			}
 			else if (e.Item.Hint == StringTable.GetString2(-1716766739))
 			{
-				query.luz(StringTable.GetString2(-1716757742), (object)false);
+				query.AddValue(StringTable.GetString2(-1716757742), (object)false);
 			}
-			query.luy(StringTable.GetString2(-1716773040), StringTable.GetString2(-1716768230), (object)ids[i], string.Empty);
-			query.lvb();
-			int result = query.luy(out error);
+			query.AddCondition(StringTable.GetString2(-1716773040), StringTable.GetString2(-1716768230), (object)ids[i], string.Empty);
+			query.AddToBatch();
+			int result = query.ExecuteBatch(out error);
 			query = null;
 			if (result == 0)
 			{
@@ -786,7 +786,7 @@ public sealed class RecordBrowserForm3 : DevExpress.XtraEditors.XtraForm
 	}
 	/// <summary>
 	/// Deletes one record and reverses its effects. Everything is queued onto one QueryBuilder2 and
-	/// run by a single luy(out error) call. The order of the queued steps is the order in which
+	/// run by a single ExecuteBatch(out error) call. The order of the queued steps is the order in which
 	/// they run. The calculator and binder steps come first, then the detail rows, then the main
 	/// row. An audit entry is written only when that call returns 0.
 	/// </summary>
@@ -831,15 +831,15 @@ public sealed class RecordBrowserForm3 : DevExpress.XtraEditors.XtraForm
 		// them still in place. Do not move it below the DELETEALL.
 		this.ReverseDetails(recordId, ref query);
 		BeepPlayer.aoye(50);
-		this.priceCalculator.RemovePosting(string.Empty, recordId, recordType, PriceCalculator2.PostingKind.DELETE, ref query);
-		query.luy(QueryBuilder2.QueryMode.DELETEALL, this.detailTable);
-		query.luy(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), (object)recordId, string.Empty);
-		query.lvb();
+		this.priceCalculator.rni(string.Empty, recordId, recordType, PriceCalculator2.PostingKind.DELETE, ref query);
+		query.BeginStatement(QueryBuilder2.QueryMode.DELETEALL, this.detailTable);
+		query.AddCondition(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), (object)recordId, string.Empty);
+		query.AddToBatch();
 		BeepPlayer.aoye(80);
-		query.luy(QueryBuilder2.QueryMode.DELETEALL, this.mainTable);
-		query.luy(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), (object)recordId, string.Empty);
-		query.lvb();
-		int result = query.luy(out error);
+		query.BeginStatement(QueryBuilder2.QueryMode.DELETEALL, this.mainTable);
+		query.AddCondition(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), (object)recordId, string.Empty);
+		query.AddToBatch();
+		int result = query.ExecuteBatch(out error);
 		query = null;
 		if (result == 0)
 		{

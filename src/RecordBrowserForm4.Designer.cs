@@ -136,13 +136,13 @@ public sealed class RecordBrowserForm4 : DevExpress.XtraEditors.XtraForm {
             query = new QueryBuilder2();
             query.BeginStatement(QueryBuilder2.QueryMode.Update, headerTable);
             if (e.Item.Hint == StringTable.GetString2(-1716777903)) {
-                query.SetValue(StringTable.GetString2(-1716757742), true);
+                query.AddValue(StringTable.GetString2(-1716757742), true);
             } else if (e.Item.Hint == StringTable.GetString2(-1716766739)) {
-                query.SetValue(StringTable.GetString2(-1716757742), false);
+                query.AddValue(StringTable.GetString2(-1716757742), false);
             }
             query.AddCondition(StringTable.GetString2(-1716773040), StringTable.GetString2(-1716768230), codes[index], string.Empty);
-            query.EndStatement();
-            int result = query.Execute(out error);
+            query.AddToBatch();
+            int result = query.ExecuteBatch(out error);
             query = null;
             if (result != 0) {
                 System.Windows.Forms.MessageBox.Show(codes[index] + System.Environment.NewLine + error, AppInfo.Title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
@@ -682,13 +682,13 @@ public sealed class RecordBrowserForm4 : DevExpress.XtraEditors.XtraForm {
         BeepPlayer.SetProgress(60);
         query.BeginStatement(QueryBuilder2.QueryMode.Delete, detailTable);
         query.AddCondition(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), documentCode, string.Empty);
-        query.EndStatement();
+        query.AddToBatch();
         BeepPlayer.SetProgress(80);
         query.BeginStatement(QueryBuilder2.QueryMode.Delete, headerTable);
         query.AddCondition(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), documentCode, string.Empty);
-        query.EndStatement();
+        query.AddToBatch();
         BeepPlayer.SetProgress(100);
-        int result = query.Execute(out error);
+        int result = query.ExecuteBatch(out error);
         query = null;
         if (result == 0) {
             EmptyMarker.WriteAuditLog(EmptyMarker.AuditAction.DeleteDocument, documentKind, StringTable.GetString2(-1717518644), string.Empty, documentCode, EmptyMarker.AuditSeverity.High, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetWorkstation(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.ModuleName, System.Windows.Forms.Application.ProductVersion, authorizedBy);

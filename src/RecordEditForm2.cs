@@ -1720,33 +1720,33 @@ public sealed class RecordEditForm2 : DevExpress.XtraEditors.XtraForm
             }
 
             insertQuery = new QueryBuilder2();
-            insertQuery.Reset();
+            insertQuery.BeginBatch();
 
-            insertQuery.SetCommand(QueryBuilder2.QueryMode.Insert, this.headerTableName);
-            insertQuery.AddParam(StringTable.GetString2(-1716777434), reference);
-            insertQuery.AddParam(StringTable.GetString2(-1716760337), this.scopeEdit.EditValue);
-            insertQuery.AddParam(StringTable.GetString2(-1717064565), this.operationCombo.EditValue);
-            insertQuery.AddParam(StringTable.GetString2(-1716756087), documentDate);
-            insertQuery.AddParam(StringTable.GetString2(-1716776633), this.documentType);
-            insertQuery.AddParam(StringTable.GetString2(-1716777607), Settings2.CompanyCode);
+            insertQuery.BeginStatement(QueryBuilder2.QueryMode.Insert, this.headerTableName);
+            insertQuery.AddValue(StringTable.GetString2(-1716777434), reference);
+            insertQuery.AddValue(StringTable.GetString2(-1716760337), this.scopeEdit.EditValue);
+            insertQuery.AddValue(StringTable.GetString2(-1717064565), this.operationCombo.EditValue);
+            insertQuery.AddValue(StringTable.GetString2(-1716756087), documentDate);
+            insertQuery.AddValue(StringTable.GetString2(-1716776633), this.documentType);
+            insertQuery.AddValue(StringTable.GetString2(-1716777607), Settings2.CompanyCode);
             // The header's status value is always written as 1 on insert and on update.
-            insertQuery.AddParam(StringTable.GetString2(-1716760370), 1);
-            insertQuery.AddParam(StringTable.GetString2(-1716756119), this.remarksEdit.EditValue.ToString());
-            insertQuery.AddParam(StringTable.GetString2(-1716746545), this.totalAmountEdit.EditValue);
-            insertQuery.AddParam(StringTable.GetString2(-1717060469), this.totalAmountEdit.EditValue);
-            insertQuery.AddParam(StringTable.GetString2(-1717060414), this.totalQuantity);
-            insertQuery.AddParam(StringTable.GetString2(-1716760410), this.userEdit.EditValue);
-            insertQuery.AddParam(StringTable.GetString2(-1716776118), System.DateTime.Now);
-            insertQuery.AddParam(StringTable.GetString2(-1716980179), this.costCenterLookup.EditValue);
-            insertQuery.AddParam(StringTable.GetString2(-1716760406), Settings2.Remarks);
-            insertQuery.AddParam(StringTable.GetString2(-1716988126), BeepPlayer.GetMachineName());
+            insertQuery.AddValue(StringTable.GetString2(-1716760370), 1);
+            insertQuery.AddValue(StringTable.GetString2(-1716756119), this.remarksEdit.EditValue.ToString());
+            insertQuery.AddValue(StringTable.GetString2(-1716746545), this.totalAmountEdit.EditValue);
+            insertQuery.AddValue(StringTable.GetString2(-1717060469), this.totalAmountEdit.EditValue);
+            insertQuery.AddValue(StringTable.GetString2(-1717060414), this.totalQuantity);
+            insertQuery.AddValue(StringTable.GetString2(-1716760410), this.userEdit.EditValue);
+            insertQuery.AddValue(StringTable.GetString2(-1716776118), System.DateTime.Now);
+            insertQuery.AddValue(StringTable.GetString2(-1716980179), this.costCenterLookup.EditValue);
+            insertQuery.AddValue(StringTable.GetString2(-1716760406), Settings2.Remarks);
+            insertQuery.AddValue(StringTable.GetString2(-1716988126), BeepPlayer.GetMachineName());
 
             if (!string.IsNullOrEmpty(this.auditNote))
             {
-                insertQuery.AddParam(StringTable.GetString2(-1716760453), this.auditNote);
+                insertQuery.AddValue(StringTable.GetString2(-1716760453), this.auditNote);
             }
 
-            insertQuery.AddStatement();
+            insertQuery.AddToBatch();
 
             if (!this.silentMode)
             {
@@ -1766,21 +1766,21 @@ public sealed class RecordEditForm2 : DevExpress.XtraEditors.XtraForm
                 string lineId = reference + BeepPlayer.ToText(row[StringTable.GetString2(-1716777419)]);
                 decimal factor = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717022916)]);
 
-                insertQuery.SetCommand(QueryBuilder2.QueryMode.Insert, this.detailTableName);
-                insertQuery.AddParam(StringTable.GetString2(-1716777419), lineId);
-                insertQuery.AddParam(StringTable.GetString2(-1716760493), BeepPlayer.ToInt(row[StringTable.GetString2(-1716760493)]));
-                insertQuery.AddParam(StringTable.GetString2(-1716777434), reference);
-                insertQuery.AddParam(StringTable.GetString2(-1716729436), BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]));
-                insertQuery.AddParam(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]));
-                insertQuery.AddParam(StringTable.GetString2(-1716729448), BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]));
-                insertQuery.AddParam(StringTable.GetString2(-1716729579), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]));
-                insertQuery.AddParam(StringTable.GetString2(-1716738430), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716738430)]));
-                insertQuery.AddParam(StringTable.GetString2(-1716776118), System.DateTime.Now);
-                insertQuery.AddParam(StringTable.GetString2(-1717079434), BeepPlayer.ToText(row[StringTable.GetString2(-1717079434)]));
-                insertQuery.AddParam(StringTable.GetString2(-1717022916), factor);
-                insertQuery.AddParam(StringTable.GetString2(-1716553971), BeepPlayer.ToDateValue(row[StringTable.GetString2(-1716553971)]));
-                insertQuery.AddParam(StringTable.GetString2(-1716605652), BeepPlayer.ToText(row[StringTable.GetString2(-1716605652)]));
-                insertQuery.AddStatement();
+                insertQuery.BeginStatement(QueryBuilder2.QueryMode.Insert, this.detailTableName);
+                insertQuery.AddValue(StringTable.GetString2(-1716777419), lineId);
+                insertQuery.AddValue(StringTable.GetString2(-1716760493), BeepPlayer.ToInt(row[StringTable.GetString2(-1716760493)]));
+                insertQuery.AddValue(StringTable.GetString2(-1716777434), reference);
+                insertQuery.AddValue(StringTable.GetString2(-1716729436), BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]));
+                insertQuery.AddValue(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]));
+                insertQuery.AddValue(StringTable.GetString2(-1716729448), BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]));
+                insertQuery.AddValue(StringTable.GetString2(-1716729579), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]));
+                insertQuery.AddValue(StringTable.GetString2(-1716738430), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716738430)]));
+                insertQuery.AddValue(StringTable.GetString2(-1716776118), System.DateTime.Now);
+                insertQuery.AddValue(StringTable.GetString2(-1717079434), BeepPlayer.ToText(row[StringTable.GetString2(-1717079434)]));
+                insertQuery.AddValue(StringTable.GetString2(-1717022916), factor);
+                insertQuery.AddValue(StringTable.GetString2(-1716553971), BeepPlayer.ToDateValue(row[StringTable.GetString2(-1716553971)]));
+                insertQuery.AddValue(StringTable.GetString2(-1716605652), BeepPlayer.ToText(row[StringTable.GetString2(-1716605652)]));
+                insertQuery.AddToBatch();
 
                 if (Settings2.InventoryMode == Settings2.ConfigMode.Standard)
                 {
@@ -1839,7 +1839,7 @@ public sealed class RecordEditForm2 : DevExpress.XtraEditors.XtraForm
                 this.lookupBinder.PostEntryLines(string.Empty, decimal.Zero, string.Empty, ref this.entryCounter, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, false, string.Empty, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, System.Convert.ToString(this.costCenterLookup.EditValue), accountingAmount, StringTable.GetString2(-1716767675), 0, string.Empty, decimal.Zero, string.Empty, 0, reference, StringTable.GetString2(-1716767587), documentDate, StringTable.GetString2(-1716778092), remarks, System.Convert.ToString(this.scopeEdit.EditValue), StringTable.GetString2(-1716778105), decimal.One, LookupBinder.LocalCurrency, this.documentType, ref insertQuery);
             }
 
-            status = insertQuery.Execute(out errorText);
+            status = insertQuery.ExecuteBatch(out errorText);
             insertQuery = null;
 
             if (status == 0)
@@ -1991,39 +1991,39 @@ public sealed class RecordEditForm2 : DevExpress.XtraEditors.XtraForm
             }
             //
             updateQuery = new QueryBuilder2();
-            updateQuery.Reset();
+            updateQuery.BeginBatch();
 
             // The update sets the reference field to the new value but matches rows by the old
             // document number, which is how a rename is applied.
-            updateQuery.SetCommand(QueryBuilder2.QueryMode.Update, this.headerTableName);
-            updateQuery.AddParam(StringTable.GetString2(-1716777434), reference);
-            updateQuery.AddParam(StringTable.GetString2(-1716756087), documentDate);
-            updateQuery.AddParam(StringTable.GetString2(-1716776633), this.documentType);
-            updateQuery.AddParam(StringTable.GetString2(-1717064565), this.operationCombo.EditValue);
-            updateQuery.AddParam(StringTable.GetString2(-1716777607), Settings2.CompanyCode);
-            updateQuery.AddParam(StringTable.GetString2(-1716760370), 1);
-            updateQuery.AddParam(StringTable.GetString2(-1716756119), this.remarksEdit.EditValue.ToString());
-            updateQuery.AddParam(StringTable.GetString2(-1716746545), this.totalAmountEdit.EditValue);
-            updateQuery.AddParam(StringTable.GetString2(-1717060414), this.totalQuantity);
-            updateQuery.AddParam(StringTable.GetString2(-1717060469), this.totalAmountEdit.EditValue);
+            updateQuery.BeginStatement(QueryBuilder2.QueryMode.Update, this.headerTableName);
+            updateQuery.AddValue(StringTable.GetString2(-1716777434), reference);
+            updateQuery.AddValue(StringTable.GetString2(-1716756087), documentDate);
+            updateQuery.AddValue(StringTable.GetString2(-1716776633), this.documentType);
+            updateQuery.AddValue(StringTable.GetString2(-1717064565), this.operationCombo.EditValue);
+            updateQuery.AddValue(StringTable.GetString2(-1716777607), Settings2.CompanyCode);
+            updateQuery.AddValue(StringTable.GetString2(-1716760370), 1);
+            updateQuery.AddValue(StringTable.GetString2(-1716756119), this.remarksEdit.EditValue.ToString());
+            updateQuery.AddValue(StringTable.GetString2(-1716746545), this.totalAmountEdit.EditValue);
+            updateQuery.AddValue(StringTable.GetString2(-1717060414), this.totalQuantity);
+            updateQuery.AddValue(StringTable.GetString2(-1717060469), this.totalAmountEdit.EditValue);
 
             // User and timestamp change only on interactive saves. Silent re-saves leave the last
             // editor recorded.
             if (!this.silentMode)
             {
-                updateQuery.AddParam(StringTable.GetString2(-1716759777), this.userEdit.EditValue);
-                updateQuery.AddParam(StringTable.GetString2(-1716776118), System.DateTime.Now);
+                updateQuery.AddValue(StringTable.GetString2(-1716759777), this.userEdit.EditValue);
+                updateQuery.AddValue(StringTable.GetString2(-1716776118), System.DateTime.Now);
             }
 
-            updateQuery.AddParam(StringTable.GetString2(-1716980179), this.costCenterLookup.EditValue);
+            updateQuery.AddValue(StringTable.GetString2(-1716980179), this.costCenterLookup.EditValue);
 
             if (!string.IsNullOrEmpty(this.auditNote))
             {
-                updateQuery.AddParam(StringTable.GetString2(-1716760453), this.auditNote);
+                updateQuery.AddValue(StringTable.GetString2(-1716760453), this.auditNote);
             }
 
             updateQuery.AddCondition(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), this.documentNumber, string.Empty);
-            updateQuery.AddStatement();
+            updateQuery.AddToBatch();
 
             if (!this.silentMode)
             {
@@ -2035,9 +2035,9 @@ public sealed class RecordEditForm2 : DevExpress.XtraEditors.XtraForm
             storedRows = null;
             // The stored lines are read through the same builder before any statement runs. They
             // show the state prior to this save, which drives the diff below.
-            updateQuery.SetMode(QueryBuilder2.QueryMode.Query);
+            updateQuery.BeginStatement(QueryBuilder2.QueryMode.Query);
             updateQuery.SetSql(querySql);
-            updateQuery.AddParam(StringTable.GetString2(-1716777434), this.documentNumber);
+            updateQuery.AddValue(StringTable.GetString2(-1716777434), this.documentNumber);
             if (updateQuery.Fill(ref storedRows) > 0)
             {
                 return result;
@@ -2073,9 +2073,9 @@ public sealed class RecordEditForm2 : DevExpress.XtraEditors.XtraForm
                             this.priceCalculator.ReverseKardexMovement(lineId, reference, this.originalOperation, storedItem, storedQuantity, storedUnit, storedFactor, ref updateQuery);
                         }
 
-                        updateQuery.SetCommand(QueryBuilder2.QueryMode.Delete, this.detailTableName);
+                        updateQuery.BeginStatement(QueryBuilder2.QueryMode.Delete, this.detailTableName);
                         updateQuery.AddCondition(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), lineId, string.Empty);
-                        updateQuery.AddStatement();
+                        updateQuery.AddToBatch();
                         counter++;
 
                         if (!this.silentMode)
@@ -2112,20 +2112,20 @@ public sealed class RecordEditForm2 : DevExpress.XtraEditors.XtraForm
                         decimal oldFactor = BeepPlayer.ToDecimal2(storedRow[StringTable.GetString2(-1717022916)]);
                         decimal newFactor = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717022916)]);
                         //
-                        updateQuery.SetCommand(QueryBuilder2.QueryMode.Update, this.detailTableName);
-                        updateQuery.AddParam(StringTable.GetString2(-1716777419), lineId);
-                        updateQuery.AddParam(StringTable.GetString2(-1716777434), reference);
-                        updateQuery.AddParam(StringTable.GetString2(-1716760493), BeepPlayer.ToInt(row[StringTable.GetString2(-1716760493)]));
-                        updateQuery.AddParam(StringTable.GetString2(-1716729436), BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]));
-                        updateQuery.AddParam(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]));
-                        updateQuery.AddParam(StringTable.GetString2(-1716729448), BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]));
-                        updateQuery.AddParam(StringTable.GetString2(-1716776118), System.DateTime.Now);
-                        updateQuery.AddParam(StringTable.GetString2(-1717079434), BeepPlayer.ToText(row[StringTable.GetString2(-1717079434)]));
-                        updateQuery.AddParam(StringTable.GetString2(-1717022916), newFactor);
-                        updateQuery.AddParam(StringTable.GetString2(-1716553971), BeepPlayer.ToDateValue(row[StringTable.GetString2(-1716553971)]));
-                        updateQuery.AddParam(StringTable.GetString2(-1716605652), BeepPlayer.ToText(row[StringTable.GetString2(-1716605652)]));
+                        updateQuery.BeginStatement(QueryBuilder2.QueryMode.Update, this.detailTableName);
+                        updateQuery.AddValue(StringTable.GetString2(-1716777419), lineId);
+                        updateQuery.AddValue(StringTable.GetString2(-1716777434), reference);
+                        updateQuery.AddValue(StringTable.GetString2(-1716760493), BeepPlayer.ToInt(row[StringTable.GetString2(-1716760493)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1716729436), BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1716729448), BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1716776118), System.DateTime.Now);
+                        updateQuery.AddValue(StringTable.GetString2(-1717079434), BeepPlayer.ToText(row[StringTable.GetString2(-1717079434)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1717022916), newFactor);
+                        updateQuery.AddValue(StringTable.GetString2(-1716553971), BeepPlayer.ToDateValue(row[StringTable.GetString2(-1716553971)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1716605652), BeepPlayer.ToText(row[StringTable.GetString2(-1716605652)]));
                         updateQuery.AddCondition(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), lineId, string.Empty);
-                        updateQuery.AddStatement();
+                        updateQuery.AddToBatch();
 
                         // Stock is rewritten only when quantity, unit or factor changed. Changing
                         // only dates or the delivered flag updates the row but not the stock.
@@ -2165,19 +2165,19 @@ public sealed class RecordEditForm2 : DevExpress.XtraEditors.XtraForm
                         string newLineId = reference + BeepPlayer.ToText(row[StringTable.GetString2(-1716777419)]);
                         decimal factor = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717022916)]);
                         //
-                        updateQuery.SetCommand(QueryBuilder2.QueryMode.Insert, this.detailTableName);
-                        updateQuery.AddParam(StringTable.GetString2(-1716777419), newLineId);
-                        updateQuery.AddParam(StringTable.GetString2(-1716760493), BeepPlayer.ToInt(row[StringTable.GetString2(-1716760493)]));
-                        updateQuery.AddParam(StringTable.GetString2(-1716777434), reference);
-                        updateQuery.AddParam(StringTable.GetString2(-1716729436), BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]));
-                        updateQuery.AddParam(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]));
-                        updateQuery.AddParam(StringTable.GetString2(-1716729448), BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]));
-                        updateQuery.AddParam(StringTable.GetString2(-1716776118), System.DateTime.Now);
-                        updateQuery.AddParam(StringTable.GetString2(-1717079434), BeepPlayer.ToText(row[StringTable.GetString2(-1717079434)]));
-                        updateQuery.AddParam(StringTable.GetString2(-1717022916), factor);
-                        updateQuery.AddParam(StringTable.GetString2(-1716553971), BeepPlayer.ToDateValue(row[StringTable.GetString2(-1716553971)]));
-                        updateQuery.AddParam(StringTable.GetString2(-1716605652), BeepPlayer.ToText(row[StringTable.GetString2(-1716605652)]));
-                        updateQuery.AddStatement();
+                        updateQuery.BeginStatement(QueryBuilder2.QueryMode.Insert, this.detailTableName);
+                        updateQuery.AddValue(StringTable.GetString2(-1716777419), newLineId);
+                        updateQuery.AddValue(StringTable.GetString2(-1716760493), BeepPlayer.ToInt(row[StringTable.GetString2(-1716760493)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1716777434), reference);
+                        updateQuery.AddValue(StringTable.GetString2(-1716729436), BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1716729448), BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1716776118), System.DateTime.Now);
+                        updateQuery.AddValue(StringTable.GetString2(-1717079434), BeepPlayer.ToText(row[StringTable.GetString2(-1717079434)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1717022916), factor);
+                        updateQuery.AddValue(StringTable.GetString2(-1716553971), BeepPlayer.ToDateValue(row[StringTable.GetString2(-1716553971)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1716605652), BeepPlayer.ToText(row[StringTable.GetString2(-1716605652)]));
+                        updateQuery.AddToBatch();
 
                         if (Settings2.InventoryMode == Settings2.ConfigMode.Standard)
                         {
@@ -2228,11 +2228,11 @@ public sealed class RecordEditForm2 : DevExpress.XtraEditors.XtraForm
                         decimal oldFactor = BeepPlayer.ToDecimal2(storedRow[StringTable.GetString2(-1717022916)]);
                         decimal newFactor = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717022916)]);
                         //
-                        updateQuery.SetCommand(QueryBuilder2.QueryMode.Update, this.detailTableName);
-                        updateQuery.AddParam(StringTable.GetString2(-1716777419), lineId);
-                        updateQuery.AddParam(StringTable.GetString2(-1716760493), BeepPlayer.ToInt(row[StringTable.GetString2(-1716760493)]));
+                        updateQuery.BeginStatement(QueryBuilder2.QueryMode.Update, this.detailTableName);
+                        updateQuery.AddValue(StringTable.GetString2(-1716777419), lineId);
+                        updateQuery.AddValue(StringTable.GetString2(-1716760493), BeepPlayer.ToInt(row[StringTable.GetString2(-1716760493)]));
                         updateQuery.AddCondition(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), lineId, string.Empty);
-                        updateQuery.AddStatement();
+                        updateQuery.AddToBatch();
 
                         // Serials are rewritten only when something could have changed them. Once
                         // an earlier line has set saveSerials to true, this check does not clear
@@ -2305,7 +2305,7 @@ public sealed class RecordEditForm2 : DevExpress.XtraEditors.XtraForm
             {
                 BeepPlayer.SetProgress(100);
             }
-            status = updateQuery.Execute(out errorText);
+            status = updateQuery.ExecuteBatch(out errorText);
             updateQuery = null;
 
             if (status == 0)
@@ -2501,9 +2501,9 @@ public sealed class RecordEditForm2 : DevExpress.XtraEditors.XtraForm
 
         DataTable serials = null;
 
-        query.SetMode(QueryBuilder2.QueryMode.Query);
+        query.BeginStatement(QueryBuilder2.QueryMode.Query);
         query.SetSql(sql);
-        query.AddParam(StringTable.GetString2(-1717564320), number);
+        query.AddValue(StringTable.GetString2(-1717564320), number);
         if (query.Fill(ref serials) > 0)
         {
             return;
@@ -2547,9 +2547,9 @@ public sealed class RecordEditForm2 : DevExpress.XtraEditors.XtraForm
             {
                 serialCode = BeepPlayer.ToText(((DataRow)bar)[StringTable.GetString2(-1717147871)]);
 
-                query.SetCommand(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1717022796));
+                query.BeginStatement(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1717022796));
                 query.AddCondition(StringTable.GetString2(-1717024382), StringTable.GetString2(-1716768230), serialCode, StringTable.GetString2(-1716768566));
-                query.AddStatement();
+                query.AddToBatch();
 
             }
         }
@@ -2666,9 +2666,9 @@ public sealed class RecordEditForm2 : DevExpress.XtraEditors.XtraForm
         decimal computed;
         DataTable entries = null;
 
-        query.SetMode(QueryBuilder2.QueryMode.Query);
+        query.BeginStatement(QueryBuilder2.QueryMode.Query);
         query.SetSql(sql);
-        query.AddParam(StringTable.GetString2(-1716777434), reference);
+        query.AddValue(StringTable.GetString2(-1716777434), reference);
 
         if (query.Fill(ref entries) > 0)
         {
@@ -2979,7 +2979,7 @@ public sealed class RecordEditForm2 : DevExpress.XtraEditors.XtraForm
         else if (this.editMode == BeepPlayer.EditMode.Edit || this.editMode == BeepPlayer.EditMode.View)
         {
             QueryBuilder2 query = new QueryBuilder2();
-            query.Reset();
+            query.BeginBatch();
 
             string errorText = string.Empty;
 
@@ -3000,19 +3000,19 @@ public sealed class RecordEditForm2 : DevExpress.XtraEditors.XtraForm
 
             BeepPlayer.SetProgress(60);
 
-            query.SetCommand(QueryBuilder2.QueryMode.Delete, this.detailTableName);
+            query.BeginStatement(QueryBuilder2.QueryMode.Delete, this.detailTableName);
             query.AddCondition(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), number, string.Empty);
 
-            query.AddStatement();
+            query.AddToBatch();
 
             BeepPlayer.SetProgress(80);
 
-            query.SetCommand(QueryBuilder2.QueryMode.Delete, this.headerTableName);
+            query.BeginStatement(QueryBuilder2.QueryMode.Delete, this.headerTableName);
             query.AddCondition(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), number, string.Empty);
 
-            query.AddStatement();
+            query.AddToBatch();
 
-            int status = query.Execute(out errorText);
+            int status = query.ExecuteBatch(out errorText);
             query = null;
 
             if (status == 0)
@@ -3048,9 +3048,9 @@ public sealed class RecordEditForm2 : DevExpress.XtraEditors.XtraForm
 
         string sqlstr = StringTable.GetString2(-1717487545);
 
-        query.SetMode(QueryBuilder2.QueryMode.Query);
+        query.BeginStatement(QueryBuilder2.QueryMode.Query);
         query.SetSql(sqlstr);
-        query.AddParam(StringTable.GetString2(-1716777434), number);
+        query.AddValue(StringTable.GetString2(-1716777434), number);
         if (query.Fill(ref details) > 0)
         {
             return;

@@ -224,80 +224,80 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
 
             // The header insert is queued first. The detail, changed-row and import statements are
             // added to the same builder after it, and nothing runs until Execute.
-            kpsaveCustomer.Begin(QueryBuilder2.QueryMode.Insert, currentCode);
-            kpsaveCustomer.AddField(StringTable.GetString2(-1716776633), modeRadioGroup.EditValue.ToString());
-            kpsaveCustomer.AddField(StringTable.GetString2(-1716729436), codeEdit2.Text.Trim());
-            kpsaveCustomer.AddField(StringTable.GetString2(-1716748054), shortNameEdit.Text.Trim());
-            kpsaveCustomer.AddField(StringTable.GetString2(-1716757834), categoryCombo.Text);
-            kpsaveCustomer.AddField(StringTable.GetString2(-1716729473), descriptorEdit.Text);
-            kpsaveCustomer.AddField(StringTable.GetString2(-1716606093), groupCombo.Text);
-            kpsaveCustomer.AddField(StringTable.GetString2(-1716777607), priorityCombo.Text);
-            kpsaveCustomer.AddField(StringTable.GetString2(-1716606018), levelRadio.EditValue.ToString());
-            kpsaveCustomer.AddField(StringTable.GetString2(-1716606035), DataValidationHelpers.MapLabelToCodeB(auditCombo.Text));
+            kpsaveCustomer.BeginStatement(QueryBuilder2.QueryMode.Insert, currentCode);
+            kpsaveCustomer.AddValue(StringTable.GetString2(-1716776633), ((object)((DevExpress.XtraEditors.BaseEdit)modeRadioGroup).EditValue).ToString());
+            kpsaveCustomer.AddValue(StringTable.GetString2(-1716729436), ((System.Windows.Forms.Control)codeEdit2).Text.Trim());
+            kpsaveCustomer.AddValue(StringTable.GetString2(-1716748054), ((System.Windows.Forms.Control)shortNameEdit).Text.Trim());
+            kpsaveCustomer.AddValue(StringTable.GetString2(-1716757834), ((System.Windows.Forms.Control)categoryCombo).Text);
+            kpsaveCustomer.AddValue(StringTable.GetString2(-1716729473), ((System.Windows.Forms.Control)descriptorEdit).Text);
+            kpsaveCustomer.AddValue(StringTable.GetString2(-1716606093), ((System.Windows.Forms.Control)groupCombo).Text);
+            kpsaveCustomer.AddValue(StringTable.GetString2(-1716777607), ((System.Windows.Forms.Control)priorityCombo).Text);
+            kpsaveCustomer.AddValue(StringTable.GetString2(-1716606018), ((object)((DevExpress.XtraEditors.BaseEdit)levelRadio).EditValue).ToString());
+            kpsaveCustomer.AddValue(StringTable.GetString2(-1716606035), DataValidationHelpers.MapLabelToCodeB(((System.Windows.Forms.Control)auditCombo).Text));
             // An empty period is stored as a database null, not as an empty string.
             if (!periodCombo.Text.Trim().Equals(string.Empty))
             {
-                kpsaveCustomer.AddField(StringTable.GetString2(-1716729461), periodCombo.Text);
+                kpsaveCustomer.AddValue(StringTable.GetString2(-1716729461), ((System.Windows.Forms.Control)periodCombo).Text);
 
             }
             else
             {
-                kpsaveCustomer.AddField(StringTable.GetString2(-1716729461), System.DBNull.Value);
+                kpsaveCustomer.AddValue(StringTable.GetString2(-1716729461), System.DBNull.Value);
             }
             // The three check boxes are stored as one of two string codes, while the later check
             // boxes are stored as raw booleans.
             if (discountableCheck.Checked)
             {
-                kpsaveCustomer.AddField(StringTable.GetString2(-1716606064), StringTable.GetString2(-1716767659));
+                kpsaveCustomer.AddValue(StringTable.GetString2(-1716606064), StringTable.GetString2(-1716767659));
             }
             else
             {
-                kpsaveCustomer.AddField(StringTable.GetString2(-1716606064), StringTable.GetString2(-1716767579));
+                kpsaveCustomer.AddValue(StringTable.GetString2(-1716606064), StringTable.GetString2(-1716767579));
             }
             if (approvedCheck.Checked)
             {
-                kpsaveCustomer.AddField(StringTable.GetString2(-1716764535), StringTable.GetString2(-1716767659));
+                kpsaveCustomer.AddValue(StringTable.GetString2(-1716764535), StringTable.GetString2(-1716767659));
             }
             else
             {
-                kpsaveCustomer.AddField(StringTable.GetString2(-1716764535), StringTable.GetString2(-1716767579));
+                kpsaveCustomer.AddValue(StringTable.GetString2(-1716764535), StringTable.GetString2(-1716767579));
             }
             if (autoRefreshCheck.Checked)
             {
-                kpsaveCustomer.AddField(StringTable.GetString2(-1716606077), StringTable.GetString2(-1716767659));
+                kpsaveCustomer.AddValue(StringTable.GetString2(-1716606077), StringTable.GetString2(-1716767659));
             }
             else
             {
-                kpsaveCustomer.AddField(StringTable.GetString2(-1716606077), StringTable.GetString2(-1716767579));
+                kpsaveCustomer.AddValue(StringTable.GetString2(-1716606077), StringTable.GetString2(-1716767579));
             }
-            kpsaveCustomer.AddField(StringTable.GetString2(-1716729448), mainCombo.EditValue);
-            kpsaveCustomer.AddField(StringTable.GetString2(-1716604609), amountEdit.EditValue);
-            kpsaveCustomer.AddField(StringTable.GetString2(-1716756119), commentMemo.Text);
-            kpsaveCustomer.AddField(StringTable.GetString2(-1716633506), BeepPlayer.ImageToBytes(photoPicture.Image));
-            kpsaveCustomer.AddField(StringTable.GetString2(-1716606806), factorEdit.EditValue);
-            kpsaveCustomer.AddField(StringTable.GetString2(-1716603421), extraCodeEdit.EditValue);
-            kpsaveCustomer.AddField(StringTable.GetString2(-1716603402), altCodeEdit.EditValue);
-            kpsaveCustomer.AddField(StringTable.GetString2(-1716606088), modeRadio.EditValue);
-            kpsaveCustomer.AddField(StringTable.GetString2(-1716606126), activeCheck.Checked);
-            kpsaveCustomer.AddField(StringTable.GetString2(-1716606134), confirmCheck.Checked);
-            kpsaveCustomer.AddField(StringTable.GetString2(-1716606174), enabledCheck.Checked);
-            kpsaveCustomer.AddField(StringTable.GetString2(-1716604656), enabledCheck2.Checked);
-            kpsaveCustomer.AddField(StringTable.GetString2(-1716606198), categoryLookup3.EditValue);
-            kpsaveCustomer.AddField(StringTable.GetString2(-1716606212), colorLookup.EditValue);
-            kpsaveCustomer.AddField(StringTable.GetString2(-1716606249), typeLookup.EditValue);
-            kpsaveCustomer.AddField(StringTable.GetString2(-1716606270), brandLookup2.EditValue);
-            kpsaveCustomer.AddField(StringTable.GetString2(-1716606285), categoryLookUp.EditValue);
-            kpsaveCustomer.AddField(StringTable.GetString2(-1716606292), categoryLookup2.EditValue);
-            kpsaveCustomer.AddField(StringTable.GetString2(-1716606352), brandLookup.EditValue);
-            kpsaveCustomer.AddField(StringTable.GetString2(-1716606331), categoryLookup.EditValue);
+            kpsaveCustomer.AddValue(StringTable.GetString2(-1716729448), ((DevExpress.XtraEditors.BaseEdit)mainCombo).EditValue);
+            kpsaveCustomer.AddValue(StringTable.GetString2(-1716604609), ((DevExpress.XtraEditors.BaseEdit)amountEdit).EditValue);
+            kpsaveCustomer.AddValue(StringTable.GetString2(-1716756119), ((System.Windows.Forms.Control)commentMemo).Text);
+            kpsaveCustomer.AddValue(StringTable.GetString2(-1716633506), BeepPlayer.ImageToBytes(photoPicture.Image));
+            kpsaveCustomer.AddValue(StringTable.GetString2(-1716606806), ((DevExpress.XtraEditors.BaseEdit)factorEdit).EditValue);
+            kpsaveCustomer.AddValue(StringTable.GetString2(-1716603421), ((DevExpress.XtraEditors.BaseEdit)extraCodeEdit).EditValue);
+            kpsaveCustomer.AddValue(StringTable.GetString2(-1716603402), ((DevExpress.XtraEditors.BaseEdit)altCodeEdit).EditValue);
+            kpsaveCustomer.AddValue(StringTable.GetString2(-1716606088), ((DevExpress.XtraEditors.BaseEdit)modeRadio).EditValue);
+            kpsaveCustomer.AddValue(StringTable.GetString2(-1716606126), activeCheck.Checked);
+            kpsaveCustomer.AddValue(StringTable.GetString2(-1716606134), confirmCheck.Checked);
+            kpsaveCustomer.AddValue(StringTable.GetString2(-1716606174), enabledCheck.Checked);
+            kpsaveCustomer.AddValue(StringTable.GetString2(-1716604656), enabledCheck2.Checked);
+            kpsaveCustomer.AddValue(StringTable.GetString2(-1716606198), ((DevExpress.XtraEditors.BaseEdit)categoryLookup3).EditValue);
+            kpsaveCustomer.AddValue(StringTable.GetString2(-1716606212), ((DevExpress.XtraEditors.BaseEdit)colorLookup).EditValue);
+            kpsaveCustomer.AddValue(StringTable.GetString2(-1716606249), ((DevExpress.XtraEditors.BaseEdit)typeLookup).EditValue);
+            kpsaveCustomer.AddValue(StringTable.GetString2(-1716606270), ((DevExpress.XtraEditors.BaseEdit)brandLookup2).EditValue);
+            kpsaveCustomer.AddValue(StringTable.GetString2(-1716606285), ((DevExpress.XtraEditors.BaseEdit)categoryLookUp).EditValue);
+            kpsaveCustomer.AddValue(StringTable.GetString2(-1716606292), ((DevExpress.XtraEditors.BaseEdit)categoryLookup2).EditValue);
+            kpsaveCustomer.AddValue(StringTable.GetString2(-1716606352), ((DevExpress.XtraEditors.BaseEdit)brandLookup).EditValue);
+            kpsaveCustomer.AddValue(StringTable.GetString2(-1716606331), ((DevExpress.XtraEditors.BaseEdit)categoryLookup).EditValue);
             // An empty contact is stored as null.
             if (!contactLookUp.EditValue.ToString().Equals(string.Empty))
             {
-                kpsaveCustomer.AddField(StringTable.GetString2(-1716606374), contactLookUp.EditValue);
+                kpsaveCustomer.AddValue(StringTable.GetString2(-1716606374), ((DevExpress.XtraEditors.BaseEdit)contactLookUp).EditValue);
             }
             else
             {
-                kpsaveCustomer.AddField(StringTable.GetString2(-1716606374), System.DBNull.Value);
+                kpsaveCustomer.AddValue(StringTable.GetString2(-1716606374), System.DBNull.Value);
             }
 
             // A null amount is replaced with 0 on the control itself before it is queued. The
@@ -307,44 +307,44 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
                 amountEdit2.EditValue = 0m;
 
             }
-            kpsaveCustomer.AddField(StringTable.GetString2(-1716606408), amountEdit2.EditValue);
+            kpsaveCustomer.AddValue(StringTable.GetString2(-1716606408), ((DevExpress.XtraEditors.BaseEdit)amountEdit2).EditValue);
 
             // Insert writes two timestamps. Update writes only the first one.
-            kpsaveCustomer.AddField(StringTable.GetString2(-1716776118), System.DateTime.Now);
-            kpsaveCustomer.AddField(StringTable.GetString2(-1716604657), System.DateTime.Now);
+            kpsaveCustomer.AddValue(StringTable.GetString2(-1716776118), System.DateTime.Now);
+            kpsaveCustomer.AddValue(StringTable.GetString2(-1716604657), System.DateTime.Now);
 
             // The mapped status is stored as null when the mapping returns null or empty.
             stremail = DataValidationHelpers.MapStatusCode(linkCombo.Text);
             if (!string.IsNullOrEmpty(stremail))
             {
-                kpsaveCustomer.AddField(StringTable.GetString2(-1716606390), stremail);
+                kpsaveCustomer.AddValue(StringTable.GetString2(-1716606390), stremail);
             }
             else
             {
-                kpsaveCustomer.AddField(StringTable.GetString2(-1716606390), System.DBNull.Value);
+                kpsaveCustomer.AddValue(StringTable.GetString2(-1716606390), System.DBNull.Value);
             }
             
             if (!extraNoteEdit.Text.Trim().Equals(string.Empty))
             {
-                kpsaveCustomer.AddField(StringTable.GetString2(-1716606442), extraNoteEdit.Text.Trim());
+                kpsaveCustomer.AddValue(StringTable.GetString2(-1716606442), ((System.Windows.Forms.Control)extraNoteEdit).Text.Trim());
             }
             else
             {
-                kpsaveCustomer.AddField(StringTable.GetString2(-1716606442), System.DBNull.Value);
+                kpsaveCustomer.AddValue(StringTable.GetString2(-1716606442), System.DBNull.Value);
             }
 
             // Only an EditValue equal to the empty string becomes null. The EditValue itself is
             // what gets stored, not its text.
             if (!sortCombo.EditValue.Equals(string.Empty))
             {
-                kpsaveCustomer.AddField(StringTable.GetString2(-1716606464), sortCombo.EditValue);
+                kpsaveCustomer.AddValue(StringTable.GetString2(-1716606464), ((DevExpress.XtraEditors.BaseEdit)sortCombo).EditValue);
 
             }
             else
             {
-                kpsaveCustomer.AddField(StringTable.GetString2(-1716606464), System.DBNull.Value);
+                kpsaveCustomer.AddValue(StringTable.GetString2(-1716606464), System.DBNull.Value);
             }
-            kpsaveCustomer.EndStatement();
+            kpsaveCustomer.AddToBatch();
 
             this.SaveGridRows(ref kpsaveCustomer);
 
@@ -355,7 +355,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
 
             // All queued statements run in one call. Only a result of 0 counts as success, and
             // strErrorMessage carries the failure text to the error dialog.
-            kpInsertResult = kpsaveCustomer.Execute(out strErrorMessage);
+            kpInsertResult = kpsaveCustomer.ExecuteBatch(out strErrorMessage);
             // The builder is dropped after one use. A later save builds a new one.
             kpsaveCustomer = null;
 
@@ -425,114 +425,114 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
 
             // The update rewrites every header field from the form, not only the ones that
             // changed.
-            kpupdateCustomer.Begin(QueryBuilder2.QueryMode.Update, currentCode);
-            kpupdateCustomer.AddField(StringTable.GetString2(-1716776633), modeRadioGroup.EditValue.ToString());
-            kpupdateCustomer.AddField(StringTable.GetString2(-1716729436), codeEdit2.Text.Trim());
-            kpupdateCustomer.AddField(StringTable.GetString2(-1716748054), shortNameEdit.Text.Trim());
-            kpupdateCustomer.AddField(StringTable.GetString2(-1716757834), categoryCombo.Text);
-            kpupdateCustomer.AddField(StringTable.GetString2(-1716777607), priorityCombo.Text);
-            kpupdateCustomer.AddField(StringTable.GetString2(-1716729473), descriptorEdit.Text);
-            kpupdateCustomer.AddField(StringTable.GetString2(-1716606093), groupCombo.Text);
-            kpupdateCustomer.AddField(StringTable.GetString2(-1716606018), levelRadio.EditValue.ToString());
-            kpupdateCustomer.AddField(StringTable.GetString2(-1716606035), DataValidationHelpers.MapLabelToCodeB(auditCombo.Text));
+            kpupdateCustomer.BeginStatement(QueryBuilder2.QueryMode.Update, currentCode);
+            kpupdateCustomer.AddValue(StringTable.GetString2(-1716776633), ((object)((DevExpress.XtraEditors.BaseEdit)modeRadioGroup).EditValue).ToString());
+            kpupdateCustomer.AddValue(StringTable.GetString2(-1716729436), ((System.Windows.Forms.Control)codeEdit2).Text.Trim());
+            kpupdateCustomer.AddValue(StringTable.GetString2(-1716748054), ((System.Windows.Forms.Control)shortNameEdit).Text.Trim());
+            kpupdateCustomer.AddValue(StringTable.GetString2(-1716757834), ((System.Windows.Forms.Control)categoryCombo).Text);
+            kpupdateCustomer.AddValue(StringTable.GetString2(-1716777607), ((System.Windows.Forms.Control)priorityCombo).Text);
+            kpupdateCustomer.AddValue(StringTable.GetString2(-1716729473), ((System.Windows.Forms.Control)descriptorEdit).Text);
+            kpupdateCustomer.AddValue(StringTable.GetString2(-1716606093), ((System.Windows.Forms.Control)groupCombo).Text);
+            kpupdateCustomer.AddValue(StringTable.GetString2(-1716606018), ((object)((DevExpress.XtraEditors.BaseEdit)levelRadio).EditValue).ToString());
+            kpupdateCustomer.AddValue(StringTable.GetString2(-1716606035), DataValidationHelpers.MapLabelToCodeB(((System.Windows.Forms.Control)auditCombo).Text));
 
             if (!periodCombo.Text.Trim().Equals(string.Empty))
             {
-                kpupdateCustomer.AddField(StringTable.GetString2(-1716729461), periodCombo.Text);  
+                kpupdateCustomer.AddValue(StringTable.GetString2(-1716729461), ((System.Windows.Forms.Control)periodCombo).Text);  
             }
             else
             {
-                kpupdateCustomer.AddField(StringTable.GetString2(-1716729461), DBNull.Value);  
+                kpupdateCustomer.AddValue(StringTable.GetString2(-1716729461), DBNull.Value);  
             }
             if (discountableCheck.Checked)
             {
-                kpupdateCustomer.AddField(StringTable.GetString2(-1716606064), StringTable.GetString2(-1716767659));  
+                kpupdateCustomer.AddValue(StringTable.GetString2(-1716606064), StringTable.GetString2(-1716767659));  
             }
             else
             {
-                kpupdateCustomer.AddField(StringTable.GetString2(-1716606064), StringTable.GetString2(-1716767579)); 
+                kpupdateCustomer.AddValue(StringTable.GetString2(-1716606064), StringTable.GetString2(-1716767579)); 
             }
             if (approvedCheck.Checked)
             {
-                kpupdateCustomer.AddField(StringTable.GetString2(-1716764535), StringTable.GetString2(-1716767659));
+                kpupdateCustomer.AddValue(StringTable.GetString2(-1716764535), StringTable.GetString2(-1716767659));
             }
             else
             {
-                kpupdateCustomer.AddField(StringTable.GetString2(-1716764535), StringTable.GetString2(-1716767579));
+                kpupdateCustomer.AddValue(StringTable.GetString2(-1716764535), StringTable.GetString2(-1716767579));
             }
             if (autoRefreshCheck.Checked)
             {
-                kpupdateCustomer.AddField(StringTable.GetString2(-1716606077), StringTable.GetString2(-1716767659));
+                kpupdateCustomer.AddValue(StringTable.GetString2(-1716606077), StringTable.GetString2(-1716767659));
             }
             else
             {
-                kpupdateCustomer.AddField(StringTable.GetString2(-1716606077), StringTable.GetString2(-1716767579));
+                kpupdateCustomer.AddValue(StringTable.GetString2(-1716606077), StringTable.GetString2(-1716767579));
             }
-            kpupdateCustomer.AddField(StringTable.GetString2(-1716729448), mainCombo.EditValue);
-            kpupdateCustomer.AddField(StringTable.GetString2(-1716604609), amountEdit.EditValue);
-            kpupdateCustomer.AddField(StringTable.GetString2(-1716756119), commentMemo.Text);
-            kpupdateCustomer.AddField(StringTable.GetString2(-1716633506), BeepPlayer.ImageToBytes(photoPicture.Image));
-            kpupdateCustomer.AddField(StringTable.GetString2(-1716606806), factorEdit.EditValue);
-            kpupdateCustomer.AddField(StringTable.GetString2(-1716603421), extraCodeEdit.EditValue);
-            kpupdateCustomer.AddField(StringTable.GetString2(-1716603402), altCodeEdit.EditValue);
-            kpupdateCustomer.AddField(StringTable.GetString2(-1716606088), modeRadio.EditValue);
-            kpupdateCustomer.AddField(StringTable.GetString2(-1716606126), activeCheck.Checked);
-            kpupdateCustomer.AddField(StringTable.GetString2(-1716606134), confirmCheck.Checked);
-            kpupdateCustomer.AddField(StringTable.GetString2(-1716606174), enabledCheck.Checked);
-            kpupdateCustomer.AddField(StringTable.GetString2(-1716604656), enabledCheck2.Checked);
-            kpupdateCustomer.AddField(StringTable.GetString2(-1716606198), categoryLookup3.EditValue);
-            kpupdateCustomer.AddField(StringTable.GetString2(-1716606212), colorLookup.EditValue);
-            kpupdateCustomer.AddField(StringTable.GetString2(-1716606249), typeLookup.EditValue);
-            kpupdateCustomer.AddField(StringTable.GetString2(-1716606270), brandLookup2.EditValue);
-            kpupdateCustomer.AddField(StringTable.GetString2(-1716606285), categoryLookUp.EditValue);
-            kpupdateCustomer.AddField(StringTable.GetString2(-1716606292), categoryLookup2.EditValue);
-            kpupdateCustomer.AddField(StringTable.GetString2(-1716606352), brandLookup.EditValue);
-            kpupdateCustomer.AddField(StringTable.GetString2(-1716606331), categoryLookup.EditValue);
-            if (!contactLookUp.EditValue.ToString().Equals(string.Empty))
+            kpupdateCustomer.AddValue(StringTable.GetString2(-1716729448), ((DevExpress.XtraEditors.BaseEdit)mainCombo).EditValue);
+            kpupdateCustomer.AddValue(StringTable.GetString2(-1716604609), ((DevExpress.XtraEditors.BaseEdit)amountEdit).EditValue);
+            kpupdateCustomer.AddValue(StringTable.GetString2(-1716756119), ((System.Windows.Forms.Control)commentMemo).Text);
+            kpupdateCustomer.AddValue(StringTable.GetString2(-1716633506), BeepPlayer.ImageToBytes(photoPicture.Image));
+            kpupdateCustomer.AddValue(StringTable.GetString2(-1716606806), ((DevExpress.XtraEditors.BaseEdit)factorEdit).EditValue);
+            kpupdateCustomer.AddValue(StringTable.GetString2(-1716603421), ((DevExpress.XtraEditors.BaseEdit)extraCodeEdit).EditValue);
+            kpupdateCustomer.AddValue(StringTable.GetString2(-1716603402), ((DevExpress.XtraEditors.BaseEdit)altCodeEdit).EditValue);
+            kpupdateCustomer.AddValue(StringTable.GetString2(-1716606088), ((DevExpress.XtraEditors.BaseEdit)modeRadio).EditValue);
+            kpupdateCustomer.AddValue(StringTable.GetString2(-1716606126), activeCheck.Checked);
+            kpupdateCustomer.AddValue(StringTable.GetString2(-1716606134), confirmCheck.Checked);
+            kpupdateCustomer.AddValue(StringTable.GetString2(-1716606174), enabledCheck.Checked);
+            kpupdateCustomer.AddValue(StringTable.GetString2(-1716604656), enabledCheck2.Checked);
+            kpupdateCustomer.AddValue(StringTable.GetString2(-1716606198), ((DevExpress.XtraEditors.BaseEdit)categoryLookup3).EditValue);
+            kpupdateCustomer.AddValue(StringTable.GetString2(-1716606212), ((DevExpress.XtraEditors.BaseEdit)colorLookup).EditValue);
+            kpupdateCustomer.AddValue(StringTable.GetString2(-1716606249), ((DevExpress.XtraEditors.BaseEdit)typeLookup).EditValue);
+            kpupdateCustomer.AddValue(StringTable.GetString2(-1716606270), ((DevExpress.XtraEditors.BaseEdit)brandLookup2).EditValue);
+            kpupdateCustomer.AddValue(StringTable.GetString2(-1716606285), ((DevExpress.XtraEditors.BaseEdit)categoryLookUp).EditValue);
+            kpupdateCustomer.AddValue(StringTable.GetString2(-1716606292), ((DevExpress.XtraEditors.BaseEdit)categoryLookup2).EditValue);
+            kpupdateCustomer.AddValue(StringTable.GetString2(-1716606352), ((DevExpress.XtraEditors.BaseEdit)brandLookup).EditValue);
+            kpupdateCustomer.AddValue(StringTable.GetString2(-1716606331), ((DevExpress.XtraEditors.BaseEdit)categoryLookup).EditValue);
+            if (!((object)((DevExpress.XtraEditors.BaseEdit)contactLookUp).EditValue).ToString().Equals(string.Empty))
             {
-                kpupdateCustomer.AddField(StringTable.GetString2(-1716606374), contactLookUp.EditValue);
+                kpupdateCustomer.AddValue(StringTable.GetString2(-1716606374), ((DevExpress.XtraEditors.BaseEdit)contactLookUp).EditValue);
             }
             else
             {
-                kpupdateCustomer.AddField(StringTable.GetString2(-1716606374), System.DBNull.Value);
+                kpupdateCustomer.AddValue(StringTable.GetString2(-1716606374), System.DBNull.Value);
             }
 
-            kpupdateCustomer.AddField(StringTable.GetString2(-1716606408), amountEdit2.EditValue);
-            kpupdateCustomer.AddField(StringTable.GetString2(-1716776118), System.DateTime.Now);
+            kpupdateCustomer.AddValue(StringTable.GetString2(-1716606408), ((DevExpress.XtraEditors.BaseEdit)amountEdit2).EditValue);
+            kpupdateCustomer.AddValue(StringTable.GetString2(-1716776118), System.DateTime.Now);
 
 
             stremail = DataValidationHelpers.MapStatusCode(linkCombo.Text);
             if (!string.IsNullOrEmpty(stremail))
             {
-                kpupdateCustomer.AddField(StringTable.GetString2(-1716606390), stremail);
+                kpupdateCustomer.AddValue(StringTable.GetString2(-1716606390), stremail);
             }
             else
             {
-                kpupdateCustomer.AddField(StringTable.GetString2(-1716606390), System.DBNull.Value);
+                kpupdateCustomer.AddValue(StringTable.GetString2(-1716606390), System.DBNull.Value);
             }
 
             if (!extraNoteEdit.Text.Trim().Equals(string.Empty))
             {
-                kpupdateCustomer.AddField(StringTable.GetString2(-1716606442), extraNoteEdit.Text.Trim()); 
+                kpupdateCustomer.AddValue(StringTable.GetString2(-1716606442), ((System.Windows.Forms.Control)extraNoteEdit).Text.Trim()); 
             }
             else
             {
-                kpupdateCustomer.AddField(StringTable.GetString2(-1716606442), System.DBNull.Value); 
+                kpupdateCustomer.AddValue(StringTable.GetString2(-1716606442), System.DBNull.Value); 
             }
 
             if (!sortCombo.EditValue.Equals(string.Empty))
             {
-                kpupdateCustomer.AddField(StringTable.GetString2(-1716606464), sortCombo.EditValue);
+                kpupdateCustomer.AddValue(StringTable.GetString2(-1716606464), ((DevExpress.XtraEditors.BaseEdit)sortCombo).EditValue);
             }
             else
             {
-                kpupdateCustomer.AddField(StringTable.GetString2(-1716606464), System.DBNull.Value);
+                kpupdateCustomer.AddValue(StringTable.GetString2(-1716606464), System.DBNull.Value);
             }
 
             // The row is matched on currentKey, the key loaded into the form. This lets the code
             // field itself be changed by this update.
             kpupdateCustomer.AddCondition(StringTable.GetString2(-1716729436), StringTable.GetString2(-1716768230), currentKey, string.Empty);
-            kpupdateCustomer.EndStatement();
+            kpupdateCustomer.AddToBatch();
 
             // Detail rows, changed rows and imports are queued after the header update, in the
             // same order as in the insert branch.
@@ -543,7 +543,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
             this.QueueChangedRows(ref kpupdateCustomer, StringTable.GetString2(-1716606568));
             this.ImportRows(ref kpupdateCustomer);
 
-            kpUpdateResult = kpupdateCustomer.Execute(out strErrorMessage);
+            kpUpdateResult = kpupdateCustomer.ExecuteBatch(out strErrorMessage);
             kpupdateCustomer = null;
 
             if (kpUpdateResult == 0)
@@ -632,17 +632,17 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
                 strDetailID = Settings2.ActiveScope + StringTable.GetString2(-1716780676) + codeEdit2.Text.Trim() + StringTable.GetString2(-1716780676) +
                     System.DateTime.Now.Ticks.ToString()+ StringTable.GetString2(-1716780676) + errorCount.ToString(); 
 
-                customer.Begin(QueryBuilder2.QueryMode.Insert, StringTable.GetString2(-1716711177));
-                customer.AddField(StringTable.GetString2(-1716777419), strDetailID);
-                customer.AddField(StringTable.GetString2(-1716729436), codeEdit2.Text.Trim());
-                customer.AddField(StringTable.GetString2(-1716606720), BeepPlayer.ToSafeString(drMain[StringTable.GetString2(-1716606720)]));
-                customer.AddField(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal2(drMain[StringTable.GetString2(-1716760397)]));
-                customer.AddField(StringTable.GetString2(-1716606735), BeepPlayer.ToDecimal2(drMain[StringTable.GetString2(-1716606735)]));
-                customer.AddField(StringTable.GetString2(-1716606746), BeepPlayer.ToDecimal2(drMain[StringTable.GetString2(-1716606746)]));
-                customer.AddField(StringTable.GetString2(-1716606741),BeepPlayer.ToDecimal2(drMain[StringTable.GetString2(-1716606741)]));
-                customer.AddField(StringTable.GetString2(-1716606768), BeepPlayer.ToDecimal2(drMain[StringTable.GetString2(-1716606768)]));
-                customer.AddField(StringTable.GetString2(-1716776118), System.DateTime.Now); 
-                customer.EndStatement();
+                customer.BeginStatement(QueryBuilder2.QueryMode.Insert, StringTable.GetString2(-1716711177));
+                customer.AddValue(StringTable.GetString2(-1716777419), strDetailID);
+                customer.AddValue(StringTable.GetString2(-1716729436), ((System.Windows.Forms.Control)codeEdit2).Text.Trim());
+                customer.AddValue(StringTable.GetString2(-1716606720), BeepPlayer.ToSafeString(drMain[StringTable.GetString2(-1716606720)]));
+                customer.AddValue(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal2(drMain[StringTable.GetString2(-1716760397)]));
+                customer.AddValue(StringTable.GetString2(-1716606735), BeepPlayer.ToDecimal2(drMain[StringTable.GetString2(-1716606735)]));
+                customer.AddValue(StringTable.GetString2(-1716606746), BeepPlayer.ToDecimal2(drMain[StringTable.GetString2(-1716606746)]));
+                customer.AddValue(StringTable.GetString2(-1716606741),BeepPlayer.ToDecimal2(drMain[StringTable.GetString2(-1716606741)]));
+                customer.AddValue(StringTable.GetString2(-1716606768), BeepPlayer.ToDecimal2(drMain[StringTable.GetString2(-1716606768)]));
+                customer.AddValue(StringTable.GetString2(-1716776118), System.DateTime.Now); 
+                customer.AddToBatch();
             }
             else if (strDetailStatus.Equals(StringTable.GetString2(-1716734730)))
             {
@@ -651,20 +651,20 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
                 strDetailID = BeepPlayer.ToSafeString(drMain[StringTable.GetString2(-1716777419)]);
                 string strDetailID1 = Settings2.ActiveScope + StringTable.GetString2(-1716780676) + codeEdit2.Text.Trim() + StringTable.GetString2(-1716780676) +
                     System.DateTime.Now.Ticks.ToString() + StringTable.GetString2(-1716780676) + errorCount.ToString();
-                customer.Begin(QueryBuilder2.QueryMode.Update, StringTable.GetString2(-1716711177));
-                customer.AddField(StringTable.GetString2(-1716729436), codeEdit2.Text.Trim());
+                customer.BeginStatement(QueryBuilder2.QueryMode.Update, StringTable.GetString2(-1716711177));
+                customer.AddValue(StringTable.GetString2(-1716729436), ((System.Windows.Forms.Control)codeEdit2).Text.Trim());
                 // An updated row gets a newly generated ID. The WHERE clause still uses the old ID
                 // held in strDetailID.
-                customer.AddField(StringTable.GetString2(-1716777419), strDetailID1);
-                customer.AddField(StringTable.GetString2(-1716606720), BeepPlayer.ToSafeString(drMain[StringTable.GetString2(-1716606720)]));
-                customer.AddField(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal2(drMain[StringTable.GetString2(-1716760397)]));
-                customer.AddField(StringTable.GetString2(-1716606735), BeepPlayer.ToDecimal2(drMain[StringTable.GetString2(-1716606735)]));
-                customer.AddField(StringTable.GetString2(-1716606746), BeepPlayer.ToDecimal2(drMain[StringTable.GetString2(-1716606746)]));           
-                customer.AddField(StringTable.GetString2(-1716606741),BeepPlayer.ToDecimal2(drMain[StringTable.GetString2(-1716606741)]));
-                customer.AddField(StringTable.GetString2(-1716606768), BeepPlayer.ToDecimal2(drMain[StringTable.GetString2(-1716606768)]));
-                customer.AddField(StringTable.GetString2(-1716776118), System.DateTime.Now);
+                customer.AddValue(StringTable.GetString2(-1716777419), strDetailID1);
+                customer.AddValue(StringTable.GetString2(-1716606720), BeepPlayer.ToSafeString(drMain[StringTable.GetString2(-1716606720)]));
+                customer.AddValue(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal2(drMain[StringTable.GetString2(-1716760397)]));
+                customer.AddValue(StringTable.GetString2(-1716606735), BeepPlayer.ToDecimal2(drMain[StringTable.GetString2(-1716606735)]));
+                customer.AddValue(StringTable.GetString2(-1716606746), BeepPlayer.ToDecimal2(drMain[StringTable.GetString2(-1716606746)]));           
+                customer.AddValue(StringTable.GetString2(-1716606741),BeepPlayer.ToDecimal2(drMain[StringTable.GetString2(-1716606741)]));
+                customer.AddValue(StringTable.GetString2(-1716606768), BeepPlayer.ToDecimal2(drMain[StringTable.GetString2(-1716606768)]));
+                customer.AddValue(StringTable.GetString2(-1716776118), System.DateTime.Now);
                 customer.AddCondition(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), strDetailID, string.Empty);
-                customer.EndStatement();
+                customer.AddToBatch();
             }
             else if (strDetailStatus.Equals(StringTable.GetString2(-1716734090)))
             {
@@ -674,18 +674,18 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
 
                 string strDetailID2 = Settings2.ActiveScope + StringTable.GetString2(-1716780676) + codeEdit2.Text.Trim() + StringTable.GetString2(-1716780676) +
                     System.DateTime.Now.Ticks.ToString() + StringTable.GetString2(-1716780676) + errorCount.ToString();
-                customer.Begin(QueryBuilder2.QueryMode.Update, StringTable.GetString2(-1716711177));
-                customer.AddField(StringTable.GetString2(-1716729436), codeEdit2.Text.Trim());
-                customer.AddField(StringTable.GetString2(-1716777419), strDetailID2);
-                customer.AddField(StringTable.GetString2(-1716606720), BeepPlayer.ToSafeString(drMain[StringTable.GetString2(-1716606720)]));
-                customer.AddField(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal2(drMain[StringTable.GetString2(-1716760397)]));
-                customer.AddField(StringTable.GetString2(-1716606735), BeepPlayer.ToDecimal2(drMain[StringTable.GetString2(-1716606735)]));
-                customer.AddField(StringTable.GetString2(-1716606746), BeepPlayer.ToDecimal2(drMain[StringTable.GetString2(-1716606746)]));           
-                customer.AddField(StringTable.GetString2(-1716606741),BeepPlayer.ToDecimal2(drMain[StringTable.GetString2(-1716606741)]));
-                customer.AddField(StringTable.GetString2(-1716606768), BeepPlayer.ToDecimal2(drMain[StringTable.GetString2(-1716606768)]));
-                customer.AddField(StringTable.GetString2(-1716776118), System.DateTime.Now);
+                customer.BeginStatement(QueryBuilder2.QueryMode.Update, StringTable.GetString2(-1716711177));
+                customer.AddValue(StringTable.GetString2(-1716729436), ((System.Windows.Forms.Control)codeEdit2).Text.Trim());
+                customer.AddValue(StringTable.GetString2(-1716777419), strDetailID2);
+                customer.AddValue(StringTable.GetString2(-1716606720), BeepPlayer.ToSafeString(drMain[StringTable.GetString2(-1716606720)]));
+                customer.AddValue(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal2(drMain[StringTable.GetString2(-1716760397)]));
+                customer.AddValue(StringTable.GetString2(-1716606735), BeepPlayer.ToDecimal2(drMain[StringTable.GetString2(-1716606735)]));
+                customer.AddValue(StringTable.GetString2(-1716606746), BeepPlayer.ToDecimal2(drMain[StringTable.GetString2(-1716606746)]));           
+                customer.AddValue(StringTable.GetString2(-1716606741),BeepPlayer.ToDecimal2(drMain[StringTable.GetString2(-1716606741)]));
+                customer.AddValue(StringTable.GetString2(-1716606768), BeepPlayer.ToDecimal2(drMain[StringTable.GetString2(-1716606768)]));
+                customer.AddValue(StringTable.GetString2(-1716776118), System.DateTime.Now);
                 customer.AddCondition(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), strDetailID, string.Empty);
-                customer.EndStatement();
+                customer.AddToBatch();
             }
         }
         return 0;

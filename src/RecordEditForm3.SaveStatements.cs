@@ -38,45 +38,45 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
             // delete from the step table (-1716711208).
             if (!sttNguyenLieu.Trim().Equals(string.Empty))
             {
-                query.AddClause(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1716711200));
-                query.AddClause(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), sttNguyenLieu, string.Empty);
-                query.EndStatement();
+                query.BeginStatement(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1716711200));
+                query.AddCondition(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), sttNguyenLieu, string.Empty);
+                query.AddToBatch();
             }
             if (!sttNLPha.Trim().Equals(string.Empty))
             {
-                query.AddClause(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1716711208));
-                query.AddClause(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), sttNLPha, string.Empty);
-                query.EndStatement();
+                query.BeginStatement(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1716711208));
+                query.AddCondition(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), sttNLPha, string.Empty);
+                query.AddToBatch();
             }
             if (!sttMenu1.Trim().Equals(string.Empty))
             {
-                query.AddClause(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1716711208));
-                query.AddClause(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), sttMenu1, string.Empty);
-                query.EndStatement();
+                query.BeginStatement(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1716711208));
+                query.AddCondition(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), sttMenu1, string.Empty);
+                query.AddToBatch();
             }
             if (!sttMenu2.Trim().Equals(string.Empty))
             {
-                query.AddClause(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1716711208));
-                query.AddClause(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), sttMenu2, string.Empty);
-                query.EndStatement();
+                query.BeginStatement(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1716711208));
+                query.AddCondition(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), sttMenu2, string.Empty);
+                query.AddToBatch();
             }
             if (!sttMenu3.Trim().Equals(string.Empty))
             {
-                query.AddClause(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1716711208));
-                query.AddClause(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), sttMenu3, string.Empty);
-                query.EndStatement();
+                query.BeginStatement(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1716711208));
+                query.AddCondition(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), sttMenu3, string.Empty);
+                query.AddToBatch();
             }
             if (!sttMenu4.Trim().Equals(string.Empty))
             {
-                query.AddClause(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1716711208));
-                query.AddClause(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), sttMenu4, string.Empty);
-                query.EndStatement();
+                query.BeginStatement(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1716711208));
+                query.AddCondition(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), sttMenu4, string.Empty);
+                query.AddToBatch();
             }
             if (!sttMenu5.Trim().Equals(string.Empty))
             {
-                query.AddClause(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1716711208));
-                query.AddClause(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), sttMenu5, string.Empty);
-                query.EndStatement();
+                query.BeginStatement(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1716711208));
+                query.AddCondition(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), sttMenu5, string.Empty);
+                query.AddToBatch();
             }
         }
 
@@ -123,27 +123,27 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
                 // The key joins the active scope, the item code and DateTime.Now.Ticks. The ticks
                 // make every save produce a new key value.
                 sqlInsert = Settings2.ActiveScope + StringTable.GetString2(-1716780676) + codeEdit2.Text.Trim() + StringTable.GetString2(-1716780676) + DateTime.Now.Ticks.ToString() + StringTable.GetString2(-1716603929);
-                query.AddClause(QueryBuilder2.QueryMode.Insert, StringTable.GetString2(-1716711200));
-                query.AddField(StringTable.GetString2(-1716777419), sqlInsert);
-                query.AddField(StringTable.GetString2(-1716729436), codeEdit2.Text.Trim());
-                query.AddField(StringTable.GetString2(-1716729448), mainCombo.EditValue.ToString());
-                query.AddField(StringTable.GetString2(-1716606794), toAmountEdit.EditValue);
-                query.AddField(StringTable.GetString2(-1716606789), 1);
+                query.BeginStatement(QueryBuilder2.QueryMode.Insert, StringTable.GetString2(-1716711200));
+                query.AddValue(StringTable.GetString2(-1716777419), sqlInsert);
+                query.AddValue(StringTable.GetString2(-1716729436), codeEdit2.Text.Trim());
+                query.AddValue(StringTable.GetString2(-1716729448), mainCombo.EditValue.ToString());
+                query.AddValue(StringTable.GetString2(-1716606794), toAmountEdit.EditValue);
+                query.AddValue(StringTable.GetString2(-1716606789), 1);
                 // A blank code is stored as DBNull rather than an empty string.
                 if (!codeEdit.Text.Trim().Equals(string.Empty))
                 {
-                    query.AddField(StringTable.GetString2(-1716729418), codeEdit.Text);
+                    query.AddValue(StringTable.GetString2(-1716729418), codeEdit.Text);
                 }
                 else
                 {
-                    query.AddField(StringTable.GetString2(-1716729418), DBNull.Value);
+                    query.AddValue(StringTable.GetString2(-1716729418), DBNull.Value);
                 }
-                query.AddField(StringTable.GetString2(-1716606806), factorEdit.EditValue);
-                query.AddField(StringTable.GetString2(-1716606823), fromAmountEdit.EditValue);
-                query.AddField(StringTable.GetString2(-1716776633), StringTable.GetString2(-1716767675));
-                query.AddField(StringTable.GetString2(-1716776118), DateTime.Now);
+                query.AddValue(StringTable.GetString2(-1716606806), factorEdit.EditValue);
+                query.AddValue(StringTable.GetString2(-1716606823), fromAmountEdit.EditValue);
+                query.AddValue(StringTable.GetString2(-1716776633), StringTable.GetString2(-1716767675));
+                query.AddValue(StringTable.GetString2(-1716776118), DateTime.Now);
 
-                query.EndStatement();
+                query.AddToBatch();
             }
             else
             {
@@ -151,30 +151,30 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
                 // WHERE clause still uses the old key from lengthEdit, so after this save the
                 // stored key no longer equals lengthEdit.Text.
                 sqlInsert = Settings2.ActiveScope + StringTable.GetString2(-1716780676) + codeEdit2.Text.Trim() + StringTable.GetString2(-1716780676) + DateTime.Now.Ticks.ToString() + StringTable.GetString2(-1716603929);
-                query.AddClause(QueryBuilder2.QueryMode.Update, StringTable.GetString2(-1716711200));
+                query.BeginStatement(QueryBuilder2.QueryMode.Update, StringTable.GetString2(-1716711200));
 
-                query.AddField(StringTable.GetString2(-1716729436), codeEdit2.Text.Trim());
-                query.AddField(StringTable.GetString2(-1716777419), sqlInsert);
-                query.AddField(StringTable.GetString2(-1716729448), mainCombo.EditValue.ToString());
-                query.AddField(StringTable.GetString2(-1716606794), toAmountEdit.EditValue);
-                query.AddField(StringTable.GetString2(-1716606789), 1);
+                query.AddValue(StringTable.GetString2(-1716729436), codeEdit2.Text.Trim());
+                query.AddValue(StringTable.GetString2(-1716777419), sqlInsert);
+                query.AddValue(StringTable.GetString2(-1716729448), mainCombo.EditValue.ToString());
+                query.AddValue(StringTable.GetString2(-1716606794), toAmountEdit.EditValue);
+                query.AddValue(StringTable.GetString2(-1716606789), 1);
                 if (!codeEdit.Text.Trim().Equals(string.Empty))
                 {
-                    query.AddField(StringTable.GetString2(-1716729418), codeEdit.Text);
+                    query.AddValue(StringTable.GetString2(-1716729418), codeEdit.Text);
                 }
                 else
                 {
-                    query.AddField(StringTable.GetString2(-1716729418), DBNull.Value);
+                    query.AddValue(StringTable.GetString2(-1716729418), DBNull.Value);
                 }
-                query.AddField(StringTable.GetString2(-1716606806), factorEdit.EditValue);
-                query.AddField(StringTable.GetString2(-1716606823), fromAmountEdit.EditValue);
-                query.AddField(StringTable.GetString2(-1716776633), StringTable.GetString2(-1716767675));
-                query.AddField(StringTable.GetString2(-1716776118), DateTime.Now);
+                query.AddValue(StringTable.GetString2(-1716606806), factorEdit.EditValue);
+                query.AddValue(StringTable.GetString2(-1716606823), fromAmountEdit.EditValue);
+                query.AddValue(StringTable.GetString2(-1716776633), StringTable.GetString2(-1716767675));
+                query.AddValue(StringTable.GetString2(-1716776118), DateTime.Now);
 
                 // The WHERE clause is added after the SET fields.
-                query.AddClause(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), lengthEdit.Text, string.Empty);
+                query.AddCondition(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), lengthEdit.Text, string.Empty);
 
-                query.EndStatement();
+                query.AddToBatch();
             }
             // Sync entries are queued only when the record is not flagged as a duplicate. The same
             // rule applies at the end of the grid path.
@@ -203,55 +203,55 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
                 // therefore still get distinct keys: with equal ticks, rows 1 and 2 end in "…1"
                 // and "…2".
                 sqlInsert = Settings2.ActiveScope + StringTable.GetString2(-1716780676) + codeEdit2.Text.Trim() + StringTable.GetString2(-1716780676) + DateTime.Now.Ticks.ToString() + StringTable.GetString2(-1716780676) + pageCount.ToString();
-                query.AddClause(QueryBuilder2.QueryMode.Insert, StringTable.GetString2(-1716711200));
-                query.AddField(StringTable.GetString2(-1716777419), sqlInsert);
-                query.AddField(StringTable.GetString2(-1716729436), codeEdit2.Text.Trim());
-                query.AddField(StringTable.GetString2(-1716729448), BeepPlayer.ToString2(dr[StringTable.GetString2(-1716729448)]));
-                query.AddField(StringTable.GetString2(-1716606794), BeepPlayer.ToValue2(dr[StringTable.GetString2(-1716606794)]));
+                query.BeginStatement(QueryBuilder2.QueryMode.Insert, StringTable.GetString2(-1716711200));
+                query.AddValue(StringTable.GetString2(-1716777419), sqlInsert);
+                query.AddValue(StringTable.GetString2(-1716729436), codeEdit2.Text.Trim());
+                query.AddValue(StringTable.GetString2(-1716729448), BeepPlayer.ToString2(dr[StringTable.GetString2(-1716729448)]));
+                query.AddValue(StringTable.GetString2(-1716606794), BeepPlayer.ToValue2(dr[StringTable.GetString2(-1716606794)]));
                 // On insert, a blank value leaves this field out entirely. The update branch below
                 // writes DBNull instead.
                 if (!BeepPlayer.ToString2(dr[StringTable.GetString2(-1716729418)]).Trim().Equals(string.Empty))
-                    query.AddField(StringTable.GetString2(-1716729418), BeepPlayer.ToString2(dr[StringTable.GetString2(-1716729418)]));
-                query.AddField(StringTable.GetString2(-1716606789), sl);
-                query.AddField(StringTable.GetString2(-1716606806), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716606806)]));
-                query.AddField(StringTable.GetString2(-1716606823), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716606823)]));
+                    query.AddValue(StringTable.GetString2(-1716729418), BeepPlayer.ToString2(dr[StringTable.GetString2(-1716729418)]));
+                query.AddValue(StringTable.GetString2(-1716606789), sl);
+                query.AddValue(StringTable.GetString2(-1716606806), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716606806)]));
+                query.AddValue(StringTable.GetString2(-1716606823), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716606823)]));
                 // The first flag value is used only when the quantity is exactly 1 and the row's
                 // column matches the given constant. Every other row gets the second value.
                 if (sl == 1 && BeepPlayer.ToString2(dr[StringTable.GetString2(-1716612568)]) == StringTable.GetString2(-1716591450))
-                    query.AddField(StringTable.GetString2(-1716776633), StringTable.GetString2(-1716767675));
+                    query.AddValue(StringTable.GetString2(-1716776633), StringTable.GetString2(-1716767675));
                 else
-                    query.AddField(StringTable.GetString2(-1716776633), StringTable.GetString2(-1716767723));
-                query.AddField(StringTable.GetString2(-1716776118), DateTime.Now);
+                    query.AddValue(StringTable.GetString2(-1716776633), StringTable.GetString2(-1716767723));
+                query.AddValue(StringTable.GetString2(-1716776118), DateTime.Now);
 
-                query.EndStatement();
+                query.AddToBatch();
             }
             else if (state.Equals(StringTable.GetString2(-1716734730)))
             {
                 sqlInsert = Settings2.ActiveScope + StringTable.GetString2(-1716780676) + codeEdit2.Text.Trim() + StringTable.GetString2(-1716780676) + DateTime.Now.Ticks.ToString() + StringTable.GetString2(-1716780676) + pageCount.ToString();
-                query.AddClause(QueryBuilder2.QueryMode.Update, StringTable.GetString2(-1716711200));
+                query.BeginStatement(QueryBuilder2.QueryMode.Update, StringTable.GetString2(-1716711200));
 
-                query.AddField(StringTable.GetString2(-1716777419), sqlInsert);
-                query.AddField(StringTable.GetString2(-1716729436), codeEdit2.Text.Trim());
-                query.AddField(StringTable.GetString2(-1716729448), BeepPlayer.ToString2(dr[StringTable.GetString2(-1716729448)]));
-                query.AddField(StringTable.GetString2(-1716606794), BeepPlayer.ToValue2(dr[StringTable.GetString2(-1716606794)]));
-                query.AddField(StringTable.GetString2(-1716606789), sl);
+                query.AddValue(StringTable.GetString2(-1716777419), sqlInsert);
+                query.AddValue(StringTable.GetString2(-1716729436), codeEdit2.Text.Trim());
+                query.AddValue(StringTable.GetString2(-1716729448), BeepPlayer.ToString2(dr[StringTable.GetString2(-1716729448)]));
+                query.AddValue(StringTable.GetString2(-1716606794), BeepPlayer.ToValue2(dr[StringTable.GetString2(-1716606794)]));
+                query.AddValue(StringTable.GetString2(-1716606789), sl);
                 if (!BeepPlayer.ToString2(dr[StringTable.GetString2(-1716729418)]).Trim().Equals(string.Empty))
-                    query.AddField(StringTable.GetString2(-1716729418), BeepPlayer.ToString2(dr[StringTable.GetString2(-1716729418)]));
+                    query.AddValue(StringTable.GetString2(-1716729418), BeepPlayer.ToString2(dr[StringTable.GetString2(-1716729418)]));
                 else
-                    query.AddField(StringTable.GetString2(-1716729418), DBNull.Value);
-                query.AddField(StringTable.GetString2(-1716606806), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716606806)]));
-                query.AddField(StringTable.GetString2(-1716606823), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716606823)]));
+                    query.AddValue(StringTable.GetString2(-1716729418), DBNull.Value);
+                query.AddValue(StringTable.GetString2(-1716606806), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716606806)]));
+                query.AddValue(StringTable.GetString2(-1716606823), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716606823)]));
                 if (sl == 1 && BeepPlayer.ToString2(dr[StringTable.GetString2(-1716612568)]) == StringTable.GetString2(-1716591450))
-                    query.AddField(StringTable.GetString2(-1716776633), StringTable.GetString2(-1716767675));
+                    query.AddValue(StringTable.GetString2(-1716776633), StringTable.GetString2(-1716767675));
                 else
-                    query.AddField(StringTable.GetString2(-1716776633), StringTable.GetString2(-1716767723));
-                query.AddField(StringTable.GetString2(-1716776118), DateTime.Now);
+                    query.AddValue(StringTable.GetString2(-1716776633), StringTable.GetString2(-1716767723));
+                query.AddValue(StringTable.GetString2(-1716776118), DateTime.Now);
 
                 // The update matches on the key already stored in the row, not on the new key
                 // written into the SET list.
-                query.AddClause(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), BeepPlayer.ToString2(dr[StringTable.GetString2(-1716777419)]), string.Empty);
+                query.AddCondition(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), BeepPlayer.ToString2(dr[StringTable.GetString2(-1716777419)]), string.Empty);
 
-                query.EndStatement();
+                query.AddToBatch();
             }
             // In this mode each grid row owns one step row. A blank stored step key means the step
             // row does not exist yet and is inserted. Otherwise it is updated.
@@ -269,17 +269,17 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
                     // The step key has no ticks component. It joins scope, item code and the row's
                     // column -1716729196, so saving the same row twice yields the same key.
                     maHH = Settings2.ActiveScope + StringTable.GetString2(-1716780676) + codeEdit2.Text.Trim() + StringTable.GetString2(-1716604330) + BeepPlayer.ToString2(dr[StringTable.GetString2(-1716729196)]);
-                    query.AddClause(QueryBuilder2.QueryMode.Insert, StringTable.GetString2(-1716711208));
-                    query.AddField(StringTable.GetString2(-1716732746), maHH);
-                    query.AddField(StringTable.GetString2(-1716729135), codeEdit2.Text.Trim());
-                    query.AddField(StringTable.GetString2(-1716729196), BeepPlayer.ToString2(dr[StringTable.GetString2(-1716729196)]));
+                    query.BeginStatement(QueryBuilder2.QueryMode.Insert, StringTable.GetString2(-1716711208));
+                    query.AddValue(StringTable.GetString2(-1716732746), maHH);
+                    query.AddValue(StringTable.GetString2(-1716729135), codeEdit2.Text.Trim());
+                    query.AddValue(StringTable.GetString2(-1716729196), BeepPlayer.ToString2(dr[StringTable.GetString2(-1716729196)]));
 
-                    query.AddField(StringTable.GetString2(-1716604273), StringTable.GetString2(-1716767611));
-                    query.AddField(StringTable.GetString2(-1716591469), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716609713)]));
-                    query.AddField(StringTable.GetString2(-1716704870), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716609601)]));
-                    query.AddField(StringTable.GetString2(-1716591486), DateTime.Now);
+                    query.AddValue(StringTable.GetString2(-1716604273), StringTable.GetString2(-1716767611));
+                    query.AddValue(StringTable.GetString2(-1716591469), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716609713)]));
+                    query.AddValue(StringTable.GetString2(-1716704870), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716609601)]));
+                    query.AddValue(StringTable.GetString2(-1716591486), DateTime.Now);
 
-                    query.EndStatement();
+                    query.AddToBatch();
                 }
                 else
                 {
@@ -289,18 +289,18 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
                     sqlInsert = Settings2.ActiveScope + StringTable.GetString2(-1716780676) + codeEdit2.Text.Trim() + StringTable.GetString2(-1716604330) + BeepPlayer.ToString2(dr[StringTable.GetString2(-1716729196)]);
                     maHH = BeepPlayer.ToString2(dr[StringTable.GetString2(-1716609541)]);
 
-                    query.AddClause(QueryBuilder2.QueryMode.Update, StringTable.GetString2(-1716711208));
-                    query.AddField(StringTable.GetString2(-1716732746), sqlInsert);
-                    query.AddField(StringTable.GetString2(-1716729135), codeEdit2.Text.Trim());
-                    query.AddField(StringTable.GetString2(-1716729196), BeepPlayer.ToString2(dr[StringTable.GetString2(-1716729196)]));
+                    query.BeginStatement(QueryBuilder2.QueryMode.Update, StringTable.GetString2(-1716711208));
+                    query.AddValue(StringTable.GetString2(-1716732746), sqlInsert);
+                    query.AddValue(StringTable.GetString2(-1716729135), codeEdit2.Text.Trim());
+                    query.AddValue(StringTable.GetString2(-1716729196), BeepPlayer.ToString2(dr[StringTable.GetString2(-1716729196)]));
 
-                    query.AddField(StringTable.GetString2(-1716604273), StringTable.GetString2(-1716767611));
-                    query.AddField(StringTable.GetString2(-1716591469), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716609713)]));
-                    query.AddField(StringTable.GetString2(-1716704870), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716609601)]));
-                    query.AddField(StringTable.GetString2(-1716591486), DateTime.Now);
-                    query.AddClause(StringTable.GetString2(-1716732746), StringTable.GetString2(-1716768230), maHH, string.Empty);
+                    query.AddValue(StringTable.GetString2(-1716604273), StringTable.GetString2(-1716767611));
+                    query.AddValue(StringTable.GetString2(-1716591469), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716609713)]));
+                    query.AddValue(StringTable.GetString2(-1716704870), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716609601)]));
+                    query.AddValue(StringTable.GetString2(-1716591486), DateTime.Now);
+                    query.AddCondition(StringTable.GetString2(-1716732746), StringTable.GetString2(-1716768230), maHH, string.Empty);
 
-                    query.EndStatement();
+                    query.AddToBatch();
                 }
             }
 
@@ -333,193 +333,193 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
                 // Steps 2 to 6 follow the same rule with their own columns.
                 if (maHH.Equals(string.Empty))
                 {
-                    query.AddClause(QueryBuilder2.QueryMode.Insert, StringTable.GetString2(-1716711208));
-                    query.AddField(StringTable.GetString2(-1716732746), sqlThu);
-                    query.AddField(StringTable.GetString2(-1716729135), codeEdit2.Text.Trim());
-                    query.AddField(StringTable.GetString2(-1716729196), BeepPlayer.ToString2(dr[StringTable.GetString2(-1716729196)]));
+                    query.BeginStatement(QueryBuilder2.QueryMode.Insert, StringTable.GetString2(-1716711208));
+                    query.AddValue(StringTable.GetString2(-1716732746), sqlThu);
+                    query.AddValue(StringTable.GetString2(-1716729135), codeEdit2.Text.Trim());
+                    query.AddValue(StringTable.GetString2(-1716729196), BeepPlayer.ToString2(dr[StringTable.GetString2(-1716729196)]));
 
-                    query.AddField(StringTable.GetString2(-1716604302), 1);
-                    query.AddField(StringTable.GetString2(-1716604273), chkYCChe);
-                    query.AddField(StringTable.GetString2(-1716591469), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716609713)]));
-                    query.AddField(StringTable.GetString2(-1716704870), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716609601)]));
-                    query.AddField(StringTable.GetString2(-1716591486), DateTime.Now);
-                    query.EndStatement();
+                    query.AddValue(StringTable.GetString2(-1716604302), 1);
+                    query.AddValue(StringTable.GetString2(-1716604273), chkYCChe);
+                    query.AddValue(StringTable.GetString2(-1716591469), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716609713)]));
+                    query.AddValue(StringTable.GetString2(-1716704870), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716609601)]));
+                    query.AddValue(StringTable.GetString2(-1716591486), DateTime.Now);
+                    query.AddToBatch();
                 }
                 else
                 {
-                    query.AddClause(QueryBuilder2.QueryMode.Update, StringTable.GetString2(-1716711208));
-                    query.AddField(StringTable.GetString2(-1716732746), sqlThu);
-                    query.AddField(StringTable.GetString2(-1716729135), codeEdit2.Text.Trim());
-                    query.AddField(StringTable.GetString2(-1716729196), BeepPlayer.ToString2(dr[StringTable.GetString2(-1716729196)]));
+                    query.BeginStatement(QueryBuilder2.QueryMode.Update, StringTable.GetString2(-1716711208));
+                    query.AddValue(StringTable.GetString2(-1716732746), sqlThu);
+                    query.AddValue(StringTable.GetString2(-1716729135), codeEdit2.Text.Trim());
+                    query.AddValue(StringTable.GetString2(-1716729196), BeepPlayer.ToString2(dr[StringTable.GetString2(-1716729196)]));
 
-                    query.AddField(StringTable.GetString2(-1716604302), 1);
-                    query.AddField(StringTable.GetString2(-1716604273), chkYCChe);
-                    query.AddField(StringTable.GetString2(-1716591469), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716609713)]));
-                    query.AddField(StringTable.GetString2(-1716704870), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716609601)]));
-                    query.AddField(StringTable.GetString2(-1716591486), DateTime.Now);
+                    query.AddValue(StringTable.GetString2(-1716604302), 1);
+                    query.AddValue(StringTable.GetString2(-1716604273), chkYCChe);
+                    query.AddValue(StringTable.GetString2(-1716591469), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716609713)]));
+                    query.AddValue(StringTable.GetString2(-1716704870), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716609601)]));
+                    query.AddValue(StringTable.GetString2(-1716591486), DateTime.Now);
 
-                    query.AddClause(StringTable.GetString2(-1716732746), StringTable.GetString2(-1716768230), maHH, string.Empty);
-                    query.EndStatement();
+                    query.AddCondition(StringTable.GetString2(-1716732746), StringTable.GetString2(-1716768230), maHH, string.Empty);
+                    query.AddToBatch();
                 }
 
                 // Step 2 uses the second key and the second pair of amount columns.
                 if (maHH2.Equals(string.Empty))
                 {
-                    query.AddClause(QueryBuilder2.QueryMode.Insert, StringTable.GetString2(-1716711208));
-                    query.AddField(StringTable.GetString2(-1716732746), sqlCho);
-                    query.AddField(StringTable.GetString2(-1716729135), codeEdit2.Text.Trim());
-                    query.AddField(StringTable.GetString2(-1716729196), BeepPlayer.ToString2(dr[StringTable.GetString2(-1716729196)]));
+                    query.BeginStatement(QueryBuilder2.QueryMode.Insert, StringTable.GetString2(-1716711208));
+                    query.AddValue(StringTable.GetString2(-1716732746), sqlCho);
+                    query.AddValue(StringTable.GetString2(-1716729135), codeEdit2.Text.Trim());
+                    query.AddValue(StringTable.GetString2(-1716729196), BeepPlayer.ToString2(dr[StringTable.GetString2(-1716729196)]));
 
-                    query.AddField(StringTable.GetString2(-1716604302), 2);
-                    query.AddField(StringTable.GetString2(-1716604273), chkYCChe);
-                    query.AddField(StringTable.GetString2(-1716591469), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716609739)]));
-                    query.AddField(StringTable.GetString2(-1716704870), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716609627)]));
-                    query.AddField(StringTable.GetString2(-1716591486), DateTime.Now);
-                    query.EndStatement();
+                    query.AddValue(StringTable.GetString2(-1716604302), 2);
+                    query.AddValue(StringTable.GetString2(-1716604273), chkYCChe);
+                    query.AddValue(StringTable.GetString2(-1716591469), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716609739)]));
+                    query.AddValue(StringTable.GetString2(-1716704870), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716609627)]));
+                    query.AddValue(StringTable.GetString2(-1716591486), DateTime.Now);
+                    query.AddToBatch();
                 }
                 else
                 {
-                    query.AddClause(QueryBuilder2.QueryMode.Update, StringTable.GetString2(-1716711208));
-                    query.AddField(StringTable.GetString2(-1716732746), sqlCho);
-                    query.AddField(StringTable.GetString2(-1716729135), codeEdit2.Text.Trim());
-                    query.AddField(StringTable.GetString2(-1716729196), BeepPlayer.ToString2(dr[StringTable.GetString2(-1716729196)]));
+                    query.BeginStatement(QueryBuilder2.QueryMode.Update, StringTable.GetString2(-1716711208));
+                    query.AddValue(StringTable.GetString2(-1716732746), sqlCho);
+                    query.AddValue(StringTable.GetString2(-1716729135), codeEdit2.Text.Trim());
+                    query.AddValue(StringTable.GetString2(-1716729196), BeepPlayer.ToString2(dr[StringTable.GetString2(-1716729196)]));
 
-                    query.AddField(StringTable.GetString2(-1716604302), 2);
-                    query.AddField(StringTable.GetString2(-1716604273), chkYCChe);
-                    query.AddField(StringTable.GetString2(-1716591469), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716609739)]));
-                    query.AddField(StringTable.GetString2(-1716704870), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716609627)]));
-                    query.AddField(StringTable.GetString2(-1716591486), DateTime.Now);
+                    query.AddValue(StringTable.GetString2(-1716604302), 2);
+                    query.AddValue(StringTable.GetString2(-1716604273), chkYCChe);
+                    query.AddValue(StringTable.GetString2(-1716591469), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716609739)]));
+                    query.AddValue(StringTable.GetString2(-1716704870), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716609627)]));
+                    query.AddValue(StringTable.GetString2(-1716591486), DateTime.Now);
 
-                    query.AddClause(StringTable.GetString2(-1716732746), StringTable.GetString2(-1716768230), maHH2, string.Empty);
-                    query.EndStatement();
+                    query.AddCondition(StringTable.GetString2(-1716732746), StringTable.GetString2(-1716768230), maHH2, string.Empty);
+                    query.AddToBatch();
                 }
 
                 // Step 3 uses the third key and the third pair of amount columns.
                 if (maHH3.Equals(string.Empty))
                 {
-                    query.AddClause(QueryBuilder2.QueryMode.Insert, StringTable.GetString2(-1716711208));
-                    query.AddField(StringTable.GetString2(-1716732746), sqlCu);
-                    query.AddField(StringTable.GetString2(-1716729135), codeEdit2.Text.Trim());
-                    query.AddField(StringTable.GetString2(-1716729196), BeepPlayer.ToString2(dr[StringTable.GetString2(-1716729196)]));
+                    query.BeginStatement(QueryBuilder2.QueryMode.Insert, StringTable.GetString2(-1716711208));
+                    query.AddValue(StringTable.GetString2(-1716732746), sqlCu);
+                    query.AddValue(StringTable.GetString2(-1716729135), codeEdit2.Text.Trim());
+                    query.AddValue(StringTable.GetString2(-1716729196), BeepPlayer.ToString2(dr[StringTable.GetString2(-1716729196)]));
 
-                    query.AddField(StringTable.GetString2(-1716604302), 3);
-                    query.AddField(StringTable.GetString2(-1716604273), chkYCChe);
-                    query.AddField(StringTable.GetString2(-1716591469), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716609733)]));
-                    query.AddField(StringTable.GetString2(-1716704870), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716609621)]));
-                    query.AddField(StringTable.GetString2(-1716591486), DateTime.Now);
-                    query.EndStatement();
+                    query.AddValue(StringTable.GetString2(-1716604302), 3);
+                    query.AddValue(StringTable.GetString2(-1716604273), chkYCChe);
+                    query.AddValue(StringTable.GetString2(-1716591469), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716609733)]));
+                    query.AddValue(StringTable.GetString2(-1716704870), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716609621)]));
+                    query.AddValue(StringTable.GetString2(-1716591486), DateTime.Now);
+                    query.AddToBatch();
                 }
                 else
                 {
-                    query.AddClause(QueryBuilder2.QueryMode.Update, StringTable.GetString2(-1716711208));
-                    query.AddField(StringTable.GetString2(-1716732746), sqlCu);
-                    query.AddField(StringTable.GetString2(-1716729135), codeEdit2.Text.Trim());
-                    query.AddField(StringTable.GetString2(-1716729196), BeepPlayer.ToString2(dr[StringTable.GetString2(-1716729196)]));
+                    query.BeginStatement(QueryBuilder2.QueryMode.Update, StringTable.GetString2(-1716711208));
+                    query.AddValue(StringTable.GetString2(-1716732746), sqlCu);
+                    query.AddValue(StringTable.GetString2(-1716729135), codeEdit2.Text.Trim());
+                    query.AddValue(StringTable.GetString2(-1716729196), BeepPlayer.ToString2(dr[StringTable.GetString2(-1716729196)]));
 
-                    query.AddField(StringTable.GetString2(-1716604302), 3);
-                    query.AddField(StringTable.GetString2(-1716604273), chkYCChe);
-                    query.AddField(StringTable.GetString2(-1716591469), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716609733)]));
-                    query.AddField(StringTable.GetString2(-1716704870), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716609621)]));
-                    query.AddField(StringTable.GetString2(-1716591486), DateTime.Now);
+                    query.AddValue(StringTable.GetString2(-1716604302), 3);
+                    query.AddValue(StringTable.GetString2(-1716604273), chkYCChe);
+                    query.AddValue(StringTable.GetString2(-1716591469), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716609733)]));
+                    query.AddValue(StringTable.GetString2(-1716704870), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716609621)]));
+                    query.AddValue(StringTable.GetString2(-1716591486), DateTime.Now);
 
-                    query.AddClause(StringTable.GetString2(-1716732746), StringTable.GetString2(-1716768230), maHH3, string.Empty);
-                    query.EndStatement();
+                    query.AddCondition(StringTable.GetString2(-1716732746), StringTable.GetString2(-1716768230), maHH3, string.Empty);
+                    query.AddToBatch();
                 }
 
                 // Step 4 uses the fourth key and the fourth pair of amount columns.
                 if (maHH4.Equals(string.Empty))
                 {
-                    query.AddClause(QueryBuilder2.QueryMode.Insert, StringTable.GetString2(-1716711208));
-                    query.AddField(StringTable.GetString2(-1716732746), sqlXN);
-                    query.AddField(StringTable.GetString2(-1716729135), codeEdit2.Text.Trim());
-                    query.AddField(StringTable.GetString2(-1716729196), BeepPlayer.ToString2(dr[StringTable.GetString2(-1716729196)]));
+                    query.BeginStatement(QueryBuilder2.QueryMode.Insert, StringTable.GetString2(-1716711208));
+                    query.AddValue(StringTable.GetString2(-1716732746), sqlXN);
+                    query.AddValue(StringTable.GetString2(-1716729135), codeEdit2.Text.Trim());
+                    query.AddValue(StringTable.GetString2(-1716729196), BeepPlayer.ToString2(dr[StringTable.GetString2(-1716729196)]));
 
-                    query.AddField(StringTable.GetString2(-1716604302), 4);
-                    query.AddField(StringTable.GetString2(-1716604273), chkYCChe);
-                    query.AddField(StringTable.GetString2(-1716591469), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716609759)]));
-                    query.AddField(StringTable.GetString2(-1716704870), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716609647)]));
-                    query.AddField(StringTable.GetString2(-1716591486), DateTime.Now);
-                    query.EndStatement();
+                    query.AddValue(StringTable.GetString2(-1716604302), 4);
+                    query.AddValue(StringTable.GetString2(-1716604273), chkYCChe);
+                    query.AddValue(StringTable.GetString2(-1716591469), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716609759)]));
+                    query.AddValue(StringTable.GetString2(-1716704870), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716609647)]));
+                    query.AddValue(StringTable.GetString2(-1716591486), DateTime.Now);
+                    query.AddToBatch();
                 }
                 else
                 {
-                    query.AddClause(QueryBuilder2.QueryMode.Update, StringTable.GetString2(-1716711208));
-                    query.AddField(StringTable.GetString2(-1716732746), sqlXN);
-                    query.AddField(StringTable.GetString2(-1716729135), codeEdit2.Text.Trim());
-                    query.AddField(StringTable.GetString2(-1716729196), BeepPlayer.ToString2(dr[StringTable.GetString2(-1716729196)]));
+                    query.BeginStatement(QueryBuilder2.QueryMode.Update, StringTable.GetString2(-1716711208));
+                    query.AddValue(StringTable.GetString2(-1716732746), sqlXN);
+                    query.AddValue(StringTable.GetString2(-1716729135), codeEdit2.Text.Trim());
+                    query.AddValue(StringTable.GetString2(-1716729196), BeepPlayer.ToString2(dr[StringTable.GetString2(-1716729196)]));
 
-                    query.AddField(StringTable.GetString2(-1716604302), 4);
-                    query.AddField(StringTable.GetString2(-1716604273), chkYCChe);
-                    query.AddField(StringTable.GetString2(-1716591469), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716609759)]));
-                    query.AddField(StringTable.GetString2(-1716704870), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716609647)]));
-                    query.AddField(StringTable.GetString2(-1716591486), DateTime.Now);
+                    query.AddValue(StringTable.GetString2(-1716604302), 4);
+                    query.AddValue(StringTable.GetString2(-1716604273), chkYCChe);
+                    query.AddValue(StringTable.GetString2(-1716591469), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716609759)]));
+                    query.AddValue(StringTable.GetString2(-1716704870), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716609647)]));
+                    query.AddValue(StringTable.GetString2(-1716591486), DateTime.Now);
 
-                    query.AddClause(StringTable.GetString2(-1716732746), StringTable.GetString2(-1716768230), maHH4, string.Empty);
-                    query.EndStatement();
+                    query.AddCondition(StringTable.GetString2(-1716732746), StringTable.GetString2(-1716768230), maHH4, string.Empty);
+                    query.AddToBatch();
                 }
 
                 // Step 5 uses the fifth key and the fifth pair of amount columns.
                 if (maHH5.Equals(string.Empty))
                 {
-                    query.AddClause(QueryBuilder2.QueryMode.Insert, StringTable.GetString2(-1716711208));
-                    query.AddField(StringTable.GetString2(-1716732746), sqlDoi);
-                    query.AddField(StringTable.GetString2(-1716729135), codeEdit2.Text.Trim());
-                    query.AddField(StringTable.GetString2(-1716729196), BeepPlayer.ToString2(dr[StringTable.GetString2(-1716729196)]));
+                    query.BeginStatement(QueryBuilder2.QueryMode.Insert, StringTable.GetString2(-1716711208));
+                    query.AddValue(StringTable.GetString2(-1716732746), sqlDoi);
+                    query.AddValue(StringTable.GetString2(-1716729135), codeEdit2.Text.Trim());
+                    query.AddValue(StringTable.GetString2(-1716729196), BeepPlayer.ToString2(dr[StringTable.GetString2(-1716729196)]));
 
-                    query.AddField(StringTable.GetString2(-1716604302), 5);
-                    query.AddField(StringTable.GetString2(-1716604273), chkYCChe);
-                    query.AddField(StringTable.GetString2(-1716591469), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716609769)]));
-                    query.AddField(StringTable.GetString2(-1716704870), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716609657)]));
-                    query.AddField(StringTable.GetString2(-1716591486), DateTime.Now);
-                    query.EndStatement();
+                    query.AddValue(StringTable.GetString2(-1716604302), 5);
+                    query.AddValue(StringTable.GetString2(-1716604273), chkYCChe);
+                    query.AddValue(StringTable.GetString2(-1716591469), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716609769)]));
+                    query.AddValue(StringTable.GetString2(-1716704870), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716609657)]));
+                    query.AddValue(StringTable.GetString2(-1716591486), DateTime.Now);
+                    query.AddToBatch();
                 }
                 else
                 {
-                    query.AddClause(QueryBuilder2.QueryMode.Update, StringTable.GetString2(-1716711208));
-                    query.AddField(StringTable.GetString2(-1716732746), sqlDoi);
-                    query.AddField(StringTable.GetString2(-1716729135), codeEdit2.Text.Trim());
-                    query.AddField(StringTable.GetString2(-1716729196), BeepPlayer.ToString2(dr[StringTable.GetString2(-1716729196)]));
+                    query.BeginStatement(QueryBuilder2.QueryMode.Update, StringTable.GetString2(-1716711208));
+                    query.AddValue(StringTable.GetString2(-1716732746), sqlDoi);
+                    query.AddValue(StringTable.GetString2(-1716729135), codeEdit2.Text.Trim());
+                    query.AddValue(StringTable.GetString2(-1716729196), BeepPlayer.ToString2(dr[StringTable.GetString2(-1716729196)]));
 
-                    query.AddField(StringTable.GetString2(-1716604302), 5);
-                    query.AddField(StringTable.GetString2(-1716604273), chkYCChe);
-                    query.AddField(StringTable.GetString2(-1716591469), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716609769)]));
-                    query.AddField(StringTable.GetString2(-1716704870), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716609657)]));
-                    query.AddField(StringTable.GetString2(-1716591486), DateTime.Now);
+                    query.AddValue(StringTable.GetString2(-1716604302), 5);
+                    query.AddValue(StringTable.GetString2(-1716604273), chkYCChe);
+                    query.AddValue(StringTable.GetString2(-1716591469), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716609769)]));
+                    query.AddValue(StringTable.GetString2(-1716704870), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716609657)]));
+                    query.AddValue(StringTable.GetString2(-1716591486), DateTime.Now);
 
-                    query.AddClause(StringTable.GetString2(-1716732746), StringTable.GetString2(-1716768230), maHH5, string.Empty);
-                    query.EndStatement();
+                    query.AddCondition(StringTable.GetString2(-1716732746), StringTable.GetString2(-1716768230), maHH5, string.Empty);
+                    query.AddToBatch();
                 }
 
                 // Step 6 uses the sixth key and the sixth pair of amount columns.
                 if (maHH6.Equals(string.Empty))
                 {
-                    query.AddClause(QueryBuilder2.QueryMode.Insert, StringTable.GetString2(-1716711208));
-                    query.AddField(StringTable.GetString2(-1716732746), sqlTra);
-                    query.AddField(StringTable.GetString2(-1716729135), codeEdit2.Text.Trim());
-                    query.AddField(StringTable.GetString2(-1716729196), BeepPlayer.ToString2(dr[StringTable.GetString2(-1716729196)]));
+                    query.BeginStatement(QueryBuilder2.QueryMode.Insert, StringTable.GetString2(-1716711208));
+                    query.AddValue(StringTable.GetString2(-1716732746), sqlTra);
+                    query.AddValue(StringTable.GetString2(-1716729135), codeEdit2.Text.Trim());
+                    query.AddValue(StringTable.GetString2(-1716729196), BeepPlayer.ToString2(dr[StringTable.GetString2(-1716729196)]));
 
-                    query.AddField(StringTable.GetString2(-1716604302), 6);
-                    query.AddField(StringTable.GetString2(-1716604273), chkYCChe);
-                    query.AddField(StringTable.GetString2(-1716591469), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716609763)]));
-                    query.AddField(StringTable.GetString2(-1716704870), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716609651)]));
-                    query.AddField(StringTable.GetString2(-1716591486), DateTime.Now);
-                    query.EndStatement();
+                    query.AddValue(StringTable.GetString2(-1716604302), 6);
+                    query.AddValue(StringTable.GetString2(-1716604273), chkYCChe);
+                    query.AddValue(StringTable.GetString2(-1716591469), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716609763)]));
+                    query.AddValue(StringTable.GetString2(-1716704870), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716609651)]));
+                    query.AddValue(StringTable.GetString2(-1716591486), DateTime.Now);
+                    query.AddToBatch();
                 }
                 else
                 {
-                    query.AddClause(QueryBuilder2.QueryMode.Update, StringTable.GetString2(-1716711208));
-                    query.AddField(StringTable.GetString2(-1716732746), sqlTra);
-                    query.AddField(StringTable.GetString2(-1716729135), codeEdit2.Text.Trim());
-                    query.AddField(StringTable.GetString2(-1716729196), BeepPlayer.ToString2(dr[StringTable.GetString2(-1716729196)]));
+                    query.BeginStatement(QueryBuilder2.QueryMode.Update, StringTable.GetString2(-1716711208));
+                    query.AddValue(StringTable.GetString2(-1716732746), sqlTra);
+                    query.AddValue(StringTable.GetString2(-1716729135), codeEdit2.Text.Trim());
+                    query.AddValue(StringTable.GetString2(-1716729196), BeepPlayer.ToString2(dr[StringTable.GetString2(-1716729196)]));
 
-                    query.AddField(StringTable.GetString2(-1716604302), 6);
-                    query.AddField(StringTable.GetString2(-1716604273), chkYCChe);
-                    query.AddField(StringTable.GetString2(-1716591469), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716609763)]));
-                    query.AddField(StringTable.GetString2(-1716704870), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716609651)]));
-                    query.AddField(StringTable.GetString2(-1716591486), DateTime.Now);
+                    query.AddValue(StringTable.GetString2(-1716604302), 6);
+                    query.AddValue(StringTable.GetString2(-1716604273), chkYCChe);
+                    query.AddValue(StringTable.GetString2(-1716591469), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716609763)]));
+                    query.AddValue(StringTable.GetString2(-1716704870), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716609651)]));
+                    query.AddValue(StringTable.GetString2(-1716591486), DateTime.Now);
 
-                    query.AddClause(StringTable.GetString2(-1716732746), StringTable.GetString2(-1716768230), maHH6, string.Empty);
-                    query.EndStatement();
+                    query.AddCondition(StringTable.GetString2(-1716732746), StringTable.GetString2(-1716768230), maHH6, string.Empty);
+                    query.AddToBatch();
                 }
             }
 
@@ -555,43 +555,43 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
                     // A new step row is created only for a positive amount.
                     if (preBep > 0)
                     {
-                        query.AddClause(QueryBuilder2.QueryMode.Insert, StringTable.GetString2(-1716711208));
-                        query.AddField(StringTable.GetString2(-1716732746), sqlThu);
-                        query.AddField(StringTable.GetString2(-1716729135), codeEdit2.Text.Trim());
-                        query.AddField(StringTable.GetString2(-1716729196), BeepPlayer.ToString2(dr[StringTable.GetString2(-1716729196)]));
+                        query.BeginStatement(QueryBuilder2.QueryMode.Insert, StringTable.GetString2(-1716711208));
+                        query.AddValue(StringTable.GetString2(-1716732746), sqlThu);
+                        query.AddValue(StringTable.GetString2(-1716729135), codeEdit2.Text.Trim());
+                        query.AddValue(StringTable.GetString2(-1716729196), BeepPlayer.ToString2(dr[StringTable.GetString2(-1716729196)]));
 
-                        query.AddField(StringTable.GetString2(-1716604314), preBep);
-                        query.AddField(StringTable.GetString2(-1716604273), chkYCChe);
-                        query.AddField(StringTable.GetString2(-1716591469), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716609713)]));
-                        query.AddField(StringTable.GetString2(-1716704870), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716609601)]));
-                        query.AddField(StringTable.GetString2(-1716591486), DateTime.Now);
+                        query.AddValue(StringTable.GetString2(-1716604314), preBep);
+                        query.AddValue(StringTable.GetString2(-1716604273), chkYCChe);
+                        query.AddValue(StringTable.GetString2(-1716591469), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716609713)]));
+                        query.AddValue(StringTable.GetString2(-1716704870), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716609601)]));
+                        query.AddValue(StringTable.GetString2(-1716591486), DateTime.Now);
 
-                        query.EndStatement();
+                        query.AddToBatch();
                     }
 
                 }
                 else if (preBep <= 0)
                 {
-                    query.AddClause(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1716711208));
-                    query.AddClause(StringTable.GetString2(-1716732746), StringTable.GetString2(-1716768230), maHH, string.Empty);
+                    query.BeginStatement(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1716711208));
+                    query.AddCondition(StringTable.GetString2(-1716732746), StringTable.GetString2(-1716768230), maHH, string.Empty);
 
-                    query.EndStatement();
+                    query.AddToBatch();
                 }
                 else
                 {
-                    query.AddClause(QueryBuilder2.QueryMode.Update, StringTable.GetString2(-1716711208));
-                    query.AddField(StringTable.GetString2(-1716732746), sqlThu);
-                    query.AddField(StringTable.GetString2(-1716729135), codeEdit2.Text.Trim());
-                    query.AddField(StringTable.GetString2(-1716729196), BeepPlayer.ToString2(dr[StringTable.GetString2(-1716729196)]));
+                    query.BeginStatement(QueryBuilder2.QueryMode.Update, StringTable.GetString2(-1716711208));
+                    query.AddValue(StringTable.GetString2(-1716732746), sqlThu);
+                    query.AddValue(StringTable.GetString2(-1716729135), codeEdit2.Text.Trim());
+                    query.AddValue(StringTable.GetString2(-1716729196), BeepPlayer.ToString2(dr[StringTable.GetString2(-1716729196)]));
 
-                    query.AddField(StringTable.GetString2(-1716604314), preBep);
-                    query.AddField(StringTable.GetString2(-1716604273), chkYCChe);
-                    query.AddField(StringTable.GetString2(-1716591469), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716609713)]));
-                    query.AddField(StringTable.GetString2(-1716704870), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716609601)]));
-                    query.AddField(StringTable.GetString2(-1716591486), DateTime.Now);
+                    query.AddValue(StringTable.GetString2(-1716604314), preBep);
+                    query.AddValue(StringTable.GetString2(-1716604273), chkYCChe);
+                    query.AddValue(StringTable.GetString2(-1716591469), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716609713)]));
+                    query.AddValue(StringTable.GetString2(-1716704870), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716609601)]));
+                    query.AddValue(StringTable.GetString2(-1716591486), DateTime.Now);
 
-                    query.AddClause(StringTable.GetString2(-1716732746), StringTable.GetString2(-1716768230), maHH, string.Empty);
-                    query.EndStatement();
+                    query.AddCondition(StringTable.GetString2(-1716732746), StringTable.GetString2(-1716768230), maHH, string.Empty);
+                    query.AddToBatch();
                 }
 
                 // The second amount follows the same insert, delete and update rule, using the
@@ -600,42 +600,42 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
                 {
                     if (postBep > 0)
                     {
-                        query.AddClause(QueryBuilder2.QueryMode.Insert, StringTable.GetString2(-1716711208));
-                        query.AddField(StringTable.GetString2(-1716732746), sqlCho);
-                        query.AddField(StringTable.GetString2(-1716729135), codeEdit2.Text.Trim());
-                        query.AddField(StringTable.GetString2(-1716729196), BeepPlayer.ToString2(dr[StringTable.GetString2(-1716729196)]));
+                        query.BeginStatement(QueryBuilder2.QueryMode.Insert, StringTable.GetString2(-1716711208));
+                        query.AddValue(StringTable.GetString2(-1716732746), sqlCho);
+                        query.AddValue(StringTable.GetString2(-1716729135), codeEdit2.Text.Trim());
+                        query.AddValue(StringTable.GetString2(-1716729196), BeepPlayer.ToString2(dr[StringTable.GetString2(-1716729196)]));
 
-                        query.AddField(StringTable.GetString2(-1716604314), postBep);
-                        query.AddField(StringTable.GetString2(-1716604273), chkYCChe);
-                        query.AddField(StringTable.GetString2(-1716591469), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716609739)]));
-                        query.AddField(StringTable.GetString2(-1716704870), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716609627)]));
-                        query.AddField(StringTable.GetString2(-1716591486), DateTime.Now);
+                        query.AddValue(StringTable.GetString2(-1716604314), postBep);
+                        query.AddValue(StringTable.GetString2(-1716604273), chkYCChe);
+                        query.AddValue(StringTable.GetString2(-1716591469), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716609739)]));
+                        query.AddValue(StringTable.GetString2(-1716704870), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716609627)]));
+                        query.AddValue(StringTable.GetString2(-1716591486), DateTime.Now);
 
-                        query.EndStatement();
+                        query.AddToBatch();
                     }
                 }
                 else if (postBep <= 0)
                 {
-                    query.AddClause(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1716711208));
-                    query.AddClause(StringTable.GetString2(-1716732746), StringTable.GetString2(-1716768230), maHH2, string.Empty);
+                    query.BeginStatement(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1716711208));
+                    query.AddCondition(StringTable.GetString2(-1716732746), StringTable.GetString2(-1716768230), maHH2, string.Empty);
 
-                    query.EndStatement();
+                    query.AddToBatch();
                 }
                 else
                 {
-                    query.AddClause(QueryBuilder2.QueryMode.Update, StringTable.GetString2(-1716711208));
-                    query.AddField(StringTable.GetString2(-1716732746), sqlCho);
-                    query.AddField(StringTable.GetString2(-1716729135), codeEdit2.Text.Trim());
-                    query.AddField(StringTable.GetString2(-1716729196), BeepPlayer.ToString2(dr[StringTable.GetString2(-1716729196)]));
+                    query.BeginStatement(QueryBuilder2.QueryMode.Update, StringTable.GetString2(-1716711208));
+                    query.AddValue(StringTable.GetString2(-1716732746), sqlCho);
+                    query.AddValue(StringTable.GetString2(-1716729135), codeEdit2.Text.Trim());
+                    query.AddValue(StringTable.GetString2(-1716729196), BeepPlayer.ToString2(dr[StringTable.GetString2(-1716729196)]));
 
-                    query.AddField(StringTable.GetString2(-1716604314), postBep);
-                    query.AddField(StringTable.GetString2(-1716604273), chkYCChe);
-                    query.AddField(StringTable.GetString2(-1716591469), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716609739)]));
-                    query.AddField(StringTable.GetString2(-1716704870), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716609627)]));
-                    query.AddField(StringTable.GetString2(-1716591486), DateTime.Now);
+                    query.AddValue(StringTable.GetString2(-1716604314), postBep);
+                    query.AddValue(StringTable.GetString2(-1716604273), chkYCChe);
+                    query.AddValue(StringTable.GetString2(-1716591469), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716609739)]));
+                    query.AddValue(StringTable.GetString2(-1716704870), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716609627)]));
+                    query.AddValue(StringTable.GetString2(-1716591486), DateTime.Now);
 
-                    query.AddClause(StringTable.GetString2(-1716732746), StringTable.GetString2(-1716768230), maHH2, string.Empty);
-                    query.EndStatement();
+                    query.AddCondition(StringTable.GetString2(-1716732746), StringTable.GetString2(-1716768230), maHH2, string.Empty);
+                    query.AddToBatch();
                 }
 
                 // The third amount follows the same rule, using the third key column.
@@ -643,42 +643,42 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
                 {
                     if (promBep > 0)
                     {
-                        query.AddClause(QueryBuilder2.QueryMode.Insert, StringTable.GetString2(-1716711208));
-                        query.AddField(StringTable.GetString2(-1716732746), sqlCu);
-                        query.AddField(StringTable.GetString2(-1716729135), codeEdit2.Text.Trim());
-                        query.AddField(StringTable.GetString2(-1716729196), BeepPlayer.ToString2(dr[StringTable.GetString2(-1716729196)]));
+                        query.BeginStatement(QueryBuilder2.QueryMode.Insert, StringTable.GetString2(-1716711208));
+                        query.AddValue(StringTable.GetString2(-1716732746), sqlCu);
+                        query.AddValue(StringTable.GetString2(-1716729135), codeEdit2.Text.Trim());
+                        query.AddValue(StringTable.GetString2(-1716729196), BeepPlayer.ToString2(dr[StringTable.GetString2(-1716729196)]));
 
-                        query.AddField(StringTable.GetString2(-1716604314), promBep);
-                        query.AddField(StringTable.GetString2(-1716604273), chkYCChe);
-                        query.AddField(StringTable.GetString2(-1716591469), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716609733)]));
-                        query.AddField(StringTable.GetString2(-1716704870), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716609621)]));
-                        query.AddField(StringTable.GetString2(-1716591486), DateTime.Now);
+                        query.AddValue(StringTable.GetString2(-1716604314), promBep);
+                        query.AddValue(StringTable.GetString2(-1716604273), chkYCChe);
+                        query.AddValue(StringTable.GetString2(-1716591469), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716609733)]));
+                        query.AddValue(StringTable.GetString2(-1716704870), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716609621)]));
+                        query.AddValue(StringTable.GetString2(-1716591486), DateTime.Now);
 
-                        query.EndStatement();
+                        query.AddToBatch();
                     }
                 }
                 else if (promBep <= 0)
                 {
-                    query.AddClause(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1716711208));
-                    query.AddClause(StringTable.GetString2(-1716732746), StringTable.GetString2(-1716768230), maHH3, string.Empty);
+                    query.BeginStatement(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1716711208));
+                    query.AddCondition(StringTable.GetString2(-1716732746), StringTable.GetString2(-1716768230), maHH3, string.Empty);
 
-                    query.EndStatement();
+                    query.AddToBatch();
                 }
                 else
                 {
-                    query.AddClause(QueryBuilder2.QueryMode.Update, StringTable.GetString2(-1716711208));
-                    query.AddField(StringTable.GetString2(-1716732746), sqlCu);
-                    query.AddField(StringTable.GetString2(-1716729135), codeEdit2.Text.Trim());
-                    query.AddField(StringTable.GetString2(-1716729196), BeepPlayer.ToString2(dr[StringTable.GetString2(-1716729196)]));
+                    query.BeginStatement(QueryBuilder2.QueryMode.Update, StringTable.GetString2(-1716711208));
+                    query.AddValue(StringTable.GetString2(-1716732746), sqlCu);
+                    query.AddValue(StringTable.GetString2(-1716729135), codeEdit2.Text.Trim());
+                    query.AddValue(StringTable.GetString2(-1716729196), BeepPlayer.ToString2(dr[StringTable.GetString2(-1716729196)]));
 
-                    query.AddField(StringTable.GetString2(-1716604314), promBep);
-                    query.AddField(StringTable.GetString2(-1716604273), chkYCChe);
-                    query.AddField(StringTable.GetString2(-1716591469), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716609733)]));
-                    query.AddField(StringTable.GetString2(-1716704870), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716609621)]));
-                    query.AddField(StringTable.GetString2(-1716591486), DateTime.Now);
+                    query.AddValue(StringTable.GetString2(-1716604314), promBep);
+                    query.AddValue(StringTable.GetString2(-1716604273), chkYCChe);
+                    query.AddValue(StringTable.GetString2(-1716591469), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716609733)]));
+                    query.AddValue(StringTable.GetString2(-1716704870), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716609621)]));
+                    query.AddValue(StringTable.GetString2(-1716591486), DateTime.Now);
 
-                    query.AddClause(StringTable.GetString2(-1716732746), StringTable.GetString2(-1716768230), maHH3, string.Empty);
-                    query.EndStatement();
+                    query.AddCondition(StringTable.GetString2(-1716732746), StringTable.GetString2(-1716768230), maHH3, string.Empty);
+                    query.AddToBatch();
                 }
 
                 // The fourth amount follows the same rule, using the fourth key column.
@@ -686,42 +686,42 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
                 {
                     if (defaultBep > 0)
                     {
-                        query.AddClause(QueryBuilder2.QueryMode.Insert, StringTable.GetString2(-1716711208));
-                        query.AddField(StringTable.GetString2(-1716732746), sqlXN);
-                        query.AddField(StringTable.GetString2(-1716729135), codeEdit2.Text.Trim());
-                        query.AddField(StringTable.GetString2(-1716729196), BeepPlayer.ToString2(dr[StringTable.GetString2(-1716729196)]));
+                        query.BeginStatement(QueryBuilder2.QueryMode.Insert, StringTable.GetString2(-1716711208));
+                        query.AddValue(StringTable.GetString2(-1716732746), sqlXN);
+                        query.AddValue(StringTable.GetString2(-1716729135), codeEdit2.Text.Trim());
+                        query.AddValue(StringTable.GetString2(-1716729196), BeepPlayer.ToString2(dr[StringTable.GetString2(-1716729196)]));
 
-                        query.AddField(StringTable.GetString2(-1716604314), defaultBep);
-                        query.AddField(StringTable.GetString2(-1716604273), chkYCChe);
-                        query.AddField(StringTable.GetString2(-1716591469), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716609759)]));
-                        query.AddField(StringTable.GetString2(-1716704870), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716609647)]));
-                        query.AddField(StringTable.GetString2(-1716591486), DateTime.Now);
+                        query.AddValue(StringTable.GetString2(-1716604314), defaultBep);
+                        query.AddValue(StringTable.GetString2(-1716604273), chkYCChe);
+                        query.AddValue(StringTable.GetString2(-1716591469), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716609759)]));
+                        query.AddValue(StringTable.GetString2(-1716704870), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716609647)]));
+                        query.AddValue(StringTable.GetString2(-1716591486), DateTime.Now);
 
-                        query.EndStatement();
+                        query.AddToBatch();
                     }
                 }
                 else if (defaultBep <= 0)
                 {
-                    query.AddClause(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1716711208));
-                    query.AddClause(StringTable.GetString2(-1716732746), StringTable.GetString2(-1716768230), maHH4, string.Empty);
+                    query.BeginStatement(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1716711208));
+                    query.AddCondition(StringTable.GetString2(-1716732746), StringTable.GetString2(-1716768230), maHH4, string.Empty);
 
-                    query.EndStatement();
+                    query.AddToBatch();
                 }
                 else
                 {
-                    query.AddClause(QueryBuilder2.QueryMode.Update, StringTable.GetString2(-1716711208));
-                    query.AddField(StringTable.GetString2(-1716732746), sqlXN);
-                    query.AddField(StringTable.GetString2(-1716729135), codeEdit2.Text.Trim());
-                    query.AddField(StringTable.GetString2(-1716729196), BeepPlayer.ToString2(dr[StringTable.GetString2(-1716729196)]));
+                    query.BeginStatement(QueryBuilder2.QueryMode.Update, StringTable.GetString2(-1716711208));
+                    query.AddValue(StringTable.GetString2(-1716732746), sqlXN);
+                    query.AddValue(StringTable.GetString2(-1716729135), codeEdit2.Text.Trim());
+                    query.AddValue(StringTable.GetString2(-1716729196), BeepPlayer.ToString2(dr[StringTable.GetString2(-1716729196)]));
 
-                    query.AddField(StringTable.GetString2(-1716604314), defaultBep);
-                    query.AddField(StringTable.GetString2(-1716604273), chkYCChe);
-                    query.AddField(StringTable.GetString2(-1716591469), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716609759)]));
-                    query.AddField(StringTable.GetString2(-1716704870), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716609647)]));
-                    query.AddField(StringTable.GetString2(-1716591486), DateTime.Now);
+                    query.AddValue(StringTable.GetString2(-1716604314), defaultBep);
+                    query.AddValue(StringTable.GetString2(-1716604273), chkYCChe);
+                    query.AddValue(StringTable.GetString2(-1716591469), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716609759)]));
+                    query.AddValue(StringTable.GetString2(-1716704870), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716609647)]));
+                    query.AddValue(StringTable.GetString2(-1716591486), DateTime.Now);
 
-                    query.AddClause(StringTable.GetString2(-1716732746), StringTable.GetString2(-1716768230), maHH4, string.Empty);
-                    query.EndStatement();
+                    query.AddCondition(StringTable.GetString2(-1716732746), StringTable.GetString2(-1716768230), maHH4, string.Empty);
+                    query.AddToBatch();
                 }
             }
         }

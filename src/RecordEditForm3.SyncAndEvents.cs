@@ -78,12 +78,12 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
                 }
 
                 // Each row of those types becomes one update that replaces its code with the rebuilt
-                // token, matched on the code it had before. lvb closes the statement before the next
+                // token, matched on the code it had before. AddToBatch closes the statement before the next
                 // row starts.
-                query.luy(QueryBuilder2.QueryMode.Update, StringTable.GetString2(-1716711208));
-                query.luz(StringTable.GetString2(-1716732746), tokenCode);
-                query.luy(StringTable.GetString2(-1716732746), StringTable.GetString2(-1716768230), originalCode, string.Empty);
-                query.lvb();
+                query.BeginStatement(QueryBuilder2.QueryMode.Update, StringTable.GetString2(-1716711208));
+                query.AddValue(StringTable.GetString2(-1716732746), tokenCode);
+                query.AddCondition(StringTable.GetString2(-1716732746), StringTable.GetString2(-1716768230), originalCode, string.Empty);
+                query.AddToBatch();
             }
         }
 
@@ -118,10 +118,10 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
                 // pageCount is appended.
                 string tokenCode = Settings2.ActiveScope + StringTable.GetString2(-1716780676) + codeEdit2.Text.Trim() + StringTable.GetString2(-1716780676) + System.DateTime.Now.Ticks.ToString() + StringTable.GetString2(-1716780676) + pageCount.ToString();
 
-                query.luy(QueryBuilder2.QueryMode.Update, StringTable.GetString2(-1716711200));
-                query.luz(StringTable.GetString2(-1716732746), tokenCode);
-                query.luy(StringTable.GetString2(-1716732746), StringTable.GetString2(-1716768230), BeepPlayer.aoys(dr[StringTable.GetString2(-1716732746)]), string.Empty);
-                query.lvb();
+                query.BeginStatement(QueryBuilder2.QueryMode.Update, StringTable.GetString2(-1716711200));
+                query.AddValue(StringTable.GetString2(-1716732746), tokenCode);
+                query.AddCondition(StringTable.GetString2(-1716732746), StringTable.GetString2(-1716768230), BeepPlayer.aoys(dr[StringTable.GetString2(-1716732746)]), string.Empty);
+                query.AddToBatch();
             }
         }
         result = 0;
@@ -174,9 +174,9 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
                 // removed in the grid, so a delete is queued for it.
                 if (BeepPlayer.aioy(table, StringTable.GetString2(-1716777419), existingCode) == -1)
                 {
-                    query.luy(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1716711241));
-                    query.luy(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), existingCode, string.Empty);
-                    query.lvb();
+                    query.BeginStatement(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1716711241));
+                    query.AddCondition(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), existingCode, string.Empty);
+                    query.AddToBatch();
                 }
             }
         }
@@ -197,19 +197,19 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
             {
                 tokenCode = Settings2.ActiveScope + StringTable.GetString2(-1716780676) + codeEdit2.Text.Trim() + StringTable.GetString2(-1716780676) + section + StringTable.GetString2(-1716780676) + itemCode + StringTable.GetString2(-1716780676) + System.DateTime.Now.Ticks.ToString() + StringTable.GetString2(-1716780676) + lineCount.ToString();
 
-                query.luy(QueryBuilder2.QueryMode.Insert, StringTable.GetString2(-1716711241));
-                query.luz(StringTable.GetString2(-1716777419), tokenCode);
-                query.luz(StringTable.GetString2(-1716729436), codeEdit2.Text.Trim());
-                query.luz(StringTable.GetString2(-1716603617), BeepPlayer.aoys(dr[StringTable.GetString2(-1716603617)]));
+                query.BeginStatement(QueryBuilder2.QueryMode.Insert, StringTable.GetString2(-1716711241));
+                query.AddValue(StringTable.GetString2(-1716777419), tokenCode);
+                query.AddValue(StringTable.GetString2(-1716729436), codeEdit2.Text.Trim());
+                query.AddValue(StringTable.GetString2(-1716603617), BeepPlayer.aoys(dr[StringTable.GetString2(-1716603617)]));
                 // Each numeric field goes through ToDecimal2 before it is stored. The stamp column
                 // takes the current time, not a time held on the row.
-                query.luz(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716760397)]));
-                query.luz(StringTable.GetString2(-1716729448), BeepPlayer.aoys(dr[StringTable.GetString2(-1716729448)]));
-                query.luz(StringTable.GetString2(-1716729579), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716729579)]));
-                query.luz(StringTable.GetString2(-1716738430), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716738430)]));
-                query.luz(StringTable.GetString2(-1716776118), System.DateTime.Now);
-                query.luz(StringTable.GetString2(-1716757834), section);
-                query.lvb();
+                query.AddValue(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716760397)]));
+                query.AddValue(StringTable.GetString2(-1716729448), BeepPlayer.aoys(dr[StringTable.GetString2(-1716729448)]));
+                query.AddValue(StringTable.GetString2(-1716729579), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716729579)]));
+                query.AddValue(StringTable.GetString2(-1716738430), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716738430)]));
+                query.AddValue(StringTable.GetString2(-1716776118), System.DateTime.Now);
+                query.AddValue(StringTable.GetString2(-1716757834), section);
+                query.AddToBatch();
             }
             else
             {
@@ -220,18 +220,18 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
                     tokenCode = BeepPlayer.aoys(dr[StringTable.GetString2(-1716777419)]);
                     string newTokenCode = Settings2.ActiveScope + StringTable.GetString2(-1716780676) + codeEdit2.Text.Trim() + StringTable.GetString2(-1716780676) + section + StringTable.GetString2(-1716780676) + itemCode + StringTable.GetString2(-1716780676) + System.DateTime.Now.Ticks.ToString() + StringTable.GetString2(-1716780676) + lineCount.ToString();
 
-                    query.luy(QueryBuilder2.QueryMode.Update, StringTable.GetString2(-1716711241));
-                    query.luz(StringTable.GetString2(-1716729436), codeEdit2.Text.Trim());
-                    query.luz(StringTable.GetString2(-1716777419), newTokenCode);
-                    query.luz(StringTable.GetString2(-1716603617), BeepPlayer.aoys(dr[StringTable.GetString2(-1716603617)]));
-                    query.luz(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716760397)]));
-                    query.luz(StringTable.GetString2(-1716729448), BeepPlayer.aoys(dr[StringTable.GetString2(-1716729448)]));
-                    query.luz(StringTable.GetString2(-1716729579), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716729579)]));
-                    query.luz(StringTable.GetString2(-1716738430), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716738430)]));
-                    query.luz(StringTable.GetString2(-1716776118), System.DateTime.Now);
-                    query.luz(StringTable.GetString2(-1716757834), section);
-                    query.luy(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), tokenCode, string.Empty);
-                    query.lvb();
+                    query.BeginStatement(QueryBuilder2.QueryMode.Update, StringTable.GetString2(-1716711241));
+                    query.AddValue(StringTable.GetString2(-1716729436), codeEdit2.Text.Trim());
+                    query.AddValue(StringTable.GetString2(-1716777419), newTokenCode);
+                    query.AddValue(StringTable.GetString2(-1716603617), BeepPlayer.aoys(dr[StringTable.GetString2(-1716603617)]));
+                    query.AddValue(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716760397)]));
+                    query.AddValue(StringTable.GetString2(-1716729448), BeepPlayer.aoys(dr[StringTable.GetString2(-1716729448)]));
+                    query.AddValue(StringTable.GetString2(-1716729579), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716729579)]));
+                    query.AddValue(StringTable.GetString2(-1716738430), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716738430)]));
+                    query.AddValue(StringTable.GetString2(-1716776118), System.DateTime.Now);
+                    query.AddValue(StringTable.GetString2(-1716757834), section);
+                    query.AddCondition(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), tokenCode, string.Empty);
+                    query.AddToBatch();
                 }
                 else
                 {
@@ -242,10 +242,10 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
                         tokenCode = BeepPlayer.aoys(dr[StringTable.GetString2(-1716777419)]);
                         string newTokenCode = Settings2.ActiveScope + StringTable.GetString2(-1716780676) + codeEdit2.Text.Trim() + StringTable.GetString2(-1716780676) + section + StringTable.GetString2(-1716780676) + itemCode + StringTable.GetString2(-1716780676) + System.DateTime.Now.Ticks.ToString() + StringTable.GetString2(-1716780676) + lineCount.ToString();
 
-                        query.luy(QueryBuilder2.QueryMode.Update, StringTable.GetString2(-1716711241));
-                        query.luz(StringTable.GetString2(-1716777419), newTokenCode);
-                        query.luy(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), tokenCode, string.Empty);
-                        query.lvb();
+                        query.BeginStatement(QueryBuilder2.QueryMode.Update, StringTable.GetString2(-1716711241));
+                        query.AddValue(StringTable.GetString2(-1716777419), newTokenCode);
+                        query.AddCondition(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), tokenCode, string.Empty);
+                        query.AddToBatch();
                     }
                 }
             }

@@ -148,15 +148,15 @@ public sealed class RecordListForm10 : DevExpress.XtraEditors.XtraForm
             // GetSelectedRows call made before the loop started.
             pac001[i] = gridView1.GetRowCellValue(KeyFieldValue[i], StringTable.GetString2(-1716773040)).ToString();
             QueryBuilder2 iData = new QueryBuilder2();
-            iData.luy(QueryBuilder2.QueryMode.Update, ma);
+            iData.BeginStatement(QueryBuilder2.QueryMode.Update, ma);
             if (e.Item.Hint == StringTable.GetString2(-1716777903))
-                iData.luz(StringTable.GetString2(-1716757742), true);
+                iData.AddValue(StringTable.GetString2(-1716757742), true);
             else if (e.Item.Hint == StringTable.GetString2(-1716766739))
-                iData.luz(StringTable.GetString2(-1716757742), false);
-            iData.luy(StringTable.GetString2(-1716773040), StringTable.GetString2(-1716768230), pac001[i], string.Empty);
-            iData.lvb();
+                iData.AddValue(StringTable.GetString2(-1716757742), false);
+            iData.AddCondition(StringTable.GetString2(-1716773040), StringTable.GetString2(-1716768230), pac001[i], string.Empty);
+            iData.AddToBatch();
             string msg = String.Empty;
-            int exe = iData.luy(out msg);
+            int exe = iData.ExecuteBatch(out msg);
             iData = null;
             if (exe == 0)
             {                   
@@ -733,16 +733,16 @@ public sealed class RecordListForm10 : DevExpress.XtraEditors.XtraForm
                 // statements run together in the single execution below, so a failure reports msg
                 // and writes no audit entry.
                 dkct.aduq(pac001, ref iData);
-                iData.luy(QueryBuilder2.QueryMode.Delete, mathu);
-                iData.luy(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), pac001, string.Empty);
-                iData.lvb();
+                iData.BeginStatement(QueryBuilder2.QueryMode.Delete, mathu);
+                iData.AddCondition(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), pac001, string.Empty);
+                iData.AddToBatch();
 
-                iData.luy(QueryBuilder2.QueryMode.Delete, ma);
-                iData.luy(StringTable.GetString2(-1716773040), StringTable.GetString2(-1716768230), pac001, string.Empty);
-                iData.lvb();
+                iData.BeginStatement(QueryBuilder2.QueryMode.Delete, ma);
+                iData.AddCondition(StringTable.GetString2(-1716773040), StringTable.GetString2(-1716768230), pac001, string.Empty);
+                iData.AddToBatch();
 
 
-                int exe = iData.luy(out msg);
+                int exe = iData.ExecuteBatch(out msg);
                 iData = null;
                 if (exe == 0)
                 {

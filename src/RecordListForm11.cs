@@ -157,21 +157,21 @@ public sealed class RecordListForm11 : XtraForm
         for (index = 0; index < ids.Length; index++)
         {
             query = new QueryBuilder2();
-            query.Begin(QueryBuilder2.QueryMode.Update, secondaryTable);
+            query.BeginStatement(QueryBuilder2.QueryMode.Update, secondaryTable);
             // The clicked item is identified by its Hint text. These comparisons must stay in step
             // with the hints set in BuildPostingMenu. An item matching neither hint gets no
-            // SetValue.
+            // AddValue.
             if (e.Item.Hint == StringTable.GetString2(-1716777903))
             {
-                query.SetValue(StringTable.GetString2(-1716757742), true);
+                query.AddValue(StringTable.GetString2(-1716757742), true);
             }
             else if (e.Item.Hint == StringTable.GetString2(-1716766739))
             {
-                query.SetValue(StringTable.GetString2(-1716757742), false);
+                query.AddValue(StringTable.GetString2(-1716757742), false);
             }
             query.AddCondition(StringTable.GetString2(-1716773040), StringTable.GetString2(-1716768230), ids[index], string.Empty);
-            query.EndStatement();
-            int result = query.Execute(out error);
+            query.AddToBatch();
+            int result = query.ExecuteBatch(out error);
             query = null;
             if (result == 0)
             {
@@ -673,19 +673,19 @@ public sealed class RecordListForm11 : XtraForm
         string error = string.Empty;
         QueryBuilder2 query = new QueryBuilder2();
         // Lookup deletes and source flag commands are queued first. The source and secondary table
-        // deletes follow in the same batch, which runs once at the Execute call.
+        // deletes follow in the same batch, which runs once at the ExecuteBatch call.
         this.lookupBinder.AddDeleteCommands(recordId, ref query);
         this.AddSourceCommands(recordId, ref query);
         BeepPlayer.SetProgress(30);
-        query.Begin(QueryBuilder2.QueryMode.Delete, this.sourceTable);
+        query.BeginStatement(QueryBuilder2.QueryMode.Delete, this.sourceTable);
         query.AddCondition(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), recordId, string.Empty);
-        query.EndStatement();
+        query.AddToBatch();
         BeepPlayer.SetProgress(60);
-        query.Begin(QueryBuilder2.QueryMode.Delete, this.secondaryTable);
+        query.BeginStatement(QueryBuilder2.QueryMode.Delete, this.secondaryTable);
         query.AddCondition(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), recordId, string.Empty);
-        query.EndStatement();
+        query.AddToBatch();
         BeepPlayer.SetProgress(100);
-        int result = query.Execute(out error);
+        int result = query.ExecuteBatch(out error);
         query = null;
         if (result == 0)
         {

@@ -255,18 +255,18 @@ public sealed class RecordListForm2 : DevExpress.XtraEditors.XtraForm
                 }
             }
 
-            builder.Begin(QueryBuilder2.QueryMode.Update, tableName);
-            builder.SetField(StringTable.GetString2(-1716983825), isPosted);
+            builder.BeginStatement(QueryBuilder2.QueryMode.Update, tableName);
+            builder.AddValue(StringTable.GetString2(-1716983825), isPosted);
             // The post date is written only for ticked rows; an unticked row gets only its flag
             // updated.
             if (isPosted)
             {
-                builder.SetField(StringTable.GetString2(-1717047604), postDate);
+                builder.AddValue(StringTable.GetString2(-1717047604), postDate);
             }
             // Each document's update is keyed on its document number, so two grid rows with the
             // same number update the same record.
-            builder.AddWhere(StringTable.GetString2(-1716773040), StringTable.GetString2(-1716768230), documentNo, string.Empty);
-            builder.EndStatement();
+            builder.AddCondition(StringTable.GetString2(-1716773040), StringTable.GetString2(-1716768230), documentNo, string.Empty);
+            builder.AddToBatch();
 
             if (isPosted)
             {
@@ -285,7 +285,7 @@ public sealed class RecordListForm2 : DevExpress.XtraEditors.XtraForm
 
         // A zero error count is the only success path; any other count shows the builder's message
         // and leaves the grid and edit mode as they are.
-        int errorCount = builder.Execute(out errorMessage);
+        int errorCount = builder.ExecuteBatch(out errorMessage);
         builder = null;
 
         if (errorCount == 0)

@@ -435,12 +435,12 @@ public sealed class RecordListForm3 : DevExpress.XtraEditors.XtraForm
             return;
         QueryBuilder2 builder = new QueryBuilder2();
         string errorMessage = string.Empty;
-        builder.SetMode(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1717201138));
-        builder.AddCondition(StringTable.GetString2(-1716773040), StringTable.GetString2(-1716768230), recordKey, string.Empty);
-        builder.Build();
+        builder.BeginStatement(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1717201138));
+        builder.AddCondition(StringTable.GetString2(-1716773040), StringTable.GetString2(-1716768230), (object)recordKey, string.Empty);
+        builder.AddToBatch();
         // A nonzero result means the delete failed. The audit entry and the success message are
         // written only when the result is zero.
-        if (builder.Execute(out errorMessage) != 0)
+        if (builder.ExecuteBatch(out errorMessage) != 0)
         {
             ErrorReporter2.ShowError(string.Format(StringTable.GetString2(-1717201973), str), errorMessage);
         }

@@ -182,15 +182,15 @@ public sealed class RecordListForm6 : DevExpress.XtraEditors.XtraForm
             gridMasterItem[i] = gridView1.GetRowCellValue(selectedIndex[i], StringTable.GetString2(-1716773040)).ToString();
 
             DBC = new QueryBuilder2();
-            DBC.AddCommand(QueryBuilder2.QueryMode.Update, headerTableName);
+            DBC.BeginStatement(QueryBuilder2.QueryMode.Update, headerTableName);
             if (e.Item.Hint == StringTable.GetString2(-1716777903))
-                DBC.AddPara(StringTable.GetString2(-1716757742), true);
+                DBC.AddValue(StringTable.GetString2(-1716757742), (object)true);
             else if (e.Item.Hint == StringTable.GetString2(-1716766739))
-                DBC.AddPara(StringTable.GetString2(-1716757742), false);
+                DBC.AddValue(StringTable.GetString2(-1716757742), (object)false);
 
-            DBC.AddObject(StringTable.GetString2(-1716773040), StringTable.GetString2(-1716768230), gridMasterItem[i], string.Empty);
-            DBC.Execute();
-            j = DBC.SaveObject(out strResult);
+            DBC.AddCondition(StringTable.GetString2(-1716773040), StringTable.GetString2(-1716768230), (object)gridMasterItem[i], string.Empty);
+            DBC.AddToBatch();
+            j = DBC.ExecuteBatch(out strResult);
             DBC = null;
             // The grid is reloaded only after an update saved successfully.
             if (j == 0)
@@ -680,17 +680,17 @@ public sealed class RecordListForm6 : DevExpress.XtraEditors.XtraForm
 
         // Detail rows are removed before the header so no detail is left pointing at a missing
         // header.
-        DBC.AddCommand(QueryBuilder2.QueryMode.Delete, detailTableName);
-        DBC.AddObject(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), code, string.Empty);
-        DBC.Execute();
+        DBC.BeginStatement(QueryBuilder2.QueryMode.Delete, detailTableName);
+        DBC.AddCondition(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), (object)code, string.Empty);
+        DBC.AddToBatch();
         BeepPlayer.SetProgress(60);
 
-        DBC.AddCommand(QueryBuilder2.QueryMode.Delete, headerTableName);
-        DBC.AddObject(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), code, string.Empty);
-        DBC.Execute();
+        DBC.BeginStatement(QueryBuilder2.QueryMode.Delete, headerTableName);
+        DBC.AddCondition(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), (object)code, string.Empty);
+        DBC.AddToBatch();
         BeepPlayer.SetProgress(100);
 
-        int j = DBC.SaveObject(out strResult);
+        int j = DBC.ExecuteBatch(out strResult);
         DBC = null;
         // The audit entry is written only after a successful save; a failure is reported with the
         // record code and the builder's message.

@@ -197,20 +197,20 @@ public sealed class RecordListForm8 : XtraForm
 		{
 			documentNos[i] = this.grvData.GetRowCellValue(selectedRows[i], StringTable.GetString2(-1716773040)).ToString();
 			builder = new QueryBuilder2();
-			builder.Begin(QueryBuilder2.QueryMode.Update, this.headerTable);
+			builder.BeginStatement(QueryBuilder2.QueryMode.Update, this.headerTable);
 			// If the Hint matches neither item, no value is set and the update carries only the
 			// condition.
 			if (e.Item.Hint == StringTable.GetString2(-1716777903))
 			{
-				builder.SetValue(StringTable.GetString2(-1716757742), true);
+				builder.AddValue(StringTable.GetString2(-1716757742), true);
 			}
 			else if (e.Item.Hint == StringTable.GetString2(-1716766739))
 			{
-				builder.SetValue(StringTable.GetString2(-1716757742), false);
+				builder.AddValue(StringTable.GetString2(-1716757742), false);
 			}
 			builder.AddCondition(StringTable.GetString2(-1716773040), StringTable.GetString2(-1716768230), documentNos[i], string.Empty);
-			builder.AddStatement();
-			int result = builder.Execute(out error);
+			builder.AddToBatch();
+			int result = builder.ExecuteBatch(out error);
 			builder = null;
 			// A result of 0 means success. A failed update leaves the grid as it is, shows the
 			// error and does not stop the remaining rows.
@@ -767,15 +767,15 @@ public sealed class RecordListForm8 : XtraForm
 		}
 		BeepPlayer.SetProgress(30);
 		// Detail rows are deleted before the header row that they belong to.
-		builder.Begin(QueryBuilder2.QueryMode.Delete, this.detailTable);
+		builder.BeginStatement(QueryBuilder2.QueryMode.Delete, this.detailTable);
 		builder.AddCondition(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), sInvCode, string.Empty);
-		builder.AddStatement();
+		builder.AddToBatch();
 		BeepPlayer.SetProgress(60);
-		builder.Begin(QueryBuilder2.QueryMode.Delete, this.headerTable);
+		builder.BeginStatement(QueryBuilder2.QueryMode.Delete, this.headerTable);
 		builder.AddCondition(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), sInvCode, string.Empty);
-		builder.AddStatement();
+		builder.AddToBatch();
 		BeepPlayer.SetProgress(100);
-		int num = builder.Execute(out text);
+		int num = builder.ExecuteBatch(out text);
 		builder = null;
 		if (num == 0)
 		{

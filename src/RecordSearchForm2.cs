@@ -132,19 +132,19 @@ public sealed class RecordSearchForm2 : DevExpress.XtraEditors.XtraForm
         {
             codes[index] = recordView.GetRowCellValue(selectedRows[index], StringTable.GetString2(-1716773040)).ToString();
             query = new QueryBuilder2();
-            query.Start(QueryBuilder2.QueryMode.Update, detailTable);
+            query.BeginStatement(QueryBuilder2.QueryMode.Update, detailTable);
             if (e.Item.Hint == StringTable.GetString2(-1716777903))
             {
-                query.SetValue(StringTable.GetString2(-1716757742), true);
+                query.AddValue(StringTable.GetString2(-1716757742), true);
             }
             else if (e.Item.Hint == StringTable.GetString2(-1716766739))
             {
-                query.SetValue(StringTable.GetString2(-1716757742), false);
+                query.AddValue(StringTable.GetString2(-1716757742), false);
             }
-            query.AddWhere(StringTable.GetString2(-1716773040), StringTable.GetString2(-1716768230), codes[index], string.Empty);
-            query.AddStatement();
+            query.AddCondition(StringTable.GetString2(-1716773040), StringTable.GetString2(-1716768230), codes[index], string.Empty);
+            query.AddToBatch();
 
-            int result = query.Execute(out error);
+            int result = query.ExecuteBatch(out error);
             query = null;
             if (result == 0) { ReloadRecords(); }
             else { MessageBox.Show(codes[index] + Environment.NewLine + error, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Error); }
@@ -783,17 +783,17 @@ public sealed class RecordSearchForm2 : DevExpress.XtraEditors.XtraForm
         }
         BeepPlayer.SetProgress(60);
 
-        query.Start(QueryBuilder2.QueryMode.Delete, itemTable);
-        query.AddWhere(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), code, string.Empty);
+        query.BeginStatement(QueryBuilder2.QueryMode.Delete, itemTable);
+        query.AddCondition(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), code, string.Empty);
 
-        query.AddStatement();
+        query.AddToBatch();
         BeepPlayer.SetProgress(80);
-        query.Start(QueryBuilder2.QueryMode.Delete, detailTable);
-        query.AddWhere(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), code, string.Empty);
+        query.BeginStatement(QueryBuilder2.QueryMode.Delete, detailTable);
+        query.AddCondition(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), code, string.Empty);
 
-        query.AddStatement();
+        query.AddToBatch();
         if (reversalFailed) { ErrorReporter2.Report(string.Format(StringTable.GetString2(-1717201973), recordCode), error); return; }
-        int result = query.Execute(out error);
+        int result = query.ExecuteBatch(out error);
         query = null;
         BeepPlayer.SetProgress(100);
         if (result == 0)
@@ -867,9 +867,9 @@ public sealed class RecordSearchForm2 : DevExpress.XtraEditors.XtraForm
             transactionRepository.BuildInsertCommand(accountCode, documentNo, amount * decimal.MinusOne, decimal.Zero, ref query);
         }
 
-        query.Start(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1717071728));
-        query.AddWhere(StringTable.GetString2(-1717071626), StringTable.GetString2(-1716768230), code, string.Empty);
-        query.AddStatement();
+        query.BeginStatement(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1717071728));
+        query.AddCondition(StringTable.GetString2(-1717071626), StringTable.GetString2(-1716768230), code, string.Empty);
+        query.AddToBatch();
     }
 
     /// <summary>

@@ -187,7 +187,7 @@ internal sealed class RecordValidator2 {
     /// </summary>
     public string ValidateLinkedRecords(out int status) {
         QueryBuilder2 batch = new QueryBuilder2();
-        batch.luz();
+        batch.BeginBatch();
         status = 0;
         string table = StringTable.GetString2(-1716777518);
         string message = string.Empty;
@@ -211,7 +211,7 @@ internal sealed class RecordValidator2 {
         status = 0;
         // Queued rows are sent together here, and only after every row has been checked. With no
         // missing rows, the batch runs empty and the success message is returned.
-        if (batch.luy(out message) != 0) {
+        if (batch.ExecuteBatch(out message) != 0) {
             status = 1;
         }
         else {
@@ -226,7 +226,7 @@ internal sealed class RecordValidator2 {
     /// </summary>
     public string CheckUnmatchedEntries(out int status) {
         QueryBuilder2 batch = new QueryBuilder2();
-        batch.luz();
+        batch.BeginBatch();
         string table = StringTable.GetString2(-1716708560);
         string message = string.Empty;
         foreach (DataRow row in this.localSession.anpm(StringTable.GetString2(-1717083634)).Rows) {
@@ -237,7 +237,7 @@ internal sealed class RecordValidator2 {
             }
         }
         status = 0;
-        if (batch.luy(out message) != 0) {
+        if (batch.ExecuteBatch(out message) != 0) {
             status = 1;
         }
         else {
@@ -251,7 +251,7 @@ internal sealed class RecordValidator2 {
     /// </summary>
     public string CheckOrphanedGroups(out int status) {
         QueryBuilder2 batch = new QueryBuilder2();
-        batch.luz();
+        batch.BeginBatch();
         status = 0;
         string table = StringTable.GetString2(-1716710416);
         string message = string.Empty;
@@ -271,7 +271,7 @@ internal sealed class RecordValidator2 {
             }
         }
         status = 0;
-        if (batch.luy(out message) != 0) {
+        if (batch.ExecuteBatch(out message) != 0) {
             status = 1;
         }
         else {
@@ -284,7 +284,7 @@ internal sealed class RecordValidator2 {
     /// </summary>
     public string CheckOrphanedAccounts(out int status) {
         QueryBuilder2 batch = new QueryBuilder2();
-        batch.luz();
+        batch.BeginBatch();
         status = 0;
         string table = StringTable.GetString2(-1716710439);
         string message = string.Empty;
@@ -304,7 +304,7 @@ internal sealed class RecordValidator2 {
             }
         }
         status = 0;
-        if (batch.luy(out message) != 0) {
+        if (batch.ExecuteBatch(out message) != 0) {
             status = 1;
         }
         else {
@@ -318,7 +318,7 @@ internal sealed class RecordValidator2 {
     /// </summary>
     public string CheckOrphanedItems(out int status) {
         QueryBuilder2 batch = new QueryBuilder2();
-        batch.luz();
+        batch.BeginBatch();
         status = 0;
         string table = StringTable.GetString2(-1716710419);
         string message = string.Empty;
@@ -339,7 +339,7 @@ internal sealed class RecordValidator2 {
             }
         }
         status = 0;
-        if (batch.luy(out message) != 0) {
+        if (batch.ExecuteBatch(out message) != 0) {
             status = 1;
         }
         else {
@@ -352,7 +352,7 @@ internal sealed class RecordValidator2 {
     /// </summary>
     public string CheckOrphanedUnits(out int status) {
         QueryBuilder2 batch = new QueryBuilder2();
-        batch.luz();
+        batch.BeginBatch();
         status = 0;
         string table = StringTable.GetString2(-1716710475);
         string message = string.Empty;
@@ -372,7 +372,7 @@ internal sealed class RecordValidator2 {
             }
         }
         status = 0;
-        if (batch.luy(out message) != 0) {
+        if (batch.ExecuteBatch(out message) != 0) {
             status = 1;
         }
         else {
@@ -385,7 +385,7 @@ internal sealed class RecordValidator2 {
     /// </summary>
     public string CheckOrphanedTypes(out int status) {
         QueryBuilder2 batch = new QueryBuilder2();
-        batch.luz();
+        batch.BeginBatch();
         status = 0;
         string table = StringTable.GetString2(-1716708605);
         string message = string.Empty;
@@ -405,7 +405,7 @@ internal sealed class RecordValidator2 {
             }
         }
         status = 0;
-        if (batch.luy(out message) != 0) {
+        if (batch.ExecuteBatch(out message) != 0) {
             status = 1;
         }
         else {
@@ -418,7 +418,7 @@ internal sealed class RecordValidator2 {
     /// </summary>
     public string CheckOrphanedCodes(out int status) {
         QueryBuilder2 batch = new QueryBuilder2();
-        batch.luz();
+        batch.BeginBatch();
         status = 0;
         string table = StringTable.GetString2(-1716714607);
         string message = string.Empty;
@@ -432,7 +432,7 @@ internal sealed class RecordValidator2 {
             }
         }
         status = 0;
-        if (batch.luy(out message) != 0) {
+        if (batch.ExecuteBatch(out message) != 0) {
             status = 1;
         }
         else {
@@ -447,7 +447,7 @@ internal sealed class RecordValidator2 {
     /// </summary>
     public string SyncKeyedRecords(out int status, string sessionKey) {
         QueryBuilder2 batch = new QueryBuilder2();
-        batch.luz();
+        batch.BeginBatch();
         status = 0;
         string table = StringTable.GetString2(-1716726847);
         string message = string.Empty;
@@ -483,7 +483,7 @@ internal sealed class RecordValidator2 {
             }
         }
         status = 0;
-        if (batch.luy(out message) != 0) {
+        if (batch.ExecuteBatch(out message) != 0) {
             status = 1;
         }
         else {
@@ -515,10 +515,10 @@ internal sealed class RecordValidator2 {
         }
         {
             QueryBuilder2 batch = new QueryBuilder2();
-            batch.luz();
+            batch.BeginBatch();
             status = 0;
             table = StringTable.GetString2(-1716711200);
-            // This message is replaced by batch.luy below. It only survives on the paths that
+            // This message is replaced by batch.ExecuteBatch below. It only survives on the paths that
             // reassign it anyway, so the final message always comes from the batch or from the
             // error text.
             message = table + StringTable.GetString2(-1717088594);
@@ -555,7 +555,7 @@ internal sealed class RecordValidator2 {
                 }
             }
             status = 0;
-            if (batch.luy(out message) != 0) {
+            if (batch.ExecuteBatch(out message) != 0) {
                 status = 1;
             }
             else {
@@ -585,7 +585,7 @@ internal sealed class RecordValidator2 {
         }
         {
             QueryBuilder2 batch = new QueryBuilder2();
-            batch.luz();
+            batch.BeginBatch();
             status = 0;
             table = StringTable.GetString2(-1716711177);
             message = table + StringTable.GetString2(-1717088594);
@@ -620,7 +620,7 @@ internal sealed class RecordValidator2 {
                 }
             }
             status = 0;
-            if (batch.luy(out message) != 0) {
+            if (batch.ExecuteBatch(out message) != 0) {
                 status = 1;
             }
             else {
@@ -650,7 +650,7 @@ internal sealed class RecordValidator2 {
         }
         {
             QueryBuilder2 batch = new QueryBuilder2();
-            batch.luz();
+            batch.BeginBatch();
             status = 0;
             table = StringTable.GetString2(-1716711241);
             message = table + StringTable.GetString2(-1717088594);
@@ -685,7 +685,7 @@ internal sealed class RecordValidator2 {
                 }
             }
             status = 0;
-            if (batch.luy(out message) != 0) {
+            if (batch.ExecuteBatch(out message) != 0) {
                 status = 1;
             }
             else {
@@ -696,7 +696,7 @@ internal sealed class RecordValidator2 {
     }
     /// <summary>
     /// The same two-phase flow as SyncSourceRecords. There is no preset message here, because
-    /// batch.luy or the error path always sets it.
+    /// batch.ExecuteBatch or the error path always sets it.
     /// </summary>
     public string SyncDeletedRecords(out int status) {
         string table = StringTable.GetString2(-1716711208);
@@ -716,7 +716,7 @@ internal sealed class RecordValidator2 {
         }
         {
             QueryBuilder2 batch = new QueryBuilder2();
-            batch.luz();
+            batch.BeginBatch();
             status = 0;
             table = StringTable.GetString2(-1716711208);
             query = StringTable.GetString2(-1717089310);
@@ -750,7 +750,7 @@ internal sealed class RecordValidator2 {
                 }
             }
             status = 0;
-            if (batch.luy(out message) != 0) {
+            if (batch.ExecuteBatch(out message) != 0) {
                 status = 1;
             }
             else {

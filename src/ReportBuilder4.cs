@@ -256,7 +256,7 @@ internal sealed class ReportBuilder4
         {
             // The files are archived only after the batch succeeds, so after a failure they stay
             // in place and the import can be run again.
-            if (sqlObj.Execute(out lastError) != 0)
+            if (sqlObj.ExecuteBatch(out lastError) != 0)
             {
                 lastResult = StringTable.GetString2(-1717086605);
                 errCntr += 1;

@@ -289,22 +289,22 @@ public sealed class ReportForm35 : XtraForm
         string v_kasir = txtKasir.EditValue.ToString();
 
         QueryBuilder2 sqlQuery = new QueryBuilder2();
-        sqlQuery.luy(QueryBuilder2.QueryMode.Update, StringTable.GetString2(-1717201138));
+        sqlQuery.BeginStatement(QueryBuilder2.QueryMode.Update, StringTable.GetString2(-1717201138));
 
-        sqlQuery.luz(StringTable.GetString2(-1717200999), v_ppn);
-        sqlQuery.luz(StringTable.GetString2(-1717201015), v_diskon);
-        sqlQuery.luz(StringTable.GetString2(-1717201048), v_total_bayar);
-        sqlQuery.luz(StringTable.GetString2(-1717200937), v_tanggal);
+        sqlQuery.AddValue(StringTable.GetString2(-1717200999), v_ppn);
+        sqlQuery.AddValue(StringTable.GetString2(-1717201015), v_diskon);
+        sqlQuery.AddValue(StringTable.GetString2(-1717201048), v_total_bayar);
+        sqlQuery.AddValue(StringTable.GetString2(-1717200937), v_tanggal);
         // The row flag is set to false here, while the filter below selects rows where it is true,
         // so one save moves the matched row out of that filter.
-        sqlQuery.luz("rownum", false);
-        sqlQuery.luy("no_nota", StringTable.GetString2(-1716768230), v_nota, StringTable.GetString2(-1717147886));
-        sqlQuery.luy("rownum", StringTable.GetString2(-1716768230), true, string.Empty);
-        sqlQuery.lvb();
+        sqlQuery.AddValue("rownum", false);
+        sqlQuery.AddCondition("no_nota", StringTable.GetString2(-1716768230), v_nota, StringTable.GetString2(-1717147886));
+        sqlQuery.AddCondition("rownum", StringTable.GetString2(-1716768230), true, string.Empty);
+        sqlQuery.AddToBatch();
 
         // A zero return is the only success path; the audit call and the early return must stay
         // together so the error report is skipped on success.
-        if (sqlQuery.luy(out returnValue) == 0)
+        if (sqlQuery.ExecuteBatch(out returnValue) == 0)
         {
             EmptyMarker.wys(EmptyMarker.AuditAction.Edit, string.Empty, StringTable.GetString2(-1717436884), string.Empty, string.Empty, EmptyMarker.AuditSeverity.Info,
                 Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.aioy(),
@@ -337,16 +337,16 @@ public sealed class ReportForm35 : XtraForm
         string v_kasir = txtKasir.EditValue.ToString();
 
         QueryBuilder2 sqlQuery = new QueryBuilder2();
-        sqlQuery.luy(QueryBuilder2.QueryMode.Update, StringTable.GetString2(-1717201138));
+        sqlQuery.BeginStatement(QueryBuilder2.QueryMode.Update, StringTable.GetString2(-1717201138));
 
-        sqlQuery.luz(StringTable.GetString2(-1717200999), v_ppn);
-        sqlQuery.luz(StringTable.GetString2(-1717201015), v_diskon);
-        sqlQuery.luz(StringTable.GetString2(-1717201048), v_total_bayar);
-        sqlQuery.luy("no_nota", StringTable.GetString2(-1716768230), v_nota, StringTable.GetString2(-1717147886));
-        sqlQuery.luy("rownum", StringTable.GetString2(-1716768230), true, string.Empty);
-        sqlQuery.lvb();
+        sqlQuery.AddValue(StringTable.GetString2(-1717200999), v_ppn);
+        sqlQuery.AddValue(StringTable.GetString2(-1717201015), v_diskon);
+        sqlQuery.AddValue(StringTable.GetString2(-1717201048), v_total_bayar);
+        sqlQuery.AddCondition("no_nota", StringTable.GetString2(-1716768230), v_nota, StringTable.GetString2(-1717147886));
+        sqlQuery.AddCondition("rownum", StringTable.GetString2(-1716768230), true, string.Empty);
+        sqlQuery.AddToBatch();
 
-        if (sqlQuery.luy(out returnValue) != 0)
+        if (sqlQuery.ExecuteBatch(out returnValue) != 0)
         {
             ErrorReporter2.nkj(string.Format(StringTable.GetString2(-1717437971)), returnValue);
             return;

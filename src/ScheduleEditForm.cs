@@ -262,7 +262,7 @@ public sealed class ScheduleEditForm : DevExpress.XtraEditors.XtraForm
     }
 
     /// <summary>
-    /// Saves the header and its item rows as one batch through QueryBuilder2.ExecuteAll. A zero
+    /// Saves the header and its item rows as one batch through QueryBuilder2.ExecuteBatch. A zero
     /// result means the whole batch succeeded.
     /// </summary>
     private void SaveData()
@@ -287,47 +287,47 @@ public sealed class ScheduleEditForm : DevExpress.XtraEditors.XtraForm
         {
             //INSERT DATA
             sql = new QueryBuilder2();
-            sql.BeginQuery(QueryBuilder2.QueryMode.Insert, StringTable.GetString2(-1716708735));
-            sql.AddField(StringTable.GetString2(-1716708739), txtCode.EditValue);
-            sql.AddField(StringTable.GetString2(-1716598710), dtStart.DateTime);
-            sql.AddField(StringTable.GetString2(-1716598724), dtEnd.DateTime);
-            sql.AddField(StringTable.GetString2(-1716597064), rgScheduleType.EditValue);
-            sql.AddField(StringTable.GetString2(-1716598740), tmStart.EditValue);
-            sql.AddField(StringTable.GetString2(-1716598754), tmEnd.EditValue);
-            sql.AddField(StringTable.GetString2(-1716598770), chkDay1.Checked);
-            sql.AddField(StringTable.GetString2(-1716597771), chkDay2.Checked);
-            sql.AddField(StringTable.GetString2(-1716597764), chkDay3.Checked);
-            sql.AddField(StringTable.GetString2(-1716597789), chkDay4.Checked);
-            sql.AddField(StringTable.GetString2(-1716597782), chkDay5.Checked);
-            sql.AddField(StringTable.GetString2(-1716597807), chkDay6.Checked);
-            sql.AddField(StringTable.GetString2(-1716597800), chkDay7.Checked);
-            sql.AddField(StringTable.GetString2(-1716598449), chkActive.Checked);
-            sql.AddField(StringTable.GetString2(-1716598494), spnPriority.Value);
-            sql.EndQuery();
+            sql.BeginStatement(QueryBuilder2.QueryMode.Insert, StringTable.GetString2(-1716708735));
+            sql.AddValue(StringTable.GetString2(-1716708739), txtCode.EditValue);
+            sql.AddValue(StringTable.GetString2(-1716598710), dtStart.DateTime);
+            sql.AddValue(StringTable.GetString2(-1716598724), dtEnd.DateTime);
+            sql.AddValue(StringTable.GetString2(-1716597064), rgScheduleType.EditValue);
+            sql.AddValue(StringTable.GetString2(-1716598740), tmStart.EditValue);
+            sql.AddValue(StringTable.GetString2(-1716598754), tmEnd.EditValue);
+            sql.AddValue(StringTable.GetString2(-1716598770), chkDay1.Checked);
+            sql.AddValue(StringTable.GetString2(-1716597771), chkDay2.Checked);
+            sql.AddValue(StringTable.GetString2(-1716597764), chkDay3.Checked);
+            sql.AddValue(StringTable.GetString2(-1716597789), chkDay4.Checked);
+            sql.AddValue(StringTable.GetString2(-1716597782), chkDay5.Checked);
+            sql.AddValue(StringTable.GetString2(-1716597807), chkDay6.Checked);
+            sql.AddValue(StringTable.GetString2(-1716597800), chkDay7.Checked);
+            sql.AddValue(StringTable.GetString2(-1716598449), chkActive.Checked);
+            sql.AddValue(StringTable.GetString2(-1716598494), spnPriority.Value);
+            sql.AddToBatch();
             foreach (System.Data.DataRow dr in detailTable.Rows)
             {
                 // Only rows marked as new are inserted. Rows loaded from the database are already
                 // stored and are skipped here.
                 if (BeepPlayer.ToStr(dr[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1716734726)))
                 {
-                    sql.BeginQuery(QueryBuilder2.QueryMode.Insert, StringTable.GetString2(-1716708753));
-                    sql.AddField(StringTable.GetString2(-1716708739), txtCode.EditValue);
-                    sql.AddField(StringTable.GetString2(-1716729135), BeepPlayer.ToStr(dr[StringTable.GetString2(-1716729436)]));
-                    sql.AddField(StringTable.GetString2(-1716559268), BeepPlayer.ToStr(dr[StringTable.GetString2(-1716559853)]));
-                    sql.AddField(StringTable.GetString2(-1716559285), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716559870)]));
-                    sql.AddField(StringTable.GetString2(-1716559302), BeepPlayer.ToStr(dr[StringTable.GetString2(-1716558863)]));
-                    sql.AddField(StringTable.GetString2(-1716559336), BeepPlayer.ToStr(dr[StringTable.GetString2(-1716558881)]));
-                    sql.AddField(StringTable.GetString2(-1716556299), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716558900)]));
-                    sql.AddField(StringTable.GetString2(-1716729315), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716558919)]));
-                    sql.AddField(StringTable.GetString2(-1716556318), BeepPlayer.ToBool(dr[StringTable.GetString2(-1716558936)]));
-                    sql.AddField(StringTable.GetString2(-1716556334), BeepPlayer.ToBool(dr[StringTable.GetString2(-1716558952)]));
-                    sql.AddField(StringTable.GetString2(-1716556346), BeepPlayer.ToStr(dr[StringTable.GetString2(-1716558964)]));
-                    sql.EndQuery();
+                    sql.BeginStatement(QueryBuilder2.QueryMode.Insert, StringTable.GetString2(-1716708753));
+                    sql.AddValue(StringTable.GetString2(-1716708739), txtCode.EditValue);
+                    sql.AddValue(StringTable.GetString2(-1716729135), BeepPlayer.ToStr(dr[StringTable.GetString2(-1716729436)]));
+                    sql.AddValue(StringTable.GetString2(-1716559268), BeepPlayer.ToStr(dr[StringTable.GetString2(-1716559853)]));
+                    sql.AddValue(StringTable.GetString2(-1716559285), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716559870)]));
+                    sql.AddValue(StringTable.GetString2(-1716559302), BeepPlayer.ToStr(dr[StringTable.GetString2(-1716558863)]));
+                    sql.AddValue(StringTable.GetString2(-1716559336), BeepPlayer.ToStr(dr[StringTable.GetString2(-1716558881)]));
+                    sql.AddValue(StringTable.GetString2(-1716556299), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716558900)]));
+                    sql.AddValue(StringTable.GetString2(-1716729315), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716558919)]));
+                    sql.AddValue(StringTable.GetString2(-1716556318), BeepPlayer.ToBool(dr[StringTable.GetString2(-1716558936)]));
+                    sql.AddValue(StringTable.GetString2(-1716556334), BeepPlayer.ToBool(dr[StringTable.GetString2(-1716558952)]));
+                    sql.AddValue(StringTable.GetString2(-1716556346), BeepPlayer.ToStr(dr[StringTable.GetString2(-1716558964)]));
+                    sql.AddToBatch();
                 }
             }
             // The header insert and the item inserts run together. The result is checked once, for
             // the whole batch.
-            int flag = sql.ExecuteAll(out errmsg);
+            int flag = sql.ExecuteBatch(out errmsg);
             sql = null;
 
             if (flag == 0)
@@ -358,27 +358,27 @@ public sealed class ScheduleEditForm : DevExpress.XtraEditors.XtraForm
         {
             ////Melakukan Update Data
             sql = new QueryBuilder2();
-            sql.BeginQuery(QueryBuilder2.QueryMode.Update, StringTable.GetString2(-1716708735));
-            sql.AddField(StringTable.GetString2(-1716708739), txtCode.EditValue);
-            sql.AddField(StringTable.GetString2(-1716598710), dtStart.DateTime);
-            sql.AddField(StringTable.GetString2(-1716598724), dtEnd.DateTime);
-            sql.AddField(StringTable.GetString2(-1716597064), rgScheduleType.EditValue);
-            sql.AddField(StringTable.GetString2(-1716598740), tmStart.EditValue);
-            sql.AddField(StringTable.GetString2(-1716598754), tmEnd.EditValue);
-            sql.AddField(StringTable.GetString2(-1716598770), chkDay1.Checked);
-            sql.AddField(StringTable.GetString2(-1716597771), chkDay2.Checked);
-            sql.AddField(StringTable.GetString2(-1716597764), chkDay3.Checked);
-            sql.AddField(StringTable.GetString2(-1716597789), chkDay4.Checked);
-            sql.AddField(StringTable.GetString2(-1716597782), chkDay5.Checked);
-            sql.AddField(StringTable.GetString2(-1716597807), chkDay6.Checked);
-            sql.AddField(StringTable.GetString2(-1716597800), chkDay7.Checked);
-            sql.AddField(StringTable.GetString2(-1716598449), chkActive.Checked);
-            sql.AddField(StringTable.GetString2(-1716598494), spnPriority.Value);
+            sql.BeginStatement(QueryBuilder2.QueryMode.Update, StringTable.GetString2(-1716708735));
+            sql.AddValue(StringTable.GetString2(-1716708739), txtCode.EditValue);
+            sql.AddValue(StringTable.GetString2(-1716598710), dtStart.DateTime);
+            sql.AddValue(StringTable.GetString2(-1716598724), dtEnd.DateTime);
+            sql.AddValue(StringTable.GetString2(-1716597064), rgScheduleType.EditValue);
+            sql.AddValue(StringTable.GetString2(-1716598740), tmStart.EditValue);
+            sql.AddValue(StringTable.GetString2(-1716598754), tmEnd.EditValue);
+            sql.AddValue(StringTable.GetString2(-1716598770), chkDay1.Checked);
+            sql.AddValue(StringTable.GetString2(-1716597771), chkDay2.Checked);
+            sql.AddValue(StringTable.GetString2(-1716597764), chkDay3.Checked);
+            sql.AddValue(StringTable.GetString2(-1716597789), chkDay4.Checked);
+            sql.AddValue(StringTable.GetString2(-1716597782), chkDay5.Checked);
+            sql.AddValue(StringTable.GetString2(-1716597807), chkDay6.Checked);
+            sql.AddValue(StringTable.GetString2(-1716597800), chkDay7.Checked);
+            sql.AddValue(StringTable.GetString2(-1716598449), chkActive.Checked);
+            sql.AddValue(StringTable.GetString2(-1716598494), spnPriority.Value);
             // The WHERE clause matches on scheduleCode, the code the form was loaded with, while
             // the SET list writes the code from the text box. This lets the code itself be
             // changed.
             sql.AddCondition(StringTable.GetString2(-1716708739), StringTable.GetString2(-1716768230), scheduleCode, StringTable.GetString2(-1716768566));
-            sql.EndQuery();
+            sql.AddToBatch();
 
             // In edit mode, new rows are inserted, and rows marked as changed have only their two
             // flag columns updated. All other rows are left alone.
@@ -387,25 +387,25 @@ public sealed class ScheduleEditForm : DevExpress.XtraEditors.XtraForm
                 sfilter = BeepPlayer.ToStr(dr[StringTable.GetString2(-1716737392)]);
                 if (sfilter.Equals(StringTable.GetString2(-1716734726)))
                 {
-                    sql.BeginQuery(QueryBuilder2.QueryMode.Insert, StringTable.GetString2(-1716708753));
-                    sql.AddField(StringTable.GetString2(-1716708739), txtCode.EditValue);
-                    sql.AddField(StringTable.GetString2(-1716729135), BeepPlayer.ToStr(dr[StringTable.GetString2(-1716729436)]));
-                    sql.AddField(StringTable.GetString2(-1716559268), BeepPlayer.ToStr(dr[StringTable.GetString2(-1716559853)]));
-                    sql.AddField(StringTable.GetString2(-1716559285), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716559870)]));
-                    sql.AddField(StringTable.GetString2(-1716559302), BeepPlayer.ToStr(dr[StringTable.GetString2(-1716558863)]));
-                    sql.AddField(StringTable.GetString2(-1716559336), BeepPlayer.ToStr(dr[StringTable.GetString2(-1716558881)]));
-                    sql.AddField(StringTable.GetString2(-1716556299), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716558900)]));
-                    sql.AddField(StringTable.GetString2(-1716729315), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716558919)]));
-                    sql.AddField(StringTable.GetString2(-1716556318), BeepPlayer.ToBool(dr[StringTable.GetString2(-1716558936)]));
-                    sql.AddField(StringTable.GetString2(-1716556334), BeepPlayer.ToBool(dr[StringTable.GetString2(-1716558952)]));
-                    sql.AddField(StringTable.GetString2(-1716556346), BeepPlayer.ToStr(dr[StringTable.GetString2(-1716558964)]));
-                    sql.EndQuery();
+                    sql.BeginStatement(QueryBuilder2.QueryMode.Insert, StringTable.GetString2(-1716708753));
+                    sql.AddValue(StringTable.GetString2(-1716708739), txtCode.EditValue);
+                    sql.AddValue(StringTable.GetString2(-1716729135), BeepPlayer.ToStr(dr[StringTable.GetString2(-1716729436)]));
+                    sql.AddValue(StringTable.GetString2(-1716559268), BeepPlayer.ToStr(dr[StringTable.GetString2(-1716559853)]));
+                    sql.AddValue(StringTable.GetString2(-1716559285), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716559870)]));
+                    sql.AddValue(StringTable.GetString2(-1716559302), BeepPlayer.ToStr(dr[StringTable.GetString2(-1716558863)]));
+                    sql.AddValue(StringTable.GetString2(-1716559336), BeepPlayer.ToStr(dr[StringTable.GetString2(-1716558881)]));
+                    sql.AddValue(StringTable.GetString2(-1716556299), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716558900)]));
+                    sql.AddValue(StringTable.GetString2(-1716729315), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716558919)]));
+                    sql.AddValue(StringTable.GetString2(-1716556318), BeepPlayer.ToBool(dr[StringTable.GetString2(-1716558936)]));
+                    sql.AddValue(StringTable.GetString2(-1716556334), BeepPlayer.ToBool(dr[StringTable.GetString2(-1716558952)]));
+                    sql.AddValue(StringTable.GetString2(-1716556346), BeepPlayer.ToStr(dr[StringTable.GetString2(-1716558964)]));
+                    sql.AddToBatch();
                 }
                 else if (sfilter.Equals(StringTable.GetString2(-1716734730)))
                 {
-                    sql.BeginQuery(QueryBuilder2.QueryMode.Update, StringTable.GetString2(-1716708753));
-                    sql.AddField(StringTable.GetString2(-1716556318), BeepPlayer.ToBool(dr[StringTable.GetString2(-1716558936)]));
-                    sql.AddField(StringTable.GetString2(-1716556334), BeepPlayer.ToBool(dr[StringTable.GetString2(-1716558952)]));
+                    sql.BeginStatement(QueryBuilder2.QueryMode.Update, StringTable.GetString2(-1716708753));
+                    sql.AddValue(StringTable.GetString2(-1716556318), BeepPlayer.ToBool(dr[StringTable.GetString2(-1716558936)]));
+                    sql.AddValue(StringTable.GetString2(-1716556334), BeepPlayer.ToBool(dr[StringTable.GetString2(-1716558952)]));
                     // A changed row is found by schedule code, type, item code and variant
                     // together. These four values must identify a single stored item row.
                     sql.AddCondition(StringTable.GetString2(-1716708739), StringTable.GetString2(-1716768230), scheduleCode, StringTable.GetString2(-1716556522));
@@ -415,10 +415,10 @@ public sealed class ScheduleEditForm : DevExpress.XtraEditors.XtraForm
                         BeepPlayer.ToStr(dr[StringTable.GetString2(-1716559853)]), StringTable.GetString2(-1716711917));
                     sql.AddCondition(StringTable.GetString2(-1716559302), StringTable.GetString2(-1716768230),
                         BeepPlayer.ToStr(dr[StringTable.GetString2(-1716558863)]), StringTable.GetString2(-1716768566));
-                    sql.EndQuery();
+                    sql.AddToBatch();
                 }
             }
-            int flag = sql.ExecuteAll(out errmsg);
+            int flag = sql.ExecuteBatch(out errmsg);
             sql = null;
 
             if (flag == 0)
@@ -667,15 +667,15 @@ public sealed class ScheduleEditForm : DevExpress.XtraEditors.XtraForm
             catch (Exception)
             {
             }
-            sql.BeginQuery(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1716708753));
+            sql.BeginStatement(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1716708753));
             sql.AddCondition(StringTable.GetString2(-1716729135), StringTable.GetString2(-1716768230), jenis, StringTable.GetString2(-1716711917));
             sql.AddCondition(StringTable.GetString2(-1716559268), StringTable.GetString2(-1716768230), kode, StringTable.GetString2(-1716711917));
             sql.AddCondition(StringTable.GetString2(-1716559302), StringTable.GetString2(-1716768230), satuan, StringTable.GetString2(-1716711917));
             sql.AddCondition(StringTable.GetString2(-1716708739), StringTable.GetString2(-1716768230),
-                txtCode.EditValue.ToString().Trim(), StringTable.GetString2(-1716768566));
-            sql.EndQuery();
+                ((System.Object)(txtCode.EditValue)).ToString().Trim(), StringTable.GetString2(-1716768566));
+            sql.AddToBatch();
         }
-        if (sql.ExecuteAll(out errmsg) == 0)
+        if (sql.ExecuteBatch(out errmsg) == 0)
         {
             //Mencatat Log
             EmptyMarker.WriteLog(EmptyMarker.AuditAction2.ItemSchedule, txtCode.EditValue.ToString(), StringTable.GetString2(-1716556705), EmptyMarker.AuditSeverity.Delete,

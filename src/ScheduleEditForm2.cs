@@ -321,52 +321,52 @@ public sealed class ScheduleEditForm2 : DevExpress.XtraEditors.XtraForm
             return;
         }
         // The add path inserts the header and every new item in one batch. The batch runs only
-        // when luy(out) is called below.
+        // when ExecuteBatch(out) is called below.
         if (this.editMode == BeepPlayer.EditMode.AddData)
         {
             insertBuilder = new QueryBuilder2();
-            insertBuilder.luy(QueryBuilder2.QueryMode.Insert, StringTable.GetString2(-1716708664));
-            insertBuilder.luz(StringTable.GetString2(-1716708699), this.txtCode.EditValue);
-            insertBuilder.luz(StringTable.GetString2(-1716598710), this.dteStartDate.DateTime);
-            insertBuilder.luz(StringTable.GetString2(-1716598724), this.dteEndDate.DateTime);
-            insertBuilder.luz(StringTable.GetString2(-1716597064), this.rgPeriodType.EditValue);
-            insertBuilder.luz(StringTable.GetString2(-1716598740), this.tmeStartTime.EditValue);
-            insertBuilder.luz(StringTable.GetString2(-1716598754), this.tmeEndTime.EditValue);
-            insertBuilder.luz(StringTable.GetString2(-1716598770), this.chkSun.Checked);
-            insertBuilder.luz(StringTable.GetString2(-1716597771), this.chkMon.Checked);
-            insertBuilder.luz(StringTable.GetString2(-1716597764), this.chkTue.Checked);
-            insertBuilder.luz(StringTable.GetString2(-1716597789), this.chkWed.Checked);
-            insertBuilder.luz(StringTable.GetString2(-1716597782), this.chkThu.Checked);
-            insertBuilder.luz(StringTable.GetString2(-1716597807), this.chkFri.Checked);
-            insertBuilder.luz(StringTable.GetString2(-1716597800), this.chkSat.Checked);
-            insertBuilder.luz(StringTable.GetString2(-1716598449), this.chkEnabled.Checked);
-            insertBuilder.luz(StringTable.GetString2(-1716597809), this.chkOption.Checked);
-            insertBuilder.luz(StringTable.GetString2(-1716598494), this.spnQuantity.Value);
-            // lvb closes the current statement. Each item row then starts its own insert in the
+            insertBuilder.BeginStatement(QueryBuilder2.QueryMode.Insert, StringTable.GetString2(-1716708664));
+            insertBuilder.AddValue(StringTable.GetString2(-1716708699), this.txtCode.EditValue);
+            insertBuilder.AddValue(StringTable.GetString2(-1716598710), this.dteStartDate.DateTime);
+            insertBuilder.AddValue(StringTable.GetString2(-1716598724), this.dteEndDate.DateTime);
+            insertBuilder.AddValue(StringTable.GetString2(-1716597064), this.rgPeriodType.EditValue);
+            insertBuilder.AddValue(StringTable.GetString2(-1716598740), this.tmeStartTime.EditValue);
+            insertBuilder.AddValue(StringTable.GetString2(-1716598754), this.tmeEndTime.EditValue);
+            insertBuilder.AddValue(StringTable.GetString2(-1716598770), this.chkSun.Checked);
+            insertBuilder.AddValue(StringTable.GetString2(-1716597771), this.chkMon.Checked);
+            insertBuilder.AddValue(StringTable.GetString2(-1716597764), this.chkTue.Checked);
+            insertBuilder.AddValue(StringTable.GetString2(-1716597789), this.chkWed.Checked);
+            insertBuilder.AddValue(StringTable.GetString2(-1716597782), this.chkThu.Checked);
+            insertBuilder.AddValue(StringTable.GetString2(-1716597807), this.chkFri.Checked);
+            insertBuilder.AddValue(StringTable.GetString2(-1716597800), this.chkSat.Checked);
+            insertBuilder.AddValue(StringTable.GetString2(-1716598449), this.chkEnabled.Checked);
+            insertBuilder.AddValue(StringTable.GetString2(-1716597809), this.chkOption.Checked);
+            insertBuilder.AddValue(StringTable.GetString2(-1716598494), this.spnQuantity.Value);
+            // AddToBatch closes the current statement. Each item row then starts its own insert in the
             // same batch.
-            insertBuilder.lvb();
+            insertBuilder.AddToBatch();
             foreach (System.Data.DataRow itemRow in this.itemTable.Rows)
             {
                 // Only rows whose marker equals the value set in the add handler are written.
                 // Existing detail rows are left alone by an insert save.
                 if (BeepPlayer.aoys(itemRow[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1716734726)))
                 {
-                    insertBuilder.luy(QueryBuilder2.QueryMode.Insert, StringTable.GetString2(-1716708714));
-                    insertBuilder.luz(StringTable.GetString2(-1716708699), this.txtCode.EditValue);
-                    insertBuilder.luz(StringTable.GetString2(-1716729135), BeepPlayer.aoys(itemRow[StringTable.GetString2(-1716729436)]));
-                    insertBuilder.luz(StringTable.GetString2(-1716729196), BeepPlayer.aoys(itemRow[StringTable.GetString2(-1716729448)]));
-                    insertBuilder.luz(StringTable.GetString2(-1716598015), BeepPlayer.aoys(itemRow[StringTable.GetString2(-1716598575)]));
-                    insertBuilder.luz(StringTable.GetString2(-1716598032), BeepPlayer.ToDecimal2(itemRow[StringTable.GetString2(-1716606735)]));
-                    insertBuilder.luz(StringTable.GetString2(-1716598046), BeepPlayer.ToDecimal2(itemRow[StringTable.GetString2(-1716606746)]));
-                    insertBuilder.luz(StringTable.GetString2(-1716598060), BeepPlayer.ToDecimal2(itemRow[StringTable.GetString2(-1716606741)]));
-                    insertBuilder.luz(StringTable.GetString2(-1716598074), BeepPlayer.ToDecimal2(itemRow[StringTable.GetString2(-1716606768)]));
-                    insertBuilder.luz(StringTable.GetString2(-1716598072), BeepPlayer.aoys(itemRow[StringTable.GetString2(-1716598588)]));
-                    insertBuilder.lvb();
+                    insertBuilder.BeginStatement(QueryBuilder2.QueryMode.Insert, StringTable.GetString2(-1716708714));
+                    insertBuilder.AddValue(StringTable.GetString2(-1716708699), this.txtCode.EditValue);
+                    insertBuilder.AddValue(StringTable.GetString2(-1716729135), BeepPlayer.aoys(itemRow[StringTable.GetString2(-1716729436)]));
+                    insertBuilder.AddValue(StringTable.GetString2(-1716729196), BeepPlayer.aoys(itemRow[StringTable.GetString2(-1716729448)]));
+                    insertBuilder.AddValue(StringTable.GetString2(-1716598015), BeepPlayer.aoys(itemRow[StringTable.GetString2(-1716598575)]));
+                    insertBuilder.AddValue(StringTable.GetString2(-1716598032), BeepPlayer.ToDecimal2(itemRow[StringTable.GetString2(-1716606735)]));
+                    insertBuilder.AddValue(StringTable.GetString2(-1716598046), BeepPlayer.ToDecimal2(itemRow[StringTable.GetString2(-1716606746)]));
+                    insertBuilder.AddValue(StringTable.GetString2(-1716598060), BeepPlayer.ToDecimal2(itemRow[StringTable.GetString2(-1716606741)]));
+                    insertBuilder.AddValue(StringTable.GetString2(-1716598074), BeepPlayer.ToDecimal2(itemRow[StringTable.GetString2(-1716606768)]));
+                    insertBuilder.AddValue(StringTable.GetString2(-1716598072), BeepPlayer.aoys(itemRow[StringTable.GetString2(-1716598588)]));
+                    insertBuilder.AddToBatch();
                 }
             }
             // A return of 0 means the whole batch succeeded. Any other value shows errorMessage
             // and leaves the mode unchanged, so the user can retry.
-            int insertResult = insertBuilder.luy(out errorMessage);
+            int insertResult = insertBuilder.ExecuteBatch(out errorMessage);
             insertBuilder = null;
 
             if (insertResult == 0)
@@ -393,47 +393,47 @@ public sealed class ScheduleEditForm2 : DevExpress.XtraEditors.XtraForm
             // The modify path updates the header and appends only newly added items. Removed items
             // are deleted separately by the delete button, not here.
             modifyBuilder = new QueryBuilder2();
-            modifyBuilder.luy(QueryBuilder2.QueryMode.Update, StringTable.GetString2(-1716708664));
-            modifyBuilder.luz(StringTable.GetString2(-1716708699), this.txtCode.EditValue);
-            modifyBuilder.luz(StringTable.GetString2(-1716598710), this.dteStartDate.DateTime);
-            modifyBuilder.luz(StringTable.GetString2(-1716598724), this.dteEndDate.DateTime);
-            modifyBuilder.luz(StringTable.GetString2(-1716597064), this.rgPeriodType.EditValue);
-            modifyBuilder.luz(StringTable.GetString2(-1716598740), this.tmeStartTime.EditValue);
-            modifyBuilder.luz(StringTable.GetString2(-1716598754), this.tmeEndTime.EditValue);
-            modifyBuilder.luz(StringTable.GetString2(-1716598770), this.chkSun.Checked);
-            modifyBuilder.luz(StringTable.GetString2(-1716597771), this.chkMon.Checked);
-            modifyBuilder.luz(StringTable.GetString2(-1716597764), this.chkTue.Checked);
-            modifyBuilder.luz(StringTable.GetString2(-1716597789), this.chkWed.Checked);
-            modifyBuilder.luz(StringTable.GetString2(-1716597782), this.chkThu.Checked);
-            modifyBuilder.luz(StringTable.GetString2(-1716597807), this.chkFri.Checked);
-            modifyBuilder.luz(StringTable.GetString2(-1716597800), this.chkSat.Checked);
-            modifyBuilder.luz(StringTable.GetString2(-1716598449), this.chkEnabled.Checked);
-            modifyBuilder.luz(StringTable.GetString2(-1716597809), this.chkOption.Checked);
-            modifyBuilder.luz(StringTable.GetString2(-1716598494), this.spnQuantity.Value);
+            modifyBuilder.BeginStatement(QueryBuilder2.QueryMode.Update, StringTable.GetString2(-1716708664));
+            modifyBuilder.AddValue(StringTable.GetString2(-1716708699), this.txtCode.EditValue);
+            modifyBuilder.AddValue(StringTable.GetString2(-1716598710), this.dteStartDate.DateTime);
+            modifyBuilder.AddValue(StringTable.GetString2(-1716598724), this.dteEndDate.DateTime);
+            modifyBuilder.AddValue(StringTable.GetString2(-1716597064), this.rgPeriodType.EditValue);
+            modifyBuilder.AddValue(StringTable.GetString2(-1716598740), this.tmeStartTime.EditValue);
+            modifyBuilder.AddValue(StringTable.GetString2(-1716598754), this.tmeEndTime.EditValue);
+            modifyBuilder.AddValue(StringTable.GetString2(-1716598770), this.chkSun.Checked);
+            modifyBuilder.AddValue(StringTable.GetString2(-1716597771), this.chkMon.Checked);
+            modifyBuilder.AddValue(StringTable.GetString2(-1716597764), this.chkTue.Checked);
+            modifyBuilder.AddValue(StringTable.GetString2(-1716597789), this.chkWed.Checked);
+            modifyBuilder.AddValue(StringTable.GetString2(-1716597782), this.chkThu.Checked);
+            modifyBuilder.AddValue(StringTable.GetString2(-1716597807), this.chkFri.Checked);
+            modifyBuilder.AddValue(StringTable.GetString2(-1716597800), this.chkSat.Checked);
+            modifyBuilder.AddValue(StringTable.GetString2(-1716598449), this.chkEnabled.Checked);
+            modifyBuilder.AddValue(StringTable.GetString2(-1716597809), this.chkOption.Checked);
+            modifyBuilder.AddValue(StringTable.GetString2(-1716598494), this.spnQuantity.Value);
             // The update's key is scheduleCode, the code the form was opened or last saved with,
             // not the text box. If the code was edited, the header found by the old code receives
             // the new one.
-            modifyBuilder.luy(StringTable.GetString2(-1716708699), StringTable.GetString2(-1716768230), this.scheduleCode, StringTable.GetString2(-1716768566));
-            modifyBuilder.lvb();
+            modifyBuilder.AddCondition(StringTable.GetString2(-1716708699), StringTable.GetString2(-1716768230), this.scheduleCode, StringTable.GetString2(-1716768566));
+            modifyBuilder.AddToBatch();
             foreach (System.Data.DataRow itemRow in this.itemTable.Rows)
             {
                 if (BeepPlayer.aoys(itemRow[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1716734726)))
                 {
-                    modifyBuilder.luy(QueryBuilder2.QueryMode.Insert, StringTable.GetString2(-1716708714));
-                    modifyBuilder.luz(StringTable.GetString2(-1716708699), this.txtCode.EditValue);
-                    modifyBuilder.luz(StringTable.GetString2(-1716729135), BeepPlayer.aoys(itemRow[StringTable.GetString2(-1716729436)]));
-                    modifyBuilder.luz(StringTable.GetString2(-1716729196), BeepPlayer.aoys(itemRow[StringTable.GetString2(-1716729448)]));
-                    modifyBuilder.luz(StringTable.GetString2(-1716598015), BeepPlayer.aoys(itemRow[StringTable.GetString2(-1716598575)]));
-                    modifyBuilder.luz(StringTable.GetString2(-1716598032), BeepPlayer.ToDecimal2(itemRow[StringTable.GetString2(-1716606735)]));
-                    modifyBuilder.luz(StringTable.GetString2(-1716598046), BeepPlayer.ToDecimal2(itemRow[StringTable.GetString2(-1716606746)]));
-                    modifyBuilder.luz(StringTable.GetString2(-1716598060), BeepPlayer.ToDecimal2(itemRow[StringTable.GetString2(-1716606741)]));
-                    modifyBuilder.luz(StringTable.GetString2(-1716598074), BeepPlayer.ToDecimal2(itemRow[StringTable.GetString2(-1716606768)]));
-                    modifyBuilder.luz(StringTable.GetString2(-1716598072), BeepPlayer.aoys(itemRow[StringTable.GetString2(-1716598588)]));
-                    modifyBuilder.lvb();
+                    modifyBuilder.BeginStatement(QueryBuilder2.QueryMode.Insert, StringTable.GetString2(-1716708714));
+                    modifyBuilder.AddValue(StringTable.GetString2(-1716708699), this.txtCode.EditValue);
+                    modifyBuilder.AddValue(StringTable.GetString2(-1716729135), BeepPlayer.aoys(itemRow[StringTable.GetString2(-1716729436)]));
+                    modifyBuilder.AddValue(StringTable.GetString2(-1716729196), BeepPlayer.aoys(itemRow[StringTable.GetString2(-1716729448)]));
+                    modifyBuilder.AddValue(StringTable.GetString2(-1716598015), BeepPlayer.aoys(itemRow[StringTable.GetString2(-1716598575)]));
+                    modifyBuilder.AddValue(StringTable.GetString2(-1716598032), BeepPlayer.ToDecimal2(itemRow[StringTable.GetString2(-1716606735)]));
+                    modifyBuilder.AddValue(StringTable.GetString2(-1716598046), BeepPlayer.ToDecimal2(itemRow[StringTable.GetString2(-1716606746)]));
+                    modifyBuilder.AddValue(StringTable.GetString2(-1716598060), BeepPlayer.ToDecimal2(itemRow[StringTable.GetString2(-1716606741)]));
+                    modifyBuilder.AddValue(StringTable.GetString2(-1716598074), BeepPlayer.ToDecimal2(itemRow[StringTable.GetString2(-1716606768)]));
+                    modifyBuilder.AddValue(StringTable.GetString2(-1716598072), BeepPlayer.aoys(itemRow[StringTable.GetString2(-1716598588)]));
+                    modifyBuilder.AddToBatch();
                 }
             }
 
-            int modifyResult = modifyBuilder.luy(out errorMessage);
+            int modifyResult = modifyBuilder.ExecuteBatch(out errorMessage);
             modifyBuilder = null;
 
             if (modifyResult == 0)
@@ -722,16 +722,16 @@ public sealed class ScheduleEditForm2 : DevExpress.XtraEditors.XtraForm
             }
             catch (Exception)
             { }
-            deleteBuilder.luy(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1716708714));
-            deleteBuilder.luy(StringTable.GetString2(-1716729135), StringTable.GetString2(-1716768230), itemCode, StringTable.GetString2(-1716711917));
-            deleteBuilder.luy(StringTable.GetString2(-1716729196), StringTable.GetString2(-1716768230), description, StringTable.GetString2(-1716711917));
-            deleteBuilder.luy(StringTable.GetString2(-1716708699), StringTable.GetString2(-1716768230), this.txtCode.EditValue.ToString().Trim(), StringTable.GetString2(-1716768566));
-            deleteBuilder.lvb();
+            deleteBuilder.BeginStatement(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1716708714));
+            deleteBuilder.AddCondition(StringTable.GetString2(-1716729135), StringTable.GetString2(-1716768230), itemCode, StringTable.GetString2(-1716711917));
+            deleteBuilder.AddCondition(StringTable.GetString2(-1716729196), StringTable.GetString2(-1716768230), description, StringTable.GetString2(-1716711917));
+            deleteBuilder.AddCondition(StringTable.GetString2(-1716708699), StringTable.GetString2(-1716768230), this.txtCode.EditValue.ToString().Trim(), StringTable.GetString2(-1716768566));
+            deleteBuilder.AddToBatch();
         }
 
         // Grid rows are removed only after the database delete succeeds. On failure the grid still
         // shows every selected row.
-        if (deleteBuilder.luy(out errorMessage) == 0)
+        if (deleteBuilder.ExecuteBatch(out errorMessage) == 0)
         {
             EmptyMarker.wys(EmptyMarker.AuditAction2.Schedule, this.txtCode.EditValue.ToString(), StringTable.GetString2(-1716598378), EmptyMarker.AuditSeverity.Delete, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.aioy(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, System.Windows.Forms.Application.ProductVersion, operatorName);
            this.gridViewItems.DeleteSelectedRows();

@@ -184,7 +184,7 @@ sealed class TcpCommandServer
                                 gateway.ApplyXmlData(kpg, m_ApprovalPay);
                                 gateway.ApplyXmlData(kpg, m_Money);
                                 gateway.ApplyXmlData(kpg, apploveMother);
-                                kpg.luy(out strError);
+                                kpg.ExecuteBatch(out strError);
                                 kpg = null;
 
                                 if (strError.Equals(string.Empty))

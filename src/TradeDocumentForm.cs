@@ -685,24 +685,24 @@ public sealed class TradeDocumentForm : XtraForm
     /// </summary>
     private void AddHeaderFields(QueryBuilder2 query, string number, DateTime postingDate, string costCenter)
     {
-        query.AddField(StringTable.GetString2(-1716777434), number);
-        query.AddField(StringTable.GetString2(-1716760337), branchEdit.EditValue);
-        query.AddField(StringTable.GetString2(-1716777794), accountLookup.EditValue);
-        query.AddField(StringTable.GetString2(-1716756087), postingDate);
+        query.AddValue(StringTable.GetString2(-1716777434), number);
+        query.AddValue(StringTable.GetString2(-1716760337), branchEdit.EditValue);
+        query.AddValue(StringTable.GetString2(-1716777794), accountLookup.EditValue);
+        query.AddValue(StringTable.GetString2(-1716756087), postingDate);
         if (!costCenter.Equals(string.Empty))
         {
-            query.AddField(StringTable.GetString2(-1716778594), costCenter);
+            query.AddValue(StringTable.GetString2(-1716778594), costCenter);
         }
         else
         {
-            query.AddField(StringTable.GetString2(-1716778594), null);
+            query.AddValue(StringTable.GetString2(-1716778594), null);
         }
-        query.AddField(StringTable.GetString2(-1716777607), currencyCombo.EditValue);
-        query.AddField(StringTable.GetString2(-1716760370), rateEdit.EditValue);
-        query.AddField(StringTable.GetString2(-1716776633), documentKind);
-        query.AddField(StringTable.GetString2(-1716760397), amountEdit.EditValue);
-        query.AddField(StringTable.GetString2(-1716746545), totalEdit.EditValue);
-        query.AddField(StringTable.GetString2(-1716756119), descriptionEdit.EditValue);
+        query.AddValue(StringTable.GetString2(-1716777607), currencyCombo.EditValue);
+        query.AddValue(StringTable.GetString2(-1716760370), rateEdit.EditValue);
+        query.AddValue(StringTable.GetString2(-1716776633), documentKind);
+        query.AddValue(StringTable.GetString2(-1716760397), amountEdit.EditValue);
+        query.AddValue(StringTable.GetString2(-1716746545), totalEdit.EditValue);
+        query.AddValue(StringTable.GetString2(-1716756119), descriptionEdit.EditValue);
     }
 
     /// <summary>
@@ -710,24 +710,24 @@ public sealed class TradeDocumentForm : XtraForm
     /// </summary>
     private void AddDetailFields(QueryBuilder2 query, string id, string number, DataRow row, string description, string costCenter)
     {
-        query.AddField(StringTable.GetString2(-1716777419), id);
-        query.AddField(StringTable.GetString2(-1716760493), BeepPlayer.ToInt(row[StringTable.GetString2(-1716760493)]));
-        query.AddField(StringTable.GetString2(-1716777434), number);
-        query.AddField(StringTable.GetString2(-1716777794), BeepPlayer.ToStr(row[StringTable.GetString2(-1716777794)]));
-        query.AddField(StringTable.GetString2(-1716777607), BeepPlayer.ToStr(row[StringTable.GetString2(-1716777607)]));
-        query.AddField(StringTable.GetString2(-1716778506), description);
-        query.AddField(StringTable.GetString2(-1716760370), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760370)]));
-        query.AddField(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]));
-        query.AddField(StringTable.GetString2(-1716777702), BeepPlayer.ToBool(row[StringTable.GetString2(-1716737405)]));
+        query.AddValue(StringTable.GetString2(-1716777419), id);
+        query.AddValue(StringTable.GetString2(-1716760493), BeepPlayer.ToInt(row[StringTable.GetString2(-1716760493)]));
+        query.AddValue(StringTable.GetString2(-1716777434), number);
+        query.AddValue(StringTable.GetString2(-1716777794), BeepPlayer.ToStr(row[StringTable.GetString2(-1716777794)]));
+        query.AddValue(StringTable.GetString2(-1716777607), BeepPlayer.ToStr(row[StringTable.GetString2(-1716777607)]));
+        query.AddValue(StringTable.GetString2(-1716778506), description);
+        query.AddValue(StringTable.GetString2(-1716760370), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760370)]));
+        query.AddValue(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]));
+        query.AddValue(StringTable.GetString2(-1716777702), BeepPlayer.ToBool(row[StringTable.GetString2(-1716737405)]));
         if (!costCenter.Equals(string.Empty))
         {
-            query.AddField(StringTable.GetString2(-1716778594), costCenter);
+            query.AddValue(StringTable.GetString2(-1716778594), costCenter);
         }
         else
         {
-            query.AddField(StringTable.GetString2(-1716778594), null);
+            query.AddValue(StringTable.GetString2(-1716778594), null);
         }
-        query.AddField(StringTable.GetString2(-1716776118), DateTime.Now);
+        query.AddValue(StringTable.GetString2(-1716776118), DateTime.Now);
     }
 
     /// <summary>
@@ -819,14 +819,14 @@ public sealed class TradeDocumentForm : XtraForm
         QueryBuilder2 query = new QueryBuilder2();
         query.BeginStatement(QueryBuilder2.QueryMode.Insert, headerTable);
         AddHeaderFields(query, number, postingDate, costCenter);
-        query.AddField(StringTable.GetString2(-1716760410), userEdit.EditValue);
-        query.AddField(StringTable.GetString2(-1716776118), DateTime.Now);
-        query.AddField(StringTable.GetString2(-1716760406), Settings2.Remarks);
+        query.AddValue(StringTable.GetString2(-1716760410), userEdit.EditValue);
+        query.AddValue(StringTable.GetString2(-1716776118), DateTime.Now);
+        query.AddValue(StringTable.GetString2(-1716760406), Settings2.Remarks);
         if (!string.IsNullOrEmpty(approvalCode))
         {
-            query.AddField(StringTable.GetString2(-1716760453), approvalCode);
+            query.AddValue(StringTable.GetString2(-1716760453), approvalCode);
         }
-        query.EndStatement();
+        query.AddToBatch();
         // lineNo is shared by the header and all detail journal lines. AddJournalLine increments
         // it only for lines actually written, so numbering has no gaps when zero amounts are
         // skipped.
@@ -842,7 +842,7 @@ public sealed class TradeDocumentForm : XtraForm
             // The detail key is the document number followed by the row's generated id. This ties
             // each stored line to its document and keeps it unique across documents.
             AddDetailFields(query, number + BeepPlayer.ToStr(row[StringTable.GetString2(-1716777419)]), number, row, rowDescription, rowCostCenter);
-            query.EndStatement();
+            query.AddToBatch();
             AddDetailJournalLine(ref lineNo, number, postingDate, row, rowDescription, rowCostCenter, ref query);
             done++;
             BeepPlayer.ReportProgress(rows.Rows.Count, done, 20, 80);
@@ -855,7 +855,7 @@ public sealed class TradeDocumentForm : XtraForm
             numberStore.AppendRecordParams(documentNumber, number, ref query);
         }
         string error;
-        int result = query.Execute(out error);
+        int result = query.ExecuteBatch(out error);
         if (result == 0)
         {
             CompleteSave(number, postingDate, EmptyMarker.AuditSeverity.Add, StringTable.GetString2(-1716746576), StringTable.GetString2(-1716746583));
@@ -927,14 +927,14 @@ public sealed class TradeDocumentForm : XtraForm
         QueryBuilder2 query = new QueryBuilder2();
         query.BeginStatement(QueryBuilder2.QueryMode.Update, headerTable);
         AddHeaderFields(query, number, postingDate, costCenter);
-        query.AddField(StringTable.GetString2(-1716759777), userEdit.EditValue);
-        query.AddField(StringTable.GetString2(-1716776118), DateTime.Now);
+        query.AddValue(StringTable.GetString2(-1716759777), userEdit.EditValue);
+        query.AddValue(StringTable.GetString2(-1716776118), DateTime.Now);
         if (!string.IsNullOrEmpty(approvalCode))
         {
-            query.AddField(StringTable.GetString2(-1716760453), approvalCode);
+            query.AddValue(StringTable.GetString2(-1716760453), approvalCode);
         }
         query.AddCondition(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), documentNumber, string.Empty);
-        query.EndStatement();
+        query.AddToBatch();
         // All journal lines of the old number are removed and then rebuilt from the current
         // screen, instead of being updated line by line.
         binder.RemoveJournalEntries(documentNumber, ref query);
@@ -961,7 +961,7 @@ public sealed class TradeDocumentForm : XtraForm
                 {
                     query.BeginStatement(QueryBuilder2.QueryMode.Delete, detailTable);
                     query.AddCondition(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), storedId, string.Empty);
-                    query.EndStatement();
+                    query.AddToBatch();
                     done++;
                     BeepPlayer.ReportProgress(rows.Rows.Count, done, 20, 20);
                 }
@@ -984,13 +984,13 @@ public sealed class TradeDocumentForm : XtraForm
                 query.BeginStatement(QueryBuilder2.QueryMode.Update, detailTable);
                 AddDetailFields(query, rowId, number, row, rowDescription, rowCostCenter);
                 query.AddCondition(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), rowId, string.Empty);
-                query.EndStatement();
+                query.AddToBatch();
             }
             else if (status.Equals(StringTable.GetString2(-1716734726)))
             {
                 query.BeginStatement(QueryBuilder2.QueryMode.Insert, detailTable);
                 AddDetailFields(query, number + rowId, number, row, rowDescription, rowCostCenter);
-                query.EndStatement();
+                query.AddToBatch();
             }
             AddDetailJournalLine(ref lineNo, number, postingDate, row, rowDescription, rowCostCenter, ref query);
             done++;
@@ -1003,7 +1003,7 @@ public sealed class TradeDocumentForm : XtraForm
             numberStore.AppendRecordParams(documentNumber, number, ref query);
         }
         string error;
-        int result = query.Execute(out error);
+        int result = query.ExecuteBatch(out error);
         if (result == 0)
         {
             CompleteSave(number, postingDate, EmptyMarker.AuditSeverity.Edit, StringTable.GetString2(-1716746681), StringTable.GetString2(-1716746702));
@@ -1213,18 +1213,18 @@ public sealed class TradeDocumentForm : XtraForm
 
                 BeepPlayer.SetProgress(30);
                 // Journal lines and details go into the batch before the header. The whole batch
-                // runs as one Execute.
+                // runs as one ExecuteBatch.
                 binder.RemoveJournalEntries(cKode, ref dt);
                 dt.BeginStatement(QueryBuilder2.QueryMode.Delete, detailTable);
                 dt.AddCondition(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), cKode, string.Empty);
-                dt.EndStatement();
+                dt.AddToBatch();
 
                 BeepPlayer.SetProgress(60);
                 dt.BeginStatement(QueryBuilder2.QueryMode.Delete, headerTable);
                 dt.AddCondition(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), cKode, string.Empty);
-                dt.EndStatement();
+                dt.AddToBatch();
 
-                int hasil = dt.Execute(out msg);
+                int hasil = dt.ExecuteBatch(out msg);
                 if (hasil == 0)
                 {
                     string kategori = string.Empty;

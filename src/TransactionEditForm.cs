@@ -442,21 +442,21 @@ public sealed class TransactionEditForm : DevExpress.XtraEditors.XtraForm
             // into one query that is run by a single Execute.
             lookupBinder.AppendDeleteJournal(code, ref query);
 
-            query.BeginQuery(QueryBuilder2.QueryMode.Delete, taxTable);
+            query.BeginStatement(QueryBuilder2.QueryMode.Delete, taxTable);
 
-            query.AddWhere("KD_MS_TR", StringTable.GetString2(-1716768230), code, string.Empty);
+            query.AddCondition("KD_MS_TR", StringTable.GetString2(-1716768230), code, string.Empty);
 
-            query.EndQuery();
+            query.AddToBatch();
 
             BeepPlayer.SetProgress(60);
 
-            query.BeginQuery(QueryBuilder2.QueryMode.Delete, mainTable);
+            query.BeginStatement(QueryBuilder2.QueryMode.Delete, mainTable);
 
-            query.AddWhere("KD_MS_TR", StringTable.GetString2(-1716768230), code, string.Empty);
+            query.AddCondition("KD_MS_TR", StringTable.GetString2(-1716768230), code, string.Empty);
 
-            query.EndQuery();
+            query.AddToBatch();
 
-            int result = query.Execute(out info);
+            int result = query.ExecuteBatch(out info);
             query = null;
 
             // The audit entry, list refresh and mode change follow only a successful execute. On
@@ -748,7 +748,7 @@ public sealed class TransactionEditForm : DevExpress.XtraEditors.XtraForm
             postingDate = new DateTime(postingDate.Year, postingDate.Month, postingDate.Day, DateTime.Now.Hour, DateTime.Now.Minute, DateTime.Now.Second);
 
             QueryBuilder2 query = new QueryBuilder2();
-            query.BeginQuery(QueryBuilder2.QueryMode.Insert, mainTable);
+            query.BeginStatement(QueryBuilder2.QueryMode.Insert, mainTable);
             query.AddValue("KD_MS_TR", code);
             query.AddValue("INPUT_DESC", scopeEdit.EditValue);
             query.AddValue(StringTable.GetString2(-1716777794), accountLookup.EditValue);
@@ -778,7 +778,7 @@ public sealed class TransactionEditForm : DevExpress.XtraEditors.XtraForm
                 query.AddValue("NOMOR_REFERENSI_BMKT", ApproverName);
             }
 
-            query.EndQuery();
+            query.AddToBatch();
 
             BeepPlayer.SetProgress(40);
 
@@ -837,7 +837,7 @@ public sealed class TransactionEditForm : DevExpress.XtraEditors.XtraForm
             // used.
             taxAmount = Math.Round(taxAmount, Settings2.DecimalPlaces);
 
-            query.BeginQuery(QueryBuilder2.QueryMode.Insert, taxTable);
+            query.BeginStatement(QueryBuilder2.QueryMode.Insert, taxTable);
             query.AddValue("TR_TAX_PARENT_REF", taxRef);
             query.AddValue("TR_TAX_TYPE", 1);
 
@@ -860,7 +860,7 @@ public sealed class TransactionEditForm : DevExpress.XtraEditors.XtraForm
             query.AddValue("INPUT_AK", taxAmount);
             query.AddValue(StringTable.GetString2(-1716776118), System.DateTime.Now);
 
-            query.EndQuery();
+            query.AddToBatch();
             BeepPlayer.SetProgress(70);
 
             // This runs when the saved code differs from the code the form started with, for
@@ -895,10 +895,10 @@ public sealed class TransactionEditForm : DevExpress.XtraEditors.XtraForm
                 lookupBinder.AppendJournalLine(line, code, StringTable.GetString2(-1716767587), postingDate, StringTable.GetString2(-1716778092), notes, relatedAccountLookup.EditValue.ToString(), StringTable.GetString2(-1716767675), debit, credit, Convert.ToString(scopeEdit.EditValue), "MANUAL INPUT", decimal.One, LookupBinder.AppendMode, salesRef, ref query);
             }
 
-            result = query.Execute(out info);
+            result = query.ExecuteBatch(out info);
             query = null;
 
-            // Execute returns 0 on success. The audit entry, reload and list refresh happen only
+            // ExecuteBatch returns 0 on success. The audit entry, reload and list refresh happen only
             // then.
             if (result == 0)
             {
@@ -1004,7 +1004,7 @@ public sealed class TransactionEditForm : DevExpress.XtraEditors.XtraForm
             postingDate = new DateTime(postingDate.Year, postingDate.Month, postingDate.Day, postingDate.Hour, postingDate.Minute, postingDate.Second);
 
             QueryBuilder2 query = new QueryBuilder2();
-            query.BeginQuery(QueryBuilder2.QueryMode.Update, mainTable);
+            query.BeginStatement(QueryBuilder2.QueryMode.Update, mainTable);
             query.AddValue("KD_MS_TR", code);
             query.AddValue("INPUT_DESC", scopeEdit.EditValue);
             query.AddValue(StringTable.GetString2(-1716777794), accountLookup.EditValue);
@@ -1031,9 +1031,9 @@ public sealed class TransactionEditForm : DevExpress.XtraEditors.XtraForm
             }
             // The update targets currentCode, the code as loaded, so the same statement can also
             // rename the record to the code typed by the user.
-            query.AddWhere("KD_MS_TR", StringTable.GetString2(-1716768230), currentCode, string.Empty);
+            query.AddCondition("KD_MS_TR", StringTable.GetString2(-1716768230), currentCode, string.Empty);
 
-            query.EndQuery();
+            query.AddToBatch();
 
             BeepPlayer.SetProgress(40);
 
@@ -1078,7 +1078,7 @@ public sealed class TransactionEditForm : DevExpress.XtraEditors.XtraForm
 
             taxAmount = Math.Round(taxAmount, Settings2.DecimalPlaces);
 
-            query.BeginQuery(QueryBuilder2.QueryMode.Update, taxTable);
+            query.BeginStatement(QueryBuilder2.QueryMode.Update, taxTable);
             query.AddValue("KD_MS_TR", code);
             query.AddValue("TR_TAX_TYPE", 1);
             query.AddValue(StringTable.GetString2(-1716777794), relatedAccountLookup.EditValue);
@@ -1096,8 +1096,8 @@ public sealed class TransactionEditForm : DevExpress.XtraEditors.XtraForm
             query.AddValue("PPN_MS_TR", relatedRateEdit.EditValue);
             query.AddValue("INPUT_AK", taxAmount);
             query.AddValue(StringTable.GetString2(-1716776118), System.DateTime.Now);
-            query.AddWhere("TR_TAX_PARENT_REF", StringTable.GetString2(-1716768230), taxRef, string.Empty);
-            query.EndQuery();
+            query.AddCondition("TR_TAX_PARENT_REF", StringTable.GetString2(-1716768230), taxRef, string.Empty);
+            query.AddToBatch();
 
             BeepPlayer.SetProgress(70);
 
@@ -1133,7 +1133,7 @@ public sealed class TransactionEditForm : DevExpress.XtraEditors.XtraForm
                 lookupBinder.AppendJournalLine(line, code, StringTable.GetString2(-1716767587), postingDate, StringTable.GetString2(-1716778092), notes, relatedAccountLookup.EditValue.ToString(), StringTable.GetString2(-1716767675), debit, credit, Convert.ToString(scopeEdit.EditValue), "MANUAL INPUT", decimal.One, LookupBinder.AppendMode, salesRef, ref query);
             }
 
-            result = query.Execute(out info);
+            result = query.ExecuteBatch(out info);
             query = null;
 
             if (result == 0)

@@ -459,10 +459,10 @@ public sealed class TransactionListForm : DevExpress.XtraEditors.XtraForm
         }
 
         // The void procedure call is appended after all reversals, keyed by the transaction id.
-        dbslip.luy(QueryBuilder2.QueryMode.Procedure, procedureName);
-        dbslip.luy(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), transactionId, string.Empty);
-        dbslip.lvb();
-        int result = dbslip.luy(out errorText);
+        dbslip.BeginStatement(QueryBuilder2.QueryMode.Procedure, procedureName);
+        dbslip.AddCondition(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), transactionId, string.Empty);
+        dbslip.AddToBatch();
+        int result = dbslip.ExecuteBatch(out errorText);
         dbslip = null;
         // The audit entry is written only when the batch returns 0. Any other result is reported
         // with the error text and nothing is audited.

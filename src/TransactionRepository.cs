@@ -35,13 +35,13 @@ sealed internal class TransactionRepository
 		sql = sql + " SET IfsCode = @pIfsCode ";
 		sql = sql + " WHERE (BankName = @pBankName) AND (BranchName = @pBranchName) ";
 		
-		builder.BeginCommand(QueryBuilder2.QueryMode.UpdateQuery, "zsp_KeyValue");
-		builder.SetQuery(sql);
-		builder.AddParameter("@pIfsCode", ifsCode);
-		builder.AddParameter("@pCheckDit", checkDigit);
-		builder.AddParameter("@pBankName", bankName);
-		builder.AddParameter("@pBranchName", branchName);
-		builder.EndCommand();
+		builder.BeginStatement(QueryBuilder2.QueryMode.UpdateQuery, "zsp_KeyValue");
+		builder.SetSql(sql);
+		builder.AddValue("@pIfsCode", ifsCode);
+		builder.AddValue("@pCheckDit", checkDigit);
+		builder.AddValue("@pBankName", bankName);
+		builder.AddValue("@pBranchName", branchName);
+		builder.AddToBatch();
 		return 0;
 	}
 	
@@ -52,14 +52,14 @@ sealed internal class TransactionRepository
 		sql = sql + " SET PosIfsCode = @PPosIfsCode, HOIfsCode = @HOIfsCode ";
 		sql = sql + " WHERE (BankName = @pBankName) AND (BranchName = @pBranchName) ";
 		
-		builder.BeginCommand(QueryBuilder2.QueryMode.UpdateQuery, "zsp_KeyValue");
-		builder.SetQuery(sql);
-		builder.AddParameter("@PPosIfsCode", posIfsCode);
-		builder.AddParameter("@HOIfsCode", hoIfsCode);
-		builder.AddParameter("@pCheckDit", hoIfsCode);
-		builder.AddParameter("@pBankName", bankName);
-		builder.AddParameter("@pBranchName", branchName);
-		builder.EndCommand();
+		builder.BeginStatement(QueryBuilder2.QueryMode.UpdateQuery, "zsp_KeyValue");
+		builder.SetSql(sql);
+		builder.AddValue("@PPosIfsCode", posIfsCode);
+		builder.AddValue("@HOIfsCode", hoIfsCode);
+		builder.AddValue("@pCheckDit", hoIfsCode);
+		builder.AddValue("@pBankName", bankName);
+		builder.AddValue("@pBranchName", branchName);
+		builder.AddToBatch();
 		return 0;
 	}
 	
@@ -79,12 +79,12 @@ sealed internal class TransactionRepository
 		sql = sql + " @PIsCatalog ";
 		sql = sql + " ) ";
 		
-		builder.BeginCommand(QueryBuilder2.QueryMode.UpdateQuery, "zsp_KeyValue");
-		builder.SetQuery(sql);
-		builder.AddParameter("@PIsCatalog", isCatalog);
-		builder.AddParameter("@PCategoryCode", categoryCode);
-		builder.AddParameter("@PCategoryName", categoryName);
-		builder.EndCommand();
+		builder.BeginStatement(QueryBuilder2.QueryMode.UpdateQuery, "zsp_KeyValue");
+		builder.SetSql(sql);
+		builder.AddValue("@PIsCatalog", isCatalog);
+		builder.AddValue("@PCategoryCode", categoryCode);
+		builder.AddValue("@PCategoryName", categoryName);
+		builder.AddToBatch();
 		return 0;
 	}
 	
@@ -104,13 +104,13 @@ sealed internal class TransactionRepository
 			sql += " WHERE (TransactionNumber = @pTransactionNumber) AND (CardNumber = @pCardNumber) ";
 		}
 		
-		builder.BeginCommand(QueryBuilder2.QueryMode.UpdateQuery, "zsp_KeyValue");
-		builder.SetQuery(sql);
-		builder.AddParameter("@pTransactionNumber", transactionNumber);
-		builder.AddParameter("@pCardNumber", cardNumber);
-		builder.AddParameter("@pBarcodeManual", barcode);
-		builder.AddParameter("@pCardType", cardType);
-		builder.EndCommand();
+		builder.BeginStatement(QueryBuilder2.QueryMode.UpdateQuery, "zsp_KeyValue");
+		builder.SetSql(sql);
+		builder.AddValue("@pTransactionNumber", transactionNumber);
+		builder.AddValue("@pCardNumber", cardNumber);
+		builder.AddValue("@pBarcodeManual", barcode);
+		builder.AddValue("@pCardType", cardType);
+		builder.AddToBatch();
 		return 0;
 	}
 	
@@ -130,13 +130,13 @@ sealed internal class TransactionRepository
 			sql += " WHERE (TransactionNumber = @pExpTransactionNumber) AND (CardNumber = @pExpCardNumber) ";
 		}
 		
-		builder.BeginCommand(QueryBuilder2.QueryMode.UpdateQuery, "zsp_KeyValue");
-		builder.SetQuery(sql);
-		builder.AddParameter("@pExpTransactionNumber", transactionNumber);
-		builder.AddParameter("@pExpCardNumber", cardNumber);
-		builder.AddParameter("@pBarcodeManual", barcode);
-		builder.AddParameter("@pCardType", cardType);
-		builder.EndCommand();
+		builder.BeginStatement(QueryBuilder2.QueryMode.UpdateQuery, "zsp_KeyValue");
+		builder.SetSql(sql);
+		builder.AddValue("@pExpTransactionNumber", transactionNumber);
+		builder.AddValue("@pExpCardNumber", cardNumber);
+		builder.AddValue("@pBarcodeManual", barcode);
+		builder.AddValue("@pCardType", cardType);
+		builder.AddToBatch();
 		return 0;
 	}
 	
@@ -147,13 +147,13 @@ sealed internal class TransactionRepository
 		sql += " SET ErrCode = ' ', ErrDesc = ' ' ";
 		sql += " WHERE (TransactionNumber = @pTransactionNumber) AND (CardNo = @pCardNumber) ";
 		
-		builder.BeginCommand(QueryBuilder2.QueryMode.UpdateQuery, "zsp_KeyValue");
-		builder.SetQuery(sql);
-		builder.AddParameter("@pTransactionNumber", transactionNumber);
-		builder.AddParameter("@pCardNumber", cardNumber);
-		builder.AddParameter("@pBarcodeManual", barcode);
-		builder.AddParameter("@pCardType", cardType);
-		builder.EndCommand();
+		builder.BeginStatement(QueryBuilder2.QueryMode.UpdateQuery, "zsp_KeyValue");
+		builder.SetSql(sql);
+		builder.AddValue("@pTransactionNumber", transactionNumber);
+		builder.AddValue("@pCardNumber", cardNumber);
+		builder.AddValue("@pBarcodeManual", barcode);
+		builder.AddValue("@pCardType", cardType);
+		builder.AddToBatch();
 		return 0;
 	}
 	
@@ -811,60 +811,60 @@ sealed internal class TransactionRepository
 	{
 		string sql = string.Empty;
 		sql = " DELETE FROM BankBranchLookUp WHERE (IfsCode = @pIfsCode) ";
-		builder.BeginCommand(QueryBuilder2.QueryMode.UpdateQuery, "zsp_KeyValue");
-		builder.SetQuery(sql);
-		builder.AddParameter("@pIfsCode", ifsCode);
-		builder.EndCommand();
+		builder.BeginStatement(QueryBuilder2.QueryMode.UpdateQuery, "zsp_KeyValue");
+		builder.SetSql(sql);
+		builder.AddValue("@pIfsCode", ifsCode);
+		builder.AddToBatch();
 	}
 
 	public void BuildCloseCommand(string ifsCode, ref QueryBuilder2 builder)
 	{
 		string sql = string.Empty;
 		sql = " INSERT INTO IfsLookUp ";
-		builder.BeginCommand(QueryBuilder2.QueryMode.UpdateQuery, "zsp_KeyValue");
-		builder.SetQuery(sql);
-		builder.AddParameter("@pIfsCode", ifsCode);
-		builder.EndCommand();
+		builder.BeginStatement(QueryBuilder2.QueryMode.UpdateQuery, "zsp_KeyValue");
+		builder.SetSql(sql);
+		builder.AddValue("@pIfsCode", ifsCode);
+		builder.AddToBatch();
 	}
 	
 	public void BuildArchiveCommand(string categoryCode, ref QueryBuilder2 builder)
 	{
 		string sql = string.Empty;
 		sql = " INSERT INTO ItemCategory ";
-		builder.BeginCommand(QueryBuilder2.QueryMode.UpdateQuery, "zsp_KeyValue");
-		builder.SetQuery(sql);
-		builder.AddParameter("@pIfsCode", categoryCode);
-		builder.EndCommand();
+		builder.BeginStatement(QueryBuilder2.QueryMode.UpdateQuery, "zsp_KeyValue");
+		builder.SetSql(sql);
+		builder.AddValue("@pIfsCode", categoryCode);
+		builder.AddToBatch();
 	}
 	
 	public void BuildRestoreCommand(string cardNumber, ref QueryBuilder2 builder)
 	{
 		string sql = string.Empty;
 		sql = " INSERT INTO MasterCard_Personalize ";
-		builder.BeginCommand(QueryBuilder2.QueryMode.UpdateQuery, "zsp_KeyValue");
-		builder.SetQuery(sql);
-		builder.AddParameter("@pIfsCode", cardNumber);
-		builder.EndCommand();
+		builder.BeginStatement(QueryBuilder2.QueryMode.UpdateQuery, "zsp_KeyValue");
+		builder.SetSql(sql);
+		builder.AddValue("@pIfsCode", cardNumber);
+		builder.AddToBatch();
 	}
 
 	public void BuildExportCommand(string cardNumber, ref QueryBuilder2 builder)
 	{
 		string sql = string.Empty;
 		sql = " INSERT INTO VisaCard_Personalize ";
-		builder.BeginCommand(QueryBuilder2.QueryMode.UpdateQuery, "zsp_KeyValue");
-		builder.SetQuery(sql);
-		builder.AddParameter("@pIfsCode", cardNumber);
-		builder.EndCommand();
+		builder.BeginStatement(QueryBuilder2.QueryMode.UpdateQuery, "zsp_KeyValue");
+		builder.SetSql(sql);
+		builder.AddValue("@pIfsCode", cardNumber);
+		builder.AddToBatch();
 	}
 	
 	public void BuildPrintCommand(string creditNote, ref QueryBuilder2 builder)
 	{
 		string sql = string.Empty;
 		sql = " INSERT INTO GlobalTrade_CreditNote ";
-		builder.BeginCommand(QueryBuilder2.QueryMode.UpdateQuery, "zsp_KeyValue");
-		builder.SetQuery(sql);
-		builder.AddParameter("@pIfsCode", creditNote);
-		builder.EndCommand();
+		builder.BeginStatement(QueryBuilder2.QueryMode.UpdateQuery, "zsp_KeyValue");
+		builder.SetSql(sql);
+		builder.AddValue("@pIfsCode", creditNote);
+		builder.AddToBatch();
 	}
 	
 	public string GetStatusText(string rowIndex, ref QueryBuilder2 builder)
@@ -873,10 +873,10 @@ sealed internal class TransactionRepository
 		string sql = string.Empty;
 		sql = " SELECT * FROM LandaviaGL_Password ";
 		System.Data.DataTable table = null;
-		builder.BeginCommand(QueryBuilder2.QueryMode.SelectQuery);
-		builder.SetQuery(sql);
-		builder.AddParameter("@pRowIndex", rowIndex);
-		if (builder.FillTable(ref table) > 0)
+		builder.BeginStatement(QueryBuilder2.QueryMode.SelectQuery);
+		builder.SetSql(sql);
+		builder.AddValue("@pRowIndex", rowIndex);
+		if (builder.Fill(ref table) > 0)
 		{
 			return password;
 		}

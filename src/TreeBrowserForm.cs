@@ -516,25 +516,25 @@ public sealed class TreeBrowserForm : DevExpress.XtraEditors.XtraForm
             string errorMessage = string.Empty;
             // Rows whose parent_id is the selected id are queued for deletion before the row
             // itself, so no child is left pointing at a missing parent.
-            query.luy(QueryBuilder2.QueryMode.ayu,
+            query.BeginStatement(QueryBuilder2.QueryMode.ayu,
                 "sql1");
 
-            query.luy("parent_id",
+            query.AddCondition("parent_id",
                 "sqlButton",
                 selectedId, string.Empty);
-            query.lvb();
+            query.AddToBatch();
 
             
-            query.luy(QueryBuilder2.QueryMode.ayu,
+            query.BeginStatement(QueryBuilder2.QueryMode.ayu,
                 "sql1");
-            query.luy("id",
+            query.AddCondition("id",
                 "sqlButton",
                 selectedId, string.Empty);
-            query.lvb();
+            query.AddToBatch();
 
             // Both queued statements run in this call; a return of zero means success, any other
             // value comes with errorMessage.
-            if (query.luy(out errorMessage) == 0)
+            if (query.ExecuteBatch(out errorMessage) == 0)
             {
                 // Only a successful delete is written to the audit log, with the deleted id and
                 // the user id returned by the access check.

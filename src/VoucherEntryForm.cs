@@ -578,25 +578,25 @@ public sealed class VoucherEntryForm : XtraForm
             {
                 writtenCount++;
 
-                query.luy(QueryBuilder2.QueryMode.Insert, StringTable.GetString2(-1716988042));
+                query.BeginStatement(QueryBuilder2.QueryMode.Insert, StringTable.GetString2(-1716988042));
 
-                query.luz(StringTable.GetString2(-1716777419), movementNumber);
-                query.luz(StringTable.GetString2(-1716988063), documentNumber);
-                query.luz(StringTable.GetString2(-1716756087), documentDate);
-                query.luz(StringTable.GetString2(-1716729436), itemCode);
-                query.luz(StringTable.GetString2(-1716708561), BeepPlayer.aoys(row[StringTable.GetString2(-1716708561)]));
-                query.luz(StringTable.GetString2(-1716729196), BeepPlayer.aoys(row[StringTable.GetString2(-1716729196)]));
-                query.luz(StringTable.GetString2(-1716988077), currentCount);
-                query.luz(StringTable.GetString2(-1716988094), newCount);
-                query.luz(StringTable.GetString2(-1716988109), difference);
-                query.luz(StringTable.GetString2(-1716729315), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729315)]));
-                query.luz(StringTable.GetString2(-1716713094), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716713094)]));
-                query.luz(StringTable.GetString2(-1716777794), cboMusteri.EditValue);
-                query.luz(StringTable.GetString2(-1716988126), BeepPlayer.aioy());
-                query.luz(StringTable.GetString2(-1716760410), txtUserId.EditValue);
-                query.luz(StringTable.GetString2(-1716776118), DateTime.Now);
+                query.AddValue(StringTable.GetString2(-1716777419), movementNumber);
+                query.AddValue(StringTable.GetString2(-1716988063), documentNumber);
+                query.AddValue(StringTable.GetString2(-1716756087), documentDate);
+                query.AddValue(StringTable.GetString2(-1716729436), itemCode);
+                query.AddValue(StringTable.GetString2(-1716708561), BeepPlayer.aoys(row[StringTable.GetString2(-1716708561)]));
+                query.AddValue(StringTable.GetString2(-1716729196), BeepPlayer.aoys(row[StringTable.GetString2(-1716729196)]));
+                query.AddValue(StringTable.GetString2(-1716988077), currentCount);
+                query.AddValue(StringTable.GetString2(-1716988094), newCount);
+                query.AddValue(StringTable.GetString2(-1716988109), difference);
+                query.AddValue(StringTable.GetString2(-1716729315), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729315)]));
+                query.AddValue(StringTable.GetString2(-1716713094), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716713094)]));
+                query.AddValue(StringTable.GetString2(-1716777794), cboMusteri.EditValue);
+                query.AddValue(StringTable.GetString2(-1716988126), BeepPlayer.aioy());
+                query.AddValue(StringTable.GetString2(-1716760410), txtUserId.EditValue);
+                query.AddValue(StringTable.GetString2(-1716776118), DateTime.Now);
 
-                query.lvb();
+                query.AddToBatch();
 
                 // The sign of the difference picks the side. A positive difference queues
                 // receivable details and a price entry for the added quantity. A negative one
@@ -651,7 +651,7 @@ public sealed class VoucherEntryForm : XtraForm
 
         // A result of 0 means the whole batch was applied. Any other value carries the reason in
         // errorText.
-        result = query.luy(out errorText);
+        result = query.ExecuteBatch(out errorText);
 
         query = null;
 
@@ -672,7 +672,7 @@ public sealed class VoucherEntryForm : XtraForm
 
             AddPostingLines(ref query, description, StringTable.GetString2(-1716777189), StringTable.GetString2(-1716767723), StringTable.GetString2(-1716736228), dtpBelgeTarihi.DateTime);
 
-            result = query.luy(out errorText);
+            result = query.ExecuteBatch(out errorText);
 
             query = null;
 
@@ -1489,14 +1489,14 @@ public sealed class VoucherEntryForm : XtraForm
 
                 // The movement record itself is deleted last in the batch, after its dependent
                 // entries have been queued.
-                query.luy(QueryBuilder2.QueryMode.Delete, movementTableName);
+                query.BeginStatement(QueryBuilder2.QueryMode.Delete, movementTableName);
 
-                query.luy(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), movementNumber, string.Empty);
-                query.lvb();
+                query.AddCondition(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), movementNumber, string.Empty);
+                query.AddToBatch();
             }
 
             // The batch runs even in entry view, where nothing may have been queued.
-            result = query.luy(out errorText);
+            result = query.ExecuteBatch(out errorText);
             query = null;
 
             // After a successful report-view delete the document's entries are rebuilt, the same
@@ -1514,7 +1514,7 @@ public sealed class VoucherEntryForm : XtraForm
 
                 AddPostingLines(ref query, description, StringTable.GetString2(-1716777189), StringTable.GetString2(-1716767723), StringTable.GetString2(-1716736228), dtpBelgeTarihi.DateTime);
 
-                result = query.luy(out errorText);
+                result = query.ExecuteBatch(out errorText);
 
                 query = null;
 

@@ -175,13 +175,13 @@ internal sealed  class XmlRecordGateway
         bool result = false;
         string sql = string.Empty;
         QueryBuilder2 _CmdPregBlock = new QueryBuilder2();
-        _CmdPregBlock.Begin(QueryBuilder2.QueryMode.Update, "SysUser");
-        _CmdPregBlock.SetField("IsOnline", isOnline);
-        _CmdPregBlock.Where("UserCode", "=", UserCode, "and");
-        _CmdPregBlock.Where("Status", "=", "Active", string.Empty);
-        _CmdPregBlock.End();
+        _CmdPregBlock.BeginStatement(QueryBuilder2.QueryMode.Update, "SysUser");
+        _CmdPregBlock.AddValue("IsOnline", isOnline);
+        _CmdPregBlock.AddCondition("UserCode", "=", UserCode, "and");
+        _CmdPregBlock.AddCondition("Status", "=", "Active", string.Empty);
+        _CmdPregBlock.AddToBatch();
       
-        if (_CmdPregBlock.Execute(out sql) != 0)
+        if (_CmdPregBlock.ExecuteBatch(out sql) != 0)
         {
             result = false;
         }
@@ -269,19 +269,19 @@ internal sealed  class XmlRecordGateway
                 {
                     if (key.Equals(nodes.Item(i).InnerText))
                     {
-                        CmdBlock.Begin(QueryBuilder2.QueryMode.Insert, "Member");
+                        CmdBlock.BeginStatement(QueryBuilder2.QueryMode.Insert, "Member");
                         for (int j = i; j < nodes.Count; j++)
                         {
                             XmlNode node = nodes.Item(j);
                             string name = node.Attributes["Name"].Value;
                             string value = node.InnerText;
-                            CmdBlock.SetField(name, value == string.Empty ? null : value);
+                            CmdBlock.AddValue(name, value == string.Empty ? null : value);
                             if (name.Equals("MemberEnd"))
                             {
                                 break;
                             }
                         }
-                        CmdBlock.End();
+                        CmdBlock.AddToBatch();
                         break;
                     }
                 }
@@ -293,20 +293,20 @@ internal sealed  class XmlRecordGateway
                 {
                     if (key.Equals(nodes.Item(i).InnerText))
                     {
-                        CmdBlock.Begin(QueryBuilder2.QueryMode.Update, "Member");
+                        CmdBlock.BeginStatement(QueryBuilder2.QueryMode.Update, "Member");
                         for (int j = i; j < nodes.Count; j++)
                         {
                             XmlNode node = nodes.Item(j);
                             string name = node.Attributes["Name"].Value;
                             string value = node.InnerText;
-                            CmdBlock.SetField(name, value == string.Empty ? null : value);
+                            CmdBlock.AddValue(name, value == string.Empty ? null : value);
                             if (name.Equals("MemberEnd"))
                             {
                                 break;
                             }
                         }
-                        CmdBlock.Where("MemberCode", "=", key, string.Empty);
-                        CmdBlock.End();
+                        CmdBlock.AddCondition("MemberCode", "=", key, string.Empty);
+                        CmdBlock.AddToBatch();
                         break;
                     }
                 }
@@ -332,13 +332,13 @@ internal sealed  class XmlRecordGateway
             for (int r = 0; r < recordCount; r++)
             {
                 int idx = 0;
-                CmdBlock.Begin(QueryBuilder2.QueryMode.Insert, "SalesHead");
+                CmdBlock.BeginStatement(QueryBuilder2.QueryMode.Insert, "SalesHead");
                 for (int i = start; i < nodes.Count; i++)
                 {
                     XmlNode node = nodes.Item(i);
                     fieldNames[idx] = node.Attributes["Name"].Value;
                     fieldValues[idx] = node.InnerText;
-                    CmdBlock.SetField(fieldNames[idx], fieldValues[idx] == string.Empty ? null : fieldValues[idx]);
+                    CmdBlock.AddValue(fieldNames[idx], fieldValues[idx] == string.Empty ? null : fieldValues[idx]);
                     if (fieldNames[idx].Equals("SalesEnd"))
                     {
                         start = i + 1;
@@ -346,7 +346,7 @@ internal sealed  class XmlRecordGateway
                     }
                     idx++;
                 }
-                CmdBlock.End();
+                CmdBlock.AddToBatch();
             }
         }
 
@@ -369,13 +369,13 @@ internal sealed  class XmlRecordGateway
             for (int r = 0; r < recordCount; r++)
             {
                 int idx = 0;
-                CmdBlock.Begin(QueryBuilder2.QueryMode.Insert, "SalesItem");
+                CmdBlock.BeginStatement(QueryBuilder2.QueryMode.Insert, "SalesItem");
                 for (int i = start; i < nodes.Count; i++)
                 {
                     XmlNode node = nodes.Item(i);
                     fieldNames[idx] = node.Attributes["Name"].Value;
                     fieldValues[idx] = node.InnerText;
-                    CmdBlock.SetField(fieldNames[idx], fieldValues[idx] == string.Empty ? null : fieldValues[idx]);
+                    CmdBlock.AddValue(fieldNames[idx], fieldValues[idx] == string.Empty ? null : fieldValues[idx]);
                     if (fieldNames[idx].Equals("ItemEnd"))
                     {
                         start = i + 1;
@@ -383,7 +383,7 @@ internal sealed  class XmlRecordGateway
                     }
                     idx++;
                 }
-                CmdBlock.End();
+                CmdBlock.AddToBatch();
             }
         }
 
@@ -405,20 +405,20 @@ internal sealed  class XmlRecordGateway
             int start = 0;
             for (int r = 0; r < recordCount; r++)
             {
-                CmdBlock.Begin(QueryBuilder2.QueryMode.Insert, "SalesPay");
+                CmdBlock.BeginStatement(QueryBuilder2.QueryMode.Insert, "SalesPay");
                 for (int i = start; i < nodes.Count; i++)
                 {
                     XmlNode node = nodes.Item(i);
                     fieldNames[i - start] = node.Attributes["Name"].Value;
                     fieldValues[i - start] = node.InnerText;
-                    CmdBlock.SetField(fieldNames[i - start], fieldValues[i - start] == string.Empty ? null : fieldValues[i - start]);
+                    CmdBlock.AddValue(fieldNames[i - start], fieldValues[i - start] == string.Empty ? null : fieldValues[i - start]);
                     if (fieldNames[i - start].Equals("PayEnd"))
                     {
                         start = i + 1;
                         break;
                     }
                 }
-                CmdBlock.End();
+                CmdBlock.AddToBatch();
             }
         }
 
@@ -440,20 +440,20 @@ internal sealed  class XmlRecordGateway
             int start = 0;
             for (int r = 0; r < recordCount; r++)
             {
-                CmdBlock.Begin(QueryBuilder2.QueryMode.Insert, "StockMove");
+                CmdBlock.BeginStatement(QueryBuilder2.QueryMode.Insert, "StockMove");
                 for (int i = start; i < nodes.Count; i++)
                 {
                     XmlNode node = nodes.Item(i);
                     fieldNames[i - start] = node.Attributes["Name"].Value;
                     fieldValues[i - start] = node.InnerText;
-                    CmdBlock.SetField(fieldNames[i - start], fieldValues[i - start] == string.Empty ? null : fieldValues[i - start]);
+                    CmdBlock.AddValue(fieldNames[i - start], fieldValues[i - start] == string.Empty ? null : fieldValues[i - start]);
                     if (fieldNames[i - start].Equals("StockEnd"))
                     {
                         start = i + 1;
                         break;
                     }
                 }
-                CmdBlock.End();
+                CmdBlock.AddToBatch();
             }
         }
     }
@@ -494,12 +494,12 @@ internal sealed  class XmlRecordGateway
             foreach (DataRow dr in dtResult.Rows)
             {
                 QueryBuilder2 _CmdPregBlock = new QueryBuilder2();
-                _CmdPregBlock.Begin(QueryBuilder2.QueryMode.Update, "PosSale");
+                _CmdPregBlock.BeginStatement(QueryBuilder2.QueryMode.Update, "PosSale");
                 string docNo = BeepPlayer.ToString(dr["Ccode"]);
-                _CmdPregBlock.SetField("Uploaded", true);
-                _CmdPregBlock.Where("Ccode", "=", docNo, string.Empty);
-                _CmdPregBlock.End();
-                _CmdPregBlock.Execute(out sql);
+                _CmdPregBlock.AddValue("Uploaded", true);
+                _CmdPregBlock.AddCondition("Ccode", "=", docNo, string.Empty);
+                _CmdPregBlock.AddToBatch();
+                _CmdPregBlock.ExecuteBatch(out sql);
             }
         }
     }
@@ -529,12 +529,12 @@ internal sealed  class XmlRecordGateway
             foreach (DataRow dr in dtResult.Rows)
             {
                 QueryBuilder2 _CmdPregBlock = new QueryBuilder2();
-                _CmdPregBlock.Begin(QueryBuilder2.QueryMode.Update, "SysUser");
+                _CmdPregBlock.BeginStatement(QueryBuilder2.QueryMode.Update, "SysUser");
                 string userCode = BeepPlayer.ToString(dr["UserCode"]);
-                _CmdPregBlock.SetField("Locked", true);
-                _CmdPregBlock.Where("UserCode", "=", userCode, string.Empty);
-                _CmdPregBlock.End();
-                _CmdPregBlock.Execute(out cmdText);
+                _CmdPregBlock.AddValue("Locked", true);
+                _CmdPregBlock.AddCondition("UserCode", "=", userCode, string.Empty);
+                _CmdPregBlock.AddToBatch();
+                _CmdPregBlock.ExecuteBatch(out cmdText);
                 sql = cmdText;
             }
         }

@@ -56,7 +56,7 @@ public class UserVoucherAndGatewayTests
             + "<Field Name=\"" + first + "\">R-2</Field><Field Name=\"Qty\">2</Field><Field Name=\"" + last + "\"></Field>"
             + "</Section></Data>";
         QueryBuilder2 batch = new QueryBuilder2();
-        batch.luz();
+        batch.BeginBatch();
         new XmlRecordGateway().ApplyXmlData(batch, xml);
         ArrayList queued = CallJoinTests.Field<ArrayList>(batch, "_queuedSql");
         string insert = "insert into " + table + " (" + first + ", Qty, " + last + ") values (@p0, @p1, @p2)";

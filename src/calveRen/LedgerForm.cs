@@ -537,7 +537,7 @@ namespace calveRen
                 {
                     if (difference != 0)
                     {
-                        query.BeginCommand(QueryBuilder2.QueryMode.Insert, tableName);
+                        query.BeginStatement(QueryBuilder2.QueryMode.Insert, tableName);
 
                         query.AddValue(StringTable.GetString2(-1716777419), key);
                         query.AddValue(StringTable.GetString2(-1716988063), documentNo);
@@ -558,7 +558,7 @@ namespace calveRen
 
                         query.AddValue(StringTable.GetString2(-1716760410), userEdit.EditValue);
                         query.AddValue(StringTable.GetString2(-1716776118), DateTime.Now);
-                        query.EndCommand();
+                        query.AddToBatch();
 
                         // A positive difference posts the lots in the direction used for positive
                         // differences, the receipt, and the stock increase. Its amount goes into
@@ -602,7 +602,7 @@ namespace calveRen
                 {
                     if (difference != 0)
                     {
-                        query.BeginCommand(QueryBuilder2.QueryMode.Update, tableName);
+                        query.BeginStatement(QueryBuilder2.QueryMode.Update, tableName);
 
                         query.AddValue(StringTable.GetString2(-1716756087), date);
 
@@ -621,8 +621,8 @@ namespace calveRen
                         query.AddValue(StringTable.GetString2(-1716759777), userEdit.EditValue);
                         query.AddValue(StringTable.GetString2(-1716776118), DateTime.Now);
 
-                        query.AddWhere(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), key, string.Empty);
-                        query.EndCommand();
+                        query.AddCondition(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), key, string.Empty);
+                        query.AddToBatch();
 
                         if (difference > 0)
                         {
@@ -679,7 +679,7 @@ namespace calveRen
             }
 
             sendMessage = string.Empty;
-            result = query.Execute(out sendMessage);
+            result = query.ExecuteBatch(out sendMessage);
             query = null;
 
             if (result == 0)
@@ -700,7 +700,7 @@ namespace calveRen
                 // call adds lines 1 to 3, the second starts at 4.
                 AddJournalEntries(ref query, journalNote, StringTable.GetString2(-1716777189), StringTable.GetString2(-1716767723), StringTable.GetString2(-1716736228), dateEdit.DateTime);
 
-                result = query.Execute(out sendMessage);
+                result = query.ExecuteBatch(out sendMessage);
                 query = null;
 
                 // Line numbers restart at 1 for the next posting only after the journal batch has
@@ -1252,7 +1252,7 @@ namespace calveRen
             {
             }
 
-            // The old rows are cleared before the query runs. If FillTable fails, the grid is left
+            // The old rows are cleared before the query runs. If Fill fails, the grid is left
             // empty and filterChanged keeps its value.
             ledgerTable.Rows.Clear();
 
@@ -1762,13 +1762,13 @@ namespace calveRen
                     priceCalculator.RemoveLotEntry(key, documentNo, code, ref query);
                 }
 
-                query.BeginCommand(QueryBuilder2.QueryMode.Delete, tableName);
+                query.BeginStatement(QueryBuilder2.QueryMode.Delete, tableName);
 
-                query.AddWhere(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), key, string.Empty);
+                query.AddCondition(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), key, string.Empty);
 
-                query.EndCommand();
+                query.AddToBatch();
 
-                result = query.Execute(out message);
+                result = query.ExecuteBatch(out message);
 
                 query = null;
 
@@ -1786,7 +1786,7 @@ namespace calveRen
                     lookupBinder.DeleteJournal(documentNo + StringTable.GetString2(-1716736228), ref query);
                     AddJournalEntries(ref query, journalNote, StringTable.GetString2(-1716777189), StringTable.GetString2(-1716767723), StringTable.GetString2(-1716736228), dateEdit.DateTime);
 
-                    result = query.Execute(out message);
+                    result = query.ExecuteBatch(out message);
 
                     query = null;
 
