@@ -1836,40 +1836,40 @@ public sealed class AccountingJournalForm : XtraForm
         // in the other.
         if (Settings2.IsHighlighted)
         {
-            header.AddParameter(StringTable.GetString2(-1716755302), Settings2.CompanyName);
+            header.SetValue(StringTable.GetString2(-1716755302), Settings2.CompanyName);
         }
         else
         {
-            header.AddParameter(StringTable.GetString2(-1716755302), SettingsStore.GetSetting(StringTable.GetString2(-1716755339)));
+            header.SetValue(StringTable.GetString2(-1716755302), SettingsStore.GetSetting(StringTable.GetString2(-1716755339)));
         }
 
         if (Settings2.UseCompanyInfo)
         {
-            header.AddParameter(StringTable.GetString2(-1716755354), Settings2.CompanyAddress);
-            header.AddParameter(StringTable.GetString2(-1716755352), Settings2.CompanyCity);
-            header.AddParameter(StringTable.GetString2(-1716755366), Settings2.CompanyPhone);
+            header.SetValue(StringTable.GetString2(-1716755354), Settings2.CompanyAddress);
+            header.SetValue(StringTable.GetString2(-1716755352), Settings2.CompanyCity);
+            header.SetValue(StringTable.GetString2(-1716755366), Settings2.CompanyPhone);
         }
         else
         {
-            header.AddParameter(StringTable.GetString2(-1716755354), SettingsStore.GetSetting(StringTable.GetString2(-1716755392)));
-            header.AddParameter(StringTable.GetString2(-1716755394), SettingsStore.GetSetting(StringTable.GetString2(-1716755424)));
-            header.AddParameter(StringTable.GetString2(-1716755352), SettingsStore.GetSetting(StringTable.GetString2(-1716755426)));
-            header.AddParameter(StringTable.GetString2(-1716755366), SettingsStore.GetSetting(StringTable.GetString2(-1716755441)));
+            header.SetValue(StringTable.GetString2(-1716755354), SettingsStore.GetSetting(StringTable.GetString2(-1716755392)));
+            header.SetValue(StringTable.GetString2(-1716755394), SettingsStore.GetSetting(StringTable.GetString2(-1716755424)));
+            header.SetValue(StringTable.GetString2(-1716755352), SettingsStore.GetSetting(StringTable.GetString2(-1716755426)));
+            header.SetValue(StringTable.GetString2(-1716755366), SettingsStore.GetSetting(StringTable.GetString2(-1716755441)));
         }
 
-        header.AddParameter(StringTable.GetString2(-1716754447), SettingsStore.GetSetting(StringTable.GetString2(-1716754458)));
-        header.AddParameter(StringTable.GetString2(-1716754473), SettingsStore.GetSetting(StringTable.GetString2(-1716754467)));
+        header.SetValue(StringTable.GetString2(-1716754447), SettingsStore.GetSetting(StringTable.GetString2(-1716754458)));
+        header.SetValue(StringTable.GetString2(-1716754473), SettingsStore.GetSetting(StringTable.GetString2(-1716754467)));
 
         string period = StringTable.GetString2(-1716755285) + dtpDate.DateTime.ToString(StringTable.GetString2(-1716904519));
         string filter = string.Empty;
 
-        header.AddParameter(StringTable.GetString2(-1716754485), period);
+        header.SetValue(StringTable.GetString2(-1716754485), period);
         filter = StringTable.GetString2(-1717204354) + cboGroup.Text;
-        header.AddParameter(StringTable.GetString2(-1716733936), filter);
+        header.SetValue(StringTable.GetString2(-1716733936), filter);
         filter = StringTable.GetString2(-1717518069) + cboCategory.Text;
-        header.AddParameter(StringTable.GetString2(-1716733938), filter);
+        header.SetValue(StringTable.GetString2(-1716733938), filter);
 
-        reportTable = header.ToTable();
+        reportTable = header.GetTable();
         reportDataSet.Tables.Add(reportTable);
         reportTable = null;
     }

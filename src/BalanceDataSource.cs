@@ -135,7 +135,7 @@ internal sealed class BalanceDataSource
 
         // No values are added, so this table carries no shop header details.
         ReportRowTable rowTable = new ReportRowTable();
-        table = rowTable.ToDataTable();
+        table = rowTable.GetTable();
         this.dataSet.Tables.Add(table);
 
         return this.dataSet;

@@ -82,26 +82,26 @@ internal sealed class DataSetBuilder {
 		// Header values come from Settings2 when its flag is set and from SettingsStore otherwise,
 		// so both branches must add the same row names for the report to bind.
 		if (Settings2.IsHighlighted) {
-			headerRows.abgq(StringTable.GetString2(-1716755302), Settings2.aiod);
+			headerRows.SetValue(StringTable.GetString2(-1716755302), Settings2.aiod);
 		} else {
-			headerRows.abgq(StringTable.GetString2(-1716755302), SettingsStore.GetSetting(StringTable.GetString2(-1716755339)));
+			headerRows.SetValue(StringTable.GetString2(-1716755302), SettingsStore.GetSetting(StringTable.GetString2(-1716755339)));
 		}
 		if (Settings2.aily) {
-			headerRows.abgq(StringTable.GetString2(-1716755354), Settings2.aioa);
-			headerRows.abgq(StringTable.GetString2(-1716755352), Settings2.aiob);
-			headerRows.abgq(StringTable.GetString2(-1716755366), Settings2.aioc);
+			headerRows.SetValue(StringTable.GetString2(-1716755354), Settings2.aioa);
+			headerRows.SetValue(StringTable.GetString2(-1716755352), Settings2.aiob);
+			headerRows.SetValue(StringTable.GetString2(-1716755366), Settings2.aioc);
 		} else {
 			// This branch adds one more row than the Settings2 branch.
-			headerRows.abgq(StringTable.GetString2(-1716755354), SettingsStore.GetSetting(StringTable.GetString2(-1716755392)));
-			headerRows.abgq(StringTable.GetString2(-1716755394), SettingsStore.GetSetting(StringTable.GetString2(-1716755424)));
-			headerRows.abgq(StringTable.GetString2(-1716755352), SettingsStore.GetSetting(StringTable.GetString2(-1716755426)));
-			headerRows.abgq(StringTable.GetString2(-1716755366), SettingsStore.GetSetting(StringTable.GetString2(-1716755441)));
+			headerRows.SetValue(StringTable.GetString2(-1716755354), SettingsStore.GetSetting(StringTable.GetString2(-1716755392)));
+			headerRows.SetValue(StringTable.GetString2(-1716755394), SettingsStore.GetSetting(StringTable.GetString2(-1716755424)));
+			headerRows.SetValue(StringTable.GetString2(-1716755352), SettingsStore.GetSetting(StringTable.GetString2(-1716755426)));
+			headerRows.SetValue(StringTable.GetString2(-1716755366), SettingsStore.GetSetting(StringTable.GetString2(-1716755441)));
 		}
-		headerRows.abgq(StringTable.GetString2(-1716754447), SettingsStore.GetSetting(StringTable.GetString2(-1716754458)));
-		headerRows.abgq(StringTable.GetString2(-1716754473), SettingsStore.GetSetting(StringTable.GetString2(-1716754467)));
+		headerRows.SetValue(StringTable.GetString2(-1716754447), SettingsStore.GetSetting(StringTable.GetString2(-1716754458)));
+		headerRows.SetValue(StringTable.GetString2(-1716754473), SettingsStore.GetSetting(StringTable.GetString2(-1716754467)));
 		// The heading table is added last, after the relations, since it takes part in none of
 		// them.
-		table = headerRows.aopf();
+		table = headerRows.GetTable();
 		dataSet.Tables.Add(table);
 		return dataSet;
 	}

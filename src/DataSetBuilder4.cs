@@ -68,30 +68,30 @@ internal sealed class DataSetBuilder4
 
         if (Settings2.IsHighlighted)
         {
-            fd.AddValue(StringTable.GetString2(-1716755302), Settings2.OverrideValue);
+            fd.SetValue(StringTable.GetString2(-1716755302), Settings2.OverrideValue);
         }
         else
         {
-            fd.AddValue(StringTable.GetString2(-1716755302), SettingsStore.GetSetting(StringTable.GetString2(-1716755339)));
+            fd.SetValue(StringTable.GetString2(-1716755302), SettingsStore.GetSetting(StringTable.GetString2(-1716755339)));
         }
 
         // The override branch sets three values, while the settings branch also sets a fourth, so
         // the configuration table's rows differ between the two paths.
         if (Settings2.UseOverrides)
         {
-            fd.AddValue(StringTable.GetString2(-1716755354), Settings2.OverrideValueA);
-            fd.AddValue(StringTable.GetString2(-1716755352), Settings2.OverrideValueB);
-            fd.AddValue(StringTable.GetString2(-1716755366), Settings2.OverrideValueC);
+            fd.SetValue(StringTable.GetString2(-1716755354), Settings2.OverrideValueA);
+            fd.SetValue(StringTable.GetString2(-1716755352), Settings2.OverrideValueB);
+            fd.SetValue(StringTable.GetString2(-1716755366), Settings2.OverrideValueC);
         }
         else
         {
-            fd.AddValue(StringTable.GetString2(-1716755354), SettingsStore.GetSetting(StringTable.GetString2(-1716755392)));
-            fd.AddValue(StringTable.GetString2(-1716755394), SettingsStore.GetSetting(StringTable.GetString2(-1716755424)));
-            fd.AddValue(StringTable.GetString2(-1716755352), SettingsStore.GetSetting(StringTable.GetString2(-1716755426)));
-            fd.AddValue(StringTable.GetString2(-1716755366), SettingsStore.GetSetting(StringTable.GetString2(-1716755441)));
+            fd.SetValue(StringTable.GetString2(-1716755354), SettingsStore.GetSetting(StringTable.GetString2(-1716755392)));
+            fd.SetValue(StringTable.GetString2(-1716755394), SettingsStore.GetSetting(StringTable.GetString2(-1716755424)));
+            fd.SetValue(StringTable.GetString2(-1716755352), SettingsStore.GetSetting(StringTable.GetString2(-1716755426)));
+            fd.SetValue(StringTable.GetString2(-1716755366), SettingsStore.GetSetting(StringTable.GetString2(-1716755441)));
         }
-        fd.AddValue(StringTable.GetString2(-1716754447), SettingsStore.GetSetting(StringTable.GetString2(-1716754458)));
-        fd.AddValue(StringTable.GetString2(-1716754473), SettingsStore.GetSetting(StringTable.GetString2(-1716754467)));
+        fd.SetValue(StringTable.GetString2(-1716754447), SettingsStore.GetSetting(StringTable.GetString2(-1716754458)));
+        fd.SetValue(StringTable.GetString2(-1716754473), SettingsStore.GetSetting(StringTable.GetString2(-1716754467)));
 
         dt = fd.GetTable();
         ds.Tables.Add(dt);

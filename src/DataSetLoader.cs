@@ -92,11 +92,11 @@ sealed class DataSetLoader
 
 		if (Settings2.IsHighlighted)
 		{
-			qlins.AddValue(StringTable.GetString2(-1716755302), Settings2.HighlightedText);
+			qlins.SetValue(StringTable.GetString2(-1716755302), Settings2.HighlightedText);
 		}
 		else
 		{
-			qlins.AddValue(StringTable.GetString2(-1716755302), SettingsStore.GetSetting(StringTable.GetString2(-1716755339)));
+			qlins.SetValue(StringTable.GetString2(-1716755302), SettingsStore.GetSetting(StringTable.GetString2(-1716755339)));
 		}
 
 
@@ -104,21 +104,21 @@ sealed class DataSetLoader
 		// on the other branch is not added.
 		if (Settings2.UseCustomLines)
 		{
-			qlins.AddValue(StringTable.GetString2(-1716755354), Settings2.CustomLine1);
-			qlins.AddValue(StringTable.GetString2(-1716755352), Settings2.CustomLine2);
-			qlins.AddValue(StringTable.GetString2(-1716755366), Settings2.CustomLine3);
+			qlins.SetValue(StringTable.GetString2(-1716755354), Settings2.CustomLine1);
+			qlins.SetValue(StringTable.GetString2(-1716755352), Settings2.CustomLine2);
+			qlins.SetValue(StringTable.GetString2(-1716755366), Settings2.CustomLine3);
 		}
 		else
 		{
-			qlins.AddValue(StringTable.GetString2(-1716755354), SettingsStore.GetSetting(StringTable.GetString2(-1716755392)));
-			qlins.AddValue(StringTable.GetString2(-1716755394), SettingsStore.GetSetting(StringTable.GetString2(-1716755424)));
-			qlins.AddValue(StringTable.GetString2(-1716755352), SettingsStore.GetSetting(StringTable.GetString2(-1716755426)));
-			qlins.AddValue(StringTable.GetString2(-1716755366), SettingsStore.GetSetting(StringTable.GetString2(-1716755441)));
+			qlins.SetValue(StringTable.GetString2(-1716755354), SettingsStore.GetSetting(StringTable.GetString2(-1716755392)));
+			qlins.SetValue(StringTable.GetString2(-1716755394), SettingsStore.GetSetting(StringTable.GetString2(-1716755424)));
+			qlins.SetValue(StringTable.GetString2(-1716755352), SettingsStore.GetSetting(StringTable.GetString2(-1716755426)));
+			qlins.SetValue(StringTable.GetString2(-1716755366), SettingsStore.GetSetting(StringTable.GetString2(-1716755441)));
 		}
 
 		// These two values come from settings in every case, whatever the flags above.
-		qlins.AddValue(StringTable.GetString2(-1716754447), SettingsStore.GetSetting(StringTable.GetString2(-1716754458)));
-		qlins.AddValue(StringTable.GetString2(-1716754473), SettingsStore.GetSetting(StringTable.GetString2(-1716754467)));
+		qlins.SetValue(StringTable.GetString2(-1716754447), SettingsStore.GetSetting(StringTable.GetString2(-1716754458)));
+		qlins.SetValue(StringTable.GetString2(-1716754473), SettingsStore.GetSetting(StringTable.GetString2(-1716754467)));
 
 		dt = qlins.GetTable();
 		ds.Tables.Add(dt);

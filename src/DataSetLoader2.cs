@@ -65,29 +65,29 @@ sealed class DataSetLoader2
         reportTable = new ReportRowTable();
 
         if (Settings2.IsHighlighted)
-            reportTable.abgq(StringTable.GetString2(-1716755302), Settings2.aiod);
+            reportTable.SetValue(StringTable.GetString2(-1716755302), Settings2.aiod);
         else
-            reportTable.abgq(StringTable.GetString2(-1716755302), SettingsStore.GetSetting(StringTable.GetString2(-1716755339)));
+            reportTable.SetValue(StringTable.GetString2(-1716755302), SettingsStore.GetSetting(StringTable.GetString2(-1716755339)));
 
 
 
         if (Settings2.aily)
         {
-            reportTable.abgq(StringTable.GetString2(-1716755354), Settings2.aioa);
-            reportTable.abgq(StringTable.GetString2(-1716755352), Settings2.aiob);
-            reportTable.abgq(StringTable.GetString2(-1716755366), Settings2.aioc);
+            reportTable.SetValue(StringTable.GetString2(-1716755354), Settings2.aioa);
+            reportTable.SetValue(StringTable.GetString2(-1716755352), Settings2.aiob);
+            reportTable.SetValue(StringTable.GetString2(-1716755366), Settings2.aioc);
         }
         else
         {
-            reportTable.abgq(StringTable.GetString2(-1716755354), SettingsStore.GetSetting(StringTable.GetString2(-1716755392)));
-            reportTable.abgq(StringTable.GetString2(-1716755394), SettingsStore.GetSetting(StringTable.GetString2(-1716755424)));
-            reportTable.abgq(StringTable.GetString2(-1716755352), SettingsStore.GetSetting(StringTable.GetString2(-1716755426)));
-            reportTable.abgq(StringTable.GetString2(-1716755366), SettingsStore.GetSetting(StringTable.GetString2(-1716755441)));
+            reportTable.SetValue(StringTable.GetString2(-1716755354), SettingsStore.GetSetting(StringTable.GetString2(-1716755392)));
+            reportTable.SetValue(StringTable.GetString2(-1716755394), SettingsStore.GetSetting(StringTable.GetString2(-1716755424)));
+            reportTable.SetValue(StringTable.GetString2(-1716755352), SettingsStore.GetSetting(StringTable.GetString2(-1716755426)));
+            reportTable.SetValue(StringTable.GetString2(-1716755366), SettingsStore.GetSetting(StringTable.GetString2(-1716755441)));
         }
 
-        reportTable.abgq(StringTable.GetString2(-1716754447), SettingsStore.GetSetting(StringTable.GetString2(-1716754458)));
-        reportTable.abgq(StringTable.GetString2(-1716754473), SettingsStore.GetSetting(StringTable.GetString2(-1716754467)));
-        dt = reportTable.aopf();
+        reportTable.SetValue(StringTable.GetString2(-1716754447), SettingsStore.GetSetting(StringTable.GetString2(-1716754458)));
+        reportTable.SetValue(StringTable.GetString2(-1716754473), SettingsStore.GetSetting(StringTable.GetString2(-1716754467)));
+        dt = reportTable.GetTable();
 
         dataSet.Tables.Add(dt);
 

@@ -167,26 +167,26 @@ public sealed class DateRangeReportForm : DevExpress.XtraEditors.XtraForm {
         var rows = new ReportRowTable();
         var dateRange = StringTable.GetString2(-1716755285) + startDate.ToString(StringTable.GetString2(-1716523078)) + StringTable.GetString2(-1716777226) + endDate.ToString(StringTable.GetString2(-1716523078));
         if (Settings2.IsHighlighted) {
-            rows.AddValue(StringTable.GetString2(-1716755302), Settings2.HeaderTitle);
+            rows.SetValue(StringTable.GetString2(-1716755302), Settings2.HeaderTitle);
         } else {
-            rows.AddValue(StringTable.GetString2(-1716755302), SettingsStore.GetSetting(StringTable.GetString2(-1716755339)));
+            rows.SetValue(StringTable.GetString2(-1716755302), SettingsStore.GetSetting(StringTable.GetString2(-1716755339)));
         }
         // A custom header writes three lines from Settings2. Otherwise four values are read from
         // the settings store.
         if (Settings2.UseCustomHeader) {
-            rows.AddValue(StringTable.GetString2(-1716755354), Settings2.HeaderLine1);
-            rows.AddValue(StringTable.GetString2(-1716755352), Settings2.HeaderLine2);
-            rows.AddValue(StringTable.GetString2(-1716755366), Settings2.HeaderLine3);
+            rows.SetValue(StringTable.GetString2(-1716755354), Settings2.HeaderLine1);
+            rows.SetValue(StringTable.GetString2(-1716755352), Settings2.HeaderLine2);
+            rows.SetValue(StringTable.GetString2(-1716755366), Settings2.HeaderLine3);
         } else {
-            rows.AddValue(StringTable.GetString2(-1716755354), SettingsStore.GetSetting(StringTable.GetString2(-1716755392)));
-            rows.AddValue(StringTable.GetString2(-1716755394), SettingsStore.GetSetting(StringTable.GetString2(-1716755424)));
-            rows.AddValue(StringTable.GetString2(-1716755352), SettingsStore.GetSetting(StringTable.GetString2(-1716755426)));
-            rows.AddValue(StringTable.GetString2(-1716755366), SettingsStore.GetSetting(StringTable.GetString2(-1716755441)));
+            rows.SetValue(StringTable.GetString2(-1716755354), SettingsStore.GetSetting(StringTable.GetString2(-1716755392)));
+            rows.SetValue(StringTable.GetString2(-1716755394), SettingsStore.GetSetting(StringTable.GetString2(-1716755424)));
+            rows.SetValue(StringTable.GetString2(-1716755352), SettingsStore.GetSetting(StringTable.GetString2(-1716755426)));
+            rows.SetValue(StringTable.GetString2(-1716755366), SettingsStore.GetSetting(StringTable.GetString2(-1716755441)));
         }
-        rows.AddValue(StringTable.GetString2(-1716754447), SettingsStore.GetSetting(StringTable.GetString2(-1716754458)));
-        rows.AddValue(StringTable.GetString2(-1716754473), SettingsStore.GetSetting(StringTable.GetString2(-1716754467)));
-        rows.AddValue(StringTable.GetString2(-1716754485), dateRange);
-        headerTable = rows.ToDataTable();
+        rows.SetValue(StringTable.GetString2(-1716754447), SettingsStore.GetSetting(StringTable.GetString2(-1716754458)));
+        rows.SetValue(StringTable.GetString2(-1716754473), SettingsStore.GetSetting(StringTable.GetString2(-1716754467)));
+        rows.SetValue(StringTable.GetString2(-1716754485), dateRange);
+        headerTable = rows.GetTable();
         reportData.Tables.Add(headerTable);
     }
 

@@ -170,34 +170,34 @@ public sealed class DateRangeReportForm3 : DevExpress.XtraEditors.XtraForm
         // header key in both cases.
         if (Settings2.IsHighlighted)
         {
-            _thelper.AddValue(StringTable.GetString2(-1716755302), Settings2.CustomCompanyName);
+            _thelper.SetValue(StringTable.GetString2(-1716755302), Settings2.CustomCompanyName);
         }
         else
         {
-            _thelper.AddValue(StringTable.GetString2(-1716755302), SettingsStore.GetSetting(StringTable.GetString2(-1716755339)));
+            _thelper.SetValue(StringTable.GetString2(-1716755302), SettingsStore.GetSetting(StringTable.GetString2(-1716755339)));
         }
 
         // The custom address supplies three lines. The stored address adds a fourth key between
         // the first and second.
         if (Settings2.UseCustomAddress)
         {
-            _thelper.AddValue(StringTable.GetString2(-1716755354), Settings2.AddressLine1);
-            _thelper.AddValue(StringTable.GetString2(-1716755352), Settings2.AddressLine2);
-            _thelper.AddValue(StringTable.GetString2(-1716755366), Settings2.AddressLine3);
+            _thelper.SetValue(StringTable.GetString2(-1716755354), Settings2.AddressLine1);
+            _thelper.SetValue(StringTable.GetString2(-1716755352), Settings2.AddressLine2);
+            _thelper.SetValue(StringTable.GetString2(-1716755366), Settings2.AddressLine3);
         }
         else
         {
-            _thelper.AddValue(StringTable.GetString2(-1716755354), SettingsStore.GetSetting(StringTable.GetString2(-1716755392)));
-            _thelper.AddValue(StringTable.GetString2(-1716755394), SettingsStore.GetSetting(StringTable.GetString2(-1716755424)));
-            _thelper.AddValue(StringTable.GetString2(-1716755352), SettingsStore.GetSetting(StringTable.GetString2(-1716755426)));
-            _thelper.AddValue(StringTable.GetString2(-1716755366), SettingsStore.GetSetting(StringTable.GetString2(-1716755441)));
+            _thelper.SetValue(StringTable.GetString2(-1716755354), SettingsStore.GetSetting(StringTable.GetString2(-1716755392)));
+            _thelper.SetValue(StringTable.GetString2(-1716755394), SettingsStore.GetSetting(StringTable.GetString2(-1716755424)));
+            _thelper.SetValue(StringTable.GetString2(-1716755352), SettingsStore.GetSetting(StringTable.GetString2(-1716755426)));
+            _thelper.SetValue(StringTable.GetString2(-1716755366), SettingsStore.GetSetting(StringTable.GetString2(-1716755441)));
         }
        
-        _thelper.AddValue(StringTable.GetString2(-1716754447), SettingsStore.GetSetting(StringTable.GetString2(-1716754458)));
-        _thelper.AddValue(StringTable.GetString2(-1716754473), SettingsStore.GetSetting(StringTable.GetString2(-1716754467)));
-        _thelper.AddValue(StringTable.GetString2(-1716754485), firstDate);
+        _thelper.SetValue(StringTable.GetString2(-1716754447), SettingsStore.GetSetting(StringTable.GetString2(-1716754458)));
+        _thelper.SetValue(StringTable.GetString2(-1716754473), SettingsStore.GetSetting(StringTable.GetString2(-1716754467)));
+        _thelper.SetValue(StringTable.GetString2(-1716754485), firstDate);
 
-        _tempTable = _thelper.ToDataTable();
+        _tempTable = _thelper.GetTable();
         frm_DataSet.Tables.Add(_tempTable);
     }
 

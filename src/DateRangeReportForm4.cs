@@ -137,30 +137,30 @@ public sealed class DateRangeReportForm4 : DevExpress.XtraEditors.XtraForm
 
         // The first value comes from a stored setting or from Settings2, depending on
         // IsHighlighted.
-        if (!Settings2.IsHighlighted) qds.abgq(StringTable.GetString2(-1716755302), SettingsStore.GetSetting(StringTable.GetString2(-1716755339)));
-        else qds.abgq(StringTable.GetString2(-1716755302), Settings2.aiod);
+        if (!Settings2.IsHighlighted) qds.SetValue(StringTable.GetString2(-1716755302), SettingsStore.GetSetting(StringTable.GetString2(-1716755339)));
+        else qds.SetValue(StringTable.GetString2(-1716755302), Settings2.aiod);
 
         // When aily is false, one extra key is added from a stored setting. In that case the table
         // has one more row than in the true branch.
         if (Settings2.aily)
         {
-            qds.abgq(StringTable.GetString2(-1716755354), Settings2.aioa);
-            qds.abgq(StringTable.GetString2(-1716755352), Settings2.aiob);
-            qds.abgq(StringTable.GetString2(-1716755366), Settings2.aioc);
+            qds.SetValue(StringTable.GetString2(-1716755354), Settings2.aioa);
+            qds.SetValue(StringTable.GetString2(-1716755352), Settings2.aiob);
+            qds.SetValue(StringTable.GetString2(-1716755366), Settings2.aioc);
         }
         else
         {
-            qds.abgq(StringTable.GetString2(-1716755354), SettingsStore.GetSetting(StringTable.GetString2(-1716755392)));
-            qds.abgq(StringTable.GetString2(-1716755394), SettingsStore.GetSetting(StringTable.GetString2(-1716755424)));
-            qds.abgq(StringTable.GetString2(-1716755352), SettingsStore.GetSetting(StringTable.GetString2(-1716755426)));
-            qds.abgq(StringTable.GetString2(-1716755366), SettingsStore.GetSetting(StringTable.GetString2(-1716755441)));
+            qds.SetValue(StringTable.GetString2(-1716755354), SettingsStore.GetSetting(StringTable.GetString2(-1716755392)));
+            qds.SetValue(StringTable.GetString2(-1716755394), SettingsStore.GetSetting(StringTable.GetString2(-1716755424)));
+            qds.SetValue(StringTable.GetString2(-1716755352), SettingsStore.GetSetting(StringTable.GetString2(-1716755426)));
+            qds.SetValue(StringTable.GetString2(-1716755366), SettingsStore.GetSetting(StringTable.GetString2(-1716755441)));
         }
 
-        qds.abgq(StringTable.GetString2(-1716754447), SettingsStore.GetSetting(StringTable.GetString2(-1716754458)));
-        qds.abgq(StringTable.GetString2(-1716754473), SettingsStore.GetSetting(StringTable.GetString2(-1716754467)));
-        qds.abgq(StringTable.GetString2(-1716754485), vdt_update);
+        qds.SetValue(StringTable.GetString2(-1716754447), SettingsStore.GetSetting(StringTable.GetString2(-1716754458)));
+        qds.SetValue(StringTable.GetString2(-1716754473), SettingsStore.GetSetting(StringTable.GetString2(-1716754467)));
+        qds.SetValue(StringTable.GetString2(-1716754485), vdt_update);
 
-        dtTable = qds.aopf();
+        dtTable = qds.GetTable();
         _reportData.Tables.Add(dtTable);
     }
 

@@ -277,31 +277,31 @@ public sealed class DateRangeReportForm5 : DevExpress.XtraEditors.XtraForm
         // depending on this flag.
         if (Settings2.IsHighlighted)
         {
-            header.AddValue(StringTable.GetString2(-1716755302), Settings2.CustomCompanyName);
+            header.SetValue(StringTable.GetString2(-1716755302), Settings2.CustomCompanyName);
         }
         else
         {
-            header.AddValue(StringTable.GetString2(-1716755302), SettingsStore.GetSetting(StringTable.GetString2(-1716755339)));
+            header.SetValue(StringTable.GetString2(-1716755302), SettingsStore.GetSetting(StringTable.GetString2(-1716755339)));
         }
         // The custom header supplies three address lines. The stored branch writes four values,
         // including one key the custom branch never sets.
         if (Settings2.UseCustomHeader)
         {
-            header.AddValue(StringTable.GetString2(-1716755354), Settings2.CustomAddressLine1);
-            header.AddValue(StringTable.GetString2(-1716755352), Settings2.CustomAddressLine2);
-            header.AddValue(StringTable.GetString2(-1716755366), Settings2.CustomAddressLine3);
+            header.SetValue(StringTable.GetString2(-1716755354), Settings2.CustomAddressLine1);
+            header.SetValue(StringTable.GetString2(-1716755352), Settings2.CustomAddressLine2);
+            header.SetValue(StringTable.GetString2(-1716755366), Settings2.CustomAddressLine3);
         }
         else
         {
-            header.AddValue(StringTable.GetString2(-1716755354), SettingsStore.GetSetting(StringTable.GetString2(-1716755392)));
-            header.AddValue(StringTable.GetString2(-1716755394), SettingsStore.GetSetting(StringTable.GetString2(-1716755424)));
-            header.AddValue(StringTable.GetString2(-1716755352), SettingsStore.GetSetting(StringTable.GetString2(-1716755426)));
-            header.AddValue(StringTable.GetString2(-1716755366), SettingsStore.GetSetting(StringTable.GetString2(-1716755441)));
+            header.SetValue(StringTable.GetString2(-1716755354), SettingsStore.GetSetting(StringTable.GetString2(-1716755392)));
+            header.SetValue(StringTable.GetString2(-1716755394), SettingsStore.GetSetting(StringTable.GetString2(-1716755424)));
+            header.SetValue(StringTable.GetString2(-1716755352), SettingsStore.GetSetting(StringTable.GetString2(-1716755426)));
+            header.SetValue(StringTable.GetString2(-1716755366), SettingsStore.GetSetting(StringTable.GetString2(-1716755441)));
         }
-        header.AddValue(StringTable.GetString2(-1716754447), SettingsStore.GetSetting(StringTable.GetString2(-1716754458)));
-        header.AddValue(StringTable.GetString2(-1716754473), SettingsStore.GetSetting(StringTable.GetString2(-1716754467)));
-        header.AddValue(StringTable.GetString2(-1716754485), sPeriode);
-        dtHeader = header.ToDataTable();
+        header.SetValue(StringTable.GetString2(-1716754447), SettingsStore.GetSetting(StringTable.GetString2(-1716754458)));
+        header.SetValue(StringTable.GetString2(-1716754473), SettingsStore.GetSetting(StringTable.GetString2(-1716754467)));
+        header.SetValue(StringTable.GetString2(-1716754485), sPeriode);
+        dtHeader = header.GetTable();
         R_DataSet.Tables.Add(dtHeader);
     }
 

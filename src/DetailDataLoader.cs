@@ -83,7 +83,7 @@ internal sealed class DetailDataLoader
 
         ReportRowTable cpin = new ReportRowTable();
 
-        dtTable = cpin.aopf();
+        dtTable = cpin.GetTable();
         _ds.Tables.Add(dtTable);
 
         return _ds;

@@ -65,29 +65,29 @@ internal sealed class DetailedDataSetBuilder {
 		table = null;
 		headerRows = new ReportRowTable();
 		if (Settings2.IsHighlighted) {
-			headerRows.abgq(StringTable.GetString2(-1716755302), Settings2.aiod);
+			headerRows.SetValue(StringTable.GetString2(-1716755302), Settings2.aiod);
 		} else {
-			headerRows.abgq(StringTable.GetString2(-1716755302), SettingsStore.GetSetting(StringTable.GetString2(-1716755339)));
+			headerRows.SetValue(StringTable.GetString2(-1716755302), SettingsStore.GetSetting(StringTable.GetString2(-1716755339)));
 		}
 		if (Settings2.aily) {
-			headerRows.abgq(StringTable.GetString2(-1716755354), Settings2.aioa);
-			headerRows.abgq(StringTable.GetString2(-1716755352), Settings2.aiob);
-			headerRows.abgq(StringTable.GetString2(-1716755366), Settings2.aioc);
+			headerRows.SetValue(StringTable.GetString2(-1716755354), Settings2.aioa);
+			headerRows.SetValue(StringTable.GetString2(-1716755352), Settings2.aiob);
+			headerRows.SetValue(StringTable.GetString2(-1716755366), Settings2.aioc);
 			// Both branches add these two extra rows under the same names, which keeps the heading
 			// table's shape the same whichever settings source is used.
-			headerRows.abgq(StringTable.GetString2(-1716543000), Settings2.aioe);
-			headerRows.abgq(StringTable.GetString2(-1716534926), Settings2.aiof);
+			headerRows.SetValue(StringTable.GetString2(-1716543000), Settings2.aioe);
+			headerRows.SetValue(StringTable.GetString2(-1716534926), Settings2.aiof);
 		} else {
-			headerRows.abgq(StringTable.GetString2(-1716755354), SettingsStore.GetSetting(StringTable.GetString2(-1716755392)));
-			headerRows.abgq(StringTable.GetString2(-1716755394), SettingsStore.GetSetting(StringTable.GetString2(-1716755424)));
-			headerRows.abgq(StringTable.GetString2(-1716755352), SettingsStore.GetSetting(StringTable.GetString2(-1716755426)));
-			headerRows.abgq(StringTable.GetString2(-1716755366), SettingsStore.GetSetting(StringTable.GetString2(-1716755441)));
-			headerRows.abgq(StringTable.GetString2(-1716543000), SettingsStore.GetSetting(StringTable.GetString2(-1716685303)));
-			headerRows.abgq(StringTable.GetString2(-1716534926), SettingsStore.GetSetting(StringTable.GetString2(-1716686343)));
+			headerRows.SetValue(StringTable.GetString2(-1716755354), SettingsStore.GetSetting(StringTable.GetString2(-1716755392)));
+			headerRows.SetValue(StringTable.GetString2(-1716755394), SettingsStore.GetSetting(StringTable.GetString2(-1716755424)));
+			headerRows.SetValue(StringTable.GetString2(-1716755352), SettingsStore.GetSetting(StringTable.GetString2(-1716755426)));
+			headerRows.SetValue(StringTable.GetString2(-1716755366), SettingsStore.GetSetting(StringTable.GetString2(-1716755441)));
+			headerRows.SetValue(StringTable.GetString2(-1716543000), SettingsStore.GetSetting(StringTable.GetString2(-1716685303)));
+			headerRows.SetValue(StringTable.GetString2(-1716534926), SettingsStore.GetSetting(StringTable.GetString2(-1716686343)));
 		}
-		headerRows.abgq(StringTable.GetString2(-1716754447), SettingsStore.GetSetting(StringTable.GetString2(-1716754458)));
-		headerRows.abgq(StringTable.GetString2(-1716754473), SettingsStore.GetSetting(StringTable.GetString2(-1716754467)));
-		table = headerRows.aopf();
+		headerRows.SetValue(StringTable.GetString2(-1716754447), SettingsStore.GetSetting(StringTable.GetString2(-1716754458)));
+		headerRows.SetValue(StringTable.GetString2(-1716754473), SettingsStore.GetSetting(StringTable.GetString2(-1716754467)));
+		table = headerRows.GetTable();
 		dataSet.Tables.Add(table);
 		return dataSet;
 	}

@@ -235,13 +235,13 @@ public sealed class DrawerLedgerReportForm : DevExpress.XtraEditors.XtraForm
         string dateFormat = StringTable.GetString2(-1716523078);
         string period = StringTable.GetString2(-1716755285) + dateFrom.ToString(dateFormat) + separator + dateTo.ToString(dateFormat);
 
-        rows.AddRow(StringTable.GetString2(-1716754485), period);
-        rows.AddRow(StringTable.GetString2(-1716733936), storeFromEdit.Text + separator + storeToEdit.Text);
-        rows.AddRow(StringTable.GetString2(-1716733938), terminalFromLookUp.Text + separator + terminalToLookUp.Text);
-        rows.AddRow(StringTable.GetString2(-1716904430), cashDrawerCombo.Text);
-        rows.AddRow(StringTable.GetString2(-1716904448), bagCombo.Text);
+        rows.SetValue(StringTable.GetString2(-1716754485), period);
+        rows.SetValue(StringTable.GetString2(-1716733936), storeFromEdit.Text + separator + storeToEdit.Text);
+        rows.SetValue(StringTable.GetString2(-1716733938), terminalFromLookUp.Text + separator + terminalToLookUp.Text);
+        rows.SetValue(StringTable.GetString2(-1716904430), cashDrawerCombo.Text);
+        rows.SetValue(StringTable.GetString2(-1716904448), bagCombo.Text);
 
-        dt = rows.ToDataTable();
+        dt = rows.GetTable();
         dataSet.Tables.Add(dt);
     }
 

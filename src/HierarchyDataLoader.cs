@@ -75,7 +75,7 @@ internal sealed class HierarchyDataLoader
         dataTable = null;
         // The row helper table is added after the relations and takes no part in them.
         ReportRowTable rowTable = new ReportRowTable();
-        dataTable = rowTable.aopf();
+        dataTable = rowTable.GetTable();
         this.dataSet.Tables.Add(dataTable);
         return this.dataSet;
     }

@@ -777,34 +777,34 @@ public sealed class ItemMovementReportForm : DevExpress.XtraEditors.XtraForm {
         ReportRowTable headerRows = new ReportRowTable();
         string period = StringTable.GetString2(-1716755285) + dateFrom.ToString(StringTable.GetString2(-1716523078)) + StringTable.GetString2(-1716777226) + dateTo.ToString(StringTable.GetString2(-1716523078)); 
         if (Settings2.IsHighlighted) {
-            headerRows.AddValue(StringTable.GetString2(-1716755302), Settings2.HeaderTitle);
+            headerRows.SetValue(StringTable.GetString2(-1716755302), Settings2.HeaderTitle);
         } else {
-            headerRows.AddValue(StringTable.GetString2(-1716755302), SettingsStore.GetSetting(StringTable.GetString2(-1716755339)));
+            headerRows.SetValue(StringTable.GetString2(-1716755302), SettingsStore.GetSetting(StringTable.GetString2(-1716755339)));
         }
         if (Settings2.UseHeaderLines) {
 
-            headerRows.AddValue(StringTable.GetString2(-1716755354), Settings2.HeaderLine1);
-            headerRows.AddValue(StringTable.GetString2(-1716755352), Settings2.HeaderLine2);
-            headerRows.AddValue(StringTable.GetString2(-1716755366), Settings2.HeaderLine3);
+            headerRows.SetValue(StringTable.GetString2(-1716755354), Settings2.HeaderLine1);
+            headerRows.SetValue(StringTable.GetString2(-1716755352), Settings2.HeaderLine2);
+            headerRows.SetValue(StringTable.GetString2(-1716755366), Settings2.HeaderLine3);
         } else {
             // This branch adds one more key than the header-lines branch, so the header table's
             // columns differ between the two modes.
-            headerRows.AddValue(StringTable.GetString2(-1716755354), SettingsStore.GetSetting(StringTable.GetString2(-1716755392)));
-            headerRows.AddValue(StringTable.GetString2(-1716755394), SettingsStore.GetSetting(StringTable.GetString2(-1716755424)));
+            headerRows.SetValue(StringTable.GetString2(-1716755354), SettingsStore.GetSetting(StringTable.GetString2(-1716755392)));
+            headerRows.SetValue(StringTable.GetString2(-1716755394), SettingsStore.GetSetting(StringTable.GetString2(-1716755424)));
 
-            headerRows.AddValue(StringTable.GetString2(-1716755352), SettingsStore.GetSetting(StringTable.GetString2(-1716755426)));
+            headerRows.SetValue(StringTable.GetString2(-1716755352), SettingsStore.GetSetting(StringTable.GetString2(-1716755426)));
                 
-            headerRows.AddValue(StringTable.GetString2(-1716755366), SettingsStore.GetSetting(StringTable.GetString2(-1716755441)));
+            headerRows.SetValue(StringTable.GetString2(-1716755366), SettingsStore.GetSetting(StringTable.GetString2(-1716755441)));
 
                 }
 
-        headerRows.AddValue(StringTable.GetString2(-1716754447), SettingsStore.GetSetting(StringTable.GetString2(-1716754458)));
+        headerRows.SetValue(StringTable.GetString2(-1716754447), SettingsStore.GetSetting(StringTable.GetString2(-1716754458)));
         
         
-        headerRows.AddValue(StringTable.GetString2(-1716754473), SettingsStore.GetSetting(StringTable.GetString2(-1716754467)));
+        headerRows.SetValue(StringTable.GetString2(-1716754473), SettingsStore.GetSetting(StringTable.GetString2(-1716754467)));
         
-        headerRows.AddValue(StringTable.GetString2(-1716754485), period);
-        headerTable = headerRows.ToDataTable();
+        headerRows.SetValue(StringTable.GetString2(-1716754485), period);
+        headerTable = headerRows.GetTable();
         reportData.Tables.Add(headerTable);
     }
     /// <summary>

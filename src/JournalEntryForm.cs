@@ -429,11 +429,11 @@ public sealed class JournalEntryForm : DevExpress.XtraEditors.XtraForm
         this.reportData.Tables.Add(this.resultTable);
         DataTable headerTable = null;
         ReportRowTable rowTable = new ReportRowTable();
-        rowTable.abgq("打印标题", this.Text);
-        rowTable.abgq("科目编码", this.subjectSelectEdit.Text);
-        rowTable.abgq("元素编码", this.summaryEdit.Text);
-        rowTable.abgq("INIT_L_YWMH", this.TJ);
-        headerTable = rowTable.aopf();
+        rowTable.SetValue("打印标题", this.Text);
+        rowTable.SetValue("科目编码", this.subjectSelectEdit.Text);
+        rowTable.SetValue("元素编码", this.summaryEdit.Text);
+        rowTable.SetValue("INIT_L_YWMH", this.TJ);
+        headerTable = rowTable.GetTable();
         this.reportData.Tables.Add(headerTable);
     }
 

@@ -290,29 +290,29 @@ public sealed partial class LedgerReportForm2 : DevExpress.XtraEditors.XtraForm
 
 		ReportRowTable rows = new ReportRowTable();
 		if (Settings2.IsHighlighted) {
-			rows.AddValue(StringTable.GetString2(-1716755302), Settings2.HeaderName);
+			rows.SetValue(StringTable.GetString2(-1716755302), Settings2.HeaderName);
 		} else {
-			rows.AddValue(StringTable.GetString2(-1716755302), SettingsStore.GetSetting(StringTable.GetString2(-1716755339)));
+			rows.SetValue(StringTable.GetString2(-1716755302), SettingsStore.GetSetting(StringTable.GetString2(-1716755339)));
 		}
 
 		if (Settings2.UseCustomAddress) {
-			rows.AddValue(StringTable.GetString2(-1716755354), Settings2.AddressLine1);
-			rows.AddValue(StringTable.GetString2(-1716755352), Settings2.AddressLine2);
-			rows.AddValue(StringTable.GetString2(-1716755366), Settings2.AddressLine3);
+			rows.SetValue(StringTable.GetString2(-1716755354), Settings2.AddressLine1);
+			rows.SetValue(StringTable.GetString2(-1716755352), Settings2.AddressLine2);
+			rows.SetValue(StringTable.GetString2(-1716755366), Settings2.AddressLine3);
 		} else {
-			rows.AddValue(StringTable.GetString2(-1716755354), SettingsStore.GetSetting(StringTable.GetString2(-1716755392)));
-			rows.AddValue(StringTable.GetString2(-1716755394), SettingsStore.GetSetting(StringTable.GetString2(-1716755424)));
-			rows.AddValue(StringTable.GetString2(-1716755352), SettingsStore.GetSetting(StringTable.GetString2(-1716755426)));
-			rows.AddValue(StringTable.GetString2(-1716755366), SettingsStore.GetSetting(StringTable.GetString2(-1716755441)));
+			rows.SetValue(StringTable.GetString2(-1716755354), SettingsStore.GetSetting(StringTable.GetString2(-1716755392)));
+			rows.SetValue(StringTable.GetString2(-1716755394), SettingsStore.GetSetting(StringTable.GetString2(-1716755424)));
+			rows.SetValue(StringTable.GetString2(-1716755352), SettingsStore.GetSetting(StringTable.GetString2(-1716755426)));
+			rows.SetValue(StringTable.GetString2(-1716755366), SettingsStore.GetSetting(StringTable.GetString2(-1716755441)));
 		}
 
-		rows.AddValue(StringTable.GetString2(-1716754447), SettingsStore.GetSetting(StringTable.GetString2(-1716754458)));
-		rows.AddValue(StringTable.GetString2(-1716754473), SettingsStore.GetSetting(StringTable.GetString2(-1716754467)));
-		rows.AddValue(StringTable.GetString2(-1716754485), periode);
-		rows.AddValue(StringTable.GetString2(-1716733936), cmbKodeSupplier.Text);
-		rows.AddValue(StringTable.GetString2(-1716733938), lblKodeSupplier.Text);
+		rows.SetValue(StringTable.GetString2(-1716754447), SettingsStore.GetSetting(StringTable.GetString2(-1716754458)));
+		rows.SetValue(StringTable.GetString2(-1716754473), SettingsStore.GetSetting(StringTable.GetString2(-1716754467)));
+		rows.SetValue(StringTable.GetString2(-1716754485), periode);
+		rows.SetValue(StringTable.GetString2(-1716733936), cmbKodeSupplier.Text);
+		rows.SetValue(StringTable.GetString2(-1716733938), lblKodeSupplier.Text);
 
-		header = rows.ToTable();
+		header = rows.GetTable();
 		ds1.Tables.Add(header);
 	}
 

@@ -76,24 +76,24 @@ public sealed class LookupReportForm : XtraForm
         ReportRowTable report = new ReportRowTable();
         // The address comes from the settings object when IsHighlighted is set, otherwise from the
         // stored "Office - 1" value.
-        if (Settings2.IsHighlighted) { report.addParam("eigestRepAdd", Settings2.CompanyAddress); }
-        else { report.addParam("eigestRepAdd", SettingsStore.GetSetting("Office - 1")); }
+        if (Settings2.IsHighlighted) { report.SetValue("eigestRepAdd", Settings2.CompanyAddress); }
+        else { report.SetValue("eigestRepAdd", SettingsStore.GetSetting("Office - 1")); }
         if (Settings2.UseCustomErrorLines)
         {
-            report.addParam("eigestRepError", Settings2.ErrorLine1);
-            report.addParam("eigestRepError1", Settings2.ErrorLine2);
-            report.addParam("eigestRepError2", Settings2.ErrorLine3);
+            report.SetValue("eigestRepError", Settings2.ErrorLine1);
+            report.SetValue("eigestRepError1", Settings2.ErrorLine2);
+            report.SetValue("eigestRepError2", Settings2.ErrorLine3);
         }
         else
         {
-            report.addParam("eigestRepError", SettingsStore.GetSetting("Install Error"));
-            report.addParam(StringTable.GetString2(-1716755394), SettingsStore.GetSetting(StringTable.GetString2(-1716755424)));
-            report.addParam("eigestRepError1", SettingsStore.GetSetting("Install Error"));
-            report.addParam("eigestRepError2", SettingsStore.GetSetting("Install Error"));
+            report.SetValue("eigestRepError", SettingsStore.GetSetting("Install Error"));
+            report.SetValue(StringTable.GetString2(-1716755394), SettingsStore.GetSetting(StringTable.GetString2(-1716755424)));
+            report.SetValue("eigestRepError1", SettingsStore.GetSetting("Install Error"));
+            report.SetValue("eigestRepError2", SettingsStore.GetSetting("Install Error"));
         }
-        report.addParam("eCap", SettingsStore.GetSetting("Catatan"));
-        report.addParam("eSubT", SettingsStore.GetSetting("Health Check By: "));
-        dataTable = report.generate();
+        report.SetValue("eCap", SettingsStore.GetSetting("Catatan"));
+        report.SetValue("eSubT", SettingsStore.GetSetting("Health Check By: "));
+        dataTable = report.GetTable();
         m_dataset.Tables.Add(dataTable);
     }
     /// <summary>

@@ -294,38 +294,38 @@ public sealed class MonthlyReportForm2 : DevExpress.XtraEditors.XtraForm
         }
         else ls_period = StringTable.GetString2(-1716755285) + _endDate.ToString(StringTable.GetString2(-1716523078));
 
-        ezdPbs_load_cond.AddRow(StringTable.GetString2(-1716755302), SettingsStore.GetSetting(StringTable.GetString2(-1716755339)));
+        ezdPbs_load_cond.SetValue(StringTable.GetString2(-1716755302), SettingsStore.GetSetting(StringTable.GetString2(-1716755339)));
 
         if (Settings2.IsHighlighted)
         {
-            ezdPbs_load_cond.AddRow(StringTable.GetString2(-1716755302), Settings2.HighlightTitle);
+            ezdPbs_load_cond.SetValue(StringTable.GetString2(-1716755302), Settings2.HighlightTitle);
         }
         else
         {
-            ezdPbs_load_cond.AddRow(StringTable.GetString2(-1716755302), SettingsStore.GetSetting(StringTable.GetString2(-1716755339)));
+            ezdPbs_load_cond.SetValue(StringTable.GetString2(-1716755302), SettingsStore.GetSetting(StringTable.GetString2(-1716755339)));
         }
 
         if (Settings2.UseCustomTitle)
         {
-            ezdPbs_load_cond.AddRow(StringTable.GetString2(-1716755354), Settings2.CustomTitle1);
-            ezdPbs_load_cond.AddRow(StringTable.GetString2(-1716755352), Settings2.CustomTitle2);
-            ezdPbs_load_cond.AddRow(StringTable.GetString2(-1716755366), Settings2.CustomTitle3);
+            ezdPbs_load_cond.SetValue(StringTable.GetString2(-1716755354), Settings2.CustomTitle1);
+            ezdPbs_load_cond.SetValue(StringTable.GetString2(-1716755352), Settings2.CustomTitle2);
+            ezdPbs_load_cond.SetValue(StringTable.GetString2(-1716755366), Settings2.CustomTitle3);
         }
         else
         {
-            ezdPbs_load_cond.AddRow(StringTable.GetString2(-1716755354), SettingsStore.GetSetting(StringTable.GetString2(-1716755392)));
-            ezdPbs_load_cond.AddRow(StringTable.GetString2(-1716755394), SettingsStore.GetSetting(StringTable.GetString2(-1716755424)));
-            ezdPbs_load_cond.AddRow(StringTable.GetString2(-1716755352), SettingsStore.GetSetting(StringTable.GetString2(-1716755426)));
-            ezdPbs_load_cond.AddRow(StringTable.GetString2(-1716755366), SettingsStore.GetSetting(StringTable.GetString2(-1716755441)));
+            ezdPbs_load_cond.SetValue(StringTable.GetString2(-1716755354), SettingsStore.GetSetting(StringTable.GetString2(-1716755392)));
+            ezdPbs_load_cond.SetValue(StringTable.GetString2(-1716755394), SettingsStore.GetSetting(StringTable.GetString2(-1716755424)));
+            ezdPbs_load_cond.SetValue(StringTable.GetString2(-1716755352), SettingsStore.GetSetting(StringTable.GetString2(-1716755426)));
+            ezdPbs_load_cond.SetValue(StringTable.GetString2(-1716755366), SettingsStore.GetSetting(StringTable.GetString2(-1716755441)));
         }
 
-        ezdPbs_load_cond.AddRow(StringTable.GetString2(-1716754447), SettingsStore.GetSetting(StringTable.GetString2(-1716754458)));
-        ezdPbs_load_cond.AddRow(StringTable.GetString2(-1716754473), SettingsStore.GetSetting(StringTable.GetString2(-1716754467)));
-        ezdPbs_load_cond.AddRow(StringTable.GetString2(-1716754485), ls_period);
-        ezdPbs_load_cond.AddRow(StringTable.GetString2(-1716733936), StringTable.GetString2(-1716893124) + _reportTypeCombo.EditValue.ToString());
-        ezdPbs_load_cond.AddRow(StringTable.GetString2(-1716733938), StringTable.GetString2(-1716893164)+ _memberTypeLookUp.Text);
+        ezdPbs_load_cond.SetValue(StringTable.GetString2(-1716754447), SettingsStore.GetSetting(StringTable.GetString2(-1716754458)));
+        ezdPbs_load_cond.SetValue(StringTable.GetString2(-1716754473), SettingsStore.GetSetting(StringTable.GetString2(-1716754467)));
+        ezdPbs_load_cond.SetValue(StringTable.GetString2(-1716754485), ls_period);
+        ezdPbs_load_cond.SetValue(StringTable.GetString2(-1716733936), StringTable.GetString2(-1716893124) + _reportTypeCombo.EditValue.ToString());
+        ezdPbs_load_cond.SetValue(StringTable.GetString2(-1716733938), StringTable.GetString2(-1716893164)+ _memberTypeLookUp.Text);
 
-        ldt_load_cond = ezdPbs_load_cond.ToDataTable();
+        ldt_load_cond = ezdPbs_load_cond.GetTable();
         _reportData.Tables.Add(ldt_load_cond);
     }
 

@@ -103,41 +103,41 @@ public sealed class MonthlyReportForm3 : XtraForm
         ReportRowTable rowTable = new ReportRowTable();
         if (Settings2.IsHighlighted)
         {
-            rowTable.AddValue(StringTable.GetString2(-1716755302), Settings2.CustomTitle);
+            rowTable.SetValue(StringTable.GetString2(-1716755302), Settings2.CustomTitle);
         }
         else
         {
-            rowTable.AddValue(StringTable.GetString2(-1716755302), SettingsStore.GetSetting(StringTable.GetString2(-1716755339)));
+            rowTable.SetValue(StringTable.GetString2(-1716755302), SettingsStore.GetSetting(StringTable.GetString2(-1716755339)));
         }
         if (Settings2.UseCustomAddress)
         {
-            rowTable.AddValue(StringTable.GetString2(-1716755354), Settings2.CustomAddress1);
-            rowTable.AddValue(StringTable.GetString2(-1716755352), Settings2.CustomAddress2);
-            rowTable.AddValue(StringTable.GetString2(-1716755366), Settings2.CustomAddress3);
+            rowTable.SetValue(StringTable.GetString2(-1716755354), Settings2.CustomAddress1);
+            rowTable.SetValue(StringTable.GetString2(-1716755352), Settings2.CustomAddress2);
+            rowTable.SetValue(StringTable.GetString2(-1716755366), Settings2.CustomAddress3);
         }
         else
         {
-            rowTable.AddValue(StringTable.GetString2(-1716755354), SettingsStore.GetSetting(StringTable.GetString2(-1716755392)));
-            rowTable.AddValue(StringTable.GetString2(-1716755394), SettingsStore.GetSetting(StringTable.GetString2(-1716755424)));
-            rowTable.AddValue(StringTable.GetString2(-1716755352), SettingsStore.GetSetting(StringTable.GetString2(-1716755426)));
-            rowTable.AddValue(StringTable.GetString2(-1716755366), SettingsStore.GetSetting(StringTable.GetString2(-1716755441)));
+            rowTable.SetValue(StringTable.GetString2(-1716755354), SettingsStore.GetSetting(StringTable.GetString2(-1716755392)));
+            rowTable.SetValue(StringTable.GetString2(-1716755394), SettingsStore.GetSetting(StringTable.GetString2(-1716755424)));
+            rowTable.SetValue(StringTable.GetString2(-1716755352), SettingsStore.GetSetting(StringTable.GetString2(-1716755426)));
+            rowTable.SetValue(StringTable.GetString2(-1716755366), SettingsStore.GetSetting(StringTable.GetString2(-1716755441)));
         }
-        rowTable.AddValue(StringTable.GetString2(-1716754447), SettingsStore.GetSetting(StringTable.GetString2(-1716754458)));
-        rowTable.AddValue(StringTable.GetString2(-1716754473), SettingsStore.GetSetting(StringTable.GetString2(-1716754467)));
-        rowTable.AddValue(StringTable.GetString2(-1716754485), periodeText);
-        rowTable.AddValue(StringTable.GetString2(-1716733936), DateTime.Now.ToLongDateString());
-        rowTable.AddValue(StringTable.GetString2(-1716905581), spinTahun.Text);
-        rowTable.AddValue(StringTable.GetString2(-1716905586), cboBulan.Text);
-        rowTable.AddValue(StringTable.GetString2(-1716905606), StringTable.GetString2(-1717557929));
-        rowTable.AddValue(StringTable.GetString2(-1716905642), StringTable.GetString2(-1717557926));
-        rowTable.AddValue(StringTable.GetString2(-1716905663), StringTable.GetString2(-1717557952));
-        rowTable.AddValue(StringTable.GetString2(-1716760397), StringTable.GetString2(-1717557953));
+        rowTable.SetValue(StringTable.GetString2(-1716754447), SettingsStore.GetSetting(StringTable.GetString2(-1716754458)));
+        rowTable.SetValue(StringTable.GetString2(-1716754473), SettingsStore.GetSetting(StringTable.GetString2(-1716754467)));
+        rowTable.SetValue(StringTable.GetString2(-1716754485), periodeText);
+        rowTable.SetValue(StringTable.GetString2(-1716733936), DateTime.Now.ToLongDateString());
+        rowTable.SetValue(StringTable.GetString2(-1716905581), spinTahun.Text);
+        rowTable.SetValue(StringTable.GetString2(-1716905586), cboBulan.Text);
+        rowTable.SetValue(StringTable.GetString2(-1716905606), StringTable.GetString2(-1717557929));
+        rowTable.SetValue(StringTable.GetString2(-1716905642), StringTable.GetString2(-1717557926));
+        rowTable.SetValue(StringTable.GetString2(-1716905663), StringTable.GetString2(-1717557952));
+        rowTable.SetValue(StringTable.GetString2(-1716760397), StringTable.GetString2(-1717557953));
         // The amount in words is built from a fixed 10000, not from any journal total.
-        rowTable.AddValue(StringTable.GetString2(-1717557982), NumberToWords.ToWords(new decimal(10000)));
+        rowTable.SetValue(StringTable.GetString2(-1717557982), NumberToWords.ToWords(new decimal(10000)));
         // The field name carries the month number 1 to 12, so each month fills a differently named
         // field.
-        rowTable.AddValue(StringTable.GetString2(-1716883620) + Convert.ToString(cboBulan.SelectedIndex + 1), StringTable.GetString2(-1716767635));
-        hasil = rowTable.ToDataTable();
+        rowTable.SetValue(StringTable.GetString2(-1716883620) + Convert.ToString(cboBulan.SelectedIndex + 1), StringTable.GetString2(-1716767635));
+        hasil = rowTable.GetTable();
         return hasil;
     }
 

@@ -150,7 +150,7 @@ public sealed class MonthlyReportForm4 : XtraForm
                     _dt1.SetValue("ReportTitle6", SettingsStore.GetSetting("0000000000"));
                     _dt1.SetValue("ReportPrintDate", _periodText);
                     //
-                    _dt2 = _dt1.ToDataTable();
+                    _dt2 = _dt1.GetTable();
                     //
                     reportData.Tables.Add(_dt2);
         #endregion

@@ -441,32 +441,32 @@ public sealed partial class MonthlyReportForm5 : DevExpress.XtraEditors.XtraForm
 
     if (Settings2.IsHighlighted)
     {
-        sql.Append(StringTable.GetString2(-1716755302), Settings2.HeaderName);
+        sql.SetValue(StringTable.GetString2(-1716755302), Settings2.HeaderName);
     }
     else
     {
-        sql.Append(StringTable.GetString2(-1716755302), SettingsStore.GetSetting(StringTable.GetString2(-1716755339)));
+        sql.SetValue(StringTable.GetString2(-1716755302), SettingsStore.GetSetting(StringTable.GetString2(-1716755339)));
     }
 
     if (Settings2.UseCustomHeader)
     {
-        sql.Append(StringTable.GetString2(-1716755354), Settings2.HeaderLine1);
-        sql.Append(StringTable.GetString2(-1716755352), Settings2.HeaderLine2);
-        sql.Append(StringTable.GetString2(-1716755366), Settings2.HeaderLine3);
+        sql.SetValue(StringTable.GetString2(-1716755354), Settings2.HeaderLine1);
+        sql.SetValue(StringTable.GetString2(-1716755352), Settings2.HeaderLine2);
+        sql.SetValue(StringTable.GetString2(-1716755366), Settings2.HeaderLine3);
     }
     else
     {
-        sql.Append(StringTable.GetString2(-1716755354), SettingsStore.GetSetting(StringTable.GetString2(-1716755392)));
-        sql.Append(StringTable.GetString2(-1716755394), SettingsStore.GetSetting(StringTable.GetString2(-1716755424)));
-        sql.Append(StringTable.GetString2(-1716755352), SettingsStore.GetSetting(StringTable.GetString2(-1716755426)));
-        sql.Append(StringTable.GetString2(-1716755366), SettingsStore.GetSetting(StringTable.GetString2(-1716755441)));
+        sql.SetValue(StringTable.GetString2(-1716755354), SettingsStore.GetSetting(StringTable.GetString2(-1716755392)));
+        sql.SetValue(StringTable.GetString2(-1716755394), SettingsStore.GetSetting(StringTable.GetString2(-1716755424)));
+        sql.SetValue(StringTable.GetString2(-1716755352), SettingsStore.GetSetting(StringTable.GetString2(-1716755426)));
+        sql.SetValue(StringTable.GetString2(-1716755366), SettingsStore.GetSetting(StringTable.GetString2(-1716755441)));
     }
 
-    sql.Append(StringTable.GetString2(-1716754447), SettingsStore.GetSetting(StringTable.GetString2(-1716754458)));
-    sql.Append(StringTable.GetString2(-1716754473), SettingsStore.GetSetting(StringTable.GetString2(-1716754467)));
-    sql.Append(StringTable.GetString2(-1716754485), strBulanTahun);
+    sql.SetValue(StringTable.GetString2(-1716754447), SettingsStore.GetSetting(StringTable.GetString2(-1716754458)));
+    sql.SetValue(StringTable.GetString2(-1716754473), SettingsStore.GetSetting(StringTable.GetString2(-1716754467)));
+    sql.SetValue(StringTable.GetString2(-1716754485), strBulanTahun);
 
-    dtDaftarInventory = sql.ToDataTable();
+    dtDaftarInventory = sql.GetTable();
 
     this.ds.Tables.Add(dtDaftarInventory);
   }

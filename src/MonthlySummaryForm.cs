@@ -211,29 +211,29 @@ public sealed partial class MonthlySummaryForm : DevExpress.XtraEditors.XtraForm
             // sets "kota".
             if (Settings2.IsHighlighted)
             {
-                rowTable.AddValue("header", Settings2.CustomHeader);
+                rowTable.SetValue("header", Settings2.CustomHeader);
             }
             else
             {
-                rowTable.AddValue("header", SettingsStore.GetSetting("NamaUsaha"));
+                rowTable.SetValue("header", SettingsStore.GetSetting("NamaUsaha"));
             }
             if (Settings2.UseCustomAddress)
             {
-                rowTable.AddValue("alamat1", Settings2.CustomLine1);
-                rowTable.AddValue("alamat2", Settings2.CustomLine2);
-                rowTable.AddValue("telepon", Settings2.CustomLine3);
+                rowTable.SetValue("alamat1", Settings2.CustomLine1);
+                rowTable.SetValue("alamat2", Settings2.CustomLine2);
+                rowTable.SetValue("telepon", Settings2.CustomLine3);
             }
             else
             {
-                rowTable.AddValue("alamat1", SettingsStore.GetSetting("Alamat1"));
-                rowTable.AddValue("kota", SettingsStore.GetSetting("Kota"));
-                rowTable.AddValue("alamat2", SettingsStore.GetSetting("Alamat2"));
-                rowTable.AddValue("telepon", SettingsStore.GetSetting("Telepon"));
+                rowTable.SetValue("alamat1", SettingsStore.GetSetting("Alamat1"));
+                rowTable.SetValue("kota", SettingsStore.GetSetting("Kota"));
+                rowTable.SetValue("alamat2", SettingsStore.GetSetting("Alamat2"));
+                rowTable.SetValue("telepon", SettingsStore.GetSetting("Telepon"));
             }
-            rowTable.AddValue("footer1", SettingsStore.GetSetting("Footer1"));
-            rowTable.AddValue("footer2", SettingsStore.GetSetting("Footer2"));
-            rowTable.AddValue("periode", periode);
-            dt = rowTable.ToDataTable();
+            rowTable.SetValue("footer1", SettingsStore.GetSetting("Footer1"));
+            rowTable.SetValue("footer2", SettingsStore.GetSetting("Footer2"));
+            rowTable.SetValue("periode", periode);
+            dt = rowTable.GetTable();
             ds5.Tables.Add(dt);
         }
     }

@@ -184,29 +184,29 @@ public sealed class MonthlyValuesForm : XtraForm
 		string text = " WHERE CKAYITTARIH >= '" + this._periodStart.ToString("d") + "' AND CKAYITTARIH <= '" + this._periodEnd.ToString("d") + "'";
 		if (Settings2.IsHighlighted)
 		{
-			rowTable.abgq("_Firma", Settings2.aiod);
+			rowTable.SetValue("_Firma", Settings2.aiod);
 		}
 		else
 		{
-			rowTable.abgq("_Firma", SettingsStore.GetSetting("CFIRMAADI"));
+			rowTable.SetValue("_Firma", SettingsStore.GetSetting("CFIRMAADI"));
 		}
 		if (Settings2.aily)
 		{
-			rowTable.abgq("_Adres", Settings2.aioa);
-			rowTable.abgq("_Adres2", Settings2.aiob);
-			rowTable.abgq("_Tarih", Settings2.aioc);
+			rowTable.SetValue("_Adres", Settings2.aioa);
+			rowTable.SetValue("_Adres2", Settings2.aiob);
+			rowTable.SetValue("_Tarih", Settings2.aioc);
 		}
 		else
 		{
-			rowTable.abgq("_Adres", SettingsStore.GetSetting("CFIRMAADRESS"));
-			rowTable.abgq(StringTable.GetString2(-1716755394), SettingsStore.GetSetting(StringTable.GetString2(-1716755424)));
-			rowTable.abgq("_Adres2", SettingsStore.GetSetting("CFIRMAADRESS2"));
-			rowTable.abgq("_Tarih", SettingsStore.GetSetting("CURIH"));
+			rowTable.SetValue("_Adres", SettingsStore.GetSetting("CFIRMAADRESS"));
+			rowTable.SetValue(StringTable.GetString2(-1716755394), SettingsStore.GetSetting(StringTable.GetString2(-1716755424)));
+			rowTable.SetValue("_Adres2", SettingsStore.GetSetting("CFIRMAADRESS2"));
+			rowTable.SetValue("_Tarih", SettingsStore.GetSetting("CURIH"));
 		}
-		rowTable.abgq("_UserName", SettingsStore.GetSetting("KULLANICIADI"));
-		rowTable.abgq("_Sifre", SettingsStore.GetSetting("SIFRE"));
-		rowTable.abgq("_WhereCause", text);
-		dataTable = rowTable.aopf();
+		rowTable.SetValue("_UserName", SettingsStore.GetSetting("KULLANICIADI"));
+		rowTable.SetValue("_Sifre", SettingsStore.GetSetting("SIFRE"));
+		rowTable.SetValue("_WhereCause", text);
+		dataTable = rowTable.GetTable();
 		this._reportData.Tables.Add(dataTable);
 	}
 

@@ -318,31 +318,31 @@ public sealed class PeriodReportForm : DevExpress.XtraEditors.XtraForm
         // settings store.
         if (Settings2.IsHighlighted)
         {
-            rowTable.abgq(StringTable.GetString2(-1716755302), Settings2.aiod);
+            rowTable.SetValue(StringTable.GetString2(-1716755302), Settings2.aiod);
         }
         else
         {
-            rowTable.abgq(StringTable.GetString2(-1716755302), SettingsStore.GetSetting(StringTable.GetString2(-1716755339)));
+            rowTable.SetValue(StringTable.GetString2(-1716755302), SettingsStore.GetSetting(StringTable.GetString2(-1716755339)));
         }
         // The settings-store branch adds one more header row than the Settings2 branch. Layouts
         // relying on that row get no value for it when the flag is set.
         if (Settings2.aily)
         {
-            rowTable.abgq(StringTable.GetString2(-1716755354), Settings2.aioa);
-            rowTable.abgq(StringTable.GetString2(-1716755352), Settings2.aiob);
-            rowTable.abgq(StringTable.GetString2(-1716755366), Settings2.aioc);
+            rowTable.SetValue(StringTable.GetString2(-1716755354), Settings2.aioa);
+            rowTable.SetValue(StringTable.GetString2(-1716755352), Settings2.aiob);
+            rowTable.SetValue(StringTable.GetString2(-1716755366), Settings2.aioc);
         }
         else
         {
-            rowTable.abgq(StringTable.GetString2(-1716755354), SettingsStore.GetSetting(StringTable.GetString2(-1716755392)));
-            rowTable.abgq(StringTable.GetString2(-1716755394), SettingsStore.GetSetting(StringTable.GetString2(-1716755424)));
-            rowTable.abgq(StringTable.GetString2(-1716755352), SettingsStore.GetSetting(StringTable.GetString2(-1716755426)));
-            rowTable.abgq(StringTable.GetString2(-1716755366), SettingsStore.GetSetting(StringTable.GetString2(-1716755441)));
+            rowTable.SetValue(StringTable.GetString2(-1716755354), SettingsStore.GetSetting(StringTable.GetString2(-1716755392)));
+            rowTable.SetValue(StringTable.GetString2(-1716755394), SettingsStore.GetSetting(StringTable.GetString2(-1716755424)));
+            rowTable.SetValue(StringTable.GetString2(-1716755352), SettingsStore.GetSetting(StringTable.GetString2(-1716755426)));
+            rowTable.SetValue(StringTable.GetString2(-1716755366), SettingsStore.GetSetting(StringTable.GetString2(-1716755441)));
         }
-        rowTable.abgq(StringTable.GetString2(-1716754447), SettingsStore.GetSetting(StringTable.GetString2(-1716754458)));
-        rowTable.abgq(StringTable.GetString2(-1716754473), SettingsStore.GetSetting(StringTable.GetString2(-1716754467)));
-        rowTable.abgq(StringTable.GetString2(-1716754485), value);
-        dataTable = rowTable.aopf();
+        rowTable.SetValue(StringTable.GetString2(-1716754447), SettingsStore.GetSetting(StringTable.GetString2(-1716754458)));
+        rowTable.SetValue(StringTable.GetString2(-1716754473), SettingsStore.GetSetting(StringTable.GetString2(-1716754467)));
+        rowTable.SetValue(StringTable.GetString2(-1716754485), value);
+        dataTable = rowTable.GetTable();
         this.reportDataSet.Tables.Add(dataTable);
     }
 

@@ -130,28 +130,28 @@ public sealed class PeriodReportForm2 : DevExpress.XtraEditors.XtraForm {
         // The company name comes from the custom setting when highlighted, and from the stored
         // settings otherwise.
         if (Settings2.IsHighlighted == true) {
-            headerRows.AddRow(StringTable.GetString2(-1716755302), Settings2.CustomCompanyName);
+            headerRows.SetValue(StringTable.GetString2(-1716755302), Settings2.CustomCompanyName);
         } else {
-            headerRows.AddRow(StringTable.GetString2(-1716755302), SettingsStore.GetSetting(StringTable.GetString2(-1716755339)));
+            headerRows.SetValue(StringTable.GetString2(-1716755302), SettingsStore.GetSetting(StringTable.GetString2(-1716755339)));
         }
         // The custom header supplies three lines. The stored header supplies four, including one
         // extra key that the custom branch never sets.
         if (Settings2.UseCustomHeader == true) {
-            headerRows.AddRow(StringTable.GetString2(-1716755354), Settings2.CustomHeaderLine1);
-            headerRows.AddRow(StringTable.GetString2(-1716755352), Settings2.CustomHeaderLine2);
-            headerRows.AddRow(StringTable.GetString2(-1716755366), Settings2.CustomHeaderLine3);
+            headerRows.SetValue(StringTable.GetString2(-1716755354), Settings2.CustomHeaderLine1);
+            headerRows.SetValue(StringTable.GetString2(-1716755352), Settings2.CustomHeaderLine2);
+            headerRows.SetValue(StringTable.GetString2(-1716755366), Settings2.CustomHeaderLine3);
         } else {
-            headerRows.AddRow(StringTable.GetString2(-1716755354), SettingsStore.GetSetting(StringTable.GetString2(-1716755392)));
-            headerRows.AddRow(StringTable.GetString2(-1716755394), SettingsStore.GetSetting(StringTable.GetString2(-1716755424)));
-            headerRows.AddRow(StringTable.GetString2(-1716755352), SettingsStore.GetSetting(StringTable.GetString2(-1716755426)));
-            headerRows.AddRow(StringTable.GetString2(-1716755366), SettingsStore.GetSetting(StringTable.GetString2(-1716755441)));
+            headerRows.SetValue(StringTable.GetString2(-1716755354), SettingsStore.GetSetting(StringTable.GetString2(-1716755392)));
+            headerRows.SetValue(StringTable.GetString2(-1716755394), SettingsStore.GetSetting(StringTable.GetString2(-1716755424)));
+            headerRows.SetValue(StringTable.GetString2(-1716755352), SettingsStore.GetSetting(StringTable.GetString2(-1716755426)));
+            headerRows.SetValue(StringTable.GetString2(-1716755366), SettingsStore.GetSetting(StringTable.GetString2(-1716755441)));
         }
-        headerRows.AddRow(StringTable.GetString2(-1716754447), SettingsStore.GetSetting(StringTable.GetString2(-1716754458)));
-        headerRows.AddRow(StringTable.GetString2(-1716754473), SettingsStore.GetSetting(StringTable.GetString2(-1716754467)));
+        headerRows.SetValue(StringTable.GetString2(-1716754447), SettingsStore.GetSetting(StringTable.GetString2(-1716754458)));
+        headerRows.SetValue(StringTable.GetString2(-1716754473), SettingsStore.GetSetting(StringTable.GetString2(-1716754467)));
         // The period row shows only the picked end date, not the month range shown in the label.
-        headerRows.AddRow(StringTable.GetString2(-1716754485), periodText);
+        headerRows.SetValue(StringTable.GetString2(-1716754485), periodText);
 
-        table = headerRows.ToDataTable();
+        table = headerRows.GetTable();
 
         reportData.Tables.Add(table);
 

@@ -330,35 +330,35 @@ public sealed class RecordListForm2 : DevExpress.XtraEditors.XtraForm
 
         if (Settings2.IsHighlighted)
         {
-            header.AddValue(StringTable.GetString2(-1716755302), Settings2.CompanyName);
+            header.SetValue(StringTable.GetString2(-1716755302), Settings2.CompanyName);
         }
         else
         {
-            header.AddValue(StringTable.GetString2(-1716755302), SettingsStore.GetSetting(StringTable.GetString2(-1716755339)));
+            header.SetValue(StringTable.GetString2(-1716755302), SettingsStore.GetSetting(StringTable.GetString2(-1716755339)));
         }
 
         if (Settings2.UseCustomAddress)
         {
-            header.AddValue(StringTable.GetString2(-1716755354), Settings2.Address1);
-            header.AddValue(StringTable.GetString2(-1716755352), Settings2.Address2);
-            header.AddValue(StringTable.GetString2(-1716755366), Settings2.Address3);
+            header.SetValue(StringTable.GetString2(-1716755354), Settings2.Address1);
+            header.SetValue(StringTable.GetString2(-1716755352), Settings2.Address2);
+            header.SetValue(StringTable.GetString2(-1716755366), Settings2.Address3);
         }
         else
         {
-            header.AddValue(StringTable.GetString2(-1716755354), SettingsStore.GetSetting(StringTable.GetString2(-1716755392)));
-            header.AddValue(StringTable.GetString2(-1716755394), SettingsStore.GetSetting(StringTable.GetString2(-1716755424)));
-            header.AddValue(StringTable.GetString2(-1716755352), SettingsStore.GetSetting(StringTable.GetString2(-1716755426)));
-            header.AddValue(StringTable.GetString2(-1716755366), SettingsStore.GetSetting(StringTable.GetString2(-1716755441)));
+            header.SetValue(StringTable.GetString2(-1716755354), SettingsStore.GetSetting(StringTable.GetString2(-1716755392)));
+            header.SetValue(StringTable.GetString2(-1716755394), SettingsStore.GetSetting(StringTable.GetString2(-1716755424)));
+            header.SetValue(StringTable.GetString2(-1716755352), SettingsStore.GetSetting(StringTable.GetString2(-1716755426)));
+            header.SetValue(StringTable.GetString2(-1716755366), SettingsStore.GetSetting(StringTable.GetString2(-1716755441)));
         }
 
-        header.AddValue(StringTable.GetString2(-1716754447), SettingsStore.GetSetting(StringTable.GetString2(-1716754458)));
-        header.AddValue(StringTable.GetString2(-1716754473), SettingsStore.GetSetting(StringTable.GetString2(-1716754467)));
-        header.AddValue(StringTable.GetString2(-1716754485), this.Text);
-        header.AddValue(StringTable.GetString2(-1716733936), lookupFilter.Text);
-        header.AddValue(StringTable.GetString2(-1716733938), txtSearch.Text);
-        header.AddValue(StringTable.GetString2(-1716904430), reportTitle);
+        header.SetValue(StringTable.GetString2(-1716754447), SettingsStore.GetSetting(StringTable.GetString2(-1716754458)));
+        header.SetValue(StringTable.GetString2(-1716754473), SettingsStore.GetSetting(StringTable.GetString2(-1716754467)));
+        header.SetValue(StringTable.GetString2(-1716754485), this.Text);
+        header.SetValue(StringTable.GetString2(-1716733936), lookupFilter.Text);
+        header.SetValue(StringTable.GetString2(-1716733938), txtSearch.Text);
+        header.SetValue(StringTable.GetString2(-1716904430), reportTitle);
 
-        headerTable = header.ToTable();
+        headerTable = header.GetTable();
         printDataSet.Tables.Add(headerTable);
     }
 

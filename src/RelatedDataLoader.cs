@@ -93,28 +93,28 @@ sealed class RelatedDataLoader
         // branch adds three captions, the stored branch adds four.
         if (Settings2.IsHighlighted)
         {
-            captions.AddCaption(StringTable.GetString2(-1716755302), Settings2.KeyFieldCaption);
+            captions.SetValue(StringTable.GetString2(-1716755302), Settings2.KeyFieldCaption);
         }
         else
         {
-            captions.AddCaption(StringTable.GetString2(-1716755302), SettingsStore.GetSetting(StringTable.GetString2(-1716755339)));
+            captions.SetValue(StringTable.GetString2(-1716755302), SettingsStore.GetSetting(StringTable.GetString2(-1716755339)));
         }
         if (Settings2.UseCustomCaptions)
         {
-            captions.AddCaption(StringTable.GetString2(-1716755354), Settings2.CaptionText);
-            captions.AddCaption(StringTable.GetString2(-1716755352), Settings2.NameCaption);
-            captions.AddCaption(StringTable.GetString2(-1716755366), Settings2.UniqueCaption);
+            captions.SetValue(StringTable.GetString2(-1716755354), Settings2.CaptionText);
+            captions.SetValue(StringTable.GetString2(-1716755352), Settings2.NameCaption);
+            captions.SetValue(StringTable.GetString2(-1716755366), Settings2.UniqueCaption);
         }
         else
         {
-            captions.AddCaption(StringTable.GetString2(-1716755354), SettingsStore.GetSetting(StringTable.GetString2(-1716755392)));
-            captions.AddCaption(StringTable.GetString2(-1716755394), SettingsStore.GetSetting(StringTable.GetString2(-1716755424)));
-            captions.AddCaption(StringTable.GetString2(-1716755352), SettingsStore.GetSetting(StringTable.GetString2(-1716755426)));
-            captions.AddCaption(StringTable.GetString2(-1716755366), SettingsStore.GetSetting(StringTable.GetString2(-1716755441)));
+            captions.SetValue(StringTable.GetString2(-1716755354), SettingsStore.GetSetting(StringTable.GetString2(-1716755392)));
+            captions.SetValue(StringTable.GetString2(-1716755394), SettingsStore.GetSetting(StringTable.GetString2(-1716755424)));
+            captions.SetValue(StringTable.GetString2(-1716755352), SettingsStore.GetSetting(StringTable.GetString2(-1716755426)));
+            captions.SetValue(StringTable.GetString2(-1716755366), SettingsStore.GetSetting(StringTable.GetString2(-1716755441)));
         }
-        captions.AddCaption(StringTable.GetString2(-1716754447), SettingsStore.GetSetting(StringTable.GetString2(-1716754458)));
-        captions.AddCaption(StringTable.GetString2(-1716754473), SettingsStore.GetSetting(StringTable.GetString2(-1716754467)));
-        table = captions.BuildTable();
+        captions.SetValue(StringTable.GetString2(-1716754447), SettingsStore.GetSetting(StringTable.GetString2(-1716754458)));
+        captions.SetValue(StringTable.GetString2(-1716754473), SettingsStore.GetSetting(StringTable.GetString2(-1716754467)));
+        table = captions.GetTable();
         dataSet.Tables.Add(table);
 
         return this.dataSet;

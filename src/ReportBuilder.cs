@@ -144,23 +144,23 @@ internal sealed class ReportBuilder
         // always empty; otherwise all four come from SettingsStore.
         if (Settings2.aily)
         {
-            headerTable.abgq(StringTable.GetString2(-1716755354), Settings2.aioa);
-            headerTable.abgq(StringTable.GetString2(-1716755394), string.Empty);
-            headerTable.abgq(StringTable.GetString2(-1716755352), Settings2.aiob);
-            headerTable.abgq(StringTable.GetString2(-1716755366), Settings2.aioc);
+            headerTable.SetValue(StringTable.GetString2(-1716755354), Settings2.aioa);
+            headerTable.SetValue(StringTable.GetString2(-1716755394), string.Empty);
+            headerTable.SetValue(StringTable.GetString2(-1716755352), Settings2.aiob);
+            headerTable.SetValue(StringTable.GetString2(-1716755366), Settings2.aioc);
         }
         else
         {
-            headerTable.abgq(StringTable.GetString2(-1716755354), SettingsStore.GetSetting(StringTable.GetString2(-1716755392)));
-            headerTable.abgq(StringTable.GetString2(-1716755394), SettingsStore.GetSetting(StringTable.GetString2(-1716755424)));
-            headerTable.abgq(StringTable.GetString2(-1716755352), SettingsStore.GetSetting(StringTable.GetString2(-1716755426)));
-            headerTable.abgq(StringTable.GetString2(-1716755366), SettingsStore.GetSetting(StringTable.GetString2(-1716755441)));
+            headerTable.SetValue(StringTable.GetString2(-1716755354), SettingsStore.GetSetting(StringTable.GetString2(-1716755392)));
+            headerTable.SetValue(StringTable.GetString2(-1716755394), SettingsStore.GetSetting(StringTable.GetString2(-1716755424)));
+            headerTable.SetValue(StringTable.GetString2(-1716755352), SettingsStore.GetSetting(StringTable.GetString2(-1716755426)));
+            headerTable.SetValue(StringTable.GetString2(-1716755366), SettingsStore.GetSetting(StringTable.GetString2(-1716755441)));
         }
 
-        headerTable.abgq(StringTable.GetString2(-1716754447), SettingsStore.GetSetting(StringTable.GetString2(-1716754458)));
-        headerTable.abgq(StringTable.GetString2(-1716754473), SettingsStore.GetSetting(StringTable.GetString2(-1716754467)));
+        headerTable.SetValue(StringTable.GetString2(-1716754447), SettingsStore.GetSetting(StringTable.GetString2(-1716754458)));
+        headerTable.SetValue(StringTable.GetString2(-1716754473), SettingsStore.GetSetting(StringTable.GetString2(-1716754467)));
 
-        table = headerTable.aopf();
+        table = headerTable.GetTable();
         this.reportData.Tables.Add(table);
         return this.reportData;
 

@@ -97,7 +97,7 @@ internal sealed class ReportBuilder3
         // A second table from the row helper is added after the main table, so the main table
         // keeps index 0.
         ReportRowTable rowTable = new ReportRowTable();
-        dataTable = rowTable.aopf();
+        dataTable = rowTable.GetTable();
         this.dataSet.Tables.Add(dataTable);
         return this.dataSet;
     }
@@ -165,7 +165,7 @@ internal sealed class ReportBuilder3
         this.dataSet.Tables.Add(dataTable);
         dataTable = null;
         ReportRowTable rowTable = new ReportRowTable();
-        dataTable = rowTable.aopf();
+        dataTable = rowTable.GetTable();
         this.dataSet.Tables.Add(dataTable);
         return this.dataSet;
     }

@@ -129,7 +129,7 @@ internal sealed class ReportDataBuilder
         // The second table is added after the main table, so callers see the report rows at index
         // zero and this table at index one.
         ReportRowTable rowTable = new ReportRowTable();
-        table = rowTable.aopf();
+        table = rowTable.GetTable();
         dataSet.Tables.Add(table);
 
         return dataSet;
@@ -233,7 +233,7 @@ internal sealed class ReportDataBuilder
         table = null;
 
         ReportRowTable rowTable = new ReportRowTable();
-        table = rowTable.aopf();
+        table = rowTable.GetTable();
         dataSet.Tables.Add(table);
 
         return dataSet;

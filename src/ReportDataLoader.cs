@@ -67,7 +67,7 @@ internal sealed class ReportDataLoader
         hashTable = null;
         // This extra table is added after the relations and takes part in none of them.
         ReportRowTable Report = new ReportRowTable();
-        hashTable = Report.aopf();
+        hashTable = Report.GetTable();
         dataSet.Tables.Add(hashTable);
         return dataSet;
     }

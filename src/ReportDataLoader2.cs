@@ -87,35 +87,35 @@ internal sealed class ReportDataLoader2
         // branch there is one more entry than in the override branch.
         if (Settings2.IsHighlighted)
         {
-            rowTable.abgq(StringTable.GetString2(-1716755302), Settings2.aiod);
+            rowTable.SetValue(StringTable.GetString2(-1716755302), Settings2.aiod);
         }
         else
         {
-            rowTable.abgq(StringTable.GetString2(-1716755302), SettingsStore.GetSetting(StringTable.GetString2(-1716755339)));
+            rowTable.SetValue(StringTable.GetString2(-1716755302), SettingsStore.GetSetting(StringTable.GetString2(-1716755339)));
         }
 
         if (Settings2.aily)
         {
-            rowTable.abgq(StringTable.GetString2(-1716755354), Settings2.aioa);
-            rowTable.abgq(StringTable.GetString2(-1716755352), Settings2.aiob);
-            rowTable.abgq(StringTable.GetString2(-1716755366), Settings2.aioc);
-            rowTable.abgq(StringTable.GetString2(-1716543000), Settings2.aioe);
-            rowTable.abgq(StringTable.GetString2(-1716534926), Settings2.aiof);
+            rowTable.SetValue(StringTable.GetString2(-1716755354), Settings2.aioa);
+            rowTable.SetValue(StringTable.GetString2(-1716755352), Settings2.aiob);
+            rowTable.SetValue(StringTable.GetString2(-1716755366), Settings2.aioc);
+            rowTable.SetValue(StringTable.GetString2(-1716543000), Settings2.aioe);
+            rowTable.SetValue(StringTable.GetString2(-1716534926), Settings2.aiof);
         }
         else
         {
-            rowTable.abgq(StringTable.GetString2(-1716755354), SettingsStore.GetSetting(StringTable.GetString2(-1716755392)));
-            rowTable.abgq(StringTable.GetString2(-1716755394), SettingsStore.GetSetting(StringTable.GetString2(-1716755424)));
-            rowTable.abgq(StringTable.GetString2(-1716755352), SettingsStore.GetSetting(StringTable.GetString2(-1716755426)));
-            rowTable.abgq(StringTable.GetString2(-1716755366), SettingsStore.GetSetting(StringTable.GetString2(-1716755441)));
-            rowTable.abgq(StringTable.GetString2(-1716543000), SettingsStore.GetSetting(StringTable.GetString2(-1716685303)));
-            rowTable.abgq(StringTable.GetString2(-1716534926), SettingsStore.GetSetting(StringTable.GetString2(-1716686343)));
+            rowTable.SetValue(StringTable.GetString2(-1716755354), SettingsStore.GetSetting(StringTable.GetString2(-1716755392)));
+            rowTable.SetValue(StringTable.GetString2(-1716755394), SettingsStore.GetSetting(StringTable.GetString2(-1716755424)));
+            rowTable.SetValue(StringTable.GetString2(-1716755352), SettingsStore.GetSetting(StringTable.GetString2(-1716755426)));
+            rowTable.SetValue(StringTable.GetString2(-1716755366), SettingsStore.GetSetting(StringTable.GetString2(-1716755441)));
+            rowTable.SetValue(StringTable.GetString2(-1716543000), SettingsStore.GetSetting(StringTable.GetString2(-1716685303)));
+            rowTable.SetValue(StringTable.GetString2(-1716534926), SettingsStore.GetSetting(StringTable.GetString2(-1716686343)));
         }
 
-        rowTable.abgq(StringTable.GetString2(-1716754447), SettingsStore.GetSetting(StringTable.GetString2(-1716754458)));
-        rowTable.abgq(StringTable.GetString2(-1716754473), SettingsStore.GetSetting(StringTable.GetString2(-1716754467)));
+        rowTable.SetValue(StringTable.GetString2(-1716754447), SettingsStore.GetSetting(StringTable.GetString2(-1716754458)));
+        rowTable.SetValue(StringTable.GetString2(-1716754473), SettingsStore.GetSetting(StringTable.GetString2(-1716754467)));
 
-        dataTable = rowTable.aopf();
+        dataTable = rowTable.GetTable();
 
         dataSet.Tables.Add(dataTable);
 
@@ -473,7 +473,7 @@ internal sealed class ReportBuilder5
 
         dataTable = null;
         ReportRowTable rowTable = new ReportRowTable();
-        dataTable = rowTable.aopf();
+        dataTable = rowTable.GetTable();
 
         dataSet.Tables.Add(dataTable);
 

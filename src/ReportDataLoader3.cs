@@ -66,32 +66,32 @@ internal sealed class ReportDataLoader3
         rowTable = new ReportRowTable();
 
         if (Settings2.IsHighlighted)
-            rowTable.AddField("FP_FTHM", Settings2.PresetInvoiceNumber);
+            rowTable.SetValue("FP_FTHM", Settings2.PresetInvoiceNumber);
         else
-            rowTable.AddField("FP_FTHM", SettingsStore.GetSetting(StringTable.GetString2(-1716755339)));
+            rowTable.SetValue("FP_FTHM", SettingsStore.GetSetting(StringTable.GetString2(-1716755339)));
 
 
         // The preset branch adds no FP_SLM field, so the extra-fields table has one column fewer
         // than in the settings branch.
         if (Settings2.UsePresetNumbers) //需要加前导0
         {
-            rowTable.AddField("FP_ZHHM", Settings2.PresetSubNumber);
-            rowTable.AddField("FP_JYM", Settings2.PresetCheckCode);
-            rowTable.AddField("FP_WLPJH", Settings2.PresetLogisticsNumber);
+            rowTable.SetValue("FP_ZHHM", Settings2.PresetSubNumber);
+            rowTable.SetValue("FP_JYM", Settings2.PresetCheckCode);
+            rowTable.SetValue("FP_WLPJH", Settings2.PresetLogisticsNumber);
         }
         else
         {
-            rowTable.AddField("FP_ZHHM", SettingsStore.GetSetting(StringTable.GetString2(-1716755392)));
-            rowTable.AddField("FP_SLM", SettingsStore.GetSetting(StringTable.GetString2(-1716755424)));
-            rowTable.AddField("FP_JYM", SettingsStore.GetSetting(StringTable.GetString2(-1716755426)));
-            rowTable.AddField("FP_WLPJH", SettingsStore.GetSetting(StringTable.GetString2(-1716755441)));
+            rowTable.SetValue("FP_ZHHM", SettingsStore.GetSetting(StringTable.GetString2(-1716755392)));
+            rowTable.SetValue("FP_SLM", SettingsStore.GetSetting(StringTable.GetString2(-1716755424)));
+            rowTable.SetValue("FP_JYM", SettingsStore.GetSetting(StringTable.GetString2(-1716755426)));
+            rowTable.SetValue("FP_WLPJH", SettingsStore.GetSetting(StringTable.GetString2(-1716755441)));
         }
 
-        rowTable.AddField("BS_FWNR", SettingsStore.GetSetting(StringTable.GetString2(-1716754458))); //添加服务内容数据库中没有的字段
-        rowTable.AddField("BS_SPFZWZ", SettingsStore.GetSetting(StringTable.GetString2(-1716754467))); //添加数据库中没有的字段
+        rowTable.SetValue("BS_FWNR", SettingsStore.GetSetting(StringTable.GetString2(-1716754458))); //添加服务内容数据库中没有的字段
+        rowTable.SetValue("BS_SPFZWZ", SettingsStore.GetSetting(StringTable.GetString2(-1716754467))); //添加数据库中没有的字段
 
         // The extra fields become a third, single-row table added after the related pair.
-        dataTable = rowTable.ToDataTable();
+        dataTable = rowTable.GetTable();
         dataSet.Tables.Add(dataTable);
         return dataSet;
     }

@@ -99,30 +99,30 @@ internal sealed class ReportDataLoader4
 
         // IsHighlighted only decides where the full name comes from. The rest of the address block
         // depends on aily.
-        if (Settings2.IsHighlighted) { cpin.abgq("COMPANYFULLNAME", Settings2.aiod); }
-        else { cpin.abgq("COMPANYFULLNAME", SettingsStore.GetSetting("COMPANYFULLNAME")); }
+        if (Settings2.IsHighlighted) { cpin.SetValue("COMPANYFULLNAME", Settings2.aiod); }
+        else { cpin.SetValue("COMPANYFULLNAME", SettingsStore.GetSetting("COMPANYFULLNAME")); }
 
         if (Settings2.aily)
         {
-            cpin.abgq("COMPANYADDRESS", Settings2.aioa);
-            cpin.abgq("COMPANYREPRESENTATIVE", Settings2.aiob);
-            cpin.abgq("COMPANYPOSITION", Settings2.aioc);
+            cpin.SetValue("COMPANYADDRESS", Settings2.aioa);
+            cpin.SetValue("COMPANYREPRESENTATIVE", Settings2.aiob);
+            cpin.SetValue("COMPANYPOSITION", Settings2.aioc);
         }
         else
         {
-            cpin.abgq("COMPANYADDRESS", SettingsStore.GetSetting("COMPANYADDRESS"));
+            cpin.SetValue("COMPANYADDRESS", SettingsStore.GetSetting("COMPANYADDRESS"));
             // This extra key is written only when it comes from SettingsStore. With aily set, the
             // header has no such column.
-            cpin.abgq(StringTable.GetString2(-1716755394), SettingsStore.GetSetting(StringTable.GetString2(-1716755424)));
-            cpin.abgq("COMPANYREPRESENTATIVE", SettingsStore.GetSetting("COMPANYREPRESENTATIVE"));
-            cpin.abgq("COMPANYPOSITION", SettingsStore.GetSetting("COMPANYPOSITION"));
+            cpin.SetValue(StringTable.GetString2(-1716755394), SettingsStore.GetSetting(StringTable.GetString2(-1716755424)));
+            cpin.SetValue("COMPANYREPRESENTATIVE", SettingsStore.GetSetting("COMPANYREPRESENTATIVE"));
+            cpin.SetValue("COMPANYPOSITION", SettingsStore.GetSetting("COMPANYPOSITION"));
         }
 
         // These two fields always come from SettingsStore, whatever the flags say.
-        cpin.abgq("COMPANYADDITIONAL", SettingsStore.GetSetting("COMPANYADDITIONAL"));
-        cpin.abgq("COMPANYEXTRA", SettingsStore.GetSetting("COMPANYEXTRA"));
+        cpin.SetValue("COMPANYADDITIONAL", SettingsStore.GetSetting("COMPANYADDITIONAL"));
+        cpin.SetValue("COMPANYEXTRA", SettingsStore.GetSetting("COMPANYEXTRA"));
 
-        dt = cpin.aopf();
+        dt = cpin.GetTable();
         // The header table is added after the relations, so it is linked to no other table.
         _ds.Tables.Add(dt);
 

@@ -74,11 +74,11 @@ internal sealed class ReportDataSource
         // stored setting.
         if (Settings2.IsHighlighted)
         {
-            rowTable.AddValue(StringTable.GetString2(-1716755302), Settings2.HeaderName);
+            rowTable.SetValue(StringTable.GetString2(-1716755302), Settings2.HeaderName);
         }
         else
         {
-            rowTable.AddValue(
+            rowTable.SetValue(
                 StringTable.GetString2(-1716755302), SettingsStore.GetSetting(StringTable.GetString2(-1716755339)));
         }
 
@@ -86,23 +86,23 @@ internal sealed class ReportDataSource
         // that the custom branch leaves out, so the report must tolerate its absence.
         if (Settings2.UseCustomHeader)
         {
-            rowTable.AddValue(StringTable.GetString2(-1716755354), Settings2.HeaderLine1);
-            rowTable.AddValue(StringTable.GetString2(-1716755352), Settings2.HeaderLine2);
-            rowTable.AddValue(StringTable.GetString2(-1716755366), Settings2.HeaderLine3);
+            rowTable.SetValue(StringTable.GetString2(-1716755354), Settings2.HeaderLine1);
+            rowTable.SetValue(StringTable.GetString2(-1716755352), Settings2.HeaderLine2);
+            rowTable.SetValue(StringTable.GetString2(-1716755366), Settings2.HeaderLine3);
         }
         else
         {
-            rowTable.AddValue(StringTable.GetString2(-1716755354), SettingsStore.GetSetting(StringTable.GetString2(-1716755392)));
-            rowTable.AddValue(
+            rowTable.SetValue(StringTable.GetString2(-1716755354), SettingsStore.GetSetting(StringTable.GetString2(-1716755392)));
+            rowTable.SetValue(
                 StringTable.GetString2(-1716755394), SettingsStore.GetSetting(StringTable.GetString2(-1716755424)));
-            rowTable.AddValue(StringTable.GetString2(-1716755352), SettingsStore.GetSetting(StringTable.GetString2(-1716755426)));
-            rowTable.AddValue(StringTable.GetString2(-1716755366), SettingsStore.GetSetting(StringTable.GetString2(-1716755441)));
+            rowTable.SetValue(StringTable.GetString2(-1716755352), SettingsStore.GetSetting(StringTable.GetString2(-1716755426)));
+            rowTable.SetValue(StringTable.GetString2(-1716755366), SettingsStore.GetSetting(StringTable.GetString2(-1716755441)));
         }
 
-        rowTable.AddValue(StringTable.GetString2(-1716754447), SettingsStore.GetSetting(StringTable.GetString2(-1716754458)));
-        rowTable.AddValue(StringTable.GetString2(-1716754473), SettingsStore.GetSetting(StringTable.GetString2(-1716754467)));
+        rowTable.SetValue(StringTable.GetString2(-1716754447), SettingsStore.GetSetting(StringTable.GetString2(-1716754458)));
+        rowTable.SetValue(StringTable.GetString2(-1716754473), SettingsStore.GetSetting(StringTable.GetString2(-1716754467)));
 
-        table = rowTable.ToDataTable();
+        table = rowTable.GetTable();
 
         this.dataSet.Tables.Add(table);
 

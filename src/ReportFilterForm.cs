@@ -250,29 +250,29 @@ public sealed class ReportFilterForm : XtraForm
         string dateRange = StringTable.GetString2(-1716755285) + this.dateBegin.ToString(StringTable.GetString2(-1716523078)) + StringTable.GetString2(-1716777226) + this.dateEnd.ToString(StringTable.GetString2(-1716523078));
         if (Settings2.IsHighlighted)
         {
-            rows.AddRow(StringTable.GetString2(-1716755302), Settings2.HeaderTitle);
+            rows.SetValue(StringTable.GetString2(-1716755302), Settings2.HeaderTitle);
         }
         else
         {
-            rows.AddRow(StringTable.GetString2(-1716755302), SettingsStore.GetSetting(StringTable.GetString2(-1716755339)));
+            rows.SetValue(StringTable.GetString2(-1716755302), SettingsStore.GetSetting(StringTable.GetString2(-1716755339)));
         }
         if (Settings2.UseCustomHeader)
         {
-            rows.AddRow(StringTable.GetString2(-1716755354), Settings2.HeaderLine1);
-            rows.AddRow(StringTable.GetString2(-1716755352), Settings2.HeaderLine2);
-            rows.AddRow(StringTable.GetString2(-1716755366), Settings2.HeaderLine3);
+            rows.SetValue(StringTable.GetString2(-1716755354), Settings2.HeaderLine1);
+            rows.SetValue(StringTable.GetString2(-1716755352), Settings2.HeaderLine2);
+            rows.SetValue(StringTable.GetString2(-1716755366), Settings2.HeaderLine3);
         }
         else
         {
-            rows.AddRow(StringTable.GetString2(-1716755354), SettingsStore.GetSetting(StringTable.GetString2(-1716755392)));
-            rows.AddRow(StringTable.GetString2(-1716755394), SettingsStore.GetSetting(StringTable.GetString2(-1716755424)));
-            rows.AddRow(StringTable.GetString2(-1716755352), SettingsStore.GetSetting(StringTable.GetString2(-1716755426)));
-            rows.AddRow(StringTable.GetString2(-1716755366), SettingsStore.GetSetting(StringTable.GetString2(-1716755441)));
+            rows.SetValue(StringTable.GetString2(-1716755354), SettingsStore.GetSetting(StringTable.GetString2(-1716755392)));
+            rows.SetValue(StringTable.GetString2(-1716755394), SettingsStore.GetSetting(StringTable.GetString2(-1716755424)));
+            rows.SetValue(StringTable.GetString2(-1716755352), SettingsStore.GetSetting(StringTable.GetString2(-1716755426)));
+            rows.SetValue(StringTable.GetString2(-1716755366), SettingsStore.GetSetting(StringTable.GetString2(-1716755441)));
         }
-        rows.AddRow(StringTable.GetString2(-1716754447), SettingsStore.GetSetting(StringTable.GetString2(-1716754458)));
-        rows.AddRow(StringTable.GetString2(-1716754473), SettingsStore.GetSetting(StringTable.GetString2(-1716754467)));
-        rows.AddRow(StringTable.GetString2(-1716754485), dateRange);
-        headerTable = rows.ToDataTable();
+        rows.SetValue(StringTable.GetString2(-1716754447), SettingsStore.GetSetting(StringTable.GetString2(-1716754458)));
+        rows.SetValue(StringTable.GetString2(-1716754473), SettingsStore.GetSetting(StringTable.GetString2(-1716754467)));
+        rows.SetValue(StringTable.GetString2(-1716754485), dateRange);
+        headerTable = rows.GetTable();
         this.reportDataSet.Tables.Add(headerTable);
     }
 

@@ -247,14 +247,14 @@ public sealed class ReportFilterForm10 : global::DevExpress.XtraEditors.XtraForm
 		ReportRowTable rows = new ReportRowTable();
 		// Both dates use the same format string, so the period reads as "start, separator, end".
 		string text = StringTable.GetString2(-1716755285) + this.startDate.ToString(StringTable.GetString2(-1716523078)) + StringTable.GetString2(-1716777226) + this.endDate.ToString(StringTable.GetString2(-1716523078));
-		rows.abgq(StringTable.GetString2(-1716754485), text);
+		rows.SetValue(StringTable.GetString2(-1716754485), text);
 		// Each range is shown as "from, separator, to". An empty end still shows the separator.
-		rows.abgq(StringTable.GetString2(-1716733936), this.textCodeFrom.Text + StringTable.GetString2(-1716777226) + this.textCodeTo.Text);
-		rows.abgq(StringTable.GetString2(-1716733938), this.lookupFrom.Text + StringTable.GetString2(-1716777226) + this.lookupTo.Text);
-		rows.abgq(StringTable.GetString2(-1716904430), this.comboGroup.Text);
-		rows.abgq(StringTable.GetString2(-1716904448), this.comboStatus.Text);
-		rows.abgq(StringTable.GetString2(-1716905474), this.comboBranch.Text);
-		filterTable = rows.aopf();
+		rows.SetValue(StringTable.GetString2(-1716733936), this.textCodeFrom.Text + StringTable.GetString2(-1716777226) + this.textCodeTo.Text);
+		rows.SetValue(StringTable.GetString2(-1716733938), this.lookupFrom.Text + StringTable.GetString2(-1716777226) + this.lookupTo.Text);
+		rows.SetValue(StringTable.GetString2(-1716904430), this.comboGroup.Text);
+		rows.SetValue(StringTable.GetString2(-1716904448), this.comboStatus.Text);
+		rows.SetValue(StringTable.GetString2(-1716905474), this.comboBranch.Text);
+		filterTable = rows.GetTable();
 		this.reportData.Tables.Add(filterTable);
 	}
 

@@ -357,34 +357,34 @@ public sealed class ReportFilterForm11 : DevExpress.XtraEditors.XtraForm
         // the stored setting.
         if (Settings2.IsHighlighted)
         {
-            objZY.abgq("@company", Settings2.aiod);
+            objZY.SetValue("@company", Settings2.aiod);
         }
         else
         {
-            objZY.abgq("@company", SettingsStore.GetSetting(StringTable.GetString2(-1716755339)));
+            objZY.SetValue("@company", SettingsStore.GetSetting(StringTable.GetString2(-1716755339)));
         }
 
         // The address and phone follow the same choice; the stored-setting branch also adds one
         // more header field.
         if (Settings2.aily)
         {
-            objZY.abgq("@address1", Settings2.aioa);
-            objZY.abgq("@address2", Settings2.aiob);
-            objZY.abgq("@phone", Settings2.aioc);
+            objZY.SetValue("@address1", Settings2.aioa);
+            objZY.SetValue("@address2", Settings2.aiob);
+            objZY.SetValue("@phone", Settings2.aioc);
         }
         else
         {
-            objZY.abgq("@address1", SettingsStore.GetSetting(StringTable.GetString2(-1716755392)));
-            objZY.abgq(StringTable.GetString2(-1716755394), SettingsStore.GetSetting(StringTable.GetString2(-1716755424)));
-            objZY.abgq("@address2", SettingsStore.GetSetting(StringTable.GetString2(-1716755426)));
-            objZY.abgq("@phone", SettingsStore.GetSetting(StringTable.GetString2(-1716755441)));
+            objZY.SetValue("@address1", SettingsStore.GetSetting(StringTable.GetString2(-1716755392)));
+            objZY.SetValue(StringTable.GetString2(-1716755394), SettingsStore.GetSetting(StringTable.GetString2(-1716755424)));
+            objZY.SetValue("@address2", SettingsStore.GetSetting(StringTable.GetString2(-1716755426)));
+            objZY.SetValue("@phone", SettingsStore.GetSetting(StringTable.GetString2(-1716755441)));
         }
 
-        objZY.abgq("@username", SettingsStore.GetSetting(StringTable.GetString2(-1716754458)));
-        objZY.abgq("@title", SettingsStore.GetSetting(StringTable.GetString2(-1716754467)));
-        objZY.abgq("@timestamp", strTime);
+        objZY.SetValue("@username", SettingsStore.GetSetting(StringTable.GetString2(-1716754458)));
+        objZY.SetValue("@title", SettingsStore.GetSetting(StringTable.GetString2(-1716754467)));
+        objZY.SetValue("@timestamp", strTime);
 
-        dt = objZY.aopf();
+        dt = objZY.GetTable();
         dtSource.Tables.Add(dt);
     }
 

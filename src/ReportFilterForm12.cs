@@ -338,36 +338,36 @@ public sealed class ReportFilterForm12 : XtraForm
 		ReportRowTable header = new ReportRowTable();
 		if (Settings2.IsHighlighted)
 		{
-			header.AddValue(StringTable.GetString2(-1716755302), Settings2.HeaderTitle);
+			header.SetValue(StringTable.GetString2(-1716755302), Settings2.HeaderTitle);
 		}
 		else
 		{
-			header.AddValue(StringTable.GetString2(-1716755302), SettingsStore.GetSetting(StringTable.GetString2(-1716755339)));
+			header.SetValue(StringTable.GetString2(-1716755302), SettingsStore.GetSetting(StringTable.GetString2(-1716755339)));
 		}
 		if (Settings2.UseCustomHeader)
 		{
-			header.AddValue(StringTable.GetString2(-1716755354), Settings2.HeaderAddress);
-			header.AddValue(StringTable.GetString2(-1716755352), Settings2.HeaderPhone);
-			header.AddValue(StringTable.GetString2(-1716755366), Settings2.HeaderFax);
+			header.SetValue(StringTable.GetString2(-1716755354), Settings2.HeaderAddress);
+			header.SetValue(StringTable.GetString2(-1716755352), Settings2.HeaderPhone);
+			header.SetValue(StringTable.GetString2(-1716755366), Settings2.HeaderFax);
 		}
 		else
 		{
-			header.AddValue(StringTable.GetString2(-1716755354), SettingsStore.GetSetting(StringTable.GetString2(-1716755392)));
-			header.AddValue(StringTable.GetString2(-1716755394), SettingsStore.GetSetting(StringTable.GetString2(-1716755424)));
-			header.AddValue(StringTable.GetString2(-1716755352), SettingsStore.GetSetting(StringTable.GetString2(-1716755426)));
-			header.AddValue(StringTable.GetString2(-1716755366), SettingsStore.GetSetting(StringTable.GetString2(-1716755441)));
+			header.SetValue(StringTable.GetString2(-1716755354), SettingsStore.GetSetting(StringTable.GetString2(-1716755392)));
+			header.SetValue(StringTable.GetString2(-1716755394), SettingsStore.GetSetting(StringTable.GetString2(-1716755424)));
+			header.SetValue(StringTable.GetString2(-1716755352), SettingsStore.GetSetting(StringTable.GetString2(-1716755426)));
+			header.SetValue(StringTable.GetString2(-1716755366), SettingsStore.GetSetting(StringTable.GetString2(-1716755441)));
 		}
-		header.AddValue(StringTable.GetString2(-1716754447), SettingsStore.GetSetting(StringTable.GetString2(-1716754458)));
-		header.AddValue(StringTable.GetString2(-1716754473), SettingsStore.GetSetting(StringTable.GetString2(-1716754467)));
-		string codeRange = StringTable.GetString2(-1717500882) + txtFromCode.Text + StringTable.GetString2(-1716773190) + txtToCode.Text;
-		string groupText = StringTable.GetString2(-1717204354) + cboGroup.Text;
-		string clientText = StringTable.GetString2(-1717204400) + Convert.ToString(lookUpClient.EditValue);
-		string periodText = StringTable.GetString2(-1717204338) + cboPeriod.Text;
-		header.AddValue(StringTable.GetString2(-1716754485), codeRange);
-		header.AddValue(StringTable.GetString2(-1716733936), groupText);
-		header.AddValue(StringTable.GetString2(-1716733938), clientText);
-		header.AddValue(StringTable.GetString2(-1716904430), periodText);
-		headerTable = header.ToDataTable();
+		header.SetValue(StringTable.GetString2(-1716754447), SettingsStore.GetSetting(StringTable.GetString2(-1716754458)));
+		header.SetValue(StringTable.GetString2(-1716754473), SettingsStore.GetSetting(StringTable.GetString2(-1716754467)));
+		string codeRange = StringTable.GetString2(-1717500882) + ((Control)txtFromCode).Text + StringTable.GetString2(-1716773190) + ((Control)txtToCode).Text;
+		string groupText = StringTable.GetString2(-1717204354) + ((Control)cboGroup).Text;
+		string clientText = StringTable.GetString2(-1717204400) + Convert.ToString(((BaseEdit)lookUpClient).EditValue);
+		string periodText = StringTable.GetString2(-1717204338) + ((Control)cboPeriod).Text;
+		header.SetValue(StringTable.GetString2(-1716754485), codeRange);
+		header.SetValue(StringTable.GetString2(-1716733936), groupText);
+		header.SetValue(StringTable.GetString2(-1716733938), clientText);
+		header.SetValue(StringTable.GetString2(-1716904430), periodText);
+		headerTable = header.GetTable();
 		reportDataSet.Tables.Add(headerTable);
 	}
 

@@ -198,11 +198,11 @@ public sealed class ReportFilterForm13 : DevExpress.XtraEditors.XtraForm
         // setting. The row key stays the same either way, so the report sees one field.
         if (Settings2.IsHighlighted)
         {
-            rowTable.AddRow(StringTable.GetString2(-1716755302), Settings2.CustomTitle);
+            rowTable.SetValue(StringTable.GetString2(-1716755302), Settings2.CustomTitle);
         }
         else
         {
-            rowTable.AddRow(StringTable.GetString2(-1716755302), SettingsStore.GetSetting(StringTable.GetString2(-1716755339)));
+            rowTable.SetValue(StringTable.GetString2(-1716755302), SettingsStore.GetSetting(StringTable.GetString2(-1716755339)));
         }
 
         // The custom branch adds three rows, while the stored-settings branch adds four. The key
@@ -210,23 +210,23 @@ public sealed class ReportFilterForm13 : DevExpress.XtraEditors.XtraForm
         // are used.
         if (Settings2.UseCustomLines)
         {
-            rowTable.AddRow(StringTable.GetString2(-1716755354), Settings2.CustomLine1);
+            rowTable.SetValue(StringTable.GetString2(-1716755354), Settings2.CustomLine1);
 
-            rowTable.AddRow(StringTable.GetString2(-1716755352), Settings2.CustomLine2);
-            rowTable.AddRow(StringTable.GetString2(-1716755366), Settings2.CustomLine3);
+            rowTable.SetValue(StringTable.GetString2(-1716755352), Settings2.CustomLine2);
+            rowTable.SetValue(StringTable.GetString2(-1716755366), Settings2.CustomLine3);
         }
         else
         {
-            rowTable.AddRow(StringTable.GetString2(-1716755354), SettingsStore.GetSetting(StringTable.GetString2(-1716755392)));
-            rowTable.AddRow(StringTable.GetString2(-1716755394), SettingsStore.GetSetting(StringTable.GetString2(-1716755424)));
-            rowTable.AddRow(StringTable.GetString2(-1716755352), SettingsStore.GetSetting(StringTable.GetString2(-1716755426)));
-            rowTable.AddRow(StringTable.GetString2(-1716755366), SettingsStore.GetSetting(StringTable.GetString2(-1716755441)));
+            rowTable.SetValue(StringTable.GetString2(-1716755354), SettingsStore.GetSetting(StringTable.GetString2(-1716755392)));
+            rowTable.SetValue(StringTable.GetString2(-1716755394), SettingsStore.GetSetting(StringTable.GetString2(-1716755424)));
+            rowTable.SetValue(StringTable.GetString2(-1716755352), SettingsStore.GetSetting(StringTable.GetString2(-1716755426)));
+            rowTable.SetValue(StringTable.GetString2(-1716755366), SettingsStore.GetSetting(StringTable.GetString2(-1716755441)));
         }
 
-        rowTable.AddRow(StringTable.GetString2(-1716754447), SettingsStore.GetSetting(StringTable.GetString2(-1716754458)));
-        rowTable.AddRow(StringTable.GetString2(-1716754473), SettingsStore.GetSetting(StringTable.GetString2(-1716754467)));
-        rowTable.AddRow(StringTable.GetString2(-1716754485), periodText);
-        table = rowTable.ToDataTable();
+        rowTable.SetValue(StringTable.GetString2(-1716754447), SettingsStore.GetSetting(StringTable.GetString2(-1716754458)));
+        rowTable.SetValue(StringTable.GetString2(-1716754473), SettingsStore.GetSetting(StringTable.GetString2(-1716754467)));
+        rowTable.SetValue(StringTable.GetString2(-1716754485), periodText);
+        table = rowTable.GetTable();
 
         reportData.Tables.Add(table);
     }

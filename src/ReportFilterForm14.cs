@@ -344,34 +344,34 @@ public sealed class ReportFilterForm14 : XtraForm
         // IsHighlighted.
         if (Settings2.IsHighlighted)
         {
-            header.AddItem(StringTable.GetString2(-1716755302), Settings2.HeaderTitle);
+            header.SetValue(StringTable.GetString2(-1716755302), Settings2.HeaderTitle);
         }
         else
         {
-            header.AddItem(StringTable.GetString2(-1716755302), SettingsStore.GetSetting(StringTable.GetString2(-1716755339)));
+            header.SetValue(StringTable.GetString2(-1716755302), SettingsStore.GetSetting(StringTable.GetString2(-1716755339)));
         }
 
         // With UseHeaderSettings off, one extra header row is added that the other branch never
         // sets, so report layouts must allow for it to be absent.
         if (Settings2.UseHeaderSettings)
         {
-            header.AddItem(StringTable.GetString2(-1716755354), Settings2.HeaderLine1);
-            header.AddItem(StringTable.GetString2(-1716755352), Settings2.HeaderLine2);
-            header.AddItem(StringTable.GetString2(-1716755366), Settings2.HeaderLine3);
+            header.SetValue(StringTable.GetString2(-1716755354), Settings2.HeaderLine1);
+            header.SetValue(StringTable.GetString2(-1716755352), Settings2.HeaderLine2);
+            header.SetValue(StringTable.GetString2(-1716755366), Settings2.HeaderLine3);
         }
         else
         {
-            header.AddItem(StringTable.GetString2(-1716755354), SettingsStore.GetSetting(StringTable.GetString2(-1716755392)));
-            header.AddItem(StringTable.GetString2(-1716755394), SettingsStore.GetSetting(StringTable.GetString2(-1716755424)));
-            header.AddItem(StringTable.GetString2(-1716755352), SettingsStore.GetSetting(StringTable.GetString2(-1716755426)));
-            header.AddItem(StringTable.GetString2(-1716755366), SettingsStore.GetSetting(StringTable.GetString2(-1716755441)));
+            header.SetValue(StringTable.GetString2(-1716755354), SettingsStore.GetSetting(StringTable.GetString2(-1716755392)));
+            header.SetValue(StringTable.GetString2(-1716755394), SettingsStore.GetSetting(StringTable.GetString2(-1716755424)));
+            header.SetValue(StringTable.GetString2(-1716755352), SettingsStore.GetSetting(StringTable.GetString2(-1716755426)));
+            header.SetValue(StringTable.GetString2(-1716755366), SettingsStore.GetSetting(StringTable.GetString2(-1716755441)));
         }
 
-        header.AddItem(StringTable.GetString2(-1716754447), SettingsStore.GetSetting(StringTable.GetString2(-1716754458)));
-        header.AddItem(StringTable.GetString2(-1716754473), SettingsStore.GetSetting(StringTable.GetString2(-1716754467)));
-        header.AddItem(StringTable.GetString2(-1716754485), period);
+        header.SetValue(StringTable.GetString2(-1716754447), SettingsStore.GetSetting(StringTable.GetString2(-1716754458)));
+        header.SetValue(StringTable.GetString2(-1716754473), SettingsStore.GetSetting(StringTable.GetString2(-1716754467)));
+        header.SetValue(StringTable.GetString2(-1716754485), period);
 
-        dtb = header.ToTable();
+        dtb = header.GetTable();
         dsSumDetail.Tables.Add(dtb);
     }
 

@@ -203,31 +203,31 @@ public sealed partial class ReportFilterForm15 : XtraForm
         // stored setting otherwise.
         if (Settings2.IsHighlighted)
         {
-            tempRows.AddRow(StringTable.GetString2(-1716755302), Settings2.HighlightText);
+            tempRows.SetValue(StringTable.GetString2(-1716755302), Settings2.HighlightText);
         }
         else
         {
-            tempRows.AddRow(StringTable.GetString2(-1716755302), SettingsStore.GetSetting(StringTable.GetString2(-1716755339)));
+            tempRows.SetValue(StringTable.GetString2(-1716755302), SettingsStore.GetSetting(StringTable.GetString2(-1716755339)));
         }
         // A custom header supplies three lines. Without it, four rows are taken from stored
         // settings.
         if (Settings2.UseCustomHeader)
         {
-            tempRows.AddRow(StringTable.GetString2(-1716755354), Settings2.HeaderLine1);
-            tempRows.AddRow(StringTable.GetString2(-1716755352), Settings2.HeaderLine2);
-            tempRows.AddRow(StringTable.GetString2(-1716755366), Settings2.HeaderLine3);
+            tempRows.SetValue(StringTable.GetString2(-1716755354), Settings2.HeaderLine1);
+            tempRows.SetValue(StringTable.GetString2(-1716755352), Settings2.HeaderLine2);
+            tempRows.SetValue(StringTable.GetString2(-1716755366), Settings2.HeaderLine3);
         }
         else
         {
-            tempRows.AddRow(StringTable.GetString2(-1716755354), SettingsStore.GetSetting(StringTable.GetString2(-1716755392)));
-            tempRows.AddRow(StringTable.GetString2(-1716755394), SettingsStore.GetSetting(StringTable.GetString2(-1716755424)));
-            tempRows.AddRow(StringTable.GetString2(-1716755352), SettingsStore.GetSetting(StringTable.GetString2(-1716755426)));
-            tempRows.AddRow(StringTable.GetString2(-1716755366), SettingsStore.GetSetting(StringTable.GetString2(-1716755441)));
+            tempRows.SetValue(StringTable.GetString2(-1716755354), SettingsStore.GetSetting(StringTable.GetString2(-1716755392)));
+            tempRows.SetValue(StringTable.GetString2(-1716755394), SettingsStore.GetSetting(StringTable.GetString2(-1716755424)));
+            tempRows.SetValue(StringTable.GetString2(-1716755352), SettingsStore.GetSetting(StringTable.GetString2(-1716755426)));
+            tempRows.SetValue(StringTable.GetString2(-1716755366), SettingsStore.GetSetting(StringTable.GetString2(-1716755441)));
         }
-        tempRows.AddRow(StringTable.GetString2(-1716754447), SettingsStore.GetSetting(StringTable.GetString2(-1716754458)));
-        tempRows.AddRow(StringTable.GetString2(-1716754473), SettingsStore.GetSetting(StringTable.GetString2(-1716754467)));
-        tempRows.AddRow(StringTable.GetString2(-1716754485), tempPeriod);
-        tempTable = tempRows.ToDataTable();
+        tempRows.SetValue(StringTable.GetString2(-1716754447), SettingsStore.GetSetting(StringTable.GetString2(-1716754458)));
+        tempRows.SetValue(StringTable.GetString2(-1716754473), SettingsStore.GetSetting(StringTable.GetString2(-1716754467)));
+        tempRows.SetValue(StringTable.GetString2(-1716754485), tempPeriod);
+        tempTable = tempRows.GetTable();
         dat.Tables.Add(tempTable);
     }
     private void show_and_print_report(string args)

@@ -251,28 +251,28 @@ public sealed class ReportFilterForm16 : DevExpress.XtraEditors.XtraForm
         // The period text uses the dates copied by GetFilter, so this must run after GetFilter.
         string period = StringTable.GetString2(-1716755285) + lastMonthFirstDate.ToString(StringTable.GetString2(-1716523078)) + StringTable.GetString2(-1716777226) + lastMonthLastDate.ToString(StringTable.GetString2(-1716523078));
         if (Settings2.IsHighlighted)
-            header.AddValue(StringTable.GetString2(-1716755302), Settings2.CustomTitle);
+            header.SetValue(StringTable.GetString2(-1716755302), Settings2.CustomTitle);
         else
-            header.AddValue(StringTable.GetString2(-1716755302), SettingsStore.GetSetting(StringTable.GetString2(-1716755339)));
+            header.SetValue(StringTable.GetString2(-1716755302), SettingsStore.GetSetting(StringTable.GetString2(-1716755339)));
         // Custom header mode fills three lines. Stored-setting mode fills four, including one key
         // that custom mode leaves out.
         if (Settings2.UseCustomHeader)
         {
-            header.AddValue(StringTable.GetString2(-1716755354), Settings2.CustomHeader1);
-            header.AddValue(StringTable.GetString2(-1716755352), Settings2.CustomHeader2);
-            header.AddValue(StringTable.GetString2(-1716755366), Settings2.CustomHeader3);
+            header.SetValue(StringTable.GetString2(-1716755354), Settings2.CustomHeader1);
+            header.SetValue(StringTable.GetString2(-1716755352), Settings2.CustomHeader2);
+            header.SetValue(StringTable.GetString2(-1716755366), Settings2.CustomHeader3);
         }
         else
         {
-            header.AddValue(StringTable.GetString2(-1716755354), SettingsStore.GetSetting(StringTable.GetString2(-1716755392)));
-            header.AddValue(StringTable.GetString2(-1716755394), SettingsStore.GetSetting(StringTable.GetString2(-1716755424)));
-            header.AddValue(StringTable.GetString2(-1716755352), SettingsStore.GetSetting(StringTable.GetString2(-1716755426)));
-            header.AddValue(StringTable.GetString2(-1716755366), SettingsStore.GetSetting(StringTable.GetString2(-1716755441)));
+            header.SetValue(StringTable.GetString2(-1716755354), SettingsStore.GetSetting(StringTable.GetString2(-1716755392)));
+            header.SetValue(StringTable.GetString2(-1716755394), SettingsStore.GetSetting(StringTable.GetString2(-1716755424)));
+            header.SetValue(StringTable.GetString2(-1716755352), SettingsStore.GetSetting(StringTable.GetString2(-1716755426)));
+            header.SetValue(StringTable.GetString2(-1716755366), SettingsStore.GetSetting(StringTable.GetString2(-1716755441)));
         }
-        header.AddValue(StringTable.GetString2(-1716754447), SettingsStore.GetSetting(StringTable.GetString2(-1716754458)));
-        header.AddValue(StringTable.GetString2(-1716754473), SettingsStore.GetSetting(StringTable.GetString2(-1716754467)));
-        header.AddValue(StringTable.GetString2(-1716754485), period);
-        table = header.ToTable();
+        header.SetValue(StringTable.GetString2(-1716754447), SettingsStore.GetSetting(StringTable.GetString2(-1716754458)));
+        header.SetValue(StringTable.GetString2(-1716754473), SettingsStore.GetSetting(StringTable.GetString2(-1716754467)));
+        header.SetValue(StringTable.GetString2(-1716754485), period);
+        table = header.GetTable();
         ds.Tables.Add(table);
     }
 

@@ -268,8 +268,8 @@ public sealed class ReportFilterForm17 : DevExpress.XtraEditors.XtraForm
         ReportRowTable rows = new ReportRowTable();
         // The period text is taken from the dates read in ReadDates, not from the editors.
         string period = StringTable.GetString2(-1716755285) + startDate.ToString(StringTable.GetString2(-1716523078)) + StringTable.GetString2(-1716777226) + endDate.ToString(StringTable.GetString2(-1716523078));
-        rows.AddRow(StringTable.GetString2(-1716754485), period);
-        table = rows.ToDataTable();
+        rows.SetValue(StringTable.GetString2(-1716754485), period);
+        table = rows.GetTable();
         reportData.Tables.Add(table);
     }
 

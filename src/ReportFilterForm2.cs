@@ -249,7 +249,7 @@ public sealed class ReportFilterForm2 : DevExpress.XtraEditors.XtraForm
 		rowTable.SetValue(StringTable.GetString2(-1716754447), SettingsStore.GetSetting(StringTable.GetString2(-1716754458)));
 		rowTable.SetValue(StringTable.GetString2(-1716754473), SettingsStore.GetSetting(StringTable.GetString2(-1716754467)));
 		rowTable.SetValue(StringTable.GetString2(-1716754485), text);
-		iListObject = rowTable.ToDataTable();
+		iListObject = rowTable.GetTable();
 		this.reportData.Tables.Add(iListObject);
 	}
 

@@ -189,29 +189,29 @@ public sealed partial class ReportFilterForm3 : DevExpress.XtraEditors.XtraForm
         // flag. It is never both.
         if (Settings2.IsHighlighted)
         {
-            clsRows.abgq(StringTable.GetString2(-1716755302), Settings2.aiod);
+            clsRows.SetValue(StringTable.GetString2(-1716755302), Settings2.aiod);
         }
         else
         {
-            clsRows.abgq(StringTable.GetString2(-1716755302), SettingsStore.GetSetting(StringTable.GetString2(-1716755339)));
+            clsRows.SetValue(StringTable.GetString2(-1716755302), SettingsStore.GetSetting(StringTable.GetString2(-1716755339)));
         }
         if (Settings2.aily)
         {
-            clsRows.abgq(StringTable.GetString2(-1716755354), Settings2.aioa);
-            clsRows.abgq(StringTable.GetString2(-1716755352), Settings2.aiob);
-            clsRows.abgq(StringTable.GetString2(-1716755366), Settings2.aioc);
+            clsRows.SetValue(StringTable.GetString2(-1716755354), Settings2.aioa);
+            clsRows.SetValue(StringTable.GetString2(-1716755352), Settings2.aiob);
+            clsRows.SetValue(StringTable.GetString2(-1716755366), Settings2.aioc);
         }
         else
         {
-            clsRows.abgq(StringTable.GetString2(-1716755354), SettingsStore.GetSetting(StringTable.GetString2(-1716755392)));
-            clsRows.abgq(StringTable.GetString2(-1716755394), SettingsStore.GetSetting(StringTable.GetString2(-1716755424)));
-            clsRows.abgq(StringTable.GetString2(-1716755352), SettingsStore.GetSetting(StringTable.GetString2(-1716755426)));
-            clsRows.abgq(StringTable.GetString2(-1716755366), SettingsStore.GetSetting(StringTable.GetString2(-1716755441)));
+            clsRows.SetValue(StringTable.GetString2(-1716755354), SettingsStore.GetSetting(StringTable.GetString2(-1716755392)));
+            clsRows.SetValue(StringTable.GetString2(-1716755394), SettingsStore.GetSetting(StringTable.GetString2(-1716755424)));
+            clsRows.SetValue(StringTable.GetString2(-1716755352), SettingsStore.GetSetting(StringTable.GetString2(-1716755426)));
+            clsRows.SetValue(StringTable.GetString2(-1716755366), SettingsStore.GetSetting(StringTable.GetString2(-1716755441)));
         }
-        clsRows.abgq(StringTable.GetString2(-1716754447), SettingsStore.GetSetting(StringTable.GetString2(-1716754458)));
-        clsRows.abgq(StringTable.GetString2(-1716754473), SettingsStore.GetSetting(StringTable.GetString2(-1716754467)));
-        clsRows.abgq(StringTable.GetString2(-1716754485), strPeriod);
-        dtbDB = clsRows.aopf();
+        clsRows.SetValue(StringTable.GetString2(-1716754447), SettingsStore.GetSetting(StringTable.GetString2(-1716754458)));
+        clsRows.SetValue(StringTable.GetString2(-1716754473), SettingsStore.GetSetting(StringTable.GetString2(-1716754467)));
+        clsRows.SetValue(StringTable.GetString2(-1716754485), strPeriod);
+        dtbDB = clsRows.GetTable();
         dstPriceListPromotion.Tables.Add(dtbDB);
     }
 

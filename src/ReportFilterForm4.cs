@@ -240,32 +240,32 @@ public sealed class ReportFilterForm4 : XtraForm
         // setting otherwise.
         if (Settings2.IsHighlighted)
         {
-            rows.AddRow(StringTable.GetString2(-1716755302), Settings2.HighlightText);
+            rows.SetValue(StringTable.GetString2(-1716755302), Settings2.HighlightText);
         }
         else
         {
-            rows.AddRow(StringTable.GetString2(-1716755302), SettingsStore.GetSetting(StringTable.GetString2(-1716755339)));
+            rows.SetValue(StringTable.GetString2(-1716755302), SettingsStore.GetSetting(StringTable.GetString2(-1716755339)));
         }
         // Custom mode fills three rows. Stored mode fills four, one of them under a key that
         // custom mode never sets.
         if (Settings2.UseCustomLines)
         {
-            rows.AddRow(StringTable.GetString2(-1716755354), Settings2.CustomLine1);
-            rows.AddRow(StringTable.GetString2(-1716755352), Settings2.CustomLine2);
-            rows.AddRow(StringTable.GetString2(-1716755366), Settings2.CustomLine3);
+            rows.SetValue(StringTable.GetString2(-1716755354), Settings2.CustomLine1);
+            rows.SetValue(StringTable.GetString2(-1716755352), Settings2.CustomLine2);
+            rows.SetValue(StringTable.GetString2(-1716755366), Settings2.CustomLine3);
         }
         else
         {
-            rows.AddRow(StringTable.GetString2(-1716755354), SettingsStore.GetSetting(StringTable.GetString2(-1716755392)));
-            rows.AddRow(StringTable.GetString2(-1716755394), SettingsStore.GetSetting(StringTable.GetString2(-1716755424)));
-            rows.AddRow(StringTable.GetString2(-1716755352), SettingsStore.GetSetting(StringTable.GetString2(-1716755426)));
-            rows.AddRow(StringTable.GetString2(-1716755366), SettingsStore.GetSetting(StringTable.GetString2(-1716755441)));
+            rows.SetValue(StringTable.GetString2(-1716755354), SettingsStore.GetSetting(StringTable.GetString2(-1716755392)));
+            rows.SetValue(StringTable.GetString2(-1716755394), SettingsStore.GetSetting(StringTable.GetString2(-1716755424)));
+            rows.SetValue(StringTable.GetString2(-1716755352), SettingsStore.GetSetting(StringTable.GetString2(-1716755426)));
+            rows.SetValue(StringTable.GetString2(-1716755366), SettingsStore.GetSetting(StringTable.GetString2(-1716755441)));
         }
         // These last rows and the period row are added in both modes.
-        rows.AddRow(StringTable.GetString2(-1716754447), SettingsStore.GetSetting(StringTable.GetString2(-1716754458)));
-        rows.AddRow(StringTable.GetString2(-1716754473), SettingsStore.GetSetting(StringTable.GetString2(-1716754467)));
-        rows.AddRow(StringTable.GetString2(-1716754485), period);
-        table = rows.ToDataTable();
+        rows.SetValue(StringTable.GetString2(-1716754447), SettingsStore.GetSetting(StringTable.GetString2(-1716754458)));
+        rows.SetValue(StringTable.GetString2(-1716754473), SettingsStore.GetSetting(StringTable.GetString2(-1716754467)));
+        rows.SetValue(StringTable.GetString2(-1716754485), period);
+        table = rows.GetTable();
         reportData.Tables.Add(table);
     }
 

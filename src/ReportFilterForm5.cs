@@ -420,12 +420,12 @@ public sealed class ReportFilterForm5 : DevExpress.XtraEditors.XtraForm
         DataTable printTable = null;
         ReportRowTable rows = new ReportRowTable();
         string period = StringTable.GetString2(-1716755285) + dtBeginDate.ToString(StringTable.GetString2(-1716523078)) + "---" + dtEndDate.ToString(StringTable.GetString2(-1716523078));
-        rows.AddRow(StringTable.GetString2(-1716754485), period);
-        rows.AddRow(StringTable.GetString2(-1716733936), textEditBPCODE1.Text + "---" + textEditCNAME.Text);
-        rows.AddRow(StringTable.GetString2(-1716733938), lookUpEdit2.Text + "---" + lookUpEdit1.Text);
-        rows.AddRow(StringTable.GetString2(-1716904430), comboBoxControlSMoneyType.Text);
-        rows.AddRow(StringTable.GetString2(-1716904448), comboBoxControlFStype.Text);
-        printTable = rows.ToDataTable();
+        rows.SetValue(StringTable.GetString2(-1716754485), period);
+        rows.SetValue(StringTable.GetString2(-1716733936), ((Control)textEditBPCODE1).Text + "---" + ((Control)textEditCNAME).Text);
+        rows.SetValue(StringTable.GetString2(-1716733938), ((Control)lookUpEdit2).Text + "---" + ((Control)lookUpEdit1).Text);
+        rows.SetValue(StringTable.GetString2(-1716904430), ((Control)comboBoxControlSMoneyType).Text);
+        rows.SetValue(StringTable.GetString2(-1716904448), ((Control)comboBoxControlFStype).Text);
+        printTable = rows.GetTable();
         _ds.Tables.Add(printTable);
     }
 

@@ -297,34 +297,34 @@ public sealed class ReportFilterForm6 : DevExpress.XtraEditors.XtraForm
         // One of two sources fills the first header row, depending on IsHighlighted.
         if (Settings2.IsHighlighted)
         {
-            rowTable.Add(StringTable.GetString2(-1716755302), Settings2.CompanyName);
+            rowTable.SetValue(StringTable.GetString2(-1716755302), Settings2.CompanyName);
         }
         else
         {
-            rowTable.Add(StringTable.GetString2(-1716755302), SettingsStore.GetSetting(StringTable.GetString2(-1716755339)));
+            rowTable.SetValue(StringTable.GetString2(-1716755302), SettingsStore.GetSetting(StringTable.GetString2(-1716755339)));
         }
 
         // A custom header fills three rows, and the stored settings fill four. Reports that read
         // the header rows by name must handle both sets.
         if (Settings2.UseCustomHeader)
         {
-            rowTable.Add(StringTable.GetString2(-1716755354), Settings2.HeaderLine1);
-            rowTable.Add(StringTable.GetString2(-1716755352), Settings2.HeaderLine2);
-            rowTable.Add(StringTable.GetString2(-1716755366), Settings2.HeaderLine3);
+            rowTable.SetValue(StringTable.GetString2(-1716755354), Settings2.HeaderLine1);
+            rowTable.SetValue(StringTable.GetString2(-1716755352), Settings2.HeaderLine2);
+            rowTable.SetValue(StringTable.GetString2(-1716755366), Settings2.HeaderLine3);
         }
         else
         {
-            rowTable.Add(StringTable.GetString2(-1716755354), SettingsStore.GetSetting(StringTable.GetString2(-1716755392)));
-            rowTable.Add(StringTable.GetString2(-1716755394), SettingsStore.GetSetting(StringTable.GetString2(-1716755424)));
-            rowTable.Add(StringTable.GetString2(-1716755352), SettingsStore.GetSetting(StringTable.GetString2(-1716755426)));
-            rowTable.Add(StringTable.GetString2(-1716755366), SettingsStore.GetSetting(StringTable.GetString2(-1716755441)));
+            rowTable.SetValue(StringTable.GetString2(-1716755354), SettingsStore.GetSetting(StringTable.GetString2(-1716755392)));
+            rowTable.SetValue(StringTable.GetString2(-1716755394), SettingsStore.GetSetting(StringTable.GetString2(-1716755424)));
+            rowTable.SetValue(StringTable.GetString2(-1716755352), SettingsStore.GetSetting(StringTable.GetString2(-1716755426)));
+            rowTable.SetValue(StringTable.GetString2(-1716755366), SettingsStore.GetSetting(StringTable.GetString2(-1716755441)));
         }
 
-        rowTable.Add(StringTable.GetString2(-1716754447), SettingsStore.GetSetting(StringTable.GetString2(-1716754458)));
-        rowTable.Add(StringTable.GetString2(-1716754473), SettingsStore.GetSetting(StringTable.GetString2(-1716754467)));
-        rowTable.Add(StringTable.GetString2(-1716754485), sDateRange);
+        rowTable.SetValue(StringTable.GetString2(-1716754447), SettingsStore.GetSetting(StringTable.GetString2(-1716754458)));
+        rowTable.SetValue(StringTable.GetString2(-1716754473), SettingsStore.GetSetting(StringTable.GetString2(-1716754467)));
+        rowTable.SetValue(StringTable.GetString2(-1716754485), sDateRange);
 
-        dtHeader = rowTable.ToDataTable();
+        dtHeader = rowTable.GetTable();
         dsReport.Tables.Add(dtHeader);
     }
     #endregion

@@ -579,35 +579,35 @@ public sealed class ReportFilterForm7 : XtraForm
             // The title comes from a fixed setting when Settings2.IsHighlighted is set, and from
             // the stored settings otherwise.
             if (Settings2.IsHighlighted)
-                qclsDSRpt.AddField(StringTable.GetString2(-1716755302), Settings2.HeaderTitle);
+                qclsDSRpt.SetValue(StringTable.GetString2(-1716755302), Settings2.HeaderTitle);
             else
-                qclsDSRpt.AddField(StringTable.GetString2(-1716755302), SettingsStore.GetSetting(StringTable.GetString2(-1716755339)));
+                qclsDSRpt.SetValue(StringTable.GetString2(-1716755302), SettingsStore.GetSetting(StringTable.GetString2(-1716755339)));
 
             // The fixed header writes three lines. The stored-settings branch writes four, so the
             // header table gets an extra field in that case.
             if (Settings2.UseFixedHeader)
             {
-                qclsDSRpt.AddField(StringTable.GetString2(-1716755354), Settings2.HeaderLine1);
-                qclsDSRpt.AddField(StringTable.GetString2(-1716755352), Settings2.HeaderLine2);
-                qclsDSRpt.AddField(StringTable.GetString2(-1716755366), Settings2.HeaderLine3);
+                qclsDSRpt.SetValue(StringTable.GetString2(-1716755354), Settings2.HeaderLine1);
+                qclsDSRpt.SetValue(StringTable.GetString2(-1716755352), Settings2.HeaderLine2);
+                qclsDSRpt.SetValue(StringTable.GetString2(-1716755366), Settings2.HeaderLine3);
             }
             else
             {
-                qclsDSRpt.AddField(StringTable.GetString2(-1716755354), SettingsStore.GetSetting(StringTable.GetString2(-1716755392)));
-                qclsDSRpt.AddField(StringTable.GetString2(-1716755394), SettingsStore.GetSetting(StringTable.GetString2(-1716755424)));
-                qclsDSRpt.AddField(StringTable.GetString2(-1716755352), SettingsStore.GetSetting(StringTable.GetString2(-1716755426)));
-                qclsDSRpt.AddField(StringTable.GetString2(-1716755366), SettingsStore.GetSetting(StringTable.GetString2(-1716755441)));
+                qclsDSRpt.SetValue(StringTable.GetString2(-1716755354), SettingsStore.GetSetting(StringTable.GetString2(-1716755392)));
+                qclsDSRpt.SetValue(StringTable.GetString2(-1716755394), SettingsStore.GetSetting(StringTable.GetString2(-1716755424)));
+                qclsDSRpt.SetValue(StringTable.GetString2(-1716755352), SettingsStore.GetSetting(StringTable.GetString2(-1716755426)));
+                qclsDSRpt.SetValue(StringTable.GetString2(-1716755366), SettingsStore.GetSetting(StringTable.GetString2(-1716755441)));
             }
 
-            qclsDSRpt.AddField(StringTable.GetString2(-1716754447), SettingsStore.GetSetting(StringTable.GetString2(-1716754458)));
-            qclsDSRpt.AddField(StringTable.GetString2(-1716754473), SettingsStore.GetSetting(StringTable.GetString2(-1716754467)));
-            qclsDSRpt.AddField(StringTable.GetString2(-1716754485), qtmpStr1);
-            qclsDSRpt.AddField(StringTable.GetString2(-1716733936), qtmpStr2);
-            qclsDSRpt.AddField(StringTable.GetString2(-1716733938), qtmpStr3);
-            qclsDSRpt.AddField(StringTable.GetString2(-1716904430), qtmpStr4);
-            qclsDSRpt.AddField(StringTable.GetString2(-1716904448), qtmpStr5);
+            qclsDSRpt.SetValue(StringTable.GetString2(-1716754447), SettingsStore.GetSetting(StringTable.GetString2(-1716754458)));
+            qclsDSRpt.SetValue(StringTable.GetString2(-1716754473), SettingsStore.GetSetting(StringTable.GetString2(-1716754467)));
+            qclsDSRpt.SetValue(StringTable.GetString2(-1716754485), qtmpStr1);
+            qclsDSRpt.SetValue(StringTable.GetString2(-1716733936), qtmpStr2);
+            qclsDSRpt.SetValue(StringTable.GetString2(-1716733938), qtmpStr3);
+            qclsDSRpt.SetValue(StringTable.GetString2(-1716904430), qtmpStr4);
+            qclsDSRpt.SetValue(StringTable.GetString2(-1716904448), qtmpStr5);
 
-            qdt = qclsDSRpt.ToDataTable();
+            qdt = qclsDSRpt.GetTable();
             reportData.Tables.Add(qdt);
         }
     }

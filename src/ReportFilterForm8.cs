@@ -373,29 +373,29 @@ public sealed partial class ReportFilterForm8 : XtraForm
 		string sPeriod = StringTable.GetString2(-1716755285) + this.dtBegin.ToString(StringTable.GetString2(-1716523078)) + StringTable.GetString2(-1716777226) + this.dtEnd.ToString(StringTable.GetString2(-1716523078));
 		if (Settings2.IsHighlighted)
 		{
-			rowTable.AddField(StringTable.GetString2(-1716755302), Settings2.CustomTitle);
+			rowTable.SetValue(StringTable.GetString2(-1716755302), Settings2.CustomTitle);
 		}
 		else
 		{
-			rowTable.AddField(StringTable.GetString2(-1716755302), SettingsStore.GetSetting(StringTable.GetString2(-1716755339)));
+			rowTable.SetValue(StringTable.GetString2(-1716755302), SettingsStore.GetSetting(StringTable.GetString2(-1716755339)));
 		}
 		if (Settings2.UseCustomHeader)
 		{
-			rowTable.AddField(StringTable.GetString2(-1716755354), Settings2.HeaderValue1);
-			rowTable.AddField(StringTable.GetString2(-1716755352), Settings2.HeaderValue2);
-			rowTable.AddField(StringTable.GetString2(-1716755366), Settings2.HeaderValue3);
+			rowTable.SetValue(StringTable.GetString2(-1716755354), Settings2.HeaderValue1);
+			rowTable.SetValue(StringTable.GetString2(-1716755352), Settings2.HeaderValue2);
+			rowTable.SetValue(StringTable.GetString2(-1716755366), Settings2.HeaderValue3);
 		}
 		else
 		{
-			rowTable.AddField(StringTable.GetString2(-1716755354), SettingsStore.GetSetting(StringTable.GetString2(-1716755392)));
-			rowTable.AddField(StringTable.GetString2(-1716755394), SettingsStore.GetSetting(StringTable.GetString2(-1716755424)));
-			rowTable.AddField(StringTable.GetString2(-1716755352), SettingsStore.GetSetting(StringTable.GetString2(-1716755426)));
-			rowTable.AddField(StringTable.GetString2(-1716755366), SettingsStore.GetSetting(StringTable.GetString2(-1716755441)));
+			rowTable.SetValue(StringTable.GetString2(-1716755354), SettingsStore.GetSetting(StringTable.GetString2(-1716755392)));
+			rowTable.SetValue(StringTable.GetString2(-1716755394), SettingsStore.GetSetting(StringTable.GetString2(-1716755424)));
+			rowTable.SetValue(StringTable.GetString2(-1716755352), SettingsStore.GetSetting(StringTable.GetString2(-1716755426)));
+			rowTable.SetValue(StringTable.GetString2(-1716755366), SettingsStore.GetSetting(StringTable.GetString2(-1716755441)));
 		}
-		rowTable.AddField(StringTable.GetString2(-1716754447), SettingsStore.GetSetting(StringTable.GetString2(-1716754458)));
-		rowTable.AddField(StringTable.GetString2(-1716754473), SettingsStore.GetSetting(StringTable.GetString2(-1716754467)));
-		rowTable.AddField(StringTable.GetString2(-1716754485), sPeriod);
-		dataTable = rowTable.CreateTable();
+		rowTable.SetValue(StringTable.GetString2(-1716754447), SettingsStore.GetSetting(StringTable.GetString2(-1716754458)));
+		rowTable.SetValue(StringTable.GetString2(-1716754473), SettingsStore.GetSetting(StringTable.GetString2(-1716754467)));
+		rowTable.SetValue(StringTable.GetString2(-1716754485), sPeriod);
+		dataTable = rowTable.GetTable();
 		this.dataSet1.Tables.Add(dataTable);
 	}
 	private void ushowAddDataSource(string sTitle)

@@ -268,37 +268,37 @@ public sealed class ReportFilterForm9 : DevExpress.XtraEditors.XtraForm
         String sSTR = StringTable.GetString2(-1716755285) + this.fromDate.ToString(StringTable.GetString2(-1716523078)) + StringTable.GetString2(-1716777226) + this.tillDate.ToString(StringTable.GetString2(-1716523078));
         if (Settings2.IsHighlighted)
         {
-            rowTable.abgq(StringTable.GetString2(-1716755302), Settings2.aiod);
+            rowTable.SetValue(StringTable.GetString2(-1716755302), Settings2.aiod);
         }
         else
         {
-            rowTable.abgq(StringTable.GetString2(-1716755302), SettingsStore.GetSetting(StringTable.GetString2(-1716755339)));
+            rowTable.SetValue(StringTable.GetString2(-1716755302), SettingsStore.GetSetting(StringTable.GetString2(-1716755339)));
         }
 
         // This branch writes one extra header key that the settings branch does not, so the header
         // table holds a different set of keys depending on this flag.
         if (Settings2.aily)
         {
-            rowTable.abgq(StringTable.GetString2(-1716755354), Settings2.aioa);
-            rowTable.abgq(StringTable.GetString2(-1716755352), Settings2.aiob);
-            rowTable.abgq(StringTable.GetString2(-1716755366), Settings2.aioc);
+            rowTable.SetValue(StringTable.GetString2(-1716755354), Settings2.aioa);
+            rowTable.SetValue(StringTable.GetString2(-1716755352), Settings2.aiob);
+            rowTable.SetValue(StringTable.GetString2(-1716755366), Settings2.aioc);
         }
         else
         {
-            rowTable.abgq(StringTable.GetString2(-1716755354), SettingsStore.GetSetting(StringTable.GetString2(-1716755392)));
-            rowTable.abgq(StringTable.GetString2(-1716755394), SettingsStore.GetSetting(StringTable.GetString2(-1716755424)));
-            rowTable.abgq(StringTable.GetString2(-1716755352), SettingsStore.GetSetting(StringTable.GetString2(-1716755426)));
-            rowTable.abgq(StringTable.GetString2(-1716755366), SettingsStore.GetSetting(StringTable.GetString2(-1716755441)));
+            rowTable.SetValue(StringTable.GetString2(-1716755354), SettingsStore.GetSetting(StringTable.GetString2(-1716755392)));
+            rowTable.SetValue(StringTable.GetString2(-1716755394), SettingsStore.GetSetting(StringTable.GetString2(-1716755424)));
+            rowTable.SetValue(StringTable.GetString2(-1716755352), SettingsStore.GetSetting(StringTable.GetString2(-1716755426)));
+            rowTable.SetValue(StringTable.GetString2(-1716755366), SettingsStore.GetSetting(StringTable.GetString2(-1716755441)));
         }
 
         // These three entries are added in every case, including the period text.
-        rowTable.abgq(StringTable.GetString2(-1716754447), SettingsStore.GetSetting(StringTable.GetString2(-1716754458)));
-        rowTable.abgq(StringTable.GetString2(-1716754473), SettingsStore.GetSetting(StringTable.GetString2(-1716754467)));
-        rowTable.abgq(StringTable.GetString2(-1716754485), sSTR);
+        rowTable.SetValue(StringTable.GetString2(-1716754447), SettingsStore.GetSetting(StringTable.GetString2(-1716754458)));
+        rowTable.SetValue(StringTable.GetString2(-1716754473), SettingsStore.GetSetting(StringTable.GetString2(-1716754467)));
+        rowTable.SetValue(StringTable.GetString2(-1716754485), sSTR);
 
         // The header table is added after any query table, so the query result, when present, is
         // always the first table.
-        dt = rowTable.aopf();
+        dt = rowTable.GetTable();
 
         this.dsResource.Tables.Add(dt);
     }

@@ -217,29 +217,29 @@ public sealed class ReportForm : XtraForm
         // store; the store branch also writes one more field.
         if (Settings2.IsHighlighted)
         {
-            header.abgq(StringTable.GetString2(-1716755302), Settings2.aiod);
+            header.SetValue(StringTable.GetString2(-1716755302), Settings2.aiod);
         }
         else
         {
-            header.abgq(StringTable.GetString2(-1716755302), SettingsStore.GetSetting(StringTable.GetString2(-1716755339)));
+            header.SetValue(StringTable.GetString2(-1716755302), SettingsStore.GetSetting(StringTable.GetString2(-1716755339)));
         }
         if (Settings2.aily)
         {
-            header.abgq(StringTable.GetString2(-1716755354), Settings2.aioa);
-            header.abgq(StringTable.GetString2(-1716755352), Settings2.aiob);
-            header.abgq(StringTable.GetString2(-1716755366), Settings2.aioc);
+            header.SetValue(StringTable.GetString2(-1716755354), Settings2.aioa);
+            header.SetValue(StringTable.GetString2(-1716755352), Settings2.aiob);
+            header.SetValue(StringTable.GetString2(-1716755366), Settings2.aioc);
         }
         else
         {
-            header.abgq(StringTable.GetString2(-1716755354), SettingsStore.GetSetting(StringTable.GetString2(-1716755392)));
-            header.abgq(StringTable.GetString2(-1716755394), SettingsStore.GetSetting(StringTable.GetString2(-1716755424)));
-            header.abgq(StringTable.GetString2(-1716755352), SettingsStore.GetSetting(StringTable.GetString2(-1716755426)));
-            header.abgq(StringTable.GetString2(-1716755366), SettingsStore.GetSetting(StringTable.GetString2(-1716755441)));
+            header.SetValue(StringTable.GetString2(-1716755354), SettingsStore.GetSetting(StringTable.GetString2(-1716755392)));
+            header.SetValue(StringTable.GetString2(-1716755394), SettingsStore.GetSetting(StringTable.GetString2(-1716755424)));
+            header.SetValue(StringTable.GetString2(-1716755352), SettingsStore.GetSetting(StringTable.GetString2(-1716755426)));
+            header.SetValue(StringTable.GetString2(-1716755366), SettingsStore.GetSetting(StringTable.GetString2(-1716755441)));
         }
-        header.abgq(StringTable.GetString2(-1716754447), SettingsStore.GetSetting(StringTable.GetString2(-1716754458)));
-        header.abgq(StringTable.GetString2(-1716754473), SettingsStore.GetSetting(StringTable.GetString2(-1716754467)));
-        header.abgq(StringTable.GetString2(-1716754485), periodText);
-        table = header.aopf();
+        header.SetValue(StringTable.GetString2(-1716754447), SettingsStore.GetSetting(StringTable.GetString2(-1716754458)));
+        header.SetValue(StringTable.GetString2(-1716754473), SettingsStore.GetSetting(StringTable.GetString2(-1716754467)));
+        header.SetValue(StringTable.GetString2(-1716754485), periodText);
+        table = header.GetTable();
 
         reportData.Tables.Add(table);
     }

@@ -259,12 +259,12 @@ public sealed class ReportForm10 : DevExpress.XtraEditors.XtraForm
         string strDate = StringTable.GetString2(-1716755285) + dtStart.ToString(StringTable.GetString2(-1716523078)) +
             StringTable.GetString2(-1716777226) + dtFinish.ToString(StringTable.GetString2(-1716523078));
 
-        criteria.abgq(StringTable.GetString2(-1716754485), strDate);
-        criteria.abgq(StringTable.GetString2(-1716733936), txtCodeFrom.Text + StringTable.GetString2(-1716777226) + txtCodeTo.Text);
-        criteria.abgq(StringTable.GetString2(-1716733938), lueLookupFrom.Text + StringTable.GetString2(-1716777226) + lueLookupTo.Text);
-        criteria.abgq(StringTable.GetString2(-1716904430), cmbType.Text);
-        criteria.abgq(StringTable.GetString2(-1716904448), cmbMode.Text);
-        dtCriteria = criteria.aopf();
+        criteria.SetValue(StringTable.GetString2(-1716754485), strDate);
+        criteria.SetValue(StringTable.GetString2(-1716733936), txtCodeFrom.Text + StringTable.GetString2(-1716777226) + txtCodeTo.Text);
+        criteria.SetValue(StringTable.GetString2(-1716733938), lueLookupFrom.Text + StringTable.GetString2(-1716777226) + lueLookupTo.Text);
+        criteria.SetValue(StringTable.GetString2(-1716904430), cmbType.Text);
+        criteria.SetValue(StringTable.GetString2(-1716904448), cmbMode.Text);
+        dtCriteria = criteria.GetTable();
         dstReport.Tables.Add(dtCriteria);
     }
 

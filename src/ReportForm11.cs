@@ -374,26 +374,26 @@ public sealed class ReportForm11 : DevExpress.XtraEditors.XtraForm
         string today = StringTable.GetString2(-1716755285) + stDate.ToString(StringTable.GetString2(-1716523078)) + StringTable.GetString2(-1716777226) + enDate.ToString(StringTable.GetString2(-1716523078));
         // The title row comes either from application settings or from the stored setting,
         // depending on the highlight flag.
-        if (Settings2.IsHighlighted) { cmd.AddRow(StringTable.GetString2(-1716755302), Settings2.HeaderTitle); } else { cmd.AddRow(StringTable.GetString2(-1716755302), SettingsStore.GetSetting(StringTable.GetString2(-1716755339))); }
+        if (Settings2.IsHighlighted) { cmd.SetValue(StringTable.GetString2(-1716755302), Settings2.HeaderTitle); } else { cmd.SetValue(StringTable.GetString2(-1716755302), SettingsStore.GetSetting(StringTable.GetString2(-1716755339))); }
         // Custom headers supply three lines. The stored-setting branch adds four rows, including
         // one key that the custom branch does not set.
         if (Settings2.UseCustomHeader)
         {
-            cmd.AddRow(StringTable.GetString2(-1716755354), Settings2.HeaderLine1);
-            cmd.AddRow(StringTable.GetString2(-1716755352), Settings2.HeaderLine2);
-            cmd.AddRow(StringTable.GetString2(-1716755366), Settings2.HeaderLine3);
+            cmd.SetValue(StringTable.GetString2(-1716755354), Settings2.HeaderLine1);
+            cmd.SetValue(StringTable.GetString2(-1716755352), Settings2.HeaderLine2);
+            cmd.SetValue(StringTable.GetString2(-1716755366), Settings2.HeaderLine3);
         }
         else
         {
-            cmd.AddRow(StringTable.GetString2(-1716755354), SettingsStore.GetSetting(StringTable.GetString2(-1716755392)));
-            cmd.AddRow(StringTable.GetString2(-1716755394), SettingsStore.GetSetting(StringTable.GetString2(-1716755424)));
-            cmd.AddRow(StringTable.GetString2(-1716755352), SettingsStore.GetSetting(StringTable.GetString2(-1716755426)));
-            cmd.AddRow(StringTable.GetString2(-1716755366), SettingsStore.GetSetting(StringTable.GetString2(-1716755441)));
+            cmd.SetValue(StringTable.GetString2(-1716755354), SettingsStore.GetSetting(StringTable.GetString2(-1716755392)));
+            cmd.SetValue(StringTable.GetString2(-1716755394), SettingsStore.GetSetting(StringTable.GetString2(-1716755424)));
+            cmd.SetValue(StringTable.GetString2(-1716755352), SettingsStore.GetSetting(StringTable.GetString2(-1716755426)));
+            cmd.SetValue(StringTable.GetString2(-1716755366), SettingsStore.GetSetting(StringTable.GetString2(-1716755441)));
         }
-        cmd.AddRow(StringTable.GetString2(-1716754447), SettingsStore.GetSetting(StringTable.GetString2(-1716754458)));
-        cmd.AddRow(StringTable.GetString2(-1716754473), SettingsStore.GetSetting(StringTable.GetString2(-1716754467)));
-        cmd.AddRow(StringTable.GetString2(-1716754485), today);
-        _dt = cmd.ToDataTable();
+        cmd.SetValue(StringTable.GetString2(-1716754447), SettingsStore.GetSetting(StringTable.GetString2(-1716754458)));
+        cmd.SetValue(StringTable.GetString2(-1716754473), SettingsStore.GetSetting(StringTable.GetString2(-1716754467)));
+        cmd.SetValue(StringTable.GetString2(-1716754485), today);
+        _dt = cmd.GetTable();
         ds.Tables.Add(_dt);
     }
     private void buildReportData(string title)

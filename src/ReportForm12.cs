@@ -217,29 +217,29 @@ public sealed class ReportForm12 : XtraForm
         string printDate = StringTable.GetString2(-1716887147) + selectedDate.ToString(StringTable.GetString2(-1716523078));
         if (Settings2.IsHighlighted)
         {
-            rows.AddValue(StringTable.GetString2(-1716755302), Settings2.CustomTitle);
+            rows.SetValue(StringTable.GetString2(-1716755302), Settings2.CustomTitle);
         }
         else
         {
-            rows.AddValue(StringTable.GetString2(-1716755302), SettingsStore.GetSetting(StringTable.GetString2(-1716755339)));
+            rows.SetValue(StringTable.GetString2(-1716755302), SettingsStore.GetSetting(StringTable.GetString2(-1716755339)));
         }
         if (Settings2.UseCustomHeader)
         {
-            rows.AddValue(StringTable.GetString2(-1716755354), Settings2.CustomHeader1);
-            rows.AddValue(StringTable.GetString2(-1716755352), Settings2.CustomHeader2);
-            rows.AddValue(StringTable.GetString2(-1716755366), Settings2.CustomHeader3);
+            rows.SetValue(StringTable.GetString2(-1716755354), Settings2.CustomHeader1);
+            rows.SetValue(StringTable.GetString2(-1716755352), Settings2.CustomHeader2);
+            rows.SetValue(StringTable.GetString2(-1716755366), Settings2.CustomHeader3);
         }
         else
         {
-            rows.AddValue(StringTable.GetString2(-1716755354), SettingsStore.GetSetting(StringTable.GetString2(-1716755392)));
-            rows.AddValue(StringTable.GetString2(-1716755394), SettingsStore.GetSetting(StringTable.GetString2(-1716755424)));
-            rows.AddValue(StringTable.GetString2(-1716755352), SettingsStore.GetSetting(StringTable.GetString2(-1716755426)));
-            rows.AddValue(StringTable.GetString2(-1716755366), SettingsStore.GetSetting(StringTable.GetString2(-1716755441)));
+            rows.SetValue(StringTable.GetString2(-1716755354), SettingsStore.GetSetting(StringTable.GetString2(-1716755392)));
+            rows.SetValue(StringTable.GetString2(-1716755394), SettingsStore.GetSetting(StringTable.GetString2(-1716755424)));
+            rows.SetValue(StringTable.GetString2(-1716755352), SettingsStore.GetSetting(StringTable.GetString2(-1716755426)));
+            rows.SetValue(StringTable.GetString2(-1716755366), SettingsStore.GetSetting(StringTable.GetString2(-1716755441)));
         }
-        rows.AddValue(StringTable.GetString2(-1716754447), SettingsStore.GetSetting(StringTable.GetString2(-1716754458)));
-        rows.AddValue(StringTable.GetString2(-1716754473), SettingsStore.GetSetting(StringTable.GetString2(-1716754467)));
-        rows.AddValue(StringTable.GetString2(-1716754485), printDate);
-        table = rows.ToTable();
+        rows.SetValue(StringTable.GetString2(-1716754447), SettingsStore.GetSetting(StringTable.GetString2(-1716754458)));
+        rows.SetValue(StringTable.GetString2(-1716754473), SettingsStore.GetSetting(StringTable.GetString2(-1716754467)));
+        rows.SetValue(StringTable.GetString2(-1716754485), printDate);
+        table = rows.GetTable();
         reportData.Tables.Add(table);
     }
 

@@ -262,12 +262,12 @@ public sealed class ReportForm16 : DevExpress.XtraEditors.XtraForm
 
         table = null;
         ReportRowTable header = new ReportRowTable();
-        header.AddRow(StringTable.GetString2(-1716754485), txtItemFrom.Text + StringTable.GetString2(-1716777226) + txtItemTo.Text);
-        header.AddRow(StringTable.GetString2(-1716733936), cboCategoryFrom.Text + StringTable.GetString2(-1716777226) + cboCategoryTo.Text);
-        header.AddRow(StringTable.GetString2(-1716733938), lueGroup.Text);
-        header.AddRow(StringTable.GetString2(-1716904430), cboLocation.Text);
-        header.AddRow(StringTable.GetString2(-1716904448), rgReportType.Properties.Items[rgReportType.SelectedIndex].Description);
-        table = header.ToDataTable();
+        header.SetValue(StringTable.GetString2(-1716754485), txtItemFrom.Text + StringTable.GetString2(-1716777226) + txtItemTo.Text);
+        header.SetValue(StringTable.GetString2(-1716733936), cboCategoryFrom.Text + StringTable.GetString2(-1716777226) + cboCategoryTo.Text);
+        header.SetValue(StringTable.GetString2(-1716733938), lueGroup.Text);
+        header.SetValue(StringTable.GetString2(-1716904430), cboLocation.Text);
+        header.SetValue(StringTable.GetString2(-1716904448), rgReportType.Properties.Items[rgReportType.SelectedIndex].Description);
+        table = header.GetTable();
         reportData.Tables.Add(table);
     }
 

@@ -150,32 +150,32 @@ public sealed class ReportForm17 : DevExpress.XtraEditors.XtraForm
 
         if (Settings2.IsHighlighted)
         {
-            gl.abgq(StringTable.GetString2(-1716755302), Settings2.aiod);
+            gl.SetValue(StringTable.GetString2(-1716755302), Settings2.aiod);
         }
         else
         {
-            gl.abgq(StringTable.GetString2(-1716755302), SettingsStore.GetSetting(StringTable.GetString2(-1716755339)));
+            gl.SetValue(StringTable.GetString2(-1716755302), SettingsStore.GetSetting(StringTable.GetString2(-1716755339)));
         }
 
         if (Settings2.aily)
         {
-            gl.abgq(StringTable.GetString2(-1716755354), Settings2.aioa);
-            gl.abgq(StringTable.GetString2(-1716755352), Settings2.aiob);
-            gl.abgq(StringTable.GetString2(-1716755366), Settings2.aioc);
+            gl.SetValue(StringTable.GetString2(-1716755354), Settings2.aioa);
+            gl.SetValue(StringTable.GetString2(-1716755352), Settings2.aiob);
+            gl.SetValue(StringTable.GetString2(-1716755366), Settings2.aioc);
         }
         else
         {
-            gl.abgq(StringTable.GetString2(-1716755354), SettingsStore.GetSetting(StringTable.GetString2(-1716755392)));
-            gl.abgq(StringTable.GetString2(-1716755394), SettingsStore.GetSetting(StringTable.GetString2(-1716755424)));
-            gl.abgq(StringTable.GetString2(-1716755352), SettingsStore.GetSetting(StringTable.GetString2(-1716755426)));
-            gl.abgq(StringTable.GetString2(-1716755366), SettingsStore.GetSetting(StringTable.GetString2(-1716755441)));
+            gl.SetValue(StringTable.GetString2(-1716755354), SettingsStore.GetSetting(StringTable.GetString2(-1716755392)));
+            gl.SetValue(StringTable.GetString2(-1716755394), SettingsStore.GetSetting(StringTable.GetString2(-1716755424)));
+            gl.SetValue(StringTable.GetString2(-1716755352), SettingsStore.GetSetting(StringTable.GetString2(-1716755426)));
+            gl.SetValue(StringTable.GetString2(-1716755366), SettingsStore.GetSetting(StringTable.GetString2(-1716755441)));
         }
 
-        gl.abgq(StringTable.GetString2(-1716754447), SettingsStore.GetSetting(StringTable.GetString2(-1716754458)));
-        gl.abgq(StringTable.GetString2(-1716754473), SettingsStore.GetSetting(StringTable.GetString2(-1716754467)));
-        gl.abgq(StringTable.GetString2(-1716754485), Query);
+        gl.SetValue(StringTable.GetString2(-1716754447), SettingsStore.GetSetting(StringTable.GetString2(-1716754458)));
+        gl.SetValue(StringTable.GetString2(-1716754473), SettingsStore.GetSetting(StringTable.GetString2(-1716754467)));
+        gl.SetValue(StringTable.GetString2(-1716754485), Query);
 
-        DebitCreditTable = gl.aopf();
+        DebitCreditTable = gl.GetTable();
         reportData.Tables.Add(DebitCreditTable);
     }
     

@@ -353,29 +353,29 @@ public sealed class ReportForm18 : DevExpress.XtraEditors.XtraForm
         // the stored settings also fill a fourth key.
         if (Settings2.IsHighlighted)
         {
-            headerTable.AddValue(StringTable.GetString2(-1716755302), Settings2.HeaderTitle);
+            headerTable.SetValue(StringTable.GetString2(-1716755302), Settings2.HeaderTitle);
         }
         else
         {
-            headerTable.AddValue(StringTable.GetString2(-1716755302), SettingsStore.GetSetting(StringTable.GetString2(-1716755339)));
+            headerTable.SetValue(StringTable.GetString2(-1716755302), SettingsStore.GetSetting(StringTable.GetString2(-1716755339)));
         }
         if (Settings2.UseCustomHeader)
         {
-            headerTable.AddValue(StringTable.GetString2(-1716755354), Settings2.HeaderLine1);
-            headerTable.AddValue(StringTable.GetString2(-1716755352), Settings2.HeaderLine2);
-            headerTable.AddValue(StringTable.GetString2(-1716755366), Settings2.HeaderLine3);
+            headerTable.SetValue(StringTable.GetString2(-1716755354), Settings2.HeaderLine1);
+            headerTable.SetValue(StringTable.GetString2(-1716755352), Settings2.HeaderLine2);
+            headerTable.SetValue(StringTable.GetString2(-1716755366), Settings2.HeaderLine3);
         }
         else
         {
-            headerTable.AddValue(StringTable.GetString2(-1716755354), SettingsStore.GetSetting(StringTable.GetString2(-1716755392)));
-            headerTable.AddValue(StringTable.GetString2(-1716755394), SettingsStore.GetSetting(StringTable.GetString2(-1716755424)));
-            headerTable.AddValue(StringTable.GetString2(-1716755352), SettingsStore.GetSetting(StringTable.GetString2(-1716755426)));
-            headerTable.AddValue(StringTable.GetString2(-1716755366), SettingsStore.GetSetting(StringTable.GetString2(-1716755441)));
+            headerTable.SetValue(StringTable.GetString2(-1716755354), SettingsStore.GetSetting(StringTable.GetString2(-1716755392)));
+            headerTable.SetValue(StringTable.GetString2(-1716755394), SettingsStore.GetSetting(StringTable.GetString2(-1716755424)));
+            headerTable.SetValue(StringTable.GetString2(-1716755352), SettingsStore.GetSetting(StringTable.GetString2(-1716755426)));
+            headerTable.SetValue(StringTable.GetString2(-1716755366), SettingsStore.GetSetting(StringTable.GetString2(-1716755441)));
         }
-        headerTable.AddValue(StringTable.GetString2(-1716754447), SettingsStore.GetSetting(StringTable.GetString2(-1716754458)));
-        headerTable.AddValue(StringTable.GetString2(-1716754473), SettingsStore.GetSetting(StringTable.GetString2(-1716754467)));
-        headerTable.AddValue(StringTable.GetString2(-1716754485), str);
-        table = headerTable.ToDataTable();
+        headerTable.SetValue(StringTable.GetString2(-1716754447), SettingsStore.GetSetting(StringTable.GetString2(-1716754458)));
+        headerTable.SetValue(StringTable.GetString2(-1716754473), SettingsStore.GetSetting(StringTable.GetString2(-1716754467)));
+        headerTable.SetValue(StringTable.GetString2(-1716754485), str);
+        table = headerTable.GetTable();
         this.reportData.Tables.Add(table);
     }
 

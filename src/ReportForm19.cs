@@ -262,31 +262,31 @@ public sealed class ReportForm19 : XtraForm
         // from SettingsStore.
         if (Settings2.IsHighlighted)
         {
-            header.AddValue(StringTable.GetString2(-1716755302), Settings2.CompanyName);
+            header.SetValue(StringTable.GetString2(-1716755302), Settings2.CompanyName);
         }
         else
         {
-            header.AddValue(StringTable.GetString2(-1716755302), SettingsStore.GetSetting(StringTable.GetString2(-1716755339)));
+            header.SetValue(StringTable.GetString2(-1716755302), SettingsStore.GetSetting(StringTable.GetString2(-1716755339)));
         }
         // The custom branch fills three address fields. The stored-settings branch fills four, so
         // templates should tolerate one field being absent.
         if (Settings2.UseCustomAddress)
         {
-            header.AddValue(StringTable.GetString2(-1716755354), Settings2.CompanyAddress);
-            header.AddValue(StringTable.GetString2(-1716755352), Settings2.CompanyPhone);
-            header.AddValue(StringTable.GetString2(-1716755366), Settings2.CompanyFax);
+            header.SetValue(StringTable.GetString2(-1716755354), Settings2.CompanyAddress);
+            header.SetValue(StringTable.GetString2(-1716755352), Settings2.CompanyPhone);
+            header.SetValue(StringTable.GetString2(-1716755366), Settings2.CompanyFax);
         }
         else
         {
-            header.AddValue(StringTable.GetString2(-1716755354), SettingsStore.GetSetting(StringTable.GetString2(-1716755392)));
-            header.AddValue(StringTable.GetString2(-1716755394), SettingsStore.GetSetting(StringTable.GetString2(-1716755424)));
-            header.AddValue(StringTable.GetString2(-1716755352), SettingsStore.GetSetting(StringTable.GetString2(-1716755426)));
-            header.AddValue(StringTable.GetString2(-1716755366), SettingsStore.GetSetting(StringTable.GetString2(-1716755441)));
+            header.SetValue(StringTable.GetString2(-1716755354), SettingsStore.GetSetting(StringTable.GetString2(-1716755392)));
+            header.SetValue(StringTable.GetString2(-1716755394), SettingsStore.GetSetting(StringTable.GetString2(-1716755424)));
+            header.SetValue(StringTable.GetString2(-1716755352), SettingsStore.GetSetting(StringTable.GetString2(-1716755426)));
+            header.SetValue(StringTable.GetString2(-1716755366), SettingsStore.GetSetting(StringTable.GetString2(-1716755441)));
         }
-        header.AddValue(StringTable.GetString2(-1716754447), SettingsStore.GetSetting(StringTable.GetString2(-1716754458)));
-        header.AddValue(StringTable.GetString2(-1716754473), SettingsStore.GetSetting(StringTable.GetString2(-1716754467)));
-        header.AddValue(StringTable.GetString2(-1716754485), str);
-        dataTable = header.ToDataTable();
+        header.SetValue(StringTable.GetString2(-1716754447), SettingsStore.GetSetting(StringTable.GetString2(-1716754458)));
+        header.SetValue(StringTable.GetString2(-1716754473), SettingsStore.GetSetting(StringTable.GetString2(-1716754467)));
+        header.SetValue(StringTable.GetString2(-1716754485), str);
+        dataTable = header.GetTable();
         this.reportData.Tables.Add(dataTable);
     }
 

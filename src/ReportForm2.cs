@@ -221,27 +221,27 @@ public sealed class ReportForm2 : DevExpress.XtraEditors.XtraForm
         // The period text is built from the dates that UpdateDateRange read from the editors, so
         // it matches the range sent to the query.
         string period = StringTable.GetString2(-1716755285) + startDate.ToString(StringTable.GetString2(-1716523078)) + StringTable.GetString2(-1716777226) + endDate.ToString(StringTable.GetString2(-1716523078));
-        if (Settings2.IsHighlighted) rows.AddField(StringTable.GetString2(-1716755302), Settings2.CustomSiteName);
-        else rows.AddField(StringTable.GetString2(-1716755302), SettingsStore.GetSetting(StringTable.GetString2(-1716755339)));
+        if (Settings2.IsHighlighted) rows.SetValue(StringTable.GetString2(-1716755302), Settings2.CustomSiteName);
+        else rows.SetValue(StringTable.GetString2(-1716755302), SettingsStore.GetSetting(StringTable.GetString2(-1716755339)));
         // With custom addresses on, three address fields are filled; otherwise a fourth field is
         // added from the settings store, so the set of fields differs between the two modes.
         if (Settings2.UseCustomAddress)
         {
-            rows.AddField(StringTable.GetString2(-1716755354), Settings2.CustomAddress1);
-            rows.AddField(StringTable.GetString2(-1716755352), Settings2.CustomAddress2);
-            rows.AddField(StringTable.GetString2(-1716755366), Settings2.CustomAddress3);
+            rows.SetValue(StringTable.GetString2(-1716755354), Settings2.CustomAddress1);
+            rows.SetValue(StringTable.GetString2(-1716755352), Settings2.CustomAddress2);
+            rows.SetValue(StringTable.GetString2(-1716755366), Settings2.CustomAddress3);
         }
         else
         {
-            rows.AddField(StringTable.GetString2(-1716755354), SettingsStore.GetSetting(StringTable.GetString2(-1716755392)));
-            rows.AddField(StringTable.GetString2(-1716755394), SettingsStore.GetSetting(StringTable.GetString2(-1716755424)));
-            rows.AddField(StringTable.GetString2(-1716755352), SettingsStore.GetSetting(StringTable.GetString2(-1716755426)));
-            rows.AddField(StringTable.GetString2(-1716755366), SettingsStore.GetSetting(StringTable.GetString2(-1716755441)));
+            rows.SetValue(StringTable.GetString2(-1716755354), SettingsStore.GetSetting(StringTable.GetString2(-1716755392)));
+            rows.SetValue(StringTable.GetString2(-1716755394), SettingsStore.GetSetting(StringTable.GetString2(-1716755424)));
+            rows.SetValue(StringTable.GetString2(-1716755352), SettingsStore.GetSetting(StringTable.GetString2(-1716755426)));
+            rows.SetValue(StringTable.GetString2(-1716755366), SettingsStore.GetSetting(StringTable.GetString2(-1716755441)));
         }
-        rows.AddField(StringTable.GetString2(-1716754447), SettingsStore.GetSetting(StringTable.GetString2(-1716754458)));
-        rows.AddField(StringTable.GetString2(-1716754473), SettingsStore.GetSetting(StringTable.GetString2(-1716754467)));
-        rows.AddField(StringTable.GetString2(-1716754485), period);
-        siteTable = rows.BuildTable();
+        rows.SetValue(StringTable.GetString2(-1716754447), SettingsStore.GetSetting(StringTable.GetString2(-1716754458)));
+        rows.SetValue(StringTable.GetString2(-1716754473), SettingsStore.GetSetting(StringTable.GetString2(-1716754467)));
+        rows.SetValue(StringTable.GetString2(-1716754485), period);
+        siteTable = rows.GetTable();
         reportDataSet.Tables.Add(siteTable);
         #endregion
     }

@@ -216,29 +216,29 @@ public sealed partial class ReportForm20 : DevExpress.XtraEditors.XtraForm
         // that branch also adds Header5.
         if (Settings2.IsHighlighted)
         {
-            rows.AddValue("Header1", Settings2.HeaderTitle);
+            rows.SetValue("Header1", Settings2.HeaderTitle);
         }
         else
         {
-            rows.AddValue("Header1", SettingsStore.GetSetting("header1"));
+            rows.SetValue("Header1", SettingsStore.GetSetting("header1"));
         }
         if (Settings2.UseHeaderLines)
         {
-            rows.AddValue("Header2", Settings2.HeaderLine1);
-            rows.AddValue("Header3", Settings2.HeaderLine2);
-            rows.AddValue("Header4", Settings2.HeaderLine3);
+            rows.SetValue("Header2", Settings2.HeaderLine1);
+            rows.SetValue("Header3", Settings2.HeaderLine2);
+            rows.SetValue("Header4", Settings2.HeaderLine3);
         }
         else
         {
-            rows.AddValue("Header2", SettingsStore.GetSetting("header2"));
-            rows.AddValue("Header5", SettingsStore.GetSetting("header5"));
-            rows.AddValue("Header3", SettingsStore.GetSetting("header3"));
-            rows.AddValue("Header4", SettingsStore.GetSetting("header4"));
+            rows.SetValue("Header2", SettingsStore.GetSetting("header2"));
+            rows.SetValue("Header5", SettingsStore.GetSetting("header5"));
+            rows.SetValue("Header3", SettingsStore.GetSetting("header3"));
+            rows.SetValue("Header4", SettingsStore.GetSetting("header4"));
         }
-        rows.AddValue("Footer1", SettingsStore.GetSetting("footer1"));
-        rows.AddValue("Footer2", SettingsStore.GetSetting("footer2"));
-        rows.AddValue("Period", period);
-        table = rows.ToTable();
+        rows.SetValue("Footer1", SettingsStore.GetSetting("footer1"));
+        rows.SetValue("Footer2", SettingsStore.GetSetting("footer2"));
+        rows.SetValue("Period", period);
+        table = rows.GetTable();
         ds.Tables.Add(table);
     }
 

@@ -207,31 +207,31 @@ public sealed class ReportForm22 : DevExpress.XtraEditors.XtraForm
 		string period = StringTable.GetString2(-1716755285) + this.fromDate.ToString(StringTable.GetString2(-1716523078)) + StringTable.GetString2(-1716777226) + this.toDate.ToString(StringTable.GetString2(-1716523078));
 		if(Settings2.IsHighlighted)
 		{
-			headerRows.AddRow(StringTable.GetString2(-1716755302), Settings2.HeaderTitle);
+			headerRows.SetValue(StringTable.GetString2(-1716755302), Settings2.HeaderTitle);
 		}
 		else
 		{
-			headerRows.AddRow(StringTable.GetString2(-1716755302), SettingsStore.GetSetting(StringTable.GetString2(-1716755339)));
+			headerRows.SetValue(StringTable.GetString2(-1716755302), SettingsStore.GetSetting(StringTable.GetString2(-1716755339)));
 		}
 		// The custom header adds three rows. The stored-settings branch adds four, including a key
 		// the custom branch leaves out.
 		if(Settings2.UseCustomHeader)
 		{
-			headerRows.AddRow(StringTable.GetString2(-1716755354), Settings2.HeaderLine1);
-			headerRows.AddRow(StringTable.GetString2(-1716755352), Settings2.HeaderLine2);
-			headerRows.AddRow(StringTable.GetString2(-1716755366), Settings2.HeaderLine3);
+			headerRows.SetValue(StringTable.GetString2(-1716755354), Settings2.HeaderLine1);
+			headerRows.SetValue(StringTable.GetString2(-1716755352), Settings2.HeaderLine2);
+			headerRows.SetValue(StringTable.GetString2(-1716755366), Settings2.HeaderLine3);
 		}
 		else
 		{
-			headerRows.AddRow(StringTable.GetString2(-1716755354), SettingsStore.GetSetting(StringTable.GetString2(-1716755392)));
-			headerRows.AddRow(StringTable.GetString2(-1716755394), SettingsStore.GetSetting(StringTable.GetString2(-1716755424)));
-			headerRows.AddRow(StringTable.GetString2(-1716755352), SettingsStore.GetSetting(StringTable.GetString2(-1716755426)));
-			headerRows.AddRow(StringTable.GetString2(-1716755366), SettingsStore.GetSetting(StringTable.GetString2(-1716755441)));
+			headerRows.SetValue(StringTable.GetString2(-1716755354), SettingsStore.GetSetting(StringTable.GetString2(-1716755392)));
+			headerRows.SetValue(StringTable.GetString2(-1716755394), SettingsStore.GetSetting(StringTable.GetString2(-1716755424)));
+			headerRows.SetValue(StringTable.GetString2(-1716755352), SettingsStore.GetSetting(StringTable.GetString2(-1716755426)));
+			headerRows.SetValue(StringTable.GetString2(-1716755366), SettingsStore.GetSetting(StringTable.GetString2(-1716755441)));
 		}
-		headerRows.AddRow(StringTable.GetString2(-1716754447), SettingsStore.GetSetting(StringTable.GetString2(-1716754458)));
-		headerRows.AddRow(StringTable.GetString2(-1716754473), SettingsStore.GetSetting(StringTable.GetString2(-1716754467)));
-		headerRows.AddRow(StringTable.GetString2(-1716754485), period);
-		tableData = headerRows.ToDataTable();
+		headerRows.SetValue(StringTable.GetString2(-1716754447), SettingsStore.GetSetting(StringTable.GetString2(-1716754458)));
+		headerRows.SetValue(StringTable.GetString2(-1716754473), SettingsStore.GetSetting(StringTable.GetString2(-1716754467)));
+		headerRows.SetValue(StringTable.GetString2(-1716754485), period);
+		tableData = headerRows.GetTable();
 		this.reportData.Tables.Add(tableData);
 	}
 	private void PrepareReportData(string reportTitle)

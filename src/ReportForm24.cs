@@ -299,33 +299,33 @@ public sealed class ReportForm24 : DevExpress.XtraEditors.XtraForm
         // store otherwise.
         if (Settings2.IsHighlighted)
         {
-            argces_01.AddParameter(StringTable.GetString2(-1716755302), Settings2.HeaderCode);
+            argces_01.SetValue(StringTable.GetString2(-1716755302), Settings2.HeaderCode);
         }
         else
         {
-            argces_01.AddParameter(StringTable.GetString2(-1716755302), SettingsStore.GetSetting(StringTable.GetString2(-1716755339)));
+            argces_01.SetValue(StringTable.GetString2(-1716755302), SettingsStore.GetSetting(StringTable.GetString2(-1716755339)));
         }
 
         // Only the settings-store branch adds the extra second parameter. The fixed-name branch
         // sets three names.
         if (Settings2.UseHeaderNames)
         {
-            argces_01.AddParameter(StringTable.GetString2(-1716755354), Settings2.HeaderName1);
-            argces_01.AddParameter(StringTable.GetString2(-1716755352), Settings2.HeaderName2);
-            argces_01.AddParameter(StringTable.GetString2(-1716755366), Settings2.HeaderName3);
+            argces_01.SetValue(StringTable.GetString2(-1716755354), Settings2.HeaderName1);
+            argces_01.SetValue(StringTable.GetString2(-1716755352), Settings2.HeaderName2);
+            argces_01.SetValue(StringTable.GetString2(-1716755366), Settings2.HeaderName3);
         }
         else
         {
-            argces_01.AddParameter(StringTable.GetString2(-1716755354), SettingsStore.GetSetting(StringTable.GetString2(-1716755392)));
-            argces_01.AddParameter(StringTable.GetString2(-1716755394), SettingsStore.GetSetting(StringTable.GetString2(-1716755424)));
-            argces_01.AddParameter(StringTable.GetString2(-1716755352), SettingsStore.GetSetting(StringTable.GetString2(-1716755426)));
-            argces_01.AddParameter(StringTable.GetString2(-1716755366), SettingsStore.GetSetting(StringTable.GetString2(-1716755441)));
+            argces_01.SetValue(StringTable.GetString2(-1716755354), SettingsStore.GetSetting(StringTable.GetString2(-1716755392)));
+            argces_01.SetValue(StringTable.GetString2(-1716755394), SettingsStore.GetSetting(StringTable.GetString2(-1716755424)));
+            argces_01.SetValue(StringTable.GetString2(-1716755352), SettingsStore.GetSetting(StringTable.GetString2(-1716755426)));
+            argces_01.SetValue(StringTable.GetString2(-1716755366), SettingsStore.GetSetting(StringTable.GetString2(-1716755441)));
         }
-        argces_01.AddParameter(StringTable.GetString2(-1716754447), SettingsStore.GetSetting(StringTable.GetString2(-1716754458)));
-        argces_01.AddParameter(StringTable.GetString2(-1716754473), SettingsStore.GetSetting(StringTable.GetString2(-1716754467)));
-        argces_01.AddParameter(StringTable.GetString2(-1716754485), whr2);
+        argces_01.SetValue(StringTable.GetString2(-1716754447), SettingsStore.GetSetting(StringTable.GetString2(-1716754458)));
+        argces_01.SetValue(StringTable.GetString2(-1716754473), SettingsStore.GetSetting(StringTable.GetString2(-1716754467)));
+        argces_01.SetValue(StringTable.GetString2(-1716754485), whr2);
 
-        tablex = argces_01.BuildTable();
+        tablex = argces_01.GetTable();
 
         reportData.Tables.Add(tablex);
         //##########################################################

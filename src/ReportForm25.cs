@@ -196,33 +196,33 @@ public sealed class ReportForm25 : XtraForm
                                   endDate.ToString(StringTable.GetString2(-1716523078));
         if (Settings2.IsHighlighted)
         {
-            parameters.abgq(StringTable.GetString2(-1716755302), Settings2.aiod);
+            parameters.SetValue(StringTable.GetString2(-1716755302), Settings2.aiod);
         }
         else
         {
             // Without the highlighted setting, this header value comes from the settings store.
-            parameters.abgq(StringTable.GetString2(-1716755302), SettingsStore.GetSetting(StringTable.GetString2(-1716755339)));
+            parameters.SetValue(StringTable.GetString2(-1716755302), SettingsStore.GetSetting(StringTable.GetString2(-1716755339)));
         }
 
         if (Settings2.aily)
         {
-            parameters.abgq(StringTable.GetString2(-1716755354), Settings2.aioa);
-            parameters.abgq(StringTable.GetString2(-1716755352), Settings2.aiob);
-            parameters.abgq(StringTable.GetString2(-1716755366), Settings2.aioc);
+            parameters.SetValue(StringTable.GetString2(-1716755354), Settings2.aioa);
+            parameters.SetValue(StringTable.GetString2(-1716755352), Settings2.aiob);
+            parameters.SetValue(StringTable.GetString2(-1716755366), Settings2.aioc);
         }
         else
         {
-            parameters.abgq(StringTable.GetString2(-1716755354), SettingsStore.GetSetting(StringTable.GetString2(-1716755392)));
-            parameters.abgq(StringTable.GetString2(-1716755394), SettingsStore.GetSetting(StringTable.GetString2(-1716755424)));
-            parameters.abgq(StringTable.GetString2(-1716755352), SettingsStore.GetSetting(StringTable.GetString2(-1716755426)));
-            parameters.abgq(StringTable.GetString2(-1716755366), SettingsStore.GetSetting(StringTable.GetString2(-1716755441)));
+            parameters.SetValue(StringTable.GetString2(-1716755354), SettingsStore.GetSetting(StringTable.GetString2(-1716755392)));
+            parameters.SetValue(StringTable.GetString2(-1716755394), SettingsStore.GetSetting(StringTable.GetString2(-1716755424)));
+            parameters.SetValue(StringTable.GetString2(-1716755352), SettingsStore.GetSetting(StringTable.GetString2(-1716755426)));
+            parameters.SetValue(StringTable.GetString2(-1716755366), SettingsStore.GetSetting(StringTable.GetString2(-1716755441)));
         }
 
-        parameters.abgq(StringTable.GetString2(-1716754447), SettingsStore.GetSetting(StringTable.GetString2(-1716754458)));
-        parameters.abgq(StringTable.GetString2(-1716754473), SettingsStore.GetSetting(StringTable.GetString2(-1716754467)));
-        parameters.abgq(StringTable.GetString2(-1716754485), where);
+        parameters.SetValue(StringTable.GetString2(-1716754447), SettingsStore.GetSetting(StringTable.GetString2(-1716754458)));
+        parameters.SetValue(StringTable.GetString2(-1716754473), SettingsStore.GetSetting(StringTable.GetString2(-1716754467)));
+        parameters.SetValue(StringTable.GetString2(-1716754485), where);
 
-        parameterTable = parameters.aopf();
+        parameterTable = parameters.GetTable();
         reportData.Tables.Add(parameterTable);
     }
 

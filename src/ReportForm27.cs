@@ -401,31 +401,31 @@ public sealed class ReportForm27 : DevExpress.XtraEditors.XtraForm
 		// settings store.
 		if (Settings2.IsHighlighted)
 		{
-			rowTable.AddValue(StringTable.GetString2(-1716755302), Settings2.HeaderTitle);
+			rowTable.SetValue(StringTable.GetString2(-1716755302), Settings2.HeaderTitle);
 		}
 		else
 		{
-			rowTable.AddValue(StringTable.GetString2(-1716755302), SettingsStore.GetSetting(StringTable.GetString2(-1716755339)));
+			rowTable.SetValue(StringTable.GetString2(-1716755302), SettingsStore.GetSetting(StringTable.GetString2(-1716755339)));
 		}
 		// The stored-settings branch adds one more field than the custom branch. Report layouts
 		// bound to that field get no value when UseCustomHeader is on.
 		if (Settings2.UseCustomHeader)
 		{
-			rowTable.AddValue(StringTable.GetString2(-1716755354), Settings2.HeaderLine1);
-			rowTable.AddValue(StringTable.GetString2(-1716755352), Settings2.HeaderLine2);
-			rowTable.AddValue(StringTable.GetString2(-1716755366), Settings2.HeaderLine3);
+			rowTable.SetValue(StringTable.GetString2(-1716755354), Settings2.HeaderLine1);
+			rowTable.SetValue(StringTable.GetString2(-1716755352), Settings2.HeaderLine2);
+			rowTable.SetValue(StringTable.GetString2(-1716755366), Settings2.HeaderLine3);
 		}
 		else
 		{
-			rowTable.AddValue(StringTable.GetString2(-1716755354), SettingsStore.GetSetting(StringTable.GetString2(-1716755392)));
-			rowTable.AddValue(StringTable.GetString2(-1716755394), SettingsStore.GetSetting(StringTable.GetString2(-1716755424)));
-			rowTable.AddValue(StringTable.GetString2(-1716755352), SettingsStore.GetSetting(StringTable.GetString2(-1716755426)));
-			rowTable.AddValue(StringTable.GetString2(-1716755366), SettingsStore.GetSetting(StringTable.GetString2(-1716755441)));
+			rowTable.SetValue(StringTable.GetString2(-1716755354), SettingsStore.GetSetting(StringTable.GetString2(-1716755392)));
+			rowTable.SetValue(StringTable.GetString2(-1716755394), SettingsStore.GetSetting(StringTable.GetString2(-1716755424)));
+			rowTable.SetValue(StringTable.GetString2(-1716755352), SettingsStore.GetSetting(StringTable.GetString2(-1716755426)));
+			rowTable.SetValue(StringTable.GetString2(-1716755366), SettingsStore.GetSetting(StringTable.GetString2(-1716755441)));
 		}
-		rowTable.AddValue(StringTable.GetString2(-1716754447), SettingsStore.GetSetting(StringTable.GetString2(-1716754458)));
-		rowTable.AddValue(StringTable.GetString2(-1716754473), SettingsStore.GetSetting(StringTable.GetString2(-1716754467)));
-		rowTable.AddValue(StringTable.GetString2(-1716754485), str);
-		dataTable = rowTable.ToDataTable();
+		rowTable.SetValue(StringTable.GetString2(-1716754447), SettingsStore.GetSetting(StringTable.GetString2(-1716754458)));
+		rowTable.SetValue(StringTable.GetString2(-1716754473), SettingsStore.GetSetting(StringTable.GetString2(-1716754467)));
+		rowTable.SetValue(StringTable.GetString2(-1716754485), str);
+		dataTable = rowTable.GetTable();
 		this.reportDataSet.Tables.Add(dataTable);
 	}
 	/// <summary>

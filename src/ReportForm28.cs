@@ -169,28 +169,28 @@ public sealed class ReportForm28 : XtraForm
             ReportRowTable manager = new ReportRowTable();
             if (Settings2.IsHighlighted)
             {
-                manager.AddParameter("@position1", Settings2.strPosition1);
+                manager.SetValue("@position1", Settings2.strPosition1);
             }
             else
             {
-                manager.AddParameter("@position1", SettingsStore.GetSetting("F453"));
+                manager.SetValue("@position1", SettingsStore.GetSetting("F453"));
             }
             if (Settings2.IsSecretTaxId)
             {
-                manager.AddParameter("@position2", Settings2.strPosition2);
-                manager.AddParameter("@taxid_com", Settings2.strTaxId);
-                manager.AddParameter("@tel_number", Settings2.strTelNumber);
+                manager.SetValue("@position2", Settings2.strPosition2);
+                manager.SetValue("@taxid_com", Settings2.strTaxId);
+                manager.SetValue("@tel_number", Settings2.strTelNumber);
             }
             else
             {
-                manager.AddParameter("@position2", SettingsStore.GetSetting("F455"));
-                manager.AddParameter("@position3", SettingsStore.GetSetting("F454"));
-                manager.AddParameter("@taxid_com", SettingsStore.GetSetting("F451"));
-                manager.AddParameter("@tel_number", SettingsStore.GetSetting("F452"));
+                manager.SetValue("@position2", SettingsStore.GetSetting("F455"));
+                manager.SetValue("@position3", SettingsStore.GetSetting("F454"));
+                manager.SetValue("@taxid_com", SettingsStore.GetSetting("F451"));
+                manager.SetValue("@tel_number", SettingsStore.GetSetting("F452"));
             }
-            manager.AddParameter("@companyname", SettingsStore.GetSetting("F450"));
-            manager.AddParameter("@companyaddr", SettingsStore.GetSetting("F456"));
-            table2 = manager.CreateTable();
+            manager.SetValue("@companyname", SettingsStore.GetSetting("F450"));
+            manager.SetValue("@companyaddr", SettingsStore.GetSetting("F456"));
+            table2 = manager.GetTable();
             this.myDataSet1.Tables.Add(table2);
         }
     }

@@ -245,34 +245,34 @@ public sealed class ReportForm3 : DevExpress.XtraEditors.XtraForm
 
         if (Settings2.IsHighlighted)
         {
-            rows.AddValue(StringTable.GetString2(-1716755302), Settings2.CustomTitle);
+            rows.SetValue(StringTable.GetString2(-1716755302), Settings2.CustomTitle);
         }
         else
         {
-            rows.AddValue(StringTable.GetString2(-1716755302), SettingsStore.GetSetting(StringTable.GetString2(-1716755339)));
+            rows.SetValue(StringTable.GetString2(-1716755302), SettingsStore.GetSetting(StringTable.GetString2(-1716755339)));
         }
 
         // The custom header path adds three rows. The settings path adds four, so one key exists
         // only when custom headers are off.
         if (Settings2.UseCustomHeader)
         {
-            rows.AddValue(StringTable.GetString2(-1716755354), Settings2.CustomHeader1);
-            rows.AddValue(StringTable.GetString2(-1716755352), Settings2.CustomHeader2);
-            rows.AddValue(StringTable.GetString2(-1716755366), Settings2.CustomHeader3);
+            rows.SetValue(StringTable.GetString2(-1716755354), Settings2.CustomHeader1);
+            rows.SetValue(StringTable.GetString2(-1716755352), Settings2.CustomHeader2);
+            rows.SetValue(StringTable.GetString2(-1716755366), Settings2.CustomHeader3);
         }
         else
         {
-            rows.AddValue(StringTable.GetString2(-1716755354), SettingsStore.GetSetting(StringTable.GetString2(-1716755392)));
-            rows.AddValue(StringTable.GetString2(-1716755394), SettingsStore.GetSetting(StringTable.GetString2(-1716755424)));
-            rows.AddValue(StringTable.GetString2(-1716755352), SettingsStore.GetSetting(StringTable.GetString2(-1716755426)));
-            rows.AddValue(StringTable.GetString2(-1716755366), SettingsStore.GetSetting(StringTable.GetString2(-1716755441)));
+            rows.SetValue(StringTable.GetString2(-1716755354), SettingsStore.GetSetting(StringTable.GetString2(-1716755392)));
+            rows.SetValue(StringTable.GetString2(-1716755394), SettingsStore.GetSetting(StringTable.GetString2(-1716755424)));
+            rows.SetValue(StringTable.GetString2(-1716755352), SettingsStore.GetSetting(StringTable.GetString2(-1716755426)));
+            rows.SetValue(StringTable.GetString2(-1716755366), SettingsStore.GetSetting(StringTable.GetString2(-1716755441)));
         }
 
         // These two rows and the period row are added in every case, whichever header branch runs.
-        rows.AddValue(StringTable.GetString2(-1716754447), SettingsStore.GetSetting(StringTable.GetString2(-1716754458)));
-        rows.AddValue(StringTable.GetString2(-1716754473), SettingsStore.GetSetting(StringTable.GetString2(-1716754467)));
-        rows.AddValue(StringTable.GetString2(-1716754485), period);
-        table = rows.ToTable();
+        rows.SetValue(StringTable.GetString2(-1716754447), SettingsStore.GetSetting(StringTable.GetString2(-1716754458)));
+        rows.SetValue(StringTable.GetString2(-1716754473), SettingsStore.GetSetting(StringTable.GetString2(-1716754467)));
+        rows.SetValue(StringTable.GetString2(-1716754485), period);
+        table = rows.GetTable();
         reportData.Tables.Add(table);
     }
 

@@ -477,34 +477,34 @@ public sealed class ReportForm31 : DevExpress.XtraEditors.XtraForm
         // header row.
         if (Settings2.IsHighlighted)
         {
-            rows.AddRow(StringTable.GetString2(-1716755302), Settings2.HighlightedValue);
+            rows.SetValue(StringTable.GetString2(-1716755302), Settings2.HighlightedValue);
         }
         else
         {
-            rows.AddRow(StringTable.GetString2(-1716755302), SettingsStore.GetSetting(StringTable.GetString2(-1716755339)));
+            rows.SetValue(StringTable.GetString2(-1716755302), SettingsStore.GetSetting(StringTable.GetString2(-1716755339)));
         }
 
         // The custom header supplies three rows. The stored-settings branch adds a fourth row
         // under its own key.
         if (Settings2.UseCustomHeader)
         {
-            rows.AddRow(StringTable.GetString2(-1716755354), Settings2.CustomHeader1);
-            rows.AddRow(StringTable.GetString2(-1716755352), Settings2.CustomHeader2);
-            rows.AddRow(StringTable.GetString2(-1716755366), Settings2.CustomHeader3);
+            rows.SetValue(StringTable.GetString2(-1716755354), Settings2.CustomHeader1);
+            rows.SetValue(StringTable.GetString2(-1716755352), Settings2.CustomHeader2);
+            rows.SetValue(StringTable.GetString2(-1716755366), Settings2.CustomHeader3);
         }
         else
         {
-            rows.AddRow(StringTable.GetString2(-1716755354), SettingsStore.GetSetting(StringTable.GetString2(-1716755392)));
-            rows.AddRow(StringTable.GetString2(-1716755394), SettingsStore.GetSetting(StringTable.GetString2(-1716755424)));
-            rows.AddRow(StringTable.GetString2(-1716755352), SettingsStore.GetSetting(StringTable.GetString2(-1716755426)));
-            rows.AddRow(StringTable.GetString2(-1716755366), SettingsStore.GetSetting(StringTable.GetString2(-1716755441)));
+            rows.SetValue(StringTable.GetString2(-1716755354), SettingsStore.GetSetting(StringTable.GetString2(-1716755392)));
+            rows.SetValue(StringTable.GetString2(-1716755394), SettingsStore.GetSetting(StringTable.GetString2(-1716755424)));
+            rows.SetValue(StringTable.GetString2(-1716755352), SettingsStore.GetSetting(StringTable.GetString2(-1716755426)));
+            rows.SetValue(StringTable.GetString2(-1716755366), SettingsStore.GetSetting(StringTable.GetString2(-1716755441)));
         }
 
-        rows.AddRow(StringTable.GetString2(-1716754447), SettingsStore.GetSetting(StringTable.GetString2(-1716754458)));
-        rows.AddRow(StringTable.GetString2(-1716754473), SettingsStore.GetSetting(StringTable.GetString2(-1716754467)));
-        rows.AddRow(StringTable.GetString2(-1716754485), dateRange);
+        rows.SetValue(StringTable.GetString2(-1716754447), SettingsStore.GetSetting(StringTable.GetString2(-1716754458)));
+        rows.SetValue(StringTable.GetString2(-1716754473), SettingsStore.GetSetting(StringTable.GetString2(-1716754467)));
+        rows.SetValue(StringTable.GetString2(-1716754485), dateRange);
 
-        headerTable = rows.ToDataTable();
+        headerTable = rows.GetTable();
         dsData.Tables.Add(headerTable);
     }
     #endregion addHeaderTable

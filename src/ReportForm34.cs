@@ -318,32 +318,32 @@ public sealed class ReportForm34 : XtraForm
 
         if (Settings2.IsHighlighted)
         {
-            rows.AddRow(StringTable.GetString2(-1716755302), Settings2.CustomTitle);
+            rows.SetValue(StringTable.GetString2(-1716755302), Settings2.CustomTitle);
         }
         else
         {
-            rows.AddRow(StringTable.GetString2(-1716755302), SettingsStore.GetSetting(StringTable.GetString2(-1716755339)));
+            rows.SetValue(StringTable.GetString2(-1716755302), SettingsStore.GetSetting(StringTable.GetString2(-1716755339)));
         }
 
         if (Settings2.UseCustomHeader)
         {
-            rows.AddRow(StringTable.GetString2(-1716755354), Settings2.CustomHeader1);
-            rows.AddRow(StringTable.GetString2(-1716755352), Settings2.CustomHeader2);
-            rows.AddRow(StringTable.GetString2(-1716755366), Settings2.CustomHeader3);
+            rows.SetValue(StringTable.GetString2(-1716755354), Settings2.CustomHeader1);
+            rows.SetValue(StringTable.GetString2(-1716755352), Settings2.CustomHeader2);
+            rows.SetValue(StringTable.GetString2(-1716755366), Settings2.CustomHeader3);
         }
         else
         {
-            rows.AddRow(StringTable.GetString2(-1716755354), SettingsStore.GetSetting(StringTable.GetString2(-1716755392)));
-            rows.AddRow(StringTable.GetString2(-1716755394), SettingsStore.GetSetting(StringTable.GetString2(-1716755424)));
-            rows.AddRow(StringTable.GetString2(-1716755352), SettingsStore.GetSetting(StringTable.GetString2(-1716755426)));
-            rows.AddRow(StringTable.GetString2(-1716755366), SettingsStore.GetSetting(StringTable.GetString2(-1716755441)));
+            rows.SetValue(StringTable.GetString2(-1716755354), SettingsStore.GetSetting(StringTable.GetString2(-1716755392)));
+            rows.SetValue(StringTable.GetString2(-1716755394), SettingsStore.GetSetting(StringTable.GetString2(-1716755424)));
+            rows.SetValue(StringTable.GetString2(-1716755352), SettingsStore.GetSetting(StringTable.GetString2(-1716755426)));
+            rows.SetValue(StringTable.GetString2(-1716755366), SettingsStore.GetSetting(StringTable.GetString2(-1716755441)));
         }
 
-        rows.AddRow(StringTable.GetString2(-1716754447), SettingsStore.GetSetting(StringTable.GetString2(-1716754458)));
-        rows.AddRow(StringTable.GetString2(-1716754473), SettingsStore.GetSetting(StringTable.GetString2(-1716754467)));
-        rows.AddRow(StringTable.GetString2(-1716754485), period);
+        rows.SetValue(StringTable.GetString2(-1716754447), SettingsStore.GetSetting(StringTable.GetString2(-1716754458)));
+        rows.SetValue(StringTable.GetString2(-1716754473), SettingsStore.GetSetting(StringTable.GetString2(-1716754467)));
+        rows.SetValue(StringTable.GetString2(-1716754485), period);
 
-        headerTable = rows.ToDataTable();
+        headerTable = rows.GetTable();
 
         this.dsRpt1.Tables.Add(headerTable);
     }

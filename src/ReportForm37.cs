@@ -194,31 +194,31 @@ public sealed class ReportForm37 : XtraForm
 
         //Dic<Tham số, Giá trị>
         if (Settings2.IsHighlighted)
-            stpBangHang.abgq("locationName", Settings2.aiod);
+            stpBangHang.SetValue("locationName", Settings2.aiod);
         else
-            stpBangHang.abgq("locationName", SettingsStore.GetSetting("StandardDesc"));
+            stpBangHang.SetValue("locationName", SettingsStore.GetSetting("StandardDesc"));
 
         // Header names come from Settings2 in one mode and from SettingsStore in the other. Both
         // branches set groupName, compName and branchName.
         if (Settings2.aily)
         {
-            stpBangHang.abgq("groupName", Settings2.aioa);
-            stpBangHang.abgq("compName", Settings2.aiob);
-            stpBangHang.abgq("branchName", Settings2.aioc);
+            stpBangHang.SetValue("groupName", Settings2.aioa);
+            stpBangHang.SetValue("compName", Settings2.aiob);
+            stpBangHang.SetValue("branchName", Settings2.aioc);
         }
         else
         {
-            stpBangHang.abgq("groupName", SettingsStore.GetSetting(StringTable.GetString2(-1716755392)));
-            stpBangHang.abgq(StringTable.GetString2(-1716755394), SettingsStore.GetSetting(StringTable.GetString2(-1716755424)));
-            stpBangHang.abgq("compName", SettingsStore.GetSetting(StringTable.GetString2(-1716755426)));
-            stpBangHang.abgq("branchName", SettingsStore.GetSetting(StringTable.GetString2(-1716755441)));
+            stpBangHang.SetValue("groupName", SettingsStore.GetSetting(StringTable.GetString2(-1716755392)));
+            stpBangHang.SetValue(StringTable.GetString2(-1716755394), SettingsStore.GetSetting(StringTable.GetString2(-1716755424)));
+            stpBangHang.SetValue("compName", SettingsStore.GetSetting(StringTable.GetString2(-1716755426)));
+            stpBangHang.SetValue("branchName", SettingsStore.GetSetting(StringTable.GetString2(-1716755441)));
         }
 
-        stpBangHang.abgq("reportTitle", SettingsStore.GetSetting(StringTable.GetString2(-1716754458)));
-        stpBangHang.abgq("reportSciptEra", SettingsStore.GetSetting(StringTable.GetString2(-1716754467)));
-        stpBangHang.abgq("reportInfor", timeFilter);
+        stpBangHang.SetValue("reportTitle", SettingsStore.GetSetting(StringTable.GetString2(-1716754458)));
+        stpBangHang.SetValue("reportSciptEra", SettingsStore.GetSetting(StringTable.GetString2(-1716754467)));
+        stpBangHang.SetValue("reportInfor", timeFilter);
 
-        dt = stpBangHang.aopf();
+        dt = stpBangHang.GetTable();
         dsEx.Tables.Add(dt);
     }
 

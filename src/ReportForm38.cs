@@ -261,31 +261,31 @@ public sealed class ReportForm38 : XtraForm
         });
         if (Settings2.IsHighlighted)
         {
-            rowTable.AddValue(StringTable.GetString2(-1716755302), Settings2.CustomTitle);
+            rowTable.SetValue(StringTable.GetString2(-1716755302), Settings2.CustomTitle);
         }
         else
         {
-            rowTable.AddValue(StringTable.GetString2(-1716755302), SettingsStore.GetSetting(StringTable.GetString2(-1716755339)));
+            rowTable.SetValue(StringTable.GetString2(-1716755302), SettingsStore.GetSetting(StringTable.GetString2(-1716755339)));
         }
         // The custom address fills three lines. The stored-settings branch fills four, including
         // one key the custom branch never sets.
         if (Settings2.UseCustomAddress)
         {
-            rowTable.AddValue(StringTable.GetString2(-1716755354), Settings2.AddressLine1);
-            rowTable.AddValue(StringTable.GetString2(-1716755352), Settings2.AddressLine2);
-            rowTable.AddValue(StringTable.GetString2(-1716755366), Settings2.AddressLine3);
+            rowTable.SetValue(StringTable.GetString2(-1716755354), Settings2.AddressLine1);
+            rowTable.SetValue(StringTable.GetString2(-1716755352), Settings2.AddressLine2);
+            rowTable.SetValue(StringTable.GetString2(-1716755366), Settings2.AddressLine3);
         }
         else
         {
-            rowTable.AddValue(StringTable.GetString2(-1716755354), SettingsStore.GetSetting(StringTable.GetString2(-1716755392)));
-            rowTable.AddValue(StringTable.GetString2(-1716755394), SettingsStore.GetSetting(StringTable.GetString2(-1716755424)));
-            rowTable.AddValue(StringTable.GetString2(-1716755352), SettingsStore.GetSetting(StringTable.GetString2(-1716755426)));
-            rowTable.AddValue(StringTable.GetString2(-1716755366), SettingsStore.GetSetting(StringTable.GetString2(-1716755441)));
+            rowTable.SetValue(StringTable.GetString2(-1716755354), SettingsStore.GetSetting(StringTable.GetString2(-1716755392)));
+            rowTable.SetValue(StringTable.GetString2(-1716755394), SettingsStore.GetSetting(StringTable.GetString2(-1716755424)));
+            rowTable.SetValue(StringTable.GetString2(-1716755352), SettingsStore.GetSetting(StringTable.GetString2(-1716755426)));
+            rowTable.SetValue(StringTable.GetString2(-1716755366), SettingsStore.GetSetting(StringTable.GetString2(-1716755441)));
         }
-        rowTable.AddValue(StringTable.GetString2(-1716754447), SettingsStore.GetSetting(StringTable.GetString2(-1716754458)));
-        rowTable.AddValue(StringTable.GetString2(-1716754473), SettingsStore.GetSetting(StringTable.GetString2(-1716754467)));
-        rowTable.AddValue(StringTable.GetString2(-1716754485), text);
-        dataTable = rowTable.ToDataTable();
+        rowTable.SetValue(StringTable.GetString2(-1716754447), SettingsStore.GetSetting(StringTable.GetString2(-1716754458)));
+        rowTable.SetValue(StringTable.GetString2(-1716754473), SettingsStore.GetSetting(StringTable.GetString2(-1716754467)));
+        rowTable.SetValue(StringTable.GetString2(-1716754485), text);
+        dataTable = rowTable.GetTable();
         this.reportData.Tables.Add(dataTable);
     }
     /// <summary>

@@ -302,28 +302,28 @@ public sealed class ReportForm4 : DevExpress.XtraEditors.XtraForm
 
         string periodText = StringTable.GetString2(-1716755285) + startDate.ToString(StringTable.GetString2(-1716523078)) + StringTable.GetString2(-1716777226) + endDate.ToString(StringTable.GetString2(-1716523078));
 
-        if (Settings2.IsHighlighted) { header.AddEntry(StringTable.GetString2(-1716755302), Settings2.HighlightTitle); }
+        if (Settings2.IsHighlighted) { header.SetValue(StringTable.GetString2(-1716755302), Settings2.HighlightTitle); }
 
-        else { header.AddEntry(StringTable.GetString2(-1716755302), SettingsStore.GetSetting(StringTable.GetString2(-1716755339))); }
+        else { header.SetValue(StringTable.GetString2(-1716755302), SettingsStore.GetSetting(StringTable.GetString2(-1716755339))); }
 
         if (Settings2.UseCustomHeader)
         {
-            header.AddEntry(StringTable.GetString2(-1716755354), Settings2.HeaderLine1);
-            header.AddEntry(StringTable.GetString2(-1716755352), Settings2.HeaderLine2);
-            header.AddEntry(StringTable.GetString2(-1716755366), Settings2.HeaderLine3);
+            header.SetValue(StringTable.GetString2(-1716755354), Settings2.HeaderLine1);
+            header.SetValue(StringTable.GetString2(-1716755352), Settings2.HeaderLine2);
+            header.SetValue(StringTable.GetString2(-1716755366), Settings2.HeaderLine3);
         }
 
         else
         {
-            header.AddEntry(StringTable.GetString2(-1716755354), SettingsStore.GetSetting(StringTable.GetString2(-1716755392)));
-            header.AddEntry(StringTable.GetString2(-1716755394), SettingsStore.GetSetting(StringTable.GetString2(-1716755424)));
-            header.AddEntry(StringTable.GetString2(-1716755352), SettingsStore.GetSetting(StringTable.GetString2(-1716755426)));
-            header.AddEntry(StringTable.GetString2(-1716755366), SettingsStore.GetSetting(StringTable.GetString2(-1716755441)));
+            header.SetValue(StringTable.GetString2(-1716755354), SettingsStore.GetSetting(StringTable.GetString2(-1716755392)));
+            header.SetValue(StringTable.GetString2(-1716755394), SettingsStore.GetSetting(StringTable.GetString2(-1716755424)));
+            header.SetValue(StringTable.GetString2(-1716755352), SettingsStore.GetSetting(StringTable.GetString2(-1716755426)));
+            header.SetValue(StringTable.GetString2(-1716755366), SettingsStore.GetSetting(StringTable.GetString2(-1716755441)));
         }
 
-        header.AddEntry(StringTable.GetString2(-1716754447), SettingsStore.GetSetting(StringTable.GetString2(-1716754458))); header.AddEntry(StringTable.GetString2(-1716754473), SettingsStore.GetSetting(StringTable.GetString2(-1716754467))); header.AddEntry(StringTable.GetString2(-1716754485), periodText);
+        header.SetValue(StringTable.GetString2(-1716754447), SettingsStore.GetSetting(StringTable.GetString2(-1716754458))); header.SetValue(StringTable.GetString2(-1716754473), SettingsStore.GetSetting(StringTable.GetString2(-1716754467))); header.SetValue(StringTable.GetString2(-1716754485), periodText);
 
-        headerTable = header.ToDataTable();
+        headerTable = header.GetTable();
         reportData.Tables.Add(headerTable);
     }
     private void PrepareData(string reportTitle)

@@ -166,30 +166,30 @@ public sealed partial class ReportForm42 : DevExpress.XtraEditors.XtraForm
         string dates = "Pada Tanggal" + dSTART_DATE.ToString("yyyy-MM-dd") + " s.d." + dEND_DATE.ToString("yyyy-MM-dd");
         if (Settings2.IsHighlighted)
         {
-            kode_pelanggan.abgq("NamaDataBase", Settings2.aiod);
+            kode_pelanggan.SetValue("NamaDataBase", Settings2.aiod);
         }
         else
         {
-            kode_pelanggan.abgq("NamaDataBase", SettingsStore.GetSetting("Server Name"));
+            kode_pelanggan.SetValue("NamaDataBase", SettingsStore.GetSetting("Server Name"));
         }
         if (Settings2.aily)
         {
-            kode_pelanggan.abgq("Alamat", Settings2.aioa);
-            kode_pelanggan.abgq("Kota", Settings2.aiob);
-            kode_pelanggan.abgq("Telepon", Settings2.aioc);
+            kode_pelanggan.SetValue("Alamat", Settings2.aioa);
+            kode_pelanggan.SetValue("Kota", Settings2.aiob);
+            kode_pelanggan.SetValue("Telepon", Settings2.aioc);
         }
         else
         {
-            kode_pelanggan.abgq("Alamat", SettingsStore.GetSetting("Address"));
-            kode_pelanggan.abgq(StringTable.GetString2(-1716755394), SettingsStore.GetSetting(StringTable.GetString2(-1716755424)));
-            kode_pelanggan.abgq("Kota", SettingsStore.GetSetting("City"));
-            kode_pelanggan.abgq("Telepon", SettingsStore.GetSetting("Phone"));
+            kode_pelanggan.SetValue("Alamat", SettingsStore.GetSetting("Address"));
+            kode_pelanggan.SetValue(StringTable.GetString2(-1716755394), SettingsStore.GetSetting(StringTable.GetString2(-1716755424)));
+            kode_pelanggan.SetValue("Kota", SettingsStore.GetSetting("City"));
+            kode_pelanggan.SetValue("Telepon", SettingsStore.GetSetting("Phone"));
         }
-        kode_pelanggan.abgq("Kasir", SettingsStore.GetSetting("Login As"));
-        kode_pelanggan.abgq("User", SettingsStore.GetSetting("User"));
-        kode_pelanggan.abgq("Tanggal", dates);
+        kode_pelanggan.SetValue("Kasir", SettingsStore.GetSetting("Login As"));
+        kode_pelanggan.SetValue("User", SettingsStore.GetSetting("User"));
+        kode_pelanggan.SetValue("Tanggal", dates);
 
-        dataTable = kode_pelanggan.aopf();
+        dataTable = kode_pelanggan.GetTable();
         dsLaporanPenjualan.Tables.Add(dataTable);
     }
 

@@ -556,29 +556,29 @@ public sealed partial class ReportForm43
         string period = Str(-1716755285) + fromdate.ToString(Str(-1716523078)) + Str(-1716777226) + todate.ToString(Str(-1716523078));
         if (Settings2.IsHighlighted)
         {
-            rows.AddRow(Str(-1716755302), Settings2.HeaderTitle);
+            rows.SetValue(Str(-1716755302), Settings2.HeaderTitle);
         }
         else
         {
-            rows.AddRow(Str(-1716755302), SettingsStore.GetSetting(Str(-1716755339)));
+            rows.SetValue(Str(-1716755302), SettingsStore.GetSetting(Str(-1716755339)));
         }
         if (Settings2.UseCustomHeader)
         {
-            rows.AddRow(Str(-1716755354), Settings2.HeaderLine1);
-            rows.AddRow(Str(-1716755352), Settings2.HeaderLine2);
-            rows.AddRow(Str(-1716755366), Settings2.HeaderLine3);
+            rows.SetValue(Str(-1716755354), Settings2.HeaderLine1);
+            rows.SetValue(Str(-1716755352), Settings2.HeaderLine2);
+            rows.SetValue(Str(-1716755366), Settings2.HeaderLine3);
         }
         else
         {
-            rows.AddRow(Str(-1716755354), SettingsStore.GetSetting(Str(-1716755392)));
-            rows.AddRow(Str(-1716755394), SettingsStore.GetSetting(Str(-1716755424)));
-            rows.AddRow(Str(-1716755352), SettingsStore.GetSetting(Str(-1716755426)));
-            rows.AddRow(Str(-1716755366), SettingsStore.GetSetting(Str(-1716755441)));
+            rows.SetValue(Str(-1716755354), SettingsStore.GetSetting(Str(-1716755392)));
+            rows.SetValue(Str(-1716755394), SettingsStore.GetSetting(Str(-1716755424)));
+            rows.SetValue(Str(-1716755352), SettingsStore.GetSetting(Str(-1716755426)));
+            rows.SetValue(Str(-1716755366), SettingsStore.GetSetting(Str(-1716755441)));
         }
-        rows.AddRow(Str(-1716754447), SettingsStore.GetSetting(Str(-1716754458)));
-        rows.AddRow(Str(-1716754473), SettingsStore.GetSetting(Str(-1716754467)));
-        rows.AddRow(Str(-1716754485), period);
-        header = rows.ToDataTable();
+        rows.SetValue(Str(-1716754447), SettingsStore.GetSetting(Str(-1716754458)));
+        rows.SetValue(Str(-1716754473), SettingsStore.GetSetting(Str(-1716754467)));
+        rows.SetValue(Str(-1716754485), period);
+        header = rows.GetTable();
         dsResult.Tables.Add(header);
     }
     private void BuildDataSet(string reportTitle)

@@ -307,29 +307,29 @@ public sealed class ReportForm45 : XtraForm
             StringTable.GetString2(-1716755285) + fromDate.ToString(StringTable.GetString2(-1716523078)) +
             StringTable.GetString2(-1716777226) + toDate.ToString(StringTable.GetString2(-1716523078));
         if (Settings2.IsHighlighted)
-            reportRows.SetParameter(StringTable.GetString2(-1716755302), Settings2.ReportTitle);
+            reportRows.SetValue(StringTable.GetString2(-1716755302), Settings2.ReportTitle);
         else
-            reportRows.SetParameter(StringTable.GetString2(-1716755302), SettingsStore.GetSetting(StringTable.GetString2(-1716755339)));
+            reportRows.SetValue(StringTable.GetString2(-1716755302), SettingsStore.GetSetting(StringTable.GetString2(-1716755339)));
         if (Settings2.UseCompanyInfo)
         {
-            reportRows.SetParameter(StringTable.GetString2(-1716755354), Settings2.CompanyName);
-            reportRows.SetParameter(StringTable.GetString2(-1716755352), Settings2.CompanyAddress);
-            reportRows.SetParameter(StringTable.GetString2(-1716755366), Settings2.CompanyTitle);
+            reportRows.SetValue(StringTable.GetString2(-1716755354), Settings2.CompanyName);
+            reportRows.SetValue(StringTable.GetString2(-1716755352), Settings2.CompanyAddress);
+            reportRows.SetValue(StringTable.GetString2(-1716755366), Settings2.CompanyTitle);
         }
         else
         {
             // Without company info, four header parameters are set, including one the other branch
             // does not set.
-            reportRows.SetParameter(StringTable.GetString2(-1716755354), SettingsStore.GetSetting(StringTable.GetString2(-1716755392)));
-            reportRows.SetParameter(StringTable.GetString2(-1716755394), SettingsStore.GetSetting(StringTable.GetString2(-1716755424)));
-            reportRows.SetParameter(StringTable.GetString2(-1716755352), SettingsStore.GetSetting(StringTable.GetString2(-1716755426)));
-            reportRows.SetParameter(StringTable.GetString2(-1716755366), SettingsStore.GetSetting(StringTable.GetString2(-1716755441)));
+            reportRows.SetValue(StringTable.GetString2(-1716755354), SettingsStore.GetSetting(StringTable.GetString2(-1716755392)));
+            reportRows.SetValue(StringTable.GetString2(-1716755394), SettingsStore.GetSetting(StringTable.GetString2(-1716755424)));
+            reportRows.SetValue(StringTable.GetString2(-1716755352), SettingsStore.GetSetting(StringTable.GetString2(-1716755426)));
+            reportRows.SetValue(StringTable.GetString2(-1716755366), SettingsStore.GetSetting(StringTable.GetString2(-1716755441)));
         }
 
-        reportRows.SetParameter(StringTable.GetString2(-1716754447), SettingsStore.GetSetting(StringTable.GetString2(-1716754458)));
-        reportRows.SetParameter(StringTable.GetString2(-1716754473), SettingsStore.GetSetting(StringTable.GetString2(-1716754467)));
-        reportRows.SetParameter(StringTable.GetString2(-1716754485), cmdPara);
-        dataTable = reportRows.BuildTable();
+        reportRows.SetValue(StringTable.GetString2(-1716754447), SettingsStore.GetSetting(StringTable.GetString2(-1716754458)));
+        reportRows.SetValue(StringTable.GetString2(-1716754473), SettingsStore.GetSetting(StringTable.GetString2(-1716754467)));
+        reportRows.SetValue(StringTable.GetString2(-1716754485), cmdPara);
+        dataTable = reportRows.GetTable();
         reportData.Tables.Add(dataTable);
     }
 

@@ -271,30 +271,30 @@ public sealed class ReportForm46 : XtraForm
         // Title source: the configured header title when highlighting is on, otherwise the stored
         // setting.
         if (Settings2.IsHighlighted)
-            pag0.AddToColumnValue(StringTable.GetString2(-1716755302), Settings2.HeaderTitle);
+            pag0.SetValue(StringTable.GetString2(-1716755302), Settings2.HeaderTitle);
         else
-            pag0.AddToColumnValue(StringTable.GetString2(-1716755302), SettingsStore.GetSetting(StringTable.GetString2(-1716755339)));
+            pag0.SetValue(StringTable.GetString2(-1716755302), SettingsStore.GetSetting(StringTable.GetString2(-1716755339)));
 
         // Custom header lines replace the stored ones, but that branch fills only three of the
         // four lines set in the else branch.
         if (Settings2.UseCustomHeader)
         {
-            pag0.AddToColumnValue(StringTable.GetString2(-1716755354), Settings2.HeaderLine1);
-            pag0.AddToColumnValue(StringTable.GetString2(-1716755352), Settings2.HeaderLine2);
-            pag0.AddToColumnValue(StringTable.GetString2(-1716755366), Settings2.HeaderLine3);
+            pag0.SetValue(StringTable.GetString2(-1716755354), Settings2.HeaderLine1);
+            pag0.SetValue(StringTable.GetString2(-1716755352), Settings2.HeaderLine2);
+            pag0.SetValue(StringTable.GetString2(-1716755366), Settings2.HeaderLine3);
         }
         else
         {
-            pag0.AddToColumnValue(StringTable.GetString2(-1716755354), SettingsStore.GetSetting(StringTable.GetString2(-1716755392)));
-            pag0.AddToColumnValue(StringTable.GetString2(-1716755394), SettingsStore.GetSetting(StringTable.GetString2(-1716755424)));
-            pag0.AddToColumnValue(StringTable.GetString2(-1716755352), SettingsStore.GetSetting(StringTable.GetString2(-1716755426)));
-            pag0.AddToColumnValue(StringTable.GetString2(-1716755366), SettingsStore.GetSetting(StringTable.GetString2(-1716755441)));
+            pag0.SetValue(StringTable.GetString2(-1716755354), SettingsStore.GetSetting(StringTable.GetString2(-1716755392)));
+            pag0.SetValue(StringTable.GetString2(-1716755394), SettingsStore.GetSetting(StringTable.GetString2(-1716755424)));
+            pag0.SetValue(StringTable.GetString2(-1716755352), SettingsStore.GetSetting(StringTable.GetString2(-1716755426)));
+            pag0.SetValue(StringTable.GetString2(-1716755366), SettingsStore.GetSetting(StringTable.GetString2(-1716755441)));
         }
 
-        pag0.AddToColumnValue(StringTable.GetString2(-1716754447), SettingsStore.GetSetting(StringTable.GetString2(-1716754458)));
-        pag0.AddToColumnValue(StringTable.GetString2(-1716754473), SettingsStore.GetSetting(StringTable.GetString2(-1716754467)));
-        pag0.AddToColumnValue(StringTable.GetString2(-1716754485), printedOn);
-        dt = pag0.GenerateData();
+        pag0.SetValue(StringTable.GetString2(-1716754447), SettingsStore.GetSetting(StringTable.GetString2(-1716754458)));
+        pag0.SetValue(StringTable.GetString2(-1716754473), SettingsStore.GetSetting(StringTable.GetString2(-1716754467)));
+        pag0.SetValue(StringTable.GetString2(-1716754485), printedOn);
+        dt = pag0.GetTable();
         FDsReport.Tables.Add(dt);
     }
 

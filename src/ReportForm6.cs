@@ -243,29 +243,29 @@ public sealed class ReportForm6 : DevExpress.XtraEditors.XtraForm
         // else branch adds one extra row that the flag branch does not.
         if (Settings2.IsHighlighted)
         {
-            rows.abgq(StringTable.GetString2(-1716755302), Settings2.aiod);
+            rows.SetValue(StringTable.GetString2(-1716755302), Settings2.aiod);
         }
         else
         {
-            rows.abgq(StringTable.GetString2(-1716755302), SettingsStore.GetSetting(StringTable.GetString2(-1716755339)));
+            rows.SetValue(StringTable.GetString2(-1716755302), SettingsStore.GetSetting(StringTable.GetString2(-1716755339)));
         }
         if (Settings2.aily)
         {
-            rows.abgq(StringTable.GetString2(-1716755354), Settings2.aioa);
-            rows.abgq(StringTable.GetString2(-1716755352), Settings2.aiob);
-            rows.abgq(StringTable.GetString2(-1716755366), Settings2.aioc);
+            rows.SetValue(StringTable.GetString2(-1716755354), Settings2.aioa);
+            rows.SetValue(StringTable.GetString2(-1716755352), Settings2.aiob);
+            rows.SetValue(StringTable.GetString2(-1716755366), Settings2.aioc);
         }
         else
         {
-            rows.abgq(StringTable.GetString2(-1716755354), SettingsStore.GetSetting(StringTable.GetString2(-1716755392)));
-            rows.abgq(StringTable.GetString2(-1716755394), SettingsStore.GetSetting(StringTable.GetString2(-1716755424)));
-            rows.abgq(StringTable.GetString2(-1716755352), SettingsStore.GetSetting(StringTable.GetString2(-1716755426)));
-            rows.abgq(StringTable.GetString2(-1716755366), SettingsStore.GetSetting(StringTable.GetString2(-1716755441)));
+            rows.SetValue(StringTable.GetString2(-1716755354), SettingsStore.GetSetting(StringTable.GetString2(-1716755392)));
+            rows.SetValue(StringTable.GetString2(-1716755394), SettingsStore.GetSetting(StringTable.GetString2(-1716755424)));
+            rows.SetValue(StringTable.GetString2(-1716755352), SettingsStore.GetSetting(StringTable.GetString2(-1716755426)));
+            rows.SetValue(StringTable.GetString2(-1716755366), SettingsStore.GetSetting(StringTable.GetString2(-1716755441)));
         }
-        rows.abgq(StringTable.GetString2(-1716754447), SettingsStore.GetSetting(StringTable.GetString2(-1716754458)));
-        rows.abgq(StringTable.GetString2(-1716754473), SettingsStore.GetSetting(StringTable.GetString2(-1716754467)));
-        rows.abgq(StringTable.GetString2(-1716754485), period);
-        table = rows.aopf();
+        rows.SetValue(StringTable.GetString2(-1716754447), SettingsStore.GetSetting(StringTable.GetString2(-1716754458)));
+        rows.SetValue(StringTable.GetString2(-1716754473), SettingsStore.GetSetting(StringTable.GetString2(-1716754467)));
+        rows.SetValue(StringTable.GetString2(-1716754485), period);
+        table = rows.GetTable();
         reportData.Tables.Add(table);
     }
     #endregion Methods -------------------------------------------------

@@ -339,31 +339,31 @@ public sealed class ReportForm7 : DevExpress.XtraEditors.XtraForm
 		// The company name comes either from Settings2 or from the stored setting, depending on
 		// the flag.
 		if (Settings2.IsHighlighted) {
-			rows.abgq(StringTable.GetString2(-1716755302), Settings2.aiod);
+			rows.SetValue(StringTable.GetString2(-1716755302), Settings2.aiod);
 		}
 		else {
-			rows.abgq(StringTable.GetString2(-1716755302), SettingsStore.GetSetting(StringTable.GetString2(-1716755339)));
+			rows.SetValue(StringTable.GetString2(-1716755302), SettingsStore.GetSetting(StringTable.GetString2(-1716755339)));
 		}
 
 		// The non-flag branch adds one more row than the flag branch. Report layouts that use that
 		// row get it only in that case.
 		if (Settings2.aily) {
-			rows.abgq(StringTable.GetString2(-1716755354), Settings2.aioa);
-			rows.abgq(StringTable.GetString2(-1716755352), Settings2.aiob);
-			rows.abgq(StringTable.GetString2(-1716755366), Settings2.aioc);
+			rows.SetValue(StringTable.GetString2(-1716755354), Settings2.aioa);
+			rows.SetValue(StringTable.GetString2(-1716755352), Settings2.aiob);
+			rows.SetValue(StringTable.GetString2(-1716755366), Settings2.aioc);
 		}
 		else {
-			rows.abgq(StringTable.GetString2(-1716755354), SettingsStore.GetSetting(StringTable.GetString2(-1716755392)));
-			rows.abgq(StringTable.GetString2(-1716755394), SettingsStore.GetSetting(StringTable.GetString2(-1716755424)));
-			rows.abgq(StringTable.GetString2(-1716755352), SettingsStore.GetSetting(StringTable.GetString2(-1716755426)));
-			rows.abgq(StringTable.GetString2(-1716755366), SettingsStore.GetSetting(StringTable.GetString2(-1716755441)));
+			rows.SetValue(StringTable.GetString2(-1716755354), SettingsStore.GetSetting(StringTable.GetString2(-1716755392)));
+			rows.SetValue(StringTable.GetString2(-1716755394), SettingsStore.GetSetting(StringTable.GetString2(-1716755424)));
+			rows.SetValue(StringTable.GetString2(-1716755352), SettingsStore.GetSetting(StringTable.GetString2(-1716755426)));
+			rows.SetValue(StringTable.GetString2(-1716755366), SettingsStore.GetSetting(StringTable.GetString2(-1716755441)));
 		}
 
-		rows.abgq(StringTable.GetString2(-1716754447), SettingsStore.GetSetting(StringTable.GetString2(-1716754458)));
-		rows.abgq(StringTable.GetString2(-1716754473), SettingsStore.GetSetting(StringTable.GetString2(-1716754467)));
-		rows.abgq(StringTable.GetString2(-1716754485), period);
+		rows.SetValue(StringTable.GetString2(-1716754447), SettingsStore.GetSetting(StringTable.GetString2(-1716754458)));
+		rows.SetValue(StringTable.GetString2(-1716754473), SettingsStore.GetSetting(StringTable.GetString2(-1716754467)));
+		rows.SetValue(StringTable.GetString2(-1716754485), period);
 
-		header = rows.aopf();
+		header = rows.GetTable();
 		ds.Tables.Add(header);
 	}
 

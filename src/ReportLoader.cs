@@ -106,7 +106,7 @@ sealed class ReportLoader
         // The second table comes from ReportRowTable with no captions added, so it is always built
         // the same way.
         ReportRowTable rows = new ReportRowTable();
-        table = rows.BuildTable();
+        table = rows.GetTable();
 
         this.dataSet.Tables.Add(table);
 
@@ -159,7 +159,7 @@ sealed class ReportLoader
 
         table = null;
         ReportRowTable rows = new ReportRowTable();
-        table = rows.BuildTable();
+        table = rows.GetTable();
 
         this.dataSet.Tables.Add(table);
 
@@ -204,7 +204,7 @@ sealed class ReportLoader
 
         table = null;
         ReportRowTable rows = new ReportRowTable();
-        table = rows.BuildTable();
+        table = rows.GetTable();
 
         this.dataSet.Tables.Add(table);
 

@@ -150,35 +150,35 @@ internal sealed class DataSetBuilder2
         // from the settings store.
         if (Settings2.IsHighlighted)
         {
-            rowTable.abgq(StringTable.GetString2(-1716755302), Settings2.aiod);
+            rowTable.SetValue(StringTable.GetString2(-1716755302), Settings2.aiod);
         }
         else
         {
-            rowTable.abgq(StringTable.GetString2(-1716755302), SettingsStore.GetSetting(StringTable.GetString2(-1716755339)));
+            rowTable.SetValue(StringTable.GetString2(-1716755302), SettingsStore.GetSetting(StringTable.GetString2(-1716755339)));
         }
         if (Settings2.aily)
         {
-            rowTable.abgq(StringTable.GetString2(-1716755354), Settings2.aioa);
-            rowTable.abgq(StringTable.GetString2(-1716755352), Settings2.aiob);
-            rowTable.abgq(StringTable.GetString2(-1716755366), Settings2.aioc);
-            rowTable.abgq(StringTable.GetString2(-1716543000), Settings2.aioe);
-            rowTable.abgq(StringTable.GetString2(-1716534926), Settings2.aiof);
+            rowTable.SetValue(StringTable.GetString2(-1716755354), Settings2.aioa);
+            rowTable.SetValue(StringTable.GetString2(-1716755352), Settings2.aiob);
+            rowTable.SetValue(StringTable.GetString2(-1716755366), Settings2.aioc);
+            rowTable.SetValue(StringTable.GetString2(-1716543000), Settings2.aioe);
+            rowTable.SetValue(StringTable.GetString2(-1716534926), Settings2.aiof);
         }
         else
         {
             // The stored-settings branch writes one more field than the in-memory branch, so the
             // store-details table can have a different set of columns depending on the flag.
-            rowTable.abgq(StringTable.GetString2(-1716755354), SettingsStore.GetSetting(StringTable.GetString2(-1716755392)));
-            rowTable.abgq(StringTable.GetString2(-1716755394), SettingsStore.GetSetting(StringTable.GetString2(-1716755424)));
-            rowTable.abgq(StringTable.GetString2(-1716755352), SettingsStore.GetSetting(StringTable.GetString2(-1716755426)));
-            rowTable.abgq(StringTable.GetString2(-1716755366), SettingsStore.GetSetting(StringTable.GetString2(-1716755441)));
-            rowTable.abgq(StringTable.GetString2(-1716543000), SettingsStore.GetSetting(StringTable.GetString2(-1716685303)));
-            rowTable.abgq(StringTable.GetString2(-1716534926), SettingsStore.GetSetting(StringTable.GetString2(-1716686343)));
+            rowTable.SetValue(StringTable.GetString2(-1716755354), SettingsStore.GetSetting(StringTable.GetString2(-1716755392)));
+            rowTable.SetValue(StringTable.GetString2(-1716755394), SettingsStore.GetSetting(StringTable.GetString2(-1716755424)));
+            rowTable.SetValue(StringTable.GetString2(-1716755352), SettingsStore.GetSetting(StringTable.GetString2(-1716755426)));
+            rowTable.SetValue(StringTable.GetString2(-1716755366), SettingsStore.GetSetting(StringTable.GetString2(-1716755441)));
+            rowTable.SetValue(StringTable.GetString2(-1716543000), SettingsStore.GetSetting(StringTable.GetString2(-1716685303)));
+            rowTable.SetValue(StringTable.GetString2(-1716534926), SettingsStore.GetSetting(StringTable.GetString2(-1716686343)));
         }
         // These two fields always come from the settings store, whichever branch ran above.
-        rowTable.abgq(StringTable.GetString2(-1716754447), SettingsStore.GetSetting(StringTable.GetString2(-1716754458)));
-        rowTable.abgq(StringTable.GetString2(-1716754473), SettingsStore.GetSetting(StringTable.GetString2(-1716754467)));
-        table = rowTable.aopf();
+        rowTable.SetValue(StringTable.GetString2(-1716754447), SettingsStore.GetSetting(StringTable.GetString2(-1716754458)));
+        rowTable.SetValue(StringTable.GetString2(-1716754473), SettingsStore.GetSetting(StringTable.GetString2(-1716754467)));
+        table = rowTable.GetTable();
         dataSet.Tables.Add(table);
         return dataSet;
     }

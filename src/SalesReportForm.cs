@@ -342,30 +342,30 @@ public sealed class SalesReportForm : XtraForm
 		// Its row key is the same on both paths.
 		if (Settings2.IsHighlighted)
 		{
-			rows.AddRow(StringTable.GetString2(-1716755302), Settings2.HeaderName);
+			rows.SetValue(StringTable.GetString2(-1716755302), Settings2.HeaderName);
 		}
 		else
 		{
-			rows.AddRow(StringTable.GetString2(-1716755302), SettingsStore.GetSetting(StringTable.GetString2(-1716755339)));
+			rows.SetValue(StringTable.GetString2(-1716755302), SettingsStore.GetSetting(StringTable.GetString2(-1716755339)));
 		}
 		// The custom header has three lines. The stored header adds a fourth row with its own key.
 		if (Settings2.UseCustomHeader)
 		{
-			rows.AddRow(StringTable.GetString2(-1716755354), Settings2.HeaderLine1);
-			rows.AddRow(StringTable.GetString2(-1716755352), Settings2.HeaderLine2);
-			rows.AddRow(StringTable.GetString2(-1716755366), Settings2.HeaderLine3);
+			rows.SetValue(StringTable.GetString2(-1716755354), Settings2.HeaderLine1);
+			rows.SetValue(StringTable.GetString2(-1716755352), Settings2.HeaderLine2);
+			rows.SetValue(StringTable.GetString2(-1716755366), Settings2.HeaderLine3);
 		}
 		else
 		{
-			rows.AddRow(StringTable.GetString2(-1716755354), SettingsStore.GetSetting(StringTable.GetString2(-1716755392)));
-			rows.AddRow(StringTable.GetString2(-1716755394), SettingsStore.GetSetting(StringTable.GetString2(-1716755424)));
-			rows.AddRow(StringTable.GetString2(-1716755352), SettingsStore.GetSetting(StringTable.GetString2(-1716755426)));
-			rows.AddRow(StringTable.GetString2(-1716755366), SettingsStore.GetSetting(StringTable.GetString2(-1716755441)));
+			rows.SetValue(StringTable.GetString2(-1716755354), SettingsStore.GetSetting(StringTable.GetString2(-1716755392)));
+			rows.SetValue(StringTable.GetString2(-1716755394), SettingsStore.GetSetting(StringTable.GetString2(-1716755424)));
+			rows.SetValue(StringTable.GetString2(-1716755352), SettingsStore.GetSetting(StringTable.GetString2(-1716755426)));
+			rows.SetValue(StringTable.GetString2(-1716755366), SettingsStore.GetSetting(StringTable.GetString2(-1716755441)));
 		}
-		rows.AddRow(StringTable.GetString2(-1716754447), SettingsStore.GetSetting(StringTable.GetString2(-1716754458)));
-		rows.AddRow(StringTable.GetString2(-1716754473), SettingsStore.GetSetting(StringTable.GetString2(-1716754467)));
-		rows.AddRow(StringTable.GetString2(-1716754485), periodText);
-		headerTable = rows.ToTable();
+		rows.SetValue(StringTable.GetString2(-1716754447), SettingsStore.GetSetting(StringTable.GetString2(-1716754458)));
+		rows.SetValue(StringTable.GetString2(-1716754473), SettingsStore.GetSetting(StringTable.GetString2(-1716754467)));
+		rows.SetValue(StringTable.GetString2(-1716754485), periodText);
+		headerTable = rows.GetTable();
 		reportData.Tables.Add(headerTable);
 	}
 	private void PrepareReport(string title)

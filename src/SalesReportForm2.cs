@@ -397,10 +397,10 @@ public sealed class SalesReportForm2 : XtraForm
         string period = StringTable.GetString2(-1716755285) + fromDate.ToString(StringTable.GetString2(-1716523078)) + StringTable.GetString2(-1716777226) + toDate.ToString(StringTable.GetString2(-1716523078));
 
         // Gia tri cho dieu kien truy van
-        rowTable.AddRow(StringTable.GetString2(-1716754485), period);
+        rowTable.SetValue(StringTable.GetString2(-1716754485), period);
 
         // Tao bang tam thoi luu tru
-        table = rowTable.BuildTable();
+        table = rowTable.GetTable();
 
         // Chen nguon du lieu len DataSet
         reportDataSet.Tables.Add(table);

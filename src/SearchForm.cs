@@ -236,12 +236,12 @@ public sealed class SearchForm : DevExpress.XtraEditors.XtraForm
         // Caption rows show the chosen ranges on the report. Start and end values are joined by a
         // tab, a space and a tab.
         ReportRowTable headerRows = new ReportRowTable();
-        headerRows.abgq("@PeriodDateValue", this.txt_startperiod.Text + "\t \t" + this.txt_endperiod.Text);
-        headerRows.abgq("@DateValue", this.cmb_dateform.Text + "\t \t" + this.cmb_todate.Text);
-        headerRows.abgq("@PType", this.cmb_type.Text);
-        headerRows.abgq("@GroupDescription", this.cmb_productgroup.Text);
+        headerRows.SetValue("@PeriodDateValue", this.txt_startperiod.Text + "\t \t" + this.txt_endperiod.Text);
+        headerRows.SetValue("@DateValue", this.cmb_dateform.Text + "\t \t" + this.cmb_todate.Text);
+        headerRows.SetValue("@PType", this.cmb_type.Text);
+        headerRows.SetValue("@GroupDescription", this.cmb_productgroup.Text);
 
-        table = headerRows.aopf();
+        table = headerRows.GetTable();
         this.reportData.Tables.Add(table);
     }
 

@@ -242,8 +242,8 @@ public sealed class SearchReportForm : DevExpress.XtraEditors.XtraForm
         ReportRowTable titleTable = new ReportRowTable();
         // The second table carries one header row whose value joins the two invoice bounds as
         // typed, even when blank.
-        titleTable.AddRow(StringTable.GetString2(-1716754485), fromInvoiceNo.Text + StringTable.GetString2(-1716777226) + toInvoiceNo.Text);
-        table = titleTable.ToTable();
+        titleTable.SetValue(StringTable.GetString2(-1716754485), fromInvoiceNo.Text + StringTable.GetString2(-1716777226) + toInvoiceNo.Text);
+        table = titleTable.GetTable();
         reportData.Tables.Add(table);
     }
 

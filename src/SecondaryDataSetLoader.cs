@@ -72,35 +72,35 @@ internal sealed class SecondaryDataSetLoader
         xmlMaker = new ReportRowTable();
         if (Settings2.IsHighlighted)
         {// 출력건수 지정(전체, 숫자)
-            xmlMaker.AddValue(StringTable.GetString2(-1716755302), Settings2.OutputCount);
+            xmlMaker.SetValue(StringTable.GetString2(-1716755302), Settings2.OutputCount);
         }
         else
         {
-            xmlMaker.AddValue(StringTable.GetString2(-1716755302), SettingsStore.GetSetting(StringTable.GetString2(-1716755339)));
+            xmlMaker.SetValue(StringTable.GetString2(-1716755302), SettingsStore.GetSetting(StringTable.GetString2(-1716755339)));
         }
 
         // The custom branch sets three values, while the stored-settings branch sets a fourth one
         // as well.
         if (Settings2.UseCustomRange)
         {
-            xmlMaker.AddValue(StringTable.GetString2(-1716755354), Settings2.RangeValue1);
-            xmlMaker.AddValue(StringTable.GetString2(-1716755352), Settings2.RangeValue2);
-            xmlMaker.AddValue(StringTable.GetString2(-1716755366), Settings2.RangeValue3);
+            xmlMaker.SetValue(StringTable.GetString2(-1716755354), Settings2.RangeValue1);
+            xmlMaker.SetValue(StringTable.GetString2(-1716755352), Settings2.RangeValue2);
+            xmlMaker.SetValue(StringTable.GetString2(-1716755366), Settings2.RangeValue3);
         }
         else
         {
-            xmlMaker.AddValue(StringTable.GetString2(-1716755354), SettingsStore.GetSetting(StringTable.GetString2(-1716755392)));
-            xmlMaker.AddValue(StringTable.GetString2(-1716755394), SettingsStore.GetSetting(StringTable.GetString2(-1716755424)));
-            xmlMaker.AddValue(StringTable.GetString2(-1716755352), SettingsStore.GetSetting(StringTable.GetString2(-1716755426)));
-            xmlMaker.AddValue(StringTable.GetString2(-1716755366), SettingsStore.GetSetting(StringTable.GetString2(-1716755441)));
+            xmlMaker.SetValue(StringTable.GetString2(-1716755354), SettingsStore.GetSetting(StringTable.GetString2(-1716755392)));
+            xmlMaker.SetValue(StringTable.GetString2(-1716755394), SettingsStore.GetSetting(StringTable.GetString2(-1716755424)));
+            xmlMaker.SetValue(StringTable.GetString2(-1716755352), SettingsStore.GetSetting(StringTable.GetString2(-1716755426)));
+            xmlMaker.SetValue(StringTable.GetString2(-1716755366), SettingsStore.GetSetting(StringTable.GetString2(-1716755441)));
         }
 
-        xmlMaker.AddValue(StringTable.GetString2(-1716754447), SettingsStore.GetSetting(StringTable.GetString2(-1716754458)));
-        xmlMaker.AddValue(StringTable.GetString2(-1716754473), SettingsStore.GetSetting(StringTable.GetString2(-1716754467))); //작업자명
+        xmlMaker.SetValue(StringTable.GetString2(-1716754447), SettingsStore.GetSetting(StringTable.GetString2(-1716754458)));
+        xmlMaker.SetValue(StringTable.GetString2(-1716754473), SettingsStore.GetSetting(StringTable.GetString2(-1716754467))); //작업자명
 
         // The options become the third table, one row read by the report layout next to header and
         // detail.
-        dataTable = xmlMaker.ToDataTable();
+        dataTable = xmlMaker.GetTable();
         dataSet.Tables.Add(dataTable);
 
         return dataSet;

@@ -233,31 +233,31 @@ public sealed class YearlyReportForm : DevExpress.XtraEditors.XtraForm
 		ReportRowTable reportRowTable = new ReportRowTable();
 		if (Settings2.IsHighlighted)
 		{
-			reportRowTable.AddValue(StringTable.GetString2(-1716755302), Settings2.CustomCompanyName);
+			reportRowTable.SetValue(StringTable.GetString2(-1716755302), Settings2.CustomCompanyName);
 		}
 		else
 		{
-			reportRowTable.AddValue(StringTable.GetString2(-1716755302), SettingsStore.GetSetting(StringTable.GetString2(-1716755339)));
+			reportRowTable.SetValue(StringTable.GetString2(-1716755302), SettingsStore.GetSetting(StringTable.GetString2(-1716755339)));
 		}
 		// The custom header sets three lines, while the stored-settings branch sets a fourth value
 		// as well, so the header table's columns depend on this setting.
 		if (Settings2.UseCustomHeader)
 		{
-			reportRowTable.AddValue(StringTable.GetString2(-1716755354), Settings2.CustomHeaderLine1);
-			reportRowTable.AddValue(StringTable.GetString2(-1716755352), Settings2.CustomHeaderLine2);
-			reportRowTable.AddValue(StringTable.GetString2(-1716755366), Settings2.CustomHeaderLine3);
+			reportRowTable.SetValue(StringTable.GetString2(-1716755354), Settings2.CustomHeaderLine1);
+			reportRowTable.SetValue(StringTable.GetString2(-1716755352), Settings2.CustomHeaderLine2);
+			reportRowTable.SetValue(StringTable.GetString2(-1716755366), Settings2.CustomHeaderLine3);
 		}
 		else
 		{
-			reportRowTable.AddValue(StringTable.GetString2(-1716755354), SettingsStore.GetSetting(StringTable.GetString2(-1716755392)));
-			reportRowTable.AddValue(StringTable.GetString2(-1716755394), SettingsStore.GetSetting(StringTable.GetString2(-1716755424)));
-			reportRowTable.AddValue(StringTable.GetString2(-1716755352), SettingsStore.GetSetting(StringTable.GetString2(-1716755426)));
-			reportRowTable.AddValue(StringTable.GetString2(-1716755366), SettingsStore.GetSetting(StringTable.GetString2(-1716755441)));
+			reportRowTable.SetValue(StringTable.GetString2(-1716755354), SettingsStore.GetSetting(StringTable.GetString2(-1716755392)));
+			reportRowTable.SetValue(StringTable.GetString2(-1716755394), SettingsStore.GetSetting(StringTable.GetString2(-1716755424)));
+			reportRowTable.SetValue(StringTable.GetString2(-1716755352), SettingsStore.GetSetting(StringTable.GetString2(-1716755426)));
+			reportRowTable.SetValue(StringTable.GetString2(-1716755366), SettingsStore.GetSetting(StringTable.GetString2(-1716755441)));
 		}
-		reportRowTable.AddValue(StringTable.GetString2(-1716754447), SettingsStore.GetSetting(StringTable.GetString2(-1716754458)));
-		reportRowTable.AddValue(StringTable.GetString2(-1716754473), SettingsStore.GetSetting(StringTable.GetString2(-1716754467)));
-		reportRowTable.AddValue(StringTable.GetString2(-1716754485), @string);
-		dataTable = reportRowTable.ToDataTable();
+		reportRowTable.SetValue(StringTable.GetString2(-1716754447), SettingsStore.GetSetting(StringTable.GetString2(-1716754458)));
+		reportRowTable.SetValue(StringTable.GetString2(-1716754473), SettingsStore.GetSetting(StringTable.GetString2(-1716754467)));
+		reportRowTable.SetValue(StringTable.GetString2(-1716754485), @string);
+		dataTable = reportRowTable.GetTable();
 		this.reportData.Tables.Add(dataTable);
 	}
 

@@ -266,32 +266,32 @@ public sealed class YearlyReportForm2 : DevExpress.XtraEditors.XtraForm
 
         if (Settings2.IsHighlighted)
         {
-            headerTable.AddItem(StringTable.GetString2(-1716755302), Settings2.CustomTitle);
+            headerTable.SetValue(StringTable.GetString2(-1716755302), Settings2.CustomTitle);
         }
         else
         {
-            headerTable.AddItem(StringTable.GetString2(-1716755302), SettingsStore.GetSetting(StringTable.GetString2(-1716755339)));
+            headerTable.SetValue(StringTable.GetString2(-1716755302), SettingsStore.GetSetting(StringTable.GetString2(-1716755339)));
         }
 
         if (Settings2.UseCustomHeader)
         {
-            headerTable.AddItem(StringTable.GetString2(-1716755354), Settings2.CustomHeader1);
-            headerTable.AddItem(StringTable.GetString2(-1716755352), Settings2.CustomHeader2);
-            headerTable.AddItem(StringTable.GetString2(-1716755366), Settings2.CustomHeader3);
+            headerTable.SetValue(StringTable.GetString2(-1716755354), Settings2.CustomHeader1);
+            headerTable.SetValue(StringTable.GetString2(-1716755352), Settings2.CustomHeader2);
+            headerTable.SetValue(StringTable.GetString2(-1716755366), Settings2.CustomHeader3);
         }
         else
         {
-            headerTable.AddItem(StringTable.GetString2(-1716755354), SettingsStore.GetSetting(StringTable.GetString2(-1716755392)));
-            headerTable.AddItem(StringTable.GetString2(-1716755394), SettingsStore.GetSetting(StringTable.GetString2(-1716755424)));
-            headerTable.AddItem(StringTable.GetString2(-1716755352), SettingsStore.GetSetting(StringTable.GetString2(-1716755426)));
-            headerTable.AddItem(StringTable.GetString2(-1716755366), SettingsStore.GetSetting(StringTable.GetString2(-1716755441)));
+            headerTable.SetValue(StringTable.GetString2(-1716755354), SettingsStore.GetSetting(StringTable.GetString2(-1716755392)));
+            headerTable.SetValue(StringTable.GetString2(-1716755394), SettingsStore.GetSetting(StringTable.GetString2(-1716755424)));
+            headerTable.SetValue(StringTable.GetString2(-1716755352), SettingsStore.GetSetting(StringTable.GetString2(-1716755426)));
+            headerTable.SetValue(StringTable.GetString2(-1716755366), SettingsStore.GetSetting(StringTable.GetString2(-1716755441)));
         }
 
-        headerTable.AddItem(StringTable.GetString2(-1716754447), SettingsStore.GetSetting(StringTable.GetString2(-1716754458)));
-        headerTable.AddItem(StringTable.GetString2(-1716754473), SettingsStore.GetSetting(StringTable.GetString2(-1716754467)));
-        headerTable.AddItem(StringTable.GetString2(-1716754485), s_Period);
+        headerTable.SetValue(StringTable.GetString2(-1716754447), SettingsStore.GetSetting(StringTable.GetString2(-1716754458)));
+        headerTable.SetValue(StringTable.GetString2(-1716754473), SettingsStore.GetSetting(StringTable.GetString2(-1716754467)));
+        headerTable.SetValue(StringTable.GetString2(-1716754485), s_Period);
 
-        dgtable = headerTable.ToDataTable();
+        dgtable = headerTable.GetTable();
 
         vDataSet.Tables.Add(dgtable);
     }

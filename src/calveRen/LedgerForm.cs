@@ -2281,44 +2281,44 @@ namespace calveRen
 
             if (Settings2.IsHighlighted)
             {
-                header.AddRow(StringTable.GetString2(-1716755302), Settings2.CompanyTitle);
+                header.SetValue(StringTable.GetString2(-1716755302), Settings2.CompanyTitle);
             }
             else
             {
-                header.AddRow(StringTable.GetString2(-1716755302), SettingsStore.GetSetting(StringTable.GetString2(-1716755339)));
+                header.SetValue(StringTable.GetString2(-1716755302), SettingsStore.GetSetting(StringTable.GetString2(-1716755339)));
             }
 
             if (Settings2.UseCompanyInfo)
             {
-                header.AddRow(StringTable.GetString2(-1716755354), Settings2.CompanyName);
-                header.AddRow(StringTable.GetString2(-1716755352), Settings2.CompanyAddress);
-                header.AddRow(StringTable.GetString2(-1716755366), Settings2.CompanyPhone);
+                header.SetValue(StringTable.GetString2(-1716755354), Settings2.CompanyName);
+                header.SetValue(StringTable.GetString2(-1716755352), Settings2.CompanyAddress);
+                header.SetValue(StringTable.GetString2(-1716755366), Settings2.CompanyPhone);
             }
             else
             {
-                header.AddRow(StringTable.GetString2(-1716755354), SettingsStore.GetSetting(StringTable.GetString2(-1716755392)));
-                header.AddRow(StringTable.GetString2(-1716755394), SettingsStore.GetSetting(StringTable.GetString2(-1716755424)));
-                header.AddRow(StringTable.GetString2(-1716755352), SettingsStore.GetSetting(StringTable.GetString2(-1716755426)));
-                header.AddRow(StringTable.GetString2(-1716755366), SettingsStore.GetSetting(StringTable.GetString2(-1716755441)));
+                header.SetValue(StringTable.GetString2(-1716755354), SettingsStore.GetSetting(StringTable.GetString2(-1716755392)));
+                header.SetValue(StringTable.GetString2(-1716755394), SettingsStore.GetSetting(StringTable.GetString2(-1716755424)));
+                header.SetValue(StringTable.GetString2(-1716755352), SettingsStore.GetSetting(StringTable.GetString2(-1716755426)));
+                header.SetValue(StringTable.GetString2(-1716755366), SettingsStore.GetSetting(StringTable.GetString2(-1716755441)));
             }
 
-            header.AddRow(StringTable.GetString2(-1716754447), SettingsStore.GetSetting(StringTable.GetString2(-1716754458)));
-            header.AddRow(StringTable.GetString2(-1716754473), SettingsStore.GetSetting(StringTable.GetString2(-1716754467)));
+            header.SetValue(StringTable.GetString2(-1716754447), SettingsStore.GetSetting(StringTable.GetString2(-1716754458)));
+            header.SetValue(StringTable.GetString2(-1716754473), SettingsStore.GetSetting(StringTable.GetString2(-1716754467)));
 
             string title = StringTable.GetString2(-1716755285) + dateEdit.DateTime.ToString(StringTable.GetString2(-1716904519));
             string line = string.Empty;
 
-            header.AddRow(StringTable.GetString2(-1716754485), title);
+            header.SetValue(StringTable.GetString2(-1716754485), title);
 
             line = StringTable.GetString2(-1717204354) + groupCombo.Text;
 
-            header.AddRow(StringTable.GetString2(-1716733936), line);
+            header.SetValue(StringTable.GetString2(-1716733936), line);
 
             line = StringTable.GetString2(-1717518069) + categoryCombo.Text;
 
-            header.AddRow(StringTable.GetString2(-1716733938), line);
+            header.SetValue(StringTable.GetString2(-1716733938), line);
 
-            table = header.ToTable();
+            table = header.GetTable();
             reportData.Tables.Add(table);
 
             table = null;
