@@ -79,7 +79,7 @@ internal sealed partial class BatchProcessor
 				checker.Release();
 				checker = null;
 				sqlSession = new SqlSession(this.databasePath);
-				sqlSession.Configure(this.databasePath);
+				sqlSession.SetDatabaseFile(this.databasePath);
 				sqlSession.Open();
 				sqlSession.BeginTransaction();
 				processor = new FileProcessor(this.connectionHelper, sqlSession);

@@ -14,8 +14,8 @@ internal sealed class ConfigReader {
         postgresAccess = new PostgresAccess(connectionHelper);
         queryBuilder = new QueryBuilder(targetSession, connectionHelper);
         // The source session is opened from the given path before any batch reads it.
-        sourceSession.fue(sourcePath);
-        sourceSession.fue();
+        sourceSession.SetDatabaseFile(sourcePath);
+        sourceSession.Open();
         logEntries = new System.Collections.ArrayList();
         logEntries.Clear();
     }
@@ -29,10 +29,10 @@ internal sealed class ConfigReader {
         // never from input. The key itself is bound as a parameter.
         sql = StringTable.GetString2(-1716712910) + columnName + StringTable.GetString2(-1717099716) + tableName + StringTable.GetString2(-1716768687) + columnName + StringTable.GetString2(-1716712954) + columnName;
         table = null;
-        targetSession.fuf(sql);
-        targetSession.fue(StringTable.GetString2(-1716779910), (object)key);
+        targetSession.Prepare(sql);
+        targetSession.AddValue(StringTable.GetString2(-1716779910), (object)key);
         // A non-zero status is a failed query, and then the result is false.
-        if (targetSession.fue(out table, out error) != 0) {
+        if (targetSession.Fill(out table, out error) != 0) {
             return result;
         }
         amount = default(decimal);
@@ -50,7 +50,7 @@ internal sealed class ConfigReader {
         string value = string.Empty;
         message = string.Empty;
         System.Data.DataTable found;
-        System.Data.DataTable settings = sourceSession.anpm(StringTable.GetString2(-1717083202));
+        System.Data.DataTable settings = sourceSession.QueryTable(StringTable.GetString2(-1717083202));
         try {
             // With several settings rows, the last row's value is returned.
             foreach (System.Data.DataRow row in settings.Rows) {
@@ -117,7 +117,7 @@ internal sealed class ConfigReader {
         string value = string.Empty;
         message = string.Empty;
         System.Data.DataTable found;
-        System.Data.DataTable settings = sourceSession.anpm(StringTable.GetString2(-1717083634));
+        System.Data.DataTable settings = sourceSession.QueryTable(StringTable.GetString2(-1717083634));
         try {
             foreach (System.Data.DataRow row in settings.Rows) {
                 value = BeepPlayer.aoys(row[StringTable.GetString2(-1716708561)]);
@@ -138,7 +138,7 @@ internal sealed class ConfigReader {
     }
     public System.Collections.ArrayList GetDistinctNames() {
         System.Collections.ArrayList names = new System.Collections.ArrayList();
-        foreach (System.Data.DataRow row in sourceSession.anpm(StringTable.GetString2(-1717080620)).Rows) {
+        foreach (System.Data.DataRow row in sourceSession.QueryTable(StringTable.GetString2(-1717080620)).Rows) {
             string location = BeepPlayer.aoys(row[StringTable.GetString2(-1716708561)]);
             string partner = BeepPlayer.aoys(row[StringTable.GetString2(-1716907271)]);
             // The result holds each location and partner value once, in first-seen order.
@@ -154,7 +154,7 @@ internal sealed class ConfigReader {
     public string QueueSubjectRows(ref QueryBuilder2 builder) {
         string tableName = StringTable.GetString2(-1716708560);
         string result = tableName + StringTable.GetString2(-1717080644);
-        foreach (System.Data.DataRow row in sourceSession.anpm(StringTable.GetString2(-1717083634)).Rows) {
+        foreach (System.Data.DataRow row in sourceSession.QueryTable(StringTable.GetString2(-1717083634)).Rows) {
             string key = BeepPlayer.aoys(row[StringTable.GetString2(-1716708561)]);
             // Only missing keys are inserted here. Existing rows are never updated.
             if (!queryBuilder.anqc(tableName, StringTable.GetString2(-1716708561), key)) {
@@ -167,7 +167,7 @@ internal sealed class ConfigReader {
     public string ApplyFirstBatch(ref QueryBuilder2 builder) {
         string tableName = StringTable.GetString2(-1716710416);
         string result = tableName + StringTable.GetString2(-1717080644);
-        foreach (System.Data.DataRow row in sourceSession.anpm(StringTable.GetString2(-1717080677)).Rows) {
+        foreach (System.Data.DataRow row in sourceSession.QueryTable(StringTable.GetString2(-1717080677)).Rows) {
             string key = BeepPlayer.aoys(row[StringTable.GetString2(-1716777607)]);
             string sql = StringTable.GetString2(-1717080723);
             System.Data.DataTable existing = null;
@@ -192,7 +192,7 @@ internal sealed class ConfigReader {
     public string ApplySecondBatch(ref QueryBuilder2 builder) {
         string tableName = StringTable.GetString2(-1716710439);
         string result = tableName + StringTable.GetString2(-1717080644);
-        foreach (System.Data.DataRow row in sourceSession.anpm(StringTable.GetString2(-1717080829)).Rows) {
+        foreach (System.Data.DataRow row in sourceSession.QueryTable(StringTable.GetString2(-1717080829)).Rows) {
             string key = BeepPlayer.aoys(row[StringTable.GetString2(-1716764765)]);
             string sql = StringTable.GetString2(-1717080877);
             System.Data.DataTable existing = null;
@@ -212,7 +212,7 @@ internal sealed class ConfigReader {
     public string ApplyThirdBatch(ref QueryBuilder2 builder) {
         string tableName = StringTable.GetString2(-1716710419);
         string result = tableName + StringTable.GetString2(-1717080644);
-        foreach (System.Data.DataRow row in sourceSession.anpm(StringTable.GetString2(-1717080930)).Rows) {
+        foreach (System.Data.DataRow row in sourceSession.QueryTable(StringTable.GetString2(-1717080930)).Rows) {
             string key = BeepPlayer.aoys(row[StringTable.GetString2(-1716729209)]);
             string sql = StringTable.GetString2(-1717080978);
             System.Data.DataTable existing = null;
@@ -232,7 +232,7 @@ internal sealed class ConfigReader {
     public string ApplyFourthBatch(ref QueryBuilder2 builder) {
         string tableName = StringTable.GetString2(-1716710475);
         string result = tableName + StringTable.GetString2(-1717080644);
-        foreach (System.Data.DataRow row in sourceSession.anpm(StringTable.GetString2(-1717081047)).Rows) {
+        foreach (System.Data.DataRow row in sourceSession.QueryTable(StringTable.GetString2(-1717081047)).Rows) {
             string key = BeepPlayer.aoys(row[StringTable.GetString2(-1716729196)]);
             string sql = StringTable.GetString2(-1717080089);
             System.Data.DataTable existing = null;
@@ -253,7 +253,7 @@ internal sealed class ConfigReader {
         string tableName = StringTable.GetString2(-1716605682);
         string key;
         string result = tableName + StringTable.GetString2(-1717080644);
-        foreach (System.Data.DataRow row in sourceSession.anpm(StringTable.GetString2(-1717080146)).Rows) {
+        foreach (System.Data.DataRow row in sourceSession.QueryTable(StringTable.GetString2(-1717080146)).Rows) {
             key = BeepPlayer.aoys(row[StringTable.GetString2(-1716605652)]);
             int count;
             System.Collections.Generic.Dictionary<string, string> keyFields;
@@ -285,7 +285,7 @@ internal sealed class ConfigReader {
         string tableName = StringTable.GetString2(-1716708514);
         string key;
         string result = tableName + StringTable.GetString2(-1717080644);
-        foreach (System.Data.DataRow row in sourceSession.anpm(StringTable.GetString2(-1717080257)).Rows) {
+        foreach (System.Data.DataRow row in sourceSession.QueryTable(StringTable.GetString2(-1717080257)).Rows) {
             key = BeepPlayer.aoys(row[StringTable.GetString2(-1716708529)]);
             int count;
             System.Collections.Generic.Dictionary<string, string> keyFields;
@@ -314,7 +314,7 @@ internal sealed class ConfigReader {
     public string ApplyFifthBatch(ref QueryBuilder2 builder) {
         string tableName = StringTable.GetString2(-1716777518);
         string result = tableName + StringTable.GetString2(-1717080644);
-        foreach (System.Data.DataRow row in sourceSession.anpm(StringTable.GetString2(-1717080360)).Rows) {
+        foreach (System.Data.DataRow row in sourceSession.QueryTable(StringTable.GetString2(-1717080360)).Rows) {
             string key = BeepPlayer.aoys(row[StringTable.GetString2(-1716777794)]);
             string sql = StringTable.GetString2(-1717080408);
             System.Data.DataTable existing = null;
@@ -334,7 +334,7 @@ internal sealed class ConfigReader {
     public string ApplySixthBatch(ref QueryBuilder2 builder) {
         string tableName = StringTable.GetString2(-1716708605);
         string result = tableName + StringTable.GetString2(-1717080644);
-        foreach (System.Data.DataRow row in sourceSession.anpm(StringTable.GetString2(-1717080481)).Rows) {
+        foreach (System.Data.DataRow row in sourceSession.QueryTable(StringTable.GetString2(-1717080481)).Rows) {
             string key = BeepPlayer.aoys(row[StringTable.GetString2(-1716708609)]);
             string sql = StringTable.GetString2(-1717080529);
             System.Data.DataTable existing = null;
@@ -354,7 +354,7 @@ internal sealed class ConfigReader {
     public string ApplySeventhBatch(ref QueryBuilder2 builder) {
         string tableName = StringTable.GetString2(-1716708637);
         string result = tableName + StringTable.GetString2(-1717080644);
-        foreach (System.Data.DataRow row in sourceSession.anpm(StringTable.GetString2(-1717081622)).Rows) {
+        foreach (System.Data.DataRow row in sourceSession.QueryTable(StringTable.GetString2(-1717081622)).Rows) {
             string key = BeepPlayer.aoys(row[StringTable.GetString2(-1716708578)]);
             string sql = StringTable.GetString2(-1717081670);
             System.Data.DataTable existing = null;
@@ -374,7 +374,7 @@ internal sealed class ConfigReader {
     public string ApplyEighthBatch(ref QueryBuilder2 builder) {
         string tableName = StringTable.GetString2(-1716708641);
         string result = tableName + StringTable.GetString2(-1717080644);
-        foreach (System.Data.DataRow row in sourceSession.anpm(StringTable.GetString2(-1717081753)).Rows) {
+        foreach (System.Data.DataRow row in sourceSession.QueryTable(StringTable.GetString2(-1717081753)).Rows) {
             string key = BeepPlayer.aoys(row[StringTable.GetString2(-1716708578)]);
             string sql = StringTable.GetString2(-1717081807);
             System.Data.DataTable existing = null;
@@ -394,7 +394,7 @@ internal sealed class ConfigReader {
     public string QueueMissingRows(ref QueryBuilder2 builder) {
         string tableName = StringTable.GetString2(-1716714607);
         string result = tableName + StringTable.GetString2(-1717080644);
-        foreach (System.Data.DataRow row in sourceSession.anpm(StringTable.GetString2(-1717081864)).Rows) {
+        foreach (System.Data.DataRow row in sourceSession.QueryTable(StringTable.GetString2(-1717081864)).Rows) {
             string key = BeepPlayer.aoys(row[StringTable.GetString2(-1716708578)]);
             // These reads have no effect beyond throwing if a column is missing from the source
             // table.
@@ -413,7 +413,7 @@ internal sealed class ConfigReader {
         string itemCode;
         System.Collections.Generic.Dictionary<string, string> keyFields;
         string result = tableName + StringTable.GetString2(-1717080644);
-        foreach (System.Data.DataRow row in sourceSession.anpm(StringTable.GetString2(-1717081920)).Rows) {
+        foreach (System.Data.DataRow row in sourceSession.QueryTable(StringTable.GetString2(-1717081920)).Rows) {
             itemCode = BeepPlayer.aoys(row[StringTable.GetString2(-1716729135)]);
             extraValues = new System.Collections.Generic.Dictionary<string, object>();
             extraValues.Add(StringTable.GetString2(-1716606093), value);
@@ -439,7 +439,7 @@ internal sealed class ConfigReader {
         string itemCode;
         System.Collections.Generic.Dictionary<string, string> keyFields;
         string result = tableName + StringTable.GetString2(-1717080644);
-        foreach (System.Data.DataRow row in sourceSession.anpm(StringTable.GetString2(-1717081920)).Rows) {
+        foreach (System.Data.DataRow row in sourceSession.QueryTable(StringTable.GetString2(-1717081920)).Rows) {
             itemCode = BeepPlayer.aoys(row[StringTable.GetString2(-1716729135)]);
             if (!queryBuilder.anqa(itemCode)) {
                 queryBuilder.fvw(tableName);
@@ -458,7 +458,7 @@ internal sealed class ConfigReader {
         string tableName = StringTable.GetString2(-1716726847);
         System.Collections.Generic.Dictionary<string, object> extraValues;
         string result = tableName + StringTable.GetString2(-1717080644);
-        foreach (System.Data.DataRow row in sourceSession.anpm(StringTable.GetString2(-1717081920)).Rows) {
+        foreach (System.Data.DataRow row in sourceSession.QueryTable(StringTable.GetString2(-1717081920)).Rows) {
             string itemCode = BeepPlayer.aoys(row[StringTable.GetString2(-1716729135)]);
             if (!queryBuilder.anqa(itemCode)) {
                 extraValues = new System.Collections.Generic.Dictionary<string, object>();
@@ -479,7 +479,7 @@ internal sealed class ConfigReader {
         // below re-inserts them fresh instead of merging.
         if (Settings2.aiom == Settings2.AppMode.Replace) {
             sql = StringTable.GetString2(-1717081942);
-            foreach (System.Data.DataRow source in sourceSession.anpm(sql).Rows) {
+            foreach (System.Data.DataRow source in sourceSession.QueryTable(sql).Rows) {
                 string key = BeepPlayer.aoys(source[StringTable.GetString2(-1716729135)]);
                 builder.BeginStatement(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1716711200));
                 builder.AddCondition(StringTable.GetString2(-1716729135), StringTable.GetString2(-1716768230), (object)key, string.Empty);
@@ -489,7 +489,7 @@ internal sealed class ConfigReader {
         tableName = StringTable.GetString2(-1716711200);
         result = tableName + StringTable.GetString2(-1717080644);
         sql = StringTable.GetString2(-1717082013);
-        foreach (System.Data.DataRow row in sourceSession.anpm(sql).Rows) {
+        foreach (System.Data.DataRow row in sourceSession.QueryTable(sql).Rows) {
             string itemCode = BeepPlayer.aoys(row[StringTable.GetString2(-1716729135)]);
             string detail = BeepPlayer.aoys(row[StringTable.GetString2(-1716729196)]);
             string query = StringTable.GetString2(-1717082053);
@@ -516,7 +516,7 @@ internal sealed class ConfigReader {
         sql = string.Empty;
         if (Settings2.aiom == Settings2.AppMode.Replace) {
             sql = StringTable.GetString2(-1717081157);
-            foreach (System.Data.DataRow source in sourceSession.anpm(sql).Rows) {
+            foreach (System.Data.DataRow source in sourceSession.QueryTable(sql).Rows) {
                 string key = BeepPlayer.aoys(source[StringTable.GetString2(-1716729135)]);
                 builder.BeginStatement(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1716711177));
                 builder.AddCondition(StringTable.GetString2(-1716729135), StringTable.GetString2(-1716768230), (object)key, string.Empty);
@@ -526,7 +526,7 @@ internal sealed class ConfigReader {
         tableName = StringTable.GetString2(-1716711177);
         result = tableName + StringTable.GetString2(-1717080644);
         sql = StringTable.GetString2(-1717081227);
-        foreach (System.Data.DataRow row in sourceSession.anpm(sql).Rows) {
+        foreach (System.Data.DataRow row in sourceSession.QueryTable(sql).Rows) {
             string itemCode = BeepPlayer.aoys(row[StringTable.GetString2(-1716729135)]);
             string detail = BeepPlayer.aoys(row[StringTable.GetString2(-1716962874)]);
             string query = StringTable.GetString2(-1717081265);
@@ -552,7 +552,7 @@ internal sealed class ConfigReader {
         sql = string.Empty;
         if (Settings2.aiom == Settings2.AppMode.Replace) {
             sql = StringTable.GetString2(-1717081396);
-            foreach (System.Data.DataRow source in sourceSession.anpm(sql).Rows) {
+            foreach (System.Data.DataRow source in sourceSession.QueryTable(sql).Rows) {
                 string key = BeepPlayer.aoys(source[StringTable.GetString2(-1716729135)]);
                 builder.BeginStatement(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1716711241));
                 builder.AddCondition(StringTable.GetString2(-1716729135), StringTable.GetString2(-1716768230), (object)key, string.Empty);
@@ -562,7 +562,7 @@ internal sealed class ConfigReader {
         tableName = StringTable.GetString2(-1716711241);
         result = tableName + StringTable.GetString2(-1717080644);
         sql = StringTable.GetString2(-1717081465);
-        foreach (System.Data.DataRow row in sourceSession.anpm(sql).Rows) {
+        foreach (System.Data.DataRow row in sourceSession.QueryTable(sql).Rows) {
             string itemCode = BeepPlayer.aoys(row[StringTable.GetString2(-1716729135)]);
             string detail = BeepPlayer.aoys(row[StringTable.GetString2(-1716963310)]);
             string query = StringTable.GetString2(-1717081517);
@@ -589,7 +589,7 @@ internal sealed class ConfigReader {
         sql = string.Empty;
         if (Settings2.aiom == Settings2.AppMode.Replace) {
             sql = StringTable.GetString2(-1717078579);
-            foreach (System.Data.DataRow source in sourceSession.anpm(sql).Rows) {
+            foreach (System.Data.DataRow source in sourceSession.QueryTable(sql).Rows) {
                 string key = BeepPlayer.aoys(source[StringTable.GetString2(-1716729135)]);
                 builder.BeginStatement(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1716711208));
                 builder.AddCondition(StringTable.GetString2(-1716729135), StringTable.GetString2(-1716768230), (object)key, string.Empty);
@@ -599,7 +599,7 @@ internal sealed class ConfigReader {
         tableName = StringTable.GetString2(-1716711208);
         result = tableName + StringTable.GetString2(-1717080644);
         sql = StringTable.GetString2(-1717078627);
-        foreach (System.Data.DataRow row in sourceSession.anpm(sql).Rows) {
+        foreach (System.Data.DataRow row in sourceSession.QueryTable(sql).Rows) {
             string itemCode = BeepPlayer.aoys(row[StringTable.GetString2(-1716729135)]);
             string group = BeepPlayer.aoys(row[StringTable.GetString2(-1716604273)]);
             decimal lowerBound = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716604314)]);
@@ -647,7 +647,7 @@ internal sealed class ConfigReader {
     public string WriteRowsOne(ref QueryBuilder2 builder) {
         string tableName = StringTable.GetString2(-1716708664);
         string result = tableName + StringTable.GetString2(-1717080644);
-        foreach (System.Data.DataRow row in sourceSession.anpm(StringTable.GetString2(-1717078900)).Rows) {
+        foreach (System.Data.DataRow row in sourceSession.QueryTable(StringTable.GetString2(-1717078900)).Rows) {
             queryBuilder.fvw(tableName);
             queryBuilder.fvw(ref builder, row);
         }
@@ -656,7 +656,7 @@ internal sealed class ConfigReader {
     public string WriteRowsTwo(ref QueryBuilder2 builder) {
         string tableName = StringTable.GetString2(-1716708714);
         string result = tableName + StringTable.GetString2(-1717080644);
-        foreach (System.Data.DataRow row in sourceSession.anpm(StringTable.GetString2(-1717078947)).Rows) {
+        foreach (System.Data.DataRow row in sourceSession.QueryTable(StringTable.GetString2(-1717078947)).Rows) {
             queryBuilder.fvw(tableName);
             queryBuilder.fvw(ref builder, row);
         }
@@ -665,7 +665,7 @@ internal sealed class ConfigReader {
     public string WriteRowsThree(ref QueryBuilder2 builder) {
         string tableName = StringTable.GetString2(-1716708735);
         string result = tableName + StringTable.GetString2(-1717080644);
-        foreach (System.Data.DataRow row in sourceSession.anpm(StringTable.GetString2(-1717078997)).Rows) {
+        foreach (System.Data.DataRow row in sourceSession.QueryTable(StringTable.GetString2(-1717078997)).Rows) {
             queryBuilder.fvw(tableName);
             queryBuilder.fvw(ref builder, row);
         }
@@ -674,7 +674,7 @@ internal sealed class ConfigReader {
     public string WriteRowsFour(ref QueryBuilder2 builder) {
         string tableName = StringTable.GetString2(-1716708753);
         string result = tableName + StringTable.GetString2(-1717080644);
-        foreach (System.Data.DataRow row in sourceSession.anpm(StringTable.GetString2(-1717078021)).Rows) {
+        foreach (System.Data.DataRow row in sourceSession.QueryTable(StringTable.GetString2(-1717078021)).Rows) {
             queryBuilder.fvw(tableName);
             queryBuilder.fvw(ref builder, row);
         }
@@ -687,7 +687,7 @@ internal sealed class ConfigReader {
         System.Collections.Generic.Dictionary<string, string> keyFields;
         System.Collections.Generic.Dictionary<string, object> updateValues;
         string result = tableName + StringTable.GetString2(-1717080644);
-        foreach (System.Data.DataRow row in sourceSession.anpm(StringTable.GetString2(-1717078089)).Rows) {
+        foreach (System.Data.DataRow row in sourceSession.QueryTable(StringTable.GetString2(-1717078089)).Rows) {
             code = BeepPlayer.aoys(row[StringTable.GetString2(-1716773040)]);
             type = BeepPlayer.aoys(row[StringTable.GetString2(-1716755260)]);
             // The source type value is mapped to the target's secondary alias before it is
@@ -727,7 +727,7 @@ internal sealed class ConfigReader {
         string documentNo;
         System.Collections.Generic.Dictionary<string, string> keyFields;
         string result = tableName + StringTable.GetString2(-1717080644);
-        foreach (System.Data.DataRow row in sourceSession.anpm(StringTable.GetString2(-1717078117)).Rows) {
+        foreach (System.Data.DataRow row in sourceSession.QueryTable(StringTable.GetString2(-1717078117)).Rows) {
             BeepPlayer.aoys(row[StringTable.GetString2(-1716773040)]);
             documentNo = BeepPlayer.aoys(row[StringTable.GetString2(-1716732746)]);
             if (queryBuilder.anqd(StringTable.GetString2(-1716732746), documentNo, tableName) == 0) {
@@ -751,7 +751,7 @@ internal sealed class ConfigReader {
         System.Collections.Generic.Dictionary<string, string> keyFields;
         System.Collections.Generic.Dictionary<string, object> updateValues;
         string result = tableName + StringTable.GetString2(-1717080644);
-        foreach (System.Data.DataRow row in sourceSession.anpm(StringTable.GetString2(-1717078162)).Rows) {
+        foreach (System.Data.DataRow row in sourceSession.QueryTable(StringTable.GetString2(-1717078162)).Rows) {
             code = BeepPlayer.aoys(row[StringTable.GetString2(-1716773040)]);
             type = BeepPlayer.aoys(row[StringTable.GetString2(-1716755260)]);
             // This maps source type values to target aliases. Values not listed pass through
@@ -801,7 +801,7 @@ internal sealed class ConfigReader {
         string code;
         System.Collections.Generic.Dictionary<string, string> keyFields;
         string result = tableName + StringTable.GetString2(-1717080644);
-        foreach (System.Data.DataRow row in sourceSession.anpm(StringTable.GetString2(-1717078200)).Rows) {
+        foreach (System.Data.DataRow row in sourceSession.QueryTable(StringTable.GetString2(-1717078200)).Rows) {
             code = BeepPlayer.aoys(row[StringTable.GetString2(-1716773040)]);
             documentNo = BeepPlayer.aoys(row[StringTable.GetString2(-1716732746)]);
             // The count is passed on, so the line posting can tell a first import (zero) from a
@@ -837,9 +837,9 @@ internal sealed class ConfigReader {
         decimal postedQuantity, difference;
         string error = string.Empty;
         lines = null;
-        sourceSession.fuf(StringTable.GetString2(-1717078255));
-        sourceSession.fue(StringTable.GetString2(-1716572510), (object)documentNo);
-        if (sourceSession.fue(out lines, out error) != 0) {
+        sourceSession.Prepare(StringTable.GetString2(-1717078255));
+        sourceSession.AddValue(StringTable.GetString2(-1716572510), (object)documentNo);
+        if (sourceSession.Fill(out lines, out error) != 0) {
             return;
         }
         foreach (System.Data.DataRow line in lines.Rows) {
@@ -876,10 +876,10 @@ internal sealed class ConfigReader {
         string currentInfo;
         string error = string.Empty;
         lines = null;
-        sourceSession.fuf(StringTable.GetString2(-1717078465));
-        sourceSession.fue(StringTable.GetString2(-1716706921), (object)code);
-        sourceSession.fue(StringTable.GetString2(-1716572510), (object)documentNo);
-        if (sourceSession.fue(out lines, out error) != 0) {
+        sourceSession.Prepare(StringTable.GetString2(-1717078465));
+        sourceSession.AddValue(StringTable.GetString2(-1716706921), (object)code);
+        sourceSession.AddValue(StringTable.GetString2(-1716572510), (object)documentNo);
+        if (sourceSession.Fill(out lines, out error) != 0) {
             return;
         }
         foreach (System.Data.DataRow line in lines.Rows) {
@@ -944,7 +944,7 @@ internal sealed class ConfigReader {
         string key;
         System.Collections.Generic.Dictionary<string, string> keyFields;
         string result = tableName + StringTable.GetString2(-1717080644);
-        foreach (System.Data.DataRow row in sourceSession.anpm(StringTable.GetString2(-1717079755)).Rows) {
+        foreach (System.Data.DataRow row in sourceSession.QueryTable(StringTable.GetString2(-1717079755)).Rows) {
             key = BeepPlayer.aoys(row[StringTable.GetString2(-1717079805)]);
             if (!queryBuilder.anqc(tableName, StringTable.GetString2(-1717079805), key)) {
                 queryBuilder.fvw(tableName);
@@ -964,7 +964,7 @@ internal sealed class ConfigReader {
         string key;
         System.Collections.Generic.Dictionary<string, string> keyFields;
         string result = tableName + StringTable.GetString2(-1717080644);
-        foreach (System.Data.DataRow row in sourceSession.anpm(StringTable.GetString2(-1717079819)).Rows) {
+        foreach (System.Data.DataRow row in sourceSession.QueryTable(StringTable.GetString2(-1717079819)).Rows) {
             key = BeepPlayer.aoys(row[StringTable.GetString2(-1716715163)]);
             if (!queryBuilder.anqc(tableName, StringTable.GetString2(-1716715163), key)) {
                 queryBuilder.fvw(tableName);
@@ -982,7 +982,7 @@ internal sealed class ConfigReader {
     public string QueueActiveRows(ref QueryBuilder2 builder) {
         string tableName = StringTable.GetString2(-1716708812);
         string result = tableName + StringTable.GetString2(-1717080644);
-        foreach (System.Data.DataRow row in sourceSession.anpm(StringTable.GetString2(-1717079869)).Rows) {
+        foreach (System.Data.DataRow row in sourceSession.QueryTable(StringTable.GetString2(-1717079869)).Rows) {
             string key = BeepPlayer.aoys(row[StringTable.GetString2(-1716721456)]);
             if (!queryBuilder.anqc(StringTable.GetString2(-1716708812), StringTable.GetString2(-1716721456), key)) {
                 queryBuilder.fvw(tableName);
@@ -994,7 +994,7 @@ internal sealed class ConfigReader {
     public string QueueInactiveRows(ref QueryBuilder2 builder) {
         string tableName = StringTable.GetString2(-1716714664);
         string result = tableName + StringTable.GetString2(-1717080644);
-        foreach (System.Data.DataRow row in sourceSession.anpm(StringTable.GetString2(-1717079895)).Rows) {
+        foreach (System.Data.DataRow row in sourceSession.QueryTable(StringTable.GetString2(-1717079895)).Rows) {
             string key = BeepPlayer.aoys(row[StringTable.GetString2(-1716721456)]);
             if (!queryBuilder.anqc(StringTable.GetString2(-1716714664), StringTable.GetString2(-1716721456), key)) {
                 queryBuilder.fvw(tableName);
@@ -1010,7 +1010,7 @@ internal sealed class ConfigReader {
         string lineCode;
         System.Collections.Generic.Dictionary<string, string> keyFields;
         string result = tableName + StringTable.GetString2(-1717080644);
-        foreach (System.Data.DataRow row in sourceSession.anpm(StringTable.GetString2(-1717079963)).Rows) {
+        foreach (System.Data.DataRow row in sourceSession.QueryTable(StringTable.GetString2(-1717079963)).Rows) {
             documentNo = BeepPlayer.aoys(row[StringTable.GetString2(-1716732746)]);
             lineCode = BeepPlayer.aoys(row[StringTable.GetString2(-1717223206)]);
             existingCount = queryBuilder.anqd(StringTable.GetString2(-1716732746), documentNo, tableName);
@@ -1042,7 +1042,7 @@ internal sealed class ConfigReader {
         System.Collections.Generic.Dictionary<string, string> keyFields;
         System.Collections.Generic.Dictionary<string, object> updateValues;
         string result = tableName + StringTable.GetString2(-1717080644);
-        foreach (System.Data.DataRow row in sourceSession.anpm(StringTable.GetString2(-1717080013)).Rows) {
+        foreach (System.Data.DataRow row in sourceSession.QueryTable(StringTable.GetString2(-1717080013)).Rows) {
             alias = queryBuilder.anpz(tableName, BeepPlayer.aoys(row[StringTable.GetString2(-1716773040)]));
             if (alias.Equals(LocaleAliasTable.AliasGroup09Primary)) {
                 renamed.Rows.Add(new object[]{renamedCount + 1, alias, BeepPlayer.aoys(row[StringTable.GetString2(-1716773040)])});
@@ -1073,7 +1073,7 @@ internal sealed class ConfigReader {
         System.Collections.Generic.Dictionary<string, string> keyFields;
         System.Collections.Generic.Dictionary<string, object> updateValues;
         string result = tableName + StringTable.GetString2(-1717080644);
-        foreach (System.Data.DataRow row in sourceSession.anpm(StringTable.GetString2(-1717080051)).Rows) {
+        foreach (System.Data.DataRow row in sourceSession.QueryTable(StringTable.GetString2(-1717080051)).Rows) {
             BeepPlayer.aoys(row[StringTable.GetString2(-1716985202)]);
             string documentNo = BeepPlayer.aoys(row[StringTable.GetString2(-1716732746)]);
             if (!queryBuilder.anqc(tableName, StringTable.GetString2(-1716732746), documentNo)) {
@@ -1123,7 +1123,7 @@ internal sealed class ConfigReader {
         string alias, blockedMessage;
         System.Collections.Generic.Dictionary<string, string> keyFields;
         string result = tableName + StringTable.GetString2(-1717080644);
-        foreach (System.Data.DataRow row in sourceSession.anpm(StringTable.GetString2(-1717080620)).Rows) {
+        foreach (System.Data.DataRow row in sourceSession.QueryTable(StringTable.GetString2(-1717080620)).Rows) {
             code = BeepPlayer.aoys(row[StringTable.GetString2(-1716773040)]);
             BeepPlayer.aoyr(row[StringTable.GetString2(-1716777468)]);
             alias = queryBuilder.anpz(tableName, code);
@@ -1177,7 +1177,7 @@ internal sealed class ConfigReader {
         string result = tableName + StringTable.GetString2(-1717080644);
         partnerCode = string.Empty;
         System.Collections.Generic.HashSet<string> cleanedCodes = new System.Collections.Generic.HashSet<string>();
-        lines = sourceSession.anpm(StringTable.GetString2(-1717079260));
+        lines = sourceSession.QueryTable(StringTable.GetString2(-1717079260));
         foreach (System.Data.DataRow line in lines.Rows) {
             code = BeepPlayer.aoys(line[StringTable.GetString2(-1716773040)]);
             string itemInfo;
@@ -1192,9 +1192,9 @@ internal sealed class ConfigReader {
                 System.Data.DataTable header;
                 string error = string.Empty;
                 header = null;
-                sourceSession.fuf(StringTable.GetString2(-1717079284));
-                sourceSession.fue(StringTable.GetString2(-1716706921), (object)code);
-                sourceSession.fue(out header, out error);
+                sourceSession.Prepare(StringTable.GetString2(-1717079284));
+                sourceSession.AddValue(StringTable.GetString2(-1716706921), (object)code);
+                sourceSession.Fill(out header, out error);
                 foreach (System.Data.DataRow headerRow in header.Rows) {
                     partnerCode = BeepPlayer.aoys(headerRow[StringTable.GetString2(-1716907271)]);
                     BeepPlayer.aoys(headerRow[StringTable.GetString2(-1716755260)]);
@@ -1304,7 +1304,7 @@ internal sealed class ConfigReader {
     public string PostAllRecords(ref QueryBuilder2 builder, string location, string type) {
         string code;
         string result = StringTable.GetString2(-1717076602);
-        foreach (System.Data.DataRow row in sourceSession.anpm(StringTable.GetString2(-1717076630)).Rows) {
+        foreach (System.Data.DataRow row in sourceSession.QueryTable(StringTable.GetString2(-1717076630)).Rows) {
             string documentNo = BeepPlayer.aoys(row[StringTable.GetString2(-1716732746)]);
             code = BeepPlayer.aoys(row[StringTable.GetString2(-1716773040)]);
             System.DateTime date = BeepPlayer.aoyr(row[StringTable.GetString2(-1716777468)]);
@@ -1324,9 +1324,9 @@ internal sealed class ConfigReader {
         string lineLocation, lineKey, firstNote, secondNote, reference;
         string error = string.Empty;
         lines = null;
-        sourceSession.fuf(StringTable.GetString2(-1717076674));
-        sourceSession.fue(StringTable.GetString2(-1716706921), (object)code);
-        if (sourceSession.fue(out lines, out error) != 0) {
+        sourceSession.Prepare(StringTable.GetString2(-1717076674));
+        sourceSession.AddValue(StringTable.GetString2(-1716706921), (object)code);
+        if (sourceSession.Fill(out lines, out error) != 0) {
             return;
         }
         // This guards against a success status that still returned no table.
@@ -1375,7 +1375,7 @@ internal sealed class ConfigReader {
         System.Data.DataTable headers, partners;
         string result = StringTable.GetString2(-1717076933);
         sql = StringTable.GetString2(-1717076990);
-        System.Data.DataTable records = sourceSession.anpm(sql);
+        System.Data.DataTable records = sourceSession.QueryTable(sql);
         binder = new LookupBinder();
         partnerSql = string.Empty;
         foreach (System.Data.DataRow record in records.Rows) {
@@ -1475,7 +1475,7 @@ internal sealed class ConfigReader {
         string typeList = LocaleAliasTable.BuildAliasEntry(StringTable.GetString2(-1716778691)) + StringTable.GetString2(-1716766670) + LocaleAliasTable.BuildAliasEntry(StringTable.GetString2(-1716778644)) + StringTable.GetString2(-1716766670) + LocaleAliasTable.BuildAliasEntry(StringTable.GetString2(-1716777999));
         string result = StringTable.GetString2(-1717077721);
         sql = StringTable.GetString2(-1717077792) + typeList + StringTable.GetString2(-1717077830);
-        foreach (System.Data.DataRow record in sourceSession.anpm(sql).Rows) {
+        foreach (System.Data.DataRow record in sourceSession.QueryTable(sql).Rows) {
             code = BeepPlayer.aoys(record[StringTable.GetString2(-1716773040)]);
             recordType = BeepPlayer.aoys(record[StringTable.GetString2(-1716755260)]);
             sql = StringTable.GetString2(-1717077885);
@@ -1731,7 +1731,7 @@ internal sealed class ConfigReader {
         string typeList = LocaleAliasTable.BuildAliasEntry(StringTable.GetString2(-1716778613));
         string result = StringTable.GetString2(-1717090990);
         string sql = StringTable.GetString2(-1717091041) + typeList + StringTable.GetString2(-1717091117);
-        foreach (System.Data.DataRow record in sourceSession.anpm(sql).Rows) {
+        foreach (System.Data.DataRow record in sourceSession.QueryTable(sql).Rows) {
             code = BeepPlayer.aoys(record[StringTable.GetString2(-1716773040)]);
             string type = BeepPlayer.aoys(record[StringTable.GetString2(-1716755260)]);
             binder = new LookupBinder();
@@ -1776,7 +1776,7 @@ internal sealed class ConfigReader {
         string typeList = LocaleAliasTable.BuildAliasEntry(StringTable.GetString2(-1716778691)) + StringTable.GetString2(-1716766670) + LocaleAliasTable.BuildAliasEntry(StringTable.GetString2(-1716778644));
         string result = StringTable.GetString2(-1717091159);
         sql = StringTable.GetString2(-1717077792) + typeList + StringTable.GetString2(-1716766662);
-        foreach (System.Data.DataRow record in sourceSession.anpm(sql).Rows) {
+        foreach (System.Data.DataRow record in sourceSession.QueryTable(sql).Rows) {
             code = BeepPlayer.aoys(record[StringTable.GetString2(-1716773040)]);
             string recordType = BeepPlayer.aoys(record[StringTable.GetString2(-1716755260)]);
             sql = StringTable.GetString2(-1717091231);
@@ -1869,7 +1869,7 @@ internal sealed class ConfigReader {
         string negativeDocument;
         string result = StringTable.GetString2(-1717090481);
         sql = StringTable.GetString2(-1717090559);
-        foreach (System.Data.DataRow header in sourceSession.anpm(sql).Rows) {
+        foreach (System.Data.DataRow header in sourceSession.QueryTable(sql).Rows) {
             code = BeepPlayer.aoys(header[StringTable.GetString2(-1717223206)]);
             documentNo = BeepPlayer.aoys(header[StringTable.GetString2(-1716732746)]);
             kind = StringTable.GetString2(-1716991272);
@@ -1967,7 +1967,7 @@ internal sealed class ConfigReader {
         string typeList = LocaleAliasTable.BuildAliasEntry(StringTable.GetString2(-1716777999));
         string result = StringTable.GetString2(-1717090790);
         sql = StringTable.GetString2(-1717077792) + typeList + StringTable.GetString2(-1716766662);
-        foreach (System.Data.DataRow record in sourceSession.anpm(sql).Rows) {
+        foreach (System.Data.DataRow record in sourceSession.QueryTable(sql).Rows) {
             code = BeepPlayer.aoys(record[StringTable.GetString2(-1716773040)]);
             string recordType = BeepPlayer.aoys(record[StringTable.GetString2(-1716755260)]);
             sql = StringTable.GetString2(-1717091887);
@@ -2313,7 +2313,7 @@ internal sealed class ConfigReader {
         repository = new TransactionRepository();
         binder = new LookupBinder();
         sql = StringTable.GetString2(-1717089170);
-        System.Data.DataTable records = sourceSession.anpm(sql);
+        System.Data.DataTable records = sourceSession.QueryTable(sql);
         // Line numbers run across all records in this batch, not per record.
         int lineNo = 0;
         foreach (System.Data.DataRow record in records.Rows) {
@@ -2329,9 +2329,9 @@ internal sealed class ConfigReader {
             binder.aduq(code, ref builder);
             lines = null;
             sql = StringTable.GetString2(-1717089207);
-            sourceSession.fuf(sql);
-            sourceSession.fue(StringTable.GetString2(-1716700654), (object)code);
-            if (sourceSession.fue(out lines, out error) == 0) {
+            sourceSession.Prepare(sql);
+            sourceSession.AddValue(StringTable.GetString2(-1716700654), (object)code);
+            if (sourceSession.Fill(out lines, out error) == 0) {
                 foreach (System.Data.DataRow line in lines.Rows) {
                     account = BeepPlayer.aoys(line[StringTable.GetString2(-1716985202)]);
                     lineDebit = BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716985814)]);

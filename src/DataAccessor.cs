@@ -39,14 +39,14 @@ internal sealed class DataAccessor
         sql = StringTable.GetString2(-1716712910) + table + StringTable.GetString2(-1717099716) + field
             + StringTable.GetString2(-1716768687) + table + StringTable.GetString2(-1716712954) + table;
         tb = null;
-        session.fuf(sql);
+        session.Prepare(sql);
         // The value is bound after the statement text is set. Binding it before the statement is
         // set would attach it to the previous command.
-        session.fue(StringTable.GetString2(-1716779910), value);
+        session.AddValue(StringTable.GetString2(-1716779910), value);
 
         // A failed query returns false, the same answer as "not found". Callers cannot tell an
         // error from a missing value.
-        if (session.fue(out tb, out err) != 0)
+        if (session.Fill(out tb, out err) != 0)
         {
             return e;
         }
@@ -79,8 +79,8 @@ internal sealed class DataAccessor
         sql = StringTable.GetString2(-1716712910) + table + StringTable.GetString2(-1717099716) + field
             + StringTable.GetString2(-1717099756) + table;
         tb = null;
-        session.fuf(sql);
-        if (session.fue(out tb, out err) != 0)
+        session.Prepare(sql);
+        if (session.Fill(out tb, out err) != 0)
         {
             return e;
         }
@@ -106,19 +106,19 @@ internal sealed class DataAccessor
         status = 0;
         // Failure here only sets the message. Execution carries on, and a failed statement below
         // then overwrites that message.
-        if (session.anpr(StringTable.GetString2(-1717104075)) != 0)
+        if (session.execSql(StringTable.GetString2(-1717104075)) != 0)
         {
             err = tablename + StringTable.GetString2(-1717101074);
         }
-        session.fuf();
-        session.fue(SqlSession.StatementCache.Insert, tablename);
-        session.fug(StringTable.GetString2(-1716907271), number);
-        session.fug(StringTable.GetString2(-1716840845), name);
-        session.fuh();
+        session.Clear();
+        session.BeginStatement(SqlSession.StatementCache.Insert, tablename);
+        session.AddValue(StringTable.GetString2(-1716907271), number);
+        session.AddValue(StringTable.GetString2(-1716840845), name);
+        session.AddToBatch();
 
         // The status comes straight from the session call, so a nonzero code other than 2 can
         // reach the caller here. The other methods only ever report 0 or 2.
-        status = session.fue(out sql);
+        status = session.Execute(out sql);
         if (status != 0)
         {
             err = sql;

@@ -43,11 +43,11 @@ internal sealed class DataAccessor2
         string str;
         // The column and table names are spliced into the statement text, while the value goes in
         // as a bound parameter.
-        sqlSession.fuf(aShem);
-        sqlSession.fue(StringTable.GetString2(-1716779910), (object)value);
+        sqlSession.Prepare(aShem);
+        sqlSession.AddValue(StringTable.GetString2(-1716779910), (object)value);
         DataTable dataTable = null;
         // A nonzero return is a failure, and the method reports false without reading any rows.
-        if (sqlSession.fue(out dataTable, out str) != 0)
+        if (sqlSession.Fill(out dataTable, out str) != 0)
         {
             return result;
         }
@@ -79,9 +79,9 @@ internal sealed class DataAccessor2
         shem += StringTable.GetString2(-1717099756);
         shem += columnName;
         string str;
-        sqlSession.fuf(shem);
+        sqlSession.Prepare(shem);
         DataTable dataTable = null;
-        if (sqlSession.fue(out dataTable, out str) != 0)
+        if (sqlSession.Fill(out dataTable, out str) != 0)
         {
             return result;
         }
@@ -109,20 +109,20 @@ internal sealed class DataAccessor2
         status = 0;
         // When this setup call fails, an error text is prepared, but execution still goes ahead. A
         // later failure's text replaces it, and otherwise it is what gets returned.
-        if (session.anpr(StringTable.GetString2(-1717099778)) != 0)
+        if (session.execSql(StringTable.GetString2(-1717099778)) != 0)
         {
             text2 = text + StringTable.GetString2(-1717106980);
         }
         // The statement is reset before the procedure name and parameters are set, so nothing from
         // an earlier call carries over.
-        session.fuf();
-        session.fue(SqlSession.StatementCache.StoredProcedure, text);
-        session.fug(StringTable.GetString2(-1716907271), (object)code);
-        session.fug(StringTable.GetString2(-1716840845), (object)value);
-        session.fuh();
+        session.Clear();
+        session.BeginStatement(SqlSession.StatementCache.StoredProcedure, text);
+        session.AddValue(StringTable.GetString2(-1716907271), (object)code);
+        session.AddValue(StringTable.GetString2(-1716840845), (object)value);
+        session.AddToBatch();
         // A status of 0 returns either the empty string or the text set after the setup failure,
         // never the procedure's own result.
-        status = session.fue(out result);
+        status = session.Execute(out result);
         if (status != 0)
         {
             text2 = result;

@@ -59,11 +59,11 @@ internal sealed class DatabaseQueries
         DtS = null;
 
         // The command text must be set before the parameter is added and before execution.
-        this.session.fuf(cmdText);
-        this.session.fue(StringTable.GetString2(-1716779910), (object)idn);
+        this.session.Prepare(cmdText);
+        this.session.AddValue(StringTable.GetString2(-1716779910), (object)idn);
 
         // Any nonzero result from execution is treated as failure and ends with false.
-        if (this.session.fue(out DtS, out str1) != 0)
+        if (this.session.Fill(out DtS, out str1) != 0)
             return flag;
 
         num = 0;
@@ -96,9 +96,9 @@ internal sealed class DatabaseQueries
 
         DtS = null;
 
-        this.session.fuf(cmdText);
+        this.session.Prepare(cmdText);
 
-        if (this.session.fue(out DtS, out str1) != 0)
+        if (this.session.Fill(out DtS, out str1) != 0)
             return flag;
 
         num = 0;
@@ -124,21 +124,21 @@ internal sealed class DatabaseQueries
 
         pass = 0;
 
-        // When the anpr check is nonzero, a note is prepared. It is returned only if execution
+        // When the execSql check is nonzero, a note is prepared. It is returned only if execution
         // then succeeds, because a failure overwrites it with the error text.
-        if (this.session.anpr(StringTable.GetString2(-1717099778)) != 0)
+        if (this.session.execSql(StringTable.GetString2(-1717099778)) != 0)
             str1 = cmdText + StringTable.GetString2(-1717099864);
 
         // Resets the session before the cached statement and its two parameters are set.
-        this.session.fuf();
+        this.session.Clear();
 
-        this.session.fue(SqlSession.StatementCache.fxu, cmdText);
-        this.session.fug(StringTable.GetString2(-1716907271), (object)usr);
-        this.session.fug(StringTable.GetString2(-1716840845), (object)tab);
-        // fuh is called after both parameters are bound and before execution.
-        this.session.fuh();
+        this.session.BeginStatement(SqlSession.StatementCache.fxu, cmdText);
+        this.session.AddValue(StringTable.GetString2(-1716907271), (object)usr);
+        this.session.AddValue(StringTable.GetString2(-1716840845), (object)tab);
+        // AddToBatch is called after both parameters are bound and before execution.
+        this.session.AddToBatch();
 
-        pass = this.session.fue(out err);
+        pass = this.session.Execute(out err);
 
         if (pass != 0)
             str1 = err;

@@ -28,7 +28,7 @@ internal sealed class DiagnosticChecker
 
     /// <summary>
     /// Opens the session for the given connection type. The caller gets back the result of the
-    /// parameterless Connect call, not the result of the one that takes the type.
+    /// Open call, not the result of the SetDatabaseFile call that takes the type.
     /// </summary>
     public int Evaluate(string sConnType)
     {
@@ -36,9 +36,9 @@ internal sealed class DiagnosticChecker
         // opened with.
         this.sConnType = sConnType;
 
-        db.Connect(this.sConnType);
+        db.SetDatabaseFile(this.sConnType);
 
-        return db.Connect();
+        return db.Open();
     }
 
     /// <summary>
@@ -47,7 +47,7 @@ internal sealed class DiagnosticChecker
     /// </summary>
     public void Release()
     {
-        db.Disconnect();
+        db.Close();
         db = null;
     }
 

@@ -91,9 +91,9 @@ internal sealed class ExportRunner2
         sCtrl = null;
 
         SqlSession dbO = new SqlSession(warehouseCode);
-        dbO.SelectWarehouse(warehouseCode);
-        dbO.Connect();
-        dbO.BeginWork();
+        dbO.SetDatabaseFile(warehouseCode);
+        dbO.Open();
+        dbO.BeginTransaction();
 
         DatabaseQueries mprs = new DatabaseQueries(DataCtrlObj, dbO);
         errors = string.Empty;
@@ -332,7 +332,7 @@ internal sealed class ExportRunner2
         {
             ((TransferForm)adminScreen).FinishTransfer(statusText);
         }));
-        dbO.Disconnect();
+        dbO.Close();
         dbO = null;
         DataCtrlObj.CloseConnection(true);
     }

@@ -34,8 +34,8 @@ internal sealed partial class FileExporter
 		if (checker.CollectPathIssues(out issues) != 0)
 		{
 			state.resultText = StringTable.GetString2(-1717103806) + issues;
-            form.Invoke(new FileExporter.UiAction(state.ShowFinish));
-			this.session.fui();
+			((Control)this.form).Invoke(new FileExporter.UiAction(state.ShowFinish));
+			this.session.Close();
 			return;
 		}
 		state.statusText = StringTable.GetString2(-1717082772);
@@ -93,8 +93,8 @@ internal sealed partial class FileExporter
 			state.resultText = StringTable.GetString2(-1717082883);
 			File.Delete(this.filePath);
 		}
-        form.Invoke(new FileExporter.UiAction(state.ShowFinish));
-		this.session.fui();
+		((Control)this.form).Invoke(new FileExporter.UiAction(state.ShowFinish));
+		this.session.Close();
 		this.session = null;
 	}
 
@@ -119,8 +119,8 @@ internal sealed partial class FileExporter
 		if (checker.CollectPathIssues(out issues) != 0)
 		{
 			state.resultText = StringTable.GetString2(-1717103806) + issues;
-            form.Invoke(new FileExporter.UiAction(state.ShowFinish));
-			this.session.fui();
+			((Control)this.form).Invoke(new FileExporter.UiAction(state.ShowFinish));
+			this.session.Close();
 			return;
 		}
 		state.statusText = StringTable.GetString2(-1717082772);
@@ -160,8 +160,8 @@ internal sealed partial class FileExporter
 			state.resultText = StringTable.GetString2(-1717082969);
 			File.Delete(this.filePath);
 		}
-        form.Invoke(new FileExporter.UiAction(state.ShowFinish));
-		this.session.fui();
+		((Control)this.form).Invoke(new FileExporter.UiAction(state.ShowFinish));
+		this.session.Close();
 		this.session = null;
 	}
 

@@ -101,9 +101,9 @@ using System.Threading;
             // cancelled.
             if (filePath.Trim().Equals(string.Empty)) return;
             SqlSession reportState = new SqlSession();
-            // A nonzero result from Validate stops the job before any thread starts; the session
+            // A nonzero result from SetDatabaseFile stops the job before any thread starts; the session
             // is closed first in both cases so it is never left open.
-            int waitTime = reportState.Validate(filePath);
+            int waitTime = reportState.SetDatabaseFile(filePath);
             reportState.Close();
             if (waitTime != 0) return;
             // Each start overwrites workerThread and filePath, so starting a second job while one
@@ -135,11 +135,11 @@ using System.Threading;
         private void StartExport()
         {
             // Requires a TransferForm owner; the path is not trimmed, so whitespace passes on to
-            // Validate.
+            // SetDatabaseFile.
             filePath = DefaultHelper.SelectFile(commandCode, Settings2.ActiveScope, ((TransferForm)ownerForm).sourceCombo.EditValue.ToString(), DefaultHelper.FileKind.Excel);
             if (filePath == null || filePath.Equals(string.Empty)) return;
             SqlSession reportState = new SqlSession();
-            int waitTime = reportState.Validate(filePath);
+            int waitTime = reportState.SetDatabaseFile(filePath);
             reportState.Close();
             if (waitTime != 0) return;
             workerThread = new System.Threading.Thread(new System.Threading.ThreadStart(ExportWorker));
@@ -169,7 +169,7 @@ using System.Threading;
             filePath = DefaultHelper.SelectFile(commandCode, Settings2.ActiveScope, string.Empty, DefaultHelper.FileKind.Text);
             if (filePath == null || filePath.Equals(string.Empty)) return;
             SqlSession reportState = new SqlSession();
-            int waitTime = reportState.Validate(filePath);
+            int waitTime = reportState.SetDatabaseFile(filePath);
             reportState.Close();
             if (waitTime != 0) return;
             workerThread = new System.Threading.Thread(new System.Threading.ThreadStart(RecordImportWorker));
@@ -202,7 +202,7 @@ using System.Threading;
             filePath = DefaultHelper.SelectFile(commandCode, Settings2.ActiveScope, ((TransferForm2)ownerForm).sourceCombo.EditValue.ToString(), DefaultHelper.FileKind.Xml);
             if (filePath == null || filePath.Equals(string.Empty)) return;
             SqlSession reportState = new SqlSession();
-            int waitTime = reportState.Validate(filePath);
+            int waitTime = reportState.SetDatabaseFile(filePath);
             reportState.Close();
             if (waitTime != 0) return;
             workerThread = new System.Threading.Thread(new System.Threading.ThreadStart(FileExportWorker));
@@ -233,7 +233,7 @@ using System.Threading;
             filePath = DefaultHelper.SelectFile(commandCode, string.Empty, string.Empty, DefaultHelper.FileKind.Zip);
             if (filePath == null || filePath.Equals(string.Empty)) return;
             SqlSession reportState = new SqlSession();
-            int waitTime = reportState.Validate(filePath);
+            int waitTime = reportState.SetDatabaseFile(filePath);
             reportState.Close();
             if (waitTime != 0) return;
             workerThread = new System.Threading.Thread(new System.Threading.ThreadStart(BatchReportWorker));
@@ -262,7 +262,7 @@ using System.Threading;
             filePath = DefaultHelper.SelectFile(commandCode, string.Empty, string.Empty, DefaultHelper.FileKind.Json);
             if (filePath == null || filePath.Equals(string.Empty)) return;
             SqlSession reportState = new SqlSession();
-            int waitTime = reportState.Validate(filePath);
+            int waitTime = reportState.SetDatabaseFile(filePath);
             reportState.Close();
             if (waitTime != 0) return;
             workerThread = new System.Threading.Thread(new System.Threading.ThreadStart(BatchExportWorker));
@@ -289,7 +289,7 @@ using System.Threading;
 
         private void StartReportBuild()
         {
-            // The starters from here on use the single-argument SelectFile and skip the Validate
+            // The starters from here on use the single-argument SelectFile and skip the SetDatabaseFile
             // check, so the file goes straight to the worker.
             filePath = DefaultHelper.SelectFile(DefaultHelper.FileKind.Csv);
             if (filePath == null || filePath.Trim().Equals(string.Empty)) return;

@@ -84,9 +84,9 @@ internal sealed partial class ProcessRunner
         // before it exists.
         var lDb = new SqlSession(databasePath);
         // Opening Database
-        lDb.fue(databasePath);
-        lDb.fue();
-        lDb.anpn();
+        lDb.SetDatabaseFile(databasePath);
+        lDb.Open();
+        lDb.BeginTransaction();
         var lCls = new DatabaseQueries(connectionHelper, lDb);
         lErrors = string.Empty;
         // Each check returns its message text and a count through lSum; a positive count adds one
@@ -382,7 +382,7 @@ internal sealed partial class ProcessRunner
         // Finished
         form.Invoke(new ProcessUpdate(lState.ShowFinish));
         // Closing Database
-        lDb.fui();
+        lDb.Close();
         lDb = null;
     }
 

@@ -48,12 +48,12 @@ internal sealed partial class QueryBuilder
     public string fvw(SqlSession session, string itemCode)
     {
         // The table and column names come from the program's code; the item code is a parameter.
-        session.fuf("select " + StringTable.GetString2(-1716776633) + " from " + StringTable.GetString2(-1716726847)
+        session.Prepare("select " + StringTable.GetString2(-1716776633) + " from " + StringTable.GetString2(-1716726847)
             + " where " + StringTable.GetString2(-1716729135) + " = @code");
-        session.fue("code", (object)itemCode);
+        session.AddValue("code", (object)itemCode);
         DataTable rows;
         string error;
-        if (session.fue(out rows, out error) != 0 || rows.Rows.Count == 0)
+        if (session.Fill(out rows, out error) != 0 || rows.Rows.Count == 0)
             return string.Empty;
         return BeepPlayer.aoys(rows.Rows[0][0]);
     }

@@ -93,24 +93,24 @@ internal sealed partial class QueryBuilder
             foreach (KeyValuePair<string, string> key in columnMap)
             {
                 // The table and column names come from the program's code; the key is a parameter.
-                session.fuf("delete from " + tableName + " where " + key.Key + " = @key");
-                session.fue("key", row[key.Value]);
-                if (session.fue(out message) != 0)
+                session.Prepare("delete from " + tableName + " where " + key.Key + " = @key");
+                session.AddValue("key", row[key.Value]);
+                if (session.Execute(out message) != 0)
                 {
                     error = tableName + ": " + message;
                     return 1;
                 }
             }
         }
-        session.fuf();
+        session.Clear();
         foreach (DataRow row in rows.Rows)
         {
-            session.fue(SqlSession.StatementCache.Insert, tableName);
+            session.BeginStatement(SqlSession.StatementCache.Insert, tableName);
             foreach (DataColumn column in rows.Columns)
-                session.fug(column.ColumnName, row[column]);
-            session.fuh();
+                session.AddValue(column.ColumnName, row[column]);
+            session.AddToBatch();
         }
-        if (session.fue(out message) != 0)
+        if (session.Execute(out message) != 0)
         {
             error = tableName + ": " + message;
             return 1;

@@ -129,9 +129,9 @@ internal sealed partial class RecordImporter
         checker = null;
 
         SqlSession db = new SqlSession(fd);
-        db.fue(fd);
-        db.fue();
-        db.anpn();
+        db.SetDatabaseFile(fd);
+        db.Open();
+        db.BeginTransaction();
         DataAccessor accessor = new DataAccessor(pl, db);
 
         // The six session-level calls share one details buffer; each result overwrites ResultText
@@ -190,7 +190,7 @@ internal sealed partial class RecordImporter
             ((DataSelectionForm)fm).Invoke(state.RowCallback ?? (state.RowCallback = new UiCallback(state.uge)));
         }
 
-        db.fui();
+        db.Close();
         db = null;
         // The shared connection helper is closed before the result is reported.
         pl.CloseConnection(true);

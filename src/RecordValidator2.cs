@@ -65,8 +65,8 @@ internal sealed class RecordValidator2 {
         this.queryBuilder = new QueryBuilder(this.session, this.connectionHelper);
         // The first call takes the local connection string and the second takes no arguments. They
         // run in this order so the local session is ready before any method below queries it.
-        this.localSession.fue(localConnection);
-        this.localSession.fue();
+        this.localSession.SetDatabaseFile(localConnection);
+        this.localSession.Open();
     }
     /// <summary>
     /// A query error returns false, and so do zero rows or an amount of zero or below. Only a
@@ -76,11 +76,11 @@ internal sealed class RecordValidator2 {
         bool result = false;
         string sql = StringTable.GetString2(-1716712910) + table + StringTable.GetString2(-1717099716) + field + StringTable.GetString2(-1716768687) + table + StringTable.GetString2(-1716712954) + table;
         DataTable data = null;
-        this.session.fuf(sql);
-        this.session.fue(StringTable.GetString2(-1716779910), key);
+        this.session.Prepare(sql);
+        this.session.AddValue(StringTable.GetString2(-1716779910), key);
         decimal amount = decimal.Zero;
         string error = string.Empty;
-        if (this.session.fue(out data, out error) != 0) {
+        if (this.session.Fill(out data, out error) != 0) {
             return result;
         }
         foreach (DataRow row in data.Rows) {
@@ -101,8 +101,8 @@ internal sealed class RecordValidator2 {
         bool result = false;
         DataTable data = null;
         string error = string.Empty;
-        this.localSession.fuf(StringTable.GetString2(-1717088270));
-        if (this.localSession.fue(out data, out error) != 0) {
+        this.localSession.Prepare(StringTable.GetString2(-1717088270));
+        if (this.localSession.Fill(out data, out error) != 0) {
             return result;
         }
         int total = data.Rows.Count;
@@ -133,7 +133,7 @@ internal sealed class RecordValidator2 {
     public string LoadRecordValue(string column, out string message) {
         string value = string.Empty;
         message = string.Empty;
-        DataTable data = this.localSession.anpm(StringTable.GetString2(-1717083202));
+        DataTable data = this.localSession.QueryTable(StringTable.GetString2(-1717083202));
         try {
             foreach (DataRow row in data.Rows) {
                 value = BeepPlayer.aoys(row[column]);
@@ -167,7 +167,7 @@ internal sealed class RecordValidator2 {
     /// </summary>
     public System.Collections.ArrayList GetDistinctValues() {
         System.Collections.ArrayList result = new System.Collections.ArrayList();
-        foreach (DataRow row in this.localSession.anpm(StringTable.GetString2(-1717080620)).Rows) {
+        foreach (DataRow row in this.localSession.QueryTable(StringTable.GetString2(-1717080620)).Rows) {
             string first = BeepPlayer.aoys(row[StringTable.GetString2(-1716708561)]);
             string second = BeepPlayer.aoys(row[StringTable.GetString2(-1716907271)]);
             if (!result.Contains(first)) {
@@ -191,7 +191,7 @@ internal sealed class RecordValidator2 {
         status = 0;
         string table = StringTable.GetString2(-1716777518);
         string message = string.Empty;
-        foreach (DataRow row in this.localSession.anpm(StringTable.GetString2(-1717080360)).Rows) {
+        foreach (DataRow row in this.localSession.QueryTable(StringTable.GetString2(-1717080360)).Rows) {
             string key = BeepPlayer.aoys(row[StringTable.GetString2(-1716777794)]);
             DataTable remote = null;
             this.postgres.Prepare(StringTable.GetString2(-1717080408));
@@ -229,7 +229,7 @@ internal sealed class RecordValidator2 {
         batch.BeginBatch();
         string table = StringTable.GetString2(-1716708560);
         string message = string.Empty;
-        foreach (DataRow row in this.localSession.anpm(StringTable.GetString2(-1717083634)).Rows) {
+        foreach (DataRow row in this.localSession.QueryTable(StringTable.GetString2(-1717083634)).Rows) {
             string key = BeepPlayer.aoys(row[StringTable.GetString2(-1716708561)]);
             if (!this.queryBuilder.anqc(table, StringTable.GetString2(-1716708561), key)) {
                 this.queryBuilder.fvw(table);
@@ -255,7 +255,7 @@ internal sealed class RecordValidator2 {
         status = 0;
         string table = StringTable.GetString2(-1716710416);
         string message = string.Empty;
-        foreach (DataRow row in this.localSession.anpm(StringTable.GetString2(-1717080677)).Rows) {
+        foreach (DataRow row in this.localSession.QueryTable(StringTable.GetString2(-1717080677)).Rows) {
             string key = BeepPlayer.aoys(row[StringTable.GetString2(-1716777607)]);
             DataTable remote = null;
             this.postgres.Prepare(StringTable.GetString2(-1717080723));
@@ -288,7 +288,7 @@ internal sealed class RecordValidator2 {
         status = 0;
         string table = StringTable.GetString2(-1716710439);
         string message = string.Empty;
-        foreach (DataRow row in this.localSession.anpm(StringTable.GetString2(-1717080829)).Rows) {
+        foreach (DataRow row in this.localSession.QueryTable(StringTable.GetString2(-1717080829)).Rows) {
             string key = BeepPlayer.aoys(row[StringTable.GetString2(-1716764765)]);
             DataTable remote = null;
             this.postgres.Prepare(StringTable.GetString2(-1717080877));
@@ -322,7 +322,7 @@ internal sealed class RecordValidator2 {
         status = 0;
         string table = StringTable.GetString2(-1716710419);
         string message = string.Empty;
-        DataTable data = this.localSession.anpm(StringTable.GetString2(-1717088392));
+        DataTable data = this.localSession.QueryTable(StringTable.GetString2(-1717088392));
         foreach (DataRow row in data.Rows) {
             string key = BeepPlayer.aoys(row[StringTable.GetString2(-1716729209)]);
             DataTable remote = null;
@@ -356,7 +356,7 @@ internal sealed class RecordValidator2 {
         status = 0;
         string table = StringTable.GetString2(-1716710475);
         string message = string.Empty;
-        foreach (DataRow row in this.localSession.anpm(StringTable.GetString2(-1717081047)).Rows) {
+        foreach (DataRow row in this.localSession.QueryTable(StringTable.GetString2(-1717081047)).Rows) {
             string key = BeepPlayer.aoys(row[StringTable.GetString2(-1716729196)]);
             DataTable remote = null;
             this.postgres.Prepare(StringTable.GetString2(-1717080089));
@@ -389,7 +389,7 @@ internal sealed class RecordValidator2 {
         status = 0;
         string table = StringTable.GetString2(-1716708605);
         string message = string.Empty;
-        foreach (DataRow row in this.localSession.anpm(StringTable.GetString2(-1717080481)).Rows) {
+        foreach (DataRow row in this.localSession.QueryTable(StringTable.GetString2(-1717080481)).Rows) {
             string key = BeepPlayer.aoys(row[StringTable.GetString2(-1716708609)]);
             DataTable remote = null;
             this.postgres.Prepare(StringTable.GetString2(-1717080529));
@@ -422,7 +422,7 @@ internal sealed class RecordValidator2 {
         status = 0;
         string table = StringTable.GetString2(-1716714607);
         string message = string.Empty;
-        foreach (DataRow row in this.localSession.anpm(StringTable.GetString2(-1717081864)).Rows) {
+        foreach (DataRow row in this.localSession.QueryTable(StringTable.GetString2(-1717081864)).Rows) {
             string key = BeepPlayer.aoys(row[StringTable.GetString2(-1716708578)]);
             BeepPlayer.aoys(row[StringTable.GetString2(-1716535732)]);
             BeepPlayer.aoys(row[StringTable.GetString2(-1716535748)]);
@@ -451,7 +451,7 @@ internal sealed class RecordValidator2 {
         status = 0;
         string table = StringTable.GetString2(-1716726847);
         string message = string.Empty;
-        DataTable data = this.localSession.anpm(StringTable.GetString2(-1717088461));
+        DataTable data = this.localSession.QueryTable(StringTable.GetString2(-1717088461));
         if (data == null) {
             status = 2;
             return message = table + StringTable.GetString2(-1717080812);
@@ -501,7 +501,7 @@ internal sealed class RecordValidator2 {
         string table = StringTable.GetString2(-1716711200);
         string message = string.Empty;
         string query = StringTable.GetString2(-1717088484);
-        DataTable data = this.localSession.anpm(query);
+        DataTable data = this.localSession.QueryTable(query);
         if (data == null) {
             status = 2;
             return message = table + StringTable.GetString2(-1717080812);
@@ -523,7 +523,7 @@ internal sealed class RecordValidator2 {
             // error text.
             message = table + StringTable.GetString2(-1717088594);
             query = StringTable.GetString2(-1717088609);
-            data = this.localSession.anpm(query);
+            data = this.localSession.QueryTable(query);
             if (data == null) {
                 status = 2;
                 return message = table + StringTable.GetString2(-1717080812);
@@ -571,7 +571,7 @@ internal sealed class RecordValidator2 {
         string table = StringTable.GetString2(-1716711177);
         string message = string.Empty;
         string query = StringTable.GetString2(-1717089797);
-        DataTable data = this.localSession.anpm(query);
+        DataTable data = this.localSession.QueryTable(query);
         if (data == null) {
             status = 2;
             return message = table + StringTable.GetString2(-1717080812);
@@ -590,7 +590,7 @@ internal sealed class RecordValidator2 {
             table = StringTable.GetString2(-1716711177);
             message = table + StringTable.GetString2(-1717088594);
             query = StringTable.GetString2(-1717081227);
-            data = this.localSession.anpm(query);
+            data = this.localSession.QueryTable(query);
             if (data == null) {
                 status = 2;
                 return message = table + StringTable.GetString2(-1717080812);
@@ -636,7 +636,7 @@ internal sealed class RecordValidator2 {
         string table = StringTable.GetString2(-1716711241);
         string message = string.Empty;
         string query = StringTable.GetString2(-1717090027);
-        DataTable data = this.localSession.anpm(query);
+        DataTable data = this.localSession.QueryTable(query);
         if (data == null) {
             status = 2;
             return message = table + StringTable.GetString2(-1717080812);
@@ -655,7 +655,7 @@ internal sealed class RecordValidator2 {
             table = StringTable.GetString2(-1716711241);
             message = table + StringTable.GetString2(-1717088594);
             query = StringTable.GetString2(-1717081465);
-            data = this.localSession.anpm(query);
+            data = this.localSession.QueryTable(query);
             if (data == null) {
                 status = 2;
                 return message = table + StringTable.GetString2(-1717080812);
@@ -702,7 +702,7 @@ internal sealed class RecordValidator2 {
         string table = StringTable.GetString2(-1716711208);
         string message = string.Empty;
         string query = StringTable.GetString2(-1717090238);
-        DataTable data = this.localSession.anpm(query);
+        DataTable data = this.localSession.QueryTable(query);
         if (data == null) {
             status = 2;
             return message = table + StringTable.GetString2(-1717080812);
@@ -720,7 +720,7 @@ internal sealed class RecordValidator2 {
             status = 0;
             table = StringTable.GetString2(-1716711208);
             query = StringTable.GetString2(-1717089310);
-            data = this.localSession.anpm(query);
+            data = this.localSession.QueryTable(query);
             if (data == null) {
                 status = 2;
                 return message = table + StringTable.GetString2(-1717080812);

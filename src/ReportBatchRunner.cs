@@ -154,9 +154,9 @@ sealed partial class ReportBatchRunner
 
         //打开数据库连接
         SqlSession session = new SqlSession(strFilePath);
-        session.fue(strFilePath);
-        session.fue();
-        session.anpn();
+        session.SetDatabaseFile(strFilePath);
+        session.Open();
+        session.BeginTransaction();
 
         //数据导入集成
         DataAccessor2 clsImport = new DataAccessor2(tran, session);
@@ -330,7 +330,7 @@ sealed partial class ReportBatchRunner
         }
 
         //关闭数据库连接
-        session.fui();
+        session.Close();
         session = null;
 
         // The main connection is closed before the result is known, so the backup record below is

@@ -12,7 +12,7 @@ using System.IO;
 internal sealed partial class SqlSession
 {
     /// <summary>
-    /// Kind of statement built by fue(kind, table); every kind the callers use builds an insert.
+    /// Kind of statement built by BeginStatement(kind, table); every kind the callers use builds an insert.
     /// </summary>
     public enum StatementCache
     {
@@ -27,7 +27,7 @@ internal sealed partial class SqlSession
     /// <summary>
     /// Chooses the SQLite file the session works on. Returns 0 when the file exists, 1 otherwise.
     /// </summary>
-    public int fue(string databasePath)
+    public int SetDatabaseFile(string databasePath)
     {
         connectionString = databasePath;
         if (File.Exists(databasePath))
@@ -39,7 +39,7 @@ internal sealed partial class SqlSession
     /// <summary>
     /// Opens the chosen file. Returns 0 when the session is open.
     /// </summary>
-    public int fue()
+    public int Open()
     {
         if (isOpen)
             return 0;
@@ -59,11 +59,11 @@ internal sealed partial class SqlSession
     }
 
     /// <summary>
-    /// Starts a transaction; what runs until fui() is written together when the session closes.
+    /// Starts a transaction; what runs until Close() is written together when the session closes.
     /// </summary>
-    public int anpn()
+    public int BeginTransaction()
     {
-        if (fue() != 0)
+        if (Open() != 0)
             return 1;
         if (transaction == null)
             transaction = Connection.BeginTransaction();
@@ -73,7 +73,7 @@ internal sealed partial class SqlSession
     /// <summary>
     /// Commits the open transaction, if any, and closes the file.
     /// </summary>
-    public void fui()
+    public void Close()
     {
         if (transaction != null)
         {
@@ -90,7 +90,7 @@ internal sealed partial class SqlSession
     /// <summary>
     /// Drops the prepared SQL, its parameters and the queued statements.
     /// </summary>
-    public void fuf()
+    public void Clear()
     {
         commandText = string.Empty;
         fieldNames = new ArrayList();
@@ -102,7 +102,7 @@ internal sealed partial class SqlSession
     /// <summary>
     /// Prepares SQL text; parameters added afterwards belong to it.
     /// </summary>
-    public void fuf(string sql)
+    public void Prepare(string sql)
     {
         commandText = sql;
         fieldNames = new ArrayList();
@@ -110,17 +110,9 @@ internal sealed partial class SqlSession
     }
 
     /// <summary>
-    /// Adds a parameter of the prepared SQL.
+    /// Starts an insert into table; AddValue adds its column values and AddToBatch queues it.
     /// </summary>
-    public void fue(string name, object value)
-    {
-        fug(name, value);
-    }
-
-    /// <summary>
-    /// Starts an insert into table; fug adds its column values and fuh queues it.
-    /// </summary>
-    public void fue(StatementCache kind, string table)
+    public void BeginStatement(StatementCache kind, string table)
     {
         statementCache = kind;
         commandText = table;
@@ -131,7 +123,7 @@ internal sealed partial class SqlSession
     /// <summary>
     /// Adds a column value of the statement being built (or a parameter of the prepared SQL).
     /// </summary>
-    public void fug(string name, object value)
+    public void AddValue(string name, object value)
     {
         if (fieldNames == null)
         {
@@ -143,10 +135,10 @@ internal sealed partial class SqlSession
     }
 
     /// <summary>
-    /// Builds the insert from the table and column values given and queues it; fue(out error)
+    /// Builds the insert from the table and column values given and queues it; Execute(out error)
     /// runs the queue.
     /// </summary>
-    public void fuh()
+    public void AddToBatch()
     {
         string columns = string.Empty;
         string values = string.Empty;
@@ -176,7 +168,7 @@ internal sealed partial class SqlSession
     /// Runs the queued statements in order, or else the prepared SQL. Returns 0, or 1 with the
     /// error text in error.
     /// </summary>
-    public int fue(out string error)
+    public int Execute(out string error)
     {
         error = string.Empty;
         try
@@ -207,7 +199,7 @@ internal sealed partial class SqlSession
     /// <summary>
     /// Runs the prepared query into table. Returns 0, or 1 with the error text in error.
     /// </summary>
-    public int fue(out DataTable table, out string error)
+    public int Fill(out DataTable table, out string error)
     {
         table = null;
         error = string.Empty;
@@ -231,12 +223,12 @@ internal sealed partial class SqlSession
     /// <summary>
     /// Runs a query without parameters; null when it fails.
     /// </summary>
-    public DataTable anpm(string sql)
+    public DataTable QueryTable(string sql)
     {
-        fuf(sql);
+        Prepare(sql);
         DataTable table;
         string error;
-        return fue(out table, out error) == 0 ? table : null;
+        return Fill(out table, out error) == 0 ? table : null;
     }
 
     /// <summary>
@@ -244,9 +236,9 @@ internal sealed partial class SqlSession
     /// </summary>
     public int execSql(string sql)
     {
-        fuf(sql);
+        Prepare(sql);
         string error;
-        return fue(out error);
+        return Execute(out error);
     }
 
     private ArrayList CurrentParameters()
@@ -266,7 +258,7 @@ internal sealed partial class SqlSession
 
     private SQLiteCommand NewCommand(string sql, ArrayList parameters)
     {
-        if (fue() != 0)
+        if (Open() != 0)
             throw new DataException(lastError);
         Command = new SQLiteCommand(sql, Connection, transaction);
         Command.CommandTimeout = commandTimeout / 1000;
@@ -274,19 +266,5 @@ internal sealed partial class SqlSession
             Command.Parameters.Add(parameter);
         return Command;
     }
-    #endregion
-
-    #region other names the callers use
-    public int Validate(string databasePath) { return fue(databasePath); }
-    public int Configure(string databasePath) { return fue(databasePath); }
-    public int SelectWarehouse(string databasePath) { return fue(databasePath); }
-    public int Connect(string databasePath) { return fue(databasePath); }
-    public int Connect() { return fue(); }
-    public int Open() { return fue(); }
-    public int BeginTransaction() { return anpn(); }
-    public int BeginWork() { return anpn(); }
-    public void Close() { fui(); }
-    public void Disconnect() { fui(); }
-    public int anpr(string sql) { return execSql(sql); }
     #endregion
 }
