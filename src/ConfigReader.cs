@@ -157,9 +157,9 @@ internal sealed class ConfigReader {
         foreach (System.Data.DataRow row in sourceSession.QueryTable(StringTable.GetString2(-1717083634)).Rows) {
             string key = BeepPlayer.aoys(row[StringTable.GetString2(-1716708561)]);
             // Only missing keys are inserted here. Existing rows are never updated.
-            if (!queryBuilder.anqc(tableName, StringTable.GetString2(-1716708561), key)) {
-                queryBuilder.fvw(tableName);
-                queryBuilder.fvw(ref builder, row);
+            if (!queryBuilder.RowExists(tableName, StringTable.GetString2(-1716708561), key)) {
+                queryBuilder.SetTarget(tableName);
+                queryBuilder.QueueRow(ref builder, row);
             }
         }
         return result;
@@ -183,8 +183,8 @@ internal sealed class ConfigReader {
             // Rows with an empty key are never inserted, and rows already in the target are left
             // as they are.
             if (existing.Rows.Count == 0 && !key.Equals(string.Empty)) {
-                queryBuilder.fvw(tableName);
-                queryBuilder.fvw(ref builder, row);
+                queryBuilder.SetTarget(tableName);
+                queryBuilder.QueueRow(ref builder, row);
             }
         }
         return result;
@@ -203,8 +203,8 @@ internal sealed class ConfigReader {
                 return result = tableName + StringTable.GetString2(-1717080812);
             }
             if (existing.Rows.Count == 0 && !key.Equals(string.Empty)) {
-                queryBuilder.fvw(tableName);
-                queryBuilder.fvw(ref builder, row);
+                queryBuilder.SetTarget(tableName);
+                queryBuilder.QueueRow(ref builder, row);
             }
         }
         return result;
@@ -223,8 +223,8 @@ internal sealed class ConfigReader {
                 return result = tableName + StringTable.GetString2(-1717080812);
             }
             if (existing.Rows.Count == 0 && !key.Equals(string.Empty)) {
-                queryBuilder.fvw(tableName);
-                queryBuilder.fvw(ref builder, row);
+                queryBuilder.SetTarget(tableName);
+                queryBuilder.QueueRow(ref builder, row);
             }
         }
         return result;
@@ -243,8 +243,8 @@ internal sealed class ConfigReader {
                 return result = tableName + StringTable.GetString2(-1717080812);
             }
             if (existing.Rows.Count == 0 && !key.Equals(string.Empty)) {
-                queryBuilder.fvw(tableName);
-                queryBuilder.fvw(ref builder, row);
+                queryBuilder.SetTarget(tableName);
+                queryBuilder.QueueRow(ref builder, row);
             }
         }
         return result;
@@ -269,14 +269,14 @@ internal sealed class ConfigReader {
             // An exactly matching single row is updated in place. Several matching rows are left
             // alone, because a one-key update would be ambiguous.
             if (count == 0 && !key.Equals(string.Empty)) {
-                queryBuilder.fvw(tableName);
-                queryBuilder.fvw(ref builder, row);
+                queryBuilder.SetTarget(tableName);
+                queryBuilder.QueueRow(ref builder, row);
             } else if (count == 1 && !key.Equals(string.Empty)) {
                 keyFields = new System.Collections.Generic.Dictionary<string, string>();
                 keyFields.Add(StringTable.GetString2(-1716605652), key);
                 string[] operators = new string[]{string.Empty};
-                queryBuilder.fvw(tableName, keyFields, operators);
-                queryBuilder.fvw(ref builder, row);
+                queryBuilder.SetTarget(tableName, keyFields, operators);
+                queryBuilder.QueueRow(ref builder, row);
             }
         }
         return result;
@@ -299,14 +299,14 @@ internal sealed class ConfigReader {
             }
             count = existing.Rows.Count;
             if (count == 0 && !key.Equals(string.Empty)) {
-                queryBuilder.fvw(tableName);
-                queryBuilder.fvw(ref builder, row);
+                queryBuilder.SetTarget(tableName);
+                queryBuilder.QueueRow(ref builder, row);
             } else if (count == 1 && !key.Equals(string.Empty)) {
                 keyFields = new System.Collections.Generic.Dictionary<string, string>();
                 keyFields.Add(StringTable.GetString2(-1716708529), key);
                 string[] operators = new string[]{string.Empty};
-                queryBuilder.fvw(tableName, keyFields, operators);
-                queryBuilder.fvw(ref builder, row);
+                queryBuilder.SetTarget(tableName, keyFields, operators);
+                queryBuilder.QueueRow(ref builder, row);
             }
         }
         return result;
@@ -325,8 +325,8 @@ internal sealed class ConfigReader {
                 return result = tableName + StringTable.GetString2(-1717080812);
             }
             if (existing.Rows.Count == 0 && !key.Equals(string.Empty)) {
-                queryBuilder.fvw(tableName);
-                queryBuilder.fvw(ref builder, row);
+                queryBuilder.SetTarget(tableName);
+                queryBuilder.QueueRow(ref builder, row);
             }
         }
         return result;
@@ -345,8 +345,8 @@ internal sealed class ConfigReader {
                 return result = tableName + StringTable.GetString2(-1717080812);
             }
             if (existing.Rows.Count == 0 && !key.Equals(string.Empty)) {
-                queryBuilder.fvw(tableName);
-                queryBuilder.fvw(ref builder, row);
+                queryBuilder.SetTarget(tableName);
+                queryBuilder.QueueRow(ref builder, row);
             }
         }
         return result;
@@ -365,8 +365,8 @@ internal sealed class ConfigReader {
                 return result = tableName + StringTable.GetString2(-1717080812);
             }
             if (existing.Rows.Count == 0 && !key.Equals(string.Empty)) {
-                queryBuilder.fvw(tableName);
-                queryBuilder.fvw(ref builder, row);
+                queryBuilder.SetTarget(tableName);
+                queryBuilder.QueueRow(ref builder, row);
             }
         }
         return result;
@@ -385,8 +385,8 @@ internal sealed class ConfigReader {
                 return result = tableName + StringTable.GetString2(-1717080812);
             }
             if (existing.Rows.Count == 0 && !key.Equals(string.Empty)) {
-                queryBuilder.fvw(tableName);
-                queryBuilder.fvw(ref builder, row);
+                queryBuilder.SetTarget(tableName);
+                queryBuilder.QueueRow(ref builder, row);
             }
         }
         return result;
@@ -400,9 +400,9 @@ internal sealed class ConfigReader {
             // table.
             BeepPlayer.aoys(row[StringTable.GetString2(-1716535732)]);
             BeepPlayer.aoys(row[StringTable.GetString2(-1716535748)]);
-            if (!queryBuilder.anqc(StringTable.GetString2(-1716714607), StringTable.GetString2(-1716708578), key)) {
-                queryBuilder.fvw(tableName);
-                queryBuilder.fvw(ref builder, row);
+            if (!queryBuilder.RowExists(StringTable.GetString2(-1716714607), StringTable.GetString2(-1716708578), key)) {
+                queryBuilder.SetTarget(tableName);
+                queryBuilder.QueueRow(ref builder, row);
             }
         }
         return result;
@@ -419,17 +419,17 @@ internal sealed class ConfigReader {
             extraValues.Add(StringTable.GetString2(-1716606093), value);
             // Existing items are always updated here, and in both branches the extra column is set
             // to the passed value.
-            if (!queryBuilder.anqa(itemCode)) {
-                queryBuilder.fvw(tableName);
-                queryBuilder.fvw(extraValues);
-                queryBuilder.fvw(ref builder, row);
+            if (!queryBuilder.ItemExists(itemCode)) {
+                queryBuilder.SetTarget(tableName);
+                queryBuilder.SetValues(extraValues);
+                queryBuilder.QueueRow(ref builder, row);
             } else {
                 keyFields = new System.Collections.Generic.Dictionary<string, string>();
                 keyFields.Add(StringTable.GetString2(-1716729135), itemCode);
                 string[] operators = new string[]{string.Empty};
-                queryBuilder.fvw(tableName, keyFields, operators);
-                queryBuilder.fvw(extraValues);
-                queryBuilder.fvw(ref builder, row);
+                queryBuilder.SetTarget(tableName, keyFields, operators);
+                queryBuilder.SetValues(extraValues);
+                queryBuilder.QueueRow(ref builder, row);
             }
         }
         return result;
@@ -441,15 +441,15 @@ internal sealed class ConfigReader {
         string result = tableName + StringTable.GetString2(-1717080644);
         foreach (System.Data.DataRow row in sourceSession.QueryTable(StringTable.GetString2(-1717081920)).Rows) {
             itemCode = BeepPlayer.aoys(row[StringTable.GetString2(-1716729135)]);
-            if (!queryBuilder.anqa(itemCode)) {
-                queryBuilder.fvw(tableName);
-                queryBuilder.fvw(ref builder, row);
+            if (!queryBuilder.ItemExists(itemCode)) {
+                queryBuilder.SetTarget(tableName);
+                queryBuilder.QueueRow(ref builder, row);
             } else if (Settings2.aiom == Settings2.AppMode.Replace) {
                 keyFields = new System.Collections.Generic.Dictionary<string, string>();
                 keyFields.Add(StringTable.GetString2(-1716729135), itemCode);
                 string[] operators = new string[]{string.Empty};
-                queryBuilder.fvw(tableName, keyFields, operators);
-                queryBuilder.fvw(ref builder, row);
+                queryBuilder.SetTarget(tableName, keyFields, operators);
+                queryBuilder.QueueRow(ref builder, row);
             }
         }
         return result;
@@ -460,12 +460,12 @@ internal sealed class ConfigReader {
         string result = tableName + StringTable.GetString2(-1717080644);
         foreach (System.Data.DataRow row in sourceSession.QueryTable(StringTable.GetString2(-1717081920)).Rows) {
             string itemCode = BeepPlayer.aoys(row[StringTable.GetString2(-1716729135)]);
-            if (!queryBuilder.anqa(itemCode)) {
+            if (!queryBuilder.ItemExists(itemCode)) {
                 extraValues = new System.Collections.Generic.Dictionary<string, object>();
-                extraValues.Add(StringTable.GetString2(-1716606093), value);
-                queryBuilder.fvw(tableName);
-                queryBuilder.fvw(extraValues);
-                queryBuilder.fvw(ref builder, row);
+                extraValues.Add(StringTable.GetString2(-1716606093), (object)value);
+                queryBuilder.SetTarget(tableName);
+                queryBuilder.SetValues(extraValues);
+                queryBuilder.QueueRow(ref builder, row);
             }
         }
         return result;
@@ -503,8 +503,8 @@ internal sealed class ConfigReader {
                 return result = tableName + StringTable.GetString2(-1717080812);
             }
             if (existing.Rows.Count == 0) {
-                queryBuilder.fvw(tableName);
-                queryBuilder.fvw(ref builder, row);
+                queryBuilder.SetTarget(tableName);
+                queryBuilder.QueueRow(ref builder, row);
             }
         }
         return result;
@@ -539,8 +539,8 @@ internal sealed class ConfigReader {
                 return result = tableName + StringTable.GetString2(-1717080812);
             }
             if (existing.Rows.Count == 0) {
-                queryBuilder.fvw(tableName);
-                queryBuilder.fvw(ref builder, row);
+                queryBuilder.SetTarget(tableName);
+                queryBuilder.QueueRow(ref builder, row);
             }
         }
         return result;
@@ -576,8 +576,8 @@ internal sealed class ConfigReader {
                 return result = tableName + StringTable.GetString2(-1717080812);
             }
             if (existing.Rows.Count == 0) {
-                queryBuilder.fvw(tableName);
-                queryBuilder.fvw(ref builder, row);
+                queryBuilder.SetTarget(tableName);
+                queryBuilder.QueueRow(ref builder, row);
             }
         }
         return result;
@@ -618,8 +618,8 @@ internal sealed class ConfigReader {
                 return result = tableName + StringTable.GetString2(-1717080812);
             }
             if (existing.Rows.Count == 0) {
-                queryBuilder.fvw(tableName);
-                queryBuilder.fvw(ref builder, row);
+                queryBuilder.SetTarget(tableName);
+                queryBuilder.QueueRow(ref builder, row);
             }
         }
         return result;
@@ -648,8 +648,8 @@ internal sealed class ConfigReader {
         string tableName = StringTable.GetString2(-1716708664);
         string result = tableName + StringTable.GetString2(-1717080644);
         foreach (System.Data.DataRow row in sourceSession.QueryTable(StringTable.GetString2(-1717078900)).Rows) {
-            queryBuilder.fvw(tableName);
-            queryBuilder.fvw(ref builder, row);
+            queryBuilder.SetTarget(tableName);
+            queryBuilder.QueueRow(ref builder, row);
         }
         return result;
     }
@@ -657,8 +657,8 @@ internal sealed class ConfigReader {
         string tableName = StringTable.GetString2(-1716708714);
         string result = tableName + StringTable.GetString2(-1717080644);
         foreach (System.Data.DataRow row in sourceSession.QueryTable(StringTable.GetString2(-1717078947)).Rows) {
-            queryBuilder.fvw(tableName);
-            queryBuilder.fvw(ref builder, row);
+            queryBuilder.SetTarget(tableName);
+            queryBuilder.QueueRow(ref builder, row);
         }
         return result;
     }
@@ -666,8 +666,8 @@ internal sealed class ConfigReader {
         string tableName = StringTable.GetString2(-1716708735);
         string result = tableName + StringTable.GetString2(-1717080644);
         foreach (System.Data.DataRow row in sourceSession.QueryTable(StringTable.GetString2(-1717078997)).Rows) {
-            queryBuilder.fvw(tableName);
-            queryBuilder.fvw(ref builder, row);
+            queryBuilder.SetTarget(tableName);
+            queryBuilder.QueueRow(ref builder, row);
         }
         return result;
     }
@@ -675,8 +675,8 @@ internal sealed class ConfigReader {
         string tableName = StringTable.GetString2(-1716708753);
         string result = tableName + StringTable.GetString2(-1717080644);
         foreach (System.Data.DataRow row in sourceSession.QueryTable(StringTable.GetString2(-1717078021)).Rows) {
-            queryBuilder.fvw(tableName);
-            queryBuilder.fvw(ref builder, row);
+            queryBuilder.SetTarget(tableName);
+            queryBuilder.QueueRow(ref builder, row);
         }
         return result;
     }
@@ -695,7 +695,7 @@ internal sealed class ConfigReader {
             if (type == StringTable.GetString2(-1716778613)) {
                 type = LocaleAliasTable.AliasGroup29Secondary;
             }
-            alias = queryBuilder.anpz(tableName, code);
+            alias = queryBuilder.CurrentType(tableName, code);
             // Codes whose current alias equals the primary alias are recorded in the renamed table
             // with a running 1-based number. The caller owns the table and the counter across
             // calls.
@@ -703,21 +703,21 @@ internal sealed class ConfigReader {
                 renamed.Rows.Add(new object[]{renamedCount + 1, alias, code});
                 renamedCount = renamedCount + 1;
             }
-            if (queryBuilder.anqd(StringTable.GetString2(-1716773040), code, tableName) == 0) {
+            if (queryBuilder.CountRows(StringTable.GetString2(-1716773040), code, tableName) == 0) {
                 insertValues = new System.Collections.Generic.Dictionary<string, object>();
-                insertValues.Add(StringTable.GetString2(-1716755260), type);
-                queryBuilder.fvw(tableName);
-                queryBuilder.fvw(insertValues);
-                queryBuilder.fvw(ref builder, row);
+                insertValues.Add(StringTable.GetString2(-1716755260), (object)type);
+                queryBuilder.SetTarget(tableName);
+                queryBuilder.SetValues(insertValues);
+                queryBuilder.QueueRow(ref builder, row);
             } else {
                 keyFields = new System.Collections.Generic.Dictionary<string, string>();
                 keyFields.Add(StringTable.GetString2(-1716773040), code);
                 updateValues = new System.Collections.Generic.Dictionary<string, object>();
                 updateValues.Add(StringTable.GetString2(-1716755260), type);
                 string[] operators = new string[]{string.Empty};
-                queryBuilder.fvw(tableName, keyFields, operators);
-                queryBuilder.fvw(updateValues);
-                queryBuilder.fvw(ref builder, row);
+                queryBuilder.SetTarget(tableName, keyFields, operators);
+                queryBuilder.SetValues(updateValues);
+                queryBuilder.QueueRow(ref builder, row);
             }
         }
         return result;
@@ -730,15 +730,15 @@ internal sealed class ConfigReader {
         foreach (System.Data.DataRow row in sourceSession.QueryTable(StringTable.GetString2(-1717078117)).Rows) {
             BeepPlayer.aoys(row[StringTable.GetString2(-1716773040)]);
             documentNo = BeepPlayer.aoys(row[StringTable.GetString2(-1716732746)]);
-            if (queryBuilder.anqd(StringTable.GetString2(-1716732746), documentNo, tableName) == 0) {
-                queryBuilder.fvw(tableName);
-                queryBuilder.fvw(ref builder, row);
+            if (queryBuilder.CountRows(StringTable.GetString2(-1716732746), documentNo, tableName) == 0) {
+                queryBuilder.SetTarget(tableName);
+                queryBuilder.QueueRow(ref builder, row);
             } else {
                 keyFields = new System.Collections.Generic.Dictionary<string, string>();
                 keyFields.Add(StringTable.GetString2(-1716732746), documentNo);
                 string[] operators = new string[]{string.Empty};
-                queryBuilder.fvw(tableName, keyFields, operators);
-                queryBuilder.fvw(ref builder, row);
+                queryBuilder.SetTarget(tableName, keyFields, operators);
+                queryBuilder.QueueRow(ref builder, row);
             }
         }
         return result;
@@ -769,27 +769,27 @@ internal sealed class ConfigReader {
             } else if (type == StringTable.GetString2(-1716570208)) {
                 type = LocaleAliasTable.AliasGroup21Secondary;
             }
-            alias = queryBuilder.anpz(tableName, code);
+            alias = queryBuilder.CurrentType(tableName, code);
             // Only these six primary aliases are reported as renamed.
             if (alias.Equals(LocaleAliasTable.AliasGroup08Primary) || alias.Equals(LocaleAliasTable.AliasGroup13Primary) || alias.Equals(LocaleAliasTable.AliasGroup14Primary) || alias.Equals(LocaleAliasTable.AliasGroup16Primary) || alias.Equals(LocaleAliasTable.AliasGroup20Primary) || alias.Equals(LocaleAliasTable.AliasGroup21Primary)) {
                 renamed.Rows.Add(new object[]{renamedCount + 1, alias, code});
                 renamedCount = renamedCount + 1;
             }
-            if (queryBuilder.anqd(StringTable.GetString2(-1716773040), code, tableName) == 0) {
+            if (queryBuilder.CountRows(StringTable.GetString2(-1716773040), code, tableName) == 0) {
                 insertValues = new System.Collections.Generic.Dictionary<string, object>();
-                insertValues.Add(StringTable.GetString2(-1716755260), type);
-                queryBuilder.fvw(tableName);
-                queryBuilder.fvw(insertValues);
-                queryBuilder.fvw(ref builder, row);
+                insertValues.Add(StringTable.GetString2(-1716755260), (object)type);
+                queryBuilder.SetTarget(tableName);
+                queryBuilder.SetValues(insertValues);
+                queryBuilder.QueueRow(ref builder, row);
             } else {
                 keyFields = new System.Collections.Generic.Dictionary<string, string>();
                 keyFields.Add(StringTable.GetString2(-1716773040), code);
                 updateValues = new System.Collections.Generic.Dictionary<string, object>();
                 updateValues.Add(StringTable.GetString2(-1716755260), type);
                 string[] operators = new string[]{string.Empty};
-                queryBuilder.fvw(tableName, keyFields, operators);
-                queryBuilder.fvw(updateValues);
-                queryBuilder.fvw(ref builder, row);
+                queryBuilder.SetTarget(tableName, keyFields, operators);
+                queryBuilder.SetValues(updateValues);
+                queryBuilder.QueueRow(ref builder, row);
             }
         }
         return result;
@@ -806,10 +806,10 @@ internal sealed class ConfigReader {
             documentNo = BeepPlayer.aoys(row[StringTable.GetString2(-1716732746)]);
             // The count is passed on, so the line posting can tell a first import (zero) from a
             // re-import.
-            existingCount = queryBuilder.anqd(StringTable.GetString2(-1716732746), documentNo, tableName);
+            existingCount = queryBuilder.CountRows(StringTable.GetString2(-1716732746), documentNo, tableName);
             if (existingCount == 0) {
-                queryBuilder.fvw(tableName);
-                queryBuilder.fvw(ref builder, row);
+                queryBuilder.SetTarget(tableName);
+                queryBuilder.QueueRow(ref builder, row);
                 // Stock lines are only posted in the standard configuration. In the alternate
                 // configuration, only the header row is copied.
                 if (Settings2.aiok == Settings2.ConfigMode.Standard) {
@@ -819,8 +819,8 @@ internal sealed class ConfigReader {
                 keyFields = new System.Collections.Generic.Dictionary<string, string>();
                 keyFields.Add(StringTable.GetString2(-1716732746), documentNo);
                 string[] operators = new string[]{string.Empty};
-                queryBuilder.fvw(tableName, keyFields, operators);
-                queryBuilder.fvw(ref builder, row);
+                queryBuilder.SetTarget(tableName, keyFields, operators);
+                queryBuilder.QueueRow(ref builder, row);
                 if (Settings2.aiok == Settings2.ConfigMode.Standard) {
                     PostTypedLines(ref builder, code, documentNo, existingCount);
                 }
@@ -856,8 +856,8 @@ internal sealed class ConfigReader {
             if (existingCount == 0) {
                 priceCalculator.QueueStockMovement(itemCode, location, unit, quantity, decimal.One, type, false, ref builder);
             } else {
-                postedQuantity = queryBuilder.fvx(tableName, documentNo, itemCode);
-                queryBuilder.fvw(sourceSession, itemCode);
+                postedQuantity = queryBuilder.PostedQuantityByDocument(tableName, documentNo, itemCode);
+                queryBuilder.LocalItemKind(sourceSession, itemCode);
                 // Only the difference against the quantity already posted is sent on. For example,
                 // 12 in the source against 12 posted gives 0.
                 difference = quantity - postedQuantity;
@@ -917,7 +917,7 @@ internal sealed class ConfigReader {
             // its sign flipped. For an existing record, only the change against what was already
             // posted is posted, so a re-import does not post stock twice.
             if (existingCount == 0) {
-                itemInfo = queryBuilder.fvw(sourceSession, itemCode);
+                itemInfo = queryBuilder.LocalItemKind(sourceSession, itemCode);
                 // Stock movement is posted negated. The two type groups below are forced back to
                 // positive, so they always increase stock whatever the source sign.
                 quantity *= decimal.MinusOne;
@@ -926,11 +926,11 @@ internal sealed class ConfigReader {
                 }
                 priceCalculator.QueueStockMovement(itemCode, location, unit, quantity, conversion, itemInfo, true, ref builder);
             } else {
-                postedQuantity = queryBuilder.anqb(tableName, lineCode, itemCode);
+                postedQuantity = queryBuilder.PostedQuantityByCode(tableName, lineCode, itemCode);
                 // For example, 10 in the source against 7 already posted gives 3, which is negated
                 // to -3 unless the type is one of the two forced-positive groups.
                 difference = quantity - postedQuantity;
-                currentInfo = queryBuilder.fvw(sourceSession, itemCode);
+                currentInfo = queryBuilder.LocalItemKind(sourceSession, itemCode);
                 difference *= decimal.MinusOne;
                 if (type == LocaleAliasTable.AliasGroup14Secondary || type == LocaleAliasTable.AliasGroup21Secondary) {
                     difference = System.Math.Abs(difference);
@@ -946,15 +946,15 @@ internal sealed class ConfigReader {
         string result = tableName + StringTable.GetString2(-1717080644);
         foreach (System.Data.DataRow row in sourceSession.QueryTable(StringTable.GetString2(-1717079755)).Rows) {
             key = BeepPlayer.aoys(row[StringTable.GetString2(-1717079805)]);
-            if (!queryBuilder.anqc(tableName, StringTable.GetString2(-1717079805), key)) {
-                queryBuilder.fvw(tableName);
-                queryBuilder.fvw(ref builder, row);
+            if (!queryBuilder.RowExists(tableName, StringTable.GetString2(-1717079805), key)) {
+                queryBuilder.SetTarget(tableName);
+                queryBuilder.QueueRow(ref builder, row);
             } else {
                 keyFields = new System.Collections.Generic.Dictionary<string, string>();
                 keyFields.Add(StringTable.GetString2(-1717079805), key);
                 string[] operators = new string[]{string.Empty};
-                queryBuilder.fvw(tableName, keyFields, operators);
-                queryBuilder.fvw(ref builder, row);
+                queryBuilder.SetTarget(tableName, keyFields, operators);
+                queryBuilder.QueueRow(ref builder, row);
             }
         }
         return result;
@@ -966,15 +966,15 @@ internal sealed class ConfigReader {
         string result = tableName + StringTable.GetString2(-1717080644);
         foreach (System.Data.DataRow row in sourceSession.QueryTable(StringTable.GetString2(-1717079819)).Rows) {
             key = BeepPlayer.aoys(row[StringTable.GetString2(-1716715163)]);
-            if (!queryBuilder.anqc(tableName, StringTable.GetString2(-1716715163), key)) {
-                queryBuilder.fvw(tableName);
-                queryBuilder.fvw(ref builder, row);
+            if (!queryBuilder.RowExists(tableName, StringTable.GetString2(-1716715163), key)) {
+                queryBuilder.SetTarget(tableName);
+                queryBuilder.QueueRow(ref builder, row);
             } else {
                 keyFields = new System.Collections.Generic.Dictionary<string, string>();
                 keyFields.Add(StringTable.GetString2(-1716715163), key);
                 string[] operators = new string[]{string.Empty};
-                queryBuilder.fvw(tableName, keyFields, operators);
-                queryBuilder.fvw(ref builder, row);
+                queryBuilder.SetTarget(tableName, keyFields, operators);
+                queryBuilder.QueueRow(ref builder, row);
             }
         }
         return result;
@@ -984,9 +984,9 @@ internal sealed class ConfigReader {
         string result = tableName + StringTable.GetString2(-1717080644);
         foreach (System.Data.DataRow row in sourceSession.QueryTable(StringTable.GetString2(-1717079869)).Rows) {
             string key = BeepPlayer.aoys(row[StringTable.GetString2(-1716721456)]);
-            if (!queryBuilder.anqc(StringTable.GetString2(-1716708812), StringTable.GetString2(-1716721456), key)) {
-                queryBuilder.fvw(tableName);
-                queryBuilder.fvw(ref builder, row);
+            if (!queryBuilder.RowExists(StringTable.GetString2(-1716708812), StringTable.GetString2(-1716721456), key)) {
+                queryBuilder.SetTarget(tableName);
+                queryBuilder.QueueRow(ref builder, row);
             }
         }
         return result;
@@ -996,9 +996,9 @@ internal sealed class ConfigReader {
         string result = tableName + StringTable.GetString2(-1717080644);
         foreach (System.Data.DataRow row in sourceSession.QueryTable(StringTable.GetString2(-1717079895)).Rows) {
             string key = BeepPlayer.aoys(row[StringTable.GetString2(-1716721456)]);
-            if (!queryBuilder.anqc(StringTable.GetString2(-1716714664), StringTable.GetString2(-1716721456), key)) {
-                queryBuilder.fvw(tableName);
-                queryBuilder.fvw(ref builder, row);
+            if (!queryBuilder.RowExists(StringTable.GetString2(-1716714664), StringTable.GetString2(-1716721456), key)) {
+                queryBuilder.SetTarget(tableName);
+                queryBuilder.QueueRow(ref builder, row);
             }
         }
         return result;
@@ -1013,10 +1013,10 @@ internal sealed class ConfigReader {
         foreach (System.Data.DataRow row in sourceSession.QueryTable(StringTable.GetString2(-1717079963)).Rows) {
             documentNo = BeepPlayer.aoys(row[StringTable.GetString2(-1716732746)]);
             lineCode = BeepPlayer.aoys(row[StringTable.GetString2(-1717223206)]);
-            existingCount = queryBuilder.anqd(StringTable.GetString2(-1716732746), documentNo, tableName);
+            existingCount = queryBuilder.CountRows(StringTable.GetString2(-1716732746), documentNo, tableName);
             if (existingCount == 0) {
-                queryBuilder.fvw(tableName);
-                queryBuilder.fvw(ref builder, row);
+                queryBuilder.SetTarget(tableName);
+                queryBuilder.QueueRow(ref builder, row);
                 // The record's line code is passed where PostSourceLines expects a code. That
                 // method queries by document number only.
                 if (Settings2.aiok == Settings2.ConfigMode.Standard) {
@@ -1026,8 +1026,8 @@ internal sealed class ConfigReader {
                 keyFields = new System.Collections.Generic.Dictionary<string, string>();
                 keyFields.Add(StringTable.GetString2(-1716732746), documentNo);
                 string[] operators = new string[]{string.Empty};
-                queryBuilder.fvw(tableName, keyFields, operators);
-                queryBuilder.fvw(ref builder, row);
+                queryBuilder.SetTarget(tableName, keyFields, operators);
+                queryBuilder.QueueRow(ref builder, row);
                 if (Settings2.aiok == Settings2.ConfigMode.Standard) {
                     PostSourceLines(ref builder, lineCode, documentNo, existingCount);
                 }
@@ -1043,26 +1043,26 @@ internal sealed class ConfigReader {
         System.Collections.Generic.Dictionary<string, object> updateValues;
         string result = tableName + StringTable.GetString2(-1717080644);
         foreach (System.Data.DataRow row in sourceSession.QueryTable(StringTable.GetString2(-1717080013)).Rows) {
-            alias = queryBuilder.anpz(tableName, BeepPlayer.aoys(row[StringTable.GetString2(-1716773040)]));
+            alias = queryBuilder.CurrentType(tableName, BeepPlayer.aoys(row[StringTable.GetString2(-1716773040)]));
             if (alias.Equals(LocaleAliasTable.AliasGroup09Primary)) {
                 renamed.Rows.Add(new object[]{renamedCount + 1, alias, BeepPlayer.aoys(row[StringTable.GetString2(-1716773040)])});
                 renamedCount = renamedCount + 1;
             }
-            if (!queryBuilder.anqc(tableName, StringTable.GetString2(-1716773040), BeepPlayer.aoys(row[StringTable.GetString2(-1716773040)]))) {
+            if (!queryBuilder.RowExists(tableName, StringTable.GetString2(-1716773040), BeepPlayer.aoys(row[StringTable.GetString2(-1716773040)]))) {
                 insertValues = new System.Collections.Generic.Dictionary<string, object>();
-                insertValues.Add(StringTable.GetString2(-1716755260), LocaleAliasTable.AliasGroup09Secondary);
-                queryBuilder.fvw(tableName);
-                queryBuilder.fvw(insertValues);
-                queryBuilder.fvw(ref builder, row);
+                insertValues.Add(StringTable.GetString2(-1716755260), (object)LocaleAliasTable.AliasGroup09Secondary);
+                queryBuilder.SetTarget(tableName);
+                queryBuilder.SetValues(insertValues);
+                queryBuilder.QueueRow(ref builder, row);
             } else {
                 keyFields = new System.Collections.Generic.Dictionary<string, string>();
                 keyFields.Add(StringTable.GetString2(-1716773040), BeepPlayer.aoys(row[StringTable.GetString2(-1716773040)]));
                 updateValues = new System.Collections.Generic.Dictionary<string, object>();
                 updateValues.Add(StringTable.GetString2(-1716755260), LocaleAliasTable.AliasGroup09Secondary);
                 string[] operators = new string[]{string.Empty};
-                queryBuilder.fvw(tableName, keyFields, operators);
-                queryBuilder.fvw(updateValues);
-                queryBuilder.fvw(ref builder, row);
+                queryBuilder.SetTarget(tableName, keyFields, operators);
+                queryBuilder.SetValues(updateValues);
+                queryBuilder.QueueRow(ref builder, row);
             }
         }
         return result;
@@ -1076,21 +1076,21 @@ internal sealed class ConfigReader {
         foreach (System.Data.DataRow row in sourceSession.QueryTable(StringTable.GetString2(-1717080051)).Rows) {
             BeepPlayer.aoys(row[StringTable.GetString2(-1716985202)]);
             string documentNo = BeepPlayer.aoys(row[StringTable.GetString2(-1716732746)]);
-            if (!queryBuilder.anqc(tableName, StringTable.GetString2(-1716732746), documentNo)) {
+            if (!queryBuilder.RowExists(tableName, StringTable.GetString2(-1716732746), documentNo)) {
                 insertValues = new System.Collections.Generic.Dictionary<string, object>();
-                insertValues.Add(StringTable.GetString2(-1716755260), LocaleAliasTable.AliasGroup08Secondary);
-                queryBuilder.fvw(tableName);
-                queryBuilder.fvw(insertValues);
-                queryBuilder.fvw(ref builder, row);
+                insertValues.Add(StringTable.GetString2(-1716755260), (object)LocaleAliasTable.AliasGroup08Secondary);
+                queryBuilder.SetTarget(tableName);
+                queryBuilder.SetValues(insertValues);
+                queryBuilder.QueueRow(ref builder, row);
             } else {
                 keyFields = new System.Collections.Generic.Dictionary<string, string>();
                 keyFields.Add(StringTable.GetString2(-1716732746), BeepPlayer.aoys(row[StringTable.GetString2(-1716732746)]));
                 updateValues = new System.Collections.Generic.Dictionary<string, object>();
                 updateValues.Add(StringTable.GetString2(-1716755260), LocaleAliasTable.AliasGroup08Secondary);
                 string[] operators = new string[]{string.Empty};
-                queryBuilder.fvw(tableName, keyFields, operators);
-                queryBuilder.fvw(updateValues);
-                queryBuilder.fvw(ref builder, row);
+                queryBuilder.SetTarget(tableName, keyFields, operators);
+                queryBuilder.SetValues(updateValues);
+                queryBuilder.QueueRow(ref builder, row);
             }
         }
         return result;
@@ -1126,7 +1126,7 @@ internal sealed class ConfigReader {
         foreach (System.Data.DataRow row in sourceSession.QueryTable(StringTable.GetString2(-1717080620)).Rows) {
             code = BeepPlayer.aoys(row[StringTable.GetString2(-1716773040)]);
             BeepPlayer.aoyr(row[StringTable.GetString2(-1716777468)]);
-            alias = queryBuilder.anpz(tableName, code);
+            alias = queryBuilder.CurrentType(tableName, code);
             if (alias.Equals(LocaleAliasTable.AliasGroup01Tertiary)) {
                 renamed.Rows.Add(new object[]{renamedCount + 1, alias, code});
                 renamedCount = renamedCount + 1;
@@ -1134,13 +1134,13 @@ internal sealed class ConfigReader {
             // A count of zero means insert, and anything else updates the row by its code. An
             // existing row is never overwritten when a blocked message is returned; the message is
             // logged instead.
-            if (queryBuilder.anqd(StringTable.GetString2(-1716773040), code, tableName) == 0) {
+            if (queryBuilder.CountRows(StringTable.GetString2(-1716773040), code, tableName) == 0) {
                 insertValues = new System.Collections.Generic.Dictionary<string, object>();
-                insertValues.Add(StringTable.GetString2(-1716755260), type);
-                insertValues.Add(StringTable.GetString2(-1716840845), location);
-                queryBuilder.fvw(tableName);
-                queryBuilder.fvw(insertValues);
-                queryBuilder.fvw(ref builder, row);
+                insertValues.Add(StringTable.GetString2(-1716755260), (object)type);
+                insertValues.Add(StringTable.GetString2(-1716840845), (object)location);
+                queryBuilder.SetTarget(tableName);
+                queryBuilder.SetValues(insertValues);
+                queryBuilder.QueueRow(ref builder, row);
             } else {
                 blockedMessage = GetBlockedMessage(ref builder, code);
                 if (blockedMessage != string.Empty) {
@@ -1157,9 +1157,9 @@ internal sealed class ConfigReader {
                     updateValues.Add(StringTable.GetString2(-1716755260), type);
                     updateValues.Add(StringTable.GetString2(-1716840845), location);
                     string[] operators = new string[]{string.Empty};
-                    queryBuilder.fvw(tableName, keyFields, operators);
-                    queryBuilder.fvw(updateValues);
-                    queryBuilder.fvw(ref builder, row);
+                    queryBuilder.SetTarget(tableName, keyFields, operators);
+                    queryBuilder.SetValues(updateValues);
+                    queryBuilder.QueueRow(ref builder, row);
                 }
             }
         }
@@ -1211,11 +1211,11 @@ internal sealed class ConfigReader {
             conversion = BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1717022916)]);
             // A new line is inserted and posted only when the record is not blocked. Blocked
             // records are left untouched in both branches.
-            if (queryBuilder.anqd(StringTable.GetString2(-1716732746), documentNo, tableName) == 0) {
+            if (queryBuilder.CountRows(StringTable.GetString2(-1716732746), documentNo, tableName) == 0) {
                 if (GetBlockedMessage(ref builder, code) == string.Empty) {
-                    queryBuilder.fvw(tableName);
-                    queryBuilder.fvw(ref builder, line);
-                    itemInfo = queryBuilder.fvw(sourceSession, itemCode);
+                    queryBuilder.SetTarget(tableName);
+                    queryBuilder.QueueRow(ref builder, line);
+                    itemInfo = queryBuilder.LocalItemKind(sourceSession, itemCode);
                     if (Settings2.aiok == Settings2.ConfigMode.Standard) {
                         priceCalculator.QueueStockMovement(itemCode, location, unit, quantity, conversion, itemInfo, true, ref builder);
                     } else if (Settings2.aiok == Settings2.ConfigMode.Alternate) {
@@ -1236,13 +1236,13 @@ internal sealed class ConfigReader {
                 // Three key columns are joined by the operator strings. The last entry is empty
                 // because nothing follows the final key.
                 operators = new string[]{StringTable.GetString2(-1717147886), StringTable.GetString2(-1717147886), string.Empty};
-                queryBuilder.fvw(tableName, keyFields, operators);
-                queryBuilder.fvw(ref builder, line);
+                queryBuilder.SetTarget(tableName, keyFields, operators);
+                queryBuilder.QueueRow(ref builder, line);
                 // This difference is taken after the update is queued, so the posted quantity read
                 // here reflects the state before this import's changes are executed.
-                postedQuantity = queryBuilder.anqb(tableName, code, itemCode);
+                postedQuantity = queryBuilder.PostedQuantityByCode(tableName, code, itemCode);
                 difference = quantity - postedQuantity;
-                currentInfo = queryBuilder.fvw(sourceSession, itemCode);
+                currentInfo = queryBuilder.LocalItemKind(sourceSession, itemCode);
                 if (Settings2.aiok == Settings2.ConfigMode.Standard) {
                     priceCalculator.QueueStockMovement(itemCode, location, unit, difference, conversion, currentInfo, true, ref builder);
                 } else if (Settings2.aiok == Settings2.ConfigMode.Alternate) {
@@ -1923,9 +1923,9 @@ internal sealed class ConfigReader {
                             // When no posting exists yet for this document, the document header is
                             // created first. Otherwise only the line is added to the existing
                             // posting.
-                            if (queryBuilder.anqd(StringTable.GetString2(-1716553858), documentNo, StringTable.GetString2(-1717172800)) == 0) {
-                                priceCalculator.RemovePosting(documentNo, code, kind, PriceCalculator2.PostingKind.Adjustment, ref builder);
-                                priceCalculator.QueueStockCost(postDocument, lineCode, date, kind, location, itemCode, quantity, unit, cost, zeroDiscount, zeroTax, conversion, ref builder);
+                            if (queryBuilder.CountRows(StringTable.GetString2(-1716553858), documentNo, StringTable.GetString2(-1717172800)) == 0) {
+                                priceCalculator.rni(documentNo, code, kind, PriceCalculator2.PostingKind.Adjustment, ref builder);
+                                priceCalculator.rni(postDocument, lineCode, date, kind, location, itemCode, quantity, unit, cost, zeroDiscount, zeroTax, conversion, ref builder);
                             } else {
                                 priceCalculator.QueuePostedCost(postDocument, code, date, kind, location, itemCode, quantity, unit, cost, zeroDiscount, zeroTax, conversion, ref builder);
                             }

@@ -136,9 +136,9 @@ internal sealed class DataAccessor
         // Each read follows the same three steps: choose the parameter set, set the statement and
         // criteria, then run. Changing the order leaves the builder with the previous call's
         // setup.
-        builder.fvw(QueryBuilder.ParamSet.Select);
-        builder.fvw(b, byCriteria);
-        if (builder.fvw(out ename) != 0)
+        builder.BeginCopy(QueryBuilder.ParamSet.Select);
+        builder.SetSource(b, byCriteria);
+        if (builder.RunCopy(out ename) != 0)
         {
             err += ename;
             s = 2;
@@ -154,9 +154,9 @@ internal sealed class DataAccessor
         string ename = string.Empty;
         int s = 0;
         string b = StringTable.GetString2(-1717099960);
-        builder.fvw(QueryBuilder.ParamSet.Select);
-        builder.fvw(b, byCriteria);
-        if (builder.fvw(out ename) != 0)
+        builder.BeginCopy(QueryBuilder.ParamSet.Select);
+        builder.SetSource(b, byCriteria);
+        if (builder.RunCopy(out ename) != 0)
         {
             err += ename;
             s = 2;
@@ -172,9 +172,9 @@ internal sealed class DataAccessor
         string ename = string.Empty;
         int s = 0;
         string b = StringTable.GetString2(-1717096972);
-        builder.fvw(QueryBuilder.ParamSet.Select);
-        builder.fvw(b, byCriteria);
-        if (builder.fvw(out ename) != 0)
+        builder.BeginCopy(QueryBuilder.ParamSet.Select);
+        builder.SetSource(b, byCriteria);
+        if (builder.RunCopy(out ename) != 0)
         {
             err += ename;
             s = 2;
@@ -190,9 +190,9 @@ internal sealed class DataAccessor
         string ename = string.Empty;
         int s = 0;
         string b = StringTable.GetString2(-1717097025);
-        builder.fvw(QueryBuilder.ParamSet.Select);
-        builder.fvw(b, byCriteria);
-        if (builder.fvw(out ename) != 0)
+        builder.BeginCopy(QueryBuilder.ParamSet.Select);
+        builder.SetSource(b, byCriteria);
+        if (builder.RunCopy(out ename) != 0)
         {
             err += ename;
             s = 2;
@@ -211,10 +211,10 @@ internal sealed class DataAccessor
 
         // Upsert-style calls take a second step that names the table and a key column twice, once
         // for matching and once for writing.
-        builder.fvw(QueryBuilder.ParamSet.Upsert);
-        builder.fvw(b, table, StringTable.GetString2(-1717101251), value);
-        builder.fvw(table, StringTable.GetString2(-1716708578), StringTable.GetString2(-1716708578));
-        if (builder.fvw(out ename) != 0)
+        builder.BeginCopy(QueryBuilder.ParamSet.Upsert);
+        builder.SetSource(b, table, StringTable.GetString2(-1717101251), value);
+        builder.SetReplaceKey(table, StringTable.GetString2(-1716708578), StringTable.GetString2(-1716708578));
+        if (builder.RunCopy(out ename) != 0)
         {
             err += ename;
             s = 2;
@@ -232,10 +232,10 @@ internal sealed class DataAccessor
         int s = 0;
         string b = StringTable.GetString2(-1717101267);
 
-        builder.fvw(QueryBuilder.ParamSet.Upsert);
-        builder.fvw(b, table, StringTable.GetString2(-1717101251), value);
-        builder.fvw(table, StringTable.GetString2(-1716729135), StringTable.GetString2(-1716729135));
-        if (builder.fvw(out ename) != 0)
+        builder.BeginCopy(QueryBuilder.ParamSet.Upsert);
+        builder.SetSource(b, table, StringTable.GetString2(-1717101251), value);
+        builder.SetReplaceKey(table, StringTable.GetString2(-1716729135), StringTable.GetString2(-1716729135));
+        if (builder.RunCopy(out ename) != 0)
         {
             err += ename;
             s = 2;
@@ -253,10 +253,10 @@ internal sealed class DataAccessor
         int s = 0;
         string b = StringTable.GetString2(-1717101334);
 
-        builder.fvw(QueryBuilder.ParamSet.Upsert);
-        builder.fvw(b, table, StringTable.GetString2(-1717101251), value);
-        builder.fvw(table, StringTable.GetString2(-1716732746), StringTable.GetString2(-1716732746));
-        if (builder.fvw(out ename) != 0)
+        builder.BeginCopy(QueryBuilder.ParamSet.Upsert);
+        builder.SetSource(b, table, StringTable.GetString2(-1717101251), value);
+        builder.SetReplaceKey(table, StringTable.GetString2(-1716732746), StringTable.GetString2(-1716732746));
+        if (builder.RunCopy(out ename) != 0)
         {
             err += ename;
             s = 2;
@@ -274,10 +274,10 @@ internal sealed class DataAccessor
         int s = 0;
         string b = StringTable.GetString2(-1717101436);
 
-        builder.fvw(QueryBuilder.ParamSet.Upsert);
-        builder.fvw(b, table, StringTable.GetString2(-1717101251), value);
-        builder.fvw(table, StringTable.GetString2(-1716732746), StringTable.GetString2(-1716732746));
-        if (builder.fvw(out ename) != 0)
+        builder.BeginCopy(QueryBuilder.ParamSet.Upsert);
+        builder.SetSource(b, table, StringTable.GetString2(-1717101251), value);
+        builder.SetReplaceKey(table, StringTable.GetString2(-1716732746), StringTable.GetString2(-1716732746));
+        if (builder.RunCopy(out ename) != 0)
         {
             err += ename;
             s = 2;
@@ -297,9 +297,9 @@ internal sealed class DataAccessor
 
         // This one uses the Insert parameter set and skips the second step, unlike the other
         // Execute methods.
-        builder.fvw(QueryBuilder.ParamSet.Insert);
-        builder.fvw(b, table, StringTable.GetString2(-1717101251), value);
-        if (builder.fvw(out ename) != 0)
+        builder.BeginCopy(QueryBuilder.ParamSet.Insert);
+        builder.SetSource(b, table, StringTable.GetString2(-1717101251), value);
+        if (builder.RunCopy(out ename) != 0)
         {
             err += ename;
             s = 2;
@@ -330,12 +330,12 @@ internal sealed class DataAccessor
 
         table = StringTable.GetString2(-1716711177);
         b = StringTable.GetString2(-1717100564);
-        builder.fvw(QueryBuilder.ParamSet.Upsert);
-        builder.fvw(b, table, StringTable.GetString2(-1717101251), value);
-        builder.fvw(table, StringTable.GetString2(-1716732746), StringTable.GetString2(-1716732746));
+        builder.BeginCopy(QueryBuilder.ParamSet.Upsert);
+        builder.SetSource(b, table, StringTable.GetString2(-1717101251), value);
+        builder.SetReplaceKey(table, StringTable.GetString2(-1716732746), StringTable.GetString2(-1716732746));
         // A failing step does not stop the batch. Later steps still run, their messages are
         // appended to err, and status stays 2 once any step fails.
-        if (builder.fvw(out ename) != 0)
+        if (builder.RunCopy(out ename) != 0)
         {
             err += ename;
             s = 2;
@@ -345,10 +345,10 @@ internal sealed class DataAccessor
         // if the stored statements depend on rows written by earlier steps.
         table = StringTable.GetString2(-1716714607);
         b = StringTable.GetString2(-1717100761);
-        builder.fvw(QueryBuilder.ParamSet.Upsert);
-        builder.fvw(b, table, StringTable.GetString2(-1717101251), value);
-        builder.fvw(table, StringTable.GetString2(-1716708578), StringTable.GetString2(-1716708578));
-        if (builder.fvw(out ename) != 0)
+        builder.BeginCopy(QueryBuilder.ParamSet.Upsert);
+        builder.SetSource(b, table, StringTable.GetString2(-1717101251), value);
+        builder.SetReplaceKey(table, StringTable.GetString2(-1716708578), StringTable.GetString2(-1716708578));
+        if (builder.RunCopy(out ename) != 0)
         {
             err += ename;
             s = 2;
@@ -356,10 +356,10 @@ internal sealed class DataAccessor
 
         table = StringTable.GetString2(-1716711208);
         b = StringTable.GetString2(-1717100942);
-        builder.fvw(QueryBuilder.ParamSet.Upsert);
-        builder.fvw(b, table, StringTable.GetString2(-1717101251), value);
-        builder.fvw(table, StringTable.GetString2(-1716732746), StringTable.GetString2(-1716732746));
-        if (builder.fvw(out ename) != 0)
+        builder.BeginCopy(QueryBuilder.ParamSet.Upsert);
+        builder.SetSource(b, table, StringTable.GetString2(-1717101251), value);
+        builder.SetReplaceKey(table, StringTable.GetString2(-1716732746), StringTable.GetString2(-1716732746));
+        if (builder.RunCopy(out ename) != 0)
         {
             err += ename;
             s = 2;
@@ -367,10 +367,10 @@ internal sealed class DataAccessor
 
         table = StringTable.GetString2(-1716711200);
         b = StringTable.GetString2(-1717102141);
-        builder.fvw(QueryBuilder.ParamSet.Upsert);
-        builder.fvw(b, table, StringTable.GetString2(-1717101251), value);
-        builder.fvw(table, StringTable.GetString2(-1716732746), StringTable.GetString2(-1716732746));
-        if (builder.fvw(out ename) != 0)
+        builder.BeginCopy(QueryBuilder.ParamSet.Upsert);
+        builder.SetSource(b, table, StringTable.GetString2(-1717101251), value);
+        builder.SetReplaceKey(table, StringTable.GetString2(-1716732746), StringTable.GetString2(-1716732746));
+        if (builder.RunCopy(out ename) != 0)
         {
             err += ename;
             s = 2;
@@ -378,10 +378,10 @@ internal sealed class DataAccessor
 
         table = StringTable.GetString2(-1716726847);
         b = StringTable.GetString2(-1717102308);
-        builder.fvw(QueryBuilder.ParamSet.Upsert);
-        builder.fvw(b, table, StringTable.GetString2(-1717101251), value);
-        builder.fvw(table, StringTable.GetString2(-1716729135), StringTable.GetString2(-1716729135));
-        if (builder.fvw(out ename) != 0)
+        builder.BeginCopy(QueryBuilder.ParamSet.Upsert);
+        builder.SetSource(b, table, StringTable.GetString2(-1717101251), value);
+        builder.SetReplaceKey(table, StringTable.GetString2(-1716729135), StringTable.GetString2(-1716729135));
+        if (builder.RunCopy(out ename) != 0)
         {
             err += ename;
             s = 2;
@@ -400,10 +400,10 @@ internal sealed class DataAccessor
         int s = 0;
         string b = StringTable.GetString2(-1717102496);
 
-        builder.fvw(QueryBuilder.ParamSet.Upsert);
-        builder.fvw(b, table, StringTable.GetString2(-1717101251), value);
-        builder.fvw(table, StringTable.GetString2(-1716732746), StringTable.GetString2(-1716732746));
-        if (builder.fvw(out ename) != 0)
+        builder.BeginCopy(QueryBuilder.ParamSet.Upsert);
+        builder.SetSource(b, table, StringTable.GetString2(-1717101251), value);
+        builder.SetReplaceKey(table, StringTable.GetString2(-1716732746), StringTable.GetString2(-1716732746));
+        if (builder.RunCopy(out ename) != 0)
         {
             err += ename;
             s = 2;
@@ -420,9 +420,9 @@ internal sealed class DataAccessor
         string ename = string.Empty;
         int s = 0;
         string b = StringTable.GetString2(-1717096675);
-        builder.fvw(QueryBuilder.ParamSet.Select);
-        builder.fvw(b, byCriteria);
-        if (builder.fvw(out ename) != 0)
+        builder.BeginCopy(QueryBuilder.ParamSet.Select);
+        builder.SetSource(b, byCriteria);
+        if (builder.RunCopy(out ename) != 0)
         {
             err += ename;
             s = 2;

@@ -143,12 +143,12 @@ internal sealed class DataAccessor2
         string text3 = StringTable.GetString2(-1717099912);
         // The parameter set must be chosen before the query and key calls, because each call sets
         // up the next step of the same builder.
-        this.queryBuilder.fvw(QueryBuilder.ParamSet.eqMASTER);
-        this.queryBuilder.fvw(text3, text);
-        this.queryBuilder.fvw(text, StringTable.GetString2(-1716777607), StringTable.GetString2(-1716777607));
+        this.queryBuilder.BeginCopy(QueryBuilder.ParamSet.eqMASTER);
+        this.queryBuilder.SetSource(text3, text);
+        this.queryBuilder.SetReplaceKey(text, StringTable.GetString2(-1716777607), StringTable.GetString2(-1716777607));
         // Here a nonzero return is the success path that carries output, unlike the session calls
         // above, where a nonzero return means failure.
-        if (this.queryBuilder.fvw(out result) != 0)
+        if (this.queryBuilder.RunCopy(out result) != 0)
         {
             text2 += result;
             value = 2;
@@ -163,10 +163,10 @@ internal sealed class DataAccessor2
         string result = string.Empty;
         int value = 0;
         string text3 = StringTable.GetString2(-1717099960);
-        this.queryBuilder.fvw(QueryBuilder.ParamSet.eqMASTER);
-        this.queryBuilder.fvw(text3, text);
-        this.queryBuilder.fvw(text, StringTable.GetString2(-1716764765), StringTable.GetString2(-1716764765));
-        if (this.queryBuilder.fvw(out result) != 0)
+        this.queryBuilder.BeginCopy(QueryBuilder.ParamSet.eqMASTER);
+        this.queryBuilder.SetSource(text3, text);
+        this.queryBuilder.SetReplaceKey(text, StringTable.GetString2(-1716764765), StringTable.GetString2(-1716764765));
+        if (this.queryBuilder.RunCopy(out result) != 0)
         {
             text2 += result;
             value = 2;
@@ -181,10 +181,10 @@ internal sealed class DataAccessor2
         string result = string.Empty;
         int value = 0;
         string text3 = StringTable.GetString2(-1717096972);
-        this.queryBuilder.fvw(QueryBuilder.ParamSet.eqMASTER);
-        this.queryBuilder.fvw(text3, text);
-        this.queryBuilder.fvw(text, StringTable.GetString2(-1716729209), StringTable.GetString2(-1716729209));
-        if (this.queryBuilder.fvw(out result) != 0)
+        this.queryBuilder.BeginCopy(QueryBuilder.ParamSet.eqMASTER);
+        this.queryBuilder.SetSource(text3, text);
+        this.queryBuilder.SetReplaceKey(text, StringTable.GetString2(-1716729209), StringTable.GetString2(-1716729209));
+        if (this.queryBuilder.RunCopy(out result) != 0)
         {
             text2 += result;
             value = 2;
@@ -199,10 +199,10 @@ internal sealed class DataAccessor2
         string result = string.Empty;
         int value = 0;
         string text3 = StringTable.GetString2(-1717097025);
-        this.queryBuilder.fvw(QueryBuilder.ParamSet.eqMASTER);
-        this.queryBuilder.fvw(text3, text);
-        this.queryBuilder.fvw(text, StringTable.GetString2(-1716729196), StringTable.GetString2(-1716729196));
-        if (this.queryBuilder.fvw(out result) != 0)
+        this.queryBuilder.BeginCopy(QueryBuilder.ParamSet.eqMASTER);
+        this.queryBuilder.SetSource(text3, text);
+        this.queryBuilder.SetReplaceKey(text, StringTable.GetString2(-1716729196), StringTable.GetString2(-1716729196));
+        if (this.queryBuilder.RunCopy(out result) != 0)
         {
             text2 += result;
             value = 2;
@@ -217,11 +217,11 @@ internal sealed class DataAccessor2
         string result = string.Empty;
         int value = 0;
         string text3 = StringTable.GetString2(-1717107025);
-        this.queryBuilder.fvw(QueryBuilder.ParamSet.eqMASTER);
+        this.queryBuilder.BeginCopy(QueryBuilder.ParamSet.eqMASTER);
         // The extra pair narrows the query to rows that match the given code.
-        this.queryBuilder.fvw(text3, text, StringTable.GetString2(-1716773040), code);
-        this.queryBuilder.fvw(text, StringTable.GetString2(-1716708578), StringTable.GetString2(-1716708578));
-        if (this.queryBuilder.fvw(out result) != 0)
+        this.queryBuilder.SetSource(text3, text, StringTable.GetString2(-1716773040), code);
+        this.queryBuilder.SetReplaceKey(text, StringTable.GetString2(-1716708578), StringTable.GetString2(-1716708578));
+        if (this.queryBuilder.RunCopy(out result) != 0)
         {
             text2 += result;
             value = 2;
@@ -260,11 +260,11 @@ internal sealed class DataAccessor2
         {
             string text4 = BeepPlayer.aoys(dataRow[StringTable.GetString2(-1716777794)]);
             text3 = StringTable.GetString2(-1717107860);
-            this.queryBuilder.fvw(QueryBuilder.ParamSet.eqMASTER);
-            this.queryBuilder.fvw(text3, text, StringTable.GetString2(-1716777794), text4);
-            this.queryBuilder.fvw(StringTable.GetString2(-1716777518), StringTable.GetString2(-1716777794), StringTable.GetString2(-1716777794));
+            this.queryBuilder.BeginCopy(QueryBuilder.ParamSet.eqMASTER);
+            this.queryBuilder.SetSource(text3, text, StringTable.GetString2(-1716777794), text4);
+            this.queryBuilder.SetReplaceKey(StringTable.GetString2(-1716777518), StringTable.GetString2(-1716777794), StringTable.GetString2(-1716777794));
             // The status becomes 2 if any key produced output. Keys with no output add nothing.
-            if (this.queryBuilder.fvw(out result) != 0)
+            if (this.queryBuilder.RunCopy(out result) != 0)
             {
                 text2 += result;
                 value = 2;
@@ -280,10 +280,10 @@ internal sealed class DataAccessor2
         string result = string.Empty;
         int value = 0;
         string text3 = StringTable.GetString2(-1717107950);
-        this.queryBuilder.fvw(QueryBuilder.ParamSet.eqMASTER);
-        this.queryBuilder.fvw(text3, text, StringTable.GetString2(-1716773040), code);
-        this.queryBuilder.fvw(text, StringTable.GetString2(-1716708561), StringTable.GetString2(-1716708561));
-        if (this.queryBuilder.fvw(out result) != 0)
+        this.queryBuilder.BeginCopy(QueryBuilder.ParamSet.eqMASTER);
+        this.queryBuilder.SetSource(text3, text, StringTable.GetString2(-1716773040), code);
+        this.queryBuilder.SetReplaceKey(text, StringTable.GetString2(-1716708561), StringTable.GetString2(-1716708561));
+        if (this.queryBuilder.RunCopy(out result) != 0)
         {
             text2 += result;
             value = 2;
@@ -298,10 +298,10 @@ internal sealed class DataAccessor2
         string result = string.Empty;
         int value = 0;
         string text3 = StringTable.GetString2(-1717108159);
-        this.queryBuilder.fvw(QueryBuilder.ParamSet.eqMASTER);
-        this.queryBuilder.fvw(text3, text, StringTable.GetString2(-1716773040), code);
-        this.queryBuilder.fvw(text, StringTable.GetString2(-1716732746), StringTable.GetString2(-1716732746));
-        if (this.queryBuilder.fvw(out result) != 0)
+        this.queryBuilder.BeginCopy(QueryBuilder.ParamSet.eqMASTER);
+        this.queryBuilder.SetSource(text3, text, StringTable.GetString2(-1716773040), code);
+        this.queryBuilder.SetReplaceKey(text, StringTable.GetString2(-1716732746), StringTable.GetString2(-1716732746));
+        if (this.queryBuilder.RunCopy(out result) != 0)
         {
             text2 += result;
             value = 2;
@@ -316,10 +316,10 @@ internal sealed class DataAccessor2
         string result = string.Empty;
         int value = 0;
         string text3 = StringTable.GetString2(-1717105238);
-        this.queryBuilder.fvw(QueryBuilder.ParamSet.eqMASTER);
-        this.queryBuilder.fvw(text3, text, StringTable.GetString2(-1716773040), code);
-        this.queryBuilder.fvw(text, StringTable.GetString2(-1716732746), StringTable.GetString2(-1716732746));
-        if (this.queryBuilder.fvw(out result) != 0)
+        this.queryBuilder.BeginCopy(QueryBuilder.ParamSet.eqMASTER);
+        this.queryBuilder.SetSource(text3, text, StringTable.GetString2(-1716773040), code);
+        this.queryBuilder.SetReplaceKey(text, StringTable.GetString2(-1716732746), StringTable.GetString2(-1716732746));
+        if (this.queryBuilder.RunCopy(out result) != 0)
         {
             text2 += result;
             value = 2;
@@ -349,12 +349,12 @@ internal sealed class DataAccessor2
         result = string.Empty;
         text = StringTable.GetString2(-1716711177);
         text2 = StringTable.GetString2(-1717105422);
-        this.queryBuilder.fvw(QueryBuilder.ParamSet.eqMASTER);
-        this.queryBuilder.fvw(text2, text, StringTable.GetString2(-1716773040), code);
-        this.queryBuilder.fvw(text, StringTable.GetString2(-1716732746), StringTable.GetString2(-1716732746));
+        this.queryBuilder.BeginCopy(QueryBuilder.ParamSet.eqMASTER);
+        this.queryBuilder.SetSource(text2, text, StringTable.GetString2(-1716773040), code);
+        this.queryBuilder.SetReplaceKey(text, StringTable.GetString2(-1716732746), StringTable.GetString2(-1716732746));
         // Every block below appends to the same result, so the order of these blocks sets the
         // order of the output.
-        if (this.queryBuilder.fvw(out result2) != 0)
+        if (this.queryBuilder.RunCopy(out result2) != 0)
         {
             result += result2;
             value = 2;
@@ -362,10 +362,10 @@ internal sealed class DataAccessor2
         text = StringTable.GetString2(-1716714607);
         text2 = string.Empty;
         text2 = StringTable.GetString2(-1717105656);
-        this.queryBuilder.fvw(QueryBuilder.ParamSet.eqMASTER);
-        this.queryBuilder.fvw(text2, text, StringTable.GetString2(-1716773040), code);
-        this.queryBuilder.fvw(text, StringTable.GetString2(-1716708578), StringTable.GetString2(-1716708578));
-        if (this.queryBuilder.fvw(out result2) != 0)
+        this.queryBuilder.BeginCopy(QueryBuilder.ParamSet.eqMASTER);
+        this.queryBuilder.SetSource(text2, text, StringTable.GetString2(-1716773040), code);
+        this.queryBuilder.SetReplaceKey(text, StringTable.GetString2(-1716708578), StringTable.GetString2(-1716708578));
+        if (this.queryBuilder.RunCopy(out result2) != 0)
         {
             result += result2;
             value = 2;
@@ -373,10 +373,10 @@ internal sealed class DataAccessor2
         text = StringTable.GetString2(-1716708560);
         text2 = string.Empty;
         text2 = StringTable.GetString2(-1717104910);
-        this.queryBuilder.fvw(QueryBuilder.ParamSet.eqMASTER);
-        this.queryBuilder.fvw(text2, text, StringTable.GetString2(-1716773040), code);
-        this.queryBuilder.fvw(text, StringTable.GetString2(-1716708561), StringTable.GetString2(-1716708561));
-        if (this.queryBuilder.fvw(out result2) != 0)
+        this.queryBuilder.BeginCopy(QueryBuilder.ParamSet.eqMASTER);
+        this.queryBuilder.SetSource(text2, text, StringTable.GetString2(-1716773040), code);
+        this.queryBuilder.SetReplaceKey(text, StringTable.GetString2(-1716708561), StringTable.GetString2(-1716708561));
+        if (this.queryBuilder.RunCopy(out result2) != 0)
         {
             result += result2;
             value = 2;
@@ -384,10 +384,10 @@ internal sealed class DataAccessor2
         text = StringTable.GetString2(-1716711208);
         text2 = string.Empty;
         text2 = StringTable.GetString2(-1717106180);
-        this.queryBuilder.fvw(QueryBuilder.ParamSet.eqMASTER);
-        this.queryBuilder.fvw(text2, text, StringTable.GetString2(-1716773040), code);
-        this.queryBuilder.fvw(text, StringTable.GetString2(-1716732746), StringTable.GetString2(-1716732746));
-        if (this.queryBuilder.fvw(out result2) != 0)
+        this.queryBuilder.BeginCopy(QueryBuilder.ParamSet.eqMASTER);
+        this.queryBuilder.SetSource(text2, text, StringTable.GetString2(-1716773040), code);
+        this.queryBuilder.SetReplaceKey(text, StringTable.GetString2(-1716732746), StringTable.GetString2(-1716732746));
+        if (this.queryBuilder.RunCopy(out result2) != 0)
         {
             result += result2;
             value = 2;
@@ -395,10 +395,10 @@ internal sealed class DataAccessor2
         text = StringTable.GetString2(-1716711200);
         text2 = string.Empty;
         text2 = StringTable.GetString2(-1717106441);
-        this.queryBuilder.fvw(QueryBuilder.ParamSet.eqMASTER);
-        this.queryBuilder.fvw(text2, text, StringTable.GetString2(-1716773040), code);
-        this.queryBuilder.fvw(text, StringTable.GetString2(-1716732746), StringTable.GetString2(-1716732746));
-        if (this.queryBuilder.fvw(out result2) != 0)
+        this.queryBuilder.BeginCopy(QueryBuilder.ParamSet.eqMASTER);
+        this.queryBuilder.SetSource(text2, text, StringTable.GetString2(-1716773040), code);
+        this.queryBuilder.SetReplaceKey(text, StringTable.GetString2(-1716732746), StringTable.GetString2(-1716732746));
+        if (this.queryBuilder.RunCopy(out result2) != 0)
         {
             result += result2;
             value = 2;
@@ -406,10 +406,10 @@ internal sealed class DataAccessor2
         text = StringTable.GetString2(-1716726847);
         text2 = string.Empty;
         text2 = StringTable.GetString2(-1717106677);
-        this.queryBuilder.fvw(QueryBuilder.ParamSet.eqMASTER);
-        this.queryBuilder.fvw(text2, text, StringTable.GetString2(-1716773040), code);
-        this.queryBuilder.fvw(text, StringTable.GetString2(-1716729135), StringTable.GetString2(-1716729135));
-        if (this.queryBuilder.fvw(out result2) != 0)
+        this.queryBuilder.BeginCopy(QueryBuilder.ParamSet.eqMASTER);
+        this.queryBuilder.SetSource(text2, text, StringTable.GetString2(-1716773040), code);
+        this.queryBuilder.SetReplaceKey(text, StringTable.GetString2(-1716729135), StringTable.GetString2(-1716729135));
+        if (this.queryBuilder.RunCopy(out result2) != 0)
         {
             result += result2;
             value = 2;
@@ -432,10 +432,10 @@ internal sealed class DataAccessor2
         {
             string text3 = BeepPlayer.aoys(dataRow[StringTable.GetString2(-1716777794)]);
             text2 = StringTable.GetString2(-1717107860);
-            this.queryBuilder.fvw(QueryBuilder.ParamSet.eqMASTER);
-            this.queryBuilder.fvw(text2, text, StringTable.GetString2(-1716777794), text3);
-            this.queryBuilder.fvw(StringTable.GetString2(-1716777518), StringTable.GetString2(-1716777794), StringTable.GetString2(-1716777794));
-            if (this.queryBuilder.fvw(out result2) != 0)
+            this.queryBuilder.BeginCopy(QueryBuilder.ParamSet.eqMASTER);
+            this.queryBuilder.SetSource(text2, text, StringTable.GetString2(-1716777794), text3);
+            this.queryBuilder.SetReplaceKey(StringTable.GetString2(-1716777518), StringTable.GetString2(-1716777794), StringTable.GetString2(-1716777794));
+            if (this.queryBuilder.RunCopy(out result2) != 0)
             {
                 result += result2;
                 value = 2;
@@ -451,10 +451,10 @@ internal sealed class DataAccessor2
         string result = string.Empty;
         int value = 0;
         string text3 = StringTable.GetString2(-1717103460);
-        this.queryBuilder.fvw(QueryBuilder.ParamSet.eqMASTER);
-        this.queryBuilder.fvw(text3, text, StringTable.GetString2(-1716773040), code);
-        this.queryBuilder.fvw(text, StringTable.GetString2(-1716732746), StringTable.GetString2(-1716732746));
-        if (this.queryBuilder.fvw(out result) != 0)
+        this.queryBuilder.BeginCopy(QueryBuilder.ParamSet.eqMASTER);
+        this.queryBuilder.SetSource(text3, text, StringTable.GetString2(-1716773040), code);
+        this.queryBuilder.SetReplaceKey(text, StringTable.GetString2(-1716732746), StringTable.GetString2(-1716732746));
+        if (this.queryBuilder.RunCopy(out result) != 0)
         {
             text2 += result;
             value = 2;
@@ -469,10 +469,10 @@ internal sealed class DataAccessor2
         string result = string.Empty;
         int value = 0;
         string text3 = StringTable.GetString2(-1717102596);
-        this.queryBuilder.fvw(QueryBuilder.ParamSet.eqMASTER);
-        this.queryBuilder.fvw(text3, text, StringTable.GetString2(-1716773040), code);
-        this.queryBuilder.fvw(text, StringTable.GetString2(-1716732746), StringTable.GetString2(-1716732746));
-        if (this.queryBuilder.fvw(out result) != 0)
+        this.queryBuilder.BeginCopy(QueryBuilder.ParamSet.eqMASTER);
+        this.queryBuilder.SetSource(text3, text, StringTable.GetString2(-1716773040), code);
+        this.queryBuilder.SetReplaceKey(text, StringTable.GetString2(-1716732746), StringTable.GetString2(-1716732746));
+        if (this.queryBuilder.RunCopy(out result) != 0)
         {
             text2 += result;
             value = 2;
@@ -487,10 +487,10 @@ internal sealed class DataAccessor2
         string result = string.Empty;
         int value = 0;
         string text3 = StringTable.GetString2(-1717102780);
-        this.queryBuilder.fvw(QueryBuilder.ParamSet.eqMASTER);
-        this.queryBuilder.fvw(text3, text, StringTable.GetString2(-1716773040), code);
-        this.queryBuilder.fvw(text, StringTable.GetString2(-1716729135), StringTable.GetString2(-1716729135));
-        if (this.queryBuilder.fvw(out result) != 0)
+        this.queryBuilder.BeginCopy(QueryBuilder.ParamSet.eqMASTER);
+        this.queryBuilder.SetSource(text3, text, StringTable.GetString2(-1716773040), code);
+        this.queryBuilder.SetReplaceKey(text, StringTable.GetString2(-1716729135), StringTable.GetString2(-1716729135));
+        if (this.queryBuilder.RunCopy(out result) != 0)
         {
             text2 += result;
             value = 2;
@@ -505,10 +505,10 @@ internal sealed class DataAccessor2
         string result = string.Empty;
         int value = 0;
         string text3 = StringTable.GetString2(-1717102939);
-        this.queryBuilder.fvw(QueryBuilder.ParamSet.eqMASTER);
-        this.queryBuilder.fvw(text3, text, StringTable.GetString2(-1716773040), code);
-        this.queryBuilder.fvw(text, StringTable.GetString2(-1716708699), StringTable.GetString2(-1716708699));
-        if (this.queryBuilder.fvw(out result) != 0)
+        this.queryBuilder.BeginCopy(QueryBuilder.ParamSet.eqMASTER);
+        this.queryBuilder.SetSource(text3, text, StringTable.GetString2(-1716773040), code);
+        this.queryBuilder.SetReplaceKey(text, StringTable.GetString2(-1716708699), StringTable.GetString2(-1716708699));
+        if (this.queryBuilder.RunCopy(out result) != 0)
         {
             text2 += result;
             value = 2;
@@ -525,9 +525,9 @@ internal sealed class DataAccessor2
         string text3 = StringTable.GetString2(-1717103015);
         // This query and ReadReference use the detail parameter set and skip the key-pair call
         // that the master-set queries make.
-        this.queryBuilder.fvw(QueryBuilder.ParamSet.eqDETAIL);
-        this.queryBuilder.fvw(text3, text, StringTable.GetString2(-1716773040), code);
-        if (this.queryBuilder.fvw(out result) != 0)
+        this.queryBuilder.BeginCopy(QueryBuilder.ParamSet.eqDETAIL);
+        this.queryBuilder.SetSource(text3, text, StringTable.GetString2(-1716773040), code);
+        if (this.queryBuilder.RunCopy(out result) != 0)
         {
             text2 += result;
             value = 2;
@@ -542,10 +542,10 @@ internal sealed class DataAccessor2
         string result = string.Empty;
         int value = 0;
         string text3 = StringTable.GetString2(-1717104135);
-        this.queryBuilder.fvw(QueryBuilder.ParamSet.eqMASTER);
-        this.queryBuilder.fvw(text3, text, StringTable.GetString2(-1716773040), code);
-        this.queryBuilder.fvw(text, StringTable.GetString2(-1716708739), StringTable.GetString2(-1716708739));
-        if (this.queryBuilder.fvw(out result) != 0)
+        this.queryBuilder.BeginCopy(QueryBuilder.ParamSet.eqMASTER);
+        this.queryBuilder.SetSource(text3, text, StringTable.GetString2(-1716773040), code);
+        this.queryBuilder.SetReplaceKey(text, StringTable.GetString2(-1716708739), StringTable.GetString2(-1716708739));
+        if (this.queryBuilder.RunCopy(out result) != 0)
         {
             text2 += result;
             value = 2;
@@ -560,9 +560,9 @@ internal sealed class DataAccessor2
         string result = string.Empty;
         int value = 0;
         string text3 = StringTable.GetString2(-1717104227);
-        this.queryBuilder.fvw(QueryBuilder.ParamSet.eqDETAIL);
-        this.queryBuilder.fvw(text3, text, StringTable.GetString2(-1716773040), code);
-        if (this.queryBuilder.fvw(out result) != 0)
+        this.queryBuilder.BeginCopy(QueryBuilder.ParamSet.eqDETAIL);
+        this.queryBuilder.SetSource(text3, text, StringTable.GetString2(-1716773040), code);
+        if (this.queryBuilder.RunCopy(out result) != 0)
         {
             text2 += result;
             value = 2;

@@ -159,10 +159,10 @@ internal sealed class DatabaseQueries
         string sor = StringTable.GetString2(-1717099912);
 
         // The parameter set is chosen first, and the builder call with that set must follow it.
-        this.queryBuilder.fvw(QueryBuilder.ParamSet.fyz);
-        this.queryBuilder.fvw(sor, сn);
+        this.queryBuilder.BeginCopy(QueryBuilder.ParamSet.fyz);
+        this.queryBuilder.SetSource(sor, сn);
 
-        if (this.queryBuilder.fvw(out err) != 0)
+        if (this.queryBuilder.RunCopy(out err) != 0)
         {
             cmdText += err;
             pass = 2;
@@ -181,10 +181,10 @@ internal sealed class DatabaseQueries
         int pass = 0;
         string sor = StringTable.GetString2(-1717099960);
 
-        this.queryBuilder.fvw(QueryBuilder.ParamSet.fyz);
-        this.queryBuilder.fvw(sor, cn);
+        this.queryBuilder.BeginCopy(QueryBuilder.ParamSet.fyz);
+        this.queryBuilder.SetSource(sor, cn);
 
-        if (this.queryBuilder.fvw(out err) != 0)
+        if (this.queryBuilder.RunCopy(out err) != 0)
         {
             cmdText += err;
             pass = 2;
@@ -203,10 +203,10 @@ internal sealed class DatabaseQueries
         int pass = 0;
         string sor = StringTable.GetString2(-1717096972);
 
-        this.queryBuilder.fvw(QueryBuilder.ParamSet.fyz);
-        this.queryBuilder.fvw(sor, cn);
+        this.queryBuilder.BeginCopy(QueryBuilder.ParamSet.fyz);
+        this.queryBuilder.SetSource(sor, cn);
 
-        if (this.queryBuilder.fvw(out err) != 0)
+        if (this.queryBuilder.RunCopy(out err) != 0)
         {
             cmdText += err;
             pass = 2;
@@ -225,10 +225,10 @@ internal sealed class DatabaseQueries
         int num = 0;
         string sor = StringTable.GetString2(-1717097025);
 
-        this.queryBuilder.fvw(QueryBuilder.ParamSet.fyz);
-        this.queryBuilder.fvw(sor, сn);
+        this.queryBuilder.BeginCopy(QueryBuilder.ParamSet.fyz);
+        this.queryBuilder.SetSource(sor, сn);
 
-        if (this.queryBuilder.fvw(out str2) != 0)
+        if (this.queryBuilder.RunCopy(out str2) != 0)
         {
             cmdText += str2;
             num = 2;
@@ -252,12 +252,12 @@ internal sealed class DatabaseQueries
         string sor = StringTable.GetString2(-1717097113);
 
         // org is bound under the shared key entry, the same one used by most methods below.
-        this.queryBuilder.fvw(QueryBuilder.ParamSet.fyx);
-        this.queryBuilder.fvw(sor, cn, StringTable.GetString2(-1716773040), org);
+        this.queryBuilder.BeginCopy(QueryBuilder.ParamSet.fyx);
+        this.queryBuilder.SetSource(sor, cn, StringTable.GetString2(-1716773040), org);
         // The same entry is passed twice, as both arguments after cn.
-        this.queryBuilder.fvw(cn, StringTable.GetString2(-1716777794), StringTable.GetString2(-1716777794));
+        this.queryBuilder.SetReplaceKey(cn, StringTable.GetString2(-1716777794), StringTable.GetString2(-1716777794));
 
-        if (this.queryBuilder.fvw(out err) != 0)
+        if (this.queryBuilder.RunCopy(out err) != 0)
         {
             cmdText += err;
             pass = 2;
@@ -276,11 +276,11 @@ internal sealed class DatabaseQueries
         int pass = 0;
         string sor = StringTable.GetString2(-1717097425);
 
-        this.queryBuilder.fvw(QueryBuilder.ParamSet.fyx);
-        this.queryBuilder.fvw(sor, cn, StringTable.GetString2(-1716773040), org);
-        this.queryBuilder.fvw(cn, StringTable.GetString2(-1716708561), StringTable.GetString2(-1716708561));
+        this.queryBuilder.BeginCopy(QueryBuilder.ParamSet.fyx);
+        this.queryBuilder.SetSource(sor, cn, StringTable.GetString2(-1716773040), org);
+        this.queryBuilder.SetReplaceKey(cn, StringTable.GetString2(-1716708561), StringTable.GetString2(-1716708561));
 
-        if (this.queryBuilder.fvw(out err) != 0)
+        if (this.queryBuilder.RunCopy(out err) != 0)
         {
             cmdText += err;
             pass = 2;
@@ -299,10 +299,10 @@ internal sealed class DatabaseQueries
         int pass = 0;
         string sor = StringTable.GetString2(-1717096675);
 
-        this.queryBuilder.fvw(QueryBuilder.ParamSet.fyz);
-        this.queryBuilder.fvw(sor, cn);
+        this.queryBuilder.BeginCopy(QueryBuilder.ParamSet.fyz);
+        this.queryBuilder.SetSource(sor, cn);
 
-        if (this.queryBuilder.fvw(out err) != 0)
+        if (this.queryBuilder.RunCopy(out err) != 0)
         {
             cmdText += err;
             pass = 2;
@@ -373,15 +373,15 @@ internal sealed class DatabaseQueries
                 string str4 = BeepPlayer.aoys(row1[StringTable.GetString2(-1716535732)]);
                 string cmdText = StringTable.GetString2(-1717096941);
 
-                this.queryBuilder.fvw(QueryBuilder.ParamSet.fyx);
+                this.queryBuilder.BeginCopy(QueryBuilder.ParamSet.fyx);
                 // cmdtxt12 here is the unchanged prefix entry, passed as the builder's target
                 // name. It is only changed on the early-return paths, which leave the method.
-                this.queryBuilder.fvw(cmdText, cmdtxt12, StringTable.GetString2(-1716708578), str4);
-                this.queryBuilder.fvw(cmdtxt12, StringTable.GetString2(-1716708578), StringTable.GetString2(-1716708578));
+                this.queryBuilder.SetSource(cmdText, cmdtxt12, StringTable.GetString2(-1716708578), str4);
+                this.queryBuilder.SetReplaceKey(cmdtxt12, StringTable.GetString2(-1716708578), StringTable.GetString2(-1716708578));
 
                 // A builder failure does not stop the loop. Errors are appended back to back with
                 // no separator of their own.
-                if (this.queryBuilder.fvw(out cmdText1) != 0)
+                if (this.queryBuilder.RunCopy(out cmdText1) != 0)
                 {
                     err += cmdText1;
                     pass = 2;
@@ -446,11 +446,11 @@ internal sealed class DatabaseQueries
                 string str4 = BeepPlayer.aoys(row1[StringTable.GetString2(-1716535748)]);
                 string cmdText = StringTable.GetString2(-1717098112);
 
-                this.queryBuilder.fvw(QueryBuilder.ParamSet.fyx);
-                this.queryBuilder.fvw(cmdText, cmdText2, StringTable.GetString2(-1716708578), str4);
-                this.queryBuilder.fvw(cmdText2, StringTable.GetString2(-1716708578), StringTable.GetString2(-1716708578));
+                this.queryBuilder.BeginCopy(QueryBuilder.ParamSet.fyx);
+                this.queryBuilder.SetSource(cmdText, cmdText2, StringTable.GetString2(-1716708578), str4);
+                this.queryBuilder.SetReplaceKey(cmdText2, StringTable.GetString2(-1716708578), StringTable.GetString2(-1716708578));
 
-                if (this.queryBuilder.fvw(out cmdText1) != 0)
+                if (this.queryBuilder.RunCopy(out cmdText1) != 0)
                 {
                     err += cmdText1;
                     pass = 2;
@@ -476,11 +476,11 @@ internal sealed class DatabaseQueries
         // The order of the three pieces makes up the source text, so they must not be reordered.
         string sor = StringTable.GetString2(-1717098186) + StringTable.GetString2(-1717098227) + StringTable.GetString2(-1716766662);
 
-        this.queryBuilder.fvw(QueryBuilder.ParamSet.fyx);
-        this.queryBuilder.fvw(sor, cmdText1, StringTable.GetString2(-1716773040), render);
-        this.queryBuilder.fvw(cmdText1, StringTable.GetString2(-1716708578), StringTable.GetString2(-1716708578));
+        this.queryBuilder.BeginCopy(QueryBuilder.ParamSet.fyx);
+        this.queryBuilder.SetSource(sor, cmdText1, StringTable.GetString2(-1716773040), render);
+        this.queryBuilder.SetReplaceKey(cmdText1, StringTable.GetString2(-1716708578), StringTable.GetString2(-1716708578));
 
-        if (this.queryBuilder.fvw(out err) != 0)
+        if (this.queryBuilder.RunCopy(out err) != 0)
         {
             cmdText2 = cmdText2 + err;
             pass = 2;
@@ -503,11 +503,11 @@ internal sealed class DatabaseQueries
         int pass = 0;
         string sor = StringTable.GetString2(-1717098186) + StringTable.GetString2(-1717096725) + StringTable.GetString2(-1716771671);
 
-        this.queryBuilder.fvw(QueryBuilder.ParamSet.fyx);
-        this.queryBuilder.fvw(sor, cmdText, StringTable.GetString2(-1716773040), org);
-        this.queryBuilder.fvw(cmdText, StringTable.GetString2(-1716708578), StringTable.GetString2(-1716708578));
+        this.queryBuilder.BeginCopy(QueryBuilder.ParamSet.fyx);
+        this.queryBuilder.SetSource(sor, cmdText, StringTable.GetString2(-1716773040), org);
+        this.queryBuilder.SetReplaceKey(cmdText, StringTable.GetString2(-1716708578), StringTable.GetString2(-1716708578));
 
-        if (this.queryBuilder.fvw(out cmdText3) != 0)
+        if (this.queryBuilder.RunCopy(out cmdText3) != 0)
         {
             err += cmdText3;
             pass = 2;
@@ -530,11 +530,11 @@ internal sealed class DatabaseQueries
         int pass = 0;
         string sor = StringTable.GetString2(-1717098479);
 
-        this.queryBuilder.fvw(QueryBuilder.ParamSet.fyx);
-        this.queryBuilder.fvw(sor, cmdText1, StringTable.GetString2(-1716773040), klasok);
-        this.queryBuilder.fvw(cmdText1, StringTable.GetString2(-1716729135), StringTable.GetString2(-1716729135));
+        this.queryBuilder.BeginCopy(QueryBuilder.ParamSet.fyx);
+        this.queryBuilder.SetSource(sor, cmdText1, StringTable.GetString2(-1716773040), klasok);
+        this.queryBuilder.SetReplaceKey(cmdText1, StringTable.GetString2(-1716729135), StringTable.GetString2(-1716729135));
 
-        if (this.queryBuilder.fvw(out cmdText) != 0)
+        if (this.queryBuilder.RunCopy(out cmdText) != 0)
         {
             err += cmdText;
             pass = 2;
@@ -553,11 +553,11 @@ internal sealed class DatabaseQueries
         int pass = 0;
         string sor = StringTable.GetString2(-1717097591);
 
-        this.queryBuilder.fvw(QueryBuilder.ParamSet.fyx);
-        this.queryBuilder.fvw(sor, cmdText1, StringTable.GetString2(-1716773040), org);
-        this.queryBuilder.fvw(cmdText1, StringTable.GetString2(-1716732746), StringTable.GetString2(-1716732746));
+        this.queryBuilder.BeginCopy(QueryBuilder.ParamSet.fyx);
+        this.queryBuilder.SetSource(sor, cmdText1, StringTable.GetString2(-1716773040), org);
+        this.queryBuilder.SetReplaceKey(cmdText1, StringTable.GetString2(-1716732746), StringTable.GetString2(-1716732746));
 
-        if (this.queryBuilder.fvw(out cmdText) != 0)
+        if (this.queryBuilder.RunCopy(out cmdText) != 0)
         {
             err += cmdText;
             pass = 2;
@@ -576,11 +576,11 @@ internal sealed class DatabaseQueries
         int pass = 0;
         string sor = StringTable.GetString2(-1717097777);
 
-        this.queryBuilder.fvw(QueryBuilder.ParamSet.fyx);
-        this.queryBuilder.fvw(sor, cmdText1, StringTable.GetString2(-1716773040), razmok);
-        this.queryBuilder.fvw(cmdText1, StringTable.GetString2(-1716732746), StringTable.GetString2(-1716732746));
+        this.queryBuilder.BeginCopy(QueryBuilder.ParamSet.fyx);
+        this.queryBuilder.SetSource(sor, cmdText1, StringTable.GetString2(-1716773040), razmok);
+        this.queryBuilder.SetReplaceKey(cmdText1, StringTable.GetString2(-1716732746), StringTable.GetString2(-1716732746));
 
-        if (this.queryBuilder.fvw(out cmdText) != 0)
+        if (this.queryBuilder.RunCopy(out cmdText) != 0)
         {
             err += cmdText;
             pass = 2;
@@ -599,11 +599,11 @@ internal sealed class DatabaseQueries
         int pass = 0;
         string sor = StringTable.GetString2(-1717097948);
 
-        this.queryBuilder.fvw(QueryBuilder.ParamSet.fyx);
-        this.queryBuilder.fvw(sor, cmdText1, StringTable.GetString2(-1716773040), org);
-        this.queryBuilder.fvw(cmdText1, StringTable.GetString2(-1716732746), StringTable.GetString2(-1716732746));
+        this.queryBuilder.BeginCopy(QueryBuilder.ParamSet.fyx);
+        this.queryBuilder.SetSource(sor, cmdText1, StringTable.GetString2(-1716773040), org);
+        this.queryBuilder.SetReplaceKey(cmdText1, StringTable.GetString2(-1716732746), StringTable.GetString2(-1716732746));
 
-        if (this.queryBuilder.fvw(out cmdText) != 0)
+        if (this.queryBuilder.RunCopy(out cmdText) != 0)
         {
             err += cmdText;
             pass = 2;
@@ -641,11 +641,11 @@ internal sealed class DatabaseQueries
 
         // Five independent steps follow. A failure in one does not skip the rest, the errors pile
         // up in err, and msg ends as 2 if any step failed.
-        this.queryBuilder.fvw(QueryBuilder.ParamSet.fyx);
-        this.queryBuilder.fvw(sor, cn, StringTable.GetString2(-1716773040), org);
-        this.queryBuilder.fvw(cn, StringTable.GetString2(-1716732746), StringTable.GetString2(-1716732746));
+        this.queryBuilder.BeginCopy(QueryBuilder.ParamSet.fyx);
+        this.queryBuilder.SetSource(sor, cn, StringTable.GetString2(-1716773040), org);
+        this.queryBuilder.SetReplaceKey(cn, StringTable.GetString2(-1716732746), StringTable.GetString2(-1716732746));
 
-        if (this.queryBuilder.fvw(out cmdText1) != 0)
+        if (this.queryBuilder.RunCopy(out cmdText1) != 0)
         {
             err += cmdText1;
             num1 = 2;
@@ -656,11 +656,11 @@ internal sealed class DatabaseQueries
         cn = StringTable.GetString2(-1716714607);
         sor = StringTable.GetString2(-1717095216);
 
-        this.queryBuilder.fvw(QueryBuilder.ParamSet.fyx);
-        this.queryBuilder.fvw(sor, cn, StringTable.GetString2(-1716773040), org);
-        this.queryBuilder.fvw(cn, StringTable.GetString2(-1716708578), StringTable.GetString2(-1716708578));
+        this.queryBuilder.BeginCopy(QueryBuilder.ParamSet.fyx);
+        this.queryBuilder.SetSource(sor, cn, StringTable.GetString2(-1716773040), org);
+        this.queryBuilder.SetReplaceKey(cn, StringTable.GetString2(-1716708578), StringTable.GetString2(-1716708578));
 
-        if (this.queryBuilder.fvw(out cmdText1) != 0)
+        if (this.queryBuilder.RunCopy(out cmdText1) != 0)
         {
             err += cmdText1;
             num1 = 2;
@@ -669,11 +669,11 @@ internal sealed class DatabaseQueries
         cn = StringTable.GetString2(-1716711208);
         sor = StringTable.GetString2(-1717095410);
 
-        this.queryBuilder.fvw(QueryBuilder.ParamSet.fyx);
-        this.queryBuilder.fvw(sor, cn, StringTable.GetString2(-1716773040), org);
-        this.queryBuilder.fvw(cn, StringTable.GetString2(-1716732746), StringTable.GetString2(-1716732746));
+        this.queryBuilder.BeginCopy(QueryBuilder.ParamSet.fyx);
+        this.queryBuilder.SetSource(sor, cn, StringTable.GetString2(-1716773040), org);
+        this.queryBuilder.SetReplaceKey(cn, StringTable.GetString2(-1716732746), StringTable.GetString2(-1716732746));
 
-        if (this.queryBuilder.fvw(out cmdText1) != 0)
+        if (this.queryBuilder.RunCopy(out cmdText1) != 0)
         {
             err += cmdText1;
             num1 = 2;
@@ -682,11 +682,11 @@ internal sealed class DatabaseQueries
         cn = StringTable.GetString2(-1716711200);
         sor = StringTable.GetString2(-1717094568);
 
-        this.queryBuilder.fvw(QueryBuilder.ParamSet.fyx);
-        this.queryBuilder.fvw(sor, cn, StringTable.GetString2(-1716773040), org);
-        this.queryBuilder.fvw(cn, StringTable.GetString2(-1716732746), StringTable.GetString2(-1716732746));
+        this.queryBuilder.BeginCopy(QueryBuilder.ParamSet.fyx);
+        this.queryBuilder.SetSource(sor, cn, StringTable.GetString2(-1716773040), org);
+        this.queryBuilder.SetReplaceKey(cn, StringTable.GetString2(-1716732746), StringTable.GetString2(-1716732746));
 
-        if (this.queryBuilder.fvw(out cmdText1) != 0)
+        if (this.queryBuilder.RunCopy(out cmdText1) != 0)
         {
             err += cmdText1;
             num1 = 2;
@@ -696,11 +696,11 @@ internal sealed class DatabaseQueries
         cn = StringTable.GetString2(-1716726847);
         sor = StringTable.GetString2(-1717094758);
 
-        this.queryBuilder.fvw(QueryBuilder.ParamSet.fyx);
-        this.queryBuilder.fvw(sor, cn, StringTable.GetString2(-1716773040), org);
-        this.queryBuilder.fvw(cn, StringTable.GetString2(-1716729135), StringTable.GetString2(-1716729135));
+        this.queryBuilder.BeginCopy(QueryBuilder.ParamSet.fyx);
+        this.queryBuilder.SetSource(sor, cn, StringTable.GetString2(-1716773040), org);
+        this.queryBuilder.SetReplaceKey(cn, StringTable.GetString2(-1716729135), StringTable.GetString2(-1716729135));
 
-        if (this.queryBuilder.fvw(out cmdText1) != 0)
+        if (this.queryBuilder.RunCopy(out cmdText1) != 0)
         {
             err += cmdText1;
             num1 = 2;
@@ -719,11 +719,11 @@ internal sealed class DatabaseQueries
         int pass = 0;
         string sor = StringTable.GetString2(-1717095968);
 
-        this.queryBuilder.fvw(QueryBuilder.ParamSet.fyx);
-        this.queryBuilder.fvw(sor, cn, StringTable.GetString2(-1716773040), data);
-        this.queryBuilder.fvw(cn, StringTable.GetString2(-1716732746), StringTable.GetString2(-1716732746));
+        this.queryBuilder.BeginCopy(QueryBuilder.ParamSet.fyx);
+        this.queryBuilder.SetSource(sor, cn, StringTable.GetString2(-1716773040), data);
+        this.queryBuilder.SetReplaceKey(cn, StringTable.GetString2(-1716732746), StringTable.GetString2(-1716732746));
 
-        if (this.queryBuilder.fvw(out err) != 0)
+        if (this.queryBuilder.RunCopy(out err) != 0)
         {
             cmdText += err;
             pass = 2;
@@ -742,11 +742,11 @@ internal sealed class DatabaseQueries
         int pass = 0;
         string sor = StringTable.GetString2(-1717096129);
 
-        this.queryBuilder.fvw(QueryBuilder.ParamSet.fyx);
-        this.queryBuilder.fvw(sor, cn, StringTable.GetString2(-1716773040), data);
-        this.queryBuilder.fvw(cn, StringTable.GetString2(-1716729135), StringTable.GetString2(-1716729135));
+        this.queryBuilder.BeginCopy(QueryBuilder.ParamSet.fyx);
+        this.queryBuilder.SetSource(sor, cn, StringTable.GetString2(-1716773040), data);
+        this.queryBuilder.SetReplaceKey(cn, StringTable.GetString2(-1716729135), StringTable.GetString2(-1716729135));
 
-        if (this.queryBuilder.fvw(out err) != 0)
+        if (this.queryBuilder.RunCopy(out err) != 0)
         {
             cmdText += err;
             pass = 2;
@@ -765,11 +765,11 @@ internal sealed class DatabaseQueries
         int pass = 0;
         string sor = StringTable.GetString2(-1717096363);
 
-        this.queryBuilder.fvw(QueryBuilder.ParamSet.fyx);
-        this.queryBuilder.fvw(sor, cn, StringTable.GetString2(-1716773040), Filt1);
-        this.queryBuilder.fvw(cn, StringTable.GetString2(-1716732746), StringTable.GetString2(-1716732746));
+        this.queryBuilder.BeginCopy(QueryBuilder.ParamSet.fyx);
+        this.queryBuilder.SetSource(sor, cn, StringTable.GetString2(-1716773040), Filt1);
+        this.queryBuilder.SetReplaceKey(cn, StringTable.GetString2(-1716732746), StringTable.GetString2(-1716732746));
 
-        if (this.queryBuilder.fvw(out err) != 0)
+        if (this.queryBuilder.RunCopy(out err) != 0)
         {
             cmdText += err;
             pass = 2;
@@ -788,11 +788,11 @@ internal sealed class DatabaseQueries
         int pass = 0;
         string sor = StringTable.GetString2(-1717095478);
 
-        this.queryBuilder.fvw(QueryBuilder.ParamSet.fyx);
-        this.queryBuilder.fvw(sor, cn, StringTable.GetString2(-1716773040), Filt2);
-        this.queryBuilder.fvw(cn, StringTable.GetString2(-1716732746), StringTable.GetString2(-1716732746));
+        this.queryBuilder.BeginCopy(QueryBuilder.ParamSet.fyx);
+        this.queryBuilder.SetSource(sor, cn, StringTable.GetString2(-1716773040), Filt2);
+        this.queryBuilder.SetReplaceKey(cn, StringTable.GetString2(-1716732746), StringTable.GetString2(-1716732746));
 
-        if (this.queryBuilder.fvw(out err) != 0)
+        if (this.queryBuilder.RunCopy(out err) != 0)
         {
             cmdText += err;
             pass = 2;
@@ -811,11 +811,11 @@ internal sealed class DatabaseQueries
         int pass = 0;
         string sor = StringTable.GetString2(-1717095654);
 
-        this.queryBuilder.fvw(QueryBuilder.ParamSet.fyx);
-        this.queryBuilder.fvw(sor, cn, StringTable.GetString2(-1716773040), Filt3);
-        this.queryBuilder.fvw(cn, StringTable.GetString2(-1716732746), StringTable.GetString2(-1716732746));
+        this.queryBuilder.BeginCopy(QueryBuilder.ParamSet.fyx);
+        this.queryBuilder.SetSource(sor, cn, StringTable.GetString2(-1716773040), Filt3);
+        this.queryBuilder.SetReplaceKey(cn, StringTable.GetString2(-1716732746), StringTable.GetString2(-1716732746));
 
-        if (this.queryBuilder.fvw(out err) != 0)
+        if (this.queryBuilder.RunCopy(out err) != 0)
         {
             cmdText += err;
             pass = 2;
@@ -851,11 +851,11 @@ internal sealed class DatabaseQueries
         cn = StringTable.GetString2(-1716711177);
         sor = StringTable.GetString2(-1717095827);
 
-        this.queryBuilder.fvw(QueryBuilder.ParamSet.fyx);
-        this.queryBuilder.fvw(sor, cn, StringTable.GetString2(-1716773040), org);
-        this.queryBuilder.fvw(cn, StringTable.GetString2(-1716732746), StringTable.GetString2(-1716732746));
+        this.queryBuilder.BeginCopy(QueryBuilder.ParamSet.fyx);
+        this.queryBuilder.SetSource(sor, cn, StringTable.GetString2(-1716773040), org);
+        this.queryBuilder.SetReplaceKey(cn, StringTable.GetString2(-1716732746), StringTable.GetString2(-1716732746));
 
-        if (this.queryBuilder.fvw(out cmdText1) != 0)
+        if (this.queryBuilder.RunCopy(out cmdText1) != 0)
         {
             err += cmdText1;
             num1 = 2;
@@ -864,11 +864,11 @@ internal sealed class DatabaseQueries
         cn = StringTable.GetString2(-1716714607);
         sor = StringTable.GetString2(-1717092957);
 
-        this.queryBuilder.fvw(QueryBuilder.ParamSet.fyx);
-        this.queryBuilder.fvw(sor, cn, StringTable.GetString2(-1716773040), org);
-        this.queryBuilder.fvw(cn, StringTable.GetString2(-1716708578), StringTable.GetString2(-1716708578));
+        this.queryBuilder.BeginCopy(QueryBuilder.ParamSet.fyx);
+        this.queryBuilder.SetSource(sor, cn, StringTable.GetString2(-1716773040), org);
+        this.queryBuilder.SetReplaceKey(cn, StringTable.GetString2(-1716708578), StringTable.GetString2(-1716708578));
 
-        if (this.queryBuilder.fvw(out cmdText1) != 0)
+        if (this.queryBuilder.RunCopy(out cmdText1) != 0)
         {
             err += cmdText1;
             num1 = 2;
@@ -877,11 +877,11 @@ internal sealed class DatabaseQueries
         cn = StringTable.GetString2(-1716711208);
         sor = StringTable.GetString2(-1717093165);
 
-        this.queryBuilder.fvw(QueryBuilder.ParamSet.fyx);
-        this.queryBuilder.fvw(sor, cn, StringTable.GetString2(-1716773040), org);
-        this.queryBuilder.fvw(cn, StringTable.GetString2(-1716732746), StringTable.GetString2(-1716732746));
+        this.queryBuilder.BeginCopy(QueryBuilder.ParamSet.fyx);
+        this.queryBuilder.SetSource(sor, cn, StringTable.GetString2(-1716773040), org);
+        this.queryBuilder.SetReplaceKey(cn, StringTable.GetString2(-1716732746), StringTable.GetString2(-1716732746));
 
-        if (this.queryBuilder.fvw(out cmdText1) != 0)
+        if (this.queryBuilder.RunCopy(out cmdText1) != 0)
         {
             err += cmdText1;
             num1 = 2;
@@ -890,11 +890,11 @@ internal sealed class DatabaseQueries
         cn = StringTable.GetString2(-1716711200);
         sor = StringTable.GetString2(-1717093330);
 
-        this.queryBuilder.fvw(QueryBuilder.ParamSet.fyx);
-        this.queryBuilder.fvw(sor, cn, StringTable.GetString2(-1716773040), org);
-        this.queryBuilder.fvw(cn, StringTable.GetString2(-1716732746), StringTable.GetString2(-1716732746));
+        this.queryBuilder.BeginCopy(QueryBuilder.ParamSet.fyx);
+        this.queryBuilder.SetSource(sor, cn, StringTable.GetString2(-1716773040), org);
+        this.queryBuilder.SetReplaceKey(cn, StringTable.GetString2(-1716732746), StringTable.GetString2(-1716732746));
 
-        if (this.queryBuilder.fvw(out cmdText1) != 0)
+        if (this.queryBuilder.RunCopy(out cmdText1) != 0)
         {
             err += cmdText1;
             num1 = 2;
@@ -903,11 +903,11 @@ internal sealed class DatabaseQueries
         cn = StringTable.GetString2(-1716726847);
         sor = StringTable.GetString2(-1717092511);
 
-        this.queryBuilder.fvw(QueryBuilder.ParamSet.fyx);
-        this.queryBuilder.fvw(sor, cn, StringTable.GetString2(-1716773040), org);
-        this.queryBuilder.fvw(cn, StringTable.GetString2(-1716729135), StringTable.GetString2(-1716729135));
+        this.queryBuilder.BeginCopy(QueryBuilder.ParamSet.fyx);
+        this.queryBuilder.SetSource(sor, cn, StringTable.GetString2(-1716773040), org);
+        this.queryBuilder.SetReplaceKey(cn, StringTable.GetString2(-1716729135), StringTable.GetString2(-1716729135));
 
-        if (this.queryBuilder.fvw(out cmdText1) != 0)
+        if (this.queryBuilder.RunCopy(out cmdText1) != 0)
         {
             err += cmdText1;
             num1 = 2;
@@ -929,11 +929,11 @@ internal sealed class DatabaseQueries
         int pass = 0;
         string sor = StringTable.GetString2(-1717092711);
 
-        this.queryBuilder.fvw(QueryBuilder.ParamSet.fyx);
-        this.queryBuilder.fvw(sor, cn, StringTable.GetString2(-1716773040), org);
-        this.queryBuilder.fvw(cn, StringTable.GetString2(-1716732746), StringTable.GetString2(-1716732746));
+        this.queryBuilder.BeginCopy(QueryBuilder.ParamSet.fyx);
+        this.queryBuilder.SetSource(sor, cn, StringTable.GetString2(-1716773040), org);
+        this.queryBuilder.SetReplaceKey(cn, StringTable.GetString2(-1716732746), StringTable.GetString2(-1716732746));
 
-        if (this.queryBuilder.fvw(out cmdText) != 0)
+        if (this.queryBuilder.RunCopy(out cmdText) != 0)
         {
             err += cmdText;
             pass = 2;
@@ -956,10 +956,10 @@ internal sealed class DatabaseQueries
         int pass = 0;
         string sor = StringTable.GetString2(-1717093911);
 
-        this.queryBuilder.fvw(QueryBuilder.ParamSet.fyy);
-        this.queryBuilder.fvw(sor, cn, StringTable.GetString2(-1716773040), value);
+        this.queryBuilder.BeginCopy(QueryBuilder.ParamSet.fyy);
+        this.queryBuilder.SetSource(sor, cn, StringTable.GetString2(-1716773040), value);
 
-        if (this.queryBuilder.fvw(out cmdText) != 0)
+        if (this.queryBuilder.RunCopy(out cmdText) != 0)
         {
             err += cmdText;
             pass = 2;
@@ -978,10 +978,10 @@ internal sealed class DatabaseQueries
         int pass = 0;
         string sor = StringTable.GetString2(-1717094015);
 
-        this.queryBuilder.fvw(QueryBuilder.ParamSet.fyy);
-        this.queryBuilder.fvw(sor, cn, StringTable.GetString2(-1716773040), value);
+        this.queryBuilder.BeginCopy(QueryBuilder.ParamSet.fyy);
+        this.queryBuilder.SetSource(sor, cn, StringTable.GetString2(-1716773040), value);
 
-        if (this.queryBuilder.fvw(out cmdText) != 0)
+        if (this.queryBuilder.RunCopy(out cmdText) != 0)
         {
             err += cmdText;
             pass = 2;
@@ -1000,10 +1000,10 @@ internal sealed class DatabaseQueries
         int pass = 0;
         string sor = StringTable.GetString2(-1717094169);
 
-        this.queryBuilder.fvw(QueryBuilder.ParamSet.fyy);
-        this.queryBuilder.fvw(sor, cn, StringTable.GetString2(-1716773040), value);
+        this.queryBuilder.BeginCopy(QueryBuilder.ParamSet.fyy);
+        this.queryBuilder.SetSource(sor, cn, StringTable.GetString2(-1716773040), value);
 
-        if (this.queryBuilder.fvw(out cmdText) != 0)
+        if (this.queryBuilder.RunCopy(out cmdText) != 0)
         {
             err += cmdText;
             pass = 2;
@@ -1022,10 +1022,10 @@ internal sealed class DatabaseQueries
         int pass = 0;
         string sor = StringTable.GetString2(-1717094251);
 
-        this.queryBuilder.fvw(QueryBuilder.ParamSet.fyy);
-        this.queryBuilder.fvw(sor, cn, StringTable.GetString2(-1716773040), value);
+        this.queryBuilder.BeginCopy(QueryBuilder.ParamSet.fyy);
+        this.queryBuilder.SetSource(sor, cn, StringTable.GetString2(-1716773040), value);
 
-        if (this.queryBuilder.fvw(out cmdText) != 0)
+        if (this.queryBuilder.RunCopy(out cmdText) != 0)
         {
             err += cmdText;
             pass = 2;
@@ -1044,12 +1044,12 @@ internal sealed class DatabaseQueries
         int pass = 0;
         string sor = StringTable.GetString2(-1717093396);
 
-        this.queryBuilder.fvw(QueryBuilder.ParamSet.fyy);
+        this.queryBuilder.BeginCopy(QueryBuilder.ParamSet.fyy);
         // Unlike its neighbours, this binds value under the column entry used by the BuildQuery
         // methods, not under the shared key entry.
-        this.queryBuilder.fvw(sor, cn, StringTable.GetString2(-1716732746), value);
+        this.queryBuilder.SetSource(sor, cn, StringTable.GetString2(-1716732746), value);
 
-        if (this.queryBuilder.fvw(out cmdText) != 0)
+        if (this.queryBuilder.RunCopy(out cmdText) != 0)
         {
             err += cmdText;
             pass = 2;
@@ -1068,10 +1068,10 @@ internal sealed class DatabaseQueries
         int pass = 0;
         string sor = StringTable.GetString2(-1717093500);
 
-        this.queryBuilder.fvw(QueryBuilder.ParamSet.fyy);
-        this.queryBuilder.fvw(sor, cn, StringTable.GetString2(-1716773040), value);
+        this.queryBuilder.BeginCopy(QueryBuilder.ParamSet.fyy);
+        this.queryBuilder.SetSource(sor, cn, StringTable.GetString2(-1716773040), value);
 
-        if (this.queryBuilder.fvw(out cmdText) != 0)
+        if (this.queryBuilder.RunCopy(out cmdText) != 0)
         {
             err += cmdText;
             pass = 2;
@@ -1090,10 +1090,10 @@ internal sealed class DatabaseQueries
         int pass = 0;
         string sor = StringTable.GetString2(-1717093597);
 
-        this.queryBuilder.fvw(QueryBuilder.ParamSet.fyy);
-        this.queryBuilder.fvw(sor, cn, StringTable.GetString2(-1716773040), value);
+        this.queryBuilder.BeginCopy(QueryBuilder.ParamSet.fyy);
+        this.queryBuilder.SetSource(sor, cn, StringTable.GetString2(-1716773040), value);
 
-        if (this.queryBuilder.fvw(out cmdText) != 0)
+        if (this.queryBuilder.RunCopy(out cmdText) != 0)
         {
             err += cmdText;
             pass = 2;
@@ -1112,10 +1112,10 @@ internal sealed class DatabaseQueries
         int pass = 0;
         string sor = StringTable.GetString2(-1717093790);
 
-        this.queryBuilder.fvw(QueryBuilder.ParamSet.fyy);
-        this.queryBuilder.fvw(sor, cn, StringTable.GetString2(-1716773040), value);
+        this.queryBuilder.BeginCopy(QueryBuilder.ParamSet.fyy);
+        this.queryBuilder.SetSource(sor, cn, StringTable.GetString2(-1716773040), value);
 
-        if (this.queryBuilder.fvw(out cmdText) != 0)
+        if (this.queryBuilder.RunCopy(out cmdText) != 0)
         {
             err += cmdText;
             pass = 2;
@@ -1134,10 +1134,10 @@ internal sealed class DatabaseQueries
         int pass = 0;
         string sor = StringTable.GetString2(-1717107298);
 
-        this.queryBuilder.fvw(QueryBuilder.ParamSet.fyy);
-        this.queryBuilder.fvw(sor, cn, StringTable.GetString2(-1716773040), value);
+        this.queryBuilder.BeginCopy(QueryBuilder.ParamSet.fyy);
+        this.queryBuilder.SetSource(sor, cn, StringTable.GetString2(-1716773040), value);
 
-        if (this.queryBuilder.fvw(out cmdText) != 0)
+        if (this.queryBuilder.RunCopy(out cmdText) != 0)
         {
             err += cmdText;
             pass = 2;
@@ -1156,10 +1156,10 @@ internal sealed class DatabaseQueries
         int pass = 0;
         string sor = StringTable.GetString2(-1717107379);
 
-        this.queryBuilder.fvw(QueryBuilder.ParamSet.fyy);
-        this.queryBuilder.fvw(sor, cn, StringTable.GetString2(-1716773040), value);
+        this.queryBuilder.BeginCopy(QueryBuilder.ParamSet.fyy);
+        this.queryBuilder.SetSource(sor, cn, StringTable.GetString2(-1716773040), value);
 
-        if (this.queryBuilder.fvw(out cmdText) != 0)
+        if (this.queryBuilder.RunCopy(out cmdText) != 0)
         {
             err += cmdText;
             pass = 2;
@@ -1178,10 +1178,10 @@ internal sealed class DatabaseQueries
         int pass = 0;
         string sor = StringTable.GetString2(-1717107471);
 
-        this.queryBuilder.fvw(QueryBuilder.ParamSet.fyy);
-        this.queryBuilder.fvw(sor, cn, StringTable.GetString2(-1716773040), value);
+        this.queryBuilder.BeginCopy(QueryBuilder.ParamSet.fyy);
+        this.queryBuilder.SetSource(sor, cn, StringTable.GetString2(-1716773040), value);
 
-        if (this.queryBuilder.fvw(out cmdText) != 0)
+        if (this.queryBuilder.RunCopy(out cmdText) != 0)
         {
             err += cmdText;
             pass = 2;
@@ -1200,12 +1200,12 @@ internal sealed class DatabaseQueries
         int pass = 0;
         string sor = StringTable.GetString2(-1717107610);
 
-        this.queryBuilder.fvw(QueryBuilder.ParamSet.fyy);
+        this.queryBuilder.BeginCopy(QueryBuilder.ParamSet.fyy);
         // This method and RunOptionAa and RunOptionAb bind value under a different key entry from
         // the earlier RunOption methods.
-        this.queryBuilder.fvw(sor, cn, StringTable.GetString2(-1716715163), value);
+        this.queryBuilder.SetSource(sor, cn, StringTable.GetString2(-1716715163), value);
 
-        if (this.queryBuilder.fvw(out cmdText) != 0)
+        if (this.queryBuilder.RunCopy(out cmdText) != 0)
         {
             err += cmdText;
             pass = 2;
@@ -1227,11 +1227,11 @@ internal sealed class DatabaseQueries
         int pass = 0;
         string sor = StringTable.GetString2(-1717107706);
 
-        this.queryBuilder.fvw(QueryBuilder.ParamSet.fyx);
-        this.queryBuilder.fvw(sor, cn, StringTable.GetString2(-1716715163), value);
-        this.queryBuilder.fvw(cn, StringTable.GetString2(-1716721456), StringTable.GetString2(-1716721456));
+        this.queryBuilder.BeginCopy(QueryBuilder.ParamSet.fyx);
+        this.queryBuilder.SetSource(sor, cn, StringTable.GetString2(-1716715163), value);
+        this.queryBuilder.SetReplaceKey(cn, StringTable.GetString2(-1716721456), StringTable.GetString2(-1716721456));
 
-        if (this.queryBuilder.fvw(out cmdText) != 0)
+        if (this.queryBuilder.RunCopy(out cmdText) != 0)
         {
             err += cmdText;
             pass = 2;
@@ -1250,10 +1250,10 @@ internal sealed class DatabaseQueries
         int pass = 0;
         string sor = StringTable.GetString2(-1717106845);
 
-        this.queryBuilder.fvw(QueryBuilder.ParamSet.fyy);
-        this.queryBuilder.fvw(sor, cn, StringTable.GetString2(-1716715163), value);
+        this.queryBuilder.BeginCopy(QueryBuilder.ParamSet.fyy);
+        this.queryBuilder.SetSource(sor, cn, StringTable.GetString2(-1716715163), value);
 
-        if (this.queryBuilder.fvw(out cmdText) != 0)
+        if (this.queryBuilder.RunCopy(out cmdText) != 0)
         {
             err += cmdText;
             pass = 2;

@@ -9,16 +9,16 @@ internal sealed partial class QueryBuilder
     /// <summary>
     /// Tells whether the back-office item table holds a row with itemCode.
     /// </summary>
-    public bool anqa(string itemCode)
+    public bool ItemExists(string itemCode)
     {
-        return anqc(StringTable.GetString2(-1716726847), StringTable.GetString2(-1716729135), itemCode);
+        return RowExists(StringTable.GetString2(-1716726847), StringTable.GetString2(-1716729135), itemCode);
     }
 
     /// <summary>
     /// The type (alias) the back-office row of table with that code holds now; empty when there is
     /// no such row or the lookup fails.
     /// </summary>
-    public string anpz(string table, string code)
+    public string CurrentType(string table, string code)
     {
         DataTable rows = new PostgresAccess(connectionHelper).SelectTable(table, StringTable.GetString2(-1716773040), code);
         if (rows == null || rows.Rows.Count == 0 || !rows.Columns.Contains(StringTable.GetString2(-1716755260)))
@@ -29,7 +29,7 @@ internal sealed partial class QueryBuilder
     /// <summary>
     /// The quantity of itemCode already posted in table for the document (0 when none).
     /// </summary>
-    public decimal fvx(string table, string documentNo, string itemCode)
+    public decimal PostedQuantityByDocument(string table, string documentNo, string itemCode)
     {
         return PostedQuantity(table, StringTable.GetString2(-1716732746), documentNo, itemCode, StringTable.GetString2(-1716988109));
     }
@@ -37,7 +37,7 @@ internal sealed partial class QueryBuilder
     /// <summary>
     /// The quantity of itemCode already posted in table for the record with that code (0 when none).
     /// </summary>
-    public decimal anqb(string table, string code, string itemCode)
+    public decimal PostedQuantityByCode(string table, string code, string itemCode)
     {
         return PostedQuantity(table, StringTable.GetString2(-1716773040), code, itemCode, StringTable.GetString2(-1716778572));
     }
@@ -45,7 +45,7 @@ internal sealed partial class QueryBuilder
     /// <summary>
     /// The kind of the item with itemCode in the local file of session; empty when it is not there.
     /// </summary>
-    public string fvw(SqlSession session, string itemCode)
+    public string LocalItemKind(SqlSession session, string itemCode)
     {
         // The table and column names come from the program's code; the item code is a parameter.
         session.Prepare("select " + StringTable.GetString2(-1716776633) + " from " + StringTable.GetString2(-1716726847)

@@ -5,12 +5,12 @@ using System.Data;
 /// <summary>
 /// The work of the builder, which moves rows between the back-office database (PostgreSQL,
 /// through connectionHelper) and the local SQLite file (session):
-/// - copying: fvw(mode), fvw(sourceSql, targetTable[, parameter, value]), optionally
-///   fvw(targetTable, targetKey, sourceKey), then fvw(out error) reads the rows from the
+/// - copying: BeginCopy(mode), SetSource(sourceSql, targetTable[, parameter, value]), optionally
+///   SetReplaceKey(targetTable, targetKey, sourceKey), then RunCopy(out error) reads the rows from the
 ///   back-office database and writes them into the file's table, replacing the rows whose key
 ///   matches;
-/// - queueing: fvw(table) or fvw(table, keyValues, joinWords), optionally fvw(values), then
-///   fvw(ref batch, row) queues an insert (or a keyed update) of a local row into a back-office
+/// - queueing: SetTarget(table) or SetTarget(table, keyValues, joinWords), optionally SetValues(values), then
+///   QueueRow(ref batch, row) queues an insert (or a keyed update) of a local row into a back-office
 ///   batch.
 /// </summary>
 internal sealed partial class QueryBuilder
@@ -31,7 +31,7 @@ internal sealed partial class QueryBuilder
     /// <summary>
     /// Starts setting up a copy of the given kind.
     /// </summary>
-    public void fvw(ParamSet kind)
+    public void BeginCopy(ParamSet kind)
     {
         Parameters = kind;
         tableName = string.Empty;
@@ -44,25 +44,25 @@ internal sealed partial class QueryBuilder
     /// <summary>
     /// The back-office query whose rows are copied, and the file's table they go to.
     /// </summary>
-    public void fvw(string sourceSql, string targetTable)
+    public void SetSource(string sourceSql, string targetTable)
     {
         selectClause = sourceSql;
         tableName = targetTable;
     }
 
     /// <summary>
-    /// As fvw(sourceSql, targetTable), with one parameter of the query.
+    /// As SetSource(sourceSql, targetTable), with one parameter of the query.
     /// </summary>
-    public void fvw(string sourceSql, string targetTable, string parameterName, object value)
+    public void SetSource(string sourceSql, string targetTable, string parameterName, object value)
     {
-        fvw(sourceSql, targetTable);
+        SetSource(sourceSql, targetTable);
         parameterValues[parameterName] = value;
     }
 
     /// <summary>
     /// Copied rows replace the rows of the target table whose targetKey equals the row's sourceKey.
     /// </summary>
-    public void fvw(string targetTable, string targetKey, string sourceKey)
+    public void SetReplaceKey(string targetTable, string targetKey, string sourceKey)
     {
         tableName = targetTable;
         columnMap[targetKey] = sourceKey;
@@ -71,7 +71,7 @@ internal sealed partial class QueryBuilder
     /// <summary>
     /// Runs the copy set up. Returns 0, or 1 with the error text (named after the table) in error.
     /// </summary>
-    public int fvw(out string error)
+    public int RunCopy(out string error)
     {
         error = string.Empty;
         PostgresAccess source = new PostgresAccess(connectionHelper);
@@ -123,7 +123,7 @@ internal sealed partial class QueryBuilder
     /// <summary>
     /// The next queued row is inserted into table.
     /// </summary>
-    public void fvw(string table)
+    public void SetTarget(string table)
     {
         tableName = table;
         columnMap = new Dictionary<string, string>();
@@ -135,9 +135,9 @@ internal sealed partial class QueryBuilder
     /// The next queued row updates the rows of table whose columns hold the given values; each
     /// condition is followed by its joining word (AND when none is given, nothing after the last).
     /// </summary>
-    public void fvw(string table, Dictionary<string, string> keyValues, string[] joinWords)
+    public void SetTarget(string table, Dictionary<string, string> keyValues, string[] joinWords)
     {
-        fvw(table);
+        SetTarget(table);
         columnMap = new Dictionary<string, string>(keyValues);
         columns = joinWords;
     }
@@ -145,7 +145,7 @@ internal sealed partial class QueryBuilder
     /// <summary>
     /// Values written instead of (or besides) the row's own columns.
     /// </summary>
-    public void fvw(Dictionary<string, object> values)
+    public void SetValues(Dictionary<string, object> values)
     {
         parameterValues = new Dictionary<string, object>(values);
     }
@@ -153,7 +153,7 @@ internal sealed partial class QueryBuilder
     /// <summary>
     /// Queues the row's insert, or keyed update, into the batch.
     /// </summary>
-    public void fvw(ref QueryBuilder2 batch, DataRow row)
+    public void QueueRow(ref QueryBuilder2 batch, DataRow row)
     {
         batch.BeginStatement(columnMap.Count == 0 ? QueryBuilder2.QueryMode.Insert : QueryBuilder2.QueryMode.Update, tableName);
         foreach (DataColumn column in row.Table.Columns)
@@ -180,7 +180,7 @@ internal sealed partial class QueryBuilder
     /// <summary>
     /// Tells whether table holds a row whose column equals value.
     /// </summary>
-    public bool anqc(string table, string column, object value)
+    public bool RowExists(string table, string column, object value)
     {
         return new PostgresAccess(connectionHelper).CheckExists(table, column, value) > 0;
     }
@@ -188,7 +188,7 @@ internal sealed partial class QueryBuilder
     /// <summary>
     /// Counts the rows of table whose column equals value (-1 when the lookup fails).
     /// </summary>
-    public int anqd(string column, object value, string table)
+    public int CountRows(string column, object value, string table)
     {
         return new PostgresAccess(connectionHelper).CheckExists(table, column, value);
     }

@@ -204,8 +204,8 @@ internal sealed class RecordValidator2 {
             // Rows with an empty key are never queued, even when the server has no match for them.
             if (remote.Rows.Count == 0 && !key.Equals(string.Empty)) {
                 // The table is set before the row is added, so each queued row goes to this table.
-                this.queryBuilder.fvw(table);
-                this.queryBuilder.fvw(ref batch, row);
+                this.queryBuilder.SetTarget(table);
+                this.queryBuilder.QueueRow(ref batch, row);
             }
         }
         status = 0;
@@ -220,7 +220,7 @@ internal sealed class RecordValidator2 {
         return message;
     }
     /// <summary>
-    /// This check goes through queryBuilder.anqc rather than a direct remote query. As a result it
+    /// This check goes through queryBuilder.RowExists rather than a direct remote query. As a result it
     /// has no status 2 path, and an empty key is not filtered out before the check. status is 0 on
     /// success and 1 on batch failure.
     /// </summary>
@@ -231,9 +231,9 @@ internal sealed class RecordValidator2 {
         string message = string.Empty;
         foreach (DataRow row in this.localSession.QueryTable(StringTable.GetString2(-1717083634)).Rows) {
             string key = BeepPlayer.aoys(row[StringTable.GetString2(-1716708561)]);
-            if (!this.queryBuilder.anqc(table, StringTable.GetString2(-1716708561), key)) {
-                this.queryBuilder.fvw(table);
-                this.queryBuilder.fvw(ref batch, row);
+            if (!this.queryBuilder.RowExists(table, StringTable.GetString2(-1716708561), key)) {
+                this.queryBuilder.SetTarget(table);
+                this.queryBuilder.QueueRow(ref batch, row);
             }
         }
         status = 0;
@@ -266,8 +266,8 @@ internal sealed class RecordValidator2 {
                 return message = table + StringTable.GetString2(-1717080812);
             }
             if (remote.Rows.Count == 0 && !key.Equals(string.Empty)) {
-                this.queryBuilder.fvw(table);
-                this.queryBuilder.fvw(ref batch, row);
+                this.queryBuilder.SetTarget(table);
+                this.queryBuilder.QueueRow(ref batch, row);
             }
         }
         status = 0;
@@ -299,8 +299,8 @@ internal sealed class RecordValidator2 {
                 return message = table + StringTable.GetString2(-1717080812);
             }
             if (remote.Rows.Count == 0 && !key.Equals(string.Empty)) {
-                this.queryBuilder.fvw(table);
-                this.queryBuilder.fvw(ref batch, row);
+                this.queryBuilder.SetTarget(table);
+                this.queryBuilder.QueueRow(ref batch, row);
             }
         }
         status = 0;
@@ -334,8 +334,8 @@ internal sealed class RecordValidator2 {
                 return message = table + StringTable.GetString2(-1717080812);
             }
             if (remote.Rows.Count == 0 && !key.Equals(string.Empty)) {
-                this.queryBuilder.fvw(table);
-                this.queryBuilder.fvw(ref batch, row);
+                this.queryBuilder.SetTarget(table);
+                this.queryBuilder.QueueRow(ref batch, row);
             }
         }
         status = 0;
@@ -367,8 +367,8 @@ internal sealed class RecordValidator2 {
                 return message = table + StringTable.GetString2(-1717080812);
             }
             if (remote.Rows.Count == 0 && !key.Equals(string.Empty)) {
-                this.queryBuilder.fvw(table);
-                this.queryBuilder.fvw(ref batch, row);
+                this.queryBuilder.SetTarget(table);
+                this.queryBuilder.QueueRow(ref batch, row);
             }
         }
         status = 0;
@@ -400,8 +400,8 @@ internal sealed class RecordValidator2 {
                 return message = table + StringTable.GetString2(-1717080812);
             }
             if (remote.Rows.Count == 0 && !key.Equals(string.Empty)) {
-                this.queryBuilder.fvw(table);
-                this.queryBuilder.fvw(ref batch, row);
+                this.queryBuilder.SetTarget(table);
+                this.queryBuilder.QueueRow(ref batch, row);
             }
         }
         status = 0;
@@ -426,9 +426,9 @@ internal sealed class RecordValidator2 {
             string key = BeepPlayer.aoys(row[StringTable.GetString2(-1716708578)]);
             BeepPlayer.aoys(row[StringTable.GetString2(-1716535732)]);
             BeepPlayer.aoys(row[StringTable.GetString2(-1716535748)]);
-            if (!this.queryBuilder.anqc(StringTable.GetString2(-1716714607), StringTable.GetString2(-1716708578), key)) {
-                this.queryBuilder.fvw(table);
-                this.queryBuilder.fvw(ref batch, row);
+            if (!this.queryBuilder.RowExists(StringTable.GetString2(-1716714607), StringTable.GetString2(-1716708578), key)) {
+                this.queryBuilder.SetTarget(table);
+                this.queryBuilder.QueueRow(ref batch, row);
             }
         }
         status = 0;
@@ -441,7 +441,7 @@ internal sealed class RecordValidator2 {
         return message;
     }
     /// <summary>
-    /// An upsert by key. anqa decides whether the row exists: new keys are queued as inserts, and
+    /// An upsert by key. RowExists decides whether the row exists: new keys are queued as inserts, and
     /// existing keys as updates conditioned on the key column. Either way, sessionKey is added as
     /// an extra column value. A null local result gives status 2 with nothing queued.
     /// </summary>
@@ -462,10 +462,10 @@ internal sealed class RecordValidator2 {
             // over into the next.
             Dictionary<string, object> extraValues = new Dictionary<string, object>();
             extraValues.Add(StringTable.GetString2(-1716606093), sessionKey);
-            if (!this.queryBuilder.anqc(table, StringTable.GetString2(-1716729135), key)) {
-                this.queryBuilder.fvw(table);
-                this.queryBuilder.fvw(extraValues);
-                this.queryBuilder.fvw(ref batch, row);
+            if (!this.queryBuilder.RowExists(table, StringTable.GetString2(-1716729135), key)) {
+                this.queryBuilder.SetTarget(table);
+                this.queryBuilder.SetValues(extraValues);
+                this.queryBuilder.QueueRow(ref batch, row);
             }
             else {
                 Dictionary<string, string> condition = new Dictionary<string, string>();
@@ -477,9 +477,9 @@ internal sealed class RecordValidator2 {
                 };
                 // The condition, extra values and row must be applied in this order, so that the
                 // queued statement is an update limited to this key.
-                this.queryBuilder.fvw(table, condition, excluded);
-                this.queryBuilder.fvw(extraValues);
-                this.queryBuilder.fvw(ref batch, row);
+                this.queryBuilder.SetTarget(table, condition, excluded);
+                this.queryBuilder.SetValues(extraValues);
+                this.queryBuilder.QueueRow(ref batch, row);
             }
         }
         status = 0;
@@ -541,8 +541,8 @@ internal sealed class RecordValidator2 {
                     return message = table + StringTable.GetString2(-1717080812);
                 }
                 if (remote.Rows.Count == 0) {
-                    this.queryBuilder.fvw(table);
-                    this.queryBuilder.fvw(ref batch, row);
+                    this.queryBuilder.SetTarget(table);
+                    this.queryBuilder.QueueRow(ref batch, row);
                 }
                 else {
                     Dictionary<string, string> condition = new Dictionary<string, string>();
@@ -550,8 +550,8 @@ internal sealed class RecordValidator2 {
                     string[] excluded = {
                         string.Empty
                     };
-                    this.queryBuilder.fvw(table, condition, excluded);
-                    this.queryBuilder.fvw(ref batch, row);
+                    this.queryBuilder.SetTarget(table, condition, excluded);
+                    this.queryBuilder.QueueRow(ref batch, row);
                 }
             }
             status = 0;
@@ -606,8 +606,8 @@ internal sealed class RecordValidator2 {
                     return message = table + StringTable.GetString2(-1717080812);
                 }
                 if (remote.Rows.Count == 0) {
-                    this.queryBuilder.fvw(table);
-                    this.queryBuilder.fvw(ref batch, row);
+                    this.queryBuilder.SetTarget(table);
+                    this.queryBuilder.QueueRow(ref batch, row);
                 }
                 else {
                     Dictionary<string, string> condition = new Dictionary<string, string>();
@@ -615,8 +615,8 @@ internal sealed class RecordValidator2 {
                     string[] excluded = {
                         string.Empty
                     };
-                    this.queryBuilder.fvw(table, condition, excluded);
-                    this.queryBuilder.fvw(ref batch, row);
+                    this.queryBuilder.SetTarget(table, condition, excluded);
+                    this.queryBuilder.QueueRow(ref batch, row);
                 }
             }
             status = 0;
@@ -671,8 +671,8 @@ internal sealed class RecordValidator2 {
                     return message = table + StringTable.GetString2(-1717080812);
                 }
                 if (remote.Rows.Count == 0) {
-                    this.queryBuilder.fvw(table);
-                    this.queryBuilder.fvw(ref batch, row);
+                    this.queryBuilder.SetTarget(table);
+                    this.queryBuilder.QueueRow(ref batch, row);
                 }
                 else {
                     Dictionary<string, string> condition = new Dictionary<string, string>();
@@ -680,8 +680,8 @@ internal sealed class RecordValidator2 {
                     string[] excluded = {
                         string.Empty
                     };
-                    this.queryBuilder.fvw(table, condition, excluded);
-                    this.queryBuilder.fvw(ref batch, row);
+                    this.queryBuilder.SetTarget(table, condition, excluded);
+                    this.queryBuilder.QueueRow(ref batch, row);
                 }
             }
             status = 0;
@@ -736,8 +736,8 @@ internal sealed class RecordValidator2 {
                     return message = table + StringTable.GetString2(-1717080812);
                 }
                 if (remote.Rows.Count == 0) {
-                    this.queryBuilder.fvw(table);
-                    this.queryBuilder.fvw(ref batch, row);
+                    this.queryBuilder.SetTarget(table);
+                    this.queryBuilder.QueueRow(ref batch, row);
                 }
                 else {
                     Dictionary<string, string> condition = new Dictionary<string, string>();
@@ -745,8 +745,8 @@ internal sealed class RecordValidator2 {
                     string[] excluded = {
                         string.Empty
                     };
-                    this.queryBuilder.fvw(table, condition, excluded);
-                    this.queryBuilder.fvw(ref batch, row);
+                    this.queryBuilder.SetTarget(table, condition, excluded);
+                    this.queryBuilder.QueueRow(ref batch, row);
                 }
             }
             status = 0;
