@@ -63,7 +63,7 @@ public sealed class CopyTemplateDialog : XtraForm
     private void CopyTemplateDialog_Load(object sender, EventArgs e)
     {
         mydbc = new TableWriter(myPath);
-        mydbc.fwp();
+        mydbc.Open();
         LoadTemplates();
         txtName.Properties.Mask.MaskType = MaskType.RegEx;
         txtName.Properties.Mask.EditMask = StringTable.GetString2(-1716765541);
@@ -82,9 +82,9 @@ public sealed class CopyTemplateDialog : XtraForm
         {
             query = StringTable.GetString2(-1716767843) + myCategoryCode + StringTable.GetString2(-1716767955);
         }
-        mydbc.fwp(query);
-        mydbc.fwp(StringTable.GetString2(-1716768061), (object)myParent);
-        mydbc.fwp(StringTable.GetString2(-1716768056), ref table);
+        mydbc.SetQuery(query);
+        mydbc.AddValue(StringTable.GetString2(-1716768061), (object)myParent);
+        mydbc.Fill(StringTable.GetString2(-1716768056), ref table);
 
         cboTemplate.Properties.Items.Clear();
         myTemplateKeys.Clear();
@@ -151,14 +151,14 @@ public sealed class CopyTemplateDialog : XtraForm
         }
 
         error = string.Empty;
-        mydbc.fwp(TableWriter.WriteState.Insert, myCategoryCode);
-        mydbc.fwq(StringTable.GetString2(-1716764765), (object)myParent);
-        mydbc.fwq(StringTable.GetString2(-1716768066), (object)txtName.Text.Trim());
-        mydbc.fwq(StringTable.GetString2(-1716768083), (object)name);
-        mydbc.fwq(StringTable.GetString2(-1716764777), (object)myOwnerId);
-        mydbc.fwq(StringTable.GetString2(-1716768127), (object)0);
-        mydbc.fwq(StringTable.GetString2(-1716768098), (object)templateKey);
-        if (mydbc.fwp(out error) != 0)
+        mydbc.Prepare(TableWriter.WriteState.Insert, myCategoryCode);
+        mydbc.AddValue(StringTable.GetString2(-1716764765), (object)myParent);
+        mydbc.AddValue(StringTable.GetString2(-1716768066), (object)txtName.Text.Trim());
+        mydbc.AddValue(StringTable.GetString2(-1716768083), (object)name);
+        mydbc.AddValue(StringTable.GetString2(-1716764777), (object)myOwnerId);
+        mydbc.AddValue(StringTable.GetString2(-1716768127), (object)0);
+        mydbc.AddValue(StringTable.GetString2(-1716768098), (object)templateKey);
+        if (mydbc.Execute(out error) != 0)
         {
             MessageBox.Show(StringTable.GetString2(-1716764774) + error, StringTable.GetString2(-1716765203), MessageBoxButtons.OK, MessageBoxIcon.Hand);
             return;
@@ -177,7 +177,7 @@ public sealed class CopyTemplateDialog : XtraForm
 
     private void CopyTemplateDialog_FormClosed(object sender, FormClosedEventArgs e)
     {
-        mydbc.anqe();
+        mydbc.Close();
         mydbc = null;
     }
 

@@ -273,7 +273,7 @@ public sealed partial class ReportPickerControl : UserControl
 		
 		item.SetQuery( sqlQuery );
 
-		item.AddParameter(StringTable.GetString2(-1716768061), this.strUserCode);
+		item.AddValue(StringTable.GetString2(-1716768061), this.strUserCode);
 
         item.Fill(StringTable.GetString2(-1716768056), ref dtTables);
 

@@ -4,14 +4,14 @@ using System.Data;
 using System.Data.SQLite;
 
 /// <summary>
-/// The work of the writer on a local SQLite file: fwp() opens it, fwp(sql) with fwp(name, value)
-/// and fwp(tableName, ref table) read rows, fwp(kind, table) with fwq(name, value) and conditions
-/// builds an insert or delete that fwp(out error) runs (0 on success), anqe() closes the file.
+/// The work of the writer on a local SQLite file: Open() opens it, SetQuery(sql) with AddValue(name, value)
+/// and Fill(tableName, ref table) read rows, Prepare(kind, table) with AddValue(name, value) and conditions
+/// builds an insert or delete that Execute(out error) runs (0 on success), Close() closes the file.
 /// </summary>
 internal sealed partial class TableWriter
 {
     /// <summary>
-    /// Kind of statement built by fwp(kind, table).
+    /// Kind of statement built by Prepare(kind, table).
     /// </summary>
     public enum WriteState
     {
@@ -22,7 +22,7 @@ internal sealed partial class TableWriter
     /// Opens the file given to the constructor (a path, or an SQLite connection string).
     /// Returns 0, or 1 with the error kept.
     /// </summary>
-    public int fwp()
+    public int Open()
     {
         try
         {
@@ -41,7 +41,7 @@ internal sealed partial class TableWriter
     /// <summary>
     /// Closes the file.
     /// </summary>
-    public void anqe()
+    public void Close()
     {
         if (connection != null)
             connection.Close();
@@ -50,7 +50,7 @@ internal sealed partial class TableWriter
     /// <summary>
     /// Prepares a query; parameters added afterwards belong to it.
     /// </summary>
-    public void fwp(string sql)
+    public void SetQuery(string sql)
     {
         commandText = sql;
         fieldNames = new ArrayList();
@@ -58,18 +58,10 @@ internal sealed partial class TableWriter
     }
 
     /// <summary>
-    /// Adds a parameter of the prepared query.
-    /// </summary>
-    public void fwp(string name, object value)
-    {
-        fwq(name, value);
-    }
-
-    /// <summary>
     /// Runs the prepared query into a new table named tableName. Returns 0, or 1 with the error
     /// kept (the table is then left as it was).
     /// </summary>
-    public int fwp(string tableName, ref DataTable table)
+    public int Fill(string tableName, ref DataTable table)
     {
         try
         {
@@ -90,7 +82,7 @@ internal sealed partial class TableWriter
     /// <summary>
     /// Starts an insert into, or a delete from, table.
     /// </summary>
-    public void fwp(WriteState kind, string table)
+    public void Prepare(WriteState kind, string table)
     {
         state = kind;
         tableName = table;
@@ -104,7 +96,7 @@ internal sealed partial class TableWriter
     /// <summary>
     /// Adds a column value of the insert being built (or a parameter of the prepared query).
     /// </summary>
-    public void fwq(string name, object value)
+    public void AddValue(string name, object value)
     {
         if (fieldNames == null)
         {
@@ -132,7 +124,7 @@ internal sealed partial class TableWriter
     /// <summary>
     /// Runs the statement built. Returns 0, or 1 with the error text in error.
     /// </summary>
-    public int fwp(out string error)
+    public int Execute(out string error)
     {
         error = string.Empty;
         try
@@ -180,13 +172,4 @@ internal sealed partial class TableWriter
         }
         return command;
     }
-
-    // The other names the callers use for the same jobs.
-    public int Open() { return fwp(); }
-    public void Close() { anqe(); }
-    public void SetQuery(string sql) { fwp(sql); }
-    public void AddParameter(string name, object value) { fwp(name, value); }
-    public int Fill(string tableName, ref DataTable table) { return fwp(tableName, ref table); }
-    public void Prepare(WriteState kind, string table) { fwp(kind, table); }
-    public int Execute(out string error) { return fwp(out error); }
 }
