@@ -94,13 +94,6 @@ public sealed class DbConnectionHelper
         return connectionString;
     }
 
-    // The other names the callers use for BuildConnectionString.
-    public string aomd() { return BuildConnectionString(); }
-    public string CreateCopy() { return BuildConnectionString(); }
-    public string Copy() { return BuildConnectionString(); }
-    public string GetConnectionString() { return BuildConnectionString(); }
-    public string CreateConnection() { return BuildConnectionString(); }
-
     public void SetConnectionString(string in_connStr)
     {
         connectionString = in_connStr;

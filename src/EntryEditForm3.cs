@@ -1333,7 +1333,7 @@ public sealed class EntryEditForm3 : DevExpress.XtraEditors.XtraForm
         }
 
         ReferenceCache cache;
-        cache = new ReferenceCache(SharedState.CurrentSession.GetConnectionString());
+        cache = new ReferenceCache(SharedState.CurrentSession.BuildConnectionString());
         cache.ReloadDecimalValues();
         gridDirty = false;
     }

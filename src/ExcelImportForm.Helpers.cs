@@ -64,7 +64,7 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
 
         // A new cache over the shared session's connection reloads the codes, so later lookups see
         // rows the import added. This runs before the message box.
-        ReferenceCache cache = new ReferenceCache(SharedState.CurrentSession.CreateConnection());
+        ReferenceCache cache = new ReferenceCache(SharedState.CurrentSession.BuildConnectionString());
         cache.ReloadCodes();
 
         MessageBox.Show(this, StringTable.GetString2(-1716599685), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);

@@ -212,7 +212,7 @@ public sealed class ItemListForm : XtraForm
 		}.ShowDialog();
 		// After the dialog closes, categories are reloaded through a fresh copy of the session,
 		// leaving the shared session untouched.
-		ReferenceCache cache = new ReferenceCache(SharedState.CurrentSession.CreateCopy());
+		ReferenceCache cache = new ReferenceCache(SharedState.CurrentSession.BuildConnectionString());
 		cache.ReloadCategories();
 	}
 
@@ -241,7 +241,7 @@ public sealed class ItemListForm : XtraForm
 		{
 			ExtraInfo = remark
 		}.ShowDialog();
-		ReferenceCache cache = new ReferenceCache(SharedState.CurrentSession.CreateCopy());
+		ReferenceCache cache = new ReferenceCache(SharedState.CurrentSession.BuildConnectionString());
 		cache.ReloadCategories();
 	}
 
@@ -286,7 +286,7 @@ public sealed class ItemListForm : XtraForm
 			MessageBox.Show(StringTable.GetString2(-1716755775), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			return;
 		}
-		ReferenceCache cache = new ReferenceCache(SharedState.CurrentSession.CreateCopy());
+		ReferenceCache cache = new ReferenceCache(SharedState.CurrentSession.BuildConnectionString());
 		cache.ReloadCategories();
 	}
 

@@ -424,7 +424,7 @@ public sealed class ItemListForm2 : DevExpress.XtraEditors.XtraForm
                     gridView.DeleteRow(rowHandle);
                 } 
                 // Reloads shared reference data so other screens see the deletion.
-                ReferenceCache cache = new ReferenceCache(SharedState.CurrentSession.aomd());
+                ReferenceCache cache = new ReferenceCache(SharedState.CurrentSession.BuildConnectionString());
                 cache.ReloadConnect(); 
             }
             catch (DataException ex) 
@@ -443,7 +443,7 @@ public sealed class ItemListForm2 : DevExpress.XtraEditors.XtraForm
         this.ReloadData();
         
         //Refresh
-        ReferenceCache cache = new ReferenceCache(SharedState.CurrentSession.aomd());
+        ReferenceCache cache = new ReferenceCache(SharedState.CurrentSession.BuildConnectionString());
         cache.ReloadConnect();  
     }
 
@@ -470,7 +470,7 @@ public sealed class ItemListForm2 : DevExpress.XtraEditors.XtraForm
         this.ReloadData();
 
         //Refresh
-        ReferenceCache cache = new ReferenceCache(SharedState.CurrentSession.aomd());
+        ReferenceCache cache = new ReferenceCache(SharedState.CurrentSession.BuildConnectionString());
         cache.ReloadConnect();
     }
     

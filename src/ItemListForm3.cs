@@ -647,7 +647,7 @@ public sealed class ItemListForm3 : DevExpress.XtraEditors.XtraForm
 
         // Reloads the shared reference values after the dialog closes so other forms see the
         // change. This grid is not refreshed here.
-        ReferenceCache kps = new ReferenceCache(SharedState.CurrentSession.CreateConnection());
+        ReferenceCache kps = new ReferenceCache(SharedState.CurrentSession.BuildConnectionString());
         kps.ReloadDecimalValues();
         kps.ReloadByteValues();
     }
@@ -680,7 +680,7 @@ public sealed class ItemListForm3 : DevExpress.XtraEditors.XtraForm
         ItemEditForm afcfrmUbah = new ItemEditForm(selectedKode);
         afcfrmUbah.ShowDialog();
 
-        ReferenceCache kps = new ReferenceCache(SharedState.CurrentSession.CreateConnection());
+        ReferenceCache kps = new ReferenceCache(SharedState.CurrentSession.BuildConnectionString());
         kps.ReloadDecimalValues();
         kps.ReloadByteValues();
     }

@@ -379,7 +379,7 @@ public sealed class LedgerEntryForm2 : DevExpress.XtraEditors.XtraForm
         deTglJthTmp.DateTime = _tgl;
         deJatuhTempo.DateTime = _tgljthtmp;
 
-        ReferenceCache cache = new ReferenceCache(SharedState.CurrentSession.aomd());
+        ReferenceCache cache = new ReferenceCache(SharedState.CurrentSession.BuildConnectionString());
         cache.ReloadDecimalValues();
     }
 

@@ -201,7 +201,7 @@ public sealed class PageManagerForm : DevExpress.XtraEditors.XtraForm
         #endregion
 
         new AddRecordForm() { SourceInfo = strRoleName }.ShowDialog();
-        ReferenceCache cache = new ReferenceCache(SharedState.CurrentSession.aomd());
+        ReferenceCache cache = new ReferenceCache(SharedState.CurrentSession.BuildConnectionString());
         // The dialog does its own saving, so the label cache is reloaded afterwards whatever the
         // dialog's result.
         cache.ReloadLabels();
@@ -236,7 +236,7 @@ public sealed class PageManagerForm : DevExpress.XtraEditors.XtraForm
         }
 
         new AddRecordForm(strRoleID) { SourceInfo = strRoleName }.ShowDialog();
-        ReferenceCache cache = new ReferenceCache(SharedState.CurrentSession.aomd());
+        ReferenceCache cache = new ReferenceCache(SharedState.CurrentSession.BuildConnectionString());
         cache.ReloadLabels();
     }
     /// <summary>
@@ -292,7 +292,7 @@ public sealed class PageManagerForm : DevExpress.XtraEditors.XtraForm
             MessageBox.Show(StringTable.GetString2(-1716755775), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
-        ReferenceCache cache = new ReferenceCache(SharedState.CurrentSession.aomd());
+        ReferenceCache cache = new ReferenceCache(SharedState.CurrentSession.BuildConnectionString());
         cache.ReloadLabels();
     }
 

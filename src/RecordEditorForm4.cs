@@ -281,7 +281,7 @@ public sealed class RecordEditorForm4 : DevExpress.XtraEditors.XtraForm
 
         // The shared descriptions are reloaded after the dialog closes, whether or not anything
         // was saved, so other screens pick up changes made in the dialog.
-        ReferenceCache cache = new ReferenceCache(SharedState.CurrentSession.Copy());
+        ReferenceCache cache = new ReferenceCache(SharedState.CurrentSession.BuildConnectionString());
 
         cache.ReloadDescriptions();
     }
@@ -321,7 +321,7 @@ public sealed class RecordEditorForm4 : DevExpress.XtraEditors.XtraForm
             SourceMenu = approver
         }.ShowDialog();
 
-        ReferenceCache cache = new ReferenceCache(SharedState.CurrentSession.Copy());
+        ReferenceCache cache = new ReferenceCache(SharedState.CurrentSession.BuildConnectionString());
 
         cache.ReloadDescriptions();
 
@@ -386,7 +386,7 @@ public sealed class RecordEditorForm4 : DevExpress.XtraEditors.XtraForm
 			return;
 		}
 
-        ReferenceCache cache = new ReferenceCache(SharedState.CurrentSession.Copy());
+        ReferenceCache cache = new ReferenceCache(SharedState.CurrentSession.BuildConnectionString());
 
         cache.ReloadDescriptions();
 

@@ -204,7 +204,7 @@ public sealed class RecordListForm : DevExpress.XtraEditors.XtraForm {
         new ProductCodeEditForm() { operatorName = zSEQ }.ShowDialog();
         // The reference cache is reloaded after the dialog closes, so other screens see the
         // changes.
-        ReferenceCache zCache = new ReferenceCache(SharedState.CurrentSession.aomd());
+        ReferenceCache zCache = new ReferenceCache(SharedState.CurrentSession.BuildConnectionString());
         zCache.ReloadSettings();
     }
     #endregion
@@ -229,7 +229,7 @@ public sealed class RecordListForm : DevExpress.XtraEditors.XtraForm {
         }
 
         new ProductCodeEditForm(zKey) { operatorName = zSEQ }.ShowDialog();
-        ReferenceCache zCache = new ReferenceCache(SharedState.CurrentSession.aomd());
+        ReferenceCache zCache = new ReferenceCache(SharedState.CurrentSession.BuildConnectionString());
         zCache.ReloadSettings();
     }
     #endregion
@@ -273,7 +273,7 @@ public sealed class RecordListForm : DevExpress.XtraEditors.XtraForm {
             return;
         }
 
-        ReferenceCache zCache = new ReferenceCache(SharedState.CurrentSession.aomd());
+        ReferenceCache zCache = new ReferenceCache(SharedState.CurrentSession.BuildConnectionString());
         zCache.ReloadSettings();
     }
 

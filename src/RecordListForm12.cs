@@ -627,7 +627,7 @@ public sealed class RecordListForm12 : XtraForm
         }
 
         // Cached reference codes are reloaded so that other screens see the removed codes gone.
-        ReferenceCache cache = new ReferenceCache(SharedState.CurrentSession.GetConnectionString());
+        ReferenceCache cache = new ReferenceCache(SharedState.CurrentSession.BuildConnectionString());
         cache.ReloadCodes();
     }
     /// <summary>
@@ -673,7 +673,7 @@ public sealed class RecordListForm12 : XtraForm
         MaintenanceForm form = new MaintenanceForm();
         form.LogRemark = remark;
         form.ShowDialog();
-        ReferenceCache cache = new ReferenceCache(SharedState.CurrentSession.GetConnectionString());
+        ReferenceCache cache = new ReferenceCache(SharedState.CurrentSession.BuildConnectionString());
         cache.ReloadCodes();
     }
     private void editButton_Click(object sender, System.EventArgs e)
@@ -706,7 +706,7 @@ public sealed class RecordListForm12 : XtraForm
         form.LogRemark = remark;
         form.ShowDialog();
 
-        ReferenceCache cache = new ReferenceCache(SharedState.CurrentSession.GetConnectionString());
+        ReferenceCache cache = new ReferenceCache(SharedState.CurrentSession.BuildConnectionString());
         cache.ReloadCodes();
     }
     private void RecordListForm12_KeyDown(object sender, KeyEventArgs e)

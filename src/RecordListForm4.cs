@@ -428,7 +428,7 @@ public sealed class RecordListForm4 : DevExpress.XtraEditors.XtraForm{
     }
     // The rate cache is rebuilt after every add, open or delete that gets past the access check,
     // whether or not the data changed.
-    ReferenceCache cache=new ReferenceCache(SharedState.CurrentSession.GetConnectionString());
+    ReferenceCache cache=new ReferenceCache(SharedState.CurrentSession.BuildConnectionString());
     cache.ReloadRates();
   }
   private bool DeleteRecord(string code, string reason){
@@ -459,7 +459,7 @@ public sealed class RecordListForm4 : DevExpress.XtraEditors.XtraForm{
     }
     // The reason returned by the access check travels to the edit form so that form can record it.
     new EditForm(){ExtraInfo=(reason)}.ShowDialog();
-    ReferenceCache cache=new ReferenceCache(SharedState.CurrentSession.GetConnectionString());
+    ReferenceCache cache=new ReferenceCache(SharedState.CurrentSession.BuildConnectionString());
     cache.ReloadRates();
   }
   private void OnOpenClick(object sender, System.EventArgs e){
@@ -481,7 +481,7 @@ public sealed class RecordListForm4 : DevExpress.XtraEditors.XtraForm{
       return;
     }
     new EditForm(code){ExtraInfo=(reason)}.ShowDialog();
-    ReferenceCache cache=new ReferenceCache(SharedState.CurrentSession.GetConnectionString());
+    ReferenceCache cache=new ReferenceCache(SharedState.CurrentSession.BuildConnectionString());
     cache.ReloadRates();
   }
   private void OnFormKeyDown(object sender, System.Windows.Forms.KeyEventArgs e){
