@@ -100,7 +100,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
             }
             // The session values are read into locals first and reset only afterwards. Resetting
             // earlier would fill the row from cleared values.
-            sessionState.Reset();
+            sessionState.ResetValues();
             // This takes the highest line number already in the table. It is incremented only for
             // new rows, so the first new row after lines 1 to 3 gets number 4.
             lineNumber = BeepPlayer.GetLastLineNumber(dataTable);

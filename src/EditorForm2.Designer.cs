@@ -147,7 +147,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
 				}
 			}
 			
-			formModel.Clear();
+			formModel.ResetValues();
 			sequence = BeepPlayer.NextSequence(itemsTable);
 			quantity = 1;
 			try

@@ -69,35 +69,35 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
             // This value is overwritten on the next line. The code stored in the row comes from
             // FieldValidator, not from the cell text.
             itemCode = e.Value.ToString();
-            itemCode = FieldValidator.anyx();
-            itemName = FieldValidator.pet();
-            unitName = FieldValidator.peu();
-            accountCode = FieldValidator.pex();
-            price = FieldValidator.anza();
-            storeCode = FieldValidator.pfb();
-            groupCode = FieldValidator.pew();
-            categoryCode = FieldValidator.pev();
-            extraName = FieldValidator.pfe();
-            extraCode = FieldValidator.pfd();
-            altUnitName = FieldValidator.peu();
-            specialPrice = FieldValidator.anza();
-            extraAmount = FieldValidator.anzf();
-            extraRate = FieldValidator.anzj();
+            itemCode = FieldValidator.GetName();
+            itemName = FieldValidator.GetReference();
+            unitName = FieldValidator.GetCategory();
+            accountCode = FieldValidator.GetStatus();
+            price = FieldValidator.GetTax();
+            storeCode = FieldValidator.GetDescription();
+            groupCode = FieldValidator.GetComment();
+            categoryCode = FieldValidator.GetNotes();
+            extraName = FieldValidator.GetEmail();
+            extraCode = FieldValidator.GetPhone();
+            altUnitName = FieldValidator.GetCategory();
+            specialPrice = FieldValidator.GetTax();
+            extraAmount = FieldValidator.GetRefund();
+            extraRate = FieldValidator.GetFee();
             FieldValidator.pfc();
-            discount = FieldValidator.anzh();
+            discount = FieldValidator.GetSurcharge();
 
             // Tax rate and code depend first on the action combo and then on actionType. Every
             // other combo value leaves the rate and tax at zero.
             if (this.actionCombo.Text.Equals(StringTable.GetString2(-1716946377)))
             {
-                taxRate = FieldValidator.anze();
-                taxCode = FieldValidator.pfg();
+                taxRate = FieldValidator.GetPrice();
+                taxCode = FieldValidator.GetLink();
                 taxAmount = 0;
 
                 if (actionType.Equals(StringTable.GetString2(-1716777903)))
                 {
-                    taxRate = FieldValidator.anze();
-                    taxCode = FieldValidator.pfg();
+                    taxRate = FieldValidator.GetPrice();
+                    taxCode = FieldValidator.GetLink();
                 }
                 else if (actionType.Equals(StringTable.GetString2(-1716766739)))
                 {

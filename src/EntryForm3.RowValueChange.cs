@@ -61,9 +61,9 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
             string itemType = currentItem.GetItemType();
             string origin = currentItem.GetOrigin();
             string brand = currentItem.GetBrand();
-            // Prepare is called between the two groups of getters. The later values (subgroup,
+            // ResetValues is called between the two groups of getters. The later values (subgroup,
             // batch mode, location, cost) are read only after it.
-            currentItem.Prepare();
+            currentItem.ResetValues();
             string subGroup = currentItem.GetSubGroup();
             string batchMode = currentItem.GetBatchMode();
             string location = currentItem.GetLocation();
@@ -103,7 +103,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
 
             // currentItem is reset after all its values are read, so nothing below may read from
             // it.
-            currentItem.Reset();
+            currentItem.ResetValues();
             int lineNumber = BeepPlayer.CountRows(gridTable);
             int existingLineNo = -1;
             decimal qty = 1m;

@@ -62,31 +62,31 @@ public sealed partial class InvoiceEditForm : XtraForm
         // Item-code branch. All item data comes from recordData, not from e.Value.
         if (e.Column.FieldName.Equals(StringTable.GetString2(-1716729436)))
         {
-            codigoArticulo = recordData.anyx();
-            nombre = recordData.pet();
-            unidad = recordData.peu();
-            tipo = recordData.pex();
-            precio = recordData.anza();
-            uno = recordData.pfb();
-            dos = recordData.pew();
-            tres = recordData.pev();
-            cinco = recordData.pfe();
-            cuatro = recordData.pfd();
-            seis = recordData.peu();
-            precioEspecial = recordData.anzg();
-            valorA = recordData.anzf();
-            valorB = recordData.anzj();
+            codigoArticulo = itemCache.GetName();
+            nombre = itemCache.GetReference();
+            unidad = itemCache.GetCategory();
+            tipo = itemCache.GetStatus();
+            precio = itemCache.GetTax();
+            uno = itemCache.GetDescription();
+            dos = itemCache.GetComment();
+            tres = itemCache.GetNotes();
+            cinco = itemCache.GetEmail();
+            cuatro = itemCache.GetPhone();
+            seis = itemCache.GetCategory();
+            precioEspecial = itemCache.GetDeposit();
+            valorA = itemCache.GetRefund();
+            valorB = itemCache.GetFee();
             // Called for its effect only; the result is not stored.
-            recordData.pfc();
-            descuento = recordData.anzh();
+            itemCache.pfc();
+            descuento = itemCache.GetSurcharge();
 
             // The tax rate and exempt flag come from the item only for the first discount type.
             // Every other type writes a zero rate, so the tax computed later is based on rate 0.
             if (discountTypeComboBox.Text.Equals(StringTable.GetString2(-1716946377)))
             {
-                igv = recordData.anze();
+                igv = itemCache.GetPrice();
                 impuesto = 0;
-                exento = recordData.pfg();
+                exento = itemCache.GetLink();
             }
             else if (discountTypeComboBox.Text.Equals(StringTable.GetString2(-1716536163)))
             {

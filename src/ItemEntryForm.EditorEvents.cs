@@ -350,14 +350,14 @@ public sealed partial class ItemEntryForm : XtraForm
             int num2 = itemLookup.LoadItemByFlags(str9, true, false, ref str5, ref str6, ref str7, ref str8, ref qj, ref str10, ref str11);
             if ((num2 == 0) || (num2 == 1))
             {
-                filterState.peq(str5);
-                filterState.pes(str6);
-                filterState.pet(str7);
-                filterState.peu(str8);
-                filterState.pex(str10);
-                filterState.per(qj);
-                filterState.pfb(str11);
-                filterState.pew(str12);
+                filterState.SetName(str5);
+                filterState.SetCode(str6);
+                filterState.SetReference(str7);
+                filterState.SetCategory(str8);
+                filterState.SetStatus(str10);
+                filterState.SetTax(qj);
+                filterState.SetDescription(str11);
+                filterState.SetComment(str12);
                 if (num2 == 0)
                 {
                     e.Value = str5;

@@ -103,9 +103,9 @@ public sealed partial class ItemEntryForm : XtraForm
         {
             // Lay gia tri vua nhap
             code = e.Value.ToString();
-            name = filterState.pet();
-            unit = filterState.peu();
-            price = filterState.anza();
+            name = filterState.GetReference();
+            unit = filterState.GetCategory();
+            price = filterState.GetTax();
             quantity = 1;
             try
             {

@@ -31,10 +31,6 @@ public sealed class RecordData
         values.Clear();
     }
 
-    public void Clear() { ResetValues(); }
-    public void Prepare() { ResetValues(); }
-    public void Reset() { ResetValues(); }
-
     public void SetBarcode(object value) { Set("Barcode", value); }
     public void SetBrand(object value) { Set("Brand", value); }
     public void SetCategory(object value) { Set("Category", value); }
@@ -75,27 +71,7 @@ public sealed class RecordData
     public void SetTaxAmount(object value) { Set("TaxAmount", value); }
     public void SetTaxCode(object value) { Set("TaxCode", value); }
     public void SetUnit(object value) { Set("Unit", value); }
-    // The short names set and read the same fields as the long ones, as the item lookups fill them
-    // (SetName ... SetLink) and the grid handlers read them back (anyx ... pfg).
-    public void anyx(object value) { SetName(value); }
-    public void anza(object value) { SetTax(value); }
-    public void anze(object value) { SetPrice(value); }
-    public void anzf(object value) { SetRefund(value); }
-    public void anzh(object value) { SetSurcharge(value); }
-    public void anzj(object value) { SetFee(value); }
-    public void peq(object value) { SetName(value); }
-    public void per(object value) { SetTax(value); }
-    public void pes(object value) { SetCode(value); }
-    public void pet(object value) { SetReference(value); }
-    public void peu(object value) { SetCategory(value); }
-    public void pev(object value) { SetNotes(value); }
-    public void pew(object value) { SetComment(value); }
-    public void pex(object value) { SetStatus(value); }
-    public void pfb(object value) { SetDescription(value); }
     public void pfc(object value) { Set("pfc", value); }
-    public void pfd(object value) { SetPhone(value); }
-    public void pfe(object value) { SetEmail(value); }
-    public void pfg(object value) { SetLink(value); }
 
     public string GetBatchMode() { return GetText("BatchMode"); }
     public string GetBrand() { return GetText("Brand"); }
@@ -149,24 +125,8 @@ public sealed class RecordData
     public string GetUnitCode() { return GetText("UnitCode"); }
     public string GetUnitName() { return GetText("UnitName"); }
     public decimal GetUnitPrice() { return GetNumber("UnitPrice"); }
-    public string anyx() { return GetName(); }
-    public decimal anza() { return GetTax(); }
-    public decimal anzg() { return GetDeposit(); }
-    public decimal anze() { return GetPrice(); }
-    public decimal anzf() { return GetRefund(); }
-    public decimal anzh() { return GetNumber("Surcharge"); }
-    public decimal anzj() { return GetFee(); }
-    public string peq() { return GetName(); }
-    public string per() { return GetText("Tax"); }
-    public string pes() { return GetCode(); }
-    public string pet() { return GetReference(); }
-    public string peu() { return GetCategory(); }
-    public string pev() { return GetNotes(); }
-    public string pew() { return GetComment(); }
-    public string pex() { return GetStatus(); }
-    public string pfb() { return GetDescription(); }
+    public decimal GetSurcharge() { return GetNumber("Surcharge"); }
+    public string GetTaxText() { return GetText("Tax"); }
     public string pfc() { return GetText("pfc"); }
-    public string pfd() { return GetPhone(); }
-    public string pfe() { return GetText("Email"); }
-    public string pfg() { return GetLink(); }
+    public string GetEmail() { return GetText("Email"); }
 }

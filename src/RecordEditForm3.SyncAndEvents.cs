@@ -528,10 +528,10 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
             // buffer decides which item is used.
             s2 = Convert.ToString(e.Value);
 
-            s2 = detailBuffer.anyx();
-            sModifier = detailBuffer.pet();
-            sUOM = detailBuffer.peu();
-            dPrice = detailBuffer.anza();
+            s2 = detailBuffer.GetName();
+            sModifier = detailBuffer.GetReference();
+            sUOM = detailBuffer.GetCategory();
+            dPrice = detailBuffer.GetTax();
             // Quantity defaults to 1 and is replaced by the row's own quantity when that cell can
             // be read.
             dQty = 1;
