@@ -5,10 +5,10 @@ using System.Runtime.InteropServices;
 
 /// <summary>
 /// Calls a function of the native library beside the program (myfunc.dll, not part of this code):
-/// rru(path) loads the library, aoet picks the function by name, aoev tells whether it can be used,
-/// rru(mode, command) starts a call, rrv(name, value) binds its values and rrv() makes the call.
-/// Every step returns 0 on success. Where the library (or the Windows loader) is missing, rru(path)
-/// and aoev return nonzero, and the callers stop there.
+/// LoadFrom(path) loads the library, SelectFunction picks the function by name, CheckFunction tells whether it can be used,
+/// BeginCall(mode, command) starts a call, BindValue(name, value) binds its values and Call() makes the call.
+/// Every step returns 0 on success. Where the library (or the Windows loader) is missing, LoadFrom(path)
+/// and CheckFunction return nonzero, and the callers stop there.
 /// </summary>
 internal sealed class AccessDatabase
 {
@@ -42,7 +42,7 @@ internal sealed class AccessDatabase
     /// Loads the library at path. Returns 0 when it is loaded, nonzero when it is missing or cannot
     /// be loaded.
     /// </summary>
-    public int rru(string path)
+    public int LoadFrom(string path)
     {
         try
         {
@@ -63,7 +63,7 @@ internal sealed class AccessDatabase
     /// Picks the library function by name; with no library loaded or no such function, none is
     /// picked.
     /// </summary>
-    public void aoet(string functionName)
+    public void SelectFunction(string functionName)
     {
         function = null;
         if (library == IntPtr.Zero)
@@ -76,7 +76,7 @@ internal sealed class AccessDatabase
     /// <summary>
     /// 0 when a library function has been picked and can be called, 1 otherwise.
     /// </summary>
-    public int aoev()
+    public int CheckFunction()
     {
         return function == null ? 1 : 0;
     }
@@ -84,7 +84,7 @@ internal sealed class AccessDatabase
     /// <summary>
     /// Starts a new call of the given command; the values bound before are dropped.
     /// </summary>
-    public void rru(LockMode mode, string commandText)
+    public void BeginCall(LockMode mode, string commandText)
     {
         command = commandText;
         names.Clear();
@@ -94,7 +94,7 @@ internal sealed class AccessDatabase
     /// <summary>
     /// Binds a named value to the current call.
     /// </summary>
-    public void rrv(string name, object value)
+    public void BindValue(string name, object value)
     {
         names.Add(name);
         values.Add(Convert.ToString(value, CultureInfo.InvariantCulture));
@@ -104,7 +104,7 @@ internal sealed class AccessDatabase
     /// Makes the call with the command and its bound values and returns the function's result
     /// (0 is success); 1 when no function has been picked.
     /// </summary>
-    public int rrv()
+    public int Call()
     {
         if (function == null)
             return 1;

@@ -207,11 +207,11 @@ internal sealed class ReportBuilder6
             string path = System.Windows.Forms.Application.StartupPath + @"\" + libraryFileName;
             AccessDatabase database = new AccessDatabase();
             //ยกเลิก 
-            if (database.rru(path) != 0) { return; }
+            if (database.LoadFrom(path) != 0) { return; }
             //เปิด Function DLL 
-            database.aoet(@"runsqlmyfunc");
+            database.SelectFunction(@"runsqlmyfunc");
             //เรียกใช้
-            if (database.aoev() != 0)
+            if (database.CheckFunction() != 0)
             {
                 System.Windows.Forms.MessageBox.Show(@"คุณระบบฐานข้อมูลไม่ถูกต้อง ฐานข้อมูล mypricing ใน postgresql เรียกใช้ไม่ได้ ");
                 //ยกเลิก 
@@ -219,57 +219,57 @@ internal sealed class ReportBuilder6
             }
 
             //เรียก Function 
-            database.rru(AccessDatabase.LockMode.None, @"SELECT function_addnewproo_key");
+            database.BeginCall(AccessDatabase.LockMode.None, @"SELECT function_addnewproo_key");
             // The parameters are bound crosswise: "BarNo" takes appleVersion and "AppleVersion"
             // takes name, while the table path puts name into "BarNo".
-            database.rrv(@"BarNo", appleVersion);
-            database.rrv(@"AppleVersion", name);
+            database.BindValue(@"BarNo", appleVersion);
+            database.BindValue(@"AppleVersion", name);
 
             // An empty name falls back to fallbackName; name must not be null, or Equals throws.
             if (!name.Equals(string.Empty))
             {
-                database.rrv(@"Name", name.Trim());
+                database.BindValue(@"Name", name.Trim());
             }
             else
             {
-                database.rrv(@"Name", fallbackName.Trim());
+                database.BindValue(@"Name", fallbackName.Trim());
             }
-            database.rrv(@"ClassifyType", nameNew);
-            database.rrv(@"Class", hisType);
-            database.rrv(@"Remark", shelfNo);
-            database.rrv(@"COSTTypeOne", classifyType);
+            database.BindValue(@"ClassifyType", nameNew);
+            database.BindValue(@"Class", hisType);
+            database.BindValue(@"Remark", shelfNo);
+            database.BindValue(@"COSTTypeOne", classifyType);
 
-            database.rrv(@"COSTTypeTwo", className);
-            database.rrv(@"COSTTypeOneValueNC", schedule);
+            database.BindValue(@"COSTTypeTwo", className);
+            database.BindValue(@"COSTTypeOneValueNC", schedule);
             // This path always sends an empty second cost value, unlike InsertPrimaryRecord, which
             // passes uccDate.
-            database.rrv(@"COSTTypeTwoValueNC", string.Empty);
+            database.BindValue(@"COSTTypeTwoValueNC", string.Empty);
 
             // scheduleType "1" sends only the degree, "2" only the scale, and any other value,
             // including null, sends both.
             if (scheduleType == @"1")
             {
-                database.rrv(@"YearSizeType", degree);
+                database.BindValue(@"YearSizeType", degree);
             }
             else if (scheduleType == @"2")
             {
-                database.rrv(@"AreaSizeType", scale);
+                database.BindValue(@"AreaSizeType", scale);
             }
             else
             {
-                database.rrv(@"YearSizeType", degree);
-                database.rrv(@"AreaSizeType", scale);
+                database.BindValue(@"YearSizeType", degree);
+                database.BindValue(@"AreaSizeType", scale);
             }
 
             // minQty goes under "MaxValue" and count under "NUMROW", so count is sent to the
             // function rather than looped here.
-            database.rrv(@"MaxValue", minQty);
+            database.BindValue(@"MaxValue", minQty);
 
-            database.rrv(@"HideNC", yid);
-            database.rrv(@"NUMROW", count);
+            database.BindValue(@"HideNC", yid);
+            database.BindValue(@"NUMROW", count);
 
             //เริ่ม CALL FUNCTION และตรวจสอบการ return 
-            if (database.rrv() != 0)
+            if (database.Call() != 0)
             {
                 System.Windows.Forms.MessageBox.Show(@"บันทึกข้อมูลไม่สำเร็จ ");
             }   //0 success
@@ -326,20 +326,20 @@ internal sealed class ReportBuilder6
     }
 
     /// <summary>
-    /// Returns the aoev status after loading the library; 0 means the function can be used, any
+    /// Returns the CheckFunction status after loading the library; 0 means the function can be used, any
     /// other value also shows a message.
     /// </summary>
     public int ExecuteDatabaseCommand()
     {
         string path = System.Windows.Forms.Application.StartupPath + @"\" + libraryFileName;
         AccessDatabase database = new AccessDatabase();
-        // The rru(path) result is ignored here, unlike the other methods, which stop when it is
+        // The LoadFrom(path) result is ignored here, unlike the other methods, which stop when it is
         // nonzero.
-        database.rru(path);
+        database.LoadFrom(path);
         //เปิด Function DLL 
-        database.aoet(@"runsqlmyfunc");
+        database.SelectFunction(@"runsqlmyfunc");
         //เรียกใช้
-        int result = database.aoev();
+        int result = database.CheckFunction();
         if (result != 0)
         {
             System.Windows.Forms.MessageBox.Show(@"คุณระบบฐานข้อมูลไม่ถูกต้อง ฐานข้อมูล mypricing ใน postgresql เรียกใช้ไม่ได้ ");
@@ -356,11 +356,11 @@ internal sealed class ReportBuilder6
         int result;
         //ยกเลิก 
         database = new AccessDatabase();
-        if (database.rru(path) != 0) { return; }
+        if (database.LoadFrom(path) != 0) { return; }
         //เปิด Function DLL 
-        database.aoet(@"runsqlmyfunc");
+        database.SelectFunction(@"runsqlmyfunc");
         //เรียกใช้
-        result = database.aoev();
+        result = database.CheckFunction();
         if (result != 0)
         {
             System.Windows.Forms.MessageBox.Show(@"คุณระบบฐานข้อมูลไม่ถูกต้อง ฐานข้อมูล mypricing ใน postgresql เรียกใช้ไม่ได้ ");
@@ -375,7 +375,7 @@ internal sealed class ReportBuilder6
         foreach (System.Data.DataRow row in table.Rows)
         {
             //รายการ function 
-            database.rru(AccessDatabase.LockMode.None, @"SELECT function_addnewproo_key");
+            database.BeginCall(AccessDatabase.LockMode.None, @"SELECT function_addnewproo_key");
             foreach (System.Data.DataColumn column in table.Columns)
             {
                 if (mode == @"1")
@@ -391,12 +391,12 @@ internal sealed class ReportBuilder6
                             // to Settings2.DecimalPlaces before expansion; with two places, 12.345
                             // becomes 12.35 (Math.Round uses banker's rounding, so 12.125 gives
                             // 12.12).
-                            database.rrv(@"YearSizeType", lookupService.ExpandCharacters(Convert.ToString(Math.Round(BeepPlayer.ToDecimal2(row[column.ColumnName]), Settings2.DecimalPlaces))));
+                            database.BindValue(@"YearSizeType", lookupService.ExpandCharacters(Convert.ToString(Math.Round(BeepPlayer.ToDecimal2(row[column.ColumnName]), Settings2.DecimalPlaces))));
                         }
                         else if (column.ColumnName.Equals(@"YearSizeType")) { }
                         else
                         {
-                            database.rrv(column.ColumnName, row[column.ColumnName]);
+                            database.BindValue(column.ColumnName, row[column.ColumnName]);
                         }
                     }
                 }
@@ -411,14 +411,14 @@ internal sealed class ReportBuilder6
                         // "AreaSizeType", so both reach the function.
                         if (column.ColumnName.Equals(StringTable.GetString2(-1716726328)))
                         {
-                            database.rrv(column.ColumnName, row[column.ColumnName]);
-                            database.rrv(@"AreaSizeType", lookupService.ExpandCharacters(Convert.ToString(Math.Round(BeepPlayer.ToDecimal2(row[column.ColumnName]), Settings2.DecimalPlaces))));
+                            database.BindValue(column.ColumnName, row[column.ColumnName]);
+                            database.BindValue(@"AreaSizeType", lookupService.ExpandCharacters(Convert.ToString(Math.Round(BeepPlayer.ToDecimal2(row[column.ColumnName]), Settings2.DecimalPlaces))));
                         }
                         else if (column.ColumnName.Equals(StringTable.GetString2(-1716726311)))
                         {
                             // In mode "2" "YearSizeType" is always bound empty, whatever the
                             // source column holds.
-                            database.rrv(@"YearSizeType", string.Empty);
+                            database.BindValue(@"YearSizeType", string.Empty);
                         }
                         else if (
                                     (column.ColumnName.Equals(@"YearSizeType")) ||
@@ -429,34 +429,34 @@ internal sealed class ReportBuilder6
                                 ) { }
                         else
                         {
-                            database.rrv(column.ColumnName, row[column.ColumnName]);
+                            database.BindValue(column.ColumnName, row[column.ColumnName]);
                         }
                     }
                     else if ((tableName == StringTable.GetString2(-1716767715)) || (tableName == StringTable.GetString2(-1716767699)))
                     {
                         if (column.ColumnName.Equals(StringTable.GetString2(-1716726328)))
                         {
-                            database.rrv(column.ColumnName, row[column.ColumnName]);
-                            database.rrv(@"AreaSizeType", lookupService.ExpandCharacters(Convert.ToString(Math.Round(BeepPlayer.ToDecimal2(row[column.ColumnName]), Settings2.DecimalPlaces))));
+                            database.BindValue(column.ColumnName, row[column.ColumnName]);
+                            database.BindValue(@"AreaSizeType", lookupService.ExpandCharacters(Convert.ToString(Math.Round(BeepPlayer.ToDecimal2(row[column.ColumnName]), Settings2.DecimalPlaces))));
                         }
                         else if (column.ColumnName.Equals(StringTable.GetString2(-1716726407)))
                         {
-                            database.rrv(column.ColumnName, row[column.ColumnName]);
-                            database.rrv(StringTable.GetString2(-1716726341), lookupService.ExpandCharacters(Convert.ToString(Math.Round(BeepPlayer.ToDecimal2(row[column.ColumnName]), Settings2.DecimalPlaces))));
+                            database.BindValue(column.ColumnName, row[column.ColumnName]);
+                            database.BindValue(StringTable.GetString2(-1716726341), lookupService.ExpandCharacters(Convert.ToString(Math.Round(BeepPlayer.ToDecimal2(row[column.ColumnName]), Settings2.DecimalPlaces))));
                         }
                         else if (column.ColumnName.Equals(StringTable.GetString2(-1716726420)))
                         {
-                            database.rrv(column.ColumnName, row[column.ColumnName]);
-                            database.rrv(StringTable.GetString2(-1716726379), lookupService.ExpandCharacters(Convert.ToString(Math.Round(BeepPlayer.ToDecimal2(row[column.ColumnName]), Settings2.DecimalPlaces))));
+                            database.BindValue(column.ColumnName, row[column.ColumnName]);
+                            database.BindValue(StringTable.GetString2(-1716726379), lookupService.ExpandCharacters(Convert.ToString(Math.Round(BeepPlayer.ToDecimal2(row[column.ColumnName]), Settings2.DecimalPlaces))));
                         }
                         else if (column.ColumnName.Equals(StringTable.GetString2(-1716726433)))
                         {
-                            database.rrv(column.ColumnName, row[column.ColumnName]);
-                            database.rrv(StringTable.GetString2(-1716726385), lookupService.ExpandCharacters(Convert.ToString(Math.Round(BeepPlayer.ToDecimal2(row[column.ColumnName]), Settings2.DecimalPlaces))));
+                            database.BindValue(column.ColumnName, row[column.ColumnName]);
+                            database.BindValue(StringTable.GetString2(-1716726385), lookupService.ExpandCharacters(Convert.ToString(Math.Round(BeepPlayer.ToDecimal2(row[column.ColumnName]), Settings2.DecimalPlaces))));
                         }
                         else if (column.ColumnName.Equals(StringTable.GetString2(-1716726311)))
                         {
-                            database.rrv(@"YearSizeType", string.Empty);
+                            database.BindValue(@"YearSizeType", string.Empty);
                         }
                         else if (
                                     (column.ColumnName.Equals(@"YearSizeType")) ||
@@ -467,7 +467,7 @@ internal sealed class ReportBuilder6
                                 ) { }
                         else
                         {
-                            database.rrv(column.ColumnName, row[column.ColumnName]);
+                            database.BindValue(column.ColumnName, row[column.ColumnName]);
                         }
                     }
                 }
@@ -480,27 +480,27 @@ internal sealed class ReportBuilder6
                     {
                         if (column.ColumnName.Equals(StringTable.GetString2(-1716726328)))
                         {
-                            database.rrv(column.ColumnName, row[column.ColumnName]);
-                            database.rrv(@"AreaSizeType", lookupService.ExpandCharacters(Convert.ToString(Math.Round(BeepPlayer.ToDecimal2(row[column.ColumnName]), Settings2.DecimalPlaces))));
+                            database.BindValue(column.ColumnName, row[column.ColumnName]);
+                            database.BindValue(@"AreaSizeType", lookupService.ExpandCharacters(Convert.ToString(Math.Round(BeepPlayer.ToDecimal2(row[column.ColumnName]), Settings2.DecimalPlaces))));
                         }
                         else if (column.ColumnName.Equals(StringTable.GetString2(-1716726407)))
                         {
-                            database.rrv(column.ColumnName, row[column.ColumnName]);
-                            database.rrv(StringTable.GetString2(-1716726341), lookupService.ExpandCharacters(Convert.ToString(Math.Round(BeepPlayer.ToDecimal2(row[column.ColumnName]), Settings2.DecimalPlaces))));
+                            database.BindValue(column.ColumnName, row[column.ColumnName]);
+                            database.BindValue(StringTable.GetString2(-1716726341), lookupService.ExpandCharacters(Convert.ToString(Math.Round(BeepPlayer.ToDecimal2(row[column.ColumnName]), Settings2.DecimalPlaces))));
                         }
                         else if (column.ColumnName.Equals(StringTable.GetString2(-1716726420)))
                         {
-                            database.rrv(column.ColumnName, row[column.ColumnName]);
-                            database.rrv(StringTable.GetString2(-1716726379), lookupService.ExpandCharacters(Convert.ToString(Math.Round(BeepPlayer.ToDecimal2(row[column.ColumnName]), Settings2.DecimalPlaces))));
+                            database.BindValue(column.ColumnName, row[column.ColumnName]);
+                            database.BindValue(StringTable.GetString2(-1716726379), lookupService.ExpandCharacters(Convert.ToString(Math.Round(BeepPlayer.ToDecimal2(row[column.ColumnName]), Settings2.DecimalPlaces))));
                         }
                         else if (column.ColumnName.Equals(StringTable.GetString2(-1716726433)))
                         {
-                            database.rrv(column.ColumnName, row[column.ColumnName]);
-                            database.rrv(StringTable.GetString2(-1716726385), lookupService.ExpandCharacters(Convert.ToString(Math.Round(BeepPlayer.ToDecimal2(row[column.ColumnName]), Settings2.DecimalPlaces))));
+                            database.BindValue(column.ColumnName, row[column.ColumnName]);
+                            database.BindValue(StringTable.GetString2(-1716726385), lookupService.ExpandCharacters(Convert.ToString(Math.Round(BeepPlayer.ToDecimal2(row[column.ColumnName]), Settings2.DecimalPlaces))));
                         }
                         else if (column.ColumnName.Equals(StringTable.GetString2(-1716726311)))
                         {
-                            database.rrv(@"YearSizeType", lookupService.ExpandCharacters(Convert.ToString(Math.Round(BeepPlayer.ToDecimal2(row[column.ColumnName]), Settings2.DecimalPlaces))));
+                            database.BindValue(@"YearSizeType", lookupService.ExpandCharacters(Convert.ToString(Math.Round(BeepPlayer.ToDecimal2(row[column.ColumnName]), Settings2.DecimalPlaces))));
                         }
                         else if (
                                     (column.ColumnName.Equals(@"YearSizeType")) ||
@@ -512,20 +512,20 @@ internal sealed class ReportBuilder6
                         else
                         {
                             //ใส่ Column
-                            database.rrv(column.ColumnName, row[column.ColumnName]);
+                            database.BindValue(column.ColumnName, row[column.ColumnName]);
                         }
                     }
                 }
 
             }
             //เรียก Function เพือบันทึก ครั้งละ 1 เหตุการถทำ loop
-            database.rrv(@"NUMROW", 1);
+            database.BindValue(@"NUMROW", 1);
             // Only the result of the last row is kept; an earlier failed row is overwritten by a
             // later success, and no message is shown for it.
-            result = database.rrv(); //0 success
+            result = database.Call(); //0 success
         }
         #endregion
-        // With no rows the loop never runs, so result still holds the aoev status, which is 0
+        // With no rows the loop never runs, so result still holds the CheckFunction status, which is 0
         // here, and no message is shown.
         if (result != 0)
         {
@@ -545,57 +545,57 @@ internal sealed class ReportBuilder6
 
         //ยกเลิก 
         database = new AccessDatabase();
-        // Unlike AddPrimaryRecord, aoev is not called before the function call.
-        if (database.rru(path) != 0) { return; }
+        // Unlike AddPrimaryRecord, CheckFunction is not called before the function call.
+        if (database.LoadFrom(path) != 0) { return; }
         #endregion
 
         #region   //step 2 check data in table and prepare column to send
         //รายการ function 
-        database.rru(AccessDatabase.LockMode.None, @"SELECT function_addnewproo_key");
+        database.BeginCall(AccessDatabase.LockMode.None, @"SELECT function_addnewproo_key");
 
         // The same crosswise binding as AddPrimaryRecord: appleVersion goes to "BarNo" and name to
         // "AppleVersion".
-        database.rrv(@"BarNo", appleVersion);
-        database.rrv(@"AppleVersion", name);
+        database.BindValue(@"BarNo", appleVersion);
+        database.BindValue(@"AppleVersion", name);
 
         if (!name.Equals(string.Empty))
         {
-            database.rrv(@"Name", name.Trim());
+            database.BindValue(@"Name", name.Trim());
         }
         else
         {
-            database.rrv(@"Name", fallbackName.Trim());
+            database.BindValue(@"Name", fallbackName.Trim());
         }
-        database.rrv(@"ClassifyType", nameNew);
-        database.rrv(@"Class", hisType);
-        database.rrv(@"Remark", shelfNo);
-        database.rrv(@"COSTTypeOne", classifyType);
+        database.BindValue(@"ClassifyType", nameNew);
+        database.BindValue(@"Class", hisType);
+        database.BindValue(@"Remark", shelfNo);
+        database.BindValue(@"COSTTypeOne", classifyType);
 
-        database.rrv(@"COSTTypeTwo", className);
-        database.rrv(@"COSTTypeOneValueNC", schedule);
+        database.BindValue(@"COSTTypeTwo", className);
+        database.BindValue(@"COSTTypeOneValueNC", schedule);
         // uccDate is sent as the second cost value, where AddPrimaryRecord always sends empty.
-        database.rrv(@"COSTTypeTwoValueNC", uccDate);
+        database.BindValue(@"COSTTypeTwoValueNC", uccDate);
 
 
         if (scheduleType == @"1")
         {
-            database.rrv(@"YearSizeType", degree);
+            database.BindValue(@"YearSizeType", degree);
         }
         else if (scheduleType == @"2")
         {
-            database.rrv(@"AreaSizeType", scale);
+            database.BindValue(@"AreaSizeType", scale);
         }
         else
         {
-            database.rrv(@"AreaSizeType", scale);
-            database.rrv(@"YearSizeType", degree);
+            database.BindValue(@"AreaSizeType", scale);
+            database.BindValue(@"YearSizeType", degree);
         }
 
-        database.rrv(@"MaxValue", minQty);
-        database.rrv(@"HideNC", yid);
-        database.rrv(@"NUMROW", count);
+        database.BindValue(@"MaxValue", minQty);
+        database.BindValue(@"HideNC", yid);
+        database.BindValue(@"NUMROW", count);
         //เริ่ม CALL FUNCTION และตรวจสอบการ return 
-        if (database.rrv() != 0)
+        if (database.Call() != 0)
         {
             System.Windows.Forms.MessageBox.Show(@"บันทึกข้อมูลไม่สำเร็จ ");
         }   //0 success
@@ -617,71 +617,71 @@ internal sealed class ReportBuilder6
 
         //ยกเลิก 
         database = new AccessDatabase();
-        if (database.rru(path) != 0) { return; }
+        if (database.LoadFrom(path) != 0) { return; }
 
         #endregion
 
         #region   //step 2 check data in table and prepare column to send
         //รายการ function 
-        database.rru(AccessDatabase.LockMode.None, @"SELECT function_addnewproo_key");
+        database.BeginCall(AccessDatabase.LockMode.None, @"SELECT function_addnewproo_key");
 
         // The trimmed barNo is sent as both "AppleVersion" and "Name"; appleVersion goes to
         // "BarNo".
-        database.rrv(@"BarNo", appleVersion);
-        database.rrv(@"AppleVersion", barNo.Trim());
-        database.rrv(@"Name", barNo.Trim());
+        database.BindValue(@"BarNo", appleVersion);
+        database.BindValue(@"AppleVersion", barNo.Trim());
+        database.BindValue(@"Name", barNo.Trim());
 
-        database.rrv(@"ClassifyType", nameNew);
-        database.rrv(@"Class", hisType);
-        database.rrv(@"Remark", shelfNo);
-        database.rrv(@"COSTTypeOne", classifyType);
-        database.rrv(@"COSTTypeTwo", className);
+        database.BindValue(@"ClassifyType", nameNew);
+        database.BindValue(@"Class", hisType);
+        database.BindValue(@"Remark", shelfNo);
+        database.BindValue(@"COSTTypeOne", classifyType);
+        database.BindValue(@"COSTTypeTwo", className);
 
-        database.rrv(StringTable.GetString2(-1716726462), firstInField);
-        database.rrv(StringTable.GetString2(-1716726476), lastInField);
-        database.rrv(StringTable.GetString2(-1716726490), lastIn);
-        database.rrv(StringTable.GetString2(-1716726488), remark);
-        database.rrv(StringTable.GetString2(-1716726502), xCoord);
-        database.rrv(StringTable.GetString2(-1716726540), yCoord);
-        database.rrv(StringTable.GetString2(-1716726546), schedule);
-        database.rrv(StringTable.GetString2(-1716726568), uccDate);
+        database.BindValue(StringTable.GetString2(-1716726462), firstInField);
+        database.BindValue(StringTable.GetString2(-1716726476), lastInField);
+        database.BindValue(StringTable.GetString2(-1716726490), lastIn);
+        database.BindValue(StringTable.GetString2(-1716726488), remark);
+        database.BindValue(StringTable.GetString2(-1716726502), xCoord);
+        database.BindValue(StringTable.GetString2(-1716726540), yCoord);
+        database.BindValue(StringTable.GetString2(-1716726546), schedule);
+        database.BindValue(StringTable.GetString2(-1716726568), uccDate);
 
 
         if (scheduleType == @"1")
         {
-            database.rrv(@"YearSizeType", degree);
+            database.BindValue(@"YearSizeType", degree);
         }
         else if (scheduleType == @"2")
         {
             // scheduleType "2" and any other value also send the three text fields next to the
             // scale; "1" sends none of them.
-            database.rrv(@"AreaSizeType", scale);
-            database.rrv(StringTable.GetString2(-1716726341), idText);
-            database.rrv(StringTable.GetString2(-1716726379), chgQtyText);
-            database.rrv(StringTable.GetString2(-1716726385), minSPQtyText);
+            database.BindValue(@"AreaSizeType", scale);
+            database.BindValue(StringTable.GetString2(-1716726341), idText);
+            database.BindValue(StringTable.GetString2(-1716726379), chgQtyText);
+            database.BindValue(StringTable.GetString2(-1716726385), minSPQtyText);
         }
         else
         {
-            database.rrv(@"AreaSizeType", scale);
-            database.rrv(StringTable.GetString2(-1716726341), idText);
-            database.rrv(StringTable.GetString2(-1716726379), chgQtyText);
-            database.rrv(StringTable.GetString2(-1716726385), minSPQtyText);
-            database.rrv(@"YearSizeType", degree);
+            database.BindValue(@"AreaSizeType", scale);
+            database.BindValue(StringTable.GetString2(-1716726341), idText);
+            database.BindValue(StringTable.GetString2(-1716726379), chgQtyText);
+            database.BindValue(StringTable.GetString2(-1716726385), minSPQtyText);
+            database.BindValue(@"YearSizeType", degree);
         }
 
         // These decimal quantities are sent for every scheduleType.
-        database.rrv(StringTable.GetString2(-1716726328), minSCQty);
-        database.rrv(StringTable.GetString2(-1716726407), minSPQty);
-        database.rrv(StringTable.GetString2(-1716726420), chtQty);
-        database.rrv(StringTable.GetString2(-1716726433), chgQty);
-        database.rrv(StringTable.GetString2(-1716726606), cat1);
-        database.rrv(StringTable.GetString2(-1716726620), cat2);
-        database.rrv(StringTable.GetString2(-1716726634), cat3);
-        database.rrv(StringTable.GetString2(-1716726632), cat4);
-        database.rrv(@"HideNC", yid);
-        database.rrv(@"NUMROW", count);
+        database.BindValue(StringTable.GetString2(-1716726328), minSCQty);
+        database.BindValue(StringTable.GetString2(-1716726407), minSPQty);
+        database.BindValue(StringTable.GetString2(-1716726420), chtQty);
+        database.BindValue(StringTable.GetString2(-1716726433), chgQty);
+        database.BindValue(StringTable.GetString2(-1716726606), cat1);
+        database.BindValue(StringTable.GetString2(-1716726620), cat2);
+        database.BindValue(StringTable.GetString2(-1716726634), cat3);
+        database.BindValue(StringTable.GetString2(-1716726632), cat4);
+        database.BindValue(@"HideNC", yid);
+        database.BindValue(@"NUMROW", count);
         //เริ่ม CALL FUNCTION และตรวจสอบการ return 
-        if (database.rrv() != 0)
+        if (database.Call() != 0)
         {
             System.Windows.Forms.MessageBox.Show(@"บันทึกข้อมูลไม่สำเร็จ ");
         }   //0 success
