@@ -6,12 +6,12 @@ using DevExpress.XtraEditors;
 
 internal sealed partial class RecordImporter
 {
-    private DevExpress.XtraEditors.XtraForm fm;
+    private DevExpress.XtraEditors.XtraForm form;
 
-    private DbConnectionHelper pl;
+    private DbConnectionHelper connectionHelper;
     private ArrayList ids;
     private bool sync;
-    private string fd = string.Empty;
+    private string databasePath = string.Empty;
     private SqlSession session = new SqlSession();
 
 
@@ -19,12 +19,12 @@ internal sealed partial class RecordImporter
     /// The caller supplies the form used for UI marshalling, the session and the database path; the
     /// field initialiser's SqlSession is replaced here.
     /// </summary>
-    public RecordImporter(DbConnectionHelper pl, DevExpress.XtraEditors.XtraForm fm, SqlSession session, string fd)
+    public RecordImporter(DbConnectionHelper connectionHelper, DevExpress.XtraEditors.XtraForm form, SqlSession session, string databasePath)
     {
-        this.fm = fm;
+        this.form = form;
         this.session = session;
-        this.fd = fd;
-        this.pl = pl;
+        this.databasePath = databasePath;
+        this.connectionHelper = connectionHelper;
     }
 
     public void SetRefreshRequested (bool sync)
@@ -47,7 +47,7 @@ internal sealed partial class RecordImporter
 
         string sql = "SELECT aid FROM tblarcs where (sync = 'True') and isdeleted = 'False';";
 
-        var access = new PostgresAccess(pl);
+        var access = new PostgresAccess(connectionHelper);
         access.Prepare(sql);
 
         dt = null;
@@ -102,16 +102,16 @@ internal sealed partial class RecordImporter
         state.TotalCount = ids.Count;
         state.CurrentIndex = 0;
         // The total is published before the checks so the form can size its progress display.
-        fm.Invoke(new UiCallback(state.ufz));
+        form.Invoke(new UiCallback(state.ShowStart));
 
         string issues = string.Empty;
-        DiagnosticChecker checker = new DiagnosticChecker(pl);
+        DiagnosticChecker checker = new DiagnosticChecker(connectionHelper);
         // A failed check stops the run before any session is opened; the checker is not released
         // on either early return.
-        if (checker.Evaluate(fd) != 0)
+        if (checker.Evaluate(databasePath) != 0)
         {
             state.StatusMessage = StringTable.GetString2(-1717103751);
-            ((DataSelectionForm)fm).Invoke(new UiCallback(state.uga));
+            ((DataSelectionForm)form).Invoke(new UiCallback(state.FinishWithStatus));
             return;
         }
 
@@ -119,20 +119,20 @@ internal sealed partial class RecordImporter
         if (checker.CollectStorageIssues(out issues) != 0)
         {
             state.StatusMessage = StringTable.GetString2(-1717103806) + issues;
-            ((DataSelectionForm)fm).Invoke(new UiCallback(state.ugb));
+            ((DataSelectionForm)form).Invoke(new UiCallback(state.FinishWithStatus));
             return;
         }
 
         state.ResultText = StringTable.GetString2(-1717101622);
-        ((DataSelectionForm)fm).Invoke(new UiCallback(state.ugc));
+        ((DataSelectionForm)form).Invoke(new UiCallback(state.ShowResult));
         checker.Release();
         checker = null;
 
-        SqlSession db = new SqlSession(fd);
-        db.SetDatabaseFile(fd);
+        SqlSession db = new SqlSession(databasePath);
+        db.SetDatabaseFile(databasePath);
         db.Open();
         db.BeginTransaction();
-        DataAccessor accessor = new DataAccessor(pl, db);
+        DataAccessor accessor = new DataAccessor(connectionHelper, db);
 
         // The six session-level calls share one details buffer; each result overwrites ResultText
         // and only the summary below reaches the form.
@@ -155,7 +155,7 @@ internal sealed partial class RecordImporter
         else
             state.ResultText = StringTable.GetString2(-1717101778) + details;
 
-        ((DataSelectionForm)fm).Invoke(new UiCallback(state.ugd));
+        ((DataSelectionForm)form).Invoke(new UiCallback(state.AddResult));
 
         // details is cleared here but not per item, so text from an earlier id stays in the
         // progress line of every later id.
@@ -187,13 +187,13 @@ internal sealed partial class RecordImporter
             else
                 state.ResultText = "Removing " + state.ProcessedCount.ToString() + " record of " + id + StringTable.GetString2(-1717096834) + details;
 
-            ((DataSelectionForm)fm).Invoke(state.RowCallback ?? (state.RowCallback = new UiCallback(state.uge)));
+            ((DataSelectionForm)form).Invoke(state.RowCallback ?? (state.RowCallback = new UiCallback(state.ShowRowProgress)));
         }
 
         db.Close();
         db = null;
         // The shared connection helper is closed before the result is reported.
-        pl.CloseConnection(true);
+        connectionHelper.CloseConnection(true);
 
         // The database path is saved locally only when no step on any item returned a positive
         // code.
@@ -204,7 +204,7 @@ internal sealed partial class RecordImporter
 
             SqliteDatabase2 local = new SqliteDatabase2();
             local.OpenConnection();
-            local.UpdateValue(StringTable.GetString2(-1717103990), fd);
+            local.UpdateValue(StringTable.GetString2(-1717103990), databasePath);
             local.CloseConnection();
         }
         else
@@ -213,7 +213,7 @@ internal sealed partial class RecordImporter
         // Clearing ids means a later run without sync has no items unless SetPendingNames is
         // called again.
         ids.Clear();
-        ((DataSelectionForm)fm).Invoke(new UiCallback(state.ugf));
+        ((DataSelectionForm)form).Invoke(new UiCallback(state.FinishWithStatus));
     }
 
     private sealed partial class ImportState
@@ -228,9 +228,9 @@ internal sealed partial class RecordImporter
 
         // These run on the form's thread (through Invoke) and report to the DataSelectionForm
         // that started the run: its list tab shows the progress, each step's text and the result.
-        public void ufz()
+        public void ShowStart()
         {
-            DataSelectionForm view = (DataSelectionForm)Owner.fm;
+            DataSelectionForm view = (DataSelectionForm)Owner.form;
             view.mainTabs.SelectedTabPage = view.tabList;
             view.SetBusy(true);
             view.SetAllowClose(false);
@@ -240,27 +240,23 @@ internal sealed partial class RecordImporter
             view.SetProgressValue(0);
         }
 
-        public void uga() { Finish(StatusMessage); }
+        public void FinishWithStatus() { Finish(StatusMessage); }
 
-        public void ugb() { Finish(StatusMessage); }
+        public void ShowResult() { ((DataSelectionForm)Owner.form).statusLabel.Text = ResultText; }
 
-        public void ugc() { ((DataSelectionForm)Owner.fm).statusLabel.Text = ResultText; }
+        public void AddResult() { ((DataSelectionForm)Owner.form).AddListItem(ResultText); }
 
-        public void ugd() { ((DataSelectionForm)Owner.fm).AddListItem(ResultText); }
-
-        public void uge()
+        public void ShowRowProgress()
         {
-            DataSelectionForm view = (DataSelectionForm)Owner.fm;
+            DataSelectionForm view = (DataSelectionForm)Owner.form;
             view.SetProgressValue((int)ProcessedCount);
             view.AddListItem(ResultText);
         }
 
-        public void ugf() { Finish(StatusMessage); }
-
         // Ends the run: shows the closing text and lets the form close again.
         private void Finish(string text)
         {
-            DataSelectionForm view = (DataSelectionForm)Owner.fm;
+            DataSelectionForm view = (DataSelectionForm)Owner.form;
             view.statusLabel.Text = text;
             view.AddListItem(text);
             view.SetBusy(false);
