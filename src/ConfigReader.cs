@@ -1272,7 +1272,7 @@ internal sealed class ConfigReader {
                 itemCode = BeepPlayer.aoys(row[StringTable.GetString2(-1716729436)]);
                 unit = BeepPlayer.aoys(row[StringTable.GetString2(-1716729448)]);
                 decimal quantity = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]);
-                decimal conversion = priceCalculator.rni(itemCode, unit, decimal.One, ref builder);
+                decimal conversion = priceCalculator.ConvertToBaseUnits(itemCode, unit, decimal.One, ref builder);
                 builder.BeginStatement(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1716711309));
                 builder.AddCondition(StringTable.GetString2(-1716732746), StringTable.GetString2(-1716768230), (object)documentNo, StringTable.GetString2(-1716711917));
                 builder.AddCondition(StringTable.GetString2(-1716773040), StringTable.GetString2(-1716768230), (object)code, string.Empty);
@@ -1924,8 +1924,8 @@ internal sealed class ConfigReader {
                             // created first. Otherwise only the line is added to the existing
                             // posting.
                             if (queryBuilder.CountRows(StringTable.GetString2(-1716553858), documentNo, StringTable.GetString2(-1717172800)) == 0) {
-                                priceCalculator.rni(documentNo, code, kind, PriceCalculator2.PostingKind.Adjustment, ref builder);
-                                priceCalculator.rni(postDocument, lineCode, date, kind, location, itemCode, quantity, unit, cost, zeroDiscount, zeroTax, conversion, ref builder);
+                                priceCalculator.RemovePosting(documentNo, code, kind, PriceCalculator2.PostingKind.Adjustment, ref builder);
+                                priceCalculator.QueueStockCost(postDocument, lineCode, date, kind, location, itemCode, quantity, unit, cost, zeroDiscount, zeroTax, conversion, ref builder);
                             } else {
                                 priceCalculator.QueuePostedCost(postDocument, code, date, kind, location, itemCode, quantity, unit, cost, zeroDiscount, zeroTax, conversion, ref builder);
                             }

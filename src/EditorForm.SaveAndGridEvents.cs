@@ -578,7 +578,7 @@ public sealed partial class EditorForm : XtraForm
             try
             {
                 this.dataLoader.Execute();
-                this.comboRefresher.fup(CategoryCombo);
+                this.comboRefresher.FillGroupCombo(CategoryCombo);
                 this.CategoryCombo.EditValue = name;
                 EmptyMarker.wys(EmptyMarker.ReportKind.UserGroup, this.CategoryCombo.Text, StringTable.GetString2(-1717420305), EmptyMarker.AuditSeverity.Added, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.aioy(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, System.Windows.Forms.Application.ProductVersion, SearchText);
             }
@@ -613,7 +613,7 @@ public sealed partial class EditorForm : XtraForm
             try
             {
                 this.dataLoader.Execute();
-                this.comboRefresher.fup(CategoryCombo);
+                this.comboRefresher.FillGroupCombo(CategoryCombo);
                 this.CategoryCombo.EditValue = name;
                 // The audit entry is written after the combo is set to the new name, so it records
                 // the new name.
@@ -647,7 +647,7 @@ public sealed partial class EditorForm : XtraForm
         try
         {
             this.dataLoader.Execute();
-            this.comboRefresher.fup(CategoryCombo);
+            this.comboRefresher.FillGroupCombo(CategoryCombo);
             // After a delete the combo falls back to the reserved default group, and the audit
             // entry uses the deleted name captured earlier because the combo no longer shows it.
             this.CategoryCombo.EditValue = StringTable.GetString2(-1717176890);

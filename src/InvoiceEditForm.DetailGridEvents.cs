@@ -62,31 +62,31 @@ public sealed partial class InvoiceEditForm : XtraForm
         // Item-code branch. All item data comes from recordData, not from e.Value.
         if (e.Column.FieldName.Equals(StringTable.GetString2(-1716729436)))
         {
-            codigoArticulo = itemCache.GetName();
-            nombre = itemCache.GetReference();
-            unidad = itemCache.GetCategory();
-            tipo = itemCache.GetStatus();
-            precio = itemCache.GetTax();
-            uno = itemCache.GetDescription();
-            dos = itemCache.GetComment();
-            tres = itemCache.GetNotes();
-            cinco = itemCache.GetEmail();
-            cuatro = itemCache.GetPhone();
-            seis = itemCache.GetCategory();
-            precioEspecial = itemCache.GetDeposit();
-            valorA = itemCache.GetRefund();
-            valorB = itemCache.GetFee();
+            codigoArticulo = recordData.GetName();
+            nombre = recordData.GetReference();
+            unidad = recordData.GetCategory();
+            tipo = recordData.GetStatus();
+            precio = recordData.GetTax();
+            uno = recordData.GetDescription();
+            dos = recordData.GetComment();
+            tres = recordData.GetNotes();
+            cinco = recordData.GetEmail();
+            cuatro = recordData.GetPhone();
+            seis = recordData.GetCategory();
+            precioEspecial = recordData.GetDeposit();
+            valorA = recordData.GetRefund();
+            valorB = recordData.GetFee();
             // Called for its effect only; the result is not stored.
-            itemCache.pfc();
-            descuento = itemCache.GetSurcharge();
+            recordData.pfc();
+            descuento = recordData.GetSurcharge();
 
             // The tax rate and exempt flag come from the item only for the first discount type.
             // Every other type writes a zero rate, so the tax computed later is based on rate 0.
             if (discountTypeComboBox.Text.Equals(StringTable.GetString2(-1716946377)))
             {
-                igv = itemCache.GetPrice();
+                igv = recordData.GetPrice();
                 impuesto = 0;
-                exento = itemCache.GetLink();
+                exento = recordData.GetLink();
             }
             else if (discountTypeComboBox.Text.Equals(StringTable.GetString2(-1716536163)))
             {

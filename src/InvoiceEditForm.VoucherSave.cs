@@ -771,7 +771,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
             }
             // The WHERE clause uses the last saved code, while the SET list carries the new code.
             // This is how renaming the header works.
-            updateQuery.AddCondition(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), currencyCode, string.Empty);
+            updateQuery.AddCondition(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), recordCode, string.Empty);
 
             updateQuery.AddToBatch();
 
@@ -788,7 +788,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
             // a failure and stops with -1, and the queued statements are never executed.
             updateQuery.BeginStatement(QueryBuilder2.QueryMode.Select);
             updateQuery.SetSql(selectText);
-            updateQuery.AddValue(StringTable.GetString2(-1716777434), currencyCode);
+            updateQuery.AddValue(StringTable.GetString2(-1716777434), recordCode);
 
             if (updateQuery.Fill(ref savedRows) > 0)
             {

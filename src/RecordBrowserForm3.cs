@@ -831,7 +831,7 @@ public sealed class RecordBrowserForm3 : DevExpress.XtraEditors.XtraForm
 		// them still in place. Do not move it below the DELETEALL.
 		this.ReverseDetails(recordId, ref query);
 		BeepPlayer.aoye(50);
-		this.priceCalculator.rni(string.Empty, recordId, recordType, PriceCalculator2.PostingKind.DELETE, ref query);
+		this.priceCalculator.RemovePosting(string.Empty, recordId, recordType, PriceCalculator2.PostingKind.DELETE, ref query);
 		query.BeginStatement(QueryBuilder2.QueryMode.DELETEALL, this.detailTable);
 		query.AddCondition(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), (object)recordId, string.Empty);
 		query.AddToBatch();

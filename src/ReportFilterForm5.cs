@@ -393,14 +393,14 @@ public sealed class ReportFilterForm5 : DevExpress.XtraEditors.XtraForm
         _ds.Tables.Clear();
         getACHList = strSql;
         _sph.Prepare(getACHList);
-        _sph.AddParameter("@" + iSystem.TMPBeginDate, dtBeginDate);
-        _sph.AddParameter("@" + iSystem.TMPEndDate, dtEndDate);
-        _sph.AddParameter("@" + iSystem.TMPRMNAME, ((BaseEdit)textEditBPCODE1).EditValue);
-        _sph.AddParameter("@" + iSystem.TMPRMCODE, ((BaseEdit)textEditCNAME).EditValue);
-        _sph.AddParameter("@" + iSystem.TMPMBNAME, ((BaseEdit)lookUpEdit2).EditValue);
-        _sph.AddParameter("@" + iSystem.TMPMBCODE, ((BaseEdit)lookUpEdit1).EditValue);
-        _sph.AddParameter("@" + iSystem.TMPSMoneyType, ((BaseEdit)comboBoxControlSMoneyType).EditValue);
-        _sph.AddParameter("@" + iSystem.TMPFStype, ((BaseEdit)comboBoxControlFStype).EditValue);
+        _sph.AddParameter("@" + ReportParameterNames.TMPBeginDate, dtBeginDate);
+        _sph.AddParameter("@" + ReportParameterNames.TMPEndDate, dtEndDate);
+        _sph.AddParameter("@" + ReportParameterNames.TMPRMNAME, ((BaseEdit)textEditBPCODE1).EditValue);
+        _sph.AddParameter("@" + ReportParameterNames.TMPRMCODE, ((BaseEdit)textEditCNAME).EditValue);
+        _sph.AddParameter("@" + ReportParameterNames.TMPMBNAME, ((BaseEdit)lookUpEdit2).EditValue);
+        _sph.AddParameter("@" + ReportParameterNames.TMPMBCODE, ((BaseEdit)lookUpEdit1).EditValue);
+        _sph.AddParameter("@" + ReportParameterNames.TMPSMoneyType, ((BaseEdit)comboBoxControlSMoneyType).EditValue);
+        _sph.AddParameter("@" + ReportParameterNames.TMPFStype, ((BaseEdit)comboBoxControlFStype).EditValue);
         DTemp = null;
         // On failure nothing is added, and the report then gets only the print header table.
         if (_sph.Fill("和_ACH" + "XML", ref DTemp, true) > 0)

@@ -736,7 +736,7 @@ internal sealed partial class SchemaPatcher
         int version = 16;
         string message = "Eendrpm";
 
-        db.Prepare("alter table userpass add mid integer default " + aku.PREFIX + " not null");
+        db.Prepare("alter table userpass add mid integer default " + SchemaValues.PREFIX + " not null");
 
         try
         {
@@ -1687,7 +1687,7 @@ internal sealed partial class SchemaPatcher
         string message = "Eendrpm";
 
         result = 0;
-        db.Prepare("insert  into mstsupplier (supcode,supname,term,compcode,compname) values ('NA','GENERAL','NA','" + aku.abnj + "','" + aku.bct + "');");
+        db.Prepare("insert  into mstsupplier (supcode,supname,term,compcode,compname) values ('NA','GENERAL','NA','" + SchemaValues.abnj + "','" + SchemaValues.bct + "');");
         try
         {
             db.Execute();
