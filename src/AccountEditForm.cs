@@ -137,7 +137,7 @@ public sealed class AccountEditForm : XtraForm
 			confirmEdit.Text = cipher.EncryptDirect(BeepPlayer.ToText(row[StringTable.GetString2(-1716709625)]), false);
 			levelCombo.EditValue = BeepPlayer.ToText(row[StringTable.GetString2(-1716777888)]);
 			groupCombo.EditValue = BeepPlayer.ToText(row[StringTable.GetString2(-1716709624)]);
-			activeCheck.Checked = BeepPlayer.ToBoolean(row[StringTable.GetString2(-1716709817)]);
+			activeCheck.Checked = BeepPlayer.ToBool(row[StringTable.GetString2(-1716709817)]);
 			scopeRadio.EditValue = BeepPlayer.ToText(row[StringTable.GetString2(-1716755260)]);
 			linkedLookup.EditValue = BeepPlayer.ToText(row[StringTable.GetString2(-1717005610)]);
 		}
@@ -257,7 +257,7 @@ public sealed class AccountEditForm : XtraForm
 		ReloadReferenceNames();
 		userId = userIdEdit.Text.Trim();
 		editMode = BeepPlayer.EditMode.Edit;
-		EmptyMarker.WriteAuditLog(EmptyMarker.ReportKind.User, userId, action, severity, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetComputerName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ApplicationName, Application.ProductVersion, auditNote);
+		EmptyMarker.WriteAuditLog(EmptyMarker.ReportKind.User, userId, action, severity, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ApplicationName, Application.ProductVersion, auditNote);
 		MessageBox.Show(string.Format(StringTable.GetString2(-1717450086), userId), AppInfo.ProductTitle, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 	}
 

@@ -150,9 +150,9 @@ public sealed class AccountLookup : DevExpress.XtraEditors.XtraForm
         menuManager.BuildStandardMenu(true, true, true, false, false);
         menuManager.AddActionHandler(new MenuManager.MenuActionHandler(OnMenuAction));
 
-        BeepPlayer.aipa(colPubPrice);
-        BeepPlayer.aipa(colPriceIn);
-        BeepPlayer.aipa(colPriceOut);
+        BeepPlayer.FormatRateEdit(colPubPrice);
+        BeepPlayer.FormatRateEdit(colPriceIn);
+        BeepPlayer.FormatRateEdit(colPriceOut);
 
 
         if (Settings2.aiom == Settings2.AppMode.ReadOnly)
@@ -171,14 +171,14 @@ public sealed class AccountLookup : DevExpress.XtraEditors.XtraForm
             }
         }
 
-        BeepPlayer.aiox(panelBottom);
-        BeepPlayer.aiox(btnNew);
-        BeepPlayer.aiox(btnUpdate);
-        BeepPlayer.aiox(btnDelete);
-        BeepPlayer.aiox(btnClose);
-        BeepPlayer.aiox(btnPrev);
-        BeepPlayer.aiox(btnNext);
-        BeepPlayer.aiox(btnConfirm);
+        BeepPlayer.ApplyStyle(panelBottom);
+        BeepPlayer.ApplyStyle(btnNew);
+        BeepPlayer.ApplyStyle(btnUpdate);
+        BeepPlayer.ApplyStyle(btnDelete);
+        BeepPlayer.ApplyStyle(btnClose);
+        BeepPlayer.ApplyStyle(btnPrev);
+        BeepPlayer.ApplyStyle(btnNext);
+        BeepPlayer.ApplyStyle(btnConfirm);
     }
 
 
@@ -1441,7 +1441,7 @@ public sealed class AccountLookup : DevExpress.XtraEditors.XtraForm
             if (result)
             {
                 EmptyMarker.wys(EmptyMarker.AuditAction2.iTell_UpdPj, barcode, StringTable.GetString2(-1716537453),
-                         EmptyMarker.AuditSeverity.iSystem, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.aioy(),
+                         EmptyMarker.AuditSeverity.iSystem, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(),
                          Settings2.ActiveScope, DateTime.Now, AppInfo.FifthText, Application.ProductVersion);
             }
         }
@@ -1564,12 +1564,12 @@ public sealed class AccountLookup : DevExpress.XtraEditors.XtraForm
     private void OnFormShown(object sender, EventArgs e)
     {
         // Paired with OnFormClosing, which passes an empty string instead.
-        BeepPlayer.aioz(DataValidationHelpers.StringText61);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText61);
     }
 
     private void OnFormClosing(object sender, FormClosingEventArgs e)
     {
-        BeepPlayer.aioz(string.Empty);
+        BeepPlayer.SetStatusText(string.Empty);
     }
 
 
@@ -1735,7 +1735,7 @@ public sealed class AccountLookup : DevExpress.XtraEditors.XtraForm
     {
         if (e.Control)
         {
-            BeepPlayer.aiox(e.KeyCode, txtKey, gridControl);
+            BeepPlayer.MoveFocus(e.KeyCode, txtKey, gridControl);
         }
     }
 
@@ -1761,7 +1761,7 @@ public sealed class AccountLookup : DevExpress.XtraEditors.XtraForm
         {
             ReloadItems();
         }
-        BeepPlayer.aiox(e.KeyCode, txtName, gridControl);
+        BeepPlayer.MoveFocus(e.KeyCode, txtName, gridControl);
     }
 
     private void OnNameKeyDown(Object sender, KeyEventArgs e)
@@ -1770,7 +1770,7 @@ public sealed class AccountLookup : DevExpress.XtraEditors.XtraForm
         {
             ReloadItems();
         }
-        BeepPlayer.aiox(e.KeyCode, txtBarcode, gridControl);
+        BeepPlayer.MoveFocus(e.KeyCode, txtBarcode, gridControl);
     }
 
     private void OnBarcodeKeyDown(Object sender, KeyEventArgs e)
@@ -1779,7 +1779,7 @@ public sealed class AccountLookup : DevExpress.XtraEditors.XtraForm
         {
             ReloadItems();
         }
-        BeepPlayer.aiox(e.KeyCode, txtKey, gridControl);
+        BeepPlayer.MoveFocus(e.KeyCode, txtKey, gridControl);
     }
 
 

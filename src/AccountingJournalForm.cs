@@ -262,7 +262,7 @@ public sealed class AccountingJournalForm : XtraForm
                 btnPrint.Enabled = true;
                 btnEditRow.Enabled = false;
                 btnLoad.Image = Resources.refresh_16;
-                BeepPlayer.SetStatus(DataValidationHelpers.StringText19);
+                BeepPlayer.SetStatusText(DataValidationHelpers.StringText19);
                 break;
         }
     }
@@ -280,7 +280,7 @@ public sealed class AccountingJournalForm : XtraForm
         gridJournal.DataSource = null;
 
         txtUser.EditValue = Bootstrapper.CurrentUser;
-        BeepPlayer.SetStatus(DataValidationHelpers.EmptyString);
+        BeepPlayer.SetStatusText(DataValidationHelpers.EmptyString);
 
         if (Settings2.UserMode == Settings2.AppMode.Admin || Settings2.UserMode == Settings2.AppMode.SuperAdmin)
         {
@@ -317,15 +317,15 @@ public sealed class AccountingJournalForm : XtraForm
         cboOrderBy.Properties.Items.Add(StringTable.GetString2(-1716700155));
         cboOrderBy.EditValue = StringTable.GetString2(-1716705050);
 
-        BeepPlayer.FormatRepositoryItem(repositoryAdjust);
-        BeepPlayer.FormatColumn(colOpening);
-        BeepPlayer.FormatColumn(colIn);
-        BeepPlayer.FormatColumn(colOut);
-        BeepPlayer.FormatColumn(colAdjustQty);
-        BeepPlayer.FormatColumn(colSystemQty);
-        BeepPlayer.FormatColumn(colDifference);
-        BeepPlayer.FormatColumn(colDifferenceCopy);
-        BeepPlayer.FormatColumn(colPhysicalQty);
+        BeepPlayer.ApplyStyle(repositoryAdjust);
+        BeepPlayer.ApplyStyle(colOpening);
+        BeepPlayer.ApplyStyle(colIn);
+        BeepPlayer.ApplyStyle(colOut);
+        BeepPlayer.ApplyStyle(colAdjustQty);
+        BeepPlayer.ApplyStyle(colSystemQty);
+        BeepPlayer.ApplyStyle(colDifference);
+        BeepPlayer.ApplyStyle(colDifferenceCopy);
+        BeepPlayer.ApplyStyle(colPhysicalQty);
 
         gridJournal.DataSource = journalTable;
 
@@ -445,9 +445,9 @@ public sealed class AccountingJournalForm : XtraForm
 
         foreach (DataRow row in table.Rows)
         {
-            rowKey = BeepPlayer.ToString2(row[StringTable.GetString2(-1716777419)]);
-            itemCode = BeepPlayer.ToString2(row[StringTable.GetString2(-1716729436)]);
-            status = BeepPlayer.ToString2(row[StringTable.GetString2(-1716737392)]);
+            rowKey = BeepPlayer.ToText(row[StringTable.GetString2(-1716777419)]);
+            itemCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]);
+            status = BeepPlayer.ToText(row[StringTable.GetString2(-1716737392)]);
             difference = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716988109)]);
             transDate = dtpDate.DateTime;
 
@@ -465,15 +465,15 @@ public sealed class AccountingJournalForm : XtraForm
                     query.AddValue(StringTable.GetString2(-1716988063), documentNumber);
                     query.AddValue(StringTable.GetString2(-1716756087), transDate);
                     query.AddValue(StringTable.GetString2(-1716729436), itemCode);
-                    query.AddValue(StringTable.GetString2(-1716708561), BeepPlayer.ToString2(row[StringTable.GetString2(-1716708561)]));
-                    query.AddValue(StringTable.GetString2(-1716729196), BeepPlayer.ToString2(row[StringTable.GetString2(-1716729196)]));
+                    query.AddValue(StringTable.GetString2(-1716708561), BeepPlayer.ToText(row[StringTable.GetString2(-1716708561)]));
+                    query.AddValue(StringTable.GetString2(-1716729196), BeepPlayer.ToText(row[StringTable.GetString2(-1716729196)]));
                     query.AddValue(StringTable.GetString2(-1716988077), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716988077)]));
                     query.AddValue(StringTable.GetString2(-1717532153), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717532153)]));
                     query.AddValue(StringTable.GetString2(-1716988109), difference);
                     query.AddValue(StringTable.GetString2(-1716729315), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729315)]));
                     query.AddValue(StringTable.GetString2(-1716713094), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716713094)]));
                     query.AddValue(StringTable.GetString2(-1716777794), lkpAccount.EditValue);
-                    query.AddValue(StringTable.GetString2(-1716988126), BeepPlayer.GetWorkstationName());
+                    query.AddValue(StringTable.GetString2(-1716988126), BeepPlayer.GetMachineName());
                     query.AddValue(StringTable.GetString2(-1716760410), txtUser.EditValue);
                     query.AddValue(StringTable.GetString2(-1716776118), DateTime.Now);
 
@@ -485,9 +485,9 @@ public sealed class AccountingJournalForm : XtraForm
                     {
                         foreach (DataRow incomingRow in incomingTable.Rows)
                         {
-                            if (BeepPlayer.ToString2(incomingRow[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1716734726)))
+                            if (BeepPlayer.ToText(incomingRow[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1716734726)))
                             {
-                                string incomingKey = BeepPlayer.ToString2(incomingRow[StringTable.GetString2(-1716777419)]);
+                                string incomingKey = BeepPlayer.ToText(incomingRow[StringTable.GetString2(-1716777419)]);
 
                                 if (rowKey.Equals(incomingKey))
                                 {
@@ -500,9 +500,9 @@ public sealed class AccountingJournalForm : XtraForm
                     {
                         foreach (DataRow outgoingRow in outgoingTable.Rows)
                         {
-                            if (BeepPlayer.ToString2(outgoingRow[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1716734726)))
+                            if (BeepPlayer.ToText(outgoingRow[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1716734726)))
                             {
-                                string outgoingKey = BeepPlayer.ToString2(outgoingRow[StringTable.GetString2(-1716777419)]);
+                                string outgoingKey = BeepPlayer.ToText(outgoingRow[StringTable.GetString2(-1716777419)]);
 
                                 if (rowKey.Equals(outgoingKey))
                                 {
@@ -532,7 +532,7 @@ public sealed class AccountingJournalForm : XtraForm
 
                     // Progress counts only rows actually written, so it may finish below 100% when
                     // some rows are skipped.
-                    BeepPlayer.UpdateProgress(table.Rows.Count, savedCount, 1, 100);
+                    BeepPlayer.ReportProgress(table.Rows.Count, savedCount, 1, 100);
                 }
             }
             else if (status.Equals(StringTable.GetString2(-1716734730)))
@@ -540,7 +540,7 @@ public sealed class AccountingJournalForm : XtraForm
                 // The loaded difference is kept in the copy column. When the sign flips or drops to
                 // zero, the stored postings for the old direction are removed in the same batch.
                 decimal loadedDifference = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717529097)]);
-                if (BeepPlayer.ToString2(row[StringTable.GetString2(-1716606064)]).Equals(StringTable.GetString2(-1716767659)))
+                if (BeepPlayer.ToText(row[StringTable.GetString2(-1716606064)]).Equals(StringTable.GetString2(-1716767659)))
                 {
                     if (loadedDifference > decimal.Zero && difference <= decimal.Zero)
                     {
@@ -555,15 +555,15 @@ public sealed class AccountingJournalForm : XtraForm
                 query.BeginStatement(QueryBuilder2.QueryMode.Update, journalTableName);
 
                 query.AddValue(StringTable.GetString2(-1716756087), transDate);
-                query.AddValue(StringTable.GetString2(-1716708561), BeepPlayer.ToString2(row[StringTable.GetString2(-1716708561)]));
-                query.AddValue(StringTable.GetString2(-1716729196), BeepPlayer.ToString2(row[StringTable.GetString2(-1716729196)]));
+                query.AddValue(StringTable.GetString2(-1716708561), BeepPlayer.ToText(row[StringTable.GetString2(-1716708561)]));
+                query.AddValue(StringTable.GetString2(-1716729196), BeepPlayer.ToText(row[StringTable.GetString2(-1716729196)]));
                 query.AddValue(StringTable.GetString2(-1716988077), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716988077)]));
                 query.AddValue(StringTable.GetString2(-1717532153), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717532153)]));
                 query.AddValue(StringTable.GetString2(-1716988109), difference);
                 query.AddValue(StringTable.GetString2(-1716729315), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729315)]));
                 query.AddValue(StringTable.GetString2(-1716713094), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716713094)]));
                 query.AddValue(StringTable.GetString2(-1716777794), lkpAccount.EditValue);
-                query.AddValue(StringTable.GetString2(-1716988126), BeepPlayer.GetWorkstationName());
+                query.AddValue(StringTable.GetString2(-1716988126), BeepPlayer.GetMachineName());
                 query.AddValue(StringTable.GetString2(-1716759777), txtUser.EditValue);
                 query.AddValue(StringTable.GetString2(-1716776118), DateTime.Now);
 
@@ -577,9 +577,9 @@ public sealed class AccountingJournalForm : XtraForm
                 {
                     foreach (DataRow incomingRow in incomingTable.Rows)
                     {
-                        if (BeepPlayer.ToString2(incomingRow[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1716734726)))
+                        if (BeepPlayer.ToText(incomingRow[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1716734726)))
                         {
-                            string incomingKey = BeepPlayer.ToString2(incomingRow[StringTable.GetString2(-1716777419)]);
+                            string incomingKey = BeepPlayer.ToText(incomingRow[StringTable.GetString2(-1716777419)]);
 
                             if (rowKey.Equals(incomingKey))
                             {
@@ -592,9 +592,9 @@ public sealed class AccountingJournalForm : XtraForm
                 {
                     foreach (DataRow outgoingRow in outgoingTable.Rows)
                     {
-                        if (BeepPlayer.ToString2(outgoingRow[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1716734726)))
+                        if (BeepPlayer.ToText(outgoingRow[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1716734726)))
                         {
-                            string outgoingKey = BeepPlayer.ToString2(outgoingRow[StringTable.GetString2(-1716777419)]);
+                            string outgoingKey = BeepPlayer.ToText(outgoingRow[StringTable.GetString2(-1716777419)]);
 
                             if (rowKey.Equals(outgoingKey))
                             {
@@ -618,7 +618,7 @@ public sealed class AccountingJournalForm : XtraForm
 
                 savedCount++;
 
-                BeepPlayer.UpdateProgress(table.Rows.Count, savedCount, 1, 100);
+                BeepPlayer.ReportProgress(table.Rows.Count, savedCount, 1, 100);
             }
 
             // Add throws on a duplicate key. The exception is swallowed, so only the first
@@ -685,22 +685,22 @@ public sealed class AccountingJournalForm : XtraForm
         {
             quantity = 0;
 
-            if (BeepPlayer.ToString2(row[StringTable.GetString2(-1716606064)]).Equals(StringTable.GetString2(-1716767659)))
+            if (BeepPlayer.ToText(row[StringTable.GetString2(-1716606064)]).Equals(StringTable.GetString2(-1716767659)))
             {
                 // The difference is read as an int, so fractional parts are lost before the
                 // comparison.
-                quantity = BeepPlayer.ToInt2(row[StringTable.GetString2(-1716988109)]);
+                quantity = BeepPlayer.ToInt(row[StringTable.GetString2(-1716988109)]);
 
-                itemCode = BeepPlayer.ToString2(row[StringTable.GetString2(-1716729436)]);
-                unitCode = BeepPlayer.ToString2(row[StringTable.GetString2(-1716729196)]);
+                itemCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]);
+                unitCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716729196)]);
 
                 if (quantity > 0)
                 {
-                    linkedCount = CountIncoming(BeepPlayer.ToString2(row[StringTable.GetString2(-1716777419)]));
+                    linkedCount = CountIncoming(BeepPlayer.ToText(row[StringTable.GetString2(-1716777419)]));
                 }
                 else if (quantity < 0)
                 {
-                    linkedCount = CountOutgoing(BeepPlayer.ToString2(row[StringTable.GetString2(-1716777419)]));
+                    linkedCount = CountOutgoing(BeepPlayer.ToText(row[StringTable.GetString2(-1716777419)]));
                 }
                 else
                 {
@@ -716,7 +716,7 @@ public sealed class AccountingJournalForm : XtraForm
 
                 if (quantity != linkedCount)
                 {
-                    message = message + StringTable.GetString2(-1716988913) + itemCode + StringTable.GetString2(-1716771662) + BeepPlayer.ToString2(row[StringTable.GetString2(-1716748054)]) + StringTable.GetString2(-1717061262);
+                    message = message + StringTable.GetString2(-1716988913) + itemCode + StringTable.GetString2(-1716771662) + BeepPlayer.ToText(row[StringTable.GetString2(-1716748054)]) + StringTable.GetString2(-1717061262);
                     errorCount++;
                 }
             }
@@ -743,7 +743,7 @@ public sealed class AccountingJournalForm : XtraForm
 
         foreach (object row in incomingTable.Rows)
         {
-            if (BeepPlayer.ToString2(((DataRow)row)[StringTable.GetString2(-1716777419)]).Equals(rowKey))
+            if (BeepPlayer.ToText(((DataRow)row)[StringTable.GetString2(-1716777419)]).Equals(rowKey))
             {
                 count++;
             }
@@ -758,7 +758,7 @@ public sealed class AccountingJournalForm : XtraForm
 
         foreach (object row in outgoingTable.Rows)
         {
-            if (BeepPlayer.ToString2(((DataRow)row)[StringTable.GetString2(-1716777419)]).Equals(rowKey))
+            if (BeepPlayer.ToText(((DataRow)row)[StringTable.GetString2(-1716777419)]).Equals(rowKey))
             {
                 count++;
             }
@@ -784,15 +784,15 @@ public sealed class AccountingJournalForm : XtraForm
         {
             foreach (DataRow row in incomingTable.Rows)
             {
-                if (BeepPlayer.ToString2(row[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1716734726)))
+                if (BeepPlayer.ToText(row[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1716734726)))
                 {
-                    linkedKey = BeepPlayer.ToString2(row[StringTable.GetString2(-1716777419)]);
-                    linkCode = BeepPlayer.ToString2(row[StringTable.GetString2(-1717147871)]);
+                    linkedKey = BeepPlayer.ToText(row[StringTable.GetString2(-1716777419)]);
+                    linkCode = BeepPlayer.ToText(row[StringTable.GetString2(-1717147871)]);
                     if (rowKey.Equals(linkedKey))
                     {
                         // Incoming postings carry the selected warehouse and the rate of the
                         // detail row.
-                        priceCalculator.PostIncomingStock(linkCode, BeepPlayer.ToString2(row[StringTable.GetString2(-1716729436)]), rowKey, documentNumber, profileKey, Convert.ToString(cboWarehouse.EditValue), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]), ref query);
+                        priceCalculator.PostIncomingStock(linkCode, BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]), rowKey, documentNumber, profileKey, Convert.ToString(cboWarehouse.EditValue), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]), ref query);
                     }
                 }
             }
@@ -801,15 +801,15 @@ public sealed class AccountingJournalForm : XtraForm
         {
             foreach (DataRow row in outgoingTable.Rows)
             {
-                if (BeepPlayer.ToString2(row[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1716734726)))
+                if (BeepPlayer.ToText(row[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1716734726)))
                 {
-                    linkedKey = BeepPlayer.ToString2(row[StringTable.GetString2(-1716777419)]);
-                    linkCode = BeepPlayer.ToString2(row[StringTable.GetString2(-1717147871)]);
+                    linkedKey = BeepPlayer.ToText(row[StringTable.GetString2(-1716777419)]);
+                    linkCode = BeepPlayer.ToText(row[StringTable.GetString2(-1717147871)]);
                     if (rowKey.Equals(linkedKey))
                     {
                         // Outgoing postings take their warehouse-like value from the detail row
                         // itself, not from the combo.
-                        priceCalculator.PostOutgoingStock(linkCode, BeepPlayer.ToString2(row[StringTable.GetString2(-1716729436)]), linkedKey, BeepPlayer.ToString2(row[StringTable.GetString2(-1717118314)]), null, documentNumber, profileKey, StringTable.GetString2(-1716767603), ref query);
+                        priceCalculator.PostOutgoingStock(linkCode, BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]), linkedKey, BeepPlayer.ToText(row[StringTable.GetString2(-1717118314)]), null, documentNumber, profileKey, StringTable.GetString2(-1716767603), ref query);
                     }
                 }
             }
@@ -1050,31 +1050,31 @@ public sealed class AccountingJournalForm : XtraForm
                 rowNumber++;
                 newRow = journalTable.NewRow();
 
-                itemCode = BeepPlayer.ToString2(row[StringTable.GetString2(-1716729436)]);
+                itemCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]);
                 // The generated key is the day, the item code and the warehouse text, joined with
                 // a separator, so one item has one key per day per warehouse. It is used only when
                 // the stored key is blank.
                 rowKey = dayStart.ToString(StringTable.GetString2(-1716988898)) + StringTable.GetString2(-1716780676) + itemCode + StringTable.GetString2(-1716780676) + cboWarehouse.Text;
-                sourceType = BeepPlayer.ToString2(row[StringTable.GetString2(-1716596438)]);
+                sourceType = BeepPlayer.ToText(row[StringTable.GetString2(-1716596438)]);
 
-                if (BeepPlayer.ToString2(row[StringTable.GetString2(-1716732746)]).Equals(string.Empty))
+                if (BeepPlayer.ToText(row[StringTable.GetString2(-1716732746)]).Equals(string.Empty))
                 {
                     newRow[StringTable.GetString2(-1716777419)] = rowKey;
                 }
                 else
                 {
-                    newRow[StringTable.GetString2(-1716777419)] = BeepPlayer.ToString2(row[StringTable.GetString2(-1716732746)]);
+                    newRow[StringTable.GetString2(-1716777419)] = BeepPlayer.ToText(row[StringTable.GetString2(-1716732746)]);
                 }
 
                 newRow[StringTable.GetString2(-1716760493)] = rowNumber;
                 newRow[StringTable.GetString2(-1716606064)] = sourceType;
                 newRow[StringTable.GetString2(-1716729436)] = itemCode;
-                newRow[StringTable.GetString2(-1716776633)] = BeepPlayer.ToString2(row[StringTable.GetString2(-1716776633)]);
-                newRow[StringTable.GetString2(-1716748054)] = BeepPlayer.ToString2(row[StringTable.GetString2(-1716748054)]);
-                newRow[StringTable.GetString2(-1716729205)] = BeepPlayer.ToString2(row[StringTable.GetString2(-1716729205)]);
-                newRow[StringTable.GetString2(-1716764765)] = BeepPlayer.ToString2(row[StringTable.GetString2(-1716764765)]);
+                newRow[StringTable.GetString2(-1716776633)] = BeepPlayer.ToText(row[StringTable.GetString2(-1716776633)]);
+                newRow[StringTable.GetString2(-1716748054)] = BeepPlayer.ToText(row[StringTable.GetString2(-1716748054)]);
+                newRow[StringTable.GetString2(-1716729205)] = BeepPlayer.ToText(row[StringTable.GetString2(-1716729205)]);
+                newRow[StringTable.GetString2(-1716764765)] = BeepPlayer.ToText(row[StringTable.GetString2(-1716764765)]);
                 newRow[StringTable.GetString2(-1716708561)] = cboWarehouse.Text;
-                newRow[StringTable.GetString2(-1716729196)] = BeepPlayer.ToString2(row[StringTable.GetString2(-1716729196)]);
+                newRow[StringTable.GetString2(-1716729196)] = BeepPlayer.ToText(row[StringTable.GetString2(-1716729196)]);
                 newRow[StringTable.GetString2(-1716729315)] = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716726311)]);
                 newRow[StringTable.GetString2(-1717532139)] = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716844100)]);
                 newRow[StringTable.GetString2(-1717219705)] = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716737810)]);
@@ -1166,11 +1166,11 @@ public sealed class AccountingJournalForm : XtraForm
             for (int index = 0; index < result.Rows.Count; index++)
             {
                 DataRow newRow = stockTable.NewRow();
-                newRow[StringTable.GetString2(-1716777419)] = BeepPlayer.ToString2(result.Rows[index][StringTable.GetString2(-1716777419)]);
+                newRow[StringTable.GetString2(-1716777419)] = BeepPlayer.ToText(result.Rows[index][StringTable.GetString2(-1716777419)]);
                 newRow[StringTable.GetString2(-1716737392)] = StringTable.GetString2(-1716734090);
-                newRow[StringTable.GetString2(-1716729436)] = BeepPlayer.ToString2(result.Rows[index][StringTable.GetString2(-1716729436)]);
-                newRow[StringTable.GetString2(-1717147871)] = BeepPlayer.ToString2(result.Rows[index][StringTable.GetString2(-1717147871)]);
-                newRow[StringTable.GetString2(-1716729579)] = BeepPlayer.ToString2(result.Rows[index][StringTable.GetString2(-1716729579)]);
+                newRow[StringTable.GetString2(-1716729436)] = BeepPlayer.ToText(result.Rows[index][StringTable.GetString2(-1716729436)]);
+                newRow[StringTable.GetString2(-1717147871)] = BeepPlayer.ToText(result.Rows[index][StringTable.GetString2(-1717147871)]);
+                newRow[StringTable.GetString2(-1716729579)] = BeepPlayer.ToText(result.Rows[index][StringTable.GetString2(-1716729579)]);
                 stockTable.Rows.Add(newRow);
             }
         }
@@ -1208,10 +1208,10 @@ public sealed class AccountingJournalForm : XtraForm
                 for (incomingIndex = 0; incomingIndex < result.Rows.Count; incomingIndex++)
                 {
                     incomingRow = incomingTable.NewRow();
-                    incomingRow[StringTable.GetString2(-1716777419)] = BeepPlayer.ToString2(result.Rows[incomingIndex][StringTable.GetString2(-1716777419)]);
+                    incomingRow[StringTable.GetString2(-1716777419)] = BeepPlayer.ToText(result.Rows[incomingIndex][StringTable.GetString2(-1716777419)]);
                     incomingRow[StringTable.GetString2(-1716737392)] = StringTable.GetString2(-1716734090);
-                    incomingRow[StringTable.GetString2(-1716729436)] = BeepPlayer.ToString2(result.Rows[incomingIndex][StringTable.GetString2(-1716729436)]);
-                    incomingRow[StringTable.GetString2(-1717147871)] = BeepPlayer.ToString2(result.Rows[incomingIndex][StringTable.GetString2(-1717147871)]);
+                    incomingRow[StringTable.GetString2(-1716729436)] = BeepPlayer.ToText(result.Rows[incomingIndex][StringTable.GetString2(-1716729436)]);
+                    incomingRow[StringTable.GetString2(-1717147871)] = BeepPlayer.ToText(result.Rows[incomingIndex][StringTable.GetString2(-1717147871)]);
                     incomingRow[StringTable.GetString2(-1716729579)] = BeepPlayer.ToDecimal2(result.Rows[incomingIndex][StringTable.GetString2(-1716729579)]);
                     incomingTable.Rows.Add(incomingRow);
                 }
@@ -1235,12 +1235,12 @@ public sealed class AccountingJournalForm : XtraForm
                 for (outgoingIndex = 0; outgoingIndex < result.Rows.Count; outgoingIndex++)
                 {
                     outgoingRow = outgoingTable.NewRow();
-                    outgoingRow[StringTable.GetString2(-1716777419)] = BeepPlayer.ToString2(result.Rows[outgoingIndex][StringTable.GetString2(-1716777419)]);
+                    outgoingRow[StringTable.GetString2(-1716777419)] = BeepPlayer.ToText(result.Rows[outgoingIndex][StringTable.GetString2(-1716777419)]);
                     outgoingRow[StringTable.GetString2(-1716737392)] = StringTable.GetString2(-1716734090);
-                    outgoingRow[StringTable.GetString2(-1716729436)] = BeepPlayer.ToString2(result.Rows[outgoingIndex][StringTable.GetString2(-1716729436)]);
-                    outgoingRow[StringTable.GetString2(-1717147871)] = BeepPlayer.ToString2(result.Rows[outgoingIndex][StringTable.GetString2(-1717147871)]);
-                    outgoingRow[StringTable.GetString2(-1717070241)] = BeepPlayer.ToString2(result.Rows[outgoingIndex][StringTable.GetString2(-1717070241)]);
-                    outgoingRow[StringTable.GetString2(-1716729579)] = BeepPlayer.ToString2(result.Rows[outgoingIndex][StringTable.GetString2(-1716729579)]);
+                    outgoingRow[StringTable.GetString2(-1716729436)] = BeepPlayer.ToText(result.Rows[outgoingIndex][StringTable.GetString2(-1716729436)]);
+                    outgoingRow[StringTable.GetString2(-1717147871)] = BeepPlayer.ToText(result.Rows[outgoingIndex][StringTable.GetString2(-1717147871)]);
+                    outgoingRow[StringTable.GetString2(-1717070241)] = BeepPlayer.ToText(result.Rows[outgoingIndex][StringTable.GetString2(-1717070241)]);
+                    outgoingRow[StringTable.GetString2(-1716729579)] = BeepPlayer.ToText(result.Rows[outgoingIndex][StringTable.GetString2(-1716729579)]);
                     outgoingTable.Rows.Add(outgoingRow);
                 }
             }
@@ -1294,9 +1294,9 @@ public sealed class AccountingJournalForm : XtraForm
 
     private void btnSave_Click(object sender, EventArgs e)
     {
-        BeepPlayer.ShowWaitForm();
+        BeepPlayer.BeginWait();
         SaveJournal();
-        BeepPlayer.CloseWaitForm();
+        BeepPlayer.EndWait();
     }
 
     private void btnLoad_Click(object sender, EventArgs e)
@@ -1305,9 +1305,9 @@ public sealed class AccountingJournalForm : XtraForm
         // it.
         loadedAmounts.Clear();
         savedAmounts.Clear();
-        BeepPlayer.ShowWaitForm();
+        BeepPlayer.BeginWait();
         ReloadJournal(true);
-        BeepPlayer.CloseWaitForm();
+        BeepPlayer.EndWait();
     }
 
     private void btnClose_Click(object sender, EventArgs e)
@@ -1794,7 +1794,7 @@ public sealed class AccountingJournalForm : XtraForm
             }
         }
 
-        BeepPlayer.SetStatus(DataValidationHelpers.EmptyString);
+        BeepPlayer.SetStatusText(DataValidationHelpers.EmptyString);
     }
 
     /// <summary>
@@ -1997,7 +1997,7 @@ public sealed class AccountingJournalForm : XtraForm
         // in the grid. gridJournal_Leave turns it back on.
         base.KeyPreview = false;
 
-        BeepPlayer.SetStatus(DataValidationHelpers.StringText33);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText33);
     }
 
     private void gridJournal_Leave(object sender, EventArgs e)
@@ -2014,7 +2014,7 @@ public sealed class AccountingJournalForm : XtraForm
 
     private void lkpAccount_Enter(object sender, EventArgs e)
     {
-        BeepPlayer.SetStatus(DataValidationHelpers.StringText54);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText54);
         // The account list is rebound on every entry with the flag used for admin users in
         // ResetForm, whatever the user's mode.
         lookupBinder.BindAccounts(lkpAccount, string.Empty, true, false);
@@ -2022,31 +2022,31 @@ public sealed class AccountingJournalForm : XtraForm
 
     private void btnDeleteRow_Enter(object sender, EventArgs e)
     {
-        BeepPlayer.SetStatus(DataValidationHelpers.StringText51);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText51);
     }
 
     private void btnEditRow_Enter(object sender, EventArgs e)
     {
-        BeepPlayer.SetStatus(DataValidationHelpers.StringText51);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText51);
     }
 
     private void btnSave_Enter(object sender, EventArgs e)
     {
-        BeepPlayer.SetStatus(string.Empty);
+        BeepPlayer.SetStatusText(string.Empty);
     }
 
     private void btnLoad_Enter(object sender, EventArgs e)
     {
         loadedAmounts.Clear();
         savedAmounts.Clear();
-        BeepPlayer.SetStatus(string.Empty);
+        BeepPlayer.SetStatusText(string.Empty);
     }
 
     private void btnClose_Enter(object sender, EventArgs e)
     {
         loadedAmounts.Clear();
         savedAmounts.Clear();
-        BeepPlayer.SetStatus(string.Empty);
+        BeepPlayer.SetStatusText(string.Empty);
     }
 
     private void viewJournal_InvalidRowException(object sender, InvalidRowExceptionEventArgs e)

@@ -109,9 +109,9 @@ public sealed class AddRecordForm : XtraForm
         if (table.Rows.Count > 0)
         {
             DataRow row = table.Rows[0];
-            codeEdit.EditValue = BeepPlayer.ToSafeString(row[StringTable.GetString2(-1716729196)]);
-            nameEdit.EditValue = BeepPlayer.ToSafeString(row[StringTable.GetString2(-1716543595)]);
-            this.extraEdit.Text = BeepPlayer.ToSafeString(row[StringTable.GetString2(-1716543975)]);
+            codeEdit.EditValue = BeepPlayer.ToText(row[StringTable.GetString2(-1716729196)]);
+            nameEdit.EditValue = BeepPlayer.ToText(row[StringTable.GetString2(-1716543595)]);
+            this.extraEdit.Text = BeepPlayer.ToText(row[StringTable.GetString2(-1716543975)]);
             // Taken from the stored row so that later updates match the database value.
             this.currentCode = this.codeEdit.Text;
         }
@@ -166,7 +166,7 @@ public sealed class AddRecordForm : XtraForm
             {
                 // The audit entry is written only after a successful insert, before the list
                 // refresh and the success message.
-                EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.AddBranch, this.codeEdit.EditValue.ToString(), StringTable.GetString2(-1716545034), EmptyMarker.AuditSeverity.Insert, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetComputerName(), Settings2.ActiveScope, DateTime.Now, AppInfo.FifthText, Application.ProductVersion, this.SourceInfo);
+                EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.AddBranch, this.codeEdit.EditValue.ToString(), StringTable.GetString2(-1716545034), EmptyMarker.AuditSeverity.Insert, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.FifthText, Application.ProductVersion, this.SourceInfo);
                 this.RefreshOpenPageManagers();
                 MessageBox.Show(string.Format(StringTable.GetString2(-1716545054), this.codeEdit.Text), AppInfo.AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 this.ClearFields();
@@ -209,7 +209,7 @@ public sealed class AddRecordForm : XtraForm
             }
             if (result == 0)
             {
-                EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.EditBranch, this.codeEdit.EditValue.ToString(), StringTable.GetString2(-1716545111), EmptyMarker.AuditSeverity.Update, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetComputerName(), Settings2.ActiveScope, DateTime.Now, AppInfo.FifthText, Application.ProductVersion, this.SourceInfo);
+                EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.EditBranch, this.codeEdit.EditValue.ToString(), StringTable.GetString2(-1716545111), EmptyMarker.AuditSeverity.Update, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.FifthText, Application.ProductVersion, this.SourceInfo);
                 this.RefreshOpenPageManagers();
                 MessageBox.Show(string.Format(StringTable.GetString2(-1716545054), this.codeEdit.Text), AppInfo.AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 // Follows the new code after a successful update, so a second save targets the

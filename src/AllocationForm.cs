@@ -202,7 +202,7 @@ public sealed class AllocationForm : XtraForm
     private void SetDisableEvents()
     {
         BeepPlayer.SetEditTextReadOnly(txtTotalCost);
-        BeepPlayer.SetEditTextState(txtPaymentAmount, true);
+        BeepPlayer.SetEditable(txtPaymentAmount, true);
         BeepPlayer.SetGridColumnReadOnly(col_OrigAmount);
         BeepPlayer.SetGridColumnAllowEdit(col_PaymentNow);
         repositoryItemPaymentNow.ReadOnly = false;
@@ -328,7 +328,7 @@ public sealed class AllocationForm : XtraForm
         {
             foreach (DataRow row in reader.Rows)
             {
-                id = BeepPlayer.ToStringValue(row[StringTable.GetString2(-1716777434)]);
+                id = BeepPlayer.ToText(row[StringTable.GetString2(-1716777434)]);
 
                 // With an empty filter every returned document is listed; otherwise only the
                 // document whose id equals the trimmed filter is kept, which may leave the grid
@@ -343,7 +343,7 @@ public sealed class AllocationForm : XtraForm
                     reader1 = dataTable.NewRow();
                     reader1[IdColumn] = id;
                     reader1[PaymentDueDateColumn] = BeepPlayer.ToDateValue(row[PaymentDueDateColumn]);
-                    reader1[CurrencyColumn] = BeepPlayer.ToStringValue(row[CurrencyColumn]);
+                    reader1[CurrencyColumn] = BeepPlayer.ToText(row[CurrencyColumn]);
                     reader1[OrigAmountColumn] = BeepPlayer.ToDecimal2(row[OrigAmountColumn]);
                     reader1[PaymentNowColumn] = amount;
                     dataTable.Rows.Add(reader1);
@@ -355,7 +355,7 @@ public sealed class AllocationForm : XtraForm
                     newRow1 = dataTable.NewRow();
                     newRow1[IdColumn] = id;
                     newRow1[PaymentDueDateColumn] = BeepPlayer.ToDateValue(row[PaymentDueDateColumn]);
-                    newRow1[CurrencyColumn] = BeepPlayer.ToStringValue(row[CurrencyColumn]);
+                    newRow1[CurrencyColumn] = BeepPlayer.ToText(row[CurrencyColumn]);
                     newRow1[OrigAmountColumn] = BeepPlayer.ToDecimal2(row[OrigAmountColumn]);
                     newRow1[PaymentNowColumn] = amount;
                     dataTable.Rows.Add(newRow1);
@@ -455,9 +455,9 @@ public sealed class AllocationForm : XtraForm
             if (paymentAmount > decimal.Zero)
             {
                 newRow1 = resultDataSource.NewRow();
-                newRow1[IdColumn] = BeepPlayer.ToStringValue(row[IdColumn]);
+                newRow1[IdColumn] = BeepPlayer.ToText(row[IdColumn]);
                 newRow1[PaymentDueDateColumn] = BeepPlayer.ToDateValue(row[PaymentDueDateColumn]);
-                newRow1[CurrencyColumn] = BeepPlayer.ToStringValue(row[CurrencyColumn]);
+                newRow1[CurrencyColumn] = BeepPlayer.ToText(row[CurrencyColumn]);
                 newRow1[OrigAmountColumn] = BeepPlayer.ToDecimal2(row[OrigAmountColumn]);
                 newRow1[PaymentNowColumn] = paymentAmount;
                 resultDataSource.Rows.Add(newRow1);
@@ -497,7 +497,7 @@ public sealed class AllocationForm : XtraForm
 
         foreach (DataRow row in reader.Rows)
         {
-            id = BeepPlayer.ToStringValue(row[IdColumn]);
+            id = BeepPlayer.ToText(row[IdColumn]);
             amount = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717071624)]);
             // Each stored allocation is reversed by posting its amount negated, e.g. 250 becomes
             // -250, before the stored rows themselves are deleted.

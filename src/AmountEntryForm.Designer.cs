@@ -32,7 +32,7 @@ public sealed class AmountEntryForm : DevExpress.XtraEditors.XtraForm {
         query.BeginStatement(QueryBuilder2.QueryMode.Insert, StringTable.GetString2(-1717201138));
         query.AddValue(StringTable.GetString2(-1717200969), Bootstrapper.CurrentUser);
         query.AddValue(StringTable.GetString2(-1716532753), Settings2.Remarks);
-        query.AddValue(StringTable.GetString2(-1717201100), BeepPlayer.GetTerminalName());
+        query.AddValue(StringTable.GetString2(-1717201100), BeepPlayer.GetMachineName());
         query.AddValue(StringTable.GetString2(-1717200984), amountEdit.EditValue);
         query.AddValue(StringTable.GetString2(-1717200999), 0);
         query.AddValue(StringTable.GetString2(-1717201015), 0);
@@ -54,7 +54,7 @@ public sealed class AmountEntryForm : DevExpress.XtraEditors.XtraForm {
             System.Windows.Forms.MessageBox.Show(StringTable.GetString2(-1717436419), AppInfo.Title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
             return;
         }
-        EmptyMarker.WriteAuditLog(EmptyMarker.AuditAction.Insert, documentNumber, StringTable.GetString2(-1717436459), documentNumber, string.Empty, EmptyMarker.AuditSeverity.Info, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetTerminalName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.ApplicationName, System.Windows.Forms.Application.ProductVersion);
+        EmptyMarker.WriteAuditLog(EmptyMarker.AuditAction.Insert, documentNumber, StringTable.GetString2(-1717436459), documentNumber, string.Empty, EmptyMarker.AuditSeverity.Info, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.ApplicationName, System.Windows.Forms.Application.ProductVersion);
         saved = 1;
         base.Close();
     }

@@ -67,7 +67,7 @@ public class AmountEntryForm2 : DevExpress.XtraEditors.XtraForm
     {
         // Reset to zero first so a stale value is never shown while the mode below is applied.
         amountEdit.EditValue = 0.0M;
-        BeepPlayer.aiox(amountEdit, true);
+        BeepPlayer.FormatAmount(amountEdit, true);
         // An empty mode falls back to kind "2".
         if (string.IsNullOrEmpty(mode))
         {
@@ -80,7 +80,7 @@ public class AmountEntryForm2 : DevExpress.XtraEditors.XtraForm
         // The stored amount is written after the mode, because setting the mode can raise
         // OnModeChanged, which overwrites the edit with 0 or fallbackAmount.
         amountEdit.EditValue = amount;
-        BeepPlayer.aiox(amountEdit, true);
+        BeepPlayer.FormatAmount(amountEdit, true);
 
         // In VOID and DISKON modes kind "3" cannot be picked, though it can still arrive preset
         // through SetMode.

@@ -98,11 +98,11 @@ public sealed class ApplicationTreeForm : DevExpress.XtraEditors.XtraForm
         {
             this.priceColumn.Visible = false;
         }
-        BeepPlayer.aiox(this.bottomPanel);
-        BeepPlayer.aiox(this.newButton);
-        BeepPlayer.aiox(this.editButton);
-        BeepPlayer.aiox(this.deleteButton);
-        BeepPlayer.aiox(this.closeButton);
+        BeepPlayer.ApplyStyle(this.bottomPanel);
+        BeepPlayer.ApplyStyle(this.newButton);
+        BeepPlayer.ApplyStyle(this.editButton);
+        BeepPlayer.ApplyStyle(this.deleteButton);
+        BeepPlayer.ApplyStyle(this.closeButton);
     }
 
     /// <summary>
@@ -257,11 +257,11 @@ public sealed class ApplicationTreeForm : DevExpress.XtraEditors.XtraForm
         }
         foreach (DataRow dataRow in dataTable.Rows)
         {
-            text = BeepPlayer.aoys(dataRow[StringTable.GetString2(-1716777794)]);
-            BeepPlayer.aoys(dataRow[StringTable.GetString2(-1716755536)]);
-            text2 = BeepPlayer.aoys(dataRow[StringTable.GetString2(-1716755260)]);
-            unit = BeepPlayer.aoys(dataRow[StringTable.GetString2(-1716777095)]);
-            unitPrice = BeepPlayer.aoys(dataRow[StringTable.GetString2(-1716777607)]);
+            text = BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716777794)]);
+            BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716755536)]);
+            text2 = BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716755260)]);
+            unit = BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716777095)]);
+            unitPrice = BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716777607)]);
             // The value order must match the column order set in InitializeComponent (code, name,
             // type, price). AppendNode fills cells by position, not by field name.
             TreeListNode treeListNode2 = tree.AppendNode(new object[]
@@ -297,11 +297,11 @@ public sealed class ApplicationTreeForm : DevExpress.XtraEditors.XtraForm
         }
         foreach (DataRow dataRow in dataTable.Rows)
         {
-            text = BeepPlayer.aoys(dataRow[StringTable.GetString2(-1716777794)]);
-            BeepPlayer.aoys(dataRow[StringTable.GetString2(-1716755536)]);
-            text2 = BeepPlayer.aoys(dataRow[StringTable.GetString2(-1716755260)]);
-            unit = BeepPlayer.aoys(dataRow[StringTable.GetString2(-1716777095)]);
-            unitPrice = BeepPlayer.aoys(dataRow[StringTable.GetString2(-1716777607)]);
+            text = BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716777794)]);
+            BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716755536)]);
+            text2 = BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716755260)]);
+            unit = BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716777095)]);
+            unitPrice = BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716777607)]);
             TreeListNode treeListNode = tree.AppendNode(new object[]
             {
                 text,
@@ -338,11 +338,11 @@ public sealed class ApplicationTreeForm : DevExpress.XtraEditors.XtraForm
         }
         foreach (DataRow dataRow in dataTable.Rows)
         {
-            text = BeepPlayer.aoys(dataRow[StringTable.GetString2(-1716777794)]);
-            BeepPlayer.aoys(dataRow[StringTable.GetString2(-1716755536)]);
-            text2 = BeepPlayer.aoys(dataRow[StringTable.GetString2(-1716755260)]);
-            text3 = BeepPlayer.aoys(dataRow[StringTable.GetString2(-1716777095)]);
-            text4 = BeepPlayer.aoys(dataRow[StringTable.GetString2(-1716777607)]);
+            text = BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716777794)]);
+            BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716755536)]);
+            text2 = BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716755260)]);
+            text3 = BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716777095)]);
+            text4 = BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716777607)]);
             tree.AppendNode(new object[]
             {
                 text,
@@ -507,7 +507,7 @@ public sealed class ApplicationTreeForm : DevExpress.XtraEditors.XtraForm
             {
                 // The audit record is written only after a successful delete, before the tree is
                 // rebuilt.
-                EmptyMarker.wys(EmptyMarker.AuditAction3.Delete, string.Empty, StringTable.GetString2(-1716755877), string.Empty, string.Empty, text2, EmptyMarker.AuditSeverity.Warning, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.aioy(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, System.Windows.Forms.Application.ProductVersion, text);
+                EmptyMarker.wys(EmptyMarker.AuditAction3.Delete, string.Empty, StringTable.GetString2(-1716755877), string.Empty, string.Empty, text2, EmptyMarker.AuditSeverity.Warning, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, System.Windows.Forms.Application.ProductVersion, text);
                 this.RefreshTree();
                 // The cache restarts after the refresh, so other users see the removal too.
                 this.RestartCacheSync();
@@ -525,17 +525,17 @@ public sealed class ApplicationTreeForm : DevExpress.XtraEditors.XtraForm
 
     private void OnTabControlEnter(object sender, System.EventArgs e)
     {
-        BeepPlayer.aioz(DataValidationHelpers.StringText37);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText37);
     }
 
     private void OnTreeListEnter(object sender, System.EventArgs e)
     {
-        BeepPlayer.aioz(DataValidationHelpers.StringText37);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText37);
     }
 
     private void OnFormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
     {
-        BeepPlayer.aioz(string.Empty);
+        BeepPlayer.SetStatusText(string.Empty);
     }
 
     private void HandleShortcut(System.Windows.Forms.Keys key, bool control, ref bool handled)

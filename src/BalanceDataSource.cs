@@ -66,7 +66,7 @@ internal sealed class BalanceDataSource
         // Example: 500 with 200 paid becomes 300; other rows keep their amount.
         foreach (DataRow row in table.Rows)
         {
-            status = BeepPlayer.ToString2(row[StringTable.GetString2(-1716553848)]);
+            status = BeepPlayer.ToText(row[StringTable.GetString2(-1716553848)]);
 
             amount = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716916362)]);
 

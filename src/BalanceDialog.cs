@@ -69,9 +69,9 @@ public sealed class BalanceDialog : DevExpress.XtraEditors.XtraForm {
             lblInv.Text = StringTable.GetString2(-1717457609);
             lblDate.Text = StringTable.GetString2(-1717457785) + endOfDay.ToString(StringTable.GetString2(-1717457675));
         }
-        BeepPlayer.aiox(txtRemain, true);
-        BeepPlayer.aiox(txtSale, true);
-        BeepPlayer.aiox(txtInv, true);
+        BeepPlayer.FormatAmount(txtRemain, true);
+        BeepPlayer.FormatAmount(txtSale, true);
+        BeepPlayer.FormatAmount(txtInv, true);
     }
     private void BalanceDialog_Load(object sender, System.EventArgs e) {
         txtRemain.EditValue = GetPreviousRemain();

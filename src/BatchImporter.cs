@@ -46,7 +46,7 @@ internal sealed class BatchImporter//T10_I0
 		// otherwise Rows would throw.
 		foreach (DataRow dataRow in table.Rows)//T70_I0
 		{
-			BeepPlayer.Register(dataRow[StringTable.GetString2(-1716629445)]);//T71_I0
+			BeepPlayer.Play(dataRow[StringTable.GetString2(-1716629445)]);//T71_I0
 		}//T72_I0
 		return true;//T73_I0
 	}//T74_I0

@@ -121,7 +121,7 @@ public sealed class BatchProgressForm : DevExpress.XtraEditors.XtraForm
                 this.thdDatabaseSync = null;
                 this.isBgSyncExceptionHappened = false;
                 EmptyMarker.WriteAudit(EmptyMarker.AuditAction.CashierDataTransferAbnormal, string.Empty, StringTable.GetString2(-1716526418), string.Empty, string.Empty, EmptyMarker.AuditSeverity.schedule,
-                    Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineId(), Settings2.ActiveScope, DateTime.Now, AppInfo.AppName, Application.ProductVersion, this.productVersion);
+                    Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.AppName, Application.ProductVersion, this.productVersion);
                 this.SyncCompleted();
                 return;
             }
@@ -183,7 +183,7 @@ public sealed class BatchProgressForm : DevExpress.XtraEditors.XtraForm
             }
             // The progress bar receives a value from 0 to 100.
             this.DatabaseSyncSetting(Convert.ToInt32(ratio));
-            syscode = BeepPlayer.ToString2(drDataRow[StringTable.GetString2(-1716708578)]);
+            syscode = BeepPlayer.ToText(drDataRow[StringTable.GetString2(-1716708578)]);
             strSQL = StringTable.GetString2(-1716526530);
             dbMySql.Prepare(strSQL);
             dbMySql.AddParameter(StringTable.GetString2(-1716523680), syscode);
@@ -254,7 +254,7 @@ public sealed class BatchProgressForm : DevExpress.XtraEditors.XtraForm
         }
 
         EmptyMarker.WriteAudit(EmptyMarker.AuditAction.CashierDataTransferAbnormal, string.Empty, StringTable.GetString2(-1716523200), string.Empty, string.Empty, EmptyMarker.AuditSeverity.schedule,
-                    Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineId(), Settings2.ActiveScope, DateTime.Now, AppInfo.AppName, Application.ProductVersion, this.productVersion);
+                    Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.AppName, Application.ProductVersion, this.productVersion);
 
         // Cleared before the UI is notified so that the window can close once the message is
         // dismissed.

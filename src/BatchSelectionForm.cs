@@ -69,8 +69,8 @@ public sealed class BatchSelectionForm : XtraForm
 
     private void InitializeFilters()
     {
-        BeepPlayer.FormatColumn(this.quantityColumn);
-        BeepPlayer.FormatColumn(this.amountColumn);
+        BeepPlayer.ApplyStyle(this.quantityColumn);
+        BeepPlayer.ApplyStyle(this.amountColumn);
         this.lookupService.LoadLookupByCode(this.codeLookUp, StringTable.GetString2(-1716758612));
         this.lookupService.FillComboWithEnable(this.typeComboBox, true);
         this.batchTable = null;

@@ -20,8 +20,6 @@ using DevExpress.XtraGrid.Views.Grid;
 /// <summary>
 /// The program's shared helpers: value conversions for rows read from the database, grid and editor
 /// formats, the status line and progress, machine names, and the edit-state enums of the forms.
-/// Many callers reach one job under several names; each job is written once and the other names
-/// forward to it.
 /// </summary>
 public sealed partial class BeepPlayer
 {
@@ -161,12 +159,6 @@ public sealed partial class BeepPlayer
         return 0m;
     }
 
-    public static decimal ToNumber2(object value) { return ToDecimal2(value); }
-    public static decimal ToDecimal(object value) { return ToDecimal2(value); }
-    public static decimal aoze(object value) { return ToDecimal2(value); }
-    public static decimal aozc(object value) { return ToDecimal2(value); }
-    public static decimal cDec(object value) { return ToDecimal2(value); }
-    public static decimal GetRowValueNumber(object value) { return ToDecimal2(value); }
 
     /// <summary>A value as a decimal, or null when it is null, DBNull, empty or unreadable.</summary>
     public static decimal? ToNullableNumber(object value)
@@ -192,10 +184,6 @@ public sealed partial class BeepPlayer
 
     /// <summary>A value as a double (see <see cref="ToDecimal2"/>).</summary>
     public static double ToDouble(object value) { return (double)ToDecimal2(value); }
-    public static double ToDouble2(object value) { return ToDouble(value); }
-    public static double ToNumber(object value) { return ToDouble(value); }
-    public static double ToDoubleValue(object value) { return ToDouble(value); }
-    public static double aoyt(object value) { return ToDouble(value); }
 
     /// <summary>A value as an int: whole numbers as they are, fractions cut off; null, DBNull, empty,
     /// unreadable or out-of-range values give 0.</summary>
@@ -207,14 +195,6 @@ public sealed partial class BeepPlayer
         return (int)result;
     }
 
-    public static int ToInt2(object value) { return ToInt(value); }
-    public static int ToInt32(object value) { return ToInt(value); }
-    public static int ToInteger(object value) { return ToInt(value); }
-    public static int ToSafeInt(object value) { return ToInt(value); }
-    public static int ToInt32Value(object value) { return ToInt(value); }
-    public static int IntParse(object value) { return ToInt(value); }
-    public static int cInt(object value) { return ToInt(value); }
-    public static int aoyv(object value) { return ToInt(value); }
 
     /// <summary>A value as a long (see <see cref="ToInt"/>).</summary>
     public static long ToLong(object value)
@@ -225,7 +205,6 @@ public sealed partial class BeepPlayer
         return (long)decimal.Truncate(number);
     }
 
-    public static long cLong(object value) { return ToLong(value); }
 
     /// <summary>A value as a byte; values outside 0..255 give 0.</summary>
     public static byte cByte(object value)
@@ -242,28 +221,6 @@ public sealed partial class BeepPlayer
         return value.ToString();
     }
 
-    public static string aoys(object value) { return ToText(value); }
-    public static string ToString2(object value) { return ToText(value); }
-    public static string ToSafeString(object value) { return ToText(value); }
-    public static string ToStr(object value) { return ToText(value); }
-    public static string toStr(object value) { return ToText(value); }
-    public static string ToText2(object value) { return ToText(value); }
-    public static string ToString(object value) { return ToText(value); }
-    public static string ToStringValue(object value) { return ToText(value); }
-    public static string ToStringSafe(object value) { return ToText(value); }
-    public static string ToDisplayText(object value) { return ToText(value); }
-    public static string GetRowValue(object value) { return ToText(value); }
-    public static string GetString(object value) { return ToText(value); }
-    public static string AsString(object value) { return ToText(value); }
-    public static string StringParse(object value) { return ToText(value); }
-    public static string GetRst(object value) { return ToText(value); }
-    public static string cs_getString(object value) { return ToText(value); }
-    public static string cString(object value) { return ToText(value); }
-    public static string cChar(object value) { return ToText(value); }
-    public static string checkValNull(object value) { return ToText(value); }
-    public static string fnc_CkFieldStr(object value) { return ToText(value); }
-    public static string Fixstring(object value) { return ToText(value); }
-    public static string ChangeStringVerify(object value) { return ToText(value); }
 
     /// <summary>The text of a JSON token; a missing or null token gives an empty string.</summary>
     public static string JsonValue(Newtonsoft.Json.Linq.JToken token)
@@ -290,10 +247,6 @@ public sealed partial class BeepPlayer
         return ToDecimal2(value) != 0m;
     }
 
-    public static bool aoyy(object value) { return ToBool(value); }
-    public static bool ToBoolean(object value) { return ToBool(value); }
-    public static bool ToBoolean2(object value) { return ToBool(value); }
-    public static bool ToBool2(object value) { return ToBool(value); }
     /// <summary>A value as a bool (see <see cref="ToBool"/>), or null when it is null, DBNull or empty.</summary>
     public static bool? ToNullableBool(object value)
     {
@@ -302,12 +255,6 @@ public sealed partial class BeepPlayer
         return ToBool(value);
     }
 
-    public static bool? ToNullableBoolean(object value) { return ToNullableBool(value); }
-    public static bool? aoyz(object value) { return ToNullableBool(value); }
-    public static bool ToFlag(object value) { return ToBool(value); }
-    public static bool ToDbBool(object value) { return ToBool(value); }
-    public static bool GetRowValueBoolean(object value) { return ToBool(value); }
-    public static bool ChangeBoolVerify(object value) { return ToBool(value); }
 
     /// <summary>A value as a date, or null when it is null, DBNull, empty or not a date.</summary>
     private static DateTime? ReadDate(object value)
@@ -330,9 +277,6 @@ public sealed partial class BeepPlayer
         return date.HasValue ? (object)date.Value : DBNull.Value;
     }
 
-    public static object ToDateObject(object value) { return ToDateValue(value); }
-    public static object fnc_CkDateNull(object value) { return ToDateValue(value); }
-    public static object aiox(object value) { return ToDateValue(value); }
 
     /// <summary>A value as a date; without one, <see cref="DateTime.MinValue"/>.</summary>
     public static DateTime ToDateTime(object value)
@@ -340,9 +284,6 @@ public sealed partial class BeepPlayer
         return ReadDate(value) ?? DateTime.MinValue;
     }
 
-    public static DateTime ToDate(object value) { return ToDateTime(value); }
-    public static DateTime aoyr(object value) { return ToDateTime(value); }
-    public static DateTime ToDateTime2(object value) { return ToDateTime(value); }
 
     /// <summary>A value as a date; without one, the given fallback.</summary>
     public static DateTime ToDateOr(object value, DateTime fallback)
@@ -350,8 +291,6 @@ public sealed partial class BeepPlayer
         return ReadDate(value) ?? fallback;
     }
 
-    public static DateTime ToDateTime2(object value, DateTime fallback) { return ToDateOr(value, fallback); }
-    public static DateTime aiox(object value, DateTime fallback) { return ToDateOr(value, fallback); }
 
     /// <summary>A value for a query or a row: null becomes DBNull, anything else stays.</summary>
     public static object ToDbValue(object value)
@@ -359,7 +298,6 @@ public sealed partial class BeepPlayer
         return value ?? DBNull.Value;
     }
 
-    public static object ToValue2(object value) { return ToDbValue(value); }
 
     /// <summary>An image stored as bytes; null, DBNull, empty or unreadable data give null.</summary>
     public static Image ToImage(object value)
@@ -384,8 +322,6 @@ public sealed partial class BeepPlayer
         }
     }
 
-    public static Image aoza(object value) { return ToImage(value); }
-    public static Image GetRowValueImage(object value) { return ToImage(value); }
 
     /// <summary>An image as PNG bytes for the database; no image gives DBNull.</summary>
     public static object ImageToBytes(Image image)
@@ -406,10 +342,6 @@ public sealed partial class BeepPlayer
         return digits.Length == 0 ? "0" : digits;
     }
 
-    public static string ExtractNumber(string text) { return ExtractDigits(text); }
-    public static string DigitsOnly(string text) { return ExtractDigits(text); }
-    public static string aoyd(string text) { return ExtractDigits(text); }
-    public static string GetRowValueDefault(string text) { return ExtractDigits(text); }
 
     /// <summary>The number that the digits after the last separator of a key make (the whole key when
     /// it has no separator); a tail with no digits, or too many for an int, gives 0.</summary>
@@ -427,7 +359,6 @@ public sealed partial class BeepPlayer
         return (text ?? string.Empty).Replace("'", "''");
     }
 
-    public static string aoyi(string text) { return EscapeFilter(text); }
 
     /// <summary>A money amount rounded to two places, halves away from zero.</summary>
     public static decimal RoundMoney(decimal amount)
@@ -474,8 +405,6 @@ public sealed partial class BeepPlayer
         return builder.ToString();
     }
 
-    public static string RandomText(int length) { return RandomString(length); }
-    public static string aiox(int length) { return RandomString(length); }
 
     /// <summary>Plays the system sound for a MessageBeep type code (16 hand, 32 question, 48 exclamation,
     /// 64 asterisk; anything else the plain beep).</summary>
@@ -491,7 +420,6 @@ public sealed partial class BeepPlayer
         }
     }
 
-    public static void Register(object soundType) { Play(soundType); }
 
     // ================================================================ table rows
 
@@ -518,9 +446,6 @@ public sealed partial class BeepPlayer
         return -1;
     }
 
-    public static int IndexOfRow(DataTable table, string column, object value) { return FindRowIndex(table, column, value); }
-    public static int IndexOfValue(DataTable table, string column, object value) { return FindRowIndex(table, column, value); }
-    public static int aioy(DataTable table, string column, object value) { return FindRowIndex(table, column, value); }
 
     /// <summary>The first live row whose column holds the value, or null.</summary>
     public static DataRow FindRow(DataTable table, string column, object value)
@@ -529,7 +454,6 @@ public sealed partial class BeepPlayer
         return index < 0 ? null : table.Rows[index];
     }
 
-    public static DataRow aoym(DataTable table, string column, object value) { return FindRow(table, column, value); }
 
     /// <summary>Whether a live row's column holds the value.</summary>
     public static bool ContainsValue(DataTable table, string column, object value)
@@ -537,7 +461,6 @@ public sealed partial class BeepPlayer
         return FindRowIndex(table, column, value) >= 0;
     }
 
-    public static bool aoyn(DataTable table, string column, object value) { return ContainsValue(table, column, value); }
 
     /// <summary>How many live rows hold the value in the column.</summary>
     public static int CountMatches(DataTable table, string column, object value)
@@ -547,9 +470,6 @@ public sealed partial class BeepPlayer
         return table.Rows.Cast<DataRow>().Count(row => IsLive(row) && CellEquals(row, column, value));
     }
 
-    public static int CountOccurrences(DataTable table, string column, object value) { return CountMatches(table, column, value); }
-    public static int CountRows(DataTable table, string column, object value) { return CountMatches(table, column, value); }
-    public static int GetExecuteScalar(DataTable table, string column, object value) { return CountMatches(table, column, value); }
 
     /// <summary>Removes the first row whose column holds the value; nothing when there is none.</summary>
     public static void DeleteRowByValue(DataTable table, string column, object value)
@@ -559,7 +479,6 @@ public sealed partial class BeepPlayer
             table.Rows.Remove(row);
     }
 
-    public static void aoyo(DataTable table, string column, object value) { DeleteRowByValue(table, column, value); }
 
     /// <summary>The one-based position of the first live row whose three columns hold the three values, or -1.</summary>
     public static int FindMatchingRow(DataTable table, string column1, string column2, string column3, object value1, object value2, object value3)
@@ -575,8 +494,6 @@ public sealed partial class BeepPlayer
         return -1;
     }
 
-    public static int aiox(DataTable table, string column1, string column2, string column3, object value1, object value2, object value3) { return FindMatchingRow(table, column1, column2, column3, value1, value2, value3); }
-    public static int FindRowIndex(DataTable table, string column1, string column2, string column3, object value1, object value2, object value3) { return FindMatchingRow(table, column1, column2, column3, value1, value2, value3); }
 
     /// <summary>Whether a live row's two columns hold the two values.</summary>
     public static bool SearchValueInDataTableTwoColumns(DataTable table, string column1, string column2, object value1, object value2)
@@ -600,8 +517,6 @@ public sealed partial class BeepPlayer
         return -1;
     }
 
-    public static bool aoyp(DataTable table, string column1, string column2, object value1, object value2) { return SearchValueInDataTableTwoColumns(table, column1, column2, value1, value2); }
-    public static bool isAlreadySelected(DataTable table, string column1, string column2, object value1, object value2) { return SearchValueInDataTableTwoColumns(table, column1, column2, value1, value2); }
 
     /// <summary>How many live rows a table holds (0 for none); new lines are numbered one past it.</summary>
     public static int GetRowCount(DataTable table)
@@ -611,15 +526,6 @@ public sealed partial class BeepPlayer
         return table.Rows.Cast<DataRow>().Count(IsLive);
     }
 
-    public static int aoyj(DataTable table) { return GetRowCount(table); }
-    public static int CountRows(DataTable table) { return GetRowCount(table); }
-    public static int RowCount(DataTable table) { return GetRowCount(table); }
-    public static int GetLastLineNumber(DataTable table) { return GetRowCount(table); }
-    public static int GetMaxLineNumber(DataTable table) { return GetRowCount(table); }
-    public static int GetNextRowNumber(DataTable table) { return GetRowCount(table); }
-    public static int NextSequence(DataTable table) { return GetRowCount(table); }
-    public static int GetLineCount(DataTable table) { return GetRowCount(table); }
-    public static int GetMaxRow(DataTable table) { return GetRowCount(table); }
 
     /// <summary>Whether a table holds any live row.</summary>
     public static bool HasRows(DataTable table)
@@ -627,14 +533,6 @@ public sealed partial class BeepPlayer
         return GetRowCount(table) > 0;
     }
 
-    public static bool HasStockLines(DataTable table) { return HasRows(table); }
-    public static bool HasLinkedRows(DataTable table) { return HasRows(table); }
-    public static bool HasLockedRows(DataTable table) { return HasRows(table); }
-    public static bool HasDatedRows(DataTable table) { return HasRows(table); }
-    public static bool HasPendingRows(DataTable table) { return HasRows(table); }
-    public static bool RequiresDateCheck(DataTable table) { return HasRows(table); }
-    public static bool HasTrackedItems(DataTable table) { return HasRows(table); }
-    public static bool HasPostedRows(DataTable table) { return HasRows(table); }
 
     /// <summary>Numbers the live rows 1, 2, 3 ... in the line-number column, in table order.</summary>
     public static void RenumberRows(DataTable table)
@@ -652,11 +550,6 @@ public sealed partial class BeepPlayer
         }
     }
 
-    public static void aoyk(DataTable table) { RenumberRows(table); }
-    public static void RefreshRowNumbers(DataTable table) { RenumberRows(table); }
-    public static void RefreshLineNumbers(DataTable table) { RenumberRows(table); }
-    public static void RefreshTable(DataTable table) { RenumberRows(table); }
-    public static void CommitTable(DataTable table) { RenumberRows(table); }
 
     // ================================================================ status line, hints, progress
 
@@ -672,25 +565,8 @@ public sealed partial class BeepPlayer
         OnStatusChanged();
     }
 
-    public static void ShowStatus(string text) { SetStatusText(text); }
     public static void ShowStatus() { SetStatusText(string.Empty); }
-    public static void ShowHint(string text) { SetStatusText(text); }
-    public static void SetHint(string text) { SetStatusText(text); }
     public static void SetHint() { SetStatusText(string.Empty); }
-    public static void ShowHelp(string text) { SetStatusText(text); }
-    public static void SetStatusHint(string text) { SetStatusText(text); }
-    public static void SetStatus(string text) { SetStatusText(text); }
-    public static void SetHelpText(string text) { SetStatusText(text); }
-    public static void SetCurrentScreen(string text) { SetStatusText(text); }
-    public static void SetScreen(string text) { SetStatusText(text); }
-    public static void ReleaseScreen(string text) { SetStatusText(text); }
-    public static void cs_setGdlStr(string text) { SetStatusText(text); }
-    public static void setNamaInvoice(string text) { SetStatusText(text); }
-    public static void SwitchInputLanguage(string text) { SetStatusText(text); }
-    public static void ShowText(string text) { SetStatusText(text); }
-    public static void PlaySound(string text) { SetStatusText(text); }
-    public static void PlayNotification(string text) { SetStatusText(text); }
-    public static void aioz(string text) { SetStatusText(text); }
 
     /// <summary>Sets the progress of the running job, kept within 0..100.</summary>
     public static void SetProgress(int percent)
@@ -700,10 +576,6 @@ public sealed partial class BeepPlayer
         Application.DoEvents();
     }
 
-    public static void aoye(int percent) { SetProgress(percent); }
-    public static void ShowProgress(int percent) { SetProgress(percent); }
-    public static void Show_Progress(int percent) { SetProgress(percent); }
-    public static void ReportProgress(int percent) { SetProgress(percent); }
     public static void ShowProgress() { SetProgress(0); }
     public static void HideProgress() { SetProgress(0); }
 
@@ -716,11 +588,6 @@ public sealed partial class BeepPlayer
         SetProgress(percent);
     }
 
-    public static void aiox(decimal total, decimal done, int start, int span) { ReportProgress(total, done, start, span); }
-    public static void UpdateProgress(decimal total, decimal done, int start, int span) { ReportProgress(total, done, start, span); }
-    public static void StepProgress(decimal total, decimal done, int start, int span) { ReportProgress(total, done, start, span); }
-    public static void ShowProgress(decimal total, decimal done, int start, int span) { ReportProgress(total, done, start, span); }
-    public static void Show_ProgressStep(decimal total, decimal done, int start, int span) { ReportProgress(total, done, start, span); }
 
     /// <summary>Shows the wait cursor; calls nest with <see cref="EndWait"/>.</summary>
     public static void BeginWait()
@@ -742,18 +609,6 @@ public sealed partial class BeepPlayer
         }
     }
 
-    public static void ShowWait() { BeginWait(); }
-    public static void HideWait() { EndWait(); }
-    public static void ShowWaitForm() { BeginWait(); }
-    public static void CloseWaitForm() { EndWait(); }
-    public static void ShowWaitCursor() { BeginWait(); }
-    public static void HideWaitCursor() { EndWait(); }
-    public static void BeginBusy() { BeginWait(); }
-    public static void EndBusy() { EndWait(); }
-    public static void SetWaitCursor() { BeginWait(); }
-    public static void ResetCursor() { EndWait(); }
-    public static void aoyf() { BeginWait(); }
-    public static void aioz() { EndWait(); }
 
     // ================================================================ machine and user
 
@@ -763,27 +618,7 @@ public sealed partial class BeepPlayer
         return Environment.MachineName;
     }
 
-    public static string aioy() { return GetMachineName(); }
-    public static string ToText() { return GetMachineName(); }
-    public static string GetComputerName() { return GetMachineName(); }
-    public static string GetHostName() { return GetMachineName(); }
-    public static string GetTerminalName() { return GetMachineName(); }
-    public static string GetStationName() { return GetMachineName(); }
-    public static string GetStationId() { return GetMachineName(); }
-    public static string GetWorkstation() { return GetMachineName(); }
-    public static string GetWorkstationName() { return GetMachineName(); }
-    public static string GetWorkstationId() { return GetMachineName(); }
-    public static string GetClientName() { return GetMachineName(); }
     public static string GetMachineId() { return GetMachineName(); }
-    public static string QueryCpuID() { return GetMachineName(); }
-    public static string GetSerialNumber() { return GetMachineName(); }
-    public static string GetStamp() { return GetMachineName(); }
-    public static string GetTimestamp() { return GetMachineName(); }
-    public static string GetNow() { return GetMachineName(); }
-    public static string GetToday() { return GetMachineName(); }
-    public static string GetServerDate() { return GetMachineName(); }
-    public static string GetServerTime() { return GetMachineName(); }
-    public static string cs_GetLocalTime() { return GetMachineName(); }
 
     /// <summary>The Windows login of the current user.</summary>
     public static string GetWindowsLogin()
@@ -791,8 +626,6 @@ public sealed partial class BeepPlayer
         return Environment.UserName;
     }
 
-    public static string GetUserFullName() { return GetWindowsLogin(); }
-    public static string CurrentUserName() { return GetWindowsLogin(); }
 
     /// <summary>This computer's first IPv4 address, or the loopback address when it has none.</summary>
     public static string GetLocalAddress()
@@ -811,9 +644,6 @@ public sealed partial class BeepPlayer
         return IPAddress.Loopback.ToString();
     }
 
-    public static string GetClientAddress() { return GetLocalAddress(); }
-    public static string getIpAddress() { return GetLocalAddress(); }
-    public static string GetIp() { return GetLocalAddress(); }
 
     /// <summary>Whether another copy of this program runs on this computer.</summary>
     public static bool aoya()
@@ -828,7 +658,6 @@ public sealed partial class BeepPlayer
         }
     }
 
-    public static bool aoyg() { return aoya(); }
 
     /// <summary>Whether the host answers a ping within three seconds.</summary>
     public static bool CheckAccess(string host)
@@ -846,7 +675,6 @@ public sealed partial class BeepPlayer
         }
     }
 
-    public static bool aoyb(string host) { return CheckAccess(host); }
 
     // ================================================================ files and processes
 
@@ -863,11 +691,6 @@ public sealed partial class BeepPlayer
         }
     }
 
-    public static void OpenDocument(string path) { OpenFile(path); }
-    public static void OpenHelpFile(string path) { OpenFile(path); }
-    public static void OpenPath(string path) { OpenFile(path); }
-    public static void OpenLocation(string path) { OpenFile(path); }
-    public static void ChangePage(string path) { OpenFile(path); }
 
     /// <summary>Runs a program in a folder with arguments and waits for it; its standard output goes to
     /// output and its error output (or the reason it could not start) to error.</summary>
@@ -898,9 +721,6 @@ public sealed partial class BeepPlayer
         }
     }
 
-    public static void RunCommand(string program, string workingFolder, string arguments, ref string error, ref string output) { RunProcess(program, workingFolder, arguments, ref error, ref output); }
-    public static void ExecuteFile(string program, string workingFolder, string arguments, ref string error, ref string output) { RunProcess(program, workingFolder, arguments, ref error, ref output); }
-    public static void at_Start_UpdateData(string program, string workingFolder, string arguments, ref string error, ref string output) { RunProcess(program, workingFolder, arguments, ref error, ref output); }
 
     // ================================================================ editor and grid formats
 
@@ -1008,54 +828,6 @@ public sealed partial class BeepPlayer
             button.Cursor = Cursors.Hand;
     }
 
-    public static void ApplyTheme(object target) { ApplyStyle(target); }
-    public static void ApplyColumnStyle(object target) { ApplyStyle(target); }
-    public static void ApplyColumnTheme(object target) { ApplyStyle(target); }
-    public static void StyleColumn(object target) { ApplyStyle(target); }
-    public static void StyleControl(object target) { ApplyStyle(target); }
-    public static void StyleButton(object target) { ApplyStyle(target); }
-    public static void StylePanel(object target) { ApplyStyle(target); }
-    public static void StyleGrid(object target) { ApplyStyle(target); }
-    public static void StyleGridView(object target) { ApplyStyle(target); }
-    public static void StyleColumnHeader(object target) { ApplyStyle(target); }
-    public static void CenterColumnHeader(object target) { ApplyStyle(target); }
-    public static void ApplySkin(object target) { ApplyStyle(target); }
-    public static void ApplyControlStyle(object target) { ApplyStyle(target); }
-    public static void ApplyEditorStyle(object target) { ApplyStyle(target); }
-    public static void ApplyButtonStyle(object target) { ApplyStyle(target); }
-    public static void ApplyGridStyle(object target) { ApplyStyle(target); }
-    public static void ApplyGridTheme(object target) { ApplyStyle(target); }
-    public static void SetupGridView(object target) { ApplyStyle(target); }
-    public static void FormatGridView(object target) { ApplyStyle(target); }
-    public static void SetupControl(object target) { ApplyStyle(target); }
-    public static void SetupColumn(object target) { ApplyStyle(target); }
-    public static void SetupEditor(object target) { ApplyStyle(target); }
-    public static void SetupComboEdit(object target) { ApplyStyle(target); }
-    public static void SetButtonImage(object target) { ApplyStyle(target); }
-    public static void Control_Resize(object target) { ApplyStyle(target); }
-    public static void ApplyFormat(object target) { ApplyStyle(target); }
-    public static void FormatColumn(object target) { ApplyStyle(target); }
-    public static void FormatColumnA(object target) { ApplyStyle(target); }
-    public static void FormatColumnB(object target) { ApplyStyle(target); }
-    public static void FormatColumnC(object target) { ApplyStyle(target); }
-    public static void FormatColumnD(object target) { ApplyStyle(target); }
-    public static void FormatRepositoryItem(object target) { ApplyStyle(target); }
-    public static void rapi(object target) { ApplyStyle(target); }
-    public static void aturKolom(object target) { ApplyStyle(target); }
-    public static void inisialisasiColumn(object target) { ApplyStyle(target); }
-    public static void aipd(object target) { ApplyStyle(target); }
-    public static void aiox(Control target) { ApplyStyle(target); }
-    public static void aiox(GridColumn target) { ApplyStyle(target); }
-    public static void aiox(RepositoryItem target) { ApplyStyle(target); }
-    public static void aiox(GridView target) { ApplyStyle(target); }
-    public static void aioy(Control target) { ApplyStyle(target); }
-    public static void aioy(GridColumn target) { ApplyStyle(target); }
-    public static void aioy(RepositoryItem target) { ApplyStyle(target); }
-    public static void aioy(GridView target) { ApplyStyle(target); }
-    public static void aioz(Control target) { ApplyStyle(target); }
-    public static void aioz(GridColumn target) { ApplyStyle(target); }
-    public static void aioz(RepositoryItem target) { ApplyStyle(target); }
-    public static void aioz(GridView target) { ApplyStyle(target); }
 
     /// <summary>Amount format (two places, right-aligned).</summary>
     public static void FormatAmount(object target) { ApplyFormat(target, FormatKind.Amount, true); }
@@ -1063,115 +835,29 @@ public sealed partial class BeepPlayer
     /// <summary>Amount format; the flag keeps the text right-aligned (false leaves it at the left).</summary>
     public static void FormatAmount(object target, bool alignRight) { ApplyFormat(target, FormatKind.Amount, alignRight); }
 
-    public static void FormatAmountEdit(object target) { FormatAmount(target); }
-    public static void FormatAmountEdit(object target, bool alignRight) { FormatAmount(target, alignRight); }
-    public static void FormatAmountColumn(object target) { FormatAmount(target); }
-    public static void FormatAmountRepository(object target) { FormatAmount(target); }
-    public static void FormatAmountItem(object target) { FormatAmount(target); }
-    public static void FormatCurrency(object target) { FormatAmount(target); }
-    public static void FormatDecimal(object target) { FormatAmount(target); }
-    public static void FormatDecimalColumn(object target) { FormatAmount(target); }
-    public static void FormatTotalEdit(object target, bool alignRight) { FormatAmount(target, alignRight); }
-    public static void SetAmountFormat(object target) { FormatAmount(target); }
-    public static void SetAmountFormat(object target, bool alignRight) { FormatAmount(target, alignRight); }
-    public static void SetAmountMask(object target) { FormatAmount(target); }
-    public static void SetTotalFormat(object target) { FormatAmount(target); }
-    public static void ApplyAmountFormat(object target) { FormatAmount(target); }
-    public static void ApplyAmountFormat(object target, bool alignRight) { FormatAmount(target, alignRight); }
-    public static void StyleAmountColumn(object target) { FormatAmount(target); }
-    public static void StyleAmountEdit(object target, bool alignRight) { FormatAmount(target, alignRight); }
-    public static void StyleRepositoryAmount(object target) { FormatAmount(target); }
-    public static void SetupAmount(object target) { FormatAmount(target); }
-    public static void SetupAmountEdit(object target, bool alignRight) { FormatAmount(target, alignRight); }
-    public static void PrepareAmountEdit(object target) { FormatAmount(target); }
-    public static void SetMoneyRepository(object target) { FormatAmount(target); }
-    public static void SetMoneyColumn(object target) { FormatAmount(target); }
-    public static void SetMoneyEdit(object target, bool alignRight) { FormatAmount(target, alignRight); }
-    public static void Decimal_Repository(object target) { FormatAmount(target); }
-    public static void ConfigureEditor(object target, bool alignRight) { FormatAmount(target, alignRight); }
-    public static void aipc(object target) { FormatAmount(target); }
-    public static void aiox(object target, bool alignRight) { FormatAmount(target, alignRight); }
-    public static void aioy(object target, bool alignRight) { FormatAmount(target, alignRight); }
-    public static void ApplyStyle(object target, bool alignRight) { FormatAmount(target, alignRight); }
-    public static void SetupControl(object target, bool alignRight) { FormatAmount(target, alignRight); }
-    public static void SetupEditor(object target, bool alignRight) { FormatAmount(target, alignRight); }
-    public static void ApplyEditorStyle(object target, bool alignRight) { FormatAmount(target, alignRight); }
-    public static void ApplyFormat(object target, bool alignRight) { FormatAmount(target, alignRight); }
-    public static void SetPlainFormat(object target, bool alignRight) { FormatAmount(target, alignRight); }
 
     /// <summary>Quantity format (two places, right-aligned).</summary>
     public static void FormatQuantity(object target) { ApplyFormat(target, FormatKind.Quantity, true); }
     public static void FormatQuantity(object target, bool alignRight) { ApplyFormat(target, FormatKind.Quantity, alignRight); }
 
-    public static void FormatQuantityColumn(object target) { FormatQuantity(target); }
-    public static void FormatQuantityEdit(object target) { FormatQuantity(target); }
-    public static void FormatQuantityEdit(object target, bool alignRight) { FormatQuantity(target, alignRight); }
-    public static void FormatQuantityRepository(object target) { FormatQuantity(target); }
-    public static void FormatQuantityItem(object target) { FormatQuantity(target); }
-    public static void FormatQuantityEditor(object target) { FormatQuantity(target); }
-    public static void FormatQtyColumn(object target) { FormatQuantity(target); }
-    public static void ApplyQuantityFormat(object target) { FormatQuantity(target); }
-    public static void ApplyQuantityFormat(object target, bool alignRight) { FormatQuantity(target, alignRight); }
-    public static void SetQuantityFormat(object target) { FormatQuantity(target); }
-    public static void SetQtyFormat(object target) { FormatQuantity(target); }
-    public static void SetQtyRepository(object target) { FormatQuantity(target); }
-    public static void SetQtyColumn(object target) { FormatQuantity(target); }
-    public static void SetupQuantity(object target) { FormatQuantity(target); }
-    public static void SetNumberMask(object target) { FormatQuantity(target); }
-    public static void ApplyCountFormat(object target) { FormatQuantity(target); }
-    public static void FormatCountColumn(object target) { FormatQuantity(target); }
-    public static void FormatNumber(object target) { FormatQuantity(target); }
-    public static void FormatNumber(object target, bool alignRight) { FormatQuantity(target, alignRight); }
-    public static void FormatNumberColumn(object target) { FormatQuantity(target); }
-    public static void FormatNumberEdit(object target) { FormatQuantity(target); }
-    public static void FormatNumberEdit(object target, bool alignRight) { FormatQuantity(target, alignRight); }
-    public static void FormatNumberTextEdit(object target, bool alignRight) { FormatQuantity(target, alignRight); }
-    public static void FormatNumericColumn(object target) { FormatQuantity(target); }
-    public static void FormatNumericEdit(object target) { FormatQuantity(target); }
-    public static void FormatNumericEditor(object target) { FormatQuantity(target); }
-    public static void ApplyNumberMask(object target) { FormatQuantity(target); }
-    public static void aipb(object target) { FormatQuantity(target); }
 
     /// <summary>Price format (two places, right-aligned).</summary>
     public static void FormatPrice(object target) { ApplyFormat(target, FormatKind.Price, true); }
 
-    public static void FormatPriceColumn(object target) { FormatPrice(target); }
-    public static void FormatPriceEdit(object target) { FormatPrice(target); }
-    public static void SetPriceFormat(object target) { FormatPrice(target); }
     public static void SetPriceFormat(object target, bool alignRight) { ApplyFormat(target, FormatKind.Price, alignRight); }
-    public static void ApplyPriceFormat(object target) { FormatPrice(target); }
-    public static void SetCostFormat(object target) { FormatPrice(target); }
 
     /// <summary>Exchange-rate format (four places, right-aligned).</summary>
     public static void FormatRateEdit(object target) { ApplyFormat(target, FormatKind.Rate, true); }
 
-    public static void FormatRateColumn(object target) { FormatRateEdit(target); }
-    public static void FormatRateRepository(object target) { FormatRateEdit(target); }
-    public static void FormatRatioEdit(object target) { FormatRateEdit(target); }
-    public static void FormatRatioColumn(object target) { FormatRateEdit(target); }
-    public static void SetRateFormat(object target) { FormatRateEdit(target); }
-    public static void ApplyRateFormat(object target) { FormatRateEdit(target); }
-    public static void StyleRateEdit(object target) { FormatRateEdit(target); }
-    public static void StyleRateColumn(object target) { FormatRateEdit(target); }
-    public static void SetupRateEdit(object target) { FormatRateEdit(target); }
-    public static void aipa(object target) { FormatRateEdit(target); }
 
     /// <summary>Percent format (two places, right-aligned).</summary>
     public static void FormatPercent(object target) { ApplyFormat(target, FormatKind.Percent, true); }
 
-    public static void FormatPercentEdit(object target) { FormatPercent(target); }
-    public static void FormatPercentColumn(object target) { FormatPercent(target); }
-    public static void FormatPercentRepository(object target) { FormatPercent(target); }
-    public static void SetPercentFormat(object target) { FormatPercent(target); }
-    public static void ApplyPercentFormat(object target) { FormatPercent(target); }
     public static void ApplyPercentFormat(object target, bool alignRight) { ApplyFormat(target, FormatKind.Percent, alignRight); }
-    public static void SetupPercentEdit(object target) { FormatPercent(target); }
 
     /// <summary>Whole-number format (no places, right-aligned).</summary>
     public static void FormatInteger(object target) { ApplyFormat(target, FormatKind.Integer, true); }
 
-    public static void Integer_Repository(object target) { FormatInteger(target); }
-    public static void SetIndexFormat(object target) { FormatInteger(target); }
     public static void KeyPressIntegerOnly(object target, bool alignRight) { ApplyFormat(target, FormatKind.Integer, alignRight); }
 
     /// <summary>Number without grouping (a code or a year).</summary>
@@ -1180,37 +866,19 @@ public sealed partial class BeepPlayer
     /// <summary>Plain text: no number or date format.</summary>
     public static void FormatTextColumn(object target) { ApplyFormat(target, FormatKind.Text, false); }
 
-    public static void ApplyTextFormat(object target) { FormatTextColumn(target); }
-    public static void ApplyTextColumnFormat(object target) { FormatTextColumn(target); }
-    public static void SetupTextField(object target) { FormatTextColumn(target); }
-    public static void SetupNameColumn(object target) { FormatTextColumn(target); }
-    public static void FormatChequeColumn(object target) { FormatTextColumn(target); }
-    public static void FormatStatusColumn(object target) { FormatTextColumn(target); }
-    public static void FormatStatusFlagColumn(object target) { FormatTextColumn(target); }
 
     /// <summary>Short date format.</summary>
     public static void FormatDateEdit(object target) { ApplyFormat(target, FormatKind.Date, false); }
 
-    public static void FormatDate(object target) { FormatDateEdit(target); }
-    public static void SetDateFormat(object target) { FormatDateEdit(target); }
-    public static void SetupDateEdit(object target) { FormatDateEdit(target); }
-    public static void SetupDateEditNew(object target) { FormatDateEdit(target); }
-    public static void StyleDateEdit(object target) { FormatDateEdit(target); }
-    public static void StyleNewDateEdit(object target) { FormatDateEdit(target); }
     public static void StyleDateEditable(object target) { FormatDateEdit(target); SetReadOnly(target, false); }
-    public static void ApplyDateTimeStyle(object target) { FormatDateEdit(target); }
 
     /// <summary>Date and time format.</summary>
     public static void FormatDateTimeEdit(object target) { ApplyFormat(target, FormatKind.DateTime, false); }
 
-    public static void FormatDateTime(object target) { FormatDateTimeEdit(target); }
-    public static void SetDateTimeFormat(object target) { FormatDateTimeEdit(target); }
-    public static void StyleDateTimeEdit(object target) { FormatDateTimeEdit(target); }
 
     /// <summary>A short-date editor that the user cannot change.</summary>
     public static void FormatReadOnlyDateEdit(object target) { FormatDateEdit(target); SetReadOnly(target, true); }
 
-    public static void StyleDateLocked(object target) { FormatReadOnlyDateEdit(target); }
 
     /// <summary>Makes an editor, repository item or grid column read-only, or editable again.</summary>
     private static void SetReadOnly(object target, bool readOnly)
@@ -1231,8 +899,6 @@ public sealed partial class BeepPlayer
     /// <summary>Lets the user change the editor (true) or not (false).</summary>
     public static void SetEditable(object target, bool editable) { SetReadOnly(target, !editable); }
 
-    public static void SetEditTextState(object target, bool editable) { SetEditable(target, editable); }
-    public static void UnLockText(object target, bool editable) { SetEditable(target, editable); }
     public static void SetEditTextReadOnly(object target) { SetReadOnly(target, true); }
     public static void SetGridColumnReadOnly(object target) { SetReadOnly(target, true); }
     public static void SetGridColumnAllowEdit(object target) { SetReadOnly(target, false); }
@@ -1257,7 +923,6 @@ public sealed partial class BeepPlayer
         }
     }
 
-    public static void SetColumnHilightRequired(object target) { SetEditorHilightRequired(target); }
 
     /// <summary>Clears an amount editor to zero; the flag also focuses it.</summary>
     public static void ClearNumericEdit(BaseEdit edit, bool focus)
@@ -1275,7 +940,6 @@ public sealed partial class BeepPlayer
             edit.SelectAll();
     }
 
-    public static void SelectText(TextEdit edit, bool selectAll) { FocusEditor(edit, selectAll); }
 
     /// <summary>Reads a value from a window's controls on the window's own thread: through Invoke when
     /// called from a worker thread, directly otherwise.</summary>
@@ -1312,8 +976,6 @@ public sealed partial class BeepPlayer
             column.VisibleIndex = visibleIndex;
     }
 
-    public static void AddColumn(GridView view, string name, string fieldName, string caption, int width, bool allowEdit, string format, bool visible, int visibleIndex) { AddGridColumn(view, name, fieldName, caption, width, allowEdit, format, visible, visibleIndex); }
-    public static void aiox(GridView view, string name, string fieldName, string caption, int width, bool allowEdit, string format, bool visible, int visibleIndex) { AddGridColumn(view, name, fieldName, caption, width, allowEdit, format, visible, visibleIndex); }
 
     // ================================================================ forms
 
@@ -1325,13 +987,6 @@ public sealed partial class BeepPlayer
         form.Text = string.Join(" - ", parts.Where(part => !string.IsNullOrEmpty(part)));
     }
 
-    public static void SetFormHeader(Form form, int mode, string title, string section, string number) { SetFormCaption(form, mode, title, section, number); }
-    public static void SetFormTitle(Form form, int mode, string title, string section, string number) { SetFormCaption(form, mode, title, section, number); }
-    public static void ApplyFormTitle(Form form, int mode, string title, string section, string number) { SetFormCaption(form, mode, title, section, number); }
-    public static void RegisterForm(Form form, int mode, string title, string section, string number) { SetFormCaption(form, mode, title, section, number); }
-    public static void ApplyStyle(Form form, int mode, string title, string section, string number) { SetFormCaption(form, mode, title, section, number); }
-    public static void SetupControl(Form form, int mode, string title, string section, string number) { SetFormCaption(form, mode, title, section, number); }
-    public static void aiox(Form form, int mode, string title, string section, string number) { SetFormCaption(form, mode, title, section, number); }
 
     /// <summary>Whether a form of the same type (and, with a key, opened for the same key) is already open
     /// under the MDI parent. When it is, it is closed if closeExisting is set (and false is returned so the
@@ -1367,18 +1022,12 @@ public sealed partial class BeepPlayer
     public static bool IsFormOpen(Form form, Form mdiParent) { return IsFormOpen(form, mdiParent, false, true, null); }
     public static bool IsFormOpen(Form form, Form mdiParent, bool closeExisting, bool activate) { return IsFormOpen(form, mdiParent, closeExisting, activate, null); }
     public static bool ActivateExisting(Form form, Form mdiParent, bool closeExisting, bool activate) { return IsFormOpen(form, mdiParent, closeExisting, activate, null); }
-    public static bool ActivateExisting(Form form, Form mdiParent, bool closeExisting, bool activate, object key) { return IsFormOpen(form, mdiParent, closeExisting, activate, key); }
     public static bool ActivateOpenForm(Form form, Form mdiParent, bool closeExisting, bool activate) { return IsFormOpen(form, mdiParent, closeExisting, activate, null); }
-    public static bool ActivateOpenForm(Form form, Form mdiParent, bool closeExisting, bool activate, object key) { return IsFormOpen(form, mdiParent, closeExisting, activate, key); }
-    public static bool ActivateChildForm(Form form, Form mdiParent) { return IsFormOpen(form, mdiParent); }
     public static bool ActivateChildForm(Form form, Form mdiParent, bool closeExisting, bool activate) { return IsFormOpen(form, mdiParent, closeExisting, activate, null); }
-    public static bool ActivateChildForm(Form form, Form mdiParent, bool closeExisting, bool activate, object key) { return IsFormOpen(form, mdiParent, closeExisting, activate, key); }
     public static bool aiox(Form form, Form mdiParent, bool closeExisting, bool activate) { return IsFormOpen(form, mdiParent, closeExisting, activate, null); }
-    public static bool aiox(Form form, Form mdiParent, bool closeExisting, bool activate, object key) { return IsFormOpen(form, mdiParent, closeExisting, activate, key); }
     // RecordBrowserForm.cs:1045 passes the form that opens it; the new form goes under that form's MDI parent.
     public static bool aiox(Form form, Form opener) { return IsFormOpen(form, opener.MdiParent); }
     public static bool ShowExisting(Form form, Form mdiParent, bool closeExisting, bool activate) { return IsFormOpen(form, mdiParent, closeExisting, activate, null); }
-    public static bool ShowExisting(Form form, Form mdiParent, bool closeExisting, bool activate, object key) { return IsFormOpen(form, mdiParent, closeExisting, activate, key); }
 
     /// <summary>Whether a form with this name is open.</summary>
     public static bool IsEmpty(string formName)
@@ -1397,16 +1046,6 @@ public sealed partial class BeepPlayer
             second.Focus();
     }
 
-    public static void NavigateFocus(Keys key, Control first, Control second) { MoveFocus(key, first, second); }
-    public static void HandleShortcutKey(Keys key, Control first, Control second) { MoveFocus(key, first, second); }
-    public static void HandleShortcut(Keys key, Control first, Control second) { MoveFocus(key, first, second); }
-    public static void HandleFocusKey(Keys key, Control first, Control second) { MoveFocus(key, first, second); }
-    public static void HandleGridShortcut(Keys key, Control first, Control second) { MoveFocus(key, first, second); }
-    public static void HandleNavigationKey(Keys key, Control first, Control second) { MoveFocus(key, first, second); }
-    public static void HandleComboShortcut(Keys key, Control first, Control second) { MoveFocus(key, first, second); }
-    public static void HandleCtrlKey(Keys key, Control first, Control second) { MoveFocus(key, first, second); }
-    public static void HandleControlKey(Keys key, Control first, Control second) { MoveFocus(key, first, second); }
-    public static void aiox(Keys key, Control first, Control second) { MoveFocus(key, first, second); }
 
     /// <summary>Up on a list's top row moves the focus back to its search field.</summary>
     public static void HandleTopRowKey(Keys key, Control searchField)
@@ -1415,7 +1054,6 @@ public sealed partial class BeepPlayer
             searchField.Focus();
     }
 
-    public static void FocusOnTopRow(Keys key, Control searchField) { HandleTopRowKey(key, searchField); }
 
     // ================================================================ combo boxes and lists
 
@@ -1427,8 +1065,6 @@ public sealed partial class BeepPlayer
         combo.Properties.Items.Add(new ComboItem(text, value));
     }
 
-    public static void SetComboItem(ComboBoxEdit combo, string text, object value, bool clearFirst) { AddComboItem(combo, text, value, clearFirst); }
-    public static void aiox(ComboBoxEdit combo, string text, object value, bool clearFirst) { AddComboItem(combo, text, value, clearFirst); }
 
     /// <summary>Selects the combo entry that carries the value; nothing changes when none does.</summary>
     public static void SelectComboItem(ComboBoxEdit combo, object value)
@@ -1443,8 +1079,6 @@ public sealed partial class BeepPlayer
         }
     }
 
-    public static void SetComboItem(ComboBoxEdit combo, object value) { SelectComboItem(combo, value); }
-    public static void aiox(ComboBoxEdit combo, object value) { SelectComboItem(combo, value); }
 
     /// <summary>The value of the selected combo entry (the text when it carries none).</summary>
     public static string GetSelectedValue(ComboBoxEdit combo)
@@ -1454,8 +1088,6 @@ public sealed partial class BeepPlayer
         return ToText(combo.EditValue);
     }
 
-    public static string GetComboValue(ComboBoxEdit combo) { return GetSelectedValue(combo); }
-    public static string aoyl(ComboBoxEdit combo) { return GetSelectedValue(combo); }
 
     /// <summary>Empties a combo box.</summary>
     public static void ClearCombo(ComboBoxEdit combo)
@@ -1475,8 +1107,6 @@ public sealed partial class BeepPlayer
         return false;
     }
 
-    public static bool GetListBoxSearch(ListBoxControl list, string text) { return isInList(list, text); }
-    public static bool aiox(ListBoxControl list, string text) { return isInList(list, text); }
 
     /// <summary>Lists the installed printers.</summary>
     public static void FillPrinterList(ComboBoxEdit combo)
@@ -1526,10 +1156,6 @@ public sealed partial class BeepPlayer
         return CultureInfo.CurrentCulture.DateTimeFormat.GetMonthName(month);
     }
 
-    public static string MonthName(int month) { return GetMonthName(month); }
-    public static string GetMonths(int month) { return GetMonthName(month); }
-    public static string QueryString_MonthList(int month) { return GetMonthName(month); }
-    public static string aioz(int month) { return GetMonthName(month); }
 
     /// <summary>The number 1..12 of a month name (any case), or 0 when the text names no month.</summary>
     public static int GetMonthNumber(string name)
@@ -1542,10 +1168,6 @@ public sealed partial class BeepPlayer
         return 0;
     }
 
-    public static int MonthFromName(string name) { return GetMonthNumber(name); }
-    public static int GetMonthInNumber(string name) { return GetMonthNumber(name); }
-    public static int QueryInt_MonthList(string name) { return GetMonthNumber(name); }
-    public static int aoyc(string name) { return GetMonthNumber(name); }
 
     /// <summary>Lists the twelve month names.</summary>
     public static void FillMonths(ComboBoxEdit combo)
@@ -1553,7 +1175,4 @@ public sealed partial class BeepPlayer
         FillCombo(combo, Enumerable.Range(1, 12).Select(month => (object)GetMonthName(month)).ToArray());
     }
 
-    public static void FillMonthCombo(ComboBoxEdit combo) { FillMonths(combo); }
-    public static void FillMonthList(ComboBoxEdit combo) { FillMonths(combo); }
-    public static void QueryMonthList(ComboBoxEdit combo) { FillMonths(combo); }
 }

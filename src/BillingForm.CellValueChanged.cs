@@ -103,7 +103,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
             sessionState.ResetValues();
             // This takes the highest line number already in the table. It is incremented only for
             // new rows, so the first new row after lines 1 to 3 gets number 4.
-            lineNumber = BeepPlayer.GetLastLineNumber(dataTable);
+            lineNumber = BeepPlayer.GetRowCount(dataTable);
             quantity = 1.0m;
             try
             {

@@ -409,7 +409,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
             taxAmount += BeepPlayer.ToDecimal2 (row[StringTable.GetString2(-1717063421)]);
 
 
-            if (BeepPlayer.aoys (row[StringTable.GetString2(-1716776633)]).Equals (StringTable.GetString2 (-1716777903)))
+            if (BeepPlayer.ToText (row[StringTable.GetString2(-1716776633)]).Equals (StringTable.GetString2 (-1716777903)))
             {
                 flaggedCharge += System.Math.Round (BeepPlayer.ToDecimal2 (row[StringTable.GetString2(-1716543027)]), Settings2.DecimalPlaces);
             }
@@ -418,7 +418,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
 
             decimal days = BeepPlayer.ToDecimal2 (row[StringTable.GetString2(-1717063421)]);
 
-            if (!BeepPlayer.aoys (row[StringTable.GetString2(-1717063451)]).Trim ().Equals (string.Empty) && days > 0)
+            if (!BeepPlayer.ToText (row[StringTable.GetString2(-1717063451)]).Trim ().Equals (string.Empty) && days > 0)
             {
                 eligibleSum += BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716738430)]);
             }

@@ -336,7 +336,7 @@ public sealed partial class BillingForm : XtraForm
         // This cleanup runs whenever the close goes ahead: on No, and also when the form is not in
         // edit or new mode.
         lookupService.SaveAuditEntry(this.accountCode, this.masterTable, false, string.Empty, string.Empty);
-        BeepPlayer.ShowHint(DataValidationHelpers.EmptyString);
+        BeepPlayer.SetStatusText(DataValidationHelpers.EmptyString);
 	}
 	private void SelectLookupItem(object sender, System.EventArgs e)
 	{
@@ -625,34 +625,34 @@ public sealed partial class BillingForm : XtraForm
 	}
 	private void ShowHintPrimary(object sender, System.EventArgs e)
 	{
-        BeepPlayer.ShowHint(DataValidationHelpers.StringText21);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText21);
 	}
 	private void ShowHintSecondary(object sender, System.EventArgs e)
 	{
-        BeepPlayer.ShowHint(DataValidationHelpers.StringText22);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText22);
 	}
 	private void ShowHintTertiary(object sender, System.EventArgs e)
 	{
-        BeepPlayer.ShowHint(DataValidationHelpers.StringText23);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText23);
 	}
 	private void ShowHintQuaternary(object sender, System.EventArgs e)
 	{
-        BeepPlayer.ShowHint(DataValidationHelpers.StringText50);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText50);
 	}
 	private void ShowHintQuinary(object sender, System.EventArgs e)
 	{
-        BeepPlayer.ShowHint(DataValidationHelpers.StringText25);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText25);
 	}
 	private void ShowHintSenary(object sender, System.EventArgs e)
 	{
-        BeepPlayer.ShowHint(DataValidationHelpers.StringText26);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText26);
 	}
 	private void DisableKeyPreviewAndShowHint(object sender, System.EventArgs e)
 	{
         // Key preview is turned off while this control has focus, so form shortcuts do not catch
         // its keys. EnableKeyPreviewAndRefresh turns it back on.
         this.KeyPreview = false;
-        BeepPlayer.ShowHint(DataValidationHelpers.StringText33);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText33);
 	}
 	private void EnableKeyPreviewAndRefresh(object sender, System.EventArgs e)
 	{
@@ -666,100 +666,100 @@ public sealed partial class BillingForm : XtraForm
 	}		
 	private void ShowHintSeptenary(object sender, System.EventArgs e)
 	{
-        BeepPlayer.ShowHint(DataValidationHelpers.StringText41);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText41);
 	}
 	private void ShowHintOctonary(object sender, System.EventArgs e)
 	{
-        BeepPlayer.ShowHint(DataValidationHelpers.StringText42);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText42);
 	}
 	private void ShowHintNonary(object sender, System.EventArgs e)
 	{
-        BeepPlayer.ShowHint(DataValidationHelpers.StringText43);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText43);
 	}
 	private void ShowHintDenaryAndRefresh(object sender, System.EventArgs e)
 	{
-        BeepPlayer.ShowHint(DataValidationHelpers.StringText44);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText44);
         EditReference(sender, e);
 	}
 	private void ShowHintUndenary(object sender, System.EventArgs e)
 	{
-        BeepPlayer.ShowHint(DataValidationHelpers.StringText46);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText46);
 	}
 	private void ShowHintDuodenary(object sender, System.EventArgs e)
 	{
-        BeepPlayer.ShowHint(DataValidationHelpers.StringText49);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText49);
 	}
 	private void ShowHintTredenary(object sender, System.EventArgs e)
 	{
-        BeepPlayer.ShowHint(DataValidationHelpers.StringText45);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText45);
 	}
 	private void ShowHintQuattuordenary(object sender, System.EventArgs e)
 	{
-        BeepPlayer.ShowHint(DataValidationHelpers.StringText51);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText51);
 	}
 	private void ShowHintQuindenary(object sender, System.EventArgs e)
 	{
-        BeepPlayer.ShowHint(DataValidationHelpers.StringText51);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText51);
 	}
 	private void ShowHintSexdenary(object sender, System.EventArgs e)
 	{
-        BeepPlayer.ShowHint(DataValidationHelpers.StringText51);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText51);
 	}
 	private void ShowHintSeptendenary(object sender, System.EventArgs e)
 	{
-        BeepPlayer.ShowHint(DataValidationHelpers.StringText51);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText51);
 	}
 	private void ShowHintOctodenary(object sender, System.EventArgs e)
 	{
-        BeepPlayer.ShowHint(DataValidationHelpers.StringText51);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText51);
 	}
 
 	#region MOUSE LEAVE
     private void ClearStatusMessage(object sender, System.EventArgs e)
     {
-        BeepPlayer.ShowHint(string.Empty);
+        BeepPlayer.SetStatusText(string.Empty);
     }
     private void ClearStatusNotice(object sender, System.EventArgs e)
     {
-        BeepPlayer.ShowHint(string.Empty);
+        BeepPlayer.SetStatusText(string.Empty);
     }
     private void ClearStatusAlert(object sender, System.EventArgs e)
     {
-        BeepPlayer.ShowHint(string.Empty);
+        BeepPlayer.SetStatusText(string.Empty);
     }
     private void ClearStatusInfo(object sender, System.EventArgs e)
     {
-        BeepPlayer.ShowHint(string.Empty);
+        BeepPlayer.SetStatusText(string.Empty);
     }
     private void ClearStatusPrompt(object sender, System.EventArgs e)
     {
-        BeepPlayer.ShowHint(string.Empty);
+        BeepPlayer.SetStatusText(string.Empty);
     }
     #endregion MOUSE 
 	
 	private void ShowHintGridRefresh(object sender, System.EventArgs e)
 	{
-        BeepPlayer.ShowHint(DataValidationHelpers.StringText41);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText41);
 	}
 	private void ShowHintGridSummary(object sender, System.EventArgs e)
 	{
-        BeepPlayer.ShowHint(DataValidationHelpers.StringText46);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText46);
 	}
 	private void ShowHintGridTotals(object sender, System.EventArgs e)
 	{
-        BeepPlayer.ShowHint(DataValidationHelpers.StringText47);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText47);
 	}
 	private void ShowHintGridFooter(object sender, System.EventArgs e)
 	{
-        BeepPlayer.ShowHint(DataValidationHelpers.StringText48);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText48);
 	}
 	private void ShowHintGridHeader(object sender, System.EventArgs e)
 	{
-        BeepPlayer.ShowHint(DataValidationHelpers.StringText49);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText49);
 	}
 	private void ShowHintGridFilter(object sender, System.EventArgs e)
 	{
-        BeepPlayer.ShowHint(DataValidationHelpers.StringText49);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText49);
 	}
 	private void EditFieldGroupA(object sender, System.EventArgs e)
 	{

@@ -44,17 +44,17 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
         {
             // Only lines whose type column equals this value must carry serials. All other lines
             // are skipped and never count as mismatches.
-            if (BeepPlayer.ToSafeString(row[StringTable.GetString2(-1716606064)]).Equals(StringTable.GetString2(-1716767659)))
+            if (BeepPlayer.ToText(row[StringTable.GetString2(-1716606064)]).Equals(StringTable.GetString2(-1716767659)))
             {
-                int qty = BeepPlayer.ToInteger(row[StringTable.GetString2(-1716760397)]);
+                int qty = BeepPlayer.ToInt(row[StringTable.GetString2(-1716760397)]);
 
-                itemCode = BeepPlayer.ToSafeString(row[StringTable.GetString2(-1716729436)]);
+                itemCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]);
 
-                BeepPlayer.ToSafeString(row[StringTable.GetString2(-1716729448)]);
+                BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]);
 
                 // The serial table is matched on the same key column as the line, so each line
                 // owns the serial rows that share its key.
-                serialCount = CountMatchingRows(BeepPlayer.ToSafeString(row[StringTable.GetString2(-1716777419)]));
+                serialCount = CountMatchingRows(BeepPlayer.ToText(row[StringTable.GetString2(-1716777419)]));
 
                 ratio = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717063462)]);
 
@@ -64,7 +64,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
                 // 2, which also expects 6.
                 if (qty * System.Convert.ToInt32(ratio) != serialCount)
                 {
-                    message = message + StringTable.GetString2(-1716988913) + itemCode + StringTable.GetString2(-1716771662) + BeepPlayer.ToSafeString(row[StringTable.GetString2(-1716748054)]) + StringTable.GetString2(-1717061262);
+                    message = message + StringTable.GetString2(-1716988913) + itemCode + StringTable.GetString2(-1716771662) + BeepPlayer.ToText(row[StringTable.GetString2(-1716748054)]) + StringTable.GetString2(-1717061262);
                     mismatchCount++;
                 }
             }
@@ -114,7 +114,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
         int count = 0;
         foreach (object row in miscTable.Rows)
         {
-            if (BeepPlayer.ToSafeString(((System.Data.DataRow)row)[StringTable.GetString2(-1716777419)]).Equals(documentSerial))
+            if (BeepPlayer.ToText(((System.Data.DataRow)row)[StringTable.GetString2(-1716777419)]).Equals(documentSerial))
             {
                 count++;
             }
@@ -200,7 +200,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
         foreach (System.Data.DataRow row in table.Rows)
         {
             amount = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716989882)]);
-            accountNo = BeepPlayer.ToSafeString(row[StringTable.GetString2(-1716989897)]);
+            accountNo = BeepPlayer.ToText(row[StringTable.GetString2(-1716989897)]);
             // For this document type the account from the row is ignored and resolved from the
             // default group instead.
             if (documentType.Equals(StringTable.GetString2(-1717059633)))
@@ -271,10 +271,10 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
             }
             foreach (System.Data.DataRow itemRow in table.Rows)
             {
-                itemId = BeepPlayer.ToSafeString(itemRow[StringTable.GetString2(-1717147871)]);
+                itemId = BeepPlayer.ToText(itemRow[StringTable.GetString2(-1717147871)]);
                 if (BeepPlayer.FindRowIndex(miscTable, StringTable.GetString2(-1717147871), itemId) == -1)
                 {
-                    calculator.InsertSerial(itemId, BeepPlayer.ToSafeString(itemRow[StringTable.GetString2(-1716729436)]), BeepPlayer.ToSafeString(itemRow[StringTable.GetString2(-1716777419)]), defaultGroup, ref query);
+                    calculator.InsertSerial(itemId, BeepPlayer.ToText(itemRow[StringTable.GetString2(-1716729436)]), BeepPlayer.ToText(itemRow[StringTable.GetString2(-1716777419)]), defaultGroup, ref query);
                 }
             }
         }
@@ -293,23 +293,23 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
             // box would use the new key.
             key = codeEdit.Text.Trim();
             price = BeepPlayer.ToDecimal2(detailRow[StringTable.GetString2(-1716729579)]);
-            if (BeepPlayer.ToSafeString(detailRow[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1716734726)))
+            if (BeepPlayer.ToText(detailRow[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1716734726)))
             {
                 // New rows get the document code as a prefix to their own serial, so the stored
                 // serial differs from the one shown in the table.
-                serial = key + BeepPlayer.ToSafeString(detailRow[StringTable.GetString2(-1716777419)]);
-                calculator.UpdateSerial(BeepPlayer.ToSafeString(detailRow[StringTable.GetString2(-1717147871)]), BeepPlayer.ToSafeString(detailRow[StringTable.GetString2(-1716729436)]), serial, key, defaultGroup, System.Convert.ToString(categoryCombo.EditValue), price, ref query);
+                serial = key + BeepPlayer.ToText(detailRow[StringTable.GetString2(-1716777419)]);
+                calculator.UpdateSerial(BeepPlayer.ToText(detailRow[StringTable.GetString2(-1717147871)]), BeepPlayer.ToText(detailRow[StringTable.GetString2(-1716729436)]), serial, key, defaultGroup, System.Convert.ToString(categoryCombo.EditValue), price, ref query);
             }
             else
             {
-                if (BeepPlayer.ToSafeString(detailRow[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1717131138)))
+                if (BeepPlayer.ToText(detailRow[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1717131138)))
                 {
-                    serial = BeepPlayer.ToSafeString(detailRow[StringTable.GetString2(-1716777419)]);
+                    serial = BeepPlayer.ToText(detailRow[StringTable.GetString2(-1716777419)]);
                     // On close, rows from the two other tables keyed by this item id and serial
                     // are removed before the serial itself is updated and then deleted.
                     if (isClosing)
                     {
-                        itemId = BeepPlayer.ToSafeString(detailRow[StringTable.GetString2(-1717147871)]);
+                        itemId = BeepPlayer.ToText(detailRow[StringTable.GetString2(-1717147871)]);
                         query.BeginStatement(QueryBuilder2.QueryMode.Execute, StringTable.GetString2(-1717022796));
                         query.AddCondition(StringTable.GetString2(-1717024382), StringTable.GetString2(-1716768230), (object)itemId, StringTable.GetString2(-1716768566));
                         query.AddToBatch();
@@ -321,14 +321,14 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
                     }
                     // The update runs before the delete. Swapping the two would update a record
                     // that has already been removed.
-                    calculator.UpdateSerial(BeepPlayer.ToSafeString(detailRow[StringTable.GetString2(-1717147871)]), BeepPlayer.ToSafeString(detailRow[StringTable.GetString2(-1716729436)]), serial, key, defaultGroup, System.Convert.ToString(categoryCombo.EditValue), price, ref query);
-                    calculator.DeleteSerial(serial, BeepPlayer.ToSafeString(detailRow[StringTable.GetString2(-1717147871)]), BeepPlayer.ToSafeString(detailRow[StringTable.GetString2(-1716729436)]), key, ref query);
+                    calculator.UpdateSerial(BeepPlayer.ToText(detailRow[StringTable.GetString2(-1717147871)]), BeepPlayer.ToText(detailRow[StringTable.GetString2(-1716729436)]), serial, key, defaultGroup, System.Convert.ToString(categoryCombo.EditValue), price, ref query);
+                    calculator.DeleteSerial(serial, BeepPlayer.ToText(detailRow[StringTable.GetString2(-1717147871)]), BeepPlayer.ToText(detailRow[StringTable.GetString2(-1716729436)]), key, ref query);
                 }
                 else
                 {
                     // Any other status is treated as a move from accountCode to the current key.
-                    serial = BeepPlayer.ToSafeString(detailRow[StringTable.GetString2(-1716777419)]);
-                    calculator.MoveSerial(BeepPlayer.ToSafeString(detailRow[StringTable.GetString2(-1717147871)]), BeepPlayer.ToSafeString(detailRow[StringTable.GetString2(-1716729436)]), serial, accountCode, key, defaultGroup, System.Convert.ToString(categoryCombo.EditValue), price, ref query);
+                    serial = BeepPlayer.ToText(detailRow[StringTable.GetString2(-1716777419)]);
+                    calculator.MoveSerial(BeepPlayer.ToText(detailRow[StringTable.GetString2(-1717147871)]), BeepPlayer.ToText(detailRow[StringTable.GetString2(-1716729436)]), serial, accountCode, key, defaultGroup, System.Convert.ToString(categoryCombo.EditValue), price, ref query);
                 }
             }
         }
@@ -357,22 +357,22 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
         if (suppressAudit == false)
         {
             // The document is locked for the current user before any field is filled.
-            lookupService.SaveAuditEntry(documentSerial, masterTable, true, BeepPlayer.GetToday(), Bootstrapper.CurrentUser);
+            lookupService.SaveAuditEntry(documentSerial, masterTable, true, BeepPlayer.GetMachineName(), Bootstrapper.CurrentUser);
         }
 
         if (header != null && header.Rows.Count > 0)
         {
-            codeEdit.EditValue = BeepPlayer.ToSafeString(header.Rows[0][StringTable.GetString2(-1716777434)]);
-            infoEdit.EditValue = BeepPlayer.ToSafeString(header.Rows[0][StringTable.GetString2(-1716760337)]);
+            codeEdit.EditValue = BeepPlayer.ToText(header.Rows[0][StringTable.GetString2(-1716777434)]);
+            infoEdit.EditValue = BeepPlayer.ToText(header.Rows[0][StringTable.GetString2(-1716760337)]);
             // The ledger account and the category box are loaded from the same column.
-            ledgerAccount = BeepPlayer.ToSafeString(header.Rows[0][StringTable.GetString2(-1717064595)]);
-            categoryCombo.EditValue = BeepPlayer.ToSafeString(header.Rows[0][StringTable.GetString2(-1717064595)]);
+            ledgerAccount = BeepPlayer.ToText(header.Rows[0][StringTable.GetString2(-1717064595)]);
+            categoryCombo.EditValue = BeepPlayer.ToText(header.Rows[0][StringTable.GetString2(-1717064595)]);
             documentDate.EditValue = BeepPlayer.ToDbValue(header.Rows[0][StringTable.GetString2(-1716756087)]);
-            customerLookup.EditValue = BeepPlayer.ToSafeString(header.Rows[0][StringTable.GetString2(-1716760423)]);
-            customerCodeText.EditValue = BeepPlayer.ToSafeString(header.Rows[0][StringTable.GetString2(-1717060397)]);
-            paymentTerms.EditValue = BeepPlayer.ToSafeString(header.Rows[0][StringTable.GetString2(-1716735679)]);
+            customerLookup.EditValue = BeepPlayer.ToText(header.Rows[0][StringTable.GetString2(-1716760423)]);
+            customerCodeText.EditValue = BeepPlayer.ToText(header.Rows[0][StringTable.GetString2(-1717060397)]);
+            paymentTerms.EditValue = BeepPlayer.ToText(header.Rows[0][StringTable.GetString2(-1716735679)]);
             rateEdit.EditValue = BeepPlayer.ToDecimal2(header.Rows[0][StringTable.GetString2(-1716760370)]);
-            lotEdit.EditValue = BeepPlayer.ToSafeString(header.Rows[0][StringTable.GetString2(-1716756119)]);
+            lotEdit.EditValue = BeepPlayer.ToText(header.Rows[0][StringTable.GetString2(-1716756119)]);
             grossEdit.EditValue = BeepPlayer.ToDecimal2(header.Rows[0][StringTable.GetString2(-1716746545)]);
             baseAmount.EditValue = BeepPlayer.ToDecimal2(header.Rows[0][StringTable.GetString2(-1717060435)]);
             amountInput.EditValue = BeepPlayer.ToDecimal2(header.Rows[0][StringTable.GetString2(-1717077305)]);
@@ -380,18 +380,18 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
             discountEdit.EditValue = BeepPlayer.ToDecimal2(header.Rows[0][StringTable.GetString2(-1717060469)]);
             shippingEdit.EditValue = BeepPlayer.ToDecimal2(header.Rows[0][StringTable.GetString2(-1717060453)]);
 
-            addressLine1 = BeepPlayer.ToSafeString(header.Rows[0][StringTable.GetString2(-1717060486)]);
-            addressLine2 = BeepPlayer.ToSafeString(header.Rows[0][StringTable.GetString2(-1717060521)]);
-            postalCode = BeepPlayer.ToSafeString(header.Rows[0][StringTable.GetString2(-1717060537)]);
-            city = BeepPlayer.ToSafeString(header.Rows[0][StringTable.GetString2(-1717060557)]);
-            country = BeepPlayer.ToSafeString(header.Rows[0][StringTable.GetString2(-1717060573)]);
-            phone = BeepPlayer.ToSafeString(header.Rows[0][StringTable.GetString2(-1716985832)]);
-            email = BeepPlayer.ToSafeString(header.Rows[0][StringTable.GetString2(-1717060591)]);
-            taxNumber = BeepPlayer.ToSafeString(header.Rows[0][StringTable.GetString2(-1717077321)]);
+            addressLine1 = BeepPlayer.ToText(header.Rows[0][StringTable.GetString2(-1717060486)]);
+            addressLine2 = BeepPlayer.ToText(header.Rows[0][StringTable.GetString2(-1717060521)]);
+            postalCode = BeepPlayer.ToText(header.Rows[0][StringTable.GetString2(-1717060537)]);
+            city = BeepPlayer.ToText(header.Rows[0][StringTable.GetString2(-1717060557)]);
+            country = BeepPlayer.ToText(header.Rows[0][StringTable.GetString2(-1717060573)]);
+            phone = BeepPlayer.ToText(header.Rows[0][StringTable.GetString2(-1716985832)]);
+            email = BeepPlayer.ToText(header.Rows[0][StringTable.GetString2(-1717060591)]);
+            taxNumber = BeepPlayer.ToText(header.Rows[0][StringTable.GetString2(-1717077321)]);
             roundingEdit.EditValue = BeepPlayer.ToDecimal2(header.Rows[0][StringTable.GetString2(-1717090903)]);
             balanceEdit.EditValue = BeepPlayer.ToDecimal2(header.Rows[0][StringTable.GetString2(-1717060595)]);
             balanceText.EditValue = BeepPlayer.ToDecimal2(header.Rows[0][StringTable.GetString2(-1716985780)]);
-            extraText.EditValue = BeepPlayer.ToSafeString(header.Rows[0][StringTable.GetString2(-1717059588)]);
+            extraText.EditValue = BeepPlayer.ToText(header.Rows[0][StringTable.GetString2(-1717059588)]);
 
             // A non-null boolean column takes priority and is stored as "true" or "false" in lower
             // case. Otherwise the text column is used as it is.
@@ -402,13 +402,13 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
             }
             else
             {
-                calculationMode = BeepPlayer.ToSafeString(header.Rows[0][StringTable.GetString2(-1717090896)]);
+                calculationMode = BeepPlayer.ToText(header.Rows[0][StringTable.GetString2(-1717090896)]);
             }
 
-            codeEdit3.EditValue = BeepPlayer.ToSafeString(header.Rows[0][StringTable.GetString2(-1716816801)]);
-            generatedCode = BeepPlayer.ToSafeString(header.Rows[0][StringTable.GetString2(-1716816801)]);
-            statusCombo.EditValue = BeepPlayer.ToSafeString(header.Rows[0][StringTable.GetString2(-1716553848)]);
-            taxCode = BeepPlayer.ToSafeString(header.Rows[0][StringTable.GetString2(-1716606390)]);
+            codeEdit3.EditValue = BeepPlayer.ToText(header.Rows[0][StringTable.GetString2(-1716816801)]);
+            generatedCode = BeepPlayer.ToText(header.Rows[0][StringTable.GetString2(-1716816801)]);
+            statusCombo.EditValue = BeepPlayer.ToText(header.Rows[0][StringTable.GetString2(-1716553848)]);
+            taxCode = BeepPlayer.ToText(header.Rows[0][StringTable.GetString2(-1716606390)]);
             discountRate.EditValue = BeepPlayer.ToDecimal2(header.Rows[0][StringTable.GetString2(-1716816828)]);
             taxAmount = BeepPlayer.ToDecimal2(header.Rows[0][StringTable.GetString2(-1716816828)]);
             marginEdit.EditValue = BeepPlayer.ToDecimal2(header.Rows[0][StringTable.GetString2(-1717143864)]);
@@ -512,8 +512,8 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
             {
                 newRow = dataTable.NewRow();
 
-                serialNumber = System.Convert.ToInt32(BeepPlayer.ExtractNumber(BeepPlayer.ToSafeString(table.Rows[index][StringTable.GetString2(-1716777419)])));
-                newRow[StringTable.GetString2(-1716777419)] = BeepPlayer.ToSafeString(table.Rows[index][StringTable.GetString2(-1716777419)]);
+                serialNumber = System.Convert.ToInt32(BeepPlayer.ExtractDigits(BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716777419)])));
+                newRow[StringTable.GetString2(-1716777419)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716777419)]);
                 // The line status depends on whether the form is closing, so that a later save
                 // treats these lines differently.
                 if (!isClosing)
@@ -524,15 +524,15 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
                 {
                     newRow[StringTable.GetString2(-1716737392)] = StringTable.GetString2(-1717126356);
                 }
-                newRow[StringTable.GetString2(-1716606064)] = BeepPlayer.ToSafeString(table.Rows[index][StringTable.GetString2(-1716606064)]);
-                newRow[StringTable.GetString2(-1716776633)] = BeepPlayer.ToSafeString(table.Rows[index][StringTable.GetString2(-1716776633)]);
-                newRow[StringTable.GetString2(-1716760493)] = BeepPlayer.ToInteger(table.Rows[index][StringTable.GetString2(-1716760493)]);
-                newRow[StringTable.GetString2(-1716729436)] = BeepPlayer.ToSafeString(table.Rows[index][StringTable.GetString2(-1716729436)]);
-                newRow[StringTable.GetString2(-1716748054)] = BeepPlayer.ToSafeString(table.Rows[index][StringTable.GetString2(-1716748054)]);
+                newRow[StringTable.GetString2(-1716606064)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716606064)]);
+                newRow[StringTable.GetString2(-1716776633)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716776633)]);
+                newRow[StringTable.GetString2(-1716760493)] = BeepPlayer.ToInt(table.Rows[index][StringTable.GetString2(-1716760493)]);
+                newRow[StringTable.GetString2(-1716729436)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716729436)]);
+                newRow[StringTable.GetString2(-1716748054)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716748054)]);
                 newRow[StringTable.GetString2(-1716760397)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716760397)]);
-                newRow[StringTable.GetString2(-1717063436)] = BeepPlayer.ToSafeString(table.Rows[index][StringTable.GetString2(-1716553761)]);
+                newRow[StringTable.GetString2(-1717063436)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716553761)]);
                 newRow[StringTable.GetString2(-1717063421)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1717063421)]);
-                newRow[StringTable.GetString2(-1716729448)] = BeepPlayer.ToSafeString(table.Rows[index][StringTable.GetString2(-1716729448)]);
+                newRow[StringTable.GetString2(-1716729448)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716729448)]);
                 newRow[StringTable.GetString2(-1716729579)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716729579)]);
                 newRow[StringTable.GetString2(-1716684197)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716684197)]);
                 newRow[StringTable.GetString2(-1716697675)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716697675)]);
@@ -540,17 +540,17 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
                 newRow[StringTable.GetString2(-1716697805)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716697805)]);
                 newRow[StringTable.GetString2(-1716738430)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716738430)]);
                 newRow[StringTable.GetString2(-1716697616)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716697616)]);
-                newRow[StringTable.GetString2(-1717063451)] = BeepPlayer.ToSafeString(table.Rows[index][StringTable.GetString2(-1717063451)]);
-                newRow[StringTable.GetString2(-1717079434)] = BeepPlayer.ToSafeString(table.Rows[index][StringTable.GetString2(-1717079434)]);
-                newRow[StringTable.GetString2(-1716729209)] = BeepPlayer.ToSafeString(table.Rows[index][StringTable.GetString2(-1716729209)]);
-                newRow[StringTable.GetString2(-1716764765)] = BeepPlayer.ToSafeString(table.Rows[index][StringTable.GetString2(-1716764765)]);
+                newRow[StringTable.GetString2(-1717063451)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1717063451)]);
+                newRow[StringTable.GetString2(-1717079434)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1717079434)]);
+                newRow[StringTable.GetString2(-1716729209)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716729209)]);
+                newRow[StringTable.GetString2(-1716764765)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716764765)]);
                 newRow[StringTable.GetString2(-1717063465)] = StringTable.GetString2(-1716767579);
                 // Tax is recalculated from the stored amounts and tax code, not read from the
                 // database.
-                newRow[StringTable.GetString2(-1716543027)] = calculator.CalculateTax(BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716738430)]), BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716697616)]), BeepPlayer.ToSafeString(table.Rows[index][StringTable.GetString2(-1716606390)]));
+                newRow[StringTable.GetString2(-1716543027)] = calculator.CalculateTax(BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716738430)]), BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716697616)]), BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716606390)]));
                 newRow[StringTable.GetString2(-1716553971)] = BeepPlayer.ToDbValue(table.Rows[index][StringTable.GetString2(-1716553971)]);
-                newRow[StringTable.GetString2(-1716605652)] = BeepPlayer.ToSafeString(table.Rows[index][StringTable.GetString2(-1716605652)]);
-                newRow[StringTable.GetString2(-1716554711)] = BeepPlayer.ToSafeString(table.Rows[index][StringTable.GetString2(-1716606390)]);
+                newRow[StringTable.GetString2(-1716605652)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716605652)]);
+                newRow[StringTable.GetString2(-1716554711)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716606390)]);
 
                 newRow[StringTable.GetString2(-1717063480)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716697616)]);
 
@@ -560,7 +560,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
                 // never multiplies by zero.
                 if (ratio <= decimal.Zero)
                 {
-                    ratio = calculator.GetRatio(BeepPlayer.ToSafeString(table.Rows[index][StringTable.GetString2(-1716729436)]), BeepPlayer.ToSafeString(table.Rows[index][StringTable.GetString2(-1716729448)]), decimal.One);
+                    ratio = calculator.GetRatio(BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716729436)]), BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716729448)]), decimal.One);
                     if (ratio <= decimal.Zero)
                     {
                         ratio = decimal.One;
@@ -608,10 +608,10 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
             for (int index = 0; index < table.Rows.Count; index++)
             {
                 System.Data.DataRow newRow = miscTable.NewRow();
-                newRow[StringTable.GetString2(-1716777419)] = BeepPlayer.ToSafeString(table.Rows[index][StringTable.GetString2(-1716777419)]);
+                newRow[StringTable.GetString2(-1716777419)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716777419)]);
                 newRow[StringTable.GetString2(-1716737392)] = StringTable.GetString2(-1716734090);
-                newRow[StringTable.GetString2(-1716729436)] = BeepPlayer.ToSafeString(table.Rows[index][StringTable.GetString2(-1716729436)]);
-                newRow[StringTable.GetString2(-1717147871)] = BeepPlayer.ToSafeString(table.Rows[index][StringTable.GetString2(-1717147871)]);
+                newRow[StringTable.GetString2(-1716729436)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716729436)]);
+                newRow[StringTable.GetString2(-1717147871)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1717147871)]);
                 newRow[StringTable.GetString2(-1716729579)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716729579)]);
                 miscTable.Rows.Add(newRow);
             }
@@ -638,11 +638,11 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
             globalDiscount = default(decimal);
             decimal netAmount;
             netAmount = default(decimal);
-            customerLookup.EditValue = BeepPlayer.ToSafeString(table.Rows[0][StringTable.GetString2(-1716760423)]);
-            paymentTerms.EditValue = BeepPlayer.ToSafeString(table.Rows[0][StringTable.GetString2(-1716735679)]);
+            customerLookup.EditValue = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1716760423)]);
+            paymentTerms.EditValue = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1716735679)]);
             rateEdit.EditValue = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1716760370)]);
-            categoryCombo.EditValue = BeepPlayer.ToSafeString(table.Rows[0][StringTable.GetString2(-1717064595)]);
-            lotEdit.EditValue = BeepPlayer.ToSafeString(table.Rows[0][StringTable.GetString2(-1716756119)]);
+            categoryCombo.EditValue = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717064595)]);
+            lotEdit.EditValue = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1716756119)]);
             grossEdit.EditValue = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1716746545)]);
             baseAmount.EditValue = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717060435)]);
             amountInput.EditValue = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717077305)]);
@@ -657,15 +657,15 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
             }
             else
             {
-                calculationMode = BeepPlayer.ToSafeString(table.Rows[0][StringTable.GetString2(-1717090896)]);
+                calculationMode = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717090896)]);
             }
-            statusCombo.EditValue = BeepPlayer.ToSafeString(table.Rows[0][StringTable.GetString2(-1716553848)]);
+            statusCombo.EditValue = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1716553848)]);
             discountRate.EditValue = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1716816828)]);
-            taxCode = BeepPlayer.ToSafeString(table.Rows[0][StringTable.GetString2(-1716606390)]);
+            taxCode = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1716606390)]);
             // The email is overwritten only when the source gives a non-empty value.
-            if (!string.IsNullOrEmpty(BeepPlayer.ToSafeString(table.Rows[0][StringTable.GetString2(-1717077361)])))
+            if (!string.IsNullOrEmpty(BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717077361)])))
             {
-                email = BeepPlayer.ToSafeString(table.Rows[0][StringTable.GetString2(-1717077361)]);
+                email = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717077361)]);
             }
 
             // The box shows the first column minus the second. For example, 1000 and 250 show 750,
@@ -706,7 +706,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
             for (index = 0; index < table.Rows.Count; index++)
             {
                 decimal price, qty, discount;
-                string itemCode = BeepPlayer.ToSafeString(table.Rows[index][StringTable.GetString2(-1716729436)]);
+                string itemCode = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716729436)]);
                 // Keys depend on row order. If the same document is reloaded in a different order,
                 // the keys change.
                 string serial = StringTable.GetString2(-1716780676) + infoEdit.Text + itemCode + StringTable.GetString2(-1716780676) + ((index + 1).ToString());
@@ -718,14 +718,14 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
 
                 newRow[StringTable.GetString2(-1716777419)] = serial;
                 newRow[StringTable.GetString2(-1716737392)] = StringTable.GetString2(-1716734726);
-                newRow[StringTable.GetString2(-1716606064)] = BeepPlayer.ToSafeString(table.Rows[index][StringTable.GetString2(-1716606064)]);
-                newRow[StringTable.GetString2(-1716776633)] = BeepPlayer.ToSafeString(table.Rows[index][StringTable.GetString2(-1716776633)]);
-                newRow[StringTable.GetString2(-1716760493)] = BeepPlayer.ToInteger(table.Rows[index][StringTable.GetString2(-1716760493)]);
-                newRow[StringTable.GetString2(-1716729436)] = BeepPlayer.ToSafeString(table.Rows[index][StringTable.GetString2(-1716729436)]);
-                newRow[StringTable.GetString2(-1716748054)] = BeepPlayer.ToSafeString(table.Rows[index][StringTable.GetString2(-1716748054)]);
+                newRow[StringTable.GetString2(-1716606064)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716606064)]);
+                newRow[StringTable.GetString2(-1716776633)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716776633)]);
+                newRow[StringTable.GetString2(-1716760493)] = BeepPlayer.ToInt(table.Rows[index][StringTable.GetString2(-1716760493)]);
+                newRow[StringTable.GetString2(-1716729436)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716729436)]);
+                newRow[StringTable.GetString2(-1716748054)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716748054)]);
                 newRow[StringTable.GetString2(-1716760397)] = qty;
                 newRow[StringTable.GetString2(-1717063421)] = qty;
-                newRow[StringTable.GetString2(-1716729448)] = BeepPlayer.ToSafeString(table.Rows[index][StringTable.GetString2(-1716729448)]);
+                newRow[StringTable.GetString2(-1716729448)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716729448)]);
                 newRow[StringTable.GetString2(-1716729579)] = price;
                 newRow[StringTable.GetString2(-1716684197)] = discount;
                 newRow[StringTable.GetString2(-1716697675)] = decimal.Zero;
@@ -737,16 +737,16 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
                 newRow[StringTable.GetString2(-1716738430)] = System.Math.Round((((price) - (discount) / new decimal(100) * (price)) * (qty)), Settings2.DecimalPlaces);
 
                 newRow[StringTable.GetString2(-1716697616)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716697616)]);
-                newRow[StringTable.GetString2(-1717063451)] = BeepPlayer.ToSafeString(table.Rows[index][StringTable.GetString2(-1716777419)]);
+                newRow[StringTable.GetString2(-1717063451)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716777419)]);
                 newRow[StringTable.GetString2(-1717063465)] = StringTable.GetString2(-1716767579);
-                newRow[StringTable.GetString2(-1717079434)] = BeepPlayer.ToSafeString(table.Rows[index][StringTable.GetString2(-1717079434)]);
-                newRow[StringTable.GetString2(-1716729209)] = BeepPlayer.ToSafeString(table.Rows[index][StringTable.GetString2(-1716729209)]);
-                newRow[StringTable.GetString2(-1716764765)] = BeepPlayer.ToSafeString(table.Rows[index][StringTable.GetString2(-1716764765)]);
-                newRow[StringTable.GetString2(-1716543027)] = calculator.CalculateTax(System.Math.Round((((price) - (discount) / new decimal(100) * (price)) * (qty)), Settings2.DecimalPlaces), BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716697616)]), BeepPlayer.ToSafeString(table.Rows[index][StringTable.GetString2(-1716606390)]));
+                newRow[StringTable.GetString2(-1717079434)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1717079434)]);
+                newRow[StringTable.GetString2(-1716729209)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716729209)]);
+                newRow[StringTable.GetString2(-1716764765)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716764765)]);
+                newRow[StringTable.GetString2(-1716543027)] = calculator.CalculateTax(System.Math.Round((((price) - (discount) / new decimal(100) * (price)) * (qty)), Settings2.DecimalPlaces), BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716697616)]), BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716606390)]));
                 newRow[StringTable.GetString2(-1717063462)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1717063462)]);
                 newRow[StringTable.GetString2(-1716553971)] = BeepPlayer.ToDbValue(table.Rows[index][StringTable.GetString2(-1716553971)]);
-                newRow[StringTable.GetString2(-1716605652)] = BeepPlayer.ToSafeString(table.Rows[index][StringTable.GetString2(-1716605652)]);
-                newRow[StringTable.GetString2(-1716554711)] = BeepPlayer.ToSafeString(table.Rows[index][StringTable.GetString2(-1716606390)]);
+                newRow[StringTable.GetString2(-1716605652)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716605652)]);
+                newRow[StringTable.GetString2(-1716554711)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716606390)]);
 
                 dataTable.Rows.Add(newRow);
                 // rowCounter ends at the number of lines, which matches the last key's suffix.

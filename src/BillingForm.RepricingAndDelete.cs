@@ -29,8 +29,8 @@ public sealed partial class BillingForm : XtraForm
         }
         foreach (DataRow row in barcodeProduct.Rows)
         {
-            proid = BeepPlayer.ToString2(row[StringTable.GetString2(-1716729436)]);
-            unit = BeepPlayer.ToString2(row[StringTable.GetString2(-1716729448)]);
+            proid = BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]);
+            unit = BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]);
             // The rate editor value goes through Convert.ToDecimal, so an empty or non-numeric
             // editor value throws here instead of giving zero.
             price = this.calculator.GetPrice(proid, unit, this.paymentTerms.Text, Convert.ToDecimal(this.rateEdit.EditValue));
@@ -42,7 +42,7 @@ public sealed partial class BillingForm : XtraForm
             row[StringTable.GetString2(-1716738430)] = Math.Round((price - (BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716684197)]) / new decimal(100) * price)) * BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]), Settings2.DecimalPlaces);
             // Every repriced row that is not newly added gets the changed status value, even when
             // the price did not change.
-            if (!BeepPlayer.ToString2(row[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1716734726)))
+            if (!BeepPlayer.ToText(row[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1716734726)))
             {
                 row[StringTable.GetString2(-1716737392)] = StringTable.GetString2(-1716734730);
             }
@@ -68,8 +68,8 @@ public sealed partial class BillingForm : XtraForm
             decimal rate;
             // BeginEdit and EndEdit group the column writes on this row into a single row change.
             row.BeginEdit();
-            proid = BeepPlayer.ToString2(row[StringTable.GetString2(-1716729436)]);
-            salUm = BeepPlayer.ToString2(row[StringTable.GetString2(-1716554711)]);
+            proid = BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]);
+            salUm = BeepPlayer.ToText(row[StringTable.GetString2(-1716554711)]);
             // Commission is computed only for one status value. For the other statuses, rate,
             // commission and unit are cleared to zero and empty.
             if (this.statusCombo.Text.Equals(StringTable.GetString2(-1716946377)))
@@ -122,7 +122,7 @@ public sealed partial class BillingForm : XtraForm
             }
             // Rows that already carry the status value checked here keep it. All other rows get
             // the status value that marks them as changed.
-            if (!BeepPlayer.ToString2(row[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1716734726)))
+            if (!BeepPlayer.ToText(row[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1716734726)))
             {
                 row[StringTable.GetString2(-1716737392)] = StringTable.GetString2(-1716734730);
             }
@@ -345,42 +345,42 @@ public sealed partial class BillingForm : XtraForm
                     string code;
                     if (this.defaultGroup.Equals(LocaleAliasTable.AliasGroup02Primary) || this.defaultGroup.Equals(LocaleAliasTable.AliasGroup02Secondary))
                     {
-                        code = BeepPlayer.ToString2(row[StringTable.GetString2(-1717075694)]);
-                        string from = BeepPlayer.ToString2(row[StringTable.GetString2(-1716801753)]);
-                        string salManId = BeepPlayer.ToString2(row[StringTable.GetString2(-1716729135)]);
+                        code = BeepPlayer.ToText(row[StringTable.GetString2(-1717075694)]);
+                        string from = BeepPlayer.ToText(row[StringTable.GetString2(-1716801753)]);
+                        string salManId = BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]);
                         decimal cost = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717075708)]);
                         decimal quantity = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778572)]);
                         this.calculator.AddInboundReversal(code, from, salManId, cost, quantity, 0M, ref tablelist);
                     }
                     else if (this.defaultGroup.Equals(LocaleAliasTable.AliasGroup05Primary) || this.defaultGroup.Equals(LocaleAliasTable.AliasGroup05Secondary))
                     {
-                        code = BeepPlayer.ToString2(row[StringTable.GetString2(-1717075694)]);
-                        string target = BeepPlayer.ToString2(row[StringTable.GetString2(-1716801753)]);
-                        string batchCode = BeepPlayer.ToString2(row[StringTable.GetString2(-1716729135)]);
+                        code = BeepPlayer.ToText(row[StringTable.GetString2(-1717075694)]);
+                        string target = BeepPlayer.ToText(row[StringTable.GetString2(-1716801753)]);
+                        string batchCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]);
                         decimal cost = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717075708)]);
                         decimal quantity = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778572)]);
                         this.calculator.AddOutboundReversal(code, target, batchCode, cost, quantity, 0M, ref tablelist);
                     }
                     if (Settings2.CurrentConfigMode == Settings2.ConfigMode.Standard)
                     {
-                        code = BeepPlayer.ToString2(row[StringTable.GetString2(-1716729135)]);
+                        code = BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]);
                         // Quantity is negated so the stock movement undoes the original one.
-                        this.calculator.AddStockMovement(code, this.ledgerAccount, BeepPlayer.ToString2(row[StringTable.GetString2(-1716729196)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778572)]) * -1, BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717022916)]),
-                            BeepPlayer.ToString2(row[StringTable.GetString2(-1716776633)]), false, ref tablelist);
+                        this.calculator.AddStockMovement(code, this.ledgerAccount, BeepPlayer.ToText(row[StringTable.GetString2(-1716729196)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778572)]) * -1, BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717022916)]),
+                            BeepPlayer.ToText(row[StringTable.GetString2(-1716776633)]), false, ref tablelist);
                     }
                     else if (Settings2.CurrentConfigMode == Settings2.ConfigMode.Extended)
                     {
-                        string salManId2 = BeepPlayer.ToString2(row[StringTable.GetString2(-1716606390)]);
+                        string salManId2 = BeepPlayer.ToText(row[StringTable.GetString2(-1716606390)]);
                         decimal discountRate = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716553826)]);
                         decimal grossAmount = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729315)]);
                         // Net amount is gross less the discount computed by the calculator. For
                         // example, gross 100 with a discount of 5 gives 95.
                         decimal netAmount = grossAmount - this.calculator.ComputeDiscount(grossAmount, discountRate, salManId2);
                         decimal costPrice = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716553792)]);
-                        string from = BeepPlayer.ToString2(row[StringTable.GetString2(-1716732746)]);
-                        string batchCode = BeepPlayer.ToString2(row[StringTable.GetString2(-1716840845)]);
-                        string unitCode = BeepPlayer.ToString2(row[StringTable.GetString2(-1716729196)]);
-                        code = BeepPlayer.ToString2(row[StringTable.GetString2(-1716729135)]);
+                        string from = BeepPlayer.ToText(row[StringTable.GetString2(-1716732746)]);
+                        string batchCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716840845)]);
+                        string unitCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716729196)]);
+                        code = BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]);
                         decimal quantity = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778572)]);
                         this.calculator.AddCostEntry(from, plutype, batchCode, code, quantity, unitCode, netAmount, costPrice, ref tablelist);
                     }
@@ -392,10 +392,10 @@ public sealed partial class BillingForm : XtraForm
 
     private void OnSaveClick(object sender, EventArgs e)
     {
-        BeepPlayer.ShowWait();
+        BeepPlayer.BeginWait();
         string restr = string.Empty;
         this.SaveRecord(true, out restr);
-        BeepPlayer.HideWait();
+        BeepPlayer.EndWait();
     }
 
     private void OnEditClick(object sender, EventArgs e)
@@ -429,9 +429,9 @@ public sealed partial class BillingForm : XtraForm
 
     private void OnDeleteClick(object sender, EventArgs e)
     {
-        BeepPlayer.ShowWait();
+        BeepPlayer.BeginWait();
         this.DeleteRecord(true);
-        BeepPlayer.HideWait();
+        BeepPlayer.EndWait();
     }
 
     private void OnCloseClick(object sender, EventArgs e)

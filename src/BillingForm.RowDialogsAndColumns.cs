@@ -300,7 +300,7 @@ public sealed partial class BillingForm : XtraForm
     }
     private void OpenHelpTopic(object sender, EventArgs e)
     {
-        BeepPlayer.aioz(DataValidationHelpers.StringText49);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText49);
     }
     /// <summary>
     /// The account is replaced and pending state reset only when the dialog returns 1.
@@ -335,7 +335,7 @@ public sealed partial class BillingForm : XtraForm
     }
     private void OpenDocument(object sender, EventArgs e)
     {
-        BeepPlayer.aioz(DataValidationHelpers.StringText42);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText42);
     }
     /// <summary>
     /// Reprices every row with the shared rate from amountInput. The first call after isInitialized is set
@@ -371,7 +371,7 @@ public sealed partial class BillingForm : XtraForm
             row[StringTable.GetString2(-1716738430)] = lineTotal;
             // Any row whose state is not the value checked here is given the second state value,
             // so existing rows are marked as changed.
-            if (!BeepPlayer.aoys(row[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1716734726)))
+            if (!BeepPlayer.ToText(row[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1716734726)))
             {
                 row[StringTable.GetString2(-1716737392)] = StringTable.GetString2(-1716734730);
             }

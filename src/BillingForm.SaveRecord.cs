@@ -476,7 +476,7 @@ using System.Windows.Forms;
 					processed++;
 					if (!skipRefresh)
 					{
-						BeepPlayer.StepProgress(rows.Rows.Count, processed, 20, 80);
+						BeepPlayer.ReportProgress(rows.Rows.Count, processed, 20, 80);
 					}
 				}
 				// accountCode holds the code the form was opened with. When it differs from the
@@ -585,7 +585,7 @@ using System.Windows.Forms;
 					CloseMatchingForms();
 					if (!skipRefresh)
 					{
-						BeepPlayer.SetStatus(DataValidationHelpers.StringText20);
+						BeepPlayer.SetStatusText(DataValidationHelpers.StringText20);
 					}
 					result = 0;
 					if (!skipRefresh)
@@ -653,7 +653,7 @@ using System.Windows.Forms;
 						codeEdit.Focus();
 						return result;
 					}
-					if (BeepPlayer.HasPostedRows(rows))
+					if (BeepPlayer.HasRows(rows))
 					{
 						text = string.Format(StringTable.GetString2(-1717059717), code);
 						MessageBox.Show(text, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -678,7 +678,7 @@ using System.Windows.Forms;
 				postingDate = new DateTime(year, month, day, hour, minute, dateValue.Second);
 				// Posted lines cannot be moved into a closed period. The period rule checks the
 				// old code with the new date.
-				if (BeepPlayer.HasPostedRows(rows))
+				if (BeepPlayer.HasRows(rows))
 				{
 					lockMessage = lookupService.CheckClosedPeriod(miscTable, postingDate);
 					if (lockMessage != string.Empty)
@@ -835,7 +835,7 @@ using System.Windows.Forms;
 							updateQuery.AddToBatch();
 							if (!skipRefresh)
 							{
-								BeepPlayer.StepProgress(rows.Rows.Count, processed, 20, 20);
+								BeepPlayer.ReportProgress(rows.Rows.Count, processed, 20, 20);
 							}
 						}
 					}
@@ -1051,7 +1051,7 @@ using System.Windows.Forms;
 						processed++;
 						if (!skipRefresh)
 						{
-							BeepPlayer.StepProgress(rows.Rows.Count, processed, 20, 80);
+							BeepPlayer.ReportProgress(rows.Rows.Count, processed, 20, 80);
 						}
 					}
 				}
@@ -1160,7 +1160,7 @@ using System.Windows.Forms;
 					}
 					if (!skipRefresh)
 					{
-						BeepPlayer.SetStatus(DataValidationHelpers.StringText20);
+						BeepPlayer.SetStatusText(DataValidationHelpers.StringText20);
 					}
 					if (!skipRefresh)
 					{

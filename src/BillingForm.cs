@@ -340,33 +340,33 @@ public sealed partial class BillingForm : XtraForm
         // The notes memo takes the form's background colour, so it reads as part of the form.
         this.infoMemo.BackColor = this.BackColor;
         this.infoMemo.BorderStyle = BorderStyles.Default;
-        BeepPlayer.SetupControl(this.buttonPanel);
-        BeepPlayer.SetupControl(this.removeButton);
-        BeepPlayer.SetupControl(this.secondaryButton);
-        BeepPlayer.SetupControl(this.primaryButton);
-        BeepPlayer.SetupControl(this.detailsButton);
-        BeepPlayer.SetupControl(this.refreshButton);
-        BeepPlayer.SetupControl(this.reportButton);
-        BeepPlayer.SetupEditor(this.gridView);
-        BeepPlayer.SetupColumn(this.lineNumberColumn);
-        BeepPlayer.SetupColumn(this.editableColumn);
-        BeepPlayer.SetupColumn(this.codeColumn);
-        BeepPlayer.SetupColumn(this.amountColumn);
-        BeepPlayer.SetupColumn(this.colItemCode);
-        BeepPlayer.SetupColumn(this.dateColumn);
-        BeepPlayer.SetupColumn(this.rateColumn);
-        BeepPlayer.SetupColumn(this.taxColumn);
-        BeepPlayer.SetupColumn(this.phoneColumn);
-        BeepPlayer.SetupColumn(this.countColumn);
-        BeepPlayer.SetupColumn(this.colQuantity);
-        BeepPlayer.SetupColumn(this.colUnitPrice);
-        BeepPlayer.SetupColumn(this.balanceColumn);
-        BeepPlayer.SetupColumn(this.typeColumn);
-        BeepPlayer.SetupColumn(this.colTaxAmount);
-        BeepPlayer.SetupColumn(this.colLineTotal);
-        BeepPlayer.SetupColumn(this.colRemarks);
-        BeepPlayer.SetupColumn(this.dateEditColumn);
-        BeepPlayer.SetupColumn(this.lockColumn);
+        BeepPlayer.ApplyStyle(this.buttonPanel);
+        BeepPlayer.ApplyStyle(this.removeButton);
+        BeepPlayer.ApplyStyle(this.secondaryButton);
+        BeepPlayer.ApplyStyle(this.primaryButton);
+        BeepPlayer.ApplyStyle(this.detailsButton);
+        BeepPlayer.ApplyStyle(this.refreshButton);
+        BeepPlayer.ApplyStyle(this.reportButton);
+        BeepPlayer.ApplyStyle(this.gridView);
+        BeepPlayer.ApplyStyle(this.lineNumberColumn);
+        BeepPlayer.ApplyStyle(this.editableColumn);
+        BeepPlayer.ApplyStyle(this.codeColumn);
+        BeepPlayer.ApplyStyle(this.amountColumn);
+        BeepPlayer.ApplyStyle(this.colItemCode);
+        BeepPlayer.ApplyStyle(this.dateColumn);
+        BeepPlayer.ApplyStyle(this.rateColumn);
+        BeepPlayer.ApplyStyle(this.taxColumn);
+        BeepPlayer.ApplyStyle(this.phoneColumn);
+        BeepPlayer.ApplyStyle(this.countColumn);
+        BeepPlayer.ApplyStyle(this.colQuantity);
+        BeepPlayer.ApplyStyle(this.colUnitPrice);
+        BeepPlayer.ApplyStyle(this.balanceColumn);
+        BeepPlayer.ApplyStyle(this.typeColumn);
+        BeepPlayer.ApplyStyle(this.colTaxAmount);
+        BeepPlayer.ApplyStyle(this.colLineTotal);
+        BeepPlayer.ApplyStyle(this.colRemarks);
+        BeepPlayer.ApplyStyle(this.dateEditColumn);
+        BeepPlayer.ApplyStyle(this.lockColumn);
     }
     /// <summary>
     /// The bill table gets only a name, with no columns. Setting the field to null first has no
@@ -455,7 +455,7 @@ public sealed partial class BillingForm : XtraForm
                 this.editButton.Enabled = false;
                 this.reportButton.Enabled = false;
                 this.primaryButton.Image = Resources.refresh_16;
-                BeepPlayer.SetupControl(this, 1, StringTable.GetString2(-1717063495), StringTable.GetString2(-1716748331), string.Empty);
+                BeepPlayer.SetFormCaption(this, 1, StringTable.GetString2(-1717063495), StringTable.GetString2(-1716748331), string.Empty);
                 this.primaryButton.Text = StringTable.GetString2(-1716773378);
                 // New mode also unlocks the editors.
                 this.ApplyReadOnlyState(false);
@@ -471,7 +471,7 @@ public sealed partial class BillingForm : XtraForm
                 this.primaryButton.Image = Resources.delete;
                 // The caption call passes accountCode, so it shows whatever code is set when this
                 // runs.
-                BeepPlayer.SetupControl(this, 2, StringTable.GetString2(-1717063512), StringTable.GetString2(-1716748331), this.accountCode);
+                BeepPlayer.SetFormCaption(this, 2, StringTable.GetString2(-1717063512), StringTable.GetString2(-1716748331), this.accountCode);
                 this.primaryButton.Text = StringTable.GetString2(-1716765309);
                 return;
             case BeepPlayer.EditMode.LimitedEdit:
@@ -481,7 +481,7 @@ public sealed partial class BillingForm : XtraForm
                 this.secondaryButton.Enabled = false;
                 this.reportButton.Enabled = true;
                 this.primaryButton.Image = Resources.delete;
-                BeepPlayer.SetupControl(this, 2, StringTable.GetString2(-1717063512), StringTable.GetString2(-1716748331), this.accountCode);
+                BeepPlayer.SetFormCaption(this, 2, StringTable.GetString2(-1717063512), StringTable.GetString2(-1716748331), this.accountCode);
                 this.primaryButton.Text = StringTable.GetString2(-1716765309);
                 return;
             // ReadOnly disables everything except the remove button and clears the form.
@@ -493,7 +493,7 @@ public sealed partial class BillingForm : XtraForm
                 this.editButton.Enabled = false;
                 this.reportButton.Enabled = false;
                 this.primaryButton.Image = Resources.refresh_16;
-                BeepPlayer.SetupControl(this, 1, StringTable.GetString2(-1717063495), StringTable.GetString2(-1716748331), string.Empty);
+                BeepPlayer.SetFormCaption(this, 1, StringTable.GetString2(-1717063495), StringTable.GetString2(-1716748331), string.Empty);
                 // ResetForm runs before the lock is applied, while the editors are still writable.
                 // It resets the date editor and sets the remarks and audit column visibility
                 // first.
@@ -575,7 +575,7 @@ public sealed partial class BillingForm : XtraForm
         this.attachmentName = string.Empty;
         this.codeEdit3.EditValue = string.Empty;
         this.infoMemo.Text = string.Empty;
-        BeepPlayer.SetupAmount(DataValidationHelpers.EmptyString);
+        BeepPlayer.FormatAmount(DataValidationHelpers.EmptyString);
         
         // Payment terms are refilled on every reset, so any earlier selection is lost.
         this.lookupService.FillByteMapCombo(this.paymentTerms);
@@ -622,47 +622,47 @@ public sealed partial class BillingForm : XtraForm
         this.roundingEdit.EditValue = 0m;
         this.balanceEdit.EditValue = 0m;
 
-        BeepPlayer.SetupControl(this.discountEdit, true);
-        BeepPlayer.SetupControl(this.roundingEdit, true);
-        BeepPlayer.SetupControl(this.balanceEdit, true);
-        BeepPlayer.SetupControl(this.balanceText, true);
-        BeepPlayer.SetupTextField(this.rateEdit);
-        BeepPlayer.SetupEditor(this.baseAmount);
-        BeepPlayer.SetupEditor(this.percentEdit);
-        BeepPlayer.SetupControl(this.advancePayment, true);
-        BeepPlayer.SetupAmount(this.discountRate);
-        BeepPlayer.SetupControl(this.totalEdit, true);
-        BeepPlayer.SetupEditor(this.amountInput, true);
-        BeepPlayer.SetupControl(this.marginEdit, true);
-        BeepPlayer.SetupControl(this.grossEdit, true);
-        BeepPlayer.SetupControl(this.shippingEdit, true);
-        BeepPlayer.SetupEditor(this.amountColumnRepository);
-        BeepPlayer.SetupAmount(this.amountRepository);
-        BeepPlayer.SetupEditor(this.itemCodeRepository);
-        BeepPlayer.SetupQuantity(this.taxAmountRepository);
-        BeepPlayer.SetupQuantity(this.addressRepository);
-        BeepPlayer.SetupQuantity(this.phoneRepository);
-        BeepPlayer.SetupQuantity(this.unitPriceRepository);
-        BeepPlayer.SetupTextField(this.noteRepository);
-        BeepPlayer.SetupNameColumn(this.amountColumn);
-        BeepPlayer.SetupNameColumn(this.colItemCode);
-        BeepPlayer.SetupNameColumn(this.dateColumn);
-        BeepPlayer.SetupQuantity(this.colQuantity);
-        BeepPlayer.SetupAmount(this.colUnitPrice);
-        BeepPlayer.SetupAmount(this.balanceColumn);
-        BeepPlayer.SetupAmount(this.typeColumn);
-        BeepPlayer.SetupAmount(this.colTaxAmount);
-        BeepPlayer.SetupQuantity(this.colLineTotal);
-        BeepPlayer.SetupTextField(this.colRemarks);
+        BeepPlayer.FormatAmount(this.discountEdit, true);
+        BeepPlayer.FormatAmount(this.roundingEdit, true);
+        BeepPlayer.FormatAmount(this.balanceEdit, true);
+        BeepPlayer.FormatAmount(this.balanceText, true);
+        BeepPlayer.FormatTextColumn(this.rateEdit);
+        BeepPlayer.ApplyStyle(this.baseAmount);
+        BeepPlayer.ApplyStyle(this.percentEdit);
+        BeepPlayer.FormatAmount(this.advancePayment, true);
+        BeepPlayer.FormatAmount(this.discountRate);
+        BeepPlayer.FormatAmount(this.totalEdit, true);
+        BeepPlayer.FormatAmount(this.amountInput, true);
+        BeepPlayer.FormatAmount(this.marginEdit, true);
+        BeepPlayer.FormatAmount(this.grossEdit, true);
+        BeepPlayer.FormatAmount(this.shippingEdit, true);
+        BeepPlayer.ApplyStyle(this.amountColumnRepository);
+        BeepPlayer.FormatAmount(this.amountRepository);
+        BeepPlayer.ApplyStyle(this.itemCodeRepository);
+        BeepPlayer.FormatQuantity(this.taxAmountRepository);
+        BeepPlayer.FormatQuantity(this.addressRepository);
+        BeepPlayer.FormatQuantity(this.phoneRepository);
+        BeepPlayer.FormatQuantity(this.unitPriceRepository);
+        BeepPlayer.FormatTextColumn(this.noteRepository);
+        BeepPlayer.FormatTextColumn(this.amountColumn);
+        BeepPlayer.FormatTextColumn(this.colItemCode);
+        BeepPlayer.FormatTextColumn(this.dateColumn);
+        BeepPlayer.FormatQuantity(this.colQuantity);
+        BeepPlayer.FormatAmount(this.colUnitPrice);
+        BeepPlayer.FormatAmount(this.balanceColumn);
+        BeepPlayer.FormatAmount(this.typeColumn);
+        BeepPlayer.FormatAmount(this.colTaxAmount);
+        BeepPlayer.FormatQuantity(this.colLineTotal);
+        BeepPlayer.FormatTextColumn(this.colRemarks);
         if (this.editMode == BeepPlayer.EditMode.New)
         {
-            BeepPlayer.SetupEditor(this.documentDate);
+            BeepPlayer.ApplyStyle(this.documentDate);
         }
         else
         {
-            BeepPlayer.SetupControl(this.documentDate);
+            BeepPlayer.ApplyStyle(this.documentDate);
         }
-        BeepPlayer.SetupEditor(this.deliveryDateEdit);
+        BeepPlayer.ApplyStyle(this.deliveryDateEdit);
         this.gridControl.DataSource = this.dataTable;
         this.editableColumn.OptionsColumn.AllowEdit = true;
         // This first value is always overwritten by the if/else that follows.

@@ -188,8 +188,8 @@ public sealed partial class BillingForm2 : XtraForm {
 		ArrayList rateEntries = new ArrayList();
 		foreach (DataRow row in lines.Rows) {
 			CommissionCalculator.RateEntry entry = default(CommissionCalculator.RateEntry);
-			entry.ProductCode = BeepPlayer.ToString2(row[StringTable.GetString2(-1716729436)]);
-			entry.GroupCode = BeepPlayer.ToString2(row[StringTable.GetString2(-1716729196)]);
+			entry.ProductCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]);
+			entry.GroupCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716729196)]);
 			entry.Price = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778572)]);
 			rateEntries.Add(entry);
 		}
@@ -219,7 +219,7 @@ public sealed partial class BillingForm2 : XtraForm {
 			} else {
 				docDate = calculator.GetServerTime();
 			}
-			if (BeepPlayer.HasStockLines(lines)) {
+			if (BeepPlayer.HasRows(lines)) {
 				string periodError = auditLogger.CheckPeriod(itemsTable, docDate);
 				if (periodError != string.Empty) {
 					text = periodError;
@@ -311,52 +311,52 @@ public sealed partial class BillingForm2 : XtraForm {
 				BeepPlayer.SetProgress(20);
 			}
 			foreach (DataRow lineRow in lines.Rows) {
-				string itemCode = BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1716729436)]);
-				string unitCode = BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1716729448)]);
+				string itemCode = BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716729436)]);
+				string unitCode = BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716729448)]);
 				decimal quantity = BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716760397)]);
-				string lineBranch = BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1716776633)]);
-				string lineType = BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1716606064)]);
+				string lineBranch = BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716776633)]);
+				string lineType = BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716606064)]);
 				decimal lineRate = BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1717022916)]);
-				string lineKey = code + BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1716777419)]);
+				string lineKey = code + BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716777419)]);
 				insertQuery.BeginStatement(QueryBuilder2.QueryMode.Insert, pendingTitle);
 				insertQuery.AddValue(StringTable.GetString2(-1716777419), lineKey);
-				insertQuery.AddValue(StringTable.GetString2(-1716760493), BeepPlayer.ToInt2(lineRow[StringTable.GetString2(-1716760493)]));
+				insertQuery.AddValue(StringTable.GetString2(-1716760493), BeepPlayer.ToInt(lineRow[StringTable.GetString2(-1716760493)]));
 				insertQuery.AddValue(StringTable.GetString2(-1716777434), code);
-				insertQuery.AddValue(StringTable.GetString2(-1716729436), BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1716729436)]));
+				insertQuery.AddValue(StringTable.GetString2(-1716729436), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716729436)]));
 				insertQuery.AddValue(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716760397)]));
 				insertQuery.AddValue(StringTable.GetString2(-1717063421), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1717063421)]));
-				insertQuery.AddValue(StringTable.GetString2(-1716729448), BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1716729448)]));
+				insertQuery.AddValue(StringTable.GetString2(-1716729448), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716729448)]));
 				insertQuery.AddValue(StringTable.GetString2(-1716729579), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716729579)]));
 				insertQuery.AddValue(StringTable.GetString2(-1716684197), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716684197)]));
 				insertQuery.AddValue(StringTable.GetString2(-1716738430), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716738430)]));
 				insertQuery.AddValue(StringTable.GetString2(-1716697616), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716697616)]));
 				insertQuery.AddValue(StringTable.GetString2(-1716776118), DateTime.Now);
-				insertQuery.AddValue(StringTable.GetString2(-1717063451), BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1717063451)]));
-				insertQuery.AddValue(StringTable.GetString2(-1717148736), BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1717148736)]));
-				insertQuery.AddValue(StringTable.GetString2(-1717079434), BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1717079434)]));
+				insertQuery.AddValue(StringTable.GetString2(-1717063451), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1717063451)]));
+				insertQuery.AddValue(StringTable.GetString2(-1717148736), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1717148736)]));
+				insertQuery.AddValue(StringTable.GetString2(-1717079434), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1717079434)]));
 				insertQuery.AddValue(StringTable.GetString2(-1717022916), lineRate);
-				insertQuery.AddValue(StringTable.GetString2(-1717126374), BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1717126374)]));
+				insertQuery.AddValue(StringTable.GetString2(-1717126374), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1717126374)]));
 				insertQuery.AddValue(StringTable.GetString2(-1717126622), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1717126622)]));
-				insertQuery.AddValue(StringTable.GetString2(-1716553971), BeepPlayer.ToDbBool(lineRow[StringTable.GetString2(-1716553971)]));
-				insertQuery.AddValue(StringTable.GetString2(-1716605652), BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1716605652)]));
-				if (!string.IsNullOrEmpty(BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1716554711)]))) {
-					insertQuery.AddValue(StringTable.GetString2(-1716606390), BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1716554711)]));
+				insertQuery.AddValue(StringTable.GetString2(-1716553971), BeepPlayer.ToBool(lineRow[StringTable.GetString2(-1716553971)]));
+				insertQuery.AddValue(StringTable.GetString2(-1716605652), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716605652)]));
+				if (!string.IsNullOrEmpty(BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716554711)]))) {
+					insertQuery.AddValue(StringTable.GetString2(-1716606390), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716554711)]));
 				} else {
 					insertQuery.AddValue(StringTable.GetString2(-1716606390), null);
 				}
 				insertQuery.AddToBatch();
-				decimal netCost = BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716729579)]) - calculator.CalculateTax(BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716729579)]), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716697616)]), BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1716554711)]));
+				decimal netCost = BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716729579)]) - calculator.CalculateTax(BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716729579)]), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716697616)]), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716554711)]));
 				decimal lineCost = BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716553792)]);
 				decimal baseValue = Convert.ToDecimal(baseEdit.EditValue);
 				if (Settings2.PostingMode == Settings2.ConfigMode.Perpetual) {
 					if (lineType.Equals(StringTable.GetString2(-1716767579))) {
-						calculator.PostEntry(lineKey, code, BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1717148736)]), currentCode, lineBranch, paymentComboBox.EditValue.ToString(), BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716760397)]), BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1716729448)]), lineRate, ref insertQuery);
+						calculator.PostEntry(lineKey, code, BeepPlayer.ToText(lineRow[StringTable.GetString2(-1717148736)]), currentCode, lineBranch, paymentComboBox.EditValue.ToString(), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716760397)]), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716729448)]), lineRate, ref insertQuery);
 					}
 					calculator.PostEntry(itemCode, paymentComboBox.Text, unitCode, quantity, lineRate, lineBranch, false, ref insertQuery);
-					calculator.PostEntry(BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1717148736)]), balanceEdit2.Text, BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716760397)]), BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1716729448)]), lineRate, ref insertQuery);
+					calculator.PostEntry(BeepPlayer.ToText(lineRow[StringTable.GetString2(-1717148736)]), balanceEdit2.Text, BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716760397)]), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716729448)]), lineRate, ref insertQuery);
 				} else if (Settings2.PostingMode == Settings2.ConfigMode.Periodic) {
-					string batchCode = BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1717126374)]);
-					calculator.PostEntry(lineKey, code, batchCode, docDate, currentCode, paymentComboBox.Text, BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1716729135)]), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716760397)]), BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1716729448)]), netCost, lineCost, baseValue, ref insertQuery);
+					string batchCode = BeepPlayer.ToText(lineRow[StringTable.GetString2(-1717126374)]);
+					calculator.PostEntry(lineKey, code, batchCode, docDate, currentCode, paymentComboBox.Text, BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716729135)]), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716760397)]), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716729448)]), netCost, lineCost, baseValue, ref insertQuery);
 				}
 				processed++;
 				if (!isReadOnly) {
@@ -420,7 +420,7 @@ public sealed partial class BillingForm2 : XtraForm {
 				ApplyFormMode();
 				RefreshOpenForms();
 				if (!isReadOnly) {
-					BeepPlayer.ShowStatus(DataValidationHelpers.StringText20);
+					BeepPlayer.SetStatusText(DataValidationHelpers.StringText20);
 				}
 				result = 0;
 			} else {
@@ -469,7 +469,7 @@ public sealed partial class BillingForm2 : XtraForm {
 					searchEdit.Focus();
 					return result;
 				}
-				if (BeepPlayer.HasStockLines(lines)) {
+				if (BeepPlayer.HasRows(lines)) {
 					text = string.Format(StringTable.GetString2(-1717059717), code);
 					MessageBox.Show(text, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 					searchEdit.Focus();
@@ -479,7 +479,7 @@ public sealed partial class BillingForm2 : XtraForm {
 			}
 			DateTime picked = dateEdit.DateTime;
 			docDate = new DateTime(picked.Year, picked.Month, picked.Day, picked.Hour, picked.Minute, picked.Second);
-			if (BeepPlayer.HasStockLines(lines)) {
+			if (BeepPlayer.HasRows(lines)) {
 				string periodError = auditLogger.CheckPeriod(itemsTable, docDate);
 				if (periodError != string.Empty) {
 					text = periodError;
@@ -584,22 +584,22 @@ public sealed partial class BillingForm2 : XtraForm {
 			}
 			if (savedLines != null) {
 				foreach (DataRow savedRow in savedLines.Rows) {
-					string savedKey = BeepPlayer.ToString2(savedRow[StringTable.GetString2(-1716777419)]);
-					string savedBranch = BeepPlayer.ToString2(savedRow[StringTable.GetString2(-1716776633)]);
+					string savedKey = BeepPlayer.ToText(savedRow[StringTable.GetString2(-1716777419)]);
+					string savedBranch = BeepPlayer.ToText(savedRow[StringTable.GetString2(-1716776633)]);
 					if (BeepPlayer.FindRowIndex(lines, StringTable.GetString2(-1716777419), savedKey) == -1) {
 						DataRow matchedRow = BeepPlayer.FindRow(savedLines, StringTable.GetString2(-1716777419), savedKey);
-						PostSummaryEntries(BeepPlayer.ToString2(savedRow[StringTable.GetString2(-1716777419)]), ref updateQuery);
+						PostSummaryEntries(BeepPlayer.ToText(savedRow[StringTable.GetString2(-1716777419)]), ref updateQuery);
 						if (Settings2.PostingMode == Settings2.ConfigMode.Perpetual) {
-							calculator.PostEntry(BeepPlayer.ToString2(savedRow[StringTable.GetString2(-1717148736)]), balanceEdit2.Text, BeepPlayer.ToString2(savedRow[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal2(matchedRow[StringTable.GetString2(-1716760397)]) * decimal.MinusOne, BeepPlayer.ToString2(matchedRow[StringTable.GetString2(-1716729448)]), BeepPlayer.ToDecimal2(matchedRow[StringTable.GetString2(-1717022916)]), ref updateQuery);
-							calculator.PostEntry(BeepPlayer.ToString2(savedRow[StringTable.GetString2(-1716729436)]), baseCurrency, BeepPlayer.ToString2(savedRow[StringTable.GetString2(-1716729448)]), decimal.MinusOne * BeepPlayer.ToDecimal2(savedRow[StringTable.GetString2(-1716760397)]), BeepPlayer.ToDecimal2(savedRow[StringTable.GetString2(-1717022916)]), savedBranch, false, ref updateQuery);
-							calculator.PostEntry(savedKey, BeepPlayer.ToString2(savedRow[StringTable.GetString2(-1716777434)]), BeepPlayer.ToString2(savedRow[StringTable.GetString2(-1717148736)]), BeepPlayer.ToString2(savedRow[StringTable.GetString2(-1716729436)]), ref updateQuery);
+							calculator.PostEntry(BeepPlayer.ToText(savedRow[StringTable.GetString2(-1717148736)]), balanceEdit2.Text, BeepPlayer.ToText(savedRow[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal2(matchedRow[StringTable.GetString2(-1716760397)]) * decimal.MinusOne, BeepPlayer.ToText(matchedRow[StringTable.GetString2(-1716729448)]), BeepPlayer.ToDecimal2(matchedRow[StringTable.GetString2(-1717022916)]), ref updateQuery);
+							calculator.PostEntry(BeepPlayer.ToText(savedRow[StringTable.GetString2(-1716729436)]), baseCurrency, BeepPlayer.ToText(savedRow[StringTable.GetString2(-1716729448)]), decimal.MinusOne * BeepPlayer.ToDecimal2(savedRow[StringTable.GetString2(-1716760397)]), BeepPlayer.ToDecimal2(savedRow[StringTable.GetString2(-1717022916)]), savedBranch, false, ref updateQuery);
+							calculator.PostEntry(savedKey, BeepPlayer.ToText(savedRow[StringTable.GetString2(-1716777434)]), BeepPlayer.ToText(savedRow[StringTable.GetString2(-1717148736)]), BeepPlayer.ToText(savedRow[StringTable.GetString2(-1716729436)]), ref updateQuery);
 						} else if (Settings2.PostingMode == Settings2.ConfigMode.Periodic) {
-							decimal savedNetCost = BeepPlayer.ToDecimal2(savedRow[StringTable.GetString2(-1716729315)]) - calculator.CalculateTax(BeepPlayer.ToDecimal2(savedRow[StringTable.GetString2(-1716729315)]), BeepPlayer.ToDecimal2(savedRow[StringTable.GetString2(-1716553826)]), BeepPlayer.ToString2(savedRow[StringTable.GetString2(-1716606390)]));
+							decimal savedNetCost = BeepPlayer.ToDecimal2(savedRow[StringTable.GetString2(-1716729315)]) - calculator.CalculateTax(BeepPlayer.ToDecimal2(savedRow[StringTable.GetString2(-1716729315)]), BeepPlayer.ToDecimal2(savedRow[StringTable.GetString2(-1716553826)]), BeepPlayer.ToText(savedRow[StringTable.GetString2(-1716606390)]));
 							decimal savedCost = BeepPlayer.ToDecimal2(savedRow[StringTable.GetString2(-1716553792)]);
-							string savedGroup = BeepPlayer.ToString2(savedRow[StringTable.GetString2(-1716729196)]);
-							string savedUnit = BeepPlayer.ToString2(savedRow[StringTable.GetString2(-1716729135)]);
+							string savedGroup = BeepPlayer.ToText(savedRow[StringTable.GetString2(-1716729196)]);
+							string savedUnit = BeepPlayer.ToText(savedRow[StringTable.GetString2(-1716729135)]);
 							decimal savedPrice = BeepPlayer.ToDecimal2(savedRow[StringTable.GetString2(-1716778572)]);
-							string savedAccount = BeepPlayer.ToString2(savedRow[StringTable.GetString2(-1717071077)]);
+							string savedAccount = BeepPlayer.ToText(savedRow[StringTable.GetString2(-1717071077)]);
 							calculator.PostEntry(savedAccount, savedKey, code, baseCurrency, savedUnit, savedPrice, savedGroup, savedNetCost, savedCost, ref updateQuery);
 						}
 						updateQuery.BeginStatement(QueryBuilder2.QueryMode.Delete, pendingTitle);
@@ -611,42 +611,42 @@ public sealed partial class BillingForm2 : XtraForm {
 			if (savedLines != null) {
 				processed = 0;
 				foreach (DataRow lineRow in lines.Rows) {
-					string lineKey = BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1716777419)]);
-					if (BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1716734730))) {
+					string lineKey = BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716777419)]);
+					if (BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1716734730))) {
 						DataRow oldRow = BeepPlayer.FindRow(savedLines, StringTable.GetString2(-1716777419), lineKey);
-						string oldItem = BeepPlayer.ToString2(oldRow[StringTable.GetString2(-1716729436)]);
-						string newItem = BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1716729436)]);
-						string oldUnit = BeepPlayer.ToString2(oldRow[StringTable.GetString2(-1716729448)]);
-						string newUnit = BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1716729448)]);
+						string oldItem = BeepPlayer.ToText(oldRow[StringTable.GetString2(-1716729436)]);
+						string newItem = BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716729436)]);
+						string oldUnit = BeepPlayer.ToText(oldRow[StringTable.GetString2(-1716729448)]);
+						string newUnit = BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716729448)]);
 						decimal oldQuantity = BeepPlayer.ToDecimal2(oldRow[StringTable.GetString2(-1716760397)]);
 						decimal newQuantity = BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716760397)]);
-						string lineBranch = BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1716776633)]);
-						string lineType = BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1716606064)]);
+						string lineBranch = BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716776633)]);
+						string lineType = BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716606064)]);
 						decimal oldRate = BeepPlayer.ToDecimal2(oldRow[StringTable.GetString2(-1717022916)]);
 						decimal newRate = BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1717022916)]);
 						updateQuery.BeginStatement(QueryBuilder2.QueryMode.Update, pendingTitle);
 						updateQuery.AddValue(StringTable.GetString2(-1716777419), lineKey);
 						updateQuery.AddValue(StringTable.GetString2(-1716777434), code);
-						updateQuery.AddValue(StringTable.GetString2(-1716760493), BeepPlayer.ToInt2(lineRow[StringTable.GetString2(-1716760493)]));
-						updateQuery.AddValue(StringTable.GetString2(-1716729436), BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1716729436)]));
+						updateQuery.AddValue(StringTable.GetString2(-1716760493), BeepPlayer.ToInt(lineRow[StringTable.GetString2(-1716760493)]));
+						updateQuery.AddValue(StringTable.GetString2(-1716729436), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716729436)]));
 						updateQuery.AddValue(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716760397)]));
 						updateQuery.AddValue(StringTable.GetString2(-1717063421), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1717063421)]));
-						updateQuery.AddValue(StringTable.GetString2(-1716729448), BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1716729448)]));
+						updateQuery.AddValue(StringTable.GetString2(-1716729448), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716729448)]));
 						updateQuery.AddValue(StringTable.GetString2(-1716729579), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716729579)]));
 						updateQuery.AddValue(StringTable.GetString2(-1716684197), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716684197)]));
 						updateQuery.AddValue(StringTable.GetString2(-1716738430), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716738430)]));
 						updateQuery.AddValue(StringTable.GetString2(-1716697616), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716697616)]));
 						updateQuery.AddValue(StringTable.GetString2(-1716776118), DateTime.Now);
-						updateQuery.AddValue(StringTable.GetString2(-1717063451), BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1717063451)]));
-						updateQuery.AddValue(StringTable.GetString2(-1717148736), BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1717148736)]));
-						updateQuery.AddValue(StringTable.GetString2(-1717079434), BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1717079434)]));
+						updateQuery.AddValue(StringTable.GetString2(-1717063451), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1717063451)]));
+						updateQuery.AddValue(StringTable.GetString2(-1717148736), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1717148736)]));
+						updateQuery.AddValue(StringTable.GetString2(-1717079434), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1717079434)]));
 						updateQuery.AddValue(StringTable.GetString2(-1717022916), newRate);
-						updateQuery.AddValue(StringTable.GetString2(-1717126374), BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1717126374)]));
+						updateQuery.AddValue(StringTable.GetString2(-1717126374), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1717126374)]));
 						updateQuery.AddValue(StringTable.GetString2(-1717126622), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1717126622)]));
-						updateQuery.AddValue(StringTable.GetString2(-1716553971), BeepPlayer.ToDbBool(lineRow[StringTable.GetString2(-1716553971)]));
-						updateQuery.AddValue(StringTable.GetString2(-1716605652), BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1716605652)]));
-						if (!string.IsNullOrEmpty(BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1716554711)]))) {
-							updateQuery.AddValue(StringTable.GetString2(-1716606390), BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1716554711)]));
+						updateQuery.AddValue(StringTable.GetString2(-1716553971), BeepPlayer.ToBool(lineRow[StringTable.GetString2(-1716553971)]));
+						updateQuery.AddValue(StringTable.GetString2(-1716605652), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716605652)]));
+						if (!string.IsNullOrEmpty(BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716554711)]))) {
+							updateQuery.AddValue(StringTable.GetString2(-1716606390), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716554711)]));
 						} else {
 							updateQuery.AddValue(StringTable.GetString2(-1716606390), null);
 						}
@@ -654,96 +654,96 @@ public sealed partial class BillingForm2 : XtraForm {
 						updateQuery.AddToBatch();
 						if (Settings2.PostingMode == Settings2.ConfigMode.Perpetual) {
 							if (lineType.Equals(StringTable.GetString2(-1716767579))) {
-								calculator.PostEntry(lineKey, code, BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1717148736)]), currentCode, lineBranch, paymentComboBox.EditValue.ToString(), BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716760397)]), BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1716729448)]), newRate, ref updateQuery);
+								calculator.PostEntry(lineKey, code, BeepPlayer.ToText(lineRow[StringTable.GetString2(-1717148736)]), currentCode, lineBranch, paymentComboBox.EditValue.ToString(), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716760397)]), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716729448)]), newRate, ref updateQuery);
 							}
 							calculator.PostEntry(oldItem, baseCurrency, oldUnit, decimal.MinusOne * oldQuantity, oldRate, paymentComboBox.Text, newUnit, newQuantity, newRate, lineBranch, false, ref updateQuery);
-							calculator.PostEntry(BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1717148736)]), balanceEdit2.Text, oldItem, oldQuantity * decimal.MinusOne, oldUnit, oldRate, ref updateQuery);
-							calculator.PostEntry(BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1717148736)]), balanceEdit2.Text, newItem, newQuantity, newUnit, newRate, ref updateQuery);
+							calculator.PostEntry(BeepPlayer.ToText(lineRow[StringTable.GetString2(-1717148736)]), balanceEdit2.Text, oldItem, oldQuantity * decimal.MinusOne, oldUnit, oldRate, ref updateQuery);
+							calculator.PostEntry(BeepPlayer.ToText(lineRow[StringTable.GetString2(-1717148736)]), balanceEdit2.Text, newItem, newQuantity, newUnit, newRate, ref updateQuery);
 						} else if (Settings2.PostingMode == Settings2.ConfigMode.Periodic) {
-							decimal oldNetCost = BeepPlayer.ToDecimal2(oldRow[StringTable.GetString2(-1716729579)]) - calculator.CalculateTax(BeepPlayer.ToDecimal2(oldRow[StringTable.GetString2(-1716729579)]), BeepPlayer.ToDecimal2(oldRow[StringTable.GetString2(-1716697616)]), BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1716554711)]));
+							decimal oldNetCost = BeepPlayer.ToDecimal2(oldRow[StringTable.GetString2(-1716729579)]) - calculator.CalculateTax(BeepPlayer.ToDecimal2(oldRow[StringTable.GetString2(-1716729579)]), BeepPlayer.ToDecimal2(oldRow[StringTable.GetString2(-1716697616)]), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716554711)]));
 							decimal oldCost = BeepPlayer.ToDecimal2(oldRow[StringTable.GetString2(-1716553792)]);
-							decimal newNetCost = BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716729579)]) - calculator.CalculateTax(BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716729579)]), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716697616)]), BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1716554711)]));
+							decimal newNetCost = BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716729579)]) - calculator.CalculateTax(BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716729579)]), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716697616)]), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716554711)]));
 							decimal newCost = BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716553792)]);
-							string warehouse = BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1717148736)]);
+							string warehouse = BeepPlayer.ToText(lineRow[StringTable.GetString2(-1717148736)]);
 							calculator.PostEntry(lineKey, code, warehouse, newItem, baseCurrency, oldQuantity, oldUnit, oldNetCost, oldCost, paymentComboBox.Text, newQuantity, newUnit, newNetCost, newCost, ref updateQuery);
 						}
-					} else if (BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1716734726))) {
-						string addedItem = BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1716729436)]);
-						string addedUnit = BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1716729448)]);
+					} else if (BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1716734726))) {
+						string addedItem = BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716729436)]);
+						string addedUnit = BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716729448)]);
 						decimal addedQuantity = BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716760397)]);
-						string addedBranch = BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1716776633)]);
-						string addedType = BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1716606064)]);
+						string addedBranch = BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716776633)]);
+						string addedType = BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716606064)]);
 						decimal addedRate = BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1717022916)]);
-						string addedKey = code + BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1716777419)]);
+						string addedKey = code + BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716777419)]);
 						updateQuery.BeginStatement(QueryBuilder2.QueryMode.Insert, pendingTitle);
 						updateQuery.AddValue(StringTable.GetString2(-1716777419), addedKey);
-						updateQuery.AddValue(StringTable.GetString2(-1716760493), BeepPlayer.ToInt2(lineRow[StringTable.GetString2(-1716760493)]));
+						updateQuery.AddValue(StringTable.GetString2(-1716760493), BeepPlayer.ToInt(lineRow[StringTable.GetString2(-1716760493)]));
 						updateQuery.AddValue(StringTable.GetString2(-1716777434), code);
-						updateQuery.AddValue(StringTable.GetString2(-1716729436), BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1716729436)]));
+						updateQuery.AddValue(StringTable.GetString2(-1716729436), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716729436)]));
 						updateQuery.AddValue(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716760397)]));
 						updateQuery.AddValue(StringTable.GetString2(-1717063421), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1717063421)]));
-						updateQuery.AddValue(StringTable.GetString2(-1716729448), BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1716729448)]));
+						updateQuery.AddValue(StringTable.GetString2(-1716729448), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716729448)]));
 						updateQuery.AddValue(StringTable.GetString2(-1716729579), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716729579)]));
 						updateQuery.AddValue(StringTable.GetString2(-1716684197), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716684197)]));
 						updateQuery.AddValue(StringTable.GetString2(-1716738430), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716738430)]));
 						updateQuery.AddValue(StringTable.GetString2(-1716697616), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716697616)]));
 						updateQuery.AddValue(StringTable.GetString2(-1716776118), DateTime.Now);
-						updateQuery.AddValue(StringTable.GetString2(-1717063451), BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1717063451)]));
-						updateQuery.AddValue(StringTable.GetString2(-1717148736), BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1717148736)]));
-						updateQuery.AddValue(StringTable.GetString2(-1717079434), BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1717079434)]));
+						updateQuery.AddValue(StringTable.GetString2(-1717063451), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1717063451)]));
+						updateQuery.AddValue(StringTable.GetString2(-1717148736), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1717148736)]));
+						updateQuery.AddValue(StringTable.GetString2(-1717079434), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1717079434)]));
 						updateQuery.AddValue(StringTable.GetString2(-1717022916), addedRate);
-						updateQuery.AddValue(StringTable.GetString2(-1717126374), BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1717126374)]));
+						updateQuery.AddValue(StringTable.GetString2(-1717126374), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1717126374)]));
 						updateQuery.AddValue(StringTable.GetString2(-1717126622), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1717126622)]));
-						updateQuery.AddValue(StringTable.GetString2(-1716553971), BeepPlayer.ToDbBool(lineRow[StringTable.GetString2(-1716553971)]));
-						updateQuery.AddValue(StringTable.GetString2(-1716605652), BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1716605652)]));
-						if (!string.IsNullOrEmpty(BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1716554711)]))) {
-							updateQuery.AddValue(StringTable.GetString2(-1716606390), BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1716554711)]));
+						updateQuery.AddValue(StringTable.GetString2(-1716553971), BeepPlayer.ToBool(lineRow[StringTable.GetString2(-1716553971)]));
+						updateQuery.AddValue(StringTable.GetString2(-1716605652), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716605652)]));
+						if (!string.IsNullOrEmpty(BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716554711)]))) {
+							updateQuery.AddValue(StringTable.GetString2(-1716606390), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716554711)]));
 						} else {
 							updateQuery.AddValue(StringTable.GetString2(-1716606390), null);
 						}
 						updateQuery.AddToBatch();
 						if (Settings2.PostingMode == Settings2.ConfigMode.Perpetual) {
 							if (addedType.Equals(StringTable.GetString2(-1716767579))) {
-								calculator.PostEntry(addedKey, code, BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1717148736)]), currentCode, addedBranch, paymentComboBox.EditValue.ToString(), BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716760397)]), BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1716729448)]), addedRate, ref updateQuery);
+								calculator.PostEntry(addedKey, code, BeepPlayer.ToText(lineRow[StringTable.GetString2(-1717148736)]), currentCode, addedBranch, paymentComboBox.EditValue.ToString(), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716760397)]), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716729448)]), addedRate, ref updateQuery);
 							}
-							calculator.PostEntry(BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1717148736)]), balanceEdit2.Text, BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716760397)]), BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1716729448)]), addedRate, ref updateQuery);
+							calculator.PostEntry(BeepPlayer.ToText(lineRow[StringTable.GetString2(-1717148736)]), balanceEdit2.Text, BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716760397)]), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716729448)]), addedRate, ref updateQuery);
 							calculator.PostEntry(addedItem, paymentComboBox.Text, addedUnit, addedQuantity, addedRate, addedBranch, false, ref updateQuery);
 						} else if (Settings2.PostingMode == Settings2.ConfigMode.Periodic) {
-							decimal addedNetCost = BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716729579)]) - calculator.CalculateTax(BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716729579)]), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716697616)]), BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1716554711)]));
+							decimal addedNetCost = BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716729579)]) - calculator.CalculateTax(BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716729579)]), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716697616)]), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716554711)]));
 							decimal addedCost = BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716553792)]);
 							decimal addedBaseValue = Convert.ToDecimal(baseEdit.EditValue);
 							string addedCostKey = addedKey;
-							calculator.PostEntry(addedCostKey, code, BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1717126374)]), docDate, currentCode, paymentComboBox.Text, BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1716729135)]), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716760397)]), BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1716729448)]), addedNetCost, addedCost, addedBaseValue, ref updateQuery);
+							calculator.PostEntry(addedCostKey, code, BeepPlayer.ToText(lineRow[StringTable.GetString2(-1717126374)]), docDate, currentCode, paymentComboBox.Text, BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716729135)]), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716760397)]), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716729448)]), addedNetCost, addedCost, addedBaseValue, ref updateQuery);
 						}
-					} else if (BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1717126356))) {
-						string otherBranch = BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1716776633)]);
-						string otherType = BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1716606064)]);
+					} else if (BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1717126356))) {
+						string otherBranch = BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716776633)]);
+						string otherType = BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716606064)]);
 						decimal otherRate = BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1717022916)]);
 						if (Settings2.PostingMode == Settings2.ConfigMode.Perpetual) {
 							if (otherType.Equals(StringTable.GetString2(-1716767579))) {
-								calculator.PostEntry(lineKey, code, BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1717148736)]), currentCode, otherBranch, paymentComboBox.EditValue.ToString(), BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716760397)]), BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1716729448)]), otherRate, ref updateQuery);
+								calculator.PostEntry(lineKey, code, BeepPlayer.ToText(lineRow[StringTable.GetString2(-1717148736)]), currentCode, otherBranch, paymentComboBox.EditValue.ToString(), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716760397)]), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716729448)]), otherRate, ref updateQuery);
 							}
-							calculator.PostEntry(BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1717148736)]), balanceEdit2.Text, BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716760397)]), BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1716729448)]), otherRate, ref updateQuery);
+							calculator.PostEntry(BeepPlayer.ToText(lineRow[StringTable.GetString2(-1717148736)]), balanceEdit2.Text, BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716760397)]), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716729448)]), otherRate, ref updateQuery);
 						} else if (Settings2.PostingMode == Settings2.ConfigMode.Periodic) {
-							decimal otherNetCost = BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716729579)]) - calculator.CalculateTax(BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716729579)]), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716697616)]), BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1716554711)]));
+							decimal otherNetCost = BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716729579)]) - calculator.CalculateTax(BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716729579)]), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716697616)]), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716554711)]));
 							decimal otherCost = BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716553792)]);
 							decimal otherBaseValue = Convert.ToDecimal(baseEdit.EditValue);
-							calculator.PostEntry(lineKey, code, BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1717126374)]), docDate, currentCode, paymentComboBox.Text, BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1716729135)]), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716760397)]), BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1716729448)]), otherNetCost, otherCost, otherBaseValue, ref updateQuery);
+							calculator.PostEntry(lineKey, code, BeepPlayer.ToText(lineRow[StringTable.GetString2(-1717126374)]), docDate, currentCode, paymentComboBox.Text, BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716729135)]), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716760397)]), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716729448)]), otherNetCost, otherCost, otherBaseValue, ref updateQuery);
 						}
 					} else {
 						DataRow keptRow = BeepPlayer.FindRow(savedLines, StringTable.GetString2(-1716777419), lineKey);
-						string keptType = BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1716606064)]);
-						string keptOldItem = BeepPlayer.ToString2(keptRow[StringTable.GetString2(-1716729436)]);
-						string keptOldUnit = BeepPlayer.ToString2(keptRow[StringTable.GetString2(-1716729448)]);
-						string keptNewUnit = BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1716729448)]);
+						string keptType = BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716606064)]);
+						string keptOldItem = BeepPlayer.ToText(keptRow[StringTable.GetString2(-1716729436)]);
+						string keptOldUnit = BeepPlayer.ToText(keptRow[StringTable.GetString2(-1716729448)]);
+						string keptNewUnit = BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716729448)]);
 						decimal keptOldQuantity = BeepPlayer.ToDecimal2(keptRow[StringTable.GetString2(-1716760397)]);
 						decimal keptNewQuantity = BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716760397)]);
-						string keptBranch = BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1716776633)]);
+						string keptBranch = BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716776633)]);
 						decimal keptOldRate = BeepPlayer.ToDecimal2(keptRow[StringTable.GetString2(-1717022916)]);
 						decimal keptRate = BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1717022916)]);
 						updateQuery.BeginStatement(QueryBuilder2.QueryMode.Update, pendingTitle);
 						updateQuery.AddValue(StringTable.GetString2(-1716777419), lineKey);
-						updateQuery.AddValue(StringTable.GetString2(-1716760493), BeepPlayer.ToInt2(lineRow[StringTable.GetString2(-1716760493)]));
+						updateQuery.AddValue(StringTable.GetString2(-1716760493), BeepPlayer.ToInt(lineRow[StringTable.GetString2(-1716760493)]));
 						updateQuery.AddCondition(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), lineKey, string.Empty);
 						updateQuery.AddToBatch();
 						if (!baseCurrency.Equals(paymentComboBox.Text)) {
@@ -751,7 +751,7 @@ public sealed partial class BillingForm2 : XtraForm {
 						}
 						if (!lastDate.Equals(dateEdit.DateTime) || !currentGroup.Equals(searchEdit.Text)) {
 							if (keptType.Equals(StringTable.GetString2(-1716767579)) && Settings2.PostingMode == Settings2.ConfigMode.Perpetual) {
-								calculator.PostEntry(lineKey, code, BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1717148736)]), currentCode, keptBranch, paymentComboBox.EditValue.ToString(), BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716760397)]), BeepPlayer.ToString2(lineRow[StringTable.GetString2(-1716729448)]), keptRate, ref updateQuery);
+								calculator.PostEntry(lineKey, code, BeepPlayer.ToText(lineRow[StringTable.GetString2(-1717148736)]), currentCode, keptBranch, paymentComboBox.EditValue.ToString(), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716760397)]), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716729448)]), keptRate, ref updateQuery);
 							}
 						}
 					}
@@ -824,7 +824,7 @@ public sealed partial class BillingForm2 : XtraForm {
 					RefreshOpenForms();
 				}
 				if (!isReadOnly) {
-					BeepPlayer.ShowStatus(DataValidationHelpers.StringText20);
+					BeepPlayer.SetStatusText(DataValidationHelpers.StringText20);
 				}
 				result = 0;
 				if (!isReadOnly) {

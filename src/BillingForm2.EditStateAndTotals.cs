@@ -292,19 +292,19 @@ public sealed partial class BillingForm2 : XtraForm
 			}
 			if (this.detailRowCount == 3)
 			{
-				this.firstAmount += this.ComputeAmount(BeepPlayer.aoys(row[StringTable.GetString2(-1716729135)]), BeepPlayer.aoys(row[StringTable.GetString2(-1716729196)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778572)]));
+				this.firstAmount += this.ComputeAmount(BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716729196)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778572)]));
 			}
 			if (this.detailRowIndex == 3)
 			{
-				this.secondAmount += this.ComputeAmount(BeepPlayer.aoys(row[StringTable.GetString2(-1716729135)]), BeepPlayer.aoys(row[StringTable.GetString2(-1716729196)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778572)]));
+				this.secondAmount += this.ComputeAmount(BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716729196)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778572)]));
 			}
 			if (this.itemRowCount == 3)
 			{
-				this.discountAmount += this.ComputeAmount(BeepPlayer.aoys(row[StringTable.GetString2(-1716729135)]), BeepPlayer.aoys(row[StringTable.GetString2(-1716729196)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778572)]));
+				this.discountAmount += this.ComputeAmount(BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716729196)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778572)]));
 			}
 			if (this.fourthType == 3)
 			{
-				this.fourthAmount += this.ComputeAmount(BeepPlayer.aoys(row[StringTable.GetString2(-1716729135)]), BeepPlayer.aoys(row[StringTable.GetString2(-1716729196)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778572)]));
+				this.fourthAmount += this.ComputeAmount(BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716729196)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778572)]));
 			}
 		}
 
@@ -373,7 +373,7 @@ public sealed partial class BillingForm2 : XtraForm
 				decimal reduction = baseRate / 100m * lineAmount;
 				lineAmount -= Math.Round(reduction, Settings2.DecimalPlaces);
 			}
-			priceTotal += this.calculator.ApplyRate(lineAmount, rate, BeepPlayer.aoys(row[StringTable.GetString2(-1716554711)]));
+			priceTotal += this.calculator.ApplyRate(lineAmount, rate, BeepPlayer.ToText(row[StringTable.GetString2(-1716554711)]));
 			rowCount++;
 		}
 

@@ -49,7 +49,7 @@ public sealed partial class BillingForm2 : DevExpress.XtraEditors.XtraForm {
             orderRecord.ResetValues();
             // The line number is one more than the highest in lineTable at this moment, so
             // deleting lines can leave gaps but never gives a duplicate.
-            row_id = BeepPlayer.GetMaxLineNumber(lineTable);
+            row_id = BeepPlayer.GetRowCount(lineTable);
             sl = decimal.One;
             // sl starts at one. Any value already in the row replaces it, and an unreadable or
             // empty cell keeps it at one.
@@ -373,7 +373,7 @@ public sealed partial class BillingForm2 : DevExpress.XtraEditors.XtraForm {
     private decimal SumDetailAmount(string ma) {
         decimal tong = 0;
         foreach (System.Data.DataRow row in detailTable2.Rows) {
-            if (BeepPlayer.ToString2(row[StringTable.GetString2(-1717117305)]).Equals(ma)) {
+            if (BeepPlayer.ToText(row[StringTable.GetString2(-1717117305)]).Equals(ma)) {
                 tong += BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716738430)]);
             }
         }

@@ -99,7 +99,7 @@ public sealed partial class BillingForm2 : XtraForm
         // The audit entry is written and the hint cleared only when the close goes ahead; every
         // cancelling branch returns earlier.
         auditLogger.SaveAuditEntry(currentGroup, commitSql, false, string.Empty, string.Empty);
-        BeepPlayer.ShowHint(DataValidationHelpers.EmptyString);
+        BeepPlayer.SetStatusText(DataValidationHelpers.EmptyString);
     }
 
     private void PickNewCode(object sender, EventArgs e)
@@ -171,13 +171,13 @@ public sealed partial class BillingForm2 : XtraForm
                 receipt.StartPrint();
                 // After printing, the activity is logged and the group procedure runs; the preview
                 // paths do neither.
-                EmptyMarker.LogActivity(EmptyMarker.ReportKind.Print, this.searchEdit.Text, StringTable.GetString2(-1717537536), EmptyMarker.AuditSeverity.Info, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetComputerName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ModuleName, Application.ProductVersion, Notes);
+                EmptyMarker.LogActivity(EmptyMarker.ReportKind.Print, this.searchEdit.Text, StringTable.GetString2(-1717537536), EmptyMarker.AuditSeverity.Info, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ModuleName, Application.ProductVersion, Notes);
                 auditLogger.ExecuteSimpleProcedure(groupCode);
             }
             else if (Settings2.CodeSlot4 == StringTable.GetString2(-1716521994)) {
                 ReportPrinter2 printer = new ReportPrinter2();
                 printer.PrintReport(groupCode);
-                EmptyMarker.LogActivity(EmptyMarker.ReportKind.Print, this.searchEdit.Text, StringTable.GetString2(-1717537557), EmptyMarker.AuditSeverity.Info, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetComputerName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ModuleName, Application.ProductVersion, Notes);
+                EmptyMarker.LogActivity(EmptyMarker.ReportKind.Print, this.searchEdit.Text, StringTable.GetString2(-1717537557), EmptyMarker.AuditSeverity.Info, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ModuleName, Application.ProductVersion, Notes);
                 auditLogger.ExecuteSimpleProcedure(groupCode);
             }
             else {
@@ -351,37 +351,37 @@ public sealed partial class BillingForm2 : XtraForm
 
     private void OpenGuideFirst(object sender, EventArgs e)
     {
-        BeepPlayer.ShowHint(DataValidationHelpers.StringText21);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText21);
     }
 
     private void OpenGuideSecond(object sender, EventArgs e)
     {
-        BeepPlayer.ShowHint(DataValidationHelpers.StringText22);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText22);
     }
 
     private void OpenGuideThird(object sender, EventArgs e)
     {
-        BeepPlayer.ShowHint(DataValidationHelpers.StringText23);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText23);
     }
 
     private void OpenGuideFourth(object sender, EventArgs e)
     {
-        BeepPlayer.ShowHint(DataValidationHelpers.StringText50);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText50);
     }
 
     private void OpenGuideFifth(object sender, EventArgs e)
     {
-        BeepPlayer.ShowHint(DataValidationHelpers.StringText25);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText25);
     }
 
     private void OpenGuideSixth(object sender, EventArgs e)
     {
-        BeepPlayer.ShowHint(DataValidationHelpers.StringText26);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText26);
     }
 
     private void OpenGuideSeventh(object sender, EventArgs e)
     {
-        BeepPlayer.ShowHint(DataValidationHelpers.StringText27);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText27);
         // This hint also switches off form key preview; EnableKeyPreview and form activation turn
         // it back on.
         base.KeyPreview = false;
@@ -394,17 +394,17 @@ public sealed partial class BillingForm2 : XtraForm
 
     private void OpenGuideEighth(object sender, EventArgs e)
     {
-        BeepPlayer.ShowHint(DataValidationHelpers.StringText28);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText28);
     }
 
     private void OpenGuideNinth(object sender, EventArgs e)
     {
-        BeepPlayer.ShowHint(DataValidationHelpers.StringText29);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText29);
     }
 
     private void OpenGuideTenth(object sender, EventArgs e)
     {
-        BeepPlayer.ShowHint(DataValidationHelpers.StringText30);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText30);
     }
 
     private void OpenGuideEleventh(object sender, EventArgs e)
@@ -412,124 +412,124 @@ public sealed partial class BillingForm2 : XtraForm
         // Key preview is turned off here too, so the form shortcuts stop reaching this control
         // while it is active.
         base.KeyPreview = false;
-        BeepPlayer.ShowHint(DataValidationHelpers.StringText33);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText33);
     }
 
     private void OpenGuideTwelfth(object sender, EventArgs e)
     {
-        BeepPlayer.ShowHint(DataValidationHelpers.StringText41);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText41);
     }
 
     private void OpenGuideThirteenth(object sender, EventArgs e)
     {
-        BeepPlayer.ShowHint(DataValidationHelpers.StringText42);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText42);
     }
 
     private void OpenGuideFourteenth(object sender, EventArgs e)
     {
-        BeepPlayer.ShowHint(DataValidationHelpers.StringText43);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText43);
     }
 
     private void OpenGuideFifteenth(object sender, EventArgs e)
     {
-        BeepPlayer.ShowHint(DataValidationHelpers.StringText44);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText44);
         // Beside showing its hint, this handler also runs the value change logic.
         OnValueEditChanged(sender, e);
     }
 
     private void OpenGuideSixteenth(object sender, EventArgs e)
     {
-        BeepPlayer.ShowHint(DataValidationHelpers.StringText46);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText46);
     }
 
     private void OpenGuideSeventeenth(object sender, EventArgs e)
     {
-        BeepPlayer.ShowHint(DataValidationHelpers.StringText49);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText49);
     }
 
     private void OpenGuideEighteenth(object sender, EventArgs e)
     {
-        BeepPlayer.ShowHint(DataValidationHelpers.StringText45);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText45);
     }
 
     private void OpenGuideNineteenth(object sender, EventArgs e)
     {
-        BeepPlayer.ShowHint(DataValidationHelpers.StringText51);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText51);
     }
 
     private void OpenGuideTwentieth(object sender, EventArgs e)
     {
-        BeepPlayer.ShowHint(DataValidationHelpers.StringText51);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText51);
     }
 
     private void OpenGuideTwentyFirst(object sender, EventArgs e)
     {
-        BeepPlayer.ShowHint(DataValidationHelpers.StringText51);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText51);
     }
 
     private void OpenGuideTwentySecond(object sender, EventArgs e)
     {
-        BeepPlayer.ShowHint(DataValidationHelpers.StringText51);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText51);
     }
 
     private void OpenGuideTwentyThird(object sender, EventArgs e)
     {
-        BeepPlayer.ShowHint(DataValidationHelpers.StringText51);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText51);
     }
 
     private void ClearGuideFirst(object sender, EventArgs e)
     {
-        BeepPlayer.ShowHint(string.Empty);
+        BeepPlayer.SetStatusText(string.Empty);
     }
 
     private void ClearGuideSecond(object sender, EventArgs e)
     {
-        BeepPlayer.ShowHint(string.Empty);
+        BeepPlayer.SetStatusText(string.Empty);
     }
 
     private void ClearGuideThird(object sender, EventArgs e)
     {
-        BeepPlayer.ShowHint(string.Empty);
+        BeepPlayer.SetStatusText(string.Empty);
     }
 
     private void ClearGuideFourth(object sender, EventArgs e)
     {
-        BeepPlayer.ShowHint(string.Empty);
+        BeepPlayer.SetStatusText(string.Empty);
     }
 
     private void ClearGuideFifth(object sender, EventArgs e)
     {
-        BeepPlayer.ShowHint(string.Empty);
+        BeepPlayer.SetStatusText(string.Empty);
     }
 
     private void OpenGuideTwentyFourth(object sender, EventArgs e)
     {
-        BeepPlayer.ShowHint(DataValidationHelpers.StringText41);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText41);
     }
 
     private void OpenGuideTwentyFifth(object sender, EventArgs e)
     {
-        BeepPlayer.ShowHint(DataValidationHelpers.StringText46);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText46);
     }
 
     private void OpenGuideTwentySixth(object sender, EventArgs e)
     {
-        BeepPlayer.ShowHint(DataValidationHelpers.StringText47);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText47);
     }
 
     private void OpenGuideTwentySeventh(object sender, EventArgs e)
     {
-        BeepPlayer.ShowHint(DataValidationHelpers.StringText48);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText48);
     }
 
     private void OpenGuideTwentyEighth(object sender, EventArgs e)
     {
-        BeepPlayer.ShowHint(DataValidationHelpers.StringText49);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText49);
     }
 
     private void OpenGuideTwentyNinth(object sender, EventArgs e)
     {
-        BeepPlayer.ShowHint(DataValidationHelpers.StringText49);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText49);
     }
 
     private void EditListOne(object sender, EventArgs e)
@@ -841,7 +841,7 @@ public sealed partial class BillingForm2 : XtraForm
             lineCounter++;
             // The new line number follows the highest one already in the table, so lines keep
             // counting on from existing rows rather than from the row count.
-            lineNumber = BeepPlayer.GetLastLineNumber(lineTable);
+            lineNumber = BeepPlayer.GetRowCount(lineTable);
             // The key joins the currency text, the current tick count and the running counter; the
             // counter is incremented first, so two lines added within the same tick still get
             // distinct keys.

@@ -58,7 +58,7 @@ public sealed partial class BillingForm2 : XtraForm
         }
         foreach (DataRow row in rows.Rows) {
             rowAmount = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716989882)]);
-            account = BeepPlayer.ToString2(row[StringTable.GetString2(-1716989897)]);
+            account = BeepPlayer.ToText(row[StringTable.GetString2(-1716989897)]);
             // For these two kinds the row amount read above is not posted; the calculator computes
             // the figure from the code, status, header amount and account instead.
             if (kind.Equals(StringTable.GetString2(-1716753187)) || kind.Equals(StringTable.GetString2(-1716777189))) {
@@ -92,7 +92,7 @@ public sealed partial class BillingForm2 : XtraForm
                     }
                     if (kind.Equals(StringTable.GetString2(-1716988324)) || kind.Equals(StringTable.GetString2(-1716988399))) {
                         rate = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716553826)]);
-                        rateType = BeepPlayer.ToString2(row[StringTable.GetString2(-1716606390)]);
+                        rateType = BeepPlayer.ToText(row[StringTable.GetString2(-1716606390)]);
                         // The deduction is computed from the amount after the base cut, then
                         // subtracted only when the rate is positive.
                         deduction = calculator.ComputeDeduction(rowAmount, rate, rateType);
@@ -186,7 +186,7 @@ public sealed partial class BillingForm2 : XtraForm
             return;
         }
         foreach (DataRow row in rows.Rows) {
-            account = BeepPlayer.ToString2(row[StringTable.GetString2(-1717126374)]);
+            account = BeepPlayer.ToText(row[StringTable.GetString2(-1717126374)]);
             amount = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717126622)]);
             balanceService.UpdateBalance(account, closedTitle, amount * decimal.MinusOne, decimal.Zero, ref query);
             balanceService.UpdatePeriodBalance(account, closedTitle, amount * decimal.MinusOne, decimal.Zero, ref query);
@@ -222,7 +222,7 @@ public sealed partial class BillingForm2 : XtraForm
         BuildPaymentTable();
         LookupService.DistributeAmountsWithFlag((DataTable)gridControl.DataSource, ref paymentTable, paymentTable, Convert.ToDecimal(baseEdit.EditValue), Convert.ToDecimal(discountEdit.EditValue), database, modeCombo.EditValue.ToString(), fixedPrice, false);
         foreach (DataRow row in paymentTable.Rows) {
-            account = BeepPlayer.ToString2(row[StringTable.GetString2(-1717164534)]);
+            account = BeepPlayer.ToText(row[StringTable.GetString2(-1717164534)]);
             amount = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717165573)]);
             // The stored value is read before this share is added; the update writes stored plus
             // new, so calling this twice for the same document doubles the total.
@@ -265,18 +265,18 @@ public sealed partial class BillingForm2 : XtraForm
         }
         string message = StringTable.GetString2(-1717061197);
         foreach (DataRow row in lineTable.Rows) {
-            string lineCode = BeepPlayer.ToString2(row[StringTable.GetString2(-1716777419)]);
-            int expected = BeepPlayer.ToInt2(row[StringTable.GetString2(-1716760397)]);
-            string itemName = BeepPlayer.ToString2(row[StringTable.GetString2(-1716729436)]);
+            string lineCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716777419)]);
+            int expected = BeepPlayer.ToInt(row[StringTable.GetString2(-1716760397)]);
+            string itemName = BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]);
             decimal factor = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717063462)]);
             // The factor is converted to an int, which rounds to the nearest even integer, so a
             // factor of 2.5 scales by 2.
             expected *= Convert.ToInt32(factor);
             // Only lines with this type flag are counted; others never add to the mismatches.
-            if (BeepPlayer.ToString2(row[StringTable.GetString2(-1716606064)]).Equals(StringTable.GetString2(-1716767659))) {
+            if (BeepPlayer.ToText(row[StringTable.GetString2(-1716606064)]).Equals(StringTable.GetString2(-1716767659))) {
                 int actual = CountMatchingRows(lineCode);
                 if (expected != actual) {
-                    message = message + StringTable.GetString2(-1716988913) + itemName + StringTable.GetString2(-1716771662) + BeepPlayer.ToString2(row[StringTable.GetString2(-1716748054)]) + StringTable.GetString2(-1717061262);
+                    message = message + StringTable.GetString2(-1716988913) + itemName + StringTable.GetString2(-1716771662) + BeepPlayer.ToText(row[StringTable.GetString2(-1716748054)]) + StringTable.GetString2(-1717061262);
                     mismatches++;
                 }
             }
@@ -310,7 +310,7 @@ public sealed partial class BillingForm2 : XtraForm
     private int CountMatchingRows(string lineCode) {
         int count = 0;
         foreach (DataRow row in itemsTable.Rows) {
-            if (BeepPlayer.ToString2(row[StringTable.GetString2(-1716777419)]).Equals(lineCode)) {
+            if (BeepPlayer.ToText(row[StringTable.GetString2(-1716777419)]).Equals(lineCode)) {
                 count++;
             }
         }
@@ -320,7 +320,7 @@ public sealed partial class BillingForm2 : XtraForm
     private int CountRowsByCode(string code) {
         int count = 0;
         foreach (DataRow row in itemsTable.Rows) {
-            if (BeepPlayer.ToString2(row[StringTable.GetString2(-1717118314)]).Equals(code)) {
+            if (BeepPlayer.ToText(row[StringTable.GetString2(-1717118314)]).Equals(code)) {
                 count++;
             }
         }
@@ -336,8 +336,8 @@ public sealed partial class BillingForm2 : XtraForm
             return;
         }
         foreach (DataRow row in rows.Rows) {
-            string lineCode = BeepPlayer.ToString2(row[StringTable.GetString2(-1716777419)]);
-            calculator.PostCodeDetail(lineCode, BeepPlayer.ToString2(row[StringTable.GetString2(-1716777434)]), BeepPlayer.ToString2(row[StringTable.GetString2(-1717148736)]), BeepPlayer.ToString2(row[StringTable.GetString2(-1716729436)]), ref query);
+            string lineCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716777419)]);
+            calculator.PostCodeDetail(lineCode, BeepPlayer.ToText(row[StringTable.GetString2(-1716777434)]), BeepPlayer.ToText(row[StringTable.GetString2(-1717148736)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]), ref query);
         }
     }
 
@@ -370,14 +370,14 @@ public sealed partial class BillingForm2 : XtraForm
         }
         foreach (DataRow row in itemsTable.Rows) {
             code = searchEdit.Text.Trim();
-            lineKey = BeepPlayer.ToString2(row[StringTable.GetString2(-1717147871)]);
-            string state = BeepPlayer.ToString2(row[StringTable.GetString2(-1716737392)]);
+            lineKey = BeepPlayer.ToText(row[StringTable.GetString2(-1717147871)]);
+            string state = BeepPlayer.ToText(row[StringTable.GetString2(-1716737392)]);
             // Rows in this state get the document code prefixed to their line code; others keep
             // their stored code.
             if (state.Equals(StringTable.GetString2(-1716734726))) {
-                lineCode = code + BeepPlayer.ToString2(row[StringTable.GetString2(-1716777419)]);
+                lineCode = code + BeepPlayer.ToText(row[StringTable.GetString2(-1716777419)]);
             } else {
-                lineCode = BeepPlayer.ToString2(row[StringTable.GetString2(-1716777419)]);
+                lineCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716777419)]);
                 if (state.Equals(StringTable.GetString2(-1717131138)) && isNewRecord) {
                     // Existing rows for the line key are cleared before PostLine writes them
                     // again, so no old rows are left behind.
@@ -390,9 +390,9 @@ public sealed partial class BillingForm2 : XtraForm
                     query.AddToBatch();
                 }
             }
-            calculator.PostLine(BeepPlayer.ToString2(row[StringTable.GetString2(-1717147871)]), BeepPlayer.ToString2(row[StringTable.GetString2(-1716729436)]), lineCode, BeepPlayer.ToString2(row[StringTable.GetString2(-1717148736)]), code, currentCode, Convert.ToString(paymentComboBox.EditValue), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]), ref query);
+            calculator.PostLine(BeepPlayer.ToText(row[StringTable.GetString2(-1717147871)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]), lineCode, BeepPlayer.ToText(row[StringTable.GetString2(-1717148736)]), code, currentCode, Convert.ToString(paymentComboBox.EditValue), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]), ref query);
             if (Settings2.DetailPostingMode == 0) {
-                calculator.PostLineDetail(lineCode, code, BeepPlayer.ToString2(row[StringTable.GetString2(-1717148736)]), currentCode, paymentComboBox.EditValue.ToString(), BeepPlayer.ToString2(row[StringTable.GetString2(-1716729436)]), lineKey, ref query);
+                calculator.PostLineDetail(lineCode, code, BeepPlayer.ToText(row[StringTable.GetString2(-1717148736)]), currentCode, paymentComboBox.EditValue.ToString(), BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]), lineKey, ref query);
             }
         }
     }
@@ -444,35 +444,35 @@ public sealed partial class BillingForm2 : XtraForm
         // The audit entry is written before the row check, so it is saved even when the document
         // has no header row.
         if (!isInitialized) {
-            auditLogger.SaveAuditEntry(documentNo, commitSql, true, BeepPlayer.GetStationName(), Bootstrapper.CurrentUser);
+            auditLogger.SaveAuditEntry(documentNo, commitSql, true, BeepPlayer.GetMachineName(), Bootstrapper.CurrentUser);
         }
         if (table == null || table.Rows.Count == 0) {
             return;
         }
         DataRow header = table.Rows[0];
-        searchEdit.EditValue = BeepPlayer.ToString2(header[StringTable.GetString2(-1716777434)]);
-        currencyDisplayEdit.EditValue = BeepPlayer.ToString2(header[StringTable.GetString2(-1716760337)]);
-        baseCurrency = BeepPlayer.ToString2(header[StringTable.GetString2(-1717064565)]);
-        paymentComboBox.EditValue = BeepPlayer.ToString2(header[StringTable.GetString2(-1717064565)]);
+        searchEdit.EditValue = BeepPlayer.ToText(header[StringTable.GetString2(-1716777434)]);
+        currencyDisplayEdit.EditValue = BeepPlayer.ToText(header[StringTable.GetString2(-1716760337)]);
+        baseCurrency = BeepPlayer.ToText(header[StringTable.GetString2(-1717064565)]);
+        paymentComboBox.EditValue = BeepPlayer.ToText(header[StringTable.GetString2(-1717064565)]);
         dateEdit.EditValue = BeepPlayer.ToDateValue(header[StringTable.GetString2(-1716756087)]);
-        customerLookUp.EditValue = BeepPlayer.ToString2(header[StringTable.GetString2(-1716760423)]);
+        customerLookUp.EditValue = BeepPlayer.ToText(header[StringTable.GetString2(-1716760423)]);
         // The same four header columns feed both the code and label fields, and the first also
         // sets the contact lookup.
-        savedFirstLabel = BeepPlayer.ToString2(header[StringTable.GetString2(-1717054115)]);
-        savedSecondLabel = BeepPlayer.ToString2(header[StringTable.GetString2(-1717567434)]);
-        savedThirdLabel = BeepPlayer.ToString2(header[StringTable.GetString2(-1717567451)]);
-        savedFourthLabel = BeepPlayer.ToString2(header[StringTable.GetString2(-1717567468)]);
-        contactLookUp.EditValue = BeepPlayer.ToString2(header[StringTable.GetString2(-1717054115)]);
-        firstLabel = BeepPlayer.ToString2(header[StringTable.GetString2(-1717054115)]);
-        secondLabel = BeepPlayer.ToString2(header[StringTable.GetString2(-1717567434)]);
-        thirdLabel = BeepPlayer.ToString2(header[StringTable.GetString2(-1717567451)]);
-        fourthLabel = BeepPlayer.ToString2(header[StringTable.GetString2(-1717567468)]);
-        statusComboBox.EditValue = BeepPlayer.ToString2(header[StringTable.GetString2(-1716777607)]);
+        savedFirstLabel = BeepPlayer.ToText(header[StringTable.GetString2(-1717054115)]);
+        savedSecondLabel = BeepPlayer.ToText(header[StringTable.GetString2(-1717567434)]);
+        savedThirdLabel = BeepPlayer.ToText(header[StringTable.GetString2(-1717567451)]);
+        savedFourthLabel = BeepPlayer.ToText(header[StringTable.GetString2(-1717567468)]);
+        contactLookUp.EditValue = BeepPlayer.ToText(header[StringTable.GetString2(-1717054115)]);
+        firstLabel = BeepPlayer.ToText(header[StringTable.GetString2(-1717054115)]);
+        secondLabel = BeepPlayer.ToText(header[StringTable.GetString2(-1717567434)]);
+        thirdLabel = BeepPlayer.ToText(header[StringTable.GetString2(-1717567451)]);
+        fourthLabel = BeepPlayer.ToText(header[StringTable.GetString2(-1717567468)]);
+        statusComboBox.EditValue = BeepPlayer.ToText(header[StringTable.GetString2(-1716777607)]);
         amountEdit.EditValue = BeepPlayer.ToDecimal2(header[StringTable.GetString2(-1716760370)]);
-        quantityEdit.EditValue = BeepPlayer.ToString2(header[StringTable.GetString2(-1716756119)]);
+        quantityEdit.EditValue = BeepPlayer.ToText(header[StringTable.GetString2(-1716756119)]);
         balanceEdit.EditValue = BeepPlayer.ToDecimal2(header[StringTable.GetString2(-1716746545)]);
         baseEdit.EditValue = BeepPlayer.ToDecimal2(header[StringTable.GetString2(-1717077305)]);
-        modeCombo.EditValue = BeepPlayer.ToString2(header[StringTable.GetString2(-1716553848)]);
+        modeCombo.EditValue = BeepPlayer.ToText(header[StringTable.GetString2(-1716553848)]);
         extraEdit.EditValue = BeepPlayer.ToDecimal2(header[StringTable.GetString2(-1716697616)]);
         grossEdit.EditValue = BeepPlayer.ToDecimal2(header[StringTable.GetString2(-1717060469)]);
         adjustmentEdit.EditValue = BeepPlayer.ToDecimal2(header[StringTable.GetString2(-1717060453)]);
@@ -480,30 +480,30 @@ public sealed partial class BillingForm2 : XtraForm
         secondAmount = BeepPlayer.ToDecimal2(header[StringTable.GetString2(-1717566726)]);
         discountAmount = BeepPlayer.ToDecimal2(header[StringTable.GetString2(-1717566740)]);
         fourthAmount = BeepPlayer.ToDecimal2(header[StringTable.GetString2(-1717566754)]);
-        deductionAccount = BeepPlayer.ToString2(header[StringTable.GetString2(-1717060486)]);
-        extraAccount = BeepPlayer.ToString2(header[StringTable.GetString2(-1717060521)]);
-        adjustmentAccount = BeepPlayer.ToString2(header[StringTable.GetString2(-1717060537)]);
-        changeAccount = BeepPlayer.ToString2(header[StringTable.GetString2(-1717060557)]);
-        currentCode2 = BeepPlayer.ToString2(header[StringTable.GetString2(-1717060573)]);
-        resolvedName = BeepPlayer.ToString2(header[StringTable.GetString2(-1716985832)]);
-        debitAccount = BeepPlayer.ToString2(header[StringTable.GetString2(-1717567485)]);
-        creditAccount = BeepPlayer.ToString2(header[StringTable.GetString2(-1717566477)]);
-        otherAmount = BeepPlayer.ToString2(header[StringTable.GetString2(-1717060591)]);
+        deductionAccount = BeepPlayer.ToText(header[StringTable.GetString2(-1717060486)]);
+        extraAccount = BeepPlayer.ToText(header[StringTable.GetString2(-1717060521)]);
+        adjustmentAccount = BeepPlayer.ToText(header[StringTable.GetString2(-1717060537)]);
+        changeAccount = BeepPlayer.ToText(header[StringTable.GetString2(-1717060557)]);
+        currentCode2 = BeepPlayer.ToText(header[StringTable.GetString2(-1717060573)]);
+        resolvedName = BeepPlayer.ToText(header[StringTable.GetString2(-1716985832)]);
+        debitAccount = BeepPlayer.ToText(header[StringTable.GetString2(-1717567485)]);
+        creditAccount = BeepPlayer.ToText(header[StringTable.GetString2(-1717566477)]);
+        otherAmount = BeepPlayer.ToText(header[StringTable.GetString2(-1717060591)]);
         // A boolean column that has a value is stored as lower-case "true" or "false"; otherwise
         // the text column is used.
         if (BeepPlayer.ToNullableBool(header[StringTable.GetString2(-1717090874)]).HasValue) {
             lastMessage = BeepPlayer.ToBool(header[StringTable.GetString2(-1717090874)]).ToString().ToLower();
         } else {
-            lastMessage = BeepPlayer.ToString2(header[StringTable.GetString2(-1717090896)]);
+            lastMessage = BeepPlayer.ToText(header[StringTable.GetString2(-1717090896)]);
         }
         changeEdit.EditValue = BeepPlayer.ToDecimal2(header[StringTable.GetString2(-1717090903)]);
         barcodeEdit.EditValue = BeepPlayer.ToDecimal2(header[StringTable.GetString2(-1717060595)]);
         paidEdit.EditValue = BeepPlayer.ToDecimal2(header[StringTable.GetString2(-1716985780)]);
-        fixedPrice = BeepPlayer.ToString2(header[StringTable.GetString2(-1716606390)]);
+        fixedPrice = BeepPlayer.ToText(header[StringTable.GetString2(-1716606390)]);
         discountEdit.EditValue = BeepPlayer.ToDecimal2(header[StringTable.GetString2(-1716816828)]);
         // Discount and pending amount are both read from the same header column.
         pendingAmount = BeepPlayer.ToDecimal2(header[StringTable.GetString2(-1716816828)]);
-        balanceEdit2.EditValue = BeepPlayer.ToString2(header[StringTable.GetString2(-1717071077)]);
+        balanceEdit2.EditValue = BeepPlayer.ToText(header[StringTable.GetString2(-1717071077)]);
         // The previous customer and date are saved so later changes can be compared against the
         // loaded values.
         previousCategory = customerLookUp.EditValue.ToString();
@@ -546,50 +546,50 @@ public sealed partial class BillingForm2 : XtraForm
         if (source != null) {
             foreach (DataRow src in source.Rows) {
                 DataRow row = lineTable.NewRow();
-                string lineCode = BeepPlayer.ToString2(src[StringTable.GetString2(-1716777419)]);
+                string lineCode = BeepPlayer.ToText(src[StringTable.GetString2(-1716777419)]);
                 // The numeric part of the line code gives the line number. Convert.ToInt32 throws
                 // if what is extracted is not numeric.
-                lineNumber = Convert.ToInt32(BeepPlayer.ExtractNumber(lineCode));
+                lineNumber = Convert.ToInt32(BeepPlayer.ExtractDigits(lineCode));
                 row[StringTable.GetString2(-1716777419)] = lineCode;
                 // Lines loaded for a new record get a different state, which PostAllEntries
                 // checks.
                 row[StringTable.GetString2(-1716737392)] = isNewRecord ? StringTable.GetString2(-1717126356) : StringTable.GetString2(-1716734090);
-                row[StringTable.GetString2(-1716606064)] = BeepPlayer.ToString2(src[StringTable.GetString2(-1716606064)]);
-                row[StringTable.GetString2(-1716776633)] = BeepPlayer.ToString2(src[StringTable.GetString2(-1716776633)]);
-                row[StringTable.GetString2(-1716760493)] = BeepPlayer.ToInt2(src[StringTable.GetString2(-1716760493)]);
-                row[StringTable.GetString2(-1716729436)] = BeepPlayer.ToString2(src[StringTable.GetString2(-1716729436)]);
-                row[StringTable.GetString2(-1716748054)] = BeepPlayer.ToString2(src[StringTable.GetString2(-1716748054)]);
+                row[StringTable.GetString2(-1716606064)] = BeepPlayer.ToText(src[StringTable.GetString2(-1716606064)]);
+                row[StringTable.GetString2(-1716776633)] = BeepPlayer.ToText(src[StringTable.GetString2(-1716776633)]);
+                row[StringTable.GetString2(-1716760493)] = BeepPlayer.ToInt(src[StringTable.GetString2(-1716760493)]);
+                row[StringTable.GetString2(-1716729436)] = BeepPlayer.ToText(src[StringTable.GetString2(-1716729436)]);
+                row[StringTable.GetString2(-1716748054)] = BeepPlayer.ToText(src[StringTable.GetString2(-1716748054)]);
                 row[StringTable.GetString2(-1716760397)] = BeepPlayer.ToDecimal2(src[StringTable.GetString2(-1716760397)]);
                 row[StringTable.GetString2(-1717063421)] = BeepPlayer.ToDecimal2(src[StringTable.GetString2(-1717063421)]);
-                row[StringTable.GetString2(-1716729448)] = BeepPlayer.ToString2(src[StringTable.GetString2(-1716729448)]);
+                row[StringTable.GetString2(-1716729448)] = BeepPlayer.ToText(src[StringTable.GetString2(-1716729448)]);
                 row[StringTable.GetString2(-1716729579)] = BeepPlayer.ToDecimal2(src[StringTable.GetString2(-1716729579)]);
                 row[StringTable.GetString2(-1716684197)] = BeepPlayer.ToDecimal2(src[StringTable.GetString2(-1716684197)]);
                 row[StringTable.GetString2(-1716738430)] = BeepPlayer.ToDecimal2(src[StringTable.GetString2(-1716738430)]);
                 row[StringTable.GetString2(-1716697616)] = BeepPlayer.ToDecimal2(src[StringTable.GetString2(-1716697616)]);
-                row[StringTable.GetString2(-1717063451)] = BeepPlayer.ToString2(src[StringTable.GetString2(-1717063451)]);
-                row[StringTable.GetString2(-1717148736)] = BeepPlayer.ToString2(src[StringTable.GetString2(-1717148736)]);
-                row[StringTable.GetString2(-1717079434)] = BeepPlayer.ToString2(src[StringTable.GetString2(-1717079434)]);
-                row[StringTable.GetString2(-1716729209)] = BeepPlayer.ToString2(src[StringTable.GetString2(-1716729209)]);
-                row[StringTable.GetString2(-1716764765)] = BeepPlayer.ToString2(src[StringTable.GetString2(-1716764765)]);
-                row[StringTable.GetString2(-1717126374)] = BeepPlayer.ToString2(src[StringTable.GetString2(-1717126374)]);
+                row[StringTable.GetString2(-1717063451)] = BeepPlayer.ToText(src[StringTable.GetString2(-1717063451)]);
+                row[StringTable.GetString2(-1717148736)] = BeepPlayer.ToText(src[StringTable.GetString2(-1717148736)]);
+                row[StringTable.GetString2(-1717079434)] = BeepPlayer.ToText(src[StringTable.GetString2(-1717079434)]);
+                row[StringTable.GetString2(-1716729209)] = BeepPlayer.ToText(src[StringTable.GetString2(-1716729209)]);
+                row[StringTable.GetString2(-1716764765)] = BeepPlayer.ToText(src[StringTable.GetString2(-1716764765)]);
+                row[StringTable.GetString2(-1717126374)] = BeepPlayer.ToText(src[StringTable.GetString2(-1717126374)]);
                 // The rate, rate type and price come from a second lookup by code. If that lookup
                 // returns nothing, they stay at zero and empty, since the ref variables are reset
                 // for each line.
                 rate = 0;
                 rateType = string.Empty;
                 price = 0;
-                LoadHeaderValues(BeepPlayer.ToString2(src[StringTable.GetString2(-1717148736)]), ref rate, ref rateType, ref price);
+                LoadHeaderValues(BeepPlayer.ToText(src[StringTable.GetString2(-1717148736)]), ref rate, ref rateType, ref price);
                 row[StringTable.GetString2(-1716559870)] = rate;
                 row[StringTable.GetString2(-1716559853)] = rateType;
                 row[StringTable.GetString2(-1716704870)] = price;
                 row[StringTable.GetString2(-1717126622)] = BeepPlayer.ToDecimal2(src[StringTable.GetString2(-1717126622)]);
                 // Both columns are filled from the same source value, so they start out equal.
                 row[StringTable.GetString2(-1717126639)] = BeepPlayer.ToDecimal2(src[StringTable.GetString2(-1717126622)]);
-                row[StringTable.GetString2(-1716543027)] = calculator.ComputeDeduction(BeepPlayer.ToDecimal2(src[StringTable.GetString2(-1716738430)]), BeepPlayer.ToDecimal2(src[StringTable.GetString2(-1716697616)]), BeepPlayer.ToString2(src[StringTable.GetString2(-1716606390)]));
+                row[StringTable.GetString2(-1716543027)] = calculator.ComputeDeduction(BeepPlayer.ToDecimal2(src[StringTable.GetString2(-1716738430)]), BeepPlayer.ToDecimal2(src[StringTable.GetString2(-1716697616)]), BeepPlayer.ToText(src[StringTable.GetString2(-1716606390)]));
                 row[StringTable.GetString2(-1717063462)] = BeepPlayer.ToDecimal2(src[StringTable.GetString2(-1717063462)]);
                 row[StringTable.GetString2(-1716553971)] = BeepPlayer.ToDateValue(src[StringTable.GetString2(-1716553971)]);
-                row[StringTable.GetString2(-1716605652)] = BeepPlayer.ToString2(src[StringTable.GetString2(-1716605652)]);
-                row[StringTable.GetString2(-1716554711)] = BeepPlayer.ToString2(src[StringTable.GetString2(-1716606390)]);
+                row[StringTable.GetString2(-1716605652)] = BeepPlayer.ToText(src[StringTable.GetString2(-1716605652)]);
+                row[StringTable.GetString2(-1716554711)] = BeepPlayer.ToText(src[StringTable.GetString2(-1716606390)]);
                 row[StringTable.GetString2(-1717063480)] = BeepPlayer.ToDecimal2(src[StringTable.GetString2(-1716697616)]);
                 lineTable.Rows.Add(row);
                 if (lineNumber > lineCounter) {
@@ -617,7 +617,7 @@ public sealed partial class BillingForm2 : XtraForm
         }
         DataRow row = table.Rows[0];
         rate = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778572)]);
-        rateType = BeepPlayer.ToString2(row[StringTable.GetString2(-1716729196)]);
+        rateType = BeepPlayer.ToText(row[StringTable.GetString2(-1716729196)]);
         price = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729315)]);
     }
     #endregion

@@ -12,20 +12,20 @@ public sealed partial class BillingForm2 : DevExpress.XtraEditors.XtraForm {
         BuildDetailTable();
         if (result != null) {
             for (int i = 0; i < result.Rows.Count; i++) {
-                string lineKey = BeepPlayer.aoys(result.Rows[i][StringTable.GetString2(-1717147871)]);
+                string lineKey = BeepPlayer.ToText(result.Rows[i][StringTable.GetString2(-1717147871)]);
                 // A line is added only if its key is not already present in itemsTable. A return
                 // of -1 means no match. Lines already loaded as items are therefore not
                 // duplicated.
-                if (BeepPlayer.aioy(itemsTable, StringTable.GetString2(-1717147871), lineKey) == -1) {
+                if (BeepPlayer.FindRowIndex(itemsTable, StringTable.GetString2(-1717147871), lineKey) == -1) {
                     System.Data.DataRow row = detailTable.NewRow();
-                    row[StringTable.GetString2(-1716777419)] = BeepPlayer.aoys(result.Rows[i][StringTable.GetString2(-1716777419)]);
-                    row[StringTable.GetString2(-1717070208)] = BeepPlayer.aoys(result.Rows[i][StringTable.GetString2(-1717024415)]);
-                    row[StringTable.GetString2(-1717070210)] = BeepPlayer.aoys(result.Rows[i][StringTable.GetString2(-1716755260)]);
+                    row[StringTable.GetString2(-1716777419)] = BeepPlayer.ToText(result.Rows[i][StringTable.GetString2(-1716777419)]);
+                    row[StringTable.GetString2(-1717070208)] = BeepPlayer.ToText(result.Rows[i][StringTable.GetString2(-1717024415)]);
+                    row[StringTable.GetString2(-1717070210)] = BeepPlayer.ToText(result.Rows[i][StringTable.GetString2(-1716755260)]);
                     row[StringTable.GetString2(-1716737392)] = StringTable.GetString2(-1716734090);
-                    row[StringTable.GetString2(-1716729436)] = BeepPlayer.aoys(result.Rows[i][StringTable.GetString2(-1716729436)]);
+                    row[StringTable.GetString2(-1716729436)] = BeepPlayer.ToText(result.Rows[i][StringTable.GetString2(-1716729436)]);
                     row[StringTable.GetString2(-1717147871)] = lineKey;
-                    row[StringTable.GetString2(-1716729579)] = BeepPlayer.aoys(result.Rows[i][StringTable.GetString2(-1716729579)]);
-                    row[StringTable.GetString2(-1717070225)] = BeepPlayer.aoys(result.Rows[i][StringTable.GetString2(-1716773040)]);
+                    row[StringTable.GetString2(-1716729579)] = BeepPlayer.ToText(result.Rows[i][StringTable.GetString2(-1716729579)]);
+                    row[StringTable.GetString2(-1717070225)] = BeepPlayer.ToText(result.Rows[i][StringTable.GetString2(-1716773040)]);
                     detailTable.Rows.Add(row);
                 }
             }
@@ -44,11 +44,11 @@ public sealed partial class BillingForm2 : DevExpress.XtraEditors.XtraForm {
         if (result != null) {
             for (int i = 0; i < result.Rows.Count; i++) {
                 System.Data.DataRow row = itemsTable.NewRow();
-                row[StringTable.GetString2(-1716777419)] = BeepPlayer.aoys(result.Rows[i][StringTable.GetString2(-1716777419)]);
-                row[StringTable.GetString2(-1717148736)] = BeepPlayer.aoys(result.Rows[i][StringTable.GetString2(-1717148736)]);
+                row[StringTable.GetString2(-1716777419)] = BeepPlayer.ToText(result.Rows[i][StringTable.GetString2(-1716777419)]);
+                row[StringTable.GetString2(-1717148736)] = BeepPlayer.ToText(result.Rows[i][StringTable.GetString2(-1717148736)]);
                 row[StringTable.GetString2(-1716737392)] = StringTable.GetString2(-1716734090);
-                row[StringTable.GetString2(-1716729436)] = BeepPlayer.aoys(result.Rows[i][StringTable.GetString2(-1716729436)]);
-                row[StringTable.GetString2(-1717147871)] = BeepPlayer.aoys(result.Rows[i][StringTable.GetString2(-1717147871)]);
+                row[StringTable.GetString2(-1716729436)] = BeepPlayer.ToText(result.Rows[i][StringTable.GetString2(-1716729436)]);
+                row[StringTable.GetString2(-1717147871)] = BeepPlayer.ToText(result.Rows[i][StringTable.GetString2(-1717147871)]);
                 row[StringTable.GetString2(-1716729579)] = BeepPlayer.ToDecimal2(result.Rows[i][StringTable.GetString2(-1716729579)]);
                 itemsTable.Rows.Add(row);
             }
@@ -66,18 +66,18 @@ public sealed partial class BillingForm2 : DevExpress.XtraEditors.XtraForm {
         if (result != null) {
             for (int i = 0; i < result.Rows.Count; i++) {
                 System.Data.DataRow row = detailTable2.NewRow();
-                row[StringTable.GetString2(-1716777419)] = BeepPlayer.aoys(result.Rows[i][StringTable.GetString2(-1716777419)]);
-                row[StringTable.GetString2(-1717117305)] = BeepPlayer.aoys(result.Rows[i][StringTable.GetString2(-1717117305)]);
+                row[StringTable.GetString2(-1716777419)] = BeepPlayer.ToText(result.Rows[i][StringTable.GetString2(-1716777419)]);
+                row[StringTable.GetString2(-1717117305)] = BeepPlayer.ToText(result.Rows[i][StringTable.GetString2(-1717117305)]);
                 row[StringTable.GetString2(-1716737392)] = StringTable.GetString2(-1716734090);
-                row[StringTable.GetString2(-1716606064)] = BeepPlayer.aoys(result.Rows[i][StringTable.GetString2(-1716606064)]);
-                row[StringTable.GetString2(-1716776633)] = BeepPlayer.aoys(result.Rows[i][StringTable.GetString2(-1717561954)]);
-                row[StringTable.GetString2(-1716729436)] = BeepPlayer.aoys(result.Rows[i][StringTable.GetString2(-1716729436)]);
-                row[StringTable.GetString2(-1716603617)] = BeepPlayer.aoys(result.Rows[i][StringTable.GetString2(-1716603617)]);
-                row[StringTable.GetString2(-1716748054)] = BeepPlayer.aoys(result.Rows[i][StringTable.GetString2(-1716748054)]);
+                row[StringTable.GetString2(-1716606064)] = BeepPlayer.ToText(result.Rows[i][StringTable.GetString2(-1716606064)]);
+                row[StringTable.GetString2(-1716776633)] = BeepPlayer.ToText(result.Rows[i][StringTable.GetString2(-1717561954)]);
+                row[StringTable.GetString2(-1716729436)] = BeepPlayer.ToText(result.Rows[i][StringTable.GetString2(-1716729436)]);
+                row[StringTable.GetString2(-1716603617)] = BeepPlayer.ToText(result.Rows[i][StringTable.GetString2(-1716603617)]);
+                row[StringTable.GetString2(-1716748054)] = BeepPlayer.ToText(result.Rows[i][StringTable.GetString2(-1716748054)]);
                 row[StringTable.GetString2(-1716760397)] = BeepPlayer.ToDecimal2(result.Rows[i][StringTable.GetString2(-1716760397)]);
-                row[StringTable.GetString2(-1716729448)] = BeepPlayer.aoys(result.Rows[i][StringTable.GetString2(-1716729448)]);
+                row[StringTable.GetString2(-1716729448)] = BeepPlayer.ToText(result.Rows[i][StringTable.GetString2(-1716729448)]);
                 row[StringTable.GetString2(-1717565932)] = BeepPlayer.ToDecimal2(result.Rows[i][StringTable.GetString2(-1717565932)]);
-                row[StringTable.GetString2(-1717565948)] = BeepPlayer.aoys(result.Rows[i][StringTable.GetString2(-1717565948)]);
+                row[StringTable.GetString2(-1717565948)] = BeepPlayer.ToText(result.Rows[i][StringTable.GetString2(-1717565948)]);
                 row[StringTable.GetString2(-1716729579)] = BeepPlayer.ToDecimal2(result.Rows[i][StringTable.GetString2(-1716729579)]);
                 row[StringTable.GetString2(-1716738430)] = BeepPlayer.ToDecimal2(result.Rows[i][StringTable.GetString2(-1716738430)]);
                 detailTable2.Rows.Add(row);
@@ -100,7 +100,7 @@ public sealed partial class BillingForm2 : DevExpress.XtraEditors.XtraForm {
         // result is not checked for null here, unlike the other loaders.
         foreach (System.Data.DataRow source in result.Rows) {
             payment = paymentTable.NewRow();
-            payment[StringTable.GetString2(-1717164534)] = BeepPlayer.aoys(source[StringTable.GetString2(-1717164534)]);
+            payment[StringTable.GetString2(-1717164534)] = BeepPlayer.ToText(source[StringTable.GetString2(-1717164534)]);
             payment[StringTable.GetString2(-1717165573)] = BeepPlayer.ToDecimal2(source[StringTable.GetString2(-1717071624)]);
             payment[StringTable.GetString2(-1717165591)] = BeepPlayer.ToDecimal2(source[StringTable.GetString2(-1717071624)]);
             totalAmount += BeepPlayer.ToDecimal2(source[StringTable.GetString2(-1717071624)]);
@@ -122,8 +122,8 @@ public sealed partial class BillingForm2 : DevExpress.XtraEditors.XtraForm {
         }
         foreach (System.Data.DataRow row in table.Rows) {
             row.BeginEdit();
-            itemCode = BeepPlayer.aoys(row[StringTable.GetString2(-1716729436)]);
-            unit = BeepPlayer.aoys(row[StringTable.GetString2(-1716729448)]);
+            itemCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]);
+            unit = BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]);
             quantity = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]);
             // customerLookUp.EditValue must be set here; ToString on a null value throws.
             price = calculator.GetPrice(itemCode, customerLookUp.EditValue.ToString(), unit, quantity, statusComboBox.Text, System.Convert.ToDecimal(amountEdit.EditValue));
@@ -166,9 +166,9 @@ public sealed partial class BillingForm2 : DevExpress.XtraEditors.XtraForm {
         }
         foreach (System.Data.DataRow row in table.Rows) {
             row.BeginEdit();
-            itemCode = BeepPlayer.aoys(row[StringTable.GetString2(-1716729436)]);
-            category = BeepPlayer.aoys(row[StringTable.GetString2(-1717148736)]);
-            rateUnit = BeepPlayer.aoys(row[StringTable.GetString2(-1716554711)]);
+            itemCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]);
+            category = BeepPlayer.ToText(row[StringTable.GetString2(-1717148736)]);
+            rateUnit = BeepPlayer.ToText(row[StringTable.GetString2(-1716554711)]);
             // Commission is computed only in this mode. The other two branches clear the rate,
             // commission and unit identically.
             if (modeCombo.Text.Equals(StringTable.GetString2(-1716946377))) {
@@ -213,7 +213,7 @@ public sealed partial class BillingForm2 : DevExpress.XtraEditors.XtraForm {
             }
             // Rows carrying the status set by BuildEntries keep it. Every other row is re-marked
             // as changed. Changing either status value breaks this distinction.
-            if (!BeepPlayer.aoys(row[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1716734726))) {
+            if (!BeepPlayer.ToText(row[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1716734726))) {
                 row[StringTable.GetString2(-1716737392)] = StringTable.GetString2(-1716734730);
             }
             row.EndEdit();
@@ -245,7 +245,7 @@ public sealed partial class BillingForm2 : DevExpress.XtraEditors.XtraForm {
             }
             return;
         }
-        BeepPlayer.aoye(0);
+        BeepPlayer.SetProgress(0);
         // A return of 2 from the balance history check aborts the save. This happens before the
         // confirmation prompt, so the user is not asked first.
         if (balanceService.LoadAndShowHistory(documentCode, interactive) == 2) {
@@ -264,13 +264,13 @@ public sealed partial class BillingForm2 : DevExpress.XtraEditors.XtraForm {
         // New documents have posted nothing yet, so there is nothing to reverse. Only the code is
         // registered, and the form returns to view mode.
         if (editMode == BeepPlayer.EditMode.New) {
-            BeepPlayer.aoye(50);
+            BeepPlayer.SetProgress(50);
             if (searchEdit.Text.Trim().ToUpper() != StringTable.GetString2(-1716760269)) {
                 codeRegistry.SaveValue(displayCode);
             }
             editMode = BeepPlayer.EditMode.View;
             ApplyFormMode();
-            BeepPlayer.aoye(100);
+            BeepPlayer.SetProgress(100);
             return;
         }
         if (editMode == BeepPlayer.EditMode.Edit || editMode == BeepPlayer.EditMode.Amend) {
@@ -281,7 +281,7 @@ public sealed partial class BillingForm2 : DevExpress.XtraEditors.XtraForm {
             string error = string.Empty;
             reversalFailed = false;
             query.BeginBatch();
-            BeepPlayer.aoye(30);
+            BeepPlayer.SetProgress(30);
             // The order matters: the report rows, code entries, calculator reversals, payments and
             // items are queued before the two table deletions. The deletions key on the same
             // document code that the earlier steps read.
@@ -292,13 +292,13 @@ public sealed partial class BillingForm2 : DevExpress.XtraEditors.XtraForm {
             calculator.RemoveEntries(documentCode, currentCode, ref query);
             calculator.RemoveDocumentEntries(documentCode, currentCode, ref query);
             PostLines(documentCode, ref query);
-            BeepPlayer.aoye(50);
+            BeepPlayer.SetProgress(50);
             PostItems(documentCode, ref query);
-            BeepPlayer.aoye(60);
+            BeepPlayer.SetProgress(60);
             query.BeginStatement(QueryBuilder2.QueryMode.Delete, pendingTitle);
             query.AddCondition(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), (object)documentCode, string.Empty);
             query.AddToBatch();
-            BeepPlayer.aoye(80);
+            BeepPlayer.SetProgress(80);
             query.BeginStatement(QueryBuilder2.QueryMode.Delete, commitSql);
             query.AddCondition(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), (object)documentCode, string.Empty);
             query.AddToBatch();
@@ -312,7 +312,7 @@ public sealed partial class BillingForm2 : DevExpress.XtraEditors.XtraForm {
             if (result == 0) {
                 // The audit entry is written only when the form is not read-only.
                 if (!isReadOnly) {
-                    EmptyMarker.wys(EmptyMarker.AuditAction.Delete, currentCode, StringTable.GetString2(-1717542574), string.Empty, documentCode, EmptyMarker.AuditSeverity.Warning, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.aioy(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.abnh, System.Windows.Forms.Application.ProductVersion, Notes);
+                    EmptyMarker.wys(EmptyMarker.AuditAction.Delete, currentCode, StringTable.GetString2(-1717542574), string.Empty, documentCode, EmptyMarker.AuditSeverity.Warning, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.abnh, System.Windows.Forms.Application.ProductVersion, Notes);
                 }
                 RefreshOpenForms();
                 if (searchEdit.Text.Trim().ToUpper() != StringTable.GetString2(-1716760269)) {
@@ -320,7 +320,7 @@ public sealed partial class BillingForm2 : DevExpress.XtraEditors.XtraForm {
                 }
                 editMode = BeepPlayer.EditMode.View;
                 ApplyFormMode();
-                BeepPlayer.aoye(100);
+                BeepPlayer.SetProgress(100);
                 return;
             }
             message = string.Format(StringTable.GetString2(-1717201973), displayCode);
@@ -342,7 +342,7 @@ public sealed partial class BillingForm2 : DevExpress.XtraEditors.XtraForm {
             return;
         }
         foreach (System.Data.DataRow payment in payments.Rows) {
-            accountCode = BeepPlayer.aoys(payment[StringTable.GetString2(-1717164534)]);
+            accountCode = BeepPlayer.ToText(payment[StringTable.GetString2(-1717164534)]);
             amount = BeepPlayer.ToDecimal2(payment[StringTable.GetString2(-1717071624)]);
             // Each payment is reversed by posting its amount negated. For example, a payment of
             // 120.00 is posted as -120.00 against the same account, in both the summary and the
@@ -373,25 +373,25 @@ public sealed partial class BillingForm2 : DevExpress.XtraEditors.XtraForm {
             return;
         }
         foreach (System.Data.DataRow line in lines.Rows) {
-            lineAccount = BeepPlayer.aoys(line[StringTable.GetString2(-1716732746)]);
+            lineAccount = BeepPlayer.ToText(line[StringTable.GetString2(-1716732746)]);
             // The configuration mode picks the posting scheme. Standard posts the account, stock
             // and value separately. Extended posts one combined entry using the net amount. Any
             // other mode posts nothing for the lines.
             if (Settings2.aiok == Settings2.ConfigMode.Standard) {
-                calculator.ReverseEntry(lineAccount, documentCode, BeepPlayer.aoys(line[StringTable.GetString2(-1717131932)]), BeepPlayer.aoys(line[StringTable.GetString2(-1716729135)]), ref query);
+                calculator.ReverseEntry(lineAccount, documentCode, BeepPlayer.ToText(line[StringTable.GetString2(-1717131932)]), BeepPlayer.ToText(line[StringTable.GetString2(-1716729135)]), ref query);
                 // Stock is reversed by passing the line quantity negated. For example, a line of 4
                 // units becomes -4.
-                calculator.QueueLineStock(BeepPlayer.aoys(line[StringTable.GetString2(-1717148736)]), BeepPlayer.aoys(line[StringTable.GetString2(-1717071077)]), BeepPlayer.aoys(line[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716760397)]) * decimal.MinusOne, BeepPlayer.aoys(line[StringTable.GetString2(-1716729448)]), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1717022916)]), ref query);
+                calculator.QueueLineStock(BeepPlayer.ToText(line[StringTable.GetString2(-1717148736)]), BeepPlayer.ToText(line[StringTable.GetString2(-1717071077)]), BeepPlayer.ToText(line[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716760397)]) * decimal.MinusOne, BeepPlayer.ToText(line[StringTable.GetString2(-1716729448)]), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1717022916)]), ref query);
                 // The line amount is negated here as well, so the stock and value postings stay
                 // symmetric.
-                calculator.QueueStockMovement(BeepPlayer.aoys(line[StringTable.GetString2(-1716729135)]), baseCurrency, BeepPlayer.aoys(line[StringTable.GetString2(-1716729196)]), decimal.MinusOne * BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716778572)]), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1717022916)]), BeepPlayer.aoys(line[StringTable.GetString2(-1716776633)]), false, ref query);
+                calculator.QueueStockMovement(BeepPlayer.ToText(line[StringTable.GetString2(-1716729135)]), baseCurrency, BeepPlayer.ToText(line[StringTable.GetString2(-1716729196)]), decimal.MinusOne * BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716778572)]), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1717022916)]), BeepPlayer.ToText(line[StringTable.GetString2(-1716776633)]), false, ref query);
             } else if (Settings2.aiok == Settings2.ConfigMode.Extended) {
                 // The net amount is the line amount minus what the calculator derives from it with
                 // the second value and the unit. For example, an amount of 200 and a derived
                 // deduction of 20 give 180.
-                decimal netAmount = BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716729315)]) - calculator.ApplyRate(BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716729315)]), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716553826)]), BeepPlayer.aoys(line[StringTable.GetString2(-1716606390)]));
-                string warehouse = BeepPlayer.aoys(line[StringTable.GetString2(-1717071077)]);
-                calculator.QueueAccountStock(warehouse, lineAccount, documentCode, currencyDisplayEdit.Text, BeepPlayer.aoys(line[StringTable.GetString2(-1716729135)]), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716778572)]), BeepPlayer.aoys(line[StringTable.GetString2(-1716729196)]), netAmount, BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716553792)]), ref query);
+                decimal netAmount = BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716729315)]) - calculator.ApplyRate(BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716729315)]), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716553826)]), BeepPlayer.ToText(line[StringTable.GetString2(-1716606390)]));
+                string warehouse = BeepPlayer.ToText(line[StringTable.GetString2(-1717071077)]);
+                calculator.QueueAccountStock(warehouse, lineAccount, documentCode, currencyDisplayEdit.Text, BeepPlayer.ToText(line[StringTable.GetString2(-1716729135)]), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716778572)]), BeepPlayer.ToText(line[StringTable.GetString2(-1716729196)]), netAmount, BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716553792)]), ref query);
             }
         }
     }
@@ -403,8 +403,8 @@ public sealed partial class BillingForm2 : DevExpress.XtraEditors.XtraForm {
         foreach (System.Data.DataRow source in productRepository.LoadRecordTable(documentCode).Rows) {
             string unit;
             decimal price;
-            string itemCode = BeepPlayer.aoys(source[StringTable.GetString2(-1716603617)]);
-            unit = BeepPlayer.aoys(source[StringTable.GetString2(-1716729448)]);
+            string itemCode = BeepPlayer.ToText(source[StringTable.GetString2(-1716603617)]);
+            unit = BeepPlayer.ToText(source[StringTable.GetString2(-1716729448)]);
             string customer = customerLookUp.EditValue.ToString();
             quantity = BeepPlayer.ToDecimal2(source[StringTable.GetString2(-1716760397)]);
             decimal amount = System.Convert.ToDecimal(amountEdit.EditValue);
@@ -418,15 +418,15 @@ public sealed partial class BillingForm2 : DevExpress.XtraEditors.XtraForm {
             string entryKey = StringTable.GetString2(-1716780676) + currencyDisplayEdit.Text + StringTable.GetString2(-1716780676) + documentCode + StringTable.GetString2(-1716780676) + System.DateTime.Now.Ticks.ToString() + StringTable.GetString2(-1716780676) + lineNumber.ToString();
             entry = detailTable2.NewRow();
             entry[StringTable.GetString2(-1716729436)] = documentCode;
-            entry[StringTable.GetString2(-1716606064)] = BeepPlayer.aoys(source[StringTable.GetString2(-1716606064)]);
-            entry[StringTable.GetString2(-1716776633)] = BeepPlayer.aoys(source[StringTable.GetString2(-1717561954)]);
+            entry[StringTable.GetString2(-1716606064)] = BeepPlayer.ToText(source[StringTable.GetString2(-1716606064)]);
+            entry[StringTable.GetString2(-1716776633)] = BeepPlayer.ToText(source[StringTable.GetString2(-1717561954)]);
             // This status marks the row as newly built. RecalculateDerivedAmounts preserves it,
             // and OnDeleteRowClick skips the adjustment for it.
             entry[StringTable.GetString2(-1716737392)] = StringTable.GetString2(-1716734726);
             entry[StringTable.GetString2(-1716777419)] = entryKey;
             entry[StringTable.GetString2(-1717117305)] = batchCode;
-            entry[StringTable.GetString2(-1716603617)] = BeepPlayer.aoys(source[StringTable.GetString2(-1716603617)]);
-            entry[StringTable.GetString2(-1716748054)] = BeepPlayer.aoys(source[StringTable.GetString2(-1716748054)]);
+            entry[StringTable.GetString2(-1716603617)] = BeepPlayer.ToText(source[StringTable.GetString2(-1716603617)]);
+            entry[StringTable.GetString2(-1716748054)] = BeepPlayer.ToText(source[StringTable.GetString2(-1716748054)]);
             entry[StringTable.GetString2(-1716760397)] = quantity;
             entry[StringTable.GetString2(-1716729448)] = unit;
             entry[StringTable.GetString2(-1716729579)] = price;
@@ -437,10 +437,10 @@ public sealed partial class BillingForm2 : DevExpress.XtraEditors.XtraForm {
     }
 
     private void RunBuildEntries(object sender, System.EventArgs e) {
-        BeepPlayer.aoyf();
+        BeepPlayer.BeginWait();
         string message = string.Empty;
         SaveRecord(true, out message);
-        BeepPlayer.aioz();
+        BeepPlayer.EndWait();
     }
 
     private void NewDocument(object sender, System.EventArgs e) {
@@ -460,9 +460,9 @@ public sealed partial class BillingForm2 : DevExpress.XtraEditors.XtraForm {
     }
 
     private void OnSaveClick(object sender, System.EventArgs e) {
-        BeepPlayer.aoyf();
+        BeepPlayer.BeginWait();
         SaveDocument(true);
-        BeepPlayer.aioz();
+        BeepPlayer.EndWait();
     }
 
     private void OnCloseClick(object sender, System.EventArgs e) {
@@ -527,7 +527,7 @@ public sealed partial class BillingForm2 : DevExpress.XtraEditors.XtraForm {
             // The matching rows in itemsTable are removed by line key, so the item list stays in
             // step with the grid.
             DataValidationHelpers.DeleteRowsWithValueAlt(itemsTable, lineKey);
-            BeepPlayer.aoyk((System.Data.DataTable)gridControl.DataSource);
+            BeepPlayer.RenumberRows((System.Data.DataTable)gridControl.DataSource);
             CalculateSummary();
         }
     }

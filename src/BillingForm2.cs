@@ -345,33 +345,33 @@ public sealed partial class BillingForm2 : XtraForm {
         memoEdit.BorderStyle = BorderStyles.NoBorder;
         // The styling helpers run after the reset and load so they apply to the controls in their
         // final state for this pass.
-        BeepPlayer.aiox(topPanel);
-        BeepPlayer.aiox(removeLineButton);
-        BeepPlayer.aiox(deleteButton);
-        BeepPlayer.aiox(refreshButton);
-        BeepPlayer.aiox(editLineButton);
-        BeepPlayer.aiox(printButton);
-        BeepPlayer.aioy(gridView);
-        BeepPlayer.aipd(dateColumn);
-        BeepPlayer.aipd(itemCodeColumn);
-        BeepPlayer.aipd(allowEditColumn);
-        BeepPlayer.aipd(quantityColumn);
-        BeepPlayer.aipd(codeColumn);
-        BeepPlayer.aipd(firstGridColumn);
-        BeepPlayer.aipd(lineNoColumn);
-        BeepPlayer.aipd(amountColumn);
-        BeepPlayer.aipd(locationColumn);
-        BeepPlayer.aipd(regionColumn);
-        BeepPlayer.aipd(statusColumn);
-        BeepPlayer.aipd(taxColumn);
-        BeepPlayer.aipd(discountColumn);
-        BeepPlayer.aipd(unitColumn);
-        BeepPlayer.aipd(batchColumn);
-        BeepPlayer.aipd(expiryColumn);
-        BeepPlayer.aipd(totalColumn);
-        BeepPlayer.aipd(extraColumn);
-        BeepPlayer.aipd(dueDateColumn);
-        BeepPlayer.aipd(createdColumn);
+        BeepPlayer.ApplyStyle(topPanel);
+        BeepPlayer.ApplyStyle(removeLineButton);
+        BeepPlayer.ApplyStyle(deleteButton);
+        BeepPlayer.ApplyStyle(refreshButton);
+        BeepPlayer.ApplyStyle(editLineButton);
+        BeepPlayer.ApplyStyle(printButton);
+        BeepPlayer.ApplyStyle(gridView);
+        BeepPlayer.ApplyStyle(dateColumn);
+        BeepPlayer.ApplyStyle(itemCodeColumn);
+        BeepPlayer.ApplyStyle(allowEditColumn);
+        BeepPlayer.ApplyStyle(quantityColumn);
+        BeepPlayer.ApplyStyle(codeColumn);
+        BeepPlayer.ApplyStyle(firstGridColumn);
+        BeepPlayer.ApplyStyle(lineNoColumn);
+        BeepPlayer.ApplyStyle(amountColumn);
+        BeepPlayer.ApplyStyle(locationColumn);
+        BeepPlayer.ApplyStyle(regionColumn);
+        BeepPlayer.ApplyStyle(statusColumn);
+        BeepPlayer.ApplyStyle(taxColumn);
+        BeepPlayer.ApplyStyle(discountColumn);
+        BeepPlayer.ApplyStyle(unitColumn);
+        BeepPlayer.ApplyStyle(batchColumn);
+        BeepPlayer.ApplyStyle(expiryColumn);
+        BeepPlayer.ApplyStyle(totalColumn);
+        BeepPlayer.ApplyStyle(extraColumn);
+        BeepPlayer.ApplyStyle(dueDateColumn);
+        BeepPlayer.ApplyStyle(createdColumn);
     }
 
     /// <summary>
@@ -514,7 +514,7 @@ public sealed partial class BillingForm2 : XtraForm {
                 actionButton.Enabled = false;
                 lotButton.Enabled = false;
                 refreshButton.Image = Resources.refresh_16;
-                BeepPlayer.aiox(this, 1, StringTable.GetString2(-1717542370), StringTable.GetString2(-1717542389), string.Empty);
+                BeepPlayer.SetFormCaption(this, 1, StringTable.GetString2(-1717542370), StringTable.GetString2(-1717542389), string.Empty);
                 refreshButton.Text = StringTable.GetString2(-1716773378);
                 ApplyEditState(false);
                 break;
@@ -526,7 +526,7 @@ public sealed partial class BillingForm2 : XtraForm {
                 // disables delete.
                 deleteButton.Enabled = true;
                 refreshButton.Image = Resources.delete;
-                BeepPlayer.aiox(this, 2, StringTable.GetString2(-1717539346), StringTable.GetString2(-1717542389), currentGroup);
+                BeepPlayer.SetFormCaption(this, 2, StringTable.GetString2(-1717539346), StringTable.GetString2(-1717542389), currentGroup);
                 refreshButton.Text = StringTable.GetString2(-1716765309);
                 break;
             case BeepPlayer.EditMode.Void:
@@ -535,7 +535,7 @@ public sealed partial class BillingForm2 : XtraForm {
                 refreshButton.Enabled = true;
                 deleteButton.Enabled = false;
                 refreshButton.Image = Resources.delete;
-                BeepPlayer.aiox(this, 2, StringTable.GetString2(-1717539346), StringTable.GetString2(-1717542389), currentGroup);
+                BeepPlayer.SetFormCaption(this, 2, StringTable.GetString2(-1717539346), StringTable.GetString2(-1717542389), currentGroup);
                 refreshButton.Text = StringTable.GetString2(-1716765309);
                 break;
             // Transaction change locks most actions and runs a full reset here, so every control
@@ -548,11 +548,11 @@ public sealed partial class BillingForm2 : XtraForm {
                 actionButton.Enabled = false;
                 lotButton.Enabled = false;
                 refreshButton.Image = Resources.refresh_16;
-                BeepPlayer.aiox(this, 1, StringTable.GetString2(-1717542370), StringTable.GetString2(-1717542389), string.Empty);
+                BeepPlayer.SetFormCaption(this, 1, StringTable.GetString2(-1717542370), StringTable.GetString2(-1717542389), string.Empty);
                 ResetFields();
                 refreshButton.Text = StringTable.GetString2(-1716773378);
                 ApplyEditState(true);
-                BeepPlayer.aioz(DataValidationHelpers.StringText19);
+                BeepPlayer.SetStatusText(DataValidationHelpers.StringText19);
                 break;
             default:
                 break;
@@ -654,7 +654,7 @@ public sealed partial class BillingForm2 : XtraForm {
         defaultStatus = StringTable.GetString2(-1716772351);
         fixedPrice = string.Empty;
         pendingAmount = new decimal(0);
-        BeepPlayer.aioz(DataValidationHelpers.EmptyString);
+        BeepPlayer.SetStatusText(DataValidationHelpers.EmptyString);
         // The lookups and combos are filled before the tables are built. paymentComboBox must be
         // filled before its text is copied into baseCurrency below.
         auditLogger.FillByteMapCombo(statusComboBox);
@@ -684,44 +684,44 @@ public sealed partial class BillingForm2 : XtraForm {
 
         // Editor and column styling comes after the values are reset. The mode-dependent date
         // styling follows it.
-        BeepPlayer.aiox(grossEdit, true);
-        BeepPlayer.aiox(changeEdit, true);
-        BeepPlayer.aiox(barcodeEdit, true);
-        BeepPlayer.aiox(paidEdit, true);
-        BeepPlayer.aipb(amountEdit);
-        BeepPlayer.aioy(baseEdit);
-        BeepPlayer.aiox(deductionEdit, true);
-        BeepPlayer.aioz(discountEdit);
-        BeepPlayer.aiox(extraEdit, true);
-        BeepPlayer.aioy(reasonEdit, true);
-        BeepPlayer.aiox(balanceEdit, true);
-        BeepPlayer.aiox(adjustmentEdit, true);
-        BeepPlayer.aioy(amountEditor);
-        BeepPlayer.aioz(priceEditor);
-        BeepPlayer.aioy(quantityEditor);
-        BeepPlayer.aipa(percentEditor);
-        BeepPlayer.aipa(batchEditor);
-        BeepPlayer.aipa(expiryEditor);
-        BeepPlayer.aipa(lotEditor);
-        BeepPlayer.aipb(dateEditor);
-        BeepPlayer.aipc(codeColumn);
-        BeepPlayer.aipc(firstGridColumn);
-        BeepPlayer.aipc(lineNoColumn);
-        BeepPlayer.aipa(taxColumn);
-        BeepPlayer.aioz(discountColumn);
-        BeepPlayer.aioz(unitColumn);
-        BeepPlayer.aioz(batchColumn);
-        BeepPlayer.aioz(expiryColumn);
-        BeepPlayer.aipa(totalColumn);
-        BeepPlayer.aipb(extraColumn);
+        BeepPlayer.FormatAmount(grossEdit, true);
+        BeepPlayer.FormatAmount(changeEdit, true);
+        BeepPlayer.FormatAmount(barcodeEdit, true);
+        BeepPlayer.FormatAmount(paidEdit, true);
+        BeepPlayer.FormatQuantity(amountEdit);
+        BeepPlayer.ApplyStyle(baseEdit);
+        BeepPlayer.FormatAmount(deductionEdit, true);
+        BeepPlayer.ApplyStyle(discountEdit);
+        BeepPlayer.FormatAmount(extraEdit, true);
+        BeepPlayer.FormatAmount(reasonEdit, true);
+        BeepPlayer.FormatAmount(balanceEdit, true);
+        BeepPlayer.FormatAmount(adjustmentEdit, true);
+        BeepPlayer.ApplyStyle(amountEditor);
+        BeepPlayer.ApplyStyle(priceEditor);
+        BeepPlayer.ApplyStyle(quantityEditor);
+        BeepPlayer.FormatRateEdit(percentEditor);
+        BeepPlayer.FormatRateEdit(batchEditor);
+        BeepPlayer.FormatRateEdit(expiryEditor);
+        BeepPlayer.FormatRateEdit(lotEditor);
+        BeepPlayer.FormatQuantity(dateEditor);
+        BeepPlayer.FormatAmount(codeColumn);
+        BeepPlayer.FormatAmount(firstGridColumn);
+        BeepPlayer.FormatAmount(lineNoColumn);
+        BeepPlayer.FormatRateEdit(taxColumn);
+        BeepPlayer.ApplyStyle(discountColumn);
+        BeepPlayer.ApplyStyle(unitColumn);
+        BeepPlayer.ApplyStyle(batchColumn);
+        BeepPlayer.ApplyStyle(expiryColumn);
+        BeepPlayer.FormatRateEdit(totalColumn);
+        BeepPlayer.FormatQuantity(extraColumn);
 
         // Only new documents get the editable date style. Every other mode gets the other style,
         // which a later reset then reads back through the read-only check above.
         if (editMode == BeepPlayer.EditMode.Baru) {
-            BeepPlayer.aioy(dateEdit);
+            BeepPlayer.ApplyStyle(dateEdit);
         }
         else {
-            BeepPlayer.aiox(dateEdit);
+            BeepPlayer.ApplyStyle(dateEdit);
         }
         allowEditColumn.OptionsColumn.AllowEdit = true;
 

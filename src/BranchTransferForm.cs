@@ -110,7 +110,7 @@ public sealed class BranchTransferForm: XtraForm
     }
 
     // These calls register the grid columns. The last argument gives each column's position.
-    BeepPlayer.aiox(viewResult,
+    BeepPlayer.AddGridColumn(viewResult,
           StringTable.GetString2(-1716756053),
           StringTable.GetString2(-1716773040),
           StringTable.GetString2(-1716773040),
@@ -120,7 +120,7 @@ public sealed class BranchTransferForm: XtraForm
           true,
           0);
 
-    BeepPlayer.aiox(viewResult,
+    BeepPlayer.AddGridColumn(viewResult,
       StringTable.GetString2(-1716756087),
       StringTable.GetString2(-1716777468),
       StringTable.GetString2(-1716777468),
@@ -130,7 +130,7 @@ public sealed class BranchTransferForm: XtraForm
           true,
           1);
 
-    BeepPlayer.aiox(viewResult,
+    BeepPlayer.AddGridColumn(viewResult,
           StringTable.GetString2(-1716776633),
           StringTable.GetString2(-1716755260),
           StringTable.GetString2(-1716755260),
@@ -140,7 +140,7 @@ public sealed class BranchTransferForm: XtraForm
           true,
           3);
 
-    BeepPlayer.aiox(viewResult,
+    BeepPlayer.AddGridColumn(viewResult,
           StringTable.GetString2(-1717064570),
           StringTable.GetString2(-1717064565),
           StringTable.GetString2(-1717064565),
@@ -150,7 +150,7 @@ public sealed class BranchTransferForm: XtraForm
           true,
           4);
 
-    BeepPlayer.aiox(viewResult,
+    BeepPlayer.AddGridColumn(viewResult,
           StringTable.GetString2(-1717064582),
           StringTable.GetString2(-1717064595),
           StringTable.GetString2(-1717064595),
@@ -160,7 +160,7 @@ public sealed class BranchTransferForm: XtraForm
           true,
           5);
 
-    BeepPlayer.aiox(viewResult,
+    BeepPlayer.AddGridColumn(viewResult,
           StringTable.GetString2(-1716756119),
           StringTable.GetString2(-1716778506),
           StringTable.GetString2(-1716778506),
@@ -364,7 +364,7 @@ public sealed class BranchTransferForm: XtraForm
     string value = sqlite.GetSingleValue(StringTable.GetString2(-1717082210));
     sqlite.CloseConnection();
 
-    BeepPlayer.aiox(value);
+    BeepPlayer.ToDateValue(value);
   }
 
   private void sbSelectAll_Click_1(object sender, EventArgs e)

@@ -184,8 +184,8 @@ internal sealed class CacheSynchronizer
         // ReadOnlyEntries or WriteEntries.
         while (reader.Read())
         {
-            string kind = BeepPlayer.aoys(reader.GetString(3));
-            bool flag = BeepPlayer.aoyy(reader.GetBoolean(2));
+            string kind = BeepPlayer.ToText(reader.GetString(3));
+            bool flag = BeepPlayer.ToBool(reader.GetBoolean(2));
             if (kind.Equals(StringTable.GetString2(-1716767675)))
             {
                 type.Add(BeepPlayer.aioy(reader.GetString(0)), BeepPlayer.aioy(reader.GetString(1)));
@@ -202,11 +202,11 @@ internal sealed class CacheSynchronizer
             {
                 flagged.Add(BeepPlayer.aioy(reader.GetString(0)), BeepPlayer.aioy(reader.GetString(1)));
             }
-            if (BeepPlayer.aoys(reader.GetString(4)).Equals(StringTable.GetString2(-1716766755)))
+            if (BeepPlayer.ToText(reader.GetString(4)).Equals(StringTable.GetString2(-1716766755)))
             {
                 readOnly.Add(BeepPlayer.aioy(reader.GetString(0)), BeepPlayer.aioy(reader.GetString(1)));
             }
-            if (BeepPlayer.aoys(reader.GetString(4)).Equals(StringTable.GetString2(-1716767731)))
+            if (BeepPlayer.ToText(reader.GetString(4)).Equals(StringTable.GetString2(-1716767731)))
             {
                 write.Add(BeepPlayer.aioy(reader.GetString(0)), BeepPlayer.aioy(reader.GetString(1)));
             }

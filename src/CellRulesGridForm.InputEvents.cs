@@ -170,7 +170,7 @@ public sealed partial class CellRulesGridForm : XtraForm
 			comment = pendingValues.GetComment();
 			notes = pendingValues.GetNotes();
 			pendingValues.ResetValues();
-			lineCount = BeepPlayer.aoyj(itemsTable);
+			lineCount = BeepPlayer.GetRowCount(itemsTable);
 			// Stays 1 only when a conversion throws. A throw on quantity also skips the line
 			// number, so lineNo stays -1 and the row is handled as new.
 			decimal quantity = 1m;
@@ -362,7 +362,7 @@ public sealed partial class CellRulesGridForm : XtraForm
 		// the table is empty.
 		foreach (DataRow dataRow in historyTable.Rows)
 		{
-			if (BeepPlayer.aoys(dataRow[StringTable.GetString2(-1717117305)]).Equals(key))
+			if (BeepPlayer.ToText(dataRow[StringTable.GetString2(-1717117305)]).Equals(key))
 			{
 				total += BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716738430)]);
 			}
@@ -524,13 +524,13 @@ public sealed partial class CellRulesGridForm : XtraForm
 		// takes the else branch.
 		foreach (DataRow dataRow in dataTable.Rows)
 		{
-			text2 = BeepPlayer.aoys(dataRow[StringTable.GetString2(-1716755260)]);
+			text2 = BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716755260)]);
 		}
 		// A document in this status skips the balance check and the save prompt.
 		if (text2.Equals(LocaleAliasTable.AliasGroup01Secondary))
 		{
 			auditLogger.SaveAuditEntry(refNo, auditModule, false, string.Empty, string.Empty);
-			BeepPlayer.aioz(DataValidationHelpers.EmptyString);
+			BeepPlayer.SetStatusText(DataValidationHelpers.EmptyString);
 		}
 		else
 		{
@@ -565,7 +565,7 @@ public sealed partial class CellRulesGridForm : XtraForm
 				}
 			}
 			auditLogger.SaveAuditEntry(refNo, auditModule, false, string.Empty, string.Empty);
-			BeepPlayer.aioz(DataValidationHelpers.EmptyString);
+			BeepPlayer.SetStatusText(DataValidationHelpers.EmptyString);
 		}
 	}
 
@@ -706,73 +706,73 @@ public sealed partial class CellRulesGridForm : XtraForm
 
 	private void ShowCodeHint(object sender, EventArgs e)
 	{
-		BeepPlayer.aioz(DataValidationHelpers.StringText21);
+		BeepPlayer.SetStatusText(DataValidationHelpers.StringText21);
 	}
 
 	private void ShowDateHint(object sender, EventArgs e)
 	{
-		BeepPlayer.aioz(DataValidationHelpers.StringText22);
+		BeepPlayer.SetStatusText(DataValidationHelpers.StringText22);
 	}
 
 	private void OnGridEnter(object sender, EventArgs e)
 	{
 		KeyPreview = false;
-		BeepPlayer.aioz(DataValidationHelpers.StringText33);
+		BeepPlayer.SetStatusText(DataValidationHelpers.StringText33);
 	}
 
 	private void ShowRemarkHint(object sender, EventArgs e)
 	{
-		BeepPlayer.aioz(DataValidationHelpers.StringText41);
+		BeepPlayer.SetStatusText(DataValidationHelpers.StringText41);
 	}
 
 	private void ShowButtonHint1(object sender, EventArgs e)
 	{
-		BeepPlayer.aioz(DataValidationHelpers.StringText51);
+		BeepPlayer.SetStatusText(DataValidationHelpers.StringText51);
 	}
 
 	private void ShowButtonHint2(object sender, EventArgs e)
 	{
-		BeepPlayer.aioz(DataValidationHelpers.StringText51);
+		BeepPlayer.SetStatusText(DataValidationHelpers.StringText51);
 	}
 
 	private void ShowButtonHint3(object sender, EventArgs e)
 	{
-		BeepPlayer.aioz(DataValidationHelpers.StringText51);
+		BeepPlayer.SetStatusText(DataValidationHelpers.StringText51);
 	}
 
 	private void ShowButtonHint4(object sender, EventArgs e)
 	{
-		BeepPlayer.aioz(DataValidationHelpers.StringText51);
+		BeepPlayer.SetStatusText(DataValidationHelpers.StringText51);
 	}
 
 	private void ClearHint1(object sender, EventArgs e)
 	{
-		BeepPlayer.aioz(string.Empty);
+		BeepPlayer.SetStatusText(string.Empty);
 	}
 
 	private void ClearHint2(object sender, EventArgs e)
 	{
-		BeepPlayer.aioz(string.Empty);
+		BeepPlayer.SetStatusText(string.Empty);
 	}
 
 	private void ClearHint3(object sender, EventArgs e)
 	{
-		BeepPlayer.aioz(string.Empty);
+		BeepPlayer.SetStatusText(string.Empty);
 	}
 
 	private void ClearHint4(object sender, EventArgs e)
 	{
-		BeepPlayer.aioz(string.Empty);
+		BeepPlayer.SetStatusText(string.Empty);
 	}
 
 	private void ClearHint5(object sender, EventArgs e)
 	{
-		BeepPlayer.aioz(string.Empty);
+		BeepPlayer.SetStatusText(string.Empty);
 	}
 
 	private void ShowRemarkHint2(object sender, EventArgs e)
 	{
-		BeepPlayer.aioz(DataValidationHelpers.StringText41);
+		BeepPlayer.SetStatusText(DataValidationHelpers.StringText41);
 	}
 
 	private void OnRowDeleted(object sender, RowObjectEventArgs e)
@@ -837,7 +837,7 @@ public sealed partial class CellRulesGridForm : XtraForm
 		// query's return code is not checked.
 		foreach (DataRow dataRow in dataTable.Rows)
 		{
-			result = BeepPlayer.aoys(dataRow[StringTable.GetString2(-1716755260)]);
+			result = BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716755260)]);
 		}
 		return result;
 	}
@@ -886,7 +886,7 @@ public sealed partial class CellRulesGridForm : XtraForm
 		}
 		foreach (DataRow dataRow in dataTable.Rows)
 		{
-			string account = BeepPlayer.aoys(dataRow[StringTable.GetString2(-1716989897)]);
+			string account = BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716989897)]);
 			// Only the first two line types are posted. Rows of the other types are read but
 			// produce no ledger lines.
 			if (lineType.Equals(StringTable.GetString2(-1716753187)) || lineType.Equals(StringTable.GetString2(-1716777189)))

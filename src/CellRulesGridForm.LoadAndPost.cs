@@ -51,10 +51,10 @@ public sealed partial class CellRulesGridForm : XtraForm
         {
             // Reset for each row so a value from the previous row never leaks into this one.
             expected = 0;
-            accountCode = BeepPlayer.aoys(row[StringTable.GetString2(-1716777419)]);
-            expected = BeepPlayer.aoyv(row[StringTable.GetString2(-1716760397)]);
-            itemName = BeepPlayer.aoys(row[StringTable.GetString2(-1716729436)]);
-            BeepPlayer.aoys(row[StringTable.GetString2(-1716729448)]);
+            accountCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716777419)]);
+            expected = BeepPlayer.ToInt(row[StringTable.GetString2(-1716760397)]);
+            itemName = BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]);
+            BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]);
             factor = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717063462)]);
             // The factor is converted to int before multiplying. Convert.ToInt32 rounds half to
             // even, so a factor of 2.5 gives 2 and 3.5 gives 4. For example, a quantity of 3 with
@@ -63,14 +63,14 @@ public sealed partial class CellRulesGridForm : XtraForm
             expected *= Convert.ToInt32(factor);
             // Only lines whose flag column equals this marker are checked. Other lines never count
             // as mismatches.
-            if (BeepPlayer.aoys(row[StringTable.GetString2(-1716606064)]).Equals(StringTable.GetString2(-1716767659)))
+            if (BeepPlayer.ToText(row[StringTable.GetString2(-1716606064)]).Equals(StringTable.GetString2(-1716767659)))
             {
                 // Counts the rows in pendingTable that share this line's code. That count must equal the
                 // scaled quantity.
                 actual = CountRowsWithAccount(accountCode);
                 if (expected != actual)
                 {
-                    message = message + StringTable.GetString2(-1716988913) + itemName + StringTable.GetString2(-1716771662) + BeepPlayer.aoys(row[StringTable.GetString2(-1716748054)]) + StringTable.GetString2(-1717061262);
+                    message = message + StringTable.GetString2(-1716988913) + itemName + StringTable.GetString2(-1716771662) + BeepPlayer.ToText(row[StringTable.GetString2(-1716748054)]) + StringTable.GetString2(-1717061262);
                     mismatchCount++;
                 }
             }
@@ -115,7 +115,7 @@ public sealed partial class CellRulesGridForm : XtraForm
         int count = 0;
         foreach (object row in pendingTable.Rows)
         {
-            if (BeepPlayer.aoys(((DataRow)row)[StringTable.GetString2(-1716777419)]).Equals(accountCode))
+            if (BeepPlayer.ToText(((DataRow)row)[StringTable.GetString2(-1716777419)]).Equals(accountCode))
             {
                 count++;
             }
@@ -145,9 +145,9 @@ public sealed partial class CellRulesGridForm : XtraForm
         state = 0;
         foreach (DataRow row in table.Rows)
         {
-            string code = BeepPlayer.aoys(row[StringTable.GetString2(-1716777419)]);
-            string prefixedCode = prefix + BeepPlayer.aoys(row[StringTable.GetString2(-1716777419)]);
-            string status = BeepPlayer.aoys(row[StringTable.GetString2(-1716737392)]);
+            string code = BeepPlayer.ToText(row[StringTable.GetString2(-1716777419)]);
+            string prefixedCode = prefix + BeepPlayer.ToText(row[StringTable.GetString2(-1716777419)]);
+            string status = BeepPlayer.ToText(row[StringTable.GetString2(-1716737392)]);
             // A direct code match with any other status is skipped, and the scan goes on to later
             // rows. A duplicate code further down can therefore still decide the result.
             if (lineKey.Equals(code))
@@ -212,19 +212,19 @@ public sealed partial class CellRulesGridForm : XtraForm
         int lineNumber = 1;
         foreach (DataRow row in table.Rows)
         {
-            sourceCode = BeepPlayer.aoys(row[StringTable.GetString2(-1717519074)]);
-            sourceName = BeepPlayer.aoys(row[StringTable.GetString2(-1717519093)]);
-            BeepPlayer.aoys(row[StringTable.GetString2(-1716755260)]);
-            accountCode = BeepPlayer.aoys(row[StringTable.GetString2(-1716732746)]);
-            altAccountCode = BeepPlayer.aoys(row[StringTable.GetString2(-1717519108)]);
-            itemCode = BeepPlayer.aoys(row[StringTable.GetString2(-1716729135)]);
+            sourceCode = BeepPlayer.ToText(row[StringTable.GetString2(-1717519074)]);
+            sourceName = BeepPlayer.ToText(row[StringTable.GetString2(-1717519093)]);
+            BeepPlayer.ToText(row[StringTable.GetString2(-1716755260)]);
+            accountCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716732746)]);
+            altAccountCode = BeepPlayer.ToText(row[StringTable.GetString2(-1717519108)]);
+            itemCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]);
             quantity = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716709291)]);
             price = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716709309)]);
-            unit = BeepPlayer.aoys(row[StringTable.GetString2(-1716709326)]);
-            flag = BeepPlayer.aoys(row[StringTable.GetString2(-1716596438)]);
-            lineKey = BeepPlayer.aoys(row[StringTable.GetString2(-1716553858)]);
-            BeepPlayer.aoys(row[StringTable.GetString2(-1716755260)]);
-            BeepPlayer.aoys(row[StringTable.GetString2(-1716708561)]);
+            unit = BeepPlayer.ToText(row[StringTable.GetString2(-1716709326)]);
+            flag = BeepPlayer.ToText(row[StringTable.GetString2(-1716596438)]);
+            lineKey = BeepPlayer.ToText(row[StringTable.GetString2(-1716553858)]);
+            BeepPlayer.ToText(row[StringTable.GetString2(-1716755260)]);
+            BeepPlayer.ToText(row[StringTable.GetString2(-1716708561)]);
             // The unit conversion is fetched with a base of 1 and passed unchanged into each
             // posting below.
             conversion = amountCalculator.ConvertToBaseUnits(itemCode, unit, decimal.One, ref query);
@@ -311,11 +311,11 @@ public sealed partial class CellRulesGridForm : XtraForm
         }
         foreach (DataRow row in table.Rows)
         {
-            groupCode = BeepPlayer.aoys(row[StringTable.GetString2(-1717147871)]);
-            string firstCode = BeepPlayer.aoys(row[StringTable.GetString2(-1716777419)]);
-            string secondCode = BeepPlayer.aoys(row[StringTable.GetString2(-1717118314)]);
-            amountCalculator.RemovePosting(groupCode + StringTable.GetString2(-1716780676) + firstCode, BeepPlayer.aoys(row[StringTable.GetString2(-1716777434)]), BeepPlayer.aoys(row[StringTable.GetString2(-1716729436)]), ref query);
-            amountCalculator.RemovePosting(groupCode + StringTable.GetString2(-1716780676) + secondCode, BeepPlayer.aoys(row[StringTable.GetString2(-1716777434)]), BeepPlayer.aoys(row[StringTable.GetString2(-1716729436)]), ref query);
+            groupCode = BeepPlayer.ToText(row[StringTable.GetString2(-1717147871)]);
+            string firstCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716777419)]);
+            string secondCode = BeepPlayer.ToText(row[StringTable.GetString2(-1717118314)]);
+            amountCalculator.RemovePosting(groupCode + StringTable.GetString2(-1716780676) + firstCode, BeepPlayer.ToText(row[StringTable.GetString2(-1716777434)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]), ref query);
+            amountCalculator.RemovePosting(groupCode + StringTable.GetString2(-1716780676) + secondCode, BeepPlayer.ToText(row[StringTable.GetString2(-1716777434)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]), ref query);
         }
     }
 
@@ -335,8 +335,8 @@ public sealed partial class CellRulesGridForm : XtraForm
         // overwritten before they are used.
         foreach (DataRow pendingRow in pendingTable.Rows)
         {
-            groupCode = BeepPlayer.aoys(pendingRow[StringTable.GetString2(-1717147871)]);
-            status = BeepPlayer.aoys(pendingRow[StringTable.GetString2(-1716737392)]);
+            groupCode = BeepPlayer.ToText(pendingRow[StringTable.GetString2(-1717147871)]);
+            status = BeepPlayer.ToText(pendingRow[StringTable.GetString2(-1716737392)]);
         }
         string lineCode;
         string accountCode;
@@ -356,13 +356,13 @@ public sealed partial class CellRulesGridForm : XtraForm
         }
         foreach (DataRow existingRow in table.Rows)
         {
-            groupCode = BeepPlayer.aoys(existingRow[StringTable.GetString2(-1717147871)]);
-            lineCode = BeepPlayer.aoys(existingRow[StringTable.GetString2(-1716777419)]);
-            string itemCode = BeepPlayer.aoys(existingRow[StringTable.GetString2(-1716729135)]);
-            accountCode = BeepPlayer.aoys(existingRow[StringTable.GetString2(-1716773040)]);
+            groupCode = BeepPlayer.ToText(existingRow[StringTable.GetString2(-1717147871)]);
+            lineCode = BeepPlayer.ToText(existingRow[StringTable.GetString2(-1716777419)]);
+            string itemCode = BeepPlayer.ToText(existingRow[StringTable.GetString2(-1716729135)]);
+            accountCode = BeepPlayer.ToText(existingRow[StringTable.GetString2(-1716773040)]);
             // Existing ledger rows whose group no longer appears in pendingTable are queued for deletion
             // along with their dependent postings.
-            if (BeepPlayer.aioy(pendingTable, StringTable.GetString2(-1717147871), groupCode) == -1)
+            if (BeepPlayer.FindRowIndex(pendingTable, StringTable.GetString2(-1717147871), groupCode) == -1)
             {
                 query.BeginStatement(QueryBuilder2.QueryMode.hrz, StringTable.GetString2(-1717022796));
                 query.AddCondition(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), documentNo, StringTable.GetString2(-1716711917));
@@ -388,38 +388,38 @@ public sealed partial class CellRulesGridForm : XtraForm
         }
         foreach (DataRow row in pendingTable.Rows)
         {
-            groupCode = BeepPlayer.aoys(row[StringTable.GetString2(-1717147871)]);
-            status = BeepPlayer.aoys(row[StringTable.GetString2(-1716737392)]);
+            groupCode = BeepPlayer.ToText(row[StringTable.GetString2(-1717147871)]);
+            status = BeepPlayer.ToText(row[StringTable.GetString2(-1716737392)]);
             if (status.Equals(StringTable.GetString2(-1716734726)) || status.Equals(StringTable.GetString2(-1717131138)))
             {
                 if (status.Equals(StringTable.GetString2(-1716734726)))
                 {
                     // Rows in this status get a target code built from the document number plus
                     // the line code. Forced rows use the bare line code.
-                    targetCode = documentNo + BeepPlayer.aoys(row[StringTable.GetString2(-1716777419)]);
+                    targetCode = documentNo + BeepPlayer.ToText(row[StringTable.GetString2(-1716777419)]);
                 }
                 else if (status.Equals(StringTable.GetString2(-1717131138)))
                 {
-                    targetCode = BeepPlayer.aoys(row[StringTable.GetString2(-1716777419)]);
+                    targetCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716777419)]);
                 }
                 if (Settings2.aiok == Settings2.ConfigMode.asd)
                 {
-                    amountCalculator.QueueGroupPrice(groupCode, targetCode, documentNo, dateEdit.DateTime, formId, typeComboBox.EditValue.ToString(), BeepPlayer.aoys(row[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]), ref query);
+                    amountCalculator.QueueGroupPrice(groupCode, targetCode, documentNo, dateEdit.DateTime, formId, typeComboBox.EditValue.ToString(), BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]), ref query);
                 }
                 // For forced rows, the group's existing record is deleted before the new postings
                 // are queued, so the group is not duplicated.
                 if (isForced)
                 {
-                    groupCode = BeepPlayer.aoys(row[StringTable.GetString2(-1717147871)]);
+                    groupCode = BeepPlayer.ToText(row[StringTable.GetString2(-1717147871)]);
                     query.BeginStatement(QueryBuilder2.QueryMode.hrz, StringTable.GetString2(-1717022796));
                     query.AddCondition(StringTable.GetString2(-1717024382), StringTable.GetString2(-1716768230), groupCode, StringTable.GetString2(-1716768566));
                     query.AddToBatch();
                 }
-                amountCalculator.QueueItemLink(groupCode, BeepPlayer.aoys(row[StringTable.GetString2(-1716729436)]), targetCode, null, null, documentNo, formId, StringTable.GetString2(-1716767603), ref query);
-                amountCalculator.QueueSerialPrice(BeepPlayer.aoys(row[StringTable.GetString2(-1717147871)]), BeepPlayer.aoys(row[StringTable.GetString2(-1716729436)]), targetCode, documentNo, formId, Convert.ToString(categoryCombo.EditValue), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]), ref query);
+                amountCalculator.QueueItemLink(groupCode, BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]), targetCode, null, null, documentNo, formId, StringTable.GetString2(-1716767603), ref query);
+                amountCalculator.QueueSerialPrice(BeepPlayer.ToText(row[StringTable.GetString2(-1717147871)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]), targetCode, documentNo, formId, Convert.ToString(categoryCombo.EditValue), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]), ref query);
                 if (status.Equals(StringTable.GetString2(-1717131138)))
                 {
-                    amountCalculator.RemoveSerialEntry(targetCode, BeepPlayer.aoys(row[StringTable.GetString2(-1717147871)]), BeepPlayer.aoys(row[StringTable.GetString2(-1716729436)]), documentNo, ref query);
+                    amountCalculator.RemoveSerialEntry(targetCode, BeepPlayer.ToText(row[StringTable.GetString2(-1717147871)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]), documentNo, ref query);
                 }
             }
         }
@@ -442,27 +442,27 @@ public sealed partial class CellRulesGridForm : XtraForm
         // The audit entry is written even when the header query returns no rows.
         if (!skipAudit)
         {
-            auditLogger.SaveAuditEntry(documentNo, auditModule, true, BeepPlayer.aioy(), Bootstrapper.CurrentUser);
+            auditLogger.SaveAuditEntry(documentNo, auditModule, true, BeepPlayer.GetMachineName(), Bootstrapper.CurrentUser);
         }
         if (table != null && table.Rows.Count > 0)
         {
-            codeEdit.EditValue = BeepPlayer.aoys(table.Rows[0][StringTable.GetString2(-1716777434)]);
-            referenceEdit.EditValue = BeepPlayer.aoys(table.Rows[0][StringTable.GetString2(-1716760337)]);
-            typeComboBox.EditValue = BeepPlayer.aoys(table.Rows[0][StringTable.GetString2(-1717064565)]);
+            codeEdit.EditValue = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1716777434)]);
+            referenceEdit.EditValue = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1716760337)]);
+            typeComboBox.EditValue = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717064565)]);
             // The category is kept here as the value from load time. The posting code uses it
             // together with initialTypeText as the "before" values.
-            initialCategoryText = BeepPlayer.aoys(table.Rows[0][StringTable.GetString2(-1717064595)]);
-            categoryCombo.EditValue = BeepPlayer.aoys(table.Rows[0][StringTable.GetString2(-1717064595)]);
-            dateEdit.EditValue = BeepPlayer.aiox(table.Rows[0][StringTable.GetString2(-1716756087)]);
-            descriptionEdit.EditValue = BeepPlayer.aoys(table.Rows[0][StringTable.GetString2(-1716756119)]);
-            typeLookUp.EditValue = BeepPlayer.aoys(table.Rows[0][StringTable.GetString2(-1716741342)]);
+            initialCategoryText = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717064595)]);
+            categoryCombo.EditValue = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717064595)]);
+            dateEdit.EditValue = BeepPlayer.ToDateValue(table.Rows[0][StringTable.GetString2(-1716756087)]);
+            descriptionEdit.EditValue = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1716756119)]);
+            typeLookUp.EditValue = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1716741342)]);
             // The type and date from load time are saved so the edit path can detect that they
             // changed.
             initialTypeText = typeComboBox.Text;
             initialDate = dateEdit.DateTime;
             if (formId.Equals(LocaleAliasTable.ExtraAliasFallback))
             {
-                statusComboBox.EditValue = BeepPlayer.aoys(table.Rows[0][StringTable.GetString2(-1717521411)]);
+                statusComboBox.EditValue = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717521411)]);
             }
             // Load order matters: pending rows go into pendingTable before the items are built, and
             // ResetForm has already run, so the tables start fresh.
@@ -499,8 +499,8 @@ public sealed partial class CellRulesGridForm : XtraForm
                 // The line code is parsed to a number so rowCounter ends up holding the highest line
                 // number, which the next new line builds on. Convert.ToInt32 throws if the parsed
                 // value is not numeric.
-                lineNumber = Convert.ToInt32(BeepPlayer.aoyd(BeepPlayer.aoys(table.Rows[index][StringTable.GetString2(-1716777419)])));
-                newRow[StringTable.GetString2(-1716777419)] = BeepPlayer.aoys(table.Rows[index][StringTable.GetString2(-1716777419)]);
+                lineNumber = Convert.ToInt32(BeepPlayer.ExtractDigits(BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716777419)])));
+                newRow[StringTable.GetString2(-1716777419)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716777419)]);
                 // Outside batch mode, and in batch mode unless forced, rows start in the loaded
                 // status. Only forced batch mode marks them with the state-2 status that posting
                 // recognises.
@@ -516,19 +516,19 @@ public sealed partial class CellRulesGridForm : XtraForm
                 {
                     newRow[StringTable.GetString2(-1716737392)] = StringTable.GetString2(-1716734090);
                 }
-                newRow[StringTable.GetString2(-1716606064)] = BeepPlayer.aoys(table.Rows[index][StringTable.GetString2(-1716606064)]);
-                newRow[StringTable.GetString2(-1716776633)] = BeepPlayer.aoys(table.Rows[index][StringTable.GetString2(-1716776633)]);
-                newRow[StringTable.GetString2(-1716760493)] = BeepPlayer.aoyv(table.Rows[index][StringTable.GetString2(-1716760493)]);
-                newRow[StringTable.GetString2(-1716729436)] = BeepPlayer.aoys(table.Rows[index][StringTable.GetString2(-1716729436)]);
-                newRow[StringTable.GetString2(-1716748054)] = BeepPlayer.aoys(table.Rows[index][StringTable.GetString2(-1716748054)]);
+                newRow[StringTable.GetString2(-1716606064)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716606064)]);
+                newRow[StringTable.GetString2(-1716776633)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716776633)]);
+                newRow[StringTable.GetString2(-1716760493)] = BeepPlayer.ToInt(table.Rows[index][StringTable.GetString2(-1716760493)]);
+                newRow[StringTable.GetString2(-1716729436)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716729436)]);
+                newRow[StringTable.GetString2(-1716748054)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716748054)]);
                 newRow[StringTable.GetString2(-1716760397)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716760397)]);
-                newRow[StringTable.GetString2(-1716729448)] = BeepPlayer.aoys(table.Rows[index][StringTable.GetString2(-1716729448)]);
+                newRow[StringTable.GetString2(-1716729448)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716729448)]);
                 newRow[StringTable.GetString2(-1717063462)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1717063462)]);
-                newRow[StringTable.GetString2(-1717079434)] = BeepPlayer.aoys(table.Rows[index][StringTable.GetString2(-1717079434)]);
-                newRow[StringTable.GetString2(-1716729209)] = BeepPlayer.aoys(table.Rows[index][StringTable.GetString2(-1716729209)]);
-                newRow[StringTable.GetString2(-1716764765)] = BeepPlayer.aoys(table.Rows[index][StringTable.GetString2(-1716764765)]);
-                newRow[StringTable.GetString2(-1716553971)] = BeepPlayer.aiox(table.Rows[index][StringTable.GetString2(-1716553971)]);
-                newRow[StringTable.GetString2(-1716605652)] = BeepPlayer.aoys(table.Rows[index][StringTable.GetString2(-1716605652)]);
+                newRow[StringTable.GetString2(-1717079434)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1717079434)]);
+                newRow[StringTable.GetString2(-1716729209)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716729209)]);
+                newRow[StringTable.GetString2(-1716764765)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716764765)]);
+                newRow[StringTable.GetString2(-1716553971)] = BeepPlayer.ToDateValue(table.Rows[index][StringTable.GetString2(-1716553971)]);
+                newRow[StringTable.GetString2(-1716605652)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716605652)]);
                 itemsTable.Rows.Add(newRow);
                 if (lineNumber > rowCounter)
                 {
@@ -558,11 +558,11 @@ public sealed partial class CellRulesGridForm : XtraForm
             for (int index = 0; index < table.Rows.Count; index++)
             {
                 DataRow newRow = pendingTable.NewRow();
-                newRow[StringTable.GetString2(-1716777419)] = BeepPlayer.aoys(table.Rows[index][StringTable.GetString2(-1716777419)]);
+                newRow[StringTable.GetString2(-1716777419)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716777419)]);
                 newRow[StringTable.GetString2(-1716737392)] = StringTable.GetString2(-1716734090);
-                newRow[StringTable.GetString2(-1716729436)] = BeepPlayer.aoys(table.Rows[index][StringTable.GetString2(-1716729436)]);
-                newRow[StringTable.GetString2(-1717147871)] = BeepPlayer.aoys(table.Rows[index][StringTable.GetString2(-1717147871)]);
-                newRow[StringTable.GetString2(-1717070241)] = BeepPlayer.aoys(table.Rows[index][StringTable.GetString2(-1717070241)]);
+                newRow[StringTable.GetString2(-1716729436)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716729436)]);
+                newRow[StringTable.GetString2(-1717147871)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1717147871)]);
+                newRow[StringTable.GetString2(-1717070241)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1717070241)]);
                 newRow[StringTable.GetString2(-1716729579)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716729579)]);
                 pendingTable.Rows.Add(newRow);
             }
@@ -586,10 +586,10 @@ public sealed partial class CellRulesGridForm : XtraForm
             for (int index = 0; index < table.Rows.Count; index++)
             {
                 DataRow newRow = summaryTable.NewRow();
-                newRow[StringTable.GetString2(-1716777419)] = BeepPlayer.aoys(table.Rows[index][StringTable.GetString2(-1716777419)]);
+                newRow[StringTable.GetString2(-1716777419)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716777419)]);
                 newRow[StringTable.GetString2(-1716737392)] = StringTable.GetString2(-1716734090);
-                newRow[StringTable.GetString2(-1716729436)] = BeepPlayer.aoys(table.Rows[index][StringTable.GetString2(-1716729436)]);
-                newRow[StringTable.GetString2(-1717147871)] = BeepPlayer.aoys(table.Rows[index][StringTable.GetString2(-1717147871)]);
+                newRow[StringTable.GetString2(-1716729436)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716729436)]);
+                newRow[StringTable.GetString2(-1717147871)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1717147871)]);
                 newRow[StringTable.GetString2(-1716729579)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716729579)]);
                 summaryTable.Rows.Add(newRow);
             }
@@ -639,7 +639,7 @@ public sealed partial class CellRulesGridForm : XtraForm
         {
             return;
         }
-        BeepPlayer.aoye(0);
+        BeepPlayer.SetProgress(0);
         if (confirm)
         {
             if (formMode == BeepPlayer.EditMode.awe)
@@ -659,7 +659,7 @@ public sealed partial class CellRulesGridForm : XtraForm
         // this path.
         if (formMode == BeepPlayer.EditMode.awe)
         {
-            BeepPlayer.aoye(50);
+            BeepPlayer.SetProgress(50);
             // The number is stored unless it equals the placeholder value, which is compared after
             // trimming and upper-casing.
             if (codeEdit.Text.Trim().ToUpper() != StringTable.GetString2(-1716760269))
@@ -668,11 +668,11 @@ public sealed partial class CellRulesGridForm : XtraForm
             }
             formMode = BeepPlayer.EditMode.awh;
             ApplyModeButtons();
-            BeepPlayer.aoye(100);
+            BeepPlayer.SetProgress(100);
         }
         else if (formMode == BeepPlayer.EditMode.awf || formMode == BeepPlayer.EditMode.awg)
         {
-            BeepPlayer.aoye(15);
+            BeepPlayer.SetProgress(15);
             query = new QueryBuilder2();
             string error = string.Empty;
             // Every call below appends to this one builder, so the deletes and re-posts commit or
@@ -691,15 +691,15 @@ public sealed partial class CellRulesGridForm : XtraForm
             amountCalculator.RemoveEntries(originalNo, formId, ref query);
             WriteAccountLines(originalNo, ref query);
             amountCalculator.RemoveLink(originalNo, formId, StringTable.GetString2(-1716780676), ref query);
-            BeepPlayer.aoye(45);
+            BeepPlayer.SetProgress(45);
             PostAccountLines(originalNo, ref query);
-            BeepPlayer.aoye(60);
+            BeepPlayer.SetProgress(60);
             // The delete statements are queued last, after the reposting steps that still read by
             // the original number.
             query.BeginStatement(QueryBuilder2.QueryMode.hrz, detailTable);
             query.AddCondition(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), originalNo, string.Empty);
             query.AddToBatch();
-            BeepPlayer.aoye(80);
+            BeepPlayer.SetProgress(80);
             query.BeginStatement(QueryBuilder2.QueryMode.hrz, auditModule);
             query.AddCondition(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), originalNo, string.Empty);
             query.AddToBatch();
@@ -711,7 +711,7 @@ public sealed partial class CellRulesGridForm : XtraForm
             {
                 if (!isBatchMode)
                 {
-                    EmptyMarker.wys(EmptyMarker.AuditAction.eps, formId, StringTable.GetString2(-1717518644), string.Empty, originalNo, EmptyMarker.AuditSeverity.est, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.aioy(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, Application.ProductVersion, ExternalKey);
+                    EmptyMarker.wys(EmptyMarker.AuditAction.eps, formId, StringTable.GetString2(-1717518644), string.Empty, originalNo, EmptyMarker.AuditSeverity.est, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, Application.ProductVersion, ExternalKey);
                 }
                 CloseChildForms();
                 if (codeEdit.Text.Trim().ToUpper() != StringTable.GetString2(-1716760269))
@@ -720,7 +720,7 @@ public sealed partial class CellRulesGridForm : XtraForm
                 }
                 formMode = BeepPlayer.EditMode.awh;
                 ApplyModeButtons();
-                BeepPlayer.aoye(100);
+                BeepPlayer.SetProgress(100);
                 return;
             }
             message = string.Format(StringTable.GetString2(-1717201973), documentNo);
@@ -770,11 +770,11 @@ public sealed partial class CellRulesGridForm : XtraForm
         }
         foreach (DataRow row in table.Rows)
         {
-            itemName = BeepPlayer.aoys(row[StringTable.GetString2(-1716729436)]);
-            unit = BeepPlayer.aoys(row[StringTable.GetString2(-1716729448)]);
+            itemName = BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]);
+            unit = BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]);
             quantity = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]);
-            kind = BeepPlayer.aoys(row[StringTable.GetString2(-1716776633)]);
-            lineKind = BeepPlayer.aoys(row[StringTable.GetString2(-1717519514)]);
+            kind = BeepPlayer.ToText(row[StringTable.GetString2(-1716776633)]);
+            lineKind = BeepPlayer.ToText(row[StringTable.GetString2(-1717519514)]);
             price = default(decimal);
             // Rows of the secondary kind keep a price of 0. Only the other kinds read a price.
             if (!lineKind.Equals(LocaleAliasTable.AliasGroup01Secondary))
@@ -785,13 +785,13 @@ public sealed partial class CellRulesGridForm : XtraForm
             {
                 if (Settings2.aiok == Settings2.ConfigMode.asd)
                 {
-                    amountCalculator.RemovePosting(BeepPlayer.aoys(row[StringTable.GetString2(-1716732746)]), documentNo, BeepPlayer.aoys(row[StringTable.GetString2(-1716729135)]), ref query);
+                    amountCalculator.RemovePosting(BeepPlayer.ToText(row[StringTable.GetString2(-1716732746)]), documentNo, BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]), ref query);
                     amountCalculator.RemovePosting(string.Empty, documentNo, lineKind, PriceCalculator2.PostingKind.rib, ref query);
                     amountCalculator.QueueStockTransfer(itemName, initialTypeText, unit, quantity, price, initialCategoryText, unit, decimal.MinusOne * quantity, price, kind, false, ref query);
                 }
                 else if (Settings2.aiok == Settings2.ConfigMode.ase)
                 {
-                    amountCalculator.QueueDocumentStock(BeepPlayer.aoys(row[StringTable.GetString2(-1716732746)]), documentNo, initialTypeText, initialCategoryText, itemName, quantity * decimal.MinusOne, unit, ref query);
+                    amountCalculator.QueueDocumentStock(BeepPlayer.ToText(row[StringTable.GetString2(-1716732746)]), documentNo, initialTypeText, initialCategoryText, itemName, quantity * decimal.MinusOne, unit, ref query);
                 }
             }
             else if (lineKind.Equals(LocaleAliasTable.AliasGroup01Secondary))
@@ -806,32 +806,32 @@ public sealed partial class CellRulesGridForm : XtraForm
                     else
                     {
                         amountCalculator.QueueStockTransfer(itemName, initialTypeText, unit, quantity, price, initialCategoryText, unit, decimal.MinusOne * quantity, price, kind, false, ref query);
-                        string linkedAccount = BeepPlayer.aoys(row[StringTable.GetString2(-1717519534)]);
-                        amountCalculator.RemovePosting(linkedAccount, documentNo, BeepPlayer.aoys(row[StringTable.GetString2(-1716729135)]), ref query);
+                        string linkedAccount = BeepPlayer.ToText(row[StringTable.GetString2(-1717519534)]);
+                        amountCalculator.RemovePosting(linkedAccount, documentNo, BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]), ref query);
                     }
                 }
                 else if (Settings2.aiok == Settings2.ConfigMode.ase)
                 {
-                    amountCalculator.QueueDocumentStock(BeepPlayer.aoys(row[StringTable.GetString2(-1716732746)]), documentNo, initialTypeText, initialCategoryText, itemName, quantity * decimal.MinusOne, unit, ref query);
+                    amountCalculator.QueueDocumentStock(BeepPlayer.ToText(row[StringTable.GetString2(-1716732746)]), documentNo, initialTypeText, initialCategoryText, itemName, quantity * decimal.MinusOne, unit, ref query);
                 }
             }
             else if (lineKind.Equals(LocaleAliasTable.AliasGroup01Tertiary))
             {
                 if (Settings2.aiok == Settings2.ConfigMode.asd)
                 {
-                    amountCalculator.RemovePosting(BeepPlayer.aoys(row[StringTable.GetString2(-1716732746)]), documentNo, BeepPlayer.aoys(row[StringTable.GetString2(-1716729135)]), ref query);
-                    amountCalculator.RemovePosting(BeepPlayer.aoys(row[StringTable.GetString2(-1716732746)]), documentNo, lineKind, PriceCalculator2.PostingKind.rib, ref query);
+                    amountCalculator.RemovePosting(BeepPlayer.ToText(row[StringTable.GetString2(-1716732746)]), documentNo, BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]), ref query);
+                    amountCalculator.RemovePosting(BeepPlayer.ToText(row[StringTable.GetString2(-1716732746)]), documentNo, lineKind, PriceCalculator2.PostingKind.rib, ref query);
                     amountCalculator.QueueStockTransfer(itemName, initialTypeText, unit, quantity, price, initialCategoryText, unit, decimal.MinusOne * quantity, price, kind, false, ref query);
                 }
                 else if (Settings2.aiok == Settings2.ConfigMode.ase)
                 {
-                    amountCalculator.QueueDocumentStock(BeepPlayer.aoys(row[StringTable.GetString2(-1716732746)]), documentNo, initialTypeText, initialCategoryText, itemName, quantity * decimal.MinusOne, unit, ref query);
+                    amountCalculator.QueueDocumentStock(BeepPlayer.ToText(row[StringTable.GetString2(-1716732746)]), documentNo, initialTypeText, initialCategoryText, itemName, quantity * decimal.MinusOne, unit, ref query);
                 }
             }
             else if (lineKind.Equals(LocaleAliasTable.ExtraAliasFallback))
             {
-                amountCalculator.RemovePosting(BeepPlayer.aoys(row[StringTable.GetString2(-1716732746)]), documentNo, BeepPlayer.aoys(row[StringTable.GetString2(-1716729135)]), ref query);
-                amountCalculator.RemovePosting(BeepPlayer.aoys(row[StringTable.GetString2(-1716732746)]), documentNo, lineKind, PriceCalculator2.PostingKind.rib, ref query);
+                amountCalculator.RemovePosting(BeepPlayer.ToText(row[StringTable.GetString2(-1716732746)]), documentNo, BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]), ref query);
+                amountCalculator.RemovePosting(BeepPlayer.ToText(row[StringTable.GetString2(-1716732746)]), documentNo, lineKind, PriceCalculator2.PostingKind.rib, ref query);
                 amountCalculator.QueueStockTransfer(itemName, initialTypeText, unit, quantity, price, initialCategoryText, unit, decimal.MinusOne * quantity, price, kind, false, ref query);
             }
         }
@@ -850,10 +850,10 @@ public sealed partial class CellRulesGridForm : XtraForm
     /// </summary>
     private void OnPrintClick(object sender, EventArgs e)
     {
-        BeepPlayer.aoyf();
+        BeepPlayer.BeginWait();
         string message = string.Empty;
         SaveDocument(true, out message);
-        BeepPlayer.aioz();
+        BeepPlayer.EndWait();
     }
 
     private void OnNewClick(object sender, EventArgs e)
@@ -893,9 +893,9 @@ public sealed partial class CellRulesGridForm : XtraForm
 
     private void OnSaveClick(object sender, EventArgs e)
     {
-        BeepPlayer.aoyf();
+        BeepPlayer.BeginWait();
         SaveEntry(true);
-        BeepPlayer.aioz();
+        BeepPlayer.EndWait();
     }
 
     private void OnCloseClick(object sender, EventArgs e)
@@ -944,7 +944,7 @@ public sealed partial class CellRulesGridForm : XtraForm
             // Pending rows that carry the deleted line's code are removed too, so the balance
             // check does not count them.
             DataValidationHelpers.DeleteRowsWithValueAlt(pendingTable, accountCode);
-            BeepPlayer.aoyk((DataTable)gridControl.DataSource);
+            BeepPlayer.RenumberRows((DataTable)gridControl.DataSource);
             RecalculateTotal();
         }
     }

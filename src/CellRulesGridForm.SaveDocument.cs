@@ -381,7 +381,7 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
                     // inside the batch begun above.
                     insertQuery.BeginStatement(QueryBuilder2.QueryMode.Insert, detailTable);
                     insertQuery.AddValue(StringTable.GetString2(-1716777419), (object)lineKey);
-                    insertQuery.AddValue(StringTable.GetString2(-1716760493), (object)BeepPlayer.ToNumber(row[StringTable.GetString2(-1716760493)]));
+                    insertQuery.AddValue(StringTable.GetString2(-1716760493), (object)BeepPlayer.ToDouble(row[StringTable.GetString2(-1716760493)]));
                     insertQuery.AddValue(StringTable.GetString2(-1716777434), (object)TEME);
                     insertQuery.AddValue(StringTable.GetString2(-1716729436), (object)BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]));
                     insertQuery.AddValue(StringTable.GetString2(-1716760397), (object)BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]));
@@ -436,7 +436,7 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
                     i++;
                     // Line progress fills the bar from 20 to 80 percent, in proportion to the rows
                     // done.
-                    if (!isBatchMode) BeepPlayer.StepProgress(dataTable2.Rows.Count, i, 20, 80);
+                    if (!isBatchMode) BeepPlayer.ReportProgress(dataTable2.Rows.Count, i, 20, 80);
                 }
             }
 
@@ -585,7 +585,7 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
                 formMode = BeepPlayer.EditMode.View;
                 ApplyModeButtons();
                 CloseChildForms();
-                if (!isBatchMode) BeepPlayer.ShowStatus(DataValidationHelpers.StringText20);
+                if (!isBatchMode) BeepPlayer.SetStatusText(DataValidationHelpers.StringText20);
                 pageCounter = 0;
                 Result = 0;
             }
@@ -798,7 +798,7 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
                 foreach (DataRow savedRow in savedLines.Rows)
                 {
                     string removedKey = BeepPlayer.ToText(savedRow[StringTable.GetString2(-1716777419)]);
-                    if (BeepPlayer.IndexOfRow(dataTable2, StringTable.GetString2(-1716777419), removedKey) == -1)
+                    if (BeepPlayer.FindRowIndex(dataTable2, StringTable.GetString2(-1716777419), removedKey) == -1)
                     {
                         string oldAccount = BeepPlayer.ToText(savedRow[StringTable.GetString2(-1716729436)]);
                         string oldItem = BeepPlayer.ToText(savedRow[StringTable.GetString2(-1716729448)]);
@@ -864,7 +864,7 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
                         i++;
                         // This pass advances progress with a start and end of 20, the same on both
                         // sides.
-                        if (!isBatchMode) BeepPlayer.StepProgress(dataTable2.Rows.Count, i, 20, 20);
+                        if (!isBatchMode) BeepPlayer.ReportProgress(dataTable2.Rows.Count, i, 20, 20);
                     }
                 }
             }
@@ -896,7 +896,7 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
                         updateQuery.BeginStatement(QueryBuilder2.QueryMode.Update, detailTable);
                         updateQuery.AddValue(StringTable.GetString2(-1716777419), (object)lineKey);
                         updateQuery.AddValue(StringTable.GetString2(-1716777434), (object)TEME);
-                        updateQuery.AddValue(StringTable.GetString2(-1716760493), (object)BeepPlayer.ToNumber(row[StringTable.GetString2(-1716760493)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1716760493), (object)BeepPlayer.ToDouble(row[StringTable.GetString2(-1716760493)]));
                         updateQuery.AddValue(StringTable.GetString2(-1716729436), (object)BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]));
                         updateQuery.AddValue(StringTable.GetString2(-1716760397), (object)BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]));
                         updateQuery.AddValue(StringTable.GetString2(-1716729448), (object)BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]));
@@ -979,7 +979,7 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
 
                         updateQuery.BeginStatement(QueryBuilder2.QueryMode.Insert, detailTable);
                         updateQuery.AddValue(StringTable.GetString2(-1716777419), (object)newLineKey);
-                        updateQuery.AddValue(StringTable.GetString2(-1716760493), (object)BeepPlayer.ToNumber(row[StringTable.GetString2(-1716760493)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1716760493), (object)BeepPlayer.ToDouble(row[StringTable.GetString2(-1716760493)]));
                         updateQuery.AddValue(StringTable.GetString2(-1716777434), (object)TEME);
                         updateQuery.AddValue(StringTable.GetString2(-1716729436), (object)BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]));
                         updateQuery.AddValue(StringTable.GetString2(-1716760397), (object)BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]));
@@ -1076,7 +1076,7 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
 
                         updateQuery.BeginStatement(QueryBuilder2.QueryMode.Update, detailTable);
                         updateQuery.AddValue(StringTable.GetString2(-1716777419), (object)lineKey);
-                        updateQuery.AddValue(StringTable.GetString2(-1716760493), (object)BeepPlayer.ToNumber(row[StringTable.GetString2(-1716760493)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1716760493), (object)BeepPlayer.ToDouble(row[StringTable.GetString2(-1716760493)]));
                         updateQuery.AddCondition(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), (object)lineKey, string.Empty);
                         updateQuery.AddToBatch();
                         // initialDate and refNo still hold the values from before this save
@@ -1091,7 +1091,7 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
                         }
                     }
                     i++;
-                    if (!isBatchMode) BeepPlayer.StepProgress(dataTable2.Rows.Count, i, 20, 80);
+                    if (!isBatchMode) BeepPlayer.ReportProgress(dataTable2.Rows.Count, i, 20, 80);
                 }
             }
             // The saved-line snapshot is not used after both passes are done.
@@ -1237,7 +1237,7 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
                 {
                     CloseChildForms();
                 }
-                if (!isBatchMode) BeepPlayer.ShowStatus(DataValidationHelpers.StringText20);
+                if (!isBatchMode) BeepPlayer.SetStatusText(DataValidationHelpers.StringText20);
                 if (!isBatchMode) BeepPlayer.SetProgress(100);
                 Result = 0;
             }

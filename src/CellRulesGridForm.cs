@@ -153,23 +153,23 @@ public sealed partial class CellRulesGridForm : XtraForm {
             ApplyReadOnlyState(false);
         }
 
-        BeepPlayer.aiox(buttonPanel);
-        BeepPlayer.aiox(backButton);
-        BeepPlayer.aiox(saveButton);
-        BeepPlayer.aiox(actionButton);
-        BeepPlayer.aiox(deleteButton);
-        BeepPlayer.aiox(closeButton);
-        BeepPlayer.aioy(gridView);
-        BeepPlayer.aipd(codeColumn);
-        BeepPlayer.aipd(editColumn);
-        BeepPlayer.aipd(descriptionColumn);
-        BeepPlayer.aipd(priceColumn);
-        BeepPlayer.aipd(amountColumn);
-        BeepPlayer.aipd(reserveColumn);
-        BeepPlayer.aipd(quantityColumn);
-        BeepPlayer.aipd(lotColumn);
-        BeepPlayer.aipd(dateColumn);
-        BeepPlayer.aipd(tagColumn);
+        BeepPlayer.ApplyStyle(buttonPanel);
+        BeepPlayer.ApplyStyle(backButton);
+        BeepPlayer.ApplyStyle(saveButton);
+        BeepPlayer.ApplyStyle(actionButton);
+        BeepPlayer.ApplyStyle(deleteButton);
+        BeepPlayer.ApplyStyle(closeButton);
+        BeepPlayer.ApplyStyle(gridView);
+        BeepPlayer.ApplyStyle(codeColumn);
+        BeepPlayer.ApplyStyle(editColumn);
+        BeepPlayer.ApplyStyle(descriptionColumn);
+        BeepPlayer.ApplyStyle(priceColumn);
+        BeepPlayer.ApplyStyle(amountColumn);
+        BeepPlayer.ApplyStyle(reserveColumn);
+        BeepPlayer.ApplyStyle(quantityColumn);
+        BeepPlayer.ApplyStyle(lotColumn);
+        BeepPlayer.ApplyStyle(dateColumn);
+        BeepPlayer.ApplyStyle(tagColumn);
     }
 
     /// <summary>
@@ -273,13 +273,13 @@ public sealed partial class CellRulesGridForm : XtraForm {
                 actionButton.Image = iResLib.Properties.Resources.refresh_16;
 
                 if (formId.Equals(LocaleAliasTable.AliasGroup01Primary)) {
-                    BeepPlayer.aiox(this, 1, StringTable.GetString2(-1717520775), StringTable.GetString2(-1716950169), string.Empty);
+                    BeepPlayer.SetFormCaption(this, 1, StringTable.GetString2(-1717520775), StringTable.GetString2(-1716950169), string.Empty);
                 }
                 else if (formId.Equals(LocaleAliasTable.AliasGroup01Tertiary) || formId.Equals(LocaleAliasTable.AliasGroup01Secondary)) {
-                    BeepPlayer.aiox(this, 1, StringTable.GetString2(-1717520814), StringTable.GetString2(-1716950189), string.Empty);
+                    BeepPlayer.SetFormCaption(this, 1, StringTable.GetString2(-1717520814), StringTable.GetString2(-1716950189), string.Empty);
                 }
                 else if (formId.Equals(LocaleAliasTable.ExtraAliasFallback)) {
-                    BeepPlayer.aiox(this, 1, StringTable.GetString2(-1717520823), StringTable.GetString2(-1716950221), string.Empty);
+                    BeepPlayer.SetFormCaption(this, 1, StringTable.GetString2(-1717520823), StringTable.GetString2(-1716950221), string.Empty);
                 }
 
                 actionButton.Text = StringTable.GetString2(-1716773378);
@@ -295,13 +295,13 @@ public sealed partial class CellRulesGridForm : XtraForm {
                 actionButton.Image = iResLib.Properties.Resources.delete;
 
                 if (formId.Equals(LocaleAliasTable.AliasGroup01Primary)) {
-                    BeepPlayer.aiox(this, 2, StringTable.GetString2(-1717520864), StringTable.GetString2(-1716950169), refNo);
+                    BeepPlayer.SetFormCaption(this, 2, StringTable.GetString2(-1717520864), StringTable.GetString2(-1716950169), refNo);
                 }
                 else if (formId.Equals(LocaleAliasTable.AliasGroup01Tertiary) || formId.Equals(LocaleAliasTable.AliasGroup01Secondary)) {
-                    BeepPlayer.aiox(this, 2, StringTable.GetString2(-1717520872), StringTable.GetString2(-1716950189), refNo);
+                    BeepPlayer.SetFormCaption(this, 2, StringTable.GetString2(-1717520872), StringTable.GetString2(-1716950189), refNo);
                 }
                 else if (formId.Equals(LocaleAliasTable.ExtraAliasFallback)) {
-                    BeepPlayer.aiox(this, 2, StringTable.GetString2(-1717521922), StringTable.GetString2(-1716950221), refNo);
+                    BeepPlayer.SetFormCaption(this, 2, StringTable.GetString2(-1717521922), StringTable.GetString2(-1716950221), refNo);
                 }
 
                 actionButton.Text = StringTable.GetString2(-1716765309);
@@ -317,13 +317,13 @@ public sealed partial class CellRulesGridForm : XtraForm {
                 actionButton.Image = iResLib.Properties.Resources.delete;
 
                 if (formId.Equals(LocaleAliasTable.AliasGroup01Primary)) {
-                    BeepPlayer.aiox(this, 2, StringTable.GetString2(-1717520864), StringTable.GetString2(-1716950169), refNo);
+                    BeepPlayer.SetFormCaption(this, 2, StringTable.GetString2(-1717520864), StringTable.GetString2(-1716950169), refNo);
                 }
                 else if (formId.Equals(LocaleAliasTable.AliasGroup01Tertiary) || formId.Equals(LocaleAliasTable.AliasGroup01Secondary)) {
-                    BeepPlayer.aiox(this, 2, StringTable.GetString2(-1717520872), StringTable.GetString2(-1716950189), refNo);
+                    BeepPlayer.SetFormCaption(this, 2, StringTable.GetString2(-1717520872), StringTable.GetString2(-1716950189), refNo);
                 }
                 else if (formId.Equals(LocaleAliasTable.ExtraAliasFallback)) {
-                    BeepPlayer.aiox(this, 2, StringTable.GetString2(-1717521922), StringTable.GetString2(-1716950221), refNo);
+                    BeepPlayer.SetFormCaption(this, 2, StringTable.GetString2(-1717521922), StringTable.GetString2(-1716950221), refNo);
                 }
 
                 actionButton.Text = StringTable.GetString2(-1716765309);
@@ -340,20 +340,20 @@ public sealed partial class CellRulesGridForm : XtraForm {
                 actionButton.Image = iResLib.Properties.Resources.refresh_16;
 
                 if (formId.Equals(LocaleAliasTable.AliasGroup01Primary)) {
-                    BeepPlayer.aiox(this, 1, StringTable.GetString2(-1717520775), StringTable.GetString2(-1716950169), string.Empty);
+                    BeepPlayer.SetFormCaption(this, 1, StringTable.GetString2(-1717520775), StringTable.GetString2(-1716950169), string.Empty);
                 }
                 else if (formId.Equals(LocaleAliasTable.AliasGroup01Tertiary) || formId.Equals(LocaleAliasTable.AliasGroup01Secondary)) {
-                    BeepPlayer.aiox(this, 1, StringTable.GetString2(-1717520814), StringTable.GetString2(-1716950189), string.Empty);
+                    BeepPlayer.SetFormCaption(this, 1, StringTable.GetString2(-1717520814), StringTable.GetString2(-1716950189), string.Empty);
                 }
                 else if (formId.Equals(LocaleAliasTable.ExtraAliasFallback)) {
-                    BeepPlayer.aiox(this, 1, StringTable.GetString2(-1717521922), StringTable.GetString2(-1716950221), string.Empty);
+                    BeepPlayer.SetFormCaption(this, 1, StringTable.GetString2(-1717521922), StringTable.GetString2(-1716950221), string.Empty);
                 }
                 // ResetForm runs before the read-only state is applied, because ResetForm itself
                 // sets categoryCombo's read-only flag.
                 ResetForm();
                 actionButton.Text = StringTable.GetString2(-1716773378);
                 ApplyReadOnlyState(true);
-                BeepPlayer.aioz(DataValidationHelpers.StringText19);
+                BeepPlayer.SetStatusText(DataValidationHelpers.StringText19);
                 break;
             }
         }
@@ -391,10 +391,10 @@ public sealed partial class CellRulesGridForm : XtraForm {
         statusEdit.EditValue = Bootstrapper.CurrentUser;
         imageEdit.Image = null;
         totalEdit.EditValue = 0m;
-        BeepPlayer.aioy(totalEdit, true);
-        BeepPlayer.aipc(priceColumn);
-        BeepPlayer.aioy(textRepository);
-        BeepPlayer.aioz(DataValidationHelpers.EmptyString);
+        BeepPlayer.FormatAmount(totalEdit, true);
+        BeepPlayer.FormatAmount(priceColumn);
+        BeepPlayer.ApplyStyle(textRepository);
+        BeepPlayer.SetStatusText(DataValidationHelpers.EmptyString);
 
         //Default value
         if (formId.Equals(LocaleAliasTable.AliasGroup01Primary)) {
@@ -452,13 +452,13 @@ public sealed partial class CellRulesGridForm : XtraForm {
         initialDate = dateEdit.DateTime;
         extraPanel.Visible = Settings2.ailm;
 
-        BeepPlayer.aioy(textRepository);
+        BeepPlayer.ApplyStyle(textRepository);
 
         if (formMode == BeepPlayer.EditMode.AddMode) {
-            BeepPlayer.aioy(dateEdit);
+            BeepPlayer.ApplyStyle(dateEdit);
         }
         else {
-            BeepPlayer.aiox(dateEdit);
+            BeepPlayer.ApplyStyle(dateEdit);
         }
 
         // dateColumn and tagColumn both follow the same setting, so they are always shown or

@@ -75,8 +75,8 @@ public sealed class CodeEntryForm : DevExpress.XtraEditors.XtraForm
         this.amount = amount;
         amounts = new System.Collections.ArrayList();
         simpleButton3.Text = StringTable.GetString2(-1716764837);
-        BeepPlayer.aiox(textEdit7, true);
-        BeepPlayer.aiox(textEdit3, true);
+        BeepPlayer.FormatAmount(textEdit7, true);
+        BeepPlayer.FormatAmount(textEdit3, true);
 
         textEdit7.EditValue = new decimal(0);
         textEdit3.EditValue = new decimal(0);
@@ -149,25 +149,25 @@ public sealed class CodeEntryForm : DevExpress.XtraEditors.XtraForm
         if (!rangeMode)
         {
             var rows = from DataRow row in codeTable.Rows
-                       where (row.RowState != DataRowState.Deleted && ownerKey.Equals(BeepPlayer.aoys(row[StringTable.GetString2(-1716777419)])))
+                       where (row.RowState != DataRowState.Deleted && ownerKey.Equals(BeepPlayer.ToText(row[StringTable.GetString2(-1716777419)])))
                        select row;
             foreach (DataRow row in rows.ToList())
             {
-                listBoxControl1.Items.Add(BeepPlayer.aoys(row[StringTable.GetString2(-1717147871)]));
+                listBoxControl1.Items.Add(BeepPlayer.ToText(row[StringTable.GetString2(-1717147871)]));
                 // Amounts are kept parallel to the list items, one entry per code at the same
                 // index.
-                amounts.Add(BeepPlayer.aoys(row[StringTable.GetString2(-1716729315)]));
+                amounts.Add(BeepPlayer.ToText(row[StringTable.GetString2(-1716729315)]));
             }
         }
         else
         {
             var rows = from DataRow row in codeTable.Rows
-                       where (row.RowState != DataRowState.Deleted && groupKey.Equals(BeepPlayer.aoys(row[StringTable.GetString2(-1717118314)])))
+                       where (row.RowState != DataRowState.Deleted && groupKey.Equals(BeepPlayer.ToText(row[StringTable.GetString2(-1717118314)])))
                        select row;
             foreach (DataRow row in rows.ToList())
             {
-                listBoxControl1.Items.Add(BeepPlayer.aoys(row[StringTable.GetString2(-1717147871)]));
-                amounts.Add(BeepPlayer.aoys(row[StringTable.GetString2(-1716729315)]));
+                listBoxControl1.Items.Add(BeepPlayer.ToText(row[StringTable.GetString2(-1717147871)]));
+                amounts.Add(BeepPlayer.ToText(row[StringTable.GetString2(-1716729315)]));
             }
         }
 
@@ -185,7 +185,7 @@ public sealed class CodeEntryForm : DevExpress.XtraEditors.XtraForm
             textEdit2.Focus();
             return;
         }
-        if (BeepPlayer.aiox(listBoxControl1, code))
+        if (BeepPlayer.isInList(listBoxControl1, code))
         {
             MessageBox.Show(string.Format(StringTable.GetString2(-1717466457)), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Information);
 
@@ -213,7 +213,7 @@ public sealed class CodeEntryForm : DevExpress.XtraEditors.XtraForm
             textEdit2.Text = string.Empty;
             return;
         }
-        if (BeepPlayer.aoyp(codeTable, StringTable.GetString2(-1717147871), StringTable.GetString2(-1716729436), code, labelControl3.Text))
+        if (BeepPlayer.SearchValueInDataTableTwoColumns(codeTable, StringTable.GetString2(-1717147871), StringTable.GetString2(-1716729436), code, labelControl3.Text))
         {
             MessageBox.Show(string.Format(StringTable.GetString2(-1717466457)), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Information);
 
@@ -410,7 +410,7 @@ public sealed class CodeEntryForm : DevExpress.XtraEditors.XtraForm
                 code = (startNumber + offset).ToString();
             }
             //
-            if (BeepPlayer.aiox(listBoxControl1, code))
+            if (BeepPlayer.isInList(listBoxControl1, code))
             {
                 MessageBox.Show(string.Format(StringTable.GetString2(-1717466457)), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 textEdit6.Focus();
@@ -422,7 +422,7 @@ public sealed class CodeEntryForm : DevExpress.XtraEditors.XtraForm
                 textEdit6.Focus();
                 return;
             }
-            if (BeepPlayer.aoyp(codeTable, StringTable.GetString2(-1717147871), StringTable.GetString2(-1716729436), code, labelControl3.Text))
+            if (BeepPlayer.SearchValueInDataTableTwoColumns(codeTable, StringTable.GetString2(-1717147871), StringTable.GetString2(-1716729436), code, labelControl3.Text))
             {
                 MessageBox.Show(string.Format(StringTable.GetString2(-1717466457)), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 textEdit6.Focus();
@@ -463,7 +463,7 @@ public sealed class CodeEntryForm : DevExpress.XtraEditors.XtraForm
         {
             // Only codes not already in the shared table for this item become new rows. Loaded or
             // re-saved codes are never added twice.
-            if (!BeepPlayer.aoyp(codeTable, StringTable.GetString2(-1717147871), StringTable.GetString2(-1716729436), listBoxControl1.Items[i].ToString(), labelControl3.Text))
+            if (!BeepPlayer.SearchValueInDataTableTwoColumns(codeTable, StringTable.GetString2(-1717147871), StringTable.GetString2(-1716729436), listBoxControl1.Items[i].ToString(), labelControl3.Text))
             {
                 DataRow row = codeTable.NewRow();
                 row[StringTable.GetString2(-1716777419)] = ownerKey;

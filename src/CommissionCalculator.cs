@@ -24,20 +24,20 @@ internal sealed class CommissionCalculator
 		if (dataTable != null && dataTable.Rows.Count > 0)
 		{
 			DataRow dataRow = dataTable.Rows[0];
-			CommissionCalculator.CalcMode = BeepPlayer.aoyv(dataRow[StringTable.GetString2(-1716549456)]);
+			CommissionCalculator.CalcMode = BeepPlayer.ToInt(dataRow[StringTable.GetString2(-1716549456)]);
 			CommissionCalculator.UnitSize = BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716549468)]);
-			CommissionCalculator.PeriodStart = BeepPlayer.aoyr(dataRow[StringTable.GetString2(-1716549485)]);
-			CommissionCalculator.PeriodEnd = BeepPlayer.aoyr(dataRow[StringTable.GetString2(-1716549501)]);
-			CommissionCalculator.ThresholdDate = BeepPlayer.aoyr(dataRow[StringTable.GetString2(-1716549519)]);
-			CommissionCalculator.ReferenceDate = BeepPlayer.aoyr(dataRow[StringTable.GetString2(-1716549521)]);
+			CommissionCalculator.PeriodStart = BeepPlayer.ToDateTime(dataRow[StringTable.GetString2(-1716549485)]);
+			CommissionCalculator.PeriodEnd = BeepPlayer.ToDateTime(dataRow[StringTable.GetString2(-1716549501)]);
+			CommissionCalculator.ThresholdDate = BeepPlayer.ToDateTime(dataRow[StringTable.GetString2(-1716549519)]);
+			CommissionCalculator.ReferenceDate = BeepPlayer.ToDateTime(dataRow[StringTable.GetString2(-1716549521)]);
 			CommissionCalculator.Multiplier = BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716549541)]);
-			CommissionCalculator.DaysOffset = BeepPlayer.aoyv(dataRow[StringTable.GetString2(-1716549559)]);
-			CommissionCalculator.TemplateMode1 = BeepPlayer.aoys(dataRow[StringTable.GetString2(-1716549593)]);
-			CommissionCalculator.TemplateMode2 = BeepPlayer.aoys(dataRow[StringTable.GetString2(-1716549590)]);
-			CommissionCalculator.TemplateMode3 = BeepPlayer.aoys(dataRow[StringTable.GetString2(-1716549603)]);
-			CommissionCalculator.TemplateMode4 = BeepPlayer.aoys(dataRow[StringTable.GetString2(-1716549632)]);
-			CommissionCalculator.IncludeNoteFirst = BeepPlayer.aoyy(dataRow[StringTable.GetString2(-1716548621)]);
-			CommissionCalculator.ExtraOption = BeepPlayer.aoyy(dataRow[StringTable.GetString2(-1716548639)]);
+			CommissionCalculator.DaysOffset = BeepPlayer.ToInt(dataRow[StringTable.GetString2(-1716549559)]);
+			CommissionCalculator.TemplateMode1 = BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716549593)]);
+			CommissionCalculator.TemplateMode2 = BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716549590)]);
+			CommissionCalculator.TemplateMode3 = BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716549603)]);
+			CommissionCalculator.TemplateMode4 = BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716549632)]);
+			CommissionCalculator.IncludeNoteFirst = BeepPlayer.ToBool(dataRow[StringTable.GetString2(-1716548621)]);
+			CommissionCalculator.ExtraOption = BeepPlayer.ToBool(dataRow[StringTable.GetString2(-1716548639)]);
 		}
 		dataTable = null;
 	}
@@ -55,7 +55,7 @@ internal sealed class CommissionCalculator
 		string text = string.Empty;
 		if (dataTable != null && dataTable.Rows.Count > 0)
 		{
-			text = BeepPlayer.aoys(dataTable.Rows[0][StringTable.GetString2(-1716708609)]);
+			text = BeepPlayer.ToText(dataTable.Rows[0][StringTable.GetString2(-1716708609)]);
 		}
 		this.db = new PostgresAccess(SharedState.ConnectionString);
 		this.db.Prepare(StringTable.GetString2(-1717136105));
@@ -300,7 +300,7 @@ internal sealed class CommissionCalculator
 		foreach (object obj in dataTable.Rows)
 		{
 			DataRow dataRow = (DataRow)obj;
-			count = BeepPlayer.aoyv(dataRow[StringTable.GetString2(-1716612584)]);
+			count = BeepPlayer.ToInt(dataRow[StringTable.GetString2(-1716612584)]);
 		}
 		return amount * count;
 	}

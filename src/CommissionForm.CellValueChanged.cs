@@ -100,7 +100,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
             }
 
             cartItems.ResetValues();
-            rowCount = BeepPlayer.CountRows(itemsTable);
+            rowCount = BeepPlayer.GetRowCount(itemsTable);
             // The quantity defaults to one when the row has no readable quantity yet, for example
             // on a blank new row, because the conversion failure is swallowed.
             quantity = decimal.One;

@@ -552,7 +552,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
         }
         // Runs on every close that is not cancelled, including when the mode needs no prompt.
         accountManager.Apply(customerName, archiveName, false, string.Empty, string.Empty);
-        BeepPlayer.ShowHint(DataValidationHelpers.EmptyString);
+        BeepPlayer.SetStatusText(DataValidationHelpers.EmptyString);
     }
 
     //event find temporary transaction
@@ -787,17 +787,17 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
 
     private void OnEnterField1(object sender, EventArgs e)
     {
-        BeepPlayer.ShowHint(DataValidationHelpers.StringText21);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText21);
     }
 
     private void OnEnterField2(object sender, EventArgs e)
     {
-        BeepPlayer.ShowHint(DataValidationHelpers.StringText22);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText22);
     }
 
     private void OnEnterField3(object sender, EventArgs e)
     {
-        BeepPlayer.ShowHint(DataValidationHelpers.StringText23);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText23);
         if (Settings2.HintSlot1.Equals("mandatory"))
         {
             codeBox.Visible = true;
@@ -808,17 +808,17 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
 
     private void OnEnterField4(object sender, EventArgs e)
     {
-        BeepPlayer.ShowHint(DataValidationHelpers.StringText50);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText50);
     }
 
     private void OnEnterField5(object sender, EventArgs e)
     {
-        BeepPlayer.ShowHint(DataValidationHelpers.StringText25);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText25);
     }
 
     private void OnEnterField6(object sender, EventArgs e)
     {
-        BeepPlayer.ShowHint(DataValidationHelpers.StringText26);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText26);
     }
 
     /// <summary>
@@ -829,7 +829,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
     {
         KeyPreview = false;
 
-        BeepPlayer.ShowHint(DataValidationHelpers.StringText35);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText35);
     }
 
     private void OnGridLeave(object sender, EventArgs e)
@@ -846,22 +846,22 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
 
     private void OnEnterField7(object sender, EventArgs e)
     {
-        BeepPlayer.ShowHint(DataValidationHelpers.StringText41);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText41);
     }
 
     private void OnEnterField8(object sender, EventArgs e)
     {
-        BeepPlayer.ShowHint(DataValidationHelpers.StringText42);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText42);
     }
 
     private void OnEnterField9(object sender, EventArgs e)
     {
-        BeepPlayer.ShowHint(DataValidationHelpers.StringText43);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText43);
     }
 
     private void OnEnterField10(object sender, EventArgs e)
     {
-        BeepPlayer.ShowHint(DataValidationHelpers.StringText44);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText44);
         // Entering this field also adds the selected line.
         AddSelectedLine(sender, e);
 
@@ -869,12 +869,12 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
 
     private void OnEnterField11(object sender, EventArgs e)
     {
-        BeepPlayer.ShowHint(DataValidationHelpers.StringText46);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText46);
     }
 
     private void OnEnterField12(object sender, EventArgs e)
     {
-        BeepPlayer.ShowHint(DataValidationHelpers.StringText49);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText49);
     }
 
     private void OnEnterField13(object sender, EventArgs e)
@@ -884,52 +884,52 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
 
     private void OnEnterField14(object sender, EventArgs e)
     {
-        BeepPlayer.ShowHint(DataValidationHelpers.StringText51);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText51);
     }
 
     private void OnEnterField15(object sender, EventArgs e)
     {
-        BeepPlayer.ShowHint(DataValidationHelpers.StringText51);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText51);
     }
 
     private void OnEnterField16(object sender, EventArgs e)
     {
-        BeepPlayer.ShowHint(DataValidationHelpers.StringText51);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText51);
     }
 
     private void OnEnterField17(object sender, EventArgs e)
     {
-        BeepPlayer.ShowHint(DataValidationHelpers.StringText51);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText51);
     }
 
     private void OnEnterField18(object sender, EventArgs e)
     {
-        BeepPlayer.ShowHint(DataValidationHelpers.StringText51);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText51);
     }
 
     private void OnLeaveField1(object sender, EventArgs e)
     {
-        BeepPlayer.ShowHint(string.Empty);
+        BeepPlayer.SetStatusText(string.Empty);
     }
 
     private void OnLeaveField2(object sender, EventArgs e)
     {
-        BeepPlayer.ShowHint(string.Empty);
+        BeepPlayer.SetStatusText(string.Empty);
     }
 
     private void OnLeaveField3(object sender, EventArgs e)
     {
-        BeepPlayer.ShowHint(string.Empty);
+        BeepPlayer.SetStatusText(string.Empty);
     }
 
     private void OnLeaveField4(object sender, EventArgs e)
     {
-        BeepPlayer.ShowHint(string.Empty);
+        BeepPlayer.SetStatusText(string.Empty);
     }
 
     private void OnLeaveField5(object sender, EventArgs e)
     {
-        BeepPlayer.ShowHint(string.Empty);
+        BeepPlayer.SetStatusText(string.Empty);
     }
 
 }

@@ -9,12 +9,12 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
 {
     private void ResetStatusMessage(object sender, EventArgs e)
     {
-        BeepPlayer.ShowStatus(string.Empty);
+        BeepPlayer.SetStatusText(string.Empty);
     }
 
     private void ShowDefaultStatus(object sender, EventArgs e)
     {
-        BeepPlayer.ShowStatus(DataValidationHelpers.StringText55);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText55);
     }
 
     private void OnInvalidRowException(object sender, DevExpress.XtraGrid.Views.Base.InvalidRowExceptionEventArgs e)
@@ -201,7 +201,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
         {
             // Adds the stored line amount of every row in dataTable whose group column equals
             // group; an empty table or no match gives zero.
-            if (BeepPlayer.ToString2(row[StringTable.GetString2(-1717117305)]).Equals(group))
+            if (BeepPlayer.ToText(row[StringTable.GetString2(-1717117305)]).Equals(group))
             {
                 total += BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716738430)]);
             }
@@ -287,11 +287,11 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
         }
         foreach (DataRow row in lines.Rows)
         {
-            string itemCode = BeepPlayer.ToString2(row[StringTable.GetString2(-1716729436)]);
-            string unit = BeepPlayer.ToString2(row[StringTable.GetString2(-1716729448)]);
+            string itemCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]);
+            string unit = BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]);
             decimal quantity = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]);
             decimal price = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]);
-            string rateCode = BeepPlayer.ToString2(row[StringTable.GetString2(-1716606088)]);
+            string rateCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716606088)]);
             decimal lineDiscount = decimal.Zero;
             decimal lineExtraOne = decimal.Zero;
             decimal lineExtraTwo = decimal.Zero;
@@ -309,7 +309,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
             decimal amount = ComputeLineAmount(quantity, price, lineDiscount, lineExtraOne, lineExtraTwo, lineExtraThree);
             // Every row's status column is set to one fixed value unless it already holds the
             // other kept value, which is left alone.
-            if (!BeepPlayer.ToString2(row[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1716734726)))
+            if (!BeepPlayer.ToText(row[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1716734726)))
             {
                 row[StringTable.GetString2(-1716737392)] = StringTable.GetString2(-1716734730);
             }

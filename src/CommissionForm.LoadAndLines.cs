@@ -163,9 +163,9 @@ public sealed partial class CommissionForm : XtraForm
             this.commissionEditor.EditValue = BeepPlayer.ToDecimal2(dataTable.Rows[0][StringTable.GetString2(-1717060453)]);
             // A stored boolean wins and is kept as lowercase text; otherwise the text column is
             // used as it stands.
-            if (BeepPlayer.ToNullableBoolean(dataTable.Rows[0][StringTable.GetString2(-1717090874)]).HasValue)
+            if (BeepPlayer.ToNullableBool(dataTable.Rows[0][StringTable.GetString2(-1717090874)]).HasValue)
             {
-                this.displayMode = BeepPlayer.ToBoolean(dataTable.Rows[0][StringTable.GetString2(-1717090874)]).ToString().ToLower();
+                this.displayMode = BeepPlayer.ToBool(dataTable.Rows[0][StringTable.GetString2(-1717090874)]).ToString().ToLower();
             }
             else
             {
@@ -251,7 +251,7 @@ public sealed partial class CommissionForm : XtraForm
                 row[StringTable.GetString2(-1716737392)] = StringTable.GetString2(-1716734090);
                 row[StringTable.GetString2(-1716606064)] = BeepPlayer.ToText(dataTable.Rows[i][StringTable.GetString2(-1716606064)]);
                 row[StringTable.GetString2(-1716776633)] = BeepPlayer.ToText(dataTable.Rows[i][StringTable.GetString2(-1716776633)]);
-                row[StringTable.GetString2(-1716760493)] = BeepPlayer.ToInteger(dataTable.Rows[i][StringTable.GetString2(-1716760493)]);
+                row[StringTable.GetString2(-1716760493)] = BeepPlayer.ToInt(dataTable.Rows[i][StringTable.GetString2(-1716760493)]);
                 row[StringTable.GetString2(-1716729436)] = BeepPlayer.ToText(dataTable.Rows[i][StringTable.GetString2(-1716729436)]);
                 row[StringTable.GetString2(-1716748054)] = BeepPlayer.ToText(dataTable.Rows[i][StringTable.GetString2(-1716748054)]);
                 row[StringTable.GetString2(-1716760397)] = BeepPlayer.ToDecimal2(dataTable.Rows[i][StringTable.GetString2(-1716760397)]);
@@ -675,8 +675,8 @@ public sealed partial class CommissionForm : XtraForm
     /// </summary>
     private void OnFormShown(object sender, EventArgs e)
     {
-        BeepPlayer.ShowWaitForm();
+        BeepPlayer.BeginWait();
         this.Save();
-        BeepPlayer.CloseWaitForm();
+        BeepPlayer.EndWait();
     }
 }

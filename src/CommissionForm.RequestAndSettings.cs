@@ -133,33 +133,33 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
         // Only the first returned row is read; with no rows the form keeps its current values.
         if (table != null && table.Rows.Count > 0)
         {
-            lineCode = BeepPlayer.aoys(table.Rows[0][StringTable.GetString2(-1717565031)]);
-            currency = BeepPlayer.aoys(table.Rows[0][StringTable.GetString2(-1716607868)]);
-            lineLot = BeepPlayer.aoys(table.Rows[0][StringTable.GetString2(-1716607881)]);
-            channel = BeepPlayer.aoys(table.Rows[0][StringTable.GetString2(-1716607878)]);
-            lineSerial = BeepPlayer.aoys(table.Rows[0][StringTable.GetString2(-1716608558)]);
-            category = BeepPlayer.aoys(table.Rows[0][StringTable.GetString2(-1716608689)]);
-            brand = BeepPlayer.aoys(table.Rows[0][StringTable.GetString2(-1716608706)]);
-            family = BeepPlayer.aoys(table.Rows[0][StringTable.GetString2(-1716607824)]);
+            lineCode = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717565031)]);
+            currency = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1716607868)]);
+            lineLot = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1716607881)]);
+            channel = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1716607878)]);
+            lineSerial = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1716608558)]);
+            category = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1716608689)]);
+            brand = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1716608706)]);
+            family = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1716607824)]);
             editQuantity = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1716903374)]);
             editPrice = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717563611)]);
-            contractNumber = BeepPlayer.aoys(table.Rows[0][StringTable.GetString2(-1716903418)]);
+            contractNumber = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1716903418)]);
             // Both handles are read from the same stored field, so after loading they start equal.
-            editRowHandle = BeepPlayer.aoyv(table.Rows[0][StringTable.GetString2(-1716903347)]);
-            editColumnHandle = BeepPlayer.aoyv(table.Rows[0][StringTable.GetString2(-1716903347)]);
-            editLabel = BeepPlayer.aoys(table.Rows[0][StringTable.GetString2(-1716903386)]);
+            editRowHandle = BeepPlayer.ToInt(table.Rows[0][StringTable.GetString2(-1716903347)]);
+            editColumnHandle = BeepPlayer.ToInt(table.Rows[0][StringTable.GetString2(-1716903347)]);
+            editLabel = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1716903386)]);
             editDiscount = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1716713094)]);
-            isActive = BeepPlayer.aoyy(table.Rows[0][StringTable.GetString2(-1716903384)]);
+            isActive = BeepPlayer.ToBool(table.Rows[0][StringTable.GetString2(-1716903384)]);
 
-            editCurrency = BeepPlayer.aoys(table.Rows[0][StringTable.GetString2(-1716608641)]);
-            editReference = BeepPlayer.aoys(table.Rows[0][StringTable.GetString2(-1716608664)]);
-            editRemark = BeepPlayer.aoys(table.Rows[0][StringTable.GetString2(-1716608617)]);
-            editBarcode = BeepPlayer.aoys(table.Rows[0][StringTable.GetString2(-1716608636)]);
-            editBatch = BeepPlayer.aoys(table.Rows[0][StringTable.GetString2(-1716608725)]);
-            editStatus = BeepPlayer.aoys(table.Rows[0][StringTable.GetString2(-1716608765)]);
-            editCustomer = BeepPlayer.aoys(table.Rows[0][StringTable.GetString2(-1716608575)]);
-            editSalesman = BeepPlayer.aoys(table.Rows[0][StringTable.GetString2(-1716608579)]);
-            editNote = BeepPlayer.aoys(table.Rows[0][StringTable.GetString2(-1717557611)]);
+            editCurrency = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1716608641)]);
+            editReference = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1716608664)]);
+            editRemark = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1716608617)]);
+            editBarcode = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1716608636)]);
+            editBatch = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1716608725)]);
+            editStatus = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1716608765)]);
+            editCustomer = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1716608575)]);
+            editSalesman = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1716608579)]);
+            editNote = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717557611)]);
         }
     }
 

@@ -305,7 +305,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
                 SetLineValues(objDataInsert, row, lineValue);
                 objDataInsert.AddToBatch();
                 rowIndex++;
-                BeepPlayer.UpdateProgress(dtDetail.Rows.Count, rowIndex, 20, 80);
+                BeepPlayer.ReportProgress(dtDetail.Rows.Count, rowIndex, 20, 80);
             }
 
             // customerName holds the number the form was last loaded with. A different value means
@@ -495,7 +495,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
                         objDataUpdate.AddCondition(lineKey, equalsOperator, existingLineCode, string.Empty);
                         objDataUpdate.AddToBatch();
                         // Both bounds are 20 here, so deletes never advance the progress bar.
-                        BeepPlayer.UpdateProgress(dtDetail.Rows.Count, rowIndex, 20, 20);
+                        BeepPlayer.ReportProgress(dtDetail.Rows.Count, rowIndex, 20, 20);
                     }
                 }
 
@@ -540,7 +540,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
                         objDataUpdate.AddToBatch();
                     }
                     rowIndex++;
-                    BeepPlayer.UpdateProgress(dtDetail.Rows.Count, rowIndex, 20, 80);
+                    BeepPlayer.ReportProgress(dtDetail.Rows.Count, rowIndex, 20, 80);
                 }
             }
             dtExisting = null;

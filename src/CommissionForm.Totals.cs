@@ -221,19 +221,19 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
 			}
 			if (firstColumnIndex == 3)
 			{
-				firstTotal += CalculateUnitTotal(BeepPlayer.aoys(dataRow[StringTable.GetString2(-1716729135)]), BeepPlayer.aoys(dataRow[StringTable.GetString2(-1716729196)]), BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716778572)]));
+				firstTotal += CalculateUnitTotal(BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716729135)]), BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716729196)]), BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716778572)]));
 			}
 			if (quantityColumnIndex == 3)
 			{
-				discountAmount += CalculateUnitTotal(BeepPlayer.aoys(dataRow[StringTable.GetString2(-1716729135)]), BeepPlayer.aoys(dataRow[StringTable.GetString2(-1716729196)]), BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716778572)]));
+				discountAmount += CalculateUnitTotal(BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716729135)]), BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716729196)]), BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716778572)]));
 			}
 			if (priceColumnIndex == 3)
 			{
-				minimumQuantity += CalculateUnitTotal(BeepPlayer.aoys(dataRow[StringTable.GetString2(-1716729135)]), BeepPlayer.aoys(dataRow[StringTable.GetString2(-1716729196)]), BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716778572)]));
+				minimumQuantity += CalculateUnitTotal(BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716729135)]), BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716729196)]), BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716778572)]));
 			}
 			if (amountColumnIndex == 3)
 			{
-				fourthTotal += CalculateUnitTotal(BeepPlayer.aoys(dataRow[StringTable.GetString2(-1716729135)]), BeepPlayer.aoys(dataRow[StringTable.GetString2(-1716729196)]), BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716778572)]));
+				fourthTotal += CalculateUnitTotal(BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716729135)]), BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716729196)]), BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716778572)]));
 			}
 		}
 		// A charge whose identifying field is empty always ends at zero, whatever mode produced
@@ -289,7 +289,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
 				decimal discountValue = discountPercent / 100m * lineAmount;
 				lineAmount -= Math.Round(discountValue, Settings2.DecimalPlaces);
 			}
-			lineCommission = priceCalculator.ApplyRate(lineAmount, lineRate, BeepPlayer.aoys(dataRow[StringTable.GetString2(-1716554711)]));
+			lineCommission = priceCalculator.ApplyRate(lineAmount, lineRate, BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716554711)]));
 			commissionTotal += lineCommission;
 		}
 		// The item total is rounded with RetryLimit1 as the number of places, not DecimalPlaces.

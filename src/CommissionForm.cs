@@ -524,28 +524,28 @@ public sealed partial class CommissionForm : XtraForm
 		}
 		this.notesMemo.BackColor = this.BackColor;
 		this.notesMemo.BorderStyle = BorderStyles.Default;
-		BeepPlayer.aiox(this.buttonPanel);
-		BeepPlayer.aiox(this.printButton);
-		BeepPlayer.aiox(this.closeButton);
-		BeepPlayer.aiox(this.actionButton);
-		BeepPlayer.aiox(this.deleteButton);
-		BeepPlayer.aiox(this.cancelButton);
-		BeepPlayer.aioy(this.lineGridView);
-		BeepPlayer.aipd(this.codeColumn);
-		BeepPlayer.aipd(this.editableColumn);
-		BeepPlayer.aipd(this.unitColumn);
-		BeepPlayer.aipd(this.priceColumn);
-		BeepPlayer.aipd(this.amountColumn);
-		BeepPlayer.aipd(this.discountColumn);
-		BeepPlayer.aipd(this.unitPriceColumn);
-		BeepPlayer.aipd(this.grossAmountColumn);
-		BeepPlayer.aipd(this.itemCodeColumn);
-		BeepPlayer.aipd(this.taxColumn);
-		BeepPlayer.aipd(this.noteColumn);
-		BeepPlayer.aipd(this.anchorColumn);
-		BeepPlayer.aipd(this.discountAmountColumn);
-		BeepPlayer.aipd(this.expiryColumn);
-		BeepPlayer.aipd(this.lastUpdateColumn);
+		BeepPlayer.ApplyStyle(this.buttonPanel);
+		BeepPlayer.ApplyStyle(this.printButton);
+		BeepPlayer.ApplyStyle(this.closeButton);
+		BeepPlayer.ApplyStyle(this.actionButton);
+		BeepPlayer.ApplyStyle(this.deleteButton);
+		BeepPlayer.ApplyStyle(this.cancelButton);
+		BeepPlayer.ApplyStyle(this.lineGridView);
+		BeepPlayer.ApplyStyle(this.codeColumn);
+		BeepPlayer.ApplyStyle(this.editableColumn);
+		BeepPlayer.ApplyStyle(this.unitColumn);
+		BeepPlayer.ApplyStyle(this.priceColumn);
+		BeepPlayer.ApplyStyle(this.amountColumn);
+		BeepPlayer.ApplyStyle(this.discountColumn);
+		BeepPlayer.ApplyStyle(this.unitPriceColumn);
+		BeepPlayer.ApplyStyle(this.grossAmountColumn);
+		BeepPlayer.ApplyStyle(this.itemCodeColumn);
+		BeepPlayer.ApplyStyle(this.taxColumn);
+		BeepPlayer.ApplyStyle(this.noteColumn);
+		BeepPlayer.ApplyStyle(this.anchorColumn);
+		BeepPlayer.ApplyStyle(this.discountAmountColumn);
+		BeepPlayer.ApplyStyle(this.expiryColumn);
+		BeepPlayer.ApplyStyle(this.lastUpdateColumn);
 		// The payment and commission fields are shown only when the user passes this Open-level
 		// permission check; otherwise they are hidden together.
 		if (this.accessChecker.HasAccess(StringTable.GetString2(-1717565829), Bootstrapper.AccessLevel.Open, false))
@@ -664,7 +664,7 @@ public sealed partial class CommissionForm : XtraForm
 			this.closeButton.Enabled = true;
 			this.actionButton2.Enabled = false;
 			this.actionButton.Image = Resources.refresh_16;
-			BeepPlayer.aiox(this, 1, StringTable.GetString2(-1717548265), StringTable.GetString2(-1717118972), string.Empty);
+			BeepPlayer.SetFormCaption(this, 1, StringTable.GetString2(-1717548265), StringTable.GetString2(-1717118972), string.Empty);
 			this.actionButton.Text = StringTable.GetString2(-1716773378);
 			this.SetReadOnly(false);
 			break;
@@ -674,7 +674,7 @@ public sealed partial class CommissionForm : XtraForm
 			this.actionButton.Enabled = true;
 			this.closeButton.Enabled = true;
 			this.actionButton.Image = Resources.delete;
-			BeepPlayer.aiox(this, 2, StringTable.GetString2(-1717548287), StringTable.GetString2(-1717118972), this.customerName);
+			BeepPlayer.SetFormCaption(this, 2, StringTable.GetString2(-1717548287), StringTable.GetString2(-1717118972), this.customerName);
 			this.actionButton.Text = StringTable.GetString2(-1716765309);
 			break;
 		case BeepPlayer.EditMode.Edit:
@@ -683,7 +683,7 @@ public sealed partial class CommissionForm : XtraForm
 			this.actionButton.Enabled = true;
 			this.closeButton.Enabled = false;
 			this.actionButton.Image = Resources.delete;
-			BeepPlayer.aiox(this, 2, StringTable.GetString2(-1717548287), StringTable.GetString2(-1717118972), this.customerName);
+			BeepPlayer.SetFormCaption(this, 2, StringTable.GetString2(-1717548287), StringTable.GetString2(-1717118972), this.customerName);
 			this.actionButton.Text = StringTable.GetString2(-1716765309);
 			break;
 		case BeepPlayer.EditMode.Saved:
@@ -693,13 +693,13 @@ public sealed partial class CommissionForm : XtraForm
 			this.closeButton.Enabled = false;
 			this.actionButton2.Enabled = false;
 			this.actionButton.Image = Resources.refresh_16;
-			BeepPlayer.aiox(this, 1, StringTable.GetString2(-1717548265), StringTable.GetString2(-1717118972), string.Empty);
+			BeepPlayer.SetFormCaption(this, 1, StringTable.GetString2(-1717548265), StringTable.GetString2(-1717118972), string.Empty);
 			// Saved mode clears the form and then locks it, so a saved document leaves the screen
 			// read-only until the mode changes.
 			this.ResetForm();
 			this.actionButton.Text = StringTable.GetString2(-1716773378);
 			this.SetReadOnly(true);
-			BeepPlayer.aioz(DataValidationHelpers.StringText19);
+			BeepPlayer.SetStatusText(DataValidationHelpers.StringText19);
 			break;
 		}
 	}
@@ -785,7 +785,7 @@ public sealed partial class CommissionForm : XtraForm
 		this.itemsGrid.DataSource = null;
 		this.statusEdit.EditValue = Bootstrapper.CurrentUser;
 		this.logoPicture.Image = null;
-		BeepPlayer.aioz(DataValidationHelpers.EmptyString);
+		BeepPlayer.SetStatusText(DataValidationHelpers.EmptyString);
 		this.accountManager.FillByteMapCombo(this.unitCombo);
 		this.accountManager.LoadLookupByCode(this.customerLookUp, StringTable.GetString2(-1716759487));
 		this.accountManager.LoadLookupByCode(this.customerLookup, StringTable.GetString2(-1716535514));
@@ -809,38 +809,38 @@ public sealed partial class CommissionForm : XtraForm
 		this.otherEdit.EditValue = new decimal(0);
 		this.profitEdit.EditValue = new decimal(0);
 		this.hasOverride = Settings2.UseLegacyLayout;
-		BeepPlayer.aiox(this.grossEdit, true);
-		BeepPlayer.aipb(this.quantityEdit);
-		BeepPlayer.aioy(this.discountEditor);
-		BeepPlayer.aiox(this.discountEdit, true);
-		BeepPlayer.aioz(this.amountBox);
-		BeepPlayer.aiox(this.commissionEdit, true);
-		BeepPlayer.aiox(this.discountEdit2, true);
-		BeepPlayer.aioy(this.roundingEdit, true);
-		BeepPlayer.aioy(this.rateEdit, true);
-		BeepPlayer.aiox(this.profitEdit, true);
-		BeepPlayer.aiox(this.otherEdit, true);
-		BeepPlayer.aiox(this.commissionEditor, true);
-		BeepPlayer.aioz(this.nameRepository);
-		BeepPlayer.aioy(this.codeRepository);
-		BeepPlayer.aipa(this.unitRepository);
-		BeepPlayer.aipb(this.remarkRepository);
-		BeepPlayer.aioy(this.quantityRepository);
-		BeepPlayer.aipc(this.priceColumn);
-		BeepPlayer.aipa(this.taxColumn);
-		BeepPlayer.aioz(this.noteColumn);
-		BeepPlayer.aipa(this.anchorColumn);
-		BeepPlayer.aipb(this.discountAmountColumn);
-		BeepPlayer.aipc(this.amountColumn);
+		BeepPlayer.FormatAmount(this.grossEdit, true);
+		BeepPlayer.FormatQuantity(this.quantityEdit);
+		BeepPlayer.ApplyStyle(this.discountEditor);
+		BeepPlayer.FormatAmount(this.discountEdit, true);
+		BeepPlayer.ApplyStyle(this.amountBox);
+		BeepPlayer.FormatAmount(this.commissionEdit, true);
+		BeepPlayer.FormatAmount(this.discountEdit2, true);
+		BeepPlayer.FormatAmount(this.roundingEdit, true);
+		BeepPlayer.FormatAmount(this.rateEdit, true);
+		BeepPlayer.FormatAmount(this.profitEdit, true);
+		BeepPlayer.FormatAmount(this.otherEdit, true);
+		BeepPlayer.FormatAmount(this.commissionEditor, true);
+		BeepPlayer.ApplyStyle(this.nameRepository);
+		BeepPlayer.ApplyStyle(this.codeRepository);
+		BeepPlayer.FormatRateEdit(this.unitRepository);
+		BeepPlayer.FormatQuantity(this.remarkRepository);
+		BeepPlayer.ApplyStyle(this.quantityRepository);
+		BeepPlayer.FormatAmount(this.priceColumn);
+		BeepPlayer.FormatRateEdit(this.taxColumn);
+		BeepPlayer.ApplyStyle(this.noteColumn);
+		BeepPlayer.FormatRateEdit(this.anchorColumn);
+		BeepPlayer.FormatQuantity(this.discountAmountColumn);
+		BeepPlayer.FormatAmount(this.amountColumn);
 		// The date editor is formatted one way for a new document and another way for an existing
 		// one.
 		if (this.currentMode == BeepPlayer.EditMode.New)
 		{
-			BeepPlayer.aioy(this.dateEditor);
+			BeepPlayer.ApplyStyle(this.dateEditor);
 		}
 		else
 		{
-			BeepPlayer.aiox(this.dateEditor);
+			BeepPlayer.ApplyStyle(this.dateEditor);
 		}
 		this.headerTotal = decimal.Zero;
 		this.footerTotal = decimal.Zero;

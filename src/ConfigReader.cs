@@ -54,7 +54,7 @@ internal sealed class ConfigReader {
         try {
             // With several settings rows, the last row's value is returned.
             foreach (System.Data.DataRow row in settings.Rows) {
-                value = BeepPlayer.aoys(row[columnName]);
+                value = BeepPlayer.ToText(row[columnName]);
             }
             // Only these two columns are checked against the target. For a null table or no match,
             // a message is set but the value is still returned.
@@ -110,7 +110,7 @@ internal sealed class ConfigReader {
                     }
                 }
             }
-            BeepPlayer.aipa(logFilePath);
+            BeepPlayer.FormatRateEdit(logFilePath);
         }
     }
     public string ReadDefaultSetting(out string message) {
@@ -120,7 +120,7 @@ internal sealed class ConfigReader {
         System.Data.DataTable settings = sourceSession.QueryTable(StringTable.GetString2(-1717083634));
         try {
             foreach (System.Data.DataRow row in settings.Rows) {
-                value = BeepPlayer.aoys(row[StringTable.GetString2(-1716708561)]);
+                value = BeepPlayer.ToText(row[StringTable.GetString2(-1716708561)]);
             }
             found = null;
             postgresAccess.Prepare(StringTable.GetString2(-1717083252));
@@ -139,8 +139,8 @@ internal sealed class ConfigReader {
     public System.Collections.ArrayList GetDistinctNames() {
         System.Collections.ArrayList names = new System.Collections.ArrayList();
         foreach (System.Data.DataRow row in sourceSession.QueryTable(StringTable.GetString2(-1717080620)).Rows) {
-            string location = BeepPlayer.aoys(row[StringTable.GetString2(-1716708561)]);
-            string partner = BeepPlayer.aoys(row[StringTable.GetString2(-1716907271)]);
+            string location = BeepPlayer.ToText(row[StringTable.GetString2(-1716708561)]);
+            string partner = BeepPlayer.ToText(row[StringTable.GetString2(-1716907271)]);
             // The result holds each location and partner value once, in first-seen order.
             if (!names.Contains(location)) {
                 names.Add(location);
@@ -155,7 +155,7 @@ internal sealed class ConfigReader {
         string tableName = StringTable.GetString2(-1716708560);
         string result = tableName + StringTable.GetString2(-1717080644);
         foreach (System.Data.DataRow row in sourceSession.QueryTable(StringTable.GetString2(-1717083634)).Rows) {
-            string key = BeepPlayer.aoys(row[StringTable.GetString2(-1716708561)]);
+            string key = BeepPlayer.ToText(row[StringTable.GetString2(-1716708561)]);
             // Only missing keys are inserted here. Existing rows are never updated.
             if (!queryBuilder.RowExists(tableName, StringTable.GetString2(-1716708561), key)) {
                 queryBuilder.SetTarget(tableName);
@@ -168,7 +168,7 @@ internal sealed class ConfigReader {
         string tableName = StringTable.GetString2(-1716710416);
         string result = tableName + StringTable.GetString2(-1717080644);
         foreach (System.Data.DataRow row in sourceSession.QueryTable(StringTable.GetString2(-1717080677)).Rows) {
-            string key = BeepPlayer.aoys(row[StringTable.GetString2(-1716777607)]);
+            string key = BeepPlayer.ToText(row[StringTable.GetString2(-1716777607)]);
             string sql = StringTable.GetString2(-1717080723);
             System.Data.DataTable existing = null;
             builder.BeginStatement(QueryBuilder2.QueryMode.Select);
@@ -193,7 +193,7 @@ internal sealed class ConfigReader {
         string tableName = StringTable.GetString2(-1716710439);
         string result = tableName + StringTable.GetString2(-1717080644);
         foreach (System.Data.DataRow row in sourceSession.QueryTable(StringTable.GetString2(-1717080829)).Rows) {
-            string key = BeepPlayer.aoys(row[StringTable.GetString2(-1716764765)]);
+            string key = BeepPlayer.ToText(row[StringTable.GetString2(-1716764765)]);
             string sql = StringTable.GetString2(-1717080877);
             System.Data.DataTable existing = null;
             builder.BeginStatement(QueryBuilder2.QueryMode.Select);
@@ -213,7 +213,7 @@ internal sealed class ConfigReader {
         string tableName = StringTable.GetString2(-1716710419);
         string result = tableName + StringTable.GetString2(-1717080644);
         foreach (System.Data.DataRow row in sourceSession.QueryTable(StringTable.GetString2(-1717080930)).Rows) {
-            string key = BeepPlayer.aoys(row[StringTable.GetString2(-1716729209)]);
+            string key = BeepPlayer.ToText(row[StringTable.GetString2(-1716729209)]);
             string sql = StringTable.GetString2(-1717080978);
             System.Data.DataTable existing = null;
             builder.BeginStatement(QueryBuilder2.QueryMode.Select);
@@ -233,7 +233,7 @@ internal sealed class ConfigReader {
         string tableName = StringTable.GetString2(-1716710475);
         string result = tableName + StringTable.GetString2(-1717080644);
         foreach (System.Data.DataRow row in sourceSession.QueryTable(StringTable.GetString2(-1717081047)).Rows) {
-            string key = BeepPlayer.aoys(row[StringTable.GetString2(-1716729196)]);
+            string key = BeepPlayer.ToText(row[StringTable.GetString2(-1716729196)]);
             string sql = StringTable.GetString2(-1717080089);
             System.Data.DataTable existing = null;
             builder.BeginStatement(QueryBuilder2.QueryMode.Select);
@@ -254,7 +254,7 @@ internal sealed class ConfigReader {
         string key;
         string result = tableName + StringTable.GetString2(-1717080644);
         foreach (System.Data.DataRow row in sourceSession.QueryTable(StringTable.GetString2(-1717080146)).Rows) {
-            key = BeepPlayer.aoys(row[StringTable.GetString2(-1716605652)]);
+            key = BeepPlayer.ToText(row[StringTable.GetString2(-1716605652)]);
             int count;
             System.Collections.Generic.Dictionary<string, string> keyFields;
             string sql = StringTable.GetString2(-1717080204);
@@ -286,7 +286,7 @@ internal sealed class ConfigReader {
         string key;
         string result = tableName + StringTable.GetString2(-1717080644);
         foreach (System.Data.DataRow row in sourceSession.QueryTable(StringTable.GetString2(-1717080257)).Rows) {
-            key = BeepPlayer.aoys(row[StringTable.GetString2(-1716708529)]);
+            key = BeepPlayer.ToText(row[StringTable.GetString2(-1716708529)]);
             int count;
             System.Collections.Generic.Dictionary<string, string> keyFields;
             string sql = StringTable.GetString2(-1717080295);
@@ -315,7 +315,7 @@ internal sealed class ConfigReader {
         string tableName = StringTable.GetString2(-1716777518);
         string result = tableName + StringTable.GetString2(-1717080644);
         foreach (System.Data.DataRow row in sourceSession.QueryTable(StringTable.GetString2(-1717080360)).Rows) {
-            string key = BeepPlayer.aoys(row[StringTable.GetString2(-1716777794)]);
+            string key = BeepPlayer.ToText(row[StringTable.GetString2(-1716777794)]);
             string sql = StringTable.GetString2(-1717080408);
             System.Data.DataTable existing = null;
             builder.BeginStatement(QueryBuilder2.QueryMode.Select);
@@ -335,7 +335,7 @@ internal sealed class ConfigReader {
         string tableName = StringTable.GetString2(-1716708605);
         string result = tableName + StringTable.GetString2(-1717080644);
         foreach (System.Data.DataRow row in sourceSession.QueryTable(StringTable.GetString2(-1717080481)).Rows) {
-            string key = BeepPlayer.aoys(row[StringTable.GetString2(-1716708609)]);
+            string key = BeepPlayer.ToText(row[StringTable.GetString2(-1716708609)]);
             string sql = StringTable.GetString2(-1717080529);
             System.Data.DataTable existing = null;
             builder.BeginStatement(QueryBuilder2.QueryMode.Select);
@@ -355,7 +355,7 @@ internal sealed class ConfigReader {
         string tableName = StringTable.GetString2(-1716708637);
         string result = tableName + StringTable.GetString2(-1717080644);
         foreach (System.Data.DataRow row in sourceSession.QueryTable(StringTable.GetString2(-1717081622)).Rows) {
-            string key = BeepPlayer.aoys(row[StringTable.GetString2(-1716708578)]);
+            string key = BeepPlayer.ToText(row[StringTable.GetString2(-1716708578)]);
             string sql = StringTable.GetString2(-1717081670);
             System.Data.DataTable existing = null;
             builder.BeginStatement(QueryBuilder2.QueryMode.Select);
@@ -375,7 +375,7 @@ internal sealed class ConfigReader {
         string tableName = StringTable.GetString2(-1716708641);
         string result = tableName + StringTable.GetString2(-1717080644);
         foreach (System.Data.DataRow row in sourceSession.QueryTable(StringTable.GetString2(-1717081753)).Rows) {
-            string key = BeepPlayer.aoys(row[StringTable.GetString2(-1716708578)]);
+            string key = BeepPlayer.ToText(row[StringTable.GetString2(-1716708578)]);
             string sql = StringTable.GetString2(-1717081807);
             System.Data.DataTable existing = null;
             builder.BeginStatement(QueryBuilder2.QueryMode.Select);
@@ -395,11 +395,11 @@ internal sealed class ConfigReader {
         string tableName = StringTable.GetString2(-1716714607);
         string result = tableName + StringTable.GetString2(-1717080644);
         foreach (System.Data.DataRow row in sourceSession.QueryTable(StringTable.GetString2(-1717081864)).Rows) {
-            string key = BeepPlayer.aoys(row[StringTable.GetString2(-1716708578)]);
+            string key = BeepPlayer.ToText(row[StringTable.GetString2(-1716708578)]);
             // These reads have no effect beyond throwing if a column is missing from the source
             // table.
-            BeepPlayer.aoys(row[StringTable.GetString2(-1716535732)]);
-            BeepPlayer.aoys(row[StringTable.GetString2(-1716535748)]);
+            BeepPlayer.ToText(row[StringTable.GetString2(-1716535732)]);
+            BeepPlayer.ToText(row[StringTable.GetString2(-1716535748)]);
             if (!queryBuilder.RowExists(StringTable.GetString2(-1716714607), StringTable.GetString2(-1716708578), key)) {
                 queryBuilder.SetTarget(tableName);
                 queryBuilder.QueueRow(ref builder, row);
@@ -414,7 +414,7 @@ internal sealed class ConfigReader {
         System.Collections.Generic.Dictionary<string, string> keyFields;
         string result = tableName + StringTable.GetString2(-1717080644);
         foreach (System.Data.DataRow row in sourceSession.QueryTable(StringTable.GetString2(-1717081920)).Rows) {
-            itemCode = BeepPlayer.aoys(row[StringTable.GetString2(-1716729135)]);
+            itemCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]);
             extraValues = new System.Collections.Generic.Dictionary<string, object>();
             extraValues.Add(StringTable.GetString2(-1716606093), value);
             // Existing items are always updated here, and in both branches the extra column is set
@@ -440,7 +440,7 @@ internal sealed class ConfigReader {
         System.Collections.Generic.Dictionary<string, string> keyFields;
         string result = tableName + StringTable.GetString2(-1717080644);
         foreach (System.Data.DataRow row in sourceSession.QueryTable(StringTable.GetString2(-1717081920)).Rows) {
-            itemCode = BeepPlayer.aoys(row[StringTable.GetString2(-1716729135)]);
+            itemCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]);
             if (!queryBuilder.ItemExists(itemCode)) {
                 queryBuilder.SetTarget(tableName);
                 queryBuilder.QueueRow(ref builder, row);
@@ -459,7 +459,7 @@ internal sealed class ConfigReader {
         System.Collections.Generic.Dictionary<string, object> extraValues;
         string result = tableName + StringTable.GetString2(-1717080644);
         foreach (System.Data.DataRow row in sourceSession.QueryTable(StringTable.GetString2(-1717081920)).Rows) {
-            string itemCode = BeepPlayer.aoys(row[StringTable.GetString2(-1716729135)]);
+            string itemCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]);
             if (!queryBuilder.ItemExists(itemCode)) {
                 extraValues = new System.Collections.Generic.Dictionary<string, object>();
                 extraValues.Add(StringTable.GetString2(-1716606093), (object)value);
@@ -480,7 +480,7 @@ internal sealed class ConfigReader {
         if (Settings2.aiom == Settings2.AppMode.Replace) {
             sql = StringTable.GetString2(-1717081942);
             foreach (System.Data.DataRow source in sourceSession.QueryTable(sql).Rows) {
-                string key = BeepPlayer.aoys(source[StringTable.GetString2(-1716729135)]);
+                string key = BeepPlayer.ToText(source[StringTable.GetString2(-1716729135)]);
                 builder.BeginStatement(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1716711200));
                 builder.AddCondition(StringTable.GetString2(-1716729135), StringTable.GetString2(-1716768230), (object)key, string.Empty);
                 builder.AddToBatch();
@@ -490,8 +490,8 @@ internal sealed class ConfigReader {
         result = tableName + StringTable.GetString2(-1717080644);
         sql = StringTable.GetString2(-1717082013);
         foreach (System.Data.DataRow row in sourceSession.QueryTable(sql).Rows) {
-            string itemCode = BeepPlayer.aoys(row[StringTable.GetString2(-1716729135)]);
-            string detail = BeepPlayer.aoys(row[StringTable.GetString2(-1716729196)]);
+            string itemCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]);
+            string detail = BeepPlayer.ToText(row[StringTable.GetString2(-1716729196)]);
             string query = StringTable.GetString2(-1717082053);
             System.Data.DataTable existing = null;
             builder.BeginStatement(QueryBuilder2.QueryMode.Select);
@@ -517,7 +517,7 @@ internal sealed class ConfigReader {
         if (Settings2.aiom == Settings2.AppMode.Replace) {
             sql = StringTable.GetString2(-1717081157);
             foreach (System.Data.DataRow source in sourceSession.QueryTable(sql).Rows) {
-                string key = BeepPlayer.aoys(source[StringTable.GetString2(-1716729135)]);
+                string key = BeepPlayer.ToText(source[StringTable.GetString2(-1716729135)]);
                 builder.BeginStatement(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1716711177));
                 builder.AddCondition(StringTable.GetString2(-1716729135), StringTable.GetString2(-1716768230), (object)key, string.Empty);
                 builder.AddToBatch();
@@ -527,8 +527,8 @@ internal sealed class ConfigReader {
         result = tableName + StringTable.GetString2(-1717080644);
         sql = StringTable.GetString2(-1717081227);
         foreach (System.Data.DataRow row in sourceSession.QueryTable(sql).Rows) {
-            string itemCode = BeepPlayer.aoys(row[StringTable.GetString2(-1716729135)]);
-            string detail = BeepPlayer.aoys(row[StringTable.GetString2(-1716962874)]);
+            string itemCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]);
+            string detail = BeepPlayer.ToText(row[StringTable.GetString2(-1716962874)]);
             string query = StringTable.GetString2(-1717081265);
             System.Data.DataTable existing = null;
             builder.BeginStatement(QueryBuilder2.QueryMode.Select);
@@ -553,7 +553,7 @@ internal sealed class ConfigReader {
         if (Settings2.aiom == Settings2.AppMode.Replace) {
             sql = StringTable.GetString2(-1717081396);
             foreach (System.Data.DataRow source in sourceSession.QueryTable(sql).Rows) {
-                string key = BeepPlayer.aoys(source[StringTable.GetString2(-1716729135)]);
+                string key = BeepPlayer.ToText(source[StringTable.GetString2(-1716729135)]);
                 builder.BeginStatement(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1716711241));
                 builder.AddCondition(StringTable.GetString2(-1716729135), StringTable.GetString2(-1716768230), (object)key, string.Empty);
                 builder.AddToBatch();
@@ -563,8 +563,8 @@ internal sealed class ConfigReader {
         result = tableName + StringTable.GetString2(-1717080644);
         sql = StringTable.GetString2(-1717081465);
         foreach (System.Data.DataRow row in sourceSession.QueryTable(sql).Rows) {
-            string itemCode = BeepPlayer.aoys(row[StringTable.GetString2(-1716729135)]);
-            string detail = BeepPlayer.aoys(row[StringTable.GetString2(-1716963310)]);
+            string itemCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]);
+            string detail = BeepPlayer.ToText(row[StringTable.GetString2(-1716963310)]);
             string query = StringTable.GetString2(-1717081517);
             System.Data.DataTable existing = null;
             builder.BeginStatement(QueryBuilder2.QueryMode.Select);
@@ -590,7 +590,7 @@ internal sealed class ConfigReader {
         if (Settings2.aiom == Settings2.AppMode.Replace) {
             sql = StringTable.GetString2(-1717078579);
             foreach (System.Data.DataRow source in sourceSession.QueryTable(sql).Rows) {
-                string key = BeepPlayer.aoys(source[StringTable.GetString2(-1716729135)]);
+                string key = BeepPlayer.ToText(source[StringTable.GetString2(-1716729135)]);
                 builder.BeginStatement(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1716711208));
                 builder.AddCondition(StringTable.GetString2(-1716729135), StringTable.GetString2(-1716768230), (object)key, string.Empty);
                 builder.AddToBatch();
@@ -600,11 +600,11 @@ internal sealed class ConfigReader {
         result = tableName + StringTable.GetString2(-1717080644);
         sql = StringTable.GetString2(-1717078627);
         foreach (System.Data.DataRow row in sourceSession.QueryTable(sql).Rows) {
-            string itemCode = BeepPlayer.aoys(row[StringTable.GetString2(-1716729135)]);
-            string group = BeepPlayer.aoys(row[StringTable.GetString2(-1716604273)]);
+            string itemCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]);
+            string group = BeepPlayer.ToText(row[StringTable.GetString2(-1716604273)]);
             decimal lowerBound = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716604314)]);
             decimal upperBound = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716604302)]);
-            string unit = BeepPlayer.aoys(row[StringTable.GetString2(-1716729196)]);
+            string unit = BeepPlayer.ToText(row[StringTable.GetString2(-1716729196)]);
             string query = StringTable.GetString2(-1717078685);
             System.Data.DataTable existing = null;
             builder.BeginStatement(QueryBuilder2.QueryMode.Select);
@@ -688,8 +688,8 @@ internal sealed class ConfigReader {
         System.Collections.Generic.Dictionary<string, object> updateValues;
         string result = tableName + StringTable.GetString2(-1717080644);
         foreach (System.Data.DataRow row in sourceSession.QueryTable(StringTable.GetString2(-1717078089)).Rows) {
-            code = BeepPlayer.aoys(row[StringTable.GetString2(-1716773040)]);
-            type = BeepPlayer.aoys(row[StringTable.GetString2(-1716755260)]);
+            code = BeepPlayer.ToText(row[StringTable.GetString2(-1716773040)]);
+            type = BeepPlayer.ToText(row[StringTable.GetString2(-1716755260)]);
             // The source type value is mapped to the target's secondary alias before it is
             // written, on both insert and update.
             if (type == StringTable.GetString2(-1716778613)) {
@@ -728,8 +728,8 @@ internal sealed class ConfigReader {
         System.Collections.Generic.Dictionary<string, string> keyFields;
         string result = tableName + StringTable.GetString2(-1717080644);
         foreach (System.Data.DataRow row in sourceSession.QueryTable(StringTable.GetString2(-1717078117)).Rows) {
-            BeepPlayer.aoys(row[StringTable.GetString2(-1716773040)]);
-            documentNo = BeepPlayer.aoys(row[StringTable.GetString2(-1716732746)]);
+            BeepPlayer.ToText(row[StringTable.GetString2(-1716773040)]);
+            documentNo = BeepPlayer.ToText(row[StringTable.GetString2(-1716732746)]);
             if (queryBuilder.CountRows(StringTable.GetString2(-1716732746), documentNo, tableName) == 0) {
                 queryBuilder.SetTarget(tableName);
                 queryBuilder.QueueRow(ref builder, row);
@@ -752,8 +752,8 @@ internal sealed class ConfigReader {
         System.Collections.Generic.Dictionary<string, object> updateValues;
         string result = tableName + StringTable.GetString2(-1717080644);
         foreach (System.Data.DataRow row in sourceSession.QueryTable(StringTable.GetString2(-1717078162)).Rows) {
-            code = BeepPlayer.aoys(row[StringTable.GetString2(-1716773040)]);
-            type = BeepPlayer.aoys(row[StringTable.GetString2(-1716755260)]);
+            code = BeepPlayer.ToText(row[StringTable.GetString2(-1716773040)]);
+            type = BeepPlayer.ToText(row[StringTable.GetString2(-1716755260)]);
             // This maps source type values to target aliases. Values not listed pass through
             // unchanged.
             if (type == StringTable.GetString2(-1716778858)) {
@@ -802,8 +802,8 @@ internal sealed class ConfigReader {
         System.Collections.Generic.Dictionary<string, string> keyFields;
         string result = tableName + StringTable.GetString2(-1717080644);
         foreach (System.Data.DataRow row in sourceSession.QueryTable(StringTable.GetString2(-1717078200)).Rows) {
-            code = BeepPlayer.aoys(row[StringTable.GetString2(-1716773040)]);
-            documentNo = BeepPlayer.aoys(row[StringTable.GetString2(-1716732746)]);
+            code = BeepPlayer.ToText(row[StringTable.GetString2(-1716773040)]);
+            documentNo = BeepPlayer.ToText(row[StringTable.GetString2(-1716732746)]);
             // The count is passed on, so the line posting can tell a first import (zero) from a
             // re-import.
             existingCount = queryBuilder.CountRows(StringTable.GetString2(-1716732746), documentNo, tableName);
@@ -843,14 +843,14 @@ internal sealed class ConfigReader {
             return;
         }
         foreach (System.Data.DataRow line in lines.Rows) {
-            BeepPlayer.aoys(line[StringTable.GetString2(-1717223206)]);
-            itemCode = BeepPlayer.aoys(line[StringTable.GetString2(-1716729135)]);
-            unit = BeepPlayer.aoys(line[StringTable.GetString2(-1716729196)]);
-            location = BeepPlayer.aoys(line[StringTable.GetString2(-1716708561)]);
+            BeepPlayer.ToText(line[StringTable.GetString2(-1717223206)]);
+            itemCode = BeepPlayer.ToText(line[StringTable.GetString2(-1716729135)]);
+            unit = BeepPlayer.ToText(line[StringTable.GetString2(-1716729196)]);
+            location = BeepPlayer.ToText(line[StringTable.GetString2(-1716708561)]);
             quantity = BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716988109)]);
             BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716988094)]);
             BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716988077)]);
-            type = BeepPlayer.aoys(line[StringTable.GetString2(-1716755260)]);
+            type = BeepPlayer.ToText(line[StringTable.GetString2(-1716755260)]);
             // For a new record, the full quantity posts with a factor of 1. The posted flag is
             // false here, unlike the typed lines.
             if (existingCount == 0) {
@@ -883,11 +883,11 @@ internal sealed class ConfigReader {
             return;
         }
         foreach (System.Data.DataRow line in lines.Rows) {
-            lineCode = BeepPlayer.aoys(line[StringTable.GetString2(-1716773040)]);
-            itemCode = BeepPlayer.aoys(line[StringTable.GetString2(-1716729135)]);
+            lineCode = BeepPlayer.ToText(line[StringTable.GetString2(-1716773040)]);
+            itemCode = BeepPlayer.ToText(line[StringTable.GetString2(-1716729135)]);
             quantity = BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716778572)]);
-            unit = BeepPlayer.aoys(line[StringTable.GetString2(-1716729196)]);
-            location = BeepPlayer.aoys(line[StringTable.GetString2(-1716907271)]);
+            unit = BeepPlayer.ToText(line[StringTable.GetString2(-1716729196)]);
+            location = BeepPlayer.ToText(line[StringTable.GetString2(-1716907271)]);
             conversion = BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1717022916)]);
             // The same fallback chain applies here: the line factor first, then the item default,
             // then 1.
@@ -897,7 +897,7 @@ internal sealed class ConfigReader {
                     conversion = decimal.One;
                 }
             }
-            type = BeepPlayer.aoys(line[StringTable.GetString2(-1716755260)]);
+            type = BeepPlayer.ToText(line[StringTable.GetString2(-1716755260)]);
             // This is the same mapping as in ApplyTypedAliasRows. The forced-positive check below
             // depends on it running first.
             if (type == StringTable.GetString2(-1716778858)) {
@@ -945,7 +945,7 @@ internal sealed class ConfigReader {
         System.Collections.Generic.Dictionary<string, string> keyFields;
         string result = tableName + StringTable.GetString2(-1717080644);
         foreach (System.Data.DataRow row in sourceSession.QueryTable(StringTable.GetString2(-1717079755)).Rows) {
-            key = BeepPlayer.aoys(row[StringTable.GetString2(-1717079805)]);
+            key = BeepPlayer.ToText(row[StringTable.GetString2(-1717079805)]);
             if (!queryBuilder.RowExists(tableName, StringTable.GetString2(-1717079805), key)) {
                 queryBuilder.SetTarget(tableName);
                 queryBuilder.QueueRow(ref builder, row);
@@ -965,7 +965,7 @@ internal sealed class ConfigReader {
         System.Collections.Generic.Dictionary<string, string> keyFields;
         string result = tableName + StringTable.GetString2(-1717080644);
         foreach (System.Data.DataRow row in sourceSession.QueryTable(StringTable.GetString2(-1717079819)).Rows) {
-            key = BeepPlayer.aoys(row[StringTable.GetString2(-1716715163)]);
+            key = BeepPlayer.ToText(row[StringTable.GetString2(-1716715163)]);
             if (!queryBuilder.RowExists(tableName, StringTable.GetString2(-1716715163), key)) {
                 queryBuilder.SetTarget(tableName);
                 queryBuilder.QueueRow(ref builder, row);
@@ -983,7 +983,7 @@ internal sealed class ConfigReader {
         string tableName = StringTable.GetString2(-1716708812);
         string result = tableName + StringTable.GetString2(-1717080644);
         foreach (System.Data.DataRow row in sourceSession.QueryTable(StringTable.GetString2(-1717079869)).Rows) {
-            string key = BeepPlayer.aoys(row[StringTable.GetString2(-1716721456)]);
+            string key = BeepPlayer.ToText(row[StringTable.GetString2(-1716721456)]);
             if (!queryBuilder.RowExists(StringTable.GetString2(-1716708812), StringTable.GetString2(-1716721456), key)) {
                 queryBuilder.SetTarget(tableName);
                 queryBuilder.QueueRow(ref builder, row);
@@ -995,7 +995,7 @@ internal sealed class ConfigReader {
         string tableName = StringTable.GetString2(-1716714664);
         string result = tableName + StringTable.GetString2(-1717080644);
         foreach (System.Data.DataRow row in sourceSession.QueryTable(StringTable.GetString2(-1717079895)).Rows) {
-            string key = BeepPlayer.aoys(row[StringTable.GetString2(-1716721456)]);
+            string key = BeepPlayer.ToText(row[StringTable.GetString2(-1716721456)]);
             if (!queryBuilder.RowExists(StringTable.GetString2(-1716714664), StringTable.GetString2(-1716721456), key)) {
                 queryBuilder.SetTarget(tableName);
                 queryBuilder.QueueRow(ref builder, row);
@@ -1011,8 +1011,8 @@ internal sealed class ConfigReader {
         System.Collections.Generic.Dictionary<string, string> keyFields;
         string result = tableName + StringTable.GetString2(-1717080644);
         foreach (System.Data.DataRow row in sourceSession.QueryTable(StringTable.GetString2(-1717079963)).Rows) {
-            documentNo = BeepPlayer.aoys(row[StringTable.GetString2(-1716732746)]);
-            lineCode = BeepPlayer.aoys(row[StringTable.GetString2(-1717223206)]);
+            documentNo = BeepPlayer.ToText(row[StringTable.GetString2(-1716732746)]);
+            lineCode = BeepPlayer.ToText(row[StringTable.GetString2(-1717223206)]);
             existingCount = queryBuilder.CountRows(StringTable.GetString2(-1716732746), documentNo, tableName);
             if (existingCount == 0) {
                 queryBuilder.SetTarget(tableName);
@@ -1043,12 +1043,12 @@ internal sealed class ConfigReader {
         System.Collections.Generic.Dictionary<string, object> updateValues;
         string result = tableName + StringTable.GetString2(-1717080644);
         foreach (System.Data.DataRow row in sourceSession.QueryTable(StringTable.GetString2(-1717080013)).Rows) {
-            alias = queryBuilder.CurrentType(tableName, BeepPlayer.aoys(row[StringTable.GetString2(-1716773040)]));
+            alias = queryBuilder.CurrentType(tableName, BeepPlayer.ToText(row[StringTable.GetString2(-1716773040)]));
             if (alias.Equals(LocaleAliasTable.AliasGroup09Primary)) {
-                renamed.Rows.Add(new object[]{renamedCount + 1, alias, BeepPlayer.aoys(row[StringTable.GetString2(-1716773040)])});
+                renamed.Rows.Add(new object[]{renamedCount + 1, alias, BeepPlayer.ToText(row[StringTable.GetString2(-1716773040)])});
                 renamedCount = renamedCount + 1;
             }
-            if (!queryBuilder.RowExists(tableName, StringTable.GetString2(-1716773040), BeepPlayer.aoys(row[StringTable.GetString2(-1716773040)]))) {
+            if (!queryBuilder.RowExists(tableName, StringTable.GetString2(-1716773040), BeepPlayer.ToText(row[StringTable.GetString2(-1716773040)]))) {
                 insertValues = new System.Collections.Generic.Dictionary<string, object>();
                 insertValues.Add(StringTable.GetString2(-1716755260), (object)LocaleAliasTable.AliasGroup09Secondary);
                 queryBuilder.SetTarget(tableName);
@@ -1056,7 +1056,7 @@ internal sealed class ConfigReader {
                 queryBuilder.QueueRow(ref builder, row);
             } else {
                 keyFields = new System.Collections.Generic.Dictionary<string, string>();
-                keyFields.Add(StringTable.GetString2(-1716773040), BeepPlayer.aoys(row[StringTable.GetString2(-1716773040)]));
+                keyFields.Add(StringTable.GetString2(-1716773040), BeepPlayer.ToText(row[StringTable.GetString2(-1716773040)]));
                 updateValues = new System.Collections.Generic.Dictionary<string, object>();
                 updateValues.Add(StringTable.GetString2(-1716755260), LocaleAliasTable.AliasGroup09Secondary);
                 string[] operators = new string[]{string.Empty};
@@ -1074,8 +1074,8 @@ internal sealed class ConfigReader {
         System.Collections.Generic.Dictionary<string, object> updateValues;
         string result = tableName + StringTable.GetString2(-1717080644);
         foreach (System.Data.DataRow row in sourceSession.QueryTable(StringTable.GetString2(-1717080051)).Rows) {
-            BeepPlayer.aoys(row[StringTable.GetString2(-1716985202)]);
-            string documentNo = BeepPlayer.aoys(row[StringTable.GetString2(-1716732746)]);
+            BeepPlayer.ToText(row[StringTable.GetString2(-1716985202)]);
+            string documentNo = BeepPlayer.ToText(row[StringTable.GetString2(-1716732746)]);
             if (!queryBuilder.RowExists(tableName, StringTable.GetString2(-1716732746), documentNo)) {
                 insertValues = new System.Collections.Generic.Dictionary<string, object>();
                 insertValues.Add(StringTable.GetString2(-1716755260), (object)LocaleAliasTable.AliasGroup08Secondary);
@@ -1084,7 +1084,7 @@ internal sealed class ConfigReader {
                 queryBuilder.QueueRow(ref builder, row);
             } else {
                 keyFields = new System.Collections.Generic.Dictionary<string, string>();
-                keyFields.Add(StringTable.GetString2(-1716732746), BeepPlayer.aoys(row[StringTable.GetString2(-1716732746)]));
+                keyFields.Add(StringTable.GetString2(-1716732746), BeepPlayer.ToText(row[StringTable.GetString2(-1716732746)]));
                 updateValues = new System.Collections.Generic.Dictionary<string, object>();
                 updateValues.Add(StringTable.GetString2(-1716755260), LocaleAliasTable.AliasGroup08Secondary);
                 string[] operators = new string[]{string.Empty};
@@ -1110,7 +1110,7 @@ internal sealed class ConfigReader {
         foreach (System.Data.DataRow row in found.Rows) {
             // Any row with a positive value in that column produces the message. With several such
             // rows the last one wins, but all rows give the same text.
-            if (BeepPlayer.aoyv(row[StringTable.GetString2(-1717079223)]) > 0) {
+            if (BeepPlayer.ToInt(row[StringTable.GetString2(-1717079223)]) > 0) {
                 message = StringTable.GetString2(-1717103897) + code + StringTable.GetString2(-1717079236);
             }
         }
@@ -1124,8 +1124,8 @@ internal sealed class ConfigReader {
         System.Collections.Generic.Dictionary<string, string> keyFields;
         string result = tableName + StringTable.GetString2(-1717080644);
         foreach (System.Data.DataRow row in sourceSession.QueryTable(StringTable.GetString2(-1717080620)).Rows) {
-            code = BeepPlayer.aoys(row[StringTable.GetString2(-1716773040)]);
-            BeepPlayer.aoyr(row[StringTable.GetString2(-1716777468)]);
+            code = BeepPlayer.ToText(row[StringTable.GetString2(-1716773040)]);
+            BeepPlayer.ToDateTime(row[StringTable.GetString2(-1716777468)]);
             alias = queryBuilder.CurrentType(tableName, code);
             if (alias.Equals(LocaleAliasTable.AliasGroup01Tertiary)) {
                 renamed.Rows.Add(new object[]{renamedCount + 1, alias, code});
@@ -1179,7 +1179,7 @@ internal sealed class ConfigReader {
         System.Collections.Generic.HashSet<string> cleanedCodes = new System.Collections.Generic.HashSet<string>();
         lines = sourceSession.QueryTable(StringTable.GetString2(-1717079260));
         foreach (System.Data.DataRow line in lines.Rows) {
-            code = BeepPlayer.aoys(line[StringTable.GetString2(-1716773040)]);
+            code = BeepPlayer.ToText(line[StringTable.GetString2(-1716773040)]);
             string itemInfo;
             string[] operators;
             decimal postedQuantity;
@@ -1196,18 +1196,18 @@ internal sealed class ConfigReader {
                 sourceSession.AddValue(StringTable.GetString2(-1716706921), (object)code);
                 sourceSession.Fill(out header, out error);
                 foreach (System.Data.DataRow headerRow in header.Rows) {
-                    partnerCode = BeepPlayer.aoys(headerRow[StringTable.GetString2(-1716907271)]);
-                    BeepPlayer.aoys(headerRow[StringTable.GetString2(-1716755260)]);
+                    partnerCode = BeepPlayer.ToText(headerRow[StringTable.GetString2(-1716907271)]);
+                    BeepPlayer.ToText(headerRow[StringTable.GetString2(-1716755260)]);
                 }
             }
-            BeepPlayer.aoys(line[StringTable.GetString2(-1716732746)]);
-            documentNo = BeepPlayer.aoys(line[StringTable.GetString2(-1716732746)]);
-            lineNo = BeepPlayer.aoyv(line[StringTable.GetString2(-1716705036)]);
-            itemCode = BeepPlayer.aoys(line[StringTable.GetString2(-1716729135)]);
+            BeepPlayer.ToText(line[StringTable.GetString2(-1716732746)]);
+            documentNo = BeepPlayer.ToText(line[StringTable.GetString2(-1716732746)]);
+            lineNo = BeepPlayer.ToInt(line[StringTable.GetString2(-1716705036)]);
+            itemCode = BeepPlayer.ToText(line[StringTable.GetString2(-1716729135)]);
             quantity = BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716778572)]);
-            unit = BeepPlayer.aoys(line[StringTable.GetString2(-1716729196)]);
-            _ = (System.DateTime)BeepPlayer.aiox(line[StringTable.GetString2(-1716591486)]);
-            BeepPlayer.aoys(line[StringTable.GetString2(-1717079434)]);
+            unit = BeepPlayer.ToText(line[StringTable.GetString2(-1716729196)]);
+            _ = (System.DateTime)BeepPlayer.ToDateValue(line[StringTable.GetString2(-1716591486)]);
+            BeepPlayer.ToText(line[StringTable.GetString2(-1717079434)]);
             conversion = BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1717022916)]);
             // A new line is inserted and posted only when the record is not blocked. Blocked
             // records are left untouched in both branches.
@@ -1262,15 +1262,15 @@ internal sealed class ConfigReader {
         builder.AddValue(StringTable.GetString2(-1716773040), (object)code);
         builder.Fill(ref existing);
         foreach (System.Data.DataRow row in existing.Rows) {
-            documentNo = BeepPlayer.aoys(row[StringTable.GetString2(-1716732746)]);
+            documentNo = BeepPlayer.ToText(row[StringTable.GetString2(-1716732746)]);
             // A row whose document number is not found in the source lines is treated as removed.
-            if (BeepPlayer.aioy(sourceLines, StringTable.GetString2(-1716777419), documentNo) == -1) {
-                System.Data.DataRow match = BeepPlayer.aoym(existing, StringTable.GetString2(-1716777419), documentNo);
+            if (BeepPlayer.FindRowIndex(sourceLines, StringTable.GetString2(-1716777419), documentNo) == -1) {
+                System.Data.DataRow match = BeepPlayer.FindRow(existing, StringTable.GetString2(-1716777419), documentNo);
                 BeepPlayer.ToDecimal2(match[StringTable.GetString2(-1716760397)]);
-                string matchLocation = BeepPlayer.aoys(match[StringTable.GetString2(-1716840845)]);
-                string matchType = BeepPlayer.aoys(match[StringTable.GetString2(-1716755260)]);
-                itemCode = BeepPlayer.aoys(row[StringTable.GetString2(-1716729436)]);
-                unit = BeepPlayer.aoys(row[StringTable.GetString2(-1716729448)]);
+                string matchLocation = BeepPlayer.ToText(match[StringTable.GetString2(-1716840845)]);
+                string matchType = BeepPlayer.ToText(match[StringTable.GetString2(-1716755260)]);
+                itemCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]);
+                unit = BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]);
                 decimal quantity = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]);
                 decimal conversion = priceCalculator.ConvertToBaseUnits(itemCode, unit, decimal.One, ref builder);
                 builder.BeginStatement(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1716711309));
@@ -1305,9 +1305,9 @@ internal sealed class ConfigReader {
         string code;
         string result = StringTable.GetString2(-1717076602);
         foreach (System.Data.DataRow row in sourceSession.QueryTable(StringTable.GetString2(-1717076630)).Rows) {
-            string documentNo = BeepPlayer.aoys(row[StringTable.GetString2(-1716732746)]);
-            code = BeepPlayer.aoys(row[StringTable.GetString2(-1716773040)]);
-            System.DateTime date = BeepPlayer.aoyr(row[StringTable.GetString2(-1716777468)]);
+            string documentNo = BeepPlayer.ToText(row[StringTable.GetString2(-1716732746)]);
+            code = BeepPlayer.ToText(row[StringTable.GetString2(-1716773040)]);
+            System.DateTime date = BeepPlayer.ToDateTime(row[StringTable.GetString2(-1716777468)]);
             if (GetBlockedMessage(ref builder, code) == string.Empty) {
                 PostRecordLines(code, documentNo, type, location, date, ref builder);
             }
@@ -1338,13 +1338,13 @@ internal sealed class ConfigReader {
         priceCalculator.RemovePosting(string.Empty, code, type, PriceCalculator2.PostingKind.Document, ref builder);
         lineNo = 1;
         foreach (System.Data.DataRow line in lines.Rows) {
-            lineDocument = BeepPlayer.aoys(line[StringTable.GetString2(-1716732746)]);
-            itemCode = BeepPlayer.aoys(line[StringTable.GetString2(-1716729135)]);
+            lineDocument = BeepPlayer.ToText(line[StringTable.GetString2(-1716732746)]);
+            itemCode = BeepPlayer.ToText(line[StringTable.GetString2(-1716729135)]);
             quantity = BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716709291)]);
             price = BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716709309)]);
-            unit = BeepPlayer.aoys(line[StringTable.GetString2(-1716709326)]);
-            lineLocation = BeepPlayer.aoys(line[StringTable.GetString2(-1716708561)]);
-            lineType = BeepPlayer.aoys(line[StringTable.GetString2(-1716755260)]);
+            unit = BeepPlayer.ToText(line[StringTable.GetString2(-1716709326)]);
+            lineLocation = BeepPlayer.ToText(line[StringTable.GetString2(-1716708561)]);
+            lineType = BeepPlayer.ToText(line[StringTable.GetString2(-1716755260)]);
             conversion = priceCalculator.ConvertToBaseUnits(itemCode, unit, decimal.One, ref builder);
             // The line key is the document plus a running 1-based line number. For example, the
             // document with line 3 gives the document, the separator and 3.
@@ -1352,7 +1352,7 @@ internal sealed class ConfigReader {
             if (type == StringTable.GetString2(-1717159732)) {
                 firstNote = string.Empty;
                 secondNote = string.Empty;
-                reference = BeepPlayer.aoys(line[StringTable.GetString2(-1716553858)]);
+                reference = BeepPlayer.ToText(line[StringTable.GetString2(-1716553858)]);
                 // The extra posting only happens when the current mode is the first enum value.
                 if ((int)Settings2.CurrentMode == 0) {
                     priceCalculator.QueueLineEntry(lineDocument, code, date, type, lineType, lineLocation, itemCode, quantity, unit, conversion, ref builder);
@@ -1379,10 +1379,10 @@ internal sealed class ConfigReader {
         binder = new LookupBinder();
         partnerSql = string.Empty;
         foreach (System.Data.DataRow record in records.Rows) {
-            code = BeepPlayer.aoys(record[StringTable.GetString2(-1716773040)]);
-            counterAccount = BeepPlayer.aoys(record[StringTable.GetString2(-1716741342)]);
-            partnerCode = BeepPlayer.aoys(record[StringTable.GetString2(-1716907271)]);
-            string location = BeepPlayer.aoys(record[StringTable.GetString2(-1716840845)]);
+            code = BeepPlayer.ToText(record[StringTable.GetString2(-1716773040)]);
+            counterAccount = BeepPlayer.ToText(record[StringTable.GetString2(-1716741342)]);
+            partnerCode = BeepPlayer.ToText(record[StringTable.GetString2(-1716907271)]);
+            string location = BeepPlayer.ToText(record[StringTable.GetString2(-1716840845)]);
             partnerAccount = string.Empty;
             headerStatus = 0;
             partnerStatus = 0;
@@ -1416,15 +1416,15 @@ internal sealed class ConfigReader {
             // the last row's account wins.
             if (partnerStatus == 0 && partners != null) {
                 foreach (System.Data.DataRow partner in partners.Rows) {
-                    partnerAccount = BeepPlayer.aoys(partner[StringTable.GetString2(-1716777794)]);
-                    counterAccount = BeepPlayer.aoys(partner[StringTable.GetString2(-1716777794)]);
+                    partnerAccount = BeepPlayer.ToText(partner[StringTable.GetString2(-1716777794)]);
+                    counterAccount = BeepPlayer.ToText(partner[StringTable.GetString2(-1716777794)]);
                 }
             }
             if (headerStatus == 0 && headers != null) {
                 foreach (System.Data.DataRow header in headers.Rows) {
-                    account = BeepPlayer.aoys(header[StringTable.GetString2(-1716741342)]);
+                    account = BeepPlayer.ToText(header[StringTable.GetString2(-1716741342)]);
                     amount = BeepPlayer.ToDecimal2(header[StringTable.GetString2(-1716713094)]);
-                    date = BeepPlayer.aoyr(header[StringTable.GetString2(-1716777468)]);
+                    date = BeepPlayer.ToDateTime(header[StringTable.GetString2(-1716777468)]);
                     // With this setting on, the header account is replaced by the account bound to
                     // the record's location.
                     if (Settings2.aima) {
@@ -1476,8 +1476,8 @@ internal sealed class ConfigReader {
         string result = StringTable.GetString2(-1717077721);
         sql = StringTable.GetString2(-1717077792) + typeList + StringTable.GetString2(-1717077830);
         foreach (System.Data.DataRow record in sourceSession.QueryTable(sql).Rows) {
-            code = BeepPlayer.aoys(record[StringTable.GetString2(-1716773040)]);
-            recordType = BeepPlayer.aoys(record[StringTable.GetString2(-1716755260)]);
+            code = BeepPlayer.ToText(record[StringTable.GetString2(-1716773040)]);
+            recordType = BeepPlayer.ToText(record[StringTable.GetString2(-1716755260)]);
             sql = StringTable.GetString2(-1717077885);
             existing = null;
             builder.BeginStatement(QueryBuilder2.QueryMode.Select);
@@ -1489,19 +1489,19 @@ internal sealed class ConfigReader {
             // written even when it fails.
             if (builder.Fill(ref existing) == 0 && existing != null) {
                 foreach (System.Data.DataRow line in existing.Rows) {
-                    lineDocument = BeepPlayer.aoys(line[StringTable.GetString2(-1716732746)]);
-                    lineDate = BeepPlayer.aoyr(line[StringTable.GetString2(-1716777468)]);
-                    lineType = BeepPlayer.aoys(line[StringTable.GetString2(-1716755260)]);
-                    lineLocation = BeepPlayer.aoys(line[StringTable.GetString2(-1716708561)]);
-                    itemCode = BeepPlayer.aoys(line[StringTable.GetString2(-1716729135)]);
+                    lineDocument = BeepPlayer.ToText(line[StringTable.GetString2(-1716732746)]);
+                    lineDate = BeepPlayer.ToDateTime(line[StringTable.GetString2(-1716777468)]);
+                    lineType = BeepPlayer.ToText(line[StringTable.GetString2(-1716755260)]);
+                    lineLocation = BeepPlayer.ToText(line[StringTable.GetString2(-1716708561)]);
+                    itemCode = BeepPlayer.ToText(line[StringTable.GetString2(-1716729135)]);
                     quantity = BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716778572)]);
-                    unit = BeepPlayer.aoys(line[StringTable.GetString2(-1716729196)]);
-                    lineReference = BeepPlayer.aoys(line[StringTable.GetString2(-1717077290)]);
-                    linkedDocument = BeepPlayer.aoys(line[StringTable.GetString2(-1717131932)]);
+                    unit = BeepPlayer.ToText(line[StringTable.GetString2(-1716729196)]);
+                    lineReference = BeepPlayer.ToText(line[StringTable.GetString2(-1717077290)]);
+                    linkedDocument = BeepPlayer.ToText(line[StringTable.GetString2(-1717131932)]);
                     // The net price is the raw line price minus whatever the price calculator
                     // derives from that price, a second line value and a text code. It is computed
                     // once per line but only passed on in the alternate configuration branch.
-                    decimal netPrice = BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716729579)]) - priceCalculator.ApplyRate(BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716729579)]), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716697616)]), BeepPlayer.aoys(line[StringTable.GetString2(-1716606390)]));
+                    decimal netPrice = BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716729579)]) - priceCalculator.ApplyRate(BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716729579)]), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716697616)]), BeepPlayer.ToText(line[StringTable.GetString2(-1716606390)]));
                     decimal discount = BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716553792)]);
                     decimal tax = BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1717077305)]);
                     conversion = BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1717022916)]);
@@ -1528,8 +1528,8 @@ internal sealed class ConfigReader {
                         }
                     } else if (Settings2.aiok == Settings2.ConfigMode.Alternate) {
                         if (lineType.Equals(StringTable.GetString2(-1717118469)) || lineType.Equals(StringTable.GetString2(-1717118469))) {
-                            string partner = BeepPlayer.aoys(line[StringTable.GetString2(-1717126374)]);
-                            priceCalculator.QueuePartnerLine(lineDocument, code, partner, lineDate, lineType, lineLocation, BeepPlayer.aoys(line[StringTable.GetString2(-1716729135)]), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716760397)]), BeepPlayer.aoys(line[StringTable.GetString2(-1716729448)]), netPrice, discount, tax, ref builder);
+                            string partner = BeepPlayer.ToText(line[StringTable.GetString2(-1717126374)]);
+                            priceCalculator.QueuePartnerLine(lineDocument, code, partner, lineDate, lineType, lineLocation, BeepPlayer.ToText(line[StringTable.GetString2(-1716729135)]), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716760397)]), BeepPlayer.ToText(line[StringTable.GetString2(-1716729448)]), netPrice, discount, tax, ref builder);
                         } else {
                             priceCalculator.QueueUnitQuantity(lineDocument, code, lineLocation, lineReference, itemCode, quantity, unit, ref builder);
                         }
@@ -1543,34 +1543,34 @@ internal sealed class ConfigReader {
             defaultAccount = binder.aosd(StringTable.GetString2(-1716754068));
             // Numbering restarts for each record, and each helper call advances it by reference.
             lineNo = 0;
-            reference = BeepPlayer.aoys(record[StringTable.GetString2(-1716778506)]);
-            date = BeepPlayer.aoyr(record[StringTable.GetString2(-1716777468)]);
-            location = BeepPlayer.aoys(record[StringTable.GetString2(-1716708561)]);
-            currencyCode = BeepPlayer.aoys(record[StringTable.GetString2(-1716553848)]);
+            reference = BeepPlayer.ToText(record[StringTable.GetString2(-1716778506)]);
+            date = BeepPlayer.ToDateTime(record[StringTable.GetString2(-1716777468)]);
+            location = BeepPlayer.ToText(record[StringTable.GetString2(-1716708561)]);
+            currencyCode = BeepPlayer.ToText(record[StringTable.GetString2(-1716553848)]);
             currencyRate = BeepPlayer.ToDecimal2(record[StringTable.GetString2(-1716553826)]);
-            account1 = BeepPlayer.aoys(record[StringTable.GetString2(-1717077321)]);
-            account2 = BeepPlayer.aoys(record[StringTable.GetString2(-1717077341)]);
-            account3 = BeepPlayer.aoys(record[StringTable.GetString2(-1717077357)]);
-            account4 = BeepPlayer.aoys(record[StringTable.GetString2(-1717077361)]);
-            account5 = BeepPlayer.aoys(record[StringTable.GetString2(-1717077381)]);
-            account6 = BeepPlayer.aoys(record[StringTable.GetString2(-1717077400)]);
-            account7 = BeepPlayer.aoys(record[StringTable.GetString2(-1716722494)]);
-            account8 = BeepPlayer.aoys(record[StringTable.GetString2(-1717077416)]);
-            account9 = BeepPlayer.aoys(record[StringTable.GetString2(-1716608412)]);
-            account10 = BeepPlayer.aoys(record[StringTable.GetString2(-1717077432)]);
-            account11 = BeepPlayer.aoys(record[StringTable.GetString2(-1717077466)]);
+            account1 = BeepPlayer.ToText(record[StringTable.GetString2(-1717077321)]);
+            account2 = BeepPlayer.ToText(record[StringTable.GetString2(-1717077341)]);
+            account3 = BeepPlayer.ToText(record[StringTable.GetString2(-1717077357)]);
+            account4 = BeepPlayer.ToText(record[StringTable.GetString2(-1717077361)]);
+            account5 = BeepPlayer.ToText(record[StringTable.GetString2(-1717077381)]);
+            account6 = BeepPlayer.ToText(record[StringTable.GetString2(-1717077400)]);
+            account7 = BeepPlayer.ToText(record[StringTable.GetString2(-1716722494)]);
+            account8 = BeepPlayer.ToText(record[StringTable.GetString2(-1717077416)]);
+            account9 = BeepPlayer.ToText(record[StringTable.GetString2(-1716608412)]);
+            account10 = BeepPlayer.ToText(record[StringTable.GetString2(-1717077432)]);
+            account11 = BeepPlayer.ToText(record[StringTable.GetString2(-1717077466)]);
             account12 = string.Empty;
             // The column may be absent from older source schemas, so a read failure is swallowed
             // and the value stays empty. An empty value then falls back to the account from the
             // binder.
             try {
-                account12 = BeepPlayer.aoys(record[StringTable.GetString2(-1717077483)]);
+                account12 = BeepPlayer.ToText(record[StringTable.GetString2(-1717077483)]);
             } catch (System.Exception) {
             }
             if (!account12.Equals(string.Empty)) {
                 // This reads the same column a second time. It only runs when the first read
                 // succeeded with a non-empty value.
-                account12 = BeepPlayer.aoys(record[StringTable.GetString2(-1717077483)]);
+                account12 = BeepPlayer.ToText(record[StringTable.GetString2(-1717077483)]);
             } else {
                 account12 = binder.aosd(StringTable.GetString2(-1716751184));
             }
@@ -1581,26 +1581,26 @@ internal sealed class ConfigReader {
             }
             extraType = string.Empty;
             try {
-                extraType = BeepPlayer.aoys(record[StringTable.GetString2(-1716903977)]);
+                extraType = BeepPlayer.ToText(record[StringTable.GetString2(-1716903977)]);
             } catch (System.Exception) {
             }
             account13 = string.Empty;
             // Here a failed read falls back to the binder account. An empty but present value is
             // kept as empty, unlike account12 above.
             try {
-                account13 = BeepPlayer.aoys(record[StringTable.GetString2(-1717077493)]);
+                account13 = BeepPlayer.ToText(record[StringTable.GetString2(-1717077493)]);
             } catch (System.Exception) {
                 account13 = binder.aosd(StringTable.GetString2(-1716751880));
             }
-            account14 = BeepPlayer.aoys(record[StringTable.GetString2(-1717090822)]);
-            account15 = BeepPlayer.aoys(record[StringTable.GetString2(-1717090838)]);
+            account14 = BeepPlayer.ToText(record[StringTable.GetString2(-1717090822)]);
+            account15 = BeepPlayer.ToText(record[StringTable.GetString2(-1717090838)]);
             paymentAccount = StringTable.GetString2(-1716766411);
             // When the record has a value in this column, its string form is lowercased and used
             // as the payment account. Otherwise the other column is used as text.
-            if (BeepPlayer.aoyz(record[StringTable.GetString2(-1717090874)]).HasValue) {
-                paymentAccount = BeepPlayer.aoyy(record[StringTable.GetString2(-1717090874)]).ToString().ToLower();
+            if (BeepPlayer.ToNullableBool(record[StringTable.GetString2(-1717090874)]).HasValue) {
+                paymentAccount = BeepPlayer.ToBool(record[StringTable.GetString2(-1717090874)]).ToString().ToLower();
             } else {
-                paymentAccount = BeepPlayer.aoys(record[StringTable.GetString2(-1717090896)]);
+                paymentAccount = BeepPlayer.ToText(record[StringTable.GetString2(-1717090896)]);
             }
             amount1 = BeepPlayer.ToDecimal2(record[StringTable.GetString2(-1717143864)]);
             amount2 = BeepPlayer.ToDecimal2(record[StringTable.GetString2(-1716553826)]);
@@ -1732,25 +1732,25 @@ internal sealed class ConfigReader {
         string result = StringTable.GetString2(-1717090990);
         string sql = StringTable.GetString2(-1717091041) + typeList + StringTable.GetString2(-1717091117);
         foreach (System.Data.DataRow record in sourceSession.QueryTable(sql).Rows) {
-            code = BeepPlayer.aoys(record[StringTable.GetString2(-1716773040)]);
-            string type = BeepPlayer.aoys(record[StringTable.GetString2(-1716755260)]);
+            code = BeepPlayer.ToText(record[StringTable.GetString2(-1716773040)]);
+            string type = BeepPlayer.ToText(record[StringTable.GetString2(-1716755260)]);
             binder = new LookupBinder();
             binder.aduq(code, ref builder);
-            System.DateTime date = BeepPlayer.aoyr(record[StringTable.GetString2(-1716777468)]);
+            System.DateTime date = BeepPlayer.ToDateTime(record[StringTable.GetString2(-1716777468)]);
             amount = BeepPlayer.ToDecimal2(record[StringTable.GetString2(-1717143864)]);
-            string account = BeepPlayer.aoys(record[StringTable.GetString2(-1717077321)]);
+            string account = BeepPlayer.ToText(record[StringTable.GetString2(-1717077321)]);
             string defaultAccount = binder.aosd(StringTable.GetString2(-1716750914));
             paymentAccount = StringTable.GetString2(-1716766411);
-            if (BeepPlayer.aoyz(record[StringTable.GetString2(-1717090874)]).HasValue) {
-                paymentAccount = BeepPlayer.aoyy(record[StringTable.GetString2(-1717090874)]).ToString().ToLower();
+            if (BeepPlayer.ToNullableBool(record[StringTable.GetString2(-1717090874)]).HasValue) {
+                paymentAccount = BeepPlayer.ToBool(record[StringTable.GetString2(-1717090874)]).ToString().ToLower();
             } else {
-                paymentAccount = BeepPlayer.aoys(record[StringTable.GetString2(-1717090896)]);
+                paymentAccount = BeepPlayer.ToText(record[StringTable.GetString2(-1717090896)]);
             }
             string secondAccount = binder.aosd(StringTable.GetString2(-1716750783));
-            string thirdAccount = BeepPlayer.aoys(record[StringTable.GetString2(-1717091143)]);
-            string reference = BeepPlayer.aoys(record[StringTable.GetString2(-1716778506)]);
-            string location = BeepPlayer.aoys(record[StringTable.GetString2(-1716708561)]);
-            string currency = BeepPlayer.aoys(record[StringTable.GetString2(-1716777607)]);
+            string thirdAccount = BeepPlayer.ToText(record[StringTable.GetString2(-1717091143)]);
+            string reference = BeepPlayer.ToText(record[StringTable.GetString2(-1716778506)]);
+            string location = BeepPlayer.ToText(record[StringTable.GetString2(-1716708561)]);
+            string currency = BeepPlayer.ToText(record[StringTable.GetString2(-1716777607)]);
             // The rate column is read as a decimal for posting, so a fractional rate is kept.
             decimal rateValue = BeepPlayer.ToDecimal2(record[StringTable.GetString2(-1716778545)]);
             // Zero and negative amounts post nothing for the record.
@@ -1777,8 +1777,8 @@ internal sealed class ConfigReader {
         string result = StringTable.GetString2(-1717091159);
         sql = StringTable.GetString2(-1717077792) + typeList + StringTable.GetString2(-1716766662);
         foreach (System.Data.DataRow record in sourceSession.QueryTable(sql).Rows) {
-            code = BeepPlayer.aoys(record[StringTable.GetString2(-1716773040)]);
-            string recordType = BeepPlayer.aoys(record[StringTable.GetString2(-1716755260)]);
+            code = BeepPlayer.ToText(record[StringTable.GetString2(-1716773040)]);
+            string recordType = BeepPlayer.ToText(record[StringTable.GetString2(-1716755260)]);
             sql = StringTable.GetString2(-1717091231);
             existing = null;
             builder.BeginStatement(QueryBuilder2.QueryMode.Select);
@@ -1790,14 +1790,14 @@ internal sealed class ConfigReader {
             // handling.
             if (builder.Fill(ref existing) == 0 && existing != null) {
                 foreach (System.Data.DataRow line in existing.Rows) {
-                    lineDocument = BeepPlayer.aoys(line[StringTable.GetString2(-1716732746)]);
-                    System.DateTime lineDate = BeepPlayer.aoyr(line[StringTable.GetString2(-1716777468)]);
-                    string lineType = BeepPlayer.aoys(line[StringTable.GetString2(-1716755260)]);
-                    lineLocation = BeepPlayer.aoys(line[StringTable.GetString2(-1716708561)]);
-                    itemCode = BeepPlayer.aoys(line[StringTable.GetString2(-1716729135)]);
+                    lineDocument = BeepPlayer.ToText(line[StringTable.GetString2(-1716732746)]);
+                    System.DateTime lineDate = BeepPlayer.ToDateTime(line[StringTable.GetString2(-1716777468)]);
+                    string lineType = BeepPlayer.ToText(line[StringTable.GetString2(-1716755260)]);
+                    lineLocation = BeepPlayer.ToText(line[StringTable.GetString2(-1716708561)]);
+                    itemCode = BeepPlayer.ToText(line[StringTable.GetString2(-1716729135)]);
                     quantity = BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716778572)]);
-                    unit = BeepPlayer.aoys(line[StringTable.GetString2(-1716729196)]);
-                    lineReference = BeepPlayer.aoys(line[StringTable.GetString2(-1717077290)]);
+                    unit = BeepPlayer.ToText(line[StringTable.GetString2(-1716729196)]);
+                    lineReference = BeepPlayer.ToText(line[StringTable.GetString2(-1717077290)]);
                     decimal conversion = BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1717022916)]);
                     if (Settings2.aiok == Settings2.ConfigMode.Standard) {
                         priceCalculator.QueueLineStock(lineDocument, code, lineDate, lineType, lineReference, lineLocation, itemCode, quantity, unit, conversion, ref builder);
@@ -1809,26 +1809,26 @@ internal sealed class ConfigReader {
             LookupBinder binder = new LookupBinder();
             binder.aduq(code, ref builder);
             int lineNo = 0;
-            reference = BeepPlayer.aoys(record[StringTable.GetString2(-1716778506)]);
-            date = BeepPlayer.aoyr(record[StringTable.GetString2(-1716777468)]);
-            location = BeepPlayer.aoys(record[StringTable.GetString2(-1716708561)]);
-            currencyCode = BeepPlayer.aoys(record[StringTable.GetString2(-1716553848)]);
+            reference = BeepPlayer.ToText(record[StringTable.GetString2(-1716778506)]);
+            date = BeepPlayer.ToDateTime(record[StringTable.GetString2(-1716777468)]);
+            location = BeepPlayer.ToText(record[StringTable.GetString2(-1716708561)]);
+            currencyCode = BeepPlayer.ToText(record[StringTable.GetString2(-1716553848)]);
             currencyRate = BeepPlayer.ToDecimal2(record[StringTable.GetString2(-1716553826)]);
-            account1 = BeepPlayer.aoys(record[StringTable.GetString2(-1717077321)]);
-            account2 = BeepPlayer.aoys(record[StringTable.GetString2(-1717077341)]);
-            account3 = BeepPlayer.aoys(record[StringTable.GetString2(-1717077357)]);
-            account4 = BeepPlayer.aoys(record[StringTable.GetString2(-1717077361)]);
-            account5 = BeepPlayer.aoys(record[StringTable.GetString2(-1717077381)]);
-            account6 = BeepPlayer.aoys(record[StringTable.GetString2(-1717077400)]);
-            account7 = BeepPlayer.aoys(record[StringTable.GetString2(-1716722494)]);
-            account8 = BeepPlayer.aoys(record[StringTable.GetString2(-1717077416)]);
-            account9 = BeepPlayer.aoys(record[StringTable.GetString2(-1716608412)]);
-            account10 = BeepPlayer.aoys(record[StringTable.GetString2(-1717077432)]);
+            account1 = BeepPlayer.ToText(record[StringTable.GetString2(-1717077321)]);
+            account2 = BeepPlayer.ToText(record[StringTable.GetString2(-1717077341)]);
+            account3 = BeepPlayer.ToText(record[StringTable.GetString2(-1717077357)]);
+            account4 = BeepPlayer.ToText(record[StringTable.GetString2(-1717077361)]);
+            account5 = BeepPlayer.ToText(record[StringTable.GetString2(-1717077381)]);
+            account6 = BeepPlayer.ToText(record[StringTable.GetString2(-1717077400)]);
+            account7 = BeepPlayer.ToText(record[StringTable.GetString2(-1716722494)]);
+            account8 = BeepPlayer.ToText(record[StringTable.GetString2(-1717077416)]);
+            account9 = BeepPlayer.ToText(record[StringTable.GetString2(-1716608412)]);
+            account10 = BeepPlayer.ToText(record[StringTable.GetString2(-1717077432)]);
             paymentAccount = StringTable.GetString2(-1716766411);
-            if (BeepPlayer.aoyz(record[StringTable.GetString2(-1717090874)]).HasValue) {
-                paymentAccount = BeepPlayer.aoyy(record[StringTable.GetString2(-1717090874)]).ToString().ToLower();
+            if (BeepPlayer.ToNullableBool(record[StringTable.GetString2(-1717090874)]).HasValue) {
+                paymentAccount = BeepPlayer.ToBool(record[StringTable.GetString2(-1717090874)]).ToString().ToLower();
             } else {
-                paymentAccount = BeepPlayer.aoys(record[StringTable.GetString2(-1717090896)]);
+                paymentAccount = BeepPlayer.ToText(record[StringTable.GetString2(-1717090896)]);
             }
             amount1 = BeepPlayer.ToDecimal2(record[StringTable.GetString2(-1717143864)]);
             amount2 = BeepPlayer.ToDecimal2(record[StringTable.GetString2(-1716553826)]);
@@ -1870,8 +1870,8 @@ internal sealed class ConfigReader {
         string result = StringTable.GetString2(-1717090481);
         sql = StringTable.GetString2(-1717090559);
         foreach (System.Data.DataRow header in sourceSession.QueryTable(sql).Rows) {
-            code = BeepPlayer.aoys(header[StringTable.GetString2(-1717223206)]);
-            documentNo = BeepPlayer.aoys(header[StringTable.GetString2(-1716732746)]);
+            code = BeepPlayer.ToText(header[StringTable.GetString2(-1717223206)]);
+            documentNo = BeepPlayer.ToText(header[StringTable.GetString2(-1716732746)]);
             kind = StringTable.GetString2(-1716991272);
             sql = StringTable.GetString2(-1717090594);
             lines = null;
@@ -1884,20 +1884,20 @@ internal sealed class ConfigReader {
                     decimal oldQuantity, newQuantity, price;
                     // Each adjustment line starts its journal numbering at zero.
                     int lineNo = 0;
-                    date = BeepPlayer.aoyr(line[StringTable.GetString2(-1716777468)]);
-                    type = BeepPlayer.aoys(line[StringTable.GetString2(-1716755260)]);
-                    lineCode = BeepPlayer.aoys(line[StringTable.GetString2(-1717223206)]);
-                    account = BeepPlayer.aoys(line[StringTable.GetString2(-1716777794)]);
-                    location = BeepPlayer.aoys(line[StringTable.GetString2(-1716708561)]);
-                    itemCode = BeepPlayer.aoys(line[StringTable.GetString2(-1716729135)]);
-                    unit = BeepPlayer.aoys(line[StringTable.GetString2(-1716729196)]);
-                    BeepPlayer.aoys(line[StringTable.GetString2(-1716732746)]);
+                    date = BeepPlayer.ToDateTime(line[StringTable.GetString2(-1716777468)]);
+                    type = BeepPlayer.ToText(line[StringTable.GetString2(-1716755260)]);
+                    lineCode = BeepPlayer.ToText(line[StringTable.GetString2(-1717223206)]);
+                    account = BeepPlayer.ToText(line[StringTable.GetString2(-1716777794)]);
+                    location = BeepPlayer.ToText(line[StringTable.GetString2(-1716708561)]);
+                    itemCode = BeepPlayer.ToText(line[StringTable.GetString2(-1716729135)]);
+                    unit = BeepPlayer.ToText(line[StringTable.GetString2(-1716729196)]);
+                    BeepPlayer.ToText(line[StringTable.GetString2(-1716732746)]);
                     quantity = BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716988109)]);
                     oldQuantity = BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716988094)]);
                     newQuantity = BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716988077)]);
                     price = BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716729315)]);
                     BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716713094)]);
-                    note = BeepPlayer.aoys(line[StringTable.GetString2(-1717090771)]);
+                    note = BeepPlayer.ToText(line[StringTable.GetString2(-1717090771)]);
                     conversion = decimal.One;
                     description = StringTable.GetString2(-1716988141) + itemCode + StringTable.GetString2(-1716988156) + lineCode;
                     if (!note.Equals(string.Empty)) {
@@ -1968,8 +1968,8 @@ internal sealed class ConfigReader {
         string result = StringTable.GetString2(-1717090790);
         sql = StringTable.GetString2(-1717077792) + typeList + StringTable.GetString2(-1716766662);
         foreach (System.Data.DataRow record in sourceSession.QueryTable(sql).Rows) {
-            code = BeepPlayer.aoys(record[StringTable.GetString2(-1716773040)]);
-            string recordType = BeepPlayer.aoys(record[StringTable.GetString2(-1716755260)]);
+            code = BeepPlayer.ToText(record[StringTable.GetString2(-1716773040)]);
+            string recordType = BeepPlayer.ToText(record[StringTable.GetString2(-1716755260)]);
             sql = StringTable.GetString2(-1717091887);
             existing = null;
             builder.BeginStatement(QueryBuilder2.QueryMode.Select);
@@ -1980,15 +1980,15 @@ internal sealed class ConfigReader {
             // Returns always post against the linked document in the standard configuration.
             if (builder.Fill(ref existing) == 0 && existing != null) {
                 foreach (System.Data.DataRow line in existing.Rows) {
-                    lineDocument = BeepPlayer.aoys(line[StringTable.GetString2(-1716732746)]);
-                    linkedDocument = BeepPlayer.aoys(line[StringTable.GetString2(-1717131932)]);
-                    System.DateTime lineDate = BeepPlayer.aoyr(line[StringTable.GetString2(-1716777468)]);
-                    lineType = BeepPlayer.aoys(line[StringTable.GetString2(-1716755260)]);
-                    lineLocation = BeepPlayer.aoys(line[StringTable.GetString2(-1716708561)]);
-                    itemCode = BeepPlayer.aoys(line[StringTable.GetString2(-1716729135)]);
+                    lineDocument = BeepPlayer.ToText(line[StringTable.GetString2(-1716732746)]);
+                    linkedDocument = BeepPlayer.ToText(line[StringTable.GetString2(-1717131932)]);
+                    System.DateTime lineDate = BeepPlayer.ToDateTime(line[StringTable.GetString2(-1716777468)]);
+                    lineType = BeepPlayer.ToText(line[StringTable.GetString2(-1716755260)]);
+                    lineLocation = BeepPlayer.ToText(line[StringTable.GetString2(-1716708561)]);
+                    itemCode = BeepPlayer.ToText(line[StringTable.GetString2(-1716729135)]);
                     quantity = BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716778572)]);
-                    unit = BeepPlayer.aoys(line[StringTable.GetString2(-1716729196)]);
-                    string lineReference = BeepPlayer.aoys(line[StringTable.GetString2(-1717077290)]);
+                    unit = BeepPlayer.ToText(line[StringTable.GetString2(-1716729196)]);
+                    string lineReference = BeepPlayer.ToText(line[StringTable.GetString2(-1717077290)]);
                     // A null text code is passed here, unlike the sales path, which passes the
                     // line's code.
                     decimal netPrice = BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716729579)]) - priceCalculator.ApplyRate(BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716729579)]), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716697616)]), (string)null);
@@ -1999,34 +1999,34 @@ internal sealed class ConfigReader {
                         priceCalculator.QueueLinkedLine(lineDocument, code, linkedDocument, lineType, lineReference, lineLocation, itemCode, quantity, unit, conversion, ref builder);
                         priceCalculator.QueueLineStock(linkedDocument, string.Empty, itemCode, quantity, unit, conversion, ref builder);
                     } else if (Settings2.aiok == Settings2.ConfigMode.Alternate) {
-                        string partner = BeepPlayer.aoys(line[StringTable.GetString2(-1717126374)]);
-                        priceCalculator.QueuePartnerLine(lineDocument, code, partner, lineDate, lineType, lineLocation, BeepPlayer.aoys(line[StringTable.GetString2(-1716729135)]), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716760397)]), BeepPlayer.aoys(line[StringTable.GetString2(-1716729448)]), netPrice, discount, tax, ref builder);
+                        string partner = BeepPlayer.ToText(line[StringTable.GetString2(-1717126374)]);
+                        priceCalculator.QueuePartnerLine(lineDocument, code, partner, lineDate, lineType, lineLocation, BeepPlayer.ToText(line[StringTable.GetString2(-1716729135)]), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716760397)]), BeepPlayer.ToText(line[StringTable.GetString2(-1716729448)]), netPrice, discount, tax, ref builder);
                     }
                 }
             }
             LookupBinder binder = new LookupBinder();
             binder.aduq(code, ref builder);
             int lineNo = 0;
-            reference = BeepPlayer.aoys(record[StringTable.GetString2(-1716778506)]);
-            date = BeepPlayer.aoyr(record[StringTable.GetString2(-1716777468)]);
-            location = BeepPlayer.aoys(record[StringTable.GetString2(-1716708561)]);
-            currencyCode = BeepPlayer.aoys(record[StringTable.GetString2(-1716553848)]);
+            reference = BeepPlayer.ToText(record[StringTable.GetString2(-1716778506)]);
+            date = BeepPlayer.ToDateTime(record[StringTable.GetString2(-1716777468)]);
+            location = BeepPlayer.ToText(record[StringTable.GetString2(-1716708561)]);
+            currencyCode = BeepPlayer.ToText(record[StringTable.GetString2(-1716553848)]);
             currencyRate = BeepPlayer.ToDecimal2(record[StringTable.GetString2(-1716553826)]);
-            BeepPlayer.aoys(record[StringTable.GetString2(-1717077321)]);
-            account2 = BeepPlayer.aoys(record[StringTable.GetString2(-1717077341)]);
-            account3 = BeepPlayer.aoys(record[StringTable.GetString2(-1717077357)]);
-            account4 = BeepPlayer.aoys(record[StringTable.GetString2(-1717077361)]);
-            account5 = BeepPlayer.aoys(record[StringTable.GetString2(-1717077381)]);
-            account6 = BeepPlayer.aoys(record[StringTable.GetString2(-1717077400)]);
-            account7 = BeepPlayer.aoys(record[StringTable.GetString2(-1716722494)]);
-            BeepPlayer.aoys(record[StringTable.GetString2(-1717077416)]);
-            BeepPlayer.aoys(record[StringTable.GetString2(-1716608412)]);
-            account10 = BeepPlayer.aoys(record[StringTable.GetString2(-1717077432)]);
+            BeepPlayer.ToText(record[StringTable.GetString2(-1717077321)]);
+            account2 = BeepPlayer.ToText(record[StringTable.GetString2(-1717077341)]);
+            account3 = BeepPlayer.ToText(record[StringTable.GetString2(-1717077357)]);
+            account4 = BeepPlayer.ToText(record[StringTable.GetString2(-1717077361)]);
+            account5 = BeepPlayer.ToText(record[StringTable.GetString2(-1717077381)]);
+            account6 = BeepPlayer.ToText(record[StringTable.GetString2(-1717077400)]);
+            account7 = BeepPlayer.ToText(record[StringTable.GetString2(-1716722494)]);
+            BeepPlayer.ToText(record[StringTable.GetString2(-1717077416)]);
+            BeepPlayer.ToText(record[StringTable.GetString2(-1716608412)]);
+            account10 = BeepPlayer.ToText(record[StringTable.GetString2(-1717077432)]);
             paymentAccount = StringTable.GetString2(-1716766411);
-            if (BeepPlayer.aoyz(record[StringTable.GetString2(-1717090874)]).HasValue) {
-                paymentAccount = BeepPlayer.aoyy(record[StringTable.GetString2(-1717090874)]).ToString().ToLower();
+            if (BeepPlayer.ToNullableBool(record[StringTable.GetString2(-1717090874)]).HasValue) {
+                paymentAccount = BeepPlayer.ToBool(record[StringTable.GetString2(-1717090874)]).ToString().ToLower();
             } else {
-                paymentAccount = BeepPlayer.aoys(record[StringTable.GetString2(-1717090896)]);
+                paymentAccount = BeepPlayer.ToText(record[StringTable.GetString2(-1717090896)]);
             }
             BeepPlayer.ToDecimal2(record[StringTable.GetString2(-1717143864)]);
             amount2 = BeepPlayer.ToDecimal2(record[StringTable.GetString2(-1716553826)]);
@@ -2099,7 +2099,7 @@ internal sealed class ConfigReader {
         }
         foreach (System.Data.DataRow row in rows.Rows) {
             amount = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716989882)]);
-            account = BeepPlayer.aoys(row[StringTable.GetString2(-1716989897)]);
+            account = BeepPlayer.ToText(row[StringTable.GetString2(-1716989897)]);
             // For these two kinds, the amount comes from the price calculator rather than the row.
             // The column value is ignored.
             if (kind.Equals(StringTable.GetString2(-1716753187)) || kind.Equals(StringTable.GetString2(-1716777189))) {
@@ -2120,7 +2120,7 @@ internal sealed class ConfigReader {
                 // difference is subtracted.
                 if (kind.Equals(StringTable.GetString2(-1716988324)) && currencyCode.Equals(StringTable.GetString2(-1716946377))) {
                     rate = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716553826)]);
-                    currencyText = BeepPlayer.aoys(row[StringTable.GetString2(-1717088920)]);
+                    currencyText = BeepPlayer.ToText(row[StringTable.GetString2(-1717088920)]);
                     rounding = priceCalculator.ApplyRate(amount, rate, currencyText);
                     amount = System.Math.Round(amount, Settings2.DecimalPlaces);
                     if (rate > decimal.Zero) {
@@ -2191,8 +2191,8 @@ internal sealed class ConfigReader {
             // Amounts are rounded half away from zero before posting and summing, so the balancing
             // total matches the posted lines exactly.
             amount = System.Math.Round(amount, Settings2.DecimalPlaces, System.MidpointRounding.AwayFromZero);
-            lineAccount = BeepPlayer.aoys(row[StringTable.GetString2(-1716989897)]);
-            location = BeepPlayer.aoys(row[StringTable.GetString2(-1716708561)]);
+            lineAccount = BeepPlayer.ToText(row[StringTable.GetString2(-1716989897)]);
+            location = BeepPlayer.ToText(row[StringTable.GetString2(-1716708561)]);
             if (amount > decimal.Zero) {
                 // For this kind, the row account is replaced by the account bound to the row's
                 // location.
@@ -2269,7 +2269,7 @@ internal sealed class ConfigReader {
         }
         foreach (System.Data.DataRow row in rows.Rows) {
             amount = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716989882)]);
-            account = BeepPlayer.aoys(row[StringTable.GetString2(-1716989897)]);
+            account = BeepPlayer.ToText(row[StringTable.GetString2(-1716989897)]);
             if (kind.Equals(StringTable.GetString2(-1716753187)) || kind.Equals(StringTable.GetString2(-1716777189))) {
                 // This differs from AddAccountLines only in the calculator method used for
                 // computed amounts.
@@ -2284,7 +2284,7 @@ internal sealed class ConfigReader {
             } else if (amount > decimal.Zero) {
                 if (kind.Equals(StringTable.GetString2(-1716988324)) && currencyCode.Equals(StringTable.GetString2(-1716946377))) {
                     rate = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716553826)]);
-                    currencyText = BeepPlayer.aoys(row[StringTable.GetString2(-1717088920)]);
+                    currencyText = BeepPlayer.ToText(row[StringTable.GetString2(-1717088920)]);
                     rounding = priceCalculator.ApplyRate(amount, rate, currencyText);
                     amount = System.Math.Round(amount, Settings2.DecimalPlaces);
                     if (rate > decimal.Zero) {
@@ -2317,13 +2317,13 @@ internal sealed class ConfigReader {
         // Line numbers run across all records in this batch, not per record.
         int lineNo = 0;
         foreach (System.Data.DataRow record in records.Rows) {
-            code = BeepPlayer.aoys(record[StringTable.GetString2(-1716773040)]);
-            date = BeepPlayer.aoyr(record[StringTable.GetString2(-1716777468)]);
-            location = BeepPlayer.aoys(record[StringTable.GetString2(-1716708561)]);
-            reference = BeepPlayer.aoys(record[StringTable.GetString2(-1716778506)]);
-            debitAccount = BeepPlayer.aoys(record[StringTable.GetString2(-1716984798)]);
-            creditAccount = BeepPlayer.aoys(record[StringTable.GetString2(-1716984814)]);
-            description = BeepPlayer.aoys(record[StringTable.GetString2(-1716984757)]);
+            code = BeepPlayer.ToText(record[StringTable.GetString2(-1716773040)]);
+            date = BeepPlayer.ToDateTime(record[StringTable.GetString2(-1716777468)]);
+            location = BeepPlayer.ToText(record[StringTable.GetString2(-1716708561)]);
+            reference = BeepPlayer.ToText(record[StringTable.GetString2(-1716778506)]);
+            debitAccount = BeepPlayer.ToText(record[StringTable.GetString2(-1716984798)]);
+            creditAccount = BeepPlayer.ToText(record[StringTable.GetString2(-1716984814)]);
+            description = BeepPlayer.ToText(record[StringTable.GetString2(-1716984757)]);
             debit = BeepPlayer.ToDecimal2(record[StringTable.GetString2(-1716984828)]);
             credit = BeepPlayer.ToDecimal2(record[StringTable.GetString2(-1716983821)]);
             binder.aduq(code, ref builder);
@@ -2333,7 +2333,7 @@ internal sealed class ConfigReader {
             sourceSession.AddValue(StringTable.GetString2(-1716700654), (object)code);
             if (sourceSession.Fill(out lines, out error) == 0) {
                 foreach (System.Data.DataRow line in lines.Rows) {
-                    account = BeepPlayer.aoys(line[StringTable.GetString2(-1716985202)]);
+                    account = BeepPlayer.ToText(line[StringTable.GetString2(-1716985202)]);
                     lineDebit = BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716985814)]);
                     lineCredit = BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716985796)]);
                     statusText = repository.GetStatusText(account, ref builder);

@@ -19,9 +19,9 @@ public sealed partial class ConfigurationForm : XtraForm{
         lookupService.BindLookup(lookUp236, StringTable.GetString2(-1716759487));
         FormControlHelper.SetupCombo(lookUp154);
         LoadDatabaseItems();
-        BeepPlayer.FormatAmountEdit(amountEdit);
-        BeepPlayer.FormatNumberEdit(minimumEdit);
-        BeepPlayer.FormatNumberEdit(limitEdit);
+        BeepPlayer.FormatAmount(amountEdit);
+        BeepPlayer.FormatQuantity(minimumEdit);
+        BeepPlayer.FormatQuantity(limitEdit);
         comboBox180.Properties.Items.Clear();
         comboBox180.Properties.Items.Add(StringTable.GetString2(-1716998941));
         comboBox180.Properties.Items.Add(StringTable.GetString2(-1716998953));

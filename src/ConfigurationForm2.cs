@@ -206,8 +206,8 @@ public sealed class ConfigurationForm2 : XtraForm
 	private void ConfigurationForm2_Load(object sender, EventArgs e)
 	{
 		this.LoadSettings();
-		BeepPlayer.StyleButton(this.saveButton);
-		BeepPlayer.StyleButton(this.closeButton);
+		BeepPlayer.ApplyStyle(this.saveButton);
+		BeepPlayer.ApplyStyle(this.closeButton);
 	}
 	private void TestButton_Click(object sender, EventArgs e)
 	{

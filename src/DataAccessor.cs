@@ -55,7 +55,7 @@ internal sealed class DataAccessor
         // false.
         foreach (DataRow dr in tb.Rows)
         {
-            row = BeepPlayer.aoyv(dr[StringTable.GetString2(-1716778572)]);
+            row = BeepPlayer.ToInt(dr[StringTable.GetString2(-1716778572)]);
         }
         if (row > 0)
         {
@@ -87,7 +87,7 @@ internal sealed class DataAccessor
         row = 0;
         foreach (DataRow dr in tb.Rows)
         {
-            row = BeepPlayer.aoyv(dr[StringTable.GetString2(-1716778572)]);
+            row = BeepPlayer.ToInt(dr[StringTable.GetString2(-1716778572)]);
         }
         if (row > 0)
         {

@@ -56,7 +56,7 @@ internal sealed class DataAccessor2
         // reads as false.
         foreach (DataRow dataRow in dataTable.Rows)
         {
-            value_ = BeepPlayer.aoyv(dataRow[StringTable.GetString2(-1716778572)]);
+            value_ = BeepPlayer.ToInt(dataRow[StringTable.GetString2(-1716778572)]);
         }
         if (value_ > 0)
         {
@@ -88,7 +88,7 @@ internal sealed class DataAccessor2
         int value = 0;
         foreach (DataRow dataRow in dataTable.Rows)
         {
-            value = BeepPlayer.aoyv(dataRow[StringTable.GetString2(-1716778572)]);
+            value = BeepPlayer.ToInt(dataRow[StringTable.GetString2(-1716778572)]);
         }
         if (value > 0)
         {
@@ -258,7 +258,7 @@ internal sealed class DataAccessor2
         // When no rows come back, the status stays 0 and the text stays empty.
         foreach (DataRow dataRow in dataTable.Rows)
         {
-            string text4 = BeepPlayer.aoys(dataRow[StringTable.GetString2(-1716777794)]);
+            string text4 = BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716777794)]);
             text3 = StringTable.GetString2(-1717107860);
             this.queryBuilder.BeginCopy(QueryBuilder.ParamSet.eqMASTER);
             this.queryBuilder.SetSource(text3, text, StringTable.GetString2(-1716777794), text4);
@@ -430,7 +430,7 @@ internal sealed class DataAccessor2
         }
         foreach (DataRow dataRow in dataTable.Rows)
         {
-            string text3 = BeepPlayer.aoys(dataRow[StringTable.GetString2(-1716777794)]);
+            string text3 = BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716777794)]);
             text2 = StringTable.GetString2(-1717107860);
             this.queryBuilder.BeginCopy(QueryBuilder.ParamSet.eqMASTER);
             this.queryBuilder.SetSource(text2, text, StringTable.GetString2(-1716777794), text3);

@@ -179,9 +179,9 @@ public sealed partial class DataImportForm : DevExpress.XtraEditors.XtraForm
 
         foreach (DataRow row in table.Rows)
         {
-            string code = BeepPlayer.aoys(row[StringTable.GetString2(-1716618453)]);
+            string code = BeepPlayer.ToText(row[StringTable.GetString2(-1716618453)]);
             // The second column is read and discarded; only the first is listed.
-            BeepPlayer.aoys(row[StringTable.GetString2(-1716632045)]);
+            BeepPlayer.ToText(row[StringTable.GetString2(-1716632045)]);
             cboServer.Properties.Items.Add(code);
         }
         connection.Close();
@@ -237,8 +237,8 @@ public sealed partial class DataImportForm : DevExpress.XtraEditors.XtraForm
         // If the table has several rows, only the last row's values survive the loop.
         foreach (DataRow row in table.Rows)
         {
-            countText = BeepPlayer.aoys(row[StringTable.GetString2(-1716697545)]);
-            state = BeepPlayer.aoys(row[StringTable.GetString2(-1716697563)]);
+            countText = BeepPlayer.ToText(row[StringTable.GetString2(-1716697545)]);
+            state = BeepPlayer.ToText(row[StringTable.GetString2(-1716697563)]);
             result = 0;
         }
 
@@ -289,7 +289,7 @@ public sealed partial class DataImportForm : DevExpress.XtraEditors.XtraForm
                 importThread.Abort();
                 importThread = null;
                 isRunning = false;
-                EmptyMarker.wys(EmptyMarker.ReportKind.DataImport, string.Empty, StringTable.GetString2(-1716967404), EmptyMarker.AuditSeverity.Info, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.aioy(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, Application.ProductVersion, UserName);
+                EmptyMarker.wys(EmptyMarker.ReportKind.DataImport, string.Empty, StringTable.GetString2(-1716967404), EmptyMarker.AuditSeverity.Info, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, Application.ProductVersion, UserName);
                 FinishImport();
             }
             return;
@@ -430,7 +430,7 @@ public sealed partial class DataImportForm : DevExpress.XtraEditors.XtraForm
             errorLog = StringTable.GetString2(-1716985329);
         }
 
-        EmptyMarker.wys(EmptyMarker.ReportKind.DataImport, string.Empty, StringTable.GetString2(-1716966832), EmptyMarker.AuditSeverity.Info, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.aioy(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, Application.ProductVersion, UserName);
+        EmptyMarker.wys(EmptyMarker.ReportKind.DataImport, string.Empty, StringTable.GetString2(-1716966832), EmptyMarker.AuditSeverity.Info, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, Application.ProductVersion, UserName);
         isRunning = false;
 
         // FinishImport is only reached here through Invoke, because this method always runs off
@@ -604,8 +604,8 @@ public sealed partial class DataImportForm : DevExpress.XtraEditors.XtraForm
             string name = string.Empty;
             try
             {
-                code = BeepPlayer.aoys(row[StringTable.GetString2(-1716729196)]);
-                name = BeepPlayer.aoys(row[StringTable.GetString2(-1716543595)]);
+                code = BeepPlayer.ToText(row[StringTable.GetString2(-1716729196)]);
+                name = BeepPlayer.ToText(row[StringTable.GetString2(-1716543595)]);
             }
             catch (Exception ex)
             {
@@ -663,8 +663,8 @@ public sealed partial class DataImportForm : DevExpress.XtraEditors.XtraForm
             string name = string.Empty;
             try
             {
-                code = BeepPlayer.aoys(row[StringTable.GetString2(-1716764765)]);
-                name = BeepPlayer.aoys(row[StringTable.GetString2(-1716561859)]);
+                code = BeepPlayer.ToText(row[StringTable.GetString2(-1716764765)]);
+                name = BeepPlayer.ToText(row[StringTable.GetString2(-1716561859)]);
                 // Brand code and name are trimmed here, unlike groups and categories, so
                 // surrounding spaces in the source are not kept for brands.
                 code = code.Trim();
@@ -726,8 +726,8 @@ public sealed partial class DataImportForm : DevExpress.XtraEditors.XtraForm
             string name = string.Empty;
             try
             {
-                code = BeepPlayer.aoys(row[StringTable.GetString2(-1716729209)]);
-                name = BeepPlayer.aoys(row[StringTable.GetString2(-1716541143)]);
+                code = BeepPlayer.ToText(row[StringTable.GetString2(-1716729209)]);
+                name = BeepPlayer.ToText(row[StringTable.GetString2(-1716541143)]);
             }
             catch (Exception ex)
             {
@@ -792,13 +792,13 @@ public sealed partial class DataImportForm : DevExpress.XtraEditors.XtraForm
             string detail3 = string.Empty;
             try
             {
-                code = BeepPlayer.aoys(row[StringTable.GetString2(-1716708561)]);
-                name = BeepPlayer.aoys(row[StringTable.GetString2(-1716629486)]);
+                code = BeepPlayer.ToText(row[StringTable.GetString2(-1716708561)]);
+                name = BeepPlayer.ToText(row[StringTable.GetString2(-1716629486)]);
                 // This column is read only so a missing column fails the row.
-                BeepPlayer.aoys(row[StringTable.GetString2(-1716629445)]);
-                detail1 = BeepPlayer.aoys(row[StringTable.GetString2(-1716607881)]);
-                detail2 = BeepPlayer.aoys(row[StringTable.GetString2(-1716542005)]);
-                detail3 = BeepPlayer.aoys(row[StringTable.GetString2(-1716542038)]);
+                BeepPlayer.ToText(row[StringTable.GetString2(-1716629445)]);
+                detail1 = BeepPlayer.ToText(row[StringTable.GetString2(-1716607881)]);
+                detail2 = BeepPlayer.ToText(row[StringTable.GetString2(-1716542005)]);
+                detail3 = BeepPlayer.ToText(row[StringTable.GetString2(-1716542038)]);
             }
             catch (Exception ex)
             {
@@ -866,8 +866,8 @@ public sealed partial class DataImportForm : DevExpress.XtraEditors.XtraForm
             decimal rate2 = default(decimal);
             try
             {
-                code = BeepPlayer.aoys(row[StringTable.GetString2(-1716708609)]);
-                name = BeepPlayer.aoys(row[StringTable.GetString2(-1716550796)]);
+                code = BeepPlayer.ToText(row[StringTable.GetString2(-1716708609)]);
+                name = BeepPlayer.ToText(row[StringTable.GetString2(-1716550796)]);
                 rate1 = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716553792)]);
                 rate2 = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716550791)]);
             }
@@ -929,8 +929,8 @@ public sealed partial class DataImportForm : DevExpress.XtraEditors.XtraForm
             string name = string.Empty;
             try
             {
-                code = BeepPlayer.aoys(row[StringTable.GetString2(-1716708578)]);
-                name = BeepPlayer.aoys(row[StringTable.GetString2(-1716548490)]);
+                code = BeepPlayer.ToText(row[StringTable.GetString2(-1716708578)]);
+                name = BeepPlayer.ToText(row[StringTable.GetString2(-1716548490)]);
             }
             catch (Exception ex)
             {
@@ -988,8 +988,8 @@ public sealed partial class DataImportForm : DevExpress.XtraEditors.XtraForm
             string name = string.Empty;
             try
             {
-                code = BeepPlayer.aoys(row[StringTable.GetString2(-1716708578)]);
-                name = BeepPlayer.aoys(row[StringTable.GetString2(-1716548522)]);
+                code = BeepPlayer.ToText(row[StringTable.GetString2(-1716708578)]);
+                name = BeepPlayer.ToText(row[StringTable.GetString2(-1716548522)]);
             }
             catch (Exception ex)
             {
@@ -1067,23 +1067,23 @@ public sealed partial class DataImportForm : DevExpress.XtraEditors.XtraForm
             string detail14 = string.Empty;
             try
             {
-                code = BeepPlayer.aoys(row[StringTable.GetString2(-1716708578)]);
-                partnerName = BeepPlayer.aoys(row[StringTable.GetString2(-1716733415)]);
-                detail1 = BeepPlayer.aoys(row[StringTable.GetString2(-1716607881)]);
-                detail2 = BeepPlayer.aoys(row[StringTable.GetString2(-1716607878)]);
-                detail3 = BeepPlayer.aoys(row[StringTable.GetString2(-1716548432)]);
-                detail4 = BeepPlayer.aoys(row[StringTable.GetString2(-1716540644)]);
-                detail5 = BeepPlayer.aoys(row[StringTable.GetString2(-1716548447)]);
-                detail6 = BeepPlayer.aoys(row[StringTable.GetString2(-1716607824)]);
-                detail7 = BeepPlayer.aoys(row[StringTable.GetString2(-1716542038)]);
-                detail8 = BeepPlayer.aoys(row[StringTable.GetString2(-1716548581)]);
-                detail9 = BeepPlayer.aoys(row[StringTable.GetString2(-1716548536)]);
-                detail10 = BeepPlayer.aoys(row[StringTable.GetString2(-1716548566)]);
-                detail11 = BeepPlayer.aoys(row[StringTable.GetString2(-1716607868)]);
-                detail12 = BeepPlayer.aoys(row[StringTable.GetString2(-1716543353)]);
-                detail13 = BeepPlayer.aoys(row[StringTable.GetString2(-1716778506)]);
-                detail14 = BeepPlayer.aoys(row[StringTable.GetString2(-1716535737)]);
-                limitValue = BeepPlayer.aoyt(row[StringTable.GetString2(-1716535763)]);
+                code = BeepPlayer.ToText(row[StringTable.GetString2(-1716708578)]);
+                partnerName = BeepPlayer.ToText(row[StringTable.GetString2(-1716733415)]);
+                detail1 = BeepPlayer.ToText(row[StringTable.GetString2(-1716607881)]);
+                detail2 = BeepPlayer.ToText(row[StringTable.GetString2(-1716607878)]);
+                detail3 = BeepPlayer.ToText(row[StringTable.GetString2(-1716548432)]);
+                detail4 = BeepPlayer.ToText(row[StringTable.GetString2(-1716540644)]);
+                detail5 = BeepPlayer.ToText(row[StringTable.GetString2(-1716548447)]);
+                detail6 = BeepPlayer.ToText(row[StringTable.GetString2(-1716607824)]);
+                detail7 = BeepPlayer.ToText(row[StringTable.GetString2(-1716542038)]);
+                detail8 = BeepPlayer.ToText(row[StringTable.GetString2(-1716548581)]);
+                detail9 = BeepPlayer.ToText(row[StringTable.GetString2(-1716548536)]);
+                detail10 = BeepPlayer.ToText(row[StringTable.GetString2(-1716548566)]);
+                detail11 = BeepPlayer.ToText(row[StringTable.GetString2(-1716607868)]);
+                detail12 = BeepPlayer.ToText(row[StringTable.GetString2(-1716543353)]);
+                detail13 = BeepPlayer.ToText(row[StringTable.GetString2(-1716778506)]);
+                detail14 = BeepPlayer.ToText(row[StringTable.GetString2(-1716535737)]);
+                limitValue = BeepPlayer.ToDouble(row[StringTable.GetString2(-1716535763)]);
             }
             catch (Exception ex)
             {
@@ -1198,48 +1198,48 @@ public sealed partial class DataImportForm : DevExpress.XtraEditors.XtraForm
             string optional11 = string.Empty;
             try
             {
-                code = BeepPlayer.aoys(row[StringTable.GetString2(-1716708578)]);
-                partnerName = BeepPlayer.aoys(row[StringTable.GetString2(-1716733415)]);
-                detail1 = BeepPlayer.aoys(row[StringTable.GetString2(-1716607881)]);
-                detail2 = BeepPlayer.aoys(row[StringTable.GetString2(-1716607878)]);
-                detail3 = BeepPlayer.aoys(row[StringTable.GetString2(-1716548432)]);
-                detail4 = BeepPlayer.aoys(row[StringTable.GetString2(-1716540644)]);
-                detail5 = BeepPlayer.aoys(row[StringTable.GetString2(-1716548447)]);
-                detail6 = BeepPlayer.aoys(row[StringTable.GetString2(-1716607824)]);
-                detail7 = BeepPlayer.aoys(row[StringTable.GetString2(-1716542038)]);
-                detail8 = BeepPlayer.aoys(row[StringTable.GetString2(-1716548581)]);
-                detail9 = BeepPlayer.aoys(row[StringTable.GetString2(-1716548536)]);
-                detail10 = BeepPlayer.aoys(row[StringTable.GetString2(-1716548566)]);
-                detail11 = BeepPlayer.aoys(row[StringTable.GetString2(-1716607868)]);
-                detail12 = BeepPlayer.aoys(row[StringTable.GetString2(-1716543353)]);
-                detail13 = BeepPlayer.aoys(row[StringTable.GetString2(-1716778506)]);
-                number1 = BeepPlayer.aoyt(row[StringTable.GetString2(-1716965055)]);
-                number2 = BeepPlayer.aoyt(row[StringTable.GetString2(-1716965058)]);
-                extraCode = BeepPlayer.aoys(row[StringTable.GetString2(-1717005626)]);
-                groupCode = BeepPlayer.aoys(row[StringTable.GetString2(-1716708609)]);
-                detail14 = BeepPlayer.aoys(row[StringTable.GetString2(-1716535737)]);
-                limitValue = BeepPlayer.aoyt(row[StringTable.GetString2(-1716535763)]);
-                optional1 = BeepPlayer.aoys(row[StringTable.GetString2(-1716535732)]);
-                optional2 = BeepPlayer.aoys(row[StringTable.GetString2(-1716535748)]);
+                code = BeepPlayer.ToText(row[StringTable.GetString2(-1716708578)]);
+                partnerName = BeepPlayer.ToText(row[StringTable.GetString2(-1716733415)]);
+                detail1 = BeepPlayer.ToText(row[StringTable.GetString2(-1716607881)]);
+                detail2 = BeepPlayer.ToText(row[StringTable.GetString2(-1716607878)]);
+                detail3 = BeepPlayer.ToText(row[StringTable.GetString2(-1716548432)]);
+                detail4 = BeepPlayer.ToText(row[StringTable.GetString2(-1716540644)]);
+                detail5 = BeepPlayer.ToText(row[StringTable.GetString2(-1716548447)]);
+                detail6 = BeepPlayer.ToText(row[StringTable.GetString2(-1716607824)]);
+                detail7 = BeepPlayer.ToText(row[StringTable.GetString2(-1716542038)]);
+                detail8 = BeepPlayer.ToText(row[StringTable.GetString2(-1716548581)]);
+                detail9 = BeepPlayer.ToText(row[StringTable.GetString2(-1716548536)]);
+                detail10 = BeepPlayer.ToText(row[StringTable.GetString2(-1716548566)]);
+                detail11 = BeepPlayer.ToText(row[StringTable.GetString2(-1716607868)]);
+                detail12 = BeepPlayer.ToText(row[StringTable.GetString2(-1716543353)]);
+                detail13 = BeepPlayer.ToText(row[StringTable.GetString2(-1716778506)]);
+                number1 = BeepPlayer.ToDouble(row[StringTable.GetString2(-1716965055)]);
+                number2 = BeepPlayer.ToDouble(row[StringTable.GetString2(-1716965058)]);
+                extraCode = BeepPlayer.ToText(row[StringTable.GetString2(-1717005626)]);
+                groupCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716708609)]);
+                detail14 = BeepPlayer.ToText(row[StringTable.GetString2(-1716535737)]);
+                limitValue = BeepPlayer.ToDouble(row[StringTable.GetString2(-1716535763)]);
+                optional1 = BeepPlayer.ToText(row[StringTable.GetString2(-1716535732)]);
+                optional2 = BeepPlayer.ToText(row[StringTable.GetString2(-1716535748)]);
                 // Optional columns are read in two guarded batches. A missing column in one batch
                 // leaves the rest of that batch empty but does not fail the row.
                 try
                 {
-                    optional3 = BeepPlayer.aoys(row[StringTable.GetString2(-1716536962)]);
-                    optional4 = BeepPlayer.aoys(row[StringTable.GetString2(-1716536988)]);
-                    optional5 = BeepPlayer.aoys(row[StringTable.GetString2(-1716537004)]);
+                    optional3 = BeepPlayer.ToText(row[StringTable.GetString2(-1716536962)]);
+                    optional4 = BeepPlayer.ToText(row[StringTable.GetString2(-1716536988)]);
+                    optional5 = BeepPlayer.ToText(row[StringTable.GetString2(-1716537004)]);
                 }
                 catch
                 {
                 }
                 try
                 {
-                    optional6 = BeepPlayer.aoys(row[StringTable.GetString2(-1716537055)]);
-                    optional7 = BeepPlayer.aoys(row[StringTable.GetString2(-1716537070)]);
-                    optional8 = BeepPlayer.aoys(row[StringTable.GetString2(-1716537083)]);
-                    optional9 = BeepPlayer.aoys(row[StringTable.GetString2(-1716537098)]);
-                    optional10 = BeepPlayer.aoys(row[StringTable.GetString2(-1716537116)]);
-                    optional11 = BeepPlayer.aoys(row[StringTable.GetString2(-1716537112)]);
+                    optional6 = BeepPlayer.ToText(row[StringTable.GetString2(-1716537055)]);
+                    optional7 = BeepPlayer.ToText(row[StringTable.GetString2(-1716537070)]);
+                    optional8 = BeepPlayer.ToText(row[StringTable.GetString2(-1716537083)]);
+                    optional9 = BeepPlayer.ToText(row[StringTable.GetString2(-1716537098)]);
+                    optional10 = BeepPlayer.ToText(row[StringTable.GetString2(-1716537116)]);
+                    optional11 = BeepPlayer.ToText(row[StringTable.GetString2(-1716537112)]);
                 }
                 catch
                 {
@@ -1378,23 +1378,23 @@ public sealed partial class DataImportForm : DevExpress.XtraEditors.XtraForm
             decimal amount4 = default(decimal);
             try
             {
-                code = BeepPlayer.aoys(row[StringTable.GetString2(-1716708578)]);
-                partnerName = BeepPlayer.aoys(row[StringTable.GetString2(-1716733415)]);
-                detail1 = BeepPlayer.aoys(row[StringTable.GetString2(-1716607881)]);
-                detail2 = BeepPlayer.aoys(row[StringTable.GetString2(-1716607878)]);
-                detail3 = BeepPlayer.aoys(row[StringTable.GetString2(-1716548432)]);
-                detail4 = BeepPlayer.aoys(row[StringTable.GetString2(-1716540644)]);
-                detail5 = BeepPlayer.aoys(row[StringTable.GetString2(-1716548447)]);
-                detail6 = BeepPlayer.aoys(row[StringTable.GetString2(-1716607824)]);
+                code = BeepPlayer.ToText(row[StringTable.GetString2(-1716708578)]);
+                partnerName = BeepPlayer.ToText(row[StringTable.GetString2(-1716733415)]);
+                detail1 = BeepPlayer.ToText(row[StringTable.GetString2(-1716607881)]);
+                detail2 = BeepPlayer.ToText(row[StringTable.GetString2(-1716607878)]);
+                detail3 = BeepPlayer.ToText(row[StringTable.GetString2(-1716548432)]);
+                detail4 = BeepPlayer.ToText(row[StringTable.GetString2(-1716540644)]);
+                detail5 = BeepPlayer.ToText(row[StringTable.GetString2(-1716548447)]);
+                detail6 = BeepPlayer.ToText(row[StringTable.GetString2(-1716607824)]);
                 // These two columns are read only so a missing column fails the row; their values
                 // are not passed on.
-                BeepPlayer.aoys(row[StringTable.GetString2(-1716542038)]);
-                detail8 = BeepPlayer.aoys(row[StringTable.GetString2(-1716548581)]);
-                detail9 = BeepPlayer.aoys(row[StringTable.GetString2(-1716548536)]);
-                detail10 = BeepPlayer.aoys(row[StringTable.GetString2(-1716548566)]);
-                BeepPlayer.aoys(row[StringTable.GetString2(-1716607868)]);
-                detail12 = BeepPlayer.aoys(row[StringTable.GetString2(-1716543353)]);
-                detail13 = BeepPlayer.aoys(row[StringTable.GetString2(-1716778506)]);
+                BeepPlayer.ToText(row[StringTable.GetString2(-1716542038)]);
+                detail8 = BeepPlayer.ToText(row[StringTable.GetString2(-1716548581)]);
+                detail9 = BeepPlayer.ToText(row[StringTable.GetString2(-1716548536)]);
+                detail10 = BeepPlayer.ToText(row[StringTable.GetString2(-1716548566)]);
+                BeepPlayer.ToText(row[StringTable.GetString2(-1716607868)]);
+                detail12 = BeepPlayer.ToText(row[StringTable.GetString2(-1716543353)]);
+                detail13 = BeepPlayer.ToText(row[StringTable.GetString2(-1716778506)]);
                 amount1 = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717005533)]);
                 amount2 = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716965259)]);
                 amount3 = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716965278)]);
@@ -1512,30 +1512,30 @@ public sealed partial class DataImportForm : DevExpress.XtraEditors.XtraForm
             Image picture;
             try
             {
-                itemCode = BeepPlayer.aoys(row[StringTable.GetString2(-1716729135)]);
-                itemName = BeepPlayer.aoys(row[StringTable.GetString2(-1716729181)]);
-                brandCode = BeepPlayer.aoys(row[StringTable.GetString2(-1716764765)]);
-                itemType = BeepPlayer.aoys(row[StringTable.GetString2(-1716755260)]);
-                flagValue = BeepPlayer.aoys(row[StringTable.GetString2(-1716596438)]);
-                itemOption = BeepPlayer.aoys(row[StringTable.GetString2(-1716996279)]);
+                itemCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]);
+                itemName = BeepPlayer.ToText(row[StringTable.GetString2(-1716729181)]);
+                brandCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716764765)]);
+                itemType = BeepPlayer.ToText(row[StringTable.GetString2(-1716755260)]);
+                flagValue = BeepPlayer.ToText(row[StringTable.GetString2(-1716596438)]);
+                itemOption = BeepPlayer.ToText(row[StringTable.GetString2(-1716996279)]);
                 itemNumber = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716604609)]);
-                itemKind = BeepPlayer.aoys(row[StringTable.GetString2(-1716584458)]);
+                itemKind = BeepPlayer.ToText(row[StringTable.GetString2(-1716584458)]);
                 // The value of this column is read only so a missing column fails the row; it is
                 // not stored.
-                BeepPlayer.aoyy(row[StringTable.GetString2(-1716964470)]);
-                itemUnit = BeepPlayer.aoys(row[StringTable.GetString2(-1716729205)]);
-                groupCode = BeepPlayer.aoys(row[StringTable.GetString2(-1716729196)]);
-                categoryCode = BeepPlayer.aoys(row[StringTable.GetString2(-1716729209)]);
+                BeepPlayer.ToBool(row[StringTable.GetString2(-1716964470)]);
+                itemUnit = BeepPlayer.ToText(row[StringTable.GetString2(-1716729205)]);
+                groupCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716729196)]);
+                categoryCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716729209)]);
                 itemName = itemName.Trim();
                 brandCode = brandCode.Trim();
                 groupCode = groupCode.Trim();
                 costPrice = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716726311)]);
                 BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716979844)]);
                 salePrice = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716575992)]);
-                originCode = BeepPlayer.aoys(row[StringTable.GetString2(-1716606093)]);
-                supplierCode = BeepPlayer.aoys(row[StringTable.GetString2(-1716707013)]);
-                itemNote = BeepPlayer.aoys(row[StringTable.GetString2(-1716778506)]);
-                picture = BeepPlayer.aoza(row[StringTable.GetString2(-1716632504)]);
+                originCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716606093)]);
+                supplierCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716707013)]);
+                itemNote = BeepPlayer.ToText(row[StringTable.GetString2(-1716778506)]);
+                picture = BeepPlayer.ToImage(row[StringTable.GetString2(-1716632504)]);
 
                 // A blank origin falls back to the active scope. Otherwise EnsureOrigin creates or
                 // updates the origin locally and returns the code actually stored, which may be
@@ -1553,8 +1553,8 @@ public sealed partial class DataImportForm : DevExpress.XtraEditors.XtraForm
                 // instead of failing the row.
                 try
                 {
-                    optional1 = BeepPlayer.aoys(row[StringTable.GetString2(-1716606464)]);
-                    optional2 = BeepPlayer.aoys(row[StringTable.GetString2(-1716606442)]);
+                    optional1 = BeepPlayer.ToText(row[StringTable.GetString2(-1716606464)]);
+                    optional2 = BeepPlayer.ToText(row[StringTable.GetString2(-1716606442)]);
                 }
                 catch
                 {
@@ -1613,7 +1613,7 @@ public sealed partial class DataImportForm : DevExpress.XtraEditors.XtraForm
                 localAccess.AddParameter(StringTable.GetString2(-1716604657), DateTime.Now);
                 // The picture goes through the same BeepPlayer conversion used for other nullable
                 // values before it is bound.
-                localAccess.AddParameter(StringTable.GetString2(-1716632504), BeepPlayer.aiox(picture));
+                localAccess.AddParameter(StringTable.GetString2(-1716632504), BeepPlayer.ToDateValue(picture));
                 if (!string.IsNullOrEmpty(optional1))
                 {
                     localAccess.AddParameter(StringTable.GetString2(-1716606464), optional1);
@@ -1697,11 +1697,11 @@ public sealed partial class DataImportForm : DevExpress.XtraEditors.XtraForm
             string unitType = string.Empty;
             try
             {
-                BeepPlayer.aoys(row[StringTable.GetString2(-1716732746)]);
-                itemCode = BeepPlayer.aoys(row[StringTable.GetString2(-1716729135)]);
-                groupCode = BeepPlayer.aoys(row[StringTable.GetString2(-1716729196)]);
-                barcode = BeepPlayer.aoys(row[StringTable.GetString2(-1716729163)]);
-                unitType = BeepPlayer.aoys(row[StringTable.GetString2(-1716755260)]);
+                BeepPlayer.ToText(row[StringTable.GetString2(-1716732746)]);
+                itemCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]);
+                groupCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716729196)]);
+                barcode = BeepPlayer.ToText(row[StringTable.GetString2(-1716729163)]);
+                unitType = BeepPlayer.ToText(row[StringTable.GetString2(-1716755260)]);
                 groupCode = groupCode.Trim();
                 unitRate = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716604477)]);
                 price = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716726311)]);
@@ -1798,10 +1798,10 @@ public sealed partial class DataImportForm : DevExpress.XtraEditors.XtraForm
             decimal costPrice = default(decimal);
             try
             {
-                BeepPlayer.aoys(row[StringTable.GetString2(-1716732746)]);
-                itemCode = BeepPlayer.aoys(row[StringTable.GetString2(-1716729135)]);
-                groupCode = BeepPlayer.aoys(row[StringTable.GetString2(-1716729196)]);
-                priceKind = BeepPlayer.aoys(row[StringTable.GetString2(-1716604273)]);
+                BeepPlayer.ToText(row[StringTable.GetString2(-1716732746)]);
+                itemCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]);
+                groupCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716729196)]);
+                priceKind = BeepPlayer.ToText(row[StringTable.GetString2(-1716604273)]);
                 groupCode = groupCode.Trim();
                 value1 = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716604302)]);
                 salePrice = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716704870)]);
@@ -1894,9 +1894,9 @@ public sealed partial class DataImportForm : DevExpress.XtraEditors.XtraForm
             decimal quantity = default(decimal);
             try
             {
-                BeepPlayer.aoys(row[StringTable.GetString2(-1716732746)]);
-                itemCode = BeepPlayer.aoys(row[StringTable.GetString2(-1716729135)]);
-                levelCode = BeepPlayer.aoys(row[StringTable.GetString2(-1716962874)]);
+                BeepPlayer.ToText(row[StringTable.GetString2(-1716732746)]);
+                itemCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]);
+                levelCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716962874)]);
                 quantity = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778572)]);
                 level1 = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716574885)]);
                 level2 = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716574912)]);
@@ -1984,10 +1984,10 @@ public sealed partial class DataImportForm : DevExpress.XtraEditors.XtraForm
             decimal quantity = default(decimal);
             try
             {
-                BeepPlayer.aoys(row[StringTable.GetString2(-1716732746)]);
-                itemCode = BeepPlayer.aoys(row[StringTable.GetString2(-1716729135)]);
-                componentCode = BeepPlayer.aoys(row[StringTable.GetString2(-1716963310)]);
-                groupCode = BeepPlayer.aoys(row[StringTable.GetString2(-1716729196)]);
+                BeepPlayer.ToText(row[StringTable.GetString2(-1716732746)]);
+                itemCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]);
+                componentCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716963310)]);
+                groupCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716729196)]);
                 quantity = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778572)]);
                 price = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729315)]);
                 amount = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716713094)]);
@@ -2100,10 +2100,10 @@ public sealed partial class DataImportForm : DevExpress.XtraEditors.XtraForm
             decimal amount = default(decimal);
             try
             {
-                partnerCode = BeepPlayer.aoys(row[StringTable.GetString2(-1716708578)]);
-                documentNo = BeepPlayer.aoys(row[StringTable.GetString2(-1716773040)]);
-                documentDate = BeepPlayer.aiox(row[StringTable.GetString2(-1716777468)]);
-                dueDate = BeepPlayer.aiox(row[StringTable.GetString2(-1717011107)]);
+                partnerCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716708578)]);
+                documentNo = BeepPlayer.ToText(row[StringTable.GetString2(-1716773040)]);
+                documentDate = BeepPlayer.ToDateValue(row[StringTable.GetString2(-1716777468)]);
+                dueDate = BeepPlayer.ToDateValue(row[StringTable.GetString2(-1717011107)]);
                 amount = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716553809)]);
                 partnerCode = partnerCode.Trim();
                 documentNo = documentNo.Trim();
@@ -2206,13 +2206,13 @@ public sealed partial class DataImportForm : DevExpress.XtraEditors.XtraForm
             string detailFlag = string.Empty;
             try
             {
-                itemCode = BeepPlayer.aoys(row[StringTable.GetString2(-1716729135)]);
-                unitCode = BeepPlayer.aoys(row[StringTable.GetString2(-1716778585)]);
+                itemCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]);
+                unitCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716778585)]);
                 quantity = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778572)]);
-                groupCode = BeepPlayer.aoys(row[StringTable.GetString2(-1716729196)]);
+                groupCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716729196)]);
                 price = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729315)]);
-                itemType = BeepPlayer.aoys(row[StringTable.GetString2(-1716755260)]);
-                detailFlag = BeepPlayer.aoys(row[StringTable.GetString2(-1716596438)]);
+                itemType = BeepPlayer.ToText(row[StringTable.GetString2(-1716755260)]);
+                detailFlag = BeepPlayer.ToText(row[StringTable.GetString2(-1716596438)]);
                 itemCode = itemCode.Trim();
                 unitCode = unitCode.Trim();
                 groupCode = groupCode.Trim();
@@ -2239,7 +2239,7 @@ public sealed partial class DataImportForm : DevExpress.XtraEditors.XtraForm
                     StringTable.GetString2(-1716780676),
                     DateTime.Now.Ticks.ToString(),
                     StringTable.GetString2(-1716780676),
-                    BeepPlayer.aiox(20),
+                    BeepPlayer.RandomString(20),
                     StringTable.GetString2(-1716780676),
                     stockSequence.ToString()
                 });
@@ -2346,7 +2346,7 @@ public sealed partial class DataImportForm : DevExpress.XtraEditors.XtraForm
                 // The counter rises for every row read, including rows later skipped, so generated
                 // document numbers can have gaps.
                 lineNumber++;
-                partnerCode = BeepPlayer.aoys(row[StringTable.GetString2(-1716707029)]);
+                partnerCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716707029)]);
                 amount = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717026145)]);
                 // The document number is a fixed prefix plus the running count. For example, the
                 // third row read gets the prefix followed by 3, whatever its source key.
@@ -2418,7 +2418,7 @@ public sealed partial class DataImportForm : DevExpress.XtraEditors.XtraForm
 
         foreach (DataRow row in table.Rows)
         {
-            string serialNo = BeepPlayer.aoys(row[StringTable.GetString2(-1717024382)]);
+            string serialNo = BeepPlayer.ToText(row[StringTable.GetString2(-1717024382)]);
 
             localAccess.Prepare(PostgresAccess.ConnectionPhase.StoredProcedure, StringTable.GetString2(-1717022796));
             localAccess.AddParameter(StringTable.GetString2(-1717024382), serialNo);

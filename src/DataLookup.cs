@@ -95,7 +95,7 @@ sealed class DataLookup
 
         foreach (DataRow row in table.Rows)
         {
-            value = BeepPlayer.StringParse(row[StringTable.GetString2(-1716714811)]);
+            value = BeepPlayer.ToText(row[StringTable.GetString2(-1716714811)]);
         }
 
         db.CloseConnection(true);

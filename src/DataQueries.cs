@@ -52,7 +52,7 @@ sealed class DataQueries
             // rows a, b, c give c.
             foreach (DataRow Dr in Tbl.Rows)
             {
-                Value = BeepPlayer.aoys(Dr[StringTable.GetString2(-1716700888)]);
+                Value = BeepPlayer.ToText(Dr[StringTable.GetString2(-1716700888)]);
             }
         }
 
@@ -92,7 +92,7 @@ sealed class DataQueries
         // setting the table.
         if (Tbl.Rows.Count > 0)
         {
-            Value = BeepPlayer.aoys(Tbl.Rows[0][StringTable.GetString2(-1716700888)]);
+            Value = BeepPlayer.ToText(Tbl.Rows[0][StringTable.GetString2(-1716700888)]);
         }
 
         Tbl = null;
@@ -128,7 +128,7 @@ sealed class DataQueries
 
         if (Tbl.Rows.Count > 0)
         {
-            Value = BeepPlayer.aoys(Tbl.Rows[0][StringTable.GetString2(-1716700888)]);
+            Value = BeepPlayer.ToText(Tbl.Rows[0][StringTable.GetString2(-1716700888)]);
         }
 
         Tbl = null;
@@ -216,7 +216,7 @@ sealed class DataQueries
 
         if (Tbl.Rows.Count > 0)
         {
-            Value = BeepPlayer.aoys(Tbl.Rows[0][StringTable.GetString2(-1716700888)]);
+            Value = BeepPlayer.ToText(Tbl.Rows[0][StringTable.GetString2(-1716700888)]);
         }
 
         Tbl = null;
@@ -253,7 +253,7 @@ sealed class DataQueries
         {
             foreach (DataRow Dr in Tbl.Rows)
             {
-                Value = BeepPlayer.aoys(Dr[StringTable.GetString2(-1716700888)]);
+                Value = BeepPlayer.ToText(Dr[StringTable.GetString2(-1716700888)]);
             }
         }
 
@@ -289,7 +289,7 @@ sealed class DataQueries
         {
             foreach (DataRow Dr in Tbl.Rows)
             {
-                Value = BeepPlayer.aoys(Dr[StringTable.GetString2(-1716700888)]);
+                Value = BeepPlayer.ToText(Dr[StringTable.GetString2(-1716700888)]);
             }
         }
 
@@ -325,7 +325,7 @@ sealed class DataQueries
         {
             foreach (DataRow Dr in Tbl.Rows)
             {
-                Value = BeepPlayer.aoys(Dr[StringTable.GetString2(-1716700888)]);
+                Value = BeepPlayer.ToText(Dr[StringTable.GetString2(-1716700888)]);
             }
         }
 

@@ -212,7 +212,7 @@ public sealed class DataSelectionForm : XtraForm
             // Adds the first column's text for every row whose tick column is true.
             foreach (DataRow row in dataTable.Rows)
             {
-                if (BeepPlayer.ToBoolean(row[StringTable.GetString2(-1716729970)]))
+                if (BeepPlayer.ToBool(row[StringTable.GetString2(-1716729970)]))
                 {                   
                     string giu = BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]);
                     selectedItems.Add(giu);
@@ -245,7 +245,7 @@ public sealed class DataSelectionForm : XtraForm
         // the location is opened.
         string cfr = bn.GetSingleValue(StringTable.GetString2(-1717103990));
         bn.CloseConnection();
-        BeepPlayer.OpenLocation(cfr);
+        BeepPlayer.OpenFile(cfr);
     }
 
     /// <summary>

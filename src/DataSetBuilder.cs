@@ -161,10 +161,10 @@ internal sealed class DataSetBuilder {
 		}
 
 		private void SetupColumns() {
-			BeepPlayer.aiox(gridView, StringTable.GetString2(-1716756053), StringTable.GetString2(-1716777434), StringTable.GetString2(-1716777434), 110, false, string.Empty, true, 0);
-			BeepPlayer.aiox(gridView, StringTable.GetString2(-1716756087), StringTable.GetString2(-1716756087), StringTable.GetString2(-1716756087), 105, false, StringTable.GetString2(-1716767683), true, 1);
-			BeepPlayer.aiox(gridView, StringTable.GetString2(-1716776633), StringTable.GetString2(-1716755260), StringTable.GetString2(-1716755260), 60, false, string.Empty, true, 1);
-			BeepPlayer.aiox(gridView, StringTable.GetString2(-1716756119), StringTable.GetString2(-1716527392), StringTable.GetString2(-1716527392), 120, false, string.Empty, true, 1);
+			BeepPlayer.AddGridColumn(gridView, StringTable.GetString2(-1716756053), StringTable.GetString2(-1716777434), StringTable.GetString2(-1716777434), 110, false, string.Empty, true, 0);
+			BeepPlayer.AddGridColumn(gridView, StringTable.GetString2(-1716756087), StringTable.GetString2(-1716756087), StringTable.GetString2(-1716756087), 105, false, StringTable.GetString2(-1716767683), true, 1);
+			BeepPlayer.AddGridColumn(gridView, StringTable.GetString2(-1716776633), StringTable.GetString2(-1716755260), StringTable.GetString2(-1716755260), 60, false, string.Empty, true, 1);
+			BeepPlayer.AddGridColumn(gridView, StringTable.GetString2(-1716756119), StringTable.GetString2(-1716527392), StringTable.GetString2(-1716527392), 120, false, string.Empty, true, 1);
 		}
 
 		/// <summary>

@@ -158,8 +158,8 @@ internal sealed class DataSetBuilder3
                 // stays -1 and the call fails.
                 foreach (DataRow r in dtx.Rows)
                 {
-                    mrc = BeepPlayer.ToInt32(r["rc"]);
-                    msg = BeepPlayer.AsString(r["mess"]);
+                    mrc = BeepPlayer.ToInt(r["rc"]);
+                    msg = BeepPlayer.ToText(r["mess"]);
                 }
 
                 if (mrc == 0)
@@ -304,7 +304,7 @@ internal sealed class DataSetBuilder3
             // an insert.
             if (!replaceAll)
             {
-                keyValue = BeepPlayer.AsString(r[keyColumn]);
+                keyValue = BeepPlayer.ToText(r[keyColumn]);
 
                 if (!hasSecondKey)
                 {
@@ -312,7 +312,7 @@ internal sealed class DataSetBuilder3
                 }
                 else
                 {
-                    secondValue = BeepPlayer.AsString(r[secondKey]);
+                    secondValue = BeepPlayer.ToText(r[secondKey]);
                     exists = RecordExists(tableName, keyColumn, keyValue, secondKey, secondValue);
                 }
             }
@@ -330,7 +330,7 @@ internal sealed class DataSetBuilder3
                         // The type name comes from the struct table. Columns missing there get an
                         // empty type and are passed on as strings.
                         string typeName = GetColumnValue(dx, colName);
-                        string sval = BeepPlayer.AsString(r[colName]);
+                        string sval = BeepPlayer.ToText(r[colName]);
                         object val = ConvertValue(typeName, sval);
                         qb.AddValue(colName, val);
                     }
@@ -359,7 +359,7 @@ internal sealed class DataSetBuilder3
                     if (!colName.Equals(StringTable.GetString2(-1716712819)))
                     {
                         string typeName = GetColumnValue(dx, colName);
-                        string sval = BeepPlayer.AsString(r[colName]);
+                        string sval = BeepPlayer.ToText(r[colName]);
                         object val = ConvertValue(typeName, sval);
                         qb.AddValue(colName, val);
                     }
@@ -443,7 +443,7 @@ internal sealed class DataSetBuilder3
 
             if (!replaceAll)
             {
-                keyValue = BeepPlayer.AsString(r[keyColumn]);
+                keyValue = BeepPlayer.ToText(r[keyColumn]);
                 exists = RecordExists(tableName, keyColumn, keyValue);
             }
 
@@ -458,7 +458,7 @@ internal sealed class DataSetBuilder3
                     if (!colName.Equals(StringTable.GetString2(-1716712819)))
                     {
                         string typeName = GetColumnValue(dx, colName);
-                        string sval = BeepPlayer.AsString(r[colName]);
+                        string sval = BeepPlayer.ToText(r[colName]);
                         object val = ConvertValue(typeName, sval);
                         qb.AddValue(colName, val);
                     }
@@ -478,7 +478,7 @@ internal sealed class DataSetBuilder3
                     if (!colName.Equals(StringTable.GetString2(-1716712819)))
                     {
                         string typeName = GetColumnValue(dx, colName);
-                        string sval = BeepPlayer.AsString(r[colName]);
+                        string sval = BeepPlayer.ToText(r[colName]);
                         object val = ConvertValue(typeName, sval);
                         qb.AddValue(colName, val);
                     }
@@ -515,7 +515,7 @@ internal sealed class DataSetBuilder3
             {
                 if (c.ColumnName.Equals(columnName))
                 {
-                    result = BeepPlayer.AsString(r[c.ColumnName]);
+                    result = BeepPlayer.ToText(r[c.ColumnName]);
                     break;
                 }
             }
@@ -642,7 +642,7 @@ internal sealed class DataSetBuilder3
         // as absent.
         foreach (DataRow r in dc.Rows)
         {
-            total = BeepPlayer.ToInt32(r[StringTable.GetString2(-1716778572)]);
+            total = BeepPlayer.ToInt(r[StringTable.GetString2(-1716778572)]);
         }
 
         if (total > 0)
@@ -673,7 +673,7 @@ internal sealed class DataSetBuilder3
         total = 0;
         foreach (DataRow r in dc.Rows)
         {
-            total = BeepPlayer.ToInt32(r[StringTable.GetString2(-1716778572)]);
+            total = BeepPlayer.ToInt(r[StringTable.GetString2(-1716778572)]);
         }
 
         if (total > 0)

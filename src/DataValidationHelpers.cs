@@ -161,7 +161,7 @@ internal sealed class DataValidationHelpers {
         if (pTable == null) { return; }
         pTable.Columns.Add(ColumnAdd);
         foreach (DataRow vRow in pTable.Rows) {
-            vRow[ColumnAdd] = MapCodeToLabelA(BeepPlayer.ToString2(vRow[Colum]));
+            vRow[ColumnAdd] = MapCodeToLabelA(BeepPlayer.ToText(vRow[Colum]));
         }
     }
     /// <summary>
@@ -255,8 +255,8 @@ internal sealed class DataValidationHelpers {
     public static string LookupValueByKey(DataTable pTable, string pKey) {
         string sResult = string.Empty;
         foreach (DataRow vRow in pTable.Rows) {
-            if (BeepPlayer.ToString2(vRow[StringTable.GetString2(-1717117200)]).Equals(pKey)) {
-                sResult = BeepPlayer.ToString2(vRow[StringTable.GetString2(-1716776763)]);
+            if (BeepPlayer.ToText(vRow[StringTable.GetString2(-1717117200)]).Equals(pKey)) {
+                sResult = BeepPlayer.ToText(vRow[StringTable.GetString2(-1716776763)]);
             }
         }
         return sResult;
@@ -309,7 +309,7 @@ internal sealed class DataValidationHelpers {
         if (dt == null || dt.Rows.Count == 0) {
             return;
         }
-        String StatusPO = BeepPlayer.ToString2(dt.Rows[0][StringTable.GetString2(-1716984757)]);
+        String StatusPO = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716984757)]);
         dt.Columns.Add(StringTable.GetString2(-1717117227));
         // MapDisplayToCodeHashed returns empty for a status it does not know, so the new cell can
         // hold an empty string.
@@ -404,7 +404,7 @@ internal sealed class DataValidationHelpers {
         }
         int count = 0;
         for (int i = 0; i < pTable.Rows.Count; i++) {
-            if (BeepPlayer.ToString2(pTable.Rows[i][pColumn]).Equals(pValue)) {
+            if (BeepPlayer.ToText(pTable.Rows[i][pColumn]).Equals(pValue)) {
                 count++;
             }
         }
@@ -589,7 +589,7 @@ internal sealed class DataValidationHelpers {
         if (pTable == null) { return; }
         pTable.Columns.Add(ColumnAdd);
         foreach (DataRow vRow in pTable.Rows) {
-            vRow[ColumnAdd] = MapCodeToRadioLabel(BeepPlayer.ToString2(vRow[Colum]));
+            vRow[ColumnAdd] = MapCodeToRadioLabel(BeepPlayer.ToText(vRow[Colum]));
         }
     }
     /// <summary>
@@ -880,9 +880,9 @@ internal sealed class DataValidationHelpers {
     /// </summary>
     public static void ApplyRowsToTable(DataTable pTarget, DataTable pSource, string pValue) {
         for (int i = 0; i < pSource.Rows.Count; i++) {
-            if (BeepPlayer.ToString2(pSource.Rows[i][StringTable.GetString2(-1717117305)]).Equals(pValue)) {
-                if (BeepPlayer.ToString2(pSource.Rows[i][StringTable.GetString2(-1716606064)]).Equals(StringTable.GetString2(-1716767659))) {
-                    string key = BeepPlayer.ToString2(pSource.Rows[i][StringTable.GetString2(-1716777419)]);
+            if (BeepPlayer.ToText(pSource.Rows[i][StringTable.GetString2(-1717117305)]).Equals(pValue)) {
+                if (BeepPlayer.ToText(pSource.Rows[i][StringTable.GetString2(-1716606064)]).Equals(StringTable.GetString2(-1716767659))) {
+                    string key = BeepPlayer.ToText(pSource.Rows[i][StringTable.GetString2(-1716777419)]);
                     DeleteRowsWithValueInColumn(pTarget, key, StringTable.GetString2(-1717118314));
                 }
             }
@@ -900,7 +900,7 @@ internal sealed class DataValidationHelpers {
         foreach (DataRow vRow in pTable.Rows) {
             if (vRow[keyColumn].ToString().ToUpper().Equals(pKey.ToUpper())) {
                 amount = BeepPlayer.ToDecimal2(vRow[StringTable.GetString2(-1716760397)]);
-                text = BeepPlayer.ToString2(vRow[StringTable.GetString2(-1716729448)]);
+                text = BeepPlayer.ToText(vRow[StringTable.GetString2(-1716729448)]);
             }
         }
         pAmount = amount;

@@ -128,7 +128,7 @@ sealed class DatabaseHelper
 
         foreach (DataRow row in table.Rows)
         {
-            comboBox.Properties.Items.Add(BeepPlayer.aoys(row["SVAL_NAME"]));
+            comboBox.Properties.Items.Add(BeepPlayer.ToText(row["SVAL_NAME"]));
         }
     }
 
@@ -150,12 +150,12 @@ sealed class DatabaseHelper
         if (dt.Rows.Count > 0)
         {
             // Only the first matching row is used if several share the same name.
-            SerialSettings.LeadingField = BeepPlayer.aoys(dt.Rows[0]["SVAL1"]);
-            SerialSettings.TrailingField = BeepPlayer.aoys(dt.Rows[0]["SVAL2"]);
-            SerialSettings.SecondLabel = BeepPlayer.aoys(dt.Rows[0]["SVAL3"]);
-            SerialSettings.ThirdLabel = BeepPlayer.aoys(dt.Rows[0]["SVAL4"]);
-            SerialSettings.TemplateText = BeepPlayer.aoys(dt.Rows[0]["SVAL5"]);
-            SerialSettings.MaxLineLength = BeepPlayer.aoyv(dt.Rows[0]["SVAL6"]);
+            SerialSettings.LeadingField = BeepPlayer.ToText(dt.Rows[0]["SVAL1"]);
+            SerialSettings.TrailingField = BeepPlayer.ToText(dt.Rows[0]["SVAL2"]);
+            SerialSettings.SecondLabel = BeepPlayer.ToText(dt.Rows[0]["SVAL3"]);
+            SerialSettings.ThirdLabel = BeepPlayer.ToText(dt.Rows[0]["SVAL4"]);
+            SerialSettings.TemplateText = BeepPlayer.ToText(dt.Rows[0]["SVAL5"]);
+            SerialSettings.MaxLineLength = BeepPlayer.ToInt(dt.Rows[0]["SVAL6"]);
         }
 
     }

@@ -159,7 +159,7 @@ public sealed class DatabaseInstallForm : XtraForm
         // Builds one batch from the named column of every row, each followed by the separator
         // string, and runs it as a single statement. With no rows the batch is empty.
         foreach (DataRow dr in dt.Rows)
-            sep = sep + BeepPlayer.ToString2(dr[StringTable.GetString2(-1717001743)]) + StringTable.GetString2(-1716765719);
+            sep = sep + BeepPlayer.ToText(dr[StringTable.GetString2(-1717001743)]) + StringTable.GetString2(-1716765719);
         sRepli.Prepare(sep);
 
         try
@@ -190,7 +190,7 @@ public sealed class DatabaseInstallForm : XtraForm
         logfile = Application.StartupPath + StringTable.GetString2(-1716731398);
         sbklogfile = Application.StartupPath + StringTable.GetString2(-1716631196);
         cmdstr = StringTable.GetString2(-1716731441) + Edit2.Text.Trim() + StringTable.GetString2(-1716731471) + Settings2.RowOffset.ToString() + StringTable.GetString2(-1716731486) + Settings2.ColumnTwo + StringTable.GetString2(-1717001817) + Settings2.RestoreOptions + ComboBoxEdit1.Text.Trim() + StringTable.GetString2(-1716631240) + Edit3.Text.Trim() + StringTable.GetString2(-1716631276);
-        BeepPlayer.RunCommand(logfile, sbklogfile, cmdstr, ref errmessage, ref output);
+        BeepPlayer.RunProcess(logfile, sbklogfile, cmdstr, ref errmessage, ref output);
         restoreLog = output;
         // This reset runs only when the tool call returns normally. If RunCommand throws, the
         // value stays set.

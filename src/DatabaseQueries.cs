@@ -71,7 +71,7 @@ internal sealed class DatabaseQueries
         // If several rows come back, only the last row's value counts. With no rows, num stays 0
         // and the result is false.
         foreach (DataRow row in DtS.Rows)
-            num = BeepPlayer.aoyv(row[StringTable.GetString2(-1716778572)]);
+            num = BeepPlayer.ToInt(row[StringTable.GetString2(-1716778572)]);
 
         if (num > 0)
             flag = true;
@@ -104,7 +104,7 @@ internal sealed class DatabaseQueries
         num = 0;
 
         foreach (DataRow row in DtS.Rows)
-            num = BeepPlayer.aoyv(row[StringTable.GetString2(-1716778572)]);
+            num = BeepPlayer.ToInt(row[StringTable.GetString2(-1716778572)]);
 
         if (num > 0)
             flag = true;
@@ -350,7 +350,7 @@ internal sealed class DatabaseQueries
         // remaining rows, even if earlier rows already ran builder steps.
         foreach (DataRow row in dataTable.Rows)
         {
-            string @string = BeepPlayer.aoys(row[StringTable.GetString2(-1716707029)]);
+            string @string = BeepPlayer.ToText(row[StringTable.GetString2(-1716707029)]);
 
             this.postgresAccess.Prepare(StringTable.GetString2(-1717096861));
             this.postgresAccess.AddParameter(StringTable.GetString2(-1717185644), (object)@string);
@@ -370,7 +370,7 @@ internal sealed class DatabaseQueries
 
             foreach (DataRow row1 in dataTable1.Rows)
             {
-                string str4 = BeepPlayer.aoys(row1[StringTable.GetString2(-1716535732)]);
+                string str4 = BeepPlayer.ToText(row1[StringTable.GetString2(-1716535732)]);
                 string cmdText = StringTable.GetString2(-1717096941);
 
                 this.queryBuilder.BeginCopy(QueryBuilder.ParamSet.fyx);
@@ -423,7 +423,7 @@ internal sealed class DatabaseQueries
 
         foreach (DataRow row in dataTable.Rows)
         {
-            string @string = BeepPlayer.aoys(row[StringTable.GetString2(-1716707029)]);
+            string @string = BeepPlayer.ToText(row[StringTable.GetString2(-1716707029)]);
 
             this.postgresAccess.Prepare(StringTable.GetString2(-1717098017));
             this.postgresAccess.AddParameter(StringTable.GetString2(-1717185644), (object)@string);
@@ -443,7 +443,7 @@ internal sealed class DatabaseQueries
 
             foreach (DataRow row1 in dataTable1.Rows)
             {
-                string str4 = BeepPlayer.aoys(row1[StringTable.GetString2(-1716535748)]);
+                string str4 = BeepPlayer.ToText(row1[StringTable.GetString2(-1716535748)]);
                 string cmdText = StringTable.GetString2(-1717098112);
 
                 this.queryBuilder.BeginCopy(QueryBuilder.ParamSet.fyx);

@@ -308,7 +308,7 @@ internal sealed class DatabaseUpdater
         // With several ConfigDB rows, the value from the last row read wins.
         foreach (DataRow dr in dtSyncDb.Rows)
         {
-            versiConfig = BeepPlayer.ToInt32(dr[Settings2.sVersiDB]);
+            versiConfig = BeepPlayer.ToInt(dr[Settings2.sVersiDB]);
         }
         #endregion
 
@@ -322,7 +322,7 @@ internal sealed class DatabaseUpdater
         }
         foreach (DataRow dr in dtSyncDb.Rows)
         {
-            versiReport = BeepPlayer.ToInt32(dr[Settings2.sVersiDB]);
+            versiReport = BeepPlayer.ToInt(dr[Settings2.sVersiDB]);
         }
         #endregion
     }
@@ -1009,7 +1009,7 @@ internal sealed class DatabaseUpdater
         int mn = 1;
         foreach (DataRow dr in dt.Rows)
         {
-            mn = BeepPlayer.ToInt32(dr["cid"]);
+            mn = BeepPlayer.ToInt(dr["cid"]);
         }
         
         // mn holds the cid of the last row from table_info. cid is zero-based, so for a table with
@@ -1074,7 +1074,7 @@ internal sealed class DatabaseUpdater
         int mn = 1;
         foreach (DataRow dr in dt.Rows)
         {
-            mn = BeepPlayer.ToInt32(dr["cid"]);
+            mn = BeepPlayer.ToInt(dr["cid"]);
         }
 
         // The text between the two fchange_v2 parts is the running column number. Each of the
@@ -1135,7 +1135,7 @@ internal sealed class DatabaseUpdater
         int mn = 1;
         foreach (DataRow dr in dt.Rows)
         {
-            mn = BeepPlayer.ToInt32(dr["cid"]);
+            mn = BeepPlayer.ToInt(dr["cid"]);
         }
 
         // The column name ends in the last cid of PmEmployee as it stood before this step.
@@ -1187,7 +1187,7 @@ internal sealed class DatabaseUpdater
         int mn = 1;
         foreach (DataRow dr in dt.Rows)
         {
-            mn = BeepPlayer.ToInt32(dr["cid"]);
+            mn = BeepPlayer.ToInt(dr["cid"]);
         }
 
         // The SQL from fchange_v2 runs before the ALTERs. The mn suffix was taken from PmEmployee
@@ -1242,7 +1242,7 @@ internal sealed class DatabaseUpdater
         int mn = 1;
         foreach (DataRow dr in dt.Rows)
         {
-            mn = BeepPlayer.ToInt32(dr["cid"]);
+            mn = BeepPlayer.ToInt(dr["cid"]);
         }
 
         // mn comes from PmPerintahKerja as read before Patch_Report_v5 runs, even though that
@@ -1299,7 +1299,7 @@ internal sealed class DatabaseUpdater
         int mn = 1;
         foreach (DataRow dr in dt.Rows)
         {
-            mn = BeepPlayer.ToInt32(dr["cid"]);
+            mn = BeepPlayer.ToInt(dr["cid"]);
         }
 
         // The column name here carries no number, and mn is not used.
@@ -1348,7 +1348,7 @@ internal sealed class DatabaseUpdater
         int mn = 1;
         foreach (DataRow dr in dt.Rows)
         {
-            mn = BeepPlayer.ToInt32(dr["cid"]);
+            mn = BeepPlayer.ToInt(dr["cid"]);
         }
 
         // The column suffix is the last cid of PmPerintahKerjaDetail.
@@ -1400,7 +1400,7 @@ internal sealed class DatabaseUpdater
         int mn = 1;
         foreach (DataRow dr in dt.Rows)
         {
-            mn = BeepPlayer.ToInt32(dr["cid"]);
+            mn = BeepPlayer.ToInt(dr["cid"]);
         }
 
         sSQL = "ALTER TABLE PmPerintahKerja ADD COLUMN " + "ModulPAlatSIMKaryawan" + mn.ToString() + " SMALLINT;"; mn++;
@@ -1449,7 +1449,7 @@ internal sealed class DatabaseUpdater
         int mn = 1;
         foreach (DataRow dr in dt.Rows)
         {
-            mn = BeepPlayer.ToInt32(dr["cid"]);
+            mn = BeepPlayer.ToInt(dr["cid"]);
         }
 
         sSQL = "ALTER TABLE PmPerintahKerja ADD COLUMN " + "ModulPDLNLuarNegeri" + mn.ToString() + " SMALLINT;";
@@ -1497,7 +1497,7 @@ internal sealed class DatabaseUpdater
         int mn = 1;
         foreach (DataRow dr in dt.Rows)
         {
-            mn = BeepPlayer.ToInt32(dr["cid"]);
+            mn = BeepPlayer.ToInt(dr["cid"]);
         }
 
         sSQL = "ALTER TABLE PmPerintahKerja ADD COLUMN " + "ModulPAlatSIMTamu" + mn.ToString() + " SMALLINT;";
@@ -1548,7 +1548,7 @@ internal sealed class DatabaseUpdater
         int mn = 1;
         foreach (DataRow dr in dt.Rows)
         {
-            mn = BeepPlayer.ToInt32(dr["cid"]);
+            mn = BeepPlayer.ToInt(dr["cid"]);
         }
 
         // Two columns get consecutive numbers. Last cid 5 gives JenisProgram5 and NamaProgram6.
@@ -1598,7 +1598,7 @@ internal sealed class DatabaseUpdater
         int mn = 1;
         foreach (DataRow dr in dt.Rows)
         {
-            mn = BeepPlayer.ToInt32(dr["cid"]);
+            mn = BeepPlayer.ToInt(dr["cid"]);
         }
 
         sSQL = "ALTER TABLE PmEmployee ADD COLUMN " + "DatasetID" + mn.ToString() + " VARCHAR(20);";
@@ -1646,7 +1646,7 @@ internal sealed class DatabaseUpdater
         int mn = 1;
         foreach (DataRow dr in dt.Rows)
         {
-            mn = BeepPlayer.ToInt32(dr["cid"]);
+            mn = BeepPlayer.ToInt(dr["cid"]);
         }
 
         sSQL = "ALTER TABLE PmEmployee ADD COLUMN " + "ReferalID" + mn.ToString() + " VARCHAR(20);";
@@ -1728,7 +1728,7 @@ internal sealed class DatabaseUpdater
         int mn = 1;
         foreach (DataRow dr in dt.Rows)
         {
-            mn = BeepPlayer.ToInt32(dr["cid"]);
+            mn = BeepPlayer.ToInt(dr["cid"]);
         }
 
         sSQL = "ALTER TABLE PmLokerBagian ADD COLUMN " + "JumlahDitanggung" + mn.ToString() + " SMALLINT;"; mn++;
@@ -1782,7 +1782,7 @@ internal sealed class DatabaseUpdater
         int mn = 1;
         foreach (DataRow dr in dt.Rows)
         {
-            mn = BeepPlayer.ToInt32(dr["cid"]);
+            mn = BeepPlayer.ToInt(dr["cid"]);
         }
 
         // Six columns get consecutive suffixes starting at the last cid. Last cid 30 gives 30
@@ -1870,7 +1870,7 @@ internal sealed class DatabaseUpdater
         int mn = 1;
         foreach (DataRow dr in dt.Rows)
         {
-            mn = BeepPlayer.ToInt32(dr["cid"]);
+            mn = BeepPlayer.ToInt(dr["cid"]);
         }
 
         // mn is not incremented here. The second column uses mn+1 inline, and Patch_Report_v18
@@ -1923,7 +1923,7 @@ internal sealed class DatabaseUpdater
         int mn = 1;
         foreach (DataRow dr in dt.Rows)
         {
-            mn = BeepPlayer.ToInt32(dr["cid"]);
+            mn = BeepPlayer.ToInt(dr["cid"]);
         }
 
         sSQL = "ALTER TABLE PmPengalamanKerja ADD COLUMN " + "AlasanBerhenti" + mn.ToString() + " TEXT;";
@@ -1971,7 +1971,7 @@ internal sealed class DatabaseUpdater
         int mn = 1;
         foreach (DataRow dr in dt.Rows)
         {
-            mn = BeepPlayer.ToInt32(dr["cid"]);
+            mn = BeepPlayer.ToInt(dr["cid"]);
         }
 
         sSQL = "ALTER TABLE PmEmployee ADD COLUMN " + "TanggalMasuk2" + mn.ToString() + " DATE;";
@@ -2053,7 +2053,7 @@ internal sealed class DatabaseUpdater
         int mn = 1;
         foreach (DataRow dr in dt.Rows)
         {
-            mn = BeepPlayer.ToInt32(dr["cid"]);
+            mn = BeepPlayer.ToInt(dr["cid"]);
         }
 
         // Uses mn and mn+1 inline, so the two new columns get consecutive numbers.
@@ -2106,7 +2106,7 @@ internal sealed class DatabaseUpdater
         int mn = 1;
         foreach (DataRow dr in dt.Rows)
         {
-            mn = BeepPlayer.ToInt32(dr["cid"]);
+            mn = BeepPlayer.ToInt(dr["cid"]);
         }
 
         sSQL = "ALTER TABLE PmEmployee ADD COLUMN " + "TangalMasukP" + mn.ToString() + " VARCHAR(12);";
@@ -2157,7 +2157,7 @@ internal sealed class DatabaseUpdater
         int mn = 1;
         foreach (DataRow dr in dt.Rows)
         {
-            mn = BeepPlayer.ToInt32(dr["cid"]);
+            mn = BeepPlayer.ToInt(dr["cid"]);
         }
 
         // Tipe is NOT NULL with DEFAULT 1, which lets it be added to a table that already has
@@ -2210,7 +2210,7 @@ internal sealed class DatabaseUpdater
         int mn = 1;
         foreach (DataRow dr in dt.Rows)
         {
-            mn = BeepPlayer.ToInt32(dr["cid"]);
+            mn = BeepPlayer.ToInt(dr["cid"]);
         }
 
         // The number inserted between the two fchange_v2 parts is one past the number used for
@@ -2264,7 +2264,7 @@ internal sealed class DatabaseUpdater
         int mn = 1;
         foreach (DataRow dr in dt.Rows)
         {
-            mn = BeepPlayer.ToInt32(dr["cid"]);
+            mn = BeepPlayer.ToInt(dr["cid"]);
         }
 
         // One column, with the last cid of PmUangMuka as its suffix.
@@ -2313,7 +2313,7 @@ internal sealed class DatabaseUpdater
         int mn = 1;
         foreach (DataRow dr in dt.Rows)
         {
-            mn = BeepPlayer.ToInt32(dr["cid"]);
+            mn = BeepPlayer.ToInt(dr["cid"]);
         }
 
         // This is the highest report step. currentVersiReport must be 27 for it to run, and the

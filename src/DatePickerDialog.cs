@@ -105,7 +105,7 @@ public sealed class DatePickerDialog : DevExpress.XtraEditors.XtraForm
 
 		foreach (object obj in dt.Rows)
 		{
-			System.DateTime bsDatetime = BeepPlayer.aoyr(((DataRow)obj)[StringTable.GetString2(-1716777468)]);
+			System.DateTime bsDatetime = BeepPlayer.ToDateTime(((DataRow)obj)[StringTable.GetString2(-1716777468)]);
 			// _bsDay keeps the same order as the combo items so the selected index maps straight
 			// to its date.
 			this._bsDay.Add(bsDatetime);

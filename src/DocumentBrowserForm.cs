@@ -835,7 +835,7 @@ public sealed class DocumentBrowserForm : DevExpress.XtraEditors.XtraForm
       return;
     }
 
-    s = lookupService.GetAuditNote(sOrderNbr, headerTable, BeepPlayer.GetServerDate(), Bootstrapper.CurrentUser);
+    s = lookupService.GetAuditNote(sOrderNbr, headerTable, BeepPlayer.GetMachineName(), Bootstrapper.CurrentUser);
 
     // A non-empty note from GetAuditNote blocks opening the document and is shown to the user
     // instead.
@@ -851,7 +851,7 @@ public sealed class DocumentBrowserForm : DevExpress.XtraEditors.XtraForm
 
       // When an editor for this order number is already open, it is brought forward and the new
       // one is dropped.
-      if (BeepPlayer.ActivateExisting(gb, this.MdiParent, false, true, sOrderNbr))
+      if (BeepPlayer.IsFormOpen(gb, this.MdiParent, false, true, sOrderNbr))
       {
         gb = null;
         return;
@@ -864,7 +864,7 @@ public sealed class DocumentBrowserForm : DevExpress.XtraEditors.XtraForm
     {
       RecordEditForm2 gb = new RecordEditForm2(sOrderNbr, "frmPurchase");
 
-      if (BeepPlayer.ActivateExisting(gb, this.MdiParent, false, true, sOrderNbr))
+      if (BeepPlayer.IsFormOpen(gb, this.MdiParent, false, true, sOrderNbr))
       {
         gb = null;
         return;
@@ -935,7 +935,7 @@ public sealed class DocumentBrowserForm : DevExpress.XtraEditors.XtraForm
           sOrderNbr = gridViewData.GetRowCellValue(i, "OrderNbr").ToString();
           snstk = gridViewData.GetRowCellValue(i, "PurchaseStatus").ToString();
       
-          s = lookupService.GetAuditNote(sOrderNbr, headerTable, BeepPlayer.GetServerDate(), Bootstrapper.CurrentUser);
+          s = lookupService.GetAuditNote(sOrderNbr, headerTable, BeepPlayer.GetMachineName(), Bootstrapper.CurrentUser);
 
           // A non-empty audit note stops the loop. Rows processed before it are already deleted,
           // and the reload below is skipped.
@@ -1069,7 +1069,7 @@ public sealed class DocumentBrowserForm : DevExpress.XtraEditors.XtraForm
       {
         #region PEMBATALAN PemberitahuanPemesanan
 
-        EmptyMarker.WriteAudit(EmptyMarker.AuditAction.CancelOrder, string.Empty, "PemberitahuanPemesanan", string.Empty, orderNbr, EmptyMarker.AuditSeverity.Warning, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetServerDate(), Settings2.ActiveScope, DateTime.Now, AppInfo.ComputerName, Application.ProductVersion, menuNote);
+        EmptyMarker.WriteAudit(EmptyMarker.AuditAction.CancelOrder, string.Empty, "PemberitahuanPemesanan", string.Empty, orderNbr, EmptyMarker.AuditSeverity.Warning, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ComputerName, Application.ProductVersion, menuNote);
 
         #endregion
 
@@ -1079,7 +1079,7 @@ public sealed class DocumentBrowserForm : DevExpress.XtraEditors.XtraForm
       {
         #region PEMBATALAN PembelianBarang
 
-        EmptyMarker.WriteAudit(EmptyMarker.AuditAction.CancelPurchase, string.Empty, "PembelianBarang", string.Empty, orderNbr, EmptyMarker.AuditSeverity.Warning, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetServerDate(), Settings2.ActiveScope, DateTime.Now, AppInfo.ComputerName, Application.ProductVersion, menuNote);
+        EmptyMarker.WriteAudit(EmptyMarker.AuditAction.CancelPurchase, string.Empty, "PembelianBarang", string.Empty, orderNbr, EmptyMarker.AuditSeverity.Warning, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ComputerName, Application.ProductVersion, menuNote);
 
         #endregion
 
@@ -1267,7 +1267,7 @@ public sealed class DocumentBrowserForm : DevExpress.XtraEditors.XtraForm
   {
     if (e.Control)
     {
-      BeepPlayer.HandleNavigationKey(e.KeyCode, cboRangeDays, btnNew);
+      BeepPlayer.MoveFocus(e.KeyCode, cboRangeDays, btnNew);
     }
   }
 

@@ -115,7 +115,7 @@ public sealed class DocumentEditForm : XtraForm
 	private void OnFormLoad(object sender, EventArgs e)
 	{
 		this.ResetForm();
-		this.lookupService.SaveAuditRecord(StringTable.GetString2(-1716700889), StringTable.GetString2(-1716777903), BeepPlayer.GetComputerName(), Bootstrapper.CurrentUser);
+		this.lookupService.SaveAuditRecord(StringTable.GetString2(-1716700889), StringTable.GetString2(-1716777903), BeepPlayer.GetMachineName(), Bootstrapper.CurrentUser);
 		this.documentMode = BeepPlayer.EditMode.Idle;
 		this.menuManager = new MenuManager(this);
 		this.menuManager.SetPopupOptions(true, true);
@@ -129,15 +129,15 @@ public sealed class DocumentEditForm : XtraForm
 		BeepPlayer.ApplyStyle(this.extraButton);
 		BeepPlayer.ApplyStyle(this.closeButton);
 		BeepPlayer.ApplyStyle(this.importButton);
-		BeepPlayer.StyleGrid(this.gridView);
-		BeepPlayer.StyleColumn(this.colLineNumber);
-		BeepPlayer.StyleColumn(this.colItemCode);
-		BeepPlayer.StyleColumn(this.colItemName);
-		BeepPlayer.StyleColumn(this.colQuantity);
-		BeepPlayer.StyleColumn(this.colUnit);
-		BeepPlayer.StyleColumn(this.colWarehouse);
-		BeepPlayer.StyleColumn(this.colPrice);
-		BeepPlayer.StyleColumn(this.colTotal);
+		BeepPlayer.ApplyStyle(this.gridView);
+		BeepPlayer.ApplyStyle(this.colLineNumber);
+		BeepPlayer.ApplyStyle(this.colItemCode);
+		BeepPlayer.ApplyStyle(this.colItemName);
+		BeepPlayer.ApplyStyle(this.colQuantity);
+		BeepPlayer.ApplyStyle(this.colUnit);
+		BeepPlayer.ApplyStyle(this.colWarehouse);
+		BeepPlayer.ApplyStyle(this.colPrice);
+		BeepPlayer.ApplyStyle(this.colTotal);
 	}
 	private void OnGridMouseUp(object sender, MouseEventArgs e)
 	{
@@ -257,13 +257,13 @@ public sealed class DocumentEditForm : XtraForm
 		this.CreateSavedCodesTable();
 		this.picturePanel.Visible = Settings2.ShowItemPicture;
 		this.quantityTotalEdit.EditValue = new decimal(0);
-		BeepPlayer.FormatQuantityEdit(this.quantityTotalEdit, true);
-		BeepPlayer.FormatAmountEdit(this.totalEdit, true);
-		BeepPlayer.FormatAmountRepository(this.priceEditor);
-		BeepPlayer.FormatQuantityRepository(this.quantityEditor);
-		BeepPlayer.FormatQuantityColumn(this.colQuantity);
-		BeepPlayer.FormatAmountColumn(this.colPrice);
-		BeepPlayer.FormatAmountColumn(this.colTotal);
+		BeepPlayer.FormatQuantity(this.quantityTotalEdit, true);
+		BeepPlayer.FormatAmount(this.totalEdit, true);
+		BeepPlayer.FormatAmount(this.priceEditor);
+		BeepPlayer.FormatQuantity(this.quantityEditor);
+		BeepPlayer.FormatQuantity(this.colQuantity);
+		BeepPlayer.FormatAmount(this.colPrice);
+		BeepPlayer.FormatAmount(this.colTotal);
 		this.grid.DataSource = this.linesTable;
 		this.colItemCode.OptionsColumn.AllowEdit = true;
 		this.periodLabel.Text = StringTable.GetString2(-1716740690) + this.GetPeriodStart().ToString(StringTable.GetString2(-1716740722));
@@ -522,7 +522,7 @@ public sealed class DocumentEditForm : XtraForm
 		{
 			if (!this.silentMode)
 			{
-				EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Document, this.documentType, StringTable.GetString2(-1717493939), string.Empty, documentCode, EmptyMarker.AuditSeverity.Save, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetComputerName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.ProductName, System.Windows.Forms.Application.ProductVersion, this.sourceTag);
+				EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Document, this.documentType, StringTable.GetString2(-1717493939), string.Empty, documentCode, EmptyMarker.AuditSeverity.Save, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.ProductName, System.Windows.Forms.Application.ProductVersion, this.sourceTag);
 			}
 			result = 0;
 			resultText = string.Format(StringTable.GetString2(-1717493984));
@@ -1058,7 +1058,7 @@ public sealed class DocumentEditForm : XtraForm
 			{
 				if (!this.silentMode)
 				{
-					EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Document, this.documentType, StringTable.GetString2(-1717494698), string.Empty, documentCode, EmptyMarker.AuditSeverity.Delete, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetComputerName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.ProductName, System.Windows.Forms.Application.ProductVersion, this.sourceTag);
+					EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Document, this.documentType, StringTable.GetString2(-1717494698), string.Empty, documentCode, EmptyMarker.AuditSeverity.Delete, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.ProductName, System.Windows.Forms.Application.ProductVersion, this.sourceTag);
 				}
 				this.editMode = BeepPlayer.EditMode.Idle;
 				this.documentMode = BeepPlayer.EditMode.New;
@@ -1111,16 +1111,16 @@ public sealed class DocumentEditForm : XtraForm
 	}
 	private void OnSaveClick(object sender, System.EventArgs e)
 	{
-		BeepPlayer.ShowWait();
+		BeepPlayer.BeginWait();
 		string text = string.Empty;
 		this.SaveDocument(true, out text);
-		BeepPlayer.HideWait();
+		BeepPlayer.EndWait();
 	}
 	private void OnDeleteClick(object sender, System.EventArgs e)
 	{
-		BeepPlayer.ShowWait();
+		BeepPlayer.BeginWait();
 		this.DeleteDocument(true);
-		BeepPlayer.HideWait();
+		BeepPlayer.EndWait();
 	}
 	private void OnCloseClick(object sender, System.EventArgs e)
 	{
@@ -1342,7 +1342,7 @@ public sealed class DocumentEditForm : XtraForm
 			category = this.selectedItem.GetDescription();
 			// Cleared right after reading, so the next item entry cannot reuse a stale lookup.
 			this.selectedItem.ResetValues();
-			lineNumber = BeepPlayer.CountRows(this.linesTable);
+			lineNumber = BeepPlayer.GetRowCount(this.linesTable);
 			quantity = decimal.One;
 			try
 			{

@@ -101,7 +101,7 @@ public sealed partial class DocumentEditorForm : global::DevExpress.XtraEditors.
         }
 
         auditLog.SyncCounter(searchText, accountCode, false, string.Empty, string.Empty);
-        BeepPlayer.ShowHelp(DataValidationHelpers.EmptyString);
+        BeepPlayer.SetStatusText(DataValidationHelpers.EmptyString);
     }
 
     private void ImportSelection(object sender, EventArgs e)
@@ -159,14 +159,14 @@ public sealed partial class DocumentEditorForm : global::DevExpress.XtraEditors.
                 ReceiptPrinter2 restaurentpos40 = new ReceiptPrinter2(pathFileName);
                 restaurentpos40.Print();
                 restaurentpos40.StartPrint();
-                EmptyMarker.WriteLog(EmptyMarker.ReportKind.Print, documentNumber.Text, StringTable.GetString2(-1717537536), EmptyMarker.AuditSeverity.Info, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetWorkstationName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ApplicationTitle, Application.ProductVersion, authorizedUser);
+                EmptyMarker.WriteLog(EmptyMarker.ReportKind.Print, documentNumber.Text, StringTable.GetString2(-1717537536), EmptyMarker.AuditSeverity.Info, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ApplicationTitle, Application.ProductVersion, authorizedUser);
                 auditLog.UpdatePrintCount(pathFileName);
             }
             else if (Settings2.CodeSlot4 == StringTable.GetString2(-1716521994))
             {
                 ReportPrinter2 restaurentpos80 = new ReportPrinter2();
                 restaurentpos80.PrintReport(pathFileName);
-                EmptyMarker.WriteLog(EmptyMarker.ReportKind.Print, documentNumber.Text, StringTable.GetString2(-1717537557), EmptyMarker.AuditSeverity.Info, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetWorkstationName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ApplicationTitle, Application.ProductVersion, authorizedUser);
+                EmptyMarker.WriteLog(EmptyMarker.ReportKind.Print, documentNumber.Text, StringTable.GetString2(-1717537557), EmptyMarker.AuditSeverity.Info, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ApplicationTitle, Application.ProductVersion, authorizedUser);
                 auditLog.UpdatePrintCount(pathFileName);
             }
             else
@@ -332,37 +332,37 @@ public sealed partial class DocumentEditorForm : global::DevExpress.XtraEditors.
 
     private void OpenTopicB(object sender, EventArgs e)
     {
-        BeepPlayer.ShowHelp(DataValidationHelpers.StringText21);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText21);
     }
 
     private void OpenTopicC(object sender, EventArgs e)
     {
-        BeepPlayer.ShowHelp(DataValidationHelpers.StringText22);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText22);
     }
 
     private void OpenTopicD(object sender, EventArgs e)
     {
-        BeepPlayer.ShowHelp(DataValidationHelpers.StringText23);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText23);
     }
 
     private void OpenTopicE(object sender, EventArgs e)
     {
-        BeepPlayer.ShowHelp(DataValidationHelpers.StringText50);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText50);
     }
 
     private void OpenTopicF(object sender, EventArgs e)
     {
-        BeepPlayer.ShowHelp(DataValidationHelpers.StringText25);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText25);
     }
 
     private void OpenTopicG(object sender, EventArgs e)
     {
-        BeepPlayer.ShowHelp(DataValidationHelpers.StringText26);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText26);
     }
 
     private void HideAndCloseKeyPreview(object sender, EventArgs e)
     {
-        BeepPlayer.ShowHelp(DataValidationHelpers.StringText27);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText27);
         KeyPreview = false;
     }
 
@@ -373,139 +373,139 @@ public sealed partial class DocumentEditorForm : global::DevExpress.XtraEditors.
 
     private void OpenTopicI(object sender, EventArgs e)
     {
-        BeepPlayer.ShowHelp(DataValidationHelpers.StringText28);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText28);
     }
 
     private void OpenTopicJ(object sender, EventArgs e)
     {
-        BeepPlayer.ShowHelp(DataValidationHelpers.StringText29);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText29);
     }
 
     private void OpenTopicK(object sender, EventArgs e)
     {
-        BeepPlayer.ShowHelp(DataValidationHelpers.StringText30);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText30);
     }
 
     private void DisableKeyPreviewAndOpenTopicN(object sender, EventArgs e)
     {
         KeyPreview = false;
-        BeepPlayer.ShowHelp(DataValidationHelpers.StringText33);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText33);
     }
 
     private void OpenTopicV(object sender, EventArgs e)
     {
-        BeepPlayer.ShowHelp(DataValidationHelpers.StringText41);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText41);
     }
 
     private void OpenTopicW(object sender, EventArgs e)
     {
-        BeepPlayer.ShowHelp(DataValidationHelpers.StringText42);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText42);
     }
 
     private void OpenTopicX(object sender, EventArgs e)
     {
-        BeepPlayer.ShowHelp(DataValidationHelpers.StringText43);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText43);
     }
 
     private void OpenTopicY(object sender, EventArgs e)
     {
-        BeepPlayer.ShowHelp(DataValidationHelpers.StringText44);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText44);
         HandleAmountChanged(sender, e);
     }
 
     private void OpenTopicA(object sender, EventArgs e)
     {
-        BeepPlayer.ShowHelp(DataValidationHelpers.StringText46);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText46);
     }
 
     private void OpenTopicD2(object sender, EventArgs e)
     {
-        BeepPlayer.ShowHelp(DataValidationHelpers.StringText49);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText49);
     }
 
     private void OpenTopicZ(object sender, EventArgs e)
     {
-        BeepPlayer.ShowHelp(DataValidationHelpers.StringText45);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText45);
     }
 
     private void OpenTopicF2(object sender, EventArgs e)
     {
-        BeepPlayer.ShowHelp(DataValidationHelpers.StringText51);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText51);
     }
 
     private void OpenTopicF3(object sender, EventArgs e)
     {
-        BeepPlayer.ShowHelp(DataValidationHelpers.StringText51);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText51);
     }
 
     private void OpenTopicF4(object sender, EventArgs e)
     {
-        BeepPlayer.ShowHelp(DataValidationHelpers.StringText51);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText51);
     }
 
     private void OpenTopicF5(object sender, EventArgs e)
     {
-        BeepPlayer.ShowHelp(DataValidationHelpers.StringText51);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText51);
     }
 
     private void OpenTopicF6(object sender, EventArgs e)
     {
-        BeepPlayer.ShowHelp(DataValidationHelpers.StringText51);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText51);
     }
 
     private void ClearStatusOne(object sender, EventArgs e)
     {
-        BeepPlayer.ShowHelp(string.Empty);
+        BeepPlayer.SetStatusText(string.Empty);
     }
 
     private void ClearStatusTwo(object sender, EventArgs e)
     {
-        BeepPlayer.ShowHelp(string.Empty);
+        BeepPlayer.SetStatusText(string.Empty);
     }
 
     private void ClearStatusThree(object sender, EventArgs e)
     {
-        BeepPlayer.ShowHelp(string.Empty);
+        BeepPlayer.SetStatusText(string.Empty);
     }
 
     private void ClearStatusFour(object sender, EventArgs e)
     {
-        BeepPlayer.ShowHelp(string.Empty);
+        BeepPlayer.SetStatusText(string.Empty);
     }
 
     private void ClearStatusFive(object sender, EventArgs e)
     {
-        BeepPlayer.ShowHelp(string.Empty);
+        BeepPlayer.SetStatusText(string.Empty);
     }
 
     private void OpenTopicV2(object sender, EventArgs e)
     {
-        BeepPlayer.ShowHelp(DataValidationHelpers.StringText41);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText41);
     }
 
     private void OpenTopicA2(object sender, EventArgs e)
     {
-        BeepPlayer.ShowHelp(DataValidationHelpers.StringText46);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText46);
     }
 
     private void OpenTopicB2(object sender, EventArgs e)
     {
-        BeepPlayer.ShowHelp(DataValidationHelpers.StringText47);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText47);
     }
 
     private void OpenTopicC2(object sender, EventArgs e)
     {
-        BeepPlayer.ShowHelp(DataValidationHelpers.StringText48);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText48);
     }
 
     private void OpenTopicD3(object sender, EventArgs e)
     {
-        BeepPlayer.ShowHelp(DataValidationHelpers.StringText49);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText49);
     }
 
     private void OpenTopicD4(object sender, EventArgs e)
     {
-        BeepPlayer.ShowHelp(DataValidationHelpers.StringText49);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText49);
     }
 
     private void EditFirstList(object sender, EventArgs e)
@@ -837,24 +837,24 @@ public sealed partial class DocumentEditorForm : global::DevExpress.XtraEditors.
         {
             index = 0;
             lineCounter++;
-            maxRow = BeepPlayer.GetMaxRow(gridRows);
+            maxRow = BeepPlayer.GetRowCount(gridRows);
 
             itemNumber = separator + referenceEdit.Text + separator + DateTime.Now.Ticks.ToString() + separator + lineCounter.ToString();
             maxRow++;
             DataRow source = dtResult.Rows[index];
-            string lineType = BeepPlayer.ToString2(source[StringTable.GetString2(-1716776633)]);
+            string lineType = BeepPlayer.ToText(source[StringTable.GetString2(-1716776633)]);
 
             drNewRow = gridRows.NewRow();
             drNewRow[StringTable.GetString2(-1716777419)] = itemNumber;
             drNewRow[StringTable.GetString2(-1716737392)] = StringTable.GetString2(-1716734726);
-            drNewRow[StringTable.GetString2(-1716606064)] = BeepPlayer.ToString2(source[StringTable.GetString2(-1716606064)]);
+            drNewRow[StringTable.GetString2(-1716606064)] = BeepPlayer.ToText(source[StringTable.GetString2(-1716606064)]);
             drNewRow[StringTable.GetString2(-1716776633)] = lineType;
             drNewRow[StringTable.GetString2(-1716760493)] = maxRow;
-            drNewRow[StringTable.GetString2(-1716729436)] = BeepPlayer.ToString2(source[StringTable.GetString2(-1716729436)]);
-            drNewRow[StringTable.GetString2(-1716748054)] = BeepPlayer.ToString2(source[StringTable.GetString2(-1716748054)]);
+            drNewRow[StringTable.GetString2(-1716729436)] = BeepPlayer.ToText(source[StringTable.GetString2(-1716729436)]);
+            drNewRow[StringTable.GetString2(-1716748054)] = BeepPlayer.ToText(source[StringTable.GetString2(-1716748054)]);
             drNewRow[StringTable.GetString2(-1716760397)] = 0;
             drNewRow[StringTable.GetString2(-1717063421)] = BeepPlayer.ToDecimal2(source[StringTable.GetString2(-1717063421)]);
-            drNewRow[StringTable.GetString2(-1716729448)] = BeepPlayer.ToString2(source[StringTable.GetString2(-1716729448)]);
+            drNewRow[StringTable.GetString2(-1716729448)] = BeepPlayer.ToText(source[StringTable.GetString2(-1716729448)]);
             drNewRow[StringTable.GetString2(-1716729579)] = BeepPlayer.ToDecimal2(source[StringTable.GetString2(-1716729579)]);
             drNewRow[StringTable.GetString2(-1716684197)] = BeepPlayer.ToDecimal2(source[StringTable.GetString2(-1716684197)]);
             drNewRow[StringTable.GetString2(-1716697675)] = BeepPlayer.ToDecimal2(source[StringTable.GetString2(-1716697675)]);
@@ -862,8 +862,8 @@ public sealed partial class DocumentEditorForm : global::DevExpress.XtraEditors.
             drNewRow[StringTable.GetString2(-1716697805)] = BeepPlayer.ToDecimal2(source[StringTable.GetString2(-1716697805)]);
             drNewRow[StringTable.GetString2(-1716738430)] = 0;
             drNewRow[StringTable.GetString2(-1716697616)] = BeepPlayer.ToDecimal2(source[StringTable.GetString2(-1716697616)]);
-            drNewRow[StringTable.GetString2(-1717063451)] = BeepPlayer.ToString2(source[StringTable.GetString2(-1717063451)]);
-            drNewRow[StringTable.GetString2(-1717148736)] = BeepPlayer.ToString2(source[StringTable.GetString2(-1716732746)]);
+            drNewRow[StringTable.GetString2(-1717063451)] = BeepPlayer.ToText(source[StringTable.GetString2(-1717063451)]);
+            drNewRow[StringTable.GetString2(-1717148736)] = BeepPlayer.ToText(source[StringTable.GetString2(-1716732746)]);
 
             gridRows.Rows.Add(drNewRow);
         }
@@ -895,22 +895,22 @@ public sealed partial class DocumentEditorForm : global::DevExpress.XtraEditors.
             {
                 lineNumber = i + 1;
                 DataRow source = dtResult.Rows[i];
-                lineCode = BeepPlayer.ToString2(source[StringTable.GetString2(-1716603617)]);
+                lineCode = BeepPlayer.ToText(source[StringTable.GetString2(-1716603617)]);
                 string lineKey = separator + referenceEdit.Text + separator + lineCode + separator + DateTime.Now.Ticks.ToString() + separator + lineNumber.ToString();
 
                 drNewRow = detailsTable2.NewRow();
                 drNewRow[StringTable.GetString2(-1716777419)] = lineKey;
                 drNewRow[StringTable.GetString2(-1717117305)] = groupCode;
                 drNewRow[StringTable.GetString2(-1716737392)] = StringTable.GetString2(-1716734726);
-                drNewRow[StringTable.GetString2(-1716606064)] = BeepPlayer.ToString2(source[StringTable.GetString2(-1716606064)]);
-                drNewRow[StringTable.GetString2(-1716776633)] = BeepPlayer.ToString2(source[StringTable.GetString2(-1717561954)]);
-                drNewRow[StringTable.GetString2(-1716729436)] = BeepPlayer.ToString2(source[StringTable.GetString2(-1716729436)]);
+                drNewRow[StringTable.GetString2(-1716606064)] = BeepPlayer.ToText(source[StringTable.GetString2(-1716606064)]);
+                drNewRow[StringTable.GetString2(-1716776633)] = BeepPlayer.ToText(source[StringTable.GetString2(-1717561954)]);
+                drNewRow[StringTable.GetString2(-1716729436)] = BeepPlayer.ToText(source[StringTable.GetString2(-1716729436)]);
                 drNewRow[StringTable.GetString2(-1716603617)] = lineCode;
-                drNewRow[StringTable.GetString2(-1716748054)] = BeepPlayer.ToString2(source[StringTable.GetString2(-1716748054)]);
+                drNewRow[StringTable.GetString2(-1716748054)] = BeepPlayer.ToText(source[StringTable.GetString2(-1716748054)]);
                 drNewRow[StringTable.GetString2(-1716760397)] = BeepPlayer.ToDecimal2(source[StringTable.GetString2(-1716760397)]);
-                drNewRow[StringTable.GetString2(-1716729448)] = BeepPlayer.ToString2(source[StringTable.GetString2(-1716729448)]);
+                drNewRow[StringTable.GetString2(-1716729448)] = BeepPlayer.ToText(source[StringTable.GetString2(-1716729448)]);
                 drNewRow[StringTable.GetString2(-1717565932)] = BeepPlayer.ToDecimal2(source[StringTable.GetString2(-1717565932)]);
-                drNewRow[StringTable.GetString2(-1717565948)] = BeepPlayer.ToString2(source[StringTable.GetString2(-1717565948)]);
+                drNewRow[StringTable.GetString2(-1717565948)] = BeepPlayer.ToText(source[StringTable.GetString2(-1717565948)]);
                 drNewRow[StringTable.GetString2(-1716729579)] = BeepPlayer.ToDecimal2(source[StringTable.GetString2(-1716729579)]);
                 drNewRow[StringTable.GetString2(-1716738430)] = BeepPlayer.ToDecimal2(source[StringTable.GetString2(-1716738430)]);
 

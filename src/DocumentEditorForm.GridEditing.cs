@@ -114,7 +114,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
             // The store is cleared after it has been read, so a later code change cannot pick up
             // the previous item's values.
             settingsStore.ResetValues();
-            lineNumber = BeepPlayer.RowCount(gridRows);
+            lineNumber = BeepPlayer.GetRowCount(gridRows);
             // Quantity defaults to one when the cell is empty or cannot be converted, because the
             // failed conversion leaves this value in place.
             quantity = decimal.One;
@@ -457,7 +457,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
         decimal total = 0M;
         foreach (DataRow row in detailsTable2.Rows)
         {
-            if (BeepPlayer.ToString2(row[StringTable.GetString2(-1717117305)]).Equals(key))
+            if (BeepPlayer.ToText(row[StringTable.GetString2(-1717117305)]).Equals(key))
             {
                 total += BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716738430)]);
             }

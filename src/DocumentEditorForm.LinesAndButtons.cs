@@ -26,7 +26,7 @@ public sealed partial class DocumentEditorForm : XtraForm
             {
                 // only take entries that are not in the detail table yet
                 string entryCode = BeepPlayer.ToText(result.Rows[index][StringTable.GetString2(-1717147871)]);
-                if (BeepPlayer.IndexOfValue(detailsTable, StringTable.GetString2(-1717147871), entryCode) == -1)
+                if (BeepPlayer.FindRowIndex(detailsTable, StringTable.GetString2(-1717147871), entryCode) == -1)
                 {
                     DataRow row = itemTable.NewRow();
                     row[StringTable.GetString2(-1716777419)] = BeepPlayer.ToText(result.Rows[index][StringTable.GetString2(-1716777419)]);
@@ -285,7 +285,7 @@ public sealed partial class DocumentEditorForm : XtraForm
             }
             return;
         }
-        BeepPlayer.ReportProgress(0);
+        BeepPlayer.SetProgress(0);
         // A result of 2 from the history check cancels the save.
         if (balanceUpdater.LoadAndShowHistory(documentKey, confirm) == 2)
             return;
@@ -302,12 +302,12 @@ public sealed partial class DocumentEditorForm : XtraForm
         // moves to the saved mode.
         if (formMode == BeepPlayer.EditMode.Initial)
         {
-            BeepPlayer.ReportProgress(50);
+            BeepPlayer.SetProgress(50);
             if (documentNumber.Text.Trim().ToUpper() != StringTable.GetString2(-1716760269))
                 connectionHelper.SaveValue(documentText);
             formMode = BeepPlayer.EditMode.Saved;
             ApplyModeState();
-            BeepPlayer.ReportProgress(100);
+            BeepPlayer.SetProgress(100);
         }
         else if (formMode == BeepPlayer.EditMode.Insert || formMode == BeepPlayer.EditMode.Update)
         {
@@ -316,7 +316,7 @@ public sealed partial class DocumentEditorForm : XtraForm
             // All commands below are queued on one builder and run together by Execute, so a
             // failure leaves no partial postings.
             query.BeginBatch();
-            BeepPlayer.ReportProgress(30);
+            BeepPlayer.SetProgress(30);
 
             // Average-cost mode first queues a reversal of the existing postings, so the new
             // postings below replace them rather than add to them.
@@ -333,13 +333,13 @@ public sealed partial class DocumentEditorForm : XtraForm
                 ErrorReporter2.Show(message, error);
                 return;
             }
-            BeepPlayer.ReportProgress(50);
+            BeepPlayer.SetProgress(50);
             WriteDetailPostings(documentKey, ref query);
-            BeepPlayer.ReportProgress(60);
+            BeepPlayer.SetProgress(60);
             query.BeginStatement(QueryBuilder2.QueryMode.StoredProcedure, primaryLedgerCode);
             query.AddCondition(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), documentKey, string.Empty);
             query.AddToBatch();
-            BeepPlayer.ReportProgress(80);
+            BeepPlayer.SetProgress(80);
             query.BeginStatement(QueryBuilder2.QueryMode.StoredProcedure, accountCode);
             query.AddCondition(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), documentKey, string.Empty);
             query.AddToBatch();
@@ -354,14 +354,14 @@ public sealed partial class DocumentEditorForm : XtraForm
                 // The audit entry is written only after a successful save and is skipped while the
                 // form is closing.
                 if (!isClosing)
-                    EmptyMarker.Write(EmptyMarker.AuditAction.Update, fiscalYear, StringTable.GetString2(-1717542574), string.Empty, documentKey, EmptyMarker.AuditSeverity.Info, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetWorkstation(), Settings2.ActiveScope, DateTime.Now, AppInfo.ModuleName, Application.ProductVersion, authorizedUser);
+                    EmptyMarker.Write(EmptyMarker.AuditAction.Update, fiscalYear, StringTable.GetString2(-1717542574), string.Empty, documentKey, EmptyMarker.AuditSeverity.Info, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ModuleName, Application.ProductVersion, authorizedUser);
                 CloseDependentForms();
                 if (documentNumber.Text.Trim().ToUpper() != StringTable.GetString2(-1716760269))
                     connectionHelper.SaveValue(documentText);
 
                 formMode = BeepPlayer.EditMode.Saved;
                 ApplyModeState();
-                BeepPlayer.ReportProgress(100);
+                BeepPlayer.SetProgress(100);
             }
             else
             {
@@ -485,10 +485,10 @@ public sealed partial class DocumentEditorForm : XtraForm
     }
     private void OnProcessClick(object sender, System.EventArgs e)
     {
-        BeepPlayer.ShowWaitForm();
+        BeepPlayer.BeginWait();
         string message = string.Empty;
         SaveEntry(true, out message);
-        BeepPlayer.CloseWaitForm();
+        BeepPlayer.EndWait();
     }
     private void OnResetClick(object sender, System.EventArgs e)
     {
@@ -508,9 +508,9 @@ public sealed partial class DocumentEditorForm : XtraForm
     }
     private void OnSaveClick(object sender, System.EventArgs e)
     {
-        BeepPlayer.ShowWaitForm();
+        BeepPlayer.BeginWait();
         SaveDocument(true);
-        BeepPlayer.CloseWaitForm();
+        BeepPlayer.EndWait();
     }
     // close button of the dialog
     private void OnCloseClick(object sender, System.EventArgs e)
@@ -589,7 +589,7 @@ public sealed partial class DocumentEditorForm : XtraForm
                 // remain for the deleted line.
                 DataValidationHelpers.DeleteRowsWithValueAlt(detailsTable, lineKey);
 
-                BeepPlayer.CommitTable((DataTable) dataGrid.DataSource);
+                BeepPlayer.RenumberRows((DataTable) dataGrid.DataSource);
                 CalculateTotals();
             }
         }

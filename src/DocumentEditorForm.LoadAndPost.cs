@@ -78,7 +78,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
         foreach (System.Data.DataRow row in table.Rows)
         {
             lineAmount = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716989882)]);
-            account = BeepPlayer.ToString2(row[StringTable.GetString2(-1716989897)]);
+            account = BeepPlayer.ToText(row[StringTable.GetString2(-1716989897)]);
             if (documentType.Equals(StringTable.GetString2(-1716753187)) || documentType.Equals(StringTable.GetString2(-1716777189)))
             {
                 // For the first two document types the posted amount is the computed outstanding
@@ -111,7 +111,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
                         && this.modeCombo.Text.Equals(StringTable.GetString2(-1716946377)))
                     {
                         discountRate = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716553826)]);
-                        discountType = BeepPlayer.ToString2(row[StringTable.GetString2(-1716606390)]);
+                        discountType = BeepPlayer.ToText(row[StringTable.GetString2(-1716606390)]);
                         discountAmount = calculator.ComputeDiscount(lineAmount, discountRate, discountType);
                         // Only the gross line amount is rounded to the configured decimal places.
                         // The discount is computed from the unrounded amount and is subtracted
@@ -206,7 +206,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
         if (this.dataAccess.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0) { return; }
         foreach (System.Data.DataRow row in table.Rows)
         {
-            itemCode = BeepPlayer.ToString2(row[StringTable.GetString2(-1717126374)]);
+            itemCode = BeepPlayer.ToText(row[StringTable.GetString2(-1717126374)]);
             amount = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717126622)]);
             // Balances are reversed by passing the negated amount, for example 250 becomes -250,
             // rather than by using a separate subtract call.
@@ -243,7 +243,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
         if (query.Fill(ref table) > 0) { return; }
         foreach (System.Data.DataRow row in table.Rows)
         {
-            itemCode = BeepPlayer.ToString2(row[StringTable.GetString2(-1717164534)]);
+            itemCode = BeepPlayer.ToText(row[StringTable.GetString2(-1717164534)]);
             amount = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717071624)]);
             rowDocument = documentKey;
             // A stored item that no longer appears in summaryTable has its balance reversed and
@@ -260,7 +260,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
         }
         foreach (System.Data.DataRow row in this.summaryTable.Rows)
         {
-            itemCode = BeepPlayer.ToString2(row[StringTable.GetString2(-1717164534)]);
+            itemCode = BeepPlayer.ToText(row[StringTable.GetString2(-1717164534)]);
             amount = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717165573)]);
             rowDocument = documentKey;
             // An item with no stored row is added in full. An existing item only moves by the
@@ -314,25 +314,25 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
         foreach (System.Data.DataRow row in this.gridRows.Rows)
         {
             quantity = 0;
-            lineNo = BeepPlayer.ToString2(row[StringTable.GetString2(-1716777419)]);
+            lineNo = BeepPlayer.ToText(row[StringTable.GetString2(-1716777419)]);
             // Quantity is read as an integer, so any fractional grid quantity is lost before the
             // comparison.
-            quantity = BeepPlayer.ToInt2(row[StringTable.GetString2(-1716760397)]);
-            itemCode = BeepPlayer.ToString2(row[StringTable.GetString2(-1716729436)]);
-            unitCode = BeepPlayer.ToString2(row[StringTable.GetString2(-1716729448)]);
+            quantity = BeepPlayer.ToInt(row[StringTable.GetString2(-1716760397)]);
+            itemCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]);
+            unitCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]);
             // The quantity is scaled to the base unit before it is compared with the count of
             // linked rows. The scaled result is truncated to an int, so a factor of 2.5 with
             // quantity 3 gives 3 * 2 = 6, not 7.5.
             factor = calculator.GetUnitFactor(itemCode, unitCode, Decimal.One);
             quantity *= Convert.ToInt32(factor);
             // Only rows carrying this flag value are checked against the linked detail rows.
-            if (BeepPlayer.ToString2(row[StringTable.GetString2(-1716606064)]).Equals(StringTable.GetString2(-1716767659)))
+            if (BeepPlayer.ToText(row[StringTable.GetString2(-1716606064)]).Equals(StringTable.GetString2(-1716767659)))
             {
                 linkedCount = CountLinesByCode(lineNo);
                 if (quantity != linkedCount)
                 {
                     message = message + StringTable.GetString2(-1716988913) + itemCode + StringTable.GetString2(-1716771662) +
-                        BeepPlayer.ToString2(row[StringTable.GetString2(-1716748054)]) + StringTable.GetString2(-1717061262);
+                        BeepPlayer.ToText(row[StringTable.GetString2(-1716748054)]) + StringTable.GetString2(-1717061262);
                     mismatchCount++;
                 }
             }
@@ -378,7 +378,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
         int count = 0;
         foreach (System.Data.DataRow row in this.detailsTable.Rows)
         {
-            if (BeepPlayer.ToString2(row[StringTable.GetString2(-1716777419)]).Equals(lineNo)) { count++; }
+            if (BeepPlayer.ToText(row[StringTable.GetString2(-1716777419)]).Equals(lineNo)) { count++; }
         }
         return count;
     }
@@ -387,7 +387,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
         int count = 0;
         foreach (System.Data.DataRow row in this.detailsTable.Rows)
         {
-            if (BeepPlayer.ToString2(row[StringTable.GetString2(-1717118314)]).Equals(code)) { count++; }
+            if (BeepPlayer.ToText(row[StringTable.GetString2(-1717118314)]).Equals(code)) { count++; }
         }
         return count;
     }
@@ -402,8 +402,8 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
         if (query.Fill(ref table) > 0) { return; }
         foreach (System.Data.DataRow row in table.Rows)
         {
-            string lineNo = BeepPlayer.ToString2(row[StringTable.GetString2(-1716777419)]);
-            this.calculator.ReverseLineStatus(lineNo, BeepPlayer.ToString2(row[StringTable.GetString2(-1716777434)]), BeepPlayer.ToString2(row[StringTable.GetString2(-1717148736)]), BeepPlayer.ToString2(row[StringTable.GetString2(-1716729436)]), ref query);
+            string lineNo = BeepPlayer.ToText(row[StringTable.GetString2(-1716777419)]);
+            this.calculator.ReverseLineStatus(lineNo, BeepPlayer.ToText(row[StringTable.GetString2(-1716777434)]), BeepPlayer.ToText(row[StringTable.GetString2(-1717148736)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]), ref query);
         }
     }
     void PostPendingLines(ref QueryBuilder2 query)
@@ -428,10 +428,10 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
             if (query.Fill(ref table) > 0) { return; }
             foreach (System.Data.DataRow row in table.Rows)
             {
-                serialNo = BeepPlayer.ToString2(row[StringTable.GetString2(-1717147871)]);
+                serialNo = BeepPlayer.ToText(row[StringTable.GetString2(-1717147871)]);
                 if (BeepPlayer.FindRowIndex(this.detailsTable, StringTable.GetString2(-1717147871), serialNo) == -1)
                 {
-                    this.calculator.ReleaseLine(serialNo, BeepPlayer.ToString2(row[StringTable.GetString2(-1716729436)]), BeepPlayer.ToString2(row[StringTable.GetString2(-1716777419)]), this.amountKey, ref query);
+                    this.calculator.ReleaseLine(serialNo, BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716777419)]), this.amountKey, ref query);
                 }
             }
         }
@@ -448,22 +448,22 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
         foreach (System.Data.DataRow row in this.detailsTable.Rows)
         {
             documentNo = this.documentNumber.Text.Trim();
-            if (BeepPlayer.ToString2(row[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1716734726)))
+            if (BeepPlayer.ToText(row[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1716734726)))
             {//normal
                 // A normal row's key is the document number followed by its line number. Deleted
                 // and new rows use the bare line number.
-                lineKey = documentNo + BeepPlayer.ToString2(row[StringTable.GetString2(-1716777419)]);
-                this.calculator.UpdateLineStatus(BeepPlayer.ToString2(row[StringTable.GetString2(-1717147871)]), BeepPlayer.ToString2(row[StringTable.GetString2(-1716729436)]), lineKey, documentNo, this.amountKey, Convert.ToString(this.typeComboBox.EditValue), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]), ref query);
+                lineKey = documentNo + BeepPlayer.ToText(row[StringTable.GetString2(-1716777419)]);
+                this.calculator.UpdateLineStatus(BeepPlayer.ToText(row[StringTable.GetString2(-1717147871)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]), lineKey, documentNo, this.amountKey, Convert.ToString(this.typeComboBox.EditValue), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]), ref query);
             }
             else
-                if (BeepPlayer.ToString2(row[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1717131138)))
+                if (BeepPlayer.ToText(row[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1717131138)))
             {//delete
-                lineKey = BeepPlayer.ToString2(row[StringTable.GetString2(-1716777419)]);
+                lineKey = BeepPlayer.ToText(row[StringTable.GetString2(-1716777419)]);
                 // The delete branch removes rows from both tables only while printing. Otherwise
                 // it only updates and removes the line status.
                 if (isPrinting)
                 {
-                    serialNo = BeepPlayer.ToString2(row[StringTable.GetString2(-1717147871)]);
+                    serialNo = BeepPlayer.ToText(row[StringTable.GetString2(-1717147871)]);
                     query.BeginStatement(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1717022796));
                     query.AddCondition(StringTable.GetString2(-1717024382), StringTable.GetString2(-1716768230), serialNo, StringTable.GetString2(-1716768566));
                     query.AddToBatch();
@@ -472,13 +472,13 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
                     query.AddCondition(StringTable.GetString2(-1716732746), StringTable.GetString2(-1716768230), lineKey, StringTable.GetString2(-1716768566));
                     query.AddToBatch();
                 }
-                this.calculator.UpdateLineStatus(BeepPlayer.ToString2(row[StringTable.GetString2(-1717147871)]), BeepPlayer.ToString2(row[StringTable.GetString2(-1716729436)]), lineKey, documentNo, this.amountKey, Convert.ToString(this.typeComboBox.EditValue), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]), ref query);
-                this.calculator.RemoveLineStatus(lineKey, BeepPlayer.ToString2(row[StringTable.GetString2(-1717147871)]), BeepPlayer.ToString2(row[StringTable.GetString2(-1716729436)]), documentNo, ref query);
+                this.calculator.UpdateLineStatus(BeepPlayer.ToText(row[StringTable.GetString2(-1717147871)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]), lineKey, documentNo, this.amountKey, Convert.ToString(this.typeComboBox.EditValue), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]), ref query);
+                this.calculator.RemoveLineStatus(lineKey, BeepPlayer.ToText(row[StringTable.GetString2(-1717147871)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]), documentNo, ref query);
             }
             else
             {//new item
-                lineKey = BeepPlayer.ToString2(row[StringTable.GetString2(-1716777419)]);
-                this.calculator.AddLineStatus(BeepPlayer.ToString2(row[StringTable.GetString2(-1717147871)]), BeepPlayer.ToString2(row[StringTable.GetString2(-1716729436)]), lineKey, this.searchText, documentNo, this.amountKey, Convert.ToString(this.typeComboBox.EditValue), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]), ref query);
+                lineKey = BeepPlayer.ToText(row[StringTable.GetString2(-1716777419)]);
+                this.calculator.AddLineStatus(BeepPlayer.ToText(row[StringTable.GetString2(-1717147871)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]), lineKey, this.searchText, documentNo, this.amountKey, Convert.ToString(this.typeComboBox.EditValue), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]), ref query);
             }
         }
     }
@@ -525,33 +525,33 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
         {
             // An audit entry is written for every load that is not read-only, even when the header
             // turns out to have no rows.
-            this.auditLog.SaveAuditEntry(voucherNo, accountCode, true, BeepPlayer.GetStationName(), Bootstrapper.CurrentUser);
+            this.auditLog.SaveAuditEntry(voucherNo, accountCode, true, BeepPlayer.GetMachineName(), Bootstrapper.CurrentUser);
         }
         if (table != null)
         {
             if (table.Rows.Count > 0)
             {
-                this.documentNumber.EditValue = BeepPlayer.ToString2(table.Rows[0][StringTable.GetString2(-1716777434)]);
-                this.referenceEdit.EditValue = BeepPlayer.ToString2(table.Rows[0][StringTable.GetString2(-1716760337)]);
-                this.currencyCode = BeepPlayer.ToString2(table.Rows[0][StringTable.GetString2(-1717064565)]);
-                this.typeComboBox.EditValue = BeepPlayer.ToString2(table.Rows[0][StringTable.GetString2(-1717064565)]);
+                this.documentNumber.EditValue = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1716777434)]);
+                this.referenceEdit.EditValue = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1716760337)]);
+                this.currencyCode = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717064565)]);
+                this.typeComboBox.EditValue = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717064565)]);
                 this.documentDate2.EditValue = BeepPlayer.ToDbValue(table.Rows[0][StringTable.GetString2(-1716756087)]);
-                this.customerLookup.EditValue = BeepPlayer.ToString2(table.Rows[0][StringTable.GetString2(-1716760423)]);
-                this.lineNote = BeepPlayer.ToString2(table.Rows[0][StringTable.GetString2(-1717054115)]);
-                this.vendorNote = BeepPlayer.ToString2(table.Rows[0][StringTable.GetString2(-1717567434)]);
-                this.memoText = BeepPlayer.ToString2(table.Rows[0][StringTable.GetString2(-1717567451)]);
-                this.remarkText = BeepPlayer.ToString2(table.Rows[0][StringTable.GetString2(-1717567468)]);
-                this.currencyLookup.EditValue = BeepPlayer.ToString2(table.Rows[0][StringTable.GetString2(-1717054115)]);
-                this.firstFormula = BeepPlayer.ToString2(table.Rows[0][StringTable.GetString2(-1717054115)]);
-                this.secondFormula = BeepPlayer.ToString2(table.Rows[0][StringTable.GetString2(-1717567434)]);
-                this.selectedUnit = BeepPlayer.ToString2(table.Rows[0][StringTable.GetString2(-1717567451)]);
-                this.fourthFormula = BeepPlayer.ToString2(table.Rows[0][StringTable.GetString2(-1717567468)]);
-                this.currencyBox.EditValue = BeepPlayer.ToString2(table.Rows[0][StringTable.GetString2(-1716777607)]);
+                this.customerLookup.EditValue = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1716760423)]);
+                this.lineNote = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717054115)]);
+                this.vendorNote = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717567434)]);
+                this.memoText = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717567451)]);
+                this.remarkText = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717567468)]);
+                this.currencyLookup.EditValue = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717054115)]);
+                this.firstFormula = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717054115)]);
+                this.secondFormula = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717567434)]);
+                this.selectedUnit = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717567451)]);
+                this.fourthFormula = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717567468)]);
+                this.currencyBox.EditValue = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1716777607)]);
                 this.openingEdit.EditValue = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1716760370)]);
-                this.noteEdit.EditValue = BeepPlayer.ToString2(table.Rows[0][StringTable.GetString2(-1716756119)]);
+                this.noteEdit.EditValue = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1716756119)]);
                 this.grossAmountEdit.EditValue = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1716746545)]);
                 this.baseEdit.EditValue = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717077305)]);
-                this.modeCombo.EditValue = BeepPlayer.ToString2(table.Rows[0][StringTable.GetString2(-1716553848)]);
+                this.modeCombo.EditValue = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1716553848)]);
                 this.bonusEdit.EditValue = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1716697616)]);
                 this.grossEdit.EditValue = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717060469)]);
                 this.grossEdit.EditValue = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717060469)]);
@@ -560,32 +560,32 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
                 this.chargeTwo = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717566726)]);
                 this.chargeThree = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717566740)]);
                 this.balanceAmount = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717566754)]);
-                this.customerCode = BeepPlayer.ToString2(table.Rows[0][StringTable.GetString2(-1717060486)]);
-                this.customerName = BeepPlayer.ToString2(table.Rows[0][StringTable.GetString2(-1717060521)]);
-                this.addressLine = BeepPlayer.ToString2(table.Rows[0][StringTable.GetString2(-1717060537)]);
-                this.cityName = BeepPlayer.ToString2(table.Rows[0][StringTable.GetString2(-1717060557)]);
-                this.postCode = BeepPlayer.ToString2(table.Rows[0][StringTable.GetString2(-1717060573)]);
-                this.countryName = BeepPlayer.ToString2(table.Rows[0][StringTable.GetString2(-1716985832)]);
-                this.phoneNumber = BeepPlayer.ToString2(table.Rows[0][StringTable.GetString2(-1717567485)]);
-                this.emailAddress = BeepPlayer.ToString2(table.Rows[0][StringTable.GetString2(-1717566477)]);
-                this.taxNumber = BeepPlayer.ToString2(table.Rows[0][StringTable.GetString2(-1717060591)]);
+                this.customerCode = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717060486)]);
+                this.customerName = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717060521)]);
+                this.addressLine = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717060537)]);
+                this.cityName = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717060557)]);
+                this.postCode = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717060573)]);
+                this.countryName = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1716985832)]);
+                this.phoneNumber = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717567485)]);
+                this.emailAddress = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717566477)]);
+                this.taxNumber = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717060591)]);
                 if (BeepPlayer.ToNullableBool(table.Rows[0][StringTable.GetString2(-1717090874)]).HasValue)
                 {
                     // When the boolean column holds a value, it takes priority over the text
                     // column and is stored as "true" or "false" in lower case.
-                    this.calculationMethod = BeepPlayer.ToBool2(table.Rows[0][StringTable.GetString2(-1717090874)]).ToString().ToLower();
+                    this.calculationMethod = BeepPlayer.ToBool(table.Rows[0][StringTable.GetString2(-1717090874)]).ToString().ToLower();
                 }
                 else
                 {
-                    this.calculationMethod = BeepPlayer.ToString2(table.Rows[0][StringTable.GetString2(-1717090896)]);
+                    this.calculationMethod = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717090896)]);
                 }
                 this.paidEdit.EditValue = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717090903)]);
                 this.creditEdit.EditValue = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717060595)]);
                 this.balanceEdit.EditValue = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1716985780)]);
-                this.fixedPriceText = BeepPlayer.ToString2(table.Rows[0][StringTable.GetString2(-1716606390)]);
+                this.fixedPriceText = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1716606390)]);
                 this.amountEdit.EditValue = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1716816828)]);
                 this.cashbackAmount = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1716816828)]);
-                this.codeEdit.EditValue = BeepPlayer.ToString2(table.Rows[0][StringTable.GetString2(-1717071077)]);
+                this.codeEdit.EditValue = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717071077)]);
                 // This reads the lookup value just assigned from the header, so it must stay after
                 // the assignments above.
                 this.pendingNote = this.customerLookup.EditValue.ToString();
@@ -635,8 +635,8 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
                 newRow = this.gridRows.NewRow();
                 // The line counter takes the digits inside the line key, so "L12" gives 12. A key
                 // with no digits would make Convert.ToInt32 fail.
-                lineNumber = Convert.ToInt32(BeepPlayer.ExtractDigits(BeepPlayer.ToString2(table.Rows[index][StringTable.GetString2(-1716777419)])));
-                newRow[StringTable.GetString2(-1716777419)] = BeepPlayer.ToString2(table.Rows[index][StringTable.GetString2(-1716777419)]);
+                lineNumber = Convert.ToInt32(BeepPlayer.ExtractDigits(BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716777419)])));
+                newRow[StringTable.GetString2(-1716777419)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716777419)]);
                 newRow[StringTable.GetString2(-1716737392)] = StringTable.GetString2(-1716734090);
                 if (this.isPrinting)
                 {
@@ -644,24 +644,24 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
                     // start in the printing state.
                     newRow[StringTable.GetString2(-1716737392)] = StringTable.GetString2(-1717126356);
                 }
-                newRow[StringTable.GetString2(-1716606064)] = BeepPlayer.ToString2(table.Rows[index][StringTable.GetString2(-1716606064)]);
-                newRow[StringTable.GetString2(-1716776633)] = BeepPlayer.ToString2(table.Rows[index][StringTable.GetString2(-1716776633)]);
-                newRow[StringTable.GetString2(-1716760493)] = BeepPlayer.ToInt2(table.Rows[index][StringTable.GetString2(-1716760493)]);
-                newRow[StringTable.GetString2(-1716729436)] = BeepPlayer.ToString2(table.Rows[index][StringTable.GetString2(-1716729436)]);
-                newRow[StringTable.GetString2(-1716748054)] = BeepPlayer.ToString2(table.Rows[index][StringTable.GetString2(-1716748054)]);
+                newRow[StringTable.GetString2(-1716606064)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716606064)]);
+                newRow[StringTable.GetString2(-1716776633)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716776633)]);
+                newRow[StringTable.GetString2(-1716760493)] = BeepPlayer.ToInt(table.Rows[index][StringTable.GetString2(-1716760493)]);
+                newRow[StringTable.GetString2(-1716729436)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716729436)]);
+                newRow[StringTable.GetString2(-1716748054)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716748054)]);
                 newRow[StringTable.GetString2(-1716760397)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716760397)]);
                 newRow[StringTable.GetString2(-1717063421)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1717063421)]);
-                newRow[StringTable.GetString2(-1716729448)] = BeepPlayer.ToString2(table.Rows[index][StringTable.GetString2(-1716729448)]);
+                newRow[StringTable.GetString2(-1716729448)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716729448)]);
                 newRow[StringTable.GetString2(-1716729579)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716729579)]);
                 newRow[StringTable.GetString2(-1716684197)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716684197)]);
                 newRow[StringTable.GetString2(-1716738430)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716738430)]);
                 newRow[StringTable.GetString2(-1716697616)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716697616)]);
-                newRow[StringTable.GetString2(-1717063451)] = BeepPlayer.ToString2(table.Rows[index][StringTable.GetString2(-1717063451)]);
-                newRow[StringTable.GetString2(-1717148736)] = BeepPlayer.ToString2(table.Rows[index][StringTable.GetString2(-1717148736)]);
-                newRow[StringTable.GetString2(-1717079434)] = BeepPlayer.ToString2(table.Rows[index][StringTable.GetString2(-1717079434)]);
-                newRow[StringTable.GetString2(-1716729209)] = BeepPlayer.ToString2(table.Rows[index][StringTable.GetString2(-1716729209)]);
-                newRow[StringTable.GetString2(-1716764765)] = BeepPlayer.ToString2(table.Rows[index][StringTable.GetString2(-1716764765)]);
-                newRow[StringTable.GetString2(-1717126374)] = BeepPlayer.ToString2(table.Rows[index][StringTable.GetString2(-1717126374)]);
+                newRow[StringTable.GetString2(-1717063451)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1717063451)]);
+                newRow[StringTable.GetString2(-1717148736)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1717148736)]);
+                newRow[StringTable.GetString2(-1717079434)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1717079434)]);
+                newRow[StringTable.GetString2(-1716729209)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716729209)]);
+                newRow[StringTable.GetString2(-1716764765)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716764765)]);
+                newRow[StringTable.GetString2(-1717126374)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1717126374)]);
                 // Tax fields start at zero or empty here. This method never reads them from the
                 // stored line.
                 newRow[StringTable.GetString2(-1716559870)] = taxAmount;
@@ -671,11 +671,11 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
                 // The stored amount is copied a second time so the loaded value stays available
                 // after the line is edited.
                 newRow[StringTable.GetString2(-1717126639)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1717126622)]);//original
-                newRow[StringTable.GetString2(-1716543027)] = this.calculator.ComputeDiscount(BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716738430)]), BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716697616)]), BeepPlayer.ToString2(table.Rows[index][StringTable.GetString2(-1716606390)]));
+                newRow[StringTable.GetString2(-1716543027)] = this.calculator.ComputeDiscount(BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716738430)]), BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716697616)]), BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716606390)]));
                 newRow[StringTable.GetString2(-1717063462)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1717063462)]);
                 newRow[StringTable.GetString2(-1716553971)] = BeepPlayer.ToDbValue(table.Rows[index][StringTable.GetString2(-1716553971)]);
-                newRow[StringTable.GetString2(-1716605652)] = BeepPlayer.ToString2(table.Rows[index][StringTable.GetString2(-1716605652)]);
-                newRow[StringTable.GetString2(-1716554711)] = BeepPlayer.ToString2(table.Rows[index][StringTable.GetString2(-1716606390)]);
+                newRow[StringTable.GetString2(-1716605652)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716605652)]);
+                newRow[StringTable.GetString2(-1716554711)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716606390)]);
                 newRow[StringTable.GetString2(-1717063480)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716697616)]);
                 this.gridRows.Rows.Add(newRow);
                 // lineCounter keeps the highest line number loaded, so lines added later get
@@ -697,7 +697,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
         if (table == null || table.Rows.Count == 0) { return; }
         System.Data.DataRow row = table.Rows[0];
         rate = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778572)]);
-        name = BeepPlayer.ToString2(row[StringTable.GetString2(-1716729196)]);
+        name = BeepPlayer.ToText(row[StringTable.GetString2(-1716729196)]);
         percent = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729315)]);
     }
     #endregion

@@ -378,7 +378,7 @@ public sealed partial class DocumentEditorForm : XtraForm
             }
             // Linked line rows are checked against entryTime before anything is queued. The edit
             // branch uses CheckLinesForEdit for the same step.
-            if (BeepPlayer.HasLinkedRows(lines))
+            if (BeepPlayer.HasRows(lines))
             {
                 string linesError = this.auditLog.CheckLines(this.detailsTable, entryTime);
                 if (linesError != string.Empty)
@@ -468,7 +468,7 @@ public sealed partial class DocumentEditorForm : XtraForm
             query.AddValue(StringTable.GetString2(-1717566754), this.balanceAmount);
             query.AddValue(StringTable.GetString2(-1717090896), this.calculationMethod);
             query.AddValue(StringTable.GetString2(-1716760406), Settings2.Remarks);
-            query.AddValue(StringTable.GetString2(-1716988126), BeepPlayer.GetClientName());
+            query.AddValue(StringTable.GetString2(-1716988126), BeepPlayer.GetMachineName());
             // The fee is stored negated, so a calculated fee of 12.50 is written as -12.50.
             query.AddValue(StringTable.GetString2(-1716533569), this.exportHelper.CalculateFee(entryTime, this.customerLookup.EditValue.ToString(), Convert.ToDecimal(this.grossEdit.EditValue), rateEntries) * -1m);
             query.AddValue(StringTable.GetString2(-1716816828), this.amountEdit.EditValue);
@@ -528,7 +528,7 @@ public sealed partial class DocumentEditorForm : XtraForm
                 query.AddValue(StringTable.GetString2(-1717022916), lineAmount);
                 query.AddValue(StringTable.GetString2(-1717126374), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1717126374)]));
                 query.AddValue(StringTable.GetString2(-1717126622), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1717126622)]));
-                query.AddValue(StringTable.GetString2(-1716553971), BeepPlayer.ToFlag(lineRow[StringTable.GetString2(-1716553971)]));
+                query.AddValue(StringTable.GetString2(-1716553971), BeepPlayer.ToBool(lineRow[StringTable.GetString2(-1716553971)]));
                 query.AddValue(StringTable.GetString2(-1716605652), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716605652)]));
                 if (!string.IsNullOrEmpty(BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716554711)])))
                 {
@@ -619,7 +619,7 @@ public sealed partial class DocumentEditorForm : XtraForm
             {
                 if (!this.isClosing)
                 {
-                    EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Save, this.fiscalYear, StringTable.GetString2(-1717539657), string.Empty, number, EmptyMarker.AuditSeverity.Added, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetClientName(), Settings2.ActiveScope, DateTime.Now, AppInfo.AppName, Application.ProductVersion, this.authorizedUser);
+                    EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Save, this.fiscalYear, StringTable.GetString2(-1717539657), string.Empty, number, EmptyMarker.AuditSeverity.Added, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.AppName, Application.ProductVersion, this.authorizedUser);
                 }
                 // In multi-user mode the lock record is moved to the saved number. A new voucher
                 // passes the same number as both the old and the new key.
@@ -660,7 +660,7 @@ public sealed partial class DocumentEditorForm : XtraForm
                 this.CloseDependentForms();
                 if (!this.isClosing)
                 {
-                    BeepPlayer.ShowStatus(DataValidationHelpers.StringText20);
+                    BeepPlayer.SetStatusText(DataValidationHelpers.StringText20);
                 }
                 result = 0;
             }
@@ -726,7 +726,7 @@ public sealed partial class DocumentEditorForm : XtraForm
                     this.documentNumber.Focus();
                     return result;
                 }
-                if (BeepPlayer.HasLinkedRows(lines))
+                if (BeepPlayer.HasRows(lines))
                 {
                     message = string.Format(StringTable.GetString2(-1717059717), number);
                     MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -738,7 +738,7 @@ public sealed partial class DocumentEditorForm : XtraForm
             // Unlike a new voucher, an edit keeps the full time held by the date editor. A time
             // set earlier therefore survives the save.
             entryTime = new DateTime(this.documentDate2.DateTime.Year, this.documentDate2.DateTime.Month, this.documentDate2.DateTime.Day, this.documentDate2.DateTime.Hour, this.documentDate2.DateTime.Minute, this.documentDate2.DateTime.Second);
-            if (BeepPlayer.HasLinkedRows(lines))
+            if (BeepPlayer.HasRows(lines))
             {
                 string linesError = this.auditLog.CheckLinesForEdit(this.detailsTable, entryTime);
                 if (linesError != string.Empty)
@@ -954,7 +954,7 @@ public sealed partial class DocumentEditorForm : XtraForm
                         query.AddValue(StringTable.GetString2(-1717022916), newAmount);
                         query.AddValue(StringTable.GetString2(-1717126374), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1717126374)]));
                         query.AddValue(StringTable.GetString2(-1717126622), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1717126622)]));
-                        query.AddValue(StringTable.GetString2(-1716553971), BeepPlayer.ToFlag(lineRow[StringTable.GetString2(-1716553971)]));
+                        query.AddValue(StringTable.GetString2(-1716553971), BeepPlayer.ToBool(lineRow[StringTable.GetString2(-1716553971)]));
                         query.AddValue(StringTable.GetString2(-1716605652), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716605652)]));
                         if (!string.IsNullOrEmpty(BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716554711)])))
                         {
@@ -1021,7 +1021,7 @@ public sealed partial class DocumentEditorForm : XtraForm
                         query.AddValue(StringTable.GetString2(-1717022916), lineAmount);
                         query.AddValue(StringTable.GetString2(-1717126374), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1717126374)]));
                         query.AddValue(StringTable.GetString2(-1717126622), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1717126622)]));
-                        query.AddValue(StringTable.GetString2(-1716553971), BeepPlayer.ToFlag(lineRow[StringTable.GetString2(-1716553971)]));
+                        query.AddValue(StringTable.GetString2(-1716553971), BeepPlayer.ToBool(lineRow[StringTable.GetString2(-1716553971)]));
                         query.AddValue(StringTable.GetString2(-1716605652), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716605652)]));
                         if (!string.IsNullOrEmpty(BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716554711)])))
                         {
@@ -1161,7 +1161,7 @@ public sealed partial class DocumentEditorForm : XtraForm
             {
                 if (!this.isClosing)
                 {
-                    EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Save, this.fiscalYear, StringTable.GetString2(-1717538950), string.Empty, number, EmptyMarker.AuditSeverity.Modified, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetClientName(), Settings2.ActiveScope, DateTime.Now, AppInfo.AppName, Application.ProductVersion, this.authorizedUser);
+                    EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Save, this.fiscalYear, StringTable.GetString2(-1717538950), string.Empty, number, EmptyMarker.AuditSeverity.Modified, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.AppName, Application.ProductVersion, this.authorizedUser);
                 }
                 if (Settings2.CurrentAppMode == Settings2.AppMode.MultiUser)
                 {
@@ -1206,7 +1206,7 @@ public sealed partial class DocumentEditorForm : XtraForm
                 }
                 if (!this.isClosing)
                 {
-                    BeepPlayer.ShowStatus(DataValidationHelpers.StringText20);
+                    BeepPlayer.SetStatusText(DataValidationHelpers.StringText20);
                 }
                 result = 0;
                 if (!this.isClosing)

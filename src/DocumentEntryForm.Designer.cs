@@ -180,12 +180,12 @@ public sealed class DocumentEntryForm : DevExpress.XtraEditors.XtraForm
             lblTargetCurrency.Visible = false;
             lblTargetRate.Visible = false;
         }
-        BeepPlayer.ApplyTheme(pnlButtons);
-        BeepPlayer.ApplyTheme(btnNew);
-        BeepPlayer.ApplyTheme(btnSave);
-        BeepPlayer.ApplyTheme(btnDelete);
-        BeepPlayer.ApplyTheme(btnPrint);
-        BeepPlayer.ApplyTheme(btnClose);
+        BeepPlayer.ApplyStyle(pnlButtons);
+        BeepPlayer.ApplyStyle(btnNew);
+        BeepPlayer.ApplyStyle(btnSave);
+        BeepPlayer.ApplyStyle(btnDelete);
+        BeepPlayer.ApplyStyle(btnPrint);
+        BeepPlayer.ApplyStyle(btnClose);
     }
 
     private void ApplyMode()
@@ -200,11 +200,11 @@ public sealed class DocumentEntryForm : DevExpress.XtraEditors.XtraForm
                 btnDelete.Image = iResLib.Properties.Resources.refresh_16;
                 if (IsFirstGroup())
                 {
-                    BeepPlayer.SetFormHeader(this, 1, StringTable.GetString2(-1716759179), StringTable.GetString2(-1716759192), string.Empty);
+                    BeepPlayer.SetFormCaption(this, 1, StringTable.GetString2(-1716759179), StringTable.GetString2(-1716759192), string.Empty);
                 }
                 else if (IsSecondGroup())
                 {
-                    BeepPlayer.SetFormHeader(this, 1, StringTable.GetString2(-1716759232), StringTable.GetString2(-1716759262), string.Empty);
+                    BeepPlayer.SetFormCaption(this, 1, StringTable.GetString2(-1716759232), StringTable.GetString2(-1716759262), string.Empty);
                 }
                 btnDelete.Text = StringTable.GetString2(-1716773378);
                 SetReadOnly(false);
@@ -217,11 +217,11 @@ public sealed class DocumentEntryForm : DevExpress.XtraEditors.XtraForm
                 btnDelete.Image = iResLib.Properties.Resources.delete;
                 if (IsFirstGroup())
                 {
-                    BeepPlayer.SetFormHeader(this, 2, StringTable.GetString2(-1716759272), StringTable.GetString2(-1716759192), _originalNumber);
+                    BeepPlayer.SetFormCaption(this, 2, StringTable.GetString2(-1716759272), StringTable.GetString2(-1716759192), _originalNumber);
                 }
                 else if (IsSecondGroup())
                 {
-                    BeepPlayer.SetFormHeader(this, 2, StringTable.GetString2(-1716759302), StringTable.GetString2(-1716759262), _originalNumber);
+                    BeepPlayer.SetFormCaption(this, 2, StringTable.GetString2(-1716759302), StringTable.GetString2(-1716759262), _originalNumber);
                 }
                 btnDelete.Text = StringTable.GetString2(-1716765309);
                 SetReadOnly(false);
@@ -234,11 +234,11 @@ public sealed class DocumentEntryForm : DevExpress.XtraEditors.XtraForm
                 btnDelete.Image = iResLib.Properties.Resources.delete;
                 if (IsFirstGroup())
                 {
-                    BeepPlayer.SetFormHeader(this, 2, StringTable.GetString2(-1716759272), StringTable.GetString2(-1716759192), _originalNumber);
+                    BeepPlayer.SetFormCaption(this, 2, StringTable.GetString2(-1716759272), StringTable.GetString2(-1716759192), _originalNumber);
                 }
                 else if (IsSecondGroup())
                 {
-                    BeepPlayer.SetFormHeader(this, 2, StringTable.GetString2(-1716759302), StringTable.GetString2(-1716759262), _originalNumber);
+                    BeepPlayer.SetFormCaption(this, 2, StringTable.GetString2(-1716759302), StringTable.GetString2(-1716759262), _originalNumber);
                 }
                 btnDelete.Text = StringTable.GetString2(-1716765309);
                 SetReadOnly(false);
@@ -251,16 +251,16 @@ public sealed class DocumentEntryForm : DevExpress.XtraEditors.XtraForm
                 btnDelete.Image = iResLib.Properties.Resources.refresh_16;
                 if (IsFirstGroup())
                 {
-                    BeepPlayer.SetFormHeader(this, 1, StringTable.GetString2(-1716759179), StringTable.GetString2(-1716759192), string.Empty);
+                    BeepPlayer.SetFormCaption(this, 1, StringTable.GetString2(-1716759179), StringTable.GetString2(-1716759192), string.Empty);
                 }
                 else if (IsSecondGroup())
                 {
-                    BeepPlayer.SetFormHeader(this, 1, StringTable.GetString2(-1716759232), StringTable.GetString2(-1716759262), string.Empty);
+                    BeepPlayer.SetFormCaption(this, 1, StringTable.GetString2(-1716759232), StringTable.GetString2(-1716759262), string.Empty);
                 }
                 ClearFields();
                 btnDelete.Text = StringTable.GetString2(-1716773378);
                 SetReadOnly(true);
-                BeepPlayer.ShowHint(DataValidationHelpers.StringText19);
+                BeepPlayer.SetStatusText(DataValidationHelpers.StringText19);
                 break;
         }
     }
@@ -315,7 +315,7 @@ public sealed class DocumentEntryForm : DevExpress.XtraEditors.XtraForm
         _altLabelSecond = _lookupProvider.GetAltLabelByKey(StringTable.GetString2(-1716758664));
         _altLabelThird = _lookupProvider.GetAltLabelByKey(StringTable.GetString2(-1716758702));
         _altLabelFourth = _lookupProvider.GetAltLabelByKey(StringTable.GetString2(-1716758707));
-        BeepPlayer.ShowHint(DataValidationHelpers.EmptyString);
+        BeepPlayer.SetStatusText(DataValidationHelpers.EmptyString);
         _lookupService.FillByteMapCombo(cmbCurrency);
         _lookupService.FillByteMapCombo(cmbTargetCurrency);
         if (Settings2.CurrentMode == Settings2.AppMode.Basic || Settings2.CurrentMode == Settings2.AppMode.Standard)
@@ -330,16 +330,16 @@ public sealed class DocumentEntryForm : DevExpress.XtraEditors.XtraForm
         }
         slkSourceAccount.EditValue = _sourceAccount;
         slkTargetAccount.EditValue = _targetAccount;
-        BeepPlayer.SetupRateEdit(txtRate);
-        BeepPlayer.SetupRateEdit(txtTargetRate);
-        BeepPlayer.SetupAmountEdit(txtAmount, false);
-        BeepPlayer.SetupAmountEdit(txtSourceBalance, false);
+        BeepPlayer.FormatRateEdit(txtRate);
+        BeepPlayer.FormatRateEdit(txtTargetRate);
+        BeepPlayer.FormatAmount(txtAmount, false);
+        BeepPlayer.FormatAmount(txtSourceBalance, false);
         if (_editMode == BeepPlayer.EditMode.New)
         {
-            BeepPlayer.SetupDateEditNew(dtDate);
+            BeepPlayer.FormatDateEdit(dtDate);
             return;
         }
-        BeepPlayer.SetupDateEdit(dtDate);
+        BeepPlayer.FormatDateEdit(dtDate);
     }
 
     private void SetReadOnly(bool readOnly)
@@ -678,7 +678,7 @@ public sealed class DocumentEntryForm : DevExpress.XtraEditors.XtraForm
                 _editMode = BeepPlayer.EditMode.View;
                 ApplyMode();
                 RefreshListForms();
-                BeepPlayer.ShowHint(DataValidationHelpers.StringText20);
+                BeepPlayer.SetStatusText(DataValidationHelpers.StringText20);
                 return;
             }
             if (result == -2)
@@ -783,7 +783,7 @@ public sealed class DocumentEntryForm : DevExpress.XtraEditors.XtraForm
                 _editMode = BeepPlayer.EditMode.View;
                 ApplyMode();
                 RefreshListForms();
-                BeepPlayer.ShowHint(DataValidationHelpers.StringText20);
+                BeepPlayer.SetStatusText(DataValidationHelpers.StringText20);
                 BeepPlayer.SetProgress(100);
                 return;
             }
@@ -915,9 +915,9 @@ public sealed class DocumentEntryForm : DevExpress.XtraEditors.XtraForm
 
     private void btnSave_Click(object sender, EventArgs e)
     {
-        BeepPlayer.ShowWait();
+        BeepPlayer.BeginWait();
         SaveDocument();
-        BeepPlayer.HideWait();
+        BeepPlayer.EndWait();
     }
 
     private void btnNew_Click(object sender, EventArgs e)
@@ -939,9 +939,9 @@ public sealed class DocumentEntryForm : DevExpress.XtraEditors.XtraForm
 
     private void btnDelete_Click(object sender, EventArgs e)
     {
-        BeepPlayer.ShowWait();
+        BeepPlayer.BeginWait();
         DeleteDocument(true);
-        BeepPlayer.HideWait();
+        BeepPlayer.EndWait();
     }
 
     private void btnClose_Click(object sender, EventArgs e)
@@ -975,7 +975,7 @@ public sealed class DocumentEntryForm : DevExpress.XtraEditors.XtraForm
                 DeleteDocument(false);
             }
         }
-        BeepPlayer.ShowHint(DataValidationHelpers.EmptyString);
+        BeepPlayer.SetStatusText(DataValidationHelpers.EmptyString);
     }
 
     private void btnPrint_Click(object sender, EventArgs e)
@@ -1096,27 +1096,27 @@ public sealed class DocumentEntryForm : DevExpress.XtraEditors.XtraForm
 
     private void txtNumber_Enter(object sender, EventArgs e)
     {
-        BeepPlayer.ShowHint(DataValidationHelpers.StringText21);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText21);
     }
 
     private void dtDate_Enter(object sender, EventArgs e)
     {
-        BeepPlayer.ShowHint(DataValidationHelpers.StringText22);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText22);
     }
 
     private void cmbCurrency_Enter(object sender, EventArgs e)
     {
-        BeepPlayer.ShowHint(DataValidationHelpers.StringText25);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText25);
     }
 
     private void txtRate_Enter(object sender, EventArgs e)
     {
-        BeepPlayer.ShowHint(DataValidationHelpers.StringText26);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText26);
     }
 
     private void slkSourceAccount_Enter(object sender, EventArgs e)
     {
-        BeepPlayer.ShowHint(DataValidationHelpers.StringText31);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText31);
         if (Settings2.CurrentMode == Settings2.AppMode.Basic || Settings2.CurrentMode == Settings2.AppMode.Standard)
         {
             _lookupBinder.BindAccountLookup(slkSourceAccount, StringTable.GetString2(-1716780326), true, false);
@@ -1127,37 +1127,37 @@ public sealed class DocumentEntryForm : DevExpress.XtraEditors.XtraForm
 
     private void txtAmount_Enter(object sender, EventArgs e)
     {
-        BeepPlayer.ShowHint(DataValidationHelpers.StringText32);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText32);
     }
 
     private void memoNote_Enter(object sender, EventArgs e)
     {
-        BeepPlayer.ShowHint(DataValidationHelpers.StringText41);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText41);
     }
 
     private void btnNew_Enter(object sender, EventArgs e)
     {
-        BeepPlayer.ShowHint(string.Empty);
+        BeepPlayer.SetStatusText(string.Empty);
     }
 
     private void btnSave_Enter(object sender, EventArgs e)
     {
-        BeepPlayer.ShowHint(string.Empty);
+        BeepPlayer.SetStatusText(string.Empty);
     }
 
     private void btnDelete_Enter(object sender, EventArgs e)
     {
-        BeepPlayer.ShowHint(string.Empty);
+        BeepPlayer.SetStatusText(string.Empty);
     }
 
     private void btnPrint_Enter(object sender, EventArgs e)
     {
-        BeepPlayer.ShowHint(string.Empty);
+        BeepPlayer.SetStatusText(string.Empty);
     }
 
     private void btnClose_Enter(object sender, EventArgs e)
     {
-        BeepPlayer.ShowHint(string.Empty);
+        BeepPlayer.SetStatusText(string.Empty);
     }
 
     private void btnPickItem_Click(object sender, EventArgs e)

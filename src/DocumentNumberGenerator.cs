@@ -37,12 +37,12 @@ internal sealed class DocumentNumberGenerator
         {
             DataRow drFormat = dtFormat.Rows[0];
 
-            sPart1 = BeepPlayer.cString(drFormat[StringTable.GetString2(-1717139677)]);
-            sPart2 = BeepPlayer.cString(drFormat[StringTable.GetString2(-1717139689)]);
-            sPart3 = BeepPlayer.cString(drFormat[StringTable.GetString2(-1717139685)]);
-            sSeparator1 = BeepPlayer.cString(drFormat[StringTable.GetString2(-1717139697)]);
-            sSeparator2 = BeepPlayer.cString(drFormat[StringTable.GetString2(-1717139724)]);
-            nDigits = BeepPlayer.cInt(drFormat[StringTable.GetString2(-1717139719)]);
+            sPart1 = BeepPlayer.ToText(drFormat[StringTable.GetString2(-1717139677)]);
+            sPart2 = BeepPlayer.ToText(drFormat[StringTable.GetString2(-1717139689)]);
+            sPart3 = BeepPlayer.ToText(drFormat[StringTable.GetString2(-1717139685)]);
+            sSeparator1 = BeepPlayer.ToText(drFormat[StringTable.GetString2(-1717139697)]);
+            sSeparator2 = BeepPlayer.ToText(drFormat[StringTable.GetString2(-1717139724)]);
+            nDigits = BeepPlayer.ToInt(drFormat[StringTable.GetString2(-1717139719)]);
         }
 
         mAccess = null;
@@ -81,7 +81,7 @@ internal sealed class DocumentNumberGenerator
 
         if (dtNumber.Rows.Count > 0)
         {
-            nNumber = BeepPlayer.cLong(dtNumber.Rows[0][StringTable.GetString2(-1716689427)]);
+            nNumber = BeepPlayer.ToLong(dtNumber.Rows[0][StringTable.GetString2(-1716689427)]);
             nNumber++;
         }
 

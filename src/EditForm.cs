@@ -125,10 +125,10 @@ public sealed class EditForm : DevExpress.XtraEditors.XtraForm
 		if (dataTable.Rows.Count > 0)
 		{
 			DataRow dataRow = dataTable.Rows[0];
-			this.txtCode.EditValue = BeepPlayer.aoys(dataRow[StringTable.GetString2(-1716708529)]);
-			this.txtName.EditValue = BeepPlayer.aoys(dataRow[StringTable.GetString2(-1716608950)]);
-			this.lookUp1.EditValue = BeepPlayer.aoys(dataRow[StringTable.GetString2(-1716608399)]);
-			this.lookUp2.EditValue = BeepPlayer.aoys(dataRow[StringTable.GetString2(-1716608412)]);
+			this.txtCode.EditValue = BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716708529)]);
+			this.txtName.EditValue = BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716608950)]);
+			this.lookUp1.EditValue = BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716608399)]);
+			this.lookUp2.EditValue = BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716608412)]);
 			// The key is taken from the loaded code so that a later update targets the row as it
 			// was read, even if the user then edits the code box.
 			this.currentKey = this.txtCode.Text;
@@ -188,7 +188,7 @@ public sealed class EditForm : DevExpress.XtraEditors.XtraForm
 			// goes to the error report instead.
 			if (num == 0)
 			{
-				EmptyMarker.wys(EmptyMarker.AuditAction2.Gac, this.txtCode.EditValue.ToString(), StringTable.GetString2(-1716608137), EmptyMarker.AuditSeverity.Add, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.aioy(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, Application.ProductVersion, this.ExtraInfo);
+				EmptyMarker.wys(EmptyMarker.AuditAction2.Gac, this.txtCode.EditValue.ToString(), StringTable.GetString2(-1716608137), EmptyMarker.AuditSeverity.Add, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, Application.ProductVersion, this.ExtraInfo);
 				this.RefreshListForms();
 				MessageBox.Show(string.Format(StringTable.GetString2(-1716605450), this.txtCode.Text), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				// After an add, the form is cleared and the key reset so the dialog is ready for
@@ -222,7 +222,7 @@ public sealed class EditForm : DevExpress.XtraEditors.XtraForm
 			}
 			if (num == 0)
 			{
-				EmptyMarker.wys(EmptyMarker.AuditAction2.Gac, this.txtCode.EditValue.ToString(), StringTable.GetString2(-1716608160), EmptyMarker.AuditSeverity.Edit, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.aioy(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, Application.ProductVersion, this.ExtraInfo);
+				EmptyMarker.wys(EmptyMarker.AuditAction2.Gac, this.txtCode.EditValue.ToString(), StringTable.GetString2(-1716608160), EmptyMarker.AuditSeverity.Edit, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, Application.ProductVersion, this.ExtraInfo);
 				this.RefreshListForms();
 				MessageBox.Show(string.Format(StringTable.GetString2(-1716605450), this.txtCode.Text), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				// After an update the key follows the saved code, so a second save in the same
@@ -286,12 +286,12 @@ public sealed class EditForm : DevExpress.XtraEditors.XtraForm
 
 	private void EditForm_Shown(object sender, EventArgs e)
 	{
-		BeepPlayer.aioz(DataValidationHelpers.StringText60);
+		BeepPlayer.SetStatusText(DataValidationHelpers.StringText60);
 	}
 
 	private void EditForm_FormClosing(object sender, FormClosingEventArgs e)
 	{
-		BeepPlayer.aioz(string.Empty);
+		BeepPlayer.SetStatusText(string.Empty);
 	}
 
 	/// <summary>

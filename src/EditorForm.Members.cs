@@ -110,11 +110,11 @@ public sealed partial class EditorForm
 		}
 		foreach (DataRow storedRow in stored.Rows)
 		{
-			string key = BeepPlayer.aoys(storedRow[keyColumn]);
-			int tag = BeepPlayer.aoyv(storedRow[tagColumn]);
-			if (tag == 4 && BeepPlayer.aoyv(storedRow[numberColumn]) == 444)
+			string key = BeepPlayer.ToText(storedRow[keyColumn]);
+			int tag = BeepPlayer.ToInt(storedRow[tagColumn]);
+			if (tag == 4 && BeepPlayer.ToInt(storedRow[numberColumn]) == 444)
 			{
-				ClearCheck.Checked = BeepPlayer.aoyy(storedRow[StringTable.GetString2(-1717439396)]);
+				ClearCheck.Checked = BeepPlayer.ToBool(storedRow[StringTable.GetString2(-1717439396)]);
 				continue;
 			}
 			int position = System.Array.IndexOf(tags, tag);
@@ -125,7 +125,7 @@ public sealed partial class EditorForm
 			DataTable table = tables[position];
 			foreach (DataRow row in table.Rows)
 			{
-				if (!BeepPlayer.aoys(row[keyColumn]).Equals(key))
+				if (!BeepPlayer.ToText(row[keyColumn]).Equals(key))
 				{
 					continue;
 				}
@@ -133,7 +133,7 @@ public sealed partial class EditorForm
 				{
 					if (column.DataType == typeof(bool) && stored.Columns.Contains(column.ColumnName))
 					{
-						row[column] = BeepPlayer.aoyy(storedRow[column.ColumnName]);
+						row[column] = BeepPlayer.ToBool(storedRow[column.ColumnName]);
 					}
 				}
 			}

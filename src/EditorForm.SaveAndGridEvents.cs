@@ -78,17 +78,17 @@ public sealed partial class EditorForm : XtraForm
         {
             // This call's return value is discarded; the same conversion is repeated on the key
             // line below.
-            BeepPlayer.aoys(row[StringTable.GetString2(-1717440440)]);
+            BeepPlayer.ToText(row[StringTable.GetString2(-1717440440)]);
             this.dataLoader.Prepare(PostgresAccess.ConnectionPhase.Insert, StringTable.GetString2(-1717420604));
             this.dataLoader.AddParameter(StringTable.GetString2(-1717440100), (object)groupName);
-            this.dataLoader.AddParameter(StringTable.GetString2(-1717440440), (object)BeepPlayer.aoys(row[StringTable.GetString2(-1717440440)]));
-            this.dataLoader.AddParameter(StringTable.GetString2(-1717439396), (object)BeepPlayer.aoyy(row[StringTable.GetString2(-1717439396)]));
-            this.dataLoader.AddParameter(StringTable.GetString2(-1717439474), (object)BeepPlayer.aoyy(row[StringTable.GetString2(-1717439474)]));
-            this.dataLoader.AddParameter(StringTable.GetString2(-1717438599), (object)BeepPlayer.aoyy(row[StringTable.GetString2(-1717438599)]));
-            this.dataLoader.AddParameter(StringTable.GetString2(-1717438540), (object)BeepPlayer.aoyy(row[StringTable.GetString2(-1717438540)]));
-            this.dataLoader.AddParameter(StringTable.GetString2(-1717438674), (object)BeepPlayer.aoyy(row[StringTable.GetString2(-1717438674)]));
-            this.dataLoader.AddParameter(StringTable.GetString2(-1717438702), (object)BeepPlayer.aoyy(row[StringTable.GetString2(-1717438702)]));
-            this.dataLoader.AddParameter(StringTable.GetString2(-1717448651), (object)BeepPlayer.aoyv(row[StringTable.GetString2(-1717448651)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717440440), (object)BeepPlayer.ToText(row[StringTable.GetString2(-1717440440)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717439396), (object)BeepPlayer.ToBool(row[StringTable.GetString2(-1717439396)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717439474), (object)BeepPlayer.ToBool(row[StringTable.GetString2(-1717439474)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717438599), (object)BeepPlayer.ToBool(row[StringTable.GetString2(-1717438599)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717438540), (object)BeepPlayer.ToBool(row[StringTable.GetString2(-1717438540)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717438674), (object)BeepPlayer.ToBool(row[StringTable.GetString2(-1717438674)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717438702), (object)BeepPlayer.ToBool(row[StringTable.GetString2(-1717438702)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717448651), (object)BeepPlayer.ToInt(row[StringTable.GetString2(-1717448651)]));
             this.dataLoader.AddParameter(StringTable.GetString2(-1716777888), (object)1);
             try
             {
@@ -102,17 +102,17 @@ public sealed partial class EditorForm : XtraForm
         }
         foreach (DataRow row in TypeSevenRows.Rows)
         {
-            BeepPlayer.aoys(row[StringTable.GetString2(-1717440440)]);
+            BeepPlayer.ToText(row[StringTable.GetString2(-1717440440)]);
             this.dataLoader.Prepare(PostgresAccess.ConnectionPhase.Insert, StringTable.GetString2(-1717420604));
             this.dataLoader.AddParameter(StringTable.GetString2(-1717440100), (object)groupName);
-            this.dataLoader.AddParameter(StringTable.GetString2(-1717440440), (object)BeepPlayer.aoys(row[StringTable.GetString2(-1717440440)]));
-            this.dataLoader.AddParameter(StringTable.GetString2(-1717439396), (object)BeepPlayer.aoyy(row[StringTable.GetString2(-1717439396)]));
-            this.dataLoader.AddParameter(StringTable.GetString2(-1717439474), (object)BeepPlayer.aoyy(row[StringTable.GetString2(-1717439474)]));
-            this.dataLoader.AddParameter(StringTable.GetString2(-1717438599), (object)BeepPlayer.aoyy(row[StringTable.GetString2(-1717438599)]));
-            this.dataLoader.AddParameter(StringTable.GetString2(-1717438540), (object)BeepPlayer.aoyy(row[StringTable.GetString2(-1717438540)]));
-            this.dataLoader.AddParameter(StringTable.GetString2(-1717438674), (object)BeepPlayer.aoyy(row[StringTable.GetString2(-1717438674)]));
-            this.dataLoader.AddParameter(StringTable.GetString2(-1717438702), (object)BeepPlayer.aoyy(row[StringTable.GetString2(-1717438702)]));
-            this.dataLoader.AddParameter(StringTable.GetString2(-1717448651), (object)BeepPlayer.aoyv(row[StringTable.GetString2(-1717448651)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717440440), (object)BeepPlayer.ToText(row[StringTable.GetString2(-1717440440)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717439396), (object)BeepPlayer.ToBool(row[StringTable.GetString2(-1717439396)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717439474), (object)BeepPlayer.ToBool(row[StringTable.GetString2(-1717439474)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717438599), (object)BeepPlayer.ToBool(row[StringTable.GetString2(-1717438599)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717438540), (object)BeepPlayer.ToBool(row[StringTable.GetString2(-1717438540)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717438674), (object)BeepPlayer.ToBool(row[StringTable.GetString2(-1717438674)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717438702), (object)BeepPlayer.ToBool(row[StringTable.GetString2(-1717438702)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717448651), (object)BeepPlayer.ToInt(row[StringTable.GetString2(-1717448651)]));
             this.dataLoader.AddParameter(StringTable.GetString2(-1716777888), (object)7);
             try
             {
@@ -126,17 +126,17 @@ public sealed partial class EditorForm : XtraForm
         }
         foreach (DataRow row in OwnerTable.Rows)
         {
-            BeepPlayer.aoys(row[StringTable.GetString2(-1717440440)]);
+            BeepPlayer.ToText(row[StringTable.GetString2(-1717440440)]);
             this.dataLoader.Prepare(PostgresAccess.ConnectionPhase.Insert, StringTable.GetString2(-1717420604));
             this.dataLoader.AddParameter(StringTable.GetString2(-1717440100), (object)groupName);
-            this.dataLoader.AddParameter(StringTable.GetString2(-1717440440), (object)BeepPlayer.aoys(row[StringTable.GetString2(-1717440440)]));
-            this.dataLoader.AddParameter(StringTable.GetString2(-1717439396), (object)BeepPlayer.aoyy(row[StringTable.GetString2(-1717439396)]));
-            this.dataLoader.AddParameter(StringTable.GetString2(-1717439474), (object)BeepPlayer.aoyy(row[StringTable.GetString2(-1717439474)]));
-            this.dataLoader.AddParameter(StringTable.GetString2(-1717438599), (object)BeepPlayer.aoyy(row[StringTable.GetString2(-1717438599)]));
-            this.dataLoader.AddParameter(StringTable.GetString2(-1717438540), (object)BeepPlayer.aoyy(row[StringTable.GetString2(-1717438540)]));
-            this.dataLoader.AddParameter(StringTable.GetString2(-1717438674), (object)BeepPlayer.aoyy(row[StringTable.GetString2(-1717438674)]));
-            this.dataLoader.AddParameter(StringTable.GetString2(-1717438702), (object)BeepPlayer.aoyy(row[StringTable.GetString2(-1717438702)]));
-            this.dataLoader.AddParameter(StringTable.GetString2(-1717448651), (object)BeepPlayer.aoyv(row[StringTable.GetString2(-1717448651)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717440440), (object)BeepPlayer.ToText(row[StringTable.GetString2(-1717440440)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717439396), (object)BeepPlayer.ToBool(row[StringTable.GetString2(-1717439396)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717439474), (object)BeepPlayer.ToBool(row[StringTable.GetString2(-1717439474)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717438599), (object)BeepPlayer.ToBool(row[StringTable.GetString2(-1717438599)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717438540), (object)BeepPlayer.ToBool(row[StringTable.GetString2(-1717438540)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717438674), (object)BeepPlayer.ToBool(row[StringTable.GetString2(-1717438674)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717438702), (object)BeepPlayer.ToBool(row[StringTable.GetString2(-1717438702)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717448651), (object)BeepPlayer.ToInt(row[StringTable.GetString2(-1717448651)]));
             this.dataLoader.AddParameter(StringTable.GetString2(-1716777888), (object)8);
             try
             {
@@ -150,17 +150,17 @@ public sealed partial class EditorForm : XtraForm
         }
         foreach (DataRow row in PeriodTable.Rows)
         {
-            BeepPlayer.aoys(row[StringTable.GetString2(-1717440440)]);
+            BeepPlayer.ToText(row[StringTable.GetString2(-1717440440)]);
             this.dataLoader.Prepare(PostgresAccess.ConnectionPhase.Insert, StringTable.GetString2(-1717420604));
             this.dataLoader.AddParameter(StringTable.GetString2(-1717440100), (object)groupName);
-            this.dataLoader.AddParameter(StringTable.GetString2(-1717440440), (object)BeepPlayer.aoys(row[StringTable.GetString2(-1717440440)]));
-            this.dataLoader.AddParameter(StringTable.GetString2(-1717439396), (object)BeepPlayer.aoyy(row[StringTable.GetString2(-1717439396)]));
-            this.dataLoader.AddParameter(StringTable.GetString2(-1717439474), (object)BeepPlayer.aoyy(row[StringTable.GetString2(-1717439474)]));
-            this.dataLoader.AddParameter(StringTable.GetString2(-1717438599), (object)BeepPlayer.aoyy(row[StringTable.GetString2(-1717438599)]));
-            this.dataLoader.AddParameter(StringTable.GetString2(-1717438540), (object)BeepPlayer.aoyy(row[StringTable.GetString2(-1717438540)]));
-            this.dataLoader.AddParameter(StringTable.GetString2(-1717438674), (object)BeepPlayer.aoyy(row[StringTable.GetString2(-1717438674)]));
-            this.dataLoader.AddParameter(StringTable.GetString2(-1717438702), (object)BeepPlayer.aoyy(row[StringTable.GetString2(-1717438702)]));
-            this.dataLoader.AddParameter(StringTable.GetString2(-1717448651), (object)BeepPlayer.aoyv(row[StringTable.GetString2(-1717448651)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717440440), (object)BeepPlayer.ToText(row[StringTable.GetString2(-1717440440)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717439396), (object)BeepPlayer.ToBool(row[StringTable.GetString2(-1717439396)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717439474), (object)BeepPlayer.ToBool(row[StringTable.GetString2(-1717439474)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717438599), (object)BeepPlayer.ToBool(row[StringTable.GetString2(-1717438599)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717438540), (object)BeepPlayer.ToBool(row[StringTable.GetString2(-1717438540)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717438674), (object)BeepPlayer.ToBool(row[StringTable.GetString2(-1717438674)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717438702), (object)BeepPlayer.ToBool(row[StringTable.GetString2(-1717438702)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717448651), (object)BeepPlayer.ToInt(row[StringTable.GetString2(-1717448651)]));
             this.dataLoader.AddParameter(StringTable.GetString2(-1716777888), (object)9);
             try
             {
@@ -174,17 +174,17 @@ public sealed partial class EditorForm : XtraForm
         }
         foreach (DataRow row in ScopeTable.Rows)
         {
-            BeepPlayer.aoys(row[StringTable.GetString2(-1717440440)]);
+            BeepPlayer.ToText(row[StringTable.GetString2(-1717440440)]);
             this.dataLoader.Prepare(PostgresAccess.ConnectionPhase.Insert, StringTable.GetString2(-1717420604));
             this.dataLoader.AddParameter(StringTable.GetString2(-1717440100), (object)groupName);
-            this.dataLoader.AddParameter(StringTable.GetString2(-1717440440), (object)BeepPlayer.aoys(row[StringTable.GetString2(-1717440440)]));
-            this.dataLoader.AddParameter(StringTable.GetString2(-1717439396), (object)BeepPlayer.aoyy(row[StringTable.GetString2(-1717439396)]));
-            this.dataLoader.AddParameter(StringTable.GetString2(-1717439474), (object)BeepPlayer.aoyy(row[StringTable.GetString2(-1717439474)]));
-            this.dataLoader.AddParameter(StringTable.GetString2(-1717438599), (object)BeepPlayer.aoyy(row[StringTable.GetString2(-1717438599)]));
-            this.dataLoader.AddParameter(StringTable.GetString2(-1717438540), (object)BeepPlayer.aoyy(row[StringTable.GetString2(-1717438540)]));
-            this.dataLoader.AddParameter(StringTable.GetString2(-1717438674), (object)BeepPlayer.aoyy(row[StringTable.GetString2(-1717438674)]));
-            this.dataLoader.AddParameter(StringTable.GetString2(-1717438702), (object)BeepPlayer.aoyy(row[StringTable.GetString2(-1717438702)]));
-            this.dataLoader.AddParameter(StringTable.GetString2(-1717448651), (object)BeepPlayer.aoyv(row[StringTable.GetString2(-1717448651)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717440440), (object)BeepPlayer.ToText(row[StringTable.GetString2(-1717440440)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717439396), (object)BeepPlayer.ToBool(row[StringTable.GetString2(-1717439396)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717439474), (object)BeepPlayer.ToBool(row[StringTable.GetString2(-1717439474)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717438599), (object)BeepPlayer.ToBool(row[StringTable.GetString2(-1717438599)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717438540), (object)BeepPlayer.ToBool(row[StringTable.GetString2(-1717438540)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717438674), (object)BeepPlayer.ToBool(row[StringTable.GetString2(-1717438674)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717438702), (object)BeepPlayer.ToBool(row[StringTable.GetString2(-1717438702)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717448651), (object)BeepPlayer.ToInt(row[StringTable.GetString2(-1717448651)]));
             this.dataLoader.AddParameter(StringTable.GetString2(-1716777888), (object)10);
             try
             {
@@ -198,17 +198,17 @@ public sealed partial class EditorForm : XtraForm
         }
         foreach (DataRow row in RoleTable.Rows)
         {
-            BeepPlayer.aoys(row[StringTable.GetString2(-1717440440)]);
+            BeepPlayer.ToText(row[StringTable.GetString2(-1717440440)]);
             this.dataLoader.Prepare(PostgresAccess.ConnectionPhase.Insert, StringTable.GetString2(-1717420604));
             this.dataLoader.AddParameter(StringTable.GetString2(-1717440100), (object)groupName);
-            this.dataLoader.AddParameter(StringTable.GetString2(-1717440440), (object)BeepPlayer.aoys(row[StringTable.GetString2(-1717440440)]));
-            this.dataLoader.AddParameter(StringTable.GetString2(-1717439396), (object)BeepPlayer.aoyy(row[StringTable.GetString2(-1717439396)]));
-            this.dataLoader.AddParameter(StringTable.GetString2(-1717439474), (object)BeepPlayer.aoyy(row[StringTable.GetString2(-1717439474)]));
-            this.dataLoader.AddParameter(StringTable.GetString2(-1717438599), (object)BeepPlayer.aoyy(row[StringTable.GetString2(-1717438599)]));
-            this.dataLoader.AddParameter(StringTable.GetString2(-1717438540), (object)BeepPlayer.aoyy(row[StringTable.GetString2(-1717438540)]));
-            this.dataLoader.AddParameter(StringTable.GetString2(-1717438674), (object)BeepPlayer.aoyy(row[StringTable.GetString2(-1717438674)]));
-            this.dataLoader.AddParameter(StringTable.GetString2(-1717438702), (object)BeepPlayer.aoyy(row[StringTable.GetString2(-1717438702)]));
-            this.dataLoader.AddParameter(StringTable.GetString2(-1717448651), (object)BeepPlayer.aoyv(row[StringTable.GetString2(-1717448651)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717440440), (object)BeepPlayer.ToText(row[StringTable.GetString2(-1717440440)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717439396), (object)BeepPlayer.ToBool(row[StringTable.GetString2(-1717439396)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717439474), (object)BeepPlayer.ToBool(row[StringTable.GetString2(-1717439474)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717438599), (object)BeepPlayer.ToBool(row[StringTable.GetString2(-1717438599)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717438540), (object)BeepPlayer.ToBool(row[StringTable.GetString2(-1717438540)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717438674), (object)BeepPlayer.ToBool(row[StringTable.GetString2(-1717438674)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717438702), (object)BeepPlayer.ToBool(row[StringTable.GetString2(-1717438702)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717448651), (object)BeepPlayer.ToInt(row[StringTable.GetString2(-1717448651)]));
             this.dataLoader.AddParameter(StringTable.GetString2(-1716777888), (object)11);
             try
             {
@@ -222,17 +222,17 @@ public sealed partial class EditorForm : XtraForm
         }
         foreach (DataRow row in OptionTable.Rows)
         {
-            BeepPlayer.aoys(row[StringTable.GetString2(-1717440440)]);
+            BeepPlayer.ToText(row[StringTable.GetString2(-1717440440)]);
             this.dataLoader.Prepare(PostgresAccess.ConnectionPhase.Insert, StringTable.GetString2(-1717420604));
             this.dataLoader.AddParameter(StringTable.GetString2(-1717440100), (object)groupName);
-            this.dataLoader.AddParameter(StringTable.GetString2(-1717440440), (object)BeepPlayer.aoys(row[StringTable.GetString2(-1717440440)]));
-            this.dataLoader.AddParameter(StringTable.GetString2(-1717439396), (object)BeepPlayer.aoyy(row[StringTable.GetString2(-1717439396)]));
-            this.dataLoader.AddParameter(StringTable.GetString2(-1717439474), (object)BeepPlayer.aoyy(row[StringTable.GetString2(-1717439474)]));
-            this.dataLoader.AddParameter(StringTable.GetString2(-1717438599), (object)BeepPlayer.aoyy(row[StringTable.GetString2(-1717438599)]));
-            this.dataLoader.AddParameter(StringTable.GetString2(-1717438540), (object)BeepPlayer.aoyy(row[StringTable.GetString2(-1717438540)]));
-            this.dataLoader.AddParameter(StringTable.GetString2(-1717438674), (object)BeepPlayer.aoyy(row[StringTable.GetString2(-1717438674)]));
-            this.dataLoader.AddParameter(StringTable.GetString2(-1717438702), (object)BeepPlayer.aoyy(row[StringTable.GetString2(-1717438702)]));
-            this.dataLoader.AddParameter(StringTable.GetString2(-1717448651), (object)BeepPlayer.aoyv(row[StringTable.GetString2(-1717448651)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717440440), (object)BeepPlayer.ToText(row[StringTable.GetString2(-1717440440)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717439396), (object)BeepPlayer.ToBool(row[StringTable.GetString2(-1717439396)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717439474), (object)BeepPlayer.ToBool(row[StringTable.GetString2(-1717439474)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717438599), (object)BeepPlayer.ToBool(row[StringTable.GetString2(-1717438599)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717438540), (object)BeepPlayer.ToBool(row[StringTable.GetString2(-1717438540)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717438674), (object)BeepPlayer.ToBool(row[StringTable.GetString2(-1717438674)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717438702), (object)BeepPlayer.ToBool(row[StringTable.GetString2(-1717438702)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717448651), (object)BeepPlayer.ToInt(row[StringTable.GetString2(-1717448651)]));
             this.dataLoader.AddParameter(StringTable.GetString2(-1716777888), (object)12);
             try
             {
@@ -248,12 +248,12 @@ public sealed partial class EditorForm : XtraForm
         // column, not the five further flags the other loops write.
         foreach (DataRow row in CategoryTable.Rows)
         {
-            BeepPlayer.aoys(row[StringTable.GetString2(-1717440440)]);
+            BeepPlayer.ToText(row[StringTable.GetString2(-1717440440)]);
             this.dataLoader.Prepare(PostgresAccess.ConnectionPhase.Insert, StringTable.GetString2(-1717420604));
             this.dataLoader.AddParameter(StringTable.GetString2(-1717440100), (object)groupName);
-            this.dataLoader.AddParameter(StringTable.GetString2(-1717440440), (object)BeepPlayer.aoys(row[StringTable.GetString2(-1717440440)]));
-            this.dataLoader.AddParameter(StringTable.GetString2(-1717439396), (object)BeepPlayer.aoyy(row[StringTable.GetString2(-1717439396)]));
-            this.dataLoader.AddParameter(StringTable.GetString2(-1717448651), (object)BeepPlayer.aoyv(row[StringTable.GetString2(-1717448651)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717440440), (object)BeepPlayer.ToText(row[StringTable.GetString2(-1717440440)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717439396), (object)BeepPlayer.ToBool(row[StringTable.GetString2(-1717439396)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717448651), (object)BeepPlayer.ToInt(row[StringTable.GetString2(-1717448651)]));
             this.dataLoader.AddParameter(StringTable.GetString2(-1716777888), (object)3);
             try
             {
@@ -267,12 +267,12 @@ public sealed partial class EditorForm : XtraForm
         }
         foreach (DataRow row in CheckRows.Rows)
         {
-            BeepPlayer.aoys(row[StringTable.GetString2(-1717440440)]);
+            BeepPlayer.ToText(row[StringTable.GetString2(-1717440440)]);
             this.dataLoader.Prepare(PostgresAccess.ConnectionPhase.Insert, StringTable.GetString2(-1717420604));
             this.dataLoader.AddParameter(StringTable.GetString2(-1717440100), (object)groupName);
-            this.dataLoader.AddParameter(StringTable.GetString2(-1717440440), (object)BeepPlayer.aoys(row[StringTable.GetString2(-1717440440)]));
-            this.dataLoader.AddParameter(StringTable.GetString2(-1717439396), (object)BeepPlayer.aoyy(row[StringTable.GetString2(-1717439396)]));
-            this.dataLoader.AddParameter(StringTable.GetString2(-1717448651), (object)BeepPlayer.aoyv(row[StringTable.GetString2(-1717448651)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717440440), (object)BeepPlayer.ToText(row[StringTable.GetString2(-1717440440)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717439396), (object)BeepPlayer.ToBool(row[StringTable.GetString2(-1717439396)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717448651), (object)BeepPlayer.ToInt(row[StringTable.GetString2(-1717448651)]));
             this.dataLoader.AddParameter(StringTable.GetString2(-1716777888), (object)4);
             try
             {
@@ -286,12 +286,12 @@ public sealed partial class EditorForm : XtraForm
         }
         foreach (DataRow row in AltRows.Rows)
         {
-            BeepPlayer.aoys(row[StringTable.GetString2(-1717440440)]);
+            BeepPlayer.ToText(row[StringTable.GetString2(-1717440440)]);
             this.dataLoader.Prepare(PostgresAccess.ConnectionPhase.Insert, StringTable.GetString2(-1717420604));
             this.dataLoader.AddParameter(StringTable.GetString2(-1717440100), (object)groupName);
-            this.dataLoader.AddParameter(StringTable.GetString2(-1717440440), (object)BeepPlayer.aoys(row[StringTable.GetString2(-1717440440)]));
-            this.dataLoader.AddParameter(StringTable.GetString2(-1717439396), (object)BeepPlayer.aoyy(row[StringTable.GetString2(-1717439396)]));
-            this.dataLoader.AddParameter(StringTable.GetString2(-1717448651), (object)BeepPlayer.aoyv(row[StringTable.GetString2(-1717448651)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717440440), (object)BeepPlayer.ToText(row[StringTable.GetString2(-1717440440)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717439396), (object)BeepPlayer.ToBool(row[StringTable.GetString2(-1717439396)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717448651), (object)BeepPlayer.ToInt(row[StringTable.GetString2(-1717448651)]));
             this.dataLoader.AddParameter(StringTable.GetString2(-1716777888), (object)5);
             try
             {
@@ -305,12 +305,12 @@ public sealed partial class EditorForm : XtraForm
         }
         foreach (DataRow row in FullRows.Rows)
         {
-            BeepPlayer.aoys(row[StringTable.GetString2(-1717440440)]);
+            BeepPlayer.ToText(row[StringTable.GetString2(-1717440440)]);
             this.dataLoader.Prepare(PostgresAccess.ConnectionPhase.Insert, StringTable.GetString2(-1717420604));
             this.dataLoader.AddParameter(StringTable.GetString2(-1717440100), (object)groupName);
-            this.dataLoader.AddParameter(StringTable.GetString2(-1717440440), (object)BeepPlayer.aoys(row[StringTable.GetString2(-1717440440)]));
-            this.dataLoader.AddParameter(StringTable.GetString2(-1717439396), (object)BeepPlayer.aoyy(row[StringTable.GetString2(-1717439396)]));
-            this.dataLoader.AddParameter(StringTable.GetString2(-1717448651), (object)BeepPlayer.aoyv(row[StringTable.GetString2(-1717448651)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717440440), (object)BeepPlayer.ToText(row[StringTable.GetString2(-1717440440)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717439396), (object)BeepPlayer.ToBool(row[StringTable.GetString2(-1717439396)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717448651), (object)BeepPlayer.ToInt(row[StringTable.GetString2(-1717448651)]));
             this.dataLoader.AddParameter(StringTable.GetString2(-1716777888), (object)6);
             try
             {
@@ -395,7 +395,7 @@ public sealed partial class EditorForm : XtraForm
         }
         // Audit entry is written only after every step has succeeded; it records the group name,
         // the acting user and the current local time.
-        EmptyMarker.wys(EmptyMarker.ReportKind.UserGroup, this.CategoryCombo.Text, StringTable.GetString2(-1717420212), EmptyMarker.AuditSeverity.Changed, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.aioy(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, System.Windows.Forms.Application.ProductVersion, SearchText);
+        EmptyMarker.wys(EmptyMarker.ReportKind.UserGroup, this.CategoryCombo.Text, StringTable.GetString2(-1717420212), EmptyMarker.AuditSeverity.Changed, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, System.Windows.Forms.Application.ProductVersion, SearchText);
         MessageBox.Show(string.Format(StringTable.GetString2(-1717420243), (object)groupName), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
     }
     /// <summary>
@@ -405,9 +405,9 @@ public sealed partial class EditorForm : XtraForm
     private void HandleLoad(object sender, EventArgs e)
     {
         this.LoadLookups();
-        BeepPlayer.aiox(this.buttonPanel);
-        BeepPlayer.aiox(this.refreshButton);
-        BeepPlayer.aiox(this.closeButton);
+        BeepPlayer.ApplyStyle(this.buttonPanel);
+        BeepPlayer.ApplyStyle(this.refreshButton);
+        BeepPlayer.ApplyStyle(this.closeButton);
         this.CategoryCombo.EditValue = StringTable.GetString2(-1717176890);
     }
     private void OnCreateClicked(object sender, EventArgs e)
@@ -499,13 +499,13 @@ public sealed partial class EditorForm : XtraForm
         string rowKey = view.GetRowCellValue(e.RowHandle, view.Columns[StringTable.GetString2(-1717440440)]).ToString();
         foreach (DataRow row in this.ConfigTable.Rows)
         {
-            string key = BeepPlayer.aoys(row[StringTable.GetString2(-1717440440)]);
-            Boolean allowFirst = BeepPlayer.aoyy(row[StringTable.GetString2(-1717439396)]);
-            Boolean allowSecond = BeepPlayer.aoyy(row[StringTable.GetString2(-1717439474)]);
-            Boolean allowThird = BeepPlayer.aoyy(row[StringTable.GetString2(-1717438599)]);
-            Boolean allowFourth = BeepPlayer.aoyy(row[StringTable.GetString2(-1717438540)]);
-            Boolean allowFifth = BeepPlayer.aoyy(row[StringTable.GetString2(-1717438674)]);
-            Boolean allowSixth = BeepPlayer.aoyy(row[StringTable.GetString2(-1717438702)]);
+            string key = BeepPlayer.ToText(row[StringTable.GetString2(-1717440440)]);
+            Boolean allowFirst = BeepPlayer.ToBool(row[StringTable.GetString2(-1717439396)]);
+            Boolean allowSecond = BeepPlayer.ToBool(row[StringTable.GetString2(-1717439474)]);
+            Boolean allowThird = BeepPlayer.ToBool(row[StringTable.GetString2(-1717438599)]);
+            Boolean allowFourth = BeepPlayer.ToBool(row[StringTable.GetString2(-1717438540)]);
+            Boolean allowFifth = BeepPlayer.ToBool(row[StringTable.GetString2(-1717438674)]);
+            Boolean allowSixth = BeepPlayer.ToBool(row[StringTable.GetString2(-1717438702)]);
             // All six flags are read for every configuration row, even for rows whose key does not
             // match.
             if (key.Equals(rowKey))
@@ -552,7 +552,7 @@ public sealed partial class EditorForm : XtraForm
     {
         foreach (object item in this.PageRowTable.Rows)
         {
-            string key = BeepPlayer.aoys(((DataRow)item)[StringTable.GetString2(-1717440440)]);
+            string key = BeepPlayer.ToText(((DataRow)item)[StringTable.GetString2(-1717440440)]);
             if (((String)view[e.ListSourceRow][StringTable.GetString2(-1717440440)]).Equals(key))
             {
                 e.Visible = false;
@@ -580,7 +580,7 @@ public sealed partial class EditorForm : XtraForm
                 this.dataLoader.Execute();
                 this.comboRefresher.FillGroupCombo(CategoryCombo);
                 this.CategoryCombo.EditValue = name;
-                EmptyMarker.wys(EmptyMarker.ReportKind.UserGroup, this.CategoryCombo.Text, StringTable.GetString2(-1717420305), EmptyMarker.AuditSeverity.Added, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.aioy(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, System.Windows.Forms.Application.ProductVersion, SearchText);
+                EmptyMarker.wys(EmptyMarker.ReportKind.UserGroup, this.CategoryCombo.Text, StringTable.GetString2(-1717420305), EmptyMarker.AuditSeverity.Added, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, System.Windows.Forms.Application.ProductVersion, SearchText);
             }
             catch (DataException ex)
             {
@@ -617,7 +617,7 @@ public sealed partial class EditorForm : XtraForm
                 this.CategoryCombo.EditValue = name;
                 // The audit entry is written after the combo is set to the new name, so it records
                 // the new name.
-                EmptyMarker.wys(EmptyMarker.ReportKind.UserGroup, this.CategoryCombo.Text, StringTable.GetString2(-1717420419), EmptyMarker.AuditSeverity.Changed, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.aioy(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, System.Windows.Forms.Application.ProductVersion, SearchText);
+                EmptyMarker.wys(EmptyMarker.ReportKind.UserGroup, this.CategoryCombo.Text, StringTable.GetString2(-1717420419), EmptyMarker.AuditSeverity.Changed, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, System.Windows.Forms.Application.ProductVersion, SearchText);
             }
             catch (DataException ex)
             {
@@ -651,7 +651,7 @@ public sealed partial class EditorForm : XtraForm
             // After a delete the combo falls back to the reserved default group, and the audit
             // entry uses the deleted name captured earlier because the combo no longer shows it.
             this.CategoryCombo.EditValue = StringTable.GetString2(-1717176890);
-            EmptyMarker.wys(EmptyMarker.ReportKind.UserGroup, name, StringTable.GetString2(-1717421582), EmptyMarker.AuditSeverity.Removed, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.aioy(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, System.Windows.Forms.Application.ProductVersion, SearchText);
+            EmptyMarker.wys(EmptyMarker.ReportKind.UserGroup, name, StringTable.GetString2(-1717421582), EmptyMarker.AuditSeverity.Removed, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, System.Windows.Forms.Application.ProductVersion, SearchText);
         }
         catch (DataException ex)
         {

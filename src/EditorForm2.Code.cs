@@ -642,33 +642,33 @@ public sealed partial class EditorForm2 : XtraForm {
         commentMemo.BackColor = this.BackColor;
         commentMemo.BorderStyle = BorderStyles.Default;
 
-        BeepPlayer.aiox(topPanel);
-        BeepPlayer.aiox(calculateButton);
-        BeepPlayer.aiox(saveButton);
-        BeepPlayer.aiox(printButton);
-        BeepPlayer.aiox(deleteButton);
-        BeepPlayer.aiox(closeButton);
-        BeepPlayer.aiox(removeButton);
-        BeepPlayer.aioy(gridView);
-        BeepPlayer.aipd(codeColumn);
-        BeepPlayer.aipd(editableColumn);
-        BeepPlayer.aipd(addressColumn);
-        BeepPlayer.aipd(lineNumberColumn);
-        BeepPlayer.aipd(quantityColumn);
-        BeepPlayer.aipd(orderColumn);
-        BeepPlayer.aipd(priceColumn);
-        BeepPlayer.aipd(attachmentColumn);
-        BeepPlayer.aipd(rowColumn);
-        BeepPlayer.aipd(attachmentNameColumn);
-        BeepPlayer.aipd(amountColumn);
-        BeepPlayer.aipd(taxColumn);
-        BeepPlayer.aipd(paymentIdColumn);
-        BeepPlayer.aipd(paymentDateColumn);
-        BeepPlayer.aipd(paymentAmountColumn);
-        BeepPlayer.aipd(discountColumn);
-        BeepPlayer.aipd(adjustmentColumn);
-        BeepPlayer.aipd(dueColumn);
-        BeepPlayer.aipd(dueAmountColumn);
+        BeepPlayer.ApplyStyle(topPanel);
+        BeepPlayer.ApplyStyle(calculateButton);
+        BeepPlayer.ApplyStyle(saveButton);
+        BeepPlayer.ApplyStyle(printButton);
+        BeepPlayer.ApplyStyle(deleteButton);
+        BeepPlayer.ApplyStyle(closeButton);
+        BeepPlayer.ApplyStyle(removeButton);
+        BeepPlayer.ApplyStyle(gridView);
+        BeepPlayer.ApplyStyle(codeColumn);
+        BeepPlayer.ApplyStyle(editableColumn);
+        BeepPlayer.ApplyStyle(addressColumn);
+        BeepPlayer.ApplyStyle(lineNumberColumn);
+        BeepPlayer.ApplyStyle(quantityColumn);
+        BeepPlayer.ApplyStyle(orderColumn);
+        BeepPlayer.ApplyStyle(priceColumn);
+        BeepPlayer.ApplyStyle(attachmentColumn);
+        BeepPlayer.ApplyStyle(rowColumn);
+        BeepPlayer.ApplyStyle(attachmentNameColumn);
+        BeepPlayer.ApplyStyle(amountColumn);
+        BeepPlayer.ApplyStyle(taxColumn);
+        BeepPlayer.ApplyStyle(paymentIdColumn);
+        BeepPlayer.ApplyStyle(paymentDateColumn);
+        BeepPlayer.ApplyStyle(paymentAmountColumn);
+        BeepPlayer.ApplyStyle(discountColumn);
+        BeepPlayer.ApplyStyle(adjustmentColumn);
+        BeepPlayer.ApplyStyle(dueColumn);
+        BeepPlayer.ApplyStyle(dueAmountColumn);
 
         // A single permission check at View level decides a whole group of extra fields and
         // buttons. The granted branch shows eleven controls.
@@ -832,7 +832,7 @@ public sealed partial class EditorForm2 : XtraForm {
             printButton.Image = iResLib.Properties.Resources.refresh_16;
             // The title call uses variant 1 with an empty name, because a new record has no number
             // yet.
-            BeepPlayer.aiox(this, 1, StringTable.GetString2(-1717566988), StringTable.GetString2(-1716732919), string.Empty);
+            BeepPlayer.SetFormCaption(this, 1, StringTable.GetString2(-1717566988), StringTable.GetString2(-1716732919), string.Empty);
             printButton.Text = StringTable.GetString2(-1716773378);
 
             // The same SetEditableState(false) call is made in Add mode here and in Edit mode in
@@ -853,7 +853,7 @@ public sealed partial class EditorForm2 : XtraForm {
 
             printButton.Image = iResLib.Properties.Resources.delete;
             // Variant 2 of the title includes defaultName, the order being edited.
-            BeepPlayer.aiox(this, 2, StringTable.GetString2(-1717567005), StringTable.GetString2(-1716732919), defaultName);
+            BeepPlayer.SetFormCaption(this, 2, StringTable.GetString2(-1717567005), StringTable.GetString2(-1716732919), defaultName);
             printButton.Text = StringTable.GetString2(-1716765309);
 
             break;
@@ -870,7 +870,7 @@ public sealed partial class EditorForm2 : XtraForm {
             attachButton.Enabled = true;
 
             printButton.Image = iResLib.Properties.Resources.delete;
-            BeepPlayer.aiox(this, 2, StringTable.GetString2(-1717567005), StringTable.GetString2(-1716732919), defaultName);
+            BeepPlayer.SetFormCaption(this, 2, StringTable.GetString2(-1717567005), StringTable.GetString2(-1716732919), defaultName);
             printButton.Text = StringTable.GetString2(-1716765309);
 
             break;
@@ -890,12 +890,12 @@ public sealed partial class EditorForm2 : XtraForm {
             noteButton.Enabled = false;
             attachButton.Enabled = false;
             printButton.Image = iResLib.Properties.Resources.refresh_16;
-            BeepPlayer.aiox(this, 1, StringTable.GetString2(-1717566988), StringTable.GetString2(-1716732919), string.Empty);
+            BeepPlayer.SetFormCaption(this, 1, StringTable.GetString2(-1717566988), StringTable.GetString2(-1716732919), string.Empty);
             ResetForm();
             printButton.Text = StringTable.GetString2(-1716773378);
             SetEditableState(true);
             // Runs last in View mode, after the reset and the editable-state change.
-            BeepPlayer.aioz(DataValidationHelpers.StringText19);
+            BeepPlayer.SetStatusText(DataValidationHelpers.StringText19);
             break;
         default:
             break;

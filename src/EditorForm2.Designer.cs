@@ -148,7 +148,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
 			}
 			
 			formModel.ResetValues();
-			sequence = BeepPlayer.NextSequence(itemsTable);
+			sequence = BeepPlayer.GetRowCount(itemsTable);
 			quantity = 1;
 			try
 			{

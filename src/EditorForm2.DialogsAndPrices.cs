@@ -80,7 +80,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm {
   }
 
   private void OpenHelpTopic(object sender, EventArgs e) {
-    BeepPlayer.aioz(DataValidationHelpers.StringText49);
+    BeepPlayer.SetStatusText(DataValidationHelpers.StringText49);
   }
 
   private void SelectCode(object sender, EventArgs e) {

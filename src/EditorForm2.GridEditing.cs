@@ -292,7 +292,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
         decimal total = decimal.Zero;
         foreach (DataRow row in headerTable.Rows)
         {
-            if (BeepPlayer.ToString2(row[StringTable.GetString2(-1717117305)]).Equals(code))
+            if (BeepPlayer.ToText(row[StringTable.GetString2(-1717117305)]).Equals(code))
             {
                 total += BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716738430)]);
             }

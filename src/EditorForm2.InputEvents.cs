@@ -290,17 +290,17 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
 
     private void OnOrderFieldEntered(object A_1, EventArgs A_2)
     {
-        BeepPlayer.aioz(DataValidationHelpers.StringText21);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText21);
     }
 
     private void OnSecondFieldEntered(object A_1, EventArgs A_2)
     {
-        BeepPlayer.aioz(DataValidationHelpers.StringText22);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText22);
     }
 
     private void OnTagFieldEntered(object A_1, EventArgs A_2)
     {
-        BeepPlayer.aioz(DataValidationHelpers.StringText23);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText23);
         if (Settings2.HintSlot1.Equals(StringTable.GetString2(-1716959876)))
         {
             this.commandBox.Visible = true;
@@ -311,22 +311,22 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
 
     private void OnThirdFieldEntered(object A_1, EventArgs A_2)
     {
-        BeepPlayer.aioz(DataValidationHelpers.StringText50);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText50);
     }
 
     private void OnFourthFieldEntered(object A_1, EventArgs A_2)
     {
-        BeepPlayer.aioz(DataValidationHelpers.StringText25);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText25);
     }
 
     private void OnFifthFieldEntered(object A_1, EventArgs A_2)
     {
-        BeepPlayer.aioz(DataValidationHelpers.StringText26);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText26);
     }
 
     private void OnMemoLeave(object A_1, EventArgs A_2)
     {
-        BeepPlayer.aioz(DataValidationHelpers.StringText27);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText27);
         base.KeyPreview = false;
     }
 
@@ -341,139 +341,139 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
 
     private void OnSixthFieldEntered(object A_1, EventArgs A_2)
     {
-        BeepPlayer.aioz(DataValidationHelpers.StringText28);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText28);
     }
 
     private void OnSeventhFieldEntered(object A_1, EventArgs A_2)
     {
-        BeepPlayer.aioz(DataValidationHelpers.StringText29);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText29);
     }
 
     private void OnEighthFieldEntered(object A_1, EventArgs A_2)
     {
-        BeepPlayer.aioz(DataValidationHelpers.StringText30);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText30);
     }
 
     private void OnNinthFieldEntered(object A_1, EventArgs A_2)
     {
         base.KeyPreview = false;
-        BeepPlayer.aioz(DataValidationHelpers.StringText35);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText35);
     }
 
     private void OnTenthFieldEntered(object A_1, EventArgs A_2)
     {
-        BeepPlayer.aioz(DataValidationHelpers.StringText41);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText41);
     }
 
     private void OnEleventhFieldEntered(object A_1, EventArgs A_2)
     {
-        BeepPlayer.aioz(DataValidationHelpers.StringText42);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText42);
     }
 
     private void OnTwelfthFieldEntered(object A_1, EventArgs A_2)
     {
-        BeepPlayer.aioz(DataValidationHelpers.StringText43);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText43);
     }
 
     private void OnThirteenthFieldEntered(object A_1, EventArgs A_2)
     {
-        BeepPlayer.aioz(DataValidationHelpers.StringText44);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText44);
         this.EditCredit_Click(A_1, A_2);
     }
 
     private void OnFourteenthFieldEntered(object A_1, EventArgs A_2)
     {
-        BeepPlayer.aioz(DataValidationHelpers.StringText46);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText46);
     }
 
     private void OnFifteenthFieldEntered(object A_1, EventArgs A_2)
     {
-        BeepPlayer.aioz(DataValidationHelpers.StringText49);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText49);
     }
 
     private void OnSixteenthFieldEntered(object A_1, EventArgs A_2)
     {
-        BeepPlayer.aioz(DataValidationHelpers.StringText45);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText45);
     }
 
     private void OnSeventeenthFieldEntered(object A_1, EventArgs A_2)
     {
-        BeepPlayer.aioz(DataValidationHelpers.StringText51);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText51);
     }
 
     private void OnEighteenthFieldEntered(object A_1, EventArgs A_2)
     {
-        BeepPlayer.aioz(DataValidationHelpers.StringText51);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText51);
     }
 
     private void OnNineteenthFieldEntered(object A_1, EventArgs A_2)
     {
-        BeepPlayer.aioz(DataValidationHelpers.StringText51);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText51);
     }
 
     private void OnTwentiethFieldEntered(object A_1, EventArgs A_2)
     {
-        BeepPlayer.aioz(DataValidationHelpers.StringText51);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText51);
     }
 
     private void OnTwentyFirstFieldEntered(object A_1, EventArgs A_2)
     {
-        BeepPlayer.aioz(DataValidationHelpers.StringText51);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText51);
     }
 
     private void ClearStatusFirst(object A_1, EventArgs A_2)
     {
-        BeepPlayer.aioz(string.Empty);
+        BeepPlayer.SetStatusText(string.Empty);
     }
 
     private void ClearStatusSecond(object A_1, EventArgs A_2)
     {
-        BeepPlayer.aioz(string.Empty);
+        BeepPlayer.SetStatusText(string.Empty);
     }
 
     private void ClearStatusThird(object A_1, EventArgs A_2)
     {
-        BeepPlayer.aioz(string.Empty);
+        BeepPlayer.SetStatusText(string.Empty);
     }
 
     private void ClearStatusFourth(object A_1, EventArgs A_2)
     {
-        BeepPlayer.aioz(string.Empty);
+        BeepPlayer.SetStatusText(string.Empty);
     }
 
     private void ClearStatusFifth(object A_1, EventArgs A_2)
     {
-        BeepPlayer.aioz(string.Empty);
+        BeepPlayer.SetStatusText(string.Empty);
     }
 
     private void OnTwentySecondFieldEntered(object A_1, EventArgs A_2)
     {
-        BeepPlayer.aioz(DataValidationHelpers.StringText41);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText41);
     }
 
     private void OnTwentyThirdFieldEntered(object A_1, EventArgs A_2)
     {
-        BeepPlayer.aioz(DataValidationHelpers.StringText46);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText46);
     }
 
     private void OnTwentyFourthFieldEntered(object A_1, EventArgs A_2)
     {
-        BeepPlayer.aioz(DataValidationHelpers.StringText47);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText47);
     }
 
     private void OnTwentyFifthFieldEntered(object A_1, EventArgs A_2)
     {
-        BeepPlayer.aioz(DataValidationHelpers.StringText48);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText48);
     }
 
     private void OnTwentySixthFieldEntered(object A_1, EventArgs A_2)
     {
-        BeepPlayer.aioz(DataValidationHelpers.StringText49);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText49);
     }
 
     private void OnTwentySeventhFieldEntered(object A_1, EventArgs A_2)
     {
-        BeepPlayer.aioz(DataValidationHelpers.StringText49);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText49);
     }
 
     private void EditCustomField1(object A_1, EventArgs A_2)
@@ -775,11 +775,11 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
             this.discountPercent.EditValue = amount1;
             foreach (DataRow row1 in dataSource.Rows)
             {
-                code = BeepPlayer.aoys(row1[StringTable.GetString2(-1716729436)]);
-                unit = BeepPlayer.aoys(row1[StringTable.GetString2(-1716729448)]);
+                code = BeepPlayer.ToText(row1[StringTable.GetString2(-1716729436)]);
+                unit = BeepPlayer.ToText(row1[StringTable.GetString2(-1716729448)]);
                 quantity = BeepPlayer.ToDecimal2(row1[StringTable.GetString2(-1716760397)]);
                 price = BeepPlayer.ToDecimal2(row1[StringTable.GetString2(-1716729579)]);
-                priceGroup = BeepPlayer.aoys(row1[StringTable.GetString2(-1716606088)]);
+                priceGroup = BeepPlayer.ToText(row1[StringTable.GetString2(-1716606088)]);
                 amount1 = 0M;
                 amount2 = 0M;
                 amount3 = 0M;
@@ -847,7 +847,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
                 netAmount = DataValidationHelpers.CalculateNetAmount(quantity, price, amount1, amount2, amount3, amount4);
                 // Rows whose status column already holds this marker keep it. Every other row is
                 // given the changed marker.
-                if (!BeepPlayer.aoys(row1[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1716734726)))
+                if (!BeepPlayer.ToText(row1[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1716734726)))
                 {
                     row1[StringTable.GetString2(-1716737392)] = StringTable.GetString2(-1716734730);
                 }
@@ -874,11 +874,11 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
             this.discountPercent.EditValue = 0M;
             foreach (DataRow row2 in dataSource.Rows)
             {
-                unit = BeepPlayer.aoys(row2[StringTable.GetString2(-1716729448)]);
-                code = BeepPlayer.aoys(row2[StringTable.GetString2(-1716729436)]);
+                unit = BeepPlayer.ToText(row2[StringTable.GetString2(-1716729448)]);
+                code = BeepPlayer.ToText(row2[StringTable.GetString2(-1716729436)]);
                 quantity = BeepPlayer.ToDecimal2(row2[StringTable.GetString2(-1716760397)]);
                 price = BeepPlayer.ToDecimal2(row2[StringTable.GetString2(-1716729579)]);
-                priceGroup = BeepPlayer.aoys(row2[StringTable.GetString2(-1716606088)]);
+                priceGroup = BeepPlayer.ToText(row2[StringTable.GetString2(-1716606088)]);
                 this.rateCalculator.GetItemInfo(code, unit, out info3, out info4, out info1, out info2);
                 if (this.isBulkMode)
                 {
@@ -930,7 +930,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
                     }
                 }
                 netAmount = DataValidationHelpers.CalculateNetAmount(quantity, price, amount1, amount2, amount3, amount4);
-                if (!BeepPlayer.aoys(row2[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1716734726)))
+                if (!BeepPlayer.ToText(row2[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1716734726)))
                 {
                     row2[StringTable.GetString2(-1716737392)] = StringTable.GetString2(-1716734730);
                 }

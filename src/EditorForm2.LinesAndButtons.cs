@@ -28,22 +28,22 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
 			{
 				DataRow row = headerTable.NewRow();
 
-				row[@"producttingjia_item_id"] = BeepPlayer.aoys(ldt_getlist.Rows[i][@"producttingjia_item_id"]);
-				row[@"producttingjia_id"] = BeepPlayer.aoys(ldt_getlist.Rows[i][@"producttingjia_id"]);
+				row[@"producttingjia_item_id"] = BeepPlayer.ToText(ldt_getlist.Rows[i][@"producttingjia_item_id"]);
+				row[@"producttingjia_id"] = BeepPlayer.ToText(ldt_getlist.Rows[i][@"producttingjia_id"]);
 				// Loaded rows always start marked "N", whatever the stored flag.
 				row[@"producttingjia_yn"] = @"N";
-				row[@"producttingjia_code"] = BeepPlayer.aoys(ldt_getlist.Rows[i][@"producttingjia_code"]);
-				row[@"gchecode"] = BeepPlayer.aoys(ldt_getlist.Rows[i][@"gchecode"]);
-				row[@"AmountCurrency"] = BeepPlayer.aoys(ldt_getlist.Rows[i][@"AmountCurrency"]);
-				row[@"sobookmiddle"] = BeepPlayer.aoys(ldt_getlist.Rows[i][@"sobookmiddle"]);
-				row[@"ExchangeRate"] = BeepPlayer.aoys(ldt_getlist.Rows[i][@"ExchangeRate"]);
+				row[@"producttingjia_code"] = BeepPlayer.ToText(ldt_getlist.Rows[i][@"producttingjia_code"]);
+				row[@"gchecode"] = BeepPlayer.ToText(ldt_getlist.Rows[i][@"gchecode"]);
+				row[@"AmountCurrency"] = BeepPlayer.ToText(ldt_getlist.Rows[i][@"AmountCurrency"]);
+				row[@"sobookmiddle"] = BeepPlayer.ToText(ldt_getlist.Rows[i][@"sobookmiddle"]);
+				row[@"ExchangeRate"] = BeepPlayer.ToText(ldt_getlist.Rows[i][@"ExchangeRate"]);
 				row[@"freerate"] = BeepPlayer.ToDecimal2(ldt_getlist.Rows[i][@"freerate"]);
-				row[@"soBOOKNAME"] = BeepPlayer.aoys(ldt_getlist.Rows[i][@"soBOOKNAME"]);
+				row[@"soBOOKNAME"] = BeepPlayer.ToText(ldt_getlist.Rows[i][@"soBOOKNAME"]);
 				row[@"cost_rate"] = BeepPlayer.ToDecimal2(ldt_getlist.Rows[i][@"cost_rate"]);
-				row[@"cost_gchecode"] = BeepPlayer.aoys(ldt_getlist.Rows[i][@"cost_gchecode"]);
+				row[@"cost_gchecode"] = BeepPlayer.ToText(ldt_getlist.Rows[i][@"cost_gchecode"]);
 				row[@"cost_amount"] = BeepPlayer.ToDecimal2(ldt_getlist.Rows[i][@"cost_amount"]);
 				row[@"cost_amount_foreigh"] = BeepPlayer.ToDecimal2(ldt_getlist.Rows[i][@"cost_amount_foreigh"]);
-				row[@"remark"] = BeepPlayer.aoys(ldt_getlist.Rows[i][@"remark"]);
+				row[@"remark"] = BeepPlayer.ToText(ldt_getlist.Rows[i][@"remark"]);
 
 				headerTable.Rows.Add(row);
 			}
@@ -68,7 +68,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
 		{
 			for (int i = 0; i < ldt_adcsv.Rows.Count; i++)
 			{
-				string ls_ol_producttingjia_item_id = BeepPlayer.aoys(ldt_adcsv.Rows[i][@"AmountCurrency"]);
+				string ls_ol_producttingjia_item_id = BeepPlayer.ToText(ldt_adcsv.Rows[i][@"AmountCurrency"]);
 				// The generated id is built from the reference text, the source currency value,
 				// the current tick count and the loop index. Rows made in the same tick still
 				// differ by their index.
@@ -81,18 +81,18 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
 				// row.
 				row[@"producttingjia_id"] = as_producttingjia_id;
 				row[@"producttingjia_yn"] = @"N";
-				row[@"producttingjia_code"] = BeepPlayer.aoys(ldt_adcsv.Rows[i][@"producttingjia_code"]);
-				row[@"gchecode"] = BeepPlayer.aoys(ldt_adcsv.Rows[i][@"gchecode"]);
-				row[@"AmountCurrency"] = BeepPlayer.aoys(ldt_adcsv.Rows[i][@"AmountCurrency"]);
-				row[@"sobookmiddle"] = BeepPlayer.aoys(ldt_adcsv.Rows[i][@"sobookmiddle"]);
-				row[@"ExchangeRate"] = BeepPlayer.aoys(ldt_adcsv.Rows[i][@"ExchangeRate"]);
+				row[@"producttingjia_code"] = BeepPlayer.ToText(ldt_adcsv.Rows[i][@"producttingjia_code"]);
+				row[@"gchecode"] = BeepPlayer.ToText(ldt_adcsv.Rows[i][@"gchecode"]);
+				row[@"AmountCurrency"] = BeepPlayer.ToText(ldt_adcsv.Rows[i][@"AmountCurrency"]);
+				row[@"sobookmiddle"] = BeepPlayer.ToText(ldt_adcsv.Rows[i][@"sobookmiddle"]);
+				row[@"ExchangeRate"] = BeepPlayer.ToText(ldt_adcsv.Rows[i][@"ExchangeRate"]);
 				row[@"freerate"] = BeepPlayer.ToDecimal2(ldt_adcsv.Rows[i][@"freerate"]);
-				row[@"soBOOKNAME"] = BeepPlayer.aoys(ldt_adcsv.Rows[i][@"soBOOKNAME"]);
+				row[@"soBOOKNAME"] = BeepPlayer.ToText(ldt_adcsv.Rows[i][@"soBOOKNAME"]);
 				row[@"cost_rate"] = BeepPlayer.ToDecimal2(ldt_adcsv.Rows[i][@"cost_rate"]);
-				row[@"cost_gchecode"] = BeepPlayer.aoys(ldt_adcsv.Rows[i][@"cost_gchecode"]);
+				row[@"cost_gchecode"] = BeepPlayer.ToText(ldt_adcsv.Rows[i][@"cost_gchecode"]);
 				row[@"cost_amount"] = BeepPlayer.ToDecimal2(ldt_adcsv.Rows[i][@"cost_amount"]);
 				row[@"cost_amount_foreigh"] = BeepPlayer.ToDecimal2(ldt_adcsv.Rows[i][@"cost_amount_foreigh"]);
-				row[@"remark"] = BeepPlayer.aoys(ldt_adcsv.Rows[i][@"remark"]);
+				row[@"remark"] = BeepPlayer.ToText(ldt_adcsv.Rows[i][@"remark"]);
 
 				headerTable.Rows.Add(row);
 			}
@@ -132,12 +132,12 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
 
 			objDr.BeginEdit();
 
-			ls_book_id = BeepPlayer.aoys(objDr[@"AmountCurrency"]);
-			ls_cost_gchecode = BeepPlayer.aoys(objDr[@"soBOOKNAME"]);
+			ls_book_id = BeepPlayer.ToText(objDr[@"AmountCurrency"]);
+			ls_cost_gchecode = BeepPlayer.ToText(objDr[@"soBOOKNAME"]);
 			lt_sobookmiddle = BeepPlayer.ToDecimal2(objDr[@"freerate"]);
 
 
-			ls_producttingjia_item_id = BeepPlayer.aoys(objDr[@"producttingjia_item_id"]);
+			ls_producttingjia_item_id = BeepPlayer.ToText(objDr[@"producttingjia_item_id"]);
 			// Rows without an item id have not been saved yet, so the rate is looked up without
 			// one. Saved rows pass their id so the lookup can be tied to that line.
 			if (ls_producttingjia_item_id.Equals(string.Empty))
@@ -202,9 +202,9 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
 		{
 			objDr.BeginEdit();
 
-			ls_book_id = BeepPlayer.aoys(objDr[@"AmountCurrency"]);
-			BeepPlayer.aoys(objDr["gchecode"]);
-			ls_coder = BeepPlayer.aoys(objDr["coder"]);
+			ls_book_id = BeepPlayer.ToText(objDr[@"AmountCurrency"]);
+			BeepPlayer.ToText(objDr["gchecode"]);
+			ls_coder = BeepPlayer.ToText(objDr["coder"]);
 
 			if (actionCombo.Text.Equals(@"浮动"))
 			{
@@ -261,7 +261,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
 
 			// Every recalculated row is marked "N" again, so edited lines count as not yet
 			// confirmed.
-			if (!BeepPlayer.aoys(objDr["producttingjia_yn"]).Equals("N"))
+			if (!BeepPlayer.ToText(objDr["producttingjia_yn"]).Equals("N"))
 			{
 				objDr["producttingjia_yn"] = "N";
 			}
@@ -296,7 +296,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
 		ls_caption = @"";
 		ls_book_id = defaultName.Trim();
 		ls_producttingjia_code = codeEdit.Text.Trim();
-		BeepPlayer.aoye(0);
+		BeepPlayer.SetProgress(0);
 
 		// A result of 2 from the lock check stops the save before any confirmation is shown.
 		if (lockService.LoadAndShowByMode(ls_book_id, abl_confirm, 0) == 2)
@@ -323,7 +323,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
 		// delete steps below run for it.
 		if (editMode == BeepPlayer.EditMode.New)
 		{
-			BeepPlayer.aoye(50);
+			BeepPlayer.SetProgress(50);
 
 			// A code of "AUTO", compared without regard to case or surrounding spaces, is not
 			// stored as a literal code.
@@ -338,7 +338,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
 			editMode = BeepPlayer.EditMode.View;
 			ApplyEditMode();
 
-			BeepPlayer.aoye(100);
+			BeepPlayer.SetProgress(100);
 			return;
 		}
 		else if (editMode == BeepPlayer.EditMode.Edit || editMode == BeepPlayer.EditMode.Copy)
@@ -366,7 +366,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
 			uf_assister = new QueryBuilder2();
 
 			uf_assister.BeginBatch();
-			BeepPlayer.aoye(30);
+			BeepPlayer.SetProgress(30);
 			journal.aduq(ls_book_id, ref uf_assister);
 			// Line posting is queued only in the Standard configuration, after the journal step
 			// and before the rate steps.
@@ -377,7 +377,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
 			rateCalculator.RemoveEntries(ls_book_id, branchCode2, ref uf_assister);
 			rateCalculator.RemoveLink(ls_book_id, branchCode2, "feeEXT", ref uf_assister);
 			rateCalculator.RemoveDocumentEntries(defaultName, ref uf_assister);
-			BeepPlayer.aoye(50);
+			BeepPlayer.SetProgress(50);
 			SaveLedgerRows(ls_book_id, ref uf_assister);
 
 			// The extra step is keyed on the book id with a ":taxfree" suffix.
@@ -410,13 +410,13 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
 				}
 			}
 
-			BeepPlayer.aoye(60);
+			BeepPlayer.SetProgress(60);
 			// Both delete steps are keyed on the book id with an empty branch code.
 			uf_assister.BeginStatement(QueryBuilder2.QueryMode.Delete, defaultTitle);
 			uf_assister.AddCondition("p_book_id", "p_bcode", ls_book_id, string.Empty);
 			uf_assister.AddToBatch();
 
-			BeepPlayer.aoye(80);
+			BeepPlayer.SetProgress(80);
 			uf_assister.BeginStatement(QueryBuilder2.QueryMode.Delete, defaultCaption);
 			uf_assister.AddCondition("p_book_id", "p_bcode", ls_book_id, string.Empty);
 			uf_assister.AddToBatch();
@@ -432,7 +432,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
 				// runs after a successful execution.
 				if (isEditing == false)
 				{
-					EmptyMarker.wys(EmptyMarker.AuditAction.Update, (string)branchCode2, @"producttingjia_MASTER", string.Empty, ls_book_id, EmptyMarker.AuditSeverity.Info, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.aioy(), Settings2.ActiveScope, DateTime.Now, (string)AppInfo.abnh, System.Windows.Forms.Application.ProductVersion, PublicNote);
+					EmptyMarker.wys(EmptyMarker.AuditAction.Update, (string)branchCode2, @"producttingjia_MASTER", string.Empty, ls_book_id, EmptyMarker.AuditSeverity.Info, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, (string)AppInfo.abnh, System.Windows.Forms.Application.ProductVersion, PublicNote);
 				}
 				if (Settings2.aiom == Settings2.AppMode.Web)
 				{
@@ -450,7 +450,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
 				editMode = BeepPlayer.EditMode.View;
 				ApplyEditMode();
 
-				BeepPlayer.aoye(100);
+				BeepPlayer.SetProgress(100);
 
 				RefreshNamedForm();
 			}
@@ -489,7 +489,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
 
 		foreach (DataRow objDr in ldt_getlist.Rows)
 		{
-			rateCalculator.QueueCostAmount(BeepPlayer.aoys(objDr["cost_gchecode"]), BeepPlayer.aoys(objDr["sobookmiddle"]), BeepPlayer.aoys(objDr["rateCoder"]), BeepPlayer.ToDecimal2(objDr["producttingjia_ex_rate"]), BeepPlayer.ToDecimal2(objDr["cost_amount"]), decimal.Zero, ref auf_assister);
+			rateCalculator.QueueCostAmount(BeepPlayer.ToText(objDr["cost_gchecode"]), BeepPlayer.ToText(objDr["sobookmiddle"]), BeepPlayer.ToText(objDr["rateCoder"]), BeepPlayer.ToDecimal2(objDr["producttingjia_ex_rate"]), BeepPlayer.ToDecimal2(objDr["cost_amount"]), decimal.Zero, ref auf_assister);
 
 			// The extra per-row steps apply only to the two alias-group branches, and their shape
 			// depends on the configuration mode.
@@ -497,12 +497,12 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
 			{
 				if (Settings2.aiok == Settings2.ConfigMode.Standard)
 				{
-					rateCalculator.RemovePosting(BeepPlayer.aoys(objDr["gchecode"]), as_book_id, BeepPlayer.aoys(objDr["rateCoder"]), ref auf_assister);
-					rateCalculator.QueueStockMovement(BeepPlayer.aoys(objDr["rateCoder"]), lastKey, BeepPlayer.aoys(objDr["ratePrice_id"]), BeepPlayer.ToDecimal2(objDr["cost_amount"]), BeepPlayer.ToDecimal2(objDr["cost_amount_foreigh"]), BeepPlayer.aoys(objDr["gchecode"]), false, ref auf_assister);
+					rateCalculator.RemovePosting(BeepPlayer.ToText(objDr["gchecode"]), as_book_id, BeepPlayer.ToText(objDr["rateCoder"]), ref auf_assister);
+					rateCalculator.QueueStockMovement(BeepPlayer.ToText(objDr["rateCoder"]), lastKey, BeepPlayer.ToText(objDr["ratePrice_id"]), BeepPlayer.ToDecimal2(objDr["cost_amount"]), BeepPlayer.ToDecimal2(objDr["cost_amount_foreigh"]), BeepPlayer.ToText(objDr["gchecode"]), false, ref auf_assister);
 				}
 				else if (Settings2.aiok == Settings2.ConfigMode.Extended)
 				{
-					rateCalculator.QueueLineCost(BeepPlayer.aoys(objDr["gchecode"]), BeepPlayer.aoys(objDr["pc_gchecode"]), BeepPlayer.aoys(objDr["unvat_detail"]), BeepPlayer.aoys(objDr["rateCoder"]), BeepPlayer.ToDecimal2(objDr["cost_amount"]), BeepPlayer.aoys(objDr["ratePrice_id"]), BeepPlayer.ToDecimal2(objDr["UnitPrice"]), ref auf_assister);
+					rateCalculator.QueueLineCost(BeepPlayer.ToText(objDr["gchecode"]), BeepPlayer.ToText(objDr["pc_gchecode"]), BeepPlayer.ToText(objDr["unvat_detail"]), BeepPlayer.ToText(objDr["rateCoder"]), BeepPlayer.ToDecimal2(objDr["cost_amount"]), BeepPlayer.ToText(objDr["ratePrice_id"]), BeepPlayer.ToDecimal2(objDr["UnitPrice"]), ref auf_assister);
 				}
 			}
 		}
@@ -519,10 +519,10 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
 			string ls_cost_gchecode;
 			decimal ldc_producttingjia_rate;
 
-			string ls_remark = BeepPlayer.aoys(ldr_temp["remark"]);
-			string ls_gchecode = BeepPlayer.aoys(ldr_temp["sobookmiddle"]);
+			string ls_remark = BeepPlayer.ToText(ldr_temp["remark"]);
+			string ls_gchecode = BeepPlayer.ToText(ldr_temp["sobookmiddle"]);
 
-			ls_cost_gchecode = BeepPlayer.aoys(ldr_temp["soBOOKNAME"]);
+			ls_cost_gchecode = BeepPlayer.ToText(ldr_temp["soBOOKNAME"]);
 			string ls_book_id = accountLookUp.EditValue.ToString();
 			ldc_foreigh = BeepPlayer.ToDecimal2(ldr_temp["freerate"]);
 			decimal ldc_amount = Convert.ToDecimal(quantityEdit.EditValue);
@@ -540,13 +540,13 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
 			ldr_new = headerTable.NewRow();
 
 			ldr_new["AmountCurrency"] = as_bcode;
-			ldr_new["producttingjia_code"] = BeepPlayer.aoys(ldr_temp["producttingjia_code"]);
+			ldr_new["producttingjia_code"] = BeepPlayer.ToText(ldr_temp["producttingjia_code"]);
 			ldr_new["producttingjia_yn"] = "N";
-			ldr_new["gchecode"] = BeepPlayer.aoys(ldr_temp["gchecode"]);
+			ldr_new["gchecode"] = BeepPlayer.ToText(ldr_temp["gchecode"]);
 			ldr_new["producttingjia_item_id"] = ls_uuid;
 			ldr_new["producttingjia_id"] = as_id;
-			ldr_new["sobookmiddle"] = BeepPlayer.aoys(ldr_temp["sobookmiddle"]);
-			ldr_new["ExchangeRate"] = BeepPlayer.aoys(ldr_temp["ExchangeRate"]);
+			ldr_new["sobookmiddle"] = BeepPlayer.ToText(ldr_temp["sobookmiddle"]);
+			ldr_new["ExchangeRate"] = BeepPlayer.ToText(ldr_temp["ExchangeRate"]);
 			ldr_new["freerate"] = ldc_foreigh;
 			ldr_new["soBOOKNAME"] = ls_cost_gchecode;
 			ldr_new["cost_amount"] = ldc_producttingjia_rate;
@@ -563,13 +563,13 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
 	private void RefreshRows(object sender, System.EventArgs e)
 	{
 
-		BeepPlayer.aoyf();
+		BeepPlayer.BeginWait();
 
 		string ls_producttingjia_item_id = string.Empty;
 
 		SaveVoucher(true, out ls_producttingjia_item_id);
 
-		BeepPlayer.aioz();
+		BeepPlayer.EndWait();
 
 	}
 
@@ -598,11 +598,11 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
 
 	private void SaveButtonClick(object sender, System.EventArgs e)
 	{
-		BeepPlayer.aoyf();
+		BeepPlayer.BeginWait();
 
 		SaveRecord(true);
 
-		BeepPlayer.aioz();
+		BeepPlayer.EndWait();
 	}
 
 	private void CloseForm(object sender, System.EventArgs e)
@@ -666,7 +666,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
 				DataValidationHelpers.DeleteRowsWithValueAlt(detailRows, ls_gchecode);
 			}
 
-			BeepPlayer.aoyk((DataTable)itemsGrid.DataSource);
+			BeepPlayer.RenumberRows((DataTable)itemsGrid.DataSource);
 			RecalculateTotals();
 
 			gridView.SelectRow(li_row);

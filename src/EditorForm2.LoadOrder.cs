@@ -47,64 +47,64 @@ public sealed partial class EditorForm2 : XtraForm {
         // Only non-viewing opens take the record lock, and they take it for this workstation and
         // user. When the query returns no rows, the lock is still taken and the form stays reset.
         if (!isViewing) {
-            calculator.LockRecord(recordId, defaultCaption, true, BeepPlayer.GetWorkstationId(), Bootstrapper.CurrentUser);
+            calculator.LockRecord(recordId, defaultCaption, true, BeepPlayer.GetMachineName(), Bootstrapper.CurrentUser);
         }
         if (table != null
             && table.Rows.Count > 0) {
-            codeEdit.EditValue = BeepPlayer.ToString2(table.Rows[0][StringTable.GetString2(-1716777434)]);
-            referenceEdit.EditValue = BeepPlayer.ToString2(table.Rows[0][StringTable.GetString2(-1716760337)]);
-            lastKey = BeepPlayer.ToString2(table.Rows[0][StringTable.GetString2(-1717064565)]);
-            currencyCombo.EditValue = BeepPlayer.ToString2(table.Rows[0][StringTable.GetString2(-1717064565)]);
+            codeEdit.EditValue = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1716777434)]);
+            referenceEdit.EditValue = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1716760337)]);
+            lastKey = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717064565)]);
+            currencyCombo.EditValue = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717064565)]);
             documentDate.EditValue = BeepPlayer.ToDateValue(table.Rows[0][StringTable.GetString2(-1716756087)]);
-            accountLookUp.EditValue = BeepPlayer.ToString2(table.Rows[0][StringTable.GetString2(-1716760423)]);
-            currencyText = BeepPlayer.ToString2(table.Rows[0][StringTable.GetString2(-1717054115)]);
-            flagText = BeepPlayer.ToString2(table.Rows[0][StringTable.GetString2(-1717567434)]);
-            auditText = BeepPlayer.ToString2(table.Rows[0][StringTable.GetString2(-1717567451)]);
-            orderText = BeepPlayer.ToString2(table.Rows[0][StringTable.GetString2(-1717567468)]);
-            customerLookup.EditValue = BeepPlayer.ToString2(table.Rows[0][StringTable.GetString2(-1717054115)]);
-            addressText = BeepPlayer.ToString2(table.Rows[0][StringTable.GetString2(-1717054115)]);
-            phoneText = BeepPlayer.ToString2(table.Rows[0][StringTable.GetString2(-1717567434)]);
-            emailText = BeepPlayer.ToString2(table.Rows[0][StringTable.GetString2(-1717567451)]);
-            shipCountry = BeepPlayer.ToString2(table.Rows[0][StringTable.GetString2(-1717567468)]);
-            batchEdit.EditValue = BeepPlayer.ToString2(table.Rows[0][StringTable.GetString2(-1717060397)]);
-            paymentTypeEdit.EditValue = BeepPlayer.ToString2(table.Rows[0][StringTable.GetString2(-1716777607)]);
+            accountLookUp.EditValue = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1716760423)]);
+            currencyText = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717054115)]);
+            flagText = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717567434)]);
+            auditText = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717567451)]);
+            orderText = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717567468)]);
+            customerLookup.EditValue = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717054115)]);
+            addressText = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717054115)]);
+            phoneText = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717567434)]);
+            emailText = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717567451)]);
+            shipCountry = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717567468)]);
+            batchEdit.EditValue = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717060397)]);
+            paymentTypeEdit.EditValue = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1716777607)]);
             quantityEdit.EditValue = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1716760370)]);
-            commentMemo2.EditValue = BeepPlayer.ToString2(table.Rows[0][StringTable.GetString2(-1716756119)]);
+            commentMemo2.EditValue = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1716756119)]);
             baseEdit.EditValue = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1716746545)]);
             discountPercent.EditValue = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717077305)]);
             balanceEdit.EditValue = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1716697616)]);
             grandTotal.EditValue = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717060469)]);
-            actionCombo.EditValue = BeepPlayer.ToString2(table.Rows[0][StringTable.GetString2(-1716553848)]);
+            actionCombo.EditValue = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1716553848)]);
             extraFee.EditValue = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717060453)]);
             chargeOneAmount = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717566712)]);
             chargeTwoAmount = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717566726)]);
             chargeThreeAmount = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717566740)]);
             balanceAmount = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717566754)]);
-            customField1 = BeepPlayer.ToString2(table.Rows[0][StringTable.GetString2(-1717060486)]);
-            customField2 = BeepPlayer.ToString2(table.Rows[0][StringTable.GetString2(-1717060521)]);
-            customField3 = BeepPlayer.ToString2(table.Rows[0][StringTable.GetString2(-1717060537)]);
-            customField4 = BeepPlayer.ToString2(table.Rows[0][StringTable.GetString2(-1717060557)]);
-            filterText = BeepPlayer.ToString2(table.Rows[0][StringTable.GetString2(-1717060573)]);
-            currencyCode = BeepPlayer.ToString2(table.Rows[0][StringTable.GetString2(-1716985832)]);
-            noteText = BeepPlayer.ToString2(table.Rows[0][StringTable.GetString2(-1717567485)]);
-            termsText = BeepPlayer.ToString2(table.Rows[0][StringTable.GetString2(-1717566477)]);
-            filterLabel = BeepPlayer.ToString2(table.Rows[0][StringTable.GetString2(-1717060591)]);
-            costCenter = BeepPlayer.ToString2(table.Rows[0][StringTable.GetString2(-1717566481)]);
-            projectCode = BeepPlayer.ToString2(table.Rows[0][StringTable.GetString2(-1717566497)]);
-            departmentCode = BeepPlayer.ToString2(table.Rows[0][StringTable.GetString2(-1717566526)]);
-            nameText = BeepPlayer.ToString2(table.Rows[0][StringTable.GetString2(-1717566543)]);
+            customField1 = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717060486)]);
+            customField2 = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717060521)]);
+            customField3 = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717060537)]);
+            customField4 = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717060557)]);
+            filterText = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717060573)]);
+            currencyCode = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1716985832)]);
+            noteText = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717567485)]);
+            termsText = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717566477)]);
+            filterLabel = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717060591)]);
+            costCenter = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717566481)]);
+            projectCode = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717566497)]);
+            departmentCode = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717566526)]);
+            nameText = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717566543)]);
             cashReceived.EditValue = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717090903)]);
             cardReceived.EditValue = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717060595)]);
             balanceEdit2.EditValue = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1716985780)]);
-            contactEdit.EditValue = BeepPlayer.ToString2(table.Rows[0][StringTable.GetString2(-1717059588)]);
+            contactEdit.EditValue = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717059588)]);
             // When the boolean column holds a value, it takes precedence over the text column.
             // bool.ToString() gives "True" or "False", so lowering it yields "true" or "false" as
             // the filter expression.
-            if (BeepPlayer.ToNullableBoolean(table.Rows[0][StringTable.GetString2(-1717090874)]).HasValue) {
-                string flagValue = BeepPlayer.ToBoolean2(table.Rows[0][StringTable.GetString2(-1717090874)]).ToString();
+            if (BeepPlayer.ToNullableBool(table.Rows[0][StringTable.GetString2(-1717090874)]).HasValue) {
+                string flagValue = BeepPlayer.ToBool(table.Rows[0][StringTable.GetString2(-1717090874)]).ToString();
                 filterExpression = flagValue.ToLower();
             } else {
-                filterExpression = BeepPlayer.ToString2(table.Rows[0][StringTable.GetString2(-1717090896)]);
+                filterExpression = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717090896)]);
             }
             extraAmountOne = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717566569)]);
             discountAmount = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717566568)]);
@@ -113,21 +113,21 @@ public sealed partial class EditorForm2 : XtraForm {
             // amounts read just above. It reads the editors' values, so those three editors must
             // be set before this line runs.
             netAmount = System.Convert.ToDecimal(cashReceived.EditValue) + System.Convert.ToDecimal(cardReceived.EditValue) + System.Convert.ToDecimal(balanceEdit2.EditValue) + extraAmountOne + discountAmount + adjustmentAmount;
-            dueText = BeepPlayer.ToString2(table.Rows[0][StringTable.GetString2(-1717566596)]);
-            historyText = BeepPlayer.ToString2(table.Rows[0][StringTable.GetString2(-1717566633)]);
-            attachmentText = BeepPlayer.ToString2(table.Rows[0][StringTable.GetString2(-1717566651)]);
-            categoryCode = BeepPlayer.ToString2(table.Rows[0][StringTable.GetString2(-1717566657)]);
-            categoryName = BeepPlayer.ToString2(table.Rows[0][StringTable.GetString2(-1717565126)]);
-            categoryGroup = BeepPlayer.ToString2(table.Rows[0][StringTable.GetString2(-1717566692)]);
+            dueText = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717566596)]);
+            historyText = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717566633)]);
+            attachmentText = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717566651)]);
+            categoryCode = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717566657)]);
+            categoryName = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717565126)]);
+            categoryGroup = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717566692)]);
             helpText = accountLookUp.EditValue.ToString();
-            calcBasis = BeepPlayer.ToString2(table.Rows[0][StringTable.GetString2(-1716606390)]);
+            calcBasis = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1716606390)]);
             paidAmountEdit.EditValue = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1716816828)]);
             totalPackages = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1716816828)]);
-            noteEdit.EditValue = BeepPlayer.ToString2(table.Rows[0][StringTable.GetString2(-1716816801)]);
-            codeValue = BeepPlayer.ToString2(table.Rows[0][StringTable.GetString2(-1716816801)]);
-            batchId = BeepPlayer.ToString2(table.Rows[0][StringTable.GetString2(-1717566784)]);
+            noteEdit.EditValue = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1716816801)]);
+            codeValue = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1716816801)]);
+            batchId = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717566784)]);
             lookupHintLabel.Text = StringTable.GetString2(-1717567023) + batchId;
-            contactText = BeepPlayer.ToString2(table.Rows[0][StringTable.GetString2(-1717077321)]);
+            contactText = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717077321)]);
             creditEdit.EditValue = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717143864)]);
             availableBalance = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717143864)]);
             // The threshold keeps the stored credit alone. The carry-over for the batch is added
@@ -140,18 +140,18 @@ public sealed partial class EditorForm2 : XtraForm {
             availableBalance = carryOverAmount + availableBalance;
             originalAmount = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717060595)]);
             advanceAmount = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1716985780)]);
-            codeEdit2.EditValue = BeepPlayer.ToString2(table.Rows[0][StringTable.GetString2(-1716524861)]);
+            codeEdit2.EditValue = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1716524861)]);
             computedPriceEdit.EditValue = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717565142)]);
-            description = BeepPlayer.ToString2(table.Rows[0][StringTable.GetString2(-1716903977)]);
+            description = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1716903977)]);
             lastAmount = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1716903942)]);
-            fileName = BeepPlayer.ToString2(table.Rows[0][StringTable.GetString2(-1717077493)]);
-            noteTypeCombo.EditValue = BeepPlayer.ToString2(table.Rows[0][StringTable.GetString2(-1717554691)]);
-            reportName = BeepPlayer.ToString2(table.Rows[0][StringTable.GetString2(-1717554691)]);
-            filterCode = BeepPlayer.ToString2(table.Rows[0][StringTable.GetString2(-1717554705)]);
-            exportFormat = BeepPlayer.ToString2(table.Rows[0][StringTable.GetString2(-1717554735)]);
-            filterGroup = BeepPlayer.ToString2(table.Rows[0][StringTable.GetString2(-1717554751)]);
-            copiesText = BeepPlayer.ToString2(table.Rows[0][StringTable.GetString2(-1717554765)]);
-            filterStatus = BeepPlayer.ToString2(table.Rows[0][StringTable.GetString2(-1717554769)]);
+            fileName = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717077493)]);
+            noteTypeCombo.EditValue = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717554691)]);
+            reportName = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717554691)]);
+            filterCode = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717554705)]);
+            exportFormat = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717554735)]);
+            filterGroup = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717554751)]);
+            copiesText = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717554765)]);
+            filterStatus = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717554769)]);
             // A non-blank stored code disables the note button, and a blank or whitespace-only one
             // enables it. Both branches are needed because the button keeps its state from
             // whatever record was loaded before.
@@ -163,15 +163,15 @@ public sealed partial class EditorForm2 : XtraForm {
             // Both dates come from the same row. If either fails to convert, the due date and the
             // day count are left as ResetForm set them, and the rest of the load carries on.
             try {
-                dueDateEdit.EditValue = BeepPlayer.ToDateTime2(table.Rows[0][StringTable.GetString2(-1717059605)]).Date;
+                dueDateEdit.EditValue = BeepPlayer.ToDateTime(table.Rows[0][StringTable.GetString2(-1717059605)]).Date;
                 // The day count is the whole-day difference between the due date and the document
                 // date, with the time of day dropped. For example, a document dated the 1st and
                 // due on the 15th gives 14.
-                countSpin.Value = (BeepPlayer.ToDateTime2(table.Rows[0][StringTable.GetString2(-1717059605)]).Date - BeepPlayer.ToDateTime2(table.Rows[0][StringTable.GetString2(-1716756087)]).Date).Days;
+                countSpin.Value = (BeepPlayer.ToDateTime(table.Rows[0][StringTable.GetString2(-1717059605)]).Date - BeepPlayer.ToDateTime(table.Rows[0][StringTable.GetString2(-1716756087)]).Date).Days;
             } catch (System.Exception) {
             }
             UpdateLookupControls();
-            savedSubcategory = BeepPlayer.ToString2(table.Rows[0][StringTable.GetString2(-1716902398)]);
+            savedSubcategory = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1716902398)]);
             decimal totalValue = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717060469)]);
             decimal cashValue = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717090903)]);
             // The overpaid editors show only when cash exceeds the grand total. For example, a
@@ -249,8 +249,8 @@ public sealed partial class EditorForm2 : XtraForm {
                 // The numeric part of each saved row key is tracked so that itemRowIndex ends at
                 // the highest number seen. Rows added later are then numbered past every loaded
                 // row.
-                rowNumber = System.Convert.ToInt32(BeepPlayer.ExtractNumber(BeepPlayer.ToString2(table.Rows[index][StringTable.GetString2(-1716777419)])));
-                row[StringTable.GetString2(-1716777419)] = BeepPlayer.ToString2(table.Rows[index][StringTable.GetString2(-1716777419)]);
+                rowNumber = System.Convert.ToInt32(BeepPlayer.ExtractDigits(BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716777419)])));
+                row[StringTable.GetString2(-1716777419)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716777419)]);
                 // A loaded row gets the same status marker unless the form is editing a cancelled
                 // document, which uses a different marker.
                 if (!isEditing) {
@@ -260,11 +260,11 @@ public sealed partial class EditorForm2 : XtraForm {
                 } else {
                     row[StringTable.GetString2(-1716737392)] = StringTable.GetString2(-1716734090);
                 }
-                row[StringTable.GetString2(-1716606064)] = BeepPlayer.ToString2(table.Rows[index][StringTable.GetString2(-1716606064)]);
-                row[StringTable.GetString2(-1716776633)] = BeepPlayer.ToString2(table.Rows[index][StringTable.GetString2(-1716776633)]);
-                row[StringTable.GetString2(-1716760493)] = BeepPlayer.ToNumber2(table.Rows[index][StringTable.GetString2(-1716760493)]);
-                row[StringTable.GetString2(-1716729436)] = BeepPlayer.ToString2(table.Rows[index][StringTable.GetString2(-1716729436)]);
-                row[StringTable.GetString2(-1716748054)] = BeepPlayer.ToString2(table.Rows[index][StringTable.GetString2(-1716748054)]);
+                row[StringTable.GetString2(-1716606064)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716606064)]);
+                row[StringTable.GetString2(-1716776633)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716776633)]);
+                row[StringTable.GetString2(-1716760493)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716760493)]);
+                row[StringTable.GetString2(-1716729436)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716729436)]);
+                row[StringTable.GetString2(-1716748054)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716748054)]);
                 row[StringTable.GetString2(-1716760397)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716760397)]);
                 row[StringTable.GetString2(-1717063421)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1717063421)]);
                 row[StringTable.GetString2(-1717565867)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1717565867)]);
@@ -272,7 +272,7 @@ public sealed partial class EditorForm2 : XtraForm {
                 // the two start equal.
                 row[StringTable.GetString2(-1717565887)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716760397)]);
                 row[StringTable.GetString2(-1717063436)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716553761)]);
-                row[StringTable.GetString2(-1716729448)] = BeepPlayer.ToString2(table.Rows[index][StringTable.GetString2(-1716729448)]);
+                row[StringTable.GetString2(-1716729448)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716729448)]);
                 row[StringTable.GetString2(-1716729579)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716729579)]);
                 row[StringTable.GetString2(-1716684197)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716684197)]);
                 row[StringTable.GetString2(-1716697675)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716697675)]);
@@ -281,22 +281,22 @@ public sealed partial class EditorForm2 : XtraForm {
                 row[StringTable.GetString2(-1716738430)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716738430)]);
                 row[StringTable.GetString2(-1716738430)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716738430)]);
                 row[StringTable.GetString2(-1716697616)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716697616)]);
-                row[StringTable.GetString2(-1717063451)] = BeepPlayer.ToString2(table.Rows[index][StringTable.GetString2(-1717063451)]);
-                row[StringTable.GetString2(-1717079434)] = BeepPlayer.ToString2(table.Rows[index][StringTable.GetString2(-1717079434)]);
-                row[StringTable.GetString2(-1716729209)] = BeepPlayer.ToString2(table.Rows[index][StringTable.GetString2(-1716729209)]);
-                row[StringTable.GetString2(-1716764765)] = BeepPlayer.ToString2(table.Rows[index][StringTable.GetString2(-1716764765)]);
-                row[StringTable.GetString2(-1716606077)] = BeepPlayer.ToString2(table.Rows[index][StringTable.GetString2(-1716606077)]);
+                row[StringTable.GetString2(-1717063451)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1717063451)]);
+                row[StringTable.GetString2(-1717079434)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1717079434)]);
+                row[StringTable.GetString2(-1716729209)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716729209)]);
+                row[StringTable.GetString2(-1716764765)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716764765)]);
+                row[StringTable.GetString2(-1716606077)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716606077)]);
                 // The line tax is recomputed from the stored line amount, rate and calculation
                 // basis rather than read back. A change in ComputeLineTax therefore changes tax
                 // shown for documents that were already saved.
-                row[StringTable.GetString2(-1716543027)] = rateCalculator.ComputeLineTax(BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716738430)]), BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716697616)]), BeepPlayer.ToString2(table.Rows[index][StringTable.GetString2(-1716606390)]));
-                row[StringTable.GetString2(-1716606088)] = BeepPlayer.ToString2(table.Rows[index][StringTable.GetString2(-1716606088)]);
-                row[StringTable.GetString2(-1716606126)] = BeepPlayer.ToString2(table.Rows[index][StringTable.GetString2(-1716554703)]);
-                row[StringTable.GetString2(-1716604656)] = BeepPlayer.ToString2(table.Rows[index][StringTable.GetString2(-1716604656)]);
+                row[StringTable.GetString2(-1716543027)] = rateCalculator.ComputeLineTax(BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716738430)]), BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716697616)]), BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716606390)]));
+                row[StringTable.GetString2(-1716606088)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716606088)]);
+                row[StringTable.GetString2(-1716606126)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716554703)]);
+                row[StringTable.GetString2(-1716604656)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716604656)]);
                 row[StringTable.GetString2(-1717063462)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1717063462)]);
                 row[StringTable.GetString2(-1716553971)] = BeepPlayer.ToDateValue(table.Rows[index][StringTable.GetString2(-1716553971)]);
-                row[StringTable.GetString2(-1716605652)] = BeepPlayer.ToString2(table.Rows[index][StringTable.GetString2(-1716605652)]);
-                row[StringTable.GetString2(-1716554711)] = BeepPlayer.ToString2(table.Rows[index][StringTable.GetString2(-1716606390)]);
+                row[StringTable.GetString2(-1716605652)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716605652)]);
+                row[StringTable.GetString2(-1716554711)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716606390)]);
                 row[StringTable.GetString2(-1717063480)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716697616)]);
                 row[StringTable.GetString2(-1717565903)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1717565903)]);
                 itemsTable.Rows.Add(row);
@@ -327,12 +327,12 @@ public sealed partial class EditorForm2 : XtraForm {
         if (table != null) {
             for (int index = 0; index < table.Rows.Count; index++) {
                 System.Data.DataRow row = detailRows.NewRow();
-                row[StringTable.GetString2(-1716777419)] = BeepPlayer.ToString2(table.Rows[index][StringTable.GetString2(-1716777419)]);
-                row[StringTable.GetString2(-1717118314)] = BeepPlayer.ToString2(table.Rows[index][StringTable.GetString2(-1717118314)]);
+                row[StringTable.GetString2(-1716777419)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716777419)]);
+                row[StringTable.GetString2(-1717118314)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1717118314)]);
                 row[StringTable.GetString2(-1716737392)] = StringTable.GetString2(-1716734090);
-                row[StringTable.GetString2(-1716729436)] = BeepPlayer.ToString2(table.Rows[index][StringTable.GetString2(-1716729436)]);
-                row[StringTable.GetString2(-1717147871)] = BeepPlayer.ToString2(table.Rows[index][StringTable.GetString2(-1717147871)]);
-                row[StringTable.GetString2(-1717070241)] = BeepPlayer.ToString2(table.Rows[index][StringTable.GetString2(-1717070241)]);
+                row[StringTable.GetString2(-1716729436)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716729436)]);
+                row[StringTable.GetString2(-1717147871)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1717147871)]);
+                row[StringTable.GetString2(-1717070241)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1717070241)]);
                 row[StringTable.GetString2(-1716729579)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716729579)]);
                 detailRows.Rows.Add(row);
             }
@@ -355,10 +355,10 @@ public sealed partial class EditorForm2 : XtraForm {
         if (table != null) {
             for (int index = 0; index < table.Rows.Count; index++) {
                 System.Data.DataRow row = targetTable.NewRow();
-                row[StringTable.GetString2(-1716777419)] = BeepPlayer.ToString2(table.Rows[index][StringTable.GetString2(-1716777419)]);
+                row[StringTable.GetString2(-1716777419)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716777419)]);
                 row[StringTable.GetString2(-1716737392)] = StringTable.GetString2(-1716734090);
-                row[StringTable.GetString2(-1716729436)] = BeepPlayer.ToString2(table.Rows[index][StringTable.GetString2(-1716729436)]);
-                row[StringTable.GetString2(-1717147871)] = BeepPlayer.ToString2(table.Rows[index][StringTable.GetString2(-1717147871)]);
+                row[StringTable.GetString2(-1716729436)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716729436)]);
+                row[StringTable.GetString2(-1717147871)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1717147871)]);
                 row[StringTable.GetString2(-1716729579)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716729579)]);
                 targetTable.Rows.Add(row);
             }
@@ -384,42 +384,42 @@ public sealed partial class EditorForm2 : XtraForm {
             creditValue = default(decimal);
             decimal usedValue;
             usedValue = default(decimal);
-            accountLookUp.EditValue = BeepPlayer.ToString2(table.Rows[0][StringTable.GetString2(-1716760423)]);
-            currencyText = BeepPlayer.ToString2(table.Rows[0][StringTable.GetString2(-1717054115)]);
-            flagText = BeepPlayer.ToString2(table.Rows[0][StringTable.GetString2(-1717567434)]);
-            auditText = BeepPlayer.ToString2(table.Rows[0][StringTable.GetString2(-1717567451)]);
-            orderText = BeepPlayer.ToString2(table.Rows[0][StringTable.GetString2(-1717567468)]);
-            customerLookup.EditValue = BeepPlayer.ToString2(table.Rows[0][StringTable.GetString2(-1717054115)]);
-            paymentTypeEdit.EditValue = BeepPlayer.ToString2(table.Rows[0][StringTable.GetString2(-1716777607)]);
+            accountLookUp.EditValue = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1716760423)]);
+            currencyText = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717054115)]);
+            flagText = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717567434)]);
+            auditText = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717567451)]);
+            orderText = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717567468)]);
+            customerLookup.EditValue = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717054115)]);
+            paymentTypeEdit.EditValue = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1716777607)]);
             quantityEdit.EditValue = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1716760370)]);
-            currencyCombo.EditValue = BeepPlayer.ToString2(table.Rows[0][StringTable.GetString2(-1717064595)]);
-            commentMemo2.EditValue = BeepPlayer.ToString2(table.Rows[0][StringTable.GetString2(-1716756119)]);
+            currencyCombo.EditValue = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717064595)]);
+            commentMemo2.EditValue = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1716756119)]);
             baseEdit.EditValue = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1716746545)]);
             discountPercent.EditValue = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717077305)]);
             balanceEdit.EditValue = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1716697616)]);
             grandTotal.EditValue = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717060469)]);
-            if (BeepPlayer.ToNullableBoolean(table.Rows[0][StringTable.GetString2(-1717090874)]).HasValue) {
-                string flagValue = BeepPlayer.ToBoolean2(table.Rows[0][StringTable.GetString2(-1717090874)]).ToString();
+            if (BeepPlayer.ToNullableBool(table.Rows[0][StringTable.GetString2(-1717090874)]).HasValue) {
+                string flagValue = BeepPlayer.ToBool(table.Rows[0][StringTable.GetString2(-1717090874)]).ToString();
                 filterExpression = flagValue.ToLower();
             } else {
-                filterExpression = BeepPlayer.ToString2(table.Rows[0][StringTable.GetString2(-1717090896)]);
+                filterExpression = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717090896)]);
             }
-            addressText = BeepPlayer.ToString2(table.Rows[0][StringTable.GetString2(-1717054115)]);
-            phoneText = BeepPlayer.ToString2(table.Rows[0][StringTable.GetString2(-1717567434)]);
-            emailText = BeepPlayer.ToString2(table.Rows[0][StringTable.GetString2(-1717567451)]);
-            shipCountry = BeepPlayer.ToString2(table.Rows[0][StringTable.GetString2(-1717567468)]);
+            addressText = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717054115)]);
+            phoneText = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717567434)]);
+            emailText = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717567451)]);
+            shipCountry = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717567468)]);
             extraFee.EditValue = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717060453)]);
             chargeOneAmount = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717566712)]);
             chargeTwoAmount = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717566726)]);
             chargeThreeAmount = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717566740)]);
             balanceAmount = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717566754)]);
-            actionCombo.EditValue = BeepPlayer.ToString2(table.Rows[0][StringTable.GetString2(-1716553848)]);
-            calcBasis = BeepPlayer.ToString2(table.Rows[0][StringTable.GetString2(-1716606390)]);
+            actionCombo.EditValue = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1716553848)]);
+            calcBasis = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1716606390)]);
             paidAmountEdit.EditValue = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1716816828)]);
             // The label is overwritten only when the source supplies a non-empty value, so an
             // existing label survives a blank one.
-            if (!string.IsNullOrEmpty(BeepPlayer.ToString2(table.Rows[0][StringTable.GetString2(-1717077361)]))) {
-                filterLabel = BeepPlayer.ToString2(table.Rows[0][StringTable.GetString2(-1717077361)]);
+            if (!string.IsNullOrEmpty(BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717077361)]))) {
+                filterLabel = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717077361)]);
             }
             creditValue = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717143864)]);
             usedValue = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717143880)]);
@@ -454,9 +454,9 @@ public sealed partial class EditorForm2 : XtraForm {
                 decimal price;
                 decimal quantity;
                 decimal discount;
-                string itemCode = BeepPlayer.ToString2(table.Rows[index][StringTable.GetString2(-1716729436)]);
-                string itemName = BeepPlayer.ToString2(table.Rows[index][StringTable.GetString2(-1716776633)]);
-                BeepPlayer.ToString2(table.Rows[index][StringTable.GetString2(-1716777419)]);
+                string itemCode = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716729436)]);
+                string itemName = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716776633)]);
+                BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716777419)]);
                 // The index is advanced before building the key. Continuing from the highest
                 // loaded number keeps generated keys from reusing a number.
                 itemRowIndex++;
@@ -469,17 +469,17 @@ public sealed partial class EditorForm2 : XtraForm {
                 row = itemsTable.NewRow();
                 row[StringTable.GetString2(-1716777419)] = rowKey;
                 row[StringTable.GetString2(-1716737392)] = StringTable.GetString2(-1716734726);
-                row[StringTable.GetString2(-1716606064)] = BeepPlayer.ToString2(table.Rows[index][StringTable.GetString2(-1716606064)]);
+                row[StringTable.GetString2(-1716606064)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716606064)]);
                 row[StringTable.GetString2(-1716776633)] = itemName;
-                row[StringTable.GetString2(-1716760493)] = BeepPlayer.ToNumber2(table.Rows[index][StringTable.GetString2(-1716760493)]);
+                row[StringTable.GetString2(-1716760493)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716760493)]);
                 row[StringTable.GetString2(-1716729436)] = itemCode;
-                row[StringTable.GetString2(-1716748054)] = BeepPlayer.ToString2(table.Rows[index][StringTable.GetString2(-1716748054)]);
+                row[StringTable.GetString2(-1716748054)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716748054)]);
                 // The source quantity seeds three quantity columns, and the fourth starts at zero.
                 row[StringTable.GetString2(-1716760397)] = quantity;
                 row[StringTable.GetString2(-1717063421)] = quantity;
                 row[StringTable.GetString2(-1717565887)] = quantity;
                 row[StringTable.GetString2(-1717565867)] = 0;
-                row[StringTable.GetString2(-1716729448)] = BeepPlayer.ToString2(table.Rows[index][StringTable.GetString2(-1716729448)]);
+                row[StringTable.GetString2(-1716729448)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716729448)]);
                 row[StringTable.GetString2(-1716729579)] = price;
                 row[StringTable.GetString2(-1716684197)] = discount;
                 row[StringTable.GetString2(-1716697675)] = 0m;
@@ -492,22 +492,22 @@ public sealed partial class EditorForm2 : XtraForm {
                 row[StringTable.GetString2(-1716697616)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716697616)]);
                 // The source row's own key is kept in this column, so a generated line can be
                 // traced to the line it came from.
-                row[StringTable.GetString2(-1717063451)] = BeepPlayer.ToString2(table.Rows[index][StringTable.GetString2(-1716777419)]);
-                row[StringTable.GetString2(-1716764765)] = BeepPlayer.ToString2(table.Rows[index][StringTable.GetString2(-1716764765)]);
-                row[StringTable.GetString2(-1717079434)] = BeepPlayer.ToString2(table.Rows[index][StringTable.GetString2(-1717079434)]);
-                row[StringTable.GetString2(-1716729209)] = BeepPlayer.ToString2(table.Rows[index][StringTable.GetString2(-1716729209)]);
+                row[StringTable.GetString2(-1717063451)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716777419)]);
+                row[StringTable.GetString2(-1716764765)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716764765)]);
+                row[StringTable.GetString2(-1717079434)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1717079434)]);
+                row[StringTable.GetString2(-1716729209)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716729209)]);
                 // Tax is computed on the same rounded amount stored above, so the tax and the line
                 // amount agree. If the rounding rule changes here, it must change at both places.
-                row[StringTable.GetString2(-1716543027)] = rateCalculator.ComputeLineTax(System.Math.Round((price - discount / 100 * price) * quantity, Settings2.DecimalPlaces), BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716697616)]), BeepPlayer.ToString2(table.Rows[index][StringTable.GetString2(-1716606390)]));
-                row[StringTable.GetString2(-1716606088)] = BeepPlayer.ToString2(table.Rows[index][StringTable.GetString2(-1716606088)]);
-                row[StringTable.GetString2(-1716606126)] = BeepPlayer.ToString2(table.Rows[index][StringTable.GetString2(-1716554703)]);
-                row[StringTable.GetString2(-1716604656)] = BeepPlayer.ToString2(table.Rows[index][StringTable.GetString2(-1716604656)]);
+                row[StringTable.GetString2(-1716543027)] = rateCalculator.ComputeLineTax(System.Math.Round((price - discount / 100 * price) * quantity, Settings2.DecimalPlaces), BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716697616)]), BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716606390)]));
+                row[StringTable.GetString2(-1716606088)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716606088)]);
+                row[StringTable.GetString2(-1716606126)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716554703)]);
+                row[StringTable.GetString2(-1716604656)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716604656)]);
                 row[StringTable.GetString2(-1717063462)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1717063462)]);
                 row[StringTable.GetString2(-1716553971)] = BeepPlayer.ToDateValue(table.Rows[index][StringTable.GetString2(-1716553971)]);
-                row[StringTable.GetString2(-1716605652)] = BeepPlayer.ToString2(table.Rows[index][StringTable.GetString2(-1716605652)]);
+                row[StringTable.GetString2(-1716605652)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716605652)]);
                 // The line's calculation basis is copied from the same column that ComputeLineTax
                 // received.
-                row[StringTable.GetString2(-1716554711)] = BeepPlayer.ToString2(table.Rows[index][StringTable.GetString2(-1716606390)]);
+                row[StringTable.GetString2(-1716554711)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716606390)]);
                 itemsTable.Rows.Add(row);
             }
         }

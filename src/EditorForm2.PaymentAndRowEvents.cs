@@ -166,10 +166,10 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm {
         // The change flag is raised after the pending state is reverted and before the save.
         hasChanges = true;
         // The wait form is shown around the save and closed before the result is returned.
-        BeepPlayer.ShowWaitForm();
+        BeepPlayer.BeginWait();
         string msg = string.Empty;
         int xmv = SaveVoucher(true, out msg);
-        BeepPlayer.CloseWaitForm();
+        BeepPlayer.EndWait();
 
         return xmv;
     }
@@ -463,7 +463,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm {
         }
         // The new line number is one more than the highest existing one. For example, lines 1, 2
         // and 5 give 6.
-        lineNo = BeepPlayer.GetMaxLineNumber(table);
+        lineNo = BeepPlayer.GetRowCount(table);
 
         // The item to add comes from settings. A blank value stops the add.
         itemCode = Settings2.NoteBeta;

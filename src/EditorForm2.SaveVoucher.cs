@@ -307,7 +307,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
             }
 
             // Stock dates are checked only when the grid holds tracked items.
-            if (BeepPlayer.HasTrackedItems(details))
+            if (BeepPlayer.HasRows(details))
             {
                 string stockMessage = calculator.CheckStockDate(detailRows, entryTime);
                 if (stockMessage != string.Empty)
@@ -440,7 +440,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
 
                 insertQuery.BeginStatement(QueryBuilder2.QueryMode.Insert, defaultTitle);
                 insertQuery.AddValue(detailColumn, detailId);
-                insertQuery.AddValue(rowNoColumn, BeepPlayer.ToNumber(row[rowNoColumn]));
+                insertQuery.AddValue(rowNoColumn, BeepPlayer.ToDouble(row[rowNoColumn]));
                 insertQuery.AddValue(codeColumn, voucherCode);
                 insertQuery.AddValue(itemColumn, itemCode);
                 insertQuery.AddValue(quantityColumn, quantity);
@@ -459,7 +459,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
                 insertQuery.AddValue(StringTable.GetString2(-1717079434), BeepPlayer.ToText(row[StringTable.GetString2(-1717079434)]));
                 insertQuery.AddValue(StringTable.GetString2(-1716606088), BeepPlayer.ToText(row[StringTable.GetString2(-1716606088)]));
                 insertQuery.AddValue(valueColumn, cost);
-                insertQuery.AddValue(StringTable.GetString2(-1716553971), BeepPlayer.ToFlag(row[StringTable.GetString2(-1716553971)]));
+                insertQuery.AddValue(StringTable.GetString2(-1716553971), BeepPlayer.ToBool(row[StringTable.GetString2(-1716553971)]));
                 insertQuery.AddValue(StringTable.GetString2(-1716605652), BeepPlayer.ToText(row[StringTable.GetString2(-1716605652)]));
                 insertQuery.AddValue(StringTable.GetString2(-1716606390), string.IsNullOrEmpty(basis) ? null : basis);
                 insertQuery.AddValue(StringTable.GetString2(-1717565903), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717565903)]));
@@ -662,7 +662,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
                 RefreshOpenForms();
 
                 if (!isEditing)
-                    BeepPlayer.PlaySound(DataValidationHelpers.StringText20);
+                    BeepPlayer.SetStatusText(DataValidationHelpers.StringText20);
 
                 rs = 0;
 
@@ -732,7 +732,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
 
                 // A voucher holding tracked items may not be renamed. The old code is put back in
                 // the box.
-                if (BeepPlayer.HasTrackedItems(details))
+                if (BeepPlayer.HasRows(details))
                 {
                     myStr = string.Format(StringTable.GetString2(-1717059717), voucherCode);
                     MessageBox.Show(myStr, title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -747,7 +747,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
             // clock time.
             entryTime = new DateTime(docDate.Year, docDate.Month, docDate.Day, docDate.Hour, docDate.Minute, docDate.Second);
 
-            if (BeepPlayer.HasTrackedItems(details))
+            if (BeepPlayer.HasRows(details))
             {
                 string stockMessage = calculator.CheckStockDate(detailRows, entryTime);
                 if (stockMessage != string.Empty)
@@ -957,7 +957,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
                         updateQuery.BeginStatement(QueryBuilder2.QueryMode.Update, defaultTitle);
                         updateQuery.AddValue(detailColumn, detailKey);
                         updateQuery.AddValue(codeColumn, voucherCode);
-                        updateQuery.AddValue(rowNoColumn, BeepPlayer.ToNumber(row[rowNoColumn]));
+                        updateQuery.AddValue(rowNoColumn, BeepPlayer.ToDouble(row[rowNoColumn]));
                         updateQuery.AddValue(itemColumn, newItem);
                         updateQuery.AddValue(quantityColumn, newQuantity);
                         updateQuery.AddValue(StringTable.GetString2(-1717063421), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717063421)]));
@@ -975,7 +975,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
                         updateQuery.AddValue(StringTable.GetString2(-1717079434), BeepPlayer.ToText(row[StringTable.GetString2(-1717079434)]));
                         updateQuery.AddValue(StringTable.GetString2(-1716606088), BeepPlayer.ToText(row[StringTable.GetString2(-1716606088)]));
                         updateQuery.AddValue(valueColumn, newCost);
-                        updateQuery.AddValue(StringTable.GetString2(-1716553971), BeepPlayer.ToFlag(row[StringTable.GetString2(-1716553971)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1716553971), BeepPlayer.ToBool(row[StringTable.GetString2(-1716553971)]));
                         updateQuery.AddValue(StringTable.GetString2(-1716605652), BeepPlayer.ToText(row[StringTable.GetString2(-1716605652)]));
                         updateQuery.AddValue(StringTable.GetString2(-1716606390), string.IsNullOrEmpty(basis) ? null : basis);
                         updateQuery.AddValue(StringTable.GetString2(-1717565903), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717565903)]));
@@ -1034,7 +1034,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
 
                         updateQuery.BeginStatement(QueryBuilder2.QueryMode.Insert, defaultTitle);
                         updateQuery.AddValue(detailColumn, detailId);
-                        updateQuery.AddValue(rowNoColumn, BeepPlayer.ToNumber(row[rowNoColumn]));
+                        updateQuery.AddValue(rowNoColumn, BeepPlayer.ToDouble(row[rowNoColumn]));
                         updateQuery.AddValue(codeColumn, voucherCode);
                         updateQuery.AddValue(itemColumn, itemCode);
                         updateQuery.AddValue(quantityColumn, quantity);
@@ -1053,7 +1053,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
                         updateQuery.AddValue(StringTable.GetString2(-1716606088), BeepPlayer.ToText(row[StringTable.GetString2(-1716606088)]));
                         updateQuery.AddValue(StringTable.GetString2(-1717063451), BeepPlayer.ToText(row[StringTable.GetString2(-1717063451)]));
                         updateQuery.AddValue(valueColumn, cost);
-                        updateQuery.AddValue(StringTable.GetString2(-1716553971), BeepPlayer.ToFlag(row[StringTable.GetString2(-1716553971)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1716553971), BeepPlayer.ToBool(row[StringTable.GetString2(-1716553971)]));
                         updateQuery.AddValue(StringTable.GetString2(-1716605652), BeepPlayer.ToText(row[StringTable.GetString2(-1716605652)]));
                         updateQuery.AddValue(StringTable.GetString2(-1716606390), string.IsNullOrEmpty(basis) ? null : basis);
                         updateQuery.AddValue(StringTable.GetString2(-1717565903), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717565903)]));
@@ -1106,7 +1106,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
                         // deletions is kept.
                         updateQuery.BeginStatement(QueryBuilder2.QueryMode.Update, defaultTitle);
                         updateQuery.AddValue(detailColumn, detailKey);
-                        updateQuery.AddValue(rowNoColumn, BeepPlayer.ToNumber(row[rowNoColumn]));
+                        updateQuery.AddValue(rowNoColumn, BeepPlayer.ToDouble(row[rowNoColumn]));
                         updateQuery.AddCondition(detailColumn, equalsOperator, detailKey, string.Empty);
                         updateQuery.AddToBatch();
 
@@ -1326,7 +1326,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
                 if (!isEditing)
                 {
                     RefreshOpenForms();
-                    BeepPlayer.PlaySound(DataValidationHelpers.StringText20);
+                    BeepPlayer.SetStatusText(DataValidationHelpers.StringText20);
                     BeepPlayer.SetProgress(100);
                 }
 

@@ -47,21 +47,21 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
             }
 
             decimal lineTax;
-            decimal lineCharge = rateCalculator.CalculateCharge(lineAmount, rate, out lineTax, BeepPlayer.ToString2(row[StringTable.GetString2(-1716554711)]));
+            decimal lineCharge = rateCalculator.CalculateCharge(lineAmount, rate, out lineTax, BeepPlayer.ToText(row[StringTable.GetString2(-1716554711)]));
             taxBase += lineTax;
             chargeTotal += lineCharge;
-            if (BeepPlayer.ToString2(row[StringTable.GetString2(-1716776633)]).Equals(StringTable.GetString2(-1716766739)))
+            if (BeepPlayer.ToText(row[StringTable.GetString2(-1716776633)]).Equals(StringTable.GetString2(-1716766739)))
             {
                 // The flagged and excluded sums use the undiscounted line amount, not lineAmount
                 // after the discount.
                 flaggedAmount += BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716738430)]);
             }
-            if (BeepPlayer.ToString2(row[StringTable.GetString2(-1716604656)]).Equals(StringTable.GetString2(-1717558776)))
+            if (BeepPlayer.ToText(row[StringTable.GetString2(-1716604656)]).Equals(StringTable.GetString2(-1717558776)))
             {
                 excludedAmount += BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716738430)]);
             }
             decimal linePrevious = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717063421)]);
-            if (!BeepPlayer.ToString2(row[StringTable.GetString2(-1717063451)]).Trim().Equals(string.Empty) && linePrevious > decimal.Zero)
+            if (!BeepPlayer.ToText(row[StringTable.GetString2(-1717063451)]).Trim().Equals(string.Empty) && linePrevious > decimal.Zero)
             {
                 creditableSum += BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716738430)]);
             }

@@ -38,17 +38,17 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
         {
             Is_Tax = 0;
 
-            Code = BeepPlayer.aoys(dr[StringTable.GetString2(-1716777419)]);
-            Is_Tax = BeepPlayer.aoyv(dr[StringTable.GetString2(-1716760397)]);
-            Reference = BeepPlayer.aoys(dr[StringTable.GetString2(-1716729436)]);
-            BeepPlayer.aoys(dr[StringTable.GetString2(-1716729448)]);
+            Code = BeepPlayer.ToText(dr[StringTable.GetString2(-1716777419)]);
+            Is_Tax = BeepPlayer.ToInt(dr[StringTable.GetString2(-1716760397)]);
+            Reference = BeepPlayer.ToText(dr[StringTable.GetString2(-1716729436)]);
+            BeepPlayer.ToText(dr[StringTable.GetString2(-1716729448)]);
             Qty = BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1717063462)]);
             // Is_Tax is overwritten by the per-row value times the whole-number quantity, and
             // Convert.ToInt32 rounds a fractional Qty to the nearest even integer (2.5 becomes 2),
             // so the figure compared against the detail count is affected by that rounding.
             Is_Tax *= Convert.ToInt32(Qty);
 
-            if (BeepPlayer.aoys(dr[StringTable.GetString2(-1716606064)]).Equals(StringTable.GetString2(-1716767659)))
+            if (BeepPlayer.ToText(dr[StringTable.GetString2(-1716606064)]).Equals(StringTable.GetString2(-1716767659)))
             {
                 value = CountByCode(Code);
                 // A mismatch between the expected count and the number of detail rows carrying
@@ -56,11 +56,11 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
                 // row is reported at most once.
                 if (Is_Tax != value)
                 {
-                    client = client + StringTable.GetString2(-1716988913) + Reference + StringTable.GetString2(-1716771662) + BeepPlayer.aoys(dr[StringTable.GetString2(-1716748054)]) + StringTable.GetString2(-1717061262);
+                    client = client + StringTable.GetString2(-1716988913) + Reference + StringTable.GetString2(-1716771662) + BeepPlayer.ToText(dr[StringTable.GetString2(-1716748054)]) + StringTable.GetString2(-1717061262);
                     NotAvailCount++;
                 }
             }
-            BeepPlayer.aoys(dr[StringTable.GetString2(-1716776633)]).Equals(StringTable.GetString2(-1716766763));
+            BeepPlayer.ToText(dr[StringTable.GetString2(-1716776633)]).Equals(StringTable.GetString2(-1716766763));
         }
         client += StringTable.GetString2(-1717061255);
         if (askAlias)
@@ -103,7 +103,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
 
         foreach (DataRow dataRow in detailRows.Rows)
         {
-            if (BeepPlayer.aoys(dataRow[StringTable.GetString2(-1716777419)]).Equals(code))
+            if (BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716777419)]).Equals(code))
             {
                 count++;
             }
@@ -121,7 +121,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
 
         foreach (DataRow dataRow in detailRows.Rows)
         {
-            if (BeepPlayer.aoys(dataRow[StringTable.GetString2(-1717118314)]).Equals(name))
+            if (BeepPlayer.ToText(dataRow[StringTable.GetString2(-1717118314)]).Equals(name))
             {
                 count++;
             }
@@ -152,7 +152,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
         {
             foreach (DataRow dataRow in detailRows.Rows)
             {
-                lastIdFaktur = BeepPlayer.aoys(dataRow[StringTable.GetString2(-1717147871)]);
+                lastIdFaktur = BeepPlayer.ToText(dataRow[StringTable.GetString2(-1717147871)]);
                 query.BeginStatement(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1717022796));
                 query.AddCondition(StringTable.GetString2(-1717024382), StringTable.GetString2(-1716768230), lastIdFaktur, StringTable.GetString2(-1716768566));
                 query.AddToBatch();
@@ -176,22 +176,22 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
             // non-empty, so a row with an empty name posts an empty Reference.
             Reference = string.Empty;
             salesPerson = codeEdit.Text.Trim();
-            lastIdFaktur = BeepPlayer.aoys(row[StringTable.GetString2(-1717147871)]);
+            lastIdFaktur = BeepPlayer.ToText(row[StringTable.GetString2(-1717147871)]);
             str = string.Empty;
-            if (BeepPlayer.aoys(row[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1716734726)))
+            if (BeepPlayer.ToText(row[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1716734726)))
             {
                 // The key for this row type is the document code followed by the item code, which
                 // keeps entries from different documents for the same item apart.
-                str = salesPerson + BeepPlayer.aoys(row[StringTable.GetString2(-1716777419)]);
-                if (!BeepPlayer.aoys(row[StringTable.GetString2(-1717118314)]).Equals(string.Empty))
+                str = salesPerson + BeepPlayer.ToText(row[StringTable.GetString2(-1716777419)]);
+                if (!BeepPlayer.ToText(row[StringTable.GetString2(-1717118314)]).Equals(string.Empty))
                 {
-                    Reference = salesPerson + BeepPlayer.aoys(row[StringTable.GetString2(-1717118314)]);
+                    Reference = salesPerson + BeepPlayer.ToText(row[StringTable.GetString2(-1717118314)]);
                 }
                 if ((int)Settings2.aiok == 0)
                 {
                     rateCalculator.QueueItemPrice(lastIdFaktur, str, salesPerson, documentDate.DateTime, branchCode2,
-                        currencyCombo.EditValue.ToString(), BeepPlayer.aoys(row[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]), ref query);
-                    rateCalculator.QueueItemLink(lastIdFaktur, BeepPlayer.aoys(row[StringTable.GetString2(-1716729436)]), str, Reference, null, salesPerson, branchCode2,
+                        currencyCombo.EditValue.ToString(), BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]), ref query);
+                    rateCalculator.QueueItemLink(lastIdFaktur, BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]), str, Reference, null, salesPerson, branchCode2,
                         StringTable.GetString2(-1716767603), ref query);
                 }
             }
@@ -203,18 +203,18 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
 
                     if (itemsTable != null)
                     {
-                        Promo = BeepPlayer.aoys(BeepPlayer.aoym(itemsTable, StringTable.GetString2(-1717564098), BeepPlayer.aoys(row[StringTable.GetString2(-1716729436)]))[StringTable.GetString2(-1716737392)]);
+                        Promo = BeepPlayer.ToText(BeepPlayer.FindRow(itemsTable, StringTable.GetString2(-1717564098), BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]))[StringTable.GetString2(-1716737392)]);
                     }
-                    MessageBox.Show(StringTable.GetString2(-1717564113) + BeepPlayer.aoys(row[StringTable.GetString2(-1716737392)]) + StringTable.GetString2(-1717564216) + Promo,
+                    MessageBox.Show(StringTable.GetString2(-1717564113) + BeepPlayer.ToText(row[StringTable.GetString2(-1716737392)]) + StringTable.GetString2(-1717564216) + Promo,
                           AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     return -1;
                 }
-                str = BeepPlayer.aoys(row[StringTable.GetString2(-1716777419)]);
+                str = BeepPlayer.ToText(row[StringTable.GetString2(-1716777419)]);
                 if ((int)Settings2.aiok == 0)
                 {
                     rateCalculator.QueueItemPrice(lastIdFaktur, str, salesPerson, documentDate.DateTime, branchCode2,
-                        currencyCombo.EditValue.ToString(), BeepPlayer.aoys(row[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]), ref query);
-                    rateCalculator.QueueItemLink(lastIdFaktur, BeepPlayer.aoys(row[StringTable.GetString2(-1716729436)]), str, Reference, null, salesPerson, branchCode2,
+                        currencyCombo.EditValue.ToString(), BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]), ref query);
+                    rateCalculator.QueueItemLink(lastIdFaktur, BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]), str, Reference, null, salesPerson, branchCode2,
                         StringTable.GetString2(-1716767603), ref query);
                 }
             }
@@ -240,9 +240,9 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
         }
         foreach (DataRow row in dtb.Rows)
         {
-            BeepPlayer.aoys(row[StringTable.GetString2(-1717147871)]);
-            BeepPlayer.aoys(row[StringTable.GetString2(-1717024415)]);
-            BeepPlayer.aoys(row[StringTable.GetString2(-1717024397)]);
+            BeepPlayer.ToText(row[StringTable.GetString2(-1717147871)]);
+            BeepPlayer.ToText(row[StringTable.GetString2(-1717024415)]);
+            BeepPlayer.ToText(row[StringTable.GetString2(-1717024397)]);
         }
     }
 
@@ -266,12 +266,12 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
         }
         foreach (DataRow row in dtb.Rows)
         {
-            sGudang = BeepPlayer.aoys(row[StringTable.GetString2(-1717147871)]);
-            string kode_1 = BeepPlayer.aoys(row[StringTable.GetString2(-1716777419)]);
-            string kode_2 = BeepPlayer.aoys(row[StringTable.GetString2(-1717118314)]);
-            rateCalculator.RemovePosting(sGudang + StringTable.GetString2(-1716780676) + kode_1, BeepPlayer.aoys(row[StringTable.GetString2(-1716777434)]), BeepPlayer.aoys(row[StringTable.GetString2(-1716729436)]),
+            sGudang = BeepPlayer.ToText(row[StringTable.GetString2(-1717147871)]);
+            string kode_1 = BeepPlayer.ToText(row[StringTable.GetString2(-1716777419)]);
+            string kode_2 = BeepPlayer.ToText(row[StringTable.GetString2(-1717118314)]);
+            rateCalculator.RemovePosting(sGudang + StringTable.GetString2(-1716780676) + kode_1, BeepPlayer.ToText(row[StringTable.GetString2(-1716777434)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]),
                 ref query);
-            rateCalculator.RemovePosting(sGudang + StringTable.GetString2(-1716780676) + kode_2, BeepPlayer.aoys(row[StringTable.GetString2(-1716777434)]), BeepPlayer.aoys(row[StringTable.GetString2(-1716729436)]),
+            rateCalculator.RemovePosting(sGudang + StringTable.GetString2(-1716780676) + kode_2, BeepPlayer.ToText(row[StringTable.GetString2(-1716777434)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]),
                 ref query);
         }
     }
@@ -343,7 +343,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
         foreach (DataRow row in table.Rows)
         {
             Qty = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716989882)]);
-            Name = BeepPlayer.aoys(row[StringTable.GetString2(-1716989897)]);
+            Name = BeepPlayer.ToText(row[StringTable.GetString2(-1716989897)]);
             if (tipe.Equals(StringTable.GetString2(-1716753187)) || tipe.Equals(StringTable.GetString2(-1716777189)))
             {
                 Disc_4Temp = this.rateCalculator.ComputeOutstanding(str, paymentTypeEdit.Text,
@@ -391,7 +391,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
                     if (tipe.Equals(StringTable.GetString2(-1716988324)) || tipe.Equals(StringTable.GetString2(-1716988399)))
                     {
                         Disc_3 = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716553826)]);
-                        Disc_2Temp = BeepPlayer.aoys(row[StringTable.GetString2(-1716606390)]);
+                        Disc_2Temp = BeepPlayer.ToText(row[StringTable.GetString2(-1716606390)]);
                         Disc_4Temp = rateCalculator.ApplyRate(Qty, Disc_3, Disc_2Temp);
                         Qty = Math.Round(Qty, Settings2.DecimalPlaces);
                         // ApplyRate is still called when Disc_3 is zero, but its result is only
@@ -615,31 +615,31 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
         {
             // headerNumber being non-empty afterwards is what makes WriteHeader take the update
             // path.
-            headerNumber = BeepPlayer.aoys(dataTable.Rows[0][StringTable.GetString2(-1717565031)]);
-            descriptionText = BeepPlayer.aoys(dataTable.Rows[0][StringTable.GetString2(-1716607868)]);
-            ownerCode = BeepPlayer.aoys(dataTable.Rows[0][StringTable.GetString2(-1716607881)]);
-            ownerAddress = BeepPlayer.aoys(dataTable.Rows[0][StringTable.GetString2(-1716607878)]);
-            ownerPhone = BeepPlayer.aoys(dataTable.Rows[0][StringTable.GetString2(-1716608558)]);
-            ownerEmail = BeepPlayer.aoys(dataTable.Rows[0][StringTable.GetString2(-1716608689)]);
-            balanceText = BeepPlayer.aoys(dataTable.Rows[0][StringTable.GetString2(-1716608706)]);
-            creditText = BeepPlayer.aoys(dataTable.Rows[0][StringTable.GetString2(-1716607824)]);
+            headerNumber = BeepPlayer.ToText(dataTable.Rows[0][StringTable.GetString2(-1717565031)]);
+            descriptionText = BeepPlayer.ToText(dataTable.Rows[0][StringTable.GetString2(-1716607868)]);
+            ownerCode = BeepPlayer.ToText(dataTable.Rows[0][StringTable.GetString2(-1716607881)]);
+            ownerAddress = BeepPlayer.ToText(dataTable.Rows[0][StringTable.GetString2(-1716607878)]);
+            ownerPhone = BeepPlayer.ToText(dataTable.Rows[0][StringTable.GetString2(-1716608558)]);
+            ownerEmail = BeepPlayer.ToText(dataTable.Rows[0][StringTable.GetString2(-1716608689)]);
+            balanceText = BeepPlayer.ToText(dataTable.Rows[0][StringTable.GetString2(-1716608706)]);
+            creditText = BeepPlayer.ToText(dataTable.Rows[0][StringTable.GetString2(-1716607824)]);
             baseAmount = BeepPlayer.ToDecimal2(dataTable.Rows[0][StringTable.GetString2(-1716903374)]);
             maximumAmount = BeepPlayer.ToDecimal2(dataTable.Rows[0][StringTable.GetString2(-1717563611)]);
-            currencyCode2 = BeepPlayer.aoys(dataTable.Rows[0][StringTable.GetString2(-1716903418)]);
-            savedPriority = BeepPlayer.aoyv(dataTable.Rows[0][StringTable.GetString2(-1716903347)]);
-            selectedColumn = BeepPlayer.aoyv(dataTable.Rows[0][StringTable.GetString2(-1716903347)]);
-            lastError = BeepPlayer.aoys(dataTable.Rows[0][StringTable.GetString2(-1716903386)]);
+            currencyCode2 = BeepPlayer.ToText(dataTable.Rows[0][StringTable.GetString2(-1716903418)]);
+            savedPriority = BeepPlayer.ToInt(dataTable.Rows[0][StringTable.GetString2(-1716903347)]);
+            selectedColumn = BeepPlayer.ToInt(dataTable.Rows[0][StringTable.GetString2(-1716903347)]);
+            lastError = BeepPlayer.ToText(dataTable.Rows[0][StringTable.GetString2(-1716903386)]);
             savedNetPrice = BeepPlayer.ToDecimal2(dataTable.Rows[0][StringTable.GetString2(-1716713094)]);
-            isClosed = BeepPlayer.aoyy(dataTable.Rows[0][StringTable.GetString2(-1716903384)]);
-            customerEmail = BeepPlayer.aoys(dataTable.Rows[0][StringTable.GetString2(-1716608641)]);
-            customerAddress = BeepPlayer.aoys(dataTable.Rows[0][StringTable.GetString2(-1716608664)]);
-            customerNote = BeepPlayer.aoys(dataTable.Rows[0][StringTable.GetString2(-1716608617)]);
-            customerTaxId = BeepPlayer.aoys(dataTable.Rows[0][StringTable.GetString2(-1716608636)]);
-            customerTerms = BeepPlayer.aoys(dataTable.Rows[0][StringTable.GetString2(-1716608725)]);
-            customerStatus = BeepPlayer.aoys(dataTable.Rows[0][StringTable.GetString2(-1716608765)]);
-            customerName = BeepPlayer.aoys(dataTable.Rows[0][StringTable.GetString2(-1716608575)]);
-            customerPhone = BeepPlayer.aoys(dataTable.Rows[0][StringTable.GetString2(-1716608579)]);
-            customerCurrency = BeepPlayer.aoys(dataTable.Rows[0][StringTable.GetString2(-1717557611)]);
+            isClosed = BeepPlayer.ToBool(dataTable.Rows[0][StringTable.GetString2(-1716903384)]);
+            customerEmail = BeepPlayer.ToText(dataTable.Rows[0][StringTable.GetString2(-1716608641)]);
+            customerAddress = BeepPlayer.ToText(dataTable.Rows[0][StringTable.GetString2(-1716608664)]);
+            customerNote = BeepPlayer.ToText(dataTable.Rows[0][StringTable.GetString2(-1716608617)]);
+            customerTaxId = BeepPlayer.ToText(dataTable.Rows[0][StringTable.GetString2(-1716608636)]);
+            customerTerms = BeepPlayer.ToText(dataTable.Rows[0][StringTable.GetString2(-1716608725)]);
+            customerStatus = BeepPlayer.ToText(dataTable.Rows[0][StringTable.GetString2(-1716608765)]);
+            customerName = BeepPlayer.ToText(dataTable.Rows[0][StringTable.GetString2(-1716608575)]);
+            customerPhone = BeepPlayer.ToText(dataTable.Rows[0][StringTable.GetString2(-1716608579)]);
+            customerCurrency = BeepPlayer.ToText(dataTable.Rows[0][StringTable.GetString2(-1717557611)]);
             if (markLoaded)
             {
                 isLoaded = true;

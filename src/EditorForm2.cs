@@ -138,7 +138,7 @@ public sealed partial class EditorForm2
         creditThreshold = 0;
         carryOverAmount = 0;
         itemRowCount = 0;
-        BeepPlayer.SetRateFormat(DataValidationHelpers.EmptyString);
+        BeepPlayer.FormatRateEdit(DataValidationHelpers.EmptyString);
         calculator.ConfigurePaymentTypes(paymentTypeEdit);
         calculator.Configure(accountLookUp, StringTable.GetString2(-1716759487));
         calculator.Configure(customerLookup, StringTable.GetString2(-1716535514));
@@ -189,40 +189,40 @@ public sealed partial class EditorForm2
         
         originalAmount = 0;
         advanceAmount = 0;
-        BeepPlayer.SetAmountFormat(grandTotal, true);
-        BeepPlayer.SetAmountFormat(cashReceived, true);
-        BeepPlayer.SetAmountFormat(cardReceived, true);
-        BeepPlayer.SetAmountFormat(balanceEdit2, true);
-        BeepPlayer.SetQtyFormat(quantityEdit);
+        BeepPlayer.FormatAmount(grandTotal, true);
+        BeepPlayer.FormatAmount(cashReceived, true);
+        BeepPlayer.FormatAmount(cardReceived, true);
+        BeepPlayer.FormatAmount(balanceEdit2, true);
+        BeepPlayer.FormatQuantity(quantityEdit);
         BeepPlayer.SetPlainFormat(discountPercent);
-        BeepPlayer.SetAmountFormat(amountBox, true);
-        BeepPlayer.SetRateFormat(paidAmountEdit);
-        BeepPlayer.SetAmountFormat(balanceEdit, true);
-        BeepPlayer.SetAmountFormat(baseEdit, true);
-        BeepPlayer.SetAmountFormat(extraFee, true);
-        BeepPlayer.SetPlainFormat(deliveryEdit, true);
-        BeepPlayer.SetAmountFormat(creditEdit, true);
-        BeepPlayer.SetAmountFormat(computedPriceEdit, false);
+        BeepPlayer.FormatAmount(amountBox, true);
+        BeepPlayer.FormatRateEdit(paidAmountEdit);
+        BeepPlayer.FormatAmount(balanceEdit, true);
+        BeepPlayer.FormatAmount(baseEdit, true);
+        BeepPlayer.FormatAmount(extraFee, true);
+        BeepPlayer.FormatAmount(deliveryEdit, true);
+        BeepPlayer.FormatAmount(creditEdit, true);
+        BeepPlayer.FormatAmount(computedPriceEdit, false);
         BeepPlayer.SetPlainFormat(lineRepositoryEdit);
         BeepPlayer.SetPlainFormat(statusRepositoryEdit);
-        BeepPlayer.SetRateFormat(nameRepositoryEdit);
+        BeepPlayer.FormatRateEdit(nameRepositoryEdit);
         BeepPlayer.SetPlainFormat(codeRepositoryEdit);
-        BeepPlayer.SetTotalFormat(amountRepositoryEdit);
-        BeepPlayer.SetTotalFormat(paymentDateRepositoryEdit);
-        BeepPlayer.SetTotalFormat(paymentAmountRepositoryEdit);
-        BeepPlayer.SetTotalFormat(paymentNoteRepositoryEdit);
-        BeepPlayer.SetQtyFormat(notesRepositoryEdit);
-        BeepPlayer.SetIndexFormat(lineNumberColumn);
-        BeepPlayer.SetIndexFormat(statusColumn);
-        BeepPlayer.SetIndexFormat(quantityColumn);
-        BeepPlayer.SetIndexFormat(orderColumn);
-        BeepPlayer.SetTotalFormat(amountColumn);
-        BeepPlayer.SetRateFormat(taxColumn);
-        BeepPlayer.SetRateFormat(paymentIdColumn);
-        BeepPlayer.SetRateFormat(paymentDateColumn);
-        BeepPlayer.SetRateFormat(paymentAmountColumn);
-        BeepPlayer.SetTotalFormat(discountColumn);
-        BeepPlayer.SetQtyFormat(adjustmentColumn);
+        BeepPlayer.FormatAmount(amountRepositoryEdit);
+        BeepPlayer.FormatAmount(paymentDateRepositoryEdit);
+        BeepPlayer.FormatAmount(paymentAmountRepositoryEdit);
+        BeepPlayer.FormatAmount(paymentNoteRepositoryEdit);
+        BeepPlayer.FormatQuantity(notesRepositoryEdit);
+        BeepPlayer.FormatInteger(lineNumberColumn);
+        BeepPlayer.FormatInteger(statusColumn);
+        BeepPlayer.FormatInteger(quantityColumn);
+        BeepPlayer.FormatInteger(orderColumn);
+        BeepPlayer.FormatAmount(amountColumn);
+        BeepPlayer.FormatRateEdit(taxColumn);
+        BeepPlayer.FormatRateEdit(paymentIdColumn);
+        BeepPlayer.FormatRateEdit(paymentDateColumn);
+        BeepPlayer.FormatRateEdit(paymentAmountColumn);
+        BeepPlayer.FormatAmount(discountColumn);
+        BeepPlayer.FormatQuantity(adjustmentColumn);
         // The date editor format depends on the edit mode. View mode gets the plain format and
         // every other mode gets the amount format.
         if (editMode == BeepPlayer.EditMode.VIEW)
@@ -231,7 +231,7 @@ public sealed partial class EditorForm2
         }
         else
         {
-            BeepPlayer.SetAmountFormat(documentDate);
+            BeepPlayer.FormatAmount(documentDate);
         }
 
         BeepPlayer.SetPlainFormat(dueDateEdit);
@@ -962,22 +962,22 @@ public sealed partial class EditorForm2
             // one decimal column of that row.
             if (chargeOneType == 3)
             {
-                chargeOneAmount = chargeOneAmount + (ComputeRate(BeepPlayer.ToString2(row[StringTable.GetString2(-1716729135)]), BeepPlayer.ToString2(row[StringTable.GetString2(-1716729196)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778572)])));
+                chargeOneAmount = chargeOneAmount + (ComputeRate(BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716729196)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778572)])));
             }
 
             if (chargeTwoType == 3)
             {
-                chargeTwoAmount = chargeTwoAmount + (ComputeRate(BeepPlayer.ToString2(row[StringTable.GetString2(-1716729135)]), BeepPlayer.ToString2(row[StringTable.GetString2(-1716729196)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778572)])));
+                chargeTwoAmount = chargeTwoAmount + (ComputeRate(BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716729196)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778572)])));
             }
 
             if (chargeThreeType == 3)
             {
-                chargeThreeAmount = chargeThreeAmount + (ComputeRate(BeepPlayer.ToString2(row[StringTable.GetString2(-1716729135)]), BeepPlayer.ToString2(row[StringTable.GetString2(-1716729196)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778572)])));
+                chargeThreeAmount = chargeThreeAmount + (ComputeRate(BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716729196)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778572)])));
             }
 
             if (chargeFourType == 3)
             {
-                balanceAmount = balanceAmount + (ComputeRate(BeepPlayer.ToString2(row[StringTable.GetString2(-1716729135)]), BeepPlayer.ToString2(row[StringTable.GetString2(-1716729196)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778572)])));
+                balanceAmount = balanceAmount + (ComputeRate(BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716729196)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778572)])));
             }
         }
 

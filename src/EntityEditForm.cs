@@ -69,7 +69,7 @@ public sealed class EntityEditForm : DevExpress.XtraEditors.XtraForm
         lstClassios.Items.Clear();
         foreach (DataRow row in dt.Rows)
         {
-            lstClassios.Items.Add(BeepPlayer.Fixstring(row["CLASSNAME"]));
+            lstClassios.Items.Add(BeepPlayer.ToText(row["CLASSNAME"]));
         }
         if (idx >= 0)
         {
@@ -96,10 +96,10 @@ public sealed class EntityEditForm : DevExpress.XtraEditors.XtraForm
         // their previous values.
         foreach (DataRow row in dt.Rows)
         {
-            txtclassname.EditValue = BeepPlayer.Fixstring(row["CLASSNAME"]);
-            txtfoodtypecode.EditValue = BeepPlayer.Fixstring(row["FOODTYPECODE"]);
-            txtiscost.EditValue = BeepPlayer.Fixstring(row["COST"]);
-            txtcoefficient.EditValue = BeepPlayer.Fixstring(row["COEFFICIENT"]);
+            txtclassname.EditValue = BeepPlayer.ToText(row["CLASSNAME"]);
+            txtfoodtypecode.EditValue = BeepPlayer.ToText(row["FOODTYPECODE"]);
+            txtiscost.EditValue = BeepPlayer.ToText(row["COST"]);
+            txtcoefficient.EditValue = BeepPlayer.ToText(row["COEFFICIENT"]);
         }
 
         // namecode keeps the name as loaded. The update statement matches on it, so renaming a

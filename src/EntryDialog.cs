@@ -103,10 +103,10 @@ public sealed class EntryDialog : XtraForm
         this.secondAmountEdit.EditValue = this.secondAmount;
         this.thirdAmountEdit.EditValue = this.thirdAmount;
         this.fourthAmountEdit.EditValue = this.fourthAmount;
-        BeepPlayer.ConfigureEditor(this.firstAmountEdit, true);
-        BeepPlayer.ConfigureEditor(this.secondAmountEdit, true);
-        BeepPlayer.ConfigureEditor(this.thirdAmountEdit, true);
-        BeepPlayer.ConfigureEditor(this.fourthAmountEdit, true);
+        BeepPlayer.FormatAmount(this.firstAmountEdit, true);
+        BeepPlayer.FormatAmount(this.secondAmountEdit, true);
+        BeepPlayer.FormatAmount(this.thirdAmountEdit, true);
+        BeepPlayer.FormatAmount(this.fourthAmountEdit, true);
         // Permissions are applied after the keys are set, so a denied right overrides the enabling
         // done by the change handlers for rows two to four.
         if (this.bootstrapper.HasAccess(StringTable.GetString2(-1717063646), Bootstrapper.AccessLevel.View, false))

@@ -661,7 +661,7 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
         // The audit entry and status reset run on every close that gets this far. A Yes or Cancel
         // answer returns before reaching it.
         lookupService.SaveAuditEntry(currentCode2, auditAction, false, string.Empty, string.Empty);
-        BeepPlayer.SetStatus(DataValidationHelpers.EmptyString);
+        BeepPlayer.SetStatusText(DataValidationHelpers.EmptyString);
     }
 
     private void OpenNotesDialog(object sender, System.EventArgs e)

@@ -552,20 +552,20 @@ public sealed partial class EntryEditForm : XtraForm
         decimal price, quantity;
         int sNo = 0;
         int counter = itemCount;
-        sNo = BeepPlayer.CountRows(itemTable);
+        sNo = BeepPlayer.GetRowCount(itemTable);
         foreach (DataRow source in table.Rows)
         {
-            if (BeepPlayer.ToBoolean2(source[StringTable.GetString2(-1716596402)]))
+            if (BeepPlayer.ToBool(source[StringTable.GetString2(-1716596402)]))
             {
                 discount = default(decimal);
-                string itemId = BeepPlayer.ToString2(source[StringTable.GetString2(-1716729436)]);
+                string itemId = BeepPlayer.ToText(source[StringTable.GetString2(-1716729436)]);
                 string note;
                 // The item code joins the name text, the current tick count and a running counter,
                 // so two rows imported within the same tick still get different codes. With
                 // itemCount at 7, the first imported row gets counter 8.
                 string itemCode = StringTable.GetString2(-1716780676) + nameEdit.Text + StringTable.GetString2(-1716780676) + DateTime.Now.Ticks.ToString() + StringTable.GetString2(-1716780676) + (counter + 1).ToString();
-                note = BeepPlayer.ToString2(source[StringTable.GetString2(-1716729196)]);
-                taxCode = BeepPlayer.ToString2(source[StringTable.GetString2(-1716606390)]);
+                note = BeepPlayer.ToText(source[StringTable.GetString2(-1716729196)]);
+                taxCode = BeepPlayer.ToText(source[StringTable.GetString2(-1716606390)]);
                 _row = itemTable.NewRow();
                 price = calculator.GetPrice(itemId, note, categoryBox.Text, Convert.ToDecimal(rateEdit.EditValue));
                 // The price is rounded to the configured decimal places before it is multiplied by
@@ -617,14 +617,14 @@ public sealed partial class EntryEditForm : XtraForm
                 sNo++;
                 _row[StringTable.GetString2(-1716777419)] = itemCode;
                 _row[StringTable.GetString2(-1716737392)] = StringTable.GetString2(-1716734726);
-                _row[StringTable.GetString2(-1716606064)] = BeepPlayer.ToString2(source[StringTable.GetString2(-1716596438)]);
+                _row[StringTable.GetString2(-1716606064)] = BeepPlayer.ToText(source[StringTable.GetString2(-1716596438)]);
                 _row[StringTable.GetString2(-1716760493)] = sNo;
-                _row[StringTable.GetString2(-1716729436)] = BeepPlayer.ToString2(source[StringTable.GetString2(-1716729135)]);
-                _row[StringTable.GetString2(-1716748054)] = BeepPlayer.ToString2(source[StringTable.GetString2(-1716729181)]);
+                _row[StringTable.GetString2(-1716729436)] = BeepPlayer.ToText(source[StringTable.GetString2(-1716729135)]);
+                _row[StringTable.GetString2(-1716748054)] = BeepPlayer.ToText(source[StringTable.GetString2(-1716729181)]);
                 _row[StringTable.GetString2(-1716760397)] = quantity;
                 _row[StringTable.GetString2(-1717043663)] = 0;
                 _row[StringTable.GetString2(-1716729448)] = note;
-                _row[StringTable.GetString2(-1716757834)] = BeepPlayer.ToString2(source[StringTable.GetString2(-1716764765)]);
+                _row[StringTable.GetString2(-1716757834)] = BeepPlayer.ToText(source[StringTable.GetString2(-1716764765)]);
                 _row[StringTable.GetString2(-1716729579)] = price;
                 _row[StringTable.GetString2(-1716684197)] = 0;
                 _row[StringTable.GetString2(-1716738430)] = price * quantity;
@@ -714,9 +714,9 @@ public sealed partial class EntryEditForm : XtraForm
         {
             _id = entryGridView.GetSelectedRows()[0];
             id = entryGridView.GetRowCellValue(_id, StringTable.GetString2(-1716729436)).ToString();
-            code = BeepPlayer.ToString2(entryGridView.GetRowCellValue(_id, StringTable.GetString2(-1716777419)));
-            name = BeepPlayer.ToString2(entryGridView.GetRowCellValue(_id, StringTable.GetString2(-1716748054)));
-            note = BeepPlayer.ToString2(entryGridView.GetRowCellValue(_id, StringTable.GetString2(-1716729448)));
+            code = BeepPlayer.ToText(entryGridView.GetRowCellValue(_id, StringTable.GetString2(-1716777419)));
+            name = BeepPlayer.ToText(entryGridView.GetRowCellValue(_id, StringTable.GetString2(-1716748054)));
+            note = BeepPlayer.ToText(entryGridView.GetRowCellValue(_id, StringTable.GetString2(-1716729448)));
             _Quantity = BeepPlayer.ToDecimal2(entryGridView.GetRowCellValue(_id, StringTable.GetString2(-1716760397)));
             _VATValue = BeepPlayer.ToDecimal2(entryGridView.GetRowCellValue(_id, StringTable.GetString2(-1716684197)));
             _rateTwo = default(decimal);
@@ -727,7 +727,7 @@ public sealed partial class EntryEditForm : XtraForm
             _exchange = BeepPlayer.ToDecimal2(entryGridView.GetRowCellValue(_id, StringTable.GetString2(-1717063462)));
             _Discount = BeepPlayer.ToDecimal2(entryGridView.GetRowCellValue(_id, StringTable.GetString2(-1716697616)));
             _ReturnQty = BeepPlayer.ToDecimal2(entryGridView.GetRowCellValue(_id, StringTable.GetString2(-1717043663)));
-            _VatCode = BeepPlayer.ToString2(entryGridView.GetRowCellValue(_id, StringTable.GetString2(-1716554711)));
+            _VatCode = BeepPlayer.ToText(entryGridView.GetRowCellValue(_id, StringTable.GetString2(-1716554711)));
         }
         catch (Exception)
         {
@@ -868,7 +868,7 @@ public sealed partial class EntryEditForm : XtraForm
             row[StringTable.GetString2(-1716738430)] = Math.Round(totalAmo, Settings2.DecimalPlaces);
             // Rows not already carrying the new marker value are given the other marker, so newly
             // imported rows keep their own marker.
-            if (!BeepPlayer.ToString2(row[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1716734726)))
+            if (!BeepPlayer.ToText(row[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1716734726)))
             {
                 row[StringTable.GetString2(-1716737392)] = StringTable.GetString2(-1716734730);
             }

@@ -30,7 +30,7 @@ public sealed partial class EntryEditForm : XtraForm
         // comes back empty.
         if (auditSkipped == false)
         {
-            lookupService.SaveAuditEntry(entryNo, auditAction, true, BeepPlayer.GetClientAddress(), Bootstrapper.CurrentUser);
+            lookupService.SaveAuditEntry(entryNo, auditAction, true, BeepPlayer.GetLocalAddress(), Bootstrapper.CurrentUser);
         }
         if (table != null && table.Rows.Count > 0)
         {
@@ -62,7 +62,7 @@ public sealed partial class EntryEditForm : XtraForm
             }
             else
             {
-                var adjustment = BeepPlayer.ToNumber(table.Rows[0]["cs_fa_adj_amt"]);
+                var adjustment = BeepPlayer.ToDouble(table.Rows[0]["cs_fa_adj_amt"]);
                 priceMode = adjustment.ToString().ToLower();
             }
 
@@ -144,7 +144,7 @@ public sealed partial class EntryEditForm : XtraForm
                 // "N" marks a row that came from storage. The recalculation steps only set "Y".
                 newRow["추가"] = "N";
                 newRow[StringTable.GetString2(-1716606064)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716606064)]);
-                newRow[StringTable.GetString2(-1716760493)] = BeepPlayer.ToInteger(table.Rows[index][StringTable.GetString2(-1716760493)]);
+                newRow[StringTable.GetString2(-1716760493)] = BeepPlayer.ToInt(table.Rows[index][StringTable.GetString2(-1716760493)]);
                 newRow[StringTable.GetString2(-1716729436)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716729436)]);
                 newRow[StringTable.GetString2(-1716748054)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716748054)]);
                 newRow[StringTable.GetString2(-1716760397)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716760397)]);
@@ -451,7 +451,7 @@ public sealed partial class EntryEditForm : XtraForm
             if (result == 0)
             {
                 EmptyMarker.WriteLog(EmptyMarker.AuditAction.Update, string.Empty, "견적서 수정", string.Empty, entryCode, EmptyMarker.AuditSeverity.Normal, Bootstrapper.CurrentUser,
-                       Settings2.Remarks, BeepPlayer.GetClientAddress(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.ProgramName,
+                       Settings2.Remarks, BeepPlayer.GetLocalAddress(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.ProgramName,
                        Application.ProductVersion, authorizedBy);
                 RefreshOpenParents();
                 if (codeEdit.Text.Trim().ToUpper() != "AUTO")
@@ -474,9 +474,9 @@ public sealed partial class EntryEditForm : XtraForm
 
     private void OnSaveClick(object sender, System.EventArgs e)
     {
-        BeepPlayer.ShowWaitCursor();
+        BeepPlayer.BeginWait();
         SaveEntry();
-        BeepPlayer.HideWaitCursor();
+        BeepPlayer.EndWait();
     }
 
     /// <summary>
@@ -514,9 +514,9 @@ public sealed partial class EntryEditForm : XtraForm
 
     private void OnUpdateClick(object sender, System.EventArgs e)
     {
-        BeepPlayer.ShowWaitCursor();
+        BeepPlayer.BeginWait();
         UpdateEntry(true);
-        BeepPlayer.HideWaitCursor();
+        BeepPlayer.EndWait();
     }
 
     private void OnCloseClick(object sender, System.EventArgs e)
@@ -562,7 +562,7 @@ public sealed partial class EntryEditForm : XtraForm
             entryGridView.SelectRow(rowHandle);
             // The deletion is committed to the bound table before totals are recalculated, so the
             // totals leave the removed row out.
-            BeepPlayer.CommitTable((DataTable)itemGrid.DataSource);
+            BeepPlayer.RenumberRows((DataTable)itemGrid.DataSource);
             RecalculateTotals();
         }
         return;

@@ -373,7 +373,7 @@ public sealed partial class EntryEditForm : XtraForm
                 editMode = BeepPlayer.EditMode.View;
                 ApplyModeState();
                 RefreshOpenParents();
-                BeepPlayer.ShowStatus(DataValidationHelpers.StringText20);
+                BeepPlayer.SetStatusText(DataValidationHelpers.StringText20);
                 return;
             }
 
@@ -654,7 +654,7 @@ public sealed partial class EntryEditForm : XtraForm
                 editMode = BeepPlayer.EditMode.View;
                 ApplyModeState();
                 RefreshOpenParents();
-                BeepPlayer.ShowStatus(DataValidationHelpers.StringText20);
+                BeepPlayer.SetStatusText(DataValidationHelpers.StringText20);
                 // Only the edit path sets the bar to 100 on success.
                 BeepPlayer.SetProgress(100);
                 return;

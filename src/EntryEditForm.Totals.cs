@@ -48,7 +48,7 @@ public sealed partial class EntryEditForm : XtraForm
 			this.total += BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1717043663)]);
 			price = BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716697616)]);
 			amount = BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716738430)]);
-			itemDiscount = this.calculator.ApplyRate(amount, price, BeepPlayer.aoys(dataRow[StringTable.GetString2(-1716554711)]));
+			itemDiscount = this.calculator.ApplyRate(amount, price, BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716554711)]));
 			discountTotal += itemDiscount;
 		}
 		// Only the amount sum is rounded here; the tax and shipping sums go to their editors

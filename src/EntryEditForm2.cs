@@ -86,10 +86,10 @@ public sealed class EntryEditForm2 : XtraForm
     {
         this.infoLabel.Text = StringTable.GetString2(-1716574967);
         this.noteLabel.Text = StringTable.GetString2(-1716575117);
-        BeepPlayer.aioy(this.value1Edit);
-        BeepPlayer.aioy(this.value2Edit);
-        BeepPlayer.aioy(this.value3Edit);
-        BeepPlayer.aioy(this.value4Edit);
+        BeepPlayer.ApplyStyle(this.value1Edit);
+        BeepPlayer.ApplyStyle(this.value2Edit);
+        BeepPlayer.ApplyStyle(this.value3Edit);
+        BeepPlayer.ApplyStyle(this.value4Edit);
         System.DateTime dTM = System.DateTime.Today;
         dTM = dTM.AddDays(1.0);
         // Subtracting one second from tomorrow's midnight gives the last second of today. For
@@ -137,18 +137,18 @@ public sealed class EntryEditForm2 : XtraForm
         if (dataTable.Rows.Count > 0)
         {
             DataRow dataRow = dataTable.Rows[0];
-            this.codeFromEdit.EditValue = BeepPlayer.aoys(dataRow[StringTable.GetString2(-1716574371)]);
-            this.codeToEdit.EditValue = BeepPlayer.aoys(dataRow[StringTable.GetString2(-1716574387)]);
-            this.firstCategoryCombo.EditValue = BeepPlayer.aoys(dataRow[StringTable.GetString2(-1716764765)]);
-            this.secondCategoryCombo.EditValue = BeepPlayer.aoys(dataRow[StringTable.GetString2(-1716729209)]);
-            this.dateFromEdit.DateTime = BeepPlayer.aoyr(dataRow[StringTable.GetString2(-1716598710)]);
-            this.dateToEdit.DateTime = BeepPlayer.aoyr(dataRow[StringTable.GetString2(-1716598724)]);
+            this.codeFromEdit.EditValue = BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716574371)]);
+            this.codeToEdit.EditValue = BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716574387)]);
+            this.firstCategoryCombo.EditValue = BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716764765)]);
+            this.secondCategoryCombo.EditValue = BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716729209)]);
+            this.dateFromEdit.DateTime = BeepPlayer.ToDateTime(dataRow[StringTable.GetString2(-1716598710)]);
+            this.dateToEdit.DateTime = BeepPlayer.ToDateTime(dataRow[StringTable.GetString2(-1716598724)]);
             this.value1Edit.EditValue = BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716574885)]);
             this.value2Edit.EditValue = BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716574912)]);
             this.value3Edit.EditValue = BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716574923)]);
             this.value4Edit.EditValue = BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716574918)]);
-            this.activeCheck.Checked = BeepPlayer.aoyy(dataRow[StringTable.GetString2(-1716598449)]);
-            this.numberLabel.Text = BeepPlayer.aoys(dataRow[StringTable.GetString2(-1716708699)]);
+            this.activeCheck.Checked = BeepPlayer.ToBool(dataRow[StringTable.GetString2(-1716598449)]);
+            this.numberLabel.Text = BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716708699)]);
         }
     }
     private void SaveRecord()
@@ -224,7 +224,7 @@ public sealed class EntryEditForm2 : XtraForm
             // so a failed insert never produces an audit entry.
             if (num == 0)
             {
-                EmptyMarker.wys(EmptyMarker.AuditAction2.Discount, this.numberLabel.Text, StringTable.GetString2(-1716574489), EmptyMarker.AuditSeverity.Insert, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.aioy(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.abnh, Application.ProductVersion);
+                EmptyMarker.wys(EmptyMarker.AuditAction2.Discount, this.numberLabel.Text, StringTable.GetString2(-1716574489), EmptyMarker.AuditSeverity.Insert, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.abnh, Application.ProductVersion);
                 this.RefreshOpenLists();
                 MessageBox.Show(string.Format(StringTable.GetString2(-1716574501), new object[0]), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 // After the first successful insert, the form switches to Edit and keeps the new
@@ -284,7 +284,7 @@ public sealed class EntryEditForm2 : XtraForm
                 }
                 if (num == 0)
                 {
-                    EmptyMarker.wys(EmptyMarker.AuditAction2.Discount, this.numberLabel.Text, StringTable.GetString2(-1716574556), EmptyMarker.AuditSeverity.Update, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.aioy(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.abnh, Application.ProductVersion);
+                    EmptyMarker.wys(EmptyMarker.AuditAction2.Discount, this.numberLabel.Text, StringTable.GetString2(-1716574556), EmptyMarker.AuditSeverity.Update, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.abnh, Application.ProductVersion);
                     this.RefreshOpenLists();
                     MessageBox.Show(string.Format(StringTable.GetString2(-1716574501), new object[0]), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     this.recordNumber = this.numberLabel.Text;

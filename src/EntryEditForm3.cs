@@ -131,7 +131,7 @@ public sealed class EntryEditForm3 : DevExpress.XtraEditors.XtraForm
     public EntryEditForm3(string owner)
     {
         InitializeComponent();
-        BeepPlayer.RegisterForm(this, 1, StringTable.GetString2(-1717048230), StringTable.GetString2(-1717187080), string.Empty);
+        BeepPlayer.SetFormCaption(this, 1, StringTable.GetString2(-1717048230), StringTable.GetString2(-1717187080), string.Empty);
         ownerCode = owner;
         editMode = BeepPlayer.EditMode.New;
         db = new PostgresAccess(SharedState.CurrentSession);
@@ -154,7 +154,7 @@ public sealed class EntryEditForm3 : DevExpress.XtraEditors.XtraForm
     public EntryEditForm3(string docNo, string owner)
     {
         InitializeComponent();
-        BeepPlayer.RegisterForm(this, 2, StringTable.GetString2(-1717048268), StringTable.GetString2(-1717187080), docNo);
+        BeepPlayer.SetFormCaption(this, 2, StringTable.GetString2(-1717048268), StringTable.GetString2(-1717187080), docNo);
         ownerCode = owner;
         editMode = BeepPlayer.EditMode.Edit;
         db = new PostgresAccess(SharedState.CurrentSession);
@@ -195,24 +195,24 @@ public sealed class EntryEditForm3 : DevExpress.XtraEditors.XtraForm
             colExchangeRate.Visible = false;
         }
 
-        BeepPlayer.StyleControl(PanelControl1);
-        BeepPlayer.StyleControl(butNew);
-        BeepPlayer.StyleControl(butSave);
-        BeepPlayer.StyleControl(butDelete);
-        BeepPlayer.StyleControl(butPrint);
-        BeepPlayer.StyleControl(butClose);
-        BeepPlayer.StyleControl(butMore);
-        BeepPlayer.StyleGrid(dgTransaction);
+        BeepPlayer.ApplyStyle(PanelControl1);
+        BeepPlayer.ApplyStyle(butNew);
+        BeepPlayer.ApplyStyle(butSave);
+        BeepPlayer.ApplyStyle(butDelete);
+        BeepPlayer.ApplyStyle(butPrint);
+        BeepPlayer.ApplyStyle(butClose);
+        BeepPlayer.ApplyStyle(butMore);
+        BeepPlayer.ApplyStyle(dgTransaction);
 
-        BeepPlayer.StyleColumn(colDocNo);
-        BeepPlayer.StyleColumn(colDocDate);
-        BeepPlayer.StyleColumn(colDueDate);
-        BeepPlayer.StyleColumn(colCurrency);
-        BeepPlayer.StyleColumn(colExchangeRate);
-        BeepPlayer.StyleColumn(colAmount);
-        BeepPlayer.StyleColumn(colDiscount);
-        BeepPlayer.StyleColumn(colBalance);
-        BeepPlayer.StyleColumn(colPayment);
+        BeepPlayer.ApplyStyle(colDocNo);
+        BeepPlayer.ApplyStyle(colDocDate);
+        BeepPlayer.ApplyStyle(colDueDate);
+        BeepPlayer.ApplyStyle(colCurrency);
+        BeepPlayer.ApplyStyle(colExchangeRate);
+        BeepPlayer.ApplyStyle(colAmount);
+        BeepPlayer.ApplyStyle(colDiscount);
+        BeepPlayer.ApplyStyle(colBalance);
+        BeepPlayer.ApplyStyle(colPayment);
     }
 
     protected override void Dispose(bool disposing)
@@ -1221,7 +1221,7 @@ public sealed class EntryEditForm3 : DevExpress.XtraEditors.XtraForm
                 butDelete.Enabled = true;
                 butSave.Enabled = true;
                 butDelete.Image = iResLib.Properties.Resources.refresh_16;
-                BeepPlayer.RegisterForm(this, 1, StringTable.GetString2(-1717048230), StringTable.GetString2(-1717187080), string.Empty);
+                BeepPlayer.SetFormCaption(this, 1, StringTable.GetString2(-1717048230), StringTable.GetString2(-1717187080), string.Empty);
                 butDelete.Text = StringTable.GetString2(-1716773378);
                 SetReadOnly(false);
                 break;
@@ -1231,7 +1231,7 @@ public sealed class EntryEditForm3 : DevExpress.XtraEditors.XtraForm
                 butDelete.Enabled = true;
                 butSave.Enabled = true;
                 butDelete.Image = iResLib.Properties.Resources.delete;
-                BeepPlayer.RegisterForm(this, 2, StringTable.GetString2(-1717048268), StringTable.GetString2(-1717187080), currentDocNo);
+                BeepPlayer.SetFormCaption(this, 2, StringTable.GetString2(-1717048268), StringTable.GetString2(-1717187080), currentDocNo);
                 butDelete.Text = StringTable.GetString2(-1716765309);
                 SetReadOnly(false);
                 break;
@@ -1241,7 +1241,7 @@ public sealed class EntryEditForm3 : DevExpress.XtraEditors.XtraForm
                 butDelete.Enabled = true;
                 butSave.Enabled = false;
                 butDelete.Image = iResLib.Properties.Resources.delete;
-                BeepPlayer.RegisterForm(this, 2, StringTable.GetString2(-1717048268), StringTable.GetString2(-1717187080), currentDocNo);
+                BeepPlayer.SetFormCaption(this, 2, StringTable.GetString2(-1717048268), StringTable.GetString2(-1717187080), currentDocNo);
                 butDelete.Text = StringTable.GetString2(-1716765309);
                 SetReadOnly(false);
                 break;
@@ -1251,7 +1251,7 @@ public sealed class EntryEditForm3 : DevExpress.XtraEditors.XtraForm
                 butDelete.Enabled = false;
                 butSave.Enabled = false;
                 butDelete.Image = iResLib.Properties.Resources.refresh_16;
-                BeepPlayer.RegisterForm(this, 1, StringTable.GetString2(-1717048230), StringTable.GetString2(-1717187080), string.Empty);
+                BeepPlayer.SetFormCaption(this, 1, StringTable.GetString2(-1717048230), StringTable.GetString2(-1717187080), string.Empty);
                 // A deleted entry leaves an empty, read-only form. Only New is left enabled.
                 ClearForm();
                 butDelete.Text = StringTable.GetString2(-1716773378);
@@ -1313,23 +1313,23 @@ public sealed class EntryEditForm3 : DevExpress.XtraEditors.XtraForm
         ceHasSign.Checked = true;
         teDiscountSum.Enabled = false;
         teTotalSum.Enabled = false;
-        BeepPlayer.StyleRateEdit(teExchangeRate);
-        BeepPlayer.StyleAmountEdit(teTotalSum, true);
-        BeepPlayer.StyleAmountEdit(teDiscountSum, true);
-        BeepPlayer.StyleRepositoryAmount(teDiscountEdit);
-        BeepPlayer.StyleRepositoryAmount(tePaymentEdit);
-        BeepPlayer.StyleAmountColumn(colAmount);
-        BeepPlayer.StyleAmountColumn(colDiscount);
-        BeepPlayer.StyleAmountColumn(colBalance);
-        BeepPlayer.StyleAmountColumn(colPayment);
-        BeepPlayer.StyleRateColumn(colExchangeRate);
+        BeepPlayer.FormatRateEdit(teExchangeRate);
+        BeepPlayer.FormatAmount(teTotalSum, true);
+        BeepPlayer.FormatAmount(teDiscountSum, true);
+        BeepPlayer.FormatAmount(teDiscountEdit);
+        BeepPlayer.FormatAmount(tePaymentEdit);
+        BeepPlayer.FormatAmount(colAmount);
+        BeepPlayer.FormatAmount(colDiscount);
+        BeepPlayer.FormatAmount(colBalance);
+        BeepPlayer.FormatAmount(colPayment);
+        BeepPlayer.FormatRateEdit(colExchangeRate);
         if (editMode == BeepPlayer.EditMode.New)
         {
-            BeepPlayer.StyleNewDateEdit(teTransactionDate);
+            BeepPlayer.FormatDateEdit(teTransactionDate);
         }
         else
         {
-            BeepPlayer.StyleDateEdit(teTransactionDate);
+            BeepPlayer.FormatDateEdit(teTransactionDate);
         }
 
         ReferenceCache cache;
@@ -1473,7 +1473,7 @@ public sealed class EntryEditForm3 : DevExpress.XtraEditors.XtraForm
 
         foreach (System.Data.DataRow dr in dt.Rows)
         {
-            currency = BeepPlayer.ToString2(dr[StringTable.GetString2(-1716777607)]);
+            currency = BeepPlayer.ToText(dr[StringTable.GetString2(-1716777607)]);
             lookupService.GetCurrencyRate(currency);
 
             payment = BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716985814)]);
@@ -1733,11 +1733,11 @@ public sealed class EntryEditForm3 : DevExpress.XtraEditors.XtraForm
             {
                 payment = BeepPlayer.ToDecimal2(dr1[StringTable.GetString2(-1716985814)]);
                 discount = BeepPlayer.ToDecimal2(dr1[StringTable.GetString2(-1716985796)]);
-                docRef = BeepPlayer.ToString2(dr1[StringTable.GetString2(-1717164493)]);
-                owner = BeepPlayer.ToString2(dr1[StringTable.GetString2(-1716776633)]);
+                docRef = BeepPlayer.ToText(dr1[StringTable.GetString2(-1717164493)]);
+                owner = BeepPlayer.ToText(dr1[StringTable.GetString2(-1716776633)]);
                 // The stored detail id is the document number followed by the grid row id. This
                 // keeps ids of different entries apart even when the grid ids repeat.
-                entryId = trandesc + BeepPlayer.ToString2(dr1[StringTable.GetString2(-1716777419)]);
+                entryId = trandesc + BeepPlayer.ToText(dr1[StringTable.GetString2(-1716777419)]);
 
                 // Rows with neither a payment nor a discount are not written at all. They get no
                 // ledger line and no balance posting.
@@ -1748,7 +1748,7 @@ public sealed class EntryEditForm3 : DevExpress.XtraEditors.XtraForm
                     objstep.AddValue(StringTable.GetString2(-1716777434), trandesc);
                     objstep.AddValue(StringTable.GetString2(-1717164493), docRef);
                     objstep.AddValue(StringTable.GetString2(-1716776633), owner);
-                    objstep.AddValue(StringTable.GetString2(-1716777607), BeepPlayer.ToString2(dr1[StringTable.GetString2(-1716777607)]));
+                    objstep.AddValue(StringTable.GetString2(-1716777607), BeepPlayer.ToText(dr1[StringTable.GetString2(-1716777607)]));
                     objstep.AddValue(StringTable.GetString2(-1717047304), BeepPlayer.ToDecimal2(dr1[StringTable.GetString2(-1717047304)]));
                     objstep.AddValue(StringTable.GetString2(-1716985780), BeepPlayer.ToDecimal2(dr1[StringTable.GetString2(-1716985780)]));
                     objstep.AddValue(StringTable.GetString2(-1716985796), discount);
@@ -1757,7 +1757,7 @@ public sealed class EntryEditForm3 : DevExpress.XtraEditors.XtraForm
                     objstep.AddValue(StringTable.GetString2(-1716776118), System.DateTime.Now);
                     objstep.AddToBatch();
 
-                    string reference = BeepPlayer.ToString2(dr1[StringTable.GetString2(-1716722494)]);
+                    string reference = BeepPlayer.ToText(dr1[StringTable.GetString2(-1716722494)]);
                     string remark = StringTable.GetString2(-1716985249) + docRef + StringTable.GetString2(-1716771662) + teDescription.Text;
 
                     lookupBinder.PostLedger(trandesc, tmpdate, reference, discount, payment, remark, System.Convert.ToString(teBranch.EditValue), LookupBinder.DefaultLedgerType, StringTable.GetString2(-1716767707), tranMode, ref objstep, ref dttrancount);
@@ -1766,7 +1766,7 @@ public sealed class EntryEditForm3 : DevExpress.XtraEditors.XtraForm
 
                     count = count + 1;
 
-                    BeepPlayer.StepProgress(dt.Rows.Count, count, 20, 80);
+                    BeepPlayer.ReportProgress(dt.Rows.Count, count, 20, 80);
                 }
             }
 
@@ -1967,7 +1967,7 @@ public sealed class EntryEditForm3 : DevExpress.XtraEditors.XtraForm
             {
                 foreach (System.Data.DataRow dr1 in oldRows.Rows)
                 {
-                    entryId = BeepPlayer.ToString2(dr1[StringTable.GetString2(-1716777419)]);
+                    entryId = BeepPlayer.ToText(dr1[StringTable.GetString2(-1716777419)]);
 
                     if (BeepPlayer.FindRowIndex(dt, StringTable.GetString2(-1716777419), entryId) == -1)
                     {
@@ -1975,8 +1975,8 @@ public sealed class EntryEditForm3 : DevExpress.XtraEditors.XtraForm
 
                         payment = BeepPlayer.ToDecimal2(dr1[StringTable.GetString2(-1716985814)]);
                         discount = BeepPlayer.ToDecimal2(dr1[StringTable.GetString2(-1716985796)]);
-                        docRef = BeepPlayer.ToString2(dr1[StringTable.GetString2(-1717164493)]);
-                        owner = BeepPlayer.ToString2(dr1[StringTable.GetString2(-1716776633)]);
+                        docRef = BeepPlayer.ToText(dr1[StringTable.GetString2(-1717164493)]);
+                        owner = BeepPlayer.ToText(dr1[StringTable.GetString2(-1716776633)]);
 
                         // This reverses the balance posting of a row the user removed from the
                         // grid. The stored payment and discount are negated, so a stored payment
@@ -1989,7 +1989,7 @@ public sealed class EntryEditForm3 : DevExpress.XtraEditors.XtraForm
 
                         count = count + 1;
 
-                        BeepPlayer.StepProgress(dt.Rows.Count, count, 20, 20);
+                        BeepPlayer.ReportProgress(dt.Rows.Count, count, 20, 20);
                     }
                 }
             }
@@ -2002,16 +2002,16 @@ public sealed class EntryEditForm3 : DevExpress.XtraEditors.XtraForm
 
                 foreach (System.Data.DataRow dr in dt.Rows)
                 {
-                    entryId = BeepPlayer.ToString2(dr[StringTable.GetString2(-1716777419)]);
+                    entryId = BeepPlayer.ToText(dr[StringTable.GetString2(-1716777419)]);
 
-                    if (BeepPlayer.ToString2(dr[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1716734730)))
+                    if (BeepPlayer.ToText(dr[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1716734730)))
                     {
                         updateStep.BeginStatement(QueryBuilder2.QueryMode.Update, detailTableName);
-                        updateStep.AddValue(StringTable.GetString2(-1716777419), BeepPlayer.ToString2(dr[StringTable.GetString2(-1716777419)]));
+                        updateStep.AddValue(StringTable.GetString2(-1716777419), BeepPlayer.ToText(dr[StringTable.GetString2(-1716777419)]));
                         updateStep.AddValue(StringTable.GetString2(-1716777434), trandesc);
-                        updateStep.AddValue(StringTable.GetString2(-1717164493), BeepPlayer.ToString2(dr[StringTable.GetString2(-1717164493)]));
-                        updateStep.AddValue(StringTable.GetString2(-1716776633), BeepPlayer.ToString2(dr[StringTable.GetString2(-1716776633)]));
-                        updateStep.AddValue(StringTable.GetString2(-1716777607), BeepPlayer.ToString2(dr[StringTable.GetString2(-1716777607)]));
+                        updateStep.AddValue(StringTable.GetString2(-1717164493), BeepPlayer.ToText(dr[StringTable.GetString2(-1717164493)]));
+                        updateStep.AddValue(StringTable.GetString2(-1716776633), BeepPlayer.ToText(dr[StringTable.GetString2(-1716776633)]));
+                        updateStep.AddValue(StringTable.GetString2(-1716777607), BeepPlayer.ToText(dr[StringTable.GetString2(-1716777607)]));
                         updateStep.AddValue(StringTable.GetString2(-1717047304), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1717047304)]));
                         updateStep.AddValue(StringTable.GetString2(-1716985780), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716985780)]));
                         updateStep.AddValue(StringTable.GetString2(-1716985796), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716985796)]));
@@ -2026,8 +2026,8 @@ public sealed class EntryEditForm3 : DevExpress.XtraEditors.XtraForm
 
                         payment = BeepPlayer.ToDecimal2(oldRow[StringTable.GetString2(-1716985814)]);
                         discount = BeepPlayer.ToDecimal2(oldRow[StringTable.GetString2(-1716985796)]);
-                        docRef = BeepPlayer.ToString2(oldRow[StringTable.GetString2(-1717164493)]);
-                        owner = BeepPlayer.ToString2(oldRow[StringTable.GetString2(-1716776633)]);
+                        docRef = BeepPlayer.ToText(oldRow[StringTable.GetString2(-1717164493)]);
+                        owner = BeepPlayer.ToText(oldRow[StringTable.GetString2(-1716776633)]);
 
                         // Only the difference is posted to the document balance. For example, an
                         // old payment of 100 and a new one of 150 post +50, and a drop to 80 posts
@@ -2039,27 +2039,27 @@ public sealed class EntryEditForm3 : DevExpress.XtraEditors.XtraForm
 
                         payment = BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716985814)]);
                         discount = BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716985796)]);
-                        string reference = BeepPlayer.ToString2(dr[StringTable.GetString2(-1716722494)]);
+                        string reference = BeepPlayer.ToText(dr[StringTable.GetString2(-1716722494)]);
                         string remark = StringTable.GetString2(-1716985249) + docRef + StringTable.GetString2(-1716771662) + teDescription.Text;
 
                         lookupBinder.PostLedger(trandesc, tmpdate, reference, discount, payment, remark, System.Convert.ToString(teBranch.EditValue), LookupBinder.DefaultLedgerType, StringTable.GetString2(-1716767707), tranMode, ref updateStep, ref dttrancount);
                     }
-                    else if (BeepPlayer.ToString2(dr[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1716734726)))
+                    else if (BeepPlayer.ToText(dr[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1716734726)))
                     {
                         payment = BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716985814)]);
                         discount = BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716985796)]);
-                        docRef = BeepPlayer.ToString2(dr[StringTable.GetString2(-1717164493)]);
-                        owner = BeepPlayer.ToString2(dr[StringTable.GetString2(-1716776633)]);
-                        string newEntryId = trandesc + BeepPlayer.ToString2(dr[StringTable.GetString2(-1716777419)]);
+                        docRef = BeepPlayer.ToText(dr[StringTable.GetString2(-1717164493)]);
+                        owner = BeepPlayer.ToText(dr[StringTable.GetString2(-1716776633)]);
+                        string newEntryId = trandesc + BeepPlayer.ToText(dr[StringTable.GetString2(-1716777419)]);
 
                         if (payment > 0 || discount > 0)
                         {
                             updateStep.BeginStatement(QueryBuilder2.QueryMode.Insert, detailTableName);
                             updateStep.AddValue(StringTable.GetString2(-1716777419), newEntryId);
                             updateStep.AddValue(StringTable.GetString2(-1716777434), trandesc);
-                            updateStep.AddValue(StringTable.GetString2(-1717164493), BeepPlayer.ToString2(dr[StringTable.GetString2(-1717164493)]));
-                            updateStep.AddValue(StringTable.GetString2(-1716776633), BeepPlayer.ToString2(dr[StringTable.GetString2(-1716776633)]));
-                            updateStep.AddValue(StringTable.GetString2(-1716777607), BeepPlayer.ToString2(dr[StringTable.GetString2(-1716777607)]));
+                            updateStep.AddValue(StringTable.GetString2(-1717164493), BeepPlayer.ToText(dr[StringTable.GetString2(-1717164493)]));
+                            updateStep.AddValue(StringTable.GetString2(-1716776633), BeepPlayer.ToText(dr[StringTable.GetString2(-1716776633)]));
+                            updateStep.AddValue(StringTable.GetString2(-1716777607), BeepPlayer.ToText(dr[StringTable.GetString2(-1716777607)]));
                             updateStep.AddValue(StringTable.GetString2(-1717047304), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1717047304)]));
                             updateStep.AddValue(StringTable.GetString2(-1716985780), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716985780)]));
                             updateStep.AddValue(StringTable.GetString2(-1716985796), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716985796)]));
@@ -2070,7 +2070,7 @@ public sealed class EntryEditForm3 : DevExpress.XtraEditors.XtraForm
 
                             transactionRepository.BuildInsertCommand(docRef, owner, discount, payment, ref updateStep);
 
-                            string reference = BeepPlayer.ToString2(dr[StringTable.GetString2(-1716722494)]);
+                            string reference = BeepPlayer.ToText(dr[StringTable.GetString2(-1716722494)]);
                             string remark = StringTable.GetString2(-1716985249) + docRef + StringTable.GetString2(-1716771662) + teDescription.Text;
 
                             lookupBinder.PostLedger(trandesc, tmpdate, reference, discount, payment, remark, System.Convert.ToString(teBranch.EditValue), LookupBinder.DefaultLedgerType, StringTable.GetString2(-1716767707), tranMode, ref updateStep, ref dttrancount);
@@ -2080,7 +2080,7 @@ public sealed class EntryEditForm3 : DevExpress.XtraEditors.XtraForm
                     {
                         payment = BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716985814)]);
                         discount = BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716985796)]);
-                        docRef = BeepPlayer.ToString2(dr[StringTable.GetString2(-1717164493)]);
+                        docRef = BeepPlayer.ToText(dr[StringTable.GetString2(-1717164493)]);
                         if (currentDocNo.Equals(trandesc) == false)
                         {
                             updateStep.BeginStatement(QueryBuilder2.QueryMode.Update, detailTableName);
@@ -2088,14 +2088,14 @@ public sealed class EntryEditForm3 : DevExpress.XtraEditors.XtraForm
                             updateStep.AddCondition(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), entryId, string.Empty);
                             updateStep.AddToBatch();
                         }
-                        string reference = BeepPlayer.ToString2(dr[StringTable.GetString2(-1716722494)]);
+                        string reference = BeepPlayer.ToText(dr[StringTable.GetString2(-1716722494)]);
                         string remark = StringTable.GetString2(-1716985249) + docRef + StringTable.GetString2(-1716771662) + teDescription.Text;
 
                         lookupBinder.PostLedger(trandesc, tmpdate, reference, discount, payment, remark, System.Convert.ToString(teBranch.EditValue), LookupBinder.DefaultLedgerType, StringTable.GetString2(-1716767707), tranMode, ref updateStep, ref dttrancount);
                     }
 
                     count++;
-                    BeepPlayer.StepProgress(dt.Rows.Count, count, 20, 80);
+                    BeepPlayer.ReportProgress(dt.Rows.Count, count, 20, 80);
                 }
             }
 
@@ -2186,15 +2186,15 @@ public sealed class EntryEditForm3 : DevExpress.XtraEditors.XtraForm
         foreach (DataRow dr1 in rows.Rows)
         {
             // Each matching row gets its own ledger line for its amount, with no discount.
-            string docRef = BeepPlayer.ToString2(dr1[StringTable.GetString2(-1716985202)]);
-            string reference = BeepPlayer.ToString2(dr1[StringTable.GetString2(-1716722494)]);
-            string rowMode = BeepPlayer.ToString2(dr1[StringTable.GetString2(-1716984757)]);
+            string docRef = BeepPlayer.ToText(dr1[StringTable.GetString2(-1716985202)]);
+            string reference = BeepPlayer.ToText(dr1[StringTable.GetString2(-1716722494)]);
+            string rowMode = BeepPlayer.ToText(dr1[StringTable.GetString2(-1716984757)]);
             decimal amount = BeepPlayer.ToDecimal2(dr1[StringTable.GetString2(-1717011142)]);
-            account = BeepPlayer.ToString2(dr1[StringTable.GetString2(-1716984798)]);
-            mode = BeepPlayer.ToString2(dr1[StringTable.GetString2(-1717049238)]);
+            account = BeepPlayer.ToText(dr1[StringTable.GetString2(-1716984798)]);
+            mode = BeepPlayer.ToText(dr1[StringTable.GetString2(-1717049238)]);
             accountAmount = BeepPlayer.ToDecimal2(dr1[StringTable.GetString2(-1716984828)]);
-            branch = BeepPlayer.ToString2(dr1[StringTable.GetString2(-1716708561)]);
-            clearDate = BeepPlayer.ToDateTime2(dr1[StringTable.GetString2(-1717047604)], teTransactionDate.DateTime);
+            branch = BeepPlayer.ToText(dr1[StringTable.GetString2(-1716708561)]);
+            clearDate = BeepPlayer.ToDateOr(dr1[StringTable.GetString2(-1717047604)], teTransactionDate.DateTime);
 
             string remark = StringTable.GetString2(-1716985249) + docRef + StringTable.GetString2(-1716771662) + description;
 
@@ -2228,23 +2228,23 @@ public sealed class EntryEditForm3 : DevExpress.XtraEditors.XtraForm
         if (table != null && table.Rows.Count > 0)
         {
             DataRow row = table.Rows[0];
-            teTransactionNo.EditValue = BeepPlayer.ToString2(row[StringTable.GetString2(-1716777434)]);
-            teBranch.EditValue = BeepPlayer.ToString2(row[StringTable.GetString2(-1716760337)]);
+            teTransactionNo.EditValue = BeepPlayer.ToText(row[StringTable.GetString2(-1716777434)]);
+            teBranch.EditValue = BeepPlayer.ToText(row[StringTable.GetString2(-1716760337)]);
             teTransactionDate.EditValue = BeepPlayer.ToDateValue(row[StringTable.GetString2(-1716756087)]);
-            lueCustomer.EditValue = BeepPlayer.ToString2(row[StringTable.GetString2(-1716760423)]);
-            teCurrency.EditValue = BeepPlayer.ToString2(row[StringTable.GetString2(-1716777607)]);
+            lueCustomer.EditValue = BeepPlayer.ToText(row[StringTable.GetString2(-1716760423)]);
+            teCurrency.EditValue = BeepPlayer.ToText(row[StringTable.GetString2(-1716777607)]);
             teExchangeRate.EditValue = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760370)]);
             teTotalSum.EditValue = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717047555)]);
             // originalAmount is the stored total. The credit-limit delta and the cheque amount
             // check compare against it.
             originalAmount = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717047555)]);
-            cbxTranMode.EditValue = DataValidationHelpers.MapDisplayToCodeHashed(BeepPlayer.ToString2(row[StringTable.GetString2(-1717047588)]));
-            teChequeNo.EditValue = BeepPlayer.ToString2(row[StringTable.GetString2(-1716689427)]);
-            teDescription.EditValue = BeepPlayer.ToString2(row[StringTable.GetString2(-1716756119)]);
-            ceHasSign.Checked = BeepPlayer.ToBoolean2(row[StringTable.GetString2(-1716983825)]);
-            lueAccount.EditValue = BeepPlayer.ToString2(row[StringTable.GetString2(-1716984798)]);
+            cbxTranMode.EditValue = DataValidationHelpers.MapDisplayToCodeHashed(BeepPlayer.ToText(row[StringTable.GetString2(-1717047588)]));
+            teChequeNo.EditValue = BeepPlayer.ToText(row[StringTable.GetString2(-1716689427)]);
+            teDescription.EditValue = BeepPlayer.ToText(row[StringTable.GetString2(-1716756119)]);
+            ceHasSign.Checked = BeepPlayer.ToBool(row[StringTable.GetString2(-1716983825)]);
+            lueAccount.EditValue = BeepPlayer.ToText(row[StringTable.GetString2(-1716984798)]);
             teExchangeRate.EditValue = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760370)]);
-            classCode = BeepPlayer.ToString2(row[StringTable.GetString2(-1716984814)]);
+            classCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716984814)]);
             currentDocNo = docNo;
             LoadDetails(docNo, false);
             // This must come after LoadDetails. LoadDetails calls RecalculateTotals, and that
@@ -2281,7 +2281,7 @@ public sealed class EntryEditForm3 : DevExpress.XtraEditors.XtraForm
             {
                 DataRow source = table.Rows[i];
                 System.Data.DataRow row = detailTable.NewRow();
-                row[StringTable.GetString2(-1716777419)] = BeepPlayer.ToString2(source[StringTable.GetString2(-1716777419)]);
+                row[StringTable.GetString2(-1716777419)] = BeepPlayer.ToText(source[StringTable.GetString2(-1716777419)]);
                 // The state written here decides which branch of SaveEntry handles the row on the
                 // next edit.
                 if (asEdited.Equals(true))
@@ -2292,12 +2292,12 @@ public sealed class EntryEditForm3 : DevExpress.XtraEditors.XtraForm
                 {
                     row[StringTable.GetString2(-1716737392)] = StringTable.GetString2(-1716734090);
                 }
-                row[StringTable.GetString2(-1717164493)] = BeepPlayer.ToString2(source[StringTable.GetString2(-1717164493)]);
+                row[StringTable.GetString2(-1717164493)] = BeepPlayer.ToText(source[StringTable.GetString2(-1717164493)]);
                 row[StringTable.GetString2(-1716756087)] = BeepPlayer.ToDateValue(source[StringTable.GetString2(-1716756087)]);
                 row[StringTable.GetString2(-1717059605)] = BeepPlayer.ToDateValue(source[StringTable.GetString2(-1717059605)]);
-                row[StringTable.GetString2(-1716776633)] = BeepPlayer.ToString2(source[StringTable.GetString2(-1716776633)]);
-                row[StringTable.GetString2(-1716777607)] = BeepPlayer.ToString2(source[StringTable.GetString2(-1716777607)]);
-                row[StringTable.GetString2(-1716722494)] = BeepPlayer.ToString2(source[StringTable.GetString2(-1716722494)]);
+                row[StringTable.GetString2(-1716776633)] = BeepPlayer.ToText(source[StringTable.GetString2(-1716776633)]);
+                row[StringTable.GetString2(-1716777607)] = BeepPlayer.ToText(source[StringTable.GetString2(-1716777607)]);
+                row[StringTable.GetString2(-1716722494)] = BeepPlayer.ToText(source[StringTable.GetString2(-1716722494)]);
                 row[StringTable.GetString2(-1717047304)] = BeepPlayer.ToDecimal2(source[StringTable.GetString2(-1717047304)]);
                 row[StringTable.GetString2(-1716985780)] = BeepPlayer.ToDecimal2(source[StringTable.GetString2(-1716985780)]);
                 row[StringTable.GetString2(-1716985796)] = BeepPlayer.ToDecimal2(source[StringTable.GetString2(-1716985796)]);
@@ -2354,7 +2354,7 @@ public sealed class EntryEditForm3 : DevExpress.XtraEditors.XtraForm
             {
                 rowCounter++;
                 DataRow source = table.Rows[i];
-                string docRef = BeepPlayer.ToString2(source[StringTable.GetString2(-1716777434)]);
+                string docRef = BeepPlayer.ToText(source[StringTable.GetString2(-1716777434)]);
                 // rowCounter grows with every row, so two open items of the same document still
                 // get distinct ids.
                 string entryId = StringTable.GetString2(-1716780676) + teBranch.Text + docRef + StringTable.GetString2(-1716780676) + rowCounter.ToString();
@@ -2371,11 +2371,11 @@ public sealed class EntryEditForm3 : DevExpress.XtraEditors.XtraForm
                 row[StringTable.GetString2(-1716777419)] = entryId;
                 row[StringTable.GetString2(-1716737392)] = StringTable.GetString2(-1716734090);
                 row[StringTable.GetString2(-1717164493)] = docRef;
-                row[StringTable.GetString2(-1716776633)] = BeepPlayer.ToString2(source[StringTable.GetString2(-1716776633)]);
+                row[StringTable.GetString2(-1716776633)] = BeepPlayer.ToText(source[StringTable.GetString2(-1716776633)]);
                 row[StringTable.GetString2(-1716756087)] = BeepPlayer.ToDateValue(source[StringTable.GetString2(-1716756087)]);
                 row[StringTable.GetString2(-1717059605)] = BeepPlayer.ToDateValue(source[StringTable.GetString2(-1717059605)]);
-                row[StringTable.GetString2(-1716777607)] = BeepPlayer.ToString2(source[StringTable.GetString2(-1716777607)]);
-                row[StringTable.GetString2(-1716722494)] = BeepPlayer.ToString2(source[StringTable.GetString2(-1716722494)]);
+                row[StringTable.GetString2(-1716777607)] = BeepPlayer.ToText(source[StringTable.GetString2(-1716777607)]);
+                row[StringTable.GetString2(-1716722494)] = BeepPlayer.ToText(source[StringTable.GetString2(-1716722494)]);
                 row[StringTable.GetString2(-1717047304)] = rate;
                 row[StringTable.GetString2(-1716985780)] = balance;
                 row[StringTable.GetString2(-1716985796)] = 0;
@@ -2645,8 +2645,8 @@ public sealed class EntryEditForm3 : DevExpress.XtraEditors.XtraForm
         {
             payment = BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716985814)]);
             discount = BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716985796)]);
-            docRef = BeepPlayer.ToString2(dr[StringTable.GetString2(-1717164493)]);
-            owner = BeepPlayer.ToString2(dr[StringTable.GetString2(-1716776633)]);
+            docRef = BeepPlayer.ToText(dr[StringTable.GetString2(-1717164493)]);
+            owner = BeepPlayer.ToText(dr[StringTable.GetString2(-1716776633)]);
 
             transactionRepository.BuildInsertCommand(docRef, owner, discount * decimal.MinusOne, payment * decimal.MinusOne, ref objstep);
         }

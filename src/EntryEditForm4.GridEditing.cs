@@ -129,7 +129,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 
             // Taken from the current items table before the increment below. A new line therefore
             // gets the next number after it.
-            lineNumber = BeepPlayer.aoyj(ItemsTable);
+            lineNumber = BeepPlayer.GetRowCount(ItemsTable);
             quantity = 1;
 
             // Quantity defaults to 1. The row's existing line number defaults to -1. If either
@@ -539,7 +539,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 
         // Reached only when the close goes ahead.
         LogService.aflb(currency, logSource, false, string.Empty, string.Empty);
-        BeepPlayer.aioz(DataValidationHelpers.EmptyString);
+        BeepPlayer.SetStatusText(DataValidationHelpers.EmptyString);
     }
 
     private void SelectSourceItem(object sender, EventArgs e)
@@ -581,7 +581,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 
     private void OpenDocument(object sender, EventArgs e)
     {
-        BeepPlayer.aioz(DataValidationHelpers.StringText49);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText49);
     }
 
     private void RecalculateAll(object sender, EventArgs e)

@@ -46,32 +46,32 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 
 	private void ShowPageDsb(object sender, EventArgs e)
 	{
-		BeepPlayer.aioz(DataValidationHelpers.StringText21);
+		BeepPlayer.SetStatusText(DataValidationHelpers.StringText21);
 	}
 
 	private void ShowPageDsc(object sender, EventArgs e)
 	{
-		BeepPlayer.aioz(DataValidationHelpers.StringText22);
+		BeepPlayer.SetStatusText(DataValidationHelpers.StringText22);
 	}
 
 	private void ShowPageDsd(object sender, EventArgs e)
 	{
-		BeepPlayer.aioz(DataValidationHelpers.StringText23);
+		BeepPlayer.SetStatusText(DataValidationHelpers.StringText23);
 	}
 
 	private void ShowPageDte(object sender, EventArgs e)
 	{
-		BeepPlayer.aioz(DataValidationHelpers.StringText50);
+		BeepPlayer.SetStatusText(DataValidationHelpers.StringText50);
 	}
 
 	private void ShowPageDsf(object sender, EventArgs e)
 	{
-		BeepPlayer.aioz(DataValidationHelpers.StringText25);
+		BeepPlayer.SetStatusText(DataValidationHelpers.StringText25);
 	}
 
 	private void ShowPageDsg(object sender, EventArgs e)
 	{
-		BeepPlayer.aioz(DataValidationHelpers.StringText26);
+		BeepPlayer.SetStatusText(DataValidationHelpers.StringText26);
 	}
 
 	/// <summary>
@@ -80,7 +80,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 	/// </summary>
 	private void ShowPageDshAndDisablePreview(object sender, EventArgs e)
 	{
-		BeepPlayer.aioz(DataValidationHelpers.StringText27);
+		BeepPlayer.SetStatusText(DataValidationHelpers.StringText27);
 		base.KeyPreview = false;
 	}
 
@@ -91,38 +91,38 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 
 	private void ShowPageDsi(object sender, EventArgs e)
 	{
-		BeepPlayer.aioz(DataValidationHelpers.StringText28);
+		BeepPlayer.SetStatusText(DataValidationHelpers.StringText28);
 	}
 
 	private void ShowPageDsj(object sender, EventArgs e)
 	{
-		BeepPlayer.aioz(DataValidationHelpers.StringText29);
+		BeepPlayer.SetStatusText(DataValidationHelpers.StringText29);
 	}
 
 	private void ShowPageDsk(object sender, EventArgs e)
 	{
-		BeepPlayer.aioz(DataValidationHelpers.StringText30);
+		BeepPlayer.SetStatusText(DataValidationHelpers.StringText30);
 	}
 
 	private void ShowPageDsnWithoutPreview(object sender, EventArgs e)
 	{
 		base.KeyPreview = false;
-		BeepPlayer.aioz(DataValidationHelpers.StringText33);
+		BeepPlayer.SetStatusText(DataValidationHelpers.StringText33);
 	}
 
 	private void ShowPageDsv(object sender, EventArgs e)
 	{
-		BeepPlayer.aioz(DataValidationHelpers.StringText41);
+		BeepPlayer.SetStatusText(DataValidationHelpers.StringText41);
 	}
 
 	private void ShowPageDsw(object sender, EventArgs e)
 	{
-		BeepPlayer.aioz(DataValidationHelpers.StringText42);
+		BeepPlayer.SetStatusText(DataValidationHelpers.StringText42);
 	}
 
 	private void ShowPageDsx(object sender, EventArgs e)
 	{
-		BeepPlayer.aioz(DataValidationHelpers.StringText43);
+		BeepPlayer.SetStatusText(DataValidationHelpers.StringText43);
 	}
 
 	/// <summary>
@@ -130,103 +130,103 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 	/// </summary>
 	private void ShowPageDsyAndApplyValue(object sender, EventArgs e)
 	{
-		BeepPlayer.aioz(DataValidationHelpers.StringText44);
+		BeepPlayer.SetStatusText(DataValidationHelpers.StringText44);
 		this.ApplyReferenceValue(sender, e);
 	}
 
 	private void ShowPageDta(object sender, EventArgs e)
 	{
-		BeepPlayer.aioz(DataValidationHelpers.StringText46);
+		BeepPlayer.SetStatusText(DataValidationHelpers.StringText46);
 	}
 
 	private void ShowPageDtd(object sender, EventArgs e)
 	{
-		BeepPlayer.aioz(DataValidationHelpers.StringText49);
+		BeepPlayer.SetStatusText(DataValidationHelpers.StringText49);
 	}
 
 	private void ShowPageDsz(object sender, EventArgs e)
 	{
-		BeepPlayer.aioz(DataValidationHelpers.StringText45);
+		BeepPlayer.SetStatusText(DataValidationHelpers.StringText45);
 	}
 
 	private void ShowOverviewPage(object sender, EventArgs e)
 	{
-		BeepPlayer.aioz(DataValidationHelpers.StringText51);
+		BeepPlayer.SetStatusText(DataValidationHelpers.StringText51);
 	}
 
 	private void ShowSummaryPage(object sender, EventArgs e)
 	{
-		BeepPlayer.aioz(DataValidationHelpers.StringText51);
+		BeepPlayer.SetStatusText(DataValidationHelpers.StringText51);
 	}
 
 	private void ShowDetailPage(object sender, EventArgs e)
 	{
-		BeepPlayer.aioz(DataValidationHelpers.StringText51);
+		BeepPlayer.SetStatusText(DataValidationHelpers.StringText51);
 	}
 
 	private void ShowHistoryPage(object sender, EventArgs e)
 	{
-		BeepPlayer.aioz(DataValidationHelpers.StringText51);
+		BeepPlayer.SetStatusText(DataValidationHelpers.StringText51);
 	}
 
 	private void ShowReportPage(object sender, EventArgs e)
 	{
-		BeepPlayer.aioz(DataValidationHelpers.StringText51);
+		BeepPlayer.SetStatusText(DataValidationHelpers.StringText51);
 	}
 
 	private void ClearPageOne(object sender, EventArgs e)
 	{
-		BeepPlayer.aioz(string.Empty);
+		BeepPlayer.SetStatusText(string.Empty);
 	}
 
 	private void ClearPageTwo(object sender, EventArgs e)
 	{
-		BeepPlayer.aioz(string.Empty);
+		BeepPlayer.SetStatusText(string.Empty);
 	}
 
 	private void ClearPageThree(object sender, EventArgs e)
 	{
-		BeepPlayer.aioz(string.Empty);
+		BeepPlayer.SetStatusText(string.Empty);
 	}
 
 	private void ClearPageFour(object sender, EventArgs e)
 	{
-		BeepPlayer.aioz(string.Empty);
+		BeepPlayer.SetStatusText(string.Empty);
 	}
 
 	private void ClearPageFive(object sender, EventArgs e)
 	{
-		BeepPlayer.aioz(string.Empty);
+		BeepPlayer.SetStatusText(string.Empty);
 	}
 
 	private void ShowPageDsvAlternate(object sender, EventArgs e)
 	{
-		BeepPlayer.aioz(DataValidationHelpers.StringText41);
+		BeepPlayer.SetStatusText(DataValidationHelpers.StringText41);
 	}
 
 	private void ShowPageDtaAlternate(object sender, EventArgs e)
 	{
-		BeepPlayer.aioz(DataValidationHelpers.StringText46);
+		BeepPlayer.SetStatusText(DataValidationHelpers.StringText46);
 	}
 
 	private void ShowPageDtb(object sender, EventArgs e)
 	{
-		BeepPlayer.aioz(DataValidationHelpers.StringText47);
+		BeepPlayer.SetStatusText(DataValidationHelpers.StringText47);
 	}
 
 	private void ShowPageDtc(object sender, EventArgs e)
 	{
-		BeepPlayer.aioz(DataValidationHelpers.StringText48);
+		BeepPlayer.SetStatusText(DataValidationHelpers.StringText48);
 	}
 
 	private void ShowPageDtdAlternate(object sender, EventArgs e)
 	{
-		BeepPlayer.aioz(DataValidationHelpers.StringText49);
+		BeepPlayer.SetStatusText(DataValidationHelpers.StringText49);
 	}
 
 	private void ShowPageDtdSecondary(object sender, EventArgs e)
 	{
-		BeepPlayer.aioz(DataValidationHelpers.StringText49);
+		BeepPlayer.SetStatusText(DataValidationHelpers.StringText49);
 	}
 
 	/// <summary>
@@ -622,7 +622,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 	/// </summary>
 	private void AddLineItem(string itemKey, string itemId)
 	{
-		if (BeepPlayer.aioy(this.ItemsTable, StringTable.GetString2(-1717148736), itemId) > -1)
+		if (BeepPlayer.FindRowIndex(this.ItemsTable, StringTable.GetString2(-1717148736), itemId) > -1)
 		{
 			MessageBox.Show(StringTable.GetString2(-1717050204), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 			return;
@@ -639,36 +639,36 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 			// itemCount is raised before it is used so every key built in this session gets a
 			// different suffix, even when two are built within the same clock tick.
 			this.itemCount++;
-			int lineNumber = BeepPlayer.aoyj(this.ItemsTable) + 1;
+			int lineNumber = BeepPlayer.GetRowCount(this.ItemsTable) + 1;
 			string separator = StringTable.GetString2(-1716780676);
 			// The line key joins the currency text, the current tick count and the counter with
 			// the separator, for example sep+code+sep+638000000000000000+sep+3.
 			string lineKey = separator + this.CurrencyEdit.Text + separator + DateTime.Now.Ticks.ToString() + separator + this.itemCount.ToString();
 			// Only the first returned row is used; an empty result table throws here.
 			DataRow source = result.Rows[0];
-			string unit = BeepPlayer.aoys(source[StringTable.GetString2(-1716776633)]);
+			string unit = BeepPlayer.ToText(source[StringTable.GetString2(-1716776633)]);
 			DataRow row = this.ItemsTable.NewRow();
 			row[StringTable.GetString2(-1716777419)] = lineKey;
 			row[StringTable.GetString2(-1716737392)] = StringTable.GetString2(-1716734726);
-			row[StringTable.GetString2(-1716606064)] = BeepPlayer.aoys(source[StringTable.GetString2(-1716606064)]);
+			row[StringTable.GetString2(-1716606064)] = BeepPlayer.ToText(source[StringTable.GetString2(-1716606064)]);
 			row[StringTable.GetString2(-1716776633)] = unit;
 			row[StringTable.GetString2(-1716760493)] = lineNumber;
-			row[StringTable.GetString2(-1716729436)] = BeepPlayer.aoys(source[StringTable.GetString2(-1716729436)]);
-			row[StringTable.GetString2(-1716748054)] = BeepPlayer.aoys(source[StringTable.GetString2(-1716748054)]);
-			row[StringTable.GetString2(-1716757834)] = BeepPlayer.aoys(source[StringTable.GetString2(-1716757834)]);
-			row[StringTable.GetString2(-1716729461)] = BeepPlayer.aoys(source[StringTable.GetString2(-1716729461)]);
+			row[StringTable.GetString2(-1716729436)] = BeepPlayer.ToText(source[StringTable.GetString2(-1716729436)]);
+			row[StringTable.GetString2(-1716748054)] = BeepPlayer.ToText(source[StringTable.GetString2(-1716748054)]);
+			row[StringTable.GetString2(-1716757834)] = BeepPlayer.ToText(source[StringTable.GetString2(-1716757834)]);
+			row[StringTable.GetString2(-1716729461)] = BeepPlayer.ToText(source[StringTable.GetString2(-1716729461)]);
 			// New lines start at quantity 1, and the net amount is computed for that same quantity
 			// of one with zeroed extra terms.
 			row[StringTable.GetString2(-1716760397)] = 1;
-			row[StringTable.GetString2(-1716729448)] = BeepPlayer.aoys(source[StringTable.GetString2(-1716729448)]);
+			row[StringTable.GetString2(-1716729448)] = BeepPlayer.ToText(source[StringTable.GetString2(-1716729448)]);
 			row[StringTable.GetString2(-1716729579)] = BeepPlayer.ToDecimal2(source[StringTable.GetString2(-1716729579)]);
 			row[StringTable.GetString2(-1716684197)] = BeepPlayer.ToDecimal2(source[StringTable.GetString2(-1716684197)]);
 			row[StringTable.GetString2(-1716738430)] = DataValidationHelpers.CalculateNetAmount(decimal.One, BeepPlayer.ToDecimal2(source[StringTable.GetString2(-1716729579)]), BeepPlayer.ToDecimal2(source[StringTable.GetString2(-1716684197)]), decimal.Zero, decimal.Zero, decimal.Zero);
 			row[StringTable.GetString2(-1716697616)] = BeepPlayer.ToDecimal2(source[StringTable.GetString2(-1716697616)]);
-			row[StringTable.GetString2(-1717063451)] = BeepPlayer.aoys(source[StringTable.GetString2(-1717063451)]);
+			row[StringTable.GetString2(-1717063451)] = BeepPlayer.ToText(source[StringTable.GetString2(-1717063451)]);
 			// The id column is filled from a different source column than the one it is named
 			// after; the duplicate check above searches this id column.
-			row[StringTable.GetString2(-1717148736)] = BeepPlayer.aoys(source[StringTable.GetString2(-1716732746)]);
+			row[StringTable.GetString2(-1717148736)] = BeepPlayer.ToText(source[StringTable.GetString2(-1716732746)]);
 			this.ItemsTable.Rows.Add(row);
 		}
 		this.RecalculateTotals();

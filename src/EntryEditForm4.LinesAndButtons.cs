@@ -26,8 +26,8 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
         foreach (DataRow row in lineData.Rows)
         {
             row.BeginEdit();
-            masp = BeepPlayer.aoys(row[StringTable.GetString2(-1716729436)]);
-            madv = BeepPlayer.aoys(row[StringTable.GetString2(-1716729448)]);
+            masp = BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]);
+            madv = BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]);
 
             sotien = priceCalculator.GetBasePrice(masp, madv, TypeCombo.Text, Convert.ToDecimal(TaxRateEdit.EditValue));
             // The amount is rounded before it is stored and before it feeds the net calculation
@@ -40,7 +40,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
             // freshly rounded value.
             row[StringTable.GetString2(-1716738430)] = Math.Round((sotien - (BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716684197)]) / 100) * sotien) * BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]), Settings2.DecimalPlaces);
             // Every recalculated row that is not newly added is marked with the edit status.
-            if (!BeepPlayer.aoys(row[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1716734726)))//Chua luu
+            if (!BeepPlayer.ToText(row[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1716734726)))//Chua luu
             {
                 row[StringTable.GetString2(-1716737392)] = StringTable.GetString2(-1716734730); //Sua chua luu
             }
@@ -79,9 +79,9 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
         foreach (DataRow row in lineData.Rows)
         {
             row.BeginEdit();
-            masp = BeepPlayer.aoys(row[StringTable.GetString2(-1716729436)]);
-            string tax = BeepPlayer.aoys(row[StringTable.GetString2(-1717148736)]);
-            giaclecktype = BeepPlayer.aoys(row[StringTable.GetString2(-1716554711)]);
+            masp = BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]);
+            string tax = BeepPlayer.ToText(row[StringTable.GetString2(-1717148736)]);
+            giaclecktype = BeepPlayer.ToText(row[StringTable.GetString2(-1716554711)]);
 
             if (actionCombo.Text.Equals(StringTable.GetString2(-1716946377)))//Tinh theo FOB
             {
@@ -137,7 +137,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 
             // Rows already carrying the saved status keep it. Every other row is moved to the edit
             // status, so in this pass only unsaved rows change status.
-            if (!BeepPlayer.aoys( row[ StringTable.GetString2( -1716737392)]).Equals( StringTable.GetString2( -1716734726)))//Chua luu
+            if (!BeepPlayer.ToText( row[ StringTable.GetString2( -1716737392)]).Equals( StringTable.GetString2( -1716734726)))//Chua luu
             {
                 row[StringTable.GetString2(-1716737392)] = StringTable.GetString2(-1716734730);// Dang sua
             }
@@ -160,7 +160,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
         string ykq = string.Empty;
         nksh = currency;
         string ysq = codeEdit.Text.Trim();
-        BeepPlayer.aoye(0);
+        BeepPlayer.SetProgress(0);
 
         // When asked to, the user confirms before saving. The prompt text is chosen by mode, and
         // answering No leaves everything unchanged.
@@ -182,11 +182,11 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
         // form returns to navigation.
         if (currentMode == BeepPlayer.EditMode.  Them )
         {
-            BeepPlayer.aoye(50);
+            BeepPlayer.SetProgress(50);
             if (codeEdit.Text.Trim().ToUpper() != StringTable.GetString2( -1716760269)) SessionState.SaveValue(ysq);
             currentMode = BeepPlayer.EditMode.  Nav ;
             ApplyModeButtons();
-            BeepPlayer.aoye(100);
+            BeepPlayer.SetProgress(100);
         }
         else if (currentMode == BeepPlayer.EditMode.  Sua || currentMode == BeepPlayer.EditMode.  Xoa )
         {
@@ -199,7 +199,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
             ResourceText.aduq(nksh, ref lq);
 
             SyncBalancesWithoutAllocation(ref lq, nksh);
-            BeepPlayer.aoye(30);
+            BeepPlayer.SetProgress(30);
             if (Settings2.aiok  == Settings2.ConfigMode.  Kho  )
             {
                 AppendPostingLines(nksh, ref lq);
@@ -208,7 +208,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
             priceCalculator.RemoveEntries(nksh, currentUser, ref lq);
             priceCalculator.RemoveLink(nksh, currentUser, StringTable.GetString2(-1716767659), ref lq);
             AppendDetailRows(nksh, ref lq);
-            BeepPlayer.aoye(60);
+            BeepPlayer.SetProgress(60);
 
             // The key row and the log row are each queued with the same field and record code,
             // after the posting statements.
@@ -216,7 +216,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
             lq.AddCondition(StringTable.GetString2(-1716777434), StringTable.GetString2( -1716768230), nksh, string.Empty);
             lq.AddToBatch();
 
-            BeepPlayer.aoye(80);
+            BeepPlayer.SetProgress(80);
             lq.BeginStatement(QueryBuilder2.QueryMode.  Kh , logSource);
             lq.AddCondition(StringTable.GetString2( -1716777434), StringTable.GetString2(-1716768230), nksh, string.Empty);
             lq.AddToBatch();
@@ -227,12 +227,12 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
             if (sqp == 0)
             {
                 // The audit entry is skipped while the form is closing.
-                if(isClosing == false) EmptyMarker.wys(EmptyMarker.AuditAction.  Oa , string.Empty, StringTable.GetString2(-1717069813), string.Empty, nksh, EmptyMarker.AuditSeverity.  E , Bootstrapper.CurrentUser , Settings2.Remarks , BeepPlayer.aioy(), Settings2.ActiveScope , DateTime.Now , AppInfo.abnh , Application.ProductVersion , Reference );
+                if(isClosing == false) EmptyMarker.wys(EmptyMarker.AuditAction.  Oa , string.Empty, StringTable.GetString2(-1717069813), string.Empty, nksh, EmptyMarker.AuditSeverity.  E , Bootstrapper.CurrentUser , Settings2.Remarks , BeepPlayer.GetMachineName(), Settings2.ActiveScope , DateTime.Now , AppInfo.abnh , Application.ProductVersion , Reference );
                 CloseOpenEditors();
                 if (codeEdit.Text.Trim().ToUpper() != StringTable.GetString2( -1716760269)) SessionState.SaveValue(ysq);
                 currentMode = BeepPlayer.EditMode.  Nav ;
                 ApplyModeButtons();
-                BeepPlayer.aoye(100);
+                BeepPlayer.SetProgress(100);
             }
             else
             {
@@ -260,13 +260,13 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
             // made per line, in shop mode one, and in any other mode nothing is queued.
             if ( Settings2.aiok == Settings2.ConfigMode.  Kho )
             {                    
-                BeepPlayer.aoys(pxi[StringTable.GetString2(-1716732746)]);
-                priceCalculator.RemovePosting(BeepPlayer.aoys(pxi[StringTable.GetString2(-1716732746)]), yzc, BeepPlayer.aoys(pxi[StringTable.GetString2(-1716729135)]), ref by);
-                priceCalculator.QueueStockMovement(BeepPlayer.aoys( pxi[ StringTable.GetString2(-1716729135) ]), branch, BeepPlayer.aoys(pxi[StringTable.GetString2(-1716729196)]), BeepPlayer.ToDecimal2( pxi[ StringTable.GetString2(-1716778572)]), BeepPlayer.ToDecimal2(pxi[StringTable.GetString2(-1717022916)]), BeepPlayer.aoys(pxi[StringTable.GetString2(-1716776633)]), false, ref by);
+                BeepPlayer.ToText(pxi[StringTable.GetString2(-1716732746)]);
+                priceCalculator.RemovePosting(BeepPlayer.ToText(pxi[StringTable.GetString2(-1716732746)]), yzc, BeepPlayer.ToText(pxi[StringTable.GetString2(-1716729135)]), ref by);
+                priceCalculator.QueueStockMovement(BeepPlayer.ToText( pxi[ StringTable.GetString2(-1716729135) ]), branch, BeepPlayer.ToText(pxi[StringTable.GetString2(-1716729196)]), BeepPlayer.ToDecimal2( pxi[ StringTable.GetString2(-1716778572)]), BeepPlayer.ToDecimal2(pxi[StringTable.GetString2(-1717022916)]), BeepPlayer.ToText(pxi[StringTable.GetString2(-1716776633)]), false, ref by);
             }
             else if( Settings2 .aiok == Settings2.ConfigMode.  Shop )
             {
-                priceCalculator.QueueWarehouseStock(BeepPlayer.aoys(pxi[StringTable.GetString2(-1716732746)]), BeepPlayer.aoys(pxi[StringTable.GetString2(-1716773040)]), BeepPlayer.aoys(pxi[StringTable.GetString2(-1717071077)]), BeepPlayer.aoys(pxi[StringTable.GetString2(-1716840845)]), BeepPlayer.aoys(pxi[StringTable.GetString2(-1716729135)]), BeepPlayer.ToDecimal2(pxi[StringTable.GetString2(-1716778572)]), BeepPlayer.aoys(pxi[StringTable.GetString2(-1716729196)]), ref by);
+                priceCalculator.QueueWarehouseStock(BeepPlayer.ToText(pxi[StringTable.GetString2(-1716732746)]), BeepPlayer.ToText(pxi[StringTable.GetString2(-1716773040)]), BeepPlayer.ToText(pxi[StringTable.GetString2(-1717071077)]), BeepPlayer.ToText(pxi[StringTable.GetString2(-1716840845)]), BeepPlayer.ToText(pxi[StringTable.GetString2(-1716729135)]), BeepPlayer.ToDecimal2(pxi[StringTable.GetString2(-1716778572)]), BeepPlayer.ToText(pxi[StringTable.GetString2(-1716729196)]), ref by);
             }
         }
         xx = null;
@@ -274,10 +274,10 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 
     private void OnReloadClick(object pxk, EventArgs pak)
     {
-        BeepPlayer.aoyf();
+        BeepPlayer.BeginWait();
         string svm = string.Empty;
         Save( true , out svm );
-        BeepPlayer.aioz ();
+        BeepPlayer.EndWait ();
     }
 
     private void OnNewClick(object lh, EventArgs by)
@@ -299,9 +299,9 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 
     private void OnSaveClick(object pr, EventArgs ONO)
     {
-        BeepPlayer.aoyf();
+        BeepPlayer.BeginWait();
         SaveRecords(true);
-        BeepPlayer.aioz();
+        BeepPlayer.EndWait();
     }
 
     private void OnCloseClick(object aki, EventArgs by)
@@ -351,7 +351,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
             if (vstatus != StringTable.GetString2(-1716734726)) AccumulateLedgerEntry(lanNK, giaNT);
 
             DataValidationHelpers.DeleteRowsWithValueAlt(LinesTable, visitID);
-            BeepPlayer.aoyk((DataTable)gridControl .DataSource);
+            BeepPlayer.RenumberRows((DataTable)gridControl .DataSource);
             RecalculateTotals();
         }
     }

@@ -47,11 +47,11 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
         {
             // Only rows whose flag column holds the marker value are checked. Other rows never add
             // to the mismatch count.
-            if (BeepPlayer.ToStr(row[StringTable.GetString2(-1716606064)]).Equals(StringTable.GetString2(-1716767659)))
+            if (BeepPlayer.ToText(row[StringTable.GetString2(-1716606064)]).Equals(StringTable.GetString2(-1716767659)))
             {
                 int quantity = BeepPlayer.ToInt(row[StringTable.GetString2(-1716760397)]);
-                itemName = BeepPlayer.ToStr(row[StringTable.GetString2(-1716729436)]);
-                serialCount = CountMatchingRows(BeepPlayer.ToStr(row[StringTable.GetString2(-1716777419)]));
+                itemName = BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]);
+                serialCount = CountMatchingRows(BeepPlayer.ToText(row[StringTable.GetString2(-1716777419)]));
                 conversion = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717063462)]);
                 // The conversion factor is truncated to an int before it multiplies the quantity.
                 // For example, quantity 3 with conversion 2 needs exactly 6 matching serial rows,
@@ -62,7 +62,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
                     // the message, so the user sees every failing line at once rather than only
                     // the first.
                     message = message + StringTable.GetString2(-1716988913) + itemName + StringTable.GetString2(-1716771662) +
-                              BeepPlayer.ToStr(row[StringTable.GetString2(-1716748054)]) + StringTable.GetString2(-1717061262);
+                              BeepPlayer.ToText(row[StringTable.GetString2(-1716748054)]) + StringTable.GetString2(-1717061262);
                     mismatchCount++;
                 }
             }
@@ -106,7 +106,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
         int count = 0;
         foreach (object line in LinesTable.Rows)
         {
-            if (BeepPlayer.ToStr(((DataRow)line)[StringTable.GetString2(-1716777419)]).Equals(lineNumber))
+            if (BeepPlayer.ToText(((DataRow)line)[StringTable.GetString2(-1716777419)]).Equals(lineNumber))
             {
                 count++;
             }
@@ -134,10 +134,10 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
         }
         foreach (DataRow row in table.Rows)
         {
-            lineKey = BeepPlayer.ToStr(row[StringTable.GetString2(-1717147871)]);
-            string lineNumber = BeepPlayer.ToStr(row[StringTable.GetString2(-1716777419)]);
-            priceCalculator.RemovePosting(lineKey + StringTable.GetString2(-1716780676) + lineNumber, BeepPlayer.ToStr(row[StringTable.GetString2(-1716777434)]),
-                BeepPlayer.ToStr(row[StringTable.GetString2(-1716729436)]), ref query);
+            lineKey = BeepPlayer.ToText(row[StringTable.GetString2(-1717147871)]);
+            string lineNumber = BeepPlayer.ToText(row[StringTable.GetString2(-1716777419)]);
+            priceCalculator.RemovePosting(lineKey + StringTable.GetString2(-1716780676) + lineNumber, BeepPlayer.ToText(row[StringTable.GetString2(-1716777434)]),
+                BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]), ref query);
         }
     }
 
@@ -161,7 +161,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
         {
             foreach (object line in LinesTable.Rows)
             {
-                lineKey = BeepPlayer.ToStr(((DataRow)line)[StringTable.GetString2(-1717147871)]);
+                lineKey = BeepPlayer.ToText(((DataRow)line)[StringTable.GetString2(-1717147871)]);
                 query.BeginStatement(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1717022796));
                 query.AddCondition(StringTable.GetString2(-1717024382), StringTable.GetString2(-1716768230), lineKey, StringTable.GetString2(-1716768566));
                 query.AddToBatch();
@@ -184,18 +184,18 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
             // New postings always use the code currently in the editor, so an edited code takes
             // effect here and not in the removal above.
             documentCode = codeEdit.Text.Trim();
-            lineKey = BeepPlayer.ToStr(row[StringTable.GetString2(-1717147871)]);
+            lineKey = BeepPlayer.ToText(row[StringTable.GetString2(-1717147871)]);
             // Rows carrying this status marker get item keys prefixed with the document code.
             // Other rows use their bare line number as the key.
-            if (BeepPlayer.ToStr(row[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1716734726)))
+            if (BeepPlayer.ToText(row[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1716734726)))
             {
-                itemKey = documentCode + BeepPlayer.ToStr(row[StringTable.GetString2(-1716777419)]);
+                itemKey = documentCode + BeepPlayer.ToText(row[StringTable.GetString2(-1716777419)]);
                 // linkedKey is cleared when the link column is empty, so a marked row never reuses
                 // the previous row's linkedKey. Outside this branch it stays at whatever
                 // value it last had.
-                if (!BeepPlayer.ToStr(row[StringTable.GetString2(-1717118314)]).Equals(string.Empty))
+                if (!BeepPlayer.ToText(row[StringTable.GetString2(-1717118314)]).Equals(string.Empty))
                 {
-                    linkedKey = documentCode + BeepPlayer.ToStr(row[StringTable.GetString2(-1717118314)]);
+                    linkedKey = documentCode + BeepPlayer.ToText(row[StringTable.GetString2(-1717118314)]);
                 }
                 else
                 {
@@ -206,19 +206,19 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
                 if (Settings2.ConnectionMode == Settings2.ConfigMode.Local)
                 {
                     priceCalculator.Post(lineKey, itemKey, documentCode, DocumentDateEdit.DateTime, currentUser, StatusCombo.EditValue.ToString(),
-                        BeepPlayer.ToStr(row[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]), ref query);
-                    priceCalculator.Post(lineKey, BeepPlayer.ToStr(row[StringTable.GetString2(-1716729436)]), itemKey, linkedKey, null, documentCode, currentUser,
+                        BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]), ref query);
+                    priceCalculator.Post(lineKey, BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]), itemKey, linkedKey, null, documentCode, currentUser,
                         StringTable.GetString2(-1716767603), ref query);
                 }
             }
             else
             {
-                itemKey = BeepPlayer.ToStr(row[StringTable.GetString2(-1716777419)]);
+                itemKey = BeepPlayer.ToText(row[StringTable.GetString2(-1716777419)]);
                 if (Settings2.ConnectionMode == Settings2.ConfigMode.Local)
                 {
                     priceCalculator.Post(lineKey, itemKey, documentCode, DocumentDateEdit.DateTime, currentUser, StatusCombo.EditValue.ToString(),
-                        BeepPlayer.ToStr(row[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]), ref query);
-                    priceCalculator.Post(lineKey, BeepPlayer.ToStr(row[StringTable.GetString2(-1716729436)]), itemKey, linkedKey, null, documentCode, currentUser,
+                        BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]), ref query);
+                    priceCalculator.Post(lineKey, BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]), itemKey, linkedKey, null, documentCode, currentUser,
                         StringTable.GetString2(-1716767603), ref query);
                 }
             }
@@ -300,7 +300,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
             // sign test. For example, with 2 places, 0.004 becomes 0.00 and is skipped, while
             // 0.005 becomes 0.01 and is posted.
             amount = Math.Round(amount, Settings2.DecimalPlaces, MidpointRounding.AwayFromZero);
-            account = BeepPlayer.ToStr(row[StringTable.GetString2(-1716989897)]);
+            account = BeepPlayer.ToText(row[StringTable.GetString2(-1716989897)]);
             if (entryType.Equals(StringTable.GetString2(-1717059633)))
             {
                 account = LookupBinder.LookupName(LocaleAliasTable.ResolveAlias(currentUser));
@@ -361,7 +361,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
         }
         foreach (DataRow row in existing.Rows)
         {
-            partnerCode = BeepPlayer.ToStr(row[StringTable.GetString2(-1717164534)]);
+            partnerCode = BeepPlayer.ToText(row[StringTable.GetString2(-1717164534)]);
             amount = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717071624)]);
             key = code;
             // A stored partner no longer in the summary has its full stored amount subtracted from
@@ -378,7 +378,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
         }
         foreach (DataRow summary in SummaryTable.Rows)
         {
-            partnerCode = BeepPlayer.ToStr(summary[StringTable.GetString2(-1717164534)]);
+            partnerCode = BeepPlayer.ToText(summary[StringTable.GetString2(-1717164534)]);
             amount = BeepPlayer.ToDecimal2(summary[StringTable.GetString2(-1717165573)]);
             key = code;
             // TryGetBalance leaves previous untouched when no row is found. The insert path does
@@ -440,7 +440,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
         }
         foreach (DataRow row in existing.Rows)
         {
-            partnerCode = BeepPlayer.ToStr(row[StringTable.GetString2(-1717164534)]);
+            partnerCode = BeepPlayer.ToText(row[StringTable.GetString2(-1717164534)]);
             amount = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717071624)]);
             key = code;
             if (BeepPlayer.FindRowIndex(SummaryTable, StringTable.GetString2(-1717164534), partnerCode) == -1)
@@ -454,7 +454,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
         }
         foreach (DataRow summary in SummaryTable.Rows)
         {
-            partnerCode = BeepPlayer.ToStr(summary[StringTable.GetString2(-1717164534)]);
+            partnerCode = BeepPlayer.ToText(summary[StringTable.GetString2(-1717164534)]);
             amount = BeepPlayer.ToDecimal2(summary[StringTable.GetString2(-1717165573)]);
             key = code;
             if (!TryGetBalance(key, partnerCode, ref previous))
@@ -564,27 +564,27 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
         // has no rows.
         if (!skipSave)
         {
-            LogService.Record(documentCode, logSource, true, BeepPlayer.GetWorkstation(), Bootstrapper.CurrentUser);
+            LogService.Record(documentCode, logSource, true, BeepPlayer.GetMachineName(), Bootstrapper.CurrentUser);
         }
         if (header != null && header.Rows.Count > 0)
         {
-            codeEdit.EditValue = BeepPlayer.ToStr(header.Rows[0][StringTable.GetString2(-1716777434)]);
-            CurrencyEdit.EditValue = BeepPlayer.ToStr(header.Rows[0][StringTable.GetString2(-1716760337)]);
+            codeEdit.EditValue = BeepPlayer.ToText(header.Rows[0][StringTable.GetString2(-1716777434)]);
+            CurrencyEdit.EditValue = BeepPlayer.ToText(header.Rows[0][StringTable.GetString2(-1716760337)]);
             DocumentDateEdit.EditValue = BeepPlayer.ToDateValue(header.Rows[0][StringTable.GetString2(-1716756087)]);
-            CustomerLookUp.EditValue = BeepPlayer.ToStr(header.Rows[0][StringTable.GetString2(-1716760423)]);
+            CustomerLookUp.EditValue = BeepPlayer.ToText(header.Rows[0][StringTable.GetString2(-1716760423)]);
             // branch and StatusCombo are filled from the same column.
-            branch = BeepPlayer.ToStr(header.Rows[0][StringTable.GetString2(-1717064595)]);
-            StatusCombo.EditValue = BeepPlayer.ToStr(header.Rows[0][StringTable.GetString2(-1717064595)]);
-            TypeCombo.EditValue = BeepPlayer.ToStr(header.Rows[0][StringTable.GetString2(-1716777607)]);
+            branch = BeepPlayer.ToText(header.Rows[0][StringTable.GetString2(-1717064595)]);
+            StatusCombo.EditValue = BeepPlayer.ToText(header.Rows[0][StringTable.GetString2(-1717064595)]);
+            TypeCombo.EditValue = BeepPlayer.ToText(header.Rows[0][StringTable.GetString2(-1716777607)]);
             TaxRateEdit.EditValue = BeepPlayer.ToDecimal2(header.Rows[0][StringTable.GetString2(-1716760370)]);
-            CustomerNameEdit.EditValue = BeepPlayer.ToStr(header.Rows[0][StringTable.GetString2(-1716756119)]);
+            CustomerNameEdit.EditValue = BeepPlayer.ToText(header.Rows[0][StringTable.GetString2(-1716756119)]);
             UnitCostEdit.EditValue = BeepPlayer.ToDecimal2(header.Rows[0][StringTable.GetString2(-1716746545)]);
             DiscountEdit.EditValue = BeepPlayer.ToDecimal2(header.Rows[0][StringTable.GetString2(-1717077305)]);
             AmountEdit.EditValue = BeepPlayer.ToDecimal2(header.Rows[0][StringTable.GetString2(-1716697616)]);
             QuantityEdit.EditValue = BeepPlayer.ToDecimal2(header.Rows[0][StringTable.GetString2(-1717060469)]);
             QuantityEdit.EditValue = BeepPlayer.ToDecimal2(header.Rows[0][StringTable.GetString2(-1717060469)]);
             TotalEdit.EditValue = BeepPlayer.ToDecimal2(header.Rows[0][StringTable.GetString2(-1717060453)]);
-            actionCombo.EditValue = BeepPlayer.ToStr(header.Rows[0][StringTable.GetString2(-1716553848)]);
+            actionCombo.EditValue = BeepPlayer.ToText(header.Rows[0][StringTable.GetString2(-1716553848)]);
 
             // A value that reads as a boolean is stored lowercase ("true"/"false"). Otherwise the
             // text from a second column is used as is.
@@ -595,23 +595,23 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
             }
             else
             {
-                calcMode = BeepPlayer.ToStr(header.Rows[0][StringTable.GetString2(-1717090896)]);
+                calcMode = BeepPlayer.ToText(header.Rows[0][StringTable.GetString2(-1717090896)]);
             }
 
-            customerFilter = BeepPlayer.ToStr(header.Rows[0][StringTable.GetString2(-1717060486)]);
-            labelNumber = BeepPlayer.ToStr(header.Rows[0][StringTable.GetString2(-1717060521)]);
-            labelCustomer = BeepPlayer.ToStr(header.Rows[0][StringTable.GetString2(-1717060537)]);
-            dateFilter = BeepPlayer.ToStr(header.Rows[0][StringTable.GetString2(-1717060557)]);
-            contactName = BeepPlayer.ToStr(header.Rows[0][StringTable.GetString2(-1717060573)]);
-            labelDiscount = BeepPlayer.ToStr(header.Rows[0][StringTable.GetString2(-1716985832)]);
+            customerFilter = BeepPlayer.ToText(header.Rows[0][StringTable.GetString2(-1717060486)]);
+            labelNumber = BeepPlayer.ToText(header.Rows[0][StringTable.GetString2(-1717060521)]);
+            labelCustomer = BeepPlayer.ToText(header.Rows[0][StringTable.GetString2(-1717060537)]);
+            dateFilter = BeepPlayer.ToText(header.Rows[0][StringTable.GetString2(-1717060557)]);
+            contactName = BeepPlayer.ToText(header.Rows[0][StringTable.GetString2(-1717060573)]);
+            labelDiscount = BeepPlayer.ToText(header.Rows[0][StringTable.GetString2(-1716985832)]);
             BalanceEdit.EditValue = BeepPlayer.ToDecimal2(header.Rows[0][StringTable.GetString2(-1717090903)]);
             SerialEdit.EditValue = BeepPlayer.ToDecimal2(header.Rows[0][StringTable.GetString2(-1717060595)]);
             GrandTotalEdit.EditValue = BeepPlayer.ToDecimal2(header.Rows[0][StringTable.GetString2(-1716985780)]);
-            errorMessage = BeepPlayer.ToStr(header.Rows[0][StringTable.GetString2(-1716606390)]);
+            errorMessage = BeepPlayer.ToText(header.Rows[0][StringTable.GetString2(-1716606390)]);
             TaxEdit.EditValue = BeepPlayer.ToDecimal2(header.Rows[0][StringTable.GetString2(-1716816828)]);
             // pendingAmount starts from the same column as TaxEdit.
             pendingAmount = BeepPlayer.ToDecimal2(header.Rows[0][StringTable.GetString2(-1716816828)]);
-            SearchTextEdit.EditValue = BeepPlayer.ToStr(header.Rows[0][StringTable.GetString2(-1717071077)]);
+            SearchTextEdit.EditValue = BeepPlayer.ToText(header.Rows[0][StringTable.GetString2(-1717071077)]);
             documentDate = DocumentDateEdit.DateTime;
             // remarks takes the customer value, and that value must not be null here or ToString
             // throws.
@@ -662,7 +662,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
         }
         DataRow row = table.Rows[0];
         cost = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778572)]);
-        unit = BeepPlayer.ToStr(row[StringTable.GetString2(-1716729196)]);
+        unit = BeepPlayer.ToText(row[StringTable.GetString2(-1716729196)]);
         conversion = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729315)]);
     }
 
@@ -680,7 +680,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
         }
         DataRow row = table.Rows[0];
         cost = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778572)]);
-        unit = BeepPlayer.ToStr(row[StringTable.GetString2(-1716729196)]);
+        unit = BeepPlayer.ToText(row[StringTable.GetString2(-1716729196)]);
         conversion = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729315)]);
     }
 
@@ -716,8 +716,8 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
                 newRow = ItemsTable.NewRow();
                 // The line number keeps only its digits before conversion, so a value with no
                 // digits would fail here.
-                lineNumber = Convert.ToInt32(BeepPlayer.ExtractDigits(BeepPlayer.ToStr(table.Rows[index][StringTable.GetString2(-1716777419)])));
-                newRow[StringTable.GetString2(-1716777419)] = BeepPlayer.ToStr(table.Rows[index][StringTable.GetString2(-1716777419)]);
+                lineNumber = Convert.ToInt32(BeepPlayer.ExtractDigits(BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716777419)])));
+                newRow[StringTable.GetString2(-1716777419)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716777419)]);
                 // A forced reload marks every row with the other status, so PostDocumentLines
                 // treats them as new lines.
                 if (!forceReload)
@@ -728,27 +728,27 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
                 {
                     newRow[StringTable.GetString2(-1716737392)] = StringTable.GetString2(-1717126356);
                 }
-                newRow[StringTable.GetString2(-1716606064)] = BeepPlayer.ToStr(table.Rows[index][StringTable.GetString2(-1716606064)]);
-                newRow[StringTable.GetString2(-1716776633)] = BeepPlayer.ToStr(table.Rows[index][StringTable.GetString2(-1716776633)]);
+                newRow[StringTable.GetString2(-1716606064)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716606064)]);
+                newRow[StringTable.GetString2(-1716776633)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716776633)]);
                 newRow[StringTable.GetString2(-1716760493)] = BeepPlayer.ToInt(table.Rows[index][StringTable.GetString2(-1716760493)]);
-                newRow[StringTable.GetString2(-1716729436)] = BeepPlayer.ToStr(table.Rows[index][StringTable.GetString2(-1716729436)]);
-                newRow[StringTable.GetString2(-1716748054)] = BeepPlayer.ToStr(table.Rows[index][StringTable.GetString2(-1716748054)]);
+                newRow[StringTable.GetString2(-1716729436)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716729436)]);
+                newRow[StringTable.GetString2(-1716748054)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716748054)]);
                 newRow[StringTable.GetString2(-1716760397)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716760397)]);
                 newRow[StringTable.GetString2(-1717063421)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1717063421)]);
-                newRow[StringTable.GetString2(-1716729448)] = BeepPlayer.ToStr(table.Rows[index][StringTable.GetString2(-1716729448)]);
+                newRow[StringTable.GetString2(-1716729448)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716729448)]);
                 newRow[StringTable.GetString2(-1716729579)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716729579)]);
                 newRow[StringTable.GetString2(-1716684197)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716684197)]);
                 newRow[StringTable.GetString2(-1716738430)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716738430)]);
                 newRow[StringTable.GetString2(-1716697616)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716697616)]);
-                newRow[StringTable.GetString2(-1717063451)] = BeepPlayer.ToStr(table.Rows[index][StringTable.GetString2(-1717063451)]);
-                newRow[StringTable.GetString2(-1717148736)] = BeepPlayer.ToStr(table.Rows[index][StringTable.GetString2(-1717148736)]);
-                newRow[StringTable.GetString2(-1717079434)] = BeepPlayer.ToStr(table.Rows[index][StringTable.GetString2(-1717079434)]);
-                newRow[StringTable.GetString2(-1716729209)] = BeepPlayer.ToStr(table.Rows[index][StringTable.GetString2(-1716729209)]);
-                newRow[StringTable.GetString2(-1716764765)] = BeepPlayer.ToStr(table.Rows[index][StringTable.GetString2(-1716764765)]);
+                newRow[StringTable.GetString2(-1717063451)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1717063451)]);
+                newRow[StringTable.GetString2(-1717148736)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1717148736)]);
+                newRow[StringTable.GetString2(-1717079434)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1717079434)]);
+                newRow[StringTable.GetString2(-1716729209)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716729209)]);
+                newRow[StringTable.GetString2(-1716764765)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716764765)]);
                 // Tax is computed again from the stored values rather than read from the database.
                 newRow[StringTable.GetString2(-1716543027)] = priceCalculator.CalculateTax(BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716738430)]),
-                    BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716697616)]), BeepPlayer.ToStr(table.Rows[index][StringTable.GetString2(-1716606390)]));
-                newRow[StringTable.GetString2(-1717126374)] = BeepPlayer.ToStr(table.Rows[index][StringTable.GetString2(-1717126374)]);
+                    BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716697616)]), BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716606390)]));
+                newRow[StringTable.GetString2(-1717126374)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1717126374)]);
                 newRow[StringTable.GetString2(-1717070141)] = blankAmount;
                 newRow[StringTable.GetString2(-1717070158)] = blankNote;
                 newRow[StringTable.GetString2(-1717070175)] = blankValue;
@@ -758,8 +758,8 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
                 newRow[StringTable.GetString2(-1717126459)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1717126443)]);
                 newRow[StringTable.GetString2(-1717063462)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1717063462)]);
                 newRow[StringTable.GetString2(-1716553971)] = BeepPlayer.ToDateValue(table.Rows[index][StringTable.GetString2(-1716553971)]);
-                newRow[StringTable.GetString2(-1716605652)] = BeepPlayer.ToStr(table.Rows[index][StringTable.GetString2(-1716605652)]);
-                newRow[StringTable.GetString2(-1716554711)] = BeepPlayer.ToStr(table.Rows[index][StringTable.GetString2(-1716606390)]);
+                newRow[StringTable.GetString2(-1716605652)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716605652)]);
+                newRow[StringTable.GetString2(-1716554711)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716606390)]);
                 newRow[StringTable.GetString2(-1717063480)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716697616)]);
                 ItemsTable.Rows.Add(newRow);
                 if (lineNumber > itemCount)
@@ -789,13 +789,13 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
             for (int index = 0; index < table.Rows.Count; index++)
             {
                 DataRow newRow = LinesTable.NewRow();
-                newRow[StringTable.GetString2(-1716777419)] = BeepPlayer.ToStr(table.Rows[index][StringTable.GetString2(-1716777419)]);
-                newRow[StringTable.GetString2(-1717148736)] = BeepPlayer.ToStr(table.Rows[index][StringTable.GetString2(-1717148736)]);
+                newRow[StringTable.GetString2(-1716777419)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716777419)]);
+                newRow[StringTable.GetString2(-1717148736)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1717148736)]);
                 newRow[StringTable.GetString2(-1716737392)] = StringTable.GetString2(-1716734090);
-                newRow[StringTable.GetString2(-1716729436)] = BeepPlayer.ToStr(table.Rows[index][StringTable.GetString2(-1716729436)]);
-                newRow[StringTable.GetString2(-1717147871)] = BeepPlayer.ToStr(table.Rows[index][StringTable.GetString2(-1717147871)]);
-                newRow[StringTable.GetString2(-1717070241)] = BeepPlayer.ToStr(table.Rows[index][StringTable.GetString2(-1717070241)]);
-                newRow[StringTable.GetString2(-1716729579)] = BeepPlayer.ToStr(table.Rows[index][StringTable.GetString2(-1716729579)]);
+                newRow[StringTable.GetString2(-1716729436)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716729436)]);
+                newRow[StringTable.GetString2(-1717147871)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1717147871)]);
+                newRow[StringTable.GetString2(-1717070241)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1717070241)]);
+                newRow[StringTable.GetString2(-1716729579)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716729579)]);
                 LinesTable.Rows.Add(newRow);
             }
         }
@@ -817,14 +817,14 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
             for (int index = 0; index < table.Rows.Count; index++)
             {
                 DataRow newRow = DetailsTable.NewRow();
-                newRow[StringTable.GetString2(-1716777419)] = BeepPlayer.ToStr(table.Rows[index][StringTable.GetString2(-1716777419)]);
-                newRow[StringTable.GetString2(-1717070208)] = BeepPlayer.ToStr(table.Rows[index][StringTable.GetString2(-1717024415)]);
-                newRow[StringTable.GetString2(-1717070210)] = BeepPlayer.ToStr(table.Rows[index][StringTable.GetString2(-1716755260)]);
+                newRow[StringTable.GetString2(-1716777419)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716777419)]);
+                newRow[StringTable.GetString2(-1717070208)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1717024415)]);
+                newRow[StringTable.GetString2(-1717070210)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716755260)]);
                 newRow[StringTable.GetString2(-1716737392)] = StringTable.GetString2(-1716734090);
-                newRow[StringTable.GetString2(-1716729436)] = BeepPlayer.ToStr(table.Rows[index][StringTable.GetString2(-1716729436)]);
-                newRow[StringTable.GetString2(-1717147871)] = BeepPlayer.ToStr(table.Rows[index][StringTable.GetString2(-1717147871)]);
-                newRow[StringTable.GetString2(-1716729579)] = BeepPlayer.ToStr(table.Rows[index][StringTable.GetString2(-1716729579)]);
-                newRow[StringTable.GetString2(-1717070225)] = BeepPlayer.ToStr(table.Rows[index][StringTable.GetString2(-1716773040)]);
+                newRow[StringTable.GetString2(-1716729436)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716729436)]);
+                newRow[StringTable.GetString2(-1717147871)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1717147871)]);
+                newRow[StringTable.GetString2(-1716729579)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716729579)]);
+                newRow[StringTable.GetString2(-1717070225)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716773040)]);
                 DetailsTable.Rows.Add(newRow);
             }
         }
@@ -851,7 +851,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
         foreach (DataRow row in table.Rows)
         {
             newRow = SummaryTable.NewRow();
-            newRow[StringTable.GetString2(-1717164534)] = BeepPlayer.ToStr(row[StringTable.GetString2(-1717164534)]);
+            newRow[StringTable.GetString2(-1717164534)] = BeepPlayer.ToText(row[StringTable.GetString2(-1717164534)]);
             newRow[StringTable.GetString2(-1717165573)] = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717071624)]);
             newRow[StringTable.GetString2(-1717165591)] = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717071624)]);
             balance += BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717071624)]);

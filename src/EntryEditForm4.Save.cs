@@ -264,7 +264,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 			}
 			// The date check runs only when the lines require it. A non-empty reply is the
 			// rejection text and stops the save.
-			if (BeepPlayer.RequiresDateCheck(lines))
+			if (BeepPlayer.HasRows(lines))
 			{
 				text = this.LogService.CheckDate(this.LinesTable, documentTime);
 				if (text != string.Empty)
@@ -414,7 +414,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 				processed++;
 				if (this.isClosing == false)
 				{
-					BeepPlayer.UpdateProgress(lines.Rows.Count, processed, 20, 80);
+					BeepPlayer.ReportProgress(lines.Rows.Count, processed, 20, 80);
 				}
 			}
 			// this.currency holds the number from the last save. When the current number differs,
@@ -465,7 +465,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 			{
 				if (this.isClosing == false)
 				{
-					EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Save, this.currentUser, StringTable.GetString2(-1717071105), string.Empty, documentNo, EmptyMarker.AuditSeverity.Added, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetServerTime(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.ClientName, System.Windows.Forms.Application.ProductVersion, this.Reference);
+					EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Save, this.currentUser, StringTable.GetString2(-1717071105), string.Empty, documentNo, EmptyMarker.AuditSeverity.Added, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.ClientName, System.Windows.Forms.Application.ProductVersion, this.Reference);
 				}
 				// After a successful save, series, date and number become the baseline for the
 				// next edit. The series check, the rename and the inventory rewrite compare
@@ -499,7 +499,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 				this.CloseOpenEditors();
 				if (this.isClosing == false)
 				{
-					BeepPlayer.ShowStatus(DataValidationHelpers.StringText20);
+					BeepPlayer.SetStatusText(DataValidationHelpers.StringText20);
 				}
 				result = 0;
 			}
@@ -568,7 +568,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 				}
 				// When the lines require a date check, the number cannot be changed. The editor is
 				// reset to the saved number.
-				if (BeepPlayer.RequiresDateCheck(lines))
+				if (BeepPlayer.HasRows(lines))
 				{
 					text = string.Format(StringTable.GetString2(-1717059717), documentNo);
 					System.Windows.Forms.MessageBox.Show(text, AppInfo.Title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
@@ -591,7 +591,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 			// An edit keeps the full timestamp from the editor, including its time of day, unlike
 			// a new document, which takes its time from the clock.
 			documentTime = new System.DateTime(year, month, day, hour, minute, date.Second);
-			if (BeepPlayer.RequiresDateCheck(lines))
+			if (BeepPlayer.HasRows(lines))
 			{
 				text = this.LogService.CheckDate(this.LinesTable, documentTime);
 				if (text != string.Empty)
@@ -716,7 +716,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 						processed++;
 						if (this.isClosing == false)
 						{
-							BeepPlayer.UpdateProgress(lines.Rows.Count, processed, 20, 20);
+							BeepPlayer.ReportProgress(lines.Rows.Count, processed, 20, 20);
 						}
 					}
 				}
@@ -917,7 +917,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 					processed++;
 					if (this.isClosing == false)
 					{
-						BeepPlayer.UpdateProgress(lines.Rows.Count, processed, 20, 80);
+						BeepPlayer.ReportProgress(lines.Rows.Count, processed, 20, 80);
 					}
 				}
 			}
@@ -968,7 +968,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 			{
 				if (this.isClosing == false)
 				{
-					EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Save, this.currentUser, StringTable.GetString2(-1717068321), string.Empty, documentNo, EmptyMarker.AuditSeverity.Updated, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetServerTime(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.ClientName, System.Windows.Forms.Application.ProductVersion, this.Reference);
+					EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Save, this.currentUser, StringTable.GetString2(-1717068321), string.Empty, documentNo, EmptyMarker.AuditSeverity.Updated, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.ClientName, System.Windows.Forms.Application.ProductVersion, this.Reference);
 				}
 				this.branch = this.StatusCombo.Text;
 				this.documentDate = this.DocumentDateEdit.DateTime;
@@ -1001,7 +1001,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 				}
 				if (this.isClosing == false)
 				{
-					BeepPlayer.ShowStatus(DataValidationHelpers.StringText20);
+					BeepPlayer.SetStatusText(DataValidationHelpers.StringText20);
 				}
 				if (this.isClosing == false)
 				{

@@ -202,7 +202,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 
             foreach (DataRow qut_ROW in qut_TBL.Rows)
             {
-                qut_ITM_KEY = BeepPlayer.aoys(qut_ROW[StringTable.GetString2(-1717126374)]);
+                qut_ITM_KEY = BeepPlayer.ToText(qut_ROW[StringTable.GetString2(-1717126374)]);
                 qut_ITM_Q1 = BeepPlayer.ToDecimal2(qut_ROW[StringTable.GetString2(-1717126443)]);
 
                 // Each stored line is queued as an insert with its quantity negated, cancelling
@@ -240,7 +240,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 
             foreach (DataRow qut_ROW in qut_TBL.Rows)
             {
-                qut_DOC_NME = BeepPlayer.aoys(qut_ROW[StringTable.GetString2(-1717164534)]);
+                qut_DOC_NME = BeepPlayer.ToText(qut_ROW[StringTable.GetString2(-1717164534)]);
                 qut_DOC_Q1 = BeepPlayer.ToDecimal2(qut_ROW[StringTable.GetString2(-1717071624)]);
 
                 // Document lines are reversed before the delete is queued, so both land in the

@@ -305,23 +305,23 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 		BeepPlayer.ApplyStyle(this.EditButton);
 		BeepPlayer.ApplyStyle(this.ExportButton);
 		BeepPlayer.ApplyStyle(this.CancelButton);
-		BeepPlayer.ApplyFormat(this.gridView);
-		BeepPlayer.ApplyColumnStyle(this.ItemCodeColumn);
-		BeepPlayer.ApplyColumnStyle(this.GrossColumn);
-		BeepPlayer.ApplyColumnStyle(this.ItemNameColumn);
-		BeepPlayer.ApplyColumnStyle(this.QuantityColumn);
-		BeepPlayer.ApplyColumnStyle(this.UnitColumn);
-		BeepPlayer.ApplyColumnStyle(this.TaxAmountColumn);
-		BeepPlayer.ApplyColumnStyle(this.PriceColumn);
-		BeepPlayer.ApplyColumnStyle(this.StatusColumn);
-		BeepPlayer.ApplyColumnStyle(this.WarehouseColumn);
-		BeepPlayer.ApplyColumnStyle(this.BranchColumn);
-		BeepPlayer.ApplyColumnStyle(this.TaxColumn);
-		BeepPlayer.ApplyColumnStyle(this.DiscountColumn);
-		BeepPlayer.ApplyColumnStyle(this.TotalColumn);
-		BeepPlayer.ApplyColumnStyle(this.NotesColumn);
-		BeepPlayer.ApplyColumnStyle(this.WeightColumn);
-		BeepPlayer.ApplyColumnStyle(this.VolumeColumn);
+		BeepPlayer.ApplyStyle(this.gridView);
+		BeepPlayer.ApplyStyle(this.ItemCodeColumn);
+		BeepPlayer.ApplyStyle(this.GrossColumn);
+		BeepPlayer.ApplyStyle(this.ItemNameColumn);
+		BeepPlayer.ApplyStyle(this.QuantityColumn);
+		BeepPlayer.ApplyStyle(this.UnitColumn);
+		BeepPlayer.ApplyStyle(this.TaxAmountColumn);
+		BeepPlayer.ApplyStyle(this.PriceColumn);
+		BeepPlayer.ApplyStyle(this.StatusColumn);
+		BeepPlayer.ApplyStyle(this.WarehouseColumn);
+		BeepPlayer.ApplyStyle(this.BranchColumn);
+		BeepPlayer.ApplyStyle(this.TaxColumn);
+		BeepPlayer.ApplyStyle(this.DiscountColumn);
+		BeepPlayer.ApplyStyle(this.TotalColumn);
+		BeepPlayer.ApplyStyle(this.NotesColumn);
+		BeepPlayer.ApplyStyle(this.WeightColumn);
+		BeepPlayer.ApplyStyle(this.VolumeColumn);
 	}
 
 	/// <summary>
@@ -449,7 +449,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 				this.CloseButton.Enabled = true;
 				this.PrintButton.Enabled = false;
 				this.ActionButton.Image = iResLib.Properties.Resources.refresh_16;
-				BeepPlayer.ApplyStyle(this, 1, StringTable.GetString2(-1717051032), StringTable.GetString2(-1717051072), string.Empty);
+				BeepPlayer.SetFormCaption(this, 1, StringTable.GetString2(-1717051032), StringTable.GetString2(-1717051072), string.Empty);
 				this.ActionButton.Text = StringTable.GetString2(-1716773378);
 				this.ApplyReadOnlyState(false);
 				break;
@@ -461,7 +461,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 				this.ActionButton.Enabled = true;
 				this.CloseButton.Enabled = true;
 				this.ActionButton.Image = iResLib.Properties.Resources.delete;
-				BeepPlayer.ApplyStyle(this, 2, StringTable.GetString2(-1717051101), StringTable.GetString2(-1717051072), this.currency);
+				BeepPlayer.SetFormCaption(this, 2, StringTable.GetString2(-1717051101), StringTable.GetString2(-1717051072), this.currency);
 				this.ActionButton.Text = StringTable.GetString2(-1716765309);
 				break;
 			}
@@ -473,7 +473,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 				this.ActionButton.Enabled = true;
 				this.CloseButton.Enabled = false;
 				this.ActionButton.Image = iResLib.Properties.Resources.delete;
-				BeepPlayer.ApplyStyle(this, 2, StringTable.GetString2(-1717051101), StringTable.GetString2(-1717051072), this.currency);
+				BeepPlayer.SetFormCaption(this, 2, StringTable.GetString2(-1717051101), StringTable.GetString2(-1717051072), this.currency);
 				this.ActionButton.Text = StringTable.GetString2(-1716765309);
 				break;
 			}
@@ -488,11 +488,11 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 				this.CloseButton.Enabled = false;
 				this.PrintButton.Enabled = false;
 				this.ActionButton.Image = iResLib.Properties.Resources.refresh_16;
-				BeepPlayer.ApplyStyle(this, 1, StringTable.GetString2(-1717051032), StringTable.GetString2(-1717051072), string.Empty);
+				BeepPlayer.SetFormCaption(this, 1, StringTable.GetString2(-1717051032), StringTable.GetString2(-1717051072), string.Empty);
 				this.ResetInputs();
 				this.ActionButton.Text = StringTable.GetString2(-1716773378);
 				this.ApplyReadOnlyState(true);
-				BeepPlayer.ApplyRateFormat(DataValidationHelpers.StringText19);
+				BeepPlayer.FormatRateEdit(DataValidationHelpers.StringText19);
 				break;
 			}
 		}
@@ -554,7 +554,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 		this.PhotoEdit.Image = null;
 		this.CustomerLookUp.Enabled = true;
 		this.AddButton.Enabled = true;
-		BeepPlayer.ApplyRateFormat(DataValidationHelpers.EmptyString);
+		BeepPlayer.FormatRateEdit(DataValidationHelpers.EmptyString);
 		// Fills the status combo for the current mode and returns isDefault through the out
 		// parameter. The branch value read from this combo further down depends on this fill
 		// happening first.
@@ -588,33 +588,33 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 		this.GrandTotalEdit.EditValue = 0m;
 		this.BalanceEdit.EditValue = 0m;
 		this.SerialEdit.EditValue = 0m;
-		BeepPlayer.ApplyStyle(this.QuantityEdit, true);
-		BeepPlayer.ApplyStyle(this.BalanceEdit, true);
-		BeepPlayer.ApplyStyle(this.SerialEdit, true);
-		BeepPlayer.ApplyStyle(this.GrandTotalEdit, true);
-		BeepPlayer.ApplyTextFormat(this.TaxRateEdit);
-		BeepPlayer.ApplyFormat(this.DiscountEdit);
-		BeepPlayer.ApplyStyle(this.RateEdit, true);
-		BeepPlayer.ApplyRateFormat(this.TaxEdit);
-		BeepPlayer.ApplyStyle(this.AmountEdit, true);
-		BeepPlayer.ApplyFormat(this.SearchEdit, true);
-		BeepPlayer.ApplyStyle(this.UnitCostEdit, true);
-		BeepPlayer.ApplyStyle(this.TotalEdit, true);
-		BeepPlayer.ApplyFormat(this.DiscountRepository);
-		BeepPlayer.ApplyRateFormat(this.RateRepository);
-		BeepPlayer.ApplyFormat(this.QuantityRepository);
-		BeepPlayer.ApplyAmountFormat(this.AmountRepository);
-		BeepPlayer.ApplyTextFormat(this.MemoRepository);
-		BeepPlayer.ApplyQuantityFormat(this.UnitColumn);
-		BeepPlayer.ApplyQuantityFormat(this.TaxAmountColumn);
-		BeepPlayer.ApplyAmountFormat(this.TaxColumn);
-		BeepPlayer.ApplyRateFormat(this.DiscountColumn);
-		BeepPlayer.ApplyAmountFormat(this.TotalColumn);
-		BeepPlayer.ApplyTextFormat(this.NotesColumn);
+		BeepPlayer.FormatAmount(this.QuantityEdit, true);
+		BeepPlayer.FormatAmount(this.BalanceEdit, true);
+		BeepPlayer.FormatAmount(this.SerialEdit, true);
+		BeepPlayer.FormatAmount(this.GrandTotalEdit, true);
+		BeepPlayer.FormatTextColumn(this.TaxRateEdit);
+		BeepPlayer.ApplyStyle(this.DiscountEdit);
+		BeepPlayer.FormatAmount(this.RateEdit, true);
+		BeepPlayer.FormatRateEdit(this.TaxEdit);
+		BeepPlayer.FormatAmount(this.AmountEdit, true);
+		BeepPlayer.FormatAmount(this.SearchEdit, true);
+		BeepPlayer.FormatAmount(this.UnitCostEdit, true);
+		BeepPlayer.FormatAmount(this.TotalEdit, true);
+		BeepPlayer.ApplyStyle(this.DiscountRepository);
+		BeepPlayer.FormatRateEdit(this.RateRepository);
+		BeepPlayer.ApplyStyle(this.QuantityRepository);
+		BeepPlayer.FormatAmount(this.AmountRepository);
+		BeepPlayer.FormatTextColumn(this.MemoRepository);
+		BeepPlayer.FormatQuantity(this.UnitColumn);
+		BeepPlayer.FormatQuantity(this.TaxAmountColumn);
+		BeepPlayer.FormatAmount(this.TaxColumn);
+		BeepPlayer.FormatRateEdit(this.DiscountColumn);
+		BeepPlayer.FormatAmount(this.TotalColumn);
+		BeepPlayer.FormatTextColumn(this.NotesColumn);
 		// The date editor gets a different format in New mode than in Edit, Locked or View mode.
 		if (this.currentMode == BeepPlayer.EditMode.New)
 		{
-			BeepPlayer.ApplyFormat(this.DocumentDateEdit);
+			BeepPlayer.ApplyStyle(this.DocumentDateEdit);
 		}
 		else
 		{

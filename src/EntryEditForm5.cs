@@ -116,7 +116,7 @@ public sealed class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
             txtCode.EditValue = BeepPlayer.ToText(row[StringTable.GetString2(-1716777239)]);
             txtName.EditValue = BeepPlayer.ToText(row[StringTable.GetString2(-1716777274)]);
             cboType.EditValue = BeepPlayer.ToText(row[StringTable.GetString2(-1716745852)]);
-            _isActive = BeepPlayer.ToBoolean(row[StringTable.GetString2(-1716745872)]);
+            _isActive = BeepPlayer.ToBool(row[StringTable.GetString2(-1716745872)]);
             // An inactive entry is read-only, and its save button is hidden, so only active rows
             // can reach the update path.
             if (!_isActive)
@@ -179,7 +179,7 @@ public sealed class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
             {
                 // The audit record gives the new code as the new value and leaves the old value
                 // empty.
-                EmptyMarker.WriteLog(EmptyMarker.AuditAction3.Method, StringTable.GetString2(-1716745990), StringTable.GetString2(-1716746030), string.Empty, txtCode.EditValue.ToString(), string.Empty, EmptyMarker.AuditSeverity.Information, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetComputerName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.FifthText, System.Windows.Forms.Application.ProductVersion, operatorName);
+                EmptyMarker.WriteLog(EmptyMarker.AuditAction3.Method, StringTable.GetString2(-1716745990), StringTable.GetString2(-1716746030), string.Empty, txtCode.EditValue.ToString(), string.Empty, EmptyMarker.AuditSeverity.Information, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.FifthText, System.Windows.Forms.Application.ProductVersion, operatorName);
                 RefreshListForms();
                 System.Windows.Forms.MessageBox.Show(string.Format(StringTable.GetString2(-1716746050), txtCode.Text), AppInfo.MessageTitle, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
                 // After an insert the form is cleared for the next entry. The mode stays Tambah,
@@ -214,7 +214,7 @@ public sealed class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
             }
             if (result == 0)
             {
-                EmptyMarker.WriteLog(EmptyMarker.AuditAction3.Method, StringTable.GetString2(-1716745990), StringTable.GetString2(-1716746145), string.Empty, txtCode.EditValue.ToString(), string.Empty, EmptyMarker.AuditSeverity.Information, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetComputerName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.FifthText, System.Windows.Forms.Application.ProductVersion, operatorName);
+                EmptyMarker.WriteLog(EmptyMarker.AuditAction3.Method, StringTable.GetString2(-1716745990), StringTable.GetString2(-1716746145), string.Empty, txtCode.EditValue.ToString(), string.Empty, EmptyMarker.AuditSeverity.Information, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.FifthText, System.Windows.Forms.Application.ProductVersion, operatorName);
                 RefreshListForms();
                 System.Windows.Forms.MessageBox.Show(string.Format(StringTable.GetString2(-1716746050), txtCode.Text), AppInfo.MessageTitle, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
                 // The original code now follows the saved code, so a second save in the same
@@ -265,13 +265,13 @@ public sealed class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
 
     private void EntryEditForm5_Shown(object sender, System.EventArgs e)
     {
-        BeepPlayer.SetHelpText(DataValidationHelpers.StringText60);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText60);
     }
 
     private void EntryEditForm5_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
     {
         // Clears the help text set in the Shown handler.
-        BeepPlayer.SetHelpText(string.Empty);
+        BeepPlayer.SetStatusText(string.Empty);
     }
     #endregion
 

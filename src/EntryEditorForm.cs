@@ -312,9 +312,9 @@ public sealed class EntryEditorForm : DevExpress.XtraEditors.XtraForm
         lookupService.LoadLookupByCode(fixedCashierLookUpEdit, StringTable.GetString2(-1716535514));
         BeepPlayer.FillStandardCombo(currencyTypeComboBox);
 
-        BeepPlayer.SetAmountFormat(saleAmtTextEdit, true);
-        BeepPlayer.SetAmountFormat(changeAmtTextEdit, true);
-        BeepPlayer.PrepareAmountEdit(refundChangeAmtTextEdit);
+        BeepPlayer.FormatAmount(saleAmtTextEdit, true);
+        BeepPlayer.FormatAmount(changeAmtTextEdit, true);
+        BeepPlayer.FormatAmount(refundChangeAmtTextEdit);
         BeepPlayer.AddComboItem(typeIdComboBox, string.Empty, string.Empty, true);
         BeepPlayer.AddComboItem(typeIdComboBox, StringTable.GetString2(-1716535507), StringTable.GetString2(-1716535548), false);
         BeepPlayer.AddComboItem(typeIdComboBox, StringTable.GetString2(-1716535541), StringTable.GetString2(-1716535584), false);
@@ -396,7 +396,7 @@ public sealed class EntryEditorForm : DevExpress.XtraEditors.XtraForm
             empIdLookUpEdit.EditValue = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716535748)]);
             printNoSpinEdit.EditValue = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716535763)]);
             saleAmtTextEdit.EditValue = BeepPlayer.ToDecimal2(dt.Rows[0][StringTable.GetString2(-1716535792)]);
-            rebateSpinEdit.EditValue = BeepPlayer.ToNumber(dt.Rows[0][StringTable.GetString2(-1716535795)]);
+            rebateSpinEdit.EditValue = BeepPlayer.ToDouble(dt.Rows[0][StringTable.GetString2(-1716535795)]);
             changeAmtTextEdit.EditValue = BeepPlayer.ToDecimal2(dt.Rows[0][StringTable.GetString2(-1716536839)]);
             cashBackClassRadioGroup.EditValue = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716536874)]);
             BeepPlayer.SelectComboItem(typeIdComboBox, BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716536891)]));

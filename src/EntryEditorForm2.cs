@@ -188,19 +188,19 @@ public sealed class EntryEditorForm2 : XtraForm
 		BeepPlayer.ApplyStyle(printButton);
 		BeepPlayer.ApplyStyle(closeButton);
 		BeepPlayer.ApplyStyle(exportButton);
-		BeepPlayer.ApplyGridStyle(detailView);
-		BeepPlayer.ApplyColumnStyle(colNumber);
-		BeepPlayer.ApplyColumnStyle(colItemCode);
-		BeepPlayer.ApplyColumnStyle(colItemName);
-		BeepPlayer.ApplyColumnStyle(colQuantity);
-		BeepPlayer.ApplyColumnStyle(colUnit);
-		BeepPlayer.ApplyColumnStyle(colInfo1);
-		BeepPlayer.ApplyColumnStyle(colInfo2);
-		BeepPlayer.ApplyColumnStyle(colRemark);
-		BeepPlayer.ApplyColumnStyle(colPrice);
-		BeepPlayer.ApplyColumnStyle(colSubtotal);
-		BeepPlayer.ApplyColumnStyle(colLineDate);
-		BeepPlayer.ApplyColumnStyle(colLineCode);
+		BeepPlayer.ApplyStyle(detailView);
+		BeepPlayer.ApplyStyle(colNumber);
+		BeepPlayer.ApplyStyle(colItemCode);
+		BeepPlayer.ApplyStyle(colItemName);
+		BeepPlayer.ApplyStyle(colQuantity);
+		BeepPlayer.ApplyStyle(colUnit);
+		BeepPlayer.ApplyStyle(colInfo1);
+		BeepPlayer.ApplyStyle(colInfo2);
+		BeepPlayer.ApplyStyle(colRemark);
+		BeepPlayer.ApplyStyle(colPrice);
+		BeepPlayer.ApplyStyle(colSubtotal);
+		BeepPlayer.ApplyStyle(colLineDate);
+		BeepPlayer.ApplyStyle(colLineCode);
 	}
 
 	private void CreateDetailTable()
@@ -291,7 +291,7 @@ public sealed class EntryEditorForm2 : XtraForm
 				ClearForm();
 				deleteButton.Text = StringTable.GetString2(-1716773378);
 				SetReadOnly(true);
-				BeepPlayer.ShowStatus(DataValidationHelpers.StringText19);
+				BeepPlayer.SetStatusText(DataValidationHelpers.StringText19);
 				break;
 		}
 	}
@@ -330,7 +330,7 @@ public sealed class EntryEditorForm2 : XtraForm
 		detailGrid.DataSource = null;
 		userEdit.EditValue = Bootstrapper.CurrentUser;
 		itemPicture.Image = null;
-		BeepPlayer.ShowStatus(DataValidationHelpers.EmptyString);
+		BeepPlayer.SetStatusText(DataValidationHelpers.EmptyString);
 		lookupService.FillComboByMode(warehouseCombo, editMode, out warehouseComboEnabled);
 		warehouseCombo.SelectedItem = Settings2.ActiveScope;
 		if (Settings2.CurrentAppMode == Settings2.AppMode.Client || Settings2.CurrentAppMode == Settings2.AppMode.Standalone)
@@ -347,14 +347,14 @@ public sealed class EntryEditorForm2 : XtraForm
 		// Stock reversals use it to take quantities out of the right place.
 		currentWarehouse = warehouseCombo.Text;
 		picturePanel.Visible = Settings2.ShowItemPicture;
-		BeepPlayer.FormatQuantityEdit(quantityTotalEdit, true);
-		BeepPlayer.FormatTotalEdit(totalEdit, true);
-		BeepPlayer.FormatQuantityItem(quantityEdit);
-		BeepPlayer.FormatAmountItem(priceEdit);
-		BeepPlayer.FormatAmountItem(subtotalEdit);
+		BeepPlayer.FormatQuantity(quantityTotalEdit, true);
+		BeepPlayer.FormatAmount(totalEdit, true);
+		BeepPlayer.FormatQuantity(quantityEdit);
+		BeepPlayer.FormatAmount(priceEdit);
+		BeepPlayer.FormatAmount(subtotalEdit);
 		if (editMode == BeepPlayer.EditMode.New)
 		{
-			BeepPlayer.ApplyDateTimeStyle(dateEdit);
+			BeepPlayer.FormatDateEdit(dateEdit);
 		}
 		else
 		{
@@ -662,27 +662,27 @@ public sealed class EntryEditorForm2 : XtraForm
 			{
 				foreach (DataRow row in rows.Rows)
 				{
-					string itemCode = BeepPlayer.ToString2(row[StringTable.GetString2(-1716729436)]);
-					string unit = BeepPlayer.ToString2(row[StringTable.GetString2(-1716729448)]);
+					string itemCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]);
+					string unit = BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]);
 					decimal quantity = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]);
-					string sourceType = BeepPlayer.ToString2(row[StringTable.GetString2(-1716776633)]);
+					string sourceType = BeepPlayer.ToText(row[StringTable.GetString2(-1716776633)]);
 					// The stored detail id prefixes the grid id with the document code.
-					string detailId = code + BeepPlayer.ToString2(row[StringTable.GetString2(-1716777419)]);
+					string detailId = code + BeepPlayer.ToText(row[StringTable.GetString2(-1716777419)]);
 					decimal ratio = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717022916)]);
 					query.BeginStatement(QueryBuilder2.QueryMode.Insert, detailTableName);
 					query.AddValue(StringTable.GetString2(-1716777419), detailId);
-					query.AddValue(StringTable.GetString2(-1716760493), BeepPlayer.ToInt2(row[StringTable.GetString2(-1716760493)]));
+					query.AddValue(StringTable.GetString2(-1716760493), BeepPlayer.ToInt(row[StringTable.GetString2(-1716760493)]));
 					query.AddValue(StringTable.GetString2(-1716777434), code);
-					query.AddValue(StringTable.GetString2(-1716729436), BeepPlayer.ToString2(row[StringTable.GetString2(-1716729436)]));
+					query.AddValue(StringTable.GetString2(-1716729436), BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]));
 					query.AddValue(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]));
-					query.AddValue(StringTable.GetString2(-1716729448), BeepPlayer.ToString2(row[StringTable.GetString2(-1716729448)]));
+					query.AddValue(StringTable.GetString2(-1716729448), BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]));
 					query.AddValue(StringTable.GetString2(-1716729579), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]));
 					query.AddValue(StringTable.GetString2(-1716738430), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716738430)]));
 					query.AddValue(StringTable.GetString2(-1716776118), DateTime.Now);
-					query.AddValue(StringTable.GetString2(-1717079434), BeepPlayer.ToString2(row[StringTable.GetString2(-1717079434)]));
+					query.AddValue(StringTable.GetString2(-1717079434), BeepPlayer.ToText(row[StringTable.GetString2(-1717079434)]));
 					query.AddValue(StringTable.GetString2(-1717022916), ratio);
 					query.AddValue(StringTable.GetString2(-1716553971), BeepPlayer.ToDateValue(row[StringTable.GetString2(-1716553971)]));
-					query.AddValue(StringTable.GetString2(-1716605652), BeepPlayer.ToString2(row[StringTable.GetString2(-1716605652)]));
+					query.AddValue(StringTable.GetString2(-1716605652), BeepPlayer.ToText(row[StringTable.GetString2(-1716605652)]));
 					query.AddToBatch();
 					decimal price = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]);
 					decimal discount = 0m;
@@ -693,12 +693,12 @@ public sealed class EntryEditorForm2 : XtraForm
 					{
 						// Standard mode passes the warehouse EditValue here, while the other calls
 						// pass the warehouse's display text.
-						priceCalculator.PostStockLine(detailId, code, entryDate, transactionType, warehouseCombo.EditValue.ToString(), BeepPlayer.ToString2(row[StringTable.GetString2(-1716729135)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]), BeepPlayer.ToString2(row[StringTable.GetString2(-1716729448)]), price, discount, tax, ratio, ref query);
+						priceCalculator.PostStockLine(detailId, code, entryDate, transactionType, warehouseCombo.EditValue.ToString(), BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]), price, discount, tax, ratio, ref query);
 						priceCalculator.UpdateStock(itemCode, warehouseCombo.Text, unit, quantity, ratio, sourceType, false, ref query);
 					}
 					else if (Settings2.CurrentConfigMode == Settings2.ConfigMode.Advanced)
 					{
-						priceCalculator.PostStockLine(detailId, code, entryDate, transactionType, warehouseCombo.Text, BeepPlayer.ToString2(row[StringTable.GetString2(-1716729135)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]), BeepPlayer.ToString2(row[StringTable.GetString2(-1716729448)]), price, discount, tax, ref query);
+						priceCalculator.PostStockLine(detailId, code, entryDate, transactionType, warehouseCombo.Text, BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]), price, discount, tax, ref query);
 					}
 					processed++;
 					if (!silentMode)
@@ -792,7 +792,7 @@ public sealed class EntryEditorForm2 : XtraForm
 				RefreshBrowserForms();
 				if (!silentMode)
 				{
-					BeepPlayer.ShowStatus(DataValidationHelpers.StringText20);
+					BeepPlayer.SetStatusText(DataValidationHelpers.StringText20);
 				}
 				journalLineCount = 0;
 			}
@@ -854,7 +854,7 @@ public sealed class EntryEditorForm2 : XtraForm
 				}
 				// A document whose lines are linked elsewhere cannot be renamed. The code is
 				// restored to `currentCode`.
-				if (BeepPlayer.HasLinkedRows(rows))
+				if (BeepPlayer.HasRows(rows))
 				{
 					text = string.Format(StringTable.GetString2(-1717059717), code);
 					MessageBox.Show(text, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -866,7 +866,7 @@ public sealed class EntryEditorForm2 : XtraForm
 			// On edit, the full date and time from the editor are kept; unlike the insert path,
 			// they are not mixed with the current clock.
 			entryDate = new DateTime(dateEdit.DateTime.Year, dateEdit.DateTime.Month, dateEdit.DateTime.Day, dateEdit.DateTime.Hour, dateEdit.DateTime.Minute, dateEdit.DateTime.Second);
-			if (BeepPlayer.HasLinkedRows(rows))
+			if (BeepPlayer.HasRows(rows))
 			{
 				// For linked documents, the save is refused when the serials would become overdue
 				// at the new date.
@@ -946,22 +946,22 @@ public sealed class EntryEditorForm2 : XtraForm
 			{
 				foreach (DataRow oldRow in oldRows.Rows)
 				{
-					string detailId = BeepPlayer.ToString2(oldRow[StringTable.GetString2(-1716777419)]);
+					string detailId = BeepPlayer.ToText(oldRow[StringTable.GetString2(-1716777419)]);
 					if (BeepPlayer.FindRowIndex(rows, StringTable.GetString2(-1716777419), detailId) == -1)
 					{
-						string sourceType = BeepPlayer.ToString2(oldRow[StringTable.GetString2(-1716776633)]);
-						priceCalculator.DeleteStockLine(BeepPlayer.ToString2(oldRow[StringTable.GetString2(-1716777434)]), BeepPlayer.ToString2(oldRow[StringTable.GetString2(-1716729436)]), BeepPlayer.ToString2(oldRow[StringTable.GetString2(-1716777419)]), transactionType, ref query);
+						string sourceType = BeepPlayer.ToText(oldRow[StringTable.GetString2(-1716776633)]);
+						priceCalculator.DeleteStockLine(BeepPlayer.ToText(oldRow[StringTable.GetString2(-1716777434)]), BeepPlayer.ToText(oldRow[StringTable.GetString2(-1716729436)]), BeepPlayer.ToText(oldRow[StringTable.GetString2(-1716777419)]), transactionType, ref query);
 						if (Settings2.CurrentConfigMode == Settings2.ConfigMode.Standard)
 						{
-							priceCalculator.UpdateStock(BeepPlayer.ToString2(oldRow[StringTable.GetString2(-1716729436)]), currentWarehouse, BeepPlayer.ToString2(oldRow[StringTable.GetString2(-1716729448)]), decimal.MinusOne * BeepPlayer.ToDecimal2(oldRow[StringTable.GetString2(-1716760397)]), BeepPlayer.ToDecimal2(oldRow[StringTable.GetString2(-1717022916)]), sourceType, false, ref query);
+							priceCalculator.UpdateStock(BeepPlayer.ToText(oldRow[StringTable.GetString2(-1716729436)]), currentWarehouse, BeepPlayer.ToText(oldRow[StringTable.GetString2(-1716729448)]), decimal.MinusOne * BeepPlayer.ToDecimal2(oldRow[StringTable.GetString2(-1716760397)]), BeepPlayer.ToDecimal2(oldRow[StringTable.GetString2(-1717022916)]), sourceType, false, ref query);
 							priceCalculator.RemovePosting(detailId, code, transactionType, PriceCalculator2.PostingKind.Line, ref query);
 						}
 						else if (Settings2.CurrentConfigMode == Settings2.ConfigMode.Advanced)
 						{
 							decimal cost = BeepPlayer.ToDecimal2(oldRow[StringTable.GetString2(-1716729315)]);
 							decimal extra = 0m;
-							string batchUnit = BeepPlayer.ToString2(oldRow[StringTable.GetString2(-1716729196)]);
-							string batchItem = BeepPlayer.ToString2(oldRow[StringTable.GetString2(-1716729135)]);
+							string batchUnit = BeepPlayer.ToText(oldRow[StringTable.GetString2(-1716729196)]);
+							string batchItem = BeepPlayer.ToText(oldRow[StringTable.GetString2(-1716729135)]);
 							decimal batchQuantity = BeepPlayer.ToDecimal2(oldRow[StringTable.GetString2(-1716778572)]);
 							priceCalculator.RevertBatchLine(detailId, code, currentWarehouse, batchItem, batchQuantity, batchUnit, cost, extra, ref query);
 						}
@@ -985,44 +985,44 @@ public sealed class EntryEditorForm2 : XtraForm
 				processed = 0;
 				foreach (DataRow row in rows.Rows)
 				{
-					string detailId = BeepPlayer.ToString2(row[StringTable.GetString2(-1716777419)]);
-					if (BeepPlayer.ToString2(row[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1716734730)))
+					string detailId = BeepPlayer.ToText(row[StringTable.GetString2(-1716777419)]);
+					if (BeepPlayer.ToText(row[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1716734730)))
 					{
 						// FindRow is expected to return the stored row with the same id. Rows
 						// marked as changed therefore must already exist in `oldRows`.
 						DataRow oldRow = BeepPlayer.FindRow(oldRows, StringTable.GetString2(-1716777419), detailId);
-						string oldItem = BeepPlayer.ToString2(oldRow[StringTable.GetString2(-1716729436)]);
-						string newItem = BeepPlayer.ToString2(row[StringTable.GetString2(-1716729436)]);
-						string oldUnit = BeepPlayer.ToString2(oldRow[StringTable.GetString2(-1716729448)]);
-						string newUnit = BeepPlayer.ToString2(row[StringTable.GetString2(-1716729448)]);
+						string oldItem = BeepPlayer.ToText(oldRow[StringTable.GetString2(-1716729436)]);
+						string newItem = BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]);
+						string oldUnit = BeepPlayer.ToText(oldRow[StringTable.GetString2(-1716729448)]);
+						string newUnit = BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]);
 						decimal oldQuantity = BeepPlayer.ToDecimal2(oldRow[StringTable.GetString2(-1716760397)]);
 						decimal newQuantity = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]);
-						string sourceType = BeepPlayer.ToString2(row[StringTable.GetString2(-1716776633)]);
+						string sourceType = BeepPlayer.ToText(row[StringTable.GetString2(-1716776633)]);
 						decimal oldRatio = BeepPlayer.ToDecimal2(oldRow[StringTable.GetString2(-1717022916)]);
 						decimal newRatio = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717022916)]);
 						query.BeginStatement(QueryBuilder2.QueryMode.Update, detailTableName);
 						query.AddValue(StringTable.GetString2(-1716777419), detailId);
 						query.AddValue(StringTable.GetString2(-1716777434), code);
-						query.AddValue(StringTable.GetString2(-1716760493), BeepPlayer.ToInt2(row[StringTable.GetString2(-1716760493)]));
-						query.AddValue(StringTable.GetString2(-1716729436), BeepPlayer.ToString2(row[StringTable.GetString2(-1716729436)]));
+						query.AddValue(StringTable.GetString2(-1716760493), BeepPlayer.ToInt(row[StringTable.GetString2(-1716760493)]));
+						query.AddValue(StringTable.GetString2(-1716729436), BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]));
 						query.AddValue(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]));
-						query.AddValue(StringTable.GetString2(-1716729448), BeepPlayer.ToString2(row[StringTable.GetString2(-1716729448)]));
+						query.AddValue(StringTable.GetString2(-1716729448), BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]));
 						query.AddValue(StringTable.GetString2(-1716729579), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]));
 						query.AddValue(StringTable.GetString2(-1716738430), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716738430)]));
 						query.AddValue(StringTable.GetString2(-1716776118), DateTime.Now);
-						query.AddValue(StringTable.GetString2(-1717079434), BeepPlayer.ToString2(row[StringTable.GetString2(-1717079434)]));
+						query.AddValue(StringTable.GetString2(-1717079434), BeepPlayer.ToText(row[StringTable.GetString2(-1717079434)]));
 						query.AddValue(StringTable.GetString2(-1717022916), newRatio);
 						query.AddValue(StringTable.GetString2(-1716553971), BeepPlayer.ToDateValue(row[StringTable.GetString2(-1716553971)]));
-						query.AddValue(StringTable.GetString2(-1716605652), BeepPlayer.ToString2(row[StringTable.GetString2(-1716605652)]));
+						query.AddValue(StringTable.GetString2(-1716605652), BeepPlayer.ToText(row[StringTable.GetString2(-1716605652)]));
 						query.AddCondition(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), detailId, string.Empty);
 						query.AddToBatch();
 						decimal price = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]);
 						decimal discount = 0m;
 						decimal tax = 0m;
-						string lineId = BeepPlayer.ToString2(row[StringTable.GetString2(-1716732746)]);
+						string lineId = BeepPlayer.ToText(row[StringTable.GetString2(-1716732746)]);
 						if (Settings2.CurrentConfigMode == Settings2.ConfigMode.Standard)
 						{
-							priceCalculator.UpdateStockLine(lineId, code, entryDate, transactionType, warehouseCombo.Text, BeepPlayer.ToString2(row[StringTable.GetString2(-1716729135)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]), BeepPlayer.ToString2(row[StringTable.GetString2(-1716729448)]), price, discount, tax, newRatio, ref query);
+							priceCalculator.UpdateStockLine(lineId, code, entryDate, transactionType, warehouseCombo.Text, BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]), price, discount, tax, newRatio, ref query);
 							// The old quantity is negated and posted against `currentWarehouse`,
 							// and the new quantity against the selected warehouse. A warehouse,
 							// unit or ratio change is thus expressed as one reversal and one new
@@ -1038,71 +1038,71 @@ public sealed class EntryEditorForm2 : XtraForm
 							priceCalculator.UpdateBatchLine(detailId, code, newItem, currentWarehouse, oldQuantity, oldUnit, oldPrice, oldExtra, warehouseCombo.Text, newQuantity, newUnit, newPrice, newExtra, ref query);
 						}
 					}
-					else if (BeepPlayer.ToString2(row[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1716734726)))
+					else if (BeepPlayer.ToText(row[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1716734726)))
 					{
-						string itemCode = BeepPlayer.ToString2(row[StringTable.GetString2(-1716729436)]);
-						string unit = BeepPlayer.ToString2(row[StringTable.GetString2(-1716729448)]);
+						string itemCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]);
+						string unit = BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]);
 						decimal quantity = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]);
-						string sourceType = BeepPlayer.ToString2(row[StringTable.GetString2(-1716776633)]);
+						string sourceType = BeepPlayer.ToText(row[StringTable.GetString2(-1716776633)]);
 						// New detail ids are the document code followed by the id generated in the
 						// grid. The same prefixing is applied in SaveSerials, so serial rows stay
 						// linked to the stored line id.
-						string newDetailId = code + BeepPlayer.ToString2(row[StringTable.GetString2(-1716777419)]);
+						string newDetailId = code + BeepPlayer.ToText(row[StringTable.GetString2(-1716777419)]);
 						decimal ratio = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717022916)]);
 						query.BeginStatement(QueryBuilder2.QueryMode.Insert, detailTableName);
 						query.AddValue(StringTable.GetString2(-1716777419), newDetailId);
-						query.AddValue(StringTable.GetString2(-1716760493), BeepPlayer.ToInt2(row[StringTable.GetString2(-1716760493)]));
+						query.AddValue(StringTable.GetString2(-1716760493), BeepPlayer.ToInt(row[StringTable.GetString2(-1716760493)]));
 						query.AddValue(StringTable.GetString2(-1716777434), code);
-						query.AddValue(StringTable.GetString2(-1716729436), BeepPlayer.ToString2(row[StringTable.GetString2(-1716729436)]));
+						query.AddValue(StringTable.GetString2(-1716729436), BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]));
 						query.AddValue(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]));
-						query.AddValue(StringTable.GetString2(-1716729448), BeepPlayer.ToString2(row[StringTable.GetString2(-1716729448)]));
+						query.AddValue(StringTable.GetString2(-1716729448), BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]));
 						query.AddValue(StringTable.GetString2(-1716729579), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]));
 						query.AddValue(StringTable.GetString2(-1716738430), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716738430)]));
 						query.AddValue(StringTable.GetString2(-1716776118), DateTime.Now);
-						query.AddValue(StringTable.GetString2(-1717079434), BeepPlayer.ToString2(row[StringTable.GetString2(-1717079434)]));
+						query.AddValue(StringTable.GetString2(-1717079434), BeepPlayer.ToText(row[StringTable.GetString2(-1717079434)]));
 						query.AddValue(StringTable.GetString2(-1717022916), ratio);
 						query.AddValue(StringTable.GetString2(-1716553971), BeepPlayer.ToDateValue(row[StringTable.GetString2(-1716553971)]));
-						query.AddValue(StringTable.GetString2(-1716605652), BeepPlayer.ToString2(row[StringTable.GetString2(-1716605652)]));
+						query.AddValue(StringTable.GetString2(-1716605652), BeepPlayer.ToText(row[StringTable.GetString2(-1716605652)]));
 						query.AddToBatch();
 						decimal price = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]);
 						decimal discount = 0m;
 						decimal tax = 0m;
 						if (Settings2.CurrentConfigMode == Settings2.ConfigMode.Standard)
 						{
-							priceCalculator.PostStockLine(newDetailId, code, entryDate, transactionType, warehouseCombo.Text, BeepPlayer.ToString2(row[StringTable.GetString2(-1716729135)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]), BeepPlayer.ToString2(row[StringTable.GetString2(-1716729448)]), price, discount, tax, ratio, ref query);
+							priceCalculator.PostStockLine(newDetailId, code, entryDate, transactionType, warehouseCombo.Text, BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]), price, discount, tax, ratio, ref query);
 							priceCalculator.UpdateStock(itemCode, warehouseCombo.Text, unit, quantity, ratio, sourceType, false, ref query);
 						}
 						else if (Settings2.CurrentConfigMode == Settings2.ConfigMode.Advanced)
 						{
-							priceCalculator.PostStockLine(newDetailId, code, entryDate, transactionType, warehouseCombo.Text, BeepPlayer.ToString2(row[StringTable.GetString2(-1716729135)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]), BeepPlayer.ToString2(row[StringTable.GetString2(-1716729448)]), price, discount, tax, ref query);
+							priceCalculator.PostStockLine(newDetailId, code, entryDate, transactionType, warehouseCombo.Text, BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]), price, discount, tax, ref query);
 						}
 					}
-					else if (BeepPlayer.ToString2(row[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1717126356)))
+					else if (BeepPlayer.ToText(row[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1717126356)))
 					{
-						string lineId = BeepPlayer.ToString2(row[StringTable.GetString2(-1716777419)]);
+						string lineId = BeepPlayer.ToText(row[StringTable.GetString2(-1716777419)]);
 						decimal ratio = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717022916)]);
 						if (Settings2.CurrentConfigMode == Settings2.ConfigMode.Standard)
 						{
 							decimal price = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]);
 							decimal discount = 0m;
 							decimal tax = 0m;
-							priceCalculator.PostStockLine(lineId, code, entryDate, transactionType, warehouseCombo.Text, BeepPlayer.ToString2(row[StringTable.GetString2(-1716729135)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]), BeepPlayer.ToString2(row[StringTable.GetString2(-1716729448)]), price, discount, tax, ratio, ref query);
+							priceCalculator.PostStockLine(lineId, code, entryDate, transactionType, warehouseCombo.Text, BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]), price, discount, tax, ratio, ref query);
 						}
 					}
 					else
 					{
 						DataRow oldRow = BeepPlayer.FindRow(oldRows, StringTable.GetString2(-1716777419), detailId);
-						string oldItem = BeepPlayer.ToString2(oldRow[StringTable.GetString2(-1716729436)]);
-						string oldUnit = BeepPlayer.ToString2(oldRow[StringTable.GetString2(-1716729448)]);
-						string newUnit = BeepPlayer.ToString2(row[StringTable.GetString2(-1716729448)]);
+						string oldItem = BeepPlayer.ToText(oldRow[StringTable.GetString2(-1716729436)]);
+						string oldUnit = BeepPlayer.ToText(oldRow[StringTable.GetString2(-1716729448)]);
+						string newUnit = BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]);
 						decimal oldQuantity = BeepPlayer.ToDecimal2(oldRow[StringTable.GetString2(-1716760397)]);
 						decimal newQuantity = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]);
-						string sourceType = BeepPlayer.ToString2(row[StringTable.GetString2(-1716776633)]);
+						string sourceType = BeepPlayer.ToText(row[StringTable.GetString2(-1716776633)]);
 						decimal oldRatio = BeepPlayer.ToDecimal2(oldRow[StringTable.GetString2(-1717022916)]);
 						decimal newRatio = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717022916)]);
 						query.BeginStatement(QueryBuilder2.QueryMode.Update, detailTableName);
 						query.AddValue(StringTable.GetString2(-1716777419), detailId);
-						query.AddValue(StringTable.GetString2(-1716760493), BeepPlayer.ToInt2(row[StringTable.GetString2(-1716760493)]));
+						query.AddValue(StringTable.GetString2(-1716760493), BeepPlayer.ToInt(row[StringTable.GetString2(-1716760493)]));
 						query.AddCondition(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), detailId, string.Empty);
 						query.AddToBatch();
 						if (Settings2.CurrentConfigMode == Settings2.ConfigMode.Standard)
@@ -1110,8 +1110,8 @@ public sealed class EntryEditorForm2 : XtraForm
 							decimal price = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]);
 							decimal discount = 0m;
 							decimal tax = 0m;
-							string lineId = BeepPlayer.ToString2(row[StringTable.GetString2(-1716732746)]);
-							priceCalculator.UpdateStockLine(lineId, code, entryDate, transactionType, warehouseCombo.Text, BeepPlayer.ToString2(row[StringTable.GetString2(-1716729135)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]), BeepPlayer.ToString2(row[StringTable.GetString2(-1716729448)]), price, discount, tax, newRatio, ref query);
+							string lineId = BeepPlayer.ToText(row[StringTable.GetString2(-1716732746)]);
+							priceCalculator.UpdateStockLine(lineId, code, entryDate, transactionType, warehouseCombo.Text, BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]), price, discount, tax, newRatio, ref query);
 							// For an unchanged line, stock only needs moving when the header
 							// warehouse differs from the one the document was saved with.
 							if (!currentWarehouse.Equals(warehouseCombo.Text))
@@ -1226,7 +1226,7 @@ public sealed class EntryEditorForm2 : XtraForm
 				}
 				if (!silentMode)
 				{
-					BeepPlayer.ShowStatus(DataValidationHelpers.StringText20);
+					BeepPlayer.SetStatusText(DataValidationHelpers.StringText20);
 				}
 				if (!silentMode)
 				{
@@ -1269,19 +1269,19 @@ public sealed class EntryEditorForm2 : XtraForm
 		string text = StringTable.GetString2(-1717061197);
 		foreach (DataRow row in detailTable.Rows)
 		{
-			if (BeepPlayer.ToString2(row[StringTable.GetString2(-1716606064)]).Equals(StringTable.GetString2(-1716767659)))
+			if (BeepPlayer.ToText(row[StringTable.GetString2(-1716606064)]).Equals(StringTable.GetString2(-1716767659)))
 			{
 				// The quantity is read as an int and the ratio is converted with Convert.ToInt32,
 				// which rounds to the nearest whole number, so fractional values are compared
 				// after rounding.
-				int quantity = BeepPlayer.ToInt2(row[StringTable.GetString2(-1716760397)]);
-				itemCode = BeepPlayer.ToString2(row[StringTable.GetString2(-1716729436)]);
-				unit = BeepPlayer.ToString2(row[StringTable.GetString2(-1716729448)]);
-				serialCount = CountSerials(BeepPlayer.ToString2(row[StringTable.GetString2(-1716777419)]));
+				int quantity = BeepPlayer.ToInt(row[StringTable.GetString2(-1716760397)]);
+				itemCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]);
+				unit = BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]);
+				serialCount = CountSerials(BeepPlayer.ToText(row[StringTable.GetString2(-1716777419)]));
 				ratio = priceCalculator.GetUnitRatio(itemCode, unit, decimal.One);
 				if (quantity * Convert.ToInt32(ratio) != serialCount)
 				{
-					text = text + StringTable.GetString2(-1716988913) + itemCode + StringTable.GetString2(-1716771662) + BeepPlayer.ToString2(row[StringTable.GetString2(-1716748054)]) + StringTable.GetString2(-1717061262);
+					text = text + StringTable.GetString2(-1716988913) + itemCode + StringTable.GetString2(-1716771662) + BeepPlayer.ToText(row[StringTable.GetString2(-1716748054)]) + StringTable.GetString2(-1717061262);
 					mismatches++;
 				}
 			}
@@ -1320,7 +1320,7 @@ public sealed class EntryEditorForm2 : XtraForm
 		int count = 0;
 		foreach (DataRow row in serialTable.Rows)
 		{
-			if (BeepPlayer.ToString2(row[StringTable.GetString2(-1716777419)]).Equals(detailId))
+			if (BeepPlayer.ToText(row[StringTable.GetString2(-1716777419)]).Equals(detailId))
 			{
 				count++;
 			}
@@ -1383,7 +1383,7 @@ public sealed class EntryEditorForm2 : XtraForm
 			// Each amount is rounded away from zero to the configured decimal places. With 2
 			// places, 10.005 becomes 10.01.
 			amount = Math.Round(amount, Settings2.DecimalPlaces, MidpointRounding.AwayFromZero);
-			string account = BeepPlayer.ToString2(row[StringTable.GetString2(-1716989897)]);
+			string account = BeepPlayer.ToText(row[StringTable.GetString2(-1716989897)]);
 			// With warehouse accounts enabled, this kind is booked to the current warehouse's
 			// account instead of the account returned by the query.
 			if (Settings2.UseWarehouseAccount && kind.Equals(StringTable.GetString2(-1716777189)))
@@ -1426,10 +1426,10 @@ public sealed class EntryEditorForm2 : XtraForm
 			}
 			foreach (DataRow row in oldSerials.Rows)
 			{
-				serial = BeepPlayer.ToString2(row[StringTable.GetString2(-1717147871)]);
+				serial = BeepPlayer.ToText(row[StringTable.GetString2(-1717147871)]);
 				if (BeepPlayer.FindRowIndex(serialTable, StringTable.GetString2(-1717147871), serial) == -1)
 				{
-					priceCalculator.DeleteSerialLink(serial, BeepPlayer.ToString2(row[StringTable.GetString2(-1716729436)]), BeepPlayer.ToString2(row[StringTable.GetString2(-1716777419)]), transactionType, ref query);
+					priceCalculator.DeleteSerialLink(serial, BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716777419)]), transactionType, ref query);
 				}
 			}
 		}
@@ -1447,17 +1447,17 @@ public sealed class EntryEditorForm2 : XtraForm
 			// The code is read per row from the editor, so new ids use the code being saved, while
 			// UpdateSerialEntry below also receives `currentCode` for the old value.
 			code = codeEdit.Text.Trim();
-			if (BeepPlayer.ToString2(row[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1716734726)))
+			if (BeepPlayer.ToText(row[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1716734726)))
 			{
-				detailId = code + BeepPlayer.ToString2(row[StringTable.GetString2(-1716777419)]);
-				priceCalculator.AddSerialEntry(BeepPlayer.ToString2(row[StringTable.GetString2(-1717147871)]), BeepPlayer.ToString2(row[StringTable.GetString2(-1716729436)]), detailId, code, transactionType, Convert.ToString(warehouseCombo.EditValue), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]), ref query);
+				detailId = code + BeepPlayer.ToText(row[StringTable.GetString2(-1716777419)]);
+				priceCalculator.AddSerialEntry(BeepPlayer.ToText(row[StringTable.GetString2(-1717147871)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]), detailId, code, transactionType, Convert.ToString(warehouseCombo.EditValue), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]), ref query);
 			}
-			else if (BeepPlayer.ToString2(row[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1717131138)))
+			else if (BeepPlayer.ToText(row[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1717131138)))
 			{
-				detailId = BeepPlayer.ToString2(row[StringTable.GetString2(-1716777419)]);
+				detailId = BeepPlayer.ToText(row[StringTable.GetString2(-1716777419)]);
 				if (rebuildMode)
 				{
-					serial = BeepPlayer.ToString2(row[StringTable.GetString2(-1717147871)]);
+					serial = BeepPlayer.ToText(row[StringTable.GetString2(-1717147871)]);
 					query.BeginStatement(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1717022796));
 					query.AddCondition(StringTable.GetString2(-1717024382), StringTable.GetString2(-1716768230), serial, StringTable.GetString2(-1716768566));
 					query.AddToBatch();
@@ -1466,13 +1466,13 @@ public sealed class EntryEditorForm2 : XtraForm
 					query.AddCondition(StringTable.GetString2(-1716732746), StringTable.GetString2(-1716768230), detailId, StringTable.GetString2(-1716768566));
 					query.AddToBatch();
 				}
-				priceCalculator.AddSerialEntry(BeepPlayer.ToString2(row[StringTable.GetString2(-1717147871)]), BeepPlayer.ToString2(row[StringTable.GetString2(-1716729436)]), detailId, code, transactionType, Convert.ToString(warehouseCombo.EditValue), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]), ref query);
-				priceCalculator.UpdateSerialHistory(detailId, BeepPlayer.ToString2(row[StringTable.GetString2(-1717147871)]), BeepPlayer.ToString2(row[StringTable.GetString2(-1716729436)]), code, ref query);
+				priceCalculator.AddSerialEntry(BeepPlayer.ToText(row[StringTable.GetString2(-1717147871)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]), detailId, code, transactionType, Convert.ToString(warehouseCombo.EditValue), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]), ref query);
+				priceCalculator.UpdateSerialHistory(detailId, BeepPlayer.ToText(row[StringTable.GetString2(-1717147871)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]), code, ref query);
 			}
 			else
 			{
-				detailId = BeepPlayer.ToString2(row[StringTable.GetString2(-1716777419)]);
-				priceCalculator.UpdateSerialEntry(BeepPlayer.ToString2(row[StringTable.GetString2(-1717147871)]), BeepPlayer.ToString2(row[StringTable.GetString2(-1716729436)]), detailId, currentCode, code, transactionType, Convert.ToString(warehouseCombo.EditValue), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]), ref query);
+				detailId = BeepPlayer.ToText(row[StringTable.GetString2(-1716777419)]);
+				priceCalculator.UpdateSerialEntry(BeepPlayer.ToText(row[StringTable.GetString2(-1717147871)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]), detailId, currentCode, code, transactionType, Convert.ToString(warehouseCombo.EditValue), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]), ref query);
 			}
 		}
 	}
@@ -1500,14 +1500,14 @@ public sealed class EntryEditorForm2 : XtraForm
 		}
 		if (table != null && table.Rows.Count > 0)
 		{
-			codeEdit.EditValue = BeepPlayer.ToString2(table.Rows[0][StringTable.GetString2(-1716777434)]);
-			scopeEdit.EditValue = BeepPlayer.ToString2(table.Rows[0][StringTable.GetString2(-1716760337)]);
-			currentWarehouse = BeepPlayer.ToString2(table.Rows[0][StringTable.GetString2(-1717064595)]);
-			warehouseCombo.EditValue = BeepPlayer.ToString2(table.Rows[0][StringTable.GetString2(-1717064595)]);
+			codeEdit.EditValue = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1716777434)]);
+			scopeEdit.EditValue = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1716760337)]);
+			currentWarehouse = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717064595)]);
+			warehouseCombo.EditValue = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717064595)]);
 			dateEdit.EditValue = BeepPlayer.ToDateValue(table.Rows[0][StringTable.GetString2(-1716756087)]);
-			notesEdit.EditValue = BeepPlayer.ToString2(table.Rows[0][StringTable.GetString2(-1716756119)]);
+			notesEdit.EditValue = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1716756119)]);
 			totalEdit.EditValue = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717060469)]);
-			accountLookup.EditValue = BeepPlayer.ToString2(table.Rows[0][StringTable.GetString2(-1716980179)]);
+			accountLookup.EditValue = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1716980179)]);
 			LoadSerials(code);
 			LoadDetails(code);
 			editMode = BeepPlayer.EditMode.Saved;
@@ -1536,8 +1536,8 @@ public sealed class EntryEditorForm2 : XtraForm
 				DataRow row = detailTable.NewRow();
 				// `lastDetailNumber` becomes the largest number found in the stored ids. New grid
 				// rows increment from there, so their generated ids do not repeat a loaded one.
-				number = Convert.ToInt32(BeepPlayer.ExtractNumber(BeepPlayer.ToString2(table.Rows[i][StringTable.GetString2(-1716777419)])));
-				row[StringTable.GetString2(-1716777419)] = BeepPlayer.ToString2(table.Rows[i][StringTable.GetString2(-1716777419)]);
+				number = Convert.ToInt32(BeepPlayer.ExtractDigits(BeepPlayer.ToText(table.Rows[i][StringTable.GetString2(-1716777419)])));
+				row[StringTable.GetString2(-1716777419)] = BeepPlayer.ToText(table.Rows[i][StringTable.GetString2(-1716777419)]);
 				// In rebuild mode, loaded rows take the rebuild marker. SaveRecord then re-posts
 				// their stock lines instead of treating them as unchanged.
 				if (!rebuildMode)
@@ -1548,21 +1548,21 @@ public sealed class EntryEditorForm2 : XtraForm
 				{
 					row[StringTable.GetString2(-1716737392)] = StringTable.GetString2(-1717126356);
 				}
-				row[StringTable.GetString2(-1716606064)] = BeepPlayer.ToString2(table.Rows[i][StringTable.GetString2(-1716606064)]);
-				row[StringTable.GetString2(-1716776633)] = BeepPlayer.ToString2(table.Rows[i][StringTable.GetString2(-1716776633)]);
-				row[StringTable.GetString2(-1716760493)] = BeepPlayer.ToInt2(table.Rows[i][StringTable.GetString2(-1716760493)]);
-				row[StringTable.GetString2(-1716729436)] = BeepPlayer.ToString2(table.Rows[i][StringTable.GetString2(-1716729436)]);
-				row[StringTable.GetString2(-1716748054)] = BeepPlayer.ToString2(table.Rows[i][StringTable.GetString2(-1716748054)]);
+				row[StringTable.GetString2(-1716606064)] = BeepPlayer.ToText(table.Rows[i][StringTable.GetString2(-1716606064)]);
+				row[StringTable.GetString2(-1716776633)] = BeepPlayer.ToText(table.Rows[i][StringTable.GetString2(-1716776633)]);
+				row[StringTable.GetString2(-1716760493)] = BeepPlayer.ToInt(table.Rows[i][StringTable.GetString2(-1716760493)]);
+				row[StringTable.GetString2(-1716729436)] = BeepPlayer.ToText(table.Rows[i][StringTable.GetString2(-1716729436)]);
+				row[StringTable.GetString2(-1716748054)] = BeepPlayer.ToText(table.Rows[i][StringTable.GetString2(-1716748054)]);
 				row[StringTable.GetString2(-1716760397)] = BeepPlayer.ToDecimal2(table.Rows[i][StringTable.GetString2(-1716760397)]);
-				row[StringTable.GetString2(-1716729448)] = BeepPlayer.ToString2(table.Rows[i][StringTable.GetString2(-1716729448)]);
+				row[StringTable.GetString2(-1716729448)] = BeepPlayer.ToText(table.Rows[i][StringTable.GetString2(-1716729448)]);
 				row[StringTable.GetString2(-1716729579)] = BeepPlayer.ToDecimal2(table.Rows[i][StringTable.GetString2(-1716729579)]);
 				row[StringTable.GetString2(-1716738430)] = BeepPlayer.ToDecimal2(table.Rows[i][StringTable.GetString2(-1716738430)]);
-				row[StringTable.GetString2(-1717079434)] = BeepPlayer.ToString2(table.Rows[i][StringTable.GetString2(-1717079434)]);
-				row[StringTable.GetString2(-1716729209)] = BeepPlayer.ToString2(table.Rows[i][StringTable.GetString2(-1716729209)]);
-				row[StringTable.GetString2(-1716764765)] = BeepPlayer.ToString2(table.Rows[i][StringTable.GetString2(-1716764765)]);
+				row[StringTable.GetString2(-1717079434)] = BeepPlayer.ToText(table.Rows[i][StringTable.GetString2(-1717079434)]);
+				row[StringTable.GetString2(-1716729209)] = BeepPlayer.ToText(table.Rows[i][StringTable.GetString2(-1716729209)]);
+				row[StringTable.GetString2(-1716764765)] = BeepPlayer.ToText(table.Rows[i][StringTable.GetString2(-1716764765)]);
 				row[StringTable.GetString2(-1717063462)] = BeepPlayer.ToDecimal2(table.Rows[i][StringTable.GetString2(-1717063462)]);
 				row[StringTable.GetString2(-1716553971)] = BeepPlayer.ToDateValue(table.Rows[i][StringTable.GetString2(-1716553971)]);
-				row[StringTable.GetString2(-1716605652)] = BeepPlayer.ToString2(table.Rows[i][StringTable.GetString2(-1716605652)]);
+				row[StringTable.GetString2(-1716605652)] = BeepPlayer.ToText(table.Rows[i][StringTable.GetString2(-1716605652)]);
 				detailTable.Rows.Add(row);
 				if (number > lastDetailNumber)
 				{
@@ -1590,10 +1590,10 @@ public sealed class EntryEditorForm2 : XtraForm
 			for (int i = 0; i < table.Rows.Count; i++)
 			{
 				DataRow row = serialTable.NewRow();
-				row[StringTable.GetString2(-1716777419)] = BeepPlayer.ToString2(table.Rows[i][StringTable.GetString2(-1716777419)]);
+				row[StringTable.GetString2(-1716777419)] = BeepPlayer.ToText(table.Rows[i][StringTable.GetString2(-1716777419)]);
 				row[StringTable.GetString2(-1716737392)] = StringTable.GetString2(-1716734090);
-				row[StringTable.GetString2(-1716729436)] = BeepPlayer.ToString2(table.Rows[i][StringTable.GetString2(-1716729436)]);
-				row[StringTable.GetString2(-1717147871)] = BeepPlayer.ToString2(table.Rows[i][StringTable.GetString2(-1717147871)]);
+				row[StringTable.GetString2(-1716729436)] = BeepPlayer.ToText(table.Rows[i][StringTable.GetString2(-1716729436)]);
+				row[StringTable.GetString2(-1717147871)] = BeepPlayer.ToText(table.Rows[i][StringTable.GetString2(-1717147871)]);
 				row[StringTable.GetString2(-1716729579)] = BeepPlayer.ToDecimal2(table.Rows[i][StringTable.GetString2(-1716729579)]);
 				serialTable.Rows.Add(row);
 			}
@@ -1742,16 +1742,16 @@ public sealed class EntryEditorForm2 : XtraForm
 		{
 			if (Settings2.CurrentConfigMode == Settings2.ConfigMode.Standard)
 			{
-				priceCalculator.UpdateStock(BeepPlayer.ToString2(row[StringTable.GetString2(-1716729135)]), currentWarehouse, BeepPlayer.ToString2(row[StringTable.GetString2(-1716729196)]), decimal.MinusOne * BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778572)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717022916)]), BeepPlayer.ToString2(row[StringTable.GetString2(-1716776633)]), false, ref query);
+				priceCalculator.UpdateStock(BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]), currentWarehouse, BeepPlayer.ToText(row[StringTable.GetString2(-1716729196)]), decimal.MinusOne * BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778572)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717022916)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716776633)]), false, ref query);
 			}
 			else if (Settings2.CurrentConfigMode == Settings2.ConfigMode.Advanced)
 			{
 				decimal cost = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729315)]);
 				decimal extra = 0m;
-				string detailId = BeepPlayer.ToString2(row[StringTable.GetString2(-1716732746)]);
-				string warehouse = BeepPlayer.ToString2(row[StringTable.GetString2(-1716840845)]);
-				string unit = BeepPlayer.ToString2(row[StringTable.GetString2(-1716729196)]);
-				string item = BeepPlayer.ToString2(row[StringTable.GetString2(-1716729135)]);
+				string detailId = BeepPlayer.ToText(row[StringTable.GetString2(-1716732746)]);
+				string warehouse = BeepPlayer.ToText(row[StringTable.GetString2(-1716840845)]);
+				string unit = BeepPlayer.ToText(row[StringTable.GetString2(-1716729196)]);
+				string item = BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]);
 				decimal quantity = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778572)]);
 				priceCalculator.RevertBatchLine(detailId, code, warehouse, item, quantity, unit, cost, extra, ref query);
 			}
@@ -1964,7 +1964,7 @@ public sealed class EntryEditorForm2 : XtraForm
 			// `selectedItem` is cleared at once, so each lookup result is used only for the one
 			// cell change that follows it.
 			selectedItem.ResetValues();
-			number = BeepPlayer.CountRows(detailTable);
+			number = BeepPlayer.GetRowCount(detailTable);
 			quantity = decimal.One;
 			try
 			{
@@ -2291,7 +2291,7 @@ public sealed class EntryEditorForm2 : XtraForm
 			}
 		}
 		lookupService.SaveAuditEntry(currentCode, headerTableName, false, string.Empty, string.Empty);
-		BeepPlayer.ShowStatus(DataValidationHelpers.EmptyString);
+		BeepPlayer.SetStatusText(DataValidationHelpers.EmptyString);
 	}
 
 	private void printButton_Click(object sender, EventArgs e)
@@ -2395,12 +2395,12 @@ public sealed class EntryEditorForm2 : XtraForm
 
 	private void codeEdit_Enter(object sender, EventArgs e)
 	{
-		BeepPlayer.ShowStatus(DataValidationHelpers.StringText21);
+		BeepPlayer.SetStatusText(DataValidationHelpers.StringText21);
 	}
 
 	private void dateEdit_Enter(object sender, EventArgs e)
 	{
-		BeepPlayer.ShowStatus(DataValidationHelpers.StringText22);
+		BeepPlayer.SetStatusText(DataValidationHelpers.StringText22);
 	}
 
 	/// <summary>
@@ -2410,7 +2410,7 @@ public sealed class EntryEditorForm2 : XtraForm
 	private void detailGrid_Enter(object sender, EventArgs e)
 	{
 		KeyPreview = false;
-		BeepPlayer.ShowStatus(DataValidationHelpers.StringText33);
+		BeepPlayer.SetStatusText(DataValidationHelpers.StringText33);
 	}
 
 	private void detailGrid_Leave(object sender, EventArgs e)
@@ -2425,17 +2425,17 @@ public sealed class EntryEditorForm2 : XtraForm
 
 	private void deleteRowButton_Enter(object sender, EventArgs e)
 	{
-		BeepPlayer.ShowStatus(DataValidationHelpers.StringText51);
+		BeepPlayer.SetStatusText(DataValidationHelpers.StringText51);
 	}
 
 	private void serialButton_Enter(object sender, EventArgs e)
 	{
-		BeepPlayer.ShowStatus(DataValidationHelpers.StringText51);
+		BeepPlayer.SetStatusText(DataValidationHelpers.StringText51);
 	}
 
 	private void accountLookup_Enter(object sender, EventArgs e)
 	{
-		BeepPlayer.ShowStatus(DataValidationHelpers.StringText51);
+		BeepPlayer.SetStatusText(DataValidationHelpers.StringText51);
 		if (Settings2.CurrentAppMode == Settings2.AppMode.Client || Settings2.CurrentAppMode == Settings2.AppMode.Standalone)
 		{
 			lookupBinder.BindAccounts(accountLookup, string.Empty, true, false);
@@ -2446,32 +2446,32 @@ public sealed class EntryEditorForm2 : XtraForm
 
 	private void newButton_Enter(object sender, EventArgs e)
 	{
-		BeepPlayer.ShowStatus(string.Empty);
+		BeepPlayer.SetStatusText(string.Empty);
 	}
 
 	private void saveButton_Enter(object sender, EventArgs e)
 	{
-		BeepPlayer.ShowStatus(string.Empty);
+		BeepPlayer.SetStatusText(string.Empty);
 	}
 
 	private void deleteButton_Enter(object sender, EventArgs e)
 	{
-		BeepPlayer.ShowStatus(string.Empty);
+		BeepPlayer.SetStatusText(string.Empty);
 	}
 
 	private void printButton_Enter(object sender, EventArgs e)
 	{
-		BeepPlayer.ShowStatus(string.Empty);
+		BeepPlayer.SetStatusText(string.Empty);
 	}
 
 	private void closeButton_Enter(object sender, EventArgs e)
 	{
-		BeepPlayer.ShowStatus(string.Empty);
+		BeepPlayer.SetStatusText(string.Empty);
 	}
 
 	private void notesEdit_Enter(object sender, EventArgs e)
 	{
-		BeepPlayer.ShowStatus(DataValidationHelpers.StringText41);
+		BeepPlayer.SetStatusText(DataValidationHelpers.StringText41);
 	}
 
 	/// <summary>

@@ -210,7 +210,7 @@ public sealed partial class EntryForm : XtraForm
 				return;
 			}
 		}
-		BeepPlayer.ShowStatus(string.Empty);
+		BeepPlayer.SetStatusText(string.Empty);
 	}
 	private void OnFieldChanged2(object sender, EventArgs e)
 	{
@@ -361,7 +361,7 @@ public sealed partial class EntryForm : XtraForm
 	}
 	private void ShowStatusHint(object sender, EventArgs e)
 	{
-		BeepPlayer.ShowStatus(DataValidationHelpers.StringText60);
+		BeepPlayer.SetStatusText(DataValidationHelpers.StringText60);
 	}
 	private void ReloadLookups(object sender, EventArgs e)
 	{

@@ -58,8 +58,8 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
                 // queued, so rows removed from the grid are dropped on save.
                 foreach (DataRow rr in dtt.Rows)
                 {
-                    string iid = BeepPlayer.aoys(rr[idField]);
-                    if (BeepPlayer.aioy(dt, idField, iid) == -1)
+                    string iid = BeepPlayer.ToText(rr[idField]);
+                    if (BeepPlayer.FindRowIndex(dt, idField, iid) == -1)
                     {
                         query.BeginStatement(QueryBuilder2.QueryMode.Delete, tableName);
                         query.AddCondition(idField, whereOperator, iid, string.Empty);
@@ -79,8 +79,8 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
             maxItemSequence = 0;
             foreach (DataRow r in dt.Rows)
             {
-                status = BeepPlayer.aoys(r[statusField]);
-                itemCode = BeepPlayer.aoys(r[itemCodeField]);
+                status = BeepPlayer.ToText(r[statusField]);
+                itemCode = BeepPlayer.ToText(r[itemCodeField]);
                 maxItemSequence++;
                 if (status.Equals(StringTable.GetString2(-1716734726)))
                 {
@@ -91,9 +91,9 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
                     query.BeginStatement(QueryBuilder2.QueryMode.Insert, tableName);
                     query.AddValue(idField, rowId);
                     query.AddValue(headerField, nameEdit.Text.Trim());
-                    query.AddValue(itemCodeField, BeepPlayer.aoys(r[itemCodeField]));
+                    query.AddValue(itemCodeField, BeepPlayer.ToText(r[itemCodeField]));
                     query.AddValue(quantityField, BeepPlayer.ToDecimal2(r[quantityField]));
-                    query.AddValue(unitField, BeepPlayer.aoys(r[unitField]));
+                    query.AddValue(unitField, BeepPlayer.ToText(r[unitField]));
                     query.AddValue(priceField, BeepPlayer.ToDecimal2(r[priceField]));
                     query.AddValue(totalField, BeepPlayer.ToDecimal2(r[totalField]));
                     query.AddValue(StringTable.GetString2(-1716776118), DateTime.Now);
@@ -102,7 +102,7 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
                 }
                 else if (status.Equals(StringTable.GetString2(-1716734730)))
                 {
-                    rowId = BeepPlayer.aoys(r[idField]);
+                    rowId = BeepPlayer.ToText(r[idField]);
                     // An updated row is given a fresh id built the same way as an insert; the
                     // WHERE clause below still matches on the old id read from the row, so the
                     // stored id changes with every save.
@@ -110,9 +110,9 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
                     query.BeginStatement(QueryBuilder2.QueryMode.Update, tableName);
                     query.AddValue(headerField, nameEdit.Text.Trim());
                     query.AddValue(idField, newId);
-                    query.AddValue(itemCodeField, BeepPlayer.aoys(r[itemCodeField]));
+                    query.AddValue(itemCodeField, BeepPlayer.ToText(r[itemCodeField]));
                     query.AddValue(quantityField, BeepPlayer.ToDecimal2(r[quantityField]));
-                    query.AddValue(unitField, BeepPlayer.aoys(r[unitField]));
+                    query.AddValue(unitField, BeepPlayer.ToText(r[unitField]));
                     query.AddValue(priceField, BeepPlayer.ToDecimal2(r[priceField]));
                     query.AddValue(totalField, BeepPlayer.ToDecimal2(r[totalField]));
                     query.AddValue(StringTable.GetString2(-1716776118), DateTime.Now);
@@ -122,7 +122,7 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
                 }
                 else if (status.Equals(StringTable.GetString2(-1716734090)))
                 {
-                    rowId = BeepPlayer.aoys(r[idField]);
+                    rowId = BeepPlayer.ToText(r[idField]);
                     // This status branch rewrites only the id, leaving every other column of the
                     // stored row untouched.
                     string newId = Settings2.ActiveScope + separator + nameEdit.Text.Trim() + separator + type + separator + itemCode + separator + DateTime.Now.Ticks.ToString() + separator + maxItemSequence.ToString();
@@ -218,7 +218,7 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
             {
                 // Rows already flagged as new keep that flag; every other row is flagged as
                 // changed, so the next batch rewrites it.
-                if (!BeepPlayer.aoys(r[statusField]).Equals(StringTable.GetString2(-1716734726)))
+                if (!BeepPlayer.ToText(r[statusField]).Equals(StringTable.GetString2(-1716734726)))
                 {
                     r[statusField] = StringTable.GetString2(-1716734730);
                 }
@@ -403,7 +403,7 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
                     // row is removed either way.
                     if (dataCall.Execute() == 0)
                     {
-                        EmptyMarker.wys(EmptyMarker.AuditAction2.Delete, nameEdit.Text, StringTable.GetString2(-1716601710), EmptyMarker.AuditSeverity.Warning, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.aioy(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, Application.ProductVersion, CurrentUser);
+                        EmptyMarker.wys(EmptyMarker.AuditAction2.Delete, nameEdit.Text, StringTable.GetString2(-1716601710), EmptyMarker.AuditSeverity.Warning, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, Application.ProductVersion, CurrentUser);
                     }
                     // The database row is deleted at once, not queued in the save batch.
                     itemGridView.DeleteRow(ix);

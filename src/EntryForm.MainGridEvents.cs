@@ -337,9 +337,9 @@ public sealed partial class EntryForm : XtraForm
             foreach (DataRow row in rows.Rows)
             {
                 rowCount++;
-                oldNumber = BeepPlayer.aoys(row[StringTable.GetString2(-1716732746)]);
-                entryType = BeepPlayer.aoys(row[StringTable.GetString2(-1716604273)]);
-                transDate = BeepPlayer.aoys(row[StringTable.GetString2(-1716729196)]);
+                oldNumber = BeepPlayer.ToText(row[StringTable.GetString2(-1716732746)]);
+                entryType = BeepPlayer.ToText(row[StringTable.GetString2(-1716604273)]);
+                transDate = BeepPlayer.ToText(row[StringTable.GetString2(-1716729196)]);
                 decimal quantity = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716604302)]);
                 decimal amount = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716604314)]);
                 // Each entry type builds its new number from the active scope, the new code and

@@ -535,7 +535,7 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
         maxRowSequence = 0;
         foreach (DataRow row in table.Rows)
         {
-            rowStatus = BeepPlayer.ToSafeString(row[StringTable.GetString2(-1716737392)]);
+            rowStatus = BeepPlayer.ToText(row[StringTable.GetString2(-1716737392)]);
 
             maxRowSequence += 1;
 
@@ -549,7 +549,7 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
                 query.BeginStatement(QueryBuilder2.QueryMode.AddToTable, StringTable.GetString2(-1716711177));
                 query.AddValue(StringTable.GetString2(-1716777419), oldKey);
                 query.AddValue(StringTable.GetString2(-1716729436), nameEdit.Text.Trim());
-                query.AddValue(StringTable.GetString2(-1716606720), BeepPlayer.ToSafeString(row[StringTable.GetString2(-1716606720)]));
+                query.AddValue(StringTable.GetString2(-1716606720), BeepPlayer.ToText(row[StringTable.GetString2(-1716606720)]));
                 query.AddValue(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]));
                 query.AddValue(StringTable.GetString2(-1716606735), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716606735)]));
                 query.AddValue(StringTable.GetString2(-1716606746), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716606746)]));
@@ -567,13 +567,13 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
                 // An edited row receives a fresh key and is matched by its old one, so the key
                 // changes on every save. The new key also carries the current name.
                 string newKey = Settings2.ActiveScope + StringTable.GetString2(-1716780676) + nameEdit.Text.Trim() + StringTable.GetString2(-1716780676) + DateTime.Now.Ticks.ToString() + StringTable.GetString2(-1716780676) + maxRowSequence.ToString();
-                oldKey = BeepPlayer.ToSafeString(row[StringTable.GetString2(-1716777419)]);
+                oldKey = BeepPlayer.ToText(row[StringTable.GetString2(-1716777419)]);
 
                 query.BeginStatement(QueryBuilder2.QueryMode.EditTable, StringTable.GetString2(-1716711177));
                 query.AddValue(StringTable.GetString2(-1716777419), newKey);
                 query.AddValue(StringTable.GetString2(-1716729436), nameEdit.Text.Trim());
 
-                query.AddValue(StringTable.GetString2(-1716606720), BeepPlayer.ToSafeString(row[StringTable.GetString2(-1716606720)]));
+                query.AddValue(StringTable.GetString2(-1716606720), BeepPlayer.ToText(row[StringTable.GetString2(-1716606720)]));
                 query.AddValue(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]));
                 query.AddValue(StringTable.GetString2(-1716606735), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716606735)]));
                 query.AddValue(StringTable.GetString2(-1716606746), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716606746)]));
@@ -593,7 +593,7 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
                 // key. No other column is changed.
                 string newKey = Settings2.ActiveScope + StringTable.GetString2(-1716780676) + nameEdit.Text.Trim() + StringTable.GetString2(-1716780676) + DateTime.Now.Ticks.ToString() + StringTable.GetString2(-1716780676) + maxRowSequence.ToString();
 
-                oldKey = BeepPlayer.ToSafeString(row[StringTable.GetString2(-1716777419)]);
+                oldKey = BeepPlayer.ToText(row[StringTable.GetString2(-1716777419)]);
                 query.BeginStatement(QueryBuilder2.QueryMode.EditTable, StringTable.GetString2(-1716711177));
                 query.AddValue(StringTable.GetString2(-1716777419), newKey);
 
@@ -715,7 +715,7 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
                 query.BeginStatement(QueryBuilder2.QueryMode.EditTable, StringTable.GetString2(-1716711200));
                 // Only the key column is replaced. Each row is matched by its current key value.
                 query.AddValue(StringTable.GetString2(-1716732746), newRowKey);
-                query.AddCondition(StringTable.GetString2(-1716732746), StringTable.GetString2(-1716768230), BeepPlayer.ToSafeString(row[StringTable.GetString2(-1716732746)]), string.Empty);
+                query.AddCondition(StringTable.GetString2(-1716732746), StringTable.GetString2(-1716768230), BeepPlayer.ToText(row[StringTable.GetString2(-1716732746)]), string.Empty);
                 query.AddToBatch();
             }
 

@@ -97,14 +97,14 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
                 // The first column is converted to an int to track the highest row sequence.
                 // Convert.ToInt32 throws if the converted value is not a whole number within int
                 // range.
-                j=System.Convert.ToInt32(BeepPlayer.aoyd(BeepPlayer.aoys(dt.Rows[cnt][StringTable.GetString2(-1716777419)])));
-                dr[StringTable.GetString2(-1716777419)]=BeepPlayer.aoys(dt.Rows[cnt][StringTable.GetString2(-1716777419)]);
+                j=System.Convert.ToInt32(BeepPlayer.ExtractDigits(BeepPlayer.ToText(dt.Rows[cnt][StringTable.GetString2(-1716777419)])));
+                dr[StringTable.GetString2(-1716777419)]=BeepPlayer.ToText(dt.Rows[cnt][StringTable.GetString2(-1716777419)]);
                 // Every loaded row gets the same flag value, and the value depends on the edit
                 // mode. New mode uses one value and every other mode uses another, so rows read
                 // from the database start with a uniform flag.
                 dr[StringTable.GetString2(-1716737392)]=deleteflg;
-                dr[StringTable.GetString2(-1716729436)]=BeepPlayer.aoys(dt.Rows[cnt][StringTable.GetString2(-1716729436)]);
-                dr[StringTable.GetString2(-1716606720)]=BeepPlayer.aoys(dt.Rows[cnt][StringTable.GetString2(-1716606720)]);
+                dr[StringTable.GetString2(-1716729436)]=BeepPlayer.ToText(dt.Rows[cnt][StringTable.GetString2(-1716729436)]);
+                dr[StringTable.GetString2(-1716606720)]=BeepPlayer.ToText(dt.Rows[cnt][StringTable.GetString2(-1716606720)]);
                 dr[StringTable.GetString2(-1716760397)]=BeepPlayer.ToDecimal2(dt.Rows[cnt][StringTable.GetString2(-1716760397)]);
                 dr[StringTable.GetString2(-1716606735)]=BeepPlayer.ToDecimal2(dt.Rows[cnt][StringTable.GetString2(-1716606735)]);
                 dr[StringTable.GetString2(-1716606746)]=BeepPlayer.ToDecimal2(dt.Rows[cnt][StringTable.GetString2(-1716606746)]);
@@ -155,24 +155,24 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
         {
             foreach (System.Data.DataRow dr in dt.Rows) 
             {
-               string calctype=BeepPlayer.aoys(dr[StringTable.GetString2(-1716604273)]);
+               string calctype=BeepPlayer.ToText(dr[StringTable.GetString2(-1716604273)]);
                // originalType is set from every row, so with several rows the value from the last
                // row wins.
-               originalType=BeepPlayer.aoys(dr[StringTable.GetString2(-1716729448)]);
+               originalType=BeepPlayer.ToText(dr[StringTable.GetString2(-1716729448)]);
 
                if(calctype.Equals(StringTable.GetString2(-1716767715)))
                {
-                    codeEdit.EditValue=BeepPlayer.aoys(dr[StringTable.GetString2(-1716729448)]);
+                    codeEdit.EditValue=BeepPlayer.ToText(dr[StringTable.GetString2(-1716729448)]);
                     amountEdit.EditValue=BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716606611)]);
                }
                 else if(calctype.Equals(StringTable.GetString2(-1716767699)))
                 {
-                    codeEdit.EditValue=BeepPlayer.aoys(dr[StringTable.GetString2(-1716729448)]);
+                    codeEdit.EditValue=BeepPlayer.ToText(dr[StringTable.GetString2(-1716729448)]);
                     amountEdit.EditValue=BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716606611)]);
                 }
                 else if(calctype.Equals(StringTable.GetString2(-1716767611)))
                 {
-                    codeEdit.EditValue=BeepPlayer.aoys(dr[StringTable.GetString2(-1716729448)]);
+                    codeEdit.EditValue=BeepPlayer.ToText(dr[StringTable.GetString2(-1716729448)]);
                     amountEdit.EditValue=BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716606611)]);
                 }
             } 
@@ -272,14 +272,14 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
 			{
                 DataRow dr;
                 dr=firstTable.NewRow();
-                j=System.Convert.ToInt32(BeepPlayer.aoyd(BeepPlayer.aoys(dt.Rows[cnt][StringTable.GetString2(-1716777419)])));
-                dr[StringTable.GetString2(-1716777419)]=BeepPlayer.aoys(dt.Rows[cnt][StringTable.GetString2(-1716777419)]);
+                j=System.Convert.ToInt32(BeepPlayer.ExtractDigits(BeepPlayer.ToText(dt.Rows[cnt][StringTable.GetString2(-1716777419)])));
+                dr[StringTable.GetString2(-1716777419)]=BeepPlayer.ToText(dt.Rows[cnt][StringTable.GetString2(-1716777419)]);
                 dr[StringTable.GetString2(-1716737392)]=deleteflg;
-                dr[StringTable.GetString2(-1716729436)]=BeepPlayer.aoys(dt.Rows[cnt][StringTable.GetString2(-1716729436)]);
-                dr[StringTable.GetString2(-1716603617)]=BeepPlayer.aoys(dt.Rows[cnt][StringTable.GetString2(-1716603617)]);
-                dr[StringTable.GetString2(-1716748054)]=BeepPlayer.aoys(dt.Rows[cnt][StringTable.GetString2(-1716748054)]);
+                dr[StringTable.GetString2(-1716729436)]=BeepPlayer.ToText(dt.Rows[cnt][StringTable.GetString2(-1716729436)]);
+                dr[StringTable.GetString2(-1716603617)]=BeepPlayer.ToText(dt.Rows[cnt][StringTable.GetString2(-1716603617)]);
+                dr[StringTable.GetString2(-1716748054)]=BeepPlayer.ToText(dt.Rows[cnt][StringTable.GetString2(-1716748054)]);
                 dr[StringTable.GetString2(-1716760397)]=BeepPlayer.ToDecimal2(dt.Rows[cnt][StringTable.GetString2(-1716760397)]);
-                dr[StringTable.GetString2(-1716729448)]=BeepPlayer.aoys(dt.Rows[cnt][StringTable.GetString2(-1716729448)]);
+                dr[StringTable.GetString2(-1716729448)]=BeepPlayer.ToText(dt.Rows[cnt][StringTable.GetString2(-1716729448)]);
                 dr[StringTable.GetString2(-1716729579)]=BeepPlayer.ToDecimal2(dt.Rows[cnt][StringTable.GetString2(-1716729579)]);
                 dr[StringTable.GetString2(-1716738430)]=BeepPlayer.ToDecimal2(dt.Rows[cnt][StringTable.GetString2(-1716738430)]);
                 firstTable.Rows.Add(dr);
@@ -306,14 +306,14 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
 			{
                 DataRow dr;
                 dr=secondTable.NewRow();
-                j=System.Convert.ToInt32(BeepPlayer.aoyd(BeepPlayer.aoys(dt.Rows[cnt][StringTable.GetString2(-1716777419)])));
-                dr[StringTable.GetString2(-1716777419)]=BeepPlayer.aoys(dt.Rows[cnt][StringTable.GetString2(-1716777419)]);
+                j=System.Convert.ToInt32(BeepPlayer.ExtractDigits(BeepPlayer.ToText(dt.Rows[cnt][StringTable.GetString2(-1716777419)])));
+                dr[StringTable.GetString2(-1716777419)]=BeepPlayer.ToText(dt.Rows[cnt][StringTable.GetString2(-1716777419)]);
                 dr[StringTable.GetString2(-1716737392)]=deleteflg;
-                dr[StringTable.GetString2(-1716729436)]=BeepPlayer.aoys(dt.Rows[cnt][StringTable.GetString2(-1716729436)]);
-                dr[StringTable.GetString2(-1716603617)]=BeepPlayer.aoys(dt.Rows[cnt][StringTable.GetString2(-1716603617)]);
-                dr[StringTable.GetString2(-1716748054)]=BeepPlayer.aoys(dt.Rows[cnt][StringTable.GetString2(-1716748054)]);
+                dr[StringTable.GetString2(-1716729436)]=BeepPlayer.ToText(dt.Rows[cnt][StringTable.GetString2(-1716729436)]);
+                dr[StringTable.GetString2(-1716603617)]=BeepPlayer.ToText(dt.Rows[cnt][StringTable.GetString2(-1716603617)]);
+                dr[StringTable.GetString2(-1716748054)]=BeepPlayer.ToText(dt.Rows[cnt][StringTable.GetString2(-1716748054)]);
                 dr[StringTable.GetString2(-1716760397)]=BeepPlayer.ToDecimal2(dt.Rows[cnt][StringTable.GetString2(-1716760397)]);
-                dr[StringTable.GetString2(-1716729448)]=BeepPlayer.aoys(dt.Rows[cnt][StringTable.GetString2(-1716729448)]);
+                dr[StringTable.GetString2(-1716729448)]=BeepPlayer.ToText(dt.Rows[cnt][StringTable.GetString2(-1716729448)]);
                 dr[StringTable.GetString2(-1716729579)]=BeepPlayer.ToDecimal2(dt.Rows[cnt][StringTable.GetString2(-1716729579)]);
                 dr[StringTable.GetString2(-1716738430)]=BeepPlayer.ToDecimal2(dt.Rows[cnt][StringTable.GetString2(-1716738430)]);
                 secondTable.Rows.Add(dr);
@@ -336,14 +336,14 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
 			{
                 DataRow dr;
                 dr=tertiaryItemsTable.NewRow();
-                j=System.Convert.ToInt32(BeepPlayer.aoyd(BeepPlayer.aoys(dt.Rows[cnt][StringTable.GetString2(-1716777419)])));
-                dr[StringTable.GetString2(-1716777419)]=BeepPlayer.aoys(dt.Rows[cnt][StringTable.GetString2(-1716777419)]);
+                j=System.Convert.ToInt32(BeepPlayer.ExtractDigits(BeepPlayer.ToText(dt.Rows[cnt][StringTable.GetString2(-1716777419)])));
+                dr[StringTable.GetString2(-1716777419)]=BeepPlayer.ToText(dt.Rows[cnt][StringTable.GetString2(-1716777419)]);
                 dr[StringTable.GetString2(-1716737392)]=deleteflg;
-                dr[StringTable.GetString2(-1716729436)]=BeepPlayer.aoys(dt.Rows[cnt][StringTable.GetString2(-1716729436)]);
-                dr[StringTable.GetString2(-1716603617)]=BeepPlayer.aoys(dt.Rows[cnt][StringTable.GetString2(-1716603617)]);
-                dr[StringTable.GetString2(-1716748054)]=BeepPlayer.aoys(dt.Rows[cnt][StringTable.GetString2(-1716748054)]);
+                dr[StringTable.GetString2(-1716729436)]=BeepPlayer.ToText(dt.Rows[cnt][StringTable.GetString2(-1716729436)]);
+                dr[StringTable.GetString2(-1716603617)]=BeepPlayer.ToText(dt.Rows[cnt][StringTable.GetString2(-1716603617)]);
+                dr[StringTable.GetString2(-1716748054)]=BeepPlayer.ToText(dt.Rows[cnt][StringTable.GetString2(-1716748054)]);
                 dr[StringTable.GetString2(-1716760397)]=BeepPlayer.ToDecimal2(dt.Rows[cnt][StringTable.GetString2(-1716760397)]);
-                dr[StringTable.GetString2(-1716729448)]=BeepPlayer.aoys(dt.Rows[cnt][StringTable.GetString2(-1716729448)]);
+                dr[StringTable.GetString2(-1716729448)]=BeepPlayer.ToText(dt.Rows[cnt][StringTable.GetString2(-1716729448)]);
                 dr[StringTable.GetString2(-1716729579)]=BeepPlayer.ToDecimal2(dt.Rows[cnt][StringTable.GetString2(-1716729579)]);
                 dr[StringTable.GetString2(-1716738430)]=BeepPlayer.ToDecimal2(dt.Rows[cnt][StringTable.GetString2(-1716738430)]);
                 tertiaryItemsTable.Rows.Add(dr);
@@ -386,20 +386,20 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
         {
             foreach (System.Data.DataRow dr in dt.Rows) 
             {
-                string calctype=BeepPlayer.aoys(dr[StringTable.GetString2(-1716776633)]);
-                originalType=BeepPlayer.aoys(dr[StringTable.GetString2(-1716729448)]);
+                string calctype=BeepPlayer.ToText(dr[StringTable.GetString2(-1716776633)]);
+                originalType=BeepPlayer.ToText(dr[StringTable.GetString2(-1716729448)]);
                if(calctype.Equals(StringTable.GetString2(-1716767723)))
                {
                    discountPercentEdit.EditValue=BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716606806)]);
-                   codeEdit.EditValue=BeepPlayer.aoys(dr[StringTable.GetString2(-1716729448)]);
-                   referenceEdit.EditValue=BeepPlayer.aoys(dr[StringTable.GetString2(-1716729418)]);
+                   codeEdit.EditValue=BeepPlayer.ToText(dr[StringTable.GetString2(-1716729448)]);
+                   referenceEdit.EditValue=BeepPlayer.ToText(dr[StringTable.GetString2(-1716729418)]);
                }
                else
                {
-                    codeEdit.EditValue=BeepPlayer.aoys(dr[StringTable.GetString2(-1716729448)]);
-                    discountEdit.EditValue=BeepPlayer.aoyv(dr[StringTable.GetString2(-1716606794)]);
-                    referenceEdit.EditValue=BeepPlayer.aoys(dr[StringTable.GetString2(-1716729418)]);
-                    optionTextEdit2.EditValue=BeepPlayer.aoys(dr[StringTable.GetString2(-1716777419)]);
+                    codeEdit.EditValue=BeepPlayer.ToText(dr[StringTable.GetString2(-1716729448)]);
+                    discountEdit.EditValue=BeepPlayer.ToInt(dr[StringTable.GetString2(-1716606794)]);
+                    referenceEdit.EditValue=BeepPlayer.ToText(dr[StringTable.GetString2(-1716729418)]);
+                    optionTextEdit2.EditValue=BeepPlayer.ToText(dr[StringTable.GetString2(-1716777419)]);
                     discountPercentEdit.EditValue=BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716606806)]);
                     taxEdit.EditValue=BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716606823)]);
                     // In New mode optionTextEdit is left empty instead of showing the flag.
@@ -474,7 +474,7 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
         // dt is not null-checked here, unlike in the loaders above.
         foreach (System.Data.DataRow dr in dt.Rows) 
         {
-            this.itemComboRepository.Items.Add(BeepPlayer.aoys(dr[StringTable.GetString2(-1716708609)]));
+            this.itemComboRepository.Items.Add(BeepPlayer.ToText(dr[StringTable.GetString2(-1716708609)]));
         }
         
         dt=null;

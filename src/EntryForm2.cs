@@ -175,24 +175,24 @@ public sealed class EntryForm2 : XtraForm
         remarksEdit.Visible = false;
         remarksLabel.Visible = false;
 
-        BeepPlayer.aiox(buttonPanel);
-        BeepPlayer.aiox(newButton);
-        BeepPlayer.aiox(saveButton);
-        BeepPlayer.aiox(resetButton);
-        BeepPlayer.aiox(printButton);
-        BeepPlayer.aiox(closeButton);
+        BeepPlayer.ApplyStyle(buttonPanel);
+        BeepPlayer.ApplyStyle(newButton);
+        BeepPlayer.ApplyStyle(saveButton);
+        BeepPlayer.ApplyStyle(resetButton);
+        BeepPlayer.ApplyStyle(printButton);
+        BeepPlayer.ApplyStyle(closeButton);
 
-        BeepPlayer.aioy(itemsView);
+        BeepPlayer.ApplyStyle(itemsView);
 
-        BeepPlayer.aipd(lineColumn);
-        BeepPlayer.aipd(codeColumn);
-        BeepPlayer.aipd(nameColumn);
-        BeepPlayer.aipd(descriptionColumn);
-        BeepPlayer.aipd(debitColumn);
-        BeepPlayer.aipd(creditColumn);
-        BeepPlayer.aipd(currencyColumn);
-        BeepPlayer.aipd(rateColumn);
-        BeepPlayer.aipd(remarkColumn);
+        BeepPlayer.ApplyStyle(lineColumn);
+        BeepPlayer.ApplyStyle(codeColumn);
+        BeepPlayer.ApplyStyle(nameColumn);
+        BeepPlayer.ApplyStyle(descriptionColumn);
+        BeepPlayer.ApplyStyle(debitColumn);
+        BeepPlayer.ApplyStyle(creditColumn);
+        BeepPlayer.ApplyStyle(currencyColumn);
+        BeepPlayer.ApplyStyle(rateColumn);
+        BeepPlayer.ApplyStyle(remarkColumn);
     }
 
     /// <summary>
@@ -240,7 +240,7 @@ public sealed class EntryForm2 : XtraForm
 
                 resetButton.Image = Resources.refresh_16;
 
-                BeepPlayer.aiox(this, 1,
+                BeepPlayer.SetFormCaption(this, 1,
                     StringTable.GetString2(-1716737437),
                     StringTable.GetString2(-1716778092),
                     string.Empty);
@@ -258,7 +258,7 @@ public sealed class EntryForm2 : XtraForm
 
                 resetButton.Image = Resources.delete;
 
-                BeepPlayer.aiox(this, 2,
+                BeepPlayer.SetFormCaption(this, 2,
                     StringTable.GetString2(-1716737456),
                     StringTable.GetString2(-1716778092),
                     currentNumber);
@@ -276,7 +276,7 @@ public sealed class EntryForm2 : XtraForm
 
                 resetButton.Image = Resources.delete;
 
-                BeepPlayer.aiox(this, 2,
+                BeepPlayer.SetFormCaption(this, 2,
                     StringTable.GetString2(-1716737456),
                     StringTable.GetString2(-1716778092),
                     currentNumber);
@@ -294,7 +294,7 @@ public sealed class EntryForm2 : XtraForm
 
                 resetButton.Image = Resources.refresh_16;
 
-                BeepPlayer.aiox(this, 1,
+                BeepPlayer.SetFormCaption(this, 1,
                     StringTable.GetString2(-1716737437),
                     StringTable.GetString2(-1716778092),
                     string.Empty);
@@ -307,7 +307,7 @@ public sealed class EntryForm2 : XtraForm
 
                 SetReadOnly(true);
 
-                BeepPlayer.aioz(DataValidationHelpers.StringText19);
+                BeepPlayer.SetStatusText(DataValidationHelpers.StringText19);
                 break;
         }
     }
@@ -334,7 +334,7 @@ public sealed class EntryForm2 : XtraForm
         creditTotalEdit.EditValue = 0m;
 
         entryType = StringTable.GetString2(-1716767555);
-        BeepPlayer.aioz(DataValidationHelpers.EmptyString);
+        BeepPlayer.SetStatusText(DataValidationHelpers.EmptyString);
 
         codeLookup.ShowClearButton = false;
         lookupBinder.aduq(codeLookup);
@@ -349,21 +349,21 @@ public sealed class EntryForm2 : XtraForm
 
         CreateItemsTable();
 
-        BeepPlayer.aioz(debitRepository);
-        BeepPlayer.aioz(creditRepository);
+        BeepPlayer.ApplyStyle(debitRepository);
+        BeepPlayer.ApplyStyle(creditRepository);
 
-        BeepPlayer.aipc(rateRepository);
+        BeepPlayer.FormatAmount(rateRepository);
 
-        BeepPlayer.aipa(debitColumn);
-        BeepPlayer.aipa(creditColumn);
-        BeepPlayer.aipa(baseAmountColumn);
+        BeepPlayer.FormatRateEdit(debitColumn);
+        BeepPlayer.FormatRateEdit(creditColumn);
+        BeepPlayer.FormatRateEdit(baseAmountColumn);
 
-        BeepPlayer.aioy(rateColumn);
+        BeepPlayer.ApplyStyle(rateColumn);
 
-        BeepPlayer.aiox(debitTotalEdit, true);
-        BeepPlayer.aiox(creditTotalEdit, true);
+        BeepPlayer.FormatAmount(debitTotalEdit, true);
+        BeepPlayer.FormatAmount(creditTotalEdit, true);
 
-        BeepPlayer.aiox(dateEdit);
+        BeepPlayer.ApplyStyle(dateEdit);
 
         itemsGrid.DataSource = itemsTable;
 
@@ -589,7 +589,7 @@ public sealed class EntryForm2 : XtraForm
         DateTime startTime = DateTime.Now;
         progress = 0;
 
-        BeepPlayer.aoye(20);
+        BeepPlayer.SetProgress(20);
 
         if (editMode == BeepPlayer.EditMode.New)
         {
@@ -637,27 +637,27 @@ public sealed class EntryForm2 : XtraForm
 
                 // Stored row key = entry number + grid key. For example, number "J1" with grid key
                 // "-123-4" gives "J1-123-4", so lines of different entries do not collide.
-                string rowKey = number + BeepPlayer.aoys(row[StringTable.GetString2(-1716777419)]);
+                string rowKey = number + BeepPlayer.ToText(row[StringTable.GetString2(-1716777419)]);
 
                 query.BeginStatement(QueryBuilder2.QueryMode.New, tableName);
 
                 query.AddValue(StringTable.GetString2(-1716777419), rowKey);
-                query.AddValue(StringTable.GetString2(-1716764777), BeepPlayer.aoyv(row[StringTable.GetString2(-1716760493)]));
+                query.AddValue(StringTable.GetString2(-1716764777), BeepPlayer.ToInt(row[StringTable.GetString2(-1716760493)]));
                 query.AddValue(StringTable.GetString2(-1716777434), number);
                 query.AddValue(StringTable.GetString2(-1716777452), entryType);
                 query.AddValue(StringTable.GetString2(-1716777468), dateEdit.EditValue);
                 query.AddValue(StringTable.GetString2(-1716764765), typeCombo.Text);
-                query.AddValue(StringTable.GetString2(-1716778506), BeepPlayer.aoys(row[StringTable.GetString2(-1716778506)]));
-                query.AddValue(StringTable.GetString2(-1716777794), BeepPlayer.aoys(row[StringTable.GetString2(-1716777794)]));
-                query.AddValue(StringTable.GetString2(-1716777607), BeepPlayer.aoys(row[StringTable.GetString2(-1716777607)]));
+                query.AddValue(StringTable.GetString2(-1716778506), BeepPlayer.ToText(row[StringTable.GetString2(-1716778506)]));
+                query.AddValue(StringTable.GetString2(-1716777794), BeepPlayer.ToText(row[StringTable.GetString2(-1716777794)]));
+                query.AddValue(StringTable.GetString2(-1716777607), BeepPlayer.ToText(row[StringTable.GetString2(-1716777607)]));
                 query.AddValue(StringTable.GetString2(-1716778523), debit);
                 query.AddValue(StringTable.GetString2(-1716778519), credit);
                 query.AddValue(StringTable.GetString2(-1716778532), flag);
                 query.AddValue(StringTable.GetString2(-1716778545), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778545)]));
                 query.AddValue(StringTable.GetString2(-1716778572), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778572)]));
-                query.AddValue(StringTable.GetString2(-1716777702), BeepPlayer.aoyy(row[StringTable.GetString2(-1716737405)]));
+                query.AddValue(StringTable.GetString2(-1716777702), BeepPlayer.ToBool(row[StringTable.GetString2(-1716737405)]));
 
-                string remark = BeepPlayer.aoys(row[StringTable.GetString2(-1716737419)]);
+                string remark = BeepPlayer.ToText(row[StringTable.GetString2(-1716737419)]);
                 if (!remark.Equals(string.Empty))
                 {
                     query.AddValue(StringTable.GetString2(-1716778594), remark);
@@ -674,7 +674,7 @@ public sealed class EntryForm2 : XtraForm
                 query.AddToBatch();
 
                 progress++;
-                BeepPlayer.aiox((decimal)rows.Rows.Count, progress, 20, 80);
+                BeepPlayer.ReportProgress((decimal)rows.Rows.Count, progress, 20, 80);
             }
             // The whole batch runs in one call. Per the checks below, 0 is success and -2 is a
             // distinct failure.
@@ -692,7 +692,7 @@ public sealed class EntryForm2 : XtraForm
                     EmptyMarker.AuditSeverity.NewRec,
                     Bootstrapper.CurrentUser,
                     Settings2.Remarks,
-                    BeepPlayer.aioy(),
+                    BeepPlayer.GetMachineName(),
                     Settings2.ActiveScope,
                     DateTime.Now,
                     AppInfo.abnh,
@@ -722,7 +722,7 @@ public sealed class EntryForm2 : XtraForm
 
                 RefreshListForms();
 
-                BeepPlayer.aioz(DataValidationHelpers.StringText20);
+                BeepPlayer.SetStatusText(DataValidationHelpers.StringText20);
                 return;
             }
 
@@ -741,7 +741,7 @@ public sealed class EntryForm2 : XtraForm
 
         if (editMode == BeepPlayer.EditMode.View)
         {
-            BeepPlayer.aoye(20);
+            BeepPlayer.SetProgress(20);
 
             // An existing entry cannot be saved under the reserved number text, because that text
             // only triggers numbering for new entries.
@@ -787,19 +787,19 @@ public sealed class EntryForm2 : XtraForm
             {
                 foreach (DataRow savedRow in savedRows.Rows)
                 {
-                    string savedKey = BeepPlayer.aoys(savedRow[StringTable.GetString2(-1716777419)]);
+                    string savedKey = BeepPlayer.ToText(savedRow[StringTable.GetString2(-1716777419)]);
 
                     // A stored row whose key is no longer in the grid was removed by the user, so
                     // a delete is queued for it. Deletes are queued before the updates and
                     // inserts.
-                    if (BeepPlayer.aioy(rows, StringTable.GetString2(-1716777419), savedKey) == -1)
+                    if (BeepPlayer.FindRowIndex(rows, StringTable.GetString2(-1716777419), savedKey) == -1)
                     {
                         query.BeginStatement(QueryBuilder2.QueryMode.Del, tableName);
                         query.AddCondition(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), savedKey, string.Empty);
                         query.AddToBatch();
 
                         progress++;
-                        BeepPlayer.aiox((decimal)rows.Rows.Count, progress, 20, 20);
+                        BeepPlayer.ReportProgress((decimal)rows.Rows.Count, progress, 20, 20);
                     }
                 }
 
@@ -807,7 +807,7 @@ public sealed class EntryForm2 : XtraForm
 
                 foreach (DataRow row in rows.Rows)
                 {
-                    string rowKey = BeepPlayer.aoys(row[StringTable.GetString2(-1716777419)]);
+                    string rowKey = BeepPlayer.ToText(row[StringTable.GetString2(-1716777419)]);
                     string flag = string.Empty;
 
                     decimal debit = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778523)]);
@@ -828,28 +828,28 @@ public sealed class EntryForm2 : XtraForm
                     // Rows whose status marks them modified are updated by key. Rows with the new
                     // status are inserted with a prefixed key. Rows with any other status, such as
                     // unchanged loaded rows, are skipped.
-                    if (BeepPlayer.aoys(row[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1716734730)))
+                    if (BeepPlayer.ToText(row[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1716734730)))
                     {
                         query.BeginStatement(QueryBuilder2.QueryMode.Update, tableName);
 
-                        query.AddValue(StringTable.GetString2(-1716777419), BeepPlayer.aoys(row[StringTable.GetString2(-1716777419)]));
-                        query.AddValue(StringTable.GetString2(-1716764777), BeepPlayer.aoyv(row[StringTable.GetString2(-1716760493)]));
+                        query.AddValue(StringTable.GetString2(-1716777419), BeepPlayer.ToText(row[StringTable.GetString2(-1716777419)]));
+                        query.AddValue(StringTable.GetString2(-1716764777), BeepPlayer.ToInt(row[StringTable.GetString2(-1716760493)]));
                         query.AddValue(StringTable.GetString2(-1716777434), number);
                         query.AddValue(StringTable.GetString2(-1716777452), entryType);
                         query.AddValue(StringTable.GetString2(-1716777468), dateEdit.EditValue);
                         query.AddValue(StringTable.GetString2(-1716764765), typeCombo.Text);
-                        query.AddValue(StringTable.GetString2(-1716778506), BeepPlayer.aoys(row[StringTable.GetString2(-1716778506)]));
-                        query.AddValue(StringTable.GetString2(-1716777794), BeepPlayer.aoys(row[StringTable.GetString2(-1716777794)]));
-                        query.AddValue(StringTable.GetString2(-1716777607), BeepPlayer.aoys(row[StringTable.GetString2(-1716777607)]));
+                        query.AddValue(StringTable.GetString2(-1716778506), BeepPlayer.ToText(row[StringTable.GetString2(-1716778506)]));
+                        query.AddValue(StringTable.GetString2(-1716777794), BeepPlayer.ToText(row[StringTable.GetString2(-1716777794)]));
+                        query.AddValue(StringTable.GetString2(-1716777607), BeepPlayer.ToText(row[StringTable.GetString2(-1716777607)]));
                         query.AddValue(StringTable.GetString2(-1716778523), debit);
                         query.AddValue(StringTable.GetString2(-1716778519), credit);
                         query.AddValue(StringTable.GetString2(-1716778532), flag);
                         query.AddValue(StringTable.GetString2(-1716778545), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778545)]));
                         query.AddValue(StringTable.GetString2(-1716778572), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778572)]));
                         query.AddValue(StringTable.GetString2(-1716778585), scopeEdit.EditValue);
-                        query.AddValue(StringTable.GetString2(-1716777702), BeepPlayer.aoyy(row[StringTable.GetString2(-1716737405)]));
+                        query.AddValue(StringTable.GetString2(-1716777702), BeepPlayer.ToBool(row[StringTable.GetString2(-1716737405)]));
 
-                        string remark = BeepPlayer.aoys(row[StringTable.GetString2(-1716737419)]);
+                        string remark = BeepPlayer.ToText(row[StringTable.GetString2(-1716737419)]);
                         if (!remark.Equals(string.Empty))
                         {
                             query.AddValue(StringTable.GetString2(-1716778594), remark);
@@ -864,31 +864,31 @@ public sealed class EntryForm2 : XtraForm
                         query.AddCondition(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), rowKey, string.Empty);
                         query.AddToBatch();
                     }
-                    else if (BeepPlayer.aoys(row[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1716734726)))
+                    else if (BeepPlayer.ToText(row[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1716734726)))
                     {
                         // New rows get the same number + grid key prefix as in the New branch.
                         // Updated rows keep the key they were loaded with.
-                        string newKey = number + BeepPlayer.aoys(row[StringTable.GetString2(-1716777419)]);
+                        string newKey = number + BeepPlayer.ToText(row[StringTable.GetString2(-1716777419)]);
 
                         query.BeginStatement(QueryBuilder2.QueryMode.New, tableName);
 
                         query.AddValue(StringTable.GetString2(-1716777419), newKey);
-                        query.AddValue(StringTable.GetString2(-1716764777), BeepPlayer.aoyv(row[StringTable.GetString2(-1716760493)]));
+                        query.AddValue(StringTable.GetString2(-1716764777), BeepPlayer.ToInt(row[StringTable.GetString2(-1716760493)]));
                         query.AddValue(StringTable.GetString2(-1716777434), number);
                         query.AddValue(StringTable.GetString2(-1716777452), entryType);
                         query.AddValue(StringTable.GetString2(-1716777468), dateEdit.EditValue);
                         query.AddValue(StringTable.GetString2(-1716764765), typeCombo.Text);
-                        query.AddValue(StringTable.GetString2(-1716778506), BeepPlayer.aoys(row[StringTable.GetString2(-1716778506)]));
-                        query.AddValue(StringTable.GetString2(-1716777794), BeepPlayer.aoys(row[StringTable.GetString2(-1716777794)]));
-                        query.AddValue(StringTable.GetString2(-1716777607), BeepPlayer.aoys(row[StringTable.GetString2(-1716777607)]));
+                        query.AddValue(StringTable.GetString2(-1716778506), BeepPlayer.ToText(row[StringTable.GetString2(-1716778506)]));
+                        query.AddValue(StringTable.GetString2(-1716777794), BeepPlayer.ToText(row[StringTable.GetString2(-1716777794)]));
+                        query.AddValue(StringTable.GetString2(-1716777607), BeepPlayer.ToText(row[StringTable.GetString2(-1716777607)]));
                         query.AddValue(StringTable.GetString2(-1716778523), debit);
                         query.AddValue(StringTable.GetString2(-1716778519), credit);
                         query.AddValue(StringTable.GetString2(-1716778532), flag);
                         query.AddValue(StringTable.GetString2(-1716778545), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778545)]));
                         query.AddValue(StringTable.GetString2(-1716778572), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778572)]));
-                        query.AddValue(StringTable.GetString2(-1716777702), BeepPlayer.aoyy(row[StringTable.GetString2(-1716737405)]));
+                        query.AddValue(StringTable.GetString2(-1716777702), BeepPlayer.ToBool(row[StringTable.GetString2(-1716737405)]));
 
-                        string remark = BeepPlayer.aoys(row[StringTable.GetString2(-1716737419)]);
+                        string remark = BeepPlayer.ToText(row[StringTable.GetString2(-1716737419)]);
                         if (!remark.Equals(string.Empty))
                         {
                             query.AddValue(StringTable.GetString2(-1716778594), remark);
@@ -905,7 +905,7 @@ public sealed class EntryForm2 : XtraForm
                     }
 
                     progress++;
-                    BeepPlayer.aiox((decimal)rows.Rows.Count, progress, 20, 80);
+                    BeepPlayer.ReportProgress((decimal)rows.Rows.Count, progress, 20, 80);
                 }
 
                 savedRows = null;
@@ -925,7 +925,7 @@ public sealed class EntryForm2 : XtraForm
                     EmptyMarker.AuditSeverity.Modify,
                     Bootstrapper.CurrentUser,
                     Settings2.Remarks,
-                    BeepPlayer.aioy(),
+                    BeepPlayer.GetMachineName(),
                     Settings2.ActiveScope,
                     DateTime.Now,
                     AppInfo.abnh,
@@ -951,8 +951,8 @@ public sealed class EntryForm2 : XtraForm
 
                 RefreshListForms();
 
-                BeepPlayer.aioz(DataValidationHelpers.StringText20);
-                BeepPlayer.aoye(100);
+                BeepPlayer.SetStatusText(DataValidationHelpers.StringText20);
+                BeepPlayer.SetProgress(100);
                 return;
             }
 
@@ -1008,42 +1008,42 @@ public sealed class EntryForm2 : XtraForm
                 rate = BeepPlayer.ToDecimal2(source[StringTable.GetString2(-1716778545)]);
                 // The line number is derived from the row key and is used only to raise
                 // lastLineNumber, so keys created for new rows later do not repeat it.
-                lineNumber = Convert.ToInt32(BeepPlayer.aoyd(BeepPlayer.aoys(source[StringTable.GetString2(-1716777419)])));
+                lineNumber = Convert.ToInt32(BeepPlayer.ExtractDigits(BeepPlayer.ToText(source[StringTable.GetString2(-1716777419)])));
 
-                entryType = BeepPlayer.aoys(source[StringTable.GetString2(-1716777452)]);
+                entryType = BeepPlayer.ToText(source[StringTable.GetString2(-1716777452)]);
 
-                row[StringTable.GetString2(-1716777419)] = BeepPlayer.aoys(source[StringTable.GetString2(-1716777419)]);
+                row[StringTable.GetString2(-1716777419)] = BeepPlayer.ToText(source[StringTable.GetString2(-1716777419)]);
                 row[StringTable.GetString2(-1716737392)] = StringTable.GetString2(-1716734090);
-                row[StringTable.GetString2(-1716760493)] = BeepPlayer.aoyv(source[StringTable.GetString2(-1716760493)]);
-                row[StringTable.GetString2(-1716777794)] = BeepPlayer.aoys(source[StringTable.GetString2(-1716777794)]);
-                row[StringTable.GetString2(-1716777095)] = BeepPlayer.aoys(source[StringTable.GetString2(-1716777095)]);
-                row[StringTable.GetString2(-1716777607)] = BeepPlayer.aoys(source[StringTable.GetString2(-1716777607)]);
+                row[StringTable.GetString2(-1716760493)] = BeepPlayer.ToInt(source[StringTable.GetString2(-1716760493)]);
+                row[StringTable.GetString2(-1716777794)] = BeepPlayer.ToText(source[StringTable.GetString2(-1716777794)]);
+                row[StringTable.GetString2(-1716777095)] = BeepPlayer.ToText(source[StringTable.GetString2(-1716777095)]);
+                row[StringTable.GetString2(-1716777607)] = BeepPlayer.ToText(source[StringTable.GetString2(-1716777607)]);
                 row[StringTable.GetString2(-1716778523)] = BeepPlayer.ToDecimal2(source[StringTable.GetString2(-1716778523)]);
                 row[StringTable.GetString2(-1716778519)] = BeepPlayer.ToDecimal2(source[StringTable.GetString2(-1716778519)]);
                 row[StringTable.GetString2(-1716778545)] = rate;
                 row[StringTable.GetString2(-1716778572)] = BeepPlayer.ToDecimal2(source[StringTable.GetString2(-1716778572)]);
-                row[StringTable.GetString2(-1716778506)] = BeepPlayer.aoys(source[StringTable.GetString2(-1716778506)]);
+                row[StringTable.GetString2(-1716778506)] = BeepPlayer.ToText(source[StringTable.GetString2(-1716778506)]);
 
                 // The remark-required flag is kept only for one entry type. For every other type
                 // it is forced false, which keeps the remark cell read-only on selection.
                 if (entryType == StringTable.GetString2(-1716767555))
                 {
-                    row[StringTable.GetString2(-1716777702)] = BeepPlayer.aoyy(source[StringTable.GetString2(-1716777702)]);
+                    row[StringTable.GetString2(-1716777702)] = BeepPlayer.ToBool(source[StringTable.GetString2(-1716777702)]);
                 }
                 else
                 {
                     row[StringTable.GetString2(-1716777702)] = false;
                 }
 
-                row[StringTable.GetString2(-1716737419)] = BeepPlayer.aoys(source[StringTable.GetString2(-1716778594)]);
+                row[StringTable.GetString2(-1716737419)] = BeepPlayer.ToText(source[StringTable.GetString2(-1716778594)]);
 
                 itemsTable.Rows.Add(row);
 
-                number = BeepPlayer.aoys(source[StringTable.GetString2(-1716773040)]);
-                type = BeepPlayer.aoys(source[StringTable.GetString2(-1716764765)]);
-                date = BeepPlayer.aiox(source[StringTable.GetString2(-1716777468)]);
+                number = BeepPlayer.ToText(source[StringTable.GetString2(-1716773040)]);
+                type = BeepPlayer.ToText(source[StringTable.GetString2(-1716764765)]);
+                date = BeepPlayer.ToDateValue(source[StringTable.GetString2(-1716777468)]);
 
-                scopeEdit.EditValue = BeepPlayer.aoys(source[StringTable.GetString2(-1716778585)]);
+                scopeEdit.EditValue = BeepPlayer.ToText(source[StringTable.GetString2(-1716778585)]);
 
                 if (lineNumber > lastLineNumber)
                 {
@@ -1126,7 +1126,7 @@ public sealed class EntryForm2 : XtraForm
 
         foreach (DataRow row in itemsTable.Rows)
         {
-            if (!BeepPlayer.aoys(row[StringTable.GetString2(-1716737392)])
+            if (!BeepPlayer.ToText(row[StringTable.GetString2(-1716737392)])
                 .Equals(StringTable.GetString2(-1716734726)))
             {
                 row[StringTable.GetString2(-1716737392)] = StringTable.GetString2(-1716734730);
@@ -1156,7 +1156,7 @@ public sealed class EntryForm2 : XtraForm
         string message = string.Empty;
         string number = editMode == BeepPlayer.EditMode.New ? numberEdit.Text.Trim() : currentNumber;
 
-        BeepPlayer.aoye(0);
+        BeepPlayer.SetProgress(0);
 
         if (confirm)
         {
@@ -1179,7 +1179,7 @@ public sealed class EntryForm2 : XtraForm
 
         if (editMode == BeepPlayer.EditMode.New)
         {
-            BeepPlayer.aoye(50);
+            BeepPlayer.SetProgress(50);
 
             // When a number other than the reserved text was in use, it is written back to the
             // profile store.
@@ -1191,13 +1191,13 @@ public sealed class EntryForm2 : XtraForm
             editMode = BeepPlayer.EditMode.Remark;
             ApplyEditMode();
 
-            BeepPlayer.aoye(100);
+            BeepPlayer.SetProgress(100);
             return;
         }
 
         if (editMode == BeepPlayer.EditMode.View || editMode == BeepPlayer.EditMode.Modify)
         {
-            BeepPlayer.aoye(30);
+            BeepPlayer.SetProgress(30);
 
             QueryBuilder2 query = new QueryBuilder2();
             string error = string.Empty;
@@ -1208,7 +1208,7 @@ public sealed class EntryForm2 : XtraForm
             query.AddCondition(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), number, string.Empty);
             query.AddToBatch();
 
-            BeepPlayer.aoye(60);
+            BeepPlayer.SetProgress(60);
 
             if (query.ExecuteBatch(out error) == 0)
             {
@@ -1221,7 +1221,7 @@ public sealed class EntryForm2 : XtraForm
                     EmptyMarker.AuditSeverity.RemoveRec,
                     Bootstrapper.CurrentUser,
                     Settings2.Remarks,
-                    BeepPlayer.aioy(),
+                    BeepPlayer.GetMachineName(),
                     Settings2.ActiveScope,
                     DateTime.Now,
                     AppInfo.abnh,
@@ -1237,7 +1237,7 @@ public sealed class EntryForm2 : XtraForm
                 editMode = BeepPlayer.EditMode.Remark;
                 ApplyEditMode();
 
-                BeepPlayer.aoye(100);
+                BeepPlayer.SetProgress(100);
                 return;
             }
 
@@ -1251,9 +1251,9 @@ public sealed class EntryForm2 : XtraForm
 
     private void SaveButton_Click(object sender, EventArgs e)
     {
-        BeepPlayer.aoyf();
+        BeepPlayer.BeginWait();
         SaveEntry();
-        BeepPlayer.aioz();
+        BeepPlayer.EndWait();
     }
 
     private void NewButton_Click(object sender, EventArgs e)
@@ -1288,10 +1288,10 @@ public sealed class EntryForm2 : XtraForm
 
     private void ResetButton_Click(object sender, EventArgs e)
     {
-        BeepPlayer.aoyf();
+        BeepPlayer.BeginWait();
 
         ResetOrDeleteEntry(true);
-        BeepPlayer.aioz();
+        BeepPlayer.EndWait();
     }
 
     private void CloseButton_Click(object sender, EventArgs e)
@@ -1335,7 +1335,7 @@ public sealed class EntryForm2 : XtraForm
         {
             itemsView.DeleteRow(rowHandle);
 
-            BeepPlayer.aoyk((DataTable)itemsGrid.DataSource);
+            BeepPlayer.RenumberRows((DataTable)itemsGrid.DataSource);
             RecalculateTotals();
         }
     }
@@ -1401,7 +1401,7 @@ public sealed class EntryForm2 : XtraForm
             string currency = lookupBinder.adut(value.ToString());
             decimal rate = lookupService.GetCurrencyRate(currency);
             bool remarkRequired = lookupBinder.aosg(value.ToString());
-            int lineNumber = BeepPlayer.aoyj(itemsTable);
+            int lineNumber = BeepPlayer.GetRowCount(itemsTable);
 
             try
             {
@@ -1686,7 +1686,7 @@ public sealed class EntryForm2 : XtraForm
     {
         if (entryType.Equals(StringTable.GetString2(-1716767587)))
         {
-            BeepPlayer.aioz(DataValidationHelpers.EmptyString);
+            BeepPlayer.SetStatusText(DataValidationHelpers.EmptyString);
             return;
         }
 
@@ -1722,7 +1722,7 @@ public sealed class EntryForm2 : XtraForm
             }
         }
 
-        BeepPlayer.aioz(DataValidationHelpers.EmptyString);
+        BeepPlayer.SetStatusText(DataValidationHelpers.EmptyString);
     }
 
     private void PrintButton_Click(object sender, EventArgs e)
@@ -1826,22 +1826,22 @@ public sealed class EntryForm2 : XtraForm
 
     private void NumberEdit_Enter(object sender, EventArgs e)
     {
-        BeepPlayer.aioz(DataValidationHelpers.StringText21);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText21);
     }
 
     private void DateEdit_Enter(object sender, EventArgs e)
     {
-        BeepPlayer.aioz(DataValidationHelpers.StringText22);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText22);
     }
 
     private void RemarksEdit_Enter(object sender, EventArgs e)
     {
-        BeepPlayer.aioz(DataValidationHelpers.StringText41);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText41);
     }
 
     private void TypeCombo_Enter(object sender, EventArgs e)
     {
-        BeepPlayer.aioz(DataValidationHelpers.StringText40);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText40);
     }
 
     private void ItemsGrid_Enter(object sender, EventArgs e)
@@ -1850,7 +1850,7 @@ public sealed class EntryForm2 : XtraForm
         // also run before the grid's. ItemsGrid_KeyDown forwards the keys instead, and Leave
         // restores the setting.
         KeyPreview = false;
-        BeepPlayer.aioz(DataValidationHelpers.StringText33);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText33);
         lookupBinder.aduq(codeLookup);
     }
 
@@ -1867,27 +1867,27 @@ public sealed class EntryForm2 : XtraForm
 
     private void NewButton_Enter(object sender, EventArgs e)
     {
-        BeepPlayer.aioz(string.Empty);
+        BeepPlayer.SetStatusText(string.Empty);
     }
 
     private void SaveButton_Enter(object sender, EventArgs e)
     {
-        BeepPlayer.aioz(string.Empty);
+        BeepPlayer.SetStatusText(string.Empty);
     }
 
     private void ResetButton_Enter(object sender, EventArgs e)
     {
-        BeepPlayer.aioz(string.Empty);
+        BeepPlayer.SetStatusText(string.Empty);
     }
 
     private void PrintButton_Enter(object sender, EventArgs e)
     {
-        BeepPlayer.aioz(string.Empty);
+        BeepPlayer.SetStatusText(string.Empty);
     }
 
     private void CloseButton_Enter(object sender, EventArgs e)
     {
-        BeepPlayer.aioz(string.Empty);
+        BeepPlayer.SetStatusText(string.Empty);
     }
 
     private void ForeignCurrencyCheck_CheckedChanged(object sender, EventArgs e)

@@ -66,7 +66,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
 
         foreach (DataRow row in statusTable.Rows)
         {
-            status = BeepPlayer.aoys(row[StringTable.GetString2(-1716755260)]);
+            status = BeepPlayer.ToText(row[StringTable.GetString2(-1716755260)]);
         }
 
         // When the document already has this status the form closes without the save prompt.
@@ -127,7 +127,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
         // The audit entry and the cleanup below run only when the close goes on.
         this.accountService.SaveAuditEntry(this.currentFile, this.confirmText, false, string.Empty, string.Empty);
 
-        BeepPlayer.aioz(DataValidationHelpers.EmptyString);
+        BeepPlayer.SetStatusText(DataValidationHelpers.EmptyString);
 
         SerialSettings.SendTemplate();
     }
@@ -220,7 +220,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
             return;
         }
 
-        int existingIndex = BeepPlayer.aiox(this.gridTable, StringTable.GetString2(-1716729436), StringTable.GetString2(-1716729448),
+        int existingIndex = BeepPlayer.FindMatchingRow(this.gridTable, StringTable.GetString2(-1716729436), StringTable.GetString2(-1716729448),
             StringTable.GetString2(-1717538288), itemCode, unitCode, StringTable.GetString2(-1716767579));
 
         if (existingIndex == -1)
@@ -355,7 +355,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
 
             // The new line number is one past the value BeepPlayer.aoyj returns for the table, and
             // it also picks the grid row to focus below as lineNumber - 1.
-            lineNumber = BeepPlayer.aoyj(this.gridTable);
+            lineNumber = BeepPlayer.GetRowCount(this.gridTable);
             lineNumber++;
             this.entryCounter++;
 
@@ -427,7 +427,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
             // insertIndex counts the ordinary rows ahead of it.
             foreach (DataRow row in this.gridTable.Rows)
             {
-                string rowKind = BeepPlayer.aoys(row[StringTable.GetString2(-1717538288)]);
+                string rowKind = BeepPlayer.ToText(row[StringTable.GetString2(-1717538288)]);
 
                 if (rowKind.Equals(StringTable.GetString2(-1716767659)) || rowKind.Equals(StringTable.GetString2(-1716767603)))
                 {
@@ -484,7 +484,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
                 // After inserting in the middle, BeepPlayer.aoyk is called on the table, so rows
                 // after the insert point may get renumbered.
                 this.gridTable.Rows.InsertAt(newRow, insertIndex);
-                BeepPlayer.aoyk(this.gridTable);
+                BeepPlayer.RenumberRows(this.gridTable);
             }
             else
             {
@@ -530,7 +530,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
                 qty = Math.Floor(qty);
             }
 
-            string rowState = BeepPlayer.aoys(existingRow[StringTable.GetString2(-1716737392)]);
+            string rowState = BeepPlayer.ToText(existingRow[StringTable.GetString2(-1716737392)]);
 
             if (!rowState.Equals(StringTable.GetString2(-1716734730)) && rowState.Equals(StringTable.GetString2(-1716734090)))
             {
@@ -538,9 +538,9 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
             }
 
             existingPromoValue = BeepPlayer.ToDecimal2(existingRow[StringTable.GetString2(-1717538304)]);
-            existingPromoCode = BeepPlayer.aoys(existingRow[StringTable.GetString2(-1717535248)]);
-            existingPromoName = BeepPlayer.aoys(existingRow[StringTable.GetString2(-1717535264)]);
-            existingPromoFlag = BeepPlayer.aoyy(existingRow[StringTable.GetString2(-1716558952)]);
+            existingPromoCode = BeepPlayer.ToText(existingRow[StringTable.GetString2(-1717535248)]);
+            existingPromoName = BeepPlayer.ToText(existingRow[StringTable.GetString2(-1717535264)]);
+            existingPromoFlag = BeepPlayer.ToBool(existingRow[StringTable.GetString2(-1716558952)]);
 
             // The stock or limit check runs on the merged quantity, the new quantity plus what the
             // line already holds, so a merge is refused when the total would fail even if the
@@ -598,9 +598,9 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
                             // quantity.
                             foreach (DataRow rateRow in rateRows.Rows)
                             {
-                                string candidateCode = BeepPlayer.aoys(rateRow[StringTable.GetString2(-1716558863)]);
-                                string candidateName = BeepPlayer.aoys(rateRow[StringTable.GetString2(-1716558881)]);
-                                bool candidateFlag = BeepPlayer.aoyy(rateRow[StringTable.GetString2(-1716558952)]);
+                                string candidateCode = BeepPlayer.ToText(rateRow[StringTable.GetString2(-1716558863)]);
+                                string candidateName = BeepPlayer.ToText(rateRow[StringTable.GetString2(-1716558881)]);
+                                bool candidateFlag = BeepPlayer.ToBool(rateRow[StringTable.GetString2(-1716558952)]);
 
                                 if (existingPromoCode == candidateCode && existingPromoName == candidateName && existingPromoFlag == candidateFlag)
                                 {
@@ -720,7 +720,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
             discount2 = BeepPlayer.ToDecimal2(existingRow[StringTable.GetString2(-1716697675)]);
             discount3 = BeepPlayer.ToDecimal2(existingRow[StringTable.GetString2(-1716697740)]);
             discount4 = BeepPlayer.ToDecimal2(existingRow[StringTable.GetString2(-1716697805)]);
-            chargeType = BeepPlayer.aoys(existingRow[StringTable.GetString2(-1716554711)]);
+            chargeType = BeepPlayer.ToText(existingRow[StringTable.GetString2(-1716554711)]);
 
             decimal lineTotal = DataValidationHelpers.CalculateNetAmount(BeepPlayer.ToDecimal2(existingRow[StringTable.GetString2(-1716760397)]), price, discount1, discount2, discount3, discount4);
             chargeAmount = this.priceCalculator.ApplyRate(lineTotal, chargeRate, chargeType);
@@ -821,7 +821,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
             printer.SelectReport();
             printer.StartPrinting();
             EmptyMarker.wys(EmptyMarker.ReportKind.Document, this.referenceEdit.Text, StringTable.GetString2(-1717549815), EmptyMarker.AuditSeverity.Info,
-                Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.aioy(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, Application.ProductVersion, approver);
+                Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, Application.ProductVersion, approver);
             this.accountService.ExecuteSimpleProcedure(fileName);
             return;
         }
@@ -831,7 +831,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
             ReportExporter exporter = new ReportExporter();
             exporter.Print(fileName);
             EmptyMarker.wys(EmptyMarker.ReportKind.Document, this.referenceEdit.Text, StringTable.GetString2(-1717549867), EmptyMarker.AuditSeverity.Info,
-                Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.aioy(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, Application.ProductVersion, approver);
+                Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, Application.ProductVersion, approver);
             this.accountService.ExecuteSimpleProcedure(fileName);
             return;
         }

@@ -258,17 +258,17 @@ public sealed partial class EntryForm3 : XtraForm
 
 		private void OnNewRecordClicked(object sender, EventArgs e)
 		{
-			BeepPlayer.SetHint(DataValidationHelpers.StringText21);
+			BeepPlayer.SetStatusText(DataValidationHelpers.StringText21);
 		}
 
 		private void OnSaveRecordClicked(object sender, EventArgs e)
 		{
-			BeepPlayer.SetHint(DataValidationHelpers.StringText22);
+			BeepPlayer.SetStatusText(DataValidationHelpers.StringText22);
 		}
 
 		private void OnNotesRequested(object sender, EventArgs e)
 		{
-			BeepPlayer.SetHint(DataValidationHelpers.StringText23);
+			BeepPlayer.SetStatusText(DataValidationHelpers.StringText23);
 
 			// The notes editor is shown only when the configured hint slot matches this value;
 			// otherwise only the hint text changes.
@@ -282,22 +282,22 @@ public sealed partial class EntryForm3 : XtraForm
 
 		private void OnPrintClicked(object sender, EventArgs e)
 		{
-			BeepPlayer.SetHint(DataValidationHelpers.StringText50);
+			BeepPlayer.SetStatusText(DataValidationHelpers.StringText50);
 		}
 
 		private void OnExportClicked(object sender, EventArgs e)
 		{
-			BeepPlayer.SetHint(DataValidationHelpers.StringText25);
+			BeepPlayer.SetStatusText(DataValidationHelpers.StringText25);
 		}
 
 		private void OnEditClicked(object sender, EventArgs e)
 		{
-			BeepPlayer.SetHint(DataValidationHelpers.StringText26);
+			BeepPlayer.SetStatusText(DataValidationHelpers.StringText26);
 		}
 
 		private void OnFormLeave(object sender, EventArgs e)
 		{
-			BeepPlayer.SetHint(DataValidationHelpers.StringText27);
+			BeepPlayer.SetStatusText(DataValidationHelpers.StringText27);
 			// KeyPreview is turned off while focus is outside, so shortcuts reach the form only
 			// while it is active, and OnFormEnter and OnFormActivated turn it back on.
 			base.KeyPreview = false;
@@ -310,125 +310,125 @@ public sealed partial class EntryForm3 : XtraForm
 
 		private void OnRefreshClicked(object sender, EventArgs e)
 		{
-			BeepPlayer.SetHint(DataValidationHelpers.StringText28);
+			BeepPlayer.SetStatusText(DataValidationHelpers.StringText28);
 		}
 
 		private void OnReportClicked(object sender, EventArgs e)
 		{
-			BeepPlayer.SetHint(DataValidationHelpers.StringText29);
+			BeepPlayer.SetStatusText(DataValidationHelpers.StringText29);
 		}
 
 		private void OnSettingsClicked(object sender, EventArgs e)
 		{
-			BeepPlayer.SetHint(DataValidationHelpers.StringText30);
+			BeepPlayer.SetStatusText(DataValidationHelpers.StringText30);
 		}
 
 		private void OnArchiveClicked(object sender, EventArgs e)
 		{
 			base.KeyPreview = false;
-			BeepPlayer.SetHint(DataValidationHelpers.StringText34);
+			BeepPlayer.SetStatusText(DataValidationHelpers.StringText34);
 		}
 
 		private void OnCopyClicked(object sender, EventArgs e)
 		{
-			BeepPlayer.SetHint(DataValidationHelpers.StringText41);
+			BeepPlayer.SetStatusText(DataValidationHelpers.StringText41);
 		}
 
 		private void OnPasteClicked(object sender, EventArgs e)
 		{
-			BeepPlayer.SetHint(DataValidationHelpers.StringText42);
+			BeepPlayer.SetStatusText(DataValidationHelpers.StringText42);
 		}
 
 		private void OnUndoClicked(object sender, EventArgs e)
 		{
-			BeepPlayer.SetHint(DataValidationHelpers.StringText43);
+			BeepPlayer.SetStatusText(DataValidationHelpers.StringText43);
 		}
 
 		private void OnApproveClicked(object sender, EventArgs e)
 		{
-			BeepPlayer.SetHint(DataValidationHelpers.StringText44);
+			BeepPlayer.SetStatusText(DataValidationHelpers.StringText44);
 			this.EditAmount(sender, e);
 		}
 
 		private void OnCancelClicked(object sender, EventArgs e)
 		{
-			BeepPlayer.SetHint(DataValidationHelpers.StringText46);
+			BeepPlayer.SetStatusText(DataValidationHelpers.StringText46);
 		}
 
 		private void OnPreviewClicked(object sender, EventArgs e)
 		{
-			BeepPlayer.SetHint(DataValidationHelpers.StringText49);
+			BeepPlayer.SetStatusText(DataValidationHelpers.StringText49);
 		}
 
 		private void OnSendClicked(object sender, EventArgs e)
 		{
-			BeepPlayer.SetHint(DataValidationHelpers.StringText45);
+			BeepPlayer.SetStatusText(DataValidationHelpers.StringText45);
 		}
 
 		private void OnFieldOneChanged(object sender, EventArgs e)
 		{
-			BeepPlayer.SetHint(DataValidationHelpers.StringText51);
+			BeepPlayer.SetStatusText(DataValidationHelpers.StringText51);
 		}
 
 		private void OnFieldTwoChanged(object sender, EventArgs e)
 		{
-			BeepPlayer.SetHint(DataValidationHelpers.StringText51);
+			BeepPlayer.SetStatusText(DataValidationHelpers.StringText51);
 		}
 
 		private void OnFieldThreeChanged(object sender, EventArgs e)
 		{
-			BeepPlayer.SetHint(DataValidationHelpers.StringText51);
+			BeepPlayer.SetStatusText(DataValidationHelpers.StringText51);
 		}
 
 		private void OnFieldFourChanged(object sender, EventArgs e)
 		{
-			BeepPlayer.SetHint(DataValidationHelpers.StringText51);
+			BeepPlayer.SetStatusText(DataValidationHelpers.StringText51);
 		}
 
 		private void OnFieldFiveChanged(object sender, EventArgs e)
 		{
-			BeepPlayer.SetHint(DataValidationHelpers.StringText51);
+			BeepPlayer.SetStatusText(DataValidationHelpers.StringText51);
 		}
 
 		private void OnStatusClearedA(object sender, EventArgs e)
 		{
-			BeepPlayer.SetHint("");
+			BeepPlayer.SetStatusText("");
 		}
 
 		private void OnStatusClearedB(object sender, EventArgs e)
 		{
-			BeepPlayer.SetHint("");
+			BeepPlayer.SetStatusText("");
 		}
 
 		private void OnStatusClearedC(object sender, EventArgs e)
 		{
-			BeepPlayer.SetHint("");
+			BeepPlayer.SetStatusText("");
 		}
 
 		private void OnStatusClearedD(object sender, EventArgs e)
 		{
-			BeepPlayer.SetHint("");
+			BeepPlayer.SetStatusText("");
 		}
 
 		private void OnStatusClearedE(object sender, EventArgs e)
 		{
-			BeepPlayer.SetHint("");
+			BeepPlayer.SetStatusText("");
 		}
 
 		private void OnAuditRequested(object sender, EventArgs e)
 		{
-			BeepPlayer.SetHint(DataValidationHelpers.StringText41);
+			BeepPlayer.SetStatusText(DataValidationHelpers.StringText41);
 		}
 
 		private void OnFilterRequested(object sender, EventArgs e)
 		{
-			BeepPlayer.SetHint(DataValidationHelpers.StringText28);
+			BeepPlayer.SetStatusText(DataValidationHelpers.StringText28);
 		}
 
 		private void OnLeaveHelpRequested(object sender, EventArgs e)
 		{
 			base.KeyPreview = false;
-			BeepPlayer.SetHint(DataValidationHelpers.StringText27);
+			BeepPlayer.SetStatusText(DataValidationHelpers.StringText27);
 		}
 
 		private void OnKeyPreviewOn(object sender, EventArgs e)
@@ -438,12 +438,12 @@ public sealed partial class EntryForm3 : XtraForm
 
 		private void OnShowDetails(object sender, EventArgs e)
 		{
-			BeepPlayer.SetHint(DataValidationHelpers.StringText24);
+			BeepPlayer.SetStatusText(DataValidationHelpers.StringText24);
 		}
 
 		private void OnMoreInfoRequested(object sender, EventArgs e)
 		{
-			BeepPlayer.SetHint(DataValidationHelpers.StringText56);
+			BeepPlayer.SetStatusText(DataValidationHelpers.StringText56);
 		}
 
 		private void OnEditFilterOne(object sender, EventArgs e)
@@ -746,7 +746,7 @@ public sealed partial class EntryForm3 : XtraForm
 			this.remarkText = paymentForm.GetPaymentNote();
 			this.SwitchToEdit();
 			this.dataLoaded = true;
-			BeepPlayer.ShowWait();
+			BeepPlayer.BeginWait();
 			string text = string.Empty;
 			int num = this.SaveEntry(true, false, out text);
 			BeepPlayer.SetHint();

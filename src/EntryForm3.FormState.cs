@@ -140,7 +140,7 @@ public sealed partial class EntryForm3 : XtraForm
         this.calculationBasis = StringTable.GetString2(-1716772351);
         this.fallbackText = string.Empty;
         this.netPrice = new decimal();
-        BeepPlayer.SetQuantityFormat(DataValidationHelpers.EmptyString);
+        BeepPlayer.FormatQuantity(DataValidationHelpers.EmptyString);
         this.accountService.BindCategories(this.categoryCombo);
         this.accountService.BindLookup(this.customerLookUp, StringTable.GetString2(-1716759487));
         this.accountService.BindLookup(this.locationLookup, StringTable.GetString2(-1716535514));
@@ -164,44 +164,44 @@ public sealed partial class EntryForm3 : XtraForm
         this.lastCustomer = (this.customerLookUp.EditValue).ToString();
         this.ResolveStatus((this.customerLookUp.EditValue).ToString());
         this.amountEdit2.EditValue = 0M;
-        BeepPlayer.SetAmountFormat(this.amountEdit2, false);
-        BeepPlayer.SetRateFormat(this.rateEdit);
-        BeepPlayer.SetPriceFormat(this.percentEdit);
-        BeepPlayer.SetPriceFormat(this.amountEdit3);
-        BeepPlayer.SetQuantityFormat(this.amountEdit);
-        BeepPlayer.SetAmountFormat(this.notesField, true);
-        BeepPlayer.SetAmountFormat(this.baseEdit, true);
-        BeepPlayer.SetAmountFormat(this.extraEdit, true);
+        BeepPlayer.FormatAmount(this.amountEdit2, false);
+        BeepPlayer.FormatRateEdit(this.rateEdit);
+        BeepPlayer.FormatPrice(this.percentEdit);
+        BeepPlayer.FormatPrice(this.amountEdit3);
+        BeepPlayer.FormatQuantity(this.amountEdit);
+        BeepPlayer.FormatAmount(this.notesField, true);
+        BeepPlayer.FormatAmount(this.baseEdit, true);
+        BeepPlayer.FormatAmount(this.extraEdit, true);
         BeepPlayer.SetPriceFormat(this.codeEdit3, true);
         BeepPlayer.SetPriceFormat(this.balanceEdit, true);
-        BeepPlayer.SetAmountFormat(this.memoField, true);
-        BeepPlayer.SetPriceFormat(this.descriptionEdit);
-        BeepPlayer.SetQuantityFormat(this.nameEdit);
-        BeepPlayer.SetPriceFormat(this.codeEdit);
-        BeepPlayer.SetPercentFormat(this.amountEdit4);
-        BeepPlayer.SetPercentFormat(this.historyEdit);
-        BeepPlayer.SetPercentFormat(this.historyNotesEdit);
-        BeepPlayer.SetPercentFormat(this.historyRefEdit);
-        BeepPlayer.SetRateFormat(this.unitEdit);
-        BeepPlayer.SetCostFormat(this.priceColumn);
-        BeepPlayer.SetCostFormat(this.dateColumn);
-        BeepPlayer.SetCostFormat(this.checkedColumn);
-        BeepPlayer.SetPercentFormat(this.statusColumn);
-        BeepPlayer.SetQuantityFormat(this.notesColumn);
-        BeepPlayer.SetQuantityFormat(this.historyDateColumn);
-        BeepPlayer.SetQuantityFormat(this.historyUserColumn);
-        BeepPlayer.SetQuantityFormat(this.historyActionColumn);
-        BeepPlayer.SetPercentFormat(this.indexColumn);
-        BeepPlayer.SetRateFormat(this.extraColumn);
+        BeepPlayer.FormatAmount(this.memoField, true);
+        BeepPlayer.FormatPrice(this.descriptionEdit);
+        BeepPlayer.FormatQuantity(this.nameEdit);
+        BeepPlayer.FormatPrice(this.codeEdit);
+        BeepPlayer.FormatPercent(this.amountEdit4);
+        BeepPlayer.FormatPercent(this.historyEdit);
+        BeepPlayer.FormatPercent(this.historyNotesEdit);
+        BeepPlayer.FormatPercent(this.historyRefEdit);
+        BeepPlayer.FormatRateEdit(this.unitEdit);
+        BeepPlayer.FormatPrice(this.priceColumn);
+        BeepPlayer.FormatPrice(this.dateColumn);
+        BeepPlayer.FormatPrice(this.checkedColumn);
+        BeepPlayer.FormatPercent(this.statusColumn);
+        BeepPlayer.FormatQuantity(this.notesColumn);
+        BeepPlayer.FormatQuantity(this.historyDateColumn);
+        BeepPlayer.FormatQuantity(this.historyUserColumn);
+        BeepPlayer.FormatQuantity(this.historyActionColumn);
+        BeepPlayer.FormatPercent(this.indexColumn);
+        BeepPlayer.FormatRateEdit(this.extraColumn);
         // The date field format depends on whether the form is creating a new entry or editing an
         // existing one.
         if (this.formMode == BeepPlayer.EditMode.New)
         {
-            BeepPlayer.SetPriceFormat(this.dateEdit);
+            BeepPlayer.FormatPrice(this.dateEdit);
         }
         else
         {
-            BeepPlayer.SetAmountFormat(this.dateEdit);
+            BeepPlayer.FormatAmount(this.dateEdit);
         }
         this.gridControl.DataSource = this.gridTable;
         // Falls back to the ShowHeader text when DefaultPriceMode matches none of the three known
@@ -860,19 +860,19 @@ public sealed partial class EntryForm3 : XtraForm
             // numeric column from that row.
             if (this.pageNumber == 3)
             {
-                this.baseAmountOne += this.GetUnitValue(BeepPlayer.ToString2(row[StringTable.GetString2(-1716729135)]), BeepPlayer.ToString2(row[StringTable.GetString2(-1716729196)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778572)]));
+                this.baseAmountOne += this.GetUnitValue(BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716729196)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778572)]));
             }
             if (this.pageSize == 3)
             {
-                this.baseAmountTwo += this.GetUnitValue(BeepPlayer.ToString2(row[StringTable.GetString2(-1716729135)]), BeepPlayer.ToString2(row[StringTable.GetString2(-1716729196)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778572)]));
+                this.baseAmountTwo += this.GetUnitValue(BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716729196)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778572)]));
             }
             if (this.pageCount == 3)
             {
-                this.baseAmountThree += this.GetUnitValue(BeepPlayer.ToString2(row[StringTable.GetString2(-1716729135)]), BeepPlayer.ToString2(row[StringTable.GetString2(-1716729196)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778572)]));
+                this.baseAmountThree += this.GetUnitValue(BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716729196)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778572)]));
             }
             if (this.rowsPerPage == 3)
             {
-                this.balanceDue += this.GetUnitValue(BeepPlayer.ToString2(row[StringTable.GetString2(-1716729135)]), BeepPlayer.ToString2(row[StringTable.GetString2(-1716729196)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778572)]));
+                this.balanceDue += this.GetUnitValue(BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716729196)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778572)]));
             }
         }
         // A slot with an empty key gets no discount, whatever its mode computed. This runs last so

@@ -304,9 +304,9 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
                         {
                             foreach (DataRow rateRow in rateRows.Rows)
                             {
-                                candidateCode = BeepPlayer.ToString2(rateRow[StringTable.GetString2(-1716558863)]);
-                                candidateUnit = BeepPlayer.ToString2(rateRow[StringTable.GetString2(-1716558881)]);
-                                candidateFlag = BeepPlayer.ToBoolean2(rateRow[StringTable.GetString2(-1716558952)]);
+                                candidateCode = BeepPlayer.ToText(rateRow[StringTable.GetString2(-1716558863)]);
+                                candidateUnit = BeepPlayer.ToText(rateRow[StringTable.GetString2(-1716558881)]);
+                                candidateFlag = BeepPlayer.ToBool(rateRow[StringTable.GetString2(-1716558952)]);
                                 if (currentCode == candidateCode && currentUnit == candidateUnit && currentFlag == candidateFlag)
                                 {
                                     newCode = candidateCode;
@@ -400,7 +400,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
         decimal total = 0;
         foreach (DataRow row in auditTable.Rows)
         {
-            if (BeepPlayer.ToString2(row[StringTable.GetString2(-1717117305)]).Equals(code))
+            if (BeepPlayer.ToText(row[StringTable.GetString2(-1717117305)]).Equals(code))
             {
                 total = total + BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716738430)]);
             }

@@ -387,7 +387,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
         }
         // The next row number is computed before validation, and it is incremented only when a new
         // row is actually added.
-        rowNumber = BeepPlayer.GetNextRowNumber(table);
+        rowNumber = BeepPlayer.GetRowCount(table);
         itemCode = itemCodeIn;
         unitCode = unitCodeIn;
         if (itemCode.Trim().Equals(string.Empty))
@@ -399,7 +399,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
         // Only results 0 and 1 go on. Any other result leaves the grid unchanged with no message.
         if (result == 0 || result == 1)
         {
-            rowIndex = BeepPlayer.FindRowIndex(gridTable, StringTable.GetString2(-1716729436), StringTable.GetString2(-1716729448), StringTable.GetString2(-1717538288), itemCode, unitCode, StringTable.GetString2(-1716767659));
+            rowIndex = BeepPlayer.FindMatchingRow(gridTable, StringTable.GetString2(-1716729436), StringTable.GetString2(-1716729448), StringTable.GetString2(-1717538288), itemCode, unitCode, StringTable.GetString2(-1716767659));
             string lineKey;
             decimal factor, mergedFactor;
             bool flagged;
@@ -617,7 +617,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
             MessageBox.Show(StringTable.GetString2(-1716746277), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             return;
         }
-        rowNumber = BeepPlayer.GetNextRowNumber(table);
+        rowNumber = BeepPlayer.GetRowCount(table);
         itemCode = itemCodeIn;
         unitCode = unitCodeIn;
         if (itemCode.Trim().Equals(string.Empty))
@@ -628,7 +628,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
         result = customerService.LoadItemSummaryByKey(itemCode, unitCodeIn, ref itemName, ref mergedUnit, ref price, ref altCode, ref extraCode, ref note2);
         if (result == 0 || result == 1)
         {
-            rowIndex = BeepPlayer.FindRowIndex(gridTable, StringTable.GetString2(-1716729436), StringTable.GetString2(-1716729448), StringTable.GetString2(-1717538288), itemCode, unitCode, StringTable.GetString2(-1716767603));
+            rowIndex = BeepPlayer.FindMatchingRow(gridTable, StringTable.GetString2(-1716729436), StringTable.GetString2(-1716729448), StringTable.GetString2(-1717538288), itemCode, unitCode, StringTable.GetString2(-1716767603));
             if (rowIndex == -1)
             {
                 quantity = quantityIn;
@@ -760,7 +760,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
         decimal available;
         // Only lines with the same marker as AddOrMergeLine are found, so fixed-price lines are
         // never touched here.
-        int rowIndex = BeepPlayer.FindRowIndex(gridTable, StringTable.GetString2(-1716729436), StringTable.GetString2(-1716729448), StringTable.GetString2(-1717538288), itemCode, unitCode, StringTable.GetString2(-1716767659));
+        int rowIndex = BeepPlayer.FindMatchingRow(gridTable, StringTable.GetString2(-1716729436), StringTable.GetString2(-1716729448), StringTable.GetString2(-1717538288), itemCode, unitCode, StringTable.GetString2(-1716767659));
         if (rowIndex != -1)
         {
             available = decimal.Zero;

@@ -28,8 +28,8 @@ public sealed partial class EntryForm3 : XtraForm
                 DataRow ndr = gridTable.NewRow();
                 // The sequence number is parsed with Convert.ToInt32 and throws if the column
                 // holds text that is not an integer.
-                sothutu = System.Convert.ToInt32(BeepPlayer.aoyd(BeepPlayer.aoys(dt.Rows[i][StringTable.GetString2(-1716777419)])));
-                ndr[StringTable.GetString2(-1716777419)] = BeepPlayer.aoys(dt.Rows[i][StringTable.GetString2(-1716777419)]);
+                sothutu = System.Convert.ToInt32(BeepPlayer.ExtractDigits(BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1716777419)])));
+                ndr[StringTable.GetString2(-1716777419)] = BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1716777419)]);
                 // For a copied document, isCopyMode decides which state marker a row starts with.
                 // A plain load always uses the second marker.
                 if (isCopy)
@@ -47,17 +47,17 @@ public sealed partial class EntryForm3 : XtraForm
                 {
                     ndr[StringTable.GetString2(-1716737392)] = StringTable.GetString2(-1716734090);
                 }
-                ndr[StringTable.GetString2(-1716606064)] = BeepPlayer.aoys(dt.Rows[i][StringTable.GetString2(-1716606064)]);
-                ndr[StringTable.GetString2(-1716776633)] = BeepPlayer.aoys(dt.Rows[i][StringTable.GetString2(-1716776633)]);
-                ndr[StringTable.GetString2(-1716760493)] = BeepPlayer.aoyv(dt.Rows[i][StringTable.GetString2(-1716760493)]);
-                ndr[StringTable.GetString2(-1716729436)] = BeepPlayer.aoys(dt.Rows[i][StringTable.GetString2(-1716729436)]);
+                ndr[StringTable.GetString2(-1716606064)] = BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1716606064)]);
+                ndr[StringTable.GetString2(-1716776633)] = BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1716776633)]);
+                ndr[StringTable.GetString2(-1716760493)] = BeepPlayer.ToInt(dt.Rows[i][StringTable.GetString2(-1716760493)]);
+                ndr[StringTable.GetString2(-1716729436)] = BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1716729436)]);
                 ndr[StringTable.GetString2(-1716760397)] = BeepPlayer.ToDecimal2(dt.Rows[i][StringTable.GetString2(-1716760397)]);
                 // The same source quantity is written into two grid columns, so a later edit can
                 // be compared against the loaded value.
                 ndr[StringTable.GetString2(-1717565887)] = BeepPlayer.ToDecimal2(dt.Rows[i][StringTable.GetString2(-1716760397)]);
-                ndr[StringTable.GetString2(-1717063436)] = BeepPlayer.aoys(dt.Rows[i][StringTable.GetString2(-1716553761)]);
+                ndr[StringTable.GetString2(-1717063436)] = BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1716553761)]);
                 ndr[StringTable.GetString2(-1717063421)] = BeepPlayer.ToDecimal2(dt.Rows[i][StringTable.GetString2(-1717063421)]);
-                ndr[StringTable.GetString2(-1716729448)] = BeepPlayer.aoys(dt.Rows[i][StringTable.GetString2(-1716729448)]);
+                ndr[StringTable.GetString2(-1716729448)] = BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1716729448)]);
                 ndr[StringTable.GetString2(-1716729579)] = BeepPlayer.ToDecimal2(dt.Rows[i][StringTable.GetString2(-1716729579)]);
                 ndr[StringTable.GetString2(-1716684197)] = BeepPlayer.ToDecimal2(dt.Rows[i][StringTable.GetString2(-1716684197)]);
                 ndr[StringTable.GetString2(-1716697675)] = BeepPlayer.ToDecimal2(dt.Rows[i][StringTable.GetString2(-1716697675)]);
@@ -65,38 +65,38 @@ public sealed partial class EntryForm3 : XtraForm
                 ndr[StringTable.GetString2(-1716697805)] = BeepPlayer.ToDecimal2(dt.Rows[i][StringTable.GetString2(-1716697805)]);
                 ndr[StringTable.GetString2(-1716738430)] = BeepPlayer.ToDecimal2(dt.Rows[i][StringTable.GetString2(-1716738430)]);
                 ndr[StringTable.GetString2(-1716697616)] = BeepPlayer.ToDecimal2(dt.Rows[i][StringTable.GetString2(-1716697616)]);
-                ndr[StringTable.GetString2(-1717063451)] = BeepPlayer.aoys(dt.Rows[i][StringTable.GetString2(-1717063451)]);
-                ndr[StringTable.GetString2(-1717079434)] = BeepPlayer.aoys(dt.Rows[i][StringTable.GetString2(-1717079434)]);
-                ndr[StringTable.GetString2(-1716729209)] = BeepPlayer.aoys(dt.Rows[i][StringTable.GetString2(-1716729209)]);
-                ndr[StringTable.GetString2(-1716764765)] = BeepPlayer.aoys(dt.Rows[i][StringTable.GetString2(-1716764765)]);
-                ndr[StringTable.GetString2(-1716606077)] = BeepPlayer.aoys(dt.Rows[i][StringTable.GetString2(-1716606077)]);
-                ndr[StringTable.GetString2(-1716543027)] = priceCalculator.ApplyRate(BeepPlayer.ToDecimal2(dt.Rows[i][StringTable.GetString2(-1716738430)]), BeepPlayer.ToDecimal2(dt.Rows[i][StringTable.GetString2(-1716697616)]), BeepPlayer.aoys(dt.Rows[i][StringTable.GetString2(-1716606390)]));
-                ndr[StringTable.GetString2(-1716606088)] = BeepPlayer.aoys(dt.Rows[i][StringTable.GetString2(-1716606088)]);
-                ndr[StringTable.GetString2(-1716606126)] = BeepPlayer.aoys(dt.Rows[i][StringTable.GetString2(-1716554703)]);
-                ndr[StringTable.GetString2(-1716604656)] = BeepPlayer.aoys(dt.Rows[i][StringTable.GetString2(-1716604656)]);
-                ndr[StringTable.GetString2(-1717538288)] = BeepPlayer.aoys(dt.Rows[i][StringTable.GetString2(-1717538288)]);
-                ndr[StringTable.GetString2(-1717538304)] = BeepPlayer.aoys(dt.Rows[i][StringTable.GetString2(-1717538304)]);
-                ndr[StringTable.GetString2(-1717535248)] = BeepPlayer.aoys(dt.Rows[i][StringTable.GetString2(-1717535248)]);
-                ndr[StringTable.GetString2(-1717535264)] = BeepPlayer.aoys(dt.Rows[i][StringTable.GetString2(-1717535264)]);
-                ndr[StringTable.GetString2(-1716558952)] = BeepPlayer.aoyy(dt.Rows[i][StringTable.GetString2(-1716558952)]);
+                ndr[StringTable.GetString2(-1717063451)] = BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1717063451)]);
+                ndr[StringTable.GetString2(-1717079434)] = BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1717079434)]);
+                ndr[StringTable.GetString2(-1716729209)] = BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1716729209)]);
+                ndr[StringTable.GetString2(-1716764765)] = BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1716764765)]);
+                ndr[StringTable.GetString2(-1716606077)] = BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1716606077)]);
+                ndr[StringTable.GetString2(-1716543027)] = priceCalculator.ApplyRate(BeepPlayer.ToDecimal2(dt.Rows[i][StringTable.GetString2(-1716738430)]), BeepPlayer.ToDecimal2(dt.Rows[i][StringTable.GetString2(-1716697616)]), BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1716606390)]));
+                ndr[StringTable.GetString2(-1716606088)] = BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1716606088)]);
+                ndr[StringTable.GetString2(-1716606126)] = BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1716554703)]);
+                ndr[StringTable.GetString2(-1716604656)] = BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1716604656)]);
+                ndr[StringTable.GetString2(-1717538288)] = BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1717538288)]);
+                ndr[StringTable.GetString2(-1717538304)] = BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1717538304)]);
+                ndr[StringTable.GetString2(-1717535248)] = BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1717535248)]);
+                ndr[StringTable.GetString2(-1717535264)] = BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1717535264)]);
+                ndr[StringTable.GetString2(-1716558952)] = BeepPlayer.ToBool(dt.Rows[i][StringTable.GetString2(-1716558952)]);
                 // The display text gets a different suffix for each of two values of this column;
                 // any other value is shown unchanged.
-                if (BeepPlayer.aoys(dt.Rows[i][StringTable.GetString2(-1717538288)]).Equals(StringTable.GetString2(-1716767659)))
+                if (BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1717538288)]).Equals(StringTable.GetString2(-1716767659)))
                 {
-                    ndr[StringTable.GetString2(-1716748054)] = BeepPlayer.aoys(dt.Rows[i][StringTable.GetString2(-1716748054)]) + StringTable.GetString2(-1717536585);
+                    ndr[StringTable.GetString2(-1716748054)] = BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1716748054)]) + StringTable.GetString2(-1717536585);
                 }
-                else if (BeepPlayer.aoys(dt.Rows[i][StringTable.GetString2(-1717538288)]).Equals(StringTable.GetString2(-1716767603)))
+                else if (BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1717538288)]).Equals(StringTable.GetString2(-1716767603)))
                 {
-                    ndr[StringTable.GetString2(-1716748054)] = BeepPlayer.aoys(dt.Rows[i][StringTable.GetString2(-1716748054)]) + StringTable.GetString2(-1717536605);
+                    ndr[StringTable.GetString2(-1716748054)] = BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1716748054)]) + StringTable.GetString2(-1717536605);
                 }
                 else
                 {
-                    ndr[StringTable.GetString2(-1716748054)] = BeepPlayer.aoys(dt.Rows[i][StringTable.GetString2(-1716748054)]);
+                    ndr[StringTable.GetString2(-1716748054)] = BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1716748054)]);
                 }
                 ndr[StringTable.GetString2(-1717063462)] = BeepPlayer.ToDecimal2(dt.Rows[i][StringTable.GetString2(-1717063462)]);
-                ndr[StringTable.GetString2(-1716553971)] = BeepPlayer.aiox(dt.Rows[i][StringTable.GetString2(-1716553971)]);
-                ndr[StringTable.GetString2(-1716605652)] = BeepPlayer.aoys(dt.Rows[i][StringTable.GetString2(-1716605652)]);
-                ndr[StringTable.GetString2(-1716554711)] = BeepPlayer.aoys(dt.Rows[i][StringTable.GetString2(-1716606390)]);
+                ndr[StringTable.GetString2(-1716553971)] = BeepPlayer.ToDateValue(dt.Rows[i][StringTable.GetString2(-1716553971)]);
+                ndr[StringTable.GetString2(-1716605652)] = BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1716605652)]);
+                ndr[StringTable.GetString2(-1716554711)] = BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1716606390)]);
                 ndr[StringTable.GetString2(-1717063480)] = BeepPlayer.ToDecimal2(dt.Rows[i][StringTable.GetString2(-1716697616)]);
                 ndr[StringTable.GetString2(-1717565903)] = BeepPlayer.ToDecimal2(dt.Rows[i][StringTable.GetString2(-1717565903)]);
                 gridTable.Rows.Add(ndr);
@@ -131,12 +131,12 @@ public sealed partial class EntryForm3 : XtraForm
             for (int i = 0; i < dt.Rows.Count; i++)
             {
                 DataRow ndr = componentTable.NewRow();
-                ndr[StringTable.GetString2(-1716777419)] = BeepPlayer.aoys(dt.Rows[i][StringTable.GetString2(-1716777419)]);
-                ndr[StringTable.GetString2(-1717118314)] = BeepPlayer.aoys(dt.Rows[i][StringTable.GetString2(-1717118314)]);
+                ndr[StringTable.GetString2(-1716777419)] = BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1716777419)]);
+                ndr[StringTable.GetString2(-1717118314)] = BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1717118314)]);
                 ndr[StringTable.GetString2(-1716737392)] = StringTable.GetString2(-1716734090);
-                ndr[StringTable.GetString2(-1716729436)] = BeepPlayer.aoys(dt.Rows[i][StringTable.GetString2(-1716729436)]);
-                ndr[StringTable.GetString2(-1717147871)] = BeepPlayer.aoys(dt.Rows[i][StringTable.GetString2(-1717147871)]);
-                ndr[StringTable.GetString2(-1717070241)] = BeepPlayer.aoys(dt.Rows[i][StringTable.GetString2(-1717070241)]);
+                ndr[StringTable.GetString2(-1716729436)] = BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1716729436)]);
+                ndr[StringTable.GetString2(-1717147871)] = BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1717147871)]);
+                ndr[StringTable.GetString2(-1717070241)] = BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1717070241)]);
                 ndr[StringTable.GetString2(-1716729579)] = BeepPlayer.ToDecimal2(dt.Rows[i][StringTable.GetString2(-1716729579)]);
                 componentTable.Rows.Add(ndr);
             }
@@ -163,10 +163,10 @@ public sealed partial class EntryForm3 : XtraForm
             for (int i = 0; i < dt.Rows.Count; i++)
             {
                 DataRow ndr = alternateTable.NewRow();
-                ndr[StringTable.GetString2(-1716777419)] = BeepPlayer.aoys(dt.Rows[i][StringTable.GetString2(-1716777419)]);
+                ndr[StringTable.GetString2(-1716777419)] = BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1716777419)]);
                 ndr[StringTable.GetString2(-1716737392)] = StringTable.GetString2(-1716734090);
-                ndr[StringTable.GetString2(-1716729436)] = BeepPlayer.aoys(dt.Rows[i][StringTable.GetString2(-1716729436)]);
-                ndr[StringTable.GetString2(-1717147871)] = BeepPlayer.aoys(dt.Rows[i][StringTable.GetString2(-1717147871)]);
+                ndr[StringTable.GetString2(-1716729436)] = BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1716729436)]);
+                ndr[StringTable.GetString2(-1717147871)] = BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1717147871)]);
                 ndr[StringTable.GetString2(-1716729579)] = BeepPlayer.ToDecimal2(dt.Rows[i][StringTable.GetString2(-1716729579)]);
                 alternateTable.Rows.Add(ndr);
             }
@@ -189,28 +189,28 @@ public sealed partial class EntryForm3 : XtraForm
         // Only the first row is read. With no rows, every header field keeps its current value.
         if (dt != null && dt.Rows.Count > 0)
         {
-            customerLookUp.EditValue = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716760423)]);
+            customerLookUp.EditValue = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716760423)]);
             // The same source column fills detailKeyOne, locationLookup and detailCode, so all
             // three start with equal values.
-            detailKeyOne = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1717054115)]);
-            detailKeyTwo = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1717567434)]);
-            detailKeyThree = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1717567451)]);
-            detailKeyFour = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1717567468)]);
-            locationLookup.EditValue = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1717054115)]);
-            categoryCombo.EditValue = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716777607)]);
+            detailKeyOne = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1717054115)]);
+            detailKeyTwo = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1717567434)]);
+            detailKeyThree = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1717567451)]);
+            detailKeyFour = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1717567468)]);
+            locationLookup.EditValue = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1717054115)]);
+            categoryCombo.EditValue = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716777607)]);
             rateEdit.EditValue = BeepPlayer.ToDecimal2(dt.Rows[0][StringTable.GetString2(-1716760370)]);
-            statusCombo.EditValue = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1717064595)]);
-            descriptionEdit2.EditValue = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716756119)]);
+            statusCombo.EditValue = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1717064595)]);
+            descriptionEdit2.EditValue = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716756119)]);
             baseEdit.EditValue = BeepPlayer.ToDecimal2(dt.Rows[0][StringTable.GetString2(-1716746545)]);
             percentEdit.EditValue = BeepPlayer.ToDecimal2(dt.Rows[0][StringTable.GetString2(-1717077305)]);
             notesField.EditValue = BeepPlayer.ToDecimal2(dt.Rows[0][StringTable.GetString2(-1716697616)]);
             amountEdit2.EditValue = BeepPlayer.ToDecimal2(dt.Rows[0][StringTable.GetString2(-1717060469)]);
-            modeCombo.EditValue = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716553848)]);
+            modeCombo.EditValue = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716553848)]);
             amountEdit.EditValue = BeepPlayer.ToDecimal2(dt.Rows[0][StringTable.GetString2(-1716816828)]);
-            detailCode = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1717054115)]);
-            detailGroup = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1717567434)]);
-            detailRegion = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1717567451)]);
-            detailZone = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1717567468)]);
+            detailCode = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1717054115)]);
+            detailGroup = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1717567434)]);
+            detailRegion = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1717567451)]);
+            detailZone = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1717567468)]);
             extraEdit.EditValue = BeepPlayer.ToDecimal2(dt.Rows[0][StringTable.GetString2(-1717060453)]);
             baseAmountOne = BeepPlayer.ToDecimal2(dt.Rows[0][StringTable.GetString2(-1717566712)]);
             baseAmountTwo = BeepPlayer.ToDecimal2(dt.Rows[0][StringTable.GetString2(-1717566726)]);
@@ -236,18 +236,18 @@ public sealed partial class EntryForm3 : XtraForm
             for (int i = 0; i < dt.Rows.Count; i++)
             {
                 DataRow ndr = auditTable.NewRow();
-                ndr[StringTable.GetString2(-1716777419)] = BeepPlayer.aoys(dt.Rows[i][StringTable.GetString2(-1716777419)]);
-                ndr[StringTable.GetString2(-1717117305)] = BeepPlayer.aoys(dt.Rows[i][StringTable.GetString2(-1717117305)]);
+                ndr[StringTable.GetString2(-1716777419)] = BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1716777419)]);
+                ndr[StringTable.GetString2(-1717117305)] = BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1717117305)]);
                 ndr[StringTable.GetString2(-1716737392)] = StringTable.GetString2(-1716734090);
-                ndr[StringTable.GetString2(-1716606064)] = BeepPlayer.aoys(dt.Rows[i][StringTable.GetString2(-1716606064)]);
-                ndr[StringTable.GetString2(-1716776633)] = BeepPlayer.aoys(dt.Rows[i][StringTable.GetString2(-1717561954)]);
-                ndr[StringTable.GetString2(-1716729436)] = BeepPlayer.aoys(dt.Rows[i][StringTable.GetString2(-1716729436)]);
-                ndr[StringTable.GetString2(-1716603617)] = BeepPlayer.aoys(dt.Rows[i][StringTable.GetString2(-1716603617)]);
-                ndr[StringTable.GetString2(-1716748054)] = BeepPlayer.aoys(dt.Rows[i][StringTable.GetString2(-1716748054)]);
+                ndr[StringTable.GetString2(-1716606064)] = BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1716606064)]);
+                ndr[StringTable.GetString2(-1716776633)] = BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1717561954)]);
+                ndr[StringTable.GetString2(-1716729436)] = BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1716729436)]);
+                ndr[StringTable.GetString2(-1716603617)] = BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1716603617)]);
+                ndr[StringTable.GetString2(-1716748054)] = BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1716748054)]);
                 ndr[StringTable.GetString2(-1716760397)] = BeepPlayer.ToDecimal2(dt.Rows[i][StringTable.GetString2(-1716760397)]);
-                ndr[StringTable.GetString2(-1716729448)] = BeepPlayer.aoys(dt.Rows[i][StringTable.GetString2(-1716729448)]);
+                ndr[StringTable.GetString2(-1716729448)] = BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1716729448)]);
                 ndr[StringTable.GetString2(-1717565932)] = BeepPlayer.ToDecimal2(dt.Rows[i][StringTable.GetString2(-1717565932)]);
-                ndr[StringTable.GetString2(-1717565948)] = BeepPlayer.aoys(dt.Rows[i][StringTable.GetString2(-1717565948)]);
+                ndr[StringTable.GetString2(-1717565948)] = BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1717565948)]);
                 ndr[StringTable.GetString2(-1716729579)] = BeepPlayer.ToDecimal2(dt.Rows[i][StringTable.GetString2(-1716729579)]);
                 ndr[StringTable.GetString2(-1716738430)] = BeepPlayer.ToDecimal2(dt.Rows[i][StringTable.GetString2(-1716738430)]);
                 auditTable.Rows.Add(ndr);
@@ -290,10 +290,10 @@ public sealed partial class EntryForm3 : XtraForm
         foreach (DataRow dr in dt.Rows)
         {
             dr.BeginEdit();
-            sBietduoc = BeepPlayer.aoys(dr[StringTable.GetString2(-1716729436)]);
-            sNcc = BeepPlayer.aoys(dr[StringTable.GetString2(-1716729448)]);
+            sBietduoc = BeepPlayer.ToText(dr[StringTable.GetString2(-1716729436)]);
+            sNcc = BeepPlayer.ToText(dr[StringTable.GetString2(-1716729448)]);
             slsd2 = BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716760397)]);
-            sThau = BeepPlayer.aoys(dr[StringTable.GetString2(-1716606088)]);
+            sThau = BeepPlayer.ToText(dr[StringTable.GetString2(-1716606088)]);
             // An empty value in this column selects the overload without the extra argument, so a
             // blank and a filled value can price the same line differently.
             if (sThau.Equals(string.Empty))
@@ -316,7 +316,7 @@ public sealed partial class EntryForm3 : XtraForm
             dr[StringTable.GetString2(-1716738430)] = System.Math.Round((ttienthu - BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716684197)]) / 100m * ttienthu) * BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716760397)]), Settings2.DecimalPlaces);
             // Every repriced row that is not newly added gets the changed state marker, so each one
             // counts as changed when the document is saved.
-            if (!BeepPlayer.aoys(dr[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1716734726)))
+            if (!BeepPlayer.ToText(dr[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1716734726)))
             {
                 dr[StringTable.GetString2(-1716737392)] = StringTable.GetString2(-1716734730);
             }
@@ -358,9 +358,9 @@ public sealed partial class EntryForm3 : XtraForm
         foreach (DataRow dr in dt.Rows)
         {
             dr.BeginEdit();
-            sBietduoc = BeepPlayer.aoys(dr[StringTable.GetString2(-1716729436)]);
-            sLdo2 = BeepPlayer.aoys(dr[StringTable.GetString2(-1717538288)]);
-            sMaction = BeepPlayer.aoys(dr[StringTable.GetString2(-1716554711)]);
+            sBietduoc = BeepPlayer.ToText(dr[StringTable.GetString2(-1716729436)]);
+            sLdo2 = BeepPlayer.ToText(dr[StringTable.GetString2(-1717538288)]);
+            sMaction = BeepPlayer.ToText(dr[StringTable.GetString2(-1716554711)]);
 
             // Only this mode computes a rate and amount per row. Both other modes zero them, and
             // only the last one also clears the column set to 0 below.
@@ -421,7 +421,7 @@ public sealed partial class EntryForm3 : XtraForm
 
             // A row already holding the marker compared here keeps it. Any other row is switched
             // to the changed marker, so newly added rows are not turned into edited ones.
-            if (!BeepPlayer.aoys(dr[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1716734726)))
+            if (!BeepPlayer.ToText(dr[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1716734726)))
             {
                 dr[StringTable.GetString2(-1716737392)] = StringTable.GetString2(-1716734730);
             }
@@ -450,7 +450,7 @@ public sealed partial class EntryForm3 : XtraForm
         spnhap = currentFile.Trim();
         string sSoPhieu = referenceEdit.Text.Trim();
 
-        BeepPlayer.aoye(0);
+        BeepPlayer.SetProgress(0);
         // A result of 2 from the audit dialog cancels the save before any confirmation is shown.
         if (auditLog.LoadAndShowByMode(spnhap, bBool, 0) == 2)
         {
@@ -479,7 +479,7 @@ public sealed partial class EntryForm3 : XtraForm
         // pending state, switches to View and refreshes.
         if (formMode == BeepPlayer.EditMode.New)
         {
-            BeepPlayer.aoye(50);
+            BeepPlayer.SetProgress(50);
             if (referenceEdit.Text.Trim().ToUpper() != StringTable.GetString2(-1716760269))
             {
                 recordLocker.SaveValue(sSoPhieu);
@@ -487,7 +487,7 @@ public sealed partial class EntryForm3 : XtraForm
             priceCalculator.ProcessReference(pendingReference2);
             formMode = BeepPlayer.EditMode.View;
             ApplyFormMode();
-            BeepPlayer.aoye(100);
+            BeepPlayer.SetProgress(100);
             return;
         }
 
@@ -510,7 +510,7 @@ public sealed partial class EntryForm3 : XtraForm
             // All statements queue in one builder and run only at the final call below, so they
             // succeed or fail together as one batch.
             sqlInsert.BeginBatch();
-            BeepPlayer.aoye(30);
+            BeepPlayer.SetProgress(30);
             documentLoader.aduq(spnhap, ref sqlInsert);
             if (Settings2.aiok == Settings2.ConfigMode.Local)
             {
@@ -521,7 +521,7 @@ public sealed partial class EntryForm3 : XtraForm
             priceCalculator.RemoveEntries(spnhap, defaultOwner, ref sqlInsert);
             priceCalculator.RemoveLink(spnhap, defaultOwner, StringTable.GetString2(-1716767659), ref sqlInsert);
             priceCalculator.RemoveDocumentEntries(currentFile, ref sqlInsert);
-            BeepPlayer.aoye(50);
+            BeepPlayer.SetProgress(50);
             // Ledger entries are added after the earlier deletes and updates are queued, so they
             // follow them within the batch.
             AddLedgerEntries(spnhap, ref sqlInsert);
@@ -529,13 +529,13 @@ public sealed partial class EntryForm3 : XtraForm
             string sPhieuGhi = spnhap + StringTable.GetString2(-1717566812);
             priceCalculator.RemoveLink(sPhieuGhi, defaultOwner, StringTable.GetString2(-1717541648), ref sqlInsert);
 
-            BeepPlayer.aoye(60);
+            BeepPlayer.SetProgress(60);
             // Two UPDATE statements keyed by the document id are queued one after the other, using
             // cancelText and then confirmText.
             sqlInsert.BeginStatement(QueryBuilder2.QueryMode.UPDATE, cancelText);
             sqlInsert.AddCondition(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), (object)spnhap, string.Empty);
             sqlInsert.AddToBatch();
-            BeepPlayer.aoye(80);
+            BeepPlayer.SetProgress(80);
             sqlInsert.BeginStatement(QueryBuilder2.QueryMode.UPDATE, confirmText);
             sqlInsert.AddCondition(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), (object)spnhap, string.Empty);
             sqlInsert.AddToBatch();
@@ -552,11 +552,11 @@ public sealed partial class EntryForm3 : XtraForm
                 {
                     if (userRole.Equals(StringTable.GetString2(-1717541662)))
                     {
-                        EmptyMarker.wys(EmptyMarker.AuditAction.SaveCancellation, defaultOwner, StringTable.GetString2(-1717536624), string.Empty, spnhap, EmptyMarker.AuditSeverity.Information, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.aioy(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.abnh, Application.ProductVersion, caption);
+                        EmptyMarker.wys(EmptyMarker.AuditAction.SaveCancellation, defaultOwner, StringTable.GetString2(-1717536624), string.Empty, spnhap, EmptyMarker.AuditSeverity.Information, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.abnh, Application.ProductVersion, caption);
                     }
                     else
                     {
-                        EmptyMarker.wys(EmptyMarker.AuditAction.Save, defaultOwner, StringTable.GetString2(-1717536666), string.Empty, spnhap, EmptyMarker.AuditSeverity.Information, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.aioy(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.abnh, Application.ProductVersion, caption);
+                        EmptyMarker.wys(EmptyMarker.AuditAction.Save, defaultOwner, StringTable.GetString2(-1717536666), string.Empty, spnhap, EmptyMarker.AuditSeverity.Information, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.abnh, Application.ProductVersion, caption);
                     }
                 }
                 // The session is released only in Network mode.
@@ -572,7 +572,7 @@ public sealed partial class EntryForm3 : XtraForm
 
                 formMode = BeepPlayer.EditMode.View;
                 ApplyFormMode();
-                BeepPlayer.aoye(100);
+                BeepPlayer.SetProgress(100);
                 return;
             }
 
@@ -593,8 +593,8 @@ public sealed partial class EntryForm3 : XtraForm
         {
             string sNcc;
             decimal dDongia;
-            string sBd = BeepPlayer.aoys(dr[StringTable.GetString2(-1716603617)]);
-            sNcc = BeepPlayer.aoys(dr[StringTable.GetString2(-1716729448)]);
+            string sBd = BeepPlayer.ToText(dr[StringTable.GetString2(-1716603617)]);
+            sNcc = BeepPlayer.ToText(dr[StringTable.GetString2(-1716729448)]);
             string sKhach = customerLookUp.EditValue.ToString();
             dSlthem = BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716760397)]);
             decimal dTyle = System.Convert.ToDecimal(rateEdit.EditValue);
@@ -611,13 +611,13 @@ public sealed partial class EntryForm3 : XtraForm
 
             drCTN = auditTable.NewRow();
             drCTN[StringTable.GetString2(-1716729436)] = param;
-            drCTN[StringTable.GetString2(-1716606064)] = BeepPlayer.aoys(dr[StringTable.GetString2(-1716606064)]);
+            drCTN[StringTable.GetString2(-1716606064)] = BeepPlayer.ToText(dr[StringTable.GetString2(-1716606064)]);
             drCTN[StringTable.GetString2(-1716737392)] = StringTable.GetString2(-1716734726);
-            drCTN[StringTable.GetString2(-1716776633)] = BeepPlayer.aoys(dr[StringTable.GetString2(-1717561954)]);
+            drCTN[StringTable.GetString2(-1716776633)] = BeepPlayer.ToText(dr[StringTable.GetString2(-1717561954)]);
             drCTN[StringTable.GetString2(-1716777419)] = sCodeidpct;
             drCTN[StringTable.GetString2(-1717117305)] = journalKey;
-            drCTN[StringTable.GetString2(-1716603617)] = BeepPlayer.aoys(dr[StringTable.GetString2(-1716603617)]);
-            drCTN[StringTable.GetString2(-1716748054)] = BeepPlayer.aoys(dr[StringTable.GetString2(-1716748054)]);
+            drCTN[StringTable.GetString2(-1716603617)] = BeepPlayer.ToText(dr[StringTable.GetString2(-1716603617)]);
+            drCTN[StringTable.GetString2(-1716748054)] = BeepPlayer.ToText(dr[StringTable.GetString2(-1716748054)]);
             drCTN[StringTable.GetString2(-1716760397)] = dSlthem;
             drCTN[StringTable.GetString2(-1716729448)] = sNcc;
             drCTN[StringTable.GetString2(-1716729579)] = dDongia;
@@ -653,12 +653,12 @@ public sealed partial class EntryForm3 : XtraForm
             // other than Local or Server queues nothing.
             if (Settings2.aiok == Settings2.ConfigMode.Local)
             {
-                priceCalculator.RemovePosting(BeepPlayer.aoys(dr[StringTable.GetString2(-1716732746)]), param, BeepPlayer.aoys(dr[StringTable.GetString2(-1716729135)]), ref objSQLSelect);
-                priceCalculator.QueueStockMovement(BeepPlayer.aoys(dr[StringTable.GetString2(-1716729135)]), lineReference, BeepPlayer.aoys(dr[StringTable.GetString2(-1716729196)]), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716778572)]), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1717022916)]), BeepPlayer.aoys(dr[StringTable.GetString2(-1716776633)]), false, ref objSQLSelect);
+                priceCalculator.RemovePosting(BeepPlayer.ToText(dr[StringTable.GetString2(-1716732746)]), param, BeepPlayer.ToText(dr[StringTable.GetString2(-1716729135)]), ref objSQLSelect);
+                priceCalculator.QueueStockMovement(BeepPlayer.ToText(dr[StringTable.GetString2(-1716729135)]), lineReference, BeepPlayer.ToText(dr[StringTable.GetString2(-1716729196)]), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716778572)]), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1717022916)]), BeepPlayer.ToText(dr[StringTable.GetString2(-1716776633)]), false, ref objSQLSelect);
             }
             else if (Settings2.aiok == Settings2.ConfigMode.Server)
             {
-                priceCalculator.QueueLineCost(BeepPlayer.aoys(dr[StringTable.GetString2(-1716732746)]), BeepPlayer.aoys(dr[StringTable.GetString2(-1716773040)]), BeepPlayer.aoys(dr[StringTable.GetString2(-1716907271)]), BeepPlayer.aoys(dr[StringTable.GetString2(-1716729135)]), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716778572)]), BeepPlayer.aoys(dr[StringTable.GetString2(-1716729196)]), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1717219901)]), ref objSQLSelect);
+                priceCalculator.QueueLineCost(BeepPlayer.ToText(dr[StringTable.GetString2(-1716732746)]), BeepPlayer.ToText(dr[StringTable.GetString2(-1716773040)]), BeepPlayer.ToText(dr[StringTable.GetString2(-1716907271)]), BeepPlayer.ToText(dr[StringTable.GetString2(-1716729135)]), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716778572)]), BeepPlayer.ToText(dr[StringTable.GetString2(-1716729196)]), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1717219901)]), ref objSQLSelect);
             }
         }
 
@@ -667,10 +667,10 @@ public sealed partial class EntryForm3 : XtraForm
 
     private void OnReportClick(object sender, System.EventArgs e)
     {
-        BeepPlayer.aoyf();
+        BeepPlayer.BeginWait();
         string str = string.Empty;
         SaveEntry(true, false, out str);
-        BeepPlayer.aioz();
+        BeepPlayer.EndWait();
     }
 
     private void OnCancelClick(object sender, System.EventArgs e)
@@ -699,7 +699,7 @@ public sealed partial class EntryForm3 : XtraForm
 
     private void OnSaveClick(object sender, System.EventArgs e)
     {
-        BeepPlayer.aoyf();
+        BeepPlayer.BeginWait();
         // Saving needs only view-level access on this key. Update access is checked later, inside
         // SaveDocument.
         if (!accessChecker.HasAccess(StringTable.GetString2(-1717541526), Bootstrapper.AccessLevel.View, true, out caption))
@@ -707,7 +707,7 @@ public sealed partial class EntryForm3 : XtraForm
             return;
         }
         SaveDocument(true);
-        BeepPlayer.aioz();
+        BeepPlayer.EndWait();
     }
 
     private void OnCloseClick(object sender, System.EventArgs e)

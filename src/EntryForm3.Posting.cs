@@ -668,7 +668,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
         // logged.
         if (skipValidation == false)
         {
-            accountService.WriteAccessLog(documentId, confirmText, true, BeepPlayer.GetNow(), Bootstrapper.CurrentUser);
+            accountService.WriteAccessLog(documentId, confirmText, true, BeepPlayer.GetMachineName(), Bootstrapper.CurrentUser);
         }
         if (table != null && table.Rows.Count > 0)
         {
@@ -676,7 +676,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
             codeEdit2.EditValue = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1716760337)]);
             userRole = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1716776633)]);
             lineReference = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717064565)]);
-            createdAt = Convert.ToDateTime(BeepPlayer.ToDateObject(table.Rows[0][StringTable.GetString2(-1716756087)]));
+            createdAt = Convert.ToDateTime(BeepPlayer.ToDateValue(table.Rows[0][StringTable.GetString2(-1716756087)]));
             statusCombo.EditValue = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717064565)]);
             // A document whose role equals emptyMarker shows today's date instead of its stored
             // date.
@@ -686,7 +686,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
             }
             else
             {
-                dateEdit.EditValue = BeepPlayer.ToDateObject(table.Rows[0][StringTable.GetString2(-1716756087)]);
+                dateEdit.EditValue = BeepPlayer.ToDateValue(table.Rows[0][StringTable.GetString2(-1716756087)]);
             }
             customerLookUp.EditValue = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1716760423)]);
             detailKeyOne = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717054115)]);
@@ -770,7 +770,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
             // and documentDate keeps its previous value.
             try
             {
-                documentDate = (DateTime)BeepPlayer.ToDateObject(table.Rows[0][StringTable.GetString2(-1717059605)]);
+                documentDate = (DateTime)BeepPlayer.ToDateValue(table.Rows[0][StringTable.GetString2(-1717059605)]);
             }
             catch (Exception)
             {

@@ -82,12 +82,12 @@ public sealed partial class EntryForm3 : XtraForm
             for (int i = 0; i < dataTable.Rows.Count; i = i + 1)
             {
                 DataRow dataRow1 = dataTable.Rows[i];
-                str = BeepPlayer.ToString2(dataRow1["MA_CHUNGLOAI"]);
-                str1 = BeepPlayer.ToString2(dataRow1["MA_HH"]);
+                str = BeepPlayer.ToText(dataRow1["MA_CHUNGLOAI"]);
+                str1 = BeepPlayer.ToText(dataRow1["MA_HH"]);
                 quantity = BeepPlayer.ToDecimal2(dataRow1[StringTable.GetString2(-1716760397)]);
                 price = BeepPlayer.ToDecimal2(dataRow1["SL_GIA"]);
-                priceList = BeepPlayer.ToString2(dataRow1[StringTable.GetString2(-1716606088)]);
-                priceMode = BeepPlayer.ToString2(dataRow1[StringTable.GetString2(-1717538288)]);
+                priceList = BeepPlayer.ToText(dataRow1[StringTable.GetString2(-1716606088)]);
+                priceMode = BeepPlayer.ToText(dataRow1[StringTable.GetString2(-1717538288)]);
                 // Reset per row so one row's ratio and amounts never carry into the next when
                 // neither price-mode branch assigns them.
                 saleRatio = new decimal(0);
@@ -179,7 +179,7 @@ public sealed partial class EntryForm3 : XtraForm
                 listPrice = DataValidationHelpers.CalculateNetAmount(quantity, price, saleRatio, saleAmount, wholesaleAmount, vatRate);
                 // Status "2" is preserved; any other status is marked "4" because the row has been
                 // repriced.
-                if (!BeepPlayer.ToString2(dataRow1["ADS_TRANGTHAI"]).Equals("2"))
+                if (!BeepPlayer.ToText(dataRow1["ADS_TRANGTHAI"]).Equals("2"))
                 {
                     dataRow1["ADS_TRANGTHAI"] = "4";
                 }
@@ -212,12 +212,12 @@ public sealed partial class EntryForm3 : XtraForm
             for (int i = 0; i < dataTable.Rows.Count; i = i + 1)
             {
                 DataRow dataRow1 = dataTable.Rows[i];
-                str = BeepPlayer.ToString2(dataRow1["MA_CHUNGLOAI"]);
-                str1 = BeepPlayer.ToString2(dataRow1["MA_HH"]);
+                str = BeepPlayer.ToText(dataRow1["MA_CHUNGLOAI"]);
+                str1 = BeepPlayer.ToText(dataRow1["MA_HH"]);
                 quantity = BeepPlayer.ToDecimal2(dataRow1[StringTable.GetString2(-1716760397)]);
                 price = BeepPlayer.ToDecimal2(dataRow1["SL_GIA"]);
-                priceList = BeepPlayer.ToString2(dataRow1[StringTable.GetString2(-1716606088)]);
-                priceMode = BeepPlayer.ToString2(dataRow1[StringTable.GetString2(-1717538288)]);
+                priceList = BeepPlayer.ToText(dataRow1[StringTable.GetString2(-1716606088)]);
+                priceMode = BeepPlayer.ToText(dataRow1[StringTable.GetString2(-1717538288)]);
                 saleRatio = new decimal(0);
                 saleAmount = new decimal(0);
                 wholesaleAmount = new decimal(0);
@@ -296,7 +296,7 @@ public sealed partial class EntryForm3 : XtraForm
                         }
                     }
                 }
-                if (!BeepPlayer.ToString2(dataRow1["ADS_TRANGTHAI"]).Equals("2"))
+                if (!BeepPlayer.ToText(dataRow1["ADS_TRANGTHAI"]).Equals("2"))
                 {
                     dataRow1["ADS_TRANGTHAI"] = "4";
                 }

@@ -19,14 +19,14 @@ public sealed partial class EntryForm3 : XtraForm
 	{
 		// Stays zero when no matching line exists, in which case nothing is changed.
 		decimal num = default(decimal);
-		int num2 = BeepPlayer.FindRowIndex(this.gridTable, StringTable.GetString2(-1716729436), StringTable.GetString2(-1716729448), StringTable.GetString2(-1717538288), itemCode, unitName, StringTable.GetString2(-1716767603));
+		int num2 = BeepPlayer.FindMatchingRow(this.gridTable, StringTable.GetString2(-1716729436), StringTable.GetString2(-1716729448), StringTable.GetString2(-1717538288), itemCode, unitName, StringTable.GetString2(-1716767603));
 		if (num2 != -1)
 		{
 			num = default(decimal);
 			foreach (DataRow dataRow2 in this.gridTable.Rows)
 			{
-				string text = BeepPlayer.ToSafeString(dataRow2[StringTable.GetString2(-1717535248)]);
-				bool flag = BeepPlayer.ToBoolean2(dataRow2[StringTable.GetString2(-1716558952)]);
+				string text = BeepPlayer.ToText(dataRow2[StringTable.GetString2(-1717535248)]);
+				bool flag = BeepPlayer.ToBool(dataRow2[StringTable.GetString2(-1716558952)]);
 				if (text.Equals(itemCode) && flag)
 				{
 					num += BeepPlayer.ToDecimal2(dataRow2[StringTable.GetString2(-1717538304)]);
@@ -40,7 +40,7 @@ public sealed partial class EntryForm3 : XtraForm
 			if (num <= 0m)
 			{
 				this.gridTable.Rows.Remove(dataRow);
-				BeepPlayer.RefreshTable((DataTable)this.gridControl.DataSource);
+				BeepPlayer.RenumberRows((DataTable)this.gridControl.DataSource);
 				return;
 			}
 			dataRow[StringTable.GetString2(-1716760397)] = num;
@@ -74,7 +74,7 @@ public sealed partial class EntryForm3 : XtraForm
 		// With several result rows the last one wins; with none the empty string is returned.
 		foreach (DataRow dataRow in dataTable.Rows)
 		{
-			result = BeepPlayer.ToSafeString(dataRow[StringTable.GetString2(-1716755260)]);
+			result = BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716755260)]);
 		}
 		return result;
 	}
@@ -313,8 +313,8 @@ public sealed partial class EntryForm3 : XtraForm
 		// First pass counts this item's remaining flagged and unflagged lines.
 		foreach (DataRow dataRow in this.gridTable.Rows)
 		{
-			bool flag = BeepPlayer.ToBoolean2(dataRow[StringTable.GetString2(-1716558952)]);
-			string text = BeepPlayer.ToSafeString(dataRow[StringTable.GetString2(-1717535248)]);
+			bool flag = BeepPlayer.ToBool(dataRow[StringTable.GetString2(-1716558952)]);
+			string text = BeepPlayer.ToText(dataRow[StringTable.GetString2(-1717535248)]);
 			if (text.Equals(itemCode))
 			{
 				if (flag)
@@ -331,8 +331,8 @@ public sealed partial class EntryForm3 : XtraForm
 		// does not break the iteration.
 		foreach (DataRow dataRow2 in this.gridTable.Select())
 		{
-			string text2 = BeepPlayer.ToSafeString(dataRow2[StringTable.GetString2(-1716729436)]);
-			string text3 = BeepPlayer.ToSafeString(dataRow2[StringTable.GetString2(-1717538288)]);
+			string text2 = BeepPlayer.ToText(dataRow2[StringTable.GetString2(-1716729436)]);
+			string text3 = BeepPlayer.ToText(dataRow2[StringTable.GetString2(-1717538288)]);
 			// A line is only removed once no line of the matching flag state remains for this
 			// item.
 			if (!flagged)

@@ -98,14 +98,14 @@ public sealed partial class EntryForm3 : XtraForm
 		}
 		DataValidationHelpers.DeleteRowsWithValueAlt(this.componentTable, itemCode);
 		// Row numbers are rebuilt after the delete so the remaining lines stay in sequence.
-		BeepPlayer.RefreshRowNumbers((DataTable)this.gridControl.DataSource);
+		BeepPlayer.RenumberRows((DataTable)this.gridControl.DataSource);
 		this.RecalculateTotals();
 		this.SwitchToEdit();
 		// New documents get no audit entry.
 		if (this.formMode != BeepPlayer.EditMode.New)
 		{
 			string auditText = string.Format(StringTable.GetString2(-1717536009), itemName);
-			EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Delete, this.defaultOwner, auditText, string.Empty, documentNumber, EmptyMarker.AuditSeverity.Info, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetComputerName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ModuleName, Application.ProductVersion, message);
+			EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Delete, this.defaultOwner, auditText, string.Empty, documentNumber, EmptyMarker.AuditSeverity.Info, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ModuleName, Application.ProductVersion, message);
 		}
 		this.barcodeEdit.Focus();
 	}

@@ -104,7 +104,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
             // currentItem is reset after all its values are read, so nothing below may read from
             // it.
             currentItem.ResetValues();
-            int lineNumber = BeepPlayer.CountRows(gridTable);
+            int lineNumber = BeepPlayer.GetRowCount(gridTable);
             int existingLineNo = -1;
             decimal qty = 1m;
             try
@@ -427,9 +427,9 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
                                 // promoChanged stays false.
                                 foreach (DataRow row in priceTable.Rows)
                                 {
-                                    string rowPromoCode = BeepPlayer.ToString2(row[StringTable.GetString2(-1716558863)]);
-                                    string rowPromoUnit = BeepPlayer.ToString2(row[StringTable.GetString2(-1716558881)]);
-                                    bool rowPromoHasPrice = BeepPlayer.ToBoolean2(row[StringTable.GetString2(-1716558952)]);
+                                    string rowPromoCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716558863)]);
+                                    string rowPromoUnit = BeepPlayer.ToText(row[StringTable.GetString2(-1716558881)]);
+                                    bool rowPromoHasPrice = BeepPlayer.ToBool(row[StringTable.GetString2(-1716558952)]);
                                     if (currentPromoCode == rowPromoCode && currentPromoUnit == rowPromoUnit && currentPromoHasPrice == rowPromoHasPrice)
                                     {
                                         promoCode = rowPromoCode;

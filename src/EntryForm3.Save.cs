@@ -363,7 +363,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
 
                 insertQuery.BeginStatement(QueryBuilder2.QueryMode.Insert, cancelText);
                 insertQuery.AddValue(StringTable.GetString2(-1716777419), lineNumber);
-                insertQuery.AddValue(StringTable.GetString2(-1716760493), BeepPlayer.ToInteger(line[StringTable.GetString2(-1716760493)]));
+                insertQuery.AddValue(StringTable.GetString2(-1716760493), BeepPlayer.ToInt(line[StringTable.GetString2(-1716760493)]));
                 insertQuery.AddValue(StringTable.GetString2(-1716777434), documentNumber);
                 insertQuery.AddValue(StringTable.GetString2(-1716729436), BeepPlayer.ToText(line[StringTable.GetString2(-1716729436)]));
                 insertQuery.AddValue(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716760397)]));
@@ -619,7 +619,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
 
                 if (isCopy == false)
                 {
-                    BeepPlayer.ShowStatus(DataValidationHelpers.StringText20);
+                    BeepPlayer.SetStatusText(DataValidationHelpers.StringText20);
                 }
 
                 result = 0;
@@ -954,7 +954,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
                         updateQuery.BeginStatement(QueryBuilder2.QueryMode.Update, cancelText);
                         updateQuery.AddValue(StringTable.GetString2(-1716777419), lineKey);
                         updateQuery.AddValue(StringTable.GetString2(-1716777434), documentNumber);
-                        updateQuery.AddValue(StringTable.GetString2(-1716760493), BeepPlayer.ToInteger(line[StringTable.GetString2(-1716760493)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1716760493), BeepPlayer.ToInt(line[StringTable.GetString2(-1716760493)]));
                         updateQuery.AddValue(StringTable.GetString2(-1716729436), BeepPlayer.ToText(line[StringTable.GetString2(-1716729436)]));
                         updateQuery.AddValue(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716760397)]));
                         updateQuery.AddValue(StringTable.GetString2(-1717063421), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1717063421)]));
@@ -1019,7 +1019,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
 
                         updateQuery.BeginStatement(QueryBuilder2.QueryMode.Insert, cancelText);
                         updateQuery.AddValue(StringTable.GetString2(-1716777419), lineNumber);
-                        updateQuery.AddValue(StringTable.GetString2(-1716760493), BeepPlayer.ToInteger(line[StringTable.GetString2(-1716760493)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1716760493), BeepPlayer.ToInt(line[StringTable.GetString2(-1716760493)]));
                         updateQuery.AddValue(StringTable.GetString2(-1716777434), documentNumber);
                         updateQuery.AddValue(StringTable.GetString2(-1716729436), BeepPlayer.ToText(line[StringTable.GetString2(-1716729436)]));
                         updateQuery.AddValue(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716760397)]));
@@ -1102,7 +1102,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
 
                         updateQuery.BeginStatement(QueryBuilder2.QueryMode.Update, cancelText);
                         updateQuery.AddValue(StringTable.GetString2(-1716777419), lineKey);
-                        updateQuery.AddValue(StringTable.GetString2(-1716760493), BeepPlayer.ToInteger(line[StringTable.GetString2(-1716760493)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1716760493), BeepPlayer.ToInt(line[StringTable.GetString2(-1716760493)]));
                         updateQuery.AddCondition(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), lineKey, string.Empty);
                         updateQuery.AddToBatch();
 
@@ -1294,7 +1294,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
 
                 if (isCopy == false)
                 {
-                    BeepPlayer.ShowStatus(DataValidationHelpers.StringText20);
+                    BeepPlayer.SetStatusText(DataValidationHelpers.StringText20);
                 }
 
                 // Only the edit path sets progress to 100 again on success; it was already set to

@@ -226,7 +226,7 @@ using System.Windows.Forms;
             // progress bar.
             if (!isCopy)
             {
-                BeepPlayer.ShowProgress(10);
+                BeepPlayer.SetProgress(10);
             }
             decimal totalAmount = default(decimal);
             decimal discountAmount = default(decimal);
@@ -375,7 +375,7 @@ using System.Windows.Forms;
                 }
                 // The closed-period check only applies when the lines include stock items.
                 // Documents made only of service lines can be dated into a closed period.
-                if (BeepPlayer.HasStockLines(lineTable))
+                if (BeepPlayer.HasRows(lineTable))
                 {
                     string periodError = accountService.CheckClosedPeriod(componentTable, documentTime);
                     if (periodError != string.Empty)
@@ -531,7 +531,7 @@ using System.Windows.Forms;
                 }
                 if (!isCopy)
                 {
-                    BeepPlayer.ShowProgress(20);
+                    BeepPlayer.SetProgress(20);
                 }
                 foreach (DataRow row in lineTable.Rows)
                 {
@@ -546,7 +546,7 @@ using System.Windows.Forms;
                     decimal unitCost = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717022916)]);
                     insertQuery.BeginStatement(QueryBuilder2.QueryMode.Insert, cancelText);
                     insertQuery.AddValue(StringTable.GetString2(-1716777419), lineId);
-                    insertQuery.AddValue(StringTable.GetString2(-1716760493), BeepPlayer.ToInteger(row[StringTable.GetString2(-1716760493)]));
+                    insertQuery.AddValue(StringTable.GetString2(-1716760493), BeepPlayer.ToInt(row[StringTable.GetString2(-1716760493)]));
                     insertQuery.AddValue(StringTable.GetString2(-1716777434), documentNo);
                     insertQuery.AddValue(StringTable.GetString2(-1716729436), BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]));
                     insertQuery.AddValue(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]));
@@ -600,7 +600,7 @@ using System.Windows.Forms;
                     rowIndex++;
                     if (!isCopy)
                     {
-                        BeepPlayer.UpdateProgress(lineTable.Rows.Count, rowIndex, 20, 80);
+                        BeepPlayer.ReportProgress(lineTable.Rows.Count, rowIndex, 20, 80);
                     }
                 }
                 // currentFile can differ from documentNo when a number was generated or typed
@@ -767,7 +767,7 @@ using System.Windows.Forms;
                     RefreshOpenPriceForms();
                     if (!isCopy)
                     {
-                        BeepPlayer.PlayNotification(DataValidationHelpers.StringText20);
+                        BeepPlayer.SetStatusText(DataValidationHelpers.StringText20);
                     }
                     result = 0;
                 }
@@ -842,7 +842,7 @@ using System.Windows.Forms;
                         referenceEdit.Focus();
                         return result;
                     }
-                    if (BeepPlayer.HasStockLines(lineTable))
+                    if (BeepPlayer.HasRows(lineTable))
                     {
                         notice = string.Format(StringTable.GetString2(-1717059717), documentNo);
                         MessageBox.Show(notice, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -868,7 +868,7 @@ using System.Windows.Forms;
                 {
                     documentTime = new DateTime(dateEdit.DateTime.Year, dateEdit.DateTime.Month, dateEdit.DateTime.Day, dateEdit.DateTime.Hour, dateEdit.DateTime.Minute, dateEdit.DateTime.Second);
                 }
-                if (BeepPlayer.HasStockLines(lineTable))
+                if (BeepPlayer.HasRows(lineTable))
                 {
                     string periodError = accountService.CheckClosedPeriod(componentTable, documentTime);
                     if (periodError != string.Empty)
@@ -1056,7 +1056,7 @@ using System.Windows.Forms;
                 }
                 if (!isCopy)
                 {
-                    BeepPlayer.ShowProgress(20);
+                    BeepPlayer.SetProgress(20);
                 }
                 // Fill returns a non-zero count on error here, and the save stops. The saved lines
                 // are needed to reverse stock for changed or removed rows.
@@ -1103,7 +1103,7 @@ using System.Windows.Forms;
                         rowIndex++;
                         if (!isCopy)
                         {
-                            BeepPlayer.UpdateProgress(lineTable.Rows.Count, rowIndex, 20, 20);
+                            BeepPlayer.ReportProgress(lineTable.Rows.Count, rowIndex, 20, 20);
                         }
                         linesRemoved = true;
                         needsStockCheck = true;
@@ -1135,7 +1135,7 @@ using System.Windows.Forms;
                             updateQuery.BeginStatement(QueryBuilder2.QueryMode.Update, cancelText);
                             updateQuery.AddValue(StringTable.GetString2(-1716777419), lineId);
                             updateQuery.AddValue(StringTable.GetString2(-1716777434), documentNo);
-                            updateQuery.AddValue(StringTable.GetString2(-1716760493), BeepPlayer.ToInteger(row[StringTable.GetString2(-1716760493)]));
+                            updateQuery.AddValue(StringTable.GetString2(-1716760493), BeepPlayer.ToInt(row[StringTable.GetString2(-1716760493)]));
                             updateQuery.AddValue(StringTable.GetString2(-1716729436), BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]));
                             updateQuery.AddValue(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]));
                             updateQuery.AddValue(StringTable.GetString2(-1717063421), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717063421)]));
@@ -1205,7 +1205,7 @@ using System.Windows.Forms;
                             decimal unitCost = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717022916)]);
                             updateQuery.BeginStatement(QueryBuilder2.QueryMode.Insert, cancelText);
                             updateQuery.AddValue(StringTable.GetString2(-1716777419), newLineId);
-                            updateQuery.AddValue(StringTable.GetString2(-1716760493), BeepPlayer.ToInteger(row[StringTable.GetString2(-1716760493)]));
+                            updateQuery.AddValue(StringTable.GetString2(-1716760493), BeepPlayer.ToInt(row[StringTable.GetString2(-1716760493)]));
                             updateQuery.AddValue(StringTable.GetString2(-1716777434), documentNo);
                             updateQuery.AddValue(StringTable.GetString2(-1716729436), BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]));
                             updateQuery.AddValue(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]));
@@ -1286,7 +1286,7 @@ using System.Windows.Forms;
                             decimal newCost = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717022916)]);
                             updateQuery.BeginStatement(QueryBuilder2.QueryMode.Update, cancelText);
                             updateQuery.AddValue(StringTable.GetString2(-1716777419), lineId);
-                            updateQuery.AddValue(StringTable.GetString2(-1716760493), BeepPlayer.ToInteger(row[StringTable.GetString2(-1716760493)]));
+                            updateQuery.AddValue(StringTable.GetString2(-1716760493), BeepPlayer.ToInt(row[StringTable.GetString2(-1716760493)]));
                             updateQuery.AddCondition(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), lineId, string.Empty);
                             updateQuery.AddToBatch();
                             // needsStockCheck is cleared only when nothing was removed, modified
@@ -1314,7 +1314,7 @@ using System.Windows.Forms;
                         rowIndex++;
                         if (!isCopy)
                         {
-                            BeepPlayer.UpdateProgress(lineTable.Rows.Count, rowIndex, 20, 80);
+                            BeepPlayer.ReportProgress(lineTable.Rows.Count, rowIndex, 20, 80);
                         }
                     }
                 }
@@ -1351,7 +1351,7 @@ using System.Windows.Forms;
                 auditLog.RemoveAllocations(currentFile, ref updateQuery);
                 if (!isCopy)
                 {
-                    BeepPlayer.ShowProgress(100);
+                    BeepPlayer.SetProgress(100);
                 }
                 // The old journal is deleted as a whole and posted again below, with the same
                 // layout the insert path uses.
@@ -1479,11 +1479,11 @@ using System.Windows.Forms;
                     }
                     if (!isCopy)
                     {
-                        BeepPlayer.PlayNotification(DataValidationHelpers.StringText20);
+                        BeepPlayer.SetStatusText(DataValidationHelpers.StringText20);
                     }
                     if (!isCopy)
                     {
-                        BeepPlayer.ShowProgress(100);
+                        BeepPlayer.SetProgress(100);
                     }
                     result = 0;
                 }

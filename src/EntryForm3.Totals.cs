@@ -68,10 +68,10 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
                 lineAmount -= Math.Round(discount, Settings2.DecimalPlaces);
             }
             decimal lineTax;
-            decimal lineResult = priceCalculator.CalculateLineAmount(lineAmount, rate, out lineTax, BeepPlayer.ToString2(row[StringTable.GetString2(-1716554711)]));
+            decimal lineResult = priceCalculator.CalculateLineAmount(lineAmount, rate, out lineTax, BeepPlayer.ToText(row[StringTable.GetString2(-1716554711)]));
             taxSum += lineTax;
             lineTotal += lineResult;
-            if (BeepPlayer.ToString2(row[StringTable.GetString2(-1716604656)]).Equals(StringTable.GetString2(-1717558776)))
+            if (BeepPlayer.ToText(row[StringTable.GetString2(-1716604656)]).Equals(StringTable.GetString2(-1717558776)))
             {
                 exemptAmount += BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716738430)]);
             }

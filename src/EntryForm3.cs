@@ -773,35 +773,35 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
 		// A new updater is made on every call to this handler, and it is bound to amountLabel.
 		openedSearch = new StatusUpdater(amountLabel);
 		openedSearch.Start();
-		BeepPlayer.aiox(buttonPanel);
-		BeepPlayer.aiox(saveButton);
-		BeepPlayer.aiox(deleteButton);
-		BeepPlayer.aiox(confirmButton);
-		BeepPlayer.aiox(editButton);
-		BeepPlayer.aiox(cancelButton);
-		BeepPlayer.aiox(applyButton);
-		BeepPlayer.aiox(firstButton);
-		BeepPlayer.aiox(lastButton);
-		BeepPlayer.aioy(gridView);
-		BeepPlayer.aipd(idColumn);
-		BeepPlayer.aipd(nameColumn);
-		BeepPlayer.aipd(codeColumn);
-		BeepPlayer.aipd(priceColumn);
-		BeepPlayer.aipd(dateColumn);
-		BeepPlayer.aipd(checkedColumn);
-		BeepPlayer.aipd(amountColumn);
-		BeepPlayer.aipd(lineNoColumn);
-		BeepPlayer.aipd(modifiedByColumn);
-		BeepPlayer.aipd(lineTotalColumn);
-		BeepPlayer.aipd(statusColumn);
-		BeepPlayer.aipd(notesColumn);
-		BeepPlayer.aipd(historyDateColumn);
-		BeepPlayer.aipd(historyUserColumn);
-		BeepPlayer.aipd(historyActionColumn);
-		BeepPlayer.aipd(indexColumn);
-		BeepPlayer.aipd(extraColumn);
-		BeepPlayer.aipd(targetColumn);
-		BeepPlayer.aipd(dueDateColumn);
+		BeepPlayer.ApplyStyle(buttonPanel);
+		BeepPlayer.ApplyStyle(saveButton);
+		BeepPlayer.ApplyStyle(deleteButton);
+		BeepPlayer.ApplyStyle(confirmButton);
+		BeepPlayer.ApplyStyle(editButton);
+		BeepPlayer.ApplyStyle(cancelButton);
+		BeepPlayer.ApplyStyle(applyButton);
+		BeepPlayer.ApplyStyle(firstButton);
+		BeepPlayer.ApplyStyle(lastButton);
+		BeepPlayer.ApplyStyle(gridView);
+		BeepPlayer.ApplyStyle(idColumn);
+		BeepPlayer.ApplyStyle(nameColumn);
+		BeepPlayer.ApplyStyle(codeColumn);
+		BeepPlayer.ApplyStyle(priceColumn);
+		BeepPlayer.ApplyStyle(dateColumn);
+		BeepPlayer.ApplyStyle(checkedColumn);
+		BeepPlayer.ApplyStyle(amountColumn);
+		BeepPlayer.ApplyStyle(lineNoColumn);
+		BeepPlayer.ApplyStyle(modifiedByColumn);
+		BeepPlayer.ApplyStyle(lineTotalColumn);
+		BeepPlayer.ApplyStyle(statusColumn);
+		BeepPlayer.ApplyStyle(notesColumn);
+		BeepPlayer.ApplyStyle(historyDateColumn);
+		BeepPlayer.ApplyStyle(historyUserColumn);
+		BeepPlayer.ApplyStyle(historyActionColumn);
+		BeepPlayer.ApplyStyle(indexColumn);
+		BeepPlayer.ApplyStyle(extraColumn);
+		BeepPlayer.ApplyStyle(targetColumn);
+		BeepPlayer.ApplyStyle(dueDateColumn);
 		// Permission check at View level. When it passes, the extra controls are shown and the
 		// method returns at once. When it fails, the same set is hidden below. Keep both lists in
 		// step when adding a control.
@@ -964,7 +964,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
 			lastButton.Enabled = true;
 			editButton3.Enabled = true;
 			confirmButton.Image = Resources.refresh_16;
-			BeepPlayer.aiox(this, 1, StringTable.GetString2(-1717535266), StringTable.GetString2(-1716530339), string.Empty);
+			BeepPlayer.SetFormCaption(this, 1, StringTable.GetString2(-1717535266), StringTable.GetString2(-1716530339), string.Empty);
 			confirmButton.Text = StringTable.GetString2(-1716773378);
 			SetReadOnly(false);
 			break;
@@ -980,7 +980,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
 			lastButton.Enabled = true;
 			editButton3.Enabled = true;
 			confirmButton.Image = Resources.delete;
-			BeepPlayer.aiox(this, 2, StringTable.GetString2(-1717535284), StringTable.GetString2(-1716530339), currentFile);
+			BeepPlayer.SetFormCaption(this, 2, StringTable.GetString2(-1717535284), StringTable.GetString2(-1716530339), currentFile);
 			confirmButton.Text = StringTable.GetString2(-1716765309);
 			// When userRole equals emptyMarker, editing is disabled even in Edit mode. userRole
 			// starts as the empty string, so this depends on the value emptyMarker resolves to.
@@ -1002,7 +1002,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
 			lastButton.Enabled = true;
 			editButton3.Enabled = true;
 			confirmButton.Image = Resources.delete;
-			BeepPlayer.aiox(this, 2, StringTable.GetString2(-1717535284), StringTable.GetString2(-1716530339), currentFile);
+			BeepPlayer.SetFormCaption(this, 2, StringTable.GetString2(-1717535284), StringTable.GetString2(-1716530339), currentFile);
 			confirmButton.Text = StringTable.GetString2(-1716765309);
 			if (userRole == emptyMarker)
 			{
@@ -1024,11 +1024,11 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
 			lastButton.Enabled = true;
 			editButton3.Enabled = false;
 			confirmButton.Image = Resources.refresh_16;
-			BeepPlayer.aiox(this, 1, StringTable.GetString2(-1717535266), StringTable.GetString2(-1716530339), string.Empty);
+			BeepPlayer.SetFormCaption(this, 1, StringTable.GetString2(-1717535266), StringTable.GetString2(-1716530339), string.Empty);
 			ClearForm();
 			confirmButton.Text = StringTable.GetString2(-1716773378);
 			SetReadOnly(true);
-			BeepPlayer.aioz(DataValidationHelpers.StringText19);
+			BeepPlayer.SetStatusText(DataValidationHelpers.StringText19);
 			break;
 		}
 		}

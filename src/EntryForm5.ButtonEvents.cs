@@ -37,14 +37,14 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
     {
         // The two BeepPlayer calls bracket the save, so an early return after the permission check
         // skips the second one.
-        BeepPlayer.aoyf();
+        BeepPlayer.BeginWait();
         if (accessChecker.HasAccess(StringTable.GetString2(-1717541526), Bootstrapper.AccessLevel.View, true) == false)
         {
             return;
         }
         this.SaveDocument(true);
 
-        BeepPlayer.aioz();
+        BeepPlayer.EndWait();
     }
     private void OnCloseClick(object as_p, System.EventArgs by)
     {
@@ -136,7 +136,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
             {
                 DataValidationHelpers.DeleteRowsWithValueAlt(calcRows, objid);
             }
-            BeepPlayer.aoyk((System.Data.DataTable)entryGrid.DataSource);
+            BeepPlayer.RenumberRows((System.Data.DataTable)entryGrid.DataSource);
 
             // Totals are recalculated only after the row and its dependent rows are gone, so they
             // reflect the remaining lines.
@@ -150,7 +150,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
                 // The note passed here comes from the last permission check that ran, the edit
                 // check when in edit mode.
                 EmptyMarker.wys(EmptyMarker.AuditAction.DeleteLine, currencyCode, log, string.Empty, docno, EmptyMarker.AuditSeverity.Info, Bootstrapper.CurrentUser,
-                    Settings2.Remarks, BeepPlayer.aioy(), Settings2.ActiveScope,
+                    Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope,
                     System.DateTime.Now, AppInfo.abnh, Application.ProductVersion, note);
             }
         }

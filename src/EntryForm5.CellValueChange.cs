@@ -141,7 +141,7 @@ public sealed partial class EntryForm5 : XtraForm
 			// Every value lineData holds has been read into locals above, so it can be cleared
 			// here without losing anything.
 			lineData.ResetValues();
-			rowNumber = BeepPlayer.aoyj(entryRows);
+			rowNumber = BeepPlayer.GetRowCount(entryRows);
 			quantity = 1.0m;
 			rowKind = StringTable.GetString2(-1716736956);
 			// Quantity defaults to 1 and rowKind to the standard kind. If a read below throws, the

@@ -30,35 +30,35 @@ public sealed partial class EntryForm5
         // This call is skipped when the form is only refreshing an entry it already holds.
         if (this.isRefreshing == false)
         {
-            this.documentService.aflb(documentId, this.documentCode, true, BeepPlayer.aioy(), Bootstrapper.CurrentUser);
+            this.documentService.aflb(documentId, this.documentCode, true, BeepPlayer.GetMachineName(), Bootstrapper.CurrentUser);
         }
 
         if (table != null && table.Rows.Count > 0)
         {
-            this.documentNumberEdit.EditValue = BeepPlayer.aoys(table.Rows[0][StringTable.GetString2(-1716777434)]);
-            this.descriptionEdit.EditValue = BeepPlayer.aoys(table.Rows[0][StringTable.GetString2(-1716760337)]);
-            this.filterText = BeepPlayer.aoys(table.Rows[0][StringTable.GetString2(-1716776633)]);
+            this.documentNumberEdit.EditValue = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1716777434)]);
+            this.descriptionEdit.EditValue = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1716760337)]);
+            this.filterText = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1716776633)]);
             // previousKey and paymentTypeCombo read the same column. PostDocumentLines later uses
             // previousKey and LoadSummaryRows uses paymentTypeCombo.Text, so both must be filled.
-            this.previousKey = BeepPlayer.aoys(table.Rows[0][StringTable.GetString2(-1717064565)]);
-            this.paymentTypeCombo.EditValue = BeepPlayer.aoys(table.Rows[0][StringTable.GetString2(-1717064565)]);
-            this.documentDate.EditValue = BeepPlayer.aiox(table.Rows[0][StringTable.GetString2(-1716756087)]);
-            this.customerLookUp.EditValue = BeepPlayer.aoys(table.Rows[0][StringTable.GetString2(-1716760423)]);
+            this.previousKey = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717064565)]);
+            this.paymentTypeCombo.EditValue = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717064565)]);
+            this.documentDate.EditValue = BeepPlayer.ToDateValue(table.Rows[0][StringTable.GetString2(-1716756087)]);
+            this.customerLookUp.EditValue = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1716760423)]);
             // contactName, currencyLookUp and reasonText all read the same column.
-            this.contactName = BeepPlayer.aoys(table.Rows[0][StringTable.GetString2(-1717054115)]);
-            this.currencyLookUp.EditValue = BeepPlayer.aoys(table.Rows[0][StringTable.GetString2(-1717054115)]);
-            this.reasonText = BeepPlayer.aoys(table.Rows[0][StringTable.GetString2(-1717054115)]);
-            this.approvalNote = BeepPlayer.aoys(table.Rows[0][StringTable.GetString2(-1717567434)]);
-            this.billingAddress = BeepPlayer.aoys(table.Rows[0][StringTable.GetString2(-1717567451)]);
-            this.shipAddress = BeepPlayer.aoys(table.Rows[0][StringTable.GetString2(-1717567468)]);
-            this.typeComboBox.EditValue = BeepPlayer.aoys(table.Rows[0][StringTable.GetString2(-1716777607)]);
+            this.contactName = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717054115)]);
+            this.currencyLookUp.EditValue = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717054115)]);
+            this.reasonText = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717054115)]);
+            this.approvalNote = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717567434)]);
+            this.billingAddress = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717567451)]);
+            this.shipAddress = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717567468)]);
+            this.typeComboBox.EditValue = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1716777607)]);
             this.rateEdit.EditValue = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1716760370)]);
-            this.shippingTextEdit.EditValue = BeepPlayer.aoys(table.Rows[0][StringTable.GetString2(-1716756119)]);
+            this.shippingTextEdit.EditValue = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1716756119)]);
             this.totalEdit.EditValue = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1716746545)]);
             this.reasonTextEdit.EditValue = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1716904258)]);
             this.grossAmountEdit.EditValue = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1716904303)]);
             this.netAmountEdit.EditValue = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717077305)]);
-            this.modeComboBox.EditValue = BeepPlayer.aoys(table.Rows[0][StringTable.GetString2(-1716553848)]);
+            this.modeComboBox.EditValue = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1716553848)]);
             this.discountEdit.EditValue = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717525032)]);
             this.deductionEdit.EditValue = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717525046)]);
             this.emailTextEdit.EditValue = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717060469)]);
@@ -68,19 +68,19 @@ public sealed partial class EntryForm5
             this.amountSecond = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717566726)]);
             this.amountThird = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717566740)]);
             this.amountFourth = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717566754)]);
-            this.customerName = BeepPlayer.aoys(table.Rows[0][StringTable.GetString2(-1717060486)]);
-            this.customerCode = BeepPlayer.aoys(table.Rows[0][StringTable.GetString2(-1717526509)]);
-            this.customerPhone = BeepPlayer.aoys(table.Rows[0][StringTable.GetString2(-1717060521)]);
-            this.customerEmail = BeepPlayer.aoys(table.Rows[0][StringTable.GetString2(-1717060537)]);
-            this.customerAddress = BeepPlayer.aoys(table.Rows[0][StringTable.GetString2(-1717060557)]);
-            this.groupCode = BeepPlayer.aoys(table.Rows[0][StringTable.GetString2(-1717060573)]);
-            this.categoryName = BeepPlayer.aoys(table.Rows[0][StringTable.GetString2(-1716985832)]);
-            this.currencyCode2 = BeepPlayer.aoys(table.Rows[0][StringTable.GetString2(-1717567485)]);
-            this.paymentTerms = BeepPlayer.aoys(table.Rows[0][StringTable.GetString2(-1717566481)]);
-            this.costCentre = BeepPlayer.aoys(table.Rows[0][StringTable.GetString2(-1717566497)]);
-            this.projectCode = BeepPlayer.aoys(table.Rows[0][StringTable.GetString2(-1717566526)]);
-            this.branchName = BeepPlayer.aoys(table.Rows[0][StringTable.GetString2(-1717060591)]);
-            this.departmentName = BeepPlayer.aoys(table.Rows[0][StringTable.GetString2(-1717566477)]);
+            this.customerName = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717060486)]);
+            this.customerCode = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717526509)]);
+            this.customerPhone = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717060521)]);
+            this.customerEmail = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717060537)]);
+            this.customerAddress = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717060557)]);
+            this.groupCode = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717060573)]);
+            this.categoryName = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1716985832)]);
+            this.currencyCode2 = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717567485)]);
+            this.paymentTerms = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717566481)]);
+            this.costCentre = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717566497)]);
+            this.projectCode = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717566526)]);
+            this.branchName = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717060591)]);
+            this.departmentName = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717566477)]);
             this.materialCost = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717090903)]);
             this.laborCost = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717060595)]);
             this.overheadCost = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1716985780)]);
@@ -92,28 +92,28 @@ public sealed partial class EntryForm5
             // totalAmount is the plain sum of the six amounts read just above, with no sign
             // handling. For example, 10 + 5 + 2 + 0 + 1 + 3 = 21.
             this.totalAmount = this.materialCost + this.laborCost + this.overheadCost + this.discountRate + this.exchangeRate + this.profitAmount;
-            this.createdBy = BeepPlayer.aoys(table.Rows[0][StringTable.GetString2(-1717566596)]);
-            this.approvedBy = BeepPlayer.aoys(table.Rows[0][StringTable.GetString2(-1717566633)]);
-            this.exportPath = BeepPlayer.aoys(table.Rows[0][StringTable.GetString2(-1717566651)]);
-            this.lotNumber = BeepPlayer.aoys(table.Rows[0][StringTable.GetString2(-1717566657)]);
-            this.serialNumber2 = BeepPlayer.aoys(table.Rows[0][StringTable.GetString2(-1717565126)]);
-            this.colourName = BeepPlayer.aoys(table.Rows[0][StringTable.GetString2(-1717566692)]);
+            this.createdBy = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717566596)]);
+            this.approvedBy = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717566633)]);
+            this.exportPath = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717566651)]);
+            this.lotNumber = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717566657)]);
+            this.serialNumber2 = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717565126)]);
+            this.colourName = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717566692)]);
 
             // When the first column holds a value, its text is lower-cased and used as
             // calculationMode. Otherwise the second column's text is taken as it is.
-            if (BeepPlayer.aoyz(table.Rows[0][StringTable.GetString2(-1717090874)]).HasValue)
+            if (BeepPlayer.ToNullableBool(table.Rows[0][StringTable.GetString2(-1717090874)]).HasValue)
             {
-                string modeText = BeepPlayer.aoyy(table.Rows[0][StringTable.GetString2(-1717090874)])
+                string modeText = BeepPlayer.ToBool(table.Rows[0][StringTable.GetString2(-1717090874)])
                     .ToString();
                 this.calculationMode = modeText.ToLower();
             }
             else
             {
-                this.calculationMode = BeepPlayer.aoys(table.Rows[0][StringTable.GetString2(-1717090896)]);
+                this.calculationMode = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717090896)]);
             }
 
-            this.discountCode = BeepPlayer.aoys(table.Rows[0][StringTable.GetString2(-1717525129)]);
-            this.groupKey = BeepPlayer.aoys(table.Rows[0][StringTable.GetString2(-1717525150)]);
+            this.discountCode = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717525129)]);
+            this.groupKey = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717525150)]);
             this.addressTextEdit.EditValue = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717525061)]
                 );
             this.commissionAmount = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717525061)]);
@@ -122,8 +122,8 @@ public sealed partial class EntryForm5
             this.handlingFee = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717525077)]);
             // This throws if customerLookUp.EditValue is null after the assignment above.
             this.lastError = ((this.customerLookUp.EditValue)).ToString();
-            this.batchNo = BeepPlayer.aoys(table.Rows[0][StringTable.GetString2(-1717077493)]);
-            this.noteText = BeepPlayer.aoys(table.Rows[0][StringTable.GetString2(-1716903977)]);
+            this.batchNo = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717077493)]);
+            this.noteText = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1716903977)]);
             this.expenseAmount = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1716903942)]);
 
             // A failed conversion or cast of the time column is swallowed, and entryTime keeps its
@@ -132,7 +132,7 @@ public sealed partial class EntryForm5
             {
                 this.entryTime =
                     (DateTime)
-                    BeepPlayer.aiox(table.Rows[0][StringTable.GetString2(-1717059605)]);
+                    BeepPlayer.ToDateValue(table.Rows[0][StringTable.GetString2(-1717059605)]);
             }
             catch (Exception)
             {
@@ -203,8 +203,8 @@ public sealed partial class EntryForm5
             {
                 System.Data.DataRow newRow = this.entryRows.NewRow();
                 // Throws if the line-number text does not convert to an integer.
-                lineNumber = Convert.ToInt32(BeepPlayer.aoyd(BeepPlayer.aoys(table.Rows[index][StringTable.GetString2(-1716777419)])));
-                newRow[StringTable.GetString2(-1716777419)] = BeepPlayer.aoys(table.Rows[index][StringTable.GetString2(-1716777419)]);
+                lineNumber = Convert.ToInt32(BeepPlayer.ExtractDigits(BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716777419)])));
+                newRow[StringTable.GetString2(-1716777419)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716777419)]);
 
                 // The status column is set to the same value when isNewRecord is false or
                 // includeReversals is false. Only a new record with reversals included gets the
@@ -222,16 +222,16 @@ public sealed partial class EntryForm5
                     newRow[StringTable.GetString2(-1716737392)] = StringTable.GetString2(-1716734090);
                 }
 
-                newRow[StringTable.GetString2(-1716606064)] = BeepPlayer.aoys(table.Rows[index][StringTable.GetString2(-1716606064)]);
-                newRow[StringTable.GetString2(-1716776633)] = BeepPlayer.aoys(table.Rows[index][StringTable.GetString2(-1716776633)]);
-                newRow[StringTable.GetString2(-1716760493)] = BeepPlayer.aoyv(table.Rows[index][StringTable.GetString2(-1716760493)]);
-                newRow[StringTable.GetString2(-1716729436)] = BeepPlayer.aoys(table.Rows[index][StringTable.GetString2(-1716729436)]);
-                newRow[StringTable.GetString2(-1716748054)] = BeepPlayer.aoys(table.Rows[index][StringTable.GetString2(-1716748054)]);
+                newRow[StringTable.GetString2(-1716606064)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716606064)]);
+                newRow[StringTable.GetString2(-1716776633)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716776633)]);
+                newRow[StringTable.GetString2(-1716760493)] = BeepPlayer.ToInt(table.Rows[index][StringTable.GetString2(-1716760493)]);
+                newRow[StringTable.GetString2(-1716729436)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716729436)]);
+                newRow[StringTable.GetString2(-1716748054)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716748054)]);
                 newRow[StringTable.GetString2(-1716760397)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716760397)]);
                 // This column is seeded from the same quantity column as the one above.
                 newRow[StringTable.GetString2(-1717565887)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716760397)]);
                 newRow[StringTable.GetString2(-1717063421)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1717063421)]);
-                newRow[StringTable.GetString2(-1716729448)] = BeepPlayer.aoys(table.Rows[index][StringTable.GetString2(-1716729448)]);
+                newRow[StringTable.GetString2(-1716729448)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716729448)]);
                 newRow[StringTable.GetString2(-1716729579)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716729579)]);
                 newRow[StringTable.GetString2(-1716684197)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716684197)]);
                 newRow[StringTable.GetString2(-1716697675)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716697675)]);
@@ -240,20 +240,20 @@ public sealed partial class EntryForm5
                 newRow[StringTable.GetString2(-1716738430)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716738430)]);
                 newRow[StringTable.GetString2(-1716738430)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716738430)]);
                 newRow[StringTable.GetString2(-1716697616)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716697616)]);
-                newRow[StringTable.GetString2(-1717063451)] = BeepPlayer.aoys(table.Rows[index][StringTable.GetString2(-1717063451)]);
-                newRow[StringTable.GetString2(-1717079434)] = BeepPlayer.aoys(table.Rows[index][StringTable.GetString2(-1717079434)]);
-                newRow[StringTable.GetString2(-1716729209)] = BeepPlayer.aoys(table.Rows[index][StringTable.GetString2(-1716729209)]);
-                newRow[StringTable.GetString2(-1717544103)] = BeepPlayer.aoys(table.Rows[index][StringTable.GetString2(-1717525751)]);
-                newRow[StringTable.GetString2(-1716606077)] = BeepPlayer.aoys(table.Rows[index][StringTable.GetString2(-1716606077)]);
+                newRow[StringTable.GetString2(-1717063451)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1717063451)]);
+                newRow[StringTable.GetString2(-1717079434)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1717079434)]);
+                newRow[StringTable.GetString2(-1716729209)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716729209)]);
+                newRow[StringTable.GetString2(-1717544103)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1717525751)]);
+                newRow[StringTable.GetString2(-1716606077)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716606077)]);
                 // The stored discount is recomputed from line amount, rate and rate type rather
                 // than read back, so it matches the calculator's current rounding.
-                newRow[StringTable.GetString2(-1716543027)] = this.calculator.ApplyRate(BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716738430)]), BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716697616)]), BeepPlayer.aoys(table.Rows[index][StringTable.GetString2(-1716606390)]));
+                newRow[StringTable.GetString2(-1716543027)] = this.calculator.ApplyRate(BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716738430)]), BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716697616)]), BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716606390)]));
                 newRow[StringTable.GetString2(-1717063462)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1717063462)]);
-                newRow[StringTable.GetString2(-1716553971)] = BeepPlayer.aiox(table.Rows[index][StringTable.GetString2(-1716553971)]);
-                newRow[StringTable.GetString2(-1716605652)] = BeepPlayer.aoys(table.Rows[index][StringTable.GetString2(-1716605652)]);
-                newRow[StringTable.GetString2(-1716554711)] = BeepPlayer.aoys(table.Rows[index][StringTable.GetString2(-1716606390)]);
+                newRow[StringTable.GetString2(-1716553971)] = BeepPlayer.ToDateValue(table.Rows[index][StringTable.GetString2(-1716553971)]);
+                newRow[StringTable.GetString2(-1716605652)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716605652)]);
+                newRow[StringTable.GetString2(-1716554711)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716606390)]);
                 newRow[StringTable.GetString2(-1717063480)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716697616)]);
-                string lineType = BeepPlayer.aoys(table.Rows[index][StringTable.GetString2(-1716757834)]);
+                string lineType = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716757834)]);
                 newRow[StringTable.GetString2(-1716757834)] = lineType;
 
                 // The line-type check sets a column to one of two constants. CopyTaxRows compares
@@ -267,8 +267,8 @@ public sealed partial class EntryForm5
                     newRow[StringTable.GetString2(-1717544118)] = StringTable.GetString2(-1717525806);
                 }
 
-                newRow[StringTable.GetString2(-1716606088)] = BeepPlayer.aoys(table.Rows[index][StringTable.GetString2(-1716606088)]);
-                newRow[StringTable.GetString2(-1716606126)] = BeepPlayer.aoys(table.Rows[index][StringTable.GetString2(-1716554703)]);
+                newRow[StringTable.GetString2(-1716606088)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716606088)]);
+                newRow[StringTable.GetString2(-1716606126)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716554703)]);
                 this.entryRows.Rows.Add(newRow);
 
                 // Only raises lineItemCursor and never lowers it, so with duplicate or
@@ -299,12 +299,12 @@ public sealed partial class EntryForm5
 
         foreach (System.Data.DataRow row in source.Rows)
         {
-            if (BeepPlayer.aoys(row[StringTable.GetString2(-1716757834)]).Equals(StringTable.GetString2(-1716736956)))
+            if (BeepPlayer.ToText(row[StringTable.GetString2(-1716757834)]).Equals(StringTable.GetString2(-1716736956)))
             {
                 this.recordRepository.Prepare(StringTable.GetString2(-1717525825));
                 this.recordRepository.AddParameter(StringTable.GetString2(-1716759929), documentId);
                 this.recordRepository.AddParameter(StringTable.GetString2(-1717074708), this.currencyCode);
-                this.recordRepository.AddParameter(StringTable.GetString2(-1717525955), BeepPlayer.aoys(row[StringTable.GetString2(-1716777419)]));
+                this.recordRepository.AddParameter(StringTable.GetString2(-1717525955), BeepPlayer.ToText(row[StringTable.GetString2(-1716777419)]));
                 table = null;
 
                 if (this.recordRepository.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0)
@@ -318,12 +318,12 @@ public sealed partial class EntryForm5
                     {
                         newRow = this.calcRows.NewRow();
                         newRow[StringTable.GetString2(-1716777419)] =
-                            BeepPlayer.aoys(table.Rows[index][StringTable.GetString2(-1716777419)]);
+                            BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716777419)]);
                         newRow[StringTable.GetString2(-1716737392)] = StringTable.GetString2(-1716734090);
                         newRow[StringTable.GetString2(-1716729436)] =
-                            BeepPlayer.aoys(table.Rows[index][StringTable.GetString2(-1716729436)]);
+                            BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716729436)]);
                         newRow[StringTable.GetString2(-1717147871)] =
-                            BeepPlayer.aoys(table.Rows[index][StringTable.GetString2(-1717147871)]);
+                            BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1717147871)]);
                         newRow[StringTable.GetString2(-1716729579)] =
                             BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716729579)]);
                         this.calcRows.Rows.Add(newRow);
@@ -349,11 +349,11 @@ public sealed partial class EntryForm5
 
         foreach (System.Data.DataRow row in source.Rows)
         {
-            if (BeepPlayer.aoys(row[StringTable.GetString2(-1716757834)]).Equals(StringTable.GetString2(-1716736228)))
+            if (BeepPlayer.ToText(row[StringTable.GetString2(-1716757834)]).Equals(StringTable.GetString2(-1716736228)))
             {
                 this.recordRepository.Prepare(StringTable.GetString2(-1717525984));
                 this.recordRepository.AddParameter(StringTable.GetString2(-1716759929), documentId);
-                this.recordRepository.AddParameter(StringTable.GetString2(-1717525955), BeepPlayer.aoys(row[StringTable.GetString2(-1716777419)]));
+                this.recordRepository.AddParameter(StringTable.GetString2(-1717525955), BeepPlayer.ToText(row[StringTable.GetString2(-1716777419)]));
                 table = null;
 
                 if (this.recordRepository.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0)
@@ -367,16 +367,16 @@ public sealed partial class EntryForm5
                     {
                         newRow = this.detailRows.NewRow();
                         newRow[StringTable.GetString2(-1716777419)] =
-                            BeepPlayer.aoys(table.Rows[index][StringTable.GetString2(-1716777419)]);
+                            BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716777419)]);
                         newRow[StringTable.GetString2(-1717118314)] =
-                            BeepPlayer.aoys(table.Rows[index][StringTable.GetString2(-1717118314)]);
+                            BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1717118314)]);
                         newRow[StringTable.GetString2(-1716737392)] = StringTable.GetString2(-1716734090);
                         newRow[StringTable.GetString2(-1716729436)] =
-                            BeepPlayer.aoys(table.Rows[index][StringTable.GetString2(-1716729436)]);
+                            BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716729436)]);
                         newRow[StringTable.GetString2(-1717147871)] =
-                            BeepPlayer.aoys(table.Rows[index][StringTable.GetString2(-1717147871)]);
+                            BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1717147871)]);
                         newRow[StringTable.GetString2(-1717070241)] =
-                            BeepPlayer.aoys(table.Rows[index][StringTable.GetString2(-1717070241)]);
+                            BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1717070241)]);
                         newRow[StringTable.GetString2(-1716729579)] =
                             BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716729579)]);
                         this.detailRows.Rows.Add(newRow);
@@ -409,12 +409,12 @@ public sealed partial class EntryForm5
             for (int index = 0; index < table.Rows.Count; index++)
             {
                 System.Data.DataRow newRow = this.chargeTable.NewRow();
-                newRow[StringTable.GetString2(-1716777419)] = BeepPlayer.aoys(table.Rows[index][StringTable.GetString2(-1716777419)])
+                newRow[StringTable.GetString2(-1716777419)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716777419)])
                     ;
                 newRow[StringTable.GetString2(-1716737392)] = StringTable.GetString2(-1716734090);
-                newRow[StringTable.GetString2(-1716729436)] = BeepPlayer.aoys(table.Rows[index][StringTable.GetString2(-1716729436)])
+                newRow[StringTable.GetString2(-1716729436)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716729436)])
                     ;
-                newRow[StringTable.GetString2(-1717147871)] = BeepPlayer.aoys(table.Rows[index][StringTable.GetString2(-1717147871)])
+                newRow[StringTable.GetString2(-1717147871)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1717147871)])
                     ;
                 newRow[StringTable.GetString2(-1716729579)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716729579)])
                     ;
@@ -456,10 +456,10 @@ public sealed partial class EntryForm5
         foreach (System.Data.DataRow row in lines.Rows)
         {
             row.BeginEdit();
-            itemCode = BeepPlayer.aoys(row[StringTable.GetString2(-1716729436)]);
-            unitCode = BeepPlayer.aoys(row[StringTable.GetString2(-1716729448)]);
+            itemCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]);
+            unitCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]);
             quantity = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]);
-            priceGroup = BeepPlayer.aoys(row[StringTable.GetString2(-1716606088)]);
+            priceGroup = BeepPlayer.ToText(row[StringTable.GetString2(-1716606088)]);
 
             // An empty price group uses the overload without a group. Otherwise the group is
             // passed through.
@@ -492,7 +492,7 @@ public sealed partial class EntryForm5
             (BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716684197)])/100*price))*
             BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]), Settings2.DecimalPlaces);
             // Every repriced line that is not newly added is marked with the changed status.
-            if (!BeepPlayer.aoys(row[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1716734726)))
+            if (!BeepPlayer.ToText(row[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1716734726)))
             {
                 row[StringTable.GetString2(-1716737392)] = StringTable.GetString2(-1716734730);
             }
@@ -537,8 +537,8 @@ public sealed partial class EntryForm5
         foreach (System.Data.DataRow row in lines.Rows)
         {
             row.BeginEdit();
-            itemCode = BeepPlayer.aoys(row[StringTable.GetString2(-1716729436)]);
-            BeepPlayer.aoys(row[StringTable.GetString2(-1716776633)]);
+            itemCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]);
+            BeepPlayer.ToText(row[StringTable.GetString2(-1716776633)]);
 
             if (this.modeComboBox.Text.Equals(StringTable.GetString2(-1716946377)))
             {
@@ -592,7 +592,7 @@ public sealed partial class EntryForm5
             }
 
             // Rows already carrying this status keep it. All others get the changed status.
-            if (!BeepPlayer.aoys(row[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1716734726)))
+            if (!BeepPlayer.ToText(row[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1716734726)))
             {
                 row[StringTable.GetString2(-1716737392)] = StringTable.GetString2(-1716734730);
             }

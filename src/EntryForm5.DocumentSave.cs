@@ -23,7 +23,7 @@ public sealed partial class EntryForm5
         string message = string.Empty;
         string number = this.documentNumber.Trim();
         string displayNumber = this.documentNumberEdit.Text.Trim();
-        BeepPlayer.aoye(0);
+        BeepPlayer.SetProgress(0);
 
         // In Basic mode a non-zero result from this check blocks saving, and no message is shown
         // here.
@@ -70,7 +70,7 @@ public sealed partial class EntryForm5
         // in this branch.
         if (this.editMode == BeepPlayer.EditMode.New)
         {
-            BeepPlayer.aoye(50);
+            BeepPlayer.SetProgress(50);
 
             if (this.documentNumberEdit.Text.Trim().ToUpper() != StringTable.GetString2(-1716760269))
             {
@@ -79,7 +79,7 @@ public sealed partial class EntryForm5
 
             this.editMode = BeepPlayer.EditMode.View;
             this.ApplyModeButtons();
-            BeepPlayer.aoye(100);
+            BeepPlayer.SetProgress(100);
         }
         else if (this.editMode == BeepPlayer.EditMode.Edit || this.editMode == BeepPlayer.EditMode.Loaded)
         {
@@ -87,7 +87,7 @@ public sealed partial class EntryForm5
             // written unless result is 0.
             QueryBuilder2 query = new QueryBuilder2();
             string error = string.Empty;
-            BeepPlayer.aoye(30);
+            BeepPlayer.SetProgress(30);
             // Queues the ledger-writer step and the calculator steps for this number ahead of the
             // new postings below.
             this.ledgerWriter.aduq(number, ref query);
@@ -101,15 +101,15 @@ public sealed partial class EntryForm5
 
             foreach (DataRow row in ((DataTable) this.entryGrid.DataSource).Rows)
             {
-                if (BeepPlayer.aoys(row[StringTable.GetString2(-1716757834)]).Equals(StringTable.GetString2(-1716736228)))
+                if (BeepPlayer.ToText(row[StringTable.GetString2(-1716757834)]).Equals(StringTable.GetString2(-1716736228)))
                 {
-                    this.calculator.DeleteOutgoingStock(number, BeepPlayer.aoys(row[StringTable.GetString2(-1716777419)]), this.currencyCode,
+                    this.calculator.DeleteOutgoingStock(number, BeepPlayer.ToText(row[StringTable.GetString2(-1716777419)]), this.currencyCode,
                                    StringTable.GetString2(-1716767659), ref query);
                 }
             }
 
             this.calculator.RemoveDocumentEntries(number, this.currencyCode, ref query);
-            BeepPlayer.aoye(50);
+            BeepPlayer.SetProgress(50);
             if (!this.PostDocumentLines(number, ref query))
             {
                 return;
@@ -117,7 +117,7 @@ public sealed partial class EntryForm5
             // The reference is the document number with a fixed suffix appended.
             string reference = number + StringTable.GetString2(-1717566812);
             this.calculator.RemoveLink(reference, this.currencyCode, StringTable.GetString2(-1717525184), ref query);
-            BeepPlayer.aoye(60);
+            BeepPlayer.SetProgress(60);
 
             if (Settings2.aiok == Settings2.ConfigMode.Basic)
             {
@@ -128,7 +128,7 @@ public sealed partial class EntryForm5
             query.BeginStatement(QueryBuilder2.QueryMode.Update, this.statusSuffix);
             query.AddCondition(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), number, string.Empty);
             query.AddToBatch();
-            BeepPlayer.aoye(80);
+            BeepPlayer.SetProgress(80);
             query.BeginStatement(QueryBuilder2.QueryMode.Update, this.documentCode);
             query.AddCondition(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), number, string.Empty);
             query.AddToBatch();
@@ -145,7 +145,7 @@ public sealed partial class EntryForm5
                     EmptyMarker.wys(EmptyMarker.AuditAction.Update, this.currencyCode,
                                      StringTable.GetString2(-1717523022), string.Empty, number,
                                      EmptyMarker.AuditSeverity.Update, Bootstrapper.CurrentUser,
-                                     Settings2.Remarks, BeepPlayer.aioy(), Settings2.ActiveScope,
+                                     Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope,
                                      DateTime.Now, AppInfo.abnh,
                                      System.Windows.Forms.Application.ProductVersion,
                                      this.ExtraNote);
@@ -160,7 +160,7 @@ public sealed partial class EntryForm5
 
                 this.editMode = BeepPlayer.EditMode.View;
                 this.ApplyModeButtons();
-                BeepPlayer.aoye(100);
+                BeepPlayer.SetProgress(100);
             }
             else
             {
@@ -192,17 +192,17 @@ public sealed partial class EntryForm5
 
         foreach (DataRow row in lines.Rows)
         {
-            if (BeepPlayer.aoys(row[StringTable.GetString2(-1716764765)]).Equals(StringTable.GetString2(-1716736956)))
+            if (BeepPlayer.ToText(row[StringTable.GetString2(-1716764765)]).Equals(StringTable.GetString2(-1716736956)))
             {
                 if (Settings2.aiok == Settings2.ConfigMode.Basic)
                 {
                     // In Basic mode the first line type posts the quantity negated, and the second
                     // type posts it positive.
-                    this.calculator.QueueStockMovement(BeepPlayer.aoys(row[StringTable.GetString2(-1716729135)]), this.previousKey,
-                                   BeepPlayer.aoys(row[StringTable.GetString2(-1716729196)]),
+                    this.calculator.QueueStockMovement(BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]), this.previousKey,
+                                   BeepPlayer.ToText(row[StringTable.GetString2(-1716729196)]),
                                    -1*BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778572)]),
                                    BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717022916)]),
-                                   BeepPlayer.aoys(row[StringTable.GetString2(-1716776633)]), false, ref query);
+                                   BeepPlayer.ToText(row[StringTable.GetString2(-1716776633)]), false, ref query);
                 }
                 else if (Settings2.aiok == Settings2.ConfigMode.Full)
                 {
@@ -212,36 +212,36 @@ public sealed partial class EntryForm5
                                       this.calculator.ApplyRate(
                                           BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729315)]),
                                           BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716553826)]),
-                                          BeepPlayer.aoys(row[StringTable.GetString2(-1716606390)]));
+                                          BeepPlayer.ToText(row[StringTable.GetString2(-1716606390)]));
                     decimal taxAmount = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716553792)]);
-                    string accountCode = BeepPlayer.aoys(row[StringTable.GetString2(-1716732746)]);
-                    string storeCode = BeepPlayer.aoys(row[StringTable.GetString2(-1716907271)]);
-                    string unitCode = BeepPlayer.aoys(row[StringTable.GetString2(-1716729196)]);
-                    string itemCode = BeepPlayer.aoys(row[StringTable.GetString2(-1716729135)]);
+                    string accountCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716732746)]);
+                    string storeCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716907271)]);
+                    string unitCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716729196)]);
+                    string itemCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]);
                     decimal quantity = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778572)]);
                     this.calculator.QueueAccountAmount(accountCode, documentId, storeCode, itemCode, quantity, unitCode, netAmount, taxAmount, ref query);
                 }
             }
-            else if (BeepPlayer.aoys(row[StringTable.GetString2(-1716764765)]).Equals(StringTable.GetString2(-1716736228)))
+            else if (BeepPlayer.ToText(row[StringTable.GetString2(-1716764765)]).Equals(StringTable.GetString2(-1716736228)))
             {
                 if (Settings2.aiok == Settings2.ConfigMode.Basic)
                 {
-                    this.calculator.RemovePosting(BeepPlayer.aoys(row[StringTable.GetString2(-1716732746)]), documentId,
-                                   BeepPlayer.aoys(row[StringTable.GetString2(-1716729135)]), ref query);
-                    this.calculator.QueueStockMovement(BeepPlayer.aoys(row[StringTable.GetString2(-1716729135)]), this.previousKey,
-                                   BeepPlayer.aoys(row[StringTable.GetString2(-1716729196)]),
+                    this.calculator.RemovePosting(BeepPlayer.ToText(row[StringTable.GetString2(-1716732746)]), documentId,
+                                   BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]), ref query);
+                    this.calculator.QueueStockMovement(BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]), this.previousKey,
+                                   BeepPlayer.ToText(row[StringTable.GetString2(-1716729196)]),
                                    BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778572)]),
                                    BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717022916)]),
-                                   BeepPlayer.aoys(row[StringTable.GetString2(-1716776633)]), false, ref query);
+                                   BeepPlayer.ToText(row[StringTable.GetString2(-1716776633)]), false, ref query);
                 }
                 else if (Settings2.aiok == Settings2.ConfigMode.Full)
                 {
-                    this.calculator.QueueLineCost(BeepPlayer.aoys(row[StringTable.GetString2(-1716732746)]),
-                                   BeepPlayer.aoys(row[StringTable.GetString2(-1716773040)]),
-                                   BeepPlayer.aoys(row[StringTable.GetString2(-1716907271)]),
-                                   BeepPlayer.aoys(row[StringTable.GetString2(-1716729135)]),
+                    this.calculator.QueueLineCost(BeepPlayer.ToText(row[StringTable.GetString2(-1716732746)]),
+                                   BeepPlayer.ToText(row[StringTable.GetString2(-1716773040)]),
+                                   BeepPlayer.ToText(row[StringTable.GetString2(-1716907271)]),
+                                   BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]),
                                    BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778572)]),
-                                   BeepPlayer.aoys(row[StringTable.GetString2(-1716729196)]),
+                                   BeepPlayer.ToText(row[StringTable.GetString2(-1716729196)]),
                                    BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717219901)]), ref query);
                 }
             }
@@ -255,9 +255,9 @@ public sealed partial class EntryForm5
     {
         // The status lookup is wrapped between these two calls. The retrieved message is not used
         // here.
-        BeepPlayer.aoyf();
+        BeepPlayer.BeginWait();
         string status = string.Empty;
         this.GetStatusMessage(out status);
-        BeepPlayer.aioz();
+        BeepPlayer.EndWait();
     }
 }

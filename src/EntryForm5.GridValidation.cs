@@ -181,7 +181,7 @@ public sealed partial class EntryForm5 : XtraForm {
     private Decimal SumItemsByKey(String sKey) {
         Decimal decTotal = 0;
         foreach (DataRow row in itemTable.Rows) {
-            if (BeepPlayer.aoys(row[StringTable.GetString2(-1717117305)]).Equals(sKey)) {
+            if (BeepPlayer.ToText(row[StringTable.GetString2(-1717117305)]).Equals(sKey)) {
                 decTotal += BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716738430)]);
             }
         }
@@ -363,8 +363,8 @@ public sealed partial class EntryForm5 : XtraForm {
             // Changing the price is refused for a line whose key has a calc row with a non-empty
             // value in that column.
             foreach(DataRow row in calcRows.Rows) {
-                if(BeepPlayer.aoys(row[StringTable.GetString2(-1716777419)]).Equals(sLineKey)
-                    && !BeepPlayer.aoys(row[StringTable.GetString2(-1717147871)]).Equals(string.Empty)) {
+                if(BeepPlayer.ToText(row[StringTable.GetString2(-1716777419)]).Equals(sLineKey)
+                    && !BeepPlayer.ToText(row[StringTable.GetString2(-1717147871)]).Equals(string.Empty)) {
                     MessageBox.Show(StringTable.GetString2(-1717522452), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     SendKeys.Send(StringTable.GetString2(-1716734152));
                     SendKeys.Send(StringTable.GetString2(-1716734152));
@@ -481,7 +481,7 @@ public sealed partial class EntryForm5 : XtraForm {
         // The audit entry and release run on every close that reaches this point, whether or not
         // the document was saved.
         documentService.SaveAuditEntry(documentNumber, documentCode, false, string.Empty, string.Empty);
-        BeepPlayer.aioz(DataValidationHelpers.EmptyString);
+        BeepPlayer.SetStatusText(DataValidationHelpers.EmptyString);
         SerialSettings.SendTemplate();
     }
 

@@ -290,7 +290,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm {
                 }
                 // existingIndex is 1-based, so 1 is subtracted here to get the DataRows index.
                 existingRow = entryRows.Rows[existingIndex - 1];
-                rowState = BeepPlayer.ToString2(existingRow[StringTable.GetString2(-1716737392)]);
+                rowState = BeepPlayer.ToText(existingRow[StringTable.GetString2(-1716737392)]);
                 // Only a row in the one state named here is moved to the other state. A row in any
                 // other state keeps its state.
                 if (!rowState.Equals(StringTable.GetString2(-1716734730))) {
@@ -387,14 +387,14 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm {
             // incremented count is what triggers the reprint prompt next time.
             printer.PrintDocument();
             printer.Start();
-            EmptyMarker.WriteAuditLog(EmptyMarker.ReportKind.Document, documentNumberEdit.Text, StringTable.GetString2(-1717549815), EmptyMarker.AuditSeverity.Info, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetStationName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.StationId, System.Windows.Forms.Application.ProductVersion, approvedBy);
+            EmptyMarker.WriteAuditLog(EmptyMarker.ReportKind.Document, documentNumberEdit.Text, StringTable.GetString2(-1717549815), EmptyMarker.AuditSeverity.Info, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.StationId, System.Windows.Forms.Application.ProductVersion, approvedBy);
             documentService.IncrementPrintCount(documentNo);
             return ;
         }
         else if (Settings2.CodeSlot4 == StringTable.GetString2(-1716521994)) {
             ExportRunner exporter = new ExportRunner();
             exporter.Run(documentNo);
-            EmptyMarker.WriteAuditLog(EmptyMarker.ReportKind.Document, documentNumberEdit.Text, StringTable.GetString2(-1717549867), EmptyMarker.AuditSeverity.Info, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetStationName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.StationId, System.Windows.Forms.Application.ProductVersion, approvedBy);
+            EmptyMarker.WriteAuditLog(EmptyMarker.ReportKind.Document, documentNumberEdit.Text, StringTable.GetString2(-1717549867), EmptyMarker.AuditSeverity.Info, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.StationId, System.Windows.Forms.Application.ProductVersion, approvedBy);
             documentService.IncrementPrintCount(documentNo);
             return ;
         }
@@ -611,13 +611,13 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm {
         }
     }
     private void OnHelpContentsClick(object sender, System.EventArgs e) {
-        BeepPlayer.ShowHint(DataValidationHelpers.StringText21);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText21);
     }
     private void OnHelpIndexClick(object sender, System.EventArgs e) {
-        BeepPlayer.ShowHint(DataValidationHelpers.StringText22);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText22);
     }
     private void OnSearchBoxEnter(object sender, System.EventArgs e) {
-        BeepPlayer.ShowHint(DataValidationHelpers.StringText23);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText23);
         if (Settings2.HintSlot1.Equals(StringTable.GetString2(-1716959876))) {
             departmentTextEdit.Visible = true;
             departmentTextEdit.Focus();
@@ -625,16 +625,16 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm {
         }
     }
     private void OnPrintSetupClick(object sender, System.EventArgs e) {
-        BeepPlayer.ShowHint(DataValidationHelpers.StringText50);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText50);
     }
     private void OnPageSetupClick(object sender, System.EventArgs e) {
-        BeepPlayer.ShowHint(DataValidationHelpers.StringText25);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText25);
     }
     private void OnExportClick(object sender, System.EventArgs e) {
-        BeepPlayer.ShowHint(DataValidationHelpers.StringText26);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText26);
     }
     private void OnFormDeactivate(object sender, System.EventArgs e) {
-        BeepPlayer.ShowHint(DataValidationHelpers.StringText27);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText27);
         // KeyPreview is turned off while the form is inactive or locked, which stops
         // HandleShortcutKey from running from the form-level key handler.
         this.KeyPreview = false;
@@ -643,89 +643,89 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm {
         this.KeyPreview = true;
     }
     private void OnNewClick(object sender, System.EventArgs e) {
-        BeepPlayer.ShowHint(DataValidationHelpers.StringText28);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText28);
     }
     private void OnOpenClick(object sender, System.EventArgs e) {
-        BeepPlayer.ShowHint(DataValidationHelpers.StringText29);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText29);
     }
     private void OnSaveAsClick(object sender, System.EventArgs e) {
-        BeepPlayer.ShowHint(DataValidationHelpers.StringText30);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText30);
     }
     private void OnLockClick(object sender, System.EventArgs e) {
         this.KeyPreview = false;
-        BeepPlayer.ShowHint(DataValidationHelpers.StringText34);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText34);
     }
     private void OnCopyClick(object sender, System.EventArgs e) {
-        BeepPlayer.ShowHint(DataValidationHelpers.StringText41);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText41);
     }
     private void OnPasteClick(object sender, System.EventArgs e) {
-        BeepPlayer.ShowHint(DataValidationHelpers.StringText42);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText42);
     }
     private void OnCutClick(object sender, System.EventArgs e) {
-        BeepPlayer.ShowHint(DataValidationHelpers.StringText43);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText43);
     }
     private void OnUndoClick(object sender, System.EventArgs e) {
-        BeepPlayer.ShowHint(DataValidationHelpers.StringText44);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText44);
         // Undo also runs ApplyDiscount, not only the hint.
         ApplyDiscount(sender, e);
     }
     private void OnRedoClick(object sender, System.EventArgs e) {
-        BeepPlayer.ShowHint(DataValidationHelpers.StringText46);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText46);
     }
     private void OnSelectAllClick(object sender, System.EventArgs e) {
-        BeepPlayer.ShowHint(DataValidationHelpers.StringText49);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText49);
     }
     private void OnZoomInClick(object sender, System.EventArgs e) {
-        BeepPlayer.ShowHint(DataValidationHelpers.StringText45);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText45);
     }
     private void OnZoomOutClick(object sender, System.EventArgs e) {
-        BeepPlayer.ShowHint(DataValidationHelpers.StringText51);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText51);
     }
     private void OnFindClick(object sender, System.EventArgs e) {
-        BeepPlayer.ShowHint(DataValidationHelpers.StringText51);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText51);
     }
     private void OnReplaceClick(object sender, System.EventArgs e) {
-        BeepPlayer.ShowHint(DataValidationHelpers.StringText51);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText51);
     }
     private void OnGoToClick(object sender, System.EventArgs e) {
-        BeepPlayer.ShowHint(DataValidationHelpers.StringText51);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText51);
     }
     private void OnSpellCheckClick(object sender, System.EventArgs e) {
-        BeepPlayer.ShowHint(DataValidationHelpers.StringText51);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText51);
     }
     private void OnClearStatusClick(object sender, System.EventArgs e) {
-        BeepPlayer.ShowHint(string.Empty);
+        BeepPlayer.SetStatusText(string.Empty);
     }
     private void OnClearMessageClick(object sender, System.EventArgs e) {
-        BeepPlayer.ShowHint(string.Empty);
+        BeepPlayer.SetStatusText(string.Empty);
     }
     private void OnClearLogClick(object sender, System.EventArgs e) {
-        BeepPlayer.ShowHint(string.Empty);
+        BeepPlayer.SetStatusText(string.Empty);
     }
     private void OnResetViewClick(object sender, System.EventArgs e) {
-        BeepPlayer.ShowHint(string.Empty);
+        BeepPlayer.SetStatusText(string.Empty);
     }
     private void OnResetFilterClick(object sender, System.EventArgs e) {
-        BeepPlayer.ShowHint(string.Empty);
+        BeepPlayer.SetStatusText(string.Empty);
     }
     private void OnRefreshDataClick(object sender, System.EventArgs e) {
-        BeepPlayer.ShowHint(DataValidationHelpers.StringText41);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText41);
     }
     private void OnNewEntryClick(object sender, System.EventArgs e) {
-        BeepPlayer.ShowHint(DataValidationHelpers.StringText28);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText28);
     }
     private void OnLockKeysClick(object sender, System.EventArgs e) {
         this.KeyPreview = false;
-        BeepPlayer.ShowHint(DataValidationHelpers.StringText27);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText27);
     }
     private void OnUnlockKeysClick(object sender, System.EventArgs e) {
         this.KeyPreview = true;
     }
     private void OnPreferencesClick(object sender, System.EventArgs e) {
-        BeepPlayer.ShowHint(DataValidationHelpers.StringText24);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText24);
     }
     private void OnAboutClick(object sender, System.EventArgs e) {
-        BeepPlayer.ShowHint(DataValidationHelpers.StringText56);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText56);
     }
     private void OnEditFieldOneClick(object sender, System.EventArgs e) {
         LookUpDialog dialog = new LookUpDialog(StringTable.GetString2(-1717561703), customerName);

@@ -163,10 +163,10 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
         ResetPaymentMode();
         // Marks the record as changed so that SaveRecord does not skip it.
         hasChanged = true;
-        BeepPlayer.aoyf();
+        BeepPlayer.BeginWait();
         string message = string.Empty;
         int result = SaveRecord(true, out message);
-        BeepPlayer.aioz();
+        BeepPlayer.EndWait();
         // When the setting is on, the configuration is only reapplied if a cash part exists. When
         // the setting is off, it is always reapplied.
         if (Settings2.IsSelectable == true)
@@ -323,13 +323,13 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
             netAmountEdit.EditValue = unitCost;
             foreach (DataRow row in table.Rows)
             {
-                if (BeepPlayer.aoys(row[StringTable.GetString2(-1716757834)]).Equals(StringTable.GetString2(-1716736228)))
+                if (BeepPlayer.ToText(row[StringTable.GetString2(-1716757834)]).Equals(StringTable.GetString2(-1716736228)))
                 {
-                    itemCode = BeepPlayer.aoys(row[StringTable.GetString2(-1716729436)]);
-                    unitCode = BeepPlayer.aoys(row[StringTable.GetString2(-1716729448)]);
+                    itemCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]);
+                    unitCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]);
                     quantity = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]);
                     price = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]);
-                    priceGroup = BeepPlayer.aoys(row[StringTable.GetString2(-1716606088)]);
+                    priceGroup = BeepPlayer.ToText(row[StringTable.GetString2(-1716606088)]);
                     // In this branch the discount fields are zeroed per row, so each row starts
                     // clean. CalculateRateForDate is the only source of a row's rate and discounts
                     // here.
@@ -356,7 +356,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
                     netAmount = DataValidationHelpers.CalculateNetAmount(quantity, price, unitCost, bigDiscountPercent, smallDiscountAmount, staffDiscountPercent);
                     // A row still holding the marker that new rows are given keeps it. Any other
                     // row gets the changed marker, so it is written back as an update.
-                    if (!BeepPlayer.aoys(row[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1716734726)))
+                    if (!BeepPlayer.ToText(row[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1716734726)))
                     {
                         row[StringTable.GetString2(-1716737392)] = StringTable.GetString2(-1716734730);
                     }
@@ -374,13 +374,13 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
             netAmountEdit.EditValue = 0m;
             foreach (DataRow row in table.Rows)
             {
-                if (BeepPlayer.aoys(row[StringTable.GetString2(-1716757834)]).Equals(StringTable.GetString2(-1716736228)))
+                if (BeepPlayer.ToText(row[StringTable.GetString2(-1716757834)]).Equals(StringTable.GetString2(-1716736228)))
                 {
-                    itemCode = BeepPlayer.aoys(row[StringTable.GetString2(-1716729436)]);
-                    unitCode = BeepPlayer.aoys(row[StringTable.GetString2(-1716729448)]);
+                    itemCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]);
+                    unitCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]);
                     quantity = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]);
                     price = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]);
-                    priceGroup = BeepPlayer.aoys(row[StringTable.GetString2(-1716606088)]);
+                    priceGroup = BeepPlayer.ToText(row[StringTable.GetString2(-1716606088)]);
                     calculator.GetItemInfo(itemCode, unitCode, out detail1, out detail2, out detail3, out detail4);
                     if (priceGroup.Equals(string.Empty))
                     {
@@ -396,7 +396,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
                     documentService.GetAmounts(customerLookUp.EditValue.ToString(), itemCode, out priceMode, out unitCost, out bigDiscountPercent, out smallDiscountAmount, out staffDiscountPercent);
                     documentService.CalculateRateForDate(itemCode, accountCode, unitCode, BuildEntryTime(), price, ref unitCost, ref bigDiscountPercent, ref smallDiscountAmount, ref staffDiscountPercent, string.Empty);
                     netAmount = DataValidationHelpers.CalculateNetAmount(quantity, price, unitCost, bigDiscountPercent, smallDiscountAmount, staffDiscountPercent);
-                    if (!BeepPlayer.aoys(row[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1716734726)))
+                    if (!BeepPlayer.ToText(row[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1716734726)))
                     {
                         row[StringTable.GetString2(-1716737392)] = StringTable.GetString2(-1716734730);
                     }
@@ -675,7 +675,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
     /// </summary>
     void RefreshMarkup(object sender, System.EventArgs e)
     {
-        BeepPlayer.aioz(DataValidationHelpers.StringText44);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText44);
         ApplyMarkup(sender, e);
     }
 
@@ -712,7 +712,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
             MessageBox.Show(StringTable.GetString2(-1716746277), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             return;
         }
-        rowCount = BeepPlayer.aoyj(table);
+        rowCount = BeepPlayer.GetRowCount(table);
         string itemCode = Settings2.NoteBeta;
         // With no configured item code there is nothing to add, and the user is told.
         if (itemCode.Trim().Equals(string.Empty))
@@ -771,7 +771,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
                 quantity = System.Convert.ToDecimal(billingTextEdit.EditValue);
                 index = index - 1;
                 DataRow existingRow = entryRows.Rows[index];
-                status = BeepPlayer.aoys(existingRow[StringTable.GetString2(-1716737392)]);
+                status = BeepPlayer.ToText(existingRow[StringTable.GetString2(-1716737392)]);
                 // Only a row in the one status checked here is switched to the changed marker. A
                 // new row keeps its marker.
                 if ((!status.Equals(StringTable.GetString2(-1716734730))) && (status.Equals(StringTable.GetString2(-1716734090))))
@@ -808,7 +808,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
     void DisableKeyPreview(object sender, System.EventArgs e)
     {
         base.KeyPreview = false;
-        BeepPlayer.aioz(DataValidationHelpers.StringText27);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText27);
     }
 
     void EnableKeyPreview(object sender, System.EventArgs e)
@@ -844,7 +844,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
 
     void OpenHelp(object sender, System.EventArgs e)
     {
-        BeepPlayer.aioz(DataValidationHelpers.StringText28);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText28);
     }
 
     /// <summary>

@@ -35,7 +35,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
 
 		foreach (DataRow row in entryRows.Rows)
 		{
-			entryType = BeepPlayer.aoys(row[StringTable.GetString2(-1716757834)]);
+			entryType = BeepPlayer.ToText(row[StringTable.GetString2(-1716757834)]);
 			if (entryType.Equals(StringTable.GetString2(-1716736956)))
 			{
 				calcType = entryType;
@@ -89,16 +89,16 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
 		message = StringTable.GetString2(-1717061197);
 		foreach (DataRow row in entryRows.Rows)
 		{
-			entryType = BeepPlayer.aoys(row[StringTable.GetString2(-1716757834)]);
-			entryName = BeepPlayer.aoys(row[StringTable.GetString2(-1716777419)]);
+			entryType = BeepPlayer.ToText(row[StringTable.GetString2(-1716757834)]);
+			entryName = BeepPlayer.ToText(row[StringTable.GetString2(-1716777419)]);
 			if (entryType.Equals(StringTable.GetString2(-1716736228)))
 			{
 				// Reset for each row so that a value from the previous row cannot leak into this
 				// comparison.
 				expected = 0;
-				expected = BeepPlayer.aoyv(row[StringTable.GetString2(-1716760397)]);
-				itemCode = BeepPlayer.aoys(row[StringTable.GetString2(-1716729436)]);
-				unitCode = BeepPlayer.aoys(row[StringTable.GetString2(-1716729448)]);
+				expected = BeepPlayer.ToInt(row[StringTable.GetString2(-1716760397)]);
+				itemCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]);
+				unitCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]);
 				// The factor converts the entered unit into base units. For example, a quantity of
 				// 3 with a factor of 12 expects 36 detail rows.
 				factor = calculator.ConvertToBaseUnits(itemCode, unitCode, 1m);
@@ -107,12 +107,12 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
 				expected *= System.Convert.ToInt32(factor);
 				// Only rows whose flag column matches this value are checked. Other rows of this
 				// type never count as mismatches.
-				if (BeepPlayer.aoys(row[StringTable.GetString2(-1716606064)]).Equals(StringTable.GetString2(-1716767659)))
+				if (BeepPlayer.ToText(row[StringTable.GetString2(-1716606064)]).Equals(StringTable.GetString2(-1716767659)))
 				{
 					actual = CountDetailRowsByName(entryName);
 					if (expected != actual)
 					{
-						message = message + StringTable.GetString2(-1716988913) + itemCode + StringTable.GetString2(-1716771662) + BeepPlayer.aoys(row[StringTable.GetString2(-1716748054)]) + StringTable.GetString2(-1717061262);
+						message = message + StringTable.GetString2(-1716988913) + itemCode + StringTable.GetString2(-1716771662) + BeepPlayer.ToText(row[StringTable.GetString2(-1716748054)]) + StringTable.GetString2(-1717061262);
 						detailMismatches++;
 					}
 				}
@@ -122,17 +122,17 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
 				expected = 0;
 				// For this type the flag is tested before the quantity is read, so unflagged rows
 				// leave the expected count at 0 and are never compared.
-				if (BeepPlayer.aoys(row[StringTable.GetString2(-1716606064)]).Equals(StringTable.GetString2(-1716767659)))
+				if (BeepPlayer.ToText(row[StringTable.GetString2(-1716606064)]).Equals(StringTable.GetString2(-1716767659)))
 				{
-					expected = BeepPlayer.aoyv(row[StringTable.GetString2(-1716760397)]);
-					itemCode = BeepPlayer.aoys(row[StringTable.GetString2(-1716729436)]);
-					unitCode = BeepPlayer.aoys(row[StringTable.GetString2(-1716729448)]);
-					actual = CountCalcRowsByName(BeepPlayer.aoys(row[StringTable.GetString2(-1716777419)]));
+					expected = BeepPlayer.ToInt(row[StringTable.GetString2(-1716760397)]);
+					itemCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]);
+					unitCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]);
+					actual = CountCalcRowsByName(BeepPlayer.ToText(row[StringTable.GetString2(-1716777419)]));
 					factor = calculator.ConvertToBaseUnits(itemCode, unitCode, 1m);
 					expected *= System.Convert.ToInt32(factor);
 					if (expected != actual)
 					{
-						message = message + StringTable.GetString2(-1716988913) + itemCode + StringTable.GetString2(-1716771662) + BeepPlayer.aoys(row[StringTable.GetString2(-1716748054)]) + StringTable.GetString2(-1717061262);
+						message = message + StringTable.GetString2(-1716988913) + itemCode + StringTable.GetString2(-1716771662) + BeepPlayer.ToText(row[StringTable.GetString2(-1716748054)]) + StringTable.GetString2(-1717061262);
 						calcMismatches++;
 					}
 				}
@@ -183,7 +183,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
 		int count = 0;
 		foreach (DataRow row in calcRows.Rows)
 		{
-			if (BeepPlayer.aoys(row[StringTable.GetString2(-1716777419)]).Equals(name))
+			if (BeepPlayer.ToText(row[StringTable.GetString2(-1716777419)]).Equals(name))
 			{
 				count++;
 			}
@@ -196,7 +196,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
 		int count = 0;
 		foreach (DataRow row in detailRows.Rows)
 		{
-			if (BeepPlayer.aoys(row[StringTable.GetString2(-1716777419)]).Equals(name))
+			if (BeepPlayer.ToText(row[StringTable.GetString2(-1716777419)]).Equals(name))
 			{
 				count++;
 			}
@@ -212,7 +212,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
 		int count = 0;
 		foreach (DataRow row in calcRows.Rows)
 		{
-			if (BeepPlayer.aoys(row[StringTable.GetString2(-1717118314)]).Equals(code))
+			if (BeepPlayer.ToText(row[StringTable.GetString2(-1717118314)]).Equals(code))
 			{
 				count++;
 			}
@@ -225,7 +225,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
 		int count = 0;
 		foreach (DataRow row in detailRows.Rows)
 		{
-			if (BeepPlayer.aoys(row[StringTable.GetString2(-1717118314)]).Equals(code))
+			if (BeepPlayer.ToText(row[StringTable.GetString2(-1717118314)]).Equals(code))
 			{
 				count++;
 			}
@@ -249,9 +249,9 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
 		}
 		foreach (DataRow row in table.Rows)
 		{
-			accountCode = BeepPlayer.aoys(row[StringTable.GetString2(-1717147871)]);
-			string name = BeepPlayer.aoys(row[StringTable.GetString2(-1716777419)]);
-			calculator.RemovePosting(accountCode + StringTable.GetString2(-1716780676) + name, BeepPlayer.aoys(row[StringTable.GetString2(-1716777434)]), BeepPlayer.aoys(row[StringTable.GetString2(-1716729436)]), ref query);
+			accountCode = BeepPlayer.ToText(row[StringTable.GetString2(-1717147871)]);
+			string name = BeepPlayer.ToText(row[StringTable.GetString2(-1716777419)]);
+			calculator.RemovePosting(accountCode + StringTable.GetString2(-1716780676) + name, BeepPlayer.ToText(row[StringTable.GetString2(-1716777434)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]), ref query);
 		}
 	}
 
@@ -260,7 +260,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
 		// Only grid rows of the detail entry type are reposted here.
 		foreach (DataRow gridRow in ((DataTable)entryGrid.DataSource).Rows)
 		{
-			if (BeepPlayer.aoys(gridRow[StringTable.GetString2(-1716757834)]).Equals(StringTable.GetString2(-1716736228)))
+			if (BeepPlayer.ToText(gridRow[StringTable.GetString2(-1716757834)]).Equals(StringTable.GetString2(-1716736228)))
 			{
 				string sql = string.Empty;
 				string code = string.Empty;
@@ -269,7 +269,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
 				query.BeginStatement(QueryBuilder2.QueryMode.Select);
 				query.SetSql(sql);
 				query.AddValue(StringTable.GetString2(-1717564320), documentNo);
-				query.AddValue(StringTable.GetString2(-1717524631), BeepPlayer.aoys(gridRow[StringTable.GetString2(-1716777419)]));
+				query.AddValue(StringTable.GetString2(-1717524631), BeepPlayer.ToText(gridRow[StringTable.GetString2(-1716777419)]));
 				// A failed lookup returns from the whole method, so the remaining grid rows are
 				// left unposted as well.
 				if (query.Fill(ref table) > 0)
@@ -278,9 +278,9 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
 				}
 				foreach (DataRow row in table.Rows)
 				{
-					code = BeepPlayer.aoys(row[StringTable.GetString2(-1717147871)]);
-					string name = BeepPlayer.aoys(row[StringTable.GetString2(-1716777419)]);
-					calculator.RemovePosting(code + StringTable.GetString2(-1716780676) + name, BeepPlayer.aoys(row[StringTable.GetString2(-1716777434)]), BeepPlayer.aoys(row[StringTable.GetString2(-1716729436)]), ref query);
+					code = BeepPlayer.ToText(row[StringTable.GetString2(-1717147871)]);
+					string name = BeepPlayer.ToText(row[StringTable.GetString2(-1716777419)]);
+					calculator.RemovePosting(code + StringTable.GetString2(-1716780676) + name, BeepPlayer.ToText(row[StringTable.GetString2(-1716777434)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]), ref query);
 				}
 			}
 		}
@@ -308,7 +308,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
 		{
 			foreach (DataRow row in detailRows.Rows)
 			{
-				code = BeepPlayer.aoys(row[StringTable.GetString2(-1717147871)]);
+				code = BeepPlayer.ToText(row[StringTable.GetString2(-1717147871)]);
 				query.BeginStatement(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1717022796));
 				query.AddCondition(StringTable.GetString2(-1717024382), StringTable.GetString2(-1716768230), code, StringTable.GetString2(-1716768566));
 				query.AddToBatch();
@@ -327,9 +327,9 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
 			}
 			foreach (DataRow row in ((DataTable)entryGrid.DataSource).Rows)
 			{
-				if (BeepPlayer.aoys(row[StringTable.GetString2(-1716757834)]).Equals(StringTable.GetString2(-1716736228)))
+				if (BeepPlayer.ToText(row[StringTable.GetString2(-1716757834)]).Equals(StringTable.GetString2(-1716736228)))
 				{
-					calculator.DeleteOutgoingStock(docNo, BeepPlayer.aoys(row[StringTable.GetString2(-1716777419)]), currencyCode, StringTable.GetString2(-1716767659), ref query);
+					calculator.DeleteOutgoingStock(docNo, BeepPlayer.ToText(row[StringTable.GetString2(-1716777419)]), currencyCode, StringTable.GetString2(-1716767659), ref query);
 				}
 			}
 		}
@@ -339,30 +339,30 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
 			// The typed document number is read again on each row. A trimmed value is used so that
 			// surrounding spaces do not alter the keys.
 			docNo = documentNumberEdit.Text.Trim();
-			code = BeepPlayer.aoys(row[StringTable.GetString2(-1717147871)]);
+			code = BeepPlayer.ToText(row[StringTable.GetString2(-1717147871)]);
 			// Rows carrying this status get a key prefixed with the document number. Other rows
 			// keep their own name and code as the key.
-			if (BeepPlayer.aoys(row[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1716734726)))
+			if (BeepPlayer.ToText(row[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1716734726)))
 			{
-				lineKey = docNo + BeepPlayer.aoys(row[StringTable.GetString2(-1716777419)]);
+				lineKey = docNo + BeepPlayer.ToText(row[StringTable.GetString2(-1716777419)]);
 				lineCode = string.Empty;
 				// This first posting happens only when the setting is 0. The second call below
 				// always runs.
 				if (Settings2.aiok == 0)
 				{
-					calculator.QueueItemPrice(code, lineKey, docNo, documentDate.DateTime, currencyCode, paymentTypeCombo.EditValue.ToString(), BeepPlayer.aoys(row[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]), ref query);
+					calculator.QueueItemPrice(code, lineKey, docNo, documentDate.DateTime, currencyCode, paymentTypeCombo.EditValue.ToString(), BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]), ref query);
 				}
-				calculator.QueueItemLink(code, BeepPlayer.aoys(row[StringTable.GetString2(-1716729436)]), lineKey, lineCode, null, docNo, currencyCode, StringTable.GetString2(-1716767603), ref query);
+				calculator.QueueItemLink(code, BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]), lineKey, lineCode, null, docNo, currencyCode, StringTable.GetString2(-1716767603), ref query);
 			}
 			else
 			{
-				lineKey = BeepPlayer.aoys(row[StringTable.GetString2(-1716777419)]);
-				lineCode = BeepPlayer.aoys(row[StringTable.GetString2(-1717118314)]);
+				lineKey = BeepPlayer.ToText(row[StringTable.GetString2(-1716777419)]);
+				lineCode = BeepPlayer.ToText(row[StringTable.GetString2(-1717118314)]);
 				if (Settings2.aiok == 0)
 				{
-					calculator.QueueItemPrice(code, lineKey, docNo, documentDate.DateTime, currencyCode, paymentTypeCombo.EditValue.ToString(), BeepPlayer.aoys(row[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]), ref query);
+					calculator.QueueItemPrice(code, lineKey, docNo, documentDate.DateTime, currencyCode, paymentTypeCombo.EditValue.ToString(), BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]), ref query);
 				}
-				calculator.QueueItemLink(code, BeepPlayer.aoys(row[StringTable.GetString2(-1716729436)]), lineKey, lineCode, null, docNo, currencyCode, StringTable.GetString2(-1716767603), ref query);
+				calculator.QueueItemLink(code, BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]), lineKey, lineCode, null, docNo, currencyCode, StringTable.GetString2(-1716767603), ref query);
 			}
 		}
 	}
@@ -381,14 +381,14 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
 		docNo = documentNumber.Trim();
 		foreach (DataRow gridRow in ((DataTable)entryGrid.DataSource).Rows)
 		{
-			if ((BeepPlayer.aoys(gridRow[StringTable.GetString2(-1716757834)]).Equals(StringTable.GetString2(-1716736956))) && (editMode == BeepPlayer.EditMode.Edit))
+			if ((BeepPlayer.ToText(gridRow[StringTable.GetString2(-1716757834)]).Equals(StringTable.GetString2(-1716736956))) && (editMode == BeepPlayer.EditMode.Edit))
 			{
 				sql = StringTable.GetString2(-1717524643);
 				DataTable table = null;
 				query.BeginStatement(QueryBuilder2.QueryMode.Select);
 				query.SetSql(sql);
 				query.AddValue(StringTable.GetString2(-1717149177), docNo);
-				query.AddValue(StringTable.GetString2(-1717524631), BeepPlayer.aoys(gridRow[StringTable.GetString2(-1716777419)]));
+				query.AddValue(StringTable.GetString2(-1717524631), BeepPlayer.ToText(gridRow[StringTable.GetString2(-1716777419)]));
 				// A failed lookup abandons all of the remaining work in this method, including the
 				// reposting below.
 				if (query.Fill(ref table)>0)
@@ -397,11 +397,11 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
 				}
 				foreach (DataRow row in table.Rows)
 				{
-					code = BeepPlayer.aoys(row[StringTable.GetString2(-1717147871)]);
+					code = BeepPlayer.ToText(row[StringTable.GetString2(-1717147871)]);
 					// A result of -1 means the stored code is absent from the current rows.
-					if (BeepPlayer.aioy(calcRows, StringTable.GetString2(-1717147871), code) == -1)
+					if (BeepPlayer.FindRowIndex(calcRows, StringTable.GetString2(-1717147871), code) == -1)
 					{
-						calculator.DeleteStockLine(code, BeepPlayer.aoys(row[StringTable.GetString2(-1716729436)]), BeepPlayer.aoys(row[StringTable.GetString2(-1716777419)]), currencyCode, ref query);
+						calculator.DeleteStockLine(code, BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716777419)]), currencyCode, ref query);
 					}
 				}
 			}
@@ -420,19 +420,19 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
 		foreach (DataRow row in calcRows.Rows)
 		{
 			docNo = documentNumberEdit.Text.Trim();
-			if (BeepPlayer.aoys(row[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1716734726)))
+			if (BeepPlayer.ToText(row[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1716734726)))
 			{
-				lineKey = docNo + BeepPlayer.aoys(row[StringTable.GetString2(-1716777419)]);
-				calculator.QueueEntryQuantity(BeepPlayer.aoys(row[StringTable.GetString2(-1717147871)]), BeepPlayer.aoys(row[StringTable.GetString2(-1716729436)]), lineKey, docNo, currencyCode, System.Convert.ToString(paymentTypeCombo.EditValue), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]), ref query);
+				lineKey = docNo + BeepPlayer.ToText(row[StringTable.GetString2(-1716777419)]);
+				calculator.QueueEntryQuantity(BeepPlayer.ToText(row[StringTable.GetString2(-1717147871)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]), lineKey, docNo, currencyCode, System.Convert.ToString(paymentTypeCombo.EditValue), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]), ref query);
 			}
-			else if (BeepPlayer.aoys(row[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1717131138)))
+			else if (BeepPlayer.ToText(row[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1717131138)))
 			{
-				lineKey = BeepPlayer.aoys(row[StringTable.GetString2(-1716777419)]);
+				lineKey = BeepPlayer.ToText(row[StringTable.GetString2(-1716777419)]);
 				// Deletes both the posting by code and the linked row by code and key before
 				// reposting, so a rerun does not double the amounts.
 				if (includeReversals)
 				{
-					code = BeepPlayer.aoys(row[StringTable.GetString2(-1717147871)]);
+					code = BeepPlayer.ToText(row[StringTable.GetString2(-1717147871)]);
 					query.BeginStatement(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1717022796));
 					query.AddCondition(StringTable.GetString2(-1717024382), StringTable.GetString2(-1716768230), code, StringTable.GetString2(-1716768566));
 					query.AddToBatch();
@@ -441,8 +441,8 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
 					query.AddCondition(StringTable.GetString2(-1716732746), StringTable.GetString2(-1716768230), lineKey, StringTable.GetString2(-1716768566));
 					query.AddToBatch();
 				}
-				lineKey = BeepPlayer.aoys(row[StringTable.GetString2(-1716777419)]);
-				calculator.QueueEntryQuantity(BeepPlayer.aoys(row[StringTable.GetString2(-1717147871)]), BeepPlayer.aoys(row[StringTable.GetString2(-1716729436)]), lineKey, docNo, currencyCode, System.Convert.ToString(paymentTypeCombo.EditValue), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]), ref query);
+				lineKey = BeepPlayer.ToText(row[StringTable.GetString2(-1716777419)]);
+				calculator.QueueEntryQuantity(BeepPlayer.ToText(row[StringTable.GetString2(-1717147871)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]), lineKey, docNo, currencyCode, System.Convert.ToString(paymentTypeCombo.EditValue), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]), ref query);
 			}
 		}
 	}
@@ -484,8 +484,8 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
 		foreach (DataRow row in table.Rows)
 		{
 			amount = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716989882)]);
-			debitAccount = BeepPlayer.aoys(row[StringTable.GetString2(-1716741342)]);
-			creditAccount = BeepPlayer.aoys(row[StringTable.GetString2(-1716979863)]);
+			debitAccount = BeepPlayer.ToText(row[StringTable.GetString2(-1716741342)]);
+			creditAccount = BeepPlayer.ToText(row[StringTable.GetString2(-1716979863)]);
 			// Rounding goes away from zero. For example, 2.345 at two places becomes 2.35, not
 			// 2.34.
 			amount = Math.Round(amount, Settings2.DecimalPlaces, MidpointRounding.AwayFromZero);
@@ -578,7 +578,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
 		{
 			amount = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716989882)]);
 			amount = Math.Round(amount, Settings2.DecimalPlaces, MidpointRounding.AwayFromZero);
-			account = BeepPlayer.aoys(row[StringTable.GetString2(-1716989897)]);
+			account = BeepPlayer.ToText(row[StringTable.GetString2(-1716989897)]);
 			// For these two kinds the posted amount comes from the calculator, not from the row's
 			// rounded amount.
 			if ((entryKind.Equals(StringTable.GetString2(-1716753187))) || (entryKind.Equals(StringTable.GetString2(-1716777189))))

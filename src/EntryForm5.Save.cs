@@ -313,7 +313,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
             }
             // Detail dates are checked against the posting date only when the grid has pending
             // rows. A non-empty message stops the save and is also returned in errMgs.
-            if (BeepPlayer.HasPendingRows(_dataTableSource))
+            if (BeepPlayer.HasRows(_dataTableSource))
             {
                 _mess = documentService.CheckDetailDates(detailRows, _postDate);
                 if (_mess != string.Empty)
@@ -442,7 +442,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
 
                 _insert.BeginStatement(QueryBuilder2.QueryMode.Insert, statusSuffix);
                 _insert.AddValue(keyLineId, _lineId);
-                _insert.AddValue(StringTable.GetString2(-1716760493), BeepPlayer.ToInteger(_dRow[StringTable.GetString2(-1716760493)]));
+                _insert.AddValue(StringTable.GetString2(-1716760493), BeepPlayer.ToInt(_dRow[StringTable.GetString2(-1716760493)]));
                 _insert.AddValue(keyDocNo, _docNo);
                 _insert.AddValue(keyItem, _item);
                 _insert.AddValue(keyQty, _qty);
@@ -461,7 +461,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
                 _insert.AddValue(StringTable.GetString2(-1716764765), BeepPlayer.ToText(_dRow[StringTable.GetString2(-1716764765)]));
                 _insert.AddValue(StringTable.GetString2(-1716606088), BeepPlayer.ToText(_dRow[StringTable.GetString2(-1716606088)]));
                 _insert.AddValue(keyCost, _cost);
-                _insert.AddValue(StringTable.GetString2(-1716553971), BeepPlayer.ToFlag(_dRow[StringTable.GetString2(-1716553971)]));
+                _insert.AddValue(StringTable.GetString2(-1716553971), BeepPlayer.ToBool(_dRow[StringTable.GetString2(-1716553971)]));
                 _insert.AddValue(StringTable.GetString2(-1716605652), BeepPlayer.ToText(_dRow[StringTable.GetString2(-1716605652)]));
                 string _discCode = BeepPlayer.ToText(_dRow[StringTable.GetString2(-1716554711)]);
                 _insert.AddValue(StringTable.GetString2(-1716606390), string.IsNullOrEmpty(_discCode) ? null : _discCode);
@@ -677,7 +677,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
                 RefreshOpenForms();
                 if (!isNewRecord)
                 {
-                    BeepPlayer.ShowStatus(DataValidationHelpers.StringText20);
+                    BeepPlayer.SetStatusText(DataValidationHelpers.StringText20);
                 }
                 _ret = 0;
             }
@@ -730,7 +730,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
                     documentNumberEdit.Focus();
                     return _ret;
                 }
-                if (BeepPlayer.HasPendingRows(_dataTableSource))
+                if (BeepPlayer.HasRows(_dataTableSource))
                 {
                     _mess = string.Format(StringTable.GetString2(-1717059717), _docNo);
                     MessageBox.Show(_mess, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -745,7 +745,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
             _postDate = new DateTime(_date.Year, _date.Month, _date.Day, _date.Hour, _date.Minute, _date.Second);
             // Edit checks both calc rows and detail rows against the new posting date. Either
             // check can stop the save.
-            if (BeepPlayer.HasPendingRows(_dataTableSource))
+            if (BeepPlayer.HasRows(_dataTableSource))
             {
                 _mess = documentService.CheckCalcDates(calcRows, _postDate);
                 if (_mess != string.Empty)
@@ -981,7 +981,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
                         _update.BeginStatement(QueryBuilder2.QueryMode.Update, statusSuffix);
                         _update.AddValue(keyLineId, _lineId);
                         _update.AddValue(keyDocNo, _docNo);
-                        _update.AddValue(StringTable.GetString2(-1716760493), BeepPlayer.ToInteger(_dRow[StringTable.GetString2(-1716760493)]));
+                        _update.AddValue(StringTable.GetString2(-1716760493), BeepPlayer.ToInt(_dRow[StringTable.GetString2(-1716760493)]));
                         _update.AddValue(keyItem, _newItem);
                         _update.AddValue(keyQty, _newQty);
                         _update.AddValue(StringTable.GetString2(-1717063421), BeepPlayer.ToDecimal2(_dRow[StringTable.GetString2(-1717063421)]));
@@ -999,7 +999,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
                         _update.AddValue(StringTable.GetString2(-1716764765), BeepPlayer.ToText(_dRow[StringTable.GetString2(-1716764765)]));
                         _update.AddValue(StringTable.GetString2(-1716606088), BeepPlayer.ToText(_dRow[StringTable.GetString2(-1716606088)]));
                         _update.AddValue(keyCost, _newCost);
-                        _update.AddValue(StringTable.GetString2(-1716553971), BeepPlayer.ToFlag(_dRow[StringTable.GetString2(-1716553971)]));
+                        _update.AddValue(StringTable.GetString2(-1716553971), BeepPlayer.ToBool(_dRow[StringTable.GetString2(-1716553971)]));
                         _update.AddValue(StringTable.GetString2(-1716605652), BeepPlayer.ToText(_dRow[StringTable.GetString2(-1716605652)]));
                         string _discCode = BeepPlayer.ToText(_dRow[StringTable.GetString2(-1716554711)]);
                         _update.AddValue(StringTable.GetString2(-1716606390), string.IsNullOrEmpty(_discCode) ? null : _discCode);
@@ -1067,7 +1067,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
 
                         _update.BeginStatement(QueryBuilder2.QueryMode.Insert, statusSuffix);
                         _update.AddValue(keyLineId, _newLineId);
-                        _update.AddValue(StringTable.GetString2(-1716760493), BeepPlayer.ToInteger(_dRow[StringTable.GetString2(-1716760493)]));
+                        _update.AddValue(StringTable.GetString2(-1716760493), BeepPlayer.ToInt(_dRow[StringTable.GetString2(-1716760493)]));
                         _update.AddValue(keyDocNo, _docNo);
                         _update.AddValue(keyItem, _item);
                         _update.AddValue(keyQty, _qty);
@@ -1085,7 +1085,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
                         _update.AddValue(StringTable.GetString2(-1717079434), BeepPlayer.ToText(_dRow[StringTable.GetString2(-1717079434)]));
                         _update.AddValue(StringTable.GetString2(-1716764765), BeepPlayer.ToText(_dRow[StringTable.GetString2(-1716764765)]));
                         _update.AddValue(keyCost, _cost);
-                        _update.AddValue(StringTable.GetString2(-1716553971), BeepPlayer.ToFlag(_dRow[StringTable.GetString2(-1716553971)]));
+                        _update.AddValue(StringTable.GetString2(-1716553971), BeepPlayer.ToBool(_dRow[StringTable.GetString2(-1716553971)]));
                         _update.AddValue(StringTable.GetString2(-1716605652), BeepPlayer.ToText(_dRow[StringTable.GetString2(-1716605652)]));
                         string _discCode = BeepPlayer.ToText(_dRow[StringTable.GetString2(-1716554711)]);
                         _update.AddValue(StringTable.GetString2(-1716606390), string.IsNullOrEmpty(_discCode) ? null : _discCode);
@@ -1162,7 +1162,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
 
                         _update.BeginStatement(QueryBuilder2.QueryMode.Update, statusSuffix);
                         _update.AddValue(keyLineId, _lineId);
-                        _update.AddValue(StringTable.GetString2(-1716760493), BeepPlayer.ToInteger(_dRow[StringTable.GetString2(-1716760493)]));
+                        _update.AddValue(StringTable.GetString2(-1716760493), BeepPlayer.ToInt(_dRow[StringTable.GetString2(-1716760493)]));
                         _update.AddCondition(keyLineId, opEqual, _lineId, string.Empty);
                         _update.AddToBatch();
 
@@ -1371,7 +1371,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
                 }
                 if (!isNewRecord)
                 {
-                    BeepPlayer.ShowStatus(DataValidationHelpers.StringText20);
+                    BeepPlayer.SetStatusText(DataValidationHelpers.StringText20);
                 }
                 _ret = 0;
             }

@@ -393,33 +393,33 @@ public sealed partial class EntryForm5 : XtraForm
             this.grandTotalLabel.Visible = false;
         }
         this.UpdateLogoImage();
-        BeepPlayer.aiox(this.buttonPanel);
-        BeepPlayer.aiox(this.deleteLineButton);
-        BeepPlayer.aiox(this.closeButton);
-        BeepPlayer.aiox(this.primaryButton);
-        BeepPlayer.aiox(this.editLineButton);
-        BeepPlayer.aiox(this.cancelButton);
-        BeepPlayer.aiox(this.copyButton);
-        BeepPlayer.aioy(this.gridView);
-        BeepPlayer.aipd(this.dateColumn);
-        BeepPlayer.aipd(this.codeColumn);
-        BeepPlayer.aipd(this.descriptionColumn);
-        BeepPlayer.aipd(this.stockColumn);
-        BeepPlayer.aipd(this.quantityColumn);
-        BeepPlayer.aipd(this.priceColumn);
-        BeepPlayer.aipd(this.batchColumn);
-        BeepPlayer.aipd(this.expiryColumn);
-        BeepPlayer.aipd(this.modifiedColumn);
-        BeepPlayer.aipd(this.amountColumn);
-        BeepPlayer.aipd(this.taxColumn);
-        BeepPlayer.aipd(this.orderColumn);
-        BeepPlayer.aipd(this.rateColumn);
-        BeepPlayer.aipd(this.vatColumn);
-        BeepPlayer.aipd(this.totalColumn);
-        BeepPlayer.aipd(this.percentColumn);
-        BeepPlayer.aipd(this.noteColumn);
-        BeepPlayer.aipd(this.dueDateColumn);
-        BeepPlayer.aipd(this.ownerColumn);
+        BeepPlayer.ApplyStyle(this.buttonPanel);
+        BeepPlayer.ApplyStyle(this.deleteLineButton);
+        BeepPlayer.ApplyStyle(this.closeButton);
+        BeepPlayer.ApplyStyle(this.primaryButton);
+        BeepPlayer.ApplyStyle(this.editLineButton);
+        BeepPlayer.ApplyStyle(this.cancelButton);
+        BeepPlayer.ApplyStyle(this.copyButton);
+        BeepPlayer.ApplyStyle(this.gridView);
+        BeepPlayer.ApplyStyle(this.dateColumn);
+        BeepPlayer.ApplyStyle(this.codeColumn);
+        BeepPlayer.ApplyStyle(this.descriptionColumn);
+        BeepPlayer.ApplyStyle(this.stockColumn);
+        BeepPlayer.ApplyStyle(this.quantityColumn);
+        BeepPlayer.ApplyStyle(this.priceColumn);
+        BeepPlayer.ApplyStyle(this.batchColumn);
+        BeepPlayer.ApplyStyle(this.expiryColumn);
+        BeepPlayer.ApplyStyle(this.modifiedColumn);
+        BeepPlayer.ApplyStyle(this.amountColumn);
+        BeepPlayer.ApplyStyle(this.taxColumn);
+        BeepPlayer.ApplyStyle(this.orderColumn);
+        BeepPlayer.ApplyStyle(this.rateColumn);
+        BeepPlayer.ApplyStyle(this.vatColumn);
+        BeepPlayer.ApplyStyle(this.totalColumn);
+        BeepPlayer.ApplyStyle(this.percentColumn);
+        BeepPlayer.ApplyStyle(this.noteColumn);
+        BeepPlayer.ApplyStyle(this.dueDateColumn);
+        BeepPlayer.ApplyStyle(this.ownerColumn);
     }
 
     /// <summary>
@@ -563,7 +563,7 @@ public sealed partial class EntryForm5 : XtraForm
                 // The caption call takes a numeric mode: 1 for New and View, with no document
                 // number, and 2 for Edit and Copy, with documentNumber.
                 this.primaryButton.Image = Resources.refresh_16;
-                BeepPlayer.aiox(this, 1, StringTable.GetString2(-1717544134), StringTable.GetString2(-1716527699), string.Empty);
+                BeepPlayer.SetFormCaption(this, 1, StringTable.GetString2(-1717544134), StringTable.GetString2(-1716527699), string.Empty);
                 this.primaryButton.Text = StringTable.GetString2(-1716773378);
                 this.ApplyReadOnlyState(false);
                 break;
@@ -578,7 +578,7 @@ public sealed partial class EntryForm5 : XtraForm
                 this.copyButton.Enabled = true;
                 this.historyButton.Enabled = true;
                 this.primaryButton.Image = Resources.delete;
-                BeepPlayer.aiox(this, 2, StringTable.GetString2(-1717544174), StringTable.GetString2(-1716527699), this.documentNumber);
+                BeepPlayer.SetFormCaption(this, 2, StringTable.GetString2(-1717544174), StringTable.GetString2(-1716527699), this.documentNumber);
                 this.primaryButton.Text = StringTable.GetString2(-1716765309);
                 break;
 
@@ -591,7 +591,7 @@ public sealed partial class EntryForm5 : XtraForm
                 this.copyButton.Enabled = true;
                 this.historyButton.Enabled = true;
                 this.primaryButton.Image = Resources.delete;
-                BeepPlayer.aiox(this, 2, StringTable.GetString2(-1717544174), StringTable.GetString2(-1716527699), this.documentNumber);
+                BeepPlayer.SetFormCaption(this, 2, StringTable.GetString2(-1717544174), StringTable.GetString2(-1716527699), this.documentNumber);
                 this.primaryButton.Text = StringTable.GetString2(-1716765309);
                 break;
 
@@ -610,11 +610,11 @@ public sealed partial class EntryForm5 : XtraForm
                 this.copyButton.Enabled = false;
                 this.historyButton.Enabled = false;
                 this.primaryButton.Image = Resources.refresh_16;
-                BeepPlayer.aiox(this, 1, StringTable.GetString2(-1717544134), StringTable.GetString2(-1716527699), string.Empty);
+                BeepPlayer.SetFormCaption(this, 1, StringTable.GetString2(-1717544134), StringTable.GetString2(-1716527699), string.Empty);
                 this.ResetForm();
                 this.primaryButton.Text = StringTable.GetString2(-1716773378);
                 this.ApplyReadOnlyState(true);
-                BeepPlayer.aioz(DataValidationHelpers.StringText19);
+                BeepPlayer.SetStatusText(DataValidationHelpers.StringText19);
                 break;
         }
     }

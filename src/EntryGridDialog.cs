@@ -98,10 +98,10 @@ public sealed class EntryGridDialog : XtraForm
         this.ClearEntryFields();
         this.entryTable.Clear();
         this.gridControl.DataSource = this.entryTable;
-        BeepPlayer.ApplyQuantityFormat(this.quantityEdit, true);
-		BeepPlayer.ApplyFormat(this.priceEdit, true);
-        BeepPlayer.FormatAmountColumn(this.priceColumn);
-        BeepPlayer.FormatQuantityColumn(this.quantityColumn);
+        BeepPlayer.FormatQuantity(this.quantityEdit, true);
+		BeepPlayer.FormatAmount(this.priceEdit, true);
+        BeepPlayer.FormatAmount(this.priceColumn);
+        BeepPlayer.FormatQuantity(this.quantityColumn);
     }
 
     /// <summary>
@@ -144,7 +144,7 @@ public sealed class EntryGridDialog : XtraForm
     {
         this.InitializeData();
         this.ResetForm();
-        BeepPlayer.ApplyFormat(this.bottomPanel);
+        BeepPlayer.ApplyStyle(this.bottomPanel);
     }
 
     private void closeButton_Click(object sender, EventArgs e)

@@ -265,7 +265,7 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
             if (access.Execute() == 0)
             {
                 EmptyMarker.WriteAudit(EmptyMarker.AuditLevel.Normal, string.Empty, StringTable.GetString2(-1716991001), Bootstrapper.LookupKeyA,
-                    Settings2.Remarks, BeepPlayer.GetComputerName(), Settings2.ActiveScope,
+                    Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope,
                     DateTime.Now, AppInfo.Version, Application.ProductVersion, ReportTag);
             }
         }

@@ -630,7 +630,7 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
         }
 
         EmptyMarker.WriteAudit(EmptyMarker.ReportKind.ItemImport, string.Empty, StringTable.GetString2(-1716993536),
-            EmptyMarker.AuditSeverity.Information, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetStationName(),
+            EmptyMarker.AuditSeverity.Information, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(),
             Settings2.ActiveScope, DateTime.Now, AppInfo.ModuleName, Application.ProductVersion, ReportTag);
 
         isBusy = false;

@@ -143,8 +143,8 @@ public sealed class ExportForm : XtraForm
 		// here.
 		foreach (DataRow row in items.Rows)
 		{
-			itemCode = BeepPlayer.ToString2(row[StringTable.GetString2(-1716729135)]);
-			unit = BeepPlayer.ToString2(row[StringTable.GetString2(-1716729196)]);
+			itemCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]);
+			unit = BeepPlayer.ToText(row[StringTable.GetString2(-1716729196)]);
 			price = priceCalculator.CalculatePrice(itemCode, string.Empty, unit, 1m, Settings2.PriceGroup, 1m);
 			row[StringTable.GetString2(-1716729315)] = price;
 		}
@@ -165,9 +165,9 @@ public sealed class ExportForm : XtraForm
 		// At this point the report type still holds its designer value, so the template list is
 		// loaded from the label folder first.
 		UpdateReportTypeControls();
-		BeepPlayer.FormatQuantityColumn(colQuantity);
-		BeepPlayer.FormatPriceColumn(colPrice);
-		BeepPlayer.FormatQuantityEditor(repositoryQuantity);
+		BeepPlayer.FormatQuantity(colQuantity);
+		BeepPlayer.FormatPrice(colPrice);
+		BeepPlayer.FormatQuantity(repositoryQuantity);
 		radioReportType.EditValue = StringTable.GetString2(-1716777903);
 		radioPriceMode.EditValue = StringTable.GetString2(-1716726319);
 		radioPriceMode.Visible = false;
@@ -269,24 +269,24 @@ public sealed class ExportForm : XtraForm
 			// The printed code is the item code when the first print-code option is selected and
 			// the barcode otherwise.
 			printCode = ((!comboPrintCode.EditValue.ToString().Equals(StringTable.GetString2(-1716729436)))
-				? BeepPlayer.ToString2(row[StringTable.GetString2(-1716729163)])
-				: BeepPlayer.ToString2(row[StringTable.GetString2(-1716729135)]));
-			itemCode = BeepPlayer.ToString2(row[StringTable.GetString2(-1716729135)]);
-			barcode = BeepPlayer.ToString2(row[StringTable.GetString2(-1716729163)]);
-			itemName = BeepPlayer.ToString2(row[StringTable.GetString2(-1716729181)]);
-			unit = BeepPlayer.ToString2(row[StringTable.GetString2(-1716729196)]);
-			group = BeepPlayer.ToString2(row[StringTable.GetString2(-1716764765)]);
-			type = BeepPlayer.ToString2(row[StringTable.GetString2(-1716729209)]);
-			brand = BeepPlayer.ToString2(row[StringTable.GetString2(-1716729205)]);
-			category = BeepPlayer.ToString2(row[StringTable.GetString2(-1716707013)]);
-			info = BeepPlayer.ToString2(row[StringTable.GetString2(-1716707029)]);
-			remark = BeepPlayer.ToString2(row[StringTable.GetString2(-1716778506)]);
+				? BeepPlayer.ToText(row[StringTable.GetString2(-1716729163)])
+				: BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]));
+			itemCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]);
+			barcode = BeepPlayer.ToText(row[StringTable.GetString2(-1716729163)]);
+			itemName = BeepPlayer.ToText(row[StringTable.GetString2(-1716729181)]);
+			unit = BeepPlayer.ToText(row[StringTable.GetString2(-1716729196)]);
+			group = BeepPlayer.ToText(row[StringTable.GetString2(-1716764765)]);
+			type = BeepPlayer.ToText(row[StringTable.GetString2(-1716729209)]);
+			brand = BeepPlayer.ToText(row[StringTable.GetString2(-1716729205)]);
+			category = BeepPlayer.ToText(row[StringTable.GetString2(-1716707013)]);
+			info = BeepPlayer.ToText(row[StringTable.GetString2(-1716707029)]);
+			remark = BeepPlayer.ToText(row[StringTable.GetString2(-1716778506)]);
 			price = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729315)]);
 			// The base price is rounded to the configured number of decimal places before it is
 			// turned into text; for example 12.3456 with 2 places becomes 12.35, which is then
 			// passed through ExpandCharacters.
 			basePrice = Math.Round(BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716726311)]), Settings2.DecimalPlaces);
-			quantity = BeepPlayer.ToInt2(row[StringTable.GetString2(-1716778572)]);
+			quantity = BeepPlayer.ToInt(row[StringTable.GetString2(-1716778572)]);
 			if (exportToDatabase)
 			{
 				// The export path passes an empty string where the preview path passes the info
@@ -391,9 +391,9 @@ public sealed class ExportForm : XtraForm
 
 		foreach (DataRow sourceRow in sourceTable.Rows)
 		{
-			itemCode = BeepPlayer.ToString2(sourceRow[StringTable.GetString2(-1716729135)]);
-			barcode = BeepPlayer.ToString2(sourceRow[StringTable.GetString2(-1716729163)]);
-			unit = BeepPlayer.ToString2(sourceRow[StringTable.GetString2(-1716729196)]);
+			itemCode = BeepPlayer.ToText(sourceRow[StringTable.GetString2(-1716729135)]);
+			barcode = BeepPlayer.ToText(sourceRow[StringTable.GetString2(-1716729163)]);
+			unit = BeepPlayer.ToText(sourceRow[StringTable.GetString2(-1716729196)]);
 			if (priceMode == StringTable.GetString2(-1716726319))
 			{
 				// Each mode uses its own statement head around the shared column list; when the
@@ -426,15 +426,15 @@ public sealed class ExportForm : XtraForm
 			{
 				foreach (DataRow priceRow in priceTable.Rows)
 				{
-					barcode = BeepPlayer.ToString2(priceRow[StringTable.GetString2(-1716729163)]);
-					itemCode = BeepPlayer.ToString2(priceRow[StringTable.GetString2(-1716729135)]);
-					itemName = BeepPlayer.ToString2(priceRow[StringTable.GetString2(-1716729181)]);
-					group = BeepPlayer.ToString2(priceRow[StringTable.GetString2(-1716764765)]);
-					type = BeepPlayer.ToString2(priceRow[StringTable.GetString2(-1716729209)]);
-					brand = BeepPlayer.ToString2(priceRow[StringTable.GetString2(-1716729205)]);
+					barcode = BeepPlayer.ToText(priceRow[StringTable.GetString2(-1716729163)]);
+					itemCode = BeepPlayer.ToText(priceRow[StringTable.GetString2(-1716729135)]);
+					itemName = BeepPlayer.ToText(priceRow[StringTable.GetString2(-1716729181)]);
+					group = BeepPlayer.ToText(priceRow[StringTable.GetString2(-1716764765)]);
+					type = BeepPlayer.ToText(priceRow[StringTable.GetString2(-1716729209)]);
+					brand = BeepPlayer.ToText(priceRow[StringTable.GetString2(-1716729205)]);
 					basePrice = BeepPlayer.ToDecimal2(priceRow[StringTable.GetString2(-1716726311)]);
-					remark = BeepPlayer.ToString2(priceRow[StringTable.GetString2(-1716778506)]);
-					unit = BeepPlayer.ToString2(priceRow[StringTable.GetString2(-1716729196)]);
+					remark = BeepPlayer.ToText(priceRow[StringTable.GetString2(-1716778506)]);
+					unit = BeepPlayer.ToText(priceRow[StringTable.GetString2(-1716729196)]);
 					DataRow newRow = detailTable.NewRow();
 					newRow[StringTable.GetString2(-1716729418)] = barcode;
 					newRow[StringTable.GetString2(-1716729436)] = itemCode;
@@ -465,7 +465,7 @@ public sealed class ExportForm : XtraForm
 				// of the source item in indexed columns.
 				foreach (DataRow priceRow in priceTable.Rows)
 				{
-					string sourceItemCode = BeepPlayer.ToString2(sourceRow[StringTable.GetString2(-1716729135)]);
+					string sourceItemCode = BeepPlayer.ToText(sourceRow[StringTable.GetString2(-1716729135)]);
 					query = StringTable.GetString2(-1716703566);
 					// This query is queued on the access object created after the price query, and
 					// the access object is reset after each price row.
@@ -474,13 +474,13 @@ public sealed class ExportForm : XtraForm
 					DataTable unitTable = null;
 					postgres.Fill(tableName, ref unitTable, true);
 					postgres = new PostgresAccess(SharedState.ConnectionString);
-					itemCode = BeepPlayer.ToString2(priceRow[StringTable.GetString2(-1716729135)]);
-					itemName = BeepPlayer.ToString2(priceRow[StringTable.GetString2(-1716729181)]);
-					group = BeepPlayer.ToString2(priceRow[StringTable.GetString2(-1716764765)]);
-					type = BeepPlayer.ToString2(priceRow[StringTable.GetString2(-1716729209)]);
-					brand = BeepPlayer.ToString2(priceRow[StringTable.GetString2(-1716729205)]);
+					itemCode = BeepPlayer.ToText(priceRow[StringTable.GetString2(-1716729135)]);
+					itemName = BeepPlayer.ToText(priceRow[StringTable.GetString2(-1716729181)]);
+					group = BeepPlayer.ToText(priceRow[StringTable.GetString2(-1716764765)]);
+					type = BeepPlayer.ToText(priceRow[StringTable.GetString2(-1716729209)]);
+					brand = BeepPlayer.ToText(priceRow[StringTable.GetString2(-1716729205)]);
 					basePrice = BeepPlayer.ToDecimal2(priceRow[StringTable.GetString2(-1716726311)]);
-					remark = BeepPlayer.ToString2(priceRow[StringTable.GetString2(-1716778506)]);
+					remark = BeepPlayer.ToText(priceRow[StringTable.GetString2(-1716778506)]);
 					DataRow newRow = detailTable.NewRow();
 					newRow[StringTable.GetString2(-1716729418)] = StringTable.GetString2(-1716704822);
 					newRow[StringTable.GetString2(-1716729436)] = itemCode;
@@ -506,8 +506,8 @@ public sealed class ExportForm : XtraForm
 					int unitIndex = 1;
 					foreach (DataRow unitRow in unitTable.Rows)
 					{
-						newRow[StringTable.GetString2(-1716704849) + unitIndex.ToString()] = BeepPlayer.ToString2(unitRow[StringTable.GetString2(-1716729163)]);
-						newRow[StringTable.GetString2(-1716729448) + unitIndex.ToString()] = BeepPlayer.ToString2(unitRow[StringTable.GetString2(-1716729196)]);
+						newRow[StringTable.GetString2(-1716704849) + unitIndex.ToString()] = BeepPlayer.ToText(unitRow[StringTable.GetString2(-1716729163)]);
+						newRow[StringTable.GetString2(-1716729448) + unitIndex.ToString()] = BeepPlayer.ToText(unitRow[StringTable.GetString2(-1716729196)]);
 						newRow[StringTable.GetString2(-1716729579) + unitIndex.ToString()] = BeepPlayer.ToDecimal2(unitRow[StringTable.GetString2(-1716704870)]);
 						// Only the first four units are kept because the staging table has indexed
 						// columns for four units only; further units are dropped.
@@ -524,15 +524,15 @@ public sealed class ExportForm : XtraForm
 			{
 				foreach (DataRow priceRow in priceTable.Rows)
 				{
-					barcode = BeepPlayer.ToString2(priceRow[StringTable.GetString2(-1716729163)]);
-					itemCode = BeepPlayer.ToString2(priceRow[StringTable.GetString2(-1716729135)]);
-					itemName = BeepPlayer.ToString2(priceRow[StringTable.GetString2(-1716729181)]);
-					group = BeepPlayer.ToString2(priceRow[StringTable.GetString2(-1716764765)]);
-					type = BeepPlayer.ToString2(priceRow[StringTable.GetString2(-1716729209)]);
-					brand = BeepPlayer.ToString2(priceRow[StringTable.GetString2(-1716729205)]);
-					unit = BeepPlayer.ToString2(priceRow[StringTable.GetString2(-1716729196)]);
+					barcode = BeepPlayer.ToText(priceRow[StringTable.GetString2(-1716729163)]);
+					itemCode = BeepPlayer.ToText(priceRow[StringTable.GetString2(-1716729135)]);
+					itemName = BeepPlayer.ToText(priceRow[StringTable.GetString2(-1716729181)]);
+					group = BeepPlayer.ToText(priceRow[StringTable.GetString2(-1716764765)]);
+					type = BeepPlayer.ToText(priceRow[StringTable.GetString2(-1716729209)]);
+					brand = BeepPlayer.ToText(priceRow[StringTable.GetString2(-1716729205)]);
+					unit = BeepPlayer.ToText(priceRow[StringTable.GetString2(-1716729196)]);
 					basePrice = BeepPlayer.ToDecimal2(priceRow[StringTable.GetString2(-1716726311)]);
-					remark = BeepPlayer.ToString2(priceRow[StringTable.GetString2(-1716778506)]);
+					remark = BeepPlayer.ToText(priceRow[StringTable.GetString2(-1716778506)]);
 					DataRow newRow = detailTable.NewRow();
 					newRow[StringTable.GetString2(-1716729418)] = barcode;
 					newRow[StringTable.GetString2(-1716729436)] = itemCode;
@@ -561,15 +561,15 @@ public sealed class ExportForm : XtraForm
 				// modes leave them as DBNull, which the read loop converts through ToDecimal2.
 				foreach (DataRow priceRow in priceTable.Rows)
 				{
-					barcode = BeepPlayer.ToString2(priceRow[StringTable.GetString2(-1716729163)]);
-					itemCode = BeepPlayer.ToString2(priceRow[StringTable.GetString2(-1716729135)]);
-					itemName = BeepPlayer.ToString2(priceRow[StringTable.GetString2(-1716729181)]);
-					group = BeepPlayer.ToString2(priceRow[StringTable.GetString2(-1716764765)]);
-					type = BeepPlayer.ToString2(priceRow[StringTable.GetString2(-1716729209)]);
-					brand = BeepPlayer.ToString2(priceRow[StringTable.GetString2(-1716729205)]);
-					unit = BeepPlayer.ToString2(priceRow[StringTable.GetString2(-1716729196)]);
+					barcode = BeepPlayer.ToText(priceRow[StringTable.GetString2(-1716729163)]);
+					itemCode = BeepPlayer.ToText(priceRow[StringTable.GetString2(-1716729135)]);
+					itemName = BeepPlayer.ToText(priceRow[StringTable.GetString2(-1716729181)]);
+					group = BeepPlayer.ToText(priceRow[StringTable.GetString2(-1716764765)]);
+					type = BeepPlayer.ToText(priceRow[StringTable.GetString2(-1716729209)]);
+					brand = BeepPlayer.ToText(priceRow[StringTable.GetString2(-1716729205)]);
+					unit = BeepPlayer.ToText(priceRow[StringTable.GetString2(-1716729196)]);
 					basePrice = BeepPlayer.ToDecimal2(priceRow[StringTable.GetString2(-1716726311)]);
-					remark = BeepPlayer.ToString2(priceRow[StringTable.GetString2(-1716778506)]);
+					remark = BeepPlayer.ToText(priceRow[StringTable.GetString2(-1716778506)]);
 					DataRow newRow = detailTable.NewRow();
 					newRow[StringTable.GetString2(-1716729418)] = barcode;
 					newRow[StringTable.GetString2(-1716729436)] = itemCode;
@@ -607,29 +607,29 @@ public sealed class ExportForm : XtraForm
 
 		foreach (DataRow detailRow in detailTable.Rows)
 		{
-			copies = BeepPlayer.ToInt2(detailRow[StringTable.GetString2(-1716760397)]);
-			barcode = BeepPlayer.ToString2(detailRow[StringTable.GetString2(-1716729418)]);
-			itemCode = BeepPlayer.ToString2(detailRow[StringTable.GetString2(-1716729436)]);
-			itemName = BeepPlayer.ToString2(detailRow[StringTable.GetString2(-1716748054)]);
-			unit = BeepPlayer.ToString2(detailRow[StringTable.GetString2(-1716729448)]);
-			remark = BeepPlayer.ToString2(detailRow[StringTable.GetString2(-1716756119)]);
-			type = BeepPlayer.ToString2(detailRow[StringTable.GetString2(-1716729461)]);
-			group = BeepPlayer.ToString2(detailRow[StringTable.GetString2(-1716757834)]);
-			brand = BeepPlayer.ToString2(detailRow[StringTable.GetString2(-1716729473)]);
+			copies = BeepPlayer.ToInt(detailRow[StringTable.GetString2(-1716760397)]);
+			barcode = BeepPlayer.ToText(detailRow[StringTable.GetString2(-1716729418)]);
+			itemCode = BeepPlayer.ToText(detailRow[StringTable.GetString2(-1716729436)]);
+			itemName = BeepPlayer.ToText(detailRow[StringTable.GetString2(-1716748054)]);
+			unit = BeepPlayer.ToText(detailRow[StringTable.GetString2(-1716729448)]);
+			remark = BeepPlayer.ToText(detailRow[StringTable.GetString2(-1716756119)]);
+			type = BeepPlayer.ToText(detailRow[StringTable.GetString2(-1716729461)]);
+			group = BeepPlayer.ToText(detailRow[StringTable.GetString2(-1716757834)]);
+			brand = BeepPlayer.ToText(detailRow[StringTable.GetString2(-1716729473)]);
 			// Rounded the same way as in the label report before it is converted to text.
 			basePrice = Math.Round(BeepPlayer.ToDecimal2(detailRow[StringTable.GetString2(-1716729535)]), Settings2.DecimalPlaces);
 			price1 = BeepPlayer.ToDecimal2(detailRow[StringTable.GetString2(-1716729819)]);
 			price2 = BeepPlayer.ToDecimal2(detailRow[StringTable.GetString2(-1716729816)]);
 			price3 = BeepPlayer.ToDecimal2(detailRow[StringTable.GetString2(-1716729829)]);
 			price4 = BeepPlayer.ToDecimal2(detailRow[StringTable.GetString2(-1716729842)]);
-			extraText1 = BeepPlayer.ToString2(detailRow[StringTable.GetString2(-1716729609)]);
-			extraText2 = BeepPlayer.ToString2(detailRow[StringTable.GetString2(-1716729607)]);
-			extraText3 = BeepPlayer.ToString2(detailRow[StringTable.GetString2(-1716729621)]);
-			extraText4 = BeepPlayer.ToString2(detailRow[StringTable.GetString2(-1716729635)]);
-			extraText5 = BeepPlayer.ToString2(detailRow[StringTable.GetString2(-1716729649)]);
-			extraText6 = BeepPlayer.ToString2(detailRow[StringTable.GetString2(-1716729671)]);
-			extraText7 = BeepPlayer.ToString2(detailRow[StringTable.GetString2(-1716729709)]);
-			extraText8 = BeepPlayer.ToString2(detailRow[StringTable.GetString2(-1716729715)]);
+			extraText1 = BeepPlayer.ToText(detailRow[StringTable.GetString2(-1716729609)]);
+			extraText2 = BeepPlayer.ToText(detailRow[StringTable.GetString2(-1716729607)]);
+			extraText3 = BeepPlayer.ToText(detailRow[StringTable.GetString2(-1716729621)]);
+			extraText4 = BeepPlayer.ToText(detailRow[StringTable.GetString2(-1716729635)]);
+			extraText5 = BeepPlayer.ToText(detailRow[StringTable.GetString2(-1716729649)]);
+			extraText6 = BeepPlayer.ToText(detailRow[StringTable.GetString2(-1716729671)]);
+			extraText7 = BeepPlayer.ToText(detailRow[StringTable.GetString2(-1716729709)]);
+			extraText8 = BeepPlayer.ToText(detailRow[StringTable.GetString2(-1716729715)]);
 			price5 = BeepPlayer.ToDecimal2(detailRow[StringTable.GetString2(-1716728847)]);
 			price6 = BeepPlayer.ToDecimal2(detailRow[StringTable.GetString2(-1716728861)]);
 			price7 = BeepPlayer.ToDecimal2(detailRow[StringTable.GetString2(-1716728875)]);

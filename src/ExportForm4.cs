@@ -59,12 +59,12 @@ public sealed partial class ExportForm4 : DevExpress.XtraEditors.XtraForm
     {
         if (vendorName == StringTable.GetString2(-1716535514))
         {
-            BeepPlayer.aiox(cboType, StringTable.GetString2(-1716998345), StringTable.GetString2(-1716998345), true);
+            BeepPlayer.AddComboItem(cboType, StringTable.GetString2(-1716998345), StringTable.GetString2(-1716998345), true);
         }
         else
         {
-            BeepPlayer.aiox(cboType, StringTable.GetString2(-1716998345), StringTable.GetString2(-1716998345), true);
-            BeepPlayer.aiox(cboType, StringTable.GetString2(-1716998341), StringTable.GetString2(-1716998341), false);
+            BeepPlayer.AddComboItem(cboType, StringTable.GetString2(-1716998345), StringTable.GetString2(-1716998345), true);
+            BeepPlayer.AddComboItem(cboType, StringTable.GetString2(-1716998341), StringTable.GetString2(-1716998341), false);
         }
         String str = "";
         if(vendorName == StringTable.GetString2(-1716758612))
@@ -287,78 +287,78 @@ public sealed partial class ExportForm4 : DevExpress.XtraEditors.XtraForm
             column = 0;
             if(vendorName == StringTable.GetString2(-1716758612))
             {
-                row.CreateCell(column++).SetCellValue(BeepPlayer.aoys(dataRow[StringTable.GetString2(-1716708578)]));
-                row.CreateCell(column++).SetCellValue(BeepPlayer.aoys(dataRow[StringTable.GetString2(-1716733415)]));
-                row.CreateCell(column++).SetCellValue(BeepPlayer.aoys(dataRow[StringTable.GetString2(-1716607881)]));
-                row.CreateCell(column++).SetCellValue(BeepPlayer.aoys(dataRow[StringTable.GetString2(-1716607878)]));
-                row.CreateCell(column++).SetCellValue(BeepPlayer.aoys(dataRow[StringTable.GetString2(-1716548432)]));
-                row.CreateCell(column++).SetCellValue(BeepPlayer.aoys(dataRow[StringTable.GetString2(-1716540644)]));
-                row.CreateCell(column++).SetCellValue(BeepPlayer.aoys(dataRow[StringTable.GetString2(-1716548447)]));
-                row.CreateCell(column++).SetCellValue(BeepPlayer.aoys(dataRow[StringTable.GetString2(-1716607824)]));
-                row.CreateCell(column++).SetCellValue(BeepPlayer.aoys(dataRow[StringTable.GetString2(-1716542038)]));
-                row.CreateCell(column++).SetCellValue(BeepPlayer.aoys(dataRow[StringTable.GetString2(-1716548581)]));
-                row.CreateCell(column++).SetCellValue(BeepPlayer.aoys(dataRow[StringTable.GetString2(-1716548536)]));
-                row.CreateCell(column++).SetCellValue(BeepPlayer.aoys(dataRow[StringTable.GetString2(-1716548566)]));
-                row.CreateCell(column++).SetCellValue(BeepPlayer.aoys(dataRow[StringTable.GetString2(-1716607868)]));
-                row.CreateCell(column++).SetCellValue(BeepPlayer.aoys(dataRow[StringTable.GetString2(-1716543353)]));
-                row.CreateCell(column++).SetCellValue(BeepPlayer.aoys(dataRow[StringTable.GetString2(-1716778506)]));
+                row.CreateCell(column++).SetCellValue(BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716708578)]));
+                row.CreateCell(column++).SetCellValue(BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716733415)]));
+                row.CreateCell(column++).SetCellValue(BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716607881)]));
+                row.CreateCell(column++).SetCellValue(BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716607878)]));
+                row.CreateCell(column++).SetCellValue(BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716548432)]));
+                row.CreateCell(column++).SetCellValue(BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716540644)]));
+                row.CreateCell(column++).SetCellValue(BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716548447)]));
+                row.CreateCell(column++).SetCellValue(BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716607824)]));
+                row.CreateCell(column++).SetCellValue(BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716542038)]));
+                row.CreateCell(column++).SetCellValue(BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716548581)]));
+                row.CreateCell(column++).SetCellValue(BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716548536)]));
+                row.CreateCell(column++).SetCellValue(BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716548566)]));
+                row.CreateCell(column++).SetCellValue(BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716607868)]));
+                row.CreateCell(column++).SetCellValue(BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716543353)]));
+                row.CreateCell(column++).SetCellValue(BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716778506)]));
                 // Extra columns are written only for the first list option, matching the extra
                 // query parts chosen for index 0 above.
                 if(cboType.SelectedIndex == 0)
                 {
-                    row.CreateCell(column++).SetCellValue(BeepPlayer.aoyt(dataRow[StringTable.GetString2(-1717005497)]));
+                    row.CreateCell(column++).SetCellValue(BeepPlayer.ToDouble(dataRow[StringTable.GetString2(-1717005497)]));
                 }
-                row.CreateCell(column++).SetCellValue(BeepPlayer.aoys(dataRow[StringTable.GetString2(-1716536915)]));
-                row.CreateCell(column++).SetCellValue(BeepPlayer.aoys(dataRow[StringTable.GetString2(-1716536930)]));
-                row.CreateCell(column++).SetCellValue(BeepPlayer.aoys(dataRow[StringTable.GetString2(-1716606390)]));
-                row.CreateCell(column++).SetCellValue(BeepPlayer.aoyt(dataRow[StringTable.GetString2(-1716536947)]));
+                row.CreateCell(column++).SetCellValue(BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716536915)]));
+                row.CreateCell(column++).SetCellValue(BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716536930)]));
+                row.CreateCell(column++).SetCellValue(BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716606390)]));
+                row.CreateCell(column++).SetCellValue(BeepPlayer.ToDouble(dataRow[StringTable.GetString2(-1716536947)]));
             }
             else if (vendorName == StringTable.GetString2(-1716535514))
             {
-                row.CreateCell(column++).SetCellValue(BeepPlayer.aoys(dataRow[StringTable.GetString2(-1716708578)]));
-                row.CreateCell(column++).SetCellValue(BeepPlayer.aoys(dataRow[StringTable.GetString2(-1716733415)]));
-                row.CreateCell(column++).SetCellValue(BeepPlayer.aoys(dataRow[StringTable.GetString2(-1716607881)]));
-                row.CreateCell(column++).SetCellValue(BeepPlayer.aoys(dataRow[StringTable.GetString2(-1716607878)]));
-                row.CreateCell(column++).SetCellValue(BeepPlayer.aoys(dataRow[StringTable.GetString2(-1716548432)]));
-                row.CreateCell(column++).SetCellValue(BeepPlayer.aoys(dataRow[StringTable.GetString2(-1716540644)]));
-                row.CreateCell(column++).SetCellValue(BeepPlayer.aoys(dataRow[StringTable.GetString2(-1716548447)]));
-                row.CreateCell(column++).SetCellValue(BeepPlayer.aoys(dataRow[StringTable.GetString2(-1716607824)]));
-                row.CreateCell(column++).SetCellValue(BeepPlayer.aoys(dataRow[StringTable.GetString2(-1716542038)]));
-                row.CreateCell(column++).SetCellValue(BeepPlayer.aoys(dataRow[StringTable.GetString2(-1716548581)]));
-                row.CreateCell(column++).SetCellValue(BeepPlayer.aoys(dataRow[StringTable.GetString2(-1716548536)]));
-                row.CreateCell(column++).SetCellValue(BeepPlayer.aoys(dataRow[StringTable.GetString2(-1716548566)]));
-                row.CreateCell(column++).SetCellValue(BeepPlayer.aoys(dataRow[StringTable.GetString2(-1716607868)]));
-                row.CreateCell(column++).SetCellValue(BeepPlayer.aoys(dataRow[StringTable.GetString2(-1716543353)]));
-                row.CreateCell(column++).SetCellValue(BeepPlayer.aoys(dataRow[StringTable.GetString2(-1716778506)]));
-                row.CreateCell(column++).SetCellValue(BeepPlayer.aoys(dataRow[StringTable.GetString2(-1717005514)]));
-                row.CreateCell(column++).SetCellValue(BeepPlayer.aoys(dataRow[StringTable.GetString2(-1717005533)]));
-                row.CreateCell(column++).SetCellValue(BeepPlayer.aoyt(dataRow[StringTable.GetString2(-1717005549)]));
-                row.CreateCell(column++).SetCellValue(BeepPlayer.aoyt(dataRow[StringTable.GetString2(-1717005566)]));
+                row.CreateCell(column++).SetCellValue(BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716708578)]));
+                row.CreateCell(column++).SetCellValue(BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716733415)]));
+                row.CreateCell(column++).SetCellValue(BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716607881)]));
+                row.CreateCell(column++).SetCellValue(BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716607878)]));
+                row.CreateCell(column++).SetCellValue(BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716548432)]));
+                row.CreateCell(column++).SetCellValue(BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716540644)]));
+                row.CreateCell(column++).SetCellValue(BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716548447)]));
+                row.CreateCell(column++).SetCellValue(BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716607824)]));
+                row.CreateCell(column++).SetCellValue(BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716542038)]));
+                row.CreateCell(column++).SetCellValue(BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716548581)]));
+                row.CreateCell(column++).SetCellValue(BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716548536)]));
+                row.CreateCell(column++).SetCellValue(BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716548566)]));
+                row.CreateCell(column++).SetCellValue(BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716607868)]));
+                row.CreateCell(column++).SetCellValue(BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716543353)]));
+                row.CreateCell(column++).SetCellValue(BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716778506)]));
+                row.CreateCell(column++).SetCellValue(BeepPlayer.ToText(dataRow[StringTable.GetString2(-1717005514)]));
+                row.CreateCell(column++).SetCellValue(BeepPlayer.ToText(dataRow[StringTable.GetString2(-1717005533)]));
+                row.CreateCell(column++).SetCellValue(BeepPlayer.ToDouble(dataRow[StringTable.GetString2(-1717005549)]));
+                row.CreateCell(column++).SetCellValue(BeepPlayer.ToDouble(dataRow[StringTable.GetString2(-1717005566)]));
                 
             }
             else
             {
-                row.CreateCell(column++).SetCellValue(BeepPlayer.aoys(dataRow[StringTable.GetString2(-1716708578)]));
-                row.CreateCell(column++).SetCellValue(BeepPlayer.aoys(dataRow[StringTable.GetString2(-1716733415)]));
-                row.CreateCell(column++).SetCellValue(BeepPlayer.aoys(dataRow[StringTable.GetString2(-1716607881)]));
-                row.CreateCell(column++).SetCellValue(BeepPlayer.aoys(dataRow[StringTable.GetString2(-1716607878)]));
-                row.CreateCell(column++).SetCellValue(BeepPlayer.aoys(dataRow[StringTable.GetString2(-1716548432)]));
-                row.CreateCell(column++).SetCellValue(BeepPlayer.aoys(dataRow[StringTable.GetString2(-1716540644)]));
-                row.CreateCell(column++).SetCellValue(BeepPlayer.aoys(dataRow[StringTable.GetString2(-1716548447)]));
-                row.CreateCell(column++).SetCellValue(BeepPlayer.aoys(dataRow[StringTable.GetString2(-1716607824)]));
-                row.CreateCell(column++).SetCellValue(BeepPlayer.aoys(dataRow[StringTable.GetString2(-1716542038)]));
-                row.CreateCell(column++).SetCellValue(BeepPlayer.aoys(dataRow[StringTable.GetString2(-1716548581)]));
-                row.CreateCell(column++).SetCellValue(BeepPlayer.aoys(dataRow[StringTable.GetString2(-1716548536)]));
-                row.CreateCell(column++).SetCellValue(BeepPlayer.aoys(dataRow[StringTable.GetString2(-1716548566)]));
-                row.CreateCell(column++).SetCellValue(BeepPlayer.aoys(dataRow[StringTable.GetString2(-1716607868)]));
-                row.CreateCell(column++).SetCellValue(BeepPlayer.aoys(dataRow[StringTable.GetString2(-1716543353)]));
-                row.CreateCell(column++).SetCellValue(BeepPlayer.aoys(dataRow[StringTable.GetString2(-1716778506)]));
-                row.CreateCell(column++).SetCellValue(BeepPlayer.aoys(dataRow[StringTable.GetString2(-1716548490)]));
-                row.CreateCell(column++).SetCellValue(BeepPlayer.aoys(dataRow[StringTable.GetString2(-1716548522)]));
-                row.CreateCell(column++).SetCellValue(BeepPlayer.aoys(dataRow[StringTable.GetString2(-1717005580)]));
+                row.CreateCell(column++).SetCellValue(BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716708578)]));
+                row.CreateCell(column++).SetCellValue(BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716733415)]));
+                row.CreateCell(column++).SetCellValue(BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716607881)]));
+                row.CreateCell(column++).SetCellValue(BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716607878)]));
+                row.CreateCell(column++).SetCellValue(BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716548432)]));
+                row.CreateCell(column++).SetCellValue(BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716540644)]));
+                row.CreateCell(column++).SetCellValue(BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716548447)]));
+                row.CreateCell(column++).SetCellValue(BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716607824)]));
+                row.CreateCell(column++).SetCellValue(BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716542038)]));
+                row.CreateCell(column++).SetCellValue(BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716548581)]));
+                row.CreateCell(column++).SetCellValue(BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716548536)]));
+                row.CreateCell(column++).SetCellValue(BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716548566)]));
+                row.CreateCell(column++).SetCellValue(BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716607868)]));
+                row.CreateCell(column++).SetCellValue(BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716543353)]));
+                row.CreateCell(column++).SetCellValue(BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716778506)]));
+                row.CreateCell(column++).SetCellValue(BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716548490)]));
+                row.CreateCell(column++).SetCellValue(BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716548522)]));
+                row.CreateCell(column++).SetCellValue(BeepPlayer.ToText(dataRow[StringTable.GetString2(-1717005580)]));
                 if(cboType.SelectedIndex == 0)
                 {
-                    value = BeepPlayer.aiox(dataRow[StringTable.GetString2(-1717005595)]);
+                    value = BeepPlayer.ToDateValue(dataRow[StringTable.GetString2(-1717005595)]);
                     // A null date becomes an empty cell instead of failing in Convert.ToDateTime.
                     if(value == System.DBNull.Value)
                     {
@@ -370,44 +370,44 @@ public sealed partial class ExportForm4 : DevExpress.XtraEditors.XtraForm
                     }
                     row.CreateCell(column++).SetCellValue(dateText);
                 }
-                row.CreateCell(column++).SetCellValue(BeepPlayer.aoys(dataRow[StringTable.GetString2(-1717005610)]));
-                row.CreateCell(column++).SetCellValue(BeepPlayer.aoys(dataRow[StringTable.GetString2(-1717005626)]));
+                row.CreateCell(column++).SetCellValue(BeepPlayer.ToText(dataRow[StringTable.GetString2(-1717005610)]));
+                row.CreateCell(column++).SetCellValue(BeepPlayer.ToText(dataRow[StringTable.GetString2(-1717005626)]));
                 if(cboType.SelectedIndex == 0)
                 {
-                    row.CreateCell(column++).SetCellValue(BeepPlayer.aoyt(dataRow[StringTable.GetString2(-1717005497)]));
+                    row.CreateCell(column++).SetCellValue(BeepPlayer.ToDouble(dataRow[StringTable.GetString2(-1717005497)]));
                 }
-                row.CreateCell(column++).SetCellValue(BeepPlayer.aoys(dataRow[StringTable.GetString2(-1716536915)]));
-                row.CreateCell(column++).SetCellValue(BeepPlayer.aoys(dataRow[StringTable.GetString2(-1716536930)]));
-                row.CreateCell(column++).SetCellValue(BeepPlayer.aoys(dataRow[StringTable.GetString2(-1716606390)]));
-                row.CreateCell(column++).SetCellValue(BeepPlayer.aoyt(dataRow[StringTable.GetString2(-1716536947)]));
+                row.CreateCell(column++).SetCellValue(BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716536915)]));
+                row.CreateCell(column++).SetCellValue(BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716536930)]));
+                row.CreateCell(column++).SetCellValue(BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716606390)]));
+                row.CreateCell(column++).SetCellValue(BeepPlayer.ToDouble(dataRow[StringTable.GetString2(-1716536947)]));
                 if(cboType.SelectedIndex == 0)
                 {
-                    row.CreateCell(column++).SetCellValue(BeepPlayer.aoys(dataRow[StringTable.GetString2(-1717005624)]));
-                    row.CreateCell(column++).SetCellValue(BeepPlayer.aoys(dataRow[StringTable.GetString2(-1716535737)]));
-                    row.CreateCell(column++).SetCellValue(BeepPlayer.aoys(dataRow[StringTable.GetString2(-1716536962)]));
-                    row.CreateCell(column++).SetCellValue(BeepPlayer.aoys(dataRow[StringTable.GetString2(-1716537070)]));
-                    row.CreateCell(column++).SetCellValue(BeepPlayer.aoys(dataRow[StringTable.GetString2(-1717005658)]));
-                    row.CreateCell(column++).SetCellValue(BeepPlayer.aoys(dataRow[StringTable.GetString2(-1717005678)]));
-                    row.CreateCell(column++).SetCellValue(BeepPlayer.aoys(dataRow[StringTable.GetString2(-1717005695)]));
-                    row.CreateCell(column++).SetCellValue(BeepPlayer.aoys(dataRow[StringTable.GetString2(-1717005707)]));
-                    row.CreateCell(column++).SetCellValue(BeepPlayer.aoys(dataRow[StringTable.GetString2(-1717005722)]));
-                    row.CreateCell(column++).SetCellValue(BeepPlayer.aoys(dataRow[StringTable.GetString2(-1717005739)]));
+                    row.CreateCell(column++).SetCellValue(BeepPlayer.ToText(dataRow[StringTable.GetString2(-1717005624)]));
+                    row.CreateCell(column++).SetCellValue(BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716535737)]));
+                    row.CreateCell(column++).SetCellValue(BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716536962)]));
+                    row.CreateCell(column++).SetCellValue(BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716537070)]));
+                    row.CreateCell(column++).SetCellValue(BeepPlayer.ToText(dataRow[StringTable.GetString2(-1717005658)]));
+                    row.CreateCell(column++).SetCellValue(BeepPlayer.ToText(dataRow[StringTable.GetString2(-1717005678)]));
+                    row.CreateCell(column++).SetCellValue(BeepPlayer.ToText(dataRow[StringTable.GetString2(-1717005695)]));
+                    row.CreateCell(column++).SetCellValue(BeepPlayer.ToText(dataRow[StringTable.GetString2(-1717005707)]));
+                    row.CreateCell(column++).SetCellValue(BeepPlayer.ToText(dataRow[StringTable.GetString2(-1717005722)]));
+                    row.CreateCell(column++).SetCellValue(BeepPlayer.ToText(dataRow[StringTable.GetString2(-1717005739)]));
                 }
                 else
                 {
                     // These are the same fields as the first-option branch, minus its extra
                     // columns, and in a different order. The order here decides the sheet's column
                     // order for this option.
-                    row.CreateCell(column++).SetCellValue(BeepPlayer.aoys(dataRow[StringTable.GetString2(-1717005624)]));
-                    row.CreateCell(column++).SetCellValue(BeepPlayer.aoys(dataRow[StringTable.GetString2(-1716535737)]));
-                    row.CreateCell(column++).SetCellValue(BeepPlayer.aoys(dataRow[StringTable.GetString2(-1716536962)]));
-                    row.CreateCell(column++).SetCellValue(BeepPlayer.aoys(dataRow[StringTable.GetString2(-1717005695)]));
-                    row.CreateCell(column++).SetCellValue(BeepPlayer.aoys(dataRow[StringTable.GetString2(-1716537070)]));
-                    row.CreateCell(column++).SetCellValue(BeepPlayer.aoys(dataRow[StringTable.GetString2(-1717005658)]));
-                    row.CreateCell(column++).SetCellValue(BeepPlayer.aoys(dataRow[StringTable.GetString2(-1717005707)]));
-                    row.CreateCell(column++).SetCellValue(BeepPlayer.aoys(dataRow[StringTable.GetString2(-1717005678)]));
-                    row.CreateCell(column++).SetCellValue(BeepPlayer.aoys(dataRow[StringTable.GetString2(-1717005722)]));
-                    row.CreateCell(column++).SetCellValue(BeepPlayer.aoys(dataRow[StringTable.GetString2(-1717005739)]));
+                    row.CreateCell(column++).SetCellValue(BeepPlayer.ToText(dataRow[StringTable.GetString2(-1717005624)]));
+                    row.CreateCell(column++).SetCellValue(BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716535737)]));
+                    row.CreateCell(column++).SetCellValue(BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716536962)]));
+                    row.CreateCell(column++).SetCellValue(BeepPlayer.ToText(dataRow[StringTable.GetString2(-1717005695)]));
+                    row.CreateCell(column++).SetCellValue(BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716537070)]));
+                    row.CreateCell(column++).SetCellValue(BeepPlayer.ToText(dataRow[StringTable.GetString2(-1717005658)]));
+                    row.CreateCell(column++).SetCellValue(BeepPlayer.ToText(dataRow[StringTable.GetString2(-1717005707)]));
+                    row.CreateCell(column++).SetCellValue(BeepPlayer.ToText(dataRow[StringTable.GetString2(-1717005678)]));
+                    row.CreateCell(column++).SetCellValue(BeepPlayer.ToText(dataRow[StringTable.GetString2(-1717005722)]));
+                    row.CreateCell(column++).SetCellValue(BeepPlayer.ToText(dataRow[StringTable.GetString2(-1717005739)]));
                 }
 
             }
@@ -551,7 +551,7 @@ public sealed partial class ExportForm4 : DevExpress.XtraEditors.XtraForm
         // The file is opened only when a path was chosen and the last run saved.
         if (fileName != "" && saveStatus != 0)
         {
-            BeepPlayer.aiox(fileName);
+            BeepPlayer.ToDateValue(fileName);
         }
         else
         {

@@ -216,7 +216,7 @@ public sealed class ExportForm5 : DevExpress.XtraEditors.XtraForm
                           StringTable.GetString2(-1716768566);
 
             // เริ่มการ Update SQlite
-            BeepPlayer.at_Start_UpdateData(ph_Xml_Path, ph_Log_Path, path, ref msg2, ref msg1);
+            BeepPlayer.RunProcess(ph_Xml_Path, ph_Log_Path, path, ref msg2, ref msg1);
             // POSPATH is set only for the duration of the update call and is cleared straight
             // after it.
             Environment.SetEnvironmentVariable("POSPATH", string.Empty);

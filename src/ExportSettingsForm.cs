@@ -54,10 +54,10 @@ public sealed partial class ExportSettingsForm : DevExpress.XtraEditors.XtraForm
         this.lbl_server.Text = StringTable.GetString2(-1716731821);
         // The monthly combo items are added before line 457 selects the stored value, so that
         // value can match an item.
-        BeepPlayer.SetComboItem(cbo_monthly, StringTable.GetString2(-1716731187), StringTable.GetString2(-1716767739), true);
-        BeepPlayer.SetComboItem(cbo_monthly, StringTable.GetString2(-1716731208), StringTable.GetString2(-1716731673), false);
-        BeepPlayer.SetComboItem(cbo_monthly, StringTable.GetString2(-1716731246), StringTable.GetString2(-1716758011), false);
-        BeepPlayer.SetComboItem(cbo_monthly, StringTable.GetString2(-1716731252), StringTable.GetString2(-1716758004), false);
+        BeepPlayer.AddComboItem(cbo_monthly, StringTable.GetString2(-1716731187), StringTable.GetString2(-1716767739), true);
+        BeepPlayer.AddComboItem(cbo_monthly, StringTable.GetString2(-1716731208), StringTable.GetString2(-1716731673), false);
+        BeepPlayer.AddComboItem(cbo_monthly, StringTable.GetString2(-1716731246), StringTable.GetString2(-1716758011), false);
+        BeepPlayer.AddComboItem(cbo_monthly, StringTable.GetString2(-1716731252), StringTable.GetString2(-1716758004), false);
        
         // Editors start locked. The checks further down unlock only those whose option is ticked.
         this.timeEdit_time.Properties.ReadOnly = true;
@@ -82,7 +82,7 @@ public sealed partial class ExportSettingsForm : DevExpress.XtraEditors.XtraForm
         time_value = DateTime.ParseExact(Settings2.WeeklyTime, StringTable.GetString2(-1716730282), System.Globalization.CultureInfo.CreateSpecificCulture(StringTable.GetString2(-1716730278)));
         this.timeEdit_weekly.EditValue = time_value;
 
-        BeepPlayer.SetComboItem(cbo_monthly, Settings2.Culture);
+        BeepPlayer.SelectComboItem(cbo_monthly, Settings2.Culture);
         this.txt_folder.EditValue = Settings2.DateFormat;
 
         // This re-syncs the editor lock state with the final checkbox state, after the handlers
@@ -156,7 +156,7 @@ public sealed partial class ExportSettingsForm : DevExpress.XtraEditors.XtraForm
         // not depend on the machine locale.
         Settings2.DailyTime = timeEdit_time.Time.ToString(StringTable.GetString2(-1716730282), System.Globalization.CultureInfo.CreateSpecificCulture(StringTable.GetString2(-1716730278)));
         Settings2.WeeklyTime = timeEdit_weekly.Time.ToString(StringTable.GetString2(-1716730282), System.Globalization.CultureInfo.CreateSpecificCulture(StringTable.GetString2(-1716730278)));
-        Settings2.Culture = BeepPlayer.GetComboValue(cbo_monthly);
+        Settings2.Culture = BeepPlayer.GetSelectedValue(cbo_monthly);
         Settings2.DateFormat = this.txt_folder.EditValue.ToString();
 
 
@@ -208,7 +208,7 @@ public sealed partial class ExportSettingsForm : DevExpress.XtraEditors.XtraForm
         if (error_count == 0)
         {
             // The audit log entry is written only when no error was counted.
-            EmptyMarker.WriteLog(EmptyMarker.ReportKind.Edit, string.Empty, StringTable.GetString2(-1716728488), EmptyMarker.AuditSeverity.Information, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetComputerName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProgramName, Application.ProductVersion, LogFilePath);
+            EmptyMarker.WriteLog(EmptyMarker.ReportKind.Edit, string.Empty, StringTable.GetString2(-1716728488), EmptyMarker.AuditSeverity.Information, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProgramName, Application.ProductVersion, LogFilePath);
             if ((int)LicenseInfo.CurrentMode == 0)
             {
                 MessageBox.Show(StringTable.GetString2(-1716752048), AppInfo.MessageTitle, MessageBoxButtons.OK, MessageBoxIcon.Information);

@@ -33,7 +33,7 @@ sealed class FormLauncher2
             // A non-empty audit note blocks the window and is shown as an error; only an exactly
             // empty string lets the form open, so the lookup must return string.Empty, not null,
             // when there is nothing to report.
-            auditNote = lookup.GetAuditNote(kueri, StringTable.GetString2(-1717014444), BeepPlayer.GetStamp(), Bootstrapper.CurrentUser);
+            auditNote = lookup.GetAuditNote(kueri, StringTable.GetString2(-1717014444), BeepPlayer.GetMachineName(), Bootstrapper.CurrentUser);
 
             if (auditNote != string.Empty)
             {
@@ -55,7 +55,7 @@ sealed class FormLauncher2
                 if (!bootstrapper.HasAccess(StringTable.GetString2(-1717071407), Bootstrapper.AccessLevel.Open, true))
                     return;
 
-                auditNote = lookup.GetAuditNote(kueri, StringTable.GetString2(-1717014444), BeepPlayer.GetStamp(), Bootstrapper.CurrentUser);
+                auditNote = lookup.GetAuditNote(kueri, StringTable.GetString2(-1717014444), BeepPlayer.GetMachineName(), Bootstrapper.CurrentUser);
 
                 if (auditNote != string.Empty)
                 {
@@ -83,7 +83,7 @@ sealed class FormLauncher2
                 if (!bootstrapper.HasAccess(StringTable.GetString2(-1717558512), Bootstrapper.AccessLevel.Open, true))
                     return;
 
-                auditNote = lookup.GetAuditNote(kueri, StringTable.GetString2(-1716715332), BeepPlayer.GetStamp(), Bootstrapper.CurrentUser);
+                auditNote = lookup.GetAuditNote(kueri, StringTable.GetString2(-1716715332), BeepPlayer.GetMachineName(), Bootstrapper.CurrentUser);
 
                 if (auditNote != string.Empty)
                 {
@@ -100,7 +100,7 @@ sealed class FormLauncher2
                 if (!bootstrapper.HasAccess(StringTable.GetString2(-1717558524), Bootstrapper.AccessLevel.Open, true))
                     return;
 
-                auditNote = lookup.GetAuditNote(kueri, StringTable.GetString2(-1716715332), BeepPlayer.GetStamp(), Bootstrapper.CurrentUser);
+                auditNote = lookup.GetAuditNote(kueri, StringTable.GetString2(-1716715332), BeepPlayer.GetMachineName(), Bootstrapper.CurrentUser);
 
                 if (auditNote != string.Empty)
                 {
@@ -119,7 +119,7 @@ sealed class FormLauncher2
                 if (!bootstrapper.HasAccess(StringTable.GetString2(-1717542495), Bootstrapper.AccessLevel.Open, true))
                     return;
 
-                auditNote = lookup.GetAuditNote(kueri, StringTable.GetString2(-1716715332), BeepPlayer.GetStamp(), Bootstrapper.CurrentUser);
+                auditNote = lookup.GetAuditNote(kueri, StringTable.GetString2(-1716715332), BeepPlayer.GetMachineName(), Bootstrapper.CurrentUser);
 
                 if (auditNote != string.Empty)
                 {
@@ -146,7 +146,7 @@ sealed class FormLauncher2
                 if (!bootstrapper.HasAccess(StringTable.GetString2(-1717544183), Bootstrapper.AccessLevel.Open, true))
                     return;
 
-                auditNote = lookup.GetAuditNote(kueri, StringTable.GetString2(-1716828888), BeepPlayer.GetStamp(), Bootstrapper.CurrentUser);
+                auditNote = lookup.GetAuditNote(kueri, StringTable.GetString2(-1716828888), BeepPlayer.GetMachineName(), Bootstrapper.CurrentUser);
 
                 if (auditNote != string.Empty)
                 {
@@ -166,7 +166,7 @@ sealed class FormLauncher2
                     if (!bootstrapper.HasAccess(StringTable.GetString2(-1717533848), Bootstrapper.AccessLevel.Open, true))
                         return;
 
-                    auditNote = lookup.GetAuditNote(kueri, StringTable.GetString2(-1717014444), BeepPlayer.GetStamp(), Bootstrapper.CurrentUser);
+                    auditNote = lookup.GetAuditNote(kueri, StringTable.GetString2(-1717014444), BeepPlayer.GetMachineName(), Bootstrapper.CurrentUser);
 
                     if (auditNote != string.Empty)
                     {
@@ -183,7 +183,7 @@ sealed class FormLauncher2
                 if (!bootstrapper.HasAccess(StringTable.GetString2(-1717532278), Bootstrapper.AccessLevel.Open, true))
                     return;
 
-                auditNote = lookup.GetAuditNote(kueri, StringTable.GetString2(-1716715332), BeepPlayer.GetStamp(), Bootstrapper.CurrentUser);
+                auditNote = lookup.GetAuditNote(kueri, StringTable.GetString2(-1716715332), BeepPlayer.GetMachineName(), Bootstrapper.CurrentUser);
 
                 if (auditNote != string.Empty)
                 {
@@ -200,7 +200,7 @@ sealed class FormLauncher2
                 if (!bootstrapper.HasAccess(StringTable.GetString2(-1717521996), Bootstrapper.AccessLevel.Open, true))
                     return;
 
-                auditNote = lookup.GetAuditNote(kueri, StringTable.GetString2(-1716711293), BeepPlayer.GetStamp(), Bootstrapper.CurrentUser);
+                auditNote = lookup.GetAuditNote(kueri, StringTable.GetString2(-1716711293), BeepPlayer.GetMachineName(), Bootstrapper.CurrentUser);
                 if (auditNote != string.Empty)
                 {
                     System.Windows.Forms.MessageBox.Show(auditNote, AppInfo.AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);

@@ -398,7 +398,7 @@ public sealed class ImportForm : DevExpress.XtraEditors.XtraForm
 		{
 			for (int j = 0; j < groupKeys.Rows.Count; j++)
 			{
-				this.currentGroupKey = BeepPlayer.aoys(groupKeys.Rows[j][StringTable.GetString2(-1716708578)]);
+				this.currentGroupKey = BeepPlayer.ToText(groupKeys.Rows[j][StringTable.GetString2(-1716708578)]);
 				sql = StringTable.GetString2(-1716767843) + stagingTable + StringTable.GetString2(-1717003351);
 				this.db.Prepare(sql);
 				this.db.AddParameter(StringTable.GetString2(-1717003402), this.currentGroupKey);
@@ -507,9 +507,9 @@ public sealed class ImportForm : DevExpress.XtraEditors.XtraForm
 									string refAccount = string.Empty;
 									try
 									{
-										rowKey = BeepPlayer.aoys(dataRow[StringTable.GetString2(-1716760423)]);
-										itemCode = BeepPlayer.aoys(dataRow[StringTable.GetString2(-1716777434)]);
-										rowDate = BeepPlayer.aiox(dataRow[StringTable.GetString2(-1716756087)]);
+										rowKey = BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716760423)]);
+										itemCode = BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716777434)]);
+										rowDate = BeepPlayer.ToDateValue(dataRow[StringTable.GetString2(-1716756087)]);
 										secondaryAmount = BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716684197)]);
 										rate = BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1717004169)]);
 										primaryAmount = BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1717004164)]);
@@ -577,8 +577,8 @@ public sealed class ImportForm : DevExpress.XtraEditors.XtraForm
 													// Available is total minus both used amounts. For
 													// example, 1000 - 300 - 200 = 500.
 													available = total - usedA - usedB;
-													refAccount = BeepPlayer.aoys(balanceTable.Rows[k][StringTable.GetString2(-1716985832)]);
-													detailType = BeepPlayer.aoys(balanceTable.Rows[k][StringTable.GetString2(-1716776633)]);
+													refAccount = BeepPlayer.ToText(balanceTable.Rows[k][StringTable.GetString2(-1716985832)]);
+													detailType = BeepPlayer.ToText(balanceTable.Rows[k][StringTable.GetString2(-1716776633)]);
 												}
 											}
 											// When no balance row is found, available stays 0, so
@@ -752,11 +752,11 @@ public sealed class ImportForm : DevExpress.XtraEditors.XtraForm
 		}
 		if (this.importType.Equals(StringTable.GetString2(-1716759487)))
 		{
-			EmptyMarker.wys(EmptyMarker.AuditAction.aep, string.Empty, StringTable.GetString2(-1716982341), string.Empty, string.Empty, EmptyMarker.AuditSeverity.bek, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.aioy(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, Application.ProductVersion, this.AuditDetail);
+			EmptyMarker.wys(EmptyMarker.AuditAction.aep, string.Empty, StringTable.GetString2(-1716982341), string.Empty, string.Empty, EmptyMarker.AuditSeverity.bek, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, Application.ProductVersion, this.AuditDetail);
 		}
 		else if (this.importType.Equals(StringTable.GetString2(-1716758612)))
 		{
-			EmptyMarker.wys(EmptyMarker.AuditAction.aer, string.Empty, StringTable.GetString2(-1716982395), string.Empty, string.Empty, EmptyMarker.AuditSeverity.bek, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.aioy(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, Application.ProductVersion, this.AuditDetail);
+			EmptyMarker.wys(EmptyMarker.AuditAction.aer, string.Empty, StringTable.GetString2(-1716982395), string.Empty, string.Empty, EmptyMarker.AuditSeverity.bek, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, Application.ProductVersion, this.AuditDetail);
 		}
 		// Cleared before the UI callback runs, so the form can close after it finishes.
 		this.isRunning = false;
@@ -932,7 +932,7 @@ public sealed class ImportForm : DevExpress.XtraEditors.XtraForm
 		{
 			text = Application.StartupPath + StringTable.GetString2(-1716982000);
 		}
-		BeepPlayer.aipa(text);
+		BeepPlayer.FormatRateEdit(text);
 	}
 
 	protected override void Dispose(bool disposing)

@@ -343,7 +343,7 @@ public sealed class ImportForm3 : DevExpress.XtraEditors.XtraForm
                 }
             }
 
-            EmptyMarker.wys(EmptyMarker.AuditAction.Import, string.Empty, "Importar Existencias de Inventario", string.Empty, string.Empty, EmptyMarker.AuditSeverity.Info, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.aioy(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, Application.ProductVersion, reportRemark);
+            EmptyMarker.wys(EmptyMarker.AuditAction.Import, string.Empty, "Importar Existencias de Inventario", string.Empty, string.Empty, EmptyMarker.AuditSeverity.Info, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, Application.ProductVersion, reportRemark);
 
             // Importando is cleared before the completion handler runs, so the form can be closed
             // once the message box appears.
@@ -443,7 +443,7 @@ public sealed class ImportForm3 : DevExpress.XtraEditors.XtraForm
         ctExiste = 0;
         foreach (DataRow row in data.Rows)
         {
-            Resultado = BeepPlayer.aoys(row[StringTable.GetString2(-1716729436)]);
+            Resultado = BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]);
             ctExiste++;
         }
         if (ctExiste > 0)
@@ -530,7 +530,7 @@ public sealed class ImportForm3 : DevExpress.XtraEditors.XtraForm
             iCount++;
             // The movement number joins the code, the current tick count, the name and the aioy
             // value with a separator. The tick count keeps two calls for the same product apart.
-            sMM_Numero = pCodigo + StringTable.GetString2(-1716780676) + System.DateTime.Now.Ticks.ToString() + StringTable.GetString2(-1716780676) + pNombre + StringTable.GetString2(-1716780676) + BeepPlayer.aioy();
+            sMM_Numero = pCodigo + StringTable.GetString2(-1716780676) + System.DateTime.Now.Ticks.ToString() + StringTable.GetString2(-1716780676) + pNombre + StringTable.GetString2(-1716780676) + BeepPlayer.GetMachineName();
 
             Objeto_Registro = new QueryBuilder2();
 
@@ -550,7 +550,7 @@ public sealed class ImportForm3 : DevExpress.XtraEditors.XtraForm
             // difference of -3 gives 7.50.
             Objeto_Registro.AddValue("COSTOTOTAL", Inv_Costo * Math.Abs(iDiferencia));
             Objeto_Registro.AddValue("ALMACEN", MM_Alias);
-            Objeto_Registro.AddValue("LOCALUID", BeepPlayer.aioy());
+            Objeto_Registro.AddValue("LOCALUID", BeepPlayer.GetMachineName());
             Objeto_Registro.AddValue(StringTable.GetString2(-1716760410), Bootstrapper.LookupKeyA);
             Objeto_Registro.AddValue(StringTable.GetString2(-1716778506), pVariante);
             Objeto_Registro.AddValue("CONCEPTO", 1);
@@ -686,7 +686,7 @@ public sealed class ImportForm3 : DevExpress.XtraEditors.XtraForm
             foreach (DataRow row in data.Rows)
             {
                 Cantidad = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716989882)]);
-                Codigo = BeepPlayer.aoys(row[StringTable.GetString2(-1716989897)]);
+                Codigo = BeepPlayer.ToText(row[StringTable.GetString2(-1716989897)]);
                 // Only positive quantities get an entry, but every quantity is added to Total, so
                 // negative lines lower the balancing amount.
                 if (Cantidad > decimal.Zero)
@@ -722,7 +722,7 @@ public sealed class ImportForm3 : DevExpress.XtraEditors.XtraForm
             foreach (DataRow row in data.Rows)
             {
                 Cantidad = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716989882)]);
-                Codigo = BeepPlayer.aoys(row[StringTable.GetString2(-1716989897)]);
+                Codigo = BeepPlayer.ToText(row[StringTable.GetString2(-1716989897)]);
                 // Only these two origins compute an outgoing quantity from the movement.
                 if (pOrigen.Equals(StringTable.GetString2(-1716753187)) || pOrigen.Equals(StringTable.GetString2(-1716777189)))
                 {
@@ -812,7 +812,7 @@ public sealed class ImportForm3 : DevExpress.XtraEditors.XtraForm
 
     private void btnPlantilla_Click(object sender, EventArgs e)
     {
-        BeepPlayer.aipa(Application.StartupPath + StringTable.GetString2(-1716988972));
+        BeepPlayer.FormatRateEdit(Application.StartupPath + StringTable.GetString2(-1716988972));
     }
 
     /// <summary>

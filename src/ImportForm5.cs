@@ -652,7 +652,7 @@ public sealed class ImportForm5 : DevExpress.XtraEditors.XtraForm
             }
         }
         // The audit entry is written once per completed run, after all rows.
-        EmptyMarker.WriteLog(EmptyMarker.ReportKind.CustomerImport, string.Empty, StringTable.GetString2(-1716986543), EmptyMarker.AuditSeverity.Information, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetSerialNumber(), Settings2.ActiveScope, DateTime.Now, AppInfo.ModuleName, Application.ProductVersion, ImportNote);
+        EmptyMarker.WriteLog(EmptyMarker.ReportKind.CustomerImport, string.Empty, StringTable.GetString2(-1716986543), EmptyMarker.AuditSeverity.Information, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ModuleName, Application.ProductVersion, ImportNote);
         // Clearing the flag lets the form close again.
         _MsgShowFlag = false;
         if (this.InvokeRequired)
@@ -919,7 +919,7 @@ public sealed class ImportForm5 : DevExpress.XtraEditors.XtraForm
 
     private void btnManual_Click(object sender, EventArgs e)
     {
-        BeepPlayer.OpenDocument(Application.StartupPath + StringTable.GetString2(-1716992021));
+        BeepPlayer.OpenFile(Application.StartupPath + StringTable.GetString2(-1716992021));
     }
 
     private void InitializeComponent()

@@ -258,7 +258,7 @@ public sealed partial class ImportForm6 : XtraForm
         {
             foreach (DataRow dataRow in dataTable.Rows)
             {
-                result = BeepPlayer.ToInt32Value(dataRow[StringTable.GetString2(-1716760493)]);
+                result = BeepPlayer.ToInt(dataRow[StringTable.GetString2(-1716760493)]);
             }
         }
         return result;
@@ -358,7 +358,7 @@ public sealed partial class ImportForm6 : XtraForm
                         // The key joins the prefix, scope, current ticks, station id and entry
                         // number with the same separator. The ticks and number keep keys apart
                         // within one run.
-                        string entryKey = keyPrefix + StringTable.GetString2(-1716780676) + Settings2.ActiveScope + StringTable.GetString2(-1716780676) + DateTime.Now.Ticks.ToString() + StringTable.GetString2(-1716780676) + BeepPlayer.GetStationId() + StringTable.GetString2(-1716780676) + entryNumber.ToString();
+                        string entryKey = keyPrefix + StringTable.GetString2(-1716780676) + Settings2.ActiveScope + StringTable.GetString2(-1716780676) + DateTime.Now.Ticks.ToString() + StringTable.GetString2(-1716780676) + BeepPlayer.GetMachineName() + StringTable.GetString2(-1716780676) + entryNumber.ToString();
                         this.database.Prepare(PostgresAccess.ConnectionPhase.Insert, tableName);
                         this.database.AddParameter(StringTable.GetString2(-1716553858), entryKey);
                         this.database.AddParameter(StringTable.GetString2(-1716760493), entryNumber);
@@ -424,7 +424,7 @@ public sealed partial class ImportForm6 : XtraForm
             }
         }
         // The audit record is written whether or not any row failed.
-        EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Import, string.Empty, StringTable.GetString2(-1716987378), string.Empty, string.Empty, EmptyMarker.AuditSeverity.Information, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetStationId(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProductCode, Application.ProductVersion, this.userName);
+        EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Import, string.Empty, StringTable.GetString2(-1716987378), string.Empty, string.Empty, EmptyMarker.AuditSeverity.Information, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProductCode, Application.ProductVersion, this.userName);
         // Cleared before the UI callback so the form can be closed afterwards.
         this.isImporting = false;
         if (base.InvokeRequired)
@@ -591,7 +591,7 @@ public sealed partial class ImportForm6 : XtraForm
                 this.resultLog = StringTable.GetString2(-1716982320);
             }
         }
-        EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Import, string.Empty, StringTable.GetString2(-1716967978), string.Empty, string.Empty, EmptyMarker.AuditSeverity.Information, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetStationId(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProductCode, Application.ProductVersion, this.userName);
+        EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Import, string.Empty, StringTable.GetString2(-1716967978), string.Empty, string.Empty, EmptyMarker.AuditSeverity.Information, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProductCode, Application.ProductVersion, this.userName);
         this.isImporting = false;
         if (base.InvokeRequired)
         {
@@ -618,7 +618,7 @@ public sealed partial class ImportForm6 : XtraForm
         }
         foreach (DataRow dataRow in dataTable.Rows)
         {
-            code = BeepPlayer.ToStringValue(dataRow[StringTable.GetString2(-1716708578)]);
+            code = BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716708578)]);
             sql = StringTable.GetString2(-1716968261);
             this.database.Prepare(sql);
             this.database.AddParameter(StringTable.GetString2(-1716736315), code);
@@ -663,7 +663,7 @@ public sealed partial class ImportForm6 : XtraForm
         }
         foreach (DataRow dataRow in dataTable.Rows)
         {
-            code = BeepPlayer.ToStringValue(dataRow[StringTable.GetString2(-1716708578)]);
+            code = BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716708578)]);
             sql = StringTable.GetString2(-1716968261);
             this.database.Prepare(sql);
             this.database.AddParameter(StringTable.GetString2(-1716736315), code);
@@ -798,17 +798,17 @@ public sealed partial class ImportForm6 : XtraForm
     {
         if (this.importType.Equals(StringTable.GetString2(-1716759487)))
         {
-            BeepPlayer.OpenDocument(Application.StartupPath + StringTable.GetString2(-1716969349));
+            BeepPlayer.OpenFile(Application.StartupPath + StringTable.GetString2(-1716969349));
             return;
         }
         if (this.importType.Equals(StringTable.GetString2(-1716758612)))
         {
-            BeepPlayer.OpenDocument(Application.StartupPath + StringTable.GetString2(-1716969408));
+            BeepPlayer.OpenFile(Application.StartupPath + StringTable.GetString2(-1716969408));
             return;
         }
         if (this.importType.Equals(StringTable.GetString2(-1716737817)))
         {
-            BeepPlayer.OpenDocument(Application.StartupPath + StringTable.GetString2(-1716969450));
+            BeepPlayer.OpenFile(Application.StartupPath + StringTable.GetString2(-1716969450));
         }
     }
 

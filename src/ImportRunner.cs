@@ -144,7 +144,7 @@ internal sealed partial class ImportRunner
 
         // Each returned row's value is passed to the player in row order.
         foreach (DataRow lRow in lRows.Rows)
-            BeepPlayer.aoys(lRow[StringTable.GetString2(-1716629445)]);
+            BeepPlayer.ToText(lRow[StringTable.GetString2(-1716629445)]);
         return true;
     }
 

@@ -37,37 +37,37 @@ public sealed partial class InvoiceEditForm : XtraForm
 
 	private void RunDsbAction(object sender, EventArgs e)
 	{
-		BeepPlayer.aioz(DataValidationHelpers.StringText21);
+		BeepPlayer.SetStatusText(DataValidationHelpers.StringText21);
 	}
 
 	private void RunDscAction(object sender, EventArgs e)
 	{
-		BeepPlayer.aioz(DataValidationHelpers.StringText22);
+		BeepPlayer.SetStatusText(DataValidationHelpers.StringText22);
 	}
 
 	private void RunDsdAction(object sender, EventArgs e)
 	{
-		BeepPlayer.aioz(DataValidationHelpers.StringText23);
+		BeepPlayer.SetStatusText(DataValidationHelpers.StringText23);
 	}
 
 	private void RunDteAction(object sender, EventArgs e)
 	{
-		BeepPlayer.aioz(DataValidationHelpers.StringText50);
+		BeepPlayer.SetStatusText(DataValidationHelpers.StringText50);
 	}
 
 	private void RunDsfAction(object sender, EventArgs e)
 	{
-		BeepPlayer.aioz(DataValidationHelpers.StringText25);
+		BeepPlayer.SetStatusText(DataValidationHelpers.StringText25);
 	}
 
 	private void RunDsgAction(object sender, EventArgs e)
 	{
-		BeepPlayer.aioz(DataValidationHelpers.StringText26);
+		BeepPlayer.SetStatusText(DataValidationHelpers.StringText26);
 	}
 
 	private void RunDshActionNoPreview(object sender, EventArgs e)
 	{
-		BeepPlayer.aioz(DataValidationHelpers.StringText27);
+		BeepPlayer.SetStatusText(DataValidationHelpers.StringText27);
 		// Key preview is turned off here. EnableKeyPreview and RefreshOnActivate turn it back on.
 		base.KeyPreview = false;
 	}
@@ -79,139 +79,139 @@ public sealed partial class InvoiceEditForm : XtraForm
 
 	private void RunDsiAction(object sender, EventArgs e)
 	{
-		BeepPlayer.aioz(DataValidationHelpers.StringText28);
+		BeepPlayer.SetStatusText(DataValidationHelpers.StringText28);
 	}
 
 	private void RunDsjAction(object sender, EventArgs e)
 	{
-		BeepPlayer.aioz(DataValidationHelpers.StringText29);
+		BeepPlayer.SetStatusText(DataValidationHelpers.StringText29);
 	}
 
 	private void RunDskAction(object sender, EventArgs e)
 	{
-		BeepPlayer.aioz(DataValidationHelpers.StringText30);
+		BeepPlayer.SetStatusText(DataValidationHelpers.StringText30);
 	}
 
 	private void RunDsnAction(object sender, EventArgs e)
 	{
 		base.KeyPreview = false;
-		BeepPlayer.aioz(DataValidationHelpers.StringText33);
+		BeepPlayer.SetStatusText(DataValidationHelpers.StringText33);
 	}
 
 	private void RunDsvAction(object sender, EventArgs e)
 	{
-		BeepPlayer.aioz(DataValidationHelpers.StringText41);
+		BeepPlayer.SetStatusText(DataValidationHelpers.StringText41);
 	}
 
 	private void RunDswAction(object sender, EventArgs e)
 	{
-		BeepPlayer.aioz(DataValidationHelpers.StringText42);
+		BeepPlayer.SetStatusText(DataValidationHelpers.StringText42);
 	}
 
 	private void RunDsxAction(object sender, EventArgs e)
 	{
-		BeepPlayer.aioz(DataValidationHelpers.StringText43);
+		BeepPlayer.SetStatusText(DataValidationHelpers.StringText43);
 	}
 
 	private void RunDsyAction(object sender, EventArgs e)
 	{
-		BeepPlayer.aioz(DataValidationHelpers.StringText44);
+		BeepPlayer.SetStatusText(DataValidationHelpers.StringText44);
 		RecalculateAmount(sender, e);
 	}
 
 	private void RunDtaAction(object sender, EventArgs e)
 	{
-		BeepPlayer.aioz(DataValidationHelpers.StringText46);
+		BeepPlayer.SetStatusText(DataValidationHelpers.StringText46);
 	}
 
 	private void RunDtdAction(object sender, EventArgs e)
 	{
-		BeepPlayer.aioz(DataValidationHelpers.StringText49);
+		BeepPlayer.SetStatusText(DataValidationHelpers.StringText49);
 	}
 
 	private void RunDszAction(object sender, EventArgs e)
 	{
-		BeepPlayer.aioz(DataValidationHelpers.StringText45);
+		BeepPlayer.SetStatusText(DataValidationHelpers.StringText45);
 	}
 
 	private void RunDtfAction(object sender, EventArgs e)
 	{
-		BeepPlayer.aioz(DataValidationHelpers.StringText51);
+		BeepPlayer.SetStatusText(DataValidationHelpers.StringText51);
 	}
 
 	private void RunDtfActionAlt1(object sender, EventArgs e)
 	{
-		BeepPlayer.aioz(DataValidationHelpers.StringText51);
+		BeepPlayer.SetStatusText(DataValidationHelpers.StringText51);
 	}
 
 	private void RunDtfActionAlt2(object sender, EventArgs e)
 	{
-		BeepPlayer.aioz(DataValidationHelpers.StringText51);
+		BeepPlayer.SetStatusText(DataValidationHelpers.StringText51);
 	}
 
 	private void RunDtfActionAlt3(object sender, EventArgs e)
 	{
-		BeepPlayer.aioz(DataValidationHelpers.StringText51);
+		BeepPlayer.SetStatusText(DataValidationHelpers.StringText51);
 	}
 
 	private void RunDtfActionAlt4(object sender, EventArgs e)
 	{
-		BeepPlayer.aioz(DataValidationHelpers.StringText51);
+		BeepPlayer.SetStatusText(DataValidationHelpers.StringText51);
 	}
 
 	private void RunBlankAction(object sender, EventArgs e)
 	{
-		BeepPlayer.aioz(string.Empty);
+		BeepPlayer.SetStatusText(string.Empty);
 	}
 
 	private void RunBlankActionAlt1(object sender, EventArgs e)
 	{
-		BeepPlayer.aioz(string.Empty);
+		BeepPlayer.SetStatusText(string.Empty);
 	}
 
 	private void RunBlankActionAlt2(object sender, EventArgs e)
 	{
-		BeepPlayer.aioz(string.Empty);
+		BeepPlayer.SetStatusText(string.Empty);
 	}
 
 	private void RunBlankActionAlt3(object sender, EventArgs e)
 	{
-		BeepPlayer.aioz(string.Empty);
+		BeepPlayer.SetStatusText(string.Empty);
 	}
 
 	private void RunBlankActionAlt4(object sender, EventArgs e)
 	{
-		BeepPlayer.aioz(string.Empty);
+		BeepPlayer.SetStatusText(string.Empty);
 	}
 
 	private void RunDsvActionAlt(object sender, EventArgs e)
 	{
-		BeepPlayer.aioz(DataValidationHelpers.StringText41);
+		BeepPlayer.SetStatusText(DataValidationHelpers.StringText41);
 	}
 
 	private void RunDtaActionAlt(object sender, EventArgs e)
 	{
-		BeepPlayer.aioz(DataValidationHelpers.StringText46);
+		BeepPlayer.SetStatusText(DataValidationHelpers.StringText46);
 	}
 
 	private void RunDtbAction(object sender, EventArgs e)
 	{
-		BeepPlayer.aioz(DataValidationHelpers.StringText47);
+		BeepPlayer.SetStatusText(DataValidationHelpers.StringText47);
 	}
 
 	private void RunDtcAction(object sender, EventArgs e)
 	{
-		BeepPlayer.aioz(DataValidationHelpers.StringText48);
+		BeepPlayer.SetStatusText(DataValidationHelpers.StringText48);
 	}
 
 	private void RunDtdActionAlt1(object sender, EventArgs e)
 	{
-		BeepPlayer.aioz(DataValidationHelpers.StringText49);
+		BeepPlayer.SetStatusText(DataValidationHelpers.StringText49);
 	}
 
 	private void RunDtdActionAlt2(object sender, EventArgs e)
 	{
-		BeepPlayer.aioz(DataValidationHelpers.StringText49);
+		BeepPlayer.SetStatusText(DataValidationHelpers.StringText49);
 	}
 
 	private void EditFirstFilter(object sender, EventArgs e)
@@ -636,7 +636,7 @@ public sealed partial class InvoiceEditForm : XtraForm
 		lineNo = 0;
 		// A result above -1 means a line with this reference is already in the table, so it is not
 		// added twice.
-		if (BeepPlayer.aioy(itemTable, StringTable.GetString2(-1717148736), reference) > -1)
+		if (BeepPlayer.FindRowIndex(itemTable, StringTable.GetString2(-1717148736), reference) > -1)
 		{
 			MessageBox.Show(StringTable.GetString2(-1717050204), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 		}
@@ -655,31 +655,31 @@ public sealed partial class InvoiceEditForm : XtraForm
 					entrySequence++;
 					// The new line number is one more than the value aoyj returns for the current
 					// table.
-					lineNo = BeepPlayer.aoyj(itemTable);
+					lineNo = BeepPlayer.GetRowCount(itemTable);
 					// The key joins the name, the current ticks and a running sequence number. Two
 					// lines added within the same tick still get different keys.
 					lineKey = StringTable.GetString2(-1716780676) + nameEdit.Text + StringTable.GetString2(-1716780676) + DateTime.Now.Ticks.ToString() + StringTable.GetString2(-1716780676) + entrySequence.ToString();
 					lineNo++;
-					string itemId = BeepPlayer.aoys(details.Rows[rowIndex][StringTable.GetString2(-1716776633)]);
+					string itemId = BeepPlayer.ToText(details.Rows[rowIndex][StringTable.GetString2(-1716776633)]);
 					DataRow row = itemTable.NewRow();
 					row[StringTable.GetString2(-1716777419)] = lineKey;
 					row[StringTable.GetString2(-1716737392)] = StringTable.GetString2(-1716734726);
-					row[StringTable.GetString2(-1716606064)] = BeepPlayer.aoys(details.Rows[rowIndex][StringTable.GetString2(-1716606064)]);
+					row[StringTable.GetString2(-1716606064)] = BeepPlayer.ToText(details.Rows[rowIndex][StringTable.GetString2(-1716606064)]);
 					row[StringTable.GetString2(-1716776633)] = itemId;
 					row[StringTable.GetString2(-1716760493)] = lineNo;
-					row[StringTable.GetString2(-1716729436)] = BeepPlayer.aoys(details.Rows[rowIndex][StringTable.GetString2(-1716729436)]);
-					row[StringTable.GetString2(-1716748054)] = BeepPlayer.aoys(details.Rows[rowIndex][StringTable.GetString2(-1716748054)]);
+					row[StringTable.GetString2(-1716729436)] = BeepPlayer.ToText(details.Rows[rowIndex][StringTable.GetString2(-1716729436)]);
+					row[StringTable.GetString2(-1716748054)] = BeepPlayer.ToText(details.Rows[rowIndex][StringTable.GetString2(-1716748054)]);
 					// The copied line starts with both of these quantity-like columns at zero, so
 					// the user has to enter them.
 					row[StringTable.GetString2(-1716760397)] = 0;
-					row[StringTable.GetString2(-1716729448)] = BeepPlayer.aoys(details.Rows[rowIndex][StringTable.GetString2(-1716729448)]);
+					row[StringTable.GetString2(-1716729448)] = BeepPlayer.ToText(details.Rows[rowIndex][StringTable.GetString2(-1716729448)]);
 					row[StringTable.GetString2(-1716729579)] = BeepPlayer.ToDecimal2(details.Rows[rowIndex][StringTable.GetString2(-1716729579)]);
 					row[StringTable.GetString2(-1716684197)] = BeepPlayer.ToDecimal2(details.Rows[rowIndex][StringTable.GetString2(-1716684197)]);
 					row[StringTable.GetString2(-1716738430)] = 0;
 					row[StringTable.GetString2(-1716697616)] = BeepPlayer.ToDecimal2(details.Rows[rowIndex][StringTable.GetString2(-1716697616)]);
-					row[StringTable.GetString2(-1717063451)] = BeepPlayer.aoys(details.Rows[rowIndex][StringTable.GetString2(-1717063451)]);
-					row[StringTable.GetString2(-1717148736)] = BeepPlayer.aoys(details.Rows[rowIndex][StringTable.GetString2(-1716732746)]);
-					row[StringTable.GetString2(-1716554711)] = BeepPlayer.aoys(details.Rows[rowIndex][StringTable.GetString2(-1716606390)]);
+					row[StringTable.GetString2(-1717063451)] = BeepPlayer.ToText(details.Rows[rowIndex][StringTable.GetString2(-1717063451)]);
+					row[StringTable.GetString2(-1717148736)] = BeepPlayer.ToText(details.Rows[rowIndex][StringTable.GetString2(-1716732746)]);
+					row[StringTable.GetString2(-1716554711)] = BeepPlayer.ToText(details.Rows[rowIndex][StringTable.GetString2(-1716606390)]);
 					itemTable.Rows.Add(row);
 				}
 				RecalculateTotals();

@@ -101,7 +101,7 @@ public sealed partial class InvoiceEditForm : XtraForm
 
             // contador starts from the current row count of itemTable. It is incremented below so
             // that a new line gets the next line number.
-            contador = BeepPlayer.aoyj(itemTable);
+            contador = BeepPlayer.GetRowCount(itemTable);
             // A quantity of 1 is the default. The read below replaces it, but if that read fails
             // the default stays.
             cantidad = decimal.One;
@@ -529,7 +529,7 @@ public sealed partial class InvoiceEditForm : XtraForm
         // Runs on every close that gets past the checks above.
         lookupLoader.aflb(recordCode, lookupKey, false, string.Empty, string.Empty);
 
-        BeepPlayer.aioz(DataValidationHelpers.EmptyString);
+        BeepPlayer.SetStatusText(DataValidationHelpers.EmptyString);
     }
 
     private void SelectCustomerClick(object sender, EventArgs e)
@@ -577,7 +577,7 @@ public sealed partial class InvoiceEditForm : XtraForm
 
     private void RunSecondaryAction(object sender, EventArgs e)
     {
-        BeepPlayer.aioz(DataValidationHelpers.StringText49);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText49);
     }
 
     private void UpdateChangeAmount(object sender, EventArgs e)

@@ -37,7 +37,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
         {
             newRow = adjustedRows.NewRow();
 
-            newRow[StringTable.GetString2(-1717164534)] = BeepPlayer.aoys(row[StringTable.GetString2(-1717164534)]);
+            newRow[StringTable.GetString2(-1717164534)] = BeepPlayer.ToText(row[StringTable.GetString2(-1717164534)]);
             // The same source amount fills both columns, so each loaded row starts with both
             // values equal.
             newRow[StringTable.GetString2(-1717165573)] = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717071624)]);
@@ -69,8 +69,8 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
         {
             row.BeginEdit();
 
-            itemCode = BeepPlayer.aoys(row[StringTable.GetString2(-1716729436)]);
-            unitCode = BeepPlayer.aoys(row[StringTable.GetString2(-1716729448)]);
+            itemCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]);
+            unitCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]);
 
             // The price depends on the status text and the amount editor, so this loop has to run
             // again whenever either one changes.
@@ -87,7 +87,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
             // percentage applies to the price, not to the difference.
             row[StringTable.GetString2(-1716738430)] = Math.Round((price - BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716684197)]) / 100 * price) * BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]), Settings2.DecimalPlaces);
             // Every recalculated row that is not newly added gets the changed state marker.
-            if (!BeepPlayer.aoys(row[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1716734726)))
+            if (!BeepPlayer.ToText(row[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1716734726)))
             {
                 row[StringTable.GetString2(-1716737392)] = StringTable.GetString2(-1716734730);
             }
@@ -135,9 +135,9 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
 
             string resolvedUnit;
 
-            itemCode = BeepPlayer.aoys(row[StringTable.GetString2(-1716729436)]);
-            sourceCode = BeepPlayer.aoys(row[StringTable.GetString2(-1717148736)]);
-            unitText = BeepPlayer.aoys(row[StringTable.GetString2(-1716554711)]);
+            itemCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]);
+            sourceCode = BeepPlayer.ToText(row[StringTable.GetString2(-1717148736)]);
+            unitText = BeepPlayer.ToText(row[StringTable.GetString2(-1716554711)]);
 
             if (discountTypeComboBox.Text.Equals(StringTable.GetString2(-1716946377) ))
             {
@@ -204,7 +204,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
             // A row whose state already holds the other marker keeps it. Any other state is
             // overwritten, so the distinct marker survives a cost refresh but not a price
             // recalculation.
-            if (!BeepPlayer.aoys(row[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1716734726)))
+            if (!BeepPlayer.ToText(row[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1716734726)))
             {
                 row[StringTable.GetString2(-1716737392)] = StringTable.GetString2(-1716734730);
             }
@@ -234,7 +234,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
         code = codeEdit.Text.Trim();
         string message = String.Empty;
 
-        BeepPlayer.aoye(0);
+        BeepPlayer.SetProgress(0);
         if (confirm)
         {
             if (formMode == BeepPlayer.EditMode.New)
@@ -260,7 +260,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
         /* 신규인 경우 */
         if (formMode == BeepPlayer.EditMode.New)
         {
-            BeepPlayer.aoye(50);
+            BeepPlayer.SetProgress(50);
             // The code counter is stored only when the code differs from the placeholder compared
             // here, case-insensitively, so that a placeholder code never advances the counter.
             if (codeEdit.Text.Trim().ToUpper() != StringTable.GetString2(-1716760269))
@@ -270,7 +270,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
             formMode = BeepPlayer.EditMode.Browse;
             ApplyModeState();
 
-            BeepPlayer.aoye(100);
+            BeepPlayer.SetProgress(100);
         }
         else if (formMode == BeepPlayer.EditMode.Edit || formMode == BeepPlayer.EditMode.Modify)
         {
@@ -287,7 +287,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
             // existing entries are backed out first within the same batch.
             PostReversalEntries(recordKey, ref batch);
 
-            BeepPlayer.aoye(30);
+            BeepPlayer.SetProgress(30);
             if (Settings2.aiok == Settings2.ConfigMode.Standard)
             {
                 ExportRowsToBatch(recordKey, ref batch);
@@ -298,14 +298,14 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
 
             LoadRecordDetails(recordKey, ref batch );
 
-            BeepPlayer.aoye(60);
+            BeepPlayer.SetProgress(60);
             // Each delete is closed with the call that follows it before the next statement is
             // started, so the two deletes go out as separate statements keyed on the same record.
             batch.BeginStatement(QueryBuilder2.QueryMode.Delete, captionKey);
             batch.AddCondition(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), recordKey, String.Empty);
             batch.AddToBatch();
 
-            BeepPlayer.aoye(80);
+            BeepPlayer.SetProgress(80);
             batch.BeginStatement(QueryBuilder2.QueryMode.Delete, lookupKey);
             batch.AddCondition(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), recordKey, String.Empty);
             batch.AddToBatch();
@@ -324,7 +324,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
             // not loading, so an internal save during loading leaves no update record.
             if (!isLoading)
             {
-                EmptyMarker.wys(EmptyMarker.AuditAction.Update, String.Empty, StringTable.GetString2(-1717069813), String.Empty, recordKey, EmptyMarker.AuditSeverity.Normal, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.aioy(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, Application.ProductVersion, SelectedCode);
+                EmptyMarker.wys(EmptyMarker.AuditAction.Update, String.Empty, StringTable.GetString2(-1717069813), String.Empty, recordKey, EmptyMarker.AuditSeverity.Normal, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, Application.ProductVersion, SelectedCode);
             }
 
             CloseMatchingForms();
@@ -339,7 +339,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
             formMode = BeepPlayer.EditMode.Browse;
             ApplyModeState();
 
-            BeepPlayer.aoye(100);
+            BeepPlayer.SetProgress(100);
         }
     }
 
@@ -371,14 +371,14 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
             // other mode add no postings.
             if (Settings2.aiok == Settings2.ConfigMode.Standard)
             {
-                string entryCode = BeepPlayer.aoys(row[StringTable.GetString2(-1716732746)]);
+                string entryCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716732746)]);
 
-                calculator.RemovePosting(entryCode, recordKey, BeepPlayer.aoys(row[StringTable.GetString2(-1717131932)]), BeepPlayer.aoys(row[StringTable.GetString2(-1716729135)]), ref batch);
-                calculator.QueueStockMovement(BeepPlayer.aoys(row[StringTable.GetString2(-1716729135)]), typeText, BeepPlayer.aoys(row[StringTable.GetString2(-1716729196)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778572)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717022916)]), BeepPlayer.aoys(row[StringTable.GetString2(-1716776633)]), true, ref batch);
+                calculator.RemovePosting(entryCode, recordKey, BeepPlayer.ToText(row[StringTable.GetString2(-1717131932)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]), ref batch);
+                calculator.QueueStockMovement(BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]), typeText, BeepPlayer.ToText(row[StringTable.GetString2(-1716729196)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778572)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717022916)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716776633)]), true, ref batch);
             }
             else if (Settings2.aiok == Settings2.ConfigMode.Linked)
             {
-                calculator.QueueWarehouseStock(BeepPlayer.aoys(row[StringTable.GetString2(-1716732746)]), BeepPlayer.aoys(row[StringTable.GetString2(-1716773040)]), BeepPlayer.aoys(row[StringTable.GetString2(-1717071077)]), BeepPlayer.aoys(row[StringTable.GetString2(-1716840845)]), BeepPlayer.aoys(row[StringTable.GetString2(-1716729135)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778572)]), BeepPlayer.aoys(row[StringTable.GetString2(-1716729196)]), ref batch);
+                calculator.QueueWarehouseStock(BeepPlayer.ToText(row[StringTable.GetString2(-1716732746)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716773040)]), BeepPlayer.ToText(row[StringTable.GetString2(-1717071077)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716840845)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778572)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716729196)]), ref batch);
             }
         }
         table = null;
@@ -386,13 +386,13 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
 
     private void RunTotalsRefresh( Object sender, EventArgs e )
     {
-        BeepPlayer.aoyf();
+        BeepPlayer.BeginWait();
 
         string message = string.Empty;
 
         SaveVoucher( true, out message );
 
-        BeepPlayer.aioz();
+        BeepPlayer.EndWait();
     }
 
     private void EditRecordClick(Object sender, EventArgs e)
@@ -417,10 +417,10 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
 
     private void SaveRecordClick(Object sender, EventArgs e)
     {
-        BeepPlayer.aoyf();
+        BeepPlayer.BeginWait();
         SaveRecord(true);
 
-        BeepPlayer.aioz();
+        BeepPlayer.EndWait();
     }
 
     private void CloseClick( Object sender, EventArgs e )
@@ -486,7 +486,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
             // Linked detail rows that share the line key are removed after the grid row, so no
             // orphaned details remain.
             DataValidationHelpers.DeleteRowsWithValueAlt( detailTable, lineKey );
-            BeepPlayer.aoyk((DataTable)detailGrid.DataSource);
+            BeepPlayer.RenumberRows((DataTable)detailGrid.DataSource);
           RecalculateTotals();
         }
     }

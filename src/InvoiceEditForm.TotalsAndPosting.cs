@@ -219,7 +219,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
         }
         foreach (System.Data.DataRow row in bomTable.Rows)
         {
-            rawItemId = BeepPlayer.ToString2(row["itemsbom_raw_items_id"]);
+            rawItemId = BeepPlayer.ToText(row["itemsbom_raw_items_id"]);
             quantity = BeepPlayer.ToDecimal2(row["itemsbom_quantity"]);
             // Each raw material is posted with its BOM quantity negated, e.g. a quantity of 3
             // posts -3 against ledgerCode.
@@ -251,7 +251,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
         }
         foreach (System.Data.DataRow row in detailTable.Rows)
         {
-            itemId = BeepPlayer.ToString2(row["invoice_details_item_id"]);
+            itemId = BeepPlayer.ToText(row["invoice_details_item_id"]);
             quantity = BeepPlayer.ToDecimal2(row["invoice_details_qty"]);
             // Saved quantities are the positive BOM amounts that were posted negated, so posting
             // them as saved undoes the stock effect of each line, e.g. 4 posts 4.

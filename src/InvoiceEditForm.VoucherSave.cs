@@ -224,7 +224,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
         processed = 0;
         if (isLoading == false)
         {
-            BeepPlayer.ShowProgress(10);
+            BeepPlayer.SetProgress(10);
         }
 
         #endregion
@@ -279,7 +279,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
             // The check against detailTable only happens when some rows are locked, and it is
             // reported as information. The general period check below always runs and is reported
             // as a warning.
-            if (BeepPlayer.HasLockedRows(detailRows))
+            if (BeepPlayer.HasRows(detailRows))
             {
                 message = lookupLoader.CheckPeriod(detailTable, voucherDate);
                 if (message != string.Empty)
@@ -372,7 +372,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
 
             if (isLoading == false)
             {
-                BeepPlayer.ShowProgress(20);
+                BeepPlayer.SetProgress(20);
             }
 
             // Each detail row becomes one line insert followed by its stock or transfer postings.
@@ -409,7 +409,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
                 insertQuery.AddValue(StringTable.GetString2(-1717126374), BeepPlayer.ToText(row[StringTable.GetString2(-1717126374)]));
                 insertQuery.AddValue(StringTable.GetString2(-1717022916), price);
                 insertQuery.AddValue(StringTable.GetString2(-1717126443), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717126443)]));
-                insertQuery.AddValue(StringTable.GetString2(-1716553971), BeepPlayer.ToBoolean(row[StringTable.GetString2(-1716553971)]));
+                insertQuery.AddValue(StringTable.GetString2(-1716553971), BeepPlayer.ToBool(row[StringTable.GetString2(-1716553971)]));
                 insertQuery.AddValue(StringTable.GetString2(-1716605652), BeepPlayer.ToText(row[StringTable.GetString2(-1716605652)]));
                 if (!string.IsNullOrEmpty(BeepPlayer.ToText(row[StringTable.GetString2(-1716554711)])))
                 {
@@ -591,7 +591,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
 
                 if (isLoading == false)
                 {
-                    BeepPlayer.ShowStatus(DataValidationHelpers.StringText20);
+                    BeepPlayer.SetStatusText(DataValidationHelpers.StringText20);
                 }
                 result = 0;
             }
@@ -664,7 +664,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
                     codeEdit.Focus();
                     return result;
                 }
-                if (BeepPlayer.HasLockedRows(detailRows))
+                if (BeepPlayer.HasRows(detailRows))
                 {
                     message = string.Format(StringTable.GetString2(-1717059717), code);
                     MessageBox.Show(message, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -679,7 +679,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
             DateTime picked = dateEdit.DateTime;
             voucherDate = new DateTime(picked.Year, picked.Month, picked.Day, picked.Hour, picked.Minute, picked.Second);
 
-            if (BeepPlayer.HasLockedRows(detailRows))
+            if (BeepPlayer.HasRows(detailRows))
             {
                 message = lookupLoader.CheckPeriod(detailTable, voucherDate);
                 if (message != string.Empty)
@@ -777,7 +777,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
 
             if (isLoading == false)
             {
-                BeepPlayer.ShowProgress(20);
+                BeepPlayer.SetProgress(20);
             }
             string selectText = StringTable.GetString2(-1717071139);
 
@@ -897,7 +897,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
                         updateQuery.AddValue(StringTable.GetString2(-1717126374), BeepPlayer.ToText(row[StringTable.GetString2(-1717126374)]));
                         updateQuery.AddValue(StringTable.GetString2(-1717022916), price);
                         updateQuery.AddValue(StringTable.GetString2(-1717126443), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717126443)]));
-                        updateQuery.AddValue(StringTable.GetString2(-1716553971), BeepPlayer.ToBoolean(row[StringTable.GetString2(-1716553971)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1716553971), BeepPlayer.ToBool(row[StringTable.GetString2(-1716553971)]));
                         updateQuery.AddValue(StringTable.GetString2(-1716605652), BeepPlayer.ToText(row[StringTable.GetString2(-1716605652)]));
                         // Modified lines keep their own row value, as added lines below do.
                         if (!string.IsNullOrEmpty(BeepPlayer.ToText(row[StringTable.GetString2(-1716554711)])))
@@ -974,7 +974,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
                         updateQuery.AddValue(StringTable.GetString2(-1717126374), BeepPlayer.ToText(row[StringTable.GetString2(-1717126374)]));
                         updateQuery.AddValue(StringTable.GetString2(-1717022916), price);
                         updateQuery.AddValue(StringTable.GetString2(-1717126443), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717126443)]));
-                        updateQuery.AddValue(StringTable.GetString2(-1716553971), BeepPlayer.ToBoolean(row[StringTable.GetString2(-1716553971)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1716553971), BeepPlayer.ToBool(row[StringTable.GetString2(-1716553971)]));
                         updateQuery.AddValue(StringTable.GetString2(-1716605652), BeepPlayer.ToText(row[StringTable.GetString2(-1716605652)]));
                         if (!string.IsNullOrEmpty(BeepPlayer.ToText(row[StringTable.GetString2(-1716554711)])))
                         {
@@ -1220,11 +1220,11 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
 
                 if (isLoading == false)
                 {
-                    BeepPlayer.ShowStatus(DataValidationHelpers.StringText20);
+                    BeepPlayer.SetStatusText(DataValidationHelpers.StringText20);
                 }
                 if (isLoading == false)
                 {
-                    BeepPlayer.ShowProgress(100);
+                    BeepPlayer.SetProgress(100);
                 }
                 result = 0;
             }

@@ -322,30 +322,30 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
         commentEdit.BorderStyle = BorderStyles.NoBorder;
 
         // Theme is reapplied on every load, including each refresh.
-        BeepPlayer.ApplyTheme(this.pnlPopUp);
-        BeepPlayer.ApplyTheme(this.barangGET);
-        BeepPlayer.ApplyTheme(this.btnClose);
-        BeepPlayer.ApplyTheme(this.btnSimpan);
-        BeepPlayer.ApplyTheme(this.btnHapusListBarcode);
-        BeepPlayer.ApplyTheme(this.btnExtraItem);
-        BeepPlayer.ApplyTheme(this.btnPreview);
-        BeepPlayer.ApplyGridTheme(this.detailView);
-        BeepPlayer.ApplyColumnTheme(this.colNumber);
-        BeepPlayer.ApplyColumnTheme(this.colStatus);
-        BeepPlayer.ApplyColumnTheme(this.colCode);
-        BeepPlayer.ApplyColumnTheme(this.colName);
-        BeepPlayer.ApplyColumnTheme(this.colQuantity);
-        BeepPlayer.ApplyColumnTheme(this.colQuantity2);
-        BeepPlayer.ApplyColumnTheme(this.colUnit);
-        BeepPlayer.ApplyColumnTheme(this.colNote1);
-        BeepPlayer.ApplyColumnTheme(this.colNote3);
-        BeepPlayer.ApplyColumnTheme(this.colNote2);
-        BeepPlayer.ApplyColumnTheme(this.colPrice);
-        BeepPlayer.ApplyColumnTheme(this.colDiscount);
-        BeepPlayer.ApplyColumnTheme(this.colAmount);
-        BeepPlayer.ApplyColumnTheme(this.colDiscountPercent);
-        BeepPlayer.ApplyColumnTheme(this.colNote4);
-        BeepPlayer.ApplyColumnTheme(this.colNote5);
+        BeepPlayer.ApplyStyle(this.pnlPopUp);
+        BeepPlayer.ApplyStyle(this.barangGET);
+        BeepPlayer.ApplyStyle(this.btnClose);
+        BeepPlayer.ApplyStyle(this.btnSimpan);
+        BeepPlayer.ApplyStyle(this.btnHapusListBarcode);
+        BeepPlayer.ApplyStyle(this.btnExtraItem);
+        BeepPlayer.ApplyStyle(this.btnPreview);
+        BeepPlayer.ApplyStyle(this.detailView);
+        BeepPlayer.ApplyStyle(this.colNumber);
+        BeepPlayer.ApplyStyle(this.colStatus);
+        BeepPlayer.ApplyStyle(this.colCode);
+        BeepPlayer.ApplyStyle(this.colName);
+        BeepPlayer.ApplyStyle(this.colQuantity);
+        BeepPlayer.ApplyStyle(this.colQuantity2);
+        BeepPlayer.ApplyStyle(this.colUnit);
+        BeepPlayer.ApplyStyle(this.colNote1);
+        BeepPlayer.ApplyStyle(this.colNote3);
+        BeepPlayer.ApplyStyle(this.colNote2);
+        BeepPlayer.ApplyStyle(this.colPrice);
+        BeepPlayer.ApplyStyle(this.colDiscount);
+        BeepPlayer.ApplyStyle(this.colAmount);
+        BeepPlayer.ApplyStyle(this.colDiscountPercent);
+        BeepPlayer.ApplyStyle(this.colNote4);
+        BeepPlayer.ApplyStyle(this.colNote5);
     }
 
     /// <summary>
@@ -479,7 +479,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
                 this.btnClose.Enabled = true;
                 this.btnCopy.Enabled = false;
                 this.btnSimpan.Image = Resources.refresh_16;
-                BeepPlayer.SetFormHeader(this, 1, StringTable.GetString2(-1717070315), StringTable.GetString2(-1717070334), String.Empty);
+                BeepPlayer.SetFormCaption(this, 1, StringTable.GetString2(-1717070315), StringTable.GetString2(-1717070334), String.Empty);
                 this.btnSimpan.Text = StringTable.GetString2(-1716773378);
                 this.setReadOnly(false);
                 break;
@@ -491,7 +491,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
                 this.btnSimpan.Enabled = true;
                 this.btnClose.Enabled = true;
                 this.btnSimpan.Image = Resources.delete;
-                BeepPlayer.SetFormHeader(this, 2, StringTable.GetString2(-1717071387), StringTable.GetString2(-1717070334), recordCode);
+                BeepPlayer.SetFormCaption(this, 2, StringTable.GetString2(-1717071387), StringTable.GetString2(-1717070334), recordCode);
                 this.btnSimpan.Text = StringTable.GetString2(-1716765309);
                 break;
             case BeepPlayer.EditMode.DELETE:
@@ -502,7 +502,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
                 this.btnSimpan.Enabled = true;
                 this.btnClose.Enabled = false;
                 this.btnSimpan.Image = Resources.delete;
-                BeepPlayer.SetFormHeader(this, 2, StringTable.GetString2(-1717071387), StringTable.GetString2(-1717070334), recordCode);
+                BeepPlayer.SetFormCaption(this, 2, StringTable.GetString2(-1717071387), StringTable.GetString2(-1717070334), recordCode);
                 this.btnSimpan.Text = StringTable.GetString2(-1716765309);
                 break;
             // END locks the form. It resets the fields, switches everything to read-only and
@@ -516,13 +516,13 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
                 this.btnClose.Enabled = false;
                 this.btnCopy.Enabled = false;
                 this.btnSimpan.Image = Resources.refresh_16;
-                BeepPlayer.SetFormHeader(this, 1, StringTable.GetString2(-1717070315), StringTable.GetString2(-1717070334), String.Empty);
+                BeepPlayer.SetFormCaption(this, 1, StringTable.GetString2(-1717070315), StringTable.GetString2(-1717070334), String.Empty);
                 // Runs before setReadOnly(true). The date reset inside it therefore reads the
                 // read-only state as it was before the lock.
                 this.ResetForm();
                 this.btnSimpan.Text = StringTable.GetString2(-1716773378);
                 this.setReadOnly(true);
-                BeepPlayer.ShowStatus(DataValidationHelpers.StringText19);
+                BeepPlayer.SetStatusText(DataValidationHelpers.StringText19);
                 break;
             default: break;
         }
@@ -586,7 +586,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
         this.customerLookUp.Enabled = true;
         this.btn_customeradd.Enabled = true;
         this.taxselect.Enabled = true;
-        BeepPlayer.ShowStatus(DataValidationHelpers.EmptyString);
+        BeepPlayer.SetStatusText(DataValidationHelpers.EmptyString);
 
         // The list of payment types depends on formMode. onlyOne comes back from the same call.
         this.lookupLoader.FillComboByMode(this.tipepembayaran, this.formMode, out this.onlyOne);
@@ -636,8 +636,8 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
         BeepPlayer.FormatQuantity(this.repositoryItemQty);
         BeepPlayer.FormatPrice(this.repositoryItemPrice);
         BeepPlayer.FormatPercent(this.repositoryItemPercent);
-        BeepPlayer.FormatDecimal(this.colQuantity);
-        BeepPlayer.FormatDecimal(this.colQuantity2);
+        BeepPlayer.FormatAmount(this.colQuantity);
+        BeepPlayer.FormatAmount(this.colQuantity2);
         BeepPlayer.FormatPrice(this.colPrice);
         BeepPlayer.FormatInteger(this.colDiscount);
         BeepPlayer.FormatPrice(this.colAmount);
@@ -646,11 +646,11 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
         // A new entry shows the date only. Every other mode shows date and time.
         if (this.formMode == BeepPlayer.EditMode.New)
         {
-            BeepPlayer.FormatDate(this.dateEdit);
+            BeepPlayer.FormatDateEdit(this.dateEdit);
         }
         else
         {
-            BeepPlayer.FormatDateTime(this.dateEdit);
+            BeepPlayer.FormatDateTimeEdit(this.dateEdit);
         }
 
         this.detailGrid.DataSource = this.dsPaymentTable;

@@ -116,12 +116,12 @@ public sealed class InvoiceEntryForm : XtraForm
 		
 		ResetForm();
 		_mode = BeepPlayer.EditMode.View;
-		BeepPlayer.aiox(panelButtons);
-		BeepPlayer.aiox(btnPostCandidate);
-		BeepPlayer.aiox(btnDistribute);
-		BeepPlayer.aiox(btnCancel);
-		BeepPlayer.aiox(btnGenerate);
-		BeepPlayer.aiox(btnDeleteCandidate);
+		BeepPlayer.ApplyStyle(panelButtons);
+		BeepPlayer.ApplyStyle(btnPostCandidate);
+		BeepPlayer.ApplyStyle(btnDistribute);
+		BeepPlayer.ApplyStyle(btnCancel);
+		BeepPlayer.ApplyStyle(btnGenerate);
+		BeepPlayer.ApplyStyle(btnDeleteCandidate);
 		
 	}
 	
@@ -200,7 +200,7 @@ public sealed class InvoiceEntryForm : XtraForm
 				break;
 			case BeepPlayer.EditMode.View:
 				btnGenerate.Enabled = false;
-				BeepPlayer.aioz(DataValidationHelpers.StringText19);
+				BeepPlayer.SetStatusText(DataValidationHelpers.StringText19);
 				break;
 		}
 	}
@@ -216,7 +216,7 @@ public sealed class InvoiceEntryForm : XtraForm
 		_primaryLabel = _lookupProvider.GetAltLabelByKey(StringTable.GetString2(-1716778824));
 		_secondaryLabel = _lookupProvider.GetAltLabelByKey(StringTable.GetString2(-1716778851));
 		txtUser.EditValue = Bootstrapper.CurrentUser;
-		BeepPlayer.aioz(DataValidationHelpers.EmptyString);
+		BeepPlayer.SetStatusText(DataValidationHelpers.EmptyString);
 		if (Settings2.aiom == Settings2.AppMode.Basic || Settings2.aiom == Settings2.AppMode.Standard)
 		{
 			_lookupBinder.aduq(lookupCustomer, string.Empty, true, false);
@@ -243,10 +243,10 @@ public sealed class InvoiceEntryForm : XtraForm
 		_lineNumber = 0;
 		dateEntry.DateTime = DateTime.Now;
 		btnGenerate.Enabled = false;
-		BeepPlayer.aioy((Control) txtSystemValue, true);
-		BeepPlayer.aioy((Control) txtActualValue, true);
-		BeepPlayer.aioy((Control) txtDifference, true);
-		BeepPlayer.aiox((Control) dateEntry);
+		BeepPlayer.FormatAmount((Control) txtSystemValue, true);
+		BeepPlayer.FormatAmount((Control) txtActualValue, true);
+		BeepPlayer.FormatAmount((Control) txtDifference, true);
+		BeepPlayer.ApplyStyle((Control) dateEntry);
 		panelPhoto.Visible = Settings2.ailm;
 		txtCode.Focus();
 		if (_bootstrapper.HasAccess(StringTable.GetString2(-1717488339), Bootstrapper.AccessLevel.Edit, true))
@@ -417,7 +417,7 @@ public sealed class InvoiceEntryForm : XtraForm
 			if (actualValue != systemValue)
 			{
 				// The ticks make the id differ between two saves of the same code and currency.
-				entryId = code + StringTable.GetString2(-1716780676) + DateTime.Now.Ticks.ToString() + StringTable.GetString2(-1716780676) + cboCurrency.Text + StringTable.GetString2(-1716780676) + BeepPlayer.aioy();
+				entryId = code + StringTable.GetString2(-1716780676) + DateTime.Now.Ticks.ToString() + StringTable.GetString2(-1716780676) + cboCurrency.Text + StringTable.GetString2(-1716780676) + BeepPlayer.GetMachineName();
 				query = new QueryBuilder2();
 				query.BeginBatch();
 				query.BeginStatement(QueryBuilder2.QueryMode.Insert, StringTable.GetString2(-1716988042));
@@ -433,7 +433,7 @@ public sealed class InvoiceEntryForm : XtraForm
 				query.AddValue(StringTable.GetString2(-1716729315), System.Convert.ToDecimal(txtUnitCost.EditValue));
 				query.AddValue(StringTable.GetString2(-1716713094), System.Convert.ToDecimal(txtTotalCost.EditValue));
 				query.AddValue(StringTable.GetString2(-1716777794), lookupCustomer.EditValue);
-				query.AddValue(StringTable.GetString2(-1716988126), BeepPlayer.aioy());
+				query.AddValue(StringTable.GetString2(-1716988126), BeepPlayer.GetMachineName());
 				query.AddValue(StringTable.GetString2(-1716760410), txtUser.EditValue);
 				query.AddValue(StringTable.GetString2(-1716778506), note);
 				// The flag is stored as 1 for entries posted directly. SavePendingEntries sets it
@@ -500,7 +500,7 @@ public sealed class InvoiceEntryForm : XtraForm
 				_lineNumber = 0;
 				if (saveResult == 0)
 				{
-					EmptyMarker.wys(EmptyMarker.AuditAction.Post, string.Empty, StringTable.GetString2(-1717490389), entryId, string.Empty, EmptyMarker.AuditSeverity.Info, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.aioy(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, Application.ProductVersion, off);
+					EmptyMarker.wys(EmptyMarker.AuditAction.Post, string.Empty, StringTable.GetString2(-1717490389), entryId, string.Empty, EmptyMarker.AuditSeverity.Info, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, Application.ProductVersion, off);
 					_mode = BeepPlayer.EditMode.View;
 					ApplyMode();
 					message = string.Format(StringTable.GetString2(-1717490419));
@@ -623,7 +623,7 @@ public sealed class InvoiceEntryForm : XtraForm
 				// Amounts are rounded away from zero to the configured places before posting. For
 				// example, 2.345 with 2 places becomes 2.35.
 				amount = Math.Round(amount, Settings2.DecimalPlaces, MidpointRounding.AwayFromZero);
-				account = BeepPlayer.aoys(row[StringTable.GetString2(-1716989897)]);
+				account = BeepPlayer.ToText(row[StringTable.GetString2(-1716989897)]);
 				if (amount > 0m)
 				{
 					if (Settings2.aima && kind.Equals(StringTable.GetString2(-1716777189)))
@@ -663,7 +663,7 @@ public sealed class InvoiceEntryForm : XtraForm
 			foreach (DataRow row in rows.Rows)
 			{
 				amount = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716989882)]);
-				account = BeepPlayer.aoys(row[StringTable.GetString2(-1716989897)]);
+				account = BeepPlayer.ToText(row[StringTable.GetString2(-1716989897)]);
 				if (kind.Equals(StringTable.GetString2(-1716753187)) || kind.Equals(StringTable.GetString2(-1716777189)))
 				{
 					computed = _priceCalculator.ComputeOutstanding(linkId, StringTable.GetString2(-1716778105), 1m, account, kind, ref query);
@@ -780,8 +780,8 @@ public sealed class InvoiceEntryForm : XtraForm
 			{
 				amount = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716989882)]);
 				amount = Math.Round(amount, Settings2.DecimalPlaces, MidpointRounding.AwayFromZero);
-				account = BeepPlayer.aoys(row[StringTable.GetString2(-1716989897)]);
-				accountType = BeepPlayer.aoys(row[StringTable.GetString2(-1716629445)]);
+				account = BeepPlayer.ToText(row[StringTable.GetString2(-1716989897)]);
+				accountType = BeepPlayer.ToText(row[StringTable.GetString2(-1716629445)]);
 				if (amount > 0m)
 				{
 					if (Settings2.aima && kind.Equals(StringTable.GetString2(-1716777189)) || kind.Equals(StringTable.GetString2(-1716777189)) && accountType == StringTable.GetString2(-1716628483))
@@ -814,8 +814,8 @@ public sealed class InvoiceEntryForm : XtraForm
 			foreach (DataRow row in rows.Rows)
 			{
 				amount = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716989882)]);
-				account = BeepPlayer.aoys(row[StringTable.GetString2(-1716989897)]);
-				accountType = BeepPlayer.aoys(row[StringTable.GetString2(-1716629445)]);
+				account = BeepPlayer.ToText(row[StringTable.GetString2(-1716989897)]);
+				accountType = BeepPlayer.ToText(row[StringTable.GetString2(-1716629445)]);
 				if (kind.Equals(StringTable.GetString2(-1716753187)) || kind.Equals(StringTable.GetString2(-1716777189)))
 				{
 					computed = _priceCalculator.ComputeOutstanding(linkId, StringTable.GetString2(-1716778105), 1m, account, kind, ref query);
@@ -869,9 +869,9 @@ public sealed class InvoiceEntryForm : XtraForm
 		difference = 0;
 		if (txtItemType.Text.Equals(StringTable.GetString2(-1716767659)))
 		{
-			difference = BeepPlayer.aoyv(txtDifference.EditValue);
-			code = BeepPlayer.aoys(txtCode.EditValue);
-			unit = BeepPlayer.aoys(txtUnit.EditValue);
+			difference = BeepPlayer.ToInt(txtDifference.EditValue);
+			code = BeepPlayer.ToText(txtCode.EditValue);
+			unit = BeepPlayer.ToText(txtUnit.EditValue);
 			if (difference > 0)
 			{
 				detailCount = CountPlusDetails();
@@ -894,7 +894,7 @@ public sealed class InvoiceEntryForm : XtraForm
 			difference *= System.Convert.ToInt32(ratio);
 			if (difference != detailCount)
 			{
-				message = message + StringTable.GetString2(-1716988913) + code + StringTable.GetString2(-1716771662) + BeepPlayer.aoys(txtDescription.EditValue) + StringTable.GetString2(-1717061262);
+				message = message + StringTable.GetString2(-1716988913) + code + StringTable.GetString2(-1716771662) + BeepPlayer.ToText(txtDescription.EditValue) + StringTable.GetString2(-1717061262);
 				errors++;
 			}
 		}
@@ -965,15 +965,15 @@ public sealed class InvoiceEntryForm : XtraForm
 		{
 			foreach (DataRow row in _plusDetails.Rows)
 			{
-				detailCode = BeepPlayer.aoys(row[StringTable.GetString2(-1717147871)]);
-				string itemCode = BeepPlayer.aoys(row[StringTable.GetString2(-1716729436)]);
+				detailCode = BeepPlayer.ToText(row[StringTable.GetString2(-1717147871)]);
+				string itemCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]);
 				decimal quantity = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]);
-				rowStatus = BeepPlayer.aoys(row[StringTable.GetString2(-1716737392)]);
+				rowStatus = BeepPlayer.ToText(row[StringTable.GetString2(-1716737392)]);
 				if (_fromPending)
 				{
 					if (_fromPending)
 					{
-						detailCode = BeepPlayer.aoys(row[StringTable.GetString2(-1717147871)]);
+						detailCode = BeepPlayer.ToText(row[StringTable.GetString2(-1717147871)]);
 						query.BeginStatement(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1717022796));
 						query.AddCondition(StringTable.GetString2(-1717024382), StringTable.GetString2(-1716768230), entryId, StringTable.GetString2(-1716768566));
 						query.AddToBatch();
@@ -1001,8 +1001,8 @@ public sealed class InvoiceEntryForm : XtraForm
 				{
 					foreach (DataRow row in _minusDetails.Rows)
 					{
-						rowStatus = BeepPlayer.aoys(row[StringTable.GetString2(-1716737392)]);
-						detailCode = BeepPlayer.aoys(row[StringTable.GetString2(-1717147871)]);
+						rowStatus = BeepPlayer.ToText(row[StringTable.GetString2(-1716737392)]);
+						detailCode = BeepPlayer.ToText(row[StringTable.GetString2(-1717147871)]);
 						query.BeginStatement(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1717022796));
 						query.AddCondition(StringTable.GetString2(-1717024382), StringTable.GetString2(-1716768230), detailCode, StringTable.GetString2(-1716768566));
 						query.AddToBatch();
@@ -1014,8 +1014,8 @@ public sealed class InvoiceEntryForm : XtraForm
 					PostCandidateLinks(reference, ref query);
 					foreach (DataRow row in _minusDetails.Rows)
 					{
-						detailCode = BeepPlayer.aoys(row[StringTable.GetString2(-1717147871)]);
-						string itemCode = BeepPlayer.aoys(row[StringTable.GetString2(-1716729436)]);
+						detailCode = BeepPlayer.ToText(row[StringTable.GetString2(-1717147871)]);
+						string itemCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]);
 						decimal quantity = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]);
 						_priceCalculator.QueueItemPrice(detailCode, entryId, reference, date, _moduleCode, currency, itemCode, quantity, ref query);
 						_priceCalculator.QueueItemLink(detailCode, itemCode, entryId, string.Empty, (string) null, reference, _moduleCode, StringTable.GetString2(-1716767603), ref query);
@@ -1025,10 +1025,10 @@ public sealed class InvoiceEntryForm : XtraForm
 				{
 					foreach (DataRow row in _minusDetails.Rows)
 					{
-						detailCode = BeepPlayer.aoys(row[StringTable.GetString2(-1717147871)]);
-						string itemCode = BeepPlayer.aoys(row[StringTable.GetString2(-1716729436)]);
+						detailCode = BeepPlayer.ToText(row[StringTable.GetString2(-1717147871)]);
+						string itemCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]);
 						decimal quantity = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]);
-						rowStatus = BeepPlayer.aoys(row[StringTable.GetString2(-1716737392)]);
+						rowStatus = BeepPlayer.ToText(row[StringTable.GetString2(-1716737392)]);
 						if (rowStatus.Equals(StringTable.GetString2(-1716734726)))
 						{
 							_priceCalculator.QueueItemPrice(detailCode, entryId, reference, date, _moduleCode, currency, itemCode, quantity, ref query);
@@ -1060,10 +1060,10 @@ public sealed class InvoiceEntryForm : XtraForm
 			for (int index = 0; index < rows.Rows.Count; index++)
 			{
 				DataRow row = _candidateDetails.NewRow();
-				row[StringTable.GetString2(-1716777419)] = BeepPlayer.aoys(rows.Rows[index][StringTable.GetString2(-1716777419)]);
+				row[StringTable.GetString2(-1716777419)] = BeepPlayer.ToText(rows.Rows[index][StringTable.GetString2(-1716777419)]);
 				row[StringTable.GetString2(-1716737392)] = StringTable.GetString2(-1716734090);
-				row[StringTable.GetString2(-1716729436)] = BeepPlayer.aoys(rows.Rows[index][StringTable.GetString2(-1716729436)]);
-				row[StringTable.GetString2(-1717147871)] = BeepPlayer.aoys(rows.Rows[index][StringTable.GetString2(-1717147871)]);
+				row[StringTable.GetString2(-1716729436)] = BeepPlayer.ToText(rows.Rows[index][StringTable.GetString2(-1716729436)]);
+				row[StringTable.GetString2(-1717147871)] = BeepPlayer.ToText(rows.Rows[index][StringTable.GetString2(-1717147871)]);
 				row[StringTable.GetString2(-1716729579)] = BeepPlayer.ToDecimal2(rows.Rows[index][StringTable.GetString2(-1716729579)]);
 				_candidateDetails.Rows.Add(row);
 			}
@@ -1098,10 +1098,10 @@ public sealed class InvoiceEntryForm : XtraForm
 				for (index = 0; index < rows.Rows.Count; index++)
 				{
 					DataRow row = _plusDetails.NewRow();
-					row[StringTable.GetString2(-1716777419)] = BeepPlayer.aoys(rows.Rows[index][StringTable.GetString2(-1716777419)]);
+					row[StringTable.GetString2(-1716777419)] = BeepPlayer.ToText(rows.Rows[index][StringTable.GetString2(-1716777419)]);
 					row[StringTable.GetString2(-1716737392)] = StringTable.GetString2(-1716734726);
-					row[StringTable.GetString2(-1716729436)] = BeepPlayer.aoys(rows.Rows[index][StringTable.GetString2(-1716729436)]);
-					row[StringTable.GetString2(-1717147871)] = BeepPlayer.aoys(rows.Rows[index][StringTable.GetString2(-1717147871)]);
+					row[StringTable.GetString2(-1716729436)] = BeepPlayer.ToText(rows.Rows[index][StringTable.GetString2(-1716729436)]);
+					row[StringTable.GetString2(-1717147871)] = BeepPlayer.ToText(rows.Rows[index][StringTable.GetString2(-1717147871)]);
 					row[StringTable.GetString2(-1716729579)] = BeepPlayer.ToDecimal2(rows.Rows[index][StringTable.GetString2(-1716729579)]);
 					_plusDetails.Rows.Add(row);
 				}
@@ -1125,10 +1125,10 @@ public sealed class InvoiceEntryForm : XtraForm
 					for (index = 0; index < rows.Rows.Count; index++)
 					{
 						DataRow row = _minusDetails.NewRow();
-						row[StringTable.GetString2(-1716777419)] = BeepPlayer.aoys(rows.Rows[index][StringTable.GetString2(-1716777419)]);
+						row[StringTable.GetString2(-1716777419)] = BeepPlayer.ToText(rows.Rows[index][StringTable.GetString2(-1716777419)]);
 						row[StringTable.GetString2(-1716737392)] = StringTable.GetString2(-1716734726);
-						row[StringTable.GetString2(-1716729436)] = BeepPlayer.aoys(rows.Rows[index][StringTable.GetString2(-1716729436)]);
-						row[StringTable.GetString2(-1717147871)] = BeepPlayer.aoys(rows.Rows[index][StringTable.GetString2(-1717147871)]);
+						row[StringTable.GetString2(-1716729436)] = BeepPlayer.ToText(rows.Rows[index][StringTable.GetString2(-1716729436)]);
+						row[StringTable.GetString2(-1717147871)] = BeepPlayer.ToText(rows.Rows[index][StringTable.GetString2(-1717147871)]);
 						row[StringTable.GetString2(-1717070241)] = string.Empty;
 						row[StringTable.GetString2(-1716729579)] = BeepPlayer.ToDecimal2(rows.Rows[index][StringTable.GetString2(-1716729579)]);
 						_minusDetails.Rows.Add(row);
@@ -1142,9 +1142,9 @@ public sealed class InvoiceEntryForm : XtraForm
 	private void OnSaveShortcut(object sender, EventArgs e)
 	{
 		
-		BeepPlayer.aoyf();
+		BeepPlayer.BeginWait();
 		Save();
-		BeepPlayer.aioz();
+		BeepPlayer.EndWait();
 	}
 	
 	private void OnCancelClick(object sender, EventArgs e)
@@ -1170,11 +1170,11 @@ public sealed class InvoiceEntryForm : XtraForm
 		}
 		foreach (DataRow row in rows.Rows)
 		{
-			detailCode = BeepPlayer.aoys(row[StringTable.GetString2(-1717147871)]);
-			string firstKey = BeepPlayer.aoys(row[StringTable.GetString2(-1716777419)]);
-			string secondKey = BeepPlayer.aoys(row[StringTable.GetString2(-1717118314)]);
-			_priceCalculator.RemovePosting(detailCode + StringTable.GetString2(-1716780676) + firstKey, BeepPlayer.aoys(row[StringTable.GetString2(-1716777434)]), BeepPlayer.aoys(row[StringTable.GetString2(-1716729436)]), ref query);
-			_priceCalculator.RemovePosting(detailCode + StringTable.GetString2(-1716780676) + secondKey, BeepPlayer.aoys(row[StringTable.GetString2(-1716777434)]), BeepPlayer.aoys(row[StringTable.GetString2(-1716729436)]), ref query);
+			detailCode = BeepPlayer.ToText(row[StringTable.GetString2(-1717147871)]);
+			string firstKey = BeepPlayer.ToText(row[StringTable.GetString2(-1716777419)]);
+			string secondKey = BeepPlayer.ToText(row[StringTable.GetString2(-1717118314)]);
+			_priceCalculator.RemovePosting(detailCode + StringTable.GetString2(-1716780676) + firstKey, BeepPlayer.ToText(row[StringTable.GetString2(-1716777434)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]), ref query);
+			_priceCalculator.RemovePosting(detailCode + StringTable.GetString2(-1716780676) + secondKey, BeepPlayer.ToText(row[StringTable.GetString2(-1716777434)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]), ref query);
 		}
 	}
 	
@@ -1339,7 +1339,7 @@ public sealed class InvoiceEntryForm : XtraForm
 				return;
 			}
 		}
-		BeepPlayer.aioz(DataValidationHelpers.EmptyString);
+		BeepPlayer.SetStatusText(DataValidationHelpers.EmptyString);
 	}
 	
 	private void OnIgnoredEvent(object sender, EventArgs e)
@@ -1407,55 +1407,55 @@ public sealed class InvoiceEntryForm : XtraForm
 	private void OnEnterHint52(object sender, EventArgs e)
 	{
 		
-		BeepPlayer.aioz(DataValidationHelpers.StringText52);
+		BeepPlayer.SetStatusText(DataValidationHelpers.StringText52);
 	}
 	
 	private void OnEnterHint53(object sender, EventArgs e)
 	{
 		
-		BeepPlayer.aioz(DataValidationHelpers.StringText53);
+		BeepPlayer.SetStatusText(DataValidationHelpers.StringText53);
 	}
 	
 	private void OnCustomerEnter(object sender, EventArgs e)
 	{
 		
-		BeepPlayer.aioz(DataValidationHelpers.StringText54);
+		BeepPlayer.SetStatusText(DataValidationHelpers.StringText54);
 	}
 	
 	private void OnEnterHint51(object sender, EventArgs e)
 	{
 		
-		BeepPlayer.aioz(DataValidationHelpers.StringText51);
+		BeepPlayer.SetStatusText(DataValidationHelpers.StringText51);
 	}
 	
 	private void OnEnterHint51Alt(object sender, EventArgs e)
 	{
 		
-		BeepPlayer.aioz(DataValidationHelpers.StringText51);
+		BeepPlayer.SetStatusText(DataValidationHelpers.StringText51);
 	}
 	
 	private void OnEnterClearHint(object sender, EventArgs e)
 	{
 		
-		BeepPlayer.aioz(string.Empty);
+		BeepPlayer.SetStatusText(string.Empty);
 	}
 	
 	private void OnEnterClearHintAlt(object sender, EventArgs e)
 	{
 		
-		BeepPlayer.aioz(string.Empty);
+		BeepPlayer.SetStatusText(string.Empty);
 	}
 	
 	private void OnEnterClearHintThird(object sender, EventArgs e)
 	{
 		
-		BeepPlayer.aioz(string.Empty);
+		BeepPlayer.SetStatusText(string.Empty);
 	}
 	
 	private void OnCancelEnter(object sender, EventArgs e)
 	{
 		
-		BeepPlayer.aioz(string.Empty);
+		BeepPlayer.SetStatusText(string.Empty);
 	}
 	
 	/// <summary>
@@ -1681,9 +1681,9 @@ public sealed class InvoiceEntryForm : XtraForm
 	private void OnDistributeClick(object sender, EventArgs e)
 	{
 		
-		BeepPlayer.aoyf();
+		BeepPlayer.BeginWait();
 		Save();
-		BeepPlayer.aioz();
+		BeepPlayer.EndWait();
 	}
 	
 	private void OnPostCandidateClick(object sender, EventArgs e)
@@ -1725,11 +1725,11 @@ public sealed class InvoiceEntryForm : XtraForm
 		foreach (DataRow row in _pendingEntries.Rows)
 		{
 			string sign;
-			string entryId = BeepPlayer.aoys(row[StringTable.GetString2(-1716732746)]);
+			string entryId = BeepPlayer.ToText(row[StringTable.GetString2(-1716732746)]);
 			decimal difference = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716988109)]);
 			decimal actualValue = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716988094)]);
 			decimal systemValue = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716988077)]);
-			string itemType = BeepPlayer.aoys(row[StringTable.GetString2(-1716596438)]);
+			string itemType = BeepPlayer.ToText(row[StringTable.GetString2(-1716596438)]);
 			sign = string.Empty;
 			if (actualValue != systemValue)
 			{
@@ -1792,22 +1792,22 @@ public sealed class InvoiceEntryForm : XtraForm
 		query.BeginBatch();
 		foreach (DataRow row in _pendingEntries.Rows)
 		{
-			entryId = BeepPlayer.aoys(row[StringTable.GetString2(-1716732746)]);
-			code = BeepPlayer.aoys(row[StringTable.GetString2(-1716729135)]);
+			entryId = BeepPlayer.ToText(row[StringTable.GetString2(-1716732746)]);
+			code = BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]);
 			difference = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716988109)]);
 			actualValue = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716988094)]);
 			systemValue = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716988077)]);
-			unit = BeepPlayer.aoys(row[StringTable.GetString2(-1716729196)]);
-			kind = BeepPlayer.aoys(row[StringTable.GetString2(-1716755260)]);
-			reference = BeepPlayer.aoys(row[StringTable.GetString2(-1717223206)]);
-			date = BeepPlayer.aoyr(row[StringTable.GetString2(-1716777468)]);
+			unit = BeepPlayer.ToText(row[StringTable.GetString2(-1716729196)]);
+			kind = BeepPlayer.ToText(row[StringTable.GetString2(-1716755260)]);
+			reference = BeepPlayer.ToText(row[StringTable.GetString2(-1717223206)]);
+			date = BeepPlayer.ToDateTime(row[StringTable.GetString2(-1716777468)]);
 			unitCost = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729315)]);
 			BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716713094)]);
-			customer = BeepPlayer.aoys(row[StringTable.GetString2(-1716777794)]);
-			currency = BeepPlayer.aoys(row[StringTable.GetString2(-1716708561)]);
-			itemType = BeepPlayer.aoys(row[StringTable.GetString2(-1716596438)]);
+			customer = BeepPlayer.ToText(row[StringTable.GetString2(-1716777794)]);
+			currency = BeepPlayer.ToText(row[StringTable.GetString2(-1716708561)]);
+			itemType = BeepPlayer.ToText(row[StringTable.GetString2(-1716596438)]);
 			currencyAccount = _lookupBinder.aduu(currency);
-			note = BeepPlayer.aoys(row[StringTable.GetString2(-1716778506)]);
+			note = BeepPlayer.ToText(row[StringTable.GetString2(-1716778506)]);
 			flag = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717022916)]);
 			if (kind.Equals(StringTable.GetString2(-1716777903)) && actualValue != systemValue)
 			{
@@ -1840,7 +1840,7 @@ public sealed class InvoiceEntryForm : XtraForm
 					}
 					else if (Settings2.aiok == Settings2.ConfigMode.Periodic)
 					{
-						_priceCalculator.QueueStockCost(postedId, reference, date, _moduleCode, currency, BeepPlayer.aoys(row[StringTable.GetString2(-1716729135)]), difference, BeepPlayer.aoys(row[StringTable.GetString2(-1716729448)]), unitCost, firstZero, secondZero, ref query);
+						_priceCalculator.QueueStockCost(postedId, reference, date, _moduleCode, currency, BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]), difference, BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]), unitCost, firstZero, secondZero, ref query);
 					}
 					PostJournalWithAccount(ref query, entryId, currency, customer, description, StringTable.GetString2(-1716777189), StringTable.GetString2(-1716767675), StringTable.GetString2(-1716988149), date, currencyAccount);
 				}

@@ -130,7 +130,7 @@ public sealed class ItemEditForm : XtraForm
 		flagCheck.Enabled = false;
 		tabControl.SelectedTabPage = generalTab;
 		codeEdit.Focus();
-		BeepPlayer.FormatNumericEdit(rateEdit);
+		BeepPlayer.FormatQuantity(rateEdit);
 	}
 
 	private void BindLookups()
@@ -174,15 +174,15 @@ public sealed class ItemEditForm : XtraForm
 		if (result.Rows.Count > 0)
 		{
 			DataRow row = result.Rows[0];
-			codeEdit.EditValue = BeepPlayer.ToString2(row[StringTable.GetString2(-1716777607)]);
-			nameEdit.EditValue = BeepPlayer.ToString2(row[StringTable.GetString2(-1716539432)]);
-			flagCheck.Checked = BeepPlayer.ToBoolean2(row[StringTable.GetString2(-1716629008)]);
+			codeEdit.EditValue = BeepPlayer.ToText(row[StringTable.GetString2(-1716777607)]);
+			nameEdit.EditValue = BeepPlayer.ToText(row[StringTable.GetString2(-1716539432)]);
+			flagCheck.Checked = BeepPlayer.ToBool(row[StringTable.GetString2(-1716629008)]);
 			rateEdit.EditValue = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760370)]);
-			account4Lookup.EditValue = BeepPlayer.ToString2(row[StringTable.GetString2(-1716539466)]);
-			account3Lookup.EditValue = BeepPlayer.ToString2(row[StringTable.GetString2(-1716539484)]);
-			account1Lookup.EditValue = BeepPlayer.ToString2(row[StringTable.GetString2(-1716539503)]);
-			account2Lookup.EditValue = BeepPlayer.ToString2(row[StringTable.GetString2(-1716539520)]);
-			rateTypeRadio.EditValue = BeepPlayer.ToString2(row[StringTable.GetString2(-1716755260)]);
+			account4Lookup.EditValue = BeepPlayer.ToText(row[StringTable.GetString2(-1716539466)]);
+			account3Lookup.EditValue = BeepPlayer.ToText(row[StringTable.GetString2(-1716539484)]);
+			account1Lookup.EditValue = BeepPlayer.ToText(row[StringTable.GetString2(-1716539503)]);
+			account2Lookup.EditValue = BeepPlayer.ToText(row[StringTable.GetString2(-1716539520)]);
+			rateTypeRadio.EditValue = BeepPlayer.ToText(row[StringTable.GetString2(-1716755260)]);
 			// The base currency's rate and direction are locked because every other rate is
 			// expressed against it.
 			if (codeEdit.Text.Trim().Equals(Settings2.BaseCurrencyCode))
@@ -274,7 +274,7 @@ public sealed class ItemEditForm : XtraForm
 			// caught, so a failed command always reaches the error branch.
 			if (result == 0)
 			{
-				EmptyMarker.WriteAuditLog(EmptyMarker.AuditAction2.Currency, codeEdit.EditValue.ToString(), StringTable.GetString2(-1716540269), EmptyMarker.AuditSeverity.Insert, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetComputerName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ApplicationName, Application.ProductVersion);
+				EmptyMarker.WriteAuditLog(EmptyMarker.AuditAction2.Currency, codeEdit.EditValue.ToString(), StringTable.GetString2(-1716540269), EmptyMarker.AuditSeverity.Insert, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ApplicationName, Application.ProductVersion);
 				RefreshListForms();
 				MessageBox.Show(string.Format(StringTable.GetString2(-1716539771), codeEdit.Text), AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				// After an insert the form is reset for the next entry, while an edit keeps the
@@ -313,7 +313,7 @@ public sealed class ItemEditForm : XtraForm
 			}
 			if (result == 0)
 			{
-				EmptyMarker.WriteAuditLog(EmptyMarker.AuditAction2.Currency, codeEdit.EditValue.ToString(), StringTable.GetString2(-1716540275), EmptyMarker.AuditSeverity.Update, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetComputerName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ApplicationName, Application.ProductVersion);
+				EmptyMarker.WriteAuditLog(EmptyMarker.AuditAction2.Currency, codeEdit.EditValue.ToString(), StringTable.GetString2(-1716540275), EmptyMarker.AuditSeverity.Update, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ApplicationName, Application.ProductVersion);
 				RefreshListForms();
 				MessageBox.Show(string.Format(StringTable.GetString2(-1716539771), codeEdit.Text), AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				// After a successful update the new code becomes the key for the next save, so

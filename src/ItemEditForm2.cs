@@ -399,10 +399,10 @@ public sealed class ItemEditForm2 : DevExpress.XtraEditors.XtraForm
         this.rateEdit.EditValue = this.rate;
         this.totalEdit.EditValue = this.total;
         this.remarksEdit.EditValue = this.remarks;
-        BeepPlayer.aioy(this.amountEdit, true);
-        BeepPlayer.aiox(this.rateEdit, true);
-        BeepPlayer.aiox(this.totalEdit, true);
-        BeepPlayer.aioz(this.optionComboBox);
+        BeepPlayer.FormatAmount(this.amountEdit, true);
+        BeepPlayer.FormatAmount(this.rateEdit, true);
+        BeepPlayer.FormatAmount(this.totalEdit, true);
+        BeepPlayer.ApplyStyle(this.optionComboBox);
         // When custom rate is off, this zeroes rateEdit. That fires rateEdit_EditValueChanged,
         // which reaches StartRateRequest. It also starts the name and tag list fetches and the
         // refresh timer.
@@ -842,7 +842,7 @@ public sealed class ItemEditForm2 : DevExpress.XtraEditors.XtraForm
         JObject jObject = JObject.Parse(this.nameListJson);
         JToken jToken = jObject[StringTable.GetString2(-1716539251)][StringTable.GetString2(-1716539278)];
         this.nameItems = jObject[StringTable.GetString2(-1716771368)];
-        if (!BeepPlayer.aoys(jToken).Equals(StringTable.GetString2(-1716539289)))
+        if (!BeepPlayer.ToText(jToken).Equals(StringTable.GetString2(-1716539289)))
         {
             return;
         }
@@ -854,8 +854,8 @@ public sealed class ItemEditForm2 : DevExpress.XtraEditors.XtraForm
         System.Windows.Forms.AutoCompleteStringCollection autoCompleteStringCollection = new System.Windows.Forms.AutoCompleteStringCollection();
         foreach (JToken current in this.nameItems)
         {
-            empty = BeepPlayer.aoys(current[StringTable.GetString2(-1716626661)]);
-            BeepPlayer.aoys(current[StringTable.GetString2(-1716721456)]);
+            empty = BeepPlayer.ToText(current[StringTable.GetString2(-1716626661)]);
+            BeepPlayer.ToText(current[StringTable.GetString2(-1716721456)]);
             autoCompleteStringCollection.Add(empty);
         }
         this.nameEdit.MaskBox.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.CustomSource;
@@ -877,7 +877,7 @@ public sealed class ItemEditForm2 : DevExpress.XtraEditors.XtraForm
         JObject jObject = JObject.Parse(this.tagListJson);
         JToken jToken = jObject[StringTable.GetString2(-1716539251)][StringTable.GetString2(-1716539278)];
         this.tagItems = jObject[StringTable.GetString2(-1716771368)];
-        if (!BeepPlayer.aoys(jToken).Equals(StringTable.GetString2(-1716539289)))
+        if (!BeepPlayer.ToText(jToken).Equals(StringTable.GetString2(-1716539289)))
         {
             return;
         }
@@ -889,7 +889,7 @@ public sealed class ItemEditForm2 : DevExpress.XtraEditors.XtraForm
         System.Windows.Forms.AutoCompleteStringCollection autoCompleteStringCollection = new System.Windows.Forms.AutoCompleteStringCollection();
         foreach (JToken current in this.tagItems)
         {
-            empty = BeepPlayer.aoys(current[StringTable.GetString2(-1716626661)]);
+            empty = BeepPlayer.ToText(current[StringTable.GetString2(-1716626661)]);
             autoCompleteStringCollection.Add(empty);
         }
         this.tagEdit.MaskBox.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.CustomSource;
@@ -912,7 +912,7 @@ public sealed class ItemEditForm2 : DevExpress.XtraEditors.XtraForm
         JObject jObject = JObject.Parse(this.codeListJson);
         JToken jToken = jObject[StringTable.GetString2(-1716539251)][StringTable.GetString2(-1716539278)];
         this.codeItems = jObject[StringTable.GetString2(-1716771368)];
-        if (!BeepPlayer.aoys(jToken).Equals(StringTable.GetString2(-1716539289)))
+        if (!BeepPlayer.ToText(jToken).Equals(StringTable.GetString2(-1716539289)))
         {
             return;
         }
@@ -924,7 +924,7 @@ public sealed class ItemEditForm2 : DevExpress.XtraEditors.XtraForm
         System.Windows.Forms.AutoCompleteStringCollection autoCompleteStringCollection = new System.Windows.Forms.AutoCompleteStringCollection();
         foreach (JToken current in this.codeItems)
         {
-            empty = BeepPlayer.aoys(current[StringTable.GetString2(-1716626661)]);
+            empty = BeepPlayer.ToText(current[StringTable.GetString2(-1716626661)]);
             autoCompleteStringCollection.Add(empty);
         }
         this.primaryCodeEdit.MaskBox.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.CustomSource;
@@ -947,7 +947,7 @@ public sealed class ItemEditForm2 : DevExpress.XtraEditors.XtraForm
         JObject jObject = JObject.Parse(this.secondaryCodeListJson);
         JToken jToken = jObject[StringTable.GetString2(-1716539251)][StringTable.GetString2(-1716539278)];
         this.secondaryCodeItems = jObject[StringTable.GetString2(-1716771368)];
-        if (!BeepPlayer.aoys(jToken).Equals(StringTable.GetString2(-1716539289)))
+        if (!BeepPlayer.ToText(jToken).Equals(StringTable.GetString2(-1716539289)))
         {
             return;
         }
@@ -959,7 +959,7 @@ public sealed class ItemEditForm2 : DevExpress.XtraEditors.XtraForm
         System.Windows.Forms.AutoCompleteStringCollection autoCompleteStringCollection = new System.Windows.Forms.AutoCompleteStringCollection();
         foreach (JToken current in this.secondaryCodeItems)
         {
-            empty = BeepPlayer.aoys(current[StringTable.GetString2(-1716626661)]);
+            empty = BeepPlayer.ToText(current[StringTable.GetString2(-1716626661)]);
             autoCompleteStringCollection.Add(empty);
         }
         this.secondaryCodeEdit.MaskBox.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.CustomSource;
@@ -1069,7 +1069,7 @@ public sealed class ItemEditForm2 : DevExpress.XtraEditors.XtraForm
         JObject jObject = JObject.Parse(this.variantListJson);
         JToken jToken = jObject[StringTable.GetString2(-1716539251)][StringTable.GetString2(-1716539278)];
         this.variantItems = jObject[StringTable.GetString2(-1716771368)];
-        if (!BeepPlayer.aoys(jToken).Equals(StringTable.GetString2(-1716539289)))
+        if (!BeepPlayer.ToText(jToken).Equals(StringTable.GetString2(-1716539289)))
         {
             return;
         }
@@ -1083,7 +1083,7 @@ public sealed class ItemEditForm2 : DevExpress.XtraEditors.XtraForm
         }
         foreach (JToken current in this.variantItems)
         {
-            empty = BeepPlayer.aoys(current[StringTable.GetString2(-1716626661)]);
+            empty = BeepPlayer.ToText(current[StringTable.GetString2(-1716626661)]);
             this.variantComboBox.Properties.Items.Add(empty);
         }
         if (!string.IsNullOrEmpty(this.variantKey) && !string.IsNullOrEmpty(this.variant))
@@ -1108,7 +1108,7 @@ public sealed class ItemEditForm2 : DevExpress.XtraEditors.XtraForm
         JObject jObject = JObject.Parse(this.subVariantListJson);
         JToken jToken = jObject[StringTable.GetString2(-1716539251)][StringTable.GetString2(-1716539278)];
         this.subVariantItems = jObject[StringTable.GetString2(-1716771368)];
-        if (!BeepPlayer.aoys(jToken).Equals(StringTable.GetString2(-1716539289)))
+        if (!BeepPlayer.ToText(jToken).Equals(StringTable.GetString2(-1716539289)))
         {
             return;
         }
@@ -1122,7 +1122,7 @@ public sealed class ItemEditForm2 : DevExpress.XtraEditors.XtraForm
         }
         foreach (JToken current in this.subVariantItems)
         {
-            empty = BeepPlayer.aoys(current[StringTable.GetString2(-1716626661)]);
+            empty = BeepPlayer.ToText(current[StringTable.GetString2(-1716626661)]);
             this.subVariantComboBox.Properties.Items.Add(empty);
         }
         if (!string.IsNullOrEmpty(this.subVariantKey) && !string.IsNullOrEmpty(this.subVariant))
@@ -1230,7 +1230,7 @@ public sealed class ItemEditForm2 : DevExpress.XtraEditors.XtraForm
         decimal d = default(decimal);
         foreach (JToken current in jToken)
         {
-            empty = BeepPlayer.aoys(current[StringTable.GetString2(-1717477689)]);
+            empty = BeepPlayer.ToText(current[StringTable.GetString2(-1717477689)]);
             d = BeepPlayer.ToDecimal2(current[StringTable.GetString2(-1717477687)].ToString());
             System.Data.DataRow dataRow = dataTable.NewRow();
             dataRow[StringTable.GetString2(-1717477689)] = empty;
@@ -1330,9 +1330,9 @@ public sealed class ItemEditForm2 : DevExpress.XtraEditors.XtraForm
         {
             foreach (JToken current in this.secondaryCodeItems)
             {
-                if (BeepPlayer.aoys(current[StringTable.GetString2(-1716626661)]).ToUpper() == text.ToUpper())
+                if (BeepPlayer.ToText(current[StringTable.GetString2(-1716626661)]).ToUpper() == text.ToUpper())
                 {
-                    this.secondaryCodeKey = BeepPlayer.aoys(current[StringTable.GetString2(-1716721456)]);
+                    this.secondaryCodeKey = BeepPlayer.ToText(current[StringTable.GetString2(-1716721456)]);
                     break;
                 }
                 this.secondaryCodeKey = string.Empty;
@@ -1358,9 +1358,9 @@ public sealed class ItemEditForm2 : DevExpress.XtraEditors.XtraForm
         {
             foreach (JToken current in this.codeItems)
             {
-                if (BeepPlayer.aoys(current[StringTable.GetString2(-1716626661)]).ToUpper() == text.ToUpper())
+                if (BeepPlayer.ToText(current[StringTable.GetString2(-1716626661)]).ToUpper() == text.ToUpper())
                 {
-                    this.codeKey = BeepPlayer.aoys(current[StringTable.GetString2(-1716721456)]);
+                    this.codeKey = BeepPlayer.ToText(current[StringTable.GetString2(-1716721456)]);
                     break;
                 }
                 this.codeKey = string.Empty;
@@ -1396,9 +1396,9 @@ public sealed class ItemEditForm2 : DevExpress.XtraEditors.XtraForm
         {
             foreach (JToken current in this.nameItems)
             {
-                if (BeepPlayer.aoys(current[StringTable.GetString2(-1716626661)]).ToUpper() == text.ToUpper())
+                if (BeepPlayer.ToText(current[StringTable.GetString2(-1716626661)]).ToUpper() == text.ToUpper())
                 {
-                    this.nameKey = BeepPlayer.aoys(current[StringTable.GetString2(-1716721456)]);
+                    this.nameKey = BeepPlayer.ToText(current[StringTable.GetString2(-1716721456)]);
                     break;
                 }
             }
@@ -1417,9 +1417,9 @@ public sealed class ItemEditForm2 : DevExpress.XtraEditors.XtraForm
         {
             foreach (JToken current in this.tagItems)
             {
-                if (BeepPlayer.aoys(current[StringTable.GetString2(-1716626661)]).ToUpper() == text.ToUpper())
+                if (BeepPlayer.ToText(current[StringTable.GetString2(-1716626661)]).ToUpper() == text.ToUpper())
                 {
-                    this.tagKey = BeepPlayer.aoys(current[StringTable.GetString2(-1716721456)]);
+                    this.tagKey = BeepPlayer.ToText(current[StringTable.GetString2(-1716721456)]);
                     break;
                 }
             }
@@ -1440,9 +1440,9 @@ public sealed class ItemEditForm2 : DevExpress.XtraEditors.XtraForm
         }
         foreach (JToken current in this.variantItems)
         {
-            if (BeepPlayer.aoys(current[StringTable.GetString2(-1716626661)]).ToUpper() == text.ToUpper())
+            if (BeepPlayer.ToText(current[StringTable.GetString2(-1716626661)]).ToUpper() == text.ToUpper())
             {
-                this.variantKey = BeepPlayer.aoys(current[StringTable.GetString2(-1716721456)]);
+                this.variantKey = BeepPlayer.ToText(current[StringTable.GetString2(-1716721456)]);
                 return;
             }
             this.variantKey = string.Empty;
@@ -1460,9 +1460,9 @@ public sealed class ItemEditForm2 : DevExpress.XtraEditors.XtraForm
         }
         foreach (JToken current in this.subVariantItems)
         {
-            if (BeepPlayer.aoys(current[StringTable.GetString2(-1716626661)]).ToUpper() == text.ToUpper())
+            if (BeepPlayer.ToText(current[StringTable.GetString2(-1716626661)]).ToUpper() == text.ToUpper())
             {
-                this.subVariantKey = BeepPlayer.aoys(current[StringTable.GetString2(-1716721456)]);
+                this.subVariantKey = BeepPlayer.ToText(current[StringTable.GetString2(-1716721456)]);
                 return;
             }
             this.subVariantKey = string.Empty;

@@ -173,8 +173,8 @@ public sealed class ItemEditorForm : XtraForm {
                 if (item.RowState == DataRowState.Deleted) {
                     continue;
                 }
-                if (this.maTro.Equals(BeepPlayer.GetString(item["MaTro"])) && ((Control)this.paymentTypeLabel).Text.Equals(BeepPlayer.GetString(item["LoaiThanhToan"]))) {
-                    selectedListBox.Items.Add(BeepPlayer.GetString(item["MaHang"]));
+                if (this.maTro.Equals(BeepPlayer.ToText(item["MaTro"])) && ((Control)this.paymentTypeLabel).Text.Equals(BeepPlayer.ToText(item["LoaiThanhToan"]))) {
+                    selectedListBox.Items.Add(BeepPlayer.ToText(item["MaHang"]));
                 }
             }
         }
@@ -183,8 +183,8 @@ public sealed class ItemEditorForm : XtraForm {
                 if (item.RowState == DataRowState.Deleted) {
                     continue;
                 }
-                if (this.maNVPT.Equals(BeepPlayer.GetString(item["MaNVPT"])) && ((Control)this.paymentTypeLabel).Text.Equals(BeepPlayer.GetString(item["LoaiThanhToan"]))) {
-                    selectedListBox.Items.Add(BeepPlayer.GetString(item["MaHang"]));
+                if (this.maNVPT.Equals(BeepPlayer.ToText(item["MaNVPT"])) && ((Control)this.paymentTypeLabel).Text.Equals(BeepPlayer.ToText(item["LoaiThanhToan"]))) {
+                    selectedListBox.Items.Add(BeepPlayer.ToText(item["MaHang"]));
                 }
             }
         }
@@ -195,14 +195,14 @@ public sealed class ItemEditorForm : XtraForm {
             if (item.RowState == DataRowState.Deleted) {
                 continue;
             }
-            s2 = BeepPlayer.GetString(item["MaHang"]);
+            s2 = BeepPlayer.ToText(item["MaHang"]);
             if (!maChinh.Equals(string.Empty)) {
                 string s3, s4, s5;
-                s3 = BeepPlayer.GetString(item["MaChinh"]);
-                s4 = BeepPlayer.GetString(item["MaPhu"]);
-                s5 = BeepPlayer.GetString(item[StringTable.GetString2(-1717070210)]);
-                if (((Control)this.paymentTypeLabel).Text.Equals(BeepPlayer.GetString(item["LoaiThanhToan"]))) {
-                    if (this.maChinh.Equals(BeepPlayer.GetString(item["MaChinhThuong"]))) {
+                s3 = BeepPlayer.ToText(item["MaChinh"]);
+                s4 = BeepPlayer.ToText(item["MaPhu"]);
+                s5 = BeepPlayer.ToText(item[StringTable.GetString2(-1717070210)]);
+                if (((Control)this.paymentTypeLabel).Text.Equals(BeepPlayer.ToText(item["LoaiThanhToan"]))) {
+                    if (this.maChinh.Equals(BeepPlayer.ToText(item["MaChinhThuong"]))) {
                         availableListBox.Items.Add(s2);
                     } else if (this.maNhom.Equals("TenNhomSale") || this.maNhom.Equals("MaNhom")) {
                         if (this.maChinh.Equals(s3) && this.maPhu.Equals(s4))
@@ -211,11 +211,11 @@ public sealed class ItemEditorForm : XtraForm {
                         // code. A row matching both tests is added twice.
                         if (this.maChinh.Equals(s3) && (s5 == "%%" || s5 == "%"))
                             availableListBox.Items.Add(s2);
-                    } else if ((this.maNhom.Equals("%%") || this.maNhom.Equals("%")) && BeepPlayer.GetExecuteScalar(saleDiscountItemGetted, "MaHang", s2) == 1) {
+                    } else if ((this.maNhom.Equals("%%") || this.maNhom.Equals("%")) && BeepPlayer.CountMatches(saleDiscountItemGetted, "MaHang", s2) == 1) {
                         availableListBox.Items.Add(s2);
                     }
                 }
-            } else if (((Control)this.paymentTypeLabel).Text.Equals(BeepPlayer.GetString(item["LoaiThanhToan"]))) {
+            } else if (((Control)this.paymentTypeLabel).Text.Equals(BeepPlayer.ToText(item["LoaiThanhToan"]))) {
                 availableListBox.Items.Add(s2);
             }
         }
@@ -239,7 +239,7 @@ public sealed class ItemEditorForm : XtraForm {
             ((Control)this.availableListBox).Focus();
             return;
         }
-        if (BeepPlayer.GetListBoxSearch(selectedListBox, MaHangCM)) {
+        if (BeepPlayer.isInList(selectedListBox, MaHangCM)) {
             MessageBox.Show(string.Format("Mã hàng Mã hàng này đã có." + Environment.NewLine + "Xin hãy chọn mã hàng khác", new object[0]), AppInfo.AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             ((Control)this.availableListBox).Focus();
             return;
@@ -291,7 +291,7 @@ public sealed class ItemEditorForm : XtraForm {
                     if (row.RowState == DataRowState.Deleted) {
                         continue;
                     }
-                    if (((Control)this.paymentTypeLabel).Text.Equals(BeepPlayer.GetString(row["LoaiThanhToan"])) && this.selectedListBox.Items[i].ToString().Equals(BeepPlayer.GetString(row["MaHang"]))) {
+                    if (((Control)this.paymentTypeLabel).Text.Equals(BeepPlayer.ToText(row["LoaiThanhToan"])) && this.selectedListBox.Items[i].ToString().Equals(BeepPlayer.ToText(row["MaHang"]))) {
                         psaleJOB = BeepPlayer.ToDecimal2(row["PSaleJOB"]);
                     }
                 }
@@ -442,7 +442,7 @@ public sealed class ItemEditorForm : XtraForm {
                 ((Control)this.selectedListBox).Focus();
                 return;
             }
-            if (BeepPlayer.GetListBoxSearch(availableListBox, MaHangIn)) {
+            if (BeepPlayer.isInList(availableListBox, MaHangIn)) {
                 MessageBox.Show(string.Format("Mã hàng Mã hàng này đã có." + Environment.NewLine + "Xin hãy chọn mã hàng khác", new object[0]), AppInfo.AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 ((Control)this.selectedListBox).Focus();
                 return;
@@ -495,7 +495,7 @@ public sealed class ItemEditorForm : XtraForm {
         if (Maa.Trim().Equals(string.Empty)) {
             return;
         }
-        if (!BeepPlayer.GetListBoxSearch(availableListBox, Maa)) {
+        if (!BeepPlayer.isInList(availableListBox, Maa)) {
             MessageBox.Show(string.Format("Mã hàng này không có." + Environment.NewLine + "Xin hãy chọn mã hàng chính khác", new object[0]), AppInfo.AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             this.codeTextEdit.EditValue = string.Empty;
             ((Control)this.codeTextEdit).Focus();

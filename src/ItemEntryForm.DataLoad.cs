@@ -109,17 +109,17 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
 
         if (record.Rows.Count > 0)
         {
-            this.codeTextEdit.Text = BeepPlayer.aoys(record.Rows[0][StringTable.GetString2(-1716729436)]);
-            this.nameTextEdit.Text = BeepPlayer.aoys(record.Rows[0][StringTable.GetString2(-1716748054)]);
-            this.categoryComboBox.Text = BeepPlayer.aoys(record.Rows[0][StringTable.GetString2(-1716757834)]);
-            this.ModeGroup.EditValue = BeepPlayer.aoys(record.Rows[0][StringTable.GetString2(-1716776633)]);
-            this.currencyComboBox.Text = BeepPlayer.aoys(record.Rows[0][StringTable.GetString2(-1716777607)]);
-            this.statusRadioGroup.EditValue = BeepPlayer.aoys(record.Rows[0][StringTable.GetString2(-1716606018)]);
-            this.footerStatusComboBox.Text = BeepPlayer.aoys(record.Rows[0][StringTable.GetString2(-1716729461)]);
-            this.StatusCombo.Text = DataValidationHelpers.MapCodeToLabelC(BeepPlayer.aoys(record.Rows[0][StringTable.GetString2(-1716606035)]));
+            this.codeTextEdit.Text = BeepPlayer.ToText(record.Rows[0][StringTable.GetString2(-1716729436)]);
+            this.nameTextEdit.Text = BeepPlayer.ToText(record.Rows[0][StringTable.GetString2(-1716748054)]);
+            this.categoryComboBox.Text = BeepPlayer.ToText(record.Rows[0][StringTable.GetString2(-1716757834)]);
+            this.ModeGroup.EditValue = BeepPlayer.ToText(record.Rows[0][StringTable.GetString2(-1716776633)]);
+            this.currencyComboBox.Text = BeepPlayer.ToText(record.Rows[0][StringTable.GetString2(-1716777607)]);
+            this.statusRadioGroup.EditValue = BeepPlayer.ToText(record.Rows[0][StringTable.GetString2(-1716606018)]);
+            this.footerStatusComboBox.Text = BeepPlayer.ToText(record.Rows[0][StringTable.GetString2(-1716729461)]);
+            this.StatusCombo.Text = DataValidationHelpers.MapCodeToLabelC(BeepPlayer.ToText(record.Rows[0][StringTable.GetString2(-1716606035)]));
             // A flag is on only when the stored text equals this exact string. Any other value,
             // including an empty one, clears the check box.
-            if (BeepPlayer.aoys(record.Rows[0][StringTable.GetString2(-1716606064)]).Equals(StringTable.GetString2(-1716767659)))
+            if (BeepPlayer.ToText(record.Rows[0][StringTable.GetString2(-1716606064)]).Equals(StringTable.GetString2(-1716767659)))
             {
                 // isBusy mirrors SecondCheck, so the two must be set together.
                 isBusy = true;
@@ -130,7 +130,7 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
                 isBusy = false;
                 this.SecondCheck.Checked = false;
             }
-            if (BeepPlayer.aoys(record.Rows[0][StringTable.GetString2(-1716764535)]).Equals(StringTable.GetString2(-1716767659)))
+            if (BeepPlayer.ToText(record.Rows[0][StringTable.GetString2(-1716764535)]).Equals(StringTable.GetString2(-1716767659)))
             {
                 this.FirstCheck.Checked = true;
             }
@@ -139,51 +139,51 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
                 this.FirstCheck.Checked = false;
             }
 
-            if (BeepPlayer.aoys(record.Rows[0][StringTable.GetString2(-1716606077)]).Equals(StringTable.GetString2(-1716767659)))
+            if (BeepPlayer.ToText(record.Rows[0][StringTable.GetString2(-1716606077)]).Equals(StringTable.GetString2(-1716767659)))
                 this.FifthCheck.Checked = true;
             else this.FifthCheck.Checked = false;
 
-            this.referenceTextEdit.Text = BeepPlayer.aoys(record.Rows[0][StringTable.GetString2(-1716729473)]);
-            this.footerComboBox.Text = BeepPlayer.aoys(record.Rows[0][StringTable.GetString2(-1716606093)]);
-            this.descriptionMemo.Text = BeepPlayer.aoys(record.Rows[0][StringTable.GetString2(-1716756119)]);
-            SubModeGroup.EditValue = BeepPlayer.aoys(record.Rows[0][StringTable.GetString2(-1716606088)]);
+            this.referenceTextEdit.Text = BeepPlayer.ToText(record.Rows[0][StringTable.GetString2(-1716729473)]);
+            this.footerComboBox.Text = BeepPlayer.ToText(record.Rows[0][StringTable.GetString2(-1716606093)]);
+            this.descriptionMemo.Text = BeepPlayer.ToText(record.Rows[0][StringTable.GetString2(-1716756119)]);
+            SubModeGroup.EditValue = BeepPlayer.ToText(record.Rows[0][StringTable.GetString2(-1716606088)]);
 
-            ThirdCheck.Checked = BeepPlayer.aoyy(record.Rows[0][StringTable.GetString2(-1716606126)]);
-            lineRushCheck.Checked = BeepPlayer.aoyy(record.Rows[0][StringTable.GetString2(-1716606134)]);
-            lineFlagCheck.Checked = BeepPlayer.aoyy(record.Rows[0][StringTable.GetString2(-1716606174)]);
-            FourthCheck.Checked = BeepPlayer.aoyy(record.Rows[0][StringTable.GetString2(-1716606181)]);
+            ThirdCheck.Checked = BeepPlayer.ToBool(record.Rows[0][StringTable.GetString2(-1716606126)]);
+            lineRushCheck.Checked = BeepPlayer.ToBool(record.Rows[0][StringTable.GetString2(-1716606134)]);
+            lineFlagCheck.Checked = BeepPlayer.ToBool(record.Rows[0][StringTable.GetString2(-1716606174)]);
+            FourthCheck.Checked = BeepPlayer.ToBool(record.Rows[0][StringTable.GetString2(-1716606181)]);
 
             // This takes the total from the loaded record, the same value totalTextEdit receives
             // further down.
             pagesSearchEdit.EditValue = BeepPlayer.ToDecimal2(record.Rows[0][StringTable.GetString2(-1716603421)]);
-            LookUpSeven.EditValue = BeepPlayer.aoys(record.Rows[0][StringTable.GetString2(-1716606198)]);
+            LookUpSeven.EditValue = BeepPlayer.ToText(record.Rows[0][StringTable.GetString2(-1716606198)]);
 
-            LookUpThree.EditValue = BeepPlayer.aoys(record.Rows[0][StringTable.GetString2(-1716606212)]);
-            LookUpTwo.EditValue = BeepPlayer.aoys(record.Rows[0][StringTable.GetString2(-1716606249)]);
-            LookUpOne.EditValue = BeepPlayer.aoys(record.Rows[0][StringTable.GetString2(-1716606270)]);
-            LookUpEight.EditValue = BeepPlayer.aoys(record.Rows[0][StringTable.GetString2(-1716606285)]);
+            LookUpThree.EditValue = BeepPlayer.ToText(record.Rows[0][StringTable.GetString2(-1716606212)]);
+            LookUpTwo.EditValue = BeepPlayer.ToText(record.Rows[0][StringTable.GetString2(-1716606249)]);
+            LookUpOne.EditValue = BeepPlayer.ToText(record.Rows[0][StringTable.GetString2(-1716606270)]);
+            LookUpEight.EditValue = BeepPlayer.ToText(record.Rows[0][StringTable.GetString2(-1716606285)]);
 
-            LookUpFive.EditValue = BeepPlayer.aoys(record.Rows[0][StringTable.GetString2(-1716606292)]);
-            LookUpFour.EditValue = BeepPlayer.aoys(record.Rows[0][StringTable.GetString2(-1716606331)]);
-            LookUpSix.EditValue = BeepPlayer.aoys(record.Rows[0][StringTable.GetString2(-1716606352)]);
+            LookUpFive.EditValue = BeepPlayer.ToText(record.Rows[0][StringTable.GetString2(-1716606292)]);
+            LookUpFour.EditValue = BeepPlayer.ToText(record.Rows[0][StringTable.GetString2(-1716606331)]);
+            LookUpSix.EditValue = BeepPlayer.ToText(record.Rows[0][StringTable.GetString2(-1716606352)]);
 
             PrimaryText.EditValue = BeepPlayer.ToDecimal2(record.Rows[0][StringTable.GetString2(-1716606360)]);
-            PrimaryLookUp.EditValue = BeepPlayer.aoys(record.Rows[0][StringTable.GetString2(-1716606374)]);
-            SecondCombo.Text = DataValidationHelpers.MapStatusLabel(BeepPlayer.aoys(record.Rows[0][StringTable.GetString2(-1716606390)]));
+            PrimaryLookUp.EditValue = BeepPlayer.ToText(record.Rows[0][StringTable.GetString2(-1716606374)]);
+            SecondCombo.Text = DataValidationHelpers.MapStatusLabel(BeepPlayer.ToText(record.Rows[0][StringTable.GetString2(-1716606390)]));
 
             AmountEdit.EditValue = BeepPlayer.ToDecimal2(record.Rows[0][StringTable.GetString2(-1716606408)]);
             // defaultAmount keeps the amount as loaded, apart from the editor, so later code can
             // compare the edited value with the stored one.
             defaultAmount = BeepPlayer.ToDecimal2(record.Rows[0][StringTable.GetString2(-1716606408)]);
 
-            approvalTextEdit.Text = BeepPlayer.aoys(record.Rows[0][StringTable.GetString2(-1716606442)]);
-            approvalStatusComboBox.EditValue = BeepPlayer.aoys(record.Rows[0][StringTable.GetString2(-1716606464)]);
+            approvalTextEdit.Text = BeepPlayer.ToText(record.Rows[0][StringTable.GetString2(-1716606442)]);
+            approvalStatusComboBox.EditValue = BeepPlayer.ToText(record.Rows[0][StringTable.GetString2(-1716606464)]);
 
             // currentCode must be set before the grid loaders below run, because each of them
             // passes currentCode as the query parameter. Moving this line lower would make them
             // query with the previous record's code.
             currentCode = this.codeTextEdit.Text;
-            photoEdit.Image = BeepPlayer.aoza(record.Rows[0][StringTable.GetString2(-1716633506)]);
+            photoEdit.Image = BeepPlayer.ToImage(record.Rows[0][StringTable.GetString2(-1716633506)]);
 
             LoadGroupRows();
 
@@ -253,13 +253,13 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
             {   
                 dr = sourceTable.NewRow();
                 {
-                groupidNum = Convert.ToInt32(BeepPlayer.aoyd(BeepPlayer.aoys(row[StringTable.GetString2(-1716777419)])));
+                groupidNum = Convert.ToInt32(BeepPlayer.ExtractDigits(BeepPlayer.ToText(row[StringTable.GetString2(-1716777419)])));
 
 
-                dr[StringTable.GetString2(-1716777419)] = BeepPlayer.aoys(row[StringTable.GetString2(-1716777419)]);
+                dr[StringTable.GetString2(-1716777419)] = BeepPlayer.ToText(row[StringTable.GetString2(-1716777419)]);
                 dr[StringTable.GetString2(-1716737392)] = addStr;
-                dr[StringTable.GetString2(-1716729436)] = BeepPlayer.aoys(row[StringTable.GetString2(-1716729436)]);
-                dr[StringTable.GetString2(-1716606720)] = BeepPlayer.aoys(row[StringTable.GetString2(-1716606720)]);
+                dr[StringTable.GetString2(-1716729436)] = BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]);
+                dr[StringTable.GetString2(-1716606720)] = BeepPlayer.ToText(row[StringTable.GetString2(-1716606720)]);
 
 
 
@@ -341,22 +341,22 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
 
             foreach (DataRow row in groupInfo.Rows)
             {
-                groupStatus = BeepPlayer.aoys(row[StringTable.GetString2(-1716603604)]);
+                groupStatus = BeepPlayer.ToText(row[StringTable.GetString2(-1716603604)]);
                 if (groupStatus.Equals(StringTable.GetString2(-1716767715)))
                 {
 
                     dr2 = pageTable.NewRow();
 
-                    dr2[StringTable.GetString2(-1716777419)] = BeepPlayer.aoys(row[StringTable.GetString2(-1716777419)]);
+                    dr2[StringTable.GetString2(-1716777419)] = BeepPlayer.ToText(row[StringTable.GetString2(-1716777419)]);
                     dr2[StringTable.GetString2(-1716737392)] = addStr;
-                    dr2[StringTable.GetString2(-1716729436)] = BeepPlayer.aoys(row[StringTable.GetString2(-1716729436)]);
-                    dr2[StringTable.GetString2(-1716729448)] = BeepPlayer.aoys(row[StringTable.GetString2(-1716729448)]);
+                    dr2[StringTable.GetString2(-1716729436)] = BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]);
+                    dr2[StringTable.GetString2(-1716729448)] = BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]);
 
 
 
                     // This column goes through aoyv rather than ToDecimal2, unlike the decimal
                     // columns next to it.
-                    dr2[StringTable.GetString2(-1716606599)] = BeepPlayer.aoyv(row[StringTable.GetString2(-1716606599)]);
+                    dr2[StringTable.GetString2(-1716606599)] = BeepPlayer.ToInt(row[StringTable.GetString2(-1716606599)]);
 
 
 
@@ -384,10 +384,10 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
                 {
                     dr3 = entryTable.NewRow();
 
-                    dr3[StringTable.GetString2(-1716777419)] = BeepPlayer.aoys(row[StringTable.GetString2(-1716777419)]);
+                    dr3[StringTable.GetString2(-1716777419)] = BeepPlayer.ToText(row[StringTable.GetString2(-1716777419)]);
                     dr3[StringTable.GetString2(-1716737392)] = addStr;
-                    dr3[StringTable.GetString2(-1716729436)] = BeepPlayer.aoys(row[StringTable.GetString2(-1716729436)]);
-                    dr3[StringTable.GetString2(-1716729448)] = BeepPlayer.aoys(row[StringTable.GetString2(-1716729448)]);
+                    dr3[StringTable.GetString2(-1716729436)] = BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]);
+                    dr3[StringTable.GetString2(-1716729448)] = BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]);
 
 
                     dr3[StringTable.GetString2(-1716606682)] = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716606682)]);
@@ -409,10 +409,10 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
                 {
                     dr = bundleTable.NewRow();
 
-                    dr[StringTable.GetString2(-1716777419)] = BeepPlayer.aoys(row[StringTable.GetString2(-1716777419)]);
+                    dr[StringTable.GetString2(-1716777419)] = BeepPlayer.ToText(row[StringTable.GetString2(-1716777419)]);
                     dr[StringTable.GetString2(-1716737392)] = addStr;
-                    dr[StringTable.GetString2(-1716729436)] = BeepPlayer.aoys(row[StringTable.GetString2(-1716729436)]);
-                    dr[StringTable.GetString2(-1716729448)] = BeepPlayer.aoys(row[StringTable.GetString2(-1716729448)]);
+                    dr[StringTable.GetString2(-1716729436)] = BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]);
+                    dr[StringTable.GetString2(-1716729448)] = BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]);
 
                     dr[StringTable.GetString2(-1716606611)] = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716606611)]);
                     dr[StringTable.GetString2(-1716606628)] = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716606628)]);
@@ -538,19 +538,19 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
                     // The id column must hold text that turns into an integer. loadedPages keeps
                     // the largest id seen across all three kinds and only ever grows here. For
                     // example, ids 3, 7 and 5 leave it at 7, or higher if it was already higher.
-                    countNum = Convert.ToInt32(BeepPlayer.aoyd(BeepPlayer.aoys(dtSql.Rows[homeType][StringTable.GetString2(-1716777419)])));
-                    drSql[StringTable.GetString2(-1716777419)] = BeepPlayer.aoys(dtSql.Rows[homeType][StringTable.GetString2(-1716777419)]);
+                    countNum = Convert.ToInt32(BeepPlayer.ExtractDigits(BeepPlayer.ToText(dtSql.Rows[homeType][StringTable.GetString2(-1716777419)])));
+                    drSql[StringTable.GetString2(-1716777419)] = BeepPlayer.ToText(dtSql.Rows[homeType][StringTable.GetString2(-1716777419)]);
                     drSql[StringTable.GetString2(-1716737392)] = str;
-                    drSql[StringTable.GetString2(-1716729436)] = BeepPlayer.aoys(dtSql.Rows[homeType][StringTable.GetString2(-1716729436)]);
+                    drSql[StringTable.GetString2(-1716729436)] = BeepPlayer.ToText(dtSql.Rows[homeType][StringTable.GetString2(-1716729436)]);
 
 
 
 
-                    drSql[StringTable.GetString2(-1716603617)] = BeepPlayer.aoys(dtSql.Rows[homeType][StringTable.GetString2(-1716603617)]);
-                    drSql[StringTable.GetString2(-1716748054)] = BeepPlayer.aoys(dtSql.Rows[homeType][StringTable.GetString2(-1716748054)]);
+                    drSql[StringTable.GetString2(-1716603617)] = BeepPlayer.ToText(dtSql.Rows[homeType][StringTable.GetString2(-1716603617)]);
+                    drSql[StringTable.GetString2(-1716748054)] = BeepPlayer.ToText(dtSql.Rows[homeType][StringTable.GetString2(-1716748054)]);
 
                     drSql[StringTable.GetString2(-1716760397)] = BeepPlayer.ToDecimal2(dtSql.Rows[homeType][StringTable.GetString2(-1716760397)]);
-                    drSql[StringTable.GetString2(-1716729448)] = BeepPlayer.aoys(dtSql.Rows[homeType][StringTable.GetString2(-1716729448)]);
+                    drSql[StringTable.GetString2(-1716729448)] = BeepPlayer.ToText(dtSql.Rows[homeType][StringTable.GetString2(-1716729448)]);
                     drSql[StringTable.GetString2(-1716729579)] = BeepPlayer.ToDecimal2(dtSql.Rows[homeType][StringTable.GetString2(-1716729579)]);
                     drSql[StringTable.GetString2(-1716738430)] = BeepPlayer.ToDecimal2(dtSql.Rows[homeType][StringTable.GetString2(-1716738430)]);
 
@@ -577,19 +577,19 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
                 {
                     dr2 = cacheTable.NewRow();
 
-                    countNum = Convert.ToInt32(BeepPlayer.aoyd(BeepPlayer.aoys(dtSql.Rows[jStatus][StringTable.GetString2(-1716777419)])));
-                    dr2[StringTable.GetString2(-1716777419)] = BeepPlayer.aoys(dtSql.Rows[jStatus][StringTable.GetString2(-1716777419)]);
+                    countNum = Convert.ToInt32(BeepPlayer.ExtractDigits(BeepPlayer.ToText(dtSql.Rows[jStatus][StringTable.GetString2(-1716777419)])));
+                    dr2[StringTable.GetString2(-1716777419)] = BeepPlayer.ToText(dtSql.Rows[jStatus][StringTable.GetString2(-1716777419)]);
                     dr2[StringTable.GetString2(-1716737392)] = str;
-                    dr2[StringTable.GetString2(-1716729436)] = BeepPlayer.aoys(dtSql.Rows[jStatus][StringTable.GetString2(-1716729436)]);
+                    dr2[StringTable.GetString2(-1716729436)] = BeepPlayer.ToText(dtSql.Rows[jStatus][StringTable.GetString2(-1716729436)]);
 
 
 
 
-                    dr2[StringTable.GetString2(-1716603617)] = BeepPlayer.aoys(dtSql.Rows[jStatus][StringTable.GetString2(-1716603617)]);
-                    dr2[StringTable.GetString2(-1716748054)] = BeepPlayer.aoys(dtSql.Rows[jStatus][StringTable.GetString2(-1716748054)]);
+                    dr2[StringTable.GetString2(-1716603617)] = BeepPlayer.ToText(dtSql.Rows[jStatus][StringTable.GetString2(-1716603617)]);
+                    dr2[StringTable.GetString2(-1716748054)] = BeepPlayer.ToText(dtSql.Rows[jStatus][StringTable.GetString2(-1716748054)]);
 
                     dr2[StringTable.GetString2(-1716760397)] = BeepPlayer.ToDecimal2(dtSql.Rows[jStatus][StringTable.GetString2(-1716760397)]);
-                    dr2[StringTable.GetString2(-1716729448)] = BeepPlayer.aoys(dtSql.Rows[jStatus][StringTable.GetString2(-1716729448)]);
+                    dr2[StringTable.GetString2(-1716729448)] = BeepPlayer.ToText(dtSql.Rows[jStatus][StringTable.GetString2(-1716729448)]);
                     dr2[StringTable.GetString2(-1716729579)] = BeepPlayer.ToDecimal2(dtSql.Rows[jStatus][StringTable.GetString2(-1716729579)]);
                     dr2[StringTable.GetString2(-1716738430)] = BeepPlayer.ToDecimal2(dtSql.Rows[jStatus][StringTable.GetString2(-1716738430)]);
 
@@ -616,19 +616,19 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
                 {
                     dr3 = detailsTable.NewRow();
 
-                    countNum = Convert.ToInt32(BeepPlayer.aoyd(BeepPlayer.aoys(dtSql.Rows[kStatus][StringTable.GetString2(-1716777419)])));
-                    dr3[StringTable.GetString2(-1716777419)] = BeepPlayer.aoys(dtSql.Rows[kStatus][StringTable.GetString2(-1716777419)]);
+                    countNum = Convert.ToInt32(BeepPlayer.ExtractDigits(BeepPlayer.ToText(dtSql.Rows[kStatus][StringTable.GetString2(-1716777419)])));
+                    dr3[StringTable.GetString2(-1716777419)] = BeepPlayer.ToText(dtSql.Rows[kStatus][StringTable.GetString2(-1716777419)]);
                     dr3[StringTable.GetString2(-1716737392)] = str;
-                    dr3[StringTable.GetString2(-1716729436)] = BeepPlayer.aoys(dtSql.Rows[kStatus][StringTable.GetString2(-1716729436)]);
+                    dr3[StringTable.GetString2(-1716729436)] = BeepPlayer.ToText(dtSql.Rows[kStatus][StringTable.GetString2(-1716729436)]);
 
 
 
 
-                    dr3[StringTable.GetString2(-1716603617)] = BeepPlayer.aoys(dtSql.Rows[kStatus][StringTable.GetString2(-1716603617)]);
-                    dr3[StringTable.GetString2(-1716748054)] = BeepPlayer.aoys(dtSql.Rows[kStatus][StringTable.GetString2(-1716748054)]);
+                    dr3[StringTable.GetString2(-1716603617)] = BeepPlayer.ToText(dtSql.Rows[kStatus][StringTable.GetString2(-1716603617)]);
+                    dr3[StringTable.GetString2(-1716748054)] = BeepPlayer.ToText(dtSql.Rows[kStatus][StringTable.GetString2(-1716748054)]);
 
                     dr3[StringTable.GetString2(-1716760397)] = BeepPlayer.ToDecimal2(dtSql.Rows[kStatus][StringTable.GetString2(-1716760397)]);
-                    dr3[StringTable.GetString2(-1716729448)] = BeepPlayer.aoys(dtSql.Rows[kStatus][StringTable.GetString2(-1716729448)]);
+                    dr3[StringTable.GetString2(-1716729448)] = BeepPlayer.ToText(dtSql.Rows[kStatus][StringTable.GetString2(-1716729448)]);
                     dr3[StringTable.GetString2(-1716729579)] = BeepPlayer.ToDecimal2(dtSql.Rows[kStatus][StringTable.GetString2(-1716729579)]);
                     dr3[StringTable.GetString2(-1716738430)] = BeepPlayer.ToDecimal2(dtSql.Rows[kStatus][StringTable.GetString2(-1716738430)]);
 
@@ -683,20 +683,20 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
             foreach (DataRow row in dtSql.Rows)
             {
 
-                if (BeepPlayer.aoys(row[StringTable.GetString2(-1716776633)]).Equals(StringTable.GetString2(-1716767723)))
+                if (BeepPlayer.ToText(row[StringTable.GetString2(-1716776633)]).Equals(StringTable.GetString2(-1716767723)))
                 {
                     drSql = auditTable.NewRow();
 
                     // currentRowNumber keeps the highest id among the rows that go to the grid,
                     // and it only grows.
-                    countNum = Convert.ToInt32(BeepPlayer.aoyd(BeepPlayer.aoys(row[StringTable.GetString2(-1716777419)])));
-                    drSql[StringTable.GetString2(-1716777419)] = BeepPlayer.aoys(row[StringTable.GetString2(-1716777419)]);
+                    countNum = Convert.ToInt32(BeepPlayer.ExtractDigits(BeepPlayer.ToText(row[StringTable.GetString2(-1716777419)])));
+                    drSql[StringTable.GetString2(-1716777419)] = BeepPlayer.ToText(row[StringTable.GetString2(-1716777419)]);
                     drSql[StringTable.GetString2(-1716737392)] = str;
-                    drSql[StringTable.GetString2(-1716729436)] = BeepPlayer.aoys(row[StringTable.GetString2(-1716729436)]);
-                    drSql[StringTable.GetString2(-1716729448)] = BeepPlayer.aoys(row[StringTable.GetString2(-1716729448)]);
+                    drSql[StringTable.GetString2(-1716729436)] = BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]);
+                    drSql[StringTable.GetString2(-1716729448)] = BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]);
 
-                    drSql[StringTable.GetString2(-1716606794)] = BeepPlayer.aoyv(row[StringTable.GetString2(-1716606794)]);
-                    drSql[StringTable.GetString2(-1716729418)] = BeepPlayer.aoys(row[StringTable.GetString2(-1716729418)]);
+                    drSql[StringTable.GetString2(-1716606794)] = BeepPlayer.ToInt(row[StringTable.GetString2(-1716606794)]);
+                    drSql[StringTable.GetString2(-1716729418)] = BeepPlayer.ToText(row[StringTable.GetString2(-1716729418)]);
                     drSql[StringTable.GetString2(-1716606789)] = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716606789)]);
 
 
@@ -713,12 +713,12 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
                 }
                 else
                 {
-                    currentFilter = BeepPlayer.aoys(row[StringTable.GetString2(-1716729448)]);
-                    statusCombo.EditValue = BeepPlayer.aoys(row[StringTable.GetString2(-1716729448)]);
-                    referenceEdit.EditValue = BeepPlayer.aoys(row[StringTable.GetString2(-1716729418)]);
-                    descriptionEdit.EditValue = BeepPlayer.aoys(row[StringTable.GetString2(-1716777419)]);
+                    currentFilter = BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]);
+                    statusCombo.EditValue = BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]);
+                    referenceEdit.EditValue = BeepPlayer.ToText(row[StringTable.GetString2(-1716729418)]);
+                    descriptionEdit.EditValue = BeepPlayer.ToText(row[StringTable.GetString2(-1716777419)]);
                     ReferenceText.EditValue = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716606806)]);
-                    amountEdit.EditValue = BeepPlayer.aoyv(row[StringTable.GetString2(-1716606794)]);
+                    amountEdit.EditValue = BeepPlayer.ToInt(row[StringTable.GetString2(-1716606794)]);
                     freightEdit.EditValue = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716606823)]);
 
 
@@ -806,7 +806,7 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
         unitRepositoryCombo.Items.Clear();
         foreach (DataRow row in dtSql.Rows)
         {
-            unitRepositoryCombo.Items.Add(BeepPlayer.aoys( row[StringTable.GetString2(-1716708609)]));
+            unitRepositoryCombo.Items.Add(BeepPlayer.ToText( row[StringTable.GetString2(-1716708609)]));
         }
         dtSql = null;
     }

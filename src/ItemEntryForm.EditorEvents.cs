@@ -395,7 +395,7 @@ public sealed partial class ItemEntryForm : XtraForm
                 // while a new row is being added.
                 if (hasChanges)
                 {
-                    if (BeepPlayer.aioy(lookupTable, StringTable.GetString2(-1716603617), str9) > 0)
+                    if (BeepPlayer.FindRowIndex(lookupTable, StringTable.GetString2(-1716603617), str9) > 0)
                     {
                         e.ErrorText = DataValidationHelpers.StringText06;
                         e.Valid = false;
@@ -673,12 +673,12 @@ public sealed partial class ItemEntryForm : XtraForm
             }
             else
             {
-                BeepPlayer.aioz(string.Empty);
+                BeepPlayer.SetStatusText(string.Empty);
             }
         }
         else
         {
-            BeepPlayer.aioz(string.Empty);
+            BeepPlayer.SetStatusText(string.Empty);
         }
     }
 
@@ -902,7 +902,7 @@ public sealed partial class ItemEntryForm : XtraForm
 
     private void ShowInfoMessageOnRequest(object sender, EventArgs e)
     {
-        BeepPlayer.aioz(DataValidationHelpers.StringText60);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText60);
     }
 
     private void CopyEditValueToTarget(object sender, EventArgs e)
@@ -925,7 +925,7 @@ public sealed partial class ItemEntryForm : XtraForm
         foreach (DataRow row in dtSource.Rows)
         {
             num = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716606789)]);
-            nameItem = BeepPlayer.aoys(row[StringTable.GetString2(-1716729448)]);
+            nameItem = BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]);
             if (num <= 0M)
             {
                 MessageBox.Show(string.Format(StringTable.GetString2(-1716604494), nameItem), AppInfo.abnd, MessageBoxButtons.OK,
@@ -958,12 +958,12 @@ public sealed partial class ItemEntryForm : XtraForm
         // ratio, e.g. amount 6 at ratio 2.5 becomes 15.
         foreach (DataRow row2 in dtSource.Rows)
         {
-            nameItem = BeepPlayer.aoys(row2[StringTable.GetString2(-1716729448)]);
+            nameItem = BeepPlayer.ToText(row2[StringTable.GetString2(-1716729448)]);
             if (!xA.Equals(nameItem))
             {
                 num = BeepPlayer.ToDecimal2(row2[StringTable.GetString2(-1716606789)]);
                 num5 = num*num6;
-                string str4 = BeepPlayer.aoys(row2[StringTable.GetString2(-1716737392)]);
+                string str4 = BeepPlayer.ToText(row2[StringTable.GetString2(-1716737392)]);
                 row2[StringTable.GetString2(-1716606806)] = num5;
                 // A row whose status already holds the new-row marker keeps it; any other status
                 // becomes the changed marker, so new rows are never downgraded to changed.

@@ -71,7 +71,7 @@ public sealed partial class ItemEntryForm : XtraForm
                 // removed whatever result comes back, and is kept only if an exception is thrown.
                 if (pricingService.Execute() == 0)
                 {
-                    EmptyMarker.wys(EmptyMarker.AuditAction2.VanInven, codeTextEdit.Text, StringTable.GetString2(-1716601710), EmptyMarker.AuditSeverity.Khac, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.aioy(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, Application.ProductVersion, StatusMessage);
+                    EmptyMarker.wys(EmptyMarker.AuditAction2.VanInven, codeTextEdit.Text, StringTable.GetString2(-1716601710), EmptyMarker.AuditSeverity.Khac, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, Application.ProductVersion, StatusMessage);
                 }
                 itemsGridView.DeleteRow(rowHandle);
             }
@@ -539,7 +539,7 @@ public sealed partial class ItemEntryForm : XtraForm
             // Every row not marked with the first status value is moved to the second value. This
             // makes the following save treat all remaining rows as changed. The count is kept but
             // never read.
-            if (!BeepPlayer.aoys(row[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1716734726)))
+            if (!BeepPlayer.ToText(row[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1716734726)))
             {
                 row[StringTable.GetString2(-1716737392)] = StringTable.GetString2(-1716734730);
             }
@@ -705,7 +705,7 @@ public sealed partial class ItemEntryForm : XtraForm
 
         // A duplicate is rejected only when the new code already exists in bundleTable and differs
         // from the row's current code, so re-entering the row's own code is allowed.
-        if (fieldName.Equals(StringTable.GetString2(-1716729448)) && BeepPlayer.aioy(bundleTable, StringTable.GetString2(-1716729448), newCode) > 0 && !currentCode.Equals(newCode))
+        if (fieldName.Equals(StringTable.GetString2(-1716729448)) && BeepPlayer.FindRowIndex(bundleTable, StringTable.GetString2(-1716729448), newCode) > 0 && !currentCode.Equals(newCode))
         {
             e.ErrorText = DataValidationHelpers.StringText08;
             e.Valid = false;

@@ -206,7 +206,7 @@ public sealed partial class ItemEntryForm : XtraForm
 			}
 			// Any existing line with the same code makes the new line a duplicate and keeps the
 			// editor open with an error.
-			if (BeepPlayer.CountOccurrences(this.cacheTable, StringTable.GetString2(-1716603617), text2) > 0)
+			if (BeepPlayer.CountMatches(this.cacheTable, StringTable.GetString2(-1716603617), text2) > 0)
 			{
 				e.ErrorText = DataValidationHelpers.StringText06;
 				e.Valid = false;
@@ -602,7 +602,7 @@ public sealed partial class ItemEntryForm : XtraForm
 			{
 				return;
 			}
-			if (BeepPlayer.CountOccurrences(this.detailsTable, StringTable.GetString2(-1716603617), text2) > 0)
+			if (BeepPlayer.CountMatches(this.detailsTable, StringTable.GetString2(-1716603617), text2) > 0)
 			{
 				e.ErrorText = DataValidationHelpers.StringText06;
 				e.Valid = false;

@@ -113,8 +113,8 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
             // the grid are dropped first.
             foreach (DataRow dr in existingTable.Rows)
             {
-                string strItemCode = BeepPlayer.aoys(dr[StringTable.GetString2(-1716777419)]);
-                if (BeepPlayer.aioy(stockTable, StringTable.GetString2(-1716777419), strItemCode) == -1)
+                string strItemCode = BeepPlayer.ToText(dr[StringTable.GetString2(-1716777419)]);
+                if (BeepPlayer.FindRowIndex(stockTable, StringTable.GetString2(-1716777419), strItemCode) == -1)
                 {
                     query.BeginStatement(QueryBuilder2.QueryMode.deleteItem, StringTable.GetString2(-1716711200));
                     query.AddCondition(StringTable.GetString2(-1716777419), "=", strItemCode, String.Empty);
@@ -135,7 +135,7 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
 
         foreach (DataRow adr in stockTable.Rows)
         {
-            rowFlag = BeepPlayer.aoys(adr["RowFlag"]);
+            rowFlag = BeepPlayer.ToText(adr["RowFlag"]);
 
             this.currentRowNumber++;
 
@@ -149,13 +149,13 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
                 query.BeginStatement(QueryBuilder2.QueryMode.newItem, StringTable.GetString2(-1716711200));
                 query.AddValue(StringTable.GetString2(-1716777419), code);
                 query.AddValue(StringTable.GetString2(-1716729436), this.codeTextEdit.Text.Trim());
-                query.AddValue(StringTable.GetString2(-1716729448), BeepPlayer.aoys(adr[StringTable.GetString2(-1716729448)]));
-                query.AddValue(StringTable.GetString2(-1716606794), BeepPlayer.aoyv(adr[StringTable.GetString2(-1716606794)]));
+                query.AddValue(StringTable.GetString2(-1716729448), BeepPlayer.ToText(adr[StringTable.GetString2(-1716729448)]));
+                query.AddValue(StringTable.GetString2(-1716606794), BeepPlayer.ToInt(adr[StringTable.GetString2(-1716606794)]));
                 // Unlike the main record, an inserted row with a blank reference leaves the column
                 // out, rather than writing DBNull.
-                if (!BeepPlayer.aoys(adr[StringTable.GetString2(-1716729418)]).Trim().Equals(String.Empty))
+                if (!BeepPlayer.ToText(adr[StringTable.GetString2(-1716729418)]).Trim().Equals(String.Empty))
                 {
-                    query.AddValue(StringTable.GetString2(-1716729418), BeepPlayer.aoys(adr[StringTable.GetString2(-1716729418)]));
+                    query.AddValue(StringTable.GetString2(-1716729418), BeepPlayer.ToText(adr[StringTable.GetString2(-1716729418)]));
                 }
                 query.AddValue(StringTable.GetString2(-1716606789), BeepPlayer.ToDecimal2(adr[StringTable.GetString2(-1716606789)]));
                 query.AddValue(StringTable.GetString2(-1716606806), BeepPlayer.ToDecimal2(adr[StringTable.GetString2(-1716606806)]));
@@ -175,12 +175,12 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
                 query.BeginStatement(QueryBuilder2.QueryMode.editItem, StringTable.GetString2(-1716711200));
                 query.AddValue(StringTable.GetString2(-1716777419), code);
                 query.AddValue(StringTable.GetString2(-1716729436), this.codeTextEdit.Text.Trim());
-                query.AddValue(StringTable.GetString2(-1716729448), BeepPlayer.aoys(adr[StringTable.GetString2(-1716729448)]));
-                query.AddValue(StringTable.GetString2(-1716606794), BeepPlayer.aoyv(adr[StringTable.GetString2(-1716606794)]));
+                query.AddValue(StringTable.GetString2(-1716729448), BeepPlayer.ToText(adr[StringTable.GetString2(-1716729448)]));
+                query.AddValue(StringTable.GetString2(-1716606794), BeepPlayer.ToInt(adr[StringTable.GetString2(-1716606794)]));
                 query.AddValue(StringTable.GetString2(-1716606789), BeepPlayer.ToDecimal2(adr[StringTable.GetString2(-1716606789)]));
-                if (!BeepPlayer.aoys(adr[StringTable.GetString2(-1716729418)]).Trim().Equals(String.Empty))
+                if (!BeepPlayer.ToText(adr[StringTable.GetString2(-1716729418)]).Trim().Equals(String.Empty))
                 {
-                    query.AddValue(StringTable.GetString2(-1716729418), BeepPlayer.aoys(adr[StringTable.GetString2(-1716729418)]));
+                    query.AddValue(StringTable.GetString2(-1716729418), BeepPlayer.ToText(adr[StringTable.GetString2(-1716729418)]));
                 }
                 else
                 {
@@ -190,7 +190,7 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
                 query.AddValue(StringTable.GetString2(-1716606823), BeepPlayer.ToDecimal2(adr[StringTable.GetString2(-1716606823)]));
                 query.AddValue("DispMemberLevel", StringTable.GetString2(-1716767723));
                 query.AddValue("UpdTime", DateTime.Now);
-                query.AddCondition(StringTable.GetString2(-1716777419), "=", BeepPlayer.aoys(adr[StringTable.GetString2(-1716777419)]), String.Empty);
+                query.AddCondition(StringTable.GetString2(-1716777419), "=", BeepPlayer.ToText(adr[StringTable.GetString2(-1716777419)]), String.Empty);
                 query.AddToBatch();
 
             }
@@ -202,7 +202,7 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
 
                 query.BeginStatement(QueryBuilder2.QueryMode.editItem, StringTable.GetString2(-1716711200));
                 query.AddValue(StringTable.GetString2(-1716777419), code);
-                query.AddCondition(StringTable.GetString2(-1716777419), "=", BeepPlayer.aoys(adr[StringTable.GetString2(-1716777419)]), String.Empty);
+                query.AddCondition(StringTable.GetString2(-1716777419), "=", BeepPlayer.ToText(adr[StringTable.GetString2(-1716777419)]), String.Empty);
                 query.AddToBatch();
             }
         }
@@ -260,9 +260,9 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
             {
                 this.currentRowNumber++;
 
-                oldCode = BeepPlayer.aoys(dr[StringTable.GetString2(-1716732746)]);
-                flag = BeepPlayer.aoys(dr[StringTable.GetString2(-1716604273)]);
-                groupCode = BeepPlayer.aoys(dr[StringTable.GetString2(-1716729196)]);
+                oldCode = BeepPlayer.ToText(dr[StringTable.GetString2(-1716732746)]);
+                flag = BeepPlayer.ToText(dr[StringTable.GetString2(-1716604273)]);
+                groupCode = BeepPlayer.ToText(dr[StringTable.GetString2(-1716729196)]);
                 decimal memberPrice = BeepPlayer.ToDecimal2(dr["MemberPrice"]);
                 decimal stockPrice = BeepPlayer.ToDecimal2(dr["StockPrice"]);
 
@@ -336,10 +336,10 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
         {
             foreach (DataRow dr in existingTable.Rows)
             {
-                string strItemCode = BeepPlayer.aoys(dr[StringTable.GetString2(-1716777419)]);
+                string strItemCode = BeepPlayer.ToText(dr[StringTable.GetString2(-1716777419)]);
                 // A stored row of this kind whose key is missing from the chosen grid table is
                 // deleted.
-                if (BeepPlayer.aioy(sourceTable, StringTable.GetString2(-1716777419), strItemCode) == -1)
+                if (BeepPlayer.FindRowIndex(sourceTable, StringTable.GetString2(-1716777419), strItemCode) == -1)
                 {
                     query.BeginStatement(QueryBuilder2.QueryMode.deleteItem, StringTable.GetString2(-1716711241));
                     query.AddCondition(StringTable.GetString2(-1716777419), "=", strItemCode, String.Empty);
@@ -359,8 +359,8 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
 
         foreach (DataRow dr in sourceTable.Rows)
         {
-            rowFlag = BeepPlayer.aoys(dr["RowFlag"]);
-            linkedCode = BeepPlayer.aoys(dr[StringTable.GetString2(-1716603617)]);
+            rowFlag = BeepPlayer.ToText(dr["RowFlag"]);
+            linkedCode = BeepPlayer.ToText(dr[StringTable.GetString2(-1716603617)]);
 
             this.loadedPages++;
 
@@ -372,9 +372,9 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
                 query.BeginStatement(QueryBuilder2.QueryMode.newItem, StringTable.GetString2(-1716711241));
                 query.AddValue(StringTable.GetString2(-1716777419), itemCode);
                 query.AddValue(StringTable.GetString2(-1716729436), this.codeTextEdit.Text.Trim());
-                query.AddValue(StringTable.GetString2(-1716603617), BeepPlayer.aoys(dr[StringTable.GetString2(-1716603617)]));
+                query.AddValue(StringTable.GetString2(-1716603617), BeepPlayer.ToText(dr[StringTable.GetString2(-1716603617)]));
                 query.AddValue(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716760397)]));
-                query.AddValue(StringTable.GetString2(-1716729448), BeepPlayer.aoys(dr[StringTable.GetString2(-1716729448)]));
+                query.AddValue(StringTable.GetString2(-1716729448), BeepPlayer.ToText(dr[StringTable.GetString2(-1716729448)]));
                 query.AddValue(StringTable.GetString2(-1716729579), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716729579)]));
                 query.AddValue(StringTable.GetString2(-1716738430), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716738430)]));
                 query.AddValue("UpdTime", DateTime.Now);
@@ -387,13 +387,13 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
                 // its stored key.
                 string newCode = Settings2.ActiveScope + "S" + this.codeTextEdit.Text.Trim() + "S" + priceKind + "S" + linkedCode + "S" + DateTime.Now.Ticks.ToString() + "S" + this.loadedPages.ToString();
 
-                itemCode = BeepPlayer.aoys(dr[StringTable.GetString2(-1716777419)]);
+                itemCode = BeepPlayer.ToText(dr[StringTable.GetString2(-1716777419)]);
                 query.BeginStatement(QueryBuilder2.QueryMode.editItem, StringTable.GetString2(-1716711241));
                 query.AddValue(StringTable.GetString2(-1716777419), newCode);
                 query.AddValue(StringTable.GetString2(-1716729436), this.codeTextEdit.Text.Trim());
-                query.AddValue(StringTable.GetString2(-1716603617), BeepPlayer.aoys(dr[StringTable.GetString2(-1716603617)]));
+                query.AddValue(StringTable.GetString2(-1716603617), BeepPlayer.ToText(dr[StringTable.GetString2(-1716603617)]));
                 query.AddValue(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716760397)]));
-                query.AddValue(StringTable.GetString2(-1716729448), BeepPlayer.aoys(dr[StringTable.GetString2(-1716729448)]));
+                query.AddValue(StringTable.GetString2(-1716729448), BeepPlayer.ToText(dr[StringTable.GetString2(-1716729448)]));
                 query.AddValue(StringTable.GetString2(-1716729579), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716729579)]));
                 query.AddValue(StringTable.GetString2(-1716738430), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716738430)]));
                 query.AddValue("UpdTime", DateTime.Now);
@@ -407,7 +407,7 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
                 // unchanged row therefore has its key rewritten with a new tick count.
                 string newCode = Settings2.ActiveScope + "S" + this.codeTextEdit.Text.Trim() + "S" + priceKind + "S" + linkedCode + "S" + DateTime.Now.Ticks.ToString() + "S" + this.loadedPages.ToString();
 
-                itemCode = BeepPlayer.aoys(dr[StringTable.GetString2(-1716777419)]);
+                itemCode = BeepPlayer.ToText(dr[StringTable.GetString2(-1716777419)]);
                 query.BeginStatement(QueryBuilder2.QueryMode.editItem, StringTable.GetString2(-1716711241));
                 query.AddValue(StringTable.GetString2(-1716777419), newCode);
                 query.AddCondition(StringTable.GetString2(-1716777419), "=", itemCode, String.Empty);
@@ -445,11 +445,11 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
             {
                // Each stored row is checked only against the grid that matches its kind. Rows of
                // any other kind are never deleted here.
-               kind = BeepPlayer.aoys(dr[StringTable.GetString2(-1716603604)]);
-               existingCode = BeepPlayer.aoys(dr[StringTable.GetString2(-1716777419)]);
+               kind = BeepPlayer.ToText(dr[StringTable.GetString2(-1716603604)]);
+               existingCode = BeepPlayer.ToText(dr[StringTable.GetString2(-1716777419)]);
                if (kind.Equals(StringTable.GetString2(-1716767715)))
                {
-                   if(BeepPlayer.aioy(this.pageTable, StringTable.GetString2(-1716777419), existingCode) == -1)
+                   if(BeepPlayer.FindRowIndex(this.pageTable, StringTable.GetString2(-1716777419), existingCode) == -1)
                    {
                        query.BeginStatement(QueryBuilder2.QueryMode.deleteItem, StringTable.GetString2(-1716711208));
                        query.AddCondition(StringTable.GetString2(-1716777419), "=", existingCode, String.Empty);
@@ -458,7 +458,7 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
                }
                else if (kind.Equals(StringTable.GetString2(-1716767699)))
                {
-                  if(BeepPlayer.aioy(this.entryTable, StringTable.GetString2(-1716777419), existingCode) == -1)
+                  if(BeepPlayer.FindRowIndex(this.entryTable, StringTable.GetString2(-1716777419), existingCode) == -1)
                   {
                      query.BeginStatement(QueryBuilder2.QueryMode.deleteItem, StringTable.GetString2(-1716711208));
                      query.AddCondition(StringTable.GetString2(-1716777419), "=", existingCode, String.Empty);
@@ -467,7 +467,7 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
                }
                else if (kind.Equals(StringTable.GetString2(-1716767611)))
                {
-                  if(BeepPlayer.aioy(this.bundleTable, StringTable.GetString2(-1716777419), existingCode) == -1)
+                  if(BeepPlayer.FindRowIndex(this.bundleTable, StringTable.GetString2(-1716777419), existingCode) == -1)
                   {
                      query.BeginStatement(QueryBuilder2.QueryMode.deleteItem, StringTable.GetString2(-1716711208));
                      query.AddCondition(StringTable.GetString2(-1716777419), "=", existingCode, String.Empty);
@@ -480,7 +480,7 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
         // Only "I" and "E" rows produce statements here. Rows with other flags are left as stored.
         foreach (DataRow dr in this.pageTable.Rows)
         {
-            rowFlag = BeepPlayer.aoys(dr["RowFlag"]);
+            rowFlag = BeepPlayer.ToText(dr["RowFlag"]);
             if (rowFlag.Equals("I"))
             {
                 // These counters are increased only for inserts and are never reset in this
@@ -488,13 +488,13 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
                 this.pendingAdds++;
                 // This layout has no tick count, so two inserted rows with the same price and
                 // group get the same key.
-                itemCode = Settings2.ActiveScope + "S" + this.codeTextEdit.Text.Trim() + StringTable.GetString2(-1716604324) + BeepPlayer.aoyv(dr[StringTable.GetString2(-1716606599)]).ToString() + "S" + BeepPlayer.aoys(dr[StringTable.GetString2(-1716729448)]);
+                itemCode = Settings2.ActiveScope + "S" + this.codeTextEdit.Text.Trim() + StringTable.GetString2(-1716604324) + BeepPlayer.ToInt(dr[StringTable.GetString2(-1716606599)]).ToString() + "S" + BeepPlayer.ToText(dr[StringTable.GetString2(-1716729448)]);
 
                 query.BeginStatement(QueryBuilder2.QueryMode.newItem, StringTable.GetString2(-1716711208));
                 query.AddValue(StringTable.GetString2(-1716777419), itemCode);
                 query.AddValue(StringTable.GetString2(-1716729436), this.codeTextEdit.Text.Trim());
-                query.AddValue(StringTable.GetString2(-1716729448), BeepPlayer.aoys(dr[StringTable.GetString2(-1716729448)]));
-                query.AddValue(StringTable.GetString2(-1716606599), BeepPlayer.aoyv(dr[StringTable.GetString2(-1716606599)]));
+                query.AddValue(StringTable.GetString2(-1716729448), BeepPlayer.ToText(dr[StringTable.GetString2(-1716729448)]));
+                query.AddValue(StringTable.GetString2(-1716606599), BeepPlayer.ToInt(dr[StringTable.GetString2(-1716606599)]));
                 query.AddValue(StringTable.GetString2(-1716603604), StringTable.GetString2(-1716767715));
                 query.AddValue(StringTable.GetString2(-1716606611), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716606611)]));
                 query.AddValue(StringTable.GetString2(-1716606628), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716606628)]));
@@ -504,14 +504,14 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
             }
             else if (rowFlag.Equals("E"))
             {
-                newCode = Settings2.ActiveScope + "S" + this.codeTextEdit.Text.Trim() + StringTable.GetString2(-1716604324) + BeepPlayer.aoyv(dr[StringTable.GetString2(-1716606599)]).ToString() + "S" + BeepPlayer.aoys(dr[StringTable.GetString2(-1716729448)]);
-                itemCode = BeepPlayer.aoys(dr[StringTable.GetString2(-1716777419)]);
+                newCode = Settings2.ActiveScope + "S" + this.codeTextEdit.Text.Trim() + StringTable.GetString2(-1716604324) + BeepPlayer.ToInt(dr[StringTable.GetString2(-1716606599)]).ToString() + "S" + BeepPlayer.ToText(dr[StringTable.GetString2(-1716729448)]);
+                itemCode = BeepPlayer.ToText(dr[StringTable.GetString2(-1716777419)]);
 
                 query.BeginStatement(QueryBuilder2.QueryMode.editItem, StringTable.GetString2(-1716711208));
                 query.AddValue(StringTable.GetString2(-1716777419), newCode);
                 query.AddValue(StringTable.GetString2(-1716729436), this.codeTextEdit.Text.Trim());
-                query.AddValue(StringTable.GetString2(-1716729448), BeepPlayer.aoys(dr[StringTable.GetString2(-1716729448)]));
-                query.AddValue(StringTable.GetString2(-1716606599), BeepPlayer.aoyv(dr[StringTable.GetString2(-1716606599)]));
+                query.AddValue(StringTable.GetString2(-1716729448), BeepPlayer.ToText(dr[StringTable.GetString2(-1716729448)]));
+                query.AddValue(StringTable.GetString2(-1716606599), BeepPlayer.ToInt(dr[StringTable.GetString2(-1716606599)]));
                 query.AddValue(StringTable.GetString2(-1716603604), StringTable.GetString2(-1716767715));
                 query.AddValue(StringTable.GetString2(-1716606611), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716606611)]));
                 query.AddValue(StringTable.GetString2(-1716606628), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716606628)]));
@@ -523,19 +523,19 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
         }
         foreach (DataRow dr in this.entryTable.Rows)
         {
-            rowFlag = BeepPlayer.aoys(dr["RowFlag"]);
+            rowFlag = BeepPlayer.ToText(dr["RowFlag"]);
 
             if (rowFlag.Equals("I"))
             {
                 this.pendingEdits++;
                 // Unlike the other two grids, this layout ends with a tick count, so its key
                 // changes on every save.
-                itemCode = Settings2.ActiveScope + "S" + this.codeTextEdit.Text.Trim() + StringTable.GetString2(-1716604350) + BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716606682)]).ToString("0.0000") + "S" + BeepPlayer.aoys(dr[StringTable.GetString2(-1716729448)]) + "S" + DateTime.Now.Ticks.ToString();
+                itemCode = Settings2.ActiveScope + "S" + this.codeTextEdit.Text.Trim() + StringTable.GetString2(-1716604350) + BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716606682)]).ToString("0.0000") + "S" + BeepPlayer.ToText(dr[StringTable.GetString2(-1716729448)]) + "S" + DateTime.Now.Ticks.ToString();
 
                 query.BeginStatement(QueryBuilder2.QueryMode.newItem, StringTable.GetString2(-1716711208));
                 query.AddValue(StringTable.GetString2(-1716777419), itemCode);
                 query.AddValue(StringTable.GetString2(-1716729436), this.codeTextEdit.Text.Trim());
-                query.AddValue(StringTable.GetString2(-1716729448), BeepPlayer.aoys(dr[StringTable.GetString2(-1716729448)]));
+                query.AddValue(StringTable.GetString2(-1716729448), BeepPlayer.ToText(dr[StringTable.GetString2(-1716729448)]));
                 query.AddValue(StringTable.GetString2(-1716606682), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716606682)]));
                 query.AddValue(StringTable.GetString2(-1716603604), StringTable.GetString2(-1716767699));
                 query.AddValue(StringTable.GetString2(-1716606611), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716606611)]));
@@ -546,13 +546,13 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
             }
             else if (rowFlag.Equals("E"))
             {
-                newCode = Settings2.ActiveScope + "S" + this.codeTextEdit.Text.Trim() + StringTable.GetString2(-1716604350) + BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716606682)]).ToString("0.0000") + "S" + BeepPlayer.aoys(dr[StringTable.GetString2(-1716729448)]) + "S" + DateTime.Now.Ticks.ToString();
-                itemCode = BeepPlayer.aoys(dr[StringTable.GetString2(-1716777419)]);
+                newCode = Settings2.ActiveScope + "S" + this.codeTextEdit.Text.Trim() + StringTable.GetString2(-1716604350) + BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716606682)]).ToString("0.0000") + "S" + BeepPlayer.ToText(dr[StringTable.GetString2(-1716729448)]) + "S" + DateTime.Now.Ticks.ToString();
+                itemCode = BeepPlayer.ToText(dr[StringTable.GetString2(-1716777419)]);
 
                 query.BeginStatement(QueryBuilder2.QueryMode.editItem, StringTable.GetString2(-1716711208));
                 query.AddValue(StringTable.GetString2(-1716777419), newCode);
                 query.AddValue(StringTable.GetString2(-1716729436), this.codeTextEdit.Text.Trim());
-                query.AddValue(StringTable.GetString2(-1716729448), BeepPlayer.aoys(dr[StringTable.GetString2(-1716729448)]));
+                query.AddValue(StringTable.GetString2(-1716729448), BeepPlayer.ToText(dr[StringTable.GetString2(-1716729448)]));
                 query.AddValue(StringTable.GetString2(-1716606682), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716606682)]));
                 query.AddValue(StringTable.GetString2(-1716603604), StringTable.GetString2(-1716767699));
                 query.AddValue(StringTable.GetString2(-1716606611), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716606611)]));
@@ -564,18 +564,18 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
         }
         foreach (DataRow dr in this.bundleTable.Rows)
         {
-            rowFlag = BeepPlayer.aoys(dr["RowFlag"]);
+            rowFlag = BeepPlayer.ToText(dr["RowFlag"]);
 
             if (rowFlag.Equals("I"))
             {
                 this.pendingDeletes++;
                 // The key uses the group only, so one group per code gives one row.
-                itemCode = Settings2.ActiveScope + "S" + this.codeTextEdit.Text.Trim() + StringTable.GetString2(-1716604330) + BeepPlayer.aoys(dr[StringTable.GetString2(-1716729448)]);
+                itemCode = Settings2.ActiveScope + "S" + this.codeTextEdit.Text.Trim() + StringTable.GetString2(-1716604330) + BeepPlayer.ToText(dr[StringTable.GetString2(-1716729448)]);
 
                 query.BeginStatement(QueryBuilder2.QueryMode.newItem, StringTable.GetString2(-1716711208));
                 query.AddValue(StringTable.GetString2(-1716777419), itemCode);
                 query.AddValue(StringTable.GetString2(-1716729436), this.codeTextEdit.Text.Trim());
-                query.AddValue(StringTable.GetString2(-1716729448), BeepPlayer.aoys(dr[StringTable.GetString2(-1716729448)]));
+                query.AddValue(StringTable.GetString2(-1716729448), BeepPlayer.ToText(dr[StringTable.GetString2(-1716729448)]));
                 query.AddValue(StringTable.GetString2(-1716603604), StringTable.GetString2(-1716767611));
                 query.AddValue(StringTable.GetString2(-1716606611), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716606611)]));
                 query.AddValue(StringTable.GetString2(-1716606628), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716606628)]));
@@ -585,13 +585,13 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
             }
             else if (rowFlag.Equals("E"))
             {
-                newCode = Settings2.ActiveScope + "S" + this.codeTextEdit.Text.Trim() + StringTable.GetString2(-1716604330) + BeepPlayer.aoys(dr[StringTable.GetString2(-1716729448)]);
-                itemCode = BeepPlayer.aoys(dr[StringTable.GetString2(-1716777419)]);
+                newCode = Settings2.ActiveScope + "S" + this.codeTextEdit.Text.Trim() + StringTable.GetString2(-1716604330) + BeepPlayer.ToText(dr[StringTable.GetString2(-1716729448)]);
+                itemCode = BeepPlayer.ToText(dr[StringTable.GetString2(-1716777419)]);
 
                 query.BeginStatement(QueryBuilder2.QueryMode.editItem, StringTable.GetString2(-1716711208));
                 query.AddValue(StringTable.GetString2(-1716777419), newCode);
                 query.AddValue(StringTable.GetString2(-1716729436), this.codeTextEdit.Text.Trim());
-                query.AddValue(StringTable.GetString2(-1716729448), BeepPlayer.aoys(dr[StringTable.GetString2(-1716729448)]));
+                query.AddValue(StringTable.GetString2(-1716729448), BeepPlayer.ToText(dr[StringTable.GetString2(-1716729448)]));
                 query.AddValue(StringTable.GetString2(-1716603604), StringTable.GetString2(-1716767611));
                 query.AddValue(StringTable.GetString2(-1716606611), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716606611)]));
                 query.AddValue(StringTable.GetString2(-1716606628), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716606628)]));

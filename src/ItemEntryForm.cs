@@ -545,12 +545,12 @@ public sealed partial class ItemEntryForm : XtraForm
         approvalTextEdit.Text = string.Empty;
         comboFiller.FillShortOptionCombo(approvalStatusComboBox);
 
-        BeepPlayer.FormatNumberEdit(InfoText, true);
-        BeepPlayer.FormatNumberEdit(ReferenceText, true);
-        BeepPlayer.FormatNumberEdit(freightEdit, true);
-        BeepPlayer.FormatNumberEdit(totalTextEdit, true);
-        BeepPlayer.FormatNumberEdit(discountTextEdit, true);
-        BeepPlayer.FormatNumberEdit(pagesSearchEdit, true);
+        BeepPlayer.FormatQuantity(InfoText, true);
+        BeepPlayer.FormatQuantity(ReferenceText, true);
+        BeepPlayer.FormatQuantity(freightEdit, true);
+        BeepPlayer.FormatQuantity(totalTextEdit, true);
+        BeepPlayer.FormatQuantity(discountTextEdit, true);
+        BeepPlayer.FormatQuantity(pagesSearchEdit, true);
         BeepPlayer.FormatPrice(priceRepositoryEdit);
         BeepPlayer.FormatPrice(discountRepositoryEdit);
         BeepPlayer.FormatPrice(taxRepositoryEdit);
@@ -590,10 +590,10 @@ public sealed partial class ItemEntryForm : XtraForm
         BeepPlayer.FormatQuantity(lineOwnerRepositoryEdit);
         BeepPlayer.FormatQuantity(PrimaryText, true);
         BeepPlayer.FormatAmount(AmountEdit);
-        BeepPlayer.ApplyControlStyle(topPanel);
-        BeepPlayer.ApplyControlStyle(refreshButton);
-        BeepPlayer.ApplyControlStyle(secondaryButton);
-        BeepPlayer.ApplyControlStyle(toolButton);
+        BeepPlayer.ApplyStyle(topPanel);
+        BeepPlayer.ApplyStyle(refreshButton);
+        BeepPlayer.ApplyStyle(secondaryButton);
+        BeepPlayer.ApplyStyle(toolButton);
 
         ApplyModeVisibility2();
         SetButtonsEnabled();

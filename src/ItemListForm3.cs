@@ -378,7 +378,7 @@ public sealed class ItemListForm3 : DevExpress.XtraEditors.XtraForm
 
         // Marks the group editor and column as required input.
         BeepPlayer.SetEditorHilightRequired(repositoryItemTextEdit1);
-        BeepPlayer.SetColumnHilightRequired(colDogId);
+        BeepPlayer.SetEditorHilightRequired(colDogId);
     }
 
     private void ItemListForm3_Load(object sender, EventArgs e)

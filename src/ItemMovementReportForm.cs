@@ -315,7 +315,7 @@ public sealed class ItemMovementReportForm : DevExpress.XtraEditors.XtraForm {
             itemText = BeepPlayer.ToText(sourceRow[StringTable.GetString2(-1717223206)]);
             codeText = BeepPlayer.ToText(sourceRow[StringTable.GetString2(-1716708561)]);
          
-            System.DateTime movementDate = BeepPlayer.ToDate(sourceRow[StringTable.GetString2(-1716777468)]);
+            System.DateTime movementDate = BeepPlayer.ToDateTime(sourceRow[StringTable.GetString2(-1716777468)]);
             noteText = BeepPlayer.ToText(sourceRow[StringTable.GetString2(-1716729135)]);
             documentText = BeepPlayer.ToText(sourceRow[StringTable.GetString2(-1716729181)]);
             firstAmount = BeepPlayer.ToDecimal2(sourceRow[StringTable.GetString2(-1716988077)]);
@@ -437,7 +437,7 @@ public sealed class ItemMovementReportForm : DevExpress.XtraEditors.XtraForm {
             codeText = BeepPlayer.ToText(sourceRow[StringTable.GetString2(-1716708561)]);
 
 
-            System.DateTime movementDate = BeepPlayer.ToDate(sourceRow[StringTable.GetString2(-1716777468)]);
+            System.DateTime movementDate = BeepPlayer.ToDateTime(sourceRow[StringTable.GetString2(-1716777468)]);
             noteText = BeepPlayer.ToText(sourceRow[StringTable.GetString2(-1716729135)]);
             documentText = BeepPlayer.ToText(sourceRow[StringTable.GetString2(-1716729181)]);
             firstAmount = BeepPlayer.ToDecimal2(sourceRow[StringTable.GetString2(-1716988077)]);
@@ -549,7 +549,7 @@ public sealed class ItemMovementReportForm : DevExpress.XtraEditors.XtraForm {
             BeepPlayer.ToText(sourceRow[StringTable.GetString2(-1716732746)]);
             BeepPlayer.ToText(sourceRow[StringTable.GetString2(-1716553858)]);
            
-            System.DateTime movementDate = BeepPlayer.ToDate(sourceRow[StringTable.GetString2(-1716777468)]);
+            System.DateTime movementDate = BeepPlayer.ToDateTime(sourceRow[StringTable.GetString2(-1716777468)]);
 
 
             quantity = BeepPlayer.ToDecimal2(sourceRow[StringTable.GetString2(-1716988109)]);
@@ -634,7 +634,7 @@ public sealed class ItemMovementReportForm : DevExpress.XtraEditors.XtraForm {
         foreach (System.Data.DataRow sourceRow in sourceTable.Rows) {
             BeepPlayer.ToText(sourceRow[StringTable.GetString2(-1716732746)]);
 
-            System.DateTime movementDate = BeepPlayer.ToDate(sourceRow[StringTable.GetString2(-1716777468)]);
+            System.DateTime movementDate = BeepPlayer.ToDateTime(sourceRow[StringTable.GetString2(-1716777468)]);
 
 
             quantity = BeepPlayer.ToDecimal2(sourceRow[StringTable.GetString2(-1716988109)]);

@@ -135,9 +135,9 @@ public sealed partial class ItemPickerForm2 : DevExpress.XtraEditors.XtraForm
         {
             foreach (DataRow row in tblZF.Rows)
             {
-                if (sKundeNr.Equals(BeepPlayer.toStr(row[StringTable.GetString2(-1716777419)])))
+                if (sKundeNr.Equals(BeepPlayer.ToText(row[StringTable.GetString2(-1716777419)])))
                 {
-                    lstAvailableItems.Items.Add(BeepPlayer.toStr(row[StringTable.GetString2(-1717147871)]));
+                    lstAvailableItems.Items.Add(BeepPlayer.ToText(row[StringTable.GetString2(-1717147871)]));
                 }
             }
         }
@@ -145,9 +145,9 @@ public sealed partial class ItemPickerForm2 : DevExpress.XtraEditors.XtraForm
         {
             foreach (DataRow row in tblZF.Rows)
             {
-                if (sBelegArt.Equals(BeepPlayer.toStr(row[StringTable.GetString2(-1717118314)])))
+                if (sBelegArt.Equals(BeepPlayer.ToText(row[StringTable.GetString2(-1717118314)])))
                 {
-                    lstAvailableItems.Items.Add(BeepPlayer.toStr(row[StringTable.GetString2(-1717147871)]));
+                    lstAvailableItems.Items.Add(BeepPlayer.ToText(row[StringTable.GetString2(-1717147871)]));
                 }
             }
         }
@@ -157,17 +157,17 @@ public sealed partial class ItemPickerForm2 : DevExpress.XtraEditors.XtraForm
         {
             if (!sPrimKeyE.Equals(string.Empty))
             {
-                if (lblArtNr.Text.Equals(BeepPlayer.toStr(row[StringTable.GetString2(-1716729436)]))
-                    && sPrimKeyE.Equals(BeepPlayer.toStr(row[StringTable.GetString2(-1716777419)])))
+                if (lblArtNr.Text.Equals(BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]))
+                    && sPrimKeyE.Equals(BeepPlayer.ToText(row[StringTable.GetString2(-1716777419)])))
                 {
-                    lstSelectedItems.Items.Add(BeepPlayer.toStr(row[StringTable.GetString2(-1717147871)]));
+                    lstSelectedItems.Items.Add(BeepPlayer.ToText(row[StringTable.GetString2(-1717147871)]));
                 }
             }
             else
             {
-                if (lblArtNr.Text.Equals(BeepPlayer.toStr(row[StringTable.GetString2(-1716729436)])))
+                if (lblArtNr.Text.Equals(BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)])))
                 {
-                    lstSelectedItems.Items.Add(BeepPlayer.toStr(row[StringTable.GetString2(-1717147871)]));
+                    lstSelectedItems.Items.Add(BeepPlayer.ToText(row[StringTable.GetString2(-1717147871)]));
                 }
             }
 
@@ -199,7 +199,7 @@ public sealed partial class ItemPickerForm2 : DevExpress.XtraEditors.XtraForm
             lstSelectedItems.Focus();
             return;
         }
-        if (BeepPlayer.isAlreadySelected(tblZF, StringTable.GetString2(-1717147871), StringTable.GetString2(-1716729436), sSelect, lblArtNr.Text))
+        if (BeepPlayer.SearchValueInDataTableTwoColumns(tblZF, StringTable.GetString2(-1717147871), StringTable.GetString2(-1716729436), sSelect, lblArtNr.Text))
         {
             MessageBox.Show(string.Format(StringTable.GetString2(-1717466555)), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
             lstSelectedItems.Focus();
@@ -238,7 +238,7 @@ public sealed partial class ItemPickerForm2 : DevExpress.XtraEditors.XtraForm
             //transfer to real table
             for (int iCount = 0; iCount < lstAvailableItems.Items.Count; iCount++)
             {
-                if (!BeepPlayer.isAlreadySelected(tblZF, StringTable.GetString2(-1717147871), StringTable.GetString2(-1716729436), lstAvailableItems.Items[iCount].ToString(), lblArtNr.Text))
+                if (!BeepPlayer.SearchValueInDataTableTwoColumns(tblZF, StringTable.GetString2(-1717147871), StringTable.GetString2(-1716729436), lstAvailableItems.Items[iCount].ToString(), lblArtNr.Text))
                 {
 
                     // The price comes from the last matching row of the second table; when none
@@ -247,8 +247,8 @@ public sealed partial class ItemPickerForm2 : DevExpress.XtraEditors.XtraForm
                     foreach (DataRow row in tblZFGewaehlt.Rows)
                     {
                         if (row.RowState == DataRowState.Deleted) continue;
-                        if (lblArtNr.Text.Equals(BeepPlayer.toStr(row[StringTable.GetString2(-1716729436)])) 
-                        	&& lstAvailableItems.Items[iCount].ToString().Equals(BeepPlayer.toStr(row[StringTable.GetString2(-1717147871)])))
+                        if (lblArtNr.Text.Equals(BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)])) 
+                        	&& lstAvailableItems.Items[iCount].ToString().Equals(BeepPlayer.ToText(row[StringTable.GetString2(-1717147871)])))
                         {
                             decPrice = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]);
                         }
@@ -292,7 +292,7 @@ public sealed partial class ItemPickerForm2 : DevExpress.XtraEditors.XtraForm
             //transfer to real table
             for (int iCount = 0; iCount < lstSelectedItems.Items.Count; iCount++)
             {
-                if (!BeepPlayer.isAlreadySelected(tblZFGewaehlt, StringTable.GetString2(-1717147871), StringTable.GetString2(-1716729436), lstSelectedItems.Items[iCount].ToString(), lblArtNr.Text))
+                if (!BeepPlayer.SearchValueInDataTableTwoColumns(tblZFGewaehlt, StringTable.GetString2(-1717147871), StringTable.GetString2(-1716729436), lstSelectedItems.Items[iCount].ToString(), lblArtNr.Text))
                 {
                     dr = tblZFGewaehlt.NewRow();
 
@@ -410,7 +410,7 @@ public sealed partial class ItemPickerForm2 : DevExpress.XtraEditors.XtraForm
                 lstAvailableItems.Focus();
                 return;
             }
-            if (BeepPlayer.isAlreadySelected(tblZFGewaehlt, StringTable.GetString2(-1717147871), StringTable.GetString2(-1716729436), sSelect, lblArtNr.Text))
+            if (BeepPlayer.SearchValueInDataTableTwoColumns(tblZFGewaehlt, StringTable.GetString2(-1717147871), StringTable.GetString2(-1716729436), sSelect, lblArtNr.Text))
             {
                 MessageBox.Show(string.Format(StringTable.GetString2(-1717466555)), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 lstAvailableItems.Focus();

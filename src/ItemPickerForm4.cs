@@ -114,16 +114,16 @@ public sealed class ItemPickerForm4 : DevExpress.XtraEditors.XtraForm
                 this.btnProduct.Visible = true;
             }
         }
-        BeepPlayer.ApplySkin(this.panelBottom);
-        BeepPlayer.ApplySkin(this.btnAdd);
-        BeepPlayer.ApplySkin(this.btnEdit);
-        BeepPlayer.ApplySkin(this.btnDelete);
-        BeepPlayer.ApplySkin(this.btnPeriod);
-        BeepPlayer.ApplySkin(this.btnProduct);
-        BeepPlayer.ApplySkin(this.btnClose);
-        BeepPlayer.ApplySkin(this.btnPrev);
-        BeepPlayer.ApplySkin(this.btnNext);
-        BeepPlayer.ApplySkin(this.btnSelect);
+        BeepPlayer.ApplyStyle(this.panelBottom);
+        BeepPlayer.ApplyStyle(this.btnAdd);
+        BeepPlayer.ApplyStyle(this.btnEdit);
+        BeepPlayer.ApplyStyle(this.btnDelete);
+        BeepPlayer.ApplyStyle(this.btnPeriod);
+        BeepPlayer.ApplyStyle(this.btnProduct);
+        BeepPlayer.ApplyStyle(this.btnClose);
+        BeepPlayer.ApplyStyle(this.btnPrev);
+        BeepPlayer.ApplyStyle(this.btnNext);
+        BeepPlayer.ApplyStyle(this.btnSelect);
         RefreshData();
     }
     /// <summary>
@@ -652,7 +652,7 @@ public sealed class ItemPickerForm4 : DevExpress.XtraEditors.XtraForm
             cConn.AddCondition(StringTable.GetString2(-1716776763), StringTable.GetString2(-1716768230), _id, string.Empty);
             if (cConn.Execute() == 0)
             {
-                EmptyMarker.WriteLog(EmptyMarker.AuditAction2.Delete, _id, StringTable.GetString2(-1716549254), EmptyMarker.AuditSeverity.Warning, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetClientAddress(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProductName, Application.ProductVersion, _user);
+                EmptyMarker.WriteLog(EmptyMarker.AuditAction2.Delete, _id, StringTable.GetString2(-1716549254), EmptyMarker.AuditSeverity.Warning, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetLocalAddress(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProductName, Application.ProductVersion, _user);
             }
         }
         catch (DataException ex)
@@ -759,12 +759,12 @@ public sealed class ItemPickerForm4 : DevExpress.XtraEditors.XtraForm
             pel = this.gridView.GetSelectedRows()[0];
             if (pel.Equals(0))
             {
-                BeepPlayer.FocusOnTopRow(e.KeyCode, this.txtSearch);
+                BeepPlayer.HandleTopRowKey(e.KeyCode, this.txtSearch);
             }
         }
         catch (Exception)
         {
-            BeepPlayer.FocusOnTopRow(e.KeyCode, this.txtSearch);
+            BeepPlayer.HandleTopRowKey(e.KeyCode, this.txtSearch);
         }
     }
 

@@ -193,7 +193,7 @@ public sealed partial class ItemPriceForm
 	private void OnFormClosing(object sender, FormClosingEventArgs e)
 	{
 		// Nothing is saved from this form, so it closes without asking and clears the status bar.
-		BeepPlayer.ShowStatus(string.Empty);
+		BeepPlayer.SetStatusText(string.Empty);
 	}
 
 	private void OnFormKeyDown(object sender, KeyEventArgs e)

@@ -136,13 +136,13 @@ public sealed partial class ItemPriceForm : XtraForm
                 // attachmentIndex only ever rises to the largest first-column value seen, across
                 // reloads too. For example, rows 3, 7, 5 leave it at 7, and a later reload
                 // returning only 2 keeps 7.
-                lb = Convert.ToInt32(BeepPlayer.aoyd(BeepPlayer.aoys(dt.Rows[i][StringTable.GetString2(-1716777419)])));
-                dr[StringTable.GetString2(-1716777419)] = BeepPlayer.aoys(dt.Rows[i][StringTable.GetString2(-1716777419)]);
+                lb = Convert.ToInt32(BeepPlayer.ExtractDigits(BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1716777419)])));
+                dr[StringTable.GetString2(-1716777419)] = BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1716777419)]);
                 // The status column comes from formMode, not from the database, so every loaded
                 // row starts with the same status.
                 dr[StringTable.GetString2(-1716737392)] = ba;
-                dr[StringTable.GetString2(-1716729436)] = BeepPlayer.aoys(dt.Rows[i][StringTable.GetString2(-1716729436)]);
-                dr[StringTable.GetString2(-1716606720)] = BeepPlayer.aoys(dt.Rows[i][StringTable.GetString2(-1716606720)]);
+                dr[StringTable.GetString2(-1716729436)] = BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1716729436)]);
+                dr[StringTable.GetString2(-1716606720)] = BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1716606720)]);
                 dr[StringTable.GetString2(-1716760397)] = BeepPlayer.ToDecimal2(dt.Rows[i][StringTable.GetString2(-1716760397)]);
                 dr[StringTable.GetString2(-1716606735)] = BeepPlayer.ToDecimal2(dt.Rows[i][StringTable.GetString2(-1716606735)]);
                 dr[StringTable.GetString2(-1716606746)] = BeepPlayer.ToDecimal2(dt.Rows[i][StringTable.GetString2(-1716606746)]);
@@ -189,14 +189,14 @@ public sealed partial class ItemPriceForm : XtraForm
                 for (var i = 0; i < dt.Rows.Count; i++)
                 {
                     DataRow dr = historyTable.NewRow();
-                    lb = Convert.ToInt32(BeepPlayer.aoyd(BeepPlayer.aoys(dt.Rows[i][StringTable.GetString2(-1716777419)])));
-                    dr[StringTable.GetString2(-1716777419)] = BeepPlayer.aoys(dt.Rows[i][StringTable.GetString2(-1716777419)]);
+                    lb = Convert.ToInt32(BeepPlayer.ExtractDigits(BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1716777419)])));
+                    dr[StringTable.GetString2(-1716777419)] = BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1716777419)]);
                     dr[StringTable.GetString2(-1716737392)] = ba;
-                    dr[StringTable.GetString2(-1716729436)] = BeepPlayer.aoys(dt.Rows[i][StringTable.GetString2(-1716729436)]);
-                    dr[StringTable.GetString2(-1716603617)] = BeepPlayer.aoys(dt.Rows[i][StringTable.GetString2(-1716603617)]);
-                    dr[StringTable.GetString2(-1716748054)] = BeepPlayer.aoys(dt.Rows[i][StringTable.GetString2(-1716748054)]);
+                    dr[StringTable.GetString2(-1716729436)] = BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1716729436)]);
+                    dr[StringTable.GetString2(-1716603617)] = BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1716603617)]);
+                    dr[StringTable.GetString2(-1716748054)] = BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1716748054)]);
                     dr[StringTable.GetString2(-1716760397)] = BeepPlayer.ToDecimal2(dt.Rows[i][StringTable.GetString2(-1716760397)]);
-                    dr[StringTable.GetString2(-1716729448)] = BeepPlayer.aoys(dt.Rows[i][StringTable.GetString2(-1716729448)]);
+                    dr[StringTable.GetString2(-1716729448)] = BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1716729448)]);
                     dr[StringTable.GetString2(-1716729579)] = BeepPlayer.ToDecimal2(dt.Rows[i][StringTable.GetString2(-1716729579)]);
                     dr[StringTable.GetString2(-1716738430)] = BeepPlayer.ToDecimal2(dt.Rows[i][StringTable.GetString2(-1716738430)]);
                     historyTable.Rows.Add(dr);
@@ -221,14 +221,14 @@ public sealed partial class ItemPriceForm : XtraForm
                 for (var i = 0; i < dt.Rows.Count; i++)
                 {
                     DataRow dr = contactTable.NewRow();
-                    lb = Convert.ToInt32(BeepPlayer.aoyd(BeepPlayer.aoys(dt.Rows[i][StringTable.GetString2(-1716777419)])));
-                    dr[StringTable.GetString2(-1716777419)] = BeepPlayer.aoys(dt.Rows[i][StringTable.GetString2(-1716777419)]);
+                    lb = Convert.ToInt32(BeepPlayer.ExtractDigits(BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1716777419)])));
+                    dr[StringTable.GetString2(-1716777419)] = BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1716777419)]);
                     dr[StringTable.GetString2(-1716737392)] = ba;
-                    dr[StringTable.GetString2(-1716729436)] = BeepPlayer.aoys(dt.Rows[i][StringTable.GetString2(-1716729436)]);
-                    dr[StringTable.GetString2(-1716603617)] = BeepPlayer.aoys(dt.Rows[i][StringTable.GetString2(-1716603617)]);
-                    dr[StringTable.GetString2(-1716748054)] = BeepPlayer.aoys(dt.Rows[i][StringTable.GetString2(-1716748054)]);
+                    dr[StringTable.GetString2(-1716729436)] = BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1716729436)]);
+                    dr[StringTable.GetString2(-1716603617)] = BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1716603617)]);
+                    dr[StringTable.GetString2(-1716748054)] = BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1716748054)]);
                     dr[StringTable.GetString2(-1716760397)] = BeepPlayer.ToDecimal2(dt.Rows[i][StringTable.GetString2(-1716760397)]);
-                    dr[StringTable.GetString2(-1716729448)] = BeepPlayer.aoys(dt.Rows[i][StringTable.GetString2(-1716729448)]);
+                    dr[StringTable.GetString2(-1716729448)] = BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1716729448)]);
                     dr[StringTable.GetString2(-1716729579)] = BeepPlayer.ToDecimal2(dt.Rows[i][StringTable.GetString2(-1716729579)]);
                     dr[StringTable.GetString2(-1716738430)] = BeepPlayer.ToDecimal2(dt.Rows[i][StringTable.GetString2(-1716738430)]);
                     contactTable.Rows.Add(dr);
@@ -250,14 +250,14 @@ public sealed partial class ItemPriceForm : XtraForm
                 for (var i = 0; i < dt.Rows.Count; i++)
                 {
                     DataRow dr = regionTable.NewRow();
-                    lb = Convert.ToInt32(BeepPlayer.aoyd(BeepPlayer.aoys(dt.Rows[i][StringTable.GetString2(-1716777419)])));
-                    dr[StringTable.GetString2(-1716777419)] = BeepPlayer.aoys(dt.Rows[i][StringTable.GetString2(-1716777419)]);
+                    lb = Convert.ToInt32(BeepPlayer.ExtractDigits(BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1716777419)])));
+                    dr[StringTable.GetString2(-1716777419)] = BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1716777419)]);
                     dr[StringTable.GetString2(-1716737392)] = ba;
-                    dr[StringTable.GetString2(-1716729436)] = BeepPlayer.aoys(dt.Rows[i][StringTable.GetString2(-1716729436)]);
-                    dr[StringTable.GetString2(-1716603617)] = BeepPlayer.aoys(dt.Rows[i][StringTable.GetString2(-1716603617)]);
-                    dr[StringTable.GetString2(-1716748054)] = BeepPlayer.aoys(dt.Rows[i][StringTable.GetString2(-1716748054)]);
+                    dr[StringTable.GetString2(-1716729436)] = BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1716729436)]);
+                    dr[StringTable.GetString2(-1716603617)] = BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1716603617)]);
+                    dr[StringTable.GetString2(-1716748054)] = BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1716748054)]);
                     dr[StringTable.GetString2(-1716760397)] = BeepPlayer.ToDecimal2(dt.Rows[i][StringTable.GetString2(-1716760397)]);
-                    dr[StringTable.GetString2(-1716729448)] = BeepPlayer.aoys(dt.Rows[i][StringTable.GetString2(-1716729448)]);
+                    dr[StringTable.GetString2(-1716729448)] = BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1716729448)]);
                     dr[StringTable.GetString2(-1716729579)] = BeepPlayer.ToDecimal2(dt.Rows[i][StringTable.GetString2(-1716729579)]);
                     dr[StringTable.GetString2(-1716738430)] = BeepPlayer.ToDecimal2(dt.Rows[i][StringTable.GetString2(-1716738430)]);
                     regionTable.Rows.Add(dr);
@@ -314,20 +314,20 @@ public sealed partial class ItemPriceForm : XtraForm
         {
             foreach (System.Data.DataRow dtr in dt.Rows)
             {
-                string rid = BeepPlayer.aoys(dtr[StringTable.GetString2(-1716755260)]);
+                string rid = BeepPlayer.ToText(dtr[StringTable.GetString2(-1716755260)]);
                 // lb is read only in this mode. In the other modes it stays 0, and the check
                 // further down also requires this mode, so auditIndex only changes here.
                 if (modesc.Equals(StringTable.GetString2(-1716767611)))
                 {
-                    lb = Convert.ToInt32(BeepPlayer.aoyd(BeepPlayer.aoys(dtr[StringTable.GetString2(-1716732746)])));
+                    lb = Convert.ToInt32(BeepPlayer.ExtractDigits(BeepPlayer.ToText(dtr[StringTable.GetString2(-1716732746)])));
                 }
                 dr = detailTable.NewRow();
-                dr[StringTable.GetString2(-1716732746)] = BeepPlayer.aoys(dtr[StringTable.GetString2(-1716732746)]);
+                dr[StringTable.GetString2(-1716732746)] = BeepPlayer.ToText(dtr[StringTable.GetString2(-1716732746)]);
                 dr[StringTable.GetString2(-1716740405)] = uttype;
-                dr[StringTable.GetString2(-1716729135)] = BeepPlayer.aoys(dtr[StringTable.GetString2(-1716729135)]);
-                dr[StringTable.GetString2(-1716729196)] = BeepPlayer.aoys(dtr[StringTable.GetString2(-1716729196)]);
-                dr[StringTable.GetString2(-1716612584)] = BeepPlayer.aoyv(dtr[StringTable.GetString2(-1716612584)]);
-                dr[StringTable.GetString2(-1716729163)] = BeepPlayer.aoys(dtr[StringTable.GetString2(-1716729163)]);
+                dr[StringTable.GetString2(-1716729135)] = BeepPlayer.ToText(dtr[StringTable.GetString2(-1716729135)]);
+                dr[StringTable.GetString2(-1716729196)] = BeepPlayer.ToText(dtr[StringTable.GetString2(-1716729196)]);
+                dr[StringTable.GetString2(-1716612584)] = BeepPlayer.ToInt(dtr[StringTable.GetString2(-1716612584)]);
+                dr[StringTable.GetString2(-1716729163)] = BeepPlayer.ToText(dtr[StringTable.GetString2(-1716729163)]);
                 dr[StringTable.GetString2(-1716604477)] = BeepPlayer.ToDecimal2(dtr[StringTable.GetString2(-1716604477)]);
                 dr[StringTable.GetString2(-1716726311)] = BeepPlayer.ToDecimal2(dtr[StringTable.GetString2(-1716726311)]);
                 dr[StringTable.GetString2(-1716612595)] = BeepPlayer.ToDecimal2(dtr[StringTable.GetString2(-1716612595)]);
@@ -347,7 +347,7 @@ public sealed partial class ItemPriceForm : XtraForm
                 // not 0. Otherwise they keep the table's defaults.
                 if (formMode != 0)
                 {
-                    dr[StringTable.GetString2(-1716609541)] = BeepPlayer.aoys(dtr[StringTable.GetString2(-1716609541)]);
+                    dr[StringTable.GetString2(-1716609541)] = BeepPlayer.ToText(dtr[StringTable.GetString2(-1716609541)]);
                 }
 
                 // Both of these modes add the extra decimal columns. Only the last mode adds the
@@ -359,9 +359,9 @@ public sealed partial class ItemPriceForm : XtraForm
                     dr[StringTable.GetString2(-1716609647)] = BeepPlayer.ToDecimal2(dtr[StringTable.GetString2(-1716609647)]);
                     if (formMode != 0)
                     {
-                        dr[StringTable.GetString2(-1716609567)] = BeepPlayer.aoys(dtr[StringTable.GetString2(-1716609567)]);
-                        dr[StringTable.GetString2(-1716609577)] = BeepPlayer.aoys(dtr[StringTable.GetString2(-1716609577)]);
-                        dr[StringTable.GetString2(-1716609571)] = BeepPlayer.aoys(dtr[StringTable.GetString2(-1716609571)]);
+                        dr[StringTable.GetString2(-1716609567)] = BeepPlayer.ToText(dtr[StringTable.GetString2(-1716609567)]);
+                        dr[StringTable.GetString2(-1716609577)] = BeepPlayer.ToText(dtr[StringTable.GetString2(-1716609577)]);
+                        dr[StringTable.GetString2(-1716609571)] = BeepPlayer.ToText(dtr[StringTable.GetString2(-1716609571)]);
                     }
                     dr[StringTable.GetString2(-1716609739)] = BeepPlayer.ToDecimal2(dtr[StringTable.GetString2(-1716609739)]);
                     dr[StringTable.GetString2(-1716609733)] = BeepPlayer.ToDecimal2(dtr[StringTable.GetString2(-1716609733)]);
@@ -384,10 +384,10 @@ public sealed partial class ItemPriceForm : XtraForm
                 // marker, the last one wins.
                 if (rid.Equals(StringTable.GetString2(-1716767675)))
                 {
-                    rowTypeCombo.EditValue = BeepPlayer.aoys(dtr[StringTable.GetString2(-1716729196)]);
-                    debitEditor.EditValue = BeepPlayer.aoyv(dtr[StringTable.GetString2(-1716612584)]);
-                    referenceEditor.EditValue = BeepPlayer.aoys(dtr[StringTable.GetString2(-1716729163)]);
-                    balanceEditor.EditValue = BeepPlayer.aoys(dtr[StringTable.GetString2(-1716732746)]);
+                    rowTypeCombo.EditValue = BeepPlayer.ToText(dtr[StringTable.GetString2(-1716729196)]);
+                    debitEditor.EditValue = BeepPlayer.ToInt(dtr[StringTable.GetString2(-1716612584)]);
+                    referenceEditor.EditValue = BeepPlayer.ToText(dtr[StringTable.GetString2(-1716729163)]);
+                    balanceEditor.EditValue = BeepPlayer.ToText(dtr[StringTable.GetString2(-1716732746)]);
                     firstAmountEdit.EditValue = BeepPlayer.ToDecimal2(dtr[StringTable.GetString2(-1716612595)]);
                     // When formMode is 0 the credit editor is blanked instead of showing the
                     // status value.
@@ -443,7 +443,7 @@ public sealed partial class ItemPriceForm : XtraForm
         unitComboEditor.Items.Clear();
         foreach (System.Data.DataRow dtr in dt.Rows)
         {
-            unitComboEditor.Items.Add(BeepPlayer.aoys(dtr[StringTable.GetString2(-1716708609)]));
+            unitComboEditor.Items.Add(BeepPlayer.ToText(dtr[StringTable.GetString2(-1716708609)]));
         }
         dt = null;
     }

@@ -490,28 +490,28 @@ public sealed partial class ItemPriceForm : DevExpress.XtraEditors.XtraForm
         this.statusComboBox.Enabled = false;
         this.currencyComboBox.EditValue = Settings2.ActiveScope;
 
-        BeepPlayer.ApplyStyle(amountEdit2, true);
-        BeepPlayer.ApplyStyle(amountEdit, true);
-        BeepPlayer.ApplyNumberMask(itemTaxEditor);
-        BeepPlayer.ApplyNumberMask(itemDiscountEditor);
-        BeepPlayer.ApplyNumberMask(itemTotalEditor);
-        BeepPlayer.ApplyNumberMask(itemNoteEditor);
-        BeepPlayer.ApplyAmountFormat(itemTaxColumn);
-        BeepPlayer.ApplyAmountFormat(itemDiscountColumn);
-        BeepPlayer.ApplyAmountFormat(itemTotalColumn);
-        BeepPlayer.ApplyAmountFormat(itemNoteColumn);
-        BeepPlayer.ApplyNumberMask(contactStatusColumn);
-        BeepPlayer.ApplyNumberMask(contactCodeColumn);
-        BeepPlayer.ApplyTextColumnFormat(contactNoteColumn);
-        BeepPlayer.ApplyNumberMask(notesCategoryColumn);
-        BeepPlayer.ApplyNumberMask(notesLinkColumn);
-        BeepPlayer.ApplyTextColumnFormat(notesFlagColumn);
-        BeepPlayer.ApplyNumberMask(linkKindColumn);
-        BeepPlayer.ApplyNumberMask(linkRemarkColumn);
-        BeepPlayer.ApplyTextColumnFormat(linkOwnerColumn);
-        BeepPlayer.ApplyPercentFormat(limitEditor);
+        BeepPlayer.FormatAmount(amountEdit2, true);
+        BeepPlayer.FormatAmount(amountEdit, true);
+        BeepPlayer.FormatQuantity(itemTaxEditor);
+        BeepPlayer.FormatQuantity(itemDiscountEditor);
+        BeepPlayer.FormatQuantity(itemTotalEditor);
+        BeepPlayer.FormatQuantity(itemNoteEditor);
+        BeepPlayer.FormatAmount(itemTaxColumn);
+        BeepPlayer.FormatAmount(itemDiscountColumn);
+        BeepPlayer.FormatAmount(itemTotalColumn);
+        BeepPlayer.FormatAmount(itemNoteColumn);
+        BeepPlayer.FormatQuantity(contactStatusColumn);
+        BeepPlayer.FormatQuantity(contactCodeColumn);
+        BeepPlayer.FormatTextColumn(contactNoteColumn);
+        BeepPlayer.FormatQuantity(notesCategoryColumn);
+        BeepPlayer.FormatQuantity(notesLinkColumn);
+        BeepPlayer.FormatTextColumn(notesFlagColumn);
+        BeepPlayer.FormatQuantity(linkKindColumn);
+        BeepPlayer.FormatQuantity(linkRemarkColumn);
+        BeepPlayer.FormatTextColumn(linkOwnerColumn);
+        BeepPlayer.FormatPercent(limitEditor);
         BeepPlayer.ApplyPercentFormat(weightEditor, true);
-        BeepPlayer.ApplyAmountFormat(limitEdit);
+        BeepPlayer.FormatAmount(limitEdit);
         BeepPlayer.ApplyStyle(bottomPanel);
         BeepPlayer.ApplyStyle(saveButton);
         this.RefreshControls();
@@ -593,7 +593,7 @@ public sealed partial class ItemPriceForm : DevExpress.XtraEditors.XtraForm
             this.commentsEditor.Text = BeepPlayer.ToText(table.Rows[0]["Notes2"]);
             this.paymentModeGroup.EditValue = BeepPlayer.ToText(table.Rows[0]["JenisPelanggan"]);
             // CashbackPO is read as a boolean directly, unlike the "1"-text flags above.
-            this.activeCheck.Checked = BeepPlayer.ToBoolean(table.Rows[0]["CashbackPO"]);
+            this.activeCheck.Checked = BeepPlayer.ToBool(table.Rows[0]["CashbackPO"]);
 
 
 

@@ -96,8 +96,8 @@ public sealed class JournalEntryForm : DevExpress.XtraEditors.XtraForm
     /// </summary>
     private void InitializeVoucherType()
     {
-        BeepPlayer.aipa(this.colChargeAmount);
-        BeepPlayer.aiox(this.amountEdit, true);
+        BeepPlayer.FormatRateEdit(this.colChargeAmount);
+        BeepPlayer.FormatAmount(this.amountEdit, true);
         if (this.JPZB.Equals("借方凭证"))
         {
             this.ConnDBF.LoadLookupByCode(this.subjectSelectEdit, "借方科目");
@@ -214,7 +214,7 @@ public sealed class JournalEntryForm : DevExpress.XtraEditors.XtraForm
         decimal d = default(decimal);
         foreach (DataRow dataRow in dataTable.Rows)
         {
-            d += BeepPlayer.aozc(dataRow["JE"]);
+            d += BeepPlayer.ToDecimal2(dataRow["JE"]);
         }
         this.amountEdit.EditValue = d;
     }
@@ -272,15 +272,15 @@ public sealed class JournalEntryForm : DevExpress.XtraEditors.XtraForm
             // counted per subject row, not across the whole batch.
             int sequence = 1;
             isBalance = false;
-            subjectCode = BeepPlayer.aoys(dataRow["KMBM"]);
-            itemCode = BeepPlayer.aoys(dataRow["XMBM"]);
-            isBalance = BeepPlayer.aoyy(dataRow["YESL"]);
+            subjectCode = BeepPlayer.ToText(dataRow["KMBM"]);
+            itemCode = BeepPlayer.ToText(dataRow["XMBM"]);
+            isBalance = BeepPlayer.ToBool(dataRow["YESL"]);
             amount = BeepPlayer.ToDecimal2(dataRow["JE"]);
             // ZCYDVR is overwritten by each row's ZTBM. After the first save, the value set in
             // InitializeVoucherType is lost for the rest of the form's life.
-            this.ZCYDVR = BeepPlayer.aoys(dataRow["ZTBM"]);
-            summary = BeepPlayer.aoys(dataRow["PZZY"]);
-            DateTime voucherDate = BeepPlayer.aoyr(dataRow["PZRQ"]);
+            this.ZCYDVR = BeepPlayer.ToText(dataRow["ZTBM"]);
+            summary = BeepPlayer.ToText(dataRow["PZZY"]);
+            DateTime voucherDate = BeepPlayer.ToDateTime(dataRow["PZRQ"]);
             string sql = string.Empty;
             if (this.JPZB.Equals("借方凭证"))
             {
@@ -306,10 +306,10 @@ public sealed class JournalEntryForm : DevExpress.XtraEditors.XtraForm
                 }
                 foreach (DataRow balanceRow in balanceRows.Rows)
                 {
-                    string balanceType = BeepPlayer.aoys(balanceRow["yeark"]);
-                    string balanceSummary = BeepPlayer.aoys(balanceRow["PZZY"]);
-                    string cashFlag = BeepPlayer.aoys(balanceRow["XJBZ"]);
-                    string accountSet = BeepPlayer.aoys(balanceRow["ZTBM"]);
+                    string balanceType = BeepPlayer.ToText(balanceRow["yeark"]);
+                    string balanceSummary = BeepPlayer.ToText(balanceRow["PZZY"]);
+                    string cashFlag = BeepPlayer.ToText(balanceRow["XJBZ"]);
+                    string accountSet = BeepPlayer.ToText(balanceRow["ZTBM"]);
                     decimal debitAmount = BeepPlayer.ToDecimal2(balanceRow["JFJE"]);
                     decimal creditAmount = BeepPlayer.ToDecimal2(balanceRow["DFJE"]);
                     string balanceRemark = "余额类型  " + balanceType + " 摘要 " + balanceSummary;
@@ -323,7 +323,7 @@ public sealed class JournalEntryForm : DevExpress.XtraEditors.XtraForm
                         }
                         else if (this.JPZB.Equals("贷方凭证"))
                         {
-                            string balanceItemCode = BeepPlayer.aoys(balanceRow["XMBM"]);
+                            string balanceItemCode = BeepPlayer.ToText(balanceRow["XMBM"]);
                             this.ZDBMH.aduq(subjectCode, voucherDate, cashFlag, 0M, debitAmount, balanceRemark, itemCode, LookupBinder.DefaultReportOptions, "余额凭证", accountSet, ref builder, ref sequence);
                             this.thePublicDB.BuildTypedDetailCommand(balanceType, balanceItemCode, creditAmount, debitAmount, ref builder);
                         }
@@ -369,7 +369,7 @@ public sealed class JournalEntryForm : DevExpress.XtraEditors.XtraForm
             if (result == 0)
             {
                 // The audit record carries the subject code of the last row processed only.
-                EmptyMarker.wys(EmptyMarker.AuditAction.新建, string.Empty, StringTable.GetString2(-1717442919), string.Empty, subjectCode, EmptyMarker.AuditSeverity.凭证, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.aioy(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, Application.ProductVersion, this.operatorName);
+                EmptyMarker.wys(EmptyMarker.AuditAction.新建, string.Empty, StringTable.GetString2(-1717442919), string.Empty, subjectCode, EmptyMarker.AuditSeverity.凭证, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, Application.ProductVersion, this.operatorName);
                 // The session update runs only for credit and general vouchers in the 万
                 // application mode, and only for rows flagged as balance lines. Debit vouchers
                 // skip it.
@@ -380,8 +380,8 @@ public sealed class JournalEntryForm : DevExpress.XtraEditors.XtraForm
                         {
                             foreach (DataRow dataRow3 in rows.Rows)
                             {
-                                string code = BeepPlayer.aoys(dataRow3["KMBM"]);
-                                if (BeepPlayer.aoyy(dataRow3["YESL"]))
+                                string code = BeepPlayer.ToText(dataRow3["KMBM"]);
+                                if (BeepPlayer.ToBool(dataRow3["YESL"]))
                                 {
                                     new SessionState(SharedState.ConnectionString).wyq(this.JFPZ, BeepPlayer.EditMode.若为空, code, code);
                                 }
@@ -393,8 +393,8 @@ public sealed class JournalEntryForm : DevExpress.XtraEditors.XtraForm
                         {
                             foreach (DataRow dataRow4 in rows.Rows)
                             {
-                                string code = BeepPlayer.aoys(dataRow4["KMBM"]);
-                                if (BeepPlayer.aoyy(dataRow4["YESL"]))
+                                string code = BeepPlayer.ToText(dataRow4["KMBM"]);
+                                if (BeepPlayer.ToBool(dataRow4["YESL"]))
                                 {
                                     new SessionState(SharedState.ConnectionString).wyq(this.JFPZ, BeepPlayer.EditMode.若为空, code, code);
                                 }
@@ -439,7 +439,7 @@ public sealed class JournalEntryForm : DevExpress.XtraEditors.XtraForm
 
     private void OnFormLoad(object sender, EventArgs e)
     {
-        BeepPlayer.aioy(this.gridView);
+        BeepPlayer.ApplyStyle(this.gridView);
         this.InitializeVoucherType();
         this.LoadVouchers();
     }

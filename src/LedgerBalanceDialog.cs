@@ -232,7 +232,7 @@ public sealed class LedgerBalanceDialog : XtraForm
         // 100, a sale of 30 gives 70, then a payment of 50 gives 120.
         foreach (DataRow dr1 in dt.Rows)
         {
-            string tgl00 = BeepPlayer.ToString2(dr1[StringTable.GetString2(-1716755260)]);
+            string tgl00 = BeepPlayer.ToText(dr1[StringTable.GetString2(-1716755260)]);
             decimal jual = BeepPlayer.ToDecimal2(dr1[StringTable.GetString2(-1716737838)]);
             decimal bayar = BeepPlayer.ToDecimal2(dr1[StringTable.GetString2(-1716737810)]);
 

@@ -188,23 +188,23 @@ public sealed class LedgerEntryForm : XtraForm
 			this.colCurrency.Visible = false;
 			this.colRate.Visible = false;
 		}
-		BeepPlayer.StyleControl(this.panelButtons);
-		BeepPlayer.StyleControl(this.btnNew);
-		BeepPlayer.StyleControl(this.btnSave);
-		BeepPlayer.StyleControl(this.btnDelete);
-		BeepPlayer.StyleControl(this.btnPrint);
-		BeepPlayer.StyleControl(this.btnClose);
-		BeepPlayer.StyleControl(this.ddbAllocate);
-		BeepPlayer.StyleGrid(this.gridViewDetails);
-		BeepPlayer.StyleColumn(this.colDocument);
-		BeepPlayer.StyleColumn(this.colDate);
-		BeepPlayer.StyleColumn(this.colDueDate);
-		BeepPlayer.StyleColumn(this.colCurrency);
-		BeepPlayer.StyleColumn(this.colRate);
-		BeepPlayer.StyleColumn(this.colOutstanding);
-		BeepPlayer.StyleColumn(this.colDiscount);
-		BeepPlayer.StyleColumn(this.colRemaining);
-		BeepPlayer.StyleColumn(this.colPayment);
+		BeepPlayer.ApplyStyle(this.panelButtons);
+		BeepPlayer.ApplyStyle(this.btnNew);
+		BeepPlayer.ApplyStyle(this.btnSave);
+		BeepPlayer.ApplyStyle(this.btnDelete);
+		BeepPlayer.ApplyStyle(this.btnPrint);
+		BeepPlayer.ApplyStyle(this.btnClose);
+		BeepPlayer.ApplyStyle(this.ddbAllocate);
+		BeepPlayer.ApplyStyle(this.gridViewDetails);
+		BeepPlayer.ApplyStyle(this.colDocument);
+		BeepPlayer.ApplyStyle(this.colDate);
+		BeepPlayer.ApplyStyle(this.colDueDate);
+		BeepPlayer.ApplyStyle(this.colCurrency);
+		BeepPlayer.ApplyStyle(this.colRate);
+		BeepPlayer.ApplyStyle(this.colOutstanding);
+		BeepPlayer.ApplyStyle(this.colDiscount);
+		BeepPlayer.ApplyStyle(this.colRemaining);
+		BeepPlayer.ApplyStyle(this.colPayment);
 	}
 	/// <summary>
 	/// Rebuilds the grid's backing table from scratch and restarts the row counter. The column
@@ -247,7 +247,7 @@ public sealed class LedgerEntryForm : XtraForm
 			// In New mode the delete button acts as a discard of the unsaved entry, hence the
 			// refresh icon.
 			this.btnDelete.Image = iResLib.Properties.Resources.refresh_16;
-			BeepPlayer.SetFormTitle(this, 1, StringTable.GetString2(-1717055297), StringTable.GetString2(-1717117996), string.Empty);
+			BeepPlayer.SetFormCaption(this, 1, StringTable.GetString2(-1717055297), StringTable.GetString2(-1717117996), string.Empty);
 			this.btnDelete.Text = StringTable.GetString2(-1716773378);
 			this.SetReadOnly(false);
 			return;
@@ -257,7 +257,7 @@ public sealed class LedgerEntryForm : XtraForm
 			this.btnDelete.Enabled = true;
 			this.btnSave.Enabled = true;
 			this.btnDelete.Image = iResLib.Properties.Resources.delete;
-			BeepPlayer.SetFormTitle(this, 2, StringTable.GetString2(-1717055320), StringTable.GetString2(-1717117996), this.currentNumber);
+			BeepPlayer.SetFormCaption(this, 2, StringTable.GetString2(-1717055320), StringTable.GetString2(-1717117996), this.currentNumber);
 			this.btnDelete.Text = StringTable.GetString2(-1716765309);
 			this.SetReadOnly(false);
 			return;
@@ -267,7 +267,7 @@ public sealed class LedgerEntryForm : XtraForm
 			this.btnDelete.Enabled = true;
 			this.btnSave.Enabled = false;
 			this.btnDelete.Image = iResLib.Properties.Resources.delete;
-			BeepPlayer.SetFormTitle(this, 2, StringTable.GetString2(-1717055320), StringTable.GetString2(-1717117996), this.currentNumber);
+			BeepPlayer.SetFormCaption(this, 2, StringTable.GetString2(-1717055320), StringTable.GetString2(-1717117996), this.currentNumber);
 			this.btnDelete.Text = StringTable.GetString2(-1716765309);
 			this.SetReadOnly(false);
 			return;
@@ -277,13 +277,13 @@ public sealed class LedgerEntryForm : XtraForm
 			this.btnDelete.Enabled = false;
 			this.btnSave.Enabled = false;
 			this.btnDelete.Image = iResLib.Properties.Resources.refresh_16;
-			BeepPlayer.SetFormTitle(this, 1, StringTable.GetString2(-1717048230), StringTable.GetString2(-1717117996), string.Empty);
+			BeepPlayer.SetFormCaption(this, 1, StringTable.GetString2(-1717048230), StringTable.GetString2(-1717117996), string.Empty);
 			// Clearing resets every field before locking it, so a cleared form never shows the
 			// last entry's data.
 			this.ResetForm();
 			this.btnDelete.Text = StringTable.GetString2(-1716773378);
 			this.SetReadOnly(true);
-			BeepPlayer.SetStatusHint(DataValidationHelpers.StringText19);
+			BeepPlayer.SetStatusText(DataValidationHelpers.StringText19);
 			return;
 		default:
 			return;
@@ -324,7 +324,7 @@ public sealed class LedgerEntryForm : XtraForm
 		this.chkPosted.Checked = false;
 		this.cboPaymentType.Enabled = true;
 		this.originalTotal = 0m;
-		BeepPlayer.SetStatusHint(DataValidationHelpers.EmptyString);
+		BeepPlayer.SetStatusText(DataValidationHelpers.EmptyString);
 		DataValidationHelpers.FillComboByCategory(this.cboPaymentType, StringTable.GetString2(-1717004089));
 		this.lookupService.LoadLookupByCode(this.lookupPartner, StringTable.GetString2(-1716759487));
 		// Server and single installs list every account. Other installs pass a filter and the
@@ -344,25 +344,25 @@ public sealed class LedgerEntryForm : XtraForm
 		this.chkPosted.Checked = true;
 		this.txtDiscountTotal.Enabled = false;
 		this.txtTotal.Enabled = false;
-		BeepPlayer.StyleRateEdit(this.txtRate);
-		BeepPlayer.StyleAmountEdit(this.txtDiscountTotal, true);
-		BeepPlayer.StyleAmountEdit(this.txtTotal, true);
-		BeepPlayer.StyleRepositoryAmount(this.repoDiscount);
-		BeepPlayer.StyleRepositoryAmount(this.repoPayment);
-		BeepPlayer.StyleAmountColumn(this.colOutstanding);
-		BeepPlayer.StyleAmountColumn(this.colDiscount);
-		BeepPlayer.StyleAmountColumn(this.colRemaining);
-		BeepPlayer.StyleAmountColumn(this.colPayment);
-		BeepPlayer.StyleRateColumn(this.colRate);
+		BeepPlayer.FormatRateEdit(this.txtRate);
+		BeepPlayer.FormatAmount(this.txtDiscountTotal, true);
+		BeepPlayer.FormatAmount(this.txtTotal, true);
+		BeepPlayer.FormatAmount(this.repoDiscount);
+		BeepPlayer.FormatAmount(this.repoPayment);
+		BeepPlayer.FormatAmount(this.colOutstanding);
+		BeepPlayer.FormatAmount(this.colDiscount);
+		BeepPlayer.FormatAmount(this.colRemaining);
+		BeepPlayer.FormatAmount(this.colPayment);
+		BeepPlayer.FormatRateEdit(this.colRate);
 		// New entries show a date only; saved entries show date and time, because the stored entry
 		// date carries a time part.
 		if (this.mode == BeepPlayer.EditMode.New)
 		{
-			BeepPlayer.StyleDateEdit(this.dateEntry);
+			BeepPlayer.FormatDateEdit(this.dateEntry);
 		}
 		else
 		{
-			BeepPlayer.StyleDateTimeEdit(this.dateEntry);
+			BeepPlayer.FormatDateTimeEdit(this.dateEntry);
 		}
 		// Cleared here so totals are not recalculated on grid leave for edits that predate the
 		// reset.
@@ -514,8 +514,8 @@ public sealed class LedgerEntryForm : XtraForm
 		}
 		foreach (DataRow dataRow in table.Rows)
 		{
-			kind = BeepPlayer.ToStr(dataRow[StringTable.GetString2(-1716776633)]);
-			currency = BeepPlayer.ToStr(dataRow[StringTable.GetString2(-1716777607)]);
+			kind = BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716776633)]);
+			currency = BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716777607)]);
 			rate = this.lookupService.GetCurrencyRate(currency);
 			payment = BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716985814)]);
 			discount = BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716985796)]);
@@ -747,11 +747,11 @@ public sealed class LedgerEntryForm : XtraForm
 			{
 				payment = BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716985814)]);
 				discount = BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716985796)]);
-				document = BeepPlayer.ToStr(dataRow[StringTable.GetString2(-1717164493)]);
-				kind = BeepPlayer.ToStr(dataRow[StringTable.GetString2(-1716776633)]);
+				document = BeepPlayer.ToText(dataRow[StringTable.GetString2(-1717164493)]);
+				kind = BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716776633)]);
 				// The stored detail key is the entry number followed by the grid row id, so ids
 				// only need to be unique within one entry.
-				string detailId = number + BeepPlayer.ToStr(dataRow[StringTable.GetString2(-1716777419)]);
+				string detailId = number + BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716777419)]);
 				// Rows with neither payment nor discount are not stored and post nothing.
 				if (payment > 0m || discount > 0m)
 				{
@@ -760,7 +760,7 @@ public sealed class LedgerEntryForm : XtraForm
 					query.AddValue(StringTable.GetString2(-1716777434), number);
 					query.AddValue(StringTable.GetString2(-1717164493), document);
 					query.AddValue(StringTable.GetString2(-1716776633), kind);
-					query.AddValue(StringTable.GetString2(-1716777607), BeepPlayer.ToStr(dataRow[StringTable.GetString2(-1716777607)]));
+					query.AddValue(StringTable.GetString2(-1716777607), BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716777607)]));
 					query.AddValue(StringTable.GetString2(-1717047304), BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1717047304)]));
 					query.AddValue(StringTable.GetString2(-1716985780), BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716985780)]));
 					query.AddValue(StringTable.GetString2(-1716985796), discount);
@@ -768,7 +768,7 @@ public sealed class LedgerEntryForm : XtraForm
 					query.AddValue(StringTable.GetString2(-1716985814), payment);
 					query.AddValue(StringTable.GetString2(-1716776118), DateTime.Now);
 					query.AddToBatch();
-					string account = BeepPlayer.ToStr(dataRow[StringTable.GetString2(-1716722494)]);
+					string account = BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716722494)]);
 					string description = StringTable.GetString2(-1716985249) + document + StringTable.GetString2(-1716771662) + this.memoNotes.Text;
 					this.lookupBinder.PostJournalEntry(number, entryDate, account, discount, payment, description, Convert.ToString(this.txtBranch.EditValue), LookupBinder.DefaultReportOptions, StringTable.GetString2(-1716767571), paymentType, ref query, ref journalLine);
 					// This typed posting always runs. The detail posting below runs only when the
@@ -808,7 +808,7 @@ public sealed class LedgerEntryForm : XtraForm
 			query = null;
 			if (result == 0)
 			{
-				EmptyMarker.WriteAudit(EmptyMarker.AuditAction.LedgerPayment, this.userCode, StringTable.GetString2(-1717055425), string.Empty, number, EmptyMarker.AuditSeverity.Insert, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetComputerName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ApplicationName, Application.ProductVersion, this.authorizationCode);
+				EmptyMarker.WriteAudit(EmptyMarker.AuditAction.LedgerPayment, this.userCode, StringTable.GetString2(-1717055425), string.Empty, number, EmptyMarker.AuditSeverity.Insert, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ApplicationName, Application.ProductVersion, this.authorizationCode);
 				if (Settings2.CurrentMode == Settings2.AppMode.Central)
 				{
 					SessionState sessionState = new SessionState(SharedState.CurrentSession);
@@ -830,7 +830,7 @@ public sealed class LedgerEntryForm : XtraForm
 				this.mode = BeepPlayer.EditMode.Saved;
 				this.ApplyMode();
 				this.RefreshListForms();
-				BeepPlayer.SetStatusHint(DataValidationHelpers.StringText20);
+				BeepPlayer.SetStatusText(DataValidationHelpers.StringText20);
 				BeepPlayer.SetProgress(100);
 				return;
 			}
@@ -963,13 +963,13 @@ public sealed class LedgerEntryForm : XtraForm
 				// stored row was posted.
 				foreach (DataRow storedRow in storedRows.Rows)
 				{
-					string storedId = BeepPlayer.ToStr(storedRow[StringTable.GetString2(-1716777419)]);
+					string storedId = BeepPlayer.ToText(storedRow[StringTable.GetString2(-1716777419)]);
 					payment = BeepPlayer.ToDecimal2(storedRow[StringTable.GetString2(-1716985814)]);
 					discount = BeepPlayer.ToDecimal2(storedRow[StringTable.GetString2(-1716985796)]);
-					document = BeepPlayer.ToStr(storedRow[StringTable.GetString2(-1717164493)]);
-					kind = BeepPlayer.ToStr(storedRow[StringTable.GetString2(-1716776633)]);
+					document = BeepPlayer.ToText(storedRow[StringTable.GetString2(-1717164493)]);
+					kind = BeepPlayer.ToText(storedRow[StringTable.GetString2(-1716776633)]);
 					bool storedPosted = BeepPlayer.ToBool(storedRow[StringTable.GetString2(-1716983825)]);
-					if (BeepPlayer.IndexOfRow(dataTable, StringTable.GetString2(-1716777419), storedId) == -1)
+					if (BeepPlayer.FindRowIndex(dataTable, StringTable.GetString2(-1716777419), storedId) == -1)
 					{
 						this.transactionRepository.BuildTypedCommand(document, kind, discount * -1m, payment * -1m, ref query2);
 						if (storedPosted)
@@ -993,17 +993,17 @@ public sealed class LedgerEntryForm : XtraForm
 				// posted.
 				foreach (DataRow row in dataTable.Rows)
 				{
-					string rowId = BeepPlayer.ToStr(row[StringTable.GetString2(-1716777419)]);
+					string rowId = BeepPlayer.ToText(row[StringTable.GetString2(-1716777419)]);
 					// Modified rows are updated in place. Their typed posting is the difference
 					// from the stored values. Example: stored payment 400 and now 250 posts -150.
-					if (BeepPlayer.ToStr(row[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1716734730)))
+					if (BeepPlayer.ToText(row[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1716734730)))
 					{
 						query2.BeginStatement(QueryBuilder2.QueryMode.Update, this.detailTable);
-						query2.AddValue(StringTable.GetString2(-1716777419), BeepPlayer.ToStr(row[StringTable.GetString2(-1716777419)]));
+						query2.AddValue(StringTable.GetString2(-1716777419), BeepPlayer.ToText(row[StringTable.GetString2(-1716777419)]));
 						query2.AddValue(StringTable.GetString2(-1716777434), number);
-						query2.AddValue(StringTable.GetString2(-1717164493), BeepPlayer.ToStr(row[StringTable.GetString2(-1717164493)]));
-						query2.AddValue(StringTable.GetString2(-1716776633), BeepPlayer.ToStr(row[StringTable.GetString2(-1716776633)]));
-						query2.AddValue(StringTable.GetString2(-1716777607), BeepPlayer.ToStr(row[StringTable.GetString2(-1716777607)]));
+						query2.AddValue(StringTable.GetString2(-1717164493), BeepPlayer.ToText(row[StringTable.GetString2(-1717164493)]));
+						query2.AddValue(StringTable.GetString2(-1716776633), BeepPlayer.ToText(row[StringTable.GetString2(-1716776633)]));
+						query2.AddValue(StringTable.GetString2(-1716777607), BeepPlayer.ToText(row[StringTable.GetString2(-1716777607)]));
 						query2.AddValue(StringTable.GetString2(-1717047304), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717047304)]));
 						query2.AddValue(StringTable.GetString2(-1716985780), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716985780)]));
 						query2.AddValue(StringTable.GetString2(-1716985796), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716985796)]));
@@ -1015,15 +1015,15 @@ public sealed class LedgerEntryForm : XtraForm
 						DataRow oldRow = BeepPlayer.FindRow(storedRows, StringTable.GetString2(-1716777419), rowId);
 						payment = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716985814)]);
 						discount = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716985796)]);
-						document = BeepPlayer.ToStr(row[StringTable.GetString2(-1717164493)]);
-						kind = BeepPlayer.ToStr(row[StringTable.GetString2(-1716776633)]);
-						string account = BeepPlayer.ToStr(row[StringTable.GetString2(-1716722494)]);
+						document = BeepPlayer.ToText(row[StringTable.GetString2(-1717164493)]);
+						kind = BeepPlayer.ToText(row[StringTable.GetString2(-1716776633)]);
+						string account = BeepPlayer.ToText(row[StringTable.GetString2(-1716722494)]);
 						string description = StringTable.GetString2(-1716985249) + document + StringTable.GetString2(-1716771662) + this.memoNotes.Text;
 						this.lookupBinder.PostJournalEntry(number, entryDate, account, discount, payment, description, Convert.ToString(this.txtBranch.EditValue), LookupBinder.DefaultReportOptions, StringTable.GetString2(-1716767571), paymentType, ref query2, ref journalLine2);
 						decimal oldPayment = BeepPlayer.ToDecimal2(oldRow[StringTable.GetString2(-1716985814)]);
 						decimal oldDiscount = BeepPlayer.ToDecimal2(oldRow[StringTable.GetString2(-1716985796)]);
-						string oldDocument = BeepPlayer.ToStr(oldRow[StringTable.GetString2(-1717164493)]);
-						string oldKind = BeepPlayer.ToStr(oldRow[StringTable.GetString2(-1716776633)]);
+						string oldDocument = BeepPlayer.ToText(oldRow[StringTable.GetString2(-1717164493)]);
+						string oldKind = BeepPlayer.ToText(oldRow[StringTable.GetString2(-1716776633)]);
 						bool oldPosted = BeepPlayer.ToBool(oldRow[StringTable.GetString2(-1716983825)]);
 						payment = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716985814)]) - oldPayment;
 						discount = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716985796)]) - oldDiscount;
@@ -1040,23 +1040,23 @@ public sealed class LedgerEntryForm : XtraForm
 							this.transactionRepository.BuildTypedDetailCommand(document, kind, BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716985796)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716985814)]), ref query2);
 						}
 					}
-					else if (BeepPlayer.ToStr(row[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1716734726)))
+					else if (BeepPlayer.ToText(row[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1716734726)))
 					{
 						payment = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716985814)]);
 						discount = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716985796)]);
-						document = BeepPlayer.ToStr(row[StringTable.GetString2(-1717164493)]);
-						kind = BeepPlayer.ToStr(row[StringTable.GetString2(-1716776633)]);
+						document = BeepPlayer.ToText(row[StringTable.GetString2(-1717164493)]);
+						kind = BeepPlayer.ToText(row[StringTable.GetString2(-1716776633)]);
 						// New rows get the same number-plus-id key as on insert, and like new
 						// entries are skipped when both amounts are zero.
-						string newId = number + BeepPlayer.ToStr(row[StringTable.GetString2(-1716777419)]);
+						string newId = number + BeepPlayer.ToText(row[StringTable.GetString2(-1716777419)]);
 						if (payment > 0m || discount > 0m)
 						{
 							query2.BeginStatement(QueryBuilder2.QueryMode.Insert, this.detailTable);
 							query2.AddValue(StringTable.GetString2(-1716777419), newId);
 							query2.AddValue(StringTable.GetString2(-1716777434), number);
-							query2.AddValue(StringTable.GetString2(-1717164493), BeepPlayer.ToStr(row[StringTable.GetString2(-1717164493)]));
-							query2.AddValue(StringTable.GetString2(-1716776633), BeepPlayer.ToStr(row[StringTable.GetString2(-1716776633)]));
-							query2.AddValue(StringTable.GetString2(-1716777607), BeepPlayer.ToStr(row[StringTable.GetString2(-1716777607)]));
+							query2.AddValue(StringTable.GetString2(-1717164493), BeepPlayer.ToText(row[StringTable.GetString2(-1717164493)]));
+							query2.AddValue(StringTable.GetString2(-1716776633), BeepPlayer.ToText(row[StringTable.GetString2(-1716776633)]));
+							query2.AddValue(StringTable.GetString2(-1716777607), BeepPlayer.ToText(row[StringTable.GetString2(-1716777607)]));
 							query2.AddValue(StringTable.GetString2(-1717047304), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717047304)]));
 							query2.AddValue(StringTable.GetString2(-1716985780), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716985780)]));
 							query2.AddValue(StringTable.GetString2(-1716985796), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716985796)]));
@@ -1069,7 +1069,7 @@ public sealed class LedgerEntryForm : XtraForm
 							{
 								this.transactionRepository.BuildTypedDetailCommand(document, kind, discount, payment, ref query2);
 							}
-							string account = BeepPlayer.ToStr(row[StringTable.GetString2(-1716722494)]);
+							string account = BeepPlayer.ToText(row[StringTable.GetString2(-1716722494)]);
 							string description = StringTable.GetString2(-1716985249) + document + StringTable.GetString2(-1716771662) + this.memoNotes.Text;
 							this.lookupBinder.PostJournalEntry(number, entryDate, account, discount, payment, description, Convert.ToString(this.txtBranch.EditValue), LookupBinder.DefaultReportOptions, StringTable.GetString2(-1716767571), paymentType, ref query2, ref journalLine2);
 						}
@@ -1082,14 +1082,14 @@ public sealed class LedgerEntryForm : XtraForm
 						DataRow oldRow = BeepPlayer.FindRow(storedRows, StringTable.GetString2(-1716777419), rowId);
 						decimal oldPayment = BeepPlayer.ToDecimal2(oldRow[StringTable.GetString2(-1716985814)]);
 						decimal oldDiscount = BeepPlayer.ToDecimal2(oldRow[StringTable.GetString2(-1716985796)]);
-						string oldDocument = BeepPlayer.ToStr(oldRow[StringTable.GetString2(-1717164493)]);
-						string oldKind = BeepPlayer.ToStr(oldRow[StringTable.GetString2(-1716776633)]);
+						string oldDocument = BeepPlayer.ToText(oldRow[StringTable.GetString2(-1717164493)]);
+						string oldKind = BeepPlayer.ToText(oldRow[StringTable.GetString2(-1716776633)]);
 						bool oldPosted = BeepPlayer.ToBool(oldRow[StringTable.GetString2(-1716983825)]);
 						payment = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716985814)]);
 						discount = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716985796)]);
-						document = BeepPlayer.ToStr(row[StringTable.GetString2(-1717164493)]);
-						kind = BeepPlayer.ToStr(row[StringTable.GetString2(-1716776633)]);
-						string account = BeepPlayer.ToStr(row[StringTable.GetString2(-1716722494)]);
+						document = BeepPlayer.ToText(row[StringTable.GetString2(-1717164493)]);
+						kind = BeepPlayer.ToText(row[StringTable.GetString2(-1716776633)]);
+						string account = BeepPlayer.ToText(row[StringTable.GetString2(-1716722494)]);
 						string description = StringTable.GetString2(-1716985249) + document + StringTable.GetString2(-1716771662) + this.memoNotes.Text;
 						if (oldPosted)
 						{
@@ -1137,7 +1137,7 @@ public sealed class LedgerEntryForm : XtraForm
 			query2 = null;
 			if (result == 0)
 			{
-				EmptyMarker.WriteAudit(EmptyMarker.AuditAction.LedgerPayment, this.userCode, StringTable.GetString2(-1717054609), string.Empty, number, EmptyMarker.AuditSeverity.Update, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetComputerName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ApplicationName, Application.ProductVersion, this.authorizationCode);
+				EmptyMarker.WriteAudit(EmptyMarker.AuditAction.LedgerPayment, this.userCode, StringTable.GetString2(-1717054609), string.Empty, number, EmptyMarker.AuditSeverity.Update, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ApplicationName, Application.ProductVersion, this.authorizationCode);
 				if (Settings2.CurrentMode == Settings2.AppMode.Central)
 				{
 					// The lock is moved from the old number to the saved one.
@@ -1155,7 +1155,7 @@ public sealed class LedgerEntryForm : XtraForm
 				this.mode = BeepPlayer.EditMode.Saved;
 				this.ApplyMode();
 				this.RefreshListForms();
-				BeepPlayer.SetStatusHint(DataValidationHelpers.StringText20);
+				BeepPlayer.SetStatusText(DataValidationHelpers.StringText20);
 				BeepPlayer.SetProgress(100);
 				return;
 			}
@@ -1188,15 +1188,15 @@ public sealed class LedgerEntryForm : XtraForm
 		// balancing line.
 		foreach (DataRow dataRow in dataTable.Rows)
 		{
-			string document = BeepPlayer.ToStr(dataRow[StringTable.GetString2(-1716985202)]);
-			string account = BeepPlayer.ToStr(dataRow[StringTable.GetString2(-1716722494)]);
-			string paymentType = BeepPlayer.ToStr(dataRow[StringTable.GetString2(-1716984757)]);
+			string document = BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716985202)]);
+			string account = BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716722494)]);
+			string paymentType = BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716984757)]);
 			decimal amount = BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1717011142)]);
-			BeepPlayer.ToStr(dataRow[StringTable.GetString2(-1716778506)]);
-			headerAccount = BeepPlayer.ToStr(dataRow[StringTable.GetString2(-1716984798)]);
-			category = BeepPlayer.ToStr(dataRow[StringTable.GetString2(-1717049238)]);
+			BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716778506)]);
+			headerAccount = BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716984798)]);
+			category = BeepPlayer.ToText(dataRow[StringTable.GetString2(-1717049238)]);
 			headerAmount = BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716984828)]);
-			branch = BeepPlayer.ToStr(dataRow[StringTable.GetString2(-1716708561)]);
+			branch = BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716708561)]);
 			entryDate = BeepPlayer.ToDateOr(dataRow[StringTable.GetString2(-1717047604)], this.dateEntry.DateTime);
 			BeepPlayer.ToBool(dataRow[StringTable.GetString2(-1716983825)]);
 			string description = StringTable.GetString2(-1716985249) + document + StringTable.GetString2(-1716771662) + notes;
@@ -1227,23 +1227,23 @@ public sealed class LedgerEntryForm : XtraForm
 		}
 		if (dataTable != null && dataTable.Rows.Count > 0)
 		{
-			this.txtNumber.EditValue = BeepPlayer.ToStr(dataTable.Rows[0][StringTable.GetString2(-1716777434)]);
-			this.txtBranch.EditValue = BeepPlayer.ToStr(dataTable.Rows[0][StringTable.GetString2(-1716760337)]);
-			this.dateEntry.EditValue = BeepPlayer.ToDate(dataTable.Rows[0][StringTable.GetString2(-1716756087)]);
-			this.lookupPartner.EditValue = BeepPlayer.ToStr(dataTable.Rows[0][StringTable.GetString2(-1716760423)]);
-			this.txtCurrency.EditValue = BeepPlayer.ToStr(dataTable.Rows[0][StringTable.GetString2(-1716777607)]);
+			this.txtNumber.EditValue = BeepPlayer.ToText(dataTable.Rows[0][StringTable.GetString2(-1716777434)]);
+			this.txtBranch.EditValue = BeepPlayer.ToText(dataTable.Rows[0][StringTable.GetString2(-1716760337)]);
+			this.dateEntry.EditValue = BeepPlayer.ToDateTime(dataTable.Rows[0][StringTable.GetString2(-1716756087)]);
+			this.lookupPartner.EditValue = BeepPlayer.ToText(dataTable.Rows[0][StringTable.GetString2(-1716760423)]);
+			this.txtCurrency.EditValue = BeepPlayer.ToText(dataTable.Rows[0][StringTable.GetString2(-1716777607)]);
 			this.txtRate.EditValue = BeepPlayer.ToDecimal2(dataTable.Rows[0][StringTable.GetString2(-1716760370)]);
 			this.txtTotal.EditValue = BeepPlayer.ToDecimal2(dataTable.Rows[0][StringTable.GetString2(-1717047555)]);
 			// The total as loaded, used by the credit check and the frozen-total rule in
 			// SaveEntry.
 			this.originalTotal = BeepPlayer.ToDecimal2(dataTable.Rows[0][StringTable.GetString2(-1717047555)]);
-			this.cboPaymentType.EditValue = DataValidationHelpers.MapDisplayToCodeHashed(BeepPlayer.ToStr(dataTable.Rows[0][StringTable.GetString2(-1717047588)]));
-			this.txtReference.EditValue = BeepPlayer.ToStr(dataTable.Rows[0][StringTable.GetString2(-1716689427)]);
-			this.memoNotes.EditValue = BeepPlayer.ToStr(dataTable.Rows[0][StringTable.GetString2(-1716756119)]);
+			this.cboPaymentType.EditValue = DataValidationHelpers.MapDisplayToCodeHashed(BeepPlayer.ToText(dataTable.Rows[0][StringTable.GetString2(-1717047588)]));
+			this.txtReference.EditValue = BeepPlayer.ToText(dataTable.Rows[0][StringTable.GetString2(-1716689427)]);
+			this.memoNotes.EditValue = BeepPlayer.ToText(dataTable.Rows[0][StringTable.GetString2(-1716756119)]);
 			this.chkPosted.Checked = BeepPlayer.ToBool(dataTable.Rows[0][StringTable.GetString2(-1716983825)]);
-			this.lookupAccount.EditValue = BeepPlayer.ToStr(dataTable.Rows[0][StringTable.GetString2(-1717047572)]);
+			this.lookupAccount.EditValue = BeepPlayer.ToText(dataTable.Rows[0][StringTable.GetString2(-1717047572)]);
 			this.txtRate.EditValue = BeepPlayer.ToDecimal2(dataTable.Rows[0][StringTable.GetString2(-1716760370)]);
-			this.costCenter = BeepPlayer.ToStr(dataTable.Rows[0][StringTable.GetString2(-1716984814)]);
+			this.costCenter = BeepPlayer.ToText(dataTable.Rows[0][StringTable.GetString2(-1716984814)]);
 			this.currentNumber = number;
 			// Must come before the mode is set below. Loading recalculates totals, which would
 			// otherwise turn a fresh load into Edit.
@@ -1281,7 +1281,7 @@ public sealed class LedgerEntryForm : XtraForm
 			for (int i = 0; i < dataTable.Rows.Count; i++)
 			{
 				DataRow dataRow = this.detailData.NewRow();
-				dataRow[StringTable.GetString2(-1716777419)] = BeepPlayer.ToStr(dataTable.Rows[i][StringTable.GetString2(-1716777419)]);
+				dataRow[StringTable.GetString2(-1716777419)] = BeepPlayer.ToText(dataTable.Rows[i][StringTable.GetString2(-1716777419)]);
 				if (asModified.Equals(true))
 				{
 					dataRow[StringTable.GetString2(-1716737392)] = StringTable.GetString2(-1716734730);
@@ -1290,12 +1290,12 @@ public sealed class LedgerEntryForm : XtraForm
 				{
 					dataRow[StringTable.GetString2(-1716737392)] = StringTable.GetString2(-1716734090);
 				}
-				dataRow[StringTable.GetString2(-1717164493)] = BeepPlayer.ToStr(dataTable.Rows[i][StringTable.GetString2(-1717164493)]);
-				dataRow[StringTable.GetString2(-1716756087)] = BeepPlayer.ToDate(dataTable.Rows[i][StringTable.GetString2(-1716756087)]);
-				dataRow[StringTable.GetString2(-1717059605)] = BeepPlayer.ToDate(dataTable.Rows[i][StringTable.GetString2(-1717059605)]);
-				dataRow[StringTable.GetString2(-1716776633)] = BeepPlayer.ToStr(dataTable.Rows[i][StringTable.GetString2(-1716776633)]);
-				dataRow[StringTable.GetString2(-1716777607)] = BeepPlayer.ToStr(dataTable.Rows[i][StringTable.GetString2(-1716777607)]);
-				dataRow[StringTable.GetString2(-1716722494)] = BeepPlayer.ToStr(dataTable.Rows[i][StringTable.GetString2(-1716722494)]);
+				dataRow[StringTable.GetString2(-1717164493)] = BeepPlayer.ToText(dataTable.Rows[i][StringTable.GetString2(-1717164493)]);
+				dataRow[StringTable.GetString2(-1716756087)] = BeepPlayer.ToDateTime(dataTable.Rows[i][StringTable.GetString2(-1716756087)]);
+				dataRow[StringTable.GetString2(-1717059605)] = BeepPlayer.ToDateTime(dataTable.Rows[i][StringTable.GetString2(-1717059605)]);
+				dataRow[StringTable.GetString2(-1716776633)] = BeepPlayer.ToText(dataTable.Rows[i][StringTable.GetString2(-1716776633)]);
+				dataRow[StringTable.GetString2(-1716777607)] = BeepPlayer.ToText(dataTable.Rows[i][StringTable.GetString2(-1716777607)]);
+				dataRow[StringTable.GetString2(-1716722494)] = BeepPlayer.ToText(dataTable.Rows[i][StringTable.GetString2(-1716722494)]);
 				dataRow[StringTable.GetString2(-1717047304)] = BeepPlayer.ToDecimal2(dataTable.Rows[i][StringTable.GetString2(-1717047304)]);
 				dataRow[StringTable.GetString2(-1716985780)] = BeepPlayer.ToDecimal2(dataTable.Rows[i][StringTable.GetString2(-1716985780)]);
 				dataRow[StringTable.GetString2(-1716985796)] = BeepPlayer.ToDecimal2(dataTable.Rows[i][StringTable.GetString2(-1716985796)]);
@@ -1353,7 +1353,7 @@ public sealed class LedgerEntryForm : XtraForm
 			for (int i = 0; i < dataTable.Rows.Count; i++)
 			{
 				this.rowCounter++;
-				string document = BeepPlayer.ToStr(dataTable.Rows[i][StringTable.GetString2(-1716777434)]);
+				string document = BeepPlayer.ToText(dataTable.Rows[i][StringTable.GetString2(-1716777434)]);
 				// The row id combines branch, document and a running counter, so the same document
 				// listed twice still gets distinct ids.
 				string rowId = StringTable.GetString2(-1716780676) + this.txtBranch.Text + document + StringTable.GetString2(-1716780676) + this.rowCounter.ToString();
@@ -1368,11 +1368,11 @@ public sealed class LedgerEntryForm : XtraForm
 				dataRow[StringTable.GetString2(-1716777419)] = rowId;
 				dataRow[StringTable.GetString2(-1716737392)] = StringTable.GetString2(-1716734090);
 				dataRow[StringTable.GetString2(-1717164493)] = document;
-				dataRow[StringTable.GetString2(-1716776633)] = BeepPlayer.ToStr(dataTable.Rows[i][StringTable.GetString2(-1716776633)]);
-				dataRow[StringTable.GetString2(-1716756087)] = BeepPlayer.ToDate(dataTable.Rows[i][StringTable.GetString2(-1716756087)]);
-				dataRow[StringTable.GetString2(-1717059605)] = BeepPlayer.ToDate(dataTable.Rows[i][StringTable.GetString2(-1717059605)]);
-				dataRow[StringTable.GetString2(-1716777607)] = BeepPlayer.ToStr(dataTable.Rows[i][StringTable.GetString2(-1716777607)]);
-				dataRow[StringTable.GetString2(-1716722494)] = BeepPlayer.ToStr(dataTable.Rows[i][StringTable.GetString2(-1716722494)]);
+				dataRow[StringTable.GetString2(-1716776633)] = BeepPlayer.ToText(dataTable.Rows[i][StringTable.GetString2(-1716776633)]);
+				dataRow[StringTable.GetString2(-1716756087)] = BeepPlayer.ToDateTime(dataTable.Rows[i][StringTable.GetString2(-1716756087)]);
+				dataRow[StringTable.GetString2(-1717059605)] = BeepPlayer.ToDateTime(dataTable.Rows[i][StringTable.GetString2(-1717059605)]);
+				dataRow[StringTable.GetString2(-1716777607)] = BeepPlayer.ToText(dataTable.Rows[i][StringTable.GetString2(-1716777607)]);
+				dataRow[StringTable.GetString2(-1716722494)] = BeepPlayer.ToText(dataTable.Rows[i][StringTable.GetString2(-1716722494)]);
 				dataRow[StringTable.GetString2(-1717047304)] = rate;
 				dataRow[StringTable.GetString2(-1716985780)] = remaining;
 				dataRow[StringTable.GetString2(-1716985796)] = 0;
@@ -1549,7 +1549,7 @@ public sealed class LedgerEntryForm : XtraForm
 			query = null;
 			if (result == 0)
 			{
-				EmptyMarker.WriteAudit(EmptyMarker.AuditAction.LedgerPayment, this.userCode, StringTable.GetString2(-1717053162), string.Empty, number, EmptyMarker.AuditSeverity.Delete, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetComputerName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ApplicationName, Application.ProductVersion, this.authorizationCode);
+				EmptyMarker.WriteAudit(EmptyMarker.AuditAction.LedgerPayment, this.userCode, StringTable.GetString2(-1717053162), string.Empty, number, EmptyMarker.AuditSeverity.Delete, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ApplicationName, Application.ProductVersion, this.authorizationCode);
 				if (Settings2.CurrentMode == Settings2.AppMode.Central)
 				{
 					sessionState.UpdateLock(this.userCode, BeepPlayer.EditMode.Delete, number, string.Empty);
@@ -1589,8 +1589,8 @@ public sealed class LedgerEntryForm : XtraForm
 		{
 			decimal payment = BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716985814)]);
 			decimal discount = BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716985796)]);
-			string document = BeepPlayer.ToStr(dataRow[StringTable.GetString2(-1717164493)]);
-			string kind = BeepPlayer.ToStr(dataRow[StringTable.GetString2(-1716776633)]);
+			string document = BeepPlayer.ToText(dataRow[StringTable.GetString2(-1717164493)]);
+			string kind = BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716776633)]);
 			bool posted = BeepPlayer.ToBool(dataRow[StringTable.GetString2(-1716983825)]);
 			this.transactionRepository.BuildTypedCommand(document, kind, discount * -1m, payment * -1m, ref query);
 			if (posted)
@@ -1812,7 +1812,7 @@ public sealed class LedgerEntryForm : XtraForm
 				this.DeleteEntry(false);
 			}
 		}
-		BeepPlayer.SetStatusHint(DataValidationHelpers.EmptyString);
+		BeepPlayer.SetStatusText(DataValidationHelpers.EmptyString);
 	}
 	private void btnPrint_Click(object sender, EventArgs e)
 	{
@@ -1939,63 +1939,63 @@ public sealed class LedgerEntryForm : XtraForm
 	}
 	private void txtNumber_Enter(object sender, EventArgs e)
 	{
-		BeepPlayer.SetStatusHint(DataValidationHelpers.StringText21);
+		BeepPlayer.SetStatusText(DataValidationHelpers.StringText21);
 	}
 	private void dateEntry_Enter(object sender, EventArgs e)
 	{
-		BeepPlayer.SetStatusHint(DataValidationHelpers.StringText22);
+		BeepPlayer.SetStatusText(DataValidationHelpers.StringText22);
 	}
 	private void lookupPartner_Enter(object sender, EventArgs e)
 	{
-		BeepPlayer.SetStatusHint(DataValidationHelpers.StringText23);
+		BeepPlayer.SetStatusText(DataValidationHelpers.StringText23);
 	}
 	private void Field_Enter(object sender, EventArgs e)
 	{
-		BeepPlayer.SetStatusHint(DataValidationHelpers.StringText25);
+		BeepPlayer.SetStatusText(DataValidationHelpers.StringText25);
 	}
 	private void txtRate_Enter(object sender, EventArgs e)
 	{
-		BeepPlayer.SetStatusHint(DataValidationHelpers.StringText26);
+		BeepPlayer.SetStatusText(DataValidationHelpers.StringText26);
 	}
 	private void gridDetails_Enter(object sender, EventArgs e)
 	{
-		BeepPlayer.SetStatusHint(DataValidationHelpers.StringText33);
+		BeepPlayer.SetStatusText(DataValidationHelpers.StringText33);
 	}
 	private void memoNotes_Enter(object sender, EventArgs e)
 	{
-		BeepPlayer.SetStatusHint(DataValidationHelpers.StringText41);
+		BeepPlayer.SetStatusText(DataValidationHelpers.StringText41);
 	}
 	private void btnDeleteRow_Enter(object sender, EventArgs e)
 	{
-		BeepPlayer.SetStatusHint(DataValidationHelpers.StringText51);
+		BeepPlayer.SetStatusText(DataValidationHelpers.StringText51);
 	}
 	private void OtherButton_Enter(object sender, EventArgs e)
 	{
-		BeepPlayer.SetStatusHint(DataValidationHelpers.StringText51);
+		BeepPlayer.SetStatusText(DataValidationHelpers.StringText51);
 	}
 	private void ExtraButton_Enter(object sender, EventArgs e)
 	{
-		BeepPlayer.SetStatusHint(DataValidationHelpers.StringText51);
+		BeepPlayer.SetStatusText(DataValidationHelpers.StringText51);
 	}
 	private void btnNew_Enter(object sender, EventArgs e)
 	{
-		BeepPlayer.SetStatusHint(string.Empty);
+		BeepPlayer.SetStatusText(string.Empty);
 	}
 	private void btnSave_Enter(object sender, EventArgs e)
 	{
-		BeepPlayer.SetStatusHint(string.Empty);
+		BeepPlayer.SetStatusText(string.Empty);
 	}
 	private void btnDelete_Enter(object sender, EventArgs e)
 	{
-		BeepPlayer.SetStatusHint(string.Empty);
+		BeepPlayer.SetStatusText(string.Empty);
 	}
 	private void btnPrint_Enter(object sender, EventArgs e)
 	{
-		BeepPlayer.SetStatusHint(string.Empty);
+		BeepPlayer.SetStatusText(string.Empty);
 	}
 	private void btnClose_Enter(object sender, EventArgs e)
 	{
-		BeepPlayer.SetStatusHint(string.Empty);
+		BeepPlayer.SetStatusText(string.Empty);
 	}
 	private void lookupAccount_EditValueChanged(object sender, EventArgs e)
 	{

@@ -179,24 +179,24 @@ public sealed class LedgerEntryForm2 : DevExpress.XtraEditors.XtraForm
             colKurs.Visible = false;
         }
 
-        BeepPlayer.aiox(panel3);
-        BeepPlayer.aiox(btnNew);
-        BeepPlayer.aiox(btnSimpan);
-        BeepPlayer.aiox(btnDelete);
-        BeepPlayer.aiox(btnPrint);
-        BeepPlayer.aiox(btnClose);
-        BeepPlayer.aioy(gridView1);
-        BeepPlayer.aipd(colTipe);
-        BeepPlayer.aipd(colNoBukti);
-        BeepPlayer.aipd(colKontrak);
-        BeepPlayer.aipd(colTanggal);
-        BeepPlayer.aipd(colTglJthTmp);
-        BeepPlayer.aipd(colMataUang);
-        BeepPlayer.aipd(colKurs);
-        BeepPlayer.aipd(colNilai);
-        BeepPlayer.aipd(colPotongan);
-        BeepPlayer.aipd(colJumlah);
-        BeepPlayer.aipd(colBiaya);
+        BeepPlayer.ApplyStyle(panel3);
+        BeepPlayer.ApplyStyle(btnNew);
+        BeepPlayer.ApplyStyle(btnSimpan);
+        BeepPlayer.ApplyStyle(btnDelete);
+        BeepPlayer.ApplyStyle(btnPrint);
+        BeepPlayer.ApplyStyle(btnClose);
+        BeepPlayer.ApplyStyle(gridView1);
+        BeepPlayer.ApplyStyle(colTipe);
+        BeepPlayer.ApplyStyle(colNoBukti);
+        BeepPlayer.ApplyStyle(colKontrak);
+        BeepPlayer.ApplyStyle(colTanggal);
+        BeepPlayer.ApplyStyle(colTglJthTmp);
+        BeepPlayer.ApplyStyle(colMataUang);
+        BeepPlayer.ApplyStyle(colKurs);
+        BeepPlayer.ApplyStyle(colNilai);
+        BeepPlayer.ApplyStyle(colPotongan);
+        BeepPlayer.ApplyStyle(colJumlah);
+        BeepPlayer.ApplyStyle(colBiaya);
     }
 
     /// <summary>
@@ -244,7 +244,7 @@ public sealed class LedgerEntryForm2 : DevExpress.XtraEditors.XtraForm
                 btnDelete.Enabled = true;
                 btnSimpan.Enabled = true;
                 btnDelete.Image = iResLib.Properties.Resources.refresh_16;
-                BeepPlayer.aiox(this, 1, StringTable.GetString2(-1717058574), StringTable.GetString2(-1717058583), string.Empty);
+                BeepPlayer.SetFormCaption(this, 1, StringTable.GetString2(-1717058574), StringTable.GetString2(-1717058583), string.Empty);
                 btnDelete.Text = StringTable.GetString2(-1716773378);
                 SetReadOnly(false);
                 break;
@@ -254,7 +254,7 @@ public sealed class LedgerEntryForm2 : DevExpress.XtraEditors.XtraForm
                 btnDelete.Enabled = true;
                 btnSimpan.Enabled = true;
                 btnDelete.Image = iResLib.Properties.Resources.delete;
-                BeepPlayer.aiox(this, 2, StringTable.GetString2(-1717058612), StringTable.GetString2(-1717058583), _p);
+                BeepPlayer.SetFormCaption(this, 2, StringTable.GetString2(-1717058612), StringTable.GetString2(-1717058583), _p);
                 btnDelete.Text = StringTable.GetString2(-1716765309);
                 SetReadOnly(false);
                 break;
@@ -264,7 +264,7 @@ public sealed class LedgerEntryForm2 : DevExpress.XtraEditors.XtraForm
                 btnDelete.Enabled = true;
                 btnSimpan.Enabled = false;
                 btnDelete.Image = iResLib.Properties.Resources.delete;
-                BeepPlayer.aiox(this, 2, StringTable.GetString2(-1717058612), StringTable.GetString2(-1717058583), _p);
+                BeepPlayer.SetFormCaption(this, 2, StringTable.GetString2(-1717058612), StringTable.GetString2(-1717058583), _p);
                 btnDelete.Text = StringTable.GetString2(-1716765309);
                 // View keeps the editors writable. Any edit then goes through MarkEdited, which
                 // switches the form to Edit mode.
@@ -276,11 +276,11 @@ public sealed class LedgerEntryForm2 : DevExpress.XtraEditors.XtraForm
                 btnDelete.Enabled = false;
                 btnSimpan.Enabled = false;
                 btnDelete.Image = iResLib.Properties.Resources.refresh_16;
-                BeepPlayer.aiox(this, 1, StringTable.GetString2(-1717058574), StringTable.GetString2(-1717058583), string.Empty);
+                BeepPlayer.SetFormCaption(this, 1, StringTable.GetString2(-1717058574), StringTable.GetString2(-1717058583), string.Empty);
                 ClearForm();
                 btnDelete.Text = StringTable.GetString2(-1716773378);
                 SetReadOnly(true);
-                BeepPlayer.aioz(DataValidationHelpers.StringText19);
+                BeepPlayer.SetStatusText(DataValidationHelpers.StringText19);
                 break;
         }
     }
@@ -324,7 +324,7 @@ public sealed class LedgerEntryForm2 : DevExpress.XtraEditors.XtraForm
         chkLunas.Checked = false;
         cbTermin.Enabled = true;
 
-        BeepPlayer.aioz(DataValidationHelpers.EmptyString);
+        BeepPlayer.SetStatusText(DataValidationHelpers.EmptyString);
         DataValidationHelpers.FillComboByCategory(cbTermin, StringTable.GetString2(-1716947674));
         _lupa.LoadLookupByCode(lkKontrak, StringTable.GetString2(-1716535514));
 
@@ -346,28 +346,28 @@ public sealed class LedgerEntryForm2 : DevExpress.XtraEditors.XtraForm
         txtSisaTagihan.Enabled = false;
         txtTotalBayar.Enabled = false;
 
-        BeepPlayer.aipb(txtKurs);
-        BeepPlayer.aiox(txtJumlah, true);
-        BeepPlayer.aiox(txtSisaTagihan, true);
-        BeepPlayer.aiox(txtTotalBayar, true);
-        BeepPlayer.aioz(repositoryItemTextEdit1);
-        BeepPlayer.aioz(repositoryItemTextEdit2);
-        BeepPlayer.aipa(colNilai);
-        BeepPlayer.aipa(colPotongan);
-        BeepPlayer.aipa(colJumlah);
-        BeepPlayer.aipa(colBiaya);
-        BeepPlayer.aioy(colKurs);
+        BeepPlayer.FormatQuantity(txtKurs);
+        BeepPlayer.FormatAmount(txtJumlah, true);
+        BeepPlayer.FormatAmount(txtSisaTagihan, true);
+        BeepPlayer.FormatAmount(txtTotalBayar, true);
+        BeepPlayer.ApplyStyle(repositoryItemTextEdit1);
+        BeepPlayer.ApplyStyle(repositoryItemTextEdit2);
+        BeepPlayer.FormatRateEdit(colNilai);
+        BeepPlayer.FormatRateEdit(colPotongan);
+        BeepPlayer.FormatRateEdit(colJumlah);
+        BeepPlayer.FormatRateEdit(colBiaya);
+        BeepPlayer.ApplyStyle(colKurs);
 
         if (_mode == BeepPlayer.EditMode.Add)
         {
-            BeepPlayer.aioy(deTgl);
+            BeepPlayer.ApplyStyle(deTgl);
         }
         else
         {
-            BeepPlayer.aiox(deTgl);
+            BeepPlayer.ApplyStyle(deTgl);
         }
-        BeepPlayer.aiox(deTglJthTmp);
-        BeepPlayer.aiox(deJatuhTempo);
+        BeepPlayer.ApplyStyle(deTglJthTmp);
+        BeepPlayer.ApplyStyle(deJatuhTempo);
 
         // Default range is the whole current month. For example, on 15 March the start is 1 March
         // 00:00 and the end is 31 March 23:59:59.999, because one millisecond is subtracted from
@@ -528,7 +528,7 @@ public sealed class LedgerEntryForm2 : DevExpress.XtraEditors.XtraForm
         {
             dec = BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1717047318)]);
             amt += dec;
-            if (BeepPlayer.aoys(dr[StringTable.GetString2(-1717059584)]).Equals(StringTable.GetString2(-1716777999)))
+            if (BeepPlayer.ToText(dr[StringTable.GetString2(-1717059584)]).Equals(StringTable.GetString2(-1716777999)))
             {
                 totalKhusus += System.Math.Abs(dec);
             }
@@ -696,7 +696,7 @@ public sealed class LedgerEntryForm2 : DevExpress.XtraEditors.XtraForm
         apza = 0;
         // Progress indicator steps: 10 after validation, 20 after the header, and 100 when
         // finished.
-        BeepPlayer.aoye(10);
+        BeepPlayer.SetProgress(10);
 
         if (_mode == BeepPlayer.EditMode.Add)
         {
@@ -774,15 +774,15 @@ public sealed class LedgerEntryForm2 : DevExpress.XtraEditors.XtraForm
             // lines after it, all in the same builder.
             ngb.AddToBatch();
 
-            BeepPlayer.aoye(20);
+            BeepPlayer.SetProgress(20);
             foreach (System.Data.DataRow dr in apzr.Rows)
             {
-                noBukti = BeepPlayer.aoys(dr[StringTable.GetString2(-1717164493)]);
-                tipe = BeepPlayer.aoys(dr[StringTable.GetString2(-1717059584)]);
-                kontrak = BeepPlayer.aoys(dr[StringTable.GetString2(-1716760423)]);
+                noBukti = BeepPlayer.ToText(dr[StringTable.GetString2(-1717164493)]);
+                tipe = BeepPlayer.ToText(dr[StringTable.GetString2(-1717059584)]);
+                kontrak = BeepPlayer.ToText(dr[StringTable.GetString2(-1716760423)]);
                 // Detail key is the entry number followed by the grid row key. For example, entry
                 // "X1" and row key "R7" give "X1R7", which keeps keys unique across entries.
-                string apzt = noAR + BeepPlayer.aoys(dr[StringTable.GetString2(-1716777419)]);
+                string apzt = noAR + BeepPlayer.ToText(dr[StringTable.GetString2(-1716777419)]);
 
                 // The condition tests the header total, not the line, so either every line is
                 // inserted or none is.
@@ -793,7 +793,7 @@ public sealed class LedgerEntryForm2 : DevExpress.XtraEditors.XtraForm
                     ngb.AddValue(StringTable.GetString2(-1716777434), noAR);
                     ngb.AddValue(StringTable.GetString2(-1717164493), noBukti);
                     ngb.AddValue(StringTable.GetString2(-1716776633), tipe);
-                    ngb.AddValue(StringTable.GetString2(-1716777607), BeepPlayer.aoys(dr[StringTable.GetString2(-1716777607)]));
+                    ngb.AddValue(StringTable.GetString2(-1716777607), BeepPlayer.ToText(dr[StringTable.GetString2(-1716777607)]));
                     ngb.AddValue(StringTable.GetString2(-1717047304), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1717047304)]));
                     ngb.AddValue(StringTable.GetString2(-1717047318), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1717047318)]));
                     ngb.AddValue(StringTable.GetString2(-1716776118), System.DateTime.Now);
@@ -804,7 +804,7 @@ public sealed class LedgerEntryForm2 : DevExpress.XtraEditors.XtraForm
                     // with false.
                     _lab.BuildFlagCommand(noBukti, tipe, kontrak, true, ref ngb);
                     apza++;
-                    BeepPlayer.aiox(apzr.Rows.Count, apza, 20, 80);
+                    BeepPlayer.ReportProgress(apzr.Rows.Count, apza, 20, 80);
                 }
             }
 
@@ -831,7 +831,7 @@ public sealed class LedgerEntryForm2 : DevExpress.XtraEditors.XtraForm
             if (result == 0)
             {
                 EmptyMarker.wys(EmptyMarker.AuditAction.ArSettlement, _kp, StringTable.GetString2(-1717058869),
-                    string.Empty, noAR, EmptyMarker.AuditSeverity.Insert, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.aioy(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.abnh, System.Windows.Forms.Application.ProductVersion, ApprovalReason);
+                    string.Empty, noAR, EmptyMarker.AuditSeverity.Insert, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.abnh, System.Windows.Forms.Application.ProductVersion, ApprovalReason);
 
                 if (Settings2.aiom == Settings2.AppMode.Online)
                 {
@@ -859,9 +859,9 @@ public sealed class LedgerEntryForm2 : DevExpress.XtraEditors.XtraForm
 
                 RefreshListForms();
 
-                BeepPlayer.aioz(DataValidationHelpers.StringText20);
+                BeepPlayer.SetStatusText(DataValidationHelpers.StringText20);
 
-                BeepPlayer.aoye(100);
+                BeepPlayer.SetProgress(100);
 
                 return;
             }
@@ -970,7 +970,7 @@ public sealed class LedgerEntryForm2 : DevExpress.XtraEditors.XtraForm
             zst.AddCondition(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), _p, string.Empty);
             zst.AddToBatch();
 
-            BeepPlayer.aoye(20);
+            BeepPlayer.SetProgress(20);
 
             // The stored detail lines are read before any change is queued. They are needed to
             // decide which lines were removed and to read the original document and type of each
@@ -990,16 +990,16 @@ public sealed class LedgerEntryForm2 : DevExpress.XtraEditors.XtraForm
             {
                 foreach (System.Data.DataRow dr in xcd.Rows)
                 {
-                    string detailId = BeepPlayer.aoys(dr[StringTable.GetString2(-1716777419)]);
+                    string detailId = BeepPlayer.ToText(dr[StringTable.GetString2(-1716777419)]);
 
-                    if (BeepPlayer.aioy(apzr, StringTable.GetString2(-1716777419), detailId) == -1)
+                    if (BeepPlayer.FindRowIndex(apzr, StringTable.GetString2(-1716777419), detailId) == -1)
                     {
-                        BeepPlayer.aoym(xcd, StringTable.GetString2(-1716777419), detailId);
-                        noBukti = BeepPlayer.aoys(dr[StringTable.GetString2(-1717164493)]);
+                        BeepPlayer.FindRow(xcd, StringTable.GetString2(-1716777419), detailId);
+                        noBukti = BeepPlayer.ToText(dr[StringTable.GetString2(-1717164493)]);
                         // The stored type text is converted back to its long code before
                         // reversing, the same form that BuildFlagCommand receives elsewhere.
-                        tipe = DataValidationHelpers.MapTextToLongCode(BeepPlayer.aoys(dr[StringTable.GetString2(-1716776633)]));
-                        kontrak = BeepPlayer.aoys(dr[StringTable.GetString2(-1716760423)]);
+                        tipe = DataValidationHelpers.MapTextToLongCode(BeepPlayer.ToText(dr[StringTable.GetString2(-1716776633)]));
+                        kontrak = BeepPlayer.ToText(dr[StringTable.GetString2(-1716760423)]);
 
                         _lab.BuildFlagCommand(noBukti, tipe, kontrak, false, ref zst);
 
@@ -1008,7 +1008,7 @@ public sealed class LedgerEntryForm2 : DevExpress.XtraEditors.XtraForm
                         zst.AddToBatch();
 
                         apza++;
-                        BeepPlayer.aiox(apzr.Rows.Count, apza, 20, 20);
+                        BeepPlayer.ReportProgress(apzr.Rows.Count, apza, 20, 20);
                     }
                 }
             }
@@ -1017,62 +1017,62 @@ public sealed class LedgerEntryForm2 : DevExpress.XtraEditors.XtraForm
 
             foreach (System.Data.DataRow dr in apzr.Rows)
             {
-                string apzt = BeepPlayer.aoys(dr[StringTable.GetString2(-1716777419)]);
+                string apzt = BeepPlayer.ToText(dr[StringTable.GetString2(-1716777419)]);
 
                 // Rows carrying this status were edited in the grid. They are updated under their
                 // existing key, and their source is flagged again using the values stored in the
                 // database.
-                if (BeepPlayer.aoys(dr[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1716734730)))
+                if (BeepPlayer.ToText(dr[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1716734730)))
                 {
                     zst.BeginStatement(QueryBuilder2.QueryMode.Update, _tblARDetail);
-                    tipe = BeepPlayer.aoys(dr[StringTable.GetString2(-1717059584)]);
-                    zst.AddValue(StringTable.GetString2(-1716777419), BeepPlayer.aoys(dr[StringTable.GetString2(-1716777419)]));
+                    tipe = BeepPlayer.ToText(dr[StringTable.GetString2(-1717059584)]);
+                    zst.AddValue(StringTable.GetString2(-1716777419), BeepPlayer.ToText(dr[StringTable.GetString2(-1716777419)]));
                     zst.AddValue(StringTable.GetString2(-1716777434), noAR);
-                    zst.AddValue(StringTable.GetString2(-1717164493), BeepPlayer.aoys(dr[StringTable.GetString2(-1717164493)]));
+                    zst.AddValue(StringTable.GetString2(-1717164493), BeepPlayer.ToText(dr[StringTable.GetString2(-1717164493)]));
                     zst.AddValue(StringTable.GetString2(-1716776633), tipe);
-                    zst.AddValue(StringTable.GetString2(-1716777607), BeepPlayer.aoys(dr[StringTable.GetString2(-1716777607)]));
+                    zst.AddValue(StringTable.GetString2(-1716777607), BeepPlayer.ToText(dr[StringTable.GetString2(-1716777607)]));
                     zst.AddValue(StringTable.GetString2(-1717047304), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1717047304)]));
                     zst.AddValue(StringTable.GetString2(-1717047318), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1717047318)]));
                     zst.AddValue(StringTable.GetString2(-1716776118), System.DateTime.Now);
-                    zst.AddValue(StringTable.GetString2(-1716760423), BeepPlayer.aoys(dr[StringTable.GetString2(-1716760423)]));
+                    zst.AddValue(StringTable.GetString2(-1716760423), BeepPlayer.ToText(dr[StringTable.GetString2(-1716760423)]));
                     zst.AddCondition(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), apzt, string.Empty);
                     zst.AddToBatch();
 
                     // Looks up the stored copy of the edited line so the flag is set on the
                     // document it was originally saved against.
-                    System.Data.DataRow drv = BeepPlayer.aoym(xcd, StringTable.GetString2(-1716777419), apzt);
+                    System.Data.DataRow drv = BeepPlayer.FindRow(xcd, StringTable.GetString2(-1716777419), apzt);
 
-                    noBukti = BeepPlayer.aoys(drv[StringTable.GetString2(-1717164493)]);
-                    tipe = BeepPlayer.aoys(drv[StringTable.GetString2(-1716776633)]);
-                    kontrak = BeepPlayer.aoys(dr[StringTable.GetString2(-1716760423)]);
+                    noBukti = BeepPlayer.ToText(drv[StringTable.GetString2(-1717164493)]);
+                    tipe = BeepPlayer.ToText(drv[StringTable.GetString2(-1716776633)]);
+                    kontrak = BeepPlayer.ToText(dr[StringTable.GetString2(-1716760423)]);
 
                     _lab.BuildFlagCommand(noBukti, tipe, kontrak, true, ref zst);
                 }
-                else if (BeepPlayer.aoys(dr[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1716734726)))
+                else if (BeepPlayer.ToText(dr[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1716734726)))
                 {
-                    noBukti = BeepPlayer.aoys(dr[StringTable.GetString2(-1717164493)]);
-                    tipe = BeepPlayer.aoys(dr[StringTable.GetString2(-1717059584)]);
-                    kontrak = BeepPlayer.aoys(dr[StringTable.GetString2(-1716760423)]);
-                    string newKey = noAR + BeepPlayer.aoys(dr[StringTable.GetString2(-1716777419)]);
+                    noBukti = BeepPlayer.ToText(dr[StringTable.GetString2(-1717164493)]);
+                    tipe = BeepPlayer.ToText(dr[StringTable.GetString2(-1717059584)]);
+                    kontrak = BeepPlayer.ToText(dr[StringTable.GetString2(-1716760423)]);
+                    string newKey = noAR + BeepPlayer.ToText(dr[StringTable.GetString2(-1716777419)]);
 
                     if (System.Convert.ToDecimal(txtJumlah.EditValue) >= decimal.Zero)
                     {
                         zst.BeginStatement(QueryBuilder2.QueryMode.Insert, _tblARDetail);
                         zst.AddValue(StringTable.GetString2(-1716777419), newKey);
                         zst.AddValue(StringTable.GetString2(-1716777434), noAR);
-                        zst.AddValue(StringTable.GetString2(-1717164493), BeepPlayer.aoys(dr[StringTable.GetString2(-1717164493)]));
+                        zst.AddValue(StringTable.GetString2(-1717164493), BeepPlayer.ToText(dr[StringTable.GetString2(-1717164493)]));
                         zst.AddValue(StringTable.GetString2(-1716776633), tipe);
-                        zst.AddValue(StringTable.GetString2(-1716777607), BeepPlayer.aoys(dr[StringTable.GetString2(-1716777607)]));
+                        zst.AddValue(StringTable.GetString2(-1716777607), BeepPlayer.ToText(dr[StringTable.GetString2(-1716777607)]));
                         zst.AddValue(StringTable.GetString2(-1717047304), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1717047304)]));
                         zst.AddValue(StringTable.GetString2(-1717047318), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1717047318)]));
                         zst.AddValue(StringTable.GetString2(-1716776118), System.DateTime.Now);
-                        zst.AddValue(StringTable.GetString2(-1716760423), BeepPlayer.aoys(dr[StringTable.GetString2(-1716760423)]));
+                        zst.AddValue(StringTable.GetString2(-1716760423), BeepPlayer.ToText(dr[StringTable.GetString2(-1716760423)]));
                         zst.AddToBatch();
                         _lab.BuildFlagCommand(noBukti, tipe, kontrak, true, ref zst);
                     }
                 }
                 apza++;
-                BeepPlayer.aiox(apzr.Rows.Count, apza, 20, 80);
+                BeepPlayer.ReportProgress(apzr.Rows.Count, apza, 20, 80);
             }
 
             // Queues the removal of what was previously posted for the old number before the
@@ -1107,7 +1107,7 @@ public sealed class LedgerEntryForm2 : DevExpress.XtraEditors.XtraForm
             if (result == 0)
             {
                 EmptyMarker.wys(EmptyMarker.AuditAction.ArSettlement, _kp, StringTable.GetString2(-1717058922),
-                    string.Empty, noAR, EmptyMarker.AuditSeverity.Update, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.aioy(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.abnh, System.Windows.Forms.Application.ProductVersion, ApprovalReason);
+                    string.Empty, noAR, EmptyMarker.AuditSeverity.Update, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.abnh, System.Windows.Forms.Application.ProductVersion, ApprovalReason);
 
                 if (Settings2.aiom == Settings2.AppMode.Online)
                 {
@@ -1131,9 +1131,9 @@ public sealed class LedgerEntryForm2 : DevExpress.XtraEditors.XtraForm
 
                 RefreshListForms();
 
-                BeepPlayer.aioz(DataValidationHelpers.StringText20);
+                BeepPlayer.SetStatusText(DataValidationHelpers.StringText20);
 
-                BeepPlayer.aoye(100);
+                BeepPlayer.SetProgress(100);
 
                 return;
             }
@@ -1170,13 +1170,13 @@ public sealed class LedgerEntryForm2 : DevExpress.XtraEditors.XtraForm
         foreach (System.Data.DataRow dr in tgr.Rows)
         {
             string apbe = _umum.aosd(StringTable.GetString2(-1716751034));
-            BeepPlayer.aoys(dr[StringTable.GetString2(-1716778506)]);
-            eg = BeepPlayer.aoys(dr[StringTable.GetString2(-1716984798)]);
-            BeepPlayer.aoys(dr[StringTable.GetString2(-1716755260)]);
+            BeepPlayer.ToText(dr[StringTable.GetString2(-1716778506)]);
+            eg = BeepPlayer.ToText(dr[StringTable.GetString2(-1716984798)]);
+            BeepPlayer.ToText(dr[StringTable.GetString2(-1716755260)]);
             dec = BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716984828)]);
-            apbd = BeepPlayer.aoys(dr[StringTable.GetString2(-1716708561)]);
-            adf = BeepPlayer.aiox(dr[StringTable.GetString2(-1717047604)], deTgl.DateTime);
-            BeepPlayer.aoyy(dr[StringTable.GetString2(-1716983825)]);
+            apbd = BeepPlayer.ToText(dr[StringTable.GetString2(-1716708561)]);
+            adf = BeepPlayer.ToDateOr(dr[StringTable.GetString2(-1717047604)], deTgl.DateTime);
+            BeepPlayer.ToBool(dr[StringTable.GetString2(-1716983825)]);
 
             _umum.aduq(ks, adf, string.Empty, eg, apbe, dec,
                 decimal.Zero, tns, apbd, LookupBinder.DefaultReportOptions, StringTable.GetString2(-1716767571), ref ar);
@@ -1200,25 +1200,25 @@ public sealed class LedgerEntryForm2 : DevExpress.XtraEditors.XtraForm
 
         if (hg != null && hg.Rows.Count > 0)
         {
-            txtNoAR.EditValue = BeepPlayer.aoys(hg.Rows[0][StringTable.GetString2(-1716777434)]);
-            txtArea.EditValue = BeepPlayer.aoys(hg.Rows[0][StringTable.GetString2(-1716760337)]);
-            deTgl.EditValue = BeepPlayer.aiox(hg.Rows[0][StringTable.GetString2(-1716756087)]);
+            txtNoAR.EditValue = BeepPlayer.ToText(hg.Rows[0][StringTable.GetString2(-1716777434)]);
+            txtArea.EditValue = BeepPlayer.ToText(hg.Rows[0][StringTable.GetString2(-1716760337)]);
+            deTgl.EditValue = BeepPlayer.ToDateValue(hg.Rows[0][StringTable.GetString2(-1716756087)]);
             // Remembered so SaveData can tell whether the contract was changed while editing.
-            _kontrakLama = BeepPlayer.aoys(hg.Rows[0][StringTable.GetString2(-1716760423)]);
+            _kontrakLama = BeepPlayer.ToText(hg.Rows[0][StringTable.GetString2(-1716760423)]);
             // Setting the contract fires its change handler, which may load outstanding items.
             // LoadDetails runs afterwards and replaces that grid content with the stored lines.
-            lkKontrak.EditValue = BeepPlayer.aoys(hg.Rows[0][StringTable.GetString2(-1716760423)]);
-            txtMataUang.EditValue = BeepPlayer.aoys(hg.Rows[0][StringTable.GetString2(-1716777607)]);
+            lkKontrak.EditValue = BeepPlayer.ToText(hg.Rows[0][StringTable.GetString2(-1716760423)]);
+            txtMataUang.EditValue = BeepPlayer.ToText(hg.Rows[0][StringTable.GetString2(-1716777607)]);
             txtKurs.EditValue = BeepPlayer.ToDecimal2(hg.Rows[0][StringTable.GetString2(-1716760370)]);
             txtJumlah.EditValue = BeepPlayer.ToDecimal2(hg.Rows[0][StringTable.GetString2(-1717047555)]);
-            lkKonsumen.EditValue = BeepPlayer.aoys(hg.Rows[0][StringTable.GetString2(-1717047572)]);
-            cbTermin.EditValue = DataValidationHelpers.MapDisplayToCodeHashed(BeepPlayer.aoys(hg.Rows[0][StringTable.GetString2(-1717047588)]));
-            txtReferensi.EditValue = BeepPlayer.aoys(hg.Rows[0][StringTable.GetString2(-1716689427)]);
-            txtKeterangan.EditValue = BeepPlayer.aoys(hg.Rows[0][StringTable.GetString2(-1716756119)]);
-            chkLunas.Checked = BeepPlayer.aoyy(hg.Rows[0][StringTable.GetString2(-1716983825)]);
-            deTglJthTmp.EditValue = BeepPlayer.aiox(hg.Rows[0][StringTable.GetString2(-1717058826)]);
-            deJatuhTempo.EditValue = BeepPlayer.aiox(hg.Rows[0][StringTable.GetString2(-1717058844)]);
-            _ptg = BeepPlayer.aoys(hg.Rows[0][StringTable.GetString2(-1717058862)]);
+            lkKonsumen.EditValue = BeepPlayer.ToText(hg.Rows[0][StringTable.GetString2(-1717047572)]);
+            cbTermin.EditValue = DataValidationHelpers.MapDisplayToCodeHashed(BeepPlayer.ToText(hg.Rows[0][StringTable.GetString2(-1717047588)]));
+            txtReferensi.EditValue = BeepPlayer.ToText(hg.Rows[0][StringTable.GetString2(-1716689427)]);
+            txtKeterangan.EditValue = BeepPlayer.ToText(hg.Rows[0][StringTable.GetString2(-1716756119)]);
+            chkLunas.Checked = BeepPlayer.ToBool(hg.Rows[0][StringTable.GetString2(-1716983825)]);
+            deTglJthTmp.EditValue = BeepPlayer.ToDateValue(hg.Rows[0][StringTable.GetString2(-1717058826)]);
+            deJatuhTempo.EditValue = BeepPlayer.ToDateValue(hg.Rows[0][StringTable.GetString2(-1717058844)]);
+            _ptg = BeepPlayer.ToText(hg.Rows[0][StringTable.GetString2(-1717058862)]);
             _p = ks;
             LoadDetails(ks);
             _mode = BeepPlayer.EditMode.View;
@@ -1258,18 +1258,18 @@ public sealed class LedgerEntryForm2 : DevExpress.XtraEditors.XtraForm
             {
                 System.Data.DataRow q = dt.NewRow();
 
-                q[StringTable.GetString2(-1716777419)] = BeepPlayer.aoys(ak.Rows[i][StringTable.GetString2(-1716777419)]);
+                q[StringTable.GetString2(-1716777419)] = BeepPlayer.ToText(ak.Rows[i][StringTable.GetString2(-1716777419)]);
                 q[StringTable.GetString2(-1716737392)] = StringTable.GetString2(-1716734090);
-                q[StringTable.GetString2(-1717164493)] = BeepPlayer.aoys(ak.Rows[i][StringTable.GetString2(-1717164493)]);
-                q[StringTable.GetString2(-1716756087)] = BeepPlayer.aiox(ak.Rows[i][StringTable.GetString2(-1716756087)]);
+                q[StringTable.GetString2(-1717164493)] = BeepPlayer.ToText(ak.Rows[i][StringTable.GetString2(-1717164493)]);
+                q[StringTable.GetString2(-1716756087)] = BeepPlayer.ToDateValue(ak.Rows[i][StringTable.GetString2(-1716756087)]);
                 // The type column shows text mapped from the stored code, and the hidden code
                 // column keeps the raw code for the totals and for saving.
-                q[StringTable.GetString2(-1716776633)] = DataValidationHelpers.MapLongCodeToText(BeepPlayer.aoys(ak.Rows[i][StringTable.GetString2(-1716776633)]));
-                q[StringTable.GetString2(-1717059584)] = BeepPlayer.aoys(ak.Rows[i][StringTable.GetString2(-1716776633)]);
-                q[StringTable.GetString2(-1716777607)] = BeepPlayer.aoys(ak.Rows[i][StringTable.GetString2(-1716777607)]);
+                q[StringTable.GetString2(-1716776633)] = DataValidationHelpers.MapLongCodeToText(BeepPlayer.ToText(ak.Rows[i][StringTable.GetString2(-1716776633)]));
+                q[StringTable.GetString2(-1717059584)] = BeepPlayer.ToText(ak.Rows[i][StringTable.GetString2(-1716776633)]);
+                q[StringTable.GetString2(-1716777607)] = BeepPlayer.ToText(ak.Rows[i][StringTable.GetString2(-1716777607)]);
                 q[StringTable.GetString2(-1717047304)] = BeepPlayer.ToDecimal2(ak.Rows[i][StringTable.GetString2(-1717047304)]);
                 q[StringTable.GetString2(-1717047318)] = BeepPlayer.ToDecimal2(ak.Rows[i][StringTable.GetString2(-1717047318)]);
-                q[StringTable.GetString2(-1716760423)] = BeepPlayer.aoys(ak.Rows[i][StringTable.GetString2(-1716760423)]);
+                q[StringTable.GetString2(-1716760423)] = BeepPlayer.ToText(ak.Rows[i][StringTable.GetString2(-1716760423)]);
 
                 dt.Rows.Add(q);
             }
@@ -1319,13 +1319,13 @@ public sealed class LedgerEntryForm2 : DevExpress.XtraEditors.XtraForm
             for (int i = 0; i < hg.Rows.Count; i++)
             {
                 dtOrder++;
-                noBukti = BeepPlayer.aoys(hg.Rows[i][StringTable.GetString2(-1716777434)]);
+                noBukti = BeepPlayer.ToText(hg.Rows[i][StringTable.GetString2(-1716777434)]);
                 // Row key is built as prefix + area + document number + prefix + running counter.
                 // The counter restarts at 1 on every reload, so keys are unique within one load.
                 rowKey = StringTable.GetString2(-1716780676) + txtArea.Text + noBukti + StringTable.GetString2(-1716780676) + dtOrder.ToString();
                 kurs = BeepPlayer.ToDecimal2(hg.Rows[i][StringTable.GetString2(-1717047304)]);
                 sisa = BeepPlayer.ToDecimal2(hg.Rows[i][StringTable.GetString2(-1717054102)]);
-                tipe = BeepPlayer.aoys(hg.Rows[i][StringTable.GetString2(-1716776633)]);
+                tipe = BeepPlayer.ToText(hg.Rows[i][StringTable.GetString2(-1716776633)]);
 
                 q = dt.NewRow();
                 q[StringTable.GetString2(-1716777419)] = rowKey;
@@ -1333,8 +1333,8 @@ public sealed class LedgerEntryForm2 : DevExpress.XtraEditors.XtraForm
                 q[StringTable.GetString2(-1717164493)] = noBukti;
                 q[StringTable.GetString2(-1716776633)] = DataValidationHelpers.MapLongCodeToText(tipe);
                 q[StringTable.GetString2(-1717059584)] = tipe;
-                q[StringTable.GetString2(-1716756087)] = BeepPlayer.aiox(hg.Rows[i][StringTable.GetString2(-1716756087)]);
-                q[StringTable.GetString2(-1716777607)] = BeepPlayer.aoys(hg.Rows[i][StringTable.GetString2(-1716777607)]);
+                q[StringTable.GetString2(-1716756087)] = BeepPlayer.ToDateValue(hg.Rows[i][StringTable.GetString2(-1716756087)]);
+                q[StringTable.GetString2(-1716777607)] = BeepPlayer.ToText(hg.Rows[i][StringTable.GetString2(-1716777607)]);
                 q[StringTable.GetString2(-1717047304)] = kurs;
                 // These two type codes reduce the balance, so their remaining amount is negated.
                 // For example, a remaining 500 becomes -500 and lowers the overall total in
@@ -1344,7 +1344,7 @@ public sealed class LedgerEntryForm2 : DevExpress.XtraEditors.XtraForm
                     sisa *= decimal.MinusOne;
                 }
                 q[StringTable.GetString2(-1717047318)] = sisa;
-                q[StringTable.GetString2(-1716760423)] = BeepPlayer.aoys(hg.Rows[i][StringTable.GetString2(-1717054115)]);
+                q[StringTable.GetString2(-1716760423)] = BeepPlayer.ToText(hg.Rows[i][StringTable.GetString2(-1717054115)]);
                 dt.Rows.Add(q);
             }
 
@@ -1410,10 +1410,10 @@ public sealed class LedgerEntryForm2 : DevExpress.XtraEditors.XtraForm
             }
         }
 
-        BeepPlayer.aoye(0);
+        BeepPlayer.SetProgress(0);
         if (_mode == BeepPlayer.EditMode.Add)
         {
-            BeepPlayer.aoye(50);
+            BeepPlayer.SetProgress(50);
 
             // A real number taken for this unsaved entry is handed back through SaveValue. The
             // placeholder is not.
@@ -1424,7 +1424,7 @@ public sealed class LedgerEntryForm2 : DevExpress.XtraEditors.XtraForm
             _mode = BeepPlayer.EditMode.Empty;
             ApplyMode();
 
-            BeepPlayer.aoye(100);
+            BeepPlayer.SetProgress(100);
 
             return;
         }
@@ -1445,24 +1445,24 @@ public sealed class LedgerEntryForm2 : DevExpress.XtraEditors.XtraForm
 
             ReverseDetails(apzr, ref apbf);
 
-            BeepPlayer.aoye(30);
+            BeepPlayer.SetProgress(30);
             apbf.BeginStatement(QueryBuilder2.QueryMode.Delete, _tblARDetail);
             apbf.AddCondition(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), apzr, string.Empty);
             apbf.AddToBatch();
 
-            BeepPlayer.aoye(60);
+            BeepPlayer.SetProgress(60);
 
             apbf.BeginStatement(QueryBuilder2.QueryMode.Delete, _tblAR);
             apbf.AddCondition(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), apzr, string.Empty);
             apbf.AddToBatch();
-            BeepPlayer.aoye(100);
+            BeepPlayer.SetProgress(100);
 
             int zaj = apbf.ExecuteBatch(out app);
             apbf = null;
             if (zaj == 0)
             {
                 EmptyMarker.wys(EmptyMarker.AuditAction.ArSettlement, _kp, StringTable.GetString2(-1717054131),
-                    string.Empty, apzr, EmptyMarker.AuditSeverity.Delete, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.aioy(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.abnh, System.Windows.Forms.Application.ProductVersion, ApprovalReason);
+                    string.Empty, apzr, EmptyMarker.AuditSeverity.Delete, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.abnh, System.Windows.Forms.Application.ProductVersion, ApprovalReason);
 
                 if (Settings2.aiom == Settings2.AppMode.Online)
                 {
@@ -1518,9 +1518,9 @@ public sealed class LedgerEntryForm2 : DevExpress.XtraEditors.XtraForm
 
         foreach (System.Data.DataRow dr in cg.Rows)
         {
-            _cz = BeepPlayer.aoys(dr[StringTable.GetString2(-1717164493)]);
-            _hz = BeepPlayer.aoys(dr[StringTable.GetString2(-1716776633)]);
-            _pz = BeepPlayer.aoys(dr[StringTable.GetString2(-1716760423)]);
+            _cz = BeepPlayer.ToText(dr[StringTable.GetString2(-1717164493)]);
+            _hz = BeepPlayer.ToText(dr[StringTable.GetString2(-1716776633)]);
+            _pz = BeepPlayer.ToText(dr[StringTable.GetString2(-1716760423)]);
 
             _lab.BuildFlagCommand(_cz, _hz, _pz, false, ref cp);
         }
@@ -1547,9 +1547,9 @@ public sealed class LedgerEntryForm2 : DevExpress.XtraEditors.XtraForm
 
     private void btnSimpan_Click(object ts, System.EventArgs e)
     {
-        BeepPlayer.aoyf();
+        BeepPlayer.BeginWait();
         SaveData();
-        BeepPlayer.aioz();
+        BeepPlayer.EndWait();
     }
 
     /// <summary>
@@ -1576,9 +1576,9 @@ public sealed class LedgerEntryForm2 : DevExpress.XtraEditors.XtraForm
 
     private void btnDelete_Click(object ts, System.EventArgs e)
     {
-        BeepPlayer.aoyf();
+        BeepPlayer.BeginWait();
         DeleteData(true);
-        BeepPlayer.aioz();
+        BeepPlayer.EndWait();
     }
 
     private void btnClose_Click(object ts, System.EventArgs e)
@@ -1737,7 +1737,7 @@ public sealed class LedgerEntryForm2 : DevExpress.XtraEditors.XtraForm
             }
         }
 
-        BeepPlayer.aioz(DataValidationHelpers.EmptyString);
+        BeepPlayer.SetStatusText(DataValidationHelpers.EmptyString);
     }
 
     private void btnPrint_Click(object ts, System.EventArgs e)
@@ -1876,62 +1876,62 @@ public sealed class LedgerEntryForm2 : DevExpress.XtraEditors.XtraForm
 
     private void txtNoAR_Enter(object ts, System.EventArgs e)
     {
-        BeepPlayer.aioz(DataValidationHelpers.StringText21);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText21);
     }
 
     private void deTgl_Enter(object ts, System.EventArgs e)
     {
-        BeepPlayer.aioz(DataValidationHelpers.StringText22);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText22);
     }
 
     private void lkKontrak_Enter(object ts, System.EventArgs e)
     {
-        BeepPlayer.aioz(DataValidationHelpers.StringText23);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText23);
     }
 
     private void txtKurs_Enter(object ts, System.EventArgs e)
     {
-        BeepPlayer.aioz(DataValidationHelpers.StringText26);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText26);
     }
 
     private void gridControl1_Enter(object ts, System.EventArgs e)
     {
-        BeepPlayer.aioz(DataValidationHelpers.StringText33);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText33);
     }
 
     private void txtKeterangan_Enter(object ts, System.EventArgs e)
     {
-        BeepPlayer.aioz(DataValidationHelpers.StringText41);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText41);
     }
 
     private void btnHapusBaris_Enter(object ts, System.EventArgs e)
     {
-        BeepPlayer.aioz(DataValidationHelpers.StringText51);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText51);
     }
 
     private void btnNew_Enter(object ts, System.EventArgs e)
     {
-        BeepPlayer.aioz(string.Empty);
+        BeepPlayer.SetStatusText(string.Empty);
     }
 
     private void btnSimpan_Enter(object ts, System.EventArgs e)
     {
-        BeepPlayer.aioz(string.Empty);
+        BeepPlayer.SetStatusText(string.Empty);
     }
 
     private void btnDelete_Enter(object ts, System.EventArgs e)
     {
-        BeepPlayer.aioz(string.Empty);
+        BeepPlayer.SetStatusText(string.Empty);
     }
 
     private void btnPrint_Enter(object ts, System.EventArgs e)
     {
-        BeepPlayer.aioz(string.Empty);
+        BeepPlayer.SetStatusText(string.Empty);
     }
 
     private void btnClose_Enter(object ts, System.EventArgs e)
     {
-        BeepPlayer.aioz(string.Empty);
+        BeepPlayer.SetStatusText(string.Empty);
     }
 
     /// <summary>
@@ -1994,7 +1994,7 @@ public sealed class LedgerEntryForm2 : DevExpress.XtraEditors.XtraForm
 
     private void deTglJthTmp_Enter(object ts, System.EventArgs e)
     {
-        BeepPlayer.aioz(DataValidationHelpers.StringText22);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText22);
     }
 
     /// <summary>
@@ -2021,7 +2021,7 @@ public sealed class LedgerEntryForm2 : DevExpress.XtraEditors.XtraForm
 
     private void deJatuhTempo_Enter(object ts, System.EventArgs e)
     {
-        BeepPlayer.aioz(DataValidationHelpers.StringText22);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText22);
     }
 
     private void txtNoAR_Leave(object ts, System.EventArgs e)

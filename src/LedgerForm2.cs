@@ -179,16 +179,16 @@ public sealed class LedgerForm2 : DevExpress.XtraEditors.XtraForm
         BeepPlayer.ApplyStyle(btnPrint);
         BeepPlayer.ApplyStyle(btnClose);
 
-        BeepPlayer.ApplyGridStyle(GridView1);
+        BeepPlayer.ApplyStyle(GridView1);
 
-        BeepPlayer.ApplyColumnStyle(colItemCode);
-        BeepPlayer.ApplyColumnStyle(colItemName);
-        BeepPlayer.ApplyColumnStyle(colUnit);
-        BeepPlayer.ApplyColumnStyle(colStore);
-        BeepPlayer.ApplyColumnStyle(colDate);
-        BeepPlayer.ApplyColumnStyle(colSystemQty);
-        BeepPlayer.ApplyColumnStyle(colCountedQty);
-        BeepPlayer.ApplyColumnStyle(colDifference);
+        BeepPlayer.ApplyStyle(colItemCode);
+        BeepPlayer.ApplyStyle(colItemName);
+        BeepPlayer.ApplyStyle(colUnit);
+        BeepPlayer.ApplyStyle(colStore);
+        BeepPlayer.ApplyStyle(colDate);
+        BeepPlayer.ApplyStyle(colSystemQty);
+        BeepPlayer.ApplyStyle(colCountedQty);
+        BeepPlayer.ApplyStyle(colDifference);
     }
 
     /// <summary>
@@ -315,7 +315,7 @@ public sealed class LedgerForm2 : DevExpress.XtraEditors.XtraForm
                 btnPrint.Enabled = false;
                 btnEditCodes.Enabled = false;
                 btnAdd_Invoice.Image = iResLib.Properties.Resources.refresh_16;
-                BeepPlayer.ShowStatus(DataValidationHelpers.StringText19);
+                BeepPlayer.SetStatusText(DataValidationHelpers.StringText19);
                 break;
         }
     }
@@ -346,7 +346,7 @@ public sealed class LedgerForm2 : DevExpress.XtraEditors.XtraForm
         // half-built table.
         grdMain.DataSource = null;
         txtUser.EditValue = Bootstrapper.CurrentUser;
-        BeepPlayer.ShowStatus(DataValidationHelpers.EmptyString);
+        BeepPlayer.SetStatusText(DataValidationHelpers.EmptyString);
 
         mej.FillSelectableCombo(cboStoreCode, true);
 
@@ -356,14 +356,14 @@ public sealed class LedgerForm2 : DevExpress.XtraEditors.XtraForm
         LoadStoreDetails(null);
         dateDocument.DateTime = DateTime.Today;
 
-        BeepPlayer.FormatNumericEditor(repositoryItemCount);
-        BeepPlayer.FormatNumericColumn(colValue1);
-        BeepPlayer.FormatNumericColumn(colValue2);
-        BeepPlayer.FormatNumericColumn(colValue3);
-        BeepPlayer.FormatNumericColumn(colSystemQty);
-        BeepPlayer.FormatNumericColumn(colCountedQty);
-        BeepPlayer.FormatNumericColumn(colSystemQty);
-        BeepPlayer.FormatNumericColumn(colDifference);
+        BeepPlayer.FormatQuantity(repositoryItemCount);
+        BeepPlayer.FormatQuantity(colValue1);
+        BeepPlayer.FormatQuantity(colValue2);
+        BeepPlayer.FormatQuantity(colValue3);
+        BeepPlayer.FormatQuantity(colSystemQty);
+        BeepPlayer.FormatQuantity(colCountedQty);
+        BeepPlayer.FormatQuantity(colSystemQty);
+        BeepPlayer.FormatQuantity(colDifference);
 
         // The grid is bound only after every table exists, because the grid events read dt_Debits,
         // dt_Credits and dt_SControl.
@@ -468,19 +468,19 @@ public sealed class LedgerForm2 : DevExpress.XtraEditors.XtraForm
         foreach (DataRow row in dt_Main.Rows)
         {
             int iQty = 0;
-            if (BeepPlayer.ToString2(row[FieldKind]).Equals(KindTracked))
+            if (BeepPlayer.ToText(row[FieldKind]).Equals(KindTracked))
             {
                 // The difference is read as an integer, so a fractional difference is rounded
                 // before the count is compared.
-                iQty = BeepPlayer.ToInt2(row[FieldDifference]);
-                string sItemCode = BeepPlayer.ToString2(row[FieldItemCode]);
-                string sUnit = BeepPlayer.ToString2(row[FieldUnit]);
+                iQty = BeepPlayer.ToInt(row[FieldDifference]);
+                string sItemCode = BeepPlayer.ToText(row[FieldItemCode]);
+                string sUnit = BeepPlayer.ToText(row[FieldUnit]);
                 // The sign of the difference picks the table: a positive difference needs debit
                 // entries and a negative one needs credit entries. A zero difference needs none.
                 if (iQty > 0)
-                    iEntered = CountDebitEntries(BeepPlayer.ToString2(row[FieldKey]));
+                    iEntered = CountDebitEntries(BeepPlayer.ToText(row[FieldKey]));
                 else if (iQty < 0)
-                    iEntered = CountCreditEntries(BeepPlayer.ToString2(row[FieldKey]));
+                    iEntered = CountCreditEntries(BeepPlayer.ToText(row[FieldKey]));
                 else
                     iEntered = 0;
 
@@ -494,7 +494,7 @@ public sealed class LedgerForm2 : DevExpress.XtraEditors.XtraForm
                 iQty *= Convert.ToInt32(dFactor);
                 if (iQty != iEntered)
                 {
-                    sMessage = sMessage + StringTable.GetString2(-1716988913) + sItemCode + StringTable.GetString2(-1716771662) + BeepPlayer.ToString2(row[FieldItemName]) + StringTable.GetString2(-1717061262);
+                    sMessage = sMessage + StringTable.GetString2(-1716988913) + sItemCode + StringTable.GetString2(-1716771662) + BeepPlayer.ToText(row[FieldItemName]) + StringTable.GetString2(-1717061262);
                     iMismatch++;
                 }
             }
@@ -527,7 +527,7 @@ public sealed class LedgerForm2 : DevExpress.XtraEditors.XtraForm
         int iCount = 0;
         foreach (DataRow row in dt_Debits.Rows)
         {
-            if (BeepPlayer.ToString2(row[FieldKey]).Equals(sKey))
+            if (BeepPlayer.ToText(row[FieldKey]).Equals(sKey))
                 iCount++;
         }
         return iCount;
@@ -538,7 +538,7 @@ public sealed class LedgerForm2 : DevExpress.XtraEditors.XtraForm
         int iCount = 0;
         foreach (DataRow row in dt_Credits.Rows)
         {
-            if (BeepPlayer.ToString2(row[FieldKey]).Equals(sKey))
+            if (BeepPlayer.ToText(row[FieldKey]).Equals(sKey))
                 iCount++;
         }
         return iCount;
@@ -559,12 +559,12 @@ public sealed class LedgerForm2 : DevExpress.XtraEditors.XtraForm
         {
             foreach (DataRow row in dt_Debits.Rows)
             {
-                if (BeepPlayer.ToString2(row[FieldState]).Equals(StateNew))
+                if (BeepPlayer.ToText(row[FieldState]).Equals(StateNew))
                 {
-                    sRowKey = BeepPlayer.ToString2(row[FieldKey]);
-                    sEntryCode = BeepPlayer.ToString2(row[FieldEntryCode]);
+                    sRowKey = BeepPlayer.ToText(row[FieldKey]);
+                    sEntryCode = BeepPlayer.ToText(row[FieldEntryCode]);
                     if (sKey.Equals(sRowKey))
-                        mqh.AddDebitEntry(sEntryCode, BeepPlayer.ToString2(row[FieldItemCode]), sKey, sDocumentNumber, msLedgerCode, Convert.ToString(cboStoreCode.EditValue), BeepPlayer.ToDecimal2(row[FieldPrice]), ref query);
+                        mqh.AddDebitEntry(sEntryCode, BeepPlayer.ToText(row[FieldItemCode]), sKey, sDocumentNumber, msLedgerCode, Convert.ToString(cboStoreCode.EditValue), BeepPlayer.ToDecimal2(row[FieldPrice]), ref query);
                 }
             }
         }
@@ -572,12 +572,12 @@ public sealed class LedgerForm2 : DevExpress.XtraEditors.XtraForm
         {
             foreach (DataRow row in dt_Credits.Rows)
             {
-                if (BeepPlayer.ToString2(row[FieldState]).Equals(StateNew))
+                if (BeepPlayer.ToText(row[FieldState]).Equals(StateNew))
                 {
-                    sRowKey = BeepPlayer.ToString2(row[FieldKey]);
-                    sEntryCode = BeepPlayer.ToString2(row[FieldEntryCode]);
+                    sRowKey = BeepPlayer.ToText(row[FieldKey]);
+                    sEntryCode = BeepPlayer.ToText(row[FieldEntryCode]);
                     if (sKey.Equals(sRowKey))
-                        mqh.AddCreditEntry(sEntryCode, BeepPlayer.ToString2(row[FieldItemCode]), sRowKey, BeepPlayer.ToString2(row[FieldEntryRef]), null, sDocumentNumber, msLedgerCode, StringTable.GetString2(-1716767603), ref query);
+                        mqh.AddCreditEntry(sEntryCode, BeepPlayer.ToText(row[FieldItemCode]), sRowKey, BeepPlayer.ToText(row[FieldEntryRef]), null, sDocumentNumber, msLedgerCode, StringTable.GetString2(-1716767603), ref query);
                 }
             }
         }
@@ -639,18 +639,18 @@ public sealed class LedgerForm2 : DevExpress.XtraEditors.XtraForm
             {
                 DataRow source = dtSaved.Rows[i];
                 DataRow newRow = dt_Main.NewRow();
-                string sKey = BeepPlayer.ToString2(source[FieldKey]);
-                string sKind = BeepPlayer.ToString2(source[FieldKind]);
+                string sKey = BeepPlayer.ToText(source[FieldKey]);
+                string sKind = BeepPlayer.ToText(source[FieldKind]);
                 decimal dDifference = BeepPlayer.ToDecimal2(source[FieldDifference]);
 
                 newRow[FieldKey] = sKey;
                 newRow[FieldState] = StateSaved;
                 newRow[FieldKind] = sKind;
-                newRow[FieldDescription] = BeepPlayer.ToString2(source[FieldDescription]);
-                newRow[FieldItemCode] = BeepPlayer.ToString2(source[FieldItemCode]);
-                newRow[FieldItemName] = BeepPlayer.ToString2(source[FieldItemName]);
-                newRow[FieldStore] = BeepPlayer.ToString2(source[FieldStore]);
-                newRow[FieldUnit] = BeepPlayer.ToString2(source[FieldUnit]);
+                newRow[FieldDescription] = BeepPlayer.ToText(source[FieldDescription]);
+                newRow[FieldItemCode] = BeepPlayer.ToText(source[FieldItemCode]);
+                newRow[FieldItemName] = BeepPlayer.ToText(source[FieldItemName]);
+                newRow[FieldStore] = BeepPlayer.ToText(source[FieldStore]);
+                newRow[FieldUnit] = BeepPlayer.ToText(source[FieldUnit]);
                 newRow[FieldSystemQty] = BeepPlayer.ToDecimal2(source[FieldSystemQty]);
                 newRow[FieldCountedQty] = BeepPlayer.ToDecimal2(source[FieldCountedQty]);
                 newRow[FieldDifference] = dDifference;
@@ -704,12 +704,12 @@ public sealed class LedgerForm2 : DevExpress.XtraEditors.XtraForm
             for (int i = 0; i < dtDetails.Rows.Count; i++)
             {
                 DataRow newRow = dt_SControl.NewRow();
-                newRow[FieldKey] = BeepPlayer.ToString2(dtDetails.Rows[i][FieldKey]);
+                newRow[FieldKey] = BeepPlayer.ToText(dtDetails.Rows[i][FieldKey]);
                 newRow[FieldState] = StateSaved;
-                newRow[FieldItemCode] = BeepPlayer.ToString2(dtDetails.Rows[i][FieldItemCode]);
-                newRow[FieldEntryCode] = BeepPlayer.ToString2(dtDetails.Rows[i][FieldEntryCode]);
+                newRow[FieldItemCode] = BeepPlayer.ToText(dtDetails.Rows[i][FieldItemCode]);
+                newRow[FieldEntryCode] = BeepPlayer.ToText(dtDetails.Rows[i][FieldEntryCode]);
                 // The price is stored as text because dt_SControl columns are untyped.
-                newRow[FieldPrice] = BeepPlayer.ToString2(dtDetails.Rows[i][FieldPrice]);
+                newRow[FieldPrice] = BeepPlayer.ToText(dtDetails.Rows[i][FieldPrice]);
                 dt_SControl.Rows.Add(newRow);
             }
         }
@@ -736,10 +736,10 @@ public sealed class LedgerForm2 : DevExpress.XtraEditors.XtraForm
                 for (int i = 0; i < dtEntries.Rows.Count; i++)
                 {
                     DataRow newRow = dt_Debits.NewRow();
-                    newRow[FieldKey] = BeepPlayer.ToString2(dtEntries.Rows[i][FieldKey]);
+                    newRow[FieldKey] = BeepPlayer.ToText(dtEntries.Rows[i][FieldKey]);
                     newRow[FieldState] = StateSaved;
-                    newRow[FieldItemCode] = BeepPlayer.ToString2(dtEntries.Rows[i][FieldItemCode]);
-                    newRow[FieldEntryCode] = BeepPlayer.ToString2(dtEntries.Rows[i][FieldEntryCode]);
+                    newRow[FieldItemCode] = BeepPlayer.ToText(dtEntries.Rows[i][FieldItemCode]);
+                    newRow[FieldEntryCode] = BeepPlayer.ToText(dtEntries.Rows[i][FieldEntryCode]);
                     newRow[FieldPrice] = BeepPlayer.ToDecimal2(dtEntries.Rows[i][FieldPrice]);
                     dt_Debits.Rows.Add(newRow);
                 }
@@ -759,12 +759,12 @@ public sealed class LedgerForm2 : DevExpress.XtraEditors.XtraForm
                 for (int i = 0; i < dtEntries.Rows.Count; i++)
                 {
                     DataRow newRow = dt_Credits.NewRow();
-                    newRow[FieldKey] = BeepPlayer.ToString2(dtEntries.Rows[i][FieldKey]);
+                    newRow[FieldKey] = BeepPlayer.ToText(dtEntries.Rows[i][FieldKey]);
                     newRow[FieldState] = StateSaved;
-                    newRow[FieldItemCode] = BeepPlayer.ToString2(dtEntries.Rows[i][FieldItemCode]);
-                    newRow[FieldEntryCode] = BeepPlayer.ToString2(dtEntries.Rows[i][FieldEntryCode]);
-                    newRow[FieldEntryExtra] = BeepPlayer.ToString2(dtEntries.Rows[i][FieldEntryExtra]);
-                    newRow[FieldPrice] = BeepPlayer.ToString2(dtEntries.Rows[i][FieldPrice]);
+                    newRow[FieldItemCode] = BeepPlayer.ToText(dtEntries.Rows[i][FieldItemCode]);
+                    newRow[FieldEntryCode] = BeepPlayer.ToText(dtEntries.Rows[i][FieldEntryCode]);
+                    newRow[FieldEntryExtra] = BeepPlayer.ToText(dtEntries.Rows[i][FieldEntryExtra]);
+                    newRow[FieldPrice] = BeepPlayer.ToText(dtEntries.Rows[i][FieldPrice]);
                     dt_Credits.Rows.Add(newRow);
                 }
             }
@@ -838,13 +838,13 @@ public sealed class LedgerForm2 : DevExpress.XtraEditors.XtraForm
         query = new QueryBuilder2();
         foreach (DataRow row in dtMain.Rows)
         {
-            string sKey = BeepPlayer.ToString2(row[FieldKey]);
-            string sItemCode = BeepPlayer.ToString2(row[FieldItemCode]);
-            string sState = BeepPlayer.ToString2(row[FieldState]);
+            string sKey = BeepPlayer.ToText(row[FieldKey]);
+            string sItemCode = BeepPlayer.ToText(row[FieldItemCode]);
+            string sState = BeepPlayer.ToText(row[FieldState]);
             decimal dDifference = BeepPlayer.ToDecimal2(row[FieldDifference]);
             decimal dCounted = BeepPlayer.ToDecimal2(row[FieldCountedQty]);
             decimal dSystemQty = BeepPlayer.ToDecimal2(row[FieldSystemQty]);
-            string sDescription = BeepPlayer.ToString2(row[FieldDescription]);
+            string sDescription = BeepPlayer.ToText(row[FieldDescription]);
             // Each row is saved under the document date, not the date held in the row.
             DateTime dDate = dateDocument.DateTime;
 
@@ -859,14 +859,14 @@ public sealed class LedgerForm2 : DevExpress.XtraEditors.XtraForm
                 query.AddValue(StringTable.GetString2(-1716988063), sDocumentNumber);
                 query.AddValue(StringTable.GetString2(-1716756087), dDate);
                 query.AddValue(FieldItemCode, sItemCode);
-                query.AddValue(FieldStore, BeepPlayer.ToString2(row[FieldStore]));
-                query.AddValue(FieldUnit, BeepPlayer.ToString2(row[FieldUnit]));
+                query.AddValue(FieldStore, BeepPlayer.ToText(row[FieldStore]));
+                query.AddValue(FieldUnit, BeepPlayer.ToText(row[FieldUnit]));
                 query.AddValue(FieldSystemQty, dSystemQty);
                 query.AddValue(FieldCountedQty, dCounted);
                 query.AddValue(FieldDifference, dDifference);
                 query.AddValue(FieldUnitCost, BeepPlayer.ToDecimal2(row[FieldUnitCost]));
                 query.AddValue(FieldDiffCost, BeepPlayer.ToDecimal2(row[FieldDiffCost]));
-                query.AddValue(StringTable.GetString2(-1716988126), BeepPlayer.CurrentUserName());
+                query.AddValue(StringTable.GetString2(-1716988126), BeepPlayer.GetWindowsLogin());
                 query.AddValue(StringTable.GetString2(-1716760410), txtUser.EditValue);
                 query.AddValue(StringTable.GetString2(-1716776118), DateTime.Now);
                 query.AddToBatch();
@@ -879,7 +879,7 @@ public sealed class LedgerForm2 : DevExpress.XtraEditors.XtraForm
                     AddEntryStatements(sKey, EntryCredit, ref query);
             }
             iProcessed++;
-            BeepPlayer.ShowProgress(dtMain.Rows.Count, iProcessed, 1, 100);
+            BeepPlayer.ReportProgress(dtMain.Rows.Count, iProcessed, 1, 100);
         }
 
         if (iChanged == 0)
@@ -1183,7 +1183,7 @@ public sealed class LedgerForm2 : DevExpress.XtraEditors.XtraForm
         // Key preview is turned off while in the grid so the form handler does not react to
         // editing keys twice. GridMain_Leave turns it back on.
         base.KeyPreview = false;
-        BeepPlayer.ShowStatus(DataValidationHelpers.StringText33);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText33);
     }
 
     private void GridMain_Leave(object sender, EventArgs e)
@@ -1194,27 +1194,27 @@ public sealed class LedgerForm2 : DevExpress.XtraEditors.XtraForm
 
     private void btnDeleteRow_Enter(object sender, EventArgs e)
     {
-        BeepPlayer.ShowStatus(DataValidationHelpers.StringText51);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText51);
     }
 
     private void btnEditCodes_Enter(object sender, EventArgs e)
     {
-        BeepPlayer.ShowStatus(DataValidationHelpers.StringText51);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText51);
     }
 
     private void btnSave_Enter(object sender, EventArgs e)
     {
-        BeepPlayer.ShowStatus(string.Empty);
+        BeepPlayer.SetStatusText(string.Empty);
     }
 
     private void btnAdd_Invoice_Enter(object sender, EventArgs e)
     {
-        BeepPlayer.ShowStatus(string.Empty);
+        BeepPlayer.SetStatusText(string.Empty);
     }
 
     private void btnClose_Enter(object sender, EventArgs e)
     {
-        BeepPlayer.ShowStatus(string.Empty);
+        BeepPlayer.SetStatusText(string.Empty);
     }
 
     /// <summary>
@@ -1397,7 +1397,7 @@ public sealed class LedgerForm2 : DevExpress.XtraEditors.XtraForm
             InvoiceTransactionNumber++;
             // The row key combines store, item code, the current tick count and the user name. It
             // is unique per entry and links the row to its code entries.
-            string sRowKey = cboStoreCode.Text + Separator + sItemCode + KeySeparator + DateTime.Now.Ticks.ToString() + KeySeparator + BeepPlayer.CurrentUserName();
+            string sRowKey = cboStoreCode.Text + Separator + sItemCode + KeySeparator + DateTime.Now.Ticks.ToString() + KeySeparator + BeepPlayer.GetWindowsLogin();
             // A new row's difference starts as the second balance figure minus the first, the
             // same as counted minus book. For example, 10 and 4 give -6.
             dDifference = dCredit - dDebit;
@@ -1643,7 +1643,7 @@ public sealed class LedgerForm2 : DevExpress.XtraEditors.XtraForm
             if (result == DialogResult.No)
                 NewDocument(false);
         }
-        BeepPlayer.ShowStatus(DataValidationHelpers.EmptyString);
+        BeepPlayer.SetStatusText(DataValidationHelpers.EmptyString);
     }
 
     /// <summary>

@@ -27,7 +27,7 @@ public sealed partial class LedgerReportForm2 : DevExpress.XtraEditors.XtraForm
 	{
 		BeepPlayer.ClearCombo(txtBulan);
 
-		txtBulan.EditValue = BeepPlayer.GetMonths(DateTime.Today.Month);
+		txtBulan.EditValue = BeepPlayer.GetMonthName(DateTime.Today.Month);
 		// "Semua Bulan" is added after the month list. GetData matches this exact text to switch
 		// to whole-year mode.
 		txtBulan.Properties.Items.Add("Semua Bulan");
@@ -46,16 +46,16 @@ public sealed partial class LedgerReportForm2 : DevExpress.XtraEditors.XtraForm
 		lookupService.FillComboWithEnable(cmbAccountNo, true);
 		lookupService.LoadLookupByCode(cmbKodeSupplier, StringTable.GetString2(-1716759487));
 
-		BeepPlayer.FormatDecimalColumn(colKeterangan);
-		BeepPlayer.FormatDecimalColumn(colTransaksiRef);
-		BeepPlayer.FormatDecimalColumn(colTransaksiDebet);
+		BeepPlayer.FormatAmount(colKeterangan);
+		BeepPlayer.FormatAmount(colTransaksiRef);
+		BeepPlayer.FormatAmount(colTransaksiDebet);
 
-		BeepPlayer.FormatNumberTextEdit(txtBulan2, true);
-		BeepPlayer.FormatNumberTextEdit(txtBulan1, true);
-		BeepPlayer.FormatNumberTextEdit(txtTotalKredit, true);
-		BeepPlayer.FormatNumberTextEdit(txtTotalDebet, true);
+		BeepPlayer.FormatQuantity(txtBulan2, true);
+		BeepPlayer.FormatQuantity(txtBulan1, true);
+		BeepPlayer.FormatQuantity(txtTotalKredit, true);
+		BeepPlayer.FormatQuantity(txtTotalDebet, true);
 
-		BeepPlayer.SetupGridView(GridView1);
+		BeepPlayer.ApplyStyle(GridView1);
 		XMasterLoad = StringTable.GetString2(-1716732125);
 
 		// Design mode stays off when the footer setting is off or the license is closed. Either
@@ -140,7 +140,7 @@ public sealed partial class LedgerReportForm2 : DevExpress.XtraEditors.XtraForm
 			// December 2023 ends at 31 December 2023 23:59:59.999.
 			dtperiodaw2 = dtTemp.AddMilliseconds(-1);
 		} else {
-			ibulan = BeepPlayer.GetMonthInNumber(txtBulan.Text);
+			ibulan = BeepPlayer.GetMonthNumber(txtBulan.Text);
 			itahun = System.Convert.ToInt32(txtTahun.Value);
 			tb = null;
 			// January rolls back to December of the previous year. Example: January 2024 gives
@@ -237,8 +237,8 @@ public sealed partial class LedgerReportForm2 : DevExpress.XtraEditors.XtraForm
 		Totaldebit = 0;
 		TotalKredit = 0;
 		foreach (DataRow row in tb.Rows) {
-			mode = BeepPlayer.ToString2(row["Mode"]);
-			keterangan = BeepPlayer.ToString2(row["Description"]);
+			mode = BeepPlayer.ToText(row["Mode"]);
+			keterangan = BeepPlayer.ToText(row["Description"]);
 			debit = BeepPlayer.ToDecimal2(row["Debit"]);
 			kredit = BeepPlayer.ToDecimal2(row["Credit"]);
 

@@ -37,8 +37,8 @@ public sealed class LedgerReportForm3 : DevExpress.XtraEditors.XtraForm
     private void LedgerReportForm3_Load(object sender, EventArgs e)
     {
         InitializeData();
-        BeepPlayer.ApplyTheme(pnBottom);
-        BeepPlayer.ApplyTheme(btnClose);
+        BeepPlayer.ApplyStyle(pnBottom);
+        BeepPlayer.ApplyStyle(btnClose);
     }
 
     /// <summary>
@@ -70,10 +70,10 @@ public sealed class LedgerReportForm3 : DevExpress.XtraEditors.XtraForm
         dateFrom.EditValue = dateStart;
         dateTo.EditValue = dateEnd;
         lookupService.LoadLookupByCode(lkSub, "st_flag_all");
-        BeepPlayer.FormatChequeColumn(colChqNum);
-        BeepPlayer.FormatStatusColumn(colStatus);
-        BeepPlayer.FormatStatusFlagColumn(colStatusFlag);
-        BeepPlayer.FormatCountColumn(colN);
+        BeepPlayer.FormatTextColumn(colChqNum);
+        BeepPlayer.FormatTextColumn(colStatus);
+        BeepPlayer.FormatTextColumn(colStatusFlag);
+        BeepPlayer.FormatQuantity(colN);
         // The designer makes these amount columns visible, so this setting alone decides whether
         // they show.
         colTotal.Visible = Settings2.ShowAdvancedColumns;

@@ -250,7 +250,7 @@ internal sealed partial class LookupBinder
 
         if (table.Rows.Count > 0)
         {
-            result = BeepPlayer.ToString2(table.Rows[0][StringTable.GetString2(-1716777607)]);
+            result = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1716777607)]);
         }
 
         table = null;
@@ -283,7 +283,7 @@ internal sealed partial class LookupBinder
 
         if (table.Rows.Count > 0)
         {
-            result = BeepPlayer.ToBoolean2(table.Rows[0][StringTable.GetString2(-1716777702)]);
+            result = BeepPlayer.ToBool(table.Rows[0][StringTable.GetString2(-1716777702)]);
         }
 
         table = null;
@@ -326,7 +326,7 @@ internal sealed partial class LookupBinder
 
         if (table.Rows.Count > 0)
         {
-            result = BeepPlayer.ToString2(table.Rows[0][StringTable.GetString2(-1716777794)]);
+            result = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1716777794)]);
         }
 
         table = null;
@@ -359,7 +359,7 @@ internal sealed partial class LookupBinder
 
         if (table.Rows.Count > 0)
         {
-            result = BeepPlayer.ToString2(table.Rows[0][StringTable.GetString2(-1716777888)]);
+            result = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1716777888)]);
         }
 
         table = null;

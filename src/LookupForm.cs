@@ -272,7 +272,7 @@ public sealed partial class LookupForm : DevExpress.XtraEditors.XtraForm
         BeepPlayer.ApplyStyle(btnSelect);
         BeepPlayer.ApplyStyle(btnCancel);
         BeepPlayer.ApplyStyle(btnDetail);
-        BeepPlayer.ApplyGridStyle(gridView);
+        BeepPlayer.ApplyStyle(gridView);
         if (Settings2.MaximizeWindows.Equals(StringTable.GetString2(-1716777903)))
         {
             WindowState = FormWindowState.Maximized;
@@ -1078,7 +1078,7 @@ public sealed partial class LookupForm : DevExpress.XtraEditors.XtraForm
                 dr[StringTable.GetString2(-1716726311)] = BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716594516)]);
                 // When the flag is set and the preferred balance column is null, the base amount
                 // stands in for it. When the flag is clear, the balance column is used as is.
-                if (BeepPlayer.ToBoolean(dr[StringTable.GetString2(-1716594531)]))
+                if (BeepPlayer.ToBool(dr[StringTable.GetString2(-1716594531)]))
                 {
                     if (dr[StringTable.GetString2(-1716594571)] == DBNull.Value)
                     {

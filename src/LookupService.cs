@@ -1255,7 +1255,7 @@ sealed class LookupService
         list.Items.Clear();
         foreach (DataRow row in table.Rows)
         {
-            list.Items.Add(BeepPlayer.ToDisplayText(row[StringTable.GetString2(-1716708578)]), BeepPlayer.ToDisplayText(row[StringTable.GetString2(-1716733415)]), CheckState.Checked, true);
+            list.Items.Add(BeepPlayer.ToText(row[StringTable.GetString2(-1716708578)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716733415)]), CheckState.Checked, true);
         }
         table = null;
     }

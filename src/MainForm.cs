@@ -144,7 +144,7 @@ public sealed class MainForm : XtraForm
 		{
 			for (int i = 0; i < table.Rows.Count; i++)
 			{
-				value = BeepPlayer.aoys(table.Rows[i][StringTable.GetString2(-1716777794)]);
+				value = BeepPlayer.ToText(table.Rows[i][StringTable.GetString2(-1716777794)]);
 			}
 		}
 		table = null;

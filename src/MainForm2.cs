@@ -362,17 +362,17 @@ public sealed class MainForm2 : DevExpress.XtraEditors.XtraForm
 
         foreach (DataRow row in primaryTable.Rows)
         {
-            count = BeepPlayer.ToInt2(row[StringTable.GetString2(-1716760397)]);
-            text1 = BeepPlayer.ToText2(row[StringTable.GetString2(-1716729418)]);
-            text2 = BeepPlayer.ToText2(row[StringTable.GetString2(-1716729436)]);
-            text3 = BeepPlayer.ToText2(row[StringTable.GetString2(-1716729451)]);
-            text4 = BeepPlayer.ToText2(row[StringTable.GetString2(-1716748054)]);
-            text5 = BeepPlayer.ToText2(row[StringTable.GetString2(-1716729448)]);
-            text6 = BeepPlayer.ToText2(row[StringTable.GetString2(-1716756119)]);
-            text7 = BeepPlayer.ToText2(row[StringTable.GetString2(-1716729461)]);
-            text8 = BeepPlayer.ToText2(row[StringTable.GetString2(-1716757834)]);
-            text9 = BeepPlayer.ToText2(row[StringTable.GetString2(-1716729499)]);
-            text10 = BeepPlayer.ToText2(row[StringTable.GetString2(-1716729473)]);
+            count = BeepPlayer.ToInt(row[StringTable.GetString2(-1716760397)]);
+            text1 = BeepPlayer.ToText(row[StringTable.GetString2(-1716729418)]);
+            text2 = BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]);
+            text3 = BeepPlayer.ToText(row[StringTable.GetString2(-1716729451)]);
+            text4 = BeepPlayer.ToText(row[StringTable.GetString2(-1716748054)]);
+            text5 = BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]);
+            text6 = BeepPlayer.ToText(row[StringTable.GetString2(-1716756119)]);
+            text7 = BeepPlayer.ToText(row[StringTable.GetString2(-1716729461)]);
+            text8 = BeepPlayer.ToText(row[StringTable.GetString2(-1716757834)]);
+            text9 = BeepPlayer.ToText(row[StringTable.GetString2(-1716729499)]);
+            text10 = BeepPlayer.ToText(row[StringTable.GetString2(-1716729473)]);
             // Rounded with Math.Round's default to-even rule. With 2 decimal places, 12.345
             // becomes 12.34 and 12.355 becomes 12.36.
             amount = Math.Round(BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]), Settings2.DecimalPlaces);
@@ -484,15 +484,15 @@ public sealed class MainForm2 : DevExpress.XtraEditors.XtraForm
 
         foreach (DataRow row in secondaryTable.Rows)
         {
-            count = BeepPlayer.ToInt2(row[StringTable.GetString2(-1716760397)]);
-            text1 = BeepPlayer.ToText2(row[StringTable.GetString2(-1716729418)]);
-            text2 = BeepPlayer.ToText2(row[StringTable.GetString2(-1716729436)]);
-            text3 = BeepPlayer.ToText2(row[StringTable.GetString2(-1716748054)]);
-            text4 = BeepPlayer.ToText2(row[StringTable.GetString2(-1716729448)]);
-            text5 = BeepPlayer.ToText2(row[StringTable.GetString2(-1716756119)]);
-            text6 = BeepPlayer.ToText2(row[StringTable.GetString2(-1716729461)]);
-            text7 = BeepPlayer.ToText2(row[StringTable.GetString2(-1716757834)]);
-            text8 = BeepPlayer.ToText2(row[StringTable.GetString2(-1716729473)]);
+            count = BeepPlayer.ToInt(row[StringTable.GetString2(-1716760397)]);
+            text1 = BeepPlayer.ToText(row[StringTable.GetString2(-1716729418)]);
+            text2 = BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]);
+            text3 = BeepPlayer.ToText(row[StringTable.GetString2(-1716748054)]);
+            text4 = BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]);
+            text5 = BeepPlayer.ToText(row[StringTable.GetString2(-1716756119)]);
+            text6 = BeepPlayer.ToText(row[StringTable.GetString2(-1716729461)]);
+            text7 = BeepPlayer.ToText(row[StringTable.GetString2(-1716757834)]);
+            text8 = BeepPlayer.ToText(row[StringTable.GetString2(-1716729473)]);
             // The five prices are rounded to DecimalPlaces. The value and extra columns are passed
             // unrounded.
             price1 = Math.Round(BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729535)]), Settings2.DecimalPlaces);
@@ -504,14 +504,14 @@ public sealed class MainForm2 : DevExpress.XtraEditors.XtraForm
             value2 = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729816)]);
             value3 = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729829)]);
             value4 = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729842)]);
-            info1 = BeepPlayer.ToText2(row[StringTable.GetString2(-1716729609)]);
-            info2 = BeepPlayer.ToText2(row[StringTable.GetString2(-1716729607)]);
-            info3 = BeepPlayer.ToText2(row[StringTable.GetString2(-1716729621)]);
-            info4 = BeepPlayer.ToText2(row[StringTable.GetString2(-1716729635)]);
-            info5 = BeepPlayer.ToText2(row[StringTable.GetString2(-1716729649)]);
-            info6 = BeepPlayer.ToText2(row[StringTable.GetString2(-1716729671)]);
-            info7 = BeepPlayer.ToText2(row[StringTable.GetString2(-1716729709)]);
-            info8 = BeepPlayer.ToText2(row[StringTable.GetString2(-1716729715)]);
+            info1 = BeepPlayer.ToText(row[StringTable.GetString2(-1716729609)]);
+            info2 = BeepPlayer.ToText(row[StringTable.GetString2(-1716729607)]);
+            info3 = BeepPlayer.ToText(row[StringTable.GetString2(-1716729621)]);
+            info4 = BeepPlayer.ToText(row[StringTable.GetString2(-1716729635)]);
+            info5 = BeepPlayer.ToText(row[StringTable.GetString2(-1716729649)]);
+            info6 = BeepPlayer.ToText(row[StringTable.GetString2(-1716729671)]);
+            info7 = BeepPlayer.ToText(row[StringTable.GetString2(-1716729709)]);
+            info8 = BeepPlayer.ToText(row[StringTable.GetString2(-1716729715)]);
             extra1 = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716728847)]);
             extra2 = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716728861)]);
             extra3 = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716728875)]);

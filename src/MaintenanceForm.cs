@@ -134,7 +134,7 @@ public sealed class MaintenanceForm : DevExpress.XtraEditors.XtraForm
         this.txtkodepelanggan.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
         this.txtkodepelanggan.Properties.Mask.EditMask = StringTable.GetString2(-1716628110);
         this.txtkodepelanggan.Properties.MaxLength = 5;
-        BeepPlayer.SetupPercentEdit(this.txtpersen);
+        BeepPlayer.FormatPercent(this.txtpersen);
 
         if (Settings2.CurrentAppMode == Settings2.AppMode.employee_outlet && this.FORM_STATUS == BeepPlayer.EditMode.edit)
         {
@@ -165,22 +165,22 @@ public sealed class MaintenanceForm : DevExpress.XtraEditors.XtraForm
             {
                 DataRow dtrowDesc = dtblDesc.Rows[0];
 
-                this.txtkodepelanggan.EditValue = BeepPlayer.ToString2(dtrowDesc[StringTable.GetString2(-1716760337)]);
-                this.txtnamapelanggan.EditValue = BeepPlayer.ToString2(dtrowDesc[StringTable.GetString2(-1716541928)]);
-                this.cmbTipe.EditValue = BeepPlayer.ToString2(dtrowDesc[StringTable.GetString2(-1716561358)]);
-                this.txtEmail.EditValue = BeepPlayer.ToString2(dtrowDesc[StringTable.GetString2(-1716607669)]);
-                this.txtKtpSim.EditValue = BeepPlayer.ToString2(dtrowDesc[StringTable.GetString2(-1716542985)]);
-                this.txtAlamat.EditValue = BeepPlayer.ToString2(dtrowDesc[StringTable.GetString2(-1716755366)]);
-                this.col_GenderType.EditValue = BeepPlayer.ToString2(dtrowDesc[StringTable.GetString2(-1716543001)]);
-                this.cmbalasan.EditValue = BeepPlayer.ToString2(dtrowDesc[StringTable.GetString2(-1716543000)]);
-                this.txtbirthday.EditValue = BeepPlayer.ToString2(dtrowDesc[StringTable.GetString2(-1716543012)]);
-                this.cmbReeference.Text = DataValidationHelpers.MapStatusLabel(BeepPlayer.ToString2(dtrowDesc[StringTable.GetString2(-1716606390)]));
+                this.txtkodepelanggan.EditValue = BeepPlayer.ToText(dtrowDesc[StringTable.GetString2(-1716760337)]);
+                this.txtnamapelanggan.EditValue = BeepPlayer.ToText(dtrowDesc[StringTable.GetString2(-1716541928)]);
+                this.cmbTipe.EditValue = BeepPlayer.ToText(dtrowDesc[StringTable.GetString2(-1716561358)]);
+                this.txtEmail.EditValue = BeepPlayer.ToText(dtrowDesc[StringTable.GetString2(-1716607669)]);
+                this.txtKtpSim.EditValue = BeepPlayer.ToText(dtrowDesc[StringTable.GetString2(-1716542985)]);
+                this.txtAlamat.EditValue = BeepPlayer.ToText(dtrowDesc[StringTable.GetString2(-1716755366)]);
+                this.col_GenderType.EditValue = BeepPlayer.ToText(dtrowDesc[StringTable.GetString2(-1716543001)]);
+                this.cmbalasan.EditValue = BeepPlayer.ToText(dtrowDesc[StringTable.GetString2(-1716543000)]);
+                this.txtbirthday.EditValue = BeepPlayer.ToText(dtrowDesc[StringTable.GetString2(-1716543012)]);
+                this.cmbReeference.Text = DataValidationHelpers.MapStatusLabel(BeepPlayer.ToText(dtrowDesc[StringTable.GetString2(-1716606390)]));
                 this.txtpersen.EditValue = BeepPlayer.ToDecimal2(dtrowDesc[StringTable.GetString2(-1716543027)]);
                 this.DEFAULT_PELANGGAN_PERSEN = BeepPlayer.ToDecimal2(dtrowDesc[StringTable.GetString2(-1716543027)]);
 
                 this.kodeAsal = this.txtkodepelanggan.Text;
 
-                this.lkKategori.EditValue = BeepPlayer.ToString2(dtrowDesc[StringTable.GetString2(-1716543042)]);
+                this.lkKategori.EditValue = BeepPlayer.ToText(dtrowDesc[StringTable.GetString2(-1716543042)]);
             }
         }
     }
@@ -282,7 +282,7 @@ public sealed class MaintenanceForm : DevExpress.XtraEditors.XtraForm
             if (intError == 0)
             {
                 EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.Customer, this.txtkodepelanggan.EditValue.ToString(), StringTable.GetString2(-1716543349), EmptyMarker.AuditSeverity.Add, Bootstrapper.LookupKeyA, Settings2.Remarks,
-                       BeepPlayer.GetHostName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.AppName, Application.ProductVersion, this.LogRemark);
+                       BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.AppName, Application.ProductVersion, this.LogRemark);
 
                 this.CommitPelanggan();
                 this.param_pelanggan_detail();
@@ -350,14 +350,14 @@ public sealed class MaintenanceForm : DevExpress.XtraEditors.XtraForm
                     Settings2.ActiveScope = strKodePelanggan;
 
                     EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.Customer, this.txtkodepelanggan.EditValue.ToString(), StringTable.GetString2(-1716542560), EmptyMarker.AuditSeverity.Edit, Bootstrapper.LookupKeyA, Settings2.Remarks,
-                        BeepPlayer.GetHostName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.AppName, Application.ProductVersion, this.LogRemark);
+                        BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.AppName, Application.ProductVersion, this.LogRemark);
 
                     MainRibbonForm.GetInstance().NotifyTextChanged(Bootstrapper.LookupKeyA, Settings2.ColumnFour, Settings2.ColumnThree);
                 }
                 else
                 {
                     EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.Customer, this.txtkodepelanggan.EditValue.ToString(), StringTable.GetString2(-1716542560), EmptyMarker.AuditSeverity.Edit, Bootstrapper.LookupKeyA, Settings2.Remarks,
-                           BeepPlayer.GetHostName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.AppName, Application.ProductVersion, this.LogRemark);
+                           BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.AppName, Application.ProductVersion, this.LogRemark);
 
                     issnote = string.Format(StringTable.GetString2(-1716543385), strKodePelanggan);
                 }
@@ -532,9 +532,9 @@ public sealed class MaintenanceForm : DevExpress.XtraEditors.XtraForm
         {
             for (int i = 0; i < dtbl.Rows.Count; i++)
             {
-                if (!BeepPlayer.ToString2(dtbl.Rows[i][StringTable.GetString2(-1716708561)]).Equals(string.Empty))
+                if (!BeepPlayer.ToText(dtbl.Rows[i][StringTable.GetString2(-1716708561)]).Equals(string.Empty))
                 {
-                    string accName = BeepPlayer.ToString2(dtbl.Rows[i][StringTable.GetString2(-1716708561)]);
+                    string accName = BeepPlayer.ToText(dtbl.Rows[i][StringTable.GetString2(-1716708561)]);
                     alt.Add(accName);
                 }
             }
@@ -556,9 +556,9 @@ public sealed class MaintenanceForm : DevExpress.XtraEditors.XtraForm
         {
             for (int i = 0; i < dtbl.Rows.Count; i++)
             {
-                if (!BeepPlayer.ToString2(dtbl.Rows[i][StringTable.GetString2(-1716708561)]).Equals(string.Empty))
+                if (!BeepPlayer.ToText(dtbl.Rows[i][StringTable.GetString2(-1716708561)]).Equals(string.Empty))
                 {
-                    string accName = BeepPlayer.ToString2(dtbl.Rows[i][StringTable.GetString2(-1716708561)]);
+                    string accName = BeepPlayer.ToText(dtbl.Rows[i][StringTable.GetString2(-1716708561)]);
                     alt.Add(accName);
                 }
             }

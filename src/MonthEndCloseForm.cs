@@ -71,18 +71,18 @@ public sealed class MonthEndCloseForm : DevExpress.XtraEditors.XtraForm
         //Limpiar control
         ResetTables();
         //Poner formato a los control numericos
-        BeepPlayer.FormatQuantityEdit(repColPersonalHorasTrabajas);
-        BeepPlayer.FormatAmountEdit(repColPersonalTarifa);
-        BeepPlayer.FormatQuantityEdit(repAyudantesTrabajDiaAyud);
-        BeepPlayer.FormatAmountEdit(repAyudanteTarifaAyud);
+        BeepPlayer.FormatQuantity(repColPersonalHorasTrabajas);
+        BeepPlayer.FormatAmount(repColPersonalTarifa);
+        BeepPlayer.FormatQuantity(repAyudantesTrabajDiaAyud);
+        BeepPlayer.FormatAmount(repAyudanteTarifaAyud);
 
-        BeepPlayer.FormatQuantityColumn(colPersonalLaborado);
-        BeepPlayer.FormatAmountColumn(colPersonalPago);
-        BeepPlayer.FormatQuantityColumn(colAyudanteLaborado);
-        BeepPlayer.FormatAmountColumn(colAyudantePago);
+        BeepPlayer.FormatQuantity(colPersonalLaborado);
+        BeepPlayer.FormatAmount(colPersonalPago);
+        BeepPlayer.FormatQuantity(colAyudanteLaborado);
+        BeepPlayer.FormatAmount(colAyudantePago);
 
-        BeepPlayer.FormatTotalEdit(txtTotalWD, true);
-        BeepPlayer.FormatTotalEdit(txtTotalW, true);
+        BeepPlayer.FormatAmount(txtTotalWD, true);
+        BeepPlayer.FormatAmount(txtTotalW, true);
 
         lblPersonalCapacidad.Text = "Laborado por " + Settings2.LaborMode + " (Horas)";
         lblAyudanteCapacidad.Text = "Laborado por " + Settings2.LaborMode + " (Horas)";
@@ -333,13 +333,13 @@ public sealed class MonthEndCloseForm : DevExpress.XtraEditors.XtraForm
 
         foreach (DataRow source in result.Rows)
         {
-            laborType = BeepPlayer.ToString2(source["TipoLaboral"]);
-            laborMode = BeepPlayer.ToString2(source["ModoLaboral"]);
+            laborType = BeepPlayer.ToText(source["TipoLaboral"]);
+            laborMode = BeepPlayer.ToText(source["ModoLaboral"]);
             cost = BeepPlayer.FindRow(costTable, "TipoLaboral", laborType);
             row = personalTable.NewRow();
             row["IdPersonal"] = laborType;
             row["TipoLaboral"] = laborType;
-            row["NombreCompleto"] = BeepPlayer.ToString2(source["NombreCompleto"]);
+            row["NombreCompleto"] = BeepPlayer.ToText(source["NombreCompleto"]);
             row[StringTable.GetString2(-1716740405)] = StringTable.GetString2(-1716734730);
             row["ModoLaboral"] = laborMode;
             // CostoHora comes from the amounts cached for billingMonth in InitializeForm or
@@ -363,13 +363,13 @@ public sealed class MonthEndCloseForm : DevExpress.XtraEditors.XtraForm
 
         foreach (DataRow source in helpers.Rows)
         {
-            laborType = BeepPlayer.ToString2(source["TipoLaboral"]);
-            laborMode = BeepPlayer.ToString2(source["ModoLaboral"]);
+            laborType = BeepPlayer.ToText(source["TipoLaboral"]);
+            laborMode = BeepPlayer.ToText(source["ModoLaboral"]);
             cost = BeepPlayer.FindRow(costTable, "TipoLaboral", laborType);
             row = helperTable.NewRow();
             row["IdPersonal"] = laborType;
             row["TipoLaboral"] = laborType;
-            row["NombreCompleto"] = BeepPlayer.ToString2(source["NombreCompleto"]);
+            row["NombreCompleto"] = BeepPlayer.ToText(source["NombreCompleto"]);
             row[StringTable.GetString2(-1716740405)] = StringTable.GetString2(-1716734730);
             row["ModoLaboral"] = laborMode;
             row["CostoHora"] = amountCache.GetAmount(laborMode);
@@ -402,7 +402,7 @@ public sealed class MonthEndCloseForm : DevExpress.XtraEditors.XtraForm
         var code = "AYU";
         foreach (DataRow row in helperTable.Rows)
         {
-            var laborType = BeepPlayer.ToString2(row["TipoLaboral"]);
+            var laborType = BeepPlayer.ToText(row["TipoLaboral"]);
             if (code.Equals(laborType))
                 helperValue = BeepPlayer.ToDecimal2(row["Valor"]);
         }
@@ -412,7 +412,7 @@ public sealed class MonthEndCloseForm : DevExpress.XtraEditors.XtraForm
         code = "WD";
         foreach (DataRow row in helperTable.Rows)
         {
-            var laborType = BeepPlayer.ToString2(row["TipoLaboral"]);
+            var laborType = BeepPlayer.ToText(row["TipoLaboral"]);
             if (code.Equals(laborType))
             {
                 row["Valor"] = remaining;
@@ -446,9 +446,9 @@ public sealed class MonthEndCloseForm : DevExpress.XtraEditors.XtraForm
             count++;
             BeepPlayer.ReportProgress(personalTable.Rows.Count, count, 1, 50);
             dataAccess.Prepare(PostgresAccess.ConnectionPhase.StoredProcedure, procedureName);
-            dataAccess.AddParameter("TipoLaboral", BeepPlayer.ToString2(row["TipoLaboral"]));
+            dataAccess.AddParameter("TipoLaboral", BeepPlayer.ToText(row["TipoLaboral"]));
             dataAccess.AddParameter("pFeRSQL", billingMonth);
-            dataAccess.AddParameter("ModoLaboral", BeepPlayer.ToString2(row["ModoLaboral"]));
+            dataAccess.AddParameter("ModoLaboral", BeepPlayer.ToText(row["ModoLaboral"]));
             dataAccess.AddParameter("CostoHora", BeepPlayer.ToDecimal2(row["CostoHora"]));
             dataAccess.AddParameter("Valor", BeepPlayer.ToDecimal2(row["Valor"]));
             dataAccess.AddParameter("pUsuarioID", Bootstrapper.CurrentUser);
@@ -471,9 +471,9 @@ public sealed class MonthEndCloseForm : DevExpress.XtraEditors.XtraForm
             count++;
             BeepPlayer.ReportProgress(helperTable.Rows.Count, count, 50, 50);
             dataAccess.Prepare(PostgresAccess.ConnectionPhase.StoredProcedure, procedureName);
-            dataAccess.AddParameter("TipoLaboral", BeepPlayer.ToString2(row["TipoLaboral"]));
+            dataAccess.AddParameter("TipoLaboral", BeepPlayer.ToText(row["TipoLaboral"]));
             dataAccess.AddParameter("pFeRSQL", billingMonth);
-            dataAccess.AddParameter("ModoLaboral", BeepPlayer.ToString2(row["ModoLaboral"]));
+            dataAccess.AddParameter("ModoLaboral", BeepPlayer.ToText(row["ModoLaboral"]));
             dataAccess.AddParameter("CostoHora", BeepPlayer.ToDecimal2(row["CostoHora"]));
             dataAccess.AddParameter("Valor", BeepPlayer.ToDecimal2(row["Valor"]));
             dataAccess.AddParameter("pUsuarioID", Bootstrapper.CurrentUser);
@@ -534,7 +534,7 @@ public sealed class MonthEndCloseForm : DevExpress.XtraEditors.XtraForm
         expenseValues.Clear();
 
         foreach (DataRow row in result.Rows)
-            expenseValues.Add(BeepPlayer.ToString2(row["Codigo"]), BeepPlayer.ToDecimal2(row["valor"]));
+            expenseValues.Add(BeepPlayer.ToText(row["Codigo"]), BeepPlayer.ToDecimal2(row["valor"]));
 
         result = null;
 
@@ -554,16 +554,16 @@ public sealed class MonthEndCloseForm : DevExpress.XtraEditors.XtraForm
         aceBonuses.Clear();
         foreach (DataRow row in result.Rows)
         {
-            var bonusType = BeepPlayer.ToString2(row[StringTable.GetString2(-1716755260)]);
+            var bonusType = BeepPlayer.ToText(row[StringTable.GetString2(-1716755260)]);
 
             if (bonusType.Equals("MP"))
-                mpBonuses.Add(BeepPlayer.ToString2(row[StringTable.GetString2(-1716722494)]), BeepPlayer.ToDecimal2(row["Valor"]));
+                mpBonuses.Add(BeepPlayer.ToText(row[StringTable.GetString2(-1716722494)]), BeepPlayer.ToDecimal2(row["Valor"]));
             else if (bonusType.Equals("AMP"))
-                ampBonuses.Add(BeepPlayer.ToString2(row[StringTable.GetString2(-1716722494)]), BeepPlayer.ToDecimal2(row["Valor"]));
+                ampBonuses.Add(BeepPlayer.ToText(row[StringTable.GetString2(-1716722494)]), BeepPlayer.ToDecimal2(row["Valor"]));
             else if (bonusType.Equals("CE"))
-                ceBonuses.Add(BeepPlayer.ToString2(row[StringTable.GetString2(-1716722494)]), BeepPlayer.ToDecimal2(row["Valor"]));
+                ceBonuses.Add(BeepPlayer.ToText(row[StringTable.GetString2(-1716722494)]), BeepPlayer.ToDecimal2(row["Valor"]));
             else if (bonusType.Equals("ACE"))
-                aceBonuses.Add(BeepPlayer.ToString2(row[StringTable.GetString2(-1716722494)]), BeepPlayer.ToDecimal2(row["Valor"]));
+                aceBonuses.Add(BeepPlayer.ToText(row[StringTable.GetString2(-1716722494)]), BeepPlayer.ToDecimal2(row["Valor"]));
         }
         string key;
         exists = false;
@@ -572,7 +572,7 @@ public sealed class MonthEndCloseForm : DevExpress.XtraEditors.XtraForm
         foreach (DataRow row in personalTable.Rows)
         {
             exists = false;
-            key = BeepPlayer.ToString2(row["TipoLaboral"]);
+            key = BeepPlayer.ToText(row["TipoLaboral"]);
 
             var ampValue = TryGetEnvironmentalBonus(key, "AMP", ref exists);
             if (exists)
@@ -601,7 +601,7 @@ public sealed class MonthEndCloseForm : DevExpress.XtraEditors.XtraForm
         foreach (DataRow row in helperTable.Rows)
         {
             exists = false;
-            key = BeepPlayer.ToString2(row["TipoLaboral"]);
+            key = BeepPlayer.ToText(row["TipoLaboral"]);
 
             var mpValue = TryGetMaintenanceBonus(key, "MP", ref exists);
             if (exists)
@@ -732,7 +732,7 @@ public sealed class MonthEndCloseForm : DevExpress.XtraEditors.XtraForm
                 editMode = BeepPlayer.EditMode.Saved;
             }
         }
-        BeepPlayer.SetStatus(DataValidationHelpers.EmptyString);
+        BeepPlayer.SetStatusText(DataValidationHelpers.EmptyString);
     }
 
 
@@ -793,9 +793,9 @@ public sealed class MonthEndCloseForm : DevExpress.XtraEditors.XtraForm
     /// </summary>
     private void btnAtras_Click(object sender, EventArgs e)
     {
-        BeepPlayer.ShowWait();
+        BeepPlayer.BeginWait();
         SaveData();
-        BeepPlayer.HideWait();
+        BeepPlayer.EndWait();
     }
     private void btnGuardar_Click(object sender, EventArgs e)
     {

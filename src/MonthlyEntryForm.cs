@@ -100,11 +100,11 @@ public sealed class MonthlyEntryForm : XtraForm
             clmRetPrice.Visible = false;
         }
 
-        BeepPlayer.Control_Resize(panelButtons);
-        BeepPlayer.Control_Resize(btnOK);
-        BeepPlayer.Control_Resize(btnRefresh);
-        BeepPlayer.Control_Resize(btnCancel);
-        BeepPlayer.Control_Resize(btnImpDetail);
+        BeepPlayer.ApplyStyle(panelButtons);
+        BeepPlayer.ApplyStyle(btnOK);
+        BeepPlayer.ApplyStyle(btnRefresh);
+        BeepPlayer.ApplyStyle(btnCancel);
+        BeepPlayer.ApplyStyle(btnImpDetail);
     }
 
     /// <summary>
@@ -120,10 +120,10 @@ public sealed class MonthlyEntryForm : XtraForm
             adeMain.BindByQuery(repoPCodeLookup, StringTable.GetString2(-1716766739));
 
         FormatGrid();
-        BeepPlayer.FormatPriceEdit(repoPriceEdit);
-        BeepPlayer.FormatNumberEdit(repoNumberEdit);
-        BeepPlayer.FormatPriceColumn(clmRetPrice);
-        BeepPlayer.FormatQtyColumn(clmStrQty);
+        BeepPlayer.FormatPrice(repoPriceEdit);
+        BeepPlayer.FormatQuantity(repoNumberEdit);
+        BeepPlayer.FormatPrice(clmRetPrice);
+        BeepPlayer.FormatQuantity(clmStrQty);
         BeepPlayer.FormatDateEdit(repoDateEdit);
 
         // This date is the first day of the period whose entries are loaded and saved. It is
@@ -244,20 +244,20 @@ public sealed class MonthlyEntryForm : XtraForm
             // column gets the marker that means the row was loaded unchanged.
             DR = tabMain.NewRow();
             DR[StringTable.GetString2(-1716732746)] =
-                BeepPlayer.fnc_CkFieldStr(drMain[StringTable.GetString2(-1716773040)]);
+                BeepPlayer.ToText(drMain[StringTable.GetString2(-1716773040)]);
             DR[StringTable.GetString2(-1716740405)] = StringTable.GetString2(-1716734090);
             DR[StringTable.GetString2(-1716773040)] =
-                BeepPlayer.fnc_CkFieldStr(drMain[StringTable.GetString2(-1716773040)]);
+                BeepPlayer.ToText(drMain[StringTable.GetString2(-1716773040)]);
             DR[StringTable.GetString2(-1716755260)] =
-                BeepPlayer.fnc_CkFieldStr(drMain[StringTable.GetString2(-1716755260)]);
+                BeepPlayer.ToText(drMain[StringTable.GetString2(-1716755260)]);
             DR[StringTable.GetString2(-1716777468)] =
-                BeepPlayer.fnc_CkDateNull(drMain[StringTable.GetString2(-1716777468)]);
+                BeepPlayer.ToDateValue(drMain[StringTable.GetString2(-1716777468)]);
             DR[StringTable.GetString2(-1717011107)] =
-                BeepPlayer.fnc_CkDateNull(drMain[StringTable.GetString2(-1717011107)]);
+                BeepPlayer.ToDateValue(drMain[StringTable.GetString2(-1717011107)]);
             DR[StringTable.GetString2(-1716722494)] =
-                BeepPlayer.fnc_CkFieldStr(drMain[StringTable.GetString2(-1716722494)]);
+                BeepPlayer.ToText(drMain[StringTable.GetString2(-1716722494)]);
             DR[StringTable.GetString2(-1716777607)] =
-                BeepPlayer.fnc_CkFieldStr(drMain[StringTable.GetString2(-1716777607)]);
+                BeepPlayer.ToText(drMain[StringTable.GetString2(-1716777607)]);
             DR[StringTable.GetString2(-1716778545)] =
                 BeepPlayer.ToDecimal2(drMain[StringTable.GetString2(-1716778545)]);
             DR[StringTable.GetString2(-1717011160)] =
@@ -289,7 +289,7 @@ public sealed class MonthlyEntryForm : XtraForm
             return;
         }
 
-        BeepPlayer.Show_Progress(20);
+        BeepPlayer.SetProgress(20);
         // The grid's own table is read back, so rows the user added or edited in the grid are
         // included in the checks below.
         dtbGrid = (DataTable) grid.DataSource;
@@ -304,7 +304,7 @@ public sealed class MonthlyEntryForm : XtraForm
             {
                 for (i = 0; i < dtbGrid.Rows.Count; i++)
                 {
-                    strPCode = BeepPlayer.fnc_CkFieldStr(dtbGrid.Rows[i][StringTable.GetString2(-1716777434)]);
+                    strPCode = BeepPlayer.ToText(dtbGrid.Rows[i][StringTable.GetString2(-1716777434)]);
                     decAmount = BeepPlayer.ToDecimal2(dtbGrid.Rows[i][StringTable.GetString2(-1716985780)]);
                     if (aknMain.GetAmount(strPCode) > decAmount)
                     {
@@ -318,7 +318,7 @@ public sealed class MonthlyEntryForm : XtraForm
             {
                 for (j = 0; j < dtbGrid.Rows.Count; j++)
                 {
-                    strPCode = BeepPlayer.fnc_CkFieldStr(dtbGrid.Rows[j][StringTable.GetString2(-1716777434)]);
+                    strPCode = BeepPlayer.ToText(dtbGrid.Rows[j][StringTable.GetString2(-1716777434)]);
                     decAmount = BeepPlayer.ToDecimal2(dtbGrid.Rows[j][StringTable.GetString2(-1716985780)]);
                     if (aknMain.GetLimit(strPCode) > decAmount)
                     {
@@ -360,7 +360,7 @@ public sealed class MonthlyEntryForm : XtraForm
         //刪除已從 Grid 移除的資料
         foreach (DataRow drSaved in dtbSaved.Rows)
         {
-            strKey = BeepPlayer.fnc_CkFieldStr(drSaved[StringTable.GetString2(-1716773040)]);
+            strKey = BeepPlayer.ToText(drSaved[StringTable.GetString2(-1716773040)]);
             if (BeepPlayer.FindRowIndex(tabMain, StringTable.GetString2(-1716732746), strKey) == -1)
             {
                 aheMain.Prepare(PostgresAccess.ConnectionPhase.Delete, strSQLSelect);
@@ -385,16 +385,16 @@ public sealed class MonthlyEntryForm : XtraForm
         // time are skipped.
         foreach (DataRow DR in tabMain.Rows)
         {
-            strADD1 = BeepPlayer.fnc_CkFieldStr(DR[StringTable.GetString2(-1716732746)]);
-            strADD2 = BeepPlayer.fnc_CkFieldStr(DR[StringTable.GetString2(-1716773040)]);
+            strADD1 = BeepPlayer.ToText(DR[StringTable.GetString2(-1716732746)]);
+            strADD2 = BeepPlayer.ToText(DR[StringTable.GetString2(-1716773040)]);
             counter++;
             // Progress moves from 20 to 80 across the rows, and the last step of 100 is shown
             // after logging.
-            BeepPlayer.Show_ProgressStep(tabMain.Rows.Count, counter, 20, 80);
+            BeepPlayer.ReportProgress(tabMain.Rows.Count, counter, 20, 80);
 
             // An update filters on the key as loaded (strADD1) and writes the possibly edited key
             // (strADD2), so renaming a key changes the stored row instead of adding a new one.
-            if (BeepPlayer.fnc_CkFieldStr(DR[StringTable.GetString2(-1716740405)])
+            if (BeepPlayer.ToText(DR[StringTable.GetString2(-1716740405)])
                           .Equals(StringTable.GetString2(-1716734730)))
             {
                 aheMain.Prepare(PostgresAccess.ConnectionPhase.Update, strSQLSelect);
@@ -402,13 +402,13 @@ public sealed class MonthlyEntryForm : XtraForm
                 aheMain.AddParameter(StringTable.GetString2(-1716760423), lookup1.EditValue);
                 aheMain.AddParameter(StringTable.GetString2(-1716755260), strSQLSearch);
                 aheMain.AddParameter(StringTable.GetString2(-1716777468),
-                                 BeepPlayer.fnc_CkDateNull(DR[StringTable.GetString2(-1716777468)]));
+                                 BeepPlayer.ToDateValue(DR[StringTable.GetString2(-1716777468)]));
                 aheMain.AddParameter(StringTable.GetString2(-1717011107),
-                                 BeepPlayer.fnc_CkDateNull(DR[StringTable.GetString2(-1717011107)]));
+                                 BeepPlayer.ToDateValue(DR[StringTable.GetString2(-1717011107)]));
                 aheMain.AddParameter(StringTable.GetString2(-1716722494),
-                                 BeepPlayer.fnc_CkFieldStr(DR[StringTable.GetString2(-1716722494)]));
+                                 BeepPlayer.ToText(DR[StringTable.GetString2(-1716722494)]));
                 aheMain.AddParameter(StringTable.GetString2(-1716777607),
-                                 BeepPlayer.fnc_CkFieldStr(DR[StringTable.GetString2(-1716777607)]));
+                                 BeepPlayer.ToText(DR[StringTable.GetString2(-1716777607)]));
                 aheMain.AddParameter(StringTable.GetString2(-1716778545),
                                  BeepPlayer.ToDecimal2(DR[StringTable.GetString2(-1716778545)]));
                 aheMain.AddParameter(StringTable.GetString2(-1717011160),
@@ -436,25 +436,25 @@ public sealed class MonthlyEntryForm : XtraForm
                 }
             }
 
-            if (BeepPlayer.fnc_CkFieldStr(DR[StringTable.GetString2(-1716740405)])
+            if (BeepPlayer.ToText(DR[StringTable.GetString2(-1716740405)])
                           .Equals(StringTable.GetString2(-1716734726)))
             {
                 // An insert also stores Settings2.ActiveScope, which the update never sets, and it
                 // puts LookupKeyA in a different column than the update does.
                 aheMain.Prepare(PostgresAccess.ConnectionPhase.Insert, strSQLSelect);
                 aheMain.AddParameter(StringTable.GetString2(-1716773040),
-                                 BeepPlayer.fnc_CkFieldStr(DR[StringTable.GetString2(-1716773040)]));
+                                 BeepPlayer.ToText(DR[StringTable.GetString2(-1716773040)]));
                 aheMain.AddParameter(StringTable.GetString2(-1716760423), lookup1.EditValue);
                 aheMain.AddParameter(StringTable.GetString2(-1716760337), Settings2.ActiveScope);
                 aheMain.AddParameter(StringTable.GetString2(-1716755260), strSQLSearch);
                 aheMain.AddParameter(StringTable.GetString2(-1716777468),
-                                 BeepPlayer.fnc_CkDateNull(DR[StringTable.GetString2(-1716777468)]));
+                                 BeepPlayer.ToDateValue(DR[StringTable.GetString2(-1716777468)]));
                 aheMain.AddParameter(StringTable.GetString2(-1717011107),
-                                 BeepPlayer.fnc_CkDateNull(DR[StringTable.GetString2(-1717011107)]));
+                                 BeepPlayer.ToDateValue(DR[StringTable.GetString2(-1717011107)]));
                 aheMain.AddParameter(StringTable.GetString2(-1716722494),
-                                 BeepPlayer.fnc_CkFieldStr(DR[StringTable.GetString2(-1716722494)]));
+                                 BeepPlayer.ToText(DR[StringTable.GetString2(-1716722494)]));
                 aheMain.AddParameter(StringTable.GetString2(-1716777607),
-                                 BeepPlayer.fnc_CkFieldStr(DR[StringTable.GetString2(-1716777607)]));
+                                 BeepPlayer.ToText(DR[StringTable.GetString2(-1716777607)]));
                 aheMain.AddParameter(StringTable.GetString2(-1716778545),
                                  BeepPlayer.ToDecimal2(DR[StringTable.GetString2(-1716778545)]));
                 aheMain.AddParameter(StringTable.GetString2(-1717011160),
@@ -483,10 +483,10 @@ public sealed class MonthlyEntryForm : XtraForm
             EmptyMarker.OperationLog(EmptyMarker.AuditAction.Save, lookup1.EditValue.ToString(),
                                      StringTable.GetString2(-1717467325), string.Empty, string.Empty,
                                      EmptyMarker.AuditSeverity.Info, Bootstrapper.LookupKeyA, Settings2.Remarks,
-                                     BeepPlayer.GetIp(), Settings2.ActiveScope, DateTime.Now, AppInfo.Version,
+                                     BeepPlayer.GetLocalAddress(), Settings2.ActiveScope, DateTime.Now, AppInfo.Version,
                                      Application.ProductVersion, remarkText);
 
-            BeepPlayer.Show_Progress(100);
+            BeepPlayer.SetProgress(100);
             // The mode is reset before Show_All so the reload does not ask to discard changes that
             // were just saved.
             editMode = BeepPlayer.EditMode.Unchanged;
@@ -540,7 +540,7 @@ public sealed class MonthlyEntryForm : XtraForm
                 EmptyMarker.OperationLog(EmptyMarker.AuditAction.Save, string.Empty,
                                          StringTable.GetString2(-1717468711), string.Empty, string.Empty,
                                          EmptyMarker.AuditSeverity.Info, Bootstrapper.LookupKeyA, Settings2.Remarks,
-                                         BeepPlayer.GetIp(), Settings2.ActiveScope, DateTime.Now, AppInfo.Version,
+                                         BeepPlayer.GetLocalAddress(), Settings2.ActiveScope, DateTime.Now, AppInfo.Version,
                                          Application.ProductVersion, remarkText);
             }
         }
@@ -583,9 +583,9 @@ public sealed class MonthlyEntryForm : XtraForm
     private void btnOK_Click(object sender, EventArgs e)
     {
         // The save runs on the UI thread under a wait cursor.
-        BeepPlayer.SetWaitCursor();
+        BeepPlayer.BeginWait();
         recstate_update();
-        BeepPlayer.ResetCursor();
+        BeepPlayer.EndWait();
     }
 
     /// <summary>
@@ -927,7 +927,7 @@ public sealed class MonthlyEntryForm : XtraForm
             }
         }
 
-        BeepPlayer.ReleaseScreen(DataValidationHelpers.EmptyString);
+        BeepPlayer.SetStatusText(DataValidationHelpers.EmptyString);
     }
 
     private void btnImpDetail_Click(object sender, EventArgs e)

@@ -126,16 +126,16 @@ public sealed class MonthlyPostingForm : XtraForm {
     private void setData() {
 
         setUpDataTable();
-        BeepPlayer.SetQtyRepository(repQtyDebit);
-        BeepPlayer.SetMoneyRepository(repAmtDebit);
-        BeepPlayer.SetQtyRepository(repQtyCrd);
-        BeepPlayer.SetMoneyRepository(repAmtCrd);
-        BeepPlayer.SetQtyColumn(gvcQtyDebit);
-        BeepPlayer.SetMoneyColumn(gvcTotalDebit);
-        BeepPlayer.SetQtyColumn(gvcQtyCrd);
-        BeepPlayer.SetMoneyColumn(gvcTotalCrd);
-        BeepPlayer.SetMoneyEdit(txtTotalDebitAmt, true);
-        BeepPlayer.SetMoneyEdit(txtTotalCreditAmt, true);
+        BeepPlayer.FormatQuantity(repQtyDebit);
+        BeepPlayer.FormatAmount(repAmtDebit);
+        BeepPlayer.FormatQuantity(repQtyCrd);
+        BeepPlayer.FormatAmount(repAmtCrd);
+        BeepPlayer.FormatQuantity(gvcQtyDebit);
+        BeepPlayer.FormatAmount(gvcTotalDebit);
+        BeepPlayer.FormatQuantity(gvcQtyCrd);
+        BeepPlayer.FormatAmount(gvcTotalCrd);
+        BeepPlayer.FormatAmount(txtTotalDebitAmt, true);
+        BeepPlayer.FormatAmount(txtTotalCreditAmt, true);
 
         lblTotalDebitAmt.Text = StringTable.GetString2(-1716748069) + Settings2.BaseCurrency + StringTable.GetString2(-1716740680);
         lblTotalCreditAmt.Text = StringTable.GetString2(-1716748069) + Settings2.BaseCurrency + StringTable.GetString2(-1716740680);
@@ -378,7 +378,7 @@ public sealed class MonthlyPostingForm : XtraForm {
         BeepPlayer.SetProgress(30);
         foreach (DataRow dr in _dtDebit.Rows) {
             intRow++;
-            BeepPlayer.UpdateProgress(_dtDebit.Rows.Count, intRow, 1, 50);
+            BeepPlayer.ReportProgress(_dtDebit.Rows.Count, intRow, 1, 50);
             _dbAc.Prepare(PostgresAccess.ConnectionPhase.Insert, strPrefix);
             _dbAc.AddParameter(StringTable.GetString2(-1716777794), BeepPlayer.ToText(dr[StringTable.GetString2(-1716777794)]));
             _dbAc.AddParameter(StringTable.GetString2(-1716756087), dtAccDate);
@@ -401,7 +401,7 @@ public sealed class MonthlyPostingForm : XtraForm {
         intRow = 0;
         foreach (DataRow dr in _dtCredit.Rows) {
             intRow++;
-            BeepPlayer.UpdateProgress(_dtCredit.Rows.Count, intRow, 50, 50);
+            BeepPlayer.ReportProgress(_dtCredit.Rows.Count, intRow, 50, 50);
             _dbAc.Prepare(PostgresAccess.ConnectionPhase.Insert, strPrefix);
             _dbAc.AddParameter(StringTable.GetString2(-1716777794), BeepPlayer.ToText(dr[StringTable.GetString2(-1716777794)]));
             _dbAc.AddParameter(StringTable.GetString2(-1716756087), dtAccDate);
@@ -653,7 +653,7 @@ public sealed class MonthlyPostingForm : XtraForm {
                 viewStatus = BeepPlayer.EditMode.Saved;
             }
         }
-        BeepPlayer.SetStatus(DataValidationHelpers.EmptyString);
+        BeepPlayer.SetStatusText(DataValidationHelpers.EmptyString);
     }
 
     private void gvDebit_ValidateRow(object sender, ValidateRowEventArgs e) {

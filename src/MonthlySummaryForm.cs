@@ -168,7 +168,7 @@ public sealed partial class MonthlySummaryForm : DevExpress.XtraEditors.XtraForm
             if (rbNon77.Checked)
             {
                 row = dtR.NewRow();
-                row["nu"] = BeepPlayer.MonthName(i);
+                row["nu"] = BeepPlayer.GetMonthName(i);
                 row["sequ"] = akun77;
                 row["modalakunbuka"] = akunnon77;
                 row["akunhutang"] = akunlain;
@@ -180,19 +180,19 @@ public sealed partial class MonthlySummaryForm : DevExpress.XtraEditors.XtraForm
             else
             {
                 row = dtL.NewRow();
-                row["nu"] = BeepPlayer.MonthName(i);
+                row["nu"] = BeepPlayer.GetMonthName(i);
                 row["akun"] = akun77;
                 row["nominal"] = totakun77;
                 dtL.Rows.Add(row);
 
                 row = dtL.NewRow();
-                row["nu"] = BeepPlayer.MonthName(i);
+                row["nu"] = BeepPlayer.GetMonthName(i);
                 row["akun"] = akunnon77;
                 row["nominal"] = totakunnon77;
                 dtL.Rows.Add(row);
 
                 row = dtL.NewRow();
-                row["nu"] = BeepPlayer.MonthName(i);
+                row["nu"] = BeepPlayer.GetMonthName(i);
                 row["akun"] = akunlain;
                 row["nominal"] = totakunlain;
                 dtL.Rows.Add(row);

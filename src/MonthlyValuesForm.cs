@@ -78,8 +78,8 @@ public sealed class MonthlyValuesForm : XtraForm
 
 	private void InitializeSelection()
 	{
-		BeepPlayer.aiox(this._monthEdit);
-		this._monthEdit.EditValue = BeepPlayer.aioz(DateTime.Today.Month);
+		BeepPlayer.ApplyStyle(this._monthEdit);
+		this._monthEdit.EditValue = BeepPlayer.GetMonthName(DateTime.Today.Month);
 		this._yearEdit.Value = DateTime.Today.Year;
 		string localConnectionString = Settings2.aiov();
 		string sSiteConnectionString = System.Windows.Forms.Application.StartupPath + "\\SiteSettings.xml";
@@ -115,7 +115,7 @@ public sealed class MonthlyValuesForm : XtraForm
 		// The spin edit limits the year to 2000–2100, and the month comes from a non-editable
 		// combo, so the DateTime constructors below get valid values.
 		this._year = Convert.ToInt32(this._yearEdit.Value);
-		this._month = Convert.ToInt32(BeepPlayer.aoyc(this._monthEdit.Text));
+		this._month = Convert.ToInt32(BeepPlayer.GetMonthNumber(this._monthEdit.Text));
 		this._periodStart = new DateTime(this._year, this._month, 1);
 		this._periodEnd = new DateTime(this._year, this._month, 1);
 		// The end is the first of the next month minus one millisecond, i.e. the last day at
@@ -160,7 +160,7 @@ public sealed class MonthlyValuesForm : XtraForm
 			for (int i = 1; i <= this._daysInMonth; i++)
 			{
 				decimal num = 0m;
-				DataRow dataRow2 = BeepPlayer.aoym(dataTable, StringTable.GetString2(-1716830167), i.ToString());
+				DataRow dataRow2 = BeepPlayer.FindRow(dataTable, StringTable.GetString2(-1716830167), i.ToString());
 				if (dataRow2 != null)
 				{
 					num = BeepPlayer.ToDecimal2(dataRow2["_Tutar"]);

@@ -40,8 +40,8 @@ public partial class PageListForm : DevExpress.XtraEditors.XtraForm {
     }
 
     private void jagadatatanggal() {
-        BeepPlayer.aipa(cnamabrg);
-        BeepPlayer.aipa(cnomorbatch);
+        BeepPlayer.FormatRateEdit(cnamabrg);
+        BeepPlayer.FormatRateEdit(cnomorbatch);
 
         // The period defaults to the whole current month: from the 1st at 00:00:00 to the last day
         // at 23:59:59. For example, in March it runs from 1 March 00:00:00 to 31 March 23:59:59.
@@ -65,14 +65,14 @@ public partial class PageListForm : DevExpress.XtraEditors.XtraForm {
 
         this.cmd_head.Visible = false;
 
-        BeepPlayer.aiox(this.panel1);
-        BeepPlayer.aiox(this.cmdHapus);
-        BeepPlayer.aiox(this.cmdLihat);
-        BeepPlayer.aiox(this.cmdTambah);
-        BeepPlayer.aiox(this.cmdUbah);
-        BeepPlayer.aiox(this.button1);
-        BeepPlayer.aiox(this.cmdTutup);
-        BeepPlayer.aiox(this.cmd_head);
+        BeepPlayer.ApplyStyle(this.panel1);
+        BeepPlayer.ApplyStyle(this.cmdHapus);
+        BeepPlayer.ApplyStyle(this.cmdLihat);
+        BeepPlayer.ApplyStyle(this.cmdTambah);
+        BeepPlayer.ApplyStyle(this.cmdUbah);
+        BeepPlayer.ApplyStyle(this.button1);
+        BeepPlayer.ApplyStyle(this.cmdTutup);
+        BeepPlayer.ApplyStyle(this.cmd_head);
     }
     /// <summary>
     /// The menu's action names map onto the button handlers: "Pembelian" opens the recap,
@@ -248,7 +248,7 @@ public partial class PageListForm : DevExpress.XtraEditors.XtraForm {
         table.Columns.Add("Nomor", typeof(int));
 
         foreach (DataRow row in table.Rows) {
-            string key = BeepPlayer.aoys(row[StringTable.GetString2(-1716777434)]);
+            string key = BeepPlayer.ToText(row[StringTable.GetString2(-1716777434)]);
 
             if (!lastKey.Equals(key)) {
                 number++;
@@ -327,7 +327,7 @@ public partial class PageListForm : DevExpress.XtraEditors.XtraForm {
         EntryForm2 editForm = new EntryForm2(faktur);
         editForm.ApprovalCode = approvalCode;
 
-        if (BeepPlayer.aiox(editForm, this.MdiParent, false, true, faktur)) {
+        if (BeepPlayer.IsFormOpen(editForm, this.MdiParent, false, true, faktur)) {
             editForm = null;
             return;
         }
@@ -372,7 +372,7 @@ public partial class PageListForm : DevExpress.XtraEditors.XtraForm {
             // approval code and the list reloaded. On failure the error text is shown and the list
             // is left as it is.
             if (query.ExecuteBatch(out errorText) == 0) {
-                EmptyMarker.wys(EmptyMarker.AuditAction3.Delete, LookupBinder.aduo, "pembelian", string.Empty, faktur, string.Empty, EmptyMarker.AuditSeverity.Warning, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.aioy(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.abnh, System.Windows.Forms.Application.ProductVersion, approvalCode);
+                EmptyMarker.wys(EmptyMarker.AuditAction3.Delete, LookupBinder.aduo, "pembelian", string.Empty, faktur, string.Empty, EmptyMarker.AuditSeverity.Warning, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.abnh, System.Windows.Forms.Application.ProductVersion, approvalCode);
                 ReloadData();
                 return;
             }
@@ -380,16 +380,16 @@ public partial class PageListForm : DevExpress.XtraEditors.XtraForm {
         }
     }
     private void awak1_Enter(object sender, EventArgs e) {
-        BeepPlayer.aioz(DataValidationHelpers.StringText38);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText38);
     }
     private void tgl_Enter(object sender, EventArgs e) {
-        BeepPlayer.aioz(DataValidationHelpers.StringText38);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText38);
     }
     private void Text1_Enter(object sender, EventArgs e) {
-        BeepPlayer.aioz(DataValidationHelpers.StringText38);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText38);
     }
     private void frmpopup_towerlantai_FormClosing(object sender, FormClosingEventArgs e) {
-        BeepPlayer.aioz(string.Empty);
+        BeepPlayer.SetStatusText(string.Empty);
     }
     private void frmpopup_towerlantai_KeyDown(object sender, KeyEventArgs e) {
         bool handled = false;

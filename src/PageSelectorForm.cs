@@ -109,15 +109,15 @@ public sealed class PageSelectorForm : XtraForm
             }
         }
 
-        BeepPlayer.ApplyTheme(this.footerPanel);
-        BeepPlayer.ApplyTheme(this.addButton);
-        BeepPlayer.ApplyTheme(this.editButton);
-        BeepPlayer.ApplyTheme(this.deleteButton);
-        BeepPlayer.ApplyTheme(this.monthlyButton);
-        BeepPlayer.ApplyTheme(this.closeButton);
-        BeepPlayer.ApplyTheme(this.previousPageButton);
-        BeepPlayer.ApplyTheme(this.nextPageButton);
-        BeepPlayer.ApplyTheme(this.selectButton);
+        BeepPlayer.ApplyStyle(this.footerPanel);
+        BeepPlayer.ApplyStyle(this.addButton);
+        BeepPlayer.ApplyStyle(this.editButton);
+        BeepPlayer.ApplyStyle(this.deleteButton);
+        BeepPlayer.ApplyStyle(this.monthlyButton);
+        BeepPlayer.ApplyStyle(this.closeButton);
+        BeepPlayer.ApplyStyle(this.previousPageButton);
+        BeepPlayer.ApplyStyle(this.nextPageButton);
+        BeepPlayer.ApplyStyle(this.selectButton);
 
         this.RefreshGrid();
     }
@@ -624,7 +624,7 @@ public sealed class PageSelectorForm : XtraForm
         form.permissionToken = token;
 
         // The code is passed so that a window already open for the same record can be used.
-        if (BeepPlayer.ActivateChildForm(form, base.MdiParent, false, true, code) == true)
+        if (BeepPlayer.IsFormOpen(form, base.MdiParent, false, true, code) == true)
         {
             form = null;
             return;
@@ -694,7 +694,7 @@ public sealed class PageSelectorForm : XtraForm
             db.AddCondition(StringTable.GetString2(-1716708578), StringTable.GetString2(-1716768230), code, string.Empty);
             if (db.Execute() == 0)
             {
-                EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.Delete, code, StringTable.GetString2(-1716526806), EmptyMarker.AuditSeverity.Warning, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetComputerName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ApplicationName, Application.ProductVersion, token);
+                EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.Delete, code, StringTable.GetString2(-1716526806), EmptyMarker.AuditSeverity.Warning, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ApplicationName, Application.ProductVersion, token);
             }
         }
         catch (DataException ex)
@@ -888,7 +888,7 @@ public sealed class PageSelectorForm : XtraForm
         }
 
         MonthlyEntryForm form = new MonthlyEntryForm();
-        if (BeepPlayer.ActivateChildForm(form, base.MdiParent) == true)
+        if (BeepPlayer.IsFormOpen(form, base.MdiParent) == true)
         {
             form = null;
             return;
@@ -954,12 +954,12 @@ public sealed class PageSelectorForm : XtraForm
 
     private void OnFormShown(object sender, EventArgs e)
     {
-        BeepPlayer.SetStatusHint(DataValidationHelpers.StringText62);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText62);
     }
 
     private void OnFormClosing(object sender, FormClosingEventArgs e)
     {
-        BeepPlayer.SetStatusHint(string.Empty);
+        BeepPlayer.SetStatusText(string.Empty);
     }
 
     /// <summary>

@@ -217,7 +217,7 @@ public sealed class PagedRecordsForm : XtraForm
 
         foreach (System.Data.DataRow dr in zResult.Rows)
         {
-            comboEdit.Properties.Items.Add(BeepPlayer.ToSafeString(dr[StringTable.GetString2(-1716972000)]));
+            comboEdit.Properties.Items.Add(BeepPlayer.ToText(dr[StringTable.GetString2(-1716972000)]));
         }
 
         // An empty edit value means a blank unit, so the first refresh adds no unit clause.
@@ -232,7 +232,7 @@ public sealed class PagedRecordsForm : XtraForm
 
         foreach (System.Data.DataRow dr in zResult.Rows)
         {
-            comboEdit.Properties.Items.Add(BeepPlayer.ToSafeString(dr[StringTable.GetString2(-1716972000)]));
+            comboEdit.Properties.Items.Add(BeepPlayer.ToText(dr[StringTable.GetString2(-1716972000)]));
         }
 
         comboEdit.EditValue = string.Empty;
@@ -246,7 +246,7 @@ public sealed class PagedRecordsForm : XtraForm
 
         foreach (System.Data.DataRow dr in zResult.Rows)
         {
-            comboEdit.Properties.Items.Add(BeepPlayer.ToSafeString(dr[StringTable.GetString2(-1716972000)]));
+            comboEdit.Properties.Items.Add(BeepPlayer.ToText(dr[StringTable.GetString2(-1716972000)]));
         }
 
         comboEdit.EditValue = string.Empty;
@@ -260,7 +260,7 @@ public sealed class PagedRecordsForm : XtraForm
 
         foreach (System.Data.DataRow dr in zResult.Rows)
         {
-            comboEdit.Properties.Items.Add(BeepPlayer.ToSafeString(dr[StringTable.GetString2(-1716972000)]));
+            comboEdit.Properties.Items.Add(BeepPlayer.ToText(dr[StringTable.GetString2(-1716972000)]));
         }
 
         comboEdit.EditValue = string.Empty;

@@ -66,9 +66,9 @@ public sealed class PaperSetupForm : XtraForm
 		paperComboBox.Properties.Items.Add(StringTable.GetString2(-1716704512));
 		paperComboBox.Properties.Items.Add(StringTable.GetString2(-1716704519));
 		paperComboBox.EditValue = StringTable.GetString2(-1716704490);
-		BeepPlayer.aipa(widthEdit);
-		BeepPlayer.aipa(heightEdit);
-		BeepPlayer.aipa(rowHeightEdit);
+		BeepPlayer.FormatRateEdit(widthEdit);
+		BeepPlayer.FormatRateEdit(heightEdit);
+		BeepPlayer.FormatRateEdit(rowHeightEdit);
 		rowHeightEdit.EditValue = 10f;
 	}
 

@@ -160,11 +160,11 @@ public sealed class PeriodEntryForm : XtraForm
 			this.colRefNo.Visible = false;
 			this.colPrice.Visible = false;
 		}
-		BeepPlayer.ApplyTheme(this.panelButtons);
-		BeepPlayer.ApplyTheme(this.btnSave);
-		BeepPlayer.ApplyTheme(this.btnRefresh);
-		BeepPlayer.ApplyTheme(this.btnClose);
-		BeepPlayer.ApplyTheme(this.btnImport);
+		BeepPlayer.ApplyStyle(this.panelButtons);
+		BeepPlayer.ApplyStyle(this.btnSave);
+		BeepPlayer.ApplyStyle(this.btnRefresh);
+		BeepPlayer.ApplyStyle(this.btnClose);
+		BeepPlayer.ApplyStyle(this.btnImport);
 	}
 
 	private void InitializeData()
@@ -180,10 +180,10 @@ public sealed class PeriodEntryForm : XtraForm
 			this.lookupBinder.BindLookupFromQuery(this.repoSupplier, StringTable.GetString2(-1716777903));
 		}
 		this.BuildItemTable();
-		BeepPlayer.FormatPriceEdit(this.repoPrice);
-		BeepPlayer.FormatQuantityEdit(this.repoQty);
-		BeepPlayer.FormatPriceColumn(this.colPrice);
-		BeepPlayer.FormatQuantityColumn(this.colQty);
+		BeepPlayer.FormatPrice(this.repoPrice);
+		BeepPlayer.FormatQuantity(this.repoQty);
+		BeepPlayer.FormatPrice(this.colPrice);
+		BeepPlayer.FormatQuantity(this.colQty);
 		BeepPlayer.FormatDateEdit(this.repoDate);
 
 		// The second argument of this constructor is the month, so StartDay must be 1 to 12; a
@@ -405,7 +405,7 @@ public sealed class PeriodEntryForm : XtraForm
 			processed++;
 			// Progress moves from 20 to 80 across the rows; 100 is set only after an error-free
 			// save.
-			BeepPlayer.UpdateProgress((decimal)this.itemTable.Rows.Count, processed, 20, 80);
+			BeepPlayer.ReportProgress((decimal)this.itemTable.Rows.Count, processed, 20, 80);
 			// Only rows holding the update or insert marker are written; loaded rows that were
 			// never edited are skipped.
 			if (BeepPlayer.ToText(row[StringTable.GetString2(-1716740405)]).Equals(StringTable.GetString2(-1716734730)))

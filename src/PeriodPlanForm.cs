@@ -93,8 +93,8 @@ public sealed class PeriodPlanForm : DevExpress.XtraEditors.XtraForm
 	private void InitializeForm()
 	{
         this.CreateCategoryTable();
-        BeepPlayer.FillMonthCombo(this.cmbBulanPilih);
-        BeepPlayer.FillMonthCombo(this.cmbCurrentMonth);
+        BeepPlayer.FillMonths(this.cmbBulanPilih);
+        BeepPlayer.FillMonths(this.cmbCurrentMonth);
         this.cmbCurrentMonth.EditValue = "januari";
         this.cmbBulanPilih.EditValue = BeepPlayer.GetMonthName(DateTime.Today.Month);
         this.spnYear.Value = DateTime.Today.Year;
@@ -244,7 +244,7 @@ public sealed class PeriodPlanForm : DevExpress.XtraEditors.XtraForm
         foreach (DataRow row in dataTable.Rows)
 		{
             combo.Properties.Items.Add(BeepPlayer.ToText(row["kode_kategori"]));
-			if (BeepPlayer.ToBoolean(row["is_by_kelas"]))
+			if (BeepPlayer.ToBool(row["is_by_kelas"]))
 			{
 				text = BeepPlayer.ToText(row["kode_kategori"]);
 			}

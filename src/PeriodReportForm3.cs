@@ -302,7 +302,7 @@ public sealed class PeriodReportForm3 : DevExpress.XtraEditors.XtraForm
 
         foreach (DataRow row in table.Rows)
         {
-            unitCode = BeepPlayer.ToString2(row[StringTable.GetString2(-1716777888)]);
+            unitCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716777888)]);
 
             qtyIn = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716773082)]);
             qtyOut = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716773079)]);
@@ -330,16 +330,16 @@ public sealed class PeriodReportForm3 : DevExpress.XtraEditors.XtraForm
 
             openingRow = stockTable.NewRow();
 
-            openingRow[StringTable.GetString2(-1716777794)] = BeepPlayer.ToString2(row[StringTable.GetString2(-1716777794)]);        //KDBRG 
-            openingRow[StringTable.GetString2(-1716777095)] = BeepPlayer.ToString2(row[StringTable.GetString2(-1716777095)]);        //NMBRG 
+            openingRow[StringTable.GetString2(-1716777794)] = BeepPlayer.ToText(row[StringTable.GetString2(-1716777794)]);        //KDBRG 
+            openingRow[StringTable.GetString2(-1716777095)] = BeepPlayer.ToText(row[StringTable.GetString2(-1716777095)]);        //NMBRG 
             // Opening rows carry number 0, and movement numbers start at 1 for each item. This
             // sets them apart within an item.
             openingRow[StringTable.GetString2(-1716764777)] = 0;                                           //No 
             openingRow[StringTable.GetString2(-1716777468)] = System.DBNull.Value;                         //Date              
-            openingRow[StringTable.GetString2(-1716777888)] = BeepPlayer.ToString2(row[StringTable.GetString2(-1716777888)]);        //KDSATBSR
+            openingRow[StringTable.GetString2(-1716777888)] = BeepPlayer.ToText(row[StringTable.GetString2(-1716777888)]);        //KDSATBSR
             openingRow[StringTable.GetString2(-1716778506)] = StringTable.GetString2(-1716774219);                       //Kode Transaksi    
             openingRow[StringTable.GetString2(-1716773042)] = StringTable.GetString2(-1716780676);                       //Type  
-            openingRow[StringTable.GetString2(-1716777607)] = BeepPlayer.ToString2(row[StringTable.GetString2(-1716777607)]);        //No Ref
+            openingRow[StringTable.GetString2(-1716777607)] = BeepPlayer.ToText(row[StringTable.GetString2(-1716777607)]);        //No Ref
             openingRow[StringTable.GetString2(-1716778545)] = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778545)]);        //QTYSATBSR
             // In and out are zero on opening rows, so the running pass adds nothing to the balance
             // it seeds from them, except through the unit-based rule in ApplyMovement.
@@ -384,18 +384,18 @@ public sealed class PeriodReportForm3 : DevExpress.XtraEditors.XtraForm
 
         foreach (DataRow row in table.Rows)
         {
-            unitCode = BeepPlayer.ToString2(row[StringTable.GetString2(-1716777888)]);
+            unitCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716777888)]);
             qtyIn = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716773082)]);
             qtyOut = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716773079)]);
 
             qtyEndIn = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778523)]);
             qtyEndOut = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778519)]);
             qtyLarge = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778545)]);
-            itemCode = BeepPlayer.ToString2(row[StringTable.GetString2(-1716777794)]);
-            refNo = BeepPlayer.ToString2(row[StringTable.GetString2(-1716777607)]);
+            itemCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716777794)]);
+            refNo = BeepPlayer.ToText(row[StringTable.GetString2(-1716777607)]);
 
-            baseRefNo = BeepPlayer.ToString2(row[StringTable.GetString2(-1716755248)]);
-            conversionType = BeepPlayer.ToString2(row[StringTable.GetString2(-1716755260)]);
+            baseRefNo = BeepPlayer.ToText(row[StringTable.GetString2(-1716755248)]);
+            conversionType = BeepPlayer.ToText(row[StringTable.GetString2(-1716755260)]);
 
             // Numbering restarts whenever the item code changes. This relies on the query
             // returning each item's rows together.
@@ -418,20 +418,20 @@ public sealed class PeriodReportForm3 : DevExpress.XtraEditors.XtraForm
 
             movementRow = stockTable.NewRow();
 
-            movementRow[StringTable.GetString2(-1716777794)] = BeepPlayer.ToString2(row[StringTable.GetString2(-1716777794)]);        //KDBRG 
-            movementRow[StringTable.GetString2(-1716777095)] = BeepPlayer.ToString2(row[StringTable.GetString2(-1716777095)]);        //NMBRG 
+            movementRow[StringTable.GetString2(-1716777794)] = BeepPlayer.ToText(row[StringTable.GetString2(-1716777794)]);        //KDBRG 
+            movementRow[StringTable.GetString2(-1716777095)] = BeepPlayer.ToText(row[StringTable.GetString2(-1716777095)]);        //NMBRG 
             movementRow[StringTable.GetString2(-1716764777)] = rowNo;                                    //No 
-            movementRow[StringTable.GetString2(-1716773040)] = BeepPlayer.ToString2(row[StringTable.GetString2(-1716773040)]);        //Sync  
-            movementRow[StringTable.GetString2(-1716777468)] = BeepPlayer.ToDateTime2(row[StringTable.GetString2(-1716777468)]);      //Date                                        
-            movementRow[StringTable.GetString2(-1716778506)] = BeepPlayer.ToString2(row[StringTable.GetString2(-1716778506)]);        //Kode Transaksi    
-            movementRow[StringTable.GetString2(-1716773042)] = BeepPlayer.ToString2(row[StringTable.GetString2(-1716773042)]);        //Type  
+            movementRow[StringTable.GetString2(-1716773040)] = BeepPlayer.ToText(row[StringTable.GetString2(-1716773040)]);        //Sync  
+            movementRow[StringTable.GetString2(-1716777468)] = BeepPlayer.ToDateTime(row[StringTable.GetString2(-1716777468)]);      //Date                                        
+            movementRow[StringTable.GetString2(-1716778506)] = BeepPlayer.ToText(row[StringTable.GetString2(-1716778506)]);        //Kode Transaksi    
+            movementRow[StringTable.GetString2(-1716773042)] = BeepPlayer.ToText(row[StringTable.GetString2(-1716773042)]);        //Type  
             movementRow[StringTable.GetString2(-1716777607)] = refNo;                                    //No Ref   
             movementRow[StringTable.GetString2(-1716778545)] = qtyLarge;                                 //QTYSATBSR
             movementRow[StringTable.GetString2(-1716773082)] = qtyIn;                                    //QTYM  
             movementRow[StringTable.GetString2(-1716773079)] = qtyOut;                                   //QTYK 
             movementRow[StringTable.GetString2(-1716778523)] = qtyEndIn;                                 //QTYMAKHIR
             movementRow[StringTable.GetString2(-1716778519)] = qtyEndOut;                                //QTYKAKHIR 
-            movementRow[StringTable.GetString2(-1716777888)] = BeepPlayer.ToString2(row[StringTable.GetString2(-1716777888)]);        //KDSATBSR
+            movementRow[StringTable.GetString2(-1716777888)] = BeepPlayer.ToText(row[StringTable.GetString2(-1716777888)]);        //KDSATBSR
 
             stockTable.Rows.Add(movementRow);
         }
@@ -447,16 +447,16 @@ public sealed class PeriodReportForm3 : DevExpress.XtraEditors.XtraForm
 
         foreach (DataRowView rowView in sortedView)
         {
-            itemCode = BeepPlayer.ToString2(rowView[StringTable.GetString2(-1716777794)]);
-            unitCode = BeepPlayer.ToString2(rowView[StringTable.GetString2(-1716777888)]); 
+            itemCode = BeepPlayer.ToText(rowView[StringTable.GetString2(-1716777794)]);
+            unitCode = BeepPlayer.ToText(rowView[StringTable.GetString2(-1716777888)]); 
             qtyIn = BeepPlayer.ToDecimal2(rowView[StringTable.GetString2(-1716773082)]);                                 //QTYM
             qtyOut = BeepPlayer.ToDecimal2(rowView[StringTable.GetString2(-1716773079)]);                                //QTYK
             qtyEndIn = BeepPlayer.ToDecimal2(rowView[StringTable.GetString2(-1716778523)]);                              //QTYAM
             qtyEndOut = BeepPlayer.ToDecimal2(rowView[StringTable.GetString2(-1716778519)]);                             //QTYAK
             qtyLarge = BeepPlayer.ToDecimal2(rowView[StringTable.GetString2(-1716778545)]);                              //QTYSATBSR
 
-            itemCode = BeepPlayer.ToString2(rowView[StringTable.GetString2(-1716777794)]);                               // KD BARANG
-            refNo = BeepPlayer.ToString2(rowView[StringTable.GetString2(-1716777607)]);                                  // No Ref
+            itemCode = BeepPlayer.ToText(rowView[StringTable.GetString2(-1716777794)]);                               // KD BARANG
+            refNo = BeepPlayer.ToText(rowView[StringTable.GetString2(-1716777607)]);                                  // No Ref
 
             // In large-unit mode, in and out are netted to one side. For example, in 5 and out 3
             // becomes in 2 and out 0. When the two are equal, both become 0.
@@ -511,12 +511,12 @@ public sealed class PeriodReportForm3 : DevExpress.XtraEditors.XtraForm
             resultRow = resultTable.NewRow();
 
             resultRow[StringTable.GetString2(-1716777794)] = itemCode;                                                    //KDBAR
-            resultRow[StringTable.GetString2(-1716777095)] = BeepPlayer.ToString2(rowView[StringTable.GetString2(-1716777095)]);    //NAMBAR
-            resultRow[StringTable.GetString2(-1716764777)] = BeepPlayer.ToInt2(rowView[StringTable.GetString2(-1716764777)]);       //INC
-            resultRow[StringTable.GetString2(-1716773040)] = BeepPlayer.ToString2(rowView[StringTable.GetString2(-1716773040)]);    //SYNC
-            resultRow[StringTable.GetString2(-1716777468)] = BeepPlayer.ToDateTime2(rowView[StringTable.GetString2(-1716777468)]);  //TGL
-            resultRow[StringTable.GetString2(-1716778506)] = BeepPlayer.ToString2(rowView[StringTable.GetString2(-1716778506)]);    //KODETR
-            resultRow[StringTable.GetString2(-1716773042)] = BeepPlayer.ToString2(rowView[StringTable.GetString2(-1716773042)]);    //JNSTR
+            resultRow[StringTable.GetString2(-1716777095)] = BeepPlayer.ToText(rowView[StringTable.GetString2(-1716777095)]);    //NAMBAR
+            resultRow[StringTable.GetString2(-1716764777)] = BeepPlayer.ToInt(rowView[StringTable.GetString2(-1716764777)]);       //INC
+            resultRow[StringTable.GetString2(-1716773040)] = BeepPlayer.ToText(rowView[StringTable.GetString2(-1716773040)]);    //SYNC
+            resultRow[StringTable.GetString2(-1716777468)] = BeepPlayer.ToDateTime(rowView[StringTable.GetString2(-1716777468)]);  //TGL
+            resultRow[StringTable.GetString2(-1716778506)] = BeepPlayer.ToText(rowView[StringTable.GetString2(-1716778506)]);    //KODETR
+            resultRow[StringTable.GetString2(-1716773042)] = BeepPlayer.ToText(rowView[StringTable.GetString2(-1716773042)]);    //JNSTR
             resultRow[StringTable.GetString2(-1716777607)] = refNo;                                                       //NO REF
             resultRow[StringTable.GetString2(-1716778545)] = qtyLarge;                                                    //SATBSR
             resultRow[StringTable.GetString2(-1716773082)] = qtyIn;                                                       //QTYM

@@ -349,8 +349,8 @@ public sealed class PeriodReportForm4 : XtraForm
                 string coa = string.Empty;
                 string noLap = string.Empty;
 
-                coa = BeepPlayer.ToString2(dr["COA"]);
-                noLap = BeepPlayer.ToString2(dr[StringTable.GetString2(-1716777888)]);
+                coa = BeepPlayer.ToText(dr["COA"]);
+                noLap = BeepPlayer.ToText(dr[StringTable.GetString2(-1716777888)]);
                 d = BeepPlayer.ToDecimal2(dr["JumD"]);
                 c = BeepPlayer.ToDecimal2(dr["JumC"]);
 

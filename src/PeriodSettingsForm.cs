@@ -75,14 +75,14 @@ public sealed class PeriodSettingsForm : DevExpress.XtraEditors.XtraForm
     /// </summary>
     private void LoadSettings()
     {
-        BeepPlayer.QueryMonthList(monthCombo);
-        BeepPlayer.QueryMonthList(quarterCombo);
-        BeepPlayer.QueryMonthList(dayCombo);
+        BeepPlayer.FillMonths(monthCombo);
+        BeepPlayer.FillMonths(quarterCombo);
+        BeepPlayer.FillMonths(dayCombo);
 
         periodYearSpin.Value = Settings2.EndYear;
-        dayCombo.EditValue = BeepPlayer.QueryString_MonthList(Settings2.EndDay);
-        quarterCombo.EditValue = BeepPlayer.QueryString_MonthList(Settings2.StartMonth);
-        monthCombo.EditValue = BeepPlayer.QueryString_MonthList(Settings2.StartDay);
+        dayCombo.EditValue = BeepPlayer.GetMonthName(Settings2.EndDay);
+        quarterCombo.EditValue = BeepPlayer.GetMonthName(Settings2.StartMonth);
+        monthCombo.EditValue = BeepPlayer.GetMonthName(Settings2.StartDay);
 
         yearSE.Value = Settings2.StartYear;
 
@@ -121,8 +121,8 @@ public sealed class PeriodSettingsForm : DevExpress.XtraEditors.XtraForm
         int cols = 0;
 
         Settings2.EndYear = Convert.ToInt32(periodYearSpin.Value);
-        Settings2.StartMonth = BeepPlayer.QueryInt_MonthList(quarterCombo.Text);
-        Settings2.EndDay = BeepPlayer.QueryInt_MonthList(dayCombo.Text);
+        Settings2.StartMonth = BeepPlayer.GetMonthNumber(quarterCombo.Text);
+        Settings2.EndDay = BeepPlayer.GetMonthNumber(dayCombo.Text);
 
         // The phase and table go in first, then the key pair, then the fields, and Execute
         // sends them all together.
@@ -149,7 +149,7 @@ public sealed class PeriodSettingsForm : DevExpress.XtraEditors.XtraForm
             // selectedDate comes from the last UpdateInvoices call; if that has not run yet, it is
             // default(DateTime).
             savedDate = selectedDate;
-            EmptyMarker.MsgServerShowInfo(EmptyMarker.ReportKind.sales, string.Empty, "發票開立每月報表作業", EmptyMarker.AuditSeverity.CUD, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.QueryCpuID(), Settings2.ActiveScope, DateTime.Now, AppInfo.AppName, Application.ProductVersion, AuditNote);
+            EmptyMarker.MsgServerShowInfo(EmptyMarker.ReportKind.sales, string.Empty, "發票開立每月報表作業", EmptyMarker.AuditSeverity.CUD, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.AppName, Application.ProductVersion, AuditNote);
             MessageBox.Show("資料存檔完成!", AppInfo.AppCaption, MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
         else
@@ -184,7 +184,7 @@ public sealed class PeriodSettingsForm : DevExpress.XtraEditors.XtraForm
         int cols = 0;
         string storProcName = string.Empty;
 
-        Settings2.StartDay = BeepPlayer.QueryInt_MonthList(monthCombo.Text);
+        Settings2.StartDay = BeepPlayer.GetMonthNumber(monthCombo.Text);
         Settings2.StartYear = Convert.ToInt32(yearSE.Value);
 
         dbAccess.Prepare(PostgresAccess.ConnectionPhase.Update, "LogInInfo");
@@ -287,7 +287,7 @@ public sealed class PeriodSettingsForm : DevExpress.XtraEditors.XtraForm
         if (cols == 0)
         {
             updatedDate = selectedDate;
-            EmptyMarker.MsgServerShowInfo(EmptyMarker.ReportKind.sales, string.Empty, "更新發票號碼", EmptyMarker.AuditSeverity.CUD, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.QueryCpuID(), Settings2.ActiveScope, DateTime.Now, AppInfo.AppName, Application.ProductVersion, AuditNote);
+            EmptyMarker.MsgServerShowInfo(EmptyMarker.ReportKind.sales, string.Empty, "更新發票號碼", EmptyMarker.AuditSeverity.CUD, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.AppName, Application.ProductVersion, AuditNote);
             MessageBox.Show("資料存檔完成!", AppInfo.AppCaption, MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
         else

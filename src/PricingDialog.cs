@@ -320,21 +320,21 @@ public sealed class PricingDialog : XtraForm
 	/// </summary>
 	private void InitializeValues()
 	{
-		BeepPlayer.aioy(this.txtQuantity, true);
-		BeepPlayer.aioy(this.txtDiscount1);
-		BeepPlayer.aioy(this.txtDiscount2);
-		BeepPlayer.aioy(this.txtDiscount3);
-		BeepPlayer.aioy(this.txtDiscount4);
-		BeepPlayer.aioy(this.txtDiscountAmount);
-		BeepPlayer.aiox(this.txtPrice, true);
-		BeepPlayer.aiox(this.txtTotal, true);
-		BeepPlayer.aioz(this.txtAdjustment);
-		BeepPlayer.aiox(this.txtAdjustmentAmount, true);
-		BeepPlayer.aipc(this.colKodeSatuan);
-		BeepPlayer.aipa(this.colDiscPara);
-		BeepPlayer.aipa(this.colDiscLimit);
-		BeepPlayer.aioz(this.colDiscDay);
-		BeepPlayer.aioz(this.txtExtraCharge);
+		BeepPlayer.FormatAmount(this.txtQuantity, true);
+		BeepPlayer.ApplyStyle(this.txtDiscount1);
+		BeepPlayer.ApplyStyle(this.txtDiscount2);
+		BeepPlayer.ApplyStyle(this.txtDiscount3);
+		BeepPlayer.ApplyStyle(this.txtDiscount4);
+		BeepPlayer.ApplyStyle(this.txtDiscountAmount);
+		BeepPlayer.FormatAmount(this.txtPrice, true);
+		BeepPlayer.FormatAmount(this.txtTotal, true);
+		BeepPlayer.ApplyStyle(this.txtAdjustment);
+		BeepPlayer.FormatAmount(this.txtAdjustmentAmount, true);
+		BeepPlayer.FormatAmount(this.colKodeSatuan);
+		BeepPlayer.FormatRateEdit(this.colDiscPara);
+		BeepPlayer.FormatRateEdit(this.colDiscLimit);
+		BeepPlayer.ApplyStyle(this.colDiscDay);
+		BeepPlayer.ApplyStyle(this.txtExtraCharge);
 		this.lookupService.FillComboFromQuery(this.cmbType, this.itemCode);
 		this.txtBarang.EditValue = this.itemCode;
 		this.txtBrg.EditValue = this.displayName;

@@ -114,9 +114,9 @@ public sealed class ProductCodeEditForm : XtraForm
         {
 
             DataRow dr = dtl.Rows[0];
-            txtModelID.EditValue = BeepPlayer.cs_getString(dr["modelID"]);
-            txtModelName.EditValue = BeepPlayer.cs_getString(dr["modelName"]);
-            cboModelType.EditValue = BeepPlayer.cs_getString(dr["modelType"]);
+            txtModelID.EditValue = BeepPlayer.ToText(dr["modelID"]);
+            txtModelName.EditValue = BeepPlayer.ToText(dr["modelName"]);
+            cboModelType.EditValue = BeepPlayer.ToText(dr["modelType"]);
             // Remembers the ID as stored, which later edits use to find the row.
             _passModelID = txtModelID.Text;
         }
@@ -206,7 +206,7 @@ public sealed class ProductCodeEditForm : XtraForm
                 // the key.
                 EmptyMarker.cs_InsertUopLog(EmptyMarker.AuditAction2.PosModel, txtModelID.EditValue.ToString(),
                     StringTable.GetString2(-1716605197), EmptyMarker.AuditSeverity.Add, Bootstrapper.CurrentUser,
-                    Settings2.Remarks, BeepPlayer.cs_GetLocalTime(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.ModuleName, System.Windows.Forms.Application.ProductVersion, operatorName);
+                    Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.ModuleName, System.Windows.Forms.Application.ProductVersion, operatorName);
 
                 // Reloads any open list form named ppu001 so it shows the saved row.
                 intiModelORPIType();
@@ -251,7 +251,7 @@ public sealed class ProductCodeEditForm : XtraForm
             {
                 EmptyMarker.cs_InsertUopLog(EmptyMarker.AuditAction2.PosModel, txtModelID.EditValue.ToString(),
                     StringTable.GetString2(-1716605814), EmptyMarker.AuditSeverity.Edit, Bootstrapper.CurrentUser,
-                    Settings2.Remarks, BeepPlayer.cs_GetLocalTime(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.ModuleName, System.Windows.Forms.Application.ProductVersion, operatorName);
+                    Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.ModuleName, System.Windows.Forms.Application.ProductVersion, operatorName);
 
                 intiModelORPIType();
                 MessageBox.Show(String.Format(StringTable.GetString2(-1716605229), txtModelID.Text), AppInfo.AppName, MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -319,7 +319,7 @@ public sealed class ProductCodeEditForm : XtraForm
     private void form_FormClosing(object obj, FormClosingEventArgs ev)
     {
         // Clears the string set when the form was shown, so it does not outlive the dialog.
-        BeepPlayer.cs_setGdlStr(string.Empty);
+        BeepPlayer.SetStatusText(string.Empty);
     }
 
     private void intiModelORPIType()
@@ -338,7 +338,7 @@ public sealed class ProductCodeEditForm : XtraForm
 
     private void form_Shown(object obj, EventArgs ev)
     {
-        BeepPlayer.cs_setGdlStr(DataValidationHelpers.StringText60);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText60);
     }
 
     protected override void Dispose(bool disposing)

@@ -294,16 +294,16 @@ public sealed class ProductSearchForm : DevExpress.XtraEditors.XtraForm
 
 	private void gridColumn()
 	{
-		BeepPlayer.AddColumn(gridView1, StringTable.GetString2(-1716607843), StringTable.GetString2(-1716721456), StringTable.GetString2(-1716721456), 80, false, string.Empty, false, -1);
-		BeepPlayer.AddColumn(gridView1, StringTable.GetString2(-1716732109), StringTable.GetString2(-1716733415), StringTable.GetString2(-1716733415), 150, false, string.Empty, true, 1);
+		BeepPlayer.AddGridColumn(gridView1, StringTable.GetString2(-1716607843), StringTable.GetString2(-1716721456), StringTable.GetString2(-1716721456), 80, false, string.Empty, false, -1);
+		BeepPlayer.AddGridColumn(gridView1, StringTable.GetString2(-1716732109), StringTable.GetString2(-1716733415), StringTable.GetString2(-1716733415), 150, false, string.Empty, true, 1);
 
-		BeepPlayer.AddColumn(gridView1, StringTable.GetString2(-1716607656), StringTable.GetString2(-1716607868), StringTable.GetString2(-1716607868), 150, false, string.Empty, true, 1);
+		BeepPlayer.AddGridColumn(gridView1, StringTable.GetString2(-1716607656), StringTable.GetString2(-1716607868), StringTable.GetString2(-1716607868), 150, false, string.Empty, true, 1);
 
-		BeepPlayer.AddColumn(gridView1, StringTable.GetString2(-1716607669), StringTable.GetString2(-1716607881), StringTable.GetString2(-1716607881), 150, false, string.Empty, true, 1);
+		BeepPlayer.AddGridColumn(gridView1, StringTable.GetString2(-1716607669), StringTable.GetString2(-1716607881), StringTable.GetString2(-1716607881), 150, false, string.Empty, true, 1);
 
-		BeepPlayer.AddColumn(gridView1, StringTable.GetString2(-1716607682), StringTable.GetString2(-1716607878), StringTable.GetString2(-1716607878), 80, false, string.Empty, true, 1);
+		BeepPlayer.AddGridColumn(gridView1, StringTable.GetString2(-1716607682), StringTable.GetString2(-1716607878), StringTable.GetString2(-1716607878), 80, false, string.Empty, true, 1);
 
-		BeepPlayer.AddColumn(gridView1, StringTable.GetString2(-1716755352), StringTable.GetString2(-1716607824), StringTable.GetString2(-1716607824), 80, false, string.Empty, true, 1);
+		BeepPlayer.AddGridColumn(gridView1, StringTable.GetString2(-1716755352), StringTable.GetString2(-1716607824), StringTable.GetString2(-1716607824), 80, false, string.Empty, true, 1);
 
 
 		comboBoxEdit1.Properties.Items.Add(StringTable.GetString2(-1716607656));
@@ -677,7 +677,7 @@ public sealed class ProductSearchForm : DevExpress.XtraEditors.XtraForm
 
 		// Runs for every key, not only Return, so arrow keys can move focus between the search box
 		// and the grid.
-		BeepPlayer.NavigateFocus(e.KeyCode, textEdit_bookname, gridControl1);
+		BeepPlayer.MoveFocus(e.KeyCode, textEdit_bookname, gridControl1);
 	}
 
 	private void query_condition_KeyDown(object sender, KeyEventArgs e)
@@ -709,7 +709,7 @@ public sealed class ProductSearchForm : DevExpress.XtraEditors.XtraForm
 	{
 		if (e.Control)
 		{
-			BeepPlayer.NavigateFocus(e.KeyCode, textEdit_bookname, gridControl1);
+			BeepPlayer.MoveFocus(e.KeyCode, textEdit_bookname, gridControl1);
 		}
 	}
 
@@ -722,7 +722,7 @@ public sealed class ProductSearchForm : DevExpress.XtraEditors.XtraForm
 	{
 		if (e.Control)
 		{
-			BeepPlayer.NavigateFocus(e.KeyCode, gridControl1, simpleButtonCancel);
+			BeepPlayer.MoveFocus(e.KeyCode, gridControl1, simpleButtonCancel);
 		}
 	}
 
@@ -735,7 +735,7 @@ public sealed class ProductSearchForm : DevExpress.XtraEditors.XtraForm
 	{
 		if (e.Control)
 		{
-			BeepPlayer.NavigateFocus(e.KeyCode, simpleButtonOK, textEdit_bookname);
+			BeepPlayer.MoveFocus(e.KeyCode, simpleButtonOK, textEdit_bookname);
 		}
 	}
 
@@ -800,12 +800,12 @@ public sealed class ProductSearchForm : DevExpress.XtraEditors.XtraForm
 	private void ProductSearchForm_Shown(object sender, EventArgs e)
 	{
 		// The screen name set here is cleared again in FormClosing.
-		BeepPlayer.SetCurrentScreen(DataValidationHelpers.StringText62);
+		BeepPlayer.SetStatusText(DataValidationHelpers.StringText62);
 	}
 
 	private void ProductSearchForm_FormClosing(object sender, FormClosingEventArgs e)
 	{
-		BeepPlayer.SetCurrentScreen(string.Empty);
+		BeepPlayer.SetStatusText(string.Empty);
 	}
 
 	private void gridView1_PopupMenuShowing(object sender, DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventArgs e)

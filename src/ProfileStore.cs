@@ -43,7 +43,7 @@ internal sealed class ProfileStore
         // If several rows come back, only the last row's value survives the loop.
         foreach (DataRow _row in _dtblResult.Rows)
         {
-            reference = BeepPlayer.aoys(_row[StringTable.GetString2(-1717141020)]);
+            reference = BeepPlayer.ToText(_row[StringTable.GetString2(-1717141020)]);
         }
 
         // Trimming runs before the replace, so spaces exposed by the removal are left in place.

@@ -119,7 +119,7 @@ public class ProgressForm3 : DevExpress.XtraEditors.XtraForm
     {
         // Passes on whatever text was last given to SetCopyText. It is empty if that setter was
         // never called.
-        BeepPlayer.aipa(url);
+        BeepPlayer.FormatRateEdit(url);
     }
 
     protected override void Dispose(bool disposing)

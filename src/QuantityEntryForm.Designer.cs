@@ -294,22 +294,22 @@ public sealed class QuantityEntryForm : DevExpress.XtraEditors.XtraForm {
     }
     
     private void ConfigureControls() {
-        BeepPlayer.aioy(this.mainQuantityEdit);
-        BeepPlayer.aioz(this.mainPriceEdit);
-        BeepPlayer.aioy(this.secondQuantityEdit);
-        BeepPlayer.aioz(this.secondPriceEdit);
-        BeepPlayer.aioy(this.thirdQuantityEdit);
-        BeepPlayer.aioz(this.thirdPriceEdit);
-        BeepPlayer.aipc(this.mainQuantityColumn);
-        BeepPlayer.aipa(this.mainPriceColumn);
-        BeepPlayer.aipa(this.mainAmountColumn);
-        BeepPlayer.aipc(this.secondQuantityColumn);
-        BeepPlayer.aipa(this.secondPriceColumn);
-        BeepPlayer.aipa(this.secondAmountColumn);
-        BeepPlayer.aipc(this.thirdQuantityColumn);
-        BeepPlayer.aipa(this.thirdPriceColumn);
-        BeepPlayer.aipa(this.thirdAmountColumn);
-        BeepPlayer.aiox(this.totalEdit, true);
+        BeepPlayer.ApplyStyle(this.mainQuantityEdit);
+        BeepPlayer.ApplyStyle(this.mainPriceEdit);
+        BeepPlayer.ApplyStyle(this.secondQuantityEdit);
+        BeepPlayer.ApplyStyle(this.secondPriceEdit);
+        BeepPlayer.ApplyStyle(this.thirdQuantityEdit);
+        BeepPlayer.ApplyStyle(this.thirdPriceEdit);
+        BeepPlayer.FormatAmount(this.mainQuantityColumn);
+        BeepPlayer.FormatRateEdit(this.mainPriceColumn);
+        BeepPlayer.FormatRateEdit(this.mainAmountColumn);
+        BeepPlayer.FormatAmount(this.secondQuantityColumn);
+        BeepPlayer.FormatRateEdit(this.secondPriceColumn);
+        BeepPlayer.FormatRateEdit(this.secondAmountColumn);
+        BeepPlayer.FormatAmount(this.thirdQuantityColumn);
+        BeepPlayer.FormatRateEdit(this.thirdPriceColumn);
+        BeepPlayer.FormatRateEdit(this.thirdAmountColumn);
+        BeepPlayer.FormatAmount(this.totalEdit, true);
         if (this.formKind.Equals(StringTable.GetString2(-1716778858))) {
             this.mainPriceColumn.Visible = false;
             this.mainAmountColumn.Visible = false;
@@ -447,9 +447,9 @@ public sealed class QuantityEntryForm : DevExpress.XtraEditors.XtraForm {
         int rowNumber = 0;
         for (int i = 0; (i < this.allRows.Rows.Count); i = (i + 1)) {
             System.Data.DataRow dr = this.allRows.Rows[i];
-            if (BeepPlayer.aoys(dr[StringTable.GetString2(-1717117305)]).Equals(this.documentKey)) {
-                if (BeepPlayer.aoys(dr[StringTable.GetString2(-1716757834)]).Equals(StringTable.GetString2(-1716773106))) {
-                    rowNumber = System.Convert.ToInt32(BeepPlayer.aoyd(BeepPlayer.aoys(dr[StringTable.GetString2(-1716777419)])));
+            if (BeepPlayer.ToText(dr[StringTable.GetString2(-1717117305)]).Equals(this.documentKey)) {
+                if (BeepPlayer.ToText(dr[StringTable.GetString2(-1716757834)]).Equals(StringTable.GetString2(-1716773106))) {
+                    rowNumber = System.Convert.ToInt32(BeepPlayer.ExtractDigits(BeepPlayer.ToText(dr[StringTable.GetString2(-1716777419)])));
                     this.mainRows.ImportRow(dr);
                     this.mainRowsBackup.ImportRow(dr);
                     importedCount = (importedCount + 1);
@@ -458,8 +458,8 @@ public sealed class QuantityEntryForm : DevExpress.XtraEditors.XtraForm {
                     }
                 }
                 else {
-                    if (BeepPlayer.aoys(dr[StringTable.GetString2(-1716757834)]).Equals(StringTable.GetString2(-1716606574))) {
-                        rowNumber = System.Convert.ToInt32(BeepPlayer.aoyd(BeepPlayer.aoys(dr[StringTable.GetString2(-1716777419)])));
+                    if (BeepPlayer.ToText(dr[StringTable.GetString2(-1716757834)]).Equals(StringTable.GetString2(-1716606574))) {
+                        rowNumber = System.Convert.ToInt32(BeepPlayer.ExtractDigits(BeepPlayer.ToText(dr[StringTable.GetString2(-1716777419)])));
                         this.secondRows.ImportRow(dr);
                         this.secondRowsBackup.ImportRow(dr);
                         importedCount = (importedCount + 1);
@@ -468,8 +468,8 @@ public sealed class QuantityEntryForm : DevExpress.XtraEditors.XtraForm {
                         }
                     }
                     else {
-                        if (BeepPlayer.aoys(dr[StringTable.GetString2(-1716757834)]).Equals(StringTable.GetString2(-1716606568))) {
-                            rowNumber = System.Convert.ToInt32(BeepPlayer.aoyd(BeepPlayer.aoys(dr[StringTable.GetString2(-1716777419)])));
+                        if (BeepPlayer.ToText(dr[StringTable.GetString2(-1716757834)]).Equals(StringTable.GetString2(-1716606568))) {
+                            rowNumber = System.Convert.ToInt32(BeepPlayer.ExtractDigits(BeepPlayer.ToText(dr[StringTable.GetString2(-1716777419)])));
                             this.thirdRows.ImportRow(dr);
                             this.thirdRowsBackup.ImportRow(dr);
                             importedCount = (importedCount + 1);
@@ -482,7 +482,7 @@ public sealed class QuantityEntryForm : DevExpress.XtraEditors.XtraForm {
             }
         }
         for (int i = 0; (i < importedCount); i = (i + 1)) {
-            BeepPlayer.aoyo(this.allRows, StringTable.GetString2(-1717117305), this.documentKey);
+            BeepPlayer.DeleteRowByValue(this.allRows, StringTable.GetString2(-1717117305), this.documentKey);
         }
         this.mainGrid.DataSource = this.mainRows;
         this.secondGrid.DataSource = this.secondRows;
@@ -1026,7 +1026,7 @@ public sealed class QuantityEntryForm : DevExpress.XtraEditors.XtraForm {
     private int CountDetailRows(string rowId) {
         int count = 0;
         foreach (System.Data.DataRow it in this.detailWorking.Rows) {
-            if (BeepPlayer.aoys(it[StringTable.GetString2(-1717118314)]).Equals(rowId)) {
+            if (BeepPlayer.ToText(it[StringTable.GetString2(-1717118314)]).Equals(rowId)) {
                 count = (count + 1);
             }
         }
@@ -1049,15 +1049,15 @@ public sealed class QuantityEntryForm : DevExpress.XtraEditors.XtraForm {
         }
         message = StringTable.GetString2(-1717061197);
         foreach (System.Data.DataRow it in this.mainRows.Rows) {
-            if (BeepPlayer.aoys(it[StringTable.GetString2(-1716606064)]).Equals(StringTable.GetString2(-1716767659))) {
+            if (BeepPlayer.ToText(it[StringTable.GetString2(-1716606064)]).Equals(StringTable.GetString2(-1716767659))) {
                 int quantity;
-                quantity = BeepPlayer.aoyv(it[StringTable.GetString2(-1716760397)]);
-                itemCode = BeepPlayer.aoys(it[StringTable.GetString2(-1716603617)]);
-                detailCount = this.CountDetailRows(BeepPlayer.aoys(it[StringTable.GetString2(-1716777419)]));
+                quantity = BeepPlayer.ToInt(it[StringTable.GetString2(-1716760397)]);
+                itemCode = BeepPlayer.ToText(it[StringTable.GetString2(-1716603617)]);
+                detailCount = this.CountDetailRows(BeepPlayer.ToText(it[StringTable.GetString2(-1716777419)]));
                 conversion = BeepPlayer.ToDecimal2(it[StringTable.GetString2(-1717063462)]);
                 if ((((quantity * System.Convert.ToInt32(conversion)) * System.Convert.ToInt32(this.quantityMultiplier)) > detailCount)) {
                     message = (message + StringTable.GetString2(-1716988913) + itemCode + StringTable.GetString2(-1716771662) 
-                                + BeepPlayer.aoys(it[StringTable.GetString2(-1716748054)]) + StringTable.GetString2(-1717061262));
+                                + BeepPlayer.ToText(it[StringTable.GetString2(-1716748054)]) + StringTable.GetString2(-1717061262));
                     missingCount = (missingCount + 1);
                 }
             }

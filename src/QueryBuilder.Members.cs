@@ -23,7 +23,7 @@ internal sealed partial class QueryBuilder
         DataTable rows = new PostgresAccess(connectionHelper).SelectTable(table, StringTable.GetString2(-1716773040), code);
         if (rows == null || rows.Rows.Count == 0 || !rows.Columns.Contains(StringTable.GetString2(-1716755260)))
             return string.Empty;
-        return BeepPlayer.aoys(rows.Rows[0][StringTable.GetString2(-1716755260)]);
+        return BeepPlayer.ToText(rows.Rows[0][StringTable.GetString2(-1716755260)]);
     }
 
     /// <summary>
@@ -55,7 +55,7 @@ internal sealed partial class QueryBuilder
         string error;
         if (session.Fill(out rows, out error) != 0 || rows.Rows.Count == 0)
             return string.Empty;
-        return BeepPlayer.aoys(rows.Rows[0][0]);
+        return BeepPlayer.ToText(rows.Rows[0][0]);
     }
 
     private decimal PostedQuantity(string table, string keyColumn, string key, string itemCode, string quantityColumn)

@@ -621,8 +621,8 @@ internal sealed class ReceiptPrinter {
             decimal discount4 = ReadDecimal(row, -1716904664);
             // Quantity and price are converted through a double for display, while the quantity
             // total still adds up decimals.
-            string quantity = BeepPlayer.ToDoubleValue(row[StringTable.GetString2(-1716778572)]).ToString(quantityFormat);
-            string price = BeepPlayer.ToDoubleValue(row[StringTable.GetString2(-1716729315)]).ToString(quantityFormat);
+            string quantity = BeepPlayer.ToDouble(row[StringTable.GetString2(-1716778572)]).ToString(quantityFormat);
+            string price = BeepPlayer.ToDouble(row[StringTable.GetString2(-1716729315)]).ToString(quantityFormat);
             string amount = ReadDecimal(row, -1716713094).ToString(moneyFormat);
             totalQuantity += ReadDecimal(row, -1716778572);
             if (numbered) {

@@ -188,9 +188,9 @@ public sealed class RecipientSelectionForm : DevExpress.XtraEditors.XtraForm
             alsl = new ArrayList();
             foreach(DataRow dr in ldt.Rows)
             {
-                if(BeepPlayer.ChangeBoolVerify(dr[StringTable.GetString2(-1716729970)]))
+                if(BeepPlayer.ToBool(dr[StringTable.GetString2(-1716729970)]))
                 {
-                    string version = BeepPlayer.ChangeStringVerify(dr[StringTable.GetString2(-1717066730)]);
+                    string version = BeepPlayer.ToText(dr[StringTable.GetString2(-1717066730)]);
                     alsl.Add(version);
                 }
             }
@@ -238,7 +238,7 @@ public sealed class RecipientSelectionForm : DevExpress.XtraEditors.XtraForm
         string siteLink = sql.GetSingleValue(StringTable.GetString2(-1717103990));
         sql.CloseConnection();
 
-        BeepPlayer.ChangePage(siteLink);
+        BeepPlayer.OpenFile(siteLink);
     }
 
     /// <summary>

@@ -164,7 +164,7 @@ public sealed partial class RecordBrowserForm : DevExpress.XtraEditors.XtraForm
             makecontroller();
             isShown = true;
             ReloadRecords();
-            BeepPlayer.aioz(DataValidationHelpers.StringText62);
+            BeepPlayer.SetStatusText(DataValidationHelpers.StringText62);
         }
     }
 
@@ -212,28 +212,28 @@ public sealed partial class RecordBrowserForm : DevExpress.XtraEditors.XtraForm
     void objlayout()
     {
         #region AddColumns
-        BeepPlayer.aiox(gridView, StringTable.GetString2(-1716705050), StringTable.GetString2(-1716729135), StringTable.GetString2(-1716729135), 80, false, string.Empty, true, 0);
-        BeepPlayer.aiox(gridView, StringTable.GetString2(-1716705513), StringTable.GetString2(-1716729163), StringTable.GetString2(-1716729163), 110, false, string.Empty, true, 0);
-        BeepPlayer.aiox(gridView, StringTable.GetString2(-1716700155), StringTable.GetString2(-1716729181), StringTable.GetString2(-1716729181), 150, false, string.Empty, true, 1);
-        BeepPlayer.aiox(gridView, StringTable.GetString2(-1716596432), StringTable.GetString2(-1716596443), StringTable.GetString2(-1716596443), 60, false, StringTable.GetString2(-1716767579) + Settings2.RetryLimit6.ToString(), true, 1);
-        BeepPlayer.aiox(gridView, StringTable.GetString2(-1716729448), StringTable.GetString2(-1716729196), StringTable.GetString2(-1716729196), 60, false, string.Empty, true, 1);
-        BeepPlayer.aiox(gridView, StringTable.GetString2(-1716729473), StringTable.GetString2(-1716729205), StringTable.GetString2(-1716729205), 80, false, string.Empty, true, 1);
-        BeepPlayer.aiox(gridView, StringTable.GetString2(-1716757834), StringTable.GetString2(-1716764765), StringTable.GetString2(-1716764765), 70, false, string.Empty, true, 1);
-        BeepPlayer.aiox(gridView, StringTable.GetString2(-1716729461), StringTable.GetString2(-1716729209), StringTable.GetString2(-1716729209), 70, false, string.Empty, true, 1);
+        BeepPlayer.AddGridColumn(gridView, StringTable.GetString2(-1716705050), StringTable.GetString2(-1716729135), StringTable.GetString2(-1716729135), 80, false, string.Empty, true, 0);
+        BeepPlayer.AddGridColumn(gridView, StringTable.GetString2(-1716705513), StringTable.GetString2(-1716729163), StringTable.GetString2(-1716729163), 110, false, string.Empty, true, 0);
+        BeepPlayer.AddGridColumn(gridView, StringTable.GetString2(-1716700155), StringTable.GetString2(-1716729181), StringTable.GetString2(-1716729181), 150, false, string.Empty, true, 1);
+        BeepPlayer.AddGridColumn(gridView, StringTable.GetString2(-1716596432), StringTable.GetString2(-1716596443), StringTable.GetString2(-1716596443), 60, false, StringTable.GetString2(-1716767579) + Settings2.RetryLimit6.ToString(), true, 1);
+        BeepPlayer.AddGridColumn(gridView, StringTable.GetString2(-1716729448), StringTable.GetString2(-1716729196), StringTable.GetString2(-1716729196), 60, false, string.Empty, true, 1);
+        BeepPlayer.AddGridColumn(gridView, StringTable.GetString2(-1716729473), StringTable.GetString2(-1716729205), StringTable.GetString2(-1716729205), 80, false, string.Empty, true, 1);
+        BeepPlayer.AddGridColumn(gridView, StringTable.GetString2(-1716757834), StringTable.GetString2(-1716764765), StringTable.GetString2(-1716764765), 70, false, string.Empty, true, 1);
+        BeepPlayer.AddGridColumn(gridView, StringTable.GetString2(-1716729461), StringTable.GetString2(-1716729209), StringTable.GetString2(-1716729209), 70, false, string.Empty, true, 1);
         if (showFirstAmount)
         {
-            BeepPlayer.aiox(gridView, StringTable.GetString2(-1716706046), StringTable.GetString2(-1716726311), StringTable.GetString2(-1716726311), 100, false, StringTable.GetString2(-1716767579) + Settings2.DecimalPlaces.ToString(), true, 1);
+            BeepPlayer.AddGridColumn(gridView, StringTable.GetString2(-1716706046), StringTable.GetString2(-1716726311), StringTable.GetString2(-1716726311), 100, false, StringTable.GetString2(-1716767579) + Settings2.DecimalPlaces.ToString(), true, 1);
         }
         if (showSecondAmount)
         {
-            BeepPlayer.aiox(gridView, StringTable.GetString2(-1716706064), StringTable.GetString2(-1716704870), StringTable.GetString2(-1716704870), 100, false, StringTable.GetString2(-1716767579) + Settings2.DecimalPlaces.ToString(), true, 1);
+            BeepPlayer.AddGridColumn(gridView, StringTable.GetString2(-1716706064), StringTable.GetString2(-1716704870), StringTable.GetString2(-1716704870), 100, false, StringTable.GetString2(-1716767579) + Settings2.DecimalPlaces.ToString(), true, 1);
         }
-        BeepPlayer.aiox(gridView, StringTable.GetString2(-1716600322), StringTable.GetString2(-1716755260), StringTable.GetString2(-1716597244), 70, false, string.Empty, true, 1);
-        BeepPlayer.aiox(gridView, StringTable.GetString2(-1716578760), StringTable.GetString2(-1716578793), StringTable.GetString2(-1716578793), 80, false, string.Empty, true, 1);
-        BeepPlayer.aiox(gridView, StringTable.GetString2(-1716578810), StringTable.GetString2(-1716604609), StringTable.GetString2(-1716604609), 70, false, StringTable.GetString2(-1716767579) + Settings2.RetryLimit6.ToString(), true, 1);
-        BeepPlayer.aiox(gridView, StringTable.GetString2(-1716579850), StringTable.GetString2(-1716579868), StringTable.GetString2(-1716579868), 80, false, string.Empty, true, 1);
-        BeepPlayer.aiox(gridView, StringTable.GetString2(-1716756119), StringTable.GetString2(-1716778506), StringTable.GetString2(-1716778506), 150, false, string.Empty, true, 1);
-        BeepPlayer.aiox(gridView, StringTable.GetString2(-1716733044), StringTable.GetString2(-1716707013), StringTable.GetString2(-1716707013), 80, false, string.Empty, true, 1);
+        BeepPlayer.AddGridColumn(gridView, StringTable.GetString2(-1716600322), StringTable.GetString2(-1716755260), StringTable.GetString2(-1716597244), 70, false, string.Empty, true, 1);
+        BeepPlayer.AddGridColumn(gridView, StringTable.GetString2(-1716578760), StringTable.GetString2(-1716578793), StringTable.GetString2(-1716578793), 80, false, string.Empty, true, 1);
+        BeepPlayer.AddGridColumn(gridView, StringTable.GetString2(-1716578810), StringTable.GetString2(-1716604609), StringTable.GetString2(-1716604609), 70, false, StringTable.GetString2(-1716767579) + Settings2.RetryLimit6.ToString(), true, 1);
+        BeepPlayer.AddGridColumn(gridView, StringTable.GetString2(-1716579850), StringTable.GetString2(-1716579868), StringTable.GetString2(-1716579868), 80, false, string.Empty, true, 1);
+        BeepPlayer.AddGridColumn(gridView, StringTable.GetString2(-1716756119), StringTable.GetString2(-1716778506), StringTable.GetString2(-1716778506), 150, false, string.Empty, true, 1);
+        BeepPlayer.AddGridColumn(gridView, StringTable.GetString2(-1716733044), StringTable.GetString2(-1716707013), StringTable.GetString2(-1716707013), 80, false, string.Empty, true, 1);
         string[] slst = Settings2.LabelSlot10.Split(new char[] { ',' });
         foreach (string strval in slst)
         {
@@ -503,9 +503,9 @@ public sealed partial class RecordBrowserForm : DevExpress.XtraEditors.XtraForm
         decimal val_decimal = 0;
         foreach (DataRow row in state.Table.Rows)
         {
-            row[StringTable.GetString2(-1716578793)] = DataValidationHelpers.MapCodeToLabelC(BeepPlayer.aoys(row[StringTable.GetString2(-1716584480)]));
+            row[StringTable.GetString2(-1716578793)] = DataValidationHelpers.MapCodeToLabelC(BeepPlayer.ToText(row[StringTable.GetString2(-1716584480)]));
             #region codemark
-            if (BeepPlayer.aoys(row[StringTable.GetString2(-1716584458)]) == StringTable.GetString2(-1716726319) && BeepPlayer.aoys(row[StringTable.GetString2(-1716594478)]) == StringTable.GetString2(-1716767675))
+            if (BeepPlayer.ToText(row[StringTable.GetString2(-1716584458)]) == StringTable.GetString2(-1716726319) && BeepPlayer.ToText(row[StringTable.GetString2(-1716594478)]) == StringTable.GetString2(-1716767675))
             {
                 row[StringTable.GetString2(-1716726311)] = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716594495)]);
                 row[StringTable.GetString2(-1716704870)] = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716594498)]);
@@ -513,7 +513,7 @@ public sealed partial class RecordBrowserForm : DevExpress.XtraEditors.XtraForm
             else
             {
                 row[StringTable.GetString2(-1716726311)] = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716594516)]);
-                if (BeepPlayer.aoyy(row[StringTable.GetString2(-1716594531)]))
+                if (BeepPlayer.ToBool(row[StringTable.GetString2(-1716594531)]))
                 {
                     if (row[StringTable.GetString2(-1716594571)] == System.DBNull.Value)
                     {
@@ -775,7 +775,7 @@ public sealed partial class RecordBrowserForm : DevExpress.XtraEditors.XtraForm
                 return;
             }
             ItemPriceForm login = new ItemPriceForm(docnumber);
-            if (BeepPlayer.aiox(login, this.MdiParent, false, true, docnumber))
+            if (BeepPlayer.IsFormOpen(login, this.MdiParent, false, true, docnumber))
             {
                 login = null;
                 return;
@@ -808,7 +808,7 @@ public sealed partial class RecordBrowserForm : DevExpress.XtraEditors.XtraForm
             case var expression when expression.Equals(StringTable.GetString2(-1716777903)):
                 lsopen = new ItemEntryForm(docnumber);
                 lsopen.StatusMessage = filter;
-                if (BeepPlayer.aiox(lsopen, this.MdiParent, false, true, docnumber))
+                if (BeepPlayer.IsFormOpen(lsopen, this.MdiParent, false, true, docnumber))
                 {
                     lsopen = null;
                     break;
@@ -820,7 +820,7 @@ public sealed partial class RecordBrowserForm : DevExpress.XtraEditors.XtraForm
             case var expression when expression.Equals(StringTable.GetString2(-1716766739)):
                 frnopen = new RecordEditForm3(docnumber);
                 frnopen.SelectedKey = filter;
-                if (BeepPlayer.aiox(frnopen, this.MdiParent, false, true, docnumber))
+                if (BeepPlayer.IsFormOpen(frnopen, this.MdiParent, false, true, docnumber))
                 {
                     frnopen = null;
                     break;
@@ -831,7 +831,7 @@ public sealed partial class RecordBrowserForm : DevExpress.XtraEditors.XtraForm
             case var expression when expression.Equals(StringTable.GetString2(-1716766763)):
                 acropen = new EntryForm(docnumber);
                 acropen.CurrentUser = filter;
-                if (BeepPlayer.aiox(acropen, this.MdiParent, false, true, docnumber))
+                if (BeepPlayer.IsFormOpen(acropen, this.MdiParent, false, true, docnumber))
                 {
                     acropen = null;
                     break;
@@ -891,7 +891,7 @@ public sealed partial class RecordBrowserForm : DevExpress.XtraEditors.XtraForm
             case var expression when expression.Equals(StringTable.GetString2(-1716777903)):
                 lscan = new ItemEntryForm(docnumber, true);
                 lscan.StatusMessage = status;
-                if (BeepPlayer.aiox(lscan, this.MdiParent, false, true, docnumber))
+                if (BeepPlayer.IsFormOpen(lscan, this.MdiParent, false, true, docnumber))
                 {
                     lscan = null;
                     break;
@@ -903,7 +903,7 @@ public sealed partial class RecordBrowserForm : DevExpress.XtraEditors.XtraForm
             case var expression when expression.Equals(StringTable.GetString2(-1716766739)):
                 frncan = new RecordEditForm3(docnumber, true);
                 frncan.SelectedKey = status;
-                if (BeepPlayer.aiox(frncan, this.MdiParent, false, true, docnumber))
+                if (BeepPlayer.IsFormOpen(frncan, this.MdiParent, false, true, docnumber))
                 {
                     frncan = null;
                     break;
@@ -914,7 +914,7 @@ public sealed partial class RecordBrowserForm : DevExpress.XtraEditors.XtraForm
             case var expression when expression.Equals(StringTable.GetString2(-1716766763)):
                 accan = new EntryForm(docnumber, true);
                 accan.CurrentUser = status;
-                if (BeepPlayer.aiox(accan, this.MdiParent, false, true, docnumber))
+                if (BeepPlayer.IsFormOpen(accan, this.MdiParent, false, true, docnumber))
                 {
                     accan = null;
                     break;
@@ -980,7 +980,7 @@ public sealed partial class RecordBrowserForm : DevExpress.XtraEditors.XtraForm
             if (dbconn.Execute() == 0)
             {
                 #region dellog
-                EmptyMarker.wys(EmptyMarker.AuditAction2.Delete, docnumber, StringTable.GetString2(-1716616622), EmptyMarker.AuditSeverity.Warning, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.aioy(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.abnh, Application.ProductVersion, refsubject);
+                EmptyMarker.wys(EmptyMarker.AuditAction2.Delete, docnumber, StringTable.GetString2(-1716616622), EmptyMarker.AuditSeverity.Warning, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.abnh, Application.ProductVersion, refsubject);
                 #endregion
             }
         }
@@ -1006,7 +1006,7 @@ public sealed partial class RecordBrowserForm : DevExpress.XtraEditors.XtraForm
             dtable.Columns.Add(StringTable.GetString2(-1716576025));
             foreach (DataRow row in dtable.Rows)
             {
-                row[StringTable.GetString2(-1716576025)] = DataValidationHelpers.MapLongCodeToText(BeepPlayer.aoys(row[StringTable.GetString2(-1716776633)]));
+                row[StringTable.GetString2(-1716576025)] = DataValidationHelpers.MapLongCodeToText(BeepPlayer.ToText(row[StringTable.GetString2(-1716776633)]));
             }
             RecordPickerForm picker = new RecordPickerForm(StringTable.GetString2(-1716557956));
             picker.LoadData(dtable);
@@ -1131,7 +1131,7 @@ public sealed partial class RecordBrowserForm : DevExpress.XtraEditors.XtraForm
     }
     void RecordBrowserForm_FormClosing(object sender, FormClosingEventArgs e)
     {
-        BeepPlayer.aioz(string.Empty);
+        BeepPlayer.SetStatusText(string.Empty);
     }
 
     void gridView_PopupMenuShowing(object sender, DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventArgs e)

@@ -130,15 +130,15 @@ public sealed class RecordBrowserForm2 : DevExpress.XtraEditors.XtraForm
             if (isPickerMode) confirmDropDown.Visible = false;
         }
 
-        BeepPlayer.ApplyTheme(bottomPanel);
-        BeepPlayer.ApplyTheme(newButton);
-        BeepPlayer.ApplyTheme(editButton);
-        BeepPlayer.ApplyTheme(deleteButton);
-        BeepPlayer.ApplyTheme(closeButton);
-        BeepPlayer.ApplyTheme(nextButton);
-        BeepPlayer.ApplyTheme(prevButton);
-        BeepPlayer.ApplyTheme(selectButton);
-        BeepPlayer.ApplyTheme(confirmDropDown);
+        BeepPlayer.ApplyStyle(bottomPanel);
+        BeepPlayer.ApplyStyle(newButton);
+        BeepPlayer.ApplyStyle(editButton);
+        BeepPlayer.ApplyStyle(deleteButton);
+        BeepPlayer.ApplyStyle(closeButton);
+        BeepPlayer.ApplyStyle(nextButton);
+        BeepPlayer.ApplyStyle(prevButton);
+        BeepPlayer.ApplyStyle(selectButton);
+        BeepPlayer.ApplyStyle(confirmDropDown);
     }
     private void BuildConfirmMenu()
     {
@@ -592,7 +592,7 @@ public sealed class RecordBrowserForm2 : DevExpress.XtraEditors.XtraForm
         int i = 0;
         foreach (DataRow row in table.Rows)
         {
-            flag = BeepPlayer.ToString2(row[StringTable.GetString2(-1716755260)]);
+            flag = BeepPlayer.ToText(row[StringTable.GetString2(-1716755260)]);
             if (flag.Equals(LocaleAliasTable.AliasGroup14Primary))
             {
                 table.Rows[i][sajang] = StringTable.GetString2(-1716757582);
@@ -735,7 +735,7 @@ public sealed class RecordBrowserForm2 : DevExpress.XtraEditors.XtraForm
         }
 
         // A non-empty audit note blocks opening the document and is shown as an error.
-        auditNote = lookupService.GetAuditNote(index, mainTable, BeepPlayer.GetClientAddress(), Bootstrapper.CurrentUser);
+        auditNote = lookupService.GetAuditNote(index, mainTable, BeepPlayer.GetLocalAddress(), Bootstrapper.CurrentUser);
         if (auditNote != string.Empty)
         {
             MessageBox.Show(auditNote, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -747,7 +747,7 @@ public sealed class RecordBrowserForm2 : DevExpress.XtraEditors.XtraForm
         {
             editorForm = new DocumentEditorForm(index, gubun);
             editorForm.authorizedUser = addDesc;
-            if (BeepPlayer.ActivateOpenForm(editorForm, this.MdiParent, false, true, index))
+            if (BeepPlayer.IsFormOpen(editorForm, this.MdiParent, false, true, index))
             {
                 editorForm = null;
                 return;
@@ -759,7 +759,7 @@ public sealed class RecordBrowserForm2 : DevExpress.XtraEditors.XtraForm
         {
             billingForm = new BillingForm2(index, gubun);
             billingForm.Notes = addDesc;
-            if (BeepPlayer.ActivateOpenForm(billingForm, this.MdiParent, false, true, index))
+            if (BeepPlayer.IsFormOpen(billingForm, this.MdiParent, false, true, index))
             {
                 billingForm = null;
                 return;
@@ -812,7 +812,7 @@ public sealed class RecordBrowserForm2 : DevExpress.XtraEditors.XtraForm
             flag = gridView.GetRowCellValue(i, StringTable.GetString2(-1716755260)).ToString();
             kind = gridView.GetRowCellValue(i, StringTable.GetString2(-1717140042)).ToString();
 
-            auditNote = lookupService.GetAuditNote(index, mainTable, BeepPlayer.GetClientAddress(), Bootstrapper.CurrentUser);
+            auditNote = lookupService.GetAuditNote(index, mainTable, BeepPlayer.GetLocalAddress(), Bootstrapper.CurrentUser);
             if (auditNote != string.Empty)
             {
                 MessageBox.Show(auditNote, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -856,18 +856,18 @@ public sealed class RecordBrowserForm2 : DevExpress.XtraEditors.XtraForm
 
         foreach (DataRow row in table.Rows)
         {
-            gubun = BeepPlayer.ToString2(row[StringTable.GetString2(-1717147871)]);
-            string code = BeepPlayer.ToString2(row[StringTable.GetString2(-1716777419)]);
+            gubun = BeepPlayer.ToText(row[StringTable.GetString2(-1717147871)]);
+            string code = BeepPlayer.ToText(row[StringTable.GetString2(-1716777419)]);
 
             priceCalculator.AddPosting(
                 gubun +
                 StringTable.GetString2(-1716780676) +
                 code
-                , BeepPlayer.ToString2(row[StringTable.GetString2(-1716777434)])
+                , BeepPlayer.ToText(row[StringTable.GetString2(-1716777434)])
                 , gubun +
                 StringTable.GetString2(-1716780676) +
-                BeepPlayer.ToString2(row[StringTable.GetString2(-1717148736)])
-                , BeepPlayer.ToString2(row[StringTable.GetString2(-1716729436)])
+                BeepPlayer.ToText(row[StringTable.GetString2(-1717148736)])
+                , BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)])
                 , ref query);
         }
     }
@@ -962,7 +962,7 @@ public sealed class RecordBrowserForm2 : DevExpress.XtraEditors.XtraForm
         // entry is written.
         if (executeResult == 0)
         {
-            EmptyMarker.WriteAuditLog(EmptyMarker.AuditAction.Delete, result, StringTable.GetString2(-1717542574), string.Empty, index, EmptyMarker.AuditSeverity.Normal, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetClientAddress(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.ProgramName, Application.ProductVersion, note);
+            EmptyMarker.WriteAuditLog(EmptyMarker.AuditAction.Delete, result, StringTable.GetString2(-1717542574), string.Empty, index, EmptyMarker.AuditSeverity.Normal, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetLocalAddress(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.ProgramName, Application.ProductVersion, note);
 
             if (Settings2.CurrentAppMode == Settings2.AppMode.Headquarters)
             {
@@ -993,50 +993,50 @@ public sealed class RecordBrowserForm2 : DevExpress.XtraEditors.XtraForm
 
         foreach (DataRow row in table.Rows)
         {
-            string code = BeepPlayer.ToString2(row[StringTable.GetString2(-1716732746)]);
+            string code = BeepPlayer.ToText(row[StringTable.GetString2(-1716732746)]);
 
             if (Settings2.CurrentConfigMode == Settings2.ConfigMode.Standard)
             {
-                priceCalculator.AddPosting(code, index, BeepPlayer.ToString2(row[StringTable.GetString2(-1717131932)]), BeepPlayer.ToString2(row[StringTable.GetString2(-1716729135)]), ref query);
+                priceCalculator.AddPosting(code, index, BeepPlayer.ToText(row[StringTable.GetString2(-1717131932)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]), ref query);
 
                 priceCalculator.AddPosting(
-                    BeepPlayer.ToString2(row[StringTable.GetString2(-1717148736)])
-                , BeepPlayer.ToString2(row[StringTable.GetString2(-1717071077)])
-                , BeepPlayer.ToString2(row[StringTable.GetString2(-1716729436)])
+                    BeepPlayer.ToText(row[StringTable.GetString2(-1717148736)])
+                , BeepPlayer.ToText(row[StringTable.GetString2(-1717071077)])
+                , BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)])
                 , BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]) * -1
-                , BeepPlayer.ToString2(row[StringTable.GetString2(-1716729448)])
+                , BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)])
                 , BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717022916)])
                 , ref query);
 
                 priceCalculator.AddPosting(
-                    BeepPlayer.ToString2(row[StringTable.GetString2(-1716729135)]),
-                    BeepPlayer.ToString2(row[StringTable.GetString2(-1716907271)]),
-                    BeepPlayer.ToString2(row[StringTable.GetString2(-1716729196)]),
+                    BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]),
+                    BeepPlayer.ToText(row[StringTable.GetString2(-1716907271)]),
+                    BeepPlayer.ToText(row[StringTable.GetString2(-1716729196)]),
                     BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778572)]) * -1,
                     BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717022916)]),
-                    BeepPlayer.ToString2(row[StringTable.GetString2(-1716776633)]),
+                    BeepPlayer.ToText(row[StringTable.GetString2(-1716776633)]),
                     false, ref query);
             }
             else if (Settings2.CurrentConfigMode == Settings2.ConfigMode.Average)
             {
                 // The net value is the base value minus CalculateDeduction applied to that same
                 // base.
-                decimal netValue = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729315)]) - priceCalculator.CalculateDeduction(BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729315)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716553826)]), BeepPlayer.ToString2(row[StringTable.GetString2(-1716606390)]));
+                decimal netValue = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729315)]) - priceCalculator.CalculateDeduction(BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729315)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716553826)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716606390)]));
 
                 decimal averageValue = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716553792)]);
 
-                string docName = BeepPlayer.ToString2(row[StringTable.GetString2(-1716729196)]);
+                string docName = BeepPlayer.ToText(row[StringTable.GetString2(-1716729196)]);
 
-                string bankCode = BeepPlayer.ToString2(row[StringTable.GetString2(-1716729135)]);
+                string bankCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]);
 
                 decimal amount = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778572)]);
-                string groupCode = BeepPlayer.ToString2(row[StringTable.GetString2(-1717071077)]);
+                string groupCode = BeepPlayer.ToText(row[StringTable.GetString2(-1717071077)]);
 
                 priceCalculator.AddPosting(
                     groupCode
                     , code
                     , index
-                    , BeepPlayer.ToString2(row[StringTable.GetString2(-1716907271)])
+                    , BeepPlayer.ToText(row[StringTable.GetString2(-1716907271)])
                     , bankCode
                     , amount
                     , docName
@@ -1060,22 +1060,22 @@ public sealed class RecordBrowserForm2 : DevExpress.XtraEditors.XtraForm
 
         foreach (DataRow row in table.Rows)
         {
-            string code = BeepPlayer.ToString2(row[StringTable.GetString2(-1716732746)]);
+            string code = BeepPlayer.ToText(row[StringTable.GetString2(-1716732746)]);
 
             if (Settings2.CurrentConfigMode == Settings2.ConfigMode.Standard)
             {
-                priceCalculator.AddPosting(BeepPlayer.ToString2(row[StringTable.GetString2(-1716729135)]), BeepPlayer.ToString2(row[StringTable.GetString2(-1716907271)]), BeepPlayer.ToString2(row[StringTable.GetString2(-1716729196)]),
-                     BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778572)]) * -1, BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717022916)]), BeepPlayer.ToString2(row[StringTable.GetString2(-1716776633)]), false, ref query);
+                priceCalculator.AddPosting(BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716907271)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716729196)]),
+                     BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778572)]) * -1, BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717022916)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716776633)]), false, ref query);
             }
             else if (Settings2.CurrentConfigMode == Settings2.ConfigMode.Average)
             {
-                decimal netValue = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729315)]) - priceCalculator.CalculateDeduction(BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729315)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716553826)]), BeepPlayer.ToString2(row[StringTable.GetString2(-1716606390)]));
-                string groupCode = BeepPlayer.ToString2(row[StringTable.GetString2(-1717071077)]);
+                decimal netValue = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729315)]) - priceCalculator.CalculateDeduction(BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729315)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716553826)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716606390)]));
+                string groupCode = BeepPlayer.ToText(row[StringTable.GetString2(-1717071077)]);
                 priceCalculator.AddPosting(groupCode, code, index,
-                    BeepPlayer.ToString2(row[StringTable.GetString2(-1716907271)]),
-                    BeepPlayer.ToString2(row[StringTable.GetString2(-1716729135)]),
+                    BeepPlayer.ToText(row[StringTable.GetString2(-1716907271)]),
+                    BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]),
                     BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778572)]),
-                    BeepPlayer.ToString2(row[StringTable.GetString2(-1716729196)]),
+                    BeepPlayer.ToText(row[StringTable.GetString2(-1716729196)]),
                     netValue,
                     BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716553792)]),
                     ref query);
@@ -1107,7 +1107,7 @@ public sealed class RecordBrowserForm2 : DevExpress.XtraEditors.XtraForm
 
         foreach (DataRow row in table.Rows)
         {
-            code = BeepPlayer.ToString2(row[StringTable.GetString2(-1717164534)]);
+            code = BeepPlayer.ToText(row[StringTable.GetString2(-1717164534)]);
             qty = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717071624)]);
 
             transactionRepository.BuildTypedCommand(code, stockTable, qty * -1, 0, ref query);
@@ -1181,7 +1181,7 @@ public sealed class RecordBrowserForm2 : DevExpress.XtraEditors.XtraForm
     {
         if (e.Control)
         {
-            BeepPlayer.HandleControlKey(e.KeyCode, daysCombo, newButton);
+            BeepPlayer.MoveFocus(e.KeyCode, daysCombo, newButton);
         }
     }
     private void OnGridEnter(object sender, EventArgs e)

@@ -90,15 +90,15 @@ public sealed class RecordBrowserForm3 : DevExpress.XtraEditors.XtraForm
 				this.btnStatus.Visible = false;
 			}
 		}
-		BeepPlayer.aiox(this.pnlButtons);
-		BeepPlayer.aiox(this.btnNew);
-		BeepPlayer.aiox(this.btnEdit);
-		BeepPlayer.aiox(this.btnDelete);
-		BeepPlayer.aiox(this.btnClose);
-		BeepPlayer.aiox(this.btnNextPage);
-		BeepPlayer.aiox(this.btnPreviousPage);
-		BeepPlayer.aiox((SimpleButton)this.btnStatus);
-		BeepPlayer.aiox(this.btnSelect);
+		BeepPlayer.ApplyStyle(this.pnlButtons);
+		BeepPlayer.ApplyStyle(this.btnNew);
+		BeepPlayer.ApplyStyle(this.btnEdit);
+		BeepPlayer.ApplyStyle(this.btnDelete);
+		BeepPlayer.ApplyStyle(this.btnClose);
+		BeepPlayer.ApplyStyle(this.btnNextPage);
+		BeepPlayer.ApplyStyle(this.btnPreviousPage);
+		BeepPlayer.ApplyStyle((SimpleButton)this.btnStatus);
+		BeepPlayer.ApplyStyle(this.btnSelect);
 	}
 	private void BuildStatusMenu()
 	{
@@ -223,36 +223,36 @@ public sealed class RecordBrowserForm3 : DevExpress.XtraEditors.XtraForm
 		this.gridMenu.SetPopupOptions(true, true);
 		this.gridMenu.BuildStandardMenu(true, true, true, false, false);
 		this.gridMenu.AddActionHandler(new MenuManager.MenuActionHandler(this.OnMenuAction));
-		BeepPlayer.aiox(this.gridView, StringTable.GetString2(-1716756053), StringTable.GetString2(-1716777434), StringTable.GetString2(-1716777434), 120, false, string.Empty, true, 0);
-		BeepPlayer.aiox(this.gridView, StringTable.GetString2(-1716756087), StringTable.GetString2(-1716756087), StringTable.GetString2(-1716756087), 120, false, StringTable.GetString2(-1716767683), true, 1);
-		BeepPlayer.aiox(this.gridView, StringTable.GetString2(-1717073254), StringTable.GetString2(-1717064595), StringTable.GetString2(-1717064595), 50, false, string.Empty, false, 1);
+		BeepPlayer.AddGridColumn(this.gridView, StringTable.GetString2(-1716756053), StringTable.GetString2(-1716777434), StringTable.GetString2(-1716777434), 120, false, string.Empty, true, 0);
+		BeepPlayer.AddGridColumn(this.gridView, StringTable.GetString2(-1716756087), StringTable.GetString2(-1716756087), StringTable.GetString2(-1716756087), 120, false, StringTable.GetString2(-1716767683), true, 1);
+		BeepPlayer.AddGridColumn(this.gridView, StringTable.GetString2(-1717073254), StringTable.GetString2(-1717064595), StringTable.GetString2(-1717064595), 50, false, string.Empty, false, 1);
 		if (this.formKind.Equals(FormKinds.aale))
 		{
-			BeepPlayer.aiox(this.gridView, StringTable.GetString2(-1716757858), StringTable.GetString2(-1716760423), StringTable.GetString2(-1716760423), 70, false, string.Empty, true, 1);
+			BeepPlayer.AddGridColumn(this.gridView, StringTable.GetString2(-1716757858), StringTable.GetString2(-1716760423), StringTable.GetString2(-1716760423), 70, false, string.Empty, true, 1);
 		}
 		else if (this.formKind.Equals(FormKinds.aalg))
 		{
-			BeepPlayer.aiox(this.gridView, StringTable.GetString2(-1716757844), StringTable.GetString2(-1716760423), StringTable.GetString2(-1716760423), 70, false, string.Empty, true, 1);
+			BeepPlayer.AddGridColumn(this.gridView, StringTable.GetString2(-1716757844), StringTable.GetString2(-1716760423), StringTable.GetString2(-1716760423), 70, false, string.Empty, true, 1);
 		}
-		BeepPlayer.aiox(this.gridView, StringTable.GetString2(-1716776758), StringTable.GetString2(-1716776758), StringTable.GetString2(-1716776758), 150, false, string.Empty, true, 1);
-		BeepPlayer.aiox(this.gridView, StringTable.GetString2(-1716753098), StringTable.GetString2(-1716777607), StringTable.GetString2(-1716777607), 70, false, string.Empty, true, 1);
-		BeepPlayer.aiox(this.gridView, StringTable.GetString2(-1717073290), StringTable.GetString2(-1716816801), StringTable.GetString2(-1716816801), 100, false, string.Empty, true, 1);
-		BeepPlayer.aiox(this.gridView, StringTable.GetString2(-1716756119), StringTable.GetString2(-1716756119), StringTable.GetString2(-1716756119), 150, false, string.Empty, true, 1);
+		BeepPlayer.AddGridColumn(this.gridView, StringTable.GetString2(-1716776758), StringTable.GetString2(-1716776758), StringTable.GetString2(-1716776758), 150, false, string.Empty, true, 1);
+		BeepPlayer.AddGridColumn(this.gridView, StringTable.GetString2(-1716753098), StringTable.GetString2(-1716777607), StringTable.GetString2(-1716777607), 70, false, string.Empty, true, 1);
+		BeepPlayer.AddGridColumn(this.gridView, StringTable.GetString2(-1717073290), StringTable.GetString2(-1716816801), StringTable.GetString2(-1716816801), 100, false, string.Empty, true, 1);
+		BeepPlayer.AddGridColumn(this.gridView, StringTable.GetString2(-1716756119), StringTable.GetString2(-1716756119), StringTable.GetString2(-1716756119), 150, false, string.Empty, true, 1);
 		// The amount column is added only when the user holds SELECT access to that resource. Its
 		// format string takes Settings2.DecimalPlaces as a suffix.
 		if (this.bootstrapper.HasAccess(StringTable.GetString2(-1717063663), Bootstrapper.AccessLevel.SELECT, false))
 		{
-			BeepPlayer.aiox(this.gridView, StringTable.GetString2(-1716738430), StringTable.GetString2(-1717060469), StringTable.GetString2(-1717060469), 100, false, StringTable.GetString2(-1716767579) + Settings2.DecimalPlaces, true, 1);
+			BeepPlayer.AddGridColumn(this.gridView, StringTable.GetString2(-1716738430), StringTable.GetString2(-1717060469), StringTable.GetString2(-1717060469), 100, false, StringTable.GetString2(-1716767579) + Settings2.DecimalPlaces, true, 1);
 		}
-		BeepPlayer.aiox(this.gridView, StringTable.GetString2(-1716757873), StringTable.GetString2(-1716760410), StringTable.GetString2(-1716760410), 80, false, string.Empty, true, 1);
-		BeepPlayer.aiox(this.gridView, StringTable.GetString2(-1716757917), StringTable.GetString2(-1716759777), StringTable.GetString2(-1716759777), 80, false, string.Empty, true, 1);
+		BeepPlayer.AddGridColumn(this.gridView, StringTable.GetString2(-1716757873), StringTable.GetString2(-1716760410), StringTable.GetString2(-1716760410), 80, false, string.Empty, true, 1);
+		BeepPlayer.AddGridColumn(this.gridView, StringTable.GetString2(-1716757917), StringTable.GetString2(-1716759777), StringTable.GetString2(-1716759777), 80, false, string.Empty, true, 1);
 		if (this.formKind.Equals(FormKinds.aale))
 		{
-			BeepPlayer.aiox(this.gridView, StringTable.GetString2(-1716553854), StringTable.GetString2(-1716553848), StringTable.GetString2(-1716553848), 70, false, string.Empty, true, 1);
+			BeepPlayer.AddGridColumn(this.gridView, StringTable.GetString2(-1716553854), StringTable.GetString2(-1716553848), StringTable.GetString2(-1716553848), 70, false, string.Empty, true, 1);
 		}
-		BeepPlayer.aiox(this.gridView, StringTable.GetString2(-1716757965), StringTable.GetString2(-1716757960), StringTable.GetString2(-1716757960), 80, false, string.Empty, true, 1);
-		BeepPlayer.aiox(this.gridView, StringTable.GetString2(-1716757970), StringTable.GetString2(-1716755260), StringTable.GetString2(-1716755260), 80, false, string.Empty, false, -1);
-		BeepPlayer.aiox(this.gridView, StringTable.GetString2(-1716757945), StringTable.GetString2(-1716760453), StringTable.GetString2(-1716760453), 80, false, StringTable.GetString2(-1716767579), true, 1);
+		BeepPlayer.AddGridColumn(this.gridView, StringTable.GetString2(-1716757965), StringTable.GetString2(-1716757960), StringTable.GetString2(-1716757960), 80, false, string.Empty, true, 1);
+		BeepPlayer.AddGridColumn(this.gridView, StringTable.GetString2(-1716757970), StringTable.GetString2(-1716755260), StringTable.GetString2(-1716755260), 80, false, string.Empty, false, -1);
+		BeepPlayer.AddGridColumn(this.gridView, StringTable.GetString2(-1716757945), StringTable.GetString2(-1716760453), StringTable.GetString2(-1716760453), 80, false, StringTable.GetString2(-1716767579), true, 1);
 		string[] array = Settings2.aije.Split(new char[]
 		{
 			','
@@ -591,7 +591,7 @@ public sealed class RecordBrowserForm3 : DevExpress.XtraEditors.XtraForm
 		int rowIndex = 0;
 		foreach (DataRow dataRow in dataTable.Rows)
 		{
-			if (BeepPlayer.aoys(dataRow[StringTable.GetString2(-1716755260)]).Equals(this.formKind.Equals(FormKinds.aalg) ? LocaleAliasTable.AliasGroup05Secondary : LocaleAliasTable.AliasGroup02Secondary))
+			if (BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716755260)]).Equals(this.formKind.Equals(FormKinds.aalg) ? LocaleAliasTable.AliasGroup05Secondary : LocaleAliasTable.AliasGroup02Secondary))
 			{
 				dataTable.Rows[rowIndex][StringTable.GetString2(-1716757960)] = StringTable.GetString2(-1716757594);
 			}
@@ -714,7 +714,7 @@ public sealed class RecordBrowserForm3 : DevExpress.XtraEditors.XtraForm
 			return;
 		}
 		// A non-empty audit note blocks the edit, and the note is shown as the reason.
-		message = this.lookupService.GetAuditNote(recordId, this.mainTable, BeepPlayer.aioy(), Bootstrapper.CurrentUser);
+		message = this.lookupService.GetAuditNote(recordId, this.mainTable, BeepPlayer.GetMachineName(), Bootstrapper.CurrentUser);
 		if (message != string.Empty)
 		{
 			MessageBox.Show(message, AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -722,7 +722,7 @@ public sealed class RecordBrowserForm3 : DevExpress.XtraEditors.XtraForm
 		}
 		BillingForm billingForm = new BillingForm(recordId, recordType);
 		billingForm.authorizedBy = permissionNote;
-		if (BeepPlayer.aiox(billingForm, base.MdiParent, false, true, recordId))
+		if (BeepPlayer.IsFormOpen(billingForm, base.MdiParent, false, true, recordId))
 		{
 			billingForm = null;
 			return;
@@ -764,7 +764,7 @@ public sealed class RecordBrowserForm3 : DevExpress.XtraEditors.XtraForm
 			recordId = this.gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716773040)).ToString();
 			recordType = this.gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716755260)).ToString();
 			uniqueCode = this.gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716840845)).ToString();
-			message = this.lookupService.GetAuditNote(recordId, this.mainTable, BeepPlayer.aioy(), Bootstrapper.CurrentUser);
+			message = this.lookupService.GetAuditNote(recordId, this.mainTable, BeepPlayer.GetMachineName(), Bootstrapper.CurrentUser);
 			if (message != string.Empty)
 			{
 				MessageBox.Show(message, AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -814,14 +814,14 @@ public sealed class RecordBrowserForm3 : DevExpress.XtraEditors.XtraForm
 			}
 			return;
 		}
-		BeepPlayer.aoye(0);
+		BeepPlayer.SetProgress(0);
 		if (this.transactionRepository.LoadAndShowDetails(recordId, showMessages) == 2)
 		{
 			return;
 		}
 		// The aoye calls report progress at 0, 30, 50, 80 and 100. The value 100 is reached only
 		// on success.
-		BeepPlayer.aoye(30);
+		BeepPlayer.SetProgress(30);
 		string error = string.Empty;
 		QueryBuilder2 query = new QueryBuilder2();
 		this.lookupBinder.aduq(recordId, ref query);
@@ -830,12 +830,12 @@ public sealed class RecordBrowserForm3 : DevExpress.XtraEditors.XtraForm
 		// ReverseDetails reads the detail rows before the detail DELETE is queued, so it needs
 		// them still in place. Do not move it below the DELETEALL.
 		this.ReverseDetails(recordId, ref query);
-		BeepPlayer.aoye(50);
+		BeepPlayer.SetProgress(50);
 		this.priceCalculator.RemovePosting(string.Empty, recordId, recordType, PriceCalculator2.PostingKind.DELETE, ref query);
 		query.BeginStatement(QueryBuilder2.QueryMode.DELETEALL, this.detailTable);
 		query.AddCondition(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), (object)recordId, string.Empty);
 		query.AddToBatch();
-		BeepPlayer.aoye(80);
+		BeepPlayer.SetProgress(80);
 		query.BeginStatement(QueryBuilder2.QueryMode.DELETEALL, this.mainTable);
 		query.AddCondition(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), (object)recordId, string.Empty);
 		query.AddToBatch();
@@ -843,8 +843,8 @@ public sealed class RecordBrowserForm3 : DevExpress.XtraEditors.XtraForm
 		query = null;
 		if (result == 0)
 		{
-			EmptyMarker.wys(EmptyMarker.AuditAction.SYS, recordType, StringTable.GetString2(-1717074308), string.Empty, recordId, EmptyMarker.AuditSeverity.DELETE, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.aioy(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, Application.ProductVersion, auditNote);
-			BeepPlayer.aoye(100);
+			EmptyMarker.wys(EmptyMarker.AuditAction.SYS, recordType, StringTable.GetString2(-1717074308), string.Empty, recordId, EmptyMarker.AuditSeverity.DELETE, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, Application.ProductVersion, auditNote);
+			BeepPlayer.SetProgress(100);
 			return;
 		}
 		ErrorReporter2.nkj(string.Format(StringTable.GetString2(-1717201973), recordId), error);
@@ -872,34 +872,34 @@ public sealed class RecordBrowserForm3 : DevExpress.XtraEditors.XtraForm
 		{
 			if (this.formKind.Equals(FormKinds.aale))
 			{
-				this.priceCalculator.QueueCostAmount(BeepPlayer.aoys(dataRow[StringTable.GetString2(-1717075694)]), BeepPlayer.aoys(dataRow[StringTable.GetString2(-1716801753)]), BeepPlayer.aoys(dataRow[StringTable.GetString2(-1716729135)]), BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1717075708)]), BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716778572)]), decimal.Zero, ref query);
+				this.priceCalculator.QueueCostAmount(BeepPlayer.ToText(dataRow[StringTable.GetString2(-1717075694)]), BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716801753)]), BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716729135)]), BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1717075708)]), BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716778572)]), decimal.Zero, ref query);
 			}
 			else if (this.formKind.Equals(FormKinds.aalg))
 			{
-				this.priceCalculator.QueueItemValue(BeepPlayer.aoys(dataRow[StringTable.GetString2(-1717075694)]), BeepPlayer.aoys(dataRow[StringTable.GetString2(-1716801753)]), BeepPlayer.aoys(dataRow[StringTable.GetString2(-1716729135)]), BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1717075708)]), BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716778572)]), decimal.Zero, ref query);
+				this.priceCalculator.QueueItemValue(BeepPlayer.ToText(dataRow[StringTable.GetString2(-1717075694)]), BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716801753)]), BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716729135)]), BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1717075708)]), BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716778572)]), decimal.Zero, ref query);
 			}
 			if (Settings2.aiok == Settings2.ConfigMode.Standard)
 			{
 				// In Standard mode the line amount is passed negated. For example, an amount of 5
 				// is posted as -5.
-				this.priceCalculator.QueueStockMovement(BeepPlayer.aoys(dataRow[StringTable.GetString2(-1716729135)]), BeepPlayer.aoys(dataRow[StringTable.GetString2(-1716840845)]), BeepPlayer.aoys(dataRow[StringTable.GetString2(-1716729196)]), decimal.MinusOne * BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716778572)]), BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1717022916)]), BeepPlayer.aoys(dataRow[StringTable.GetString2(-1716776633)]), false, ref query);
+				this.priceCalculator.QueueStockMovement(BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716729135)]), BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716840845)]), BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716729196)]), decimal.MinusOne * BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716778572)]), BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1717022916)]), BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716776633)]), false, ref query);
 			}
 			else if (Settings2.aiok == Settings2.ConfigMode.Extended)
 			{
 				// In Extended mode, remaining is the row value minus what the calculator returns
 				// for it. For example, 100 minus 30 gives 70.
-				decimal remaining = BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716729315)]) - this.priceCalculator.ApplyRate(BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716729315)]), BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716553826)]), BeepPlayer.aoys(dataRow[StringTable.GetString2(-1716606390)]));
+				decimal remaining = BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716729315)]) - this.priceCalculator.ApplyRate(BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716729315)]), BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716553826)]), BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716606390)]));
 				decimal rate = BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716553792)]);
-				string accountCode = BeepPlayer.aoys(dataRow[StringTable.GetString2(-1716732746)]);
-				string uniqueCode = BeepPlayer.aoys(dataRow[StringTable.GetString2(-1716840845)]);
-				string serialNumber = BeepPlayer.aoys(dataRow[StringTable.GetString2(-1716729196)]);
-				string lineCode = BeepPlayer.aoys(dataRow[StringTable.GetString2(-1716729135)]);
+				string accountCode = BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716732746)]);
+				string uniqueCode = BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716840845)]);
+				string serialNumber = BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716729196)]);
+				string lineCode = BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716729135)]);
 				decimal amount = BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716778572)]);
 				this.priceCalculator.QueueAccountAmount(accountCode, recordId, uniqueCode, lineCode, amount, serialNumber, remaining, rate, ref query);
 			}
 			// Only the code and amount of the last row are kept. A single balancing entry is
 			// queued for them after the loop, negated, and only when that amount is non-zero.
-			lastCode = BeepPlayer.aoys(dataRow[StringTable.GetString2(-1716801753)]);
+			lastCode = BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716801753)]);
 			lastAmount = BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1717143864)]);
 		}
 		if (lastAmount != decimal.Zero)
@@ -962,12 +962,12 @@ public sealed class RecordBrowserForm3 : DevExpress.XtraEditors.XtraForm
 	{
 		if (e.Control)
 		{
-			BeepPlayer.aiox(e.KeyCode, (Control)this.cmbDays, (Control)this.btnNew);
+			BeepPlayer.MoveFocus(e.KeyCode, (Control)this.cmbDays, (Control)this.btnNew);
 		}
 	}
 	private void OnGridEnter(object sender, EventArgs e)
 	{
-		BeepPlayer.aioz(DataValidationHelpers.StringText36);
+		BeepPlayer.SetStatusText(DataValidationHelpers.StringText36);
 	}
 	/// <summary>
 	/// The picked values are stored only when all three cells can be read. If a cell is missing or
@@ -1007,11 +1007,11 @@ public sealed class RecordBrowserForm3 : DevExpress.XtraEditors.XtraForm
 	}
 	private void OnSearchEnter(object sender, EventArgs e)
 	{
-		BeepPlayer.aioz(DataValidationHelpers.StringText36);
+		BeepPlayer.SetStatusText(DataValidationHelpers.StringText36);
 	}
 	private void OnSortColumnEnter(object sender, EventArgs e)
 	{
-		BeepPlayer.aioz(DataValidationHelpers.StringText36);
+		BeepPlayer.SetStatusText(DataValidationHelpers.StringText36);
 	}
 	/// <summary>
 	/// HandleShortcut always leaves handled set to true, so e.Handled is never changed here.
@@ -1074,7 +1074,7 @@ public sealed class RecordBrowserForm3 : DevExpress.XtraEditors.XtraForm
 	}
 	private void OnFormClosing(object sender, FormClosingEventArgs e)
 	{
-		BeepPlayer.aioz(string.Empty);
+		BeepPlayer.SetStatusText(string.Empty);
 	}
 	private void OnScopeChanged(object sender, EventArgs e)
 	{

@@ -90,15 +90,15 @@ public sealed class RecordBrowserForm4 : DevExpress.XtraEditors.XtraForm {
         } else {
             ApplyModeVisibility();
         }
-        BeepPlayer.StyleControl(bottomPanel);
-        BeepPlayer.StyleControl(addButton);
-        BeepPlayer.StyleControl(editButton);
-        BeepPlayer.StyleControl(deleteButton);
-        BeepPlayer.StyleControl(closeButton);
-        BeepPlayer.StyleControl(nextButton);
-        BeepPlayer.StyleControl(previousButton);
-        BeepPlayer.StyleControl(selectButton);
-        BeepPlayer.StyleControl(markDropDown);
+        BeepPlayer.ApplyStyle(bottomPanel);
+        BeepPlayer.ApplyStyle(addButton);
+        BeepPlayer.ApplyStyle(editButton);
+        BeepPlayer.ApplyStyle(deleteButton);
+        BeepPlayer.ApplyStyle(closeButton);
+        BeepPlayer.ApplyStyle(nextButton);
+        BeepPlayer.ApplyStyle(previousButton);
+        BeepPlayer.ApplyStyle(selectButton);
+        BeepPlayer.ApplyStyle(markDropDown);
     }
     private void BuildMarkMenu() {
         markMenu = new MenuManager(this);
@@ -573,7 +573,7 @@ public sealed class RecordBrowserForm4 : DevExpress.XtraEditors.XtraForm {
             System.Windows.Forms.MessageBox.Show(message, AppInfo.Title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
             return;
         }
-        message = lookupService.GetAuditNote(code, headerTable, BeepPlayer.GetWorkstation(), Bootstrapper.CurrentUser);
+        message = lookupService.GetAuditNote(code, headerTable, BeepPlayer.GetMachineName(), Bootstrapper.CurrentUser);
         if (message != string.Empty) {
             System.Windows.Forms.MessageBox.Show(message, AppInfo.Title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
             return;
@@ -621,7 +621,7 @@ public sealed class RecordBrowserForm4 : DevExpress.XtraEditors.XtraForm {
             code = gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716773040)).ToString();
             kind = gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716755260)).ToString();
             location = gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716840845)).ToString();
-            message = lookupService.GetAuditNote(code, headerTable, BeepPlayer.GetWorkstation(), Bootstrapper.CurrentUser);
+            message = lookupService.GetAuditNote(code, headerTable, BeepPlayer.GetMachineName(), Bootstrapper.CurrentUser);
             if (message != string.Empty) {
                 System.Windows.Forms.MessageBox.Show(message, AppInfo.Title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
                 return;
@@ -691,7 +691,7 @@ public sealed class RecordBrowserForm4 : DevExpress.XtraEditors.XtraForm {
         int result = query.ExecuteBatch(out error);
         query = null;
         if (result == 0) {
-            EmptyMarker.WriteAuditLog(EmptyMarker.AuditAction.DeleteDocument, documentKind, StringTable.GetString2(-1717518644), string.Empty, documentCode, EmptyMarker.AuditSeverity.High, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetWorkstation(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.ModuleName, System.Windows.Forms.Application.ProductVersion, authorizedBy);
+            EmptyMarker.WriteAuditLog(EmptyMarker.AuditAction.DeleteDocument, documentKind, StringTable.GetString2(-1717518644), string.Empty, documentCode, EmptyMarker.AuditSeverity.High, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.ModuleName, System.Windows.Forms.Application.ProductVersion, authorizedBy);
             return;
         }
         ErrorReporter2.ShowError(string.Format(StringTable.GetString2(-1717201973), documentLabel), error);
@@ -803,11 +803,11 @@ public sealed class RecordBrowserForm4 : DevExpress.XtraEditors.XtraForm {
     }
     private void OnGridKeyDown(object sender, System.Windows.Forms.KeyEventArgs e) {
         if (e.Control) {
-            BeepPlayer.HandleComboShortcut(e.KeyCode, daysCombo, addButton);
+            BeepPlayer.MoveFocus(e.KeyCode, daysCombo, addButton);
         }
     }
     private void OnGridEnter(object sender, System.EventArgs e) {
-        BeepPlayer.SwitchInputLanguage(DataValidationHelpers.StringText36);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText36);
     }
     private void OnSelectClick(object sender, System.EventArgs e) {
         int rowHandle = -1;
@@ -832,10 +832,10 @@ public sealed class RecordBrowserForm4 : DevExpress.XtraEditors.XtraForm {
     private void OnGridClick(object sender, System.EventArgs e) {
     }
     private void OnSearchTextEnter(object sender, System.EventArgs e) {
-        BeepPlayer.SwitchInputLanguage(DataValidationHelpers.StringText36);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText36);
     }
     private void OnSortFieldEnter(object sender, System.EventArgs e) {
-        BeepPlayer.SwitchInputLanguage(DataValidationHelpers.StringText36);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText36);
     }
     private void HandleShortcut(System.Windows.Forms.Keys keyCode, bool control, ref bool handled) {
         handled = true;

@@ -98,11 +98,11 @@ public sealed class RecordEditDialog : DevExpress.XtraEditors.XtraForm
             if (dt.Rows.Count > 0)
             {
                 DataRow dr = dt.Rows[0];                   
-                txtNamaObx.EditValue        = BeepPlayer.ToStr(dr[""]);
-                dtpTanggal.DateTime         = BeepPlayer.ToDate(dr[""]);
-                cmKategori.EditValue        = BeepPlayer.ToStr(dr[""]);
-                txtSatuan.EditValue         = BeepPlayer.ToStr(dr[""]);
-                txtHarga.EditValue          = BeepPlayer.ToStr(dr[""]);
+                txtNamaObx.EditValue        = BeepPlayer.ToText(dr[""]);
+                dtpTanggal.DateTime         = BeepPlayer.ToDateTime(dr[""]);
+                cmKategori.EditValue        = BeepPlayer.ToText(dr[""]);
+                txtSatuan.EditValue         = BeepPlayer.ToText(dr[""]);
+                txtHarga.EditValue          = BeepPlayer.ToText(dr[""]);
                 
             }
         }
@@ -157,7 +157,7 @@ public sealed class RecordEditDialog : DevExpress.XtraEditors.XtraForm
 
             if (pesan == 0)
             {
-                EmptyMarker.WriteLog(EmptyMarker.AuditAction2.MasterItem, string.Empty, StringTable.GetString2(-1717558208), EmptyMarker.AuditSeverity.Edit, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetHostName(), Settings2.ActiveScope, DateTime.Now, AppInfo.DatabaseName, Application.ProductVersion);
+                EmptyMarker.WriteLog(EmptyMarker.AuditAction2.MasterItem, string.Empty, StringTable.GetString2(-1717558208), EmptyMarker.AuditSeverity.Edit, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.DatabaseName, Application.ProductVersion);
                 // In replication mode the change is passed to CheckAccess again, after the audit
                 // entry has been written.
                 if (Settings2.CurrentMode == Settings2.AppMode.Replication)

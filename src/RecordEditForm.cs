@@ -121,10 +121,10 @@ public sealed class RecordEditForm : DevExpress.XtraEditors.XtraForm
             label18.Visible = false;
         }
         label1.Text = "( Nuôi tự động khi sửa Tên mode 39/Cty, Số DT )";
-        BeepPlayer.SetButtonImage(groupControl2);
-        BeepPlayer.SetButtonImage(btnSave);
-        BeepPlayer.SetButtonImage(btnReset);
-        BeepPlayer.SetButtonImage(btnClose);
+        BeepPlayer.ApplyStyle(groupControl2);
+        BeepPlayer.ApplyStyle(btnSave);
+        BeepPlayer.ApplyStyle(btnReset);
+        BeepPlayer.ApplyStyle(btnClose);
     }
 
     /// <summary>
@@ -155,7 +155,7 @@ public sealed class RecordEditForm : DevExpress.XtraEditors.XtraForm
         txtState.EditValue = 1;
         txtStatus.EditValue = StringTable.GetString2(-1716767659);
         behavior.FillByteMapCombo(txtType);
-        BeepPlayer.UnLockText(txtSUB2, true);
+        BeepPlayer.SetEditable(txtSUB2, true);
         txtMa.Focus();
     }
 
@@ -184,27 +184,27 @@ public sealed class RecordEditForm : DevExpress.XtraEditors.XtraForm
         if (sql.Fill(StringTable.GetString2(-1716547408), ref lbl, true) > 0) return;
         if (lbl.Rows.Count > 0)
         {
-            txtMa.Text = BeepPlayer.checkValNull(lbl.Rows[0][StringTable.GetString2(-1716776763)]);
-            txtTentax.Text = BeepPlayer.checkValNull(lbl.Rows[0][StringTable.GetString2(-1716776758)]);
-            txtDiaChi.Text = BeepPlayer.checkValNull(lbl.Rows[0][StringTable.GetString2(-1716607669)]);
-            txtMST.Text = BeepPlayer.checkValNull(lbl.Rows[0][StringTable.GetString2(-1716607682)]);
-            txtTEL.Text = BeepPlayer.checkValNull(lbl.Rows[0][StringTable.GetString2(-1716535665)]);
-            txtFax.Text = BeepPlayer.checkValNull(lbl.Rows[0][StringTable.GetString2(-1716540631)]);
-            txtSDT2.Text = BeepPlayer.checkValNull(lbl.Rows[0][StringTable.GetString2(-1716535696)]);
-            txtTHONGBAODKTHUE.Text = BeepPlayer.checkValNull(lbl.Rows[0][StringTable.GetString2(-1716755352)]);
-            txtTHONGBAO.Text = BeepPlayer.checkValNull(lbl.Rows[0][StringTable.GetString2(-1716755366)]);
-            txtSDT3.Text = BeepPlayer.checkValNull(lbl.Rows[0][StringTable.GetString2(-1716607656)]);
-            txtMsgbill.Text = BeepPlayer.checkValNull(lbl.Rows[0][StringTable.GetString2(-1716543000)]);
-            txtGhichuKetqua.Text = BeepPlayer.checkValNull(lbl.Rows[0][StringTable.GetString2(-1716535710)]);
-            txtField13.Text = BeepPlayer.checkValNull(lbl.Rows[0][StringTable.GetString2(-1716535722)]);
-            txtField14.Text = BeepPlayer.checkValNull(lbl.Rows[0][StringTable.GetString2(-1716608023)]);
-            txtGhichuTax.Text = BeepPlayer.checkValNull(lbl.Rows[0][StringTable.GetString2(-1716756119)]);
-            txtType.EditValue = BeepPlayer.checkValNull(lbl.Rows[0][StringTable.GetString2(-1716777607)]);
+            txtMa.Text = BeepPlayer.ToText(lbl.Rows[0][StringTable.GetString2(-1716776763)]);
+            txtTentax.Text = BeepPlayer.ToText(lbl.Rows[0][StringTable.GetString2(-1716776758)]);
+            txtDiaChi.Text = BeepPlayer.ToText(lbl.Rows[0][StringTable.GetString2(-1716607669)]);
+            txtMST.Text = BeepPlayer.ToText(lbl.Rows[0][StringTable.GetString2(-1716607682)]);
+            txtTEL.Text = BeepPlayer.ToText(lbl.Rows[0][StringTable.GetString2(-1716535665)]);
+            txtFax.Text = BeepPlayer.ToText(lbl.Rows[0][StringTable.GetString2(-1716540631)]);
+            txtSDT2.Text = BeepPlayer.ToText(lbl.Rows[0][StringTable.GetString2(-1716535696)]);
+            txtTHONGBAODKTHUE.Text = BeepPlayer.ToText(lbl.Rows[0][StringTable.GetString2(-1716755352)]);
+            txtTHONGBAO.Text = BeepPlayer.ToText(lbl.Rows[0][StringTable.GetString2(-1716755366)]);
+            txtSDT3.Text = BeepPlayer.ToText(lbl.Rows[0][StringTable.GetString2(-1716607656)]);
+            txtMsgbill.Text = BeepPlayer.ToText(lbl.Rows[0][StringTable.GetString2(-1716543000)]);
+            txtGhichuKetqua.Text = BeepPlayer.ToText(lbl.Rows[0][StringTable.GetString2(-1716535710)]);
+            txtField13.Text = BeepPlayer.ToText(lbl.Rows[0][StringTable.GetString2(-1716535722)]);
+            txtField14.Text = BeepPlayer.ToText(lbl.Rows[0][StringTable.GetString2(-1716608023)]);
+            txtGhichuTax.Text = BeepPlayer.ToText(lbl.Rows[0][StringTable.GetString2(-1716756119)]);
+            txtType.EditValue = BeepPlayer.ToText(lbl.Rows[0][StringTable.GetString2(-1716777607)]);
             txtListmode.EditValue = BeepPlayer.ToInt(lbl.Rows[0][StringTable.GetString2(-1716547433)]);
             txtState.EditValue = BeepPlayer.ToInt(lbl.Rows[0][StringTable.GetString2(-1716547449)]);
             txtSUB1.EditValue = BeepPlayer.ToDecimal2(lbl.Rows[0][StringTable.GetString2(-1716547468)]);
             txtSUB2.EditValue = BeepPlayer.ToDecimal2(lbl.Rows[0][StringTable.GetString2(-1716547483)]);
-            txtStatus.EditValue = BeepPlayer.checkValNull(lbl.Rows[0][StringTable.GetString2(-1716543001)]);
+            txtStatus.EditValue = BeepPlayer.ToText(lbl.Rows[0][StringTable.GetString2(-1716543001)]);
             // modeForm takes the code as stored, not the one passed in. The update WHERE clause
             // matches on modeForm, so the row is still found after the user edits txtMa.
             modeForm = txtMa.Text;
@@ -360,7 +360,7 @@ public sealed class RecordEditForm : DevExpress.XtraEditors.XtraForm
                 return;
             }
             EmptyMarker.WriteDataHistory(EmptyMarker.AuditAction2.SaveF2, txtMa.Text.Trim(), "Thêm mới mã Mode 39 / c.ty",
-                                  EmptyMarker.AuditSeverity.Insert, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.getIpAddress(),
+                                  EmptyMarker.AuditSeverity.Insert, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetLocalAddress(),
                                   Settings2.ActiveScope,
                                   DateTime.Now, AppInfo.Version,
                                   Application.ProductVersion, ApprovalCode);
@@ -428,7 +428,7 @@ public sealed class RecordEditForm : DevExpress.XtraEditors.XtraForm
             if (sql.Execute() == 0)
             {
                 EmptyMarker.WriteDataHistory(EmptyMarker.AuditAction2.SaveF2, txtMa.Text.Trim(), "Chỉnh sửa mode 39 / Cty",
-                                    EmptyMarker.AuditSeverity.Update, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.getIpAddress(),
+                                    EmptyMarker.AuditSeverity.Update, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetLocalAddress(),
                                     Settings2.ActiveScope,
                                     DateTime.Now, AppInfo.Version,
                                     Application.ProductVersion, ApprovalCode);

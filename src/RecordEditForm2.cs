@@ -1098,25 +1098,25 @@ public sealed class RecordEditForm2 : DevExpress.XtraEditors.XtraForm
             this.SetReadOnly(false);
         }
 
-        BeepPlayer.ApplyControlStyle(this.buttonPanel);
-        BeepPlayer.ApplyControlStyle(this.newButton);
-        BeepPlayer.ApplyControlStyle(this.saveButton);
-        BeepPlayer.ApplyControlStyle(this.clearButton);
-        BeepPlayer.ApplyControlStyle(this.printButton);
-        BeepPlayer.ApplyControlStyle(this.closeButton);
-        BeepPlayer.ApplyGridStyle(this.detailView);
-        BeepPlayer.ApplyColumnStyle(this.lineColumn);
-        BeepPlayer.ApplyColumnStyle(this.itemCodeColumn);
-        BeepPlayer.ApplyColumnStyle(this.itemNameColumn);
-        BeepPlayer.ApplyColumnStyle(this.quantityColumn);
-        BeepPlayer.ApplyColumnStyle(this.unitColumn);
-        BeepPlayer.ApplyColumnStyle(this.concentrationColumn);
-        BeepPlayer.ApplyColumnStyle(this.lotColumn);
-        BeepPlayer.ApplyColumnStyle(this.expColumn);
-        BeepPlayer.ApplyColumnStyle(this.unitCostColumn);
-        BeepPlayer.ApplyColumnStyle(this.totalColumn);
-        BeepPlayer.ApplyColumnStyle(this.dueDateColumn);
-        BeepPlayer.ApplyColumnStyle(this.deliveredColumn);
+        BeepPlayer.ApplyStyle(this.buttonPanel);
+        BeepPlayer.ApplyStyle(this.newButton);
+        BeepPlayer.ApplyStyle(this.saveButton);
+        BeepPlayer.ApplyStyle(this.clearButton);
+        BeepPlayer.ApplyStyle(this.printButton);
+        BeepPlayer.ApplyStyle(this.closeButton);
+        BeepPlayer.ApplyStyle(this.detailView);
+        BeepPlayer.ApplyStyle(this.lineColumn);
+        BeepPlayer.ApplyStyle(this.itemCodeColumn);
+        BeepPlayer.ApplyStyle(this.itemNameColumn);
+        BeepPlayer.ApplyStyle(this.quantityColumn);
+        BeepPlayer.ApplyStyle(this.unitColumn);
+        BeepPlayer.ApplyStyle(this.concentrationColumn);
+        BeepPlayer.ApplyStyle(this.lotColumn);
+        BeepPlayer.ApplyStyle(this.expColumn);
+        BeepPlayer.ApplyStyle(this.unitCostColumn);
+        BeepPlayer.ApplyStyle(this.totalColumn);
+        BeepPlayer.ApplyStyle(this.dueDateColumn);
+        BeepPlayer.ApplyStyle(this.deliveredColumn);
     }
     /// <summary>
     /// Reloads the document without messages or an audit entry. It ends with silentMode set to
@@ -1285,7 +1285,7 @@ public sealed class RecordEditForm2 : DevExpress.XtraEditors.XtraForm
                     this.ClearForm();
                     this.clearButton.Text = StringTable.GetString2(-1716773378);
                     this.SetReadOnly(true);
-                    BeepPlayer.ShowStatus(DataValidationHelpers.StringText19);
+                    BeepPlayer.SetStatusText(DataValidationHelpers.StringText19);
 
                     break;
                 }
@@ -1329,7 +1329,7 @@ public sealed class RecordEditForm2 : DevExpress.XtraEditors.XtraForm
         this.itemPicture.Image = null;
         this.totalQuantity = decimal.Zero;
 
-        BeepPlayer.ShowStatus(DataValidationHelpers.EmptyString);
+        BeepPlayer.SetStatusText(DataValidationHelpers.EmptyString);
         // Fills the operation list for the current mode and reports whether the operation may be
         // changed. RecalculateTotals uses that flag to lock the combo once lines exist.
         this.lookupService.FillComboByMode(this.operationCombo, this.editMode, out this.operationLocked);
@@ -1350,25 +1350,25 @@ public sealed class RecordEditForm2 : DevExpress.XtraEditors.XtraForm
         this.LoadAvailableSerials(null);
 
         this.itemCountEdit.EditValue = decimal.Zero;
-        BeepPlayer.FormatQuantityEdit(this.itemCountEdit, true);
-        BeepPlayer.FormatAmountEdit(this.totalAmountEdit, true);
+        BeepPlayer.FormatQuantity(this.itemCountEdit, true);
+        BeepPlayer.FormatAmount(this.totalAmountEdit, true);
 
         this.originalOperation = this.operationCombo.Text;
         this.originalDate = this.dateEdit.DateTime;
 
         this.picturePanel.Visible = Settings2.ShowItemPicture;
-        BeepPlayer.FormatQuantityItem(this.quantityItem);
-        BeepPlayer.FormatAmountItem(this.unitCostItem);
-        BeepPlayer.FormatAmountItem(this.totalItem);
+        BeepPlayer.FormatQuantity(this.quantityItem);
+        BeepPlayer.FormatAmount(this.unitCostItem);
+        BeepPlayer.FormatAmount(this.totalItem);
         if (this.editMode == BeepPlayer.EditMode.New)
         {
-            BeepPlayer.SetDateTimeFormat(this.dateEdit);
+            BeepPlayer.FormatDateTimeEdit(this.dateEdit);
             this.unitCostColumn.Visible = false;
             this.totalColumn.Visible = false;
         }
         else
         {
-            BeepPlayer.SetDateFormat(this.dateEdit);
+            BeepPlayer.FormatDateEdit(this.dateEdit);
             this.unitCostColumn.Visible = true;
         }
 
@@ -1705,7 +1705,7 @@ public sealed class RecordEditForm2 : DevExpress.XtraEditors.XtraForm
             }
             // Dated lines are checked against the serial deadlines before anything is queued. A
             // non-empty message cancels the whole save.
-            if (BeepPlayer.HasDatedRows(rows))
+            if (BeepPlayer.HasRows(rows))
             {
                 message = this.lookupService.BuildDeadlineMessage(this.serialTable, documentDate);
                 if (!string.Equals(message, string.Empty))
@@ -1879,7 +1879,7 @@ public sealed class RecordEditForm2 : DevExpress.XtraEditors.XtraForm
                 this.RefreshBrowser();
                 if (!this.silentMode)
                 {
-                    BeepPlayer.ShowStatus(DataValidationHelpers.StringText20);
+                    BeepPlayer.SetStatusText(DataValidationHelpers.StringText20);
                 }
                 result = 0;
             }
@@ -1951,7 +1951,7 @@ public sealed class RecordEditForm2 : DevExpress.XtraEditors.XtraForm
                     return result;
                 }
 
-                if (BeepPlayer.HasDatedRows(rows))
+                if (BeepPlayer.HasRows(rows))
                 {
                     message = string.Format(StringTable.GetString2(-1717059717), reference);
                     MessageBox.Show(message, AppInfo.AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -1976,7 +1976,7 @@ public sealed class RecordEditForm2 : DevExpress.XtraEditors.XtraForm
             tempDate = this.dateEdit.DateTime;
             documentDate = new DateTime(year, month, day, hour, minute, tempDate.Second);
 
-            if (BeepPlayer.HasDatedRows(rows))
+            if (BeepPlayer.HasRows(rows))
             {
                 message = this.lookupService.BuildDeadlineMessage(this.serialTable, documentDate);
                 if (!string.Equals(message, string.Empty))
@@ -2348,7 +2348,7 @@ public sealed class RecordEditForm2 : DevExpress.XtraEditors.XtraForm
                 }
                 if (!this.silentMode)
                 {
-                    BeepPlayer.ShowStatus(DataValidationHelpers.StringText20);
+                    BeepPlayer.SetStatusText(DataValidationHelpers.StringText20);
                 }
                 if (!this.silentMode)
                 {
@@ -2797,7 +2797,7 @@ public sealed class RecordEditForm2 : DevExpress.XtraEditors.XtraForm
                 dr = this.detailTable.NewRow();
                 // The highest number found in the stored ids seeds lastLineNumber. New lines then
                 // get ids beyond every loaded one.
-                j = System.Convert.ToInt32(BeepPlayer.ExtractNumber(BeepPlayer.ToText(details.Rows[i][StringTable.GetString2(-1716777419)])));
+                j = System.Convert.ToInt32(BeepPlayer.ExtractDigits(BeepPlayer.ToText(details.Rows[i][StringTable.GetString2(-1716777419)])));
                 dr[StringTable.GetString2(-1716777419)] = BeepPlayer.ToText(details.Rows[i][StringTable.GetString2(-1716777419)]);
 
                 if (!this.silentMode)
@@ -3078,12 +3078,12 @@ public sealed class RecordEditForm2 : DevExpress.XtraEditors.XtraForm
     }
     private void OnSaveClick(object sender, System.EventArgs e)
     {
-        BeepPlayer.BeginBusy();
+        BeepPlayer.BeginWait();
 
         string message = string.Empty;
         this.Save(true, out message);
 
-        BeepPlayer.EndBusy();
+        BeepPlayer.EndWait();
     }
     private void OnNewClick(object sender, System.EventArgs e)
     {
@@ -3108,9 +3108,9 @@ public sealed class RecordEditForm2 : DevExpress.XtraEditors.XtraForm
     }
     private void OnClearClick(object sender, System.EventArgs e)
     {
-        BeepPlayer.BeginBusy();
+        BeepPlayer.BeginWait();
         this.DeleteDocument(true);
-        BeepPlayer.EndBusy();
+        BeepPlayer.EndWait();
     }
     private void OnCloseClick(object sender, System.EventArgs e)
     {
@@ -3311,7 +3311,7 @@ public sealed class RecordEditForm2 : DevExpress.XtraEditors.XtraForm
 
             // The line number is the row count plus one. It becomes that value only when a new id
             // is generated.
-            lineNumber = BeepPlayer.CountRows(this.detailTable);
+            lineNumber = BeepPlayer.GetRowCount(this.detailTable);
 
             quantity = decimal.One;
 
@@ -3743,7 +3743,7 @@ public sealed class RecordEditForm2 : DevExpress.XtraEditors.XtraForm
         // Closing records that the document is no longer open here, the counterpart of the entry
         // made in LoadDocument.
         this.lookupService.SaveAuditEntry(this.documentNumber, this.headerTableName, false, string.Empty, string.Empty);
-        BeepPlayer.ShowStatus(DataValidationHelpers.EmptyString);
+        BeepPlayer.SetStatusText(DataValidationHelpers.EmptyString);
     }
     private void OnPrintClick(object sender, System.EventArgs e)
     {
@@ -3872,42 +3872,42 @@ public sealed class RecordEditForm2 : DevExpress.XtraEditors.XtraForm
     }
     private void OnReferenceEnter(object sender, System.EventArgs e)
     {
-        BeepPlayer.ShowStatus(DataValidationHelpers.StringText21);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText21);
     }
     private void OnDateEnter(object sender, System.EventArgs e)
     {
-        BeepPlayer.ShowStatus(DataValidationHelpers.StringText22);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText22);
     }
     private void OnGridEnter(object sender, System.EventArgs e)
     {
         // Form-level key preview is turned off while the grid has focus, so Return and Delete
         // reach the grid editors. OnGridLeave turns it back on.
         this.KeyPreview = false;
-        BeepPlayer.ShowStatus(DataValidationHelpers.StringText33);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText33);
     }
     private void OnNoteEnter(object sender, System.EventArgs e)
     {
-        BeepPlayer.ShowStatus(DataValidationHelpers.StringText41);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText41);
     }
     private void OnLabelEnter(object sender, System.EventArgs e)
     {
-        BeepPlayer.ShowStatus(DataValidationHelpers.StringText51);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText51);
     }
     private void OnDeleteRowEnter(object sender, System.EventArgs e)
     {
-        BeepPlayer.ShowStatus(DataValidationHelpers.StringText51);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText51);
     }
     private void OnSerialsEnter(object sender, System.EventArgs e)
     {
-        BeepPlayer.ShowStatus(DataValidationHelpers.StringText51);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText51);
     }
     private void OnPanelEnter(object sender, System.EventArgs e)
     {
-        BeepPlayer.ShowStatus(DataValidationHelpers.StringText51);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText51);
     }
     private void OnCostCenterEnter(object sender, System.EventArgs e)
     {
-        BeepPlayer.ShowStatus(DataValidationHelpers.StringText51);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText51);
 
         if (Settings2.Mode == Settings2.AppMode.Basic || Settings2.Mode == Settings2.AppMode.Default)
         {
@@ -3920,27 +3920,27 @@ public sealed class RecordEditForm2 : DevExpress.XtraEditors.XtraForm
     }
     private void OnNewEnter(object sender, System.EventArgs e)
     {
-        BeepPlayer.ShowStatus(string.Empty);
+        BeepPlayer.SetStatusText(string.Empty);
     }
     private void OnSaveEnter(object sender, System.EventArgs e)
     {
-        BeepPlayer.ShowStatus(string.Empty);
+        BeepPlayer.SetStatusText(string.Empty);
     }
     private void OnClearEnter(object sender, System.EventArgs e)
     {
-        BeepPlayer.ShowStatus(string.Empty);
+        BeepPlayer.SetStatusText(string.Empty);
     }
     private void OnPrintEnter(object sender, System.EventArgs e)
     {
-        BeepPlayer.ShowStatus(string.Empty);
+        BeepPlayer.SetStatusText(string.Empty);
     }
     private void OnCloseEnter(object sender, System.EventArgs e)
     {
-        BeepPlayer.ShowStatus(string.Empty);
+        BeepPlayer.SetStatusText(string.Empty);
     }
     private void OnRemarksEnter(object sender, System.EventArgs e)
     {
-        BeepPlayer.ShowStatus(DataValidationHelpers.StringText41);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText41);
     }
     private void OnRowUpdated(object sender, DevExpress.XtraGrid.Views.Base.RowObjectEventArgs e)
     {

@@ -297,7 +297,7 @@ public sealed partial class RecordEditForm3 : XtraForm
         foreach (DataRow row in table.Rows)
         {
             ++rowCount;
-            if (!BeepPlayer.ToSafeString(row[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1716734726)))
+            if (!BeepPlayer.ToText(row[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1716734726)))
             {
                 row[StringTable.GetString2(-1716737392)] = StringTable.GetString2(-1716734730);
             }
@@ -624,7 +624,7 @@ public sealed partial class RecordEditForm3 : XtraForm
             }
         }
         // Clears the status bar text on every close that goes ahead.
-        BeepPlayer.ShowStatus(string.Empty);
+        BeepPlayer.SetStatusText(string.Empty);
     }
 
     private void OnEditorChangedA(object sender, EventArgs e)
@@ -829,7 +829,7 @@ public sealed partial class RecordEditForm3 : XtraForm
 
     private void ShowStatusMessage(object sender, EventArgs e)
     {
-        BeepPlayer.ShowStatus(DataValidationHelpers.StringText60);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText60);
     }
 
     /// <summary>

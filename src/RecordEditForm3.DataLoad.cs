@@ -32,17 +32,17 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
         // Only row 0 is read. Any further rows the query returns are ignored.
         if (detail.Rows.Count > 0)
         {
-            codeEdit2.Text = BeepPlayer.GetRowValue(detail.Rows[0][StringTable.GetString2(-1716729436)]);
-            shortNameEdit.Text = BeepPlayer.GetRowValue(detail.Rows[0][StringTable.GetString2(-1716748054)]);
-            categoryCombo.Text = BeepPlayer.GetRowValue(detail.Rows[0][StringTable.GetString2(-1716757834)]);
-            modeRadioGroup.EditValue = BeepPlayer.GetRowValue(detail.Rows[0][StringTable.GetString2(-1716776633)]);
-            priorityCombo.Text = BeepPlayer.GetRowValue(detail.Rows[0][StringTable.GetString2(-1716777607)]);
-            levelRadio.EditValue = BeepPlayer.GetRowValue(detail.Rows[0][StringTable.GetString2(-1716606018)]);
-            periodCombo.Text = BeepPlayer.GetRowValue(detail.Rows[0][StringTable.GetString2(-1716729461)]);
-            auditCombo.Text = DataValidationHelpers.MapCodeToLabelC(BeepPlayer.GetRowValue(detail.Rows[0][StringTable.GetString2(-1716606035)]));
+            codeEdit2.Text = BeepPlayer.ToText(detail.Rows[0][StringTable.GetString2(-1716729436)]);
+            shortNameEdit.Text = BeepPlayer.ToText(detail.Rows[0][StringTable.GetString2(-1716748054)]);
+            categoryCombo.Text = BeepPlayer.ToText(detail.Rows[0][StringTable.GetString2(-1716757834)]);
+            modeRadioGroup.EditValue = BeepPlayer.ToText(detail.Rows[0][StringTable.GetString2(-1716776633)]);
+            priorityCombo.Text = BeepPlayer.ToText(detail.Rows[0][StringTable.GetString2(-1716777607)]);
+            levelRadio.EditValue = BeepPlayer.ToText(detail.Rows[0][StringTable.GetString2(-1716606018)]);
+            periodCombo.Text = BeepPlayer.ToText(detail.Rows[0][StringTable.GetString2(-1716729461)]);
+            auditCombo.Text = DataValidationHelpers.MapCodeToLabelC(BeepPlayer.ToText(detail.Rows[0][StringTable.GetString2(-1716606035)]));
             // A flag column counts as set only when its text equals this exact value. Anything
             // else, including an empty value, clears the check box.
-            if (BeepPlayer.GetRowValue(detail.Rows[0][StringTable.GetString2(-1716606064)]).Equals(StringTable.GetString2(-1716767659)))
+            if (BeepPlayer.ToText(detail.Rows[0][StringTable.GetString2(-1716606064)]).Equals(StringTable.GetString2(-1716767659)))
             {
                 // isBusy always mirrors discountableCheck after a load. Change both together or
                 // they will disagree.
@@ -54,7 +54,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
                 isBusy = false;
                 discountableCheck.Checked = false;
             }
-            if (BeepPlayer.GetRowValue(detail.Rows[0][StringTable.GetString2(-1716764535)]).Equals(StringTable.GetString2(-1716767659)))
+            if (BeepPlayer.ToText(detail.Rows[0][StringTable.GetString2(-1716764535)]).Equals(StringTable.GetString2(-1716767659)))
             {
                 approvedCheck.Checked = true;
             }
@@ -62,7 +62,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
             {
                 approvedCheck.Checked = false;
             }
-            if (BeepPlayer.GetRowValue(detail.Rows[0][StringTable.GetString2(-1716606077)]).Equals(StringTable.GetString2(-1716767659)))
+            if (BeepPlayer.ToText(detail.Rows[0][StringTable.GetString2(-1716606077)]).Equals(StringTable.GetString2(-1716767659)))
             {
                 autoRefreshCheck.Checked = true;
             }
@@ -73,40 +73,40 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
             // The next four lines are plain text and EditValue copies. modeRadio's value set here
             // is read later by LoadMainRows to pick its query, so it must be assigned before that
             // call.
-            descriptorEdit.Text = BeepPlayer.GetRowValue(detail.Rows[0][StringTable.GetString2(-1716729473)]);
-            groupCombo.Text = BeepPlayer.GetRowValue(detail.Rows[0][StringTable.GetString2(-1716606093)]);
-            commentMemo.Text = BeepPlayer.GetRowValue(detail.Rows[0][StringTable.GetString2(-1716756119)]);
-            modeRadio.EditValue = BeepPlayer.GetRowValue(detail.Rows[0][StringTable.GetString2(-1716606088)]);
+            descriptorEdit.Text = BeepPlayer.ToText(detail.Rows[0][StringTable.GetString2(-1716729473)]);
+            groupCombo.Text = BeepPlayer.ToText(detail.Rows[0][StringTable.GetString2(-1716606093)]);
+            commentMemo.Text = BeepPlayer.ToText(detail.Rows[0][StringTable.GetString2(-1716756119)]);
+            modeRadio.EditValue = BeepPlayer.ToText(detail.Rows[0][StringTable.GetString2(-1716606088)]);
             // These check boxes use the boolean converter, not the exact-text comparison used for
             // the flags above.
-            activeCheck.Checked = BeepPlayer.GetRowValueBoolean(detail.Rows[0][StringTable.GetString2(-1716606126)]);
-            confirmCheck.Checked = BeepPlayer.GetRowValueBoolean(detail.Rows[0][StringTable.GetString2(-1716606134)]);
-            enabledCheck.Checked = BeepPlayer.GetRowValueBoolean(detail.Rows[0][StringTable.GetString2(-1716606174)]);
-            enabledCheck2.Checked = BeepPlayer.GetRowValueBoolean(detail.Rows[0][StringTable.GetString2(-1716604656)]);
-            categoryLookup3.EditValue = BeepPlayer.GetRowValue(detail.Rows[0][StringTable.GetString2(-1716606198)]);
-            colorLookup.EditValue = BeepPlayer.GetRowValue(detail.Rows[0][StringTable.GetString2(-1716606212)]);
-            typeLookup.EditValue = BeepPlayer.GetRowValue(detail.Rows[0][StringTable.GetString2(-1716606249)]);
-            brandLookup2.EditValue = BeepPlayer.GetRowValue(detail.Rows[0][StringTable.GetString2(-1716606270)]);
-            categoryLookUp.EditValue = BeepPlayer.GetRowValue(detail.Rows[0][StringTable.GetString2(-1716606285)]);
-            categoryLookup2.EditValue = BeepPlayer.GetRowValue(detail.Rows[0][StringTable.GetString2(-1716606292)]);
-            categoryLookup.EditValue = BeepPlayer.GetRowValue(detail.Rows[0][StringTable.GetString2(-1716606331)]);
-            brandLookup.EditValue = BeepPlayer.GetRowValue(detail.Rows[0][StringTable.GetString2(-1716606352)]);
+            activeCheck.Checked = BeepPlayer.ToBool(detail.Rows[0][StringTable.GetString2(-1716606126)]);
+            confirmCheck.Checked = BeepPlayer.ToBool(detail.Rows[0][StringTable.GetString2(-1716606134)]);
+            enabledCheck.Checked = BeepPlayer.ToBool(detail.Rows[0][StringTable.GetString2(-1716606174)]);
+            enabledCheck2.Checked = BeepPlayer.ToBool(detail.Rows[0][StringTable.GetString2(-1716604656)]);
+            categoryLookup3.EditValue = BeepPlayer.ToText(detail.Rows[0][StringTable.GetString2(-1716606198)]);
+            colorLookup.EditValue = BeepPlayer.ToText(detail.Rows[0][StringTable.GetString2(-1716606212)]);
+            typeLookup.EditValue = BeepPlayer.ToText(detail.Rows[0][StringTable.GetString2(-1716606249)]);
+            brandLookup2.EditValue = BeepPlayer.ToText(detail.Rows[0][StringTable.GetString2(-1716606270)]);
+            categoryLookUp.EditValue = BeepPlayer.ToText(detail.Rows[0][StringTable.GetString2(-1716606285)]);
+            categoryLookup2.EditValue = BeepPlayer.ToText(detail.Rows[0][StringTable.GetString2(-1716606292)]);
+            categoryLookup.EditValue = BeepPlayer.ToText(detail.Rows[0][StringTable.GetString2(-1716606331)]);
+            brandLookup.EditValue = BeepPlayer.ToText(detail.Rows[0][StringTable.GetString2(-1716606352)]);
             // ToDecimal2 converts the stored amounts. The same column feeds both amountEdit2 and
             // amountLimit.
             amountEdit.EditValue = BeepPlayer.ToDecimal2(detail.Rows[0][StringTable.GetString2(-1716606360)]);
-            contactLookUp.EditValue = BeepPlayer.GetRowValue(detail.Rows[0][StringTable.GetString2(-1716606374)]);
-            linkCombo.Text = DataValidationHelpers.MapStatusLabel(BeepPlayer.GetRowValue(detail.Rows[0][StringTable.GetString2(-1716606390)]));
+            contactLookUp.EditValue = BeepPlayer.ToText(detail.Rows[0][StringTable.GetString2(-1716606374)]);
+            linkCombo.Text = DataValidationHelpers.MapStatusLabel(BeepPlayer.ToText(detail.Rows[0][StringTable.GetString2(-1716606390)]));
             amountEdit2.EditValue = BeepPlayer.ToDecimal2(detail.Rows[0][StringTable.GetString2(-1716606408)]);
             // amountLimit keeps the loaded value separately from amountEdit2, so later edits to
             // the control do not change it.
             amountLimit = BeepPlayer.ToDecimal2(detail.Rows[0][StringTable.GetString2(-1716606408)]);
-            extraNoteEdit.Text = BeepPlayer.GetRowValue(detail.Rows[0][StringTable.GetString2(-1716606442)]);
-            sortCombo.EditValue = BeepPlayer.GetRowValue(detail.Rows[0][StringTable.GetString2(-1716606464)]);
+            extraNoteEdit.Text = BeepPlayer.ToText(detail.Rows[0][StringTable.GetString2(-1716606442)]);
+            sortCombo.EditValue = BeepPlayer.ToText(detail.Rows[0][StringTable.GetString2(-1716606464)]);
             // currentKey must be set before the grid loaders below, because each of them queries
             // by currentKey. Moving this line after them would load the previous item's rows.
             currentKey = codeEdit2.Text;
             // The picture box shows the stored image converted by GetRowValueImage.
-            photoPicture.Image = BeepPlayer.GetRowValueImage(detail.Rows[0][StringTable.GetString2(-1716633506)]);
+            photoPicture.Image = BeepPlayer.ToImage(detail.Rows[0][StringTable.GetString2(-1716633506)]);
             // This runs after the mode fields are filled, so the layout matches the loaded item
             // before the grids are populated.
             RefreshByMode();
@@ -329,11 +329,11 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
                 DataRow r = itemTable.NewRow();
                 // The row number column must convert to an integer. A non-numeric value makes
                 // Convert.ToInt32 throw and stops the load partway.
-                rowNumber = Convert.ToInt32(BeepPlayer.GetRowValueDefault(BeepPlayer.GetRowValue(dt.Rows[i][StringTable.GetString2(-1716777419)])));
-                r[StringTable.GetString2(-1716777419)] = BeepPlayer.GetRowValue(dt.Rows[i][StringTable.GetString2(-1716777419)]);
+                rowNumber = Convert.ToInt32(BeepPlayer.ExtractDigits(BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1716777419)])));
+                r[StringTable.GetString2(-1716777419)] = BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1716777419)]);
                 r[StringTable.GetString2(-1716737392)] = state;
-                r[StringTable.GetString2(-1716729436)] = BeepPlayer.GetRowValue(dt.Rows[i][StringTable.GetString2(-1716729436)]);
-                r[StringTable.GetString2(-1716606720)] = BeepPlayer.GetRowValue(dt.Rows[i][StringTable.GetString2(-1716606720)]);
+                r[StringTable.GetString2(-1716729436)] = BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1716729436)]);
+                r[StringTable.GetString2(-1716606720)] = BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1716606720)]);
                 r[StringTable.GetString2(-1716760397)] = BeepPlayer.ToDecimal2(dt.Rows[i][StringTable.GetString2(-1716760397)]);
                 r[StringTable.GetString2(-1716606735)] = BeepPlayer.ToDecimal2(dt.Rows[i][StringTable.GetString2(-1716606735)]);
                 r[StringTable.GetString2(-1716606746)] = BeepPlayer.ToDecimal2(dt.Rows[i][StringTable.GetString2(-1716606746)]);
@@ -384,14 +384,14 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
                 for (int i = 0; i < dt.Rows.Count; i++)
                 {
                     DataRow r = groupTable.NewRow();
-                    rowNumber = Convert.ToInt32(BeepPlayer.GetRowValueDefault(BeepPlayer.GetRowValue(dt.Rows[i][StringTable.GetString2(-1716777419)])));
-                    r[StringTable.GetString2(-1716777419)] = BeepPlayer.GetRowValue(dt.Rows[i][StringTable.GetString2(-1716777419)]);
+                    rowNumber = Convert.ToInt32(BeepPlayer.ExtractDigits(BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1716777419)])));
+                    r[StringTable.GetString2(-1716777419)] = BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1716777419)]);
                     r[StringTable.GetString2(-1716737392)] = state;
-                    r[StringTable.GetString2(-1716729436)] = BeepPlayer.GetRowValue(dt.Rows[i][StringTable.GetString2(-1716729436)]);
-                    r[StringTable.GetString2(-1716603617)] = BeepPlayer.GetRowValue(dt.Rows[i][StringTable.GetString2(-1716603617)]);
-                    r[StringTable.GetString2(-1716748054)] = BeepPlayer.GetRowValue(dt.Rows[i][StringTable.GetString2(-1716748054)]);
+                    r[StringTable.GetString2(-1716729436)] = BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1716729436)]);
+                    r[StringTable.GetString2(-1716603617)] = BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1716603617)]);
+                    r[StringTable.GetString2(-1716748054)] = BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1716748054)]);
                     r[StringTable.GetString2(-1716760397)] = BeepPlayer.ToDecimal2(dt.Rows[i][StringTable.GetString2(-1716760397)]);
-                    r[StringTable.GetString2(-1716729448)] = BeepPlayer.GetRowValue(dt.Rows[i][StringTable.GetString2(-1716729448)]);
+                    r[StringTable.GetString2(-1716729448)] = BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1716729448)]);
                     r[StringTable.GetString2(-1716729579)] = BeepPlayer.ToDecimal2(dt.Rows[i][StringTable.GetString2(-1716729579)]);
                     r[StringTable.GetString2(-1716738430)] = BeepPlayer.ToDecimal2(dt.Rows[i][StringTable.GetString2(-1716738430)]);
                     groupTable.Rows.Add(r);
@@ -416,14 +416,14 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
                 for (int i = 0; i < dt.Rows.Count; i++)
                 {
                     DataRow r = firstTable.NewRow();
-                    rowNumber = Convert.ToInt32(BeepPlayer.GetRowValueDefault(BeepPlayer.GetRowValue(dt.Rows[i][StringTable.GetString2(-1716777419)])));
-                    r[StringTable.GetString2(-1716777419)] = BeepPlayer.GetRowValue(dt.Rows[i][StringTable.GetString2(-1716777419)]);
+                    rowNumber = Convert.ToInt32(BeepPlayer.ExtractDigits(BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1716777419)])));
+                    r[StringTable.GetString2(-1716777419)] = BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1716777419)]);
                     r[StringTable.GetString2(-1716737392)] = state;
-                    r[StringTable.GetString2(-1716729436)] = BeepPlayer.GetRowValue(dt.Rows[i][StringTable.GetString2(-1716729436)]);
-                    r[StringTable.GetString2(-1716603617)] = BeepPlayer.GetRowValue(dt.Rows[i][StringTable.GetString2(-1716603617)]);
-                    r[StringTable.GetString2(-1716748054)] = BeepPlayer.GetRowValue(dt.Rows[i][StringTable.GetString2(-1716748054)]);
+                    r[StringTable.GetString2(-1716729436)] = BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1716729436)]);
+                    r[StringTable.GetString2(-1716603617)] = BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1716603617)]);
+                    r[StringTable.GetString2(-1716748054)] = BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1716748054)]);
                     r[StringTable.GetString2(-1716760397)] = BeepPlayer.ToDecimal2(dt.Rows[i][StringTable.GetString2(-1716760397)]);
-                    r[StringTable.GetString2(-1716729448)] = BeepPlayer.GetRowValue(dt.Rows[i][StringTable.GetString2(-1716729448)]);
+                    r[StringTable.GetString2(-1716729448)] = BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1716729448)]);
                     r[StringTable.GetString2(-1716729579)] = BeepPlayer.ToDecimal2(dt.Rows[i][StringTable.GetString2(-1716729579)]);
                     r[StringTable.GetString2(-1716738430)] = BeepPlayer.ToDecimal2(dt.Rows[i][StringTable.GetString2(-1716738430)]);
                     firstTable.Rows.Add(r);
@@ -444,14 +444,14 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
                 for (int i = 0; i < dt.Rows.Count; i++)
                 {
                     DataRow r = secondTable.NewRow();
-                    rowNumber = Convert.ToInt32(BeepPlayer.GetRowValueDefault(BeepPlayer.GetRowValue(dt.Rows[i][StringTable.GetString2(-1716777419)])));
-                    r[StringTable.GetString2(-1716777419)] = BeepPlayer.GetRowValue(dt.Rows[i][StringTable.GetString2(-1716777419)]);
+                    rowNumber = Convert.ToInt32(BeepPlayer.ExtractDigits(BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1716777419)])));
+                    r[StringTable.GetString2(-1716777419)] = BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1716777419)]);
                     r[StringTable.GetString2(-1716737392)] = state;
-                    r[StringTable.GetString2(-1716729436)] = BeepPlayer.GetRowValue(dt.Rows[i][StringTable.GetString2(-1716729436)]);
-                    r[StringTable.GetString2(-1716603617)] = BeepPlayer.GetRowValue(dt.Rows[i][StringTable.GetString2(-1716603617)]);
-                    r[StringTable.GetString2(-1716748054)] = BeepPlayer.GetRowValue(dt.Rows[i][StringTable.GetString2(-1716748054)]);
+                    r[StringTable.GetString2(-1716729436)] = BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1716729436)]);
+                    r[StringTable.GetString2(-1716603617)] = BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1716603617)]);
+                    r[StringTable.GetString2(-1716748054)] = BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1716748054)]);
                     r[StringTable.GetString2(-1716760397)] = BeepPlayer.ToDecimal2(dt.Rows[i][StringTable.GetString2(-1716760397)]);
-                    r[StringTable.GetString2(-1716729448)] = BeepPlayer.GetRowValue(dt.Rows[i][StringTable.GetString2(-1716729448)]);
+                    r[StringTable.GetString2(-1716729448)] = BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1716729448)]);
                     r[StringTable.GetString2(-1716729579)] = BeepPlayer.ToDecimal2(dt.Rows[i][StringTable.GetString2(-1716729579)]);
                     r[StringTable.GetString2(-1716738430)] = BeepPlayer.ToDecimal2(dt.Rows[i][StringTable.GetString2(-1716738430)]);
                     secondTable.Rows.Add(r);
@@ -512,20 +512,20 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
         {
             foreach (DataRow row in dt.Rows)
             {
-                string flag = BeepPlayer.GetRowValue(row[StringTable.GetString2(-1716755260)]);
+                string flag = BeepPlayer.ToText(row[StringTable.GetString2(-1716755260)]);
                 // Row numbers are tracked only in this one mode. In other modes rowNumber stays 0,
                 // so pageCount is never raised.
                 if (mode.Equals(StringTable.GetString2(-1716767611)))
                 {
-                    rowNumber = Convert.ToInt32(BeepPlayer.GetRowValueDefault(BeepPlayer.GetRowValue(row[StringTable.GetString2(-1716732746)])));
+                    rowNumber = Convert.ToInt32(BeepPlayer.ExtractDigits(BeepPlayer.ToText(row[StringTable.GetString2(-1716732746)])));
                 }
                 r = gridTable.NewRow();
-                r[StringTable.GetString2(-1716732746)] = BeepPlayer.GetRowValue(row[StringTable.GetString2(-1716732746)]);
+                r[StringTable.GetString2(-1716732746)] = BeepPlayer.ToText(row[StringTable.GetString2(-1716732746)]);
                 r[StringTable.GetString2(-1716740405)] = state;
-                r[StringTable.GetString2(-1716729135)] = BeepPlayer.GetRowValue(row[StringTable.GetString2(-1716729135)]);
-                r[StringTable.GetString2(-1716729196)] = BeepPlayer.GetRowValue(row[StringTable.GetString2(-1716729196)]);
-                r[StringTable.GetString2(-1716612584)] = BeepPlayer.GetRowValueNumber(row[StringTable.GetString2(-1716612584)]);
-                r[StringTable.GetString2(-1716729163)] = BeepPlayer.GetRowValue(row[StringTable.GetString2(-1716729163)]);
+                r[StringTable.GetString2(-1716729135)] = BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]);
+                r[StringTable.GetString2(-1716729196)] = BeepPlayer.ToText(row[StringTable.GetString2(-1716729196)]);
+                r[StringTable.GetString2(-1716612584)] = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716612584)]);
+                r[StringTable.GetString2(-1716729163)] = BeepPlayer.ToText(row[StringTable.GetString2(-1716729163)]);
                 r[StringTable.GetString2(-1716604477)] = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716604477)]);
                 r[StringTable.GetString2(-1716726311)] = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716726311)]);
                 r[StringTable.GetString2(-1716612595)] = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716612595)]);
@@ -545,7 +545,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
                 // stay empty, so saving treats the rows as new.
                 if (formMode != BeepPlayer.EditMode.New)
                 {
-                    r[StringTable.GetString2(-1716609541)] = BeepPlayer.GetRowValue(row[StringTable.GetString2(-1716609541)]);
+                    r[StringTable.GetString2(-1716609541)] = BeepPlayer.ToText(row[StringTable.GetString2(-1716609541)]);
                 }
                 // Each mode copies its own set of numeric columns. Columns not copied stay DBNull
                 // in the row.
@@ -558,11 +558,11 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
                     r[StringTable.GetString2(-1716609651)] = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716609651)]);
                     if (formMode != BeepPlayer.EditMode.New)
                     {
-                        r[StringTable.GetString2(-1716609567)] = BeepPlayer.GetRowValue(row[StringTable.GetString2(-1716609567)]);
-                        r[StringTable.GetString2(-1716609577)] = BeepPlayer.GetRowValue(row[StringTable.GetString2(-1716609577)]);
-                        r[StringTable.GetString2(-1716609571)] = BeepPlayer.GetRowValue(row[StringTable.GetString2(-1716609571)]);
-                        r[StringTable.GetString2(-1716609597)] = BeepPlayer.GetRowValue(row[StringTable.GetString2(-1716609597)]);
-                        r[StringTable.GetString2(-1716609591)] = BeepPlayer.GetRowValue(row[StringTable.GetString2(-1716609591)]);
+                        r[StringTable.GetString2(-1716609567)] = BeepPlayer.ToText(row[StringTable.GetString2(-1716609567)]);
+                        r[StringTable.GetString2(-1716609577)] = BeepPlayer.ToText(row[StringTable.GetString2(-1716609577)]);
+                        r[StringTable.GetString2(-1716609571)] = BeepPlayer.ToText(row[StringTable.GetString2(-1716609571)]);
+                        r[StringTable.GetString2(-1716609597)] = BeepPlayer.ToText(row[StringTable.GetString2(-1716609597)]);
+                        r[StringTable.GetString2(-1716609591)] = BeepPlayer.ToText(row[StringTable.GetString2(-1716609591)]);
                     }
                     r[StringTable.GetString2(-1716609739)] = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716609739)]);
                     r[StringTable.GetString2(-1716609733)] = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716609733)]);
@@ -577,9 +577,9 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
                     r[StringTable.GetString2(-1716609647)] = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716609647)]);
                     if (formMode != BeepPlayer.EditMode.New)
                     {
-                        r[StringTable.GetString2(-1716609567)] = BeepPlayer.GetRowValue(row[StringTable.GetString2(-1716609567)]);
-                        r[StringTable.GetString2(-1716609577)] = BeepPlayer.GetRowValue(row[StringTable.GetString2(-1716609577)]);
-                        r[StringTable.GetString2(-1716609571)] = BeepPlayer.GetRowValue(row[StringTable.GetString2(-1716609571)]);
+                        r[StringTable.GetString2(-1716609567)] = BeepPlayer.ToText(row[StringTable.GetString2(-1716609567)]);
+                        r[StringTable.GetString2(-1716609577)] = BeepPlayer.ToText(row[StringTable.GetString2(-1716609577)]);
+                        r[StringTable.GetString2(-1716609571)] = BeepPlayer.ToText(row[StringTable.GetString2(-1716609571)]);
                     }
                     r[StringTable.GetString2(-1716609739)] = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716609739)]);
                     r[StringTable.GetString2(-1716609733)] = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716609733)]);
@@ -599,11 +599,11 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
                 {
                     // originalPrimary keeps the loaded value so later code can compare it with the
                     // user's choice in mainCombo.
-                    originalPrimary = BeepPlayer.GetRowValue(row[StringTable.GetString2(-1716729196)]);
-                    mainCombo.EditValue = BeepPlayer.GetRowValue(row[StringTable.GetString2(-1716729196)]);
-                    toAmountEdit.EditValue = BeepPlayer.GetRowValueNumber(row[StringTable.GetString2(-1716612584)]);
-                    codeEdit.EditValue = BeepPlayer.GetRowValue(row[StringTable.GetString2(-1716729163)]);
-                    lengthEdit.EditValue = BeepPlayer.GetRowValue(row[StringTable.GetString2(-1716732746)]);
+                    originalPrimary = BeepPlayer.ToText(row[StringTable.GetString2(-1716729196)]);
+                    mainCombo.EditValue = BeepPlayer.ToText(row[StringTable.GetString2(-1716729196)]);
+                    toAmountEdit.EditValue = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716612584)]);
+                    codeEdit.EditValue = BeepPlayer.ToText(row[StringTable.GetString2(-1716729163)]);
+                    lengthEdit.EditValue = BeepPlayer.ToText(row[StringTable.GetString2(-1716732746)]);
                     factorEdit.EditValue = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716726311)]);
                     fromAmountEdit.EditValue = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716612595)]);
                     // In New mode depthEdit is blanked. Otherwise it shows the same state text the
@@ -675,7 +675,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
         typeComboRepo.Items.Clear();
         foreach (DataRow row in dt.Rows)
         {
-            typeComboRepo.Items.Add(BeepPlayer.GetRowValue(row[StringTable.GetString2(-1716708609)]));
+            typeComboRepo.Items.Add(BeepPlayer.ToText(row[StringTable.GetString2(-1716708609)]));
         }
         dt = null;
     }

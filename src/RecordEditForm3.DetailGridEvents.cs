@@ -485,7 +485,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
             // find the row itself.
             if (!isModified) return;
 
-            if (BeepPlayer.CountRows(this.firstTable, "strItemCode", code) > 0)
+            if (BeepPlayer.CountMatches(this.firstTable, "strItemCode", code) > 0)
             {
                 e.ErrorText = DataValidationHelpers.StringText06;
                 e.Valid = false;
@@ -945,7 +945,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
 
             if (!isModified) return;
 
-            if (BeepPlayer.CountRows(this.secondTable, "strItemCode", code) > 0)
+            if (BeepPlayer.CountMatches(this.secondTable, "strItemCode", code) > 0)
             {
                 e.ErrorText = DataValidationHelpers.StringText06;
                 e.Valid = false;

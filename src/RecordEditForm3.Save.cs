@@ -184,7 +184,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
             foreach (DataRow drEmail in gridTable.Rows)
             {
                 decimal intisBilling = BeepPlayer.ToDecimal2(drEmail[StringTable.GetString2(-1716604477)]);
-                string stremail1 = BeepPlayer.ToSafeString(drEmail[StringTable.GetString2(-1716729196)]);
+                string stremail1 = BeepPlayer.ToText(drEmail[StringTable.GetString2(-1716729196)]);
                 // Rows whose flag is zero, negative or not convertible (whatever ToDecimal2
                 // returns for them) are collected. Any such row blocks the save.
                 if (intisBilling <= 0)
@@ -620,7 +620,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
         errorCount = 0;
         foreach (DataRow drMain in dtDeatil.Rows)
         {
-            strDetailStatus = BeepPlayer.ToSafeString(drMain[StringTable.GetString2(-1716737392)]);
+            strDetailStatus = BeepPlayer.ToText(drMain[StringTable.GetString2(-1716737392)]);
             errorCount = errorCount + 1;
             if (strDetailStatus.Equals(StringTable.GetString2(-1716734726)))
             {
@@ -635,7 +635,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
                 customer.BeginStatement(QueryBuilder2.QueryMode.Insert, StringTable.GetString2(-1716711177));
                 customer.AddValue(StringTable.GetString2(-1716777419), strDetailID);
                 customer.AddValue(StringTable.GetString2(-1716729436), ((System.Windows.Forms.Control)codeEdit2).Text.Trim());
-                customer.AddValue(StringTable.GetString2(-1716606720), BeepPlayer.ToSafeString(drMain[StringTable.GetString2(-1716606720)]));
+                customer.AddValue(StringTable.GetString2(-1716606720), BeepPlayer.ToText(drMain[StringTable.GetString2(-1716606720)]));
                 customer.AddValue(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal2(drMain[StringTable.GetString2(-1716760397)]));
                 customer.AddValue(StringTable.GetString2(-1716606735), BeepPlayer.ToDecimal2(drMain[StringTable.GetString2(-1716606735)]));
                 customer.AddValue(StringTable.GetString2(-1716606746), BeepPlayer.ToDecimal2(drMain[StringTable.GetString2(-1716606746)]));
@@ -648,7 +648,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
             {
                 // Keep the row's stored ID here. The condition below matches on it, while the row
                 // itself is given a fresh ID.
-                strDetailID = BeepPlayer.ToSafeString(drMain[StringTable.GetString2(-1716777419)]);
+                strDetailID = BeepPlayer.ToText(drMain[StringTable.GetString2(-1716777419)]);
                 string strDetailID1 = Settings2.ActiveScope + StringTable.GetString2(-1716780676) + codeEdit2.Text.Trim() + StringTable.GetString2(-1716780676) +
                     System.DateTime.Now.Ticks.ToString() + StringTable.GetString2(-1716780676) + errorCount.ToString();
                 customer.BeginStatement(QueryBuilder2.QueryMode.Update, StringTable.GetString2(-1716711177));
@@ -656,7 +656,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
                 // An updated row gets a newly generated ID. The WHERE clause still uses the old ID
                 // held in strDetailID.
                 customer.AddValue(StringTable.GetString2(-1716777419), strDetailID1);
-                customer.AddValue(StringTable.GetString2(-1716606720), BeepPlayer.ToSafeString(drMain[StringTable.GetString2(-1716606720)]));
+                customer.AddValue(StringTable.GetString2(-1716606720), BeepPlayer.ToText(drMain[StringTable.GetString2(-1716606720)]));
                 customer.AddValue(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal2(drMain[StringTable.GetString2(-1716760397)]));
                 customer.AddValue(StringTable.GetString2(-1716606735), BeepPlayer.ToDecimal2(drMain[StringTable.GetString2(-1716606735)]));
                 customer.AddValue(StringTable.GetString2(-1716606746), BeepPlayer.ToDecimal2(drMain[StringTable.GetString2(-1716606746)]));           
@@ -670,14 +670,14 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
             {
                 // This branch writes the same fields as the update branch, and it also replaces
                 // the row ID.
-                strDetailID = BeepPlayer.ToSafeString(drMain[StringTable.GetString2(-1716777419)]);
+                strDetailID = BeepPlayer.ToText(drMain[StringTable.GetString2(-1716777419)]);
 
                 string strDetailID2 = Settings2.ActiveScope + StringTable.GetString2(-1716780676) + codeEdit2.Text.Trim() + StringTable.GetString2(-1716780676) +
                     System.DateTime.Now.Ticks.ToString() + StringTable.GetString2(-1716780676) + errorCount.ToString();
                 customer.BeginStatement(QueryBuilder2.QueryMode.Update, StringTable.GetString2(-1716711177));
                 customer.AddValue(StringTable.GetString2(-1716729436), ((System.Windows.Forms.Control)codeEdit2).Text.Trim());
                 customer.AddValue(StringTable.GetString2(-1716777419), strDetailID2);
-                customer.AddValue(StringTable.GetString2(-1716606720), BeepPlayer.ToSafeString(drMain[StringTable.GetString2(-1716606720)]));
+                customer.AddValue(StringTable.GetString2(-1716606720), BeepPlayer.ToText(drMain[StringTable.GetString2(-1716606720)]));
                 customer.AddValue(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal2(drMain[StringTable.GetString2(-1716760397)]));
                 customer.AddValue(StringTable.GetString2(-1716606735), BeepPlayer.ToDecimal2(drMain[StringTable.GetString2(-1716606735)]));
                 customer.AddValue(StringTable.GetString2(-1716606746), BeepPlayer.ToDecimal2(drMain[StringTable.GetString2(-1716606746)]));           

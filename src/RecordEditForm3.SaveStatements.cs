@@ -25,14 +25,14 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
             string sttMenu4 = string.Empty;
             string sttMenu5 = string.Empty;
 
-            sttNguyenLieu = BeepPlayer.ToString2(dr[StringTable.GetString2(-1716609807)]);
-            sttNLPha = BeepPlayer.ToString2(dr[StringTable.GetString2(-1716609822)]);
+            sttNguyenLieu = BeepPlayer.ToText(dr[StringTable.GetString2(-1716609807)]);
+            sttNLPha = BeepPlayer.ToText(dr[StringTable.GetString2(-1716609822)]);
 
-            sttMenu1 = BeepPlayer.ToString2(dr[StringTable.GetString2(-1716609834)]);
-            sttMenu2 = BeepPlayer.ToString2(dr[StringTable.GetString2(-1716609830)]);
-            sttMenu3 = BeepPlayer.ToString2(dr[StringTable.GetString2(-1716609842)]);
-            sttMenu4 = BeepPlayer.ToString2(dr[StringTable.GetString2(-1716609870)]);
-            sttMenu5 = BeepPlayer.ToString2(dr[StringTable.GetString2(-1716609882)]);
+            sttMenu1 = BeepPlayer.ToText(dr[StringTable.GetString2(-1716609834)]);
+            sttMenu2 = BeepPlayer.ToText(dr[StringTable.GetString2(-1716609830)]);
+            sttMenu3 = BeepPlayer.ToText(dr[StringTable.GetString2(-1716609842)]);
+            sttMenu4 = BeepPlayer.ToText(dr[StringTable.GetString2(-1716609870)]);
+            sttMenu5 = BeepPlayer.ToText(dr[StringTable.GetString2(-1716609882)]);
 
             // This first key deletes from the header table (-1716711200). The other six keys
             // delete from the step table (-1716711208).
@@ -193,7 +193,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
             // sl feeds both the quantity field and the flag test further down. ToDecimal2 is used
             // for that conversion.
             sl = BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716604477)]);
-            state = BeepPlayer.ToString2(dr[StringTable.GetString2(-1716740405)]);
+            state = BeepPlayer.ToText(dr[StringTable.GetString2(-1716740405)]);
             pageCount++;
             // Only rows in one of these two states produce a header statement. Rows in any other
             // state skip it but still fall through to the step-row handling for the current mode.
@@ -206,18 +206,18 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
                 query.BeginStatement(QueryBuilder2.QueryMode.Insert, StringTable.GetString2(-1716711200));
                 query.AddValue(StringTable.GetString2(-1716777419), sqlInsert);
                 query.AddValue(StringTable.GetString2(-1716729436), codeEdit2.Text.Trim());
-                query.AddValue(StringTable.GetString2(-1716729448), BeepPlayer.ToString2(dr[StringTable.GetString2(-1716729448)]));
-                query.AddValue(StringTable.GetString2(-1716606794), BeepPlayer.ToValue2(dr[StringTable.GetString2(-1716606794)]));
+                query.AddValue(StringTable.GetString2(-1716729448), BeepPlayer.ToText(dr[StringTable.GetString2(-1716729448)]));
+                query.AddValue(StringTable.GetString2(-1716606794), BeepPlayer.ToDbValue(dr[StringTable.GetString2(-1716606794)]));
                 // On insert, a blank value leaves this field out entirely. The update branch below
                 // writes DBNull instead.
-                if (!BeepPlayer.ToString2(dr[StringTable.GetString2(-1716729418)]).Trim().Equals(string.Empty))
-                    query.AddValue(StringTable.GetString2(-1716729418), BeepPlayer.ToString2(dr[StringTable.GetString2(-1716729418)]));
+                if (!BeepPlayer.ToText(dr[StringTable.GetString2(-1716729418)]).Trim().Equals(string.Empty))
+                    query.AddValue(StringTable.GetString2(-1716729418), BeepPlayer.ToText(dr[StringTable.GetString2(-1716729418)]));
                 query.AddValue(StringTable.GetString2(-1716606789), sl);
                 query.AddValue(StringTable.GetString2(-1716606806), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716606806)]));
                 query.AddValue(StringTable.GetString2(-1716606823), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716606823)]));
                 // The first flag value is used only when the quantity is exactly 1 and the row's
                 // column matches the given constant. Every other row gets the second value.
-                if (sl == 1 && BeepPlayer.ToString2(dr[StringTable.GetString2(-1716612568)]) == StringTable.GetString2(-1716591450))
+                if (sl == 1 && BeepPlayer.ToText(dr[StringTable.GetString2(-1716612568)]) == StringTable.GetString2(-1716591450))
                     query.AddValue(StringTable.GetString2(-1716776633), StringTable.GetString2(-1716767675));
                 else
                     query.AddValue(StringTable.GetString2(-1716776633), StringTable.GetString2(-1716767723));
@@ -232,16 +232,16 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
 
                 query.AddValue(StringTable.GetString2(-1716777419), sqlInsert);
                 query.AddValue(StringTable.GetString2(-1716729436), codeEdit2.Text.Trim());
-                query.AddValue(StringTable.GetString2(-1716729448), BeepPlayer.ToString2(dr[StringTable.GetString2(-1716729448)]));
-                query.AddValue(StringTable.GetString2(-1716606794), BeepPlayer.ToValue2(dr[StringTable.GetString2(-1716606794)]));
+                query.AddValue(StringTable.GetString2(-1716729448), BeepPlayer.ToText(dr[StringTable.GetString2(-1716729448)]));
+                query.AddValue(StringTable.GetString2(-1716606794), BeepPlayer.ToDbValue(dr[StringTable.GetString2(-1716606794)]));
                 query.AddValue(StringTable.GetString2(-1716606789), sl);
-                if (!BeepPlayer.ToString2(dr[StringTable.GetString2(-1716729418)]).Trim().Equals(string.Empty))
-                    query.AddValue(StringTable.GetString2(-1716729418), BeepPlayer.ToString2(dr[StringTable.GetString2(-1716729418)]));
+                if (!BeepPlayer.ToText(dr[StringTable.GetString2(-1716729418)]).Trim().Equals(string.Empty))
+                    query.AddValue(StringTable.GetString2(-1716729418), BeepPlayer.ToText(dr[StringTable.GetString2(-1716729418)]));
                 else
                     query.AddValue(StringTable.GetString2(-1716729418), DBNull.Value);
                 query.AddValue(StringTable.GetString2(-1716606806), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716606806)]));
                 query.AddValue(StringTable.GetString2(-1716606823), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716606823)]));
-                if (sl == 1 && BeepPlayer.ToString2(dr[StringTable.GetString2(-1716612568)]) == StringTable.GetString2(-1716591450))
+                if (sl == 1 && BeepPlayer.ToText(dr[StringTable.GetString2(-1716612568)]) == StringTable.GetString2(-1716591450))
                     query.AddValue(StringTable.GetString2(-1716776633), StringTable.GetString2(-1716767675));
                 else
                     query.AddValue(StringTable.GetString2(-1716776633), StringTable.GetString2(-1716767723));
@@ -249,7 +249,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
 
                 // The update matches on the key already stored in the row, not on the new key
                 // written into the SET list.
-                query.AddCondition(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), BeepPlayer.ToString2(dr[StringTable.GetString2(-1716777419)]), string.Empty);
+                query.AddCondition(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), BeepPlayer.ToText(dr[StringTable.GetString2(-1716777419)]), string.Empty);
 
                 query.AddToBatch();
             }
@@ -257,8 +257,8 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
             // row does not exist yet and is inserted. Otherwise it is updated.
             if (bepType.Equals(StringTable.GetString2(-1716767611)))
             {
-                state = BeepPlayer.ToString2(dr[StringTable.GetString2(-1716740405)]);
-                maHH = BeepPlayer.ToString2(dr[StringTable.GetString2(-1716609541)]).Trim();
+                state = BeepPlayer.ToText(dr[StringTable.GetString2(-1716740405)]);
+                maHH = BeepPlayer.ToText(dr[StringTable.GetString2(-1716609541)]).Trim();
 
                 if (maHH.Equals(string.Empty))
                 {
@@ -268,11 +268,11 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
 
                     // The step key has no ticks component. It joins scope, item code and the row's
                     // column -1716729196, so saving the same row twice yields the same key.
-                    maHH = Settings2.ActiveScope + StringTable.GetString2(-1716780676) + codeEdit2.Text.Trim() + StringTable.GetString2(-1716604330) + BeepPlayer.ToString2(dr[StringTable.GetString2(-1716729196)]);
+                    maHH = Settings2.ActiveScope + StringTable.GetString2(-1716780676) + codeEdit2.Text.Trim() + StringTable.GetString2(-1716604330) + BeepPlayer.ToText(dr[StringTable.GetString2(-1716729196)]);
                     query.BeginStatement(QueryBuilder2.QueryMode.Insert, StringTable.GetString2(-1716711208));
                     query.AddValue(StringTable.GetString2(-1716732746), maHH);
                     query.AddValue(StringTable.GetString2(-1716729135), codeEdit2.Text.Trim());
-                    query.AddValue(StringTable.GetString2(-1716729196), BeepPlayer.ToString2(dr[StringTable.GetString2(-1716729196)]));
+                    query.AddValue(StringTable.GetString2(-1716729196), BeepPlayer.ToText(dr[StringTable.GetString2(-1716729196)]));
 
                     query.AddValue(StringTable.GetString2(-1716604273), StringTable.GetString2(-1716767611));
                     query.AddValue(StringTable.GetString2(-1716591469), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716609713)]));
@@ -286,13 +286,13 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
                     // The recomputed key is written into the key column. The WHERE clause uses the
                     // key stored in the row, so the two differ whenever that column's value has
                     // changed.
-                    sqlInsert = Settings2.ActiveScope + StringTable.GetString2(-1716780676) + codeEdit2.Text.Trim() + StringTable.GetString2(-1716604330) + BeepPlayer.ToString2(dr[StringTable.GetString2(-1716729196)]);
-                    maHH = BeepPlayer.ToString2(dr[StringTable.GetString2(-1716609541)]);
+                    sqlInsert = Settings2.ActiveScope + StringTable.GetString2(-1716780676) + codeEdit2.Text.Trim() + StringTable.GetString2(-1716604330) + BeepPlayer.ToText(dr[StringTable.GetString2(-1716729196)]);
+                    maHH = BeepPlayer.ToText(dr[StringTable.GetString2(-1716609541)]);
 
                     query.BeginStatement(QueryBuilder2.QueryMode.Update, StringTable.GetString2(-1716711208));
                     query.AddValue(StringTable.GetString2(-1716732746), sqlInsert);
                     query.AddValue(StringTable.GetString2(-1716729135), codeEdit2.Text.Trim());
-                    query.AddValue(StringTable.GetString2(-1716729196), BeepPlayer.ToString2(dr[StringTable.GetString2(-1716729196)]));
+                    query.AddValue(StringTable.GetString2(-1716729196), BeepPlayer.ToText(dr[StringTable.GetString2(-1716729196)]));
 
                     query.AddValue(StringTable.GetString2(-1716604273), StringTable.GetString2(-1716767611));
                     query.AddValue(StringTable.GetString2(-1716591469), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716609713)]));
@@ -311,23 +311,23 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
             if (bepType.Equals(StringTable.GetString2(-1716767715)))
             {
                 chkYCChe = string.Empty;
-                maHH = BeepPlayer.ToString2(dr[StringTable.GetString2(-1716609541)]).Trim();
-                maHH2 = BeepPlayer.ToString2(dr[StringTable.GetString2(-1716609567)]).Trim();
-                maHH3 = BeepPlayer.ToString2(dr[StringTable.GetString2(-1716609577)]).Trim();
-                maHH4 = BeepPlayer.ToString2(dr[StringTable.GetString2(-1716609571)]).Trim();
-                maHH5 = BeepPlayer.ToString2(dr[StringTable.GetString2(-1716609597)]).Trim();
-                maHH6 = BeepPlayer.ToString2(dr[StringTable.GetString2(-1716609591)]).Trim();
+                maHH = BeepPlayer.ToText(dr[StringTable.GetString2(-1716609541)]).Trim();
+                maHH2 = BeepPlayer.ToText(dr[StringTable.GetString2(-1716609567)]).Trim();
+                maHH3 = BeepPlayer.ToText(dr[StringTable.GetString2(-1716609577)]).Trim();
+                maHH4 = BeepPlayer.ToText(dr[StringTable.GetString2(-1716609571)]).Trim();
+                maHH5 = BeepPlayer.ToText(dr[StringTable.GetString2(-1716609597)]).Trim();
+                maHH6 = BeepPlayer.ToText(dr[StringTable.GetString2(-1716609591)]).Trim();
                 // The mode constant itself is stored as the step type and embedded in each key.
                 chkYCChe = StringTable.GetString2(-1716767715);
 
                 // The six keys differ only in the per-step constant after the mode. They carry no
                 // ticks, so they stay stable across saves.
-                sqlThu = Settings2.ActiveScope + StringTable.GetString2(-1716780676) + codeEdit2.Text.Trim() + StringTable.GetString2(-1716780676) + chkYCChe + StringTable.GetString2(-1716591500) + BeepPlayer.ToString2(dr[StringTable.GetString2(-1716729196)]);
-                sqlCho = Settings2.ActiveScope + StringTable.GetString2(-1716780676) + codeEdit2.Text.Trim() + StringTable.GetString2(-1716780676) + chkYCChe + StringTable.GetString2(-1716591494) + BeepPlayer.ToString2(dr[StringTable.GetString2(-1716729196)]);
-                sqlCu = Settings2.ActiveScope + StringTable.GetString2(-1716780676) + codeEdit2.Text.Trim() + StringTable.GetString2(-1716780676) + chkYCChe + StringTable.GetString2(-1716591520) + BeepPlayer.ToString2(dr[StringTable.GetString2(-1716729196)]);
-                sqlXN = Settings2.ActiveScope + StringTable.GetString2(-1716780676) + codeEdit2.Text.Trim() + StringTable.GetString2(-1716780676) + chkYCChe + StringTable.GetString2(-1716591530) + BeepPlayer.ToString2(dr[StringTable.GetString2(-1716729196)]);
-                sqlDoi = Settings2.ActiveScope + StringTable.GetString2(-1716780676) + codeEdit2.Text.Trim() + StringTable.GetString2(-1716780676) + chkYCChe + StringTable.GetString2(-1716591524) + BeepPlayer.ToString2(dr[StringTable.GetString2(-1716729196)]);
-                sqlTra = Settings2.ActiveScope + StringTable.GetString2(-1716780676) + codeEdit2.Text.Trim() + StringTable.GetString2(-1716780676) + chkYCChe + StringTable.GetString2(-1716591550) + BeepPlayer.ToString2(dr[StringTable.GetString2(-1716729196)]);
+                sqlThu = Settings2.ActiveScope + StringTable.GetString2(-1716780676) + codeEdit2.Text.Trim() + StringTable.GetString2(-1716780676) + chkYCChe + StringTable.GetString2(-1716591500) + BeepPlayer.ToText(dr[StringTable.GetString2(-1716729196)]);
+                sqlCho = Settings2.ActiveScope + StringTable.GetString2(-1716780676) + codeEdit2.Text.Trim() + StringTable.GetString2(-1716780676) + chkYCChe + StringTable.GetString2(-1716591494) + BeepPlayer.ToText(dr[StringTable.GetString2(-1716729196)]);
+                sqlCu = Settings2.ActiveScope + StringTable.GetString2(-1716780676) + codeEdit2.Text.Trim() + StringTable.GetString2(-1716780676) + chkYCChe + StringTable.GetString2(-1716591520) + BeepPlayer.ToText(dr[StringTable.GetString2(-1716729196)]);
+                sqlXN = Settings2.ActiveScope + StringTable.GetString2(-1716780676) + codeEdit2.Text.Trim() + StringTable.GetString2(-1716780676) + chkYCChe + StringTable.GetString2(-1716591530) + BeepPlayer.ToText(dr[StringTable.GetString2(-1716729196)]);
+                sqlDoi = Settings2.ActiveScope + StringTable.GetString2(-1716780676) + codeEdit2.Text.Trim() + StringTable.GetString2(-1716780676) + chkYCChe + StringTable.GetString2(-1716591524) + BeepPlayer.ToText(dr[StringTable.GetString2(-1716729196)]);
+                sqlTra = Settings2.ActiveScope + StringTable.GetString2(-1716780676) + codeEdit2.Text.Trim() + StringTable.GetString2(-1716780676) + chkYCChe + StringTable.GetString2(-1716591550) + BeepPlayer.ToText(dr[StringTable.GetString2(-1716729196)]);
 
                 // Step 1: a blank stored key means insert, otherwise update on the stored key.
                 // Steps 2 to 6 follow the same rule with their own columns.
@@ -336,7 +336,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
                     query.BeginStatement(QueryBuilder2.QueryMode.Insert, StringTable.GetString2(-1716711208));
                     query.AddValue(StringTable.GetString2(-1716732746), sqlThu);
                     query.AddValue(StringTable.GetString2(-1716729135), codeEdit2.Text.Trim());
-                    query.AddValue(StringTable.GetString2(-1716729196), BeepPlayer.ToString2(dr[StringTable.GetString2(-1716729196)]));
+                    query.AddValue(StringTable.GetString2(-1716729196), BeepPlayer.ToText(dr[StringTable.GetString2(-1716729196)]));
 
                     query.AddValue(StringTable.GetString2(-1716604302), 1);
                     query.AddValue(StringTable.GetString2(-1716604273), chkYCChe);
@@ -350,7 +350,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
                     query.BeginStatement(QueryBuilder2.QueryMode.Update, StringTable.GetString2(-1716711208));
                     query.AddValue(StringTable.GetString2(-1716732746), sqlThu);
                     query.AddValue(StringTable.GetString2(-1716729135), codeEdit2.Text.Trim());
-                    query.AddValue(StringTable.GetString2(-1716729196), BeepPlayer.ToString2(dr[StringTable.GetString2(-1716729196)]));
+                    query.AddValue(StringTable.GetString2(-1716729196), BeepPlayer.ToText(dr[StringTable.GetString2(-1716729196)]));
 
                     query.AddValue(StringTable.GetString2(-1716604302), 1);
                     query.AddValue(StringTable.GetString2(-1716604273), chkYCChe);
@@ -368,7 +368,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
                     query.BeginStatement(QueryBuilder2.QueryMode.Insert, StringTable.GetString2(-1716711208));
                     query.AddValue(StringTable.GetString2(-1716732746), sqlCho);
                     query.AddValue(StringTable.GetString2(-1716729135), codeEdit2.Text.Trim());
-                    query.AddValue(StringTable.GetString2(-1716729196), BeepPlayer.ToString2(dr[StringTable.GetString2(-1716729196)]));
+                    query.AddValue(StringTable.GetString2(-1716729196), BeepPlayer.ToText(dr[StringTable.GetString2(-1716729196)]));
 
                     query.AddValue(StringTable.GetString2(-1716604302), 2);
                     query.AddValue(StringTable.GetString2(-1716604273), chkYCChe);
@@ -382,7 +382,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
                     query.BeginStatement(QueryBuilder2.QueryMode.Update, StringTable.GetString2(-1716711208));
                     query.AddValue(StringTable.GetString2(-1716732746), sqlCho);
                     query.AddValue(StringTable.GetString2(-1716729135), codeEdit2.Text.Trim());
-                    query.AddValue(StringTable.GetString2(-1716729196), BeepPlayer.ToString2(dr[StringTable.GetString2(-1716729196)]));
+                    query.AddValue(StringTable.GetString2(-1716729196), BeepPlayer.ToText(dr[StringTable.GetString2(-1716729196)]));
 
                     query.AddValue(StringTable.GetString2(-1716604302), 2);
                     query.AddValue(StringTable.GetString2(-1716604273), chkYCChe);
@@ -400,7 +400,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
                     query.BeginStatement(QueryBuilder2.QueryMode.Insert, StringTable.GetString2(-1716711208));
                     query.AddValue(StringTable.GetString2(-1716732746), sqlCu);
                     query.AddValue(StringTable.GetString2(-1716729135), codeEdit2.Text.Trim());
-                    query.AddValue(StringTable.GetString2(-1716729196), BeepPlayer.ToString2(dr[StringTable.GetString2(-1716729196)]));
+                    query.AddValue(StringTable.GetString2(-1716729196), BeepPlayer.ToText(dr[StringTable.GetString2(-1716729196)]));
 
                     query.AddValue(StringTable.GetString2(-1716604302), 3);
                     query.AddValue(StringTable.GetString2(-1716604273), chkYCChe);
@@ -414,7 +414,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
                     query.BeginStatement(QueryBuilder2.QueryMode.Update, StringTable.GetString2(-1716711208));
                     query.AddValue(StringTable.GetString2(-1716732746), sqlCu);
                     query.AddValue(StringTable.GetString2(-1716729135), codeEdit2.Text.Trim());
-                    query.AddValue(StringTable.GetString2(-1716729196), BeepPlayer.ToString2(dr[StringTable.GetString2(-1716729196)]));
+                    query.AddValue(StringTable.GetString2(-1716729196), BeepPlayer.ToText(dr[StringTable.GetString2(-1716729196)]));
 
                     query.AddValue(StringTable.GetString2(-1716604302), 3);
                     query.AddValue(StringTable.GetString2(-1716604273), chkYCChe);
@@ -432,7 +432,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
                     query.BeginStatement(QueryBuilder2.QueryMode.Insert, StringTable.GetString2(-1716711208));
                     query.AddValue(StringTable.GetString2(-1716732746), sqlXN);
                     query.AddValue(StringTable.GetString2(-1716729135), codeEdit2.Text.Trim());
-                    query.AddValue(StringTable.GetString2(-1716729196), BeepPlayer.ToString2(dr[StringTable.GetString2(-1716729196)]));
+                    query.AddValue(StringTable.GetString2(-1716729196), BeepPlayer.ToText(dr[StringTable.GetString2(-1716729196)]));
 
                     query.AddValue(StringTable.GetString2(-1716604302), 4);
                     query.AddValue(StringTable.GetString2(-1716604273), chkYCChe);
@@ -446,7 +446,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
                     query.BeginStatement(QueryBuilder2.QueryMode.Update, StringTable.GetString2(-1716711208));
                     query.AddValue(StringTable.GetString2(-1716732746), sqlXN);
                     query.AddValue(StringTable.GetString2(-1716729135), codeEdit2.Text.Trim());
-                    query.AddValue(StringTable.GetString2(-1716729196), BeepPlayer.ToString2(dr[StringTable.GetString2(-1716729196)]));
+                    query.AddValue(StringTable.GetString2(-1716729196), BeepPlayer.ToText(dr[StringTable.GetString2(-1716729196)]));
 
                     query.AddValue(StringTable.GetString2(-1716604302), 4);
                     query.AddValue(StringTable.GetString2(-1716604273), chkYCChe);
@@ -464,7 +464,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
                     query.BeginStatement(QueryBuilder2.QueryMode.Insert, StringTable.GetString2(-1716711208));
                     query.AddValue(StringTable.GetString2(-1716732746), sqlDoi);
                     query.AddValue(StringTable.GetString2(-1716729135), codeEdit2.Text.Trim());
-                    query.AddValue(StringTable.GetString2(-1716729196), BeepPlayer.ToString2(dr[StringTable.GetString2(-1716729196)]));
+                    query.AddValue(StringTable.GetString2(-1716729196), BeepPlayer.ToText(dr[StringTable.GetString2(-1716729196)]));
 
                     query.AddValue(StringTable.GetString2(-1716604302), 5);
                     query.AddValue(StringTable.GetString2(-1716604273), chkYCChe);
@@ -478,7 +478,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
                     query.BeginStatement(QueryBuilder2.QueryMode.Update, StringTable.GetString2(-1716711208));
                     query.AddValue(StringTable.GetString2(-1716732746), sqlDoi);
                     query.AddValue(StringTable.GetString2(-1716729135), codeEdit2.Text.Trim());
-                    query.AddValue(StringTable.GetString2(-1716729196), BeepPlayer.ToString2(dr[StringTable.GetString2(-1716729196)]));
+                    query.AddValue(StringTable.GetString2(-1716729196), BeepPlayer.ToText(dr[StringTable.GetString2(-1716729196)]));
 
                     query.AddValue(StringTable.GetString2(-1716604302), 5);
                     query.AddValue(StringTable.GetString2(-1716604273), chkYCChe);
@@ -496,7 +496,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
                     query.BeginStatement(QueryBuilder2.QueryMode.Insert, StringTable.GetString2(-1716711208));
                     query.AddValue(StringTable.GetString2(-1716732746), sqlTra);
                     query.AddValue(StringTable.GetString2(-1716729135), codeEdit2.Text.Trim());
-                    query.AddValue(StringTable.GetString2(-1716729196), BeepPlayer.ToString2(dr[StringTable.GetString2(-1716729196)]));
+                    query.AddValue(StringTable.GetString2(-1716729196), BeepPlayer.ToText(dr[StringTable.GetString2(-1716729196)]));
 
                     query.AddValue(StringTable.GetString2(-1716604302), 6);
                     query.AddValue(StringTable.GetString2(-1716604273), chkYCChe);
@@ -510,7 +510,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
                     query.BeginStatement(QueryBuilder2.QueryMode.Update, StringTable.GetString2(-1716711208));
                     query.AddValue(StringTable.GetString2(-1716732746), sqlTra);
                     query.AddValue(StringTable.GetString2(-1716729135), codeEdit2.Text.Trim());
-                    query.AddValue(StringTable.GetString2(-1716729196), BeepPlayer.ToString2(dr[StringTable.GetString2(-1716729196)]));
+                    query.AddValue(StringTable.GetString2(-1716729196), BeepPlayer.ToText(dr[StringTable.GetString2(-1716729196)]));
 
                     query.AddValue(StringTable.GetString2(-1716604302), 6);
                     query.AddValue(StringTable.GetString2(-1716604273), chkYCChe);
@@ -529,10 +529,10 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
             if (bepType.Equals(StringTable.GetString2(-1716767699)))
             {
                 chkYCChe = string.Empty;
-                maHH = BeepPlayer.ToString2(dr[StringTable.GetString2(-1716609541)]).Trim();
-                maHH2 = BeepPlayer.ToString2(dr[StringTable.GetString2(-1716609567)]).Trim();
-                maHH3 = BeepPlayer.ToString2(dr[StringTable.GetString2(-1716609577)]).Trim();
-                maHH4 = BeepPlayer.ToString2(dr[StringTable.GetString2(-1716609571)]).Trim();
+                maHH = BeepPlayer.ToText(dr[StringTable.GetString2(-1716609541)]).Trim();
+                maHH2 = BeepPlayer.ToText(dr[StringTable.GetString2(-1716609567)]).Trim();
+                maHH3 = BeepPlayer.ToText(dr[StringTable.GetString2(-1716609577)]).Trim();
+                maHH4 = BeepPlayer.ToText(dr[StringTable.GetString2(-1716609571)]).Trim();
 
                 // ToDecimal2 turns the four amounts into decimals. The sign of each decides
                 // insert, update or delete below.
@@ -545,10 +545,10 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
                 // These keys embed the formatted amount and DateTime.Now.Ticks, so a step saved
                 // again gets a new key value. For example, a pre amount of 2 and a post amount of
                 // 3 give keys that differ in the amount segment.
-                sqlThu = Settings2.ActiveScope + StringTable.GetString2(-1716780676) + codeEdit2.Text.Trim() + StringTable.GetString2(-1716780676) + chkYCChe + StringTable.GetString2(-1716780676) + preBep.ToString(StringTable.GetString2(-1716604344)) + StringTable.GetString2(-1716780676) + BeepPlayer.ToString2(dr[StringTable.GetString2(-1716729196)]) + StringTable.GetString2(-1716780676) + DateTime.Now.Ticks.ToString();
-                sqlCho = Settings2.ActiveScope + StringTable.GetString2(-1716780676) + codeEdit2.Text.Trim() + StringTable.GetString2(-1716780676) + chkYCChe + StringTable.GetString2(-1716780676) + postBep.ToString(StringTable.GetString2(-1716604344)) + StringTable.GetString2(-1716780676) + BeepPlayer.ToString2(dr[StringTable.GetString2(-1716729196)]) + StringTable.GetString2(-1716780676) + DateTime.Now.Ticks.ToString();
-                sqlCu = Settings2.ActiveScope + StringTable.GetString2(-1716780676) + codeEdit2.Text.Trim() + StringTable.GetString2(-1716780676) + chkYCChe + StringTable.GetString2(-1716780676) + promBep.ToString(StringTable.GetString2(-1716604344)) + StringTable.GetString2(-1716780676) + BeepPlayer.ToString2(dr[StringTable.GetString2(-1716729196)]) + StringTable.GetString2(-1716780676) + DateTime.Now.Ticks.ToString();
-                sqlXN = Settings2.ActiveScope + StringTable.GetString2(-1716780676) + codeEdit2.Text.Trim() + StringTable.GetString2(-1716780676) + chkYCChe + StringTable.GetString2(-1716780676) + defaultBep.ToString(StringTable.GetString2(-1716604344)) + StringTable.GetString2(-1716780676) + BeepPlayer.ToString2(dr[StringTable.GetString2(-1716729196)]) + StringTable.GetString2(-1716780676) + DateTime.Now.Ticks.ToString();
+                sqlThu = Settings2.ActiveScope + StringTable.GetString2(-1716780676) + codeEdit2.Text.Trim() + StringTable.GetString2(-1716780676) + chkYCChe + StringTable.GetString2(-1716780676) + preBep.ToString(StringTable.GetString2(-1716604344)) + StringTable.GetString2(-1716780676) + BeepPlayer.ToText(dr[StringTable.GetString2(-1716729196)]) + StringTable.GetString2(-1716780676) + DateTime.Now.Ticks.ToString();
+                sqlCho = Settings2.ActiveScope + StringTable.GetString2(-1716780676) + codeEdit2.Text.Trim() + StringTable.GetString2(-1716780676) + chkYCChe + StringTable.GetString2(-1716780676) + postBep.ToString(StringTable.GetString2(-1716604344)) + StringTable.GetString2(-1716780676) + BeepPlayer.ToText(dr[StringTable.GetString2(-1716729196)]) + StringTable.GetString2(-1716780676) + DateTime.Now.Ticks.ToString();
+                sqlCu = Settings2.ActiveScope + StringTable.GetString2(-1716780676) + codeEdit2.Text.Trim() + StringTable.GetString2(-1716780676) + chkYCChe + StringTable.GetString2(-1716780676) + promBep.ToString(StringTable.GetString2(-1716604344)) + StringTable.GetString2(-1716780676) + BeepPlayer.ToText(dr[StringTable.GetString2(-1716729196)]) + StringTable.GetString2(-1716780676) + DateTime.Now.Ticks.ToString();
+                sqlXN = Settings2.ActiveScope + StringTable.GetString2(-1716780676) + codeEdit2.Text.Trim() + StringTable.GetString2(-1716780676) + chkYCChe + StringTable.GetString2(-1716780676) + defaultBep.ToString(StringTable.GetString2(-1716604344)) + StringTable.GetString2(-1716780676) + BeepPlayer.ToText(dr[StringTable.GetString2(-1716729196)]) + StringTable.GetString2(-1716780676) + DateTime.Now.Ticks.ToString();
 
                 if (maHH.Equals(string.Empty))
                 {
@@ -558,7 +558,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
                         query.BeginStatement(QueryBuilder2.QueryMode.Insert, StringTable.GetString2(-1716711208));
                         query.AddValue(StringTable.GetString2(-1716732746), sqlThu);
                         query.AddValue(StringTable.GetString2(-1716729135), codeEdit2.Text.Trim());
-                        query.AddValue(StringTable.GetString2(-1716729196), BeepPlayer.ToString2(dr[StringTable.GetString2(-1716729196)]));
+                        query.AddValue(StringTable.GetString2(-1716729196), BeepPlayer.ToText(dr[StringTable.GetString2(-1716729196)]));
 
                         query.AddValue(StringTable.GetString2(-1716604314), preBep);
                         query.AddValue(StringTable.GetString2(-1716604273), chkYCChe);
@@ -582,7 +582,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
                     query.BeginStatement(QueryBuilder2.QueryMode.Update, StringTable.GetString2(-1716711208));
                     query.AddValue(StringTable.GetString2(-1716732746), sqlThu);
                     query.AddValue(StringTable.GetString2(-1716729135), codeEdit2.Text.Trim());
-                    query.AddValue(StringTable.GetString2(-1716729196), BeepPlayer.ToString2(dr[StringTable.GetString2(-1716729196)]));
+                    query.AddValue(StringTable.GetString2(-1716729196), BeepPlayer.ToText(dr[StringTable.GetString2(-1716729196)]));
 
                     query.AddValue(StringTable.GetString2(-1716604314), preBep);
                     query.AddValue(StringTable.GetString2(-1716604273), chkYCChe);
@@ -603,7 +603,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
                         query.BeginStatement(QueryBuilder2.QueryMode.Insert, StringTable.GetString2(-1716711208));
                         query.AddValue(StringTable.GetString2(-1716732746), sqlCho);
                         query.AddValue(StringTable.GetString2(-1716729135), codeEdit2.Text.Trim());
-                        query.AddValue(StringTable.GetString2(-1716729196), BeepPlayer.ToString2(dr[StringTable.GetString2(-1716729196)]));
+                        query.AddValue(StringTable.GetString2(-1716729196), BeepPlayer.ToText(dr[StringTable.GetString2(-1716729196)]));
 
                         query.AddValue(StringTable.GetString2(-1716604314), postBep);
                         query.AddValue(StringTable.GetString2(-1716604273), chkYCChe);
@@ -626,7 +626,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
                     query.BeginStatement(QueryBuilder2.QueryMode.Update, StringTable.GetString2(-1716711208));
                     query.AddValue(StringTable.GetString2(-1716732746), sqlCho);
                     query.AddValue(StringTable.GetString2(-1716729135), codeEdit2.Text.Trim());
-                    query.AddValue(StringTable.GetString2(-1716729196), BeepPlayer.ToString2(dr[StringTable.GetString2(-1716729196)]));
+                    query.AddValue(StringTable.GetString2(-1716729196), BeepPlayer.ToText(dr[StringTable.GetString2(-1716729196)]));
 
                     query.AddValue(StringTable.GetString2(-1716604314), postBep);
                     query.AddValue(StringTable.GetString2(-1716604273), chkYCChe);
@@ -646,7 +646,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
                         query.BeginStatement(QueryBuilder2.QueryMode.Insert, StringTable.GetString2(-1716711208));
                         query.AddValue(StringTable.GetString2(-1716732746), sqlCu);
                         query.AddValue(StringTable.GetString2(-1716729135), codeEdit2.Text.Trim());
-                        query.AddValue(StringTable.GetString2(-1716729196), BeepPlayer.ToString2(dr[StringTable.GetString2(-1716729196)]));
+                        query.AddValue(StringTable.GetString2(-1716729196), BeepPlayer.ToText(dr[StringTable.GetString2(-1716729196)]));
 
                         query.AddValue(StringTable.GetString2(-1716604314), promBep);
                         query.AddValue(StringTable.GetString2(-1716604273), chkYCChe);
@@ -669,7 +669,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
                     query.BeginStatement(QueryBuilder2.QueryMode.Update, StringTable.GetString2(-1716711208));
                     query.AddValue(StringTable.GetString2(-1716732746), sqlCu);
                     query.AddValue(StringTable.GetString2(-1716729135), codeEdit2.Text.Trim());
-                    query.AddValue(StringTable.GetString2(-1716729196), BeepPlayer.ToString2(dr[StringTable.GetString2(-1716729196)]));
+                    query.AddValue(StringTable.GetString2(-1716729196), BeepPlayer.ToText(dr[StringTable.GetString2(-1716729196)]));
 
                     query.AddValue(StringTable.GetString2(-1716604314), promBep);
                     query.AddValue(StringTable.GetString2(-1716604273), chkYCChe);
@@ -689,7 +689,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
                         query.BeginStatement(QueryBuilder2.QueryMode.Insert, StringTable.GetString2(-1716711208));
                         query.AddValue(StringTable.GetString2(-1716732746), sqlXN);
                         query.AddValue(StringTable.GetString2(-1716729135), codeEdit2.Text.Trim());
-                        query.AddValue(StringTable.GetString2(-1716729196), BeepPlayer.ToString2(dr[StringTable.GetString2(-1716729196)]));
+                        query.AddValue(StringTable.GetString2(-1716729196), BeepPlayer.ToText(dr[StringTable.GetString2(-1716729196)]));
 
                         query.AddValue(StringTable.GetString2(-1716604314), defaultBep);
                         query.AddValue(StringTable.GetString2(-1716604273), chkYCChe);
@@ -712,7 +712,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
                     query.BeginStatement(QueryBuilder2.QueryMode.Update, StringTable.GetString2(-1716711208));
                     query.AddValue(StringTable.GetString2(-1716732746), sqlXN);
                     query.AddValue(StringTable.GetString2(-1716729135), codeEdit2.Text.Trim());
-                    query.AddValue(StringTable.GetString2(-1716729196), BeepPlayer.ToString2(dr[StringTable.GetString2(-1716729196)]));
+                    query.AddValue(StringTable.GetString2(-1716729196), BeepPlayer.ToText(dr[StringTable.GetString2(-1716729196)]));
 
                     query.AddValue(StringTable.GetString2(-1716604314), defaultBep);
                     query.AddValue(StringTable.GetString2(-1716604273), chkYCChe);

@@ -45,9 +45,9 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
             foreach (System.Data.DataRow dr in rows.Rows)
             {
                 pageCount = pageCount + 1;
-                originalCode = BeepPlayer.aoys(dr[StringTable.GetString2(-1716732746)]);
-                entryType = BeepPlayer.aoys(dr[StringTable.GetString2(-1716604273)]);
-                reference = BeepPlayer.aoys(dr[StringTable.GetString2(-1716729196)]);
+                originalCode = BeepPlayer.ToText(dr[StringTable.GetString2(-1716732746)]);
+                entryType = BeepPlayer.ToText(dr[StringTable.GetString2(-1716604273)]);
+                reference = BeepPlayer.ToText(dr[StringTable.GetString2(-1716729196)]);
                 decimal dc = BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716604302)]);
                 decimal di = BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716604314)]);
                 // Only three entry types get a rebuilt token. Rows of any other type are skipped
@@ -120,7 +120,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
 
                 query.BeginStatement(QueryBuilder2.QueryMode.Update, StringTable.GetString2(-1716711200));
                 query.AddValue(StringTable.GetString2(-1716732746), tokenCode);
-                query.AddCondition(StringTable.GetString2(-1716732746), StringTable.GetString2(-1716768230), BeepPlayer.aoys(dr[StringTable.GetString2(-1716732746)]), string.Empty);
+                query.AddCondition(StringTable.GetString2(-1716732746), StringTable.GetString2(-1716768230), BeepPlayer.ToText(dr[StringTable.GetString2(-1716732746)]), string.Empty);
                 query.AddToBatch();
             }
         }
@@ -169,10 +169,10 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
         {
             foreach (System.Data.DataRow dr in registered.Rows)
             {
-                string existingCode = BeepPlayer.aoys(dr[StringTable.GetString2(-1716777419)]);
+                string existingCode = BeepPlayer.ToText(dr[StringTable.GetString2(-1716777419)]);
                 // A stored line with no match in the in-memory table, when searched by code, was
                 // removed in the grid, so a delete is queued for it.
-                if (BeepPlayer.aioy(table, StringTable.GetString2(-1716777419), existingCode) == -1)
+                if (BeepPlayer.FindRowIndex(table, StringTable.GetString2(-1716777419), existingCode) == -1)
                 {
                     query.BeginStatement(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1716711241));
                     query.AddCondition(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), existingCode, string.Empty);
@@ -188,8 +188,8 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
         lineCount = 0;
         foreach (System.Data.DataRow dr in table.Rows)
         {
-            rowState = BeepPlayer.aoys(dr[StringTable.GetString2(-1716737392)]);
-            itemCode = BeepPlayer.aoys(dr[StringTable.GetString2(-1716603617)]);
+            rowState = BeepPlayer.ToText(dr[StringTable.GetString2(-1716737392)]);
+            itemCode = BeepPlayer.ToText(dr[StringTable.GetString2(-1716603617)]);
             lineCount = lineCount + 1;
             // The row state column decides the action. One marker means insert, one means a full
             // update and one means a code-only update. Rows with any other state are skipped.
@@ -200,11 +200,11 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
                 query.BeginStatement(QueryBuilder2.QueryMode.Insert, StringTable.GetString2(-1716711241));
                 query.AddValue(StringTable.GetString2(-1716777419), tokenCode);
                 query.AddValue(StringTable.GetString2(-1716729436), codeEdit2.Text.Trim());
-                query.AddValue(StringTable.GetString2(-1716603617), BeepPlayer.aoys(dr[StringTable.GetString2(-1716603617)]));
+                query.AddValue(StringTable.GetString2(-1716603617), BeepPlayer.ToText(dr[StringTable.GetString2(-1716603617)]));
                 // Each numeric field goes through ToDecimal2 before it is stored. The stamp column
                 // takes the current time, not a time held on the row.
                 query.AddValue(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716760397)]));
-                query.AddValue(StringTable.GetString2(-1716729448), BeepPlayer.aoys(dr[StringTable.GetString2(-1716729448)]));
+                query.AddValue(StringTable.GetString2(-1716729448), BeepPlayer.ToText(dr[StringTable.GetString2(-1716729448)]));
                 query.AddValue(StringTable.GetString2(-1716729579), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716729579)]));
                 query.AddValue(StringTable.GetString2(-1716738430), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716738430)]));
                 query.AddValue(StringTable.GetString2(-1716776118), System.DateTime.Now);
@@ -217,15 +217,15 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
                 {
                     // The old code is read before the new one is built, because the update matches
                     // on the old code while it writes the new one.
-                    tokenCode = BeepPlayer.aoys(dr[StringTable.GetString2(-1716777419)]);
+                    tokenCode = BeepPlayer.ToText(dr[StringTable.GetString2(-1716777419)]);
                     string newTokenCode = Settings2.ActiveScope + StringTable.GetString2(-1716780676) + codeEdit2.Text.Trim() + StringTable.GetString2(-1716780676) + section + StringTable.GetString2(-1716780676) + itemCode + StringTable.GetString2(-1716780676) + System.DateTime.Now.Ticks.ToString() + StringTable.GetString2(-1716780676) + lineCount.ToString();
 
                     query.BeginStatement(QueryBuilder2.QueryMode.Update, StringTable.GetString2(-1716711241));
                     query.AddValue(StringTable.GetString2(-1716729436), codeEdit2.Text.Trim());
                     query.AddValue(StringTable.GetString2(-1716777419), newTokenCode);
-                    query.AddValue(StringTable.GetString2(-1716603617), BeepPlayer.aoys(dr[StringTable.GetString2(-1716603617)]));
+                    query.AddValue(StringTable.GetString2(-1716603617), BeepPlayer.ToText(dr[StringTable.GetString2(-1716603617)]));
                     query.AddValue(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716760397)]));
-                    query.AddValue(StringTable.GetString2(-1716729448), BeepPlayer.aoys(dr[StringTable.GetString2(-1716729448)]));
+                    query.AddValue(StringTable.GetString2(-1716729448), BeepPlayer.ToText(dr[StringTable.GetString2(-1716729448)]));
                     query.AddValue(StringTable.GetString2(-1716729579), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716729579)]));
                     query.AddValue(StringTable.GetString2(-1716738430), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716738430)]));
                     query.AddValue(StringTable.GetString2(-1716776118), System.DateTime.Now);
@@ -239,7 +239,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
                     // columns as they are.
                     if (rowState.Equals(StringTable.GetString2(-1716734090)))
                     {
-                        tokenCode = BeepPlayer.aoys(dr[StringTable.GetString2(-1716777419)]);
+                        tokenCode = BeepPlayer.ToText(dr[StringTable.GetString2(-1716777419)]);
                         string newTokenCode = Settings2.ActiveScope + StringTable.GetString2(-1716780676) + codeEdit2.Text.Trim() + StringTable.GetString2(-1716780676) + section + StringTable.GetString2(-1716780676) + itemCode + StringTable.GetString2(-1716780676) + System.DateTime.Now.Ticks.ToString() + StringTable.GetString2(-1716780676) + lineCount.ToString();
 
                         query.BeginStatement(QueryBuilder2.QueryMode.Update, StringTable.GetString2(-1716711241));
@@ -482,7 +482,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
                 dataService.AddCondition(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), s, string.Empty);
                 if (dataService.Execute() == 0)
                 {
-                    EmptyMarker.wys(EmptyMarker.AuditAction2.Delete, codeEdit2.Text, StringTable.GetString2(-1716601710), EmptyMarker.AuditSeverity.Information, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.aioy(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.abnh, System.Windows.Forms.Application.ProductVersion, SelectedKey);
+                    EmptyMarker.wys(EmptyMarker.AuditAction2.Delete, codeEdit2.Text, StringTable.GetString2(-1716601710), EmptyMarker.AuditSeverity.Information, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.abnh, System.Windows.Forms.Application.ProductVersion, SelectedKey);
                 }
 
                 mainGridView.DeleteRow(i);

@@ -115,9 +115,9 @@ public sealed class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
         this.txtObservacion.EditValue = string.Empty;
         this.txtProv.EditValue = string.Empty;
         this.txtCliente.EditValue = string.Empty;
-        BeepPlayer.SetupAmountEdit(this.txtLargo, true);
-        BeepPlayer.SetupAmountEdit(this.txtAncho, true);
-        BeepPlayer.SetupAmountEdit(this.txtAlto, true);
+        BeepPlayer.FormatAmount(this.txtLargo, true);
+        BeepPlayer.FormatAmount(this.txtAncho, true);
+        BeepPlayer.FormatAmount(this.txtAlto, true);
         this.bunloadvehiculos = false;
         this.loadProveedor();
         this.loadCliente();
@@ -157,23 +157,23 @@ public sealed class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
         if (table.Rows.Count > 0)
         {
             DataRow row = table.Rows[0];
-            this.txtCodigo.EditValue = BeepPlayer.ToString2(row[StringTable.GetString2(-1716540522)]);
-            this.txtTransp.EditValue = BeepPlayer.ToString2(row[StringTable.GetString2(-1716607878)]);
-            this.txtConductor.EditValue = BeepPlayer.ToString2(row[StringTable.GetString2(-1716608558)]);
-            this.txtPlaca.EditValue = BeepPlayer.ToString2(row[StringTable.GetString2(-1716540644)]);
+            this.txtCodigo.EditValue = BeepPlayer.ToText(row[StringTable.GetString2(-1716540522)]);
+            this.txtTransp.EditValue = BeepPlayer.ToText(row[StringTable.GetString2(-1716607878)]);
+            this.txtConductor.EditValue = BeepPlayer.ToText(row[StringTable.GetString2(-1716608558)]);
+            this.txtPlaca.EditValue = BeepPlayer.ToText(row[StringTable.GetString2(-1716540644)]);
             this.txtLargo.EditValue = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716540715)]);
             this.txtAncho.EditValue = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716540761)]);
             this.txtAlto.EditValue = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716540791)]);
-            this.txtObservacion.EditValue = BeepPlayer.ToString2(row[StringTable.GetString2(-1716778506)]);
+            this.txtObservacion.EditValue = BeepPlayer.ToText(row[StringTable.GetString2(-1716778506)]);
             // tipdoc is replaced by the key read from the row. The Update in acciones filters on
             // this value, not on the constructor argument.
-            this.tipdoc = BeepPlayer.ToString2(row[StringTable.GetString2(-1716721456)]);
-            this.vehiculoprovidx = BeepPlayer.ToString2(row[StringTable.GetString2(-1716608641)]);
-            this.vehiculocliidx = BeepPlayer.ToString2(row[StringTable.GetString2(-1716608664)]);
-            this.vehiculotransportistaidx = BeepPlayer.ToString2(row[StringTable.GetString2(-1716608617)]);
-            this.vehiculoconductoridx = BeepPlayer.ToString2(row[StringTable.GetString2(-1716608636)]);
-            this.txtCliente.EditValue = BeepPlayer.ToString2(row[StringTable.GetString2(-1716608579)]);
-            this.txtProv.EditValue = BeepPlayer.ToString2(row[StringTable.GetString2(-1716608575)]);
+            this.tipdoc = BeepPlayer.ToText(row[StringTable.GetString2(-1716721456)]);
+            this.vehiculoprovidx = BeepPlayer.ToText(row[StringTable.GetString2(-1716608641)]);
+            this.vehiculocliidx = BeepPlayer.ToText(row[StringTable.GetString2(-1716608664)]);
+            this.vehiculotransportistaidx = BeepPlayer.ToText(row[StringTable.GetString2(-1716608617)]);
+            this.vehiculoconductoridx = BeepPlayer.ToText(row[StringTable.GetString2(-1716608636)]);
+            this.txtCliente.EditValue = BeepPlayer.ToText(row[StringTable.GetString2(-1716608579)]);
+            this.txtProv.EditValue = BeepPlayer.ToText(row[StringTable.GetString2(-1716608575)]);
         }
 
         this.bunloadvehiculos = false;
@@ -315,7 +315,7 @@ public sealed class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
 
             if (resultado == 0)
             {
-                EmptyMarker.RegisterAudit(EmptyMarker.AuditAction2.Catalog, id, StringTable.GetString2(-1716539013), EmptyMarker.AuditSeverity.Created, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetHostName(), Settings2.ActiveScope, DateTime.Now, AppInfo.AppName, Application.ProductVersion);
+                EmptyMarker.RegisterAudit(EmptyMarker.AuditAction2.Catalog, id, StringTable.GetString2(-1716539013), EmptyMarker.AuditSeverity.Created, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.AppName, Application.ProductVersion);
                 this.refrescarListas();
                 MessageBox.Show(string.Format(StringTable.GetString2(-1716539049), this.txtCodigo.Text), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 // Clearing after a successful insert lets the next record be entered without
@@ -358,7 +358,7 @@ public sealed class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
 
             if (resultado == 0)
             {
-                EmptyMarker.RegisterAudit(EmptyMarker.AuditAction2.Catalog, this.tipdoc, StringTable.GetString2(-1716539106), EmptyMarker.AuditSeverity.Modified, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetHostName(), Settings2.ActiveScope, DateTime.Now, AppInfo.AppName, Application.ProductVersion);
+                EmptyMarker.RegisterAudit(EmptyMarker.AuditAction2.Catalog, this.tipdoc, StringTable.GetString2(-1716539106), EmptyMarker.AuditSeverity.Modified, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.AppName, Application.ProductVersion);
                 this.refrescarListas();
                 MessageBox.Show(string.Format(StringTable.GetString2(-1716539049), this.txtCodigo.Text), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
@@ -419,12 +419,12 @@ public sealed class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
 
     private void RecordEditForm4_Shown(object sender, EventArgs e)
     {
-        BeepPlayer.SetCurrentScreen(DataValidationHelpers.StringText60);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText60);
     }
 
     private void RecordEditForm4_FormClosing(object sender, FormClosingEventArgs e)
     {
-        BeepPlayer.SetCurrentScreen(string.Empty);
+        BeepPlayer.SetStatusText(string.Empty);
     }
 
     private void txtLargo_EditValueChanged(object sender, EventArgs e)
@@ -570,7 +570,7 @@ public sealed class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
         JToken meta = jObjectJson[StringTable.GetString2(-1716539251)][StringTable.GetString2(-1716539278)];
         this.RecordsTransportista = jObjectJson[StringTable.GetString2(-1716771368)];
 
-        if (!BeepPlayer.ToString2(meta).Equals(StringTable.GetString2(-1716539289)))
+        if (!BeepPlayer.ToText(meta).Equals(StringTable.GetString2(-1716539289)))
         {
             return;
         }
@@ -579,7 +579,7 @@ public sealed class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
         AutoCompleteStringCollection collection = new AutoCompleteStringCollection();
         foreach (JToken record in this.RecordsTransportista)
         {
-            name = BeepPlayer.ToString2(record[StringTable.GetString2(-1716626661)]);
+            name = BeepPlayer.ToText(record[StringTable.GetString2(-1716626661)]);
             collection.Add(name);
         }
 
@@ -607,7 +607,7 @@ public sealed class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
         JToken meta = jObjectJson[StringTable.GetString2(-1716539251)][StringTable.GetString2(-1716539278)];
         this.RecordsConductor = jObjectJson[StringTable.GetString2(-1716771368)];
 
-        if (!BeepPlayer.ToString2(meta).Equals(StringTable.GetString2(-1716539289)))
+        if (!BeepPlayer.ToText(meta).Equals(StringTable.GetString2(-1716539289)))
         {
             return;
         }
@@ -616,7 +616,7 @@ public sealed class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
         AutoCompleteStringCollection collection = new AutoCompleteStringCollection();
         foreach (JToken record in this.RecordsConductor)
         {
-            name = BeepPlayer.ToString2(record[StringTable.GetString2(-1716626661)]);
+            name = BeepPlayer.ToText(record[StringTable.GetString2(-1716626661)]);
             collection.Add(name);
         }
 
@@ -642,7 +642,7 @@ public sealed class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
         JToken meta = jObjectJson[StringTable.GetString2(-1716539251)][StringTable.GetString2(-1716539278)];
         this.RecordsProveedor = jObjectJson[StringTable.GetString2(-1716771368)];
 
-        if (!BeepPlayer.ToString2(meta).Equals(StringTable.GetString2(-1716539289)))
+        if (!BeepPlayer.ToText(meta).Equals(StringTable.GetString2(-1716539289)))
         {
             return;
         }
@@ -651,7 +651,7 @@ public sealed class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
         AutoCompleteStringCollection collection = new AutoCompleteStringCollection();
         foreach (JToken record in this.RecordsProveedor)
         {
-            name = BeepPlayer.ToString2(record[StringTable.GetString2(-1716626661)]);
+            name = BeepPlayer.ToText(record[StringTable.GetString2(-1716626661)]);
             collection.Add(name);
         }
 
@@ -679,7 +679,7 @@ public sealed class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
         JToken meta = jObjectJson[StringTable.GetString2(-1716539251)][StringTable.GetString2(-1716539278)];
         this.RecordsCliente = jObjectJson[StringTable.GetString2(-1716771368)];
 
-        if (!BeepPlayer.ToString2(meta).Equals(StringTable.GetString2(-1716539289)))
+        if (!BeepPlayer.ToText(meta).Equals(StringTable.GetString2(-1716539289)))
         {
             return;
         }
@@ -688,7 +688,7 @@ public sealed class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
         AutoCompleteStringCollection collection = new AutoCompleteStringCollection();
         foreach (JToken record in this.RecordsCliente)
         {
-            name = BeepPlayer.ToString2(record[StringTable.GetString2(-1716626661)]);
+            name = BeepPlayer.ToText(record[StringTable.GetString2(-1716626661)]);
             collection.Add(name);
         }
 
@@ -711,9 +711,9 @@ public sealed class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
                 // Matching ignores case, and the first matching name wins, so duplicate names
                 // resolve to the earliest record. No match leaves the index empty, so a typed name
                 // that isn't in the list is rejected by validation in acciones.
-                if (BeepPlayer.ToString2(record[StringTable.GetString2(-1716626661)]).ToUpper() == valor.ToUpper())
+                if (BeepPlayer.ToText(record[StringTable.GetString2(-1716626661)]).ToUpper() == valor.ToUpper())
                 {
-                    this.vehiculoconductoridx = BeepPlayer.ToString2(record[StringTable.GetString2(-1716721456)]);
+                    this.vehiculoconductoridx = BeepPlayer.ToText(record[StringTable.GetString2(-1716721456)]);
                     break;
                 }
             }
@@ -730,9 +730,9 @@ public sealed class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
             this.vehiculotransportistaidx = string.Empty;
             foreach (JToken record in this.RecordsTransportista)
             {
-                if (BeepPlayer.ToString2(record[StringTable.GetString2(-1716626661)]).ToUpper() == valor.ToUpper())
+                if (BeepPlayer.ToText(record[StringTable.GetString2(-1716626661)]).ToUpper() == valor.ToUpper())
                 {
-                    this.vehiculotransportistaidx = BeepPlayer.ToString2(record[StringTable.GetString2(-1716721456)]);
+                    this.vehiculotransportistaidx = BeepPlayer.ToText(record[StringTable.GetString2(-1716721456)]);
                     break;
                 }
             }
@@ -756,9 +756,9 @@ public sealed class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
             this.vehiculoprovidx = string.Empty;
             foreach (JToken record in this.RecordsProveedor)
             {
-                if (BeepPlayer.ToString2(record[StringTable.GetString2(-1716626661)]).ToUpper() == valor.ToUpper())
+                if (BeepPlayer.ToText(record[StringTable.GetString2(-1716626661)]).ToUpper() == valor.ToUpper())
                 {
-                    this.vehiculoprovidx = BeepPlayer.ToString2(record[StringTable.GetString2(-1716721456)]);
+                    this.vehiculoprovidx = BeepPlayer.ToText(record[StringTable.GetString2(-1716721456)]);
                     break;
                 }
             }
@@ -786,9 +786,9 @@ public sealed class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
             this.vehiculocliidx = string.Empty;
             foreach (JToken record in this.RecordsCliente)
             {
-                if (BeepPlayer.ToString2(record[StringTable.GetString2(-1716626661)]).ToUpper() == valor.ToUpper())
+                if (BeepPlayer.ToText(record[StringTable.GetString2(-1716626661)]).ToUpper() == valor.ToUpper())
                 {
-                    this.vehiculocliidx = BeepPlayer.ToString2(record[StringTable.GetString2(-1716721456)]);
+                    this.vehiculocliidx = BeepPlayer.ToText(record[StringTable.GetString2(-1716721456)]);
                     break;
                 }
             }

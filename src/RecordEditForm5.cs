@@ -66,7 +66,7 @@ public sealed class RecordEditForm5 : XtraForm
 		textNama.EditValue = string.Empty;
 		// The order field resets to a decimal zero rather than an empty string.
 		textBapeda.EditValue = 0m;
-        BeepPlayer.aiox(textBapeda, true);
+        BeepPlayer.FormatAmount(textBapeda, true);
 	}
 
 	#region Prosedur
@@ -94,8 +94,8 @@ public sealed class RecordEditForm5 : XtraForm
 		{
 			DataRow dr = tbl.Rows[0];
 
-            textKode.EditValue = BeepPlayer.aoys(dr[StringTable.GetString2(-1716708578)]);
-            textNama.EditValue = BeepPlayer.aoys(dr[StringTable.GetString2(-1716576025)]);
+            textKode.EditValue = BeepPlayer.ToText(dr[StringTable.GetString2(-1716708578)]);
+            textNama.EditValue = BeepPlayer.ToText(dr[StringTable.GetString2(-1716576025)]);
             textBapeda.EditValue = BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716538679)]);
 
 			// The key is re-read from the loaded row so later updates match the stored value
@@ -154,7 +154,7 @@ public sealed class RecordEditForm5 : XtraForm
 			{
                 EmptyMarker.wys(EmptyMarker.AuditAction2.Insert, textKode.EditValue.ToString(), StringTable.GetString2(-1716538822),
                     EmptyMarker.AuditSeverity.Insert, Bootstrapper.CurrentUser, Settings2.Remarks, 
-                    BeepPlayer.aioy(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh,
+                    BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh,
                     Application.ProductVersion);
 
 				// The list is reloaded before the message box so it is already current while the
@@ -197,7 +197,7 @@ public sealed class RecordEditForm5 : XtraForm
 			{
                 EmptyMarker.wys(EmptyMarker.AuditAction2.Insert, textKode.EditValue.ToString(), StringTable.GetString2(-1716538857),
                     EmptyMarker.AuditSeverity.Update, Bootstrapper.CurrentUser, Settings2.Remarks, 
-                    BeepPlayer.aioy(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh,
+                    BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh,
                     Application.ProductVersion);
 
 				GlobalViewClose();
@@ -259,12 +259,12 @@ public sealed class RecordEditForm5 : XtraForm
 
 	private void fmKodeLevel1_Shown(object sender, EventArgs e)
 	{
-        BeepPlayer.aioz(DataValidationHelpers.StringText60);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText60);
 	}
 
 	private void fmKodeLevel1_FormClosing(object sender, FormClosingEventArgs e)
 	{
-        BeepPlayer.aioz(string.Empty);
+        BeepPlayer.SetStatusText(string.Empty);
 	}
 
 	private void fmKodeLevel1_KeyDown(object sender, KeyEventArgs e)

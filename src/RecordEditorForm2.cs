@@ -117,8 +117,8 @@ public sealed class RecordEditorForm2 : DevExpress.XtraEditors.XtraForm
         {
             DataRow dr = CenList.Rows[0];
 
-            txtCenCode.EditValue = BeepPlayer.ToSafeString(dr[StringTable.GetString2(-1716708578)]);
-            txtCenName.EditValue = BeepPlayer.ToSafeString(dr[StringTable.GetString2(-1716548522)]);
+            txtCenCode.EditValue = BeepPlayer.ToText(dr[StringTable.GetString2(-1716708578)]);
+            txtCenName.EditValue = BeepPlayer.ToText(dr[StringTable.GetString2(-1716548522)]);
         }
     }
 

@@ -760,17 +760,17 @@ public sealed class RecordEditorForm3 : DevExpress.XtraEditors.XtraForm
         }
         foreach (DataRow mRow in ItemTable.Rows)
         {
-            cboUo2.EditValue = BeepPlayer.ToSafeString(mRow[StringTable.GetString2(-1716947882)]);
-            cboUo4.EditValue = BeepPlayer.ToSafeString(mRow[StringTable.GetString2(-1716947878)]);
-            cboUo1.EditValue = BeepPlayer.ToSafeString(mRow[StringTable.GetString2(-1716947890)]);
-            cboUo7.EditValue = BeepPlayer.ToSafeString(mRow[StringTable.GetString2(-1716947918)]);
-            cboUo3.EditValue = BeepPlayer.ToSafeString(mRow[StringTable.GetString2(-1716947930)]);
-            cboUo6.EditValue = BeepPlayer.ToSafeString(mRow[StringTable.GetString2(-1716947925)]);
-            cboUo5.EditValue = BeepPlayer.ToSafeString(mRow[StringTable.GetString2(-1716947952)]);
-            spnItemLeadTime.Value = BeepPlayer.ToSafeInt(mRow[StringTable.GetString2(-1716947963)]);
-            txtItemMin.EditValue = BeepPlayer.ToSafeInt(mRow[StringTable.GetString2(-1716732520)]);
-            oAverageCost = BeepPlayer.ToSafeInt(mRow[StringTable.GetString2(-1716732520)]);
-            rgpItemType.EditValue = BeepPlayer.ToSafeString(mRow[StringTable.GetString2(-1716947960)]);
+            cboUo2.EditValue = BeepPlayer.ToText(mRow[StringTable.GetString2(-1716947882)]);
+            cboUo4.EditValue = BeepPlayer.ToText(mRow[StringTable.GetString2(-1716947878)]);
+            cboUo1.EditValue = BeepPlayer.ToText(mRow[StringTable.GetString2(-1716947890)]);
+            cboUo7.EditValue = BeepPlayer.ToText(mRow[StringTable.GetString2(-1716947918)]);
+            cboUo3.EditValue = BeepPlayer.ToText(mRow[StringTable.GetString2(-1716947930)]);
+            cboUo6.EditValue = BeepPlayer.ToText(mRow[StringTable.GetString2(-1716947925)]);
+            cboUo5.EditValue = BeepPlayer.ToText(mRow[StringTable.GetString2(-1716947952)]);
+            spnItemLeadTime.Value = BeepPlayer.ToInt(mRow[StringTable.GetString2(-1716947963)]);
+            txtItemMin.EditValue = BeepPlayer.ToInt(mRow[StringTable.GetString2(-1716732520)]);
+            oAverageCost = BeepPlayer.ToInt(mRow[StringTable.GetString2(-1716732520)]);
+            rgpItemType.EditValue = BeepPlayer.ToText(mRow[StringTable.GetString2(-1716947960)]);
         }
         GetCurrentCost();
         CreateIDName();
@@ -790,7 +790,7 @@ public sealed class RecordEditorForm3 : DevExpress.XtraEditors.XtraForm
 
         foreach (DataRow pRow in ItemTableCost.Rows)
         {
-            TranQty = BeepPlayer.ToSafeInt(pRow[StringTable.GetString2(-1716947025)]);
+            TranQty = BeepPlayer.ToInt(pRow[StringTable.GetString2(-1716947025)]);
         }
         if (TranQty <= 0)
         {
@@ -925,9 +925,9 @@ public sealed class RecordEditorForm3 : DevExpress.XtraEditors.XtraForm
     {
         FillLocations();
         FillComboData();
-        BeepPlayer.StyleButton(cmdDelete);
-        BeepPlayer.StyleButton(cmdUpdate);
-        BeepPlayer.StyleButton(cmdPrint);
+        BeepPlayer.ApplyStyle(cmdDelete);
+        BeepPlayer.ApplyStyle(cmdUpdate);
+        BeepPlayer.ApplyStyle(cmdPrint);
     }
 
 	private void cboItemName_SelectedIndexChanged(object sender, System.EventArgs e)

@@ -326,10 +326,10 @@ public sealed class RecordEditorForm6 : DevExpress.XtraEditors.XtraForm
         DataTable dt = null;
         if (lib.Fill(StringTable.GetString2(-1716779134), ref dt, true) > 0) { return; }
         gridControl.DataSource = dt;
-        BeepPlayer.Decimal_Repository(textTelephone);
-        BeepPlayer.Integer_Repository(gridColumn1);
-        BeepPlayer.Integer_Repository(textCode);
-        BeepPlayer.Decimal_Repository(gridColumn6);
+        BeepPlayer.FormatAmount(textTelephone);
+        BeepPlayer.FormatInteger(gridColumn1);
+        BeepPlayer.FormatInteger(textCode);
+        BeepPlayer.FormatAmount(gridColumn6);
         dt = null;
         for (int i = 0; i <= 15; i++)
         {

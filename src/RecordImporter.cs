@@ -61,7 +61,7 @@ internal sealed partial class RecordImporter
         ids = new ArrayList();
         foreach (DataRow dr in dt.Rows)
         {
-            string id = BeepPlayer.aoys(dr["aid"]);
+            string id = BeepPlayer.ToText(dr["aid"]);
             ids.Add(id);
         }
     }

@@ -45,11 +45,11 @@ sealed class RecordImporter2
                     foreach (DataRow dr in dt.Rows)
                     {
                         n++;
-                        id = BeepPlayer.StringParse(dr[StringTable.GetString2(-1716712255)]);
-                        code = BeepPlayer.StringParse(dr[StringTable.GetString2(-1716712287)]);
-                        key = BeepPlayer.StringParse(dr[StringTable.GetString2(-1716712304)]);
-                        value = BeepPlayer.StringParse(dr[StringTable.GetString2(-1716712310)]);
-                        action = BeepPlayer.StringParse(dr[StringTable.GetString2(-1716712351)]);
+                        id = BeepPlayer.ToText(dr[StringTable.GetString2(-1716712255)]);
+                        code = BeepPlayer.ToText(dr[StringTable.GetString2(-1716712287)]);
+                        key = BeepPlayer.ToText(dr[StringTable.GetString2(-1716712304)]);
+                        value = BeepPlayer.ToText(dr[StringTable.GetString2(-1716712310)]);
+                        action = BeepPlayer.ToText(dr[StringTable.GetString2(-1716712351)]);
 
                         exec = ImportRecord(code, key, value, action, out lastMsg);
                         if (exec == 0)

@@ -124,7 +124,7 @@ public sealed class RecordListForm : DevExpress.XtraEditors.XtraForm {
                         db.Prepare(PostgresAccess.ConnectionPhase.Insert, zTABLE);
                         db.AddParameter(this.zRATE_KEY, zVod);
                         if (db.Execute() == 0) EmptyMarker.wys(EmptyMarker.AuditAction2.ProductCode, zVod.ToString(), StringTable.GetString2(-1716605804), EmptyMarker.AuditSeverity.Insert, Bootstrapper.LookupKeyA, Settings2.Remarks
-                            , BeepPlayer.aioy(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, Application.ProductVersion);
+                            , BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, Application.ProductVersion);
                     }
                 }
                 else {
@@ -136,7 +136,7 @@ public sealed class RecordListForm : DevExpress.XtraEditors.XtraForm {
                         db.AddCondition(this.zRATE_KEY, StringTable.GetString2(-1716768230), zOld, String.Empty);
 
                         if (db.Execute() == 0) EmptyMarker.wys(EmptyMarker.AuditAction2.ProductCode, zVod.ToString(), StringTable.GetString2(-1716605814), EmptyMarker.AuditSeverity.Update, Bootstrapper.LookupKeyA, Settings2.Remarks
-                            , BeepPlayer.aioy(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, Application.ProductVersion);
+                            , BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, Application.ProductVersion);
                     }
                 }
                 // Copying the new key into DOC_NO makes the next edit of this row an update keyed
@@ -154,7 +154,7 @@ public sealed class RecordListForm : DevExpress.XtraEditors.XtraForm {
                 db.AddCondition(this.zRATE_KEY, StringTable.GetString2(-1716768230), zOld, string.Empty);
 
                 if (db.Execute() == 0) EmptyMarker.wys(EmptyMarker.AuditAction2.ProductCode, zVod.ToString(), StringTable.GetString2(-1716605814), EmptyMarker.AuditSeverity.Update, Bootstrapper.LookupKeyA, Settings2.Remarks
-                    , BeepPlayer.aioy(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, Application.ProductVersion);
+                    , BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, Application.ProductVersion);
             }
         }
     }
@@ -289,7 +289,7 @@ public sealed class RecordListForm : DevExpress.XtraEditors.XtraForm {
             db.AddCondition(this.zRATE_KEY, StringTable.GetString2(-1716768230), zCode, string.Empty);
             zIsOk = db.Execute() == 0;
             if (zIsOk) EmptyMarker.wys(EmptyMarker.AuditAction2.ProductCode, zCode, StringTable.GetString2(-1716605951), EmptyMarker.AuditSeverity.Delete, Bootstrapper.LookupKeyA, Settings2.Remarks
-                                        , BeepPlayer.aioy(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, Application.ProductVersion, zYmd);
+                                        , BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, Application.ProductVersion, zYmd);
         }
         catch (DataException ex) {
             ErrorReporter2.nkj(string.Format(StringTable.GetString2(-1716604936), zCode), ex.Message);
@@ -349,12 +349,12 @@ public sealed class RecordListForm : DevExpress.XtraEditors.XtraForm {
 
     #region :: Common.Code ::
     private void RecordListForm_Shown(object sender, EventArgs e) {
-        if (Settings2.aiom != Settings2.AppMode.ReadOnly) BeepPlayer.aioz(DataValidationHelpers.StringText61);
+        if (Settings2.aiom != Settings2.AppMode.ReadOnly) BeepPlayer.SetStatusText(DataValidationHelpers.StringText61);
     }
 
     private void RecordListForm_FormClosing(object sender, FormClosingEventArgs e) {
         // Clears the text set when the form was shown.
-        BeepPlayer.aioz(string.Empty);
+        BeepPlayer.SetStatusText(string.Empty);
     }
     private void gridView5_PopupMenuShowing(object sender, DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventArgs e) {
         // The grid's built-in menu is suppressed; the MenuManager menu is shown from MouseUp

@@ -92,15 +92,15 @@ public sealed class RecordListForm10 : DevExpress.XtraEditors.XtraForm
             createMenuIn();
         }
         
-        BeepPlayer.aiox(panelControl4);
-        BeepPlayer.aiox(btnThem);
-        BeepPlayer.aiox(btnSua);
-        BeepPlayer.aiox(btnXoa);
-        BeepPlayer.aiox(btnExit);
-        BeepPlayer.aiox(btnBack);
-        BeepPlayer.aiox(btnNext);
-        BeepPlayer.aiox(btnInPK);            
-        BeepPlayer.aiox(btnDropdown);
+        BeepPlayer.ApplyStyle(panelControl4);
+        BeepPlayer.ApplyStyle(btnThem);
+        BeepPlayer.ApplyStyle(btnSua);
+        BeepPlayer.ApplyStyle(btnXoa);
+        BeepPlayer.ApplyStyle(btnExit);
+        BeepPlayer.ApplyStyle(btnBack);
+        BeepPlayer.ApplyStyle(btnNext);
+        BeepPlayer.ApplyStyle(btnInPK);            
+        BeepPlayer.ApplyStyle(btnDropdown);
     }
 
     private void insertMenuChild()
@@ -214,28 +214,28 @@ public sealed class RecordListForm10 : DevExpress.XtraEditors.XtraForm
         pmphieu.BuildStandardMenu(true, true, true, false, false);
         pmphieu.AddActionHandler(new MenuManager.MenuActionHandler(pmphieu_hhy));
 
-        BeepPlayer.aiox(gridView1, StringTable.GetString2(-1716756053), StringTable.GetString2(-1716773040), StringTable.GetString2(-1716773040), 120, false, string.Empty, true, 0);
-        BeepPlayer.aiox(gridView1, StringTable.GetString2(-1716756087), StringTable.GetString2(-1716777468), StringTable.GetString2(-1716777468), 120, false, StringTable.GetString2(-1716767683), true, 1);
-        BeepPlayer.aiox(gridView1, StringTable.GetString2(-1716757834), StringTable.GetString2(-1716757830), StringTable.GetString2(-1716757830), 70, false, string.Empty, true, 1);
+        BeepPlayer.AddGridColumn(gridView1, StringTable.GetString2(-1716756053), StringTable.GetString2(-1716773040), StringTable.GetString2(-1716773040), 120, false, string.Empty, true, 0);
+        BeepPlayer.AddGridColumn(gridView1, StringTable.GetString2(-1716756087), StringTable.GetString2(-1716777468), StringTable.GetString2(-1716777468), 120, false, StringTable.GetString2(-1716767683), true, 1);
+        BeepPlayer.AddGridColumn(gridView1, StringTable.GetString2(-1716757834), StringTable.GetString2(-1716757830), StringTable.GetString2(-1716757830), 70, false, string.Empty, true, 1);
         if (phanloai.Equals(FormKinds.aamf))
         {
-            BeepPlayer.aiox(gridView1, StringTable.GetString2(-1716757844), StringTable.GetString2(-1716760423), StringTable.GetString2(-1716760423), 70, false, string.Empty, true, 1);
+            BeepPlayer.AddGridColumn(gridView1, StringTable.GetString2(-1716757844), StringTable.GetString2(-1716760423), StringTable.GetString2(-1716760423), 70, false, string.Empty, true, 1);
         }
         else if (phanloai.Equals(FormKinds.aamg))
         {
-            BeepPlayer.aiox(gridView1, StringTable.GetString2(-1716757858), StringTable.GetString2(-1716760423), StringTable.GetString2(-1716760423), 70, false, string.Empty, true, 1);
+            BeepPlayer.AddGridColumn(gridView1, StringTable.GetString2(-1716757858), StringTable.GetString2(-1716760423), StringTable.GetString2(-1716760423), 70, false, string.Empty, true, 1);
         }
-        BeepPlayer.aiox(gridView1, StringTable.GetString2(-1716776758), StringTable.GetString2(-1716776758), StringTable.GetString2(-1716776758), 150, false, string.Empty, true, 1);
-        BeepPlayer.aiox(gridView1, StringTable.GetString2(-1716756119), StringTable.GetString2(-1716778506), StringTable.GetString2(-1716778506), 200, false, string.Empty, true, 1);
-        BeepPlayer.aiox(gridView1, StringTable.GetString2(-1716753098), StringTable.GetString2(-1716777607), StringTable.GetString2(-1716777607), 70, false, string.Empty, true, 1);
-        BeepPlayer.aiox(gridView1, StringTable.GetString2(-1716760397), StringTable.GetString2(-1716760397), StringTable.GetString2(-1716760397), 100, false, StringTable.GetString2(-1716767579) + Settings2.DecimalPlaces.ToString(), true, 1);
-        BeepPlayer.aiox(gridView1, StringTable.GetString2(-1716757873), StringTable.GetString2(-1716757889), StringTable.GetString2(-1716757889), 80, false, string.Empty, true, 1);
-        BeepPlayer.aiox(gridView1, StringTable.GetString2(-1716757917), StringTable.GetString2(-1716757933), StringTable.GetString2(-1716757933), 80, false, string.Empty, true, 1);
-        BeepPlayer.aiox(gridView1, StringTable.GetString2(-1716757945), StringTable.GetString2(-1716760453), StringTable.GetString2(-1716760453), 80, false, string.Empty, true, 1);
-        BeepPlayer.aiox(gridView1, StringTable.GetString2(-1716757965), StringTable.GetString2(-1716757960), StringTable.GetString2(-1716757960), 80, false, string.Empty, true, 1);
+        BeepPlayer.AddGridColumn(gridView1, StringTable.GetString2(-1716776758), StringTable.GetString2(-1716776758), StringTable.GetString2(-1716776758), 150, false, string.Empty, true, 1);
+        BeepPlayer.AddGridColumn(gridView1, StringTable.GetString2(-1716756119), StringTable.GetString2(-1716778506), StringTable.GetString2(-1716778506), 200, false, string.Empty, true, 1);
+        BeepPlayer.AddGridColumn(gridView1, StringTable.GetString2(-1716753098), StringTable.GetString2(-1716777607), StringTable.GetString2(-1716777607), 70, false, string.Empty, true, 1);
+        BeepPlayer.AddGridColumn(gridView1, StringTable.GetString2(-1716760397), StringTable.GetString2(-1716760397), StringTable.GetString2(-1716760397), 100, false, StringTable.GetString2(-1716767579) + Settings2.DecimalPlaces.ToString(), true, 1);
+        BeepPlayer.AddGridColumn(gridView1, StringTable.GetString2(-1716757873), StringTable.GetString2(-1716757889), StringTable.GetString2(-1716757889), 80, false, string.Empty, true, 1);
+        BeepPlayer.AddGridColumn(gridView1, StringTable.GetString2(-1716757917), StringTable.GetString2(-1716757933), StringTable.GetString2(-1716757933), 80, false, string.Empty, true, 1);
+        BeepPlayer.AddGridColumn(gridView1, StringTable.GetString2(-1716757945), StringTable.GetString2(-1716760453), StringTable.GetString2(-1716760453), 80, false, string.Empty, true, 1);
+        BeepPlayer.AddGridColumn(gridView1, StringTable.GetString2(-1716757965), StringTable.GetString2(-1716757960), StringTable.GetString2(-1716757960), 80, false, string.Empty, true, 1);
         // This last column carries the raw type value read back in Locdulieu. It is set up
         // differently from the columns above, with false and -1 as its final two arguments.
-        BeepPlayer.aiox(gridView1, StringTable.GetString2(-1716757970), StringTable.GetString2(-1716755260), StringTable.GetString2(-1716755260), 80, false, string.Empty, false, -1);
+        BeepPlayer.AddGridColumn(gridView1, StringTable.GetString2(-1716757970), StringTable.GetString2(-1716755260), StringTable.GetString2(-1716755260), 80, false, string.Empty, false, -1);
 
         cbSortBy.Properties.Items.Add(StringTable.GetString2(-1716756053));
         cbSortBy.Properties.Items.Add(StringTable.GetString2(-1716756087));
@@ -504,7 +504,7 @@ public sealed class RecordListForm10 : DevExpress.XtraEditors.XtraForm
         intype = string.Empty;
         foreach (DataRow row in dataTable.Rows)
         {
-            intype = BeepPlayer.aoys(row[StringTable.GetString2(-1716755260)]);
+            intype = BeepPlayer.ToText(row[StringTable.GetString2(-1716755260)]);
             if (intype.Equals(LocaleAliasTable.AliasGroup31Secondary) || intype.Equals(LocaleAliasTable.AliasGroup32Secondary))
             {
                 dataTable.Rows[ix][StringTable.GetString2(-1716757960)] = StringTable.GetString2(-1716757594);
@@ -679,7 +679,7 @@ public sealed class RecordListForm10 : DevExpress.XtraEditors.XtraForm
             frm = new DocumentEntryForm(pac001, doituong);
             frm.ApprovalReason = ta;
             // Only this kind passes the voucher key to the check call.
-            if (BeepPlayer.aiox(frm, MdiParent, false, true, pac001))
+            if (BeepPlayer.IsFormOpen(frm, MdiParent, false, true, pac001))
             {
                 frm = null;
                 return;
@@ -748,7 +748,7 @@ public sealed class RecordListForm10 : DevExpress.XtraEditors.XtraForm
                 {
                     // The audit entry records the deleted key and the approval reason from the
                     // permission check.
-                    EmptyMarker.wys(EmptyMarker.AuditAction3.Delete, string.Empty, StringTable.GetString2(-1716757158), string.Empty, pac001, string.Empty, EmptyMarker.AuditSeverity.Warning, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.aioy(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, Application.ProductVersion, ta);
+                    EmptyMarker.wys(EmptyMarker.AuditAction3.Delete, string.Empty, StringTable.GetString2(-1716757158), string.Empty, pac001, string.Empty, EmptyMarker.AuditSeverity.Warning, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, Application.ProductVersion, ta);
                     
                     Locdulieu();
                 }
@@ -808,7 +808,7 @@ public sealed class RecordListForm10 : DevExpress.XtraEditors.XtraForm
     {
         if (e.Control)
         {
-            BeepPlayer.aiox(e.KeyCode, cbDays, btnThem);
+            BeepPlayer.MoveFocus(e.KeyCode, cbDays, btnThem);
         }
     }
 
@@ -819,17 +819,17 @@ public sealed class RecordListForm10 : DevExpress.XtraEditors.XtraForm
     private void accessable(object sender, EventArgs e)
     {
         gridView1.OptionsSelection.MultiSelect = false;
-        BeepPlayer.aioz(DataValidationHelpers.StringText36);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText36);
     }
 
     private void txtSearch_Enter(object sender, EventArgs e)
     {
-        BeepPlayer.aioz(DataValidationHelpers.StringText36);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText36);
     }
 
     private void cbSortBy_Enter(object sender, EventArgs e)
     {
-        BeepPlayer.aioz(DataValidationHelpers.StringText36);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText36);
     }
     /// <summary>
     /// Maps function keys to form actions. Add, edit and delete run only while their buttons are
@@ -909,7 +909,7 @@ public sealed class RecordListForm10 : DevExpress.XtraEditors.XtraForm
     }
     private void RecordListForm10_FormClosing(object sender, FormClosingEventArgs e)
     {
-        BeepPlayer.aioz(string.Empty);
+        BeepPlayer.SetStatusText(string.Empty);
     }
     /// <summary>
     /// The grid's built-in popup is suppressed. The custom menu is shown from gridView1_MouseUp

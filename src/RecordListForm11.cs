@@ -485,7 +485,7 @@ public sealed class RecordListForm11 : XtraForm
         table.Columns.Add(StringTable.GetString2(-1716757960), typeof(string));
         foreach (DataRow row in table.Rows)
         {
-            if (BeepPlayer.ToSafeString(row[StringTable.GetString2(-1716755260)]).Equals(LocaleAliasTable.AliasGroup11Secondary))
+            if (BeepPlayer.ToText(row[StringTable.GetString2(-1716755260)]).Equals(LocaleAliasTable.AliasGroup11Secondary))
             {
                 row[StringTable.GetString2(-1716757960)] = StringTable.GetString2(-1716757594);
             }
@@ -609,7 +609,7 @@ public sealed class RecordListForm11 : XtraForm
         form = new LedgerEntryForm2(recordId, status);
         form.ApprovalReason = reason;
         // The record id is passed so that an already open editor for the same record is reused.
-        if (BeepPlayer.ActivateExisting(form, base.MdiParent, false, true, recordId))
+        if (BeepPlayer.IsFormOpen(form, base.MdiParent, false, true, recordId))
         {
             form = null;
             return;
@@ -731,9 +731,9 @@ public sealed class RecordListForm11 : XtraForm
             return;
         foreach (DataRow row in table.Rows)
         {
-            deviceId = BeepPlayer.ToSafeString(row[StringTable.GetString2(-1717164493)]);
-            sourceId = BeepPlayer.ToSafeString(row[StringTable.GetString2(-1716776633)]);
-            siteId = BeepPlayer.ToSafeString(row[StringTable.GetString2(-1716760423)]);
+            deviceId = BeepPlayer.ToText(row[StringTable.GetString2(-1717164493)]);
+            sourceId = BeepPlayer.ToText(row[StringTable.GetString2(-1716776633)]);
+            siteId = BeepPlayer.ToText(row[StringTable.GetString2(-1716760423)]);
             this.transactionRepository.BuildFlagCommand(deviceId, sourceId, siteId, false, ref query);
         }
     }
@@ -795,7 +795,7 @@ public sealed class RecordListForm11 : XtraForm
     {
         if (e.Control)
         {
-            BeepPlayer.HandleGridShortcut(e.KeyCode, this.cboDays, this.btnNew);
+            BeepPlayer.MoveFocus(e.KeyCode, this.cboDays, this.btnNew);
         }
     }
 

@@ -72,8 +72,8 @@ public sealed class RecordListForm2 : DevExpress.XtraEditors.XtraForm
 
     private void InitializeMode()
     {
-        BeepPlayer.FormatAmountColumn(colAmount);
-        BeepPlayer.FormatAmountEdit(txtTotal, true);
+        BeepPlayer.FormatAmount(colAmount);
+        BeepPlayer.FormatAmount(txtTotal, true);
 
         // A type matching neither value leaves the table, report and account strings empty.
         if (recordType.Equals(StringTable.GetString2(-1716947663)))
@@ -160,7 +160,7 @@ public sealed class RecordListForm2 : DevExpress.XtraEditors.XtraForm
         // An empty table leaves the total at zero.
         foreach (DataRow row in table.Rows)
         {
-            total += BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716984828)]);
+            total += BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716984828)]);
         }
 
         txtTotal.EditValue = total;
@@ -202,14 +202,14 @@ public sealed class RecordListForm2 : DevExpress.XtraEditors.XtraForm
             // detail entries and the closing entry of one document share one sequence.
             int sequence = 1;
             isPosted = false;
-            documentNo = BeepPlayer.ToStr(row[StringTable.GetString2(-1716773040)]);
-            reference = BeepPlayer.ToStr(row[StringTable.GetString2(-1716708561)]);
+            documentNo = BeepPlayer.ToText(row[StringTable.GetString2(-1716773040)]);
+            reference = BeepPlayer.ToText(row[StringTable.GetString2(-1716708561)]);
             isPosted = BeepPlayer.ToBool(row[StringTable.GetString2(-1716983825)]);
             amount = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716984828)]);
             // This replaces the field set in InitializeMode with the row's own value, so the
             // closing entry always uses the account from the current row.
-            counterAccount = BeepPlayer.ToStr(row[StringTable.GetString2(-1716984798)]);
-            account = BeepPlayer.ToStr(row[StringTable.GetString2(-1716778506)]);
+            counterAccount = BeepPlayer.ToText(row[StringTable.GetString2(-1716984798)]);
+            account = BeepPlayer.ToText(row[StringTable.GetString2(-1716778506)]);
             DateTime postDate = BeepPlayer.ToDateTime(row[StringTable.GetString2(-1716777468)]);
 
             string detailQuery = string.Empty;
@@ -236,10 +236,10 @@ public sealed class RecordListForm2 : DevExpress.XtraEditors.XtraForm
             // post date and the closing entry depend on the tick.
             foreach (DataRow detail in details.Rows)
             {
-                string itemCode = BeepPlayer.ToStr(detail[StringTable.GetString2(-1716985202)]);
-                string itemAccount = BeepPlayer.ToStr(detail[StringTable.GetString2(-1716778506)]);
-                string detailAccount = BeepPlayer.ToStr(detail[StringTable.GetString2(-1716722494)]);
-                string detailReference = BeepPlayer.ToStr(detail[StringTable.GetString2(-1716984757)]);
+                string itemCode = BeepPlayer.ToText(detail[StringTable.GetString2(-1716985202)]);
+                string itemAccount = BeepPlayer.ToText(detail[StringTable.GetString2(-1716778506)]);
+                string detailAccount = BeepPlayer.ToText(detail[StringTable.GetString2(-1716722494)]);
+                string detailReference = BeepPlayer.ToText(detail[StringTable.GetString2(-1716984757)]);
                 decimal detailAmount = BeepPlayer.ToDecimal2(detail[StringTable.GetString2(-1717011142)]);
                 string memo = StringTable.GetString2(-1716985249) + itemCode + StringTable.GetString2(-1716771662) + itemAccount;
 
@@ -294,7 +294,7 @@ public sealed class RecordListForm2 : DevExpress.XtraEditors.XtraForm
             // whole save.
             EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Post, string.Empty, StringTable.GetString2(-1717442310), string.Empty,
                 documentNo, EmptyMarker.AuditSeverity.Info, Bootstrapper.CurrentUser, Settings2.Remarks,
-                BeepPlayer.GetComputerName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ApplicationName,
+                BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ApplicationName,
                 Application.ProductVersion, MenuName);
             MessageBox.Show(string.Format(StringTable.GetString2(-1716536448)), AppInfo.Title,
                 MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -364,7 +364,7 @@ public sealed class RecordListForm2 : DevExpress.XtraEditors.XtraForm
 
     private void RecordListForm2_Load(object sender, EventArgs e)
     {
-        BeepPlayer.SetupGridView(gridView);
+        BeepPlayer.ApplyStyle(gridView);
         InitializeMode();
         LoadData();
     }

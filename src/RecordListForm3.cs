@@ -252,7 +252,7 @@ public sealed class RecordListForm3 : DevExpress.XtraEditors.XtraForm
         // to the focused control.
         if (!e.Control)
             return;
-        BeepPlayer.HandleShortcut(e.KeyCode, this.grid, this.closeButton);
+        BeepPlayer.MoveFocus(e.KeyCode, this.grid, this.closeButton);
     }
 
     private void OnGridPopupMenuShowing(object sender, DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventArgs e)
@@ -347,7 +347,7 @@ public sealed class RecordListForm3 : DevExpress.XtraEditors.XtraForm
         if (table != null)
         {
             for (int i = 0; i < table.Rows.Count; i++)
-                values[i] = BeepPlayer.ToString2(table.Rows[i][StringTable.GetString2(-1717202607)]);
+                values[i] = BeepPlayer.ToText(table.Rows[i][StringTable.GetString2(-1717202607)]);
         }
         table = null;
         return values;
@@ -363,7 +363,7 @@ public sealed class RecordListForm3 : DevExpress.XtraEditors.XtraForm
         if (table != null)
         {
             for (int i = 0; i < table.Rows.Count; i++)
-                values[i] = BeepPlayer.ToString2(table.Rows[i][StringTable.GetString2(-1717202691)]);
+                values[i] = BeepPlayer.ToText(table.Rows[i][StringTable.GetString2(-1717202691)]);
         }
         table = null;
         return values;
@@ -373,7 +373,7 @@ public sealed class RecordListForm3 : DevExpress.XtraEditors.XtraForm
     {
         System.Data.DataTable table = (System.Data.DataTable)null;
         this.dataAccess.Prepare(StringTable.GetString2(-1717202710));
-        this.dataAccess.AddParameter(StringTable.GetString2(-1717202880), (object)BeepPlayer.GetComputerName());
+        this.dataAccess.AddParameter(StringTable.GetString2(-1717202880), (object)BeepPlayer.GetMachineName());
         this.dataAccess.AddParameter(StringTable.GetString2(-1717202882), (object)Bootstrapper.CurrentUser);
         this.dataAccess.AddParameter(StringTable.GetString2(-1717202897), (object)Settings2.Remarks);
         this.dataAccess.Fill(StringTable.GetString2(-1716779134), ref table, true);
@@ -448,7 +448,7 @@ public sealed class RecordListForm3 : DevExpress.XtraEditors.XtraForm
         {
             // The reason returned by the permission check is stored with the audit entry, together
             // with the user, the machine and the time.
-            EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Delete, string.Empty, StringTable.GetString2(-1717202032), recordKey, string.Empty, EmptyMarker.AuditSeverity.valid, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetComputerName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.ApplicationName, Application.ProductVersion, reason);
+            EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Delete, string.Empty, StringTable.GetString2(-1717202032), recordKey, string.Empty, EmptyMarker.AuditSeverity.valid, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.ApplicationName, Application.ProductVersion, reason);
             System.Windows.Forms.MessageBox.Show(string.Format(StringTable.GetString2(-1717202037), str), AppInfo.Caption, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
         }
     }

@@ -545,11 +545,11 @@ public sealed class RecordListForm4 : DevExpress.XtraEditors.XtraForm{
   }
   private void OnFormShown(object sender, System.EventArgs e){
     if (Settings2.CurrentMode!=Settings2.AppMode.nvn_centraloffice) {
-      BeepPlayer.ShowHint(DataValidationHelpers.StringText61);
+      BeepPlayer.SetStatusText(DataValidationHelpers.StringText61);
     }
   }
   private void OnFormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e){
-    BeepPlayer.ShowHint(string.Empty);
+    BeepPlayer.SetStatusText(string.Empty);
   }
   private void OnPopupMenuShowing(object sender, DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventArgs e){
     // Setting Allow to false turns off the grid's built-in context menu, so a right-click shows

@@ -607,7 +607,7 @@ public sealed class RecordListForm6 : DevExpress.XtraEditors.XtraForm
 
         f = new EntryEditForm3(selectedData, selectedStatus);
         f.ApprovalNote = strResult;
-        if (BeepPlayer.ShowExisting(f, base.MdiParent, false, true, selectedData))
+        if (BeepPlayer.IsFormOpen(f, base.MdiParent, false, true, selectedData))
         {
             f = null;
             return;
@@ -777,7 +777,7 @@ public sealed class RecordListForm6 : DevExpress.XtraEditors.XtraForm
     {
         if (e.Control)
         {
-            BeepPlayer.HandleShortcutKey(e.KeyCode, cmbDayerror, btnCreate);
+            BeepPlayer.MoveFocus(e.KeyCode, cmbDayerror, btnCreate);
         }
     }
 

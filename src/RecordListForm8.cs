@@ -779,7 +779,7 @@ public sealed class RecordListForm8 : XtraForm
 		builder = null;
 		if (num == 0)
 		{
-			EmptyMarker.WriteAudit(EmptyMarker.AuditAction.CancelDocument, sPostFlag, StringTable.GetString2(-1717053162), string.Empty, sInvCode, EmptyMarker.AuditSeverity.High, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetClientName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProductCode, Application.ProductVersion, sAccessKey);
+			EmptyMarker.WriteAudit(EmptyMarker.AuditAction.CancelDocument, sPostFlag, StringTable.GetString2(-1717053162), string.Empty, sInvCode, EmptyMarker.AuditSeverity.High, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProductCode, Application.ProductVersion, sAccessKey);
 			// The lock is released here only in terminal mode after a successful batch.
 			if (Settings2.Mode == Settings2.AppMode.Terminal)
 			{
@@ -895,7 +895,7 @@ public sealed class RecordListForm8 : XtraForm
 		{
 			// Ctrl shortcuts from the grid are handed to the shared helper together with the aging
 			// combo and the New button.
-			BeepPlayer.HandleCtrlKey(e.KeyCode, this.cboAging, this.btnNew);
+			BeepPlayer.MoveFocus(e.KeyCode, this.cboAging, this.btnNew);
 		}
 	}
     

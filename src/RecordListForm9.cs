@@ -283,7 +283,7 @@ public sealed class RecordListForm9 : DevExpress.XtraEditors.XtraForm
                 if((database.Execute()==0))                      
                 {
                     EmptyMarker.WriteAuditTrail(EmptyMarker.AuditAction2.Maintain, rowkeylive, this.Text, EmptyMarker.AuditSeverity.Removed,
-                    Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetTerminalName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ModuleName, Application.ProductVersion);
+                    Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ModuleName, Application.ProductVersion);
                 }
 
                 // The grid row is removed even when the database delete did not return 0.
@@ -343,7 +343,7 @@ public sealed class RecordListForm9 : DevExpress.XtraEditors.XtraForm
 
                         if ((database.Execute() == 0))
                             EmptyMarker.WriteAuditTrail(EmptyMarker.AuditAction2.Maintain, rowSel.ToString() , tableName, EmptyMarker.AuditSeverity.Added,
-                              Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetTerminalName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ModuleName, Application.ProductVersion);
+                              Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ModuleName, Application.ProductVersion);
                     }
                 }
                 else
@@ -358,7 +358,7 @@ public sealed class RecordListForm9 : DevExpress.XtraEditors.XtraForm
 
                         if ((database.Execute() == 0))
                             EmptyMarker.WriteAuditTrail(EmptyMarker.AuditAction2.Modify, rowSel.ToString() , tableName, EmptyMarker.AuditSeverity.Changed,
-                            Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetTerminalName(), Settings2.ActiveScope , DateTime.Now , AppInfo.ModuleName , Application.ProductVersion);
+                            Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope , DateTime.Now , AppInfo.ModuleName , Application.ProductVersion);
                     }
                 }
                 // assign nilai baru
@@ -382,7 +382,7 @@ public sealed class RecordListForm9 : DevExpress.XtraEditors.XtraForm
 
                 if ((database.Execute() == 0))
                     EmptyMarker.WriteAuditTrail(EmptyMarker.AuditAction2.Modify, rowSel.ToString() , tableName, EmptyMarker.AuditSeverity.Changed,
-                          Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetTerminalName(), Settings2.ActiveScope , DateTime.Now , AppInfo.ModuleName ,Application.ProductVersion);
+                          Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope , DateTime.Now , AppInfo.ModuleName ,Application.ProductVersion);
             }
         }
     }

@@ -129,11 +129,11 @@ internal sealed class RecordLookup {
             if (Settings2.ailm) {
                 // The picture column is read only under the same flag that added it to the select
                 // list. Reading it with the flag off would fail on a missing column.
-                imgHinh.Image = BeepPlayer.aoza(dt.Rows[0][StringTable.GetString2(-1716633506)]);
+                imgHinh.Image = BeepPlayer.ToImage(dt.Rows[0][StringTable.GetString2(-1716633506)]);
                 // The label is filled only when a picture was produced, so an item without a
                 // picture leaves the label empty.
                 if (imgHinh.Image != null) {
-                    lbTenDichVu.Text = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716748054)]);
+                    lbTenDichVu.Text = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716748054)]);
                 }
             }
             // Returns 0 when any row exists, even if the picture is missing or the flag is off.
@@ -171,23 +171,23 @@ internal sealed class RecordLookup {
         // both open the picker, and the entered code is prefilled there to narrow the list.
         if (dt.Rows.Count == 1) {
             if (Settings2.ailm) {
-                imgHinh.Image = BeepPlayer.aoza(dt.Rows[0][StringTable.GetString2(-1716633506)]);
+                imgHinh.Image = BeepPlayer.ToImage(dt.Rows[0][StringTable.GetString2(-1716633506)]);
                 if (imgHinh.Image != null) {
-                    lbTenDichVu.Text = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716748054)]);
+                    lbTenDichVu.Text = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716748054)]);
                 }
             }
             // The fields are copied straight from the row. The aoys and ToDecimal2 calls turn the
             // cell objects into a string and a decimal.
-            pID = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716729436)]);
-            pTen = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716729418)]);
+            pID = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716729436)]);
+            pTen = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716729418)]);
             // pMaHang and the picture label come from the same column, so both show the same text.
-            pMaHang = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716748054)]);
-            pMaNhomHang = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716729448)]);
+            pMaHang = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716748054)]);
+            pMaNhomHang = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716729448)]);
             pGiaGoc = BeepPlayer.ToDecimal2(dt.Rows[0][StringTable.GetString2(-1716606806)]);
-            pMaHangNhom = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716606064)]);
-            pDonViTinh = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716776633)]);
-            pMaDVT = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716729209)]);
-            pBarcode = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716764765)]);
+            pMaHangNhom = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716606064)]);
+            pDonViTinh = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716776633)]);
+            pMaDVT = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716729209)]);
+            pBarcode = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716764765)]);
             result = 0;
         }
         else
@@ -397,20 +397,20 @@ internal sealed class RecordLookup {
         if (_Dron.Fill(StringTable.GetString2(-1716779134), ref dt, true) > 0) return result;
         if (dt.Rows.Count == 1) {
             if (Settings2.ailm) {
-                imgHinh.Image = BeepPlayer.aoza(dt.Rows[0][StringTable.GetString2(-1716633506)]);
+                imgHinh.Image = BeepPlayer.ToImage(dt.Rows[0][StringTable.GetString2(-1716633506)]);
                 if (imgHinh.Image != null) {
-                    lbTenDichVu.Text = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716748054)]);
+                    lbTenDichVu.Text = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716748054)]);
                 }
             }
-            pID = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716729436)]);
-            pTen = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716729418)]);
-            pMaHang = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716748054)]);
-            pMaNhomHang = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716729448)]);
+            pID = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716729436)]);
+            pTen = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716729418)]);
+            pMaHang = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716748054)]);
+            pMaNhomHang = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716729448)]);
             pGiaGoc = BeepPlayer.ToDecimal2(dt.Rows[0][StringTable.GetString2(-1716606806)]);
-            pMaHangNhom = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716606064)]);
-            pDonViTinh = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716776633)]);
-            pMaDVT = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716729209)]);
-            pBarcode = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716764765)]);
+            pMaHangNhom = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716606064)]);
+            pDonViTinh = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716776633)]);
+            pMaDVT = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716729209)]);
+            pBarcode = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716764765)]);
             result = 0;
         }
         else
@@ -463,21 +463,21 @@ internal sealed class RecordLookup {
         if (_Dron.Fill(StringTable.GetString2(-1716779134), ref dt, true) > 0) return result;
         if (dt.Rows.Count == 1) {
             if (Settings2.ailm) {
-                imgHinh.Image = BeepPlayer.aoza(dt.Rows[0][StringTable.GetString2(-1716633506)]);
+                imgHinh.Image = BeepPlayer.ToImage(dt.Rows[0][StringTable.GetString2(-1716633506)]);
                 if (imgHinh.Image != null) {
-                    lbTenDichVu.Text = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716748054)]);
+                    lbTenDichVu.Text = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716748054)]);
                 }
             }
-            pID = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716729436)]);
-            pTen = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716729418)]);
-            pMaHang = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716748054)]);
-            pMaNhomHang = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716729448)]);
+            pID = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716729436)]);
+            pTen = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716729418)]);
+            pMaHang = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716748054)]);
+            pMaNhomHang = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716729448)]);
             pGiaGoc = BeepPlayer.ToDecimal2(dt.Rows[0][StringTable.GetString2(-1716606806)]);
-            pMaHangNhom = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716606064)]);
-            pDonViTinh = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716776633)]);
-            pMaDVT = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716729209)]);
-            pBarcode = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716764765)]);
-            pGhiChu = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716606390)]);
+            pMaHangNhom = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716606064)]);
+            pDonViTinh = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716776633)]);
+            pMaDVT = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716729209)]);
+            pBarcode = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716764765)]);
+            pGhiChu = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716606390)]);
             result = 0;
         }
         else
@@ -538,22 +538,22 @@ internal sealed class RecordLookup {
         if (_Dron.Fill(StringTable.GetString2(-1716779134), ref dt, true) > 0) return result;
         if (dt.Rows.Count == 1) {
             if (Settings2.ailm) {
-                imgHinh.Image = BeepPlayer.aoza(dt.Rows[0][StringTable.GetString2(-1716633506)]);
+                imgHinh.Image = BeepPlayer.ToImage(dt.Rows[0][StringTable.GetString2(-1716633506)]);
                 if (imgHinh.Image != null) {
-                    lbTenDichVu.Text = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716748054)]);
+                    lbTenDichVu.Text = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716748054)]);
                 }
             }
-            pID = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716729436)]);
-            pTen = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716729418)]);
-            pMaHang = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716748054)]);
-            pMaNhomHang = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716729448)]);
+            pID = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716729436)]);
+            pTen = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716729418)]);
+            pMaHang = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716748054)]);
+            pMaNhomHang = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716729448)]);
             pGiaGoc = BeepPlayer.ToDecimal2(dt.Rows[0][StringTable.GetString2(-1716606806)]);
             pGiaPhu = BeepPlayer.ToDecimal2(dt.Rows[0][StringTable.GetString2(-1716603421)]);
-            pMaHangNhom = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716606064)]);
-            pDonViTinh = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716776633)]);
-            pMaDVT = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716729209)]);
-            pBarcode = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716764765)]);
-            pGhiChu = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716606390)]);
+            pMaHangNhom = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716606064)]);
+            pDonViTinh = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716776633)]);
+            pMaDVT = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716729209)]);
+            pBarcode = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716764765)]);
+            pGhiChu = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716606390)]);
             result = 0;
         }
         else
@@ -616,20 +616,20 @@ internal sealed class RecordLookup {
         // depends on the kind.
         if (dt.Rows.Count == 1) {
             if (Settings2.ailm) {
-                imgHinh.Image = BeepPlayer.aoza(dt.Rows[0][StringTable.GetString2(-1716633506)]);
+                imgHinh.Image = BeepPlayer.ToImage(dt.Rows[0][StringTable.GetString2(-1716633506)]);
                 if (imgHinh.Image != null) {
-                    lbTenDichVu.Text = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716748054)]);
+                    lbTenDichVu.Text = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716748054)]);
                 }
             }
-            pID = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716729436)]);
-            pTen = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716729418)]);
-            pMaHang = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716748054)]);
-            pMaNhomHang = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716729448)]);
+            pID = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716729436)]);
+            pTen = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716729418)]);
+            pMaHang = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716748054)]);
+            pMaNhomHang = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716729448)]);
             pGiaGoc = BeepPlayer.ToDecimal2(dt.Rows[0][StringTable.GetString2(-1716606806)]);
-            pMaHangNhom = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716606064)]);
-            pDonViTinh = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716776633)]);
-            pMaDVT = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716729209)]);
-            pBarcode = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716764765)]);
+            pMaHangNhom = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716606064)]);
+            pDonViTinh = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716776633)]);
+            pMaDVT = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716729209)]);
+            pBarcode = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716764765)]);
             // pGiaSI is read from its own price column on a hit, and from GetReserveAmount on a
             // pick.
             pGiaSI = BeepPlayer.ToDecimal2(dt.Rows[0][StringTable.GetString2(-1716606408)]);
@@ -716,22 +716,22 @@ internal sealed class RecordLookup {
         if (_Dron.Fill(StringTable.GetString2(-1716779134), ref dt, true) > 0) return result;
         if (dt.Rows.Count == 1) {
             if (Settings2.ailm) {
-                imgHinh.Image = BeepPlayer.aoza(dt.Rows[0][StringTable.GetString2(-1716633506)]);
+                imgHinh.Image = BeepPlayer.ToImage(dt.Rows[0][StringTable.GetString2(-1716633506)]);
                 if (imgHinh.Image != null) {
-                    lbTenDichVu.Text = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716748054)]);
+                    lbTenDichVu.Text = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716748054)]);
                 }
             }
-            pID = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716729436)]);
-            pTen = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716729418)]);
-            pMaHang = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716748054)]);
-            pMaNhomHang = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716729448)]);
+            pID = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716729436)]);
+            pTen = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716729418)]);
+            pMaHang = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716748054)]);
+            pMaNhomHang = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716729448)]);
             pGiaGoc = BeepPlayer.ToDecimal2(dt.Rows[0][StringTable.GetString2(-1716606806)]);
-            pMaHangNhom = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716606064)]);
-            pDonViTinh = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716776633)]);
-            pMaDVT = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716729209)]);
-            pBarcode = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716764765)]);
+            pMaHangNhom = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716606064)]);
+            pDonViTinh = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716776633)]);
+            pMaDVT = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716729209)]);
+            pBarcode = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716764765)]);
             pGiaSI = BeepPlayer.ToDecimal2(dt.Rows[0][StringTable.GetString2(-1716606408)]);
-            pGhiChu = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716606390)]);
+            pGhiChu = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716606390)]);
             result = 0;
         }
         else if (pKind.Equals(String.Empty))
@@ -807,15 +807,15 @@ internal sealed class RecordLookup {
         System.Data.DataTable dt = null;
         if (_Dron.Fill(StringTable.GetString2(-1716779134), ref dt, true) > 0) return result;
         if (dt.Rows.Count == 1) {
-            pID = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716729436)]);
-            pMaHang = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716748054)]);
+            pID = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716729436)]);
+            pMaHang = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716748054)]);
             pGiaGoc = BeepPlayer.ToDecimal2(dt.Rows[0][StringTable.GetString2(-1716606806)]);
-            pMaNhomHang = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716729448)]);
+            pMaNhomHang = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716729448)]);
             // pGroup and pStatus come from their own columns on a hit, and from GetSelectedGroup
             // and GetSelectedStatus on a pick.
-            pGroup = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716757834)]);
-            pStatus = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716755260)]);
-            pMaHangNhom = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716606064)]);
+            pGroup = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716757834)]);
+            pStatus = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716755260)]);
+            pMaHangNhom = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716606064)]);
             result = 0;
         }
         else
@@ -863,13 +863,13 @@ internal sealed class RecordLookup {
         System.Data.DataTable dt = null;
         if (_Dron.Fill(StringTable.GetString2(-1716779134), ref dt, true) > 0) return result;
         if (dt.Rows.Count == 1) {
-            pID = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716729436)]);
-            pTen = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716729418)]);
-            pMaHang = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716748054)]);
-            pMaNhomHang = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716729448)]);
+            pID = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716729436)]);
+            pTen = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716729418)]);
+            pMaHang = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716748054)]);
+            pMaNhomHang = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716729448)]);
             pGiaGoc = BeepPlayer.ToDecimal2(dt.Rows[0][StringTable.GetString2(-1716606806)]);
-            pMaHangNhom = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716606064)]);
-            pDonViTinh = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716776633)]);
+            pMaHangNhom = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716606064)]);
+            pDonViTinh = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716776633)]);
             result = 0;
         }
         else
@@ -909,16 +909,16 @@ internal sealed class RecordLookup {
         System.Data.DataTable dt = null;
         if (_Dron.Fill(StringTable.GetString2(-1716779134), ref dt, true) > 0) return result;
         if (dt.Rows.Count > 0) {
-            pID = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716729436)]);
-            pTen = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716729418)]);
-            pMaHang = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716748054)]);
-            pMaNhomHang = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716729448)]);
+            pID = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716729436)]);
+            pTen = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716729418)]);
+            pMaHang = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716748054)]);
+            pMaNhomHang = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716729448)]);
             pGiaGoc = BeepPlayer.ToDecimal2(dt.Rows[0][StringTable.GetString2(-1716606806)]);
-            pMaHangNhom = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716606064)]);
-            pDonViTinh = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716776633)]);
+            pMaHangNhom = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716606064)]);
+            pDonViTinh = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716776633)]);
             // pReference is filled on a hit but not on a pick, so after a return of 1 it keeps the
             // caller's value.
-            pReference = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716778506)]);
+            pReference = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716778506)]);
             result = 0;
         }
         else
@@ -958,14 +958,14 @@ internal sealed class RecordLookup {
         System.Data.DataTable dt = null;
         if (_Dron.Fill(StringTable.GetString2(-1716779134), ref dt, true) > 0) return result;
         if (dt.Rows.Count > 0) {
-            pID = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716729436)]);
-            pTen = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716729418)]);
-            pMaHang = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716748054)]);
-            pMaNhomHang = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716729448)]);
+            pID = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716729436)]);
+            pTen = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716729418)]);
+            pMaHang = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716748054)]);
+            pMaNhomHang = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716729448)]);
             pGiaGoc = BeepPlayer.ToDecimal2(dt.Rows[0][StringTable.GetString2(-1716606806)]);
-            pMaHangNhom = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716606064)]);
-            pDonViTinh = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716776633)]);
-            pReference = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716778506)]);
+            pMaHangNhom = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716606064)]);
+            pDonViTinh = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716776633)]);
+            pReference = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716778506)]);
             result = 0;
         }
         else
@@ -1026,13 +1026,13 @@ internal sealed class RecordLookup {
         if (_Dron.Fill(StringTable.GetString2(-1716779134), ref dt, true) > 0) return result;
         // Only an exact single match skips the window, and the code is upper-cased before binding.
         if (dt.Rows.Count == 1) {
-            pID = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716729436)]);
-            pTen = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716729418)]);
-            pMaHang = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716748054)]);
-            pMaNhomHang = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716729448)]);
+            pID = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716729436)]);
+            pTen = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716729418)]);
+            pMaHang = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716748054)]);
+            pMaNhomHang = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716729448)]);
             pGiaGoc = BeepPlayer.ToDecimal2(dt.Rows[0][StringTable.GetString2(-1716606806)]);
-            pMaHangNhom = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716606064)]);
-            pDonViTinh = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716776633)]);
+            pMaHangNhom = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716606064)]);
+            pDonViTinh = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716776633)]);
             result = 0;
         }
         else if (pKind.Equals(String.Empty))
@@ -1118,20 +1118,20 @@ internal sealed class RecordLookup {
         if (_Dron.Fill(StringTable.GetString2(-1716779134), ref dt, true) > 0) return result;
         if (dt.Rows.Count == 1) {
             if (Settings2.ailm) {
-                imgHinh.Image = BeepPlayer.aoza(dt.Rows[0][StringTable.GetString2(-1716633506)]);
+                imgHinh.Image = BeepPlayer.ToImage(dt.Rows[0][StringTable.GetString2(-1716633506)]);
                 if (imgHinh.Image != null) {
-                    lbTenDichVu.Text = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716748054)]);
+                    lbTenDichVu.Text = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716748054)]);
                 }
             }
-            pID = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716729436)]);
-            pTen = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716729418)]);
-            pMaHang = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716748054)]);
-            pMaNhomHang = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716729448)]);
+            pID = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716729436)]);
+            pTen = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716729418)]);
+            pMaHang = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716748054)]);
+            pMaNhomHang = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716729448)]);
             pGiaGoc = BeepPlayer.ToDecimal2(dt.Rows[0][StringTable.GetString2(-1716606806)]);
-            pMaHangNhom = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716606064)]);
-            pDonViTinh = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716776633)]);
-            pGroup = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716757834)]);
-            pOwner = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716729461)]);
+            pMaHangNhom = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716606064)]);
+            pDonViTinh = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716776633)]);
+            pGroup = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716757834)]);
+            pOwner = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716729461)]);
             result = 0;
         }
         else
@@ -1176,20 +1176,20 @@ internal sealed class RecordLookup {
         if (_Dron.Fill(StringTable.GetString2(-1716779134), ref dt, true) > 0) return result;
         if (dt.Rows.Count == 1) {
             if (Settings2.ailm) {
-                imgHinh.Image = BeepPlayer.aoza(dt.Rows[0][StringTable.GetString2(-1716633506)]);
+                imgHinh.Image = BeepPlayer.ToImage(dt.Rows[0][StringTable.GetString2(-1716633506)]);
                 if (imgHinh.Image != null) {
-                    lbTenDichVu.Text = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716748054)]);
+                    lbTenDichVu.Text = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716748054)]);
                 }
             }
-            pID = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716729436)]);
-            pTen = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716729418)]);
-            pMaHang = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716748054)]);
-            pMaNhomHang = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716729448)]);
+            pID = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716729436)]);
+            pTen = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716729418)]);
+            pMaHang = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716748054)]);
+            pMaNhomHang = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716729448)]);
             pGiaGoc = BeepPlayer.ToDecimal2(dt.Rows[0][StringTable.GetString2(-1716606806)]);
-            pMaHangNhom = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716606064)]);
-            pDonViTinh = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716776633)]);
-            pGroup = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716757834)]);
-            pOwner = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716729461)]);
+            pMaHangNhom = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716606064)]);
+            pDonViTinh = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716776633)]);
+            pGroup = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716757834)]);
+            pOwner = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716729461)]);
             result = 0;
         }
         else
@@ -1234,21 +1234,21 @@ internal sealed class RecordLookup {
         if (_Dron.Fill(StringTable.GetString2(-1716779134), ref dt, true) > 0) return result;
         if (dt.Rows.Count == 1) {
             if (Settings2.ailm) {
-                imgHinh.Image = BeepPlayer.aoza(dt.Rows[0][StringTable.GetString2(-1716633506)]);
+                imgHinh.Image = BeepPlayer.ToImage(dt.Rows[0][StringTable.GetString2(-1716633506)]);
                 if (imgHinh.Image != null) {
-                    lbTenDichVu.Text = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716748054)]);
+                    lbTenDichVu.Text = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716748054)]);
                 }
             }
-            pID = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716729436)]);
-            pTen = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716729418)]);
-            pMaHang = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716748054)]);
-            pMaNhomHang = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716729448)]);
+            pID = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716729436)]);
+            pTen = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716729418)]);
+            pMaHang = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716748054)]);
+            pMaNhomHang = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716729448)]);
             pGiaGoc = BeepPlayer.ToDecimal2(dt.Rows[0][StringTable.GetString2(-1716606806)]);
-            pMaHangNhom = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716606064)]);
-            pDonViTinh = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716776633)]);
-            pGroup = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716757834)]);
-            pOwner = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716729461)]);
-            pGhiChu = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716606390)]);
+            pMaHangNhom = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716606064)]);
+            pDonViTinh = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716776633)]);
+            pGroup = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716757834)]);
+            pOwner = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716729461)]);
+            pGhiChu = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716606390)]);
             result = 0;
         }
         else
@@ -1301,20 +1301,20 @@ internal sealed class RecordLookup {
         if (_Dron.Fill(StringTable.GetString2(-1716779134), ref dt, true) > 0) return result;
         if (dt.Rows.Count == 1) {
             if (Settings2.ailm) {
-                imgHinh.Image = BeepPlayer.aoza(dt.Rows[0][StringTable.GetString2(-1716633506)]);
+                imgHinh.Image = BeepPlayer.ToImage(dt.Rows[0][StringTable.GetString2(-1716633506)]);
                 if (imgHinh.Image != null) {
-                    lbTenDichVu.Text = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716748054)]);
+                    lbTenDichVu.Text = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716748054)]);
                 }
             }
-            pID = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716729436)]);
-            pTen = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716729418)]);
-            pMaHang = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716748054)]);
-            pMaNhomHang = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716729448)]);
+            pID = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716729436)]);
+            pTen = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716729418)]);
+            pMaHang = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716748054)]);
+            pMaNhomHang = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716729448)]);
             pGiaGoc = BeepPlayer.ToDecimal2(dt.Rows[0][StringTable.GetString2(-1716606806)]);
-            pMaHangNhom = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716606064)]);
-            pDonViTinh = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716776633)]);
-            pGroup = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716757834)]);
-            pOwner = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716729461)]);
+            pMaHangNhom = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716606064)]);
+            pDonViTinh = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716776633)]);
+            pGroup = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716757834)]);
+            pOwner = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716729461)]);
             result = 0;
         }
         else
@@ -1364,22 +1364,22 @@ internal sealed class RecordLookup {
         if (_Dron.Fill(StringTable.GetString2(-1716779134), ref dt, true) > 0) return result;
         if (dt.Rows.Count == 1) {
             if (Settings2.ailm) {
-                imgHinh.Image = BeepPlayer.aoza(dt.Rows[0][StringTable.GetString2(-1716633506)]);
+                imgHinh.Image = BeepPlayer.ToImage(dt.Rows[0][StringTable.GetString2(-1716633506)]);
                 if (imgHinh.Image != null) {
-                    lbTenDichVu.Text = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716748054)]);
+                    lbTenDichVu.Text = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716748054)]);
                 }
             }
-            pID = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716729436)]);
-            pTen = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716729418)]);
-            pMaHang = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716748054)]);
-            pMaNhomHang = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716729448)]);
+            pID = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716729436)]);
+            pTen = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716729418)]);
+            pMaHang = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716748054)]);
+            pMaNhomHang = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716729448)]);
             pGiaGoc = BeepPlayer.ToDecimal2(dt.Rows[0][StringTable.GetString2(-1716606806)]);
-            pMaHangNhom = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716606064)]);
+            pMaHangNhom = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716606064)]);
             // pRemark comes from its own column on a hit and from GetSelectedRemark on a pick.
-            pRemark = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716606126)]);
-            pDonViTinh = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716776633)]);
-            pGroup = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716757834)]);
-            pOwner = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716729461)]);
+            pRemark = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716606126)]);
+            pDonViTinh = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716776633)]);
+            pGroup = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716757834)]);
+            pOwner = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716729461)]);
             pGiaSI = BeepPlayer.ToDecimal2(dt.Rows[0][StringTable.GetString2(-1716606408)]);
             result = 0;
         }
@@ -1452,23 +1452,23 @@ internal sealed class RecordLookup {
         if (_Dron.Fill(StringTable.GetString2(-1716779134), ref dt, true) > 0) return result;
         if (dt.Rows.Count == 1) {
             if (Settings2.ailm) {
-                imgHinh.Image = BeepPlayer.aoza(dt.Rows[0][StringTable.GetString2(-1716633506)]);
+                imgHinh.Image = BeepPlayer.ToImage(dt.Rows[0][StringTable.GetString2(-1716633506)]);
                 if (imgHinh.Image != null) {
-                    lbTenDichVu.Text = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716748054)]);
+                    lbTenDichVu.Text = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716748054)]);
                 }
             }
-            pID = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716729436)]);
-            pTen = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716729418)]);
-            pMaHang = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716748054)]);
-            pMaNhomHang = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716729448)]);
+            pID = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716729436)]);
+            pTen = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716729418)]);
+            pMaHang = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716748054)]);
+            pMaNhomHang = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716729448)]);
             pGiaGoc = BeepPlayer.ToDecimal2(dt.Rows[0][StringTable.GetString2(-1716606806)]);
-            pMaHangNhom = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716606064)]);
-            pRemark = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716606126)]);
-            pDonViTinh = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716776633)]);
-            pGroup = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716757834)]);
-            pOwner = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716729461)]);
+            pMaHangNhom = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716606064)]);
+            pRemark = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716606126)]);
+            pDonViTinh = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716776633)]);
+            pGroup = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716757834)]);
+            pOwner = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716729461)]);
             pGiaSI = BeepPlayer.ToDecimal2(dt.Rows[0][StringTable.GetString2(-1716606408)]);
-            pGhiChu = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716606390)]);
+            pGhiChu = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716606390)]);
             result = 0;
         }
         else if (pKind.Equals(String.Empty))
@@ -1554,13 +1554,13 @@ internal sealed class RecordLookup {
         System.Data.DataTable dt = null;
         if (_Dron.Fill(StringTable.GetString2(-1716779134), ref dt, true) > 0) return result;
         if (dt.Rows.Count == 1) {
-            pID = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716729436)]);
-            pTen = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716729418)]);
-            pMaHang = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716748054)]);
-            pMaNhomHang = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716729448)]);
+            pID = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716729436)]);
+            pTen = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716729418)]);
+            pMaHang = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716748054)]);
+            pMaNhomHang = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716729448)]);
             pGiaGoc = BeepPlayer.ToDecimal2(dt.Rows[0][StringTable.GetString2(-1716606806)]);
-            pMaHangNhom = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716606064)]);
-            pDonViTinh = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716776633)]);
+            pMaHangNhom = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716606064)]);
+            pDonViTinh = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716776633)]);
             result = 0;
         }
         else
@@ -1610,21 +1610,21 @@ internal sealed class RecordLookup {
         if (_Dron.Fill(StringTable.GetString2(-1716779134), ref dt, true) > 0) return result;
         if (dt.Rows.Count == 1) {
             if (Settings2.ailm) {
-                imgHinh.Image = BeepPlayer.aoza(dt.Rows[0][StringTable.GetString2(-1716633506)]);
+                imgHinh.Image = BeepPlayer.ToImage(dt.Rows[0][StringTable.GetString2(-1716633506)]);
                 if (imgHinh.Image != null) {
-                    lbTenDichVu.Text = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716748054)]);
+                    lbTenDichVu.Text = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716748054)]);
                 }
             }
-            pID = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716729436)]);
-            pTen = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716729418)]);
-            pMaHang = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716748054)]);
-            pMaNhomHang = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716729448)]);
+            pID = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716729436)]);
+            pTen = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716729418)]);
+            pMaHang = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716748054)]);
+            pMaNhomHang = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716729448)]);
             pGiaGoc = BeepPlayer.ToDecimal2(dt.Rows[0][StringTable.GetString2(-1716606806)]);
-            pMaHangNhom = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716606064)]);
-            pRemark = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716606126)]);
-            pDonViTinh = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716776633)]);
-            pGroup = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716757834)]);
-            pOwner = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716729461)]);
+            pMaHangNhom = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716606064)]);
+            pRemark = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716606126)]);
+            pDonViTinh = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716776633)]);
+            pGroup = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716757834)]);
+            pOwner = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716729461)]);
             pGiaSI = BeepPlayer.ToDecimal2(dt.Rows[0][StringTable.GetString2(-1716606408)]);
             result = 0;
         }
@@ -1678,23 +1678,23 @@ internal sealed class RecordLookup {
         if (_Dron.Fill(StringTable.GetString2(-1716779134), ref dt, true) > 0) return result;
         if (dt.Rows.Count == 1) {
             if (Settings2.ailm) {
-                imgHinh.Image = BeepPlayer.aoza(dt.Rows[0][StringTable.GetString2(-1716633506)]);
+                imgHinh.Image = BeepPlayer.ToImage(dt.Rows[0][StringTable.GetString2(-1716633506)]);
                 if (imgHinh.Image != null) {
-                    lbTenDichVu.Text = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716748054)]);
+                    lbTenDichVu.Text = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716748054)]);
                 }
             }
-            pID = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716729436)]);
-            pTen = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716729418)]);
-            pMaHang = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716748054)]);
-            pMaNhomHang = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716729448)]);
+            pID = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716729436)]);
+            pTen = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716729418)]);
+            pMaHang = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716748054)]);
+            pMaNhomHang = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716729448)]);
             pGiaGoc = BeepPlayer.ToDecimal2(dt.Rows[0][StringTable.GetString2(-1716606806)]);
-            pMaHangNhom = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716606064)]);
-            pRemark = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716606126)]);
-            pDonViTinh = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716776633)]);
-            pGroup = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716757834)]);
-            pOwner = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716729461)]);
+            pMaHangNhom = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716606064)]);
+            pRemark = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716606126)]);
+            pDonViTinh = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716776633)]);
+            pGroup = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716757834)]);
+            pOwner = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716729461)]);
             pGiaSI = BeepPlayer.ToDecimal2(dt.Rows[0][StringTable.GetString2(-1716606408)]);
-            pGhiChu = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716606390)]);
+            pGhiChu = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716606390)]);
             result = 0;
         }
         else
@@ -1746,15 +1746,15 @@ internal sealed class RecordLookup {
         if (_Dron.Fill(StringTable.GetString2(-1716779134), ref dt, true) > 0) return result;
         if (dt.Rows.Count == 1) {
             if (Settings2.ailm) {
-                imgHinh.Image = BeepPlayer.aoza(dt.Rows[0][StringTable.GetString2(-1716633506)]);
+                imgHinh.Image = BeepPlayer.ToImage(dt.Rows[0][StringTable.GetString2(-1716633506)]);
                 if (imgHinh.Image != null) {
-                    lbTenDichVu.Text = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716748054)]);
+                    lbTenDichVu.Text = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716748054)]);
                 }
             }
-            pID = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716729436)]);
-            pTen = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716729418)]);
-            pMaHang = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716748054)]);
-            pMaNhomHang = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716729448)]);
+            pID = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716729436)]);
+            pTen = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716729418)]);
+            pMaHang = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716748054)]);
+            pMaNhomHang = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716729448)]);
             // The empty kind reads the normal price column and the recognised kind reads another
             // one. Any other kind leaves pGiaGoc unchanged but still returns 0.
             if (pKind.Equals(String.Empty)) {
@@ -1762,11 +1762,11 @@ internal sealed class RecordLookup {
             } else if (pKind.Equals(StringTable.GetString2(-1716731928))) {
                 pGiaGoc = BeepPlayer.ToDecimal2(dt.Rows[0][StringTable.GetString2(-1716604639)]);
             }
-            pMaHangNhom = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716606064)]);
-            pNote = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716606077)]);
-            pDonViTinh = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716776633)]);
-            pGroup = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716757834)]);
-            pOwner = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716729461)]);
+            pMaHangNhom = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716606064)]);
+            pNote = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716606077)]);
+            pDonViTinh = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716776633)]);
+            pGroup = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716757834)]);
+            pOwner = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716729461)]);
             pGiaSI = BeepPlayer.ToDecimal2(dt.Rows[0][StringTable.GetString2(-1716606408)]);
             result = 0;
         }
@@ -1845,27 +1845,27 @@ internal sealed class RecordLookup {
         if (_Dron.Fill(StringTable.GetString2(-1716779134), ref dt, true) > 0) return result;
         if (dt.Rows.Count == 1) {
             if (Settings2.ailm) {
-                imgHinh.Image = BeepPlayer.aoza(dt.Rows[0][StringTable.GetString2(-1716633506)]);
+                imgHinh.Image = BeepPlayer.ToImage(dt.Rows[0][StringTable.GetString2(-1716633506)]);
                 if (imgHinh.Image != null) {
-                    lbTenDichVu.Text = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716748054)]);
+                    lbTenDichVu.Text = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716748054)]);
                 }
             }
-            pID = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716729436)]);
-            pTen = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716729418)]);
-            pMaHang = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716748054)]);
-            pMaNhomHang = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716729448)]);
+            pID = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716729436)]);
+            pTen = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716729418)]);
+            pMaHang = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716748054)]);
+            pMaNhomHang = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716729448)]);
             if (pKind.Equals(String.Empty)) {
                 pGiaGoc = BeepPlayer.ToDecimal2(dt.Rows[0][StringTable.GetString2(-1716606806)]);
             } else if (pKind.Equals(StringTable.GetString2(-1716731928))) {
                 pGiaGoc = BeepPlayer.ToDecimal2(dt.Rows[0][StringTable.GetString2(-1716604639)]);
             }
-            pMaHangNhom = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716606064)]);
-            pNote = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716606077)]);
-            pRemark = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716606126)]);
-            pTag = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716604656)]);
-            pDonViTinh = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716776633)]);
-            pGroup = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716757834)]);
-            pOwner = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716729461)]);
+            pMaHangNhom = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716606064)]);
+            pNote = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716606077)]);
+            pRemark = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716606126)]);
+            pTag = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716604656)]);
+            pDonViTinh = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716776633)]);
+            pGroup = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716757834)]);
+            pOwner = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716729461)]);
             pGiaSI = BeepPlayer.ToDecimal2(dt.Rows[0][StringTable.GetString2(-1716606408)]);
             result = 0;
         }
@@ -1945,29 +1945,29 @@ internal sealed class RecordLookup {
         if (_Dron.Fill(StringTable.GetString2(-1716779134), ref dt, true) > 0) return result;
         if (dt.Rows.Count == 1) {
             if (Settings2.ailm) {
-                imgHinh.Image = BeepPlayer.aoza(dt.Rows[0][StringTable.GetString2(-1716633506)]);
+                imgHinh.Image = BeepPlayer.ToImage(dt.Rows[0][StringTable.GetString2(-1716633506)]);
                 if (imgHinh.Image != null) {
-                    lbTenDichVu.Text = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716748054)]);
+                    lbTenDichVu.Text = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716748054)]);
                 }
             }
-            pID = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716729436)]);
-            pTen = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716729418)]);
-            pMaHang = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716748054)]);
-            pMaNhomHang = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716729448)]);
+            pID = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716729436)]);
+            pTen = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716729418)]);
+            pMaHang = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716748054)]);
+            pMaNhomHang = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716729448)]);
             if (pKind.Equals(String.Empty)) {
                 pGiaGoc = BeepPlayer.ToDecimal2(dt.Rows[0][StringTable.GetString2(-1716606806)]);
             } else if (pKind.Equals(StringTable.GetString2(-1716731928))) {
                 pGiaGoc = BeepPlayer.ToDecimal2(dt.Rows[0][StringTable.GetString2(-1716604639)]);
             }
-            pMaHangNhom = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716606064)]);
-            pNote = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716606077)]);
-            pRemark = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716606126)]);
-            pTag = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716604656)]);
-            pDonViTinh = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716776633)]);
-            pGroup = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716757834)]);
-            pOwner = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716729461)]);
+            pMaHangNhom = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716606064)]);
+            pNote = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716606077)]);
+            pRemark = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716606126)]);
+            pTag = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716604656)]);
+            pDonViTinh = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716776633)]);
+            pGroup = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716757834)]);
+            pOwner = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716729461)]);
             pGiaSI = BeepPlayer.ToDecimal2(dt.Rows[0][StringTable.GetString2(-1716606408)]);
-            pGhiChu = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716606390)]);
+            pGhiChu = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716606390)]);
             result = 0;
         }
         else if (pKind.Equals(String.Empty))
@@ -2043,11 +2043,11 @@ internal sealed class RecordLookup {
         dt = null;
         if (_Dron.Fill(StringTable.GetString2(-1716779134), ref dt, true) > 0) return result;
         if (dt.Rows.Count > 0) {
-            pTen = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716748054)]);
-            pMaNhomHang = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716729448)]);
+            pTen = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716748054)]);
+            pMaNhomHang = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716729448)]);
             pGiaGoc = BeepPlayer.ToDecimal2(dt.Rows[0][StringTable.GetString2(-1716606806)]);
-            pMaHangNhom = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716606064)]);
-            pDonViTinh = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716776633)]);
+            pMaHangNhom = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716606064)]);
+            pDonViTinh = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716776633)]);
             result = 0;
         }
         dt = null;
@@ -2071,12 +2071,12 @@ internal sealed class RecordLookup {
         dt = null;
         if (_Dron.Fill(StringTable.GetString2(-1716779134), ref dt, true) > 0) return result;
         if (dt.Rows.Count > 0) {
-            pTen = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716748054)]);
-            pMaNhomHang = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716729448)]);
+            pTen = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716748054)]);
+            pMaNhomHang = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716729448)]);
             pGiaGoc = BeepPlayer.ToDecimal2(dt.Rows[0][StringTable.GetString2(-1716606806)]);
-            pMaHangNhom = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716606064)]);
-            pDonViTinh = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716776633)]);
-            pRemark = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716606126)]);
+            pMaHangNhom = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716606064)]);
+            pDonViTinh = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716776633)]);
+            pRemark = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716606126)]);
             result = 0;
         }
         dt = null;
@@ -2095,18 +2095,18 @@ internal sealed class RecordLookup {
         System.Data.DataTable dt = null;
         if (_Dron.Fill(StringTable.GetString2(-1716779134), ref dt, true) > 0) return result;
         if (dt.Rows.Count > 0) {
-            pID = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716729436)]);
-            pTen = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716729418)]);
-            pMaHang = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716748054)]);
-            pMaNhomHang = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716729448)]);
+            pID = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716729436)]);
+            pTen = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716729418)]);
+            pMaHang = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716748054)]);
+            pMaNhomHang = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716729448)]);
             pGiaGoc = BeepPlayer.ToDecimal2(dt.Rows[0][StringTable.GetString2(-1716606806)]);
-            pMaHangNhom = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716606064)]);
-            pDonViTinh = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716776633)]);
-            pReference = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716778506)]);
-            pBarcode = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716764765)]);
-            pMaDVT = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716729209)]);
-            pCreator = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716729205)]);
-            pKind = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716707013)]);
+            pMaHangNhom = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716606064)]);
+            pDonViTinh = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716776633)]);
+            pReference = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716778506)]);
+            pBarcode = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716764765)]);
+            pMaDVT = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716729209)]);
+            pCreator = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716729205)]);
+            pKind = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716707013)]);
             result = 0;
         }
         else
@@ -2147,18 +2147,18 @@ internal sealed class RecordLookup {
         System.Data.DataTable dt = null;
         if (_Dron.Fill(StringTable.GetString2(-1716779134), ref dt, true) > 0) return result;
         if (dt.Rows.Count > 0) {
-            pID = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716729436)]);
-            pTen = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716729418)]);
-            pMaHang = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716748054)]);
-            pMaNhomHang = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716729448)]);
+            pID = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716729436)]);
+            pTen = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716729418)]);
+            pMaHang = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716748054)]);
+            pMaNhomHang = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716729448)]);
             pGiaGoc = BeepPlayer.ToDecimal2(dt.Rows[0][StringTable.GetString2(-1716606806)]);
-            pMaHangNhom = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716606064)]);
-            pDonViTinh = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716776633)]);
-            pReference = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716778506)]);
-            pBarcode = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716764765)]);
-            pMaDVT = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716729209)]);
-            pCreator = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716729205)]);
-            pKind = BeepPlayer.aoys(dt.Rows[0][StringTable.GetString2(-1716707013)]);
+            pMaHangNhom = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716606064)]);
+            pDonViTinh = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716776633)]);
+            pReference = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716778506)]);
+            pBarcode = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716764765)]);
+            pMaDVT = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716729209)]);
+            pCreator = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716729205)]);
+            pKind = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716707013)]);
             result = 0;
         }
         else

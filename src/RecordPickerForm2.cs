@@ -248,9 +248,9 @@ public sealed class RecordPickerForm2 : DevExpress.XtraEditors.XtraForm {
         this.selectedKey = dataContent1;
         this.selectedName = dataContent2;
 
-        startDate = BeepPlayer.aoyr(dataContent3);
-        endDate = BeepPlayer.aoyr(dataContent4);
-        amount = BeepPlayer.aoze(dataContent5);
+        startDate = BeepPlayer.ToDateTime(dataContent3);
+        endDate = BeepPlayer.ToDateTime(dataContent4);
+        amount = BeepPlayer.ToDecimal2(dataContent5);
 
         result = 1;
 

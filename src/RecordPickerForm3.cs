@@ -268,7 +268,7 @@ public sealed class RecordPickerForm3 : DevExpress.XtraEditors.XtraForm
                 ResetForm();
                 SetReadOnly(true);
 
-                BeepPlayer.aioz(DataValidationHelpers.StringText19);
+                BeepPlayer.SetStatusText(DataValidationHelpers.StringText19);
                 break;
             case BeepPlayer.EditMode.Buat:
                 SetReadOnly(false);
@@ -305,37 +305,37 @@ public sealed class RecordPickerForm3 : DevExpress.XtraEditors.XtraForm
         _deductionCurrent = 0;
 
 
-        BeepPlayer.aioz(DataValidationHelpers.EmptyString);
+        BeepPlayer.SetStatusText(DataValidationHelpers.EmptyString);
         _lookup.LoadLookupByCode(lookupReference, StringTable.GetString2(-1716759487));
         _lookup.LoadLookupByCode(lookupOperator, StringTable.GetString2(-1716535514));
         CreateItemTable();
         CreateLinkTable();
         CreateDetailTable();
 
-        BeepPlayer.aiox(repoPaid);
-        BeepPlayer.aiox(repoValue);
-        BeepPlayer.aiox(repoTotal);
-        BeepPlayer.aiox(repoAmountA);
-        BeepPlayer.aiox(repoDetailA);
-        BeepPlayer.aiox(repoDetailB);
-        BeepPlayer.aiox(repoDetailC);
-        BeepPlayer.aiox(repoAmountC);
-        BeepPlayer.aiox(colPaid);
-        BeepPlayer.aiox(colTotal);
-        BeepPlayer.aiox(colValue);
-        BeepPlayer.aiox(colAmountA);
-        BeepPlayer.aiox(colDetailA);
-        BeepPlayer.aiox(colDetailB);
-        BeepPlayer.aiox(colDetailC);
-        BeepPlayer.aiox(colAmountB);
-        BeepPlayer.aiox(colAmountC);
-        BeepPlayer.aiox(colRest);
+        BeepPlayer.ApplyStyle(repoPaid);
+        BeepPlayer.ApplyStyle(repoValue);
+        BeepPlayer.ApplyStyle(repoTotal);
+        BeepPlayer.ApplyStyle(repoAmountA);
+        BeepPlayer.ApplyStyle(repoDetailA);
+        BeepPlayer.ApplyStyle(repoDetailB);
+        BeepPlayer.ApplyStyle(repoDetailC);
+        BeepPlayer.ApplyStyle(repoAmountC);
+        BeepPlayer.ApplyStyle(colPaid);
+        BeepPlayer.ApplyStyle(colTotal);
+        BeepPlayer.ApplyStyle(colValue);
+        BeepPlayer.ApplyStyle(colAmountA);
+        BeepPlayer.ApplyStyle(colDetailA);
+        BeepPlayer.ApplyStyle(colDetailB);
+        BeepPlayer.ApplyStyle(colDetailC);
+        BeepPlayer.ApplyStyle(colAmountB);
+        BeepPlayer.ApplyStyle(colAmountC);
+        BeepPlayer.ApplyStyle(colRest);
 
         // The date editor is handled differently in Buat mode than in the other modes.
         if (_mode == BeepPlayer.EditMode.Buat)
-            BeepPlayer.aioy(dateEntry);
+            BeepPlayer.ApplyStyle(dateEntry);
         else
-            BeepPlayer.aiox(dateEntry);
+            BeepPlayer.ApplyStyle(dateEntry);
 
         gridItems.DataSource = _itemTable;
 
@@ -507,20 +507,20 @@ public sealed class RecordPickerForm3 : DevExpress.XtraEditors.XtraForm
         {
             if (_dt.Rows.Count > 0)
             {
-                txtNumber.EditValue = BeepPlayer.aoys(_dt.Rows[0][StringTable.GetString2(-1716777434)]);
-                dateEntry.EditValue = BeepPlayer.aiox(_dt.Rows[0][StringTable.GetString2(-1716756087)]);
-                lookupReference.EditValue = BeepPlayer.aoys(_dt.Rows[0][StringTable.GetString2(-1716760423)]);
+                txtNumber.EditValue = BeepPlayer.ToText(_dt.Rows[0][StringTable.GetString2(-1716777434)]);
+                dateEntry.EditValue = BeepPlayer.ToDateValue(_dt.Rows[0][StringTable.GetString2(-1716756087)]);
+                lookupReference.EditValue = BeepPlayer.ToText(_dt.Rows[0][StringTable.GetString2(-1716760423)]);
                 // The operator, transaction, journal, shift and the four header amounts exist only
                 // for the first record type. For other types they keep the zero or empty values
                 // ResetForm gave them.
                 if (_recordType.Equals(StringTable.GetString2(-1716777999)))
                 {
-                    lookupOperator.EditValue = BeepPlayer.aoys(_dt.Rows[0][StringTable.GetString2(-1717054115)]);
+                    lookupOperator.EditValue = BeepPlayer.ToText(_dt.Rows[0][StringTable.GetString2(-1717054115)]);
 
-                    _userId = BeepPlayer.aoys(_dt.Rows[0][StringTable.GetString2(-1717054115)]);
-                    _transactionId = BeepPlayer.aoys(_dt.Rows[0][StringTable.GetString2(-1717567434)]);
-                    _journalType = BeepPlayer.aoys(_dt.Rows[0][StringTable.GetString2(-1717567451)]);
-                    _shift = BeepPlayer.aoys(_dt.Rows[0][StringTable.GetString2(-1717567468)]);
+                    _userId = BeepPlayer.ToText(_dt.Rows[0][StringTable.GetString2(-1717054115)]);
+                    _transactionId = BeepPlayer.ToText(_dt.Rows[0][StringTable.GetString2(-1717567434)]);
+                    _journalType = BeepPlayer.ToText(_dt.Rows[0][StringTable.GetString2(-1717567451)]);
+                    _shift = BeepPlayer.ToText(_dt.Rows[0][StringTable.GetString2(-1717567468)]);
 
                     _headerAmount1 = BeepPlayer.ToDecimal2(_dt.Rows[0][StringTable.GetString2(-1717566712)]);
                     _headerAmount2 = BeepPlayer.ToDecimal2(_dt.Rows[0][StringTable.GetString2(-1717566726)]);
@@ -575,18 +575,18 @@ public sealed class RecordPickerForm3 : DevExpress.XtraEditors.XtraForm
                 row = _itemTable.NewRow();
                 // The line number must convert to an int. A value that fails to convert throws out
                 // of the loop with the table only partly filled.
-                x = Convert.ToInt32(BeepPlayer.aoyd(BeepPlayer.aoys(_dt.Rows[b][StringTable.GetString2(-1716777419)])));
-                row[StringTable.GetString2(-1716777419)] = BeepPlayer.aoys(_dt.Rows[b][StringTable.GetString2(-1716777419)]);
+                x = Convert.ToInt32(BeepPlayer.ExtractDigits(BeepPlayer.ToText(_dt.Rows[b][StringTable.GetString2(-1716777419)])));
+                row[StringTable.GetString2(-1716777419)] = BeepPlayer.ToText(_dt.Rows[b][StringTable.GetString2(-1716777419)]);
                 // The kind column always gets the same fixed value for every loaded line.
                 row[StringTable.GetString2(-1716737392)] = StringTable.GetString2(-1716734090);
-                row[StringTable.GetString2(-1716606064)] = BeepPlayer.aoys(_dt.Rows[b][StringTable.GetString2(-1716606064)]);
-                row[StringTable.GetString2(-1716776633)] = BeepPlayer.aoys(_dt.Rows[b][StringTable.GetString2(-1716776633)]);
-                row[StringTable.GetString2(-1716760493)] = BeepPlayer.aoyv(_dt.Rows[b][StringTable.GetString2(-1716760493)]);
-                row[StringTable.GetString2(-1716729436)] = BeepPlayer.aoys(_dt.Rows[b][StringTable.GetString2(-1716729436)]);
-                row[StringTable.GetString2(-1716748054)] = BeepPlayer.aoys(_dt.Rows[b][StringTable.GetString2(-1716748054)]);
+                row[StringTable.GetString2(-1716606064)] = BeepPlayer.ToText(_dt.Rows[b][StringTable.GetString2(-1716606064)]);
+                row[StringTable.GetString2(-1716776633)] = BeepPlayer.ToText(_dt.Rows[b][StringTable.GetString2(-1716776633)]);
+                row[StringTable.GetString2(-1716760493)] = BeepPlayer.ToInt(_dt.Rows[b][StringTable.GetString2(-1716760493)]);
+                row[StringTable.GetString2(-1716729436)] = BeepPlayer.ToText(_dt.Rows[b][StringTable.GetString2(-1716729436)]);
+                row[StringTable.GetString2(-1716748054)] = BeepPlayer.ToText(_dt.Rows[b][StringTable.GetString2(-1716748054)]);
                 row[StringTable.GetString2(-1716760397)] = BeepPlayer.ToDecimal2(_dt.Rows[b][StringTable.GetString2(-1716760397)]);
                 row[StringTable.GetString2(-1717063436)] = BeepPlayer.ToDecimal2(_dt.Rows[b][StringTable.GetString2(-1717063436)]);
-                row[StringTable.GetString2(-1716729448)] = BeepPlayer.aoys(_dt.Rows[b][StringTable.GetString2(-1716729448)]);
+                row[StringTable.GetString2(-1716729448)] = BeepPlayer.ToText(_dt.Rows[b][StringTable.GetString2(-1716729448)]);
                 row[StringTable.GetString2(-1716729579)] = BeepPlayer.ToDecimal2(_dt.Rows[b][StringTable.GetString2(-1716729579)]);
                 row[StringTable.GetString2(-1716684197)] = BeepPlayer.ToDecimal2(_dt.Rows[b][StringTable.GetString2(-1716684197)]);
                 // These three columns are filled only for the first record type. For other types
@@ -600,7 +600,7 @@ public sealed class RecordPickerForm3 : DevExpress.XtraEditors.XtraForm
                 row[StringTable.GetString2(-1716738430)] = BeepPlayer.ToDecimal2(_dt.Rows[b][StringTable.GetString2(-1716738430)]);
                 row[StringTable.GetString2(-1716738430)] = BeepPlayer.ToDecimal2(_dt.Rows[b][StringTable.GetString2(-1716738430)]);
                 row[StringTable.GetString2(-1716697616)] = BeepPlayer.ToDecimal2(_dt.Rows[b][StringTable.GetString2(-1716697616)]);
-                row[StringTable.GetString2(-1717063451)] = BeepPlayer.aoys(_dt.Rows[b][StringTable.GetString2(-1717063451)]);
+                row[StringTable.GetString2(-1717063451)] = BeepPlayer.ToText(_dt.Rows[b][StringTable.GetString2(-1717063451)]);
                 _itemTable.Rows.Add(row);
 
                 // Tracks the highest line number seen. It stays 0 when the query returns no rows.

@@ -410,7 +410,7 @@ public sealed class RecordPickerForm4 : DevExpress.XtraEditors.XtraForm
 
             if ( m_sqlite.Execute() == 0)
             {
-                EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.kf_rpt_sys_rpt, pm_code , "", EmptyMarker.AuditSeverity.delete_data, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetComputerName(), Settings2.ActiveScope, DateTime.Now, AppInfo.app_rgt, Application.ProductVersion, compo);
+                EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.kf_rpt_sys_rpt, pm_code , "", EmptyMarker.AuditSeverity.delete_data, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.app_rgt, Application.ProductVersion, compo);
             }
 
         }
@@ -471,7 +471,7 @@ public sealed class RecordPickerForm4 : DevExpress.XtraEditors.XtraForm
     {
         if (e.KeyCode == Keys.Return)
             RefreshData();
-        BeepPlayer.HandleShortcutKey(e.KeyCode, m_txtKeyPress, gListData );
+        BeepPlayer.MoveFocus(e.KeyCode, m_txtKeyPress, gListData );
     }
     /// <summary>
     /// In pick mode Enter on the grid confirms the selection. Otherwise Ctrl-key shortcuts move
@@ -486,7 +486,7 @@ public sealed class RecordPickerForm4 : DevExpress.XtraEditors.XtraForm
         }
         if (e.Control)
         {
-            BeepPlayer.HandleShortcutKey(e.KeyCode, cmbRptType, btnNew );
+            BeepPlayer.MoveFocus(e.KeyCode, cmbRptType, btnNew );
         }
     }
 
@@ -509,7 +509,7 @@ public sealed class RecordPickerForm4 : DevExpress.XtraEditors.XtraForm
     {
         if (e.Control)
         {
-            BeepPlayer.HandleShortcutKey(e.KeyCode, m_txtKeyPress, gListData );
+            BeepPlayer.MoveFocus(e.KeyCode, m_txtKeyPress, gListData );
         }
     }
 
@@ -527,7 +527,7 @@ public sealed class RecordPickerForm4 : DevExpress.XtraEditors.XtraForm
     {
      	if ( e.Control )
         {
-            BeepPlayer.HandleShortcutKey( e.KeyCode,  gListData, btnClose );
+            BeepPlayer.MoveFocus( e.KeyCode,  gListData, btnClose );
         }
     }
 
@@ -535,7 +535,7 @@ public sealed class RecordPickerForm4 : DevExpress.XtraEditors.XtraForm
     {
      	if ( e.Control )
         {
-            BeepPlayer.HandleShortcutKey( e.KeyCode,  btnOK, m_txtKeyPress );
+            BeepPlayer.MoveFocus( e.KeyCode,  btnOK, m_txtKeyPress );
         }
     }
 
@@ -543,7 +543,7 @@ public sealed class RecordPickerForm4 : DevExpress.XtraEditors.XtraForm
     {
      	if ( e.Control ) 
         {
-            BeepPlayer.HandleShortcutKey( e.KeyCode,  gListData, btnOK );
+            BeepPlayer.MoveFocus( e.KeyCode,  gListData, btnOK );
         }
     }
 

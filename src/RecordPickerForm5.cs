@@ -95,15 +95,15 @@ public sealed class RecordPickerForm5 : DevExpress.XtraEditors.XtraForm
 
         RefreshData();
 
-        BeepPlayer.aiox(buttonPanel);
-        BeepPlayer.aiox(addButton);
-        BeepPlayer.aiox(modifyButton);
-        BeepPlayer.aiox(removeButton);
-        BeepPlayer.aiox(outputButton);
-        BeepPlayer.aiox(cancelButton);
-        BeepPlayer.aiox(previousButton);
-        BeepPlayer.aiox(nextPageButton);
-        BeepPlayer.aiox(finishButton);
+        BeepPlayer.ApplyStyle(buttonPanel);
+        BeepPlayer.ApplyStyle(addButton);
+        BeepPlayer.ApplyStyle(modifyButton);
+        BeepPlayer.ApplyStyle(removeButton);
+        BeepPlayer.ApplyStyle(outputButton);
+        BeepPlayer.ApplyStyle(cancelButton);
+        BeepPlayer.ApplyStyle(previousButton);
+        BeepPlayer.ApplyStyle(nextPageButton);
+        BeepPlayer.ApplyStyle(finishButton);
     }
 
     public void SetResultKey(string key)
@@ -147,8 +147,8 @@ public sealed class RecordPickerForm5 : DevExpress.XtraEditors.XtraForm
 
         // The two grid columns, at indexes 0 and 1. The first is the key column that modify,
         // remove and finish read.
-        BeepPlayer.aiox(dataGridView, StringTable.GetString2(-1716776763), StringTable.GetString2(-1716708578), StringTable.GetString2(-1716708578), 150, false, string.Empty, true, 0);
-        BeepPlayer.aiox(dataGridView, StringTable.GetString2(-1716548488), StringTable.GetString2(-1716548522), StringTable.GetString2(-1716548522), 300, false, string.Empty, true, 1);
+        BeepPlayer.AddGridColumn(dataGridView, StringTable.GetString2(-1716776763), StringTable.GetString2(-1716708578), StringTable.GetString2(-1716708578), 150, false, string.Empty, true, 0);
+        BeepPlayer.AddGridColumn(dataGridView, StringTable.GetString2(-1716548488), StringTable.GetString2(-1716548522), StringTable.GetString2(-1716548522), 300, false, string.Empty, true, 1);
 
         // The combo items must match the texts tested in GetOrderColumn, or sorting falls back to
         // the default column.
@@ -525,7 +525,7 @@ public sealed class RecordPickerForm5 : DevExpress.XtraEditors.XtraForm
             if (access.Execute() == 0)
             {
                 EmptyMarker.wys(EmptyMarker.AuditAction2.Password, recordKey, StringTable.GetString2(-1716525733), EmptyMarker.AuditSeverity.Single, Bootstrapper.LookupKeyA,
-                      Settings2.Remarks, BeepPlayer.aioy(), Settings2.ActiveScope, DateTime.Now,
+                      Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now,
                     AppInfo.abnh, Application.ProductVersion, FormContext);
             }
         }
@@ -597,7 +597,7 @@ public sealed class RecordPickerForm5 : DevExpress.XtraEditors.XtraForm
             RefreshData();
         }
 
-        BeepPlayer.aiox(e.KeyCode, this.searchTextBox, this.dataGridControl);
+        BeepPlayer.MoveFocus(e.KeyCode, this.searchTextBox, this.dataGridControl);
     }
 
     private void dataGridControl_KeyDown(object sender, KeyEventArgs e)
@@ -614,7 +614,7 @@ public sealed class RecordPickerForm5 : DevExpress.XtraEditors.XtraForm
         // pattern is used in the other KeyDown handlers.
         if (e.Control)
         {
-            BeepPlayer.aiox(e.KeyCode, this.passwordType, this.addButton);
+            BeepPlayer.MoveFocus(e.KeyCode, this.passwordType, this.addButton);
         }
     }
 
@@ -638,7 +638,7 @@ public sealed class RecordPickerForm5 : DevExpress.XtraEditors.XtraForm
     {
         if (e.Control)
         {
-            BeepPlayer.aiox(e.KeyCode, this.searchTextBox, this.dataGridControl);
+            BeepPlayer.MoveFocus(e.KeyCode, this.searchTextBox, this.dataGridControl);
         }
     }
 
@@ -656,7 +656,7 @@ public sealed class RecordPickerForm5 : DevExpress.XtraEditors.XtraForm
     {
         if (e.Control)
         {
-            BeepPlayer.aiox(e.KeyCode, this.dataGridControl, this.cancelButton);
+            BeepPlayer.MoveFocus(e.KeyCode, this.dataGridControl, this.cancelButton);
         }
     }
 
@@ -664,7 +664,7 @@ public sealed class RecordPickerForm5 : DevExpress.XtraEditors.XtraForm
     {
         if (e.Control)
         {
-            BeepPlayer.aiox(e.KeyCode, this.finishButton, this.searchTextBox);
+            BeepPlayer.MoveFocus(e.KeyCode, this.finishButton, this.searchTextBox);
         }
     }
 
@@ -672,7 +672,7 @@ public sealed class RecordPickerForm5 : DevExpress.XtraEditors.XtraForm
     {
         if (e.Control)
         {
-            BeepPlayer.aiox(e.KeyCode, this.dataGridControl, this.finishButton);
+            BeepPlayer.MoveFocus(e.KeyCode, this.dataGridControl, this.finishButton);
         }
     }
 
@@ -771,12 +771,12 @@ public sealed class RecordPickerForm5 : DevExpress.XtraEditors.XtraForm
     /// </summary>
     private void RecordPickerForm5_Shown(object sender, EventArgs e)
     {
-        BeepPlayer.aioz(DataValidationHelpers.StringText62);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText62);
     }
 
     private void RecordPickerForm5_FormClosing(object sender, FormClosingEventArgs e)
     {
-        BeepPlayer.aioz(string.Empty);
+        BeepPlayer.SetStatusText(string.Empty);
     }
 
     private void dataGridView_PopupMenuShowing(object sender, PopupMenuShowingEventArgs e)

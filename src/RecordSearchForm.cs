@@ -162,10 +162,10 @@ public sealed partial class RecordSearchForm : DevExpress.XtraEditors.XtraForm
         txtValue2.EditValue = 0m;
         txtValue3.EditValue = 0m;
         txtValue4.EditValue = 0m;
-        BeepPlayer.FormatAmountEdit(txtValue);
-        BeepPlayer.FormatAmountEdit(txtValue2);
-        BeepPlayer.FormatAmountEdit(txtValue3);
-        BeepPlayer.FormatAmountEdit(txtValue4);
+        BeepPlayer.FormatAmount(txtValue);
+        BeepPlayer.FormatAmount(txtValue2);
+        BeepPlayer.FormatAmount(txtValue3);
+        BeepPlayer.FormatAmount(txtValue4);
     }
 
     /// <summary>

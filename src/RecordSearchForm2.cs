@@ -663,7 +663,7 @@ public sealed class RecordSearchForm2 : DevExpress.XtraEditors.XtraForm
         catch (Exception) { message = StringTable.GetString2(-1716755775); MessageBox.Show(message, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Asterisk); return; }
 
         // A non-empty audit note stops the action and is shown to the user.
-        message = lookupService.GetAuditNote(code, detailTable, BeepPlayer.GetComputerName(), Bootstrapper.CurrentUser);
+        message = lookupService.GetAuditNote(code, detailTable, BeepPlayer.GetMachineName(), Bootstrapper.CurrentUser);
         if (message != string.Empty)
         {
             MessageBox.Show(message, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -718,7 +718,7 @@ public sealed class RecordSearchForm2 : DevExpress.XtraEditors.XtraForm
             code = recordView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716773040)).ToString();
             documentNo = recordView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716755260)).ToString();
             entryKind = recordView.GetRowCellValue(rowHandle, StringTable.GetString2(-1717140042)).ToString();
-            message = lookupService.GetAuditNote(code, detailTable, BeepPlayer.GetComputerName(), Bootstrapper.CurrentUser);
+            message = lookupService.GetAuditNote(code, detailTable, BeepPlayer.GetMachineName(), Bootstrapper.CurrentUser);
             if (message != string.Empty)
             {
                 MessageBox.Show(message, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -798,7 +798,7 @@ public sealed class RecordSearchForm2 : DevExpress.XtraEditors.XtraForm
         BeepPlayer.SetProgress(100);
         if (result == 0)
         {
-            EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Delete, documentNo, StringTable.GetString2(-1717069813), string.Empty, code, EmptyMarker.AuditSeverity.Normal, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetComputerName(),
+            EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Delete, documentNo, StringTable.GetString2(-1717069813), string.Empty, code, EmptyMarker.AuditSeverity.Normal, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(),
                 Settings2.ActiveScope, DateTime.Now, AppInfo.ApplicationName, Application.ProductVersion, reference);
         }
         else
@@ -994,7 +994,7 @@ public sealed class RecordSearchForm2 : DevExpress.XtraEditors.XtraForm
     {
         if (e.Control)
         {
-            BeepPlayer.HandleGridShortcut(e.KeyCode, daysCombo, newButton);
+            BeepPlayer.MoveFocus(e.KeyCode, daysCombo, newButton);
         }
     }
 

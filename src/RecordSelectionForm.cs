@@ -86,15 +86,15 @@ public sealed class RecordSelectionForm : XtraForm
 		this.secondTable = null;
 		this.titleLabel.Text = StringTable.GetString2(-1717067279);
 		this.descriptionLabel.Text = StringTable.GetString2(-1717067298);
-		BeepPlayer.aiox(this.firstGridView, StringTable.GetString2(-1717067412), StringTable.GetString2(-1716605652), StringTable.GetString2(-1716605652), 50, false, string.Empty, true, 0);
-		BeepPlayer.aiox(this.firstGridView, StringTable.GetString2(-1717067430), StringTable.GetString2(-1716605667), StringTable.GetString2(-1716605667), 150, false, string.Empty, true, 1);
-		BeepPlayer.aiox(this.firstGridView, StringTable.GetString2(-1717067448), StringTable.GetString2(-1716605147), StringTable.GetString2(-1716605147), 70, false, string.Empty, true, 2);
+		BeepPlayer.AddGridColumn(this.firstGridView, StringTable.GetString2(-1717067412), StringTable.GetString2(-1716605652), StringTable.GetString2(-1716605652), 50, false, string.Empty, true, 0);
+		BeepPlayer.AddGridColumn(this.firstGridView, StringTable.GetString2(-1717067430), StringTable.GetString2(-1716605667), StringTable.GetString2(-1716605667), 150, false, string.Empty, true, 1);
+		BeepPlayer.AddGridColumn(this.firstGridView, StringTable.GetString2(-1717067448), StringTable.GetString2(-1716605147), StringTable.GetString2(-1716605147), 70, false, string.Empty, true, 2);
 		// The fourth column of each grid is the check column, under the same field key in both
 		// views; ProcessSelection and selectAllButton_Click read and write rows through that key.
-		BeepPlayer.aiox(this.firstGridView, StringTable.GetString2(-1717066728), StringTable.GetString2(-1716729970), StringTable.GetString2(-1716729970), 50, true, string.Empty, true, 3);
-		BeepPlayer.aiox(this.secondGridView, StringTable.GetString2(-1717067483), StringTable.GetString2(-1716708529), StringTable.GetString2(-1716708529), 50, false, string.Empty, true, 0);
-		BeepPlayer.aiox(this.secondGridView, StringTable.GetString2(-1716608999), StringTable.GetString2(-1716608950), StringTable.GetString2(-1716608950), 150, false, string.Empty, true, 1);
-		BeepPlayer.aiox(this.secondGridView, StringTable.GetString2(-1717066728), StringTable.GetString2(-1716729970), StringTable.GetString2(-1716729970), 50, true, string.Empty, true, 3);
+		BeepPlayer.AddGridColumn(this.firstGridView, StringTable.GetString2(-1717066728), StringTable.GetString2(-1716729970), StringTable.GetString2(-1716729970), 50, true, string.Empty, true, 3);
+		BeepPlayer.AddGridColumn(this.secondGridView, StringTable.GetString2(-1717067483), StringTable.GetString2(-1716708529), StringTable.GetString2(-1716708529), 50, false, string.Empty, true, 0);
+		BeepPlayer.AddGridColumn(this.secondGridView, StringTable.GetString2(-1716608999), StringTable.GetString2(-1716608950), StringTable.GetString2(-1716608950), 150, false, string.Empty, true, 1);
+		BeepPlayer.AddGridColumn(this.secondGridView, StringTable.GetString2(-1717066728), StringTable.GetString2(-1716729970), StringTable.GetString2(-1716729970), 50, true, string.Empty, true, 3);
 		this.LoadData();
 	}
 	private void processButton_Click(object sender, EventArgs e)
@@ -145,18 +145,18 @@ public sealed class RecordSelectionForm : XtraForm
 		this.selectedCodes = new ArrayList();
 		foreach (DataRow dataRow in this.firstTable.Rows)
 		{
-			if (BeepPlayer.aoyy(dataRow[StringTable.GetString2(-1716729970)]))
+			if (BeepPlayer.ToBool(dataRow[StringTable.GetString2(-1716729970)]))
 			{
-				string code = BeepPlayer.aoys(dataRow[StringTable.GetString2(-1716605652)]);
+				string code = BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716605652)]);
 				this.selectedCodes.Add(code);
 				count++;
 			}
 		}
 		foreach (DataRow dataRow2 in this.secondTable.Rows)
 		{
-			if (BeepPlayer.aoyy(dataRow2[StringTable.GetString2(-1716729970)]))
+			if (BeepPlayer.ToBool(dataRow2[StringTable.GetString2(-1716729970)]))
 			{
-				string code2 = BeepPlayer.aoys(dataRow2[StringTable.GetString2(-1716708529)]);
+				string code2 = BeepPlayer.ToText(dataRow2[StringTable.GetString2(-1716708529)]);
 				this.selectedCodes.Add(code2);
 				count++;
 			}
@@ -203,7 +203,7 @@ public sealed class RecordSelectionForm : XtraForm
 		database.OpenConnection();
 		string value = database.GetSingleValue(StringTable.GetString2(-1717103990));
 		database.CloseConnection();
-		BeepPlayer.aiox(value);
+		BeepPlayer.ToDateValue(value);
 	}
 	/// <summary>
 	/// Toggles the check column on every row of both tables and swaps the button caption to match.

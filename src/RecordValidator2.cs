@@ -109,7 +109,7 @@ internal sealed class RecordValidator2 {
         int matched = 0;
         string key = string.Empty;
         foreach (DataRow row in data.Rows) {
-            key = BeepPlayer.aoys(row[StringTable.GetString2(-1716606093)]);
+            key = BeepPlayer.ToText(row[StringTable.GetString2(-1716606093)]);
             DataTable remote = null;
             // There is one remote round trip per local row, so the cost grows with the local row
             // count.
@@ -136,7 +136,7 @@ internal sealed class RecordValidator2 {
         DataTable data = this.localSession.QueryTable(StringTable.GetString2(-1717083202));
         try {
             foreach (DataRow row in data.Rows) {
-                value = BeepPlayer.aoys(row[column]);
+                value = BeepPlayer.ToText(row[column]);
             }
             if (column.Equals(StringTable.GetString2(-1716907271)) || column.Equals(StringTable.GetString2(-1716840845))) {
                 DataTable remote = null;
@@ -168,8 +168,8 @@ internal sealed class RecordValidator2 {
     public System.Collections.ArrayList GetDistinctValues() {
         System.Collections.ArrayList result = new System.Collections.ArrayList();
         foreach (DataRow row in this.localSession.QueryTable(StringTable.GetString2(-1717080620)).Rows) {
-            string first = BeepPlayer.aoys(row[StringTable.GetString2(-1716708561)]);
-            string second = BeepPlayer.aoys(row[StringTable.GetString2(-1716907271)]);
+            string first = BeepPlayer.ToText(row[StringTable.GetString2(-1716708561)]);
+            string second = BeepPlayer.ToText(row[StringTable.GetString2(-1716907271)]);
             if (!result.Contains(first)) {
                 result.Add(first);
             }
@@ -192,7 +192,7 @@ internal sealed class RecordValidator2 {
         string table = StringTable.GetString2(-1716777518);
         string message = string.Empty;
         foreach (DataRow row in this.localSession.QueryTable(StringTable.GetString2(-1717080360)).Rows) {
-            string key = BeepPlayer.aoys(row[StringTable.GetString2(-1716777794)]);
+            string key = BeepPlayer.ToText(row[StringTable.GetString2(-1716777794)]);
             DataTable remote = null;
             this.postgres.Prepare(StringTable.GetString2(-1717080408));
             this.postgres.AddParameter(StringTable.GetString2(-1716777687), key);
@@ -230,7 +230,7 @@ internal sealed class RecordValidator2 {
         string table = StringTable.GetString2(-1716708560);
         string message = string.Empty;
         foreach (DataRow row in this.localSession.QueryTable(StringTable.GetString2(-1717083634)).Rows) {
-            string key = BeepPlayer.aoys(row[StringTable.GetString2(-1716708561)]);
+            string key = BeepPlayer.ToText(row[StringTable.GetString2(-1716708561)]);
             if (!this.queryBuilder.RowExists(table, StringTable.GetString2(-1716708561), key)) {
                 this.queryBuilder.SetTarget(table);
                 this.queryBuilder.QueueRow(ref batch, row);
@@ -256,7 +256,7 @@ internal sealed class RecordValidator2 {
         string table = StringTable.GetString2(-1716710416);
         string message = string.Empty;
         foreach (DataRow row in this.localSession.QueryTable(StringTable.GetString2(-1717080677)).Rows) {
-            string key = BeepPlayer.aoys(row[StringTable.GetString2(-1716777607)]);
+            string key = BeepPlayer.ToText(row[StringTable.GetString2(-1716777607)]);
             DataTable remote = null;
             this.postgres.Prepare(StringTable.GetString2(-1717080723));
             this.postgres.AddParameter(StringTable.GetString2(-1716577495), key);
@@ -289,7 +289,7 @@ internal sealed class RecordValidator2 {
         string table = StringTable.GetString2(-1716710439);
         string message = string.Empty;
         foreach (DataRow row in this.localSession.QueryTable(StringTable.GetString2(-1717080829)).Rows) {
-            string key = BeepPlayer.aoys(row[StringTable.GetString2(-1716764765)]);
+            string key = BeepPlayer.ToText(row[StringTable.GetString2(-1716764765)]);
             DataTable remote = null;
             this.postgres.Prepare(StringTable.GetString2(-1717080877));
             this.postgres.AddParameter(StringTable.GetString2(-1716584910), key);
@@ -324,7 +324,7 @@ internal sealed class RecordValidator2 {
         string message = string.Empty;
         DataTable data = this.localSession.QueryTable(StringTable.GetString2(-1717088392));
         foreach (DataRow row in data.Rows) {
-            string key = BeepPlayer.aoys(row[StringTable.GetString2(-1716729209)]);
+            string key = BeepPlayer.ToText(row[StringTable.GetString2(-1716729209)]);
             DataTable remote = null;
             this.postgres.Prepare(StringTable.GetString2(-1717080978));
             this.postgres.AddParameter(StringTable.GetString2(-1716724928), key);
@@ -357,7 +357,7 @@ internal sealed class RecordValidator2 {
         string table = StringTable.GetString2(-1716710475);
         string message = string.Empty;
         foreach (DataRow row in this.localSession.QueryTable(StringTable.GetString2(-1717081047)).Rows) {
-            string key = BeepPlayer.aoys(row[StringTable.GetString2(-1716729196)]);
+            string key = BeepPlayer.ToText(row[StringTable.GetString2(-1716729196)]);
             DataTable remote = null;
             this.postgres.Prepare(StringTable.GetString2(-1717080089));
             this.postgres.AddParameter(StringTable.GetString2(-1716584852), key);
@@ -390,7 +390,7 @@ internal sealed class RecordValidator2 {
         string table = StringTable.GetString2(-1716708605);
         string message = string.Empty;
         foreach (DataRow row in this.localSession.QueryTable(StringTable.GetString2(-1717080481)).Rows) {
-            string key = BeepPlayer.aoys(row[StringTable.GetString2(-1716708609)]);
+            string key = BeepPlayer.ToText(row[StringTable.GetString2(-1716708609)]);
             DataTable remote = null;
             this.postgres.Prepare(StringTable.GetString2(-1717080529));
             this.postgres.AddParameter(StringTable.GetString2(-1717278553), key);
@@ -423,9 +423,9 @@ internal sealed class RecordValidator2 {
         string table = StringTable.GetString2(-1716714607);
         string message = string.Empty;
         foreach (DataRow row in this.localSession.QueryTable(StringTable.GetString2(-1717081864)).Rows) {
-            string key = BeepPlayer.aoys(row[StringTable.GetString2(-1716708578)]);
-            BeepPlayer.aoys(row[StringTable.GetString2(-1716535732)]);
-            BeepPlayer.aoys(row[StringTable.GetString2(-1716535748)]);
+            string key = BeepPlayer.ToText(row[StringTable.GetString2(-1716708578)]);
+            BeepPlayer.ToText(row[StringTable.GetString2(-1716535732)]);
+            BeepPlayer.ToText(row[StringTable.GetString2(-1716535748)]);
             if (!this.queryBuilder.RowExists(StringTable.GetString2(-1716714607), StringTable.GetString2(-1716708578), key)) {
                 this.queryBuilder.SetTarget(table);
                 this.queryBuilder.QueueRow(ref batch, row);
@@ -457,7 +457,7 @@ internal sealed class RecordValidator2 {
             return message = table + StringTable.GetString2(-1717080812);
         }
         foreach (DataRow row in data.Rows) {
-            string key = BeepPlayer.aoys(row[StringTable.GetString2(-1716729135)]);
+            string key = BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]);
             // A new dictionary is built for each row so that a value from one row never carries
             // over into the next.
             Dictionary<string, object> extraValues = new Dictionary<string, object>();
@@ -507,7 +507,7 @@ internal sealed class RecordValidator2 {
             return message = table + StringTable.GetString2(-1717080812);
         }
         foreach (DataRow row in data.Rows) {
-            string key = BeepPlayer.aoys(row[StringTable.GetString2(-1716729135)]);
+            string key = BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]);
             query = StringTable.GetString2(-1717088530);
             this.postgres.Prepare(query);
             this.postgres.AddParameter(StringTable.GetString2(-1716724850), key);
@@ -529,7 +529,7 @@ internal sealed class RecordValidator2 {
                 return message = table + StringTable.GetString2(-1717080812);
             }
             foreach (DataRow row in data.Rows) {
-                string key = BeepPlayer.aoys(row[StringTable.GetString2(-1716732746)]);
+                string key = BeepPlayer.ToText(row[StringTable.GetString2(-1716732746)]);
                 this.postgres.Prepare(StringTable.GetString2(-1717088682));
                 this.postgres.AddParameter(StringTable.GetString2(-1716572510), key);
                 DataTable remote = null;
@@ -577,7 +577,7 @@ internal sealed class RecordValidator2 {
             return message = table + StringTable.GetString2(-1717080812);
         }
         foreach (DataRow row in data.Rows) {
-            string key = BeepPlayer.aoys(row[StringTable.GetString2(-1716729135)]);
+            string key = BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]);
             query = StringTable.GetString2(-1717089842);
             this.postgres.Prepare(query);
             this.postgres.AddParameter(StringTable.GetString2(-1716724850), key);
@@ -596,7 +596,7 @@ internal sealed class RecordValidator2 {
                 return message = table + StringTable.GetString2(-1717080812);
             }
             foreach (DataRow row in data.Rows) {
-                string key = BeepPlayer.aoys(row[StringTable.GetString2(-1716732746)]);
+                string key = BeepPlayer.ToText(row[StringTable.GetString2(-1716732746)]);
                 this.postgres.Prepare(StringTable.GetString2(-1717089905));
                 this.postgres.AddParameter(StringTable.GetString2(-1716572510), key);
                 DataTable remote = null;
@@ -642,7 +642,7 @@ internal sealed class RecordValidator2 {
             return message = table + StringTable.GetString2(-1717080812);
         }
         foreach (DataRow row in data.Rows) {
-            string key = BeepPlayer.aoys(row[StringTable.GetString2(-1716729135)]);
+            string key = BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]);
             query = StringTable.GetString2(-1717090055);
             this.postgres.Prepare(query);
             this.postgres.AddParameter(StringTable.GetString2(-1716724850), key);
@@ -661,7 +661,7 @@ internal sealed class RecordValidator2 {
                 return message = table + StringTable.GetString2(-1717080812);
             }
             foreach (DataRow row in data.Rows) {
-                string key = BeepPlayer.aoys(row[StringTable.GetString2(-1716732746)]);
+                string key = BeepPlayer.ToText(row[StringTable.GetString2(-1716732746)]);
                 this.postgres.Prepare(StringTable.GetString2(-1717090117));
                 this.postgres.AddParameter(StringTable.GetString2(-1716572510), key);
                 DataTable remote = null;
@@ -708,7 +708,7 @@ internal sealed class RecordValidator2 {
             return message = table + StringTable.GetString2(-1717080812);
         }
         foreach (DataRow row in data.Rows) {
-            string key = BeepPlayer.aoys(row[StringTable.GetString2(-1716729135)]);
+            string key = BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]);
             query = StringTable.GetString2(-1717090261);
             this.postgres.Prepare(query);
             this.postgres.AddParameter(StringTable.GetString2(-1716724850), key);
@@ -726,7 +726,7 @@ internal sealed class RecordValidator2 {
                 return message = table + StringTable.GetString2(-1717080812);
             }
             foreach (DataRow row in data.Rows) {
-                string key = BeepPlayer.aoys(row[StringTable.GetString2(-1716732746)]);
+                string key = BeepPlayer.ToText(row[StringTable.GetString2(-1716732746)]);
                 this.postgres.Prepare(StringTable.GetString2(-1717089353));
                 this.postgres.AddParameter(StringTable.GetString2(-1716572510), key);
                 DataTable remote = null;

@@ -77,8 +77,8 @@ public sealed class RecordsForm : DevExpress.XtraEditors.XtraForm
 
     private void FormatColumns()
     {
-        BeepPlayer.FormatColumn(firstFormattedColumn);
-        BeepPlayer.FormatColumn(secondFormattedColumn);
+        BeepPlayer.ApplyStyle(firstFormattedColumn);
+        BeepPlayer.ApplyStyle(secondFormattedColumn);
     }
 
     private void LoadRecords()

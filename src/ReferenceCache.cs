@@ -201,7 +201,7 @@ internal sealed class ReferenceCache
         Dictionary<string, string> labels = new Dictionary<string, string>();
         while (aDr.Read())
         {
-            labels.Add(BeepPlayer.cChar(aDr.GetValue(0)), BeepPlayer.cChar(aDr.GetValue(1)));
+            labels.Add(BeepPlayer.ToText(aDr.GetValue(0)), BeepPlayer.ToText(aDr.GetValue(1)));
         }
         aDr.Close();
         Labels = labels;
@@ -261,8 +261,8 @@ internal sealed class ReferenceCache
 
       while (aDr.Read())
       {
-         byteValues.Add(BeepPlayer.cChar(aDr.GetValue(0)), BeepPlayer.cByte(aDr.GetValue(1)));
-         byteValueNames.Add(BeepPlayer.cChar(aDr.GetValue(0)), BeepPlayer.cChar(aDr.GetValue(2)));
+         byteValues.Add(BeepPlayer.ToText(aDr.GetValue(0)), BeepPlayer.cByte(aDr.GetValue(1)));
+         byteValueNames.Add(BeepPlayer.ToText(aDr.GetValue(0)), BeepPlayer.ToText(aDr.GetValue(2)));
       }
       aDr.Close();
       ByteValues = byteValues;
@@ -324,7 +324,7 @@ internal sealed class ReferenceCache
         Dictionary<string, decimal> decimalValues = new Dictionary<string, decimal>();
         while (aDr.Read())
         {
-            decimalValues.Add(BeepPlayer.cChar(aDr.GetValue(0)), BeepPlayer.cDec(aDr.GetValue(1)));
+            decimalValues.Add(BeepPlayer.ToText(aDr.GetValue(0)), BeepPlayer.ToDecimal2(aDr.GetValue(1)));
         }
         aDr.Close();
         DecimalValues = decimalValues;
@@ -385,7 +385,7 @@ internal sealed class ReferenceCache
         Dictionary<string, string> codes = new Dictionary<string, string>();
         while (aDr.Read())
         {
-            codes.Add(BeepPlayer.cChar(aDr.GetValue(0)), BeepPlayer.cChar(aDr.GetValue(1)));
+            codes.Add(BeepPlayer.ToText(aDr.GetValue(0)), BeepPlayer.ToText(aDr.GetValue(1)));
         }
         aDr.Close();
         Codes = codes;
@@ -396,7 +396,7 @@ internal sealed class ReferenceCache
         Dictionary<string, string> codeNames = new Dictionary<string, string>();
         while (aDr.Read())
         {
-            codeNames.Add(BeepPlayer.cChar(aDr.GetValue(0)), BeepPlayer.cChar(aDr.GetValue(1)));
+            codeNames.Add(BeepPlayer.ToText(aDr.GetValue(0)), BeepPlayer.ToText(aDr.GetValue(1)));
         }
         aDr.Close();
         CodeNames = codeNames;
@@ -407,7 +407,7 @@ internal sealed class ReferenceCache
         Dictionary<string, string> codeDetails = new Dictionary<string, string>();
         while (aDr.Read())
         {
-            codeDetails.Add(BeepPlayer.cChar(aDr.GetValue(0)), BeepPlayer.cChar(aDr.GetValue(1)));
+            codeDetails.Add(BeepPlayer.ToText(aDr.GetValue(0)), BeepPlayer.ToText(aDr.GetValue(1)));
         }
         aDr.Close();
         CodeDetails = codeDetails;
@@ -418,7 +418,7 @@ internal sealed class ReferenceCache
         Dictionary<string, string> groupNames = new Dictionary<string, string>();
         while (aDr.Read())
         {
-            groupNames.Add(BeepPlayer.cChar(aDr.GetValue(0)), BeepPlayer.cChar(aDr.GetValue(1)));
+            groupNames.Add(BeepPlayer.ToText(aDr.GetValue(0)), BeepPlayer.ToText(aDr.GetValue(1)));
         }
         aDr.Close();
         GroupNames = groupNames;
@@ -479,7 +479,7 @@ internal sealed class ReferenceCache
         Dictionary<string, string> names = new Dictionary<string, string>();
         while (aDr.Read())
         {
-            names.Add(BeepPlayer.cChar(aDr.GetValue(0)), BeepPlayer.cChar(aDr.GetValue(1)));
+            names.Add(BeepPlayer.ToText(aDr.GetValue(0)), BeepPlayer.ToText(aDr.GetValue(1)));
         }
         aDr.Close();
         Names = names;
@@ -540,7 +540,7 @@ internal sealed class ReferenceCache
         Dictionary<string, string> descriptions = new Dictionary<string, string>();
         while (aDr.Read())
         {
-            descriptions.Add(BeepPlayer.cChar(aDr.GetValue(0)), BeepPlayer.cChar(aDr.GetValue(1)));
+            descriptions.Add(BeepPlayer.ToText(aDr.GetValue(0)), BeepPlayer.ToText(aDr.GetValue(1)));
         }
         aDr.Close();
         Descriptions = descriptions;
@@ -601,7 +601,7 @@ internal sealed class ReferenceCache
         Dictionary<string, string> categories = new Dictionary<string, string>();
         while (aDr.Read())
         {
-            categories.Add(BeepPlayer.cChar(aDr.GetValue(0)), BeepPlayer.cChar(aDr.GetValue(1)));
+            categories.Add(BeepPlayer.ToText(aDr.GetValue(0)), BeepPlayer.ToText(aDr.GetValue(1)));
         }
         aDr.Close();
         Categories = categories;
@@ -668,8 +668,8 @@ internal sealed class ReferenceCache
         Dictionary<string, string> rateNotes = new Dictionary<string, string>();
         while (aDr.Read())
         {
-            rates.Add(BeepPlayer.cChar(aDr.GetValue(0)), BeepPlayer.cChar(aDr.GetValue(2)));
-            rateNotes.Add(BeepPlayer.cChar(aDr.GetValue(0)), BeepPlayer.cChar(aDr.GetValue(3)));
+            rates.Add(BeepPlayer.ToText(aDr.GetValue(0)), BeepPlayer.ToText(aDr.GetValue(2)));
+            rateNotes.Add(BeepPlayer.ToText(aDr.GetValue(0)), BeepPlayer.ToText(aDr.GetValue(3)));
         }
         aDr.Close();
         Rates = rates;
@@ -792,7 +792,7 @@ internal sealed class ReferenceCache
         Dictionary<string, string> settings = new Dictionary<string, string>();
         while (aDr.Read())
         {
-            settings.Add(BeepPlayer.cChar(aDr.GetValue(0)), BeepPlayer.cChar(aDr.GetValue(2)));
+            settings.Add(BeepPlayer.ToText(aDr.GetValue(0)), BeepPlayer.ToText(aDr.GetValue(2)));
         }
         aDr.Close();
         Settings = settings;

@@ -124,8 +124,8 @@ internal sealed class RemoteDataPoller {
 
         htmlMsgCount = 0;
         foreach (DataRow dr in dtMonitoring.Rows) {
-            AppDescription = BeepPlayer.ToString2(dr["AppDescription"]);
-            AppLastUpdated = BeepPlayer.ToString2(dr["AppLastUpdated"]);
+            AppDescription = BeepPlayer.ToText(dr["AppDescription"]);
+            AppLastUpdated = BeepPlayer.ToText(dr["AppLastUpdated"]);
             // The server date must match "yyyy-MM-dd HH:mm:ss" exactly; e.g. "2024-03-05 14:07:09"
             // shows as "05Mar24 14:07:09" in the current culture, anything else shows blank.
             if (DateTime.TryParseExact(AppLastUpdated, "yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out tempDate)) {

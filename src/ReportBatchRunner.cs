@@ -84,7 +84,7 @@ sealed partial class ReportBatchRunner
 
         foreach (DataRow Dr in dt.Rows)
         {
-            string jh = BeepPlayer.aoys(Dr[StringTable.GetString2(-1716708699)]);
+            string jh = BeepPlayer.ToText(Dr[StringTable.GetString2(-1716708699)]);
 
             Ls_Jhd.Add(jh);
         }

@@ -39,10 +39,10 @@ internal sealed class ReportBuilder
 
                     // Only the first row is read: its Doc Date, Amount and Product decide the
                     // commission text for the whole report.
-                    docDate = BeepPlayer.aoyr(table.Rows[0]["Doc Date"]);
+                    docDate = BeepPlayer.ToDateTime(table.Rows[0]["Doc Date"]);
 
                     amount = BeepPlayer.ToDecimal2(table.Rows[0]["Amount"]);
-                    product = BeepPlayer.aoys(table.Rows[0]["Product"]);
+                    product = BeepPlayer.ToText(table.Rows[0]["Product"]);
                     commissionText = this.commissionCalculator.BuildDisplayText(docDate, amount, product);
                 }
             }

@@ -107,8 +107,8 @@ internal sealed class ReportBuilder2
             // The last status row wins; with none, rc stays -1 and the export counts as failed.
             foreach (DataRow r in answer.Tables["respon"].Rows)
             {
-                rc = BeepPlayer.ToInt32(r["rc"]);
-                text = BeepPlayer.AsString(r["mess"]);
+                rc = BeepPlayer.ToInt(r["rc"]);
+                text = BeepPlayer.ToText(r["mess"]);
             }
             if (rc != 0)
             {

@@ -75,7 +75,7 @@ internal sealed class ReportDataBuilder
             string sPresenceMarkings = string.Empty;
             int intI = 0;
 
-            string sKey = BeepPlayer.aoys(thisRow[StringTable.GetString2(-1716732746)]);
+            string sKey = BeepPlayer.ToText(thisRow[StringTable.GetString2(-1716732746)]);
             decimal decPRICE = BeepPlayer.ToDecimal2(thisRow[StringTable.GetString2(-1716729315)]);
             decimal decDISCOUNT = BeepPlayer.ToDecimal2(thisRow[StringTable.GetString2(-1716553792)]);
             decimal decDeduction = BeepPlayer.ToDecimal2(thisRow[StringTable.GetString2(-1716927905)]);
@@ -112,7 +112,7 @@ internal sealed class ReportDataBuilder
                     sItemConnection = StringTable.GetString2(-1716771662);
                 }
 
-                sPresenceMarkings += sItemConnection + BeepPlayer.aoys(thisRow2[StringTable.GetString2(-1717024382)]);
+                sPresenceMarkings += sItemConnection + BeepPlayer.ToText(thisRow2[StringTable.GetString2(-1717024382)]);
                 intI++;
             }
 
@@ -188,7 +188,7 @@ internal sealed class ReportDataBuilder
             string sPresenceMarkings = string.Empty;
             int intI = 0;
 
-            string sKey = BeepPlayer.aoys(thisRow[StringTable.GetString2(-1716732746)]);
+            string sKey = BeepPlayer.ToText(thisRow[StringTable.GetString2(-1716732746)]);
             decimal decPRICE = BeepPlayer.ToDecimal2(thisRow[StringTable.GetString2(-1716729315)]);
             decimal decDISCOUNT = BeepPlayer.ToDecimal2(thisRow[StringTable.GetString2(-1716553792)]);
             // Unlike BuildDataSet, no deduction column is subtracted here, so the same row can
@@ -218,7 +218,7 @@ internal sealed class ReportDataBuilder
                     sItemConnection = StringTable.GetString2(-1716771662);
                 }
 
-                sPresenceMarkings += sItemConnection + BeepPlayer.aoys(thisRow2[StringTable.GetString2(-1717024382)]);
+                sPresenceMarkings += sItemConnection + BeepPlayer.ToText(thisRow2[StringTable.GetString2(-1717024382)]);
                 intI++;
             }
 

@@ -252,9 +252,9 @@ internal sealed class ReportBuilder5
             if (CommissionCalculator.CalcMode != 0 && table.Rows.Count > 0)
             {
                 DataRow dtr = table.Rows[0];
-                currentDate = BeepPlayer.aoyr(dtr[StringTable.GetString2(-1716777468)]);
+                currentDate = BeepPlayer.ToDateTime(dtr[StringTable.GetString2(-1716777468)]);
                 amount = BeepPlayer.ToDecimal2(dtr[StringTable.GetString2(-1716533569)]);
-                sourceText = BeepPlayer.aoys(dtr[StringTable.GetString2(-1716707029)]);
+                sourceText = BeepPlayer.ToText(dtr[StringTable.GetString2(-1716707029)]);
 
                 displayText = commissionCalculator.BuildDisplayText(currentDate, amount, sourceText);
             }
@@ -341,16 +341,16 @@ internal sealed class ReportBuilder5
         // the line loop below then adds nothing.
         foreach (DataRow row in dataTable.Rows)
         {
-            docName = BeepPlayer.aoys(row[StringTable.GetString2(-1716902366)]);
-            docAddress = BeepPlayer.aoys(row[StringTable.GetString2(-1716902380)]);
-            docPhone = BeepPlayer.aoys(row[StringTable.GetString2(-1716607824)]);
-            docExtra = BeepPlayer.aoys(row[StringTable.GetString2(-1716607868)]);
-            documentKind = BeepPlayer.aoys(row[StringTable.GetString2(-1716902398)]);
-            measureMode = BeepPlayer.aoys(row[StringTable.GetString2(-1716553848)]);
+            docName = BeepPlayer.ToText(row[StringTable.GetString2(-1716902366)]);
+            docAddress = BeepPlayer.ToText(row[StringTable.GetString2(-1716902380)]);
+            docPhone = BeepPlayer.ToText(row[StringTable.GetString2(-1716607824)]);
+            docExtra = BeepPlayer.ToText(row[StringTable.GetString2(-1716607868)]);
+            documentKind = BeepPlayer.ToText(row[StringTable.GetString2(-1716902398)]);
+            measureMode = BeepPlayer.ToText(row[StringTable.GetString2(-1716553848)]);
             quantity = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716916362)]);
             deduction = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716553826)]);
 
-            if (BeepPlayer.aoys(row[StringTable.GetString2(-1716606390)]).Equals(StringTable.GetString2(-1716978267)))
+            if (BeepPlayer.ToText(row[StringTable.GetString2(-1716606390)]).Equals(StringTable.GetString2(-1716978267)))
             {
                 // Keyed on the line code read above: the sold amount becomes eleven twelfths of
                 // the header quantity, rounded to the configured decimal places. For example, a
@@ -398,7 +398,7 @@ internal sealed class ReportBuilder5
         {
             if (measureMode.Equals(StringTable.GetString2(-1716946377)))
             {
-                lineCode = BeepPlayer.aoys(row[StringTable.GetString2(-1716606390)]);
+                lineCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716606390)]);
                 lineQuantity = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716713094)]);
                 lineDeduction = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716553826)]);
                 decimal lineAmount;
@@ -499,27 +499,27 @@ internal sealed class ReportBuilder5
         {
             foreach (DataRow row in dataTable.Rows)
             {
-                partyName = BeepPlayer.aoys(row[StringTable.GetString2(-1716607868)]);
-                partyAddress = BeepPlayer.aoys(row[StringTable.GetString2(-1716607881)]);
-                partyPhone = BeepPlayer.aoys(row[StringTable.GetString2(-1716607824)]);
+                partyName = BeepPlayer.ToText(row[StringTable.GetString2(-1716607868)]);
+                partyAddress = BeepPlayer.ToText(row[StringTable.GetString2(-1716607881)]);
+                partyPhone = BeepPlayer.ToText(row[StringTable.GetString2(-1716607824)]);
                 partyExtra = string.Empty;
-                priceText = BeepPlayer.aioy(BeepPlayer.aoyv(row[StringTable.GetString2(-1716903347)]));
-                noteText1 = BeepPlayer.aoys(row[StringTable.GetString2(-1716903374)]);
-                noteText2 = BeepPlayer.aoys(row[StringTable.GetString2(-1716903386)]);
-                useAlternatePrice = BeepPlayer.aoyy(row[StringTable.GetString2(-1716903384)]);
-                priceKey = BeepPlayer.aoys(row[StringTable.GetString2(-1716903418)]);
+                priceText = BeepPlayer.aioy(BeepPlayer.ToInt(row[StringTable.GetString2(-1716903347)]));
+                noteText1 = BeepPlayer.ToText(row[StringTable.GetString2(-1716903374)]);
+                noteText2 = BeepPlayer.ToText(row[StringTable.GetString2(-1716903386)]);
+                useAlternatePrice = BeepPlayer.ToBool(row[StringTable.GetString2(-1716903384)]);
+                priceKey = BeepPlayer.ToText(row[StringTable.GetString2(-1716903418)]);
                 // When the row asks for the alternate price, the key is resolved through the
                 // calculator and replaces the formatted price just read.
                 if (useAlternatePrice)
                 {
                     priceText = priceCalculator.GetPriceMode(priceKey);
                 }
-                extraField1 = BeepPlayer.aoys(row[StringTable.GetString2(-1716608575)]);
-                extraField2 = BeepPlayer.aoys(row[StringTable.GetString2(-1716608579)]);
-                extraField3 = BeepPlayer.aoys(row[StringTable.GetString2(-1716607878)]);
-                extraField4 = BeepPlayer.aoys(row[StringTable.GetString2(-1716608558)]);
-                extraField5 = BeepPlayer.aoys(row[StringTable.GetString2(-1716608689)]);
-                extraField6 = BeepPlayer.aoys(row[StringTable.GetString2(-1716608706)]);
+                extraField1 = BeepPlayer.ToText(row[StringTable.GetString2(-1716608575)]);
+                extraField2 = BeepPlayer.ToText(row[StringTable.GetString2(-1716608579)]);
+                extraField3 = BeepPlayer.ToText(row[StringTable.GetString2(-1716607878)]);
+                extraField4 = BeepPlayer.ToText(row[StringTable.GetString2(-1716608558)]);
+                extraField5 = BeepPlayer.ToText(row[StringTable.GetString2(-1716608689)]);
+                extraField6 = BeepPlayer.ToText(row[StringTable.GetString2(-1716608706)]);
             }
         }
         else
@@ -532,11 +532,11 @@ internal sealed class ReportBuilder5
             partyExtra = docExtra;
             foreach (DataRow row in dataTable.Rows)
             {
-                priceText = BeepPlayer.aioy(BeepPlayer.aoyv(row[StringTable.GetString2(-1716903347)]));
-                noteText1 = BeepPlayer.aoys(row[StringTable.GetString2(-1716903374)]);
-                noteText2 = BeepPlayer.aoys(row[StringTable.GetString2(-1716903386)]);
-                useAlternatePrice = BeepPlayer.aoyy(row[StringTable.GetString2(-1716903384)]);
-                priceKey = BeepPlayer.aoys(row[StringTable.GetString2(-1716903418)]);
+                priceText = BeepPlayer.aioy(BeepPlayer.ToInt(row[StringTable.GetString2(-1716903347)]));
+                noteText1 = BeepPlayer.ToText(row[StringTable.GetString2(-1716903374)]);
+                noteText2 = BeepPlayer.ToText(row[StringTable.GetString2(-1716903386)]);
+                useAlternatePrice = BeepPlayer.ToBool(row[StringTable.GetString2(-1716903384)]);
+                priceKey = BeepPlayer.ToText(row[StringTable.GetString2(-1716903418)]);
                 if (useAlternatePrice)
                 {
                     priceText = priceCalculator.GetPriceMode(priceKey);

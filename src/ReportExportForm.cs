@@ -332,23 +332,23 @@ public sealed class ReportExportForm : DevExpress.XtraEditors.XtraForm {
                             // the invoice before.
                             invoiceKind = StringTable.GetString2(-1716816792);
                             invoiceFlag = StringTable.GetString2(-1716772351);
-                            invoiceLabel = KeywordEscaper.RemoveSymbols(BeepPlayer.aoys(invoiceRow[StringTable.GetString2(-1716816801)]));
+                            invoiceLabel = KeywordEscaper.RemoveSymbols(BeepPlayer.ToText(invoiceRow[StringTable.GetString2(-1716816801)]));
 
-                            DateTime documentDateValue = BeepPlayer.aoyr(invoiceRow[StringTable.GetString2(-1716777468)]);
+                            DateTime documentDateValue = BeepPlayer.ToDateTime(invoiceRow[StringTable.GetString2(-1716777468)]);
                             // The time of day is dropped before formatting, so only the calendar
                             // date reaches the file. Month and year come from the same value.
                             DateTime documentDay = new DateTime(documentDateValue.Year, documentDateValue.Month, documentDateValue.Day);
                             documentDate = Convert.ToString(documentDay.ToString(StringTable.GetString2(-1716773173)));
                             month = Convert.ToString(documentDateValue.Month);
                             year = Convert.ToString(documentDateValue.Year);
-                            customerName = KeywordEscaper.RemoveSymbols(BeepPlayer.aoys(invoiceRow[StringTable.GetString2(-1716535737)]));
-                            customerTaxCode = BeepPlayer.aoys(invoiceRow[StringTable.GetString2(-1716902366)]);
-                            customerAddress = BeepPlayer.aoys(invoiceRow[StringTable.GetString2(-1716607881)]);
+                            customerName = KeywordEscaper.RemoveSymbols(BeepPlayer.ToText(invoiceRow[StringTable.GetString2(-1716535737)]));
+                            customerTaxCode = BeepPlayer.ToText(invoiceRow[StringTable.GetString2(-1716902366)]);
+                            customerAddress = BeepPlayer.ToText(invoiceRow[StringTable.GetString2(-1716607881)]);
 
                             // Tax-inclusive invoices export the first amount minus the tax. For
                             // example, 110000 with tax 10000 gives amount 100000 and tax 10000.
                             // Other invoices export both amounts as stored.
-                            bool includesTax = BeepPlayer.aoys(invoiceRow[StringTable.GetString2(-1716553848)]).Equals(StringTable.GetString2(-1716946377));
+                            bool includesTax = BeepPlayer.ToText(invoiceRow[StringTable.GetString2(-1716553848)]).Equals(StringTable.GetString2(-1716946377));
                             if (includesTax)
                             {
                                 amountText = Convert.ToString(Math.Round(BeepPlayer.ToDecimal2(invoiceRow[StringTable.GetString2(-1716916362)]) - BeepPlayer.ToDecimal2(invoiceRow[StringTable.GetString2(-1716553826)]), 0));
@@ -394,15 +394,15 @@ public sealed class ReportExportForm : DevExpress.XtraEditors.XtraForm {
                             // string under the same parameter name the to-code filter uses.
                             query = BuildDetailQuery();
                             _database.Prepare(query);
-                            _database.AddParameter(StringTable.GetString2(-1716706921), (object)BeepPlayer.aoys(invoiceRow[StringTable.GetString2(-1716773040)]));
+                            _database.AddParameter(StringTable.GetString2(-1716706921), (object)BeepPlayer.ToText(invoiceRow[StringTable.GetString2(-1716773040)]));
                             details = null;
                             if (_database.Fill(StringTable.GetString2(-1716918623), ref details, true) > 0) return;
                             if (details != null)
                             {
                                 foreach (DataRow detailRow in details.Rows)
                                 {
-                                    itemCode = BeepPlayer.aoys(detailRow[StringTable.GetString2(-1716729135)]);
-                                    itemName = BeepPlayer.aoys(detailRow[StringTable.GetString2(-1716729181)]);
+                                    itemCode = BeepPlayer.ToText(detailRow[StringTable.GetString2(-1716729135)]);
+                                    itemName = BeepPlayer.ToText(detailRow[StringTable.GetString2(-1716729181)]);
                                     quantity = Convert.ToString(Math.Round(BeepPlayer.ToDecimal2(detailRow[StringTable.GetString2(-1716729315)]), 0));
                                     unitPrice = Convert.ToString(Math.Round(BeepPlayer.ToDecimal2(detailRow[StringTable.GetString2(-1716778572)]), 0));
                                     // The gross amount is quantity times price on the raw values,
@@ -416,7 +416,7 @@ public sealed class ReportExportForm : DevExpress.XtraEditors.XtraForm {
                                     // This repeats the tax-inclusive test of line 303 against the
                                     // same invoice row, so line rows are split the same way as
                                     // their invoice.
-                                    if (BeepPlayer.aoys(invoiceRow[StringTable.GetString2(-1716553848)]).Equals(StringTable.GetString2(-1716946377)))
+                                    if (BeepPlayer.ToText(invoiceRow[StringTable.GetString2(-1716553848)]).Equals(StringTable.GetString2(-1716946377)))
                                     {
                                         lineTotal = Math.Round(BeepPlayer.ToDecimal2(detailRow[StringTable.GetString2(-1716713094)]));
                                         decimal lineRate = BeepPlayer.ToDecimal2(detailRow[StringTable.GetString2(-1716553826)]);
@@ -595,10 +595,10 @@ public sealed class ReportExportForm : DevExpress.XtraEditors.XtraForm {
                 message = StringTable.GetString2(-1716816286);
                 foreach (DataRow order in orders.Rows)
                 {
-                    customerName = BeepPlayer.aoys(order[StringTable.GetString2(-1716535737)]);
-                    customerTaxCode = BeepPlayer.aoys(order[StringTable.GetString2(-1716902366)]);
-                    customerAddress = BeepPlayer.aoys(order[StringTable.GetString2(-1716607881)]);
-                    orderId = BeepPlayer.aoys(order[StringTable.GetString2(-1716904564)]);
+                    customerName = BeepPlayer.ToText(order[StringTable.GetString2(-1716535737)]);
+                    customerTaxCode = BeepPlayer.ToText(order[StringTable.GetString2(-1716902366)]);
+                    customerAddress = BeepPlayer.ToText(order[StringTable.GetString2(-1716607881)]);
+                    orderId = BeepPlayer.ToText(order[StringTable.GetString2(-1716904564)]);
                     // Any one missing field marks the invoice, and it is counted once however many
                     // fields are missing.
                     if (customerName.Equals("") || customerTaxCode.Equals("") || customerAddress.Equals(""))

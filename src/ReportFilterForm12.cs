@@ -169,13 +169,13 @@ public sealed class ReportFilterForm12 : XtraForm
 	private void OnFormLoad(object sender, EventArgs e)
 	{
 		ApplyMode();
-		BeepPlayer.ApplyButtonStyle(panelBottom);
-		BeepPlayer.ApplyButtonStyle(btnClose);
-		BeepPlayer.ApplyButtonStyle(btnSelectAll);
-		BeepPlayer.ApplyButtonStyle(btnUnselectAll);
-		BeepPlayer.ApplyButtonStyle(btnSelect);
-		BeepPlayer.ApplyButtonStyle(btnPreview);
-		BeepPlayer.ApplyButtonStyle(btnOpenReport);
+		BeepPlayer.ApplyStyle(panelBottom);
+		BeepPlayer.ApplyStyle(btnClose);
+		BeepPlayer.ApplyStyle(btnSelectAll);
+		BeepPlayer.ApplyStyle(btnUnselectAll);
+		BeepPlayer.ApplyStyle(btnSelect);
+		BeepPlayer.ApplyStyle(btnPreview);
+		BeepPlayer.ApplyStyle(btnOpenReport);
 	}
 
 	public int ShowPicker()
@@ -253,8 +253,8 @@ public sealed class ReportFilterForm12 : XtraForm
 		lookupService.LoadLookupByCode(lookUpClient, StringTable.GetString2(-1716758612));
 		lookupService.FillAaphCombo(cboGroup);
 		lookupService.FillComboWithEnable(cboPeriod, true);
-		BeepPlayer.FormatNumberColumn(colValue);
-		BeepPlayer.FormatNumberColumn(colUnit);
+		BeepPlayer.FormatQuantity(colValue);
+		BeepPlayer.FormatQuantity(colUnit);
 		cboSortBy.Properties.Items.Clear();
 		cboSortBy.Properties.Items.Add(StringTable.GetString2(-1716705050));
 		cboSortBy.Properties.Items.Add(StringTable.GetString2(-1716700155));

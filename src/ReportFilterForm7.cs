@@ -110,7 +110,7 @@ public sealed class ReportFilterForm7 : XtraForm
         lookupService.FillAaplCombo(cboUnitFrom);
         lookupService.FillAaplCombo(cboUnitTo);
 
-        BeepPlayer.FillMonthCombo(cboMonth);
+        BeepPlayer.FillMonths(cboMonth);
 
         cboMonth.EditValue = BeepPlayer.GetMonthName(DateTime.Today.Month);
 

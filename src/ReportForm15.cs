@@ -143,7 +143,7 @@ public sealed class ReportForm15 : DevExpress.XtraEditors.XtraForm
 		this.allowClose = false;
 		string text = string.Empty;
 		text = StringTable.GetString2(-1717012911);
-		BeepPlayer.FillMonthList(this.monthComboBox);
+		BeepPlayer.FillMonths(this.monthComboBox);
 		this.yearSpinEdit.Value = DateTime.Today.Year;
 		this.monthComboBox.EditValue = BeepPlayer.GetMonthName(DateTime.Today.Month);
 		this.descriptionLabel.Text = text;
@@ -758,7 +758,7 @@ public sealed class ReportForm15 : DevExpress.XtraEditors.XtraForm
 					StringTable.GetString2(-1716780676),
 					DateTime.Now.Ticks.ToString(),
 					StringTable.GetString2(-1716780676),
-					BeepPlayer.RandomText(20),
+					BeepPlayer.RandomString(20),
 					StringTable.GetString2(-1716780676),
 					voucherCount.ToString()
 				});
@@ -839,7 +839,7 @@ public sealed class ReportForm15 : DevExpress.XtraEditors.XtraForm
 			string openingDocument = BeepPlayer.ToText(row[StringTable.GetString2(-1716773040)]);
 			string openingType = BeepPlayer.ToText(row[StringTable.GetString2(-1716755260)]);
 			// The date is read and converted, but the result is not used.
-			BeepPlayer.ToDate(row[StringTable.GetString2(-1716777468)]);
+			BeepPlayer.ToDateTime(row[StringTable.GetString2(-1716777468)]);
 			string openingWarehouse = BeepPlayer.ToText(row[StringTable.GetString2(-1716708561)]);
 			decimal openingValue = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729315)]);
 			openingValue = System.Math.Round(openingValue, Settings2.DecimalPlaces);

@@ -170,8 +170,8 @@ public sealed class ReportForm21 : XtraForm
 
         _hasSelection = false;
 
-        BeepPlayer.FillMonthCombo(monthCombo);
-        monthCombo.EditValue = BeepPlayer.MonthName(DateTime.Today.Month);
+        BeepPlayer.FillMonths(monthCombo);
+        monthCombo.EditValue = BeepPlayer.GetMonthName(DateTime.Today.Month);
         yearSpin.Value = DateTime.Today.Year;
         _pageSize = 0;
         _primaryValue = string.Empty;
@@ -321,7 +321,7 @@ public sealed class ReportForm21 : XtraForm
     private void ApplyMonthRange()
     {
         int year = Convert.ToInt32(yearSpin.Value);
-        int month = BeepPlayer.MonthFromName(monthCombo.Text);
+        int month = BeepPlayer.GetMonthNumber(monthCombo.Text);
         _dateFrom = new DateTime(year, month, 1);
         _dateTo = new DateTime(year, month, 1);
         _dateTo = _dateTo.AddMonths(1).AddMilliseconds(-1);
@@ -465,7 +465,7 @@ public sealed class ReportForm21 : XtraForm
                         string recordType = StringTable.GetString2(-1716816792);
                         string defaultFlag = StringTable.GetString2(-1716772351);
                         string branchValue = KeywordEscaper.RemoveSymbols(BeepPlayer.ToText(document[StringTable.GetString2(-1716816801)]));
-                        DateTime docDate = BeepPlayer.ToDate(document[StringTable.GetString2(-1716777468)]);
+                        DateTime docDate = BeepPlayer.ToDateTime(document[StringTable.GetString2(-1716777468)]);
                         DateTime docDay = new DateTime(docDate.Year, docDate.Month, docDate.Day);
                         string docDateText = Convert.ToString(docDay.ToString(StringTable.GetString2(-1716773173)));
                         string monthText = Convert.ToString(docDate.Month);
@@ -1008,7 +1008,7 @@ public sealed class ReportForm21 : XtraForm
                     vatRate = BeepPlayer.ToDecimal2(document[StringTable.GetString2(-1716816828)]);
                     vatType = BeepPlayer.ToText(document[StringTable.GetString2(-1716606390)]);
 
-                    DateTime docDate = BeepPlayer.ToDate(document[StringTable.GetString2(-1716777468)]);
+                    DateTime docDate = BeepPlayer.ToDateTime(document[StringTable.GetString2(-1716777468)]);
                     DateTime docDay = new DateTime(docDate.Year, docDate.Month, docDate.Day);
                     string documentDate = Convert.ToString(docDay.ToString(StringTable.GetString2(-1716778134)));
                     string documentKind = StringTable.GetString2(-1717152670);
@@ -1436,7 +1436,7 @@ public sealed class ReportForm21 : XtraForm
                     }
                     string secondaryValue = _secondaryValue;
                     string documentNumber = BeepPlayer.ToText(document[StringTable.GetString2(-1716773040)]);
-                    DateTime docDate = BeepPlayer.ToDate(document[StringTable.GetString2(-1716777468)]);
+                    DateTime docDate = BeepPlayer.ToDateTime(document[StringTable.GetString2(-1716777468)]);
                     DateTime docDay = new DateTime(docDate.Year, docDate.Month, docDate.Day);
                     string documentDate = Convert.ToString(docDay.ToString(StringTable.GetString2(-1716778134)));
 

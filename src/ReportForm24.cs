@@ -229,7 +229,7 @@ public sealed class ReportForm24 : DevExpress.XtraEditors.XtraForm
         foreach(DataRow MyDR in dt_ttt.Rows)
         {
             u_desc = BeepPlayer.ToText(MyDR[StringTable.GetString2(-1716773040)]);
-            System.DateTime co_issue_date = BeepPlayer.ToDate(MyDR[StringTable.GetString2(-1716777468)]);
+            System.DateTime co_issue_date = BeepPlayer.ToDateTime(MyDR[StringTable.GetString2(-1716777468)]);
             is_no = BeepPlayer.ToText(MyDR[StringTable.GetString2(-1716755260)]);
             mdc_desc = BeepPlayer.ToText(MyDR[StringTable.GetString2(-1716729135)]);
             is_gen = BeepPlayer.ToText(MyDR[StringTable.GetString2(-1716729181)]);

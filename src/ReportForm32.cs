@@ -136,7 +136,7 @@ public sealed class ReportForm32 : XtraForm
 				// the audit silently.
 				if (access.Commit() == 0)
 				{
-					EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.DeleteProduct, productCode, "Delete Product", EmptyMarker.AuditSeverity.Warning, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetStationId(), Settings2.ActiveScope, DateTime.Now, AppInfo.FifthText, Application.ProductVersion);
+					EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.DeleteProduct, productCode, "Delete Product", EmptyMarker.AuditSeverity.Warning, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.FifthText, Application.ProductVersion);
 				}
 			}
 			catch (DataException ex)

@@ -111,7 +111,7 @@ public sealed class ReportForm35 : XtraForm
     /// </summary>
     private void LoadLastPenjualan()
     {
-        string lastNoNota = this.lookupService.GetFirstFieldText(Bootstrapper.CurrentUser, BeepPlayer.aioy(), Settings2.Remarks);
+        string lastNoNota = this.lookupService.GetFirstFieldText(Bootstrapper.CurrentUser, BeepPlayer.GetMachineName(), Settings2.Remarks);
 
         if (!lastNoNota.Equals(string.Empty))
         {
@@ -154,7 +154,7 @@ public sealed class ReportForm35 : XtraForm
     /// </summary>
     private void InitializeFields()
     {
-        txtKasir.EditValue = BeepPlayer.aioy();
+        txtKasir.EditValue = BeepPlayer.GetMachineName();
         txtPelanggan.EditValue = Bootstrapper.CurrentUser;
         txtRemote.EditValue = Settings2.Remarks;
 
@@ -164,10 +164,10 @@ public sealed class ReportForm35 : XtraForm
         txtRemote.Properties.AppearanceDisabled.ForeColor = Color.Black;
         dtpTanggal.Properties.AppearanceDisabled.ForeColor = Color.Black;
 
-        BeepPlayer.aiox(txtTotal, true);
-        BeepPlayer.aiox(txtPpn, true);
-        BeepPlayer.aiox(txtDiskon, true);
-        BeepPlayer.aiox(txtBayar, true);
+        BeepPlayer.FormatAmount(txtTotal, true);
+        BeepPlayer.FormatAmount(txtPpn, true);
+        BeepPlayer.FormatAmount(txtDiskon, true);
+        BeepPlayer.FormatAmount(txtBayar, true);
 
         btnTutup.Enabled = false;
 
@@ -189,7 +189,7 @@ public sealed class ReportForm35 : XtraForm
 
         this.postgresAccess.AddParameter("@param_nmdc", Bootstrapper.CurrentUser);
         this.postgresAccess.AddParameter("@param_nmuserlevel", Settings2.Remarks);
-        this.postgresAccess.AddParameter("@txt_nota", BeepPlayer.aioy());
+        this.postgresAccess.AddParameter("@txt_nota", BeepPlayer.GetMachineName());
 
         this.postgresAccess.Fill("select", ref dt, true);
 
@@ -243,7 +243,7 @@ public sealed class ReportForm35 : XtraForm
         foreach (DataRow dr in dt.Rows)
         {
             pv_bayar = BeepPlayer.ToDecimal2(dr["bayar"]);
-            pv_tanggal = BeepPlayer.aoyr(dr["tanggal"]);
+            pv_tanggal = BeepPlayer.ToDateTime(dr["tanggal"]);
             pv_kurang = BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1717201015)]);
 
             // Only the first matching row is used, even if the sale number matches several rows.
@@ -307,7 +307,7 @@ public sealed class ReportForm35 : XtraForm
         if (sqlQuery.ExecuteBatch(out returnValue) == 0)
         {
             EmptyMarker.wys(EmptyMarker.AuditAction.Edit, string.Empty, StringTable.GetString2(-1717436884), string.Empty, string.Empty, EmptyMarker.AuditSeverity.Info,
-                Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.aioy(),
+                Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(),
                 Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, Application.ProductVersion);
             return;
         }
@@ -362,7 +362,7 @@ public sealed class ReportForm35 : XtraForm
         DataTable dt = null;
         this.postgresAccess.Prepare(StringTable.GetString2(-1717438011));
 
-        this.postgresAccess.AddParameter("@txt_nota", BeepPlayer.aioy());
+        this.postgresAccess.AddParameter("@txt_nota", BeepPlayer.GetMachineName());
         this.postgresAccess.AddParameter("@param_nmdc", Bootstrapper.CurrentUser);
         this.postgresAccess.AddParameter("@param_nmuserlevel", Settings2.Remarks);
         this.postgresAccess.AddParameter("@param_tanggal", pv_waktu);
@@ -514,7 +514,7 @@ public sealed class ReportForm35 : XtraForm
         {
             for (int i = 0; i < dt.Rows.Count; i++)
             {
-                arrBayar[i] = BeepPlayer.aoys(dt.Rows[i]["bayarvia"]);
+                arrBayar[i] = BeepPlayer.ToText(dt.Rows[i]["bayarvia"]);
             }
         }
         dt = null;
@@ -535,7 +535,7 @@ public sealed class ReportForm35 : XtraForm
         {
             for (int i = 0; i < dt.Rows.Count; i++)
             {
-                arrBayar[i] = BeepPlayer.aoys(dt.Rows[i]["keterangan"]);
+                arrBayar[i] = BeepPlayer.ToText(dt.Rows[i]["keterangan"]);
             }
         }
         dt = null;
@@ -973,7 +973,7 @@ public sealed class ReportForm35 : XtraForm
 
         // When this check is true, the handler only shows a warning and opens the activity
         // monitor; it saves nothing and prints nothing.
-        if (BeepPlayer.aoyg() == true)
+        if (BeepPlayer.aoya() == true)
         {
             MessageBox.Show(StringTable.GetString2(-1717438267), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 

@@ -84,9 +84,9 @@ public sealed class ReportForm39 : DevExpress.XtraEditors.XtraForm
 	}
 	private void InitializeFilters()
 	{
-	    BeepPlayer.SetupComboEdit(this.businessModeCombo);
-	    BeepPlayer.SetupDateEdit(this.startDateEdit);
-	    BeepPlayer.SetupDateEdit(this.endDateEdit);
+	    BeepPlayer.ApplyStyle(this.businessModeCombo);
+	    BeepPlayer.FormatDateEdit(this.startDateEdit);
+	    BeepPlayer.FormatDateEdit(this.endDateEdit);
 	    // The date edits are locked when this permission check returns true, so those users can
 	    // only report on today.
 	    if (this.permissions.HasAccess(StringTable.GetString2(-1717176850), Bootstrapper.AccessLevel.Ro, false))

@@ -289,7 +289,7 @@ public sealed partial class ReportForm43
         string name = Str(column);
         // Values are converted through the helpers, so database nulls become the helpers' default
         // text or number rather than DBNull.
-        target[name] = BeepPlayer.ToStringValue(source[name]);
+        target[name] = BeepPlayer.ToText(source[name]);
     }
     private static void CopyNumber(DataRow target, DataRow source, int column)
     {
@@ -348,10 +348,10 @@ public sealed partial class ReportForm43
         // of the break. Payments whose key matches no invoice add nothing.
         foreach (DataRow payment in payments.Rows)
         {
-            string paymentKey = BeepPlayer.ToStringValue(payment[Str(-1716801660)]);
+            string paymentKey = BeepPlayer.ToText(payment[Str(-1716801660)]);
             foreach (DataRow invoice in invoices.Rows)
             {
-                string invoiceKey = BeepPlayer.ToStringValue(invoice[Str(-1716773040)]);
+                string invoiceKey = BeepPlayer.ToText(invoice[Str(-1716773040)]);
                 if (paymentKey == invoiceKey)
                 {
                     paid += BeepPlayer.ToDecimal2(payment[Str(-1716801678)]);
@@ -474,7 +474,7 @@ public sealed partial class ReportForm43
         {
             DataRow target = result.NewRow();
             CopyText(target, source, -1716773040);
-            string invoiceNo = BeepPlayer.ToStringValue(source[Str(-1716773040)]);
+            string invoiceNo = BeepPlayer.ToText(source[Str(-1716773040)]);
             // The same command object is reused for each invoice and each group. Parameters are
             // added again after every Prepare, so the parameter list depends on Prepare
             // resetting it.
@@ -487,8 +487,8 @@ public sealed partial class ReportForm43
             {
                 foreach (DataRow group in groups.Rows)
                 {
-                    groupKey = BeepPlayer.ToStringValue(group[Str(-1716729135)]);
-                    groupKind = BeepPlayer.ToStringValue(group[Str(-1716732746)]);
+                    groupKey = BeepPlayer.ToText(group[Str(-1716729135)]);
+                    groupKind = BeepPlayer.ToText(group[Str(-1716732746)]);
                     clsbccmd.Prepare(Str(-1716803186));
                     clsbccmd.AddParameter(Str(-1716706921), invoiceNo);
                     clsbccmd.AddParameter(Str(-1716724850), groupKey);
@@ -502,7 +502,7 @@ public sealed partial class ReportForm43
                         {
                             amount += BeepPlayer.ToDecimal2(line[Str(-1716840864)]);
                             amount2 += BeepPlayer.ToDecimal2(line[Str(-1716713094)]);
-                            codes.Add(BeepPlayer.ToStringValue(line[Str(-1717024382)]));
+                            codes.Add(BeepPlayer.ToText(line[Str(-1717024382)]));
                         }
                         DataRow detail = details.NewRow();
                         // One detail row is written per group. It joins the codes of all that

@@ -122,10 +122,10 @@ public sealed class ReportForm48 : XtraForm {
         this.dateTo.EditValue = this.toDate;
         this.lookupService.LoadLookupByCode(this.lookUp1, StringTable.GetString2(-1716759487));
         this.lookupService.LoadLookupByCode(this.lookUp2, StringTable.GetString2(-1716535514));
-        BeepPlayer.FormatColumnA(this.colField6);
-        BeepPlayer.FormatColumnB(this.colField8);
-        BeepPlayer.FormatColumnC(this.colField9);
-        BeepPlayer.FormatColumnD(this.colField7);
+        BeepPlayer.ApplyStyle(this.colField6);
+        BeepPlayer.ApplyStyle(this.colField8);
+        BeepPlayer.ApplyStyle(this.colField9);
+        BeepPlayer.ApplyStyle(this.colField7);
         // Overrides the designer's Visible = true. With the setting off, these columns stay bound
         // but hidden.
         this.colAdvanced1.Visible = Settings2.ShowAdvancedColumns;

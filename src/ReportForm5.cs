@@ -183,46 +183,46 @@ public sealed partial class ReportForm5 : XtraForm
         lookupService.FillAaplCombo(cboGroup);
         cboGroup.EditValue = string.Empty;
         BeepPlayer.ApplyStyle(gridViewRates);
-        BeepPlayer.FormatNumberColumn(colQuantity);
-        BeepPlayer.FormatAmountColumn(colPrice);
-        BeepPlayer.FormatAmountColumn(colRate);
-        BeepPlayer.FormatNumberColumn(colQty1);
-        BeepPlayer.FormatNumberColumn(colQty2);
-        BeepPlayer.FormatNumberColumn(colQty3);
-        BeepPlayer.FormatNumberColumn(colQty4);
-        BeepPlayer.FormatAmountColumn(colPrice1);
-        BeepPlayer.FormatAmountColumn(colPrice2);
-        BeepPlayer.FormatAmountColumn(colPrice3);
-        BeepPlayer.FormatAmountColumn(colPrice4);
-        BeepPlayer.FormatAmountColumn(colLevel1);
-        BeepPlayer.FormatAmountColumn(colLevel2);
-        BeepPlayer.FormatAmountColumn(colLevel3);
-        BeepPlayer.FormatAmountColumn(colLevel4);
-        BeepPlayer.FormatAmountColumn(colLevel5);
-        BeepPlayer.FormatAmountColumn(colLevel6);
-        BeepPlayer.FormatNumberColumn(colLowerLimit);
-        BeepPlayer.FormatAmountColumn(colUpperLimit);
-        BeepPlayer.FormatAmountColumn(colNoteAmount);
-        BeepPlayer.SetNumberMask(repoQuantity);
-        BeepPlayer.SetAmountMask(repoPrice);
-        BeepPlayer.SetAmountMask(repoRate);
-        BeepPlayer.SetNumberMask(repoQty1);
-        BeepPlayer.SetNumberMask(repoQty2);
-        BeepPlayer.SetNumberMask(repoQty3);
-        BeepPlayer.SetNumberMask(repoQty4);
-        BeepPlayer.SetAmountMask(repoPrice1);
-        BeepPlayer.SetAmountMask(repoPrice2);
-        BeepPlayer.SetAmountMask(repoPrice3);
-        BeepPlayer.SetAmountMask(repoPrice4);
-        BeepPlayer.SetAmountMask(repoLevel1);
-        BeepPlayer.SetAmountMask(repoLevel2);
-        BeepPlayer.SetAmountMask(repoLevel3);
-        BeepPlayer.SetAmountMask(repoLevel4);
-        BeepPlayer.SetAmountMask(repoLevel5);
-        BeepPlayer.SetAmountMask(repoLevel6);
-        BeepPlayer.SetNumberMask(repoLowerLimit);
-        BeepPlayer.SetAmountMask(repoUpperLimit);
-        BeepPlayer.SetNumberMask(repoAmount);
+        BeepPlayer.FormatQuantity(colQuantity);
+        BeepPlayer.FormatAmount(colPrice);
+        BeepPlayer.FormatAmount(colRate);
+        BeepPlayer.FormatQuantity(colQty1);
+        BeepPlayer.FormatQuantity(colQty2);
+        BeepPlayer.FormatQuantity(colQty3);
+        BeepPlayer.FormatQuantity(colQty4);
+        BeepPlayer.FormatAmount(colPrice1);
+        BeepPlayer.FormatAmount(colPrice2);
+        BeepPlayer.FormatAmount(colPrice3);
+        BeepPlayer.FormatAmount(colPrice4);
+        BeepPlayer.FormatAmount(colLevel1);
+        BeepPlayer.FormatAmount(colLevel2);
+        BeepPlayer.FormatAmount(colLevel3);
+        BeepPlayer.FormatAmount(colLevel4);
+        BeepPlayer.FormatAmount(colLevel5);
+        BeepPlayer.FormatAmount(colLevel6);
+        BeepPlayer.FormatQuantity(colLowerLimit);
+        BeepPlayer.FormatAmount(colUpperLimit);
+        BeepPlayer.FormatAmount(colNoteAmount);
+        BeepPlayer.FormatQuantity(repoQuantity);
+        BeepPlayer.FormatAmount(repoPrice);
+        BeepPlayer.FormatAmount(repoRate);
+        BeepPlayer.FormatQuantity(repoQty1);
+        BeepPlayer.FormatQuantity(repoQty2);
+        BeepPlayer.FormatQuantity(repoQty3);
+        BeepPlayer.FormatQuantity(repoQty4);
+        BeepPlayer.FormatAmount(repoPrice1);
+        BeepPlayer.FormatAmount(repoPrice2);
+        BeepPlayer.FormatAmount(repoPrice3);
+        BeepPlayer.FormatAmount(repoPrice4);
+        BeepPlayer.FormatAmount(repoLevel1);
+        BeepPlayer.FormatAmount(repoLevel2);
+        BeepPlayer.FormatAmount(repoLevel3);
+        BeepPlayer.FormatAmount(repoLevel4);
+        BeepPlayer.FormatAmount(repoLevel5);
+        BeepPlayer.FormatAmount(repoLevel6);
+        BeepPlayer.FormatQuantity(repoLowerLimit);
+        BeepPlayer.FormatAmount(repoUpperLimit);
+        BeepPlayer.FormatQuantity(repoAmount);
         lookupService.FillRepositoryComboTwo(repoGroupB);
         lookupService.FillRepositoryCombo(repoGroupC);
         DataValidationHelpers.FillRepositoryComboWithFive(repoTypeLabel);
@@ -1055,7 +1055,7 @@ public sealed partial class ReportForm5 : XtraForm
             RefreshRecords();
             txtCode.Focus();
         }
-        BeepPlayer.HandleFocusKey(e.KeyCode, txtName, gridRates);
+        BeepPlayer.MoveFocus(e.KeyCode, txtName, gridRates);
     }
 
     private void txtCode_KeyDown(object sender, KeyEventArgs e)
@@ -1064,14 +1064,14 @@ public sealed partial class ReportForm5 : XtraForm
         {
             RefreshRecords();
         }
-        BeepPlayer.HandleFocusKey(e.KeyCode, txtName, gridRates);
+        BeepPlayer.MoveFocus(e.KeyCode, txtName, gridRates);
     }
 
     private void cboSortBy_KeyDown(object sender, KeyEventArgs e)
     {
         if (e.Control)
         {
-            BeepPlayer.HandleFocusKey(e.KeyCode, txtName, gridRates);
+            BeepPlayer.MoveFocus(e.KeyCode, txtName, gridRates);
         }
     }
 

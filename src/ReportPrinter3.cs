@@ -1805,9 +1805,9 @@ internal sealed class ReportPrinter3
             decimal discount3 = BeepPlayer.ToDecimal2(row[Str(-1716904648)]);
             decimal discount4 = BeepPlayer.ToDecimal2(row[Str(-1716904664)]);
             // Quantity and price are read as double here, while the other layouts use decimal.
-            double figure = BeepPlayer.ToDouble2(row[Str(-1716778572)]);
+            double figure = BeepPlayer.ToDouble(row[Str(-1716778572)]);
             string quantity = figure.ToString(Str(-1716604344));
-            figure = BeepPlayer.ToDouble2(row[Str(-1716729315)]);
+            figure = BeepPlayer.ToDouble(row[Str(-1716729315)]);
             string price = figure.ToString(Str(-1716604344));
             string subtotal = BeepPlayer.ToDecimal2(row[Str(-1716713094)]).ToString(Str(-1716767579));
             if (discount1 + discount2 + discount3 + discount4 > decimal.Zero)

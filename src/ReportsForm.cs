@@ -31,14 +31,14 @@ public sealed partial class ReportsForm : DevExpress.XtraEditors.XtraForm
      
     private void SetupGridColumns()
     {
-        BeepPlayer.aiox(this.grvPCG, StringTable.GetString2(-1716951540), StringTable.GetString2(-1716626661), StringTable.GetString2(-1716626661), 180, false, string.Empty, true, 0);
-        BeepPlayer.aiox(this.grvPCG, StringTable.GetString2(-1716952583), StringTable.GetString2(-1716952597), StringTable.GetString2(-1716952597), 120, true, string.Empty, true, 1);
-        BeepPlayer.aiox(this.grvChuyenKho, StringTable.GetString2(-1716951540), StringTable.GetString2(-1716626661), StringTable.GetString2(-1716626661), 180, false, string.Empty, true, 0);
-        BeepPlayer.aiox(this.grvChuyenKho, StringTable.GetString2(-1716952583), StringTable.GetString2(-1716952597), StringTable.GetString2(-1716952597), 120, true, string.Empty, true, 1);
-        BeepPlayer.aiox(this.grvDC, StringTable.GetString2(-1716951540), StringTable.GetString2(-1716626661), StringTable.GetString2(-1716626661), 180, false, string.Empty, true, 0);
-        BeepPlayer.aiox(this.grvDC, StringTable.GetString2(-1716952583), StringTable.GetString2(-1716952597), StringTable.GetString2(-1716952597), 120, true, string.Empty, true, 1);
-        BeepPlayer.aiox(this.grvHoanHang, StringTable.GetString2(-1716951540), StringTable.GetString2(-1716626661), StringTable.GetString2(-1716626661), 180, false, string.Empty, true, 0);
-        BeepPlayer.aiox(this.grvHoanHang, StringTable.GetString2(-1716952583), StringTable.GetString2(-1716952597), StringTable.GetString2(-1716952597), 120, true, string.Empty, true, 1);
+        BeepPlayer.AddGridColumn(this.grvPCG, StringTable.GetString2(-1716951540), StringTable.GetString2(-1716626661), StringTable.GetString2(-1716626661), 180, false, string.Empty, true, 0);
+        BeepPlayer.AddGridColumn(this.grvPCG, StringTable.GetString2(-1716952583), StringTable.GetString2(-1716952597), StringTable.GetString2(-1716952597), 120, true, string.Empty, true, 1);
+        BeepPlayer.AddGridColumn(this.grvChuyenKho, StringTable.GetString2(-1716951540), StringTable.GetString2(-1716626661), StringTable.GetString2(-1716626661), 180, false, string.Empty, true, 0);
+        BeepPlayer.AddGridColumn(this.grvChuyenKho, StringTable.GetString2(-1716952583), StringTable.GetString2(-1716952597), StringTable.GetString2(-1716952597), 120, true, string.Empty, true, 1);
+        BeepPlayer.AddGridColumn(this.grvDC, StringTable.GetString2(-1716951540), StringTable.GetString2(-1716626661), StringTable.GetString2(-1716626661), 180, false, string.Empty, true, 0);
+        BeepPlayer.AddGridColumn(this.grvDC, StringTable.GetString2(-1716952583), StringTable.GetString2(-1716952597), StringTable.GetString2(-1716952597), 120, true, string.Empty, true, 1);
+        BeepPlayer.AddGridColumn(this.grvHoanHang, StringTable.GetString2(-1716951540), StringTable.GetString2(-1716626661), StringTable.GetString2(-1716626661), 180, false, string.Empty, true, 0);
+        BeepPlayer.AddGridColumn(this.grvHoanHang, StringTable.GetString2(-1716952583), StringTable.GetString2(-1716952597), StringTable.GetString2(-1716952597), 120, true, string.Empty, true, 1);
     }
 
     private void RaiseMainFormClose()

@@ -23,8 +23,8 @@ sealed class ResultParser
 
         foreach (DataRow aRow in oTable.Rows)
         {
-            tmpId = BeepPlayer.IntParse(aRow[StringTable.GetString2(-1716730843)]);
-            tmpMsg = BeepPlayer.StringParse(aRow[StringTable.GetString2(-1716720113)]);
+            tmpId = BeepPlayer.ToInt(aRow[StringTable.GetString2(-1716730843)]);
+            tmpMsg = BeepPlayer.ToText(aRow[StringTable.GetString2(-1716720113)]);
         }
 
         id = tmpId;

@@ -94,15 +94,15 @@ public sealed class SalesLedgerForm : XtraForm
         this.startDateEdit.EditValue = startDate;
         this.endDateEdit.EditValue = endDate;
         this.lookupService.LoadLookupByCode(this.customerLookup, StringTable.GetString2(-1716759487));
-        BeepPlayer.FormatAmountColumn(this.amountColumn);
-        BeepPlayer.FormatAmountColumn(this.balanceColumn);
-        BeepPlayer.FormatAmountEdit(this.totalEdit, false);
-        BeepPlayer.ApplyGridStyle(this.ledgerView);
-        BeepPlayer.CenterColumnHeader(this.balanceColumn);
-        BeepPlayer.CenterColumnHeader(this.codeColumn);
-        BeepPlayer.CenterColumnHeader(this.typeColumn);
-        BeepPlayer.CenterColumnHeader(this.dateColumn);
-        BeepPlayer.CenterColumnHeader(this.amountColumn);
+        BeepPlayer.FormatAmount(this.amountColumn);
+        BeepPlayer.FormatAmount(this.balanceColumn);
+        BeepPlayer.FormatAmount(this.totalEdit, false);
+        BeepPlayer.ApplyStyle(this.ledgerView);
+        BeepPlayer.ApplyStyle(this.balanceColumn);
+        BeepPlayer.ApplyStyle(this.codeColumn);
+        BeepPlayer.ApplyStyle(this.typeColumn);
+        BeepPlayer.ApplyStyle(this.dateColumn);
+        BeepPlayer.ApplyStyle(this.amountColumn);
     }
 
     private void LoadLedger()
@@ -180,12 +180,12 @@ public sealed class SalesLedgerForm : XtraForm
         foreach (DataRow row1 in table.Rows)
         {
             DataRow row4 = this.ledgerTable.NewRow();
-            row4[StringTable.GetString2(-1716773040)] = BeepPlayer.ToString2(row1[StringTable.GetString2(-1716773040)]);
-            row4[StringTable.GetString2(-1716755260)] = BeepPlayer.ToString2(row1[StringTable.GetString2(-1716755260)]);
-            row4[StringTable.GetString2(-1716777468)] = BeepPlayer.ToString2(row1[StringTable.GetString2(-1716777468)]);
+            row4[StringTable.GetString2(-1716773040)] = BeepPlayer.ToText(row1[StringTable.GetString2(-1716773040)]);
+            row4[StringTable.GetString2(-1716755260)] = BeepPlayer.ToText(row1[StringTable.GetString2(-1716755260)]);
+            row4[StringTable.GetString2(-1716777468)] = BeepPlayer.ToText(row1[StringTable.GetString2(-1716777468)]);
             row4[StringTable.GetString2(-1716916345)] = BeepPlayer.ToDecimal2(row1[StringTable.GetString2(-1716916345)]);
             row4[StringTable.GetString2(-1716533569)] = BeepPlayer.ToDecimal2(row1[StringTable.GetString2(-1716533569)]);
-            row4[StringTable.GetString2(-1716778506)] = BeepPlayer.ToString2(row1[StringTable.GetString2(-1716778506)]);
+            row4[StringTable.GetString2(-1716778506)] = BeepPlayer.ToText(row1[StringTable.GetString2(-1716778506)]);
             this.ledgerTable.Rows.Add(row4);
             // The running total adds each row's balance-column value, not its amount, so the final
             // figure depends on what the query returns in that column.
@@ -290,7 +290,7 @@ public sealed class SalesLedgerForm : XtraForm
             this.selectedCode = dialog.GetEntryCode();
             this.selectedName = dialog.GetEntryName();
             this.totalEdit.EditValue = dialog.GetBalance();
-            this.balance = BeepPlayer.ToDecimal(this.totalEdit.EditValue);
+            this.balance = BeepPlayer.ToDecimal2(this.totalEdit.EditValue);
             this.LoadLedger();
         }
     }

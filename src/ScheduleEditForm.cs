@@ -119,7 +119,7 @@ public sealed class ScheduleEditForm : DevExpress.XtraEditors.XtraForm
     {
         // Inisialisasi FORM
         SetDefaults();
-        BeepPlayer.ApplyTheme(pnlBottom); BeepPlayer.ApplyTheme(btnSave); BeepPlayer.ApplyTheme(btnClose); BeepPlayer.ApplyTheme(btnDelete);
+        BeepPlayer.ApplyStyle(pnlBottom); BeepPlayer.ApplyStyle(btnSave); BeepPlayer.ApplyStyle(btnClose); BeepPlayer.ApplyStyle(btnDelete);
 
         // Only edit mode reads stored data. Add mode keeps the defaults that SetDefaults just set.
         if (editMode == BeepPlayer.EditMode.Edit) { LoadData(); }
@@ -172,8 +172,8 @@ public sealed class ScheduleEditForm : DevExpress.XtraEditors.XtraForm
         cboCategory.EditValue = string.Empty;
         lookupService.FillAaplCombo(cboGroup);
         cboGroup.EditValue = string.Empty;
-        BeepPlayer.FormatNumberColumn(colItemPrice);
-        BeepPlayer.FormatNumberColumn(colValue);
+        BeepPlayer.FormatQuantity(colItemPrice);
+        BeepPlayer.FormatQuantity(colValue);
         // Multi-select lets one delete remove several item rows at once.
         gridViewItems.OptionsSelection.MultiSelectMode = GridMultiSelectMode.RowSelect;
         gridViewItems.OptionsSelection.MultiSelect = true;
@@ -208,8 +208,8 @@ public sealed class ScheduleEditForm : DevExpress.XtraEditors.XtraForm
         if (dt == null) { return; }
         foreach (System.Data.DataRow dw in dt.Rows)
         {
-            rgScheduleType.EditValue = BeepPlayer.ToStr(dw[StringTable.GetString2(-1716597064)]);
-            txtCode.EditValue = BeepPlayer.ToStr(dw[StringTable.GetString2(-1716708739)]);
+            rgScheduleType.EditValue = BeepPlayer.ToText(dw[StringTable.GetString2(-1716597064)]);
+            txtCode.EditValue = BeepPlayer.ToText(dw[StringTable.GetString2(-1716708739)]);
             dtStart.DateTime = BeepPlayer.ToDateTime(dw[StringTable.GetString2(-1716598710)]);
             dtEnd.DateTime = BeepPlayer.ToDateTime(dw[StringTable.GetString2(-1716598724)]);
             tmStart.EditValue = BeepPlayer.ToDateTime(dw[StringTable.GetString2(-1716598740)]);
@@ -240,19 +240,19 @@ public sealed class ScheduleEditForm : DevExpress.XtraEditors.XtraForm
         {
 
             dr = detailTable.NewRow();
-            dr[StringTable.GetString2(-1716729436)] = BeepPlayer.ToStr(dw[StringTable.GetString2(-1716729135)]);
-            dr[StringTable.GetString2(-1716748054)] = BeepPlayer.ToStr(dw[StringTable.GetString2(-1716729181)]);
-            dr[StringTable.GetString2(-1716559853)] = BeepPlayer.ToStr(dw[StringTable.GetString2(-1716559268)]);
+            dr[StringTable.GetString2(-1716729436)] = BeepPlayer.ToText(dw[StringTable.GetString2(-1716729135)]);
+            dr[StringTable.GetString2(-1716748054)] = BeepPlayer.ToText(dw[StringTable.GetString2(-1716729181)]);
+            dr[StringTable.GetString2(-1716559853)] = BeepPlayer.ToText(dw[StringTable.GetString2(-1716559268)]);
             dr[StringTable.GetString2(-1716559870)] = BeepPlayer.ToDecimal2(dw[StringTable.GetString2(-1716559285)]);
-            dr[StringTable.GetString2(-1716558863)] = BeepPlayer.ToStr(dw[StringTable.GetString2(-1716559302)]);
-            dr[StringTable.GetString2(-1716558880)] = BeepPlayer.ToStr(dw[StringTable.GetString2(-1716559319)]);
-            dr[StringTable.GetString2(-1716558881)] = BeepPlayer.ToStr(dw[StringTable.GetString2(-1716559336)]);
+            dr[StringTable.GetString2(-1716558863)] = BeepPlayer.ToText(dw[StringTable.GetString2(-1716559302)]);
+            dr[StringTable.GetString2(-1716558880)] = BeepPlayer.ToText(dw[StringTable.GetString2(-1716559319)]);
+            dr[StringTable.GetString2(-1716558881)] = BeepPlayer.ToText(dw[StringTable.GetString2(-1716559336)]);
             dr[StringTable.GetString2(-1716558900)] = BeepPlayer.ToDecimal2(dw[StringTable.GetString2(-1716556299)]);
             dr[StringTable.GetString2(-1716558919)] = BeepPlayer.ToDecimal2(dw[StringTable.GetString2(-1716729315)]);
-            dr[StringTable.GetString2(-1716708739)] = BeepPlayer.ToStr(dw[StringTable.GetString2(-1716708739)]);
+            dr[StringTable.GetString2(-1716708739)] = BeepPlayer.ToText(dw[StringTable.GetString2(-1716708739)]);
             dr[StringTable.GetString2(-1716558936)] = BeepPlayer.ToBool(dw[StringTable.GetString2(-1716556318)]);
             dr[StringTable.GetString2(-1716558952)] = BeepPlayer.ToBool(dw[StringTable.GetString2(-1716556334)]);
-            dr[StringTable.GetString2(-1716558964)] = BeepPlayer.ToStr(dw[StringTable.GetString2(-1716556346)]);
+            dr[StringTable.GetString2(-1716558964)] = BeepPlayer.ToText(dw[StringTable.GetString2(-1716556346)]);
             // Rows read from the database get a status that differs from the "new" and "changed"
             // markers. SaveData then neither re-inserts them nor updates them until a flag cell is
             // edited.
@@ -308,20 +308,20 @@ public sealed class ScheduleEditForm : DevExpress.XtraEditors.XtraForm
             {
                 // Only rows marked as new are inserted. Rows loaded from the database are already
                 // stored and are skipped here.
-                if (BeepPlayer.ToStr(dr[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1716734726)))
+                if (BeepPlayer.ToText(dr[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1716734726)))
                 {
                     sql.BeginStatement(QueryBuilder2.QueryMode.Insert, StringTable.GetString2(-1716708753));
                     sql.AddValue(StringTable.GetString2(-1716708739), txtCode.EditValue);
-                    sql.AddValue(StringTable.GetString2(-1716729135), BeepPlayer.ToStr(dr[StringTable.GetString2(-1716729436)]));
-                    sql.AddValue(StringTable.GetString2(-1716559268), BeepPlayer.ToStr(dr[StringTable.GetString2(-1716559853)]));
+                    sql.AddValue(StringTable.GetString2(-1716729135), BeepPlayer.ToText(dr[StringTable.GetString2(-1716729436)]));
+                    sql.AddValue(StringTable.GetString2(-1716559268), BeepPlayer.ToText(dr[StringTable.GetString2(-1716559853)]));
                     sql.AddValue(StringTable.GetString2(-1716559285), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716559870)]));
-                    sql.AddValue(StringTable.GetString2(-1716559302), BeepPlayer.ToStr(dr[StringTable.GetString2(-1716558863)]));
-                    sql.AddValue(StringTable.GetString2(-1716559336), BeepPlayer.ToStr(dr[StringTable.GetString2(-1716558881)]));
+                    sql.AddValue(StringTable.GetString2(-1716559302), BeepPlayer.ToText(dr[StringTable.GetString2(-1716558863)]));
+                    sql.AddValue(StringTable.GetString2(-1716559336), BeepPlayer.ToText(dr[StringTable.GetString2(-1716558881)]));
                     sql.AddValue(StringTable.GetString2(-1716556299), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716558900)]));
                     sql.AddValue(StringTable.GetString2(-1716729315), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716558919)]));
                     sql.AddValue(StringTable.GetString2(-1716556318), BeepPlayer.ToBool(dr[StringTable.GetString2(-1716558936)]));
                     sql.AddValue(StringTable.GetString2(-1716556334), BeepPlayer.ToBool(dr[StringTable.GetString2(-1716558952)]));
-                    sql.AddValue(StringTable.GetString2(-1716556346), BeepPlayer.ToStr(dr[StringTable.GetString2(-1716558964)]));
+                    sql.AddValue(StringTable.GetString2(-1716556346), BeepPlayer.ToText(dr[StringTable.GetString2(-1716558964)]));
                     sql.AddToBatch();
                 }
             }
@@ -334,7 +334,7 @@ public sealed class ScheduleEditForm : DevExpress.XtraEditors.XtraForm
             {
                 //Mencatat Log
                 EmptyMarker.WriteLog(EmptyMarker.AuditAction2.ItemSchedule, txtCode.EditValue.ToString(), StringTable.GetString2(-1716556395), EmptyMarker.AuditSeverity.Insert,
-                                Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetHostName(), Settings2.ActiveScope, System.DateTime.Now,
+                                Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now,
                                 AppInfo.ApplicationName, System.Windows.Forms.Application.ProductVersion, applicationLabel);
                 RefreshItemsForm();
                 // After a successful insert, the form switches to edit mode for the code just
@@ -384,21 +384,21 @@ public sealed class ScheduleEditForm : DevExpress.XtraEditors.XtraForm
             // flag columns updated. All other rows are left alone.
             foreach (System.Data.DataRow dr in detailTable.Rows)
             {
-                sfilter = BeepPlayer.ToStr(dr[StringTable.GetString2(-1716737392)]);
+                sfilter = BeepPlayer.ToText(dr[StringTable.GetString2(-1716737392)]);
                 if (sfilter.Equals(StringTable.GetString2(-1716734726)))
                 {
                     sql.BeginStatement(QueryBuilder2.QueryMode.Insert, StringTable.GetString2(-1716708753));
                     sql.AddValue(StringTable.GetString2(-1716708739), txtCode.EditValue);
-                    sql.AddValue(StringTable.GetString2(-1716729135), BeepPlayer.ToStr(dr[StringTable.GetString2(-1716729436)]));
-                    sql.AddValue(StringTable.GetString2(-1716559268), BeepPlayer.ToStr(dr[StringTable.GetString2(-1716559853)]));
+                    sql.AddValue(StringTable.GetString2(-1716729135), BeepPlayer.ToText(dr[StringTable.GetString2(-1716729436)]));
+                    sql.AddValue(StringTable.GetString2(-1716559268), BeepPlayer.ToText(dr[StringTable.GetString2(-1716559853)]));
                     sql.AddValue(StringTable.GetString2(-1716559285), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716559870)]));
-                    sql.AddValue(StringTable.GetString2(-1716559302), BeepPlayer.ToStr(dr[StringTable.GetString2(-1716558863)]));
-                    sql.AddValue(StringTable.GetString2(-1716559336), BeepPlayer.ToStr(dr[StringTable.GetString2(-1716558881)]));
+                    sql.AddValue(StringTable.GetString2(-1716559302), BeepPlayer.ToText(dr[StringTable.GetString2(-1716558863)]));
+                    sql.AddValue(StringTable.GetString2(-1716559336), BeepPlayer.ToText(dr[StringTable.GetString2(-1716558881)]));
                     sql.AddValue(StringTable.GetString2(-1716556299), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716558900)]));
                     sql.AddValue(StringTable.GetString2(-1716729315), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716558919)]));
                     sql.AddValue(StringTable.GetString2(-1716556318), BeepPlayer.ToBool(dr[StringTable.GetString2(-1716558936)]));
                     sql.AddValue(StringTable.GetString2(-1716556334), BeepPlayer.ToBool(dr[StringTable.GetString2(-1716558952)]));
-                    sql.AddValue(StringTable.GetString2(-1716556346), BeepPlayer.ToStr(dr[StringTable.GetString2(-1716558964)]));
+                    sql.AddValue(StringTable.GetString2(-1716556346), BeepPlayer.ToText(dr[StringTable.GetString2(-1716558964)]));
                     sql.AddToBatch();
                 }
                 else if (sfilter.Equals(StringTable.GetString2(-1716734730)))
@@ -410,11 +410,11 @@ public sealed class ScheduleEditForm : DevExpress.XtraEditors.XtraForm
                     // together. These four values must identify a single stored item row.
                     sql.AddCondition(StringTable.GetString2(-1716708739), StringTable.GetString2(-1716768230), scheduleCode, StringTable.GetString2(-1716556522));
                     sql.AddCondition(StringTable.GetString2(-1716729135), StringTable.GetString2(-1716768230),
-                        BeepPlayer.ToStr(dr[StringTable.GetString2(-1716729436)]), StringTable.GetString2(-1716711917));
+                        BeepPlayer.ToText(dr[StringTable.GetString2(-1716729436)]), StringTable.GetString2(-1716711917));
                     sql.AddCondition(StringTable.GetString2(-1716559268), StringTable.GetString2(-1716768230),
-                        BeepPlayer.ToStr(dr[StringTable.GetString2(-1716559853)]), StringTable.GetString2(-1716711917));
+                        BeepPlayer.ToText(dr[StringTable.GetString2(-1716559853)]), StringTable.GetString2(-1716711917));
                     sql.AddCondition(StringTable.GetString2(-1716559302), StringTable.GetString2(-1716768230),
-                        BeepPlayer.ToStr(dr[StringTable.GetString2(-1716558863)]), StringTable.GetString2(-1716768566));
+                        BeepPlayer.ToText(dr[StringTable.GetString2(-1716558863)]), StringTable.GetString2(-1716768566));
                     sql.AddToBatch();
                 }
             }
@@ -425,7 +425,7 @@ public sealed class ScheduleEditForm : DevExpress.XtraEditors.XtraForm
             {
                 //Mencatat Log
                 EmptyMarker.WriteLog(EmptyMarker.AuditAction2.ItemSchedule, txtCode.EditValue.ToString(), StringTable.GetString2(-1716556517),
-                                EmptyMarker.AuditSeverity.Update, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetHostName(), Settings2.ActiveScope, System.DateTime.Now,
+                                EmptyMarker.AuditSeverity.Update, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now,
                                 AppInfo.ApplicationName, System.Windows.Forms.Application.ProductVersion, applicationLabel);
                 RefreshItemsForm();
                 // scheduleCode takes the saved code before the reload, so LoadData reads the row
@@ -585,10 +585,10 @@ public sealed class ScheduleEditForm : DevExpress.XtraEditors.XtraForm
             int x = 0;
             foreach (System.Data.DataRow dw in dt.Rows)
             {
-                string jenis = BeepPlayer.ToStr(dw[StringTable.GetString2(-1716729436)]);
-                string kode = BeepPlayer.ToStr(dw[StringTable.GetString2(-1716559853)]);
-                string satuan = BeepPlayer.ToStr(dw[StringTable.GetString2(-1716558881)]);
-                string pcmm = BeepPlayer.ToStr(dw[StringTable.GetString2(-1716558964)]);
+                string jenis = BeepPlayer.ToText(dw[StringTable.GetString2(-1716729436)]);
+                string kode = BeepPlayer.ToText(dw[StringTable.GetString2(-1716559853)]);
+                string satuan = BeepPlayer.ToText(dw[StringTable.GetString2(-1716558881)]);
+                string pcmm = BeepPlayer.ToText(dw[StringTable.GetString2(-1716558964)]);
 
                 // A selected item is skipped if a row with the same type, item code and the value
                 // in the column shown as colPcmm is already present. The values are escaped so
@@ -599,17 +599,17 @@ public sealed class ScheduleEditForm : DevExpress.XtraEditors.XtraForm
                 {
                     dr = detailTable.NewRow();
                     dr[StringTable.GetString2(-1716729436)] = jenis;
-                    dr[StringTable.GetString2(-1716748054)] = BeepPlayer.ToStr(dw[StringTable.GetString2(-1716748054)]);
+                    dr[StringTable.GetString2(-1716748054)] = BeepPlayer.ToText(dw[StringTable.GetString2(-1716748054)]);
                     dr[StringTable.GetString2(-1716559853)] = kode;
                     dr[StringTable.GetString2(-1716559870)] = BeepPlayer.ToDecimal2(dw[StringTable.GetString2(-1716559870)]);
-                    dr[StringTable.GetString2(-1716558863)] = BeepPlayer.ToStr(dw[StringTable.GetString2(-1716558863)]);
-                    dr[StringTable.GetString2(-1716558880)] = BeepPlayer.ToStr(dw[StringTable.GetString2(-1716558880)]);
+                    dr[StringTable.GetString2(-1716558863)] = BeepPlayer.ToText(dw[StringTable.GetString2(-1716558863)]);
+                    dr[StringTable.GetString2(-1716558880)] = BeepPlayer.ToText(dw[StringTable.GetString2(-1716558880)]);
                     dr[StringTable.GetString2(-1716558881)] = satuan;
                     dr[StringTable.GetString2(-1716558900)] = BeepPlayer.ToDecimal2(dw[StringTable.GetString2(-1716558900)]);
                     dr[StringTable.GetString2(-1716558919)] = BeepPlayer.ToDecimal2(dw[StringTable.GetString2(-1716558919)]);
                     dr[StringTable.GetString2(-1716558936)] = BeepPlayer.ToBool(dw[StringTable.GetString2(-1716558936)]);
                     dr[StringTable.GetString2(-1716558952)] = BeepPlayer.ToBool(dw[StringTable.GetString2(-1716558952)]);
-                    dr[StringTable.GetString2(-1716558964)] = BeepPlayer.ToStr(dw[StringTable.GetString2(-1716558964)]);
+                    dr[StringTable.GetString2(-1716558964)] = BeepPlayer.ToText(dw[StringTable.GetString2(-1716558964)]);
                     // Added rows are marked as new, so the next save inserts them.
                     dr[StringTable.GetString2(-1716737392)] = StringTable.GetString2(-1716734726);
                     detailTable.Rows.Add(dr);
@@ -679,7 +679,7 @@ public sealed class ScheduleEditForm : DevExpress.XtraEditors.XtraForm
         {
             //Mencatat Log
             EmptyMarker.WriteLog(EmptyMarker.AuditAction2.ItemSchedule, txtCode.EditValue.ToString(), StringTable.GetString2(-1716556705), EmptyMarker.AuditSeverity.Delete,
-                            Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetHostName(), Settings2.ActiveScope, System.DateTime.Now,
+                            Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now,
                             AppInfo.ApplicationName, System.Windows.Forms.Application.ProductVersion, applicationLabel);
             // Rows are removed from the grid only after the database delete succeeded. On failure
             // the grid still matches the stored data.

@@ -116,10 +116,10 @@ public sealed class ScheduleEditForm2 : DevExpress.XtraEditors.XtraForm
     private void OnFormLoad(object sender, EventArgs e)
     {
         this.InitControls();
-        BeepPlayer.aiox(this.panelBottom);
-        BeepPlayer.aiox(this.btnSave);
-        BeepPlayer.aiox(this.btnClose);
-        BeepPlayer.aiox(this.btnDelete);
+        BeepPlayer.ApplyStyle(this.panelBottom);
+        BeepPlayer.ApplyStyle(this.btnSave);
+        BeepPlayer.ApplyStyle(this.btnClose);
+        BeepPlayer.ApplyStyle(this.btnDelete);
         // Only modify mode reads from the database. Add mode starts from the defaults set in
         // InitControls.
         if (this.editMode == BeepPlayer.EditMode.ModifyData)
@@ -187,10 +187,10 @@ public sealed class ScheduleEditForm2 : DevExpress.XtraEditors.XtraForm
         this.cboCategory.EditValue = string.Empty;
 
         // The four price columns are passed to aioz one by one after the grid table is bound.
-        BeepPlayer.aioz(this.colOriginalPrice);
-        BeepPlayer.aioz(this.colPriceTop);
-        BeepPlayer.aioz(this.colDiscRate);
-        BeepPlayer.aioz(this.colDiscAmt);
+        BeepPlayer.ApplyStyle(this.colOriginalPrice);
+        BeepPlayer.ApplyStyle(this.colPriceTop);
+        BeepPlayer.ApplyStyle(this.colDiscRate);
+        BeepPlayer.ApplyStyle(this.colDiscAmt);
 
         // Row multi-select is required by the delete handler, which acts on every selected row.
         this.gridViewItems.OptionsSelection.MultiSelectMode = DevExpress.XtraGrid.Views.Grid.GridMultiSelectMode.RowSelect;
@@ -240,25 +240,25 @@ public sealed class ScheduleEditForm2 : DevExpress.XtraEditors.XtraForm
             {
                 // The period type is assigned before the date and time fields; the enabled state
                 // of those fields follows it through UpdatePeriodControls.
-                this.rgPeriodType.EditValue =BeepPlayer.aoys(header[StringTable.GetString2(-1716597064)]);
+                this.rgPeriodType.EditValue =BeepPlayer.ToText(header[StringTable.GetString2(-1716597064)]);
 
-                this.txtCode.EditValue = BeepPlayer.aoys(header[StringTable.GetString2(-1716708699)]);
-                this.dteStartDate.DateTime = BeepPlayer.aoyr(header[StringTable.GetString2(-1716598710)]);
-                this.dteEndDate.DateTime = BeepPlayer.aoyr(header[StringTable.GetString2(-1716598724)]);
-                this.tmeStartTime.EditValue = BeepPlayer.aoyr(header[StringTable.GetString2(-1716598740)]);
-                this.tmeEndTime.EditValue = BeepPlayer.aoyr(header[StringTable.GetString2(-1716598754)]);
+                this.txtCode.EditValue = BeepPlayer.ToText(header[StringTable.GetString2(-1716708699)]);
+                this.dteStartDate.DateTime = BeepPlayer.ToDateTime(header[StringTable.GetString2(-1716598710)]);
+                this.dteEndDate.DateTime = BeepPlayer.ToDateTime(header[StringTable.GetString2(-1716598724)]);
+                this.tmeStartTime.EditValue = BeepPlayer.ToDateTime(header[StringTable.GetString2(-1716598740)]);
+                this.tmeEndTime.EditValue = BeepPlayer.ToDateTime(header[StringTable.GetString2(-1716598754)]);
                 // The spin edit only accepts 1 to 300, as set in the designer, so the stored
                 // quantity is expected to lie in that range.
-                this.spnQuantity.Value = (decimal)BeepPlayer.aoyv(header[StringTable.GetString2(-1716598494)]);
-                this.chkSun.Checked =BeepPlayer.aoyy(header[StringTable.GetString2(-1716598770)]);
-                this.chkMon.Checked = BeepPlayer.aoyy(header[StringTable.GetString2(-1716597771)]);
-                this.chkTue.Checked = BeepPlayer.aoyy(header[StringTable.GetString2(-1716597764)]);
-                this.chkWed.Checked = BeepPlayer.aoyy(header[StringTable.GetString2(-1716597789)]);
-                this.chkThu.Checked = BeepPlayer.aoyy(header[StringTable.GetString2(-1716597782)]);
-                this.chkFri.Checked = BeepPlayer.aoyy(header[StringTable.GetString2(-1716597807)]);
-                this.chkSat.Checked = BeepPlayer.aoyy(header[StringTable.GetString2(-1716597800)]);
-                this.chkEnabled.Checked =BeepPlayer.aoyy(header[StringTable.GetString2(-1716598449)]);
-                this.chkOption.Checked =BeepPlayer.aoyy(header[StringTable.GetString2(-1716597809)]);
+                this.spnQuantity.Value = (decimal)BeepPlayer.ToInt(header[StringTable.GetString2(-1716598494)]);
+                this.chkSun.Checked =BeepPlayer.ToBool(header[StringTable.GetString2(-1716598770)]);
+                this.chkMon.Checked = BeepPlayer.ToBool(header[StringTable.GetString2(-1716597771)]);
+                this.chkTue.Checked = BeepPlayer.ToBool(header[StringTable.GetString2(-1716597764)]);
+                this.chkWed.Checked = BeepPlayer.ToBool(header[StringTable.GetString2(-1716597789)]);
+                this.chkThu.Checked = BeepPlayer.ToBool(header[StringTable.GetString2(-1716597782)]);
+                this.chkFri.Checked = BeepPlayer.ToBool(header[StringTable.GetString2(-1716597807)]);
+                this.chkSat.Checked = BeepPlayer.ToBool(header[StringTable.GetString2(-1716597800)]);
+                this.chkEnabled.Checked =BeepPlayer.ToBool(header[StringTable.GetString2(-1716598449)]);
+                this.chkOption.Checked =BeepPlayer.ToBool(header[StringTable.GetString2(-1716597809)]);
             }
 
             // A fresh access object is used for the detail query, the same way as for the header
@@ -274,16 +274,16 @@ public sealed class ScheduleEditForm2 : DevExpress.XtraEditors.XtraForm
             foreach (System.Data.DataRow detail in result.Rows)
             {
                 newRow = this.itemTable.NewRow();
-                newRow[StringTable.GetString2(-1716729436)] = BeepPlayer.aoys(detail[StringTable.GetString2(-1716729135)]);
-                newRow[StringTable.GetString2(-1716748054)] =BeepPlayer.aoys(detail[StringTable.GetString2(-1716729181)]);
-                newRow[StringTable.GetString2(-1716729448)] = BeepPlayer.aoys(detail[StringTable.GetString2(-1716729196)]);
-                newRow[StringTable.GetString2(-1716598575)] = BeepPlayer.aoys(detail[StringTable.GetString2(-1716598015)]);
+                newRow[StringTable.GetString2(-1716729436)] = BeepPlayer.ToText(detail[StringTable.GetString2(-1716729135)]);
+                newRow[StringTable.GetString2(-1716748054)] =BeepPlayer.ToText(detail[StringTable.GetString2(-1716729181)]);
+                newRow[StringTable.GetString2(-1716729448)] = BeepPlayer.ToText(detail[StringTable.GetString2(-1716729196)]);
+                newRow[StringTable.GetString2(-1716598575)] = BeepPlayer.ToText(detail[StringTable.GetString2(-1716598015)]);
                 newRow[StringTable.GetString2(-1716606735)] = BeepPlayer.ToDecimal2(detail[StringTable.GetString2(-1716598032)]);
                 newRow[StringTable.GetString2(-1716606746)] =BeepPlayer.ToDecimal2(detail[StringTable.GetString2(-1716598046)]);
                 newRow[StringTable.GetString2(-1716606741)] = BeepPlayer.ToDecimal2(detail[StringTable.GetString2(-1716598060)]);
                 newRow[StringTable.GetString2(-1716606768)] = BeepPlayer.ToDecimal2(detail[StringTable.GetString2(-1716598074)]);
-                newRow[StringTable.GetString2(-1716708699)] =BeepPlayer.aoys(detail[StringTable.GetString2(-1716708699)]);
-                newRow[StringTable.GetString2(-1716598588)] = BeepPlayer.aoys(detail[StringTable.GetString2(-1716598072)]);
+                newRow[StringTable.GetString2(-1716708699)] =BeepPlayer.ToText(detail[StringTable.GetString2(-1716708699)]);
+                newRow[StringTable.GetString2(-1716598588)] = BeepPlayer.ToText(detail[StringTable.GetString2(-1716598072)]);
                 // Rows loaded from the database get a different marker than rows added through the
                 // search dialog (see the add handler). Saving inserts only rows carrying the
                 // new-row marker, so loaded items are never inserted a second time.
@@ -349,18 +349,18 @@ public sealed class ScheduleEditForm2 : DevExpress.XtraEditors.XtraForm
             {
                 // Only rows whose marker equals the value set in the add handler are written.
                 // Existing detail rows are left alone by an insert save.
-                if (BeepPlayer.aoys(itemRow[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1716734726)))
+                if (BeepPlayer.ToText(itemRow[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1716734726)))
                 {
                     insertBuilder.BeginStatement(QueryBuilder2.QueryMode.Insert, StringTable.GetString2(-1716708714));
                     insertBuilder.AddValue(StringTable.GetString2(-1716708699), this.txtCode.EditValue);
-                    insertBuilder.AddValue(StringTable.GetString2(-1716729135), BeepPlayer.aoys(itemRow[StringTable.GetString2(-1716729436)]));
-                    insertBuilder.AddValue(StringTable.GetString2(-1716729196), BeepPlayer.aoys(itemRow[StringTable.GetString2(-1716729448)]));
-                    insertBuilder.AddValue(StringTable.GetString2(-1716598015), BeepPlayer.aoys(itemRow[StringTable.GetString2(-1716598575)]));
+                    insertBuilder.AddValue(StringTable.GetString2(-1716729135), BeepPlayer.ToText(itemRow[StringTable.GetString2(-1716729436)]));
+                    insertBuilder.AddValue(StringTable.GetString2(-1716729196), BeepPlayer.ToText(itemRow[StringTable.GetString2(-1716729448)]));
+                    insertBuilder.AddValue(StringTable.GetString2(-1716598015), BeepPlayer.ToText(itemRow[StringTable.GetString2(-1716598575)]));
                     insertBuilder.AddValue(StringTable.GetString2(-1716598032), BeepPlayer.ToDecimal2(itemRow[StringTable.GetString2(-1716606735)]));
                     insertBuilder.AddValue(StringTable.GetString2(-1716598046), BeepPlayer.ToDecimal2(itemRow[StringTable.GetString2(-1716606746)]));
                     insertBuilder.AddValue(StringTable.GetString2(-1716598060), BeepPlayer.ToDecimal2(itemRow[StringTable.GetString2(-1716606741)]));
                     insertBuilder.AddValue(StringTable.GetString2(-1716598074), BeepPlayer.ToDecimal2(itemRow[StringTable.GetString2(-1716606768)]));
-                    insertBuilder.AddValue(StringTable.GetString2(-1716598072), BeepPlayer.aoys(itemRow[StringTable.GetString2(-1716598588)]));
+                    insertBuilder.AddValue(StringTable.GetString2(-1716598072), BeepPlayer.ToText(itemRow[StringTable.GetString2(-1716598588)]));
                     insertBuilder.AddToBatch();
                 }
             }
@@ -373,7 +373,7 @@ public sealed class ScheduleEditForm2 : DevExpress.XtraEditors.XtraForm
             {
                 // The audit entry is written only after a successful insert, with the trimmed code
                 // and the operator name.
-                EmptyMarker.wys(EmptyMarker.AuditAction2.Schedule, this.txtCode.EditValue.ToString(), StringTable.GetString2(-1716598206), EmptyMarker.AuditSeverity.Add, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.aioy(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, System.Windows.Forms.Application.ProductVersion, operatorName);
+                EmptyMarker.wys(EmptyMarker.AuditAction2.Schedule, this.txtCode.EditValue.ToString(), StringTable.GetString2(-1716598206), EmptyMarker.AuditSeverity.Add, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, System.Windows.Forms.Application.ProductVersion, operatorName);
                 this.RefreshParentList();
                 // Switching to modify mode and storing the trimmed code makes the next save an
                 // update keyed on this code rather than a second insert.
@@ -417,18 +417,18 @@ public sealed class ScheduleEditForm2 : DevExpress.XtraEditors.XtraForm
             modifyBuilder.AddToBatch();
             foreach (System.Data.DataRow itemRow in this.itemTable.Rows)
             {
-                if (BeepPlayer.aoys(itemRow[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1716734726)))
+                if (BeepPlayer.ToText(itemRow[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1716734726)))
                 {
                     modifyBuilder.BeginStatement(QueryBuilder2.QueryMode.Insert, StringTable.GetString2(-1716708714));
                     modifyBuilder.AddValue(StringTable.GetString2(-1716708699), this.txtCode.EditValue);
-                    modifyBuilder.AddValue(StringTable.GetString2(-1716729135), BeepPlayer.aoys(itemRow[StringTable.GetString2(-1716729436)]));
-                    modifyBuilder.AddValue(StringTable.GetString2(-1716729196), BeepPlayer.aoys(itemRow[StringTable.GetString2(-1716729448)]));
-                    modifyBuilder.AddValue(StringTable.GetString2(-1716598015), BeepPlayer.aoys(itemRow[StringTable.GetString2(-1716598575)]));
+                    modifyBuilder.AddValue(StringTable.GetString2(-1716729135), BeepPlayer.ToText(itemRow[StringTable.GetString2(-1716729436)]));
+                    modifyBuilder.AddValue(StringTable.GetString2(-1716729196), BeepPlayer.ToText(itemRow[StringTable.GetString2(-1716729448)]));
+                    modifyBuilder.AddValue(StringTable.GetString2(-1716598015), BeepPlayer.ToText(itemRow[StringTable.GetString2(-1716598575)]));
                     modifyBuilder.AddValue(StringTable.GetString2(-1716598032), BeepPlayer.ToDecimal2(itemRow[StringTable.GetString2(-1716606735)]));
                     modifyBuilder.AddValue(StringTable.GetString2(-1716598046), BeepPlayer.ToDecimal2(itemRow[StringTable.GetString2(-1716606746)]));
                     modifyBuilder.AddValue(StringTable.GetString2(-1716598060), BeepPlayer.ToDecimal2(itemRow[StringTable.GetString2(-1716606741)]));
                     modifyBuilder.AddValue(StringTable.GetString2(-1716598074), BeepPlayer.ToDecimal2(itemRow[StringTable.GetString2(-1716606768)]));
-                    modifyBuilder.AddValue(StringTable.GetString2(-1716598072), BeepPlayer.aoys(itemRow[StringTable.GetString2(-1716598588)]));
+                    modifyBuilder.AddValue(StringTable.GetString2(-1716598072), BeepPlayer.ToText(itemRow[StringTable.GetString2(-1716598588)]));
                     modifyBuilder.AddToBatch();
                 }
             }
@@ -438,7 +438,7 @@ public sealed class ScheduleEditForm2 : DevExpress.XtraEditors.XtraForm
 
             if (modifyResult == 0)
             {
-                EmptyMarker.wys(EmptyMarker.AuditAction2.Schedule, this.txtCode.EditValue.ToString(), StringTable.GetString2(-1716595237), EmptyMarker.AuditSeverity.Modify, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.aioy(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, System.Windows.Forms.Application.ProductVersion, operatorName);
+                EmptyMarker.wys(EmptyMarker.AuditAction2.Schedule, this.txtCode.EditValue.ToString(), StringTable.GetString2(-1716595237), EmptyMarker.AuditSeverity.Modify, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, System.Windows.Forms.Application.ProductVersion, operatorName);
                 this.RefreshParentList();
                 scheduleCode = this.txtCode.EditValue.ToString().Trim();
                 // Reloading after an update re-marks every grid row as loaded. Without this, a
@@ -646,13 +646,13 @@ public sealed class ScheduleEditForm2 : DevExpress.XtraEditors.XtraForm
             duplicateCount = 0;
             foreach (System.Data.DataRow item in selected.Rows)
             {
-                string itemCode = BeepPlayer.aoys(item[StringTable.GetString2(-1716729436)]);
-                string description = BeepPlayer.aoys(item[StringTable.GetString2(-1716729448)]);
+                string itemCode = BeepPlayer.ToText(item[StringTable.GetString2(-1716729436)]);
+                string description = BeepPlayer.ToText(item[StringTable.GetString2(-1716729448)]);
 
                 // An item counts as a duplicate when both its code and its description already
                 // appear in the grid. Both values go through aoyi before being placed in the
                 // Select filter.
-                if (this.itemTable.Select(StringTable.GetString2(-1716595326) + BeepPlayer.aoyi(itemCode) + StringTable.GetString2(-1716595329) + BeepPlayer.aoyi(description) + StringTable.GetString2(-1716770838)).Length != 0)
+                if (this.itemTable.Select(StringTable.GetString2(-1716595326) + BeepPlayer.EscapeFilter(itemCode) + StringTable.GetString2(-1716595329) + BeepPlayer.EscapeFilter(description) + StringTable.GetString2(-1716770838)).Length != 0)
                 {
                     ++duplicateCount;
                     continue;
@@ -660,14 +660,14 @@ public sealed class ScheduleEditForm2 : DevExpress.XtraEditors.XtraForm
 
                 newRow = this.itemTable.NewRow();
                 newRow[StringTable.GetString2(-1716729436)] = itemCode;
-                newRow[StringTable.GetString2(-1716748054)] = BeepPlayer.aoys(item[StringTable.GetString2(-1716748054)]);
+                newRow[StringTable.GetString2(-1716748054)] = BeepPlayer.ToText(item[StringTable.GetString2(-1716748054)]);
                 newRow[StringTable.GetString2(-1716729448)] = description;
-                newRow[StringTable.GetString2(-1716598575)] = BeepPlayer.aoys(item[StringTable.GetString2(-1716598575)]);
+                newRow[StringTable.GetString2(-1716598575)] = BeepPlayer.ToText(item[StringTable.GetString2(-1716598575)]);
                 newRow[StringTable.GetString2(-1716606735)] = BeepPlayer.ToDecimal2(item[StringTable.GetString2(-1716606735)]);
                 newRow[StringTable.GetString2(-1716606746)] = BeepPlayer.ToDecimal2(item[StringTable.GetString2(-1716606746)]);
                 newRow[StringTable.GetString2(-1716606741)] = BeepPlayer.ToDecimal2(item[StringTable.GetString2(-1716606741)]);
                 newRow[StringTable.GetString2(-1716606768)] = BeepPlayer.ToDecimal2(item[StringTable.GetString2(-1716606768)]);
-                newRow[StringTable.GetString2(-1716598588)] = BeepPlayer.aoys(item[StringTable.GetString2(-1716598588)]);
+                newRow[StringTable.GetString2(-1716598588)] = BeepPlayer.ToText(item[StringTable.GetString2(-1716598588)]);
                 // Marks the row as new, so the next save inserts it.
                 newRow[StringTable.GetString2(-1716737392)] = StringTable.GetString2(-1716734726);
                 this.itemTable.Rows.Add(newRow);
@@ -733,7 +733,7 @@ public sealed class ScheduleEditForm2 : DevExpress.XtraEditors.XtraForm
         // shows every selected row.
         if (deleteBuilder.ExecuteBatch(out errorMessage) == 0)
         {
-            EmptyMarker.wys(EmptyMarker.AuditAction2.Schedule, this.txtCode.EditValue.ToString(), StringTable.GetString2(-1716598378), EmptyMarker.AuditSeverity.Delete, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.aioy(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, System.Windows.Forms.Application.ProductVersion, operatorName);
+            EmptyMarker.wys(EmptyMarker.AuditAction2.Schedule, this.txtCode.EditValue.ToString(), StringTable.GetString2(-1716598378), EmptyMarker.AuditSeverity.Delete, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, System.Windows.Forms.Application.ProductVersion, operatorName);
            this.gridViewItems.DeleteSelectedRows();
             
             MessageBox.Show(string.Format(StringTable.GetString2(-1716595480)), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);

@@ -43,8 +43,8 @@ internal sealed partial class SchemaPatcher
         }
         foreach (DataRow row in table.Rows)
         {
-            version = BeepPlayer.aoys(row["VERSI"]);
-            BeepPlayer.aoys(row["UPDATE"]);
+            version = BeepPlayer.ToText(row["VERSI"]);
+            BeepPlayer.ToText(row["UPDATE"]);
         }
 
         return Convert.ToInt32(version);
@@ -2691,7 +2691,7 @@ internal sealed partial class SchemaPatcher
         sql = null;
         foreach (DataRow row in table.Rows)
         {
-            name = BeepPlayer.aoys(row[StringTable.GetString2(-1716751987)]);
+            name = BeepPlayer.ToText(row[StringTable.GetString2(-1716751987)]);
             sql = sql + StringTable.GetString2(-1716670354) + name + StringTable.GetString2(-1716669453) + name + StringTable.GetString2(-1716669565);
         }
         sql += StringTable.GetString2(-1716669560);
@@ -3352,7 +3352,7 @@ internal sealed partial class SchemaPatcher
         sql = null;
         foreach (DataRow row in table.Rows)
         {
-            name = BeepPlayer.aoys(row[StringTable.GetString2(-1716751987)]);
+            name = BeepPlayer.ToText(row[StringTable.GetString2(-1716751987)]);
             sql = sql + StringTable.GetString2(-1716680389) + name + StringTable.GetString2(-1716680521) + name + StringTable.GetString2(-1716669565);
         }
         sql += StringTable.GetString2(-1716680626);
@@ -4984,7 +4984,7 @@ internal sealed partial class SchemaPatcher
         sql += StringTable.GetString2(-1716655318);
         foreach (DataRow row in table.Rows)
         {
-            string name = BeepPlayer.aoys(row[StringTable.GetString2(-1716751987)]);
+            string name = BeepPlayer.ToText(row[StringTable.GetString2(-1716751987)]);
             sql = sql + StringTable.GetString2(-1716655454) + name + StringTable.GetString2(-1716669565);
         }
 
@@ -6016,7 +6016,7 @@ internal sealed partial class SchemaPatcher
         sql += StringTable.GetString2(-1716639931);
         foreach (DataRow row in table.Rows)
         {
-            name = BeepPlayer.aoys(row[StringTable.GetString2(-1716751987)]);
+            name = BeepPlayer.ToText(row[StringTable.GetString2(-1716751987)]);
             sql = sql + StringTable.GetString2(-1716640076) + name + StringTable.GetString2(-1716669565);
             sql = sql + StringTable.GetString2(-1716640168) + name + StringTable.GetString2(-1716669565);
         }
@@ -6155,7 +6155,7 @@ internal sealed partial class SchemaPatcher
         {
             foreach (DataRow row in table.Rows)
             {
-                name = BeepPlayer.aoys(row[StringTable.GetString2(-1716751987)]);
+                name = BeepPlayer.ToText(row[StringTable.GetString2(-1716751987)]);
                 sql = sql + StringTable.GetString2(-1716640953) + name + StringTable.GetString2(-1716669565);
                 sql = sql + StringTable.GetString2(-1716641061) + name + StringTable.GetString2(-1716669565);
             }

@@ -45,18 +45,18 @@ public sealed partial class SearchForm2 : DevExpress.XtraEditors.XtraForm {
 	#region Metode
 
 	private void belakangInisialisasi() {
-		BeepPlayer.inisialisasiColumn(gridViewMaster);
-		BeepPlayer.aturKolom(colIdJual);
-		BeepPlayer.aturKolom(colCabang);
-		BeepPlayer.aturKolom(colKaryawan);
-		BeepPlayer.aturKolom(colNmMeja);
+		BeepPlayer.ApplyStyle(gridViewMaster);
+		BeepPlayer.ApplyStyle(colIdJual);
+		BeepPlayer.ApplyStyle(colCabang);
+		BeepPlayer.ApplyStyle(colKaryawan);
+		BeepPlayer.ApplyStyle(colNmMeja);
 
-		BeepPlayer.inisialisasiColumn(gridViewDetail);
-		BeepPlayer.aturKolom(colTgTransaksi);
-		BeepPlayer.aturKolom(colNilJual);
-		BeepPlayer.aturKolom(colLayanan);
-		BeepPlayer.aturKolom(colInfo);
-		BeepPlayer.aturKolom(colTanggal);
+		BeepPlayer.ApplyStyle(gridViewDetail);
+		BeepPlayer.ApplyStyle(colTgTransaksi);
+		BeepPlayer.ApplyStyle(colNilJual);
+		BeepPlayer.ApplyStyle(colLayanan);
+		BeepPlayer.ApplyStyle(colInfo);
+		BeepPlayer.ApplyStyle(colTanggal);
 
 		// Default range is the whole current month: from the first day at midnight to one
 		// millisecond before the first day of the next month.
@@ -401,7 +401,7 @@ public sealed partial class SearchForm2 : DevExpress.XtraEditors.XtraForm {
 	}
 
 	private void SearchForm2_FormClosing(object sender, FormClosingEventArgs e) {
-		BeepPlayer.setNamaInvoice(string.Empty);
+		BeepPlayer.SetStatusText(string.Empty);
 	}
 
 	private void btnkeluar_Click(object sender, EventArgs e) {
@@ -474,12 +474,12 @@ public sealed partial class SearchForm2 : DevExpress.XtraEditors.XtraForm {
 	private void SearchForm2_Load(object sender, EventArgs e) {
 		belakangInisialisasi();
 
-		BeepPlayer.rapi(pnlDetPil);
-		BeepPlayer.rapi(pnlNavigasi);
-		BeepPlayer.rapi(btnNext);
-		BeepPlayer.rapi(btnPrev);
-		BeepPlayer.rapi(btnkeluar);
-		BeepPlayer.rapi(btncari);
+		BeepPlayer.ApplyStyle(pnlDetPil);
+		BeepPlayer.ApplyStyle(pnlNavigasi);
+		BeepPlayer.ApplyStyle(btnNext);
+		BeepPlayer.ApplyStyle(btnPrev);
+		BeepPlayer.ApplyStyle(btnkeluar);
+		BeepPlayer.ApplyStyle(btncari);
 	}
 
 	private void SearchForm2_Resize(object sender, EventArgs e) {

@@ -93,15 +93,15 @@ public sealed class SearchForm4 : DevExpress.XtraEditors.XtraForm
 
 	private void SetupForm()
 	{
-		BeepPlayer.aipa(this.xcol_tranrefrn);
-		BeepPlayer.aipc(this.xcol_ProdPricelevel);
-		BeepPlayer.aipc(this.xcol_Cost);
-		BeepPlayer.aipc(this.xcol_ins);
-		BeepPlayer.aipc(this.xcol_outs);
-		BeepPlayer.aipc(this.xcol_balance);
-		BeepPlayer.aipc(this.xcol_netin);
-		BeepPlayer.aipc(this.colii);
-		BeepPlayer.aipc(this.xcol_netout);
+		BeepPlayer.FormatRateEdit(this.xcol_tranrefrn);
+		BeepPlayer.FormatAmount(this.xcol_ProdPricelevel);
+		BeepPlayer.FormatAmount(this.xcol_Cost);
+		BeepPlayer.FormatAmount(this.xcol_ins);
+		BeepPlayer.FormatAmount(this.xcol_outs);
+		BeepPlayer.FormatAmount(this.xcol_balance);
+		BeepPlayer.FormatAmount(this.xcol_netin);
+		BeepPlayer.FormatAmount(this.colii);
+		BeepPlayer.FormatAmount(this.xcol_netout);
 
 		this.lblhelp.Text = StringTable.GetString2(-1717470763);
 
@@ -280,7 +280,7 @@ public sealed class SearchForm4 : DevExpress.XtraEditors.XtraForm
 
         // The transfer checks run in order, and each shows its own message and stops. The form
         // only opens when every check passes.
-        if (!BeepPlayer.aoyb(StringTable.GetString2(-1717471660)))
+        if (!BeepPlayer.CheckAccess(StringTable.GetString2(-1717471660)))
         {
             System.Windows.Forms.MessageBox.Show(StringTable.GetString2(-1717471689),AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             return;
@@ -295,7 +295,7 @@ public sealed class SearchForm4 : DevExpress.XtraEditors.XtraForm
                 return;
             }
         }
-        sErr = dbt.BuildPrintFooter(BeepPlayer.aioy(), Bootstrapper.CurrentUser);
+        sErr = dbt.BuildPrintFooter(BeepPlayer.GetMachineName(), Bootstrapper.CurrentUser);
         // Any non-empty text from BuildPrintFooter is treated as an error and blocks the transfer.
         if (sErr != string.Empty)
         {

@@ -484,7 +484,7 @@ internal sealed class RequestClient
 
 		foreach (DataRow row in table.Rows)
 		{
-			serialNumber = BeepPlayer.aoys(row["sno"]);
+			serialNumber = BeepPlayer.ToText(row["sno"]);
 		}
 
 		connection.CloseConnection(true);
@@ -517,7 +517,7 @@ internal sealed class LookupRepository
 
 		if (table != null && table.Rows.Count > 0)
 		{
-			text = BeepPlayer.aoys(table.Rows[0]["explain"]);
+			text = BeepPlayer.ToText(table.Rows[0]["explain"]);
 		}
 
 		table = null;
@@ -542,7 +542,7 @@ internal sealed class LookupRepository
 
 		if (table != null && table.Rows.Count > 0)
 		{
-			image = BeepPlayer.aoza(table.Rows[0]["photo"]);
+			image = BeepPlayer.ToImage(table.Rows[0]["photo"]);
 		}
 
 		table = null;

@@ -165,8 +165,8 @@ public sealed class ServerSearchForm : DevExpress.XtraEditors.XtraForm
 		// row exists.
 		foreach (DataRow dr in dt.Rows)
 		{
-			syncKey = BeepPlayer.ToSafeString(dr[StringTable.GetString2(-1716697545)]);
-			syncStatus = BeepPlayer.ToSafeString(dr[StringTable.GetString2(-1716697563)]);
+			syncKey = BeepPlayer.ToText(dr[StringTable.GetString2(-1716697545)]);
+			syncStatus = BeepPlayer.ToText(dr[StringTable.GetString2(-1716697563)]);
 			result = 0;
 		}
 		syncValue = Convert.ToInt32(syncKey);
@@ -370,7 +370,7 @@ public sealed class ServerSearchForm : DevExpress.XtraEditors.XtraForm
 		cb.Properties.Items.Clear();
 		foreach (DataRow dr in dtMyTable.Rows)
 		{
-			cb.Properties.Items.Add(BeepPlayer.ToSafeString(dr[StringTable.GetString2(-1716618453)]));
+			cb.Properties.Items.Add(BeepPlayer.ToText(dr[StringTable.GetString2(-1716618453)]));
 		}
 		myConnection.Close();
 		myConnection = null;

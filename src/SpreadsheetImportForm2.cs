@@ -206,7 +206,7 @@ public sealed class SpreadsheetImportForm2 : DevExpress.XtraEditors.XtraForm
                 // Cleared before the completion handler so the form can be closed again once the
                 // cancel is done.
                 isProcessing = false;
-                EmptyMarker.WriteAuditLog(EmptyMarker.AuditAction2.Import, string.Empty, StringTable.GetString2(-1716981054), EmptyMarker.AuditSeverity.Info, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetUserFullName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProgramName, Application.ProductVersion, SessionTag);
+                EmptyMarker.WriteAuditLog(EmptyMarker.AuditAction2.Import, string.Empty, StringTable.GetString2(-1716981054), EmptyMarker.AuditSeverity.Info, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetWindowsLogin(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProgramName, Application.ProductVersion, SessionTag);
                 OnImportCompleted();
                 return;
             }
@@ -654,7 +654,7 @@ public sealed class SpreadsheetImportForm2 : DevExpress.XtraEditors.XtraForm
                 {
                     foreach (DataRow lookupRow in lookupTable.Rows)
                     {
-                        itemKind = BeepPlayer.ToSafeString(lookupRow[StringTable.GetString2(-1716755260)]);
+                        itemKind = BeepPlayer.ToText(lookupRow[StringTable.GetString2(-1716755260)]);
                         found = true;
                     }
                 }
@@ -810,7 +810,7 @@ public sealed class SpreadsheetImportForm2 : DevExpress.XtraEditors.XtraForm
         #region << Log >>
         // This audit entry is written only when every row was read. A failed read returns earlier
         // without one.
-        EmptyMarker.WriteAuditLog(EmptyMarker.AuditAction2.Import, string.Empty, StringTable.GetString2(-1716978262), EmptyMarker.AuditSeverity.Info, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetUserFullName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProgramName, Application.ProductVersion, SessionTag);
+        EmptyMarker.WriteAuditLog(EmptyMarker.AuditAction2.Import, string.Empty, StringTable.GetString2(-1716978262), EmptyMarker.AuditSeverity.Info, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetWindowsLogin(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProgramName, Application.ProductVersion, SessionTag);
         #endregion
         // Cleared before the callback, so the dialog can close as soon as the completion handler
         // returns.
@@ -1011,7 +1011,7 @@ public sealed class SpreadsheetImportForm2 : DevExpress.XtraEditors.XtraForm
                 {
                     foreach (DataRow lookupRow in lookupTable.Rows)
                     {
-                        itemKind = BeepPlayer.ToSafeString(lookupRow[StringTable.GetString2(-1716755260)]);
+                        itemKind = BeepPlayer.ToText(lookupRow[StringTable.GetString2(-1716755260)]);
                         found = true;
                     }
                 }
@@ -1074,7 +1074,7 @@ public sealed class SpreadsheetImportForm2 : DevExpress.XtraEditors.XtraForm
             }
         }
         #region << Log >>
-        EmptyMarker.WriteAuditLog(EmptyMarker.AuditAction2.Import, string.Empty, StringTable.GetString2(-1716978608), EmptyMarker.AuditSeverity.Info, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetUserFullName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProgramName, Application.ProductVersion, SessionTag);
+        EmptyMarker.WriteAuditLog(EmptyMarker.AuditAction2.Import, string.Empty, StringTable.GetString2(-1716978608), EmptyMarker.AuditSeverity.Info, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetWindowsLogin(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProgramName, Application.ProductVersion, SessionTag);
         #endregion
         isProcessing = false;
         if (InvokeRequired)
@@ -1283,11 +1283,11 @@ public sealed class SpreadsheetImportForm2 : DevExpress.XtraEditors.XtraForm
                 {
                     foreach (DataRow lookupRow in lookupTable.Rows)
                     {
-                        itemKind = BeepPlayer.ToSafeString(lookupRow[StringTable.GetString2(-1716755260)]);
-                        levelCode = BeepPlayer.ToSafeString(lookupRow[StringTable.GetString2(-1716609541)]);
+                        itemKind = BeepPlayer.ToText(lookupRow[StringTable.GetString2(-1716755260)]);
+                        levelCode = BeepPlayer.ToText(lookupRow[StringTable.GetString2(-1716609541)]);
                         // A found item keeps its stored level and mode key. A new item gets an
                         // empty level and this layout's type.
-                        modeKey = BeepPlayer.ToSafeString(lookupRow[StringTable.GetString2(-1716604273)]);
+                        modeKey = BeepPlayer.ToText(lookupRow[StringTable.GetString2(-1716604273)]);
                         found = true;
                     }
                 }
@@ -1351,7 +1351,7 @@ public sealed class SpreadsheetImportForm2 : DevExpress.XtraEditors.XtraForm
             }
         }
         #region << Log >>
-        EmptyMarker.WriteAuditLog(EmptyMarker.AuditAction2.Import, string.Empty, StringTable.GetString2(-1716978052), EmptyMarker.AuditSeverity.Info, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetUserFullName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProgramName, Application.ProductVersion, SessionTag);
+        EmptyMarker.WriteAuditLog(EmptyMarker.AuditAction2.Import, string.Empty, StringTable.GetString2(-1716978052), EmptyMarker.AuditSeverity.Info, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetWindowsLogin(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProgramName, Application.ProductVersion, SessionTag);
         #endregion
         isProcessing = false;
         if (InvokeRequired)
@@ -1620,14 +1620,14 @@ public sealed class SpreadsheetImportForm2 : DevExpress.XtraEditors.XtraForm
                     {
                         // Six level fields come from the match. They are written back only for
                         // found items and are cleared for new ones.
-                        itemKind = BeepPlayer.ToSafeString(lookupRow[StringTable.GetString2(-1716755260)]);
-                        level1 = BeepPlayer.ToSafeString(lookupRow[StringTable.GetString2(-1716609541)]);
-                        level2 = BeepPlayer.ToSafeString(lookupRow[StringTable.GetString2(-1716609567)]);
-                        level3 = BeepPlayer.ToSafeString(lookupRow[StringTable.GetString2(-1716609577)]);
-                        level4 = BeepPlayer.ToSafeString(lookupRow[StringTable.GetString2(-1716609571)]);
-                        level5 = BeepPlayer.ToSafeString(lookupRow[StringTable.GetString2(-1716609597)]);
-                        level6 = BeepPlayer.ToSafeString(lookupRow[StringTable.GetString2(-1716609591)]);
-                        modeKey = BeepPlayer.ToSafeString(lookupRow[StringTable.GetString2(-1716604273)]);
+                        itemKind = BeepPlayer.ToText(lookupRow[StringTable.GetString2(-1716755260)]);
+                        level1 = BeepPlayer.ToText(lookupRow[StringTable.GetString2(-1716609541)]);
+                        level2 = BeepPlayer.ToText(lookupRow[StringTable.GetString2(-1716609567)]);
+                        level3 = BeepPlayer.ToText(lookupRow[StringTable.GetString2(-1716609577)]);
+                        level4 = BeepPlayer.ToText(lookupRow[StringTable.GetString2(-1716609571)]);
+                        level5 = BeepPlayer.ToText(lookupRow[StringTable.GetString2(-1716609597)]);
+                        level6 = BeepPlayer.ToText(lookupRow[StringTable.GetString2(-1716609591)]);
+                        modeKey = BeepPlayer.ToText(lookupRow[StringTable.GetString2(-1716604273)]);
                         found = true;
                     }
                 }
@@ -1708,7 +1708,7 @@ public sealed class SpreadsheetImportForm2 : DevExpress.XtraEditors.XtraForm
             }
         }
         #region << Log >>
-        EmptyMarker.WriteAuditLog(EmptyMarker.AuditAction2.Import, string.Empty, StringTable.GetString2(-1716978790), EmptyMarker.AuditSeverity.Info, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetUserFullName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProgramName, Application.ProductVersion, SessionTag);
+        EmptyMarker.WriteAuditLog(EmptyMarker.AuditAction2.Import, string.Empty, StringTable.GetString2(-1716978790), EmptyMarker.AuditSeverity.Info, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetWindowsLogin(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProgramName, Application.ProductVersion, SessionTag);
         #endregion
         isProcessing = false;
         if (InvokeRequired)
@@ -1993,11 +1993,11 @@ public sealed class SpreadsheetImportForm2 : DevExpress.XtraEditors.XtraForm
                 {
                     foreach (DataRow lookupRow in lookupTable.Rows)
                     {
-                        itemKind = BeepPlayer.ToSafeString(lookupRow[StringTable.GetString2(-1716755260)]);
-                        level1 = BeepPlayer.ToSafeString(lookupRow[StringTable.GetString2(-1716609541)]);
-                        level2 = BeepPlayer.ToSafeString(lookupRow[StringTable.GetString2(-1716609567)]);
-                        level3 = BeepPlayer.ToSafeString(lookupRow[StringTable.GetString2(-1716609577)]);
-                        level4 = BeepPlayer.ToSafeString(lookupRow[StringTable.GetString2(-1716609571)]);
+                        itemKind = BeepPlayer.ToText(lookupRow[StringTable.GetString2(-1716755260)]);
+                        level1 = BeepPlayer.ToText(lookupRow[StringTable.GetString2(-1716609541)]);
+                        level2 = BeepPlayer.ToText(lookupRow[StringTable.GetString2(-1716609567)]);
+                        level3 = BeepPlayer.ToText(lookupRow[StringTable.GetString2(-1716609577)]);
+                        level4 = BeepPlayer.ToText(lookupRow[StringTable.GetString2(-1716609571)]);
                         // Only four levels are read here, and the mode key is not taken from the
                         // match.
                         found = true;
@@ -2077,7 +2077,7 @@ public sealed class SpreadsheetImportForm2 : DevExpress.XtraEditors.XtraForm
             }
         }
         #region << Log >>
-        EmptyMarker.WriteAuditLog(EmptyMarker.AuditAction2.Import, string.Empty, StringTable.GetString2(-1716993024), EmptyMarker.AuditSeverity.Info, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetUserFullName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProgramName, Application.ProductVersion, SessionTag);
+        EmptyMarker.WriteAuditLog(EmptyMarker.AuditAction2.Import, string.Empty, StringTable.GetString2(-1716993024), EmptyMarker.AuditSeverity.Info, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetWindowsLogin(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProgramName, Application.ProductVersion, SessionTag);
         #endregion
         isProcessing = false;
         if (InvokeRequired)
@@ -2132,7 +2132,7 @@ public sealed class SpreadsheetImportForm2 : DevExpress.XtraEditors.XtraForm
     private void btnUserMan_Click(object sender, EventArgs e)
     {
         // The help file path is built from the folder the program started in.
-        BeepPlayer.OpenHelpFile(Application.StartupPath + StringTable.GetString2(-1716992021));
+        BeepPlayer.OpenFile(Application.StartupPath + StringTable.GetString2(-1716992021));
     }
     #endregion
     #region *** Form Maker ***

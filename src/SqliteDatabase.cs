@@ -102,7 +102,7 @@ class SqliteDatabase
         string lret = string.Empty;
         foreach (DataRow dr2 in ldtP.Rows)
         {
-            lret = BeepPlayer.aoys(dr2["parGcode"]);
+            lret = BeepPlayer.ToText(dr2["parGcode"]);
         }
         return lret;
     }

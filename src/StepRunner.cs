@@ -61,7 +61,7 @@ internal sealed class StepRunner
             first = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716737838)]);
             second = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717161287)]);
             third = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717161301)]);
-            sourceId = BeepPlayer.aoys(row[StringTable.GetString2(-1716732746)]);
+            sourceId = BeepPlayer.ToText(row[StringTable.GetString2(-1716732746)]);
             if (first > 0 || second > 0 || third > 0)
             {
                 query = StringTable.GetString2(-1717474392);
@@ -77,8 +77,8 @@ internal sealed class StepRunner
                 foreach (DataRow item in result.Rows)
                 {
                     DataRow queued = _queue.NewRow();
-                    queued[StringTable.GetString2(-1716773040)] = BeepPlayer.aoys(item[StringTable.GetString2(-1716773040)]);
-                    queued[StringTable.GetString2(-1716755260)] = BeepPlayer.aoys(item[StringTable.GetString2(-1716755260)]);
+                    queued[StringTable.GetString2(-1716773040)] = BeepPlayer.ToText(item[StringTable.GetString2(-1716773040)]);
+                    queued[StringTable.GetString2(-1716755260)] = BeepPlayer.ToText(item[StringTable.GetString2(-1716755260)]);
                     _queue.Rows.Add(queued);
                 }
             }
@@ -102,7 +102,7 @@ internal sealed class StepRunner
         }
         foreach (DataRow sourceRow in source.Rows)
         {
-            string code = BeepPlayer.aoys(sourceRow[StringTable.GetString2(-1716777419)]);
+            string code = BeepPlayer.ToText(sourceRow[StringTable.GetString2(-1716777419)]);
             query = StringTable.GetString2(-1717474635);
             db.Prepare(query);
             db.AddParameter(StringTable.GetString2(-1716706921), _key);
@@ -122,7 +122,7 @@ internal sealed class StepRunner
                 first = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716737838)]);
                 second = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717161287)]);
                 third = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717161301)]);
-                sourceId = BeepPlayer.aoys(row[StringTable.GetString2(-1716732746)]);
+                sourceId = BeepPlayer.ToText(row[StringTable.GetString2(-1716732746)]);
                 if (first > 0 || second > 0 || third > 0)
                 {
                     query = StringTable.GetString2(-1717474392);
@@ -136,8 +136,8 @@ internal sealed class StepRunner
                     foreach (DataRow item in result.Rows)
                     {
                         DataRow queued = _queue.NewRow();
-                        queued[StringTable.GetString2(-1716773040)] = BeepPlayer.aoys(item[StringTable.GetString2(-1716773040)]);
-                        queued[StringTable.GetString2(-1716755260)] = BeepPlayer.aoys(item[StringTable.GetString2(-1716755260)]);
+                        queued[StringTable.GetString2(-1716773040)] = BeepPlayer.ToText(item[StringTable.GetString2(-1716773040)]);
+                        queued[StringTable.GetString2(-1716755260)] = BeepPlayer.ToText(item[StringTable.GetString2(-1716755260)]);
                         _queue.Rows.Add(queued);
                     }
                 }
@@ -164,8 +164,8 @@ internal sealed class StepRunner
             _owner.Invoke(new UiAction(ShowProgress));
             foreach (DataRow row in _queue.Rows)
             {
-                code = BeepPlayer.aoys(row[StringTable.GetString2(-1716773040)]);
-                formKind = BeepPlayer.aoys(row[StringTable.GetString2(-1716755260)]);
+                code = BeepPlayer.ToText(row[StringTable.GetString2(-1716773040)]);
+                formKind = BeepPlayer.ToText(row[StringTable.GetString2(-1716755260)]);
                 formKind = LocaleAliasTable.ResolveAlias(formKind);
                 if (formKind.Equals(StringTable.GetString2(-1716780405)))
                 {
@@ -310,8 +310,8 @@ internal sealed class StepRunner
         {
             foreach (DataRow row in result.Rows)
             {
-                string linkedCode = BeepPlayer.aoys(row[StringTable.GetString2(-1716773040)]);
-                string linkedKind = BeepPlayer.aoys(row[StringTable.GetString2(-1716755260)]);
+                string linkedCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716773040)]);
+                string linkedKind = BeepPlayer.ToText(row[StringTable.GetString2(-1716755260)]);
                 string statusText = StringTable.GetString2(-1717474813) + linkedCode;
                 // The status text goes to the main window's title through Invoke, because this
                 // runs on the worker thread.

@@ -201,15 +201,15 @@ public sealed class TradeDocumentForm : XtraForm
         BeepPlayer.ApplyStyle(deleteButton);
         BeepPlayer.ApplyStyle(printButton);
         BeepPlayer.ApplyStyle(closeButton);
-        BeepPlayer.ApplyGridStyle(detailView);
-        BeepPlayer.ApplyColumnStyle(lineColumn);
-        BeepPlayer.ApplyColumnStyle(accountColumn);
-        BeepPlayer.ApplyColumnStyle(accountNameColumn);
-        BeepPlayer.ApplyColumnStyle(descriptionColumn);
-        BeepPlayer.ApplyColumnStyle(currencyColumn);
-        BeepPlayer.ApplyColumnStyle(rateColumn);
-        BeepPlayer.ApplyColumnStyle(amountColumn);
-        BeepPlayer.ApplyColumnStyle(costCenterColumn);
+        BeepPlayer.ApplyStyle(detailView);
+        BeepPlayer.ApplyStyle(lineColumn);
+        BeepPlayer.ApplyStyle(accountColumn);
+        BeepPlayer.ApplyStyle(accountNameColumn);
+        BeepPlayer.ApplyStyle(descriptionColumn);
+        BeepPlayer.ApplyStyle(currencyColumn);
+        BeepPlayer.ApplyStyle(rateColumn);
+        BeepPlayer.ApplyStyle(amountColumn);
+        BeepPlayer.ApplyStyle(costCenterColumn);
     }
 
     public void SetDocumentKind(string kind)
@@ -385,12 +385,12 @@ public sealed class TradeDocumentForm : XtraForm
         }
         CreateDetailTable();
         BeepPlayer.FormatRateEdit(rateEdit);
-        BeepPlayer.FormatAmountEdit(totalEdit, false);
-        BeepPlayer.FormatAmountEdit(amountEdit, false);
-        BeepPlayer.FormatAmountEdit(balanceEdit, true);
-        BeepPlayer.FormatAmountRepository(amountRepository);
-        BeepPlayer.FormatRateRepository(rateRepository);
-        BeepPlayer.FormatAmountColumn(amountColumn);
+        BeepPlayer.FormatAmount(totalEdit, false);
+        BeepPlayer.FormatAmount(amountEdit, false);
+        BeepPlayer.FormatAmount(balanceEdit, true);
+        BeepPlayer.FormatAmount(amountRepository);
+        BeepPlayer.FormatRateEdit(rateRepository);
+        BeepPlayer.FormatAmount(amountColumn);
         // Only a new document gets an editable date style. Loaded documents get the locked style.
         if (mode == BeepPlayer.EditMode.New)
         {
@@ -398,7 +398,7 @@ public sealed class TradeDocumentForm : XtraForm
         }
         else
         {
-            BeepPlayer.StyleDateLocked(dateEdit);
+            BeepPlayer.FormatReadOnlyDateEdit(dateEdit);
         }
         detailGrid.DataSource = details;
         accountColumn.OptionsColumn.AllowEdit = true;
@@ -518,7 +518,7 @@ public sealed class TradeDocumentForm : XtraForm
         }
         foreach (DataRow row in table.Rows)
         {
-            string rowSymbol = lookupService.GetCurrencySymbol(BeepPlayer.ToStr(row[StringTable.GetString2(-1716777607)]));
+            string rowSymbol = lookupService.GetCurrencySymbol(BeepPlayer.ToText(row[StringTable.GetString2(-1716777607)]));
             decimal value = Math.Round(BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]), Settings2.DecimalPlaces);
             decimal rate = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760370)]);
             // First header branch: the amount is divided by the row rate, then multiplied by the
@@ -713,8 +713,8 @@ public sealed class TradeDocumentForm : XtraForm
         query.AddValue(StringTable.GetString2(-1716777419), id);
         query.AddValue(StringTable.GetString2(-1716760493), BeepPlayer.ToInt(row[StringTable.GetString2(-1716760493)]));
         query.AddValue(StringTable.GetString2(-1716777434), number);
-        query.AddValue(StringTable.GetString2(-1716777794), BeepPlayer.ToStr(row[StringTable.GetString2(-1716777794)]));
-        query.AddValue(StringTable.GetString2(-1716777607), BeepPlayer.ToStr(row[StringTable.GetString2(-1716777607)]));
+        query.AddValue(StringTable.GetString2(-1716777794), BeepPlayer.ToText(row[StringTable.GetString2(-1716777794)]));
+        query.AddValue(StringTable.GetString2(-1716777607), BeepPlayer.ToText(row[StringTable.GetString2(-1716777607)]));
         query.AddValue(StringTable.GetString2(-1716778506), description);
         query.AddValue(StringTable.GetString2(-1716760370), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760370)]));
         query.AddValue(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]));
@@ -768,7 +768,7 @@ public sealed class TradeDocumentForm : XtraForm
 
     private void AddDetailJournalLine(ref int lineNo, string number, DateTime postingDate, DataRow row, string description, string costCenter, ref QueryBuilder2 query)
     {
-        string account = BeepPlayer.ToStr(row[StringTable.GetString2(-1716777794)]);
+        string account = BeepPlayer.ToText(row[StringTable.GetString2(-1716777794)]);
         decimal value = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]);
         if (IsFirstKind())
         {
@@ -836,12 +836,12 @@ public sealed class TradeDocumentForm : XtraForm
         int done = 0;
         foreach (DataRow row in rows.Rows)
         {
-            string rowDescription = BeepPlayer.ToStr(row[StringTable.GetString2(-1716778506)]);
-            string rowCostCenter = BeepPlayer.ToStr(row[StringTable.GetString2(-1716737419)]);
+            string rowDescription = BeepPlayer.ToText(row[StringTable.GetString2(-1716778506)]);
+            string rowCostCenter = BeepPlayer.ToText(row[StringTable.GetString2(-1716737419)]);
             query.BeginStatement(QueryBuilder2.QueryMode.Insert, detailTable);
             // The detail key is the document number followed by the row's generated id. This ties
             // each stored line to its document and keeps it unique across documents.
-            AddDetailFields(query, number + BeepPlayer.ToStr(row[StringTable.GetString2(-1716777419)]), number, row, rowDescription, rowCostCenter);
+            AddDetailFields(query, number + BeepPlayer.ToText(row[StringTable.GetString2(-1716777419)]), number, row, rowDescription, rowCostCenter);
             query.AddToBatch();
             AddDetailJournalLine(ref lineNo, number, postingDate, row, rowDescription, rowCostCenter, ref query);
             done++;
@@ -956,7 +956,7 @@ public sealed class TradeDocumentForm : XtraForm
             // Their delete statements are added first.
             foreach (DataRow storedRow in stored.Rows)
             {
-                string storedId = BeepPlayer.ToStr(storedRow[StringTable.GetString2(-1716777419)]);
+                string storedId = BeepPlayer.ToText(storedRow[StringTable.GetString2(-1716777419)]);
                 if (BeepPlayer.FindRowIndex(rows, StringTable.GetString2(-1716777419), storedId) == -1)
                 {
                     query.BeginStatement(QueryBuilder2.QueryMode.Delete, detailTable);
@@ -970,10 +970,10 @@ public sealed class TradeDocumentForm : XtraForm
         done = 0;
         foreach (DataRow row in rows.Rows)
         {
-            string rowId = BeepPlayer.ToStr(row[StringTable.GetString2(-1716777419)]);
-            string rowDescription = BeepPlayer.ToStr(row[StringTable.GetString2(-1716778506)]);
-            string status = BeepPlayer.ToStr(row[StringTable.GetString2(-1716737392)]);
-            string rowCostCenter = BeepPlayer.ToStr(row[StringTable.GetString2(-1716737419)]);
+            string rowId = BeepPlayer.ToText(row[StringTable.GetString2(-1716777419)]);
+            string rowDescription = BeepPlayer.ToText(row[StringTable.GetString2(-1716778506)]);
+            string status = BeepPlayer.ToText(row[StringTable.GetString2(-1716737392)]);
+            string rowCostCenter = BeepPlayer.ToText(row[StringTable.GetString2(-1716737419)]);
             // Rows marked as changed are updated by their full stored id. Rows marked as new are
             // inserted with the number prefix, as on insert. Rows loaded and untouched write no
             // detail statement unless the document number changed, but they still get a journal
@@ -1032,7 +1032,7 @@ public sealed class TradeDocumentForm : XtraForm
             title = StringTable.GetString2(-1716746962);
         }
         EmptyMarker.WriteAudit(EmptyMarker.AuditAction3.Transaction, title, activity, string.Empty, number, accountLookup.EditValue.ToString(),
-            severity, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetComputerName(), Settings2.ActiveScope, DateTime.Now,
+            severity, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now,
             AppInfo.AppName, Application.ProductVersion, approvalCode);
         documentNumber = number;
         // LoadDocument clears the form and rereads everything. A reload that finds no row leaves
@@ -1067,20 +1067,20 @@ public sealed class TradeDocumentForm : XtraForm
         }
         if (dt != null && dt.Rows.Count > 0)
         {
-            numberEdit.EditValue = BeepPlayer.ToStr(dt.Rows[0][StringTable.GetString2(-1716777434)]);
-            branchEdit.EditValue = BeepPlayer.ToStr(dt.Rows[0][StringTable.GetString2(-1716760337)]);
-            accountLookup.EditValue = BeepPlayer.ToStr(dt.Rows[0][StringTable.GetString2(-1716777794)]);
-            dateEdit.EditValue = BeepPlayer.ToDateObject(dt.Rows[0][StringTable.GetString2(-1716756087)]);
-            currencyCombo.EditValue = BeepPlayer.ToStr(dt.Rows[0][StringTable.GetString2(-1716777607)]);
+            numberEdit.EditValue = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716777434)]);
+            branchEdit.EditValue = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716760337)]);
+            accountLookup.EditValue = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716777794)]);
+            dateEdit.EditValue = BeepPlayer.ToDateValue(dt.Rows[0][StringTable.GetString2(-1716756087)]);
+            currencyCombo.EditValue = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716777607)]);
             rateEdit.EditValue = BeepPlayer.ToDecimal2(dt.Rows[0][StringTable.GetString2(-1716760370)]);
             amountEdit.EditValue = BeepPlayer.ToDecimal2(dt.Rows[0][StringTable.GetString2(-1716760397)]);
-            descriptionEdit.EditValue = BeepPlayer.ToStr(dt.Rows[0][StringTable.GetString2(-1716756119)]);
+            descriptionEdit.EditValue = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716756119)]);
             totalEdit.EditValue = BeepPlayer.ToDecimal2(dt.Rows[0][StringTable.GetString2(-1716746545)]);
-            costCenterLookup.EditValue = BeepPlayer.ToStr(dt.Rows[0][StringTable.GetString2(-1716778594)]);
+            costCenterLookup.EditValue = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716778594)]);
             // The loaded amount and account are kept apart from the editors. UpdateDocument
             // compares against them for the balance checks.
             originalAmount = BeepPlayer.ToDecimal2(dt.Rows[0][StringTable.GetString2(-1716760397)]);
-            originalAccount = BeepPlayer.ToStr(dt.Rows[0][StringTable.GetString2(-1716777794)]);
+            originalAccount = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716777794)]);
             LoadDetails(number);
             // Called with nulls to apply the cost center column lock for the first selected row
             // after loading.
@@ -1115,19 +1115,19 @@ public sealed class TradeDocumentForm : XtraForm
                 // The digits after the last separator of each stored id (the running line id) set
                 // lastLineId to the highest value found. New rows therefore continue numbering
                 // above existing ones instead of reusing them.
-                id = BeepPlayer.DigitsAfterLast(BeepPlayer.ToStr(dt.Rows[i][StringTable.GetString2(-1716777419)]), StringTable.GetString2(-1716780676));
-                dr[StringTable.GetString2(-1716777419)] = BeepPlayer.ToStr(dt.Rows[i][StringTable.GetString2(-1716777419)]);
+                id = BeepPlayer.DigitsAfterLast(BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1716777419)]), StringTable.GetString2(-1716780676));
+                dr[StringTable.GetString2(-1716777419)] = BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1716777419)]);
                 dr[StringTable.GetString2(-1716737392)] = StringTable.GetString2(-1716734090);
                 dr[StringTable.GetString2(-1716760493)] = BeepPlayer.ToInt(dt.Rows[i][StringTable.GetString2(-1716760493)]);
-                dr[StringTable.GetString2(-1716777794)] = BeepPlayer.ToStr(dt.Rows[i][StringTable.GetString2(-1716777794)]);
-                dr[StringTable.GetString2(-1716777095)] = BeepPlayer.ToStr(dt.Rows[i][StringTable.GetString2(-1716777095)]);
-                dr[StringTable.GetString2(-1716777607)] = BeepPlayer.ToStr(dt.Rows[i][StringTable.GetString2(-1716777607)]);
-                dr[StringTable.GetString2(-1716778506)] = BeepPlayer.ToStr(dt.Rows[i][StringTable.GetString2(-1716778506)]);
+                dr[StringTable.GetString2(-1716777794)] = BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1716777794)]);
+                dr[StringTable.GetString2(-1716777095)] = BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1716777095)]);
+                dr[StringTable.GetString2(-1716777607)] = BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1716777607)]);
+                dr[StringTable.GetString2(-1716778506)] = BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1716778506)]);
                 dr[StringTable.GetString2(-1716760370)] = BeepPlayer.ToDecimal2(dt.Rows[i][StringTable.GetString2(-1716760370)]);
                 dr[StringTable.GetString2(-1716760397)] = BeepPlayer.ToDecimal2(dt.Rows[i][StringTable.GetString2(-1716760397)]);
                 bool chd;
-                dr[StringTable.GetString2(-1716737405)] = bool.TryParse(BeepPlayer.ToStr(dt.Rows[i][StringTable.GetString2(-1716777702)]), out chd) ? chd : false;
-                dr[StringTable.GetString2(-1716737419)] = BeepPlayer.ToStr(dt.Rows[i][StringTable.GetString2(-1716778594)]);
+                dr[StringTable.GetString2(-1716737405)] = bool.TryParse(BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1716777702)]), out chd) ? chd : false;
+                dr[StringTable.GetString2(-1716737419)] = BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1716778594)]);
                 details.Rows.Add(dr);
 
                 // Only a higher value replaces lastLineId, so rows can arrive in any order.
@@ -1243,7 +1243,7 @@ public sealed class TradeDocumentForm : XtraForm
 
                     EmptyMarker.WriteAudit(EmptyMarker.AuditAction3.Transaction, kategori, kegiatan, string.Empty,
                         cKode, string.Empty, EmptyMarker.AuditSeverity.Delete, Bootstrapper.CurrentUser, Settings2.Remarks,
-                        BeepPlayer.GetComputerName(), Settings2.ActiveScope, DateTime.Now,
+                        BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now,
                         AppInfo.AppName, Application.ProductVersion, approvalCode);
 
                     RefreshListForms();
@@ -1347,7 +1347,7 @@ public sealed class TradeDocumentForm : XtraForm
             MessageBoxIcon.Question) == DialogResult.Yes)
         {
             detailView.DeleteRow(row);
-            BeepPlayer.RefreshLineNumbers((DataTable)(detailGrid.DataSource));
+            BeepPlayer.RenumberRows((DataTable)(detailGrid.DataSource));
             RecalculateTotal();
         }
     }
@@ -1438,7 +1438,7 @@ public sealed class TradeDocumentForm : XtraForm
             string currency = binder.GetAccountCurrency(value.ToString());
             decimal rate = lookupService.GetCurrencyRate(currency);
             bool needsCostCenter = binder.RequiresCostCenter(value.ToString());
-            lineNo = BeepPlayer.GetLineCount(details);
+            lineNo = BeepPlayer.GetRowCount(details);
             try
             {
                 currentLine = Convert.ToInt32(detailView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716760493)));

@@ -135,7 +135,7 @@ public sealed class TransactionEditForm : DevExpress.XtraEditors.XtraForm
                 refreshButton.Enabled = true;
                 saveButton.Enabled = true;
                 refreshButton.Image = iResLib.Properties.Resources.refresh_16;
-                BeepPlayer.ApplyFormTitle(this, 1, StringTable.GetString2(-1716745047), StringTable.GetString2(-1716744994), string.Empty);
+                BeepPlayer.SetFormCaption(this, 1, StringTable.GetString2(-1716745047), StringTable.GetString2(-1716744994), string.Empty);
                 refreshButton.Text = "&Refresh";
                 SetReadOnly(false);
                 break;
@@ -145,7 +145,7 @@ public sealed class TransactionEditForm : DevExpress.XtraEditors.XtraForm
                 refreshButton.Enabled = true;
                 saveButton.Enabled = true;
                 refreshButton.Image = iResLib.Properties.Resources.delete;
-                BeepPlayer.ApplyFormTitle(this, 2, StringTable.GetString2(-1716745087), StringTable.GetString2(-1716744994), currentCode);
+                BeepPlayer.SetFormCaption(this, 2, StringTable.GetString2(-1716745087), StringTable.GetString2(-1716744994), currentCode);
                 refreshButton.Text = "&Delete";
                 SetReadOnly(false);
                 break;
@@ -156,7 +156,7 @@ public sealed class TransactionEditForm : DevExpress.XtraEditors.XtraForm
                 refreshButton.Enabled = true;
                 saveButton.Enabled = false;
                 refreshButton.Image = iResLib.Properties.Resources.delete;
-                BeepPlayer.ApplyFormTitle(this, 2, StringTable.GetString2(-1716745087), StringTable.GetString2(-1716744994), currentCode);
+                BeepPlayer.SetFormCaption(this, 2, StringTable.GetString2(-1716745087), StringTable.GetString2(-1716744994), currentCode);
                 refreshButton.Text = "&Delete";
                 SetReadOnly(false);
                 break;
@@ -167,7 +167,7 @@ public sealed class TransactionEditForm : DevExpress.XtraEditors.XtraForm
                 refreshButton.Enabled = false;
                 saveButton.Enabled = false;
                 refreshButton.Image = iResLib.Properties.Resources.refresh_16;
-                BeepPlayer.ApplyFormTitle(this, 1, StringTable.GetString2(-1716745047), StringTable.GetString2(-1716744994), string.Empty);
+                BeepPlayer.SetFormCaption(this, 1, StringTable.GetString2(-1716745047), StringTable.GetString2(-1716744994), string.Empty);
 
                 ClearFields();
                 refreshButton.Text = "&Refresh";
@@ -270,8 +270,8 @@ public sealed class TransactionEditForm : DevExpress.XtraEditors.XtraForm
 
         BeepPlayer.FormatRateEdit(rateEdit);
         BeepPlayer.FormatRateEdit(relatedRateEdit);
-        BeepPlayer.FormatAmountEdit(amountEdit, false);
-        BeepPlayer.FormatAmountEdit(balanceEdit, true);
+        BeepPlayer.FormatAmount(amountEdit, false);
+        BeepPlayer.FormatAmount(balanceEdit, true);
         // New records show date and time. Loaded records show only the date.
         if (editMode == BeepPlayer.EditMode.New)
         {
@@ -507,9 +507,9 @@ public sealed class TransactionEditForm : DevExpress.XtraEditors.XtraForm
 
     private void RefreshButton_Click(object sender, EventArgs e)
     {
-        BeepPlayer.ShowWaitCursor();
+        BeepPlayer.BeginWait();
         DeleteRecord(true);
-        BeepPlayer.HideWaitCursor();
+        BeepPlayer.EndWait();
     }
 
     private void NewButton_Click(object sender, EventArgs e)

@@ -100,9 +100,9 @@ public sealed class TransactionListForm : DevExpress.XtraEditors.XtraForm
     private void FormLoad(object sender, EventArgs e)
     {
         InitializeForm();
-        BeepPlayer.aiox(panelBottom);
-        BeepPlayer.aiox(buttonDelete);
-        BeepPlayer.aiox(buttonClose);
+        BeepPlayer.ApplyStyle(panelBottom);
+        BeepPlayer.ApplyStyle(buttonDelete);
+        BeepPlayer.ApplyStyle(buttonClose);
     }
     private string GetFilter()
     {
@@ -154,7 +154,7 @@ public sealed class TransactionListForm : DevExpress.XtraEditors.XtraForm
     {
         lookupBinder = new LookupBinder();
         gridTransactions.DataSource = null;
-        BeepPlayer.aioz(DataValidationHelpers.EmptyString);
+        BeepPlayer.SetStatusText(DataValidationHelpers.EmptyString);
         // the column is shown only to users with access
         if (bootstrapper.HasAccess(StringTable.GetString2(-1717489360), Bootstrapper.AccessLevel.Default, false))
         {
@@ -176,14 +176,14 @@ public sealed class TransactionListForm : DevExpress.XtraEditors.XtraForm
         dateFrom.DateTime = now;
         dateTo.DateTime = later;
 
-        BeepPlayer.aioy(repositoryItemTextEdit2);
-        BeepPlayer.aipc(gridColumn10);
-        BeepPlayer.aipc(gridColumn11);
-        BeepPlayer.aipc(gridColumn12);
-        BeepPlayer.aipc(gridColumn13);
-        BeepPlayer.aipc(gridColumn14);
-        BeepPlayer.aipc(gridColumn13);
-        BeepPlayer.aipc(gridColumn15);
+        BeepPlayer.ApplyStyle(repositoryItemTextEdit2);
+        BeepPlayer.FormatAmount(gridColumn10);
+        BeepPlayer.FormatAmount(gridColumn11);
+        BeepPlayer.FormatAmount(gridColumn12);
+        BeepPlayer.FormatAmount(gridColumn13);
+        BeepPlayer.FormatAmount(gridColumn14);
+        BeepPlayer.FormatAmount(gridColumn13);
+        BeepPlayer.FormatAmount(gridColumn15);
         
         LoadTransactions();
     }
@@ -251,8 +251,8 @@ public sealed class TransactionListForm : DevExpress.XtraEditors.XtraForm
             for (int a = 0; a < dt.Rows.Count; a++)
             {
                 System.Data.DataRow dr = transactionTable.NewRow();
-                string transactionid = BeepPlayer.aoys(dt.Rows[a][StringTable.GetString2(-1716777419)]);
-                string custAccount = BeepPlayer.aoys(dt.Rows[a][StringTable.GetString2(-1716606064)]);
+                string transactionid = BeepPlayer.ToText(dt.Rows[a][StringTable.GetString2(-1716777419)]);
+                string custAccount = BeepPlayer.ToText(dt.Rows[a][StringTable.GetString2(-1716606064)]);
                 // The tax amount is written to two columns. VoidTransactionRow reads one as the
                 // tax amount and the other as the amount to post back negated, so both must keep
                 // the same value.
@@ -261,26 +261,26 @@ public sealed class TransactionListForm : DevExpress.XtraEditors.XtraForm
                 dr[StringTable.GetString2(-1716737392)] = StringTable.GetString2(-1716734090);
                 dr[StringTable.GetString2(-1716606064)] = custAccount;
 
-                dr[StringTable.GetString2(-1716755260)] = BeepPlayer.aoys(dt.Rows[a][StringTable.GetString2(-1717489102)]);
-                dr[StringTable.GetString2(-1716729436)] = BeepPlayer.aoys(dt.Rows[a][StringTable.GetString2(-1716729436)]);
-                dr[StringTable.GetString2(-1716748054)] = BeepPlayer.aoys(dt.Rows[a][StringTable.GetString2(-1716748054)]);
-                dr[StringTable.GetString2(-1716708561)] = BeepPlayer.aoys(dt.Rows[a][StringTable.GetString2(-1716708561)]);
-                dr[StringTable.GetString2(-1716729196)] = BeepPlayer.aoys(dt.Rows[a][StringTable.GetString2(-1716729196)]);
+                dr[StringTable.GetString2(-1716755260)] = BeepPlayer.ToText(dt.Rows[a][StringTable.GetString2(-1717489102)]);
+                dr[StringTable.GetString2(-1716729436)] = BeepPlayer.ToText(dt.Rows[a][StringTable.GetString2(-1716729436)]);
+                dr[StringTable.GetString2(-1716748054)] = BeepPlayer.ToText(dt.Rows[a][StringTable.GetString2(-1716748054)]);
+                dr[StringTable.GetString2(-1716708561)] = BeepPlayer.ToText(dt.Rows[a][StringTable.GetString2(-1716708561)]);
+                dr[StringTable.GetString2(-1716729196)] = BeepPlayer.ToText(dt.Rows[a][StringTable.GetString2(-1716729196)]);
                 dr[StringTable.GetString2(-1716988077)] = BeepPlayer.ToDecimal2(dt.Rows[a][StringTable.GetString2(-1716988077)]);
                 dr[StringTable.GetString2(-1716988094)] = BeepPlayer.ToDecimal2(dt.Rows[a][StringTable.GetString2(-1716988094)]);
                 dr[StringTable.GetString2(-1716988109)] = taxamount;
                 dr[StringTable.GetString2(-1716729315)] = BeepPlayer.ToDecimal2(dt.Rows[a][StringTable.GetString2(-1716729315)]);
                 dr[StringTable.GetString2(-1716713094)] = BeepPlayer.ToDecimal2(dt.Rows[a][StringTable.GetString2(-1716713094)]);
                 //create datetime
-                dr[StringTable.GetString2(-1716777468)] = BeepPlayer.aiox(dt.Rows[a][StringTable.GetString2(-1716777468)]);
+                dr[StringTable.GetString2(-1716777468)] = BeepPlayer.ToDateValue(dt.Rows[a][StringTable.GetString2(-1716777468)]);
                 dr[StringTable.GetString2(-1717529097)] = taxamount;
-                dr[StringTable.GetString2(-1717223206)] = BeepPlayer.aoys(dt.Rows[a][StringTable.GetString2(-1717223206)]);
+                dr[StringTable.GetString2(-1717223206)] = BeepPlayer.ToText(dt.Rows[a][StringTable.GetString2(-1717223206)]);
                 // The reference key is the reference, a separator and the transaction id joined in
                 // that order. It is passed as-is to the posting check in VoidTransactionRow.
-                dr[StringTable.GetString2(-1717489648)] = BeepPlayer.aoys(dt.Rows[a][StringTable.GetString2(-1717223206)]) + StringTable.GetString2(-1717489119) + transactionid;
+                dr[StringTable.GetString2(-1717489648)] = BeepPlayer.ToText(dt.Rows[a][StringTable.GetString2(-1717223206)]) + StringTable.GetString2(-1717489119) + transactionid;
                 dr[StringTable.GetString2(-1717219901)] = BeepPlayer.ToDecimal2(dt.Rows[a][StringTable.GetString2(-1717219901)]);
-                dr[StringTable.GetString2(-1716757889)] = BeepPlayer.aoys(dt.Rows[a][StringTable.GetString2(-1716757889)]);
-                dr[StringTable.GetString2(-1716778506)] = BeepPlayer.aoys(dt.Rows[a][StringTable.GetString2(-1716778506)]);
+                dr[StringTable.GetString2(-1716757889)] = BeepPlayer.ToText(dt.Rows[a][StringTable.GetString2(-1716757889)]);
+                dr[StringTable.GetString2(-1716778506)] = BeepPlayer.ToText(dt.Rows[a][StringTable.GetString2(-1716778506)]);
                 transactionTable.Rows.Add(dr);
             }
         }
@@ -309,13 +309,13 @@ public sealed class TransactionListForm : DevExpress.XtraEditors.XtraForm
         }
         foreach (System.Data.DataRow row in entries.Rows)
         {
-            prefix = BeepPlayer.aoys(row[StringTable.GetString2(-1717147871)]);
-            string first = BeepPlayer.aoys(row[StringTable.GetString2(-1716777419)]);
-            string second = BeepPlayer.aoys(row[StringTable.GetString2(-1717118314)]);
+            prefix = BeepPlayer.ToText(row[StringTable.GetString2(-1717147871)]);
+            string first = BeepPlayer.ToText(row[StringTable.GetString2(-1716777419)]);
+            string second = BeepPlayer.ToText(row[StringTable.GetString2(-1717118314)]);
             // Each linked row adds two reversals: one for its first id and one for its second,
             // each prefixed with the row's prefix and separator.
-            priceCalculator.RemovePosting(prefix + StringTable.GetString2(-1716780676) + first, BeepPlayer.aoys(row[StringTable.GetString2(-1716777434)]), BeepPlayer.aoys(row[StringTable.GetString2(-1716729436)]), ref query);
-            priceCalculator.RemovePosting(prefix + StringTable.GetString2(-1716780676) + second, BeepPlayer.aoys(row[StringTable.GetString2(-1716777434)]), BeepPlayer.aoys(row[StringTable.GetString2(-1716729436)]), ref query);
+            priceCalculator.RemovePosting(prefix + StringTable.GetString2(-1716780676) + first, BeepPlayer.ToText(row[StringTable.GetString2(-1716777434)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]), ref query);
+            priceCalculator.RemovePosting(prefix + StringTable.GetString2(-1716780676) + second, BeepPlayer.ToText(row[StringTable.GetString2(-1716777434)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]), ref query);
         }
     }
     /// <summary>
@@ -468,7 +468,7 @@ public sealed class TransactionListForm : DevExpress.XtraEditors.XtraForm
         // with the error text and nothing is audited.
         if (result == 0)
         {
-            EmptyMarker.wys(EmptyMarker.AuditAction.Void, moduleKey, StringTable.GetString2(-1717489140), string.Empty, transactionId, EmptyMarker.AuditSeverity.Info, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.aioy(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.abnh, Application.ProductVersion, user);
+            EmptyMarker.wys(EmptyMarker.AuditAction.Void, moduleKey, StringTable.GetString2(-1717489140), string.Empty, transactionId, EmptyMarker.AuditSeverity.Info, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.abnh, Application.ProductVersion, user);
             return;
         }
         ErrorReporter2.nkj(string.Format(StringTable.GetString2(-1717489873)), errorText);
@@ -527,7 +527,7 @@ public sealed class TransactionListForm : DevExpress.XtraEditors.XtraForm
         // KeyPreview is turned off while the grid has focus. GridKeyDown already forwards keys to
         // FormKeyDown, so leaving preview on would handle each key twice.
         KeyPreview = false;
-        BeepPlayer.aioz(DataValidationHelpers.StringText33);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText33);
     }
     private void GridLeave(object sender, EventArgs e)
     {
@@ -536,39 +536,39 @@ public sealed class TransactionListForm : DevExpress.XtraEditors.XtraForm
     }
     private void ShowHint52(object sender, EventArgs e)
     {
-        BeepPlayer.aioz(DataValidationHelpers.StringText52);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText52);
     }
     private void ShowHint53(object sender, EventArgs e)
     {
-        BeepPlayer.aioz(DataValidationHelpers.StringText53);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText53);
     }
     private void ShowHint54(object sender, EventArgs e)
     {
-        BeepPlayer.aioz(DataValidationHelpers.StringText54);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText54);
     }
     private void ButtonDeleteEnter(object sender, EventArgs e)
     {
-        BeepPlayer.aioz(DataValidationHelpers.StringText51);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText51);
     }
     private void ShowHint51(object sender, EventArgs e)
     {
-        BeepPlayer.aioz(DataValidationHelpers.StringText51);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText51);
     }
     private void ClearHint1(object sender, EventArgs e)
     {
-        BeepPlayer.aioz(string.Empty);
+        BeepPlayer.SetStatusText(string.Empty);
     }
     private void ClearHint2(object sender, EventArgs e)
     {
-        BeepPlayer.aioz(string.Empty);
+        BeepPlayer.SetStatusText(string.Empty);
     }
     private void ClearHint3(object sender, EventArgs e)
     {
-        BeepPlayer.aioz(string.Empty);
+        BeepPlayer.SetStatusText(string.Empty);
     }
     private void ButtonCloseEnter(object sender, EventArgs e)
     {
-        BeepPlayer.aioz(string.Empty);
+        BeepPlayer.SetStatusText(string.Empty);
     }
     private void ButtonSearchClick(object sender, EventArgs e)
     {

@@ -249,7 +249,7 @@ sealed internal class TransactionRepository
 			table.Columns.Add("CategoryName2");
 			foreach (System.Data.DataRow dataRow in table.Rows)
 			{
-				dataRow["CategoryName2"] = DataValidationHelpers.MapLongCodeToText(BeepPlayer.ToString2(dataRow["CategoryName"]));
+				dataRow["CategoryName2"] = DataValidationHelpers.MapLongCodeToText(BeepPlayer.ToText(dataRow["CategoryName"]));
 			}
 			if (showDialog)
 			{
@@ -292,7 +292,7 @@ sealed internal class TransactionRepository
 			table.Columns.Add("BankBranchName2");
 			foreach (System.Data.DataRow dataRow in table.Rows)
 			{
-				dataRow["BankBranchName2"] = DataValidationHelpers.MapLongCodeToText(BeepPlayer.ToString2(dataRow["BankBranchName"]));
+				dataRow["BankBranchName2"] = DataValidationHelpers.MapLongCodeToText(BeepPlayer.ToText(dataRow["BankBranchName"]));
 			}
 			if (showDialog)
 			{
@@ -341,7 +341,7 @@ sealed internal class TransactionRepository
 			table.Columns.Add("Luckydraw2");
 			foreach (System.Data.DataRow dataRow in table.Rows)
 			{
-				dataRow["Luckydraw2"] = DataValidationHelpers.MapLongCodeToText(BeepPlayer.ToString2(dataRow["Luckydraw"]));
+				dataRow["Luckydraw2"] = DataValidationHelpers.MapLongCodeToText(BeepPlayer.ToText(dataRow["Luckydraw"]));
 			}
 			if (showDialog)
 			{
@@ -428,7 +428,7 @@ sealed internal class TransactionRepository
 			table.Columns.Add("Luckydraw2");
 			foreach (System.Data.DataRow dataRow in table.Rows)
 			{
-				dataRow["Luckydraw2"] = DataValidationHelpers.MapLongCodeToText(BeepPlayer.ToString2(dataRow["Luckydraw"]));
+				dataRow["Luckydraw2"] = DataValidationHelpers.MapLongCodeToText(BeepPlayer.ToText(dataRow["Luckydraw"]));
 			}
 			if (showDialog)
 			{
@@ -475,7 +475,7 @@ sealed internal class TransactionRepository
 			table.Columns.Add("AccessLevel2");
 			foreach (System.Data.DataRow dataRow in table.Rows)
 			{
-				dataRow["AccessLevel2"] = DataValidationHelpers.MapLongCodeToText(BeepPlayer.ToString2(dataRow["AccessLevel"]));
+				dataRow["AccessLevel2"] = DataValidationHelpers.MapLongCodeToText(BeepPlayer.ToText(dataRow["AccessLevel"]));
 			}
 			if (showDialog)
 			{
@@ -519,7 +519,7 @@ sealed internal class TransactionRepository
 			table.Columns.Add("CreatedDate2");
 			foreach (System.Data.DataRow dataRow in table.Rows)
 			{
-				dataRow["CreatedDate2"] = DataValidationHelpers.MapLongCodeToText(BeepPlayer.ToString2(dataRow["CreatedDate"]));
+				dataRow["CreatedDate2"] = DataValidationHelpers.MapLongCodeToText(BeepPlayer.ToText(dataRow["CreatedDate"]));
 			}
 			if (showDialog)
 			{
@@ -713,7 +713,7 @@ sealed internal class TransactionRepository
             {
                 maximumItems = BeepPlayer.ToDecimal2(dataRow["MaximumItems"]);
                 creditBalance = BeepPlayer.ToDecimal2(dataRow["CreditBalance"]);
-                checkCustomerOrders = BeepPlayer.ToBoolean2(dataRow["MaximumCustomerOrder"]);
+                checkCustomerOrders = BeepPlayer.ToBool(dataRow["MaximumCustomerOrder"]);
             }
             if (maximumItems == decimal.Zero && creditBalance == decimal.Zero)
             {
@@ -882,7 +882,7 @@ sealed internal class TransactionRepository
 		}
 		foreach (object obj in table.Rows)
 		{
-			password = BeepPlayer.ToString2(((System.Data.DataRow)obj)["Password"]);
+			password = BeepPlayer.ToText(((System.Data.DataRow)obj)["Password"]);
 		}
 		return password;
 	}
@@ -892,7 +892,7 @@ sealed internal class TransactionRepository
 		string message = string.Empty;
 		foreach (System.Data.DataRow dataRow in table.Rows)
 		{
-			string bankName = BeepPlayer.ToString2(dataRow["BankName"]);
+			string bankName = BeepPlayer.ToText(dataRow["BankName"]);
 			decimal ifsCode = BeepPlayer.ToDecimal2(dataRow["ifsCode"]);
 			decimal checkDigit = BeepPlayer.ToDecimal2(dataRow["CheckDit"]);
 			decimal posIfsCode = BeepPlayer.ToDecimal2(dataRow["PosIfsCode"]);
@@ -911,7 +911,7 @@ sealed internal class TransactionRepository
 		string message = string.Empty;
 		foreach (System.Data.DataRow dataRow in table.Rows)
 		{
-			string bankName = BeepPlayer.ToString2(dataRow[StringTable.GetString2(-1717164534)]);
+			string bankName = BeepPlayer.ToText(dataRow[StringTable.GetString2(-1717164534)]);
 			decimal requested = BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1717165573)]);
 			decimal available = BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1717165591)]);
 			if (!this.HasIfsCapacity(bankName, paymentType, available, decimal.Zero, requested, decimal.Zero))

@@ -104,11 +104,11 @@ public sealed partial class TransferForm : XtraForm
 
         // The grid columns are added in code, so this must run before the first load fills the
         // grid.
-        BeepPlayer.AddColumn(grdStatusDownload, StringTable.GetString2(-1716756053), StringTable.GetString2(-1716773040), StringTable.GetString2(-1716773040), 120, false, string.Empty, true, 0);
-        BeepPlayer.AddColumn(grdStatusDownload, StringTable.GetString2(-1716756087), StringTable.GetString2(-1716777468), StringTable.GetString2(-1716777468), 120, false, StringTable.GetString2(-1716767683), true, 1);
-        BeepPlayer.AddColumn(grdStatusDownload, StringTable.GetString2(-1717064570), StringTable.GetString2(-1717064565), StringTable.GetString2(-1717064565), 80, false, string.Empty, true, 2);
-        BeepPlayer.AddColumn(grdStatusDownload, StringTable.GetString2(-1717064582), StringTable.GetString2(-1717064595), StringTable.GetString2(-1717064595), 80, false, string.Empty, true, 3);
-        BeepPlayer.AddColumn(grdStatusDownload, StringTable.GetString2(-1716756119), StringTable.GetString2(-1716778506), StringTable.GetString2(-1716778506), 150, false, string.Empty, true, 4);
+        BeepPlayer.AddGridColumn(grdStatusDownload, StringTable.GetString2(-1716756053), StringTable.GetString2(-1716773040), StringTable.GetString2(-1716773040), 120, false, string.Empty, true, 0);
+        BeepPlayer.AddGridColumn(grdStatusDownload, StringTable.GetString2(-1716756087), StringTable.GetString2(-1716777468), StringTable.GetString2(-1716777468), 120, false, StringTable.GetString2(-1716767683), true, 1);
+        BeepPlayer.AddGridColumn(grdStatusDownload, StringTable.GetString2(-1717064570), StringTable.GetString2(-1717064565), StringTable.GetString2(-1717064565), 80, false, string.Empty, true, 2);
+        BeepPlayer.AddGridColumn(grdStatusDownload, StringTable.GetString2(-1717064582), StringTable.GetString2(-1717064595), StringTable.GetString2(-1717064595), 80, false, string.Empty, true, 3);
+        BeepPlayer.AddGridColumn(grdStatusDownload, StringTable.GetString2(-1716756119), StringTable.GetString2(-1716778506), StringTable.GetString2(-1716778506), 150, false, string.Empty, true, 4);
 
         // Filling the combo may raise SelectedIndexChanged, which loads the grid at once through
         // _bind_grid.
@@ -227,7 +227,7 @@ public sealed partial class TransferForm : XtraForm
 
         p.CloseConnection();
 
-        BeepPlayer.ShowText(query);
+        BeepPlayer.SetStatusText(query);
 
     }
 

@@ -299,7 +299,7 @@ public sealed class TransferForm2 : XtraForm
 
         pref.CloseConnection();
 
-        BeepPlayer.OpenPath(ItemValue);
+        BeepPlayer.OpenFile(ItemValue);
     }
 
     private void SelectAllButtonClick(object sender, EventArgs e)

@@ -70,11 +70,11 @@ public sealed class TreeBrowserForm : DevExpress.XtraEditors.XtraForm
             colDefault.Visible = false;
         }
 
-        BeepPlayer.aiox(panelControl1);
-        BeepPlayer.aiox(btnAdd);
-        BeepPlayer.aiox(btnEdit);
-        BeepPlayer.aiox(btnDel);
-        BeepPlayer.aiox(btnEscape);
+        BeepPlayer.ApplyStyle(panelControl1);
+        BeepPlayer.ApplyStyle(btnAdd);
+        BeepPlayer.ApplyStyle(btnEdit);
+        BeepPlayer.ApplyStyle(btnDel);
+        BeepPlayer.ApplyStyle(btnEscape);
     }
 
     void HandleMenuCommand(object sender, object command)
@@ -210,11 +210,11 @@ public sealed class TreeBrowserForm : DevExpress.XtraEditors.XtraForm
 
         foreach (System.Data.DataRow row in dtLocal.Rows)
         {
-            id = BeepPlayer.aoys(row["id"]);
-            BeepPlayer.aoys(row["parent_id"]);
-            position = BeepPlayer.aoys(row["display_position"]);
-            description = BeepPlayer.aoys(row["description"]);
-            type = BeepPlayer.aoys(row["type"]);
+            id = BeepPlayer.ToText(row["id"]);
+            BeepPlayer.ToText(row["parent_id"]);
+            position = BeepPlayer.ToText(row["display_position"]);
+            description = BeepPlayer.ToText(row["description"]);
+            type = BeepPlayer.ToText(row["type"]);
 
             // The value array follows the column order: id, description, position, type.
             // Reordering the columns without changing this array shifts the values into the wrong
@@ -248,11 +248,11 @@ public sealed class TreeBrowserForm : DevExpress.XtraEditors.XtraForm
         }
         foreach (System.Data.DataRow row in dtLocal.Rows)
         {
-            id = BeepPlayer.aoys(row["id"]);
-            BeepPlayer.aoys(row["parent_id"]);
-            position = BeepPlayer.aoys(row["display_position"]);
-            description = BeepPlayer.aoys(row["description"]);
-            type = BeepPlayer.aoys(row["type"]);
+            id = BeepPlayer.ToText(row["id"]);
+            BeepPlayer.ToText(row["parent_id"]);
+            position = BeepPlayer.ToText(row["display_position"]);
+            description = BeepPlayer.ToText(row["description"]);
+            type = BeepPlayer.ToText(row["type"]);
 
             TreeListNode node = treeList.AppendNode(new object[] { id, description, position, type },
                 parentNode);
@@ -281,11 +281,11 @@ public sealed class TreeBrowserForm : DevExpress.XtraEditors.XtraForm
         }
         foreach (System.Data.DataRow row in dtLocal.Rows)
         {
-            string id = BeepPlayer.aoys(row["id"]);
-            BeepPlayer.aoys(row["parent_id"]);
-            string position = BeepPlayer.aoys(row["display_position"]);
-            string description = BeepPlayer.aoys(row["description"]);
-            string type = BeepPlayer.aoys(row["type"]);
+            string id = BeepPlayer.ToText(row["id"]);
+            BeepPlayer.ToText(row["parent_id"]);
+            string position = BeepPlayer.ToText(row["display_position"]);
+            string description = BeepPlayer.ToText(row["description"]);
+            string type = BeepPlayer.ToText(row["type"]);
 
             treeList.AppendNode(new object[] { id, description, position, type }, parentNode);
         }
@@ -327,11 +327,11 @@ public sealed class TreeBrowserForm : DevExpress.XtraEditors.XtraForm
 
         foreach (System.Data.DataRow row in dtLocal.Rows)
         {
-            id = BeepPlayer.aoys(row["id"]);
-            BeepPlayer.aoys(row["parent_id"]);
-            position = BeepPlayer.aoys(row["display_position"]);
-            description = BeepPlayer.aoys(row["description"]);
-            type = BeepPlayer.aoys(row["type"]);
+            id = BeepPlayer.ToText(row["id"]);
+            BeepPlayer.ToText(row["parent_id"]);
+            position = BeepPlayer.ToText(row["display_position"]);
+            description = BeepPlayer.ToText(row["description"]);
+            type = BeepPlayer.ToText(row["type"]);
 
             treeList.AppendNode(new object[] { id, description, position, type }, parentNode);
         }
@@ -540,7 +540,7 @@ public sealed class TreeBrowserForm : DevExpress.XtraEditors.XtraForm
                 // the user id returned by the access check.
                 EmptyMarker.wys(EmptyMarker.AuditAction3.axv, string.Empty,
                     "Delete", string.Empty, string.Empty, selectedId, EmptyMarker.AuditSeverity.Information, Bootstrapper.CurrentUser, Settings2.Remarks,
-                    BeepPlayer.aioy(), Settings2.ActiveScope,
+                    BeepPlayer.GetMachineName(), Settings2.ActiveScope,
                     DateTime.Now, AppInfo.abnh, System.Windows.Forms.Application.ProductVersion, userId);
                 RefreshTree();
                 RestartCacheSync();
@@ -559,17 +559,17 @@ public sealed class TreeBrowserForm : DevExpress.XtraEditors.XtraForm
     
     void OnTabEnter(object sender, EventArgs e)
     {
-        BeepPlayer.aioz(DataValidationHelpers.StringText37);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText37);
     }
 
     void OnTreeEnter(object sender, EventArgs e)
     {
-        BeepPlayer.aioz(DataValidationHelpers.StringText37);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText37);
     }
 
     void OnFormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
     {
-        BeepPlayer.aioz(string.Empty);
+        BeepPlayer.SetStatusText(string.Empty);
     }
 
     void HandleShortcut(Keys key, bool control, ref bool handled)

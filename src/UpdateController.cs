@@ -448,7 +448,7 @@ internal sealed partial class UpdateController
             Settings2.ColumnThree,
             StringTable.GetString2(-1716768566)
         });
-        BeepPlayer.RunCommand(programPath, workingPath, arguments, ref processMessage, ref processOutput);
+        BeepPlayer.RunProcess(programPath, workingPath, arguments, ref processMessage, ref processOutput);
         Environment.SetEnvironmentVariable(StringTable.GetString2(-1716730357), string.Empty);
         // A marker counts as a failure when IndexOf finds it at any position, including 0. A null
         // processOutput would throw here.

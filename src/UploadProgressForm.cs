@@ -44,21 +44,21 @@ public sealed class UploadProgressForm : XtraForm {
     private void OnFormLoad(object sender, EventArgs e) {
         // Columns must exist before the png editor is assigned below, because Columns["png"] looks
         // them up by field name.
-        BeepPlayer.aiox(PrimaryGridView, "kode", "Kode", "Kode", 200, false, "", true, 0);
-        BeepPlayer.aiox(PrimaryGridView, "nama", "Nama", "Nama", 180, false, "", true, 1);
-        BeepPlayer.aiox(PrimaryGridView, "keterangan", "Keterangan", "Keterangan", 100, false, "", true, 2);
-        BeepPlayer.aiox(PrimaryGridView, "queue", "Queue", "Queue", 80, false, "", false, 3);
-        BeepPlayer.aiox(PrimaryGridView, "png", "PNG", "PNG", 80, false, "", false, 4);
-        BeepPlayer.aiox(PrimaryGridView, "aktif", "Aktif", "Aktif", 40, false, "", false, 5);
-        BeepPlayer.aiox(PrimaryGridView, "tanggal", "Tanggal", "Tanggal", 150, false, "", false, 6);
+        BeepPlayer.AddGridColumn(PrimaryGridView, "kode", "Kode", "Kode", 200, false, "", true, 0);
+        BeepPlayer.AddGridColumn(PrimaryGridView, "nama", "Nama", "Nama", 180, false, "", true, 1);
+        BeepPlayer.AddGridColumn(PrimaryGridView, "keterangan", "Keterangan", "Keterangan", 100, false, "", true, 2);
+        BeepPlayer.AddGridColumn(PrimaryGridView, "queue", "Queue", "Queue", 80, false, "", false, 3);
+        BeepPlayer.AddGridColumn(PrimaryGridView, "png", "PNG", "PNG", 80, false, "", false, 4);
+        BeepPlayer.AddGridColumn(PrimaryGridView, "aktif", "Aktif", "Aktif", 40, false, "", false, 5);
+        BeepPlayer.AddGridColumn(PrimaryGridView, "tanggal", "Tanggal", "Tanggal", 150, false, "", false, 6);
 
-        BeepPlayer.aiox(SecondaryGridView, "kode", "Kode", "Kode", 200, false, "", true, 0);
-        BeepPlayer.aiox(SecondaryGridView, "nama", "Nama", "Nama", 180, false, "", true, 1);
-        BeepPlayer.aiox(SecondaryGridView, "keterangan", "Keterangan", "Keterangan", 100, false, "", true, 2);
-        BeepPlayer.aiox(SecondaryGridView, "queue", "Queue", "Queue", 80, false, "", false, 3);
-        BeepPlayer.aiox(SecondaryGridView, "png", "PNG", "PNG", 80, false, "", false, 4);
-        BeepPlayer.aiox(SecondaryGridView, "aktif", "Aktif", "Aktif", 40, false, "", false, 5);
-        BeepPlayer.aiox(SecondaryGridView, "tanggal", "Tanggal", "Tanggal", 150, false, "", false, 6);
+        BeepPlayer.AddGridColumn(SecondaryGridView, "kode", "Kode", "Kode", 200, false, "", true, 0);
+        BeepPlayer.AddGridColumn(SecondaryGridView, "nama", "Nama", "Nama", 180, false, "", true, 1);
+        BeepPlayer.AddGridColumn(SecondaryGridView, "keterangan", "Keterangan", "Keterangan", 100, false, "", true, 2);
+        BeepPlayer.AddGridColumn(SecondaryGridView, "queue", "Queue", "Queue", 80, false, "", false, 3);
+        BeepPlayer.AddGridColumn(SecondaryGridView, "png", "PNG", "PNG", 80, false, "", false, 4);
+        BeepPlayer.AddGridColumn(SecondaryGridView, "aktif", "Aktif", "Aktif", 40, false, "", false, 5);
+        BeepPlayer.AddGridColumn(SecondaryGridView, "tanggal", "Tanggal", "Tanggal", 150, false, "", false, 6);
 
         // Each grid gets its own picture editor from its own repository, so one editor is never
         // shared across two controls.
@@ -122,8 +122,8 @@ public sealed class UploadProgressForm : XtraForm {
             foreach (DataRow dr in et.Rows) {
                 // The nama column is replaced in place with its mapped text before binding, so the
                 // grid never shows the raw code.
-                dr["nama"] = DataValidationHelpers.MapLongCodeToText(BeepPlayer.aoys(dr["nama"]));
-                dr["png"] = GetSyncStatusImage(BeepPlayer.aoys(dr["aktif"]));
+                dr["nama"] = DataValidationHelpers.MapLongCodeToText(BeepPlayer.ToText(dr["nama"]));
+                dr["png"] = GetSyncStatusImage(BeepPlayer.ToText(dr["aktif"]));
             }
 
             // If nothing is selected, indexing the empty array throws and the row stays -1.
@@ -176,8 +176,8 @@ public sealed class UploadProgressForm : XtraForm {
             et.Columns.Remove("png");
             et.Columns.Add("png", typeof (Image));
             foreach (DataRow dr in et.Rows) {
-                dr["nama"] = DataValidationHelpers.MapLongCodeToText(BeepPlayer.aoys(dr["nama"]));
-                dr["png"] = GetSyncStatusImage(BeepPlayer.aoys(dr["aktif"]));
+                dr["nama"] = DataValidationHelpers.MapLongCodeToText(BeepPlayer.ToText(dr["nama"]));
+                dr["png"] = GetSyncStatusImage(BeepPlayer.ToText(dr["aktif"]));
             }
 
             int selectedRow = -1;

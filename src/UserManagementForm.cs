@@ -61,10 +61,10 @@ public sealed class UserManagementForm : XtraForm
         foreach (DataRow dtr in loSrc.Rows)
         {
             DataRow dr = dt.NewRow();
-            dr["UserName"] = BeepPlayer.GetRst(dtr["UserName"]);
-            dr["RoleName"] = BeepPlayer.GetRst(dtr["RoleName"]);
-            dr["FormID"] = BeepPlayer.GetRst(dtr["FormID"]);
-            dr["FormName"] = BeepPlayer.GetRst(dtr["FormName"]);
+            dr["UserName"] = BeepPlayer.ToText(dtr["UserName"]);
+            dr["RoleName"] = BeepPlayer.ToText(dtr["RoleName"]);
+            dr["FormID"] = BeepPlayer.ToText(dtr["FormID"]);
+            dr["FormName"] = BeepPlayer.ToText(dtr["FormName"]);
             dt.Rows.Add(dr);
         }
 

@@ -45,7 +45,7 @@ internal sealed partial class ValidationWorker
         }
         foreach (DataRow dataRow in dataTable.Rows)
         {
-            BeepPlayer.Register(dataRow[StringTable.GetString2(-1716629445)]);
+            BeepPlayer.Play(dataRow[StringTable.GetString2(-1716629445)]);
         }
         return true;
     }

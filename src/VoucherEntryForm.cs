@@ -224,7 +224,7 @@ public sealed class VoucherEntryForm : XtraForm
                 btnSec.Enabled = false;
                 btnYeni.Image = iResLib.Properties.Resources.refresh_16;
 
-                BeepPlayer.aioz(DataValidationHelpers.StringText19);
+                BeepPlayer.SetStatusText(DataValidationHelpers.StringText19);
 
                 return;
         }
@@ -248,7 +248,7 @@ public sealed class VoucherEntryForm : XtraForm
 
         txtUserId.EditValue = Bootstrapper.CurrentUser;
 
-        BeepPlayer.aioz(DataValidationHelpers.EmptyString);
+        BeepPlayer.SetStatusText(DataValidationHelpers.EmptyString);
 
         // Server and standalone modes bind the customer list with the last flag false, while other
         // modes pass true.
@@ -274,14 +274,14 @@ public sealed class VoucherEntryForm : XtraForm
 
         dtpBelgeTarihi.DateTime = DateTime.Today;
 
-        BeepPlayer.aioy(repIslemBedeli);
-        BeepPlayer.aipc(gdcBorc);
-        BeepPlayer.aipc(gdcAlacak);
-        BeepPlayer.aipc(gdcBakiye);
-        BeepPlayer.aipc(gdcTaksitTutari);
-        BeepPlayer.aipc(gdcTaksitBakiye);
-        BeepPlayer.aipc(gdcTaksitTutari);
-        BeepPlayer.aipc(gdcTaksitOdemesi);
+        BeepPlayer.ApplyStyle(repIslemBedeli);
+        BeepPlayer.FormatAmount(gdcBorc);
+        BeepPlayer.FormatAmount(gdcAlacak);
+        BeepPlayer.FormatAmount(gdcBakiye);
+        BeepPlayer.FormatAmount(gdcTaksitTutari);
+        BeepPlayer.FormatAmount(gdcTaksitBakiye);
+        BeepPlayer.FormatAmount(gdcTaksitTutari);
+        BeepPlayer.FormatAmount(gdcTaksitOdemesi);
         gcDonemHareketleri.DataSource = movementTable;
         gdcUrunKodu.OptionsColumn.AllowEdit = true;
     }
@@ -316,7 +316,7 @@ public sealed class VoucherEntryForm : XtraForm
         periodEnd = periodEnd.AddSeconds(-1);
 
         lblDonemBilgi.Text = StringTable.GetString2(-1717517245) + periodEnd.ToString();
-        cbHareketliRapor.Text = StringTable.GetString2(-1717514648) + BeepPlayer.aioz(dtpBelgeTarihi.DateTime.Month) + StringTable.GetString2(-1716771662) + dtpBelgeTarihi.DateTime.Year.ToString();
+        cbHareketliRapor.Text = StringTable.GetString2(-1717514648) + BeepPlayer.GetMonthName(dtpBelgeTarihi.DateTime.Month) + StringTable.GetString2(-1716771662) + dtpBelgeTarihi.DateTime.Year.ToString();
     }
 
     /// <summary>
@@ -482,7 +482,7 @@ public sealed class VoucherEntryForm : XtraForm
         {
             foreach (DataRow balanceRow in result.Rows)
             {
-                BeepPlayer.aoys(balanceRow[StringTable.GetString2(-1716596438)]);
+                BeepPlayer.ToText(balanceRow[StringTable.GetString2(-1716596438)]);
 
                 debit = BeepPlayer.ToDecimal2(balanceRow[StringTable.GetString2(-1716844100)]);
                 credit = BeepPlayer.ToDecimal2(balanceRow[StringTable.GetString2(-1716737810)]);
@@ -560,15 +560,15 @@ public sealed class VoucherEntryForm : XtraForm
 
         foreach (DataRow row in table.Rows)
         {
-            movementNumber = BeepPlayer.aoys(row[StringTable.GetString2(-1716777419)]);
-            itemCode = BeepPlayer.aoys(row[StringTable.GetString2(-1716729436)]);
-            string state = BeepPlayer.aoys(row[StringTable.GetString2(-1716737392)]);
+            movementNumber = BeepPlayer.ToText(row[StringTable.GetString2(-1716777419)]);
+            itemCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]);
+            string state = BeepPlayer.ToText(row[StringTable.GetString2(-1716737392)]);
             difference = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716988109)]);
-            kind = BeepPlayer.aoys(row[StringTable.GetString2(-1716606064)]);
+            kind = BeepPlayer.ToText(row[StringTable.GetString2(-1716606064)]);
             newCount = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716988094)]);
             currentCount = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716988077)]);
-            unit = BeepPlayer.aoys(row[StringTable.GetString2(-1716729196)]);
-            source = BeepPlayer.aoys(row[StringTable.GetString2(-1716755260)]);
+            unit = BeepPlayer.ToText(row[StringTable.GetString2(-1716729196)]);
+            source = BeepPlayer.ToText(row[StringTable.GetString2(-1716755260)]);
             documentDate = dtpBelgeTarihi.DateTime;
 
             // Only rows still in the new-row state, whose source matches the expected source and
@@ -584,15 +584,15 @@ public sealed class VoucherEntryForm : XtraForm
                 query.AddValue(StringTable.GetString2(-1716988063), documentNumber);
                 query.AddValue(StringTable.GetString2(-1716756087), documentDate);
                 query.AddValue(StringTable.GetString2(-1716729436), itemCode);
-                query.AddValue(StringTable.GetString2(-1716708561), BeepPlayer.aoys(row[StringTable.GetString2(-1716708561)]));
-                query.AddValue(StringTable.GetString2(-1716729196), BeepPlayer.aoys(row[StringTable.GetString2(-1716729196)]));
+                query.AddValue(StringTable.GetString2(-1716708561), BeepPlayer.ToText(row[StringTable.GetString2(-1716708561)]));
+                query.AddValue(StringTable.GetString2(-1716729196), BeepPlayer.ToText(row[StringTable.GetString2(-1716729196)]));
                 query.AddValue(StringTable.GetString2(-1716988077), currentCount);
                 query.AddValue(StringTable.GetString2(-1716988094), newCount);
                 query.AddValue(StringTable.GetString2(-1716988109), difference);
                 query.AddValue(StringTable.GetString2(-1716729315), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729315)]));
                 query.AddValue(StringTable.GetString2(-1716713094), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716713094)]));
                 query.AddValue(StringTable.GetString2(-1716777794), cboMusteri.EditValue);
-                query.AddValue(StringTable.GetString2(-1716988126), BeepPlayer.aioy());
+                query.AddValue(StringTable.GetString2(-1716988126), BeepPlayer.GetMachineName());
                 query.AddValue(StringTable.GetString2(-1716760410), txtUserId.EditValue);
                 query.AddValue(StringTable.GetString2(-1716776118), DateTime.Now);
 
@@ -608,8 +608,8 @@ public sealed class VoucherEntryForm : XtraForm
                     AddDetailPostings(movementNumber, StringTable.GetString2(-1716736956), ref query);
 
                     decimal rate = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]);
-                    string detailCode = BeepPlayer.aoys(row[StringTable.GetString2(-1716732746)]);
-                    priceCalculator.QueueStockCost(detailCode, documentNumber, documentDate, moduleCode, cboIslemTuru.Text, BeepPlayer.aoys(row[StringTable.GetString2(-1716729135)]), difference, BeepPlayer.aoys(row[StringTable.GetString2(-1716729448)]), rate, 0m, 0m, 1m, ref query);
+                    string detailCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716732746)]);
+                    priceCalculator.QueueStockCost(detailCode, documentNumber, documentDate, moduleCode, cboIslemTuru.Text, BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]), difference, BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]), rate, 0m, 0m, 1m, ref query);
 
                     // Receives the signed difference, which is positive in this branch. The
                     // negative branch below also passes the signed difference, so each call posts
@@ -620,7 +620,7 @@ public sealed class VoucherEntryForm : XtraForm
                 {
                     AddDetailPostings(movementNumber, StringTable.GetString2(-1716736228), ref query);
 
-                    BeepPlayer.aoys(row[StringTable.GetString2(-1716732746)]);
+                    BeepPlayer.ToText(row[StringTable.GetString2(-1716732746)]);
 
                     priceCalculator.QueueStockMovement(itemCode, cboIslemTuru.Text, unit, difference, 1m, source, false, ref query);
 
@@ -628,14 +628,14 @@ public sealed class VoucherEntryForm : XtraForm
                     // with a negative difference get only the detail and price entries.
                     if (kind.Equals(StringTable.GetString2(-1716767579)))
                     {
-                        priceCalculator.QueueLineStock(BeepPlayer.aoys(row[StringTable.GetString2(-1716777419)]), documentNumber, documentDate, moduleCode, source, cboIslemTuru.Text, BeepPlayer.aoys(row[StringTable.GetString2(-1716729436)]), Math.Abs(difference), BeepPlayer.aoys(row[StringTable.GetString2(-1716729448)]), 1m, ref query);
+                        priceCalculator.QueueLineStock(BeepPlayer.ToText(row[StringTable.GetString2(-1716777419)]), documentNumber, documentDate, moduleCode, source, cboIslemTuru.Text, BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]), Math.Abs(difference), BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]), 1m, ref query);
                     }
                 }
             }
 
             processedCount++;
 
-            BeepPlayer.aiox((decimal)table.Rows.Count, processedCount, 1, 100);
+            BeepPlayer.ReportProgress((decimal)table.Rows.Count, processedCount, 1, 100);
         }
 
         // With no qualifying rows the queued batch is dropped and the user is told that nothing
@@ -685,7 +685,7 @@ public sealed class VoucherEntryForm : XtraForm
         {
             // The audit record carries movementNumber as it was left by the last row of the loop,
             // not every saved row.
-            EmptyMarker.wys(EmptyMarker.AuditAction.BalanceAdjustment, string.Empty, StringTable.GetString2(-1717490389), movementNumber, string.Empty, EmptyMarker.AuditSeverity.Low, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.aioy(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, Application.ProductVersion);
+            EmptyMarker.wys(EmptyMarker.AuditAction.BalanceAdjustment, string.Empty, StringTable.GetString2(-1717490389), movementNumber, string.Empty, EmptyMarker.AuditSeverity.Low, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, Application.ProductVersion);
 
             this.editMode = BeepPlayer.EditMode.Browse;
             ApplyEditMode();
@@ -793,7 +793,7 @@ public sealed class VoucherEntryForm : XtraForm
             // For example, 10.005 with 2 places becomes 10.01, and 10.004 becomes 10.00.
             amount = Math.Round(amount, Settings2.DecimalPlaces, MidpointRounding.AwayFromZero);
 
-            account = BeepPlayer.aoys(row[StringTable.GetString2(-1716989897)]);
+            account = BeepPlayer.ToText(row[StringTable.GetString2(-1716989897)]);
 
             // Zero or negative amounts get no line of their own but are still added to total
             // below.
@@ -862,24 +862,24 @@ public sealed class VoucherEntryForm : XtraForm
             quantity = 0;
             // Only rows of this kind need receivable or payable details. All other rows pass
             // without checks.
-            if (BeepPlayer.aoys(row[StringTable.GetString2(-1716606064)]).Equals(StringTable.GetString2(-1716767659)))
+            if (BeepPlayer.ToText(row[StringTable.GetString2(-1716606064)]).Equals(StringTable.GetString2(-1716767659)))
             {
                 // The difference is read as an integer, so a fractional difference is compared as
                 // a whole number.
-                quantity = BeepPlayer.aoyv(row[StringTable.GetString2(-1716988109)]);
+                quantity = BeepPlayer.ToInt(row[StringTable.GetString2(-1716988109)]);
 
-                itemCode = BeepPlayer.aoys(row[StringTable.GetString2(-1716729436)]);
-                unit = BeepPlayer.aoys(row[StringTable.GetString2(-1716729196)]);
+                itemCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]);
+                unit = BeepPlayer.ToText(row[StringTable.GetString2(-1716729196)]);
 
                 // A positive difference is checked against receivable rows and a negative one
                 // against payable rows. A zero difference needs zero details.
                 if (quantity > 0)
                 {
-                    detailCount = CountReceivables(BeepPlayer.aoys(row[StringTable.GetString2(-1716777419)]));
+                    detailCount = CountReceivables(BeepPlayer.ToText(row[StringTable.GetString2(-1716777419)]));
                 }
                 else if (quantity < 0)
                 {
-                    detailCount = CountPayables(BeepPlayer.aoys(row[StringTable.GetString2(-1716777419)]));
+                    detailCount = CountPayables(BeepPlayer.ToText(row[StringTable.GetString2(-1716777419)]));
                 }
                 else
                 {
@@ -897,7 +897,7 @@ public sealed class VoucherEntryForm : XtraForm
 
                 if (quantity != detailCount)
                 {
-                    message = message + StringTable.GetString2(-1716988913) + itemCode + StringTable.GetString2(-1716771662) + BeepPlayer.aoys(row[StringTable.GetString2(-1716748054)]) + StringTable.GetString2(-1717061262);
+                    message = message + StringTable.GetString2(-1716988913) + itemCode + StringTable.GetString2(-1716771662) + BeepPlayer.ToText(row[StringTable.GetString2(-1716748054)]) + StringTable.GetString2(-1717061262);
 
                     errorCount++;
                 }
@@ -926,7 +926,7 @@ public sealed class VoucherEntryForm : XtraForm
 
         foreach (DataRow row in receivableTable.Rows)
         {
-            if (BeepPlayer.aoys(row[StringTable.GetString2(-1716777419)]).Equals(movementNumber))
+            if (BeepPlayer.ToText(row[StringTable.GetString2(-1716777419)]).Equals(movementNumber))
             {
                 count++;
             }
@@ -941,7 +941,7 @@ public sealed class VoucherEntryForm : XtraForm
 
         foreach (DataRow row in payableTable.Rows)
         {
-            if (BeepPlayer.aoys(row[StringTable.GetString2(-1716777419)]).Equals(movementNumber))
+            if (BeepPlayer.ToText(row[StringTable.GetString2(-1716777419)]).Equals(movementNumber))
             {
                 count++;
             }
@@ -969,14 +969,14 @@ public sealed class VoucherEntryForm : XtraForm
         {
             foreach (DataRow row in receivableTable.Rows)
             {
-                if (BeepPlayer.aoys(row[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1716734726)))
+                if (BeepPlayer.ToText(row[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1716734726)))
                 {
-                    detailMovementNumber = BeepPlayer.aoys(row[StringTable.GetString2(-1716777419)]);
-                    detailCode = BeepPlayer.aoys(row[StringTable.GetString2(-1717147871)]);
+                    detailMovementNumber = BeepPlayer.ToText(row[StringTable.GetString2(-1716777419)]);
+                    detailCode = BeepPlayer.ToText(row[StringTable.GetString2(-1717147871)]);
 
                     if (movementNumber.Equals(detailMovementNumber) == true)
                     {
-                        priceCalculator.QueueMovementPrice(detailCode, BeepPlayer.aoys(row[StringTable.GetString2(-1716729436)]), movementNumber, documentNumber, moduleCode, Convert.ToString(cboIslemTuru.EditValue), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]), ref query);
+                        priceCalculator.QueueMovementPrice(detailCode, BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]), movementNumber, documentNumber, moduleCode, Convert.ToString(cboIslemTuru.EditValue), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]), ref query);
                     }
                 }
             }
@@ -985,18 +985,18 @@ public sealed class VoucherEntryForm : XtraForm
         {
             foreach (DataRow row in payableTable.Rows)
             {
-                if (BeepPlayer.aoys(row[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1716734726)))
+                if (BeepPlayer.ToText(row[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1716734726)))
                 {
-                    detailMovementNumber = BeepPlayer.aoys(row[StringTable.GetString2(-1716777419)]);
-                    detailCode = BeepPlayer.aoys(row[StringTable.GetString2(-1717147871)]);
+                    detailMovementNumber = BeepPlayer.ToText(row[StringTable.GetString2(-1716777419)]);
+                    detailCode = BeepPlayer.ToText(row[StringTable.GetString2(-1717147871)]);
 
                     if (movementNumber.Equals(detailMovementNumber) == true)
                     {
                         // Each payable detail queues two calls: one for the detail itself and one
                         // for its link back to this document.
-                        priceCalculator.QueueItemPrice(detailCode, detailMovementNumber, documentNumber, dtpBelgeTarihi.DateTime, moduleCode, cboIslemTuru.EditValue.ToString(), BeepPlayer.aoys(row[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]), ref query);
+                        priceCalculator.QueueItemPrice(detailCode, detailMovementNumber, documentNumber, dtpBelgeTarihi.DateTime, moduleCode, cboIslemTuru.EditValue.ToString(), BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]), ref query);
 
-                        priceCalculator.QueueItemLink(detailCode, BeepPlayer.aoys(row[StringTable.GetString2(-1716729436)]), detailMovementNumber, BeepPlayer.aoys(row[StringTable.GetString2(-1717118314)]), (string)null, documentNumber, moduleCode, StringTable.GetString2(-1716767603), ref query);
+                        priceCalculator.QueueItemLink(detailCode, BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]), detailMovementNumber, BeepPlayer.ToText(row[StringTable.GetString2(-1717118314)]), (string)null, documentNumber, moduleCode, StringTable.GetString2(-1716767603), ref query);
                     }
                 }
             }
@@ -1096,8 +1096,8 @@ public sealed class VoucherEntryForm : XtraForm
             {
                 newRow = movementTable.NewRow();
 
-                movementNumber = BeepPlayer.aoys(rows.Rows[index][StringTable.GetString2(-1716777419)]);
-                kind = BeepPlayer.aoys(rows.Rows[index][StringTable.GetString2(-1716606064)]);
+                movementNumber = BeepPlayer.ToText(rows.Rows[index][StringTable.GetString2(-1716777419)]);
+                kind = BeepPlayer.ToText(rows.Rows[index][StringTable.GetString2(-1716606064)]);
                 difference = BeepPlayer.ToDecimal2(rows.Rows[index][StringTable.GetString2(-1716988109)]);
 
                 newRow[StringTable.GetString2(-1716777419)] = movementNumber;
@@ -1105,17 +1105,17 @@ public sealed class VoucherEntryForm : XtraForm
                 // grid colours these rows.
                 newRow[StringTable.GetString2(-1716737392)] = StringTable.GetString2(-1716734090);
                 newRow[StringTable.GetString2(-1716606064)] = kind;
-                newRow[StringTable.GetString2(-1716755260)] = BeepPlayer.aoys(rows.Rows[index][StringTable.GetString2(-1716755260)]);
-                newRow[StringTable.GetString2(-1716729436)] = BeepPlayer.aoys(rows.Rows[index][StringTable.GetString2(-1716729436)]);
-                newRow[StringTable.GetString2(-1716748054)] = BeepPlayer.aoys(rows.Rows[index][StringTable.GetString2(-1716748054)]);
-                newRow[StringTable.GetString2(-1716708561)] = BeepPlayer.aoys(rows.Rows[index][StringTable.GetString2(-1716708561)]);
-                newRow[StringTable.GetString2(-1716729196)] = BeepPlayer.aoys(rows.Rows[index][StringTable.GetString2(-1716729196)]);
+                newRow[StringTable.GetString2(-1716755260)] = BeepPlayer.ToText(rows.Rows[index][StringTable.GetString2(-1716755260)]);
+                newRow[StringTable.GetString2(-1716729436)] = BeepPlayer.ToText(rows.Rows[index][StringTable.GetString2(-1716729436)]);
+                newRow[StringTable.GetString2(-1716748054)] = BeepPlayer.ToText(rows.Rows[index][StringTable.GetString2(-1716748054)]);
+                newRow[StringTable.GetString2(-1716708561)] = BeepPlayer.ToText(rows.Rows[index][StringTable.GetString2(-1716708561)]);
+                newRow[StringTable.GetString2(-1716729196)] = BeepPlayer.ToText(rows.Rows[index][StringTable.GetString2(-1716729196)]);
                 newRow[StringTable.GetString2(-1716988077)] = BeepPlayer.ToDecimal2(rows.Rows[index][StringTable.GetString2(-1716988077)]);
                 newRow[StringTable.GetString2(-1716988094)] = BeepPlayer.ToDecimal2(rows.Rows[index][StringTable.GetString2(-1716988094)]);
                 newRow[StringTable.GetString2(-1716988109)] = difference;
                 newRow[StringTable.GetString2(-1716729315)] = BeepPlayer.ToDecimal2(rows.Rows[index][StringTable.GetString2(-1716729315)]);
                 newRow[StringTable.GetString2(-1716713094)] = BeepPlayer.ToDecimal2(rows.Rows[index][StringTable.GetString2(-1716713094)]);
-                newRow[StringTable.GetString2(-1716777468)] = BeepPlayer.aiox(rows.Rows[index][StringTable.GetString2(-1716777468)]);
+                newRow[StringTable.GetString2(-1716777468)] = BeepPlayer.ToDateValue(rows.Rows[index][StringTable.GetString2(-1716777468)]);
 
                 // The opening difference keeps the value as loaded. Deletion reverses exactly this
                 // amount even if the row is edited later.
@@ -1176,11 +1176,11 @@ public sealed class VoucherEntryForm : XtraForm
             {
                 DataRow newRow = accountTable.NewRow();
 
-                newRow[StringTable.GetString2(-1716777419)] = BeepPlayer.aoys(rows.Rows[index][StringTable.GetString2(-1716777419)]);
+                newRow[StringTable.GetString2(-1716777419)] = BeepPlayer.ToText(rows.Rows[index][StringTable.GetString2(-1716777419)]);
                 newRow[StringTable.GetString2(-1716737392)] = StringTable.GetString2(-1716734090);
-                newRow[StringTable.GetString2(-1716729436)] = BeepPlayer.aoys(rows.Rows[index][StringTable.GetString2(-1716729436)]);
-                newRow[StringTable.GetString2(-1717147871)] = BeepPlayer.aoys(rows.Rows[index][StringTable.GetString2(-1717147871)]);
-                newRow[StringTable.GetString2(-1716729579)] = BeepPlayer.aoys(rows.Rows[index][StringTable.GetString2(-1716729579)]);
+                newRow[StringTable.GetString2(-1716729436)] = BeepPlayer.ToText(rows.Rows[index][StringTable.GetString2(-1716729436)]);
+                newRow[StringTable.GetString2(-1717147871)] = BeepPlayer.ToText(rows.Rows[index][StringTable.GetString2(-1717147871)]);
+                newRow[StringTable.GetString2(-1716729579)] = BeepPlayer.ToText(rows.Rows[index][StringTable.GetString2(-1716729579)]);
 
                 accountTable.Rows.Add(newRow);
             }
@@ -1222,10 +1222,10 @@ public sealed class VoucherEntryForm : XtraForm
                 {
                     receivableRow = receivableTable.NewRow();
 
-                    receivableRow[StringTable.GetString2(-1716777419)] = BeepPlayer.aoys(rows.Rows[receivableIndex][StringTable.GetString2(-1716777419)]);
+                    receivableRow[StringTable.GetString2(-1716777419)] = BeepPlayer.ToText(rows.Rows[receivableIndex][StringTable.GetString2(-1716777419)]);
                     receivableRow[StringTable.GetString2(-1716737392)] = StringTable.GetString2(-1716734090);
-                    receivableRow[StringTable.GetString2(-1716729436)] = BeepPlayer.aoys(rows.Rows[receivableIndex][StringTable.GetString2(-1716729436)]);
-                    receivableRow[StringTable.GetString2(-1717147871)] = BeepPlayer.aoys(rows.Rows[receivableIndex][StringTable.GetString2(-1717147871)]);
+                    receivableRow[StringTable.GetString2(-1716729436)] = BeepPlayer.ToText(rows.Rows[receivableIndex][StringTable.GetString2(-1716729436)]);
+                    receivableRow[StringTable.GetString2(-1717147871)] = BeepPlayer.ToText(rows.Rows[receivableIndex][StringTable.GetString2(-1717147871)]);
                     receivableRow[StringTable.GetString2(-1716729579)] = BeepPlayer.ToDecimal2(rows.Rows[receivableIndex][StringTable.GetString2(-1716729579)]);
 
                     receivableTable.Rows.Add(receivableRow);
@@ -1252,12 +1252,12 @@ public sealed class VoucherEntryForm : XtraForm
                 {
                     payableRow = payableTable.NewRow();
 
-                    payableRow[StringTable.GetString2(-1716777419)] = BeepPlayer.aoys(rows.Rows[payableIndex][StringTable.GetString2(-1716777419)]);
+                    payableRow[StringTable.GetString2(-1716777419)] = BeepPlayer.ToText(rows.Rows[payableIndex][StringTable.GetString2(-1716777419)]);
                     payableRow[StringTable.GetString2(-1716737392)] = StringTable.GetString2(-1716734090);
-                    payableRow[StringTable.GetString2(-1716729436)] = BeepPlayer.aoys(rows.Rows[payableIndex][StringTable.GetString2(-1716729436)]);
-                    payableRow[StringTable.GetString2(-1717147871)] = BeepPlayer.aoys(rows.Rows[payableIndex][StringTable.GetString2(-1717147871)]);
-                    payableRow[StringTable.GetString2(-1717070241)] = BeepPlayer.aoys(rows.Rows[payableIndex][StringTable.GetString2(-1717070241)]);
-                    payableRow[StringTable.GetString2(-1716729579)] = BeepPlayer.aoys(rows.Rows[payableIndex][StringTable.GetString2(-1716729579)]);
+                    payableRow[StringTable.GetString2(-1716729436)] = BeepPlayer.ToText(rows.Rows[payableIndex][StringTable.GetString2(-1716729436)]);
+                    payableRow[StringTable.GetString2(-1717147871)] = BeepPlayer.ToText(rows.Rows[payableIndex][StringTable.GetString2(-1717147871)]);
+                    payableRow[StringTable.GetString2(-1717070241)] = BeepPlayer.ToText(rows.Rows[payableIndex][StringTable.GetString2(-1717070241)]);
+                    payableRow[StringTable.GetString2(-1716729579)] = BeepPlayer.ToText(rows.Rows[payableIndex][StringTable.GetString2(-1716729579)]);
 
                     payableTable.Rows.Add(payableRow);
                 }
@@ -1275,7 +1275,7 @@ public sealed class VoucherEntryForm : XtraForm
     {
         string documentNumber = GetDocumentNumber();
 
-        BeepPlayer.aoye(0);
+        BeepPlayer.SetProgress(0);
 
         if (askConfirmation)
         {
@@ -1312,16 +1312,16 @@ public sealed class VoucherEntryForm : XtraForm
 
     private void btnKaydet_Click(object sender, EventArgs e)
     {
-        BeepPlayer.aoyf();
+        BeepPlayer.BeginWait();
         SaveMovements();
-        BeepPlayer.aioz();
+        BeepPlayer.EndWait();
     }
 
     private void btnYeni_Click(object sender, EventArgs e)
     {
-        BeepPlayer.aoyf();
+        BeepPlayer.BeginWait();
         RenewScreen(true);
-        BeepPlayer.aioz();
+        BeepPlayer.EndWait();
     }
 
     private void btnCikis_Click(object sender, EventArgs e)
@@ -1349,13 +1349,13 @@ public sealed class VoucherEntryForm : XtraForm
 
         foreach (DataRow row in rows.Rows)
         {
-            detailCode = BeepPlayer.aoys(row[StringTable.GetString2(-1717147871)]);
+            detailCode = BeepPlayer.ToText(row[StringTable.GetString2(-1717147871)]);
 
-            string rowMovementNumber = BeepPlayer.aoys(row[StringTable.GetString2(-1716777419)]);
-            string linkedNumber = BeepPlayer.aoys(row[StringTable.GetString2(-1717118314)]);
+            string rowMovementNumber = BeepPlayer.ToText(row[StringTable.GetString2(-1716777419)]);
+            string linkedNumber = BeepPlayer.ToText(row[StringTable.GetString2(-1717118314)]);
 
-            priceCalculator.RemovePosting(detailCode + StringTable.GetString2(-1716780676) + rowMovementNumber, BeepPlayer.aoys(row[StringTable.GetString2(-1716777434)]), BeepPlayer.aoys(row[StringTable.GetString2(-1716729436)]), ref query);
-            priceCalculator.RemovePosting(detailCode + StringTable.GetString2(-1716780676) + linkedNumber, BeepPlayer.aoys(row[StringTable.GetString2(-1716777434)]), BeepPlayer.aoys(row[StringTable.GetString2(-1716729436)]), ref query);
+            priceCalculator.RemovePosting(detailCode + StringTable.GetString2(-1716780676) + rowMovementNumber, BeepPlayer.ToText(row[StringTable.GetString2(-1716777434)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]), ref query);
+            priceCalculator.RemovePosting(detailCode + StringTable.GetString2(-1716780676) + linkedNumber, BeepPlayer.ToText(row[StringTable.GetString2(-1716777434)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]), ref query);
         }
     }
 
@@ -1523,7 +1523,7 @@ public sealed class VoucherEntryForm : XtraForm
 
             if (result == 0)
             {
-                EmptyMarker.wys(EmptyMarker.AuditAction.BalanceAdjustment, moduleCode, StringTable.GetString2(-1717489844), string.Empty, movementNumber, EmptyMarker.AuditSeverity.High, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.aioy(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, Application.ProductVersion);
+                EmptyMarker.wys(EmptyMarker.AuditAction.BalanceAdjustment, moduleCode, StringTable.GetString2(-1717489844), string.Empty, movementNumber, EmptyMarker.AuditSeverity.High, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, Application.ProductVersion);
             }
             else
             {
@@ -1836,7 +1836,7 @@ public sealed class VoucherEntryForm : XtraForm
 
             // The movement number joins the type, the item code, the current tick count and a
             // further value. Ticks make two rows entered moments apart get different numbers.
-            newMovementNumber = cboIslemTuru.Text + StringTable.GetString2(-1716780676) + itemCode + StringTable.GetString2(-1716771655) + DateTime.Now.Ticks.ToString() + StringTable.GetString2(-1716771655) + BeepPlayer.aioy();
+            newMovementNumber = cboIslemTuru.Text + StringTable.GetString2(-1716780676) + itemCode + StringTable.GetString2(-1716771655) + DateTime.Now.Ticks.ToString() + StringTable.GetString2(-1716771655) + BeepPlayer.GetMachineName();
 
             if (state.Equals(string.Empty))
             {
@@ -2091,7 +2091,7 @@ public sealed class VoucherEntryForm : XtraForm
 
                 // A duplicate code is refused with a message and the value is cleared, so each
                 // item appears at most once in the grid.
-                if (BeepPlayer.aoyn(movementTable, StringTable.GetString2(-1716729436), code))
+                if (BeepPlayer.ContainsValue(movementTable, StringTable.GetString2(-1716729436), code))
                 {
                     MessageBox.Show(string.Format(StringTable.GetString2(-1717489929), code), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 
@@ -2163,7 +2163,7 @@ public sealed class VoucherEntryForm : XtraForm
             }
         }
 
-        BeepPlayer.aioz(DataValidationHelpers.EmptyString);
+        BeepPlayer.SetStatusText(DataValidationHelpers.EmptyString);
     }
 
     private void btnIslemYap_Click(object sender, EventArgs e)
@@ -2259,7 +2259,7 @@ public sealed class VoucherEntryForm : XtraForm
         // by the forwarding above. Leave turns it back on.
         KeyPreview = false;
 
-        BeepPlayer.aioz(DataValidationHelpers.StringText33);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText33);
     }
 
     private void gcDonemHareketleri_Leave(object sender, EventArgs e)
@@ -2269,47 +2269,47 @@ public sealed class VoucherEntryForm : XtraForm
 
     private void InfoField_Enter(object sender, EventArgs e)
     {
-        BeepPlayer.aioz(DataValidationHelpers.StringText52);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText52);
     }
 
     private void InfoField2_Enter(object sender, EventArgs e)
     {
-        BeepPlayer.aioz(DataValidationHelpers.StringText53);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText53);
     }
 
     private void cboMusteri_Enter(object sender, EventArgs e)
     {
-        BeepPlayer.aioz(DataValidationHelpers.StringText54);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText54);
     }
 
     private void btnSil_Enter(object sender, EventArgs e)
     {
-        BeepPlayer.aioz(DataValidationHelpers.StringText51);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText51);
     }
 
     private void btnSec_Enter(object sender, EventArgs e)
     {
-        BeepPlayer.aioz(DataValidationHelpers.StringText51);
+        BeepPlayer.SetStatusText(DataValidationHelpers.StringText51);
     }
 
     private void ClearHint_Enter(object sender, EventArgs e)
     {
-        BeepPlayer.aioz(string.Empty);
+        BeepPlayer.SetStatusText(string.Empty);
     }
 
     private void btnKaydet_Enter(object sender, EventArgs e)
     {
-        BeepPlayer.aioz(string.Empty);
+        BeepPlayer.SetStatusText(string.Empty);
     }
 
     private void btnYeni_Enter(object sender, EventArgs e)
     {
-        BeepPlayer.aioz(string.Empty);
+        BeepPlayer.SetStatusText(string.Empty);
     }
 
     private void btnCikis_Enter(object sender, EventArgs e)
     {
-        BeepPlayer.aioz(string.Empty);
+        BeepPlayer.SetStatusText(string.Empty);
     }
 
     private void gvDonemHareketleri_InvalidRowException(object sender, InvalidRowExceptionEventArgs e)

@@ -66,7 +66,7 @@ internal sealed  class XmlRecordGateway
         ModMgr.Fill("Result", ref dtState, true);
         foreach (DataRow dr in dtState.Rows)
         {
-            state = BeepPlayer.ToString(dr["Descrip"]);
+            state = BeepPlayer.ToText(dr["Descrip"]);
         }
 
         return state;
@@ -88,7 +88,7 @@ internal sealed  class XmlRecordGateway
         ModMgr.Fill("Result", ref dtState, true);
         foreach (DataRow dr in dtState.Rows)
         {
-            state = BeepPlayer.ToString(dr["MyDesk"]);
+            state = BeepPlayer.ToText(dr["MyDesk"]);
         }
 
         return state;
@@ -132,7 +132,7 @@ internal sealed  class XmlRecordGateway
         ModMgr.Fill("Result", ref dtState, true);
         foreach (DataRow dr in dtState.Rows)
         {
-            state = BeepPlayer.ToString(dr["VchType"]);
+            state = BeepPlayer.ToText(dr["VchType"]);
         }
 
         return state;
@@ -158,7 +158,7 @@ internal sealed  class XmlRecordGateway
         ModMgr.Fill("Result", ref dtState, true);
         foreach (DataRow dr in dtState.Rows)
         {
-            state = BeepPlayer.ToString(dr["MyGroup"]);
+            state = BeepPlayer.ToText(dr["MyGroup"]);
         }
 
         return state;
@@ -495,7 +495,7 @@ internal sealed  class XmlRecordGateway
             {
                 QueryBuilder2 _CmdPregBlock = new QueryBuilder2();
                 _CmdPregBlock.BeginStatement(QueryBuilder2.QueryMode.Update, "PosSale");
-                string docNo = BeepPlayer.ToString(dr["Ccode"]);
+                string docNo = BeepPlayer.ToText(dr["Ccode"]);
                 _CmdPregBlock.AddValue("Uploaded", true);
                 _CmdPregBlock.AddCondition("Ccode", "=", docNo, string.Empty);
                 _CmdPregBlock.AddToBatch();
@@ -530,7 +530,7 @@ internal sealed  class XmlRecordGateway
             {
                 QueryBuilder2 _CmdPregBlock = new QueryBuilder2();
                 _CmdPregBlock.BeginStatement(QueryBuilder2.QueryMode.Update, "SysUser");
-                string userCode = BeepPlayer.ToString(dr["UserCode"]);
+                string userCode = BeepPlayer.ToText(dr["UserCode"]);
                 _CmdPregBlock.AddValue("Locked", true);
                 _CmdPregBlock.AddCondition("UserCode", "=", userCode, string.Empty);
                 _CmdPregBlock.AddToBatch();
@@ -596,21 +596,21 @@ internal sealed  class XmlRecordGateway
                     foreach (DataRow dr in dtResult.Rows)
                     {
                         string line;
-                        string docNo = BeepPlayer.ToString(dr["Ccode"]);
-                        prdtCode = BeepPlayer.ToString(dr["Prdtcode"]);
+                        string docNo = BeepPlayer.ToText(dr["Ccode"]);
+                        prdtCode = BeepPlayer.ToText(dr["Prdtcode"]);
                         decimal qty = BeepPlayer.ToDecimal2(dr["Qty"]);
-                        string unit = BeepPlayer.ToString(dr["Unit"]);
+                        string unit = BeepPlayer.ToText(dr["Unit"]);
                         string vchType = LookupOwner(prdtCode);
                         string descrip = LookupText(prdtCode);
                         string myDesk = LookupTitle(prdtCode);
                         decimal facRate = LookupAmount(prdtCode);
-                        string itemNo = BeepPlayer.ToString(dr["ItemNo"]);
-                        string batch = BeepPlayer.ToString(dr["Batch"]);
-                        string location = BeepPlayer.ToString(dr["Location"]);
+                        string itemNo = BeepPlayer.ToText(dr["ItemNo"]);
+                        string batch = BeepPlayer.ToText(dr["Batch"]);
+                        string location = BeepPlayer.ToText(dr["Location"]);
                         decimal price = BeepPlayer.ToDecimal2(dr["Price"]);
                         int lineNo = BeepPlayer.ToInt(dr["LineNo"]);
                         decimal discount = BeepPlayer.ToDecimal2(dr["Discount"]);
-                        string remark = BeepPlayer.ToString(dr["Remark"]);
+                        string remark = BeepPlayer.ToText(dr["Remark"]);
                         decimal amount = BeepPlayer.ToDecimal2(dr["Amount"]);
                         DateTime salesDate = BeepPlayer.ToDateTime(dr["SalesDate"]);
                         line = docNo + samePrdt + prdtCode + samePrdt + qty.ToString() + samePrdt + unit + samePrdt + vchType + samePrdt + descrip + samePrdt + myDesk + samePrdt + facRate.ToString() + samePrdt + itemNo + samePrdt + batch + samePrdt + location + samePrdt + price.ToString() + samePrdt + lineNo.ToString() + samePrdt + discount.ToString() + samePrdt + remark + samePrdt + amount.ToString() + samePrdt + salesDate.ToString();
@@ -715,7 +715,7 @@ internal sealed  class XmlRecordGateway
         foreach (DataRow dr in dtUser.Rows)
         {
             isLocked = BeepPlayer.ToBool(dr["Locked"]);
-            status = BeepPlayer.ToString(dr["Status"]);
+            status = BeepPlayer.ToText(dr["Status"]);
         }
 
         if (isValid && status.Equals("Active"))

@@ -172,7 +172,7 @@ public sealed class YearlyReportForm : DevExpress.XtraEditors.XtraForm
 				// month without it keeps an empty label and a zero total.
 				foreach (System.Data.DataRow rowValues in dataTable.Rows)
 				{
-					text2 = BeepPlayer.ToString2(rowValues[StringTable.GetString2(-1716777794)]);
+					text2 = BeepPlayer.ToText(rowValues[StringTable.GetString2(-1716777794)]);
 					d = BeepPlayer.ToDecimal2(rowValues[StringTable.GetString2(-1716538679)]);
 					if (text2.Equals(StringTable.GetString2(-1716777950)))
 					{
@@ -197,7 +197,7 @@ public sealed class YearlyReportForm : DevExpress.XtraEditors.XtraForm
 				}
 				// Exactly one summary row per processed month, even when the fill returns no rows.
 				System.Data.DataRow dataRow = this.summaryTable.NewRow();
-				dataRow[StringTable.GetString2(-1716883620)] = BeepPlayer.MonthName(i);
+				dataRow[StringTable.GetString2(-1716883620)] = BeepPlayer.GetMonthName(i);
 				dataRow[StringTable.GetString2(-1716882087)] = text3;
 				dataRow[StringTable.GetString2(-1716881463)] = text4;
 				dataRow[StringTable.GetString2(-1716882130)] = text5;
@@ -215,11 +215,11 @@ public sealed class YearlyReportForm : DevExpress.XtraEditors.XtraForm
 				{
 					// The result of this call is not used; the same value is read again when the
 					// row is filled.
-					BeepPlayer.ToString2(rowValues2[StringTable.GetString2(-1716777794)]);
+					BeepPlayer.ToText(rowValues2[StringTable.GetString2(-1716777794)]);
 					num2 = BeepPlayer.ToDecimal2(rowValues2[StringTable.GetString2(-1716538679)]);
 					System.Data.DataRow dataRow2 = this.detailTable.NewRow();
-					dataRow2[StringTable.GetString2(-1716883620)] = BeepPlayer.MonthName(i);
-					dataRow2[StringTable.GetString2(-1716777794)] = BeepPlayer.ToString2(rowValues2[StringTable.GetString2(-1716777794)]);
+					dataRow2[StringTable.GetString2(-1716883620)] = BeepPlayer.GetMonthName(i);
+					dataRow2[StringTable.GetString2(-1716777794)] = BeepPlayer.ToText(rowValues2[StringTable.GetString2(-1716777794)]);
 					dataRow2[StringTable.GetString2(-1716538679)] = num2;
 					this.detailTable.Rows.Add(dataRow2);
 				}

@@ -80,7 +80,7 @@ public sealed partial class frmProgramUpdate : DevExpress.XtraEditors.XtraForm
         string localArgument = Application.StartupPath + StringTable.GetString2(-1716731414);
 
         string defaultFilePath = StringTable.GetString2(-1716731441) + txtAutoFileDir.Text.Trim() + StringTable.GetString2(-1716731471) + Settings2.RowOffset.ToString() + StringTable.GetString2(-1716731486) + Settings2.ColumnTwo + StringTable.GetString2(-1716731490) + txtAutoFilePath.Text.Trim() + StringTable.GetString2(-1716731549) + Settings2.ConfigurationFileName + txtAutoLatestVersion.Text.Trim() + StringTable.GetString2(-1716768566);
-        BeepPlayer.ExecuteFile(localFilePath, localArgument, defaultFilePath, ref errmsg, ref processOutput);
+        BeepPlayer.RunProcess(localFilePath, localArgument, defaultFilePath, ref errmsg, ref processOutput);
         Environment.SetEnvironmentVariable(StringTable.GetString2(-1716730357), string.Empty);
         #endregion
 
@@ -212,7 +212,7 @@ public sealed partial class frmProgramUpdate : DevExpress.XtraEditors.XtraForm
         processLogs = updateLog;
         currentMessage = StringTable.GetString2(-1717039497);
         updateStatus(currentMessage);
-        EmptyMarker.WriteAuditLog(EmptyMarker.ReportKind.ProgramUpdate, string.Empty, StringTable.GetString2(-1717039536), EmptyMarker.AuditSeverity.Information, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetComputerName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ModuleName, Application.ProductVersion, reportPath);
+        EmptyMarker.WriteAuditLog(EmptyMarker.ReportKind.ProgramUpdate, string.Empty, StringTable.GetString2(-1717039536), EmptyMarker.AuditSeverity.Information, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ModuleName, Application.ProductVersion, reportPath);
         if (this.InvokeRequired)
         {
             Invoke(new StepCallback(state.OnUpdateCompleted));

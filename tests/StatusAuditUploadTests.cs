@@ -21,7 +21,7 @@ public class StatusAuditUploadTests
             MainRibbonForm main = MainWindowTests.OpenMainWindow();
             try
             {
-                Thread worker = new Thread(() => { BeepPlayer.SetStatus("Loading rows"); BeepPlayer.ShowProgress(40); });
+                Thread worker = new Thread(() => { BeepPlayer.SetStatusText("Loading rows"); BeepPlayer.SetProgress(40); });
                 worker.Start();
                 worker.Join();
                 MainWindowTests.Pump(200);

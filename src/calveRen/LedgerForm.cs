@@ -305,7 +305,7 @@ namespace calveRen
                         printButton.Enabled = true;
                         detailButton.Enabled = false;
                         refreshButton.Image = iResLib.Properties.Resources.refresh_16;
-                        BeepPlayer.ShowStatus(DataValidationHelpers.StringText19);
+                        BeepPlayer.SetStatusText(DataValidationHelpers.StringText19);
                         break;
                     }
             }
@@ -324,7 +324,7 @@ namespace calveRen
             ledgerGrid.DataSource = null;
             userEdit.EditValue = Bootstrapper.CurrentUser;
 
-            BeepPlayer.ShowStatus(DataValidationHelpers.EmptyString);
+            BeepPlayer.SetStatusText(DataValidationHelpers.EmptyString);
 
             if (Settings2.CurrentAppMode == Settings2.AppMode.Standard || Settings2.CurrentAppMode == Settings2.AppMode.None)
             {
@@ -362,14 +362,14 @@ namespace calveRen
 
             sortCombo.EditValue = StringTable.GetString2(-1716705050);
 
-            BeepPlayer.FormatQuantityEditor(countedQuantityEditor);
-            BeepPlayer.FormatQuantityColumn(quantity1Column);
-            BeepPlayer.FormatQuantityColumn(quantity2Column);
-            BeepPlayer.FormatQuantityColumn(quantity3Column);
-            BeepPlayer.FormatQuantityColumn(countedQuantityColumn);
-            BeepPlayer.FormatQuantityColumn(openingQuantityColumn);
-            BeepPlayer.FormatQuantityColumn(differenceColumn);
-            BeepPlayer.FormatQuantityColumn(savedDifferenceColumn);
+            BeepPlayer.FormatQuantity(countedQuantityEditor);
+            BeepPlayer.FormatQuantity(quantity1Column);
+            BeepPlayer.FormatQuantity(quantity2Column);
+            BeepPlayer.FormatQuantity(quantity3Column);
+            BeepPlayer.FormatQuantity(countedQuantityColumn);
+            BeepPlayer.FormatQuantity(openingQuantityColumn);
+            BeepPlayer.FormatQuantity(differenceColumn);
+            BeepPlayer.FormatQuantity(savedDifferenceColumn);
 
             // Bound only after the quantity columns are formatted.
             ledgerGrid.DataSource = ledgerTable;
@@ -518,14 +518,14 @@ namespace calveRen
 
             foreach (DataRow dr in rows.Rows)
             {
-                key = BeepPlayer.ToSafeString(dr[StringTable.GetString2(-1716777419)]);
-                code = BeepPlayer.ToSafeString(dr[StringTable.GetString2(-1716729436)]);
-                status = BeepPlayer.ToSafeString(dr[StringTable.GetString2(-1716737392)]);
+                key = BeepPlayer.ToText(dr[StringTable.GetString2(-1716777419)]);
+                code = BeepPlayer.ToText(dr[StringTable.GetString2(-1716729436)]);
+                status = BeepPlayer.ToText(dr[StringTable.GetString2(-1716737392)]);
                 difference = BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716988109)]);
                 savedDifference = BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1717529097)]);
-                kind = BeepPlayer.ToSafeString(dr[StringTable.GetString2(-1716606064)]);
-                unit = BeepPlayer.ToSafeString(dr[StringTable.GetString2(-1716729196)]);
-                note = BeepPlayer.ToSafeString(dr[StringTable.GetString2(-1716776633)]);
+                kind = BeepPlayer.ToText(dr[StringTable.GetString2(-1716606064)]);
+                unit = BeepPlayer.ToText(dr[StringTable.GetString2(-1716729196)]);
+                note = BeepPlayer.ToText(dr[StringTable.GetString2(-1716776633)]);
 
                 DateTime date = dateEdit.DateTime;
 
@@ -544,8 +544,8 @@ namespace calveRen
                         query.AddValue(StringTable.GetString2(-1716756087), date);
 
                         query.AddValue(StringTable.GetString2(-1716729436), code);
-                        query.AddValue(StringTable.GetString2(-1716708561), BeepPlayer.ToSafeString(dr[StringTable.GetString2(-1716708561)]));
-                        query.AddValue(StringTable.GetString2(-1716729196), BeepPlayer.ToSafeString(dr[StringTable.GetString2(-1716729196)]));
+                        query.AddValue(StringTable.GetString2(-1716708561), BeepPlayer.ToText(dr[StringTable.GetString2(-1716708561)]));
+                        query.AddValue(StringTable.GetString2(-1716729196), BeepPlayer.ToText(dr[StringTable.GetString2(-1716729196)]));
 
                         query.AddValue(StringTable.GetString2(-1716988077), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716988077)]));
                         query.AddValue(StringTable.GetString2(-1716988094), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716988094)]));
@@ -554,7 +554,7 @@ namespace calveRen
                         query.AddValue(StringTable.GetString2(-1716713094), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716713094)]));
 
                         query.AddValue(StringTable.GetString2(-1716777794), accountLookUp.EditValue);
-                        query.AddValue(StringTable.GetString2(-1716988126), BeepPlayer.GetComputerName());
+                        query.AddValue(StringTable.GetString2(-1716988126), BeepPlayer.GetMachineName());
 
                         query.AddValue(StringTable.GetString2(-1716760410), userEdit.EditValue);
                         query.AddValue(StringTable.GetString2(-1716776118), DateTime.Now);
@@ -572,9 +572,9 @@ namespace calveRen
                             decimal extra1 = 0;
                             decimal extra2 = 0;
 
-                            string sourceKey = BeepPlayer.ToSafeString(dr[StringTable.GetString2(-1716732746)]);
+                            string sourceKey = BeepPlayer.ToText(dr[StringTable.GetString2(-1716732746)]);
 
-                            priceCalculator.PostReceipt(sourceKey, documentNo, date, documentType, warehouseCombo.Text, BeepPlayer.ToSafeString(dr[StringTable.GetString2(-1716729135)]), difference, BeepPlayer.ToSafeString(dr[StringTable.GetString2(-1716729448)]), lotPrice, extra1, extra2, 1, ref query);
+                            priceCalculator.PostReceipt(sourceKey, documentNo, date, documentType, warehouseCombo.Text, BeepPlayer.ToText(dr[StringTable.GetString2(-1716729135)]), difference, BeepPlayer.ToText(dr[StringTable.GetString2(-1716729448)]), lotPrice, extra1, extra2, 1, ref query);
 
                             priceCalculator.UpdateStock(code, warehouseCombo.Text, unit, difference, 1, note, false, ref query);
 
@@ -588,14 +588,14 @@ namespace calveRen
 
                             if (kind.Equals(StringTable.GetString2(-1716767579)))
                             {
-                                priceCalculator.PostReturn(BeepPlayer.ToSafeString(dr[StringTable.GetString2(-1716777419)]), documentNo, date, documentType, note, warehouseCombo.Text, BeepPlayer.ToSafeString(dr[StringTable.GetString2(-1716729436)]), Math.Abs(difference), BeepPlayer.ToSafeString(dr[StringTable.GetString2(-1716729448)]), 1, ref query);
+                                priceCalculator.PostReturn(BeepPlayer.ToText(dr[StringTable.GetString2(-1716777419)]), documentNo, date, documentType, note, warehouseCombo.Text, BeepPlayer.ToText(dr[StringTable.GetString2(-1716729436)]), Math.Abs(difference), BeepPlayer.ToText(dr[StringTable.GetString2(-1716729448)]), 1, ref query);
                             }
 
                             removedAmount += BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716713094)]);
                         }
 
                         processed++;
-                        BeepPlayer.ShowProgress(rows.Rows.Count, processed, 1, 100);
+                        BeepPlayer.ReportProgress(rows.Rows.Count, processed, 1, 100);
                     }
                 }
                 else if (status.Equals(StringTable.GetString2(-1716734730)))
@@ -606,8 +606,8 @@ namespace calveRen
 
                         query.AddValue(StringTable.GetString2(-1716756087), date);
 
-                        query.AddValue(StringTable.GetString2(-1716708561), BeepPlayer.ToSafeString(dr[StringTable.GetString2(-1716708561)]));
-                        query.AddValue(StringTable.GetString2(-1716729196), BeepPlayer.ToSafeString(dr[StringTable.GetString2(-1716729196)]));
+                        query.AddValue(StringTable.GetString2(-1716708561), BeepPlayer.ToText(dr[StringTable.GetString2(-1716708561)]));
+                        query.AddValue(StringTable.GetString2(-1716729196), BeepPlayer.ToText(dr[StringTable.GetString2(-1716729196)]));
 
                         query.AddValue(StringTable.GetString2(-1716988077), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716988077)]));
                         query.AddValue(StringTable.GetString2(-1716988094), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716988094)]));
@@ -616,7 +616,7 @@ namespace calveRen
                         query.AddValue(StringTable.GetString2(-1716713094), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716713094)]));
 
                         query.AddValue(StringTable.GetString2(-1716777794), accountLookUp.EditValue);
-                        query.AddValue(StringTable.GetString2(-1716988126), BeepPlayer.GetComputerName());
+                        query.AddValue(StringTable.GetString2(-1716988126), BeepPlayer.GetMachineName());
 
                         query.AddValue(StringTable.GetString2(-1716759777), userEdit.EditValue);
                         query.AddValue(StringTable.GetString2(-1716776118), DateTime.Now);
@@ -633,9 +633,9 @@ namespace calveRen
                             decimal extra1 = 0;
                             decimal extra2 = 0;
 
-                            string sourceKey = BeepPlayer.ToSafeString(dr[StringTable.GetString2(-1716732746)]);
+                            string sourceKey = BeepPlayer.ToText(dr[StringTable.GetString2(-1716732746)]);
 
-                            priceCalculator.PostReceiptUpdate(sourceKey, documentNo, date, documentType, warehouseCombo.Text, BeepPlayer.ToSafeString(dr[StringTable.GetString2(-1716729135)]), difference, BeepPlayer.ToSafeString(dr[StringTable.GetString2(-1716729448)]), lotPrice, extra1, extra2, 1, ref query);
+                            priceCalculator.PostReceiptUpdate(sourceKey, documentNo, date, documentType, warehouseCombo.Text, BeepPlayer.ToText(dr[StringTable.GetString2(-1716729135)]), difference, BeepPlayer.ToText(dr[StringTable.GetString2(-1716729448)]), lotPrice, extra1, extra2, 1, ref query);
 
                             // Reverses the stock posted at the last save and applies the new
                             // difference in one call. With a saved difference of 3 and a new one
@@ -654,14 +654,14 @@ namespace calveRen
 
                             if (kind.Equals(StringTable.GetString2(-1716767579)))
                             {
-                                priceCalculator.PostReturn(BeepPlayer.ToSafeString(dr[StringTable.GetString2(-1716777419)]), documentNo, date, documentType, note, warehouseCombo.Text, BeepPlayer.ToSafeString(dr[StringTable.GetString2(-1716729436)]), Math.Abs(difference), BeepPlayer.ToSafeString(dr[StringTable.GetString2(-1716729448)]), 1, ref query);
+                                priceCalculator.PostReturn(BeepPlayer.ToText(dr[StringTable.GetString2(-1716777419)]), documentNo, date, documentType, note, warehouseCombo.Text, BeepPlayer.ToText(dr[StringTable.GetString2(-1716729436)]), Math.Abs(difference), BeepPlayer.ToText(dr[StringTable.GetString2(-1716729448)]), 1, ref query);
                             }
 
                             removedAmount += BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716713094)]);
                         }
 
                         processed++;
-                        BeepPlayer.ShowProgress(rows.Rows.Count, processed, 1, 100);
+                        BeepPlayer.ReportProgress(rows.Rows.Count, processed, 1, 100);
                     }
                 }
 
@@ -710,7 +710,7 @@ namespace calveRen
 
             if (result == 0)
             {
-                EmptyMarker.WriteAudit(EmptyMarker.AuditAction.StockCount, string.Empty, StringTable.GetString2(-1717490389), key, string.Empty, EmptyMarker.AuditSeverity.Insert, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetComputerName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProductName, Application.ProductVersion);
+                EmptyMarker.WriteAudit(EmptyMarker.AuditAction.StockCount, string.Empty, StringTable.GetString2(-1717490389), key, string.Empty, EmptyMarker.AuditSeverity.Insert, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProductName, Application.ProductVersion);
 
                 originalDifferences.Clear();
                 savedDifferences.Clear();
@@ -824,7 +824,7 @@ namespace calveRen
                 // With 2 decimal places, 10.005 becomes 10.01.
                 amount = Math.Round(amount, Settings2.DecimalPlaces, MidpointRounding.AwayFromZero);
 
-                account = BeepPlayer.ToSafeString(dr[StringTable.GetString2(-1716989897)]);
+                account = BeepPlayer.ToText(dr[StringTable.GetString2(-1716989897)]);
 
                 if (amount > 0)
                 {
@@ -900,19 +900,19 @@ namespace calveRen
             foreach (DataRow dr in ledgerTable.Rows)
             {
                 quantity = 0;
-                if (BeepPlayer.ToSafeString(dr[StringTable.GetString2(-1716606064)]).Equals(StringTable.GetString2(-1716767659)))
+                if (BeepPlayer.ToText(dr[StringTable.GetString2(-1716606064)]).Equals(StringTable.GetString2(-1716767659)))
                 {
                     quantity = BeepPlayer.ToInt(dr[StringTable.GetString2(-1716988109)]);
-                    code = BeepPlayer.ToSafeString(dr[StringTable.GetString2(-1716729436)]);
-                    unit = BeepPlayer.ToSafeString(dr[StringTable.GetString2(-1716729196)]);
+                    code = BeepPlayer.ToText(dr[StringTable.GetString2(-1716729436)]);
+                    unit = BeepPlayer.ToText(dr[StringTable.GetString2(-1716729196)]);
 
                     if (quantity > 0)
                     {
-                        lotCount = CountOutgoingLots(BeepPlayer.ToSafeString(dr[StringTable.GetString2(-1716777419)]));
+                        lotCount = CountOutgoingLots(BeepPlayer.ToText(dr[StringTable.GetString2(-1716777419)]));
                     }
                     else if (quantity < 0)
                     {
-                        lotCount = CountIncomingLots(BeepPlayer.ToSafeString(dr[StringTable.GetString2(-1716777419)]));
+                        lotCount = CountIncomingLots(BeepPlayer.ToText(dr[StringTable.GetString2(-1716777419)]));
                     }
                     else
                     {
@@ -931,7 +931,7 @@ namespace calveRen
                     {
                         message += StringTable.GetString2(-1716988913)
                             + code + StringTable.GetString2(-1716771662)
-                            + BeepPlayer.ToSafeString(dr[StringTable.GetString2(-1716748054)])
+                            + BeepPlayer.ToText(dr[StringTable.GetString2(-1716748054)])
                             + StringTable.GetString2(-1717061262);
 
                         mismatches++;
@@ -959,7 +959,7 @@ namespace calveRen
             int count = 0;
             foreach (DataRow dr in outgoingLots.Rows)
             {
-                if (BeepPlayer.ToSafeString(dr[StringTable.GetString2(-1716777419)]).Equals(key))
+                if (BeepPlayer.ToText(dr[StringTable.GetString2(-1716777419)]).Equals(key))
                 {
                     count++;
                 }
@@ -972,7 +972,7 @@ namespace calveRen
             int count = 0;
             foreach (DataRow dr in incomingLots.Rows)
             {
-                if (BeepPlayer.ToSafeString(dr[StringTable.GetString2(-1716777419)]).Equals(key))
+                if (BeepPlayer.ToText(dr[StringTable.GetString2(-1716777419)]).Equals(key))
                 {
                     count++;
                 }
@@ -1002,13 +1002,13 @@ namespace calveRen
             {
                 foreach (DataRow dr in outgoingLots.Rows)
                 {
-                    if (BeepPlayer.ToSafeString(dr[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1716734726)))
+                    if (BeepPlayer.ToText(dr[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1716734726)))
                     {
-                        lotKey = BeepPlayer.ToSafeString(dr[StringTable.GetString2(-1716777419)]);
-                        lot = BeepPlayer.ToSafeString(dr[StringTable.GetString2(-1717147871)]);
+                        lotKey = BeepPlayer.ToText(dr[StringTable.GetString2(-1716777419)]);
+                        lot = BeepPlayer.ToText(dr[StringTable.GetString2(-1717147871)]);
                         if (key.Equals(lotKey))
                         {
-                            priceCalculator.PostOutgoingLot(lot, BeepPlayer.ToSafeString(dr[StringTable.GetString2(-1716729436)]), key, documentNo, documentType, Convert.ToString(warehouseCombo.EditValue), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716729579)]), ref query);
+                            priceCalculator.PostOutgoingLot(lot, BeepPlayer.ToText(dr[StringTable.GetString2(-1716729436)]), key, documentNo, documentType, Convert.ToString(warehouseCombo.EditValue), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716729579)]), ref query);
                         }
                     }
                 }
@@ -1017,15 +1017,15 @@ namespace calveRen
             {
                 foreach (DataRow dr in incomingLots.Rows)
                 {
-                    if (BeepPlayer.ToSafeString(dr[StringTable.GetString2(-1716737392)]) == StringTable.GetString2(-1716734726))
+                    if (BeepPlayer.ToText(dr[StringTable.GetString2(-1716737392)]) == StringTable.GetString2(-1716734726))
                     {
-                        lotKey = BeepPlayer.ToSafeString(dr[StringTable.GetString2(-1716777419)]);
-                        lot = BeepPlayer.ToSafeString(dr[StringTable.GetString2(-1717147871)]);
+                        lotKey = BeepPlayer.ToText(dr[StringTable.GetString2(-1716777419)]);
+                        lot = BeepPlayer.ToText(dr[StringTable.GetString2(-1717147871)]);
                         if (key.Equals(lotKey))
                         {
-                            priceCalculator.PostIncomingLot(lot, lotKey, documentNo, dateEdit.DateTime, documentType, warehouseCombo.EditValue.ToString(), BeepPlayer.ToSafeString(dr[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716729579)]), ref query);
+                            priceCalculator.PostIncomingLot(lot, lotKey, documentNo, dateEdit.DateTime, documentType, warehouseCombo.EditValue.ToString(), BeepPlayer.ToText(dr[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716729579)]), ref query);
 
-                            priceCalculator.PostInternalTransfer(lot, BeepPlayer.ToSafeString(dr[StringTable.GetString2(-1716729436)]), lotKey, BeepPlayer.ToSafeString(dr[StringTable.GetString2(-1717118314)]), null, documentNo, documentType, StringTable.GetString2(-1716767603), ref query);
+                            priceCalculator.PostInternalTransfer(lot, BeepPlayer.ToText(dr[StringTable.GetString2(-1716729436)]), lotKey, BeepPlayer.ToText(dr[StringTable.GetString2(-1717118314)]), null, documentNo, documentType, StringTable.GetString2(-1716767603), ref query);
                         }
                     }
                 }
@@ -1292,23 +1292,23 @@ namespace calveRen
 
                     dr = ledgerTable.NewRow();
 
-                    string code = BeepPlayer.ToSafeString(source[StringTable.GetString2(-1716729436)]);
-                    string secondaryCode = BeepPlayer.ToSafeString(source[StringTable.GetString2(-1716729418)]);
+                    string code = BeepPlayer.ToText(source[StringTable.GetString2(-1716729436)]);
+                    string secondaryCode = BeepPlayer.ToText(source[StringTable.GetString2(-1716729418)]);
 
                     // The generated key has the same date format as the document number, followed
                     // by the item code and the warehouse text, each joined by the same separator.
                     // A key already stored for the row, when present, replaces it.
                     key = dayStart.ToString(StringTable.GetString2(-1716988898)) + StringTable.GetString2(-1716780676) + code + StringTable.GetString2(-1716780676) + warehouseCombo.Text;
 
-                    kind = BeepPlayer.ToSafeString(source[StringTable.GetString2(-1716596438)]);
+                    kind = BeepPlayer.ToText(source[StringTable.GetString2(-1716596438)]);
 
-                    if (BeepPlayer.ToSafeString(source[StringTable.GetString2(-1716732746)]).Equals(string.Empty))
+                    if (BeepPlayer.ToText(source[StringTable.GetString2(-1716732746)]).Equals(string.Empty))
                     {
                         dr[StringTable.GetString2(-1716777419)] = key;
                     }
                     else
                     {
-                        dr[StringTable.GetString2(-1716777419)] = BeepPlayer.ToSafeString(source[StringTable.GetString2(-1716732746)]);
+                        dr[StringTable.GetString2(-1716777419)] = BeepPlayer.ToText(source[StringTable.GetString2(-1716732746)]);
                     }
 
                     dr[StringTable.GetString2(-1716760493)] = rowNo;
@@ -1317,15 +1317,15 @@ namespace calveRen
                     dr[StringTable.GetString2(-1716729436)] = code;
                     dr[StringTable.GetString2(-1716729418)] = secondaryCode;
 
-                    dr[StringTable.GetString2(-1716776633)] = BeepPlayer.ToSafeString(source[StringTable.GetString2(-1716776633)]);
+                    dr[StringTable.GetString2(-1716776633)] = BeepPlayer.ToText(source[StringTable.GetString2(-1716776633)]);
 
-                    dr[StringTable.GetString2(-1716748054)] = BeepPlayer.ToSafeString(source[StringTable.GetString2(-1716748054)]);
-                    dr[StringTable.GetString2(-1716729205)] = BeepPlayer.ToSafeString(source[StringTable.GetString2(-1716729205)]);
-                    dr[StringTable.GetString2(-1716764765)] = BeepPlayer.ToSafeString(source[StringTable.GetString2(-1716764765)]);
+                    dr[StringTable.GetString2(-1716748054)] = BeepPlayer.ToText(source[StringTable.GetString2(-1716748054)]);
+                    dr[StringTable.GetString2(-1716729205)] = BeepPlayer.ToText(source[StringTable.GetString2(-1716729205)]);
+                    dr[StringTable.GetString2(-1716764765)] = BeepPlayer.ToText(source[StringTable.GetString2(-1716764765)]);
 
                     dr[StringTable.GetString2(-1716708561)] = warehouseCombo.Text;
 
-                    dr[StringTable.GetString2(-1716729196)] = BeepPlayer.ToSafeString(source[StringTable.GetString2(-1716729196)]);
+                    dr[StringTable.GetString2(-1716729196)] = BeepPlayer.ToText(source[StringTable.GetString2(-1716729196)]);
                     dr[StringTable.GetString2(-1716729315)] = BeepPlayer.ToDecimal2(source[StringTable.GetString2(-1716726311)]);
 
                     dr[StringTable.GetString2(-1717532139)] = BeepPlayer.ToDecimal2(source[StringTable.GetString2(-1716844100)]);
@@ -1427,11 +1427,11 @@ namespace calveRen
                 {
                     DataRow row = pendingLots.NewRow();
 
-                    row[StringTable.GetString2(-1716777419)] = BeepPlayer.ToSafeString(table.Rows[i][StringTable.GetString2(-1716777419)]);
+                    row[StringTable.GetString2(-1716777419)] = BeepPlayer.ToText(table.Rows[i][StringTable.GetString2(-1716777419)]);
                     row[StringTable.GetString2(-1716737392)] = StringTable.GetString2(-1716734090);
-                    row[StringTable.GetString2(-1716729436)] = BeepPlayer.ToSafeString(table.Rows[i][StringTable.GetString2(-1716729436)]);
-                    row[StringTable.GetString2(-1717147871)] = BeepPlayer.ToSafeString(table.Rows[i][StringTable.GetString2(-1717147871)]);
-                    row[StringTable.GetString2(-1716729579)] = BeepPlayer.ToSafeString(table.Rows[i][StringTable.GetString2(-1716729579)]);
+                    row[StringTable.GetString2(-1716729436)] = BeepPlayer.ToText(table.Rows[i][StringTable.GetString2(-1716729436)]);
+                    row[StringTable.GetString2(-1717147871)] = BeepPlayer.ToText(table.Rows[i][StringTable.GetString2(-1717147871)]);
+                    row[StringTable.GetString2(-1716729579)] = BeepPlayer.ToText(table.Rows[i][StringTable.GetString2(-1716729579)]);
 
                     pendingLots.Rows.Add(row);
                 }
@@ -1469,10 +1469,10 @@ namespace calveRen
                     {
                         DataRow dr = outgoingLots.NewRow();
 
-                        dr[StringTable.GetString2(-1716777419)] = BeepPlayer.ToSafeString(dt.Rows[i][StringTable.GetString2(-1716777419)]);
+                        dr[StringTable.GetString2(-1716777419)] = BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1716777419)]);
                         dr[StringTable.GetString2(-1716737392)] = StringTable.GetString2(-1716734090);
-                        dr[StringTable.GetString2(-1716729436)] = BeepPlayer.ToSafeString(dt.Rows[i][StringTable.GetString2(-1716729436)]);
-                        dr[StringTable.GetString2(-1717147871)] = BeepPlayer.ToSafeString(dt.Rows[i][StringTable.GetString2(-1717147871)]);
+                        dr[StringTable.GetString2(-1716729436)] = BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1716729436)]);
+                        dr[StringTable.GetString2(-1717147871)] = BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1717147871)]);
                         dr[StringTable.GetString2(-1716729579)] = BeepPlayer.ToDecimal2(dt.Rows[i][StringTable.GetString2(-1716729579)]);
 
                         outgoingLots.Rows.Add(dr);
@@ -1500,12 +1500,12 @@ namespace calveRen
                     {
                         DataRow dr = incomingLots.NewRow();
 
-                        dr[StringTable.GetString2(-1716777419)] = BeepPlayer.ToSafeString(dt.Rows[i][StringTable.GetString2(-1716777419)]);
+                        dr[StringTable.GetString2(-1716777419)] = BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1716777419)]);
                         dr[StringTable.GetString2(-1716737392)] = StringTable.GetString2(-1716734090);
-                        dr[StringTable.GetString2(-1716729436)] = BeepPlayer.ToSafeString(dt.Rows[i][StringTable.GetString2(-1716729436)]);
-                        dr[StringTable.GetString2(-1717147871)] = BeepPlayer.ToSafeString(dt.Rows[i][StringTable.GetString2(-1717147871)]);
-                        dr[StringTable.GetString2(-1717070241)] = BeepPlayer.ToSafeString(dt.Rows[i][StringTable.GetString2(-1717070241)]);
-                        dr[StringTable.GetString2(-1716729579)] = BeepPlayer.ToSafeString(dt.Rows[i][StringTable.GetString2(-1716729579)]);
+                        dr[StringTable.GetString2(-1716729436)] = BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1716729436)]);
+                        dr[StringTable.GetString2(-1717147871)] = BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1717147871)]);
+                        dr[StringTable.GetString2(-1717070241)] = BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1717070241)]);
+                        dr[StringTable.GetString2(-1716729579)] = BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1716729579)]);
 
                         incomingLots.Rows.Add(dr);
                     }
@@ -1549,7 +1549,7 @@ namespace calveRen
 
         private void OnSaveClick(object sender, EventArgs e)
         {
-            BeepPlayer.ShowWaitCursor();
+            BeepPlayer.BeginWait();
 
             SaveLedger();
 
@@ -1561,7 +1561,7 @@ namespace calveRen
             originalDifferences.Clear();
             savedDifferences.Clear();
 
-            BeepPlayer.ShowWaitCursor();
+            BeepPlayer.BeginWait();
 
             RefreshLedger(true);
 
@@ -1596,13 +1596,13 @@ namespace calveRen
 
             foreach (DataRow dr in table.Rows)
             {
-                lot = BeepPlayer.ToSafeString(dr[StringTable.GetString2(-1717147871)]);
+                lot = BeepPlayer.ToText(dr[StringTable.GetString2(-1717147871)]);
 
-                string lotKey = BeepPlayer.ToSafeString(dr[StringTable.GetString2(-1716777419)]);
-                string sourceKey = BeepPlayer.ToSafeString(dr[StringTable.GetString2(-1717118314)]);
+                string lotKey = BeepPlayer.ToText(dr[StringTable.GetString2(-1716777419)]);
+                string sourceKey = BeepPlayer.ToText(dr[StringTable.GetString2(-1717118314)]);
 
-                priceCalculator.RemoveLotEntry(lot + StringTable.GetString2(-1716780676) + lotKey, BeepPlayer.ToSafeString(dr[StringTable.GetString2(-1716777434)]), BeepPlayer.ToSafeString(dr[StringTable.GetString2(-1716729436)]), ref query);
-                priceCalculator.RemoveLotEntry(lot + StringTable.GetString2(-1716780676) + sourceKey, BeepPlayer.ToSafeString(dr[StringTable.GetString2(-1716777434)]), BeepPlayer.ToSafeString(dr[StringTable.GetString2(-1716729436)]), ref query);
+                priceCalculator.RemoveLotEntry(lot + StringTable.GetString2(-1716780676) + lotKey, BeepPlayer.ToText(dr[StringTable.GetString2(-1716777434)]), BeepPlayer.ToText(dr[StringTable.GetString2(-1716729436)]), ref query);
+                priceCalculator.RemoveLotEntry(lot + StringTable.GetString2(-1716780676) + sourceKey, BeepPlayer.ToText(dr[StringTable.GetString2(-1716777434)]), BeepPlayer.ToText(dr[StringTable.GetString2(-1716729436)]), ref query);
             }
         }
 
@@ -1795,7 +1795,7 @@ namespace calveRen
 
                 if (result == 0)
                 {
-                    EmptyMarker.WriteAudit(EmptyMarker.AuditAction.StockCount, documentType, StringTable.GetString2(-1717489844), string.Empty, key, EmptyMarker.AuditSeverity.Delete, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetComputerName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProductName, Application.ProductVersion);
+                    EmptyMarker.WriteAudit(EmptyMarker.AuditAction.StockCount, documentType, StringTable.GetString2(-1717489844), string.Empty, key, EmptyMarker.AuditSeverity.Delete, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProductName, Application.ProductVersion);
 
                     LoadLedger(documentNo);
                 }
@@ -2247,7 +2247,7 @@ namespace calveRen
                 }
             }
 
-            BeepPlayer.ShowStatus(DataValidationHelpers.EmptyString);
+            BeepPlayer.SetStatusText(DataValidationHelpers.EmptyString);
         }
 
         /// <summary>
@@ -2485,7 +2485,7 @@ namespace calveRen
         {
             KeyPreview = false;
 
-            BeepPlayer.ShowStatus(DataValidationHelpers.StringText33);
+            BeepPlayer.SetStatusText(DataValidationHelpers.StringText33);
         }
 
         /// <summary>
@@ -2504,38 +2504,38 @@ namespace calveRen
 
         private void OnFieldEnter52(object sender, EventArgs e)
         {
-            BeepPlayer.ShowStatus(DataValidationHelpers.StringText52);
+            BeepPlayer.SetStatusText(DataValidationHelpers.StringText52);
         }
 
         private void OnFieldEnter53(object sender, EventArgs e)
         {
-            BeepPlayer.ShowStatus(DataValidationHelpers.StringText53);
+            BeepPlayer.SetStatusText(DataValidationHelpers.StringText53);
         }
 
         private void OnAccountEnter(object sender, EventArgs e)
         {
-            BeepPlayer.ShowStatus(DataValidationHelpers.StringText54);
+            BeepPlayer.SetStatusText(DataValidationHelpers.StringText54);
             lookupBinder.BindAccountLookup(accountLookUp, string.Empty, true, false);
         }
 
         private void OnDeleteEnter(object sender, EventArgs e)
         {
-            BeepPlayer.ShowStatus(DataValidationHelpers.StringText51);
+            BeepPlayer.SetStatusText(DataValidationHelpers.StringText51);
         }
 
         private void OnDetailEnter(object sender, EventArgs e)
         {
-            BeepPlayer.ShowStatus(DataValidationHelpers.StringText51);
+            BeepPlayer.SetStatusText(DataValidationHelpers.StringText51);
         }
 
         private void OnStatusClearEnter(object sender, EventArgs e)
         {
-            BeepPlayer.ShowStatus(string.Empty);
+            BeepPlayer.SetStatusText(string.Empty);
         }
 
         private void OnSaveEnter(object sender, EventArgs e)
         {
-            BeepPlayer.ShowStatus(string.Empty);
+            BeepPlayer.SetStatusText(string.Empty);
         }
 
         private void OnRefreshEnter(object sender, EventArgs e)
@@ -2543,7 +2543,7 @@ namespace calveRen
             originalDifferences.Clear();
             savedDifferences.Clear();
 
-            BeepPlayer.ShowStatus(string.Empty);
+            BeepPlayer.SetStatusText(string.Empty);
         }
 
         private void OnCloseEnter(object sender, EventArgs e)
@@ -2551,7 +2551,7 @@ namespace calveRen
             originalDifferences.Clear();
             savedDifferences.Clear();
 
-            BeepPlayer.ShowStatus(string.Empty);
+            BeepPlayer.SetStatusText(string.Empty);
         }
 
         /// <summary>

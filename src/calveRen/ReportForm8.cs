@@ -34,13 +34,13 @@ namespace calveRen
             this.dateEditFrom.EditValue = dateFrom;
             this.dateEditEnd.EditValue = dateTo;
 
-            BeepPlayer.SetAmountFormat(this.colCnt);
-            BeepPlayer.SetAmountFormat(this.colTotCstQ);
-            BeepPlayer.SetAmountFormat(this.colSaleAmt);
-            BeepPlayer.SetRateFormat(this.colKosa);
-            BeepPlayer.SetRateFormat(this.colKosaDt);
-            BeepPlayer.SetAmountFormat(this.colCAmtCnt1);
-            BeepPlayer.SetAmountFormat(this.colCAmt);
+            BeepPlayer.FormatAmount(this.colCnt);
+            BeepPlayer.FormatAmount(this.colTotCstQ);
+            BeepPlayer.FormatAmount(this.colSaleAmt);
+            BeepPlayer.FormatRateEdit(this.colKosa);
+            BeepPlayer.FormatRateEdit(this.colKosaDt);
+            BeepPlayer.FormatAmount(this.colCAmtCnt1);
+            BeepPlayer.FormatAmount(this.colCAmt);
         }
 
         /// <summary>

@@ -188,14 +188,14 @@ namespace welsaLio
 			this.yearSpin.Value = DateTime.Today.Year;
 			this.lookupService.FillComboWithEnable(this.branchCombo, true);
 			this.branchCombo.Properties.Items.Add(StringTable.GetString2(-1716737851));
-			BeepPlayer.FormatAmountColumn(this.receiptColumn);
-			BeepPlayer.FormatAmountColumn(this.paymentColumn);
-			BeepPlayer.FormatAmountColumn(this.balanceColumn);
-			BeepPlayer.FormatAmountEdit(this.closingBalanceEdit, true);
-			BeepPlayer.FormatAmountEdit(this.openingBalanceEdit, true);
-			BeepPlayer.FormatAmountEdit(this.totalPaymentEdit, true);
-			BeepPlayer.FormatAmountEdit(this.totalReceiptEdit, true);
-			BeepPlayer.FormatGridView(this.gridView);
+			BeepPlayer.FormatAmount(this.receiptColumn);
+			BeepPlayer.FormatAmount(this.paymentColumn);
+			BeepPlayer.FormatAmount(this.balanceColumn);
+			BeepPlayer.FormatAmount(this.closingBalanceEdit, true);
+			BeepPlayer.FormatAmount(this.openingBalanceEdit, true);
+			BeepPlayer.FormatAmount(this.totalPaymentEdit, true);
+			BeepPlayer.FormatAmount(this.totalReceiptEdit, true);
+			BeepPlayer.ApplyStyle(this.gridView);
 			// The branch passed in is applied only after the branch list has been filled.
 			if (!this.initialBranch.Trim().Equals(string.Empty))
 			{
