@@ -73,7 +73,7 @@ internal sealed class AlertMonitor {
                 }
                 // The window is shown only through Invoke and only when InvokeRequired is true, so
                 // the form is always created on the owner's UI thread.
-                if (flag && !BeepPlayer.IsEmpty(StringTable.GetString2(-1716939446)) && ownerForm.InvokeRequired) {
+                if (flag && !BeepPlayer.IsFormNameOpen(StringTable.GetString2(-1716939446)) && ownerForm.InvokeRequired) {
                     ownerForm.Invoke(new ShowWindowCallback(ShowBatchFormFromPoll));
                 }
             } catch (Exception e) { }

@@ -201,10 +201,10 @@ public sealed class AllocationForm : XtraForm
     /// </summary>
     private void SetDisableEvents()
     {
-        BeepPlayer.SetEditTextReadOnly(txtTotalCost);
+        BeepPlayer.MakeReadOnly(txtTotalCost);
         BeepPlayer.SetEditable(txtPaymentAmount, true);
-        BeepPlayer.SetGridColumnReadOnly(col_OrigAmount);
-        BeepPlayer.SetGridColumnAllowEdit(col_PaymentNow);
+        BeepPlayer.MakeReadOnly(col_OrigAmount);
+        BeepPlayer.MakeEditable(col_PaymentNow);
         repositoryItemPaymentNow.ReadOnly = false;
     }
 

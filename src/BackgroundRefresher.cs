@@ -80,7 +80,7 @@ internal sealed class BackgroundRefresher
                 }
                 // Invoke is used only when called off the UI thread, which is always true for this
                 // worker; a popup opens on a cycle that finds records unless one is still open.
-                if (NumberOfOnHand > 0 && (popup == null || popup.IsDisposed) && (!BeepPlayer.IsEmpty(StringTable.GetString2(-1716941090))) && owner.InvokeRequired)
+                if (NumberOfOnHand > 0 && (popup == null || popup.IsDisposed) && (!BeepPlayer.IsFormNameOpen(StringTable.GetString2(-1716941090))) && owner.InvokeRequired)
                 {
                     owner.Invoke(popupInvoker);
                 }

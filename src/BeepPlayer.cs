@@ -367,13 +367,13 @@ public sealed partial class BeepPlayer
     }
 
     /// <summary>A number as text in the amount format.</summary>
-    public static string aioy(int value)
+    public static string ToAmountText(int value)
     {
         return value.ToString("n0", CultureInfo.CurrentCulture);
     }
 
     /// <summary>The discount percent that a discount amount is of a price; a zero price gives 0.</summary>
-    public static decimal aioy(decimal amount, decimal price)
+    public static decimal DiscountPercent(decimal amount, decimal price)
     {
         if (price == 0m)
             return 0m;
@@ -381,13 +381,13 @@ public sealed partial class BeepPlayer
     }
 
     /// <summary>The discount amount that a percent of a price makes, rounded to two places.</summary>
-    public static decimal aiox(decimal price, decimal percent)
+    public static decimal DiscountAmount(decimal price, decimal percent)
     {
         return Math.Round(price * percent / 100m, 2, MidpointRounding.AwayFromZero);
     }
 
     /// <summary>A value as text without leading and trailing blanks (null and DBNull give an empty text).</summary>
-    public static string aioy(object value)
+    public static string ToTrimmedText(object value)
     {
         return ToText(value).Trim();
     }
@@ -504,7 +504,7 @@ public sealed partial class BeepPlayer
     }
 
     /// <summary>The one-based position of the first live row whose two columns hold the two values, or -1.</summary>
-    public static int aiox(DataTable table, string column1, string column2, object value1, object value2)
+    public static int FindMatchingRow(DataTable table, string column1, string column2, object value1, object value2)
     {
         if (table == null)
             return -1;
@@ -565,8 +565,7 @@ public sealed partial class BeepPlayer
         OnStatusChanged();
     }
 
-    public static void ShowStatus() { SetStatusText(string.Empty); }
-    public static void SetHint() { SetStatusText(string.Empty); }
+    public static void ClearStatus() { SetStatusText(string.Empty); }
 
     /// <summary>Sets the progress of the running job, kept within 0..100.</summary>
     public static void SetProgress(int percent)
@@ -576,7 +575,6 @@ public sealed partial class BeepPlayer
         Application.DoEvents();
     }
 
-    public static void ShowProgress() { SetProgress(0); }
     public static void HideProgress() { SetProgress(0); }
 
     /// <summary>Progress through a loop: done of total items fills span points from start.</summary>
@@ -646,7 +644,7 @@ public sealed partial class BeepPlayer
 
 
     /// <summary>Whether another copy of this program runs on this computer.</summary>
-    public static bool aoya()
+    public static bool IsAnotherInstanceRunning()
     {
         using (Process current = Process.GetCurrentProcess())
         {
@@ -899,11 +897,8 @@ public sealed partial class BeepPlayer
     /// <summary>Lets the user change the editor (true) or not (false).</summary>
     public static void SetEditable(object target, bool editable) { SetReadOnly(target, !editable); }
 
-    public static void SetEditTextReadOnly(object target) { SetReadOnly(target, true); }
-    public static void SetGridColumnReadOnly(object target) { SetReadOnly(target, true); }
-    public static void SetGridColumnAllowEdit(object target) { SetReadOnly(target, false); }
-    public static void SetupActiveEditor(object target) { SetReadOnly(target, false); }
-    public static void SetupActiveColumn(object target) { SetReadOnly(target, false); }
+    public static void MakeReadOnly(object target) { SetReadOnly(target, true); }
+    public static void MakeEditable(object target) { SetReadOnly(target, false); }
 
     /// <summary>Marks a required field: its cells are shown on a light yellow background.</summary>
     public static void SetEditorHilightRequired(object target)
@@ -1021,16 +1016,11 @@ public sealed partial class BeepPlayer
 
     public static bool IsFormOpen(Form form, Form mdiParent) { return IsFormOpen(form, mdiParent, false, true, null); }
     public static bool IsFormOpen(Form form, Form mdiParent, bool closeExisting, bool activate) { return IsFormOpen(form, mdiParent, closeExisting, activate, null); }
-    public static bool ActivateExisting(Form form, Form mdiParent, bool closeExisting, bool activate) { return IsFormOpen(form, mdiParent, closeExisting, activate, null); }
-    public static bool ActivateOpenForm(Form form, Form mdiParent, bool closeExisting, bool activate) { return IsFormOpen(form, mdiParent, closeExisting, activate, null); }
-    public static bool ActivateChildForm(Form form, Form mdiParent, bool closeExisting, bool activate) { return IsFormOpen(form, mdiParent, closeExisting, activate, null); }
-    public static bool aiox(Form form, Form mdiParent, bool closeExisting, bool activate) { return IsFormOpen(form, mdiParent, closeExisting, activate, null); }
-    // RecordBrowserForm.cs:1045 passes the form that opens it; the new form goes under that form's MDI parent.
-    public static bool aiox(Form form, Form opener) { return IsFormOpen(form, opener.MdiParent); }
-    public static bool ShowExisting(Form form, Form mdiParent, bool closeExisting, bool activate) { return IsFormOpen(form, mdiParent, closeExisting, activate, null); }
+    // For a form opened from another form: the new form goes under the opener's MDI parent.
+    public static bool IsFormOpenUnderOpener(Form form, Form opener) { return IsFormOpen(form, opener.MdiParent); }
 
     /// <summary>Whether a form with this name is open.</summary>
-    public static bool IsEmpty(string formName)
+    public static bool IsFormNameOpen(string formName)
     {
         return Application.OpenForms.Cast<Form>().Any(form => form.Name == formName);
     }

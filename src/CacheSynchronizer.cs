@@ -145,7 +145,7 @@ internal sealed class CacheSynchronizer
         Dictionary<string, string> map = new Dictionary<string, string>();
         while (reader.Read())
         {
-            map.Add(BeepPlayer.aioy(reader.GetValue(0)), BeepPlayer.aioy(reader.GetValue(1)));
+            map.Add(BeepPlayer.ToTrimmedText(reader.GetValue(0)), BeepPlayer.ToTrimmedText(reader.GetValue(1)));
         }    
         reader.Close();
         reader = null;
@@ -160,7 +160,7 @@ internal sealed class CacheSynchronizer
         Dictionary<string, string> map = new Dictionary<string, string>();
         while (reader.Read())
         {
-            map.Add(BeepPlayer.aioy(reader.GetValue(0)), BeepPlayer.aioy(reader.GetValue(1)));
+            map.Add(BeepPlayer.ToTrimmedText(reader.GetValue(0)), BeepPlayer.ToTrimmedText(reader.GetValue(1)));
         }
         reader.Close();
         reader = null;
@@ -188,27 +188,27 @@ internal sealed class CacheSynchronizer
             bool flag = BeepPlayer.ToBool(reader.GetBoolean(2));
             if (kind.Equals(StringTable.GetString2(-1716767675)))
             {
-                type.Add(BeepPlayer.aioy(reader.GetString(0)), BeepPlayer.aioy(reader.GetString(1)));
+                type.Add(BeepPlayer.ToTrimmedText(reader.GetString(0)), BeepPlayer.ToTrimmedText(reader.GetString(1)));
                 if (flag == false)
                 {
-                    unflaggedType.Add(BeepPlayer.aioy(reader.GetString(0)), BeepPlayer.aioy(reader.GetString(1)));
+                    unflaggedType.Add(BeepPlayer.ToTrimmedText(reader.GetString(0)), BeepPlayer.ToTrimmedText(reader.GetString(1)));
                 }
             }
             else
             {
-                other.Add(BeepPlayer.aioy(reader.GetString(0)), BeepPlayer.aioy(reader.GetString(1)));
+                other.Add(BeepPlayer.ToTrimmedText(reader.GetString(0)), BeepPlayer.ToTrimmedText(reader.GetString(1)));
             }
             if (flag == true)
             {
-                flagged.Add(BeepPlayer.aioy(reader.GetString(0)), BeepPlayer.aioy(reader.GetString(1)));
+                flagged.Add(BeepPlayer.ToTrimmedText(reader.GetString(0)), BeepPlayer.ToTrimmedText(reader.GetString(1)));
             }
             if (BeepPlayer.ToText(reader.GetString(4)).Equals(StringTable.GetString2(-1716766755)))
             {
-                readOnly.Add(BeepPlayer.aioy(reader.GetString(0)), BeepPlayer.aioy(reader.GetString(1)));
+                readOnly.Add(BeepPlayer.ToTrimmedText(reader.GetString(0)), BeepPlayer.ToTrimmedText(reader.GetString(1)));
             }
             if (BeepPlayer.ToText(reader.GetString(4)).Equals(StringTable.GetString2(-1716767731)))
             {
-                write.Add(BeepPlayer.aioy(reader.GetString(0)), BeepPlayer.aioy(reader.GetString(1)));
+                write.Add(BeepPlayer.ToTrimmedText(reader.GetString(0)), BeepPlayer.ToTrimmedText(reader.GetString(1)));
             }
         }
         reader.Close();

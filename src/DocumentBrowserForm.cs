@@ -780,7 +780,7 @@ public sealed class DocumentBrowserForm : DevExpress.XtraEditors.XtraForm
       EntryEditorForm2 mecha = new EntryEditorForm2();
       mecha.sessionNote = s;
 
-      if (BeepPlayer.ActivateExisting(mecha, this.MdiParent, false, true))
+      if (BeepPlayer.IsFormOpen(mecha, this.MdiParent, false, true))
       {
         mecha = null;
         return;
@@ -801,7 +801,7 @@ public sealed class DocumentBrowserForm : DevExpress.XtraEditors.XtraForm
       RecordEditForm2 mecha1 = new RecordEditForm2();
       mecha1.auditNote = s1;
 
-      if (BeepPlayer.ActivateExisting(mecha1, this.MdiParent, false, true))
+      if (BeepPlayer.IsFormOpen(mecha1, this.MdiParent, false, true))
       {
         mecha1 = null;
         return;

@@ -749,7 +749,7 @@ public sealed partial class EntryForm3 : XtraForm
 			BeepPlayer.BeginWait();
 			string text = string.Empty;
 			int num = this.SaveEntry(true, false, out text);
-			BeepPlayer.SetHint();
+			BeepPlayer.ClearStatus();
 			if (num == 0)
 			{
 				// When IsSelectable is on, the configuration is applied only for sales with a cash

@@ -728,7 +728,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
 
             // -1 means no row with the same item and unit exists. Any other value is decremented
             // before use, so it is treated as one-based.
-            index = BeepPlayer.aiox(entryRows, StringTable.GetString2(-1716729436), StringTable.GetString2(-1716729448), itemCode, unitCode);
+            index = BeepPlayer.FindMatchingRow(entryRows, StringTable.GetString2(-1716729436), StringTable.GetString2(-1716729448), itemCode, unitCode);
             if (index == -1)
             {
                 quantity = System.Convert.ToDecimal(billingTextEdit.EditValue);

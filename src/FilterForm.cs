@@ -330,7 +330,7 @@ public sealed partial class FilterForm : DevExpress.XtraEditors.XtraForm
             // duplicate, and the button3 update below does not run. Key and value both pass
             // through the same two conversions, so their column contents are normalised the same
             // way.
-            rowValues.Add(BeepPlayer.aioy(BeepPlayer.ToText(row[StringTable.GetString2(-1716752721)])), BeepPlayer.aioy(BeepPlayer.ToText(row[StringTable.GetString2(-1716777794)])));
+            rowValues.Add(BeepPlayer.ToTrimmedText(BeepPlayer.ToText(row[StringTable.GetString2(-1716752721)])), BeepPlayer.ToTrimmedText(BeepPlayer.ToText(row[StringTable.GetString2(-1716777794)])));
             count++;
         }
         // Restricted mode disables button3 whatever the row count, which matches the locked

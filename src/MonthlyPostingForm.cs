@@ -708,7 +708,7 @@ public sealed class MonthlyPostingForm : XtraForm {
     }
 
     private void btnSave_Click(object sender, EventArgs e) {
-        BeepPlayer.ShowProgress();
+        BeepPlayer.HideProgress();
         saveData();
         BeepPlayer.HideProgress();
     }

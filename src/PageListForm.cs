@@ -299,7 +299,7 @@ public partial class PageListForm : DevExpress.XtraEditors.XtraForm {
         recapForm.ApprovalCode = approvalCode;
 
         // If this call returns true, the form is not shown here.
-        if (BeepPlayer.aiox(recapForm, this.MdiParent, false, true)) {
+        if (BeepPlayer.IsFormOpen(recapForm, this.MdiParent, false, true)) {
             recapForm = null;
             return;
         }

@@ -583,7 +583,7 @@ public sealed class PageSelectorForm : XtraForm
         else
         {
             // If ActivateChildForm returns true, the new form is dropped and not shown.
-            if (BeepPlayer.ActivateChildForm(form, base.MdiParent, false, true) == true)
+            if (BeepPlayer.IsFormOpen(form, base.MdiParent, false, true) == true)
             {
                 form = null;
                 return;

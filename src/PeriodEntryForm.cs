@@ -793,7 +793,7 @@ public sealed class PeriodEntryForm : XtraForm
 
 	private void btnSave_Click(object sender, EventArgs e)
 	{
-		BeepPlayer.ShowProgress();
+		BeepPlayer.HideProgress();
 		this.SaveData();
 		BeepPlayer.HideProgress();
 	}

@@ -98,8 +98,8 @@ public sealed class PeriodPlanForm : DevExpress.XtraEditors.XtraForm
         this.cmbCurrentMonth.EditValue = "januari";
         this.cmbBulanPilih.EditValue = BeepPlayer.GetMonthName(DateTime.Today.Month);
         this.spnYear.Value = DateTime.Today.Year;
-        BeepPlayer.SetupActiveEditor(this.repoTxtStatus);
-        BeepPlayer.SetupActiveColumn(this.colStatus);
+        BeepPlayer.MakeEditable(this.repoTxtStatus);
+        BeepPlayer.MakeEditable(this.colStatus);
         this.txtAwal.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
         // The mask allows up to six digits, but MaxLength 5 caps the entry at five characters. For
         // example, "12345" is accepted and a sixth digit cannot be typed.

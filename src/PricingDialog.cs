@@ -354,7 +354,7 @@ public sealed class PricingDialog : XtraForm
 		// from SetSubtotal, so the amount the caller passed in is overwritten here.
 		decimal percent = Convert.ToDecimal(this.txtDiscount1.EditValue);
 		decimal price = Convert.ToDecimal(this.txtPrice.EditValue);
-		this.txtDiscountAmount.EditValue = BeepPlayer.aiox(price, percent);
+		this.txtDiscountAmount.EditValue = BeepPlayer.DiscountAmount(price, percent);
 		// Two status values unlock every price and discount editor. Any other status locks them
 		// all first, and the checks below then unlock only some of them.
 		if (this.status == StringTable.GetString2(-1716766763) || this.status == StringTable.GetString2(-1717058195))
@@ -633,7 +633,7 @@ public sealed class PricingDialog : XtraForm
 			// A zero or negative amount resets the rate to 0 instead of being converted.
 			if (amount > 0m)
 			{
-				this.txtDiscount1.EditValue = BeepPlayer.aioy(amount, price);
+				this.txtDiscount1.EditValue = BeepPlayer.DiscountPercent(amount, price);
 			}
 			else
 			{
@@ -661,7 +661,7 @@ public sealed class PricingDialog : XtraForm
 		decimal rate2 = Convert.ToDecimal(this.txtDiscount2.EditValue);
 		decimal rate3 = Convert.ToDecimal(this.txtDiscount3.EditValue);
 		decimal rate4 = Convert.ToDecimal(this.txtDiscount4.EditValue);
-		this.txtDiscountAmount.EditValue = BeepPlayer.aiox(price, rate1);
+		this.txtDiscountAmount.EditValue = BeepPlayer.DiscountAmount(price, rate1);
 		this.txtTotal.EditValue = DataValidationHelpers.CalculateNetAmount(qty, price, rate1, rate2, rate3, rate4);
 		if (!this.isShown)
 		{
@@ -701,7 +701,7 @@ public sealed class PricingDialog : XtraForm
 		// same, so its change handler must not recompute the rate.
 		this.suppressPercentUpdate = true;
 		this.RecalculateTotal();
-		this.txtDiscountAmount.EditValue = BeepPlayer.aiox(price, rate1);
+		this.txtDiscountAmount.EditValue = BeepPlayer.DiscountAmount(price, rate1);
 	}
 
 	private void txtQuantity_EditValueChanged(object sender, EventArgs e)

@@ -710,7 +710,7 @@ public sealed partial class RecordBrowserForm : DevExpress.XtraEditors.XtraForm
             case var expression when expression.Equals(StringTable.GetString2(-1716777903)):
                 ItemEntryForm lsadd = new ItemEntryForm();
                 lsadd.StatusMessage = filter;
-                if (BeepPlayer.aiox(lsadd, this.MdiParent, false, true))
+                if (BeepPlayer.IsFormOpen(lsadd, this.MdiParent, false, true))
                 {
                     lsadd = null;
                     break;
@@ -721,7 +721,7 @@ public sealed partial class RecordBrowserForm : DevExpress.XtraEditors.XtraForm
             case var expression when expression.Equals(StringTable.GetString2(-1716766739)):
                 RecordEditForm3 frexp = new RecordEditForm3();
                 frexp.SelectedKey = filter;
-                if (BeepPlayer.aiox(frexp, this.MdiParent, false, true))
+                if (BeepPlayer.IsFormOpen(frexp, this.MdiParent, false, true))
                 {
                     frexp = null;
                     break;
@@ -732,7 +732,7 @@ public sealed partial class RecordBrowserForm : DevExpress.XtraEditors.XtraForm
             case var expression when expression.Equals(StringTable.GetString2(-1716766763)):
                 EntryForm acradd = new EntryForm();
                 acradd.CurrentUser = filter;
-                if (BeepPlayer.aiox(acradd, this.MdiParent, false, true))
+                if (BeepPlayer.IsFormOpen(acradd, this.MdiParent, false, true))
                 {
                     acradd = null;
                     break;
@@ -1058,7 +1058,7 @@ public sealed partial class RecordBrowserForm : DevExpress.XtraEditors.XtraForm
             return;
         }
         welsaLio.LedgerReportForm report = new welsaLio.LedgerReportForm(docnumber, cboDateRange.EditValue.ToString());
-        if (BeepPlayer.aiox(report, this))
+        if (BeepPlayer.IsFormOpenUnderOpener(report, this))
         {
             report = null;
             return;

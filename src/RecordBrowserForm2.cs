@@ -674,7 +674,7 @@ public sealed class RecordBrowserForm2 : DevExpress.XtraEditors.XtraForm
         {
             BillingForm2 billingForm = new BillingForm2(LocaleAliasTable.AliasGroup14Primary);
             billingForm.Notes = note;
-            if (BeepPlayer.ActivateOpenForm(billingForm, this.MdiParent, false, true))
+            if (BeepPlayer.IsFormOpen(billingForm, this.MdiParent, false, true))
             {
                 billingForm = null;
                 return;
@@ -686,7 +686,7 @@ public sealed class RecordBrowserForm2 : DevExpress.XtraEditors.XtraForm
         {
             DocumentEditorForm editorForm = new DocumentEditorForm(LocaleAliasTable.AliasGroup14Primary);
             editorForm.authorizedUser = note;
-            if (BeepPlayer.ActivateOpenForm(editorForm, this.MdiParent, false, true))
+            if (BeepPlayer.IsFormOpen(editorForm, this.MdiParent, false, true))
             {
                 editorForm = null;
                 return;

@@ -680,7 +680,7 @@ public sealed class RecordBrowserForm3 : DevExpress.XtraEditors.XtraForm
 		}
 		BillingForm billingForm = new BillingForm(LocaleAliasTable.AliasGroup02Primary);
 		billingForm.authorizedBy = permissionNote;
-		if (BeepPlayer.aiox(billingForm, base.MdiParent, false, true))
+		if (BeepPlayer.IsFormOpen(billingForm, base.MdiParent, false, true))
 		{
 			billingForm = null;
 			return;

@@ -601,7 +601,7 @@ public sealed class RecordListForm10 : DevExpress.XtraEditors.XtraForm
             DocumentEntryForm frm = new DocumentEntryForm(LocaleAliasTable.AliasGroup31Primary);
             frm.ApprovalReason = ta;
             // When this call returns true, the new form is dropped without being shown.
-            if (BeepPlayer.aiox(frm, MdiParent, false, true))
+            if (BeepPlayer.IsFormOpen(frm, MdiParent, false, true))
             {
                 frm = null;
                 return;
@@ -619,7 +619,7 @@ public sealed class RecordListForm10 : DevExpress.XtraEditors.XtraForm
             DocumentEntryForm frm = new DocumentEntryForm(LocaleAliasTable.AliasGroup32Primary);
             frm.ApprovalReason = ta;
 
-            if (BeepPlayer.aiox(frm, MdiParent, false, true))
+            if (BeepPlayer.IsFormOpen(frm, MdiParent, false, true))
             {
                 frm = null;
                 return;
@@ -661,7 +661,7 @@ public sealed class RecordListForm10 : DevExpress.XtraEditors.XtraForm
             }
             frm = new DocumentEntryForm(pac001, doituong);
             frm.ApprovalReason = ta;
-            if (BeepPlayer.aiox(frm, MdiParent, false, true))
+            if (BeepPlayer.IsFormOpen(frm, MdiParent, false, true))
             {
                 frm = null;
                 return;

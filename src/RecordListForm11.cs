@@ -571,7 +571,7 @@ public sealed class RecordListForm11 : XtraForm
         form.ApprovalReason = reason;
         // If a matching form is already open, it is brought forward and the new instance is
         // dropped.
-        if (BeepPlayer.ActivateExisting(form, base.MdiParent, false, true))
+        if (BeepPlayer.IsFormOpen(form, base.MdiParent, false, true))
         {
             form = null;
             return;

@@ -567,7 +567,7 @@ public sealed class RecordListForm6 : DevExpress.XtraEditors.XtraForm
         f.ApprovalNote = strResult;
         // When the editor for this record is already open it is reused and this new instance is
         // dropped.
-        if (BeepPlayer.ShowExisting(f, base.MdiParent, false, true))
+        if (BeepPlayer.IsFormOpen(f, base.MdiParent, false, true))
         {
             f = null;
             return;

@@ -503,7 +503,7 @@ internal sealed class ReportBuilder5
                 partyAddress = BeepPlayer.ToText(row[StringTable.GetString2(-1716607881)]);
                 partyPhone = BeepPlayer.ToText(row[StringTable.GetString2(-1716607824)]);
                 partyExtra = string.Empty;
-                priceText = BeepPlayer.aioy(BeepPlayer.ToInt(row[StringTable.GetString2(-1716903347)]));
+                priceText = BeepPlayer.ToAmountText(BeepPlayer.ToInt(row[StringTable.GetString2(-1716903347)]));
                 noteText1 = BeepPlayer.ToText(row[StringTable.GetString2(-1716903374)]);
                 noteText2 = BeepPlayer.ToText(row[StringTable.GetString2(-1716903386)]);
                 useAlternatePrice = BeepPlayer.ToBool(row[StringTable.GetString2(-1716903384)]);
@@ -532,7 +532,7 @@ internal sealed class ReportBuilder5
             partyExtra = docExtra;
             foreach (DataRow row in dataTable.Rows)
             {
-                priceText = BeepPlayer.aioy(BeepPlayer.ToInt(row[StringTable.GetString2(-1716903347)]));
+                priceText = BeepPlayer.ToAmountText(BeepPlayer.ToInt(row[StringTable.GetString2(-1716903347)]));
                 noteText1 = BeepPlayer.ToText(row[StringTable.GetString2(-1716903374)]);
                 noteText2 = BeepPlayer.ToText(row[StringTable.GetString2(-1716903386)]);
                 useAlternatePrice = BeepPlayer.ToBool(row[StringTable.GetString2(-1716903384)]);

@@ -402,7 +402,7 @@ public sealed class ReportForm35 : XtraForm
         this.Dispose();
         this.Close();
 
-        if (BeepPlayer.aoya() == true)
+        if (BeepPlayer.IsAnotherInstanceRunning() == true)
         {
             MessageBox.Show(StringTable.GetString2(-1717438267), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 
@@ -973,7 +973,7 @@ public sealed class ReportForm35 : XtraForm
 
         // When this check is true, the handler only shows a warning and opens the activity
         // monitor; it saves nothing and prints nothing.
-        if (BeepPlayer.aoya() == true)
+        if (BeepPlayer.IsAnotherInstanceRunning() == true)
         {
             MessageBox.Show(StringTable.GetString2(-1717438267), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 

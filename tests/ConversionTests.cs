@@ -150,7 +150,7 @@ public class ConversionTests : IDisposable
     [Fact]
     public void TrimmedTextDropsOuterBlanks()
     {
-        Assert.Equal("A-01", BeepPlayer.aioy((object)"  A-01 "));
+        Assert.Equal("A-01", BeepPlayer.ToTrimmedText((object)"  A-01 "));
     }
 
     [Fact]
@@ -295,19 +295,19 @@ public class ConversionTests : IDisposable
     [Fact]
     public void DiscountPercentOfAPrice()
     {
-        Assert.Equal(12.5m, BeepPlayer.aioy(25m, 200m));
+        Assert.Equal(12.5m, BeepPlayer.DiscountPercent(25m, 200m));
     }
 
     [Fact]
     public void DiscountPercentOfAZeroPriceIsZero()
     {
-        Assert.Equal(0m, BeepPlayer.aioy(25m, 0m));
+        Assert.Equal(0m, BeepPlayer.DiscountPercent(25m, 0m));
     }
 
     [Fact]
     public void DiscountAmountOfAPercent()
     {
-        Assert.Equal(25m, BeepPlayer.aiox(200m, 12.5m));
+        Assert.Equal(25m, BeepPlayer.DiscountAmount(200m, 12.5m));
     }
 
     // ---- months

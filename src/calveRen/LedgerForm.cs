@@ -1553,7 +1553,7 @@ namespace calveRen
 
             SaveLedger();
 
-            BeepPlayer.ShowStatus();
+            BeepPlayer.ClearStatus();
         }
 
         private void OnRefreshClick(object sender, EventArgs e)
@@ -1565,7 +1565,7 @@ namespace calveRen
 
             RefreshLedger(true);
 
-            BeepPlayer.ShowStatus();
+            BeepPlayer.ClearStatus();
         }
 
         private void OnCloseClick(object sender, EventArgs e)
